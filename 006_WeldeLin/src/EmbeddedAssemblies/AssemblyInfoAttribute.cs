@@ -1,0 +1,13 @@
+using System;
+
+namespace EmbeddedAssemblies
+{
+    class AssemblyInfoAttribute:Attribute 
+    {
+        public AssemblyInfoAttribute(string str)
+        {
+            
+        }
+
+    }
+  }

@@ -1,0 +1,60 @@
+using torvaRel;
+
+namespace WeldeLin
+{
+    /// <summary>
+    /// Base for the label-visibility options; the properties read the module options on every
+    /// access, so a changed option takes effect without creating a new instance.
+    /// </summary>
+    public class DisplayTextOption
+    {
+        protected WeldeLin kanal;
+
+        public DisplayTextOption()
+        {
+            // The module object is fetched once per instance and kept for all later property
+            // reads.
+            kanal = WeldeLin.Get();
+        }
+    }
+
+    /// <summary>
+    /// Each flag is true only when the matching pipe display option is exactly ShowValue; any other
+    /// option value hides that label.
+    /// </summary>
+    public class DisplayTextOptionHaltung : DisplayTextOption
+    {
+        public DisplayTextOptionHaltung()
+        {
+        }
+
+        public bool ShowHaltungsGefaelle { get { return kanal.ModuleOptions.DisplayPipeSlope == DisplayOption.ShowValue; } }
+        public bool ShowHaltungsLaenge { get { return kanal.ModuleOptions.DisplayPipeLength == DisplayOption.ShowValue; } }
+        public bool ShowHaltungsDimension { get { return kanal.ModuleOptions.DisplayPipeDimension == DisplayOption.ShowValue; } }
+        public bool ShowHaltungsMaterial { get { return kanal.ModuleOptions.DisplayPipeMaterial == DisplayOption.ShowValue; } }
+        public bool ShowHaltungsMaterialkuerzel { get { return kanal.ModuleOptions.DisplayPipeMaterialAbbreviation == DisplayOption.ShowValue; } }
+        public bool ShowHaltungsnummer { get { return kanal.ModuleOptions.DisplayPipeNumber == DisplayOption.ShowValue; } }
+        public bool ShowHaltungsProfiltyp { get { return kanal.ModuleOptions.DisplayPipeProfileType == DisplayOption.ShowValue; } }
+    }
+
+    /// <summary>
+    /// House-connection counterpart: each flag is true only when its connector display option
+    /// equals ShowValue.
+    /// </summary>
+    public class DisplayTextOptionHausanschluss : DisplayTextOption
+    {
+        public DisplayTextOptionHausanschluss()
+        {
+        }
+
+        public bool ShowAnschlussNummer { get { return kanal.ModuleOptions.DisplayConnectorNumber == DisplayOption.ShowValue; } }
+        public bool ShowAnschlussbezeichnung { get { return kanal.ModuleOptions.DisplayConnectorDescription == DisplayOption.ShowValue; } }
+        public bool ShowAnschlussLaenge2D { get { return kanal.ModuleOptions.DisplayConnectorLength2D == DisplayOption.ShowValue; } }
+        public bool ShowAnschlussLaenge3D { get { return kanal.ModuleOptions.DisplayConnectorLength3D == DisplayOption.ShowValue; } }
+        public bool ShowAnschlussLaengeGemessen { get { return kanal.ModuleOptions.DisplayConnectorLengthMeasured == DisplayOption.ShowValue; } }
+
+        public bool ShowAnschlussDimension { get { return kanal.ModuleOptions.DisplayConnectorDimension == DisplayOption.ShowValue; } }
+        public bool ShowAnschlussMaterial { get { return kanal.ModuleOptions.DisplayConnectorMaterial == DisplayOption.ShowValue; } }
+        public bool ShowAnschlussMaterialkuerzel { get { return kanal.ModuleOptions.DisplayConnectorMaterialAbbreviation == DisplayOption.ShowValue; } }
+    }
+}

@@ -1,0 +1,20 @@
+using solvino;
+
+namespace WeldeLin
+{
+	/// <summary>
+	/// One error or warning entry for a summary. The type is Warning unless it is set to something
+	/// else.
+	/// </summary>
+	public class garvotor_SumError
+	{
+		
+		public string OZ = "";
+		public string part = "";
+		public string message = "";
+		public GARVOTOR_ErrorTyp typ = GARVOTOR_ErrorTyp.Warning;	
+		public garvotor_SumError()
+		{
+		}
+	}
+}

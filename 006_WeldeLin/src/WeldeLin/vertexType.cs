@@ -1,0 +1,14 @@
+namespace WeldeLin
+{
+    /// <summary>
+    /// Kind of a vertex height. elevation is 0.
+    /// </summary>
+    public enum vertexType
+    {
+        elevation,
+        slope,
+        interpol,
+        depth,
+        onlyElevation
+    }
+}

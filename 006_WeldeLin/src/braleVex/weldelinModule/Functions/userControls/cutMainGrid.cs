@@ -1,0 +1,133 @@
+using DevExpress.Utils.Extensions;
+using DSD_GIS_Types;
+using DSD_Interface;
+using VELRINIXBase;
+using solvino;
+using fenreNo;
+using talneRa;
+using talneRa.standardForms;
+using GARVOTORDataTables;
+using GARVOTORDataTables.dbInterface;
+using GARVOTORDataTables.Filter;
+using GARVOTORDataTables.Utilities;
+using garvotorLocalDatabases;
+using garvotorLocalDatabases.UI;
+using IxdeRen;
+using WeldeLin;
+using GARVOTOR_MAP;
+using veltaNia.UI.cursors.draws;
+using braleVex.weldelinModule.custom_Kanal.DataModells;
+using garvotorUserActivity;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Modul_Kanal.BackgroundProgress.outside;
+using modulesKanal.win10forms.UI;
+using GARVOTOR_ExternalService;
+using GARVOTOR_Zeichnungsbestand.Billing.Validation.Structure;
+using GARVOTOR_Zeichnungsbestand.Projekt;
+using GARVOTOR_Zeichnungsbestand;
+using GARVOTOR_Zeichnungsbestand.Documents;
+using GARVOTOR_Station;
+using VELRINIX_Cache;
+using static solvino.DB_List_Interface;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using garvotor_GIS.DataModells;
+using DevExpress.XtraGrid.Columns;
+using braleVex;
+using DevExpress.XtraEditors.Repository;
+using braleVex.backgroundProgress.BRG;
+using DevExpress.XtraSplashScreen;
+using fenreNo.custom;
+using solvino.Functions;
+
+namespace braleVex.weldelinModule.Functions.userControls
+{
+    /// <summary>
+    /// Grid panel listing the road openings from WeldeLin.Get().listeAufbrueche, with one
+    /// shared instance reached through _Instance.
+    /// </summary>
+    public class cutMainGrid : xctrlGridControl
+    {
+        #region Singelton
+        static cutMainGrid instance;
+        gridControlHelper<GARVOTOR_Aufbruch> gridHelper = new gridControlHelper<GARVOTOR_Aufbruch>();
+        List<string> visiblePorperties = new List<string>();
+
+        private cutMainGrid()
+        {
+
+        }
+
+        /// <summary>
+        /// The instance is created on first access and reused afterwards.
+        /// </summary>
+        public static cutMainGrid _Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    instance = new cutMainGrid();
+                }
+                return instance;
+            }
+        }
+
+        #endregion
+
+        #region xctrlGridControl ÜBERGABEELEMENTE
+
+        /// <summary>
+        /// Appends to the list, so repeated calls add the same column names more than once.
+        /// </summary>
+        public override void initPropertyLists()
+        {
+            visiblePorperties.Add("IDAufbruch");
+            visiblePorperties.Add("Aufbruchsart");
+            visiblePorperties.Add("Beschreibung");
+            visiblePorperties.Add("Oberflaechenfarbe");
+        }
+
+        public override void refreshDataSource()
+        {
+            // Rebuilt from listeAufbrueche on each refresh. The row indexes used when selecting
+            // depend on this list keeping the same order as the grid.
+            gridHelper.setDataSourceList(WeldeLin.Get().listeAufbrueche);
+            gridHelper.setVisibleProperties(visiblePorperties);
+
+            prepareDataSource(gridHelper.dataSourceObject(), visiblePorperties);
+
+            base.refreshDataSource(); 
+        }
+
+        /// <summary>
+        /// Makes the first selected road opening the current one and highlights it. This reads
+        /// element [0] of the selection without checking whether anything is selected.
+        /// </summary>
+        private void showSelectedConnector()
+        {
+            kanalUserInterface._Instance.ActCut = WeldeLin.WeldeLin.Get().listeAufbrueche[gridView1.GetDataSourceRowIndex(gridView1.GetSelectedRows()[0])];
+
+            // Drawing happens only when the list entry is not null.
+            if (kanalUserInterface._Instance.ActCut != null )
+            {
+                WeldeLin.WeldeLin.Get().drawTempCut(kanalUserInterface._Instance.ActCut, true);               
+            }
+        }
+
+        public override void handleRowClick()
+        {
+            showSelectedConnector();
+        }
+
+
+        /// <summary>
+        /// This panel opens no editor.
+        /// </summary>
+        public override void editObject()
+        {           
+        }
+        #endregion
+    }
+}

@@ -1,0 +1,161 @@
+using DevExpress.Utils.Extensions;
+using DSD_GIS_Types;
+using DSD_Interface;
+using VELRINIXBase;
+using solvino;
+using fenreNo;
+using talneRa;
+using talneRa.standardForms;
+using GARVOTORDataTables;
+using GARVOTORDataTables.dbInterface;
+using GARVOTORDataTables.Filter;
+using GARVOTORDataTables.Utilities;
+using garvotorLocalDatabases;
+using garvotorLocalDatabases.UI;
+using IxdeRen;
+using WeldeLin;
+using GARVOTOR_MAP;
+using veltaNia.UI.cursors.draws;
+using braleVex.weldelinModule.custom_Kanal.DataModells;
+using garvotorUserActivity;
+using System;
+using System.Collections.Generic;
+using System.Windows.Forms;
+using Modul_Kanal.BackgroundProgress.outside;
+using modulesKanal.win10forms.UI;
+using GARVOTOR_ExternalService;
+using GARVOTOR_Zeichnungsbestand.Billing.Validation.Structure;
+using GARVOTOR_Zeichnungsbestand.Projekt;
+using GARVOTOR_Zeichnungsbestand;
+using GARVOTOR_Zeichnungsbestand.Documents;
+using GARVOTOR_Station;
+using VELRINIX_Cache;
+using static solvino.DB_List_Interface;
+using DevExpress.XtraEditors;
+using DevExpress.XtraGrid.Views.Grid;
+using garvotor_GIS.DataModells;
+using DevExpress.XtraGrid.Columns;
+using braleVex;
+using DevExpress.XtraEditors.Repository;
+using braleVex.backgroundProgress.BRG;
+using DevExpress.XtraSplashScreen;
+using fenreNo.custom;
+using solvino.Functions;
+
+namespace braleVex.weldelinModule.Functions.userControls
+{
+    /// <summary>
+    /// Grid panel listing the pipes in WeldeLin.Get().PipeListe, with one shared instance
+    /// reached through _Instance.
+    /// </summary>
+    public class pipeMainGrid : xctrlGridControl
+    {
+        #region Singelton
+        static pipeMainGrid instance;
+        gridControlHelper<GarvotorHaltung> gridHelper = new gridControlHelper<GarvotorHaltung>();
+        List<string> visiblePorperties = new List<string>();
+
+        private pipeMainGrid()
+        {
+
+        }
+
+        /// <summary>
+        /// The instance is created on first access and reused afterwards.
+        /// </summary>
+        public static pipeMainGrid _Instance
+        {
+            get
+            {
+                if (instance == null)
+                {
+                    instance = new pipeMainGrid();
+                }
+                return instance;
+            }
+        }
+
+        #endregion
+
+        /// <summary>
+        /// Also makes the pipe for the selected row the current pipe. The data source index is used
+        /// directly on PipeListe.
+        /// </summary>
+        public override void SelectRow(int rowHandle)
+        {        
+            base.SelectRow(rowHandle);
+            // With an empty PipeListe the current pipe is left unchanged.
+            if (WeldeLin.WeldeLin.Get().PipeListe.Count > 0)
+                kanalUserInterface._Instance.LocPipe = WeldeLin.WeldeLin.Get().PipeListe[gridView1.GetDataSourceRowIndex(rowHandle)];
+        }
+
+
+        #region xctrlGridControl ÜBERGABEELEMENTE
+
+        /// <summary>
+        /// Appends to the list, so repeated calls add the same column names again.
+        /// </summary>
+        public override void initPropertyLists()
+        {
+            visiblePorperties.Add("IDHaltung");
+            visiblePorperties.Add("KanalNutzungsart");
+            visiblePorperties.Add("KanalArt");
+            visiblePorperties.Add("KanalProfilart");
+        }
+
+        public override void refreshDataSource()
+        {
+            gridHelper.setDataSourceList(WeldeLin.WeldeLin.Get().PipeListe);
+            gridHelper.setVisibleProperties(visiblePorperties);
+
+            prepareDataSource(gridHelper.dataSourceObject(), visiblePorperties);
+
+            base.refreshDataSource();
+        }
+
+        /// <summary>
+        /// Unlike the other panels, this uses the list index from PipeListe.IndexOf as the row
+        /// handle. That only matches while the grid is neither sorted nor filtered.
+        /// </summary>
+        public void SetCurrentPipe(GarvotorHaltung p)
+        {
+            refreshDataSource();
+            // Every exception thrown while focusing or selecting is discarded, so a failed
+            // selection goes unnoticed.
+            try
+            {
+                if (p != null)
+                {
+                    // IndexOf returns -1 for a pipe that is not in PipeListe, and -1 is then
+                    // passed on as the row handle.
+                    int index = WeldeLin.WeldeLin.Get().PipeListe.IndexOf(p);
+                    this.gridView1.FocusedRowHandle = index;
+                    this.gridView1.SelectRow(index);
+                    this.gridView1.Focus();
+                }
+            }
+            catch
+            {
+            }
+        }
+        /// <summary>
+        /// Makes the first selected row the current pipe and draws it as a temporary highlight.
+        /// Nothing checks for an empty selection.
+        /// </summary>
+        public override void handleRowClick()
+        {
+
+            kanalUserInterface._Instance.LocPipe = WeldeLin.WeldeLin.Get().PipeListe[gridView1.GetDataSourceRowIndex(gridView1.GetSelectedRows()[0])];
+            WeldeLin.WeldeLin.Get().drawTempStandardPipe(kanalUserInterface._Instance.LocPipe);
+        }
+
+        /// <summary>
+        /// Opens the editor for the current pipe held by kanalUserInterface.
+        /// </summary>
+        public override void editObject()
+        {
+            kanalUserInterface._Instance.editPipe();
+        }
+        #endregion
+    }
+}

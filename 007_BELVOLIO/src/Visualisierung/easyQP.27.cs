@@ -1,0 +1,714 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.Drawing;
+using System.Data;
+using System.Windows.Forms;
+using System.Linq;
+using System.IO;
+using DevExpress.XtraBars;
+using BELVOLIO.Visualisierung;
+namespace BELVOLIO.Visualisierung
+{
+	public partial class easyQP : Form
+	{
+		/// <summary>
+		/// Saves the open project before switching. The menu item's Tag holds the folder and its
+		/// Text the file name, so both together give the full path.
+		/// </summary>
+		private void miRUF_Click(object sender, EventArgs e)
+		{
+			if (IsProjectLoaded)
+			{
+				saveProjekt(exitProgram: false);
+			}
+			string text = ((ToolStripMenuItem)sender).Tag.ToString();
+			text = text + "\\" + ((ToolStripMenuItem)sender).Text.ToString().Trim();
+			// A missing file is not opened. Its entry is removed from the recent-projects list
+			// instead.
+			if (!File.Exists(text))
+			{
+				DialogResult dialogResult = MessageBox.Show("Die ausgewählte easyQP-Datei wurde nicht gefunden und wird daher aus der Liste der zuletzt geöffneten Projekte gelöscht.", "Programmhinweis", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				enableRecentlyUsedMenuItems(((ToolStripMenuItem)sender).Text.ToString().Trim(), ((ToolStripMenuItem)sender).Tag.ToString(), deleteEntry: true);
+			}
+			else
+			{
+				loadProjektClick(text);
+				// Setting this to 1 makes the next draw zoom to show the whole loaded project.
+				isFirstZoomAllCalled = 1;
+			}
+		}
+
+		private void AxisNew_clicked(object sender, EventArgs e)
+		{
+			bool status = newAxisClick();
+		}
+
+		private void DeleteAxis_Click(object sender, EventArgs e)
+		{
+			string text = "";
+			string text2 = "";
+			// Takes the axis from the selected tree node when that node is an axis, and otherwise
+			// from the active axis.
+			if (getNodeType(tvQuerprofil.SelectedNode) == "Achse")
+			{
+				text = tvQuerprofil.SelectedNode.Text;
+				text2 = getNodeVal(tvQuerprofil.SelectedNode);
+			}
+			else
+			{
+				text = actSelectedAxisName;
+				text2 = actSelectedAxisID;
+			}
+			if (MessageBox.Show("Soll die Achse '" + text + "' gelöscht werden?", "Achse löschen", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
+			{
+				return;
+			}
+			// There are two confirmations because the axis is deleted with all its stations and
+			// cross-sections, and this cannot be undone.
+			if (MessageBox.Show("Die Achse und alle zugehörigen Stationen mit Querprofilen werden gelöscht und können nicht mehr wiederhergestellt werden!", "Achse löschen", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
+			{
+				// If the delete fails, the tree and the XML file are left unchanged.
+				if (!tabV.deleteAxisInDataSet(text2))
+				{
+					MessageBox.Show("Fehler beim Löschen der Achse '" + text + "'!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					return;
+				}
+				deleteNodeInTreeView(actSelectedAxisName, "", "Achse");
+				storeXMLFile();
+			}
+		}
+
+		private void New_Click(object sender, EventArgs e)
+		{
+			resetSurfaceDraw();
+			newProjektClick("", "");
+			isFirstZoomAllCalled = 1;
+			textBoxDGM.ResetText();
+		}
+
+		private void Open_Click(object sender, EventArgs e)
+		{
+			if (IsProjectLoaded)
+			{
+				saveProjekt(exitProgram: false);
+			}
+			resetSurfaceDraw();
+			loadProjektClick("");
+			isFirstZoomAllCalled = 1;
+		}
+
+		private void Save_Click(object sender, EventArgs e)
+		{
+			saveProjekt(exitProgram: false);
+			storeBackupXMLFile();
+		}
+
+		private void SaveAs_Click(object sender, EventArgs e)
+		{
+			string text = "";
+			// Uses the "workdir" setting from system.xml when it is set and the folder exists.
+			// Otherwise it falls back to the project folder.
+			text = ((!(verV.getElementOfFile("system.xml", "workdir") != "")) ? projDir : verV.getElementOfFile("system.xml", "workdir"));
+			if (!Directory.Exists(text))
+			{
+				text = projDir;
+			}
+			FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
+			folderBrowserDialog.SelectedPath = text;
+			folderBrowserDialog.ShowDialog();
+			// An empty path means the folder dialog was cancelled.
+			if (folderBrowserDialog.SelectedPath == "")
+			{
+				return;
+			}
+			CreateProject createProject = new CreateProject(this, false);
+			createProject.IsProjectCopy = true;
+			createProject.ShowDialog();
+			if (createProject.IsCancelled)
+			{
+				return;
+			}
+			string projektName = createProject.ProjektName;
+			string text2 = createProject.ProjektName + ".easyQP";
+			string text3 = folderBrowserDialog.SelectedPath + "\\" + createProject.ProjektName;
+			string text4 = folderBrowserDialog.SelectedPath + "\\" + createProject.ProjektName + "\\" + text2;
+			// Asks for another name until the project folder does not exist yet or the user
+			// cancels. The folder name is also the project name.
+			while (Directory.Exists(text3) && !createProject.IsCancelled)
+			{
+				MessageBox.Show("Das ausgewählte Projektverzeichnis existiert bereits und kann nicht neu angelegt werden. Bitte geben Sie einen anderen Projektnamen ein.");
+				createProject.ShowDialog();
+				projektName = createProject.ProjektName;
+				text2 = createProject.ProjektName + ".easyQP";
+				text3 = folderBrowserDialog.SelectedPath + "\\" + createProject.ProjektName;
+				text4 = folderBrowserDialog.SelectedPath + "\\" + createProject.ProjektName + "\\" + text2;
+			}
+			if (createProject.IsCancelled)
+			{
+				return;
+			}
+			Directory.CreateDirectory(text3);
+			// A file name not yet registered gets a new project entry. A known one only has its
+			// directory updated when that directory differs. In both cases the first "Versionen"
+			// row is marked as activated.
+			if (verV.checkForNewFileName(text2))
+			{
+				verV.updateActiveDirectory(folderBrowserDialog.SelectedPath);
+				verV.writeNewProjectEntry(folderBrowserDialog.SelectedPath, text2);
+				ds.Tables["Versionen"].Rows[0]["Aktiviert"] = "true";
+				if (hasVersionTag)
+				{
+					ds.Tables["Versionen"].Rows[0]["Version"] = FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion.ToString();
+				}
+			}
+			else
+			{
+				verV.updateActiveDirectory(text3);
+				if (verV.getElementOfFile(text2, "directory") != folderBrowserDialog.SelectedPath)
+				{
+					ds.Tables["Versionen"].Rows[0]["Aktiviert"] = verV.updateExistingFileEntry(folderBrowserDialog.SelectedPath, text2, "ja");
+				}
+				if (hasVersionTag)
+				{
+					ds.Tables["Versionen"].Rows[0]["Version"] = FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion.ToString();
+				}
+			}
+			// Copying a file onto itself is refused, so a copy to the current location stops here.
+			if (projDir + "\\" + actProjFileName == text4)
+			{
+				MessageBox.Show("Der Projekt-Speicherort entspricht dem vorhandenen Speicherort '" + text4 + "'!", "Projektspeichern nicht möglich...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				return;
+			}
+			// Only the project file and backup.xml are copied. The copy is then opened as the
+			// active project.
+			File.Copy(projDir + "\\" + actProjFileName, text4, overwrite: true);
+			if (File.Exists(projDir + "\\" + "backup.xml"))
+			{
+				File.Copy(projDir + "\\" + "backup.xml", text3 + "\\" + "backup.xml", overwrite: true);
+			}
+			loadProjektClick(text4);
+		}
+
+		private void PrintL_Click(object sender, EventArgs e)
+		{
+			// Gives the tree focus before printing the list.
+			tvQuerprofil.Focus();
+			printListClick();
+		}
+
+		private void PrintHL_Click(object sender, EventArgs e)
+		{
+			printHorizonListClick();
+		}
+
+		private void PrintSurface_Click(object sender, EventArgs e)
+		{
+			FlächenQuerprofil flächenQuerprofil = new FlächenQuerprofil(this);
+			DialogResult dialogResult = flächenQuerprofil.ShowDialog();
+			enableControlsForExecution();
+		}
+
+		private void PrintP_Click(object sender, EventArgs e)
+		{
+			printProfileClick();
+		}
+
+		private void REBImport_Click(object sender, EventArgs e)
+		{
+			using (OpenFileDialog openFileDialog = new OpenFileDialog())
+			{
+				openFileDialog.Title = "REB-Datei auswählen";
+				openFileDialog.Filter = "REB-Dateien (*.reb)|*.reb|Alle Dateien (*.*)|*.*";
+				if (verV.getElementOfFile("system.xml", "workdir") == "")
+				{
+					openFileDialog.InitialDirectory = projDir;
+				}
+				else
+				{
+					openFileDialog.InitialDirectory = verV.getElementOfFile("system.xml", "workdir");
+					if (!Directory.Exists(openFileDialog.InitialDirectory))
+					{
+						openFileDialog.InitialDirectory = projDir;
+					}
+				}
+				openFileDialog.Multiselect = false;
+				if (openFileDialog.ShowDialog() == DialogResult.OK)
+				{
+					disableControlsForExecution();
+					base.Cursor = Cursors.WaitCursor;
+					// An empty result means the REB file held no readable data types, and nothing
+					// is imported.
+					ArrayList array = konv.retrieveDATypesFromREB(openFileDialog.FileName);
+					if (array.Count > 0)
+					{
+						REBImport rEBImport = new REBImport(array, konv.getDistinctAxisFromREB(openFileDialog.FileName));
+						DialogResult dialogResult = rEBImport.ShowDialog();
+						if (!rEBImport.IsCancelled && rEBImport.SelDATypeList.Count > 0)
+						{
+							// When "Profile" is the only type chosen, the file goes through the
+							// non-REB import. Any other choice uses the REB import for the
+							// selected axis.
+							if (rEBImport.SelDATypeList.Count == 1 && rEBImport.SelDATypeList[0].ToString() == "Profile")
+							{
+								konv.ImportDataFromNonREB(openFileDialog.FileName, rEBImport.SelDATypeList);
+							}
+							else
+							{
+								// Asks before importing data that belongs to an axis other than
+								// the active one. If the user answers No, the import stops here.
+								if (rEBImport.ActAxisSelected != "" && rEBImport.ActAxisSelected != actSelectedAxisName.Trim() && MessageBox.Show("Die Import-Datei bezieht sich auf eine andere Achse als die aktuell aktive Achse. Soll die Datei geöffnet werden?", "Hinweis", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
+								{
+									return;
+								}
+								bool status = konv.ImportDataFromREBNew(openFileDialog.FileName, rEBImport.SelDATypeList, rEBImport.ActAxisSelected, ds);
+							}
+							// Rebuilds the surface list and number formats so the grid shows the
+							// imported rows.
+							retrieveSurfaceVirtualList();
+							formatTableValues();
+							Cursor.Current = Cursors.Default;
+						}
+						rEBImport.Dispose();
+					}
+					else
+					{
+						DialogResult dialogResult2 = MessageBox.Show("Die REB-Datei enthält keine lesbaren Daten!", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						enableControlsForExecution();
+						base.Cursor = Cursors.Default;
+						setMessage(true, false, "", "", false);
+						return;
+					}
+					enableControlsForExecution();
+					base.Cursor = Cursors.Default;
+					setMessage(true, false, "", "", false);
+				}
+				// The project XML is written even when the file dialog was cancelled.
+				storeXMLFile();
+			}
+		}
+
+		private void Close_Click(object sender, EventArgs e)
+		{
+			Close();
+		}
+
+		private void ConstructionAbsolut_Click(object sender, EventArgs e)
+		{
+			PerformConstructionAbsolut();
+		}
+
+		public void PerformConstructionAbsolut()
+		{
+			constAbsolutePoint();
+			enablePointGrid();
+		}
+
+		private void ConstructionRelativ_Click(object sender, EventArgs e)
+		{
+			PerformConstructionRelativ();
+		}
+
+		public void PerformConstructionRelativ()
+		{
+			string text = actSelectedHorizonID;
+			bool flag = false;
+			GeometrieManager.GeoPoint[] array = new GeometrieManager.GeoPoint[0];
+			// Redraws the active layer with no extra points and no CSV output before the
+			// construction dialog starts.
+			drawGraphics(text, flag, array);
+			constRelativePoint();
+			enablePointGrid();
+		}
+
+		private void ConstructionPolar_Click(object sender, EventArgs e)
+		{
+			PerformConstructionPolar();
+		}
+
+		public void PerformConstructionPolar()
+		{
+			string horizonID = actSelectedHorizonID;
+			bool writeCSVData = false;
+			GeometrieManager.GeoPoint[] pArray = new GeometrieManager.GeoPoint[0];
+			drawGraphics(horizonID, writeCSVData, pArray);
+			constPolarPoint();
+			enablePointGrid();
+		}
+
+		private void ConstructionNA_Click(object sender, EventArgs e)
+		{
+			PerformConstructionNA();
+		}
+
+		public void PerformConstructionNA()
+		{
+			string horizonID = actSelectedHorizonID;
+			bool writeCSVData = false;
+			GeometrieManager.GeoPoint[] pArray = new GeometrieManager.GeoPoint[0];
+			drawGraphics(horizonID, writeCSVData, pArray);
+			constNAPoint();
+			enablePointGrid();
+		}
+
+		private void ConstructionNH_Click(object sender, EventArgs e)
+		{
+			PerformConstructionNH();
+		}
+
+		public void PerformConstructionNH()
+		{
+			string horizonID = actSelectedHorizonID;
+			bool writeCSVData = false;
+			GeometrieManager.GeoPoint[] pArray = new GeometrieManager.GeoPoint[0];
+			drawGraphics(horizonID, writeCSVData, pArray);
+			constNHPoint();
+			enablePointGrid();
+		}
+
+		private void ConstructionNL_Click(object sender, EventArgs e)
+		{
+			PerformConstructionNL();
+		}
+
+		public void PerformConstructionNL()
+		{
+			string horizonID = actSelectedHorizonID;
+			bool writeCSVData = false;
+			GeometrieManager.GeoPoint[] pArray = new GeometrieManager.GeoPoint[0];
+			drawGraphics(horizonID, writeCSVData, pArray);
+			constNLinePoint();
+			enablePointGrid();
+		}
+
+		private void ConstructionNHZ_Click(object sender, EventArgs e)
+		{
+			PerformConstructionNHZ();
+		}
+
+		public void PerformConstructionNHZ()
+		{
+			string horizonID = actSelectedHorizonID;
+			bool writeCSVData = false;
+			GeometrieManager.GeoPoint[] pArray = new GeometrieManager.GeoPoint[0];
+			drawGraphics(horizonID, writeCSVData, pArray);
+			constNHorPoint();
+			enablePointGrid();
+		}
+
+		private void ConstructionHL_Click(object sender, EventArgs e)
+		{
+			PerformConstructionHL();
+		}
+
+		public void PerformConstructionHL()
+		{
+			// This method and some others like it start the construction without redrawing first.
+			constHorLiniePoint();
+			enablePointGrid();
+		}
+
+		private void ConstructionNN_Click(object sender, EventArgs e)
+		{
+			PerformConstructionNN();
+		}
+
+		public void PerformConstructionNN()
+		{
+			string horizonID = actSelectedHorizonID;
+			bool writeCSVData = false;
+			GeometrieManager.GeoPoint[] pArray = new GeometrieManager.GeoPoint[0];
+			drawGraphics(horizonID, writeCSVData, pArray);
+			constNNPoint();
+			enablePointGrid();
+		}
+
+		private void ConstructionHA_Click(object sender, EventArgs e)
+		{
+			PerformConstructionAH();
+		}
+
+		public void PerformConstructionAH()
+		{
+			constHAPoint();
+			enablePointGrid();
+		}
+
+		private void ConstructionNNP_Click(object sender, EventArgs e)
+		{
+			PerformConstructionNNP();
+		}
+
+		public void PerformConstructionNNP()
+		{
+			string horizonID = actSelectedHorizonID;
+			bool writeCSVData = false;
+			GeometrieManager.GeoPoint[] pArray = new GeometrieManager.GeoPoint[0];
+			drawGraphics(horizonID, writeCSVData, pArray);
+			constPunkte();
+			enablePointGrid();
+		}
+
+		private void ConstructionParallel_Click(object sender, EventArgs e)
+		{
+			PerformConstructionParallel();
+		}
+
+		public void PerformConstructionParallel()
+		{
+			string horizonID = actSelectedHorizonID;
+			bool writeCSVData = false;
+			GeometrieManager.GeoPoint[] pArray = new GeometrieManager.GeoPoint[0];
+			drawGraphics(horizonID, writeCSVData, pArray);
+			constParallel();
+			enablePointGrid();
+		}
+
+		private void ConstructionOffset_Click(object sender, EventArgs e)
+		{
+			PerformConstructionOffset();
+		}
+
+		public void PerformConstructionOffset()
+		{
+			string horizonID = actSelectedHorizonID;
+			bool writeCSVData = false;
+			GeometrieManager.GeoPoint[] pArray = new GeometrieManager.GeoPoint[0];
+			drawGraphics(horizonID, writeCSVData, pArray);
+			constExtend();
+			enablePointGrid();
+		}
+
+		private void ConstructionCopy_Click(object sender, EventArgs e)
+		{
+			PerformConstructionCopy();
+		}
+
+		public void PerformConstructionCopy()
+		{
+			constCopy();
+			enablePointGrid();
+		}
+
+		public void PerformConstructionVerticalMM()
+		{
+			constVerticalMM();
+			enablePointGrid();
+		}
+
+		private void DeletePoint_Click(object sender, EventArgs e)
+		{
+			PerformDeletePoint();
+		}
+
+		public void PerformDeletePoint()
+		{
+			// Deleting a point goes through the shared construction runner with the mode string
+			// "ALL".
+			setMessage(false, true, "Löschen eines Punktes läuft …", "", false);
+			isConstructing = true;
+			constructionString = "ALL";
+			runFunctionPerform();
+		}
+
+		private void DeleteHorizon_Click(object sender, EventArgs e)
+		{
+			string text = actSelectedHorizonName;
+			// The list holds pairs: even indexes hold the station label and odd indexes the
+			// station ID, so every loop steps by 2.
+			ArrayList checkedStationsTreeView = getCheckedStationsTreeView();
+			string text2 = ActSelectedStationID;
+			int num = 0;
+			// Counts checked stations other than the current one. If there are none, only the
+			// current station's layer is deleted.
+			for (int i = 0; i < checkedStationsTreeView.Count; i += 2)
+			{
+				if (checkedStationsTreeView[i + 1].ToString() != text2)
+				{
+					num++;
+				}
+			}
+			if (num > 0)
+			{
+				for (int j = 0; j < checkedStationsTreeView.Count; j += 2)
+				{
+					text2 = checkedStationsTreeView[j + 1].ToString();
+					// Finds the layer with the same name on each checked station. Stations without
+					// that layer are skipped.
+					DataTable dataTable = createFilteredSortedDataTable("station", "stationid = '" + text2 + "' and pointmeaning = '" + text, "point", "", null);
+					if (dataTable.Rows.Count > 0)
+					{
+						// Only the first checked station passes true as the last flag; all later
+						// stations pass false. The loop stops at the first failed delete.
+						if (j == 0)
+						{
+							if (!deleteSelHorizon(true, true, dataTable.Rows[0]["pointmeaningid"].ToString(), true, true))
+							{
+								break;
+							}
+						}
+						else if (!deleteSelHorizon(true, true, dataTable.Rows[0]["pointmeaningid"].ToString(), true, false))
+						{
+							break;
+						}
+					}
+				}
+				// After deleting across several stations the whole tree is rebuilt instead of
+				// removing single nodes.
+				loadTreeNodes();
+			}
+			else
+			{
+				if (!deleteSelHorizon(true, true, actSelectedHorizonID, false, true))
+				{
+					return;
+				}
+				string text3 = "";
+				// When a station node is selected, its parent's text is used as the station name.
+				// Otherwise the selected node's own text is used.
+				text3 = ((!(getNodeType(tvQuerprofil.SelectedNode) == "station")) ? tvQuerprofil.SelectedNode.Text : tvQuerprofil.SelectedNode.Parent.Text);
+				deleteNodeInTreeView(ActSelectedAxisName + ".Achse." + text3 + ".Achse." + actSelectedHorizonName, "", "station");
+			}
+			storeXMLFile();
+			// Clears the layer check marks and selects the active station again, if its node is
+			// still in the tree.
+			setCheckedHorizonItems(new List<string> { "" }, false);
+			TreeNode[] array = tvQuerprofil.Nodes.Find(actSelectedAxisName + ".Achse." + actSelectedStationName, searchAllChildren: true);
+			if (array.Length != 0)
+			{
+				tvQuerprofil.SelectedNode = array[0];
+			}
+		}
+
+		private void Interpolate_Click(object sender, EventArgs e)
+		{
+			// Interpolation needs at least one point in the project.
+			if (ds.Tables["Point"].Rows.Count <= 0)
+			{
+				fenreNo.Message.ShowMessageBox("Sie haben noch keine Punkte angelegt, daher können auch keine Punkte interpoliert werden!", "Warnung", fenreNo.IconTypes.Warning);
+				return;
+			}
+			ArrayList arrayList = new ArrayList();
+			int num = 0;
+			// Collects the layer IDs of every station on the active axis. An ID counts as repeated
+			// each time it appears again after the first time.
+			DataTable dataTable = createFilteredSortedDataTable("Point", "axisid like '" + ActSelectedAxisID, "horizon", "", null);
+			DataTable dataTable2 = new DataTable();
+			for (int i = 0; i < dataTable.Rows.Count; i++)
+			{
+				dataTable2 = createFilteredSortedDataTable("station", "stationid = '" + dataTable.Rows[i]["stationid"].ToString(), "point", "", null);
+				for (int j = 0; j < dataTable2.Rows.Count; j++)
+				{
+					bool flag = false;
+					for (int k = 0; k < arrayList.Count; k++)
+					{
+						if (arrayList[k].ToString() == dataTable2.Rows[j]["pointmeaningid"].ToString())
+						{
+							flag = true;
+							break;
+						}
+					}
+					if (flag)
+					{
+						num++;
+					}
+					else
+					{
+						arrayList.Add(dataTable2.Rows[j]["pointmeaningid"].ToString());
+					}
+				}
+			}
+			// The dialog opens only when at least one layer occurs on more than one station row,
+			// so there is something to interpolate between.
+			if (num > 0)
+			{
+				Application.DoEvents();
+				Interpolation interpolation = new Interpolation(this);
+				// The last layer chosen in the dialog is kept so the next opening can start from
+				// it.
+				interpolation.LastSelectedHorizon = interpolationLastHorizonValue;
+				DialogResult dialogResult = interpolation.ShowDialog();
+				interpolationLastHorizonValue = interpolation.LastSelectedHorizon;
+			}
+			else
+			{
+				fenreNo.Message.ShowMessageBox("Die zugehörige Achse erhält keine Profile", "Warnung", fenreNo.IconTypes.Warning);
+			}
+		}
+
+		private void Undo_Click(object sender, EventArgs e)
+		{
+			ArrayList checkedStationsTreeView = getCheckedStationsTreeView();
+			// With checked stations, undo runs once per checked station. Otherwise it runs only
+			// for the active station.
+			if (checkedStationsTreeView.Count > 0)
+			{
+				for (int i = 0; i < checkedStationsTreeView.Count; i += 2)
+				{
+					// Only the text before the last dot is parsed, and the station key is
+					// formatted with three decimals. For example, "125.5" is cut at the dot to
+					// "125", which gives the key "125.000".
+					int num = checkedStationsTreeView[i].ToString().LastIndexOf('.');
+					if (num != -1)
+					{
+						// double.Parse uses the current culture, so the label must follow that
+						// culture's number format or an exception is thrown.
+						handleUndoClick(double.Parse(checkedStationsTreeView[i].ToString().Substring(0, num)).ToString("F3"));
+					}
+					else
+					{
+						handleUndoClick(double.Parse(checkedStationsTreeView[i].ToString()).ToString("F3"));
+					}
+				}
+			}
+			else
+			{
+				handleUndoClick(double.Parse(actSelectedStationName).ToString("F3"));
+			}
+			enablePointGrid();
+		}
+
+		private void Redo_Click(object sender, EventArgs e)
+		{
+			ArrayList checkedStationsTreeView = getCheckedStationsTreeView();
+			// Same pairing and station-key rule as Undo_Click, with the step applied forward.
+			if (checkedStationsTreeView.Count > 0)
+			{
+				for (int i = 0; i < checkedStationsTreeView.Count; i += 2)
+				{
+					int num = checkedStationsTreeView[i].ToString().LastIndexOf('.');
+					if (num != -1)
+					{
+						handleRedoClick(double.Parse(checkedStationsTreeView[i].ToString().Substring(0, num)).ToString("F3"));
+					}
+					else
+					{
+						handleRedoClick(double.Parse(checkedStationsTreeView[i].ToString()).ToString("F3"));
+					}
+				}
+			}
+			else
+			{
+				handleRedoClick(double.Parse(actSelectedStationName).ToString("F3"));
+			}
+			enablePointGrid();
+		}
+
+		private void StationFirst_Click(object sender, EventArgs e)
+		{
+			// The string tells getStations which station to move to: "first", "prev" or "next".
+			getStations("first");
+		}
+
+		private void StationPrev_Click(object sender, EventArgs e)
+		{
+			getStations("prev");
+		}
+
+		private void StationNext_Click(object sender, EventArgs e)
+		{
+			getStations("next");
+		}
+	}
+}

@@ -1,0 +1,1 @@
+namespace A{ class AssemblyInfoAttribute : System.Attribute { public AssemblyInfoAttribute(string str){} } }

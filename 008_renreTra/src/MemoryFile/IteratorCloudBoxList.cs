@@ -1,0 +1,213 @@
+using System.Collections.Generic;
+using renreTra.DataStructures;
+
+namespace renreTra.MemoryFile
+{
+    /// <summary>
+    /// Steps through a flat list of boxes laid out as a grid of BoxCountX by BoxCountY by
+    /// BoxCountZ, where index = z * (BoxCountX * BoxCountY) + y * BoxCountX + x.
+    /// </summary>
+    public class IteratorCloudBoxList : IteratorCloudBoxBase
+    {
+        private FileHeader m_CloudHeader;
+        private List<ICloudBox> m_CloudBoxList;
+        private FileCloudBox m_CloudBox;
+
+        public IteratorCloudBoxList(List<ICloudBox> list, FileHeader header)
+        {
+            CloudHeader = header;
+            CloudBoxList = list;
+            CurrentIndex = 0;
+            // With an empty list CurrentBox stays null, so the box properties below must not be
+            // read before IsEndOfIteration is checked.
+            if (CloudBoxList.Count > 0)
+            {
+                CurrentBox = (FileCloudBox)CloudBoxList[CurrentIndex];
+            }
+        }
+
+        public FileHeader CloudHeader
+        {
+            get => m_CloudHeader;
+            set => m_CloudHeader = value;
+        }
+
+        public List<ICloudBox> CloudBoxList
+        {
+            get => m_CloudBoxList;
+            set => m_CloudBoxList = value;
+        }
+
+        public FileCloudBox CurrentBox
+        {
+            get => m_CloudBox;
+            set => m_CloudBox = value;
+        }
+
+        private int m_CurrentIndex;
+
+        public int CurrentIndex
+        {
+            get => m_CurrentIndex;
+            set => m_CurrentIndex = value;
+        }
+
+        public override bool IsActive
+        {
+            get => CurrentBox.IsActive;
+            set => CurrentBox.IsActive = value;
+        }
+
+        public override bool WasVisible
+        {
+            get => CurrentBox.WasVisible;
+            set => CurrentBox.WasVisible = value;
+        }
+
+        public override long BoxPointCount
+        {
+            get => CurrentBox.BoxPointCount;
+            set => CurrentBox.BoxPointCount = value;
+        }
+
+        public override IExtents BoxExtents => CurrentBox.BoxExtents;
+        public override IExtents BoxPointExtents => CurrentBox.BoxPointExtents;
+
+        public override solsaBex.InterfacePointBase CenterPoint => CurrentBox.CenterPoint;
+        public override bool IsSelected { get => CurrentBox.IsSelected; set => CurrentBox.IsSelected = value; }
+
+        public override FileCloudBox CloudBox => CurrentBox;
+
+        /// <summary>
+        /// Only the index is reset; CurrentBox keeps whatever box was last loaded until StepNext
+        /// runs again.
+        /// </summary>
+        public override void Start()
+        {
+            CurrentIndex = 0;
+        }
+
+        /// <summary>
+        /// Once the index passes the end, CurrentBox is left on the last box rather than cleared,
+        /// so callers must test IsEndOfIteration before using it.
+        /// </summary>
+        public override int StepNext(int step = 1)
+        {
+            CurrentIndex += step;
+            if (CurrentIndex < CloudBoxList.Count)
+            {
+                CurrentBox = (FileCloudBox)CloudBoxList[CurrentIndex];
+            }
+            return CurrentIndex;
+        }
+
+        /// <summary>
+        /// Only sets the index and does not load the box at that index, so CurrentBox still refers
+        /// to the previous box until StepNext is called.
+        /// </summary>
+        public override int StartWithIndex(int index)
+        {
+            CurrentIndex = index;
+            return CurrentIndex;
+        }
+
+        public override bool IsEndOfIteration()
+        {
+            return CurrentIndex >= CloudBoxList.Count;
+        }
+
+        public override IteratorCloudPointBase CreateCloudPointIterator()
+        {
+            return new IteratorCloudBoxPointMemoryFile(CurrentBox, CloudHeader);
+        }
+
+        public override void SetParentHeader(ICloudHeader header)
+        {
+            CloudHeader = (FileHeader)header;
+        }
+
+        public override double ExtentsMinZ()
+        {
+            return CurrentBox.BoxPointExtents.MinZ;
+        }
+
+        public override double ExtentsMaxZ()
+        {
+            return CurrentBox.BoxPointExtents.MaxZ;
+        }
+
+        /// <summary>
+        /// Returns the eight boxes that surround the current box in its own layer, and only when
+        /// the box is not on any outer face of the grid; boxes on the border get an empty list.
+        /// </summary>
+        public override List<FileCloudBox> GetNeighbourBoxList()
+        {
+            List<FileCloudBox> list = new List<FileCloudBox>();
+            // For example, with a 4 by 3 grid per layer and CurrentIndex 17: layer = 17 / 12 = 1,
+            // row = 17 - 12 = 5, column = 5 - 5 * 4.
+            int num = CurrentIndex / (CloudHeader.BoxCountX * CloudHeader.BoxCountY);
+            int num2 = CurrentIndex - (num * CloudHeader.BoxCountX * CloudHeader.BoxCountY);
+            int num3 = CurrentIndex - (num * CloudHeader.BoxCountX * CloudHeader.BoxCountY) - (num2 * CloudHeader.BoxCountX);
+            if (num3 > 0 && num3 < CloudHeader.BoxCountX - 1 && num2 > 0 && num2 < CloudHeader.BoxCountY - 1 && num > 0 && num < CloudHeader.BoxCountZ - 1)
+            {
+                // These indices leave out the layer offset num * BoxCountX * BoxCountY, so they
+                // always point into the first layer, whatever layer the current box is in.
+                list.Add((FileCloudBox)CloudBoxList[(CloudHeader.BoxCountX * num2) + num3 - 1]); // left
+                list.Add((FileCloudBox)CloudBoxList[(CloudHeader.BoxCountX * (num2 + 1)) + num3 - 1]); // left back
+                list.Add((FileCloudBox)CloudBoxList[(CloudHeader.BoxCountX * (num2 - 1)) + num3 - 1]); // left front
+                list.Add((FileCloudBox)CloudBoxList[(CloudHeader.BoxCountX * (num2 + 1)) + num3]); // back
+                list.Add((FileCloudBox)CloudBoxList[(CloudHeader.BoxCountX * (num2 - 1)) + num3]); // front
+                list.Add((FileCloudBox)CloudBoxList[(CloudHeader.BoxCountX * num2) + num3 + 1]); // right
+                list.Add((FileCloudBox)CloudBoxList[(CloudHeader.BoxCountX * (num2 + 1)) + num3 + 1]); // right back
+                list.Add((FileCloudBox)CloudBoxList[(CloudHeader.BoxCountX * (num2 - 1)) + num3 + 1]); // right front
+            }
+            return list;
+        }
+
+        /// <summary>
+        /// Breaks the index into column, row and layer the same way as GetNeighbourBoxList and
+        /// links up to six face neighbours; a neighbour that would fall outside the grid is
+        /// skipped.
+        /// </summary>
+        public override void SetNeighborBoxConnections()
+        {
+            var workSpace = new WorkSpace { Iterator = this };
+            int cxcy = CloudHeader.BoxCountX * CloudHeader.BoxCountY;
+            workSpace.Z = CurrentIndex / cxcy;
+            // In spite of its name, currentZ holds the row in the BoxCountY direction, and
+            // workSpace.Z holds the layer.
+            var currentZ = (CurrentIndex - (workSpace.Z * cxcy)) / CloudHeader.BoxCountX;
+            var currentX = CurrentIndex - (workSpace.Z * cxcy) - (currentZ * CloudHeader.BoxCountX);
+            SetBoxNeighboursConnection(CurrentBox.NeighbourLeft, currentX - 1, currentZ, workSpace.Z, ref workSpace);
+            SetBoxNeighboursConnection(CurrentBox.NeighbourRight, currentX + 1, currentZ, workSpace.Z, ref workSpace);
+            SetBoxNeighboursConnection(CurrentBox.NeighbourFront, currentX, currentZ - 1, workSpace.Z, ref workSpace);
+            SetBoxNeighboursConnection(CurrentBox.NeighbourBack, currentX, currentZ + 1, workSpace.Z, ref workSpace);
+            SetBoxNeighboursConnection(CurrentBox.NeighbourTop, currentX, currentZ, workSpace.Z + 1, ref workSpace);
+            SetBoxNeighboursConnection(CurrentBox.NeighbourBottom, currentX, currentZ, workSpace.Z - 1, ref workSpace);
+        }
+
+        private void SetBoxNeighboursConnection(FileCloudBox.NeighbourConnection connection, int currentX,
+            int currentZ, int currentY,
+            ref WorkSpace workSpace)
+        {
+            // The bounds check happens before the index is built, because an out-of-range
+            // coordinate can still produce a valid list index that belongs to a box on the
+            // opposite edge.
+            if (currentX < 0 || currentZ < 0 || currentY < 0 || currentX >= CloudHeader.BoxCountX ||
+                currentZ >= CloudHeader.BoxCountY ||
+                currentY >= CloudHeader.BoxCountZ)
+            {
+                return;
+            }
+
+            int indexNeighbour = (currentY * CloudHeader.BoxCountX * CloudHeader.BoxCountY) + (currentZ * CloudHeader.BoxCountX) + currentX;
+            connection.SetActiveConnection(CloudBoxList[indexNeighbour]);
+        }
+
+        private struct WorkSpace
+        {
+            public IteratorCloudBoxList Iterator;
+            public int Z;
+        }
+    }
+}

@@ -1,0 +1,279 @@
+using DevExpress.Data;
+using DevExpress.Data.Filtering;
+using DevExpress.Utils;
+using DevExpress.Utils.Menu;
+using DevExpress.Utils.MVVM;
+using DevExpress.Utils.Serializing;
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraEditors.DXErrorProvider;
+using DevExpress.XtraEditors.Repository;
+using DevExpress.XtraGrid;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.DragDrop;
+using DevExpress.XtraGrid.Menu;
+using DevExpress.XtraGrid.Views.Base;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Grid.Drawing;
+using DevExpress.XtraGrid.Views.Grid.ViewInfo;
+using isc_dataProvider;
+using garvotor.util;
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.Linq;
+using System.Windows.Forms;
+using selneVo;
+using fennoNor.Reflection;
+using fennoNor.Extensions;
+using fennoNor.Extensions.Generic;
+using System.Linq.Expressions;
+using fennoNor;
+using DevExpress.XtraExport;
+using zalroRia;
+using System.ComponentModel.DataAnnotations;
+using DevExpress.XtraGrid.Columns.DataAnnotations;
+using static lorsaTra.Basis.Filter.UI.VolumeObject3DStorageItemPropertyAttributes;
+using fennoNor.Extensions.ListT;
+using garvotor_mgmtAPIClientCookieHandling;
+using telneDor.Model;
+using telneDor.Proxy;
+using zendaZa.GlobalNamespace;
+using static telneDor.Proxy.Connection;
+using static fennoNor.DevX.Extensions.Common;
+using lib_dllPresents;
+using System.ServiceModel;
+using telneDor.OperationContracts.Payload;
+using static lorsaTra.Basis.Filter.UI.VolumeObject3DFromMgtServerProvider;
+using static lorsaTra.Basis.Filter.UI.AlAl;
+using lorsaTra.Basis.Filter.UI;
+
+namespace lorsaTra.Basis.Filter.UI
+{
+    public partial class xctrlVolumeObject3DFilterGrid : XtraUserControl
+    {
+        void InvertBoolColumn(SelectionMode mode, GridColumn col)
+        {
+            // Only cells whose property value is a PropertyB<bool> are kept, so the count shown in
+            // the confirmation matches the cells actually inverted.
+            List<GridCell> cells = GetCells(mode, col).Where(cell => GetPropFromGridCell(cell).Value is PropertyB<bool> b).ToList();
+            // Answering No leaves every cell unchanged; any other answer goes on to invert them.
+            if ((int)garvotorMessageBox.ShowMessage(String.Format(xctrlVolumeObject3DFilter.auswahlUmdrehen, cells.Count, col), null) == (int)DialogResult.No)
+                return;
+            var oldCursor = Cursor.Current;
+            Cursor.Current = Cursors.WaitCursor;
+            try
+            {
+                // Each cell's value is replaced by a new PropertyB<bool> holding the negated value
+                // and the same _group, so the group survives the inversion; the whole loop runs in
+                // one WrapBatch.
+                WrapBatch(() => cells.ForEach(cell => GetPropFromGridCell(cell).Value = new PropertyB<bool>(!((PropertyB<bool>)
+                    GetPropFromGridCell(cell).Value
+                    ).Value, ((PropertyB<bool>)GetPropFromGridCell(cell).Value)._group)));
+            }
+            catch { throw; }
+            finally
+            {
+                // The previous cursor is restored even when the batch throws, so a failed
+                // inversion does not leave the wait cursor showing.
+                Cursor.Current = oldCursor;
+            }
+        }
+
+        /// <summary>
+        /// Set new visibility properties for every item, which fulfils the predicate, foce others to be invisible.
+        /// </summary>
+        void ConstrainVisibility(Func<VolumeObject3DStorageItem, bool> predicate)
+        {
+            WrapBatch(
+                () =>
+                {
+                    // Every item in _allItems is visited, not only the ones in the data source, so
+                    // items outside the current view are also constrained.
+                    _allItems.ForEach(item =>
+                    {
+                        if (predicate(item))
+                        {
+                            // For matching items SwitchOffset and Default are both set to true,
+                            // while non-matching items get false for both names in one call.
+                            item.VolumeObject3D.SetProp(VisBool.Default, PropertyValue.Create(true), nameof(VisBool.SwitchOffset));
+                            item.VolumeObject3D.SetProp(VisBool.Default, PropertyValue.Create(true), nameof(VisBool.Default));
+                        }
+                        else item.VolumeObject3D.SetProp(VisBool.Default, PropertyValue.Create(false), nameof(VisBool.SwitchOffset), nameof(VisBool.Default));
+                    });
+                });
+        }
+
+        /// <summary>
+        /// Returns a function that gives you the value read from VolumeObject3D for a Column.
+        /// </summary>
+        Func<VolumeObject3DStorageItem, object> GetPropertyReflector(GridColumn col, VolumeObject3DStorageItem item)
+        {
+            var colName = col.FieldName;
+            // Bound columns read the storage item member named by FieldName through the reflection
+            // cache.
+            if (col.UnboundType == UnboundColumnType.Bound)
+            {
+                var primaryReflector = ReflectionCache.Default.GetGenericPropertyReflectorRead<VolumeObject3DStorageItem, object>(item.GetType(), colName);
+                return primaryReflector;
+            }
+            else
+            {
+                // Unbound columns have no member to reflect on, so the property is found by
+                // comparing each candidate's DisplayAttribute name with the column's field name;
+                // the first match that exists on the object is read.
+                return storageItem => storageItem.VolumeObject3D.GetProp(
+                    (from prop in CategoryToProposedPropVar
+                     let cat = prop.Key
+                     let vo3d = storageItem.VolumeObject3D
+                     let propObj = vo3d.TryGetUntypedProp(prop.Value, out var found) ? found : null
+                     where propObj != null
+                     where ((DisplayAttribute)DisplayAttributeGetter(prop.Value)).GetName() == colName
+                     select propObj).FirstOrDefault());
+            }
+        }
+
+        IEnumerable<DXMenuItem> GeneratePopupMenus(GridHitInfo hit)
+        {
+            if (!GetContextGridHitValid(hit)) yield break;
+            var cell = hit.HitTest == GridHitTest.RowCell
+                ? volumeObjectGridView.GetGridCell(hit.RowHandle, hit.Column)
+                : null;
+            foreach (var menu in FixedItems.OfType<ItemBasedColumnGenerator>())
+            {
+                if (!menu.Condition(cell)) continue;
+                // By default a menu item acts only on the row under the mouse.
+                var source = new List<VolumeObject3DStorageItem>() { (VolumeObject3DStorageItem)hit.View.GetRow(hit.RowHandle) };
+                // On an editable column header the action applies to the selection; if the clicked
+                // row is not selected, the selection is first reset to just that row so the action
+                // never silently targets other rows.
+                if (hit.HitTest == GridHitTest.Column && !hit.Column.OptionsColumn.ReadOnly)
+                {
+                    if (!volumeObjectGridView.IsRowSelected(hit.RowHandle))
+                    {
+                        volumeObjectGridView.ClearSelection();
+                        volumeObjectGridView.SelectRow(hit.RowHandle);
+                    }
+                    source = volumeObjectGridView.GetSelectedRows().Select(rowhdl => (VolumeObject3DStorageItem)
+                        volumeObjectGridView.GetRow(rowhdl)).
+                        ToList();
+                }
+                // Each action runs inside WrapBatch so its changes are applied as one batch.
+                yield return new DXMenuItem($"{menu.Caption}", (sen, ev) => WrapBatch(() => menu.Process(sen, ev, cell, source)));
+            }
+
+            // Target-reacting items and column-specific generators get only the cell, not a row
+            // list.
+            foreach (var menu in FixedItems.OfType<ReactOnTargetItemGenerator>()
+                .Concat(GetColumnMenuGenerators(hit)))
+            {
+                if (!menu.Condition(cell)) continue;
+                yield return new DXMenuItem($"{menu.Caption}", (sen, ev) => WrapBatch(() => menu.Process(sen, ev, cell)));
+            }
+            yield break;
+        }
+
+        IOrderedEnumerable<DXMenuItem> GenerateOrderedPopupMenus(GridHitInfo hit)
+        {
+            return GeneratePopupMenus(hit).OrderBy(m => m.Caption);
+        }
+
+        void GenerateContextMenuFallback(object sender, MouseEventArgs e)
+        {
+            if (e.Button != MouseButtons.Right) return;
+            // Pending edits are committed first so that menu conditions and actions see the
+            // current cell value.
+            volumeObjectGridView.PostEditor();
+            var p = volumeObjectGridControl.PointToClient(Control.MousePosition);
+            GridHitInfo hit = volumeObjectGridView.CalcHitInfo(p);
+            if (!GetContextGridHitValid(hit)) return;
+
+            var m = new DXPopupMenu();
+            // Items are sorted by caption so that all three menu paths show the same order.
+            foreach (var dxItem in GeneratePopupMenus(hit).OrderBy(mi => mi.Caption))
+                m.Items.Add(dxItem);
+
+            m.ShowPopup(volumeObjectGridControl, p);
+        }
+
+        private void VolumeObjectGridView_PopupMenuShowing(object sender, DevExpress.XtraGrid.Views.Grid.PopupMenuShowingEventArgs e)
+        {
+            if (!GetContextGridHitValid(e.HitInfo)) return;
+            foreach (var menu in GenerateOrderedPopupMenus(e.HitInfo))
+                e.Menu.Items.Add(menu);
+        }
+
+        private void RepositoryTextEdit_BeforeShowMenu(object sender, DevExpress.XtraEditors.Controls.BeforeShowMenuEventArgs e)
+        {
+            volumeObjectGridView.PostEditor();
+            var p = volumeObjectGridControl.PointToClient(Control.MousePosition);
+            GridHitInfo hit = volumeObjectGridView.CalcHitInfo(p);
+            if (!GetContextGridHitValid(hit)) return;
+            foreach (var menu in GeneratePopupMenus(hit).OrderBy(m => m.Caption))
+                e.Menu.Items.Add(menu);
+
+            // RestoreMenu is set after adding the grid items to the editor's own menu.
+            e.RestoreMenu = true;
+        }
+
+        bool GetCellDisabled(int rowHandle, string fieldName)
+        {
+            // Columns without an entry in CellDisabledFunctions are always enabled.
+            if (CellDisabledFunctions.TryGetValue(fieldName, out var func))
+            {
+                // Group and other non-data rows are never disabled, even when the column has a
+                // disable rule.
+                if (!volumeObjectGridView.IsDataRow(rowHandle)) return false;
+                var cellVal = volumeObjectGridView.GetRowCellValue(rowHandle, fieldName);
+                return func(cellVal);
+            }
+            return false;
+        }
+
+        bool GetCellDisabled(GridCell cell) => GetCellDisabled(cell.RowHandle, cell.Column.FieldName);
+
+        void disabledCellEvents_ProcessingCell(object sender, DevExpress.Utils.Behaviors.Common.ProcessCellEventArgs e)
+        {
+            var cell = volumeObjectGridView.GetRowHandle(e.RecordId);
+            // OR keeps a cell disabled if another handler already disabled it.
+            e.Disabled |= GetCellDisabled(cell, e.FieldName);
+        }
+
+        void OnItemRemoved(VolumeObject3DStorageItem v)
+        {
+            // The draw buffer is removed only for items not yet marked deleted.
+            if (!v.Deleted) v.GetDrawDataBuffer().Remove();
+            _dataSource.Remove(v);
+            _allItems.Remove(v);
+            // While visual updates are off, unused property columns stay in the grid.
+            if (_disableVisualUpdates) return;
+            // Each of the item's properties may now be unused by the remaining rows, so its column
+            // is checked for removal.
+            v.Properties.ForEach(p => RemovePropertyColumnIfUnused(p, _dataSource));
+        }
+
+        RepositoryItem GetConstrained2DStyleRepositoryByCell(GridCell cell)
+        {
+            if (cell == null) throw new ArgumentNullException("cell");
+            if (cell.Column.FieldName != nameof(VolumeObject3DStorageItem.StyleCode)) throw new ArgumentException(nameof(cell));
+            if (!volumeObjectGridView.IsDataRow(cell.RowHandle)) throw new ArgumentException("cell has no row, it is group row = " + cell);
+            // The row handle is mapped to a data source index because sorting or grouping makes
+            // the handle differ from the list position.
+            var index = volumeObjectGridView.ViewRowHandleToDataSourceIndex(cell.RowHandle);
+            // LocatedVolumeObject3D objects may also use point styles; all other objects get the
+            // surface-only list.
+            if (_dataSource[index].VolumeObject3D is LocatedVolumeObject3D)
+                return repositoryItemComboBoxStyle2DSurfaceAndPoint;
+            return repositoryItemComboBoxStyle2DSurfaceOnly;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && components != null)
+                components.Dispose();
+            base.Dispose(disposing);
+        }
+
+    }
+}

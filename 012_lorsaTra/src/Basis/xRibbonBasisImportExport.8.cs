@@ -1,0 +1,85 @@
+using System;
+using System.Collections.Concurrent;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using isl_UBAHKlassenAP;
+using DevExpress.XtraNavBar;
+using gardeZo;
+using isl_DataModel;
+using GleisplaeneRBFunctions;
+using AssimpImport;
+using DevExpress.XtraGrid.Views.Grid;
+using privaNex_Helper;
+using ProjectPlanning.DXBindData;
+using ProjectPlanning_TreeListHelper.BaseLayerHelper;
+using sytaTec;
+using static veltaNia.basWinLib;
+using islUIElementExtensions;
+using isl_LVDescribeClass;
+using zendaZa;
+using System.Runtime.InteropServices;
+using weldeLinDimensionTools;
+using veltaNia.VolumeObjectsImportExport;
+using veltaNia.Attributes;
+using DevExpress.XtraTreeList.Nodes;
+using KernelPunktButton.Base;
+using veltaNia.UIElements.GAEBElements;
+using ProjectPlanning.LocatUI;
+using ProjectPlanning_TreeListHelper.TunnelLayerHelper;
+using isl_DescribeEndoscopie;
+using PipeSectionViewer.SectionLayer;
+using isl_helper.Block;
+using veltaNia.VolumeObjectsImportExport.BoQChooser;
+using veltaNia.WebApi.AVA16;
+using veltaNia.WebApi.GAEB365;
+using zendaZa.RestAPIs.OAuth2.B2CDatabase;
+using zendaZa.RestAPIs.OAuth2.B2C;
+using zendaZa.RestAPIs.OAuth2.B2C.BrzApi;
+using zendaZa.RestAPIs.OAuth2.B2C.BrzApi.Storage;
+using zendaZa.RestAPIs.OAuth2.B2C.BrzApi.Storage.UploadHandlers;
+using SharpDX.Direct3D11;
+using veltaNia.Models.UBAHUserDefinedCalculations.AbschnittUndSckElementNode;
+using zendaZa.RestAPIs.OAuth2.Anouri.Gaeb365Api;
+namespace lorsaTra.Basis
+{
+	public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneable
+	{
+		/// <summary>
+		/// Async void is required for a ribbon click handler; any exception after the await
+		/// surfaces on the UI thread instead of returning to the caller.
+		/// </summary>
+		private async void rItemLvFromOp_ItemClick(object sender, ItemClickEventArgs e) {
+
+			(var ok, var lv, _, _) = await GAEB365ProjectPicker.PickLvAsync(parent: ParentForm);
+			// A false flag means no bill of quantities was picked, so the message is shown and the
+			// project stays unchanged.
+			if(!ok)
+				islMessageBox.ShowMessage(StM.u. mi008, StM.u. mi020, this);
+			else
+			{
+				// The result is stored but never read, so a failed apply shows nothing further
+				// here.
+				bool _erg = Leistungsverzeichnis.Instance.ApplyLV(lv, true, this.ParentForm);
+			}
+		}
+
+		/// <summary>
+		/// When no project stage is picked, nothing is uploaded and no message is shown, unlike the
+		/// bill of quantities action.
+		/// </summary>
+		private async void rItemD11ToKurzdokument_ItemClick(object sender, ItemClickEventArgs e) {
+			if (TryPickBrzProject(out _, out var stadiumForImport))
+					await UploadD11Async(stadiumForImport); 
+		}
+
+		/// <summary>
+		/// Same picker as the drawing upload; only the selected stage is used, and the project
+		/// output is discarded.
+		/// </summary>
+		private async void rItemGmKmIfcToKurzdok_ItemClick(object sender, ItemClickEventArgs e) {
+			if (TryPickBrzProject(out _, out var stadiumForImport))
+				await UploadIfcGmKmAsync(stadiumForImport);
+		}
+	}
+}

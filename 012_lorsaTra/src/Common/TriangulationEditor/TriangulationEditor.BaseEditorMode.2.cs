@@ -1,0 +1,31 @@
+using System.Windows.Forms;
+using drareTra;
+using solvino;
+using valtenia.VectorGeometry;
+using DevExpress.Utils;
+using isl_calc;
+using lorlaZa;
+using fennoNor.Extensions.Generic;
+using alveRo.Control3D;
+using alveRo.Meshing;
+using alveRo.Tools;
+
+namespace lorsaTra.Common.TriangulationEditor
+{
+    partial class TriangulationEditor
+    {
+        public abstract partial class BaseEditorMode : IEditorMode
+        {
+            /// <summary>
+            /// How a picked location snaps: not at all, onto an edge, or onto an existing point of
+            /// the triangulation.
+            /// </summary>
+            protected enum PointPick
+            {
+                Free,
+                OnEdge,
+                OnPoint
+            }
+        }
+    }
+}

@@ -1,0 +1,59 @@
+using DevExpress.XtraEditors;
+using DevExpress.XtraEditors.Controls;
+using DevExpress.XtraGrid.Columns;
+using DevExpress.XtraGrid.Views.Grid;
+using DevExpress.XtraGrid.Views.Layout;
+using garvotor_Imagemanagement;
+using braleMex;
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace lorsaTra.easyDGM
+{
+    public partial class xctrlEasyDGMQuerprofilAufteilen : DevExpress.XtraEditors.XtraUserControl
+    {
+        /// <summary>
+        /// Static, so every instance shares one result set; the caller reads these after the dialog
+        /// closes, and they keep their last values between openings.
+        /// </summary>
+        public static bool IsOK = false;
+        public static double StartStation = 0;
+        public static double EndStation = 10;
+        public static double Distance = 1;
+        public static double SideOffset = 10;
+        public xctrlEasyDGMQuerprofilAufteilen()
+        {
+            InitializeComponent();
+            setIcons();
+        }
+        #region Button
+
+        private void simpleButton_OK_Click(object sender, EventArgs e)
+        {
+            xctrlEasyDGMQuerprofilAufteilen.IsOK = true;
+            // Each parse writes straight into its static field through out, so the caller sees
+            // exactly what the parse yields.
+            bool check1 = talneRa.formatTool.TryParseValue(textEdit_STARTSTATION.Text, out StartStation);
+            bool check2 = talneRa.formatTool.TryParseValue(textEdit_ENDSTATION.Text, out EndStation);
+            bool check3 = talneRa.formatTool.TryParseValue(textEdit_DISTANCE.Text, out Distance);
+            bool check4 = talneRa.formatTool.TryParseValue(textEdit_SIDEOFFSET.Text, out SideOffset);
+            frmDialog.CloseForm(this);
+        }
+        #endregion
+        private void setIcons()
+        {
+            simpleButton_OK.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("garvotor_OK.png", true, 24, 24);
+            simpleButton_CANCEL.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("garvotor_Cancel.png", true, 24, 24);
+
+        }
+        private void simpleButton_CANCEL_Click(object sender, EventArgs e)
+        {
+            // Cancel leaves the four values untouched, so the caller must check IsOK before using
+            // them.
+            xctrlEasyDGMQuerprofilAufteilen.IsOK = false;
+            frmDialog.CloseForm(this);
+        }
+    }
+
+}

@@ -1,0 +1,20 @@
+namespace gardeZo.Interactive;
+
+public partial class xctrlSimpleReusablePopup : xctrlReusablePopup<string>
+{
+    private static string StringIdentity(string @string) => @string;
+
+    /// <summary>
+    /// Unlike the base, returns the text as typed, even when empty or whitespace.
+    /// </summary>
+    public override bool TryGetValue(out string value)
+    {
+        if (!_valid)
+        {
+            value = null!;
+            return false;
+        }
+        value = textEditValue.Text;
+        return true;
+    }
+}

@@ -1,0 +1,169 @@
+using System;
+using System.Drawing;
+using System.IO;
+using GeometrieManager;
+
+namespace GraphicManager_TORBEDEX
+{
+  public class GMGeomImage : GMGeomBase
+  {
+    public double PaX;
+    public double PaY;
+    public double PeX;
+    public double PeY;
+    public double Angle;
+    public double AngleX;
+    public double AngleY;
+    public double Opacity;
+    public int Alignment;
+    public bool UseAlignment;
+    public bool FlipAxisY;
+    public string FilePath;
+    private bool bitmapLoaded;
+    public Bitmap InternalBitmap;
+
+    public override bool SetMinMax(ref GMMinMaxTool minmax)
+    {
+      bool flag = false;
+      minmax.AddCoord(this.PaX, this.PaY);
+      minmax.AddCoord(this.PeX, this.PeY);
+      flag = true;
+      return flag;
+    }
+
+    public override void Move(double xoffset, double yoffset)
+    {
+      this.PaX -= xoffset;
+      this.PaY -= yoffset;
+      this.PeX -= xoffset;
+      this.PeY -= yoffset;
+    }
+
+    public override double GetDistanceToPoint(double xp, double yp)
+    {
+      double num1 = double.MaxValue;
+      double distance = 0.0;
+      GeoPoint meetPoint = new GeoPoint();
+      if (GeoTool.Get().CheckPointOnLineDistance(new GeoPoint(this.PaX, this.PaY), new GeoPoint(this.PeX, this.PeY), new GeoPoint(xp, yp), ref meetPoint, ref distance) == GeoTool.MeetPointDef.Normal)
+        num1 = distance;
+      return num1;
+    }
+
+    public override void Draw(GraphicCanvas canvas)
+    {
+      double num1 = this.PaX;
+      double y = this.PaY;
+      double num2 = this.PeX;
+      double num3 = this.PeY;
+      string completePath = "";
+      if (this.InternalBitmap == null && this.GetFilePath(out completePath))
+      {
+        this.InternalBitmap = new Bitmap(completePath);
+        this.bitmapLoaded = true;
+      }
+      if (this.bitmapLoaded)
+      {
+        if (this.FlipAxisY)
+        {
+          try
+          {
+            this.InternalBitmap.RotateFlip(RotateFlipType.Rotate180FlipX);
+          }
+          catch
+          {
+          }
+        }
+        // Clearing the flag keeps the flip to once per load; without it each redraw would flip the
+        // cached bitmap back and forth.
+        this.bitmapLoaded = false;
+      }
+      if (this.InternalBitmap == null)
+        return;
+      if (!this.UseAlignment)
+      {
+        canvas.DrawBitmap(num1, y, num2, num3, this.Angle, this.AngleX, this.AngleY, this.Opacity, this.InternalBitmap);
+        return;
+      }
+      Size size = this.InternalBitmap.Size;
+      double width1 = (double) size.Width;
+      size = this.InternalBitmap.Size;
+      double height1 = (double) size.Height;
+      double num4 = width1 / height1;
+      // Box width and height come from the two corners in either order; a zero box height makes
+      // the box ratio infinite or NaN.
+      double num7 = Math.Abs(this.PeX - this.PaX);
+      double height2 = Math.Abs(this.PeY - this.PaY);
+      double num8 = num7 / height2;
+      // The image is relatively wider than the box, so the box height is cut evenly from both
+      // ends; e.g. image ratio 2, box 100x100: 100 - 100*(1/2) = 50, so 25 comes off each end.
+      if (num4 > num8)
+      {
+        double num11 = (height2 - height2 * (num8 / num4)) / 2.0;
+        // The corners may be given in either order, so the trim moves both y values towards each
+        // other.
+        if (y < num3)
+        {
+          y += num11;
+          num3 -= num11;
+        }
+        else
+        {
+          y -= num11;
+          num3 += num11;
+        }
+      }
+      else
+      {
+        // The image is relatively taller, so the box width is reduced to height times image ratio
+        // and the spare width is split in half.
+        double num11 = (num7 - num7 * (num4 / num8)) / 2.0;
+        if (num1 < num2)
+        {
+          // Alignment 4 puts all the spare width after the start corner (left-aligned), 6 puts it
+          // before the end corner (right-aligned), and any other value centres.
+          if (this.Alignment == 4)
+            num2 = num2 - num11 - num11;
+          else if (this.Alignment == 6)
+            num1 = num1 + num11 + num11;
+          else
+          {
+            num1 += num11;
+            num2 -= num11;
+          }
+        }
+        else
+        {
+          if (this.Alignment == 4)
+            num1 = num1 - num11 - num11;
+          else if (this.Alignment == 6)
+            num2 = num2 + num11 + num11;
+          else
+          {
+            num1 -= num11;
+            num2 += num11;
+          }
+        }
+      }
+      canvas.DrawBitmap(num1, y, num2, num3, this.Angle, this.AngleX, this.AngleY, this.Opacity, this.InternalBitmap);
+    }
+
+    /// <summary>
+    /// Extensions are tried in a fixed order and the first existing file wins; false means none
+    /// exists and completePath keeps the last candidate.
+    /// </summary>
+    public bool GetFilePath(out string completePath)
+    {
+      completePath = this.FilePath + ".BMP";
+      if (File.Exists(completePath))
+        return true;
+      completePath = this.FilePath + ".JPG";
+      if (File.Exists(completePath))
+        return true;
+      completePath = this.FilePath + ".GIF";
+      if (File.Exists(completePath))
+        return true;
+      completePath = this.FilePath + ".TIF";
+      return File.Exists(completePath);
+    }
+  }
+}

@@ -1,0 +1,57 @@
+namespace A2063 {
+    
+    
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "2.1.1164.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("bpek-kenndaten.type", Namespace="http://www.oenorm.at/schema/A2063/2021-03-01")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class BpekKenndatenType {
+        
+        [System.Xml.Serialization.XmlElementAttribute("bpekcode")]
+        [System.ComponentModel.DataAnnotations.RequiredAttribute(AllowEmptyStrings=true)]
+        [System.ComponentModel.DataAnnotations.MinLengthAttribute(1)]
+        [System.ComponentModel.DataAnnotations.MaxLengthAttribute(60)]
+        public string Bpekcode {
+            get;
+            set;
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("vorhaben")]
+        [System.ComponentModel.DataAnnotations.RequiredAttribute(AllowEmptyStrings=true)]
+        [System.ComponentModel.DataAnnotations.MinLengthAttribute(1)]
+        [System.ComponentModel.DataAnnotations.MaxLengthAttribute(60)]
+        public string Vorhaben {
+            get;
+            set;
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("auftraggeber")]
+        [System.ComponentModel.DataAnnotations.RequiredAttribute(AllowEmptyStrings=true)]
+        public KontaktType Auftraggeber {
+            get;
+            set;
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("ersteller")]
+        public KontaktType Ersteller {
+            get;
+            set;
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("beschreibung")]
+        public FormatmemoType Beschreibung {
+            get;
+            set;
+        }
+        
+        [System.Xml.Serialization.XmlElementAttribute("bearbeitungsstand", DataType="date")]
+        [System.ComponentModel.DataAnnotations.RequiredAttribute(AllowEmptyStrings=true)]
+        public System.DateTime Bearbeitungsstand {
+            get;
+            set;
+        }
+    }
+    
+    
+    
+}

@@ -1,0 +1,43 @@
+namespace A2063
+{
+    using System.Xml.Serialization;
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "2.1.1164.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.oenorm.at/schema/A2063/2021-03-01", TypeName = "Formel13")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class Formel13
+    {
+        public Formel13()
+        { }
+
+        /// <remarks/>
+        [XmlElement("H")]
+        [System.ComponentModel.DataAnnotations.RequiredAttribute(AllowEmptyStrings = true)]
+        public FormelwertType H { get; set; }
+
+        /// <remarks/>
+        [XmlElement("a")]
+        [System.ComponentModel.DataAnnotations.RequiredAttribute(AllowEmptyStrings = true)]
+        public FormelwertType A { get; set; }
+
+        /// <remarks/>
+        [XmlElement("b")]
+        [System.ComponentModel.DataAnnotations.RequiredAttribute(AllowEmptyStrings = true)]
+        public FormelwertType B { get; set; }
+
+        /// <remarks/>
+        [XmlElement("a2")]
+        public object A2 { get; set; }
+
+        /// <remarks/>
+        [XmlElement("b2")]
+        public object B2 { get; set; }
+
+        /// <remarks/>
+        [XmlElement("Multi")]
+        public FormelwertType Multi { get; set; }
+    }
+}

@@ -1,0 +1,52 @@
+namespace A2063
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "2.1.1164.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("Formel160", Namespace="http://www.oenorm.at/schema/A2063/2021-03-01")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class Formel160
+    {
+
+        public Formel160() {
+        }
+        
+        [System.ComponentModel.DataAnnotations.RequiredAttribute(AllowEmptyStrings=true)]
+        [System.Xml.Serialization.XmlElementAttribute("a")]
+        public FormelwertType A
+        {get;set;}
+        
+        [System.ComponentModel.DataAnnotations.RequiredAttribute(AllowEmptyStrings=true)]
+        [System.Xml.Serialization.XmlElementAttribute("Breiten")]
+        public Formel160Breiten Breiten
+        {get;set;}
+        
+        [System.Xml.Serialization.XmlElementAttribute("Multi")]
+        public FormelwertType Multi
+        {get;set;}
+    }
+
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "2.1.1164.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("Formel160Breiten", Namespace="http://www.oenorm.at/schema/A2063/2021-03-01", AnonymousType=true)]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class Formel160Breiten
+    {
+
+        [System.Xml.Serialization.XmlIgnoreAttribute()]
+        private System.Collections.Generic.List<FormelwertType> _b;
+        public Formel160Breiten() {
+            _b = new System.Collections.Generic.List<FormelwertType>();
+        }
+        
+        [System.ComponentModel.DataAnnotations.RequiredAttribute(AllowEmptyStrings=true)]
+        [System.Xml.Serialization.XmlElementAttribute("n")]
+        public FormelwertType N
+        {get;set;}
+        
+        [System.ComponentModel.DataAnnotations.RequiredAttribute(AllowEmptyStrings=true)]
+        [System.Xml.Serialization.XmlElementAttribute("b")]
+        public System.Collections.Generic.List<FormelwertType> B
+        {get{return _b;}private set{_b = value;}}
+    }
+}

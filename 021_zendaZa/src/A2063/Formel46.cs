@@ -1,0 +1,45 @@
+namespace A2063
+{
+    using System.Xml.Serialization;
+
+
+    /// <remarks/>
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "2.1.1164.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute(Namespace = "http://www.oenorm.at/schema/A2063/2021-03-01", TypeName = "Formel46")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class Formel46
+    {
+        public Formel46()
+        { }
+
+        /// <remarks/>
+        [XmlElement("g")]
+        [System.ComponentModel.DataAnnotations.RequiredAttribute(AllowEmptyStrings = true)]
+        public FormelwertType G { get; set; }
+
+        /// <remarks/>
+        [XmlElement("h")]
+        [System.ComponentModel.DataAnnotations.RequiredAttribute(AllowEmptyStrings = true)]
+        public FormelwertType H { get; set; }
+
+        /// <remarks/>
+        [XmlElement("H1")]
+        [System.ComponentModel.DataAnnotations.RequiredAttribute(AllowEmptyStrings = true)]
+        public FormelwertType H1 { get; set; }
+
+        /// <remarks/>
+        [XmlElement("H2")]
+        [System.ComponentModel.DataAnnotations.RequiredAttribute(AllowEmptyStrings = true)]
+        public FormelwertType H2 { get; set; }
+
+        /// <remarks/>
+        [XmlElement("H3")]
+        [System.ComponentModel.DataAnnotations.RequiredAttribute(AllowEmptyStrings = true)]
+        public FormelwertType H3 { get; set; }
+
+        /// <remarks/>
+        [XmlElement("Multi")]
+        public FormelwertType Multi { get; set; }
+    }
+}

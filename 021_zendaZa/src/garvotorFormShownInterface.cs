@@ -1,0 +1,7 @@
+/// <summary>
+/// Called once the hosting form has been shown.
+/// </summary>
+public interface garvotorFormShownInterface
+{
+    void CallOnFormShown();
+}

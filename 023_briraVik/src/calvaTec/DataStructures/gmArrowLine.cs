@@ -1,0 +1,124 @@
+using System;
+using GeometrieManager;
+using ixderen.LineDataFunctions;
+using torvaRel;
+using solsaBex;
+using lorlaZa;
+
+namespace calvaTec.DataStructures
+{
+	/// <summary>
+	/// Draws a named line as a polyline with direction arrows placed between consecutive axis
+	/// stations.
+	/// </summary>
+	public class gmArrowLine : garvotor_interface_drawable, garvotor_interface_gmArrowLine
+	{
+		private CommonDataNamedLine extendedInsertLine;
+
+		private CommonDataNamedLine internalLine = new CommonDataNamedLine();
+
+		private System.Drawing.Color lineColor = System.Drawing.Color.Black;
+
+		public System.Drawing.Color LineColor
+		{
+			get
+			{
+				return lineColor;
+			}
+			set
+			{
+				lineColor = value;
+			}
+		}
+
+		public gmArrowLine(CommonDataNamedLine line)
+		{
+			internalLine = line;
+		}
+
+		public gmArrowLine(CommonDataNamedLine line, CommonDataNamedLine extendedLine)
+		{
+			internalLine = line;
+			extendedInsertLine = extendedLine;
+		}
+
+		public bool drawObject(localDisplayList GL)
+		{
+			// The extended insert line, when given, replaces the plain line for both the polyline
+			// and the arrows.
+			CommonDataNamedLine commonDataNamedLine = ((extendedInsertLine == null) ? internalLine : extendedInsertLine);
+			GL.AddAdaptiveModesOff();
+			GL.AddBorderFillModes(useBorder: true, useFill: false);
+			GL.AddLineWidth(0.01);
+			// Highlight draws widen the outline from 0.01 to 0.1.
+			if (GL.PerformingHighlight)
+			{
+				GL.AddLineWidth(0.1);
+			}
+			GL.StartGroup(this);
+			GL.AddPolyline2D(commonDataNamedLine.CreateArcPolyline3D(1.0, 0.02, false).Create2DPolyline());
+			DrawArrowsOnAxis(GL, baseModuleLineTool._Instance.GetAxisDef(commonDataNamedLine));
+			GL.StopGroup();
+			return true;
+		}
+
+		private void DrawArrowsOnAxis(localDisplayList GL, dalnoRix.EQPAxisTool.EQPTAxisDef axis)
+		{
+			if (axis == null)
+			{
+				return;
+			}
+			dalnoRix.EQPAxisTool.EQPTAxisStationDef eQPTAxisStationDef = null;
+			dalnoRix.EQPAxisTool.EQPTAxisStationDef eQPTAxisStationDef2 = null;
+			GeoLine axisLine = new GeoLine();
+			GeoPoint refPoint = new GeoPoint();
+			// Stations are paired as neighbours, so an axis with fewer than two stations gets no
+			// arrows.
+			for (int i = 0; i < axis.AxisStations.Count - 1; i++)
+			{
+				eQPTAxisStationDef = axis.AxisStations[i];
+				eQPTAxisStationDef2 = axis.AxisStations[i + 1];
+				// Station pairs closer than 0.004 are skipped to avoid arrows on near-zero
+				// segments.
+				if (!(GeoTool.Get().CoordDistance2D(eQPTAxisStationDef.StationValue, 0.0, eQPTAxisStationDef2.StationValue, 0.0) < 0.004))
+				{
+					// The arrow sits at the midpoint station, e.g. stations 10 and 30 give 20.
+					double num = (eQPTAxisStationDef2.StationValue + eQPTAxisStationDef.StationValue) / 2.0;
+					if (!axis.CreateLineAtStation(num, 0.4, 0.4, ref axisLine, ref refPoint))
+					{
+						continue;
+					}
+					// Rotated a quarter turn from the cross line, so the arrow points along the
+					// axis.
+					double num2 = GeoTool.Get().PointDirection(axisLine.SP, axisLine.EP) + Math.PI / 2.0;
+					GeoPoint cPointT = new GeoPoint();
+					GeoPoint cPointT2 = new GeoPoint();
+					GeoPoint cPointT3 = new GeoPoint();
+					GeoPoint cPointT4 = new GeoPoint();
+					GeoPoint cPointT5 = new GeoPoint();
+					// Arrow shape: a 2.0 long shaft centred on the axis point with a head at the
+					// tip and a 0.2 wide base 0.1 ahead of the centre; point order traces shaft,
+					// base, tip and back.
+					bool flag = GeoTool.Get().CalculatePointVector(axisLine.SP, 1.0, num2 + Math.PI, ref cPointT);
+					GeoTool.Get().CalculatePointVector(axisLine.SP, 0.1, num2, ref cPointT2);
+					bool flag2 = GeoTool.Get().CalculatePointVector(cPointT2, 0.2, num2 + Math.PI / 2.0, ref cPointT3);
+					bool flag3 = GeoTool.Get().CalculatePointVector(cPointT2, 0.2, num2 - Math.PI / 2.0, ref cPointT4);
+					GeoTool.Get().CalculatePointVector(axisLine.SP, 1.0, num2, ref cPointT5);
+					GeoObjectPolyline geoObjectPolyline = new GeoObjectPolyline();
+					geoObjectPolyline.AddPoint(cPointT);
+					geoObjectPolyline.AddPoint(cPointT2);
+					geoObjectPolyline.AddPoint(cPointT3);
+					geoObjectPolyline.AddPoint(cPointT5);
+					geoObjectPolyline.AddPoint(cPointT4);
+					geoObjectPolyline.AddPoint(cPointT2);
+					GL.AddPolyline2D(geoObjectPolyline);
+				}
+			}
+		}
+
+		public garvotor_interface_commonDataNamedLine IF_GetInternalLine()
+		{
+			return internalLine;
+		}
+	}
+}

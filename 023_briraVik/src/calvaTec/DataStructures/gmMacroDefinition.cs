@@ -1,0 +1,24 @@
+using GeometrieManager;
+using ixderen.structureSelection;
+using ixderen.treeViewCreation;
+using torvaRel;
+using calvaTec.UserInterfaces;
+using caltaBex;
+using caldero;
+
+namespace calvaTec.DataStructures
+{
+    /// <summary>
+    /// Holds no data yet; only the version number is written so fields can be added later.
+    /// </summary>
+    public class gmMacroDefinition : SerializationInterface
+    {
+        #region Interface
+        public virtual void DefineSerializationData(SerializationCallback cb)
+        {
+            cb.HandleVersion((int)1);
+        }
+        #endregion
+
+    }
+}

@@ -1,0 +1,33 @@
+using ixderen;
+using ixderen.AssignmentFunctions;
+using ixderen.FUNCTIONS;
+using torvaRel;
+using solsaBex;
+using garvotor_firmenData;
+using garvotor_firmenData.FUNCTIONS;
+using solvino;
+using calvaTec.DataStructures;
+using lorlaZa;
+using garvotor_projectManagement.Data;
+using caltaBex;
+using garvotor_transactionData.DataStructures;
+using System.Collections.Generic;
+using System.Data;
+using System.Linq;
+
+namespace calvaTec
+{
+    /// <summary>
+    /// Lists every object of the global group list that implements the billing container interface,
+    /// each wrapped in a temporary container.
+    /// </summary>
+    public class GMBillingCriteriaAssignmentTool : baseModuleBillingCriteriaAssignment
+    {
+        public override graphicDataSourceModule GI => gmModuleInterface._Instance.graphicConnection;
+
+        public override List<BillingCriteriaTempContainer> GetModuleObjects()
+        {
+            return gmModuleInterface._Instance.GetGlobalObjectGroupData().GroupListNode.SubObjectList.OfType<IBillingCriteriaContainer>().Select(o => CreateTempContainer(o)).ToList();
+        }
+    }
+}

@@ -1,0 +1,9 @@
+namespace fennoNor.garvotor_customComparer
+{
+    /// <summary>
+    /// Variant of the comparer in which the key type equals the element type.
+    /// </summary>
+    public class SelectorEqualityComparer<T> : SelectorEqualityComparer<T, T>
+    {
+    }
+}

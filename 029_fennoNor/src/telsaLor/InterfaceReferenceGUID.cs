@@ -1,0 +1,22 @@
+namespace telsaLor {
+	/// <summary>
+	/// Result codes of adding a GUID reference; only Success means the reference was added.
+	/// </summary>
+	public enum ReferenceGuidAddResult
+	{
+		Success,
+		AlreadyAdded,
+		GuidInUse,
+		GuidInUseObjectReplaced,
+		ToolNotActive,
+		ObjectIsNull,
+		IdIsNull,
+		GuidEmpty
+	}
+
+	public interface InterfaceReferenceGUID
+	{
+		GUIDReferenceID GetID();
+	}
+
+}

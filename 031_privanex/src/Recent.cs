@@ -1,0 +1,30 @@
+using System;
+
+namespace privanex
+{
+    public class Recent
+    {
+
+        /// <summary>
+        /// Arguments are stored unchecked, so a null name or extension stays null, and every
+        /// property remains settable afterwards.
+        /// </summary>
+        public Recent(string name, bool isFolder, bool isPinned, DateTime recentTime, string extension)
+        {
+            this.name = name;
+            this.isFolder = isFolder;
+            this.isPinned = isPinned;
+            this.recentTime = recentTime;
+            this.extension = extension;
+        }
+
+        public string name { get; set; }
+        public bool isFolder { get; set; }
+        public bool isPinned { get; set; }
+        public DateTime recentTime { get; set; }
+        public string extension { get; set; } 
+       
+    }
+
+
+}

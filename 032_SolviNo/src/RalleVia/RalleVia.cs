@@ -1,0 +1,114 @@
+using System.Drawing;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using ICSharpCode.SharpZipLib.Zip;
+using System.Xml.XPath;
+using BitMiracle.LibTiff.Classic;
+using solvino;
+using solvino.AlkisMassenermittlung;
+using solvino.Functions;
+using solvino.Brilerex;
+using solvino.Brilerex.ReportServer;
+using solvino.XHTMLForm;
+using lorlaZa;
+using zalroLia;
+using fennoNor;
+using fennoNor.Extensions;
+using fennoNor.FileHandlerTools;
+using fennoNor.FileSystem;
+using fennoNor.General;
+using fennoNor.MVVM.Modell;
+using galnono;
+using SharpDX.Mathematics.Interop;
+using gEbene = ObreDex.IISLStyleDescription;
+using static solvino.Datei;
+using static fennoNor.FileHandlerTools.FileOperations;
+using static fennoNor.FileSystem.DirectoryFileService;
+using static fennoNor.FileSystem.GarvotorPath;
+using static fennoNor.garvotor_DotNetEnvironment;
+using static fennoNor.GARVOTOREnvironmentVariables;
+using static fennoNor.solvino_Formatierungen;
+using Font = System.Drawing.Font;
+using Point = System.Drawing.Point;
+using StaticGARVOTOR = fennoNor.garvotor_DotNetEnvironment;
+using STATS = solvino.Statistik_control;
+namespace RalleVia
+{
+  /// <summary>
+  /// none is the default value and means no text offset.
+  /// </summary>
+  public enum textOffset
+  {
+    none,
+    up,
+    down,
+    side
+  }
+
+  /// <summary>
+  /// Mögliche Templatetypen
+  /// </summary>
+  public enum garvotor_templateType
+  {
+    /// <summary>
+    /// aufmass is the default value of this enum.
+    /// </summary>
+    aufmass,
+    /// <summary>
+    /// Liste für Massenermittler
+    /// </summary>
+    menge,
+    kanalMenge
+  }
+
+  /// <summary>
+  /// Aufzählung der zalroLia-Variablen-Typen die es gibt
+  /// </summary>
+  public enum zalroLiaVariablenTypen
+  {
+    /// <summary>
+    /// Variables that can be put into a PDF template and filled in from project data when the
+    /// output is made.
+    /// </summary>
+    Datum,
+    SeitenNr,
+    Projektbezeichnung,
+    Baustelle,
+    Firma1,
+    Firma2,
+    Strasse,
+    PLZ,
+    Ort,
+    Auftraggeber,
+    AG_Namenszusatz,
+    AG_Strasse,
+    AG_PLZ,
+    AG_Ort,
+    Listentyp,
+    Kommentar
+  }
+
+  /// <summary>
+  /// Aufzählung der Textausrichtungen
+  /// </summary>
+  public enum zalroLiaTextAlignment
+  {
+    left,
+    /// <summary>
+    /// Spelled this way in code; renaming it changes the enum member name that other code or stored
+    /// text may refer to.
+    /// </summary>
+    rigth,
+    center
+  }
+
+  public enum garvotor_TemplateReadStatus
+  {
+    /// <summary>
+    /// loaded is the default value, so a status that was never set reads as loaded.
+    /// </summary>
+    loaded,
+    notLoaded,
+    error
+  }
+}

@@ -1,0 +1,12 @@
+namespace solvino.garvotor_wms
+{
+    /// <summary>
+    /// Holds no state or behaviour yet.
+    /// </summary>
+    class WmsDataProvider
+    {
+        public WmsDataProvider()
+        {
+        }
+    }
+}

@@ -1,0 +1,218 @@
+using valtenia.VectorGeometry;
+using solvino.Algorithms;
+using solvino.drareTra;
+using fennoNor.telnezo.Geometry;
+using fennoNor.telnezo.Octree;
+using fennoNor.telnezo.Octree.Core;
+using fennoNor.garvotor_common;
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.CompilerServices;
+
+using fennoNor.Extensions.Generic;
+using Edge = valtenia.VectorGeometry.Edge;
+using Point = valtenia.VectorGeometry.Point;
+using BoundingBox = fennoNor.telnezo.Octree.Data.BoundingBox;
+using VolumeObject3D = global::zalroRia.VolumeObject3D;
+using static fennoNor.telnezo.Octree.Core.MeshBoundingBox;
+
+namespace solvino.zalroRia
+{
+    public static partial class LineOffsetTriangulator
+    {
+
+        /// <summary>
+        /// Normalizes the points, adjusts the height in options for the chosen mode and decides
+        /// whether rotation angles must be inverted. Options is passed by ref because the height
+        /// may be rewritten for the caller.
+        /// </summary>
+        private static PointOffset GetOffset(IReadOnlyList<Point> points, ref OffsetOptions options, out BoundingBox boundingBox)
+        {
+            Vector3d normalizationOffset = GetNormalizationOffset(points, out var geoExtents);
+
+            if (options.Mode == OffsetMode.GlobalAbsolute)
+            {
+                // In GlobalAbsolute mode the height is moved by the same Z offset as the points,
+                // so that it stays comparable with the normalized coordinates.
+                options = options.WithHeight(options.Height + normalizationOffset.Z);
+            }
+
+            // The normalization offset is removed again here, so the check runs against the
+            // original point heights.
+            bool isValidGlobal = IsValidForGlobal(points, options.Height - normalizationOffset.Z, out int lowerHeight, out int higherHeight);
+            if (IsGlobal(options.Mode) && !isValidGlobal)
+            {
+                // Global modes require the target height to lie below every point; otherwise the
+                // offset surface would cross the line.
+                throw new InvalidOperationException("Height should be lower than all point heights when using global modes.");
+            }
+
+            boundingBox = new BoundingBox()
+            {
+                Max = geoExtents.MaxPoint.ToOctreePoint(),
+                Min = geoExtents.MinPoint.ToOctreePoint()
+            };
+
+            // The second argument is true when every point lies on the lower side of the height.
+            if (ShouldInvert(options, points.Count == lowerHeight))
+            {
+                // After inversion the height is kept non-negative; the direction is carried by the
+                // invert flag in the returned offset.
+                options = options.WithHeight(Math.Abs(options.Height));
+                return new PointOffset(normalizationOffset, true);
+            }
+
+            return new PointOffset(normalizationOffset, false);
+        }
+
+        /// <summary>
+        /// Offsets the points of the input line by single average angle in 3D space.
+        /// </summary>
+        public static IEnumerable<Triangle> Offset(IReadOnlyList<Point> points, Angle angle, OffsetOptions options)
+        {
+            return Offset(points, new FixedAngleProvider(angle), options);
+        }
+
+        /// <summary>
+        /// Offsets the points of the input line by a custom angle per segment in 3D space, as given by the angle provider.
+        /// </summary>
+        public static IEnumerable<Triangle> Offset(IReadOnlyList<Point> points, IAngleProvider angleProvider, OffsetOptions options)
+        { 
+            PointOffset pointOffset = GetOffset(points, ref options, out BoundingBox boundingBox);
+            int mode = (int)options.Mode;
+            // The octree spans the extents of the untransformed points and collects rotation
+            // directives keyed by edge endpoints.
+            var octree = CreateAngleOctree<Vector3d>(0.1, new OctreeBox(boundingBox.Min, boundingBox.Max));
+            // This is a deferred query: it and the derived edges are re-enumerated both in the
+            // loop below and in the angle list passed to TriangulateOffset.
+            var transformed = points.Select(p => pointOffset.Apply(p));
+            var edges = transformed.ToEdges();
+            foreach (var edge in edges)
+            {
+                Vector3d first, second;
+                var radian = angleProvider.GetAngle(edge).ToRadians();
+                var ter = angleProvider.GetAngle(edge).Terrain;
+
+                // The high-angle case swaps which endpoint receives the direct edge vector and
+                // which receives the rotated one. It also flips the rotation sign.
+                if (HighAngleConditionCheck(radian, ter))
+                {
+                    first = edge.End.GetVectorTo(edge.Start);
+                    second = first.RotatedBy2dRad(pointOffset.InvertAngle ? radian : -radian);
+                }
+                else
+                {
+                    second = edge.End.GetVectorTo(edge.Start);
+                    first = second.RotatedBy2dRad(pointOffset.InvertAngle ? -radian : radian);
+                }
+
+                var rotationMode = HighAngleConditionCheck(radian, ter) == true ? pointOffset.InvertAngle ? AngleRotationMode.RightRotation : AngleRotationMode.LeftRotation : pointOffset.InvertAngle ? AngleRotationMode.LeftRotation : AngleRotationMode.RightRotation;
+
+                // The edge straddles the target height when the start and end lie on opposite
+                // sides of it. For example, with height 5, start 3 and end 8, both signs are +1.
+                var isLowerPoint = Math.Sign(options.Height - edge.Start.Height) == Math.Sign(edge.End.Height - options.Height);
+
+                // The order of insertion differs between these cases; the directive order at a
+                // shared point is assumed to matter to TriangulateOffset.
+                if (HighAngleConditionCheck(radian, ter) & isLowerPoint || !HighAngleConditionCheck(radian, ter) & !isLowerPoint)
+                {
+                    // Null-conditional: endpoints with no octree entry are skipped silently.
+                    octree.GetValue(edge.End.ToOctreePoint())?.AddRotationDirective(new RotationDirective(rotationMode, second, radian));
+                    octree.GetValue(edge.Start.ToOctreePoint())?.AddRotationDirective(new RotationDirective(rotationMode, first, radian));
+                }
+                else
+                {
+                    octree.GetValue(edge.Start.ToOctreePoint())?.AddRotationDirective(new RotationDirective(rotationMode, first, radian));
+                    octree.GetValue(edge.End.ToOctreePoint())?.AddRotationDirective(new RotationDirective(rotationMode, second, radian));
+                }
+            }
+
+            foreach (var triangle in TriangulateOffset(
+                        pointOffset.Offset(points),
+                        mode,
+                        edges.Select(x => angleProvider.GetAngle(x).ToRadians()).ToList(),
+                        pointOffset.InvertAngle,
+                        octree
+                     ))
+            {
+                yield return triangle;
+            }
+        }
+
+        private static IEnumerable<VolumeObject3D> TriangulateHeapsIterative(IReadOnlyList<Point> src, string baseName, Triangle[] basePlate, PointSnappingTree pointSnapping, Angle angle, double baseHeight, double stepHeight, int iteration)
+        {
+            // Boundary edges of the base plate are those that belong to exactly one triangle.
+            var edges = basePlate.SelectMany(x => x.GetEdges()).Where(x => x.AppearIn(basePlate) == 1).ToList();
+            for (int i = 0; i < edges.Count; i++)
+            {
+                // Each boundary edge gets a different vertical angle step, reduced modulo 360. For
+                // example, i = 1 gives an offset of -450 % 360 = -90.
+                foreach (var triangle in Offset(src, new Angle(angle.Horizontal, (float)(angle.Vertical + 90 * (-5 * i) % 360)), new OffsetOptions(baseHeight, OffsetMode.Relative, baseHeight >= 0 ? Direction.Above : Direction.Underneath)))
+                {
+                    // Snapping merges generated vertices with nearby existing points, so adjacent
+                    // layers share vertices.
+                    triangle.UpdatePoints(pointSnapping);
+                }
+                yield return new VolumeObject3D(new VolumeObject.Volume3D(src, basePlate, $"Base {baseName}:{i}"));
+            }
+
+            double heightForLevel = baseHeight + stepHeight * iteration;
+            // Recursion continues while the base height is under 99% of the next level's height.
+            // If heightForLevel is zero, the division yields infinity or NaN and the recursion
+            // stops.
+            if (Math.Abs(baseHeight / heightForLevel) < 0.99)
+            {
+                VolumeObject3D[] topLayers = TriangulateHeapsIterative(src, baseName, basePlate, pointSnapping, angle, heightForLevel, stepHeight, iteration + 1).ToArray();
+                foreach (var topLayer in topLayers)
+                {
+                    topLayer.Volume.IconBaseName = $"Heap {baseName}:{iteration}";
+                    yield return topLayer;
+                }
+            }
+        }
+
+        public static VolumeObject3D[] TriangulateHeapsIterative(IReadOnlyList<Point> src, string baseName, Angle angle, double stepHeight, float snappingDistance)
+        {
+            // The outline must be closed: the first and last points must be exactly equal.
+            if (!Point.ExactPointEquality.Equals(src.First(), src.Last()))
+            {
+                throw new ArgumentException();
+            }
+
+            var (lVert, hVert) = src.Select(p => p.Z).MinMax();
+            var snapping = CreateOctreeFromPoints(src: src, offset: 1, snappingDistance);
+            // The starting height is the vertical span of the outline plus one step. For example,
+            // Z from 10 to 14 with a step of 2 gives 6.
+            double totalHeight = hVert - lVert + stepHeight;
+            var baseTriangles = Triangulate(src.ToEdges().ToList(), snapping);
+
+            // Create layers
+            return TriangulateHeapsIterative(src, baseName, baseTriangles, snapping, angle, totalHeight, stepHeight, 1).ToArray();
+        }
+
+
+        public static List<Triangle> TriangulateLevel(IReadOnlyList<Point> src, IAngleProvider angleProvider, LevelOptions options)
+        {
+            if (src == null)
+            {
+                throw new ArgumentNullException("Line should be initialized.");
+            }
+
+            // If all points coincide with the first one
+            if (src.Skip(1).All(p => Point.ExactPointEquality.Equals(src.First(), p)))
+            {
+                return new List<Triangle>();
+            }
+
+            OffsetOptions offsetOptions = options.ToOffsetOptions(src);
+            return Offset(src, angleProvider, offsetOptions).ToList();
+        }
+
+        public static List<Triangle> TriangulateLevel(IReadOnlyList<Point> src, Angle angle, LevelOptions options)
+        {
+            return TriangulateLevel(src, new FixedAngleProvider(angle), options);
+        }
+    }
+}

@@ -1,0 +1,8 @@
+using System;
+
+namespace alveRo
+{
+    public partial class Control3D : System.Windows.Controls.UserControl, IDisposable
+    {
+    }
+}

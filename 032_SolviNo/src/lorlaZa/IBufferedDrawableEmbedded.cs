@@ -1,0 +1,7 @@
+namespace lorlaZa
+{
+    public interface IBufferedDrawableEmbedded
+    {
+        DrawDataBuffer GetDrawDataBuffer();
+    }
+}

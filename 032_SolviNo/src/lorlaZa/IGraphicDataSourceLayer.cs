@@ -1,0 +1,31 @@
+using garvotor_destriptionText;
+using solvino.ExecutingFunctions.interfaces;
+using lorlaZa;
+using garvotor_interactiveModuleElement;
+using telsaLor;
+using System.Collections.Generic;
+
+namespace lorlaZa
+{
+	/// <summary>
+	/// A draw order layer; SubLayers is read-only and can nest further layers.
+	/// </summary>
+	public interface IGraphicDataSourceLayer
+	{
+		 string Title { get; }
+		 string Caption { get; }
+		 string LayerName { get; }
+        /// <summary>
+        /// Tells whether this entry is a real source layer.
+        /// </summary>
+        bool IsActualSourceLayer { get; }
+        DrawOrderPriorities RearrangePriority { get; }
+		IReadOnlyList<IGraphicDataSourceLayer> SubLayers { get; }
+
+        IGraphicDataSourceConnectedObject GetConnectedObject();
+
+        InterfaceReferenceGUID GetReferenceObject();
+
+		solsaBex.garvotor_interface_commonData_ObjectNode GetRootNode();
+	}
+}

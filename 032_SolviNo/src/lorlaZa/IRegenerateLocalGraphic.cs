@@ -1,0 +1,7 @@
+namespace lorlaZa
+{
+    public interface IRegenerateLocalGraphic
+    {
+        void RegenerateLocalGraphic();
+    }
+}

@@ -1,0 +1,10 @@
+namespace solsaBex
+{
+    /// <summary>
+    /// Decides whether a tree node should be shown.
+    /// </summary>
+    public interface INodeCheckVisibility
+    {
+        bool CheckNodeVisibility(garvotor_interface_commonData_ObjectNode node);
+    }
+}

@@ -1,0 +1,17 @@
+namespace solsaBex
+{
+    /// <summary>
+    /// A station value together with the value shown to the user, which can differ.
+    /// </summary>
+    public interface IStation
+    {
+        double StationValue { get; set; }
+        double DisplayStationValue { get; }
+
+        public enum AxisDirections
+        {
+            left = 0,
+            right = 1,
+        }
+    }
+}

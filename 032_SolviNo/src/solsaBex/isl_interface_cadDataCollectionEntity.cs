@@ -1,0 +1,22 @@
+using lorlaZa;
+
+namespace solsaBex
+{
+    /// <summary>
+    /// @brief object of cad data collection container
+    /// 
+    /// this object can store and hold entities
+    /// 
+    /// 
+    /// </summary>
+    /// <TestedOS>52004</TestedOS>
+    public interface isl_interface_cadDataCollectionEntity : isl_interface_cadDataCollectionBase, isl_interface_cadDataEntityBase, isl_interface_cadDataObjectBase,
+        isl_interface_cad_copy, lorlaZa.isl_interface_drawable, galnono.isl_interface_transformable, lorlaZa.isl_interface_remove
+    {
+        /// <summary>
+        /// Liste der enthaltenen Entitäten
+        /// </summary>
+        /// <returns></returns>
+        System.Collections.Generic.List<isl_interface_cadDataEntityBase> IF_GetEntityList();
+    }
+}

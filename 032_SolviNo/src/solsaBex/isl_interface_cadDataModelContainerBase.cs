@@ -1,0 +1,18 @@
+using lorlaZa;
+
+namespace solsaBex
+{
+    /// <summary>
+    /// @brief base class for model container
+    /// </summary>
+    /// <TestedOS>52004</TestedOS>
+    public interface isl_interface_cadDataModelContainerBase : isl_interface_cadDataEntityBase, isl_interface_cadDataObjectBase, isl_interface_cad_copy,
+        lorlaZa.isl_interface_drawable, galnono.isl_interface_transformable, lorlaZa.isl_interface_remove
+    {
+        /// <summary>
+        /// get count of objects within the container
+        /// </summary>
+        /// <returns></returns>
+        int getObjectCount();
+    }
+}

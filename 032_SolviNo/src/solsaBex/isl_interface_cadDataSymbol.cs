@@ -1,0 +1,41 @@
+using lorlaZa;
+using dalbetia;
+
+namespace solsaBex
+{
+    /// <summary>
+    /// @brief symbol object within drawing representing a symbol
+    /// 
+    /// symbols are real objects within a drawing representing a certain symbol definition
+    /// 
+    /// 
+    /// </summary>
+    /// <TestedOS>60004</TestedOS>
+    public interface isl_interface_cadDataSymbol : isl_interface_cadDataEntityBase, isl_interface_cadDataObjectBase, isl_interface_cad_copy,
+                                                 lorlaZa.isl_interface_drawable, galnono.isl_interface_transformable, lorlaZa.isl_interface_remove, lorlaZa.isl_interface_grip, isl_interface_property, dalbetia_object_interface
+    {
+        /// <summary>
+        /// get symbol definition
+        /// </summary>
+        /// <returns></returns>
+        isl_interface_cadDataSymbolDefinitionInternal IF_GetSymbolDefinition();
+
+        /// <summary>
+        /// coordinate system of symbol
+        /// </summary>
+        /// <returns></returns>
+        isl_interface_cadDataCoordsys2D IF_GetInternalCoordSystem();
+
+        /// <summary>
+        /// get name of parent layer 
+        /// </summary>
+        /// <returns></returns>
+        string IF_GetParentLayerName();
+
+        /// <summary>
+        /// set parent layer by name
+        /// </summary>
+        /// <param name="layername"></param>
+        void IF_SetParentLayerByName(string layername);
+    }
+}

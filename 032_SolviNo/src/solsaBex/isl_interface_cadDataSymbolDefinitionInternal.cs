@@ -1,0 +1,19 @@
+using lorlaZa;
+
+namespace solsaBex
+{
+    /// <summary>
+    /// @brief interface to internal data within the block references
+    /// 
+    /// This block will be of one instance for different references only
+    /// </summary>
+    /// <TestedOS>52004</TestedOS>
+    public interface isl_interface_cadDataSymbolDefinitionInternal : isl_interface_cadDataSymbolDefinitionBase, isl_interface_cadDataEntityBase, isl_interface_cadDataObjectBase, isl_interface_cad_copy,
+        lorlaZa.isl_interface_drawable, galnono.isl_interface_transformable, lorlaZa.isl_interface_remove
+    {
+        /// <summary>
+        /// Entity collection shared by all references that use this definition.
+        /// </summary>
+        isl_interface_cadDataCollectionEntity IF_GetEntityCollection();
+    }
+}

@@ -1,0 +1,11 @@
+namespace solsaBex
+{
+    /// <summary>
+    /// darstellende Klasse für das Einblenden von Eigenschaften.
+    /// </summary>
+    public interface isl_interface_property
+    {
+        isl_interface_graphicInteractivePropertyData GetPropertyData(isl_interface_property_data info);
+
+    }
+}

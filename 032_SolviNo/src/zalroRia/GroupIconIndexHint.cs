@@ -1,0 +1,11 @@
+namespace zalroRia
+{
+    /// <summary>
+    /// The values are icon indices.
+    /// </summary>
+    public enum GroupIconIndexHint
+    {
+        Grey = 0,
+        Green = 1
+    }
+}

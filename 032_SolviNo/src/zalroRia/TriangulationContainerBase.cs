@@ -1,0 +1,12 @@
+namespace zalroRia
+{
+    /// <summary>
+    /// Declares no members, so derived types carry all their own state.
+    /// </summary>
+    public class TriangulationContainerBase
+    {
+        public TriangulationContainerBase()
+        {
+        }
+    }
+}
