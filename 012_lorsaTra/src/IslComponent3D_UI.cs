@@ -460,7 +460,7 @@ namespace lorsaTra
                         ozList = "";
                     }
 
-                    container.AddObject((isl_interface_drawable)tc, vol3d._Name + "; " + q.GetAttribute<DescriptionAttribute>().Description + "; " + FormatArea(tris, ozList), getTriangleColor(cnt), true);
+                    container.AddObject((garvotor_interface_drawable)tc, vol3d._Name + "; " + q.GetAttribute<DescriptionAttribute>().Description + "; " + FormatArea(tris, ozList), getTriangleColor(cnt), true);
 
                 }
 

@@ -207,7 +207,7 @@ namespace lorsaTra
             System.Windows.Forms.DialogResult dlgResult = dlg.ShowDialog();
         }
 
-        public override void CallSetPropertyObject(solsaBex.garvotor_interface_property propobj)
+        public override void CallSetPropertyObject(solsaBex.isl_interface_property propobj)
         {
             xctrlBasisEbenenverwaltung.Instance.SetPropertyObject(propobj);
         }
@@ -267,9 +267,9 @@ namespace lorsaTra
         {
             // Objects that do not implement the property interface are ignored, and that includes
             // null.
-            if (obj is solsaBex.garvotor_interface_property)
+            if (obj is solsaBex.isl_interface_property)
             {
-                xfrmBasisObjectInformation.CallDialog((solsaBex.garvotor_interface_property)obj);
+                xfrmBasisObjectInformation.CallDialog((solsaBex.isl_interface_property)obj);
             }
         }
 
@@ -277,9 +277,9 @@ namespace lorsaTra
         {
             // Same type filter as PerformCallOnInformationEvent: only property objects update the
             // information dialog.
-            if (obj is solsaBex.garvotor_interface_property)
+            if (obj is solsaBex.isl_interface_property)
             {
-                xfrmBasisObjectInformation.UpdateDialog((solsaBex.garvotor_interface_property)obj);
+                xfrmBasisObjectInformation.UpdateDialog((solsaBex.isl_interface_property)obj);
             }
         }
 

@@ -369,7 +369,7 @@ namespace lorsaTra {
 				this.dockPanelRight.Text = title;
 				if(clearControls) {
 					foreach(System.Windows.Forms.Control ctrl in this.dockPanelRight.ControlContainer.Controls) {
-						solsaBex.garvotor_interface_KeyRegistrationControl interfaceKeyUIShortCut =ctrl as solsaBex.garvotor_interface_KeyRegistrationControl;
+						solsaBex.isl_interface_KeyRegistrationControl interfaceKeyUIShortCut =ctrl as solsaBex.isl_interface_KeyRegistrationControl;
 						interfaceKeyUIShortCut?.IF_ClearKeyRegistration();
 						(ctrl as IControlFormCloseEvent)?.ICallControlEventFormClose();
 						ctrl.Hide();

@@ -27,7 +27,7 @@ namespace lorsaTra
 
 		private bool _findFilterChangedEventEnable;
 
-		private garvotor_interface_property CurrentPropertyObject;
+		private isl_interface_property CurrentPropertyObject;
 
 		private CommonDataObjectNode CurrentFocusedNode;
 
@@ -376,7 +376,7 @@ namespace lorsaTra
 				{
 					CommonDataObjectNode commonDataObjectNode = (CommonDataObjectNode)node.Tag;
 					CurrentFocusedNode = commonDataObjectNode;
-					if (commonDataObjectNode.InternalObject is garvotor_interface_property garvotor_interface_property)
+					if (commonDataObjectNode.InternalObject is isl_interface_property isl_interface_property)
 					{
 						try
 						{
@@ -392,7 +392,7 @@ namespace lorsaTra
 									calvaTec.gmModuleInterface._Instance.graphicConnection.ZoomToExtents(extents);
 								}
 							}
-							CurrentPropertyObject = garvotor_interface_property;
+							CurrentPropertyObject = isl_interface_property;
 							xctrlPropertyGrid.SetPropertyObject(CurrentPropertyObject, false, true, commonDataObjectNode);
 							gmModuleUI._Instance.SetCurrentWorkObject(commonDataObjectNode);
 							CommonDisplayFunctions.HightlightObject(commonDataObjectNode.InternalObject, multiMode: false, null, performDisplayEvents: true);
@@ -565,7 +565,7 @@ namespace lorsaTra
 				// Empty triangle groups are skipped, so no empty horizon is added.
 				if (layerTriangle.Count > 0)
 				{
-					garvotor_interface_dgmHorizon horizonInterface = bridaVik.DataStructures.dgmHorizon.CreateByGroup(layerTriangle);
+					isl_interface_dgmHorizon horizonInterface = bridaVik.DataStructures.dgmHorizon.CreateByGroup(layerTriangle);
 					bridaVik.dgmModuleInterface._Instance.AddHorizonNode((dgmHorizon)horizonInterface);
 				}
 			}

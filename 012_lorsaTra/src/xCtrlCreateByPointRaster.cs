@@ -57,7 +57,7 @@ namespace lorsaTra
         private void xCtrlCreateByPointRaster_Load(object sender, EventArgs e)
         {
             // initialize combobox with horizon list
-            foreach (solsaBex.garvotor_interface_dgmHorizon horizon in solsaBex.InterfaceModuleDGM._Instance.IF_GetHorizonList())
+            foreach (solsaBex.isl_interface_dgmHorizon horizon in solsaBex.InterfaceModuleDGM._Instance.IF_GetHorizonList())
             {
                 this.comboHorizon.Properties.Items.Add(horizon);
             }
@@ -106,7 +106,7 @@ namespace lorsaTra
             List<CommonDataNamedLine> linklist2;
 
             // main calculation
-            List<CommonDataNamedLine> linkList = clsCreateRasterByPoints.create(this.comboHorizon.SelectedItem as garvotor_interface_dgmHorizon,
+            List<CommonDataNamedLine> linkList = clsCreateRasterByPoints.create(this.comboHorizon.SelectedItem as isl_interface_dgmHorizon,
                 tolInRad, lenTol, out linklist2);
 
             DialogResult result = garvotorMessageBox.ShowMessage((linkList.Count).ToString() + " geometry profiles created", "information");

@@ -24,7 +24,7 @@ namespace lorsaTra
         }
         static xctrl3DKoerperSpeicher _instance = null;
 
-        solsaBex.garvotor_interface_property CurrentPropertyObject = null;
+        solsaBex.isl_interface_property CurrentPropertyObject = null;
         CommonDataObjectNode CurrentFocusedNode = null;
         TreeListNode CurrentFocusedTreelistNode = null;
 
@@ -234,12 +234,12 @@ namespace lorsaTra
                         CommonDataObjectNode selectedNode = (CommonDataObjectNode)node.Tag;
                         CurrentFocusedNode = selectedNode;
 
-                        if (selectedNode.InternalObject is solsaBex.garvotor_interface_property)
+                        if (selectedNode.InternalObject is solsaBex.isl_interface_property)
                         {
                             try
                             {
 
-                                CurrentPropertyObject = (solsaBex.garvotor_interface_property)selectedNode.InternalObject;
+                                CurrentPropertyObject = (solsaBex.isl_interface_property)selectedNode.InternalObject;
                                 propertyGrid3DKoerper.SetPropertyObject(
                                     CurrentPropertyObject,
                                     false, true, selectedNode);

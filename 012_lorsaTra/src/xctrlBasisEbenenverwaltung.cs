@@ -95,13 +95,13 @@ namespace lorsaTra
         }
 
         private UIToolTreeListUpdateLayerData _treeListTool;
-        private solsaBex.garvotor_interface_property _currentPropertyGridObject;
+        private solsaBex.isl_interface_property _currentPropertyGridObject;
         private readonly List<TreeListNode> _treeListNodeList;
 
         private readonly List<DrawingLayer> _sortedlistFree;
         private readonly List<DrawingLayer> _sortedlistSelected;
 
-        private solsaBex.garvotor_interface_property _currentPropertyObject;
+        private solsaBex.isl_interface_property _currentPropertyObject;
 
         private xctrlBasisEbenenverwaltung()
             : base()
@@ -488,9 +488,9 @@ namespace lorsaTra
                                 // These checks are independent, not exclusive: one internal object
                                 // can fill the grid, activate a project, receive a focus event and
                                 // be highlighted, all in one pass.
-                                if (SelectedNode.InternalObject is garvotor_interface_property)
+                                if (SelectedNode.InternalObject is isl_interface_property)
                                 {
-                                    _currentPropertyGridObject = ((garvotor_interface_property)SelectedNode.InternalObject);
+                                    _currentPropertyGridObject = ((isl_interface_property)SelectedNode.InternalObject);
                                     xctrlPropertyGrid.SetPropertyObject(_currentPropertyGridObject, false, true, SelectedNode);
                                     leerFlag = false;
                                 }
@@ -526,7 +526,7 @@ namespace lorsaTra
             xctrlTreeListLayer.SetFocusedNode(xctrlTreeListLayer.FindNodeByObject(obj));
         }
 
-        public void SetPropertyObject(garvotor_interface_property propobj)
+        public void SetPropertyObject(isl_interface_property propobj)
         {
             xctrlPropertyGrid.SetPropertyObject(propobj);
         }

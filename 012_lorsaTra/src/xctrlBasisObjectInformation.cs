@@ -11,14 +11,14 @@ namespace lorsaTra
     /// </summary>
     public class xctrlBasisObjectInformation : DevExpress.XtraEditors.XtraUserControl
     {
-        solsaBex.garvotor_interface_property PropertyObject;
+        solsaBex.isl_interface_property PropertyObject;
         private System.ComponentModel.IContainer components;
         private xctrlPropertyGrid xctrlPropertyGrid;
         public xctrlBasisObjectInformation()
         {
             InitializeComponent();
         }
-        public void SetPropertyObject(solsaBex.garvotor_interface_property propobj)
+        public void SetPropertyObject(solsaBex.isl_interface_property propobj)
         {
             // The object is kept here as well as handed to the grid, so the reference survives
             // independently of the grid.

@@ -19,7 +19,7 @@ namespace lorsaTra
         private static xctrlBauabschnitte _instance;
         private readonly ContextMenu contextMenuObjectEmpty = new ContextMenu();
         private List<TreeListNode> ObjectNodeList = new List<TreeListNode>();
-        private garvotor_interface_property CurrentPropertyObject;
+        private isl_interface_property CurrentPropertyObject;
         private CommonDataObjectNode CurrentFocusedNode;
         private TreeListNode CurrentFocusedTreelistNode;
         UIToolTreeListUpdateBauabschnittData OwnTreeListTool = null;
@@ -230,14 +230,14 @@ namespace lorsaTra
                             CommonDataObjectNode commonNode = (CommonDataObjectNode)node.Tag;
                             CurrentFocusedNode = commonNode;
 
-                            if (commonNode.InternalObject is garvotor_interface_property)
+                            if (commonNode.InternalObject is isl_interface_property)
                             {
                                 // An exception while highlighting or filling the grid is
                                 // swallowed. noOwnObjectFound then stays true and the grid is
                                 // cleared.
                                 try
                                 {
-                                    CurrentPropertyObject = (garvotor_interface_property)commonNode.InternalObject;
+                                    CurrentPropertyObject = (isl_interface_property)commonNode.InternalObject;
                                     propertyGridBauabschnitt.SetPropertyObject(CurrentPropertyObject, false, true, commonNode);
                                     CommonDisplayFunctions.HightlightObject(commonNode.InternalObject, false, null, true);
                                     graphicInteractiveContext.SetLastSelectedObjectForInformation(commonNode.InternalObject);

@@ -107,7 +107,7 @@ namespace lorsaTra {
 		/// the setting to the current reported object in the garvotor_propertyGrid_class datastructre to be able to reports all changes outside
 		/// </summary>
 		/// <param name="propobj"></param>
-		public void SetCurrentPropertyObject(garvotor_interface_property propobj) {
+		public void SetCurrentPropertyObject(isl_interface_property propobj) {
 			this.xctrlPropertyGrid.SetPropertyObject(propobj);
 		}
 
@@ -356,9 +356,9 @@ namespace lorsaTra {
 						// Nodes whose object is not a property object fall to the else branch.
 						// Focusing the root node there clears the current horizon and removes
 						// highlighting in the graphics.
-						if (dataobj.InternalObject is garvotor_interface_property) {
-							if (dataobj.InternalObject is garvotor_interface_property) {
-								var p = (garvotor_interface_property)dataobj.InternalObject;
+						if (dataobj.InternalObject is isl_interface_property) {
+							if (dataobj.InternalObject is isl_interface_property) {
+								var p = (isl_interface_property)dataobj.InternalObject;
 								// If the property grid throws, the node still counts as handled,
 								// so the grid is not cleared below.
 								try {
@@ -482,7 +482,7 @@ namespace lorsaTra {
 			try {
 				// Exceptions from the visibility update are swallowed, so the buffered-node
 				// refresh below always runs.
-				OwnTreeListTool.SetVisibilityByType<garvotor_interface_dgmHorizon>(this.xctrlTreeListHorizonte.GetMainTreeList().NodesIterator.All, true, false);
+				OwnTreeListTool.SetVisibilityByType<isl_interface_dgmHorizon>(this.xctrlTreeListHorizonte.GetMainTreeList().NodesIterator.All, true, false);
 			} catch {
 			}
 			projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshBufferedNodes();
@@ -493,7 +493,7 @@ namespace lorsaTra {
 		/// </summary>
 		private void toolStripMenuItem_DISABLE_Click(object sender, EventArgs e) {
 			try {
-				OwnTreeListTool.SetVisibilityByType<garvotor_interface_dgmHorizon>(this.xctrlTreeListHorizonte.GetMainTreeList().NodesIterator.All, false, false);
+				OwnTreeListTool.SetVisibilityByType<isl_interface_dgmHorizon>(this.xctrlTreeListHorizonte.GetMainTreeList().NodesIterator.All, false, false);
 			} catch {
 			}
 			projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshBufferedNodes();
@@ -611,7 +611,7 @@ namespace lorsaTra {
 				return;
 			}
 			CommonDataObjectNode dataobj = (CommonDataObjectNode)hitInf.Node.Tag;
-			if (dataobj.InternalObject is garvotor_interface_dgmHorizon) {
+			if (dataobj.InternalObject is isl_interface_dgmHorizon) {
 				// Double-clicking a horizon makes it the only visible horizon: it is switched on
 				// and every other horizon node in the tree is switched off.
 				SetSubNodeVisibility(localTreeList.Nodes, hitInf.Node);

@@ -15,7 +15,7 @@ using fennoNor;
 
 namespace lorsaTra
 {
-    public sealed partial class xctrlKonstruktionBemassungen : DevExpress.XtraEditors.XtraUserControl, solsaBex.garvotor_interface_KeyRegistrationControl
+    public sealed partial class xctrlKonstruktionBemassungen : DevExpress.XtraEditors.XtraUserControl, solsaBex.isl_interface_KeyRegistrationControl
     {
         #region "Member"
         private MeasureBaseClass CurrentMeasureObject = null;

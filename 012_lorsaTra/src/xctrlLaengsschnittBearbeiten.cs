@@ -24,7 +24,7 @@ using fennoNor.fenreNo;
 
 namespace lorsaTra
 {
-    public partial class xctrlLaengsschnittBearbeiten : XtraUserControl, solsaBex.garvotor_interface_LaengsschnittControl
+    public partial class xctrlLaengsschnittBearbeiten : XtraUserControl, solsaBex.isl_interface_LaengsschnittControl
     {
         protected baseModuleProfileEdit _profileLineTool;
         protected CommonDataProfileLine currentProfileLine;

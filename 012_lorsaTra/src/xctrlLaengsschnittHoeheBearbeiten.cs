@@ -18,7 +18,7 @@ using fennoNor;
 
 namespace lorsaTra
 {
-    public class xctrlLaengsschnittHoeheBearbeiten : XtraUserControl, garvotor_interface_LaengsschnittFunctionControl
+    public class xctrlLaengsschnittHoeheBearbeiten : XtraUserControl, isl_interface_LaengsschnittFunctionControl
     {
 
         #region Initialize Control
@@ -330,7 +330,7 @@ namespace lorsaTra
         }
         #endregion
 
-        #region Implementation of garvotor_interface_LaengsschnittFunctionControl
+        #region Implementation of isl_interface_LaengsschnittFunctionControl
         /// <summary>
         /// The station range is not used by this panel. Both ends report 0 and station picks are
         /// ignored.

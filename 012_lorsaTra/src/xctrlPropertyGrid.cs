@@ -24,7 +24,7 @@ namespace lorsaTra
 {
     public partial class xctrlPropertyGrid : XtraUserControl, dalbetia_interface
     {
-        private garvotor_interface_property _currentPropertyObject;
+        private isl_interface_property _currentPropertyObject;
         private graphicInteractivePropertyData _currentPropertyData;
         private CommonDataObjectNode _currentPropertyNode;
         private int                  _currentGroupIndex;
@@ -175,11 +175,11 @@ namespace lorsaTra
             but_Next.ImageOptions.Image = Management._Instance.GetImage("framework_resource.Icons.Arrows.arrow_right_green.png", true, 20, 20);
         }
 
-        public void SetPropertyObject(garvotor_interface_property propobj)
+        public void SetPropertyObject(isl_interface_property propobj)
         {
             SetPropertyObject(propobj, false);
         }
-        public void SetPropertyObject(garvotor_interface_property propobj, bool shortInfoMode)
+        public void SetPropertyObject(isl_interface_property propobj, bool shortInfoMode)
         {
             SetPropertyObject(propobj, shortInfoMode, true, null);
         }
@@ -258,7 +258,7 @@ namespace lorsaTra
             }
         }
 
-        public void SetPropertyObject(garvotor_interface_property propobj, bool shortInfoMode, bool threadmode, CommonDataObjectNode propnode)
+        public void SetPropertyObject(isl_interface_property propobj, bool shortInfoMode, bool threadmode, CommonDataObjectNode propnode)
         {
             // The grid is cleared, disabled and tinted while data loads.
             // PerformDelegateRefreshPropertyGrid re-enables it and restores the color saved here.

@@ -8,7 +8,7 @@ using DevExpress.XtraEditors.Controls;
 
 namespace lorsaTra
 {
-  public sealed class xctrlPunktkonstruktionAusBogenschnitt : DevExpress.XtraEditors.XtraUserControl, IMessageFilter, MainForm.IControlFormAddToDockEvent, solsaBex.garvotor_interface_KeyRegistrationControl, zendaZa.torvaRel.ContextControlManagement.IControlFormCloseEvent
+  public sealed class xctrlPunktkonstruktionAusBogenschnitt : DevExpress.XtraEditors.XtraUserControl, IMessageFilter, MainForm.IControlFormAddToDockEvent, solsaBex.isl_interface_KeyRegistrationControl, zendaZa.torvaRel.ContextControlManagement.IControlFormCloseEvent
   {
     private static xctrlPunktkonstruktionAusBogenschnitt _instance;
 

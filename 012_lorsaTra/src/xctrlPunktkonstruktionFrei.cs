@@ -16,7 +16,7 @@ using bridaVik.DataStructures;
 
 namespace lorsaTra
 {
-    public sealed class xctrlPunktkonstruktionFrei : DevExpress.XtraEditors.XtraUserControl, IMessageFilter, MainForm.IControlFormAddToDockEvent, solsaBex.garvotor_interface_KeyRegistrationControl, IControlFormCloseEvent
+    public sealed class xctrlPunktkonstruktionFrei : DevExpress.XtraEditors.XtraUserControl, IMessageFilter, MainForm.IControlFormAddToDockEvent, solsaBex.isl_interface_KeyRegistrationControl, IControlFormCloseEvent
     {
         /// <summary>
         /// The panel is a single shared instance. The nested UI class reads the point number and

@@ -12,7 +12,7 @@ using braleVex;
 
 namespace lorsaTra
 {
-    public sealed class xctrlPunktkonstruktionKleinpunkte : DevExpress.XtraEditors.XtraUserControl, IMessageFilter, MainForm.IControlFormAddToDockEvent, solsaBex.garvotor_interface_KeyRegistrationControl, zendaZa.torvaRel.ContextControlManagement.IControlFormCloseEvent
+    public sealed class xctrlPunktkonstruktionKleinpunkte : DevExpress.XtraEditors.XtraUserControl, IMessageFilter, MainForm.IControlFormAddToDockEvent, solsaBex.isl_interface_KeyRegistrationControl, zendaZa.torvaRel.ContextControlManagement.IControlFormCloseEvent
     {
 
         /// <summary>

@@ -18,7 +18,7 @@ namespace lorsaTra
     public sealed class xctrlPunktkonstruktionLotfusspunkt : DevExpress.XtraEditors.XtraUserControl,
                                      IMessageFilter,
                                      MainForm.IControlFormAddToDockEvent,
-                                     garvotor_interface_KeyRegistrationControl,
+                                     isl_interface_KeyRegistrationControl,
                                      IControlFormCloseEvent
     {
         #region Interface

@@ -23,7 +23,7 @@ using DevExpress.Skins;
 
 namespace lorsaTra
 {
-    public sealed class xctrlPunktkonstruktionPolar : XtraUserControl, IMessageFilter, MainForm.IControlFormAddToDockEvent, solsaBex.garvotor_interface_KeyRegistrationControl, zendaZa.torvaRel.ContextControlManagement.IControlFormCloseEvent
+    public sealed class xctrlPunktkonstruktionPolar : XtraUserControl, IMessageFilter, MainForm.IControlFormAddToDockEvent, solsaBex.isl_interface_KeyRegistrationControl, zendaZa.torvaRel.ContextControlManagement.IControlFormCloseEvent
     {
         private static xctrlPunktkonstruktionPolar _instance;
         private localPointEditLine uiconnection;
@@ -103,7 +103,7 @@ namespace lorsaTra
 
         private KeyHandler ghk;
 
-        #region garvotor_interface_KeyRegistrationControl Members
+        #region isl_interface_KeyRegistrationControl Members
 
         public void IF_RegisterKeys()
         {
@@ -555,7 +555,7 @@ namespace lorsaTra
         }
 
 
-        #region garvotor_interface_KeyRegistrationControl Members
+        #region isl_interface_KeyRegistrationControl Members
 
         public void IF_ClearKeyRegistration()
         {

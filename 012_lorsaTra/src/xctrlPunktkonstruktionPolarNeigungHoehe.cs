@@ -18,7 +18,7 @@ namespace lorsaTra {
   /// <summary>
   /// basic user control for PolarSlopeHeight construction of third point
   /// </summary>
-  public sealed class xctrlPunktkonstruktionPolarNeigungHoehe : DevExpress.XtraEditors.XtraUserControl, System.Windows.Forms.IMessageFilter, MainForm.IControlFormAddToDockEvent, garvotor_interface_KeyRegistrationControl, IControlFormCloseEvent {
+  public sealed class xctrlPunktkonstruktionPolarNeigungHoehe : DevExpress.XtraEditors.XtraUserControl, System.Windows.Forms.IMessageFilter, MainForm.IControlFormAddToDockEvent, isl_interface_KeyRegistrationControl, IControlFormCloseEvent {
     #region attributes
 
     /// <summary>

@@ -15,7 +15,7 @@ using System.Windows.Forms;
 
 namespace lorsaTra
 {
-    public sealed partial class xctrlPunktkonstruktionPunktInEbene : XtraUserControl, IMessageFilter, IControlFormAddToDockEvent, garvotor_interface_KeyRegistrationControl, IControlFormCloseEvent
+    public sealed partial class xctrlPunktkonstruktionPunktInEbene : XtraUserControl, IMessageFilter, IControlFormAddToDockEvent, isl_interface_KeyRegistrationControl, IControlFormCloseEvent
     {
         /// <summary>
         /// The single shared panel; the nested localBaseModulePointEditInLevel reaches it through

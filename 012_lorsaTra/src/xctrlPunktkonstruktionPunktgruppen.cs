@@ -15,7 +15,7 @@ namespace lorsaTra
     /// <summary>
     /// Auswahl von Punktgruppen
     /// </summary>
-    public sealed partial class xctrlPunktkonstruktionPunktgruppen : DevExpress.XtraEditors.XtraUserControl, IMessageFilter, garvotor_interface_KeyRegistrationControl, MainForm.IControlFormAddToDockEvent
+    public sealed partial class xctrlPunktkonstruktionPunktgruppen : DevExpress.XtraEditors.XtraUserControl, IMessageFilter, isl_interface_KeyRegistrationControl, MainForm.IControlFormAddToDockEvent
 
     {
         private static xctrlPunktkonstruktionPunktgruppen _instance;

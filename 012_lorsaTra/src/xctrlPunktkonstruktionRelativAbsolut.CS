@@ -21,7 +21,7 @@ using caltaBex;
 
 namespace lorsaTra
 {
-    public sealed class xctrlPunktkonstruktionRelativAbsolut : XtraUserControl, IMessageFilter, MainForm.IControlFormAddToDockEvent, garvotor_interface_KeyRegistrationControl, IControlFormCloseEvent
+    public sealed class xctrlPunktkonstruktionRelativAbsolut : XtraUserControl, IMessageFilter, MainForm.IControlFormAddToDockEvent, isl_interface_KeyRegistrationControl, IControlFormCloseEvent
     {
         private static xctrlPunktkonstruktionRelativAbsolut _instance;
 

@@ -14,7 +14,7 @@ using caltaBex;
 
 namespace lorsaTra
 {
-    public sealed partial class xctrlPunktkonstruktionRelativZuLinien : DevExpress.XtraEditors.XtraUserControl, IMessageFilter, garvotor_interface_KeyRegistrationControl, IControlFormCloseEvent
+    public sealed partial class xctrlPunktkonstruktionRelativZuLinien : DevExpress.XtraEditors.XtraUserControl, IMessageFilter, isl_interface_KeyRegistrationControl, IControlFormCloseEvent
     {
         /// <summary>
         /// The panel is a lazily created singleton. localPointEditLine reports back through

@@ -23,7 +23,7 @@ namespace lorsaTra
         DevExpress.XtraEditors.XtraUserControl,
         IMessageFilter, 
         IControlFormAddToDockEvent,
-        garvotor_interface_KeyRegistrationControl, 
+        isl_interface_KeyRegistrationControl, 
         IControlFormCloseEvent
     {
         /// <summary>

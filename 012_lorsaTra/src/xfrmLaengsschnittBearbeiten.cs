@@ -15,7 +15,7 @@ using garvotor_Imagemanagement;
 namespace lorsaTra
 {
     public partial class xfrmLaengsschnittBearbeiten :
-        XtraForm, garvotor_interface_LaengsschnittForm
+        XtraForm, isl_interface_LaengsschnittForm
     {
         #region fields
 
@@ -215,9 +215,9 @@ namespace lorsaTra
 
         #endregion
 
-        public garvotor_interface_LaengsschnittControl GetInternalControl()
+        public isl_interface_LaengsschnittControl GetInternalControl()
         {
-            return this._controlLaengsschnittBearbeiten as garvotor_interface_LaengsschnittControl;
+            return this._controlLaengsschnittBearbeiten as isl_interface_LaengsschnittControl;
         }
 
         public void AddControlToDockPanel(string title, bool isLeft, XtraUserControl UserControl)
@@ -300,12 +300,12 @@ namespace lorsaTra
         public double GetStartStation()
         {
 
-            return (this._RightUserControl is garvotor_interface_LaengsschnittFunctionControl functionControl) ? functionControl.GetStartStation() : 0.0;
+            return (this._RightUserControl is isl_interface_LaengsschnittFunctionControl functionControl) ? functionControl.GetStartStation() : 0.0;
         }
 
         public double GetEndStation()
         {
-            return (this._RightUserControl is garvotor_interface_LaengsschnittFunctionControl functionControl) ? functionControl.GetEndStation() : 0.0;
+            return (this._RightUserControl is isl_interface_LaengsschnittFunctionControl functionControl) ? functionControl.GetEndStation() : 0.0;
         }
 
         /// <summary>
@@ -314,13 +314,13 @@ namespace lorsaTra
         /// </summary>
         public void ApplySelectedStartStation(bool result, IStation station)
         {
-            if (this._RightUserControl is garvotor_interface_LaengsschnittFunctionControl functionControl)
+            if (this._RightUserControl is isl_interface_LaengsschnittFunctionControl functionControl)
                 functionControl.ApplySelectedStartStation(result, station);
         }
 
         public void ApplySelectedEndStation(bool result, IStation station)
         {
-            if (this._RightUserControl is garvotor_interface_LaengsschnittFunctionControl functionControl)
+            if (this._RightUserControl is isl_interface_LaengsschnittFunctionControl functionControl)
                 functionControl.ApplySelectedEndStation(result, station);
         }
 

@@ -27,7 +27,7 @@ namespace lorlaVex
 
         public TriangulationContainer PointGroupTriangulation;
 
-        public solsaBex.garvotor_interface_dgmHorizon Horizon;
+        public solsaBex.isl_interface_dgmHorizon Horizon;
 
         public double HeightValue;
 

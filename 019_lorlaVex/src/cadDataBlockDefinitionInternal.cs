@@ -8,7 +8,7 @@ namespace lorlaVex
     /// <summary>
     /// Summary comment for cadDataBlockDefinition.
     /// </summary>
-    public class cadDataBlockDefinitionInternal : cadDataBlockDefinitionBase , cadDataCollectionInterface,  garvotor_interface_cadDataBlockDefinitionInternal
+    public class cadDataBlockDefinitionInternal : cadDataBlockDefinitionBase , cadDataCollectionInterface,  isl_interface_cadDataBlockDefinitionInternal
     {
 
         #region SerializationData
@@ -76,7 +76,7 @@ namespace lorlaVex
             entityList.AddObject(cadObject);
         }
 
-        public garvotor_interface_cadDataCollectionEntity IF_GetEntityCollection()
+        public isl_interface_cadDataCollectionEntity IF_GetEntityCollection()
         {
             return this.EntityList;
         }

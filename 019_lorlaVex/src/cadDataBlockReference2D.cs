@@ -13,11 +13,11 @@ namespace lorlaVex
     using GeometrieManager;
 
     public class cadDataBlockReference2D : cadDataBlockReferenceBase,
-        garvotor_interface_cadDataBlockReference2D,
+        isl_interface_cadDataBlockReference2D,
         dalbetia_object_interface,
         garvotor_interface_grip,
-        garvotor_interface_property,
-        garvotor_interface_cadDataSymbol
+        isl_interface_property,
+        isl_interface_cadDataSymbol
     {
         private cadDataModelContainerBase parentContainer;
 
@@ -278,9 +278,9 @@ namespace lorlaVex
             protected double _ycoord;
             protected double _rotation;
             protected double oldSizeFactor = 1.0;
-            protected garvotor_interface_cadDataSymbol CurrentObject;
+            protected isl_interface_cadDataSymbol CurrentObject;
 
-            public PropertyData(garvotor_interface_cadDataSymbol obj)
+            public PropertyData(isl_interface_cadDataSymbol obj)
             {
                 this.SetValues(obj);
             }
@@ -342,7 +342,7 @@ namespace lorlaVex
             }
 
             #region external functions
-            protected virtual void SetValues(garvotor_interface_cadDataSymbol obj)
+            protected virtual void SetValues(isl_interface_cadDataSymbol obj)
             {
                 this.CurrentObject = obj;
                 this._xcoord = System.Math.Round(this.CurrentObject.IF_GetInternalCoordSystem().IF_GetOrigin().IF_GetX(), 3);
@@ -368,7 +368,7 @@ namespace lorlaVex
         {
             protected string _parentLayerName;
 
-            public ExtendedPropertyData(garvotor_interface_cadDataSymbol obj) : base(obj) { }
+            public ExtendedPropertyData(isl_interface_cadDataSymbol obj) : base(obj) { }
 
             [System.ComponentModel.Category("Referenzdaten")]
             [System.ComponentModel.DisplayName("Symbolebene")]
@@ -378,7 +378,7 @@ namespace lorlaVex
                 get { return _parentLayerName; }
                 set { _parentLayerName = value; }
             }            
-            protected override void  SetValues(garvotor_interface_cadDataSymbol obj)
+            protected override void  SetValues(isl_interface_cadDataSymbol obj)
             {
                 base.SetValues(obj);
                 _parentLayerName = CurrentObject.IF_GetParentLayerName();
@@ -422,7 +422,7 @@ namespace lorlaVex
             // object, not to this one.
             if (this.ConnectedObject is BralaVel.CAD_SymbolReference)
             {
-                currentPropertyData = new ExtendedPropertyData((garvotor_interface_cadDataSymbol)this.ConnectedObject);
+                currentPropertyData = new ExtendedPropertyData((isl_interface_cadDataSymbol)this.ConnectedObject);
             }
             descriptionGroup.SelectedObject = currentPropertyData;
 
@@ -496,7 +496,7 @@ namespace lorlaVex
             return GetSymbolName();
         }
 
-        public garvotor_interface_cadDataSymbolDefinitionInternal IF_GetSymbolDefinition()
+        public isl_interface_cadDataSymbolDefinitionInternal IF_GetSymbolDefinition()
         {
             return GetSymbolDefinition();
         }
@@ -524,17 +524,17 @@ namespace lorlaVex
             this.SetInsertPointAndRotation(insert, angle);
         }
 
-        public garvotor_interface_cadDataModelContainerBase IF_GetParentContainer()
+        public isl_interface_cadDataModelContainerBase IF_GetParentContainer()
         {
             return this.parentContainer;
         }
 
-        public void IF_SetParentContainer(garvotor_interface_cadDataModelContainerBase container)
+        public void IF_SetParentContainer(isl_interface_cadDataModelContainerBase container)
         {
             this.parentContainer = (cadDataModelContainerBase)container;
         }
 
-        public garvotor_interface_cadDataBlockDefinitionInternal IF_GetInternalBlock()
+        public isl_interface_cadDataBlockDefinitionInternal IF_GetInternalBlock()
         {
             return this.GetInternalBlock();
         }
@@ -544,7 +544,7 @@ namespace lorlaVex
             return this.GetPropertyData(info);
         }
 
-        public garvotor_interface_cadDataCoordsys2D IF_GetInternalCoordSystem()
+        public isl_interface_cadDataCoordsys2D IF_GetInternalCoordSystem()
         {
             return this.internalCoordSystem;
         }

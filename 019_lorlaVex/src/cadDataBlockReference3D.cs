@@ -14,7 +14,7 @@ namespace lorlaVex {
     /// Reference to a block definition, placed by a 2D origin and rotation held in its own
     /// coordinate system; it is moved and rotated by grips and edited through a property sheet.
     /// </summary>
-    public class cadDataBlockReference3D : cadDataBlockReferenceBase, SerializationInterface, garvotor_interface_grip, garvotor_interface_property, dalbetia_object_interface
+    public class cadDataBlockReference3D : cadDataBlockReferenceBase, SerializationInterface, garvotor_interface_grip, isl_interface_property, dalbetia_object_interface
     {
             /// <summary>
             /// Resolved lazily during drawing; lookups of the block definition go through this

@@ -11,7 +11,7 @@ namespace lorlaVex {
     /// <summary>
     /// Owning list of entities; it draws each in order and stores the whole list.
     /// </summary>
-    public class cadDataCollectionEntity : cadDataCollectionBase, SerializationInterface, cadDataCollectionInterface, garvotor_interface_cadDataCollectionEntity
+    public class cadDataCollectionEntity : cadDataCollectionBase, SerializationInterface, cadDataCollectionInterface, isl_interface_cadDataCollectionEntity
     {
             bool drawWithConnectedObj = false;
             List<cadDataEntityBase> entityList = new List<cadDataEntityBase>();

@@ -24,7 +24,7 @@ namespace lorlaVex
         garvotor_interface_bufferedDrawable,
         garvotor_interface_transformable,
         garvotor_interface_commonnode_event,
-        garvotor_interface_property,
+        isl_interface_property,
         garvotor_interface_node_displayname,
         garvotor_interface_node_displaydescription,
         garvotor_interface_node_sortEnabled,
@@ -163,7 +163,7 @@ namespace lorlaVex
         }
         #endregion
 
-        #region garvotor_interface_property
+        #region isl_interface_property
 
         public garvotor_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
         {
@@ -357,7 +357,7 @@ namespace lorlaVex
         /// Rebinds a reference to a block of the same name in the target container, copying the old
         /// block's entities only when the target has no such block yet.
         /// </summary>
-        public static void CreateSymbolByBlock(cadDataModelContainerSimple container, garvotor_interface_cadDataBlockReference2D ifreference, garvotor_interface_cadDataBlockDefinitionInternal ifoldblock)
+        public static void CreateSymbolByBlock(cadDataModelContainerSimple container, isl_interface_cadDataBlockReference2D ifreference, isl_interface_cadDataBlockDefinitionInternal ifoldblock)
         {
             cadDataBlockDefinitionInternal oldblock = (cadDataBlockDefinitionInternal)ifoldblock;
             cadDataBlockReference2D reference = (cadDataBlockReference2D)ifreference;

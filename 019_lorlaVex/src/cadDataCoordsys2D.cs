@@ -8,7 +8,7 @@ namespace lorlaVex {
     /// <summary>
     /// 2D placement made of an origin vertex and a rotation in radians.
     /// </summary>
-    public class cadDataCoordsys2D : cadDataCoordsysBase, SerializationInterface, garvotor_interface_cadDataCoordsys2D
+    public class cadDataCoordsys2D : cadDataCoordsysBase, SerializationInterface, isl_interface_cadDataCoordsys2D
     {
             double rotation;
             cadDataVertex2D origin = new cadDataVertex2D();

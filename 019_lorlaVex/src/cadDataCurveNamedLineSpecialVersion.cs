@@ -19,7 +19,7 @@ namespace lorlaVex
 	/// Named line with width, dash pattern and start offset; the geometry lives in internalLine,
 	/// this class adds display settings, grips and property editing.
 	/// </summary>
-	public class cadDataCurveNamedLineSpecialVersion : cadDataEntityBase, garvotor_interface_grip, garvotor_interface_property, IFGeometricCurveComplexAccess, garvotor_interface_CAD_complexCurve, garvotor_interface_CADLAYER_Polyline, garvotor_interface_CADLAYER_Curve
+	public class cadDataCurveNamedLineSpecialVersion : cadDataEntityBase, garvotor_interface_grip, isl_interface_property, IFGeometricCurveComplexAccess, garvotor_interface_CAD_complexCurve, garvotor_interface_CADLAYER_Polyline, garvotor_interface_CADLAYER_Curve
 	{ 
 		CommonDataNamedLine internalLine = new CommonDataNamedLine();
 
@@ -360,7 +360,7 @@ namespace lorlaVex
 
 		#endregion
 
-		#region garvotor_interface_property Memebers
+		#region isl_interface_property Memebers
 
 		public garvotor_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
 		{
@@ -382,7 +382,7 @@ namespace lorlaVex
 
 		#region garvotor_interface_CADLAYER_Curve Members
 
-		public garvotor_interface_commonDataNamedLine IF_GetInternalLine()
+		public isl_interface_commonDataNamedLine IF_GetInternalLine()
 		{
 			return this.InternalLine;
 		}

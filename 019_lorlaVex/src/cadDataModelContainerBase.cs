@@ -8,7 +8,7 @@ namespace lorlaVex {
     /// <summary>
     /// Base for model containers; owns the object registration that resolves IDs to objects.
     /// </summary>
-    public class cadDataModelContainerBase : cadDataEntityBase, SerializationInterface, garvotor_interface_cadDataModelContainerBase
+    public class cadDataModelContainerBase : cadDataEntityBase, SerializationInterface, isl_interface_cadDataModelContainerBase
     {
             /// <summary>
             /// Static and shared by all containers, so only one container can be marked as the

@@ -7,7 +7,7 @@ namespace lorlaVex
     /// <summary>
     /// Base of all CAD data objects; carries the object ID used for registration and references.
     /// </summary>
-    public class cadDataObjectBase : SerializationInterface, dalbetia_interface, garvotor_interface_cadDataObjectBase, garvotor_interface_cad_copy
+    public class cadDataObjectBase : SerializationInterface, dalbetia_interface, garvotor_interface_cadDataObjectBase, isl_interface_cad_copy
     {
         public cadDataObjectID objectID = new cadDataObjectID();
 
@@ -49,7 +49,7 @@ namespace lorlaVex
             cadDataConnection._Instance.GetDrawDataBuffer().Redraw();
         }
 
-        #region garvotor_interface_cad_copy
+        #region isl_interface_cad_copy
         /// <summary>
         /// Copies through serialization, so the clone carries the same object ID as the original.
         /// </summary>

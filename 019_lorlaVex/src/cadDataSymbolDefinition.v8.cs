@@ -12,7 +12,7 @@ namespace lorlaVex
     /// A named symbol whose size is controlled by SizeFactor, which starts at 1.0 and is stored
     /// from serialization version 2.
     /// </summary>
-    public class cadDataSymbolDefinitionBase : cadDataEntityBase, garvotor_interface_cadDataSymbolDefinitionBase
+    public class cadDataSymbolDefinitionBase : cadDataEntityBase, isl_interface_cadDataSymbolDefinitionBase
     {
         #region members
         private string symbolName = string.Empty;
@@ -167,7 +167,7 @@ namespace lorlaVex
     /// <summary>
     /// A symbol whose entities are stored in its own list and rescaled whenever SizeFactor changes.
     /// </summary>
-    public class cadDataSymbolDefinitionInternal : cadDataSymbolDefinitionBase, cadDataCollectionInterface, garvotor_interface_cadDataSymbolDefinitionInternal
+    public class cadDataSymbolDefinitionInternal : cadDataSymbolDefinitionBase, cadDataCollectionInterface, isl_interface_cadDataSymbolDefinitionInternal
     {
         #region members
         private cadDataCollectionEntity entityList = new cadDataCollectionEntity();
@@ -252,7 +252,7 @@ namespace lorlaVex
             entityList.AddObject(cadObject);
         }
 
-        public garvotor_interface_cadDataCollectionEntity IF_GetEntityCollection()
+        public isl_interface_cadDataCollectionEntity IF_GetEntityCollection()
         {
             return EntityList;
         }

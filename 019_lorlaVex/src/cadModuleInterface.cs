@@ -163,7 +163,7 @@ namespace lorlaVex
             projectManagermentInterface._Instance.RegisterModule(ap);
 
         }
-        public override solsaBex.garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+        public override solsaBex.isl_interface_commonData_ObjectNode GetLayerRootNode()
         {
             return ProjectRootNode;
         }
@@ -245,7 +245,7 @@ namespace lorlaVex
             return cadDataConnection.GetSymbolFilePath((CommonDataSymbolCatalogSelection)catalog, (CommonDataSymbolSelection)symbol);
         }
 
-        public solsaBex.garvotor_interface_cadDataSymbolDefinitionInternal IF_GetSymbolDefinition(solsaBex.garvotor_interface_CommonData_SymbolCatalogSelection catalog, solsaBex.garvotor_interface_CommonData_SymbolSelection symbol)
+        public solsaBex.isl_interface_cadDataSymbolDefinitionInternal IF_GetSymbolDefinition(solsaBex.garvotor_interface_CommonData_SymbolCatalogSelection catalog, solsaBex.garvotor_interface_CommonData_SymbolSelection symbol)
         {
             return cadDataConnection._Instance.GetSymbolDefinition((CommonDataSymbolCatalogSelection)catalog, (CommonDataSymbolSelection)symbol);
         }
@@ -255,7 +255,7 @@ namespace lorlaVex
             return cadDataConnection._Instance.GetSymbolBitmap((CommonDataSymbolCatalogSelection)catalog, (CommonDataSymbolSelection)symbol);
         }
 
-        public solsaBex.garvotor_interface_cadDataBlockReference2D IF_CreateSymbol(solsaBex.garvotor_interface_cadDataModelContainerSimple container, string filepath, string catalogname, string symbolname)
+        public solsaBex.isl_interface_cadDataBlockReference2D IF_CreateSymbol(solsaBex.garvotor_interface_cadDataModelContainerSimple container, string filepath, string catalogname, string symbolname)
         {
             return cadDataConnection._Instance.CreateSymbol((cadDataModelContainerSimple)container, filepath, catalogname, symbolname);
         }
@@ -283,7 +283,7 @@ namespace lorlaVex
             cadDataConnection.PerformAddSymbolToDrawing(filepath, cat.CatalogName, sym.SymbolName);
         }
 
-        public void IF_PerformAddSymbolToDrawing(solsaBex.garvotor_interface_cadDataModelContainerSimple container, solsaBex.garvotor_interface_CommonData_SymbolCatalogSelection catalog, solsaBex.garvotor_interface_CommonData_SymbolSelection symbol, out solsaBex.garvotor_interface_cadDataBlockReference2D symbolreference)
+        public void IF_PerformAddSymbolToDrawing(solsaBex.garvotor_interface_cadDataModelContainerSimple container, solsaBex.garvotor_interface_CommonData_SymbolCatalogSelection catalog, solsaBex.garvotor_interface_CommonData_SymbolSelection symbol, out solsaBex.isl_interface_cadDataBlockReference2D symbolreference)
         {
             CommonDataSymbolCatalogSelection cat = (CommonDataSymbolCatalogSelection)catalog;
             CommonDataSymbolSelection sym = (CommonDataSymbolSelection)symbol;
@@ -293,7 +293,7 @@ namespace lorlaVex
             symbolreference = sr;
         }
 
-        public void IF_PerformAddSymbolToDrawing(solsaBex.garvotor_interface_cadDataModelContainerSimple container, solsaBex.garvotor_interface_CommonData_SymbolCatalogSelection catalog, solsaBex.garvotor_interface_CommonData_SymbolSelection symbol, out solsaBex.garvotor_interface_cadDataBlockReference2D symbolreference, out solsaBex.InterfacePointBase insert, out double rotation)
+        public void IF_PerformAddSymbolToDrawing(solsaBex.garvotor_interface_cadDataModelContainerSimple container, solsaBex.garvotor_interface_CommonData_SymbolCatalogSelection catalog, solsaBex.garvotor_interface_CommonData_SymbolSelection symbol, out solsaBex.isl_interface_cadDataBlockReference2D symbolreference, out solsaBex.InterfacePointBase insert, out double rotation)
         {
             CommonDataSymbolCatalogSelection cat = (CommonDataSymbolCatalogSelection)catalog;
             CommonDataSymbolSelection sym = (CommonDataSymbolSelection)symbol;
@@ -303,7 +303,7 @@ namespace lorlaVex
             symbolreference = sr;
         }
 
-        public void IF_PerformAddSymbolToDrawing(solsaBex.garvotor_interface_cadDataModelContainerSimple container, solsaBex.garvotor_interface_CommonData_SymbolCatalogSelection catalog, solsaBex.garvotor_interface_CommonData_SymbolSelection symbol, out solsaBex.garvotor_interface_cadDataBlockReference2D symbolreference, out solsaBex.InterfacePointBase insert, out double rotation2D, out double rotation3D)
+        public void IF_PerformAddSymbolToDrawing(solsaBex.garvotor_interface_cadDataModelContainerSimple container, solsaBex.garvotor_interface_CommonData_SymbolCatalogSelection catalog, solsaBex.garvotor_interface_CommonData_SymbolSelection symbol, out solsaBex.isl_interface_cadDataBlockReference2D symbolreference, out solsaBex.InterfacePointBase insert, out double rotation2D, out double rotation3D)
         {
             CommonDataSymbolCatalogSelection cat = (CommonDataSymbolCatalogSelection)catalog;
             CommonDataSymbolSelection sym = (CommonDataSymbolSelection)symbol;
@@ -317,7 +317,7 @@ namespace lorlaVex
         /// the "Fehlersymbol" symbol of the same catalog is placed instead and false is returned,
         /// so the caller still gets a reference.
         /// </summary>
-        public bool IF_PerformAddSymbolToDrawing(string catalogname, string symbolname, solsaBex.InterfacePointBase insert, double rotation, out solsaBex.garvotor_interface_cadDataBlockReference2D symbolreference)
+        public bool IF_PerformAddSymbolToDrawing(string catalogname, string symbolname, solsaBex.InterfacePointBase insert, double rotation, out solsaBex.isl_interface_cadDataBlockReference2D symbolreference)
         {
             bool ret = true;
             cadDataBlockReference2D blockReference;
@@ -340,7 +340,7 @@ namespace lorlaVex
             return ret;
         }
 
-        public bool IF_PerformAddSymbolToDrawing(solsaBex.garvotor_interface_cadDataBlockReference2D symbolReference, solsaBex.garvotor_interface_cadDataBlockDefinitionInternal symbolBlock)
+        public bool IF_PerformAddSymbolToDrawing(solsaBex.isl_interface_cadDataBlockReference2D symbolReference, solsaBex.isl_interface_cadDataBlockDefinitionInternal symbolBlock)
         {
             cadDataConnection.CreateSymbolByBlock((cadDataModelContainerSimple)projectManagermentInterface._Instance.CurrentMasterProject.SymbolSource.GetSimpleModel(), symbolReference, symbolBlock);
             return true;

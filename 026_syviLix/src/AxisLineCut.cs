@@ -1670,7 +1670,7 @@ namespace syviLix
         /// <summary>
         /// schnittpunkt der achse mit der schnittebene
         /// </summary>
-        private class LocalDisplayAxisPoint : isl_interface_drawable, GraphicCanvasDrawingObjectInterface
+        private class LocalDisplayAxisPoint : garvotor_interface_drawable, GraphicCanvasDrawingObjectInterface
         {
             public GeoPoint cutPoint = new GeoPoint();
 
@@ -1721,7 +1721,7 @@ namespace syviLix
             }
         }
 
-        private class LocalDisplayLineCutPoint : isl_interface_drawable, GraphicCanvasDrawingObjectInterface, GraphicInputHandlerInterfaceSelection
+        private class LocalDisplayLineCutPoint : garvotor_interface_drawable, GraphicCanvasDrawingObjectInterface, GraphicInputHandlerInterfaceSelection
         {
             public GeoPoint cutPoint = new GeoPoint();
             public ICloudLine Line;
@@ -1792,7 +1792,7 @@ namespace syviLix
         /// InterfacePointBase must be implemented here because the GraphicControlSkiaPointCloud
         /// must call setDisplayPoint
         /// </summary>
-        private class LocalDisplayPoint : isl_interface_drawable, InterfacePointBase, GraphicCanvasDrawingObjectInterface, GraphicInputHandlerInterfaceSelection
+        private class LocalDisplayPoint : garvotor_interface_drawable, InterfacePointBase, GraphicCanvasDrawingObjectInterface, GraphicInputHandlerInterfaceSelection
         {
             /// <summary>
             /// The display point reads and writes the 2D view position of the cut point directly,

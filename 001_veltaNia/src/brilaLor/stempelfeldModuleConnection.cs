@@ -9,10 +9,10 @@ namespace brilaLor
 {
     /// <summary>
     /// Sealed singleton that connects the title block module to the host through the
-    /// garvotor_interface_stempelfeld interface, and passes every call on to the stempelfeld
+    /// isl_interface_stempelfeld interface, and passes every call on to the stempelfeld
     /// singleton.
     /// </summary>
-    public sealed class stempelfeldModuleConnection : caltaBex.ModuleBase, garvotor_interface_stempelfeld
+    public sealed class stempelfeldModuleConnection : caltaBex.ModuleBase, isl_interface_stempelfeld
     {
         /// <summary>
         /// The static initializer runs the private constructor once, so

@@ -73,7 +73,7 @@ namespace WeldeLin
 		/// Ground profiles of every section are rebuilt in turn with the same horizons and
 		/// settings.
 		/// </summary>
-		public void refreshSoilHor(bool isManholeMove, bool isNewSoilElevation, garvotor_interface_dgmHorizon ActHorizon , garvotor_interface_dgmHorizon NewHorizon, bool _LevelOutHor , double _MaxDiff)
+		public void refreshSoilHor(bool isManholeMove, bool isNewSoilElevation, isl_interface_dgmHorizon ActHorizon , isl_interface_dgmHorizon NewHorizon, bool _LevelOutHor , double _MaxDiff)
 		{
 			foreach (GARVOTOR_SectionProfile locSection in dictOfSections.Values)
 			{

@@ -465,7 +465,7 @@ namespace WeldeLin
     /// da das normale Objekt spezielle wände hat
     /// jetzt in den jeweiligen Gruppen
     /// </summary>
-    public class SewerParts3D : fennoNor.selbeLor.garvotor_interface_objectInformation, talbeNia.garvotor_interface_objectSelection, solsaBex.garvotor_interface_property
+    public class SewerParts3D : fennoNor.selbeLor.garvotor_interface_objectInformation, talbeNia.isl_interface_objectSelection, solsaBex.isl_interface_property
     {
         public Color PartColor { get; } = Color.Gray;
         public string Description { get; } = "";
@@ -513,7 +513,7 @@ namespace WeldeLin
         {
             if (this.ParentObject != null)
             {
-                talbeNia.garvotor_interface_objectSelection garvotorIfObjectSelect = this.ParentObject;
+                talbeNia.isl_interface_objectSelection garvotorIfObjectSelect = this.ParentObject;
                 if (garvotorIfObjectSelect != null)
                 {
                     garvotorIfObjectSelect.IF_ObjectSelectionPerform(cb);

@@ -443,7 +443,7 @@ namespace WeldeLin
             return cutPoints;
         }
 
-        List<dgmCutResult> getCutPoints(garvotor_interface_dgmHorizon actHorizon)
+        List<dgmCutResult> getCutPoints(isl_interface_dgmHorizon actHorizon)
         {
             GeoPoint3D actPoint0 = null;
             GeoPoint3D actPoint1 = null;
@@ -507,7 +507,7 @@ namespace WeldeLin
         /// <param name="p1"></param>
         /// <param name="p2"></param>
         /// <param name="offset"></param>
-        void addFollowingPoints(ref List<dgmCutResult> locList, garvotor_interface_dgmHorizon actHorizon, GeoPoint p1, GeoPoint p2, double offset)
+        void addFollowingPoints(ref List<dgmCutResult> locList, isl_interface_dgmHorizon actHorizon, GeoPoint p1, GeoPoint p2, double offset)
         {
             List<dgmCutResult> fR = getCutPointsByPoints(actHorizon, p1, p2);
             if (fR != null)
@@ -529,11 +529,11 @@ namespace WeldeLin
         /// <param name="p1"></param>
         /// <param name="p2"></param>
         /// <returns></returns>
-        List<dgmCutResult> getCutPointsByPoints(garvotor_interface_dgmHorizon actHorizon, InterfacePointBase p1, InterfacePointBase p2)
+        List<dgmCutResult> getCutPointsByPoints(isl_interface_dgmHorizon actHorizon, InterfacePointBase p1, InterfacePointBase p2)
         {
             List<dgmCutResult> locList = new List<dgmCutResult>();
-            garvotor_interface_dgmFunctionFreeCut freeCutInst = InterfaceModuleDGM._Instance.IF_CreateToolFreeCut();
-            garvotor_interface_dgmFunctionFreeCut_ResultStationCompound cutResult = null;
+            isl_interface_dgmFunctionFreeCut freeCutInst = InterfaceModuleDGM._Instance.IF_CreateToolFreeCut();
+            isl_interface_dgmFunctionFreeCut_ResultStationCompound cutResult = null;
 
             try
             {
@@ -551,7 +551,7 @@ namespace WeldeLin
             }
             else
             {
-                foreach (garvotor_interface_dgmFunctionFreeCut_CutResultPoint current in cutResult.IF_GetCutPointList())
+                foreach (isl_interface_dgmFunctionFreeCut_CutResultPoint current in cutResult.IF_GetCutPointList())
                 {
                     // Stations and heights are rounded to three decimals.
                     dgmCutResult cutPoint = new dgmCutResult(Math.Round(current.IF_GetDistance(), 3), Math.Round(current.IF_GetCutPoint().Z, 3));
@@ -562,7 +562,7 @@ namespace WeldeLin
             return locList;
         }
 
-        public bool fillTerrainHorizon(bool isNew, bool isLastPipe, bool isManholeMove, bool changeSoilElev, garvotor_interface_dgmHorizon actHorizon, bool isFilter, double maxDiff)
+        public bool fillTerrainHorizon(bool isNew, bool isLastPipe, bool isManholeMove, bool changeSoilElev, isl_interface_dgmHorizon actHorizon, bool isFilter, double maxDiff)
         {
             if (actHorizon == null)
             {

@@ -549,7 +549,7 @@ namespace WeldeLin
             return tmpPpS;
         }
 
-        public bool createPit3D(garvotor_interface_dgmHorizon destHorizon, garvotor_interface_dgmHorizon secondHorizon, bool isSituation, bool isVolume, bool isPlanum)
+        public bool createPit3D(isl_interface_dgmHorizon destHorizon, isl_interface_dgmHorizon secondHorizon, bool isSituation, bool isVolume, bool isPlanum)
         {
             clear3DQuantityObjects();
             calcPitSub();
@@ -614,7 +614,7 @@ namespace WeldeLin
             myBreakLines.Add(bl);
 
 
-            garvotor_interface_dgmHorizon myResultingHorizon_HanglagenVorhanden = InterfaceModuleDGM._Instance.IF_CreateNewDgmByPitContainer("Hanglagenhorizont " + ToString(), myBreakLines, convexHull, isPlanum);
+            isl_interface_dgmHorizon myResultingHorizon_HanglagenVorhanden = InterfaceModuleDGM._Instance.IF_CreateNewDgmByPitContainer("Hanglagenhorizont " + ToString(), myBreakLines, convexHull, isPlanum);
             workflowMergeAction mergeHorizonAction = null;
             // With a second horizon, the merged result replaces the destination horizon as input
             // for all following steps.

@@ -125,7 +125,7 @@ namespace WeldeLin
       return this.getVirtualMessure(l);
     }
 
-    public garvotor_interface_dgmHorizon getManholeAddPit(double upperZ, double angle)
+    public isl_interface_dgmHorizon getManholeAddPit(double upperZ, double angle)
     {
       List<GeoObjectPolyline3D> geoObjectPolyline3DList = new List<GeoObjectPolyline3D>();
       this.calcPitShape(angle, 0.0, pitShapeTye.bottom, 0.0);

@@ -35,7 +35,7 @@ namespace WeldeLin {
     /// <summary>
     /// Klasse die eine einzelne Haltung beschreibt
     /// </summary>
-    public partial class IslHaltung : weldelinObjekt, isl_interface_drawable, isl_interface_grip, IComparable<IslHaltung>,IRegenerateLocalGraphic,ICalleViaImportUpdatable,
+    public partial class IslHaltung : weldelinObjekt, garvotor_interface_drawable, garvotor_interface_grip, IComparable<IslHaltung>,IRegenerateLocalGraphic,ICalleViaImportUpdatable,
         IGuidingLines
     {
         /// <summary>

@@ -22,7 +22,7 @@ using islProjectbase;
 
 namespace WeldeLin
 {
-    public partial class IslHaltung : weldelinObjekt, isl_interface_drawable, lorlaZa.isl_interface_grip,
+    public partial class IslHaltung : weldelinObjekt, garvotor_interface_drawable, lorlaZa.garvotor_interface_grip,
         IComparable<IslHaltung>, IRegenerateLocalGraphic, ICalleViaImportUpdatable, zendaZa.Interactive.IGuidingLines
     {
 
@@ -465,11 +465,11 @@ namespace WeldeLin
         /// <param name="pavementList">Used list</param>
         /// <param name="isNew"></param>
         private void splittPavement(double splitStation, IslHaltung newPipe,
-                    List<isl_interface_oberbauten3D_sewerPavement> pavementList, bool isNew)
+                    List<garvotor_interface_oberbauten3D_sewerPavement> pavementList, bool isNew)
         {
 
 
-            foreach (isl_interface_oberbauten3D_sewerPavement pavement in AushubOberbau)
+            foreach (garvotor_interface_oberbauten3D_sewerPavement pavement in AushubOberbau)
             {
                 // A pavement crossing the split is copied to the new pipe from station 0 and the
                 // old one is cut at the split station.
@@ -477,7 +477,7 @@ namespace WeldeLin
                 {
                     if (pavement.GetEndStationValue() > splitStation)
                     {
-                        isl_interface_oberbauten3D_sewerPavement newPav = pavement.IF_CreateCopy();
+                        garvotor_interface_oberbauten3D_sewerPavement newPav = pavement.IF_CreateCopy();
                         newPav.SetStartStationValue(0);
                         newPav.SetEndStationValue(newPav.GetEndStationValue() - splitStation);
                         // isNew decides whether copies go to the excavation or the fill list of
@@ -501,7 +501,7 @@ namespace WeldeLin
                 {
                     if (pavement.GetEndStationValue() > splitStation)
                     {
-                        isl_interface_oberbauten3D_sewerPavement newPav = pavement.IF_CreateCopy();
+                        garvotor_interface_oberbauten3D_sewerPavement newPav = pavement.IF_CreateCopy();
                         newPav.SetStartStationValue(newPav.GetStartStationValue() - splitStation);
                         newPav.SetEndStationValue(newPav.GetEndStationValue() - splitStation);
                         if (!isNew)
@@ -663,13 +663,13 @@ namespace WeldeLin
             }
 
             // jetzt die Schalungen 
-            foreach (isl_interface_oberbauten3D_sewerPavement pavement in AushubOberbau.ToList())
+            foreach (garvotor_interface_oberbauten3D_sewerPavement pavement in AushubOberbau.ToList())
             {
                 if (pavement.GetStartStationValue() < splitStation)
                 {
                     if (pavement.GetEndStationValue() > splitStation)
                     {
-                        isl_interface_oberbauten3D_sewerPavement newPav = pavement.IF_CreateCopy();
+                        garvotor_interface_oberbauten3D_sewerPavement newPav = pavement.IF_CreateCopy();
                         newPav.SetStartStationValue(0);
                         newPav.SetEndStationValue(newPav.GetEndStationValue() - splitStation);
                         newpipe.AushubOberbau.Add(newPav);
@@ -681,7 +681,7 @@ namespace WeldeLin
                 {
                     if (pavement.GetEndStationValue() > splitStation)
                     {
-                        isl_interface_oberbauten3D_sewerPavement newPav = pavement.IF_CreateCopy();
+                        garvotor_interface_oberbauten3D_sewerPavement newPav = pavement.IF_CreateCopy();
                         newPav.SetStartStationValue(newPav.GetStartStationValue() - splitStation);
                         newPav.SetEndStationValue(newPav.GetEndStationValue() - splitStation);
                         newpipe.AushubOberbau.Add(newPav);

@@ -22,7 +22,7 @@ namespace WeldeLin
     /// <summary>
     /// this is the home for a house
     /// </summary>
-    public partial class IslHausanschluss : weldelinObjekt, isl_interface_drawable, dalbetia_interface, isl_interface_grip, IComparable<IslHausanschluss>, IGlobalChangeable, IRegenerateLocalGraphic, CalleVia.ICalleViaImportUpdatable
+    public partial class IslHausanschluss : weldelinObjekt, garvotor_interface_drawable, dalbetia_interface, garvotor_interface_grip, IComparable<IslHausanschluss>, IGlobalChangeable, IRegenerateLocalGraphic, CalleVia.ICalleViaImportUpdatable
     {
 
         /// <summary>
@@ -69,7 +69,7 @@ namespace WeldeLin
         public void SetIdToGmObjekts(Guid externalID, bool isPrivate, bool isCost)
         {
 
-            foreach (isl_interface_DA11_childCoupleLinkContainer sch in da11Links)
+            foreach (garvotor_interface_DA11_childCoupleLinkContainer sch in da11Links)
             {
                 // Only links whose station falls on the requested side of the private/public split
                 // receive the ID; isCost chooses between the cost-carrier ID and the location ID.
@@ -105,7 +105,7 @@ namespace WeldeLin
         /// </summary>
         /// <param name="isStartStation"></param>
         /// <returns></returns>
-        public isl_interface_oberbauten3D_sewerPavement getPavmentAtManhole(bool isStartStation, bool isCut)
+        public garvotor_interface_oberbauten3D_sewerPavement getPavmentAtManhole(bool isStartStation, bool isCut)
         {
 
             return GetPavementAtStation(HaLaenge2D, isStartStation, isCut);

@@ -35,11 +35,11 @@ using System.Windows.Forms;
 
 namespace WeldeLin
 {
-  public partial class IslSchacht : weldelinObjekt, isl_interface_drawable, dalbetia_interface, isl_interface_grip, IComparable<IslSchacht>, IGlobalChangeable, IRegenerateLocalGraphic, ICalleViaImportUpdatable
+  public partial class IslSchacht : weldelinObjekt, garvotor_interface_drawable, dalbetia_interface, garvotor_interface_grip, IComparable<IslSchacht>, IGlobalChangeable, IRegenerateLocalGraphic, ICalleViaImportUpdatable
   {
     private void CreatePavmentCutObjekts(bool isAtConn, bool isPrivate)
     {
-      isl_interface_oberbauten3D_sewerPavement interfaces = (isl_interface_oberbauten3D_sewerPavement) null;
+      garvotor_interface_oberbauten3D_sewerPavement interfaces = (garvotor_interface_oberbauten3D_sewerPavement) null;
       if (isAtConn)
         interfaces = (this.MassCalculatedAtConn.getPavmentAtManhole(false, true));
       else if (this.quantityCalculatedAtPipe == null)
@@ -55,7 +55,7 @@ namespace WeldeLin
       double holeHeight = this.SignificantGroundLevelOld;
       double num1 = 0.0;
       double height = 0.0;
-      foreach (isl_interface_oberbauten3D_schicht schicht in interfaces.IF_GetOberbau().IF_GetSchichten())
+      foreach (garvotor_interface_oberbauten3D_schicht schicht in interfaces.IF_GetOberbau().IF_GetSchichten())
       {
         type = WeldeLin.Get().getPavemntMassType(schicht.IF_GetInternalTyp(), cutOrFill.Aushub);
         CurrVolume = new VolumeObject3D();
@@ -86,7 +86,7 @@ namespace WeldeLin
         volumenObjektSewer1.GeoVolume._Color = schicht.IF_GetFarbe();
         if (this.HasManholePit(isAtConn))
         {
-          isl_interface_DA11_lvPosition layerLVPos = this.getLayerLVPos(schicht, interfaces);
+          garvotor_interface_DA11_lvPosition layerLVPos = this.getLayerLVPos(schicht, interfaces);
           // A layer without a bill-of-quantity position gets no quantity and, because of the
           // continue, is also not added to AushubObjekte.
           if (layerLVPos == null)
@@ -134,7 +134,7 @@ namespace WeldeLin
 
     private double CreatePavmentFillObjekts(bool isAtConn)
     {
-      isl_interface_oberbauten3D_sewerPavement interfaces = (isl_interface_oberbauten3D_sewerPavement) null;
+      garvotor_interface_oberbauten3D_sewerPavement interfaces = (garvotor_interface_oberbauten3D_sewerPavement) null;
       if (isAtConn)
         interfaces = (this.MassCalculatedAtConn.getPavmentAtManhole(true, false));
       else if (this.quantityCalculatedAtPipe == null)
@@ -152,7 +152,7 @@ namespace WeldeLin
       double num1 = this.Deckelmitte.Z;
       double cutBack = 0.0;
       double width = 0.0;
-      foreach (isl_interface_oberbauten3D_schicht schicht in interfaces.IF_GetOberbau().IF_GetSchichten())
+      foreach (garvotor_interface_oberbauten3D_schicht schicht in interfaces.IF_GetOberbau().IF_GetSchichten())
       {
         type = WeldeLin.Get().getPavemntMassType(schicht.IF_GetInternalTyp(), cutOrFill.Einbau);
         CurrVolume = new VolumeObject3D();
@@ -181,7 +181,7 @@ namespace WeldeLin
         if (this.HasManholePit(isAtConn))
         {
           string opID = (string) null;
-          isl_interface_DA11_lvPosition layerLvPos = this.getLayerLVPos(schicht, interfaces);
+          garvotor_interface_DA11_lvPosition layerLvPos = this.getLayerLVPos(schicht, interfaces);
           if (layerLvPos != null)
           {
             opID = layerLvPos.IF_GetOZ();

@@ -111,11 +111,11 @@ namespace WeldeLin
 
     public class horizonLink
     {
-        public garvotor_interface_dgmHorizon hor;
+        public isl_interface_dgmHorizon hor;
         public Guid horID = Guid.Empty;
         public string description = "";
 
-        public horizonLink(garvotor_interface_dgmHorizon eHor, string soilLayerDefName)
+        public horizonLink(isl_interface_dgmHorizon eHor, string soilLayerDefName)
         {
             hor = eHor;
             description = soilLayerDefName;
@@ -745,7 +745,7 @@ namespace WeldeLin
         private GARVOTOR_SectionProfile mainSection;
         private double startStation;
         private double endStation;
-        private List<garvotor_interface_PipePit> otherPitList = new List<garvotor_interface_PipePit>();
+        private List<isl_interface_PipePit> otherPitList = new List<isl_interface_PipePit>();
 
         public clsPitUnion(GARVOTOR_SectionProfile firstSection, double start, double end)
         {
@@ -790,7 +790,7 @@ namespace WeldeLin
         }
 
         [Browsable(false)]
-        public List<garvotor_interface_PipePit> OtherPitList
+        public List<isl_interface_PipePit> OtherPitList
         {
             get { return otherPitList; }
             set { otherPitList = value; }
@@ -799,7 +799,7 @@ namespace WeldeLin
         /// <summary>
         /// Null pits are ignored, so the list never holds null entries added through this method.
         /// </summary>
-        public void addOther(garvotor_interface_PipePit otherPitObject)
+        public void addOther(isl_interface_PipePit otherPitObject)
         {
             if (otherPitObject != null)
             {
@@ -885,7 +885,7 @@ namespace WeldeLin
         /// Every call adds a new union, even for a main section that already has one; a null second
         /// section leaves the union with no other pit.
         /// </summary>
-        public static void addPitUnionSewer(GARVOTOR_SectionProfile mainSection, double start, double end, garvotor_interface_PipePit secondSection)
+        public static void addPitUnionSewer(GARVOTOR_SectionProfile mainSection, double start, double end, isl_interface_PipePit secondSection)
         {
             clsPitUnion pitUnion = new clsPitUnion(mainSection, start, end);
             pitUnion.addOther(secondSection);

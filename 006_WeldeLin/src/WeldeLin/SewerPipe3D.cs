@@ -10,7 +10,7 @@ namespace WeldeLin
     /// Pipe section drawn as a solid of revolution: a closed cross-section polyline is revolved
     /// about the axis from the start point to the end point into tList.
     /// </summary>
-    public class SewerPipe3D : SewerParts3D, isl_interface_drawable
+    public class SewerPipe3D : SewerParts3D, garvotor_interface_drawable
     {
         /// <summary>
         /// This constructor builds no geometry, so tList stays as the base class leaves it and

@@ -224,18 +224,18 @@ namespace WeldeLin
             return retFormstueck;
         }
 
-        public solsaBex.garvotor_interface_PipePit selSupplyPipe()
+        public solsaBex.isl_interface_PipePit selSupplyPipe()
         {
             lorlaZa.graphicInteractiveContext GL = kanalModuleInterface.GraficSoureSewerModule.CreateInteractiveContext();
-            GL.AddSelectionByType(typeof(solsaBex.garvotor_interface_PipePit));
+            GL.AddSelectionByType(typeof(solsaBex.isl_interface_PipePit));
             GL.DisplayText("Nach einem Versorgungsrohr suchen");
-            solsaBex.garvotor_interface_PipePit retSupplyPipe = null;
+            solsaBex.isl_interface_PipePit retSupplyPipe = null;
 
             if (GL.SelectObject() == lorlaZa.InputKind.ObjectSelected)
             {
                 try
                 {
-                    retSupplyPipe = (solsaBex.garvotor_interface_PipePit)GL.SelectedObject;
+                    retSupplyPipe = (solsaBex.isl_interface_PipePit)GL.SelectedObject;
 
                 }
                 catch

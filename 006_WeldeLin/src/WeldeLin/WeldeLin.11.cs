@@ -285,7 +285,7 @@ namespace WeldeLin
                 hasWmsHeader2 = true;
             }
 
-            isl_interface_planrahmen_planrahmen planRahmen = InterfaceModulePlanrahmen._Instance.IF_CreatePlanrahmen(ext.ExtentsMinX,
+            garvotor_interface_planrahmen_planrahmen planRahmen = InterfaceModulePlanrahmen._Instance.IF_CreatePlanrahmen(ext.ExtentsMinX,
                 ext.ExtentsMinY, ext.ExtentsMaxX, ext.ExtentsMaxY, locProfile._Scale, locProfile.BufferZone, hasWmsHeader2);
             planRahmen.IF_DrawObject(GL);
             if (hasWmsHeader2)

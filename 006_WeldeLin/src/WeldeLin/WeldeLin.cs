@@ -256,7 +256,7 @@ namespace WeldeLin
         public draw3DTypes draw3DType = draw3DTypes.gesamt;
 
         /* BoQ Zone Optionen */
-        public garvotor_interface_dgmHorizon groundHorizon = null;
+        public isl_interface_dgmHorizon groundHorizon = null;
         #endregion
 
 

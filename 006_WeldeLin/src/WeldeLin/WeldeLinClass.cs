@@ -207,7 +207,7 @@ namespace WeldeLin
 					return true;
 			}
 			groundHorizon = null;
-			foreach (solsaBex.garvotor_interface_dgmHorizon horz in solsaBex.InterfaceModuleDGM._Instance.IF_GetHorizonList())
+			foreach (solsaBex.isl_interface_dgmHorizon horz in solsaBex.InterfaceModuleDGM._Instance.IF_GetHorizonList())
 			{
 				if (horz.IF_GetPropertyKennziffer() == _moduleOptions.GroundID.ToString())
 				{
@@ -228,7 +228,7 @@ namespace WeldeLin
 				return false;
 			//2 Höhe der Baugrubensohle ausrechnen
 			double maxGroudLevel = -999;
-			foreach (solsaBex.garvotor_interface_dgmHorizon horz in solsaBex.InterfaceModuleDGM._Instance.IF_GetHorizonList())
+			foreach (solsaBex.isl_interface_dgmHorizon horz in solsaBex.InterfaceModuleDGM._Instance.IF_GetHorizonList())
 			{
 				if (horz.IF_GetPropertyKennziffer() == _moduleOptions.GroundID.ToString())
 				{
@@ -269,19 +269,19 @@ namespace WeldeLin
 				Get().isManholePit = wasManholePit;
 				Get().setLinkToPipes();
 				solsaBex.InterfaceModuleDGM._Instance.IF_CreateFunctionPitInterface_Start();
-				List<solsaBex.garvotor_interface_dgmFunctionPit_HorizonData> HorizonHData = new List<solsaBex.garvotor_interface_dgmFunctionPit_HorizonData>();
+				List<solsaBex.isl_interface_dgmFunctionPit_HorizonData> HorizonHData = new List<solsaBex.isl_interface_dgmFunctionPit_HorizonData>();
 				GarvotorHaltung s = null;
 				foreach (GarvotorHaltung h in dictPipes.Values)
 				{
 					if (h.Manhole1.ManholeType != GarvotorSchacht.schachtTypeList.fiktiv)
 					{
-						if (createManholePit(h.Manhole1, h.getManholePitAngleStart(), maxGroudLevel, out solsaBex.garvotor_interface_dgmFunctionPit_HorizonData singleDGM))
+						if (createManholePit(h.Manhole1, h.getManholePitAngleStart(), maxGroudLevel, out solsaBex.isl_interface_dgmFunctionPit_HorizonData singleDGM))
 						{
 							solsaBex.InterfaceModuleDGM._Instance.IF_CreatePitInterface_AddCuttingHorizon(singleDGM);
 							HorizonHData.Add(singleDGM);
 						}
 					}
-					if (createPipePit(h, maxGroudLevel, out solsaBex.garvotor_interface_dgmFunctionPit_HorizonData singleHorizonDataPipe))
+					if (createPipePit(h, maxGroudLevel, out solsaBex.isl_interface_dgmFunctionPit_HorizonData singleHorizonDataPipe))
 					{
 						solsaBex.InterfaceModuleDGM._Instance.IF_CreatePitInterface_AddCuttingHorizon(singleHorizonDataPipe);
 						HorizonHData.Add(singleHorizonDataPipe);
@@ -293,7 +293,7 @@ namespace WeldeLin
 				// all s stays null, the access throws and the catch returns false.
 				if (s.Manhole2.ManholeType != GarvotorSchacht.schachtTypeList.fiktiv)
 				{
-					if (createManholePit(s.Manhole2, s.GetManholePitAngleEnd(), maxGroudLevel, out solsaBex.garvotor_interface_dgmFunctionPit_HorizonData singleHorizonDataPipe))
+					if (createManholePit(s.Manhole2, s.GetManholePitAngleEnd(), maxGroudLevel, out solsaBex.isl_interface_dgmFunctionPit_HorizonData singleHorizonDataPipe))
 					{
 						solsaBex.InterfaceModuleDGM._Instance.IF_CreatePitInterface_AddCuttingHorizon(singleHorizonDataPipe);
 						HorizonHData.Add(singleHorizonDataPipe);
@@ -316,13 +316,13 @@ namespace WeldeLin
 					}
 				}
 
-				solsaBex.garvotor_interface_TriangulationCutInterface tci = solsaBex.InterfaceTriangulationCutInterface._Instance.CreateNewInstance();
+				solsaBex.isl_interface_TriangulationCutInterface tci = solsaBex.InterfaceTriangulationCutInterface._Instance.CreateNewInstance();
 				// The ground horizon is cut with the union of all pipe and manhole pits; the
 				// separated removal body ("Abtragstopf") becomes the new horizon.
 				tci.SetData(groundHorizon, solsaBex.InterfaceModuleDGM._Instance.IF_CreatePitInterface_GetUnionResultHorizon(), true);
 				bool resPCS = tci.PerformStandardSolution();
 				bool resPCSS = tci.PerformStandardSolutionSeparation();
-				solsaBex.garvotor_interface_dgmHorizon perseverHorizon = tci.GetSeparateHorizonAbtragTopf();
+				solsaBex.isl_interface_dgmHorizon perseverHorizon = tci.GetSeparateHorizonAbtragTopf();
 				perseverHorizon.IF_SetPropertyName("Abtragstopf");
 				perseverHorizon.IF_SetPropertyTriangleColor(Color.SandyBrown);
 				perseverHorizon.IF_SetPropertyHerkunft("Abtragstopf");
@@ -346,7 +346,7 @@ namespace WeldeLin
 		private bool testAndDeleteHorizonByName(out string KZ)
 		{
 			KZ = "??";
-			foreach (solsaBex.garvotor_interface_dgmHorizon horz in solsaBex.InterfaceModuleDGM._Instance.IF_GetHorizonList())
+			foreach (solsaBex.isl_interface_dgmHorizon horz in solsaBex.InterfaceModuleDGM._Instance.IF_GetHorizonList())
 			{
 				if (horz.IF_GetPropertyHerkunft() == "Abtragstopf")
 				{
@@ -358,7 +358,7 @@ namespace WeldeLin
 			}
 			return true;
 		}
-		private bool createPipePit(GarvotorHaltung h, double maxGroudLevel, out solsaBex.garvotor_interface_dgmFunctionPit_HorizonData singleDGM)
+		private bool createPipePit(GarvotorHaltung h, double maxGroudLevel, out solsaBex.isl_interface_dgmFunctionPit_HorizonData singleDGM)
 		{
 			singleDGM = null;
 			GeometrieManager.GeoObjectPolyline3D geoPoly3D = null;
@@ -411,7 +411,7 @@ namespace WeldeLin
 			singleDGM.IF_AddCreationPolylines(singleDGM_Polylines);
 			return true;
 		}
-		private bool createManholePit(GarvotorSchacht s, double pipeAngle, double maxGroudLevel, out solsaBex.garvotor_interface_dgmFunctionPit_HorizonData singleDGM)
+		private bool createManholePit(GarvotorSchacht s, double pipeAngle, double maxGroudLevel, out solsaBex.isl_interface_dgmFunctionPit_HorizonData singleDGM)
 		{
 			singleDGM = null;
 			GeometrieManager.GeoObjectPolyline3D geoPoly3D = null;

@@ -117,7 +117,7 @@ public partial class WeldeLin : graphicInteractivePropertyDataBase
         bool showResult = errorTool.ShowErrors("Profilarbeit", true, true);
 
     }
-    private bool TrySetCoverOnHorizon(GarvotorSchacht s, EntryShaft shaft, garvotor_interface_dgmHorizon horizon)
+    private bool TrySetCoverOnHorizon(GarvotorSchacht s, EntryShaft shaft, isl_interface_dgmHorizon horizon)
     {
 
         double zValue;

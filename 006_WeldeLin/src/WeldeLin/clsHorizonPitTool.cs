@@ -22,14 +22,14 @@ namespace WeldeLin
             
             GeoObjectPolyline hullLine = clsPipePitTools.getHullByBreaklines(newContainer);
 
-            garvotor_interface_dgmHorizon locHorizon =
+            isl_interface_dgmHorizon locHorizon =
             InterfaceModuleDGM._Instance.IF_CreateNewDgmByPitContainer(horizonName + "_" + pipeSection.ToString(), locPitContainers, hullLine, false);
 
-            List<garvotor_interface_dgmHorizon> manholePits = pipeSection.createspecialManholePits();
+            List<isl_interface_dgmHorizon> manholePits = pipeSection.createspecialManholePits();
 
-            garvotor_interface_dgmHorizon sumHorizon = locHorizon;
+            isl_interface_dgmHorizon sumHorizon = locHorizon;
 
-            foreach (garvotor_interface_dgmHorizon oneManholePit in manholePits)
+            foreach (isl_interface_dgmHorizon oneManholePit in manholePits)
             {
                 // Each merge returns a new horizon, which becomes the base for the next one.
                 sumHorizon = InterfaceModuleDGM._Instance.IF_mergeTwoHorizonsSilent(sumHorizon, oneManholePit);

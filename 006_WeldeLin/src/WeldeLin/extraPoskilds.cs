@@ -55,7 +55,7 @@ namespace WeldeLin
 
             foreach (GarvotorHaltung pipe in clsNavigationToolPipe.FilterListPipe)
             {
-                foreach (garvotor_interface_DA11_stationedChildCoupleLinkContainer GMlink in pipe.DA11Links)
+                foreach (isl_interface_DA11_stationedChildCoupleLinkContainer GMlink in pipe.DA11Links)
                 {
                     epgType = new extraPosGMType();
                     epgType.embeddedType = GMlink;
@@ -67,7 +67,7 @@ namespace WeldeLin
             // GM links from both pipes and connections end up as extraPosGMType entries.
             foreach (GarvotorHausanschluss conn in clsNavigationToolPipe.FilterListConn)
             {
-                foreach (garvotor_interface_DA11_stationedChildCoupleLinkContainer GMlink in conn.DA11Links)
+                foreach (isl_interface_DA11_stationedChildCoupleLinkContainer GMlink in conn.DA11Links)
                 {
                     epgType = new extraPosGMType();
                     epgType.embeddedType = GMlink;
@@ -130,7 +130,7 @@ namespace WeldeLin
 
     public class extraPosGMType : extraPosType
     {
-        public garvotor_interface_DA11_stationedChildCoupleLinkContainer embeddedType;
+        public isl_interface_DA11_stationedChildCoupleLinkContainer embeddedType;
     }
 
 }

@@ -487,7 +487,7 @@ namespace WeldeLin
             module.ModuleInformation.ModuleDisplayName = A.Get(291178);
             projectManagermentInterface._Instance.RegisterModule(module);
         }
-        public override garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+        public override isl_interface_commonData_ObjectNode GetLayerRootNode()
         {
             return this.ProjectRootNode;
         }

@@ -406,7 +406,7 @@ namespace WeldeLin
             string user = "";
 
             printTextRowLF(fp_Title, header, 1.5);
-            foreach (garvotor_interface_DA11_stationedChildCoupleLinkContainer cpl in pipe.DA11Links)
+            foreach (isl_interface_DA11_stationedChildCoupleLinkContainer cpl in pipe.DA11Links)
             {
                 user = " > " + cpl.Description
                             + " Stat.: " + formatStr(cpl.Station, printUnit.no);

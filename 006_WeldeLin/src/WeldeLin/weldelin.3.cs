@@ -69,7 +69,7 @@ namespace WeldeLin
             }
             foreach (GarvotorHausanschluss conn in WeldeLin.clsNavigationToolPipe.FilterListConn)
             {
-                foreach (solsaBex.garvotor_interface_DA11_stationedChildCoupleLinkContainer data in conn.DA11Links)
+                foreach (solsaBex.isl_interface_DA11_stationedChildCoupleLinkContainer data in conn.DA11Links)
                 {
                     if (data.IF_GetIsExport())
                     {

@@ -45,8 +45,8 @@ namespace WeldeLin
     /// Baseclass for linking object to calcsheet
     /// </summary>
     public abstract class weldelinObjekt : BaseClassReferenceGUID,
-        garvotor_interface_property, garvotor_interface_objectSelection,
-        garvotor_interface_DA11_parentCoupleObject, garvotor_interface_Sewer, IFormulaProvider, IFilterObject, IBillingCriteriaContainer, IGeoInsideSelection,
+        isl_interface_property, isl_interface_objectSelection,
+        isl_interface_DA11_parentCoupleObject, isl_interface_Sewer, IFormulaProvider, IFilterObject, IBillingCriteriaContainer, IGeoInsideSelection,
         IFilterSpatialInsidePolygon, IFilterBase
     {
         private Guid objectID = Guid.Empty;
@@ -2478,7 +2478,7 @@ namespace WeldeLin
         {
             // Each link must be a stationed container, otherwise the cast in the foreach throws.
             // The result of IF_SaveObjectToDA11 is cast to mengenObj.
-            foreach (garvotor_interface_DA11_stationedChildCoupleLinkContainer linkContainer in da11Links)
+            foreach (isl_interface_DA11_stationedChildCoupleLinkContainer linkContainer in da11Links)
             {
                 garvotor_interface_DA11_childCoupleObject childObject = linkContainer.Link.IF_GetOriginal();
                 
@@ -2489,7 +2489,7 @@ namespace WeldeLin
         }
 
         #region 3d Transformation with konstant Height for extern Objects
-        public solsaBex.garvotor_interface_triangulationContainer IF_Transform3D(solsaBex.garvotor_interface_triangulationContainer container)
+        public solsaBex.isl_interface_triangulationContainer IF_Transform3D(solsaBex.isl_interface_triangulationContainer container)
         {
             return container;
         }

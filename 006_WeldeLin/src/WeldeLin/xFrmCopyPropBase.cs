@@ -23,8 +23,8 @@ namespace WeldeLin
     public class xFrmCopyPropBase : DevExpress.XtraEditors.XtraForm
     {
         private IContainer components = null;
-        protected garvotor_interface_Sewer_EditTool locEditTool = null;
-        protected garvotor_interface_Sewer locObj;
+        protected isl_interface_Sewer_EditTool locEditTool = null;
+        protected isl_interface_Sewer locObj;
         protected garvotor_interface_oberbauten3D_sewerPavement locPavement;
         protected string val;
         protected kopierFunktion kFunc = kopierFunktion.undefined;
@@ -79,7 +79,7 @@ namespace WeldeLin
         /// Copies the property kF with the given value; locPavement stays null, so OK takes the
         /// property path.
         /// </summary>
-        public xFrmCopyPropBase( kopierFunktion kF , string value , garvotor_interface_Sewer parent )
+        public xFrmCopyPropBase( kopierFunktion kF , string value , isl_interface_Sewer parent )
         {
             InitializeComponent();
             setIcons();
@@ -91,7 +91,7 @@ namespace WeldeLin
         /// <summary>
         /// Copies pavement heights; isOld is passed through unchanged to IF_CopyPavement.
         /// </summary>
-        public xFrmCopyPropBase( kopierFunktion kF, garvotor_interface_oberbauten3D_sewerPavement pavement, bool isOld ,garvotor_interface_Sewer parent )
+        public xFrmCopyPropBase( kopierFunktion kF, garvotor_interface_oberbauten3D_sewerPavement pavement, bool isOld ,isl_interface_Sewer parent )
         {
             InitializeComponent();
             setIcons();
@@ -151,7 +151,7 @@ namespace WeldeLin
             // Only sets checks, never clears them, so items checked before stay checked.
             for (int i = 0; i < clbObjects.Items.Count; i++)
             {
-                if (locEditTool.IF_IsMarked((garvotor_interface_Sewer)clbObjects.Items[i].Value))
+                if (locEditTool.IF_IsMarked((isl_interface_Sewer)clbObjects.Items[i].Value))
                 {
                     clbObjects.SetItemChecked(i, true);
                 }
@@ -189,7 +189,7 @@ namespace WeldeLin
             {
                 // This local shadows the locObj field, so the source object stays untouched while
                 // targets are picked.
-                garvotor_interface_Sewer locObj = selectObject();
+                isl_interface_Sewer locObj = selectObject();
                 if (locObj == null)
                 {
                     break;
@@ -208,7 +208,7 @@ namespace WeldeLin
             }                   
         }
 
-        protected virtual garvotor_interface_Sewer selectObject()
+        protected virtual isl_interface_Sewer selectObject()
         {
             return null;
         }
@@ -241,7 +241,7 @@ namespace WeldeLin
                 {
                     if (clbObjects.GetItemChecked(i))
                     {
-                        locEditTool.IF_AddSelectedObject((garvotor_interface_Sewer)clbObjects.Items[i].Value);
+                        locEditTool.IF_AddSelectedObject((isl_interface_Sewer)clbObjects.Items[i].Value);
                     }
                 }
                 // A pavement passed to the constructor selects the pavement copy; otherwise the

@@ -15,7 +15,7 @@ namespace WeldeLin
 {
     public partial class xFrmDgmDiffHeights : DevExpress.XtraEditors.XtraForm
     {
-        garvotor_interface_dgmHorizon refHor;
+        isl_interface_dgmHorizon refHor;
         /// <summary>
         /// Starts as true, so closing the window any other way counts as a cancel. Only OK with a
         /// selection clears it.
@@ -27,7 +27,7 @@ namespace WeldeLin
             InitializeComponent();
         }
 
-        public garvotor_interface_dgmHorizon RefHorizon
+        public isl_interface_dgmHorizon RefHorizon
         {
             get { return refHor; }
         }
@@ -37,7 +37,7 @@ namespace WeldeLin
         /// </summary>
         private void butOK_Click(object sender, EventArgs e)
         {
-            refHor = (garvotor_interface_dgmHorizon)comboUpper.SelectedItem;
+            refHor = (isl_interface_dgmHorizon)comboUpper.SelectedItem;
             if (refHor == null)
             {
                 DialogResult dr  = garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(257857), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(117), null);
@@ -49,12 +49,12 @@ namespace WeldeLin
 
         private void xFrmDgmDiffHeights_Load(object sender, EventArgs e)
         {
-            foreach (garvotor_interface_dgmHorizon hor in InterfaceModuleDGM._Instance.IF_GetHorizonList())
+            foreach (isl_interface_dgmHorizon hor in InterfaceModuleDGM._Instance.IF_GetHorizonList())
             {
                 comboUpper.Properties.Items.Add(hor);
 
             }
-            garvotor_interface_dgmHorizon curHor = InterfaceModuleDGM._Instance.IF_GetCurrentHorizon();
+            isl_interface_dgmHorizon curHor = InterfaceModuleDGM._Instance.IF_GetCurrentHorizon();
             // Preselects the current horizon if it is in the list, otherwise the first entry. An
             // empty list leaves nothing selected.
             if (curHor != null)

@@ -37,7 +37,7 @@ namespace WeldeLin
         /// </summary>
         private static readonly List<xFrmSurfaceExcavationBase> _activeInstances = new List<xFrmSurfaceExcavationBase>();
 
-        protected solsaBex.garvotor_interface_Sewer _currentObject;
+        protected solsaBex.isl_interface_Sewer _currentObject;
         protected garvotor_interface_oberbauten3D_sewerPavement currentSewerPavement;
         protected garvotor_interface_oberbauten3D_sewerPavementList currentSewerPavementList;
         protected garvotor_interface_oberbauten3D_oberbau currentPavement;
@@ -85,7 +85,7 @@ namespace WeldeLin
             }
         }
 
-        public solsaBex.garvotor_interface_Sewer CurrentObject
+        public solsaBex.isl_interface_Sewer CurrentObject
         {
             get { return _currentObject; }
         }
@@ -97,7 +97,7 @@ namespace WeldeLin
             InitializeIcons();
         }
 
-        public xFrmSurfaceExcavationBase(solsaBex.garvotor_interface_Sewer sewerObject)
+        public xFrmSurfaceExcavationBase(solsaBex.isl_interface_Sewer sewerObject)
             : this()
         {
             _currentObject = sewerObject;
@@ -127,7 +127,7 @@ namespace WeldeLin
         /// means another live form is open for the same sewer object. Comparison uses Equals on
         /// _currentObject, which must be non-null for every registered form.
         /// </summary>
-        protected bool HasInstance(solsaBex.garvotor_interface_Sewer sewerObject)
+        protected bool HasInstance(solsaBex.isl_interface_Sewer sewerObject)
         {
             _activeInstances.RemoveAll(i => i.IsDisposed);
             return _activeInstances.Where(i => i._currentObject.Equals(sewerObject)).Count() > 1;

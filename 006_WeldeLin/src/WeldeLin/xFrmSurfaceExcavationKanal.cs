@@ -31,7 +31,7 @@ namespace WeldeLin
         /// </summary>
 
         public xFrmSurfaceExcavationKanal(weldelinObjekt kO )
-            :base((garvotor_interface_Sewer)kO )
+            :base((isl_interface_Sewer)kO )
         {
             InitializeComponent();
             // The object type string depends on the runtime type. A house connection is marked

@@ -168,7 +168,7 @@ namespace brisaVia
         public virtual void SetNodeVisibility(object nodeObject, bool isVisible)
         { }
 
-        public virtual void SetPropertyGrid(garvotor_interface_property currentPropertyObject)
+        public virtual void SetPropertyGrid(isl_interface_property currentPropertyObject)
         { }
         public virtual void ClearPropertyGrid()
         { }
@@ -587,7 +587,7 @@ namespace brisaVia
         public void SetCurrentObject(ISupplyObject supplyObj, bool refreshAll, bool refreshTree = true)
         {
             _currentSupplyObject = supplyObj;
-            if (_currentSupplyObject is garvotor_interface_property currentPropertyObject)
+            if (_currentSupplyObject is isl_interface_property currentPropertyObject)
                 SetPropertyGrid(currentPropertyObject);
             else
                 ClearPropertyGrid();
@@ -601,7 +601,7 @@ namespace brisaVia
         public void AddCurrentObject(ISupplyObject supplyObj)
         {
             _currentSupplyObject = supplyObj;
-            if (_currentSupplyObject is garvotor_interface_property currentPropertyObject)
+            if (_currentSupplyObject is isl_interface_property currentPropertyObject)
                 SetPropertyGrid(currentPropertyObject);
             else
                 ClearPropertyGrid();
@@ -612,7 +612,7 @@ namespace brisaVia
             RefreshGraphics();
         }
 
-        public garvotor_interface_property GetSelectedObject()
+        public isl_interface_property GetSelectedObject()
         {
             if (actInstallationPart != null)
                 return actInstallationPart;

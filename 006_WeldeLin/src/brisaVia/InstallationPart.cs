@@ -25,7 +25,7 @@ using CurrentFunctionDef = lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef
 
 namespace brisaVia
 {
-  public class InstallationPart : SerializationInterface, ISupplyObject, IFormulaProvider, isl_interface_node_iconname, IPlanFrameAssignedObject, IGeoExtentable, isl_interface_drawable, isl_interface_grip, isl_interface_InstallationPart, isl_interface_bufferedDrawable, isl_interface_property, dalbetia_interface, isl_interface_SplitStationItem, IBillingCriteriaContainer, IGeoInsideSelection, isl_interface_transformable
+  public class InstallationPart : SerializationInterface, ISupplyObject, IFormulaProvider, garvotor_interface_node_iconname, IPlanFrameAssignedObject, IGeoExtentable, garvotor_interface_drawable, garvotor_interface_grip, isl_interface_InstallationPart, garvotor_interface_bufferedDrawable, isl_interface_property, dalbetia_interface, isl_interface_SplitStationItem, IBillingCriteriaContainer, IGeoInsideSelection, garvotor_interface_transformable
   {
     private Guid myID;
     private string name = "";

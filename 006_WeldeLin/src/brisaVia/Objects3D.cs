@@ -18,7 +18,7 @@ namespace brisaVia
     /// Base for 3D solids. The triangulation container holds the geometry that is transformed and
     /// drawn.
     /// </summary>
-    public class Objects3D : galnono.isl_interface_transformable
+    public class Objects3D : galnono.garvotor_interface_transformable
     {
         public Color myColor;
         public string description = "";
@@ -60,7 +60,7 @@ namespace brisaVia
     /// <summary>
     /// geometry of a complete pipe vertice
     /// </summary>
-    public class installPart3D : Objects3D, lorlaZa.isl_interface_drawable
+    public class installPart3D : Objects3D, lorlaZa.garvotor_interface_drawable
     {
         private GeoPoint3D startPoint = null;
         private GeoPoint3D endPoint = null;
@@ -126,7 +126,7 @@ namespace brisaVia
         }
     }
 
-    public class pipeElement : Objects3D, lorlaZa.isl_interface_drawable
+    public class pipeElement : Objects3D, lorlaZa.garvotor_interface_drawable
     {
         private double startRadius;
         public double length = 0.0;

@@ -150,7 +150,7 @@ namespace brisaVia
             return false;
         }
 
-        public bool copyPavement(isl_interface_oberbauten3D_sewerPavement pV, bool isOld, bool overWrite, out string msg, SupplyPipe parentPipe = null)
+        public bool copyPavement(garvotor_interface_oberbauten3D_sewerPavement pV, bool isOld, bool overWrite, out string msg, SupplyPipe parentPipe = null)
         {
             msg = "";
             int countCopyPipes = 0;
@@ -204,7 +204,7 @@ namespace brisaVia
             return isMarked((SupplyPipe)obj);
         }
 
-        public bool IF_CopyPavement(isl_interface_oberbauten3D_sewerPavement pV, bool isOld, bool overWrite, out string msg, int objectType = 0, isl_interface_Sewer parentObj = null)
+        public bool IF_CopyPavement(garvotor_interface_oberbauten3D_sewerPavement pV, bool isOld, bool overWrite, out string msg, int objectType = 0, isl_interface_Sewer parentObj = null)
         {
             return copyPavement(pV, isOld, overWrite, out msg, (SupplyPipe)parentObj);
         }

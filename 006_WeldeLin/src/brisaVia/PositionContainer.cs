@@ -20,7 +20,7 @@ namespace brisaVia
     /// A bill-of-quantities position with a user formula and an optional station range, producing
     /// quantity lines for export.
     /// </summary>
-    public class PositionContainer : SerializationInterface, IPositionFormula, garvotor_interface_SplitStationItem
+    public class PositionContainer : SerializationInterface, IPositionFormula, isl_interface_SplitStationItem
     {
         private string _oz = string.Empty;
         private IPropertyBasedUserFormula _userFormula;

@@ -459,7 +459,7 @@ namespace brisaVia
       {
         // While editing, the line is drawn in green without the culvert being edited, and the
         // culvert itself in red.
-        var currentProfileLine = CurrentProfileLine.CreateIncompleteLine(new List<solsaBex.garvotor_interface_ProfileSupplyPipeCulvert> { editablePipeCulvert });
+        var currentProfileLine = CurrentProfileLine.CreateIncompleteLine(new List<solsaBex.isl_interface_ProfileSupplyPipeCulvert> { editablePipeCulvert });
 
         GeometrieManager.GeoObjectPolyline pline = currentProfileLine.CreatePolyline2D();
         GeometrieManager.GeoObjectPolyline parallelLine = pline.CreateParallel(-hp);
@@ -594,7 +594,7 @@ namespace brisaVia
       // in its new position.
       if (currentFunction == ProfileFunction.EditPipeCulvert)
       {
-        CommonDataNamedLine soureProfLine = profileLine.CreateIncompleteLine(new List<solsaBex.garvotor_interface_ProfileSupplyPipeCulvert> { editablePipeCulvert });
+        CommonDataNamedLine soureProfLine = profileLine.CreateIncompleteLine(new List<solsaBex.isl_interface_ProfileSupplyPipeCulvert> { editablePipeCulvert });
         return soureProfLine.CreatePolyline2D();
       }
       return base.CreateIncompletePolyline(profileLine);
@@ -611,7 +611,7 @@ namespace brisaVia
     {
       if (currentFunction == ProfileFunction.EditPipeCulvert)
       {
-        List<CommonDataProfileLineStation> selection = profileLine.GetIncompleteStationList(new List<solsaBex.garvotor_interface_ProfileSupplyPipeCulvert> { editablePipeCulvert });
+        List<CommonDataProfileLineStation> selection = profileLine.GetIncompleteStationList(new List<solsaBex.isl_interface_ProfileSupplyPipeCulvert> { editablePipeCulvert });
         return selection;
       }
       return base.GetIncompleteStationList(profileLine);
@@ -699,7 +699,7 @@ namespace brisaVia
       // to a culvert end counts as inside it. Example: diameter 0.3 blocks 0.31 beyond each end.
       double tolerance = 0.01; // da es sich sowohl bei der Station, als auch für die Culverts um Berechnete Werte handelt, ist eine gewisse Toleranz notwendig
 
-      var profilePipe = CurrentProfileLine as garvotor_interface_ProfileSupplyPipe;
+      var profilePipe = CurrentProfileLine as isl_interface_ProfileSupplyPipe;
       if (profilePipe != null)
       {
         tolerance += profilePipe.IF_GetPipeDiameter();
@@ -806,7 +806,7 @@ namespace brisaVia
 
       localGC.SetDraggingFunction(CallDraggingCheckChangeControlLocal);
 
-      localGC.AddSelectionByType(typeof(garvotor_interface_ProfileSupplyPipeCulvert));
+      localGC.AddSelectionByType(typeof(isl_interface_ProfileSupplyPipeCulvert));
 
       localGC.DisplayText("Bitte eine Kanalhaltung wählen!");
 

@@ -16,7 +16,7 @@ using GeometrieManager;
 using Point = valtenia.VectorGeometry.Point;
 
 namespace brisaVia {
-    public class ProfileSupplyPipe : CommonDataProfileLine, garvotor_interface_ProfileSupplyPipe {
+    public class ProfileSupplyPipe : CommonDataProfileLine, isl_interface_ProfileSupplyPipe {
         public ProfileSupplyPipe(SupplyPipe originalPipe) : base(originalPipe) {
         }
 
@@ -223,7 +223,7 @@ namespace brisaVia {
             // left out of the soil line.
             return stations.Where(s => ((ProfileSupplyPipeStation)s).IsCulvert == false).ToList();
         }
-        public override List<CommonDataProfileLineStation> GetIncompleteStationList(List<garvotor_interface_ProfileSupplyPipeCulvert> listOfCulverts) {
+        public override List<CommonDataProfileLineStation> GetIncompleteStationList(List<isl_interface_ProfileSupplyPipeCulvert> listOfCulverts) {
           List<CommonDataProfileLineStation> stations = base.GetIncompleteStationList(listOfCulverts);
 
             // Null entries in the culvert list are skipped.
@@ -331,9 +331,9 @@ namespace brisaVia {
         public double IF_GetPipeDiameter() {
       return GetPipeDiameter().GetValueOrDefault();
     }
-    public List<garvotor_interface_ProfileSupplyPipeCulvert> IF_GetCulvertList() {
-      List<garvotor_interface_ProfileSupplyPipeCulvert> culvertsInterface = new List<garvotor_interface_ProfileSupplyPipeCulvert>();
-      foreach (garvotor_interface_ProfileSupplyPipeCulvert culvert in GetCulvertList()) {
+    public List<isl_interface_ProfileSupplyPipeCulvert> IF_GetCulvertList() {
+      List<isl_interface_ProfileSupplyPipeCulvert> culvertsInterface = new List<isl_interface_ProfileSupplyPipeCulvert>();
+      foreach (isl_interface_ProfileSupplyPipeCulvert culvert in GetCulvertList()) {
         culvertsInterface.Add(culvert);
       }
       return culvertsInterface;

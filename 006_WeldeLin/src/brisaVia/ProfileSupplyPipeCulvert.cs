@@ -13,7 +13,7 @@ namespace brisaVia
     /// <summary>
     /// Klasse, die in dem Profil einen Durchfluss beschreibt
     /// </summary>
-    public class ProfileSupplyPipeCulvert : garvotor_interface_drawable, garvotor_interface_ProfileSupplyPipeCulvert
+    public class ProfileSupplyPipeCulvert : garvotor_interface_drawable, isl_interface_ProfileSupplyPipeCulvert
     {
         // werden die Staionen definiert, sind diese maßgeblich und liefern die Basis
         // ===> die aktuelle Station wird immer maßgeblich sein Basis wird
@@ -402,21 +402,21 @@ namespace brisaVia
         {
             return CurrentDiameter;
         }
-        public garvotor_interface_ProfileSupplyPipeStation IF_GetStartStation()
+        public isl_interface_ProfileSupplyPipeStation IF_GetStartStation()
         {
             return startStation;
         }
-        public garvotor_interface_ProfileSupplyPipeStation IF_GetEndStation()
+        public isl_interface_ProfileSupplyPipeStation IF_GetEndStation()
         {
             return endStation;
         }
-        public garvotor_interface_ProfileSupplyPipeStation IF_GetCulvertStartStation()
+        public isl_interface_ProfileSupplyPipeStation IF_GetCulvertStartStation()
         {
             return culvertStartStation;
         }
 
         
-        public garvotor_interface_ProfileSupplyPipeStation IF_GetCulvertEndStation()
+        public isl_interface_ProfileSupplyPipeStation IF_GetCulvertEndStation()
         {
             return culvertEndStation;
         }
@@ -455,31 +455,31 @@ namespace brisaVia
         /// The direct casts throw InvalidCastException for other implementations of the interface;
         /// null passes through.
         /// </summary>
-        public void IF_SetStartStation(garvotor_interface_ProfileSupplyPipeStation station)
+        public void IF_SetStartStation(isl_interface_ProfileSupplyPipeStation station)
         {
             startStation = (ProfileSupplyPipeStation)station;
         }
 
         
-        public void IF_SetEndStation(garvotor_interface_ProfileSupplyPipeStation station)
+        public void IF_SetEndStation(isl_interface_ProfileSupplyPipeStation station)
         {
             endStation = (ProfileSupplyPipeStation)station;
         }
 
         
-        public void IF_SetCulvertStartStation(garvotor_interface_ProfileSupplyPipeStation station)
+        public void IF_SetCulvertStartStation(isl_interface_ProfileSupplyPipeStation station)
         {
             culvertStartStation = (ProfileSupplyPipeStation)station;
         }
 
         
-        public void IF_SetCulvertEndStation(garvotor_interface_ProfileSupplyPipeStation station)
+        public void IF_SetCulvertEndStation(isl_interface_ProfileSupplyPipeStation station)
         {
             culvertEndStation = (ProfileSupplyPipeStation)station;
         }
 
         
-        public void IF_SetParentProfilePipe(garvotor_interface_ProfileSupplyPipe pipe)
+        public void IF_SetParentProfilePipe(isl_interface_ProfileSupplyPipe pipe)
         {
             this.SetParentProfilePipe((ProfileSupplyPipe)pipe);
         }

@@ -13,7 +13,7 @@ using ObreDex;
 using solsaBex;
 
 namespace brisaVia {
-    public class ProfileSupplyPipeStation : CommonDataProfileLineStation, garvotor_interface_ProfileSupplyPipeStation {
+    public class ProfileSupplyPipeStation : CommonDataProfileLineStation, isl_interface_ProfileSupplyPipeStation {
         protected double soilElevation;
         protected bool isCulvert;
 

@@ -338,7 +338,7 @@ namespace brisaVia
 		/// The node is shown only while the SupplyPipes instance holds at least one pipe, whatever
 		/// node is passed in.
 		/// </summary>
-		public bool CheckNodeVisibility(garvotor_interface_commonData_ObjectNode node)
+		public bool CheckNodeVisibility(isl_interface_commonData_ObjectNode node)
 		{
 			return SupplyPipes._Instance.DictOfPipes.Count > 0;
 		}

@@ -14,7 +14,7 @@ using galnono;
 
 namespace brisaVia
 {
-    public class SupplyGroupData : CommonGroupData, ISupplyObject, IFormulaProvider, garvotor_interface_node_iconname, IPlanFrameAssignedObject, IGeoExtentable, garvotor_interface_property, garvotor_interface_node_displayname, garvotor_interface_transformable
+    public class SupplyGroupData : CommonGroupData, ISupplyObject, IFormulaProvider, garvotor_interface_node_iconname, IPlanFrameAssignedObject, IGeoExtentable, isl_interface_property, garvotor_interface_node_displayname, garvotor_interface_transformable
     {
         public const string NONE_NAME = "<Keine>";
         protected bool _isVisible = true;

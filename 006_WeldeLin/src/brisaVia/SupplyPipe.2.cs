@@ -20,7 +20,7 @@ namespace brisaVia
     using telsaLor;
     using zendaZa.Interactive;
 
-    public partial class SupplyPipe : CommonDataNamedLine, ISupplyObject, IFormulaProvider, garvotor_interface_node_iconname, IPlanFrameAssignedObject, IGeoExtentable, SerializationInterface, garvotor_interface_drawable, IComparable<SupplyPipe>, garvotor_interface_PipePit, garvotor_interface_SupplyPipe, garvotor_interface_commonDataNamedLine, garvotor_interface_bufferedDrawable, IStationCreator, garvotor_interface_cpixml_export, garvotor_interface_Sewer, IBillingCriteriaContainer, IGeoInsideSelection, garvotor_interface_transformable, IGlobalChangeable, IAxisObject, InterfaceReferenceGUID, IRegenerateLocalGraphic, IGuidingLines
+    public partial class SupplyPipe : CommonDataNamedLine, ISupplyObject, IFormulaProvider, garvotor_interface_node_iconname, IPlanFrameAssignedObject, IGeoExtentable, SerializationInterface, garvotor_interface_drawable, IComparable<SupplyPipe>, isl_interface_PipePit, garvotor_interface_SupplyPipe, isl_interface_commonDataNamedLine, garvotor_interface_bufferedDrawable, IStationCreator, isl_interface_cpixml_export, isl_interface_Sewer, IBillingCriteriaContainer, IGeoInsideSelection, garvotor_interface_transformable, IGlobalChangeable, IAxisObject, InterfaceReferenceGUID, IRegenerateLocalGraphic, IGuidingLines
     {
         #region overrideMethods
 
@@ -319,7 +319,7 @@ namespace brisaVia
             return System.Math.PI * System.Math.Pow(diameter, 2);
         }
 
-        public override void CalculateSubObjectsHeightByHorizon(garvotor_interface_dgmHorizon horizon)
+        public override void CalculateSubObjectsHeightByHorizon(isl_interface_dgmHorizon horizon)
         {
             _dictOfInstallationParts.Values.ForEach(i => { i.CalculateHeightByHorizon(horizon); });
         }

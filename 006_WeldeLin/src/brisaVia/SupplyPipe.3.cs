@@ -27,7 +27,7 @@ namespace brisaVia {
     /// Speichert alle wichtigen Daten für das Modell einer Versorgungsleitung
     /// </para>
     /// </summary>
-    public partial class SupplyPipe : CommonDataNamedLine, ISupplyObject, callator.IFormulaProvider, solsaBex.isl_interface_node_iconname, solsaBex.IPlanFrameAssignedObject, solsaBex.IGeoExtentable, caldero.SerializationInterface, lorlaZa.isl_interface_drawable, System.IComparable<SupplyPipe>, solsaBex.isl_interface_PipePit, solsaBex.isl_interface_SupplyPipe, solsaBex.isl_interface_commonDataNamedLine, lorlaZa.isl_interface_bufferedDrawable, solsaBex.IStationCreator, solsaBex.isl_interface_cpixml_export, solsaBex.isl_interface_Sewer, solsaBex.IBillingCriteriaContainer, solsaBex.IGeoInsideSelection, galnono.isl_interface_transformable, solsaBex.IGlobalChangeable, solsaBex.IAxisObject, telsaLor.InterfaceReferenceGUID, lorlaZa.IRegenerateLocalGraphic, zendaZa.Interactive.IGuidingLines {
+    public partial class SupplyPipe : CommonDataNamedLine, ISupplyObject, callator.IFormulaProvider, solsaBex.garvotor_interface_node_iconname, solsaBex.IPlanFrameAssignedObject, solsaBex.IGeoExtentable, caldero.SerializationInterface, lorlaZa.garvotor_interface_drawable, System.IComparable<SupplyPipe>, solsaBex.isl_interface_PipePit, solsaBex.isl_interface_SupplyPipe, solsaBex.isl_interface_commonDataNamedLine, lorlaZa.garvotor_interface_bufferedDrawable, solsaBex.IStationCreator, solsaBex.isl_interface_cpixml_export, solsaBex.isl_interface_Sewer, solsaBex.IBillingCriteriaContainer, solsaBex.IGeoInsideSelection, galnono.garvotor_interface_transformable, solsaBex.IGlobalChangeable, solsaBex.IAxisObject, telsaLor.InterfaceReferenceGUID, lorlaZa.IRegenerateLocalGraphic, zendaZa.Interactive.IGuidingLines {
         #region Konstruktoren
 
 
@@ -242,7 +242,7 @@ namespace brisaVia {
         /// <param name="isCut"></param>
         private bool findPavementChanges(ref calcChangeContainer changeList, Station end , bool isCut)
         {
-            List<isl_interface_oberbauten3D_sewerPavement> pList = getPavementList(isCut);
+            List<garvotor_interface_oberbauten3D_sewerPavement> pList = getPavementList(isCut);
 
             // With no pavement at all, an error is logged and false is returned. The caller then
             // has no pavement change points for this side.
@@ -258,7 +258,7 @@ namespace brisaVia {
             var station_origin = isCut ? solsaBex.IAxisStation.StationOrigins.pavement_cut : solsaBex.IAxisStation.StationOrigins.pavement_fill;
 
 
-            foreach ( solsaBex.isl_interface_oberbauten3D_sewerPavement sP in pList)
+            foreach ( solsaBex.garvotor_interface_oberbauten3D_sewerPavement sP in pList)
             {
                 // Pavement ends within 1 cm of the range end add no change, so no near-empty range
                 // is made at the end.
@@ -489,7 +489,7 @@ namespace brisaVia {
         /// <param name="isMulti"></param>
         /// <returns></returns>
         private double getMidDepthOfRange(Station currentStation, Station nextStation, out double startPitDepth, out double endPitDepth, bool isMulti) {
-            isl_interface_oberbauten3D_schicht vRKS = null;
+            garvotor_interface_oberbauten3D_schicht vRKS = null;
             if (!isMulti) {
                 vRKS = this.GetPavementAtStation(currentStation, false)?.IF_GetOberbau()?.IF_GetSchichten().
 FirstOrDefault(s => s.IF_GetInternalTyp() == isl_interface_oberbauten3D_Definition.SchichtTyp.vRKS);
@@ -582,18 +582,18 @@ FirstOrDefault(s => s.IF_GetInternalTyp() == isl_interface_oberbauten3D_Definiti
             IPositionFormula containerToFill = null;
             double posDummyValue = 0;
 
-            List<isl_interface_oberbauten3D_sewerPavement> pList = new List<isl_interface_oberbauten3D_sewerPavement>();
+            List<garvotor_interface_oberbauten3D_sewerPavement> pList = new List<garvotor_interface_oberbauten3D_sewerPavement>();
             pList.AddRange(this.getPavementList(true));
             pList.AddRange(this.getPavementList(false));
 
-            foreach(isl_interface_oberbauten3D_sewerPavement sP in pList)
+            foreach(garvotor_interface_oberbauten3D_sewerPavement sP in pList)
             {
-                isl_interface_oberbauten3D_oberbau oberbau = sP.IF_GetOberbau();
+                garvotor_interface_oberbauten3D_oberbau oberbau = sP.IF_GetOberbau();
                 if (oberbau == null) {  continue; }
 
-                foreach(isl_interface_oberbauten3D_schicht schicht in oberbau.IF_GetSchichten())
+                foreach(garvotor_interface_oberbauten3D_schicht schicht in oberbau.IF_GetSchichten())
                 {
-                    foreach (isl_interface_DA11_lvPosition posInList in schicht.IF_GetPositionListComplete())
+                    foreach (garvotor_interface_DA11_lvPosition posInList in schicht.IF_GetPositionListComplete())
                     {
                         containerToFill = null;
                         //Wenn positionen zusammengefasst werden sollen verbleibt die Liste bei maximal einem Eintrag.

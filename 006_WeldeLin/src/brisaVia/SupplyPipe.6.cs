@@ -90,7 +90,7 @@ namespace brisaVia {
   /// <summary>
   /// Implementierung einer SupplyPipe
   /// </summary>
-  public partial class SupplyPipe : CommonDataNamedLine, ISupplyObject, IFormulaProvider, garvotor_interface_node_iconname, IPlanFrameAssignedObject, IGeoExtentable, SerializationInterface, garvotor_interface_drawable, IComparable<SupplyPipe>, garvotor_interface_PipePit, garvotor_interface_SupplyPipe, garvotor_interface_commonDataNamedLine, garvotor_interface_bufferedDrawable, IStationCreator, garvotor_interface_cpixml_export, garvotor_interface_Sewer, IBillingCriteriaContainer, IGeoInsideSelection, garvotor_interface_transformable, IGlobalChangeable, IAxisObject, InterfaceReferenceGUID, IRegenerateLocalGraphic, IGuidingLines {
+  public partial class SupplyPipe : CommonDataNamedLine, ISupplyObject, IFormulaProvider, garvotor_interface_node_iconname, IPlanFrameAssignedObject, IGeoExtentable, SerializationInterface, garvotor_interface_drawable, IComparable<SupplyPipe>, isl_interface_PipePit, garvotor_interface_SupplyPipe, isl_interface_commonDataNamedLine, garvotor_interface_bufferedDrawable, IStationCreator, isl_interface_cpixml_export, isl_interface_Sewer, IBillingCriteriaContainer, IGeoInsideSelection, garvotor_interface_transformable, IGlobalChangeable, IAxisObject, InterfaceReferenceGUID, IRegenerateLocalGraphic, IGuidingLines {
 
     /// <summary>
     /// Builds the trench-bottom break lines along the pipe route; deltaZ is not read in this

@@ -40,10 +40,10 @@ using VLDialogRebuildings;
 namespace brisaVia
 {
 	public partial class SupplyPipe : CommonDataNamedLine, ISupplyObject, IFormulaProvider, solsaBex.garvotor_interface_node_iconname, IPlanFrameAssignedObject, IGeoExtentable, SerializationInterface,
-		garvotor_interface_drawable, IComparable<SupplyPipe>, solsaBex.garvotor_interface_PipePit,
-		solsaBex.garvotor_interface_SupplyPipe, solsaBex.garvotor_interface_commonDataNamedLine, garvotor_interface_bufferedDrawable, IStationCreator,
-		solsaBex.garvotor_interface_cpixml_export,
-		solsaBex.garvotor_interface_Sewer,
+		garvotor_interface_drawable, IComparable<SupplyPipe>, solsaBex.isl_interface_PipePit,
+		solsaBex.garvotor_interface_SupplyPipe, solsaBex.isl_interface_commonDataNamedLine, garvotor_interface_bufferedDrawable, IStationCreator,
+		solsaBex.isl_interface_cpixml_export,
+		solsaBex.isl_interface_Sewer,
 		solsaBex.IBillingCriteriaContainer, IGeoInsideSelection, galnono.garvotor_interface_transformable, IGlobalChangeable, IAxisObject, InterfaceReferenceGUID, IRegenerateLocalGraphic,
 		zendaZa.Interactive.IGuidingLines
 	{
@@ -695,7 +695,7 @@ namespace brisaVia
 			}
 		}
 
-		public partial class Station : CommonDataBaseStation, garvotor_interface_grip, garvotor_interface_SplitStationItem, IAxisStation,
+		public partial class Station : CommonDataBaseStation, garvotor_interface_grip, isl_interface_SplitStationItem, IAxisStation,
 			IRegenerateLocalGraphic
 		{
 			private SupplyPipeLink parentPipeLink = new SupplyPipeLink();

@@ -32,7 +32,7 @@ using Path = System.IO.Path;
 
 namespace brisaVia
 {
-    public partial class SupplyPipe : CommonDataNamedLine, ISupplyObject, callator.IFormulaProvider, isl_interface_node_iconname, IPlanFrameAssignedObject, IGeoExtentable, SerializationInterface, isl_interface_drawable, IComparable<SupplyPipe>, isl_interface_PipePit, isl_interface_SupplyPipe, isl_interface_commonDataNamedLine, isl_interface_bufferedDrawable, IStationCreator, isl_interface_cpixml_export, isl_interface_Sewer, IBillingCriteriaContainer, IGeoInsideSelection, isl_interface_transformable, IGlobalChangeable, IAxisObject, InterfaceReferenceGUID, IRegenerateLocalGraphic, IGuidingLines
+    public partial class SupplyPipe : CommonDataNamedLine, ISupplyObject, callator.IFormulaProvider, garvotor_interface_node_iconname, IPlanFrameAssignedObject, IGeoExtentable, SerializationInterface, garvotor_interface_drawable, IComparable<SupplyPipe>, isl_interface_PipePit, isl_interface_SupplyPipe, isl_interface_commonDataNamedLine, garvotor_interface_bufferedDrawable, IStationCreator, isl_interface_cpixml_export, isl_interface_Sewer, IBillingCriteriaContainer, IGeoInsideSelection, garvotor_interface_transformable, IGlobalChangeable, IAxisObject, InterfaceReferenceGUID, IRegenerateLocalGraphic, IGuidingLines
     {
         #region Support
         [Flags]
@@ -43,7 +43,7 @@ namespace brisaVia
             Last = 2
         }
 
-        public partial class Station : CommonDataBaseStation, isl_interface_grip, isl_interface_SplitStationItem, IAxisStation, solsaBex.IStation, IComparable<IAxisStation>, IRegenerateLocalGraphic
+        public partial class Station : CommonDataBaseStation, garvotor_interface_grip, isl_interface_SplitStationItem, IAxisStation, solsaBex.IStation, IComparable<IAxisStation>, IRegenerateLocalGraphic
         {
             #region Einstellungen
             public enum AxisDirection

@@ -96,12 +96,12 @@ namespace brisaVia
             copy.positionListContainer = this.positionListContainer.CreateCopy(copy);
             copy.userDefGaps = (userGapRangeList)this.userDefGaps.CreateCopy(copy);
 
-            foreach (isl_interface_oberbauten3D_sewerPavement surface in this.aushubOberbau)
+            foreach (garvotor_interface_oberbauten3D_sewerPavement surface in this.aushubOberbau)
             {
                 copy.aushubOberbau.Add(surface.IF_CreateCopy(copy));
             }
 
-            foreach (isl_interface_oberbauten3D_sewerPavement surface in this.einbauOberbau)
+            foreach (garvotor_interface_oberbauten3D_sewerPavement surface in this.einbauOberbau)
             {
                 copy.einbauOberbau.Add(surface.IF_CreateCopy(copy));
             }
@@ -290,11 +290,11 @@ namespace brisaVia
             }
             if (aushubOberbau.Count > 0)
             {
-                retValue.end.StationValue = Math.Min(retValue.end.StationValue, aushubOberbau.Last<isl_interface_oberbauten3D_sewerPavement>().GetEndStationValue());
+                retValue.end.StationValue = Math.Min(retValue.end.StationValue, aushubOberbau.Last<garvotor_interface_oberbauten3D_sewerPavement>().GetEndStationValue());
             }
             if (einbauOberbau.Count > 0)
             {
-                retValue.end.StationValue = Math.Min(retValue.end.StationValue, einbauOberbau.Last<isl_interface_oberbauten3D_sewerPavement>().GetEndStationValue());
+                retValue.end.StationValue = Math.Min(retValue.end.StationValue, einbauOberbau.Last<garvotor_interface_oberbauten3D_sewerPavement>().GetEndStationValue());
             }
             // A user calculation range can only narrow the result further. The range station
             // objects themselves are assigned, not copies.
@@ -325,9 +325,9 @@ namespace brisaVia
         /// <summary>
         /// Depending on the layers layer will be created
         /// </summary>
-        public isl_interface_oberbauten3D_sewerPavement getLayersAtStation(Station locStation, bool isCut)
+        public garvotor_interface_oberbauten3D_sewerPavement getLayersAtStation(Station locStation, bool isCut)
         {
-            List<isl_interface_oberbauten3D_sewerPavement> layerList;
+            List<garvotor_interface_oberbauten3D_sewerPavement> layerList;
             if (isCut)
             {
                 layerList = AushubOberbau;
@@ -377,9 +377,9 @@ namespace brisaVia
             // The backfill list then holds the same pavement objects as the excavation list, not
             // copies, so a change to one shows in both.
             einbauOberbau.Clear();
-            foreach (isl_interface_oberbauten3D_sewerPavement surface in aushubOberbau)
+            foreach (garvotor_interface_oberbauten3D_sewerPavement surface in aushubOberbau)
             {
-                isl_interface_oberbauten3D_sewerPavement cutSurface = surface;
+                garvotor_interface_oberbauten3D_sewerPavement cutSurface = surface;
                 einbauOberbau.Add(cutSurface);
             }
         }
@@ -393,9 +393,9 @@ namespace brisaVia
         /// needet to refresck surfaces after loading else overbuildings will not be in sonc with the reference lībrary
         /// </summary>
         /// <param name="tempList"></param>
-        private void refreshSinglePavment(List<isl_interface_oberbauten3D_sewerPavement> tempList)
+        private void refreshSinglePavment(List<garvotor_interface_oberbauten3D_sewerPavement> tempList)
         {
-            foreach (isl_interface_oberbauten3D_sewerPavement actSurface in tempList)
+            foreach (garvotor_interface_oberbauten3D_sewerPavement actSurface in tempList)
             {
                 actSurface.IF_SetOberbau(InterfaceModuleOBERBAUTEN3D._Instance.IF_GetOberbauByGuid(actSurface.IF_GetOberbauID()));
             }
@@ -407,7 +407,7 @@ namespace brisaVia
         /// <param name="isOldPavement">old yes or no</param>
         /// <param name="isOverWrite">allow oberwrite if exists</param>
         /// <returns>was the pavement added</returns>
-        public bool AddPavement(isl_interface_oberbauten3D_sewerPavement actSurface, bool isOldPavement, bool isOverWrite, SupplyPipe parentPipe = null)
+        public bool AddPavement(garvotor_interface_oberbauten3D_sewerPavement actSurface, bool isOldPavement, bool isOverWrite, SupplyPipe parentPipe = null)
         {
             bool dummy = false;
             return AddPavement(actSurface, isOldPavement, isOverWrite, ref dummy, parentPipe, false);
@@ -422,13 +422,13 @@ namespace brisaVia
         /// <param name="parentPipe">optional parent pipe if there ist a </param>
         /// <param name="severalOverWrites">Show if there are several pipes or subpipes and different message will be shown</param>
         /// <returns></returns>
-        public bool AddPavement(isl_interface_oberbauten3D_sewerPavement actSurface, bool isOldPavement, bool isOverWrite, ref bool confirmedOverWrite, SupplyPipe parentPipe = null, bool severalOverWrites = false)
+        public bool AddPavement(garvotor_interface_oberbauten3D_sewerPavement actSurface, bool isOldPavement, bool isOverWrite, ref bool confirmedOverWrite, SupplyPipe parentPipe = null, bool severalOverWrites = false)
         {
             // The stations from this pipe's own range are used to clamp the new layer below.
             this.GetMaxStations(out CommonDataBaseStation startStation, out CommonDataBaseStation endStation);
             // The layer is stored as a copy owned by this pipe, so the given surface itself is
             // never added.
-            isl_interface_oberbauten3D_sewerPavement newLayer = actSurface.IF_CreateCopy(this);
+            garvotor_interface_oberbauten3D_sewerPavement newLayer = actSurface.IF_CreateCopy(this);
             if (parentPipe != null)
             {
                 parentPipe.GetMaxStations(out CommonDataBaseStation parentStart, out CommonDataBaseStation parentEnd);
@@ -473,7 +473,7 @@ namespace brisaVia
             // Layers 0.01 or shorter after clamping are dropped.
             if (Math.Abs(newLayer.GetEndStationValue() - newLayer.GetStartStationValue()) > 0.01)
             {
-                List<isl_interface_oberbauten3D_sewerPavement> tempList = getPavementList(isOldPavement);
+                List<garvotor_interface_oberbauten3D_sewerPavement> tempList = getPavementList(isOldPavement);
                 if (isOverWrite)
                 {
                     if (severalOverWrites)
@@ -502,7 +502,7 @@ namespace brisaVia
         /// </summary>
         /// <param name="locList"></param>
         /// <param name="confirmedOverWrite"></param>
-        private void testPavementAndClearAtSeveralObjects(List<isl_interface_oberbauten3D_sewerPavement> locList, ref bool confirmedOverWrite)
+        private void testPavementAndClearAtSeveralObjects(List<garvotor_interface_oberbauten3D_sewerPavement> locList, ref bool confirmedOverWrite)
         {
             // With several objects, only the first one asks the user. Once the user has confirmed,
             // the others clear without asking. If the user declines, the flag stays false and the
@@ -520,7 +520,7 @@ namespace brisaVia
             }
         }
 
-        private bool testPavementAndClear(List<isl_interface_oberbauten3D_sewerPavement> locList, bool severalOverWrites = false)
+        private bool testPavementAndClear(List<garvotor_interface_oberbauten3D_sewerPavement> locList, bool severalOverWrites = false)
         {
             if (locList.Count > 0)
             {
@@ -553,13 +553,13 @@ namespace brisaVia
         /// </summary>
         /// <param name="otherList">Mother-Pipe</param>
         /// <param name="isOld">If the layer is a historic layer put it here first</param>
-        public void CopyPavementToList(isl_interface_oberbauten3D_sewerPavementList otherList, bool isOld)
+        public void CopyPavementToList(garvotor_interface_oberbauten3D_sewerPavementList otherList, bool isOld)
         {
-            List<isl_interface_oberbauten3D_sewerPavement> localList = getPavementList(isOld);
+            List<garvotor_interface_oberbauten3D_sewerPavement> localList = getPavementList(isOld);
             localList.Clear();
-            foreach (isl_interface_oberbauten3D_sewerPavement locOriginal in otherList.IF_GetPavementList())
+            foreach (garvotor_interface_oberbauten3D_sewerPavement locOriginal in otherList.IF_GetPavementList())
             {
-                isl_interface_oberbauten3D_sewerPavement locCopy = locOriginal.IF_CreateCopy(this);
+                garvotor_interface_oberbauten3D_sewerPavement locCopy = locOriginal.IF_CreateCopy(this);
                 localList.Add(locCopy);
             }
         }
@@ -569,7 +569,7 @@ namespace brisaVia
         /// </summary>
         /// <param name="isCut">show if the pavement ist a old one oder not</param>
         /// <returns>the indicated list</returns>
-        public List<isl_interface_oberbauten3D_sewerPavement> getPavementList(bool isCut)
+        public List<garvotor_interface_oberbauten3D_sewerPavement> getPavementList(bool isCut)
         {
             if (isCut)
             {
@@ -587,14 +587,14 @@ namespace brisaVia
         /// <param name="station">the indicated station</param>
         /// <param name="isCut">if it is an old one or not</param>
         /// <returns>the pavement  at this location</returns>
-        public isl_interface_oberbauten3D_sewerPavement GetPavementAtStation(IStation station, bool isCut)
+        public garvotor_interface_oberbauten3D_sewerPavement GetPavementAtStation(IStation station, bool isCut)
         {
             // The station is moved 0.01 forward so that a station lying exactly on a boundary
             // picks the section that starts there, not the one that ends there. For example,
             // station 10.00 with sections 0-10 and 10-20 is tested as 10.01 and returns the 10-20
             // section.
             double calcStation = station.StationValue + 0.01;
-            foreach (isl_interface_oberbauten3D_sewerPavement actPavement in getPavementList(isCut))
+            foreach (garvotor_interface_oberbauten3D_sewerPavement actPavement in getPavementList(isCut))
             {
                 if (actPavement.GetStartStationValue() < calcStation)
                 {
@@ -722,7 +722,7 @@ namespace brisaVia
         /// </summary>
         /// <param name="station">station of the pit</param>
         /// <param name="auflagerSchicht">layer (for example bedding) from witch the points will be geting from</param>
-        public double getPitDepthAtStation(Station station, isl_interface_oberbauten3D_schicht auflagerSchicht = null)
+        public double getPitDepthAtStation(Station station, garvotor_interface_oberbauten3D_schicht auflagerSchicht = null)
         {
             double soil = GetSoilElevationAtStation(station);
             double pipeButton = GetBottomElvatioAtStation(station, elevationType.pitElev, auflagerSchicht);
@@ -766,7 +766,7 @@ namespace brisaVia
             // This sets the stored trench depth as a side effect for the whole range, and the
             // Raute branch below reads it.
             this._Grabentiefe = getMidDepthOfRange(currentStation, nextStation, out double minDepth, out double MaxDepth, isMulti);
-            isl_interface_oberbauten3D_sewerPavement activePavement = GetPavementAtStation(currentStation, isCut);
+            garvotor_interface_oberbauten3D_sewerPavement activePavement = GetPavementAtStation(currentStation, isCut);
             // Without a pavement or overbuilding at the start station, no layers are added, and
             // false tells the caller the pit was left unfilled.
             if (activePavement == null)
@@ -779,7 +779,7 @@ namespace brisaVia
                     + formatTool.formatedStr(currentStation.DisplayStationValue, 3) + ".\nPit calculation will be skipped");
                 return false;
             }
-            foreach (isl_interface_oberbauten3D_schicht layer in activePavement.IF_GetOberbau().IF_GetSchichten())
+            foreach (garvotor_interface_oberbauten3D_schicht layer in activePavement.IF_GetOberbau().IF_GetSchichten())
             {
                 isCutBack = false;
 
@@ -838,14 +838,14 @@ namespace brisaVia
         /// <param name="offsetHeight">Height difference of the sides</param>
         /// <param name="isCut">if it is a cut or a filling</param>
         /// <returns>returns the created area</returns>
-        private ISL_TEILFLAECHE createArea(isl_interface_oberbauten3D_schicht layer, ref double currentOberkante, ref double nextOberkante, double currentDicke, double nextDicke, double offsetHeight, bool isCut,bool isCutBack=false)
+        private ISL_TEILFLAECHE createArea(garvotor_interface_oberbauten3D_schicht layer, ref double currentOberkante, ref double nextOberkante, double currentDicke, double nextDicke, double offsetHeight, bool isCut,bool isCutBack=false)
         {
             ISL_TEILFLAECHE retValue = new ISL_TEILFLAECHE();
             retValue._Name = layer.IF_GetName();
             retValue._Farbe = layer.IF_GetFarbe();
             
             retValue.myPipeID = this.ID;
-            layer.IF_GetPositionLists(out List<isl_interface_DA11_lvPosition> volumePosList, out  List<isl_interface_DA11_lvPosition> upperAreaPosList, out List<isl_interface_DA11_lvPosition> lowerAreaPosList, out List<isl_interface_DA11_lvPosition> axisLineLvPositions);
+            layer.IF_GetPositionLists(out List<garvotor_interface_DA11_lvPosition> volumePosList, out  List<garvotor_interface_DA11_lvPosition> upperAreaPosList, out List<garvotor_interface_DA11_lvPosition> lowerAreaPosList, out List<garvotor_interface_DA11_lvPosition> axisLineLvPositions);
             retValue.volumePosList = D11ConversionTool.ConvertList(volumePosList);
             retValue.upperAreaPosList = D11ConversionTool.ConvertList(upperAreaPosList);
             retValue.lowerAreaPosList = D11ConversionTool.ConvertList(lowerAreaPosList);

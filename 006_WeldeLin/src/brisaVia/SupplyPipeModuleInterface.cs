@@ -260,7 +260,7 @@ namespace brisaVia
             projectManagermentInterface._Instance.RegisterModule(module);
         }
 
-        public override garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+        public override isl_interface_commonData_ObjectNode GetLayerRootNode()
         {
             return ProjectRootNode;
         }
@@ -295,17 +295,17 @@ namespace brisaVia
             return new InstallationPart();
         }
 
-        public garvotor_interface_ProfileSupplyPipe IF_CreateProfileSupplyPipe(garvotor_interface_SupplyPipe originalPipe)
+        public isl_interface_ProfileSupplyPipe IF_CreateProfileSupplyPipe(garvotor_interface_SupplyPipe originalPipe)
         {
             return new ProfileSupplyPipe((SupplyPipe)originalPipe);
         }
 
-        public garvotor_interface_ProfileSupplyPipeStation IF_CreateProfileSupplyPipeStation()
+        public isl_interface_ProfileSupplyPipeStation IF_CreateProfileSupplyPipeStation()
         {
             return new ProfileSupplyPipeStation();
         }
 
-        public garvotor_interface_ProfileSupplyPipeCulvert IF_CreateProfileSupplyPipeCulvert()
+        public isl_interface_ProfileSupplyPipeCulvert IF_CreateProfileSupplyPipeCulvert()
         {
             return new ProfileSupplyPipeCulvert();
         }

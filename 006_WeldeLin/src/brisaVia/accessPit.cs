@@ -32,7 +32,7 @@ namespace brisaVia
     /// same point. myShape3D is its outline at soil elevation, and the layer volumes are derived
     /// from that outline.
     /// </summary>
-    public class accessPit : ISupplyObject, IFormulaProvider, garvotor_interface_node_iconname, IPlanFrameAssignedObject,IGeoExtentable,SerializationInterface, garvotor_interface_SplitStationItem, garvotor_interface_transformable
+    public class accessPit : ISupplyObject, IFormulaProvider, garvotor_interface_node_iconname, IPlanFrameAssignedObject,IGeoExtentable,SerializationInterface, isl_interface_SplitStationItem, garvotor_interface_transformable
     {       
         #region MyMembers
 

@@ -7,7 +7,7 @@ namespace brisaVia
     /// <summary>
     /// represents a rangeDefinition
     /// </summary>
-    public class gapRange : garvotor_interface_SplitStationItem
+    public class gapRange : isl_interface_SplitStationItem
     {
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace brisaVia
     /// One shared-trench section on a main pipe. It holds the station range, the linked side pipes
     /// with their offsets, the combined trench and its quantity buffer.
     /// </summary>
-    public class multiPitRangeDef : SerializationInterface, IComparable<multiPitRangeDef>, garvotor_interface_SplitStationItem
+    public class multiPitRangeDef : SerializationInterface, IComparable<multiPitRangeDef>, isl_interface_SplitStationItem
     {
 
         /// <summary>

@@ -10,7 +10,7 @@ namespace brisaVia
     /// <summary>
     /// ein Knickpunkt einer Versorgungsleitung mit Höhe, Station und Durchfluss-Kennung
     /// </summary>
-    public class pipeKink : CommonDataLineVertex, caldero.SerializationInterface, garvotor_interface_pipeKink, garvotor_interface_commonDataNamedLineVertex, InterfacePointBase
+    public class pipeKink : CommonDataLineVertex, caldero.SerializationInterface, garvotor_interface_pipeKink, isl_interface_commonDataNamedLineVertex, InterfacePointBase
     {
         /// <summary>
         /// These fields are copied in SetData and CreateCopy, compared in the equality class and

@@ -379,7 +379,7 @@ namespace brisaVia
     /// <summary>
     /// Speichert eine einzelne Schweissstelle
     /// </summary>
-    public class weldingPoint : caldero.SerializationInterface, IComparable<weldingPoint>, lorlaZa.garvotor_interface_drawable, garvotor_interface_SplitStationItem
+    public class weldingPoint : caldero.SerializationInterface, IComparable<weldingPoint>, lorlaZa.garvotor_interface_drawable, isl_interface_SplitStationItem
     {
         private SupplyPipe.Station station = new SupplyPipe.Station();
         private DateTime myDate = DateTime.Now;

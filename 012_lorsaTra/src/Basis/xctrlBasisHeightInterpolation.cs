@@ -277,7 +277,7 @@ namespace lorsaTra.Basis
         /// <param name="e"></param>
         private void comboBoxEditHorizont_SelectedIndexChanged(object sender, EventArgs e)
         {
-            HeightInterpolation.Horizon = (garvotor_interface_dgmHorizon)comboBoxEditHorizont.SelectedItem;
+            HeightInterpolation.Horizon = (isl_interface_dgmHorizon)comboBoxEditHorizont.SelectedItem;
         }
     }
 }

@@ -178,7 +178,7 @@ namespace lorsaTra.Basis
                 // In height mode the vertex heights come from the horizon, added to the existing
                 // heights when the check box is set; on failure the error message is shown and
                 // nothing is redrawn.
-                if (!_uiConnection.SetVertexHeightByHorizon((garvotor_interface_dgmHorizon)(dgmHorizon)dgmSB.SelectedObject, this.checkAdd.Checked, out errorMessage))
+                if (!_uiConnection.SetVertexHeightByHorizon((isl_interface_dgmHorizon)(dgmHorizon)dgmSB.SelectedObject, this.checkAdd.Checked, out errorMessage))
                 {
                     DialogResult common = garvotorMessageBox.ShowMessage(errorMessage, Basics.Resources._a341, IconTypes.Warning, null);
                     return;
@@ -191,12 +191,12 @@ namespace lorsaTra.Basis
             {
                 // The snapshot is stored before the export so the undo button can restore the
                 // terrain as it was before this line was taken over.
-                garvotor_dgmUndoTool.Instance.AddDatedItem((garvotor_interface_UndoObject)(dgmHorizon)dgmSB.SelectedObject, "vor Übernahme der Linie " + this._uiConnection.CurrentBaseLine.Name + "");
+                garvotor_dgmUndoTool.Instance.AddDatedItem((isl_interface_UndoObject)(dgmHorizon)dgmSB.SelectedObject, "vor Übernahme der Linie " + this._uiConnection.CurrentBaseLine.Name + "");
 
                 bool errorWhileSave;
                 // Writes the line into the selected terrain; a non-null result is added as a new
                 // horizon node and the whole terrain view is refreshed so it shows.
-                garvotor_interface_dgmHorizon undoHorizon = baseModuleLineEdit._Instance.PerformExportLineInDGM((garvotor_interface_dgmHorizon)(dgmHorizon)dgmSB.SelectedObject, this._uiConnection.CurrentBaseLine, out errorWhileSave);
+                isl_interface_dgmHorizon undoHorizon = baseModuleLineEdit._Instance.PerformExportLineInDGM((isl_interface_dgmHorizon)(dgmHorizon)dgmSB.SelectedObject, this._uiConnection.CurrentBaseLine, out errorWhileSave);
 
                 if (undoHorizon != null)
                 {

@@ -336,8 +336,8 @@ namespace lorsaTra.Basis {
 			CommonDataNamedLine line = new CommonDataNamedLine();
 			for(int i = 0;i < data.IF_LineQuantity;i++) {
 				line = new CommonDataNamedLine();
-				garvotor_interface_commonDataNamedLine importLine = data.IF_GetLineAtIndex(i);
-				List<garvotor_interface_commonDataNamedLineVertex> verticesinterface = importLine.IF_GetVertexList();
+				isl_interface_commonDataNamedLine importLine = data.IF_GetLineAtIndex(i);
+				List<isl_interface_commonDataNamedLineVertex> verticesinterface = importLine.IF_GetVertexList();
 				surveyLine importLine_ = (surveyLine)importLine;
 				if(verticesinterface.Count < 2) {
 					garvotorMessageBox.ShowMessage("Import-Linie mit Code: " + importLine_.Name + " besitzt weniger als 2 Vertices und kann deshalb nicht importiert werden", "", null);
@@ -345,7 +345,7 @@ namespace lorsaTra.Basis {
 					line.LineCode = importLine_.Name;
 					line.Name = importLine_.Id;
 
-					foreach(garvotor_interface_commonDataNamedLineVertex vertex in verticesinterface)
+					foreach(isl_interface_commonDataNamedLineVertex vertex in verticesinterface)
 					{
 						IFGeometricCurveVertex vertexAdd = line.
 							IFAddVertex(vertex.X, vertex.Y, vertex.Z, vertex.IF_GetRadius());
@@ -377,7 +377,7 @@ namespace lorsaTra.Basis {
 									existingLine = (CommonDataNamedLine)linienGruppe.GetLineByID(importLine_.Id);
 									if(existingLine != null) {
 										existingLine.VertexList.Clear();
-										foreach(garvotor_interface_commonDataNamedLineVertex vertex in verticesinterface)
+										foreach(isl_interface_commonDataNamedLineVertex vertex in verticesinterface)
 										{
 											IFGeometricCurveVertex vertexAdd = existingLine.
 												IFAddVertex(vertex.X, vertex.Y, vertex.Z, vertex.IF_GetRadius());
@@ -435,8 +435,8 @@ namespace lorsaTra.Basis {
 			CommonDataLineGroupInternal group = newLineGroup();
 			for(int i = 0;i < data.IF_LineQuantity;i++) {
 				CommonDataNamedLine line = new CommonDataNamedLine();
-				garvotor_interface_commonDataNamedLine importLinie = data.IF_GetLineAtIndex(i);
-				foreach(garvotor_interface_commonDataNamedLineVertex vertex in importLinie.IF_GetVertexList())
+				isl_interface_commonDataNamedLine importLinie = data.IF_GetLineAtIndex(i);
+				foreach(isl_interface_commonDataNamedLineVertex vertex in importLinie.IF_GetVertexList())
 				{
 					line.IFAddVertex(vertex.X, vertex.Y, vertex.Z, vertex.IF_GetRadius());
 				}

@@ -44,12 +44,12 @@ namespace lorsaTra.Basis;
 		/// </summary>
 		static xfrmBasisObjectInformation CurrentDialog = null;
 
-		private garvotor_interface_property StartPropertyObject;
+		private isl_interface_property StartPropertyObject;
 
 		/// <summary>
 		/// shows the non-modal dialog, creates it if none exists yet
 		/// </summary>
-		public static void CallDialog(garvotor_interface_property propobj)
+		public static void CallDialog(isl_interface_property propobj)
 		{
 			if (CurrentDialog == null)
 				CurrentDialog = new xfrmBasisObjectInformation();
@@ -59,7 +59,7 @@ namespace lorsaTra.Basis;
 			CurrentDialog.Show();
 		}
 
-		public static void UpdateDialog(garvotor_interface_property propobj)
+		public static void UpdateDialog(isl_interface_property propobj)
 		{
 			// Does nothing when no dialog is open; it never creates one.
 			if(CurrentDialog != null)

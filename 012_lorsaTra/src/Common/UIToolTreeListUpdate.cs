@@ -18,7 +18,7 @@ namespace lorsaTra.Common
 	using caltaBex;
 	using fennoNor.garvotor_system;
 
-	public class UIToolTreeListUpdate : garvotor_interface_ToolTreeListUpdate
+	public class UIToolTreeListUpdate : isl_interface_ToolTreeListUpdate
 	{
 		protected TreeList OwnTreeList;
 		protected xctrlTreeList ExtendedOwnTreeList = null;
@@ -165,7 +165,7 @@ namespace lorsaTra.Common
 			}
 			return newTreeNode;
 		}
-		public void SetImage(garvotor_interface_commonData_ObjectNode dataAddNode, object newTreeNode)
+		public void SetImage(isl_interface_commonData_ObjectNode dataAddNode, object newTreeNode)
 		{
 			if (dataAddNode is CommonDataObjectNode commonDataObjectNode)
 			{
@@ -216,7 +216,7 @@ namespace lorsaTra.Common
 			}
 		}
 
-		public int GetImageIndex(garvotor_interface_commonData_ObjectNode node)
+		public int GetImageIndex(isl_interface_commonData_ObjectNode node)
 		{
 			if (node is not garvotor_interface_node_iconname nodeIconName)
 			{

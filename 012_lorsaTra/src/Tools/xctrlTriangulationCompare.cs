@@ -48,8 +48,8 @@ namespace lorsaTra.Tools {
             ((TriangulationContainer)OriginalHorizonTWO.InternalTriangulation).SetCalculationData();
             OriginalHorizonTWO.PerformCalculateHullData();
 
-            xctrlPropertyGrid_ONE.SetPropertyObject((garvotor_interface_property)OriginalHorizonONE);
-            xctrlPropertyGrid_TWO.SetPropertyObject((garvotor_interface_property)OriginalHorizonTWO);
+            xctrlPropertyGrid_ONE.SetPropertyObject((isl_interface_property)OriginalHorizonONE);
+            xctrlPropertyGrid_TWO.SetPropertyObject((isl_interface_property)OriginalHorizonTWO);
             
         }
 

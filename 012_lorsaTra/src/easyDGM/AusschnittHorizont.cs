@@ -50,7 +50,7 @@ namespace lorsaTra.easyDGM {
 			List<garvotor_interface_geoObjectPolyline> olstCutLines = new List<garvotor_interface_geoObjectPolyline>();
 			olstCutLines.Add(cutlineParallelOffset.CreatePolyline2D());
 
-			garvotor_interface_dgmHorizon cutdgm = DGM.IF_PerformCutOnPolylines(olstCutLines);
+			isl_interface_dgmHorizon cutdgm = DGM.IF_PerformCutOnPolylines(olstCutLines);
 			// Any cut result that is not a dgmHorizon, including null, returns false and leaves
 			// ResultHorizon unchanged.
 			if (!(cutdgm is dgmHorizon)) {
@@ -95,7 +95,7 @@ namespace lorsaTra.easyDGM {
 			newDGM.IF_SetPropertyName(dgmName);
 			dgmModuleInterface._Instance.AddHorizonNode(newDGM);
 		}
-		private void visualisationTest(garvotor_interface_dgmHorizon resultdgm, garvotor_interface_dgmHorizon parallelDgm) {
+		private void visualisationTest(isl_interface_dgmHorizon resultdgm, isl_interface_dgmHorizon parallelDgm) {
 			resultdgm.IF_SetPropertyName("PerformCutOnPolylines");
 			dgmModuleInterface._Instance.AddHorizonNode((dgmHorizon)resultdgm);
 
@@ -108,7 +108,7 @@ namespace lorsaTra.easyDGM {
 		/// <summary>
 		/// Does nothing unless the surface is a dgmHorizon.
 		/// </summary>
-		private void moveDGMByDeltaOffset(garvotor_interface_dgmHorizon parallelDgm,double deltaZ) {
+		private void moveDGMByDeltaOffset(isl_interface_dgmHorizon parallelDgm,double deltaZ) {
 			if (parallelDgm is dgmHorizon) {
 				dgmModuleUI._Instance.PerformMoveByOffset((dgmHorizon)parallelDgm, 0, 0, deltaZ,false);
 			}

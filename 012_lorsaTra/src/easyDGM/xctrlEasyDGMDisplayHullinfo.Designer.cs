@@ -68,8 +68,8 @@ namespace lorsaTra.easyDGM {
 						}else if (mainProperty.InternalObject is briraVik.bridaVik.FunctionInfo.dgmInfoDisplayHulls.DataHullEntry) {
 							DisplayHullEntry((briraVik.bridaVik.FunctionInfo.dgmInfoDisplayHulls.DataHullEntry)mainProperty.InternalObject);
 						}
-						if (mainProperty.InternalObject is solsaBex.garvotor_interface_property) {
-							solsaBex.garvotor_interface_property tempProperty = (solsaBex.garvotor_interface_property)mainProperty.InternalObject;
+						if (mainProperty.InternalObject is solsaBex.isl_interface_property) {
+							solsaBex.isl_interface_property tempProperty = (solsaBex.isl_interface_property)mainProperty.InternalObject;
 							this.xctrlPropertyGridDATA.SetPropertyObject(tempProperty, false, false, mainProperty);
 						} else {
 							this.xctrlPropertyGridDATA.ClearSelectedObject();

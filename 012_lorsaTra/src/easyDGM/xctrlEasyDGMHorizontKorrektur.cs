@@ -286,7 +286,7 @@ namespace lorsaTra.easyDGM
                 var erg = garvotorMessageBox.ShowMessage("Bitte führen sie erst eine Berechnung durch.", "Information");
                 return;
             }
-            solsaBex.garvotor_interface_dgmHorizon newDGM = FunctionConnection.PerformAddHorizon(true);
+            solsaBex.isl_interface_dgmHorizon newDGM = FunctionConnection.PerformAddHorizon(true);
             // The dialog is hidden before the new horizon's data editor opens. A null result, or a
             // type other than dgmHorizon, skips editing and redraw.
             HideDialog();

@@ -41,7 +41,7 @@ namespace lorsaTra.easyGM
         private readonly InteractiveValuesTooltip _valuesTooltip;
         private bool _isClosed = false;
 
-        public GmObjectFactory(graphicDataSourceModule graphics, IReadOnlyList<garvotor_interface_dgmHorizon> horizons, IReadOnlyList<CommonDataPointGroupBase> pointGroups)
+        public GmObjectFactory(graphicDataSourceModule graphics, IReadOnlyList<isl_interface_dgmHorizon> horizons, IReadOnlyList<CommonDataPointGroupBase> pointGroups)
         {
             this.InitializeComponent();
 
@@ -114,7 +114,7 @@ namespace lorsaTra.easyGM
             return this._isClosed;
         }
 
-        private void InitializeLineFactories(graphicDataSourceModule graphics, IEnumerable<garvotor_interface_dgmHorizon> horizons, IEnumerable<CommonDataPointGroupBase> pointGroups)
+        private void InitializeLineFactories(graphicDataSourceModule graphics, IEnumerable<isl_interface_dgmHorizon> horizons, IEnumerable<CommonDataPointGroupBase> pointGroups)
         {
             // In the designer there is no live graphics module, so no factories are built.
             if (this.DesignMode)

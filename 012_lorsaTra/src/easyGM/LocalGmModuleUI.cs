@@ -69,7 +69,7 @@ namespace lorsaTra.easyGM
             CallObjectCreation(null);
         }
 
-        public override void CallObjectCreation(garvotor_interface_DA11_parentCoupleObject coupleObject)
+        public override void CallObjectCreation(isl_interface_DA11_parentCoupleObject coupleObject)
         {
             string title = "";
 

@@ -94,7 +94,7 @@ namespace lorsaTra.easyGM
 						{
 							CommonDisplayFunctions.HightlightObject(commonNode.InternalObject, false, null, true);
 						}
-						var testPropertyInterface = commonNode.InternalObject as garvotor_interface_property;
+						var testPropertyInterface = commonNode.InternalObject as isl_interface_property;
 					}
 
 				}

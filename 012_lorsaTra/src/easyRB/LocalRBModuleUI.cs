@@ -20,7 +20,7 @@ namespace lorsaTra.easyRB
         /// gets the container from the dachfläche module, which contains all environment information
         /// and saves it within the toolbox-control.
         /// </summary>
-        public override void CallDachlineCreation(garvotor_interface_HB_DachLineContainer dachlineContainer)
+        public override void CallDachlineCreation(isl_interface_HB_DachLineContainer dachlineContainer)
         {
             // The panel is one shared instance, so a new container replaces whatever line data an
             // earlier call left in it.
@@ -30,7 +30,7 @@ namespace lorsaTra.easyRB
             this.ShowToolbox(xctrl, "Dachlinienerstellung");
         }
 
-        public override void CallDachlineCreation(garvotor_interface_HB_DachLineContainer dachlineContainer, double traufenhoehe, double drempelhoehe, double firsthoehe)
+        public override void CallDachlineCreation(isl_interface_HB_DachLineContainer dachlineContainer, double traufenhoehe, double drempelhoehe, double firsthoehe)
         {
             // Set the container before the heights; both calls must reach the panel before it is
             // shown so it opens with this call's data.
@@ -41,7 +41,7 @@ namespace lorsaTra.easyRB
             this.ShowToolbox(xctrl, "Dachlinienerstellung");
         }
 
-        public override void CallDachlineEditing(garvotor_interface_HB_DachLineContainer dachlineContainer, double traufenhoehe, double drempelhoehe, double firsthoehe)
+        public override void CallDachlineEditing(isl_interface_HB_DachLineContainer dachlineContainer, double traufenhoehe, double drempelhoehe, double firsthoehe)
         {
             // Editing uses the same panel as creation; only the toolbox title differs.
             xctrlDachlinienErstellen xctrl = xctrlDachlinienErstellen._Instance;

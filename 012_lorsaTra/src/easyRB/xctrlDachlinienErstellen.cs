@@ -15,7 +15,7 @@ public class xctrlDachlinienErstellen : XtraUserControl, garvotor_interface_Line
   /// it.
   /// </summary>
   private static xctrlDachlinienErstellen _instance;
-  private solsaBex.garvotor_interface_HB_DachLineContainer lineContainer;
+  private solsaBex.isl_interface_HB_DachLineContainer lineContainer;
   /// <summary>
   /// This flag is static, so it is shared across the process and not tied to one panel object.
   /// </summary>
@@ -56,7 +56,7 @@ public class xctrlDachlinienErstellen : XtraUserControl, garvotor_interface_Line
 
   private void SetButtonsToList() => checkButtonsObjekterzeugung = new List<CheckButton> { checkButtonFirst, checkButtonGrate, checkButtonTraufe, checkButtonDrempel };
 
-  public void SetLineContainer(solsaBex.garvotor_interface_HB_DachLineContainer container) {
+  public void SetLineContainer(solsaBex.isl_interface_HB_DachLineContainer container) {
     lineContainer = container;
     userControlDachlinienListe.SetLineContainer(container);
     setButtonAvailability();

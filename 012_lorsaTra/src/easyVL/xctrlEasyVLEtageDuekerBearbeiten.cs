@@ -13,7 +13,7 @@ using static A.cd10fb48a1c5f7c531fc7542c542d8740;
 namespace lorsaTra.easyVL
 {
     public partial class xctrlEasyVLEtageDuekerBearbeiten : DevExpress.XtraEditors.XtraUserControl,
-        garvotor_interface_LaengsschnittFunctionControl
+        isl_interface_LaengsschnittFunctionControl
     {
         bool lockEvent;
         private ProfilePipeEditTool _profileLineTool = fennoNor.fenreNo.ImplementationContainer<ProfilePipeEditTool>.Instance.Implementation;

@@ -36,7 +36,7 @@ namespace lorsaTra.easyVL
     /// Implements functionality of the longitudinal profile-userControl.
     /// </summary>
     public partial class xctrlEasyVLLaengsschnitt : DevExpress.XtraEditors.XtraUserControl,
-                                                          garvotor_interface_LaengsschnittControl
+                                                          isl_interface_LaengsschnittControl
     {
         private static xctrlEasyVLLaengsschnitt _instance;
 
@@ -435,7 +435,7 @@ namespace lorsaTra.easyVL
             _profileLineTool.MarkNullHeightStations();
         }
         #endregion
-        #region  PublicInterface:  garvotor_interface_LaengsschnittControl
+        #region  PublicInterface:  isl_interface_LaengsschnittControl
 
         /// <summary>
         /// Any failure while drawing is swallowed, leaving the graphic as far as it got.

@@ -19,7 +19,7 @@ namespace lorsaTra.easyVL
     /// This form hosts the longitudinal profile control and gives tool functions a right dock panel
     /// for their settings controls.
     /// </summary>
-    public class xfrmEasyVLLaengsschnitt : XtraForm, garvotor_interface_LaengsschnittForm
+    public class xfrmEasyVLLaengsschnitt : XtraForm, isl_interface_LaengsschnittForm
     {
         //############################################
         //### Variables
@@ -213,14 +213,14 @@ namespace lorsaTra.easyVL
             _profileLineTool.CloseFunction();
         }
 
-        #region garvotor_interface_LaengsschnittForm-Member
+        #region isl_interface_LaengsschnittForm-Member
 
         /// <summary>
         /// This returns null before Load has created the control.
         /// </summary>
-        public garvotor_interface_LaengsschnittControl GetInternalControl()
+        public isl_interface_LaengsschnittControl GetInternalControl()
         {
-            return _controlEasyVLLaengsschnitt as garvotor_interface_LaengsschnittControl;
+            return _controlEasyVLLaengsschnitt as isl_interface_LaengsschnittControl;
         }
 
         /// <summary>
@@ -300,7 +300,7 @@ namespace lorsaTra.easyVL
         /// </summary>
         public double GetStartStation()
         {
-            garvotor_interface_LaengsschnittFunctionControl control1 = this._RightUserControl as garvotor_interface_LaengsschnittFunctionControl;
+            isl_interface_LaengsschnittFunctionControl control1 = this._RightUserControl as isl_interface_LaengsschnittFunctionControl;
             if (control1 != null)
             {
                 return control1.GetStartStation();
@@ -314,7 +314,7 @@ namespace lorsaTra.easyVL
         /// </summary>
         public double GetEndStation()
         {
-            garvotor_interface_LaengsschnittFunctionControl control1 = this._RightUserControl as garvotor_interface_LaengsschnittFunctionControl;
+            isl_interface_LaengsschnittFunctionControl control1 = this._RightUserControl as isl_interface_LaengsschnittFunctionControl;
             if (control1 != null)
             {
                 return control1.GetEndStation();
@@ -327,7 +327,7 @@ namespace lorsaTra.easyVL
         /// </summary>
         public void ApplySelectedStartStation(bool result, IStation station)
         {
-            garvotor_interface_LaengsschnittFunctionControl control1 = this._RightUserControl as garvotor_interface_LaengsschnittFunctionControl;
+            isl_interface_LaengsschnittFunctionControl control1 = this._RightUserControl as isl_interface_LaengsschnittFunctionControl;
             if (control1 != null)
             {
                 control1.ApplySelectedStartStation(result, station);
@@ -339,7 +339,7 @@ namespace lorsaTra.easyVL
         /// </summary>
         public void ApplySelectedEndStation(bool result, IStation station)
         {
-            garvotor_interface_LaengsschnittFunctionControl control1 = this._RightUserControl as garvotor_interface_LaengsschnittFunctionControl;
+            isl_interface_LaengsschnittFunctionControl control1 = this._RightUserControl as isl_interface_LaengsschnittFunctionControl;
             if (control1 != null)
             {
                 control1.ApplySelectedEndStation(result, station);
@@ -360,7 +360,7 @@ namespace lorsaTra.easyVL
         {
             return this.Focused;
         }
-        #endregion garvotor_interface_LaengsschnittForm-Member
+        #endregion isl_interface_LaengsschnittForm-Member
 
         #region Designer
 

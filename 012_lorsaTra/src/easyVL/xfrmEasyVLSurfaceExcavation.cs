@@ -72,7 +72,7 @@ namespace lorsaTra.easyVL
             bool isSurface = false;
             // Looks for any road-surface layer; an unknown layer type also counts as a surface so
             // it is not reported as wrong.
-            foreach (isl_interface_oberbauten3D_schicht l in currentPavement.IF_GetSchichten())
+            foreach (garvotor_interface_oberbauten3D_schicht l in currentPavement.IF_GetSchichten())
             {
                 if (l.IF_GetInternalTyp() == isl_interface_oberbauten3D_Definition.SchichtTyp.Strasse || l.IF_GetInternalTyp() == isl_interface_oberbauten3D_Definition.SchichtTyp.Unbekannt)
                 {

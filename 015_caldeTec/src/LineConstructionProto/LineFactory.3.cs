@@ -94,9 +94,9 @@ namespace LineConstructionProto
 
         #region PropertyGrid
 
-        public RepositoryItemComboBox CreateHorizonRepo(IEnumerable<garvotor_interface_dgmHorizon> horizons) => CreateHorizonRepo(horizons, _graphicDataSource);
+        public RepositoryItemComboBox CreateHorizonRepo(IEnumerable<isl_interface_dgmHorizon> horizons) => CreateHorizonRepo(horizons, _graphicDataSource);
 
-        public static RepositoryItemComboBox CreateHorizonRepo(IEnumerable<garvotor_interface_dgmHorizon> horizons, graphicDataSourceModule graphics)
+        public static RepositoryItemComboBox CreateHorizonRepo(IEnumerable<isl_interface_dgmHorizon> horizons, graphicDataSourceModule graphics)
         {
             // A null or empty horizon list yields a read-only, empty pick list.
             bool valid = horizons != null && horizons.Any();

@@ -28,7 +28,7 @@ namespace LineConstructionProto
 		/// constructions, then point transforms. The horizons argument may be null or empty. In
 		/// that case the DGM buttons still get built, but they are disabled.
 		/// </summary>
-		private IEnumerable<ILineFactoryControl<IOptions>> CreateDefaultButtons(IEnumerable<garvotor_interface_dgmHorizon> horizons = null)
+		private IEnumerable<ILineFactoryControl<IOptions>> CreateDefaultButtons(IEnumerable<isl_interface_dgmHorizon> horizons = null)
 		{
 			// Only the width is fixed here, at SIZE. The height of zero is left for the layout to
 			// decide.

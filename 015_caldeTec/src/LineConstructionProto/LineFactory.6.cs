@@ -346,7 +346,7 @@ public partial class LineFactory
 		private int? _currentCount;
 		private readonly RepositoryItemComboBox _horizonCombo;
 		private BoundsOctree<Edge>? _tree;
-		private garvotor_interface_dgmHorizon? _horizon;
+		private isl_interface_dgmHorizon? _horizon;
 
 		public DgmEdgeIntersection(RepositoryItemComboBox horizonCombo)
 		{
@@ -378,7 +378,7 @@ public partial class LineFactory
 
 		[Category("Quelle")]
 		[DisplayName("Horizont")]
-		public garvotor_interface_dgmHorizon? Horizon
+		public isl_interface_dgmHorizon? Horizon
 		{
 			get { return _horizon; }
 			set

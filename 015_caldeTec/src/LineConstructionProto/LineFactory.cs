@@ -183,7 +183,7 @@ public partial class LineFactory : XtraUserControl, ILineCreationToolModuleConne
     /// The default of int.MaxValue sets every flag bit, so every default button passes the HasFlag
     /// filter below unless the caller narrows the set.
     /// </summary>
-    public LineFactory(lorlaZa.graphicDataSourceModule graphicDataSource, IEnumerable<solsaBex.garvotor_interface_dgmHorizon> horizons, IEnumerable<CommonDataPointGroupBase>? pointGroups, DefaultLineCreationControls defaultControls = (DefaultLineCreationControls)int.MaxValue, IReadOnlyList<ILineFactoryControl<IOptions>>? additionalControls = null)
+    public LineFactory(lorlaZa.graphicDataSourceModule graphicDataSource, IEnumerable<solsaBex.isl_interface_dgmHorizon> horizons, IEnumerable<CommonDataPointGroupBase>? pointGroups, DefaultLineCreationControls defaultControls = (DefaultLineCreationControls)int.MaxValue, IReadOnlyList<ILineFactoryControl<IOptions>>? additionalControls = null)
     : this(pointGroups)
     {
         // The chained constructor has already set Initialized to true. It is reset here so it

@@ -13,7 +13,7 @@ using PlotRahmenFormat = solsaBex.garvotor_definition_planrahmen.PlotRahmenForma
 
 namespace jalraLia
 {
-    public class PlotFrame : garvotor_interface_drawable, garvotor_interface_transformable, garvotor_interface_grip, SerializationInterface, garvotor_interface_planrahmen_plotframe
+    public class PlotFrame : garvotor_interface_drawable, garvotor_interface_transformable, garvotor_interface_grip, SerializationInterface, isl_interface_planrahmen_plotframe
     {
         #region Klassenvariablen
         private PlotFrame backUpWin = null;

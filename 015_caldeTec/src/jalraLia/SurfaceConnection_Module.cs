@@ -243,7 +243,7 @@ namespace jalraLia
         /// </summary>
         private void PrintFrames(List<PlotFrame> frames)
         {
-            List<garvotor_interface_planrahmen_plotframe> printFrames = new List<garvotor_interface_planrahmen_plotframe>();
+            List<isl_interface_planrahmen_plotframe> printFrames = new List<isl_interface_planrahmen_plotframe>();
             foreach (PlotFrame frame in frames)
             {
                 PlotFrame frameClone = new PlotFrame();
@@ -301,7 +301,7 @@ namespace jalraLia
         /// <summary>
         ///   Gets the root node of the module
         /// </summary>
-        public override solsaBex.garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+        public override solsaBex.isl_interface_commonData_ObjectNode GetLayerRootNode()
         {
             return _rootNode;
         }
@@ -336,7 +336,7 @@ namespace jalraLia
         #endregion
 
         #region garvotor_interface_planrahmen Members
-        public garvotor_interface_planrahmen_plotframe IF_CreatePlotFrame()
+        public isl_interface_planrahmen_plotframe IF_CreatePlotFrame()
         {
             return new PlotFrame();
         }
@@ -346,7 +346,7 @@ namespace jalraLia
             return new Planrahmen(minX, minY, maxX, maxY, scale, bufferZoneLayout, isPlanHeaderRight, isPlanHeaderLeft);
         }
 
-        public garvotor_interface_planrahmen_plotframe IF_GetSelectedPlotframe()
+        public isl_interface_planrahmen_plotframe IF_GetSelectedPlotframe()
         {
             return PlotFrames._Instance._SelectedPlotframe;
         }
@@ -361,7 +361,7 @@ namespace jalraLia
             return new Planrahmen(minX, minY, maxX, maxY, scale, bufferZoneLayout, isPlanheaderSpace);
         }
 
-        public garvotor_interface_planrahmen_standardHeader IF_CreateStandardHeader(string company, string projektName, int masstabL, int masstabH, string date, string profName)
+        public isl_interface_planrahmen_standardHeader IF_CreateStandardHeader(string company, string projektName, int masstabL, int masstabH, string date, string profName)
         {
             return new standardHeader(company, projektName, masstabL, masstabH, date, profName);
         }

@@ -8,7 +8,7 @@ namespace jalraLia
     /// Title block drawn as a 170 by 80 box whose size in drawing units follows the length scale,
     /// so it prints at the same paper size at any scale.
     /// </summary>
-    public class standardHeader : solsaBex.garvotor_interface_planrahmen_standardHeader
+    public class standardHeader : solsaBex.isl_interface_planrahmen_standardHeader
     {
         private int masstabL;
         private int masstabH;

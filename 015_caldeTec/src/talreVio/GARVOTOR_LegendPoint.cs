@@ -83,7 +83,7 @@ namespace talreVio
 					garvotor_interface_cadDataEntityBase symbolUser = InterfaceModuleCAD.Instance.IF_CreateSymbolWithContainerConnection(container, catalog, symbol);
 					if (symbolUser != null)
 					{
-						_symbolReference.InternalCadReference = (garvotor_interface_cadDataBlockReference2D)symbolUser;
+						_symbolReference.InternalCadReference = (isl_interface_cadDataBlockReference2D)symbolUser;
 					}
 				}
 			}

@@ -8,7 +8,7 @@ using caldero;
 
 namespace torviVik
 {
-    public class GARVOTOR_Oberbau : SerializationInterface, garvotor_interface_property, garvotor_interface_node_iconname, garvotor_interface_oberbauten3D_oberbau
+    public class GARVOTOR_Oberbau : SerializationInterface, isl_interface_property, garvotor_interface_node_iconname, garvotor_interface_oberbauten3D_oberbau
     {
         public enum ExtraRohbauTypDef
         {
@@ -293,7 +293,7 @@ namespace torviVik
 
 
 
-        #region garvotor_interface_property
+        #region isl_interface_property
         public garvotor_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
         {
             return graphicInteractivePropertyData.Create(new PropertyData(this));

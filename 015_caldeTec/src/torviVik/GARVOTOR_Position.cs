@@ -76,7 +76,7 @@ namespace torviVik
             return this.GetInternalPosition().Color;
         }
 
-        public garvotor_interface_positionsStufe IF_GetPositionsStufe()
+        public isl_interface_positionsStufe IF_GetPositionsStufe()
         {
             return this.GetInternalPosition();
         }

@@ -27,7 +27,7 @@ using System.Linq;
 namespace torviVik
 {
     [AllowReRegistrationGuid]
-    public class GARVOTOR_Schicht : BaseClassReferenceGUID, SerializationInterface, garvotor_interface_property, garvotor_interface_node_iconname, IUserDefinedFormula, garvotor_interface_oberbauten3D_schicht, garvotor_interface_oberbauten3D_PositionAccess
+    public class GARVOTOR_Schicht : BaseClassReferenceGUID, SerializationInterface, isl_interface_property, garvotor_interface_node_iconname, IUserDefinedFormula, garvotor_interface_oberbauten3D_schicht, garvotor_interface_oberbauten3D_PositionAccess
     {
         #region Attributes
 

@@ -150,7 +150,7 @@ namespace torviVik
         /// Each item is cast to the concrete type, so an interface implementation of another class
         /// throws InvalidCastException before the list is touched.
         /// </summary>
-        public void IF_CreateCopyByList(garvotor_interface_commonDataNamedLine parentLine, List<garvotor_interface_oberbauten3D_sewerPavement> pavementlist)
+        public void IF_CreateCopyByList(isl_interface_commonDataNamedLine parentLine, List<garvotor_interface_oberbauten3D_sewerPavement> pavementlist)
         {
             List<GARVOTOR_sewerPavement> pavements  = new List<GARVOTOR_sewerPavement>();
             foreach (var item in pavementlist)
@@ -179,7 +179,7 @@ namespace torviVik
     /// <summary>
     /// Dies Klasse bildet die Kanal-/Grabenkonstrukion inkl. des Oberbaus ab
     /// </summary>
-    public class GARVOTOR_sewerPavement : IComparable<GARVOTOR_sewerPavement>, SerializationInterface, garvotor_interface_oberbauten3D_sewerPavement, garvotor_interface_SplitStationItem
+    public class GARVOTOR_sewerPavement : IComparable<GARVOTOR_sewerPavement>, SerializationInterface, garvotor_interface_oberbauten3D_sewerPavement, isl_interface_SplitStationItem
     {
 
         /// <summary>
@@ -553,7 +553,7 @@ namespace torviVik
 
         public garvotor_interface_oberbauten3D_sewerPavement IF_CreateCopy() => CreateCopy();
 
-        public garvotor_interface_oberbauten3D_sewerPavement IF_CreateCopy(garvotor_interface_commonDataNamedLine parentLine) => CreateCopy((CommonDataNamedLine)parentLine);
+        public garvotor_interface_oberbauten3D_sewerPavement IF_CreateCopy(isl_interface_commonDataNamedLine parentLine) => CreateCopy((CommonDataNamedLine)parentLine);
 
         public string IF_GetBezeichnung() => Bezeichnung;
 

@@ -27,16 +27,16 @@ namespace lorlaVex.FUNCTIONS
                 IC.DisplayText("Weitere Objekte auswählen ...");
 
                 // The loop only ends when selection fails; the function then always returns true.
-                if (_tool.SelectObjects(typeof(garvotor_interface_cad_copy), false) == false)
+                if (_tool.SelectObjects(typeof(isl_interface_cad_copy), false) == false)
                 {
                     break;
                 }
 
                 List<object> _copylist = new List<object>();
-                foreach (garvotor_interface_cad_copy _copied in _tool.SelectedObjectList)
+                foreach (isl_interface_cad_copy _copied in _tool.SelectedObjectList)
                 {
                     // Objects whose copy returns null are skipped and not moved.
-                    garvotor_interface_cad_copy _new = _copied.CADPerformCopy();
+                    isl_interface_cad_copy _new = _copied.CADPerformCopy();
                     if (_new != null)
                     {
                         // Copies enter the model before the move, so cancelling the move still

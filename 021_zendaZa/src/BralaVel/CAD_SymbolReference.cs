@@ -21,15 +21,15 @@ namespace BralaVel {
      */
     public class CAD_SymbolReference : CAD_Data_Base,
         SerializationInterface,
-        garvotor_interface_cadDataSymbol,
+        isl_interface_cadDataSymbol,
         garvotor_interface_cadDataEntityBase,
         garvotor_interface_cadDataObjectBase,
-        garvotor_interface_cad_copy,
+        isl_interface_cad_copy,
         garvotor_interface_drawable,
         garvotor_interface_transformable,
         garvotor_interface_remove,
         garvotor_interface_grip,
-        garvotor_interface_property,
+        isl_interface_property,
         dalbetia_object_interface {
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace BralaVel {
         */
 
         //! Zugriff auf die im CAD-Objekt referenzierte Symboldefinition
-        public garvotor_interface_cadDataSymbolDefinitionInternal IF_GetSymbolDefinition() {
+        public isl_interface_cadDataSymbolDefinitionInternal IF_GetSymbolDefinition() {
             if (internalSymbolReference.InternalCadReference != null) {
                 return (internalSymbolReference.InternalCadReference.IF_GetSymbolDefinition());
             }
@@ -169,9 +169,9 @@ namespace BralaVel {
 
         //! Liefert die Koordinatbeziehung des CAD-Objektes
         // Es wird auf Methode der referenzierten Symboldefinition verwiesen
-        public garvotor_interface_cadDataCoordsys2D IF_GetInternalCoordSystem() {
+        public isl_interface_cadDataCoordsys2D IF_GetInternalCoordSystem() {
             // Returns null when the inner reference does not implement the symbol interface.
-            garvotor_interface_cadDataSymbol refCadData = (internalSymbolReference.InternalCadReference as garvotor_interface_cadDataSymbol);
+            isl_interface_cadDataSymbol refCadData = (internalSymbolReference.InternalCadReference as isl_interface_cadDataSymbol);
             if (refCadData != null) {
                 return (refCadData.IF_GetInternalCoordSystem());
             }

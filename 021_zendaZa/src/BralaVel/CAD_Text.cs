@@ -19,7 +19,7 @@ namespace BralaVel
     /// </summary>
     [Serializable]
     public class CAD_Text : CAD_Data_Base, SerializationInterface, garvotor_interface_transformable, garvotor_interface_drawable, garvotor_interface_grip,
-        garvotor_interface_text, garvotor_interface_CADLAYER_Text, ITextChangeable, IGlobalChangeable, IFilterSpatialInsidePolygon, IFilterBase
+        isl_interface_text, garvotor_interface_CADLAYER_Text, ITextChangeable, IGlobalChangeable, IFilterSpatialInsidePolygon, IFilterBase
     {
         public string TextString = string.Empty;
         public double TextAngle;

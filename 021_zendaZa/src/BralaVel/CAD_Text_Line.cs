@@ -11,7 +11,7 @@ namespace BralaVel
     /// Text drawn along the segment from Vertex1 to Vertex2.
     /// </summary>
     [System.Serializable]
-    public class CAD_Text_Line : CAD_Data_Base, SerializationInterface, garvotor_interface_transformable, garvotor_interface_text, garvotor_interface_drawable,
+    public class CAD_Text_Line : CAD_Data_Base, SerializationInterface, garvotor_interface_transformable, isl_interface_text, garvotor_interface_drawable,
         garvotor_interface_grip
     {
         public enum TextAlignmentDef

@@ -12,7 +12,7 @@ namespace BralaVel
     /// Text bound to the rectangle given by the two corners Vertex1 and Vertex2.
     /// </summary>
     [Serializable]
-    public class CAD_Text_Rectangle : CAD_Data_Base, SerializationInterface, garvotor_interface_transformable, garvotor_interface_text, garvotor_interface_drawable
+    public class CAD_Text_Rectangle : CAD_Data_Base, SerializationInterface, garvotor_interface_transformable, isl_interface_text, garvotor_interface_drawable
     {
         public string TextString = string.Empty;
         public double TextAngle;
@@ -90,7 +90,7 @@ namespace BralaVel
     /// Text with four corner points; only transformation and inside checks are given here.
     /// </summary>
     [Serializable]
-    public class CAD_Text_Rectangle_4 : CAD_Data_Base, garvotor_interface_text
+    public class CAD_Text_Rectangle_4 : CAD_Data_Base, isl_interface_text
     {
         public string TextString = string.Empty;
         public double TextSize = 1;

@@ -73,7 +73,7 @@ public static partial class CadPreview
 		double rightestX;
 		double heighestY;
 		double multiplicator = 1;
-		garvotor_interface_cadDataSymbolDefinitionInternal? symbolDefinition = null;
+		isl_interface_cadDataSymbolDefinitionInternal? symbolDefinition = null;
 		Bitmap? image = InterfaceModuleCAD.Instance.IF_GetSymbolBitmap(catalog, symbolSelection);
 
 		if (image == null)

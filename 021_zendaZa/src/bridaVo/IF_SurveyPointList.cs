@@ -48,7 +48,7 @@ namespace bridaVo
     /// <summary>
     /// Generic form of the point list with the same read-only exposure rule.
     /// </summary>
-    public class SurveyPoints<T> where T : ISurvey, InterfacePointNamed, garvotor_interface_commonDataNamedLineVertex
+    public class SurveyPoints<T> where T : ISurvey, InterfacePointNamed, isl_interface_commonDataNamedLineVertex
     {
         protected List<T> internalPointList = new List<T>();
         public SurveyPoints()

@@ -23,7 +23,7 @@ namespace bridaVo
         public string DisplayName { get; }
     }
 
-    public class surveyPoint : ISurvey, InterfacePointNamed, InterfacePointBase, garvotor_interface_commonDataNamedLineVertex
+    public class surveyPoint : ISurvey, InterfacePointNamed, InterfacePointBase, isl_interface_commonDataNamedLineVertex
     {
         #region SurveyPoint_interne_Variablen
         protected double x;

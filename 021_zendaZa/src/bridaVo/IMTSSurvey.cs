@@ -62,7 +62,7 @@ namespace bridaVo
 
         // lines
         int IF_LineQuantity { get; }
-        garvotor_interface_commonDataNamedLine IF_GetLineAtIndex(int index);
+        isl_interface_commonDataNamedLine IF_GetLineAtIndex(int index);
 
 
 
@@ -81,7 +81,7 @@ namespace bridaVo
         /// </summary>
         int IF_LVPosQuantityOfCode(ISurveyCode code);
 
-        garvotor_interface_positionsStufe IF_GetLVPosOfCodeAtIndex(ISurveyCode code, int index);
+        isl_interface_positionsStufe IF_GetLVPosOfCodeAtIndex(ISurveyCode code, int index);
 
         int IF_ProfilMacroQuantityOfCode(ISurveyCode code);
         int IF_LayerDefinitionQuantityOfCode(ISurveyCode code);

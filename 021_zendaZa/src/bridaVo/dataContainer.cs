@@ -80,7 +80,7 @@ namespace bridaVo
             return null;
         }
 
-        public garvotor_interface_commonDataNamedLine IF_GetLineAtIndex(int index)
+        public isl_interface_commonDataNamedLine IF_GetLineAtIndex(int index)
         {
             return lineList[index];
         }
@@ -104,7 +104,7 @@ namespace bridaVo
             return (codeList.Find(item => item.Equals(code)))._LvPosList.Count;
         }
 
-        public garvotor_interface_positionsStufe IF_GetLVPosOfCodeAtIndex(ISurveyCode code, int index)
+        public isl_interface_positionsStufe IF_GetLVPosOfCodeAtIndex(ISurveyCode code, int index)
         {
             return (codeList.Find(item => item.Equals(code)))._LvPosList[index];
         }

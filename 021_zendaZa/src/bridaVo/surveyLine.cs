@@ -6,7 +6,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 namespace bridaVo {
-	public class surveyLine : ISurvey, garvotor_interface_commonDataNamedLine {
+	public class surveyLine : ISurvey, isl_interface_commonDataNamedLine {
 		protected List<surveyPoint> _pointList = new List<surveyPoint>();
 		protected string _name = "";
 		protected string _lineCode = "";
@@ -96,8 +96,8 @@ namespace bridaVo {
 		/// Returns a new list on every call, so adding to or removing from it leaves this line's
 		/// points unchanged.
 		/// </summary>
-		public List<garvotor_interface_commonDataNamedLineVertex> IF_GetVertexList() {
-			return _pointList.ToList<garvotor_interface_commonDataNamedLineVertex>();
+		public List<isl_interface_commonDataNamedLineVertex> IF_GetVertexList() {
+			return _pointList.ToList<isl_interface_commonDataNamedLineVertex>();
 		}
 	}
 

@@ -7,7 +7,7 @@ namespace callator
     /// <summary>
     /// Triangle given by its three side lengths and a name, filled through the interface setters.
     /// </summary>
-    public class D11Triangle : garvotor_interface_DA11_triangle
+    public class D11Triangle : isl_interface_DA11_triangle
     {
         public string _triangleName;
         public double _len1;

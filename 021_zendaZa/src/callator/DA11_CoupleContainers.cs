@@ -87,7 +87,7 @@ namespace callator
     /// <summary>
     /// Container with a station value, shown ahead of the description.
     /// </summary>
-    public class DA11_stationedChildCoupleContainer : DA11_childCoupleContainer, garvotor_interface_DA11_stationedChildCoupleLinkContainer
+    public class DA11_stationedChildCoupleContainer : DA11_childCoupleContainer, isl_interface_DA11_stationedChildCoupleLinkContainer
     {
         protected double station;
 

@@ -11,7 +11,7 @@ namespace callator
     public class DA11_parentCoupleLink : BaseClassGUIDLink, garvotor_interface_DA11_parentCoupleLink
     {
         public DA11_parentCoupleLink() { }
-        public DA11_parentCoupleLink(garvotor_interface_DA11_parentCoupleObject original)
+        public DA11_parentCoupleLink(isl_interface_DA11_parentCoupleObject original)
         {
             SetLink(original);
         }
@@ -20,12 +20,12 @@ namespace callator
             cb.HandleVersion(1);
             base.DefineSerializationData(cb);
         }
-        public garvotor_interface_DA11_parentCoupleObject GetOriginal()
+        public isl_interface_DA11_parentCoupleObject GetOriginal()
         {
             // The cast throws if the stored link is not a parent couple object.
-            return (garvotor_interface_DA11_parentCoupleObject)GetLink();
+            return (isl_interface_DA11_parentCoupleObject)GetLink();
         }
-        public garvotor_interface_DA11_parentCoupleObject IF_GetOriginal()
+        public isl_interface_DA11_parentCoupleObject IF_GetOriginal()
         {
             return GetOriginal();
         }

@@ -5155,12 +5155,12 @@ private int lineCounter3D = 0;
             return new lvPosition();
         }
 
-        public garvotor_interface_DA11_triangle IF_CreateTriangle()
+        public isl_interface_DA11_triangle IF_CreateTriangle()
         {
             return new D11Triangle();
         }
 
-        public garvotor_interface_DA11_triangleArea IF_CreateTriangleArea()
+        public isl_interface_DA11_triangleArea IF_CreateTriangleArea()
         {
             return new triangleArea();
         }
@@ -5180,7 +5180,7 @@ private int lineCounter3D = 0;
             return new DA11_parentCoupleLink();
         }
 
-        public garvotor_interface_DA11_parentCoupleLink IF_CreateParentCoupleLink(garvotor_interface_DA11_parentCoupleObject parentObject)
+        public garvotor_interface_DA11_parentCoupleLink IF_CreateParentCoupleLink(isl_interface_DA11_parentCoupleObject parentObject)
         {
             return new DA11_parentCoupleLink(parentObject);
         }
@@ -5205,7 +5205,7 @@ private int lineCounter3D = 0;
 
         }
 
-        public void IF_AddVolumeObject(garvotor_interface_DA11_triangleArea upperArea, garvotor_interface_DA11_triangleArea lowerArea, double thickness, string objectName, garvotor_interface_DA11_lvPosition volumePos, List<garvotor_interface_DA11_lvPosition> LvPosList)
+        public void IF_AddVolumeObject(isl_interface_DA11_triangleArea upperArea, isl_interface_DA11_triangleArea lowerArea, double thickness, string objectName, garvotor_interface_DA11_lvPosition volumePos, List<garvotor_interface_DA11_lvPosition> LvPosList)
         {
             List<lvPosition> locLVP = new List<lvPosition>();
 

@@ -7,7 +7,7 @@ namespace callator
     /// Measured area made of triangles, with curved edges from ArcList and curved cut-outs from
     /// SArea, written as formula lines per bill item.
     /// </summary>
-    public class triangleArea : mengenObj, solsaBex.garvotor_interface_DA11_triangleArea
+    public class triangleArea : mengenObj, solsaBex.isl_interface_DA11_triangleArea
     {
         private List<D11Triangle> triangleList = new List<D11Triangle>();
         volumeObjectTriangle myParentVolObject = null;
@@ -739,10 +739,10 @@ namespace callator
         /// <summary>
         /// Replaces the list. Each entry has to be a D11Triangle, otherwise the cast throws.
         /// </summary>
-        public  void IF_SetTriangleListVolume(List<solsaBex.garvotor_interface_DA11_triangle> trilist)
+        public  void IF_SetTriangleListVolume(List<solsaBex.isl_interface_DA11_triangle> trilist)
         {
             triangleList.Clear();
-            foreach (solsaBex.garvotor_interface_DA11_triangle actTri in trilist)
+            foreach (solsaBex.isl_interface_DA11_triangle actTri in trilist)
             {
                 triangleList.Add((D11Triangle)actTri);
             }

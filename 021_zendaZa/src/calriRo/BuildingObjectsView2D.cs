@@ -16,7 +16,7 @@ namespace calriRo
     /// <summary>
     /// 2D plan view that holds a list of primitives and draws them in two passes.
     /// </summary>
-    public class BuildingObjectsView2D : BuildingObjectsBase, garvotor_interface_commonDataBuildingObjectsView2D
+    public class BuildingObjectsView2D : BuildingObjectsBase, isl_interface_commonDataBuildingObjectsView2D
     {
         public List<BuildingObjectsView2D_ObjectBase> ViewObjectList =
             new List<BuildingObjectsView2D_ObjectBase>();
@@ -275,10 +275,10 @@ namespace calriRo
                textSize, labelPrefix));
         }
 
-        public List<garvotor_interface_commonDataBuildingObjectsView2D_ObjectBase> IF_GetViewObjectList()
+        public List<isl_interface_commonDataBuildingObjectsView2D_ObjectBase> IF_GetViewObjectList()
         {
             // Returns a new list, so adding to it does not change the view.
-            return ViewObjectList.ToList<garvotor_interface_commonDataBuildingObjectsView2D_ObjectBase>();
+            return ViewObjectList.ToList<isl_interface_commonDataBuildingObjectsView2D_ObjectBase>();
         }
     }
     

@@ -14,7 +14,7 @@ namespace calriRo
     /// Base of all plan view primitives: line width, colours and an optional style link.
     /// </summary>
     public abstract class BuildingObjectsView2D_ObjectBase : SerializationInterface, garvotor_interface_drawable,
-        garvotor_interface_commonDataBuildingObjectsView2D_ObjectBase
+        isl_interface_commonDataBuildingObjectsView2D_ObjectBase
     {
         protected GARVOTORStyleLink style = null;
 

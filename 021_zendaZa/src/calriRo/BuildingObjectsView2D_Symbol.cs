@@ -67,7 +67,7 @@ namespace calriRo
                 }
 
                 garvotor_interface_cadDataEntityBase symbol =InterfaceModuleCAD.Instance.IF_CreateSymbolWithContainerConnection(model, catalogSelection, symbolSelection);
-                result.InternalCadReference = (garvotor_interface_cadDataBlockReference2D)symbol;
+                result.InternalCadReference = (isl_interface_cadDataBlockReference2D)symbol;
             }
             return result;
         }

@@ -390,7 +390,7 @@ namespace caltaBex
         }
 
         public virtual string GetCaption() { return string.Empty; }
-        public virtual garvotor_interface_commonData_ObjectNode GetLayerRootNode() { return null; }
+        public virtual isl_interface_commonData_ObjectNode GetLayerRootNode() { return null; }
 
         public virtual string IF_GetFullName()
         {

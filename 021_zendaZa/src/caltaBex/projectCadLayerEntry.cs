@@ -21,7 +21,7 @@ namespace caltaBex
 	using System.Linq;
 	using System.ComponentModel;
 
-    public class projectCadLayerEntry : InterfaceReferenceGUID, SerializationInterface, lorlaZa.garvotor_interface_drawable, lorlaZa.garvotor_interface_drawable_directmode, lorlaZa.garvotor_interface_bufferedDrawable, galnono.garvotor_interface_transformable, torvaRel.garvotor_interface_commonnode_event, solsaBex.garvotor_interface_property, solsaBex.garvotor_interface_nodeDragDropStandard, solsaBex.garvotor_interface_node_sortEnabled, solsaBex.garvotor_interface_node_iconname, solvino.lorlaZa.Interfaces.GraphicInputHandlerInterfaceUseForSelectionSelection, solsaBex.garvotor_interface_projectCadLayerEntry, lorlaZa.IGraphicDataSourceConnectedObject, solsaBex.garvotor_interface_node_displayname, solsaBex.IGlobalChangeable
+    public class projectCadLayerEntry : InterfaceReferenceGUID, SerializationInterface, lorlaZa.garvotor_interface_drawable, lorlaZa.garvotor_interface_drawable_directmode, lorlaZa.garvotor_interface_bufferedDrawable, galnono.garvotor_interface_transformable, torvaRel.garvotor_interface_commonnode_event, solsaBex.isl_interface_property, solsaBex.garvotor_interface_nodeDragDropStandard, solsaBex.garvotor_interface_node_sortEnabled, solsaBex.garvotor_interface_node_iconname, solvino.lorlaZa.Interfaces.GraphicInputHandlerInterfaceUseForSelectionSelection, solsaBex.isl_interface_projectCadLayerEntry, lorlaZa.IGraphicDataSourceConnectedObject, solsaBex.garvotor_interface_node_displayname, solsaBex.IGlobalChangeable
     {
 		public projectCadLayerEntryClipping ClippingData = new projectCadLayerEntryClipping();
 		private GUIDReferenceID _internalReferenceID = new GUIDReferenceID();
@@ -120,7 +120,7 @@ namespace caltaBex
         {
             return Name;
         }
-        public virtual solsaBex.garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+        public virtual solsaBex.isl_interface_commonData_ObjectNode GetLayerRootNode()
         {
             return projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetNodeByTypeName("cLAY_BasisLayers");
         }

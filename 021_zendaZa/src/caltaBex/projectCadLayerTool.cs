@@ -392,7 +392,7 @@ namespace caltaBex {
     /// Base for extra objects attached to a layer that are drawn and transformed with it. Every
     /// member does nothing by default.
     /// </summary>
-    public class projectCadLayerEntryTransformBase : SerializationInterface, lorlaZa.isl_interface_drawable, isl_interface_transformable {
+    public class projectCadLayerEntryTransformBase : SerializationInterface, lorlaZa.garvotor_interface_drawable, garvotor_interface_transformable {
 
         private projectCadLayerEntry _baseLayerEntry;
         public projectCadLayerEntry BaseLayerEntry { get => _baseLayerEntry; set => _baseLayerEntry = value; }
@@ -416,7 +416,7 @@ namespace caltaBex {
         }
     }
 
-    public class projectCadLayerEntryTransformLine : projectCadLayerEntryTransformBase, lorlaZa.isl_interface_remove, lorlaZa.isl_interface_grip {
+    public class projectCadLayerEntryTransformLine : projectCadLayerEntryTransformBase, lorlaZa.garvotor_interface_remove, lorlaZa.garvotor_interface_grip {
         public GeoPoint LinePA = new GeoPoint();
         public GeoPoint LinePE = new GeoPoint();
 

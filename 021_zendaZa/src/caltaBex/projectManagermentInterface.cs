@@ -45,7 +45,7 @@ using static zendaZa.ProjectCadLayerList;
 namespace caltaBex
 {
 
-    public partial class projectManagermentInterface : garvotor_interface_projectManagement
+    public partial class projectManagermentInterface : isl_interface_projectManagement
     {
 
         #region Interface Definitions
@@ -62,7 +62,7 @@ namespace caltaBex
             }
         }
 
-        solvino.solsaBex.ILocalSiteData garvotor_interface_projectManagement.LocalSite => this.LocalSiteData;
+        solvino.solsaBex.ILocalSiteData isl_interface_projectManagement.LocalSite => this.LocalSiteData;
 
         public bool IsCurrentlyLoading
         {
@@ -1046,12 +1046,12 @@ namespace caltaBex
             graphicConnection.PrintingStandard();
         }
 
-        public void PerformPrintingFrame(garvotor_interface_planrahmen_plotframe frame)
+        public void PerformPrintingFrame(isl_interface_planrahmen_plotframe frame)
         {
             graphicConnection.PrintingFrame(frame);
         }
 
-        public void PerformPrintingFrames(List<garvotor_interface_planrahmen_plotframe> frames)
+        public void PerformPrintingFrames(List<isl_interface_planrahmen_plotframe> frames)
         {
             graphicConnection.PrintingFrames(frames);
         }
@@ -1197,7 +1197,7 @@ namespace caltaBex
             return _Instance.GraphicConnection;
         }
 
-        public void IF_CallSetPropertyObject(garvotor_interface_property propobj)
+        public void IF_CallSetPropertyObject(isl_interface_property propobj)
         {
             projectManagermentUI._Instance.CallSetPropertyObject(propobj);
         }
@@ -1206,7 +1206,7 @@ namespace caltaBex
         {
             // Objects that handle their own selection take priority and bypass the current module
             // entirely.
-            if (selobj is garvotor_interface_objectSelection isec)
+            if (selobj is isl_interface_objectSelection isec)
             {
                 isec.IF_ObjectSelectionPerform(null!);
                 return;
@@ -1268,7 +1268,7 @@ namespace caltaBex
             projectManagermentUI._Instance.PerformDisplayExternal3D((ViewerDataContainer)viewerdata, modal);
         }
 
-        public garvotor_interface_commonData_ObjectNode GetVolumeNode()
+        public isl_interface_commonData_ObjectNode GetVolumeNode()
         {
             return currentMasterProject.ProjectNodeData.ProjectRootNode.GetNodeByTypeName("ModuleVolume");
         }
@@ -1291,7 +1291,7 @@ namespace caltaBex
                 mod.ExportObmenoXChange(root);
         }
 
-        public garvotor_interface_commonDataNamedLine GetLine(Guid guid)
+        public isl_interface_commonDataNamedLine GetLine(Guid guid)
         {
             return CurrentMasterProject.LineSource.GetLineByGuid(guid);
         }

@@ -255,7 +255,7 @@ namespace caltaBex
         }
 
 
-        public virtual void CallSetPropertyObject(solsaBex.garvotor_interface_property propobj)
+        public virtual void CallSetPropertyObject(solsaBex.isl_interface_property propobj)
         {
             // implementation of ProjectManagement module
         }

@@ -16,7 +16,7 @@ namespace isl_obImport
 {
   #region Datenstruktur
 
-  public class mySymbol_3D : SerializationInterface, isl_interface_drawable
+  public class mySymbol_3D : SerializationInterface, garvotor_interface_drawable
   {
     List<mySymbolPart> listOfParts = new List<mySymbolPart>();
     public mySymbol_3D() { }
@@ -47,7 +47,7 @@ namespace isl_obImport
     #endregion
   }
 
-  public class mySymbolPart : SerializationInterface, isl_interface_drawable
+  public class mySymbolPart : SerializationInterface, garvotor_interface_drawable
   {
     public string PartName = "";
     TriangulationContainer triangles = new TriangulationContainer();

@@ -717,7 +717,7 @@ namespace ixderen
 			projectManagermentInterface._Instance.RegisterModule(obj);
 		}
 
-		public override garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+		public override isl_interface_commonData_ObjectNode GetLayerRootNode()
 		{
 			return LocalRootNode;
 		}

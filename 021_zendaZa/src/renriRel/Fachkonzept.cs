@@ -1194,7 +1194,7 @@ namespace renriRel
 			
 			// The sheet size is converted to mm by multiplying by 10. The frame runs from the
 			// sheet insert point to the right by the sheet width.
-			solsaBex.garvotor_interface_planrahmen_plotframe plotframe = solsaBex.InterfaceModulePlanrahmen._Instance.IF_CreatePlotFrame();
+			solsaBex.isl_interface_planrahmen_plotframe plotframe = solsaBex.InterfaceModulePlanrahmen._Instance.IF_CreatePlotFrame();
 			plotframe.IF_SetName("Mein neuer blattrahmen");
 			plotframe.IF_SetPlotFormat(solsaBex.garvotor_definition_planrahmen.PlotFormat.zwei_zu_eins);
 			plotframe.IF_SetScale(100);

@@ -15,7 +15,7 @@ using telsaLor;
 namespace sytaTec
 {
     [AllowReRegistrationGuid]
-    public class PositionStufe : Leistungsverzeichnis.GAEBOZMask.GAEBStep, SerializationInterface, garvotor_interface_positionsStufe
+    public class PositionStufe : Leistungsverzeichnis.GAEBOZMask.GAEBStep, SerializationInterface, isl_interface_positionsStufe
     {
         private bool _emptyOnCreation;
         private readonly List<PositionStufe> _children;

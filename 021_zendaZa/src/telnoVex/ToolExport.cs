@@ -333,9 +333,9 @@ namespace telnoVex
             }
             else
             {
-                if (conobj is solsaBex.garvotor_interface_dwgdxf_CHECKEXPORT)
+                if (conobj is solsaBex.isl_interface_dwgdxf_CHECKEXPORT)
                 {
-                    solsaBex.garvotor_interface_dwgdxf_CHECKEXPORT newobj = conobj as solsaBex.garvotor_interface_dwgdxf_CHECKEXPORT;
+                    solsaBex.isl_interface_dwgdxf_CHECKEXPORT newobj = conobj as solsaBex.isl_interface_dwgdxf_CHECKEXPORT;
                     if (!newobj.IF_DwgDxf_CheckPerformExport()) return false;
                 }
                 // The shared check object is reused for every call, and it is updated only when
@@ -1009,9 +1009,9 @@ namespace telnoVex
                     {
                         return;
                     }
-                    if (obj.ConnectedObject is solsaBex.garvotor_interface_dwgdxf_CHECKEXPORT)
+                    if (obj.ConnectedObject is solsaBex.isl_interface_dwgdxf_CHECKEXPORT)
                     {
-                        solsaBex.garvotor_interface_dwgdxf_CHECKEXPORT newobj = obj.ConnectedObject as solsaBex.garvotor_interface_dwgdxf_CHECKEXPORT;
+                        solsaBex.isl_interface_dwgdxf_CHECKEXPORT newobj = obj.ConnectedObject as solsaBex.isl_interface_dwgdxf_CHECKEXPORT;
                         if (!newobj.IF_DwgDxf_CheckPerformExport()) return;
                     }
                 }

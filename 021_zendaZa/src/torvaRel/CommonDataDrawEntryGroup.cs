@@ -146,7 +146,7 @@ namespace torvaRel
         }
 
         /// <inheritdoc />
-        public garvotor_interface_commonData_ObjectNode GetRootNode()
+        public isl_interface_commonData_ObjectNode GetRootNode()
         {
             return GetLayerRootNode();
         }
@@ -166,7 +166,7 @@ namespace torvaRel
         }
 
         /// <inheritdoc />
-        public garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+        public isl_interface_commonData_ObjectNode GetLayerRootNode()
         {
             switch (_groupType)
             {

@@ -15,7 +15,7 @@ namespace torvaRel
     /// Base for drawable info texts: it holds a reference identity that is saved, and gives empty
     /// defaults for drawing, properties and transforms.
     /// </summary>
-    public class CommonDataInfoTextBase : InterfaceReferenceGUID, SerializationInterface, garvotor_interface_property, garvotor_interface_transformable
+    public class CommonDataInfoTextBase : InterfaceReferenceGUID, SerializationInterface, isl_interface_property, garvotor_interface_transformable
     {
         #region Propertys
 

@@ -20,7 +20,7 @@ using galnono.CoordinateSystemTool;
 
 namespace torvaRel;
 
-public class CommonDataInfoTextSimple : CommonDataInfoTextBase, SerializationInterface, garvotor_interface_drawable, garvotor_interface_bufferedDrawable, garvotor_interface_property,
+public class CommonDataInfoTextSimple : CommonDataInfoTextBase, SerializationInterface, garvotor_interface_drawable, garvotor_interface_bufferedDrawable, isl_interface_property,
     garvotor_interface_transformable, garvotor_interface_grip, garvotor_interface_dwgdxf_CURRENT, garvotor_interface_node_iconname, GraphicInputHandlerInterfaceSelectionPriority, ITextChangeable,
     IGlobalChangeable, IFilterSpatialInsidePolygon
 {

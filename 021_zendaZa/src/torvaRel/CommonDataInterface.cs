@@ -6,7 +6,7 @@ namespace torvaRel
     /// Registers itself as the common-data factory; the static field initializer below creates the
     /// first instance, so the constructor has already run once before any caller touches the class.
     /// </summary>
-    public class CommonDataInterface : solsaBex.garvotor_interface_commonData_classFactory
+    public class CommonDataInterface : solsaBex.isl_interface_commonData_classFactory
     {
         public CommonDataInterface()
         {
@@ -27,7 +27,7 @@ namespace torvaRel
                 _instance = value;
             }
         }
-        /// <see cref="solsaBex.garvotor_interface_commonData_classFactory"/>
-        public garvotor_interface_commonDataBuildingObjectsView2D IF_CreateBuildingObjectsView2D() { return new calriRo.BuildingObjectsView2D();}
+        /// <see cref="solsaBex.isl_interface_commonData_classFactory"/>
+        public isl_interface_commonDataBuildingObjectsView2D IF_CreateBuildingObjectsView2D() { return new calriRo.BuildingObjectsView2D();}
     }
 }

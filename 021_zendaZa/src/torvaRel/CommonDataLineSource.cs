@@ -21,7 +21,7 @@ namespace torvaRel
     /// Holds the named line groups for longitudinal sections and serializes, draws, filters and
     /// exports them as one tree node.
     /// </summary>
-    public class CommonDataLineSource : InterfaceReferenceGUID, SerializationInterface, garvotor_interface_property, garvotor_interface_drawable, garvotor_interface_node_displayname, INodeCheckVisibility, garvotor_interface_node_sortEnabled, garvotor_interface_node_iconname, IF_filterSpatialStandardCategories, talbeNia.filterFramework.IFilterBase
+    public class CommonDataLineSource : InterfaceReferenceGUID, SerializationInterface, isl_interface_property, garvotor_interface_drawable, garvotor_interface_node_displayname, INodeCheckVisibility, garvotor_interface_node_sortEnabled, garvotor_interface_node_iconname, IF_filterSpatialStandardCategories, talbeNia.filterFramework.IFilterBase
     {
         public event Action<CommonDataLineGroupBase> GroupAdded;
         public event Action<CommonDataLineGroupBase> GroupRemoving;
@@ -63,7 +63,7 @@ namespace torvaRel
         /// The node is shown only while at least one group holds a line; empty groups alone keep it
         /// hidden.
         /// </summary>
-        public bool CheckNodeVisibility(garvotor_interface_commonData_ObjectNode node)
+        public bool CheckNodeVisibility(isl_interface_commonData_ObjectNode node)
         {
             foreach (var item in lineGroupList)
             {
@@ -465,7 +465,7 @@ namespace torvaRel
         }
 
 
-        /// <see cref="solsaBex.garvotor_interface_property.GetPropertyData"/>
+        /// <see cref="solsaBex.isl_interface_property.GetPropertyData"/>
         public garvotor_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
         {
             graphicInteractivePropertyData retVal = new graphicInteractivePropertyData();

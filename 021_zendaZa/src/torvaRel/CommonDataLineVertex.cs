@@ -20,7 +20,7 @@ namespace torvaRel
     /// it checks for that first, except the interactive state, which is only created when a parent
     /// exists.
     /// </summary>
-    public class CommonDataLineVertex : CommonDataPointLink, garvotor_interface_commonDataNamedLineVertex
+    public class CommonDataLineVertex : CommonDataPointLink, isl_interface_commonDataNamedLineVertex
     {
         public enum SegmentTypeDef
         {

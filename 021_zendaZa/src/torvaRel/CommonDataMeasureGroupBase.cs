@@ -67,7 +67,7 @@ namespace torvaRel
 		{
 			return this.GetGroupDisplayName();
 		}
-		public garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+		public isl_interface_commonData_ObjectNode GetLayerRootNode()
 		{
 			return caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetNodeByTypeName ("garvotor_nodeGrafikSichten");
 		}

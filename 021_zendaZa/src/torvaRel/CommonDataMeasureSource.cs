@@ -45,7 +45,7 @@ namespace torvaRel
 			return "coll_c4_angle_field_64.png;coll_c4_wallHeight_field_64.png";
 		}
 
-		public Boolean CheckNodeVisibility(garvotor_interface_commonData_ObjectNode node)
+		public Boolean CheckNodeVisibility(isl_interface_commonData_ObjectNode node)
 		{
 			// Non-short-circuit | gives the same result here, since both sides are plain counts.
 			if (this.measureList.Count > 0 | this.measureDataList.Count > 0)

@@ -24,7 +24,7 @@ namespace torvaRel
     /// 2. Optionally set grip behaviour and call <see cref="GripFunction"/> from graphic tools.
     /// 3. Use geometry/height helper methods.
     /// </summary>
-    public partial class CommonDataNamedLine : telsaLor.BaseClassReferenceGUID, caldero.SerializationInterface, galnono.garvotor_interface_transformable, lorlaZa.garvotor_interface_drawable, solsaBex.garvotor_interface_property, lorlaZa.garvotor_interface_grip, lorlaZa.garvotor_interface_grip_selection, garvotor_interface_named_curve, lorlaZa.garvotor_interface_remove, solsaBex.InterfaceComplexCurve, solsaBex.InterfaceCurveBase, IFGeometricCurveComplex, IFGeometricCurveComplexAccess, IFGeometricCurve, IFGeometricBase, garvotor_interface_commonDataNamedLine, garvotor_interface_dwgdxf_CHECKEXPORT, lorlaZa.garvotor_interface_interactiveSelection, dalbetia.dalbetia_interface, solsaBex.garvotor_interface_UndoObject, solsaBex.IGeoInsideSelection, telsaLor.ILinkedObjects, jaldavex.UndoBaseSolution.IUndoConnection, lorlaZa.IInteractiveObjectStateAccess, lorlaZa.IBufferedDrawableEmbedded, solvino.CalleVia.ICalleViaImportUpdatable
+    public partial class CommonDataNamedLine : telsaLor.BaseClassReferenceGUID, caldero.SerializationInterface, galnono.garvotor_interface_transformable, lorlaZa.garvotor_interface_drawable, solsaBex.isl_interface_property, lorlaZa.garvotor_interface_grip, lorlaZa.garvotor_interface_grip_selection, garvotor_interface_named_curve, lorlaZa.garvotor_interface_remove, solsaBex.InterfaceComplexCurve, solsaBex.InterfaceCurveBase, IFGeometricCurveComplex, IFGeometricCurveComplexAccess, IFGeometricCurve, IFGeometricBase, isl_interface_commonDataNamedLine, isl_interface_dwgdxf_CHECKEXPORT, lorlaZa.garvotor_interface_interactiveSelection, dalbetia.dalbetia_interface, solsaBex.isl_interface_UndoObject, solsaBex.IGeoInsideSelection, telsaLor.ILinkedObjects, jaldavex.UndoBaseSolution.IUndoConnection, lorlaZa.IInteractiveObjectStateAccess, lorlaZa.IBufferedDrawableEmbedded, solvino.CalleVia.ICalleViaImportUpdatable
     {
         /// <summary>
         /// Total 3D length of the line, including arc bulges.
@@ -132,7 +132,7 @@ namespace torvaRel
         /// Height/horizon processing hook for derived line types.
         /// Base implementation is intentionally empty.
         /// </summary>
-        public virtual void CalculateSubObjectsHeightByHorizon(garvotor_interface_dgmHorizon horizon)
+        public virtual void CalculateSubObjectsHeightByHorizon(isl_interface_dgmHorizon horizon)
         {
         }
 

@@ -35,11 +35,11 @@ using MemberVisibility = lorlaZa.MemberVisibility;
 
 namespace torvaRel
 {
-  public partial class CommonDataNamedLine : BaseClassReferenceGUID, SerializationInterface, garvotor_interface_transformable, garvotor_interface_drawable, garvotor_interface_property,
+  public partial class CommonDataNamedLine : BaseClassReferenceGUID, SerializationInterface, garvotor_interface_transformable, garvotor_interface_drawable, isl_interface_property,
                                      garvotor_interface_grip, garvotor_interface_grip_selection, garvotor_interface_named_curve, garvotor_interface_remove, InterfaceComplexCurve,
                                      InterfaceCurveBase, IFGeometricCurveComplex, IFGeometricCurveComplexAccess, IFGeometricCurve, IFGeometricBase,
-                                     garvotor_interface_commonDataNamedLine, garvotor_interface_dwgdxf_CHECKEXPORT, garvotor_interface_interactiveSelection, dalbetia_interface,
-                                     garvotor_interface_UndoObject, IGeoInsideSelection, ILinkedObjects, UndoBaseSolution.IUndoConnection, IInteractiveObjectStateAccess, 
+                                     isl_interface_commonDataNamedLine, isl_interface_dwgdxf_CHECKEXPORT, garvotor_interface_interactiveSelection, dalbetia_interface,
+                                     isl_interface_UndoObject, IGeoInsideSelection, ILinkedObjects, UndoBaseSolution.IUndoConnection, IInteractiveObjectStateAccess, 
                                      IBufferedDrawableEmbedded, ICalleViaImportUpdatable
   {
     #region Methoden
@@ -641,9 +641,9 @@ namespace torvaRel
       return locDefaultText;
     }
 
-    public List<garvotor_interface_commonDataNamedLineVertex> IF_GetVertexList()
+    public List<isl_interface_commonDataNamedLineVertex> IF_GetVertexList()
     {
-      List<garvotor_interface_commonDataNamedLineVertex> result = new List<garvotor_interface_commonDataNamedLineVertex>();
+      List<isl_interface_commonDataNamedLineVertex> result = new List<isl_interface_commonDataNamedLineVertex>();
       foreach ( var vertex in vertexList )
       {
         result.Add(vertex);
@@ -770,7 +770,7 @@ namespace torvaRel
       }
     }
 
-    public solsaBex.garvotor_interface_UndoObject IF_DeepClone()
+    public solsaBex.isl_interface_UndoObject IF_DeepClone()
     {
       return SerializationTool.DeepClone(this);
     }

@@ -12,9 +12,9 @@ using jaldavex.UndoBaseSolution;
 namespace torvaRel
 {
     public partial class CommonDataNamedLine : BaseClassReferenceGUID, SerializationInterface, garvotor_interface_transformable, garvotor_interface_drawable,
-        garvotor_interface_property, garvotor_interface_grip, garvotor_interface_grip_selection, garvotor_interface_named_curve, garvotor_interface_remove, InterfaceComplexCurve,
-        InterfaceCurveBase, IFGeometricCurveComplex, IFGeometricCurveComplexAccess, IFGeometricCurve, IFGeometricBase, garvotor_interface_commonDataNamedLine, garvotor_interface_dwgdxf_CHECKEXPORT, 
-        garvotor_interface_interactiveSelection, dalbetia_interface, garvotor_interface_UndoObject, IGeoInsideSelection, ILinkedObjects, IUndoConnection,
+        isl_interface_property, garvotor_interface_grip, garvotor_interface_grip_selection, garvotor_interface_named_curve, garvotor_interface_remove, InterfaceComplexCurve,
+        InterfaceCurveBase, IFGeometricCurveComplex, IFGeometricCurveComplexAccess, IFGeometricCurve, IFGeometricBase, isl_interface_commonDataNamedLine, isl_interface_dwgdxf_CHECKEXPORT, 
+        garvotor_interface_interactiveSelection, dalbetia_interface, isl_interface_UndoObject, IGeoInsideSelection, ILinkedObjects, IUndoConnection,
         IInteractiveObjectStateAccess, IBufferedDrawableEmbedded, ICalleViaImportUpdatable
     {
         /// <summary>

@@ -30,7 +30,7 @@ namespace torvaRel
         , SerializationInterface
         , garvotor_interface_transformable
         , garvotor_interface_drawable
-        , garvotor_interface_property
+        , isl_interface_property
         , garvotor_interface_grip
         , garvotor_interface_grip_selection
         , garvotor_interface_named_curve
@@ -41,11 +41,11 @@ namespace torvaRel
         , IFGeometricCurveComplexAccess
         , IFGeometricCurve
         , IFGeometricBase
-        , garvotor_interface_commonDataNamedLine
-        , garvotor_interface_dwgdxf_CHECKEXPORT
+        , isl_interface_commonDataNamedLine
+        , isl_interface_dwgdxf_CHECKEXPORT
         , garvotor_interface_interactiveSelection
         , dalbetia.dalbetia_interface
-        , garvotor_interface_UndoObject
+        , isl_interface_UndoObject
         , IGeoInsideSelection
         , ILinkedObjects
         , jaldavex.UndoBaseSolution.IUndoConnection

@@ -15,7 +15,7 @@ using caldero;
 using zalroRia;
 
 namespace torvaRel;
-public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, InterfacePointBase, InterfacePointNamed, galnono.garvotor_interface_transformable, lorlaZa.garvotor_interface_drawable, lorlaZa.garvotor_interface_drawable_highlight, solsaBex.garvotor_interface_property, galnono.garvotor_interface_coordinatesystem, lorlaZa.garvotor_interface_grip, lorlaZa.garvotor_interface_remove, solsaBex.garvotor_interface_commonDataNamedPoint, InterfaceReferenceGUID, lorlaZa.garvotor_interface_interactiveSelection, solsaBex.garvotor_interface_UndoObject, solvino.lorlaZa.Interfaces.GraphicCanvasDrawingObjectInterface, solsaBex.ITextChangeable, solsaBex.IGlobalChangeable, talbeNia.filterFramework.IFilterSpatialInsidePolygon, talbeNia.filterFramework.IFilterBase, solsaBex.ISerializationEquality<CommonDataNamedPoint>, fennoNor.garvotor_sql.ISQLSerialization, telsaLor.ILinkedObjects, telsaLor.IParentObjects, telsaLor.ICoordinates3D, lorlaZa.IInteractiveObjectStateAccess
+public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, InterfacePointBase, InterfacePointNamed, galnono.garvotor_interface_transformable, lorlaZa.garvotor_interface_drawable, lorlaZa.garvotor_interface_drawable_highlight, solsaBex.isl_interface_property, galnono.garvotor_interface_coordinatesystem, lorlaZa.garvotor_interface_grip, lorlaZa.garvotor_interface_remove, solsaBex.isl_interface_commonDataNamedPoint, InterfaceReferenceGUID, lorlaZa.garvotor_interface_interactiveSelection, solsaBex.isl_interface_UndoObject, solvino.lorlaZa.Interfaces.GraphicCanvasDrawingObjectInterface, solsaBex.ITextChangeable, solsaBex.IGlobalChangeable, talbeNia.filterFramework.IFilterSpatialInsidePolygon, talbeNia.filterFramework.IFilterBase, solsaBex.ISerializationEquality<CommonDataNamedPoint>, fennoNor.garvotor_sql.ISQLSerialization, telsaLor.ILinkedObjects, telsaLor.IParentObjects, telsaLor.ICoordinates3D, lorlaZa.IInteractiveObjectStateAccess
 {
     public CommonDataNamedPointGroupInternal ParentGroup = null;
     protected double rotation = 0;
@@ -1256,7 +1256,7 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
                 return "";
         }
     }
-    public solsaBex.garvotor_interface_UndoObject IF_DeepClone()
+    public solsaBex.isl_interface_UndoObject IF_DeepClone()
     {
         return caldero.SerializationTool.DeepClone<CommonDataNamedPoint>(this);
     }

@@ -385,7 +385,7 @@ public class CommonDataNamedPointGroupInternal : CommonDataPointGroupBase, Seria
         base.DefineSerializationData(cb);
     }
 
-    public override void SetNodeVisibility(bool isVisible, garvotor_interface_commonData_ObjectNode node,
+    public override void SetNodeVisibility(bool isVisible, isl_interface_commonData_ObjectNode node,
         out bool breakup, bool instantRedraw = false)
     {
         base.SetNodeVisibility(isVisible, node, out breakup, instantRedraw);
@@ -463,7 +463,7 @@ public class CommonDataNamedPointGroupInternal : CommonDataPointGroupBase, Seria
         {
             // Only points found in originalPointList go to the undo recycle bin. Removing a point
             // only from the filtered list is not recorded.
-            garvotor_pointUndoTool.Instance.AddItemToRecycleBin((garvotor_interface_UndoObject)point, "");
+            garvotor_pointUndoTool.Instance.AddItemToRecycleBin((isl_interface_UndoObject)point, "");
             this.originalPointList.Remove(point);
         }
 

@@ -10,7 +10,7 @@ namespace torvaRel
     /// Base data for a project tree node: identity, names, flags and the tree list nodes currently
     /// showing it.
     /// </summary>
-    public class CommonDataNodeBase : InterfaceReferenceGUID, SerializationInterface, galnono.isl_interface_transformable, isl_interface_node_iconname
+    public class CommonDataNodeBase : InterfaceReferenceGUID, SerializationInterface, galnono.garvotor_interface_transformable, garvotor_interface_node_iconname
     {
         private GUIDReferenceID _internalReferenceID = new GUIDReferenceID();
 

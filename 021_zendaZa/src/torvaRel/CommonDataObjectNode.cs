@@ -16,7 +16,7 @@ using DevExpress.XtraTreeList.Nodes;
 
 namespace torvaRel
 {
-    public partial class CommonDataObjectNode : CommonDataNodeBase, IComparable<CommonDataObjectNode>, SerializationInterface, garvotor_interface_transformable , garvotor_interface_commonData_ObjectNode
+    public partial class CommonDataObjectNode : CommonDataNodeBase, IComparable<CommonDataObjectNode>, SerializationInterface, garvotor_interface_transformable , isl_interface_commonData_ObjectNode
 	{
         private SerializationInterface internalObject;
         private bool drawingPriorityFixed = false;

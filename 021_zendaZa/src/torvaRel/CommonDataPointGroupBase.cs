@@ -20,7 +20,7 @@ using System.Reflection;
 
 namespace torvaRel
 {
-    public class CommonDataPointGroupBase : SerializationInterface, garvotor_interface_transformable, garvotor_interface_drawable, garvotor_interface_property, garvotor_interface_node_sortEnabled, garvotor_interface_node_iconname, InterfaceReferenceGUID, garvotor_interface_UndoObject, INodeVisibility, IGraphicDataSourceConnectedObject, ISerializationEquality<CommonDataPointGroupBase>, ISQLSerialization    
+    public class CommonDataPointGroupBase : SerializationInterface, garvotor_interface_transformable, garvotor_interface_drawable, isl_interface_property, garvotor_interface_node_sortEnabled, garvotor_interface_node_iconname, InterfaceReferenceGUID, isl_interface_UndoObject, INodeVisibility, IGraphicDataSourceConnectedObject, ISerializationEquality<CommonDataPointGroupBase>, ISQLSerialization    
     {
 
         private GUIDReferenceID _internalReferenceID = new GUIDReferenceID();
@@ -291,7 +291,7 @@ namespace torvaRel
         /// Visibility and the active flag are one and the same here, so hiding the node deactivates
         /// the group. breakup is always false.
         /// </summary>
-        public virtual void SetNodeVisibility(bool isVisible,solsaBex.garvotor_interface_commonData_ObjectNode node, out bool breakup, bool instantRedraw = false)
+        public virtual void SetNodeVisibility(bool isVisible,solsaBex.isl_interface_commonData_ObjectNode node, out bool breakup, bool instantRedraw = false)
         {
             this.isActive = isVisible;
             breakup = false;
@@ -301,7 +301,7 @@ namespace torvaRel
         {
         }
 
-        public solsaBex.garvotor_interface_UndoObject IF_DeepClone()
+        public solsaBex.isl_interface_UndoObject IF_DeepClone()
         {
             // The clone is made through full serialization, so it covers every serialized field,
             // the reference ID included.
@@ -350,7 +350,7 @@ namespace torvaRel
         }
         
 
-        public virtual garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+        public virtual isl_interface_commonData_ObjectNode GetLayerRootNode()
         {
             // Assumes a master project is open and that its tree contains a node of type
             // "PointgroupRootNode".

@@ -270,7 +270,7 @@ namespace torvaRel
         // ##########################################################
         // # Interface CommonDataPointBase
 
-        public override garvotor_interface_commonDataNamedPoint GetOriginal()
+        public override isl_interface_commonDataNamedPoint GetOriginal()
         {
             // Throws an invalid cast if the linked object is not a CommonDataNamedPoint.
             CommonDataNamedPoint originalObject = (CommonDataNamedPoint)GetLink();

@@ -18,7 +18,7 @@ namespace torvaRel
     /// width, thickness, weight, factor and area method that can differ from the position's own
     /// values.
     /// </summary>
-    public class CommonDataPosition : BaseClassGUIDLink, garvotor_interface_property, garvotor_interface_commonData_Position, garvotor_interface_node_iconname
+    public class CommonDataPosition : BaseClassGUIDLink, isl_interface_property, isl_interface_commonData_Position, garvotor_interface_node_iconname
     {
         GUIDReferenceID _internalReferenceID = new GUIDReferenceID();
         public GUIDReferenceID GetID() { return _internalReferenceID; }
@@ -543,9 +543,9 @@ namespace torvaRel
         /// <summary>
         /// Without a redirect supplied, a new PropertyData view is built on each request.
         /// </summary>
-        garvotor_interface_PropertyRedirect<CommonDataPosition.PropertyData> _propertyRedirect = new PropertyReDirector<CommonDataPosition.PropertyData>();
+        isl_interface_PropertyRedirect<CommonDataPosition.PropertyData> _propertyRedirect = new PropertyReDirector<CommonDataPosition.PropertyData>();
 
-        public bool SetPropertyRedirect(garvotor_interface_PropertyRedirect<CommonDataPosition.PropertyData> propertyRedirect)
+        public bool SetPropertyRedirect(isl_interface_PropertyRedirect<CommonDataPosition.PropertyData> propertyRedirect)
         {
             _propertyRedirect = propertyRedirect;
             return true;

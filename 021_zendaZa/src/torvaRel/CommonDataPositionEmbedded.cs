@@ -48,7 +48,7 @@ namespace torvaRel
         /// copy; a null argument leaves it as it is, and any other type than PositionStufe makes
         /// the cast throw.
         /// </summary>
-        public void SetDataByPosition(garvotor_interface_positionsStufe posparam)
+        public void SetDataByPosition(isl_interface_positionsStufe posparam)
         {
             if (posparam == null)
             {

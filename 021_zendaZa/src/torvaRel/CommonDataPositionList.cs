@@ -10,7 +10,7 @@ using solsaBex;
 
 namespace torvaRel
 {
-	public class CommonDataPositionList : InterfaceReferenceGUID, SerializationInterface, garvotor_interface_property, garvotor_interface_nocheckbox, garvotor_interface_node_iconname
+	public class CommonDataPositionList : InterfaceReferenceGUID, SerializationInterface, isl_interface_property, garvotor_interface_nocheckbox, garvotor_interface_node_iconname
 	{
 		/// <summary>
 		/// Read-only view shown in the property grid; it holds only the number of positions.

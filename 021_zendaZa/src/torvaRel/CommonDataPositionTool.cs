@@ -46,7 +46,7 @@ namespace torvaRel
             // its local data if asked. Sub nodes are rebuilt from scratch, and an empty list
             // removes the node.
             CommonDataObjectNode node = (CommonDataObjectNode)basenode.GetOrCreateNodeByObjectType(typeof(CommonDataPositionList));
-            garvotor_interface_PropertyRedirect<CommonDataPosition.PropertyData> redirector = null;
+            isl_interface_PropertyRedirect<CommonDataPosition.PropertyData> redirector = null;
             garvotor_interface_PropertyRedirectProvider provider = basenode.InternalObject as garvotor_interface_PropertyRedirectProvider;
             if (provider != null)
             {

@@ -647,7 +647,7 @@ namespace torvaRel
             return stationList;
         }
 
-        public virtual List<CommonDataProfileLineStation> GetIncompleteStationList(List<garvotor_interface_ProfileSupplyPipeCulvert> listOfCulverts)
+        public virtual List<CommonDataProfileLineStation> GetIncompleteStationList(List<isl_interface_ProfileSupplyPipeCulvert> listOfCulverts)
         {
             return stationList;
         }
@@ -679,7 +679,7 @@ namespace torvaRel
             return line;
         }
 
-        public CommonDataNamedLine CreateIncompleteLine(List<garvotor_interface_ProfileSupplyPipeCulvert> listOfCulverts)
+        public CommonDataNamedLine CreateIncompleteLine(List<isl_interface_ProfileSupplyPipeCulvert> listOfCulverts)
         {
             var line = CreateLine(GetIncompleteStationList(listOfCulverts));
             SetLineStyleFromOrigin(line);

@@ -53,7 +53,7 @@ namespace torvaRel
 			return this.Name;
 		}
 
-		public override garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+		public override isl_interface_commonData_ObjectNode GetLayerRootNode()
 		{
 			return projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetNodeByTypeName("Symbole");
 		}

@@ -19,7 +19,7 @@ namespace torvaRel
     /// for naming, drawing, coordinate system, grips and property data; InsertPoint and Rotation
     /// are still kept in step with it.
     /// </summary>
-    public class CommonDataSymbolReference : SerializationInterface, garvotor_interface_drawable, garvotor_interface_transformable, garvotor_interface_coordinatesystem, garvotor_interface_grip, garvotor_interface_remove, garvotor_interface_property
+    public class CommonDataSymbolReference : SerializationInterface, garvotor_interface_drawable, garvotor_interface_transformable, garvotor_interface_coordinatesystem, garvotor_interface_grip, garvotor_interface_remove, isl_interface_property
     {
         #region attributes
 
@@ -29,7 +29,7 @@ namespace torvaRel
         private CoordinateSystem3D coordSys = new CoordinateSystem3D();
         private CommonDataSymbolEntryBase referencedSymbol = null;
 
-        private garvotor_interface_cadDataBlockReference2D internalCadReference = null;
+        private isl_interface_cadDataBlockReference2D internalCadReference = null;
 
         #endregion
 
@@ -82,7 +82,7 @@ namespace torvaRel
                 // Passing false as the second argument keeps this an object reference rather than
                 // an embedded copy, so several references can share one entry of the symbol list.
                 referencedSymbol=(CommonDataSymbolEntryBase)cb.AddObjectReference(referencedSymbol, false);
-                internalCadReference = (garvotor_interface_cadDataBlockReference2D)cb.AddObjectNullable(internalCadReference);
+                internalCadReference = (isl_interface_cadDataBlockReference2D)cb.AddObjectNullable(internalCadReference);
                 return;
             }
 
@@ -91,7 +91,7 @@ namespace torvaRel
                 //base type serialization
                 cb.AddObject(InsertPoint);
                 cb.AddDouble(ref Rotation);
-                internalCadReference = (garvotor_interface_cadDataBlockReference2D)cb.AddObjectNullable(internalCadReference);
+                internalCadReference = (isl_interface_cadDataBlockReference2D)cb.AddObjectNullable(internalCadReference);
                 return;
             }
 
@@ -101,7 +101,7 @@ namespace torvaRel
                 cb.AddObject(InsertPoint);
                 cb.AddDouble(ref Rotation);
                 referencedSymbol = (CommonDataSymbolEntryBase)cb.AddObjectReference(referencedSymbol, false);
-                internalCadReference = (garvotor_interface_cadDataBlockReference2D)cb.AddObjectNullable(internalCadReference);
+                internalCadReference = (isl_interface_cadDataBlockReference2D)cb.AddObjectNullable(internalCadReference);
                 return;
             }
 
@@ -132,7 +132,7 @@ namespace torvaRel
             }
         }
 
-        public garvotor_interface_cadDataBlockReference2D InternalCadReference
+        public isl_interface_cadDataBlockReference2D InternalCadReference
         {
             get
             {

@@ -20,8 +20,8 @@ namespace torvaRel
 		private List<CommonDataSymbolEntryBase> symboleList = new List<CommonDataSymbolEntryBase>();
 		private List<CommonDataSymbolReference> referenceList = new List<CommonDataSymbolReference>();
 		private List<CommonDataSymbolCadLayerEntry> symbolDataList = new List<CommonDataSymbolCadLayerEntry>();
-		public garvotor_interface_cadDataModelContainerBase ModelContainer = InterfaceModuleCAD.Instance.IF_CreateContainerSimple();
-		public garvotor_interface_cadDataModelContainerBase TempModelContainer = InterfaceModuleCAD.Instance.IF_CreateContainerSimple();
+		public isl_interface_cadDataModelContainerBase ModelContainer = InterfaceModuleCAD.Instance.IF_CreateContainerSimple();
+		public isl_interface_cadDataModelContainerBase TempModelContainer = InterfaceModuleCAD.Instance.IF_CreateContainerSimple();
 
 		public CommonDataSymbolSource()
 		{
@@ -37,7 +37,7 @@ namespace torvaRel
 			return "symbols.png";
 		}
 
-		public bool CheckNodeVisibility(garvotor_interface_commonData_ObjectNode node)
+		public bool CheckNodeVisibility(isl_interface_commonData_ObjectNode node)
 		{
 			if (referenceList.Count > 0 || GetLayerEntryList().Count > 0)
 			{

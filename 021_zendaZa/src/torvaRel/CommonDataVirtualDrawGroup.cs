@@ -17,7 +17,7 @@ namespace torvaRel
         private GUIDReferenceID _internalReferenceID;
         private string _layerName;
         private DrawOrderPriorities _rearrangePriority;
-        private garvotor_interface_commonData_ObjectNode _iconNode;
+        private isl_interface_commonData_ObjectNode _iconNode;
         #endregion
 
         #region Construction
@@ -28,7 +28,7 @@ namespace torvaRel
             _internalReferenceID = new GUIDReferenceID();
 
         }
-        public CommonDataVirtualDrawGroup(string name, DrawOrderPriorities rearrangePriority, garvotor_interface_commonData_ObjectNode iconNode) : this()
+        public CommonDataVirtualDrawGroup(string name, DrawOrderPriorities rearrangePriority, isl_interface_commonData_ObjectNode iconNode) : this()
         {
             _layerName = name;
             _rearrangePriority = rearrangePriority;
@@ -72,7 +72,7 @@ namespace torvaRel
 
         public string GetTitle() { return _layerName; }
         public string GetCaption() { return string.Empty; }
-        public garvotor_interface_commonData_ObjectNode GetLayerRootNode() { return _iconNode; }
+        public isl_interface_commonData_ObjectNode GetLayerRootNode() { return _iconNode; }
         #endregion
     }
 }

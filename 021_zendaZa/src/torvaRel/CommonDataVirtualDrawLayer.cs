@@ -82,7 +82,7 @@ namespace torvaRel
             return null;
         }
 
-        public garvotor_interface_commonData_ObjectNode GetRootNode()
+        public isl_interface_commonData_ObjectNode GetRootNode()
         {
             var connected = GetConnectedObject();
             // Guards the root-node lookup when the layer was built without a connected object.

@@ -8,7 +8,7 @@ namespace torvaRel
     /// <summary>
     /// Data object behind a group node. It holds only a name and a reference ID.
     /// </summary>
-    public class CommonGroupData : ICommonGroupData, InterfaceReferenceGUID, SerializationInterface, isl_interface_node_iconname
+    public class CommonGroupData : ICommonGroupData, InterfaceReferenceGUID, SerializationInterface, garvotor_interface_node_iconname
     {
         private GUIDReferenceID _internalReferenceID = new GUIDReferenceID();
         protected String _name = String.Empty;

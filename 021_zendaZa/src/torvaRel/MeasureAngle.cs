@@ -9,7 +9,7 @@ namespace torvaRel
     /// Angle dimension between the rays from CenterPoint through StartPoint and through EndPoint.
     /// Direction selects which way the arc is measured.
     /// </summary>
-    public class MeasureAngle : MeasureBaseClass, isl_interface_drawable, isl_interface_grip
+    public class MeasureAngle : MeasureBaseClass, garvotor_interface_drawable, garvotor_interface_grip
     {
         public enum DirectionTypeDef
         {

@@ -9,7 +9,7 @@ namespace torvaRel
     /// Radius dimension defined by three grip points. The label and drawn radius come from
     /// StartPoint to RadiusPoint, and EndPoint only sets the direction the radius line points.
     /// </summary>
-    public class MeasureRadius : MeasureBaseClass, isl_interface_drawable, isl_interface_grip
+    public class MeasureRadius : MeasureBaseClass, garvotor_interface_drawable, garvotor_interface_grip
     {
         public MeasureVertexBase StartPoint = new MeasureVertexBase();
         public MeasureVertexBase EndPoint = new MeasureVertexBase();

@@ -282,7 +282,7 @@ namespace torvaRel
                                     garvotor_interface_cadDataEntityBase symbolNew = InterfaceModuleCAD.Instance.IF_CreateSymbolWithContainerConnection(simpleCad, catalog, symbol);
 
                                     // Link
-                                    point.ReferencedSymbol.InternalCadReference = symbolNew as garvotor_interface_cadDataBlockReference2D;
+                                    point.ReferencedSymbol.InternalCadReference = symbolNew as isl_interface_cadDataBlockReference2D;
 
                                 }
 

@@ -36,7 +36,7 @@ namespace torvaRel
     /// ('Line') ('NamedLine' 'IGeometry') bestehen. Jedem Element wird eine IStation bzw. Kartierung zugeordnet, in der die Sortierung erfolgt.
     /// </summary>
     ///
-    public class CommonDataLineGroupBase : SerializationInterface, garvotor_interface_transformable, garvotor_interface_drawable, garvotor_interface_node_sortEnabled, garvotor_interface_node_iconname, InterfaceReferenceGUID, garvotor_interface_UndoObject, INodeVisibility, IGraphicDataSourceConnectedObject
+    public class CommonDataLineGroupBase : SerializationInterface, garvotor_interface_transformable, garvotor_interface_drawable, garvotor_interface_node_sortEnabled, garvotor_interface_node_iconname, InterfaceReferenceGUID, isl_interface_UndoObject, INodeVisibility, IGraphicDataSourceConnectedObject
     {
         private bool isRestricted;
         private GUIDReferenceID _internalReferenceID = new GUIDReferenceID();
@@ -117,7 +117,7 @@ namespace torvaRel
             }
         }
 
-        public virtual void SetNodeVisibility(bool isVisible, garvotor_interface_commonData_ObjectNode node, out bool breakup, bool instantRedraw = false)
+        public virtual void SetNodeVisibility(bool isVisible, isl_interface_commonData_ObjectNode node, out bool breakup, bool instantRedraw = false)
         {
             // The base class only stores the flag and never asks the caller to break up the node
             // tree.
@@ -129,7 +129,7 @@ namespace torvaRel
         {
         }
 
-        public garvotor_interface_UndoObject IF_DeepClone()
+        public isl_interface_UndoObject IF_DeepClone()
         {
             // The undo copy is a full deep clone made through the serializer, so only serialized
             // state goes into the copy.
@@ -174,7 +174,7 @@ namespace torvaRel
             return Name;
         }
 
-        public virtual garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+        public virtual isl_interface_commonData_ObjectNode GetLayerRootNode()
         {
             return caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetNodeByTypeName(projectStructureClasses.CommonDataLayerRoot);
         }
@@ -392,7 +392,7 @@ namespace torvaRel
 
     }
 
-    public class CommonDataLineGroupInternal : CommonDataLineGroupBase, garvotor_interface_drawable, garvotor_interface_bufferedDrawable, garvotor_interface_property
+    public class CommonDataLineGroupInternal : CommonDataLineGroupBase, garvotor_interface_drawable, garvotor_interface_bufferedDrawable, isl_interface_property
     {
         private DrawDataBuffer InternalDrawingBuffer;
         public CommonDataLineGroupInternal() : base()
@@ -430,7 +430,7 @@ namespace torvaRel
                 return line1.Name.CompareTo(line2.Name);
             });
         }
-        public override void SetNodeVisibility(bool isVisible, garvotor_interface_commonData_ObjectNode node, out bool breakup, bool instantRedraw = false)
+        public override void SetNodeVisibility(bool isVisible, isl_interface_commonData_ObjectNode node, out bool breakup, bool instantRedraw = false)
         {
             base.SetNodeVisibility(isVisible, node, out breakup, instantRedraw);
 

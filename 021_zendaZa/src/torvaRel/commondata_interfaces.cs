@@ -133,7 +133,7 @@ namespace torvaRel
         /// <summary>
         /// Gives the redirect used for CommonDataPosition property data.
         /// </summary>
-        garvotor_interface_PropertyRedirect<CommonDataPosition.PropertyData> GetRedirect();
+        isl_interface_PropertyRedirect<CommonDataPosition.PropertyData> GetRedirect();
     }
 
     /// <summary>

@@ -52,7 +52,7 @@ namespace torvaRel
         /// Node, connected module and this object take the same visibility; breakup is always set
         /// to true.
         /// </summary>
-        public void SetNodeVisibility(bool isVisible, garvotor_interface_commonData_ObjectNode node, out bool breakup, bool instantRedraw = false)
+        public void SetNodeVisibility(bool isVisible, isl_interface_commonData_ObjectNode node, out bool breakup, bool instantRedraw = false)
         {
             this.IsVisibleByNode = isVisible;
             node.IsVisibleByNode = isVisible;
@@ -128,7 +128,7 @@ namespace torvaRel
         /// Unlike the internal variant, this also pushes the visibility into every buffered draw
         /// object of the connected module.
         /// </summary>
-        public void SetNodeVisibility(bool isVisible, garvotor_interface_commonData_ObjectNode node, out bool breakup, bool instantRedraw = false)
+        public void SetNodeVisibility(bool isVisible, isl_interface_commonData_ObjectNode node, out bool breakup, bool instantRedraw = false)
         {
             this.IsVisibleByNode = isVisible;
             node.IsVisibleByNode = isVisible;
@@ -296,7 +296,7 @@ namespace torvaRel
         /// The node is shown only when at least one group holds points; with no groups it is
         /// hidden.
         /// </summary>
-        public bool CheckNodeVisibility(garvotor_interface_commonData_ObjectNode node)
+        public bool CheckNodeVisibility(isl_interface_commonData_ObjectNode node)
         {
             foreach (CommonDataPointGroupBase newgroup in _internalData.PointGroupList)
             {

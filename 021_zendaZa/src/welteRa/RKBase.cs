@@ -367,7 +367,7 @@ namespace welteRa
             return GetTitle();
         }
 
-        public override solsaBex.garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+        public override solsaBex.isl_interface_commonData_ObjectNode GetLayerRootNode()
         {
             return _rootNode;
         }

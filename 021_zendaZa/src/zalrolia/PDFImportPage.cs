@@ -13,7 +13,7 @@ namespace zalrolia
     /// Wraps one imported PDF page: its CAD layer and positioned image, the preview bitmap file and
     /// the project path it is moved or copied to.
     /// </summary>
-    public class PDFImportPage : garvotor_interface_property
+    public class PDFImportPage : isl_interface_property
     {
         private CAD_ObjectLayer _cadLayer;
         private CAD_ImageContainer_Position _pdfImage;

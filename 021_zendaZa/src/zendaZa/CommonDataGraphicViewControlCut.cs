@@ -96,7 +96,7 @@ namespace zendaZa
 
 
             public bool DrawOnlyCut = false;
-            private garvotor_interface_dgmFunctionFreeCut InternalCutTool = null;
+            private isl_interface_dgmFunctionFreeCut InternalCutTool = null;
 
             public CommonDataGraphicViewControlCut() : base()
             {
@@ -319,7 +319,7 @@ namespace zendaZa
 
                 // A new cut tool is made for every full recreate, while RefreshGraphic reuses a
                 // single tool that it clears.
-                garvotor_interface_dgmFunctionFreeCut cuttool = InterfaceModuleDGM._Instance.IF_CreateToolFreeCut();
+                isl_interface_dgmFunctionFreeCut cuttool = InterfaceModuleDGM._Instance.IF_CreateToolFreeCut();
                 cuttool.SetCutDefinition(CutSource.CutDef);
                 // Each link type adds the cut objects in its own way: by GUID, by module name or
                 // as a direct object. A link of any other type is not added.

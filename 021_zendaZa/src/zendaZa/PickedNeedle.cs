@@ -14,7 +14,7 @@ namespace zendaZa
 {
     using A = astral.A;
     //---------------------------------------------------------------------------
-    public class PickedNeedle : lorlaZa.isl_interface_drawable, GraphicCanvasDrawingObjectInterface, GraphicInputHandlerInterfaceSelection
+    public class PickedNeedle : lorlaZa.garvotor_interface_drawable, GraphicCanvasDrawingObjectInterface, GraphicInputHandlerInterfaceSelection
     {
         GeoPoint headPoint;
         GeoPoint centerPoint;

@@ -103,7 +103,7 @@ namespace zendaZa
             return boolOut;
         }
 
-        public garvotor_interface_dgmHorizon createHorizon(string name, bool addToProject)
+        public isl_interface_dgmHorizon createHorizon(string name, bool addToProject)
         {
             createLineData();
 

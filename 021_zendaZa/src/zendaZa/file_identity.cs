@@ -353,10 +353,10 @@ namespace zendaZa
         
      
 
-        garvotor_interface_dgmHorizon topHor;
-        garvotor_interface_dgmHorizon bottomHor;
+        isl_interface_dgmHorizon topHor;
+        isl_interface_dgmHorizon bottomHor;
         
-        public void setHorizonData (garvotor_interface_dgmHorizon topHoriozon, garvotor_interface_dgmHorizon bottomHorizon)
+        public void setHorizonData (isl_interface_dgmHorizon topHoriozon, isl_interface_dgmHorizon bottomHorizon)
         {
 
             // Copies are made without points, so the later recalculation does not change the
@@ -465,7 +465,7 @@ namespace zendaZa
            
         }
 
-        public static List<CommonDataNamedLine> GetInnerHullsAsNamedLine(garvotor_interface_dgmHorizon dgmHor)
+        public static List<CommonDataNamedLine> GetInnerHullsAsNamedLine(isl_interface_dgmHorizon dgmHor)
         {
             var result = new List<CommonDataNamedLine>();
             foreach (var tmp in GetInnerHulls(dgmHor))
@@ -481,7 +481,7 @@ namespace zendaZa
             return result;
         }
 
-        public static List<TriangulationNeighbourTool.HullData> GetInnerHulls(garvotor_interface_dgmHorizon dgmHor)
+        public static List<TriangulationNeighbourTool.HullData> GetInnerHulls(isl_interface_dgmHorizon dgmHor)
         {
             var result = new List<TriangulationNeighbourTool.HullData>();
             dgmHor.IF_REALLYSetCalculationData();
@@ -502,7 +502,7 @@ namespace zendaZa
         }
 
 
-        public static List<TriangulationPoint> getSingleHull(garvotor_interface_dgmHorizon dgmHor)
+        public static List<TriangulationPoint> getSingleHull(isl_interface_dgmHorizon dgmHor)
         {
             List<TriangulationPoint> result = new List<TriangulationPoint>();
             dgmHor.IF_PerformCalculateHullData();
@@ -524,7 +524,7 @@ namespace zendaZa
 
 
 
-        public void addTopOrBottomTriangles(garvotor_interface_dgmHorizon hor, ref VolumeObject3D resultVolume, bool switchOrientation)
+        public void addTopOrBottomTriangles(isl_interface_dgmHorizon hor, ref VolumeObject3D resultVolume, bool switchOrientation)
         { 
 
             hor.IF_ClearUnusedTriangles();
@@ -567,7 +567,7 @@ namespace zendaZa
       
 
 
-        public static VolumeObject3D createVolumeByHorizons(garvotor_interface_dgmHorizon topHor, garvotor_interface_dgmHorizon bottomHor, string name, bool switchBottomOrientation)
+        public static VolumeObject3D createVolumeByHorizons(isl_interface_dgmHorizon topHor, isl_interface_dgmHorizon bottomHor, string name, bool switchBottomOrientation)
         {
             
             // Either horizon missing gives null with no message.

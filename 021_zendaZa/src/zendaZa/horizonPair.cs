@@ -9,8 +9,8 @@ namespace zendaZa
     public class horizonPair
     {
         public string volName = "";
-        public garvotor_interface_dgmHorizon topHoriozon;
-        public garvotor_interface_dgmHorizon bottomHorizon;
+        public isl_interface_dgmHorizon topHoriozon;
+        public isl_interface_dgmHorizon bottomHorizon;
         public bool isCreated = false;
     }
 }

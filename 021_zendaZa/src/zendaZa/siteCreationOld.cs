@@ -617,7 +617,7 @@ namespace zendaZa
             myParamDef.setBaseBreaklinesToVolume(actVol);
         }
 
-        public List<garvotor_interface_dgmHorizon> createHorizons()
+        public List<isl_interface_dgmHorizon> createHorizons()
         {
             return myParamDef.createHorizons();
         }

@@ -19,7 +19,7 @@ namespace zendaZa
     /// A side face of a volume body, collected from side edges and triangulated in its own plane
     /// from the border polygon.
     /// </summary>
-    public class lateralArea : isl_interface_drawable
+    public class lateralArea : garvotor_interface_drawable
     {
         private lateralAreaType myType;
         public TriangulationPoint thirdPlanePoint;
@@ -468,7 +468,7 @@ namespace zendaZa
             return true;
         }
     }
-    public class volumeSideEdge : isl_interface_drawable
+    public class volumeSideEdge : garvotor_interface_drawable
     {
 
         public int number;

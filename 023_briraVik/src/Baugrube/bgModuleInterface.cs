@@ -140,7 +140,7 @@ namespace Baugrube
             #endregion register module in project
         }
 
-        public override garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+        public override isl_interface_commonData_ObjectNode GetLayerRootNode()
         {
             return ProjectRootNode;
         }
@@ -184,7 +184,7 @@ namespace Baugrube
             return base.IF_GetFullName();
         }
 
-        public void IF_CreateBGObjektExternalCall(string kzHorizont, garvotor_interface_commonDataNamedLine polyline, garvotor_interface_dgmHorizon dgmCutHorizon, double hoeheNN,
+        public void IF_CreateBGObjektExternalCall(string kzHorizont, isl_interface_commonDataNamedLine polyline, isl_interface_dgmHorizon dgmCutHorizon, double hoeheNN,
                                                   string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "1:n", double hoehenVersatz = 0,
                                                   double standardneigung = 60, string standardneigungEinheit = "grad", double breiteArbeitsbereich = 0)
         {
@@ -195,7 +195,7 @@ namespace Baugrube
                                                                bgName, neigungAuftrag, neigungAuftragEinheit, hoehenVersatz,
                                                                standardneigung, standardneigungEinheit, breiteArbeitsbereich);
         }
-        public void IF_CreateBGObjektExternalCall(string kzHorizont, List<BGPolylineWithInformation> bgPolylineList, garvotor_interface_dgmHorizon dgmCutHorizon,
+        public void IF_CreateBGObjektExternalCall(string kzHorizont, List<BGPolylineWithInformation> bgPolylineList, isl_interface_dgmHorizon dgmCutHorizon,
                                                   string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "1:n")
         {
             Data._Instance.createBGObjektExternalCall(kzHorizont, bgPolylineList,

@@ -43,7 +43,7 @@ namespace Baugrube
         static double _auftragNeigung = 1.5;
         static string _auftragEinheit = "";
 
-        static garvotor_interface_dgmHorizon _groundHorizon = null;
+        static isl_interface_dgmHorizon _groundHorizon = null;
 
         /// <summary>
         /// Auswahldialog für eine .cpixml-Datei.

@@ -107,7 +107,7 @@ namespace LanbeTec
             projectManagermentInterface._Instance.RegisterModule(newModule);
         }
 
-        public override solsaBex.garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+        public override solsaBex.isl_interface_commonData_ObjectNode GetLayerRootNode()
         {
             return ProjectRootNode;
         }

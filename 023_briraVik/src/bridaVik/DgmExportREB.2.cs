@@ -138,7 +138,7 @@ namespace bridaVik
         /// <param name="bezeichnung">  The description.  </param>
         /// <param name="position">   The position.  </param>
         /// <param name="exportDA49"> if set to &lt;c&gt;true&lt;/c&gt; [export da49].  </param>
-        public void RepairAndExportHorizon(solsaBex.garvotor_interface_dgmHorizon dgm, string filepath, string bezeichnung, string position = "", bool exportDA49 = true)
+        public void RepairAndExportHorizon(solsaBex.isl_interface_dgmHorizon dgm, string filepath, string bezeichnung, string position = "", bool exportDA49 = true)
         {
             this.RepairAndExportHorizon((dgmHorizon) dgm, filepath, bezeichnung, position, exportDA49);
         }

@@ -41,7 +41,7 @@ namespace bridaVik
             bool result = CreateREBFile(dgmlist, filepath, bezeichnung, "", 0, false, true, true);
         }
 
-        public void PerformWithCorrection(garvotor_interface_dgmHorizon dgm, string filepath, string bezeichnung, string position = "", bool exportDA49 = true)
+        public void PerformWithCorrection(isl_interface_dgmHorizon dgm, string filepath, string bezeichnung, string position = "", bool exportDA49 = true)
         {
             PerformWithCorrection((dgmHorizon)dgm, filepath, bezeichnung, position, exportDA49);
         }
@@ -62,7 +62,7 @@ namespace bridaVik
            PerformWithFileSelection(dgmModuleUI._Instance.CurrentHorizon);
         }
 
-        public void PerformWithFileSelection(garvotor_interface_dgmHorizon exportHorizon)
+        public void PerformWithFileSelection(isl_interface_dgmHorizon exportHorizon)
         { 
             PerformWithFileSelection((dgmHorizon)exportHorizon);
         }

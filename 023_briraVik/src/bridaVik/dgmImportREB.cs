@@ -308,8 +308,8 @@ namespace bridaVik {
             dgm.PerformCalculateHullData();
             // Each hull becomes a Bounding edge, so the edge and hull tool below treats it as the
             // outer boundary together with the imported break lines.
-            foreach (garvotor_interface_dgmHorizonHull hull3ii in dgm.InternalTriangulation.InternalHullData.ListOfHulls) {
-                garvotor_interface_dgmHorizonHull hull = hull3ii;
+            foreach (isl_interface_dgmHorizonHull hull3ii in dgm.InternalTriangulation.InternalHullData.ListOfHulls) {
+                isl_interface_dgmHorizonHull hull = hull3ii;
                 var e2 = new constrainedTriangulationEdge();
                 e2.EdgeKind = constrainedTriangulationEdge.EdgeKindDefinition.Bounding;
                 e2.AddHullVertices(dgm.InternalTriangulation, hull);

@@ -98,7 +98,7 @@ namespace bridaVik
 		{
 		}
 
-		public virtual void CallSetCurrentPropertyObject(garvotor_interface_property propobj)
+		public virtual void CallSetCurrentPropertyObject(isl_interface_property propobj)
 		{
 		}
 
@@ -141,7 +141,7 @@ namespace bridaVik
 		/// the resulting pot and lid or adds both as horizons. Each entry of pitHorizonList must be
 		/// a dgmHorizon, because it is cast directly.
 		/// </summary>
-		public List<dgmHorizon> CutListOfHorizonsByOther(dgmHorizon topSoilHor, List<garvotor_interface_dgmHorizon> pitHorizonList, GARVOTORMaterial pitMaterial, bool creatVol, bool addToProjekt)
+		public List<dgmHorizon> CutListOfHorizonsByOther(dgmHorizon topSoilHor, List<isl_interface_dgmHorizon> pitHorizonList, GARVOTORMaterial pitMaterial, bool creatVol, bool addToProjekt)
 		{
 			List<dgmHorizon> resultList = new List<dgmHorizon>();
 			TriangulationCutInterface cutInterface = new TriangulationCutInterface();
@@ -149,7 +149,7 @@ namespace bridaVik
 			dgmHorizon potHorizon = null;
 			dgmHorizon lidHorizon = null;
 			int failedCount = 0;
-			foreach (garvotor_interface_dgmHorizon pitHorizon in pitHorizonList)
+			foreach (isl_interface_dgmHorizon pitHorizon in pitHorizonList)
 			{
 				// The cut runs against each pit horizon in turn; the same cut interface is reused,
 				// so SetData must come before both Perform calls on every pass.
@@ -209,10 +209,10 @@ namespace bridaVik
 			dgmModuleInterface._Instance.PerformCompleteRefresh();
 		}
 
-		public List<dgmHorizon> castInterfaceList(List<garvotor_interface_dgmHorizon> sourceList)
+		public List<dgmHorizon> castInterfaceList(List<isl_interface_dgmHorizon> sourceList)
 		{
 			List<dgmHorizon> resultList = new List<dgmHorizon>();
-			foreach (garvotor_interface_dgmHorizon horizon in sourceList)
+			foreach (isl_interface_dgmHorizon horizon in sourceList)
 			{
 				resultList.Add((dgmHorizon)horizon);
 			}
@@ -582,7 +582,7 @@ namespace bridaVik
 				TC_dgmCreationByLineGroup._Instance.iniData(lineGroup, false);
 			}
 			// createHorizon may return null; in that case nothing is edited or added.
-			garvotor_interface_dgmHorizon newHorizon = TC_dgmCreationByLineGroup._Instance.createHorizon(((CommonDataLineGroupBase)lineGroup).Name, false);
+			isl_interface_dgmHorizon newHorizon = TC_dgmCreationByLineGroup._Instance.createHorizon(((CommonDataLineGroupBase)lineGroup).Name, false);
 			if (newHorizon != null)
 			{
 				_Instance.EditHorizonData((dgmHorizon)newHorizon, new HorizonDataEditProperties

@@ -13,7 +13,7 @@ namespace briraTo
     /// Marked obsolete, but the type still registers itself as the module instance.
     /// </summary>
     [fennoNor.isl_system.Attributes.Orphaned(fennoNor.isl_system.Attributes.OrphanedAttribute.TypeStatus.Obsolete)]
-    public class aufmassassistentModuleInterface : caltaBex.ModuleBase, isl_interface_moduleAufmassassistent
+    public class aufmassassistentModuleInterface : caltaBex.ModuleBase, garvotor_interface_moduleAufmassassistent
     {
         /// <summary>
         /// The constructor publishes this object through the shared data interface, so the static

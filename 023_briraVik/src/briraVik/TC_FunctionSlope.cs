@@ -33,7 +33,7 @@ namespace briraVik
     /// <summary>
     /// Singleton dieser Klasse, zum vereinfachten Handling im GARVOTOR 
     /// </summary>
-    public sealed class TC_FunctionSlope : garvotor_interface_dgmFunctionSlopeNew
+    public sealed class TC_FunctionSlope : isl_interface_dgmFunctionSlopeNew
     {
         private int lastKZ = 0;
 
@@ -436,7 +436,7 @@ namespace briraVik
             string addName = "";
             Color pastCol = Color.SandyBrown;
 
-            garvotor_interface_TriangulationCutInterface resultCutTri;
+            isl_interface_TriangulationCutInterface resultCutTri;
             resultCutTri = InterfaceTriangulationCutInterface._Instance.CreateNewInstance();
             resultCutTri.SetData(targetHorizon, hoizonToCut, true);
             bool tempBool = resultCutTri.PerformStandardSolution();
@@ -505,7 +505,7 @@ namespace briraVik
             string addName = "";
             Color pastCol = Color.SandyBrown;
 
-            garvotor_interface_TriangulationCutInterface resultCutTri;
+            isl_interface_TriangulationCutInterface resultCutTri;
             resultCutTri = InterfaceTriangulationCutInterface._Instance.CreateNewInstance();            
             resultCutTri.SetData(targetHorizon, cutFillHor, true);
             bool performCut_Standard = resultCutTri.PerformStandardSolution();
@@ -1246,12 +1246,12 @@ namespace briraVik
             }
         }
     
-        public solsaBex.garvotor_interface_dgmHorizon IF_CreateEmbankmentsOnLine(solsaBex.garvotor_interface_commonDataNamedLine sourceLine, solsaBex.garvotor_interface_dgmHorizon targetHorizonExt, solsaBex.PC_SlopeParameter slopeParam)
+        public solsaBex.isl_interface_dgmHorizon IF_CreateEmbankmentsOnLine(solsaBex.isl_interface_commonDataNamedLine sourceLine, solsaBex.isl_interface_dgmHorizon targetHorizonExt, solsaBex.PC_SlopeParameter slopeParam)
         {
             return CreateEmbankmentsOnLine((CommonDataNamedLine)sourceLine, (dgmHorizon)targetHorizonExt, slopeParam);
         }
 
-        public IHorizonPairContainer IF_CreateHorionContainerWithEmbankment(garvotor_interface_dgmHorizon sourceHorion, garvotor_interface_dgmHorizon targetHorizon, PC_SlopeParameter slopeParam)
+        public IHorizonPairContainer IF_CreateHorionContainerWithEmbankment(isl_interface_dgmHorizon sourceHorion, isl_interface_dgmHorizon targetHorizon, PC_SlopeParameter slopeParam)
         {
 
             HorizonPairContainer hpc;
@@ -1261,7 +1261,7 @@ namespace briraVik
             return hpc;
         }
 
-        garvotor_interface_dgmHorizon solsaBex.garvotor_interface_dgmFunctionSlopeNew.IF_CreateHorionsWithEmbankment(garvotor_interface_dgmHorizon sourceHorion, garvotor_interface_dgmHorizon targetHorizon, PC_SlopeParameter slopeParam)
+        isl_interface_dgmHorizon solsaBex.isl_interface_dgmFunctionSlopeNew.IF_CreateHorionsWithEmbankment(isl_interface_dgmHorizon sourceHorion, isl_interface_dgmHorizon targetHorizon, PC_SlopeParameter slopeParam)
         {
             // This explicit interface member always throws. Callers go through
             // IF_CreateHorionContainerWithEmbankment instead.

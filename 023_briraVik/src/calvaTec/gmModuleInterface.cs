@@ -1769,7 +1769,7 @@ namespace calvaTec
         }
 
         #region Interface overwrite
-        public override garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+        public override isl_interface_commonData_ObjectNode GetLayerRootNode()
         {
             return LocalRootNode;
         }
@@ -2153,7 +2153,7 @@ namespace calvaTec
             gmModuleUI._Instance.CallObjectCreation();
         }
 
-        public void IF_CallObjectCreation(solsaBex.garvotor_interface_DA11_parentCoupleObject coupleObject)
+        public void IF_CallObjectCreation(solsaBex.isl_interface_DA11_parentCoupleObject coupleObject)
         {
             gmModuleUI._Instance.CallObjectCreation(coupleObject);
         }
@@ -2168,7 +2168,7 @@ namespace calvaTec
             gmModuleUI._Instance.PerformPositionChange(gmObject as calvaTec.DataStructures.gmObjectBase);
         }
 
-        public void IF_StartCoupleMode(solsaBex.garvotor_interface_DA11_parentCoupleObject coupleObject)
+        public void IF_StartCoupleMode(solsaBex.isl_interface_DA11_parentCoupleObject coupleObject)
         {
             gmModuleUI._Instance.StartCoupleMode(coupleObject);
         }

@@ -88,7 +88,7 @@ namespace calvaTec
             return "gmModule_14x";
         }
 
-        public bool CheckNodeVisibility(garvotor_interface_commonData_ObjectNode node)
+        public bool CheckNodeVisibility(isl_interface_commonData_ObjectNode node)
         {
             return gmModuleInterface._Instance.GetObjectCount()> 0;
         }

@@ -48,7 +48,7 @@ namespace calvaTec
 
   public gmWorkObject SelectedObject = null;                               // Aktuelles gmWorkObject in der Benutzeroberfläche
 
-  public solsaBex.garvotor_interface_DA11_parentCoupleObject CurrentCoupleObject = null; // ± neu 2021-03-31
+  public solsaBex.isl_interface_DA11_parentCoupleObject CurrentCoupleObject = null; // ± neu 2021-03-31
 
   private ProfileGMLineEditTool _profileLineTool = ImplementationContainer<ProfileGMLineEditTool>.Instance.Implementation; //± neu 2022-01-28
 
@@ -158,7 +158,7 @@ namespace calvaTec
   #endregion
 
   #region Verknüpftes Druckobjekt (DA11 Ansicht des Benutzer in der Objektaufstellung)
-  public void StartCoupleMode(solsaBex.garvotor_interface_DA11_parentCoupleObject coupleObject)
+  public void StartCoupleMode(solsaBex.isl_interface_DA11_parentCoupleObject coupleObject)
     {
     CurrentCoupleObject = coupleObject;
     }
@@ -1043,7 +1043,7 @@ namespace calvaTec
   private bool CreateNewSymbol(gmObjectPointsymbol symbolObject, System.Action<InterfacePointBase, gmObjectPointsymbol> customVertex = null)
     {
     garvotor_interface_cadDataModelContainerSimple model = projectManagermentInterface._Instance.CurrentMasterProject.SymbolSource.GetSimpleModel();
-    garvotor_interface_cadDataBlockReference2D blockReference = null;
+    isl_interface_cadDataBlockReference2D blockReference = null;
     InterfacePointBase insertPoint = null;
     double rotation = 0.0;
     double rotation3D = 0.0;
@@ -2287,7 +2287,7 @@ namespace calvaTec
   public virtual void ClearDockPanelRight()
     { }
 
-  public virtual void CallObjectCreation(solsaBex.garvotor_interface_DA11_parentCoupleObject coupleObject) { }        // Modulobjekt erstellen
+  public virtual void CallObjectCreation(solsaBex.isl_interface_DA11_parentCoupleObject coupleObject) { }        // Modulobjekt erstellen
 
   public virtual void ShowEasyAZDialog()
     { }
@@ -2749,7 +2749,7 @@ namespace calvaTec
 
 
   #region Höhen setzen von 3D-Oberflächen
-  public bool PerformSetHeightFromDGM(solsaBex.garvotor_interface_dgmHorizon dgm, out List<priteRia.Pavement3D> pavements)
+  public bool PerformSetHeightFromDGM(solsaBex.isl_interface_dgmHorizon dgm, out List<priteRia.Pavement3D> pavements)
     {
     bool resultSet = false;
     pavements = new List<priteRia.Pavement3D>();

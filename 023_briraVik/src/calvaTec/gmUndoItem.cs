@@ -16,7 +16,7 @@ namespace calvaTec
     public class gmUndoItem : BaseUndoItem
     {
         public CommonDataInfoTextSimple TextFlag;
-        public garvotor_interface_DA11_parentCoupleObject CoupleParent;
+        public isl_interface_DA11_parentCoupleObject CoupleParent;
         public bool isVisible = true;
         public List<PositionStufe> PositionList = new List<PositionStufe>();
 

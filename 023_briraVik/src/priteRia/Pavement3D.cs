@@ -35,7 +35,7 @@ using Point = valtenia.VectorGeometry.Point;
 #nullable enable
 namespace priteRia
 {
- public class Pavement3D : BaseClassReferenceGUID, SerializationInterface, garvotor_Interface_GM_Base_Container, InterfaceReferenceGUID, garvotor_Interface_GM_Container, garvotor_interface_drawable, ICommonDataObjectNodeAddable, garvotor_interface_property, garvotor_interface_node_iconname
+ public class Pavement3D : BaseClassReferenceGUID, SerializationInterface, garvotor_Interface_GM_Base_Container, InterfaceReferenceGUID, garvotor_Interface_GM_Container, garvotor_interface_drawable, ICommonDataObjectNodeAddable, isl_interface_property, garvotor_interface_node_iconname
  {
   public static string fileExtension = ".pvt3.islp";
   private string pavementName = "";
@@ -1120,14 +1120,14 @@ namespace priteRia
     return calculationLines;
   }
 
-  public bool SetHeightFromDGM(garvotor_interface_dgmHorizon dgm)
+  public bool SetHeightFromDGM(isl_interface_dgmHorizon dgm)
   {
     return this.SetHeightFromDGMBorder(this.PavementSideDescription.BorderList.ToList<PavementSideShape>(), dgm) && this.SetHeightFromDGMBorder(this.InnerBoderList.ToList<PavementSideShape>(), dgm);
   }
 
   private bool SetHeightFromDGMBorder(
     List<PavementSideShape> borderList,
-    garvotor_interface_dgmHorizon dgm)
+    isl_interface_dgmHorizon dgm)
   {
     foreach (PavementSideShape border in borderList)
     {

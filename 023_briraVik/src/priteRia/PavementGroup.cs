@@ -24,7 +24,7 @@ namespace priteRia
     /// <summary>
     /// Eine Gruppe zur Zusammenfassung von Pavements 
     /// </summary>
-    public class PavementGroup : CommonData3DKoerperGroupBase, SerializationInterface, lorlaZa.garvotor_interface_drawable, solsaBex.garvotor_interface_property, lorlaZa.IGraphicDataSourceConnectedObject
+    public class PavementGroup : CommonData3DKoerperGroupBase, SerializationInterface, lorlaZa.garvotor_interface_drawable, solsaBex.isl_interface_property, lorlaZa.IGraphicDataSourceConnectedObject
     {
         /// <summary>
         /// Der Name einer Standardgruppe.
@@ -73,7 +73,7 @@ namespace priteRia
         public string GetCaption() => string.Empty;
 
         /// <inheritdoc/>
-        public solsaBex.garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+        public solsaBex.isl_interface_commonData_ObjectNode GetLayerRootNode()
         {
             return solsaBex.InterfaceProjectManagement.Instance.GetVolumeNode();
         }

@@ -21,7 +21,7 @@ namespace AchsManager
     {
 		#region AxisObject
 
-		public partial class AxisObject : garvotor_interface_drawable, ICloneable, garvotor_interface_commonnode_external_visibility, InterfaceReferenceGUID, SerializationInterface, garvotor_interface_property, garvotor_interface_grip, garvotor_interface_node_iconname, IAxisObject
+		public partial class AxisObject : garvotor_interface_drawable, ICloneable, garvotor_interface_commonnode_external_visibility, InterfaceReferenceGUID, SerializationInterface, isl_interface_property, garvotor_interface_grip, garvotor_interface_node_iconname, IAxisObject
 		{
         #region Public Functions
 

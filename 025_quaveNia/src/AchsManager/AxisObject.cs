@@ -15,7 +15,7 @@ namespace AchsManager
 {
     public sealed partial class Data
     {
-        public partial class AxisObject : lorlaZa.garvotor_interface_drawable, telsaLor.InterfaceReferenceGUID, caldero.SerializationInterface, ICloneable, torvaRel.garvotor_interface_commonnode_external_visibility, solsaBex.garvotor_interface_property, lorlaZa.garvotor_interface_grip, solsaBex.garvotor_interface_node_iconname, solsaBex.IAxisObject
+        public partial class AxisObject : lorlaZa.garvotor_interface_drawable, telsaLor.InterfaceReferenceGUID, caldero.SerializationInterface, ICloneable, torvaRel.garvotor_interface_commonnode_external_visibility, solsaBex.isl_interface_property, lorlaZa.garvotor_interface_grip, solsaBex.garvotor_interface_node_iconname, solsaBex.IAxisObject
         {
             #region GeometrieManagement
 
@@ -560,12 +560,12 @@ namespace AchsManager
                 return axisStationTable;
             }
 
-            public TallaZo.GARVOTOR_Horizon getCutAtStation(garvotor_interface_dgmHorizon dgmHorizon, double stationValue, double leftAxisDistance, double rightAxisDistance, dgmCutType cutType)
+            public TallaZo.GARVOTOR_Horizon getCutAtStation(isl_interface_dgmHorizon dgmHorizon, double stationValue, double leftAxisDistance, double rightAxisDistance, dgmCutType cutType)
             {
                 TallaZo.GARVOTOR_Horizon returnVal = new TallaZo.GARVOTOR_Horizon();
                 TallaZo.GARVOTOR_HorizonPoint currentPoint = new TallaZo.GARVOTOR_HorizonPoint();
-                garvotor_interface_dgmFunctionFreeCut freeCutTool = solsaBex.InterfaceModuleDGM._Instance.IF_CreateToolFreeCut();
-                List<garvotor_interface_dgmFunctionFreeCut_CutResultPoint> resultPointList;
+                isl_interface_dgmFunctionFreeCut freeCutTool = solsaBex.InterfaceModuleDGM._Instance.IF_CreateToolFreeCut();
+                List<isl_interface_dgmFunctionFreeCut_CutResultPoint> resultPointList;
                 GeometrieManager.GeoLine myLine = new GeometrieManager.GeoLine();
                 GeometrieManager.GeoPoint tempCenterPoint = new GeometrieManager.GeoPoint();
 

@@ -631,7 +631,7 @@ namespace AchsManager
         /// Hauptklasse für das Datenobjekt einer einzelnen Achse
         /// </summary>
         [DefaultProperty("Bezeichnung")]
-        public partial class AxisObject : garvotor_interface_drawable, ICloneable, garvotor_interface_commonnode_external_visibility, InterfaceReferenceGUID, SerializationInterface, garvotor_interface_property, garvotor_interface_grip, garvotor_interface_node_iconname, solsaBex.IAxisObject
+        public partial class AxisObject : garvotor_interface_drawable, ICloneable, garvotor_interface_commonnode_external_visibility, InterfaceReferenceGUID, SerializationInterface, isl_interface_property, garvotor_interface_grip, garvotor_interface_node_iconname, solsaBex.IAxisObject
         {
             #region KlassenAttribute
             /// <summary>

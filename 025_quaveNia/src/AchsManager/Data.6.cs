@@ -22,7 +22,7 @@ namespace AchsManager
 {
     public partial class Data
     {
-        public partial class AxisObject : isl_interface_drawable, ICloneable, isl_interface_commonnode_external_visibility, InterfaceReferenceGUID, SerializationInterface, isl_interface_property, isl_interface_grip, isl_interface_node_iconname, solsaBex.IAxisObject
+        public partial class AxisObject : garvotor_interface_drawable, ICloneable, isl_interface_commonnode_external_visibility, InterfaceReferenceGUID, SerializationInterface, isl_interface_property, garvotor_interface_grip, garvotor_interface_node_iconname, solsaBex.IAxisObject
         {
             [Category("Achseigenschaften")]
             [Browsable(false)]

@@ -21,7 +21,7 @@ public sealed partial class Data
         garvotor_interface_commonnode_external_visibility,
         InterfaceReferenceGUID,
         SerializationInterface,
-        garvotor_interface_property,
+        isl_interface_property,
         garvotor_interface_grip,
         garvotor_interface_node_iconname,
         IAxisObject

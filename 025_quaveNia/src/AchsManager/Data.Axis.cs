@@ -10,7 +10,7 @@ namespace AchsManager
     using lorlaZa;
     public sealed partial class Data
     {
-        public partial class AxisObject : garvotor_interface_drawable, ICloneable, garvotor_interface_commonnode_external_visibility, telsaLor.InterfaceReferenceGUID, caldero.SerializationInterface, garvotor_interface_property, garvotor_interface_grip, garvotor_interface_node_iconname, IAxisObject
+        public partial class AxisObject : garvotor_interface_drawable, ICloneable, garvotor_interface_commonnode_external_visibility, telsaLor.InterfaceReferenceGUID, caldero.SerializationInterface, isl_interface_property, garvotor_interface_grip, garvotor_interface_node_iconname, IAxisObject
         {
             /// <summary>
             /// Returns the signed 2D offset from the alignment and the interpolated elevation where
@@ -145,10 +145,10 @@ namespace AchsManager
                 // CreateLineAtStation.
                 GeometrieManager.GeoLine cutLine = new GeometrieManager.GeoLine();
                 GeometrieManager.GeoPoint stationPoint = new GeometrieManager.GeoPoint();
-                garvotor_interface_dgmFunctionFreeCut fcTool = InterfaceModuleDGM._Instance.IF_CreateToolFreeCut();
+                isl_interface_dgmFunctionFreeCut fcTool = InterfaceModuleDGM._Instance.IF_CreateToolFreeCut();
                 // Declared outside both loops and never reset. If a cut throws, the result from
                 // the previous horizon or station is exported again for this horizon.
-                garvotor_interface_dgmFunctionFreeCut_ResultStationCompound freecutResultCompound = null;
+                isl_interface_dgmFunctionFreeCut_ResultStationCompound freecutResultCompound = null;
 
                 List<ExportQPStation> qpStationList = new List<ExportQPStation>();
                 ExportQPStation workStation;
@@ -161,7 +161,7 @@ namespace AchsManager
                 {
 
                     // for each station value of given station[] -> go on with the algorithm
-                    // Hashtable dgmHash<key(int) (fulldgmname), value (garvotor_interface_dgmHorizon)>
+                    // Hashtable dgmHash<key(int) (fulldgmname), value (isl_interface_dgmHorizon)>
 
                     double currentStation = currentStationValue;
                     workStation = new ExportQPStation(currentStation);
@@ -175,7 +175,7 @@ namespace AchsManager
                         // integer text. The same key also names the points and identifies the
                         // horizon.
                         Int32 workKey = Convert.ToInt32(dgmEntry.Key.ToString());
-                        garvotor_interface_dgmHorizon workDgmHorizon = (garvotor_interface_dgmHorizon)dgmEntry.Value;
+                        isl_interface_dgmHorizon workDgmHorizon = (isl_interface_dgmHorizon)dgmEntry.Value;
                         // The horizon's points must be prepared before the free cut can run on it.
                         workDgmHorizon.IF_SetCalculationData(); // sort points to be cuttable....
 
@@ -195,9 +195,9 @@ namespace AchsManager
                         // fill horizonPointList
                         if (freecutResultCompound != null)
                         {
-                            List<garvotor_interface_dgmFunctionFreeCut_CutResultPoint> cutList = freecutResultCompound.IF_GetCutPointList();
+                            List<isl_interface_dgmFunctionFreeCut_CutResultPoint> cutList = freecutResultCompound.IF_GetCutPointList();
                             Int32 lfdndummy = 0;
-                            foreach (garvotor_interface_dgmFunctionFreeCut_CutResultPoint freecutResult in cutList)
+                            foreach (isl_interface_dgmFunctionFreeCut_CutResultPoint freecutResult in cutList)
                             {
                                 lfdndummy++;
                                 // The cut result measures distance from the cut line's start

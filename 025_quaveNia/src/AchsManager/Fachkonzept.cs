@@ -2313,7 +2313,7 @@ namespace AchsManager
             {
                 if (tempLineGroup.LineList.Count > 0)
                 {
-                    garvotor_interface_dgmHorizon actHorizon = null;
+                    isl_interface_dgmHorizon actHorizon = null;
                     actHorizon = InterfaceModuleDGM._Instance.IF_GetHorizonByKennziffer(horizonKZ);
                     if (actHorizon == null)
                     {

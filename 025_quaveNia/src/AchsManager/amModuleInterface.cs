@@ -132,7 +132,7 @@ namespace AchsManager
 			projectManagermentInterface._Instance.RegisterModule(instance);
 		}
 
-		public override garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+		public override isl_interface_commonData_ObjectNode GetLayerRootNode()
 		{
 			return this.ProjectRootNode;
 		}

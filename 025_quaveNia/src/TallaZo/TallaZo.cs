@@ -376,7 +376,7 @@ namespace TallaZo
                     {
                         try
                         {
-                            garvotor_interface_dgmHorizon dgmHor = InterfaceModuleDGM._Instance.IF_GetHorizonByKennziffer(vis._KZ.ToString());
+                            isl_interface_dgmHorizon dgmHor = InterfaceModuleDGM._Instance.IF_GetHorizonByKennziffer(vis._KZ.ToString());
                             // The cut covers the left and right widths of the profile at the
                             // active station.
                             hor = mainAxis.getCutAtStation(dgmHor, activeStation, breiteLinks, breiteRechts, AchsManager.Data.dgmCutType.filter);
@@ -696,7 +696,7 @@ namespace TallaZo
     /// </summary>
     public class internalDGMHorizon
     {
-        public garvotor_interface_dgmHorizon horizon;    //der Dgm-Horizont
+        public isl_interface_dgmHorizon horizon;    //der Dgm-Horizont
         public bool isVisible = true;
         public zendeRa.lineSegment.GARVOTOR_horizonType type = zendeRa.lineSegment.GARVOTOR_horizonType.none;
 
@@ -704,7 +704,7 @@ namespace TallaZo
         {
         }
 
-        public internalDGMHorizon(garvotor_interface_dgmHorizon newHorizon, bool visible, zendeRa.lineSegment.GARVOTOR_horizonType extType)
+        public internalDGMHorizon(isl_interface_dgmHorizon newHorizon, bool visible, zendeRa.lineSegment.GARVOTOR_horizonType extType)
         {
             horizon = newHorizon;
             isVisible = visible;

@@ -617,7 +617,7 @@ namespace TallaZo
             internalDGMHorizon horizon;
             int kennziffer = 0;
 
-            foreach (garvotor_interface_dgmHorizon val in horizonListServer)
+            foreach (isl_interface_dgmHorizon val in horizonListServer)
             {
                 // get the template definition for all kennziffers
                 if (val.IF_GetPropertyHerkunft().Contains("Web"))

@@ -42,12 +42,12 @@ namespace ellaLio
         /// <summary>
         /// horizon fot the planum
         /// </summary>
-        garvotor_interface_dgmHorizon planumHorizon = null;
+        isl_interface_dgmHorizon planumHorizon = null;
 
         /// <summary>
         /// horizon for surface
         /// </summary>
-        garvotor_interface_dgmHorizon surfaceHorizon = null;
+        isl_interface_dgmHorizon surfaceHorizon = null;
 
         Pen axisPen = new Pen(Color.Red);
 

@@ -86,7 +86,7 @@ namespace ellaLio
         /// centre lines, and returns one volume per layer when addVolToproject is set. The last
         /// volume runs from the final lower surface down to the planum.
         /// </summary>
-        public static List<VolumeObject3D> getVolumes(garvotor_interface_dgmHorizon planumHor,
+        public static List<VolumeObject3D> getVolumes(isl_interface_dgmHorizon planumHor,
             GeoObjectPolyline3D plLeft, GeoObjectPolyline3D plMid , GeoObjectPolyline3D plRight,
             GeoObjectPolyline3D plFSS ,
             garvotor_interface_oberbauten3D_oberbau schichtendefinition, bool addHorToProject, bool addVolToproject)
@@ -100,7 +100,7 @@ namespace ellaLio
             double deltaOverLength;
             double deltaDhm, dickeSchicht; //Schichtdicke der jeweiligen Schicht, resultierend aus den Vermessungswerten
 
-            garvotor_interface_dgmHorizon innerDHM = null, outerDHM = null;
+            isl_interface_dgmHorizon innerDHM = null, outerDHM = null;
             GeoObjectPolyline3D insPolyline = null, parallelpL = null;
             // Works on a copy so the trimming and the lowering of later layers never change the
             // caller's centre line.
@@ -246,7 +246,7 @@ namespace ellaLio
         /// of the lower horizon form the floor group and point downwards. This closed orientation
         /// is what the volume calculation relies on.
         /// </summary>
-        private static VolumeObject3D createVolume(garvotor_interface_dgmHorizon upperHor, garvotor_interface_dgmHorizon lowerHor, garvotor_interface_oberbauten3D_schicht actLayer)
+        private static VolumeObject3D createVolume(isl_interface_dgmHorizon upperHor, isl_interface_dgmHorizon lowerHor, garvotor_interface_oberbauten3D_schicht actLayer)
         {
             VolumeObject3D vO = new VolumeObject3D();
 

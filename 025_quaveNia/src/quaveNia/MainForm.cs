@@ -1174,7 +1174,7 @@ namespace quaveNia
         /// </summary>
         private bool testAndDeleteHorizonByName(string KZ, string origin)
         {
-            foreach (garvotor_interface_dgmHorizon item in InterfaceModuleDGM._Instance.IF_GetHorizonList())
+            foreach (isl_interface_dgmHorizon item in InterfaceModuleDGM._Instance.IF_GetHorizonList())
             {
                 if (item.IF_GetPropertyKennziffer() == KZ)
                 {

@@ -188,10 +188,10 @@ namespace quaveNia
 
 			// For each DGM horizon with an empty Herkunft, the first row with the same
 			// Punktkennziffer gets that horizon's name as NameCalc.
-			List<garvotor_interface_dgmHorizon>.Enumerator enumerator = InterfaceModuleDGM._Instance.IF_GetHorizonList().GetEnumerator();
+			List<isl_interface_dgmHorizon>.Enumerator enumerator = InterfaceModuleDGM._Instance.IF_GetHorizonList().GetEnumerator();
 			while (enumerator.MoveNext())
 			{
-				garvotor_interface_dgmHorizon current = enumerator.Current;
+				isl_interface_dgmHorizon current = enumerator.Current;
 				for (int rowHandle = 0; rowHandle < gridView_Horizonte.DataRowCount; rowHandle++)
 				{
 					if (gridView_Horizonte.GetRowCellValue(rowHandle, "Punktkennziffer").ToString() == current.IF_GetPropertyKennziffer() && current.IF_GetPropertyHerkunft() == "")

@@ -258,7 +258,7 @@ namespace quaveNia
                 if (int.TryParse(textEditHorizontKZ.Text.Trim(), out horizonKz))
                 {
                     horizon._HorizonKZ = horizonKz;
-                    garvotor_interface_dgmHorizon dgmHorizon = InterfaceModuleDGM._Instance.IF_GetHorizonByKennziffer(horizonKz.ToString());
+                    isl_interface_dgmHorizon dgmHorizon = InterfaceModuleDGM._Instance.IF_GetHorizonByKennziffer(horizonKz.ToString());
                     // A horizon with this number already exists, so the user decides. Cancel ends
                     // the whole export. A new number of 0 removes the existing horizon before the
                     // export.

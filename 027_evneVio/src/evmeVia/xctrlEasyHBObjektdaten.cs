@@ -1499,7 +1499,7 @@ namespace evmeVia
 
             if (currentPropertyObject != null)
             {
-                if (currentPropertyObject is garvotor_interface_property objAsInterfaceProperty)
+                if (currentPropertyObject is isl_interface_property objAsInterfaceProperty)
                 {
                     currentPropertyData = (graphicInteractivePropertyData)objAsInterfaceProperty.GetPropertyData(new garvotor_interface_property_data());
 

@@ -226,9 +226,9 @@ namespace evneVio
             projectManagermentInterface._Instance.RegisterModule(hbm);
         }
 
-        public override garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+        public override isl_interface_commonData_ObjectNode GetLayerRootNode()
         {
-           return ( garvotor_interface_commonData_ObjectNode)this.ProjectRootNode;
+           return ( isl_interface_commonData_ObjectNode)this.ProjectRootNode;
         }
 
         public override string GetTitle()
@@ -342,7 +342,7 @@ namespace evneVio
         }
     }
 
-    public class BuildingProject : CommonDataExternalProject, caldero.SerializationInterface, garvotor_interface_drawable, garvotor_interface_node_displayname, garvotor_interface_node_displaydescription, garvotor_interface_node_sortEnabled, garvotor_interface_node_iconname, garvotor_interface_cpixml_export, IGlobalChangeable
+    public class BuildingProject : CommonDataExternalProject, caldero.SerializationInterface, garvotor_interface_drawable, garvotor_interface_node_displayname, garvotor_interface_node_displaydescription, garvotor_interface_node_sortEnabled, garvotor_interface_node_iconname, isl_interface_cpixml_export, IGlobalChangeable
     {
         #region class-fields
         private hbModuleOptions _internalOptions;
@@ -387,7 +387,7 @@ namespace evneVio
                 if (!geb._IsActive)
                     continue;
 
-                System.Diagnostics.Debug.Assert(geb is garvotor_interface_cpixml_export);
+                System.Diagnostics.Debug.Assert(geb is isl_interface_cpixml_export);
 
                 geb.PerformExportCPIXML(tool, mainpart, options);
             }

@@ -566,9 +566,9 @@ namespace evneVio
         /// Erstellt den Urgeländehorizont auf dem FollowPointLayer im CAD und übergibt diesen im Interface der GARVOTOR_DGM dll
         /// </summary>
         /// <returns>Interface für Urgelände-Horizont</returns>
-        public solsaBex.garvotor_interface_dgmHorizon CreateUrgelaende()
+        public solsaBex.isl_interface_dgmHorizon CreateUrgelaende()
         {
-            solsaBex.garvotor_interface_dgmHorizon urgelaenderHorizon = null;
+            solsaBex.isl_interface_dgmHorizon urgelaenderHorizon = null;
             // Without a ground floor, the method only shows a message and returns null.
             HB_Geschoss erdgeschoss = _HBData._ActGebaeude.GetErdgeschoss();
             if (erdgeschoss != null)

@@ -377,7 +377,7 @@ namespace evneVio
       HightlightTempDachline(null);
     }
 
-    public void HightlightTempDachline(garvotor_interface_HB_DachLine dachline)
+    public void HightlightTempDachline(isl_interface_HB_DachLine dachline)
     {
       // The temp list is cleared on every call, so only the current roof lines and at most one
       // highlight are shown.

@@ -237,17 +237,17 @@ namespace evneVio
 
         }
 
-        public virtual void CallDachlineCreation(garvotor_interface_HB_DachLineContainer dachlineContainer)
+        public virtual void CallDachlineCreation(isl_interface_HB_DachLineContainer dachlineContainer)
         {
 
         }
 
-        public virtual void CallDachlineCreation(garvotor_interface_HB_DachLineContainer dachlineContainer, double traufenhoehe, double drempelhoehe, double firsthoehe)
+        public virtual void CallDachlineCreation(isl_interface_HB_DachLineContainer dachlineContainer, double traufenhoehe, double drempelhoehe, double firsthoehe)
         {
 
         }
 
-        public virtual void CallDachlineEditing(garvotor_interface_HB_DachLineContainer dachlineContainer, double traufenhoehe, double drempelhoehe, double firsthoehe)
+        public virtual void CallDachlineEditing(isl_interface_HB_DachLineContainer dachlineContainer, double traufenhoehe, double drempelhoehe, double firsthoehe)
         {
             
         }

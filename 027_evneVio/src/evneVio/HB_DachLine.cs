@@ -18,7 +18,7 @@ using Point = valtenia.VectorGeometry.Point;
 namespace evneVio
 {
     [SortablePropertiesAttribute()]
-    public class HB_DachLine : SerializationInterface, garvotor_interface_drawable, garvotor_interface_HB_DachLine
+    public class HB_DachLine : SerializationInterface, garvotor_interface_drawable, isl_interface_HB_DachLine
     {
         private Guid myID;
         private CommonDataNamedLine internalLine;
@@ -98,7 +98,7 @@ namespace evneVio
         [System.ComponentModel.Category("Identifikation")]
         [System.ComponentModel.Browsable(false)]
         [System.ComponentModel.ReadOnly(true)]
-        public garvotor_interface_commonDataNamedLine IF_InternalLine
+        public isl_interface_commonDataNamedLine IF_InternalLine
         {
             get
             {

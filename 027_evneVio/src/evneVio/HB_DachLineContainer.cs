@@ -17,7 +17,7 @@ namespace evneVio
     /// Holds the edge lines of one roof. Every add, remove or shift of lines recomputes their
     /// mutual cut points.
     /// </summary>
-    public class HB_DachLineContainer : SerializationInterface, isl_interface_drawable, isl_interface_HB_DachLineContainer
+    public class HB_DachLineContainer : SerializationInterface, garvotor_interface_drawable, isl_interface_HB_DachLineContainer
     {
 
         #region internal Members

@@ -167,10 +167,10 @@ namespace evneVio
         /// </summary>
         public static bool CheckGMCoupleObjectSelection(object connectedObject)
         {
-            isl_interface_DA11_childCoupleObject ccObject = connectedObject as isl_interface_DA11_childCoupleObject;
+            garvotor_interface_DA11_childCoupleObject ccObject = connectedObject as garvotor_interface_DA11_childCoupleObject;
             if (ccObject != null)
             {
-                if (ccObject is isl_interface_gmObjectBase)
+                if (ccObject is garvotor_interface_gmObjectBase)
                 {
                     if (ccObject.DA11CoupleLink != null)
                     {
@@ -219,10 +219,10 @@ namespace evneVio
                 {
                     bool valid = true;
                     double width = 0.0;
-                    isl_interface_oberbauten3D_oberbau layerDef = null;
+                    garvotor_interface_oberbauten3D_oberbau layerDef = null;
                     if (_CurrentGeoWand._LayerModelLink != null)
                     {
-                        layerDef = _CurrentGeoWand._LayerModelLink.GetLayerDef() as isl_interface_oberbauten3D_oberbau;
+                        layerDef = _CurrentGeoWand._LayerModelLink.GetLayerDef() as garvotor_interface_oberbauten3D_oberbau;
                     }
                     if (layerDef != null)
                     {

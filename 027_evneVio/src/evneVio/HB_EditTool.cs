@@ -91,7 +91,7 @@ namespace evneVio
                 if (selectionOk)
                     if (!selectedObjectList.Contains(GC.SelectedObject))
                     {
-                        selectedObjectList.Add((isl_interface_grip)GC.SelectedObject);
+                        selectedObjectList.Add((garvotor_interface_grip)GC.SelectedObject);
                         ok = true;
                         break;
                     }
@@ -100,14 +100,14 @@ namespace evneVio
         }
 
         //Select and de/mark a grip point - move grip points
-        public void SetSelectedObject(isl_interface_grip gripObject)
+        public void SetSelectedObject(garvotor_interface_grip gripObject)
         {
             // Replaces the whole selection with this single object rather than adding to it.
-            List<isl_interface_grip> tempSelectedObjectList = new List<isl_interface_grip>() { gripObject };
+            List<garvotor_interface_grip> tempSelectedObjectList = new List<garvotor_interface_grip>() { gripObject };
             SetSelectedObjects(tempSelectedObjectList);
         }
 
-        public void SetSelectedObjects(List<isl_interface_grip> objectList)
+        public void SetSelectedObjects(List<garvotor_interface_grip> objectList)
         {
             // Stores the caller's list itself, so later changes made by either side are seen by
             // both.

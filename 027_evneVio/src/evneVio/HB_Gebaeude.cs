@@ -65,10 +65,10 @@ namespace evneVio
             // empty name when no horizon matches the code.
             get
             {
-                garvotor_interface_dgmHorizon garvotor_interface_dgmHorizon = InterfaceModuleDGM._Instance.IF_GetHorizonByKennziffer(urgelaendeKZ);
-                if (garvotor_interface_dgmHorizon != null)
+                isl_interface_dgmHorizon isl_interface_dgmHorizon = InterfaceModuleDGM._Instance.IF_GetHorizonByKennziffer(urgelaendeKZ);
+                if (isl_interface_dgmHorizon != null)
                 {
-                    return garvotor_interface_dgmHorizon.IF_GetDisplayName();
+                    return isl_interface_dgmHorizon.IF_GetDisplayName();
                 }
                 return "";
             }

@@ -10,7 +10,7 @@ using rOOM.VectorGeometryTools;
 
 namespace evneVio
 {
-    public class HB_GeoPutz : HB_GeoBase, lorlaZa.isl_interface_drawable, caldero.SerializationInterface, HB_interface_editLayer
+    public class HB_GeoPutz : HB_GeoBase, lorlaZa.garvotor_interface_drawable, caldero.SerializationInterface, HB_interface_editLayer
     {
         private HB_Segment lowerSegment;
         private HB_Segment upperSegment;
@@ -253,7 +253,7 @@ namespace evneVio
             // instead of appending to them.
             _VolumeList.Clear();
 
-            List<isl_interface_oberbauten3D_schicht> schichtList = getCalculatedLayers();
+            List<garvotor_interface_oberbauten3D_schicht> schichtList = getCalculatedLayers();
 
             GeoObjectPolyline slopeEdgeRight = new GeoObjectPolyline(basicSlopeEdgeRight.SP, basicSlopeEdgeRight.EP);
             GeoObjectPolyline slopeEdgeLeft = new GeoObjectPolyline(basicSlopeEdgeLeft.SP, basicSlopeEdgeLeft.EP);
@@ -262,7 +262,7 @@ namespace evneVio
             foreach (torvaRel.CommonDataNamedLine namedLine in GetCurrentHullcurveList())
             {
                 zalroRia.VolumeLayerTool oFrontTool = new zalroRia.VolumeLayerTool();
-                foreach (solsaBex.isl_interface_oberbauten3D_schicht schicht in schichtList)
+                foreach (solsaBex.garvotor_interface_oberbauten3D_schicht schicht in schichtList)
                 {
                     zalroRia.VolumeLayerTool.VolumeLayerToolData.LayerSource.Layer oLayer = oFrontTool.AddLayer(schicht);
                 }
@@ -569,7 +569,7 @@ namespace evneVio
             return height;
         }
 
-        #region Interface isl_interface_drawable
+        #region Interface garvotor_interface_drawable
         /// <summary>
         /// The drawable interface always draws in temporary mode.
         /// </summary>
@@ -578,7 +578,7 @@ namespace evneVio
             return this.drawMe(GL, true);
         }
 
-        #endregion Interface isl_interface_drawable
+        #endregion Interface garvotor_interface_drawable
 
         #region Serialisation
         public override void DefineSerializationData(caldero.SerializationCallback cb)

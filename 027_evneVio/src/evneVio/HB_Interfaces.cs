@@ -26,7 +26,7 @@ namespace evneVio
         string GetDeleteMessage(HB_Geschoss parentGeschoss, HB_ObjectBase baseObject);
     }
 
-    public interface HB_interface_editGrip : isl_interface_grip
+    public interface HB_interface_editGrip : garvotor_interface_grip
     {
         void PerformLastCalculation();
     }

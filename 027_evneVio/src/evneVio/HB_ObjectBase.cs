@@ -28,8 +28,8 @@ namespace evneVio
 {
     [SortablePropertiesAttribute()]
     public class HB_ObjectBase : ObjectWithLongID_BaseClass, InterfaceReferenceGUID, IFilterSpatialInsidePolygon, IF_filterSubObjectData,
-        HB_interface_calculateObject, dalbetia_interface, IDatenArt11OrtId, IF_D11export, garvotor_interface_DA11_parentCoupleObject,
-        IPlanFrameAssignedObject, HB_interface_coordSystemObject, garvotor_interface_cpixml_export
+        HB_interface_calculateObject, dalbetia_interface, IDatenArt11OrtId, IF_D11export, isl_interface_DA11_parentCoupleObject,
+        IPlanFrameAssignedObject, HB_interface_coordSystemObject, isl_interface_cpixml_export
     {
         protected Guid myID;
         [DisplayName("ID")]
@@ -1201,7 +1201,7 @@ namespace evneVio
                 mengenObj localObj = (mengenObj)(item.Link.IF_GetOriginal().IF_SaveObjectToDA11());
             }
         }
-        public garvotor_interface_triangulationContainer IF_Transform3D(garvotor_interface_triangulationContainer container)
+        public isl_interface_triangulationContainer IF_Transform3D(isl_interface_triangulationContainer container)
         {
             // Works on a deep clone, so the caller's container is not changed. Without a parent
             // storey the clone is returned untransformed.

@@ -130,7 +130,7 @@ namespace solvino
                 else
                 {
                     // Fall: Projektobjekt, dafür den Original Horizont von der Projektgeometrie
-                    tmpNode.InputConnctor1.myHorizon = (garvotor_interface_dgmHorizon)GlobalGUIDReferenceTool._Instance.GetOriginalByKey(ref tmpNode.InputConnctor1.linkHorizonID);
+                    tmpNode.InputConnctor1.myHorizon = (isl_interface_dgmHorizon)GlobalGUIDReferenceTool._Instance.GetOriginalByKey(ref tmpNode.InputConnctor1.linkHorizonID);
                     if (tmpNode.InputConnctor1.myHorizon == null)
                     {
                         lostLinkList.Add(tmpNode.InputConnctor1);
@@ -146,7 +146,7 @@ namespace solvino
                 else
                 {
                     // Fall: Projektobjekt, dafür den Original Horizont von der Projektgeometrie
-                    tmpNode.InputConnctor2.myHorizon = (garvotor_interface_dgmHorizon)GlobalGUIDReferenceTool._Instance.GetOriginalByKey(ref tmpNode.InputConnctor2.linkHorizonID);
+                    tmpNode.InputConnctor2.myHorizon = (isl_interface_dgmHorizon)GlobalGUIDReferenceTool._Instance.GetOriginalByKey(ref tmpNode.InputConnctor2.linkHorizonID);
                     if (tmpNode.InputConnctor2.myHorizon == null)
                     {
                         lostLinkList.Add(tmpNode.InputConnctor2);
@@ -169,7 +169,7 @@ namespace solvino
             }
 
             // Fall: Projektobjekt, dafür den Original Horizont von der Projektgeometrie
-            actConn.myHorizon = (garvotor_interface_dgmHorizon)GlobalGUIDReferenceTool._Instance.GetOriginalByKey(ref actConn.linkHorizonID);
+            actConn.myHorizon = (isl_interface_dgmHorizon)GlobalGUIDReferenceTool._Instance.GetOriginalByKey(ref actConn.linkHorizonID);
             if (actConn.myHorizon == null)
             {
                 lostLinkList.Add(actConn);
@@ -351,7 +351,7 @@ namespace solvino
         /// <summary>
         /// The calculated result from a node workfolw manager
         /// </summary>
-        public garvotor_interface_dgmHorizon myHorizon;
+        public isl_interface_dgmHorizon myHorizon;
 
         public string LinkHorizonnName = "";
         #endregion various
@@ -363,7 +363,7 @@ namespace solvino
 
         }
 
-        public dataConnectorHorizons(garvotor_interface_dgmHorizon inputHorizon)
+        public dataConnectorHorizons(isl_interface_dgmHorizon inputHorizon)
         {
             this.myHorizon = inputHorizon;
         }
@@ -424,7 +424,7 @@ namespace solvino
             return isOK;
         }
         // Method checks if connecter has a valid horizon if yes, parameter HorizonIn contains horizon else returns false
-        public bool hasValidHorizon(string ConHorizonName, string parentName, out garvotor_interface_dgmHorizon HorizonIn)
+        public bool hasValidHorizon(string ConHorizonName, string parentName, out isl_interface_dgmHorizon HorizonIn)
         {
             bool isOK = true;
 
@@ -571,12 +571,12 @@ namespace solvino
         /// <summary>
         /// The horizon of the first input connector, set by prepareCalculation
         /// </summary>
-        protected garvotor_interface_dgmHorizon h1_in;
+        protected isl_interface_dgmHorizon h1_in;
 
         /// <summary>
         /// The horizon of the second input connector, set by prepareCalculation
         /// </summary>
-        protected garvotor_interface_dgmHorizon h2_in;
+        protected isl_interface_dgmHorizon h2_in;
 
         private List<createdObj> createdObjects = new List<createdObj>();
 
@@ -696,7 +696,7 @@ namespace solvino
         /// <summary>
         /// we need stable result values...
         /// </summary>
-        public void addResultToHisConnector(garvotor_interface_dgmHorizon horizon, HorizonResultType rT)
+        public void addResultToHisConnector(isl_interface_dgmHorizon horizon, HorizonResultType rT)
         {
             if (horizon != null)
             {
@@ -749,7 +749,7 @@ namespace solvino
         /// <summary>
         /// creats a new input conector
         /// </summary>
-        public void creatInputConn(garvotor_interface_dgmHorizon horizon, bool isFirst)
+        public void creatInputConn(isl_interface_dgmHorizon horizon, bool isFirst)
         {
             if (isFirst)
             {
@@ -775,7 +775,7 @@ namespace solvino
         /// <summary>
         /// Adds the horizon to project with addition to the clean up object list
         /// </summary>
-        protected void addtoProj(garvotor_interface_dgmHorizon horizon)
+        protected void addtoProj(isl_interface_dgmHorizon horizon)
         {
             // Horizons without triangles are never added to the project.
             if (horizon.IF_GetTriangleList().Count > 0)
@@ -914,9 +914,9 @@ namespace solvino
             else
             {
                 //calculation is successful -> now save to data list....
-                garvotor_interface_dgmHorizon ff_cut = resultObjects.GetCutSlope();
+                isl_interface_dgmHorizon ff_cut = resultObjects.GetCutSlope();
 
-                garvotor_interface_dgmHorizon ff_fill = resultObjects.GetFillSlope();
+                isl_interface_dgmHorizon ff_fill = resultObjects.GetFillSlope();
 
                 this.addResultToHisConnector(ff_cut, HorizonResultType.slopeCut);
                 this.addResultToHisConnector(ff_fill, HorizonResultType.slopeFill);
@@ -961,7 +961,7 @@ namespace solvino
             }
 
             //just merge the triangles and the z délta...
-            garvotor_interface_dgmHorizon resultHorizon = InterfaceModuleDGM._Instance.IF_mergeTwoHorizonsSilent(this.h1_in, this.h2_in);
+            isl_interface_dgmHorizon resultHorizon = InterfaceModuleDGM._Instance.IF_mergeTwoHorizonsSilent(this.h1_in, this.h2_in);
 
             TriangulationToolConnectObjectsNEWSOLUTION tg3d = new TriangulationToolConnectObjectsNEWSOLUTION();
 
@@ -1022,7 +1022,7 @@ namespace solvino
                 return false;
             }
 
-            garvotor_interface_TriangulationCutInterface cutIF = InterfaceTriangulationCutInterface._Instance.CreateNewInstance();
+            isl_interface_TriangulationCutInterface cutIF = InterfaceTriangulationCutInterface._Instance.CreateNewInstance();
             cutIF.SetData(this.h1_in, this.h2_in, true);
             bool success = cutIF.PerformStandardSolution();
 
@@ -1030,10 +1030,10 @@ namespace solvino
             // type. A null horizon is skipped.
             cutIF.PerformStandardSolutionSeparation();
 
-            garvotor_interface_dgmHorizon capCut = cutIF.GetSeparateHorizonAbtragDeckel();
-            garvotor_interface_dgmHorizon potCut = cutIF.GetSeparateHorizonAbtragTopf();
-            garvotor_interface_dgmHorizon capFill = cutIF.GetSeparateHorizonAuftragDeckel();
-            garvotor_interface_dgmHorizon potFill = cutIF.GetSeparateHorizonAuftragTopf();
+            isl_interface_dgmHorizon capCut = cutIF.GetSeparateHorizonAbtragDeckel();
+            isl_interface_dgmHorizon potCut = cutIF.GetSeparateHorizonAbtragTopf();
+            isl_interface_dgmHorizon capFill = cutIF.GetSeparateHorizonAuftragDeckel();
+            isl_interface_dgmHorizon potFill = cutIF.GetSeparateHorizonAuftragTopf();
 
             this.addResultToHisConnector(capCut, HorizonResultType.capCut);
             this.addResultToHisConnector(potCut, HorizonResultType.potCut);

@@ -188,11 +188,11 @@ namespace alveRo
             int mouseX = (int) p.X;
             int mouseY = (int) p.Y;
 
-            // Only hits whose connected object is a garvotor_interface_property count, and that
+            // Only hits whose connected object is a isl_interface_property count, and that
             // object becomes both the property object and the current selection.
-            if (TryHitTestByPoint(mouseX, mouseY, out ConnectedRayHitTestResult rayHitTestResult, cManhitresult => cManhitresult is garvotor_interface_property))
+            if (TryHitTestByPoint(mouseX, mouseY, out ConnectedRayHitTestResult rayHitTestResult, cManhitresult => cManhitresult is isl_interface_property))
             {
-                var selected = ((garvotor_interface_property)rayHitTestResult.ConnectedObject);
+                var selected = ((isl_interface_property)rayHitTestResult.ConnectedObject);
                 InterfaceProjectManagement.Instance.IF_CallSetPropertyObject(selected);
                 InterfaceProjectManagement.Instance.IF_CallSetCurrentSelectedObject(selected);
             }

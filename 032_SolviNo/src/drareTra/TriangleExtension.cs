@@ -573,7 +573,7 @@ namespace drareTra
         /// liefert den ursprünglichen 1. Eckpunkt des Triangles
         /// </summary>
         /// <returns></returns>
-        public static garvotor_interface_commonDataNamedPoint GetP1(this Triangle tri)
+        public static isl_interface_commonDataNamedPoint GetP1(this Triangle tri)
         {
             return ((TriangulationPoint)tri.Vertex1).GetOriginal();
         }
@@ -582,7 +582,7 @@ namespace drareTra
         /// liefert den ursprünglichen 2. Eckpunkt des Triangles
         /// </summary>
         /// <returns></returns>
-        public static garvotor_interface_commonDataNamedPoint GetP2(this Triangle tri)
+        public static isl_interface_commonDataNamedPoint GetP2(this Triangle tri)
         {
             return ((TriangulationPoint)tri.Vertex2).GetOriginal();
         }
@@ -591,7 +591,7 @@ namespace drareTra
         /// liefert den ursprünglichen 3. Eckpunkt des Triangles
         /// </summary>
         /// <returns></returns>
-        public static garvotor_interface_commonDataNamedPoint GetP3(this Triangle tri)
+        public static isl_interface_commonDataNamedPoint GetP3(this Triangle tri)
         {
             return ((TriangulationPoint)tri.Vertex3).GetOriginal();
         }

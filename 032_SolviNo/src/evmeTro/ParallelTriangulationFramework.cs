@@ -59,16 +59,16 @@ namespace evmeTro
 
         public void PerformAddHorizon()
         {
-            garvotor_interface_dgmHorizon h = internalAddHorizon();
+            isl_interface_dgmHorizon h = internalAddHorizon();
         }
 
         /// <summary>
         /// Returns null without touching the horizon module when StartPerforming has not yet
         /// produced a target triangulation.
         /// </summary>
-        private garvotor_interface_dgmHorizon internalAddHorizon()
+        private isl_interface_dgmHorizon internalAddHorizon()
         {
-            garvotor_interface_dgmHorizon h = null;
+            isl_interface_dgmHorizon h = null;
             if (TargetTriangulation == null) return h;
             h = InterfaceModuleDGM._Instance.IF_CreateHorizon();
             TriangulationContainer res = GetResult();
@@ -92,7 +92,7 @@ namespace evmeTro
         /// <summary>
         /// With false nothing is created and null is returned.
         /// </summary>
-        public garvotor_interface_dgmHorizon PerformAddHorizon(bool returnHorizon)
+        public isl_interface_dgmHorizon PerformAddHorizon(bool returnHorizon)
         {
             if (returnHorizon) return internalAddHorizon(); else return null;
         }

@@ -25,7 +25,7 @@ namespace jaldaVex
         #region Public Fields
 
         public UndoAction PerformedAction;
-        public garvotor_interface_UndoObject InternalUndoObject;
+        public isl_interface_UndoObject InternalUndoObject;
         public string Comment = "";
 
         #endregion Public Fields
@@ -38,7 +38,7 @@ namespace jaldaVex
         /// <param name="undoObject"></param>
         /// <param name="comment"></param>
         /// <param name="action"></param>
-        public BaseUndoItem(garvotor_interface_UndoObject undoObject, string comment, UndoAction action = UndoAction.unknown)
+        public BaseUndoItem(isl_interface_UndoObject undoObject, string comment, UndoAction action = UndoAction.unknown)
         {
             Comment = comment;
             PerformedAction = action;
@@ -305,7 +305,7 @@ namespace jaldaVex
         /// <param name="comment"></param>
         /// <param name="action"></param>
         /// <returns></returns>
-        protected BaseUndoItem createUndoItem(garvotor_interface_UndoObject undoObject, string comment, UndoAction action = UndoAction.unknown)
+        protected BaseUndoItem createUndoItem(isl_interface_UndoObject undoObject, string comment, UndoAction action = UndoAction.unknown)
         {
             // The undo object creates its own item subtype, and the result must derive from
             // BaseUndoItem or this cast throws.
@@ -317,7 +317,7 @@ namespace jaldaVex
         /// </summary>
         /// <param name="createdObject"></param>
         /// <param name="comment"></param>
-        public void AddCreatedItem(garvotor_interface_UndoObject createdObject, string comment = "")
+        public void AddCreatedItem(isl_interface_UndoObject createdObject, string comment = "")
         {
             if (!allowAddition)
                 return;
@@ -330,7 +330,7 @@ namespace jaldaVex
         /// </summary>
         /// <param name="changedObject"></param>
         /// <param name="comment"></param>
-        public void AddDatedItem(garvotor_interface_UndoObject changedObject, string comment = "")
+        public void AddDatedItem(isl_interface_UndoObject changedObject, string comment = "")
         {
             if (!allowAddition)
                 return;
@@ -346,7 +346,7 @@ namespace jaldaVex
         /// </summary>
         /// <param name="deletedObject"></param>
         /// <param name="comment"></param>
-        public void AddItemToRecycleBin(garvotor_interface_UndoObject deletedObject, string comment = "")
+        public void AddItemToRecycleBin(isl_interface_UndoObject deletedObject, string comment = "")
         {
             if (!allowAddition)
                 return;

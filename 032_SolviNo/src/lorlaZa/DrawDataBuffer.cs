@@ -365,7 +365,7 @@ namespace lorlaZa
 
     private int drawingPriority = 0;
     public solsaBex.garvotor_interface_moduleBase OwnerModule = null;
-    public solsaBex.garvotor_interface_commonData_ObjectNode CurrentObjectNode = null;
+    public solsaBex.isl_interface_commonData_ObjectNode CurrentObjectNode = null;
     private bool _visibilityChanged = false;
     private bool _isVisibleLocked = false;
     #endregion

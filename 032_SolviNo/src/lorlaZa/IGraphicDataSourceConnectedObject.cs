@@ -19,6 +19,6 @@ namespace lorlaZa
 
         string GetCaption();
 
-        garvotor_interface_commonData_ObjectNode GetLayerRootNode();
+        isl_interface_commonData_ObjectNode GetLayerRootNode();
     }
 }

@@ -26,6 +26,6 @@ namespace lorlaZa
 
         InterfaceReferenceGUID GetReferenceObject();
 
-		solsaBex.garvotor_interface_commonData_ObjectNode GetRootNode();
+		solsaBex.isl_interface_commonData_ObjectNode GetRootNode();
 	}
 }

@@ -264,7 +264,7 @@ namespace lorlaZa
             return true;
         }
 
-        public bool WriteStream(List<garvotor_interface_planrahmen_plotframe> plotframes, out MemoryStream ms)
+        public bool WriteStream(List<isl_interface_planrahmen_plotframe> plotframes, out MemoryStream ms)
         {
             var metadata = CreatePDFMetaData();
             ms = new MemoryStream();
@@ -300,7 +300,7 @@ namespace lorlaZa
             return true;
         }
 
-        public bool WriteFile(string path, List<garvotor_interface_planrahmen_plotframe> plotframes, bool showResult)
+        public bool WriteFile(string path, List<isl_interface_planrahmen_plotframe> plotframes, bool showResult)
         {
             if (!Validate(path)) { return false; }
 
@@ -392,7 +392,7 @@ namespace lorlaZa
 
             UseRahmenAussenlinie = true;
         }
-        private void ConfigurePage(garvotor_interface_planrahmen_plotframe plotframe)
+        private void ConfigurePage(isl_interface_planrahmen_plotframe plotframe)
         {
             _pageHeightMM = plotframe.IF_GetFrameHeight();
             _pageWidthMM = plotframe.IF_GetFrameWidth();

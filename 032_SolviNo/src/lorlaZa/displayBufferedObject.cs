@@ -190,7 +190,7 @@ namespace lorlaZa
             }
             return null;
         }
-        public garvotor_interface_commonData_ObjectNode GetRootNode()
+        public isl_interface_commonData_ObjectNode GetRootNode()
         {
             var node = GetConnectedObject();
             if (node == null)

@@ -14,7 +14,7 @@ namespace lorlaZa
     /// </summary>
     public class displayObjectPointGroupPoint : displayObjectBase3D, garvotor_interface_drawable
     {
-        public solsaBex.garvotor_interface_commonDataNamedPoint Original = null;
+        public solsaBex.isl_interface_commonDataNamedPoint Original = null;
         public double Diameter = 0;
 
         public displayObjectPointGroupPoint()

@@ -961,7 +961,7 @@ namespace lorlaZa
             x.PerformAsBackgroundTaskAndWait();
         }
 
-        public void PrintingFrame(garvotor_interface_planrahmen_plotframe frame)
+        public void PrintingFrame(isl_interface_planrahmen_plotframe frame)
         {
             var x = new PrintingFrameTask()
             {
@@ -973,7 +973,7 @@ namespace lorlaZa
             x.PerformAsBackgroundTaskAndWait();
         }
 
-        public void PrintingFrames(List<garvotor_interface_planrahmen_plotframe> frames)
+        public void PrintingFrames(List<isl_interface_planrahmen_plotframe> frames)
         {
             var x = new PrintingFramesTask()
             {
@@ -1339,7 +1339,7 @@ namespace lorlaZa
 
         public class PrintingFrameTask : PrintingTaskBase
         {
-            public garvotor_interface_planrahmen_plotframe UsedFrame { get; set; }
+            public isl_interface_planrahmen_plotframe UsedFrame { get; set; }
 
 
             public override bool CreateOutputFile(string baseFilePath, PrintingBitmapModes bitmapPrintingMode, double bitmapPrintingWidth, out string filepath, out bool isSystemTempDirectory)
@@ -1359,8 +1359,8 @@ namespace lorlaZa
 
             private void CreatePDF()
             {
-                List<garvotor_interface_planrahmen_plotframe> planrahmenlist
-                    = new List<garvotor_interface_planrahmen_plotframe>(new garvotor_interface_planrahmen_plotframe[] { this.UsedFrame });
+                List<isl_interface_planrahmen_plotframe> planrahmenlist
+                    = new List<isl_interface_planrahmen_plotframe>(new isl_interface_planrahmen_plotframe[] { this.UsedFrame });
 
                 FilePathPDF = UsedDataSource.GetPrintingOutputFileName(FilePathPDF, ref _isSystemTempDirectory);
                 _temporaryFilePathPDF = FilePathPDF + ".tmp";
@@ -1415,7 +1415,7 @@ namespace lorlaZa
         }
         private class PrintingFramesTask : PrintingTaskBase
         {
-            public List<garvotor_interface_planrahmen_plotframe> UsedFrames = new List<garvotor_interface_planrahmen_plotframe>();
+            public List<isl_interface_planrahmen_plotframe> UsedFrames = new List<isl_interface_planrahmen_plotframe>();
 
             public void StartPrinting()
             {

@@ -1483,7 +1483,7 @@ namespace lorlaZa {
       return rootnode.GetInternalReference();
     }
 
-    public solsaBex.garvotor_interface_commonData_ObjectNode GetRootNode() {
+    public solsaBex.isl_interface_commonData_ObjectNode GetRootNode() {
       var connectedmodule = GetConnectedObject();
       if (connectedmodule == null) {
         return null;

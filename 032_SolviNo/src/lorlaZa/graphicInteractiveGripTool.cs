@@ -288,9 +288,9 @@ namespace lorlaZa
                         // StartGripFunction.
                         LoadAndCalculateInternalData(true);
                         CallDrawGrippointData();
-                        if (GC.SelectedObject is garvotor_interface_property)
+                        if (GC.SelectedObject is isl_interface_property)
                         {
-                            InterfaceProjectManagement.Instance.IF_CallSetPropertyObject((garvotor_interface_property)GC.SelectedObject);
+                            InterfaceProjectManagement.Instance.IF_CallSetPropertyObject((isl_interface_property)GC.SelectedObject);
                         }
                         resval = true;
                         break;

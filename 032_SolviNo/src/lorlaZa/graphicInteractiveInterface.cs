@@ -208,7 +208,7 @@ namespace lorlaZa
 
     public class graphicInteractivePropertyModuleCallbackData
     {
-        public garvotor_interface_property CurrentPropertyObject;
+        public isl_interface_property CurrentPropertyObject;
         public graphicInteractivePropertyData CurrentPropertyData;
     }
 

@@ -13,7 +13,7 @@ namespace lorlaZa
     /// Draw different linked object of linked data base objects (As AbwBauwerk
     /// has an AbwVon and AbwBis as linked objects, links them objects)
     /// </summary>
-    public class graphicInteractiveLinkedObjects : isl_interface_drawable
+    public class graphicInteractiveLinkedObjects : garvotor_interface_drawable
     {
         /// <summary>
         /// Store the linked reference objects for IInteractiveObjectState and IRecalculateData.
@@ -31,7 +31,7 @@ namespace lorlaZa
         /// List of found parent object.
         /// Objects are casted from IParentObjects implemeted interface, and casted to isl_interface_dra
         /// </summary>
-        private List<isl_interface_drawable> _linkedParentObjects = new List<isl_interface_drawable>();
+        private List<garvotor_interface_drawable> _linkedParentObjects = new List<garvotor_interface_drawable>();
 
         /// <summary>
         /// List for the interactive object state
@@ -84,7 +84,7 @@ namespace lorlaZa
             _linkedParentObjects.AddRange(_linkedObjects
                 .OfType<IParentObjects>()
                 .SelectMany(o => o.GetParentObjects())
-                .OfType<isl_interface_drawable>()
+                .OfType<garvotor_interface_drawable>()
                 .Distinct());
 
             // Add states from linked objects
@@ -126,7 +126,7 @@ namespace lorlaZa
         }
 
         /// <summary>
-        /// Add objects that implements isl_interface_drawable for drawing
+        /// Add objects that implements garvotor_interface_drawable for drawing
         /// </summary>
         /// <param name="objects"></param>
         public void AddDrawingControlObjects(IEnumerable<object> objects)
@@ -138,7 +138,7 @@ namespace lorlaZa
 
             // ToList takes a snapshot before wrapping, and each drawable gets its own
             // ControlledObject, so a duplicate input object yields two wrappers.
-            objects.OfType<isl_interface_drawable>()
+            objects.OfType<garvotor_interface_drawable>()
                 .ToList()
                 .ForEach(o => _drawingControlObjects.Add(new ControlledObject(o)));
 
@@ -148,7 +148,7 @@ namespace lorlaZa
         }
 
         /// <summary>
-        /// Calls draw function DrawAllLinkedObjects from isl_interface_drawable
+        /// Calls draw function DrawAllLinkedObjects from garvotor_interface_drawable
         /// </summary>
         /// <param name="GL"></param>
         /// <returns></returns>
@@ -160,7 +160,7 @@ namespace lorlaZa
         }
 
         /// <summary>
-        /// Draw all parent objects which are implemented by isl_interface_drawable
+        /// Draw all parent objects which are implemented by garvotor_interface_drawable
         /// </summary>
         /// <param name="GL"></param>
         public void DrawAllLinkedObjects(localDisplayList GL)
@@ -355,7 +355,7 @@ namespace lorlaZa
             /// Construct a new controlled object from a drawing object. The object may have links.
             /// </summary>
             /// <param name="drawObject"></param>
-            public ControlledObject(isl_interface_drawable drawObject)
+            public ControlledObject(garvotor_interface_drawable drawObject)
             {
                 DrawObject = drawObject;
 
@@ -368,7 +368,7 @@ namespace lorlaZa
                 }
 
                 // For destruction of buffered object into opengl buffer
-                if (DrawObject is isl_interface_bufferedDrawable bufferedObject)
+                if (DrawObject is garvotor_interface_bufferedDrawable bufferedObject)
                 {
                     // BufferedObject stays null for unbuffered drawables; the transparency and
                     // visibility methods depend on that null to skip them.
@@ -379,12 +379,12 @@ namespace lorlaZa
             /// <summary>
             /// Drawing object
             /// </summary>
-            public isl_interface_drawable DrawObject { get; set; }
+            public garvotor_interface_drawable DrawObject { get; set; }
 
             /// <summary>
             /// Buffered object
             /// </summary>
-            public isl_interface_bufferedDrawable BufferedObject { get; set; }
+            public garvotor_interface_bufferedDrawable BufferedObject { get; set; }
 
             /// <summary>
             /// Set all links active

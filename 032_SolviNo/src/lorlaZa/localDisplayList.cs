@@ -113,7 +113,7 @@ namespace lorlaZa
 		public virtual void Transform(galnono.transformationDefinitionBase transform) { }
 		public virtual void TransformProject(galnono.transformationDefinitionBase transform) { }
 		public virtual graphicDataSourceModule ModuleGraphic { get { return null; } set { } }
-		public virtual solsaBex.garvotor_interface_commonData_ObjectNode CurrentObjectNode { get { return null; } set { } }
+		public virtual solsaBex.isl_interface_commonData_ObjectNode CurrentObjectNode { get { return null; } set { } }
 		public virtual bool UseForSelection { get { return false; } set { } }
 		public virtual bool HasOwnTransformation { get { return false; } set { } }
 		public virtual GeometrieManager.GeoPoint Origin { get { return null; } set { } }
@@ -290,7 +290,7 @@ namespace lorlaZa
 		public virtual void AddTextWithOffset2D(string text, double px, double py, double textangle, double offsetstart, double textsize, ref GeometrieManager.GeoPoint textinsertpoint) { }
 		public virtual void AddTextWithOffset2D(string text, double px, double py, double textangle, double offsetstart, double textsize, ref GeometrieManager.GeoPoint textinsertpoint, bool highlightRectangle) { }
 
-        public virtual void AddPointGroupPoint(solsaBex.garvotor_interface_commonDataNamedPoint oiginal, double dm, string text, double textsize, double textx, double texty, double textrotation, double linewidth) { }
+        public virtual void AddPointGroupPoint(solsaBex.isl_interface_commonDataNamedPoint oiginal, double dm, string text, double textsize, double textx, double texty, double textrotation, double linewidth) { }
 		public virtual void AddPoint2D(double px, double py, double diameter) { }
 		public virtual void AddPoint2D(double px, double py, double diameter, double width) { }
 		public virtual void AddPoint2D(solsaBex.InterfacePointBase vertex, double diameter, double width) { }

@@ -21,7 +21,7 @@ namespace lorlaZa
     public class localDisplayListImplementation : localDisplayList, galnono.garvotor_interface_transformable, garvotor_interface_drawable, garvotor_interface_graphic_displaylist
     {
         private graphicDataSourceModule InternalModuleGraphic;
-        private garvotor_interface_commonData_ObjectNode currentObjectNode;
+        private isl_interface_commonData_ObjectNode currentObjectNode;
         private bool InternalUseForSelection = true;
         private bool InternalHasOwnTransformation = false;
         private GeoPoint InternalOrigin = new GeoPoint();
@@ -86,7 +86,7 @@ namespace lorlaZa
             }
         }
 
-        public override garvotor_interface_commonData_ObjectNode CurrentObjectNode
+        public override isl_interface_commonData_ObjectNode CurrentObjectNode
         {
             get { return this.currentObjectNode; }
             set { this.currentObjectNode = value; }
@@ -1301,7 +1301,7 @@ namespace lorlaZa
                 textinsertpoint.set(textpe);
             }
         }
-        public override void AddPointGroupPoint(garvotor_interface_commonDataNamedPoint original, double dm, string text, double textsize,
+        public override void AddPointGroupPoint(isl_interface_commonDataNamedPoint original, double dm, string text, double textsize,
                 double textx, double texty, double textrotation, double linewidth)
         {
             displayObjectPointGroupPoint newpoint = new displayObjectPointGroupPoint();

@@ -77,10 +77,10 @@ namespace pelvaRio
 
         /// <summary>
         /// Methode fügt der lokalen displaylist exemplarisch den Zeichenkommandos
-        /// für eine isl_interface_drawable hinzu.
+        /// für eine garvotor_interface_drawable hinzu.
         /// </summary>
         /// <param name="drawobj"></param>
-        void DrawObject(isl_interface_drawable drawobj);
+        void DrawObject(garvotor_interface_drawable drawobj);
 
         /// <summary>
         /// Methode fügt der lokalen displaylist die Zeichenkommandos für ein

@@ -8,7 +8,7 @@ namespace solsaBex
         /// <summary>
         /// Works out the middle axis from two edge lines; the result shows whether it succeeded.
         /// </summary>
-        bool CalculateMiddleAxis(garvotor_interface_commonDataNamedLine mainLine, garvotor_interface_commonDataNamedLine otherLine);
+        bool CalculateMiddleAxis(isl_interface_commonDataNamedLine mainLine, isl_interface_commonDataNamedLine otherLine);
         bool CalculateStations();
         bool DrawTemp(lorlaZa.localDisplayList GL);
         bool DrawTemp(lorlaZa.localDisplayList GL, bool drawArrow);

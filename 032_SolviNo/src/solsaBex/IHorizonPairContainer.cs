@@ -6,7 +6,7 @@ namespace solsaBex
     public interface IHorizonPairContainer
     {
         IHorizonPairContainer GetNewContainer();
-        garvotor_interface_dgmHorizon GetCutSlope();
-        garvotor_interface_dgmHorizon GetFillSlope();
+        isl_interface_dgmHorizon GetCutSlope();
+        isl_interface_dgmHorizon GetFillSlope();
     }
 }

@@ -5,6 +5,6 @@ namespace solsaBex
     /// </summary>
     public interface INodeCheckVisibility
     {
-        bool CheckNodeVisibility(garvotor_interface_commonData_ObjectNode node);
+        bool CheckNodeVisibility(isl_interface_commonData_ObjectNode node);
     }
 }

@@ -5,7 +5,7 @@ namespace solsaBex
     /// </summary>
     public interface INodeVisibility
     {
-        void SetNodeVisibility(bool isVisible, garvotor_interface_commonData_ObjectNode node, out bool breakup, bool instantRedraw = false);
+        void SetNodeVisibility(bool isVisible, isl_interface_commonData_ObjectNode node, out bool breakup, bool instantRedraw = false);
         void RefreshNodeGraphic();
     }
 }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using solvino;
 namespace solsaBex
 {
-    public class InterfaceCommonData : garvotor_interface_commonData_classFactory
+    public class InterfaceCommonData : isl_interface_commonData_classFactory
     {
         public InterfaceCommonData()
         {
@@ -14,9 +14,9 @@ namespace solsaBex
         /// This is created eagerly, so _Instance is never null unless a caller sets it to null.
         /// Assigning a different factory replaces it for every later caller.
         /// </summary>
-        private static garvotor_interface_commonData_classFactory _instance = new InterfaceCommonData();
+        private static isl_interface_commonData_classFactory _instance = new InterfaceCommonData();
 
-        public static garvotor_interface_commonData_classFactory _Instance
+        public static isl_interface_commonData_classFactory _Instance
         {
             get
             {
@@ -30,7 +30,7 @@ namespace solsaBex
         }
         #region Geometry
 
-        public garvotor_interface_commonDataBuildingObjectsView2D IF_CreateBuildingObjectsView2D()
+        public isl_interface_commonDataBuildingObjectsView2D IF_CreateBuildingObjectsView2D()
         {
             throw new NotImplementedException();
         }

@@ -38,8 +38,8 @@ namespace solsaBex
         /// </summary>
         public void IF_CreateBGObjektExternalCall(
             string kzHorizont,
-            garvotor_interface_commonDataNamedLine polyline,
-            garvotor_interface_dgmHorizon dgmCutHorizon,
+            isl_interface_commonDataNamedLine polyline,
+            isl_interface_dgmHorizon dgmCutHorizon,
             double hoeheNN,
             string bgName = "easyRB-Baugrube",
             double neigungAuftrag = 1.5,
@@ -60,7 +60,7 @@ namespace solsaBex
         public void IF_CreateBGObjektExternalCall(
             string kzHorizont,
             List<BGPolylineWithInformation> bgPolylineList,
-            garvotor_interface_dgmHorizon dgmCutHorizon,
+            isl_interface_dgmHorizon dgmCutHorizon,
             string bgName = "easyRB-Baugrube",
             double neigungAuftrag = 1.5,
             string neigungAuftragEinheit = "1:n")
@@ -86,7 +86,7 @@ namespace solsaBex
         /// built.
         /// </summary>
         public BGPolylineWithInformation(
-            garvotor_interface_commonDataNamedLine polyline,
+            isl_interface_commonDataNamedLine polyline,
             double hoeheNN,
             double hoehenVersatz = 0, 
             double standardneigung = 60, 
@@ -101,7 +101,7 @@ namespace solsaBex
             WorkAreaWidth = breiteArbeitsbereich;
         }
 
-        public garvotor_interface_commonDataNamedLine InternalLine { get; }
+        public isl_interface_commonDataNamedLine InternalLine { get; }
         public double Height { get; }
         public double ElevationOffset { get; }
         public double WorkAreaWidth { get; }

@@ -7,7 +7,7 @@ using zalroRia;
 
 namespace solsaBex
 {
-    public class InterfaceModuleDGM : garvotor_interface_moduleDGM, garvotor_interface_dgmFunctionSlopeNew
+    public class InterfaceModuleDGM : garvotor_interface_moduleDGM, isl_interface_dgmFunctionSlopeNew
     {
         /// <summary>
         /// This stays null until a caller assigns it.
@@ -31,11 +31,11 @@ namespace solsaBex
 
 
         #region Basis
-        public void IF_AddHorizonNode(garvotor_interface_dgmHorizon dgm)
+        public void IF_AddHorizonNode(isl_interface_dgmHorizon dgm)
         {
             throw new NotImplementedException();
         }
-        public void IF_AddHorizonNode(garvotor_interface_dgmHorizon dgm, string name, string kennziffer)
+        public void IF_AddHorizonNode(isl_interface_dgmHorizon dgm, string name, string kennziffer)
         {
             throw new NotImplementedException();
         }
@@ -43,7 +43,7 @@ namespace solsaBex
         {
             throw new NotImplementedException();
         }
-        public garvotor_interface_dgmFunctionFreeCut IF_CreateToolFreeCut()
+        public isl_interface_dgmFunctionFreeCut IF_CreateToolFreeCut()
         {
             throw new NotImplementedException();
         }
@@ -51,19 +51,19 @@ namespace solsaBex
         /// This returns null instead of throwing, so callers must check the result. Subclasses can
         /// override it.
         /// </summary>
-        public virtual garvotor_interface_dgmHorizon IF_CreateHorizon()
+        public virtual isl_interface_dgmHorizon IF_CreateHorizon()
         {
             return null;
         }
-        public virtual garvotor_interface_dgmHorizon IF_GetCurrentHorizon()
+        public virtual isl_interface_dgmHorizon IF_GetCurrentHorizon()
         {
             throw new NotImplementedException();
         }
-        public virtual garvotor_interface_dgmHorizon IF_GetHorizonByKennziffer(string kz)
+        public virtual isl_interface_dgmHorizon IF_GetHorizonByKennziffer(string kz)
         {
             throw new NotImplementedException();
         }
-        public List<garvotor_interface_dgmHorizon> IF_GetHorizonList()
+        public List<isl_interface_dgmHorizon> IF_GetHorizonList()
         {
             throw new NotImplementedException();
         }
@@ -87,7 +87,7 @@ namespace solsaBex
         {
             throw new NotImplementedException();
         }
-        public void IF_RemoveHorizon(garvotor_interface_dgmHorizon dgm)
+        public void IF_RemoveHorizon(isl_interface_dgmHorizon dgm)
         {
             throw new NotImplementedException();
         }
@@ -98,17 +98,17 @@ namespace solsaBex
         /// These creation and query members all throw NotImplementedException here. Only the
         /// virtual ones can be given an implementation by overriding.
         /// </summary>
-        public garvotor_interface_dgmHorizon IF_CreateHorizon(IFGeoExtents3D extents, string name, string kennziffer, double neigungswinkel, double richtungswinkel, bool addToProject)
+        public isl_interface_dgmHorizon IF_CreateHorizon(IFGeoExtents3D extents, string name, string kennziffer, double neigungswinkel, double richtungswinkel, bool addToProject)
         {
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_dgmHorizon IF_CreateNewDgmByPitContainer(string horizonName, List<GeometrieManager.pitBreakLineContainer> pitLineContainer, garvotor_interface_geoObjectPolyline hull, bool addToProject)
+        public isl_interface_dgmHorizon IF_CreateNewDgmByPitContainer(string horizonName, List<GeometrieManager.pitBreakLineContainer> pitLineContainer, garvotor_interface_geoObjectPolyline hull, bool addToProject)
         {
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_dgmHorizon IF_CreateNewDgmByHorizonAndBorder(garvotor_interface_dgmHorizon dgm, string newName, GeometrieManager.GeoObjectPolyline3D newBoder)
+        public isl_interface_dgmHorizon IF_CreateNewDgmByHorizonAndBorder(isl_interface_dgmHorizon dgm, string newName, GeometrieManager.GeoObjectPolyline3D newBoder)
         {
             throw new NotImplementedException();
         }
@@ -118,7 +118,7 @@ namespace solsaBex
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_dgmHorizon IF_CreateNewDgmByPolylines3D(string horizonName, List<GeoObjectPolyline3D> polylist, bool addToTree, bool createBoder)
+        public isl_interface_dgmHorizon IF_CreateNewDgmByPolylines3D(string horizonName, List<GeoObjectPolyline3D> polylist, bool addToTree, bool createBoder)
         {
             throw new NotImplementedException();
         }
@@ -128,12 +128,12 @@ namespace solsaBex
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_dgmFunctionTriangulationCreationData IF_CreateTriangulationCreationData()
+        public isl_interface_dgmFunctionTriangulationCreationData IF_CreateTriangulationCreationData()
         {
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_dgmFunctionTriangulationCreationTool IF_CreateTriangulationCreationTool()
+        public isl_interface_dgmFunctionTriangulationCreationTool IF_CreateTriangulationCreationTool()
         {
             throw new NotImplementedException();
         }
@@ -155,57 +155,57 @@ namespace solsaBex
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_dgmFunctionPit_HorizonData IF_CreateFunctionPitHorizonData()
+        public isl_interface_dgmFunctionPit_HorizonData IF_CreateFunctionPitHorizonData()
         {
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_dgmFunctionPit IF_CreateFunctionPit()
+        public isl_interface_dgmFunctionPit IF_CreateFunctionPit()
         {
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_dgmHorizon IF_CreateCopyWithoutPoints(bool copyEdges)
+        public isl_interface_dgmHorizon IF_CreateCopyWithoutPoints(bool copyEdges)
         {
             throw new NotImplementedException();
         }
 
-        public List<garvotor_interface_dgmHorizon> IF_ImportREB(out string filename)
+        public List<isl_interface_dgmHorizon> IF_ImportREB(out string filename)
         {
             throw new NotImplementedException();
         }
 
-        public bool IF_AddMergedHorizonToProject(garvotor_interface_dgmHorizon resultHorizonNotReady)
+        public bool IF_AddMergedHorizonToProject(isl_interface_dgmHorizon resultHorizonNotReady)
         {
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_dgmHorizon createSlopeHorizon(garvotor_interface_dgmHorizon maindgm, garvotor_interface_dgmHorizon pitdgm, double angleUpside, double angleDownside, string basename, int baseKZ, bool createvolume)
+        public isl_interface_dgmHorizon createSlopeHorizon(isl_interface_dgmHorizon maindgm, isl_interface_dgmHorizon pitdgm, double angleUpside, double angleDownside, string basename, int baseKZ, bool createvolume)
         {
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_dgmHorizon IF_mergeTwoHorizonsSilent(garvotor_interface_dgmHorizon firstHorizon, garvotor_interface_dgmHorizon secodHorizon)
+        public isl_interface_dgmHorizon IF_mergeTwoHorizonsSilent(isl_interface_dgmHorizon firstHorizon, isl_interface_dgmHorizon secodHorizon)
         {
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_volumeObject3D IF_createVolume(garvotor_interface_dgmHorizon firstHorizon, garvotor_interface_dgmHorizon secodHorizon, string name, bool adToProject)
+        public garvotor_interface_volumeObject3D IF_createVolume(isl_interface_dgmHorizon firstHorizon, isl_interface_dgmHorizon secodHorizon, string name, bool adToProject)
         {
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_dgmHorizon IF_CreateEmbankmentsOnLine(garvotor_interface_commonDataNamedLine sourceLine, garvotor_interface_dgmHorizon targetHorizonExt, PC_SlopeParameter slopeParam)
+        public isl_interface_dgmHorizon IF_CreateEmbankmentsOnLine(isl_interface_commonDataNamedLine sourceLine, isl_interface_dgmHorizon targetHorizonExt, PC_SlopeParameter slopeParam)
         {
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_dgmHorizon IF_CreateHorionsWithEmbankment(garvotor_interface_dgmHorizon sourceHorion, garvotor_interface_dgmHorizon targetHorizon, PC_SlopeParameter slopeParam)
+        public isl_interface_dgmHorizon IF_CreateHorionsWithEmbankment(isl_interface_dgmHorizon sourceHorion, isl_interface_dgmHorizon targetHorizon, PC_SlopeParameter slopeParam)
         {
             throw new NotImplementedException();
         }
 
-        public IHorizonPairContainer IF_CreateHorionContainerWithEmbankment(garvotor_interface_dgmHorizon sourceHorion, garvotor_interface_dgmHorizon targetHorizon, PC_SlopeParameter slopeParam)
+        public IHorizonPairContainer IF_CreateHorionContainerWithEmbankment(isl_interface_dgmHorizon sourceHorion, isl_interface_dgmHorizon targetHorizon, PC_SlopeParameter slopeParam)
         {
             throw new NotImplementedException();
         }

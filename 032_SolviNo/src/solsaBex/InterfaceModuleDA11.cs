@@ -35,11 +35,11 @@ namespace solsaBex
         {
             throw new NotImplementedException();
         }
-        public garvotor_interface_DA11_triangle IF_CreateTriangle()
+        public isl_interface_DA11_triangle IF_CreateTriangle()
         {
             throw new NotImplementedException();
         }
-        public garvotor_interface_DA11_triangleArea IF_CreateTriangleArea()
+        public isl_interface_DA11_triangleArea IF_CreateTriangleArea()
         {
             throw new NotImplementedException();
         }
@@ -56,7 +56,7 @@ namespace solsaBex
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_DA11_parentCoupleLink IF_CreateParentCoupleLink(garvotor_interface_DA11_parentCoupleObject parentObject)
+        public garvotor_interface_DA11_parentCoupleLink IF_CreateParentCoupleLink(isl_interface_DA11_parentCoupleObject parentObject)
         {
             throw new NotImplementedException();
         }
@@ -76,7 +76,7 @@ namespace solsaBex
         {
         }
 
-        public void IF_AddVolumeObject(garvotor_interface_DA11_triangleArea upperArea, garvotor_interface_DA11_triangleArea lowerArea, double thickness, string objectName, garvotor_interface_DA11_lvPosition volumePos, List<garvotor_interface_DA11_lvPosition> LvPosList)
+        public void IF_AddVolumeObject(isl_interface_DA11_triangleArea upperArea, isl_interface_DA11_triangleArea lowerArea, double thickness, string objectName, garvotor_interface_DA11_lvPosition volumePos, List<garvotor_interface_DA11_lvPosition> LvPosList)
         {
             throw new NotImplementedException();
         }

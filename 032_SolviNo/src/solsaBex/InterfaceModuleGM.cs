@@ -86,7 +86,7 @@ namespace solsaBex
             throw new NotImplementedException();
         }
 
-        public void IF_CallObjectCreation(garvotor_interface_DA11_parentCoupleObject coupleObject)
+        public void IF_CallObjectCreation(isl_interface_DA11_parentCoupleObject coupleObject)
         {
             throw new NotImplementedException();
         }
@@ -101,7 +101,7 @@ namespace solsaBex
             throw new NotImplementedException();
         }
 
-        public void IF_StartCoupleMode(garvotor_interface_DA11_parentCoupleObject coupleObject)
+        public void IF_StartCoupleMode(isl_interface_DA11_parentCoupleObject coupleObject)
         {
             throw new NotImplementedException();
         }

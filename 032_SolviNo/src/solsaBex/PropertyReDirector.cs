@@ -1,6 +1,6 @@
 namespace solsaBex
 {
-    public class PropertyReDirector<T>:garvotor_interface_PropertyRedirect<T>
+    public class PropertyReDirector<T>:isl_interface_PropertyRedirect<T>
     { 
         private T _propertyView;
 

@@ -46,12 +46,12 @@ namespace solsaBex
         List<garvotor_interface_CommonData_SymbolCatalogSelection> IF_GetGlobalCatalogList();
         List<garvotor_interface_CommonData_SymbolCatalogSelection> IF_GetLocalCatalogList();
         string IF_GetSymbolFilePath(garvotor_interface_CommonData_SymbolCatalogSelection catalog, garvotor_interface_CommonData_SymbolSelection symbol);
-        garvotor_interface_cadDataSymbolDefinitionInternal IF_GetSymbolDefinition(garvotor_interface_CommonData_SymbolCatalogSelection catalog, garvotor_interface_CommonData_SymbolSelection symbol);
+        isl_interface_cadDataSymbolDefinitionInternal IF_GetSymbolDefinition(garvotor_interface_CommonData_SymbolCatalogSelection catalog, garvotor_interface_CommonData_SymbolSelection symbol);
         System.Drawing.Bitmap IF_GetSymbolBitmap(garvotor_interface_CommonData_SymbolCatalogSelection catalog, garvotor_interface_CommonData_SymbolSelection symbol);
         /// <summary>
         /// Places a symbol by file path, catalogue name and symbol name into the given container.
         /// </summary>
-        garvotor_interface_cadDataBlockReference2D IF_CreateSymbol(garvotor_interface_cadDataModelContainerSimple container, string filepath, string catalogname, string symbolname);
+        isl_interface_cadDataBlockReference2D IF_CreateSymbol(garvotor_interface_cadDataModelContainerSimple container, string filepath, string catalogname, string symbolname);
         /// <summary>
         /// The symbol is created without a block reference. The next method creates it tied to a
         /// container instead.
@@ -64,15 +64,15 @@ namespace solsaBex
         /// The overloads differ only in what they hand back: the reference alone, then the insert
         /// point and rotation, then the rotation split into a 2D and a 3D value.
         /// </summary>
-        void IF_PerformAddSymbolToDrawing(garvotor_interface_cadDataModelContainerSimple container, garvotor_interface_CommonData_SymbolCatalogSelection catalog, garvotor_interface_CommonData_SymbolSelection symbol, out garvotor_interface_cadDataBlockReference2D symbolreference);
-        void IF_PerformAddSymbolToDrawing(garvotor_interface_cadDataModelContainerSimple container, garvotor_interface_CommonData_SymbolCatalogSelection catalog, garvotor_interface_CommonData_SymbolSelection symbol, out garvotor_interface_cadDataBlockReference2D symbolreference, out InterfacePointBase insert, out double rotation);
-        void IF_PerformAddSymbolToDrawing(garvotor_interface_cadDataModelContainerSimple container, garvotor_interface_CommonData_SymbolCatalogSelection catalog, garvotor_interface_CommonData_SymbolSelection symbol, out garvotor_interface_cadDataBlockReference2D symbolreference, out InterfacePointBase insert, out double rotation2D, out double rotation3D);
+        void IF_PerformAddSymbolToDrawing(garvotor_interface_cadDataModelContainerSimple container, garvotor_interface_CommonData_SymbolCatalogSelection catalog, garvotor_interface_CommonData_SymbolSelection symbol, out isl_interface_cadDataBlockReference2D symbolreference);
+        void IF_PerformAddSymbolToDrawing(garvotor_interface_cadDataModelContainerSimple container, garvotor_interface_CommonData_SymbolCatalogSelection catalog, garvotor_interface_CommonData_SymbolSelection symbol, out isl_interface_cadDataBlockReference2D symbolreference, out InterfacePointBase insert, out double rotation);
+        void IF_PerformAddSymbolToDrawing(garvotor_interface_cadDataModelContainerSimple container, garvotor_interface_CommonData_SymbolCatalogSelection catalog, garvotor_interface_CommonData_SymbolSelection symbol, out isl_interface_cadDataBlockReference2D symbolreference, out InterfacePointBase insert, out double rotation2D, out double rotation3D);
         /// <summary>
         /// Adds a symbol by name at a known insert point and rotation. Check the bool before using
         /// symbolreference.
         /// </summary>
-        bool IF_PerformAddSymbolToDrawing(string catalogname, string symbolname, InterfacePointBase insert, double rotation, out garvotor_interface_cadDataBlockReference2D symbolreference);
-        bool IF_PerformAddSymbolToDrawing(garvotor_interface_cadDataBlockReference2D symbolReference, garvotor_interface_cadDataBlockDefinitionInternal symbolBlock);
+        bool IF_PerformAddSymbolToDrawing(string catalogname, string symbolname, InterfacePointBase insert, double rotation, out isl_interface_cadDataBlockReference2D symbolreference);
+        bool IF_PerformAddSymbolToDrawing(isl_interface_cadDataBlockReference2D symbolReference, isl_interface_cadDataBlockDefinitionInternal symbolBlock);
 
 
         void IF_ConvertSingleSymbol(string symbolname, string loadfrompath, string savetopath);
@@ -106,17 +106,17 @@ namespace solsaBex
     /// <summary>
     /// Terrain model module. It also carries the slope functions through its base interface.
     /// </summary>
-    public interface garvotor_interface_moduleDGM : garvotor_interface_dgmFunctionSlopeNew
+    public interface garvotor_interface_moduleDGM : isl_interface_dgmFunctionSlopeNew
     {
-        garvotor_interface_dgmHorizon IF_CreateHorizon();
-        bool IF_AddMergedHorizonToProject(garvotor_interface_dgmHorizon resultHorizonNotReady);
+        isl_interface_dgmHorizon IF_CreateHorizon();
+        bool IF_AddMergedHorizonToProject(isl_interface_dgmHorizon resultHorizonNotReady);
         /// <summary>
         /// Despite its name, secodHorizonbool is the second horizon. adToProject decides whether
         /// the new volume is added to the project.
         /// </summary>
-        garvotor_interface_volumeObject3D IF_createVolume(garvotor_interface_dgmHorizon firstHorizon, garvotor_interface_dgmHorizon secodHorizonbool, string name, bool adToProject);
+        garvotor_interface_volumeObject3D IF_createVolume(isl_interface_dgmHorizon firstHorizon, isl_interface_dgmHorizon secodHorizonbool, string name, bool adToProject);
 
-        garvotor_interface_dgmHorizon IF_mergeTwoHorizonsSilent(garvotor_interface_dgmHorizon firstHorizon, garvotor_interface_dgmHorizon secodHorizon);
+        isl_interface_dgmHorizon IF_mergeTwoHorizonsSilent(isl_interface_dgmHorizon firstHorizon, isl_interface_dgmHorizon secodHorizon);
 
         /// <summary>
         /// 
@@ -127,13 +127,13 @@ namespace solsaBex
         /// <param name="pitdgm">Pit Horizon z.B. Baugrubensohle </param>
         /// <param name="angleUpside"> oberer Böschungswinkel  20 = 20%</param>
         /// <param name="angleDownside">unterer Böschungswinkel. 30 = 30%</param>
-        garvotor_interface_dgmHorizon createSlopeHorizon(garvotor_interface_dgmHorizon maindgm, garvotor_interface_dgmHorizon pitdgm, double angleUpside, double angleDownside, string basename, int baseKZ, bool createvolume);
+        isl_interface_dgmHorizon createSlopeHorizon(isl_interface_dgmHorizon maindgm, isl_interface_dgmHorizon pitdgm, double angleUpside, double angleDownside, string basename, int baseKZ, bool createvolume);
 
         /// <summary>
         /// Creates a horizon within the given extents. It is added to the project only when
         /// addToProject is true.
         /// </summary>
-        garvotor_interface_dgmHorizon IF_CreateHorizon(IFGeoExtents3D extents, string name, string kennziffer, double neigungswinkel, double richtungswinkel, bool addToProject);
+        isl_interface_dgmHorizon IF_CreateHorizon(IFGeoExtents3D extents, string name, string kennziffer, double neigungswinkel, double richtungswinkel, bool addToProject);
 
         
         
@@ -141,12 +141,12 @@ namespace solsaBex
         /// <summary>
         /// Erstellt aus einer Liste von Linien ein neues Horizon
         /// </summary>
-        garvotor_interface_dgmHorizon IF_CreateNewDgmByPitContainer(string horizonName, List<GeometrieManager.pitBreakLineContainer> pitLineContainer, garvotor_interface_geoObjectPolyline hull, bool addToProject);
+        isl_interface_dgmHorizon IF_CreateNewDgmByPitContainer(string horizonName, List<GeometrieManager.pitBreakLineContainer> pitLineContainer, garvotor_interface_geoObjectPolyline hull, bool addToProject);
 
         /// <summary>
         /// Erstellt aus einer Liste von 3Dpolylines eine dgm
         /// </summary>
-        garvotor_interface_dgmHorizon IF_CreateNewDgmByPolylines3D(string horizonName, List<GeometrieManager.GeoObjectPolyline3D> polylist,bool addToProject, bool createBoder);
+        isl_interface_dgmHorizon IF_CreateNewDgmByPolylines3D(string horizonName, List<GeometrieManager.GeoObjectPolyline3D> polylist,bool addToProject, bool createBoder);
 
         /// <summary>
         /// hasErrors is reported separately from the returned triangles, so check it even when the
@@ -154,11 +154,11 @@ namespace solsaBex
         /// </summary>
         List<valtenia.VectorGeometry.Triangle> IF_GetTrianglesByHull(List<zalroRia.constrainedTriangulationVertex> hull, List<zalroRia.constrainedTriangulationEdge> holeList, List<zalroRia.constrainedPolygon> breaklines, bool switchOrientation, out bool hasErrors);
 
-        garvotor_interface_dgmHorizon IF_CreateNewDgmByHorizonAndBorder(garvotor_interface_dgmHorizon dgm, string newName, GeometrieManager.GeoObjectPolyline3D newBoder);
+        isl_interface_dgmHorizon IF_CreateNewDgmByHorizonAndBorder(isl_interface_dgmHorizon dgm, string newName, GeometrieManager.GeoObjectPolyline3D newBoder);
 
-        garvotor_interface_dgmHorizon IF_GetCurrentHorizon();
+        isl_interface_dgmHorizon IF_GetCurrentHorizon();
 
-        garvotor_interface_dgmHorizon IF_GetHorizonByKennziffer(string kz);
+        isl_interface_dgmHorizon IF_GetHorizonByKennziffer(string kz);
         
 
         void IF_PerformLocalGraphicRefresh();
@@ -171,18 +171,18 @@ namespace solsaBex
 
         void IF_RegisterModule();
 
-        void IF_AddHorizonNode(garvotor_interface_dgmHorizon dgm);
+        void IF_AddHorizonNode(isl_interface_dgmHorizon dgm);
 
-        void IF_AddHorizonNode(garvotor_interface_dgmHorizon dgm, string name, string kennziffer);
+        void IF_AddHorizonNode(isl_interface_dgmHorizon dgm, string name, string kennziffer);
 
-        garvotor_interface_dgmFunctionFreeCut IF_CreateToolFreeCut();
+        isl_interface_dgmFunctionFreeCut IF_CreateToolFreeCut();
 
         /// <summary>
         /// Returns the horizons of the project as a list.
         /// </summary>
-        List<garvotor_interface_dgmHorizon> IF_GetHorizonList();
+        List<isl_interface_dgmHorizon> IF_GetHorizonList();
 
-        void IF_RemoveHorizon(garvotor_interface_dgmHorizon dgm);
+        void IF_RemoveHorizon(isl_interface_dgmHorizon dgm);
 
         void IF_PerformCompleteRefresh();
 
@@ -195,17 +195,17 @@ namespace solsaBex
         /// Diese Funktion erstellt einen Dialog mit dem Punktdaten erfasst und die aus diesen 
         /// eine Triangulation erstellen lassenkann. 
         /// </summary>
-        garvotor_interface_dgmFunctionTriangulationCreationData IF_CreateTriangulationCreationData();
+        isl_interface_dgmFunctionTriangulationCreationData IF_CreateTriangulationCreationData();
 
         /// <summary>
         /// Mit dieser Funktion kann eine Triangulation auch direkt aus Punkten erstellt werden. 
-        /// Die garvotor_interface_dgmFunctionTriangulationCreationTool.IF_PerformTriangulationCreation 
-        /// benötigt garvotor_interface_dgmFunctionTriangulationCreationTool.IF_SetDataPointList
-        /// und garvotor_interface_dgmFunctionTriangulationCreationTool.IF_SetPolyline
+        /// Die isl_interface_dgmFunctionTriangulationCreationTool.IF_PerformTriangulationCreation 
+        /// benötigt isl_interface_dgmFunctionTriangulationCreationTool.IF_SetDataPointList
+        /// und isl_interface_dgmFunctionTriangulationCreationTool.IF_SetPolyline
         /// </summary>
-        garvotor_interface_dgmFunctionTriangulationCreationTool IF_CreateTriangulationCreationTool();
+        isl_interface_dgmFunctionTriangulationCreationTool IF_CreateTriangulationCreationTool();
 
-        garvotor_interface_dgmFunctionPit IF_CreateFunctionPit();
+        isl_interface_dgmFunctionPit IF_CreateFunctionPit();
 
         garvotor_interface_dgmFunctionPit_Polyline3D IF_CreateFunctionPitPolyline3D();
 
@@ -214,13 +214,13 @@ namespace solsaBex
         /// </summary>
         garvotor_interface_dgmFunctionPit_Polyline3D IF_CreateFunctionPitPolyline3D( garvotor_interface_geometry_polyline3D polyline, InterfaceModuleDGM.PitPolylineTypeDef type);
 
-        garvotor_interface_dgmFunctionPit_HorizonData IF_CreateFunctionPitHorizonData();
+        isl_interface_dgmFunctionPit_HorizonData IF_CreateFunctionPitHorizonData();
 
         /// <summary>
         /// Imports one or more horizons from a REB file. The name of the imported file comes back
         /// through filename.
         /// </summary>
-        List<garvotor_interface_dgmHorizon> IF_ImportREB(out string filename);
+        List<isl_interface_dgmHorizon> IF_ImportREB(out string filename);
     }
     /// <summary>
     /// Object module contract: object lists, selection, creation, quantity entries and couple mode.
@@ -256,14 +256,14 @@ namespace solsaBex
         /// <summary>
         /// Starts object creation bound to the given couple object.
         /// </summary>
-        void IF_CallObjectCreation(garvotor_interface_DA11_parentCoupleObject coupleObject);
+        void IF_CallObjectCreation(isl_interface_DA11_parentCoupleObject coupleObject);
         void IF_PerformGeometryChange(garvotor_interface_gmObjectBase gmObject);
         void IF_PerformPositionChange(garvotor_interface_gmObjectBase gmObject);
         /// <summary>
         /// Couple mode is started with a couple object and ended by IF_StopCoupleMode. Keep the two
         /// calls paired.
         /// </summary>
-        void IF_StartCoupleMode(garvotor_interface_DA11_parentCoupleObject coupleObject);
+        void IF_StartCoupleMode(isl_interface_DA11_parentCoupleObject coupleObject);
         void IF_StopCoupleMode();
     }
 
@@ -293,11 +293,11 @@ namespace solsaBex
         /// <summary>
         /// Creates the profile representation of an existing pipe.
         /// </summary>
-        garvotor_interface_ProfileSupplyPipe IF_CreateProfileSupplyPipe( garvotor_interface_SupplyPipe originalPipe);
+        isl_interface_ProfileSupplyPipe IF_CreateProfileSupplyPipe( garvotor_interface_SupplyPipe originalPipe);
 
-        garvotor_interface_ProfileSupplyPipeStation IF_CreateProfileSupplyPipeStation();
+        isl_interface_ProfileSupplyPipeStation IF_CreateProfileSupplyPipeStation();
 
-        garvotor_interface_ProfileSupplyPipeCulvert IF_CreateProfileSupplyPipeCulvert();
+        isl_interface_ProfileSupplyPipeCulvert IF_CreateProfileSupplyPipeCulvert();
 
         garvotor_interface_SupplyPipe IF_SelectPipe();
     }
@@ -313,13 +313,13 @@ namespace solsaBex
         /// Each slope value comes with a unit string, so the same number is read by its unit. The
         /// defaults are a fill slope of 1.5 in "1:n" and a standard slope of 60 in "grad".
         /// </summary>
-        void IF_CreateBGObjektExternalCall(string kzHorizont, garvotor_interface_commonDataNamedLine polyline, garvotor_interface_dgmHorizon dgmCutHorizon, double hoeheNN, string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "1:n", double hoehenVersatz = 0.0, double standardneigung = 60.0, string standardneigungEinheit = "grad", double breiteArbeitsbereich = 0.0);
+        void IF_CreateBGObjektExternalCall(string kzHorizont, isl_interface_commonDataNamedLine polyline, isl_interface_dgmHorizon dgmCutHorizon, double hoeheNN, string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "1:n", double hoehenVersatz = 0.0, double standardneigung = 60.0, string standardneigungEinheit = "grad", double breiteArbeitsbereich = 0.0);
 
         /// <summary>
         /// This list overload takes its polylines with their own information. It has no height,
         /// height offset, standard slope or working width parameters.
         /// </summary>
-        void IF_CreateBGObjektExternalCall(string kzHorizont, List<BGPolylineWithInformation> bgPolylineList, garvotor_interface_dgmHorizon dgmCutHorizon, string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "1:n");
+        void IF_CreateBGObjektExternalCall(string kzHorizont, List<BGPolylineWithInformation> bgPolylineList, isl_interface_dgmHorizon dgmCutHorizon, string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "1:n");
     }
     /// <summary>
     /// Implemented by modules whose objects can be assigned to a plan frame.

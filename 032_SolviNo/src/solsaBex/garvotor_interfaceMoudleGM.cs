@@ -4,7 +4,7 @@ namespace solsaBex
 {
     public interface garvotor_interface_gmArrowLine
     {
-        garvotor_interface_commonDataNamedLine IF_GetInternalLine();
+        isl_interface_commonDataNamedLine IF_GetInternalLine();
     }
 
     /// <summary>
@@ -21,7 +21,7 @@ namespace solsaBex
 
     public interface garvotor_interface_gmObjectBase
     {
-        garvotor_interface_commonDataNamedLine IF_GetCommonDataNamedLine();
+        isl_interface_commonDataNamedLine IF_GetCommonDataNamedLine();
         /// <summary>
         /// The Guid identifies the object. Links refer to it through this value.
         /// </summary>
@@ -30,7 +30,7 @@ namespace solsaBex
         void IF_SetName(string name);
         string IF_GetSecondName();
         void IF_SetSecondName(string name);
-        garvotor_interface_commonData_ObjectNode IF_GetOwnObjectNode();
+        isl_interface_commonData_ObjectNode IF_GetOwnObjectNode();
         /// <summary>
         /// The flag decides whether the object is entered into the quantity take-off.
         /// </summary>

@@ -14,7 +14,7 @@ namespace solsaBex
 
         void IF_DefineSerializationData(garvotor_interface_serializationCallback cb);
 
-        garvotor_interface_planrahmen_plotframe IF_CreatePlotFrame();
+        isl_interface_planrahmen_plotframe IF_CreatePlotFrame();
 
         /// <summary>
         /// The frame spans minX/minY to maxX/maxY at the given scale. This overload sets separate
@@ -27,13 +27,13 @@ namespace solsaBex
         /// </summary>
         garvotor_interface_planrahmen_planrahmen IF_CreatePlanrahmen(double minX, double minY, double maxX, double maxY, double scale, double bufferZoneLayout, bool isPlanheaderSpace);
 
-        garvotor_interface_planrahmen_plotframe IF_GetSelectedPlotframe();
+        isl_interface_planrahmen_plotframe IF_GetSelectedPlotframe();
         
         /// <summary>
         /// masstabL and masstabH are two separate integer scales. date is passed as text, so its
         /// format is set by the caller.
         /// </summary>
-        garvotor_interface_planrahmen_standardHeader IF_CreateStandardHeader( string company, string projektName, int masstabL , int masstabH ,  string date , string profName);
+        isl_interface_planrahmen_standardHeader IF_CreateStandardHeader( string company, string projektName, int masstabL , int masstabH ,  string date , string profName);
 
         List <IPlanFrameAssignedObject> IF_GetAssignedObjectList();
         

@@ -15,7 +15,7 @@ namespace solsaBex
         string IF_GetObjectInformation();
         lorlaZa.graphicInteractivePropertyDataBase IF_GetPropertyData();
         garvotor_interface_DA11_clsCalculationLink IF_GetCalculationLink();
-        void IF_SetParentCoupleLink(garvotor_interface_DA11_parentCoupleObject coupleObjekt);
+        void IF_SetParentCoupleLink(isl_interface_DA11_parentCoupleObject coupleObjekt);
         /// <summary>
         /// Removes only the link to the parent.
         /// </summary>

@@ -7,7 +7,7 @@ namespace solsaBex
     /// </summary>
     public interface garvotor_interface_DA11_parentCoupleLink
     {
-        garvotor_interface_DA11_parentCoupleObject IF_GetOriginal();
+        isl_interface_DA11_parentCoupleObject IF_GetOriginal();
         Guid IF_GetInternalReferenceID();
         void IF_SetInternalReferenceID(Guid id);
         bool IF_HasLinkedObject();

@@ -108,7 +108,7 @@ namespace solsaBex
         /// A node is visible only if it has at least one sub-node, so an empty node is hidden.
         /// Passing a null node throws.
         /// </summary>
-        public virtual bool CheckNodeVisibility(garvotor_interface_commonData_ObjectNode node)
+        public virtual bool CheckNodeVisibility(isl_interface_commonData_ObjectNode node)
         {
             if (node.GetSubNodeCount()>0)
             {

@@ -347,7 +347,7 @@ namespace solsaBex
         /// <summary>
         /// This overload also takes the parent line for the copy.
         /// </summary>
-        garvotor_interface_oberbauten3D_sewerPavement IF_CreateCopy(garvotor_interface_commonDataNamedLine parentLine);
+        garvotor_interface_oberbauten3D_sewerPavement IF_CreateCopy(isl_interface_commonDataNamedLine parentLine);
 
         double IF_GetDickeOberbau();
 
@@ -399,6 +399,6 @@ namespace solsaBex
         /// <summary>
         /// This overload also takes the parent line for the copies.
         /// </summary>
-        void IF_CreateCopyByList(garvotor_interface_commonDataNamedLine parentLine, System.Collections.Generic.List<garvotor_interface_oberbauten3D_sewerPavement> pavementlist);
+        void IF_CreateCopyByList(isl_interface_commonDataNamedLine parentLine, System.Collections.Generic.List<garvotor_interface_oberbauten3D_sewerPavement> pavementlist);
     }
 }

@@ -11,6 +11,6 @@ namespace solsaBex
         Color IF_GetColor();
         string IF_GetKurztext();
         string IF_GetStyleComment();
-        garvotor_interface_positionsStufe IF_GetPositionsStufe();
+        isl_interface_positionsStufe IF_GetPositionsStufe();
     }
 }

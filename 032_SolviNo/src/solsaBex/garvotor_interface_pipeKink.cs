@@ -6,7 +6,7 @@ namespace solsaBex
     /// A kink is both a vertex of a named line and a point. IF_IsCulvert tells whether the kink is
     /// a culvert.
     /// </summary>
-    public interface garvotor_interface_pipeKink : garvotor_interface_commonDataNamedLineVertex,InterfacePointBase
+    public interface garvotor_interface_pipeKink : isl_interface_commonDataNamedLineVertex,InterfacePointBase
     {
         bool IF_IsCulvert();
     }

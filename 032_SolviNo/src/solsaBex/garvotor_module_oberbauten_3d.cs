@@ -219,17 +219,17 @@ namespace solsaBex
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_ProfileSupplyPipe IF_CreateProfileSupplyPipe(garvotor_interface_SupplyPipe originalPipe)
+        public isl_interface_ProfileSupplyPipe IF_CreateProfileSupplyPipe(garvotor_interface_SupplyPipe originalPipe)
         {
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_ProfileSupplyPipeStation IF_CreateProfileSupplyPipeStation()
+        public isl_interface_ProfileSupplyPipeStation IF_CreateProfileSupplyPipeStation()
         {
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_ProfileSupplyPipeCulvert IF_CreateProfileSupplyPipeCulvert()
+        public isl_interface_ProfileSupplyPipeCulvert IF_CreateProfileSupplyPipeCulvert()
         {
             throw new NotImplementedException();
         }
@@ -309,7 +309,7 @@ namespace solsaBex
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_planrahmen_plotframe IF_CreatePlotFrame()
+        public isl_interface_planrahmen_plotframe IF_CreatePlotFrame()
         {
             throw new NotImplementedException();
         }
@@ -318,7 +318,7 @@ namespace solsaBex
         /// The scales are passed as integers for length and height, and the date is passed as a
         /// string.
         /// </summary>
-        public garvotor_interface_planrahmen_standardHeader IF_CreateStandardHeader(string company, string projektName, int masstabL, int masstabH, string date, string profName)
+        public isl_interface_planrahmen_standardHeader IF_CreateStandardHeader(string company, string projektName, int masstabL, int masstabH, string date, string profName)
         {
             throw new NotImplementedException();
         }
@@ -333,7 +333,7 @@ namespace solsaBex
             throw new NotImplementedException();
         }
 
-        public garvotor_interface_planrahmen_plotframe IF_GetSelectedPlotframe()
+        public isl_interface_planrahmen_plotframe IF_GetSelectedPlotframe()
         {
             throw new NotImplementedException();
         }
@@ -384,7 +384,7 @@ namespace solsaBex
         //singleton
         //propertie ist die Funktion um explizit die Klasse zu instanzieren
         //1.Deklaration das weiß die Klasse das es bereits eine Instanz geben kann
-        static garvotor_interface_projectManagement _instance;
+        static isl_interface_projectManagement _instance;
         /// <summary>
         /// The constructor is private, so this type is never instantiated. It only holds the static
         /// Instance.
@@ -397,7 +397,7 @@ namespace solsaBex
         /// InvalidOperationException, even when the same object is assigned again. Assigning null
         /// first leaves the slot open for another assignment.
         /// </summary>
-        public static garvotor_interface_projectManagement Instance
+        public static isl_interface_projectManagement Instance
         {
             get { return _instance; }
             set
@@ -606,16 +606,16 @@ namespace solsaBex
 
 namespace solsaBex
 {
-    public class InterfaceModuleStempelfeld : garvotor_interface_stempelfeld
+    public class InterfaceModuleStempelfeld : isl_interface_stempelfeld
     {
         //Singelton
-        static garvotor_interface_stempelfeld _instance;
+        static isl_interface_stempelfeld _instance;
         public InterfaceModuleStempelfeld()
         { }
         /// <summary>
         /// Static holder for the title block module, with the same free overwrite behaviour.
         /// </summary>
-        public static garvotor_interface_stempelfeld _Instance
+        public static isl_interface_stempelfeld _Instance
         {
             get { return _instance; }
             set { _instance = value; }
@@ -703,9 +703,9 @@ namespace solsaBex
     /// Base context tool for triangulation edits. It stores the current context, and all change
     /// notifications do nothing by default, so a subclass overrides only the events it needs.
     /// </summary>
-    public class TriangulationCalculationContextEmbeddedTool : garvotor_interface_triangulationCalculationContextEmbeddedTool
+    public class TriangulationCalculationContextEmbeddedTool : isl_interface_triangulationCalculationContextEmbeddedTool
     {
-        private garvotor_interface_triangulationCalculationContext CurrentCalculationContext;
+        private isl_interface_triangulationCalculationContext CurrentCalculationContext;
         public TriangulationCalculationContextEmbeddedTool()
         { }
 
@@ -713,12 +713,12 @@ namespace solsaBex
         /// Replaces the stored context without a check. Null is accepted and is returned as is by
         /// IF_GetCalculationContext.
         /// </summary>
-        public virtual void IF_SetCalculationContext(garvotor_interface_triangulationCalculationContext context)
+        public virtual void IF_SetCalculationContext(isl_interface_triangulationCalculationContext context)
         {
             CurrentCalculationContext = context;
         }
 
-        public virtual garvotor_interface_triangulationCalculationContext IF_GetCalculationContext()
+        public virtual isl_interface_triangulationCalculationContext IF_GetCalculationContext()
         {
             return CurrentCalculationContext;
         }
@@ -759,14 +759,14 @@ namespace solsaBex
     public class InterfaceTriangulationCutAssistant
     {
         //singleton
-        static garvotor_interface_TriangulationCutAssistant _instance;
+        static isl_interface_TriangulationCutAssistant _instance;
         public InterfaceTriangulationCutAssistant()
         { }
         /// <summary>
         /// Static holder. It is independent of CreateNewInstance, which returns null here, so
         /// callers have to handle a null result.
         /// </summary>
-        public static garvotor_interface_TriangulationCutAssistant _Instance
+        public static isl_interface_TriangulationCutAssistant _Instance
         {
             get { return _instance; }
             set
@@ -774,7 +774,7 @@ namespace solsaBex
                 _instance = value;
             }
         }
-        public virtual garvotor_interface_TriangulationCutAssistant CreateNewInstance()
+        public virtual isl_interface_TriangulationCutAssistant CreateNewInstance()
         {
             return null;
         }
@@ -782,7 +782,7 @@ namespace solsaBex
         /// Takes the pit horizon and the list of horizons to cut against. calculateCuts then uses
         /// this data.
         /// </summary>
-        public virtual void iniData(garvotor_interface_dgmHorizon pitHorizon, List<garvotor_interface_dgmHorizon> cutHorizons)
+        public virtual void iniData(isl_interface_dgmHorizon pitHorizon, List<isl_interface_dgmHorizon> cutHorizons)
         {
             throw new NotImplementedException();
         }
@@ -795,17 +795,17 @@ namespace solsaBex
 
 namespace solsaBex
 {
-    public class InterfaceTriangulationCutInterface : garvotor_interface_TriangulationCutInterface
+    public class InterfaceTriangulationCutInterface : isl_interface_TriangulationCutInterface
     {
         //singleton
-        static garvotor_interface_TriangulationCutInterface _instance;
+        static isl_interface_TriangulationCutInterface _instance;
         public InterfaceTriangulationCutInterface()
         { }
         /// <summary>
         /// Static holder. CreateNewInstance below returns null here, so a subclass must override it
         /// before callers can rely on a new instance.
         /// </summary>
-        public static garvotor_interface_TriangulationCutInterface _Instance
+        public static isl_interface_TriangulationCutInterface _Instance
         {
             get { return _instance; }
             set
@@ -813,7 +813,7 @@ namespace solsaBex
                 _instance = value;
             }
         }
-        public virtual garvotor_interface_TriangulationCutInterface CreateNewInstance()
+        public virtual isl_interface_TriangulationCutInterface CreateNewInstance()
         {
             return null;
         }
@@ -821,31 +821,31 @@ namespace solsaBex
         {
             throw new System.NotImplementedException();
         }
-        public virtual garvotor_interface_dgmHorizon GetConnectedUpperHorizon()
+        public virtual isl_interface_dgmHorizon GetConnectedUpperHorizon()
         {
             throw new System.NotImplementedException();
         }
-        public virtual garvotor_interface_dgmHorizon GetSeparateHorizonAbtragDeckel()
+        public virtual isl_interface_dgmHorizon GetSeparateHorizonAbtragDeckel()
         {
             throw new System.NotImplementedException();
         }
-        public virtual garvotor_interface_dgmHorizon GetSeparateHorizonAbtragTopf()
+        public virtual isl_interface_dgmHorizon GetSeparateHorizonAbtragTopf()
         {
             throw new System.NotImplementedException();
         }
-        public virtual garvotor_interface_dgmHorizon GetSeparateHorizonAuftragDeckel()
+        public virtual isl_interface_dgmHorizon GetSeparateHorizonAuftragDeckel()
         {
             throw new System.NotImplementedException();
         }
-        public virtual garvotor_interface_dgmHorizon GetSeparateHorizonAuftragTopf()
+        public virtual isl_interface_dgmHorizon GetSeparateHorizonAuftragTopf()
         {
             throw new System.NotImplementedException();
         }
-        public virtual garvotor_interface_dgmHorizon GetSourceHorizonOne()
+        public virtual isl_interface_dgmHorizon GetSourceHorizonOne()
         {
             throw new System.NotImplementedException();
         }
-        public virtual garvotor_interface_dgmHorizon GetSourceHorizonTwo()
+        public virtual isl_interface_dgmHorizon GetSourceHorizonTwo()
         {
             throw new System.NotImplementedException();
         }
@@ -885,23 +885,23 @@ namespace solsaBex
         /// <summary>
         /// createCopy defaults to true. Callers who omit it ask for copies of both horizons.
         /// </summary>
-        public virtual void SetData(garvotor_interface_dgmHorizon dgmONE, garvotor_interface_dgmHorizon dgmTWO, bool createCopy = true)
+        public virtual void SetData(isl_interface_dgmHorizon dgmONE, isl_interface_dgmHorizon dgmTWO, bool createCopy = true)
         {
             throw new System.NotImplementedException();
         }
-        public virtual void SetSeparateHorizonAbtragDeckel(garvotor_interface_dgmHorizon horizon)
+        public virtual void SetSeparateHorizonAbtragDeckel(isl_interface_dgmHorizon horizon)
         {
             throw new System.NotImplementedException();
         }
-        public virtual void SetSeparateHorizonAbtragTopf(garvotor_interface_dgmHorizon horizon)
+        public virtual void SetSeparateHorizonAbtragTopf(isl_interface_dgmHorizon horizon)
         {
             throw new System.NotImplementedException();
         }
-        public virtual void SetSeparateHorizonAuftragDeckel(garvotor_interface_dgmHorizon horizon)
+        public virtual void SetSeparateHorizonAuftragDeckel(isl_interface_dgmHorizon horizon)
         {
             throw new System.NotImplementedException();
         }
-        public virtual void SetSeparateHorizonAuftragTopf(garvotor_interface_dgmHorizon horizon)
+        public virtual void SetSeparateHorizonAuftragTopf(isl_interface_dgmHorizon horizon)
         {
             throw new System.NotImplementedException();
         }
@@ -910,16 +910,16 @@ namespace solsaBex
 
 namespace solsaBex
 {
-    public class InterfaceToolTreeListUpdate : garvotor_interface_ToolTreeListUpdate
+    public class InterfaceToolTreeListUpdate : isl_interface_ToolTreeListUpdate
     {
         //singleton
-        static garvotor_interface_ToolTreeListUpdate _instance;
+        static isl_interface_ToolTreeListUpdate _instance;
         public InterfaceToolTreeListUpdate()
         { }
         /// <summary>
         /// Static holder for the tree list image lookup. It is null until assigned.
         /// </summary>
-        public static garvotor_interface_ToolTreeListUpdate _Instance
+        public static isl_interface_ToolTreeListUpdate _Instance
         {
             get { return _instance; }
             set
@@ -931,7 +931,7 @@ namespace solsaBex
         /// <summary>
         /// The image index can be looked up by node or by icon name.
         /// </summary>
-        public int GetImageIndex(garvotor_interface_commonData_ObjectNode node)
+        public int GetImageIndex(isl_interface_commonData_ObjectNode node)
         {
             throw new System.NotImplementedException();
         }

@@ -11,7 +11,7 @@ namespace solsaBex
     /// </summary>
     /// <TestedOS>39000</TestedOS>
     public interface isl_interface_cadDataBlockReference2D : isl_interface_cadDataBlockReferenceBase, isl_interface_cadDataEntityBase, isl_interface_cadDataObjectBase,
-        isl_interface_cad_copy, lorlaZa.isl_interface_drawable, galnono.isl_interface_transformable, lorlaZa.isl_interface_remove, galnono.isl_interface_coordinatesystem, lorlaZa.isl_interface_grip, isl_interface_property, caldero.SerializationInterface
+        isl_interface_cad_copy, lorlaZa.garvotor_interface_drawable, galnono.garvotor_interface_transformable, lorlaZa.garvotor_interface_remove, galnono.garvotor_interface_coordinatesystem, lorlaZa.garvotor_interface_grip, isl_interface_property, caldero.SerializationInterface
 
 
     {

@@ -10,14 +10,14 @@ namespace solsaBex
     /// </summary>
     /// <TestedOS>52004</TestedOS>
     public interface isl_interface_cadDataCoordsys2D : isl_interface_cadDataCoordsysBase, isl_interface_cadDataEntityBase, isl_interface_cadDataObjectBase, isl_interface_cad_copy,
-                                                      lorlaZa.isl_interface_drawable, galnono.isl_interface_transformable, lorlaZa.isl_interface_remove
+                                                      lorlaZa.garvotor_interface_drawable, galnono.garvotor_interface_transformable, lorlaZa.garvotor_interface_remove
     {
         /// <summary>
         /// origin vertex of coordinate system
         /// </summary>
         /// 
         /// <returns></returns>
-        isl_interface_CADLAYER_Vertex3D IF_GetOrigin();
+        garvotor_interface_CADLAYER_Vertex3D IF_GetOrigin();
 
         /// <summary>
         /// Rotation of the coordinate system, set by the user along with translation.

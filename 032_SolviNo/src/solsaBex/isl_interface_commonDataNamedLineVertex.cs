@@ -24,6 +24,6 @@ namespace solsaBex
 
         #endregion
 
-        List<isl_interface_gmLayerSlopeContainer> IF_GetSlopeContainerList();
+        List<garvotor_interface_gmLayerSlopeContainer> IF_GetSlopeContainerList();
     }
 }

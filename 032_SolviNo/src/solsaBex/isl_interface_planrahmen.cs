@@ -55,7 +55,7 @@ namespace solsaBex
 
         Guid IF_GetLegendID();
 
-        isl_interface_legende IF_GetLegend();
+        garvotor_interface_legende IF_GetLegend();
 
         string IF_GetStempelName();
 

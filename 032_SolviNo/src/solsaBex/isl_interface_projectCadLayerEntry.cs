@@ -6,7 +6,7 @@ namespace solsaBex
     /// <summary>
     /// darstellende Klasse für alle <see cref="isl_projectCadCoreData"/> bestimmende Klassen.
     /// </summary>
-    public interface isl_interface_projectCadLayerEntry : isl_interface_bufferedDrawable
+    public interface isl_interface_projectCadLayerEntry : garvotor_interface_bufferedDrawable
     {
         String Name { get; set; }
     }

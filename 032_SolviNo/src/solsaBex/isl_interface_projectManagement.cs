@@ -130,13 +130,13 @@ namespace solsaBex
         /// Bodenklassen.
         /// </summary>
         /// <returns></returns>
-        List<isl_interface_moduleBase> GetModuleList();
+        List<garvotor_interface_moduleBase> GetModuleList();
 
         /// <summary>
         /// Abfrage nach dem aktuell eingestellten Modultyp.
         /// </summary>
         /// <returns></returns>
-        isl_interface_moduleBase GetCurrentModule();
+        garvotor_interface_moduleBase GetCurrentModule();
 
         /// <summary>
         /// Methode startet den ExternViewer (xna) unter Ausführung der übergebenen Parameter.

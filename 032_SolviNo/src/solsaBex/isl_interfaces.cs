@@ -17,19 +17,19 @@ namespace solsaBex
         /// Link containers kept alongside the child list; the setter replaces the whole list, so
         /// callers should not assume a reference they hold stays current.
         /// </summary>
-        List<isl_interface_DA11_childCoupleLinkContainer> DA11Links { get; set; }
+        List<garvotor_interface_DA11_childCoupleLinkContainer> DA11Links { get; set; }
 
-        List<isl_interface_DA11_childCoupleObject> IF_GetChildObjectList();
+        List<garvotor_interface_DA11_childCoupleObject> IF_GetChildObjectList();
 
-        isl_interface_DA11_ParentCoupleModule IF_GetCoupleModule();
+        garvotor_interface_DA11_ParentCoupleModule IF_GetCoupleModule();
 
-        void IF_AddChildObject(isl_interface_DA11_childCoupleObject childObject);
+        void IF_AddChildObject(garvotor_interface_DA11_childCoupleObject childObject);
         /// <summary>
         /// Overload that also records a description and a station for the link, as used by
         /// stationed link containers.
         /// </summary>
-        void IF_AddChildObject(isl_interface_DA11_childCoupleObject childObject, string description, double station);
-        void IF_RemoveChildObject(isl_interface_DA11_childCoupleObject childObject);
+        void IF_AddChildObject(garvotor_interface_DA11_childCoupleObject childObject, string description, double station);
+        void IF_RemoveChildObject(garvotor_interface_DA11_childCoupleObject childObject);
         void IF_RemoveAllChildObjects();
 
         void IF_CreateChild_Quantitys();
@@ -46,7 +46,7 @@ namespace solsaBex
     /// <summary>
     /// A child link that also carries a station value along the parent's line.
     /// </summary>
-    public interface isl_interface_DA11_stationedChildCoupleLinkContainer: isl_interface_DA11_childCoupleLinkContainer
+    public interface isl_interface_DA11_stationedChildCoupleLinkContainer: garvotor_interface_DA11_childCoupleLinkContainer
     {
         double Station { get; set; }
     }
@@ -69,7 +69,7 @@ namespace solsaBex
     {
         void IF_SetTriangleListVolume(List<isl_interface_DA11_triangle> trilist);
 
-        void IF_SetClsCalculationLink(isl_interface_DA11_clsCalculationLink link);
+        void IF_SetClsCalculationLink(garvotor_interface_DA11_clsCalculationLink link);
     }
 
     /// <summary>
@@ -335,7 +335,7 @@ namespace solsaBex
         void CopyPavementOldToNew();
 
         /*! \brief copyfrom here to oterh list*/
-        void CopyPavementToList(isl_interface_oberbauten3D_sewerPavementList otherList, bool isOld);
+        void CopyPavementToList(garvotor_interface_oberbauten3D_sewerPavementList otherList, bool isOld);
 
         /*! \brief get display name */
         string GetDisplayName();
@@ -347,10 +347,10 @@ namespace solsaBex
         double GetLength();
 
         /*! \brief pavementconstruction for removal sewer, default 0 */
-        List<isl_interface_oberbauten3D_sewerPavement> AushubOberbau { get; set; }
+        List<garvotor_interface_oberbauten3D_sewerPavement> AushubOberbau { get; set; }
 
         /*! \brief pavement construction for back filling sewer, default 1*/
-        List<isl_interface_oberbauten3D_sewerPavement> EinbauOberbau { get; set; }
+        List<garvotor_interface_oberbauten3D_sewerPavement> EinbauOberbau { get; set; }
     }
 
     /*! \brief interface sewer edit tool used in isl pavement tool*/
@@ -369,7 +369,7 @@ namespace solsaBex
         bool IF_IsMarked(isl_interface_Sewer obj);
 
         /*! \brief copy pavemetn to all sewer objects */
-        bool IF_CopyPavement(isl_interface_oberbauten3D_sewerPavement pV, bool isOld, bool overWrite, out string msg, int objectType = 0, isl_interface_Sewer parentObj = null);
+        bool IF_CopyPavement(garvotor_interface_oberbauten3D_sewerPavement pV, bool isOld, bool overWrite, out string msg, int objectType = 0, isl_interface_Sewer parentObj = null);
 
         /*! \brief checks, whether objects are selected */
         bool hasSelectedObjects { get; }

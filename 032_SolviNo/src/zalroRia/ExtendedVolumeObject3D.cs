@@ -15,7 +15,7 @@ namespace zalroRia
 {
     public class ExtendedVolumeObject3D : VolumeObject3D, 
                                           garvotor_interface_drawable,
-                                          garvotor_interface_property,
+                                          isl_interface_property,
                                           garvotor_interface_triangulation, 
 										  SerializationInterface, 
 										  selbeLor.garvotor_interface_objectInformation

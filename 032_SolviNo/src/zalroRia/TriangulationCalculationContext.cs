@@ -12,7 +12,7 @@ namespace zalroRia;
 /// Holds the four embedded search tools of one triangulation and forwards every triangle and vertex
 /// change to all of them, so the indexes stay in step with the mesh.
 /// </summary>
-public class TriangulationCalculationContext:garvotor_interface_triangulationCalculationContext
+public class TriangulationCalculationContext:isl_interface_triangulationCalculationContext
 {
     public enum ChangeTrackingMode { None=0,Immediate=1,Transactional=2}
 
@@ -48,7 +48,7 @@ public class TriangulationCalculationContext:garvotor_interface_triangulationCal
     /// <summary>
     /// The caller is not excluded, so the tool that raised the change is notified as well.
     /// </summary>
-    public void IF_CallContextRemoveNeighbourTriangle(garvotor_interface_triangulationCalculationContextEmbeddedTool caller,
+    public void IF_CallContextRemoveNeighbourTriangle(isl_interface_triangulationCalculationContextEmbeddedTool caller,
         garvotor_interface_triangulationNeighbourToolTriangle tri)
     {
         foreach (var tool in EmbeddedToolList)
@@ -56,7 +56,7 @@ public class TriangulationCalculationContext:garvotor_interface_triangulationCal
             tool.IF_RemoveNeighbourTriangle(tri);
         }
     }
-    public void IF_CallContextAddNeighbourTriangle(garvotor_interface_triangulationCalculationContextEmbeddedTool caller,
+    public void IF_CallContextAddNeighbourTriangle(isl_interface_triangulationCalculationContextEmbeddedTool caller,
         garvotor_interface_triangulationNeighbourToolTriangle tri)
     {
         foreach (var tool in EmbeddedToolList)

@@ -31,7 +31,7 @@ namespace zalroRia
         SerializationInterface,
         garvotor_interface_drawable,
         garvotor_interface_transformable,
-        garvotor_interface_triangulationContainer
+        isl_interface_triangulationContainer
     {
         TriangulationCalculationContext _internalCalculationData = new TriangulationCalculationContext();
 
@@ -386,13 +386,13 @@ namespace zalroRia
             return new TriangulationPoint();
         }
 
-        #region garvotor_interface_triangulationContainer
+        #region isl_interface_triangulationContainer
         public virtual int IF_GetEdgeCount()
         {
             return 0;
         }
 
-        public virtual garvotor_interface_dgmHorizonEdge IF_GetEdge(int index)
+        public virtual isl_interface_dgmHorizonEdge IF_GetEdge(int index)
         {
             return null;
         }

@@ -29,7 +29,7 @@ namespace zalroRia
         /// One entry per user break line, holding the chain of neighbour edges the line was matched
         /// onto.
         /// </summary>
-        private Dictionary<garvotor_interface_dgmHorizonEdge, EdgeToEdgeConnections> EdgeConnections = new Dictionary<garvotor_interface_dgmHorizonEdge, EdgeToEdgeConnections>();
+        private Dictionary<isl_interface_dgmHorizonEdge, EdgeToEdgeConnections> EdgeConnections = new Dictionary<isl_interface_dgmHorizonEdge, EdgeToEdgeConnections>();
         public double AreaValue2D;
         public double AreaValue3D;
         public TriangulationContainer OriginalTriangulationContainer;
@@ -680,11 +680,11 @@ namespace zalroRia
         /// <summary>
         /// Throws if no entry was ever added for this break line.
         /// </summary>
-        public EdgeToEdgeConnections GetEdgeConnection(garvotor_interface_dgmHorizonEdge original)
+        public EdgeToEdgeConnections GetEdgeConnection(isl_interface_dgmHorizonEdge original)
         {
             return this.EdgeConnections[original];
         }
-        private EdgeToEdgeConnections AddEdgeConnection(garvotor_interface_dgmHorizonEdge original)
+        private EdgeToEdgeConnections AddEdgeConnection(isl_interface_dgmHorizonEdge original)
         {
             EdgeToEdgeConnections result = null;
             if (this.EdgeConnections.ContainsKey(original))
@@ -957,7 +957,7 @@ namespace zalroRia
                             int numedges = this.OriginalTriangulationContainer.IF_GetEdgeCount();
                             for (int i = 0; i < numedges; i++)
                             {
-                                garvotor_interface_dgmHorizonEdge edge = this.OriginalTriangulationContainer.IF_GetEdge(i);
+                                isl_interface_dgmHorizonEdge edge = this.OriginalTriangulationContainer.IF_GetEdge(i);
                                 EdgeToEdgeConnections edgeconn = this.AddEdgeConnection(edge);
 
                                 List<InterfacePointBase> tmp1 = edge.IF_GetVertexList();
@@ -1037,7 +1037,7 @@ namespace zalroRia
                             int numedges = this.OriginalTriangulationContainer.IF_GetEdgeCount();
                             for (int i = 0; i < numedges; i++)
                             {
-                                garvotor_interface_dgmHorizonEdge edge = this.OriginalTriangulationContainer.IF_GetEdge(i);
+                                isl_interface_dgmHorizonEdge edge = this.OriginalTriangulationContainer.IF_GetEdge(i);
                                 EdgeToEdgeConnections edgeconn = this.AddEdgeConnection(edge);
 
                                 List<InterfacePointBase> tmp1 = edge.IF_GetVertexList();
@@ -1060,7 +1060,7 @@ namespace zalroRia
         }
 
 
-        public void AddUserEdgeToData(garvotor_interface_dgmHorizonEdge edge, Point va, Point ve)
+        public void AddUserEdgeToData(isl_interface_dgmHorizonEdge edge, Point va, Point ve)
         {
             EdgeToEdgeConnections edgeconn = this.AddEdgeConnection(edge);
             this.SetUserEdgesSegmentVertices(va, ve, edgeconn);

@@ -17,7 +17,7 @@ namespace zalroRia
         /// </summary>
         public class EdgeToEdgeConnections
         {
-            public garvotor_interface_dgmHorizonEdge Original = null;
+            public isl_interface_dgmHorizonEdge Original = null;
             public List<NeighbourEdge> NeighbourEdges = new List<NeighbourEdge>();
 
             public void AddNeighbourEdge(NeighbourEdge edge)

@@ -23,7 +23,7 @@ namespace zalroRia
             private NeighbourTriangle neighbourTWO = null;
             public object ConnectedObject = null;
             public HullData HullConnection = null;
-            public garvotor_interface_dgmHorizonEdge OriginalUserEdge = null;
+            public isl_interface_dgmHorizonEdge OriginalUserEdge = null;
             public NeighbourEdgeKindDefinition NeighbourEdgeKind = NeighbourEdgeKindDefinition.CalculatedEdge;
             public enum NeighbourEdgeKindDefinition
             {

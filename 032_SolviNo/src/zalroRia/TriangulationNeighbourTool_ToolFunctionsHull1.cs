@@ -389,7 +389,7 @@ namespace zalroRia
                             int numedges = this.NeighbourTool.OriginalTriangulationContainer.IF_GetEdgeCount();
                             for (int i = 0; i < numedges; i++)
                             {
-                                garvotor_interface_dgmHorizonEdge edge = this.NeighbourTool.OriginalTriangulationContainer.IF_GetEdge(i);
+                                isl_interface_dgmHorizonEdge edge = this.NeighbourTool.OriginalTriangulationContainer.IF_GetEdge(i);
                                 EdgeToEdgeConnections edgeconn = this.NeighbourTool.AddEdgeConnection(edge);
 
                                 List<InterfacePointBase> edgeVertexList = edge.IF_GetVertexList();

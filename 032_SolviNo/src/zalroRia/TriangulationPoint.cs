@@ -7,7 +7,7 @@ namespace zalroRia
 {
     /*#############################################################################################*/
 
-    public class TriangulationPoint : Point, InterfacePointBase, SerializationInterface, galnono.garvotor_interface_transformable, solsaBex.garvotor_interface_commonDataNamedPoint
+    public class TriangulationPoint : Point, InterfacePointBase, SerializationInterface, galnono.garvotor_interface_transformable, solsaBex.isl_interface_commonDataNamedPoint
     {
         /*#############################################################################################*/
 
@@ -77,10 +77,10 @@ namespace zalroRia
 
         /*#############################################################################################*/
 
-        public virtual garvotor_interface_commonDataNamedPoint GetOriginal()
+        public virtual isl_interface_commonDataNamedPoint GetOriginal()
         {
             // Always returns this point itself, since this is never null.
-            garvotor_interface_commonDataNamedPoint original = this;
+            isl_interface_commonDataNamedPoint original = this;
             if (original != null)
                 return original;
 

@@ -27,7 +27,7 @@ namespace zalroRia
 
         public class CalculationObject
         {
-            public solsaBex.garvotor_interface_dgmHorizon OriginalHorizon;
+            public solsaBex.isl_interface_dgmHorizon OriginalHorizon;
             public TriangulationNeighbourTool InternalObject = new TriangulationNeighbourTool();
             public TriangulationNeighbourTool.HullDefinitionData HullDefData = new TriangulationNeighbourTool.HullDefinitionData();
             public GeoToolInside InsideTool = new GeoToolInside();
@@ -49,7 +49,7 @@ namespace zalroRia
             /// calculation data is built. Hulls and border kinds must be known before edges are
             /// loaded, because LoadTriangleEdges reads each edge's border type.
             /// </summary>
-            public CalculationObject(solsaBex.garvotor_interface_dgmHorizon dgm)
+            public CalculationObject(solsaBex.isl_interface_dgmHorizon dgm)
             {
                 this.OriginalHorizon = dgm;
                 dgm.IF_ClearUnusedTriangles();
@@ -369,9 +369,9 @@ namespace zalroRia
             /// edges are added back only if requested. Triangles outside outer rings or inside
             /// inner rings are removed afterwards.
             /// </summary>
-            public solsaBex.garvotor_interface_dgmHorizon CreateResultHorizon(string name, double refheight, bool addConstraints)
+            public solsaBex.isl_interface_dgmHorizon CreateResultHorizon(string name, double refheight, bool addConstraints)
             {
-                solsaBex.garvotor_interface_dgmHorizon newhorizon = solsaBex.InterfaceModuleDGM._Instance.IF_CreateHorizon();
+                solsaBex.isl_interface_dgmHorizon newhorizon = solsaBex.InterfaceModuleDGM._Instance.IF_CreateHorizon();
                 newhorizon.IF_SetPropertyName(name);
                 newhorizon.IF_SetPropertyReferenceHorizonHeight(refheight);
                 GeoExtents exes = new GeoExtents();
@@ -469,9 +469,9 @@ namespace zalroRia
             /// Triangulates all edges and adds the result directly to the module as a visible
             /// horizon.
             /// </summary>
-            public solsaBex.garvotor_interface_dgmHorizon CreateTestHorizon(string name)
+            public solsaBex.isl_interface_dgmHorizon CreateTestHorizon(string name)
             {
-                solsaBex.garvotor_interface_dgmHorizon newhorizon = solsaBex.InterfaceModuleDGM._Instance.IF_CreateHorizon();
+                solsaBex.isl_interface_dgmHorizon newhorizon = solsaBex.InterfaceModuleDGM._Instance.IF_CreateHorizon();
                 newhorizon.IF_SetPropertyName(name);
                 GeoExtents exes = new GeoExtents();
                 foreach (CalcPoint a in this.PointList)
@@ -652,7 +652,7 @@ namespace zalroRia
         }
 
         public class CalcPoint
-            : solsaBex.garvotor_interface_commonDataNamedPoint, solsaBex.InterfacePointBase
+            : solsaBex.isl_interface_commonDataNamedPoint, solsaBex.InterfacePointBase
         {
             public bool AddPointToResult;
             public ObjectTypeDef PointType;
@@ -661,7 +661,7 @@ namespace zalroRia
             public List<CalcEdge> ConnectedEdges = new List<CalcEdge>();
 
             public string Name = string.Empty;
-            public CalcPoint(solsaBex.garvotor_interface_commonDataNamedPoint np)
+            public CalcPoint(solsaBex.isl_interface_commonDataNamedPoint np)
             {
                 this.X = np.X;
                 this.Y = np.Y;
@@ -920,14 +920,14 @@ namespace zalroRia
             return true;
         }
 
-        public solsaBex.garvotor_interface_dgmHorizon resultHorizonONE;
-        public solsaBex.garvotor_interface_dgmHorizon resultHorizonTWO;
+        public solsaBex.isl_interface_dgmHorizon resultHorizonONE;
+        public solsaBex.isl_interface_dgmHorizon resultHorizonTWO;
 
         /// <summary>
         /// Does the same cleaning as the two-surface version for a single surface, with no boundary
         /// exchange. The result keeps constraint edges.
         /// </summary>
-        public void StartForCorrectionREB(solsaBex.garvotor_interface_dgmHorizon cutDgmONE)
+        public void StartForCorrectionREB(solsaBex.isl_interface_dgmHorizon cutDgmONE)
         {
             try
             {
@@ -965,7 +965,7 @@ namespace zalroRia
         /// Hulls are rebuilt only after all geometry is final, because they are made from the edge
         /// list.
         /// </summary>
-        public void StartForCorrectionREB(solsaBex.garvotor_interface_dgmHorizon cutDgmONE, solsaBex.garvotor_interface_dgmHorizon cutDgmTWO)
+        public void StartForCorrectionREB(solsaBex.isl_interface_dgmHorizon cutDgmONE, solsaBex.isl_interface_dgmHorizon cutDgmTWO)
         {
             try
             {
@@ -1057,7 +1057,7 @@ namespace zalroRia
         /// difference exceeds ToleranceZ. Such an edge could not be merged without changing the
         /// height by more than the tolerance. The global error list is cleared first.
         /// </summary>
-        public static bool CheckHasShortEdges(solsaBex.garvotor_interface_dgmHorizon TestHorizon, double ToleranceZ)
+        public static bool CheckHasShortEdges(solsaBex.isl_interface_dgmHorizon TestHorizon, double ToleranceZ)
         {
             bool result = true;
             GARVOTOR_errorList garvotor_ERROR = GARVOTOR_errorList._Instance;

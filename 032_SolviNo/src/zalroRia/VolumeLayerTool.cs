@@ -305,7 +305,7 @@ namespace zalroRia
             CurrentLine.VertexList.Add( vertex );
         }
 
-        public void AddLineVertex( solsaBex.garvotor_interface_commonDataNamedLineVertex vertex )
+        public void AddLineVertex( solsaBex.isl_interface_commonDataNamedLineVertex vertex )
         {
             LineVertex vertexN = new LineVertex();
             vertexN.Point.set3D( vertex );

@@ -29,7 +29,7 @@ using fenreNo;
 using System.Linq;
 namespace zalroRia
 {
-    public class VolumeObject3D : VolumeObjectBase, garvotor_interface_drawable, garvotor_interface_property, garvotor_interface_triangulation, SerializationInterface, garvotor_interface_volumeObject3D, InterfaceReferenceGUID, garvotor_interface_objectInformation, garvotor_interface_node_iconname, garvotor_interface_transformable, garvotor_interface_cpixml_export, IBauabschnittOptionsProvider, ICpixmlExport<ICPIXMLExportOptions>
+    public class VolumeObject3D : VolumeObjectBase, garvotor_interface_drawable, isl_interface_property, garvotor_interface_triangulation, SerializationInterface, garvotor_interface_volumeObject3D, InterfaceReferenceGUID, garvotor_interface_objectInformation, garvotor_interface_node_iconname, garvotor_interface_transformable, isl_interface_cpixml_export, IBauabschnittOptionsProvider, ICpixmlExport<ICPIXMLExportOptions>
     {
 
         #region PropertyNames
@@ -206,7 +206,7 @@ namespace zalroRia
             /// </summary>
             undefined = 2, closed = 0, notClosed = 1,open = 3
         }
-        public garvotor_interface_commonDataBuildingObjectsView2D ObjectView2D;
+        public isl_interface_commonDataBuildingObjectsView2D ObjectView2D;
         public double _Volumen = 0;
         public object _RuntimeCreationObject = null;
         #endregion
@@ -888,14 +888,14 @@ namespace zalroRia
         /// <param name="trigroup">Gruppe von Dreiecken, die erstellt werden soll</param>
         /// <param name="d11trilist">Hier wird die Liste zurückgegeben</param>
 
-        public void saveDA11_CreateTriangleList(TriangleGroup trigroup, out List<garvotor_interface_DA11_triangle> d11trilist)
+        public void saveDA11_CreateTriangleList(TriangleGroup trigroup, out List<isl_interface_DA11_triangle> d11trilist)
         {
-            d11trilist = new List<garvotor_interface_DA11_triangle>();
+            d11trilist = new List<isl_interface_DA11_triangle>();
             ReadOnlyCollection<Triangle> t3list = trigroup.Triangles;
             int count = 1;
             foreach (Triangle t in t3list)
             {
-                garvotor_interface_DA11_triangle triangle = InterfaceModuleDA11._Instance.IF_CreateTriangle();
+                isl_interface_DA11_triangle triangle = InterfaceModuleDA11._Instance.IF_CreateTriangle();
                 triangle.IF_SetLen1(GeometrieManager.GeoTool.Get().CoordDistance3D(t.Vertex1.X, t.Vertex1.Y, t.Vertex1.Z, t.Vertex2.X, t.Vertex2.Y, t.Vertex2.Z));
                 triangle.IF_SetLen2(GeometrieManager.GeoTool.Get().CoordDistance3D(t.Vertex2.X, t.Vertex2.Y, t.Vertex2.Z, t.Vertex3.X, t.Vertex3.Y, t.Vertex3.Z));
                 triangle.IF_SetLen3(GeometrieManager.GeoTool.Get().CoordDistance3D(t.Vertex3.X, t.Vertex3.Y, t.Vertex3.Z, t.Vertex1.X, t.Vertex1.Y, t.Vertex1.Z));
@@ -978,7 +978,7 @@ namespace zalroRia
                 {
                     if (FlagCalculateView2D)
                     {
-                        garvotor_interface_commonDataBuildingObjectsView2D temp = cb.AddObjectNullable<garvotor_interface_commonDataBuildingObjectsView2D>(this.ObjectView2D);
+                        isl_interface_commonDataBuildingObjectsView2D temp = cb.AddObjectNullable<isl_interface_commonDataBuildingObjectsView2D>(this.ObjectView2D);
                     }
                     else
                     {
@@ -987,7 +987,7 @@ namespace zalroRia
                 }
                 else
                 {
-                    this.ObjectView2D = cb.AddObjectNullable(null) as garvotor_interface_commonDataBuildingObjectsView2D;
+                    this.ObjectView2D = cb.AddObjectNullable(null) as isl_interface_commonDataBuildingObjectsView2D;
                 }
                 cb.AddBool(ref fillSurface2D);
             } 
@@ -1022,7 +1022,7 @@ namespace zalroRia
                 {
                     if (FlagCalculateView2D)
                     {
-                        garvotor_interface_commonDataBuildingObjectsView2D temp = cb.AddObjectNullable<garvotor_interface_commonDataBuildingObjectsView2D>(this.ObjectView2D);
+                        isl_interface_commonDataBuildingObjectsView2D temp = cb.AddObjectNullable<isl_interface_commonDataBuildingObjectsView2D>(this.ObjectView2D);
                     }
                     else
                     {
@@ -1031,7 +1031,7 @@ namespace zalroRia
                 }
                 else
                 {
-                    this.ObjectView2D = cb.AddObjectNullable(null) as garvotor_interface_commonDataBuildingObjectsView2D;
+                    this.ObjectView2D = cb.AddObjectNullable(null) as isl_interface_commonDataBuildingObjectsView2D;
                 }
                 cb.AddBool(ref fillSurface2D);
             }
@@ -1055,7 +1055,7 @@ namespace zalroRia
                 {
                     if (FlagCalculateView2D)
                     {
-                        cb.AddObjectNullable<garvotor_interface_commonDataBuildingObjectsView2D>(this.ObjectView2D);
+                        cb.AddObjectNullable<isl_interface_commonDataBuildingObjectsView2D>(this.ObjectView2D);
                     }
                     else
                     {
@@ -1064,7 +1064,7 @@ namespace zalroRia
                 }
                 else
                 {
-                    this.ObjectView2D = cb.AddObjectNullable(null) as garvotor_interface_commonDataBuildingObjectsView2D;
+                    this.ObjectView2D = cb.AddObjectNullable(null) as isl_interface_commonDataBuildingObjectsView2D;
                 }
                 cb.AddBool(ref fillSurface2D);
             }
@@ -1089,7 +1089,7 @@ namespace zalroRia
                 {
                     if (FlagCalculateView2D)
                     {
-                        cb.AddObjectNullable<garvotor_interface_commonDataBuildingObjectsView2D>(this.ObjectView2D);
+                        cb.AddObjectNullable<isl_interface_commonDataBuildingObjectsView2D>(this.ObjectView2D);
                     }
                     else
                     {
@@ -1098,7 +1098,7 @@ namespace zalroRia
                 }
                 else
                 {
-                    this.ObjectView2D = cb.AddObjectNullable(null) as garvotor_interface_commonDataBuildingObjectsView2D;
+                    this.ObjectView2D = cb.AddObjectNullable(null) as isl_interface_commonDataBuildingObjectsView2D;
                 }
                 cb.AddBool(ref fillSurface2D);
 
@@ -1125,7 +1125,7 @@ namespace zalroRia
                 {
                     if (FlagCalculateView2D)
                     {
-                        cb.AddObjectNullable<garvotor_interface_commonDataBuildingObjectsView2D>(this.ObjectView2D);
+                        cb.AddObjectNullable<isl_interface_commonDataBuildingObjectsView2D>(this.ObjectView2D);
                     }
                     else
                     {
@@ -1134,7 +1134,7 @@ namespace zalroRia
                 }
                 else
                 {
-                    this.ObjectView2D = cb.AddObjectNullable(null) as garvotor_interface_commonDataBuildingObjectsView2D;
+                    this.ObjectView2D = cb.AddObjectNullable(null) as isl_interface_commonDataBuildingObjectsView2D;
                 }
                 cb.AddBool(ref fillSurface2D);
 
@@ -1155,7 +1155,7 @@ namespace zalroRia
                 {
                     if (FlagCalculateView2D)
                     {
-                        cb.AddObjectNullable<garvotor_interface_commonDataBuildingObjectsView2D>(this.ObjectView2D);
+                        cb.AddObjectNullable<isl_interface_commonDataBuildingObjectsView2D>(this.ObjectView2D);
                     }
                     else
                     {
@@ -1164,7 +1164,7 @@ namespace zalroRia
                 }
                 else
                 {
-                    this.ObjectView2D = cb.AddObjectNullable(null) as garvotor_interface_commonDataBuildingObjectsView2D;
+                    this.ObjectView2D = cb.AddObjectNullable(null) as isl_interface_commonDataBuildingObjectsView2D;
                 }
                 cb.AddBool(ref fillSurface2D);
             }
@@ -2048,7 +2048,7 @@ namespace zalroRia
 
             if (ObjectView2D != null)
             {
-                foreach (garvotor_interface_commonDataBuildingObjectsView2D_ObjectBase objBase in ObjectView2D.IF_GetViewObjectList())
+                foreach (isl_interface_commonDataBuildingObjectsView2D_ObjectBase objBase in ObjectView2D.IF_GetViewObjectList())
                 {
                     foreach (garvotor_interface_geoObjectPolyline polyline in objBase.IF_GetPolylines())
                     {

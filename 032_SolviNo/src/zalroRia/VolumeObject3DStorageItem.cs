@@ -1155,7 +1155,7 @@ public sealed class VolumeObject3DStorageItem : INotifyPropertyChanged, Interfac
 	/// <summary>
 	/// Gets the data node root, i.e. the volume data in the project.
 	/// </summary>
-	public solsaBex.garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+	public solsaBex.isl_interface_commonData_ObjectNode GetLayerRootNode()
 	{
 		return solsaBex.InterfaceProjectManagement.Instance.GetVolumeNode();
 	}

@@ -11,7 +11,7 @@ namespace zalroRia
     /// Base for a single volume body; each override supplies its own saving, drawing and property
     /// data.
     /// </summary>
-    public class VolumeObjectBase : SerializationInterface, garvotor_interface_drawable, garvotor_interface_property
+    public class VolumeObjectBase : SerializationInterface, garvotor_interface_drawable, isl_interface_property
     {
         public VolumeObjectBase()
         {

@@ -12,7 +12,7 @@ namespace zalroRia
     /// </summary>
     public class VolumeObjectCompound3D : VolumeObjectBase, 
                                           garvotor_interface_drawable,
-                                          garvotor_interface_property,
+                                          isl_interface_property,
                                           garvotor_interface_triangulation, 
                                           SerializationInterface
     {

@@ -9,7 +9,7 @@ namespace zalroRia
     /// <summary>
     /// Base for containers of volume bodies, with the same three roles as a single body.
     /// </summary>
-    public class VolumeObjectGroupContainerBase : SerializationInterface, garvotor_interface_drawable, garvotor_interface_property
+    public class VolumeObjectGroupContainerBase : SerializationInterface, garvotor_interface_drawable, isl_interface_property
     {
         public VolumeObjectGroupContainerBase()
         {

@@ -208,7 +208,7 @@ namespace zalroRia
             var check = axisDef.CreateGeomByDef();
         }
 
-        public void CreateAxisDataByCommonLine(solsaBex.garvotor_interface_commonDataNamedLine commonline, double startstation)
+        public void CreateAxisDataByCommonLine(solsaBex.isl_interface_commonDataNamedLine commonline, double startstation)
         {
 
             axisDef.Init();

@@ -650,7 +650,7 @@ namespace zalroRia
         /// <summary>
         /// get an edge by index from collection
         /// </summary>
-        public override garvotor_interface_dgmHorizonEdge IF_GetEdge(int index)
+        public override isl_interface_dgmHorizonEdge IF_GetEdge(int index)
         {
             return this.UserDefinedEdges[index];
         }

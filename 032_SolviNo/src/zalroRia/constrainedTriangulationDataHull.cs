@@ -76,7 +76,7 @@ namespace zalroRia
     /// One closed boundary of a surface model, either a filled outer area or a hole, kept as 3D
     /// vertices.
     /// </summary>
-    public class constrainedTriangulationHull : caldero.SerializationInterface, lorlaZa.garvotor_interface_drawable, solsaBex.garvotor_interface_dgmHorizonHull
+    public class constrainedTriangulationHull : caldero.SerializationInterface, lorlaZa.garvotor_interface_drawable, solsaBex.isl_interface_dgmHorizonHull
     {
         public solsaBex.garvotor_interface_dgmHorizonHullDefinition.HullKindDef HullKind;
         public List<GeometrieManager.GeoPoint3D> HullVertexList = new List<GeometrieManager.GeoPoint3D>();
@@ -256,7 +256,7 @@ namespace zalroRia
             return this.CreatePolyline3D();
         }
 
-        public bool IF_CheckIsCorresponding(solsaBex.garvotor_interface_dgmHorizonHull other)
+        public bool IF_CheckIsCorresponding(solsaBex.isl_interface_dgmHorizonHull other)
         {
             // Only works for this concrete hull class; any other implementation of the interface
             // throws on the cast.

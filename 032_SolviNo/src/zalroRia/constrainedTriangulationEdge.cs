@@ -18,8 +18,8 @@ public class constrainedTriangulationEdge : caldero.SerializationInterface,
                                                     lorlaZa.garvotor_interface_drawable,
                                                     lorlaZa.garvotor_interface_grip,
                                                     lorlaZa.garvotor_interface_remove,
-                                                    solsaBex.garvotor_interface_property,
-                                                    solsaBex.garvotor_interface_dgmHorizonEdge
+                                                    solsaBex.isl_interface_property,
+                                                    solsaBex.isl_interface_dgmHorizonEdge
 {  
     [TypeConverter(typeof(fennoNor.SelroRo))]
     public enum EdgeKindDefinition
@@ -322,7 +322,7 @@ public class constrainedTriangulationEdge : caldero.SerializationInterface,
         }
     }
     
-    public void AddHullVertices(constrainedTriangulationContainer dgm, solsaBex.garvotor_interface_dgmHorizonHull hull)
+    public void AddHullVertices(constrainedTriangulationContainer dgm, solsaBex.isl_interface_dgmHorizonHull hull)
     {                
         int NotFoundCounter = 0;
         foreach (solsaBex.IFGeometricCurveVertex testpoint in hull.IF_GetVertexList())
@@ -393,11 +393,11 @@ public class constrainedTriangulationEdge : caldero.SerializationInterface,
         AddNewVertex(point.X, point.Y, point.Z);
     }
 
-    public void AddNewVertices(solsaBex.garvotor_interface_commonDataNamedLine line)
+    public void AddNewVertices(solsaBex.isl_interface_commonDataNamedLine line)
     {
         this.PerformAddVerticesAllowed();
 
-        foreach (solsaBex.garvotor_interface_commonDataNamedLineVertex vertexlist in line.IF_GetVertexList())
+        foreach (solsaBex.isl_interface_commonDataNamedLineVertex vertexlist in line.IF_GetVertexList())
         {
             AddNewVertexPoint(vertexlist);
         }

@@ -244,7 +244,7 @@ namespace zalroRia
         /// Name and Code are taken only when a new vertex is created. A matched vertex keeps its
         /// own.
         /// </summary>
-        public constrainedTriangulationVertex AddVertexWithCheck(garvotor_interface_dgmHorizonVertex original)
+        public constrainedTriangulationVertex AddVertexWithCheck(isl_interface_dgmHorizonVertex original)
         {
             internalHelpPoint.setCoord(original.X, original.Y, original.Z);
             constrainedTriangulationVertex vsnewTriPoint = FindPoint(internalHelpPoint);
@@ -286,7 +286,7 @@ namespace zalroRia
             return vsnewTriPoint;
         }
 
-        public constrainedTriangulationVertex AddInterfaceNamedPointWithCheck(garvotor_interface_commonDataNamedPoint original)
+        public constrainedTriangulationVertex AddInterfaceNamedPointWithCheck(isl_interface_commonDataNamedPoint original)
         {
             internalHelpPoint.setCoord(original.X, original.Y, original.Z);
             constrainedTriangulationVertex vsnewTriPoint = FindPoint(internalHelpPoint);

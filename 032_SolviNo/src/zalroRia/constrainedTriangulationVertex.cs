@@ -12,7 +12,7 @@ using Point = valtenia.VectorGeometry.Point;
 namespace zalroRia
 {
     [System.Diagnostics.CodeAnalysis.SuppressMessage("Microsoft.Maintainability", "CA1502:AvoidExcessiveComplexity")]
-    public class constrainedTriangulationVertex : TriangulationPoint, SerializationInterface, garvotor_interface_drawable, garvotor_interface_dgmHorizonVertex, IComparable<constrainedTriangulationVertex>, garvotor_interface_interactiveSelection
+    public class constrainedTriangulationVertex : TriangulationPoint, SerializationInterface, garvotor_interface_drawable, isl_interface_dgmHorizonVertex, IComparable<constrainedTriangulationVertex>, garvotor_interface_interactiveSelection
     {
         /// <summary>
         /// Maintained by callers. ResetReferenceCounter sets it back to zero.

@@ -20,7 +20,7 @@ using System.Xml.Serialization;
 
 namespace WeldeLin.toolClasses //WeldeLin
 {
-    public sealed class clsEditTools : garvotor_interface_Sewer_EditTool
+    public sealed class clsEditTools : isl_interface_Sewer_EditTool
     {
 
         private static clsEditTools instance;
@@ -1252,19 +1252,19 @@ namespace WeldeLin.toolClasses //WeldeLin
             selectInsidePolygon(filter, isSelection);
         }
 
-        public void IF_AddSelectedObject(garvotor_interface_Sewer obj)
+        public void IF_AddSelectedObject(isl_interface_Sewer obj)
         {
             addSelectedObject((weldelinObjekt)obj);
         }
 
-        public bool IF_IsMarked(garvotor_interface_Sewer obj)
+        public bool IF_IsMarked(isl_interface_Sewer obj)
         {
             // This walks the full selection list every time, so calling it in a loop costs one
             // full scan per call.
             return isMarked((weldelinObjekt)obj);
         }
 
-        public bool IF_CopyPavement(garvotor_interface_oberbauten3D_sewerPavement pV, bool isOld, bool overWrite, out string msg, int objectType = 0, garvotor_interface_Sewer parentObj = null)
+        public bool IF_CopyPavement(garvotor_interface_oberbauten3D_sewerPavement pV, bool isOld, bool overWrite, out string msg, int objectType = 0, isl_interface_Sewer parentObj = null)
         {
             // The object type is passed on but not used by copyPavement. Pipes and connectors
             // always receive the pavement.

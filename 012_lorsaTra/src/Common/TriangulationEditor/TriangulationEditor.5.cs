@@ -34,7 +34,7 @@ namespace lorsaTra.Common.TriangulationEditor
         {
             IEditorModeOptions EditorOptions { get; }
 
-            IReadOnlyList<(isl_interface_drawable, string)> DisplayItems { get; }
+            IReadOnlyList<(garvotor_interface_drawable, string)> DisplayItems { get; }
 
             string ToolTip { get; }
             string ImageKey { get; }

@@ -45,7 +45,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 _pointBuffer = new List<Point>(2);
             }
 
-            public override IReadOnlyList<(isl_interface_drawable, string)> DisplayItems => new List<(isl_interface_drawable, string)> { (_point1Indicator, "Auswahl"), (_point2Indicator, "Auswahl"), (_point3Indicator, "Auswahl"), (_triangleIndicator, "Vorschau"), }.AsReadOnly();
+            public override IReadOnlyList<(garvotor_interface_drawable, string)> DisplayItems => new List<(garvotor_interface_drawable, string)> { (_point1Indicator, "Auswahl"), (_point2Indicator, "Auswahl"), (_point3Indicator, "Auswahl"), (_triangleIndicator, "Vorschau"), }.AsReadOnly();
 
             public override string ToolTip => $"Fahren Sie mit der Maus über drei Punkte, um ein neues Dreieck zu beginnen.";
             public override string ImageKey => $"addNewTriangle.bmp";

@@ -41,7 +41,7 @@ namespace lorsaTra.Common.TriangulationEditor
 
             public override IEditorModeOptions EditorOptions => _options;
             public override ModeCategories EditorCategory => ModeCategories.Remove;
-            public override IReadOnlyList<(isl_interface_drawable, string)> DisplayItems => new List<(isl_interface_drawable, string)> { (_pointIndicator, $"Auswahl"), (_affectedTrianglesIndicator, "Dreiecke die an diesen Punkt angrenzen") }.AsReadOnly();
+            public override IReadOnlyList<(garvotor_interface_drawable, string)> DisplayItems => new List<(garvotor_interface_drawable, string)> { (_pointIndicator, $"Auswahl"), (_affectedTrianglesIndicator, "Dreiecke die an diesen Punkt angrenzen") }.AsReadOnly();
             public override string ToolTip => $"Fahren Sie mit der Maus über einen Punkt, um betroffene Dreiecke zu betroffene Dreiecke anzuzeigen. Klicken Sie, um den Punkt samt umliegenden Dreiecken zu löschen. Zum Rückgängig Machen halten Sie die Shift-Taste gedrückt.";
             public override string ImageKey => $"deletePoint.bmp";
 

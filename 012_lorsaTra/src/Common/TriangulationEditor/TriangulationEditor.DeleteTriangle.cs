@@ -32,7 +32,7 @@ namespace lorsaTra.Common.TriangulationEditor
             /// A new list is built on each read, so callers get a fresh snapshot and cannot alter
             /// the mode's indicators.
             /// </summary>
-            public override IReadOnlyList<(isl_interface_drawable, string)> DisplayItems => new List<(isl_interface_drawable, string)> { (_triangleIndicator, $"Auswahl") }.AsReadOnly();
+            public override IReadOnlyList<(garvotor_interface_drawable, string)> DisplayItems => new List<(garvotor_interface_drawable, string)> { (_triangleIndicator, $"Auswahl") }.AsReadOnly();
 
             public override string ToolTip => $"Ziehen Sie ein Dreieck der Triangulation mit der linken Maustaste, um dieses zu löschen. Halten Sie die Shift-Taste gedrückt, um ein gelöschtes Dreieck wiederherzustellen.";
             public override string ImageKey => $"deleteTriangle.bmp";

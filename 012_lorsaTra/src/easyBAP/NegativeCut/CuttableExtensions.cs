@@ -63,10 +63,10 @@ public static class CuttableExtensions
 
 	public static void ShowVolumes(this IEnumerable<ICuttable> cuttablesInside, IEnumerable<ICuttable> cuttablesOutside, IWin32Window owner)
 	{
-		TriangulationViewer<isl_interface_drawable> viewer = new TriangulationViewer<isl_interface_drawable>();
+		TriangulationViewer<garvotor_interface_drawable> viewer = new TriangulationViewer<garvotor_interface_drawable>();
 		// Culling hides back faces, which is why openings need their mirrored copy.
 		viewer.EnableCullBack();
-		viewer.CreateMeasureButton((object)Guid.NewGuid(), delegate(isl_interface_drawable d)
+		viewer.CreateMeasureButton((object)Guid.NewGuid(), delegate(garvotor_interface_drawable d)
 		{
 			VolumeObject3D val = d as VolumeObject3D;
 			// A drawable that is not a VolumeObject3D yields a null container and null property

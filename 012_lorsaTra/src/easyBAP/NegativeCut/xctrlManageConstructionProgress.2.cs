@@ -263,7 +263,7 @@ namespace lorsaTra.easyBAP.NegativeCut
                 paritioned = CurrentModel.TraverseCutOrder(subleafs, (DateTime)dateEditStart.EditValue, (DateTime)dateEditEnd.EditValue, ref cutted, (tag, invoice, area, date) => SplashScreenBaustellenManager.ChangeText($"Computing {date.ToShortDateString()}, invoice {invoice}, area {area} for {tag}...")).GroupBy(t => t.Item1).ToList().AsReadOnly();
             }
 
-            var viewer = new TriangulationViewer<isl_interface_drawable>();
+            var viewer = new TriangulationViewer<garvotor_interface_drawable>();
             viewer.EnableCullBack();
             viewer.CreateMeasureButton(Guid.NewGuid(), d => d.Triangulation());
             var visible = new List<ICuttable>();

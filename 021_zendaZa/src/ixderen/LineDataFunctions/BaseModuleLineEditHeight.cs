@@ -572,10 +572,10 @@ namespace ixderen.LineDataFunctions
         /// <summary>
         /// set height of base line by given horizon
         /// </summary>
-        /// <param name="horizon">garvotor_interface_dgmHorizon to calculate height.</param>
+        /// <param name="horizon">isl_interface_dgmHorizon to calculate height.</param>
         /// <param name="calcCut"></param>
         /// <param name="mssg"></param>
-        public bool SetVertexHeightByHorizon(garvotor_interface_dgmHorizon horizon, bool calcCut, out string mssg)
+        public bool SetVertexHeightByHorizon(isl_interface_dgmHorizon horizon, bool calcCut, out string mssg)
         {
             //remove all vertex with construction type 4 (should be allready removed by GMExtension)
             int removedCount = CurrentBaseLine.VertexList.RemoveAll(v => v.ConstructionType == VertexDefinition.ConstructionType.StatinoCalculatedCutPoint);
@@ -645,7 +645,7 @@ namespace ixderen.LineDataFunctions
         /// <param name="horizon"></param>
         /// <param name="lpa"></param>
         /// <param name="lpe"></param>
-        private List<Triangle> findTrianglesOnLine(garvotor_interface_dgmHorizon horizon, InterfacePointBase lpa, InterfacePointBase lpe)
+        private List<Triangle> findTrianglesOnLine(isl_interface_dgmHorizon horizon, InterfacePointBase lpa, InterfacePointBase lpe)
         {
             List<Triangle> tList = new List<Triangle>();
 
@@ -673,7 +673,7 @@ namespace ixderen.LineDataFunctions
         /// <param name="tempLine">artificial temp Line of actual line</param>
         /// <param name="StartIndex">Index of vertex to begin horizontal cut point calculation (wie nummeriert)</param>
         ///<param name="testSet">a set of all so far added vertexes</param>
-        private void addCutsWthHorizon(garvotor_interface_dgmHorizon horizon, ref CommonDataNamedLine tempLine, ref Dictionary<int, CommonDataLineVertex> testSet, int StartIndex)
+        private void addCutsWthHorizon(isl_interface_dgmHorizon horizon, ref CommonDataNamedLine tempLine, ref Dictionary<int, CommonDataLineVertex> testSet, int StartIndex)
         {
             // Indexe++, da Draufsicht-Schnittpkt. ab 1
             CommonDataLineVertex v1 = this._currentSourceLine.VertexList[StartIndex - 1], v2 = this._currentSourceLine.VertexList[StartIndex];
@@ -742,7 +742,7 @@ namespace ixderen.LineDataFunctions
         /// <summary>
         /// calculate height of one Vertex and set it into temp Line
         /// </summary>
-        private void calcSinglePoint(garvotor_interface_dgmHorizon horizon, ref CommonDataNamedLine tempLine, int vertIndex)
+        private void calcSinglePoint(isl_interface_dgmHorizon horizon, ref CommonDataNamedLine tempLine, int vertIndex)
         {
             CommonDataLineVertex v = this.CurrentBaseLine.VertexList[vertIndex];
             CommonDataLineVertex vCopy = v.CreateCopy();

@@ -297,7 +297,7 @@ namespace ixderen.LineDataFunctions
                             // vertex.
                             if (lineLengthMode == LineLengthMode.ExtendOneSiteToRoof || lineLengthMode == LineLengthMode.ExtendBothSitesToRoof)
                             {
-                                GIC.AddSelectionByType(typeof(garvotor_interface_HB_DachLine));
+                                GIC.AddSelectionByType(typeof(isl_interface_HB_DachLine));
                             }
                             else
                             {
@@ -310,7 +310,7 @@ namespace ixderen.LineDataFunctions
                             GIC.InitSelectionByType();
                             if (lineLengthMode == LineLengthMode.ExtendOneSiteToRoof || lineLengthMode == LineLengthMode.ExtendBothSitesToRoof)
                             {
-                                GIC.AddSelectionByType(typeof(garvotor_interface_HB_DachLine));
+                                GIC.AddSelectionByType(typeof(isl_interface_HB_DachLine));
                             }
                             else
                             {
@@ -322,13 +322,13 @@ namespace ixderen.LineDataFunctions
                         bool isInput = false;
                         bool isCoordInput = false;
 
-                        garvotor_interface_HB_DachLine RoofLine = null;
+                        isl_interface_HB_DachLine RoofLine = null;
 
                         if (Input == InputKind.SelectObject)
                         {
-                            if (GIC.SelectedObject is garvotor_interface_HB_DachLine)
+                            if (GIC.SelectedObject is isl_interface_HB_DachLine)
                             {
-                                RoofLine = (garvotor_interface_HB_DachLine)GIC.SelectedObject;
+                                RoofLine = (isl_interface_HB_DachLine)GIC.SelectedObject;
                             }
                             else
                             {

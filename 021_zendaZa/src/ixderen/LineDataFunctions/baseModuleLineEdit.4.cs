@@ -535,7 +535,7 @@ namespace ixderen.LineDataFunctions
 		/// returned with undo allowed; a line fully outside builds a new horizon bounded by it; a
 		/// line partly inside only shows a warning and returns null.
 		/// </summary>
-		public garvotor_interface_dgmHorizon PerformExportLineInDGM(garvotor_interface_dgmHorizon dgm, CommonDataNamedLine line, out bool allowUndo)
+		public isl_interface_dgmHorizon PerformExportLineInDGM(isl_interface_dgmHorizon dgm, CommonDataNamedLine line, out bool allowUndo)
 		{
 			allowUndo = false;
 			TriangulationNeighbourTool triangulationNeighbourTool = new TriangulationNeighbourTool();
@@ -657,7 +657,7 @@ namespace ixderen.LineDataFunctions
 		/// to the selected roof line; the new end is added only when exactly one cut is found,
 		/// otherwise the returned copy has the original vertices only.
 		/// </summary>
-		private CommonDataNamedLine extendLineToRoofLine(CommonDataNamedLine line, garvotor_interface_HB_DachLine selectedRoofLine, bool startOfLine)
+		private CommonDataNamedLine extendLineToRoofLine(CommonDataNamedLine line, isl_interface_HB_DachLine selectedRoofLine, bool startOfLine)
 		{
 			CommonDataNamedLine extendedLine = new CommonDataNamedLine();
 			GeoObjectPolyline3D linePolyline = line.CreateArcPolyline3D(1.0, 0.02, false);

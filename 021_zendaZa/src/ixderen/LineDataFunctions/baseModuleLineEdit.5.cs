@@ -30,7 +30,7 @@ namespace ixderen.LineDataFunctions
         /// Adds the line to the terrain model as edges and re-triangulates it. The whole sequence
         /// runs on the UI thread.
         /// </summary>
-        void InsertLineInHorizon(solsaBex.garvotor_interface_dgmHorizon dgm, CommonDataNamedLine line, bool addAsInnerHull)
+        void InsertLineInHorizon(solsaBex.isl_interface_dgmHorizon dgm, CommonDataNamedLine line, bool addAsInnerHull)
         {
             // The line is turned into an arc-approximated polyline. This gives the extent and, in
             // hull mode, the edge itself.

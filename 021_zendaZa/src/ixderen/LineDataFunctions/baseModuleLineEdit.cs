@@ -36,11 +36,11 @@ namespace ixderen.LineDataFunctions
 
         private static CommonDataNamedLine CurrentLine = null;
 
-        private static lorlaZa.isl_interface_drawable CurrentHighlightObject = null;
+        private static lorlaZa.garvotor_interface_drawable CurrentHighlightObject = null;
 
         private static CommonDataLineVertex CurrentVertex = null;
 
-        private static lorlaZa.isl_interface_bufferedDrawable CurrentRedrawObject = null;
+        private static lorlaZa.garvotor_interface_bufferedDrawable CurrentRedrawObject = null;
 
         protected static bool IsRoofMode = false;
 
@@ -555,13 +555,13 @@ namespace ixderen.LineDataFunctions
                 {
                     if (dragging.GC.SelectedObject is CommonDataNamedLine)
                         selectedNamedLine = (CommonDataNamedLine)dragging.GC.SelectedObject;
-                    else if (dragging.GC.SelectedObject is solsaBex.isl_interface_CAD_complexCurve)
-                        selectedNamedLine = (CommonDataNamedLine)((solsaBex.isl_interface_CAD_complexCurve)dragging.GC.SelectedObject).IF_GetInternalLine();
+                    else if (dragging.GC.SelectedObject is solsaBex.garvotor_interface_CAD_complexCurve)
+                        selectedNamedLine = (CommonDataNamedLine)((solsaBex.garvotor_interface_CAD_complexCurve)dragging.GC.SelectedObject).IF_GetInternalLine();
                 }
 
                 if (selectedNamedLine != null)
                 {
-                    bool result = ((isl_interface_drawable)dragging.GC.SelectedObject).drawObject(dragging.DGL);
+                    bool result = ((garvotor_interface_drawable)dragging.GC.SelectedObject).drawObject(dragging.DGL);
                     if (CurrentLine.VertexList.Count > 0)
                     {
                         // If an end of the picked polyline lies within 1e-6 of the current line's
@@ -876,7 +876,7 @@ namespace ixderen.LineDataFunctions
             this.KeepDrawingTGLMode = active;
         }
 
-        public void SetSpecialGMObjectSelectionForSegmentMode(bool active, List<solsaBex.isl_interface_gmObjectBase> gmObjectList)
+        public void SetSpecialGMObjectSelectionForSegmentMode(bool active, List<solsaBex.garvotor_interface_gmObjectBase> gmObjectList)
         {
             this.SelectOnlySpecialGMObjectsBySegmentMode = active;
             // Turning the filter off clears the stored list. Turning it on stores the caller's
@@ -1025,7 +1025,7 @@ namespace ixderen.LineDataFunctions
 
         private bool SelectOnlySpecialGMObjectsBySegmentMode = false;
 
-        private List<solsaBex.isl_interface_gmObjectBase> SpecialGMObjectList = new List<solsaBex.isl_interface_gmObjectBase>();
+        private List<solsaBex.garvotor_interface_gmObjectBase> SpecialGMObjectList = new List<solsaBex.garvotor_interface_gmObjectBase>();
 
         private bool FillMode;
 

@@ -92,7 +92,7 @@ namespace ixderen.LineDataFunctions
         private lorlaZa.graphicDataSourceModule GI;
         private CommonDataLineGroupInternal originalLineGroup = null;
         private List<CommonDataNamedLine> currentLineList = new List<CommonDataNamedLine>();
-        private solsaBex.garvotor_interface_dgmHorizon currentDGM;
+        private solsaBex.isl_interface_dgmHorizon currentDGM;
 
         /// <summary>
         /// Must run before PerformSplit so that the static instance and graphic connection are set.
@@ -131,7 +131,7 @@ namespace ixderen.LineDataFunctions
             }
         }
 
-        public solsaBex.garvotor_interface_dgmHorizon CurrentDGM
+        public solsaBex.isl_interface_dgmHorizon CurrentDGM
         {
             get
             {

@@ -354,11 +354,11 @@ namespace ixderen.LineDataFunctions
 
 		public void UpdateSplitItems(System.Collections.IDictionary splitItemDictionary, torvaRel.CommonDataNamedLine splitLine)
 		{
-			var sssiList = new List<solsaBex.garvotor_interface_SplitStationItem>();
+			var sssiList = new List<solsaBex.isl_interface_SplitStationItem>();
 
 			foreach (var obj in splitItemDictionary.Values)
 			{
-				if (obj is solsaBex.garvotor_interface_SplitStationItem sssi)
+				if (obj is solsaBex.isl_interface_SplitStationItem sssi)
 				{
 
 					sssiList.Add(sssi);
@@ -376,11 +376,11 @@ namespace ixderen.LineDataFunctions
 
 		public void UpdateSplitItems(System.Collections.IList splitItemList, torvaRel.CommonDataNamedLine splitLine, bool changeStationValues = true)
 		{
-			var invalidItems = new List<solsaBex.garvotor_interface_SplitStationItem>();
+			var invalidItems = new List<solsaBex.isl_interface_SplitStationItem>();
 			var assignedCalculatedStartStation = assignedCalculatedStartStations[splitLine];
 			var assignedCalculatedEndStation = assignedCalculatedEndStations[splitLine];
 
-			foreach (solsaBex.garvotor_interface_SplitStationItem splitItem in splitItemList)
+			foreach (solsaBex.isl_interface_SplitStationItem splitItem in splitItemList)
 			{
 				var speedTable = false;
 				// An item with equal start and end is a single point, so only its start is shifted

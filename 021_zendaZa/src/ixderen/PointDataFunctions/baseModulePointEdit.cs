@@ -102,7 +102,7 @@ namespace ixderen.PointDataFunctions
         public string PointCode = "";
         public string CustomPointNumber = "";
 
-        public garvotor_interface_dgmHorizon Horizon = null;
+        public isl_interface_dgmHorizon Horizon = null;
         public bool UseCustomPointNumber = false;
         public bool SelectTextForHeight = false;
         #endregion

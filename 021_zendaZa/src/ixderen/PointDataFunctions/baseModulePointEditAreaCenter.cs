@@ -34,7 +34,7 @@ namespace ixderen.PointDataFunctions
 
         private CommonDataNamedLine BaseLine = null;
 
-        public garvotor_interface_dgmHorizon Horizon = null;
+        public isl_interface_dgmHorizon Horizon = null;
         public bool UseCustomPointNumber = false;
 
 
@@ -221,7 +221,7 @@ namespace ixderen.PointDataFunctions
         }
 
 
-        public void SetConstructionData(string heightText, int heightMode, garvotor_interface_dgmHorizon horizon)
+        public void SetConstructionData(string heightText, int heightMode, isl_interface_dgmHorizon horizon)
         {
             double tempZvalue = 0;
 

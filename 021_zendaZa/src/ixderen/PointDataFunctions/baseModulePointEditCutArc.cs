@@ -23,7 +23,7 @@ namespace ixderen.PointDataFunctions
             private graphicInteractiveContext GC2;
 
             private graphicDataSourceModule GI;
-            public garvotor_interface_dgmHorizon Horizon;
+            public isl_interface_dgmHorizon Horizon;
             public string CustomPointNumber = "";
             public string CurrentPointCode = "";
             public ZModeDef CurrentHeightMode = ZModeDef.ByInput;

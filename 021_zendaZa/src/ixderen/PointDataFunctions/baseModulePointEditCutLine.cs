@@ -34,7 +34,7 @@ namespace ixderen.PointDataFunctions
             }
             public LineModeDef CurrentLineMode = LineModeDef.LineModeGerade;
             public ZModeDef CurrentHeightMode = ZModeDef.ByInput;
-            public garvotor_interface_dgmHorizon Horizon = null;
+            public isl_interface_dgmHorizon Horizon = null;
             public bool UseCustomPointNumber = false;
             public string CustomPointNumber = "";
             public string CurrentPointCode = "";

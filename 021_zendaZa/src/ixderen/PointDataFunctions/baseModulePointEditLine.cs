@@ -38,7 +38,7 @@ namespace ixderen.PointDataFunctions
         public PointModeDef CurrentPointMode = PointModeDef.PointModeOnLine;
         public ZModeDef CurrentHeightMode = ZModeDef.ByInput;
         public AngleUnit CurrentAngleUnit = AngleUnit.Gradian;
-        public garvotor_interface_dgmHorizon Horizon = null;
+        public isl_interface_dgmHorizon Horizon = null;
         public bool UseCustomPointNumber = false;
         private int selectCounter = 0;
 
@@ -521,7 +521,7 @@ namespace ixderen.PointDataFunctions
         /// <param name="angleUnit">Einheit Winkel</param>
         /// <param name="heightMode">Höhenmodus</param>
         /// <param name="horizon">Anzuwendender Horizont</param>
-        public void SetConstructionData(int angleUnit, int heightMode, solsaBex.garvotor_interface_dgmHorizon horizon)
+        public void SetConstructionData(int angleUnit, int heightMode, solsaBex.isl_interface_dgmHorizon horizon)
         {
             this.SetCurrentAngleUnit(angleUnit);
             this.SetCurrentHeightMode(heightMode);

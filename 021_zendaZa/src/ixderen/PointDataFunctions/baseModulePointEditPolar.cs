@@ -53,7 +53,7 @@ namespace ixderen.PointDataFunctions
 
         public AngleUnit CurrentAngleUnit = AngleUnit.Gradian;
 
-        public garvotor_interface_dgmHorizon Horizon = null;
+        public isl_interface_dgmHorizon Horizon = null;
 
         public bool UseCustomPointNumber = false;
 
@@ -321,7 +321,7 @@ namespace ixderen.PointDataFunctions
         /// The angle unit and height mode must be set before the surface is stored, because the
         /// surface is kept only when the resulting mode is ByHorizon.
         /// </summary>
-        public void SetConstructionData(int angleUnit, int heightMode, garvotor_interface_dgmHorizon horizon)
+        public void SetConstructionData(int angleUnit, int heightMode, isl_interface_dgmHorizon horizon)
         {
             SetCurrentAngleUnit(angleUnit);
             SetCurrentHeightMode(heightMode);

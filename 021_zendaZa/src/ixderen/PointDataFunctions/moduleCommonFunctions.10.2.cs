@@ -246,11 +246,11 @@ namespace ixderen.PointDataFunctions
             foreach (var p in _selectedPoints)
             {
                 tgl.StartHighlightMode(false);
-                if (p is isl_interface_drawable_highlight highLight)
+                if (p is garvotor_interface_drawable_highlight highLight)
                 {
                     highLight.drawObjectForHighlight(tgl);
                 }
-                else if (p is isl_interface_drawable drawable)
+                else if (p is garvotor_interface_drawable drawable)
                 {
                     drawable.drawObject(tgl);
                 }

@@ -123,7 +123,7 @@ namespace ixderen.SymbolFunctions
          {
              garvotor_interface_cadDataModelContainerSimple container = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.SymbolSource.GetSimpleModel();
 
-             solsaBex.garvotor_interface_cadDataBlockReference2D bm2D = null;
+             solsaBex.isl_interface_cadDataBlockReference2D bm2D = null;
 
              InterfaceModuleCAD.Instance.IF_PerformAddSymbolToDrawing(container, selcatalog, selsymbol, out bm2D);
 
@@ -225,7 +225,7 @@ namespace ixderen.SymbolFunctions
 
 
      garvotor_interface_cadDataModelContainerSimple container = null;
-     garvotor_interface_cadDataBlockReference2D bm2D = null;
+     isl_interface_cadDataBlockReference2D bm2D = null;
      CommonDataSymbolReference symbolRef = null;
      BralaVel.CAD_ObjectLayer ly = null;
 

@@ -12,7 +12,7 @@ namespace zendaZa.Interactive
 		public InteractiveLineGeometryOptions(
 			graphicDataSourceModule graphicDataSource,
 			string headerText = null,
-			IEnumerable<garvotor_interface_dgmHorizon> horizons = null,
+			IEnumerable<isl_interface_dgmHorizon> horizons = null,
 			IEnumerable<CommonDataPointGroupBase> pointGroups = null,
 			DefaultLineCreationControls defaultControlTypes = DefaultLineCreationControls.All,
 			IInteractiveLineControlGroup topControls = null,
@@ -33,7 +33,7 @@ namespace zendaZa.Interactive
 		}
 
 		public graphicDataSourceModule GraphicDataSource { get; }
-		public IReadOnlyList<garvotor_interface_dgmHorizon> Horizons { get; }
+		public IReadOnlyList<isl_interface_dgmHorizon> Horizons { get; }
 		public IReadOnlyList<CommonDataPointGroupBase> PointGroups { get; }
 
 		public string HeaderText { get; }

@@ -81,7 +81,7 @@ namespace zendaZa.Plans3D
 			}).Owner;
 		}
 
-		public bool CheckNodeVisibility(garvotor_interface_commonData_ObjectNode node)
+		public bool CheckNodeVisibility(isl_interface_commonData_ObjectNode node)
 		{
 			// The folder node is hidden while the store holds no plans.
 			return !_storage.Empty;

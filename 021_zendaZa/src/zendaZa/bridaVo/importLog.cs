@@ -12,7 +12,7 @@ namespace zendaZa.bridaVo
 	/// One survey-import log entry. Each IsSet flag records whether its value was ever assigned,
 	/// because default numbers and dates are ordinary values.
 	/// </summary>
-	public class importLog : SerializationInterface, garvotor_interface_ImportLog, garvotor_interface_property
+	public class importLog : SerializationInterface, garvotor_interface_ImportLog, isl_interface_property
 	{
 		/// <summary>
 		/// A read-only snapshot for the property grid; values are copied once at construction.

@@ -368,7 +368,7 @@ namespace zendaZa.garvotor_bauabschnitte
             return this.qtoType + " Soll:" + garvotorFormat.format(plannedMass, 3) + " Ist:" + garvotorFormat.format(realMass, 3);
         }
     }
-    public class Bauabschnitt_MainGroup : garvotor_interface_property, SerializationInterface, InterfaceReferenceGUID
+    public class Bauabschnitt_MainGroup : isl_interface_property, SerializationInterface, InterfaceReferenceGUID
     {
         public Bauabschnitt_MainGroup()
         {

@@ -83,7 +83,7 @@ namespace zendaZa.garvotor_bauabschnitte
 
 
 
-        public override garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+        public override isl_interface_commonData_ObjectNode GetLayerRootNode()
         {
             return this._rootNode;
         }

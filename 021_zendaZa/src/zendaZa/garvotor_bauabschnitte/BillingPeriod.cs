@@ -25,7 +25,7 @@ namespace zendaZa.garvotor_bauabschnitte
     /// A billing period is the set of sub-areas that share one AzID; it is built only through
     /// CreateStructure and exposes its parts read-only.
     /// </summary>
-    public class BillingPeriod : SerializationInterface, garvotor_interface_drawable, garvotor_interface_property
+    public class BillingPeriod : SerializationInterface, garvotor_interface_drawable, isl_interface_property
     {
         private readonly List<Bauabschnitt_PartArea> _parts;
 

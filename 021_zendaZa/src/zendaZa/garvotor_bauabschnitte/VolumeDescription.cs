@@ -41,7 +41,7 @@ namespace zendaZa.garvotor_bauabschnitte
     /// A construction-stage body: the cutout polyline cuts the construction property's volume, and
     /// the inside part is cached in internalVolume together with its volume and triangulation.
     /// </summary>
-    public class VolumeDescription : VolumeDescriptionBase, garvotor_interface_drawable, garvotor_interface_property, garvotor_interface_objectInformation
+    public class VolumeDescription : VolumeDescriptionBase, garvotor_interface_drawable, isl_interface_property, garvotor_interface_objectInformation
     {
         protected garvotor_interface_id_link internalCutoutPolylineLink;
         protected IVolumeInformation original;
@@ -573,7 +573,7 @@ namespace zendaZa.garvotor_bauabschnitte
         }
         #endregion
 
-        #region garvotor_interface_property Members
+        #region isl_interface_property Members
         /// <summary>
         /// Property-grid view; the availability flag is captured once when it is constructed.
         /// </summary>

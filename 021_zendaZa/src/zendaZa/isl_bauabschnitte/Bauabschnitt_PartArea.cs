@@ -24,7 +24,7 @@ namespace zendaZa.isl_bauabschnitte
        IBauabschnittRecordProcessGroupable,
        InterfaceReferenceGUID,
        IBauabschnittNamedTimeSpan,
-       SerializationInterface,isl_interface_property,isl_interface_drawable,isl_interface_CalculationLink
+       SerializationInterface,isl_interface_property,garvotor_interface_drawable,isl_interface_CalculationLink
     {
         public event Action<Object> CrewChanged;
         private ComponentTypeCategories category;
@@ -563,7 +563,7 @@ namespace zendaZa.isl_bauabschnitte
             c.BrzOrtID = clink.UnformattedBrzOrtID;
             c.KtID = clink.KtID;
         }
-        internal void inheritAZ(isl_interface_DA11_clsCalculationLink clinkInterface)
+        internal void inheritAZ(garvotor_interface_DA11_clsCalculationLink clinkInterface)
         {
             inheritAZ(clinkInterface as clsCalculationLink);
         }

@@ -17,7 +17,7 @@ namespace zendaZa.isl_bauabschnitte
     /// A construction layer: owns its part areas and layer properties, and serializes, draws and
     /// exports them as one unit.
     /// </summary>
-    public class Bauabschnitt_Plain: SerializationInterface, isl_interface_property, isl_interface_drawable, InterfaceReferenceGUID
+    public class Bauabschnitt_Plain: SerializationInterface, isl_interface_property, garvotor_interface_drawable, InterfaceReferenceGUID
     {
         /// <summary>
         /// Export filter for GetSolids: every part area, those of the last current billing period,

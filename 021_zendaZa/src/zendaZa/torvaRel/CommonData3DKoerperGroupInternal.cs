@@ -18,7 +18,7 @@ namespace zendaZa.torvaRel
     /// Default group of 3D solid constructions; the list keeps insertion order and may hold
     /// duplicates, since Add and AddRange never check for them.
     /// </summary>
-    public class CommonData3DKoerperGroupInternal : CommonData3DKoerperGroupBase, SerializationInterface, garvotor_interface_property
+    public class CommonData3DKoerperGroupInternal : CommonData3DKoerperGroupBase, SerializationInterface, isl_interface_property
     {
 
         public static readonly String StandardGroupName = "Standardliste";

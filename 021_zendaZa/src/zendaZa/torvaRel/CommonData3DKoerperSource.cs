@@ -24,7 +24,7 @@ namespace zendaZa.torvaRel
             INodeCheckVisibility,
             garvotor_interface_node_sortEnabled,
             garvotor_interface_node_iconname,
-            garvotor_interface_property
+            isl_interface_property
 
     {
         GUIDReferenceID _internalReferenceID = new GUIDReferenceID();
@@ -35,7 +35,7 @@ namespace zendaZa.torvaRel
         /// The node is shown when any group holds at least one body or when the global macro
         /// storage holds elements, even with no groups.
         /// </summary>
-        public bool CheckNodeVisibility(garvotor_interface_commonData_ObjectNode node)
+        public bool CheckNodeVisibility(isl_interface_commonData_ObjectNode node)
         {
             foreach (var dreiDKoerperGruppe in dreiDKoerperGruppen)
             {

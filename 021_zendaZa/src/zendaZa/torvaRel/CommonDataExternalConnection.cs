@@ -3,7 +3,7 @@ namespace zendaZa.torvaRel
     /// <summary>
     /// Base for external map connections: holds the image, draws it, and supplies a drawing buffer.
     /// </summary>
-    public class CommonDataExternalConnection : caldero.SerializationInterface, lorlaZa.isl_interface_drawable, lorlaZa.isl_interface_bufferedDrawable
+    public class CommonDataExternalConnection : caldero.SerializationInterface, lorlaZa.garvotor_interface_drawable, lorlaZa.garvotor_interface_bufferedDrawable
     {
         public BralaVel.CAD_ImageContainer_Position Image;
         public void DefineSerializationData(caldero.SerializationCallback cb) 

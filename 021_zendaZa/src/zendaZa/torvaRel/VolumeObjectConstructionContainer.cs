@@ -31,7 +31,7 @@ namespace zendaZa.torvaRel
 	public class VolumeObjectConstructionContainer 
 		: SerializationInterface
 		, InterfaceReferenceGUID
-		, garvotor_interface_property
+		, isl_interface_property
 		, garvotor_interface_drawable
 		, garvotor_interface_node_iconname
 		, ICommonDataObjectNodeAddable

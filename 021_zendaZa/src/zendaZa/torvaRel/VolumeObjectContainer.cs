@@ -13,7 +13,7 @@ namespace zendaZa.torvaRel
     /// <summary>
     /// Container for a volume object which might have been added as an object with history
     /// </summary>
-    public class VolumeObjectContainer: SerializationInterface, garvotor_interface_drawable, garvotor_interface_property, garvotor_interface_triangulation
+    public class VolumeObjectContainer: SerializationInterface, garvotor_interface_drawable, isl_interface_property, garvotor_interface_triangulation
     {
         // now a reference will be kept to the 3D curve the volume has been generated with
         private System.Collections.Generic.List<VolumeObjectStationContainer> localStations =new System.Collections.Generic.List<VolumeObjectStationContainer>();

@@ -8,7 +8,7 @@ namespace zendaZa.torvaRel
     /// 
     /// 
     /// </summary>
-    public class drawDirectToCanvasNormalNull : lorlaZa.isl_interface_drawable, GraphicCanvasDrawingLocalObjectInterface, GraphicCanvasDrawingObjectInterface
+    public class drawDirectToCanvasNormalNull : lorlaZa.garvotor_interface_drawable, GraphicCanvasDrawingLocalObjectInterface, GraphicCanvasDrawingObjectInterface
 
     {
         /// <summary>

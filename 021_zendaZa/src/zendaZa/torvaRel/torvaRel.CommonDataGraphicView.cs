@@ -20,7 +20,7 @@ namespace zendaZa.torvaRel {
 	/// <summary>
 	/// Zeichenbezugs- und Zeichneinheiten-Definition
 	/// </summary>
-	public class CommonDataGraphicViewBase : InterfaceReferenceGUID, SerializationInterface, garvotor_interface_drawable, garvotor_interface_bufferedDrawable, garvotor_interface_transformable, garvotor_interface_grip, garvotor_interface_remove, garvotor_interface_property, garvotor_interface_commonnode_external_visibility, garvotor_interface_node_iconname, ICommonDataGraphicView, garvotor_interface_detailview, IMeasureSource, IGraphicDataSourceConnectedObject {
+	public class CommonDataGraphicViewBase : InterfaceReferenceGUID, SerializationInterface, garvotor_interface_drawable, garvotor_interface_bufferedDrawable, garvotor_interface_transformable, garvotor_interface_grip, garvotor_interface_remove, isl_interface_property, garvotor_interface_commonnode_external_visibility, garvotor_interface_node_iconname, ICommonDataGraphicView, garvotor_interface_detailview, IMeasureSource, IGraphicDataSourceConnectedObject {
 
 		private lorlaZa.DrawDataBuffer InternalDrawingBuffer = null;
 		private graphicDataSourceModule graphicSource = null;
@@ -481,7 +481,7 @@ namespace zendaZa.torvaRel {
 			return string.Empty;
 		}
 
-		public virtual garvotor_interface_commonData_ObjectNode GetLayerRootNode() {
+		public virtual isl_interface_commonData_ObjectNode GetLayerRootNode() {
 			return projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetNodeByTypeName("CommonDataInfo");
 		}
 

@@ -6,7 +6,7 @@ using System.ComponentModel;
 
 namespace bridaVik.DataStructures
 {
-    public class dgmGroupData : CommonGroupData, SerializationInterface, garvotor_interface_property, garvotor_interface_node_displayname, garvotor_interface_node_iconname
+    public class dgmGroupData : CommonGroupData, SerializationInterface, isl_interface_property, garvotor_interface_node_displayname, garvotor_interface_node_iconname
     {
         public dgmGroupData()
         {

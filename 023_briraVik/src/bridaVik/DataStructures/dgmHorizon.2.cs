@@ -20,7 +20,7 @@ namespace bridaVik.DataStructures
     /// the name, colour and display settings. It also serves the horizon, drawing, property-panel,
     /// undo and serialization interfaces that the rest of the module calls through.
     /// </summary>
-    public class dgmHorizon : telsaLor.BaseClassReferenceGUID, caldero.SerializationInterface, lorlaZa.garvotor_interface_drawable, lorlaZa.garvotor_interface_bufferedDrawable, solsaBex.garvotor_interface_property, galnono.garvotor_interface_transformable, solsaBex.garvotor_interface_dgmHorizon, telsaLor.InterfaceReferenceGUID, lorlaZa.garvotor_interface_bufferedDrawable_specialSelectionMode, solsaBex.garvotor_interface_node_displayname, solsaBex.garvotor_interface_node_iconname, fennoNor.selbeLor.garvotor_interface_objectInformation, talbeNia.garvotor_interface_objectSelection, dalbetia.garvotor_interface_managedResource, solsaBex.garvotor_interface_UndoObject, solsaBex.IGlobalChangeable
+    public class dgmHorizon : telsaLor.BaseClassReferenceGUID, caldero.SerializationInterface, lorlaZa.garvotor_interface_drawable, lorlaZa.garvotor_interface_bufferedDrawable, solsaBex.isl_interface_property, galnono.garvotor_interface_transformable, solsaBex.isl_interface_dgmHorizon, telsaLor.InterfaceReferenceGUID, lorlaZa.garvotor_interface_bufferedDrawable_specialSelectionMode, solsaBex.garvotor_interface_node_displayname, solsaBex.garvotor_interface_node_iconname, fennoNor.selbeLor.garvotor_interface_objectInformation, talbeNia.isl_interface_objectSelection, dalbetia.garvotor_interface_managedResource, solsaBex.isl_interface_UndoObject, solsaBex.IGlobalChangeable
     {
         private dgmHorizonConstrainedTriangulationContainer internalTriangulation = new dgmHorizonConstrainedTriangulationContainer();
         private dgmHorizonProperty internalPropertyData = new dgmHorizonProperty();
@@ -126,9 +126,9 @@ namespace bridaVik.DataStructures
 
         }
 
-        public List<solsaBex.garvotor_interface_dgmHorizonEdge> IF_GetEdgeList()
+        public List<solsaBex.isl_interface_dgmHorizonEdge> IF_GetEdgeList()
         {
-            return internalTriangulation.UserDefinedEdges.Cast<constrainedTriangulationEdge>().ToList<solsaBex.garvotor_interface_dgmHorizonEdge>();
+            return internalTriangulation.UserDefinedEdges.Cast<constrainedTriangulationEdge>().ToList<solsaBex.isl_interface_dgmHorizonEdge>();
         }
 
         /// <summary>
@@ -1439,7 +1439,7 @@ namespace bridaVik.DataStructures
         /// The vertex variants use a much smaller minimum length of 1e-08 and add vertices with
         /// their own check methods.
         /// </summary>
-        public constrainedTriangulationEdge AddEdgeWithVertexControl(solsaBex.garvotor_interface_dgmHorizonVertex pa, solsaBex.garvotor_interface_dgmHorizonVertex pe)
+        public constrainedTriangulationEdge AddEdgeWithVertexControl(solsaBex.isl_interface_dgmHorizonVertex pa, solsaBex.isl_interface_dgmHorizonVertex pe)
         {
             constrainedTriangulationEdge ret = null;
             if (GeometrieManager.GeoTool.Get().PointDistance(pa, pe) > 1e-08)
@@ -1464,7 +1464,7 @@ namespace bridaVik.DataStructures
             return ret;
         }
 
-        public constrainedTriangulationEdge AddEdgeWithVertexControl(solsaBex.garvotor_interface_commonDataNamedPoint pa, solsaBex.garvotor_interface_commonDataNamedPoint pe)
+        public constrainedTriangulationEdge AddEdgeWithVertexControl(solsaBex.isl_interface_commonDataNamedPoint pa, solsaBex.isl_interface_commonDataNamedPoint pe)
         {
             constrainedTriangulationEdge ret = null;
             if (GeometrieManager.GeoTool.Get().PointDistance(pa, pe) > 1e-08)
@@ -3649,12 +3649,12 @@ namespace bridaVik.DataStructures
             constrainedTriangulationEdge ret = this.AddEdgeWithPointControl(epa, epe, tol);
         }
 
-        public void IF_AddEdgeWithVertexControl(solsaBex.garvotor_interface_dgmHorizonVertex epa, solsaBex.garvotor_interface_dgmHorizonVertex epe)
+        public void IF_AddEdgeWithVertexControl(solsaBex.isl_interface_dgmHorizonVertex epa, solsaBex.isl_interface_dgmHorizonVertex epe)
         {
             constrainedTriangulationEdge ret = this.AddEdgeWithVertexControl(epa, epe);
         }
 
-        public void IF_AddEdgeWithVertexControl(solsaBex.garvotor_interface_commonDataNamedPoint epa, solsaBex.garvotor_interface_commonDataNamedPoint epe)
+        public void IF_AddEdgeWithVertexControl(solsaBex.isl_interface_commonDataNamedPoint epa, solsaBex.isl_interface_commonDataNamedPoint epe)
         {
             constrainedTriangulationEdge ret = this.AddEdgeWithVertexControl(epa, epe);
         }
@@ -3693,17 +3693,17 @@ namespace bridaVik.DataStructures
             return true;
         }
 
-        public List<solsaBex.garvotor_interface_dgmHorizonHull> IF_GetHullList()
+        public List<solsaBex.isl_interface_dgmHorizonHull> IF_GetHullList()
         {
-            return this.InternalTriangulation.InternalHullData.ListOfHulls.ToList<solsaBex.garvotor_interface_dgmHorizonHull>();
+            return this.InternalTriangulation.InternalHullData.ListOfHulls.ToList<solsaBex.isl_interface_dgmHorizonHull>();
         }
 
-        public solsaBex.garvotor_interface_dgmHorizonHull IF_GetOuterHull()
+        public solsaBex.isl_interface_dgmHorizonHull IF_GetOuterHull()
         {
             return this.GetOuterHull();
         }
 
-        public solsaBex.garvotor_interface_triangulationContainer IF_GetTriangulationContainer()
+        public solsaBex.isl_interface_triangulationContainer IF_GetTriangulationContainer()
         {
             return this.InternalTriangulation;
         }
@@ -3802,14 +3802,14 @@ namespace bridaVik.DataStructures
             InternalTriangulation.createNewBorderHull(border);
         }
 
-        public List<solsaBex.garvotor_interface_dgmHorizonVertex> IF_GetVertexList()
+        public List<solsaBex.isl_interface_dgmHorizonVertex> IF_GetVertexList()
         {
-            return InternalTriangulation.InternalPointData.internalPointList.ToList<solsaBex.garvotor_interface_dgmHorizonVertex>();
+            return InternalTriangulation.InternalPointData.internalPointList.ToList<solsaBex.isl_interface_dgmHorizonVertex>();
         }
 
         //-----------------------------------------------
 
-        public solsaBex.garvotor_interface_dgmHorizonVertex IF_AddPoint(double xv, double yv, double zv, string name, string code)
+        public solsaBex.isl_interface_dgmHorizonVertex IF_AddPoint(double xv, double yv, double zv, string name, string code)
         {
             return AddPoint(xv, yv, zv, name, code);
         }
@@ -3852,7 +3852,7 @@ namespace bridaVik.DataStructures
             this.GetDrawDataBuffer().Redraw();
         }
 
-        public void IF_RemoveVertex(solsaBex.garvotor_interface_dgmHorizonVertex vx)
+        public void IF_RemoveVertex(solsaBex.isl_interface_dgmHorizonVertex vx)
         {
             constrainedTriangulationVertex ctp = (constrainedTriangulationVertex)vx;
             this.InternalTriangulation.InternalPointData.RemoveVertexDirectFromListWithoutCheck(ctp);
@@ -3873,7 +3873,7 @@ namespace bridaVik.DataStructures
         /// all polygons and used for the search grid of the new horizon, which is cut and cleaned
         /// of unused vertices. An empty list returns an empty horizon.
         /// </summary>
-        public solsaBex.garvotor_interface_dgmHorizon IF_PerformCutOnPolylines(List<solsaBex.garvotor_interface_geoObjectPolyline> polylines)
+        public solsaBex.isl_interface_dgmHorizon IF_PerformCutOnPolylines(List<solsaBex.garvotor_interface_geoObjectPolyline> polylines)
         {
             dgmHorizon newhorizon = new dgmHorizon();
 
@@ -3913,7 +3913,7 @@ namespace bridaVik.DataStructures
             return newhorizon;
         }
 
-        public void IF_AddHorizonTrianglesWithoutPoints(solsaBex.garvotor_interface_dgmHorizon dgm)
+        public void IF_AddHorizonTrianglesWithoutPoints(solsaBex.isl_interface_dgmHorizon dgm)
         {
             this.AddHorizonTrianglesWithoutPoints((dgmHorizon)dgm);
         }
@@ -4000,7 +4000,7 @@ namespace bridaVik.DataStructures
             return this.GetAverageZ();
         }
 
-        public solsaBex.garvotor_interface_dgmHorizon IF_CreateCopyWithoutPoints(bool copyEdges)
+        public solsaBex.isl_interface_dgmHorizon IF_CreateCopyWithoutPoints(bool copyEdges)
         {
             return CreateCopy(copyEdges, true);
         }
@@ -4055,7 +4055,7 @@ namespace bridaVik.DataStructures
             return "";
         }
 
-        public solsaBex.garvotor_interface_UndoObject IF_DeepClone()
+        public solsaBex.isl_interface_UndoObject IF_DeepClone()
         {
             return caldero.SerializationTool.DeepClone(this);
 

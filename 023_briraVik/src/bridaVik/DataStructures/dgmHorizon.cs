@@ -103,7 +103,7 @@ namespace bridaVik.DataStructures
     /// Vertex of a terrain model that can be drawn as a highlight, moved by grips and exported to
     /// DWG/DXF.
     /// </summary>
-    public class dgmHorizonConstrainedTriangulationVertex : constrainedTriangulationVertex, garvotor_interface_dgmHorizonVertex, garvotor_interface_grip, garvotor_interface_dwgdxf_CURRENT, garvotor_interface_grip_selection, garvotor_interface_drawable_highlight, GraphicCanvasDrawingObjectInterface
+    public class dgmHorizonConstrainedTriangulationVertex : constrainedTriangulationVertex, isl_interface_dgmHorizonVertex, garvotor_interface_grip, garvotor_interface_dwgdxf_CURRENT, garvotor_interface_grip_selection, garvotor_interface_drawable_highlight, GraphicCanvasDrawingObjectInterface
     {
         #region private members
         private string name = string.Empty;

@@ -44,7 +44,7 @@ namespace bridaVik.DataStructures
             return @"fas_equals";
         }
 
-        public bool CheckNodeVisibility(garvotor_interface_commonData_ObjectNode node)
+        public bool CheckNodeVisibility(isl_interface_commonData_ObjectNode node)
         {
             if (dgmModuleInterface._Instance.GetHorizonList().Count > 0)
                 return true;

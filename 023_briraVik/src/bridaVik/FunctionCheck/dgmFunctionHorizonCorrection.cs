@@ -26,7 +26,7 @@ namespace bridaVik.FunctionCheck
             ParallelTool.PerformAddHorizon();
         }
 
-        public garvotor_interface_dgmHorizon PerformAddHorizon(bool returnParallelDgm)
+        public isl_interface_dgmHorizon PerformAddHorizon(bool returnParallelDgm)
         {
             if (ParallelTool == null)
                 return null;

@@ -8,7 +8,7 @@ namespace bridaVik.FunctionHorizonCut
     /// Ordering uses Distance alone, so points at equal distance compare as 0 regardless of height.
     /// </summary>
     public class CutResultPoint : IComparable<CutResultPoint>
-        , garvotor_interface_dgmFunctionFreeCut_CutResultPoint
+        , isl_interface_dgmFunctionFreeCut_CutResultPoint
     {
         public GeoPoint3D CutPoint = new GeoPoint3D();
         public double Distance;

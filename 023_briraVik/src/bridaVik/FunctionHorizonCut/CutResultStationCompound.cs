@@ -12,7 +12,7 @@ namespace bridaVik.FunctionHorizonCut
     /// filled outline.
     /// </summary>
     public class CutResultStationCompound : CutResultBase
-        , garvotor_interface_dgmFunctionFreeCut_ResultStationCompound
+        , isl_interface_dgmFunctionFreeCut_ResultStationCompound
     {
         public bool IsArea;
         public List<CutResultStationHorizon> HorizonList = new List<CutResultStationHorizon>();
@@ -136,9 +136,9 @@ namespace bridaVik.FunctionHorizonCut
         /// <summary>
         /// Returns a new list typed to the interface, built from the same point objects.
         /// </summary>
-        public List<garvotor_interface_dgmFunctionFreeCut_CutResultPoint> IF_GetCutPointList()
+        public List<isl_interface_dgmFunctionFreeCut_CutResultPoint> IF_GetCutPointList()
         {
-            return GetCutPointList().ToList<garvotor_interface_dgmFunctionFreeCut_CutResultPoint>();
+            return GetCutPointList().ToList<isl_interface_dgmFunctionFreeCut_CutResultPoint>();
         }
 
         /// <summary>

@@ -30,10 +30,10 @@ namespace bridaVik.FunctionHorizonCut
     /// Cuts a pit surface with stacked layer surfaces. Each cut gives a top part and a bottom part,
     /// stored in resultHorizons.
     /// </summary>
-    public class dgmFunctionCutAssistent:garvotor_interface_TriangulationCutAssistant
+    public class dgmFunctionCutAssistent:isl_interface_TriangulationCutAssistant
     {
         dgmHorizon locPitHorizon;
-        List<garvotor_interface_dgmHorizon> locCutHorizons;
+        List<isl_interface_dgmHorizon> locCutHorizons;
 
         List<horizonPair> resultHorizons;
 
@@ -46,7 +46,7 @@ namespace bridaVik.FunctionHorizonCut
         /// <summary>
         /// Resets the results, so each run only returns the pairs from its own cuts.
         /// </summary>
-        public void iniData(garvotor_interface_dgmHorizon pitHorizon, List<garvotor_interface_dgmHorizon> cutHorizons)
+        public void iniData(isl_interface_dgmHorizon pitHorizon, List<isl_interface_dgmHorizon> cutHorizons)
         {
             locPitHorizon = (dgmHorizon)pitHorizon;
             locCutHorizons = cutHorizons;
@@ -65,7 +65,7 @@ namespace bridaVik.FunctionHorizonCut
             nextPitHorizon = null;
 
             //horizontInterface is createTriangleCutEngine - wurzel des TriangleCut
-            garvotor_interface_TriangulationCutInterface cutInterface = InterfaceTriangulationCutInterface._Instance.CreateNewInstance();
+            isl_interface_TriangulationCutInterface cutInterface = InterfaceTriangulationCutInterface._Instance.CreateNewInstance();
 
             //netze als referenzobjekt übergeben
             cutInterface.SetData(cutHorizon,pitHorizon, true);
@@ -226,7 +226,7 @@ namespace bridaVik.FunctionHorizonCut
             return locPitTopHorizon;
         }
 
-        public garvotor_interface_TriangulationCutAssistant CreateNewInstance()
+        public isl_interface_TriangulationCutAssistant CreateNewInstance()
         {
             return new dgmFunctionCutAssistent();
         }

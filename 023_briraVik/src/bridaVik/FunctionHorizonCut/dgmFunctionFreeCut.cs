@@ -20,7 +20,7 @@ using zalroRia;
 
 namespace bridaVik.FunctionHorizonCut
 {
-    public class dgmFunctionFreeCut:garvotor_interface_dgmFunctionFreeCut
+    public class dgmFunctionFreeCut:isl_interface_dgmFunctionFreeCut
     {
         private dgmFreeCutDefinition currentCutDef;
 
@@ -857,21 +857,21 @@ namespace bridaVik.FunctionHorizonCut
         }
 
 
-        public List<garvotor_interface_dgmFunctionFreeCut_CutResultPoint> IF_PerformSingleCutWithFilter(garvotor_interface_dgmHorizon dgm, InterfacePointBase cutpa, InterfacePointBase cutpe)
+        public List<isl_interface_dgmFunctionFreeCut_CutResultPoint> IF_PerformSingleCutWithFilter(isl_interface_dgmHorizon dgm, InterfacePointBase cutpa, InterfacePointBase cutpe)
         {
-            garvotor_interface_dgmFunctionFreeCut_ResultStationCompound res = this.PerformSingleCut((dgmHorizon)dgm, cutpa, cutpe);
-            List<garvotor_interface_dgmFunctionFreeCut_CutResultPoint> filterresult = res?.IF_GetCutPointList();
+            isl_interface_dgmFunctionFreeCut_ResultStationCompound res = this.PerformSingleCut((dgmHorizon)dgm, cutpa, cutpe);
+            List<isl_interface_dgmFunctionFreeCut_CutResultPoint> filterresult = res?.IF_GetCutPointList();
 
             return filterresult;
         }
 
 
-        public garvotor_interface_dgmFunctionFreeCut_ResultStationCompound IF_PerformSingleCut(garvotor_interface_dgmHorizon dgm, InterfacePointBase cutpa, InterfacePointBase cutpe)
+        public isl_interface_dgmFunctionFreeCut_ResultStationCompound IF_PerformSingleCut(isl_interface_dgmHorizon dgm, InterfacePointBase cutpa, InterfacePointBase cutpe)
         {
             return this.PerformSingleCut((dgmHorizon)dgm, cutpa, cutpe);
         }
 
-        public garvotor_interface_dgmFunctionFreeCut_ResultStationCompound IF_PerformSingleCut(garvotor_interface_dgmHorizon dgm, InterfacePointBase cutpa, InterfacePointBase cutpe, bool cutOnEdges)
+        public isl_interface_dgmFunctionFreeCut_ResultStationCompound IF_PerformSingleCut(isl_interface_dgmHorizon dgm, InterfacePointBase cutpa, InterfacePointBase cutpe, bool cutOnEdges)
         {
             return this.PerformSingleCut((dgmHorizon)dgm, cutpa, cutpe, cutOnEdges);
         }

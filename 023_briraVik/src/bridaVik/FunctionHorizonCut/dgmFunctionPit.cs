@@ -26,12 +26,12 @@ using Point = valtenia.VectorGeometry.Point;
 
 namespace bridaVik.FunctionHorizonCut
 {
-	public class dgmFunctionPit : garvotor_interface_dgmFunctionPit
+	public class dgmFunctionPit : isl_interface_dgmFunctionPit
 	{
         /// <summary>
         /// Interne Klasse zur Speicherung von Horizontdaten für verschiedene Baugrubenteile
         /// </summary>
-        public class PitHorizonData : garvotor_interface_dgmFunctionPit_HorizonData
+        public class PitHorizonData : isl_interface_dgmFunctionPit_HorizonData
         {
             private Baugrube.Data.BG _parentCreationBG;
             private Baugrube.Data.BGPolygon _parentCreationPL;
@@ -2539,7 +2539,7 @@ namespace bridaVik.FunctionHorizonCut
 		/// Die Punkte und Linien in der Hilfsklasse sind zur Horizontbildung anzuordnen.
 		/// </summary>
 		/// <param name="dgm">der Boden- und Nachbildungshorizont</param>
-        public void IF_CreateHorizon(garvotor_interface_dgmFunctionPit_HorizonData dgm)
+        public void IF_CreateHorizon(isl_interface_dgmFunctionPit_HorizonData dgm)
         {
             CreatePitHorizon((PitHorizonData)dgm);
         }
@@ -2550,10 +2550,10 @@ namespace bridaVik.FunctionHorizonCut
         /// </summary>
         /// <param name="dgmlist">die Gesamtliste der Horizontkollektion</param>
         /// <param name="isMirrored">die Horizontnormalendaten, ob sie gespiegelt sind</param>
-        public void IF_PerformUnion(List<garvotor_interface_dgmFunctionPit_HorizonData> dgmlist, bool isMirrored)
+        public void IF_PerformUnion(List<isl_interface_dgmFunctionPit_HorizonData> dgmlist, bool isMirrored)
         {
             List<PitHorizonData> listOfHorizons = new List<PitHorizonData>();
-            foreach (garvotor_interface_dgmFunctionPit_HorizonData data in dgmlist)
+            foreach (isl_interface_dgmFunctionPit_HorizonData data in dgmlist)
             {
                 listOfHorizons.Add((PitHorizonData)data);
             }
@@ -2565,7 +2565,7 @@ namespace bridaVik.FunctionHorizonCut
         /// Fertigstellung durch Normalendaten des Horizonts.
         /// </summary>
         /// <returns>der Finalhorizont des Baugrubentopfes</returns>
-        public garvotor_interface_dgmHorizon IF_GetUnionResultHorizon()
+        public isl_interface_dgmHorizon IF_GetUnionResultHorizon()
         {
             return UnionResult.PitHorizon;
         }

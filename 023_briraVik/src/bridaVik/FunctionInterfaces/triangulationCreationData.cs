@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 namespace bridaVik.FunctionInterfaces
 {
-    public class triangulationCreationData : solsaBex.garvotor_interface_dgmFunctionTriangulationCreationData
+    public class triangulationCreationData : solsaBex.isl_interface_dgmFunctionTriangulationCreationData
     {
         /// <summary>
         /// One horizon's constraint input; every entry keeps its points in the order they were
@@ -119,7 +119,7 @@ namespace bridaVik.FunctionInterfaces
             this.StartCreationTriangulation();
         }
 
-        public void IF_AddCreationAddEdgePolygon(solsaBex.garvotor_interface_commonDataNamedLine original, solsaBex.garvotor_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
+        public void IF_AddCreationAddEdgePolygon(solsaBex.isl_interface_commonDataNamedLine original, solsaBex.garvotor_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
         {
             // The cast throws if the interface object is not a CommonDataNamedLine.
             this.AddCreationAddEdgePolygon((torvaRel.CommonDataNamedLine)original, edgetype);

@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 namespace bridaVik.FunctionInterfaces
 {
-    public class triangulationCreationTool : solsaBex.garvotor_interface_dgmFunctionTriangulationCreationTool
+    public class triangulationCreationTool : solsaBex.isl_interface_dgmFunctionTriangulationCreationTool
     {
         /// <summary>
         /// Builds one triangulated surface per input horizon, entirely inside the constructor.
@@ -90,7 +90,7 @@ namespace bridaVik.FunctionInterfaces
             }
         }
 
-        public bool IF_Perform(solsaBex.garvotor_interface_dgmFunctionTriangulationCreationData data)
+        public bool IF_Perform(solsaBex.isl_interface_dgmFunctionTriangulationCreationData data)
         {
             return this.Perform((triangulationCreationData)(data));
         }

@@ -14,7 +14,7 @@ namespace briraTo.DataStructures
 	/// creation days found in its lines, points and terrain models, and shows their counts in the
 	/// property grid.
 	/// </summary>
-	public class Aufmassassistent_DataAUFMASS : Aufmassassistent_DataObjectBase, SerializationInterface, garvotor_interface_drawable, garvotor_interface_property
+	public class Aufmassassistent_DataAUFMASS : Aufmassassistent_DataObjectBase, SerializationInterface, garvotor_interface_drawable, isl_interface_property
   {
 		#region Private Attribute
 

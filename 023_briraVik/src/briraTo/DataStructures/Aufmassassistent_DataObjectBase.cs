@@ -6,7 +6,7 @@ using System.ComponentModel;
 
 namespace briraTo.DataStructures
 {
-    public class Aufmassassistent_DataObjectBase : SerializationInterface, garvotor_interface_drawable, solsaBex.garvotor_interface_property, garvotor_interface_aufmassassistent_IdentifikationsNummer
+    public class Aufmassassistent_DataObjectBase : SerializationInterface, garvotor_interface_drawable, solsaBex.isl_interface_property, garvotor_interface_aufmassassistent_IdentifikationsNummer
     {
         /// <summary>
         /// Every instance gets a fresh ID at construction; a deserialized object then has it

@@ -48,7 +48,7 @@ namespace briraTo.DataStructures
     /// Terrain model with one reference point; the point anchors the label flag and the stamp
     /// field.
     /// </summary>
-    public class PointAndLineDGM : PointAndLineBase, SerializationInterface, solsaBex.garvotor_interface_property, lorlaZa.garvotor_interface_drawable,
+    public class PointAndLineDGM : PointAndLineBase, SerializationInterface, solsaBex.isl_interface_property, lorlaZa.garvotor_interface_drawable,
         dalbetia_interface, IFilterSpatialInsidePolygon, IFilterBase
     {
         private Aufmassassistent_StempelFeld stempel;
@@ -77,7 +77,7 @@ namespace briraTo.DataStructures
 
         #region properties
         public PointAndLinePoint firstPoint { get; set; }
-        public solsaBex.garvotor_interface_dgmHorizon internaldgm { get; set; }
+        public solsaBex.isl_interface_dgmHorizon internaldgm { get; set; }
         #endregion
 
         #region functions
@@ -227,7 +227,7 @@ namespace briraTo.DataStructures
         {
             // Only the first hull is tested; a model without a hull returns false, otherwise true
             // whether or not it was added.
-            List<garvotor_interface_dgmHorizonHull> hullList = internaldgm.IF_GetHullList();
+            List<isl_interface_dgmHorizonHull> hullList = internaldgm.IF_GetHullList();
             if (hullList.Count == 0)
                 return false;
 
@@ -444,9 +444,9 @@ namespace briraTo.DataStructures
 
     [Obsolete]
     public class Aufmassassistent_DataDGM : Aufmassassistent_DataObjectBase,
-       SerializationInterface, lorlaZa.garvotor_interface_drawable, solsaBex.garvotor_interface_property
+       SerializationInterface, lorlaZa.garvotor_interface_drawable, solsaBex.isl_interface_property
     {
-        public solsaBex.garvotor_interface_dgmHorizon internalDGM;
+        public solsaBex.isl_interface_dgmHorizon internalDGM;
 
         #region constructors
 
@@ -454,7 +454,7 @@ namespace briraTo.DataStructures
         {
 
         }
-        public Aufmassassistent_DataDGM(solsaBex.garvotor_interface_dgmHorizon dgm)
+        public Aufmassassistent_DataDGM(solsaBex.isl_interface_dgmHorizon dgm)
         {
             internalDGM = dgm;
         }
@@ -470,7 +470,7 @@ namespace briraTo.DataStructures
             if (cb.SerializationVersion == 1)
             {
 
-                internalDGM = (solsaBex.garvotor_interface_dgmHorizon)cb.AddObjectNullable((SerializationInterface)internalDGM);
+                internalDGM = (solsaBex.isl_interface_dgmHorizon)cb.AddObjectNullable((SerializationInterface)internalDGM);
             }
             base.DefineSerializationData(cb);
         }

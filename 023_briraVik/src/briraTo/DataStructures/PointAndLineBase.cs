@@ -17,7 +17,7 @@ namespace briraTo.DataStructures
 	/// Common attributes, identification, serialization and label building for surveyed points,
 	/// lines and terrain models.
 	/// </summary>
-	public class PointAndLineBase : SerializationInterface, garvotor_interface_property, garvotor_interface_aufmassassistent_IdentifikationsNummer, dalbetia_interface
+	public class PointAndLineBase : SerializationInterface, isl_interface_property, garvotor_interface_aufmassassistent_IdentifikationsNummer, dalbetia_interface
   {
 
     private Aufmaßassistent_CommonDataInfoTextSimple internalInfoText;

@@ -33,7 +33,7 @@ namespace briraTo.DataStructures;
 /// Stores one measured line or area as its point list and rebuilds the geometry, triangulation and
 /// segment labels from that list whenever it is drawn or updated.
 /// </summary>
-public class PointAndLineLine : PointAndLineBase, SerializationInterface, garvotor_interface_property, garvotor_interface_drawable,
+public class PointAndLineLine : PointAndLineBase, SerializationInterface, isl_interface_property, garvotor_interface_drawable,
                                 IFilterSpatialInsidePolygon, IFilterBase
 {
     #region SerializationInterface Members

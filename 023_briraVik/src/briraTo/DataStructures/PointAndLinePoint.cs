@@ -11,7 +11,7 @@ using System.Text;
 
 namespace briraTo.DataStructures
 {
-    public class PointAndLinePoint : PointAndLineBase, SerializationInterface, garvotor_interface_property, garvotor_interface_drawable, InterfacePointBase, IFilterSpatialInsidePolygon
+    public class PointAndLinePoint : PointAndLineBase, SerializationInterface, isl_interface_property, garvotor_interface_drawable, InterfacePointBase, IFilterSpatialInsidePolygon
     {
         private CommonDataNamedPoint internalNamedPoint;
         /// <summary>

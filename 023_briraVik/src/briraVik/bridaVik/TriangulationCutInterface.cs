@@ -36,52 +36,52 @@ namespace briraVik.bridaVik
         /// instance before any caller creates one.
         /// </summary>
         private static TriangulationCutInterface LocalInstance = new TriangulationCutInterface();
-        public override solsaBex.garvotor_interface_TriangulationCutInterface CreateNewInstance()
+        public override solsaBex.isl_interface_TriangulationCutInterface CreateNewInstance()
         {
             return new TriangulationCutInterface();
         }
 
-        public override solsaBex.garvotor_interface_dgmHorizon GetSeparateHorizonAbtragTopf()
+        public override solsaBex.isl_interface_dgmHorizon GetSeparateHorizonAbtragTopf()
         {
             return SeparateHorizonAbtragTopf;
         }
 
-        public override void SetSeparateHorizonAbtragTopf(solsaBex.garvotor_interface_dgmHorizon horizon)
+        public override void SetSeparateHorizonAbtragTopf(solsaBex.isl_interface_dgmHorizon horizon)
         {
             SeparateHorizonAbtragTopf = (dgmHorizon)horizon;
         }
 
-        public override solsaBex.garvotor_interface_dgmHorizon GetSeparateHorizonAbtragDeckel()
+        public override solsaBex.isl_interface_dgmHorizon GetSeparateHorizonAbtragDeckel()
         {
             return SeparateHorizonAbtragDeckel;
         }
 
-        public override void SetSeparateHorizonAbtragDeckel(solsaBex.garvotor_interface_dgmHorizon horizon)
+        public override void SetSeparateHorizonAbtragDeckel(solsaBex.isl_interface_dgmHorizon horizon)
         {
             SeparateHorizonAbtragDeckel = (dgmHorizon)horizon;
         }
 
-        public override solsaBex.garvotor_interface_dgmHorizon GetSeparateHorizonAuftragTopf()
+        public override solsaBex.isl_interface_dgmHorizon GetSeparateHorizonAuftragTopf()
         {
             return SeparateHorizonAuftragTopf;
         }
 
-        public override void SetSeparateHorizonAuftragTopf(solsaBex.garvotor_interface_dgmHorizon horizon)
+        public override void SetSeparateHorizonAuftragTopf(solsaBex.isl_interface_dgmHorizon horizon)
         {
             SeparateHorizonAuftragTopf = (dgmHorizon)horizon;
         }
 
-        public override solsaBex.garvotor_interface_dgmHorizon GetSeparateHorizonAuftragDeckel()
+        public override solsaBex.isl_interface_dgmHorizon GetSeparateHorizonAuftragDeckel()
         {
             return SeparateHorizonAuftragDeckel;
         }
 
-        public override void SetSeparateHorizonAuftragDeckel(solsaBex.garvotor_interface_dgmHorizon horizon)
+        public override void SetSeparateHorizonAuftragDeckel(solsaBex.isl_interface_dgmHorizon horizon)
         {
             SeparateHorizonAuftragDeckel = (dgmHorizon)horizon;
         }
 
-        public override solsaBex.garvotor_interface_dgmHorizon GetConnectedUpperHorizon()
+        public override solsaBex.isl_interface_dgmHorizon GetConnectedUpperHorizon()
         {
             return ConnectedUpperHorizon;
         }
@@ -91,12 +91,12 @@ namespace briraVik.bridaVik
             return ResultVolume;
         }
 
-        public override solsaBex.garvotor_interface_dgmHorizon GetSourceHorizonOne()
+        public override solsaBex.isl_interface_dgmHorizon GetSourceHorizonOne()
         {
             return HorizonOne;
         }
 
-        public override solsaBex.garvotor_interface_dgmHorizon GetSourceHorizonTwo()
+        public override solsaBex.isl_interface_dgmHorizon GetSourceHorizonTwo()
         {
             return HorizonTwo;
         }
@@ -110,7 +110,7 @@ namespace briraVik.bridaVik
             HorizonOne = dgm.CreateCopy(false, true);
         }
 
-        public override void SetData(solsaBex.garvotor_interface_dgmHorizon urgelaendedgm, solsaBex.garvotor_interface_dgmHorizon baugrubedgm, bool createCopy = true)
+        public override void SetData(solsaBex.isl_interface_dgmHorizon urgelaendedgm, solsaBex.isl_interface_dgmHorizon baugrubedgm, bool createCopy = true)
         {
             // Both inputs are copied, so the cut and separation steps never modify the caller's
             // surfaces. createCopy is ignored.

@@ -14,7 +14,7 @@ namespace calvaTec.DataStructures
     /// the parent reference is re-resolved through GlobalGUIDReferenceTool after loading or on
     /// first fetch.
     /// </summary>
-    public class GmObjectContainer : gmObjectBase, SerializationInterface, solsaBex.garvotor_interface_property
+    public class GmObjectContainer : gmObjectBase, SerializationInterface, solsaBex.isl_interface_property
     {
         private garvotor_Interface_GM_Base_Container myParent;
         private List<formulaObj> quantityContainer = new List<formulaObj>();

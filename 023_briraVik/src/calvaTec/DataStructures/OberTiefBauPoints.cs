@@ -19,7 +19,7 @@ namespace calvaTec.DataStructures
     public class gmVertex : CommonDataLineVertex, SerializationInterface, IParentObjects
     {
         [AllowReRegistrationGuid]
-        public class gmVertexSubVertex : CommonDataNamedPoint, garvotor_interface_property, InterfacePointBase, SerializationInterface
+        public class gmVertexSubVertex : CommonDataNamedPoint, isl_interface_property, InterfacePointBase, SerializationInterface
         {
             private double offsetHeight;
             private double offsetWidth;

@@ -116,7 +116,7 @@ namespace calvaTec.DataStructures
 			}
 		}
 
-		public garvotor_interface_commonDataNamedLine IF_GetInternalLine()
+		public isl_interface_commonDataNamedLine IF_GetInternalLine()
 		{
 			return internalLine;
 		}

@@ -321,7 +321,7 @@ namespace calvaTec.DataStructures
         /// <summary>
         /// Haltet die verfügbare Instanz eines Schichtenlayers als Referenz zwischen
         /// </summary>
-        public class LayerDefinition : InterfaceReferenceGUID, SerializationInterface, garvotor_interface_property
+        public class LayerDefinition : InterfaceReferenceGUID, SerializationInterface, isl_interface_property
         {
             public gmObjectBase ParentObject;
             public bool repairAfterLoad;

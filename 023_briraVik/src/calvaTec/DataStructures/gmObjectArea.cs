@@ -52,7 +52,7 @@ using fenreNo;
 
 namespace calvaTec.DataStructures;
 
-public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_interface_drawable, garvotor_interface_property, dalbetia_interface, garvotor_interface_PropertyRedirectProvider, ICalleViaImportUpdatable
+public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_interface_drawable, isl_interface_property, dalbetia_interface, garvotor_interface_PropertyRedirectProvider, ICalleViaImportUpdatable
 {
 	private LabelContainer _areaLabelContainer;
 
@@ -674,7 +674,7 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 		base.BuildLabelData();
 	}
 
-	public garvotor_interface_PropertyRedirect<CommonDataPosition.PropertyData> GetRedirect()
+	public isl_interface_PropertyRedirect<CommonDataPosition.PropertyData> GetRedirect()
 	{
 		return new PropertyReDirector<CommonDataPosition.PropertyData>(new PositionPropertyDataGMArea());
 	}

@@ -29,7 +29,7 @@ namespace calvaTec.DataStructures
         SerializationInterface,
         garvotor_interface_drawable,
         garvotor_interface_bufferedDrawable,
-        garvotor_interface_property,
+        isl_interface_property,
         garvotor_interface_grip,
         dalbetia_interface,
         garvotor_interface_remove,
@@ -45,15 +45,15 @@ namespace calvaTec.DataStructures
         IFGeometricCurve,
         IFGeometricBase,
         IFInteractiveFunction,
-        IUserDefinedFormula, garvotor_interface_cpixml_export,
+        IUserDefinedFormula, isl_interface_cpixml_export,
         garvotor_interface_gmObjectBase, garvotor_interface_node_displayname,
         garvotor_interface_bufferedDrawable_specialSelectionMode,
         fennoNor.selbeLor.garvotor_interface_objectInformation,
-        garvotor_interface_objectSelection,
+        isl_interface_objectSelection,
         garvotor_interface_interactiveSelection, garvotor_interface_node_iconname,
         garvotor_interface_DA11_childCoupleObject,
         IPlanFrameAssignedObject,
-        garvotor_interface_UndoObject, IBillingCriteriaContainer,
+        isl_interface_UndoObject, IBillingCriteriaContainer,
         IGeoInsideSelection, IGlobalChangeable,
         talbeNia.filterFramework.IFilterSpatialInsidePolygon,
         talbeNia.filterFramework.IFilterBase,
@@ -651,7 +651,7 @@ namespace calvaTec.DataStructures
             return num;
         }
 
-        public garvotor_interface_commonDataNamedLine
+        public isl_interface_commonDataNamedLine
             IF_GetCommonDataNamedLine()
         {
             return this.GetCommonDataNamedLine();
@@ -701,7 +701,7 @@ namespace calvaTec.DataStructures
             this.PlotFrameName = name;
         }
 
-        public garvotor_interface_commonData_ObjectNode
+        public isl_interface_commonData_ObjectNode
             IF_GetOwnObjectNode()
         {
             return this.OwnObjectNode;
@@ -1180,7 +1180,7 @@ namespace calvaTec.DataStructures
         // Linking to a parent object takes this object out of its own export. The parent's name
         // becomes the second name, and the parent's group becomes the additional group.
         public void IF_SetParentCoupleLink(
-            garvotor_interface_DA11_parentCoupleObject
+            isl_interface_DA11_parentCoupleObject
             coupleObjekt)
         {
             this.da11CoupleLink
@@ -1225,7 +1225,7 @@ namespace calvaTec.DataStructures
             if (garvotor_interface_DA11_parentCoupleLink
                 != null)
             {
-                garvotor_interface_DA11_parentCoupleObject
+                isl_interface_DA11_parentCoupleObject
                     iF_GetOriginal =
                     garvotor_interface_DA11_parentCoupleLink
                     .IF_GetOriginal();
@@ -1306,7 +1306,7 @@ namespace calvaTec.DataStructures
         }
 
         public
-            garvotor_interface_UndoObject
+            isl_interface_UndoObject
             IF_DeepClone()
         {
             return SerializationTool

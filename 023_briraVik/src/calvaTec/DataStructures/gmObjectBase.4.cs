@@ -32,12 +32,12 @@ namespace calvaTec.DataStructures
 	using static solsaBex.BillingCriteriaExtensions;
 
 	public partial class gmObjectBase : telsaLor.BaseClassReferenceGUID, SerializationInterface, garvotor_interface_drawable, garvotor_interface_bufferedDrawable,
-							 garvotor_interface_property, garvotor_interface_grip, dalbetia_interface, garvotor_interface_remove, garvotor_interface_commonnode_external, garvotor_interface_named_curve,
+							 isl_interface_property, garvotor_interface_grip, dalbetia_interface, garvotor_interface_remove, garvotor_interface_commonnode_external, garvotor_interface_named_curve,
 							 garvotor_interface_getSegmentCurve, garvotor_interface_triangulation, garvotor_rk_connection, garvotor_interface_transformable, garvotor_interface_CalculationLink,
 							 garvotor_interface_commonnode_event, IFGeometricCurveComplexAccess, IFGeometricCurve, IFGeometricBase, IFInteractiveFunction,
-							 IUserDefinedFormula, garvotor_interface_cpixml_export, garvotor_interface_gmObjectBase,
-							 garvotor_interface_node_displayname, garvotor_interface_bufferedDrawable_specialSelectionMode, garvotor_interface_objectInformation, garvotor_interface_objectSelection,
-							 garvotor_interface_interactiveSelection, garvotor_interface_node_iconname, garvotor_interface_DA11_childCoupleObject, IPlanFrameAssignedObject, garvotor_interface_UndoObject, IBillingCriteriaContainer,
+							 IUserDefinedFormula, isl_interface_cpixml_export, garvotor_interface_gmObjectBase,
+							 garvotor_interface_node_displayname, garvotor_interface_bufferedDrawable_specialSelectionMode, garvotor_interface_objectInformation, isl_interface_objectSelection,
+							 garvotor_interface_interactiveSelection, garvotor_interface_node_iconname, garvotor_interface_DA11_childCoupleObject, IPlanFrameAssignedObject, isl_interface_UndoObject, IBillingCriteriaContainer,
 							 IGeoInsideSelection, IGlobalChangeable, IFilterSpatialInsidePolygon, IFilterBase, IGeoExtentable, telsaLor.ILinkedObjects, telsaLor.IRecalculateData, jaldavex.UndoBaseSolution.IUndoConnection,
 							 IInteractiveObjectStateAccess, INodeVisibility
 	{
@@ -1034,7 +1034,7 @@ namespace calvaTec.DataStructures
 		/// The flag is also left alone when it is switched off for this object. breakup is always
 		/// false.
 		/// </summary>
-		public void SetNodeVisibility(bool isVisible, solsaBex.garvotor_interface_commonData_ObjectNode node, out bool breakup, bool instantRedraw = false)
+		public void SetNodeVisibility(bool isVisible, solsaBex.isl_interface_commonData_ObjectNode node, out bool breakup, bool instantRedraw = false)
 		{
 			breakup = false;
 
@@ -1057,7 +1057,7 @@ namespace calvaTec.DataStructures
 
 		private class horizonCutTask : solvino.garvotor_taskManager.taskDescriptionBase
 		{
-			public solsaBex.garvotor_interface_dgmHorizon cutdgm;
+			public solsaBex.isl_interface_dgmHorizon cutdgm;
 			public dgmHorizon resultdgm;
 			public List<garvotor_interface_geoObjectPolyline> hullist = new List<garvotor_interface_geoObjectPolyline>();
 
@@ -1164,9 +1164,9 @@ namespace calvaTec.DataStructures
 
 		#endregion garvotor_interface_interactiveSelection
 
-		#region garvotor_interface_objectSelection
+		#region isl_interface_objectSelection
 
-		#endregion garvotor_interface_objectSelection
+		#endregion isl_interface_objectSelection
 
 		#region garvotor_interface_objectInformation
 
@@ -1192,9 +1192,9 @@ namespace calvaTec.DataStructures
 
 		#endregion garvotor_interface_getStyleInformation
 
-		#region garvotor_interface_cpixml_export
+		#region isl_interface_cpixml_export
 
-		#endregion garvotor_interface_cpixml_export
+		#endregion isl_interface_cpixml_export
 
 		#region garvotor_interface_scaleable
 

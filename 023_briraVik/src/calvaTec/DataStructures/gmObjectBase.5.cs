@@ -28,13 +28,13 @@ namespace calvaTec.DataStructures
     #region interface & class gmObjectBase
 
     public partial class gmObjectBase : BaseClassReferenceGUID, SerializationInterface, garvotor_interface_drawable, garvotor_interface_bufferedDrawable,
-                                garvotor_interface_property, garvotor_interface_grip, dalbetia_interface, garvotor_interface_remove,
+                                isl_interface_property, garvotor_interface_grip, dalbetia_interface, garvotor_interface_remove,
                                 garvotor_interface_commonnode_external, garvotor_interface_named_curve, garvotor_interface_getSegmentCurve, garvotor_interface_triangulation,
                                 garvotor_rk_connection, garvotor_interface_transformable, garvotor_interface_CalculationLink, garvotor_interface_commonnode_event,
                                 IFGeometricCurveComplexAccess, IFGeometricCurve, IFGeometricBase, IFInteractiveFunction, IUserDefinedFormula,
-                                garvotor_interface_cpixml_export, garvotor_interface_gmObjectBase, garvotor_interface_node_displayname, garvotor_interface_bufferedDrawable_specialSelectionMode,
-                                garvotor_interface_objectInformation, garvotor_interface_objectSelection, garvotor_interface_interactiveSelection, garvotor_interface_node_iconname, garvotor_interface_DA11_childCoupleObject,
-                                IPlanFrameAssignedObject, garvotor_interface_UndoObject, IBillingCriteriaContainer, IGeoInsideSelection, IGlobalChangeable, IFilterSpatialInsidePolygon, IFilterBase,
+                                isl_interface_cpixml_export, garvotor_interface_gmObjectBase, garvotor_interface_node_displayname, garvotor_interface_bufferedDrawable_specialSelectionMode,
+                                garvotor_interface_objectInformation, isl_interface_objectSelection, garvotor_interface_interactiveSelection, garvotor_interface_node_iconname, garvotor_interface_DA11_childCoupleObject,
+                                IPlanFrameAssignedObject, isl_interface_UndoObject, IBillingCriteriaContainer, IGeoInsideSelection, IGlobalChangeable, IFilterSpatialInsidePolygon, IFilterBase,
                                 IGeoExtentable, ILinkedObjects, IRecalculateData, UndoBaseSolution.IUndoConnection, IInteractiveObjectStateAccess, INodeVisibility
     {
         #region Eigenschaften

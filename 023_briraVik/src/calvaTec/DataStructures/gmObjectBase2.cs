@@ -27,7 +27,7 @@ using System.Windows.Forms;
 
 namespace calvaTec.DataStructures
 {
-	public partial class gmObjectBase : BaseClassReferenceGUID, SerializationInterface, garvotor_interface_drawable, garvotor_interface_bufferedDrawable, garvotor_interface_property, garvotor_interface_grip, dalbetia_interface, garvotor_interface_remove, garvotor_interface_commonnode_external, garvotor_interface_named_curve, garvotor_interface_getSegmentCurve, garvotor_interface_triangulation, garvotor_rk_connection, garvotor_interface_transformable, garvotor_interface_CalculationLink, garvotor_interface_commonnode_event, IFGeometricCurveComplexAccess, IFInteractiveFunction, IUserDefinedFormula, garvotor_interface_cpixml_export, garvotor_interface_gmObjectBase, garvotor_interface_node_displayname, garvotor_interface_bufferedDrawable_specialSelectionMode, garvotor_interface_objectInformation, garvotor_interface_objectSelection, garvotor_interface_interactiveSelection, garvotor_interface_node_iconname, garvotor_interface_DA11_childCoupleObject, IPlanFrameAssignedObject, garvotor_interface_UndoObject, IBillingCriteriaContainer, IGeoInsideSelection, IGlobalChangeable, IFilterSpatialInsidePolygon, IGeoExtentable, ILinkedObjects, IRecalculateData, UndoBaseSolution.IUndoConnection, IInteractiveObjectStateAccess, INodeVisibility
+	public partial class gmObjectBase : BaseClassReferenceGUID, SerializationInterface, garvotor_interface_drawable, garvotor_interface_bufferedDrawable, isl_interface_property, garvotor_interface_grip, dalbetia_interface, garvotor_interface_remove, garvotor_interface_commonnode_external, garvotor_interface_named_curve, garvotor_interface_getSegmentCurve, garvotor_interface_triangulation, garvotor_rk_connection, garvotor_interface_transformable, garvotor_interface_CalculationLink, garvotor_interface_commonnode_event, IFGeometricCurveComplexAccess, IFInteractiveFunction, IUserDefinedFormula, isl_interface_cpixml_export, garvotor_interface_gmObjectBase, garvotor_interface_node_displayname, garvotor_interface_bufferedDrawable_specialSelectionMode, garvotor_interface_objectInformation, isl_interface_objectSelection, garvotor_interface_interactiveSelection, garvotor_interface_node_iconname, garvotor_interface_DA11_childCoupleObject, IPlanFrameAssignedObject, isl_interface_UndoObject, IBillingCriteriaContainer, IGeoInsideSelection, IGlobalChangeable, IFilterSpatialInsidePolygon, IGeoExtentable, ILinkedObjects, IRecalculateData, UndoBaseSolution.IUndoConnection, IInteractiveObjectStateAccess, INodeVisibility
 	{
 		public void SetAllNewGuids() {
 			SetAllNewGuidsInternal();
@@ -536,7 +536,7 @@ namespace calvaTec.DataStructures
 		{
 			TriangulationContainer returnval = triangulation;
 
-			garvotor_interface_DA11_parentCoupleObject cpo = null;
+			isl_interface_DA11_parentCoupleObject cpo = null;
 			if (da11CoupleLink != null) { cpo = da11CoupleLink.IF_GetOriginal(); }
 
 			if (cpo != null)
@@ -554,7 +554,7 @@ namespace calvaTec.DataStructures
 			// otherwise the same container instance is returned, not a copy.
 			gmVolumeContainer returnval = new gmVolumeContainer();
 
-			garvotor_interface_DA11_parentCoupleObject cpo = null;
+			isl_interface_DA11_parentCoupleObject cpo = null;
 			if (da11CoupleLink != null) { cpo = da11CoupleLink.IF_GetOriginal(); }
 
 			if (cpo != null)
@@ -801,7 +801,7 @@ namespace calvaTec.DataStructures
 					// empty.
 					if (cutHorizonKZ.Length > 0)
 					{
-						garvotor_interface_dgmHorizon targetHorizon = InterfaceModuleDGM._Instance.IF_GetHorizonByKennziffer(cutHorizonKZ);
+						isl_interface_dgmHorizon targetHorizon = InterfaceModuleDGM._Instance.IF_GetHorizonByKennziffer(cutHorizonKZ);
 						
 						if (targetHorizon == null)
 						{

@@ -38,7 +38,7 @@ using Point = valtenia.VectorGeometry.Point;
 
 namespace calvaTec.DataStructures
 {
-	public class gmObjectLine : gmObjectBase, SerializationInterface, garvotor_interface_drawable, garvotor_interface_property, dalbetia_interface,
+	public class gmObjectLine : gmObjectBase, SerializationInterface, garvotor_interface_drawable, isl_interface_property, dalbetia_interface,
 		torvaRel.garvotor_interface_PropertyRedirectProvider, ICalleViaImportUpdatable
 	{
 		private double areaWidth;
@@ -2017,7 +2017,7 @@ namespace calvaTec.DataStructures
             }
         }
 
-		public garvotor_interface_PropertyRedirect<CommonDataPosition.PropertyData> GetRedirect()
+		public isl_interface_PropertyRedirect<CommonDataPosition.PropertyData> GetRedirect()
 		{
 			return new PropertyReDirector<CommonDataPosition.PropertyData>(new PositionPropertyDataGMLine());
 		}

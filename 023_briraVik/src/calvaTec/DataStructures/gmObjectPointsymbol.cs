@@ -53,7 +53,7 @@ using CalleVia;
 
 namespace calvaTec.DataStructures
 {
-  public class gmObjectPointsymbol : gmObjectBase, SerializationInterface, garvotor_interface_drawable, garvotor_interface_property, garvotor_interface_transformable, garvotor_interface_coordinatesystem, garvotor_interface_grip, garvotor_interface_gmObjektPointSymbol, garvotor_interface_PropertyRedirectProvider, ICalleViaImportUpdatable
+  public class gmObjectPointsymbol : gmObjectBase, SerializationInterface, garvotor_interface_drawable, isl_interface_property, garvotor_interface_transformable, garvotor_interface_coordinatesystem, garvotor_interface_grip, garvotor_interface_gmObjektPointSymbol, garvotor_interface_PropertyRedirectProvider, ICalleViaImportUpdatable
   {
     CommonDataSymbolReference internalSymbol = new CommonDataSymbolReference();
     gmVertex insertPoint = new gmVertex();
@@ -103,7 +103,7 @@ namespace calvaTec.DataStructures
               else if (s.ToUpper() == "ax0038".ToUpper()) { s = "AX0051"; }
               else if (s.ToUpper() == "AX0017".ToUpper()) { s = "AX0019"; }
 
-              garvotor_interface_cadDataBlockReference2D cadref = null;
+              isl_interface_cadDataBlockReference2D cadref = null;
               bool foundOk = solsaBex.InterfaceModuleCAD.Instance.IF_PerformAddSymbolToDrawing("", s, insertPoint, rotation, ref cadref);
               // The reference is stored even when the lookup fails, so it may be null afterwards.
               internalSymbol.InternalCadReference = cadref;
@@ -673,7 +673,7 @@ namespace calvaTec.DataStructures
       return graphicInteractivePropertyData.Create(new PropertyData(this));
     }
 
-    public garvotor_interface_cadDataSymbolDefinitionInternal GetSymbolDefinition()
+    public isl_interface_cadDataSymbolDefinitionInternal GetSymbolDefinition()
     {
       if (internalSymbol == null)
         return null;
@@ -723,7 +723,7 @@ namespace calvaTec.DataStructures
       return true;
     } 
 
-    public garvotor_interface_PropertyRedirect<CommonDataPosition.PropertyData> GetRedirect()
+    public isl_interface_PropertyRedirect<CommonDataPosition.PropertyData> GetRedirect()
     {
       return new PropertyReDirector<CommonDataPosition.PropertyData>(new PositionPropertyDataGMPointsymbol());
     }

@@ -24,7 +24,7 @@ public class gmObjectTeilmenge :
     gmObjectBase,
     SerializationInterface,
     garvotor_interface_drawable,
-    garvotor_interface_property,
+    isl_interface_property,
     garvotor_interface_transformable,
     garvotor_interface_coordinatesystem,
     garvotor_interface_grip

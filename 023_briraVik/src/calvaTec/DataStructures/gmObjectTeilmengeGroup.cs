@@ -18,7 +18,7 @@ public class gmObjectTeilmengeGroup :
     gmObjectBase,
     SerializationInterface,
     garvotor_interface_drawable,
-    garvotor_interface_property,
+    isl_interface_property,
     garvotor_interface_transformable,
     garvotor_interface_coordinatesystem,
     garvotor_interface_grip
@@ -178,7 +178,7 @@ public class gmObjectTeilmengeGroup :
 
     #endregion garvotor_interface_drawable Members
 
-    #region garvotor_interface_property
+    #region isl_interface_property
 
     /// <summary>
     /// The extents hold only the insert point, so they have no size.
@@ -192,7 +192,7 @@ public class gmObjectTeilmengeGroup :
         return Extents;
     }
 
-    #endregion garvotor_interface_property
+    #endregion isl_interface_property
 
     #region garvotor_interface_transformable Members
 

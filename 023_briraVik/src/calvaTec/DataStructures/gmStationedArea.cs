@@ -1138,7 +1138,7 @@ namespace calvaTec.DataStructures
 
         #region interface implementation
 
-        public bool CalculateMiddleAxis(garvotor_interface_commonDataNamedLine mainLine, garvotor_interface_commonDataNamedLine otherLine)
+        public bool CalculateMiddleAxis(isl_interface_commonDataNamedLine mainLine, isl_interface_commonDataNamedLine otherLine)
         {
             return CalculateMiddleAxisLine((CommonDataNamedLine)mainLine, (CommonDataNamedLine)otherLine);
         }

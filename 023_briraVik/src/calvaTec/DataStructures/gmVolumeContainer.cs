@@ -223,7 +223,7 @@ namespace calvaTec.DataStructures
                 if (vposlist.Count > 0)
                 {
                     // copy positions into this container
-                    List<garvotor_interface_commonData_Position> tmplist = new List<garvotor_interface_commonData_Position>();
+                    List<isl_interface_commonData_Position> tmplist = new List<isl_interface_commonData_Position>();
 
                     foreach (CommonDataPosition pos in vposlist)
                     {

@@ -42,7 +42,7 @@ namespace calvaTec.FunctionsExport
         /// Accumulates the triangles of the objects until it is handed over; null means the next
         /// object starts a fresh horizon.
         /// </summary>
-        public garvotor_interface_dgmHorizon CurrentHorizon = null;
+        public isl_interface_dgmHorizon CurrentHorizon = null;
 
         public gmExportToDGM()
         {

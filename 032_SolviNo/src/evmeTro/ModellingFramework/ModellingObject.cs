@@ -39,7 +39,7 @@ namespace evmeTro.ModellingFramework
             LineList.AddRange(lines);
         }
 
-        public void SetCutEdgeData(garvotor_interface_triangulationContainer horizon)
+        public void SetCutEdgeData(isl_interface_triangulationContainer horizon)
         {
             // The interface object is cast to the concrete container; a horizon of another
             // implementation throws here.
@@ -50,10 +50,10 @@ namespace evmeTro.ModellingFramework
         /// Positions with zero or negative thickness are skipped. Flipping the sign of thickness
         /// builds the layers in the opposite direction; side angles are fixed at zero.
         /// </summary>
-        public void SetDataByPositionList(List<garvotor_interface_commonData_Position> poslist, bool opositeDirection)
+        public void SetDataByPositionList(List<isl_interface_commonData_Position> poslist, bool opositeDirection)
         {
             this.LayerEntryList.Clear();
-            foreach (garvotor_interface_commonData_Position pos in poslist)
+            foreach (isl_interface_commonData_Position pos in poslist)
             {
                 if (pos.IF_GetThickness() > 0)
                 {

@@ -31,7 +31,7 @@ namespace zendaZa.ixderen.Koerper3DFunctions
         /// <summary>
         /// The node is shown only while the default storage holds at least one item of any type.
         /// </summary>
-        public override bool CheckNodeVisibility(garvotor_interface_commonData_ObjectNode node)
+        public override bool CheckNodeVisibility(isl_interface_commonData_ObjectNode node)
         {
             return VolumeObjectStorage.Default.FetchItemsOfAllTypes().Any();
         }

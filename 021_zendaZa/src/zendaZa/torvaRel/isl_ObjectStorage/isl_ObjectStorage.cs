@@ -103,7 +103,7 @@ namespace zendaZa.torvaRel.isl_ObjectStorage
 	}
 
 
-	public class ObjectStorageContainer : SerializationInterface, isl_interface_drawable, isl_interface_transformable
+	public class ObjectStorageContainer : SerializationInterface, garvotor_interface_drawable, garvotor_interface_transformable
 	{
 		#region private Data
 		int _counterError = 0;
@@ -182,7 +182,7 @@ namespace zendaZa.torvaRel.isl_ObjectStorage
             return lvpos.CreateLinkTo();
         }
         
-		public ObjectStorageLink AddLayerDefinition(isl_interface_oberbauten3D_oberbau layerdef)
+		public ObjectStorageLink AddLayerDefinition(garvotor_interface_oberbauten3D_oberbau layerdef)
         {
             ObjectStorageItemLayerDefinition lyr = new ObjectStorageItemLayerDefinition(this, layerdef);
 
@@ -313,7 +313,7 @@ namespace zendaZa.torvaRel.isl_ObjectStorage
 		#endregion
 	}
 
-	public class ObjectStorageManagement : isl_interface_drawable, isl_interface_transformable
+	public class ObjectStorageManagement : garvotor_interface_drawable, garvotor_interface_transformable
 	{
 		#region private Data
 		/// <summary>

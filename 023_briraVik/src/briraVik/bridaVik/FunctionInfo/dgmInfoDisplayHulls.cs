@@ -112,7 +112,7 @@ namespace briraVik.bridaVik.FunctionInfo
             }
         }
 
-        public class DataComplete : DataBase, garvotor_interface_property
+        public class DataComplete : DataBase, isl_interface_property
         {
             public constrainedTriangulationHullTool HullTool;
 
@@ -155,7 +155,7 @@ namespace briraVik.bridaVik.FunctionInfo
             #endregion
         }
 
-        public class DataHullEntry : DataBase, garvotor_interface_property
+        public class DataHullEntry : DataBase, isl_interface_property
         {
             public constrainedTriangulationHullTool.hullEntry HullEntry;
 
@@ -240,7 +240,7 @@ namespace briraVik.bridaVik.FunctionInfo
             #endregion
         }
 
-        public class DataHullGroupEntry : DataBase, garvotor_interface_property
+        public class DataHullGroupEntry : DataBase, isl_interface_property
         {
             public constrainedTriangulationHullTool.hullGroupEntry HullGroupEntry;
 

@@ -230,7 +230,7 @@ namespace briraVik.bridaVik.FunctionInterfaces
         public bool RemovePoints(List<solsaBex.InterfacePointBase> pointlist)
         {
             if (this.GetCurrentHorizon() == false) return false;
-            List<garvotor_interface_dgmHorizonVertex> vertexlist = this.CurrentHorizon.IF_GetVertexList();
+            List<isl_interface_dgmHorizonVertex> vertexlist = this.CurrentHorizon.IF_GetVertexList();
 
             // sucht alle vertices und löscht sie
             foreach (var select in pointlist)
@@ -239,7 +239,7 @@ namespace briraVik.bridaVik.FunctionInterfaces
                 // not walked further once the vertex is removed from it.
                 for (int i = 0; i < vertexlist.Count; i++)
                 {
-                    garvotor_interface_dgmHorizonVertex check = vertexlist[i];
+                    isl_interface_dgmHorizonVertex check = vertexlist[i];
                     if (select == check)
                     {
                         this.CurrentHorizon.IF_RemoveVertex(check);

@@ -53,7 +53,7 @@ namespace briraVik.bridaVik.Tools
 
             double localResult = 0;
 
-            foreach (solsaBex.garvotor_interface_dgmHorizonVertex vertexT in hTwo.IF_GetVertexList())
+            foreach (solsaBex.isl_interface_dgmHorizonVertex vertexT in hTwo.IF_GetVertexList())
             {
                 // The returned flag is ignored. A vertex with no height found is still lowered by
                 // whatever localResult holds, which may be the value from the previous vertex.

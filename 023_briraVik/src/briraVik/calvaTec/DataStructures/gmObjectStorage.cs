@@ -115,8 +115,8 @@ namespace briraVik.calvaTec.DataStructures
         private CommonDataInfoTextSimple _posFlag;
         private List<ObjectStorageItemCommonPosition> _positionWrapper = new List<ObjectStorageItemCommonPosition>();
         private List<ObjectStorageLink> _subtractionObjects = new List<ObjectStorageLink>();
-        private garvotor_interface_cadDataBlockReference2D _symbolReference;
-        private garvotor_interface_cadDataBlockDefinitionInternal _symbolBlock;
+        private isl_interface_cadDataBlockReference2D _symbolReference;
+        private isl_interface_cadDataBlockDefinitionInternal _symbolBlock;
         private gmWorkObject _tempWorkObject;
 
         public gmObjectStorage() { }

@@ -64,7 +64,7 @@ namespace solvino.zalroRia.BMMacros
 			return Name;
 		}
 
-		public garvotor_interface_commonData_ObjectNode GetLayerRootNode()
+		public isl_interface_commonData_ObjectNode GetLayerRootNode()
 		{
 			return idt.Instance.GetVolumeNode();
 		}

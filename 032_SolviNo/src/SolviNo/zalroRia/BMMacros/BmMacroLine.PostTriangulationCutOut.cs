@@ -87,7 +87,7 @@ namespace solvino.zalroRia.BMMacros
                 return _applicableVolumes.Remove(construction);
             }
 
-            private bool TryGetLine(out garvotor_interface_commonDataNamedLine line)
+            private bool TryGetLine(out isl_interface_commonDataNamedLine line)
             {
                 line = InterfaceProjectManagement.Instance.GetLine(SourceGuid);
                 return line != null;

@@ -116,7 +116,7 @@ namespace solvino.zalroRia.BMMacros
 
                 switch (obj)
                 {
-                    case garvotor_interface_dgmHorizon horizon:
+                    case isl_interface_dgmHorizon horizon:
                         container = (TriangulationContainer)horizon.IF_GetTriangulationContainer();
                         name = horizon.IF_GetDisplayName();
                         return true;

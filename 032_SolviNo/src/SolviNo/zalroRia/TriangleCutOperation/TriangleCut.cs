@@ -32,7 +32,7 @@ namespace solvino.zalroRia.TriangleCutOperation
         /// <param name="hor2">Horizont 2 (z.B. Planum/DGM)</param>
         /// <param name="resultPL">Output des Verschneidungsmithiälismusses.</param>
         /// <returns>Gibt an, ob das Schnitt-Funktion erfolgt ist.</returns>
-        public static bool getCutLineDGM(garvotor_interface_dgmHorizon hor1, garvotor_interface_dgmHorizon hor2, out List<GeoObjectPolyline3D> resultPL, out string mssg)
+        public static bool getCutLineDGM(isl_interface_dgmHorizon hor1, isl_interface_dgmHorizon hor2, out List<GeoObjectPolyline3D> resultPL, out string mssg)
         {
             resultPL = new List<GeoObjectPolyline3D>();
 

@@ -40,7 +40,7 @@ namespace braleVex.weldelinModule.Functions.devExpress {
         private WeldeLin.GarvotorSchacht selectedSchacht = null;
         private WeldeLin.GarvotorHaltung locPipe;
         private int newPipeCounter;
-        private solsaBex.garvotor_interface_dgmHorizon actHorizon;
+        private solsaBex.isl_interface_dgmHorizon actHorizon;
         /// <summary>
         /// Numbering source, switched by checkEditTextwahl. Input builds the number from prefix
         /// plus counter; FromText asks the user to pick a drawing text for every manhole.
@@ -729,13 +729,13 @@ namespace braleVex.weldelinModule.Functions.devExpress {
             }
         }
         private void initDGM() {
-            List<solsaBex.garvotor_interface_dgmHorizon> horList = solsaBex.InterfaceModuleDGM._Instance.IF_GetHorizonList();
+            List<solsaBex.isl_interface_dgmHorizon> horList = solsaBex.InterfaceModuleDGM._Instance.IF_GetHorizonList();
             if (horList == null || horList.Count < 1) {
                 // Index 2 is the DGM entry, because the combo follows the TopMode order Input,
                 // FromText, DGM. Without horizons the mode cannot be picked.
                 this.comboBoxTop.Properties.Items.RemoveAt(2);
             } else {
-                foreach (solsaBex.garvotor_interface_dgmHorizon dgmHorizon in horList) {
+                foreach (solsaBex.isl_interface_dgmHorizon dgmHorizon in horList) {
                     int i = this.comboBoxDGM.Properties.Items.Add(dgmHorizon);
                 }
 
@@ -890,7 +890,7 @@ namespace braleVex.weldelinModule.Functions.devExpress {
         /// Wechsel des Horizonts an den Fangpunkte -> Combobox
         /// </summary>
         private void comboBoxDGM_SelectedIndexChanged(object sender, EventArgs e) {
-            actHorizon = (solsaBex.garvotor_interface_dgmHorizon)this.comboBoxDGM.SelectedItem;
+            actHorizon = (solsaBex.isl_interface_dgmHorizon)this.comboBoxDGM.SelectedItem;
         }
 
         private void checkBoxCounter_CheckedChanged(object sender, EventArgs e) {
