@@ -28,7 +28,7 @@ using isl_functionKeyHelper;
 using solvino;
 using solvino.Loc;
 using solvino.ZSettingsComponents;
-using solvino.isl_taskManager;
+using solvino.garvotor_taskManager;
 using solvino.zalroRia;
 using solvino.zalroRia.TriangleCutOperation;
 using solvino.zalroRia.MeshMedic;
@@ -61,7 +61,7 @@ using isl_Tiefbau;
 using fennoNor;
 using fennoNor.Coordsys;
 using fennoNor.Loc;
-using fennoNor.isl_Extensions.Generic;
+using fennoNor.garvotor_Extensions.Generic;
 using galnono;
 using zalroRia;
 using fenreNo;
@@ -107,7 +107,7 @@ namespace lorsaTra
 
             // Dependencies are made distinct by the Guid alone, so two entries with the same Guid
             // but a different dependency type count as one container.
-            var keyComparer = fennoNor.isl_customComparer.ProxyEqualityComparer.Create<KeyValuePair<VolumeObject3DStorageItem.DependencyType, Guid>, Guid>(kv => kv.Value);
+            var keyComparer = fennoNor.garvotor_customComparer.ProxyEqualityComparer.Create<KeyValuePair<VolumeObject3DStorageItem.DependencyType, Guid>, Guid>(kv => kv.Value);
 
             // Items with a component-type rule and items with dependencies are collected
             // independently, so one item can add to both lists.
@@ -193,7 +193,7 @@ namespace lorsaTra
             }
             ((ModuleBase)baseModuleInterface._Instance).RefreshBufferedNodes();
 
-            if (islMessageBox.ShowMessage(TransFormErrMgsg._82, TD_ResString._21, new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.QUESTION, new DynamicLocalizer(Localizer.Active)
+            if (garvotorMessageBox.ShowMessage(TransFormErrMgsg._82, TD_ResString._21, new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.QUESTION, new DynamicLocalizer(Localizer.Active)
             {
                 [StringId.XtraMessageBoxYesButtonText] = Def3DLocID._419,
                 [StringId.XtraMessageBoxNoButtonText] = Def3DLocID._420
@@ -214,7 +214,7 @@ namespace lorsaTra
         public static void exportD11_BRZ(IEnumerable<VolumeObject3DStorageItem> items, bool isBRZ)
         {
             // The returned value is not used.
-            bool v11_3 = isl_ComponentTypes._Instance.TestLoadOldVersion();
+            bool v11_3 = garvotor_ComponentTypes._Instance.TestLoadOldVersion();
 
             if (!CheckValidData(items, D11Comon._D11_02))
                 return;
@@ -227,7 +227,7 @@ namespace lorsaTra
             // exists; otherwise the user gets a message.
             if (componentTypeQtoItems.Count == 0 && qtoContainers.Count == 0)
             {
-                var dlg4 = islMessageBox.ShowMessage(D11Comon._D11_05, TD_ResString._10);
+                var dlg4 = garvotorMessageBox.ShowMessage(D11Comon._D11_05, TD_ResString._10);
                 return;
             }
             {
@@ -341,11 +341,11 @@ namespace lorsaTra
             // it becomes "OZ-list; 12,35 m²". The area is rounded to two decimals.
             if (listOfOZ == "")
             {
-                return fennoNor.islFormat.format(triangles.CalculateArea3D(), 2) + " m²";
+                return fennoNor.garvotorFormat.format(triangles.CalculateArea3D(), 2) + " m²";
             }
             else
             {
-                return listOfOZ + "; " + fennoNor.islFormat.format(triangles.CalculateArea3D(), 2) + " m²";
+                return listOfOZ + "; " + fennoNor.garvotorFormat.format(triangles.CalculateArea3D(), 2) + " m²";
             }
 
         }
@@ -356,7 +356,7 @@ namespace lorsaTra
         /// <param name="selection">Obligatorisch die Auswahl des Structure Tree.</param>  
         public static void CutVolumesByLine(IEnumerable<VolumeObject3DStorageItem> selection)
         {
-            ISL_errorList._Instance.clearErrors();
+            GARVOTOR_errorList._Instance.clearErrors();
             // wanderung über das control des dockpanel
             MainForm._Instance.addControlToDockPanel(TC_BaseSurf_text._CutDockPanelTitle, false, new xCtrlStampOut(selection.ToList()));
         }
@@ -373,7 +373,7 @@ namespace lorsaTra
         /// <param name="selectedVol">Selektion im TreeView.</param>
         public static void MeasureLength(VolumeObject3D selectedVol)
         {
-            var res = islMessageBox.ShowMessage(Def3DDialMsg._104, Def3DDialMsg._105, new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.INFO, new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
+            var res = garvotorMessageBox.ShowMessage(Def3DDialMsg._104, Def3DDialMsg._105, new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.INFO, new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
             {
                 [StringId.XtraMessageBoxYesButtonText] = Def3DDialMsg._106,
                 [StringId.XtraMessageBoxNoButtonText] = Def3DDialMsg._107
@@ -403,19 +403,19 @@ namespace lorsaTra
             if (line.VertexList.Count < 2)
             {
 
-                DialogResult err = islMessageBox.ShowMessage(Def3DDialMsg._109 + Environment.NewLine + Def3DDialMsg._110, TD_ResString._71);
+                DialogResult err = garvotorMessageBox.ShowMessage(Def3DDialMsg._109 + Environment.NewLine + Def3DDialMsg._110, TD_ResString._71);
                 line = null;
                 return;
             }
 
-            var msgMes = islMessageBox.ShowMessage(Def3DDialMsg._111 + fennoNor.islFormat.format(line.CalculateLength(), 3) + Def3DDialMsg._122a, TD_ResString._71);
+            var msgMes = garvotorMessageBox.ShowMessage(Def3DDialMsg._111 + fennoNor.garvotorFormat.format(line.CalculateLength(), 3) + Def3DDialMsg._122a, TD_ResString._71);
             // The length representation can only be stored on an extended container, so a plain
             // container is converted first; if that fails, nothing is stored.
             if (!(selectedVol._Container is TriangulationContainerExtended))
             {
                 if (!TC_QTO_VolumeObjects.TestOrCreateExtendedContainer(ref selectedVol))
                 {
-                    var msg22 = islMessageBox.ShowMessage(D11Comon._D11_06, TD_ResString._4);
+                    var msg22 = garvotorMessageBox.ShowMessage(D11Comon._D11_06, TD_ResString._4);
                     return;
                 }
             }
@@ -493,10 +493,10 @@ namespace lorsaTra
             // An empty list only shows a message and exports nothing.
             if (printList.Count == 0)
             {
-                var msg = islMessageBox.ShowMessage(D11Comon._D11_02, TD_ResString._10);
+                var msg = garvotorMessageBox.ShowMessage(D11Comon._D11_02, TD_ResString._10);
                 return;
             }
-            ISL_errorList._Instance.newComment();
+            GARVOTOR_errorList._Instance.newComment();
 
             dgmHorizon bottom = null, top = null;
             TriangleGroup tgTopDgm, tgBottomDgm;
@@ -590,7 +590,7 @@ namespace lorsaTra
         {
             string headLine = QTOTXT._311;
             // tempform um control hinzuzufügen  
-            islForm tempForm = new islForm(headLine, false, true, true);
+            garvotorForm tempForm = new garvotorForm(headLine, false, true, true);
 
             xCtrlQTO_Qick QTO = new xCtrlQTO_Qick(isOZ);
 
@@ -618,11 +618,11 @@ namespace lorsaTra
             //   Ausgabe nach OZ oder als Schnellausgabe
             if (isOZ)
             {
-                string pfad = pdfTools.createPDF(new isl_QTO_OZ(componentTypeVolumes, qtoContainers, QTO.QTO_Parameter), PrintCostEstimation_Text._73, false, true);
+                string pfad = pdfTools.createPDF(new garvotor_QTO_OZ(componentTypeVolumes, qtoContainers, QTO.QTO_Parameter), PrintCostEstimation_Text._73, false, true);
             }
             else
             {
-                string pfad = pdfTools.createPDF(new isl_QTO_quickPDF(componentTypeVolumes, QTO.QTO_Parameter), PrintCostEstimation_Text._73, false, true);
+                string pfad = pdfTools.createPDF(new garvotor_QTO_quickPDF(componentTypeVolumes, QTO.QTO_Parameter), PrintCostEstimation_Text._73, false, true);
             }
             Cursor.Current = Cursors.Default;
 
@@ -642,7 +642,7 @@ namespace lorsaTra
             
             // Prüfung auf allgemeine Fehler (Existenz des Types bzw. der Regel)
             //-------------------------------------------------------------------
-            ISL_errorList._Instance.clearErrors();
+            GARVOTOR_errorList._Instance.clearErrors();
             // The counters run across all groups, so the per-group summary lines show running
             // totals, not numbers for one group.
             int hasTypeError = 0;
@@ -655,7 +655,7 @@ namespace lorsaTra
                 // reach allItems or the repair step.
                 if (!group.Value.Any(i => i.ComponentType != null))
                 {
-                    ISL_errorList._Instance.AddGlobalInfo("Einträge mit dem Status 'kein Typ' werden ignoriert unter Gruppe: " + group.Key.Name + ".");
+                    GARVOTOR_errorList._Instance.AddGlobalInfo("Einträge mit dem Status 'kein Typ' werden ignoriert unter Gruppe: " + group.Key.Name + ".");
                     continue;
                 }
 
@@ -674,7 +674,7 @@ namespace lorsaTra
                     // gibt es zu diesem Volumen irgendwie einen Typ?
                     if (vol.ComponentType == null)
                     {
-                        ISL_errorList._Instance.addInfo("Volumen '" + vol._Name + "' hatte keinen Typ. Es wurde ignoriert (bewusst).");
+                        GARVOTOR_errorList._Instance.addInfo("Volumen '" + vol._Name + "' hatte keinen Typ. Es wurde ignoriert (bewusst).");
                         hasTypeError++;
                         continue;
                     }
@@ -683,7 +683,7 @@ namespace lorsaTra
                     if (vol.ComponentType != null)
                         if (vol.ComponentType.QTORule == null)
                         {
-                            ISL_errorList._Instance.addError("Typ '" + vol.ComponentType.Description + "' für das Volumen '" + vol._Name + "' hatte keine OZ-Informationen. Es wurde nicht berücksichtigt.");
+                            GARVOTOR_errorList._Instance.addError("Typ '" + vol.ComponentType.Description + "' für das Volumen '" + vol._Name + "' hatte keine OZ-Informationen. Es wurde nicht berücksichtigt.");
                             hasTypeError++;
                             continue;
                         }
@@ -692,7 +692,7 @@ namespace lorsaTra
                     // stimmen die Oberflächen?
                     if (vol.HasInvalidVolumeQto())
                     {
-                        ISL_errorList._Instance.addError("Volumen '" + vol._Name + "': Die Volumen-Topologien passen nicht (siehe Visualisierung). Es wurde nicht berücksichtigt.");
+                        GARVOTOR_errorList._Instance.addError("Volumen '" + vol._Name + "': Die Volumen-Topologien passen nicht (siehe Visualisierung). Es wurde nicht berücksichtigt.");
                         invalidVols++;
                         continue;
                     }
@@ -701,10 +701,10 @@ namespace lorsaTra
 
                 // allgemeine Infos
                 // ----------------------------------------
-                ISL_errorList._Instance.AddGlobalInfo($"{allItems.Count - hasTypeError - invalidVols} Einträge der Gruppe '" + group.Key.Name + "' für die OZ-Ermittlung geeignet");
+                GARVOTOR_errorList._Instance.AddGlobalInfo($"{allItems.Count - hasTypeError - invalidVols} Einträge der Gruppe '" + group.Key.Name + "' für die OZ-Ermittlung geeignet");
 
                 if (hasTypeError + invalidVols > 0)
-                    ISL_errorList._Instance.AddGlobalInfo($"{hasTypeError + invalidVols} Einträge der Gruppe '" + group.Key.Name + "' konnten nicht für die OZ-Ermittlung verwendet werden");
+                    GARVOTOR_errorList._Instance.AddGlobalInfo($"{hasTypeError + invalidVols} Einträge der Gruppe '" + group.Key.Name + "' konnten nicht für die OZ-Ermittlung verwendet werden");
 
 
             }// for groups
@@ -727,7 +727,7 @@ namespace lorsaTra
             // remains.
             if (hasTypeError + invalidVols > 0)
             {
-                if (islMessageBox.ShowMessage(
+                if (garvotorMessageBox.ShowMessage(
                     $"Nach folgenden Einträgen darf " + caseDescription +
                     "." + " \n Möchtest Du sie trotzdem ausgeben? ") == DialogResult.No)
                     return false;
@@ -738,7 +738,7 @@ namespace lorsaTra
         private static int RepairFormulas(List<VolumeObject3DStorageItem> allItems, int notClosed)
         {
             // Abfrage ob Formel erzeugt werden soll?
-            var needFormula = islMessageBox.ShowMessage("Wollen Sie für " + allItems.Count + " Einträge " +
+            var needFormula = garvotorMessageBox.ShowMessage("Wollen Sie für " + allItems.Count + " Einträge " +
                 System.Environment.NewLine +
                 "eine nicht abgeschlossene Stelle der OZ-Berechnung mittels" +
                 System.Environment.NewLine +
@@ -751,7 +751,7 @@ namespace lorsaTra
             int fehler = 0;
             // Only items with invalid volume topology are grouped, one group per component type,
             // so each rule gets at most one correction pass.
-            List<IGrouping<isl_ComponentType, VolumeObject3DStorageItem>> map =
+            List<IGrouping<garvotor_ComponentType, VolumeObject3DStorageItem>> map =
                 allItems.Where(i => i.VolumeObject3D.HasInvalidVolumeQto()).GroupBy(x => x.VolumeObject3D.ComponentType).Select(group => group).ToList();
 
             bool first = true;
@@ -776,7 +776,7 @@ namespace lorsaTra
                     }
                     if (componentName == string.Empty)
                     {
-                        var inputObj = islMessageBox.ShowMessage(ResString._TransferComponentDataChanges1 + tempCif.SelectedName +
+                        var inputObj = garvotorMessageBox.ShowMessage(ResString._TransferComponentDataChanges1 + tempCif.SelectedName +
                                                         ResString._TransferComponentDataChanges2);
                         if (inputObj == DialogResult.Yes)
                             first = false;
@@ -795,7 +795,7 @@ namespace lorsaTra
                     far.OZ = oz.OZ;
                 }
                 // Textausgabe hier einfügen
-                ISL_errorList._Instance.addInfo("Für das Bauteil(e) 'mit falscher Ermittlung' " +
+                GARVOTOR_errorList._Instance.addInfo("Für das Bauteil(e) 'mit falscher Ermittlung' " +
                                                 item.ComponentType.QTORule.Name + " wurde eine entsprechende Korrekturformel entsprechend gesetzt!");
                 // Clearing the volume OZs of the rule means the faulty volume entries are no
                 // longer counted through it.
@@ -811,7 +811,7 @@ namespace lorsaTra
         /// </summary>
         public static void createSegment()
         {
-            islForm tempForm = new islForm(Def3DLocID._451, false, true, true);
+            garvotorForm tempForm = new garvotorForm(Def3DLocID._451, false, true, true);
             xCtrlVerticalPolyDef c = new xCtrlVerticalPolyDef();
             tempForm.AddControl(c);
             tempForm.Show();
@@ -820,9 +820,9 @@ namespace lorsaTra
         /// <summary>
         /// Verwaltung der Bauteiltypen.
         /// </summary>
-        public static void manageComponentTypes(isl_ComponentType preSelection = null)
+        public static void manageComponentTypes(garvotor_ComponentType preSelection = null)
         {
-            islForm tempForm = new islForm(Def3DLocID._516, true, false, true);
+            garvotorForm tempForm = new garvotorForm(Def3DLocID._516, true, false, true);
             xCtrlComponentType c = preSelection == null ? new xCtrlComponentType() : new xCtrlComponentType(preSelection);
             tempForm.AddControl(c);
             var res = tempForm.ShowDialog();
@@ -833,7 +833,7 @@ namespace lorsaTra
         /// </summary>
         public static void manageComponentSect()
         {
-            islForm tempForm = new islForm(Def3DLocID._523, false, false, true);
+            garvotorForm tempForm = new garvotorForm(Def3DLocID._523, false, false, true);
             xCtrlComponentCrossSection c = new xCtrlComponentCrossSection();
             tempForm.AddControl(c);
             tempForm.Show();
@@ -844,7 +844,7 @@ namespace lorsaTra
         /// </summary>
         public static void createParametricLine()
         {
-            islForm tempForm = new islForm(Def3DLocID._545, false, true, true);
+            garvotorForm tempForm = new garvotorForm(Def3DLocID._545, false, true, true);
             xCtrlParametricLine c = new xCtrlParametricLine();
             tempForm.AddControl(c);
             tempForm.Show();
@@ -868,7 +868,7 @@ namespace lorsaTra
             // done.
             if (volumeObjects.Count < 2 && dgmList.Count < 2)
             {
-                var err = islMessageBox.ShowMessage(ComponentTypesText._106, TD_ResString._71);
+                var err = garvotorMessageBox.ShowMessage(ComponentTypesText._106, TD_ResString._71);
                 return;
             }
 
@@ -879,7 +879,7 @@ namespace lorsaTra
 
             if (volumeObjects.Count >= 2 && dgmList.Count >= 2)
             {
-                if (islMessageBox.ShowMessage(ComponentTypesText._107) == DialogResult.No)
+                if (garvotorMessageBox.ShowMessage(ComponentTypesText._107) == DialogResult.No)
                     lineCutFromDGM = false;
             }
 
@@ -969,11 +969,11 @@ namespace lorsaTra
                         
                     }
 
-                var expErr = islMessageBox.ShowMessage(ComponentTypesText._116, TD_ResString._10);
+                var expErr = garvotorMessageBox.ShowMessage(ComponentTypesText._116, TD_ResString._10);
             }
             else
             {
-                var expErr2 = islMessageBox.ShowMessage(ComponentTypesText._117, TD_ResString._71);
+                var expErr2 = garvotorMessageBox.ShowMessage(ComponentTypesText._117, TD_ResString._71);
             }
         }
 
@@ -985,7 +985,7 @@ namespace lorsaTra
         {
             List<propertyDefinitionDisplay> propertyList = projectManagermentInterface._Instance.getVolumePropertys();
 
-            using (var Askform = new islForm(TextClipper_VolsToLin._0152, false, false, true))
+            using (var Askform = new garvotorForm(TextClipper_VolsToLin._0152, false, false, true))
             {
                 var ctrl = new xCtrlAskWidth(propertyList);
 
@@ -1000,7 +1000,7 @@ namespace lorsaTra
 
                 if (cnt > 0)
                 {
-                    DialogResult res = islMessageBox.ShowMessage(cnt.ToString() + TextClipper_VolsToLin._0151, TD_ResString._71);
+                    DialogResult res = garvotorMessageBox.ShowMessage(cnt.ToString() + TextClipper_VolsToLin._0151, TD_ResString._71);
 
                 }
             }
@@ -1015,7 +1015,7 @@ namespace lorsaTra
         /// <param name="cutObj">Schnitt-Volumen.</param>
         public static bool ExecuteCutOnOther(VolumeObject3D cutObj, List<VolumeObject3DStorageItem> volumesToCut)
         {
-            ISL_errorList._Instance.clearErrors();
+            GARVOTOR_errorList._Instance.clearErrors();
 
             // create triangulation container according to cutObj...
             var opt = new TriangleCutOptions(false, false, false, false, true, false, false, null, null);
@@ -1038,7 +1038,7 @@ namespace lorsaTra
             }
             // Any message from the cuts makes the whole call return false, even if some volumes
             // were cut.
-            if (ISL_errorList._Instance.hasMessages)
+            if (GARVOTOR_errorList._Instance.hasMessages)
             {
                 frmErrorMessg fmsg = new frmErrorMessg(TextInfo._534, TextInfo._535, true);
                 fmsg.SetCancelButtonInvisible();
@@ -1078,7 +1078,7 @@ namespace lorsaTra
 
             public void Validate()
             {
-                using (var tempForm = new islForm(TriangleCutResultText._0010, true, true,
+                using (var tempForm = new garvotorForm(TriangleCutResultText._0010, true, true,
                     _editor.UpdateEditor())
                 {
                     TopMost = false,
@@ -1413,9 +1413,9 @@ namespace lorsaTra
         public static void ReconsructSurface()
         {
             string retText = null;
-            ISLMaterial nextMaterial = null;
+            GARVOTORMaterial nextMaterial = null;
             string retName;
-            solvino.zalroRia.isl_ComponentType outComponentType = null;
+            solvino.zalroRia.garvotor_ComponentType outComponentType = null;
 
             if (projectManagermentInterface._Instance.CurrentMasterProject.LineSource.CurrentLineGroup != null)
             {
@@ -1425,14 +1425,14 @@ namespace lorsaTra
                 // null when no volume could be built.
                 if (TC_SurfReconstr.v3D == null)
                 {
-                    var dlgErr = islMessageBox.ShowMessage("Aus der aktuellen Liniengruppe konnte kein Volumen erzeugt werden.", TD_ResString._10);
+                    var dlgErr = garvotorMessageBox.ShowMessage("Aus der aktuellen Liniengruppe konnte kein Volumen erzeugt werden.", TD_ResString._10);
                     return;
                 }
 
                 // A failed volume test only warns; the user can still keep the volume.
                 if (!TC_SurfReconstr.v3D.TestVolume(ref retText))
                 {
-                    if (islMessageBox.ShowMessage(retText + Environment.NewLine + Environment.NewLine + TC_BaseSurf_dbInfo._24) == DialogResult.No)
+                    if (garvotorMessageBox.ShowMessage(retText + Environment.NewLine + Environment.NewLine + TC_BaseSurf_dbInfo._24) == DialogResult.No)
                         return;
                 }
 
@@ -1453,7 +1453,7 @@ namespace lorsaTra
             }
             else
             {
-                islMessageBox.ShowMessage(ComponentTypesText._106, TD_ResString._71);
+                garvotorMessageBox.ShowMessage(ComponentTypesText._106, TD_ResString._71);
             }
         }
 
@@ -1472,7 +1472,7 @@ namespace lorsaTra
 
             if (gr == null)
             {
-                DialogResult err = islMessageBox.ShowMessage(ResString_GapLines._21, TD_ResString._71);
+                DialogResult err = garvotorMessageBox.ShowMessage(ResString_GapLines._21, TD_ResString._71);
                 return;
             }
 

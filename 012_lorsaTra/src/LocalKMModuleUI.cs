@@ -14,7 +14,7 @@ public class LocalKMModuleUI : WeldeLin.kanalUserInterface
     /// <summary>
     /// Kontrollelement für die Userformel in der Netzverknüpfung
     /// </summary>
-    private islForm xfrmUserFormulaLink;
+    private garvotorForm xfrmUserFormulaLink;
     /// <summary>
     /// Konstruktor.
     /// </summary>
@@ -97,7 +97,7 @@ public class LocalKMModuleUI : WeldeLin.kanalUserInterface
         // before showing it again.
         if (xfrmUserFormulaLink == null)
         {
-            xfrmUserFormulaLink = new islForm("Zuordnung der Kanalattribute", false, true,
+            xfrmUserFormulaLink = new garvotorForm("Zuordnung der Kanalattribute", false, true,
                                        lorsaTra.easyKM.UserFormula.xctrlUserFormulaLink._Instance);
         }
 

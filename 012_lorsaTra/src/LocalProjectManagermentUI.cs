@@ -102,7 +102,7 @@ namespace lorsaTra
 
         public override void IF_ManageComponentTypes()
         {
-            GarvotorComponent3D_UI.manageComponentTypes(null);
+            IslComponent3D_UI.manageComponentTypes(null);
         }
 
         public override void IF_StartCoordCheck()

@@ -12,7 +12,7 @@ using fennoNor;
 using solvino;
 using caltaBex;
 using solvino.isl_statistik;
-using solvino.isl_common;
+using solvino.garvotor_common;
 using ixderen;
 using ixderen.LineDataFunctions;
 using esyLC;
@@ -25,7 +25,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using braleMex;
 using lanvaRel;
-using ISL_Surface.AC.Surface;
+using GARVOTOR_Surface.AC.Surface;
 using lizenzManager;
 using lorsaTra.Common;
 using lorsaTra.Connection;
@@ -66,7 +66,7 @@ using BEM_Surface;
 using telneDor.Client;
 using Exception = System.Exception;
 using isl_License_Surface;
-using ISL_Surface.AC.Surface.Properties;
+using GARVOTOR_Surface.AC.Surface.Properties;
 using isl_GM_3DKoerper;
 using isl_dgm;
 
@@ -75,7 +75,7 @@ namespace lorsaTra
     /// <summary>
     /// Summary description for MainForm.
     /// </summary>
-    public partial class MainForm : islRibbonBase, IMainForm, IFormRoot
+    public partial class MainForm : garvotorRibbonBase, IMainForm, IFormRoot
     {
         public void AddSelectionModuleGM()
         {
@@ -433,7 +433,7 @@ namespace lorsaTra
                 var backToOldIfCanceled = true;
                 var msg = "Projekt in einem Schritt vor dem Speichern sichern, um Vervielfältigungen zu vermeiden [Strg + Z]" + Environment.NewLine + "Soll das aktuelle Projekt gesichert werden?";
 
-                var res = islMessageBox.ShowMessage(msg, "Bestätigung", new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }, IconTypes.Question, null);
+                var res = garvotorMessageBox.ShowMessage(msg, "Bestätigung", new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }, IconTypes.Question, null);
                 if (res == DialogResult.Yes)
                 {
                     StandardDataSourceModule.CancelCurrentFunction();

@@ -233,7 +233,7 @@ namespace lorsaTra
 			// it is disabled and the tooltip explains why.
 			yield return new DXMenuItem(Captions.EditVoNumber, (ss, ee) =>
 				{
-					GarvotorComponent3D_UI.manageComponentTypes(item.ComponentType);
+					IslComponent3D_UI.manageComponentTypes(item.ComponentType);
 				}){ Enabled = item.ComponentType != null, SuperTip = item.ComponentType != null ? null : ToSuperTip(garvotorVo.Templates.Translations.TypeMissing)}.WithImageOptions(options => options.Image = Management._Instance.GetImage(ImageRegistry.BidItem16x16));
 
 			yield return new DXMenuItem(Captions.AdvancedAssignParams, (ss, ee) =>

@@ -22,8 +22,8 @@ using callator;
 using solsaBex;
 using bridaVik;
 using evmeVia;
-using solvino.isl_common;
-using solvino.isl_easyLicenceCheck;
+using solvino.garvotor_common;
+using solvino.garvotor_easyLicenceCheck;
 using solvino.zalroRia;
 using calvaTec;
 using lorlaZa;
@@ -44,7 +44,7 @@ using WelveTia;
 
 namespace lorsaTra
 {
-	public partial class MainForm : islRibbonBase, IMainForm, fennoNor.isl_common.IFormRoot
+	public partial class MainForm : garvotorRibbonBase, IMainForm, fennoNor.garvotor_common.IFormRoot
 	{
 		/// <summary>
 		/// Runs the whole startup sequence on the UI thread. As async void, an exception thrown
@@ -53,7 +53,7 @@ namespace lorsaTra
 		/// </summary>
 		public async void InitializeAsyncComponent()
 		{
-			fennoNor.isl_system.ThreadHelper.SetMainForm(this);
+			fennoNor.garvotor_system.ThreadHelper.SetMainForm(this);
 			InitSkinGallery();
 			// zum Prüfen einer Lizenz muss der ApiClient initialisiert sein
 
@@ -303,7 +303,7 @@ namespace lorsaTra
 			cadModuleInterface._Instance.IF_CallDummyFunction();
 			stempelfeldModuleConnection._Instance.IF_CallDummyFunction();
 			SurfaceConnection_Module.Instance.IF_CallDummyFunction();
-			ISL_Oberbauten._Instance.IF_CallDummyFunction();
+			GARVOTOR_Oberbauten._Instance.IF_CallDummyFunction();
 			
 			InterfaceModuleDA11._Instance.IF_CallDummyFunction();
 			Baustelle._Instance.IF_CallDummyFunction();
@@ -364,7 +364,7 @@ namespace lorsaTra
                 // splash screen is stopped first so the message box is not hidden behind it.
                 IsLastClosing = true;
                 SplashScreenBaustellenManager.Stop(null);
-				DialogResult result = islMessageBox.ShowMessage("Für diese Installation ist keine Lizenz verfügbar. Bitte kontaktieren Sie uns unter forum@eldalio.de", "Lizenzprüfung");
+				DialogResult result = garvotorMessageBox.ShowMessage("Für diese Installation ist keine Lizenz verfügbar. Bitte kontaktieren Sie uns unter forum@eldalio.de", "Lizenzprüfung");
                 Close();
             }
 
@@ -381,7 +381,7 @@ namespace lorsaTra
 			LocalUndoUI undoUI = new LocalUndoUI();
 			undoUI.EstablishConnection();
 
-			ImplementationContainer<MessageInterface>.Instance.SetImplementationInstance(new veltaNia.isl_commonUI.CommonMessageFunctionsUI());
+			ImplementationContainer<MessageInterface>.Instance.SetImplementationInstance(new veltaNia.garvotor_commonUI.CommonMessageFunctionsUI());
 			ImplementationContainer<InputInterface>.Instance.SetImplementationInstance(new Common.CommonInputFunctionsUI());
 
 			new xctrlKonstruktionSymbole.localSymboleTool().EstablishConnection();
@@ -393,7 +393,7 @@ namespace lorsaTra
             // connections are established. Where an ImplementationContainer follows a
             // registration, it supplies that module's Fachkonzept implementation.
             achsen_DM.IF_RegisterModule();
-			ImplementationContainer<AchsManager.Fachkonzept>.Instance.SetImplementationInstance(new isl_ModuleConnectionAchsmanager());
+			ImplementationContainer<AchsManager.Fachkonzept>.Instance.SetImplementationInstance(new garvotor_ModuleConnectionAchsmanager());
 			excavation_DM.IF_RegisterModule(); 
 			kanal_DM.IF_RegisterModule();
 			surface_DM.IF_RegisterModule(); 
@@ -403,7 +403,7 @@ namespace lorsaTra
 
 			new LocalOberbautenUI().EstablishConnection();
 
-			welreVex.isl_pointCloudConnection.pointCloudConnection.Instance.IF_RegisterModule();
+			welreVex.garvotor_pointCloudConnection.pointCloudConnection.Instance.IF_RegisterModule();
 
 			ImplementationContainer<talreVio.Fachkonzept>.Instance.SetImplementationInstance(new ModuleConnection());
 
@@ -423,7 +423,7 @@ namespace lorsaTra
 			}
 			catch 
 			{
-				DialogResult result = islMessageBox.ShowMessage("KM fehlerhaft, bitte deinstallieren", "Hinweis");
+				DialogResult result = garvotorMessageBox.ShowMessage("KM fehlerhaft, bitte deinstallieren", "Hinweis");
 			}
 
             setRibbon(this.hasBaustellenControllerLicence);

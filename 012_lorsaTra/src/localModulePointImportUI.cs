@@ -24,7 +24,7 @@ namespace lorsaTra
         /// </summary>
         public override void CallAssistentForm()
         {
-            islForm f = new islForm("Vorgabe Bestandspunkte", true, true, new xctrlBasisPunktimportAssistent());
+            garvotorForm f = new garvotorForm("Vorgabe Bestandspunkte", true, true, new xctrlBasisPunktimportAssistent());
             // Show is modeless, so this method returns immediately while the wizard stays open.
             f.Show();
 

@@ -25,7 +25,7 @@ namespace lorsaTra
     {
         #region _Felder
         private lorlaZa.graphicDataSourceModule GI_SketchXY1;
-        private zendaZa.garvotor_ComponentCrossSection actSection;
+        private zendaZa.isl_ComponentCrossSection actSection;
         /// <summary>
         /// fireEvents stays false until CallOnFormLoad has filled the controls, so loading values
         /// does not count as a user change; hasDeleted lets Cancel drop deletions that only live in
@@ -46,7 +46,7 @@ namespace lorsaTra
             // The list may be empty or not yet bound here; actSection is then left as it was.
             if (listBoxCrossSections.Items.Count>0)
             {
-                actSection = (zendaZa.garvotor_ComponentCrossSection)listBoxCrossSections.Items[0];
+                actSection = (zendaZa.isl_ComponentCrossSection)listBoxCrossSections.Items[0];
             }
             setActDataToCtrls();
         }
@@ -113,10 +113,10 @@ namespace lorsaTra
 
         private void setFirstData()
         {
-            if (garvotor_ComponentCrossSections._Instance.InnerSectionList.Count>0)
+            if (isl_ComponentCrossSections._Instance.InnerSectionList.Count>0)
             {
                 listBoxCrossSections.SelectedIndex = 0;
-                actSection = (zendaZa.garvotor_ComponentCrossSection)listBoxCrossSections.SelectedItem;
+                actSection = (zendaZa.isl_ComponentCrossSection)listBoxCrossSections.SelectedItem;
                 setActDataToCtrls();
             }
         }
@@ -124,7 +124,7 @@ namespace lorsaTra
         private void refreshDataSource()
         {
             listBoxCrossSections.DataSource = null;
-            listBoxCrossSections.DataSource = garvotor_ComponentCrossSections._Instance.InnerSectionList;
+            listBoxCrossSections.DataSource = isl_ComponentCrossSections._Instance.InnerSectionList;
             
         }
 
@@ -159,7 +159,7 @@ namespace lorsaTra
             // above.
             actSection.SectionID = Guid.NewGuid();
             setValues();
-            garvotor_ComponentCrossSections._Instance.AddSection(actSection);
+            isl_ComponentCrossSections._Instance.AddSection(actSection);
             refreshDataSource();
             fillCombo(true);
             // Add and Edit commit the controls into the section, so the pending change flag is
@@ -173,7 +173,7 @@ namespace lorsaTra
         private void fillCombo(bool refreshData)
         {
             comboGroups.Properties.Items.Clear();
-            comboGroups.Properties.Items.AddRange(garvotor_ComponentCrossSections._Instance.GetGroupNames(refreshData));
+            comboGroups.Properties.Items.AddRange(isl_ComponentCrossSections._Instance.GetGroupNames(refreshData));
         }
         private void butSave_Click(object sender, EventArgs e)
         {
@@ -182,7 +182,7 @@ namespace lorsaTra
                 return;
             }
             // The return value is not checked; the form closes whether or not saving succeeded.
-            bool succsess = garvotor_ComponentCrossSections._Instance.saveData();
+            bool succsess = isl_ComponentCrossSections._Instance.saveData();
             
             ParentForm.Close();
             
@@ -198,7 +198,7 @@ namespace lorsaTra
             // build it again, so unsaved deletions are dropped.
             if(hasDeleted)
             {
-                garvotor_ComponentCrossSections.resetInstance();
+                isl_ComponentCrossSections.resetInstance();
             }
             ParentForm.Close();
         }
@@ -229,7 +229,7 @@ namespace lorsaTra
                 // Turned off while the controls are refilled, so the EditValueChanged handlers do
                 // not set hasChanges and the check box rules do not run for loaded values.
                 fireEvents = false;
-                actSection = (zendaZa.garvotor_ComponentCrossSection)this.listBoxCrossSections.SelectedItem;
+                actSection = (zendaZa.isl_ComponentCrossSection)this.listBoxCrossSections.SelectedItem;
                 setActDataToCtrls();
                 enablePicking();
                 fireEvents = true;
@@ -329,7 +329,7 @@ namespace lorsaTra
             hasChanges = true;
             refreshCtrls();
             // The new section is not in the library until butAdd_Click gives it an ID and adds it.
-            actSection = new zendaZa.garvotor_ComponentCrossSection();
+            actSection = new zendaZa.isl_ComponentCrossSection();
             enableCtrlsAddMode(false);
         }
 
@@ -391,7 +391,7 @@ namespace lorsaTra
             // The group may be missing or kept after the prompt; this call covers both.
             lineGroup = projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetOrCreateLineGroupByName(actLinegroupName);
 
-            foreach(CommonDataNamedLine cdnl in  zendaZa.garvotor_ComponentCrossSections._Instance.GetLine3DAsList())
+            foreach(CommonDataNamedLine cdnl in  zendaZa.isl_ComponentCrossSections._Instance.GetLine3DAsList())
             {
                 lineGroup.LineList.Add(cdnl);
             }
@@ -415,11 +415,11 @@ namespace lorsaTra
                 return;
             }
             // The delete is not persisted until Save; hasDeleted marks it so Cancel can drop it.
-            garvotor_ComponentCrossSections._Instance.DelSection(actSection);
+            isl_ComponentCrossSections._Instance.DelSection(actSection);
             refreshDataSource();
             // With an empty list the controls are cleared by hand; actSection still points at the
             // deleted section.
-            if (garvotor_ComponentCrossSections._Instance.InnerSectionList.Count==0)
+            if (isl_ComponentCrossSections._Instance.InnerSectionList.Count==0)
             {
                 refreshCtrls();
             }
@@ -498,7 +498,7 @@ namespace lorsaTra
             if (newGroupName()!="")
             {
                 comboSubGroups.Properties.Items.Clear();
-                comboSubGroups.Properties.Items.AddRange(garvotor_ComponentCrossSections._Instance.GetSubGroupNames(newGroupName(),true));
+                comboSubGroups.Properties.Items.AddRange(isl_ComponentCrossSections._Instance.GetSubGroupNames(newGroupName(),true));
             }
             
            

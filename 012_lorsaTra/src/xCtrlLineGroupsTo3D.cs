@@ -128,9 +128,9 @@ namespace lorsaTra
             zalroRia.VolumeObject3D volume = LateralVolumeCreationTool.CreateVolume("");
             if (volume != null)
             {
-                ObreDex.ISLMaterial mat = default(ObreDex.ISLMaterial);
+                ObreDex.GARVOTORMaterial mat = default(ObreDex.GARVOTORMaterial);
                 string txt = "volume name;Please define name for volume!";
-                solvino.zalroRia.isl_ComponentType compType = default(solvino.zalroRia.isl_ComponentType);
+                solvino.zalroRia.garvotor_ComponentType compType = default(solvino.zalroRia.garvotor_ComponentType);
 
                 // txt goes in as the prompt text and comes back as the name the user entered.
                 if (!bridaVik.dgmModuleUI._Instance.CallSetNameAndColor(ref txt, ref mat, ref compType)) return false;
@@ -252,7 +252,7 @@ namespace lorsaTra
             // iniData runs before the tolerance is shown so that the box displays the freshly
             // initialised searchTolerance, formatted to 3 decimals.
             TC_linesToLateralSurface._Instance.iniData();
-            textEditTolerance.Text = islFormat.format(TC_linesToLateralSurface._Instance.searchTolerance, 3);
+            textEditTolerance.Text = garvotorFormat.format(TC_linesToLateralSurface._Instance.searchTolerance, 3);
             // From here on, combo changes update the selected pair.
             fireEvents = true;
         }
@@ -282,7 +282,7 @@ namespace lorsaTra
             catch (Exception exc)
             {
                 stopProgress();
-                DialogResult dr = islMessageBox.ShowMessage(exc.Message, "Error");
+                DialogResult dr = garvotorMessageBox.ShowMessage(exc.Message, "Error");
                 return;
             }
 
@@ -290,7 +290,7 @@ namespace lorsaTra
 
             // Errors gathered during creation are listed in a non-modal window with zoom, so the
             // user can inspect them while the dialog stays open.
-            if (ISL_errorList._Instance.hasErrors)
+            if (GARVOTOR_errorList._Instance.hasErrors)
             {
                 frmErrorMessg fm = new frmErrorMessg("messages.errorList", "error.divider side edges;and to control!", true);
                 fm.SetCancelButtonInvisible();
@@ -319,12 +319,12 @@ namespace lorsaTra
 
             if (topHull == null)
             {
-                islMessageBox.ShowMessage("error.Missing top triangulation!", "Error");
+                garvotorMessageBox.ShowMessage("error.Missing top triangulation!", "Error");
                 return;
             }
             if (bottomHull == null)
             {
-                islMessageBox.ShowMessage("error.Missing bottom triangulation!", "Error");
+                garvotorMessageBox.ShowMessage("error.Missing bottom triangulation!", "Error");
                 return;
             }
 
@@ -337,7 +337,7 @@ namespace lorsaTra
             // The viewer gets selUpper even in horizon mode, where selUpper may be null.
             xv3d = new xCtrlView3DLine(selUpper);
 
-            islForm nForm = new islForm("viewLine3D_buttonView3D", false, false, true);
+            garvotorForm nForm = new garvotorForm("viewLine3D_buttonView3D", false, false, true);
             nForm.Shown += NForm_Shown;
             nForm.AddControl(xv3d);
             DialogResult dr = nForm.ShowDialog();
@@ -364,24 +364,24 @@ namespace lorsaTra
         {
             if (selUpper == null)
             {
-                islMessageBox.ShowMessage("upperLinegroup is not defined!", "Error");
+                garvotorMessageBox.ShowMessage("upperLinegroup is not defined!", "Error");
                 return false;
             }
             if (selLower == null)
             {
-                islMessageBox.ShowMessage("lowerLinegroup is not defined!", "Error");
+                garvotorMessageBox.ShowMessage("lowerLinegroup is not defined!", "Error");
                 return false;
             }
             if (selUpper.Equals(selLower))
             {
-                DialogResult dr = islMessageBox.ShowMessage("upperLineGrouo must be different to lower linegroup!", "Error");
+                DialogResult dr = garvotorMessageBox.ShowMessage("upperLineGrouo must be different to lower linegroup!", "Error");
                 return false;
             }
             textEditTolerance.ErrorText = "";
             double tolerance;
             // On a parse failure the error shows on the text box itself rather than in a message
             // box.
-            if (!islFormat.TryParse(textEditTolerance.Text, out tolerance))
+            if (!garvotorFormat.TryParse(textEditTolerance.Text, out tolerance))
             {
                 textEditTolerance.ErrorText = "error.invalid value for tolerance!";
                 return false;
@@ -399,27 +399,27 @@ namespace lorsaTra
             bool res = true;
             if (upperHor == null)
             {
-                DialogResult dr = islMessageBox.ShowMessage("error.Please select valid upper horizon!", "Error");
+                DialogResult dr = garvotorMessageBox.ShowMessage("error.Please select valid upper horizon!", "Error");
                 res = false;
             }
             if (lowerHor == null)
             {
-                DialogResult dr = islMessageBox.ShowMessage("error.Please select valid lower horizon!", "Error");
+                DialogResult dr = garvotorMessageBox.ShowMessage("error.Please select valid lower horizon!", "Error");
                 res = false;
             }
             if (upperHor != null && upperHor.Equals(lowerHor))
             {
-                DialogResult dr = islMessageBox.ShowMessage("upperHorizon must be different to lower horizon!", "Error");
+                DialogResult dr = garvotorMessageBox.ShowMessage("upperHorizon must be different to lower horizon!", "Error");
                 res = false;
             }
             if (res)
             {
                 res = bridaVik.dgmModuleUI._Instance.testHorizonPair((dgmHorizon)upperHor, (dgmHorizon)lowerHor);
-                // testHorizonPair records problems in ISL_errorList, which createTopBottom cleared
+                // testHorizonPair records problems in GARVOTOR_errorList, which createTopBottom cleared
                 // before, so only this run's errors are shown here.
-                if (ISL_errorList._Instance.hasErrors)
+                if (GARVOTOR_errorList._Instance.hasErrors)
                 {
-                    DialogResult dr = islMessageBox.ShowMessage("messages.Incorrect surfaces!"
+                    DialogResult dr = garvotorMessageBox.ShowMessage("messages.Incorrect surfaces!"
                             + Environment.NewLine + Environment.NewLine
                             + "messages.Please double check the surface data!", "Info");
 
@@ -437,7 +437,7 @@ namespace lorsaTra
         /// </summary>
         private void createTopBottom()
         {
-            ISL_errorList._Instance.clearErrors();
+            GARVOTOR_errorList._Instance.clearErrors();
 
             if (rGSourceData.SelectedIndex == 0)
             {
@@ -450,7 +450,7 @@ namespace lorsaTra
                     string outPath;
                     if (!BottomTopSurfaceTool._Instance.createTopAndBottom(selUpper, selLower, out outPath))
                     {
-                        islMessageBox.ShowMessage(outPath, "Error");
+                        garvotorMessageBox.ShowMessage(outPath, "Error");
                         this.Cursor = Cursors.Default;
                         return;
                     }
@@ -502,7 +502,7 @@ namespace lorsaTra
             catch (Exception exc)
             {
                 stopProgress();
-                islMessageBox.ShowMessage(exc.Message, "error.create top and bottom surfaces!");
+                garvotorMessageBox.ShowMessage(exc.Message, "error.create top and bottom surfaces!");
                 return;
             }
         }
@@ -551,12 +551,12 @@ namespace lorsaTra
         {
             if (selectedArea == null)
             {
-                DialogResult dr = islMessageBox.ShowMessage("error. Please select one area in list!", "Info");
+                DialogResult dr = garvotorMessageBox.ShowMessage("error. Please select one area in list!", "Info");
                 return;
             }
             // Removing an area asks for confirmation. After the rebind the selection is restored
             // only when exactly one area remains.
-            if (islMessageBox.ShowMessage("Change lateral surfaces;OK to delete area No." + selectedArea.ToString() + " ?", (IWin32Window)null) == DialogResult.Yes)
+            if (garvotorMessageBox.ShowMessage("Change lateral surfaces;OK to delete area No." + selectedArea.ToString() + " ?", (IWin32Window)null) == DialogResult.Yes)
             {
                 bool b = TC_linesToLateralSurface._Instance.lateralAreaList.Remove(selectedArea);
                 setDataSourceArea();
@@ -574,7 +574,7 @@ namespace lorsaTra
             baseModuleInterface._Instance.graphicConnection.RedrawTemp();
 
             // Shows the upper and lower vertex counts of the area.
-            DialogResult dr = islMessageBox.ShowMessage(selectedArea.upperVertices.Count.ToString() + " / " + selectedArea.lowerVertices.Count.ToString(), "");
+            DialogResult dr = garvotorMessageBox.ShowMessage(selectedArea.upperVertices.Count.ToString() + " / " + selectedArea.lowerVertices.Count.ToString(), "");
         }
 
         private void listAreas_Click(object sender, EventArgs e)
@@ -599,19 +599,19 @@ namespace lorsaTra
                 createTopBottom();
                 butCreateEdges.Enabled = true;
                 butPreviewVolume.Enabled = true;
-                if (ISL_errorList._Instance.hasErrors)
+                if (GARVOTOR_errorList._Instance.hasErrors)
                 {
                     stopProgress();
-                    DialogResult dr = islMessageBox.ShowMessage("Please check source data;LAT lines can not be identified by using the top and bottom LAT lines!", "Info");
+                    DialogResult dr = garvotorMessageBox.ShowMessage("Please check source data;LAT lines can not be identified by using the top and bottom LAT lines!", "Info");
                     return;
                 }
                 // false selects the non-single-start mode of CreateEdges, whereas the Create edges
                 // button passes true.
                 createAreas(false);
                 stopProgress();
-                if (ISL_errorList._Instance.hasErrors)
+                if (GARVOTOR_errorList._Instance.hasErrors)
                 {
-                    DialogResult dr = islMessageBox.ShowMessage("Please check source data;LAT lines can not be identified by using the top and bottom LAT lines!", "Info");
+                    DialogResult dr = garvotorMessageBox.ShowMessage("Please check source data;LAT lines can not be identified by using the top and bottom LAT lines!", "Info");
                     return;
                 }
                 bool result = createVolume();
@@ -620,7 +620,7 @@ namespace lorsaTra
             catch (Exception exc)
             {
                 stopProgress();
-                DialogResult dr = islMessageBox.ShowMessage(exc.Message, "error.create top and bottom surfaces!");
+                DialogResult dr = garvotorMessageBox.ShowMessage(exc.Message, "error.create top and bottom surfaces!");
                 return;
             }
 
@@ -644,7 +644,7 @@ namespace lorsaTra
         {
             if (selectedEdge == null)
             {
-                islMessageBox.ShowMessage("No side edge selected!", "Info");
+                garvotorMessageBox.ShowMessage("No side edge selected!", "Info");
                 return;
             }
             GotoVertex(selectedEdge.firstVertex);

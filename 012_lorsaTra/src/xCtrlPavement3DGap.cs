@@ -19,7 +19,7 @@ namespace lorsaTra {
     //the gap which is displayed in List and text box
     private BorderGap currentGap;
     //the current selected macro
-    private islProfileMacro currentMacro;
+    private garvotorProfileMacro currentMacro;
 
     //there are two gaps which can be helt in storage
     //one are the current gap selection and one for a gap which has been deleted
@@ -61,7 +61,7 @@ namespace lorsaTra {
       }
 
       this.ParentForm.Text = @"Einbaubereich (Strassen-)Seite: " + currentSideShape.OriginalLine.Name + @" Laenge="
-          + islFormat.format(endStation, 3);
+          + garvotorFormat.format(endStation, 3);
 
       //comboMacro
 
@@ -72,7 +72,7 @@ namespace lorsaTra {
 
       textEditStart.Text = "0.0";
 
-      textEditEnd.Text = islFormat.format(endStation, 3);
+      textEditEnd.Text = garvotorFormat.format(endStation, 3);
 
       if (currentSideShape.BoderGaps.Count == 1) {
         currentGap = currentSideShape.BoderGaps[0];
@@ -98,34 +98,34 @@ namespace lorsaTra {
     /// read. Returns false on the first rule that fails and may rewrite the offending text box.
     /// </summary>
     private bool TestInput() {
-      bool s1 = islFormat.TryParse(textEditStart.Text, out testVal1);
-      bool s2 = islFormat.TryParse(textEditEnd.Text, out testVal2);
+      bool s1 = garvotorFormat.TryParse(textEditStart.Text, out testVal1);
+      bool s2 = garvotorFormat.TryParse(textEditEnd.Text, out testVal2);
       // Runs before the range checks: an end at or below the start is overwritten with start +
       // 0.001, so the field shows a valid end but the method still returns false and nothing is
       // stored. Example: start 12.5, end 10 gives end text "12.501".
       if (testVal2 <= testVal1) {
-        textEditEnd.Text = islFormat.format(testVal1 + 0.001, 3);
+        textEditEnd.Text = garvotorFormat.format(testVal1 + 0.001, 3);
         textEditEnd.ErrorText = @"Stat. End muß größer als Start sein!";
         return false;
       }
       if (testVal1 < 0) {
         textEditStart.Text = @"0";
-        islMessageBox.ShowMessage("Stat. Start darf nicht kleiner 0 sein!", "Einbaubereich Fehler", (IWin32Window)null);
+        garvotorMessageBox.ShowMessage("Stat. Start darf nicht kleiner 0 sein!", "Einbaubereich Fehler", (IWin32Window)null);
         return false;
       }
       // The 0.001 allowance lets an end typed or picked at the rounded line length pass, since the
       // length is shown with three decimals. The field is reset to the full length before the
       // message shows.
       if (testVal2 > endStation + 0.001) {
-        textEditEnd.Text = islFormat.format(endStation, 3);
-        DialogResult dr = islMessageBox.ShowMessage(@"Stat. End darf nicht größer als Ende der Trasse [" +
-              islFormat.format(endStation, 3) + @"] sein!", "Einbaubereich Fehler", (IWin32Window)null);
+        textEditEnd.Text = garvotorFormat.format(endStation, 3);
+        DialogResult dr = garvotorMessageBox.ShowMessage(@"Stat. End darf nicht größer als Ende der Trasse [" +
+              garvotorFormat.format(endStation, 3) + @"] sein!", "Einbaubereich Fehler", (IWin32Window)null);
         return false;
       }
       // Offset and width are parsed only after the station checks pass. Their parse results are
       // not checked, so whatever TryParse leaves in the out value is what gets stored.
-      bool s3 = islFormat.TryParse(textEditOffset.Text, out testValOffset);
-      bool s4 = islFormat.TryParse(textEditWidth.Text, out testValWidth);
+      bool s3 = garvotorFormat.TryParse(textEditOffset.Text, out testValOffset);
+      bool s4 = garvotorFormat.TryParse(textEditWidth.Text, out testValWidth);
       return true;
     }
 
@@ -142,7 +142,7 @@ namespace lorsaTra {
         // AddGap can refuse the gap; then its message is shown, and the list and the unsaved flag
         // are left as they were.
         if (!currentSideShape.AddGap(currentGap, out mess)) {
-          islMessageBox.ShowMessage(mess, "Einbaubereich", (IWin32Window)null);
+          garvotorMessageBox.ShowMessage(mess, "Einbaubereich", (IWin32Window)null);
         } else {
           RefrehshListBox();
           hasUnusedChanges = false;
@@ -176,7 +176,7 @@ namespace lorsaTra {
 
     private bool IsCurrentSelected() {
       if (currentGap == null) {
-        DialogResult dr = islMessageBox.ShowMessage(@"kein Eintrag ausgewählt!", "Hinweis", (IWin32Window)null);
+        DialogResult dr = garvotorMessageBox.ShowMessage(@"kein Eintrag ausgewählt!", "Hinweis", (IWin32Window)null);
         return false;
       }
       return true;
@@ -184,7 +184,7 @@ namespace lorsaTra {
 
     private void butClose_Click(object sender, EventArgs e) {
       if (hasUnusedChanges) {
-        if ((islMessageBox.ShowMessage("Im Detailbereich sind ungesicherte Änderungen vorhanden. Trotzdem schließen?",
+        if ((garvotorMessageBox.ShowMessage("Im Detailbereich sind ungesicherte Änderungen vorhanden. Trotzdem schließen?",
             (IWin32Window)null)) == DialogResult.No)
           return;
       }
@@ -199,7 +199,7 @@ namespace lorsaTra {
       currentGap = bachkUpGap;
       string mess;
       if (!currentSideShape.AddGap(currentGap, out mess)) {
-        DialogResult dr = islMessageBox.ShowMessage(mess, "Hinweis", (IWin32Window)null);
+        DialogResult dr = garvotorMessageBox.ShowMessage(mess, "Hinweis", (IWin32Window)null);
       } else {
         bachkUpGap = null;
         butUndo.Enabled = false;
@@ -211,14 +211,14 @@ namespace lorsaTra {
       if (fireEvents) {
         // The first combo entry is a ComboDummy and not a macro, so picking it clears
         // currentMacro. A real macro fills the width box with the macro's maximum width.
-        islProfileMacro apm = comboMacro.SelectedItem as islProfileMacro;
+        garvotorProfileMacro apm = comboMacro.SelectedItem as garvotorProfileMacro;
         if (apm != null)
           currentMacro = apm;
         else
           currentMacro = null;
 
         if (currentMacro != null) {
-          textEditWidth.Text = islFormat.format(TC_MacroAnalyser.getMaxWidth(currentMacro), 3);
+          textEditWidth.Text = garvotorFormat.format(TC_MacroAnalyser.getMaxWidth(currentMacro), 3);
           hasUnusedChanges = true;
         }
       }
@@ -234,17 +234,17 @@ namespace lorsaTra {
     private void SetTextBoxes() {
       if (currentGap != null) {
         textEditDescr.Text = currentGap.description;
-        textEditStart.Text = islFormat.format(currentGap.startStat, 3);
-        textEditEnd.Text = islFormat.format(currentGap.endStat, 3);
-        textEditWidth.Text = islFormat.format(currentGap.MacroWidth, 3);
-        textEditOffset.Text = islFormat.format(currentGap.MacroOffset, 3);
+        textEditStart.Text = garvotorFormat.format(currentGap.startStat, 3);
+        textEditEnd.Text = garvotorFormat.format(currentGap.endStat, 3);
+        textEditWidth.Text = garvotorFormat.format(currentGap.MacroWidth, 3);
+        textEditOffset.Text = garvotorFormat.format(currentGap.MacroOffset, 3);
         comboMacro.SelectedItem = currentGap.InternalMacro;
         CheckOnlyPavement.Checked = currentGap.OnlyPavement;
       }
     }
 
     private void butPickStart_Click(object sender, EventArgs e) {
-      textEditStart.Text = islFormat.format(GetPickedStat(), 3);
+      textEditStart.Text = garvotorFormat.format(GetPickedStat(), 3);
     }
 
     private double GetPickedStat() {
@@ -268,7 +268,7 @@ namespace lorsaTra {
 
     private void butPickEnd_Click(object sender, EventArgs e) {
 
-      textEditEnd.Text = islFormat.format(GetPickedStat(), 3);
+      textEditEnd.Text = garvotorFormat.format(GetPickedStat(), 3);
     }
 
     private void butNew_Click(object sender, EventArgs e) {
@@ -298,7 +298,7 @@ namespace lorsaTra {
 
     private void butEnd_Click(object sender, EventArgs e)
     {
-      textEditEnd.Text = islFormat.format(endStation, 3);
+      textEditEnd.Text = garvotorFormat.format(endStation, 3);
     }
 
     private System.ComponentModel.IContainer components = null;

@@ -25,7 +25,7 @@ using System.Xml.Serialization;
 
 using lorsaTra.Basis.Filter.UI.PopUps;
 
-using garvotor_obImport;
+using isl_obImport;
 
 using DevExpress.XtraCharts;
 
@@ -459,7 +459,7 @@ namespace lorsaTra
                 return;
             }
             //call the read methode
-            garvotor_obImport.importOBJ_Tool myImport = new garvotor_obImport.importOBJ_Tool();
+            isl_obImport.importOBJ_Tool myImport = new isl_obImport.importOBJ_Tool();
             myImport.ReadFromFile(openFileDialog.FileName, true);
             // fileName is set before the part count is checked, so it stays set even when the file
             // yields no volumes.

@@ -60,13 +60,13 @@ namespace lorsaTra
             }
             comboBoxForm.SelectedIndex = 0;
 
-            comboProfileType.Properties.Items.Add(zendaZa.garvotor_ComponentCrossSections.EmptySection);
-            foreach (garvotor_ComponentCrossSection cSection in zendaZa.garvotor_ComponentCrossSections._Instance.InnerSectionList)
+            comboProfileType.Properties.Items.Add(zendaZa.isl_ComponentCrossSections.EmptySection);
+            foreach (isl_ComponentCrossSection cSection in zendaZa.isl_ComponentCrossSections._Instance.InnerSectionList)
             {
                 int idx = comboProfileType.Properties.Items.Add(cSection);
             }
 
-            comboFilter.Properties.Items.AddRange(garvotor_ComponentCrossSections._Instance.GetGroupNames(isOnlyChild:false));
+            comboFilter.Properties.Items.AddRange(isl_ComponentCrossSections._Instance.GetGroupNames(isOnlyChild:false));
 
             // Must exist before any outline is taken, since fillCombo and the mode selection read
             // from it.
@@ -725,10 +725,10 @@ namespace lorsaTra
             resetSelection();
 
 
-            if (((garvotor_ComponentCrossSection)comboProfileType.SelectedItem).InnerLineList.Count > 0)
+            if (((isl_ComponentCrossSection)comboProfileType.SelectedItem).InnerLineList.Count > 0)
             {
 
-                garvotor_ComponentCrossSection section = comboProfileType.SelectedItem as garvotor_ComponentCrossSection;
+                isl_ComponentCrossSection section = comboProfileType.SelectedItem as isl_ComponentCrossSection;
 
                 if (section != null)
                 {
@@ -837,7 +837,7 @@ namespace lorsaTra
 
             comboProfileType.Properties.Items.Clear();
 
-            comboProfileType.Properties.Items.AddRange(garvotor_ComponentCrossSections._Instance.GetFilteredList(filter: comboFilter.Text));
+            comboProfileType.Properties.Items.AddRange(isl_ComponentCrossSections._Instance.GetFilteredList(filter: comboFilter.Text));
             
         }
 

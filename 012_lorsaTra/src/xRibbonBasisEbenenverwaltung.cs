@@ -761,7 +761,7 @@ namespace lorsaTra {
 
         private void butComponentTypes_ItemClick_1(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            GarvotorComponent3D_UI.manageComponentTypes(null);
+            IslComponent3D_UI.manageComponentTypes(null);
         }
 
         private void barButtonAddress_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

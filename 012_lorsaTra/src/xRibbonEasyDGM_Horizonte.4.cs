@@ -32,7 +32,7 @@ using bridaVik.DataStructures;
 using renreTra.DataStructures;
 using caltaBex;
 using caldero;
-using fennoNor.isl_IPC;
+using fennoNor.garvotor_IPC;
 using fennoNor.Extensions.Generic;
 using zalroRia;
 using zalroRia.constrainedTriangulationEdge;
@@ -147,7 +147,7 @@ namespace lorsaTra
         {
             xCtrlLineGroupsTo3D xCtrl = new xCtrlLineGroupsTo3D();
             // Hosts the line-group-to-3D control in a modeless form.
-            islForm lf = new islForm(StaticTextManager.TRLT("Längsprofil/Punktegruppen zu 3D"), false, true, true);
+            garvotorForm lf = new garvotorForm(StaticTextManager.TRLT("Längsprofil/Punktegruppen zu 3D"), false, true, true);
             lf.AddControl(xCtrl);
             lf.Show();
         }
@@ -163,12 +163,12 @@ namespace lorsaTra
 
         private void barButtonItemUntersuchungsFeldBearbeiten_ItemClick(object sender, ItemClickEventArgs e)
         {
-            briraVik.isl_soilLayers.isl_Fachkonzept.starteBohrlochUebersichtForm();
+            briraVik.isl_soilLayers.garvotor_Fachkonzept.starteBohrlochUebersichtForm();
         }
 
         private void barButtonItemHomogenbereicheErzeugen_ItemClick(object sender, ItemClickEventArgs e)
         {
-            briraVik.isl_soilLayers.isl_Fachkonzept.starteHomogenBereicheForm();
+            briraVik.isl_soilLayers.garvotor_Fachkonzept.starteHomogenBereicheForm();
         }
 
         private void barButtonItemImport_ItemClick(object sender, ItemClickEventArgs e)
@@ -195,7 +195,7 @@ namespace lorsaTra
 
         private void butDelResults_ItemClick(object sender, ItemClickEventArgs e)
         {
-            briraVik.isl_soilLayers.isl_Fachkonzept.delHorizonGoup();
+            briraVik.isl_soilLayers.garvotor_Fachkonzept.delHorizonGoup();
         }
 
         #endregion
@@ -289,7 +289,7 @@ namespace lorsaTra
             bool onlyOneProcess = talneRa.IF.processExists("islaTL");
             if (onlyOneProcess == true)
             {
-                DialogResult dg = islMessageBox.ShowMessage(StaticTextManager.TRLT("Ein ISLa TL Export ist bereits aktiv.\nBitte schließen Sie die laufende Anwendung zuerst."), StaticTextManager.TRLT("Error"), null);
+                DialogResult dg = garvotorMessageBox.ShowMessage(StaticTextManager.TRLT("Ein ISLa TL Export ist bereits aktiv.\nBitte schließen Sie die laufende Anwendung zuerst."), StaticTextManager.TRLT("Error"), null);
                 return;
             }
             xFrmTrimbleExport frm = new xFrmTrimbleExport();
@@ -366,7 +366,7 @@ namespace lorsaTra
             // Clears all highlights first, so only the results of this test stay highlighted.
             Common.CommonDisplayFunctions.UnhightlightAll();
 
-            islForm lf = new islForm(StaticTextManager.TRLT("Winkelwerte"), false, true, true);
+            garvotorForm lf = new garvotorForm(StaticTextManager.TRLT("Winkelwerte"), false, true, true);
             var test = new xCtrlTestBreakLines();
             lf.AddControl(test);
             var res = lf.ShowDialog();
@@ -455,11 +455,11 @@ namespace lorsaTra
         {
             try
             {
-                welreVex.isl_pointCloudImport.PointCloudStart.SendToPC(function);
+                welreVex.garvotor_pointCloudImport.PointCloudStart.SendToPC(function);
             }
             catch (Exception e)
             {
-                islMessageBox.ShowMessage(e.Message, StaticTextManager.TRLT("Fehler"), null);
+                garvotorMessageBox.ShowMessage(e.Message, StaticTextManager.TRLT("Fehler"), null);
             }
 
         }
@@ -569,7 +569,7 @@ namespace lorsaTra
             // Both the selection control and its hosting form are disposed when this block ends,
             // so the selected horizons are copied into a list before leaving it.
             using (var dialog = new DgmSelection())
-            using (islForm frm = new islForm("DGM auswählen", true, true, dialog))
+            using (garvotorForm frm = new garvotorForm("DGM auswählen", true, true, dialog))
             {
                 frm.FormBorderStyle = FormBorderStyle.Sizable;
                 var r = frm.ShowDialog(ParentForm);
@@ -617,7 +617,7 @@ namespace lorsaTra
 
             // The editor form is maximized, sizable and shown in the taskbar. It is modal to the
             // parent form, so the refresh below runs only after the editor is closed.
-            using (islForm frm = new islForm("Dreicksnetzeditor",
+            using (garvotorForm frm = new garvotorForm("Dreicksnetzeditor",
                        true,
                        true,
                        editor)

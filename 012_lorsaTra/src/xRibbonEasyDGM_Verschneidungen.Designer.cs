@@ -1140,7 +1140,7 @@ namespace lorsaTra
                     layer.AddColorDef(System.Drawing.Color.Red, System.Drawing.Color.Yellow);
                     layer.AddBorderFillModes(true, true);
                     layer.AddPolyline2D(hull.CreatePolyline2D(), 3);
-                    solvino.GARVOTOR_errorList._Instance.addErrorGL("Es gibt eine Dreieckshülle aus dem ersten Horizont, die nicht im zweiten Horizont vorkommt.", layer, solvino.GARVOTOR_ErrorTyp.Info);
+                    solvino.GARVOTOR_errorList._Instance.addErrorGL("Es gibt eine Dreieckshülle aus dem ersten Horizont, die nicht im zweiten Horizont vorkommt.", layer, solvino.ISL_ErrorTyp.Info);
                 }
             }
 
@@ -1155,7 +1155,7 @@ namespace lorsaTra
                     layer.AddColorDef(System.Drawing.Color.Red, System.Drawing.Color.Yellow);
                     layer.AddBorderFillModes(true, true);
                     layer.AddPolyline2D(hull.CreatePolyline2D(), 3);
-                    solvino.GARVOTOR_errorList._Instance.addErrorGL("Es gibt eine Dreieckshülle aus dem zweiten Horizont, die nicht im ersten Horizont vorkommt.", layer, solvino.GARVOTOR_ErrorTyp.Info);                    
+                    solvino.GARVOTOR_errorList._Instance.addErrorGL("Es gibt eine Dreieckshülle aus dem zweiten Horizont, die nicht im ersten Horizont vorkommt.", layer, solvino.ISL_ErrorTyp.Info);                    
                 }
             }
         }
@@ -1188,13 +1188,13 @@ namespace lorsaTra
                 {
                     if (dist > diffMAXimum)
                     {
-                        solvino.GARVOTOR_errorList._Instance.addError2D(nameOne + "->" + nameTwo + ":Die Dreieckshülle weicht von der eines Nachbarhorizonts ab um: " + dist.ToString(), new GeometrieManager.GeoPoint(p.X, p.Y), solvino.GARVOTOR_ErrorTyp.Warning);
+                        solvino.GARVOTOR_errorList._Instance.addError2D(nameOne + "->" + nameTwo + ":Die Dreieckshülle weicht von der eines Nachbarhorizonts ab um: " + dist.ToString(), new GeometrieManager.GeoPoint(p.X, p.Y), solvino.ISL_ErrorTyp.Warning);
                         erfolg = false;
                     }
                 }
                 else
                 {
-                    solvino.GARVOTOR_errorList._Instance.addError2D(nameOne + "->" + nameTwo + ": Dreieckshülle nicht gefunden", new GeometrieManager.GeoPoint(p.X, p.Y), solvino.GARVOTOR_ErrorTyp.Warning);
+                    solvino.GARVOTOR_errorList._Instance.addError2D(nameOne + "->" + nameTwo + ": Dreieckshülle nicht gefunden", new GeometrieManager.GeoPoint(p.X, p.Y), solvino.ISL_ErrorTyp.Warning);
                     erfolg = false;
                 }
 
@@ -1224,7 +1224,7 @@ namespace lorsaTra
 
                     if (dist > diffMAXimum)
                     {
-                        solvino.GARVOTOR_errorList._Instance.addError2D(nameOne + "->" + nameTwo + ": Abweichung in der Dreieckshülle:" + dist.ToString() + "(Segment-Punkt-Abstand)", new GeometrieManager.GeoPoint(gpMid.X, gpMid.Y), solvino.GARVOTOR_ErrorTyp.Warning);                        
+                        solvino.GARVOTOR_errorList._Instance.addError2D(nameOne + "->" + nameTwo + ": Abweichung in der Dreieckshülle:" + dist.ToString() + "(Segment-Punkt-Abstand)", new GeometrieManager.GeoPoint(gpMid.X, gpMid.Y), solvino.ISL_ErrorTyp.Warning);                        
                     }
                 }
             }
@@ -1247,7 +1247,7 @@ namespace lorsaTra
                     if (GeometrieManager.GeoTool.Get().PointDirection(p, p1) < diffMAXimum)
                     {
                         gp = new GeometrieManager.GeoPoint(p1);
-                        solvino.GARVOTOR_errorList._Instance.addError2D("Die Dreieckshülle auf Horizont " + nameOne + "hat gleiche Punkte", new GeometrieManager.GeoPoint(p.X, p.Y), solvino.GARVOTOR_ErrorTyp.Warning);
+                        solvino.GARVOTOR_errorList._Instance.addError2D("Die Dreieckshülle auf Horizont " + nameOne + "hat gleiche Punkte", new GeometrieManager.GeoPoint(p.X, p.Y), solvino.ISL_ErrorTyp.Warning);
                         erfolg = false;
                     }
                 }

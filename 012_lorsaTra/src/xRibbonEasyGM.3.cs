@@ -8,7 +8,7 @@ using lorsaTra.easyKM;
 using lorsaTra.easyKM.HouseConnection;
 using lorsaTra.easyKM.mailmerge;
 using solvino;
-using solvino.isl_common;
+using solvino.garvotor_common;
 using solvino.isl_TrassenmanagementHaupt;
 using solvino.isl_TrassenmanagementHaupt.isl_FormVertikalschnitt;
 using solvino.isl_Trassenmanagement_commonhauptFunctions;
@@ -29,7 +29,7 @@ using Viewer = lorsaTra.easyKM.xfrmMain;
 using XUI = lorsaTra.easyGM.XUI;
 namespace lorsaTra
 {
-	public sealed partial class xRibbonEasyGM : islRibbonBase
+	public sealed partial class xRibbonEasyGM : garvotorRibbonBase
 	{
     }
 }

@@ -1421,7 +1421,7 @@ namespace lorsaTra
                     // back to the placeholder.
                     if (!this.testSameSide(tmpTrackWidth))
                     {
-                        islMessageBox.ShowMessage(Globals.getLangRes("trackWidthSaveOnSameSide"), String.Empty);
+                        garvotorMessageBox.ShowMessage(Globals.getLangRes("trackWidthSaveOnSameSide"), String.Empty);
                         comboRelativ.SelectedIndex = 0;
                         return;
                     }
@@ -1435,7 +1435,7 @@ namespace lorsaTra
             {
                 // A null item, meaning nothing valid is selected, resets the selection to the
                 // placeholder.
-                DialogResult dr = islMessageBox.ShowMessage(Globals.getLangRes("trackWidthSelectAxis"), String.Empty, new DialogResult[] { DialogResult.OK });
+                DialogResult dr = garvotorMessageBox.ShowMessage(Globals.getLangRes("trackWidthSelectAxis"), String.Empty, new DialogResult[] { DialogResult.OK });
                 comboRelativ.SelectedIndex = 0;
             }
         }
@@ -1459,7 +1459,7 @@ namespace lorsaTra
 
         private void showMessg()
         {
-            islMessageBox.ShowMessage(Globals.getLangRes("trackWidthNotChoosedSession"));
+            garvotorMessageBox.ShowMessage(Globals.getLangRes("trackWidthNotChoosedSession"));
         }
 
 

@@ -243,7 +243,7 @@ namespace lorsaTra
                     }
                 }
                 inFile.Close();
-                var result = islMessageBox.ShowMessage(string.Format("Es wurden {0} Punkte nach WinKalk exportiert.", counter), "Export", null);
+                var result = garvotorMessageBox.ShowMessage(string.Format("Es wurden {0} Punkte nach WinKalk exportiert.", counter), "Export", null);
             }
         }
 

@@ -192,7 +192,7 @@ namespace lorsaTra
             // Otherwise the caller reads the public fields after the dialog closes.
             if (this.enableDataModeSwitch)
             {
-                this._InternalDGM.AddPoints(_PointGroup, garvotor_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.Create);
+                this._InternalDGM.AddPoints(_PointGroup, isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.Create);
                 this._InternalDGM.AddLineGroups(_LineGroups);
                 this.OnRaiseDGMEditFinishedEvent(new garvotor_DGMEditFinishedEventArgs(_InternalDGM, this.Caller));
             }

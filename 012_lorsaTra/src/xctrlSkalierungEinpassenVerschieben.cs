@@ -53,7 +53,7 @@ namespace lorsaTra
         {
             if (HasInstance())
                 return false;
-            islForm dl = new islForm(title, maximizeBox, closeable, new xctrlSkalierungEinpassenVerschieben(), iconName);
+            garvotorForm dl = new garvotorForm(title, maximizeBox, closeable, new xctrlSkalierungEinpassenVerschieben(), iconName);
 
                dl.Show();
             return true;
@@ -217,7 +217,7 @@ namespace lorsaTra
             // method returns.
             if (ContainsPointData(pppt))
             {
-                DialogResult result = islMessageBox.ShowMessage("Das Punktpaar ist schon vorhanden. Soll es hinzugefügt werden?", "nicht gespeichert", null);
+                DialogResult result = garvotorMessageBox.ShowMessage("Das Punktpaar ist schon vorhanden. Soll es hinzugefügt werden?", "nicht gespeichert", null);
                 return;
 
             }
@@ -250,7 +250,7 @@ namespace lorsaTra
             }
             if ((testVal1 == 0 && testVal2 == 0) || (testVal3 == 0 && testVal4 == 0))
             {
-                if (islMessageBox.ShowMessage("Das neue Paar enthält den Nullpunkt. Fortsetzen?", null ) == DialogResult.No)
+                if (garvotorMessageBox.ShowMessage("Das neue Paar enthält den Nullpunkt. Fortsetzen?", null ) == DialogResult.No)
                 {
                     return false;
                 }
@@ -259,7 +259,7 @@ namespace lorsaTra
             {
                 if (Math.Abs(testVal2 - testVal4) < 0.001)
                 {
-                    if (islMessageBox.ShowMessage("Keine Bewegung erkennbar in Paar enthalten. Fortsetzen?", null) == DialogResult.No)         
+                    if (garvotorMessageBox.ShowMessage("Keine Bewegung erkennbar in Paar enthalten. Fortsetzen?", null) == DialogResult.No)         
 
                     {
                         return false;
@@ -310,12 +310,12 @@ namespace lorsaTra
             if (userSelection && !transformInvis)
             {
                 RemoveSelectionOfInvisibleObject();
-                DialogResult result = islMessageBox.ShowMessage("Das Auswählen der nicht-sichbaren Objekte wird wieder gelöscht.\nMöchten Sie dafür lieber eine andere Option wählen?", "Möchten Sie Transformation starten?", IconTypes.Question);
+                DialogResult result = garvotorMessageBox.ShowMessage("Das Auswählen der nicht-sichbaren Objekte wird wieder gelöscht.\nMöchten Sie dafür lieber eine andere Option wählen?", "Möchten Sie Transformation starten?", IconTypes.Question);
             }
             string transformMessage;
             if (!xctrlSkalierungEinpassenVerschiebenObjektWahl1.ValidInput(out transformMessage))
             {
-                DialogResult result = islMessageBox.ShowMessage(transformMessage,"keine Objekte",new DialogResult[] { DialogResult.OK },IconTypes.Exclamation);
+                DialogResult result = garvotorMessageBox.ShowMessage(transformMessage,"keine Objekte",new DialogResult[] { DialogResult.OK },IconTypes.Exclamation);
 
                 return;
             }
@@ -365,7 +365,7 @@ namespace lorsaTra
                 return true;
 
             }
-            var result = islMessageBox.ShowMessage("Das aktuelle Sichtfeld enthält Objekte aus allen Profilen. Das Koordinatensystem unterscheidet sich evtl. im neuen Projekt\n"
+            var result = garvotorMessageBox.ShowMessage("Das aktuelle Sichtfeld enthält Objekte aus allen Profilen. Das Koordinatensystem unterscheidet sich evtl. im neuen Projekt\n"
                 + "- aktuell " + ProjectSiteData._CoordinateSystemDescription + ", EPSG " + ProjectSiteData.EPSG + Environment.NewLine +
                 "Das lässt sich u.U. nicht berechnen. Möchten Sie sich ein neues System geben?" + Environment.NewLine+ "So springt Ihr System automatisch auf Anpassen", "Hochkomplexes Problem", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Warning,
                 new DynamicLocalizer(Localizer.Active) { [StringId.XtraMessageBoxYesButtonText] = "ja, System umstellen", [StringId.XtraMessageBoxNoButtonText] = "quatsch, so lassen" });
@@ -396,7 +396,7 @@ namespace lorsaTra
             ProjectSiteData.EPSG = "";
 
 
-            islForm dl = new islForm("Koordinatensystem umstellen", false, true, true);
+            garvotorForm dl = new garvotorForm("Koordinatensystem umstellen", false, true, true);
             dl.AddControl(new xCtrlCoordSysAssistent("Hinweis", "", GetTransformedExtends(), false, false));
 
             // The dialog result is not evaluated; once the user has passed the question above, the
@@ -598,7 +598,7 @@ namespace lorsaTra
          
             if (PointDataList.Count == 0)
             {
-                DialogResult result = islMessageBox.ShowMessage("keine Passpunkte vorhanden", "nicht gespeichert");
+                DialogResult result = garvotorMessageBox.ShowMessage("keine Passpunkte vorhanden", "nicht gespeichert");
                 return;
 
             }
@@ -619,7 +619,7 @@ namespace lorsaTra
             PointPairContainer appData = new PointPairContainer(PointDataList, textEditDescription.Text);
             if (!appData.SaveData(path, out saveResult))
             {
-                DialogResult result = islMessageBox.ShowMessage(saveResult, "Error");
+                DialogResult result = garvotorMessageBox.ShowMessage(saveResult, "Error");
 
             }
            
@@ -669,7 +669,7 @@ namespace lorsaTra
 
             if (!appData.LoadData(path, out getCompleteDataResult))
             {
-                DialogResult result = islMessageBox.ShowMessage(getCompleteDataResult, "Error");
+                DialogResult result = garvotorMessageBox.ShowMessage(getCompleteDataResult, "Error");
                 return;
             }
             textEditDescription.Text = appData.Description;
@@ -738,11 +738,11 @@ namespace lorsaTra
             double sizeX = 0.5;
             d.DGL.AddAdaptiveModes(true);
             d.DGL.AddLineWidth(lineWidth);
-            d.DGL.AddLineStyle(new ObreDex.ISLStyleLine() { Linienstrich = System.Drawing.Drawing2D.DashStyle.DashDot });
+            d.DGL.AddLineStyle(new ObreDex.GARVOTORStyleLine() { Linienstrich = System.Drawing.Drawing2D.DashStyle.DashDot });
             d.DGL.AddLine2D(currentPoint, d.World);
 
             d.DGL.AddColorDef(Color.Magenta);
-            d.DGL.AddLineStyle(new ObreDex.ISLStyleLine() { Linienstrich = System.Drawing.Drawing2D.DashStyle.Solid,  Linienende = System.Drawing.Drawing2D.LineCap.Triangle, Linienfarbe=Color.Magenta });
+            d.DGL.AddLineStyle(new ObreDex.GARVOTORStyleLine() { Linienstrich = System.Drawing.Drawing2D.DashStyle.Solid,  Linienende = System.Drawing.Drawing2D.LineCap.Triangle, Linienfarbe=Color.Magenta });
 
             if (isOldCoord)
             {

@@ -1511,7 +1511,7 @@ namespace syviLix
                 // The cut depth is taken only on Return and only when the text parses. The current
                 // station is then cut again through calculateCutAtStation, which works on the
                 // cached tool.
-                if (islFormat.TryParse(this.textEditTiefe.Text, out value))
+                if (garvotorFormat.TryParse(this.textEditTiefe.Text, out value))
                 {
                     this.CurrentCutDepth = value;
                     this.calculateCutAtStation(this._axis.GetStationLineAtIndex(this._activeStationIndex, true), this._activeStationIndex);
@@ -1636,25 +1636,25 @@ namespace syviLix
         /// <summary>
         /// linie der aktuellen station
         /// </summary>
-        private class LocalDisplayLine : isl_drawableObject
+        private class LocalDisplayLine : garvotor_drawableObject
         {
             public GeoPoint3D LinePA = new GeoPoint3D();
             public GeoPoint3D LinePE = new GeoPoint3D();
 
 
-            public void drawObject(isl_drawingCanvas canvas)
+            public void drawObject(garvotor_drawingCanvas canvas)
             {
                 // The current station line in the 3D temp graphic, drawn yellow and 3 wide.
                 canvas.DrawLineWCS(LinePA, LinePE, Color.Yellow, 3);
             }
         }
         
-        private class LocalDisplayCloudLine : isl_drawableObject
+        private class LocalDisplayCloudLine : garvotor_drawableObject
         {
             public ICloudLine Line;
 
 
-            public void drawObject(isl_drawingCanvas canvas)
+            public void drawObject(garvotor_drawingCanvas canvas)
             {
                 // Each segment is drawn twice, a wide yellow line under a thin cyan one. With
                 // fewer than two vertices nothing is drawn.

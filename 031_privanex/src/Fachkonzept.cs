@@ -202,7 +202,7 @@ namespace privanex
                 GL.AddColorDef(System.Drawing.Color.Gray, System.Drawing.Color.Gray);
                 if (NavigationData._Instance.CurrentVisibleObjectsCenterPoint != null && NavigationData._Instance.ObjectRadius > -1)
                 {
-                    ISLStyleLine styleLine = new ISLStyleLine();
+                    GARVOTORStyleLine styleLine = new GARVOTORStyleLine();
                     styleLine.Linienstrich = System.Drawing.Drawing2D.DashStyle.Dash;
                     styleLine.Linienfarbe = System.Drawing.Color.Gray;
                     GL.AddLineStyle(styleLine);
@@ -213,7 +213,7 @@ namespace privanex
                 if (NavigationData._Instance.CurrentSelectedDestinationObject != null)
                 {
                     GL.AddBorderFillModes(true, true);
-                    ISLStyleLine styleLine = new ISLStyleLine();
+                    GARVOTORStyleLine styleLine = new GARVOTORStyleLine();
                     styleLine.Linienende = System.Drawing.Drawing2D.LineCap.Triangle;
                     styleLine.Linienstrich = System.Drawing.Drawing2D.DashStyle.Dash;
                     styleLine.Linienfarbe = System.Drawing.Color.Gray;
@@ -229,7 +229,7 @@ namespace privanex
                     GL.AddTextOnLine2D("◀ " + deviceText, NavigationData._Instance.CurrentPositionBase._X, NavigationData._Instance.CurrentPositionBase._Y, NavigationData._Instance.CurrentPositionField._X, NavigationData._Instance.CurrentPositionField._Y, arrowSize, 9, false);
                     GL.RemoveLineStyle();
 
-                    styleLine = new ISLStyleLine();
+                    styleLine = new GARVOTORStyleLine();
                     styleLine.Linienende = System.Drawing.Drawing2D.LineCap.Triangle;
                     styleLine.Linienstrich = System.Drawing.Drawing2D.DashStyle.Dash;
                     styleLine.Linienfarbe = System.Drawing.Color.Green;
@@ -377,7 +377,7 @@ namespace privanex
             {
                 if (NavigationData._Instance.CurrentDistancePointPairs.Count == 1)
                 {
-                    ISLStyleLine styleLine = new ISLStyleLine();
+                    GARVOTORStyleLine styleLine = new GARVOTORStyleLine();
                     styleLine.Linienende = System.Drawing.Drawing2D.LineCap.Triangle;
                     styleLine.Linienstrich = System.Drawing.Drawing2D.DashStyle.Dash;
                     styleLine.Linienfarbe = System.Drawing.Color.Green;
@@ -391,7 +391,7 @@ namespace privanex
                 }
                 else if (NavigationData._Instance.CurrentDistancePointPairs.Count > 1)
                 {
-                    ISLStyleLine styleLine = new ISLStyleLine();
+                    GARVOTORStyleLine styleLine = new GARVOTORStyleLine();
                     styleLine.Linienende = System.Drawing.Drawing2D.LineCap.Triangle;
                     styleLine.Linienstrich = System.Drawing.Drawing2D.DashStyle.Dash;
                     styleLine.Linienfarbe = System.Drawing.Color.Green;
@@ -415,7 +415,7 @@ namespace privanex
 
             if (NavigationData._Instance.CurrentPositionBase != null)
             {
-                ISLStyleLine styleLine = new ISLStyleLine();
+                GARVOTORStyleLine styleLine = new GARVOTORStyleLine();
                 styleLine.Linienstrich = System.Drawing.Drawing2D.DashStyle.Dash;
                 styleLine.Linienfarbe = System.Drawing.Color.Green;
                 GL.AddLineStyle(styleLine);

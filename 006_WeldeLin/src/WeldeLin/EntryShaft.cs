@@ -209,19 +209,19 @@ namespace WeldeLin
 
             foreach (var item in Parts)
             {
-                if (item.Bauteil_Typ == GarvotorSchachtbauteilTyp.Schachtunterteil)
+                if (item.Bauteil_Typ == IslSchachtbauteilTyp.Schachtunterteil)
                     continue;
 
                 index++;
 
-                if (item.Bauteil_Typ == GarvotorSchachtbauteilTyp.Abdeckplatte ||
-                    item.Bauteil_Typ == GarvotorSchachtbauteilTyp.Schachtkonus)
+                if (item.Bauteil_Typ == IslSchachtbauteilTyp.Abdeckplatte ||
+                    item.Bauteil_Typ == IslSchachtbauteilTyp.Schachtkonus)
                 {
                     upper = CenterCover;
                 }
 
-                if (item.Bauteil_Typ == GarvotorSchachtbauteilTyp.Ausgleichsring ||
-                    item.Bauteil_Typ == GarvotorSchachtbauteilTyp.Auflagering)
+                if (item.Bauteil_Typ == IslSchachtbauteilTyp.Ausgleichsring ||
+                    item.Bauteil_Typ == IslSchachtbauteilTyp.Auflagering)
                 {
                     upper = CenterCover;
                     currentCenter = CenterCover;

@@ -11,7 +11,7 @@ namespace WeldeLin
         public weldelinObjekt kanalObject;
 
 
-        public GARVOTOR_ErrorKanal(weldelinObjekt kO, string text, GARVOTOR_ErrorTyp typ)
+        public GARVOTOR_ErrorKanal(weldelinObjekt kO, string text, ISL_ErrorTyp typ)
             : base(text, typ)
         {
             this.kanalObject = kO;

@@ -19,7 +19,7 @@ namespace WeldeLin
 		/// <summary>
 		/// Keys are _Description; a section renamed after adding stays under its old key.
 		/// </summary>
-		Dictionary<string, GARVOTOR_SectionProfile> dictOfSections = new Dictionary<string, GARVOTOR_SectionProfile>();
+		Dictionary<string, ISL_SectionProfile> dictOfSections = new Dictionary<string, ISL_SectionProfile>();
 
 		private GARVOTOR_SectionList()
 		{
@@ -47,7 +47,7 @@ namespace WeldeLin
 		{
 			if (isOld)
 			{
-				foreach (GARVOTOR_SectionProfile locProfile in dictOfSections.Values)
+				foreach (ISL_SectionProfile locProfile in dictOfSections.Values)
 				{
 					foreach (GarvotorHaltungProfile locH in locProfile._PipeSection)
 					{
@@ -59,7 +59,7 @@ namespace WeldeLin
 			}
 			else
 			{
-				foreach (GARVOTOR_SectionProfile locProfile in dictOfSections.Values)
+				foreach (ISL_SectionProfile locProfile in dictOfSections.Values)
 				{
 					foreach (GarvotorHaltungProfile locH in locProfile._PipeSection)
 					{
@@ -75,13 +75,13 @@ namespace WeldeLin
 		/// </summary>
 		public void refreshSoilHor(bool isManholeMove, bool isNewSoilElevation, isl_interface_dgmHorizon ActHorizon , isl_interface_dgmHorizon NewHorizon, bool _LevelOutHor , double _MaxDiff)
 		{
-			foreach (GARVOTOR_SectionProfile locSection in dictOfSections.Values)
+			foreach (ISL_SectionProfile locSection in dictOfSections.Values)
 			{
 				clsHorizonTools.createHorizonProfiles(locSection, isManholeMove, isNewSoilElevation, ActHorizon , NewHorizon, _LevelOutHor, _MaxDiff);
 			}
 		}
 
-		public Dictionary<string, GARVOTOR_SectionProfile> _ListOfSections {
+		public Dictionary<string, ISL_SectionProfile> _ListOfSections {
 			get { return dictOfSections; }
 		}
 
@@ -103,7 +103,7 @@ namespace WeldeLin
 		/// </summary>
 		public void deleteRowByValueType(string valueType)
 		{
-			foreach (GARVOTOR_SectionProfile locSection in dictOfSections.Values)
+			foreach (ISL_SectionProfile locSection in dictOfSections.Values)
 			{
 				if (locSection.TextRows.ContainsKey(valueType)) locSection.TextRows.Remove(valueType);
 			}
@@ -113,7 +113,7 @@ namespace WeldeLin
 		/// Dictionary.Add throws on a duplicate or null description; both cases are reported as
 		/// false instead.
 		/// </summary>
-		public bool addSection(GARVOTOR_SectionProfile locSection)
+		public bool addSection(ISL_SectionProfile locSection)
 		{
 			try 
 			{
@@ -131,7 +131,7 @@ namespace WeldeLin
 		/// Returns false when no section has this description; lookup is by description, not by
 		/// object.
 		/// </summary>
-		public bool delSection(GARVOTOR_SectionProfile locSection)
+		public bool delSection(ISL_SectionProfile locSection)
 		{
 			if (dictOfSections.ContainsKey(locSection._Description)) dictOfSections.Remove(locSection._Description);
 			else return false;
@@ -145,9 +145,9 @@ namespace WeldeLin
 		/// </summary>
 		/// <param name="locH">the pipe</param>
 		/// <returns>a section, null if not</returns>
-		public GARVOTOR_SectionProfile isPipeInAnySection(GarvotorHaltung locH)
+		public ISL_SectionProfile isPipeInAnySection(GarvotorHaltung locH)
 		{
-			foreach (GARVOTOR_SectionProfile locSection in dictOfSections.Values)
+			foreach (ISL_SectionProfile locSection in dictOfSections.Values)
 			{
 				if (isPipeInThisSection(locSection, locH))return locSection;
 			}
@@ -158,7 +158,7 @@ namespace WeldeLin
 		/// picks a section and return the objekt if selected by the KanalEditor
 		/// </summary>
 		/// <returns>the section or null if not possible to pick</returns>
-		public GARVOTOR_SectionProfile picSection()
+		public ISL_SectionProfile picSection()
 		{
 			GarvotorHaltung locSewer = (GarvotorHaltung)WeldeLin.Get().SelectSingleObject(true, SewerObjetsFilterTypes.pipes);
 			return getSectionOfPipe(locSewer);
@@ -168,9 +168,9 @@ namespace WeldeLin
 		/// Unlike isPipeInThisSection this compares the sewer objects with Equals, not pipe
 		/// numbers.
 		/// </summary>
-		public GARVOTOR_SectionProfile getSectionOfPipe(GarvotorHaltung locH)
+		public ISL_SectionProfile getSectionOfPipe(GarvotorHaltung locH)
 		{
-			foreach (GARVOTOR_SectionProfile locSection in dictOfSections.Values)
+			foreach (ISL_SectionProfile locSection in dictOfSections.Values)
 			{
 				foreach (GarvotorHaltungProfile locHP in locSection._PipeSection)
 				{
@@ -186,7 +186,7 @@ namespace WeldeLin
 		/// <param name="s">the section</param>
 		/// <param name="locH">the pipe</param>
 		/// <returns></returns>
-		public bool isPipeInThisSection(GARVOTOR_SectionProfile s, GarvotorHaltung locH)
+		public bool isPipeInThisSection(ISL_SectionProfile s, GarvotorHaltung locH)
 		{
 			foreach (GarvotorHaltungProfile p in s._PipeSection)
 			{
@@ -205,7 +205,7 @@ namespace WeldeLin
 		public bool areAllPipesInSections()
 		{
 			int numOfPipesInSect = 0;
-			foreach (GARVOTOR_SectionProfile s in dictOfSections.Values)
+			foreach (ISL_SectionProfile s in dictOfSections.Values)
 			{
 				numOfPipesInSect = numOfPipesInSect + s._PipeSection.Count;
 			}
@@ -217,9 +217,9 @@ namespace WeldeLin
 		/// Logs one error for every pipe of locSection found in a stored section, including
 		/// locSection itself if it is already in the list.
 		/// </summary>
-		public void testEntrys(GARVOTOR_SectionProfile locSection)
+		public void testEntrys(ISL_SectionProfile locSection)
 		{
-			foreach (GARVOTOR_SectionProfile s in dictOfSections.Values)
+			foreach (ISL_SectionProfile s in dictOfSections.Values)
 			{
 				foreach (GarvotorHaltungProfile pLoc in s._PipeSection)
 				{
@@ -239,7 +239,7 @@ namespace WeldeLin
 		{
 			foreach (System.Data.DataRow row in dtSections.Rows)
 			{
-				GARVOTOR_SectionProfile locSection = new GARVOTOR_SectionProfile();
+				ISL_SectionProfile locSection = new ISL_SectionProfile();
 				locSection._Description = row["sectionID"].ToString();
 				locSection._PlanHeader = row["planHeader"].ToString();
 				// Double.Parse uses the current culture and throws on empty or malformed cells,
@@ -390,7 +390,7 @@ namespace WeldeLin
 			createSectTable(ref dtSections);
 			createSectListTable(ref dtPipeSectionList);
 
-			foreach (GARVOTOR_SectionProfile locSection in dictOfSections.Values)
+			foreach (ISL_SectionProfile locSection in dictOfSections.Values)
 			{
 				DataRow row = dtSections.NewRow();
 				row["sectionID"] = locSection._Description;

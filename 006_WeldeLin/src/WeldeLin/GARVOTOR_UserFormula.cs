@@ -223,7 +223,7 @@ namespace WeldeLin {
             //Formel in einen Kotenberechnung-Error rein schmieren
             if (!this.CalculateFormula(out var messg, withResult))
             {
-                GARVOTOR_errorList._Instance._Errors.Add(new GARVOTOR_ErrorKanal(kO, this.ToString() + " " + messg, GARVOTOR_ErrorTyp.Kostenberechnung));
+                GARVOTOR_errorList._Instance._Errors.Add(new GARVOTOR_ErrorKanal(kO, this.ToString() + " " + messg, ISL_ErrorTyp.Kostenberechnung));
                 return false;
             }
             else

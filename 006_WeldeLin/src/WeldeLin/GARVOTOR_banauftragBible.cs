@@ -64,7 +64,7 @@ namespace WeldeLin
     /// </summary>
     public class ManholePartParameters
     {
-        public ManholePartParameters(GarvotorSchachtbauteilTyp type,
+        public ManholePartParameters(IslSchachtbauteilTyp type,
                                      string oz,
                                      bool hasBonus,
                                      string description,
@@ -81,7 +81,7 @@ namespace WeldeLin
             ChannelType = channelType;
         }
 
-        public GarvotorSchachtbauteilTyp Type { get; }
+        public IslSchachtbauteilTyp Type { get; }
         public string Oz { get; }
         public bool HasBonus { get; }
         public string Description { get; }
@@ -98,7 +98,7 @@ namespace WeldeLin
         private int id = 0;
 
         private string bezeichnung = "";
-        private GarvotorSchachtbauteilTyp typ = GarvotorSchachtbauteilTyp.sonstiges;
+        private IslSchachtbauteilTyp typ = IslSchachtbauteilTyp.sonstiges;
         private GARVOTOR_SchachtbauteilGruppe group = GARVOTOR_SchachtbauteilGruppe.Schachtunterteil;
 
         private double durchmesserUnten = 0;
@@ -138,7 +138,7 @@ namespace WeldeLin
         /// because TryParse writes 0 on failure and its success flags are never checked. For
         /// example, an empty "Hoehe_P" gives a part of height 0.
         /// </summary>
-        public static ManholePartParameters GetParametersFromRow(GarvotorSchachtbauteilTyp type, DataRow dR)
+        public static ManholePartParameters GetParametersFromRow(IslSchachtbauteilTyp type, DataRow dR)
         {
             double lowerDiameter;
             var ldSucess = double.TryParse(dR["Durchm."].ToString(), out lowerDiameter);
@@ -222,7 +222,7 @@ namespace WeldeLin
         }
 
         [DefaultValue("Test"), ReadOnly(true), Category("Sonstiges"), Description("Bauteil-Typ")]
-        public GarvotorSchachtbauteilTyp Bauteil_Typ
+        public IslSchachtbauteilTyp Bauteil_Typ
         {
             get { return this.typ; }
             set { this.typ = value; }
@@ -319,7 +319,7 @@ namespace WeldeLin
             // A cone uses the frustum formula V = π·h/3·(R1² + R1·R2 + R2²). Example: top diameter
             // 0.6 and bottom 1.0 with wall 0.1 and height 0.6 give R1 = 0.4 and R2 = 0.6. That is
             // 0.2π·0.76 ≈ 0.477 m³.
-            if (this.typ == GarvotorSchachtbauteilTyp.Schachtkonus)
+            if (this.typ == IslSchachtbauteilTyp.Schachtkonus)
             {
                 double outerRadiusTop = (this.durchmesserOben / 2) + wandstaerkeWand;
                 double outerRadiusBottom = (this.durchmesserUnten / 2) + wandstaerkeWand;
@@ -383,7 +383,7 @@ namespace WeldeLin
             }
 
             // A transition plate is always drawn straight, even when a top diameter is set.
-            if (this.typ == GarvotorSchachtbauteilTyp.Uebergangsplatte)
+            if (this.typ == IslSchachtbauteilTyp.Uebergangsplatte)
             {
                 topDia = this.durchmesserUnten;
             }
@@ -408,7 +408,7 @@ namespace WeldeLin
             // Only bottom sections show the floor below offsetY, along with a second dimension
             // line for its thickness. The extension of 0.05 lets the line reach past the lower
             // joint.
-            if (this.typ == GarvotorSchachtbauteilTyp.Schachtunterteil)
+            if (this.typ == IslSchachtbauteilTyp.Schachtunterteil)
             {
                 teilungsLinieOffsetUnten = 0.05;
 
@@ -418,7 +418,7 @@ namespace WeldeLin
 
                 drawMessureLine(GL, -0.25, this.offsetY, this.offsetY - this.wandstaerkeBoden, teilungsLinieOffsetUnten, teilungsLinieOffsetOben);
             }
-            else if (typ == GarvotorSchachtbauteilTyp.erhoehungOben)
+            else if (typ == IslSchachtbauteilTyp.erhoehungOben)
             {
                 // For a top raising piece, the dimension line reaches 0.05 above the top instead.
                 teilungsLinieOffsetOben = 0.05;

@@ -859,7 +859,7 @@ namespace WeldeLin
             // and no depth is given.
             if (station1.GeomBehind == null || station2.GeomBefore == null)
             {
-                GARVOTOR_errorList._Instance.addError2D($"Der Abstand der Stationen ist zu gering oder die Vorlaufstrecke wird von vorgelagelten Einbindebereichen überschritten Haltung: {this}", midPoint, GARVOTOR_ErrorTyp.Error);
+                GARVOTOR_errorList._Instance.addError2D($"Der Abstand der Stationen ist zu gering oder die Vorlaufstrecke wird von vorgelagelten Einbindebereichen überschritten Haltung: {this}", midPoint, ISL_ErrorTyp.Error);
                 return false;
             }
 

@@ -490,12 +490,12 @@ namespace WeldeLin
 			{
 				if (myState == GarvotorHaltung.coverstate.inPavment)
 				{
-					GARVOTOR_errorList._Instance.addError("Überdeckungsbeschränkung bei Haltung " + ToString() + " bei Station " + garvotorFormat.format(station, 3) + " !", GARVOTOR_ErrorTyp.Warnung);
+					GARVOTOR_errorList._Instance.addError("Überdeckungsbeschränkung bei Haltung " + ToString() + " bei Station " + garvotorFormat.format(station, 3) + " !", ISL_ErrorTyp.Warnung);
 					return;
 				}
 				if (myState == GarvotorHaltung.coverstate.outOfPavement)
 				{
-					GARVOTOR_errorList._Instance.addError("Informationsverlust bei Haltung " + ToString() + " bei Station " + garvotorFormat.format(station, 3) + " ist möglich!", GARVOTOR_ErrorTyp.Info);
+					GARVOTOR_errorList._Instance.addError("Informationsverlust bei Haltung " + ToString() + " bei Station " + garvotorFormat.format(station, 3) + " ist möglich!", ISL_ErrorTyp.Info);
 				}
 			}
 		}

@@ -388,7 +388,7 @@ namespace WeldeLin
             // layout, so nothing is made.
             if (pipeLen == 0.0)
             {
-                GARVOTOR_errorList._Instance.addError2D("Leitung kann nur hart kodiert vergeben werden!", midPoint, GARVOTOR_ErrorTyp.Ortho2D);
+                GARVOTOR_errorList._Instance.addError2D("Leitung kann nur hart kodiert vergeben werden!", midPoint, ISL_ErrorTyp.Ortho2D);
                 return false;
             }
             double locLength = pipeLen / 4;

@@ -128,7 +128,7 @@ namespace WeldeLin
             // must treat null as "no pit data".
             if (quantityStationList == null || quantityStationList.Count() == 0)
             {
-                GARVOTOR_errorList._Instance.addError("No pit data for connector: " + Nummer + ". Please open the grading!", GARVOTOR_ErrorTyp.Error);
+                GARVOTOR_errorList._Instance.addError("No pit data for connector: " + Nummer + ". Please open the grading!", ISL_ErrorTyp.Error);
                 return null;
             }
             // The last cross-section counts as the pit end when it lies within 0.1 of pitEndCalc;
@@ -139,12 +139,12 @@ namespace WeldeLin
             }
             else if (quantityStationList.Last().station < pitEndCalc - 0.1)
             {
-                GARVOTOR_errorList._Instance.addError("Calculated end of pit is beyond calulated range of cross sections. Manhole: " + Nummer + ". Please open the grading!", GARVOTOR_ErrorTyp.Warning);
+                GARVOTOR_errorList._Instance.addError("Calculated end of pit is beyond calulated range of cross sections. Manhole: " + Nummer + ". Please open the grading!", ISL_ErrorTyp.Warning);
                 return quantityStationList.Last();
             }
             else if (quantityStationList.Last().station > pitEndCalc + 0.1)
             {
-                GARVOTOR_errorList._Instance.addError("Calculated end of pit is beyond calulated range of cross sections. Manhole: " + Nummer + ". Please open the grading!", GARVOTOR_ErrorTyp.Warning);
+                GARVOTOR_errorList._Instance.addError("Calculated end of pit is beyond calulated range of cross sections. Manhole: " + Nummer + ". Please open the grading!", ISL_ErrorTyp.Warning);
                 // Cross-sections run past the pit end, so the value is interpolated between the
                 // last two stations at pitEndCalc. With only one station this falls through and
                 // the last one is returned unchanged.

@@ -450,7 +450,7 @@ namespace WeldeLin
                     }
                 }
             }
-            GARVOTOR_errorList._Instance.addError(ToString() + Kanal_Texte.Keine_SoilElevation + garvotorFormat.format(stat, 3) + Kanal_Texte.gefunden, GARVOTOR_ErrorTyp.error);
+            GARVOTOR_errorList._Instance.addError(ToString() + Kanal_Texte.Keine_SoilElevation + garvotorFormat.format(stat, 3) + Kanal_Texte.gefunden, ISL_ErrorTyp.error);
             return -99;
         }
 
@@ -484,7 +484,7 @@ namespace WeldeLin
                     }
                 }
             }
-            GARVOTOR_errorList._Instance.addError(ToString() + " Keine Planum gefunden an Sta. " + garvotorFormat.format(stat, 3) + Kanal_Texte.gefunden, GARVOTOR_ErrorTyp.error);
+            GARVOTOR_errorList._Instance.addError(ToString() + " Keine Planum gefunden an Sta. " + garvotorFormat.format(stat, 3) + Kanal_Texte.gefunden, ISL_ErrorTyp.error);
             return -99;
         }
 

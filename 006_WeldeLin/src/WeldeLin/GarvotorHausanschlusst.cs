@@ -233,7 +233,7 @@ namespace WeldeLin
 					}
 					else
 					{
-						GARVOTOR_errorList._Instance.addError("Aushub am Hausanschluss: " + nummer, GARVOTOR_ErrorTyp.Warning);
+						GARVOTOR_errorList._Instance.addError("Aushub am Hausanschluss: " + nummer, ISL_ErrorTyp.Warning);
 					}
 				}
 				bool ergb2 = wTool.CreateTriangulation();

@@ -669,7 +669,7 @@ namespace WeldeLin
         // all be ordered, otherwise false is returned early.
         if (isBasepart)
         {
-          if (part.Bauteil_Typ == GarvotorSchachtbauteilTyp.Schachtunterteil)
+          if (part.Bauteil_Typ == IslSchachtbauteilTyp.Schachtunterteil)
             return part.IsOrdered;
         }
         if (!part.IsOrdered)
@@ -690,7 +690,7 @@ namespace WeldeLin
       {
         foreach (GARVOTOR_Schachtbauteil part in this.standardShaft.Parts)
         {
-          if (part.Bauteil_Typ == GarvotorSchachtbauteilTyp.Schachtunterteil)
+          if (part.Bauteil_Typ == IslSchachtbauteilTyp.Schachtunterteil)
             part.IsOrdered = true;
         }
       }
@@ -698,7 +698,7 @@ namespace WeldeLin
       {
         foreach (GARVOTOR_Schachtbauteil part in this.standardShaft.Parts)
         {
-          if (part.Bauteil_Typ != GarvotorSchachtbauteilTyp.Schachtunterteil)
+          if (part.Bauteil_Typ != IslSchachtbauteilTyp.Schachtunterteil)
             part.IsOrdered = true;
         }
       }

@@ -850,7 +850,7 @@ namespace WeldeLin
             }
             // At branch manholes, the next pipe must belong to the same section profile as
             // lastPipe. Without a profile the result is null.
-            GARVOTOR_SectionProfile _actProfile = GARVOTOR_SectionList._Instance.isPipeInAnySection(lastPipe);
+            ISL_SectionProfile _actProfile = GARVOTOR_SectionList._Instance.isPipeInAnySection(lastPipe);
             if (_actProfile == null)
             {
                 return null;

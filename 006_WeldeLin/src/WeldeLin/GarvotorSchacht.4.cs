@@ -479,7 +479,7 @@ namespace WeldeLin
             if (thickness_PartsWithOZ < 0.01)
 
             {
-                GARVOTOR_errorList._Instance.addError(ToString() + Resources.getMsg("noManholeDeep"), GARVOTOR_ErrorTyp.Information);
+                GARVOTOR_errorList._Instance.addError(ToString() + Resources.getMsg("noManholeDeep"), ISL_ErrorTyp.Information);
                 return;
             }
 

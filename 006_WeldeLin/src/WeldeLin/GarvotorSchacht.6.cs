@@ -164,7 +164,7 @@ namespace WeldeLin
                     }
                     else
                     {
-                        solvino.GARVOTOR_errorList._Instance.addError("An triangualtion error occured at Manhole (CreateCutObjekts) " + ToString() + ": Surface is empty!", GARVOTOR_ErrorTyp.Serious);
+                        solvino.GARVOTOR_errorList._Instance.addError("An triangualtion error occured at Manhole (CreateCutObjekts) " + ToString() + ": Surface is empty!", ISL_ErrorTyp.Serious);
                     }
                 }
                 catch (Exception ex)
@@ -420,7 +420,7 @@ namespace WeldeLin
                     }
                     else
                     {
-                        GARVOTOR_errorList._Instance.addError("Fill quantity in Manhole " + ToString(),GARVOTOR_ErrorTyp.Serious);
+                        GARVOTOR_errorList._Instance.addError("Fill quantity in Manhole " + ToString(),ISL_ErrorTyp.Serious);
                     }
                 }
             }

@@ -68,7 +68,7 @@ namespace WeldeLin
             {
                 switch (item.Bauteil_Typ)
                 {
-                    case GarvotorSchachtbauteilTyp.Schachtkonus:
+                    case IslSchachtbauteilTyp.Schachtkonus:
                         // The cone starts at lowerZ, the top of the last cylinder-type part. Parts
                         // placed before it in the list therefore define its base.
                         conusLower.Z = lastZ + item.Bauhoehe;
@@ -83,8 +83,8 @@ namespace WeldeLin
 
                         break;
 
-                    case GarvotorSchachtbauteilTyp.Schachtabdeckung:
-                    case GarvotorSchachtbauteilTyp.Ausgleichsring:
+                    case IslSchachtbauteilTyp.Schachtabdeckung:
+                    case IslSchachtbauteilTyp.Ausgleichsring:
                         //andheben bis zur Deckelhöhe, oder das Konus-teil ist am Ende
                         double lowerZHeight = 0;
                         //hole Parameter
@@ -99,7 +99,7 @@ namespace WeldeLin
                         parts3D.Add(deckelScheibeZ);
                         break;
 
-                    case GarvotorSchachtbauteilTyp.Schachtunterteil:
+                    case IslSchachtbauteilTyp.Schachtunterteil:
                         
                         // The base part reaches below the pipe invert by the floor thickness. Its
                         // top is therefore lowerPoint.Z + Bauhoehe, not an extra floor height.
@@ -128,7 +128,7 @@ namespace WeldeLin
                         double innerCylinderWandstaerke2 = item.Wandstaerke_Wand;
                         // Fussauflagerring uses the manhole's wall thickness instead of the part's
                         // own value.
-                        if (item.Bauteil_Typ == GarvotorSchachtbauteilTyp.Fussauflagerring) innerCylinderWandstaerke2 = wandstaerke;
+                        if (item.Bauteil_Typ == IslSchachtbauteilTyp.Fussauflagerring) innerCylinderWandstaerke2 = wandstaerke;
                         double innerCylinderDiameter2 = (item.Durchmesser_unten / 2) + innerCylinderWandstaerke2;
                         pipe3D conus2 = new pipe3D(middlePointLowerZ, lowerZ, innerCylinderDiameter2, teePoints, true, locColor, manhole, item.Bezeichnung);
                         conus2.partHeight = item.Bauhoehe;
@@ -179,9 +179,9 @@ namespace WeldeLin
         /// part height 0.15 gives a cover from 99.85 to 100.0. A ring on lastZ 99.5 with height 0.1
         /// spans 99.5 to 99.6.
         /// </summary>
-        static double GetSpecialHeights(out double lowerZ,double coverElevation, double lastZ, double partHeight, GarvotorSchachtbauteilTyp partType)
+        static double GetSpecialHeights(out double lowerZ,double coverElevation, double lastZ, double partHeight, IslSchachtbauteilTyp partType)
         {
-            if(partType == GarvotorSchachtbauteilTyp.Ausgleichsring)
+            if(partType == IslSchachtbauteilTyp.Ausgleichsring)
             {
                 lowerZ = lastZ;
                 return lastZ + partHeight;
@@ -350,11 +350,11 @@ namespace WeldeLin
                 // is returned.
                 foreach (GARVOTOR_Schachtbauteil item in StandardParts)
                 {
-                    if (item.Bauteil_Typ != GarvotorSchachtbauteilTyp.Schachtkonus)
+                    if (item.Bauteil_Typ != IslSchachtbauteilTyp.Schachtkonus)
                     {
                         value += item.Bauhoehe;
                     }
-                    else if (item.Bauteil_Typ == GarvotorSchachtbauteilTyp.Schachtkonus)
+                    else if (item.Bauteil_Typ == IslSchachtbauteilTyp.Schachtkonus)
                     {
                         return value;
                     }
@@ -376,7 +376,7 @@ namespace WeldeLin
                 double value = 0;
                 foreach (GARVOTOR_Schachtbauteil item in StandardParts)
                 {
-                    if (item.Bauteil_Typ == GarvotorSchachtbauteilTyp.Schachtkonus)
+                    if (item.Bauteil_Typ == IslSchachtbauteilTyp.Schachtkonus)
                     {
                         value = item.Bauhoehe;
                     }
@@ -420,7 +420,7 @@ namespace WeldeLin
             }
             foreach (GARVOTOR_Schachtbauteil item in StandardShaft.Parts)
             {
-                if(item.Bauteil_Typ == GarvotorSchachtbauteilTyp.Schachtunterteil)
+                if(item.Bauteil_Typ == IslSchachtbauteilTyp.Schachtunterteil)
                 {
                     // Part diameters are stored in metres; the caller gets millimetres.
                     diameterMM = item.Durchmesser_unten * 1000;
@@ -464,7 +464,7 @@ namespace WeldeLin
                     // A non-numeric count is read as 0, so the first match gives 1.
                     int.TryParse(result[0]["_Anzahl"].ToString(), out zaehl);
                     result[0]["_Anzahl"] = zaehl + 1;
-                    if (bauteil.Bauteil_Typ == GarvotorSchachtbauteilTyp.Schachtunterteil)
+                    if (bauteil.Bauteil_Typ == IslSchachtbauteilTyp.Schachtunterteil)
                     {
                         // Only the base part's height is written back, since its height can vary
                         // per manhole.
@@ -635,7 +635,7 @@ namespace WeldeLin
             List<GARVOTOR_Schachtbauteil> conesSorted = WeldeLin.Get().GetAllConesSorted(out string conusNoName, diameter, diameterManhole);
 
             //Abdeckung
-            GARVOTOR_Schachtbauteil locPart = WeldeLin.Get().GetPanel(GarvotorSchachtbauteilTyp.Abdeckplatte, out string message, diameter);
+            GARVOTOR_Schachtbauteil locPart = WeldeLin.Get().GetPanel(IslSchachtbauteilTyp.Abdeckplatte, out string message, diameter);
             // A missing cover plate only ends the search here when there are no cones either. With
             // cones but no plate, the search goes on with cones alone.
             if (locPart == null)
@@ -743,7 +743,7 @@ namespace WeldeLin
 
                 // The cover plate is only used as a last resort. When the plate sorts first, the
                 // next-best cone still wins if its leftover is below the 0.24 tolerance.
-                if (allSchachtkonFits[0].cone.Bauteil_Typ == GarvotorSchachtbauteilTyp.Abdeckplatte)
+                if (allSchachtkonFits[0].cone.Bauteil_Typ == IslSchachtbauteilTyp.Abdeckplatte)
                 {
                     if (allSchachtkonFits[1].restHeight < 0.24)
                     {
@@ -792,7 +792,7 @@ namespace WeldeLin
         /// </summary>
         private static void TestCone(string objectName, GARVOTOR_Schachtbauteil cone)
         {
-            if (cone.Bauteil_Typ == GarvotorSchachtbauteilTyp.Abdeckplatte)
+            if (cone.Bauteil_Typ == IslSchachtbauteilTyp.Abdeckplatte)
             {
                 GARVOTOR_errorList._Instance.addInfo(objectName + "Der Schacht scheint direkt in der höhe der Geländeoberkante zu ragen - bitte prüfen...");
             }

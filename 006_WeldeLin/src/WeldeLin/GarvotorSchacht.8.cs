@@ -217,7 +217,7 @@ namespace WeldeLin
             if(hasPanel && locDiameter > 1)
             {
                 //Übergangsplatte einsetzen
-                var panel = WeldeLin.Get().GetPanel(GarvotorSchachtbauteilTyp.Uebergangsplatte, out errString, locDiameter);
+                var panel = WeldeLin.Get().GetPanel(IslSchachtbauteilTyp.Uebergangsplatte, out errString, locDiameter);
                 if (panel == null)
                 {
                     GARVOTOR_errorList._Instance.addError(objectName + Strings.i8e4f48bccdf446bdadbfb1219ddd417f);
@@ -300,7 +300,7 @@ namespace WeldeLin
         {
             foreach (GARVOTOR_Schachtbauteil p in standardShaft.Parts)
             {
-                if (p.Bauteil_Typ == GarvotorSchachtbauteilTyp.Abdeckung) return p.Bauhoehe;
+                if (p.Bauteil_Typ == IslSchachtbauteilTyp.Abdeckung) return p.Bauhoehe;
             }
             return 0;
         }
@@ -309,7 +309,7 @@ namespace WeldeLin
             hasHeightChanged = false;
             foreach (GARVOTOR_Schachtbauteil p in standardShaft.Parts)
             {
-                if (p.Bauteil_Typ == GarvotorSchachtbauteilTyp.Schachtunterteil)
+                if (p.Bauteil_Typ == IslSchachtbauteilTyp.Schachtunterteil)
                 {
                     hasHeightChanged = p.HightHasChanged;
                     return p.Bauhoehe;
@@ -379,7 +379,7 @@ namespace WeldeLin
                 // with no base part.
                 return -99;
             }
-            else if (this.standardShaft.Parts[0].Bauteil_Typ == GarvotorSchachtbauteilTyp.Schachtunterteil)
+            else if (this.standardShaft.Parts[0].Bauteil_Typ == IslSchachtbauteilTyp.Schachtunterteil)
             {
                 locHeight = this.standardShaft.Parts[0].Bauhoehe;
             }
@@ -387,7 +387,7 @@ namespace WeldeLin
             {
                 foreach (GARVOTOR_Schachtbauteil p in this.standardShaft.Parts)
                 {
-                    if (p.Bauteil_Typ == GarvotorSchachtbauteilTyp.Schachtunterteil)
+                    if (p.Bauteil_Typ == IslSchachtbauteilTyp.Schachtunterteil)
                     {
                         locHeight = p.Bauhoehe;
                         break;
@@ -677,7 +677,7 @@ namespace WeldeLin
             {
                 foreach (GARVOTOR_Schachtbauteil p in this.standardShaft.Parts)
                 {
-                    if (p.Bauteil_Typ == GarvotorSchachtbauteilTyp.Schachtunterteil)
+                    if (p.Bauteil_Typ == IslSchachtbauteilTyp.Schachtunterteil)
                         ((GARVOTOR_SchachtUnterteil)p).GerinneTyp = gerinneTyp;
                 }
             }

@@ -127,7 +127,7 @@ namespace WeldeLin
             // network and logged as an error.
             if (deepest == null)
             {
-                solvino.GARVOTOR_errorList._Instance.addError("Fehlerhafte Kanalstruktur am Schacht " + ToString() + ". Bitte wenden Sie sich an den Entwickler.", solvino.GARVOTOR_ErrorTyp.Error);
+                solvino.GARVOTOR_errorList._Instance.addError("Fehlerhafte Kanalstruktur am Schacht " + ToString() + ". Bitte wenden Sie sich an den Entwickler.", solvino.ISL_ErrorTyp.Error);
                 return false;
             }
             return true;

@@ -21,13 +21,13 @@ namespace WeldeLin
         /// Liste der Schächte die zugehörig sind
         /// Auch hier: Wird der Schacht gelöscht, wird er aus der Liste entfernt
         /// </summary>
-        public Dictionary<String, IslSchachtProfile> manholDict = new Dictionary<string, IslSchachtProfile>();
+        public Dictionary<String, GarvotorSchachtProfile> manholDict = new Dictionary<string, GarvotorSchachtProfile>();
 
-        private Dictionary<String, isl_textRow> textRows = new Dictionary<string, isl_textRow>();
+        private Dictionary<String, garvotor_textRow> textRows = new Dictionary<string, garvotor_textRow>();
 
         private double totalLength = 0;
         private isl_Decision isStandardHeader;
-        private List<IslHaltungProfile> pipeSection = new List<IslHaltungProfile>();
+        private List<GarvotorHaltungProfile> pipeSection = new List<GarvotorHaltungProfile>();
         private string description = "";
         private string planHeader = "";
         private double scale = 100;
@@ -51,7 +51,7 @@ namespace WeldeLin
         ReadOnly(true),
         Description("Liste der Beschriftungsleisten"),
         ]
-        public Dictionary<String, isl_textRow> TextRows
+        public Dictionary<String, garvotor_textRow> TextRows
         {
             get { return textRows; }
         }
@@ -72,7 +72,7 @@ namespace WeldeLin
         [Category("Längsprofil"),
         Browsable(false),
         ReadOnly(true)]
-        public List<IslHaltungProfile> _PipeSection
+        public List<GarvotorHaltungProfile> _PipeSection
         {
             get { return pipeSection; }
             set { pipeSection = value; }
@@ -115,7 +115,7 @@ namespace WeldeLin
             get
             {
                 totalLength = 0;
-                foreach (IslHaltungProfile tpip in pipeSection)
+                foreach (GarvotorHaltungProfile tpip in pipeSection)
                 {
                     totalLength += tpip.Sewer.Haltungslaenge;
                 }
@@ -205,7 +205,7 @@ namespace WeldeLin
         {
             if (!manholDict.ContainsKey(manHole.Nummer))
             {
-                IslSchachtProfile mp = new IslSchachtProfile(manHole);
+                GarvotorSchachtProfile mp = new GarvotorSchachtProfile(manHole);
                 manholDict.Add(manHole.Nummer, mp);
             }
         }
@@ -270,7 +270,7 @@ namespace WeldeLin
 
         private void addSoilRpelaceToAxis(IslHaltung pipe, double offset)
         {
-            foreach (ISL_soilExchange bodenA in pipe.BodenAustausch)
+            foreach (GARVOTOR_soilExchange bodenA in pipe.BodenAustausch)
             {
                 addDoubleStation(pipe, bodenA.Station, offset);
             }
@@ -278,7 +278,7 @@ namespace WeldeLin
 
         private void addVarSupportToAxis(IslHaltung pipe, double offset)
         {
-            foreach (ISL_pipeSupport ps in pipe.PipeSupport)
+            foreach (GARVOTOR_pipeSupport ps in pipe.PipeSupport)
             {
                 addDoubleStation(pipe, ps.Station, offset);
             }
@@ -314,7 +314,7 @@ namespace WeldeLin
         /// of 3.0 gives -1.5, so after sorting its centre vertex comes before station 0. Existing
         /// and non-polygonal manholes give 0.
         /// </summary>
-        private double getStartOffset(IslHaltungProfile hP)
+        private double getStartOffset(GarvotorHaltungProfile hP)
         {
             double s = 0;            
 
@@ -357,7 +357,7 @@ namespace WeldeLin
             if (Math.Abs(deltaZ) < 0.001)
                 isSoilExchange = true;
 
-            foreach (IslHaltungProfile hP in pipeSection)
+            foreach (GarvotorHaltungProfile hP in pipeSection)
             {
                 Z = getZPit(hP.Sewer,isSoilExchange,hP.Sewer.StartStatPit);
 
@@ -549,7 +549,7 @@ namespace WeldeLin
 
             for (int b = start; b < pipeSection.Count; b++)
             {
-                IslHaltungProfile sP = pipeSection[b];
+                GarvotorHaltungProfile sP = pipeSection[b];
                 if (sP.Sewer.Manhole1.IsExisting == false)
                 {
                     if (sP.Sewer.Manhole1.ManholeType == IslSchacht.schachtTypeList.fiktiv)
@@ -665,7 +665,7 @@ namespace WeldeLin
 
         public void updatePositionOftextRows()
         {
-            foreach (isl_textRow _item in textRows.Values)
+            foreach (garvotor_textRow _item in textRows.Values)
             {
                 _item._Position = WeldeLin.Get().getPositionOftextRow (_item._InternalName);
             }
@@ -676,7 +676,7 @@ namespace WeldeLin
             double textHeigh, textHeighHeader, lineHeigth;
             string lineText;
 
-            foreach (isl_textRow _item in textRows.Values)
+            foreach (garvotor_textRow _item in textRows.Values)
             {
                 if (WeldeLin.Get().getTextRowPropertyByName(_item._InternalName, out textHeigh, out textHeighHeader, out lineHeigth, out lineText))
                 {
@@ -694,29 +694,29 @@ namespace WeldeLin
         /// of the stored row. If the new row has a different type, the cast throws an
         /// InvalidCastException. A new name stores the passed instance itself, not a copy.
         /// </summary>
-        public void addTextRow(isl_textRow textRow)
+        public void addTextRow(garvotor_textRow textRow)
         {
             if (textRows.ContainsKey(textRow._InternalName))
             {
-                isl_textRow t = textRows[textRow._InternalName];
-                if (t is isl_textRowProfile)
+                garvotor_textRow t = textRows[textRow._InternalName];
+                if (t is garvotor_textRowProfile)
                 {
-                    isl_textRowProfile nL = (isl_textRowProfile)textRow;
+                    garvotor_textRowProfile nL = (garvotor_textRowProfile)textRow;
                     textRows[textRow._InternalName] = nL.createCopy();
                 }
-                else if (t is isl_textRowTextAtStat)
+                else if (t is garvotor_textRowTextAtStat)
                 {
-                    isl_textRowTextAtStat nL = (isl_textRowTextAtStat)textRow;
+                    garvotor_textRowTextAtStat nL = (garvotor_textRowTextAtStat)textRow;
                     textRows[textRow._InternalName] = nL.createCopy();
                 }
-                else if (t is isl_textRowTextbetweenStations)
+                else if (t is garvotor_textRowTextbetweenStations)
                 {
-                    isl_textRowTextbetweenStations nL = (isl_textRowTextbetweenStations)textRow;
+                    garvotor_textRowTextbetweenStations nL = (garvotor_textRowTextbetweenStations)textRow;
                     textRows[textRow._InternalName] = nL.createCopy();
                 }
-                else if (t is isl_textRowValueAtStat)
+                else if (t is garvotor_textRowValueAtStat)
                 {
-                    isl_textRowValueAtStat nL = (isl_textRowValueAtStat)textRow;
+                    garvotor_textRowValueAtStat nL = (garvotor_textRowValueAtStat)textRow;
                     textRows[textRow._InternalName] = nL.createCopy();
                 }
             }
@@ -731,7 +731,7 @@ namespace WeldeLin
         /// </summary>
         /// <param name="trName"></param>
         /// <returns></returns>
-        public isl_textRow getTextRowbyName(string trName)
+        public garvotor_textRow getTextRowbyName(string trName)
         {
             if (textRows.ContainsKey(trName))
                 return textRows[trName];
@@ -743,27 +743,27 @@ namespace WeldeLin
         /// </summary>
         /// <param name="trName"></param>
         /// <returns></returns>
-        public isl_textRow getTextRowCopyByName(string trName) 
+        public garvotor_textRow getTextRowCopyByName(string trName) 
         {
-            isl_textRow tR = null;
+            garvotor_textRow tR = null;
             if (textRows.ContainsKey(trName))
             {
                 tR = textRows[trName];
-                if (tR is isl_textRowProfile)
+                if (tR is garvotor_textRowProfile)
                 {
-                    return ((isl_textRowProfile)tR).createCopy();
+                    return ((garvotor_textRowProfile)tR).createCopy();
                 }
-                else if (tR is isl_textRowTextAtStat)
+                else if (tR is garvotor_textRowTextAtStat)
                 {
-                    return ((isl_textRowTextAtStat)tR).createCopy();
+                    return ((garvotor_textRowTextAtStat)tR).createCopy();
                 }
-                else if (tR is isl_textRowTextbetweenStations)
+                else if (tR is garvotor_textRowTextbetweenStations)
                 {
-                    return ((isl_textRowTextbetweenStations)tR).createCopy();
+                    return ((garvotor_textRowTextbetweenStations)tR).createCopy();
                 }
-                else if (tR is isl_textRowValueAtStat)
+                else if (tR is garvotor_textRowValueAtStat)
                 {
-                    return ((isl_textRowValueAtStat)tR).createCopy();
+                    return ((garvotor_textRowValueAtStat)tR).createCopy();
                 }
             }
             return null;
@@ -792,12 +792,12 @@ namespace WeldeLin
         /// Copies the profile wrappers only. Sewer is shared by reference, so changes to a pipe
         /// show in both profiles.
         /// </summary>
-        List<IslHaltungProfile> getPipeSectionCopy()
+        List<GarvotorHaltungProfile> getPipeSectionCopy()
         {
-            List < IslHaltungProfile > ret = new List<IslHaltungProfile>();
-            foreach (IslHaltungProfile o in pipeSection)
+            List < GarvotorHaltungProfile > ret = new List<GarvotorHaltungProfile>();
+            foreach (GarvotorHaltungProfile o in pipeSection)
             {
-                IslHaltungProfile s = new IslHaltungProfile();
+                GarvotorHaltungProfile s = new GarvotorHaltungProfile();
                 s._FirstStatInprofile = o._FirstStatInprofile;
                 s._LastStatInprofile = o._LastStatInprofile;
                 s.Sewer = o.Sewer;                

@@ -468,7 +468,7 @@ namespace WeldeLin {
             }
             // Reached when no layer with the ID has a vertex at the requested end. An error is
             // logged and -99 is returned.
-            solvino.ISL_errorList._Instance.addError(ToString() + " Bodenschichten Anfang oder Ende nicht gefunden " , solvino.ISL_ErrorTyp.SystemError);
+            solvino.GARVOTOR_errorList._Instance.addError(ToString() + " Bodenschichten Anfang oder Ende nicht gefunden " , solvino.ISL_ErrorTyp.SystemError);
 
             return -99;
         }
@@ -516,7 +516,7 @@ namespace WeldeLin {
         /// <param name="s"></param>
         /// <param name="messgText">text of any error occurred during OP</param>
         /// <returns></returns>
-        public bool addSection(islFillSection s, out string messgText)
+        public bool addSection(garvotorFillSection s, out string messgText)
         {
             // messgText is filled by the overlap test. On success it may still contain text, so
             // callers should use the return value.
@@ -544,7 +544,7 @@ namespace WeldeLin {
         {
             // The first matching section wins. Because of the tolerance, a station on a shared
             // boundary belongs to the section listed earlier.
-            foreach (islFillSection s in verfuellSections)
+            foreach (garvotorFillSection s in verfuellSections)
             {
                 if (midStation > (s.StartStat - STATION_DISTANCE_TOLERANCE))
                 {
@@ -572,7 +572,7 @@ namespace WeldeLin {
             // and a gap of equal size cancel out and are not reported, and an empty list counts as
             // no gap.
             double sectContainer = 0.0;
-            foreach (islFillSection s in verfuellSections)
+            foreach (garvotorFillSection s in verfuellSections)
             {
                 sectContainer += s.Length;
             }
@@ -593,7 +593,7 @@ namespace WeldeLin {
         private int getNextSectionID()
         {
             int nextID = 1;
-            foreach (islFillSection s in verfuellSections)
+            foreach (garvotorFillSection s in verfuellSections)
             {
                 if (nextID < (s.tempID + 1))
                 {
@@ -609,7 +609,7 @@ namespace WeldeLin {
         /// <param name="s"></param>
         /// <param name="messgText"></param>
         /// <returns></returns>
-        public bool HasSectOverlappings(islFillSection s,out string messgText)
+        public bool HasSectOverlappings(garvotorFillSection s,out string messgText)
         {
             messgText = "";
             // Sections must lie fully within 0..haltungslaenge.
@@ -618,7 +618,7 @@ namespace WeldeLin {
                 messgText = String.Format("Section with station {0} is outside of the sewer", s);
                 return true;
             }
-            foreach (islFillSection o in verfuellSections)
+            foreach (garvotorFillSection o in verfuellSections)
             {
                 // The section itself is skipped by tempID, so an edited section is not compared
                 // with its own stored copy.
@@ -668,7 +668,7 @@ namespace WeldeLin {
         /// <param name="backUp"></param>
         /// <param name="counter"></param>
         /// <returns></returns>
-        public islFillSection resetVerfuellChanges(islFillSection backUp, out int counter)
+        public garvotorFillSection resetVerfuellChanges(garvotorFillSection backUp, out int counter)
         {
             // Replaces the section with the same tempID by a fresh copy of the backup. counter
             // returns its index, and null means no section carries that tempID.
@@ -692,11 +692,11 @@ namespace WeldeLin {
         /// </summary>
         /// <param name="s"></param>
         /// <returns></returns>
-        public bool delSection(islFillSection s)
+        public bool delSection(garvotorFillSection s)
         {            
             for (int i = 0; i < verfuellSections.Count; i++)
             {
-                // Matching uses islFillSection.Equals, and only the first equal section is
+                // Matching uses garvotorFillSection.Equals, and only the first equal section is
                 // removed.
                 if (verfuellSections[i].Equals(s))
                 {
@@ -714,7 +714,7 @@ namespace WeldeLin {
         {
             // Deep copies keep the backup independent of the live sections being edited.
             verfuellSectionsBackUp.Clear();
-            foreach(islFillSection s in verfuellSections)
+            foreach(garvotorFillSection s in verfuellSections)
             {
                 verfuellSectionsBackUp.Add(s.CreateCopy());
             }
@@ -726,7 +726,7 @@ namespace WeldeLin {
         public void restoreSectBackup()
         {
             verfuellSections.Clear();
-            foreach (islFillSection s in verfuellSectionsBackUp)
+            foreach (garvotorFillSection s in verfuellSectionsBackUp)
             {
                 // A copy is restored again, so the backup stays usable for a later cancel.
                 verfuellSections.Add(s.CreateCopy());

@@ -113,7 +113,7 @@ namespace WeldeLin
         /// <returns></returns>
         public string interpolPipeStartAsText(double zStart)
         {
-            return islFormat.format(interpolPipeStart(zStart), 3);
+            return garvotorFormat.format(interpolPipeStart(zStart), 3);
         }
 
         /// <summary>
@@ -123,7 +123,7 @@ namespace WeldeLin
         /// <returns></returns>
         public string interpolPipeEndAsText(double zEnd)
         {
-            return islFormat.format(InterpolPipeEnd(zEnd), 3);
+            return garvotorFormat.format(InterpolPipeEnd(zEnd), 3);
         }
 
         /// <summary>
@@ -233,7 +233,7 @@ namespace WeldeLin
                 // A zero-length pipe cannot be interpolated; the height falls back to the manhole
                 // centre minus FixFall/200 and the user is told the value.
                 double ret = manhole2.Schachtmitte.Z - manhole2.FixFall / 200;
-                System.Windows.Forms.DialogResult res = islMessageBox.ShowMessage("Rohr hat die Länge null. Rohrhöhe wird auf " + ret.ToString() + " gesetzt",
+                System.Windows.Forms.DialogResult res = garvotorMessageBox.ShowMessage("Rohr hat die Länge null. Rohrhöhe wird auf " + ret.ToString() + " gesetzt",
                     cPipe.MESSAGE_TITLE_INVALIDPIPE);
                 return ret;
             }
@@ -254,7 +254,7 @@ namespace WeldeLin
         /// <returns></returns>
         public string interpolPipeStartBothStr(double zStart, double zEnd)
         {
-            return islFormat.format(interpolPipeStart(zStart, zEnd), 3);
+            return garvotorFormat.format(interpolPipeStart(zStart, zEnd), 3);
         }
 
         /// <summary>
@@ -265,7 +265,7 @@ namespace WeldeLin
         /// <returns></returns>
         public string interpolPipeEndBothStr(double zStart, double zEnd)
         {
-            return islFormat.format(InterpolPipeEnd(zEnd, zStart), 3);
+            return garvotorFormat.format(InterpolPipeEnd(zEnd, zStart), 3);
         }
 
         /// <summary>
@@ -722,7 +722,7 @@ namespace WeldeLin
             // the exchange in effect at the split.
             if (bodenAustausch.Count > 0)
             {
-                ISL_soilExchange soil = bodenAustausch.Last().createCopy();
+                GARVOTOR_soilExchange soil = bodenAustausch.Last().createCopy();
                 soil.Station = 0;
                 newpipe.bodenAustausch.Add(soil);
             }
@@ -733,7 +733,7 @@ namespace WeldeLin
             // in das Netz eingliedern 
             if (!WeldeLin.Get().addPipe(newpipe))
             {
-                DialogResult res = islMessageBox.ShowMessage(
+                DialogResult res = garvotorMessageBox.ShowMessage(
                     "Rohr konnte nicht in das Kanalnetz übernommen werden. Rohr wird verworfen ",
                     "Kanalrohr verwerfen?");
             }
@@ -753,7 +753,7 @@ namespace WeldeLin
         /// <param name="profileList"></param>
         /// <param name="splitStation"></param>
         /// <param name="isTopSoil"></param>
-        private void moveSoilProfile(IslHaltung newPipe, List<IslProfilStation> profileList, double splitStation, bool isTopSoil)
+        private void moveSoilProfile(IslHaltung newPipe, List<GarvotorProfilStation> profileList, double splitStation, bool isTopSoil)
         {
             for (int i = profileList.Count - 1; i > -1; i--)
             {
@@ -776,7 +776,7 @@ namespace WeldeLin
             }
         }
 
-        private void moveFillsection(IslHaltung newPipe, List<islFillSection> sectionList, double splitStation, bool isFill)
+        private void moveFillsection(IslHaltung newPipe, List<garvotorFillSection> sectionList, double splitStation, bool isFill)
         {
             for (int i = sectionList.Count - 1; i > -1; i--)
             {
@@ -802,7 +802,7 @@ namespace WeldeLin
                 {
                     if (sectionList[i].EndStat > splitStation)
                     {
-                        islFillSection newPip = sectionList[i].CreateCopy();
+                        garvotorFillSection newPip = sectionList[i].CreateCopy();
                         sectionList[i].EndStat = splitStation;
                         newPip.StartStat = splitStation;
                         newPipe.verfuellSections.Add(newPip);

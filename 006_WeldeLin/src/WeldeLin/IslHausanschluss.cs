@@ -195,7 +195,7 @@ namespace WeldeLin
         {
 
             GI.GL.AddLine2D(xStart, yStart, xStart + offset, yStart, 0.001);
-            string offsetStr = islFormat.format(offset, 2);
+            string offsetStr = garvotorFormat.format(offset, 2);
             GI.GL.AddTextOnLine2D(offsetStr, xStart, yStart, xStart + offset, yStart, 0.2, (int)lorlaZa.localDisplayList.textPositionOnLine.left_onLine, true);
             // Restores black for the lines that follow, since the vertical dimension switched the
             // colour to blue.
@@ -248,11 +248,11 @@ namespace WeldeLin
             // First the stationName
             if (!pipeAxis3D.isOnrightSide(abstand))
             {
-                GI.GL.AddTextOnLine2D(TextConst.GetText(TXTN.station) + islFormat.format(Station, 2), xNext, yNext - 0.35, xNext, yNext - 2.5, 0.2, (int)lorlaZa.localDisplayList.textPositionOnLine.middle_upper, false);
+                GI.GL.AddTextOnLine2D(TextConst.GetText(TXTN.station) + garvotorFormat.format(Station, 2), xNext, yNext - 0.35, xNext, yNext - 2.5, 0.2, (int)lorlaZa.localDisplayList.textPositionOnLine.middle_upper, false);
             }
             else
             {
-                GI.GL.AddTextOnLine2D(TextConst.GetText(TXTN.station) + islFormat.format(Station, 2), xNext, yNext + 2.5, xNext, yNext + 0.05, 0.2, (int)lorlaZa.localDisplayList.textPositionOnLine.right_upper, false);
+                GI.GL.AddTextOnLine2D(TextConst.GetText(TXTN.station) + garvotorFormat.format(Station, 2), xNext, yNext + 2.5, xNext, yNext + 0.05, 0.2, (int)lorlaZa.localDisplayList.textPositionOnLine.right_upper, false);
 
             }
 
@@ -608,7 +608,7 @@ namespace WeldeLin
 
                 // Without a point after the connection the end point stays null, and drawMeLocal
                 // then draws with a null end.
-                DialogResult res = islMessageBox.ShowMessage("Anschlussleitung hat keinen Anfang");
+                DialogResult res = garvotorMessageBox.ShowMessage("Anschlussleitung hat keinen Anfang");
             }
 
         }
@@ -738,43 +738,43 @@ namespace WeldeLin
                     rStr = GetRohrlaenge3DAsStr();
                     break;
                 case connValues.rohrlaengeGem:
-                    rStr = islFormat.format(LengthManualTotal, 3);
+                    rStr = garvotorFormat.format(LengthManualTotal, 3);
                     break;
                 case connValues.rohrlaenge2Dpri:
-                    rStr = islFormat.format(Length2DPrivat, 3);
+                    rStr = garvotorFormat.format(Length2DPrivat, 3);
                     break;
                 case connValues.rohrlaenge2Dpub:
-                    rStr = islFormat.format(Length2DPublic, 3);
+                    rStr = garvotorFormat.format(Length2DPublic, 3);
                     break;
                 case connValues.rohrlaenge3Dpri:
-                    rStr = islFormat.format(Length3DPrivat, 3);
+                    rStr = garvotorFormat.format(Length3DPrivat, 3);
                     break;
                 case connValues.rohrlaenge3Dpub:
-                    rStr = islFormat.format(Length3DPublic, 3);
+                    rStr = garvotorFormat.format(Length3DPublic, 3);
                     break;
                 case connValues.rohrbreite:
-                    rStr = islFormat.format(DurchmesserM, 3);
+                    rStr = garvotorFormat.format(DurchmesserM, 3);
                     break;
                 case connValues.wandstaerkeSohle:
-                    rStr = islFormat.format((Wandstaerke / 1000.0), 3);
+                    rStr = garvotorFormat.format((Wandstaerke / 1000.0), 3);
                     break;
                 case connValues.wandstaerkeHaltung:
-                    if (Haltung != null) rStr = islFormat.format((Haltung.WandstaerkeKaempfer / 1000.0), 3);
+                    if (Haltung != null) rStr = garvotorFormat.format((Haltung.WandstaerkeKaempfer / 1000.0), 3);
                     break;
                 case connValues.rohrbreiteHaltung:
-                    if (Haltung != null) rStr = islFormat.format(Haltung.BreiteM, 3);
+                    if (Haltung != null) rStr = garvotorFormat.format(Haltung.BreiteM, 3);
                     break;
                 case connValues.wandstaerkeEndSchacht:
-                    if (endManhole != null) rStr = islFormat.format(endManhole.Wandstaerke, 3);
+                    if (endManhole != null) rStr = garvotorFormat.format(endManhole.Wandstaerke, 3);
                     break;
                 case connValues.durchmesserEndSchacht:
-                    if (endManhole != null) rStr = islFormat.format(endManhole.BasisDurchmesser, 3);
+                    if (endManhole != null) rStr = garvotorFormat.format(endManhole.BasisDurchmesser, 3);
                     break;
                 case connValues.arbeitsraumEndSchacht:
-                    if (endManhole != null) rStr = islFormat.format(endManhole.Arbeitsraum, 3);
+                    if (endManhole != null) rStr = garvotorFormat.format(endManhole.Arbeitsraum, 3);
                     break;
                 case connValues.tiefeEndSchacht:
-                    rStr = islFormat.format(PipeAxis3D.endPointDepth, 3);
+                    rStr = garvotorFormat.format(PipeAxis3D.endPointDepth, 3);
                     break;
                 case connValues.anzahlKnicke:
                     rStr = PipeAxis3D.innerPointCounter.ToString();
@@ -836,7 +836,7 @@ namespace WeldeLin
 
             }
 
-            return islFormat.format(val, 3);
+            return garvotorFormat.format(val, 3);
         }
 
         public override string GesamtBodenaustauschAsStr(string filterOZ)
@@ -859,7 +859,7 @@ namespace WeldeLin
         public override string GesamtLeitungszoneAsStr(string filterOZ)
         {
             // A house connection has a single pipe zone, so it is bedding plus encasement.
-            return islFormat.format(getMengensummeByListAsVal(VerfuellObjekte, QtoTypes.Auflager, filterOZ) + getMengensummeByListAsVal(VerfuellObjekte, QtoTypes.Ummantelung, filterOZ), 3);
+            return garvotorFormat.format(getMengensummeByListAsVal(VerfuellObjekte, QtoTypes.Auflager, filterOZ) + getMengensummeByListAsVal(VerfuellObjekte, QtoTypes.Ummantelung, filterOZ), 3);
         }
 
 
@@ -883,7 +883,7 @@ namespace WeldeLin
             }
 
 
-            return islFormat.format(retVal, 3);
+            return garvotorFormat.format(retVal, 3);
         }
 
 
@@ -912,7 +912,7 @@ namespace WeldeLin
                     retVal += distance * quantityStationListFill[i].totalWidth;
                 }
             }
-            return islFormat.format(retVal, 3);
+            return garvotorFormat.format(retVal, 3);
 
 
         }
@@ -948,28 +948,28 @@ namespace WeldeLin
         {
 
 
-            return islFormat.format(getMengenSummen(volList, mT, filterOZ), 3);
+            return garvotorFormat.format(getMengenSummen(volList, mT, filterOZ), 3);
         }
 
 
 
         public override string getGrabenbreiteAsStr()
         {
-            return islFormat.format(haGrabenbreite, 3);
+            return garvotorFormat.format(haGrabenbreite, 3);
 
         }
 
         public override string GetHaltungslaengeAsStr()
         {
 
-            return islFormat.format(HaLaenge2D, 3);
+            return garvotorFormat.format(HaLaenge2D, 3);
 
 
         }
 
         public override string GetRohrlaenge2DAsStr()
         {
-            return islFormat.format(HaLaenge2D, 3);
+            return garvotorFormat.format(HaLaenge2D, 3);
 
 
         }
@@ -977,7 +977,7 @@ namespace WeldeLin
         public override string GetRohrlaenge3DAsStr()
         {
 
-            return islFormat.format(SiginficantLengthTotal, 3);
+            return garvotorFormat.format(SiginficantLengthTotal, 3);
 
 
         }

@@ -63,7 +63,7 @@ namespace WeldeLin
         toolConnectObjects = new TriangulationToolConnectObjects();
         // A separating layer (Trennlage) gets no cutback; every other layer is widened by the
         // pavement's cutback on all sides.
-        if (schicht.IF_GetInternalTyp() == isl_interface_oberbauten3D_Definition.SchichtTyp.Trennlage)
+        if (schicht.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Trennlage)
           num1 = 0.0;
         else
           num1 = interfaces.IF_GetCutback();
@@ -157,7 +157,7 @@ namespace WeldeLin
         type = WeldeLin.Get().getPavemntMassType(schicht.IF_GetInternalTyp(), cutOrFill.Einbau);
         CurrVolume = new VolumeObject3D();
         CurrVolume._Name = "Volume: " + schicht.IF_GetName() + " - Ziffer: " + this.Nummer;
-        if (schicht.IF_GetInternalTyp() == isl_interface_oberbauten3D_Definition.SchichtTyp.Trennlage)
+        if (schicht.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Trennlage)
           cutBack = 0.0;
         else
           cutBack = interfaces.IF_GetCutback();
@@ -232,7 +232,7 @@ namespace WeldeLin
       width = this.SchachtGrubenBreite;
       if (this.pitShape == null)
       {
-        ISL_errorList._Instance.addError(string.Format("Missing pit shape for manhole: {0}", (object) this));
+        GARVOTOR_errorList._Instance.addError(string.Format("Missing pit shape for manhole: {0}", (object) this));
         newLayer = (fillLayer) null;
         return false;
       }
@@ -323,7 +323,7 @@ namespace WeldeLin
       }
     }
 
-    private ISL_Schachtbauteil GetBasePart() { return this.standardShaft.Parts.Where<ISL_Schachtbauteil>((Func<ISL_Schachtbauteil, bool>) (p => p.Bauteil_Typ == IslSchachtbauteilTyp.Schachtunterteil)).SingleOrDefault<ISL_Schachtbauteil>(); }
+    private GARVOTOR_Schachtbauteil GetBasePart() { return this.standardShaft.Parts.Where<GARVOTOR_Schachtbauteil>((Func<GARVOTOR_Schachtbauteil, bool>) (p => p.Bauteil_Typ == IslSchachtbauteilTyp.Schachtunterteil)).SingleOrDefault<GARVOTOR_Schachtbauteil>(); }
 
     public void DrawParts(localDisplayList GL, EntryShaft currentShaft, bool showMessage)
     {
@@ -337,7 +337,7 @@ namespace WeldeLin
         GL.AddColorDef(System.Drawing.Color.Black, System.Drawing.Color.Black);
         GL.AddText2D("Abbruchkante Schacht", 0.1, Ypos - 0.1, 0.2);
       }
-      foreach (ISL_Schachtbauteil part in currentShaft.Parts)
+      foreach (GARVOTOR_Schachtbauteil part in currentShaft.Parts)
       {
         if (part != null)
         {
@@ -374,7 +374,7 @@ namespace WeldeLin
         {
           if (showMessage)
           {
-            DialogResult m = islMessageBox.ShowMessage("Die Haltung ist an diesem Schacht konstruktionsbedingt nicht realisierbar." + Environment.NewLine + "Die Lage ist zu tief /zu hoch oder liegt außerhalb des Schachtes." + Environment.NewLine + "Die Lage der Wasserkote ist aber im dargestellten Fall möglich." + Environment.NewLine + "Der Höhenunterschied zwischen beiden Wasserkoten ist kleiner als die Höhe des Schachtes.", "Montagehinweis");
+            DialogResult m = garvotorMessageBox.ShowMessage("Die Haltung ist an diesem Schacht konstruktionsbedingt nicht realisierbar." + Environment.NewLine + "Die Lage ist zu tief /zu hoch oder liegt außerhalb des Schachtes." + Environment.NewLine + "Die Lage der Wasserkote ist aber im dargestellten Fall möglich." + Environment.NewLine + "Der Höhenunterschied zwischen beiden Wasserkoten ist kleiner als die Höhe des Schachtes.", "Montagehinweis");
           }
           GL.AddColorDef(System.Drawing.Color.Red);
           // Pipe start height relative to the manhole centre, in drawing coordinates.
@@ -394,7 +394,7 @@ namespace WeldeLin
       if (this.manholeType != IslSchacht.schachtTypeList.Beton)
         return;
       double num = 0.0;
-      foreach (ISL_Schachtbauteil part in this.standardShaft.Parts)
+      foreach (GARVOTOR_Schachtbauteil part in this.standardShaft.Parts)
       {
         if (part.Wandstaerke_Wand > num)
           num = part.Wandstaerke_Wand;

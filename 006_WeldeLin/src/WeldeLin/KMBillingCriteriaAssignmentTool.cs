@@ -344,7 +344,7 @@ namespace WeldeLin
                 // check validity
                 if (internalStation.Bezeichnung == string.Empty)
                 {
-                    GARVOTOR_errorList._Instance.addError2D("Hausanschluss besitzt keine Bezeichnung!", internalStation.PipeAxis3D.ConnectingPoint, GARVOTOR_ErrorTyp.error);
+                    GARVOTOR_errorList._Instance.addError2D("Hausanschluss besitzt keine Bezeichnung!", internalStation.PipeAxis3D.ConnectingPoint, ISL_ErrorTyp.error);
                     return;
                 }
 

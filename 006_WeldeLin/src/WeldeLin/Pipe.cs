@@ -742,12 +742,12 @@ namespace WeldeLin
 
     public class clsPitUnion
     {
-        private GARVOTOR_SectionProfile mainSection;
+        private ISL_SectionProfile mainSection;
         private double startStation;
         private double endStation;
         private List<isl_interface_PipePit> otherPitList = new List<isl_interface_PipePit>();
 
-        public clsPitUnion(GARVOTOR_SectionProfile firstSection, double start, double end)
+        public clsPitUnion(ISL_SectionProfile firstSection, double start, double end)
         {
             mainSection = firstSection;
             startStation = start;
@@ -769,7 +769,7 @@ namespace WeldeLin
 
 
         [Browsable(false)]
-        public GARVOTOR_SectionProfile MainSection
+        public ISL_SectionProfile MainSection
         {
             get { return mainSection; }
             set { mainSection = value; }
@@ -885,7 +885,7 @@ namespace WeldeLin
         /// Every call adds a new union, even for a main section that already has one; a null second
         /// section leaves the union with no other pit.
         /// </summary>
-        public static void addPitUnionSewer(GARVOTOR_SectionProfile mainSection, double start, double end, isl_interface_PipePit secondSection)
+        public static void addPitUnionSewer(ISL_SectionProfile mainSection, double start, double end, isl_interface_PipePit secondSection)
         {
             clsPitUnion pitUnion = new clsPitUnion(mainSection, start, end);
             pitUnion.addOther(secondSection);

@@ -17,7 +17,7 @@ namespace WeldeLin
         /// drawObject hands that over unchanged.
         /// </summary>
         public SewerPipe3D(IslHaltung parent, Color color, double length, PipeTypes Type) :
-            base(Type.GetDescription() + $"/{islFormat.format(parent.Hoehe, 0)}", parent, color)
+            base(Type.GetDescription() + $"/{garvotorFormat.format(parent.Hoehe, 0)}", parent, color)
         {
             this.Type = Type;
             this.Length = length;
@@ -27,7 +27,7 @@ namespace WeldeLin
         private readonly GeoPoint3D pEnd = new GeoPoint3D();
 
         public SewerPipe3D(IslHaltung parent, GeoPoint3D gpStart, GeoPoint3D gpEnd, Color color, double length, PipeTypes Type) :
-            base(Type.GetDescription() + $"/{islFormat.format(parent.Hoehe, 0)}", parent, color)
+            base(Type.GetDescription() + $"/{garvotorFormat.format(parent.Hoehe, 0)}", parent, color)
         {
             this.pStart = gpStart;
             this.pEnd = gpEnd;

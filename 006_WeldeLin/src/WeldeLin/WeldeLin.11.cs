@@ -69,7 +69,7 @@ namespace WeldeLin
             // The first pass only finds the lowest base over all manholes and bedding kinks. It
             // must finish before drawing, because every height in the profile is exaggerated
             // relative to that value.
-            foreach (IslHaltungProfile iHa in locProfile._PipeSection)
+            foreach (GarvotorHaltungProfile iHa in locProfile._PipeSection)
             {
                 iHa.Sewer.CreatePitExtension(true);
                 locProfile.addManHole(iHa.Sewer.Manhole1);
@@ -109,7 +109,7 @@ namespace WeldeLin
             // The loop only registers each pipe's start manhole, so the end manhole of the last
             // pipe is added separately.
             locProfile.addManHole(locProfile._PipeSection.Last().Sewer.Manhole2);
-            IslHaltungProfile lastPipe = new IslHaltungProfile();
+            GarvotorHaltungProfile lastPipe = new GarvotorHaltungProfile();
             double startLevelText = 0.0;
             if (isInFlowDirection)
             {
@@ -121,11 +121,11 @@ namespace WeldeLin
             }
             // lastStation carries the running station along the profile. Every pipe, crossing and
             // connection is drawn at lastStation plus its own station.
-            foreach (IslHaltungProfile iHa in locProfile._PipeSection)
+            foreach (GarvotorHaltungProfile iHa in locProfile._PipeSection)
             {
                 iHa.Sewer.CalcPipeGeometry();
                 iHa.Sewer.FillTrenchStationList();
-                IslSchachtProfile startMHP = locProfile.manholDict[iHa.Sewer.Manhole1.Nummer];
+                GarvotorSchachtProfile startMHP = locProfile.manholDict[iHa.Sewer.Manhole1.Nummer];
                 if (startMHP != null)
                 {
                     startMHP.actPipe = iHa.Sewer;
@@ -162,7 +162,7 @@ namespace WeldeLin
                 }
                
                 GL.AddPenBrush(penSoilVT, brush);
-                foreach (IslQuerung iCross in iHa.Sewer.ListeQuerungen)
+                foreach (GarvotorQuerung iCross in iHa.Sewer.ListeQuerungen)
                 {
                     double cZ = getZtransformed(iCross.Hoehe, locProfile._Higthfactor, minBaseheight);
                     // The diameter is given in millimetres, so dividing by 2000 gives the radius
@@ -213,7 +213,7 @@ namespace WeldeLin
                 lastStation += iHa.Sewer.Haltungslaenge;
                 lastPipe = iHa;
             }
-            IslSchachtProfile endMH = locProfile.manholDict[lastPipe.Sewer.Manhole2.Nummer];
+            GarvotorSchachtProfile endMH = locProfile.manholDict[lastPipe.Sewer.Manhole2.Nummer];
 
             if (endMH != null)
             {
@@ -234,7 +234,7 @@ namespace WeldeLin
             {
                 ELRILIN.profileParameters._Instance.filltextRowsWithvalues(locProfile._PipeSection);
                 profileParameters._Instance.sendTextRowsToProfile(locProfile._Scale);
-                foreach (isl_textRow iTRNew in locProfile.TextRows.Values)
+                foreach (garvotor_textRow iTRNew in locProfile.TextRows.Values)
                 {
                     iTRNew.setTextHeight(locProfile._Scale);
                     AllProfiles._Instance.addTextRowToList(iTRNew);
@@ -247,11 +247,11 @@ namespace WeldeLin
             // not line up.
             AllProfiles._Instance._StartLevel = minBaseheight;
             AllProfiles._Instance.draw(ref errorMessage, false, locProfile._Higthfactor, false);
-            foreach (isl_textRow iR in locProfile.TextRows.Values)
+            foreach (garvotor_textRow iR in locProfile.TextRows.Values)
             {
-                if (iR.GetType() == typeof(isl_textRowProfile))
+                if (iR.GetType() == typeof(garvotor_textRowProfile))
                 {
-                    isl_textRowProfile tR = (isl_textRowProfile)iR;
+                    garvotor_textRowProfile tR = (garvotor_textRowProfile)iR;
                     if (locProfile._PipeSection.Count > 0)
                     {
                         drawProfileLine(GL, penHA, brush, tR, minBaseheight, locProfile._Higthfactor);
@@ -263,7 +263,7 @@ namespace WeldeLin
             if (errorMessage != "")
             {
 
-                DialogResult dR = islMessageBox.ShowMessage(errorMessage, "Achtung Poly Hüllkurve zu gross?", null);
+                DialogResult dR = garvotorMessageBox.ShowMessage(errorMessage, "Achtung Poly Hüllkurve zu gross?", null);
             }
 
             // The extents are taken after all profile and text content is drawn, so the plan frame
@@ -329,7 +329,7 @@ namespace WeldeLin
             }
         }
 
-        public void drawProfileLine(localDisplayList locGL, Pen penSurface, Brush brush, isl_textRowProfile tR, double deepestlevel, double hFactor)
+        public void drawProfileLine(localDisplayList locGL, Pen penSurface, Brush brush, garvotor_textRowProfile tR, double deepestlevel, double hFactor)
         {
             double cZRef = 0;
             double cZ = 0;
@@ -391,7 +391,7 @@ namespace WeldeLin
                 }
             }
             //first segement
-            ISL_soilExchange sE = sewer.BodenAustausch.First();
+            GARVOTOR_soilExchange sE = sewer.BodenAustausch.First();
             // A point 1 mm before the first soil exchange station is taken on the pit bottom
             // itself, so the outline steps down vertically at the start of the exchange.
             posX = GetMovedStation(offSet, sE.Station - 0.001, out int startKey);
@@ -429,7 +429,7 @@ namespace WeldeLin
             locGL.AddPolyline2D(caPolyUpper, 0.01);
         }
 
-        public void DrawPitBottomProfile(localDisplayList locGL, Pen penSurface, Brush brush, IslHaltungProfile pipeProf, double stationOffset, double deepestLevel, double hFactor, out GeoObjectPolyline baseLine)
+        public void DrawPitBottomProfile(localDisplayList locGL, Pen penSurface, Brush brush, GarvotorHaltungProfile pipeProf, double stationOffset, double deepestLevel, double hFactor, out GeoObjectPolyline baseLine)
         {
             IslHaltung sewer = pipeProf.Sewer;
 
@@ -498,7 +498,7 @@ namespace WeldeLin
             return (realZ - deepestLevel) * factor + deepestLevel;
         }
    
-        public void drawTempPipeProfile(localDisplayList TGL, IslHaltungProfile tempPipe, double stat, double zOffsetStart, double factor)
+        public void drawTempPipeProfile(localDisplayList TGL, GarvotorHaltungProfile tempPipe, double stat, double zOffsetStart, double factor)
         {
             double man1Top = tempPipe.Sewer.Manhole1.SignificantGroundLevelOld;
             double man1Bottom = tempPipe.Sewer.Manhole1.Schachtmitte.Z;
@@ -537,7 +537,7 @@ namespace WeldeLin
                           0.15);
         }
 
-        public void drawPipeWithProfile(localDisplayList GL, IslHaltungProfile tempPipe, double stat, double manholeLength, double deepestLevel, double factor,
+        public void drawPipeWithProfile(localDisplayList GL, GarvotorHaltungProfile tempPipe, double stat, double manholeLength, double deepestLevel, double factor,
             Pen penSoilHZ, Pen penPipe, Pen penCover, Brush brush)
         {
             tempPipe.setDrawVal(stat, manholeLength, deepestLevel, factor, penSoilHZ, penPipe, penCover, brush);
@@ -580,7 +580,7 @@ namespace WeldeLin
             {
                 text_position_value = 2;
                 textLeft = true;
-                content = islFormat.format(messure, 3);
+                content = garvotorFormat.format(messure, 3);
                 SizeF actSize = GL.MeasureText(textSize, content);
                 if (isLeft)
                 {

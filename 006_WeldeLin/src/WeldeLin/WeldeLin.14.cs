@@ -284,7 +284,7 @@ namespace WeldeLin
                     {
                         // The error text includes the stored usage description, so the user can
                         // find the object that refers to the missing code.
-                        GARVOTOR_errorList._Instance.addError("OZ: " + OZ + " im Baugrubenkataloge nicht vorhanden! \r\n   " + usedOZ[OZ] + "\r\n   existiert zwar im Kanal-Projekt, kann vom DA11-Export aber nicht verarbeitet werden.", GARVOTOR_ErrorTyp.Error);
+                        GARVOTOR_errorList._Instance.addError("OZ: " + OZ + " im Baugrubenkataloge nicht vorhanden! \r\n   " + usedOZ[OZ] + "\r\n   existiert zwar im Kanal-Projekt, kann vom DA11-Export aber nicht verarbeitet werden.", ISL_ErrorTyp.Error);
                     }
                 }
 

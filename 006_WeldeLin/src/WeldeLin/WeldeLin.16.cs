@@ -644,7 +644,7 @@ namespace WeldeLin
             {
                 if (manhole.StandardParts.Count == 0)
                 {
-                    GARVOTOR_errorList._Instance.addError("Kanalschacht " + manhole.Nummer + " ist fehlerhaft, da es keinen Zuweisungspunkt gibt.", GARVOTOR_ErrorTyp.error);
+                    GARVOTOR_errorList._Instance.addError("Kanalschacht " + manhole.Nummer + " ist fehlerhaft, da es keinen Zuweisungspunkt gibt.", ISL_ErrorTyp.error);
                     return;
                 }
             }

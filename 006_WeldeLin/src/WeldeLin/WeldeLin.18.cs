@@ -74,7 +74,7 @@ namespace WeldeLin
                 val.SetCurrentPipeOZ();
                 if (val.PipeOZ == "")
                 {
-                    addSummError("", val.Material + "_" + val.Breite, mssg, GARVOTOR_ErrorTyp.Mistake);
+                    addSummError("", val.Material + "_" + val.Breite, mssg, ISL_ErrorTyp.Mistake);
                 }
             }
             foreach (GarvotorHausanschluss val in dictConnectors.Values)
@@ -82,7 +82,7 @@ namespace WeldeLin
                 if (val.GetPipeOZ(true) == "")
                 {
                     if (val.Material != "")
-                        addSummError("", val.Material + "_" + val.Durchmesser, mssg, GARVOTOR_ErrorTyp.Mistake);
+                        addSummError("", val.Material + "_" + val.Durchmesser, mssg, ISL_ErrorTyp.Mistake);
                 }
             }
         }
@@ -104,7 +104,7 @@ namespace WeldeLin
                     oz = row[colName].ToString();
                     if (oz != "")
                     {
-                        addSummError("", oz, text, GARVOTOR_ErrorTyp.Mistake);
+                        addSummError("", oz, text, ISL_ErrorTyp.Mistake);
                     }
                 }
             }
@@ -118,7 +118,7 @@ namespace WeldeLin
         /// <param name="part"></param>
         /// <param name="messg"></param>
         /// <param name="typ"></param>
-        public void addSummError(string oz, string part, string messg, GARVOTOR_ErrorTyp typ)
+        public void addSummError(string oz, string part, string messg, ISL_ErrorTyp typ)
         {
             // Errors are keyed by part, so only the first error per part is kept and later ones
             // for the same part are dropped, even with a different message or type.
@@ -1039,7 +1039,7 @@ namespace WeldeLin
         public bool IsPipeInSection(GarvotorHaltung locPipe, bool askUserAndRefreshSource, out bool isDeleted, bool isDividing = false)
         {
             isDeleted = false;
-            GARVOTOR_SectionProfile locSec = GARVOTOR_SectionList._Instance.isPipeInAnySection(locPipe);
+            ISL_SectionProfile locSec = GARVOTOR_SectionList._Instance.isPipeInAnySection(locPipe);
             if (locSec != null)
             {
                 if (askUserAndRefreshSource)

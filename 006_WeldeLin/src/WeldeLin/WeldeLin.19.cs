@@ -199,7 +199,7 @@ namespace WeldeLin
 
 			if (drainToDel.ConnectedPipeList.Count > 0)
 			{
-				GARVOTOR_errorList._Instance.addError(resources.manhole + drainToDel.Nummer + resources.hasPipes, GARVOTOR_ErrorTyp.notResolvable);
+				GARVOTOR_errorList._Instance.addError(resources.manhole + drainToDel.Nummer + resources.hasPipes, ISL_ErrorTyp.notResolvable);
 				return false;
 			}
 
@@ -704,7 +704,7 @@ namespace WeldeLin
 			return garvotor_mengenTypen.unknown;
 		}
 
-		public garvotor_mengenExtra getMassTypeExtrByString(string massName)
+		public isl_mengenExtra getMassTypeExtrByString(string massName)
 		{
 			// The same first-match rule as getMassTypeByString, with fewer types. Anything
 			// unmatched gives unknown.
@@ -712,28 +712,28 @@ namespace WeldeLin
 			{
 				if (!massName.Contains("B"))
 				{
-					return garvotor_mengenExtra.Auflager;
+					return isl_mengenExtra.Auflager;
 
 				}
 			}
 			if (massName.Contains("C"))
 			{
-				return garvotor_mengenExtra.Verfuellung_Ersatz;
+				return isl_mengenExtra.Verfuellung_Ersatz;
 
 			}
 			if (massName.Contains("U"))
 			{
-				return garvotor_mengenExtra.Ummantelung;
+				return isl_mengenExtra.Ummantelung;
 
 			}
 
 			if (massName.Contains("Bodenaustausch"))
 			{
-				return garvotor_mengenExtra.Einbau_Bodenaustausch;
+				return isl_mengenExtra.Einbau_Bodenaustausch;
 
 			}
 
-			return garvotor_mengenExtra.unknown;
+			return isl_mengenExtra.unknown;
 		}
 
         private string getIndividualOZByString(weldelinObjekt kO, string positionName)

@@ -289,11 +289,11 @@ namespace WeldeLin
                             // geometry. For that reason an error is logged so the user can check
                             // the net.
                             garvotorHausanschluss.Haltung = garvotorHausanschluss.ConnectedManhole.ConnectedPipeList[0];
-                            solvino.GARVOTOR_errorList._Instance.addError2D(string.Format("FB Entwässerung (3.5) Der Anschluss {0} am Schacht {1} ist keiner Haltung \"physisch\" zugeordnet. Es konnte jedoch {2} angebunden werden. Prüfen Sie die Netzgeometrie!", (object)garvotorHausanschluss, (object)garvotorHausanschluss.ConnectedManhole, (object)garvotorHausanschluss.Haltung), (InterfacePointBase)garvotorHausanschluss.ConnectedManhole.Schachtmitte, solvino.GARVOTOR_ErrorTyp.error);
+                            solvino.GARVOTOR_errorList._Instance.addError2D(string.Format("FB Entwässerung (3.5) Der Anschluss {0} am Schacht {1} ist keiner Haltung \"physisch\" zugeordnet. Es konnte jedoch {2} angebunden werden. Prüfen Sie die Netzgeometrie!", (object)garvotorHausanschluss, (object)garvotorHausanschluss.ConnectedManhole, (object)garvotorHausanschluss.Haltung), (InterfacePointBase)garvotorHausanschluss.ConnectedManhole.Schachtmitte, solvino.ISL_ErrorTyp.error);
                         }
                     }
                     else
-                        solvino.GARVOTOR_errorList._Instance.addError2D(string.Format("FB Entwässerung (3.5) Der Anschluss {0} am Schacht {1} ist keiner Haltung zugewiesen. Daher wäre der Anschluss nicht als vollständiger Kanalstrang zu parametrieren!", (object)garvotorHausanschluss, (object)garvotorHausanschluss.ConnectedManhole), (InterfacePointBase)garvotorHausanschluss.ConnectedManhole.Schachtmitte, solvino.GARVOTOR_ErrorTyp.error);
+                        solvino.GARVOTOR_errorList._Instance.addError2D(string.Format("FB Entwässerung (3.5) Der Anschluss {0} am Schacht {1} ist keiner Haltung zugewiesen. Daher wäre der Anschluss nicht als vollständiger Kanalstrang zu parametrieren!", (object)garvotorHausanschluss, (object)garvotorHausanschluss.ConnectedManhole), (InterfacePointBase)garvotorHausanschluss.ConnectedManhole.Schachtmitte, solvino.ISL_ErrorTyp.error);
                 }
             }
             foreach (GarvotorHausanschluss garvotorHausanschluss in garvotorHausanschlussList)
@@ -342,7 +342,7 @@ namespace WeldeLin
                     }
                     // An error is logged only when neither a pipe nor a parent link was found.
                     if (garvotorHausanschluss1.Haltung == null && garvotorHausanschluss1.ParentConnector == null)
-                        solvino.GARVOTOR_errorList._Instance.addError2D(string.Format("FB Entwässerung (3.5) Der Anschluss {0} konnte keiner Haltung zugeordnet werden. Die Netz-Informationen des Netzes sind unvollständig. Bitte korrigieren Sie!", (object)garvotorHausanschluss1), (InterfacePointBase)garvotorHausanschluss1.PipeAxis3D.ConnectingPoint, solvino.GARVOTOR_ErrorTyp.error);
+                        solvino.GARVOTOR_errorList._Instance.addError2D(string.Format("FB Entwässerung (3.5) Der Anschluss {0} konnte keiner Haltung zugeordnet werden. Die Netz-Informationen des Netzes sind unvollständig. Bitte korrigieren Sie!", (object)garvotorHausanschluss1), (InterfacePointBase)garvotorHausanschluss1.PipeAxis3D.ConnectingPoint, solvino.ISL_ErrorTyp.error);
                 }
             }
         }
@@ -415,7 +415,7 @@ namespace WeldeLin
                     else if (garvotorSchacht.ConnectedPipeList.Count > 2)
                         text = string.Format("Der fiktive Schacht von{0} wird mehr als von 2 Haltungen genutzt. Dies ist nicht korrekt. Schacht muss als reeller Schacht kategorisiert werden!", (object)garvotorSchacht);
                     if (!string.IsNullOrEmpty(text))
-                        solvino.GARVOTOR_errorList._Instance.addError2D(text, (InterfacePointBase)garvotorSchacht.Schachtmitte, solvino.GARVOTOR_ErrorTyp.warning);
+                        solvino.GARVOTOR_errorList._Instance.addError2D(text, (InterfacePointBase)garvotorSchacht.Schachtmitte, solvino.ISL_ErrorTyp.warning);
                 }
             }
             // Any message at all, including the warnings above, makes the net count as incorrect.

@@ -356,9 +356,9 @@ namespace WeldeLin
 
 
 
-		public GarvotorSchachtbauteilTyp GetManholePartTyp(string typ)
+		public IslSchachtbauteilTyp GetManholePartTyp(string typ)
 		{
-			GarvotorSchachtbauteilTyp tpye = GarvotorSchachtbauteilTyp.sonstiges;
+			IslSchachtbauteilTyp tpye = IslSchachtbauteilTyp.sonstiges;
 			// When the text matches no member, TryParse sets tpye to the default value, which is
 			// the member with value 0, not sonstiges.
 			bool test = Enum.TryParse(typ, out tpye);

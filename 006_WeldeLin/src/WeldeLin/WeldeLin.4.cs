@@ -31,13 +31,13 @@ namespace WeldeLin
             }
             else if (drResult.Length > 1)
             {
-                solvino.GARVOTOR_errorList._Instance.addError(@"Mehrere Tabelleneinträge gefunden (Auswahl Rohrauflageraufschlag) Stoffgruppe = " + durchmesser.ToString() + " and MINDN <= NENNDURCHMESSER and NENNDURCHMESSER <= MAXDN and material = '" + material + @"'", solvino.GARVOTOR_ErrorTyp.warning);
+                solvino.GARVOTOR_errorList._Instance.addError(@"Mehrere Tabelleneinträge gefunden (Auswahl Rohrauflageraufschlag) Stoffgruppe = " + durchmesser.ToString() + " and MINDN <= NENNDURCHMESSER and NENNDURCHMESSER <= MAXDN and material = '" + material + @"'", solvino.ISL_ErrorTyp.warning);
             }
             // A table value of 0 cannot be told apart from a missing entry and also triggers this
             // warning.
             if (aufschlagAufRohrauflager == 0)
             {
-                solvino.GARVOTOR_errorList._Instance.addError(@"Es wurde kein Tabelleneintrag gefunden(Auswahl Rohrauflageraufschlag) Stoffgruppe = " + durchmesser.ToString() + " and MINDN <= NENNDURCHMESSER and NENNDURCHMESSER <= MAXDN and material = '" + material + @"'", solvino.GARVOTOR_ErrorTyp.warning);
+                solvino.GARVOTOR_errorList._Instance.addError(@"Es wurde kein Tabelleneintrag gefunden(Auswahl Rohrauflageraufschlag) Stoffgruppe = " + durchmesser.ToString() + " and MINDN <= NENNDURCHMESSER and NENNDURCHMESSER <= MAXDN and material = '" + material + @"'", solvino.ISL_ErrorTyp.warning);
             }
             return aufschlagAufRohrauflager;
         }
@@ -96,18 +96,18 @@ namespace WeldeLin
             DataRow[] _drResult = null;
             // Rows are appended in the order of the enum values, so that order decides the order
             // of the groups in the result.
-            foreach (GarvotorSchachtbauteilTyp type in Enum.GetValues(typeof(GarvotorSchachtbauteilTyp)))
+            foreach (IslSchachtbauteilTyp type in Enum.GetValues(typeof(IslSchachtbauteilTyp)))
             {
                 _select = string.Format("TYP = '{0}'", type);
                 switch (type)
                 {
-                    case GarvotorSchachtbauteilTyp.Schachtabdeckung:
-                    case GarvotorSchachtbauteilTyp.Ausgleichsring:
+                    case IslSchachtbauteilTyp.Schachtabdeckung:
+                    case IslSchachtbauteilTyp.Ausgleichsring:
                         // Covers and adjusting rings are taken for every diameter and are not
                         // sorted by height.
                         _drResult = dtSchachtbauteile.Select(_select);
                         break;
-                    case GarvotorSchachtbauteilTyp.Schachtunterteil:
+                    case IslSchachtbauteilTyp.Schachtunterteil:
                         if (!findBasePart)
                         {
                             continue;
@@ -626,7 +626,7 @@ namespace WeldeLin
                 _manholePartList = new List<GARVOTOR_Schachtbauteil>();
                 foreach (DataRow _dr in _drResult)
                 {
-                    GARVOTOR_Schachtbauteil _manholePart = new GARVOTOR_Schachtbauteil(GARVOTOR_Schachtbauteil.GetParametersFromRow(GarvotorSchachtbauteilTyp.Ausgleichsring, _dr));
+                    GARVOTOR_Schachtbauteil _manholePart = new GARVOTOR_Schachtbauteil(GARVOTOR_Schachtbauteil.GetParametersFromRow(IslSchachtbauteilTyp.Ausgleichsring, _dr));
                     _manholePartList.Add(_manholePart);
                 }
             }
@@ -670,7 +670,7 @@ namespace WeldeLin
             {
                 return false;
             }
-            partParameters = GARVOTOR_Schachtbauteil.GetParametersFromRow(GarvotorSchachtbauteilTyp.Ausgleichsring, rowOfInterest);
+            partParameters = GARVOTOR_Schachtbauteil.GetParametersFromRow(IslSchachtbauteilTyp.Ausgleichsring, rowOfInterest);
             return true;
         }
 

@@ -21,7 +21,7 @@ namespace WeldeLin
             //Schachtunterteil DN250
             row = dtSchachtbauteile.NewRow();
             row["Name"] = "Unterteil DN0250";
-            row["Type"] = GarvotorSchachtbauteilTyp.Schachtunterteil.ToString();
+            row["Type"] = IslSchachtbauteilTyp.Schachtunterteil.ToString();
             row["Höhe (m)"] = 0.78;
             row["Anpassung"] = 1.00;
             row["Breite (m)"] = 0.18;
@@ -33,7 +33,7 @@ namespace WeldeLin
             //Schachtunterteil DN300
             row = dtSchachtbauteile.NewRow();
             row["Name"] = "Unterteil DN0300";
-            row["Type"] = GarvotorSchachtbauteilTyp.Schachtunterteil.ToString();
+            row["Type"] = IslSchachtbauteilTyp.Schachtunterteil.ToString();
             row["Höhe (m)"] = 0.98;
             row["Anpassung"] = 1.00;
             row["Breite (m)"] = 0.18;
@@ -44,7 +44,7 @@ namespace WeldeLin
             //Schachtunterteil DN400-6
             row = dtSchachtbauteile.NewRow();
             row["Name"] = "Unterteil DN0400parabolisch";
-            row["Type"] = GarvotorSchachtbauteilTyp.Schachtunterteil.ToString();
+            row["Type"] = IslSchachtbauteilTyp.Schachtunterteil.ToString();
             row["Höhe (m)"] = 0.98;
             row["Anpassung"] = 1.00;
             row["Breite (m)"] = 0.18;
@@ -55,7 +55,7 @@ namespace WeldeLin
             //Schachtunterteil DN500-5
             row = dtSchachtbauteile.NewRow();
             row["Name"] = "Unterteil DN0500parabolisch";
-            row["Type"] = GarvotorSchachtbauteilTyp.Schachtunterteil.ToString();
+            row["Type"] = IslSchachtbauteilTyp.Schachtunterteil.ToString();
             row["Höhe (m)"] = 1.17;
             row["Anpassung"] = 1.00;
             row["Breite (m)"] = 0.18;
@@ -66,7 +66,7 @@ namespace WeldeLin
             //Schachtunterteil DN600-5
             row = dtSchachtbauteile.NewRow();
             row["Name"] = "Unterteil DN0600parabolisch";
-            row["Type"] = GarvotorSchachtbauteilTyp.Schachtunterteil.ToString();
+            row["Type"] = IslSchachtbauteilTyp.Schachtunterteil.ToString();
             row["Höhe (m)"] = 1.27;
             row["Anpassung"] = 1.00;
             row["Breite (m)"] = 0.18;
@@ -77,7 +77,7 @@ namespace WeldeLin
             //Schachtunterteil DN700-5
             row = dtSchachtbauteile.NewRow();
             row["Name"] = "Unterteil DN0700parabolisch";
-            row["Type"] = GarvotorSchachtbauteilTyp.Schachtunterteil.ToString();
+            row["Type"] = IslSchachtbauteilTyp.Schachtunterteil.ToString();
             row["Höhe (m)"] = 1.37;
             row["Anpassung"] = 1.00;
             row["Breite (m)"] = 0.18;
@@ -91,7 +91,7 @@ namespace WeldeLin
             // Ring and adjusting ring names end with the eccentric suffix from the section list,
             // so lookups by name must include that suffix.
             row["Name"] = "DN1000" + GARVOTOR_SectionList.const_component_eccentricSuffix;
-            row["Type"] = GarvotorSchachtbauteilTyp.Schachtring.ToString();
+            row["Type"] = IslSchachtbauteilTyp.Schachtring.ToString();
             row["Höhe (m)"] = 0.5;
             row["Anpassung"] = 1.00;
             row["Breite (m)"] = 0.12;
@@ -100,7 +100,7 @@ namespace WeldeLin
 
             row = dtSchachtbauteile.NewRow();
             row["Name"] = "Konus625-625";
-            row["Type"] = GarvotorSchachtbauteilTyp.Schachtkonus.ToString();
+            row["Type"] = IslSchachtbauteilTyp.Schachtkonus.ToString();
             row["Höhe (m)"] = 0.90;
             // Xsize holds the inner diameter at the bottom of the cone (0.65 m for all three
             // cones); the other part types leave it unset.
@@ -112,7 +112,7 @@ namespace WeldeLin
 
             row = dtSchachtbauteile.NewRow();
             row["Name"] = "Konus625-600parabolisch";
-            row["Type"] = GarvotorSchachtbauteilTyp.Schachtkonus.ToString();
+            row["Type"] = IslSchachtbauteilTyp.Schachtkonus.ToString();
             row["Höhe (m)"] = 0.6;
             row["Xsize"] = 0.65; //unten innen
             row["Anpassung"] = 1.00;
@@ -122,7 +122,7 @@ namespace WeldeLin
 
             row = dtSchachtbauteile.NewRow();
             row["Name"] = "Konus625-300parabolisch";
-            row["Type"] = GarvotorSchachtbauteilTyp.Schachtkonus.ToString();
+            row["Type"] = IslSchachtbauteilTyp.Schachtkonus.ToString();
             row["Höhe (m)"] = 0.30;
             row["Xsize"] = 0.65; //unten innen
             row["Anpassung"] = 1.00;
@@ -132,7 +132,7 @@ namespace WeldeLin
             //Ausgleichsring
             row = dtSchachtbauteile.NewRow();
             row["Name"] = "LineareDn1000" + GARVOTOR_SectionList.const_component_eccentricSuffix;
-            row["Type"] = GarvotorSchachtbauteilTyp.Ausgleichsring.ToString();
+            row["Type"] = IslSchachtbauteilTyp.Ausgleichsring.ToString();
             row["Höhe (m)"] = 0.06;
             row["Anpassung"] = 0.65;
             row["Breite (m)"] = 0.10;
@@ -141,7 +141,7 @@ namespace WeldeLin
             //Ausgleichsring
             row = dtSchachtbauteile.NewRow();
             row["Name"] = "Dn1000" + GARVOTOR_SectionList.const_component_eccentricSuffix;
-            row["Type"] = GarvotorSchachtbauteilTyp.Ausgleichsring.ToString();
+            row["Type"] = IslSchachtbauteilTyp.Ausgleichsring.ToString();
             // This adjusting ring takes its height from the shared default constant rather than a
             // literal, so changing that constant changes this catalogue entry.
             row["Höhe (m)"] = DEFAULT_DISTANCE_RING_HEIGHT;
@@ -152,7 +152,7 @@ namespace WeldeLin
             //Ausgleichsring
             row = dtSchachtbauteile.NewRow();
             row["Name"] = "Dn1000Flach" + GARVOTOR_SectionList.const_component_eccentricSuffix;
-            row["Type"] = GarvotorSchachtbauteilTyp.Ausgleichsring.ToString();
+            row["Type"] = IslSchachtbauteilTyp.Ausgleichsring.ToString();
             row["Höhe (m)"] = 0.10;
             row["Anpassung"] = 0.65;
             row["Breite (m)"] = 0.10;
@@ -161,7 +161,7 @@ namespace WeldeLin
             //Abdeckung
             row = dtSchachtbauteile.NewRow();
             row["Name"] = "OK_Deckel_D400";
-            row["Type"] = GarvotorSchachtbauteilTyp.Schachtabdeckung.ToString();
+            row["Type"] = IslSchachtbauteilTyp.Schachtabdeckung.ToString();
             row["Höhe (m)"] = 0.125;
             row["Anpassung"] = 0.65;
             row["Breite (m)"] = 0.1;

@@ -142,7 +142,7 @@ namespace WeldeLin
                     if (haltung.cutHorIndex == 2)
                     {
                         if (haltung.EinbauOberbau.Count > 0)
-                            GARVOTOR_errorList._Instance.addError("Haltung " + haltung.ToString() + ": " + " NE1-Leitung: Es müssen keine Einbaumaßnahmen angegeben werden!", GARVOTOR_ErrorTyp.Info);
+                            GARVOTOR_errorList._Instance.addError("Haltung " + haltung.ToString() + ": " + " NE1-Leitung: Es müssen keine Einbaumaßnahmen angegeben werden!", ISL_ErrorTyp.Info);
                     }
                 }
             }
@@ -151,21 +151,21 @@ namespace WeldeLin
             {
                 if (haltung.WandstaerkeKaempfer < 5)
                 {
-                    GARVOTOR_errorList._Instance.addError("Haltung " + haltung.ToString() + ": " + "Wandstärke = " + haltung.WandstaerkeKaempfer.ToString() + " ist nicht zulässig! Die Wandstärke wird auf den Mindestwert von 5 cm gesetzt!", GARVOTOR_ErrorTyp.Info);
+                    GARVOTOR_errorList._Instance.addError("Haltung " + haltung.ToString() + ": " + "Wandstärke = " + haltung.WandstaerkeKaempfer.ToString() + " ist nicht zulässig! Die Wandstärke wird auf den Mindestwert von 5 cm gesetzt!", ISL_ErrorTyp.Info);
                 }
                 //  Fehler bei Grabenbreite ungleich 0
                 if (haltung.Grabenbreite > 0d)
                 {
-                    GARVOTOR_errorList._Instance.addError("Haltung " + haltung.ToString() + ": " + "Grabenbreite = " + haltung.Grabenbreite.ToString() + " ist nicht zulässig! Die Grabenbreite wird auf 0 gesetzt!", GARVOTOR_ErrorTyp.Info);
+                    GARVOTOR_errorList._Instance.addError("Haltung " + haltung.ToString() + ": " + "Grabenbreite = " + haltung.Grabenbreite.ToString() + " ist nicht zulässig! Die Grabenbreite wird auf 0 gesetzt!", ISL_ErrorTyp.Info);
                 }
                 //  Warnung bei diff. Schachtmittenhöhe von 2 m zwischen Haltung und Schacht
                 if (Math.Abs(haltung.Haltungsanfang.Z - haltung.Manhole1.Schachtmitte.Z) > 2)
                 {
-                    GARVOTOR_errorList._Instance.addError("Haltung " + haltung.ToString() + ": " + "Höhe der Schachtmitte des unteren Schachtes ist mehr als 2 m von Höhe des Haltungsanfangs entfernt. Passen Sie die Daten ggf. in der BIM-Datei an und importieren Sie die Änderungen.", GARVOTOR_ErrorTyp.Info);
+                    GARVOTOR_errorList._Instance.addError("Haltung " + haltung.ToString() + ": " + "Höhe der Schachtmitte des unteren Schachtes ist mehr als 2 m von Höhe des Haltungsanfangs entfernt. Passen Sie die Daten ggf. in der BIM-Datei an und importieren Sie die Änderungen.", ISL_ErrorTyp.Info);
                 }
                 if (Math.Abs(haltung.Haltungsende.Z - haltung.Manhole2.Schachtmitte.Z) > 2)
                 {
-                    GARVOTOR_errorList._Instance.addError("Haltung " + haltung.ToString() + ": " + "Höhe der Schachtmitte des oberen Schachtes ist mehr als 2 m von Höhe des Haltungsendes entfernt. Passen Sie die Daten ggf. in der BIM-Datei an und importieren Sie die Änderungen.", GARVOTOR_ErrorTyp.Info);
+                    GARVOTOR_errorList._Instance.addError("Haltung " + haltung.ToString() + ": " + "Höhe der Schachtmitte des oberen Schachtes ist mehr als 2 m von Höhe des Haltungsendes entfernt. Passen Sie die Daten ggf. in der BIM-Datei an und importieren Sie die Änderungen.", ISL_ErrorTyp.Info);
                 }
                 //  Warnung bei Prolongation am Anfang
                 if (haltung.Manhole2.IsEndManhole)
@@ -197,12 +197,12 @@ namespace WeldeLin
             {
                 if (schacht.Arbeitsraum != optArbeitsraumSchacht)
                 {
-                    GARVOTOR_errorList._Instance.addError("Schacht " + schacht.ToString() + ": " + "Arbeitraum = " + schacht.Arbeitsraum.ToString() + " ist in Modul-Optionen hinterlegt!", GARVOTOR_ErrorTyp.Info);
+                    GARVOTOR_errorList._Instance.addError("Schacht " + schacht.ToString() + ": " + "Arbeitraum = " + schacht.Arbeitsraum.ToString() + " ist in Modul-Optionen hinterlegt!", ISL_ErrorTyp.Info);
                 }
 
                 if (schacht.IsExisting)
                 {
-                    GARVOTOR_errorList._Instance.addError("Schacht " + schacht.ToString() + ": " + "Wird ein vorhandener Schacht verwendet, so müssen alle Schächte den Bautyp 'vorh.' bzw. 'Seitlich angeschlossen' haben!", GARVOTOR_ErrorTyp.Warning);
+                    GARVOTOR_errorList._Instance.addError("Schacht " + schacht.ToString() + ": " + "Wird ein vorhandener Schacht verwendet, so müssen alle Schächte den Bautyp 'vorh.' bzw. 'Seitlich angeschlossen' haben!", ISL_ErrorTyp.Warning);
                 }
 
             }

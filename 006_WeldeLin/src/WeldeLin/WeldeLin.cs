@@ -328,7 +328,7 @@ namespace WeldeLin
         public double optCutBack = 0.15;
         #endregion
         #region current supply data  
-        public GARVOTOR_SectionProfile CurrentProfile = new GARVOTOR_SectionProfile();
+        public ISL_SectionProfile CurrentProfile = new ISL_SectionProfile();
         #endregion
         #region dictionarys with object data
 

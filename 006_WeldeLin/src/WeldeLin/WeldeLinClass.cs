@@ -466,7 +466,7 @@ namespace WeldeLin
 				else
 				{
 					int cntM = 0;
-					foreach (GARVOTOR_SectionProfile profil in GARVOTOR_SectionList._Instance._ListOfSections.Values)
+					foreach (ISL_SectionProfile profil in GARVOTOR_SectionList._Instance._ListOfSections.Values)
 					{
 						// Each section numbers its pipes from 100, so all counters have three
 						// digits and sort correctly as text as long as a section holds fewer than

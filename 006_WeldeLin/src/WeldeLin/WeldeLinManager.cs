@@ -24,7 +24,7 @@ public partial class WeldeLin : graphicInteractivePropertyDataBase
         return false;
     
     }
-    private void testDepthAndGradient(GARVOTOR_SectionProfile profile)
+    private void testDepthAndGradient(ISL_SectionProfile profile)
     {
         // The error list is cleared first, so the dialog shows only the results of this profile.
         GARVOTOR_errorList._Instance.clearErrors();

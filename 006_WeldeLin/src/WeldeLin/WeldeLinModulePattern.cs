@@ -40,7 +40,7 @@ namespace WeldeLin
         /// <summary>
         /// passt ein Temporaeres Profil an die vorhandenen Datenstand an
         /// </summary>
-        public GARVOTOR_SectionProfile CurrentProfile;
+        public ISL_SectionProfile CurrentProfile;
 
         System.Drawing.Pen tempPen = new System.Drawing.Pen(System.Drawing.Color.LightBlue, 0.01f);
         System.Drawing.Pen azPen = new System.Drawing.Pen(System.Drawing.Color.Red, 0.012f);

@@ -290,7 +290,7 @@ namespace WeldeLin
       }
     }
 
-    public void drawSection(GARVOTOR_SectionProfile sP)
+    public void drawSection(ISL_SectionProfile sP)
     {
       GC.TGL.Clear();
       GC.TGL.AddAdaptiveModes(false, false);

@@ -67,7 +67,7 @@ namespace WeldeLin
             {
                 if (row["PositionenExtraTyp"].ToString() == "Positionstyp_Haltung")
                 {
-                    garvotor_mengenExtra mengeTyp = WeldeLin.Get().getMassTypeExtrByString(row["MengenTyp"].ToString());
+                    isl_mengenExtra mengeTyp = WeldeLin.Get().getMassTypeExtrByString(row["MengenTyp"].ToString());
                     string ozString = row["OZ"].ToString();
                     double factor = 1d;
                     // The "." is replaced by "," so the value parses under a comma-decimal
@@ -83,29 +83,29 @@ namespace WeldeLin
         /// Each existing quantity of the chosen type gets a copy under the new OZ, added to
         /// NumericQuantities; calling this twice adds duplicates.
         /// </summary>
-        public void addPipeExtraPosition(GarvotorHaltung pipe, garvotor_mengenExtra type, string OZ, string text, double factor)
+        public void addPipeExtraPosition(GarvotorHaltung pipe, isl_mengenExtra type, string OZ, string text, double factor)
         {
             switch (type)
             {
-                case garvotor_mengenExtra.Auflager:
+                case isl_mengenExtra.Auflager:
                     foreach (QuantityContainer m in pipe.AuflagerMengen)
                     {
                         pipe.NumericQuantities.Add(createNewMass(m, OZ, text, factor));
                     }
                     break;
-                case garvotor_mengenExtra.Einbau_Bodenaustausch:
+                case isl_mengenExtra.Einbau_Bodenaustausch:
                     foreach (QuantityContainer m in pipe.BodenAustauschMengeEinbau)
                     {
                         pipe.NumericQuantities.Add(createNewMass(m, OZ, text, factor));
                     }
                     break;
-                case garvotor_mengenExtra.Ummantelung:
+                case isl_mengenExtra.Ummantelung:
                     foreach (QuantityContainer m in pipe.UmmantelungsMengen)
                     {
                         pipe.NumericQuantities.Add(createNewMass(m, OZ, text, factor));
                     }
                     break;
-                case garvotor_mengenExtra.Verfuellung_Ersatz:
+                case isl_mengenExtra.Verfuellung_Ersatz:
                     foreach (QuantityContainer m in pipe.VerfuellungungErsatz)
                     {
                         pipe.NumericQuantities.Add(createNewMass(m, OZ, text, factor));

@@ -14,7 +14,7 @@ namespace WeldeLin
         /// after another, and registers the result under horizonName plus the section name with the
         /// next free number.
         /// </summary>
-        public static bool createPlanumHorizon(GARVOTOR_SectionProfile pipeSection, string horizonName, double deltaZ)
+        public static bool createPlanumHorizon(ISL_SectionProfile pipeSection, string horizonName, double deltaZ)
         {
             List<pitBreakLineContainer> locPitContainers = new List<pitBreakLineContainer>();
             pitBreakLineContainer newContainer = pipeSection.createPitPlanum(false, deltaZ);

@@ -17,7 +17,7 @@ namespace WeldeLin
         /// Fills the current and the new terrain horizon for every pipe in the section. takePipeWay
         /// is set only for the last pipe in the list, so only that pipe uses it.
         /// </summary>
-        public static void createHorizonProfiles(GARVOTOR_SectionProfile locProfile, bool isManholeMove, bool changeSoilElev, isl_interface_dgmHorizon actHorizon, isl_interface_dgmHorizon newHorizon, bool isFilter, double maxDiff)
+        public static void createHorizonProfiles(ISL_SectionProfile locProfile, bool isManholeMove, bool changeSoilElev, isl_interface_dgmHorizon actHorizon, isl_interface_dgmHorizon newHorizon, bool isFilter, double maxDiff)
         {
             int loopIndex = 0;
             bool takePipeWay = false;
@@ -33,7 +33,7 @@ namespace WeldeLin
                 bool terrainChangeNew = oneSectionGarvotor.Sewer.fillTerrainHorizon(true, takePipeWay, isManholeMove, changeSoilElev, newHorizon, isFilter, maxDiff);
             }
         }
-        public static void createSoilHorizons(GARVOTOR_SectionProfile locProfile, List<horizonLink> soilLayers)
+        public static void createSoilHorizons(ISL_SectionProfile locProfile, List<horizonLink> soilLayers)
         {
             foreach(GarvotorHaltungProfile oneSectionGarvotor in locProfile._PipeSection)
             {

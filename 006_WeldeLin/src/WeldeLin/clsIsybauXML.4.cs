@@ -152,7 +152,7 @@ namespace WeldeLin
                             // polyline runs start to end. It is reversed so that index 0 is the
                             // end and the last index is the start, which is the order the code
                             // below assumes.
-                            GARVOTOR_errorList._Instance.addError2D(errmssgObject, vertexStart, GARVOTOR_ErrorTyp.warning);
+                            GARVOTOR_errorList._Instance.addError2D(errmssgObject, vertexStart, ISL_ErrorTyp.warning);
                             pL.PL.Reverse();
                         }
 
@@ -216,7 +216,7 @@ namespace WeldeLin
                 newConnector.Material = WeldeLin.Get().GetMatByIsybauKuerzel(commonValues.StandardMaterial);
                 // The warning position uses the axis connecting point, so the axis must already be
                 // filled at this point.
-                GARVOTOR_errorList._Instance.addError2D(commonValues.ObjectName + ": Material nicht gefunden, Standardmaterial: ", newConnector.PipeAxis3D.ConnectingPoint, GARVOTOR_ErrorTyp.warning);
+                GARVOTOR_errorList._Instance.addError2D(commonValues.ObjectName + ": Material nicht gefunden, Standardmaterial: ", newConnector.PipeAxis3D.ConnectingPoint, ISL_ErrorTyp.warning);
             }
             else
             {
@@ -284,7 +284,7 @@ namespace WeldeLin
                     {
                         // wahrscheinlich kein Schacht, wir zwingen eine Höhe
                         newConnector.PipeAxis3D.EndPointSoilHeight = newConnector.PipeAxis3D.EndPoint.Z + 1.0;
-                        GARVOTOR_errorList._Instance.addError2D(newConnector.ToString() + ", Ende; keine GOK -> GOK=SBD+1", newConnector.PipeAxis3D.EndPoint, GARVOTOR_ErrorTyp.notice);
+                        GARVOTOR_errorList._Instance.addError2D(newConnector.ToString() + ", Ende; keine GOK -> GOK=SBD+1", newConnector.PipeAxis3D.EndPoint, ISL_ErrorTyp.notice);
                     }
                 }
                 else
@@ -475,7 +475,7 @@ namespace WeldeLin
             if (!TryGetStringValue(edgeElment, "Material", out strKvarnr))
             {
                 newHaltung.Material = WeldeLin.Get().GetMatByIsybauKuerzel(commonValues.StandardMaterial);
-                GARVOTOR_errorList._Instance.addError2D("Haltung: " + commonValues.ObjectName + ": Material nicht gefunden, Standardmaterial: ", newHaltung.Haltungsanfang, GARVOTOR_ErrorTyp.warning);
+                GARVOTOR_errorList._Instance.addError2D("Haltung: " + commonValues.ObjectName + ": Material nicht gefunden, Standardmaterial: ", newHaltung.Haltungsanfang, ISL_ErrorTyp.warning);
             }
             else
             {

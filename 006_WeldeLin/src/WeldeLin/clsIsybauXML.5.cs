@@ -382,7 +382,7 @@ namespace WeldeLin
 
             if (hasToSearch)
             {
-                GARVOTOR_errorList._Instance.addError2D($"Für den XML-Schacht {commonValues.ObjectName} wurde der relevante Punkt nicht gefunden! Der tiefste Punkt wurde verwendet.", new GeoPoint(connVert.X, connVert.Y), GARVOTOR_ErrorTyp._WARNING);
+                GARVOTOR_errorList._Instance.addError2D($"Für den XML-Schacht {commonValues.ObjectName} wurde der relevante Punkt nicht gefunden! Der tiefste Punkt wurde verwendet.", new GeoPoint(connVert.X, connVert.Y), ISL_ErrorTyp._WARNING);
             }
             connVert.SewerType = GetDrainageSystem(faciltyElement, commonValues.ObjectName, entwTypeList.vonSchacht);
             return connVert;
@@ -695,7 +695,7 @@ namespace WeldeLin
                 result.Add(new GeoPoint3D(tmpPoint));
             }
             // This warning is logged for every arc that is built.
-            GARVOTOR_errorList._Instance.addError2D($"Kein DeltaB-Wert für Zwischenpunkt angegeben! \n Verwendeter Wert: {tmpRadius} " + $" Objekt: {objectName}", startPoint, GARVOTOR_ErrorTyp._WARNING);
+            GARVOTOR_errorList._Instance.addError2D($"Kein DeltaB-Wert für Zwischenpunkt angegeben! \n Verwendeter Wert: {tmpRadius} " + $" Objekt: {objectName}", startPoint, ISL_ErrorTyp._WARNING);
             return result;
         }
     }

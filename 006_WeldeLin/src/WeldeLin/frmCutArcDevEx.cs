@@ -98,7 +98,7 @@ namespace WeldeLin
 			gpRef1.X = x;
 			gpRef1.Y = y;
 			WeldeLin.Get().drawPointTemp(gpRef1);
-			labelControlP1.Text = "131494" + islFormat.format(x, 2) + "131525" + islFormat.format(y, 2);
+			labelControlP1.Text = "131494" + garvotorFormat.format(x, 2) + "131525" + garvotorFormat.format(y, 2);
 			// "454" is the label's initial text, so a different text means a point has been
 			// picked. buttonCalc_Click relies on the same test.
 			if (labelControlP1.Text != "454")
@@ -113,7 +113,7 @@ namespace WeldeLin
 			gpRef2.X = x;
 			gpRef2.Y = y;
 			WeldeLin.Get().drawPointTemp(gpRef2);
-			labelControlP2.Text = "131494" + islFormat.format(x, 2) + "131525" + islFormat.format(y, 2);
+			labelControlP2.Text = "131494" + garvotorFormat.format(x, 2) + "131525" + garvotorFormat.format(y, 2);
 			if (labelControlP1.Text != "454")
 			{
 				buttonCalc.Enabled = true;
@@ -126,19 +126,19 @@ namespace WeldeLin
 			// TryParse still overwrites r1 or r2 with 0, and parsing follows the current culture.
 			if (!double.TryParse(textBoxP1Abstand.Text, out r1))
 			{
-				System.Windows.Forms.DialogResult dialogResult = islMessageBox.ShowMessage("131659", "64505", null);
+				System.Windows.Forms.DialogResult dialogResult = garvotorMessageBox.ShowMessage("131659", "64505", null);
 			}
 			else if (!double.TryParse(textBoxP2Abstand.Text, out r2))
 			{
-				System.Windows.Forms.DialogResult dialogResult2 = islMessageBox.ShowMessage("131726", "64505", null);
+				System.Windows.Forms.DialogResult dialogResult2 = garvotorMessageBox.ShowMessage("131726", "64505", null);
 			}
 			else if (labelControlP1.Text == "454")
 			{
-				islMessageBox.ShowMessage("131793", "64505", null);
+				garvotorMessageBox.ShowMessage("131793", "64505", null);
 			}
 			else if (labelControlP2.Text == "454")
 			{
-				System.Windows.Forms.DialogResult dialogResult3 = islMessageBox.ShowMessage("131858", "64505", null);
+				System.Windows.Forms.DialogResult dialogResult3 = garvotorMessageBox.ShowMessage("131858", "64505", null);
 			}
 			else
 			{

@@ -42,7 +42,7 @@ namespace WeldeLin
 
 		private void frmManholePartEditor_Load(object sender, EventArgs e)
 		{
-			this.comboBoxTyp.Properties.Items.AddRange(Enum.GetValues(typeof(GarvotorSchachtbauteilTyp)));
+			this.comboBoxTyp.Properties.Items.AddRange(Enum.GetValues(typeof(IslSchachtbauteilTyp)));
 			if (!this.isNew)
 			{
 				// An existing part cannot change type, because its name and its enabled fields
@@ -66,10 +66,10 @@ namespace WeldeLin
 			this.textBoxWallThickness.EditValue = this.drData[cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(21586)];
 			this.textBoxMaterial.EditValue = this.drData[cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(21832)];
 			this.textBoxName.EditValue = this.drData[cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(21756)];
-			GarvotorSchachtbauteilTyp thisSCHTyp;
+			IslSchachtbauteilTyp thisSCHTyp;
 			// If parsing fails, thisSCHTyp keeps the enum's default value and that value is
 			// selected.
-			bool thisVal = Enum.TryParse<GarvotorSchachtbauteilTyp>(this.drData[cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(21504)].ToString(), out thisSCHTyp);
+			bool thisVal = Enum.TryParse<IslSchachtbauteilTyp>(this.drData[cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(21504)].ToString(), out thisSCHTyp);
 			this.comboBoxTyp.SelectedItem = thisSCHTyp;
 			this.SetCtrlsByType();
 		}
@@ -195,16 +195,16 @@ namespace WeldeLin
 			// The height label is reset to its default first, so only Schachtunterteil ends up
 			// with the alternative text.
 			this.layoutControlItemBauteilhöhe.Text = cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(147552);
-			switch ((GarvotorSchachtbauteilTyp)this.comboBoxTyp.SelectedItem)
+			switch ((IslSchachtbauteilTyp)this.comboBoxTyp.SelectedItem)
 			{
-			case GarvotorSchachtbauteilTyp.Schachtkonus:
+			case IslSchachtbauteilTyp.Schachtkonus:
 				this.SetCtrls(false, true);
 				return;
-			case GarvotorSchachtbauteilTyp.Schachtunterteil:
+			case IslSchachtbauteilTyp.Schachtunterteil:
 				this.SetCtrls(true, false);
 				this.layoutControlItemBauteilhöhe.Text = cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(147569);
 				return;
-			case GarvotorSchachtbauteilTyp.Uebergangsplatte:
+			case IslSchachtbauteilTyp.Uebergangsplatte:
 				this.SetCtrls(false, true);
 				return;
 			default:
@@ -268,8 +268,8 @@ namespace WeldeLin
 
 		private bool CreatePartName()
 		{
-			GarvotorSchachtbauteilTyp schTyp = (GarvotorSchachtbauteilTyp)this.comboBoxTyp.SelectedItem;
-			if (schTyp == GarvotorSchachtbauteilTyp.Schachtunterteil)
+			IslSchachtbauteilTyp schTyp = (IslSchachtbauteilTyp)this.comboBoxTyp.SelectedItem;
+			if (schTyp == IslSchachtbauteilTyp.Schachtunterteil)
 			{
 				// Base parts are named from pipe DN, material and bottom diameter. Every other
 				// type uses height and bottom diameter.

@@ -300,9 +300,9 @@ namespace WeldeLin
 					this.tabControlPos.Alignment = TabAlignment.Top;
 				}
 
-				// The combo lists every value of the garvotor_mengenExtra enum in declaration
+				// The combo lists every value of the isl_mengenExtra enum in declaration
 				// order.
-				this.comboBoxMassTypes.DataSource = Enum.GetValues( typeof( garvotor_mengenExtra ) );
+				this.comboBoxMassTypes.DataSource = Enum.GetValues( typeof( isl_mengenExtra ) );
 
 				// Set last, so handlers that check isLoaded can ignore change events raised while
 				// the grids are being bound above.

@@ -23,7 +23,7 @@ namespace WeldeLin
 {
     public partial class frmProfileDevEx : DevExpress.XtraEditors.XtraForm
     {
-        private GARVOTOR_SectionProfile locProfile;
+        private ISL_SectionProfile locProfile;
         private GarvotorSchacht selectedManhole;
         private GarvotorHaltung selectedPipe;
         private int actPipeIndex;
@@ -50,7 +50,7 @@ namespace WeldeLin
         /// </summary>
         static frmProfileDevEx myProfile = new frmProfileDevEx(false);
 
-        public GARVOTOR_SectionProfile _Profile
+        public ISL_SectionProfile _Profile
         {
             get { return locProfile; }
             set { locProfile = value; }

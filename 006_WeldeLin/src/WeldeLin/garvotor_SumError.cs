@@ -12,7 +12,7 @@ namespace WeldeLin
 		public string OZ = "";
 		public string part = "";
 		public string message = "";
-		public GARVOTOR_ErrorTyp typ = GARVOTOR_ErrorTyp.Warning;	
+		public ISL_ErrorTyp typ = ISL_ErrorTyp.Warning;	
 		public garvotor_SumError()
 		{
 		}

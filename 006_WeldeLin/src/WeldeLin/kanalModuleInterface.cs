@@ -448,20 +448,20 @@ namespace WeldeLin
                     // produces one entry.
                     if (pipeRel == pipeRelation.durchdringend || pipeRel == pipeRelation.sohlgleich)
                     {
-                        GARVOTOR_errorList._Instance.addError2D(msg + A.Get(344453), item,GARVOTOR_ErrorTyp.Fehler);
+                        GARVOTOR_errorList._Instance.addError2D(msg + A.Get(344453), item,ISL_ErrorTyp.Fehler);
                     }
                     else if (pipeRel == pipeRelation.kritisch)
                     {
 
-                        GARVOTOR_errorList._Instance.addError2D(msg + A.Get(344536), item,GARVOTOR_ErrorTyp.Warnung);
+                        GARVOTOR_errorList._Instance.addError2D(msg + A.Get(344536), item,ISL_ErrorTyp.Warnung);
                     }
                     else if (pipeRel == pipeRelation.Leitungszone)
                     {
-                        GARVOTOR_errorList._Instance.addError2D(msg + A.Get(344641), item,GARVOTOR_ErrorTyp.Warnung);
+                        GARVOTOR_errorList._Instance.addError2D(msg + A.Get(344641), item,ISL_ErrorTyp.Warnung);
                     }
                     else
                     {
-                        GARVOTOR_errorList._Instance.addError2D(msg, item, GARVOTOR_ErrorTyp.Info);
+                        GARVOTOR_errorList._Instance.addError2D(msg, item, ISL_ErrorTyp.Info);
                     }
                 }
 

@@ -175,7 +175,7 @@ namespace WeldeLin
 
                             // Only adjusting rings count toward the cover height, while every
                             // part, rings included, goes into the group total.
-                            if (part.Bauteil_Typ == GarvotorSchachtbauteilTyp.Ausgleichsring)
+                            if (part.Bauteil_Typ == IslSchachtbauteilTyp.Ausgleichsring)
                             {
                                 massSchachtAbdeckung += part.Bauhoehe;
                             }
@@ -240,12 +240,12 @@ namespace WeldeLin
             mssg = "fehlende Baugruppen: ";
             bool result = true;
             string mssg1;
-            if (!this.TestPart(manhole,GarvotorSchachtbauteilTyp.Schachtunterteil, out mssg1))
+            if (!this.TestPart(manhole,IslSchachtbauteilTyp.Schachtunterteil, out mssg1))
             {
                 mssg += mssg1;
                 result = false;
             }
-            if (!this.TestPart(manhole, GarvotorSchachtbauteilTyp.Schachtabdeckung, out mssg1))
+            if (!this.TestPart(manhole, IslSchachtbauteilTyp.Schachtabdeckung, out mssg1))
             {
                 mssg += mssg1;
                 result = false;
@@ -257,7 +257,7 @@ namespace WeldeLin
         /// mssg stays empty when a part of the type exists; otherwise it holds the type description
         /// and a trailing space for appending.
         /// </summary>
-        bool TestPart(GarvotorSchacht manhole, GarvotorSchachtbauteilTyp partType, out string mssg)
+        bool TestPart(GarvotorSchacht manhole, IslSchachtbauteilTyp partType, out string mssg)
         {
             mssg = "";
             // Checks only the standard shaft's parts, not the entry shaft being printed, so every

@@ -11,7 +11,7 @@ namespace WeldeLin
   /// shafts and optional quantity rows. Page state (page, rY, rYTab, pageCounter) is public so
   /// printPipeQuantityTool can continue on the same page.
   /// </summary>
-  class printPipeGraphic : Report, garvotor_interface_printPipeReport
+  class printPipeGraphic : Report, isl_interface_printPipeReport
   {
     /// <summary>
     /// Decides which parts of a quantity row printMassRow writes: onlyHeader writes only the OZ and

@@ -9,7 +9,7 @@ using garvotor_interfaces;
 using WeldeLin.TrenchStations;
 namespace WeldeLin
 {
-    internal class printPipeSketch:Report, garvotor_interface_printPipeReport
+    internal class printPipeSketch:Report, isl_interface_printPipeReport
     {
         string pageTitle = "";
         double rX = 30;                 //Position für Skizze und Tabelle (Abstand vom 

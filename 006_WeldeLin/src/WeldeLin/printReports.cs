@@ -162,7 +162,7 @@ namespace WeldeLin
     public class printPipeQuantityTool
     {
         private bool printManhole = true;
-        private garvotor_interface_printPipeReport report;
+        private isl_interface_printPipeReport report;
         private FontProp fp;
         private FontProp fp_SubTitle;
         private FontProp fp_Title;
@@ -189,7 +189,7 @@ namespace WeldeLin
         private GarvotorHaltung acurrentPipe { get { return report.ActPipe; } }
         #endregion
 
-        public printPipeQuantityTool(garvotor_interface_printPipeReport myReport)
+        public printPipeQuantityTool(isl_interface_printPipeReport myReport)
         {
             report = myReport;
         }

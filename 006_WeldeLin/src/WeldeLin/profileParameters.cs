@@ -88,7 +88,7 @@ namespace WeldeLin
         /// unchanged. Clearing here does not call clear on the old rows, unlike
         /// clearRowValuesAndDict.
         /// </summary>
-        public void fillTextRowsDict(GARVOTOR_SectionProfile locProfile, bool clearIfFilled)
+        public void fillTextRowsDict(ISL_SectionProfile locProfile, bool clearIfFilled)
         {
             if (textRows.Count > 0)
             {

@@ -56,7 +56,7 @@ namespace WeldeLin
             // No sort order is given, so among several fitting rings the first in table order is
             // returned.
             if (foundRows.Length > 0)
-                retGARVOTORSchachtBauteil = new GARVOTOR_Schachtbauteil(GARVOTOR_Schachtbauteil.GetParametersFromRow(GarvotorSchachtbauteilTyp.Schachtring, foundRows[0]));
+                retGARVOTORSchachtBauteil = new GARVOTOR_Schachtbauteil(GARVOTOR_Schachtbauteil.GetParametersFromRow(IslSchachtbauteilTyp.Schachtring, foundRows[0]));
             else
                 MessgText = "Schachtring mit Durchmesser: " + diameter.ToString() + " wurde nicht gefunden.";
 
@@ -82,7 +82,7 @@ namespace WeldeLin
             // The row is read with the Schachtring type, so the support ring comes back described
             // as a shaft ring.
             if (foundRows.Length > 0)
-                retGARVOTORSchachtBauteil = new GARVOTOR_Schachtbauteil(GARVOTOR_Schachtbauteil.GetParametersFromRow(GarvotorSchachtbauteilTyp.Schachtring, foundRows[0]));
+                retGARVOTORSchachtBauteil = new GARVOTOR_Schachtbauteil(GARVOTOR_Schachtbauteil.GetParametersFromRow(IslSchachtbauteilTyp.Schachtring, foundRows[0]));
 
             return retGARVOTORSchachtBauteil;
         }
@@ -95,7 +95,7 @@ namespace WeldeLin
         /// <param name="messgText">Fehlermeldung, sobald Schachtbauteil nicht gefunden wird</param>
         /// <param name="durchmesser">Zu suchender Durchmesser</param>
         /// <returns>Gesuchtes Schachbauteil</returns>
-        public GARVOTOR_Schachtbauteil GetPanel(GarvotorSchachtbauteilTyp typ, out string messgText, double durchmesser)
+        public GARVOTOR_Schachtbauteil GetPanel(IslSchachtbauteilTyp typ, out string messgText, double durchmesser)
         {
             GARVOTOR_Schachtbauteil retSchachtBauteiltyp = null;
             messgText = "";
@@ -207,7 +207,7 @@ namespace WeldeLin
 
                 // Parameters are read from the first sorted row, while the upper diameter is read
                 // from the row at position itmp.
-                retSchachtBauteiltyp = new GARVOTOR_Schachtbauteil(GARVOTOR_Schachtbauteil.GetParametersFromRow(GarvotorSchachtbauteilTyp.Schachtkonus, foundRows[0]));
+                retSchachtBauteiltyp = new GARVOTOR_Schachtbauteil(GARVOTOR_Schachtbauteil.GetParametersFromRow(IslSchachtbauteilTyp.Schachtkonus, foundRows[0]));
                 if (double.TryParse(foundRows[itmp]["durchmesser_oben"].ToString(), out dTmp))
                     retSchachtBauteiltyp.Durchmesser_oben = dTmp;
             }
@@ -249,7 +249,7 @@ namespace WeldeLin
                     // null, when nothing matches, and MessgText stays empty in that case.
                     if (double.TryParse(foundRows[itmp]["sH"].ToString(), out dTmp))
                     {
-                        coneBauteil = new GARVOTOR_Schachtbauteil(GARVOTOR_Schachtbauteil.GetParametersFromRow(GarvotorSchachtbauteilTyp.Schachtkonus, foundRows[itmp]));
+                        coneBauteil = new GARVOTOR_Schachtbauteil(GARVOTOR_Schachtbauteil.GetParametersFromRow(IslSchachtbauteilTyp.Schachtkonus, foundRows[itmp]));
                         // The upper diameter is set to the requested cover diameter, not to the
                         // catalogue value of the row.
                         coneBauteil.Durchmesser_oben = durchmDeckel;
@@ -295,7 +295,7 @@ namespace WeldeLin
                 }
                 if (gefZeile != null)
                 {
-                    retSchachtBauteiltyp = new GARVOTOR_Schachtbauteil(GARVOTOR_Schachtbauteil.GetParametersFromRow(GarvotorSchachtbauteilTyp.Schachtabdeckung, gefZeile));
+                    retSchachtBauteiltyp = new GARVOTOR_Schachtbauteil(GARVOTOR_Schachtbauteil.GetParametersFromRow(IslSchachtbauteilTyp.Schachtabdeckung, gefZeile));
                 }
                 else
                     MessgText = "Keine Abdeckung mit  dem Loch " + fennoNor.garvotorFormat.format(manHoleDiamater, 3) + "m gefunden.";
@@ -330,7 +330,7 @@ namespace WeldeLin
             {
                 // Only the first matching base section is used, and channelType does not enter the
                 // search.
-                retSchachtBauteiltyp = new GARVOTOR_SchachtUnterteil(GARVOTOR_Schachtbauteil.GetParametersFromRow(GarvotorSchachtbauteilTyp.Schachtunterteil, foundRows[0]));
+                retSchachtBauteiltyp = new GARVOTOR_SchachtUnterteil(GARVOTOR_Schachtbauteil.GetParametersFromRow(IslSchachtbauteilTyp.Schachtunterteil, foundRows[0]));
             }
             else
             {

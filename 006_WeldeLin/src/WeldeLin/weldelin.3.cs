@@ -62,7 +62,7 @@ namespace WeldeLin
                         }
                         else
                         {
-                            GARVOTOR_errorList._Instance.addError(data.Description + " Objekt nicht gefunden, Link ist nicht gültig.", GARVOTOR_ErrorTyp.notSpecified);
+                            GARVOTOR_errorList._Instance.addError(data.Description + " Objekt nicht gefunden, Link ist nicht gültig.", ISL_ErrorTyp.notSpecified);
                         }
                     }
                 }
@@ -82,7 +82,7 @@ namespace WeldeLin
                         }
                         else
                         {
-                            GARVOTOR_errorList._Instance.addError(data.Description + " Objekt nicht gefunden, Link ist nicht gültig.", GARVOTOR_ErrorTyp.notSpecified);
+                            GARVOTOR_errorList._Instance.addError(data.Description + " Objekt nicht gefunden, Link ist nicht gültig.", ISL_ErrorTyp.notSpecified);
                         }
                     }
                 }
@@ -104,7 +104,7 @@ namespace WeldeLin
                 {
                     if (item.IsBrokenLink)
                     {
-                        GARVOTOR_errorList._Instance.addError("Objekt bei Verknüpfung nicht angelegt", GARVOTOR_ErrorTyp.notSpecified);
+                        GARVOTOR_errorList._Instance.addError("Objekt bei Verknüpfung nicht angelegt", ISL_ErrorTyp.notSpecified);
                         notCreatedCounter++;
                     }
                 }
@@ -118,7 +118,7 @@ namespace WeldeLin
             }
             catch (Exception ex)
             {
-                GARVOTOR_errorList._Instance.addError("Verknüpfungs pef Datei konnte nicht erstellt werden : " + ex.Message, GARVOTOR_ErrorTyp.notSpecified);
+                GARVOTOR_errorList._Instance.addError("Verknüpfungs pef Datei konnte nicht erstellt werden : " + ex.Message, ISL_ErrorTyp.notSpecified);
             }
         }
 
@@ -874,7 +874,7 @@ namespace WeldeLin
         /// <param name="myProfile">aktuelles Profilfenster</param>
         /// <param name="profile">Vorgabe Profil</param>
         /// <returns>ob das Profil gefüllt werden konnte - i.d.R. wird nur im Fehlerfalle false übergeben</returns>
-        public bool iniProfileForm(frmProfileDevEx myProfile, GARVOTOR_SectionProfile profile = null)
+        public bool iniProfileForm(frmProfileDevEx myProfile, ISL_SectionProfile profile = null)
         {
             // Haltung ausschneiden
             if (profile == null)
@@ -902,7 +902,7 @@ namespace WeldeLin
         /// Testet Überschneidungen
         /// </summary>
         /// <param name="profile"></param>
-        private void testCrossing(GARVOTOR_SectionProfile profile)
+        private void testCrossing(ISL_SectionProfile profile)
         {
             double crossStat = 0;
             double crossStat2 = 0;

@@ -1912,7 +1912,7 @@ namespace WeldeLin
                     }
                     else
                     {
-                        solvino.GARVOTOR_errorList._Instance.addError("reference konnte nicht aufgelöst werden für da11 reference: " + newLink.Description, solvino.GARVOTOR_ErrorTyp.detailed);
+                        solvino.GARVOTOR_errorList._Instance.addError("reference konnte nicht aufgelöst werden für da11 reference: " + newLink.Description, solvino.ISL_ErrorTyp.detailed);
                     }
                 }
             }

@@ -1048,7 +1048,7 @@ namespace brisaVia
     }
 
     public virtual isl_interface_graphicInteractivePropertyData GetPropertyData(
-      isl_interface_property_data info)
+      garvotor_interface_property_data info)
     {
       return graphicInteractivePropertyData.Create((graphicInteractivePropertyDataBase) new InstallationPart.PropertyData(this));
     }

@@ -13,7 +13,7 @@ namespace brisaVia
     {
         public buildingPeriod Period;
         public Traeger CostBearer;
-        public Isl_Location Location;
+        public Garvotor_Location Location;
         public bool isPart;
         public string Branch = "";
         public quantityFilter Filter = quantityFilter.all;

@@ -553,7 +553,7 @@ namespace brisaVia
     {
       // In soil measure mode the soil elevation is read instead of the pipe height; stations of
       // other types fall back to the base height.
-      if (CurrentMeasureType == garvotor_interface_VL_Definition.MeasureType.Soil) // Soil
+      if (CurrentMeasureType == isl_interface_VL_Definition.MeasureType.Soil) // Soil
       {
         if (station is ProfileSupplyPipeStation)
         {
@@ -571,7 +571,7 @@ namespace brisaVia
     protected override void SetStationHeight(CommonDataProfileLineStation station, double newHeight)
     {
       // Mirrors GetStationHeight: in soil mode only the soil elevation is written.
-      if (CurrentMeasureType == garvotor_interface_VL_Definition.MeasureType.Soil)// Soil
+      if (CurrentMeasureType == isl_interface_VL_Definition.MeasureType.Soil)// Soil
       {
         ProfileSupplyPipeStation profStation = station as ProfileSupplyPipeStation;
         if (profStation != null)

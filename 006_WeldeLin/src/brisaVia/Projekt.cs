@@ -13,7 +13,7 @@ using caldero;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_Extensions.Generic;
 using GARVOTORCoordinates;
-using GARVOTOR_Fachkonzept;
+using garvotor_Fachkonzept;
 using garvotorDrawingAttributeCOGO;
 using istTransformierung;
 using opendxf2;

@@ -36,14 +36,14 @@ namespace brisaVia {
 
         #region öffentliche Methoden
 
-        public void createVolumesCut(ISL_GRABEN myPit, GeoObjectPolyline3D middleAxis, double heightOffset = 0.0) {
+        public void createVolumesCut(GARVOTOR_GRABEN myPit, GeoObjectPolyline3D middleAxis, double heightOffset = 0.0) {
             if (myPit == null) { return; }
             double allrdyCalc = 0;
             // The plan length of the axis is used as the end station of every part volume, and
             // allrdyCalc (always 0) as the start. Each sub-area therefore spans the whole axis
             // rather than a share of it.
             double lengthOfMiddleAxis = middleAxis.Create2DPolyline().GetLength();
-            foreach (ISL_TEILFLAECHE t in myPit._TeilflaechenAushubOben) {
+            foreach (GARVOTOR_TEILFLAECHE t in myPit._TeilflaechenAushubOben) {
                 // Sub-areas without volume positions are skipped unless the global setting asks
                 // for volumes to be made always. The fill loop below has no such filter.
                 if (t.volumePosList.Count <= 0 && !SupplyPipes._Instance.createAllwaysVolumes) {
@@ -61,11 +61,11 @@ namespace brisaVia {
             }
         }
 
-        public void createVolumesFill(ISL_GRABEN myPit, GeoObjectPolyline3D middleAxis, double heightOffset = 0.0) {
+        public void createVolumesFill(GARVOTOR_GRABEN myPit, GeoObjectPolyline3D middleAxis, double heightOffset = 0.0) {
             if (myPit == null) { return; }
             double allrdyCalc = 0;
             double lengthOfMiddleAxis = middleAxis.Create2DPolyline().GetLength();
-            foreach (ISL_TEILFLAECHE t in myPit._TeilflaechenEinbauOben) {
+            foreach (GARVOTOR_TEILFLAECHE t in myPit._TeilflaechenEinbauOben) {
                 //Erstellen des Loches für das Volumen
                 GeoObjectPolyline pipeHole = createPipeHole(middleAxis);
                 //Erstellen des Abschnittes mit einem Volumen zwischen zwei Stationen
@@ -103,7 +103,7 @@ namespace brisaVia {
         /// <param name="heightOffset"></param>
         /// <param name="pipeHole"></param>
         /// <returns></returns>
-        private teilVolumen getTeilVolumen(ISL_TEILFLAECHE t, double firstStation, double lastStation, double heightOffset = 0.0, GeoObjectPolyline pipeHole = null) {
+        private teilVolumen getTeilVolumen(GARVOTOR_TEILFLAECHE t, double firstStation, double lastStation, double heightOffset = 0.0, GeoObjectPolyline pipeHole = null) {
 
             //Erzeugen einer Kopie der Koordinaten der Stationsobjekte
             GeoObjectPolyline firstPolyline = t._Umring.CreateCopy();
@@ -250,7 +250,7 @@ namespace brisaVia {
             {
                 String cutFillMessage = "Verfüllung";
                 if(isCut) { cutFillMessage = "Aushub"; }
-                ISL_errorList._Instance.addError("Es wurde kein Oberbau für " + this.ToString() + " in dem " + cutFillMessage + "-Bereich hinterlegt. ");
+                GARVOTOR_errorList._Instance.addError("Es wurde kein Oberbau für " + this.ToString() + " in dem " + cutFillMessage + "-Bereich hinterlegt. ");
                 return false;
             }
 
@@ -342,7 +342,7 @@ namespace brisaVia {
             stationRange newStationRange = null;
             bool isInGap = false;
             double newMidDepth = 1;
-            ISL_GRABEN currentMultiPit = null;
+            GARVOTOR_GRABEN currentMultiPit = null;
             for (int i = 0; i < changeListContainer.ChangeList.Count - 1; i++)
             {
                 // The reason at entry i sets the state for the range that starts there. This
@@ -359,7 +359,7 @@ namespace brisaVia {
                     case changeReason.multiStart:
                         // A placeholder that is not null, only marking the range as inside a
                         // multi-pit. It is replaced below by the pit built from the change entry.
-                        currentMultiPit = new ISL_GRABEN();
+                        currentMultiPit = new GARVOTOR_GRABEN();
                         break;
                     case changeReason.multiEnd:
                         currentMultiPit = null;
@@ -377,7 +377,7 @@ namespace brisaVia {
                     // getMidDepthOfRange shows.
                     newMidDepth = getMidDepthOfRange(newStationRange, isInMulti);
                     //Erstellen des Verbaus bzw. Aushubs (wenn benötigt)
-                    ISL_GRABEN newPit = createStandardPit(newMidDepth);
+                    GARVOTOR_GRABEN newPit = createStandardPit(newMidDepth);
                     fillPitWithLayers(ref newPit, newStationRange.start, newStationRange.end, isCut, isInMulti);
                     if (isInMulti)
                     {
@@ -492,7 +492,7 @@ namespace brisaVia {
             garvotor_interface_oberbauten3D_schicht vRKS = null;
             if (!isMulti) {
                 vRKS = this.GetPavementAtStation(currentStation, false)?.IF_GetOberbau()?.IF_GetSchichten().
-FirstOrDefault(s => s.IF_GetInternalTyp() == isl_interface_oberbauten3D_Definition.SchichtTyp.vRKS);
+FirstOrDefault(s => s.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.vRKS);
             }
 
 			startPitDepth = this.getPitDepthAtStation(currentStation, vRKS);

@@ -1,5 +1,5 @@
 using GeometrieManager;
-using zendaZa.isl_d11Export;
+using zendaZa.garvotor_d11Export;
 using torvaRel;
 using talneRa;
 using callator;
@@ -539,7 +539,7 @@ namespace brisaVia
                 }
                 // The list is cleared only on Yes. An empty list shows no dialog and returns
                 // false.
-                if (islMessageBox.ShowMessage(locMessage) == System.Windows.Forms.DialogResult.Yes)
+                if (garvotorMessageBox.ShowMessage(locMessage) == System.Windows.Forms.DialogResult.Yes)
                 {
                     locList.Clear();
                     return true;
@@ -734,10 +734,10 @@ namespace brisaVia
         /// <summary>
         /// Create a canonical pit for the 0 layers
         /// </summary>
-        public ISL_GRABEN createStandardPit(double midDepth)
+        public GARVOTOR_GRABEN createStandardPit(double midDepth)
         {
 
-            ISL_GRABEN retValue = Fachkonzept._Instance.createGraben("");
+            GARVOTOR_GRABEN retValue = Fachkonzept._Instance.createGraben("");
             retValue.setWidthSymmetric(this._GrabenbreiteE);
             retValue._Tiefe = midDepth;
             return retValue;
@@ -750,10 +750,10 @@ namespace brisaVia
         /// <param name="currentStation"></param>
         /// <param name="nextStation"></param>
         /// <param name="isCut"></param>
-        public bool fillPitWithLayers(ref ISL_GRABEN pit, Station currentStation, Station nextStation, bool isCut, bool isMulti)
+        public bool fillPitWithLayers(ref GARVOTOR_GRABEN pit, Station currentStation, Station nextStation, bool isCut, bool isMulti)
         {
 
-            ISL_TEILFLAECHE teilFlaeche = null;
+            GARVOTOR_TEILFLAECHE teilFlaeche = null;
             bool isCutBack = false;
             double currentSoil = this.GetSoilElevationAtStation(currentStation);
             double nextSoil = this.GetSoilElevationAtStation(nextStation);
@@ -775,7 +775,7 @@ namespace brisaVia
             }
             if (activePavement.IF_GetOberbau() == null)
             {
-                ISL_errorList._Instance.addError("Overbuilding not definned on calculation of the supply pipe at Station: "
+                GARVOTOR_errorList._Instance.addError("Overbuilding not definned on calculation of the supply pipe at Station: "
                     + formatTool.formatedStr(currentStation.DisplayStationValue, 3) + ".\nPit calculation will be skipped");
                 return false;
             }
@@ -783,8 +783,8 @@ namespace brisaVia
             {
                 isCutBack = false;
 
-                isl_interface_oberbauten3D_Definition.SchichtTyp type = layer.IF_GetInternalTyp();
-                if (layer.IF_GetInternalTyp() == isl_interface_oberbauten3D_Definition.SchichtTyp.Abteufpacklage)
+                garvotor_interface_oberbauten3D_Definition.SchichtTyp type = layer.IF_GetInternalTyp();
+                if (layer.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Abteufpacklage)
                 {
                     isCutBack = true;
                 }
@@ -792,7 +792,7 @@ namespace brisaVia
                 // thickness is the depth minus the pavement thickness at the middle, minimum and
                 // maximum depths. For example, a depth of 1.80 with a pavement of 0.60 gives 1.20.
                 // The other layers keep their own thickness.
-                if (layer.IF_GetInternalTyp() == isl_interface_oberbauten3D_Definition.SchichtTyp.Raute)
+                if (layer.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Raute)
                 {
                     double tempGrabentiefe = _Grabentiefe;
                     tempGrabentiefe -= activePavement.IF_GetDickeOberbau();
@@ -838,9 +838,9 @@ namespace brisaVia
         /// <param name="offsetHeight">Height difference of the sides</param>
         /// <param name="isCut">if it is a cut or a filling</param>
         /// <returns>returns the created area</returns>
-        private ISL_TEILFLAECHE createArea(garvotor_interface_oberbauten3D_schicht layer, ref double currentOberkante, ref double nextOberkante, double currentDicke, double nextDicke, double offsetHeight, bool isCut,bool isCutBack=false)
+        private GARVOTOR_TEILFLAECHE createArea(garvotor_interface_oberbauten3D_schicht layer, ref double currentOberkante, ref double nextOberkante, double currentDicke, double nextDicke, double offsetHeight, bool isCut,bool isCutBack=false)
         {
-            ISL_TEILFLAECHE retValue = new ISL_TEILFLAECHE();
+            GARVOTOR_TEILFLAECHE retValue = new GARVOTOR_TEILFLAECHE();
             retValue._Name = layer.IF_GetName();
             retValue._Farbe = layer.IF_GetFarbe();
             
@@ -872,10 +872,10 @@ namespace brisaVia
             retValue._OffsetHeight = offsetHeight;
             // The four corners run clockwise from the top left. They are centred on the axis and
             // span the thickness measured down from the current top edge.
-            retValue._PointList.Add(new ISL_PUNKT(-1 * locGrabenbreite, currentOberkante));
-            retValue._PointList.Add(new ISL_PUNKT(locGrabenbreite, currentOberkante));
-            retValue._PointList.Add(new ISL_PUNKT(locGrabenbreite, currentOberkante - retValue._Dicke));
-            retValue._PointList.Add(new ISL_PUNKT(-1 * locGrabenbreite, currentOberkante - retValue._Dicke));
+            retValue._PointList.Add(new GARVOTOR_PUNKT(-1 * locGrabenbreite, currentOberkante));
+            retValue._PointList.Add(new GARVOTOR_PUNKT(locGrabenbreite, currentOberkante));
+            retValue._PointList.Add(new GARVOTOR_PUNKT(locGrabenbreite, currentOberkante - retValue._Dicke));
+            retValue._PointList.Add(new GARVOTOR_PUNKT(-1 * locGrabenbreite, currentOberkante - retValue._Dicke));
             retValue.calcAussenlinie(true);
             // These updates are returned to the caller through ref, so the next layer starts at
             // this layer's bottom edge.

@@ -353,7 +353,7 @@ namespace brisaVia
             int pipeCnt = 0;
             // Keyed by type GUID through AllocationDataComparer, so two type objects with the same
             // GUID share one depth and measure type.
-            Dictionary<IAllocationDataGuid, (double, garvotor_interface_VL_Definition.MeasureType)> heightModes = new Dictionary<IAllocationDataGuid, (double, garvotor_interface_VL_Definition.MeasureType)>(new AllocationDataComparer());
+            Dictionary<IAllocationDataGuid, (double, isl_interface_VL_Definition.MeasureType)> heightModes = new Dictionary<IAllocationDataGuid, (double, isl_interface_VL_Definition.MeasureType)>(new AllocationDataComparer());
 
             // Wörterbuch aus dem Feld „Code“ und der importierten Liste der surveyCodes erstellen
             Dictionary<string, surveyCode> importCodeList = new Dictionary<string, surveyCode>();
@@ -416,7 +416,7 @@ namespace brisaVia
                         // The first line of each type gets the default measure type Ende with a
                         // depth of 1.20. The pair is stored so later lines of that type get the
                         // same values.
-                        SupplyPipes._Instance.myMeasureType = garvotor_interface_VL_Definition.MeasureType.Ende;
+                        SupplyPipes._Instance.myMeasureType = isl_interface_VL_Definition.MeasureType.Ende;
                         offsetDepth = 1.20;
                         setHeight(supplyPipeType, offsetDepth, SupplyPipes._Instance.myMeasureType);
                     }
@@ -440,7 +440,7 @@ namespace brisaVia
                 importData.IF_ImportOptions.ErrorList.addInfo(string.Format("{0} Versorgungsleitungen erstellt", pipeCnt));
             }
 
-            void setHeight(IAllocationDataGuid supplyPipeType, double offsetDepth, garvotor_interface_VL_Definition.MeasureType measureType)
+            void setHeight(IAllocationDataGuid supplyPipeType, double offsetDepth, isl_interface_VL_Definition.MeasureType measureType)
             {
                 heightModes[supplyPipeType] = (offsetDepth, measureType);
             }

@@ -38,7 +38,7 @@ namespace brisaVia
 
         public const string NONE_BRANCH_NAME = "<Keine>";
 
-        public garvotor_interface_VL_Definition.MeasureType myMeasureType = garvotor_interface_VL_Definition.MeasureType.standard;
+        public isl_interface_VL_Definition.MeasureType myMeasureType = isl_interface_VL_Definition.MeasureType.standard;
 
         public bool createAllwaysVolumes = true;
 
@@ -690,13 +690,13 @@ namespace brisaVia
                 pipe.TypeKey = pipe.TypeKey;
                 if(Fachkonzept._Instance.GetSupplyPipeTypeByID(pipe.TypeKey) == null)
                 {
-                    GARVOTOR_errorList._Instance.addError(pipe.GetDisplayName() + ":  Typ wurde nicht gefunden!!", GARVOTOR_ErrorTyp.normalerFehler);
+                    GARVOTOR_errorList._Instance.addError(pipe.GetDisplayName() + ":  Typ wurde nicht gefunden!!", ISL_ErrorTyp.normalerFehler);
                 }
                 foreach (InstallationPart iP in pipe.DictOfInstallationParts.Values)
                 {
                     if(Fachkonzept._Instance.getInstallationPartTypeByGuiD(iP._TypID) == null)
                     {
-                        GARVOTOR_errorList._Instance.addError(iP.GetDisplayName() + ":  Teilbauwerkstyp wurde nicht gefunden!!", GARVOTOR_ErrorTyp.normalerFehler);
+                        GARVOTOR_errorList._Instance.addError(iP.GetDisplayName() + ":  Teilbauwerkstyp wurde nicht gefunden!!", ISL_ErrorTyp.normalerFehler);
                     }
                 }
             }

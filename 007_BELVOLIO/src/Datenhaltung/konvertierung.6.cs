@@ -309,7 +309,7 @@ namespace BELVOLIO.Datenhaltung
             }
             catch (Exception e)
             {
-                islMessageBox.ShowMessage(@"Exceptionwerte: \n"
+                garvotorMessageBox.ShowMessage(@"Exceptionwerte: \n"
                      + e.Message + @"\n"
                      + e.StackTrace, "Fehler", null);
                 if (file != null)

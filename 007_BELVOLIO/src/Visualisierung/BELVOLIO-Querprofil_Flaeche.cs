@@ -427,7 +427,7 @@ namespace BELVOLIO.Visualisierung
         private void liberoLVVerwendenToolStripMenuItem_Click(object sender, System.EventArgs e)
         {
             xctrlPositionsauswahl ctrlPositionSelection = new xctrlPositionsauswahl(true);
-            islForm Form_LV_Anwahl = new islForm("Position anwählen", false, true);
+            garvotorForm Form_LV_Anwahl = new garvotorForm("Position anwählen", false, true);
             Form_LV_Anwahl.AddControl(ctrlPositionSelection);
             sytaTec.PositionStufe posKomplett = null;
             DialogResult db_Result;

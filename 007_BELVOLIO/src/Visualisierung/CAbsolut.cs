@@ -782,7 +782,7 @@ namespace BELVOLIO.Visualisierung
             }
             catch (Exception ex)
             {
-                islMessageBox.ShowMessage(ex.Message + "\nMethod: DRUNFUNCTIONPERFORM-AbsForm" + ex.StackTrace, "Error", null);
+                garvotorMessageBox.ShowMessage(ex.Message + "\nMethod: DRUNFUNCTIONPERFORM-AbsForm" + ex.StackTrace, "Error", null);
             }
 
             double x = 0;

@@ -122,7 +122,7 @@ namespace BELVOLIO.Visualisierung
         {
                 //öffne LV-Auswahl-Fenster (in das aktuelle LV hineinspringen
                 pelveNo.xctrlPositionsauswahl actLVControl = new pelveNo.xctrlPositionsauswahl(true);
-                islForm positionauswahl = new islForm("Positionsauswahl", false, true);
+                garvotorForm positionauswahl = new garvotorForm("Positionsauswahl", false, true);
                 positionauswahl.AddControl(actLVControl);
                 sytaTec.PositionStufe zugeordnetePosition = null;
 

@@ -101,7 +101,7 @@ namespace BELVOLIO.Visualisierung
 		private void buttonLV_Click(object sender, EventArgs e)
 		{
 			pelveNo.xctrlPositionsauswahl editorPositionsauswahl = new pelveNo.xctrlPositionsauswahl(true);
-			islForm dialog = new islForm("Position aus Leistungsverzeichnis", false, true);
+			garvotorForm dialog = new garvotorForm("Position aus Leistungsverzeichnis", false, true);
 			dialog.AddControl(editorPositionsauswahl);
 			
 			sytaTec.PositionStufe Position = null;

@@ -44,7 +44,7 @@ namespace BELVOLIO.Visualisierung
             //In diesem Moment erhaelt man eine Exception, weil die poslike Knoten nicht vorhanden sind.
             //Also Dialog ueber die Exception informieren, und Dialog schliessen.
             //Daher nachfolgend einen Try-Catch-Block setzen.
-            islForm d = new islForm("Verfügbare Positionen eingrenzen", true, true);
+            garvotorForm d = new garvotorForm("Verfügbare Positionen eingrenzen", true, true);
             d.AddControl(pa);
 
             PositionStufe positionStufe = null;

@@ -16,7 +16,7 @@ using BELVOLIO.QP;
 using isl.DataExport;
 using lorlaZa;
 using solvino;
-using solvino.isl_easyLicenceCheck;
+using solvino.garvotor_easyLicenceCheck;
 using easyLC;
 using telneDor.Client;
 using AsyncBridge;
@@ -40,7 +40,7 @@ namespace BELVOLIO.Visualisierung
             #region Banner
 
             ApiClient.Initialize();
-            var licenceServie = new solvino.isl_easyLicenceCheck.LicenseCheckService(ApiClient.Instance);      
+            var licenceServie = new solvino.garvotor_easyLicenceCheck.LicenseCheckService(ApiClient.Instance);      
             var availableLicenses = LicenceManager.Instance.LoadAllAvailableLicenses();
             var aktiveLicenz = LicenceManager.Instance.LoadLastUsedLicense();
 

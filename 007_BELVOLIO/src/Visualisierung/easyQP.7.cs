@@ -51,7 +51,7 @@ namespace BELVOLIO.Visualisierung
             ///////////////////Planrahmen/////////////
 
             /////////////Oberbauten3D/////////////
-            torviVik.ISL_Oberbauten._Instance.IF_CallDummyFunction();
+            torviVik.GARVOTOR_Oberbauten._Instance.IF_CallDummyFunction();
             /////////////Oberbauten3D/////////////
 
             //////////D11 Schnittstelle/////////

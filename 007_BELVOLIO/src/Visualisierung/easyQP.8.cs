@@ -11,7 +11,7 @@ using BELVOLIO.CivilFunctions;
 using fenreNo;
 using BELVOLIO.OpenGeo;
 using System.Text.RegularExpressions;
-using islFormat;
+using garvotorFormat;
 using braleMex;
 using NXLicense4;
 using zendaZa;
@@ -620,7 +620,7 @@ namespace BELVOLIO.Visualisierung
 
 
 
-                        if (islMessageBox.ShowMessage(messagebox, "Delete Point", new DialogResult[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.Information, null) == DialogResult.Yes)
+                        if (garvotorMessageBox.ShowMessage(messagebox, "Delete Point", new DialogResult[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.Information, null) == DialogResult.Yes)
                         {
                             Application.DoEvents();
                             

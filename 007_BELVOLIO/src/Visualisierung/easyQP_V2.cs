@@ -764,7 +764,7 @@ namespace BELVOLIO.Visualisierung
 											myStrBul.Append(" ,");
 									}
 
-									islMessageBox.ShowMessage("Ungültige Horizontnummern:" +
+									garvotorMessageBox.ShowMessage("Ungültige Horizontnummern:" +
 										Environment.NewLine + myStrBul.ToString(),
 										"Horizonnummern prüfen", null);
 								}

@@ -367,42 +367,42 @@ namespace lorsaTra.Basis
 
         private void butSurfReconstr_ItemClick(object sender, ItemClickEventArgs e)
         {
-            GarvotorComponent3D_UI.ReconsructSurface();
+            IslComponent3D_UI.ReconsructSurface();
         }
 
         private void butCutLine_ItemClick(object sender, ItemClickEventArgs e)
         {
-            GarvotorComponent3D_UI.createCutLine();
+            IslComponent3D_UI.createCutLine();
         }
 
         private void butVolToLines_ItemClick(object sender, ItemClickEventArgs e)
         {
-            GarvotorComponent3D_UI.createLinesFromVolumes();
+            IslComponent3D_UI.createLinesFromVolumes();
         }
 
         private void barButtonParametric_Click(object sender, ItemClickEventArgs e)
         {
-            GarvotorComponent3D_UI.createParametricLine();
+            IslComponent3D_UI.createParametricLine();
         }
 
         private void butCreateGapLines_ItemClick(object sender, ItemClickEventArgs e)
         {
-            GarvotorComponent3D_UI.createGapLines();
+            IslComponent3D_UI.createGapLines();
         }
 
         private void butVertSeg_ItemClick(object sender, ItemClickEventArgs e)
         {
-            GarvotorComponent3D_UI.createSegment();
+            IslComponent3D_UI.createSegment();
         }
 
         private void butComponentSections_ItemClick(object sender, ItemClickEventArgs e)
         {
-            GarvotorComponent3D_UI.manageComponentSect();
+            IslComponent3D_UI.manageComponentSect();
         }
 
         private void barButtonItemCompTypes_ItemClick(object sender, ItemClickEventArgs e)
         {
-            GarvotorComponent3D_UI.manageComponentTypes(null);
+            IslComponent3D_UI.manageComponentTypes(null);
         }
 
         private void barButtonItemVerwalten_ItemClick(object sender, ItemClickEventArgs e)
@@ -612,7 +612,7 @@ namespace lorsaTra.Basis
 
         private void barButtonItemBauteilTypen_ItemClick(object sender, ItemClickEventArgs e)
         {
-            GarvotorComponent3D_UI.manageComponentTypes(null);
+            IslComponent3D_UI.manageComponentTypes(null);
         }
 
         private void barButtonItemBauteile_ItemClick(object sender, ItemClickEventArgs e)

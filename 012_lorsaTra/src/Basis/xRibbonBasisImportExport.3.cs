@@ -55,7 +55,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 		// reader's error text, or a no-details note, is shown.
 		if (!AssimpImport.ReadFileInVirtualEnvironment(fileName2, out var error, out var meshCollection))
 		{
-			islMessageBox.ShowMessage("Beim Importieren ist ein CAD-Problem aufgetreten (datei wird nicht eingeladen)" + (string.IsNullOrWhiteSpace(error) ? "(keine Details)" : error), "Fehler", this);
+			garvotorMessageBox.ShowMessage("Beim Importieren ist ein CAD-Problem aufgetreten (datei wird nicht eingeladen)" + (string.IsNullOrWhiteSpace(error) ? "(keine Details)" : error), "Fehler", this);
 			return;
 		}
 		try
@@ -78,7 +78,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 		bool overrideBoQ = true;
 		if (sytaTec.Leistungsverzeichnis.Instance.GetPositionCount() > 0)
 		{
-			DialogResult dialogResult = islMessageBox.ShowMessage("HINWEIS: Es wurde bereits ein Leistungsverzeichnis eingelesen." + Environment.NewLine + "Wenn Sie jetzt das MultiModelContainer (.mmc-Datei) mit diesem verbinden," + Environment.NewLine + "dann werden etwaige vorhandene Texte des .mmc-Strukturelements in das Leistungsverzeichnis UEBERSCHRIEBEN!", "Projekt-LV zum überschreiben anbieten?", new DialogResult[3]
+			DialogResult dialogResult = garvotorMessageBox.ShowMessage("HINWEIS: Es wurde bereits ein Leistungsverzeichnis eingelesen." + Environment.NewLine + "Wenn Sie jetzt das MultiModelContainer (.mmc-Datei) mit diesem verbinden," + Environment.NewLine + "dann werden etwaige vorhandene Texte des .mmc-Strukturelements in das Leistungsverzeichnis UEBERSCHRIEBEN!", "Projekt-LV zum überschreiben anbieten?", new DialogResult[3]
 			{
 				DialogResult.Yes,
 				DialogResult.No,
@@ -126,7 +126,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 			SplashScreenBaustellenManager.Stop(MainForm._Instance);
 			// Runs after a failed import as well, so errors collected up to the failure are still
 			// listed.
-			ISL_errorList._Instance.ShowErrors("LA importieren abgeschlossen", MainForm._Instance);
+			GARVOTOR_errorList._Instance.ShowErrors("LA importieren abgeschlossen", MainForm._Instance);
 		}
 	}
 
@@ -180,13 +180,13 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 			try
 			{
 				multiModelContainer.Save(saveFileDialog2.FileName);
-				DialogResult dialogResult = islMessageBox.ShowMessage("Der Multimodelcontainer wurde erfolgreich exportiert! Jetzt ansehen?", "LandXML-Export erfolgreich", MainForm._Instance);
+				DialogResult dialogResult = garvotorMessageBox.ShowMessage("Der Multimodelcontainer wurde erfolgreich exportiert! Jetzt ansehen?", "LandXML-Export erfolgreich", MainForm._Instance);
 			}
 			catch (Exception ex)
 			{
 				// Save errors are shown to the user rather than thrown; the caption points to a
 				// file locked by another program.
-				islMessageBox.ShowMessage(ex.Message, "Speicherung kann nicht durchgefuehrt werden (Datei gerade in Excel oder AutoCAD geoeffnet?)", MainForm._Instance);
+				garvotorMessageBox.ShowMessage(ex.Message, "Speicherung kann nicht durchgefuehrt werden (Datei gerade in Excel oder AutoCAD geoeffnet?)", MainForm._Instance);
 			}
 		}
 	}
@@ -213,7 +213,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 			}
 			catch (Exception ex)
 			{
-				islMessageBox.ShowMessage("Das Laden der LandXML-Datei hat einen Fehler produziert! Fehlertext: " + ex.Message + "Import bitte abbrechen! (Standard, ggf. Pfad bereits an den Support schicken)", "Fehler", MainForm._Instance);
+				garvotorMessageBox.ShowMessage("Das Laden der LandXML-Datei hat einen Fehler produziert! Fehlertext: " + ex.Message + "Import bitte abbrechen! (Standard, ggf. Pfad bereits an den Support schicken)", "Fehler", MainForm._Instance);
 				return;
 			}
 			finally
@@ -225,7 +225,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 		// Files without any supported payload end the command before the selection grid opens.
 		if (list.Count == 0)
 		{
-			islMessageBox.ShowMessage("Die gewählte LandXML-Datei hat keinen unterstützten Inhalt!", "Info", MainForm._Instance);
+			garvotorMessageBox.ShowMessage("Die gewählte LandXML-Datei hat keinen unterstützten Inhalt!", "Info", MainForm._Instance);
 			return;
 		}
 		if (!ReusableSelectionGrid.TrySelectEnumValues(list, "LandXML Import", out var result, MainForm._Instance, SelectAll: true))
@@ -240,7 +240,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 		// own flag; Count is already known to be non-zero, so Aggregate has a seed.
 		LandXML1_2.LandXMLPayloads landXMLPayloads = result.Aggregate((LandXML1_2.LandXMLPayloads a, LandXML1_2.LandXMLPayloads b) => a | b);
 		SplashScreenBaustellenManager.Start("LandXML Import auswerten...", "Datenstruktur wird aufgebaut!", MainForm._Instance);
-		ISL_errorList._Instance.clearErrors();
+		GARVOTOR_errorList._Instance.clearErrors();
 		// Points are read once and shared by surfaces, axes, points and lines, so all of them
 		// resolve point references against the same table.
 		IReadOnlyDictionary<string, CommonDataNamedPoint> globalPoints = landXml.GetGlobalPoints();
@@ -259,7 +259,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 			}
 			catch
 			{
-				ISL_errorList._Instance.addError("Fehler beim Einlesen des Tin-Horizontes!");
+				GARVOTOR_errorList._Instance.addError("Fehler beim Einlesen des Tin-Horizontes!");
 			}
 			finally
 			{
@@ -290,7 +290,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 			}
 			catch
 			{
-				ISL_errorList._Instance.addError("Fehler beim Einlesen einer oder mehrerer Achsen!");
+				GARVOTOR_errorList._Instance.addError("Fehler beim Einlesen einer oder mehrerer Achsen!");
 			}
 			finally
 			{
@@ -328,7 +328,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 			}
 			catch
 			{
-				ISL_errorList._Instance.addError("Fehler beim Einlag der importierten LandXML-Punkte in die aktuelle Baustelle");
+				GARVOTOR_errorList._Instance.addError("Fehler beim Einlag der importierten LandXML-Punkte in die aktuelle Baustelle");
 			}
 			finally
 			{
@@ -371,7 +371,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 			}
 			catch
 			{
-				ISL_errorList._Instance.addError("Fehler beim Einlesen einer oder mehrerer Linienzüge!");
+				GARVOTOR_errorList._Instance.addError("Fehler beim Einlesen einer oder mehrerer Linienzüge!");
 			}
 			finally
 			{
@@ -390,7 +390,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 		projectManagermentInterface._Instance.CurrentMasterProject.PerformZoomAllWithUsersettings();
 		// Errors from every section were collected after the clearErrors call above and are shown
 		// together in one dialog.
-		if (ISL_errorList._Instance.hasMessages)
+		if (GARVOTOR_errorList._Instance.hasMessages)
 		{
 			frmErrorMessg frmErrorMessg = new frmErrorMessg("Info zum LandXML-Import", "Es ist bei der Übertragung der Daten folgendes passiert:", isM: true);
 			frmErrorMessg.StartPosition = FormStartPosition.CenterScreen;

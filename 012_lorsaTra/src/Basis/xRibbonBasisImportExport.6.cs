@@ -71,7 +71,7 @@ namespace lorsaTra.Basis
                 if (dist > 1000)
                 {
                     changeLocation = false;
-                    islMessageBox.ShowMessage($"Der Lageplan {meshCollection.VolumeEntries[0].VolumeObject3D._Name} wird nicht verschoben, da er sich nicht im Projekt befindet.", "Hinweis");
+                    garvotorMessageBox.ShowMessage($"Der Lageplan {meshCollection.VolumeEntries[0].VolumeObject3D._Name} wird nicht verschoben, da er sich nicht im Projekt befindet.", "Hinweis");
                 }
             }
             VolumeObjectStorage.Default.AddVolumeObjectRange(volumeObjects, changeLocation);
@@ -110,7 +110,7 @@ namespace lorsaTra.Basis
 
         private static void _openD11(VolumeObjectStorage volumeStorage, string path, bool overrideBoQ, bool hasProjectBoq)
         {
-            var errors = ISL_errorList._Instance;
+            var errors = GARVOTOR_errorList._Instance;
             errors.clearErrors();
 
             // Snapshot of the objects present before ReadVolumes runs. Link later receives this
@@ -123,13 +123,13 @@ namespace lorsaTra.Basis
             SplashScreenBaustellenManager.Stop(MainForm._Instance);
             if (result)
             {
-                islMessageBox.ShowMessage($"Die Geometrie wurde erfolgreich geladen.\nEs \"{notAddedCount}\" Volumenobjekte konnten keinem Darstellungsstil zugeordnet werden und wurden nicht geladen.\n Bitte versuchen Sie es erneut.", "Hinweis", MainForm._Instance);
+                garvotorMessageBox.ShowMessage($"Die Geometrie wurde erfolgreich geladen.\nEs \"{notAddedCount}\" Volumenobjekte konnten keinem Darstellungsstil zugeordnet werden und wurden nicht geladen.\n Bitte versuchen Sie es erneut.", "Hinweis", MainForm._Instance);
 
 
             }
             else
             {
-                islMessageBox.ShowMessage("Die Geometrie wurde erfolgreich geladen.\nEs wurden \"" + string.Join("\nEs wurden \"", notAddedIds), "OK", MainForm._Instance);
+                garvotorMessageBox.ShowMessage("Die Geometrie wurde erfolgreich geladen.\nEs wurden \"" + string.Join("\nEs wurden \"", notAddedIds), "OK", MainForm._Instance);
             }
 
             SplashScreenBaustellenManager.Start("Lade LV ...", "Bitte warten Sie.", MainForm._Instance);
@@ -150,13 +150,13 @@ namespace lorsaTra.Basis
                 // Mask des exports und des Projektes stimmen nicht überein.
                 if (Leistungsverzeichnis.Instance.OZMask.Mask.Equals(lv.OZMask.Mask) == false)
                 {
-                    var dr9_1 = islMessageBox.ShowMessage($"Die Ordnungszahlmaske der d11 und des Projektes stimmen nicht überrein.\nDie d11 kann so nicht geöffnet werden.\n{txt}", "Fehler", MainForm._Instance);
+                    var dr9_1 = garvotorMessageBox.ShowMessage($"Die Ordnungszahlmaske der d11 und des Projektes stimmen nicht überrein.\nDie d11 kann so nicht geöffnet werden.\n{txt}", "Fehler", MainForm._Instance);
                     return;
                 }
 
                 if (Leistungsverzeichnis.Instance.CompareBoQ(lv, ref matchCnt) == false)
                 {
-                    var dr9_2 = islMessageBox.ShowMessage("Das Leistungsverzeichnis des Projektes und dieser Datei stimmen nicht überein.\n" +
+                    var dr9_2 = garvotorMessageBox.ShowMessage("Das Leistungsverzeichnis des Projektes und dieser Datei stimmen nicht überein.\n" +
                         $"Nur \"{matchCnt}\" von \"{lv.GetPositionCount()}\" Positionen sind vorhanden." +
                         Environment.NewLine +
                         "Die restlichen Positionen werden automatisch aus informationstechnischen Gründen hinzugefügt. Dennoch fortfahren?", (IWin32Window)null);
@@ -168,7 +168,7 @@ namespace lorsaTra.Basis
 
             if (noVolumeObjectMatched && overrideBoQ)
             {
-                islMessageBox.ShowMessage("Die Leistungsstellen konnten nicht zugeordnet werden. Es wurden keine Referenzen hergestellt.", "Fehler", MainForm._Instance);
+                garvotorMessageBox.ShowMessage("Die Leistungsstellen konnten nicht zugeordnet werden. Es wurden keine Referenzen hergestellt.", "Fehler", MainForm._Instance);
                 return;
             }
 
@@ -178,7 +178,7 @@ namespace lorsaTra.Basis
                 // still continues to Link.
                 if (log.Count > 0)
                 {
-                    var dr10 = islMessageBox.ShowMessage(string.Join("\n", log.Take(10)), "OK", MainForm._Instance);
+                    var dr10 = garvotorMessageBox.ShowMessage(string.Join("\n", log.Take(10)), "OK", MainForm._Instance);
                 }
                 else
                 {
@@ -186,7 +186,7 @@ namespace lorsaTra.Basis
 
                     if (pl == false)
                     {
-                        var dr10tt = islMessageBox.ShowMessage($"Das Leistungsverzeichnis des Projektes und dieser Datei stimmen nicht überein.\n{txt}", "Fehler", MainForm._Instance);
+                        var dr10tt = garvotorMessageBox.ShowMessage($"Das Leistungsverzeichnis des Projektes und dieser Datei stimmen nicht überein.\n{txt}", "Fehler", MainForm._Instance);
                         return;
                     }
                 }
@@ -200,14 +200,14 @@ namespace lorsaTra.Basis
             SplashScreenBaustellenManager.Stop(MainForm._Instance);
             if (success == false)
             {
-                var dr11 = islMessageBox.ShowMessage("Das LV konnte nicht zugeordnet werden.", "OK", MainForm._Instance);
+                var dr11 = garvotorMessageBox.ShowMessage("Das LV konnte nicht zugeordnet werden.", "OK", MainForm._Instance);
 
                 return;
             }
 
 
 
-            var dr12 = islMessageBox.ShowMessage("Das LV und die Geometrie wurde geladen.", "Hinweis", MainForm._Instance);
+            var dr12 = garvotorMessageBox.ShowMessage("Das LV und die Geometrie wurde geladen.", "Hinweis", MainForm._Instance);
         }
 
         #endregion

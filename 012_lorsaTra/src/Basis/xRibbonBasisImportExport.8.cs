@@ -55,7 +55,7 @@ namespace lorsaTra.Basis
 			// A false flag means no bill of quantities was picked, so the message is shown and the
 			// project stays unchanged.
 			if(!ok)
-				islMessageBox.ShowMessage(StM.u. mi008, StM.u. mi020, this);
+				garvotorMessageBox.ShowMessage(StM.u. mi008, StM.u. mi020, this);
 			else
 			{
 				// The result is stored but never read, so a failed apply shows nothing further

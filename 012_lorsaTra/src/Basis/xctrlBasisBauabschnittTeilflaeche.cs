@@ -35,7 +35,7 @@ namespace lorsaTra.Basis
         private Bauabschnitt_PartArea partAreaToEdit;
         private DevExpress.XtraEditors.DXErrorProvider.DXErrorProvider dXErrorProvider = new DXErrorProvider();
 
-        private ISL_RK_Polygon rk_Polygon = null;
+        private GARVOTOR_RK_Polygon rk_Polygon = null;
         private VolumeDescriptionPolyline polygon = null;
         private DateTime startDate;
         private DateTime endDate;
@@ -99,7 +99,7 @@ namespace lorsaTra.Basis
                 // Answering No keeps that selection but leaves the name box unchanged.
                 if (BauabschnittModul._Instance.IsExisting(ebene, polyName))
                 {
-                    if (islMessageBox.ShowMessage("Der Name '" + polyName + "' ist bereits im gleichen Bauabschnitt vorhanden. Möchten sie die Eingabe mit dem gleichen Namen fortfahren?", null) == DialogResult.No)
+                    if (garvotorMessageBox.ShowMessage("Der Name '" + polyName + "' ist bereits im gleichen Bauabschnitt vorhanden. Möchten sie die Eingabe mit dem gleichen Namen fortfahren?", null) == DialogResult.No)
                     {
                         return;
                     }
@@ -136,9 +136,9 @@ namespace lorsaTra.Basis
             textEdit_RKGroup.Text = ebene?.Name ?? string.Empty;
 
             List<selectElementBase> selects = new List<selectElementBase>();
-            foreach (ISL_RK rK in ISL_RKs._Instance.RKList)
+            foreach (GARVOTOR_RK rK in GARVOTOR_RKs._Instance.RKList)
             {
-                foreach (ISL_RK_Polygon polygon in rK._PolygonList)
+                foreach (GARVOTOR_RK_Polygon polygon in rK._PolygonList)
                 {
                     selects.Add(new selectElementBase(polygon, polygon._Name + "  (" + rK._Name + ")"));
                 }
@@ -181,14 +181,14 @@ namespace lorsaTra.Basis
             {
                 bool addNewPolyline = false;
 
-                ISL_RK_Polygon polyline = t_RKPolygon.GetRaeumlichesKriterium();
+                GARVOTOR_RK_Polygon polyline = t_RKPolygon.GetRaeumlichesKriterium();
                 //iterating through the items in the combobox edit
                 foreach (var item in comboBoxEdit_RKPolygon.Properties.Items)
                 {
                     selectElementBase t_SelectElement = item as selectElementBase;
                     if (t_SelectElement != null)
                     {
-                        ISL_RK_Polygon t_Polygon = t_SelectElement.InternalObject as ISL_RK_Polygon;
+                        GARVOTOR_RK_Polygon t_Polygon = t_SelectElement.InternalObject as GARVOTOR_RK_Polygon;
                         if (t_Polygon != null && t_Polygon == polyline)
                         {
                             comboBoxEdit_RKPolygon.SelectedItem = t_SelectElement;
@@ -251,7 +251,7 @@ namespace lorsaTra.Basis
         {
             if (comboBoxEdit_RKPolygon.SelectedItem is selectElementBase t_SelectElemt)
             {
-                if (t_SelectElemt.InternalObject is ISL_RK_Polygon t_RKPoly)
+                if (t_SelectElemt.InternalObject is GARVOTOR_RK_Polygon t_RKPoly)
                 { 
                     // An empty name falls back to the polygon's own name.
                     this.name = textEdit_Name.Text == string.Empty ? t_RKPoly._Name : textEdit_Name.Text;
@@ -313,13 +313,13 @@ namespace lorsaTra.Basis
 
             if (dateEdit_EndDate.DateTime < dateEdit_StartDate.DateTime)
             {
-                DialogResult t_Result = islMessageBox.ShowMessage("Der eingegebene Enddatum liegt vor dem Startdatum. Die Eingabe ist nicht korrekt. Erneut eingeben.","", null);
+                DialogResult t_Result = garvotorMessageBox.ShowMessage("Der eingegebene Enddatum liegt vor dem Startdatum. Die Eingabe ist nicht korrekt. Erneut eingeben.","", null);
                 return;
             }
 
             if (textEdit_Name.Text == string.Empty)
             {
-                DialogResult t_Result = islMessageBox.ShowMessage("Der Name des Bauabschnittes darf nicht leer sein. Die Eingabe ist nicht korrekt. Erneut eingeben.","", null);
+                DialogResult t_Result = garvotorMessageBox.ShowMessage("Der Name des Bauabschnittes darf nicht leer sein. Die Eingabe ist nicht korrekt. Erneut eingeben.","", null);
                 return;
             }
 
@@ -368,8 +368,8 @@ namespace lorsaTra.Basis
             if (calculatedHours > 0)
             {
                 // Nachfragen ob Dauer angepasst werden soll
-                if (islMessageBox.ShowMessage("Die in der Arbeitswesensliste eingestellte Zeit für " + registeredWorkingHours.ToString() + " Arbeitstage ist nicht ausreichend." + Environment.NewLine +
-                    "Die Zeit muss um " + fennoNor.islFormat.format(calculatedHours, 1) + " Stunden verschoben werden.\r\nSoll die Differenz berücksichtigt werden?", null) == DialogResult.Yes)
+                if (garvotorMessageBox.ShowMessage("Die in der Arbeitswesensliste eingestellte Zeit für " + registeredWorkingHours.ToString() + " Arbeitstage ist nicht ausreichend." + Environment.NewLine +
+                    "Die Zeit muss um " + fennoNor.garvotorFormat.format(calculatedHours, 1) + " Stunden verschoben werden.\r\nSoll die Differenz berücksichtigt werden?", null) == DialogResult.Yes)
                 {
                     partArea.SetEndDateByActivity(calculatedHours);
                 }

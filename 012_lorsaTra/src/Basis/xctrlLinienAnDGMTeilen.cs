@@ -214,7 +214,7 @@ namespace lorsaTra.Basis
             {
                 // The message tells the user that all changes were rolled back, so a false result
                 // must leave the project unchanged.
-                DialogResult msr = islMessageBox.ShowMessage("Achtung", "Etwas ist schief gelaufen - Alle Änderungen wurden zurückgesetzt", IconTypes.Exclamation, null);
+                DialogResult msr = garvotorMessageBox.ShowMessage("Achtung", "Etwas ist schief gelaufen - Alle Änderungen wurden zurückgesetzt", IconTypes.Exclamation, null);
             }
         }
         /// <summary>

@@ -116,7 +116,7 @@ namespace lorsaTra.Bauteile3D
             ((Parameter_Cube)editObject.getParamBaseDef()).Width = cubusWidth;
             ((Parameter_Cube)editObject.getParamBaseDef()).Height = cubusHeight;
 
-            if (comboBoxMaterial.SelectedItem != null) editObject.myMaterial = (ISLMaterial)comboBoxMaterial.SelectedItem;
+            if (comboBoxMaterial.SelectedItem != null) editObject.myMaterial = (GARVOTORMaterial)comboBoxMaterial.SelectedItem;
             // A change in length or width rebuilds the whole geometry, with the old sizes passed
             // along. A change only in height uses the cheaper height refresh. If nothing changed
             // by more than 1 mm, no refresh runs.
@@ -137,7 +137,7 @@ namespace lorsaTra.Bauteile3D
         {
             // Any value whose magnitude is below 0.001, including zero, is rejected. Negative
             // values pass because of Math.Abs.
-            islFormat.TryParse(actEdit.Text, out calcVal);
+            garvotorFormat.TryParse(actEdit.Text, out calcVal);
             if (Math.Abs(calcVal) < 0.001)
             {
                 actEdit.ErrorText = descr + ": gültiger Wert erforderlich";
@@ -161,7 +161,7 @@ namespace lorsaTra.Bauteile3D
             {
                 if (comboBoxMaterial.SelectedIndex < 0)
                 {
-                    DialogResult res = islMessageBox.ShowMessage("Es wurde kein Material gewählt. Fortfahren?", null);
+                    DialogResult res = garvotorMessageBox.ShowMessage("Es wurde kein Material gewählt. Fortfahren?", null);
                     if (res == DialogResult.No) return false;
                 }
             }
@@ -178,7 +178,7 @@ namespace lorsaTra.Bauteile3D
             {
                 if (!TC_3Dparts.createWall(textEditName.Text, cubusLength, cubusWidth, cubusHeight, ref errMess))
                 {
-                    DialogResult res = islMessageBox.ShowMessage(errMess, "Bauteil-Erstellung");
+                    DialogResult res = garvotorMessageBox.ShowMessage(errMess, "Bauteil-Erstellung");
                     return;
                 }
             }
@@ -187,7 +187,7 @@ namespace lorsaTra.Bauteile3D
                 if (!TC_3Dparts.createColumn(textEditName.Text, cubusLength, cubusWidth, cubusHeight,
                     insertX, insertY, insertZ, out errMess))
                 {
-                    DialogResult res = islMessageBox.ShowMessage(errMess, "Bauteil-Erstellung");                    
+                    DialogResult res = garvotorMessageBox.ShowMessage(errMess, "Bauteil-Erstellung");                    
                     return;
                 }
             }
@@ -196,14 +196,14 @@ namespace lorsaTra.Bauteile3D
                 if (!TC_3Dparts.createNewSingleFoudation(textEditName.Text, cubusLength, cubusWidth, cubusHeight,
                     out errMess))
                 {
-                    islMessageBox.ShowMessage(errMess, "Bauteil-Erstellung");
+                    garvotorMessageBox.ShowMessage(errMess, "Bauteil-Erstellung");
                     return;
                 }            
             }
             
             // From here on, preview, bucket and update all work on editObject. iscreated blocks a
             // second create().
-            editObject = TC_3Dparts.setMaterialToCurrent((ISLMaterial)comboBoxMaterial.SelectedItem);
+            editObject = TC_3Dparts.setMaterialToCurrent((GARVOTORMaterial)comboBoxMaterial.SelectedItem);
             iscreated = true;
 
             ParentForm.DialogResult = DialogResult.OK;
@@ -217,7 +217,7 @@ namespace lorsaTra.Bauteile3D
 
         private void xCtrl3DPart_Load(object sender, EventArgs e)
         {
-            foreach (ISLMaterial actMat in StyleManagement._Instance.IslMaterialListOrderByBezeichnung)
+            foreach (GARVOTORMaterial actMat in StyleManagement._Instance.IslMaterialListOrderByBezeichnung)
             {
                 int index = comboBoxMaterial.Properties.Items.Add(actMat);
             }
@@ -225,9 +225,9 @@ namespace lorsaTra.Bauteile3D
             {
                 textEditName.Text = editObject.ObjectName;
                 // Values are shown with three decimals.
-                textEditLength.Text = islFormat.format(((Parameter_Cube)editObject.getParamBaseDef()).Length, 3);
-                textEditWidth.Text = islFormat.format(((Parameter_Cube)editObject.getParamBaseDef()).Width, 3);
-                textEditHeight.Text = islFormat.format(((Parameter_Cube)editObject.getParamBaseDef()).Height, 3);
+                textEditLength.Text = garvotorFormat.format(((Parameter_Cube)editObject.getParamBaseDef()).Length, 3);
+                textEditWidth.Text = garvotorFormat.format(((Parameter_Cube)editObject.getParamBaseDef()).Width, 3);
+                textEditHeight.Text = garvotorFormat.format(((Parameter_Cube)editObject.getParamBaseDef()).Height, 3);
                 if (editObject.myMaterial != null) comboBoxMaterial.SelectedItem = editObject.myMaterial;
                 butCreate.Text = "Aktualisieren";
                 isEditMode = true;
@@ -239,7 +239,7 @@ namespace lorsaTra.Bauteile3D
             if (!testAllInputs()) return;
             if (!iscreated) create();
             Color actColor = Color.Gray;
-            if (comboBoxMaterial.SelectedItem != null) actColor = ((ISLMaterial)comboBoxMaterial.SelectedItem)._Farbe;
+            if (comboBoxMaterial.SelectedItem != null) actColor = ((GARVOTORMaterial)comboBoxMaterial.SelectedItem)._Farbe;
             VolumeObject3D actObj = null;
             string actname = "";
             actObj = editObject.getParamBaseDef().getVolumeObj();
@@ -267,13 +267,13 @@ namespace lorsaTra.Bauteile3D
             // neither branch runs.
             if (partTypeLocal == geomType.wall)
             {
-                islForm dialog = new islForm("Wandpanele und Schichten definieren", false, true, true);
+                garvotorForm dialog = new garvotorForm("Wandpanele und Schichten definieren", false, true, true);
                 dialog.AddControl(new xCtrlPanels((WallElement)editObject));
                 DialogResult res = dialog.ShowDialog();
             }
             else if (partTypeLocal == geomType.singleFoundation)
             {
-                islForm dialog = new islForm("Baugrube", false, true, true);
+                garvotorForm dialog = new garvotorForm("Baugrube", false, true, true);
                 dialog.AddControl(new xCtrlBucket((SingleFoundation)editObject));
                 dialog.ShowDialog();
                 if (dialog.DialogResult == DialogResult.OK)

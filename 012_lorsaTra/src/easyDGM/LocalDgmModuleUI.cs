@@ -9,7 +9,7 @@ using DevExpress.XtraEditors;
 using briraVik.bridaVik.FunctionExport;
 using bridaVik.FunctionHorizonCut;
 using lorsaTra.basicSurface.CommonDataObjects.dbModel;
-using fennoNor.isl_Extensions.Generic;
+using fennoNor.garvotor_Extensions.Generic;
 using zalroRia;
 using evmeTro;
 using jaldaVex;
@@ -39,7 +39,7 @@ namespace lorsaTra.easyDGM {
                return;
             }
             xCtrlRemoveSmallBorderTris frmCtrl = new xCtrlRemoveSmallBorderTris();
-            islForm frmRemvoveSteepTris = new islForm("Kleine Randdreiecke entfernen",false,false, true);
+            garvotorForm frmRemvoveSteepTris = new garvotorForm("Kleine Randdreiecke entfernen",false,false, true);
             frmRemvoveSteepTris.AddControl(frmCtrl);
             DialogResult dr = frmRemvoveSteepTris.ShowDialog();
             // The form's DialogResult is checked rather than dr; any result other than OK leaves
@@ -74,7 +74,7 @@ namespace lorsaTra.easyDGM {
          xctrlEasyDGMHorizonte._Instance.SetCurrentFocusedNodeByObject(dgm);
       }
 
-      public override bool CallSetNameAndColor(ref string name, out ObreDex.ISLMaterial newMaterial, out solvino.zalroRia.isl_ComponentType ComponentType) {
+      public override bool CallSetNameAndColor(ref string name, out ObreDex.GARVOTORMaterial newMaterial, out solvino.zalroRia.garvotor_ComponentType ComponentType) {
          xFrmNewVolume frmVolume = new xFrmNewVolume();
          frmVolume.volName = name;
          DialogResult dr = frmVolume.ShowDialog();
@@ -191,7 +191,7 @@ namespace lorsaTra.easyDGM {
          return retcode;
       }
 
-      void CtrlHorizontDefinieren_DGMEditFinishedEvent(object sender, isl_DGMEditFinishedEventArgs a) {
+      void CtrlHorizontDefinieren_DGMEditFinishedEvent(object sender, garvotor_DGMEditFinishedEventArgs a) {
          OnRaiseDGMEditFinishedEvent(a);
       }
 
@@ -199,12 +199,12 @@ namespace lorsaTra.easyDGM {
          // Only one dynamic deformation may run at a time; a second request is refused with a
          // message and returns false.
          if (xctrlEasyDGMDynamischBearbeiten.IsRunning) {
-            DialogResult m = islMessageBox.ShowMessage("Es läuft bereit ein dynamischer Denfomrationsvorgang.", "Hinweis");
+            DialogResult m = garvotorMessageBox.ShowMessage("Es läuft bereit ein dynamischer Denfomrationsvorgang.", "Hinweis");
             return false;
          } else {
             xctrlEasyDGMDynamischBearbeiten ctrlHorizontcut = new xctrlEasyDGMDynamischBearbeiten();
             xctrlEasyDGMDynamischBearbeiten.FunctionData = function;
-            islForm frmCtrl = new islForm("dynamisch bearbeiten", true, true, ctrlHorizontcut, "lorsaTra.ico");
+            garvotorForm frmCtrl = new garvotorForm("dynamisch bearbeiten", true, true, ctrlHorizontcut, "lorsaTra.ico");
             frmCtrl.SetCloseFormEvent(xctrlEasyDGMDynamischBearbeiten.EventCloseForm);
             frmCtrl.Show();
             return true;
@@ -213,7 +213,7 @@ namespace lorsaTra.easyDGM {
 
       public override CommonDataLineGroupInternal GetHorizonLineGroup(out bool createHull) {
          xctrleasyDGMLiniengruppeWaehlen ctrlGRP = new xctrleasyDGMLiniengruppeWaehlen(true);
-         islForm frmGRP = new islForm("Linienzuggruppe wählen", false, true);
+         garvotorForm frmGRP = new garvotorForm("Linienzuggruppe wählen", false, true);
          frmGRP.AddControl(ctrlGRP);
          DialogResult dr = frmGRP.ShowDialog();
          createHull = ctrlGRP.createHull;
@@ -255,7 +255,7 @@ namespace lorsaTra.easyDGM {
                ctrlAuss.NotToDisplayList.AddRange(notToDisplayList);
             }
          }
-         islForm frmCtrl = new islForm(caption, true, true, ctrlAuss);
+         garvotorForm frmCtrl = new garvotorForm(caption, true, true, ctrlAuss);
          DialogResult dr = frmCtrl.ShowDialog();
          // Selection counts as cancelled either when the control reports it or when the form
          // closes with Cancel.
@@ -397,7 +397,7 @@ namespace lorsaTra.easyDGM {
          }
 
          xctrleasyDGMHorizontVerschieben ctrlAuss = new xctrleasyDGMHorizontVerschieben();
-         islForm frm = new islForm("aktuellen Horizont verschieben", false, true, ctrlAuss);
+         garvotorForm frm = new garvotorForm("aktuellen Horizont verschieben", false, true, ctrlAuss);
          // The offset is applied when the modeless form closes, and only with an OK result; the
          // offsets are read from static members of the control.
          frm.SetCloseFormEvent(() => {
@@ -412,8 +412,8 @@ namespace lorsaTra.easyDGM {
          // Undo acts only on the current horizon; a failed reset shows the returned message.
          if (dgmModuleUI._Instance.CurrentHorizon != null) {
             string messg;
-            if (!bridaVik.isl_dgmUndoTool.Instance.ResetLastItemByID(dgmModuleUI._Instance.CurrentHorizon.IF_GetGuid(), out messg)) {
-               islMessageBox.ShowMessage(messg, "Hinweis");
+            if (!bridaVik.garvotor_dgmUndoTool.Instance.ResetLastItemByID(dgmModuleUI._Instance.CurrentHorizon.IF_GetGuid(), out messg)) {
+               garvotorMessageBox.ShowMessage(messg, "Hinweis");
             }
          }
       }
@@ -423,11 +423,11 @@ namespace lorsaTra.easyDGM {
          if (!TestCurrentHorizon()) {
             return;
          }
-         solvino.ISL_errorList._Instance.clearErrors();
+         solvino.GARVOTOR_errorList._Instance.clearErrors();
          dgmHorizon dgm = dgmModuleUI._Instance.CurrentHorizon;
          // The undo entry is stored before any triangle is removed so the prior state can be
          // restored; when nothing is removed it is dropped again further down.
-         bridaVik.isl_dgmUndoTool.Instance.AddDatedItem(dgm, dgm.IF_GetDisplayName());
+         bridaVik.garvotor_dgmUndoTool.Instance.AddDatedItem(dgm, dgm.IF_GetDisplayName());
          int triCount = 0;
          if (isAll) {
             // The count before and after the full pass gives the number removed, since Perform
@@ -451,19 +451,19 @@ namespace lorsaTra.easyDGM {
 
          // Messages collected in the error list during removal are reported as a warning; the list
          // is cleared at the start so only this run's messages count.
-         if (solvino.ISL_errorList._Instance.hasMessages) {
+         if (solvino.GARVOTOR_errorList._Instance.hasMessages) {
             talneRa.frmErrorMessg frmm = new talneRa.frmErrorMessg("Warnung", "Es wurde mindestens ein Dreieck zu klein erkannt.", false);
             frmm.setZoom_ButtonVisible(true);
             frmm.ShowDialog();
          }
          if (triCount > 0) {
 
-            DialogResult ret = islMessageBox.ShowMessage("Um keine unvollständigen Bruchkanten zu erhalten, kann es notwendig sein, ein weiteres Mal zu reduzieren. Von den entfernten Dreiecken geht noch keine Info in die Bruchkanten ein. Gelöschte Dreiecke: " + triCount.ToString(), "Hinweis");
+            DialogResult ret = garvotorMessageBox.ShowMessage("Um keine unvollständigen Bruchkanten zu erhalten, kann es notwendig sein, ein weiteres Mal zu reduzieren. Von den entfernten Dreiecken geht noch keine Info in die Bruchkanten ein. Gelöschte Dreiecke: " + triCount.ToString(), "Hinweis");
          } else {
-            DialogResult ret = islMessageBox.ShowMessage("Es wurden keine Dreiecke gelöscht. Um keine unvollständigen Bruchkanten zu erhalten, kann es notwendig sein, ein weiteres Mal zu reduzieren. Von den entfernten Dreiecken geht noch keine Info in die Bruchkanten ein.", "Hinweis");
+            DialogResult ret = garvotorMessageBox.ShowMessage("Es wurden keine Dreiecke gelöscht. Um keine unvollständigen Bruchkanten zu erhalten, kann es notwendig sein, ein weiteres Mal zu reduzieren. Von den entfernten Dreiecken geht noch keine Info in die Bruchkanten ein.", "Hinweis");
             // With zero triangles removed the undo entry added above would hold an unchanged
             // state, so it is discarded.
-            bool retRR = bridaVik.isl_dgmUndoTool.Instance.RemoveLastItem();
+            bool retRR = bridaVik.garvotor_dgmUndoTool.Instance.RemoveLastItem();
          }
       }
 
@@ -501,20 +501,20 @@ namespace lorsaTra.easyDGM {
 
       #region forms
       public override void ShowUndoDialog() {
-         islForm frmUD = new islForm("Papierkorb", false, true, true);
-         frmUD.AddControl(new xctrlPapierkorb(bridaVik.isl_dgmUndoTool.Instance));
+         garvotorForm frmUD = new garvotorForm("Papierkorb", false, true, true);
+         frmUD.AddControl(new xctrlPapierkorb(bridaVik.garvotor_dgmUndoTool.Instance));
          frmUD.ShowDialog();
       }
 
       public override void ShowWorkflowDialog() {
-         islForm frmWF = new islForm("Workflow", false, true, true);
+         garvotorForm frmWF = new garvotorForm("Workflow", false, true, true);
          frmWF.AddControl(new xCtrlWorkFlow());
          frmWF.Show();
       }
 
       public override void ShowPermanentSaveContourlines() {
          if(!testHorizon()) { return; }
-         islForm frmWF = new islForm("Höhenlinien dauerhaft sichern", false, true, true);
+         garvotorForm frmWF = new garvotorForm("Höhenlinien dauerhaft sichern", false, true, true);
          frmWF.AddControl(new xCtrlSaveContour());
          frmWF.Show();
       }
@@ -526,7 +526,7 @@ namespace lorsaTra.easyDGM {
       private bool testHorizon() {
          dgmHorizon dgm = dgmModuleUI._Instance.CurrentHorizon;
          if (dgm == null) {
-            islMessageBox.ShowMessage("Um diese Funktion ausführen zu können wird ein absoluter Horizont benötigt.", "Hinweis");
+            garvotorMessageBox.ShowMessage("Um diese Funktion ausführen zu können wird ein absoluter Horizont benötigt.", "Hinweis");
             return false;
          }
          return true;
@@ -536,20 +536,20 @@ namespace lorsaTra.easyDGM {
       public override void setColorOptions() {
          if(!testHorizon()) { return; }
          xCtrlColorGradientHorizon editor = new xCtrlColorGradientHorizon(dgmModuleUI._Instance.CurrentHorizon);
-         islForm frmEdit = new islForm("Verlaufsfarbe einstellen", false, false, true);
+         garvotorForm frmEdit = new garvotorForm("Verlaufsfarbe einstellen", false, false, true);
          frmEdit.AddControl(editor);
          DialogResult dr = frmEdit.ShowDialog();
       }
 
       public override void ShowAbrechnungsflaechenReportDialog() {
-         islForm frm = new islForm("Abrechnungsflächen", false, true, true);
+         garvotorForm frm = new garvotorForm("Abrechnungsflächen", false, true, true);
          frm.AddControl(new xctrlAbrechnungsflaechenReports());
          frm.FormClosed += new FormClosedEventHandler(RefreshGraphic);
          frm.Show();
       }
 
       public override void ShowAbrechnungsflaechenEinfaerbenDialog() {
-         islForm frm = new islForm("Abrechnungsflächen", false, true, true);
+         garvotorForm frm = new garvotorForm("Abrechnungsflächen", false, true, true);
          var ctrl = new xctrlAbrechnungsflaechenVerwaltung();
          ctrl.setReportEnabled(false);
          frm.AddControl(ctrl);

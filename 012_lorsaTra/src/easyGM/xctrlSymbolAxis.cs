@@ -14,11 +14,11 @@ using torvaRel;
 using solsaBex;
 using sytaTec;
 using gardeZo.Interactive;
-using veltaNia.isl_commonUI.Editors;
+using veltaNia.garvotor_commonUI.Editors;
 using caltaBex;
 using fennoNor;
 using fennoNor.Extensions.Generic;
-using fennoNor.isl_common;
+using fennoNor.garvotor_common;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -350,7 +350,7 @@ public class xctrlSymbolAxis : XtraUserControl
     {
         if (_model.Axis == null)
         {
-            islMessageBox.ShowMessage(uiTermRepository.trAchseNichtSetzen, uiTermRepository.trAchseNichtEingegeben, new[] { DialogResult.OK }, IconTypes.Warning, null);
+            garvotorMessageBox.ShowMessage(uiTermRepository.trAchseNichtSetzen, uiTermRepository.trAchseNichtEingegeben, new[] { DialogResult.OK }, IconTypes.Warning, null);
             return;
         }
         var extractPointList = _model.Axis.CreateCopyWithoutArcs(1d)

@@ -180,7 +180,7 @@ namespace lorsaTra.easyKM
                         // not match this test.
                         if (hausAnschluss.Bezeichnung == string.Empty)
                         {
-                            GARVOTOR_errorList._Instance.addError2D("Hausanschluss ohne Bezeichnung", hausAnschluss.PipeAxis3D.ConnectingPoint, GARVOTOR_ErrorTyp.Error);
+                            GARVOTOR_errorList._Instance.addError2D("Hausanschluss ohne Bezeichnung", hausAnschluss.PipeAxis3D.ConnectingPoint, ISL_ErrorTyp.Error);
                             continue;
                         }
 

@@ -51,9 +51,9 @@ namespace lorsaTra.easyRB
             this.ShowToolbox(xctrl, "Dachlinienbearbeitung");
         }
 
-        public override garvotor_interface_HB_Definition.DachLineType GetCurrentLineType()
+        public override isl_interface_HB_Definition.DachLineType GetCurrentLineType()
         {
-            garvotor_interface_HB_Definition.DachLineType ct = garvotor_interface_HB_Definition.DachLineType.DACHLINE_FIRST;
+            isl_interface_HB_Definition.DachLineType ct = isl_interface_HB_Definition.DachLineType.DACHLINE_FIRST;
             try
             {
                 ct = xctrlDachlinienErstellen._Instance.GetCurrentLineType();
@@ -70,20 +70,20 @@ namespace lorsaTra.easyRB
         /// Only ridge, knee-wall and eave lines have a height on the panel; any other line type
         /// yields 0, which callers cannot tell apart from a real height of 0.
         /// </summary>
-        public override double GetUIHeightByType(garvotor_interface_HB_Definition.DachLineType type)
+        public override double GetUIHeightByType(isl_interface_HB_Definition.DachLineType type)
         {
             // Type is a First line -> return the value of First
-            if (type == garvotor_interface_HB_Definition.DachLineType.DACHLINE_FIRST)
+            if (type == isl_interface_HB_Definition.DachLineType.DACHLINE_FIRST)
             {
                 return this.GetUIFirsthoehe();
             }
             // Type is a Drempel line -> return the value of Drempel
-            else if (type == garvotor_interface_HB_Definition.DachLineType.DACHLINE_DREMPEL)
+            else if (type == isl_interface_HB_Definition.DachLineType.DACHLINE_DREMPEL)
             {
                 return this.GetUIDrempelhoehe();
             }
             // Type is a Traufe line -> return the value of Traufe
-            else if (type == garvotor_interface_HB_Definition.DachLineType.DACHLINE_EAVE)
+            else if (type == isl_interface_HB_Definition.DachLineType.DACHLINE_EAVE)
             {
                 return this.GetUITraufehoehe();
             }

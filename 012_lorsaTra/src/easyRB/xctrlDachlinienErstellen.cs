@@ -5,7 +5,7 @@ using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using lorsaTra.Basis;
 using lorsaTra.Common;
-using solsaBex.garvotor_interface_HB_Definition;
+using solsaBex.isl_interface_HB_Definition;
 
 namespace lorsaTra.easyRB;
 

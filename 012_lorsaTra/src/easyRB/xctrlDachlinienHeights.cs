@@ -107,9 +107,9 @@ public class xctrlDachlinienHeights : XtraUserControl
 	/// Depends only on the line type, not on the entered values: Grat and Kehle heights are
 	/// relative to the top edge, every other type is absolute.
 	/// </summary>
-	public ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef getCurrentHeightMode(solsaBex.garvotor_interface_HB_Definition.DachLineType lineType)
+	public ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef getCurrentHeightMode(solsaBex.isl_interface_HB_Definition.DachLineType lineType)
 	{
-		if (lineType == solsaBex.garvotor_interface_HB_Definition.DachLineType.Grat || lineType == solsaBex.garvotor_interface_HB_Definition.DachLineType.Kehle)
+		if (lineType == solsaBex.isl_interface_HB_Definition.DachLineType.Grat || lineType == solsaBex.isl_interface_HB_Definition.DachLineType.Kehle)
 		{
 			return ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef._RelativOberkante;
 		}

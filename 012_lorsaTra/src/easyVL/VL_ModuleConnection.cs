@@ -1,7 +1,7 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using WeldeLin;
-using ISL_Oberbauten;
+using GARVOTOR_Oberbauten;
 using islAGDSamples;
 using ixderen;
 using zendaZa.langUI;
@@ -53,7 +53,7 @@ namespace lorsaTra.easyVL
         /// <param name="closeable">Dialog schließbar</param>
         private void ShowControlDialog(XtraUserControl myControl, string DialogText, bool maximizeBox = true, bool closeable = true)
         {
-            islForm frm = new islForm(DialogText, maximizeBox, closeable);
+            garvotorForm frm = new garvotorForm(DialogText, maximizeBox, closeable);
             frm.AddControl(myControl);
             // Modal; the result is not used, so callers read any outcome from the control itself
             // after it closes.
@@ -162,7 +162,7 @@ namespace lorsaTra.easyVL
         public override void ShowPlanausschnittAuswahl()
         {
             xctrlPlanausschnitteAuswahl contr = new xctrlPlanausschnitteAuswahl();
-            islForm frm = new islForm(this.LanguageString.Sentence(327901), false, true, contr);
+            garvotorForm frm = new garvotorForm(this.LanguageString.Sentence(327901), false, true, contr);
             frm.ShowDialog();
         }
 

@@ -519,7 +519,7 @@ namespace lorsaTra.easyVL
                 .Where(t => t.errorMessage != string.Empty)
                 .Select(t =>
                 {
-                    string errType = string.Format(Resources.F1114_ErrorText, GARVOTOR_ErrorTyp.error);
+                    string errType = string.Format(Resources.F1114_ErrorText, ISL_ErrorTyp.error);
                     // For messages that begin with the error-type prefix, the prefix is stripped
                     // and the object name is inserted before the last character, so the same error
                     // from several objects can be told apart. Distinct then merges messages that

@@ -158,7 +158,7 @@ namespace caltaBex {
                     if (j.CadLayer.FileName.CompareTo(name) == 0) {
                         if (isTextlayer) {
                             if (j.LayerSource != projectCadLayerEntry.LayerSourceDef.Text) {
-                                islMessageBox.ShowMessage($"{Resources.ExistingNonTextLayer}{name}", $"{Resources.Information}", new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.OK });
+                                garvotorMessageBox.ShowMessage($"{Resources.ExistingNonTextLayer}{name}", $"{Resources.Information}", new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.OK });
                                 return null;
                             }
                         }
@@ -470,7 +470,7 @@ namespace caltaBex {
             return BaseLayerEntry != null;
         }
 
-        public bool RemoveObject(lorlaZa.isl_interface_remove_data data) {
+        public bool RemoveObject(lorlaZa.garvotor_interface_remove_data data) {
             if (BaseLayerEntry != null)
                 BaseLayerEntry.TransformData.Remove(this);
             return true;

@@ -105,7 +105,7 @@ namespace isl_obImport
     List<List<triangle>> triGroupList = new List<List<triangle>>();
     int currentListNr;
     public mySymbol_3D data3D = new mySymbol_3D();
-    public ISLMaterial newMat;
+    public GARVOTORMaterial newMat;
 
     public string FileName = "_";
 
@@ -326,7 +326,7 @@ namespace isl_obImport
     /// Returns one colour per group slot. Slots with no matching "Kd" line stay at the empty colour
     /// and are set to red at the end.
     /// </summary>
-    private Color[] setPartColor(string DataPath, string mtlFileName, int count, string[] Materialname, out ISLMaterial newMat)
+    private Color[] setPartColor(string DataPath, string mtlFileName, int count, string[] Materialname, out GARVOTORMaterial newMat)
     {
       Color[] myColor = new Color[count];
       Color myColor1 = Color.Red;
@@ -416,7 +416,7 @@ namespace isl_obImport
       }
       else
       {
-        DialogResult result11 = islMessageBox.ShowMessage($@"Die MaterialDatei: " + Environment.NewLine + Environment.NewLine
+        DialogResult result11 = garvotorMessageBox.ShowMessage($@"Die MaterialDatei: " + Environment.NewLine + Environment.NewLine
           + materialPath + Environment.NewLine + Environment.NewLine +
           @"ist im Daten-Ordner nicht gefunden worden.");
 

@@ -127,7 +127,7 @@ namespace talneRa
             {
                 switch (e.typ)
                 {
-                    case GARVOTOR_ErrorTyp.Warning:
+                    case ISL_ErrorTyp.Warning:
                         if (e is GARVOTOR_error2D)
                         {
                             idx = listBoxErr.Items.Add(e, 3);
@@ -137,7 +137,7 @@ namespace talneRa
                             idx = listBoxErr.Items.Add(e, 0);
                         }
                         break;
-                    case GARVOTOR_ErrorTyp.Error:
+                    case ISL_ErrorTyp.Error:
                         if (e is GARVOTOR_error2D)
                         {
                             idx = listBoxErr.Items.Add(e, 4);
@@ -148,8 +148,8 @@ namespace talneRa
                         }
                         break;
                     // SoftError and Verify share one icon.
-                    case GARVOTOR_ErrorTyp.SoftError:
-                    case GARVOTOR_ErrorTyp.Verify:
+                    case ISL_ErrorTyp.SoftError:
+                    case ISL_ErrorTyp.Verify:
                         if (e is GARVOTOR_error2D)
                         {
                             idx = listBoxErr.Items.Add(e, 5);

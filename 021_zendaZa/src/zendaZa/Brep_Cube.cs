@@ -93,7 +93,7 @@ namespace zendaZa
             return retVal;
         }
 
-        public void refreshGeom(string volName, ObreDex.ISLMaterial mat,double length, double width, double height, double baseheight, double lengthOld, double widthOld)
+        public void refreshGeom(string volName, ObreDex.GARVOTORMaterial mat,double length, double width, double height, double baseheight, double lengthOld, double widthOld)
         {   
             // The origin shift is half the change in size, so the shape stays centred: old length
             // 10 and new length 6 give oOr = 2.
@@ -104,7 +104,7 @@ namespace zendaZa
             string hs;
             bool bw = this.createCubeTesselation(volName, mat,out hs);
         }
-        public void refreshOnlyHeight(string volName, ObreDex.ISLMaterial mat, double baseheigth,double height)
+        public void refreshOnlyHeight(string volName, ObreDex.GARVOTORMaterial mat, double baseheigth,double height)
         {
             // Only Z changes; the X/Y layout of all eight corners is kept, e.g. base 2 and height
             // 3 put the top at 5.
@@ -259,12 +259,12 @@ namespace zendaZa
             return true;
         }
      
-        public bool createCubeTesselation(string nameVol, ObreDex.ISLMaterial mat,out string mssg)
+        public bool createCubeTesselation(string nameVol, ObreDex.GARVOTORMaterial mat,out string mssg)
         {
             return createTesselation(nameVol, mat, closeTop, closeBase, out mssg);
         }
         
-        public virtual bool createTesselation(string nameVol,ObreDex.ISLMaterial mat, bool closeTopExt, bool closeBaseExt, out string mssg)
+        public virtual bool createTesselation(string nameVol,ObreDex.GARVOTORMaterial mat, bool closeTopExt, bool closeBaseExt, out string mssg)
         {
             mssg = "";
             // A base edge p1u–p2u shorter than 0.001 aborts before closeTop, closeBase or myVol

@@ -17,10 +17,10 @@ namespace zendaZa
 {
     #region concreteComponents
     //***********************************componentElement***************************************
-    public class ComponentBase : BaseClassReferenceGUID, SerializationInterface, isl_Interface_GM_Base_Container, InterfaceReferenceGUID
+    public class ComponentBase : BaseClassReferenceGUID, SerializationInterface, garvotor_Interface_GM_Base_Container, InterfaceReferenceGUID
     {
         #region private variable
-        private ISLMaterialLink mLink;
+        private GARVOTORMaterialLink mLink;
         private string objectName = "";
         private double massTxtSize = 0.3;
         #endregion
@@ -64,7 +64,7 @@ namespace zendaZa
         /// outside it; unmatched types give "fabric".
         /// </summary>
         public string islComponentType { get { if (this is WallElement) { return "Wall"; } if (this is Column3D) { return "Column"; } if (this is CeilingPanel) { return "Column"; } if (this is SingleFoundation) { Parameter_Foundation dummy = (Parameter_Foundation)this.getParamBaseDef(); if (dummy.myBucket == null) { return "NoBucket"; } if (dummy.hitsBucketBottom()) { return "ComponentInBucket"; } return "ComponentOutsideBucket"; } return "fabric"; } }
-        public ISLMaterial myMaterial
+        public GARVOTORMaterial myMaterial
         {
             get
             {
@@ -72,12 +72,12 @@ namespace zendaZa
                 // this getter never gives null.
                 if (mLink != null)
                 {
-                    return (ISLMaterial)mLink.GetLink();
+                    return (GARVOTORMaterial)mLink.GetLink();
                 }
                 return StyleManagement.NoneMaterial;
             }
             // Setting null drops the link; a non-null value reuses an existing link object.
-            set { if (value != null) { if (this.mLink == null) { this.mLink = new ISLMaterialLink(); } this.mLink.SetLink(value); } else { this.mLink = null; } }
+            set { if (value != null) { if (this.mLink == null) { this.mLink = new GARVOTORMaterialLink(); } this.mLink.SetLink(value); } else { this.mLink = null; } }
         }
         public double MassTxtSize { get { return massTxtSize; } set { this.massTxtSize = value; } }
 

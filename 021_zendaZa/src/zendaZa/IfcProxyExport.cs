@@ -8,8 +8,8 @@ using solvino.drareTra;
 using solvino.lorlaZa;
 using fennoNor;
 using fennoNor.Extensions.Generic;
-using fennoNor.isl_Extensions;
-using fennoNor.isl_Extensions.Generic;
+using fennoNor.garvotor_Extensions;
+using fennoNor.garvotor_Extensions.Generic;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -245,7 +245,7 @@ namespace zendaZa
         {
             // Maps a 0–255 channel to the 0–1 range STEP colours use, formatted invariantly with
             // three decimals, e.g. 128 → 0.502, 255 → 1.
-            return islFormat.Format(component / 255.0, System.Globalization.CultureInfo.InvariantCulture, 3);
+            return garvotorFormat.Format(component / 255.0, System.Globalization.CultureInfo.InvariantCulture, 3);
         }
 
         private static string FormatCoordinates(Point insertPoint)

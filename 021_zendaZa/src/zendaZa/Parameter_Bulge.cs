@@ -117,7 +117,7 @@ namespace zendaZa
 					// A polygonal bulge has no simple slope formula and shows an empty cell.
 					return string.Empty; 
 				}
-				return islFormat.format(getSlopeLength(), 3);
+				return garvotorFormat.format(getSlopeLength(), 3);
 			}
 		}
 
@@ -211,7 +211,7 @@ namespace zendaZa
 				{
 					return string.Empty;
 				}
-				return islFormat.format(this.topLength, 3);
+				return garvotorFormat.format(this.topLength, 3);
 			}
 		}
 
@@ -223,7 +223,7 @@ namespace zendaZa
 				{
 					return string.Empty;
 				}
-				return islFormat.format(this.topWidth, 3);
+				return garvotorFormat.format(this.topWidth, 3);
 			}
 		}
 
@@ -233,11 +233,11 @@ namespace zendaZa
 			{
 				return 
 					exportD11.NICHTFREI+
-					islFormat.format(this.topLength ,3) + exportD11.TIMES +
-					islFormat.format(this.topWidth  ,3) + exportD11.TIMES +
-					islFormat.format(this.length  ,3) + exportD11.TIMES +
-					islFormat.format(this.width  ,3) + exportD11.TIMES2 +
-					islFormat.format(getSlopeLength(),3);
+					garvotorFormat.format(this.topLength ,3) + exportD11.TIMES +
+					garvotorFormat.format(this.topWidth  ,3) + exportD11.TIMES +
+					garvotorFormat.format(this.length  ,3) + exportD11.TIMES +
+					garvotorFormat.format(this.width  ,3) + exportD11.TIMES2 +
+					garvotorFormat.format(getSlopeLength(),3);
 			}
 		}
 		

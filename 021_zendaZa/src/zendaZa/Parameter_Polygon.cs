@@ -447,7 +447,7 @@ namespace zendaZa
             bool weiter = false;
             if (borderLineTop == null)
             {
-                ISL_errorList._Instance.addError("borderLine does not exist");
+                GARVOTOR_errorList._Instance.addError("borderLine does not exist");
                 weiter = true;
             }
 
@@ -456,7 +456,7 @@ namespace zendaZa
             string mssg;
             if (!ToolDividePolygon.createRectanglesByPolyline(this.borderLineTop, out mssg, true))
             {
-                ISL_errorList._Instance.addError(mssg);
+                GARVOTOR_errorList._Instance.addError(mssg);
                 weiter = true;
             }
 
@@ -465,7 +465,7 @@ namespace zendaZa
             double sumAreas;
             if (!ToolDividePolygon.testAreas(out sumAreas, out this.totalAreaTop))
             {
-                ISL_errorList._Instance.addError("Differenz zu gross: " + sumAreas.format(2) + " in Längenkalibrierung");
+                GARVOTOR_errorList._Instance.addError("Differenz zu gross: " + sumAreas.format(2) + " in Längenkalibrierung");
                 weiter = true;
             }
 
@@ -491,7 +491,7 @@ namespace zendaZa
                     }
                     else
                     {
-                        ISL_errorList._Instance.addError("undefined width/length of " + nRect.myName + " in top Polygon");
+                        GARVOTOR_errorList._Instance.addError("undefined width/length of " + nRect.myName + " in top Polygon");
                     }
                 }
             }

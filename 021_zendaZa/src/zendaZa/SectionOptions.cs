@@ -7,8 +7,8 @@ namespace zendaZa
   /// </summary>
   public class SectionOptions
   {
-    public ISL_PassPoint p1Local = null;
-    public ISL_PassPoint p2Local = null;
+    public GARVOTOR_PassPoint p1Local = null;
+    public GARVOTOR_PassPoint p2Local = null;
     public bool isAlternate = false;
     public bool RotationSymmetrical = false;
     public double  OffsetTransversal = 0;

@@ -19,9 +19,9 @@ namespace zendaZa
     {
         public string _SegmentName = "";
         public Parameter_Cube internalCube;
-        public ObreDex.ISLMaterial material;
+        public ObreDex.GARVOTORMaterial material;
 
-        public SegmentBufferObj(string segmentName, ObreDex.ISLMaterial extMaterial, Parameter_Cube externalCube)
+        public SegmentBufferObj(string segmentName, ObreDex.GARVOTORMaterial extMaterial, Parameter_Cube externalCube)
         {
             _SegmentName = segmentName;
             material = extMaterial;
@@ -75,7 +75,7 @@ namespace zendaZa
                 // false is returned.
                 if (!localTessalation)
                 {
-                    ISL_errorList._Instance.addError(actSegmentObj._SegmentName + " colldescription:" + mssg, ISL_ErrorTyp.criticalError);
+                    GARVOTOR_errorList._Instance.addError(actSegmentObj._SegmentName + " colldescription:" + mssg, ISL_ErrorTyp.criticalError);
                     break;
                 }
             }
@@ -143,7 +143,7 @@ namespace zendaZa
                         }
                         else
                         {
-                            ISL_errorList._Instance.addError("segment definition without cube");
+                            GARVOTOR_errorList._Instance.addError("segment definition without cube");
                         }
                         actCubeHeight = 0;
                     }
@@ -164,7 +164,7 @@ namespace zendaZa
                             }
                             else
                             {
-                                ISL_errorList._Instance.addError("segment definition without cube");
+                                GARVOTOR_errorList._Instance.addError("segment definition without cube");
                             }
                         }
                         else

@@ -58,7 +58,7 @@ namespace zendaZa
 
         public static String getWallheight()
         {
-            return fennoNor.islFormat.format(TC_3Dparts.TotalHeight, 2);
+            return fennoNor.garvotorFormat.format(TC_3Dparts.TotalHeight, 2);
         }
 
         public static void iniData()
@@ -111,7 +111,7 @@ namespace zendaZa
             return false;
         }
 
-        public static ComponentBase setMaterialToCurrent(ISLMaterial material)
+        public static ComponentBase setMaterialToCurrent(GARVOTORMaterial material)
         {
             // This assumes the compound already holds at least one object. Last() throws on an
             // empty list.
@@ -196,17 +196,17 @@ namespace zendaZa
             return selPoint;
         }
 
-        public static ISL_PassPoint SelectPassPoint(graphicDataSourceModule GIM, String userInfoText)
+        public static GARVOTOR_PassPoint SelectPassPoint(graphicDataSourceModule GIM, String userInfoText)
         {
-            ISL_PassPoint selPoint = null;
+            GARVOTOR_PassPoint selPoint = null;
             graphicInteractiveContext context = GIM.CreateInteractiveContext();
             context.InitSelection();
-            context.AddSelectionByType(typeof(ISL_PassPoint));
+            context.AddSelectionByType(typeof(GARVOTOR_PassPoint));
             context.DisplayText(userInfoText);
             InputKind testSel = context.SelectObject();
             if (testSel == InputKind.geometricalObjectIsSelected)
             {
-                selPoint = (ISL_PassPoint)context.SelectedObject;
+                selPoint = (GARVOTOR_PassPoint)context.SelectedObject;
             }
             context.CloseContextOnly();
             return selPoint;
@@ -585,7 +585,7 @@ namespace zendaZa
             }
             else
             {
-                DialogResult result = islMessageBox.ShowMessage(actsegment.ObjectName + " konnte nicht geklont werden", null);
+                DialogResult result = garvotorMessageBox.ShowMessage(actsegment.ObjectName + " konnte nicht geklont werden", null);
 
             }
         }
@@ -601,7 +601,7 @@ namespace zendaZa
             // inner vertex where parts can be placed in bisected orientation.
             if (theLine.VertexList.Count < 3)
             {
-                if (islMessageBox.ShowMessage("Die Linie hat nur " + theLine.VertexList.Count.ToString() + " Punkte. Trotzdem fortfahren?", null) == DialogResult.No)
+                if (garvotorMessageBox.ShowMessage("Die Linie hat nur " + theLine.VertexList.Count.ToString() + " Punkte. Trotzdem fortfahren?", null) == DialogResult.No)
                 {
                     return null;
                 }
@@ -617,13 +617,13 @@ namespace zendaZa
         {
             List<VolumeObject3D> lVol = new List<VolumeObject3D>();
             bool isParametricLine = false;
-            if (alignment is islParametricLine)
+            if (alignment is garvotorParametricLine)
             {
                 isParametricLine = true;
             }
             if (actCompound.PrimaryObject.getParamBaseDef() is Parameter_Cube == false)
             {
-                DialogResult dr = islMessageBox.ShowMessage("To use this funktion, the type have to be wall or column (cube)", "Info", null);
+                DialogResult dr = garvotorMessageBox.ShowMessage("To use this funktion, the type have to be wall or column (cube)", "Info", null);
                 return null;
             }
             GeoObjectPolyline3D orig = ((Parameter_Cube)actCompound.PrimaryObject.getParamBaseDef()).BrepCubeDef.getBaseline();
@@ -723,7 +723,7 @@ namespace zendaZa
                             mirPoints[0].Z = zTop + myBufferObj.internalCubeDef.TranslationPointOffset.dZ;
                             if (isParametricLine)
                             {
-                                newHeight = ((islParametricLineVertex)myVertex).getHight();
+                                newHeight = ((garvotorParametricLineVertex)myVertex).getHight();
                             }
                             else
                             {
@@ -772,7 +772,7 @@ namespace zendaZa
                 firstRun = false;
                 if (isParametricLine)
                 {
-                    newHeight = ((islParametricLineVertex)myVertex).getHight();
+                    newHeight = ((garvotorParametricLineVertex)myVertex).getHight();
                 }
                 foreach (ComponentBase childObj in actCompound.ListOfObjects)
                 {
@@ -835,7 +835,7 @@ namespace zendaZa
             return lVol;
         }
 
-        private static void addVolume(ref List<VolumeObject3D> retList, Brep_Cube GeomDef, string newName, ISLMaterial _Material, int fieldCounter)
+        private static void addVolume(ref List<VolumeObject3D> retList, Brep_Cube GeomDef, string newName, GARVOTORMaterial _Material, int fieldCounter)
         {
             // Panels whose cube has no volume are skipped without any message.
             if (GeomDef.MyVol == null)
@@ -913,7 +913,7 @@ namespace zendaZa
             setVolumeValues(locBrep.myVol, segment.ObjectName, segment.myMaterial, changeName);
         }
 
-        private static void setVolumeValues(VolumeObject3D newVol, string name, ISLMaterial material, bool changeName)
+        private static void setVolumeValues(VolumeObject3D newVol, string name, GARVOTORMaterial material, bool changeName)
         {
             // Each placed volume gets a new GUID and is registered as an original object. Without
             // changeName, all copies share the template name.
@@ -934,7 +934,7 @@ namespace zendaZa
             }
         }
 
-        public static VolumeObject3D createcChangedColumn(Parameter_Cube oriObj, string name, ref GeoObjectPolyline3D baseLine, GeoPoint3D p1local, GeoPoint3D p2local, GeoPoint3D p1World, GeoPoint3D p2World, ISLMaterial material, bool refrehsTransform, bool resetZ = false, bool setOnTop = false, bool changeName = true)
+        public static VolumeObject3D createcChangedColumn(Parameter_Cube oriObj, string name, ref GeoObjectPolyline3D baseLine, GeoPoint3D p1local, GeoPoint3D p2local, GeoPoint3D p1World, GeoPoint3D p2World, GARVOTORMaterial material, bool refrehsTransform, bool resetZ = false, bool setOnTop = false, bool changeName = true)
         {
             // The template's own cube is changed in place to the new height before cloning, so the
             // stored column keeps the last height used.
@@ -944,7 +944,7 @@ namespace zendaZa
 
         }
 
-        public static VolumeObject3D cloneSingleCompound(ComponentBase cC, ref GeoObjectPolyline3D baseLine, GeoPoint3D p1local, GeoPoint3D p2local, GeoPoint3D p1World, GeoPoint3D p2World, ISLMaterial material, bool refrehsTransform, bool resetZ = false, bool setOnTop = false, bool changeName = true)
+        public static VolumeObject3D cloneSingleCompound(ComponentBase cC, ref GeoObjectPolyline3D baseLine, GeoPoint3D p1local, GeoPoint3D p2local, GeoPoint3D p1World, GeoPoint3D p2World, GARVOTORMaterial material, bool refrehsTransform, bool resetZ = false, bool setOnTop = false, bool changeName = true)
         {
             VolumeObject3D newVol = cloneSingleObj(cC.getParamBaseDef().getVolumeObj(), cC.ObjectName, ref baseLine, p1local, p2local, p1World, p2World, cC.myMaterial, true, false);
             setPropertys(ref newVol, cC);
@@ -952,7 +952,7 @@ namespace zendaZa
             return newVol;
         }
 
-        public static LocatedVolumeObject3D cloneSingleObj(VolumeObject3D oriObj, string name, ref GeoObjectPolyline3D baseLine, GeoPoint3D p1local, GeoPoint3D p2local, GeoPoint3D p1World, GeoPoint3D p2World, ISLMaterial material, bool refrehsTransform, bool scale = false, bool resetZ = false, bool setOnTop = false, bool changeName = true)
+        public static LocatedVolumeObject3D cloneSingleObj(VolumeObject3D oriObj, string name, ref GeoObjectPolyline3D baseLine, GeoPoint3D p1local, GeoPoint3D p2local, GeoPoint3D p1World, GeoPoint3D p2World, GARVOTORMaterial material, bool refrehsTransform, bool scale = false, bool resetZ = false, bool setOnTop = false, bool changeName = true)
         {
             if (oriObj == null)
             {
@@ -1045,7 +1045,7 @@ namespace zendaZa
             setPropertys(ref newVol, cube.islComponentType, cube);
         }
 
-        public static void setWallPropertys(ref VolumeObject3D newVol, ISLMaterial material)
+        public static void setWallPropertys(ref VolumeObject3D newVol, GARVOTORMaterial material)
         {
             newVol.addPropertyString(islComponentTypeTranslator.PROPERTY_NAME, islCivilComponentType.wall, true);
             if (material != null)

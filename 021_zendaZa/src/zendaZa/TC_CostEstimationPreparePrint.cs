@@ -68,26 +68,26 @@ namespace zendaZa
         /// </summary>
         private static void TestData(List<VolumeObject3D> objectList)
         {
-            ISL_errorList._Instance.clearErrors();
+            GARVOTOR_errorList._Instance.clearErrors();
            
             foreach (VolumeObject3D oo in objectList)
             {
                 if (oo.ComponentType == null)
                 {
-                    ISL_errorList._Instance.addInfo(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(177463) + oo._Name + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(177478));
+                    GARVOTOR_errorList._Instance.addInfo(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(177463) + oo._Name + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(177478));
                 }
                 else if (oo.ComponentType != null)
                 {
                     if (oo.ComponentType.CostEstimationCont.LinkList.Count == 0)
                     {
-                        ISL_errorList._Instance.addInfo(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(95451) + oo.ComponentType.Description + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(177575) + oo._Name + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(177598));
+                        GARVOTOR_errorList._Instance.addInfo(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(95451) + oo.ComponentType.Description + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(177575) + oo._Name + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(177598));
                     }
                 }
 
             }
            
 
-            if (ISL_errorList._Instance.hasMessages)
+            if (GARVOTOR_errorList._Instance.hasMessages)
             {
                 frmErrorMessg frm = new frmErrorMessg(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(19817), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(177651), true);
                 System.Windows.Forms.DialogResult ret = frm.ShowDialog();
@@ -96,7 +96,7 @@ namespace zendaZa
                 if (frm.DialogResult == System.Windows.Forms.DialogResult.Cancel) return;
             }
             // Cleared so the messages do not carry over to the next error-list user.
-            ISL_errorList._Instance.clearErrors();
+            GARVOTOR_errorList._Instance.clearErrors();
         }
     }
 }

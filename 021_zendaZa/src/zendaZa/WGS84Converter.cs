@@ -44,7 +44,7 @@ public sealed class WGS84Converter
         }
         // The EPSG code may be replaced by a substitute whose easting differs by _offsetEast,
         // which Project adds back.
-        epsg = Isl_coordSysAssistent.SubstitudeEPSG(epsg, out WGS84Converter._offsetEast);
+        epsg = Garvotor_coordSysAssistent.SubstitudeEPSG(epsg, out WGS84Converter._offsetEast);
 
         
         return new WGS84Converter(epsg);

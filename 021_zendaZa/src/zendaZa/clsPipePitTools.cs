@@ -58,7 +58,7 @@ namespace zendaZa
                 // with the edge points already set.
                 if (!pbC.closeManholePit(new GeometrieManager.GeoPoint3D(leftLine.PL[pInd].X, leftLine.PL[pInd].Y, pS.leftPoint.Z), new GeometrieManager.GeoPoint3D(rightLine.PL[pInd].X, rightLine.PL[pInd].Y, pS.leftPoint.Z), pS.manholePitZ, createMiniPit))
                 {
-                    DialogResult r = islMessageBox.ShowMessage("Error in manhole pit calculation! Check pipe design and ManHolePit settings.", "Error");
+                    DialogResult r = garvotorMessageBox.ShowMessage("Error in manhole pit calculation! Check pipe design and ManHolePit settings.", "Error");
                 }
             }
         }
@@ -320,7 +320,7 @@ namespace zendaZa
                     hull.AddPoint(mainline.PL[i]);
                 disList.AddPolyline2D(mainLine3D.Create2DPolyline(), 1);
                 StandardDataSourceModule.RedrawTemp();
-                islMessageBox.ShowMessage("Schnittpunkt", "Sicher ?");
+                garvotorMessageBox.ShowMessage("Schnittpunkt", "Sicher ?");
                 foreach (GeometrieManager.GeoPoint3D p3 in mainCont.rightLine.PL)
                     hull.AddPoint(p3);
                 mainline.GetClosestSegment((secondCont.rightLine.PL).Last(), ref interP2, ref sta, ref dis, ref index1, ref index2, false);
@@ -331,11 +331,11 @@ namespace zendaZa
                 mainLine3D.InsertPointWithZ_Interpol(interP2, index2 + 1);
                 disList.AddPolyline2D(mainLine3D.Create2DPolyline(), 1);
                 StandardDataSourceModule.RedrawTemp();
-                DialogResult r = islMessageBox.ShowMessage("Schnittpunkt", "Sicher ?");
+                DialogResult r = garvotorMessageBox.ShowMessage("Schnittpunkt", "Sicher ?");
                 hull.AddPoint(interP2);
                 disList.AddPolyline2D(mainLine3D.Create2DPolyline(), 1);
                 StandardDataSourceModule.RedrawTemp();
-                islMessageBox.ShowMessage("Schnittpunkt", "Sicher ?");
+                garvotorMessageBox.ShowMessage("Schnittpunkt", "Sicher ?");
                 hull.AddPoint((secondCont.rightLine.PL).Last());
                 bool closed = hull.Close();
             }
@@ -417,7 +417,7 @@ namespace zendaZa
             WidthPair wP = new WidthPair(this.leftWidth, this.rightWidth);
             return wP;
         }
-        public string FormatedWidth { get { return islFormat.format((leftWidth + rightWidth), 2); } }
+        public string FormatedWidth { get { return garvotorFormat.format((leftWidth + rightWidth), 2); } }
         public double TotalWidth { get { return this.leftWidth + this.rightWidth; } }
         public void SetRightToLeft() { this.rightWidth = leftWidth; }
         public void setSymmetricWidth(double totalWidth)
@@ -444,7 +444,7 @@ namespace zendaZa
         public TransfPointPair() { }
         public override string ToString()
         {
-            return " Wy: " + islFormat.format(this.Wy, 3) + "  WX: " + islFormat.format(this.Wx, 3) + "  Betrag: " + islFormat.format(Math.Sqrt(Wy * Wy + Wx * Wx), 3);
+            return " Wy: " + garvotorFormat.format(this.Wy, 3) + "  WX: " + garvotorFormat.format(this.Wx, 3) + "  Betrag: " + garvotorFormat.format(Math.Sqrt(Wy * Wy + Wx * Wx), 3);
         }
 
         public TransfPointPair CreateCopy()

@@ -79,7 +79,7 @@ namespace zendaZa
       if (objToTest._Container.GetTriangleCount() < 1) // im wesentlichen für Wasserflächen geeignet
       {
                 System.Windows.Forms.DialogResult  result =
-                  islMessageBox.ShowMessage(
+                  garvotorMessageBox.ShowMessage(
                     A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(157271)
           + objToTest._Name +
                     A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(157294), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(527)); // printed message
@@ -107,7 +107,7 @@ namespace zendaZa
       {
         throw new ArgumentNullException(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(157358));
       }
-      System.Windows.Forms.DialogResult result =  islMessageBox.ShowMessage(message, title); // printed message
+      System.Windows.Forms.DialogResult result =  garvotorMessageBox.ShowMessage(message, title); // printed message
     }
 
     private static bool ShowErrors(int edgeCounter, string title, bool silentMode)
@@ -116,7 +116,7 @@ namespace zendaZa
       if (silentMode)
       {
         // In silent mode nothing is shown; the result is only whether errors were collected.
-        if (ISL_errorList._Instance.hasMessages)
+        if (GARVOTOR_errorList._Instance.hasMessages)
           return false;
         else
           return true;
@@ -144,7 +144,7 @@ namespace zendaZa
       if (objToTest.volumeState == VolumeObject3D.closeStatus.NoError)
         return true;
 
-            if (islMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(87553) + objToTest._Name + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(157369))
+            if (garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(87553) + objToTest._Name + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(157369))
                 == System.Windows.Forms.DialogResult.No)
         return false;
       else
@@ -180,7 +180,7 @@ namespace zendaZa
 
       // Errors of earlier runs are cleared, but counterTriangle is never reset, so triangle
       // numbers continue from previous tests.
-      ISL_errorList._Instance.clearErrors();
+      GARVOTOR_errorList._Instance.clearErrors();
       isVolume = isVolumeObject;
       // Surfaces are tested in 2D with a limit of 0.9 mm; this overwrites the stored minimum for
       // all later calls as well.
@@ -213,12 +213,12 @@ namespace zendaZa
 
       // silent Modus hier noch nicht realisiert d.h. willentlich vorher abgefragt/abgeschaltet
 
-      if (ISL_errorList._Instance.hasMessages)
+      if (GARVOTOR_errorList._Instance.hasMessages)
       {
                 // Shows all collected errors with the limit used; returns false so callers treat
                 // the test as failed.
                 frmErrorMessg f = new frmErrorMessg(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(19817),
-          A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(157627) + islFormat.format(minLenght, 16), true);
+          A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(157627) + garvotorFormat.format(minLenght, 16), true);
         f.setZoom_ButtonVisible(true);
         f.SetCancelButtonInvisible();
         f.ShowDialog();
@@ -227,7 +227,7 @@ namespace zendaZa
       else
       {
                 string message = A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(157698) + System.Environment.NewLine
-          + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(157809) + islFormat.format(minLenght, 6) + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(106797);
+          + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(157809) + garvotorFormat.format(minLenght, 6) + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(106797);
         // The extra lines and the count of edges apply only to volume tests.
         if (isVolume)
         {
@@ -240,7 +240,7 @@ namespace zendaZa
         }
 
                 System.Windows.Forms.DialogResult result =
-          islMessageBox.ShowMessage(message, titel); // printed message
+          garvotorMessageBox.ShowMessage(message, titel); // printed message
         return true;
       }
 
@@ -280,15 +280,15 @@ namespace zendaZa
       // An edge exactly as long as the limit passes.
       if (length < minLenght)
       {
-        string addstring = A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158105) + islFormat.format(p1.Z, 3) + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(25659) + islFormat.format(p2.Z, 3);
-        ISL_errorList._Instance.addError2D(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158124)
+        string addstring = A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158105) + garvotorFormat.format(p1.Z, 3) + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(25659) + garvotorFormat.format(p2.Z, 3);
+        GARVOTOR_errorList._Instance.addError2D(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158124)
           + counterTriangle.ToString() + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158165) + side.ToString()
           + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(26736) + length.ToString() + addstring
           + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158192) + groupName, p1.X, p1.Y, ISL_ErrorTyp.er_3d_TriangleEdgeToShort);
                 // Reference equality: an extra note is recorded when the triangle uses the same
                 // point object twice, not merely equal coordinates.
                 if ((object)p1 == (object)p2)
-                    ISL_errorList._Instance.addInfo(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158215)
+                    GARVOTOR_errorList._Instance.addInfo(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158215)
             + counterTriangle.ToString() + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158264));
       }
 

@@ -29,7 +29,7 @@ namespace zendaZa {
         /// <param name="objectList"></param>
         /// <param name="localParam"></param>
         /// <returns></returns>
-        public static List<printBuffer> getPrintList(List<VolumeObject3D> objectList, garvotor_QTO_quickParam localParam)
+        public static List<printBuffer> getPrintList(List<VolumeObject3D> objectList, isl_QTO_quickParam localParam)
         {
             printBuffer pB;
             List<printBuffer> printList = new List<printBuffer>();
@@ -73,7 +73,7 @@ namespace zendaZa {
 
         #region Locale Variable
 
-        private garvotor_QTO_quickParam localParam;
+        private isl_QTO_quickParam localParam;
 
         private List<VolumeObject3D> objectList;
 
@@ -105,7 +105,7 @@ namespace zendaZa {
 
         #endregion
 
-        public garvotor_QTO_quickPDF(List<VolumeObject3D> extObjectList, garvotor_QTO_quickParam qtoParam)
+        public garvotor_QTO_quickPDF(List<VolumeObject3D> extObjectList, isl_QTO_quickParam qtoParam)
             : base()
         {
             fd = new FontDef(this, FontDef.StandardFont.Helvetica);

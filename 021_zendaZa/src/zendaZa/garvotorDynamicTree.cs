@@ -20,8 +20,8 @@ namespace zendaZa
         private double trunkDiamater;
         private double topDiamater;
 
-        private zendaZa.garvotor_ComponentCrossSection trunkSection;
-        private zendaZa.garvotor_ComponentCrossSection topSection;
+        private zendaZa.isl_ComponentCrossSection trunkSection;
+        private zendaZa.isl_ComponentCrossSection topSection;
         private bool isStandardCircle;
 
         private freeVerticalSegment myTrunk = new freeVerticalSegment();
@@ -38,7 +38,7 @@ namespace zendaZa
         public double TopHeight { set { topHeight = value; } }
         public string Name { get { return name; } set { name = value; } }
 
-        public zendaZa.garvotor_ComponentCrossSection TopSection { set { topSection = value; } }
+        public zendaZa.isl_ComponentCrossSection TopSection { set { topSection = value; } }
 
         public ObreDex.GARVOTORMaterial TruncMat
         {
@@ -57,7 +57,7 @@ namespace zendaZa
         #endregion
         #region Basics
 
-        public static bool testShapeSection(garvotor_ComponentCrossSection sectionToTest)
+        public static bool testShapeSection(isl_ComponentCrossSection sectionToTest)
         {
             if (sectionToTest == null || sectionToTest.InnerLineList.Count < 1)
                 return false;
@@ -77,7 +77,7 @@ namespace zendaZa
             // The trunk is always a 20-segment circle, so any trunk section set earlier is
             // replaced.
             createTrunk();
-            if (topSection == null || (object)topSection == zendaZa.garvotor_ComponentCrossSections.EmptySection)
+            if (topSection == null || (object)topSection == zendaZa.isl_ComponentCrossSections.EmptySection)
             {
                 createTop();
             }
@@ -170,7 +170,7 @@ namespace zendaZa
 
         private void createTrunk()
         {
-            trunkSection = new zendaZa.garvotor_ComponentCrossSection();
+            trunkSection = new zendaZa.isl_ComponentCrossSection();
 
             trunkSection.InnerLineList.Add(ixderen.LineDataFunctions.TC_CreateSementedCircle.getCirclePoly2D(new GeoPoint3D(0.0, 0.0, 0.0), trunkDiamater / 2.0, 20));
         }
@@ -182,7 +182,7 @@ namespace zendaZa
         private void createTop()
         {
 
-            topSection = new zendaZa.garvotor_ComponentCrossSection();
+            topSection = new zendaZa.isl_ComponentCrossSection();
             topSection.InnerLineList.Add(ixderen.LineDataFunctions.TC_CreateSementedCircle.getCirclePoly2D(new GeoPoint3D(0.0, 0.0, 0.0), topDiamater / 2.0, 20));
             isStandardCircle = true;
         }

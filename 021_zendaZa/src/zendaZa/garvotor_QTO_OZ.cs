@@ -8,7 +8,7 @@ namespace zendaZa
 {
     public class garvotor_QTO_OZ : Root.Reports.Report
     {
-        public garvotor_QTO_OZ(List<VolumeObject3D> extObjectList, List<zalroRia.IVolumeObjectStorageItemContainer> qtoContainersExt, garvotor_QTO_quickParam qtoParam)
+        public garvotor_QTO_OZ(List<VolumeObject3D> extObjectList, List<zalroRia.IVolumeObjectStorageItemContainer> qtoContainersExt, isl_QTO_quickParam qtoParam)
         {
             fd = new Root.Reports.FontDef(this, Root.Reports.FontDef.StandardFont.Helvetica);
             fp = new Root.Reports.FontPropMM(fd, 1.9);
@@ -27,7 +27,7 @@ namespace zendaZa
             localParam = qtoParam;
             qtoContainers = qtoContainersExt;
         }
-        private garvotor_QTO_quickParam localParam;
+        private isl_QTO_quickParam localParam;
 
         private List<VolumeObject3D> objectList;
         private List<zalroRia.IVolumeObjectStorageItemContainer> qtoContainers;

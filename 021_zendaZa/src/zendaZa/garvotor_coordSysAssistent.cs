@@ -2,7 +2,7 @@ using DotSpatial.Projections;
 using GeometrieManager;
 using WelvaNix;
 using solsaBex;
-using zendaZa.garvotor_coordsysTools;
+using zendaZa.isl_coordsysTools;
 using garvotor_report_tools;
 using System;
 using System.Collections.Generic;

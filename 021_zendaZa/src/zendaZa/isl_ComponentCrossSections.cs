@@ -252,7 +252,7 @@ namespace zendaZa
       // Returns false after showing the message; group names are then not refilled.
       if (serTool.ReadFromFile(_instance, systemPath, true, false) == false)
       {
-                System.Windows.Forms.DialogResult result = islMessageBox.ShowMessage(
+                System.Windows.Forms.DialogResult result = garvotorMessageBox.ShowMessage(
           A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(156990) + systemPath, null); // printed message
         return false;
       }
@@ -278,7 +278,7 @@ namespace zendaZa
       }
       catch (Exception ex)
       {
-                System.Windows.Forms.DialogResult d = islMessageBox.ShowMessage(
+                System.Windows.Forms.DialogResult d = garvotorMessageBox.ShowMessage(
           ex.Message, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(157077), null);
         return false;
       }

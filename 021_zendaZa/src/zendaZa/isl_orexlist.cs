@@ -64,13 +64,13 @@ public class isl_OrderList : Report
         pen = new PenProp(this, 1.0);
 
 
-        isl_templateType tt = isl_templateType.countVolumeObject3D;
+        garvotor_templateType tt = garvotor_templateType.countVolumeObject3D;
 
         // laden des aktuellen Templates
         string sOut = "";
         if (pdfTools._Instance.readTemplateFromFile(this, fd, tt, ref firstRowY, ref lastRowY, ref sOut) == retVal.ERROR)
         {
-            System.Windows.Forms.DialogResult r = islMessageBox.ShowMessage(sOut, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1549), null);
+            System.Windows.Forms.DialogResult r = garvotorMessageBox.ShowMessage(sOut, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1549), null);
             return;
         }
         // da Rumpf auf DIN A4 genormt ist, wird der Top-Offset aus der DefDatei noch um 
@@ -106,8 +106,8 @@ public class isl_OrderList : Report
             Boolean parseOK2 = Double.TryParse(dr[2].ToString(), out val2);
             Boolean parseOK1 = Double.TryParse(dr[3].ToString(), out val1);
 
-            page.AddMM(rXTab3, rytabelle, new RepString(fp, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(89350) + fennoNor.islFormat.format(val3, 3) + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(106797)));
-            page.AddMM(rXTab4, rytabelle, new RepString(fp, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(89256) + fennoNor.islFormat.format(val2, 3) + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(108380)));
+            page.AddMM(rXTab3, rytabelle, new RepString(fp, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(89350) + fennoNor.garvotorFormat.format(val3, 3) + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(106797)));
+            page.AddMM(rXTab4, rytabelle, new RepString(fp, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(89256) + fennoNor.garvotorFormat.format(val2, 3) + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(108380)));
             // An empty column 5 prints val1 as it is; a number there prints val0 × val1, e.g. 2.5
             // × 4 = 10, with the other unit.
             if (dr[5].ToString() == "")

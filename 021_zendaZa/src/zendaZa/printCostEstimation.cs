@@ -79,7 +79,7 @@ public class printCostEstimation : Report
         pen = new PenProp(this, 1.0);
 
 
-        isl_templateType tt = isl_templateType.countVolumeObject3D;
+        garvotor_templateType tt = garvotor_templateType.countVolumeObject3D;
 
         // laden des aktuellen Templates
         string sOut = "";
@@ -87,7 +87,7 @@ public class printCostEstimation : Report
         // printed and the page stays empty.
         if (pdfTools._Instance.readTemplateFromFile(this, fd, tt, ref firstRowY, ref lastRowY, ref sOut) == retVal.ERROR)
         {
-            System.Windows.Forms.DialogResult r = islMessageBox.ShowMessage(sOut, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1549), null);
+            System.Windows.Forms.DialogResult r = garvotorMessageBox.ShowMessage(sOut, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1549), null);
             return;
         }
         // da Rumpf auf DIN A4 genormt ist, wird der Top-Offset aus der DefDatei noch um 

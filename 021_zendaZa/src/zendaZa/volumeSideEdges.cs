@@ -57,7 +57,7 @@ namespace zendaZa
                 // stays empty, which later steps index into.
                 if (firstEdge.secondVertex == null)
                 {
-                    System.Windows.Forms.DialogResult result = islMessageBox.ShowMessage("Überprüfung der Objekte", "Das Objekt hat am Boden ein offene Kante.", null);
+                    System.Windows.Forms.DialogResult result = garvotorMessageBox.ShowMessage("Überprüfung der Objekte", "Das Objekt hat am Boden ein offene Kante.", null);
                 }
                 else
                 {
@@ -126,7 +126,7 @@ namespace zendaZa
             {
                 if (!repairPlaneList(ref planeList))
                 {
-                    ISL_errorList._Instance.addError("Fehler bei Triangulierung des Seitenfeldes: " + numberStr + " Mögliche Triebe zu keine Fläche!");
+                    GARVOTOR_errorList._Instance.addError("Fehler bei Triangulierung des Seitenfeldes: " + numberStr + " Mögliche Triebe zu keine Fläche!");
                     return false;
                 }
 
@@ -139,7 +139,7 @@ namespace zendaZa
             string Msg = "";
             if (!TC_TriangulationBorder.CreateTransformedTriangulation(ref myContainer, planeList, border, ref Msg))
             {
-                ISL_errorList._Instance.addError("Fehler bei Triangulierung des Seitenfeldes: " + numberStr + " "+Msg);  
+                GARVOTOR_errorList._Instance.addError("Fehler bei Triangulierung des Seitenfeldes: " + numberStr + " "+Msg);  
                 return false;
             }
 
@@ -147,7 +147,7 @@ namespace zendaZa
 
             if (myContainer.GetTriangleCount() < 1)
             {
-                ISL_errorList._Instance.addError(ToString() + " hat keine Flächen gebildet.");
+                GARVOTOR_errorList._Instance.addError(ToString() + " hat keine Flächen gebildet.");
                 return false;
             }
 
@@ -234,12 +234,12 @@ namespace zendaZa
         {
             if (thirdPlanePoint == null)
             {
-                ISL_errorList._Instance.addError("Seitenfeld hat keinen definierten Punkt: " + numberStr);
+                GARVOTOR_errorList._Instance.addError("Seitenfeld hat keinen definierten Punkt: " + numberStr);
                 return false;
             }
             if (lowerVertices[0] == null)
             {
-                ISL_errorList._Instance.addError("Seitenfeld hat keinen Startpunkt: " + numberStr);
+                GARVOTOR_errorList._Instance.addError("Seitenfeld hat keinen Startpunkt: " + numberStr);
                 return false;
             }
 
@@ -249,14 +249,14 @@ namespace zendaZa
             {
                 if (lowerVertices.Last() == null)
                 {
-                    ISL_errorList._Instance.addError("Seitenfeld hat keine offene Kante mit 2 Punkten: " + numberStr);
+                    GARVOTOR_errorList._Instance.addError("Seitenfeld hat keine offene Kante mit 2 Punkten: " + numberStr);
                     return false;
                 }
 
 
                 if (GeoTool.Get().PointDistance3D(lowerVertices[0], lowerVertices.Last()) < 0.002)
                 {
-                    ISL_errorList._Instance.addError("Seitenfeld hat 2 fast gleiche Punkte auf dem Horizont: " + numberStr);
+                    GARVOTOR_errorList._Instance.addError("Seitenfeld hat 2 fast gleiche Punkte auf dem Horizont: " + numberStr);
                     return false;
                 }
             }
@@ -272,7 +272,7 @@ namespace zendaZa
                     thirdPlanePoint = upperVertices[1];
                     if (GeoTool.Get().PointDistance3D(lowerVertices[0], thirdPlanePoint) < 0.001)
                     {
-                        ISL_errorList._Instance.addError("Seitenfeld hat für eine gültige Fläche keinen 3 Punkt: " + numberStr);
+                        GARVOTOR_errorList._Instance.addError("Seitenfeld hat für eine gültige Fläche keinen 3 Punkt: " + numberStr);
                         return false;
                     }
 
@@ -287,7 +287,7 @@ namespace zendaZa
                     thirdPlanePoint = upperVertices[upperVertices.Count - 2];
                     if (GeoTool.Get().PointDistance3D(lowerVertices.Last(), thirdPlanePoint) < 0.001)
                     {
-                        ISL_errorList._Instance.addError("Seitenfeld hat für eine gültige Fläche keinen 3 Punkt: " + numberStr);
+                        GARVOTOR_errorList._Instance.addError("Seitenfeld hat für eine gültige Fläche keinen 3 Punkt: " + numberStr);
                         return false;
                     }
                 }

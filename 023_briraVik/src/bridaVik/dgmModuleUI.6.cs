@@ -346,7 +346,7 @@ namespace bridaVik
 				{
 					erroText = ML_DGM_Language._("At least one border triangle must remain");
 				}
-				GARVOTOR_errorList._Instance.addError2D(erroText, new GeoPoint(current.Original.Center.X, current.Original.Center.Y), GARVOTOR_ErrorTyp.ERROR);
+				GARVOTOR_errorList._Instance.addError2D(erroText, new GeoPoint(current.Original.Center.X, current.Original.Center.Y), ISL_ErrorTyp.ERROR);
 			}
 			if (removedCount > 0)
 			{
@@ -382,7 +382,7 @@ namespace bridaVik
 				}
 				else
 				{
-					GARVOTOR_errorList._Instance.addError("Surface orientation changed" + repaired.ToString() + " Hullpolygone changed.", GARVOTOR_ErrorTyp.ERROR);
+					GARVOTOR_errorList._Instance.addError("Surface orientation changed" + repaired.ToString() + " Hullpolygone changed.", ISL_ErrorTyp.ERROR);
 				}
 				return;
 			}

@@ -226,7 +226,7 @@ namespace bridaVik
                     // 2.
                     double cen = pcloud.Count / 2;
                     geop = new GeometrieManager.GeoPoint (pcloud[(int)cen].X, pcloud[(int)cen].Y);
-                    GARVOTOR_errorList._Instance.addError2D(mssg, geop, GARVOTOR_ErrorTyp.Topology);
+                    GARVOTOR_errorList._Instance.addError2D(mssg, geop, ISL_ErrorTyp.Topology);
                 }
             }
         }

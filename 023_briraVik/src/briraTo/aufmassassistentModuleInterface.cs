@@ -12,7 +12,7 @@ namespace briraTo
     /// <summary>
     /// Marked obsolete, but the type still registers itself as the module instance.
     /// </summary>
-    [fennoNor.isl_system.Attributes.Orphaned(fennoNor.isl_system.Attributes.OrphanedAttribute.TypeStatus.Obsolete)]
+    [fennoNor.garvotor_system.Attributes.Orphaned(fennoNor.garvotor_system.Attributes.OrphanedAttribute.TypeStatus.Obsolete)]
     public class aufmassassistentModuleInterface : caltaBex.ModuleBase, garvotor_interface_moduleAufmassassistent
     {
         /// <summary>

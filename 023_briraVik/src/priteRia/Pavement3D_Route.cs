@@ -34,7 +34,7 @@ namespace priteRia
         private EQPTAxisDef _axisdef = null;
         private Pavement3D_Track leftTrack;
         private Pavement3D_Track rightTrack;
-        private IslPavementSlopeDef pavementSlopeDef = new IslPavementSlopeDef();
+        private GarvotorPavementSlopeDef pavementSlopeDef = new GarvotorPavementSlopeDef();
         GeoObjectPolyline3D leftPoly;
         GeoObjectPolyline3D rightPoly;
 
@@ -78,7 +78,7 @@ namespace priteRia
             }
         }
 
-        public IslPavementSlopeDef PavementSlopeDef
+        public GarvotorPavementSlopeDef PavementSlopeDef
         {
             get
             {
@@ -147,7 +147,7 @@ namespace priteRia
             axis = axisExt;
         }
 
-        public bool TryGetSsoProfiles(ISL_Schicht previousLayer, ISL_Schicht layer, out string mssg)
+        public bool TryGetSsoProfiles(GARVOTOR_Schicht previousLayer, GARVOTOR_Schicht layer, out string mssg)
         {
             LayerName = layer._Name;
             layerID = layer.GetID().GetGUID();
@@ -160,7 +160,7 @@ namespace priteRia
         /// Profiles are returned sorted and each is drawn into the temporary graphics; any failure
         /// leaves profiles empty or null and sets mssg.
         /// </summary>
-        public bool TryGetSsoProfiles(ISL_Schicht previousLayer, ISL_Schicht layer, out List<SsoProfile> profiles, out string mssg)
+        public bool TryGetSsoProfiles(GARVOTOR_Schicht previousLayer, GARVOTOR_Schicht layer, out List<SsoProfile> profiles, out string mssg)
         {
             mssg = "";
             profiles = new List<SsoProfile>();
@@ -208,7 +208,7 @@ namespace priteRia
             ixderen.baseModuleInterface._Instance.GC.TGL.AddPoint2D(newProfile.LeftPoint, 0.2, 0.02);
             ixderen.baseModuleInterface._Instance.GC.TGL.AddPoint2D(newProfile.RightPoint, 0.2, 0.02);
             ixderen.baseModuleInterface._Instance.GC.TGL.AddLine2D(new GeoLine(newProfile.LeftPoint, newProfile.RightPoint), 0.005);
-            ixderen.baseModuleInterface._Instance.GC.TGL.AddTextOnLine2D(islFormat.format(newProfile.Station, 2),
+            ixderen.baseModuleInterface._Instance.GC.TGL.AddTextOnLine2D(garvotorFormat.format(newProfile.Station, 2),
                     newProfile.LeftPoint, newProfile.RightPoint, 0.3, 3);
             ixderen.baseModuleInterface._Instance.GC.RedrawTemp();
         }
@@ -223,7 +223,7 @@ namespace priteRia
         /// <param name="profiles"></param>
         /// <param name="mssg"></param>
         /// <returns></returns>
-        private bool GetProfilesBySideShape(ISL_Schicht previousLayer, ISL_Schicht layer, List<PavementSideShape> sideShapes, out List<SsoProfile> profiles, out string mssg)
+        private bool GetProfilesBySideShape(GARVOTOR_Schicht previousLayer, GARVOTOR_Schicht layer, List<PavementSideShape> sideShapes, out List<SsoProfile> profiles, out string mssg)
         {
             mssg = "";
             Dictionary<double, SsoProfile> tmpProfiles = new Dictionary<double, SsoProfile>();
@@ -308,7 +308,7 @@ namespace priteRia
         /// <param name="secondaryLine">sidedefs of the layer beneath</param>
         /// <param name="secondaryShapes">either previous or side shapes for the border of the previous/next layer</param>
         /// <returns></returns>
-        private List<SsoProfile> GetProfiles(List<SsoSideDef> mainLine, List<SsoSideDef> secondaryLine, List<PavementSideShape> secondaryShapes, ISL_Schicht layer, bool isLeft)
+        private List<SsoProfile> GetProfiles(List<SsoSideDef> mainLine, List<SsoSideDef> secondaryLine, List<PavementSideShape> secondaryShapes, GARVOTOR_Schicht layer, bool isLeft)
         {
             List<SsoProfile> profiles = new List<SsoProfile>();
             double axisStation = 0;
@@ -398,7 +398,7 @@ namespace priteRia
             return profiles;
         }
 
-        private int GetSsoBorderType(ISL_Schicht layer, PavementSideShape sideShape, double station)
+        private int GetSsoBorderType(GARVOTOR_Schicht layer, PavementSideShape sideShape, double station)
         {
             // A zero right angle on the layer gives fixed type 2 regardless of the shape.
             if (layer.IF_GetWinkelRechts() == 0)
@@ -407,7 +407,7 @@ namespace priteRia
             }
             return SsoProfile.ToIntType(sideShape.IsVerticalByBorder(station));
         }
-        private List<SsoSideDef> GetSideLine(ISL_Schicht previousLayer, ISL_Schicht layer, List<PavementSideShape> currentShapes)
+        private List<SsoSideDef> GetSideLine(GARVOTOR_Schicht previousLayer, GARVOTOR_Schicht layer, List<PavementSideShape> currentShapes)
         {
             List<SsoSideDef> res = new List<SsoSideDef>();
             foreach (PavementSideShape s in currentShapes)
@@ -748,7 +748,7 @@ namespace priteRia
                 if (significantPolyLine == null)
                 {
                     // these kinks are created from projected points and might not be part of the planumline
-                    TC_Pavement3D.LocalErrorlist.addError("no significant kink found for station : " + islFormat.format(stations[j], 3));
+                    TC_Pavement3D.LocalErrorlist.addError("no significant kink found for station : " + garvotorFormat.format(stations[j], 3));
                     continue;
                 }
                 if (newVertex == null)
@@ -1099,7 +1099,7 @@ namespace priteRia
                     targetLineX = -1;
                 }
             }
-            dbgString = islFormat.format(axisStation, dbgd);
+            dbgString = garvotorFormat.format(axisStation, dbgd);
             // Local profile frame: X is distance from the border vertex, Y is height relative to
             // it. E.g. targetLineX -3 with wayFactor 0.02 gives Y 0.06, and epp1_2 sits
             // totalThickness below that.
@@ -1148,7 +1148,7 @@ namespace priteRia
             // 20-unit segments still yields values.
             if (GeoTool.Get().GetMeetPoint(epp1_2, epp2, ogp1, ogp1_2, ref cutp2) != GeoTool.MeetPointDef.noMeetPoint)
             {
-                dbgString += $"{islFormat.format(cutp2.X, dbgd)};{islFormat.format(cutp2.Y, dbgd)}";
+                dbgString += $"{garvotorFormat.format(cutp2.X, dbgd)};{garvotorFormat.format(cutp2.Y, dbgd)}";
                 garbeTec.clsPavementDebugCPTool.drawDebug(new GeoLine(epp1, new GeoPoint(0, 0)), new GeoLine(epp1_2, epp2), new GeoLine(ogp1, ogp1_2), cutp2, dbgString);
                 // Pumps the message queue so the debug drawing shows up while the calculation
                 // keeps running.
@@ -1205,7 +1205,7 @@ namespace priteRia
             // method returns 0.
             if (currentPoly.PL.Count < 1)
             {
-                DialogResult res = islMessageBox.ShowMessage("Uneinheitliche Geometrie, bitte prüfen", "Fehler Pavement");
+                DialogResult res = garvotorMessageBox.ShowMessage("Uneinheitliche Geometrie, bitte prüfen", "Fehler Pavement");
             }
             GeoPoint3D currentCut3d = GetCutWithTrack(axisP, CutLine, currentPoly);
 

@@ -8,7 +8,7 @@ namespace AchsManager
 {
     public sealed partial class Data
     {
-        public partial class AxisObject : lorlaZa.garvotor_interface_drawable, ICloneable, torvaRel.isl_interface_commonnode_external_visibility, telsaLor.InterfaceReferenceGUID, caldero.SerializationInterface, solsaBex.isl_interface_property, lorlaZa.garvotor_interface_grip, solsaBex.garvotor_interface_node_iconname, solsaBex.IAxisObject
+        public partial class AxisObject : lorlaZa.garvotor_interface_drawable, ICloneable, torvaRel.garvotor_interface_commonnode_external_visibility, telsaLor.InterfaceReferenceGUID, caldero.SerializationInterface, solsaBex.isl_interface_property, lorlaZa.garvotor_interface_grip, solsaBex.garvotor_interface_node_iconname, solsaBex.IAxisObject
         {
             /// <summary>
             /// Yields the start station of every track-width item and its end station too, unless

@@ -22,7 +22,7 @@ namespace AchsManager
 {
     public partial class Data
     {
-        public partial class AxisObject : garvotor_interface_drawable, ICloneable, isl_interface_commonnode_external_visibility, InterfaceReferenceGUID, SerializationInterface, isl_interface_property, garvotor_interface_grip, garvotor_interface_node_iconname, solsaBex.IAxisObject
+        public partial class AxisObject : garvotor_interface_drawable, ICloneable, garvotor_interface_commonnode_external_visibility, InterfaceReferenceGUID, SerializationInterface, isl_interface_property, garvotor_interface_grip, garvotor_interface_node_iconname, solsaBex.IAxisObject
         {
             [Category("Achseigenschaften")]
             [Browsable(false)]
@@ -339,7 +339,7 @@ namespace AchsManager
                         out mssgString))
                 {
                     // The geometry message is shown to the user, and nothing is changed.
-                    DialogResult dlgResult = islMessageBox.ShowMessage(mssgString, "Fehler");
+                    DialogResult dlgResult = garvotorMessageBox.ShowMessage(mssgString, "Fehler");
                     return false;
                 }
                 else
@@ -378,7 +378,7 @@ namespace AchsManager
                         out tangLaenge,
                         out mssgString))
                 {
-                    DialogResult dlgResult = islMessageBox.ShowMessage(mssgString, "Fehler");
+                    DialogResult dlgResult = garvotorMessageBox.ShowMessage(mssgString, "Fehler");
                     return false;
                 }
                 else
@@ -450,7 +450,7 @@ namespace AchsManager
                 }
                 foreach (AxisTrackSlopeItem item in currSlope.stationList)
                 {
-                    resultList.Add(islFormat.format(item.station, 3) + " Seite: " + sideStr);
+                    resultList.Add(garvotorFormat.format(item.station, 3) + " Seite: " + sideStr);
                 }
             }
             public bool testNewMainSlopes(Guid actID, bool isEdit, bool isleft, out string mssg)

@@ -1,6 +1,6 @@
 using AchsManager.Data;
 using DevExpress.XtraEditors.DXErrorProvider;
-using garvotor_3DPolyline;
+using GARVOTOR_3DPolyline;
 using garvotor_areaCalculation;
 using garvotor_avoidIntersect;
 using caltaBex;

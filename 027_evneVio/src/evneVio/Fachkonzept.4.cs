@@ -54,8 +54,8 @@ namespace evneVio
             torvaRel.CommonDataNamedLine newNamedLine = GeoToolHB.ConvertPolylineToNamedLine(transformedHC.CreateParallel(shift*-1, true));
             // The line number is read before AddDachline, so the new line takes the number the
             // container reports at that moment.
-            newNamedLine.Name = _HBData._TempDachData.GeoDach._DachLineContainer.GetHighestLineNumber(solsaBex.garvotor_interface_HB_Definition.DachLineType.Traufe);
-            _HBData._TempDachData.GeoDach._DachLineContainer.AddDachline(newNamedLine, solsaBex.garvotor_interface_HB_Definition.DachLineType.Traufe, traufenhoehe);
+            newNamedLine.Name = _HBData._TempDachData.GeoDach._DachLineContainer.GetHighestLineNumber(solsaBex.isl_interface_HB_Definition.DachLineType.Traufe);
+            _HBData._TempDachData.GeoDach._DachLineContainer.AddDachline(newNamedLine, solsaBex.isl_interface_HB_Definition.DachLineType.Traufe, traufenhoehe);
             // Any running creation function is reset before the roof-line creation is called, and
             // the temporary lines are drawn only after it returns.
             ResetNewFunction();

@@ -311,21 +311,21 @@ namespace evneVio
                         // ridge lines. When a line type is missing, the configured default is used
                         // instead.
                         double traufenHeight;
-                        HB_DachLine traufenlLine = _HBData._TempDachData.GeoDach._DachLineContainer.FindDachline(dachline => dachline._LineType == solsaBex.garvotor_interface_HB_Definition.DachLineType.Traufe);
+                        HB_DachLine traufenlLine = _HBData._TempDachData.GeoDach._DachLineContainer.FindDachline(dachline => dachline._LineType == solsaBex.isl_interface_HB_Definition.DachLineType.Traufe);
                         if (traufenlLine != null)
                             traufenHeight = traufenlLine._FixHeight;
                         else
                             traufenHeight = getDefaultTraufenhoehe();
 
                         double drempelHeight;
-                        HB_DachLine ortgangLine = _HBData._TempDachData.GeoDach._DachLineContainer.FindDachline(dachline => dachline._LineType == solsaBex.garvotor_interface_HB_Definition.DachLineType.Ortgang);
+                        HB_DachLine ortgangLine = _HBData._TempDachData.GeoDach._DachLineContainer.FindDachline(dachline => dachline._LineType == solsaBex.isl_interface_HB_Definition.DachLineType.Ortgang);
                         if (ortgangLine != null)
                             drempelHeight = ortgangLine._FixHeight;
                         else
                             drempelHeight = getDefaultDrempelhoehe();
 
                         double firstHeight;
-                        HB_DachLine firstLine = _HBData._TempDachData.GeoDach._DachLineContainer.FindDachline(dachline => dachline._LineType == solsaBex.garvotor_interface_HB_Definition.DachLineType.First);
+                        HB_DachLine firstLine = _HBData._TempDachData.GeoDach._DachLineContainer.FindDachline(dachline => dachline._LineType == solsaBex.isl_interface_HB_Definition.DachLineType.First);
                         if (firstLine != null)
                             firstHeight = firstLine._FixHeight;
                         else

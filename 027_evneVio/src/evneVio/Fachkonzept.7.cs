@@ -17,7 +17,7 @@ using lorlaZa;
 using fenreNo;
 using zendaZa;
 using zendaZa.ChainFunctionHelpClasses;
-using DachLineType = solsaBex.garvotor_interface_HB_Definition.DachLineType;
+using DachLineType = solsaBex.isl_interface_HB_Definition.DachLineType;
 
 
 namespace evneVio

@@ -252,12 +252,12 @@ namespace evneVio
             
         }
 
-        public virtual garvotor_interface_HB_Definition.DachLineType GetCurrentLineType()
+        public virtual isl_interface_HB_Definition.DachLineType GetCurrentLineType()
         {
-            return garvotor_interface_HB_Definition.DachLineType.Kniesparren;
+            return isl_interface_HB_Definition.DachLineType.Kniesparren;
         }
 
-        public virtual double GetUIHeightByType(garvotor_interface_HB_Definition.DachLineType type)
+        public virtual double GetUIHeightByType(isl_interface_HB_Definition.DachLineType type)
         {
             return 0;
         }

@@ -7,7 +7,7 @@ using GeometrieManager;
 using ixderen.LineDataFunctions;
 using torvaRel;
 using solsaBex;
-using solsaBex.garvotor_interface_HB_Definition;
+using solsaBex.isl_interface_HB_Definition;
 using evneVio;
 using lorlaZa;
 using caldero;
@@ -114,7 +114,7 @@ namespace evneVio
         [System.ComponentModel.Category("Identifikation")]
         [System.ComponentModel.Browsable(false)]
         [System.ComponentModel.ReadOnly(true)]
-        public garvotor_interface_HB_Definition.DachLineType _LineType
+        public isl_interface_HB_Definition.DachLineType _LineType
         {
             get
             {

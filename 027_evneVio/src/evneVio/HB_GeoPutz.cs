@@ -61,7 +61,7 @@ namespace evneVio
 
             if (torviVik.Properties
                 .PerformPropertyDefinition(ref propertyManager,
-                solsaBex.isl_interface_oberbauten3D_Definition.HB_ObjectType.CPI_Putz,
+                solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.CPI_Putz,
                 oList,
                 fennoNor.Enums.Modules.Oberbauten.GetDescription()))
             {
@@ -72,14 +72,14 @@ namespace evneVio
         public override selneVo.PropertyList GetPropertyList()
         {
             return propertyManager.ListOfModules[fennoNor.Enums.Modules.Oberbauten.GetDescription()]
-                .ListOfObjects[solsaBex.isl_interface_oberbauten3D_Definition.HB_ObjectType.CPI_Putz.GetDescription()]
+                .ListOfObjects[solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.CPI_Putz.GetDescription()]
                 .PropertyDefinitionList;
         }
 
         public override void SetPropertyList(selneVo.PropertyList propertylist)
         {
             propertyManager.ListOfModules[fennoNor.Enums.Modules.Oberbauten.GetDescription()]
-                .ListOfObjects[solsaBex.isl_interface_oberbauten3D_Definition.HB_ObjectType.CPI_Putz.GetDescription()]
+                .ListOfObjects[solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.CPI_Putz.GetDescription()]
                 .PropertyDefinitionList = propertylist;
         }
         #endregion
@@ -636,7 +636,7 @@ namespace evneVio
         public void PerformEditLayerModel()
         {
             HB_ObjectBase oSchicht = this.GetObjectBase();
-            Fachkonzept._Instance.OpenEditLayer(oSchicht, isl_interface_oberbauten3D_Definition.HB_ObjectType.CPI_Putz);
+            Fachkonzept._Instance.OpenEditLayer(oSchicht, garvotor_interface_oberbauten3D_Definition.HB_ObjectType.CPI_Putz);
         }
         #endregion
 

@@ -100,7 +100,7 @@ namespace solvino
             {
                 foreach (GARVOTOR_Error err in errors)
                 {
-                    if (err.typ == GARVOTOR_ErrorTyp.Fehler) return true;
+                    if (err.typ == ISL_ErrorTyp.Fehler) return true;
                 }
                 return false;
             }
@@ -112,7 +112,7 @@ namespace solvino
             {
                 foreach (GARVOTOR_Error err in errors)
                 {
-                    if (err.typ == GARVOTOR_ErrorTyp.Warnung) return true;
+                    if (err.typ == ISL_ErrorTyp.Warnung) return true;
                 }
                 return false;
             }
@@ -127,7 +127,7 @@ namespace solvino
             {
                 foreach (GARVOTOR_Error err in errors)
                 {
-                    if ((err.typ == GARVOTOR_ErrorTyp.Warnung) || (err.typ == GARVOTOR_ErrorTyp.Fehler)) return true;
+                    if ((err.typ == ISL_ErrorTyp.Warnung) || (err.typ == ISL_ErrorTyp.Fehler)) return true;
                 }
                 return false;
             }
@@ -139,7 +139,7 @@ namespace solvino
             {
                 foreach (GARVOTOR_Error err in errors)
                 {
-                    if (err.typ == GARVOTOR_ErrorTyp.Info) return true;
+                    if (err.typ == ISL_ErrorTyp.Info) return true;
                 }
                 return false;
             }
@@ -147,25 +147,25 @@ namespace solvino
 
         public void AddGlobalInfo(string text)
         {
-            addError(text, GARVOTOR_ErrorTyp.Global);
+            addError(text, ISL_ErrorTyp.Global);
         }
 
         public void addError (string text)
         {
-            addError(text, GARVOTOR_ErrorTyp.Fehler);
+            addError(text, ISL_ErrorTyp.Fehler);
         }
 
         public void addInfo(string text)
         {
-            addError(text, GARVOTOR_ErrorTyp.Info);
+            addError(text, ISL_ErrorTyp.Info);
         }
 
         public void addWarning(string text)
         {
-            addError(text, GARVOTOR_ErrorTyp.Warnung);
+            addError(text, ISL_ErrorTyp.Warnung);
         }
 
-        public void addError(string text, GARVOTOR_ErrorTyp typ)
+        public void addError(string text, ISL_ErrorTyp typ)
         {
             GARVOTOR_Error error = new GARVOTOR_Error(text, typ);
             errors.Add(error);
@@ -175,19 +175,19 @@ namespace solvino
         /// The 2D and GL variants keep a position or display list with the message; they sort and
         /// print like plain entries.
         /// </summary>
-        public void addError2D(string text, InterfacePointBase gpErr, GARVOTOR_ErrorTyp typ)
+        public void addError2D(string text, InterfacePointBase gpErr, ISL_ErrorTyp typ)
         {
             GARVOTOR_error2D error2D = new GARVOTOR_error2D(gpErr, text, typ);
             errors.Add(error2D);
         }
 
-        public void addError2D(string text, double xE, double yE, GARVOTOR_ErrorTyp typ)
+        public void addError2D(string text, double xE, double yE, ISL_ErrorTyp typ)
         {
             GARVOTOR_error2D error2D = new GARVOTOR_error2D(xE, yE, text, typ);
             errors.Add(error2D);
         }
 
-        public void addErrorGL(string text, localDisplayList GL, GARVOTOR_ErrorTyp typ)
+        public void addErrorGL(string text, localDisplayList GL, ISL_ErrorTyp typ)
         {
             GARVOTOR_errorGL erroGL = new GARVOTOR_errorGL(GL, text, typ);
             errors.Add(erroGL);
@@ -202,8 +202,8 @@ namespace solvino
     public class GARVOTOR_Error
     {
         public string messg = "";
-        public GARVOTOR_ErrorTyp typ = GARVOTOR_ErrorTyp.Fehler;
-        public GARVOTOR_Error(string text, GARVOTOR_ErrorTyp typ)
+        public ISL_ErrorTyp typ = ISL_ErrorTyp.Fehler;
+        public GARVOTOR_Error(string text, ISL_ErrorTyp typ)
         {
             messg = text;
             this.typ = typ;
@@ -219,7 +219,7 @@ namespace solvino
     {
         public InterfacePointBase gP;
 
-        public GARVOTOR_error2D(InterfacePointBase gP_Error, string text, GARVOTOR_ErrorTyp typ) : base(text, typ)
+        public GARVOTOR_error2D(InterfacePointBase gP_Error, string text, ISL_ErrorTyp typ) : base(text, typ)
         {
             gP = gP_Error;
         }
@@ -227,7 +227,7 @@ namespace solvino
         /// <summary>
         /// Wraps the coordinates in a new GeoPoint and passes it to the point-based constructor.
         /// </summary>
-        public GARVOTOR_error2D(double xE, double yE, string text, GARVOTOR_ErrorTyp typ) : this(new GeoPoint(xE, yE), text, typ)
+        public GARVOTOR_error2D(double xE, double yE, string text, ISL_ErrorTyp typ) : this(new GeoPoint(xE, yE), text, typ)
         {
         }
     }
@@ -236,7 +236,7 @@ namespace solvino
     {
         public localDisplayList gDL;
 
-        public GARVOTOR_errorGL(localDisplayList GL, string text, GARVOTOR_ErrorTyp typ) : base(text, typ)
+        public GARVOTOR_errorGL(localDisplayList GL, string text, ISL_ErrorTyp typ) : base(text, typ)
         {
             gDL = GL;
 

@@ -94,7 +94,7 @@ namespace solvino
         /// </summary>
         [QtyUnitAttribute("m³")]
         [Description("Volumen")]
-        [fennoNor.isl_system.Attributes.KnownColorAttribute(System.Drawing.KnownColor.LightSteelBlue)]
+        [fennoNor.garvotor_system.Attributes.KnownColorAttribute(System.Drawing.KnownColor.LightSteelBlue)]
         /// <summary>
         /// Quantität kennzeichnet einen Körperinhalt (Massenansatz) aus der 
         /// REB-Berechnung (Grundlage für alle Positionen des Bauwesens).

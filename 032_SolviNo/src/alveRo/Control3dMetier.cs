@@ -13,7 +13,7 @@ using caldero;
 using isl_viewerBase;
 using solvino.drareTra;
 using fennoNor.Extensions.Generic;
-using fennoNor.isl_Extensions.Generic;
+using fennoNor.garvotor_Extensions.Generic;
 using Colors = System.Windows.Media.Colors;
 using Element3D = HelixToolkit.Wpf.SharpDX.Element3D;
 using GeometryModel3D = HelixToolkit.Wpf.SharpDX.GeometryModel3D;

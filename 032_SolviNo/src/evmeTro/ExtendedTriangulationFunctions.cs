@@ -112,14 +112,14 @@ namespace evmeTro
             {
                 if (!neigh.replacePointInNeighbours(boBuff.borderEdge.StartPoint, boBuff.borderEdge.EndPoint, current, neigh_sec))
                 {
-                    solvino.GARVOTOR_errorList._Instance.addError2D(Ressources.FileFilter.Comp3DErrorNeighbourLogicError, new GeoPoint(boBuff.borderEdge.EndPoint), solvino.GARVOTOR_ErrorTyp.Fehler);
+                    solvino.GARVOTOR_errorList._Instance.addError2D(Ressources.FileFilter.Comp3DErrorNeighbourLogicError, new GeoPoint(boBuff.borderEdge.EndPoint), solvino.ISL_ErrorTyp.Fehler);
                 }
             }
             else
             {
                 if (!neigh.replacePointInNeighbours(boBuff.borderEdge.EndPoint, boBuff.borderEdge.StartPoint, current, neigh_sec))
                 {
-                    solvino.GARVOTOR_errorList._Instance.addError2D(Ressources.FileFilter.Comp3DErrorNeighbourLogicError, new GeoPoint(boBuff.borderEdge.EndPoint), solvino.GARVOTOR_ErrorTyp.Fehler);
+                    solvino.GARVOTOR_errorList._Instance.addError2D(Ressources.FileFilter.Comp3DErrorNeighbourLogicError, new GeoPoint(boBuff.borderEdge.EndPoint), solvino.ISL_ErrorTyp.Fehler);
                 }
             }
 

@@ -296,7 +296,7 @@ namespace evmeTro
             }
             else
             {
-                GARVOTOR_errorList._Instance.addError(GARVOTOR_ErrorTyp.Internal, 1127);
+                GARVOTOR_errorList._Instance.addError(ISL_ErrorTyp.Internal, 1127);
             }
 
             TrianglePointConnections spointList = GetPointConnection(oldSpoint);
@@ -341,7 +341,7 @@ namespace evmeTro
                 int index = instri.GetVertexIndexByVertexReference(oldSpoint);
                 if (index == 0)
                 {
-                    GARVOTOR_errorList._Instance.addError(GARVOTOR_ErrorTyp.Internal, 1222);
+                    GARVOTOR_errorList._Instance.addError(ISL_ErrorTyp.Internal, 1222);
                 }
                 else
                 {
@@ -354,7 +354,7 @@ namespace evmeTro
                     }
                     catch (Exception ex)
                     {
-                        GARVOTOR_errorList._Instance.addError2D("unable to create new triangle: " + ex.Message, (InterfacePointBase)new GeoPoint(newSpoint.X, newSpoint.Y), GARVOTOR_ErrorTyp.Fehler);
+                        GARVOTOR_errorList._Instance.addError2D("unable to create new triangle: " + ex.Message, (InterfacePointBase)new GeoPoint(newSpoint.X, newSpoint.Y), ISL_ErrorTyp.Fehler);
 
                     }
                 }

@@ -70,7 +70,7 @@ namespace solsaBex
         /// </summary>
         /// <param name="info"></param>
         /// <returns></returns>
-        isl_interface_graphicInteractivePropertyData IF_GetPropertyData(isl_interface_property_data info);
+        isl_interface_graphicInteractivePropertyData IF_GetPropertyData(garvotor_interface_property_data info);
 
         /// <summary>
         /// connected object, just store some more data for later identification

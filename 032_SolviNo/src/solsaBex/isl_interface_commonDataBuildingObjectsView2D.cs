@@ -62,7 +62,7 @@ namespace solsaBex
         /// </summary>
         /// <param name="polyline">zu zeichnende Polyline</param>
         /// <param name="surfaceStyle">Stil der Polyline</param>
-        void IF_AddPolyline(isl_interface_geoObjectPolyline polyline, ISLStyleSurface surfaceStyle);
+        void IF_AddPolyline(isl_interface_geoObjectPolyline polyline, GARVOTORStyleSurface surfaceStyle);
 
 
         /// <summary>
@@ -132,7 +132,7 @@ namespace solsaBex
         /// <param name="labelingTriangles"></param>
         /// <param name="labelingSize"></param>
         /// <param name="trianglePrefix"></param>
-        void IF_AddTriangulation(List<isl_interface_triangulationNeighbourToolHullData> hullList, List<isl_interface_triangle> trilist, ISLStyleSurface surfaceStyle,
+        void IF_AddTriangulation(List<isl_interface_triangulationNeighbourToolHullData> hullList, List<isl_interface_triangle> trilist, GARVOTORStyleSurface surfaceStyle,
                                  bool displayTriangles = false, bool labelingTriangles = false, double labelingSize = 0.25, string trianglePrefix = "D");
 
 
@@ -148,7 +148,7 @@ namespace solsaBex
         /// <param name="labelingSize"></param>
         /// <param name="trianglePrefix"></param>
         void IF_AddTriangulation(List<isl_interface_triangulationNeighbourToolHullData> hullList, List<isl_interface_triangle> trilist, List<isl_interface_geoLine> edgelist,
-                                 ISLStyleSurface surfaceStyle, bool displayTriangles = false, bool labelingTriangles = false, double labelingSize = 0.25, string trianglePrefix = "D");
+                                 GARVOTORStyleSurface surfaceStyle, bool displayTriangles = false, bool labelingTriangles = false, double labelingSize = 0.25, string trianglePrefix = "D");
 
 
         /// <summary>
@@ -159,7 +159,7 @@ namespace solsaBex
         /// <param name="insertionPoint"> insertion point </param>
         /// <param name="anglePoint"> angle point to calculate the angle </param>
         /// <param name="description"> description (prospekt) </param>
-        void IF_AddSymbol(ISLStylePoint pointStyle, GeoPoint3D insertionPoint, GeoPoint3D anglePoint, string description);
+        void IF_AddSymbol(GARVOTORStylePoint pointStyle, GeoPoint3D insertionPoint, GeoPoint3D anglePoint, string description);
 
         /// <summary>
         /// add triangles

@@ -2,7 +2,7 @@ using System;
 
 using GeometrieManager;
 
-using isl_definition_planrahmen;
+using garvotor_definition_planrahmen;
 
 
 namespace solsaBex

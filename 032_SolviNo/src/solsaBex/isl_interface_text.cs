@@ -7,6 +7,6 @@ namespace solsaBex
         /// <summary>
         /// Fills the supplied text data object; nothing is returned.
         /// </summary>
-        void iGetTextData(isl_interface_text_data textdata);
+        void iGetTextData(garvotor_interface_text_data textdata);
     }
 }

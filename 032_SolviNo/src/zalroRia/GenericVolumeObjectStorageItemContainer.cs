@@ -2,7 +2,7 @@ using solvino;
 using telsaLor;
 using caldero;
 using fennoNor;
-using fennoNor.isl_system.Attributes;
+using fennoNor.garvotor_system.Attributes;
 using fennoNor.Extensions.Generic;
 using System;
 using System.Collections;

@@ -294,11 +294,11 @@ public static class TriangulationFunctionInterface
                 // Kinds other than Filled and Hole keep the default of the new hull.
                 if (hull.HullKind == TriangulationNeighbourTool.HullData.HullKindDef.Filled)
                 {
-                    chull.HullKind = garvotor_interface_dgmHorizonHullDefinition.HullKindDef.Filled;
+                    chull.HullKind = isl_interface_dgmHorizonHullDefinition.HullKindDef.Filled;
                 }
                 else if (hull.HullKind == TriangulationNeighbourTool.HullData.HullKindDef.Hole)
                 {
-                    chull.HullKind = garvotor_interface_dgmHorizonHullDefinition.HullKindDef.Hole;
+                    chull.HullKind = isl_interface_dgmHorizonHullDefinition.HullKindDef.Hole;
                 }
             }
         }

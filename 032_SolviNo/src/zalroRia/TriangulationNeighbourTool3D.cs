@@ -150,7 +150,7 @@ namespace zalroRia
                     if (showErrors == true)
                         GARVOTOR_errorList._Instance.addError2D(tri.ToString() +  @" used " + countHit.ToString() + @" times",
                                                            tri.Original.Vertex1.X, tri.Original.Vertex1.Y,
-                                                           GARVOTOR_ErrorTyp.Warnung);
+                                                           ISL_ErrorTyp.Warnung);
                 }
             }
             catch

@@ -1071,7 +1071,7 @@ namespace zalroRia
                     if (System.Math.Abs(edge.PA.Z - edge.PE.Z) > ToleranceZ)
                     {
                         //höhere Differenz -> Zu große Vertikaldifferenz
-                        garvotor_ERROR.addError2D("Error bei kurzer Edge", new GeoPoint(edge.PA.X, edge.PA.Y), GARVOTOR_ErrorTyp.Warnung);
+                        garvotor_ERROR.addError2D("Error bei kurzer Edge", new GeoPoint(edge.PA.X, edge.PA.Y), ISL_ErrorTyp.Warnung);
                         result = false;
                     }
                 }

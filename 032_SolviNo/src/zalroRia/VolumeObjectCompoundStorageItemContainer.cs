@@ -1,7 +1,7 @@
 using HelixToolkit.Wpf.SharpDX;
 using telsaLor;
 using caldero;
-using fennoNor.isl_system.Attributes;
+using fennoNor.garvotor_system.Attributes;
 using fennoNor.Extensions.Linq;
 using zalroRia.Extensions;
 using SharpDX;

@@ -60,7 +60,7 @@ namespace zalroRia
             foreach (constrainedTriangulationHull hull in this.ListOfHulls)
             {
                 GeometrieManager.GeoObjectPolyline pline = hull.CreatePolyline2D();
-                if (hull.HullKind == solsaBex.garvotor_interface_dgmHorizonHullDefinition.HullKindDef.Filled)
+                if (hull.HullKind == solsaBex.isl_interface_dgmHorizonHullDefinition.HullKindDef.Filled)
                 {
                     hullLineList.Add(pline);
                 }
@@ -78,7 +78,7 @@ namespace zalroRia
     /// </summary>
     public class constrainedTriangulationHull : caldero.SerializationInterface, lorlaZa.garvotor_interface_drawable, solsaBex.isl_interface_dgmHorizonHull
     {
-        public solsaBex.garvotor_interface_dgmHorizonHullDefinition.HullKindDef HullKind;
+        public solsaBex.isl_interface_dgmHorizonHullDefinition.HullKindDef HullKind;
         public List<GeometrieManager.GeoPoint3D> HullVertexList = new List<GeometrieManager.GeoPoint3D>();
 
         public constrainedTriangulationHull()
@@ -263,12 +263,12 @@ namespace zalroRia
             return this.CheckIsCorresponding((constrainedTriangulationHull)other);
         }
 
-        public solsaBex.garvotor_interface_dgmHorizonHullDefinition.HullKindDef IF_GetHullKind()
+        public solsaBex.isl_interface_dgmHorizonHullDefinition.HullKindDef IF_GetHullKind()
         {
             return this.HullKind;
         }
 
-        public void IF_SetHullKind(solsaBex.garvotor_interface_dgmHorizonHullDefinition.HullKindDef kind)
+        public void IF_SetHullKind(solsaBex.isl_interface_dgmHorizonHullDefinition.HullKindDef kind)
         {
             this.HullKind = kind;
         }

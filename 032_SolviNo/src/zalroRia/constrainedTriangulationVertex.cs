@@ -396,9 +396,9 @@ namespace zalroRia
             return "cVertex:" + base.ToString();
         }
 
-        public virtual garvotor_interface_dgmHorizonVertexDefinition.VertexOriginDefinition IF_GetOrigin()
+        public virtual isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition IF_GetOrigin()
         {
-            return garvotor_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.Unknown;
+            return isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.Unknown;
         }
         #endregion
     }

@@ -51,9 +51,9 @@ namespace WeldeLin.EnunAttributes
         /// Assumes export codes are the enum's underlying values shifted by one, e.g. code 3 gives
         /// value 2; the attribute is not consulted.
         /// </summary>
-        public static GarvotorSchachtbauteilTyp GetImportValue(int fbsValue)
+        public static IslSchachtbauteilTyp GetImportValue(int fbsValue)
         {
-            return (GarvotorSchachtbauteilTyp)(fbsValue - 1);
+            return (IslSchachtbauteilTyp)(fbsValue - 1);
         }
 
         static Enum ExportValueToEnum(Type t, int exportValue)

@@ -27,7 +27,7 @@ namespace WeldeLin.FbsManholeOrder
         /// <summary>
         /// constructor used when PartType is set from outside JSON
         /// </summary>
-        public ManholePartType(GarvotorSchachtbauteilTyp part, double height, double lowerDiameter)
+        public ManholePartType(IslSchachtbauteilTyp part, double height, double lowerDiameter)
         {
             // This constructor does not come from JSON, so the nested dictionary gets fixed filler
             // values and only the part type fields carry real data.

@@ -253,15 +253,15 @@ namespace WeldeLin.FbsManholeOrder
             return drawing;
         }
 
-        private static GeoPoint3D GetUpperPoint(GarvotorSchacht manhole, GarvotorSchachtbauteilTyp partType)
+        private static GeoPoint3D GetUpperPoint(GarvotorSchacht manhole, IslSchachtbauteilTyp partType)
         {
             // Cover-level rings are placed on the cover centre and every other part type on the
             // shaft centre.
             GeoPoint3D pNull = manhole.Schachtmitte;
-            if (partType == GarvotorSchachtbauteilTyp.Ausgleichsring_Abdeckung ||
-                partType == GarvotorSchachtbauteilTyp.Gelaendeausgleichsring ||
-                partType == GarvotorSchachtbauteilTyp.Auflagering_Abdeckung ||
-                partType == GarvotorSchachtbauteilTyp.Gelaendeauflagering)
+            if (partType == IslSchachtbauteilTyp.Ausgleichsring_Abdeckung ||
+                partType == IslSchachtbauteilTyp.Gelaendeausgleichsring ||
+                partType == IslSchachtbauteilTyp.Auflagering_Abdeckung ||
+                partType == IslSchachtbauteilTyp.Gelaendeauflagering)
             {
                 pNull = manhole.Deckelmitte;
             }
@@ -698,7 +698,7 @@ namespace WeldeLin.FbsManholeOrder
                 // the name.
                 garvotor_manhole.StandardShaft.Parts.Add(new GARVOTOR_SchachtUnterteil()
                 {
-                    Bauteil_Typ = GarvotorSchachtbauteilTyp.Schachtunterteil,
+                    Bauteil_Typ = IslSchachtbauteilTyp.Schachtunterteil,
                     Bauhoehe = manhole.ManholeBase.Height,
                     Durchmesser_unten = manhole.ManholeBase.ManholeBaseRound.InnerDiameter,
                     Bezeichnung = $"SchachtUnterteil-DN{manhole.ManholeBase.ManholeBaseRound.InnerDiameter}",

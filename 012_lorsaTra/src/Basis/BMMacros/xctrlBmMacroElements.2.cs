@@ -44,13 +44,13 @@ using isl_modulesCAD;
 
 using gardeZo.Interactive;
 
-using veltaNia.isl_commonUI;
+using veltaNia.garvotor_commonUI;
 
 using isl_stringHandle;
 
 using fennoNor;
 using fennoNor.Extensions.Generic;
-using fennoNor.isl_Extensions.Generic;
+using fennoNor.garvotor_Extensions.Generic;
 
 using powerPointVisualization.AssimpPointCloudObjectGenerator;
 
@@ -390,7 +390,7 @@ namespace lorsaTra.Basis.BMMacros
                     // Inspection needs at least two points on the line.
                     if(element.Line.Points.Count < 2)
                     {
-                        islMessageBox.ShowMessage("Für die Berechnung muss mindestens eine Linie mit zwei Punkten bestehen", "Meldung", this);
+                        garvotorMessageBox.ShowMessage("Für die Berechnung muss mindestens eine Linie mit zwei Punkten bestehen", "Meldung", this);
                         break;
                     }
                     xctrlBmMacroLineInspect.ShowDialog(element.Line, this);
@@ -421,7 +421,7 @@ namespace lorsaTra.Basis.BMMacros
             // restored, so its window is never opened twice.
             if (created)
             {
-                using (islForm form = new islForm("Makro-Verwaltung", true, true, section) { TopMost = false, FormBorderStyle = FormBorderStyle.Sizable })
+                using (garvotorForm form = new garvotorForm("Makro-Verwaltung", true, true, section) { TopMost = false, FormBorderStyle = FormBorderStyle.Sizable })
                 {
                     DialogResult dlg = form.ShowDialog(this);
                 }
@@ -576,7 +576,7 @@ namespace lorsaTra.Basis.BMMacros
             TreeListNode found = treeListMain.NodesIterator.All.FirstOrDefault(n => ((Element)n.Tag).Value == macroElement);
             if (found == null)
             {
-                islMessageBox.ShowMessage("Element in aktueller Darstellung nicht gefunden", "Fehler", this);
+                garvotorMessageBox.ShowMessage("Element in aktueller Darstellung nicht gefunden", "Fehler", this);
                 return;
             }
 

@@ -163,7 +163,7 @@ namespace lorsaTra.Basis.BMMacros
             // the user gets a message.
             if (volumes.Count > 0) {
 
-                GarvotorComponent3D_UI.exportD11_BRZ(
+                IslComponent3D_UI.exportD11_BRZ(
                     volumes,
                     false
                 );

@@ -162,7 +162,7 @@ namespace lorsaTra.Common.TriangulationEditor
                     // adding one the user can click the third point again.
                     if (item == null)
                     {
-                        var res = islMessageBox.ShowMessage($"Es ist keine geeignete Triangulation vorhanden. Bitte fügen Sie vor der Erstellung des ersten Dreiecks in der Anzeige eine geeignete Triangulation hinzu.", "Info", _editor);
+                        var res = garvotorMessageBox.ShowMessage($"Es ist keine geeignete Triangulation vorhanden. Bitte fügen Sie vor der Erstellung des ersten Dreiecks in der Anzeige eine geeignete Triangulation hinzu.", "Info", _editor);
                         return null;
                     }
 

@@ -15,7 +15,7 @@ using solvino;
 using lorlaZa;
 using isl_icons;
 using selneVo;
-using fennoNor.isl_common;
+using fennoNor.garvotor_common;
 using zalroRia;
 using islCommonWin.Common;
 using lorsaTra.Common;
@@ -29,13 +29,13 @@ public static class CuttableExtensions
 	/// Yields exactly one volume per body; the lazy iterator only runs when enumerated, so each
 	/// enumeration builds a new copy.
 	/// </summary>
-	public static IEnumerable<VolumeObject3D> MakeViewerVolumes(this ICuttableBody cuttable, ISLMaterial overrideMat)
+	public static IEnumerable<VolumeObject3D> MakeViewerVolumes(this ICuttableBody cuttable, GARVOTORMaterial overrideMat)
 	{
 		VolumeObject3D leaf = cuttable.VolumeObject;
 		VolumeObject3D val = new VolumeObject3D
 		{
 			_Name = ((ICuttable)cuttable).Name,
-			_Material = ((overrideMat != null) ? overrideMat : new ISLMaterial
+			_Material = ((overrideMat != null) ? overrideMat : new GARVOTORMaterial
 			{
 				_Farbe = leaf._Material._Farbe,
 				_Transparenz = 40
@@ -83,7 +83,7 @@ public static class CuttableExtensions
 			}
 		}
 		SplashScreenBaustellenManager.ChangeText("Daten aufbereiten");
-		ISLMaterial negativeMat = new ISLMaterial
+		GARVOTORMaterial negativeMat = new GARVOTORMaterial
 		{
 			_Farbe = Color.Crimson,
 			_Transparenz = 0
@@ -97,9 +97,9 @@ public static class CuttableExtensions
 		{
 			viewer.CollapseNodes();
 		};
-		using islForm islForm = new islForm("Volumen-&Nebenvolumenansicht", true, true, viewer);
-		islForm.FormBorderStyle = FormBorderStyle.Sizable;
-		islForm.TopMost = false;
-		islForm.ShowDialog(owner);
+		using garvotorForm garvotorForm = new garvotorForm("Volumen-&Nebenvolumenansicht", true, true, viewer);
+		garvotorForm.FormBorderStyle = FormBorderStyle.Sizable;
+		garvotorForm.TopMost = false;
+		garvotorForm.ShowDialog(owner);
 	}
 }

@@ -17,15 +17,15 @@ using DevExpress.Utils.Svg;
 using DevExpress.Utils.Menu;
 
 using fennoNor;
-using fennoNor.isl_Extensions.Generic;
+using fennoNor.garvotor_Extensions.Generic;
 using fennoNor.Extensions.Generic;
 
 using ixderen = zendaZa.ixderen;
-using isl_common = fennoNor.isl_common;
+using garvotor_common = fennoNor.garvotor_common;
 
 using lorlaZa;
-using isl_engineer = veltaNia.isl_commonUI.Editors;
-using veltaNia.isl_commonUI.Editors;
+using isl_engineer = veltaNia.garvotor_commonUI.Editors;
+using veltaNia.garvotor_commonUI.Editors;
 
 using zalroRia;
 
@@ -36,7 +36,7 @@ using solsaBex;
 
 namespace lorsaTra.easyBAP.NegativeCut
 {
-    using TagTreeItem = isl_engineer::TreeListItem<isl_common::ConstructionTag>;
+    using TagTreeItem = isl_engineer::TreeListItem<garvotor_common::ConstructionTag>;
 
     public partial class xctrlManageConstructionProgress: DevExpress.XtraEditors.XtraUserControl
     {
@@ -133,7 +133,7 @@ namespace lorsaTra.easyBAP.NegativeCut
             repo.CustomDisplayText += (s, e) =>
             {
                 if(e.Value == null) return;
-                var it = e.Value as isl_common::ConstructionTag;
+                var it = e.Value as garvotor_common::ConstructionTag;
                 if(it == null) return;
                 e.DisplayText = it.DisplayName;
             };
@@ -147,7 +147,7 @@ namespace lorsaTra.easyBAP.NegativeCut
                 {
                     // An unbound record under the focused node takes precedence. Otherwise the tag
                     // is read from the edit value, which is assumed to be a TagTreeItem.
-                    isl_common::ConstructionTag selectedTag = ((lookupTreeList.FocusedNode.Tag as TagTreeItem) as ConstructionTagUnboundRecord)?.Tag ?? ((TagTreeItem)((PopupBaseEdit)s).EditValue).Tag;
+                    garvotor_common::ConstructionTag selectedTag = ((lookupTreeList.FocusedNode.Tag as TagTreeItem) as ConstructionTagUnboundRecord)?.Tag ?? ((TagTreeItem)((PopupBaseEdit)s).EditValue).Tag;
                     EditTag(lookupTreeList.FocusedNode, selectedTag, false);
                 }
             };
@@ -232,7 +232,7 @@ namespace lorsaTra.easyBAP.NegativeCut
             {
                 if(!(CurrentModel.CurrentInvoice.HasValidItems()))
                 {
-                    var r = islMessageBox.ShowMessage("Cannot serialize an invalid invoice", "Error", ParentForm);
+                    var r = garvotorMessageBox.ShowMessage("Cannot serialize an invalid invoice", "Error", ParentForm);
                     checkEditFinalize.Checked = false;
                 }
                 else
@@ -285,7 +285,7 @@ namespace lorsaTra.easyBAP.NegativeCut
             SplashScreenBaustellenManager.ChangeText("Building negative...");
             // A transparency of 0 with crimson makes the negative stand out from the per-day
             // volumes.
-            var negativeMat = new ObreDex.ISLMaterial() { _Farbe = Color.Crimson, _Transparenz = 0 };
+            var negativeMat = new ObreDex.GARVOTORMaterial() { _Farbe = Color.Crimson, _Transparenz = 0 };
             var negDrawable = cutted.SelectMany(i => i.GetLeafs()).SelectMany(v => v.MakeViewerVolumes(_ => new[] { negativeMat }));
             var tl = viewer.AddAsRootLeaf(new GroupedDrawable(negDrawable), "Negative model");
             // The negative root is toggled once the viewer has loaded, which is intended to start
@@ -304,7 +304,7 @@ namespace lorsaTra.easyBAP.NegativeCut
             // dialog.
             SplashScreenBaustellenManager.Stop();
 
-            using(var screen = new islForm("Invoice 3D Viewer", true, true, viewer))
+            using(var screen = new garvotorForm("Invoice 3D Viewer", true, true, viewer))
             {
                 screen.FormBorderStyle = FormBorderStyle.Sizable;
                 screen.TopMost = false;

@@ -143,12 +143,12 @@ namespace ixderen.LineDataFunctions
 
         public virtual bool getRemoveOriginLines() { return false; }
 
-        public virtual ISLStyleLine GetCurrentLineStyle()
+        public virtual GARVOTORStyleLine GetCurrentLineStyle()
         {
             return null;
         }
 
-        public virtual ISLStyleSurface GetCurrentSurfaceStyle()
+        public virtual GARVOTORStyleSurface GetCurrentSurfaceStyle()
         {
             return null;
         }
@@ -635,8 +635,8 @@ namespace ixderen.LineDataFunctions
                     {
                         // This cast throws when the selection is not a named curve; the
                         // surrounding catch then skips the rest of the preview for this move.
-                        torvaRel.isl_interface_named_curve selectedLine =
-                            (torvaRel.isl_interface_named_curve)dragging.GC.SelectedObject;
+                        torvaRel.garvotor_interface_named_curve selectedLine =
+                            (torvaRel.garvotor_interface_named_curve)dragging.GC.SelectedObject;
 
                         if (selectedLine == null)
                         {
@@ -648,8 +648,8 @@ namespace ixderen.LineDataFunctions
                                 dragging.DGL.AddLine2D(ltVertex, ltWorld);
                             }
                         }
-                        else if (selectedLine is torvaRel.isl_interface_getSegmentCurve)
-                            this.SegmentModeLine = ((torvaRel.isl_interface_getSegmentCurve)selectedLine)
+                        else if (selectedLine is torvaRel.garvotor_interface_getSegmentCurve)
+                            this.SegmentModeLine = ((torvaRel.garvotor_interface_getSegmentCurve)selectedLine)
                                 .IF_GetSegmentLine();
                         else
                             this.SegmentModeLine = selectedLine.GetCommonDataNamedLine();
@@ -966,7 +966,7 @@ namespace ixderen.LineDataFunctions
             SegmentModeAddShort = !SegmentModeAddShort;
         }
 
-        public void CreateNewLineForLineSource(string linename, ISLStyleLine linestyle)
+        public void CreateNewLineForLineSource(string linename, GARVOTORStyleLine linestyle)
         {
             this.CreateNewLineForLineSource(linename, linestyle, false);
         }

@@ -24,7 +24,7 @@ namespace zendaZa.isl_bauabschnitte
        IBauabschnittRecordProcessGroupable,
        InterfaceReferenceGUID,
        IBauabschnittNamedTimeSpan,
-       SerializationInterface,isl_interface_property,garvotor_interface_drawable,isl_interface_CalculationLink
+       SerializationInterface,isl_interface_property,garvotor_interface_drawable,garvotor_interface_CalculationLink
     {
         public event Action<Object> CrewChanged;
         private ComponentTypeCategories category;
@@ -477,7 +477,7 @@ namespace zendaZa.isl_bauabschnitte
             return internalID;
         }
 
-        public isl_interface_graphicInteractivePropertyData GetPropertyData(isl_interface_property_data info)
+        public isl_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
         {
             return graphicInteractivePropertyData.Create(new PropertyData_DataObjectPartArea(this));
         }
@@ -524,7 +524,7 @@ namespace zendaZa.isl_bauabschnitte
                 if (msg)
                 {
 
-                    DialogResult dr = islMessageBox.ShowMessage("Unterschiedliche verknüpfte Objekte",
+                    DialogResult dr = garvotorMessageBox.ShowMessage("Unterschiedliche verknüpfte Objekte",
                         "Meldung", null);
                 }
             }

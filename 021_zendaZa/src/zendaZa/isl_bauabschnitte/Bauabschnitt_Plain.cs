@@ -166,7 +166,7 @@ namespace zendaZa.isl_bauabschnitte
             return internalID;
         }
 
-        public isl_interface_graphicInteractivePropertyData GetPropertyData(isl_interface_property_data info)
+        public isl_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
         {
             return graphicInteractivePropertyData.Create(new PropertyData_DataObjectPlain(this));
         }
@@ -183,7 +183,7 @@ namespace zendaZa.isl_bauabschnitte
         {
             return "OE: " + Name;
         }
-        public void SetInternalPlainProperties(ISL_RK rk)
+        public void SetInternalPlainProperties(GARVOTOR_RK rk)
         {
             ebene.InternalRK = rk;
         }
@@ -195,7 +195,7 @@ namespace zendaZa.isl_bauabschnitte
         /// Sets the RK first, then the type; each overload touches only its own field of the layer
         /// properties.
         /// </summary>
-        public void SetInternalPlainProperties(ISL_RK rk,Bauabschnitt_EbeneType typ)
+        public void SetInternalPlainProperties(GARVOTOR_RK rk,Bauabschnitt_EbeneType typ)
         {
             SetInternalPlainProperties(rk);
             SetInternalPlainProperties(typ);
@@ -226,8 +226,8 @@ namespace zendaZa.isl_bauabschnitte
             List<Bauabschnitt_PartArea> objs = new List<Bauabschnitt_PartArea>();
             // Returns an empty list when no current period exists; part areas match when their
             // link's Azid equals the period's formatted number exactly.
-            sytaTec.ISL_Abrechnungszeitraume.ISL_Abrechnungszeitraum currentPeriodPart = 
-                sytaTec.ISL_Abrechnungszeitraume._Instance.GetLastCurrentPeriod();
+            sytaTec.GARVOTOR_Abrechnungszeitraume.GARVOTOR_Abrechnungszeitraum currentPeriodPart = 
+                sytaTec.GARVOTOR_Abrechnungszeitraume._Instance.GetLastCurrentPeriod();
             if (currentPeriodPart != null)
             {
                 string aZ = currentPeriodPart.GetFormattedNumber();

@@ -9,9 +9,9 @@ namespace zendaZa.isl_bauabschnitte
     /// </summary>
     public class Bauabschnitt_PlainProperties:SerializationInterface
     {
-        private ISL_RK internalRK;
+        private GARVOTOR_RK internalRK;
         private Bauabschnitt_EbeneType ebeneType;
-        private isl_ComponentType componentType;
+        private garvotor_ComponentType componentType;
 
         public Bauabschnitt_PlainProperties()
         {
@@ -32,7 +32,7 @@ namespace zendaZa.isl_bauabschnitte
         }
 
 
-        public ISL_RK InternalRK
+        public GARVOTOR_RK InternalRK
         {
             get
             {
@@ -45,7 +45,7 @@ namespace zendaZa.isl_bauabschnitte
             }
         }
 
-        public isl_ComponentType ComponentType
+        public garvotor_ComponentType ComponentType
         {
             get
             {
@@ -67,8 +67,8 @@ namespace zendaZa.isl_bauabschnitte
             cb.HandleVersion(2);
             if (cb.SerializationVersion == 2)
             {
-                componentType = (isl_ComponentType)cb.AddObjectNullable(componentType);
-                internalRK = (ISL_RK)cb.AddObjectNullable(internalRK);
+                componentType = (garvotor_ComponentType)cb.AddObjectNullable(componentType);
+                internalRK = (GARVOTOR_RK)cb.AddObjectNullable(internalRK);
                 // The enum travels as an int; renumbering Bauabschnitt_EbeneType changes how
                 // stored files are read.
                 ebeneType = (Bauabschnitt_EbeneType)cb.AddEnum((int)ebeneType);
@@ -76,7 +76,7 @@ namespace zendaZa.isl_bauabschnitte
             }
             else if (cb.SerializationVersion == 1)
             {
-                internalRK = (ISL_RK)cb.AddObjectNullable(internalRK);
+                internalRK = (GARVOTOR_RK)cb.AddObjectNullable(internalRK);
                 ebeneType = (Bauabschnitt_EbeneType)cb.AddEnum((int)ebeneType);
             }
 

@@ -207,7 +207,7 @@ namespace zendaZa.torvaRel
         private Guid macroGuid = Guid.Empty;
         public double Station = 0;
 
-        private zendeRa.islProfileMacro macro = null;
+        private zendeRa.garvotorProfileMacro macro = null;
 
         private VolumeObjectMakroStationContainer copyParent = null;
         private macroUserSetting macroSetting = new macroUserSetting();
@@ -220,7 +220,7 @@ namespace zendaZa.torvaRel
         }
 
 
-        public VolumeObjectMakroStationContainer(double station, zendeRa.islProfileMacro macro)
+        public VolumeObjectMakroStationContainer(double station, zendeRa.garvotorProfileMacro macro)
         {
             Station = station;
             SetMacro(macro);
@@ -261,14 +261,14 @@ namespace zendaZa.torvaRel
             if (cb.SerializationVersion == 2)
             {
                 cb.AddDouble(ref Station);
-                macro = cb.AddObjectNullable<zendeRa.islProfileMacro>(macro);
+                macro = cb.AddObjectNullable<zendeRa.garvotorProfileMacro>(macro);
                 macroGuid = cb.AddGUID(macroGuid);
                 _ = cb.AddObject(macroSetting);
             }
             else if (cb.SerializationVersion == 1)
             {
                 cb.AddDouble(ref Station);
-                macro = cb.AddObjectNullable<zendeRa.islProfileMacro>(macro);
+                macro = cb.AddObjectNullable<zendeRa.garvotorProfileMacro>(macro);
                 macroGuid = cb.AddGUID(macroGuid);
             }
 
@@ -294,7 +294,7 @@ namespace zendaZa.torvaRel
         /// </summary>
         /// <param name="macro"></param>
         /// <returns>True, if the macro had a true GUID</returns>
-        public bool SetMacro(zendeRa.islProfileMacro macro)
+        public bool SetMacro(zendeRa.garvotorProfileMacro macro)
         {
             bool trueGuid = false;
             if (macro is telsaLor.InterfaceReferenceGUID aRef)
@@ -319,7 +319,7 @@ namespace zendaZa.torvaRel
         {
             get => macroGuid;
         }
-        public zendeRa.islProfileMacro Macro
+        public zendeRa.garvotorProfileMacro Macro
         {
             get => macro;
         }

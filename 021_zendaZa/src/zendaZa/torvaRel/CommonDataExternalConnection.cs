@@ -24,7 +24,7 @@ namespace zendaZa.torvaRel
         /// <summary>
         /// Subclasses override this to fetch data for the given service type.
         /// </summary>
-        public virtual void CalculateCurrentData(isl_wms.ServiceType type)
+        public virtual void CalculateCurrentData(garvotor_wms.ServiceType type)
         {
 
         }

@@ -23,10 +23,10 @@ namespace zendaZa.torvaRel
         /// </summary>
         public void registerEvents()
         {
-            isl_wms.WebMapService.Instance.MapDownloaded += OnFileDownloaded;
+            garvotor_wms.WebMapService.Instance.MapDownloaded += OnFileDownloaded;
         }
 
-        isl_wms.ServiceType _type;
+        garvotor_wms.ServiceType _type;
 
         string _fileName = string.Empty;
         public string FileName { get => _fileName; set => _fileName = value; }
@@ -57,11 +57,11 @@ namespace zendaZa.torvaRel
 
             var entry = new caltaBex.projectCadLayerEntry();
             // For any other service type the entry keeps no name prefix.
-            if (_type == isl_wms.ServiceType.OSM)
+            if (_type == garvotor_wms.ServiceType.OSM)
             {
-                entry.Name = OSM_MAP_PREFIX + isl_wms.WebMapService.Instance.CurrentOSMService.BackgroundLayerName;
+                entry.Name = OSM_MAP_PREFIX + garvotor_wms.WebMapService.Instance.CurrentOSMService.BackgroundLayerName;
             }
-            else if (_type == isl_wms.ServiceType.WMS) 
+            else if (_type == garvotor_wms.ServiceType.WMS) 
             {
                 entry.Name = WMS_MAP_PREFIX + Projekt._Instance._Projektinformationen._MapServiceWMS?.BackgroundLayerName;
             }
@@ -78,7 +78,7 @@ namespace zendaZa.torvaRel
         }
 
 
-        public override void CalculateCurrentData(isl_wms.ServiceType type)
+        public override void CalculateCurrentData(garvotor_wms.ServiceType type)
         {
             _type = type;
             // Fills ext with the visible area in world coordinates.
@@ -100,25 +100,25 @@ namespace zendaZa.torvaRel
             ext.MaxPoint.X = (int)ext.MaxPoint.X;
             ext.MaxPoint.Y = (int)ext.MaxPoint.Y;
 
-            if (type == isl_wms.ServiceType.WMS)
+            if (type == garvotor_wms.ServiceType.WMS)
             {
                 _fileName = Projekt._Instance._Projektinformationen._MapServiceWMS?.FileName;
                 // The file path is the project folder plus the layer name and file name joined by
                 // an underscore; the previous assignment is overwritten.
                 _fileName = System.IO.Path.Combine(Projekt._Instance._Projektpfad, Projekt._Instance._Projektinformationen._MapServiceWMS?.BackgroundLayerName + "_" + Projekt._Instance._Projektinformationen._MapServiceWMS?.FileName);
-                isl_wms.WebMapService.Instance.getMapDataFromURLAsync(_fileName, ext, type);
+                garvotor_wms.WebMapService.Instance.getMapDataFromURLAsync(_fileName, ext, type);
             }
-            else if (type == isl_wms.ServiceType.OSM)
+            else if (type == garvotor_wms.ServiceType.OSM)
             {
-                _fileName = System.IO.Path.Combine(Projekt._Instance._Projektpfad, isl_wms.WebMapService.Instance.CurrentOSMService?.BackgroundLayerName + "_" + isl_wms.WebMapService.Instance.CurrentOSMService?.FileName);
-                isl_wms.WebMapService.Instance.getMapDataFromURLAsync(_fileName, ext, type);
+                _fileName = System.IO.Path.Combine(Projekt._Instance._Projektpfad, garvotor_wms.WebMapService.Instance.CurrentOSMService?.BackgroundLayerName + "_" + garvotor_wms.WebMapService.Instance.CurrentOSMService?.FileName);
+                garvotor_wms.WebMapService.Instance.getMapDataFromURLAsync(_fileName, ext, type);
             }
             else
             {
                 // Any type other than WMS or OSM writes the feature response to a fixed file in
                 // the project folder.
                 System.IO.File.WriteAllText(Projekt._Instance._Projektpfad + @"\wfs_data_",
-                    isl_wms.WebMapService.Instance.GetFeaturesFromURLAsync(Projekt._Instance._Projektinformationen._MapServiceWMS?.GetWFSFeatureURL(ext)));
+                    garvotor_wms.WebMapService.Instance.GetFeaturesFromURLAsync(Projekt._Instance._Projektinformationen._MapServiceWMS?.GetWFSFeatureURL(ext)));
             }
         }
     }

@@ -11,7 +11,7 @@ namespace zendaZa.torvaRel
     /// <summary>
     /// Singleton project-tree node that lists the imported graphic views and draws them all.
     /// </summary>
-    public class CommonDataGraphicViewSource : InterfaceReferenceGUID, SerializationInterface, lorlaZa.garvotor_interface_drawable, global::torvaRel.isl_interface_commonnode_external, garvotor_interface_node_displayname, INodeCheckVisibility, garvotor_interface_node_sortEnabled, garvotor_interface_node_iconname
+    public class CommonDataGraphicViewSource : InterfaceReferenceGUID, SerializationInterface, lorlaZa.garvotor_interface_drawable, global::torvaRel.garvotor_interface_commonnode_external, garvotor_interface_node_displayname, INodeCheckVisibility, garvotor_interface_node_sortEnabled, garvotor_interface_node_iconname
     {
         private GUIDReferenceID _internalReferenceID = new GUIDReferenceID();
         private static CommonDataGraphicViewSource _instance = new CommonDataGraphicViewSource();

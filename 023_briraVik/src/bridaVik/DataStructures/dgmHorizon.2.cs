@@ -1208,7 +1208,7 @@ namespace bridaVik.DataStructures
         }
 
 
-        public void AddPoints(CommonDataPointGroupBase pointgroup, solsaBex.garvotor_interface_dgmHorizonVertexDefinition.VertexOriginDefinition origin)
+        public void AddPoints(CommonDataPointGroupBase pointgroup, solsaBex.isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition origin)
         {
             if (pointgroup != null)
             {
@@ -1224,7 +1224,7 @@ namespace bridaVik.DataStructures
         /// Adds the point without checking for a duplicate or snapping to an existing point. The
         /// caller must avoid doubles or triangulate afterwards.
         /// </summary>
-        public constrainedTriangulationVertex AddPointDirectToVertexlist(CommonDataNamedPoint original, solsaBex.garvotor_interface_dgmHorizonVertexDefinition.VertexOriginDefinition origin)
+        public constrainedTriangulationVertex AddPointDirectToVertexlist(CommonDataNamedPoint original, solsaBex.isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition origin)
         {
             dgmHorizonConstrainedTriangulationVertex retpt = new dgmHorizonConstrainedTriangulationVertex(original);
             retpt.VertexOrigin = origin;
@@ -1232,7 +1232,7 @@ namespace bridaVik.DataStructures
             return retpt;
         }
 
-        public constrainedTriangulationVertex AddPointDirectToVertexlist(TriangulationPointWithName original, solsaBex.garvotor_interface_dgmHorizonVertexDefinition.VertexOriginDefinition origin)
+        public constrainedTriangulationVertex AddPointDirectToVertexlist(TriangulationPointWithName original, solsaBex.isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition origin)
         {
             dgmHorizonConstrainedTriangulationVertex retpt = new dgmHorizonConstrainedTriangulationVertex();
             retpt.X = original.X;
@@ -1244,7 +1244,7 @@ namespace bridaVik.DataStructures
             return retpt;
         }
 
-        public constrainedTriangulationVertex AddPointDirectToVertexlist(double xc, double yc, double zc, string name, solsaBex.garvotor_interface_dgmHorizonVertexDefinition.VertexOriginDefinition origin)
+        public constrainedTriangulationVertex AddPointDirectToVertexlist(double xc, double yc, double zc, string name, solsaBex.isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition origin)
         {
             dgmHorizonConstrainedTriangulationVertex retpt = new dgmHorizonConstrainedTriangulationVertex();
             retpt.X = xc;
@@ -1256,7 +1256,7 @@ namespace bridaVik.DataStructures
             return retpt;
         }
 
-        public constrainedTriangulationVertex AddPointDirectToVertexlist(solsaBex.InterfacePointBase original, solsaBex.garvotor_interface_dgmHorizonVertexDefinition.VertexOriginDefinition origin)
+        public constrainedTriangulationVertex AddPointDirectToVertexlist(solsaBex.InterfacePointBase original, solsaBex.isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition origin)
         {
             dgmHorizonConstrainedTriangulationVertex retpt = new dgmHorizonConstrainedTriangulationVertex();
             retpt.X = original.X;
@@ -1766,7 +1766,7 @@ namespace bridaVik.DataStructures
                 }
 
                 // 3. punkt hinzufügem
-                constrainedTriangulationVertex ctv = this.AddPointDirectToVertexlist(original, solsaBex.garvotor_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.imported);
+                constrainedTriangulationVertex ctv = this.AddPointDirectToVertexlist(original, solsaBex.isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.imported);
                 ret = true;
             }
             return ret;
@@ -3285,7 +3285,7 @@ namespace bridaVik.DataStructures
 
             foreach (constrainedTriangulationHull hull in InternalTriangulation.InternalHullData.ListOfHulls)
             {
-                if (hull.HullKind == solsaBex.garvotor_interface_dgmHorizonHullDefinition.HullKindDef.Outer)
+                if (hull.HullKind == solsaBex.isl_interface_dgmHorizonHullDefinition.HullKindDef.Outer)
                 {
                     cntr++;
                 }
@@ -3829,11 +3829,11 @@ namespace bridaVik.DataStructures
             this.InternalTriangulation.InternalEdgeData.AddEdge(edge);
             if (addFirstPoint)
             {
-                constrainedTriangulationVertex ctv2 = AddPointDirectToVertexlist((solsaBex.InterfacePointBase)edge.VertexList[0], solsaBex.garvotor_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.imported);
+                constrainedTriangulationVertex ctv2 = AddPointDirectToVertexlist((solsaBex.InterfacePointBase)edge.VertexList[0], solsaBex.isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.imported);
             }
             if (addSecondPoint)
             {
-                constrainedTriangulationVertex ctv2 = AddPointDirectToVertexlist((solsaBex.InterfacePointBase)edge.VertexList[1], solsaBex.garvotor_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.imported);
+                constrainedTriangulationVertex ctv2 = AddPointDirectToVertexlist((solsaBex.InterfacePointBase)edge.VertexList[1], solsaBex.isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.imported);
             }
         }
 

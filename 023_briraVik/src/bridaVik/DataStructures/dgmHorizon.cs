@@ -108,7 +108,7 @@ namespace bridaVik.DataStructures
         #region private members
         private string name = string.Empty;
         private string code = string.Empty;
-        public garvotor_interface_dgmHorizonVertexDefinition.VertexOriginDefinition VertexOrigin = garvotor_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.original;
+        public isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition VertexOrigin = isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.original;
         /// <summary>
         /// Null when the vertex belongs to no horizon; layer name and redraw then fall back or do
         /// nothing.
@@ -252,7 +252,7 @@ namespace bridaVik.DataStructures
                 code = value;
             }
         }
-        public override garvotor_interface_dgmHorizonVertexDefinition.VertexOriginDefinition IF_GetOrigin()
+        public override isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition IF_GetOrigin()
         {
             return VertexOrigin;
         }
@@ -269,7 +269,7 @@ namespace bridaVik.DataStructures
                 case 2:
                     cb.AddString(ref name);
                     cb.AddString(ref code);
-                    VertexOrigin = (garvotor_interface_dgmHorizonVertexDefinition.VertexOriginDefinition)cb.AddEnum((int)VertexOrigin);
+                    VertexOrigin = (isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition)cb.AddEnum((int)VertexOrigin);
                     break;
                 case 1:
                     cb.AddString(ref name);

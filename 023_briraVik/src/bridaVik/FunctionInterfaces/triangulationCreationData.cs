@@ -16,7 +16,7 @@ namespace bridaVik.FunctionInterfaces
             /// A single segment is stored as a two-point polyline, the same shape as the polygon
             /// entries.
             /// </summary>
-            public void AddEdge(double pax, double pay, double paz, double pex, double pey, double pez, solsaBex.garvotor_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
+            public void AddEdge(double pax, double pay, double paz, double pex, double pey, double pez, solsaBex.isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
             {
                 creationEdge ce = new creationEdge();
                 ce.AddPoint(pax, pay, paz);
@@ -24,7 +24,7 @@ namespace bridaVik.FunctionInterfaces
                 ce.EdgeType = edgetype;
                 this.creationEdgeList.Add(ce);
             }
-            public void AddEdge(solsaBex.InterfacePointBase pa, solsaBex.InterfacePointBase pe, solsaBex.garvotor_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
+            public void AddEdge(solsaBex.InterfacePointBase pa, solsaBex.InterfacePointBase pe, solsaBex.isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
             {
                 creationEdge ce = new creationEdge();
                 ce.AddPoint(pa);
@@ -37,7 +37,7 @@ namespace bridaVik.FunctionInterfaces
             /// The polygon is not closed here: its vertices are copied as they come, and a closing
             /// segment exists only if the last vertex repeats the first.
             /// </summary>
-            public void AddEdgePolygon(torvaRel.CommonDataNamedLine original, solsaBex.garvotor_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
+            public void AddEdgePolygon(torvaRel.CommonDataNamedLine original, solsaBex.isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
             {
                 creationEdge ce = new creationEdge();
                 foreach (torvaRel.CommonDataNamedPoint p in original.VertexList)
@@ -49,7 +49,7 @@ namespace bridaVik.FunctionInterfaces
                 this.creationEdgeList.Add(ce);
 
             }
-            public void AddEdgePolygon(GeometrieManager.GeoObjectPolyline3D original, solsaBex.garvotor_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
+            public void AddEdgePolygon(GeometrieManager.GeoObjectPolyline3D original, solsaBex.isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
             {
                 creationEdge ce = new creationEdge();
                 foreach (GeometrieManager.GeoPoint3D p in original.PL)
@@ -64,7 +64,7 @@ namespace bridaVik.FunctionInterfaces
         }
         public class creationEdge
         {
-            public solsaBex.garvotor_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef EdgeType;
+            public solsaBex.isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef EdgeType;
             public GeometrieManager.GeoObjectPolyline3D EdgePolyline = new GeometrieManager.GeoObjectPolyline3D();
 
             public void AddPoint(solsaBex.InterfacePointBase point)
@@ -96,19 +96,19 @@ namespace bridaVik.FunctionInterfaces
             CurrentCreationHorizon = new singleHorizonData();
             CreationHorizonList.Add(CurrentCreationHorizon);
         }
-        public void AddCreationEdge(solsaBex.InterfacePointBase pa, solsaBex.InterfacePointBase pe, solsaBex.garvotor_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
+        public void AddCreationEdge(solsaBex.InterfacePointBase pa, solsaBex.InterfacePointBase pe, solsaBex.isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
         {
             CurrentCreationHorizon.AddEdge(pa, pe, edgetype);
         }
-        public void AddCreationEdge(double pax, double pay, double paz, double pex, double pey, double pez, solsaBex.garvotor_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
+        public void AddCreationEdge(double pax, double pay, double paz, double pex, double pey, double pez, solsaBex.isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
         {
             CurrentCreationHorizon.AddEdge(pax, pay, paz, pex, pey, pez, edgetype);
         }
-        public void AddCreationAddEdgePolygon(torvaRel.CommonDataNamedLine original, solsaBex.garvotor_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
+        public void AddCreationAddEdgePolygon(torvaRel.CommonDataNamedLine original, solsaBex.isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
         {
             CurrentCreationHorizon.AddEdgePolygon(original, edgetype);
         }
-        public void AddCreationAddEdgePolygon(GeometrieManager.GeoObjectPolyline3D original, solsaBex.garvotor_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
+        public void AddCreationAddEdgePolygon(GeometrieManager.GeoObjectPolyline3D original, solsaBex.isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
         {
             CurrentCreationHorizon.AddEdgePolygon(original, edgetype);
         }
@@ -119,24 +119,24 @@ namespace bridaVik.FunctionInterfaces
             this.StartCreationTriangulation();
         }
 
-        public void IF_AddCreationAddEdgePolygon(solsaBex.isl_interface_commonDataNamedLine original, solsaBex.garvotor_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
+        public void IF_AddCreationAddEdgePolygon(solsaBex.isl_interface_commonDataNamedLine original, solsaBex.isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
         {
             // The cast throws if the interface object is not a CommonDataNamedLine.
             this.AddCreationAddEdgePolygon((torvaRel.CommonDataNamedLine)original, edgetype);
         }
 
-        public void IF_AddCreationAddEdgePolygon(solsaBex.garvotor_interface_geometry_polyline3D original, solsaBex.garvotor_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
+        public void IF_AddCreationAddEdgePolygon(solsaBex.garvotor_interface_geometry_polyline3D original, solsaBex.isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
         {
             // The cast throws if the interface object is not a GeoObjectPolyline3D.
             this.AddCreationAddEdgePolygon((GeometrieManager.GeoObjectPolyline3D)original, edgetype);
         }
 
-        public void IF_AddCreationEdge(solsaBex.InterfacePointBase pa, solsaBex.InterfacePointBase pe, solsaBex.garvotor_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
+        public void IF_AddCreationEdge(solsaBex.InterfacePointBase pa, solsaBex.InterfacePointBase pe, solsaBex.isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
         {
             this.AddCreationEdge(pa, pe, edgetype);
         }
 
-        public void IF_AddCreationEdge(double pax, double pay, double paz, double pex, double pey, double pez, solsaBex.garvotor_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
+        public void IF_AddCreationEdge(double pax, double pay, double paz, double pex, double pey, double pez, solsaBex.isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype)
         {
             this.AddCreationEdge(pax, pay, paz, pex, pey, pez, edgetype);
         }

@@ -16,7 +16,7 @@ namespace briraVik.isl_soilLayers
     /// </summary>
     public class frmAllDrillHoles : Form
     {
-        isl_drillHole actDrillHole;
+        garvotor_drillHole actDrillHole;
         geolocigRegion actregion;
 
         private IContainer components;
@@ -83,7 +83,7 @@ namespace briraVik.isl_soilLayers
         private void buttonDelete_Click(object sender, EventArgs e)
         {
             if (testActObject() == false) return;
-            if (islMessageBox.ShowMessage("Wollen Sie Objekt " + actDrillHole.ToString() + " wirklich löschen?", (IWin32Window)null) == System.Windows.Forms.DialogResult.No)
+            if (garvotorMessageBox.ShowMessage("Wollen Sie Objekt " + actDrillHole.ToString() + " wirklich löschen?", (IWin32Window)null) == System.Windows.Forms.DialogResult.No)
                 return;
             // The drawing buffer is removed and the buffered nodes are refreshed while the hole is
             // still held in actDrillHole, before it leaves the container.
@@ -103,7 +103,7 @@ namespace briraVik.isl_soilLayers
         {
             // Rebinding the list also raises this event, so actDrillHole follows whatever the list
             // selects after a refresh, and becomes null when the list is empty.
-            actDrillHole = (isl_drillHole)listBoxdrillHoles.SelectedItem;
+            actDrillHole = (garvotor_drillHole)listBoxdrillHoles.SelectedItem;
             if (actDrillHole != null)
             {
                 actDrillHole.drawMeTemp();
@@ -117,7 +117,7 @@ namespace briraVik.isl_soilLayers
         {
             if (actDrillHole == null)
             {
-                System.Windows.Forms.DialogResult err = islMessageBox.ShowMessage("Bitte zuerst eine Sondierung auswählen!", "Fehler", (IWin32Window)null);
+                System.Windows.Forms.DialogResult err = garvotorMessageBox.ShowMessage("Bitte zuerst eine Sondierung auswählen!", "Fehler", (IWin32Window)null);
                 return false;
             }
             return true;
@@ -127,7 +127,7 @@ namespace briraVik.isl_soilLayers
         {
             // Everything is redrawn whatever picBorder returns.
             bool wasOk = drillHoleContainer._Instance.mainRegion.picBorder();
-            isl_Fachkonzept.reDrawAll();
+            garvotor_Fachkonzept.reDrawAll();
         }
 
         private void pickOtherBorders_Click(object sender, EventArgs e)
@@ -154,11 +154,11 @@ namespace briraVik.isl_soilLayers
         {
             // With no region selected this returns silently, without a message.
             if (actregion == null) return;
-            if (islMessageBox.ShowMessage("Wollen Sie Objekt " + actregion.ToString() + " wirklich löschen?", (IWin32Window)null) == System.Windows.Forms.DialogResult.No)
+            if (garvotorMessageBox.ShowMessage("Wollen Sie Objekt " + actregion.ToString() + " wirklich löschen?", (IWin32Window)null) == System.Windows.Forms.DialogResult.No)
                 return;
             drillHoleContainer._Instance.delRegion(actregion);
             refreshDataSourceRegions();
-            isl_Fachkonzept.reDrawModule();
+            garvotor_Fachkonzept.reDrawModule();
         }
 
         private void buttonHomRegion_Click(object sender, EventArgs e)
@@ -172,7 +172,7 @@ namespace briraVik.isl_soilLayers
         {
             // An empty problem list shows nothing; otherwise all problems appear in one message,
             // one per line.
-            List<string> problems = isl_Fachkonzept.testLayerTypes();
+            List<string> problems = garvotor_Fachkonzept.testLayerTypes();
             if(problems.Count>0)
             {
                 string Output="";
@@ -180,7 +180,7 @@ namespace briraVik.isl_soilLayers
                 {
                     Output = Output + s + Environment.NewLine;
                 }
-                System.Windows.Forms.DialogResult err = islMessageBox.ShowMessage(Output, "Hinweise", (IWin32Window)null);
+                System.Windows.Forms.DialogResult err = garvotorMessageBox.ShowMessage(Output, "Hinweise", (IWin32Window)null);
             }
            
 
@@ -190,7 +190,7 @@ namespace briraVik.isl_soilLayers
         {
             prirozo.CpixmlExportTool help = new prirozo.CpixmlExportTool(sytaTec.Leistungsverzeichnis.Instance.OZMask);
             SimpleCPIXMLExportOptions opp = new SimpleCPIXMLExportOptions(sytaTec.Leistungsverzeichnis.Instance.OZMask);
-            bool ok = isl_Fachkonzept.cpiExport(help, "Geotechnischer-Bericht", opp);
+            bool ok = garvotor_Fachkonzept.cpiExport(help, "Geotechnischer-Bericht", opp);
         }
 
         private void buttonPrint_Click(object sender, EventArgs e)

@@ -16,7 +16,7 @@ using bridaVik.DataStructures;
 using fennoNor;
 using bridaVik;
 using caltaBex;
-using isl_Fachkonzept;
+using garvotor_Fachkonzept;
 using evmeTro;
 using solbeNia.LeicaData;
 using ixderen;
@@ -42,9 +42,9 @@ namespace briraVik.isl_soilLayers
         }
 
         private List<GUIDReferenceID> drillHoleIdList = new List<GUIDReferenceID>();
-        public List<isl_drillHole> drillHoles = new List<isl_drillHole>();
-        private List<isl_drillHole> drillHolesTempOutSide = new List<isl_drillHole>();
-        private List<isl_drillHole> drillHolesTempInSide = new List<isl_drillHole>();
+        public List<garvotor_drillHole> drillHoles = new List<garvotor_drillHole>();
+        private List<garvotor_drillHole> drillHolesTempOutSide = new List<garvotor_drillHole>();
+        private List<garvotor_drillHole> drillHolesTempInSide = new List<garvotor_drillHole>();
 
         private regionType myType;
         private List<geolocigRegion> lensList = new List<geolocigRegion>();
@@ -162,7 +162,7 @@ namespace briraVik.isl_soilLayers
             // entries.
             foreach (GUIDReferenceID sdri in drillHoleIdList)
             {
-                foreach (isl_drillHole dh in drillHoleContainer._Instance.DrillHoles)
+                foreach (garvotor_drillHole dh in drillHoleContainer._Instance.DrillHoles)
                 {
                     if (dh.DrillHoleID.Equals(sdri.InternalReferenceID))
                     {
@@ -191,7 +191,7 @@ namespace briraVik.isl_soilLayers
             GeoToolInside myInside = new GeoToolInside();
             myInside.AddLine(gop);
 
-            foreach (isl_drillHole tmp in drillHoleContainer._Instance.DrillHoles)
+            foreach (garvotor_drillHole tmp in drillHoleContainer._Instance.DrillHoles)
             {
                 if (myInside.CheckPointInside(tmp.CenterPoint))
                 {
@@ -215,7 +215,7 @@ namespace briraVik.isl_soilLayers
             GeoToolInside myInside = new GeoToolInside();
             myInside.AddLine(gop);
 
-            foreach (isl_drillHole tmp in drillHoleContainer._Instance.DrillHoles)
+            foreach (garvotor_drillHole tmp in drillHoleContainer._Instance.DrillHoles)
             {
                 if (myInside.CheckPointInside(tmp.CenterPoint) == false)
                 {
@@ -240,7 +240,7 @@ namespace briraVik.isl_soilLayers
                 mssg = "Es wurden Sondierungen mit Zentrum innerhalb der Grenze gefunden!"; 
                 return false;
             }
-            foreach (isl_drillHole idh in drillHolesTempOutSide)
+            foreach (garvotor_drillHole idh in drillHolesTempOutSide)
             {
                 if (idh.hasLayer(lensLayer))
                 {
@@ -260,7 +260,7 @@ namespace briraVik.isl_soilLayers
             {
                 return false;
             }
-            foreach (isl_drillHole idh in drillHoles)
+            foreach (garvotor_drillHole idh in drillHoles)
             {
                 if (idh.hasLayer(lensLayer) == false)
                 {
@@ -347,11 +347,11 @@ namespace briraVik.isl_soilLayers
         {
             //temporary add Layer List
             locLayerList.Clear();
-            isl_drillHole refDH;
+            garvotor_drillHole refDH;
             int maxCount = 0;
             int count = 0;
             int indexOfRef = 0;
-            foreach (isl_drillHole idh in drillHoles)
+            foreach (garvotor_drillHole idh in drillHoles)
             {
                 if (idh.LayerDefList.Count > maxCount)
                 {
@@ -365,11 +365,11 @@ namespace briraVik.isl_soilLayers
             // with the most layers sets the order of the layers.
             refDH = drillHoles[indexOfRef];
             int mylayercount = 0; 
-            isl_drillHole addlayerhole = null;
+            garvotor_drillHole addlayerhole = null;
             foreach (baseSoilLayer bsl in allSoilLayers._Instance.LayerList)
             {
                 mylayercount = 0;
-                foreach (isl_drillHole idh in drillHoles)
+                foreach (garvotor_drillHole idh in drillHoles)
                 {
                     if (idh.hasLayer(bsl))
                     {
@@ -567,7 +567,7 @@ namespace briraVik.isl_soilLayers
                 if (upperLens.InternalTriangulation.GetTriangleCount() > 0)
                 {
                     upperLens.InternalPropertyData.Name = "SoilLayer";
-                    upperLens.InternalPropertyData.GruppenName = isl_Fachkonzept.groupName;
+                    upperLens.InternalPropertyData.GruppenName = garvotor_Fachkonzept.groupName;
                     dgmModuleInterface._Instance.AddHorizonNode(upperLens);
                     // Works on a copy, so the cut does not change the horizon passed in by the
                     // caller.
@@ -614,13 +614,13 @@ namespace briraVik.isl_soilLayers
                     cut2Horizon.PerformCalculateHullData();
                 // upper Horizon
                 cut2Horizon.InternalPropertyData.Name = "SoilLayer Neu";
-                    cut2Horizon.InternalPropertyData.GruppenName = isl_Fachkonzept.groupName;
+                    cut2Horizon.InternalPropertyData.GruppenName = garvotor_Fachkonzept.groupName;
                     dgmModuleInterface._Instance.AddHorizonNode(cut2Horizon);
                     newUpperHor = cut2Horizon;
 
                     nextUpperHor.IF_AddHorizonTrianglesWithoutPoints(upperLens);
                     nextUpperHor.InternalPropertyData.Name = "SoilLayer Next";
-                    nextUpperHor.InternalPropertyData.GruppenName = isl_Fachkonzept.groupName;
+                    nextUpperHor.InternalPropertyData.GruppenName = garvotor_Fachkonzept.groupName;
                     dgmModuleInterface._Instance.AddHorizonNode(nextUpperHor);
                 }
    
@@ -642,7 +642,7 @@ namespace briraVik.isl_soilLayers
             System.Drawing.Color actlayerColor = System.Drawing.Color.Gray;
             baseSoilLayer actLayer = null;
             int count = 0; 
-            foreach (isl_drillHole idh in drillHoles)
+            foreach (garvotor_drillHole idh in drillHoles)
             {
 
                 actLayer = idh.getLayer(actlayer);
@@ -666,16 +666,16 @@ namespace briraVik.isl_soilLayers
             // null is returned, which also skips this layer's volume.
             if (newPoints.Count < 3)
             {
-               DialogResult boxresult = islMessageBox.ShowMessage ("Für einen Layer wurden keine Werte gefunden!", "Fehler");
+               DialogResult boxresult = garvotorMessageBox.ShowMessage ("Für einen Layer wurden keine Werte gefunden!", "Fehler");
                 return ret;
             }
 
             ret = createHorizon (actlayer.LayerName, actlayerColor,  newPoints, borderline, "");
-            ret.InternalPropertyData.GruppenName = isl_Fachkonzept.groupName;
+            ret.InternalPropertyData.GruppenName = garvotor_Fachkonzept.groupName;
             ret.PerformCalculateHullData();
             if (addHorizon == true)
             {
-                isl_Fachkonzept.addDGMHor(ret);
+                garvotor_Fachkonzept.addDGMHor(ret);
             }
            
 
@@ -690,7 +690,7 @@ namespace briraVik.isl_soilLayers
            
             if (createCenterPoint() == false)
             {
-                DialogResult dr = islMessageBox.ShowMessage("Auto-Schwerpunkt konnte nicht berechnet werden, Vorgang wird abgebrochen", "Fehler");
+                DialogResult dr = garvotorMessageBox.ShowMessage("Auto-Schwerpunkt konnte nicht berechnet werden, Vorgang wird abgebrochen", "Fehler");
                 return;
 
             }
@@ -726,7 +726,7 @@ namespace briraVik.isl_soilLayers
             // ResultVolume.
             if (vct.PerformWithTriangulations (upperHor.InternalTriangulation, lowerHor.InternalTriangulation, vB.volName, vB.myColor, out errMsg)== false)
             {
-                DialogResult boxresult = islMessageBox.ShowMessage(errMsg, "Fehler");
+                DialogResult boxresult = garvotorMessageBox.ShowMessage(errMsg, "Fehler");
 
             }
 
@@ -748,7 +748,7 @@ namespace briraVik.isl_soilLayers
         {
              List<GeoPoint3D> newPoints = new List<GeoPoint3D>();
             System.Drawing.Color ownColor = System.Drawing.Color.LimeGreen;
-            foreach (isl_drillHole idh in drillHoles)
+            foreach (garvotor_drillHole idh in drillHoles)
             {
                     newPoints.Add(new GeoPoint3D(idh.CenterPoint));
                
@@ -758,11 +758,11 @@ namespace briraVik.isl_soilLayers
                 return null;
             }
             soilHorizon = createHorizon ("Terrain",ownColor, newPoints, borderline, "");
-            soilHorizon.InternalPropertyData.GruppenName = isl_Fachkonzept.groupName;
+            soilHorizon.InternalPropertyData.GruppenName = garvotor_Fachkonzept.groupName;
             soilHorizon.PerformCalculateHullData();
             if (addHorizon == true)
             {
-                isl_Fachkonzept.addDGMHor(soilHorizon);
+                garvotor_Fachkonzept.addDGMHor(soilHorizon);
             }
             return soilHorizon;
         }
@@ -843,12 +843,12 @@ namespace briraVik.isl_soilLayers
                 }
                 catch (Exception Ex)
                 {
-                    islMessageBox.ShowMessage("Fehler beim Einschneiden in Geometrie:\n" + Ex.Message, "Fehler");
+                    garvotorMessageBox.ShowMessage("Fehler beim Einschneiden in Geometrie:\n" + Ex.Message, "Fehler");
                     return false;
                 }
                 if (ics == null)
                 {
-                 var boxresult = islMessageBox.ShowMessage("Schnitt ungültig an Stelle x:" + talneRa.formatTool.formatedStr(centerOfBorder.X, 2) + " y: " + talneRa.formatTool.formatedStr(centerOfBorder.Y, 2) + "\nBehandlung geometrie vermutlich Fehlerhaft");
+                 var boxresult = garvotorMessageBox.ShowMessage("Schnitt ungültig an Stelle x:" + talneRa.formatTool.formatedStr(centerOfBorder.X, 2) + " y: " + talneRa.formatTool.formatedStr(centerOfBorder.Y, 2) + "\nBehandlung geometrie vermutlich Fehlerhaft");
                     // Only a Yes answer stops the pass; any other answer skips this vertex and
                     // carries on with the next one.
                     if (boxresult == DialogResult.Yes)

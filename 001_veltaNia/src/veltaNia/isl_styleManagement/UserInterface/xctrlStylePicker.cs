@@ -17,7 +17,7 @@ namespace veltaNia.isl_styleManagement.UserInterface
 
 
 
-        private readonly List<ISLStyle> _availableStyles;
+        private readonly List<GARVOTORStyle> _availableStyles;
         private readonly PositionStufe _postion;
 
         private bool _accepted;
@@ -40,7 +40,7 @@ namespace veltaNia.isl_styleManagement.UserInterface
         /// <summary>
         /// Fills the picker for one position. picksLeft is only used in the abort question.
         /// </summary>
-        public xctrlStylePicker(List<ISLStyle> items, PositionStufe position, int picksLeft): this()
+        public xctrlStylePicker(List<GARVOTORStyle> items, PositionStufe position, int picksLeft): this()
         {
             _availableStyles= items;
             _picksLeft = picksLeft;
@@ -66,12 +66,12 @@ namespace veltaNia.isl_styleManagement.UserInterface
         public bool Aborted { get { return _aborted; } }
         public bool Skip { get { return _skip; } }
 
-        public IReadOnlyList<ISLStyle> Styles {get { return _availableStyles.AsReadOnly();}}
+        public IReadOnlyList<GARVOTORStyle> Styles {get { return _availableStyles.AsReadOnly();}}
         /// <summary>
         /// Valid only while one item is checked. The constructor and the two check handlers keep
         /// that true.
         /// </summary>
-        public ISLStyle SelectedStyle { get { return _availableStyles[checkedListBoxControlStyles.CheckedIndices[0]]; } }
+        public GARVOTORStyle SelectedStyle { get { return _availableStyles[checkedListBoxControlStyles.CheckedIndices[0]]; } }
         
 
         private void setIcons()
@@ -102,7 +102,7 @@ namespace veltaNia.isl_styleManagement.UserInterface
 
         private void simpleButtonAbortAll_Click(object sender, EventArgs e)
         {
-            DialogResult reAction = islMessageBox.ShowMessage(string.Format("Es verbleiben {0} Positionen zu stilisieren. Trotzdem abbrechen?", _picksLeft), "Abbrechen mit Rückfrage", new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question);
+            DialogResult reAction = garvotorMessageBox.ShowMessage(string.Format("Es verbleiben {0} Positionen zu stilisieren. Trotzdem abbrechen?", _picksLeft), "Abbrechen mit Rückfrage", new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question);
             // Answering No keeps the picker open with the flags unchanged.
             if (reAction == DialogResult.No)
                 return;
@@ -160,10 +160,10 @@ namespace veltaNia.isl_styleManagement.UserInterface
 
         public static void ShowDialog
             (IWin32Window owner
-            ,IReadOnlyList<KeyValuePair<PositionStufe,List<ISLStyle>>> allPositionStylePairs)
+            ,IReadOnlyList<KeyValuePair<PositionStufe,List<GARVOTORStyle>>> allPositionStylePairs)
         {
             #region queryByMsg
-            DialogResult queryRes = islMessageBox.ShowMessage(
+            DialogResult queryRes = garvotorMessageBox.ShowMessage(
                 "Allen im Leistungsverzeichnis vertretenen Positionen wurden als Templates bzw. Bausteine konzipierte LV.Styles zugeordnet." + System.Environment.NewLine +
                 "Sollen für die jeweiligen Templates bzw. Bausteine Materiallisteneinträge angelegt werden? (Ja)" + System.Environment.NewLine +
                 "Die späteren Zuordnungen können in jedem Fall in der LV.Maske angepasst werden.",
@@ -181,13 +181,13 @@ namespace veltaNia.isl_styleManagement.UserInterface
             // The question box relabels Yes as "Nein für alle" and No as "Nein". manualMode
             // therefore follows the Yes result, not the caption the user sees.
             bool manualMode = queryRes == DialogResult.Yes;
-            List<KeyValuePair<PositionStufe, List<ISLStyle>>> updatedStyles = new List<KeyValuePair<PositionStufe, List<ISLStyle>>>();
+            List<KeyValuePair<PositionStufe, List<GARVOTORStyle>>> updatedStyles = new List<KeyValuePair<PositionStufe, List<GARVOTORStyle>>>();
 
             // If every position has an empty candidate list, nothing is linked and no grid is
             // shown.
             if (!allPositionStylePairs.Any(p => p.Value.Count > 0))
             {
-                DialogResult message = islMessageBox.ShowMessage("alle bereitgestellten Positionsstile sind leer", "LV.Style-Zuordnungen");
+                DialogResult message = garvotorMessageBox.ShowMessage("alle bereitgestellten Positionsstile sind leer", "LV.Style-Zuordnungen");
                 return;
             }
             int successfullAssociations = 0;
@@ -202,7 +202,7 @@ namespace veltaNia.isl_styleManagement.UserInterface
                 index++;
 
                 PositionStufe ps = pair.Key;
-                List<ISLStyle> stylePath = pair.Value;
+                List<GARVOTORStyle> stylePath = pair.Value;
                 if(stylePath.Count == 0)
                     continue;
 
@@ -210,7 +210,7 @@ namespace veltaNia.isl_styleManagement.UserInterface
                 if (stylePath.Count == 1) 
                 {
                     ps.StyleLink.SetLink(stylePath[0]);
-                    updatedStyles.Add(new KeyValuePair<PositionStufe, List<ISLStyle>>(ps, stylePath));
+                    updatedStyles.Add(new KeyValuePair<PositionStufe, List<GARVOTORStyle>>(ps, stylePath));
                     successfullAssociations++;
                 }
                 else if(stylePath.Count > 1 && manualMode) //interactive mode
@@ -227,7 +227,7 @@ namespace veltaNia.isl_styleManagement.UserInterface
                     if (frm.Accepted)
                     {
                         ps.StyleLink.SetLink(frm.SelectedStyle);
-                        updatedStyles.Add(new KeyValuePair<PositionStufe, List<ISLStyle>>(ps, stylePath));
+                        updatedStyles.Add(new KeyValuePair<PositionStufe, List<GARVOTORStyle>>(ps, stylePath));
                         successfullAssociations++;
                     }
                     else if (frm.Skip)
@@ -241,7 +241,7 @@ namespace veltaNia.isl_styleManagement.UserInterface
             if(successfullAssociations > 0)
             {
                 xctrlStyleAssigningGrid acontrol = new xctrlStyleAssigningGrid();
-                using (islForm frm = new islForm("Stilzuordnungen", false, false, acontrol))
+                using (garvotorForm frm = new garvotorForm("Stilzuordnungen", false, false, acontrol))
                 {
                     acontrol.SetColumns(updatedStyles);
                     DialogResult done = frm.ShowDialog(owner);
@@ -251,7 +251,7 @@ namespace veltaNia.isl_styleManagement.UserInterface
             }
             else if(!manualMode) 
             {
-                DialogResult showHint = islMessageBox.ShowMessage("Die automatische Zuordnung von Stilen konnte für keine der vorhandenen Positionen vorgenommen werden." + System.Environment.NewLine +
+                DialogResult showHint = garvotorMessageBox.ShowMessage("Die automatische Zuordnung von Stilen konnte für keine der vorhandenen Positionen vorgenommen werden." + System.Environment.NewLine +
                        "Die einzige Übereinstimmungsbedingung ist: nur dann werden Stile zugeordnet, werden wenn es sich um einen Einzelstil mit Baustein-Token handelt und dieser ist bisher noch nicht als ein Position gefunden worden.",
                        "LV.Style-Zuordnungen");
             }

@@ -13,8 +13,8 @@ using briraVik;
 using selneVo;
 using fennoNor;
 using fennoNor.Extensions.Generic;
-using fennoNor.isl_customComparer;
-using fennoNor.isl_Extensions.Generic;
+using fennoNor.garvotor_customComparer;
+using fennoNor.garvotor_Extensions.Generic;
 using zalroRia;
 using fenreNo;
 using System;
@@ -40,7 +40,7 @@ namespace lorsaTra.Basis.Filter.UI
 		select g).ToList<List<VolumeObject3DStorageItem>>();
 			// The count shown is the total number of items in duplicate groups. For example, two
 			// groups of 2 and 3 report 5.
-			islMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.DuplicateVolumeGUIDs + string.Format("({0} duplicates)", enumerable2.Sum((List<VolumeObject3DStorageItem> d) => d.Count<VolumeObject3DStorageItem>())) + "Duplicate entries will automatically be given new GUIDs.", "Warning", new DialogResult[]
+			garvotorMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.DuplicateVolumeGUIDs + string.Format("({0} duplicates)", enumerable2.Sum((List<VolumeObject3DStorageItem> d) => d.Count<VolumeObject3DStorageItem>())) + "Duplicate entries will automatically be given new GUIDs.", "Warning", new DialogResult[]
 			{
 				DialogResult.OK
 			}, IconTypes.Warning, null);
@@ -133,21 +133,21 @@ namespace lorsaTra.Basis.Filter.UI
 			// repair before the grid is filled.
 			if (volumeObjectStorageValidationState != VolumeObjectStorageValidationState.Empty && volumeObjectStorageValidationState != VolumeObjectStorageValidationState.Ok)
 			{
-				islMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.StorageCorrupted + string.Join(", ", from d in volumeObjectStorageValidationState.GetFlagAttributes<DescriptionAttribute>()
+				garvotorMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.StorageCorrupted + string.Join(", ", from d in volumeObjectStorageValidationState.GetFlagAttributes<DescriptionAttribute>()
 		select d.Description) + "." + Environment.NewLine + "Will try to fix.", "Warning", (IWin32Window)null);
 				xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult right = this.HandleCorruptedState(volumeObjectStorageValidationState);
 				if (right != xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult.Ok)
 				{
 					if (right.HasFlag(xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult.Unhandled))
 					{
-						DialogResult dialogResult = islMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.UnkownInconsistencyText, "Warning", new DialogResult[]
+						DialogResult dialogResult = garvotorMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.UnkownInconsistencyText, "Warning", new DialogResult[]
 						{
 							DialogResult.OK
 						}, IconTypes.Warning, null);
 					}
 					if (right.HasFlag(xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult.NonOperational))
 					{
-						islMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.UnrecoverableStorageCorruption, "Warning", new DialogResult[]
+						garvotorMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.UnrecoverableStorageCorruption, "Warning", new DialogResult[]
 						{
 							DialogResult.OK
 						}, IconTypes.Warning, null);
@@ -155,7 +155,7 @@ namespace lorsaTra.Basis.Filter.UI
 				}
 				else
 				{
-					DialogResult dialogResult2 = islMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.StorageCorruptedRecoverSuccess, "Warning", IconTypes.Information, null);
+					DialogResult dialogResult2 = garvotorMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.StorageCorruptedRecoverSuccess, "Warning", IconTypes.Information, null);
 				}
 			}
 			// Repair runs before RefreshStorage, so the grid loads the items with their corrected
@@ -173,15 +173,15 @@ namespace lorsaTra.Basis.Filter.UI
 			// The None entry is added first, so it heads the material list ahead of the real
 			// materials.
 			this.repositoryItemComboBoxMaterials.Items.Add(ObreDex.StyleManagement.NoneMaterial);
-			this.repositoryItemComboBoxMaterials.Items.AddRange(ObreDex.StyleManagement._Instance.IslMaterialList.ToList<ObreDex.ISLMaterial>());
+			this.repositoryItemComboBoxMaterials.Items.AddRange(ObreDex.StyleManagement._Instance.IslMaterialList.ToList<ObreDex.GARVOTORMaterial>());
 			this.repositoryItemComboBoxMaterials.EndInit();
 			this.repositoryItemComboBoxComponentType.BeginInit();
 			this.repositoryItemComboBoxComponentType.Items.Clear();
-			this.repositoryItemComboBoxComponentType.Items.AddRange(isl_ComponentTypes._Instance.ComponentTypeList);
+			this.repositoryItemComboBoxComponentType.Items.AddRange(garvotor_ComponentTypes._Instance.ComponentTypeList);
 			this.repositoryItemComboBoxComponentType.EndInit();
 			this.repositoryItemComboBoxStyle2DSurfaceOnly.BeginInit();
 			this.repositoryItemComboBoxStyle2DSurfaceOnly.Items.Clear();
-			this.repositoryItemComboBoxStyle2DSurfaceOnly.Items.AddRange(ObreDex.StyleManagement._Instance.IslSurfaceStyleList.ToList<ObreDex.ISLStyleSurface>());
+			this.repositoryItemComboBoxStyle2DSurfaceOnly.Items.AddRange(ObreDex.StyleManagement._Instance.IslSurfaceStyleList.ToList<ObreDex.GARVOTORStyleSurface>());
 			this.repositoryItemComboBoxStyle2DSurfaceOnly.EndInit();
 			this.repositoryItemComboBoxGroup.BeginInit();
 			this.repositoryItemComboBoxGroup.Items.Clear();
@@ -191,8 +191,8 @@ namespace lorsaTra.Basis.Filter.UI
 			this.repositoryItemComboBoxGroup.EndInit();
 			this.repositoryItemComboBoxStyle2DSurfaceAndPoint.BeginInit();
 			this.repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.Clear();
-			this.repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.AddRange(ObreDex.StyleManagement._Instance.IslSurfaceStyleList.ToList<ObreDex.ISLStyleSurface>());
-			this.repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.AddRange(ObreDex.StyleManagement._Instance.IslPointStyleList.ToList<ObreDex.ISLStylePoint>());
+			this.repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.AddRange(ObreDex.StyleManagement._Instance.IslSurfaceStyleList.ToList<ObreDex.GARVOTORStyleSurface>());
+			this.repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.AddRange(ObreDex.StyleManagement._Instance.IslPointStyleList.ToList<ObreDex.GARVOTORStylePoint>());
 			this.repositoryItemComboBoxStyle2DSurfaceAndPoint.EndInit();
 			return this;
 		}

@@ -117,7 +117,7 @@ namespace lorsaTra.Basis.Filter.UI
         private void CutVolumesOnLineClick(object sender, ItemClickEventArgs e)
         {
             if (TryGetSelectedItems(out var selectedItems))
-                GarvotorComponent3D_UI.CutVolumesByLine(selectedItems);
+                IslComponent3D_UI.CutVolumesByLine(selectedItems);
         }
 
         private void MergeSelectionClick(object sender, ItemClickEventArgs e)
@@ -494,12 +494,12 @@ namespace lorsaTra.Basis.Filter.UI
         {
             // The flag is false here and true for the other export button; that flag is the only
             // difference between the two exports.
-            GarvotorComponent3D_UI.exportPrism(getSelectedVol3D(), false);
+            IslComponent3D_UI.exportPrism(getSelectedVol3D(), false);
         }
 
         private void butREB22013_ItemClick(object sender, ItemClickEventArgs e)
         {
-            GarvotorComponent3D_UI.exportPrism(getSelectedVol3D(), true);
+            IslComponent3D_UI.exportPrism(getSelectedVol3D(), true);
         }
 
         private void barButtonQTO_OZ_ItemClick(object sender, ItemClickEventArgs e)

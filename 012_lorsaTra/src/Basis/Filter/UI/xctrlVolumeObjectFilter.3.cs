@@ -44,7 +44,7 @@ namespace lorsaTra.Basis.Filter.UI
 			if(sel.Count > 0)
 				IslComponent3D_UI.showQTO(sel.Select(v => v.VolumeObject3D).ToList());
 			else
-				islMessageBox.ShowMessage("Kann das Preview-QTO nicht erstellen, es sind keine Volumenkörper gewählt.", "ISY-GIS");
+				garvotorMessageBox.ShowMessage("Kann das Preview-QTO nicht erstellen, es sind keine Volumenkörper gewählt.", "ISY-GIS");
 		}
 
 		/// <summary>
@@ -56,7 +56,7 @@ namespace lorsaTra.Basis.Filter.UI
 			if(sel.Count > 0)
 				IslComponent3D_UI.printQTO(sel, isOZ);
 			else
-				islMessageBox.ShowMessage("Kann das QTO nicht erstellen, es sind keine Volumenkörper gewählt.", "ISY-GIS");
+				garvotorMessageBox.ShowMessage("Kann das QTO nicht erstellen, es sind keine Volumenkörper gewählt.", "ISY-GIS");
 		}
 
 
@@ -79,7 +79,7 @@ namespace lorsaTra.Basis.Filter.UI
 			if (sel.Count > 0)
 				IslComponent3D_UI.exportD11_BRZ(sel, isBRZ);
 			else
-				islMessageBox.ShowMessage("Kann das bRZ nicht erstellen, es sind keine Volumenkörper gewählt.", "ISY-GIS");
+				garvotorMessageBox.ShowMessage("Kann das bRZ nicht erstellen, es sind keine Volumenkörper gewählt.", "ISY-GIS");
 		}
 
 		private void butMeasureLength_ItemClick(object sender, ItemClickEventArgs e)
@@ -91,7 +91,7 @@ namespace lorsaTra.Basis.Filter.UI
 			// first selected body is passed to MeasureLength.
 			if(items.Count > 1)
 			{
-				var result = islMessageBox.ShowMessage(
+				var result = garvotorMessageBox.ShowMessage(
 					"Für die Längenkalkulation können immer nur maximal 100 Volumenkörper verwendet werden.\r\n" +
 					"Möchten Sie die Längenberechnung starten?",
 					"Längenberechnung starten?",
@@ -118,7 +118,7 @@ namespace lorsaTra.Basis.Filter.UI
 			// already been told.
 			if (retList.Count < 1)
 			{
-				islMessageBox.ShowMessage("Bitte wählen Sie zuerst Volumenkörper aus", "Hinweis");
+				garvotorMessageBox.ShowMessage("Bitte wählen Sie zuerst Volumenkörper aus", "Hinweis");
 				return false;
 			}
 
@@ -142,7 +142,7 @@ namespace lorsaTra.Basis.Filter.UI
 			var sel = GetCurrentlySelected();
 			if (sel.Count == 0)
 			{
-				islMessageBox.ShowMessage("Keine Volumenkörper gewählt", "ISY-GIS");
+				garvotorMessageBox.ShowMessage("Keine Volumenkörper gewählt", "ISY-GIS");
 				return;
 			}
 
@@ -156,7 +156,7 @@ namespace lorsaTra.Basis.Filter.UI
 			// No body is created when no duplicates were returned.
 			if(tribuffer.Count == 0)
 			{
-				islMessageBox.ShowMessage("Keine doppelten Dreiecke gefunden.", "ISY-GIS");
+				garvotorMessageBox.ShowMessage("Keine doppelten Dreiecke gefunden.", "ISY-GIS");
 				return;
 			}
 
@@ -167,7 +167,7 @@ namespace lorsaTra.Basis.Filter.UI
 			newVol._Container.CopyData(tribuffer);
 			_storage.AddVolumeObject(newVol, true);
 
-			islMessageBox.ShowMessage("Neuer Körper erstellt mit " + tribuffer.Count + " Dreiecken.", "ISY-GIS");
+			garvotorMessageBox.ShowMessage("Neuer Körper erstellt mit " + tribuffer.Count + " Dreiecken.", "ISY-GIS");
 		}
 
 		private void VolumeDirTree_EnabledNodesChanged(object sender, ItemRestrictionChangedEventArgs e)
@@ -216,7 +216,7 @@ namespace lorsaTra.Basis.Filter.UI
 				var edgelookup = VolumeObjectFilterUIUtilities.GetEdgeLookup(cont.EnumerateAllTriangles());
 
 				//Simpler Dreieckswireframe.
-				var wireframe = c.AddTriangles(VolumeObjectFilterUIUtilities.GetSimpleWireframe(edgelookup, 0.003).Select(w => w.triangle), "lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Inspect()_Wf", new ObreDex.ISLMaterial() { _Farbe = Color.Blue });
+				var wireframe = c.AddTriangles(VolumeObjectFilterUIUtilities.GetSimpleWireframe(edgelookup, 0.003).Select(w => w.triangle), "lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Inspect()_Wf", new ObreDex.GARVOTORMaterial() { _Farbe = Color.Blue });
 
 				// Normals are drawn only for triangles that pass CheckIsValid. Each one is a line
 				// of length 1 from the triangle center along the normalized normal.
@@ -236,12 +236,12 @@ namespace lorsaTra.Basis.Filter.UI
 				if (unvalidatedEdges.Count > 0)
 				{
 					var cc = c.AddDirectedLines3D(unvalidatedEdges.Select(f => f.edge).Where(e => e.Length > 0), "Zwangskanten: " + unvalidatedEdges.Count, Color.Violet);
-					var dd = c.AddTriangles(unvalidatedEdges.Select(f => f.triangle), "Zwangskantendreiecke", new ObreDex.ISLMaterial() { _Farbe = Color.Violet, _Transparenz = 60 });
+					var dd = c.AddTriangles(unvalidatedEdges.Select(f => f.triangle), "Zwangskantendreiecke", new ObreDex.GARVOTORMaterial() { _Farbe = Color.Violet, _Transparenz = 60 });
 				}
 				if (validatedEdges.Count > 0)
 				{
 					var aa = c.AddDirectedLines3D(validatedEdges.Select(c => c.edge).Where(c => c.Length > 0), "Erfasste Kanten: " + validatedEdges.Count, Color.Crimson);
-					var bb = c.AddTriangles(validatedEdges.SelectMany(v => v.triangles), "Erfasste Kantendreiecke", new ObreDex.ISLMaterial() { _Farbe = Color.Crimson, _Transparenz = 60 });
+					var bb = c.AddTriangles(validatedEdges.SelectMany(v => v.triangles), "Erfasste Kantendreiecke", new ObreDex.GARVOTORMaterial() { _Farbe = Color.Crimson, _Transparenz = 60 });
 				}
 
 				//Pseudodreiecke
@@ -262,7 +262,7 @@ namespace lorsaTra.Basis.Filter.UI
 				// The hull is built from the triangulation's point list, not from the container's
 				// triangles.
 				var convexHull = VolumeObjectFilterUIUtilities.GetConvexHull(vStoreItem.Triangulation.PointList.Cast<Point>());
-				c.AddTriangles(convexHull, "Convex Hull ", new ObreDex.ISLMaterial() { _Farbe = Color.DarkGreen, _Transparenz = 85 });
+				c.AddTriangles(convexHull, "Convex Hull ", new ObreDex.GARVOTORMaterial() { _Farbe = Color.DarkGreen, _Transparenz = 85 });
 			}
 			c.DisplayExternalViewer();
 		}
@@ -296,7 +296,7 @@ namespace lorsaTra.Basis.Filter.UI
 		{
 			PopUps.xctrlEmbankmentOnLine p = new PopUps.xctrlEmbankmentOnLine().WithStorage(_storage).WithLinePrePick();
 
-			islForm frm = new islForm("Füllkörper am Punkt erstellen", false, true, p);
+			garvotorForm frm = new garvotorForm("Füllkörper am Punkt erstellen", false, true, p);
 			// Closing the popup is the only place its result is handled. The new volume is
 			// dispatched only when the popup reports a result.
 			frm.FormClosed += (o, args) => {
@@ -329,7 +329,7 @@ namespace lorsaTra.Basis.Filter.UI
 				return;
 
 			SelectByCut s = new SelectByCut(volumeObject3DFilterGrid, _cutInformationByDGNPick);
-			var f = new islForm("Auswahl per Schnitteingabe", true, false, s) { TopMost = false, AutoSize = true };
+			var f = new garvotorForm("Auswahl per Schnitteingabe", true, false, s) { TopMost = false, AutoSize = true };
 			// The using block disposes the form once the modal dialog returns.
 			using (f)
 			{
@@ -371,11 +371,11 @@ namespace lorsaTra.Basis.Filter.UI
 			var sel = GetCurrentlySelected();
 			if (sel.Count == 0)
 			{
-				islMessageBox.ShowMessage("Kann das QTO nicht erstellen, es sind keine Volumenkörper gewählt.", "ISY-GIS");
+				garvotorMessageBox.ShowMessage("Kann das QTO nicht erstellen, es sind keine Volumenkörper gewählt.", "ISY-GIS");
 				return;
 			}
 
-			var dialog = islMessageBox.ShowMessage("Soll das Leistungsverzeichnis als Positions-Liste oder Ordnungszahl-Liste eines Angebotes eingetragen werden?\r\nLeistungsverzeichnis wird mit dem Volumenkörper übertragen.",
+			var dialog = garvotorMessageBox.ShowMessage("Soll das Leistungsverzeichnis als Positions-Liste oder Ordnungszahl-Liste eines Angebotes eingetragen werden?\r\nLeistungsverzeichnis wird mit dem Volumenkörper übertragen.",
 				"Typauswahl für Leistungsverzeichnis",
 				new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel },
 				IconTypes.Question,

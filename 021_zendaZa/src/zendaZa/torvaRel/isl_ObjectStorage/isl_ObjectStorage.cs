@@ -6,14 +6,14 @@ using GeometrieManager;
 using ixderen;
 using torvaRel;
 using solsaBex;
-using solvino.isl_taskManager;
+using solvino.garvotor_taskManager;
 using lorlaZa;
 using ralvelin;
 using isl_movablePipe;
 using caltaBex;
 using caldero;
 using fennoNor;
-using fennoNor.isl_fileManager;
+using fennoNor.garvotor_fileManager;
 using galnono;
 using fenreNo;
 using isl_projectCooperation;
@@ -191,7 +191,7 @@ namespace zendaZa.torvaRel.isl_ObjectStorage
             return lyr.CreateLinkTo();
         }
 
-        public ObjectStorageLink AddMacroDefinition(zendeRa.islProfileMacro macrodef)
+        public ObjectStorageLink AddMacroDefinition(zendeRa.garvotorProfileMacro macrodef)
         {
             ObjectStorageItemMakroDefinition makro = new ObjectStorageItemMakroDefinition(this, macrodef);
 
@@ -200,7 +200,7 @@ namespace zendaZa.torvaRel.isl_ObjectStorage
             return makro.CreateLinkTo();
         }
 
-        public ObjectStorageLink AddMaterial(ObreDex.ISLMaterial material)
+        public ObjectStorageLink AddMaterial(ObreDex.GARVOTORMaterial material)
         {
             ObjectStorageItemMaterial mt = new ObjectStorageItemMaterial(material);
 
@@ -216,7 +216,7 @@ namespace zendaZa.torvaRel.isl_ObjectStorage
             return mt.CreateLinkTo();
         }
 
-        public ObjectStorageLink AddStyle(ObreDex.ISLStyle style)
+        public ObjectStorageLink AddStyle(ObreDex.GARVOTORStyle style)
         {
             ObjectStorageItemStyle styl = new ObjectStorageItemStyle(style);
 

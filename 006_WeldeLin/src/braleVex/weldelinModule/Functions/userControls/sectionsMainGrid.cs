@@ -54,7 +54,7 @@ namespace braleVex.weldelinModule.Functions.userControls
     {
         #region Singelton
         static sectionsMainGrid instance;
-        gridControlHelper<GARVOTOR_SectionProfile> gridHelper = new gridControlHelper<GARVOTOR_SectionProfile>();
+        gridControlHelper<ISL_SectionProfile> gridHelper = new gridControlHelper<ISL_SectionProfile>();
         List<string> visiblePorperties = new List<string>();
         List<string> invisiblePorperties = new List<string>();
 
@@ -85,7 +85,7 @@ namespace braleVex.weldelinModule.Functions.userControls
         /// Each access builds a new list from the dictionary values. Index lookups assume the
         /// dictionary gives its values in the same order on every call.
         /// </summary>
-        private List<GARVOTOR_SectionProfile> _SectionProfiles
+        private List<ISL_SectionProfile> _SectionProfiles
         {
             get
             {
@@ -140,7 +140,7 @@ namespace braleVex.weldelinModule.Functions.userControls
             }
         }
 
-        private void SetCurrentProfile(GARVOTOR_SectionProfile section)
+        private void SetCurrentProfile(ISL_SectionProfile section)
         {
             kanalUserInterface._Instance.CurrentProfile = section;
         }
@@ -151,7 +151,7 @@ namespace braleVex.weldelinModule.Functions.userControls
         /// </summary>
         private void showSelectedConnector()
         {
-            GARVOTOR_SectionProfile profile;
+            ISL_SectionProfile profile;
             try
             {
                 profile = _SectionProfiles[gridView1.GetDataSourceRowIndex(gridView1.GetSelectedRows()[0])];

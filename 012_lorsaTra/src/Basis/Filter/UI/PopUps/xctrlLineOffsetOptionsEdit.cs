@@ -57,7 +57,7 @@ namespace lorsaTra.Basis.Filter.UI.PopUps {
         /// <returns>if the user applied changes in any way <c>true</c> is returned, otherwise <c>false</c></returns>
         public static bool TryEditOptions(out T options, T input, Func<T> factory, IWin32Window owner = null) {
             using xctrlLineOffsetOptionsEdit<T> editor = new xctrlLineOffsetOptionsEdit<T>(input, factory);
-            using islForm frm = new islForm("Grundriss: Linienmodifikation", false, true, editor);
+            using garvotorForm frm = new garvotorForm("Grundriss: Linienmodifikation", false, true, editor);
 
             // applied stays null unless Apply is pressed. Closing the window any other way leaves
             // it null.
