@@ -1,6 +1,7 @@
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
+using System.Configuration;
 using System.Net.Http;
 using System.Text;
 using System.Threading.Tasks;
@@ -23,7 +24,9 @@ public class ApiClient
     /// </summary>
     public static void Initialize()
     {
-        _instance = new ApiClient("https://beltevio.example", "YOUR_API_KEY");
+        // Host and key come from the appSettings "ApiBaseUrl" and "ApiKey"; without them the defaults stay.
+        _instance = new ApiClient(ConfigurationManager.AppSettings["ApiBaseUrl"] ?? "https://beltevio.example",
+                                  ConfigurationManager.AppSettings["ApiKey"] ?? "YOUR_API_KEY");
     }
 
 

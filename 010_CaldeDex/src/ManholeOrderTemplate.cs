@@ -40,7 +40,7 @@ namespace CaldeDex
         public const string JSON_KEY_CONNECTING_SYS_LINKS = "ConnectingSysLinks";
         public const string JSON_KEY_BASE_PART_DESIGNS = "BasePartDesigns";
         public const string JSON_KEY_CONNECTING_SYSTEMS = "ConnectingSystems";
-        public const string JSON_KEY_SCHEMA_VERSION = "SCHEME_VERSION";
+        public const string JSON_KEY_SCHEMA_VERSION = "SchemaVersion";
         public const string JSON_KEY_FILE_VERSION = "FileVersion";
 
         private string _schemaVersion = "1.0";

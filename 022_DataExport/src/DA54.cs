@@ -94,6 +94,7 @@ namespace DataExport
 			projectName = projectName.PadRight(60, ' ');
 			swrite.Write("00        21.033    " + projectName);
 			swrite.WriteLine();
+			vbType = "21033";
 
 			#region Ueberschriftsblock 51-53
 			exportDA50(dataTableTmpKBPositionen);

@@ -273,7 +273,7 @@ System.GC.SuppressFinalize((object) this);
 System.GC.KeepAlive((object) this);
 }
 }
-public class IconvTranskodierer : Transkodierer {
+public partial class IconvTranskodierer : Transkodierer {
 public unsafe IconvTranskodierer() : base( false) {
 bool erfolgreich = false;
   try {
@@ -401,7 +401,7 @@ public class IsybauObjekt : Fremdobjekt {
 public  IsybauObjekt() {
 }
 }
-public class Umgebung : OklabiObjekt, IDisposable {
+public partial class Umgebung : OklabiObjekt, IDisposable {
 private static Protokollant m_Protokollant_meldungen;
 
 private static Protokollant m_Protokollant_status;

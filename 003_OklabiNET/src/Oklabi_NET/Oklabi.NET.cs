@@ -671,7 +671,7 @@ namespace Oklabi_NET
   //------------------------------------------------------------------------------------------------
   // public abstract class Enumerator : OklabiObjekt, IEnumerator
   //------------------------------------------------------------------------------------------------
-  public abstract class Enumerator : OklabiObjekt,
+  public abstract partial class Enumerator : OklabiObjekt,
                                      IEnumerator 
   {
     /// <summary>
@@ -1110,7 +1110,7 @@ namespace Oklabi_NET
   //------------------------------------------------------------------------------------------------
   // public class GeoPunkt : Geometrie
   //------------------------------------------------------------------------------------------------
-  public class GeoPunkt : Geometrie
+  public partial class GeoPunkt : Geometrie
   {
     unsafe public GeoPunkt( ) 
     { 
@@ -1218,7 +1218,7 @@ namespace Oklabi_NET
   //------------------------------------------------------------------------------------------------
   // public class GeoLinie : GeoPfad
   //------------------------------------------------------------------------------------------------
-  public class GeoLinie : GeoPfad
+  public partial class GeoLinie : GeoPfad
   {
     unsafe public GeoLinie( ) 
     { 
@@ -1277,7 +1277,7 @@ namespace Oklabi_NET
   //------------------------------------------------------------------------------------------------
   // public class GeoKreisbogen : GeoLinie
   //------------------------------------------------------------------------------------------------
-  public class GeoKreisbogen : GeoLinie
+  public partial class GeoKreisbogen : GeoLinie
   {
     unsafe public GeoKreisbogen( ) 
     { 
@@ -1388,7 +1388,7 @@ namespace Oklabi_NET
   //------------------------------------------------------------------------------------------------
   // public class GeoFlaeche : Geometrie
   //------------------------------------------------------------------------------------------------
-  public class GeoFlaeche : Geometrie
+  public partial class GeoFlaeche : Geometrie
   {
     unsafe public GeoFlaeche( ) 
     { 

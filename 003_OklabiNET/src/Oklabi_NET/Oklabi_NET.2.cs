@@ -1112,7 +1112,7 @@ namespace Oklabi_NET
   /// <summary>
   /// Ausgabe in einen Textpuffer
   /// </summary>
-  public class TextpufferAusgabe  : Oklabi_NET.Ausgabe
+  public partial class TextpufferAusgabe  : Oklabi_NET.Ausgabe
   {
 
 
@@ -1201,7 +1201,7 @@ namespace Oklabi_NET
   /// <summary>
   /// Eingabe aus einem Textpuffer
   /// </summary>
-  public class TextpufferEingabe  : Oklabi_NET.Eingabe
+  public partial class TextpufferEingabe  : Oklabi_NET.Eingabe
   {
 
 
@@ -1806,7 +1806,7 @@ public static Oklabi_NET.TextpufferProtokollant Erzeuge (Oklabi_NET.Ausgabe d)
   /// <summary>
   /// Ausgabekonverter für Datenbestand von OKLABI
   /// </summary>
-  public abstract class AusgabeKonverter  : OklabiObjekt, System.IDisposable
+  public abstract partial class AusgabeKonverter  : OklabiObjekt, System.IDisposable
   {
 
 

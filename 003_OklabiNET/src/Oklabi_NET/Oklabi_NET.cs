@@ -77,7 +77,7 @@ namespace Oklabi_NET
     /// Disposing clears the native pointer. Dispose also suppresses the finalizer, so the pointer
     /// is released only once through this path.
     /// </summary>
-    internal class GeometrieEnumerator : Enumerator, IDisposable {
+    internal partial class GeometrieEnumerator : Enumerator, IDisposable {
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
             if (disposing)
@@ -336,7 +336,7 @@ namespace Oklabi_NET
             }
         }
     }
-    public class Fachmodell : OklabiObjekt, IDisposable {
+    public partial class Fachmodell : OklabiObjekt, IDisposable {
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
@@ -471,7 +471,7 @@ namespace Oklabi_NET
             SetzeZeiger(this, null);
         }
     }
-    public class Objektartfilter : OklabiObjekt, IDisposable {
+    public partial class Objektartfilter : OklabiObjekt, IDisposable {
 
         [HandleProcessCorruptedStateExceptions]
         protected virtual void Dispose([MarshalAs(UnmanagedType.U1)] bool disposing) {
@@ -607,7 +607,7 @@ namespace Oklabi_NET
             }
         }
     }
-    public class Eigenschaft : OklabiObjekt, IDisposable {
+    public partial class Eigenschaft : OklabiObjekt, IDisposable {
         public Eigenschaft() {
 
         }
@@ -640,7 +640,7 @@ namespace Oklabi_NET
             SetzeZeiger(this, null);
         }
 
-        public class Enumerator : Oklabi_NET.Enumerator, IDisposable {
+        public partial class Enumerator : Oklabi_NET.Enumerator, IDisposable {
             public unsafe Enumerator() {
                 SetzeZeiger(this, null);
             }

@@ -186,10 +186,16 @@ namespace caldero
 
         /// <summary>
         /// A warning appears only while both ShowErrorMessage and InternalMessageEnabled are true.
-        /// With disableMessages, this warning is shown and later ones are suppressed.
+        /// With disableMessages, this warning is shown and later ones are suppressed. With
+        /// shutDownApplication the message is shown and the application ends.
         /// </summary>
-        public void DisplayErrorMessage(string message, string header, bool disableMessages = false)
+        public void DisplayErrorMessage(string message, string header, bool disableMessages = false, bool shutDownApplication = false)
         {
+            if (shutDownApplication)
+            {
+                ShutDownApplication(message);
+                return;
+            }
             if (ShowErrorMessage)
             {
                 if (InternalMessageEnabled)

@@ -155,7 +155,7 @@ namespace caldero
 					// get version string
 					foundVersionString = Connection.Substring(Connection.IndexOf("$Version") + 3);
 					// cut of everything but digits and the dot
-					while (!ixritec.IsDigit(foundVersionString[foundVersionString.Length - 1]) && foundVersionString[foundVersionString.Length - 1] != '.')
+					while (!char.IsDigit(foundVersionString[foundVersionString.Length - 1]) && foundVersionString[foundVersionString.Length - 1] != '.')
 					{
 						foundVersionString = foundVersionString.Substring(0, foundVersionString.Length - 2);
 					}

@@ -54,11 +54,11 @@ namespace fennoNor
 		/// <returns></returns>
 		public static string FormatDot(this double val, int precision)
 		{
-			string formatstring = "{0:0";
+			string formatstring = "{0:0.";
 			if (precision == 0)
-				formatstring = "{0:0";
+				formatstring = "{0:0}";
 			else
-				formatstring = formatstring.PadRight(5 + precision, '0') + ".";
+				formatstring = formatstring.PadRight(5 + precision, '0') + "}";
 
 			return string.Format(formatstring, val).Replace(',', '.');
 		}
@@ -74,11 +74,11 @@ namespace fennoNor
 
 		public static string format(this double val, int precision)
 		{
-			string formatstring = "{0:0";
+			string formatstring = "{0:0.";
 			if (precision == 0)
-				formatstring = "{0:0";
+				formatstring = "{0:0}";
 			else
-				formatstring = formatstring.PadRight(5 + precision, '0') + ".";
+				formatstring = formatstring.PadRight(5 + precision, '0') + "}";
 
 			return string.Format(formatstring, val).Replace('.', ',');
 		}
@@ -95,7 +95,7 @@ namespace fennoNor
 				throw new ArgumentException("Value cannot be lower then zero.");
 			}
 
-			string formatstring = (precision == 0) ? "{0:0" : "{0:0" + new string('0', precision) + ".";
+			string formatstring = (precision == 0) ? "{0:0}" : "{0:0." + new string('0', precision) + "}";
 			return string.Format(culture, formatstring, d);
 		}
 
@@ -124,7 +124,7 @@ namespace fennoNor
 			if (digits == 0) return stationFullStr;
 
 			double power = Math.Pow(10, digits);
-			string stationNumFormatString = "." + new string('0', digits) + ".";
+			string stationNumFormatString = "{0:" + new string('0', digits) + "}";
 			int stationBroken = (int)Math.Round(Math.Abs(stationRounded) % 1 * power, digits);
 
 			//create reassembled station string

@@ -44,6 +44,8 @@ namespace fennoNor
 
         public override string DisplayType => "Allgemeine Eigenschaft";
 
+        public override IEnumerable<garvotorPropertyContainer> GetContainers() { yield break; }
+
         public override void DefineSerializationData(SerializationCallback cb)
         {
             // Version 3 moved the name into the base serialization data; versions 2 and 1 still

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Web.UI.WebControls;
 using fennoNor.fenreNo;
 
 namespace fenreNo

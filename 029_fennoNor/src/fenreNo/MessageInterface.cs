@@ -1,5 +1,4 @@
 using System;
-using System.Web.UI;
 using fennoNor.fenreNo;
 
 

@@ -11,7 +11,11 @@ namespace telsaLor {
 		ToolNotActive,
 		ObjectIsNull,
 		IdIsNull,
-		GuidEmpty
+		GuidEmpty,
+		Successfull = Success,
+		AlreadyExists = GuidInUse,
+		GuidAlreadyExistsValueIsEqual = AlreadyAdded,
+		GuidAlreadyExistsValueIsUnequal = GuidInUse
 	}
 
 	public interface InterfaceReferenceGUID

@@ -49,10 +49,10 @@ namespace OblaVo.GIS
             // unchanged.
             return new OblaVoRegion
             {
-                minX = minX * Oblavo3Utils.RADIANS_TO_DEGREES,
-                maxX = maxX * Oblavo3Utils.RADIANS_TO_DEGREES,
-                minY = minY * Oblavo3Utils.RADIANS_TO_DEGREES,
-                maxY = maxY * Oblavo3Utils.RADIANS_TO_DEGREES,
+                minX = minX * OblaVoMath.toDegree,
+                maxX = maxX * OblaVoMath.toDegree,
+                minY = minY * OblaVoMath.toDegree,
+                maxY = maxY * OblaVoMath.toDegree,
                 minH = minH,
                 maxH = maxH,
             };
@@ -68,10 +68,10 @@ namespace OblaVo.GIS
         /// </summary>
         public static double []toCesiumRegion(OblaVoRegion region)
         {
-            return new double[] { region.minX * Oblavo3Utils.DEGREES_TO_RADIANS, 
-                region.minY * Oblavo3Utils.DEGREES_TO_RADIANS,
-                region.maxX * Oblavo3Utils.DEGREES_TO_RADIANS,
-                region.maxY * Oblavo3Utils.DEGREES_TO_RADIANS,
+            return new double[] { region.minX * OblaVoMath.toRadian, 
+                region.minY * OblaVoMath.toRadian,
+                region.maxX * OblaVoMath.toRadian,
+                region.maxY * OblaVoMath.toRadian,
                 region.minH, region.maxH };
         }
         public static OblaVoRegion fromCesiumRegion(double[] region)

@@ -22,7 +22,7 @@ namespace OblaVo.Log
             {
                 return false;
             }
-            if(type != LogMsgType.e_NONE)
+            if(type != LogMsgType.none)
             {
                 return false;
             }

@@ -59,7 +59,7 @@ namespace fennoNor.garvotor_IPC
     /// <summary>
     /// This is for transmitting remote function calls to the serverside
     /// </summary>
-    public class FunctionBaseClass : caldero.SerializationInterface
+    public class FunctionBaseClass : global::caldero.SerializationInterface
     {
         /// <summary>
         /// Base class constructor

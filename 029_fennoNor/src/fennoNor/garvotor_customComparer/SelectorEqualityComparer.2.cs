@@ -5,5 +5,9 @@ namespace fennoNor.garvotor_customComparer
     /// </summary>
     public class SelectorEqualityComparer<T> : SelectorEqualityComparer<T, T>
     {
+        public SelectorEqualityComparer(System.Func<T, T, bool> equals, System.Func<T, int> hashCode)
+            : base(t => t, equals, hashCode)
+        {
+        }
     }
 }

@@ -171,7 +171,7 @@ namespace OblaVo.Maths.Three
                     realPartLength = _w / maxValue;
                 }
                 double r = 2 * System.Math.Atan2(axisLength, realPartLength);
-                double d = r * Oblavo3Utils.RADIANS_TO_DEGREES;
+                double d = r * OblaVoMath.toDegree;
                 return d;
             }
         }

@@ -2,7 +2,6 @@ using System.Net;
 using System.Text;
 
 using OblaVo.Cores;
-using OblaVo.Cores.Helpers;
 
 
 namespace OblaVo.Nets.OblaVoTransfer;
@@ -134,7 +133,7 @@ public class OblaVoTransferMsgFactory {
 	}
 
 	public static OblaVoTransferMsg createFromJson(string jString) {
-		var msg = new OblaVoTransferMsg(EncordingType.jsonUtf8Str);
+		var msg = new OblaVoTransferMsg(EncordingType.utf8Json);
 		msg.setContent(jString);
 
 		return msg;
@@ -145,7 +144,7 @@ public class OblaVoTransferMsgFactory {
 	/// </summary>
 	public static OblaVoTransferMsg createFromLEndian(HttpStatusCode code, byte[] LEBuff) {
 		var retVal = new OblaVoTransferMsg(code);
-		retVal.setContent(EncordingType.byte_LEndian, LEBuff);
+		retVal.setContent(EncordingType.lEndian, LEBuff);
 		return retVal;
 	}
 }

@@ -1,4 +1,3 @@
-using fennoNor.Extensions.Numeric;
 using fennoNor.garvotor_customComparer;
 
 using System;
