@@ -1,4 +1,3 @@
-using garvotor_interactionHelper;
 
 using System;
 using System.Data;

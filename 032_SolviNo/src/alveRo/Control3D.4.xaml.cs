@@ -2,14 +2,8 @@ using HelixToolkit.Wpf.SharpDX;
 using HelixToolkit.Wpf.SharpDX.Core;
 using HelixToolkit.Wpf.SharpDX.Utilities;
 using solsaBex;
-using garvotor_Grasshopper;
 using lorlaZa;
-using lorlaZa.CTrace;
-using lorlaZa.DraggingScale;
-using lorlaZa.Printing;
-using garvotor_GUIHelperDev;
 using ralvelin;
-using garvotor_Simulation;
 using fennoNor.Extensions.Generic;
 using galnono;
 using MetadataExtractor;
@@ -38,12 +32,10 @@ using Matrix3D = System.Windows.Media.Media3D.Matrix3D;
 using Quaternion = System.Windows.Media.Media3D.Quaternion;
 using Vector3D = System.Windows.Media.Media3D.Vector3D;
 using HelixViewport3D = HelixToolkit.Wpf.SharpDX.Viewport3DX;
-using alveRo.DraggingScale;
 using Camera = HelixToolkit.Wpf.SharpDX.Camera;
 using HelixCoordinateSystemLabel3D = HelixToolkit.Wpf.SharpDX.CoordinateSystemLabel3D;
 using HelixCoordinateSystemModel3D = HelixToolkit.Wpf.SharpDX.CoordinateSystemModel3D;
 using HomeCamera = HelixToolkit.Wpf.SharpDX.HomeCamera;
-using SelectAll_ExportSelection = garvotor_GUIHelperDev.BabyHelpForms.SelectAll_ExportSelection;
 using Color4 = SharpDX.Color4;
 using System.Net.NetworkInformation;
 using System.Xml.Linq;
@@ -52,7 +44,6 @@ using Ray = SharpDX.Ray;
 using System.Xml.Serialization;
 using HelixToolkit.Wpf.SharpDX.Animations;
 using DevExpress.Utils.Svg;
-using alveRo.Visualizer_Elements.CutSectionTools;
 using Vector4 = SharpDX.Vector4;
 using HelixPerspectiveCamera = HelixToolkit.Wpf.SharpDX.PerspectiveCamera;
 using HelixOrthographicCamera = HelixToolkit.Wpf.SharpDX.OrthographicCamera;
@@ -69,6 +60,8 @@ namespace alveRo
             public List<PlaneDefinition> CutPlanes = new List<PlaneDefinition>();
         }
 
+        private bool _contentLoaded;
+
         /// <summary>
         /// The _contentLoaded guard keeps a second call from adding every handler and child element
         /// twice.
@@ -80,6 +73,7 @@ namespace alveRo
                 return;
             }
             _contentLoaded = true;
+            DataContext = new MainWindowViewModel();
 
             MouseMove += UserControl_MouseMove;
             DragEnter += UserControl_DragEnter;
@@ -96,14 +90,14 @@ namespace alveRo
             thisdrawgrid.Loaded += Grid_Loaded;
             thisdrawgrid.KeyDown += Grid_KeyDown;
 
-            view = new HelixViewport3D();
+            view = new HelixViewport3D() { EffectsManager = new DefaultEffectsManager(), Camera = new HelixPerspectiveCamera() };
             view.MouseMove += view_MouseMove;
             view.CameraChanged += view_CameraChanged;
 
-            xrayGrid = new PostEffectMeshXRayGrid();
-            xrayLine = new PostEffectMeshXRay();
-            outlineGlow = new PostEffectMeshOutlineBlur();
-            border = new PostEffectMeshBorderHighlight();
+            xrayGrid = new PostEffectMeshXRayGrid() { EffectName = EffectXRayGridName };
+            xrayLine = new PostEffectMeshXRay() { EffectName = EffectXRayLineName };
+            outlineGlow = new PostEffectMeshOutlineBlur() { EffectName = EffectGlowName };
+            border = new PostEffectMeshBorderHighlight() { EffectName = EffectBorderName };
             view.Items.Add(xrayGrid);
             view.Items.Add(xrayLine);
             view.Items.Add(outlineGlow);

@@ -3,12 +3,7 @@ using HelixToolkit.Wpf.SharpDX.Model;
 using HelixToolkit.Wpf.SharpDX.Model.Scene;
 using HelixToolkit.Wpf.SharpDX.Render;
 using HelixToolkit.Wpf.SharpDX.Utilities;
-using garvotor_basic.Models.GarvotorCollectionUtilities;
-using garvotor_shared.Extensions.GenericBuilders;
 using fennoNor.garvotor_Extensions.Generic;
-using zalroRia.Viewer3D;
-using alveRo.Extensions;
-using alveRo.Viewer3D;
 using SharpDX;
 using System;
 using System.Numerics;
@@ -16,7 +11,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media;
 using System.Windows.Media.Media3D;
-using static solvino.MeshFunctions.MeshVisualization;
 using Matrix = System.Windows.Media.Matrix;
 
 namespace alveRo

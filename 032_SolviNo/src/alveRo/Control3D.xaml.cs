@@ -1,12 +1,8 @@
 using valtenia;
 using HelixToolkit.Wpf.SharpDX;
-using solvino.garvotor_caulk;
 using solvino.drareTra;
-using solvino.garvotor_graphic;
 using solvino.lorlaZa;
 using mitaZo;
-using qs_statProject;
-using qs_statProject.scatter;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -296,55 +292,6 @@ namespace alveRo {
          // set in the constructor. The stopwatch is created after Init.
          Init();
          _rightClickWatch = new Stopwatch();
-      }
-
-      private void InitializeComponent() {
-         DataContext = new MainWindowViewModel();
-
-         thisdrawgrid = new Grid();
-
-         view = new Viewport3DX() {
-            EffectsManager = new DefaultEffectsManager(),
-            Camera = new PerspectiveCamera(),
-         };
-         xrayGrid = new PostEffectMeshXRayGrid() { EffectName = EffectXRayGridName };
-         xrayLine = new PostEffectMeshXRay() { EffectName = EffectXRayLineName };
-         outlineGlow = new PostEffectMeshOutlineBlur() { EffectName = EffectGlowName };
-         border = new PostEffectMeshBorderHighlight() { EffectName = EffectBorderName };
-         view.Items.Add(xrayGrid);
-         view.Items.Add(xrayLine);
-         view.Items.Add(outlineGlow);
-         view.Items.Add(border);
-         thisdrawgrid.Children.Add(view);
-
-         comboBoxView = new ComboBox() { Margin = new Thickness(2) };
-         button_Snapshot = new Button() { Content = "Snapshot", Margin = new Thickness(2) };
-         button_HOME = new Button() { Content = "Home", Margin = new Thickness(2) };
-         button_ZOOMALL = new Button() { Content = "Zoom all", Margin = new Thickness(2) };
-         comboBoxHeight = new ComboBox() { Margin = new Thickness(2) };
-         checkBox_INFO = new CheckBox() { Content = "Info", Margin = new Thickness(2) };
-         textBlockBasePlateScale = new TextBlock() { Margin = new Thickness(2) };
-         textBlockROI = new TextBlock() { Margin = new Thickness(2) };
-
-         var optionsStack = new StackPanel();
-         optionsStack.Children.Add(comboBoxView);
-         optionsStack.Children.Add(button_Snapshot);
-         optionsStack.Children.Add(button_HOME);
-         optionsStack.Children.Add(button_ZOOMALL);
-         optionsStack.Children.Add(comboBoxHeight);
-         optionsStack.Children.Add(checkBox_INFO);
-         optionsStack.Children.Add(textBlockBasePlateScale);
-         optionsStack.Children.Add(textBlockROI);
-
-         optionsPanel = new Expander() {
-            Header = "Options",
-            Content = optionsStack,
-            HorizontalAlignment = HorizontalAlignment.Left,
-            VerticalAlignment = VerticalAlignment.Top,
-         };
-         thisdrawgrid.Children.Add(optionsPanel);
-
-         Content = thisdrawgrid;
       }
 
       public ViewerInterface3D ViewerInterface {

@@ -1,4 +1,3 @@
-using garvotor_tags;
 
 namespace lorlaZa
 {

@@ -1,5 +1,4 @@
 using solsaBex;
-using garvotor_destriptionText;
 using telsaLor;
 
 namespace lorlaZa

@@ -1,7 +1,4 @@
-using garvotor_destriptionText;
-using solvino.ExecutingFunctions.interfaces;
 using lorlaZa;
-using garvotor_interactiveModuleElement;
 using telsaLor;
 using System.Collections.Generic;
 

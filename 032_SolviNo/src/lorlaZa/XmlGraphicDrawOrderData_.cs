@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 using System.ComponentModel;
-using garvotor_system_base;
-using garvotor_system_base.classLibrary.LibXml.xmlViewer;
-using garvotor_destriptionText;
 using lorlaZa;
 using solsaBex;
 using System.Linq;

@@ -3,7 +3,6 @@ using valtenia;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Windows;
-using fennoNor.runtimeObjects;
 using ralvelin;
 using caldero;
 using solsaBex;

@@ -1,6 +1,5 @@
 using dalbetia;
 using caldero;
-using garvotor_undo_redo;
 
 namespace lorlaZa
 {

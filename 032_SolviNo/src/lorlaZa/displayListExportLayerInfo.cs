@@ -2,7 +2,6 @@ using valtenia;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Windows;
-using fennoNor.runtimeObjects;
 using ralvelin;
 using caldero;
 using solsaBex;

@@ -1,9 +1,6 @@
 using System.Drawing.Imaging;
 using solsaBex;
-using garvotor_dxf;
 using solvino.lorlaZa.Interfaces;
-using lorlaZaControls;
-using lorlaZaControls.OpenGL;
 using dalbetia;
 using caldero;
 using fennoNor;

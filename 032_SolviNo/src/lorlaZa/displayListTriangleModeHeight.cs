@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
-using valtenia.Valtenia.Structure.Solid3D;
 using valtenia.VectorGeometry;
 using GeometrieManager;
 using drareTra;
@@ -15,7 +14,6 @@ using fennoNor;
 using zalroRia;
 using SkiaSharp;
 using SkiaSharp.Views.Desktop;
-using static GeometrieManager.GeoObjectTriangle;
 
 namespace lorlaZa
 {

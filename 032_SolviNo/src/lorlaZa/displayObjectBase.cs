@@ -6,7 +6,6 @@ using galnono;
 using caldero;
 using System.Windows.Media;
 using valtenia;
-using solvino.triangulation3D;
 using zalroRia;
 using solvino.lorlaZa;
 using solsaBex;

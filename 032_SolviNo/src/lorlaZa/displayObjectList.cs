@@ -2,12 +2,11 @@ using valtenia;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.Windows;
-using fennoNor.runtimeObjects;
 using ralvelin;
 using caldero;
 using solsaBex;
 using galnono;
-using graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 
 namespace lorlaZa
 {

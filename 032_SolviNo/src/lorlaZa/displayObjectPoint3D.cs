@@ -9,29 +9,21 @@ using DevExpress.Data.Extensions;
 using System.Runtime.ExceptionServices;
 
 using valtenia.VectorGeometry;
-using garvotor_dxf;
 using solvino.lorlaZa.Interfaces;
-using lorlaZaControls;
-using garvotor_help;
 using caldero;
 using HelixToolkit.Wpf.SharpDX;
 using System.Windows.Media.Media3D;
 
-using valtenia.Valtenia.Structure.Solid3D;
 using SharpDX;
 
 using Color = System.Drawing.Color;
 
-using garvotor_settings;
 using HelixToolkit.Wpf.SharpDX.Assimp;
-using garvotor_interfaceFunctions;
 using fennoNor;
 using System.Diagnostics.Eventing.Reader;
 using SharpDX.Direct3D11;
 using System.Windows.Interop;
 using dalbetia;
-using garvotor_application;
-using garvotor_undo_redo;
 
 namespace lorlaZa
 {

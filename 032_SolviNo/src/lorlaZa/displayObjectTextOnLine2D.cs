@@ -4,7 +4,6 @@ using GeometrieManager;
 using System.Linq;
 using System.Drawing;
 using System.Windows;
-using fennoNor.runtimeObjects;
 using ralvelin;
 using caldero;
 using solsaBex;

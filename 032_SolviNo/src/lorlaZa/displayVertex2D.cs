@@ -1,7 +1,6 @@
 using valtenia;
 using System.Windows.Forms;
 using System.Windows;
-using fennoNor.runtimeObjects;
 using ralvelin;
 using caldero;
 using solsaBex;

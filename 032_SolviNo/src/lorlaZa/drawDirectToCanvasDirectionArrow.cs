@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Windows;
 using valtenia;
 using GeometrieManager;
-using fennoNor.runtimeObjects;
 using ralvelin;
 using caldero;
 using solsaBex;

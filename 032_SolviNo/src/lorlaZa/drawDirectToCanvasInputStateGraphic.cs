@@ -1,7 +1,6 @@
 using System.Windows.Forms;
 using System.Windows;
 using valtenia;
-using fennoNor.runtimeObjects;
 using ralvelin;
 using caldero;
 using solsaBex;

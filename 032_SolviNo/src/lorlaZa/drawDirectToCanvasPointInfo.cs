@@ -1,8 +1,6 @@
 using HelixToolkit.Wpf;
-using intern;
 using solvino.lorlaZa;
 using solvino.lorlaZa.Interfaces;
-using garvotor_interfaces;
 using System;
 using System.Drawing;
 

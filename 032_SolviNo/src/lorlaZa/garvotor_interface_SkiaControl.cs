@@ -1,43 +1,26 @@
-using garvotor_destriptionText;
 using solsaBex;
 using solvino.lorlaZa.InputHandler;
 using lorlaZa;
 using telsaLor;
-using garvotor_skiaTools;
-using galnono.CoordinateSystemTool;
-using garvotor_viewFunctions.modes;
+using static galnono.CoordinateSystemTool;
 using System.Drawing;
 using System.Windows.Forms;
 using static solsaBex.SettingObject<bool>;
 using static solsaBex.SettingObject<double>;
 using static lorlaZa.graphicDataSourceModule;
-using static lorlaZa.garvotor_viewFunctionStack;
-using static lorlaZa.low_mouse_handling.LowMouseHandler;
 using galvoTo;
-using lorlaZa.Tools;
 using solvino.lorlaZa;
-using garvotor_Skia_DrawingLevel;
 using Svg;
-using garvotor_toolsUI;
-using garvotor_displayObjects;
 using Newtonsoft.Json.Linq;
 using System.Security.Policy;
 using SkiaSharp;
 using System.Collections.Concurrent;
-using garvotor_drawOnTop;
 using Octree;
-using garvotor_Octree;
 using zalroRia;
 using Serilog.Events;
 using HelixToolkit.Wpf.SharpDX;
-using garvotor_agram_3D_World;
 using alveRo;
-using static alglib;
-using solsaBex._2DObjects;
-using lorlaZa.ArrangeOperation;
 using System.Drawing.Drawing2D;
-using localDL;
-using PieceOps.ToolInterfaces;
 
 namespace lorlaZa
 {

@@ -1,10 +1,9 @@
 using solsaBex;
 using solvino.lorlaZa;
 using solvino.lorlaZa.ImplementationSKIA;
-using projektAnalyseManager;
 using SkiaSharp.Views.WindowsForms;
 using System;
-using static GeometrieManager;
+using GeometrieManager;
 
 namespace lorlaZa
 {

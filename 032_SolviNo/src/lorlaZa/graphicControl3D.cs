@@ -1,8 +1,5 @@
-using acadGraphicNetInterface;
-using garvotor_interimInterfaces;
 using zalroRia;
 using alveRo;
-using mpUtil;
 using SharpDX.Mathematics.Interop;
 using SkiaSharp.Views.Desktop;
 using System.Collections.Generic;
@@ -10,7 +7,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Media.Imaging;
-using static GeometrieManager;
+using GeometrieManager;
 
 namespace lorlaZa
 {

@@ -14,33 +14,18 @@ namespace lorlaZa
     using DotSpatialProj;
     using GeometrieManager;
     using solsaBex;
-    using solsaBex.DxQuantity;
     using solvino;
     using solvino.drareTra;
-    using solvino.garvotor_csharpExtension;
     using solvino.garvotor_taskManager;
-    using lorlaZa.Extensions;
-    using lorlaZa.Properties;
     using mitaZo;
-    using garvotor_mgmtInterface;
-    using garvotor_progressBar;
     using fennoNor;
     using fennoNor.garvotor_fileManager;
-    using fennoNor.ralvelin;
     using galnono;
     using fenreNo;
     using SkiaSharp;
-    using TileAtlasSystem;
-    using static GeometrieManager.GeometricTools;
     using static solsaBex.InterfaceProjectManagement;
     using static lorlaZa.graphicDataSource;
-    using static lorlaZa.Resources.Strings;
-    using static ralvelin.LogWriter;
     using static System.IO.Path;
-
-    // Delegates
-
-    public delegate bool OnDraw(Dictionary<Guid, IGraphicDataSourceLayer> currentGraphicLayerDictionary);
 
     public class graphicDataSource : IDisposable
     {

@@ -5,14 +5,13 @@ using System.Linq;
 using System.Windows.Forms;
 
 using solsaBex;
-using solvino.Functions;
 
 using solvino.lorlaZa.InputHandler;
 
 using telsaLor;
 
 using fennoNor;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 
 
 namespace lorlaZa {

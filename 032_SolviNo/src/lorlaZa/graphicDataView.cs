@@ -1,5 +1,4 @@
 using Flee.PublicTypes;
-using FormulaCalculation;
 using solvino.lorlaZa;
 using solvino.lorlaZa.Interfaces;
 using fennoNor;

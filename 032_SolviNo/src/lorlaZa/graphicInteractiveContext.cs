@@ -19,7 +19,6 @@ namespace lorlaZa
     using galvoTo;
     using solvino.lorlaZa.InputHandler;
     using solvino.lorlaZa.Interfaces;
-    using garvotor_interface;
 
     /// <summary>
     /// Interactive input context for one drawing function. It wraps a GraphicInputHandlerInterface

@@ -6,10 +6,9 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using solvino.drareTra;
-using garvotor_View;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using fennoNor;
-using jaldavex.UndoBaseSolution;
+using static jaldavex.UndoBaseSolution;
 using solsaBex;
 using GeometrieManager;
 

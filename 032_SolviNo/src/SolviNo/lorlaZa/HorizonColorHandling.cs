@@ -1,5 +1,3 @@
-using garvotor_because;
-using garvotor_because.Localization;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,12 +1,9 @@
 using valtenia.VectorGeometry;
 using HelixToolkit.Wpf.SharpDX;
-using garvotor_collections;
 using solvino.drareTra;
-using solvino.lorlaZa.Legacy.ListData;
 using lorlaZa;
 using fennoNor.garvotor_common;
 using alveRo;
-using garvotorCollections;
 using SharpDX.Direct3D11;
 using System;
 using System.Collections.Generic;

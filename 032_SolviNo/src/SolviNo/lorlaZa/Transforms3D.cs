@@ -4,7 +4,6 @@ using fennoNor.garvotor_common;
 using System.Collections.Generic;
 using System.Windows.Media.Media3D;
 using solvino.drareTra;
-using garvotorCollections;
 using solsaBex;
 
 

@@ -1,9 +1,7 @@
 using System.Drawing;
 using SkiaSharp;
-using garvotor_destriptionText;
 using solsaBex;
 using selneVo;
-using garvotor_Property_interface;
 
 using GeometrieManager;
 
