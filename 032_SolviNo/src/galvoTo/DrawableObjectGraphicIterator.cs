@@ -174,6 +174,18 @@ namespace galvoTo
             public override void StopGroup()
             {
             }
+            public override void AddModelPrefab(System.Windows.Media.Media3D.Transform3DGroup transform, HelixToolkit.Wpf.SharpDX.Geometry3D model, HelixToolkit.Wpf.SharpDX.Material material, object connectedObject, alveRo.IGroupSpace groupSpace = null, string postEffects = null, SharpDX.Direct3D11.CullMode cullMode = SharpDX.Direct3D11.CullMode.Back, bool flipNormals = false, int depthBias = -100)
+            {
+            }
+            public override void AddPoints3D(IEnumerable<System.Windows.Media.Media3D.Point3D> points, float radius, Color color, object connectedObject, alveRo.IGroupSpace groupSpace = null, bool basePlateRelevant = true)
+            {
+            }
+            public override void AddEdgeCollection3D(IEnumerable<(System.Windows.Media.Media3D.Point3D, System.Windows.Media.Media3D.Point3D)> edges, Color color, double thickness = 1.0, object connectedObject = null, alveRo.IGroupSpace groupSpace = null, DashStyle dashStyle = DashStyle.Solid, alveRo.ArrowTips arrowTip = alveRo.ArrowTips.None, double arrowTipSize = 0.04, bool fixedSize = true, bool xRay = false, bool basePlateRelevant = true)
+            {
+            }
+            public override void AddBillboard3D(IReadOnlyList<alveRo.ViewerTextInfo> texts, HelixToolkit.Wpf.SharpDX.TextureModel texture, IReadOnlyList<alveRo.ViewerImageInfo> images, object connectedObject, alveRo.IGroupSpace groupSpace = null)
+            {
+            }
 
             /// <summary>
             /// Scratch points reused by every line call to avoid allocation per line.

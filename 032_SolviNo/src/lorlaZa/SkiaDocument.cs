@@ -1078,6 +1078,9 @@ namespace lorlaZa
         void garvotor_interface_SkiaControl.InvalidateWithTaskControl(bool cancelallways)
         {
         }
+        void garvotor_interface_SkiaControl.RefreshWithTaskControl()
+        {
+        }
         void garvotor_interface_SkiaControl.StartDrawingTask(bool cancelAlways, bool performFullDrawing = false)
         {
         }

@@ -1,5 +1,6 @@
 using GeometrieManager;
 using solsaBex;
+using static lorlaZa.graphicDataSourceModule;
 using solvino.lorlaZa.Interfaces;
 using caldero;
 using galnono;

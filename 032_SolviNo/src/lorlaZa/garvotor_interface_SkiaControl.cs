@@ -5,8 +5,6 @@ using telsaLor;
 using static galnono.CoordinateSystemTool;
 using System.Drawing;
 using System.Windows.Forms;
-using static solsaBex.SettingObject<bool>;
-using static solsaBex.SettingObject<double>;
 using static lorlaZa.graphicDataSourceModule;
 using galvoTo;
 using solvino.lorlaZa;

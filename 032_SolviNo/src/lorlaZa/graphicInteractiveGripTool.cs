@@ -878,7 +878,7 @@ namespace lorlaZa
         /// <summary>
         /// Each object is drawn before its grip points, so the points end up on top.
         /// </summary>
-        public void DrawGrippointData(garvotor_UI.localDisplayList GL)
+        public void DrawGrippointData(lorlaZa.localDisplayList GL)
         {
             foreach (GripDataObject curgripdataobject in gripObjectList)
             {
@@ -1221,7 +1221,7 @@ namespace lorlaZa
             {
                 return false;
             }
-            public virtual bool drawObject(garvotor_UI.localDisplayList GL)
+            public virtual bool drawObject(lorlaZa.localDisplayList GL)
             {
                 GL.AddDrawDirectToCanvas(this);
                 return true;
@@ -1379,7 +1379,7 @@ namespace lorlaZa
             {
                 return false;
             }
-            public override bool drawObject(garvotor_UI.localDisplayList GL)
+            public override bool drawObject(lorlaZa.localDisplayList GL)
             {
                 GL.AddDrawDirectToCanvas(this);
                 return true;

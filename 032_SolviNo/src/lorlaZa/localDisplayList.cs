@@ -585,6 +585,9 @@ namespace lorlaZa
 		}
 		public virtual void SetFollowingObjectsToSelectionLayer(Object keyobject){}
 		public virtual void SetNoObjectsToSelectionLayer(){}
+		public virtual void RemoveLayerFromDisplayObjects(DrawingLayer delLayer) { }
+		public virtual void RemoveLayerFromDisplayObjects(List<DrawingLayer> delLayers) { }
+		public virtual void SetLayerVisibilityOnDisplayObject() { }
 		public virtual bool CallSetMinMax(graphicDataSourceModule.Extents2D minmax) {return false;}
 		/// <summary>
 		/// The extents from CallSetMinMax are merged into the given extents, so earlier contents of
