@@ -17,6 +17,7 @@ using System.Windows.Media.Animation;
 using System.Windows.Media.Media3D;
 using Material = HelixToolkit.Wpf.SharpDX.Material;
 using GeometryModel3D = HelixToolkit.Wpf.SharpDX.GeometryModel3D;
+using PenDashStyle = System.Drawing.Drawing2D.DashStyle;
 
 namespace alveRo;
 
@@ -494,6 +495,30 @@ public partial class Control3D : UserControl, IDisposable
 	/// <param name="element">pressed element</param>
 	/// <param name="model">model of the element</param>
 	/// <returns>true at sucess else false</returns>
+	/// <summary>
+	/// The object connected to the hit element's model; false when there is none or the filter
+	/// (null accepts all) rejects it.
+	/// </summary>
+	private bool TryGetConnectedObject(HitTestResult hit, out object connectedObject, Func<object, bool> connectedObjectFilter)
+	{
+		connectedObject = null;
+		if (!TryGetModel(hit?.ModelHit as Element3D, out ViewerModelBase model) || model?.ConnectedObject == null)
+		{
+			return false;
+		}
+		if (connectedObjectFilter != null && !connectedObjectFilter(model.ConnectedObject))
+		{
+			return false;
+		}
+		connectedObject = model.ConnectedObject;
+		return true;
+	}
+
+	private object GetConnectedObject(ClosestVertexResult result)
+	{
+		return TryGetModel(result.Model, out ViewerModelBase model) ? model?.ConnectedObject : null;
+	}
+
 	private bool TryGetModel(Element3D element, out ViewerModelBase model)
 	{
 		model = null;

@@ -67,12 +67,7 @@ namespace alveRo
 					 if (false == connectedObjectFilter(connectedobj))
 						 return null;
 
-					 return new ConnectedRayHitTestResult()
-					 {
-						 InnerHit = hit,
-						 ConnectedObject = connectedobj,
-						 ConnectedModel = GetConnectedModel(hit, connectedObjectFilter)
-					 };
+					 return new ConnectedRayHitTestResult(hit, connectedobj);
 				 };
 
 			// Hits are sorted nearest first and converted lazily, so the first hit that maps to a

@@ -194,17 +194,17 @@ namespace alveRo
 
         private void view_MouseMove(object sender, MouseEventArgs e)
         {
-            ym?.Invoke(sender, e);
+            ViewMouseMove?.Invoke(sender, e);
         }
 
         private void UserControl_PreviewKeyDown(object sender, KeyEventArgs e)
         {
-            yi?.Invoke(sender, e);
+            UserControlKeyPreviewDown?.Invoke(sender, e);
         }
 
         private void UserControl_MouseLeave(object sender, MouseEventArgs e)
         {
-            yq?.Invoke(sender, e);
+            UserControlMouseLeave?.Invoke(sender, e);
         }
 
         private void view_CameraChanged(object sender, RoutedEventArgs e)
@@ -212,21 +212,21 @@ namespace alveRo
             var viewLookDirection = view.Camera.LookDirection;
 
             // Broadcasts only when the look direction changes. A camera move that keeps the same
-            // direction, such as a pure pan, does not reach yu.
+            // direction, such as a pure pan, does not reach CameraChanged.
             if (_queuedLightingAngle != null && _queuedLightingAngle == viewLookDirection) return;
 
             _queuedLightingAngle = view.Camera.LookDirection;
-            yu?.Invoke(view.Camera);
+            CameraChanged?.Invoke(view.Camera);
         }
 
         private void UserControl_PreviewKeyUp(object sender, KeyEventArgs e)
         {
-            yj?.Invoke(sender, e);
+            UserControlKeyPreviewUp?.Invoke(sender, e);
         }
 
         private void UserControl_PreviewMouseDown(object sender, MouseButtonEventArgs e)
         {
-            yk?.Invoke(sender, e);
+            UserControlPreviewMouseDown?.Invoke(sender, e);
 
             if (e.ChangedButton == MouseButton.Right)
             {
@@ -269,16 +269,16 @@ namespace alveRo
 
         private void UserControl_PreviewMouseUp(object sender, MouseButtonEventArgs e)
         {
-            yl?.Invoke(sender, e);
+            UserControlPreviewMouseUp?.Invoke(sender, e);
 
             if (e.ChangedButton != MouseButton.Right) return;
             
-            // A right press shorter than 200 ms counts as a click and raises yt. Longer holds do
+            // A right press shorter than 200 ms counts as a click and raises RightClick. Longer holds do
             // not.
             _rightClickWatch.Stop();
             if (_rightClickWatch.ElapsedMilliseconds <= 200)
             {
-                yt?.Invoke(sender, e);
+                RightClick?.Invoke(sender, e);
             }
         }
         
@@ -337,7 +337,7 @@ namespace alveRo
         {
             switch (e.PropertyName)
             {
-                case nameof(_viewModel.AntiAliasingEnabled):
+                case "AntiAliasingEnabled":
                     view.InvalidateRender();
                     break;
                 // A camera mode change refreshes visibility and the base plate before zooming to
@@ -347,7 +347,7 @@ namespace alveRo
                     UpdateBoundingAndBasePlate();
                     view.ZoomExtents(200);
                     break;
-                case nameof(_viewModel.EnableSelectiveSSAO):
+                case "EnableSelectiveSSAO":
                     UpdateVisibilities();
                     UpdateBoundingAndBasePlate();
                     break;

@@ -146,7 +146,7 @@ namespace alveRo
             }
             else
             {
-                triangles = Triangulation.GetTrianglesByQtyType(DrawGroupByType.ToTriangleGroupQuantityType());
+                triangles = Triangulation.GetTrianglesByQtyType(DrawGroupByType.ToTriangleGroupQuantityType(), true);
             }
             foreach (valtenia.VectorGeometry.Triangle t in triangles)
             {

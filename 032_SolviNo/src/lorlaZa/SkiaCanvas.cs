@@ -894,7 +894,7 @@ namespace lorlaZa {
     /// <param name="globalDisplaylistOnTop">display list collecting global objects drawn on top</param>
     private void DrawEntity(displayListVisibleObjectBase obj, localDisplayList moduleDisplaylistOnTop, localDisplayList globalDisplaylistOnTop) {
       if (!ConnectedView.CheckVisibleBySettings(obj)) {
-        obj.SetIsVisibleAndDrawn(toDisplay: false);
+        obj.SetIsVisibleAndDrawn(false);
         return;
       }
 
@@ -933,7 +933,7 @@ namespace lorlaZa {
         obj.SetIsAdaptiveTextMode(CurrentUseAdaptiveTextMode);
       }
       else {
-        obj.SetIsVisibleAndDrawn(toDisplay: false);
+        obj.SetIsVisibleAndDrawn(false);
       }
     }
 
@@ -1822,7 +1822,7 @@ namespace lorlaZa {
         curveDrawPath.Close();
       }
 
-      if (displayobj.UseHatchPattern == displayObjectPolyline2D.HatchPattern.NoPattern) {
+      if (displayobj.UseHatchPattern == displayObjectPolyline2D.HatchPattern.None) {
         SKPaint pathpaint = GetPaintByQuality(SKPaintLineLowQuality, SKPaintLineHighQuality);
         if (CurrentFillMode) {
           SetCurrentCurveOptionsFill(pathpaint, displayobj.Transparency);
@@ -3196,8 +3196,8 @@ namespace lorlaZa {
         p2.SetCoord(xc2, yc2, v2.Z);
         p3.SetCoord(xc3, yc3, v3.Z);
         triangle.SetVertices(p1, p2, p3);
-        int rangemaxz = CurrentTriangleModeHeight.RangeMaxZ;
-        int rangeminz = CurrentTriangleModeHeight.RangeMinZ;
+        double rangemaxz = CurrentTriangleModeHeight.RangeMaxZ;
+        double rangeminz = CurrentTriangleModeHeight.RangeMinZ;
         // The outer loop walks pixel columns of the clamped triangle extents. The upper bound is
         // exclusive, so the last column and the last row inside the clamped box are not visited.
         for (int x = (int) exttri.MinPoint.X; x < (int) exttri.MaxPoint.X; x++) {
@@ -3209,7 +3209,7 @@ namespace lorlaZa {
               c++;
 
               double height;
-              bool result = drareTra.TriangleExtension.CutCoordOnTriangle(triangle, node.X, node.Y, out height);
+              drareTra.TriangleExtension.CutCoordOnTriangle(triangle, node.X, node.Y, out height);
               displayListTriangleModeHeight.ColorValue colorResulted;
               colorResulted = CurrentTriangleModeHeight.GetColorValueByHeightValue(height);
 
@@ -3765,7 +3765,7 @@ namespace lorlaZa {
 
     public void SetTriangleModeHeight(displayListTriangleModeHeight mode) {
       // Any action other than Set clears the mode.
-      if (mode.Action == DisplayListActionDefenition.Set) {
+      if (mode.Action == displayListVisibleObjectBase.ActionFlagDefinition.AddAction) {
         CurrentTriangleModeHeight = mode;
       }
       else {
@@ -3776,7 +3776,7 @@ namespace lorlaZa {
     }
 
     public void SetTransparencyPercent(displayListTransparencyPercent mode) {
-      if (mode.Action == DisplayListActionDefenition.Set) {
+      if (mode.Action == displayListVisibleObjectBase.ActionFlagDefinition.AddAction) {
         CurrentTransparencyPercent = mode;
       }
       else {

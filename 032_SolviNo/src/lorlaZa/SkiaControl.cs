@@ -718,7 +718,7 @@ namespace lorlaZa
                 return;
             }
             // assign the canvas
-            SkiaCanvas.QualityMode = UsedDataView.DataSource.UseHighQuality ? SkiaCanvas.QualityModeDef.UseAntiAlias : SkiaCanvas.QualityModeDef.Normal;
+            SkiaCanvas.QualityMode = UsedDataView.DataSource.UseHighQuality ? SkiaCanvas.QualityModeDef.High : SkiaCanvas.QualityModeDef.Normal;
             ControlCanvas.SetCanvas(canvas);
 
             if (_drawComplete == false && _drawTemp == true)

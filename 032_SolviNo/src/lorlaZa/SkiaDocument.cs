@@ -467,7 +467,7 @@ namespace lorlaZa
             _rotationDegree = -1 * ConvertToDegree(grad);
 
             // The outer border line is drawn only for the official plot frame format.
-            if (plotframe.IF_GetPlotRahmenFormat() == plotRahmenFormat.AmtlicherPlotRahmenFormat)
+            if (plotframe.IF_GetPlotRahmenFormat() == garvotor_definition_planrahmen.PlotRahmenFormat.withOutline)
             {
                 UseRahmenAussenlinie = true;
             }

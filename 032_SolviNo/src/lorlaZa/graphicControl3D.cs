@@ -363,7 +363,7 @@ namespace lorlaZa
                         // Highlight state changes only in the triangulating modes. While highlight
                         // is on, colour entries are ignored, so the highlight colour stays in
                         // effect.
-                        if (currentMode3D == displayListMode3D.ModeDef.NoTriangulation || currentMode3D == displayListMode3D.ModeDef.AddTriangulationOnly3D)
+                        if (currentMode3D == displayListMode3D.ModeDef.AddTriangulationAllways || currentMode3D == displayListMode3D.ModeDef.AddTriangulationOnly3D)
                         {
                             if (((displayListHightlightMode)obj).HightlightMode)
                             {
@@ -379,7 +379,7 @@ namespace lorlaZa
 
                     if (obj is displayListColorDef)
                     {
-                        if (currentMode3D == displayListMode3D.ModeDef.NoTriangulation || currentMode3D == displayListMode3D.ModeDef.AddTriangulationOnly3D)
+                        if (currentMode3D == displayListMode3D.ModeDef.AddTriangulationAllways || currentMode3D == displayListMode3D.ModeDef.AddTriangulationOnly3D)
                         {
                             if (!useHighlightMode)
                             {
@@ -401,7 +401,7 @@ namespace lorlaZa
                     displayObjectTriangleContainer3D triobject2 = obj as displayObjectTriangleContainer3D;
                     if (triobject2 != null)
                     {
-                        if (currentMode3D == displayListMode3D.ModeDef.NoTriangulation || currentMode3D == displayListMode3D.ModeDef.AddTriangulationOnly3D)
+                        if (currentMode3D == displayListMode3D.ModeDef.AddTriangulationAllways || currentMode3D == displayListMode3D.ModeDef.AddTriangulationOnly3D)
                         {
                             ViewerModelBase picturebase = this.viewer.AddTriangulatedModel(triobject2.Container, this.triangleColor, triobject2.Opacity, withGeometricUpdate, currentCoordSys, triobject2.DrawGroupByType, triobject2.AdditionalOffsetZ);
                             picturebase.ConnectedObject = obj.GetConnectedObject();
@@ -418,7 +418,7 @@ namespace lorlaZa
                     displayObjectTriangleCalculation3D triobject = obj as displayObjectTriangleCalculation3D;
                     if (triobject != null)
                     {
-                        if (currentMode3D == displayListMode3D.ModeDef.NoTriangulation || currentMode3D == displayListMode3D.ModeDef.AddTriangulationOnly3D)
+                        if (currentMode3D == displayListMode3D.ModeDef.AddTriangulationAllways || currentMode3D == displayListMode3D.ModeDef.AddTriangulationOnly3D)
                         {
                             // Textured calculations always use full opacity, unlike containers,
                             // which use their own Opacity value.
@@ -434,7 +434,7 @@ namespace lorlaZa
 
                     if (obj is displayListCoordSys)
                     {
-                        if (currentMode3D == displayListMode3D.ModeDef.NoTriangulation || currentMode3D == displayListMode3D.ModeDef.AddTriangulationOnly3D)
+                        if (currentMode3D == displayListMode3D.ModeDef.AddTriangulationAllways || currentMode3D == displayListMode3D.ModeDef.AddTriangulationOnly3D)
                         {
                             displayListCoordSys listobject = (displayListCoordSys)obj;
                             currentCoordSys = listobject.CoordSys;

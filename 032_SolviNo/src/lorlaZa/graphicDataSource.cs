@@ -25,6 +25,7 @@ namespace lorlaZa
     using SkiaSharp;
     using static solsaBex.InterfaceProjectManagement;
     using static lorlaZa.graphicDataSource;
+    using static lorlaZa.Resources.Strings;
     using static System.IO.Path;
 
     public class graphicDataSource : IDisposable
@@ -980,7 +981,7 @@ namespace lorlaZa
                 // Saving in system temp directory?
                 string outputDirectory = "";
                 if (InterfaceOptionsGlobal.Instance.IF_GetPlotDirectoryLocal() ==
-                    InterfaceGlobalOptionData.PlotDirectoryDefaults.ProjectDirectory)
+                    InterfaceOptionsGlobal.YesNoDef.ja)
                 {
                     outputDirectory = Path.Combine(
                         InterfaceProjectManagement.Instance.IF_GetProjectBasePath(),

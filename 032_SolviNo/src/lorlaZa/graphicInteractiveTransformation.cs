@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using solvino.drareTra;
 using static galnono.CoordinateSystemTool;
 using fennoNor;
+using jaldavex;
 using static jaldavex.UndoBaseSolution;
 using solsaBex;
 using GeometrieManager;

@@ -202,6 +202,19 @@ namespace lorlaZa
         {
 
         }
+
+        public virtual graphicDataSourceModule.IOverlayContainer ProgressOverlayStart(string text, Form owner = null, graphicDataSourceModule.ProgressBarCancelCallback cancelcallback = null)
+        {
+            return null;
+        }
+
+        public virtual void ProgressOverlayChangeText(string text)
+        {
+        }
+
+        public virtual void ProgressOverlayStop()
+        {
+        }
         
         public virtual void DisableMainApplication()
         {

@@ -1838,12 +1838,12 @@ namespace lorlaZa
         public override void AddAreaWithHoles2D(GeoObjectPolyline outline, List<GeoObjectPolyline> holes, bool forceCheckColorDefinitionAtFillMode = false)
         {
             GeoConnectedCurve tempOutlineCurve = new GeoConnectedCurve();
-            _ = tempOutlineCurve.AddCurvesAddPolylinePoints(outline);
+            tempOutlineCurve.AddCurvesAddPolylinePoints(outline);
             List<GeoConnectedCurve> temphole = new List<GeoConnectedCurve>();
             foreach (GeoObjectPolyline tmphole in holes)
             {
                 GeoConnectedCurve tmpCloneCurve = new GeoConnectedCurve();
-                _ = tmpCloneCurve.AddCurvesAddPolylinePoints(tmphole);
+                tmpCloneCurve.AddCurvesAddPolylinePoints(tmphole);
                 temphole.Add(tmpCloneCurve);
             }
             this.AddAreaWithHoles2D(tempOutlineCurve, temphole, forceCheckColorDefinitionAtFillMode);
