@@ -98,7 +98,7 @@ namespace lorlaZa
         }
         public void ApplyObjectStates()
         {
-            _linkedObjects.ApplyObjectStates(solsaBex.ApplyInteractiveObjectStateType.Apply);
+            _linkedObjects.ApplyObjectStates(ApplyInteractiveObjectStateType.Apply);
         }
         /// <summary>
         /// Cancel with restore. The current point goes back to its original coordinates, then the

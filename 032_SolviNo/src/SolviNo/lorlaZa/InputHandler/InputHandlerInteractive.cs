@@ -883,7 +883,7 @@ namespace solvino.lorlaZa.InputHandler
             }
 
             // perform coordinate text update
-            solsaBex.InterfaceProjectManagement.Instance.IF_PerformDrawCoordText(_currentState.WorldCoordX, _currentState.WorldCoordY, 0, 0);
+            global::solsaBex.InterfaceProjectManagement.Instance.IF_PerformDrawCoordText(_currentState.WorldCoordX, _currentState.WorldCoordY, 0, 0);
 
             // Always false, so the control treats the move as unhandled.
             return false;
