@@ -29,6 +29,16 @@ namespace lorlaZa
 		/// Static, so it is shared by every display list in the process, not per instance.
 		/// </summary>
 		public static bool IsPrinting = false;
+		/// <summary>
+		/// Anchor of a text on a line (the matrixpoint of AddTextOnLine2D): 1-3 above the line, 4-6 on
+		/// it; 1/4 at the start, 2 centred, 3 at the end.
+		/// </summary>
+		public enum textPositionOnLine
+		{
+			middle_upper = 2,
+			right_upper = 3,
+			left_onLine = 4
+		}
 		public bool IsSpecialMode3D;
 		public bool IsExportDWG;
 		public bool IsDraggingActive;
