@@ -5,7 +5,6 @@ using solsaBex;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Drawing.Imaging;
-using DevExpress.Data.Extensions;
 using System.Runtime.ExceptionServices;
 
 using valtenia.VectorGeometry;

@@ -7,7 +7,7 @@ using System.IO;
 using System.Linq;
 using System.Windows.Media.Media3D;
 using System.Windows.Media.Media3D;
-using DevExpress.Utils.Extensions;
+using fennoNor.Extensions.Generic;
 using HelixToolkit.Wpf.SharpDX;
 using solvino.drareTra;
 using SharpDX.Direct3D11;
