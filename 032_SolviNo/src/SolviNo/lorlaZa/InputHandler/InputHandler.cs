@@ -5,14 +5,19 @@ namespace solvino.lorlaZa.InputHandler
 {
     /// <summary>
     /// Main input handler of the graphic views: passes the view's mouse and keyboard events on to
-    /// the interactive input handler (InputHandlerInteractive._Instance), which hands them to the
-    /// interactive context that a function has registered. Without a handler, no event is handled.
+    /// the input handler of the active view of the current graphic module (the one an interactive
+    /// function binds its context to), else to InputHandlerInteractive._Instance. Without a
+    /// handler, no event is handled.
     /// </summary>
     public static class InputHandler
     {
         private static GraphicInputHandlerInterface Current
         {
-            get { return InputHandlerInteractive._Instance; }
+            get
+            {
+                return global::lorlaZa.graphicDataSourceModule.CurrentGraphicDataSourceModule?.MainDataSource?.CurrentActiveDataView?.InputHandler
+                    ?? InputHandlerInteractive._Instance;
+            }
         }
 
         public static void SetMouseWheelDelta(double delta)
