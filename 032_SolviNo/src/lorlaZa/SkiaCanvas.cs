@@ -3764,7 +3764,7 @@ namespace lorlaZa {
     public bool CurrentBorderMode = true;
 
     public void SetTriangleModeHeight(displayListTriangleModeHeight mode) {
-      // Any action other than Set clears the mode.
+      // Any action other than AddAction clears the mode.
       if (mode.Action == displayListVisibleObjectBase.ActionFlagDefinition.AddAction) {
         CurrentTriangleModeHeight = mode;
       }
