@@ -11,7 +11,6 @@ namespace lorlaZa
     using System.Windows.Forms;
     using valtenia.VectorGeometry;
     using DevExpress.XtraEditors;
-    using DotSpatialProj;
     using GeometrieManager;
     using solsaBex;
     using solvino;
