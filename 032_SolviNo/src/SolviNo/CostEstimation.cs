@@ -9,7 +9,7 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
-using static solvino.A.cd10fb48a1c5f7c531fc7542c542d8740;
+using static A.cd10fb48a1c5f7c531fc7542c542d8740;
 
 namespace solvino {
     /// <summary>

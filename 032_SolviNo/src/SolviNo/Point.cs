@@ -5,7 +5,7 @@ using solvino.lorlaZa.Interfaces.CsdManager;
 using lorlaZa;
 using System;
 using System.Drawing;
-using static solvino.A.cd10fb48a1c5f7c531fc7542c542d8740;
+using static A.cd10fb48a1c5f7c531fc7542c542d8740;
 using solsaBex;
 using garvotor_globalObjectManagement;
 using lorlaZa.graphicDataSourceModule;

@@ -51,11 +51,11 @@ namespace easyLC
         {
             switch (type)
             {
-                case LicenseType.ThalesSophStandardMax1Min:
-                case LicenseType.ThalesHwStandardMax1Min:
-                case LicenseType.ThalesSophSubscriptionMax1Min:
-                case LicenseType.ThalesSophEvaluationMax1Min:
-                case LicenseType.ThalesSophStandardMax30Min:
+                case LicenseType.Thales_EP:
+                case LicenseType.Thales_Net10:
+                case LicenseType.Thales_Net50:
+                case LicenseType.Thales_Net250:
+                case LicenseType.Thales_SL_Seat:
                     return true;
                 default:
                     return false;

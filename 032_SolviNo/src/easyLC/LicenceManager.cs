@@ -1,4 +1,3 @@
-using calroRaData_VSTO.Helper.WebRequest;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -8,7 +7,6 @@ using System.Security.Cryptography;
 using System.Text;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using easyLC.LicenseLog;
 using solvino.garvotor_easyLicenceCheck;
 using ralvelin;
 
@@ -144,7 +142,7 @@ namespace easyLC
                 rsaPub.FromXmlString(publicKeyXml);
                 // The signature covers the encrypted bytes, so it is checked before anything is
                 // decrypted. A file that fails this check is never decrypted or parsed.
-                if (!rsaPub.VerifyData(encrypted, CryptoConfig.MapNameToOID("SHA256"), signature))
+                if (!rsaPub.VerifyData(encrypted, System.Security.Cryptography.CryptoConfig.MapNameToOID("SHA256"), signature))
                     throw new InvalidOperationException("Signatur der Lizenz ungültig.");
             }
             #endregion
@@ -218,15 +216,16 @@ namespace easyLC
 
         /// <summary>
         /// Looks the saved id up in the cache only. If the cache has not been loaded or no longer
-        /// holds that id, the active licence becomes null.
+        /// holds that id, the active licence becomes null. Returns the active licence.
         /// </summary>
-        public void LoadLastUsedLicense() {
+        public LicenseData LoadLastUsedLicense() {
             // Last used Licence
             var (id, _) = LicenseConfig.LoadStoredLicense();
             if (!string.IsNullOrEmpty(id))
             {
                 _currentLicense = _cachedLicenses.FirstOrDefault(l => l.LicenceId == id);
             }
+            return _currentLicense;
         }
 
 
@@ -481,6 +480,12 @@ namespace easyLC
         {
             return _currentLicense;
         }
+
+        /// <summary>
+        /// Names of the active modules, e.g. "easyGR, easyDGM"; empty without an active licence.
+        /// </summary>
+        public string GetCurrentProductName()
+            => string.Join(", ", GetActiveModules().Select(m => m.ModuleName));
 
         public IReadOnlyList<ModuleInfo> GetActiveModules()
             => _currentLicense?.Modules == null

@@ -86,14 +86,14 @@ namespace solvino.MultimodelContainer
             return (TRoot)serializer.Deserialize(stream);
         }
 
-        private static string GetMetaValue(MetaDataType metaData, string key)
+        private static string GetMetaValue(MmContainer.MetaDataType metaData, string key)
         {
             // Single throws when the key is missing or appears more than once, so every key read
             // here is effectively mandatory and unique in the metadata.
             return metaData.MetaData.Single(m => m.Key == key).Value;
         }
 
-        private static T GetMetaXmlEnum<T>(MetaDataType metaData, string key) where T : Enum
+        private static T GetMetaXmlEnum<T>(MmContainer.MetaDataType metaData, string key) where T : Enum
         {
             var xmlValue = GetMetaValue(metaData, key);
             // Matches the stored text against the XmlEnum names, not the member names; for
@@ -180,7 +180,7 @@ namespace solvino.MultimodelContainer
                 var locPath = LocationToPath(link.Location);
                 // Link files also get their namespace remapped for LinkType, which the serializer
                 // needs as a separately overridden type.
-                mmc.Links.Add(new Link(locPath, DeserializeXml<LinkModelType>(archive, locPath, ignoreNameSpaceRestrictions, typeof(LT))));
+                mmc.Links.Add(new Link(locPath, DeserializeXml<LinkModel.LinkModelType>(archive, locPath, ignoreNameSpaceRestrictions, typeof(LT))));
             }
             foreach (var application in mmc.MultiModel.ApplicationModels)
             {
@@ -289,7 +289,7 @@ namespace solvino.MultimodelContainer
             }
             foreach (var link in links)
             {
-                var linkModel = new LinkModelType() { Location = link.Location };
+                var linkModel = new MmContainer.LinkModelType() { Location = link.Location };
                 // The linked model ids are taken from the relata of the link table, so the
                 // manifest lists only models actually referenced.
                 linkModel.LinkedModel.AddRange(link.LinkedModels);
@@ -482,7 +482,7 @@ namespace solvino.MultimodelContainer
 
         public sealed class Link
         {
-            public Link(string filePath, LinkModelType linkTable)
+            public Link(string filePath, LinkModel.LinkModelType linkTable)
             {
                 FilePath = filePath;
                 FileName = Path.GetFileName(filePath);
@@ -500,7 +500,7 @@ namespace solvino.MultimodelContainer
             public string FilePath { get; }
             public string FileName { get; }
             public string Location => PathToLocation(FilePath);
-            public LinkModelType LinkTable { get; }
+            public LinkModel.LinkModelType LinkTable { get; }
             public IReadOnlyList<string> LinkedModels { get; }
         }
     }

@@ -51,12 +51,11 @@ namespace solvino.MultimodelContainer.LinkModel {
     }
     
     /// <summary>
-    /// This is the Version of the LinkModel Document. Currently only version 1.0.0 is defined.
+    /// This is the Version of the LinkModel Document.
     /// </summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "2.1.1173.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multimodel.info/LinkModel_Schema/1.0.0")]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ComponentModel.Description("Version of this Schema. It must correspond to the version path segment of this target " +
         "namespace.")]
     public enum LinkModelTypeFormatVersion {
@@ -67,6 +66,9 @@ namespace solvino.MultimodelContainer.LinkModel {
         [System.ComponentModel.DescriptionAttribute("The link model version \"1.0.0\" is defined by this standard.")]
         [System.Xml.Serialization.XmlEnumAttribute("1.0.0")]
         Item100,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("2.0.0")]
+        Item200,
     }
     
     /// <summary>

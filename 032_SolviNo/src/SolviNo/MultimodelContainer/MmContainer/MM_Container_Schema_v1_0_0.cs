@@ -466,12 +466,11 @@ namespace solvino.MultimodelContainer.MmContainer {
     }
     
     /// <summary>
-    /// This is the Version of the MultiModel Document. Currently only version 1.0.0 is defined.
+    /// This is the Version of the MultiModel Document.
     /// </summary>
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "2.1.1173.0")]
     [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute(Namespace="http://www.multimodel.info/MM_Container_Schema/1.0.0")]
-    [System.ComponentModel.DesignerCategoryAttribute("code")]
     [System.ComponentModel.Description("Version of this Schema. It must correspond to the version path segment of this target " +
         "namespace.")]
     public enum MultiModelTypeFormatVersion {
@@ -482,6 +481,12 @@ namespace solvino.MultimodelContainer.MmContainer {
         [System.ComponentModel.DescriptionAttribute("The multi model version \"1.0.0\" is defined by this standard.")]
         [System.Xml.Serialization.XmlEnumAttribute("1.0.0")]
         Item100,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("2.0.0")]
+        Item200,
+        
+        [System.Xml.Serialization.XmlEnumAttribute("2.1.0")]
+        Item210,
     }
 }
 

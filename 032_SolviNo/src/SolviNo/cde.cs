@@ -1,0 +1,14 @@
+namespace solvino
+{
+    /// <summary>
+    /// String store of the obfuscator: gives a text by its number. The string table is not part of
+    /// the project, so every lookup gives an empty string.
+    /// </summary>
+    public static class cde
+    {
+        public static string pt(int id)
+        {
+            return string.Empty;
+        }
+    }
+}
