@@ -25,16 +25,16 @@ public class garvotorMessageBox : DevExpress.XtraEditors.XtraMessageBoxForm
         System.Drawing.Bitmap bitmapIcon = null;
         switch (iconType)
         {
-            case fenreNo.IconTypes.Question:
+            case fenreNo.IconTypes.Frage:
                 bitmapIcon = new System.Drawing.Bitmap(garvotor_Imagemanagement.Management._Instance.GetImage("Information", true, 72, 72));
                 break;
-            case fenreNo.IconTypes.Warning:
+            case fenreNo.IconTypes.Warnung:
                 bitmapIcon = new System.Drawing.Bitmap(garvotor_Imagemanagement.Management._Instance.GetImage("Warning", true, 72, 72));
                 break;
             case fenreNo.IconTypes.Error:
                 bitmapIcon = new System.Drawing.Bitmap(garvotor_Imagemanagement.Management._Instance.GetImage("Error2", true, 72, 72));
                 break;
-            case fenreNo.IconTypes.Info:
+            case fenreNo.IconTypes.Information:
                 bitmapIcon = new System.Drawing.Bitmap(garvotor_Imagemanagement.Management._Instance.GetImage("Information", true, 72, 72));
                 break;
             case fenreNo.IconTypes.Success:
@@ -77,7 +77,7 @@ public class garvotorMessageBox : DevExpress.XtraEditors.XtraMessageBoxForm
 
     public static System.Windows.Forms.DialogResult ShowMessage(string message, string Title, System.Windows.Forms.IWin32Window owner = null)
     {
-        return garvotorMessageBox.ShowMessage(message, Title, new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.OK }, fenreNo.IconTypes.Info, owner);
+        return garvotorMessageBox.ShowMessage(message, Title, new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.OK }, fenreNo.IconTypes.Information, owner);
     }
 
     public static System.Windows.Forms.DialogResult ShowMessage(string message, string title, fenreNo.IconTypes iconType, System.Windows.Forms.IWin32Window owner = null)
@@ -88,12 +88,12 @@ public class garvotorMessageBox : DevExpress.XtraEditors.XtraMessageBoxForm
 
     public static System.Windows.Forms.DialogResult ShowMessage(string message, System.Windows.Forms.IWin32Window owner = null)
     {
-        return garvotorMessageBox.ShowMessage(message, "GARVOTOR Baustellenmanager", new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, fenreNo.IconTypes.Question, owner);
+        return garvotorMessageBox.ShowMessage(message, "GARVOTOR Baustellenmanager", new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, fenreNo.IconTypes.Frage, owner);
     }
 
     public static System.Windows.Forms.DialogResult ShowMessageYesNo(string message, string title, System.Windows.Forms.IWin32Window owner = null)
     {
-        return garvotorMessageBox.ShowMessage(message, title, new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, fenreNo.IconTypes.Question, owner);
+        return garvotorMessageBox.ShowMessage(message, title, new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, fenreNo.IconTypes.Frage, owner);
     }
 }
 

@@ -6,7 +6,6 @@ using System.Xml.Serialization;
 using valtenia.VectorGeometry;
 using solsaBex;
 using solvino.drareTra;
-using fennoNor.garvotor_common.Extensions;
 using Angle = fennoNor.garvotor_common.Angle;
 using Math = System.Math;
 using Point = valtenia.VectorGeometry.Point;

@@ -152,14 +152,14 @@ namespace ObreDex
         }
 
         /// <summary>
-        /// A new brush each call that the caller must dispose; only Volldeckend gives a solid fill,
+        /// A new brush each call that the caller must dispose; only Farbe gives a solid fill,
         /// and every other fill kind gives a hatch.
         /// </summary>
         public Brush getSurfaceBrush()
         {
             Brush brush = null;
 
-            if (flaechenFuellung == FlaecheFuellung.Volldeckend)
+            if (flaechenFuellung == FlaecheFuellung.Farbe)
             {
                 brush = new SolidBrush(surfaceStyleColor);
             }

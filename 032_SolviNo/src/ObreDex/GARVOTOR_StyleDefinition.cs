@@ -1,15 +1,11 @@
-using System.Windows.Controls;
 
 using System.Drawing;
 using System.Drawing.Drawing2D;
 
 using fennoNor;
 using solvino;
-using solvino.StyleControl;
-using solvino.Brilerex;
 using telsaLor;
 using fennoNor.Extensions;
-using fennoNor.General;
 
 using galnono;
 

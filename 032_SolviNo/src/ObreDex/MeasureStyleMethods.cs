@@ -1,5 +1,4 @@
 using System.Windows.Media.Media3D;
-using garvotor_types;
 
 namespace ObreDex
 {

@@ -61,12 +61,12 @@ namespace ObreDex
                 //Variante 1
                 if (externalFilePath.HasValidData())
                 {
-                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.WRITE)
+                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
                         //save all settings to external file        
                         SaveToExternalFile(externalFilePath);
                     }
-                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.READ)
+                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
                         LoadFromExternalFile(externalFilePath);
                     }

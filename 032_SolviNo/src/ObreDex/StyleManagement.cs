@@ -5,9 +5,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using DevExpress.XtraEditors;
-using GARVOTOR.garvotor_newGUID;
 
-using garvotor_log;
 using caldero;
 using solsaBex;
 using telsaLor;
@@ -16,7 +14,6 @@ using solvino;
 using solvino.zalroRia;
 using fennoNor.garvotor_customComparer;
 using System.Reflection;
-using solvino.Extension;
 
 namespace ObreDex
 {
@@ -876,7 +873,7 @@ namespace ObreDex
             // match on hatch, and other fill types never match.
             if (style.Art == checkstyle.Art)
             {
-               if (style.Art == FlaecheFuellung.Volltonfarben)
+               if (style.Art == FlaecheFuellung.Farbe)
                {
                   // Color equality also compares the colour name, so a named colour and the same
                   // ARGB value do not match here.

@@ -5,33 +5,14 @@ using ICSharpCode.SharpZipLib.Zip;
 using System.Xml.XPath;
 using BitMiracle.LibTiff.Classic;
 using solvino;
-using solvino.AlkisMassenermittlung;
-using solvino.Functions;
-using solvino.Brilerex;
-using solvino.Brilerex.ReportServer;
-using solvino.XHTMLForm;
 using lorlaZa;
-using zalroLia;
 using fennoNor;
 using fennoNor.Extensions;
-using fennoNor.FileHandlerTools;
-using fennoNor.FileSystem;
-using fennoNor.General;
-using fennoNor.MVVM.Modell;
 using galnono;
 using SharpDX.Mathematics.Interop;
 using gEbene = ObreDex.IISLStyleDescription;
-using static solvino.Datei;
-using static fennoNor.FileHandlerTools.FileOperations;
-using static fennoNor.FileSystem.DirectoryFileService;
-using static fennoNor.FileSystem.GarvotorPath;
-using static fennoNor.garvotor_DotNetEnvironment;
-using static fennoNor.GARVOTOREnvironmentVariables;
-using static fennoNor.solvino_Formatierungen;
 using Font = System.Drawing.Font;
 using Point = System.Drawing.Point;
-using StaticGARVOTOR = fennoNor.garvotor_DotNetEnvironment;
-using STATS = solvino.Statistik_control;
 namespace RalleVia
 {
   /// <summary>

@@ -2,7 +2,6 @@ using selneVo;
 using caldero;
 using fennoNor;
 using fennoNor.Extensions.Generic;
-using fennoNor.UnitConverter;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;

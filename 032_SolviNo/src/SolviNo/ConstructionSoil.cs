@@ -2,8 +2,6 @@ using selneVo;
 using caldero;
 using fennoNor;
 using fennoNor.Extensions.Generic;
-using garvotorAPI.Controller;
-using garvotorAPI.Model;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

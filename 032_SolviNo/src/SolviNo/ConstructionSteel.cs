@@ -1,7 +1,6 @@
 using selneVo;
 using fennoNor;
 using fennoNor.Extensions.Generic;
-using garvotorAPI.Controller;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -6,8 +6,6 @@ using Newtonsoft.Json;
 
 using fennoNor;
 using solsaBex;
-using garvotor_geometricHelper;
-using garvotor_geometricAndMathErrorHandling;
 using caldero;
 
 

@@ -5,7 +5,6 @@ using solsaBex;
 using lorlaZa;
 
 using GeometrieManager;
-using garvotor_databaseAccess;
 
 namespace solvino
 {

@@ -1,4 +1,3 @@
-using DataSetAccess.Data;
 using Newtonsoft.Json;
 using System.IO;
 using System.Runtime.Serialization;

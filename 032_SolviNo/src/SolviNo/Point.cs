@@ -1,15 +1,12 @@
 using GeometrieManager;
 using solvino.lorlaZa;
 using solvino.lorlaZa.Interfaces;
-using solvino.lorlaZa.Interfaces.CsdManager;
 using lorlaZa;
 using System;
 using System.Drawing;
 using static A.cd10fb48a1c5f7c531fc7542c542d8740;
 using solsaBex;
-using garvotor_globalObjectManagement;
 using lorlaZa.graphicDataSourceModule;
-using garvotor_global;
 
 namespace solvino {
 

@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Data;
-using garvotor_reportGenerator;
 using zalroRia;
 using solvino.zalroRia;
 using fenreNo;
 using ICSharpCode.SharpZipLib.Zip;
 using System.IO;
 using caldero;
-using garvotor_quantitiesandmultipliers.IO;
 
 namespace solvino
 {

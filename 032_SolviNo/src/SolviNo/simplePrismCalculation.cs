@@ -4,7 +4,6 @@ using System.Linq;
 
 using fenreNo;
 
-using valtenia.Geometry.VectorMath;
 using valtenia.VectorGeometry;
 
 using drareTra;

@@ -1,4 +1,3 @@
-using garvotor_programConfig;
 using System;
 using System.IO;
 using System.Collections.Generic;

@@ -16,7 +16,7 @@ namespace WelvaNix
         private Organization client = null;
         private DateTime startOfConstruction = DateTime.MinValue;
 
-        private coordSystem coordinateSystemEnum = coordSystem.No_System;
+        private coordSystem coordinateSystemEnum = coordSystem.NotAssigned;
         private long predecimalEast = 0;
         private long predecimalNorth = 0;
 
@@ -217,7 +217,7 @@ namespace WelvaNix
             }
         }
 
-        public fennoNor.coordSystem _CoordinateSystemEnum
+        public coordSystem _CoordinateSystemEnum
         {
             get
             {
@@ -284,7 +284,7 @@ namespace WelvaNix
             {
                 // Without a usable system or stripe nothing is set, yet the result is still true
                 // with an empty message.
-                if ((coordSystemImport != coordSystem.No_System) && (stripeNumber != Int32.MinValue))
+                if ((coordSystemImport != coordSystem.NotAssigned) && (stripeNumber != Int32.MinValue))
                 {
                     Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.setCoordinateSystemAndStripe(coordSystemImport, stripeNumber);
                     if (!Projekt.CreateNewProject(Projekt._Instance))
@@ -457,7 +457,7 @@ namespace WelvaNix
         /// <returns><c>true</c> if this instance has geo coordinate system; otherwise, <c>false</c>.</returns>
         public bool HasGeoCoordinateSystem()
         {
-            if ((coordinateSystemEnum == coordSystem.No_System) || (coordinateSystemEnum == coordSystem.Lokales_System))
+            if ((coordinateSystemEnum == coordSystem.NotAssigned) || (coordinateSystemEnum == coordSystem.Lokales_System))
             {
                 // no system
                 return false;
@@ -471,7 +471,7 @@ namespace WelvaNix
         /// <returns><c>true</c> if this instance has coordinate system; otherwise, <c>false</c>.</returns>
         public bool HasCoordinateSystem()
         {
-            if ((coordinateSystemEnum != coordSystem.No_System) || (coordinateStripe >= 0))
+            if ((coordinateSystemEnum != coordSystem.NotAssigned) || (coordinateStripe >= 0))
             {
                 return true;
             }

@@ -308,7 +308,7 @@ namespace WelvaNix{
         public bool HasGeoCoord(out coordSystem coordSystem)
         {
             coordSystem = _Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum;
-            if (coordSystem == coordSystem.Kein_System)
+            if (coordSystem == coordSystem.NotAssigned)
             {
                 return false;
             }

@@ -1,5 +1,4 @@
 using ralvelin;
-using GARVOTOR_Bodenstationsmanager;
 using caldero;
 using System;
 using System.Collections.Generic;

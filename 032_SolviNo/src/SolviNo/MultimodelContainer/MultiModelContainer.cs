@@ -11,6 +11,7 @@ using System.Runtime.CompilerServices;
 using System.Xml;
 using System.Xml.Serialization;
 using LT = solvino.MultimodelContainer.LinkModel.LinkType;
+using MetaType = solvino.MultimodelContainer.MmContainer.MetaType;
 using LV = solvino.GAEB.Gaeb;
 
 namespace solvino.MultimodelContainer

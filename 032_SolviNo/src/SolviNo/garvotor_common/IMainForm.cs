@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using fennoNor.garvotor_common;
-using fennoNor.garvotor_visualizationComponents;
 using System;
 
 namespace solvino.garvotor_common

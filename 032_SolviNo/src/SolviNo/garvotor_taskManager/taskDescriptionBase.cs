@@ -1,9 +1,6 @@
 using System.Threading;
 
-using fennoNor.garvotor_graphicBase;
-using fennoNor.garvotor_graphicBase.garvotor_System.garvotor_graphicDataContainer;
 using lorlaZa;
-using fennoNor.garvotor_Tasking;
 
 namespace solvino.garvotor_taskManager
 {
