@@ -6,6 +6,7 @@ using System.IO;
 using System.Linq;
 using DevExpress.XtraEditors;
 
+using Serilog;
 using caldero;
 using solsaBex;
 using telsaLor;

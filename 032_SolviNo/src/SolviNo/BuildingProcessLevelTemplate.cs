@@ -53,7 +53,7 @@ namespace solvino
             }
 
             // The name is written before the category list; this order is part of the file format.
-            _ = cb.AddString(ref _Name);
+            cb.AddString(ref _Name);
 
             cb.AddGenericValueListInt(ref categoriesAsInts);
 

@@ -24,12 +24,12 @@ namespace solvino
             }
             // A marker with no separator cannot be split into operands, so it is rejected before
             // the upper bound is tested.
-            if (formulaStr.getCharCount(';') < 1)
+            if (dataFunctions.getCharCount(formulaStr, ';') < 1)
             {
                 mssg = cde.pt(57527);
                 return formulaTestResult.isError;
             }
-            if (formulaStr.getCharCount(';') > 3)
+            if (dataFunctions.getCharCount(formulaStr, ';') > 3)
             {
                 mssg = cde.pt(57614);
                 return formulaTestResult.isError;
@@ -62,7 +62,7 @@ namespace solvino
                 // same form.
                 opInt = operant.Replace(cde.pt(723), cde.pt(720));
                 //pruefe auf keine zahl
-                isInt = opInt.containsChar(new[] { '+', '-', '*', '/', '(', ')', '=' });
+                isInt = dataFunctions.containsChar(opInt, new[] { '+', '-', '*', '/', '(', ')', '=' });
                 if (!garvotorFormat.TryParse(opInt, out val))
                 {
 

@@ -242,7 +242,7 @@ namespace solvino
 			{
 				case 5:
 					{
-						cb.AddGUID((InterfaceReferenceGUID)_id);
+						cb.AddGUID(_id);
 						Name = cb.AddString(Name);
 						// These placeholder bools and doubles keep stream positions. Their values
 						// are read and thrown away, and are written as false or 0.0.
@@ -271,7 +271,7 @@ namespace solvino
 					}
 				case 6:
 					{
-						cb.AddGUID((InterfaceReferenceGUID)_id);
+						cb.AddGUID(_id);
 						Name = cb.AddString(Name);
 						bool flag = cb.AddBool(false);
 						bool flag2 = cb.AddBool(false);
@@ -301,7 +301,7 @@ namespace solvino
 						List<TeilleistungsPaket> list = new List<TeilleistungsPaket>();
 						if (cb.SerializationVersion == 4)
 						{
-							GUIDReferenceID gUIDReferenceID = cb.AddGUID((InterfaceReferenceGUID)_id);
+							GUIDReferenceID gUIDReferenceID = cb.AddGUID(_id);
 							Name = cb.AddString(Name);
 							bool flag = cb.AddBool(false);
 							cb.AddBool(false);
@@ -328,7 +328,7 @@ namespace solvino
 						{
 							// Versions 2 and 3 have no CombineGroups field, so after loading it
 							// keeps the constructor default of true.
-							cb.AddGUID((InterfaceReferenceGUID)_id);
+							cb.AddGUID(_id);
 							Name = cb.AddString(Name);
 							bool flag = cb.AddBool(false);
 							bool flag2 = cb.AddBool(false);
@@ -352,7 +352,7 @@ namespace solvino
 						}
 						else if (cb.SerializationVersion == 2)
 						{
-							GUIDReferenceID gUIDReferenceID = cb.AddGUID((InterfaceReferenceGUID)_id);
+							GUIDReferenceID gUIDReferenceID = cb.AddGUID(_id);
 							Name = cb.AddString(Name);
 							bool flag = cb.AddBool(false);
 							bool flag2 = cb.AddBool(false);
@@ -378,7 +378,7 @@ namespace solvino
 						{
 							// Any version below 2 ends after the length list, with no trailing
 							// bool and no extra list.
-							GUIDReferenceID gUIDReferenceID = cb.AddGUID((InterfaceReferenceGUID)_id);
+							GUIDReferenceID gUIDReferenceID = cb.AddGUID(_id);
 							Name = cb.AddString(Name);
 							cb.AddBool(false);
 							bool flag = cb.AddBool(false);

@@ -91,7 +91,7 @@ namespace solvino
                     // Rounds the final double with CommercialRound directly instead of through R,
                     // so no decimal conversion happens at this last step; the inputs still pass
                     // through R.
-                    return (R(a, Precision) * R(b, Precision) * R(c, Precision) - R(d, Precision) * R(c, Precision)).CommercialRound(Precision);
+                    return IF.CommercialRound(R(a, Precision) * R(b, Precision) * R(c, Precision) - R(d, Precision) * R(c, Precision), Precision);
                 }, ", Formelergebnis = ", System.Globalization.CultureInfo.CurrentCulture);
             Quader = new FormattableFunc<double, double, double, double>(FormatString(0) + " * " + FormatString(1) + " * " + FormatString(2),
                 (double a, double b, double c) =>
@@ -106,34 +106,34 @@ namespace solvino
             AverageQuader = new FormattableFunc<double, double, double, double, double>(FormatString(0) + " * " + FormatString(1) + " * ((" + FormatString(2) + " + " + FormatString(3) + ")/2)" ,
                 (double a, double b, double c, double d) =>
                 {
-                    return (R(a, Precision) * R(b, Precision) * ((R(c, Precision) + R(d, Precision)) / 2)).CommercialRound(Precision);
+                    return IF.CommercialRound(R(a, Precision) * R(b, Precision) * ((R(c, Precision) + R(d, Precision)) / 2), Precision);
                 }, ", Formelergebnis = ", System.Globalization.CultureInfo.CurrentCulture);
             DiffRectangle = new FormattableFunc<double, double, double, double>(FormatString(0) + " * (" + FormatString(1) + " - " + FormatString(2) + ")",
                 (double a, double b, double c) =>
                 {
-                    return (R(a, Precision) * (R(b, Precision) - R(c, Precision))).CommercialRound(Precision);
+                    return IF.CommercialRound(R(a, Precision) * (R(b, Precision) - R(c, Precision)), Precision);
                 }, ", Formelergebnis = ", System.Globalization.CultureInfo.CurrentCulture);
             AdditionalRectangle = new FormattableFunc<double, double, double, double>(FormatString(0) + " * (" + FormatString(1) + " + " + FormatString(2) + ")",
                 (double a, double b, double c) =>
                 {
-                    return (R(a, Precision) * (R(b, Precision) + R(c, Precision))).CommercialRound(Precision);
+                    return IF.CommercialRound(R(a, Precision) * (R(b, Precision) + R(c, Precision)), Precision);
                 }, ", Formelergebnis = ", System.Globalization.CultureInfo.CurrentCulture);
             AverageRectangle = new FormattableFunc<double, double, double, double>(FormatString(0) + " * ((" + FormatString(1) + " + " + FormatString(2) + ") / 2)", 
                 (double a, double b, double c) =>
                 {
-                    return (R(a, Precision) * ((R(b, Precision) + R(c, Precision)) / 2)).CommercialRound(Precision);
+                    return IF.CommercialRound(R(a, Precision) * ((R(b, Precision) + R(c, Precision)) / 2), Precision);
                 }, ", Formelergebnis = ", System.Globalization.CultureInfo.CurrentCulture);
             TrapezoidalVolume = new FormattableFunc<double, double, double, double, double>(FormatString(0) + " * " + FormatString(1) + " * (" + FormatString(2) + " + " + FormatString(3) + ") / 2",
                 (double a, double b, double c, double d) =>
                 {
                     // Division by 2 happens after the full product, unlike AverageQuader, which
                     // halves the sum first; both templates show their own order.
-                    return (R(a, Precision) * R(b, Precision) * (R(c, Precision) + R(d, Precision)) / 2).CommercialRound(Precision);
+                    return IF.CommercialRound(R(a, Precision) * R(b, Precision) * (R(c, Precision) + R(d, Precision)) / 2, Precision);
                 },", Formelergebnis = ", System.Globalization.CultureInfo.CurrentCulture); 
             TrapezoidalArea = new FormattableFunc<double, double, double, double, double>(FormatString(0) + " * ((" + FormatString(1) + " + " + FormatString(2) + ") / 2 + " + FormatString(3) + ")",
                 (double a, double b, double c, double d) =>
                 {
-                    return (R(a, Precision) * ((R(b, Precision) + R(c, Precision)) / 2 + R(d, Precision))).CommercialRound(Precision);
+                    return IF.CommercialRound(R(a, Precision) * ((R(b, Precision) + R(c, Precision)) / 2 + R(d, Precision)), Precision);
                 }, ", Formelergebnis = ", System.Globalization.CultureInfo.CurrentCulture);
             SupportPartB = new FormattableFunc<double, double, double, double, double>(FormatString(0) + " * ((" + FormatString(1) + " * " + FormatString(2) + ") - " + FormatString(3) + ")",
                 (double a, double b, double c, double d) =>
@@ -143,7 +143,7 @@ namespace solvino
             Average = new FormattableFunc<double, double, double>("("+ FormatString(0) +" + " + FormatString(1) + ")" + " / 2",
                 delegate (double a, double b)
                 {
-                    return ((R(a, Precision) + R(b, Precision)) / 2).CommercialRound(Precision);
+                    return IF.CommercialRound((R(a, Precision) + R(b, Precision)) / 2, Precision);
                 }, ", Formelergebnis = ", System.Globalization.CultureInfo.CurrentCulture);
             PlusMinus = new FormattableFunc<double, double, double, double>(FormatString(0) + " + " + FormatString(1) + " - " + FormatString(2),
                 delegate (double a, double b, double c)
@@ -198,7 +198,7 @@ namespace solvino
         /// </summary>
         private static double R(this double d, int p)
         {
-            return (double)((decimal)d).CommercialRound(p);
+            return (double)IF.CommercialRound((decimal)d, p);
         }
     }
 }

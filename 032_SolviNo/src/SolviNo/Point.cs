@@ -6,7 +6,7 @@ using System;
 using System.Drawing;
 using static A.cd10fb48a1c5f7c531fc7542c542d8740;
 using solsaBex;
-using lorlaZa.graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 
 namespace solvino {
 
@@ -137,7 +137,7 @@ namespace solvino {
             canvas.TransformCoordWorldToPixel(X, Y, out double transparentX, out double transparentY);
 
             canvas.SetTransparencyPercent(50);
-            canvas.SetCurrentBorderFillMode(borderNeeded: true, isNeeded: true);
+            canvas.SetCurrentBorderFillMode(bordermode: true, fillmode: true);
             // Highlight is checked before dragging, so a point that is both highlighted and
             // dragged is drawn with the highlight colours.
             if (canvas.IsHighlightModeActive()) {

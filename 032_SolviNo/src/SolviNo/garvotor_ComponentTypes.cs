@@ -395,7 +395,7 @@ namespace solvino
             // Deserializes into the singleton field itself, so _Instance has to exist already.
             if (!serTool.ReadFromFile(_instance, currentPath, true, false))      //hier wird einmal der aktuelle filePath probiert 
             {
-                _ = MessageInterface.Instance.ShowMessageBox("Could not find any data...", "Select a position catalog (LV) to overrule the missing data.", IconTypes.information);
+                MessageInterface.Instance.ShowMessageBox("Could not find any data...", "Select a position catalog (LV) to overrule the missing data.", IconTypes.Information);
                 return false;
             }
 
@@ -403,7 +403,7 @@ namespace solvino
             {
                 // Types loaded from the file have to be registered by GUID, just as
                 // AddComponentType does for new ones.
-                _ = telsaLor.GlobalGUIDReferenceTool._Instance.AddOriginalObject(ct);
+                telsaLor.GlobalGUIDReferenceTool._Instance.AddOriginalObject(ct);
             }
 
 
@@ -416,7 +416,7 @@ namespace solvino
         /// <param name="newType"></param>
         internal void AddComponentType(garvotor_ComponentType newType)
         {
-            _ = telsaLor.GlobalGUIDReferenceTool._Instance.AddOriginalObject(newType);
+            telsaLor.GlobalGUIDReferenceTool._Instance.AddOriginalObject(newType);
 
             componentTypeList.Add(newType);
 

@@ -398,7 +398,7 @@ namespace solvino
             // An unnamed connector is shown by the description of its result type.
             if (LinkHorizonnName == "")
             {
-                return myResultType.GetDescriptionFromEnumVal();
+                return EnumTools.GetDescriptionFromEnumVal(myResultType);
             }
             else
             {
@@ -677,7 +677,7 @@ namespace solvino
             string output = actionNumber.ToString();
             if (ActionName == "")
             {
-                output += ": " + this.myType.GetDescriptionFromEnumVal();
+                output += ": " + EnumTools.GetDescriptionFromEnumVal(this.myType);
             }
             else
             {
@@ -704,7 +704,7 @@ namespace solvino
                 // project show a readable name.
                 if (horizon.IF_GetPropertyName() == "")
                 {
-                    horizon.IF_SetPropertyName(rT.GetDescriptionFromEnumVal());
+                    horizon.IF_SetPropertyName(EnumTools.GetDescriptionFromEnumVal(rT));
                 }
 
                 foreach (dataConnectorHorizons tmpConnector in this.OutputConnectorList)

@@ -13,7 +13,7 @@ namespace solvino.garvotor_taskManager
     /// </summary>
     public class taskManager
     {
-        public class CancelCallback : lorlaZa.graphicDataSourceModule.ProgressBarCancelCallback
+        public class CancelCallback : global::lorlaZa.graphicDataSourceModule.ProgressBarCancelCallback
         {
             public taskPerformerBase CurrentTaskPerformer = null;
             public CancelCallback()
