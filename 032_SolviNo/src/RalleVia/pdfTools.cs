@@ -5,6 +5,7 @@ using Root.Reports;
 using GeometrieManager;
 using WelvaNix;
 using System.Drawing;
+using GARVOTOR_Controls;
 using fennoNor;
 
 namespace RalleVia
