@@ -102,6 +102,18 @@ namespace easyLC
 
         #region User Licence Management
 
+        private string _currentProjectPath;
+
+        /// <summary>
+        /// Remembers the folder of the opened project, where plan licences are kept. A plan licence
+        /// key cannot be checked without the maker's key, which is not part of the project, so no
+        /// key is read from there and no module is licensed through it.
+        /// </summary>
+        public void SetCurrentProjectPath(string projectPath)
+        {
+            _currentProjectPath = projectPath;
+        }
+
         /// <summary>
         /// This replaces the provider and its list but leaves the cached licences and the active
         /// licence unchanged.
