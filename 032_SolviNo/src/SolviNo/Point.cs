@@ -1,15 +1,12 @@
 using GeometrieManager;
 using solvino.lorlaZa;
 using solvino.lorlaZa.Interfaces;
-using solvino.lorlaZa.Interfaces.CsdManager;
 using lorlaZa;
 using System;
 using System.Drawing;
-using static solvino.A.cd10fb48a1c5f7c531fc7542c542d8740;
+using static A.cd10fb48a1c5f7c531fc7542c542d8740;
 using solsaBex;
-using garvotor_globalObjectManagement;
-using lorlaZa.graphicDataSourceModule;
-using garvotor_global;
+using static lorlaZa.graphicDataSourceModule;
 
 namespace solvino {
 
@@ -140,7 +137,7 @@ namespace solvino {
             canvas.TransformCoordWorldToPixel(X, Y, out double transparentX, out double transparentY);
 
             canvas.SetTransparencyPercent(50);
-            canvas.SetCurrentBorderFillMode(borderNeeded: true, isNeeded: true);
+            canvas.SetCurrentBorderFillMode(bordermode: true, fillmode: true);
             // Highlight is checked before dragging, so a point that is both highlighted and
             // dragged is drawn with the highlight colours.
             if (canvas.IsHighlightModeActive()) {
