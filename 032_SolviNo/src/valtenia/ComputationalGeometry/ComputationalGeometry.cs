@@ -300,9 +300,9 @@ public class MeshTriangleList : SortedDictionary<MeshTriangle, MeshTriangle> {
     }
 	/// <summary>
 	/// Removal lowers Multiplicity first and drops the entry only when it reaches 1; a triangle
-	/// that is not present is ignored.
+	/// that is not present is ignored and gives false.
 	/// </summary>
-	public void Remove(MeshTriangle mt) {
+	public new bool Remove(MeshTriangle mt) {
 		MeshTriangle triangle = null;
         if (TryGetValue(mt, out triangle)) {
 	  	if (triangle.Multiplicity > 1) {
@@ -310,7 +310,9 @@ public class MeshTriangleList : SortedDictionary<MeshTriangle, MeshTriangle> {
 		} else if (triangle.Multiplicity == 1) {
 			bool isRemoved = base.Remove(mt);
 		} else throw new Exception("Triangle multiplicity is invalid, less than 1.");
+		return true;
       }  
+		return false;
 	}
     public List<MeshTriangle> ConvertToList() {
         return new List<MeshTriangle>(this.Keys);
