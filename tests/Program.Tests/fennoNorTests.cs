@@ -287,5 +287,20 @@ namespace Program.Tests
             string merged = _dir + @"\report_cumul.pdf";
             Assert.Equal(4, PdfReader.Open(merged, PdfDocumentOpenMode.Import).PageCount);
         }
-    }
+    
+        [Fact]
+        public void FormulaParserEvaluatesQuantityFormulas()
+        {
+            Assert.True(Parser.TryEvaluate("2,5 * (3 + 1) - 2^3", out double sum));
+            Assert.Equal(2.0, sum, 9);
+            Assert.True(Parser.TryEvaluate("sin(90)", out double degrees));
+            Assert.Equal(1.0, degrees, 9);
+            Assert.True(Parser.TryEvaluate("sin(pi / 2)", out double radians, Parser.Mode.Radian));
+            Assert.Equal(1.0, radians, 9);
+            Assert.True(Parser.TryEvaluate("3 - 2 <> ( 0 )", out double unequal));
+            Assert.Equal(1.0, unequal);
+            Assert.False(Parser.TryEvaluate("2 +", out _));
+            Assert.False(Parser.TryEvaluate("1 / 0", out _));
+        }
+}
 }

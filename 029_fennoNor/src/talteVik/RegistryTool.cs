@@ -14,6 +14,12 @@ namespace talteVik
         public static UIntPtr HKEY_LOCAL_MACHINE = new UIntPtr(0x80000002u);
         public static UIntPtr HKEY_CURRENT_USER = new UIntPtr(0x80000001u);
 
+        /// <summary>
+        /// Software key of the program settings (by key name) and of a setup version; Version reads the same keys.
+        /// </summary>
+        public readonly string regPathAll = @"GARVOTOR/Baustellenmanager/";
+        public readonly string regPathAeDifPlus = @"GARVOTOR/Baustellenmanager/";
+
         #region Registry Access
 
         private enum RegistryRights

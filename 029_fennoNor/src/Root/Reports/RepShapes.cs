@@ -116,6 +116,10 @@ namespace Root.Reports
         public RepCircleMM(PenProp penProp, double rRadiusMM) : base(penProp, null, RT.rPointFromMM(rRadiusMM))
         {
         }
+
+        public RepCircleMM(PenProp penProp, BrushProp brushProp, double rRadiusMM) : base(penProp, brushProp, RT.rPointFromMM(rRadiusMM))
+        {
+        }
     }
 
     /// <summary>
