@@ -4,7 +4,7 @@ using System.Linq;
 using System.IO;
 using System.Data;
 using System.Drawing;
-using WelvaNix.Data.Config;
+using static WelvaNix.Data.Config;
 
 namespace WelvaNix
 {

@@ -5,7 +5,7 @@ using drareTra;
 using solsaBex;
 using solvino;
 using zalroRia;
-using zalroRia.TriangulationNeighbourTool;
+using static zalroRia.TriangulationNeighbourTool;
 using System;
 using System.Collections.Generic;
 

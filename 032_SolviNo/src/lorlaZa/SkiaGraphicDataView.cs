@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using lorlaZa.ImplementationSKIA;
 using garvotor_interface_SkiaControl=lorlaZa.ImplementationSKIA.garvotor_interface_SkiaControl;
 using MainInputHandler = solvino.lorlaZa.InputHandler.InputHandler;

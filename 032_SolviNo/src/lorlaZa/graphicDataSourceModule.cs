@@ -12,7 +12,7 @@ using solvino.lorlaZa.InputHandler;
 using telsaLor;
 
 using fennoNor;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 
 
 namespace lorlaZa {

@@ -7,9 +7,9 @@ using System.Linq;
 using System.Windows.Forms;
 using solvino.drareTra;
 using garvotor_View;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using fennoNor;
-using jaldavex.UndoBaseSolution;
+using static jaldavex.UndoBaseSolution;
 using solsaBex;
 using GeometrieManager;
 

@@ -14,7 +14,7 @@ using fennoNor.Extensions.Generic;
 using System.Xml.Linq;
 using SharpDX;
 using HelixToolkit.Wpf.SharpDX;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using System.Windows.Media.Media3D;
 using System.Windows.Forms;
 using garvotor_GraphicClassLib.DataVisWindows.WindowAdds;

@@ -1,7 +1,7 @@
 using valtenia.VectorGeometry;
 using solsaBex;
 using zalroRia;
-using zalroRia.TriangulationNeighbourTool;
+using static zalroRia.TriangulationNeighbourTool;
 using System.Collections.Generic;
 
 namespace solsaBex

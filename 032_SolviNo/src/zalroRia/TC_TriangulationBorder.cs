@@ -10,7 +10,7 @@ using galnono;
 using drareTra;
 using valtenia.VectorGeometry;
 using valtenia.ComputationalGeometry;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using Edge = valtenia.VectorGeometry.Edge;
 
 namespace zalroRia

@@ -1,5 +1,5 @@
 using GeometrieManager;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using System;
 using System.Collections.Generic;
 

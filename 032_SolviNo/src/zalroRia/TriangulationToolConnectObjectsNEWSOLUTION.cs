@@ -5,7 +5,7 @@ using GeometrieManager;
 using valtenia.VectorGeometry;
 using solvino;
 using solsaBex;
-using lorlaZa.graphicDataSource;
+using static lorlaZa.graphicDataSource;
 
 namespace zalroRia
 {

@@ -1,7 +1,7 @@
 using GeometrieManager;
 using solsaBex;
 using galnono;
-using zalroRia.TriangulationToolCutCommonData;
+using static zalroRia.TriangulationToolCutCommonData;
 using System.Collections.Generic;
 using System.Drawing;
 

@@ -14,8 +14,8 @@ using garvotor_triangulation;
 using System.Linq;
 // position definition
 using Control = valtenia.VectorGeometry.Control;
-using dalnoRix.EQPAxisTool;
-using galnono.CoordinateSystemTool;
+using static dalnoRix.EQPAxisTool;
+using static galnono.CoordinateSystemTool;
 using garvotor_LSReferenceSystem;
 
 namespace zalroRia

@@ -17,7 +17,7 @@ using solsaBex;
 
 using solvino.drareTra;
 
-using lorlaZa.graphicDataSource;
+using static lorlaZa.graphicDataSource;
 
 using caldero;
 

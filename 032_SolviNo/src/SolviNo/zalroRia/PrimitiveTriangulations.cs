@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using valtenia.VectorGeometry;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 
 namespace solvino.zalroRia
 {

@@ -8,7 +8,7 @@ using caldero;
 using fennoNor.garvotor_common;
 using fennoNor.garvotor_Extensions.Generic;
 using fennoNor.telnezo.Octree;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
