@@ -10,7 +10,7 @@ namespace solsaBex
     /// every reference is represented by a block reference element
     /// </summary>
     /// <TestedOS>39000</TestedOS>
-    public interface isl_interface_cadDataBlockReference2D : isl_interface_cadDataBlockReferenceBase, isl_interface_cadDataEntityBase, isl_interface_cadDataObjectBase,
+    public interface isl_interface_cadDataBlockReference2D : garvotor_interface_cadDataBlockReferenceBase, garvotor_interface_cadDataEntityBase, garvotor_interface_cadDataObjectBase,
         isl_interface_cad_copy, lorlaZa.garvotor_interface_drawable, galnono.garvotor_interface_transformable, lorlaZa.garvotor_interface_remove, galnono.garvotor_interface_coordinatesystem, lorlaZa.garvotor_interface_grip, isl_interface_property, caldero.SerializationInterface
 
 
@@ -32,7 +32,7 @@ namespace solsaBex
         /// </summary>
         /// <param name="parentcontainer"></param>
         /// <param name="localdisplaylist"></param>
-        void IF_DrawObject(isl_interface_cadDataModelContainerSimple parentcontainer, isl_interface_graphic_displaylist localdisplaylist);
+        void IF_DrawObject(garvotor_interface_cadDataModelContainerSimple parentcontainer, garvotor_interface_graphic_displaylist localdisplaylist);
 
         /// <summary>
         /// set insert point only
@@ -70,7 +70,7 @@ namespace solsaBex
         /// </summary>
         /// <param name="info"></param>
         /// <returns></returns>
-        isl_interface_graphicInteractivePropertyData IF_GetPropertyData(garvotor_interface_property_data info);
+        garvotor_interface_graphicInteractivePropertyData IF_GetPropertyData(garvotor_interface_property_data info);
 
         /// <summary>
         /// connected object, just store some more data for later identification

@@ -10,13 +10,13 @@ namespace solsaBex
     /// 
     /// </summary>
     /// <TestedOS>52004</TestedOS>
-    public interface isl_interface_cadDataCollectionEntity : isl_interface_cadDataCollectionBase, isl_interface_cadDataEntityBase, isl_interface_cadDataObjectBase,
+    public interface isl_interface_cadDataCollectionEntity : garvotor_interface_cadDataCollectionBase, garvotor_interface_cadDataEntityBase, garvotor_interface_cadDataObjectBase,
         isl_interface_cad_copy, lorlaZa.garvotor_interface_drawable, galnono.garvotor_interface_transformable, lorlaZa.garvotor_interface_remove
     {
         /// <summary>
         /// Liste der enthaltenen Entitäten
         /// </summary>
         /// <returns></returns>
-        System.Collections.Generic.List<isl_interface_cadDataEntityBase> IF_GetEntityList();
+        System.Collections.Generic.List<garvotor_interface_cadDataEntityBase> IF_GetEntityList();
     }
 }

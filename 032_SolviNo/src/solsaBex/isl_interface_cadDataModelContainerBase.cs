@@ -6,7 +6,7 @@ namespace solsaBex
     /// @brief base class for model container
     /// </summary>
     /// <TestedOS>52004</TestedOS>
-    public interface isl_interface_cadDataModelContainerBase : isl_interface_cadDataEntityBase, isl_interface_cadDataObjectBase, isl_interface_cad_copy,
+    public interface isl_interface_cadDataModelContainerBase : garvotor_interface_cadDataEntityBase, garvotor_interface_cadDataObjectBase, isl_interface_cad_copy,
         lorlaZa.garvotor_interface_drawable, galnono.garvotor_interface_transformable, lorlaZa.garvotor_interface_remove
     {
         /// <summary>

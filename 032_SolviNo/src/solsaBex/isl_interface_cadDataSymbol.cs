@@ -11,7 +11,7 @@ namespace solsaBex
     /// 
     /// </summary>
     /// <TestedOS>60004</TestedOS>
-    public interface isl_interface_cadDataSymbol : isl_interface_cadDataEntityBase, isl_interface_cadDataObjectBase, isl_interface_cad_copy,
+    public interface isl_interface_cadDataSymbol : garvotor_interface_cadDataEntityBase, garvotor_interface_cadDataObjectBase, isl_interface_cad_copy,
                                                  lorlaZa.garvotor_interface_drawable, galnono.garvotor_interface_transformable, lorlaZa.garvotor_interface_remove, lorlaZa.garvotor_interface_grip, isl_interface_property, dalbetia_object_interface
     {
         /// <summary>

@@ -8,7 +8,7 @@ namespace solsaBex
     /// This block will be of one instance for different references only
     /// </summary>
     /// <TestedOS>52004</TestedOS>
-    public interface isl_interface_cadDataSymbolDefinitionInternal : isl_interface_cadDataSymbolDefinitionBase, isl_interface_cadDataEntityBase, isl_interface_cadDataObjectBase, isl_interface_cad_copy,
+    public interface isl_interface_cadDataSymbolDefinitionInternal : isl_interface_cadDataSymbolDefinitionBase, garvotor_interface_cadDataEntityBase, garvotor_interface_cadDataObjectBase, isl_interface_cad_copy,
         lorlaZa.garvotor_interface_drawable, galnono.garvotor_interface_transformable, lorlaZa.garvotor_interface_remove
     {
         /// <summary>

@@ -13,6 +13,6 @@ namespace solsaBex
         /// <summary>
         /// Returns the copy as the common cad base type; callers cast it to the concrete type.
         /// </summary>
-        isl_interface_cadDataObjectBase CADPerformCopy();
+        garvotor_interface_cadDataObjectBase CADPerformCopy();
     }
 }

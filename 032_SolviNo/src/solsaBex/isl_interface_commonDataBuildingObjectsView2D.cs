@@ -21,8 +21,8 @@ namespace solsaBex
         /// draw the review object
         /// 
         /// </summary>
-        /// <param name="GL"> isl_interface_graphic_displaylist pointer to drawing buffer </param>
-        void IF_DrawObject(isl_interface_graphic_displaylist GL);
+        /// <param name="GL"> garvotor_interface_graphic_displaylist pointer to drawing buffer </param>
+        void IF_DrawObject(garvotor_interface_graphic_displaylist GL);
 
         /// <summary>
         /// 
@@ -47,7 +47,7 @@ namespace solsaBex
         /// Fügt eine neue Polyline ein 
         /// </summary>
         /// <param name="polyline"> zu zeichnende Polyline</param>
-        void IF_AddPolyline(isl_interface_geoObjectPolyline polyline);
+        void IF_AddPolyline(garvotor_interface_geoObjectPolyline polyline);
 
         /// <summary>
         /// Fügt eine neue Polyline ein 
@@ -55,14 +55,14 @@ namespace solsaBex
         /// <param name="polyline"> zu zeichnende Polyline</param>
         /// <param name="lineColor">Linienfarbe der Polyline</param>
         /// <param name="fillColor">Flächenfarbe der Polyline</param>
-        void IF_AddPolyline(isl_interface_geoObjectPolyline polyline, Color lineColor, Color fillColor);
+        void IF_AddPolyline(garvotor_interface_geoObjectPolyline polyline, Color lineColor, Color fillColor);
 
         /// <summary>
         /// Fügt eine neue Polyline ein 
         /// </summary>
         /// <param name="polyline">zu zeichnende Polyline</param>
         /// <param name="surfaceStyle">Stil der Polyline</param>
-        void IF_AddPolyline(isl_interface_geoObjectPolyline polyline, GARVOTORStyleSurface surfaceStyle);
+        void IF_AddPolyline(garvotor_interface_geoObjectPolyline polyline, GARVOTORStyleSurface surfaceStyle);
 
 
         /// <summary>
@@ -74,20 +74,20 @@ namespace solsaBex
         /// <param name="labelingTriangles">if true, triangle names are displayed</param>
         /// <param name="labelingSize">size of labels as percentage of diagonal</param>
         /// <param name="trianglePrefix">prefix added in front of each triangle  name</param>
-        void IF_AddTriangulation(List<isl_interface_triangulationNeighbourToolHullData> hullList, List<isl_interface_triangle> trilist, bool displayTriangles = false, bool labelingTriangles = false, double labelingSize = 0.25, string trianglePrefix = "D");
+        void IF_AddTriangulation(List<garvotor_interface_triangulationNeighbourToolHullData> hullList, List<garvotor_interface_triangle> trilist, bool displayTriangles = false, bool labelingTriangles = false, double labelingSize = 0.25, string trianglePrefix = "D");
 
 
         /// <summary>
         /// Fügt die Triangulierung ein
         /// </summary>
         /// <param name="hullList">Die Umgriffe</param>
-        /// <param name="trilist">List<isl_interface_triangle></param>
-        /// <param name="edgelist">List<isl_interface_geoLine></param>
+        /// <param name="trilist">List<garvotor_interface_triangle></param>
+        /// <param name="edgelist">List<garvotor_interface_geoLine></param>
         /// <param name="displayTriangles">gibt an ob die Dreiecke angezeigt werden sollen</param>
         /// <param name="labelingTriangles">gibt an ob die Dreiecke beschriftet werden sollen</param>
         /// <param name="labelingSize">gibt die Größe der Dreieckbeschriftung an. Wert wird als Faktor der Größe genutzt.</param>
         /// <param name="trianglePrefix">Prefix das in der Beschriftung genutzt werden soll.</param>
-        void IF_AddTriangulation(List<isl_interface_triangulationNeighbourToolHullData> hullList, List<isl_interface_triangle> trilist, List<isl_interface_geoLine> edgelist,
+        void IF_AddTriangulation(List<garvotor_interface_triangulationNeighbourToolHullData> hullList, List<garvotor_interface_triangle> trilist, List<garvotor_interface_geoLine> edgelist,
                                  bool displayTriangles = false, bool labelingTriangles = false, double labelingSize = 0.25, string trianglePrefix = "D");
 
 
@@ -95,14 +95,14 @@ namespace solsaBex
         /// Fügt die Triangulierung ein
         /// </summary>
         /// <param name="hullList">Die Umgriffe</param>
-        /// <param name="trilist">List<isl_interface_triangle></param>
+        /// <param name="trilist">List<garvotor_interface_triangle></param>
         /// <param name="lineColor">Farbe der Seiten</param>
         /// <param name="fillColor">Farbe der Flächen</param>
         /// <param name="displayTriangles">gibt an ob die Dreiecke angezeigt werden sollen</param>
         /// <param name="labelingTriangles">gibt an ob die Dreiecke beschriftet werden sollen</param>
         /// <param name="labelingSize">gibt die Größe der Dreieckbeschriftung an. Wert wird als Faktor der Größe genutzt.</param>
         /// <param name="trianglePrefix">Prefix das in der Beschriftung genutzt werden soll.</param>
-        void IF_AddTriangulation(List<isl_interface_triangulationNeighbourToolHullData> hullList, List<isl_interface_triangle> trilist, Color lineColor, Color fillColor,
+        void IF_AddTriangulation(List<garvotor_interface_triangulationNeighbourToolHullData> hullList, List<garvotor_interface_triangle> trilist, Color lineColor, Color fillColor,
                                  bool displayTriangles = false, bool labelingTriangles = false, double labelingSize = 0.25, string trianglePrefix = "D");
 
 
@@ -110,44 +110,44 @@ namespace solsaBex
         /// Fügt die Triangulierung ein
         /// </summary>
         /// <param name="hullList">Die Umgriffe</param>
-        /// <param name="trilist">List<isl_interface_triangle></param>
-        /// <param name="edgelist">List<isl_interface_geoLine></param>
+        /// <param name="trilist">List<garvotor_interface_triangle></param>
+        /// <param name="edgelist">List<garvotor_interface_geoLine></param>
         /// <param name="lineColor">Farbe der Seiten</param>
         /// <param name="fillColor">Farbe der Flächen</param>
         /// <param name="displayTriangles">gibt an ob die Dreiecke angezeigt werden sollen</param>
         /// <param name="labelingTriangles">gibt an ob die Dreiecke beschriftet werden sollen</param>
         /// <param name="labelingSize">gibt die Größe der Dreieckbeschriftung an. Wert wird als Faktor der Größe genutzt.</param>
         /// <param name="trianglePrefix">Prefix das in der Beschriftung genutzt werden soll.</param>
-        void IF_AddTriangulation(List<isl_interface_triangulationNeighbourToolHullData> hullList, List<isl_interface_triangle> trilist, List<isl_interface_geoLine> edgelist,
+        void IF_AddTriangulation(List<garvotor_interface_triangulationNeighbourToolHullData> hullList, List<garvotor_interface_triangle> trilist, List<garvotor_interface_geoLine> edgelist,
                                  Color lineColor, Color fillColor, bool displayTriangles = false, bool labelingTriangles = false, double labelingSize = 0.25, string trianglePrefix = "D");
 
 
         /// <summary>
         /// Fügt eine neue Triangulierung ein 
         /// </summary>
-        /// <param name="hullList"> List of isl_interface_triangulationNeighbourToolHullData²</param>
-        /// <param name="trilist"> List of isl_interface_triangle</param>
+        /// <param name="hullList"> List of garvotor_interface_triangulationNeighbourToolHullData²</param>
+        /// <param name="trilist"> List of garvotor_interface_triangle</param>
         /// <param name="surfaceStyle">Stil der Polyline</param>
         /// <param name="displayTriangles"></param>
         /// <param name="labelingTriangles"></param>
         /// <param name="labelingSize"></param>
         /// <param name="trianglePrefix"></param>
-        void IF_AddTriangulation(List<isl_interface_triangulationNeighbourToolHullData> hullList, List<isl_interface_triangle> trilist, GARVOTORStyleSurface surfaceStyle,
+        void IF_AddTriangulation(List<garvotor_interface_triangulationNeighbourToolHullData> hullList, List<garvotor_interface_triangle> trilist, GARVOTORStyleSurface surfaceStyle,
                                  bool displayTriangles = false, bool labelingTriangles = false, double labelingSize = 0.25, string trianglePrefix = "D");
 
 
         /// <summary>
         /// Fügt eine neue Triangulierung ein 
         /// </summary>
-        /// <param name="hullList">List of isl_interface_triangulationNeighbourToolHullData²</param>
-        /// <param name="trilist">List of isl_interface_triangle</param>
-        /// <param name="edgelist">List of isl_interface_geoLine</param>
+        /// <param name="hullList">List of garvotor_interface_triangulationNeighbourToolHullData²</param>
+        /// <param name="trilist">List of garvotor_interface_triangle</param>
+        /// <param name="edgelist">List of garvotor_interface_geoLine</param>
         /// <param name="surfaceStyle">Stil der Polyline</param>
         /// <param name="displayTriangles"></param>
         /// <param name="labelingTriangles"></param>
         /// <param name="labelingSize"></param>
         /// <param name="trianglePrefix"></param>
-        void IF_AddTriangulation(List<isl_interface_triangulationNeighbourToolHullData> hullList, List<isl_interface_triangle> trilist, List<isl_interface_geoLine> edgelist,
+        void IF_AddTriangulation(List<garvotor_interface_triangulationNeighbourToolHullData> hullList, List<garvotor_interface_triangle> trilist, List<garvotor_interface_geoLine> edgelist,
                                  GARVOTORStyleSurface surfaceStyle, bool displayTriangles = false, bool labelingTriangles = false, double labelingSize = 0.25, string trianglePrefix = "D");
 
 
@@ -192,6 +192,6 @@ namespace solsaBex
         /// <summary>
         /// Polylines drawn by this view object.
         /// </summary>
-        List<isl_interface_geoObjectPolyline> IF_GetPolylines();
+        List<garvotor_interface_geoObjectPolyline> IF_GetPolylines();
     }
 }

@@ -19,6 +19,6 @@ namespace solsaBex
 
     public interface isl_interface_dgmFunctionPit_HorizonData
     {
-        void IF_AddCreationPolylines(List<isl_interface_dgmFunctionPit_Polyline3D> linelist);
+        void IF_AddCreationPolylines(List<garvotor_interface_dgmFunctionPit_Polyline3D> linelist);
     }
 }

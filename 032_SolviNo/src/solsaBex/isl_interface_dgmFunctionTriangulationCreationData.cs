@@ -31,7 +31,7 @@ namespace solsaBex
         /// </summary>
         void IF_AddCreationAddEdgePolygon(isl_interface_commonDataNamedLine original, isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype);
 
-        void IF_AddCreationAddEdgePolygon(isl_interface_geometry_polyline3D original, isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype);
+        void IF_AddCreationAddEdgePolygon(garvotor_interface_geometry_polyline3D original, isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef edgetype);
 
 
         /// <summary>

@@ -16,6 +16,6 @@ namespace solsaBex
         /// <summary>
         /// Adds the created triangulation to a volume; meaningful only after IF_Perform succeeded.
         /// </summary>
-        void IF_AddTriangulationToVolume(isl_interface_volumeObject3D vol);
+        void IF_AddTriangulationToVolume(garvotor_interface_volumeObject3D vol);
     }
 }

@@ -20,7 +20,7 @@ namespace solsaBex
         /// 
         /// </summary>
         /// <TestedOS>0</TestedOS>
-        isl_interface_triangulationNeighbourTool IF_GetInternalCalculationData();
+        garvotor_interface_triangulationNeighbourTool IF_GetInternalCalculationData();
 
         /// <summary>
         /// @brief clear calc data 
@@ -43,7 +43,7 @@ namespace solsaBex
         /// x:2, y:2, z3
         /// 
         /// </summary>
-        List<isl_interface_triangle> IF_GetTriangleList();
+        List<garvotor_interface_triangle> IF_GetTriangleList();
 
 
         /// <summary>
@@ -285,7 +285,7 @@ namespace solsaBex
         /// <summary>
         /// Flat horizon over the extents at the single height zvalue.
         /// </summary>
-        void IF_CreatePlaneHorizon(isl_interface_geoExtents extents, double zvalue);
+        void IF_CreatePlaneHorizon(garvotor_interface_geoExtents extents, double zvalue);
 
         /// <summary>
         ///  small index version
@@ -298,12 +298,12 @@ namespace solsaBex
         /// @brief create calc searh data
         /// </summary>
         /// <TestedOS>0</TestedOS>
-        void IF_CreateSearchData(isl_interface_geoExtents extents);
+        void IF_CreateSearchData(garvotor_interface_geoExtents extents);
 
         /// <summary>
         /// segcount sets how many segments the search data uses.
         /// </summary>
-        void IF_CreateSearchData(isl_interface_geoExtents extents, int segcount);
+        void IF_CreateSearchData(garvotor_interface_geoExtents extents, int segcount);
 
         /// <summary>
         /// @brief clear calc search data 
@@ -418,7 +418,7 @@ namespace solsaBex
         /// </summary>
         /// <param name="polyline"> polyline to be used for clipping</param>
         /// <TestedOS>51502</TestedOS>
-        void IF_PerformRemoveOutsidePolyline(isl_interface_geoObjectPolyline polyline);
+        void IF_PerformRemoveOutsidePolyline(garvotor_interface_geoObjectPolyline polyline);
 
 
         /// <summary>
@@ -427,7 +427,7 @@ namespace solsaBex
         /// </summary>
         /// <param name="polyline"> polyline to be used for clipping</param>
         /// <TestedOS>51502</TestedOS>
-        void IF_PerformRemoveInsidePolyline(isl_interface_geoObjectPolyline polyline);
+        void IF_PerformRemoveInsidePolyline(garvotor_interface_geoObjectPolyline polyline);
 
         /// <summary>
         /// @brief creates new horizon  
@@ -438,7 +438,7 @@ namespace solsaBex
         /// <param name="polylines"> list of Polylines - the data defines the area to be cut</param>
         /// <returns> success of operation </returns>
         /// <TestedOS>51502</TestedOS>
-        isl_interface_dgmHorizon IF_PerformCutOnPolylines(List<isl_interface_geoObjectPolyline> polylines);
+        isl_interface_dgmHorizon IF_PerformCutOnPolylines(List<garvotor_interface_geoObjectPolyline> polylines);
 
         /// <summary>
         ///@brief test provided triangles against outline (border) and add if inside 
@@ -499,6 +499,6 @@ namespace solsaBex
         /// </summary>
         /// <param name="localdisplaylist"> draw invoked thru drawing list of isl_cad </param>
         /// <TestedOS>52001</TestedOS>
-        void IF_DrawObject(isl_interface_graphic_displaylist localdisplaylist);
+        void IF_DrawObject(garvotor_interface_graphic_displaylist localdisplaylist);
     }
 }

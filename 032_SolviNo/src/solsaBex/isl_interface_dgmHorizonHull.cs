@@ -14,7 +14,7 @@ namespace solsaBex
         /// </summary>
         /// <returns></returns>
         /// <TestedOS>52002</TestedOS>
-        isl_interface_geoObjectPolyline IF_CreatePolyline2D();
+        garvotor_interface_geoObjectPolyline IF_CreatePolyline2D();
 
 
         /// <summary>
@@ -22,7 +22,7 @@ namespace solsaBex
         /// </summary>
         /// <returns></returns>
         /// <TestedOS>52003</TestedOS>
-        isl_interface_geoObjectPolyline3D IF_CreatePolyline3D();
+        garvotor_interface_geoObjectPolyline3D IF_CreatePolyline3D();
 
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace solsaBex
         /// @brief special draw function
         /// </summary>
         /// <param name="localdisplaylist"></param>
-        void IF_DrawObject(isl_interface_graphic_displaylist localdisplaylist);
+        void IF_DrawObject(garvotor_interface_graphic_displaylist localdisplaylist);
 
         /// <summary>
         /// @brief not easy to recognize...
@@ -60,6 +60,6 @@ namespace solsaBex
         /// <param name="container"> regular triganleation container </param>
         /// <returns> amount of triangles within </returns>
         /// <TestedOS>51207</TestedOS>
-        int IF_GetTriangleCountInside(isl_interface_constrainedTriangulationContainer container);
+        int IF_GetTriangleCountInside(garvotor_interface_constrainedTriangulationContainer container);
     }
 }

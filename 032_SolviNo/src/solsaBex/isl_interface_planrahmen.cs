@@ -108,6 +108,6 @@ namespace solsaBex
         /// <summary>
         /// Draws the header into the display list with the insert point as its origin.
         /// </summary>
-        void IF_DrawObject(isl_interface_graphic_displaylist dl, double insertX, double insertY);
+        void IF_DrawObject(garvotor_interface_graphic_displaylist dl, double insertX, double insertY);
     }
 }

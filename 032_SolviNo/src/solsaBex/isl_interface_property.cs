@@ -5,7 +5,7 @@ namespace solsaBex
     /// </summary>
     public interface isl_interface_property
     {
-        isl_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info);
+        garvotor_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info);
 
     }
 }

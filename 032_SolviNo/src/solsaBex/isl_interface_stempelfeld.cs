@@ -22,7 +22,7 @@ namespace solsaBex
         /// <summary>
         /// withPoints also draws the insertion and reference points.
         /// </summary>
-        void IF_DrawToDisplayList(isl_interface_graphic_displaylist displaylist, bool withPoints);
+        void IF_DrawToDisplayList(garvotor_interface_graphic_displaylist displaylist, bool withPoints);
 
         double IF_GetFrameWidth();
 

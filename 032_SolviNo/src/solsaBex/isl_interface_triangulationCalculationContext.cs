@@ -28,8 +28,8 @@ namespace solsaBex
         /// The caller is passed along so the context can forward the change to the other tools and
         /// skip the tool that reported it.
         /// </summary>
-        void IF_CallContextRemoveNeighbourTriangle(isl_interface_triangulationCalculationContextEmbeddedTool caller, isl_interface_triangulationNeighbourToolTriangle tri);
-        void IF_CallContextAddNeighbourTriangle(isl_interface_triangulationCalculationContextEmbeddedTool caller, isl_interface_triangulationNeighbourToolTriangle tri);
+        void IF_CallContextRemoveNeighbourTriangle(isl_interface_triangulationCalculationContextEmbeddedTool caller, garvotor_interface_triangulationNeighbourToolTriangle tri);
+        void IF_CallContextAddNeighbourTriangle(isl_interface_triangulationCalculationContextEmbeddedTool caller, garvotor_interface_triangulationNeighbourToolTriangle tri);
 
 
         /// <summary>

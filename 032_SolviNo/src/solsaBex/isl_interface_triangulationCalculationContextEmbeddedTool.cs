@@ -16,9 +16,9 @@ namespace solsaBex
         /// Called by the context when another tool adds or removes a neighbour triangle; these
         /// calls must not be reported back to the context.
         /// </summary>
-        void IF_RemoveNeighbourTriangle(isl_interface_triangulationNeighbourToolTriangle tri);
+        void IF_RemoveNeighbourTriangle(garvotor_interface_triangulationNeighbourToolTriangle tri);
 
-        void IF_AddNeighbourTriangle(isl_interface_triangulationNeighbourToolTriangle tri);
+        void IF_AddNeighbourTriangle(garvotor_interface_triangulationNeighbourToolTriangle tri);
 
         void IF_RemoveTriangle(Triangle tri);
 

@@ -11,6 +11,6 @@ namespace solsaBex
         /// Returns the intersection points of the polyline with the triangulation; the result may
         /// be empty when they do not meet.
         /// </summary>
-        List<InterfacePointBase> IF_CutOnLine(isl_interface_geoObjectPolyline3D polyline);
+        List<InterfacePointBase> IF_CutOnLine(garvotor_interface_geoObjectPolyline3D polyline);
     }
 }

@@ -40,7 +40,7 @@ namespace solsaBex
         /// </summary>
         isl_interface_triangulationContainer IF_Transform3D(isl_interface_triangulationContainer container);
 
-        isl_interface_volumeObject3D IF_Transform3D(isl_interface_volumeObject3D volume);
+        garvotor_interface_volumeObject3D IF_Transform3D(garvotor_interface_volumeObject3D volume);
     }
 
     /// <summary>
@@ -154,7 +154,7 @@ namespace solsaBex
         /// </summary>
         void SynchronizeMarkingOfClosedLine(IStation changedStation);
 
-        isl_interface_CommonDataProfileLine GetCurrentProfileLine();
+        garvotor_interface_CommonDataProfileLine GetCurrentProfileLine();
 
         void DrawCurrentData();
 
@@ -230,7 +230,7 @@ namespace solsaBex
     /// <summary>
     /// Supply pipe in the profile, with diameter and culvert sections.
     /// </summary>
-    public interface isl_interface_ProfileSupplyPipe : isl_interface_CommonDataProfileLine
+    public interface isl_interface_ProfileSupplyPipe : garvotor_interface_CommonDataProfileLine
     {
         double IF_GetPipeDiameter();
 
@@ -287,7 +287,7 @@ namespace solsaBex
 
         void IF_SetParentProfilePipe(isl_interface_ProfileSupplyPipe pipe);
 
-        void IF_DrawObject(isl_interface_graphic_displaylist GL);
+        void IF_DrawObject(garvotor_interface_graphic_displaylist GL);
     }
 
     /// <summary>
@@ -508,7 +508,7 @@ namespace solsaBex
         /// <summary>
         /// action defaults to UndoAction.unknown when the caller gives none.
         /// </summary>
-        isl_interface_BaseUndoItem IF_CreateUndoItem(string comment, UndoAction action = UndoAction.unknown);
+        garvotor_interface_BaseUndoItem IF_CreateUndoItem(string comment, UndoAction action = UndoAction.unknown);
 
         string IF_GetDefaultUndoComment(UndoAction action);
 

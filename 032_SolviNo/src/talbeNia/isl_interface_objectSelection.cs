@@ -6,6 +6,6 @@ namespace talbeNia
         /// Runs object selection and reports the outcome through the callback rather than a return
         /// value.
         /// </summary>
-        void IF_ObjectSelectionPerform(isl_interface_objectSelectionCallback cb);
+        void IF_ObjectSelectionPerform(garvotor_interface_objectSelectionCallback cb);
     }
 }
