@@ -1,11 +1,8 @@
 using solsaBex;
-using garvotor_graphInterface;
 using telsaLor;
 using fennoNor;
-using fennoNor.PictureHandling;
 using jaldavex;
 using jaldavex.LISTFUNCTIONS;
-using jaldavex.OBJECTFUNCTIONS;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Utils.Extensions;

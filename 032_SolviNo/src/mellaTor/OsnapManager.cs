@@ -10,15 +10,12 @@ using galvoTo;
 
 
 
-using garvotorMapping;
 
 
 
 using System.Windows.Controls;
 using valtenia.VectorGeometry;
-using valtenia.VectorGeometry.Base.Structure;
 
-using logging = ralveLin;
 
 namespace mellaTor
 {

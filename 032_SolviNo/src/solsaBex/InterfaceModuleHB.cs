@@ -4,7 +4,7 @@ namespace solsaBex
     /// Holds one shared instance through a static property; the constructor does nothing, and the
     /// field stays null until something assigns it.
     /// </summary>
-    public class InterfaceModuleHB : garvotor_interface_moduleHB
+    public class InterfaceModuleHB
     {
         // Platzhalter
         private static garvotor_interface_moduleHB _instance;

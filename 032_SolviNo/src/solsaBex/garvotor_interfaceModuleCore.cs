@@ -1,4 +1,3 @@
-using solsaBex.InterfacePipeCollection;
 
 namespace solsaBex
 {

@@ -1,4 +1,3 @@
-using solsaBex.InterfacePipeCollection;
 using System.Collections.Generic;
 
 namespace solsaBex

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using solvino;
 using telsaLor;
-using garvotor_unitLibrary;
 
 
 namespace solsaBex

@@ -2,7 +2,7 @@ using System;
 
 using GeometrieManager;
 
-using garvotor_definition_planrahmen;
+using static solsaBex.garvotor_definition_planrahmen;
 
 
 namespace solsaBex

@@ -1,16 +1,9 @@
-using garvotor_storageData;
-using garvotor_types;
 using System;
 using System.Collections.Generic;
 using Vec3D = DevExpress.Utils.Vector.Vec3D;
-using garvotor_geometricData;
-using garvotor_graphics;
 using solsaBex;
-using garvotor_dataModule;
-using garvotor_interactiveGraphics;
 using lorlaZa;
 using caldero;
-using garvotor_math_and_geometry;
 using mitaZo;
 using GeometrieManager;
 
@@ -544,6 +537,13 @@ namespace talbeNia
 			}
 
 
+
+		/// <summary>
+		/// Common base of the filter interfaces; the filters test objects for the derived ones.
+		/// </summary>
+		public interface IFilterBase
+			{
+			}
 
 		public interface IFilterSpatialInsidePolygon : IFilterBase
 			{

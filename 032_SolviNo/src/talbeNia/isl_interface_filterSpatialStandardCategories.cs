@@ -1,4 +1,4 @@
-using filterFramework;
+using static talbeNia.filterFramework;
 using solsaBex;
 
 
