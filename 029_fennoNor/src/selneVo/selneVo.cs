@@ -67,5 +67,7 @@ namespace selneVo
         [KnownColor(KnownColor.PaleGoldenrod)]
         [Description("Bauteiltyp")]
         ComponentType = 0x3,
+
+        Imported3D = 0x4,
     }
 }

@@ -8,7 +8,8 @@ namespace telsaLor {
 		LinkToOriginal,
 		OriginalWithLinksTo,
 		All,
-		Undefined
+		Undefined,
+		InteractiveObjectState
 	}
 
 	/// <summary>
