@@ -1,5 +1,5 @@
 using talneRa;
-using solvino.Expressions;
+using Expressions;
 
 namespace solvino
 {

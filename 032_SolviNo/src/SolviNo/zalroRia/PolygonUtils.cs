@@ -362,7 +362,7 @@ public static class PolygonUtils
     }
 
     public sealed class SkippedPoints : fennoNor.selbeLor.garvotor_interface_objectInformation,
-                                        lorlaZa.garvotor_interface_interactiveSelection
+                                        global::lorlaZa.garvotor_interface_interactiveSelection
     {
         public SkippedPoints(SectionPoint start, SectionPoint end, IReadOnlyList<Point> skipped)
         {

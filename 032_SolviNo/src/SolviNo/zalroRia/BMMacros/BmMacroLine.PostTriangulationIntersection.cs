@@ -13,7 +13,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.ComponentModel;
 using System.Linq;
-using GeometrieManager = solsaBex.GeometrieManager;
 
 namespace solvino.zalroRia.BMMacros
 {

@@ -19,20 +19,20 @@ namespace solvino.zalroRia.TriangleCutOperation
         /// Every volume argument is optional: a null one is skipped, so callers can pass only the
         /// stages they have. The same container is returned to allow chaining.
         /// </summary>
-        public static lorlaZa.ViewerDataContainer AddResultsToContainer(
-             this lorlaZa.ViewerDataContainer container,
-             zalroRia.VolumeObject3D raw1And2,
-             zalroRia.VolumeObject3D raw2And1,
-             zalroRia.VolumeObject3D cutTriangles1Without2,
-             zalroRia.VolumeObject3D cutTriangles1With2,
-             zalroRia.VolumeObject3D cutTriangles2With1,
-             zalroRia.VolumeObject3D cutTriangles2Without1,
-             zalroRia.VolumeObject3D restContainer1,
-             zalroRia.VolumeObject3D restContainer2,
-             zalroRia.VolumeObject3D resultInteresect,
-             zalroRia.VolumeObject3D resultUnion,
-             zalroRia.VolumeObject3D resultRest1,
-             zalroRia.VolumeObject3D resultRest2
+        public static global::lorlaZa.ViewerDataContainer AddResultsToContainer(
+             this global::lorlaZa.ViewerDataContainer container,
+             global::zalroRia.VolumeObject3D raw1And2,
+             global::zalroRia.VolumeObject3D raw2And1,
+             global::zalroRia.VolumeObject3D cutTriangles1Without2,
+             global::zalroRia.VolumeObject3D cutTriangles1With2,
+             global::zalroRia.VolumeObject3D cutTriangles2With1,
+             global::zalroRia.VolumeObject3D cutTriangles2Without1,
+             global::zalroRia.VolumeObject3D restContainer1,
+             global::zalroRia.VolumeObject3D restContainer2,
+             global::zalroRia.VolumeObject3D resultInteresect,
+             global::zalroRia.VolumeObject3D resultUnion,
+             global::zalroRia.VolumeObject3D resultRest1,
+             global::zalroRia.VolumeObject3D resultRest2
 
              )
         {
@@ -71,8 +71,8 @@ namespace solvino.zalroRia.TriangleCutOperation
         /// Adds the diagnostic geometry of one cut run. cutResult is required; the three coplanar
         /// sets are optional and are drawn only when non-null and non-empty.
         /// </summary>
-        public static lorlaZa.ViewerDataContainer AddDebugInfoToViewer3D(
-            this lorlaZa.ViewerDataContainer container,
+        public static global::lorlaZa.ViewerDataContainer AddDebugInfoToViewer3D(
+            this global::lorlaZa.ViewerDataContainer container,
             TriangleCutResult cutResult,
             IEnumerable<Triangle> coplanarCommon = null,
             IEnumerable<Triangle> coplanarFrom1 = null,
