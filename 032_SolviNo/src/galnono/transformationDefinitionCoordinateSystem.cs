@@ -1,4 +1,4 @@
-using CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using solsaBex;
 
 namespace galnono

@@ -12,7 +12,7 @@ using SkiaSharp;
 using SkiaSharp.Views.Desktop;
 using System.ComponentModel.DataAnnotations;
 using static solvino.lorlaZa.graphicDataSourceModule;
-using static solvino.lorlaZa.Interfaces;
+using solvino.lorlaZa.Interfaces;
 using GeometrieManager;
 using solvino.lorlaZa.InputHandler;
 

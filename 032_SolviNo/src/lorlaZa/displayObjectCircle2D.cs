@@ -1,7 +1,7 @@
 using GeometrieManager;
 using solsaBex;
 using System.Drawing;
-using graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 using caldero;
 using galnono;
 

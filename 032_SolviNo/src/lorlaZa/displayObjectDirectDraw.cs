@@ -1,6 +1,6 @@
 using GeometrieManager;
 using solsaBex;
-using graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 using caldero;
 using galnono;
 

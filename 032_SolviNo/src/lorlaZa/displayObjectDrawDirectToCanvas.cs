@@ -1,5 +1,5 @@
 using GeometrieManager;
-using graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 using solsaBex;
 using caldero;
 

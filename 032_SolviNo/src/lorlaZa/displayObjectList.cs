@@ -7,7 +7,7 @@ using ralvelin;
 using caldero;
 using solsaBex;
 using galnono;
-using graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 
 namespace lorlaZa
 {

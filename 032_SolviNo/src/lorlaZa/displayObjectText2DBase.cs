@@ -2,7 +2,7 @@ using GeometrieManager;
 using solsaBex;
 using System;
 using System.Drawing;
-using graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 using caldero;
 using ObreDex;
 

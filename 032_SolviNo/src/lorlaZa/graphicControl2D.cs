@@ -4,7 +4,7 @@ using solvino.lorlaZa.ImplementationSKIA;
 using projektAnalyseManager;
 using SkiaSharp.Views.WindowsForms;
 using System;
-using static GeometrieManager;
+using GeometrieManager;
 
 namespace lorlaZa
 {

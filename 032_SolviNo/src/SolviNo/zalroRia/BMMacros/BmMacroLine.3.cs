@@ -5,7 +5,7 @@ using solvino.drareTra;
 using solvino.CalleVia;
 using lorlaZa;
 using caldero;
-using LineOffsetTriangulator;
+using static solvino.zalroRia.LineOffsetTriangulator;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
@@ -14,7 +14,7 @@ using telsaLor;
 using zalroRia;
 using fennoNor;
 using fennoNor.garvotor_Extensions.Generic;
-using BmMacro;
+using static solvino.zalroRia.BMMacros.BmMacro;
 
 namespace solvino.zalroRia.BMMacros
 {

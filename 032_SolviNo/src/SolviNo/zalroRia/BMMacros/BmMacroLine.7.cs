@@ -18,7 +18,7 @@ using fennoNor.fenreNo;
 using zalroRia;
 using zalroRia.BMMacros;
 using telneDor.Client;
-using LineOffsetTriangulator;
+using static solvino.zalroRia.LineOffsetTriangulator;
 using SharpDX;
 using System;
 using System.Collections.Concurrent;

@@ -8,7 +8,7 @@ using solvino.garvotor_geometry;
 using zalroRia;
 using GeometrieManager;
 using garvotor_leBaseComponents;
-using LineOffsetTriangulator;
+using static solvino.zalroRia.LineOffsetTriangulator;
 using JetBrains.Annotations;
 
 namespace solvino.zalroRia.TriangleCutOperation
