@@ -1,5 +1,5 @@
 using talneRa;
-using Expressions;
+using solvino.Expressions;
 
 namespace solvino
 {

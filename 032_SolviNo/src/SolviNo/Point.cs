@@ -8,7 +8,7 @@ using System.Drawing;
 using static solvino.A.cd10fb48a1c5f7c531fc7542c542d8740;
 using solsaBex;
 using garvotor_globalObjectManagement;
-using static lorlaZa.graphicDataSourceModule;
+using lorlaZa.graphicDataSourceModule;
 using garvotor_global;
 
 namespace solvino {

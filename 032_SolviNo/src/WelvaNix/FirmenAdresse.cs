@@ -4,7 +4,7 @@ using System.Linq;
 using System.IO;
 using System.Data;
 using System.Drawing;
-using static WelvaNix.Data.Config;
+using WelvaNix.Data.Config;
 
 namespace WelvaNix
 {

@@ -3,7 +3,7 @@ using solvino.lorlaZa;
 using lorlaZa;
 using fennoNor;
 using fennoNor.garvotor_customComparer;
-using static zalroRia.TriangulationNeighbourTool;
+using zalroRia.TriangulationNeighbourTool;
 using HelixToolkit.Wpf.SharpDX;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,7 @@ using System.Linq;
 using HelixToolkit.Wpf.SharpDX;
 using lorlaZa;
 using zalroRia;
-using static galnono.CoordinateSystemTool;
+using galnono.CoordinateSystemTool;
 using solvino;
 using System.Windows.Media.Media3D;
 using System.Drawing;

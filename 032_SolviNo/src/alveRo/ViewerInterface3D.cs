@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using lorlaZa;
 using System.Windows.Forms;
-using static galnono.CoordinateSystemTool;
+using galnono.CoordinateSystemTool;
 using zalroRia;
 using solvino;
 using System.Drawing;

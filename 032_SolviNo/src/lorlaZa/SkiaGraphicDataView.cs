@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.Utils;
-using static galnono.CoordinateSystemTool;
+using galnono.CoordinateSystemTool;
 using lorlaZa.ImplementationSKIA;
 using garvotor_interface_SkiaControl=lorlaZa.ImplementationSKIA.garvotor_interface_SkiaControl;
 using MainInputHandler = solvino.lorlaZa.InputHandler.InputHandler;
@@ -12,7 +12,7 @@ using SkiaSharp;
 using SkiaSharp.Views.Desktop;
 using System.ComponentModel.DataAnnotations;
 using static solvino.lorlaZa.graphicDataSourceModule;
-using solvino.lorlaZa.Interfaces;
+using static solvino.lorlaZa.Interfaces;
 using GeometrieManager;
 using solvino.lorlaZa.InputHandler;
 

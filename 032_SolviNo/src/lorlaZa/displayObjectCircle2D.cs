@@ -1,7 +1,7 @@
 using GeometrieManager;
 using solsaBex;
 using System.Drawing;
-using static lorlaZa.graphicDataSourceModule;
+using graphicDataSourceModule;
 using caldero;
 using galnono;
 

@@ -1,6 +1,6 @@
 using GeometrieManager;
 using solsaBex;
-using static lorlaZa.graphicDataSourceModule;
+using graphicDataSourceModule;
 using caldero;
 using galnono;
 

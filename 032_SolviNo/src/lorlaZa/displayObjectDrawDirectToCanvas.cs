@@ -1,5 +1,5 @@
 using GeometrieManager;
-using static lorlaZa.graphicDataSourceModule;
+using graphicDataSourceModule;
 using solsaBex;
 using caldero;
 

@@ -7,7 +7,7 @@ using ralvelin;
 using caldero;
 using solsaBex;
 using galnono;
-using static lorlaZa.graphicDataSourceModule;
+using graphicDataSourceModule;
 
 namespace lorlaZa
 {

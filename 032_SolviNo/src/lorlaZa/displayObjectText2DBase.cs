@@ -2,7 +2,7 @@ using GeometrieManager;
 using solsaBex;
 using System;
 using System.Drawing;
-using static lorlaZa.graphicDataSourceModule;
+using graphicDataSourceModule;
 using caldero;
 using ObreDex;
 

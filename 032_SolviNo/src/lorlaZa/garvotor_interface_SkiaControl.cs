@@ -4,7 +4,7 @@ using solvino.lorlaZa.InputHandler;
 using lorlaZa;
 using telsaLor;
 using garvotor_skiaTools;
-using static galnono.CoordinateSystemTool;
+using galnono.CoordinateSystemTool;
 using garvotor_viewFunctions.modes;
 using System.Drawing;
 using System.Windows.Forms;

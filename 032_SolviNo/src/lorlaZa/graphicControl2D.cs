@@ -4,7 +4,7 @@ using solvino.lorlaZa.ImplementationSKIA;
 using projektAnalyseManager;
 using SkiaSharp.Views.WindowsForms;
 using System;
-using GeometrieManager;
+using static GeometrieManager;
 
 namespace lorlaZa
 {

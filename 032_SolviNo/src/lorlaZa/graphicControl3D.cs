@@ -10,7 +10,7 @@ using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Windows.Media.Imaging;
-using GeometrieManager;
+using static GeometrieManager;
 
 namespace lorlaZa
 {

@@ -12,7 +12,7 @@ using solvino.lorlaZa.InputHandler;
 using telsaLor;
 
 using fennoNor;
-using static galnono.CoordinateSystemTool;
+using galnono.CoordinateSystemTool;
 
 
 namespace lorlaZa {

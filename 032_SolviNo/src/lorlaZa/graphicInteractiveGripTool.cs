@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using solsaBex;
-using static lorlaZa.garvotor_interface_grip;
+using garvotor_interface_grip;
 using mitaZo;
 using dalbetia;
 using galnono;

@@ -7,9 +7,9 @@ using System.Linq;
 using System.Windows.Forms;
 using solvino.drareTra;
 using garvotor_View;
-using static galnono.CoordinateSystemTool;
+using galnono.CoordinateSystemTool;
 using fennoNor;
-using static jaldavex.UndoBaseSolution;
+using jaldavex.UndoBaseSolution;
 using solsaBex;
 using GeometrieManager;
 

@@ -9,7 +9,7 @@ using galnono;
 using solvino.lorlaZa.Interfaces;
 using System.Windows.Forms;
 using GeometrieManager;
-using static lorlaZa.graphicDataSourceModule;
+using graphicDataSourceModule;
 using ObreDex;
 
 using SkiaSharp;

@@ -17,7 +17,7 @@ using solsaBex;
 
 using solvino.drareTra;
 
-using static lorlaZa.graphicDataSource;
+using lorlaZa.graphicDataSource;
 
 using caldero;
 
