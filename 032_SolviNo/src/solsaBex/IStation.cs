@@ -12,6 +12,7 @@ namespace solsaBex
         {
             left = 0,
             right = 1,
+            notApplicable = 2,
         }
     }
 }
