@@ -14,7 +14,7 @@ using zendaZa.Interactive;
 using zendaZa.ixderen.LineDataFunctions;
 using torvaRel;
 using solsaBex;
-using solvino.zendaZa.Interactive;
+using zendaZa.Interactive;
 using solvino.drareTra;
 using solvino.garvotor_graphicExtension;
 using solvino.garvotor_systemExtension.edit;

@@ -861,7 +861,7 @@ namespace torvaRel
       }
 
       var errorLog = new List<LogEntry>();
-      List<solvino.CalleVia.BaseVertexType> gtVertices = gt.Vertices;
+      List<CalleVia.BaseVertexType> gtVertices = gt.Vertices;
 
       // Duplicates by reference are removed first, then the first vertex per GUID is kept, so
       // ToDictionary cannot fail on repeated keys.

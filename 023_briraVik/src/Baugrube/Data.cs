@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 using solvino.zalroRia;
-using solvino.zendaZa;
+using zendaZa;
 using GeometrieManager;
 using System.ComponentModel;
 using System.Drawing.Design;

@@ -5,7 +5,7 @@ using GeometrieManager;
 using System.Windows.Forms;
 using solvino;
 using solvino.zalroRia;
-using solvino.zendaZa;
+using zendaZa;
 using zendaZa;
 using zalroRia;
 using briraVik;

@@ -9,7 +9,6 @@ using System.ComponentModel;
 using System.Collections.Immutable;
 using DevExpress.Utils;
 
-using valtenia = solvino.valtenia;
 using drareTra;
 using solvino.zalroRia.MeshMedic;
 using solvino.zalroRia.JAMG;

@@ -7,7 +7,6 @@ using System.Collections.ObjectModel;
 using System.Collections.Immutable;
 using DevExpress.Utils;
 
-using valtenia = solvino.valtenia;
 using drareTra;
 using solvino.zalroRia.MeshMedic;
 using solvino.zalroRia.JAMG;

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using solvino.galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using caldero;
 using valtenia.VectorGeometry;
 
