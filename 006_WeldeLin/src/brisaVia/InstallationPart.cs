@@ -25,7 +25,7 @@ using CurrentFunctionDef = lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef
 
 namespace brisaVia
 {
-  public class InstallationPart : SerializationInterface, ISupplyObject, IFormulaProvider, garvotor_interface_node_iconname, IPlanFrameAssignedObject, IGeoExtentable, garvotor_interface_drawable, garvotor_interface_grip, isl_interface_InstallationPart, garvotor_interface_bufferedDrawable, isl_interface_property, dalbetia_interface, isl_interface_SplitStationItem, IBillingCriteriaContainer, IGeoInsideSelection, garvotor_interface_transformable
+  public class InstallationPart : SerializationInterface, ISupplyObject, IFormulaProvider, garvotor_interface_node_iconname, IPlanFrameAssignedObject, IGeoExtentable, garvotor_interface_drawable, garvotor_interface_grip, garvotor_interface_InstallationPart, garvotor_interface_bufferedDrawable, isl_interface_property, dalbetia_interface, isl_interface_SplitStationItem, IBillingCriteriaContainer, IGeoInsideSelection, garvotor_interface_transformable
   {
     private Guid myID;
     private string name = "";
@@ -834,8 +834,8 @@ namespace brisaVia
       // symbols keep only the symbol definition.
       if (catalog != null && this.internalSymbol.ReferencedSymbol is CommonDataSymbolCadDataObject)
       {
-        isl_interface_cadDataModelContainerSimple simpleModel = projectManagermentInterface._Instance.CurrentMasterProject.SymbolSource.GetSimpleModel();
-        isl_interface_cadDataEntityBase connectionWithContainer = InterfaceModuleCAD.Instance.IF_CreateSymbolWithContainerConnection(simpleModel, (isl_interface_CommonData_SymbolCatalogSelection) catalog, (isl_interface_CommonData_SymbolSelection) symbol);
+        garvotor_interface_cadDataModelContainerSimple simpleModel = projectManagermentInterface._Instance.CurrentMasterProject.SymbolSource.GetSimpleModel();
+        garvotor_interface_cadDataEntityBase connectionWithContainer = InterfaceModuleCAD.Instance.IF_CreateSymbolWithContainerConnection(simpleModel, (garvotor_interface_CommonData_SymbolCatalogSelection) catalog, (garvotor_interface_CommonData_SymbolSelection) symbol);
         if (connectionWithContainer != null)
           this.internalSymbol.InternalCadReference = (isl_interface_cadDataBlockReference2D) connectionWithContainer;
       }
@@ -1047,7 +1047,7 @@ namespace brisaVia
       this.RedrawSameSymbols = false;
     }
 
-    public virtual isl_interface_graphicInteractivePropertyData GetPropertyData(
+    public virtual garvotor_interface_graphicInteractivePropertyData GetPropertyData(
       garvotor_interface_property_data info)
     {
       return graphicInteractivePropertyData.Create((graphicInteractivePropertyDataBase) new InstallationPart.PropertyData(this));

@@ -334,7 +334,7 @@ namespace torvaRel
             int startIndex = -100;
             foreach (CommonDataObjectNode node in tmpSortList)
             {
-                if (node.InternalObject is solsaBex.isl_interface_nodeDragDropStandard)
+                if (node.InternalObject is solsaBex.garvotor_interface_nodeDragDropStandard)
                 {
                     if (node.DrawingPriorityFixed == false)
                     {

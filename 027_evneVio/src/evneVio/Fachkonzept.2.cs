@@ -768,7 +768,7 @@ namespace evneVio
 
                 // The column's layer comes from a macro for its length and width, created if it
                 // does not exist yet.
-                garvotor_interface_oberbauten3D_macro _StuetzenMakro = InterfaceModuleOBERBAUTEN3D._Instance.IF_GetOrCreateStuetzeMacro(geoStuetze._Length, geoStuetze._Width);
+                garvotor_interface_oberbauten3D_oberbau _StuetzenMakro = InterfaceModuleOBERBAUTEN3D._Instance.IF_GetOrCreateStuetzeMacro(geoStuetze._Length, geoStuetze._Width);
 
                 geoStuetze._LayerModelLink = new HB_GuidLayerDef(_StuetzenMakro.ID);
            

@@ -166,7 +166,7 @@ namespace zendaZa.isl_bauabschnitte
             return internalID;
         }
 
-        public isl_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
+        public garvotor_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
         {
             return graphicInteractivePropertyData.Create(new PropertyData_DataObjectPlain(this));
         }

@@ -110,7 +110,7 @@ namespace briraTo.DataStructures
             return base.drawObject(graphiclist);
         }
 
-        public override isl_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
+        public override garvotor_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
         {
             return base.GetPropertyData(info);
         }
@@ -155,7 +155,7 @@ namespace briraTo.DataStructures
         {
             return base.drawObject(graphiclist);
         }
-        public override isl_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
+        public override garvotor_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
         {
             return graphicInteractivePropertyData.Create(new PropertyDataAufmassassistent_DataObjectElementPoint(this));
         }
@@ -213,7 +213,7 @@ namespace briraTo.DataStructures
         {
             return base.drawObject(graphiclist);
         }
-        public override isl_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
+        public override garvotor_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
         {
             return graphicInteractivePropertyData.Create(new PropertyDataAufmassassistent_DataObjectElementLine(this));
         }
@@ -269,7 +269,7 @@ namespace briraTo.DataStructures
         {
             return base.drawObject(graphiclist);
         }
-        public override isl_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
+        public override garvotor_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
         {
             return graphicInteractivePropertyData.Create(new PropertyDataAufmassassistent_DataObjectElementDGM(this));
         }
@@ -320,7 +320,7 @@ namespace briraTo.DataStructures
             return base.drawObject(graphiclist);
         }
 
-        public override isl_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
+        public override garvotor_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
         {
             return base.GetPropertyData(info);
         }
@@ -363,7 +363,7 @@ namespace briraTo.DataStructures
         {
             return base.drawObject(graphiclist);
         }
-        public override isl_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
+        public override garvotor_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
         {
             return graphicInteractivePropertyData.Create(new PropertyDataAufmassassistent_DataObjectSortCriterionCode(this));
         }
@@ -417,7 +417,7 @@ namespace briraTo.DataStructures
         {
             return base.drawObject(graphiclist);
         }
-        public override isl_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
+        public override garvotor_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
         {
             return graphicInteractivePropertyData.Create(new PropertyDataAufmassassistent_DataObjectSortCriterionDate(this));
         }
@@ -472,7 +472,7 @@ namespace briraTo.DataStructures
         {
             return base.drawObject(graphiclist);
         }
-        public override isl_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
+        public override garvotor_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info)
         {
             return graphicInteractivePropertyData.Create(new PropertyDataAufmassassistent_DataObjectSortCriterionLayer(this));
         }
