@@ -36,7 +36,7 @@ using garvotor_modulesLocalRoutines;
 
 namespace WeldeLin
 {
-	public partial class GarvotorHausanschluss : weldelinObjekt, garvotor_interface_drawable, dalbetia_interface, garvotor_interface_grip, IComparable<GarvotorHausanschluss>, IGlobalChangeable, IRegenerateLocalGraphic, CalleVia.ICalleViaImportUpdatable
+	public partial class GarvotorHausanschluss : weldelinObjekt, garvotor_interface_drawable, dalbetia_interface, garvotor_interface_grip, IComparable<GarvotorHausanschluss>, IGlobalChangeable, IRegenerateLocalGraphic, solvino.CalleVia.ICalleViaImportUpdatable
     {
         private void createPitSectionsByPipeGeometry(bool isOld)
         {

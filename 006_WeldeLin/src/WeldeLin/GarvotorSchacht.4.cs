@@ -16,7 +16,7 @@ using garvotor_simpleShapes;
 using static GarvotorIntegrityManager.GarvotorDataIntManager;
 namespace WeldeLin
 {
-    public partial class GarvotorSchacht : weldelinObjekt, garvotor_interface_drawable, dalbetia_interface, garvotor_interface_grip, IComparable<GarvotorSchacht>, IGlobalChangeable, IRegenerateLocalGraphic, CalleVia.ICalleViaImportUpdatable
+    public partial class GarvotorSchacht : weldelinObjekt, garvotor_interface_drawable, dalbetia_interface, garvotor_interface_grip, IComparable<GarvotorSchacht>, IGlobalChangeable, IRegenerateLocalGraphic, solvino.CalleVia.ICalleViaImportUpdatable
     {
         public void calcAxisPointsKombi(double dist, GeoPoint manholePoint2, out GeoPoint leftP, out GeoPoint rightP)
         {

@@ -22,7 +22,7 @@ namespace WeldeLin
     /// <summary>
     /// this is the home for a house
     /// </summary>
-    public partial class IslHausanschluss : weldelinObjekt, garvotor_interface_drawable, dalbetia_interface, garvotor_interface_grip, IComparable<IslHausanschluss>, IGlobalChangeable, IRegenerateLocalGraphic, CalleVia.ICalleViaImportUpdatable
+    public partial class IslHausanschluss : weldelinObjekt, garvotor_interface_drawable, dalbetia_interface, garvotor_interface_grip, IComparable<IslHausanschluss>, IGlobalChangeable, IRegenerateLocalGraphic, solvino.CalleVia.ICalleViaImportUpdatable
     {
 
         /// <summary>
