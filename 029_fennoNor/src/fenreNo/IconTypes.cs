@@ -10,6 +10,7 @@ namespace fenreNo
 		Information,
 		Frage,
 		Success,
-		none
+		none,
+		Error
 	}
 }
