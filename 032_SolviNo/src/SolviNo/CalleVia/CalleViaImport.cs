@@ -115,7 +115,7 @@ namespace solvino.CalleVia
                         logs.AddRange(logsEntityUpdated);
 
                         if( entityUpdated ) {
-                            logs.Add(new LogEntry(LogSeverities.Information, updatable.ToString() + " was update from GeoExchange.", null));
+                            logs.Add(new LogEntry(LogSeverities.Info, updatable.ToString() + " was update from GeoExchange.", null));
                         }
                     }
                 }
