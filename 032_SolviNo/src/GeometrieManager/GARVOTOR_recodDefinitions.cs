@@ -26,6 +26,11 @@ namespace GeometrieManager
     cutWithoutPoints,
     no,
     isNeighboring,
+    oneOutSide,
+    twoOutSide,
+    twoIdentical,
+    oneToTwoBoundary,
+    twoToOneBoundary,
     notClosedError,
     /// <summary>
     /// The last two values report failure, not a real relation between the areas.

@@ -7,6 +7,7 @@ namespace alveRo
     {
         None = 0,
         Head = 1,
-        HeadAndTail = 2
+        HeadAndTail = 2,
+        Tail = 3
     }
 }
