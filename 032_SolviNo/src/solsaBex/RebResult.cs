@@ -7,8 +7,8 @@ namespace solsaBex
     {
         public RebResult(string formulaNum, string formula, double result, Einheit unit, string oz, string shortText)
         {
-            // Einheit.NONE is rejected as if the unit were missing.
-            if (unit == Einheit.NONE) throw new ArgumentNullException(nameof(unit));
+            // Einheit.keine is rejected as if the unit were missing.
+            if (unit == Einheit.keine) throw new ArgumentNullException(nameof(unit));
             // Every string argument is required; null throws, but an empty string is accepted.
             FormulaNumber = formulaNum ?? throw new ArgumentNullException(nameof(formulaNum)); ;
             Formula = formula ?? throw new ArgumentNullException(nameof(formula)); ;
