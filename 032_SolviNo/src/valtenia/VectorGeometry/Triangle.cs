@@ -11,7 +11,7 @@ namespace valtenia.VectorGeometry
     /// that order.
     /// </summary>
     [Serializable]
-    public class Triangle
+    public class Triangle : solsaBex.garvotor_interface_triangle
     {
         public static readonly ExactTriangleEquality<Point.ExactEquality> ExactTriangleEquality = new ExactTriangleEquality<Point.ExactEquality>(Point.ExactPointEquality);
         public static readonly OrderInvariantTriangleEquality OrderInvariantTriangleEquality = new OrderInvariantTriangleEquality();
