@@ -1,0 +1,172 @@
+// Stand-in for HelixToolkit.Wpf.SharpDX: the scene elements. They derive from WPF's FrameworkElement, as the
+// callers put them into WPF trees and set WPF properties on them; each keeps a scene node that mirrors it.
+using System;
+using System.Collections.Generic;
+using System.Collections.ObjectModel;
+using System.Windows;
+using System.Windows.Media.Media3D;
+using global::SharpDX;
+using global::SharpDX.Direct3D11;
+using HelixToolkit.Wpf.SharpDX.Model.Scene;
+
+namespace HelixToolkit.Wpf.SharpDX
+{
+    public abstract class Element3D : FrameworkElement
+    {
+        private SceneNode sceneNode;
+
+        /// <summary>
+        /// The node that stands for this element in the scene graph.
+        /// </summary>
+        public SceneNode SceneNode => sceneNode ?? (sceneNode = OnCreateSceneNode());
+
+        protected virtual SceneNode OnCreateSceneNode() => new SceneNode { WrapperSource = this };
+
+        public Transform3D Transform { get; set; } = Transform3D.Identity;
+
+        public bool IsRendering { get; set; } = true;
+
+        public bool IsThrowingShadow { get; set; }
+    }
+
+    public class GroupElement3D : Element3D
+    {
+        public GroupElement3D()
+        {
+            Children.CollectionChanged += (s, e) => SyncChildren();
+        }
+
+        public ObservableCollection<Element3D> Children { get; } = new ObservableCollection<Element3D>();
+
+        protected override SceneNode OnCreateSceneNode() => new GroupNode { WrapperSource = this };
+
+        private void SyncChildren()
+        {
+            var group = (GroupNode)SceneNode;
+            group.Clear();
+            foreach (Element3D child in Children)
+                group.AddChildNode(child.SceneNode);
+        }
+    }
+
+    public class GroupModel3D : GroupElement3D
+    {
+    }
+
+    public class TopMostGroup3D : GroupElement3D
+    {
+        public bool EnableTopMost { get; set; } = true;
+    }
+
+    public enum ScreenSpacedMode
+    {
+        RelativeScreenSpaced,
+        AbsolutePosition3D,
+        AbsoluteScreen,
+    }
+
+    public class ScreenSpacedGroup3D : GroupElement3D
+    {
+        public ScreenSpacedMode Mode { get; set; }
+    }
+
+    public abstract class GeometryModel3D : Element3D
+    {
+        public Geometry3D Geometry { get; set; }
+
+        public CullMode CullMode { get; set; } = CullMode.None;
+
+        public FillMode FillMode { get; set; } = FillMode.Solid;
+
+        public int DepthBias { get; set; }
+
+        public bool IsSelected { get; set; }
+
+        public bool IsHitTestVisible3D { get; set; } = true;
+
+        public string PostEffects { get; set; }
+
+        protected override SceneNode OnCreateSceneNode() => new GeometryNode { WrapperSource = this };
+    }
+
+    public abstract class MaterialGeometryModel3D : GeometryModel3D
+    {
+        public Material Material { get; set; }
+
+        protected override SceneNode OnCreateSceneNode() => new MaterialGeometryNode { WrapperSource = this };
+    }
+
+    public class MeshGeometryModel3D : MaterialGeometryModel3D
+    {
+        public bool FrontCounterClockwise { get; set; } = true;
+
+        protected override SceneNode OnCreateSceneNode() => new MeshNode { WrapperSource = this };
+    }
+
+    public class LineGeometryModel3D : GeometryModel3D
+    {
+        public System.Windows.Media.Color Color { get; set; } = System.Windows.Media.Colors.Black;
+
+        public double Thickness { get; set; } = 1;
+
+        public double Smoothness { get; set; }
+    }
+
+    public class LineMaterialGeometryModel3D : MaterialGeometryModel3D
+    {
+    }
+
+    public class PointGeometryModel3D : GeometryModel3D
+    {
+        public System.Windows.Media.Color Color { get; set; } = System.Windows.Media.Colors.Black;
+
+        public Size Size { get; set; } = new Size(1, 1);
+    }
+
+    public class BillboardTextModel3D : GeometryModel3D
+    {
+    }
+
+    public abstract class Light3D : Element3D
+    {
+        public System.Windows.Media.Color Color { get; set; } = System.Windows.Media.Colors.Gray;
+    }
+
+    public class DirectionalLight3D : Light3D
+    {
+        public Vector3D Direction { get; set; }
+    }
+
+    public class AmbientLight3D : Light3D
+    {
+    }
+
+    public abstract class PostEffectMeshBase : Element3D
+    {
+        public string EffectName { get; set; }
+    }
+
+    public class PostEffectMeshXRayGrid : PostEffectMeshBase
+    {
+    }
+
+    public class PostEffectMeshXRay : PostEffectMeshBase
+    {
+    }
+
+    public class PostEffectMeshOutlineBlur : PostEffectMeshBase
+    {
+    }
+
+    public class PostEffectMeshBorderHighlight : PostEffectMeshBase
+    {
+    }
+
+    public class CoordinateSystemModel3D : Element3D
+    {
+    }
+
+    public class CoordinateSystemLabel3D : Element3D
+    {
+    }
+}

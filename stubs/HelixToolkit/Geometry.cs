@@ -1,0 +1,111 @@
+// Stand-in for HelixToolkit.Wpf.SharpDX: geometries. They keep their positions, indices, normals, colours
+// and texture coordinates and work out their bounds; no GPU buffers are made.
+using System;
+using System.Collections.Generic;
+using SharpDX;
+
+namespace HelixToolkit.Wpf.SharpDX
+{
+    public abstract class Geometry3D
+    {
+        private Vector3Collection positions;
+
+        public Guid GUID { get; set; } = Guid.NewGuid();
+
+        public Vector3Collection Positions
+        {
+            get { return positions; }
+            set { positions = value; UpdateBounds(); }
+        }
+
+        public IntCollection Indices { get; set; }
+
+        public Color4Collection Colors { get; set; }
+
+        public BoundingBox Bound { get; private set; }
+
+        public BoundingSphere BoundingSphere { get; private set; }
+
+        public void UpdateBounds()
+        {
+            if (positions == null || positions.Count == 0)
+            {
+                Bound = new BoundingBox();
+                BoundingSphere = new BoundingSphere();
+                return;
+            }
+            Bound = BoundingBox.FromPoints(positions.ToArray());
+            BoundingSphere = BoundingSphere.FromBox(Bound);
+        }
+
+        /// <summary>
+        /// No hit-test octree is kept here; the bounds are brought up to date.
+        /// </summary>
+        public void UpdateOctree(bool force = false)
+        {
+            UpdateBounds();
+        }
+    }
+
+    public class MeshGeometry3D : Geometry3D
+    {
+        public Vector3Collection Normals { get; set; }
+
+        public Vector2Collection TextureCoordinates { get; set; }
+
+        public Vector3Collection Tangents { get; set; }
+
+        public Vector3Collection BiTangents { get; set; }
+
+        public IntCollection TriangleIndices
+        {
+            get { return Indices; }
+            set { Indices = value; }
+        }
+
+        /// <summary>
+        /// The triangles, three corners each.
+        /// </summary>
+        public IEnumerable<Triangle> Triangles
+        {
+            get
+            {
+                if (Indices == null || Positions == null)
+                    yield break;
+                for (int i = 0; i + 2 < Indices.Count; i += 3)
+                    yield return new Triangle { P0 = Positions[Indices[i]], P1 = Positions[Indices[i + 1]], P2 = Positions[Indices[i + 2]] };
+            }
+        }
+    }
+
+    public struct Triangle
+    {
+        public Vector3 P0, P1, P2;
+    }
+
+    public class LineGeometry3D : Geometry3D
+    {
+        /// <summary>
+        /// The segments, two ends each.
+        /// </summary>
+        public IEnumerable<Line> Lines
+        {
+            get
+            {
+                if (Indices == null || Positions == null)
+                    yield break;
+                for (int i = 0; i + 1 < Indices.Count; i += 2)
+                    yield return new Line { P0 = Positions[Indices[i]], P1 = Positions[Indices[i + 1]] };
+            }
+        }
+    }
+
+    public struct Line
+    {
+        public Vector3 P0, P1;
+    }
+
+    public class PointGeometry3D : Geometry3D
+    {
+    }
+}
