@@ -27,6 +27,18 @@ namespace HelixToolkit.Wpf.SharpDX
         public bool IsRendering { get; set; } = true;
 
         public bool IsThrowingShadow { get; set; }
+
+        public bool Visible => Visibility == Visibility.Visible && IsRendering;
+
+        /// <summary>
+        /// The bounds of this element's geometry (empty where it has none).
+        /// </summary>
+        public virtual BoundingBox Bounds => SceneNode.Bounds;
+
+        /// <summary>
+        /// The bounds with this element's transform applied.
+        /// </summary>
+        public BoundingBox BoundsWithTransform => SceneNode.BoundsWithTransform;
     }
 
     public class GroupElement3D : Element3D
@@ -53,7 +65,7 @@ namespace HelixToolkit.Wpf.SharpDX
     {
     }
 
-    public class TopMostGroup3D : GroupElement3D
+    public class TopMostGroup3D : GroupModel3D
     {
         public bool EnableTopMost { get; set; } = true;
     }
@@ -68,6 +80,16 @@ namespace HelixToolkit.Wpf.SharpDX
     public class ScreenSpacedGroup3D : GroupElement3D
     {
         public ScreenSpacedMode Mode { get; set; }
+
+        public double SizeScale { get; set; } = 1;
+
+        public bool EnableMover { get; set; } = true;
+
+        public double RelativeScreenLocationX { get; set; } = -0.8;
+
+        public double RelativeScreenLocationY { get; set; } = -0.8;
+
+        public Point3D AbsolutePosition3D { get; set; }
     }
 
     public abstract class GeometryModel3D : Element3D
@@ -86,6 +108,14 @@ namespace HelixToolkit.Wpf.SharpDX
 
         public string PostEffects { get; set; }
 
+        public ushort RenderOrder { get; set; }
+
+        public bool IsTransparent { get; set; }
+
+        public double HitTestThickness { get; set; } = 1;
+
+        public bool IsRenderable => Visible && Geometry != null && Geometry.Positions != null && Geometry.Positions.Count > 0;
+
         protected override SceneNode OnCreateSceneNode() => new GeometryNode { WrapperSource = this };
     }
 
@@ -100,6 +130,10 @@ namespace HelixToolkit.Wpf.SharpDX
     {
         public bool FrontCounterClockwise { get; set; } = true;
 
+        public bool RenderWireframe { get; set; }
+
+        public bool InvertNormal { get; set; }
+
         protected override SceneNode OnCreateSceneNode() => new MeshNode { WrapperSource = this };
     }
 
@@ -110,6 +144,8 @@ namespace HelixToolkit.Wpf.SharpDX
         public double Thickness { get; set; } = 1;
 
         public double Smoothness { get; set; }
+
+        public bool FixedSize { get; set; } = true;
     }
 
     public class LineMaterialGeometryModel3D : MaterialGeometryModel3D
@@ -125,6 +161,7 @@ namespace HelixToolkit.Wpf.SharpDX
 
     public class BillboardTextModel3D : GeometryModel3D
     {
+        public bool FixedSize { get; set; } = true;
     }
 
     public abstract class Light3D : Element3D

@@ -7,6 +7,20 @@ namespace HelixToolkit.Wpf.SharpDX
     public abstract class Material
     {
         public string Name { get; set; }
+
+        public bool IsFrozen { get; private set; }
+
+        public Material Clone()
+        {
+            var copy = (Material)MemberwiseClone();
+            copy.IsFrozen = false;
+            return copy;
+        }
+
+        public void Freeze()
+        {
+            IsFrozen = true;
+        }
     }
 
     public class PhongMaterial : Material
@@ -18,10 +32,32 @@ namespace HelixToolkit.Wpf.SharpDX
         public Color4 ReflectiveColor { get; set; }
         public float SpecularShininess { get; set; } = 1;
         public TextureModel DiffuseMap { get; set; }
+        public TextureModel NormalMap { get; set; }
+        public bool EnableFlatShading { get; set; }
+    }
+
+    public class PBRMaterial : Material
+    {
+        public Color4 AlbedoColor { get; set; } = Color4.White;
+        public TextureModel AlbedoMap { get; set; }
+        public TextureModel NormalMap { get; set; }
+        public double MetallicFactor { get; set; }
+        public double RoughnessFactor { get; set; }
     }
 
     public class DiffuseMaterial : Material
     {
+        public DiffuseMaterial()
+        {
+        }
+
+        public DiffuseMaterial(Model.DiffuseMaterialCore core)
+        {
+            Name = core.Name;
+            DiffuseColor = core.DiffuseColor;
+            DiffuseMap = core.DiffuseMap;
+        }
+
         public Color4 DiffuseColor { get; set; } = Color4.White;
         public TextureModel DiffuseMap { get; set; }
     }
@@ -36,6 +72,8 @@ namespace HelixToolkit.Wpf.SharpDX
         public double Thickness { get; set; } = 1;
         public double Smoothness { get; set; }
         public TextureModel Texture { get; set; }
+        public double TextureScale { get; set; } = 1;
+        public bool FixedSize { get; set; } = true;
     }
 
     public class LineArrowHeadMaterial : LineMaterial
@@ -52,10 +90,15 @@ namespace HelixToolkit.Wpf.SharpDX
     /// </summary>
     public class TextureModel
     {
-        public TextureModel(Stream stream)
+        public TextureModel(Stream stream, bool autoCloseStream = false)
         {
             CompressedStream = stream;
+            AutoCloseStream = autoCloseStream;
         }
+
+        public static TextureModel Create(string file) => file == null ? null : new TextureModel(file);
+
+        public bool AutoCloseStream { get; }
 
         public TextureModel(string file)
         {

@@ -16,17 +16,50 @@ namespace HelixToolkit.Wpf.SharpDX.Model
         public Color4 EmissiveColor { get; set; }
         public float SpecularShininess { get; set; } = 1;
         public TextureModel DiffuseMap { get; set; }
+        public string DiffuseMapFilePath { get; set; }
+        public string DiffuseAlphaMapFilePath { get; set; }
+        public string DisplacementMapFilePath { get; set; }
+        public string EmissiveMapFilePath { get; set; }
+        public string NormalMapFilePath { get; set; }
+        public string SpecularColorMapFilePath { get; set; }
+
+        public PhongMaterial ConvertToPhongMaterial()
+        {
+            return new PhongMaterial
+            {
+                Name = Name,
+                DiffuseColor = DiffuseColor,
+                AmbientColor = AmbientColor,
+                SpecularColor = SpecularColor,
+                EmissiveColor = EmissiveColor,
+                SpecularShininess = SpecularShininess,
+                DiffuseMap = DiffuseMap,
+            };
+        }
     }
 
     public class DiffuseMaterialCore : MaterialCore
     {
         public Color4 DiffuseColor { get; set; } = Color4.White;
         public TextureModel DiffuseMap { get; set; }
+        public string DiffuseMapFilePath { get; set; }
     }
 
     public class PBRMaterialCore : MaterialCore
     {
         public Color4 AlbedoColor { get; set; } = Color4.White;
         public TextureModel AlbedoMap { get; set; }
+        public string AlbedoMapFilePath { get; set; }
+        public string AmbientOcculsionMapFilePath { get; set; }
+        public string IrradianceMapFilePath { get; set; }
+        public string RoughnessMetallicMapFilePath { get; set; }
+        public string DisplacementMapFilePath { get; set; }
+        public string EmissiveMapFilePath { get; set; }
+        public string NormalMapFilePath { get; set; }
+
+        public PBRMaterial ConvertToPBRMaterial()
+        {
+            return new PBRMaterial { Name = Name, AlbedoColor = AlbedoColor, AlbedoMap = AlbedoMap };
+        }
     }
 }
