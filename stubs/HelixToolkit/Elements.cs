@@ -123,6 +123,8 @@ namespace HelixToolkit.Wpf.SharpDX
     {
         public Material Material { get; set; }
 
+        public bool IsNormalFlippingReEnabled { get; set; }
+
         protected override SceneNode OnCreateSceneNode() => new MaterialGeometryNode { WrapperSource = this };
     }
 
@@ -133,6 +135,8 @@ namespace HelixToolkit.Wpf.SharpDX
         public bool RenderWireframe { get; set; }
 
         public bool InvertNormal { get; set; }
+
+        public bool RenderCustom { get; set; }
 
         protected override SceneNode OnCreateSceneNode() => new MeshNode { WrapperSource = this };
     }

@@ -1,7 +1,6 @@
 // Stand-in for HelixToolkit.Wpf.SharpDX: geometries. They keep their positions, indices, normals, colours
 // and texture coordinates and work out their bounds; no GPU buffers are made.
 using System;
-using System.Collections.Generic;
 using SharpDX;
 
 namespace HelixToolkit.Wpf.SharpDX
@@ -59,50 +58,13 @@ namespace HelixToolkit.Wpf.SharpDX
 
         public IntCollection TriangleIndices
         {
-            get { return Indices; }
+            get { return Indices ?? (Indices = new IntCollection()); }
             set { Indices = value; }
         }
-
-        /// <summary>
-        /// The triangles, three corners each.
-        /// </summary>
-        public IEnumerable<Triangle> Triangles
-        {
-            get
-            {
-                if (Indices == null || Positions == null)
-                    yield break;
-                for (int i = 0; i + 2 < Indices.Count; i += 3)
-                    yield return new Triangle { P0 = Positions[Indices[i]], P1 = Positions[Indices[i + 1]], P2 = Positions[Indices[i + 2]] };
-            }
-        }
-    }
-
-    public struct Triangle
-    {
-        public Vector3 P0, P1, P2;
     }
 
     public class LineGeometry3D : Geometry3D
     {
-        /// <summary>
-        /// The segments, two ends each.
-        /// </summary>
-        public IEnumerable<Line> Lines
-        {
-            get
-            {
-                if (Indices == null || Positions == null)
-                    yield break;
-                for (int i = 0; i + 1 < Indices.Count; i += 2)
-                    yield return new Line { P0 = Positions[Indices[i]], P1 = Positions[Indices[i + 1]] };
-            }
-        }
-    }
-
-    public struct Line
-    {
-        public Vector3 P0, P1;
     }
 
     public class PointGeometry3D : Geometry3D

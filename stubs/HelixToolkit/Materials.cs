@@ -1,25 +1,41 @@
 // Stand-in for HelixToolkit.Wpf.SharpDX: materials and textures. They keep their colours and maps.
+using System;
 using System.IO;
+using System.Reflection;
+using System.Windows;
 using SharpDX;
 
 namespace HelixToolkit.Wpf.SharpDX
 {
-    public abstract class Material
+    /// <summary>
+    /// A material is a WPF Freezable, as callers clone and freeze it.
+    /// </summary>
+    public abstract class Material : Freezable
     {
         public string Name { get; set; }
 
-        public bool IsFrozen { get; private set; }
+        protected override Freezable CreateInstanceCore() => (Freezable)Activator.CreateInstance(GetType());
 
-        public Material Clone()
+        protected override void CloneCore(Freezable sourceFreezable)
         {
-            var copy = (Material)MemberwiseClone();
-            copy.IsFrozen = false;
-            return copy;
+            base.CloneCore(sourceFreezable);
+            CopyValues(sourceFreezable);
         }
 
-        public void Freeze()
+        protected override void CloneCurrentValueCore(Freezable sourceFreezable)
         {
-            IsFrozen = true;
+            base.CloneCurrentValueCore(sourceFreezable);
+            CopyValues(sourceFreezable);
+        }
+
+        /// <summary>
+        /// Copies the values kept in plain properties, which the Freezable copy does not carry.
+        /// </summary>
+        private void CopyValues(Freezable source)
+        {
+            foreach (PropertyInfo property in GetType().GetProperties(BindingFlags.Public | BindingFlags.Instance))
+                if (property.CanRead && property.CanWrite && property.DeclaringType != typeof(Freezable) && property.DeclaringType != typeof(DependencyObject))
+                    property.SetValue(this, property.GetValue(source));
         }
     }
 

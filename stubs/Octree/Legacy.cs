@@ -84,6 +84,12 @@ namespace Octree
                       new Point(Math.Max(max.X, point.X), Math.Max(max.Y, point.Y), Math.Max(max.Z, point.Z)));
         }
 
+        public void Encapsulate(BoundingBox box)
+        {
+            Encapsulate(box.Min);
+            Encapsulate(box.Max);
+        }
+
         public void Expand(double amount)
         {
             amount *= 0.5;

@@ -113,3 +113,9 @@ namespace Tmds.Utils
         }
     }
 }
+
+namespace Tmds.ExecFunction
+{
+    // The namespace some callers name in a using line (the calls live in Tmds.Utils); nothing of it is called.
+    internal static class NamespaceMarker { }
+}

@@ -4,3 +4,13 @@ namespace DotSpatial.Projections.Transforms
 {
     internal static class NamespaceMarker { }
 }
+
+namespace DotSpatial.Projections.CoordinateSystems
+{
+    internal static class NamespaceMarker { }
+}
+
+namespace DotSpatial.Units
+{
+    internal static class NamespaceMarker { }
+}

@@ -43,6 +43,17 @@ namespace HelixToolkit.Wpf.SharpDX.Assimp
 
     public class Importer
     {
+        /// <summary>
+        /// The file extensions (with dot) that can be read: those of the AssimpNet stand-in.
+        /// </summary>
+        public static string[] SupportedFormats { get; } = { ".obj", ".stl" };
+
+        /// <summary>
+        /// A file dialog filter of the readable formats.
+        /// </summary>
+        public static string SupportedFormatsString =>
+            "3D-Modelle|" + string.Join(";", SupportedFormats.Select(f => "*" + f)) + "|" + string.Join("|", SupportedFormats.Select(f => f.TrimStart('.').ToUpperInvariant() + "|*" + f));
+
         public ImporterConfiguration Configuration { get; set; } = new ImporterConfiguration();
 
         /// <summary>
@@ -117,6 +128,17 @@ namespace HelixToolkit.Wpf.SharpDX.Assimp
 
     public class Exporter
     {
+        /// <summary>
+        /// The formats that can be written: those of the AssimpNet stand-in.
+        /// </summary>
+        public static List<ExportFormatDescription> SupportedFormats { get; } = global::Assimp.Unmanaged.AssimpLibrary.Instance.GetExportFormatDescriptions().ToList();
+
+        /// <summary>
+        /// A file dialog filter of the writable formats, in the order of SupportedFormats.
+        /// </summary>
+        public static string SupportedFormatsString =>
+            string.Join("|", SupportedFormats.Select(f => f.Description + "|*." + f.FileExtension.TrimStart('.')));
+
         /// <summary>
         /// Writes the meshes of the scene (with their total transforms applied) in the given Assimp format.
         /// </summary>

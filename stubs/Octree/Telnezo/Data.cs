@@ -82,6 +82,16 @@ namespace fennoNor.telnezo.Octree.Data
             Encapsulate(box.Max);
         }
 
+        /// <summary>
+        /// Grows the size by amount (each side by half of it).
+        /// </summary>
+        public void Expand(double amount)
+        {
+            var half = new OcVector(amount / 2, amount / 2, amount / 2);
+            Min = Min - half;
+            Max = Max + half;
+        }
+
         public bool Intersects(BoundingBox box) => ToBox().Intersects(box.ToBox());
 
         public bool Contains(OcVector point) => ToBox().SqrDistance(point.X, point.Y, point.Z) == 0;
