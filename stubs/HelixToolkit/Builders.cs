@@ -33,6 +33,21 @@ namespace HelixToolkit.Wpf.SharpDX
         }
 
         /// <summary>
+        /// The twelve edges of an axis-aligned box.
+        /// </summary>
+        public void AddBox(Vector3 center, double xLength, double yLength, double zLength)
+        {
+            var h = new Vector3((float)xLength / 2, (float)yLength / 2, (float)zLength / 2);
+            var c = new Vector3[8];
+            for (int i = 0; i < 8; i++)
+                c[i] = center + new Vector3((i & 1) != 0 ? h.X : -h.X, (i & 2) != 0 ? h.Y : -h.Y, (i & 4) != 0 ? h.Z : -h.Z);
+            for (int i = 0; i < 8; i++)
+                for (int bit = 1; bit < 8; bit <<= 1)
+                    if ((i & bit) == 0)
+                        AddLine(c[i], c[i | bit]);
+        }
+
+        /// <summary>
         /// A grid of lines on the given face plane through the origin: countX by countY cells of the given spacing.
         /// </summary>
         public void AddGrid(BoxFaces plane, int countX, int countY, float spacingX, float spacingY)
@@ -116,6 +131,31 @@ namespace HelixToolkit.Wpf.SharpDX
                 AddQuad(p1 + a, p1 + b, p2 + b, p2 + a);
                 AddTriangle(p1, p1 + b, p1 + a);
                 AddTriangle(p2, p2 + a, p2 + b);
+            }
+        }
+
+        /// <summary>
+        /// A sphere of thetaDiv segments around and phiDiv from pole to pole.
+        /// </summary>
+        public void AddSphere(Vector3 center, double radius, int thetaDiv = 20, int phiDiv = 10)
+        {
+            Vector3 Point(int t, int p)
+            {
+                double theta = 2 * Math.PI * t / thetaDiv, phi = Math.PI * p / phiDiv;
+                return center + new Vector3((float)(Math.Sin(phi) * Math.Cos(theta)), (float)(Math.Sin(phi) * Math.Sin(theta)), (float)Math.Cos(phi)) * (float)radius;
+            }
+            for (int p = 0; p < phiDiv; p++)
+            {
+                for (int t = 0; t < thetaDiv; t++)
+                {
+                    Vector3 a = Point(t, p), b = Point(t + 1, p), c = Point(t + 1, p + 1), d = Point(t, p + 1);
+                    if (p == 0)
+                        AddTriangle(a, d, c);
+                    else if (p == phiDiv - 1)
+                        AddTriangle(a, d, b);
+                    else
+                        AddQuad(a, d, c, b);
+                }
             }
         }
 

@@ -43,12 +43,17 @@ namespace HelixToolkit.Wpf.SharpDX
 
     public class GroupElement3D : Element3D
     {
+        private readonly ObservableCollection<Element3D> children = new ObservableCollection<Element3D>();
+
         public GroupElement3D()
         {
-            Children.CollectionChanged += (s, e) => SyncChildren();
+            children.CollectionChanged += (s, e) => SyncChildren();
         }
 
-        public ObservableCollection<Element3D> Children { get; } = new ObservableCollection<Element3D>();
+        /// <summary>
+        /// The child elements; their scene nodes are kept as the children of this element's node.
+        /// </summary>
+        public IList<Element3D> Children => children;
 
         protected override SceneNode OnCreateSceneNode() => new GroupNode { WrapperSource = this };
 
@@ -56,7 +61,7 @@ namespace HelixToolkit.Wpf.SharpDX
         {
             var group = (GroupNode)SceneNode;
             group.Clear();
-            foreach (Element3D child in Children)
+            foreach (Element3D child in children)
                 group.AddChildNode(child.SceneNode);
         }
     }
@@ -106,7 +111,22 @@ namespace HelixToolkit.Wpf.SharpDX
 
         public bool IsHitTestVisible3D { get; set; } = true;
 
-        public string PostEffects { get; set; }
+        /// <summary>
+        /// Names of post effects, separated by ';' or ','; they are handed to the scene node.
+        /// </summary>
+        public string PostEffects
+        {
+            get { return postEffects; }
+            set
+            {
+                postEffects = value;
+                SceneNode.ClearPostEffect();
+                foreach (string name in (value ?? "").Split(new[] { ';', ',' }, StringSplitOptions.RemoveEmptyEntries))
+                    SceneNode.AddPostEffect(name.Trim());
+            }
+        }
+
+        private string postEffects;
 
         public ushort RenderOrder { get; set; }
 

@@ -1,6 +1,7 @@
 // Stand-in for HelixToolkit.Wpf.SharpDX: geometries. They keep their positions, indices, normals, colours
 // and texture coordinates and work out their bounds; no GPU buffers are made.
 using System;
+using System.Collections.Generic;
 using SharpDX;
 
 namespace HelixToolkit.Wpf.SharpDX
@@ -60,6 +61,37 @@ namespace HelixToolkit.Wpf.SharpDX
         {
             get { return Indices ?? (Indices = new IntCollection()); }
             set { Indices = value; }
+        }
+
+        /// <summary>
+        /// The triangles, three corners each.
+        /// </summary>
+        public IEnumerable<Triangle> Triangles
+        {
+            get
+            {
+                if (Indices == null || Positions == null)
+                    yield break;
+                for (int i = 0; i + 2 < Indices.Count; i += 3)
+                    yield return new Triangle(Positions[Indices[i]], Positions[Indices[i + 1]], Positions[Indices[i + 2]]);
+            }
+        }
+
+        /// <summary>
+        /// One triangle of the mesh (nested, so that it does not clash with the callers' own Triangle types).
+        /// </summary>
+        public struct Triangle
+        {
+            public Triangle(Vector3 p0, Vector3 p1, Vector3 p2)
+            {
+                P0 = p0;
+                P1 = p1;
+                P2 = p2;
+            }
+
+            public Vector3 P0 { get; }
+            public Vector3 P1 { get; }
+            public Vector3 P2 { get; }
         }
     }
 

@@ -10,6 +10,7 @@ namespace HelixToolkit.Wpf.SharpDX.Model.Scene
     public class SceneNode
     {
         private readonly List<SceneNode> items = new List<SceneNode>();
+        private readonly HashSet<string> postEffects = new HashSet<string>();
 
         public string Name { get; set; }
 
@@ -22,6 +23,16 @@ namespace HelixToolkit.Wpf.SharpDX.Model.Scene
         public SceneNode Parent { get; private set; }
 
         public ushort RenderOrder { get; set; }
+
+        public bool HasAnyPostEffect => postEffects.Count > 0;
+
+        public bool HasPostEffect(string effectName) => postEffects.Contains(effectName);
+
+        public void AddPostEffect(string effectName) => postEffects.Add(effectName);
+
+        public void RemovePostEffect(string effectName) => postEffects.Remove(effectName);
+
+        public void ClearPostEffect() => postEffects.Clear();
 
         public Matrix ModelMatrix { get; set; } = Matrix.Identity;
 
