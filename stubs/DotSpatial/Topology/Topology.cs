@@ -1,4 +1,7 @@
 // Stand-in for DotSpatial.Topology: the coordinate and feature type values that the data classes hand out.
+using System.Collections.Generic;
+using System.Linq;
+
 namespace DotSpatial.Topology
 {
     public class Coordinate
@@ -22,6 +25,19 @@ namespace DotSpatial.Topology
         /// NaN where the shape has no heights.
         /// </summary>
         public double Z { get; set; } = double.NaN;
+    }
+
+    /// <summary>
+    /// A line through the given coordinates.
+    /// </summary>
+    public class LineString
+    {
+        public LineString(IEnumerable<Coordinate> coordinates)
+        {
+            Coordinates = coordinates.ToList();
+        }
+
+        public IList<Coordinate> Coordinates { get; }
     }
 
     public enum FeatureType

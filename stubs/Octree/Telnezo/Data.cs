@@ -101,3 +101,9 @@ namespace fennoNor.telnezo.Octree.Data
         public override string ToString() => $"Min {Min}, Max {Max}";
     }
 }
+
+namespace fennoNor.telnezo.Octree.Base
+{
+    // The namespace some callers name in a using line; nothing of it is called.
+    internal static class NamespaceMarker { }
+}
