@@ -82,7 +82,7 @@ namespace HelixToolkit.Wpf.SharpDX
         AbsoluteScreen,
     }
 
-    public class ScreenSpacedGroup3D : GroupElement3D
+    public class ScreenSpacedGroup3D : GroupModel3D
     {
         public ScreenSpacedMode Mode { get; set; }
 
