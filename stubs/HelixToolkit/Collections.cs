@@ -11,20 +11,6 @@ namespace HelixToolkit.Wpf.SharpDX
         public Vector3Collection(IEnumerable<Vector3> items) : base(items) { }
     }
 
-    public class Vector2Collection : List<Vector2>
-    {
-        public Vector2Collection() { }
-        public Vector2Collection(int capacity) : base(capacity) { }
-        public Vector2Collection(IEnumerable<Vector2> items) : base(items) { }
-    }
-
-    public class Color4Collection : List<Color4>
-    {
-        public Color4Collection() { }
-        public Color4Collection(int capacity) : base(capacity) { }
-        public Color4Collection(IEnumerable<Color4> items) : base(items) { }
-    }
-
     public class IntCollection : List<int>
     {
         public IntCollection() { }

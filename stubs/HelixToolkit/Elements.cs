@@ -24,11 +24,7 @@ namespace HelixToolkit.Wpf.SharpDX
 
         public Transform3D Transform { get; set; } = Transform3D.Identity;
 
-        public bool IsRendering { get; set; } = true;
-
-        public bool IsThrowingShadow { get; set; }
-
-        public bool Visible => Visibility == Visibility.Visible && IsRendering;
+        public bool Visible => Visibility == Visibility.Visible;
 
         /// <summary>
         /// The bounds of this element's geometry (empty where it has none).
@@ -107,10 +103,6 @@ namespace HelixToolkit.Wpf.SharpDX
 
         public int DepthBias { get; set; }
 
-        public bool IsSelected { get; set; }
-
-        public bool IsHitTestVisible3D { get; set; } = true;
-
         /// <summary>
         /// Names of post effects, separated by ';' or ','; they are handed to the scene node.
         /// </summary>
@@ -150,8 +142,6 @@ namespace HelixToolkit.Wpf.SharpDX
 
     public class MeshGeometryModel3D : MaterialGeometryModel3D
     {
-        public bool FrontCounterClockwise { get; set; } = true;
-
         public bool RenderWireframe { get; set; }
 
         public bool InvertNormal { get; set; }
@@ -166,8 +156,6 @@ namespace HelixToolkit.Wpf.SharpDX
         public System.Windows.Media.Color Color { get; set; } = System.Windows.Media.Colors.Black;
 
         public double Thickness { get; set; } = 1;
-
-        public double Smoothness { get; set; }
 
         public bool FixedSize { get; set; } = true;
     }

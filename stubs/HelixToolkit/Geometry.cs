@@ -1,5 +1,5 @@
-// Stand-in for HelixToolkit.Wpf.SharpDX: geometries. They keep their positions, indices, normals, colours
-// and texture coordinates and work out their bounds; no GPU buffers are made.
+// Stand-in for HelixToolkit.Wpf.SharpDX: geometries. They keep their positions, indices and normals and work
+// out their bounds; no GPU buffers are made.
 using System;
 using System.Collections.Generic;
 using SharpDX;
@@ -10,8 +10,6 @@ namespace HelixToolkit.Wpf.SharpDX
     {
         private Vector3Collection positions;
 
-        public Guid GUID { get; set; } = Guid.NewGuid();
-
         public Vector3Collection Positions
         {
             get { return positions; }
@@ -19,8 +17,6 @@ namespace HelixToolkit.Wpf.SharpDX
         }
 
         public IntCollection Indices { get; set; }
-
-        public Color4Collection Colors { get; set; }
 
         public BoundingBox Bound { get; private set; }
 
@@ -50,12 +46,6 @@ namespace HelixToolkit.Wpf.SharpDX
     public class MeshGeometry3D : Geometry3D
     {
         public Vector3Collection Normals { get; set; }
-
-        public Vector2Collection TextureCoordinates { get; set; }
-
-        public Vector3Collection Tangents { get; set; }
-
-        public Vector3Collection BiTangents { get; set; }
 
         public IntCollection TriangleIndices
         {

@@ -13,13 +13,9 @@ namespace HelixToolkit.Wpf.SharpDX
 
         public Vector3 PointHit { get; set; }
 
-        public Vector3 NormalAtHit { get; set; }
-
         public Geometry3D Geometry { get; set; }
 
         public Tuple<int, int, int> TriangleIndices { get; set; }
-
-        public object Tag { get; set; }
 
         public bool IsValid { get; set; }
     }
@@ -27,8 +23,6 @@ namespace HelixToolkit.Wpf.SharpDX
     public class LineHitTestResult : HitTestResult
     {
         public int LineIndex { get; set; }
-
-        public double RayToLineDistance { get; set; }
 
         public double LineHitPointScalar { get; set; }
     }

@@ -44,21 +44,12 @@ namespace HelixToolkit.Wpf.SharpDX
         public Color4 DiffuseColor { get; set; } = Color4.White;
         public Color4 AmbientColor { get; set; }
         public Color4 SpecularColor { get; set; }
-        public Color4 EmissiveColor { get; set; }
-        public Color4 ReflectiveColor { get; set; }
-        public float SpecularShininess { get; set; } = 1;
         public TextureModel DiffuseMap { get; set; }
-        public TextureModel NormalMap { get; set; }
         public bool EnableFlatShading { get; set; }
     }
 
     public class PBRMaterial : Material
     {
-        public Color4 AlbedoColor { get; set; } = Color4.White;
-        public TextureModel AlbedoMap { get; set; }
-        public TextureModel NormalMap { get; set; }
-        public double MetallicFactor { get; set; }
-        public double RoughnessFactor { get; set; }
     }
 
     public class DiffuseMaterial : Material
@@ -86,7 +77,6 @@ namespace HelixToolkit.Wpf.SharpDX
     {
         public Color4 Color { get; set; } = Color4.Black;
         public double Thickness { get; set; } = 1;
-        public double Smoothness { get; set; }
         public TextureModel Texture { get; set; }
         public double TextureScale { get; set; } = 1;
         public bool FixedSize { get; set; } = true;
@@ -114,16 +104,16 @@ namespace HelixToolkit.Wpf.SharpDX
 
         public static TextureModel Create(string file) => file == null ? null : new TextureModel(file);
 
-        public bool AutoCloseStream { get; }
+        internal bool AutoCloseStream { get; }
 
         public TextureModel(string file)
         {
             FilePath = file;
         }
 
-        public Stream CompressedStream { get; }
+        internal Stream CompressedStream { get; }
 
-        public string FilePath { get; }
+        internal string FilePath { get; }
 
         public static implicit operator TextureModel(Stream stream) => stream == null ? null : new TextureModel(stream);
 

@@ -58,8 +58,6 @@ namespace HelixToolkit.Wpf.SharpDX
 
         public MSAALevel MSAA { get; set; }
 
-        public FXAALevel FXAALevel { get; set; }
-
         public bool RotateAroundMouseDownPoint { get; set; }
 
         public bool ZoomAroundMouseDownPoint { get; set; }

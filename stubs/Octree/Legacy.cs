@@ -1,4 +1,4 @@
-// Stand-in for the Octree library under its namespace Octree: Point, BoundingBox and Ray values and the
+// Stand-in for the Octree library under its namespace Octree: Point and BoundingBox values and the
 // BoundsOctree / PointOctree that keep items for spatial queries (over OctreeCore).
 using System;
 using System.Collections.Generic;
@@ -23,20 +23,6 @@ namespace Octree
         public static Point operator /(Point a, double d) => new Point(a.X / d, a.Y / d, a.Z / d);
 
         public override string ToString() => $"({X}, {Y}, {Z})";
-    }
-
-    public struct Ray
-    {
-        public Point Origin;
-        public Point Direction;
-
-        public Ray(Point origin, Point direction)
-        {
-            Origin = origin;
-            Direction = direction;
-        }
-
-        public Point GetPoint(double distance) => Origin + Direction * distance;
     }
 
     /// <summary>
@@ -129,31 +115,11 @@ namespace Octree
 
         public bool Remove(T obj, BoundingBox objBounds) => core.Remove(obj, objBounds.ToBox());
 
-        public bool IsColliding(BoundingBox checkBounds)
-        {
-            var result = new List<T>();
-            core.GetColliding(result, checkBounds.ToBox());
-            return result.Count > 0;
-        }
-
         /// <summary>
         /// Adds to collidingWith the items whose bounds meet checkBounds.
         /// </summary>
         public void GetColliding(List<T> collidingWith, BoundingBox checkBounds) => core.GetColliding(collidingWith, checkBounds.ToBox());
 
-        public void GetColliding(List<T> collidingWith, Ray checkRay, double maxDistance = double.PositiveInfinity)
-        {
-            core.GetColliding(collidingWith, checkRay.Origin.X, checkRay.Origin.Y, checkRay.Origin.Z,
-                checkRay.Direction.X, checkRay.Direction.Y, checkRay.Direction.Z, maxDistance);
-        }
-
-        public BoundingBox GetMaxBounds()
-        {
-            Box b = core.MaxBounds;
-            var box = new BoundingBox();
-            box.SetMinMax(new Point(b.MinX, b.MinY, b.MinZ), new Point(b.MaxX, b.MaxY, b.MaxZ));
-            return box;
-        }
     }
 
     /// <summary>

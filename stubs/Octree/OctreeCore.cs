@@ -101,8 +101,6 @@ namespace Octree.Internal
 
         public int Count { get; private set; }
 
-        public Box MaxBounds => root.Bounds;
-
         public void Add(T obj, Box box)
         {
             int attempts = 0;

@@ -35,12 +35,6 @@ namespace SkiaSharp.Views.Desktop
         [Category("Appearance")]
         public event EventHandler<SKPaintSurfaceEventArgs> PaintSurface;
 
-        [Bindable(false)]
-        [Browsable(false)]
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Hidden)]
-        [EditorBrowsable(EditorBrowsableState.Never)]
-        public SKSize CanvasSize => bitmap == null ? SKSize.Empty : new SKSize(bitmap.Width, bitmap.Height);
-
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);

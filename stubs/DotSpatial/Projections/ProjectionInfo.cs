@@ -15,15 +15,10 @@ namespace DotSpatial.Projections
         private const string DhdnDatum = "DATUM[\"Deutsches_Hauptdreiecksnetz\",SPHEROID[\"Bessel 1841\",6377397.155,299.1528128],TOWGS84[598.1,73.7,418.2,0.202,0.045,-2.455,6.7]]";
         private const string Pulkovo83Datum = "DATUM[\"Pulkovo_1942_83\",SPHEROID[\"Krassowsky 1940\",6378245,298.3],TOWGS84[24,-123,-94,0.02,-0.25,-0.13,1.1]]";
 
-        private ProjectionInfo(int epsg, CoordinateSystem coordinateSystem)
+        private ProjectionInfo(CoordinateSystem coordinateSystem)
         {
-            AuthorityCode = epsg;
             CoordinateSystem = coordinateSystem;
         }
-
-        public int AuthorityCode { get; }
-
-        public bool IsLatLon => CoordinateSystem is GeographicCoordinateSystem;
 
         internal CoordinateSystem CoordinateSystem { get; }
 
@@ -32,7 +27,7 @@ namespace DotSpatial.Projections
             string wkt = Wkt(epsg);
             if (wkt == null)
                 throw new ArgumentOutOfRangeException(nameof(epsg), epsg, "This EPSG code is not known.");
-            return new ProjectionInfo(epsg, new CoordinateSystemFactory().CreateFromWkt(wkt));
+            return new ProjectionInfo(new CoordinateSystemFactory().CreateFromWkt(wkt));
         }
 
         private static string Wkt(int epsg)

@@ -13,8 +13,6 @@ namespace HelixToolkit.Wpf.SharpDX.Model
         public Color4 DiffuseColor { get; set; } = Color4.White;
         public Color4 AmbientColor { get; set; }
         public Color4 SpecularColor { get; set; }
-        public Color4 EmissiveColor { get; set; }
-        public float SpecularShininess { get; set; } = 1;
         public TextureModel DiffuseMap { get; set; }
         public string DiffuseMapFilePath { get; set; }
         public string DiffuseAlphaMapFilePath { get; set; }
@@ -31,8 +29,6 @@ namespace HelixToolkit.Wpf.SharpDX.Model
                 DiffuseColor = DiffuseColor,
                 AmbientColor = AmbientColor,
                 SpecularColor = SpecularColor,
-                EmissiveColor = EmissiveColor,
-                SpecularShininess = SpecularShininess,
                 DiffuseMap = DiffuseMap,
             };
         }
@@ -47,8 +43,6 @@ namespace HelixToolkit.Wpf.SharpDX.Model
 
     public class PBRMaterialCore : MaterialCore
     {
-        public Color4 AlbedoColor { get; set; } = Color4.White;
-        public TextureModel AlbedoMap { get; set; }
         public string AlbedoMapFilePath { get; set; }
         public string AmbientOcculsionMapFilePath { get; set; }
         public string IrradianceMapFilePath { get; set; }
@@ -59,7 +53,7 @@ namespace HelixToolkit.Wpf.SharpDX.Model
 
         public PBRMaterial ConvertToPBRMaterial()
         {
-            return new PBRMaterial { Name = Name, AlbedoColor = AlbedoColor, AlbedoMap = AlbedoMap };
+            return new PBRMaterial { Name = Name };
         }
     }
 }

@@ -16,8 +16,6 @@ namespace HelixToolkit.Wpf.SharpDX.Model.Scene
 
         public object WrapperSource { get; set; }
 
-        public object Tag { get; set; }
-
         public bool Visible { get; set; } = true;
 
         public SceneNode Parent { get; private set; }
@@ -26,11 +24,7 @@ namespace HelixToolkit.Wpf.SharpDX.Model.Scene
 
         public bool HasAnyPostEffect => postEffects.Count > 0;
 
-        public bool HasPostEffect(string effectName) => postEffects.Contains(effectName);
-
         public void AddPostEffect(string effectName) => postEffects.Add(effectName);
-
-        public void RemovePostEffect(string effectName) => postEffects.Remove(effectName);
 
         public void ClearPostEffect() => postEffects.Clear();
 
@@ -103,12 +97,6 @@ namespace HelixToolkit.Wpf.SharpDX.Model.Scene
             items.Add(child);
         }
 
-        internal void Detach(SceneNode child)
-        {
-            if (items.Remove(child))
-                child.Parent = null;
-        }
-
         internal void DetachAll()
         {
             foreach (SceneNode child in items)
@@ -124,14 +112,6 @@ namespace HelixToolkit.Wpf.SharpDX.Model.Scene
             if (node == null || node.Parent != null)
                 return false;
             Attach(node);
-            return true;
-        }
-
-        public bool RemoveChildNode(SceneNode node)
-        {
-            if (node == null || node.Parent != this)
-                return false;
-            Detach(node);
             return true;
         }
 

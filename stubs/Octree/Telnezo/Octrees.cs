@@ -26,13 +26,6 @@ namespace fennoNor.telnezo.Octree
 
         public bool Remove(T obj, BoundingBox objBounds) => core.Remove(obj, objBounds.ToBox());
 
-        public bool IsColliding(BoundingBox checkBounds)
-        {
-            var result = new List<T>();
-            core.GetColliding(result, checkBounds.ToBox());
-            return result.Count > 0;
-        }
-
         /// <summary>
         /// The items whose bounds meet checkBounds.
         /// </summary>
