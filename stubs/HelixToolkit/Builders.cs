@@ -237,4 +237,15 @@ namespace HelixToolkit.Wpf.SharpDX
 
         public static Vector3 ToVector3(this System.Windows.Media.Media3D.Vector3D v) => new Vector3((float)v.X, (float)v.Y, (float)v.Z);
     }
+
+    public static class ColorExtensions
+    {
+        public static Color4 ToColor4(this System.Windows.Media.Color color) => new Color4(color.R / 255f, color.G / 255f, color.B / 255f, color.A / 255f);
+
+        public static System.Windows.Media.Color ToColor(this Color4 color)
+        {
+            byte Channel(float value) => (byte)Math.Round(Math.Min(Math.Max(value, 0f), 1f) * 255);
+            return System.Windows.Media.Color.FromArgb(Channel(color.Alpha), Channel(color.Red), Channel(color.Green), Channel(color.Blue));
+        }
+    }
 }

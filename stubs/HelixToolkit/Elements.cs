@@ -82,6 +82,8 @@ namespace HelixToolkit.Wpf.SharpDX
     {
         public ScreenSpacedMode Mode { get; set; }
 
+        protected override SceneNode OnCreateSceneNode() => new ScreenSpacedNode { WrapperSource = this };
+
         public double SizeScale { get; set; } = 1;
 
         public bool EnableMover { get; set; } = true;
@@ -160,8 +162,9 @@ namespace HelixToolkit.Wpf.SharpDX
         public bool FixedSize { get; set; } = true;
     }
 
-    public class LineMaterialGeometryModel3D : MaterialGeometryModel3D
+    public class LineMaterialGeometryModel3D : GeometryModel3D
     {
+        public Material Material { get; set; }
     }
 
     public class PointGeometryModel3D : GeometryModel3D

@@ -9,7 +9,10 @@ namespace HelixToolkit.Wpf.SharpDX
     {
         public double Distance { get; set; }
 
-        public object ModelHit { get; set; }
+        /// <summary>
+        /// The element that was hit.
+        /// </summary>
+        public Element3D ModelHit { get; set; }
 
         public Vector3 PointHit { get; set; }
 

@@ -75,7 +75,7 @@ namespace HelixToolkit.Wpf.SharpDX
 
     public class LineMaterial : Material
     {
-        public Color4 Color { get; set; } = Color4.Black;
+        public System.Windows.Media.Color Color { get; set; } = System.Windows.Media.Colors.Black;
         public double Thickness { get; set; } = 1;
         public TextureModel Texture { get; set; }
         public double TextureScale { get; set; } = 1;

@@ -67,7 +67,7 @@ namespace HelixToolkit.Wpf.SharpDX
         /// </summary>
         public IEnumerable<SceneNode> Renderables => Items.OfType<Element3D>().Select(e => e.SceneNode);
 
-        public event EventHandler CameraChanged;
+        public event System.Windows.RoutedEventHandler CameraChanged;
 
         public void InvalidateRender()
         {
@@ -109,7 +109,7 @@ namespace HelixToolkit.Wpf.SharpDX
             Camera.Position = newPosition;
             Camera.LookDirection = newDirection;
             Camera.UpDirection = newUpDirection;
-            CameraChanged?.Invoke(this, EventArgs.Empty);
+            CameraChanged?.Invoke(this, new System.Windows.RoutedEventArgs());
         }
 
         /// <summary>

@@ -118,9 +118,28 @@ namespace HelixToolkit.Wpf.SharpDX.Model.Scene
         public void Clear() => DetachAll();
     }
 
-    public class GeometryNode : SceneNode
+    /// <summary>
+    /// A node whose bounds can be asked for.
+    /// </summary>
+    public interface IBoundable
+    {
+        bool HasBound { get; }
+
+        BoundingBox BoundsWithTransform { get; }
+    }
+
+    public class GeometryNode : SceneNode, IBoundable
     {
         public Geometry3D Geometry { get; set; }
+
+        public bool HasBound => Geometry?.Positions != null && Geometry.Positions.Count > 0;
+    }
+
+    /// <summary>
+    /// The node of a group that is drawn in screen space.
+    /// </summary>
+    public class ScreenSpacedNode : GroupNode
+    {
     }
 
     public class MaterialGeometryNode : GeometryNode

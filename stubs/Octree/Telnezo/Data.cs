@@ -48,7 +48,10 @@ namespace fennoNor.telnezo.Octree.Data
         {
         }
 
-        public BoundingBox(OcVector center, OcVector size)
+        /// <summary>
+        /// A box of the given size around center; without a size, the box is the point itself.
+        /// </summary>
+        public BoundingBox(OcVector center, OcVector size = default)
         {
             Min = center - size * 0.5;
             Max = center + size * 0.5;
