@@ -29,7 +29,7 @@ namespace HelixToolkit.Wpf.SharpDX
         /// <summary>
         /// The bounds of this element's geometry (empty where it has none).
         /// </summary>
-        public virtual BoundingBox Bounds => SceneNode.Bounds;
+        public BoundingBox Bounds => SceneNode.Bounds;
 
         /// <summary>
         /// The bounds with this element's transform applied.
