@@ -146,7 +146,8 @@ namespace DevExpress.Utils
         public void ApplyTo(System.Windows.Forms.Control c)
         {
             if (c == null) return;
-            if (!backColor.IsEmpty && Options.UseBackColor) c.BackColor = backColor;
+            // A form takes no transparent back colour in WinForms; it keeps its own.
+            if (!backColor.IsEmpty && Options.UseBackColor && !(backColor.A < 255 && c is System.Windows.Forms.Form)) c.BackColor = backColor;
             if (!foreColor.IsEmpty && Options.UseForeColor) c.ForeColor = foreColor;
             if (HasFont && Options.UseFont) c.Font = Font;
         }
