@@ -93,10 +93,10 @@ namespace DevExpress.Utils.Behaviors.Common
 {
     public class ProcessCellEventArgs : EventArgs
     {
-        public ProcessCellEventArgs(object source, string fieldName, object recordId) { Source = source; FieldName = fieldName; RecordId = recordId; }
+        public ProcessCellEventArgs(object source, string fieldName, int recordId) { Source = source; FieldName = fieldName; RecordId = recordId; }
         public object Source { get; }
         public string FieldName { get; }
-        public object RecordId { get; }
+        public int RecordId { get; }
         public bool Disabled { get; set; }
     }
 
@@ -135,7 +135,7 @@ namespace DevExpress.Utils.Behaviors.Common
         public static DisabledCellBehavior Create(Type sourceType, string expression, AppearanceObject appearance) => Create(sourceType, expression, appearance, null);
 
         /// <summary>True when the handlers (or the expression on the row) disable the cell.</summary>
-        public bool IsCellDisabled(object row, string fieldName, object recordId)
+        public bool IsCellDisabled(object row, string fieldName, int recordId)
         {
             var e = new ProcessCellEventArgs(Target, fieldName, recordId);
             string expr = string.IsNullOrEmpty(Properties.Expression) ? Expression : Properties.Expression;
@@ -145,7 +145,7 @@ namespace DevExpress.Utils.Behaviors.Common
             return e.Disabled;
         }
         /// <summary>True when any disabled-cell behavior of the view disables the cell.</summary>
-        public static bool IsDisabled(object view, object row, string fieldName, object recordId)
+        public static bool IsDisabled(object view, object row, string fieldName, int recordId)
             => BehaviorManager.GetBehaviors(view).OfType<DisabledCellBehavior>().Any(b => b.IsCellDisabled(row, fieldName, recordId));
     }
 }

@@ -9,7 +9,7 @@ namespace DevExpress.XtraGrid
     internal static class DisabledCells
     {
         /// <summary>The appearance of a disabled cell, or null when no behavior of the view disables it.</summary>
-        internal static AppearanceObject Appearance(object view, object row, string fieldName, object recordId)
+        internal static AppearanceObject Appearance(object view, object row, string fieldName, int recordId)
         {
             foreach (var b in BehaviorManager.GetBehaviors(view).OfType<DisabledCellBehavior>())
                 if (b.IsCellDisabled(row, fieldName, recordId)) return b.Appearance;

@@ -129,21 +129,34 @@ namespace DevExpress.XtraVerticalGrid
         {
             if (updateCount > 0) return;
             BuildRows();
-            object shown = selectedObject == null ? null : CustomPropertyDescriptors != null ? (object)new DescriptorView(this, selectedObject) : selectedObject;
-            Grid.SelectedObject = shown;
+            if (provider != null) { TypeDescriptor.RemoveProvider(provider.Provider, provider.Target); provider = null; }
+            if (selectedObject != null)
+            {
+                // The WinForms grid reads the properties through TypeDescriptor: an instance provider gives it the rows' view of them.
+                provider = new RowsProvider(this, selectedObject);
+                TypeDescriptor.AddProvider(provider.Provider, selectedObject);
+            }
+            Grid.SelectedObject = selectedObject;
         }
 
         internal PropertyDescriptorCollection GetProperties(object source)
         {
             if (source == null) return PropertyDescriptorCollection.Empty;
-            var props = TypeDescriptor.GetProperties(source, new Attribute[] { BrowsableAttribute.Yes });
-            if (CustomPropertyDescriptors != null)
+            PropertyDescriptorCollection props;
+            bool old = readingProperties;
+            readingProperties = true;
+            try
             {
-                var e = new CustomPropertyDescriptorsEventArgs(source, props);
-                CustomPropertyDescriptors(this, e);
-                props = e.Properties ?? props;
+                props = TypeDescriptor.GetProperties(source, new Attribute[] { BrowsableAttribute.Yes });
+                if (CustomPropertyDescriptors != null)
+                {
+                    var e = new CustomPropertyDescriptorsEventArgs(source, props);
+                    CustomPropertyDescriptors(this, e);
+                    props = e.Properties ?? props;
+                }
             }
-            return props;
+            finally { readingProperties = old; }
+            return new PropertyDescriptorCollection(props.Cast<PropertyDescriptor>().Select(p => p is RowDescriptor r ? r.Inner : p).ToArray());
         }
 
         void BuildRows()
@@ -330,15 +343,126 @@ namespace DevExpress.XtraVerticalGrid
 
         public override void EndInit() { if (selectedObject != null) ShowObject(); }
 
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && provider != null) { TypeDescriptor.RemoveProvider(provider.Provider, provider.Target); provider = null; }
+            base.Dispose(disposing);
+        }
+
+        /// <summary>The repository item that edits a property: the row's RowEdit, a default editor for its type, or the one CustomRecordCellEdit picks.</summary>
+        internal RepositoryItem EditorForProperty(PropertyDescriptor pd)
+        {
+            BaseRow row = GetRowByFieldName(pd.Name);
+            RepositoryItem item = row?.Properties.RowEdit ?? DefaultEditors[pd.PropertyType];
+            if (row != null && CustomRecordCellEdit != null)
+            {
+                var e = new GetCustomRowCellEditEventArgs(row, 0, item);
+                CustomRecordCellEdit(this, e);
+                item = e.RepositoryItem;
+            }
+            return item;
+        }
+
+        RowsProvider provider;
+        bool readingProperties;
+
+        /// <summary>Instance type description provider of the selected object.</summary>
+        sealed class RowsProvider
+        {
+            public RowsProvider(PropertyGridControl owner, object target)
+            {
+                Target = target;
+                Provider = new Inner(owner, TypeDescriptor.GetProvider(target), target);
+            }
+            public object Target { get; }
+            public TypeDescriptionProvider Provider { get; }
+
+            sealed class Inner : TypeDescriptionProvider
+            {
+                readonly PropertyGridControl owner;
+                readonly object target;
+                public Inner(PropertyGridControl owner, TypeDescriptionProvider parent, object target) : base(parent) { this.owner = owner; this.target = target; }
+                public override ICustomTypeDescriptor GetTypeDescriptor(Type objectType, object instance)
+                {
+                    var parentDescriptor = base.GetTypeDescriptor(objectType, instance);
+                    if (!ReferenceEquals(instance, target) || owner.readingProperties) return parentDescriptor;
+                    return new DescriptorView(owner, target, parentDescriptor);
+                }
+            }
+        }
+
         /// <summary>Presents the selected object to the WinForms grid with the descriptors the program chose.</summary>
         sealed class DescriptorView : CustomTypeDescriptor
         {
             readonly PropertyGridControl owner;
             readonly object target;
-            public DescriptorView(PropertyGridControl owner, object target) : base(TypeDescriptor.GetProvider(target).GetTypeDescriptor(target)) { this.owner = owner; this.target = target; }
-            public override PropertyDescriptorCollection GetProperties() => owner.GetProperties(target);
-            public override PropertyDescriptorCollection GetProperties(Attribute[] attributes) => owner.GetProperties(target);
+            public DescriptorView(PropertyGridControl owner, object target, ICustomTypeDescriptor parent) : base(parent) { this.owner = owner; this.target = target; }
+            public override PropertyDescriptorCollection GetProperties() => Wrap(owner.GetProperties(target));
+            public override PropertyDescriptorCollection GetProperties(Attribute[] attributes) => Wrap(owner.GetProperties(target));
             public override object GetPropertyOwner(PropertyDescriptor pd) => target;
+            PropertyDescriptorCollection Wrap(PropertyDescriptorCollection props)
+                => new PropertyDescriptorCollection(props.Cast<PropertyDescriptor>().Select(p => (PropertyDescriptor)new RowDescriptor(owner, p)).ToArray());
+        }
+
+        /// <summary>A property as its row shows it: read-only as the row says, with the items of a combo box editor as its values.</summary>
+        sealed class RowDescriptor : PropertyDescriptor
+        {
+            readonly PropertyGridControl owner;
+            readonly PropertyDescriptor inner;
+            public RowDescriptor(PropertyGridControl owner, PropertyDescriptor inner) : base(inner) { this.owner = owner; this.inner = inner; }
+            internal PropertyDescriptor Inner => inner;
+            public override Type ComponentType => inner.ComponentType;
+            public override Type PropertyType => inner.PropertyType;
+            public override bool IsReadOnly
+            {
+                get
+                {
+                    var row = owner.GetRowByFieldName(inner.Name);
+                    if (row != null) return row.Properties.ReadOnly || (owner.EditorForProperty(inner)?.ReadOnly ?? false) || !owner.OptionsBehavior.Editable;
+                    return inner.IsReadOnly;
+                }
+            }
+            public override TypeConverter Converter
+            {
+                get
+                {
+                    if (owner.EditorForProperty(inner) is RepositoryItemComboBox combo && combo.Items.Count > 0) return new ItemsConverter(inner.Converter, combo);
+                    return inner.Converter;
+                }
+            }
+            public override object GetValue(object component) => inner.GetValue(component);
+            public override void SetValue(object component, object value) => inner.SetValue(component, value);
+            public override bool CanResetValue(object component) => inner.CanResetValue(component);
+            public override void ResetValue(object component) => inner.ResetValue(component);
+            public override bool ShouldSerializeValue(object component) => inner.ShouldSerializeValue(component);
+            public override object GetEditor(Type editorBaseType) => inner.GetEditor(editorBaseType);
+        }
+
+        /// <summary>Offers the items of a combo box repository item as the property's standard values.</summary>
+        sealed class ItemsConverter : TypeConverter
+        {
+            readonly TypeConverter inner;
+            readonly RepositoryItemComboBox combo;
+            public ItemsConverter(TypeConverter inner, RepositoryItemComboBox combo) { this.inner = inner ?? new TypeConverter(); this.combo = combo; }
+            public override bool GetStandardValuesSupported(ITypeDescriptorContext context) => true;
+            public override bool GetStandardValuesExclusive(ITypeDescriptorContext context) => combo.TextEditStyle == DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor;
+            public override StandardValuesCollection GetStandardValues(ITypeDescriptorContext context) => new StandardValuesCollection(combo.Items.Cast<object>().ToArray());
+            public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) => sourceType == typeof(string) || inner.CanConvertFrom(context, sourceType);
+            public override object ConvertFrom(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value)
+            {
+                if (value is string s)
+                {
+                    var match = combo.Items.Cast<object>().FirstOrDefault(i => combo.GetItemDisplayText(i) == s || Convert.ToString(i) == s);
+                    if (match != null && (context?.PropertyDescriptor == null || context.PropertyDescriptor.PropertyType.IsInstanceOfType(match))) return match;
+                }
+                return inner.ConvertFrom(context, culture, value);
+            }
+            public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType) => inner.CanConvertTo(context, destinationType);
+            public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
+            {
+                if (destinationType == typeof(string) && value != null && combo.Items.Cast<object>().Contains(value)) return combo.GetItemDisplayText(value);
+                return inner.ConvertTo(context, culture, value, destinationType);
+            }
         }
     }
 
