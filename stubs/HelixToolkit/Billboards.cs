@@ -45,6 +45,11 @@ namespace HelixToolkit.Wpf.SharpDX
         public Vector3 Position { get; set; }
         public float Width { get; set; }
         public float Height { get; set; }
+        public float Scale { get; set; } = 1;
+        public Vector2 UV_TopLeft { get; set; }
+        public Vector2 UV_BottomRight { get; set; } = new Vector2(1, 1);
+        public BillboardHorizontalAlignment HorizontalAlignment { get; set; }
+        public BillboardVerticalAlignment VerticalAlignment { get; set; }
     }
 
     public abstract class BillboardBase : Geometry3D

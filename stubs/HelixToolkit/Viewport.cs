@@ -48,8 +48,20 @@ namespace HelixToolkit.Wpf.SharpDX
         IEnumerable<SceneNode> Renderables { get; }
     }
 
+    /// <summary>
+    /// The viewport's elements.
+    /// </summary>
+    public class ObservableElement3DCollection : System.Collections.ObjectModel.ObservableCollection<Element3D>
+    {
+    }
+
     public class Viewport3DX : ItemsControl, IViewport3DX
     {
+        /// <summary>
+        /// The elements shown; they stand in place of the ItemsControl's items.
+        /// </summary>
+        public new ObservableElement3DCollection Items { get; } = new ObservableElement3DCollection();
+
         public Camera Camera { get; set; }
 
         public IEffectsManager EffectsManager { get; set; }

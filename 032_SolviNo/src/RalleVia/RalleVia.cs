@@ -39,7 +39,8 @@ namespace RalleVia
     /// Liste für Massenermittler
     /// </summary>
     menge,
-    kanalMenge
+    kanalMenge,
+    bvBericht
   }
 
   /// <summary>

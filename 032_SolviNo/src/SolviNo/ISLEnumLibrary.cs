@@ -664,7 +664,11 @@ namespace solvino
         /// <summary>
         /// Material
         /// </summary>
-        Material
+        Material,
+        /// <summary>
+        /// Wertung
+        /// </summary>
+        IstWertung
     }
 
     /// <summary>

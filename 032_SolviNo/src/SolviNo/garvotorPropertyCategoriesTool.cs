@@ -85,7 +85,7 @@ namespace solvino
 				{
 					garvotorPropertyCategorie tmp = new garvotorPropertyCategorie();
 					tmp.Name = "Root";
-					tmp.CategoryType = CategoryTypes.Category;
+					tmp.CategoryType = CategoryTypes.headline;
 					rootCategory = tmp;
 				}
 				return rootCategory;
@@ -141,7 +141,7 @@ namespace solvino
 						{
 							switch (((garvotorPropertyCategorie)parentList[i]).CategoryType)
 							{
-								case CategoryTypes.Category:
+								case CategoryTypes.headline:
 									vol.addPropertyString(parentList[i].Name, parentList[i - 1].Name);
 									break;
 							}
@@ -225,11 +225,11 @@ namespace solvino
         {
             garvotorPropertyCategorieBase parent = root;
 
-            CategoryTypes type = CategoryTypes.Category;
+            CategoryTypes type = CategoryTypes.headline;
             for (int i = 0; i < param.categories; i++)
             {
                 parent = ((garvotorPropertyCategorie)parent).GetOrAddCategory(splitter[i], (garvotorPropertyCategorie)parent, type);
-                type = CategoryTypes.Layer;
+                type = CategoryTypes.content;
             }
             parent = ((garvotorPropertyCategorie)parent).GetOrAddContainer(splitter[param.categories], (garvotorPropertyCategorie)parent);
 

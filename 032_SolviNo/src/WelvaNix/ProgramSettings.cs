@@ -197,8 +197,9 @@ namespace WelvaNix
             }
         }
         /// <summary>
-        /// Returns an empty string for None and for SingleAndMulti; only the pure single or pure
-        /// multi edition yields a connection string.
+        /// Returns an empty string for None, for SingleAndMulti and for the multi edition, whose
+        /// server name only the main window of the site manager program knows; only the single
+        /// edition yields a connection string.
         /// </summary>
         public string getBRZConnectionString()
         {
@@ -207,13 +208,6 @@ namespace WelvaNix
             {
                 sConnectionsString =
                 @"SERVER=localhost;Integrated Security=SSPI;Database=baustellenmanager_data;Port=1521;Pooling=False;";
-            }
-            else if (_BRZSTATUS == BRZStatus.BRZMultiDB)
-            {
-                // The multi edition uses the server name taken from the main window, so the main
-                // window instance must already exist.
-                sConnectionsString =
-                        @"SERVER=" + Form_Hauptfenster._Instance.GetDatasourceNameSQL() + ";Integrated Security=SSPI;Database=baustellenmanager_data;Port=1521;Pooling=False;";
             }
 
             return sConnectionsString;

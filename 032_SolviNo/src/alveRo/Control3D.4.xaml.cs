@@ -35,7 +35,6 @@ using HelixViewport3D = HelixToolkit.Wpf.SharpDX.Viewport3DX;
 using Camera = HelixToolkit.Wpf.SharpDX.Camera;
 using HelixCoordinateSystemLabel3D = HelixToolkit.Wpf.SharpDX.CoordinateSystemLabel3D;
 using HelixCoordinateSystemModel3D = HelixToolkit.Wpf.SharpDX.CoordinateSystemModel3D;
-using HomeCamera = HelixToolkit.Wpf.SharpDX.HomeCamera;
 using Color4 = SharpDX.Color4;
 using System.Net.NetworkInformation;
 using System.Xml.Linq;

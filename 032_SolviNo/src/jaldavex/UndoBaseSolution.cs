@@ -6,6 +6,7 @@ using jaldavex.LISTFUNCTIONS;
 using System.Collections.Generic;
 using System.Linq;
 using DevExpress.Utils.Extensions;
+using fennoNor.Extensions.Generic;
 
 using mitaZo;
 

@@ -10,6 +10,7 @@ namespace lorlaZa
     using System.Linq;
     using System.Windows.Forms;
     using valtenia.VectorGeometry;
+    using Point = System.Drawing.Point;
     using DevExpress.XtraEditors;
     using GeometrieManager;
     using solsaBex;
@@ -1185,7 +1186,7 @@ namespace lorlaZa
                         IDS_TEMPORARY_DIRECTORY_FILESIZE_TO_BIG,
                         IDS_TEMPORARY_DIRECTORY_FILESIZE_TO_BIG_TITLE,
                         new DialogResult[] { DialogResult.Yes, DialogResult.No
-                    }, IconTypes.Question) == DialogResult.Yes)
+                    }, IconTypes.Frage) == DialogResult.Yes)
                     {
                         FileSystemTool.StartExplorer(outputDirectory);
                     }

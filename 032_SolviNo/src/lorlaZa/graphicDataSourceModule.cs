@@ -87,10 +87,10 @@ namespace lorlaZa {
 
     public DrawOrderPriorities RearrangePriority {
       get {
-        // Only real source layers take their priority from the connected object. Any Normal
+        // Only real source layers take their priority from the connected object. Any NotRearrangable
         // priority is raised to CurrentModule while this module is the current one.
-        var prio = IsActualSourceLayer ? GetConnectedObject().RearrangePriority : DrawOrderPriorities.Normal;
-        if (prio == DrawOrderPriorities.Normal && IsCurrentModule())
+        var prio = IsActualSourceLayer ? GetConnectedObject().RearrangePriority : DrawOrderPriorities.NotRearrangable;
+        if (prio == DrawOrderPriorities.NotRearrangable && IsCurrentModule())
           return DrawOrderPriorities.CurrentModule;
         else
           return prio;

@@ -282,7 +282,7 @@ namespace prirozo
 
             public override Type PropertyType => typeof(string);
 
-            public PropertyStringCpixml(string name, string val, string prefix, string unit) : base(name, prefix, unit)
+            public PropertyStringCpixml(string name, string val, string prefix, string unit = null) : base(name, prefix, unit)
             {
                 this.Value = val;
             }
@@ -665,8 +665,8 @@ namespace prirozo
 
                 this._rebResults = new List<RebResult>();
 
-                // A null name falls back to the default material name.
-                this.Name = name ?? GrafWindowsStyleManager.DESIGNASSISTENZ_MATERIAL;
+                // A null name falls back to the name of the empty material.
+                this.Name = name ?? ObreDex.StyleManagement.EMPTY_IDENTIFIER;
 
                 this.GlobalID = guid;
             }
@@ -1194,7 +1194,7 @@ namespace prirozo
         public class Volume : Geometry, IRebResultContainer
         {
             public Volume(Part parent, string name = null) :
-                base(parent, name, Color.Green, Guid.NewGuid(), null)
+                base(parent, name, parent?.Owner.AddOrGetTempMaterialByColor(Color.Green), Guid.NewGuid(), null)
             {
                 this.TriangleList = new List<TriangleCpi>();
                 this.PointSet = new HashSet<PointCpi>();

@@ -63,22 +63,22 @@ namespace solsaBex
 			IEnumerable<IRebResult> positionEvaluations)
 		{
 			yield return new prirozo.CpixmlExportTool.PropertyStringCpixml(
-							   garvotor_languageSupport.LocalizedLanguageSupport.GetText(95973), string.Join(";",
+							   solvino.garvotor_multilang.TextById(95973), string.Join(";",
 								   positionEvaluations.Select(p => this.NormalizeOz(p.OZ))), prefix);
 			yield return new prirozo.CpixmlExportTool.PropertyStringCpixml(
-							   garvotor_languageSupport.LocalizedLanguageSupport.GetText(95991),
+							   solvino.garvotor_multilang.TextById(95991),
 							   string.Join(";", positionEvaluations.Select(static p => p.Result)), prefix);
 			yield return new prirozo.CpixmlExportTool.PropertyStringCpixml(
-							   garvotor_languageSupport.LocalizedLanguageSupport.GetText(96002),
+							   solvino.garvotor_multilang.TextById(96002),
 							   string.Join(";", positionEvaluations.Select(static p => p.Unit)), prefix);
 			yield return new prirozo.CpixmlExportTool.PropertyStringCpixml(
-							   garvotor_languageSupport.LocalizedLanguageSupport.GetText(95870),
+							   solvino.garvotor_multilang.TextById(95870),
 							   string.Join(";", positionEvaluations.Select(static p => p.Formula)), prefix);
 			yield return new prirozo.CpixmlExportTool.PropertyStringCpixml(
-							   garvotor_languageSupport.LocalizedLanguageSupport.GetText(95889),
+							   solvino.garvotor_multilang.TextById(95889),
 							   string.Join(";", positionEvaluations.Select(static p => p.FormulaNumber)), prefix);
 			yield return new prirozo.CpixmlExportTool.PropertyStringCpixml(
-							   garvotor_languageSupport.LocalizedLanguageSupport.GetText(95907),
+							   solvino.garvotor_multilang.TextById(95907),
 							   string.Join(";", positionEvaluations.Select(static p => p.ShortText)), prefix);
 		}
 
@@ -94,25 +94,25 @@ namespace solsaBex
 			{
 				yield return new prirozo.CpixmlExportTool.PropertyStringCpixml(
 								   string.Format(
-									   garvotor_languageSupport.LocalizedLanguageSupport.GetText(95922) + ": {0}", index),
+									   solvino.garvotor_multilang.TextById(95922) + ": {0}", index),
 								   this.NormalizeOz(p.OZ), prefix);
 				// Result is written as a number with its unit here, unlike Categorized, which
 				// joins it as text.
 				yield return new prirozo.CpixmlExportTool.PropertyDoubleCpixml(
 								   string.Format(
-									   garvotor_languageSupport.LocalizedLanguageSupport.GetText(95925) + ": {0}", index),
+									   solvino.garvotor_multilang.TextById(95925) + ": {0}", index),
 								   p.Result, prefix, p.Unit.ToString());
 				yield return new prirozo.CpixmlExportTool.PropertyStringCpixml(
 								   string.Format(
-									   garvotor_languageSupport.LocalizedLanguageSupport.GetText(95928) + ": {0}", index),
+									   solvino.garvotor_multilang.TextById(95928) + ": {0}", index),
 								   p.Formula, prefix);
 				yield return new prirozo.CpixmlExportTool.PropertyStringCpixml(
 								   string.Format(
-									   garvotor_languageSupport.LocalizedLanguageSupport.GetText(95931) + ": {0}", index),
+									   solvino.garvotor_multilang.TextById(95931) + ": {0}", index),
 								   p.FormulaNumber, prefix);
 				yield return new prirozo.CpixmlExportTool.PropertyStringCpixml(
 								   string.Format(
-									   garvotor_languageSupport.LocalizedLanguageSupport.GetText(95934) + ": {0}", index),
+									   solvino.garvotor_multilang.TextById(95934) + ": {0}", index),
 								   p.ShortText, prefix);
 				index++;
 			}
@@ -133,12 +133,12 @@ namespace solsaBex
 					// Labels use the raw OZ of the result, not the normalized key used for
 					// grouping.
 					yield return new prirozo.CpixmlExportTool.PropertyDoubleCpixml(
-									   garvotor_languageSupport.LocalizedLanguageSupport.GetText(96137) + p.OZ +
-									   garvotor_languageSupport.LocalizedLanguageSupport.GetText(11587), p.Result, prefix,
+									   solvino.garvotor_multilang.TextById(96137) + p.OZ +
+									   solvino.garvotor_multilang.TextById(11587), p.Result, prefix,
 									   p.Unit.ToString());
 					yield return new prirozo.CpixmlExportTool.PropertyStringCpixml(
-									   garvotor_languageSupport.LocalizedLanguageSupport.GetText(96137) + p.OZ +
-									   garvotor_languageSupport.LocalizedLanguageSupport.GetText(96201), p.ShortText,
+									   solvino.garvotor_multilang.TextById(96137) + p.OZ +
+									   solvino.garvotor_multilang.TextById(96201), p.ShortText,
 									   prefix);
 				}
 				else
@@ -152,12 +152,12 @@ namespace solsaBex
 					// 3.235. Single entries are not rounded.
 					double value = Math.Round(results.Sum(static r => r.Result), 3);
 					yield return new prirozo.CpixmlExportTool.PropertyDoubleCpixml(
-									   garvotor_languageSupport.LocalizedLanguageSupport.GetText(96137) + oz +
-									   garvotor_languageSupport.LocalizedLanguageSupport.GetText(11587), value, prefix,
+									   solvino.garvotor_multilang.TextById(96137) + oz +
+									   solvino.garvotor_multilang.TextById(11587), value, prefix,
 									   unit.ToString());
 					yield return new prirozo.CpixmlExportTool.PropertyStringCpixml(
-									   garvotor_languageSupport.LocalizedLanguageSupport.GetText(96137) + oz +
-									   garvotor_languageSupport.LocalizedLanguageSupport.GetText(96201), shortText, prefix);
+									   solvino.garvotor_multilang.TextById(96137) + oz +
+									   solvino.garvotor_multilang.TextById(96201), shortText, prefix);
 				}
 		}
 	}

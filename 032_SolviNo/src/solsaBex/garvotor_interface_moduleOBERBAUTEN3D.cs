@@ -72,6 +72,7 @@ namespace solsaBex
         /// area, volume.
         /// </summary>
         selneVo.PropertyList IF_CreatePropertyListByValues(double length, double width, double thickness, double area, double volume);
+        bool IF_RefreshMaterialLinks();
     }
 
 }

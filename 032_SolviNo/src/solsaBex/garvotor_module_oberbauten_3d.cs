@@ -176,6 +176,10 @@ namespace solsaBex
         {
             throw new NotImplementedException();
         }
+        public bool IF_RefreshMaterialLinks()
+        {
+            throw new NotImplementedException();
+        }
         //---------------------------------------------
 
     } //schnittstellenclass

@@ -987,9 +987,9 @@ namespace talneRa
                 }
                 else
                 {
-                    // The backup takes only files whose uppercased name ends with one of the
-                    // savedFiles extensions.
-                    files = Directory.GetFiles(path, "*.*", System.IO.SearchOption.TopDirectoryOnly).Where(s => savedFiles.Any(fi => s.ToUpper().EndsWith(fi)));
+                    // The backup takes only files whose name ends with one of the savedFiles
+                    // extensions, in any case.
+                    files = Directory.GetFiles(path, "*.*", System.IO.SearchOption.TopDirectoryOnly).Where(s => savedFiles.Any(fi => s.ToUpper().EndsWith(fi.ToUpper())));
                 }
             }
             else

@@ -40,7 +40,7 @@ namespace solvino.CalleVia
 
         public static Stream GetXSDFileStream()
         {
-            return typeof(CalleViaImport).GetAssembly().GetManifestResourceStream("solvino.data.CalleViaXsdSchemaVersion_1_5_1.xsd");
+            return typeof(CalleViaImport).Assembly.GetManifestResourceStream("solvino.data.CalleViaXsdSchemaVersion_1_5_1.xsd");
         }
 
         public VertexType GetVertex(BaseVertexType baseVertex)
