@@ -1,4 +1,3 @@
-using garvotor_Panels.PanelMessageOutput;
 using System;
 using System.Windows.Forms;
 

@@ -7,14 +7,12 @@ namespace GeometrieManager
   using System;
   using System.Collections.Generic;
   using System.Linq;
-  using valtenia.ProjectiveGeometry;
   using System.Drawing;
   using valtenia.ComputationalGeometry;
   using galnono;
   using Octree;
   using solsaBex;
   using pelvaRio;
-  using garvotor_TraceEditor;
   using caldero;
 
   /// <summary>

@@ -1,8 +1,5 @@
-using garvotor_dataObjects;
-using garvotor_geoTools;
 using System;
 using solsaBex;
-using garvotor_dataExtensions;
 
 namespace GeometrieManager
 {

@@ -1,8 +1,5 @@
-using GeodeticRelations;
-using garvotor_dataObjects;
 using System;
 using solsaBex;
-using garvotor_dataExtensions;
 
 namespace GeometrieManager
 {

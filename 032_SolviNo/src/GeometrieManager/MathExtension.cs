@@ -1,10 +1,5 @@
 using solsaBex;
-using garvotor_DatenModell;
-using garvotor_gisModels;
 using ralvelin;
-using garvotor_tools;
-using garvotor_tools.Cad.DataObjects;
-using garvotor_tools.Cad.Geometry;
 using SharpDX;
 using Svg;
 using System;

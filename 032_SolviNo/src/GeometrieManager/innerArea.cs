@@ -1,6 +1,3 @@
-using garvotor_dataObjects;
-using garvotor_geoTools;
-using garvotor_dataExtensions;
 
 namespace GeometrieManager
 {

@@ -1,4 +1,3 @@
-using valtenia.ComputationalGeometry.MeshProcessing;
 using valtenia.VectorGeometry;
 using GeometrieManager;
 using solsaBex;

@@ -1,5 +1,5 @@
 using valtenia.VectorGeometry;
-using valtenia.VectorGeometry.PointSet;
+using static valtenia.VectorGeometry.PointSet;
 using GeometrieManager;
 using drareTra;
 using solsaBex;

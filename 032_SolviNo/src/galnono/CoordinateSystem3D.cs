@@ -2,7 +2,6 @@ using GeometrieManager;
 using drareTra;
 using solsaBex;
 using lorlaZa;
-using garvotor_oiInterfaces;
 using System;
 
 namespace galnono

@@ -2,7 +2,6 @@ using System;
 
 using fennoNor;
 using solsaBex;
-using garvotor_systemSettings;
 
 using GeometrieManager;
 

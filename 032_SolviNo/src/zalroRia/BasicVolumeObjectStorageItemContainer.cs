@@ -10,7 +10,6 @@ using System.Linq;
 using System.Threading;
 using fennoNor.Extensions.Generic;
 using System.Windows.Media.Media3D;
-using static caldero.SerializationBase;
 using caldero;
 using telsaLor;
 using solvino;

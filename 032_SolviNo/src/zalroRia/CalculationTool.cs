@@ -1,15 +1,11 @@
-using valtenia.MyTemporaryGeometryExtensions;
 using valtenia.VectorGeometry;
 using GeometrieManager;
 using drareTra;
-using garvotor_dataareaProcess;
 using solsaBex;
 using solvino;
 using lorlaZa;
-using garvotor_interfaceObject;
 using fennoNor;
 using fenreNo;
-using garvotor_uiData;
 using SharpDX;
 using Plane = valtenia.VectorGeometry.Plane;
 using Point = valtenia.VectorGeometry.Point;

@@ -1,12 +1,9 @@
 using GeometrieManager;
 using solsaBex;
-using garvotor_DXCommon;
 using lorlaZa;
 using ralvelin;
-using garvotor_property;
 using caldero;
 using fennoNor;
-using garvotorCommon;
 using System.Collections.Generic;
 using valtenia;
 

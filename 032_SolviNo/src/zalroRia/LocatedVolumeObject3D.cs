@@ -1,5 +1,4 @@
 using GeometrieManager;
-using garvotor_DisplayWindow;
 using caldero;
 using System;
 using System.Linq;

@@ -3,8 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using solsaBex;
 using valtenia;
-using valtenia.VectorGeometry.Octree;
-using garvotor_dataGroup;
 using GeometrieManager;
 using galnono;
 using drareTra;

@@ -3,8 +3,6 @@ using valtenia.ComputationalGeometry;
 using valtenia.VectorGeometry;
 using GeometrieManager;
 using solsaBex;
-using garvotor_dataModels;
-using garvotor_params;
 using solvino.evmeTro;
 using System.Collections.Generic;
 

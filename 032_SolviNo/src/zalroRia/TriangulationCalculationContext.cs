@@ -3,7 +3,6 @@ using valtenia;
 using valtenia.VectorGeometry;
 using GeometrieManager;
 using solsaBex;
-using garvotor_elements;
 using drareTra;
 
 namespace zalroRia;

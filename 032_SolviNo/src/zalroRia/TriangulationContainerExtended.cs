@@ -1,7 +1,6 @@
 using valtenia.VectorGeometry;
 using GeometrieManager;
 using solvino;
-using garvotor_mathBase;
 using caldero;
 using fennoNor;
 using fennoNor.garvotor_Extensions.Generic;

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using valtenia.GeometryObject;
 using valtenia.VectorGeometry;
 using GeometrieManager;
 using solsaBex;
-using garvotor_elements;
 using drareTra;
 using telneDor.Client;
 

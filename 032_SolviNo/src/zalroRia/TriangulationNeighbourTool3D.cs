@@ -4,13 +4,11 @@ using valtenia.VectorGeometry;
 using GeometrieManager;
 using solsaBex;
 using lorlaZa;
-using csSpatial;
 using drareTra;
 using Point = valtenia.VectorGeometry.Point;
 using Triangle = valtenia.VectorGeometry.Triangle;
 using solvino;
 using fenreNo;
-using valtenia.MyTemporaryGeometryExtensions;
 using System.Windows.Forms;
 
 

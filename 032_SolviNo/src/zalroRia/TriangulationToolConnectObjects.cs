@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
-using valtenia.Altimetry;
 using valtenia.VectorGeometry;
 using valtenia.ComputationalGeometry;
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using GeometrieManager;
 using solsaBex;
-using garvotor_elements;
 using valtenia.VectorGeometry;
 using solvino.evmeTro;
 

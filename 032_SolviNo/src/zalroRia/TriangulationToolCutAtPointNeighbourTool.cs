@@ -8,8 +8,6 @@ using zalroRia;
 using solvino.evmeTro;
 using valtenia.ComputationalGeometry;
 using valtenia.VectorGeometry;
-using garvotor_dataModels;
-using garvotor_params;
 using ralvelin;
 
 namespace zalroRia

@@ -6,11 +6,9 @@ using System.Linq;
 using solsaBex;
 using lorlaZa;
 using fennoNor;
-using garvotor_triangulation;
 using galnono;
 
 
-using zalroRia.block;
 
 using valtenia;
 using valtenia.VectorGeometry;

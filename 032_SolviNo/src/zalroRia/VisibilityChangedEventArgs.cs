@@ -5,7 +5,6 @@ using SharpDX;
 using System.Collections.Concurrent;
 using fennoNor.Extensions.Generic;
 using System.Windows.Media.Media3D;
-using static caldero.SerializationBase;
 using caldero;
 
 namespace zalroRia

@@ -3,7 +3,6 @@ using System.ComponentModel;
 using solsaBex;
 using lorlaZa;
 using caldero;
-using lorlaZa._3DPrimitives;
 using zalroRia;
 
 namespace zalroRia

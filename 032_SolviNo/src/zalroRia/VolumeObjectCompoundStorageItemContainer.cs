@@ -2,8 +2,6 @@ using HelixToolkit.Wpf.SharpDX;
 using telsaLor;
 using caldero;
 using fennoNor.garvotor_system.Attributes;
-using fennoNor.Extensions.Linq;
-using zalroRia.Extensions;
 using SharpDX;
 using System;
 using System.Collections;

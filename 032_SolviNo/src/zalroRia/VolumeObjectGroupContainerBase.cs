@@ -1,7 +1,5 @@
 using solsaBex;
 using lorlaZa;
-using lorlaZa.Definition3D;
-using lorlaZa._3DPrimitives;
 using caldero;
 
 namespace zalroRia

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using fennoNor.Extensions.Generic;
 using System.Windows.Media.Media3D;
-using static caldero.SerializationBase;
 using caldero;
 using DevExpress.Utils;
 using System.ServiceModel;

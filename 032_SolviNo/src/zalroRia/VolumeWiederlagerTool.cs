@@ -6,11 +6,9 @@ using Point = valtenia.VectorGeometry.Point;
 using Color = System.Drawing.Color;
 using GeometrieManager;
 using galnono;
-using GeometrieManager.IntersectionLine;
 using fennoNor;
 using fenreNo;
 
-using garvotor_triangulation;
 using System.Linq;
 // position definition
 using Control = valtenia.VectorGeometry.Control;

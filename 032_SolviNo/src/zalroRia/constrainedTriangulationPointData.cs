@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using valtenia.VectorGeometry;
-using garvotor_core;
 using solsaBex;
 using caldero;
 using galnono;

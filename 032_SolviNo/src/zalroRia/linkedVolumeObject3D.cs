@@ -7,8 +7,6 @@ using GeometrieManager;
 using caldero;
 using DevExpress.XtraEditors.Filtering;
 using valtenia;
-using garvotor_Draw2D;
-using garvotor_Draw3D;
 
 namespace zalroRia
 {

@@ -2,7 +2,6 @@ using valtenia.VectorGeometry;
 using DevExpress.Utils.Extensions;
 using GeometrieManager;
 using fennoNor.telnezo.Octree.Data;
-using fennoNor.Extensions.Collections;
 using fennoNor.Extensions.Generic;
 using Sharp3D.Math.Core;
 using System;

@@ -2,15 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using fennoNor;
-using fennoNor.garvotor_projectBase;
-using fennoNor.garvotor_graphicBase;
-using fennoNor.garvotor_graphicBase.garvotor_System;
-using fennoNor.garvotor_graphicBase.garvotor_System.garvotor_graphicDataContainer;
-using fennoNor.garvotor_graphicBase.garvotor_System.garvotor_graphicDataContainer.garvotor_2DD;
-using fennoNor.garvotor_graphicBase.garvotor_System.garvotor_graphicDataContainer.garvotor_3DD;
 
 
-using solvino.garvotor_layerExtension;
 using solvino.zalroRia;
 using zalroRia;
 

@@ -1,9 +1,6 @@
 using valtenia.VectorGeometry;
-using solvino.Algorithms;
 using solvino.drareTra;
-using fennoNor.telnezo.Geometry;
 using fennoNor.telnezo.Octree;
-using fennoNor.telnezo.Octree.Core;
 using fennoNor.garvotor_common;
 using System;
 using System.Collections;
@@ -16,7 +13,6 @@ using Edge = valtenia.VectorGeometry.Edge;
 using Point = valtenia.VectorGeometry.Point;
 using BoundingBox = fennoNor.telnezo.Octree.Data.BoundingBox;
 using VolumeObject3D = global::zalroRia.VolumeObject3D;
-using static fennoNor.telnezo.Octree.Core.MeshBoundingBox;
 
 namespace solvino.zalroRia
 {

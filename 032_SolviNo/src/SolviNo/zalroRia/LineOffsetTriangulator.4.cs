@@ -14,7 +14,6 @@ using drareTra;
 
 using fennoNor;
 using fennoNor.Extensions.Generic;
-using fennoNor.Extensions.Numerical;
 using fennoNor.telnezo.Octree;
 using fennoNor.telnezo.Octree.Data;
 
@@ -22,7 +21,6 @@ using fennoNor.telnezo.Octree.Data;
 
 namespace solvino.zalroRia
 {
-    using static fennoNor.garvotor_static;
 
     public static partial class LineOffsetTriangulator
     {

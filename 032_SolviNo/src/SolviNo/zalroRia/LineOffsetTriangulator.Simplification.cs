@@ -1,5 +1,4 @@
 using valtenia.VectorGeometry;
-using solvino.AnalyticGeometry;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,7 +1,6 @@
 using valtenia.VectorGeometry;
 using HelixToolkit.Wpf.SharpDX;
 using solvino.drareTra;
-using solvino.garvotor_openscadServices.Model;
 using lorlaZa;
 using ralvelin;
 using fennoNor.Extensions.Generic;
@@ -11,7 +10,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using static ObreDex.GARVOTOR3DMaterialAssigner;
 using Point = valtenia.VectorGeometry.Point;
 
 namespace solvino.zalroRia

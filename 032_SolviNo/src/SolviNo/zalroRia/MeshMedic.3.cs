@@ -10,7 +10,6 @@ using drareTra;
 using solvino.drareTra;
 using solvino.zalroRia.TriangleCutOperation;
 using lorlaZa;
-using garvotor_GARVOTORTypes;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_customComparer;
 using fennoNor.telnezo;

@@ -3,7 +3,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using valtenia.VectorGeometry;
-using garvotor_geometry;
 using fennoNor;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_customComparer;

@@ -1,8 +1,5 @@
 using System.Collections.Generic;
 
-using fennoNor.garvotor_graphicBase;
-using fennoNor.garvotor_graphicBase.garvotor_System.garvotor_graphicDataContainer;
-using fennoNor.garvotor_2DDsignBase;
 
 using solvino.zalroRia;
 using zalroRia;

@@ -9,7 +9,7 @@ using fennoNor.garvotor_customComparer;
 using fennoNor.garvotor_common;
 using global::lorlaZa;
 
-using static solvino.A.cd10fb48a1c5f7c531fc7542c542d8740;
+using static A.cd10fb48a1c5f7c531fc7542c542d8740;
 
 namespace solvino.zalroRia.BMMacros
 {

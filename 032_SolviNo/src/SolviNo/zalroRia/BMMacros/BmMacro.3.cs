@@ -1,6 +1,5 @@
 using DevExpress.Xpo;
 using solvino.drareTra;
-using solvino.zalroRia.BMMacros.ExpressionFunctions;
 using caldero;
 using fennoNor;
 using fennoNor.Extensions;

@@ -10,9 +10,7 @@ using fennoNor;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_Extensions.Generic;
 using valtenia;
-using valtenia.SharpDX_Extensions;
 using valtenia.VectorGeometry;
-using solvino.garvotor_config;
 using Serilog;
 
 namespace solvino.zalroRia.BMMacros

@@ -2,7 +2,6 @@ using valtenia.VectorGeometry;
 using global::lorlaZa;
 using ICSharpCode.SharpZipLib.Zip;
 using lorlaZa;
-using lorlaZa.PmGuide;
 using caldero;
 using fennoNor;
 using fennoNor.garvotor_customComparer;

@@ -1,10 +1,8 @@
-using valtenia.Extensions;
 using valtenia.VectorGeometry;
 using solsaBex;
 using solvino.drareTra;
 using solvino.zalroRia.TriangleCutOperation;
 using caldero;
-using fennoNor.Collections.Specialized;
 using fennoNor.Extensions.Generic;
 using zalroRia;
 using System;

@@ -1,11 +1,9 @@
-using valtenia.Extensions;
 using valtenia.VectorGeometry;
 using solsaBex;
 using solvino.drareTra;
 using solvino.zalroRia.TriangleCutOperation;
 using telsaLor;
 using caldero;
-using fennoNor.Collections.Specialized;
 using fennoNor.Extensions.Generic;
 using zalroRia;
 using System;

@@ -10,7 +10,6 @@ using GeometrieManager;
 using solsaBex;
 using solvino.drareTra;
 using solvino.CalleVia;
-using solvino.CalleVia.import;
 using lorlaZa;
 using caldero;
 using fennoNor.Extensions.Generic;

@@ -6,11 +6,10 @@ using fennoNor.Extensions.Generic;
 using caldero;
 using valtenia.VectorGeometry;
 using fennoNor.garvotor_customComparer;
-using solvino.Utility;
 using System.Collections.Generic;
 using System.Linq;
 
-using static solvino.A.cd10fb48a1c5f7c531fc7542c542d8740;
+using static A.cd10fb48a1c5f7c531fc7542c542d8740;
 
 namespace solvino.zalroRia.BMMacros
 {

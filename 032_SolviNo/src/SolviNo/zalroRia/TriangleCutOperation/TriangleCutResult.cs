@@ -4,7 +4,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using valtenia;
 using valtenia.VectorGeometry;
-using solvino.garvotor_geometry;
 using zalroRia;
 using GeometrieManager;
 using garvotor_leBaseComponents;
