@@ -137,38 +137,6 @@ namespace solvino.zalroRia
             }
         }
 
-        private static IEnumerable<VolumeObject3D> TriangulateHeapsIterative(IReadOnlyList<Point> src, string baseName, Triangle[] basePlate, PointSnappingTree pointSnapping, Angle angle, double baseHeight, double stepHeight, int iteration)
-        {
-            // Boundary edges of the base plate are those that belong to exactly one triangle.
-            var edges = basePlate.SelectMany(x => x.GetEdges()).Where(x => x.AppearIn(basePlate) == 1).ToList();
-            for (int i = 0; i < edges.Count; i++)
-            {
-                // Each boundary edge gets a different vertical angle step, reduced modulo 360. For
-                // example, i = 1 gives an offset of -450 % 360 = -90.
-                foreach (var triangle in Offset(src, new Angle(angle.Horizontal, (float)(angle.Vertical + 90 * (-5 * i) % 360)), new OffsetOptions(baseHeight, OffsetMode.Relative, baseHeight >= 0 ? Direction.Above : Direction.Underneath)))
-                {
-                    // Snapping merges generated vertices with nearby existing points, so adjacent
-                    // layers share vertices.
-                    triangle.UpdatePoints(pointSnapping);
-                }
-                yield return new VolumeObject3D(new VolumeObject.Volume3D(src, basePlate, $"Base {baseName}:{i}"));
-            }
-
-            double heightForLevel = baseHeight + stepHeight * iteration;
-            // Recursion continues while the base height is under 99% of the next level's height.
-            // If heightForLevel is zero, the division yields infinity or NaN and the recursion
-            // stops.
-            if (Math.Abs(baseHeight / heightForLevel) < 0.99)
-            {
-                VolumeObject3D[] topLayers = TriangulateHeapsIterative(src, baseName, basePlate, pointSnapping, angle, heightForLevel, stepHeight, iteration + 1).ToArray();
-                foreach (var topLayer in topLayers)
-                {
-                    topLayer.Volume.IconBaseName = $"Heap {baseName}:{iteration}";
-                    yield return topLayer;
-                }
-            }
-        }
-
         public static VolumeObject3D[] TriangulateHeapsIterative(IReadOnlyList<Point> src, string baseName, Angle angle, double stepHeight, float snappingDistance)
         {
             // The outline must be closed: the first and last points must be exactly equal.

@@ -198,29 +198,5 @@ namespace solvino.zalroRia
             // ShowDialog blocks the caller until the viewer is closed.
             viewerData.ShowDialog();
         }
-
-        /// <summary>
-        /// This class holds the intermediate results passed to ShowDebugWindow. Properties set to
-        /// null! must be assigned before the window is shown; only the nullable ones may stay null,
-        /// and of those only SimplifiedSrc is checked.
-        /// </summary>
-        public class DebugInfo
-        {
-            public string Name { get; set; } = string.Empty;
-            public OffsetOptions Options { get; set; } = null!;
-            public PointSnappingTree PointLookup { get; set; } = null!;
-            public Segment[] Segments { get; set; } = null!;
-            public PointOffset Offset { get; set; } = null!;
-            public List<SegmentTriangulation> Triangulations { get; set; } = null!;
-            public List<Triangle> Triangles { get; set; } = null!;
-            public List<Triangle> Res { get; set; } = null!;
-            public fennoNor.telnezo.Octree.Data.BoundingBox BoundingBox { get; set; } = null!;
-            public List<SegmentCutContainer> Cuts { get; set; } = null!;
-            public IReadOnlyList<PolySimplifier.OffsetEdgeReductionRange>? SimplifiedSrc { get; set; } = null!;
-            public IReadOnlyList<Edge>? Transformed { get; set; } = null!;
-            public IReadOnlyList<Edge>? Original { get; set; } = null!;
-            public List<Triangle> Desimplified { get; set; } = null!;
-            public List<Point> OtherPoints { get; set; } = null!;
-        }
     }
 }
