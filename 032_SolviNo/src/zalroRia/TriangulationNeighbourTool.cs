@@ -10,6 +10,7 @@ using System.Drawing;
 using drareTra;
 using GeometrieManager;
 using System.Linq;
+using Point = valtenia.VectorGeometry.Point;
 
 namespace zalroRia
 {

@@ -8,6 +8,7 @@ using drareTra;
 using lorlaZa;
 using GeometrieManager;
 using System.Drawing;
+using Point = valtenia.VectorGeometry.Point;
 
 namespace zalroRia
 {

@@ -8,6 +8,7 @@ using lorlaZa;
 using System.Drawing;
 using drareTra;
 using GeometrieManager;
+using Point = valtenia.VectorGeometry.Point;
 
 namespace zalroRia
 {

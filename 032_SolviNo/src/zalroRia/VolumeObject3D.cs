@@ -27,6 +27,7 @@ using valtenia.ComputationalGeometry;
 using GeometrieManager;
 using fenreNo;
 using System.Linq;
+using Point = valtenia.VectorGeometry.Point;
 namespace zalroRia
 {
     public class VolumeObject3D : VolumeObjectBase, garvotor_interface_drawable, isl_interface_property, garvotor_interface_triangulation, SerializationInterface, garvotor_interface_volumeObject3D, InterfaceReferenceGUID, garvotor_interface_objectInformation, garvotor_interface_node_iconname, garvotor_interface_transformable, isl_interface_cpixml_export, IBauabschnittOptionsProvider, ICpixmlExport<ICPIXMLExportOptions>

@@ -19,6 +19,7 @@ using System.Xml.Linq;
 using static valtenia.VectorGeometry.Point;
 using static solvino.zalroRia.MeshMedic;
 using static fennoNor.Extensions.Generic.EnumerableExtensions;
+using Point = valtenia.VectorGeometry.Point;
 
 namespace solvino.zalroRia
 {

@@ -18,6 +18,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Point = valtenia.VectorGeometry.Point;
 
 namespace solvino.zalroRia.BMMacros
 {

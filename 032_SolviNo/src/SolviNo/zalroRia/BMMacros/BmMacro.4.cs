@@ -20,6 +20,8 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using Point = valtenia.VectorGeometry.Point;
+using SerializationCallback = caldero.SerializationCallback;
 
 namespace solvino.zalroRia.BMMacros
 {

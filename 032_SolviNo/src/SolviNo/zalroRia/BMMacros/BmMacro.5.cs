@@ -8,7 +8,7 @@ using fennoNor.garvotor_Extensions.Generic;
 
 namespace solvino.zalroRia.BMMacros;
 
-public sealed partial class BmMacro : IExpressionDependencyContext
+public sealed partial class BmMacro : BmMacro.IExpressionDependencyContext
 {
     public sealed partial class Expression : IPostInitializationSerialization<IExpressionDependencyContext>
     {

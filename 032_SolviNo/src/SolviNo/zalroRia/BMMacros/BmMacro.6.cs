@@ -15,7 +15,7 @@ using Serilog;
 
 namespace solvino.zalroRia.BMMacros
 {
-    public sealed partial class BmMacro : SerializationInterface, IExpressionDependencyContext
+    public sealed partial class BmMacro : SerializationInterface, BmMacro.IExpressionDependencyContext
     {
         #region Stationen Section
 

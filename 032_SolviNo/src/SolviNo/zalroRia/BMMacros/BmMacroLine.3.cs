@@ -297,8 +297,8 @@ namespace solvino.zalroRia.BMMacros
         {
             List<Triangulation> result = new List<Triangulation>();
 
-            IStation startLocation = start.Next;
-            IStation endLocation = end.Previous;
+            BmMacro.IStation startLocation = start.Next;
+            BmMacro.IStation endLocation = end.Previous;
 
             bool startActive = IsActiveInSegment(prev, start, currentVolume);
             bool active = IsActiveInSegment(start, end, currentVolume);

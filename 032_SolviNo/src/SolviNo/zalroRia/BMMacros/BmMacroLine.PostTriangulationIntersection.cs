@@ -9,6 +9,7 @@ using zalroRia;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using static solvino.zalroRia.BMMacros.BmMacro;
 using System.ComponentModel;
 using System.Linq;
 using GeometrieManager = solsaBex.GeometrieManager;

@@ -7,6 +7,7 @@ using fennoNor.garvotor_Extensions.Generic;
 using zalroRia;
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.Linq;
 
 namespace solvino.zalroRia.BMMacros
