@@ -104,6 +104,10 @@ namespace solvino.zalroRia
                     nextSegment = nextSegment.ForwardConnector.NextSegment;
                 }
             }
+            /// <summary>
+            /// The segments after this one, up to the end.
+            /// </summary>
+            public IEnumerable<Segment> EnumerateFront() => EnumerateToEnd().Skip(1);
             public IEnumerable<Segment> EnumerateToStart()
             {
                 yield return this;
