@@ -146,7 +146,7 @@ namespace solvino.zalroRia
             }
 
             var (lVert, hVert) = src.Select(p => p.Z).MinMax();
-            var snapping = CreateOctreeFromPoints(src: src, offset: 1, snappingDistance);
+            var snapping = CreateOctreeFromPoints(src, 1, snappingDistance);
             // The starting height is the vertical span of the outline plus one step. For example,
             // Z from 10 to 14 with a step of 2 gives 6.
             double totalHeight = hVert - lVert + stepHeight;

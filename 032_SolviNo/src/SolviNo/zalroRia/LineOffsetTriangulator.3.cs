@@ -41,6 +41,14 @@ namespace solvino.zalroRia
             );
         }
 
+        /// <summary>
+        /// Tree around the points that snaps with the absolute epsilon in force.
+        /// </summary>
+        private static PointSnappingTree CreateOctreeFromPoints(IReadOnlyList<Point> points)
+        {
+            return CreateOctreeFromPoints(points, 0d, Global.AbsoluteEpsilon);
+        }
+
         private static List<SegmentCutContainer> GetCuts(IEnumerable<SegmentTriangulation> triangulations, PointSnappingTree pointLookup)
         {
             // Corners are snapped before the extents and the octree are built, so the boxes and
