@@ -7,6 +7,7 @@ using solsaBex;
 using solvino.drareTra;
 
 using fennoNor.telnezo.Octree;
+using fennoNor.telnezo.Octree.Data;
 
 using Sharp3D.Math.Core;
 
@@ -21,6 +22,29 @@ namespace solvino.drareTra
 {
     public static class EdgeExtensions
     {
+        /// <summary>
+        /// Octree box around the edge.
+        /// </summary>
+        public static BoundingBox GetBoundingBox3D<TEdge>(this TEdge edge) where TEdge : IEdge
+        {
+            var s = edge.StartPoint;
+            var e = edge.EndPoint;
+            var center = new OcVector((s.X + e.X) / 2, (s.Y + e.Y) / 2, (s.Z + e.Z) / 2);
+            return new BoundingBox(center, new OcVector(Math.Abs(e.X - s.X), Math.Abs(e.Y - s.Y), Math.Abs(e.Z - s.Z)));
+        }
+
+        /// <summary>
+        /// Octree box around the edge in the XY plane (at Z 0, without height), grown by margin on
+        /// each side, so edges at any height that cross in plan find each other.
+        /// </summary>
+        public static BoundingBox GetBoundingBox2D<TEdge>(this TEdge edge, double margin = 0d) where TEdge : IEdge
+        {
+            var s = edge.StartPoint;
+            var e = edge.EndPoint;
+            var center = new OcVector((s.X + e.X) / 2, (s.Y + e.Y) / 2, 0d);
+            return new BoundingBox(center, new OcVector(Math.Abs(e.X - s.X) + 2 * margin, Math.Abs(e.Y - s.Y) + 2 * margin, 0d));
+        }
+
         public static GeoObjectPolyline3D ToGeoPolyLine3D<TEdge>(this IList<TEdge> edgeChain) where TEdge : IEdge
         {
             if (edgeChain == null) { throw new ArgumentNullException("edgeChain"); }
@@ -414,8 +438,8 @@ namespace solvino.drareTra
             var v1xv2 = Vector2D.KrossProduct(v1, v2);
             var bama = Vector2D.KrossProduct(b - a, v1);
 
-            bool areCollinear = v1xv2.AlmostEquals(0) && bama.AlmostEquals(0);
-            bool areParallel = v1xv2.AlmostEquals(0);
+            bool areCollinear = AlmostEquals(v1xv2, 0) && AlmostEquals(bama, 0);
+            bool areParallel = AlmostEquals(v1xv2, 0);
 
 
             if (areParallel && areCollinear)

@@ -130,7 +130,7 @@ namespace solvino.drareTra
                             continue;
                         }
 
-                        if (tInt.FindCutPoint(line1, line2, GeoToolIntersection.PerformMode.OnlyAbsolutePoints, (GeoLine)null, out GeoPoint cutpoint1))
+                        if (tInt.FindCutPoint(line1, line2, GeoToolIntersection.PerformMode.OnlyAbsolutePoints, null, out GeoPoint cutpoint1))
                         {
                             // A cut at the first point is ignored, so a closed ring meeting at its
                             // start is left alone.

@@ -120,7 +120,7 @@ namespace solvino.drareTra
         /// Shortest distance between segments a0-a1 and b0-b1, computed in float. A zero-length
         /// segment divides by zero and yields NaN.
         /// </summary>
-        public static double GetDistance(Vector3 a0, Vector3 a1, Vector3 b0, Vector3 b1)
+        public static double GetDistance(this Vector3 a0, Vector3 a1, Vector3 b0, Vector3 b1)
         {
             Vector3 d1 = a1 - a0;
             Vector3 d2 = b1 - b0;
