@@ -385,7 +385,7 @@ namespace GeometrieManager
         /// </summary>
         /// <param name="arcangle"></param>
         /// <returns></returns>
-        public GeoObjectPolyline CreatePolylineWithArc(double arcangle)
+        public GeoObjectPolyline CreatePolylineWithArc(double arcangle = 5)
         {
             GeoCurve c;
             GeoPoint sp=null;

@@ -159,7 +159,7 @@ namespace GeometrieManager
     {
       // Coordinates that fail CheckValueValid are skipped and do not change the extent. The caller
       // learns of this only through the return value.
-      if (point.X.CheckValueValid() && point.Y.CheckValueValid())
+      if (DataTool.CheckValueValid(point.X) && DataTool.CheckValueValid(point.Y))
       {
         minpoint.X = Math.Min(point.X, minpoint.X);
         minpoint.Y = Math.Min(point.Y, minpoint.Y);
@@ -177,7 +177,7 @@ namespace GeometrieManager
     /// <param name="yc"></param>
     public bool ExtendByCoord(double xc, double yc)
     {
-      if (xc.CheckValueValid() && yc.CheckValueValid())
+      if (DataTool.CheckValueValid(xc) && DataTool.CheckValueValid(yc))
       {
         minpoint.X = Math.Min(xc, minpoint.X);
         minpoint.Y = Math.Min(yc, minpoint.Y);

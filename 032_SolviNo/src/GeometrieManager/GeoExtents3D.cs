@@ -126,7 +126,7 @@ namespace GeometrieManager
     {
       // The point is rejected as a whole if any single coordinate is invalid, so a point with a
       // valid X and Y but an invalid Z is not added at all.
-      if (point.X.CheckValueValid() && point.Y.CheckValueValid() && point.Z.CheckValueValid())
+      if (DataTool.CheckValueValid(point.X) && DataTool.CheckValueValid(point.Y) && DataTool.CheckValueValid(point.Z))
       {
         minpoint.X = Math.Min(point.X, minpoint.X);
         minpoint.Y = Math.Min(point.Y, minpoint.Y);
@@ -148,7 +148,7 @@ namespace GeometrieManager
     /// <returns>true=Koordinaten gültig</returns>
     public bool ExtendByCoord(double xc, double yc, double zc)
     {
-      if (xc.CheckValueValid() && yc.CheckValueValid() && zc.CheckValueValid())
+      if (DataTool.CheckValueValid(xc) && DataTool.CheckValueValid(yc) && DataTool.CheckValueValid(zc))
       {
         minpoint.X = Math.Min(xc, minpoint.X);
         minpoint.Y = Math.Min(yc, minpoint.Y);

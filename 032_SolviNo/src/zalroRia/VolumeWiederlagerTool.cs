@@ -526,7 +526,7 @@ namespace zalroRia
             // is returned and nothing is computed.
             if (OnAxisList.Count < 2)
             {                
-                mssg = ILSTool._Instance.GetContentTextForDocument(374); // "Die Anzahl der Stationierungspositionen muss mindestens 2 betragen !";//
+                mssg = solvino.garvotor_multilang.TextById(374); // "Die Anzahl der Stationierungspositionen muss mindestens 2 betragen !";//
                 return false;
             }
 
@@ -693,7 +693,7 @@ namespace zalroRia
                 }
                 else
                 {
-                    MessageInterface.Instance.ShowMessageBox(ILSTool._Instance.GetContentTextForDocument(375), ILSTool._Instance.GetContentTextForDocument(376)); // "Problem der Längsachsen-Station-Ermittlung", "Querschnittsermittlung erzeugte folgenden Fehler:"//
+                    MessageInterface.Instance.ShowMessageBox(solvino.garvotor_multilang.TextById(375), solvino.garvotor_multilang.TextById(376)); // "Problem der Längsachsen-Station-Ermittlung", "Querschnittsermittlung erzeugte folgenden Fehler:"//
                     return false;
                 }
             }
@@ -703,7 +703,7 @@ namespace zalroRia
             // neighbouring stations against each other.
             if (!deleteSelfIntersection(out errorStat))
             {
-                mssg = ILSTool._Instance.GetContentTextForDocument(377) + garvotorFormat.format(errorStat, (int)uint_KoorFormat._3D);  // "Problem der Selbstüberschneidung bei Station = "
+                mssg = solvino.garvotor_multilang.TextById(377) + garvotorFormat.format(errorStat, (int)uint_KoorFormat._3D);  // "Problem der Selbstüberschneidung bei Station = "
                 return false;
             }
 
@@ -1042,7 +1042,7 @@ namespace zalroRia
             string mssg;
             if (!CalculateSectionAtStationData(out mssg))
             {
-                MessageInterface.Instance.ShowMessageBox(mssg, ILSTool._Instance.GetContentTextForDocument(376)); // "Querschnittsermittlung erzeugte folgenden Fehler:"//
+                MessageInterface.Instance.ShowMessageBox(mssg, solvino.garvotor_multilang.TextById(376)); // "Querschnittsermittlung erzeugte folgenden Fehler:"//
                 return;
             }
 
@@ -1164,7 +1164,7 @@ namespace zalroRia
             {
                 if (showError)
                 {
-                    MessageInterface.Instance.ShowMessageBox(mssg, ILSTool._Instance.GetContentTextForDocument(376)); // "Querschnittsermittlung erzeugte folgenden Fehler:"//
+                    MessageInterface.Instance.ShowMessageBox(mssg, solvino.garvotor_multilang.TextById(376)); // "Querschnittsermittlung erzeugte folgenden Fehler:"//
                 }
                 return false;
             }
@@ -2026,7 +2026,7 @@ namespace zalroRia
                         }
                         else
                         {
-                            MessageInterface.Instance.ShowMessageBox("Probleme der  Querschitpunktberechnung...!", ILSTool._Instance.GetContentTextForDocument(376)); // "Querschnittsermittlung erzeugte folgenden Fehler:"//
+                            MessageInterface.Instance.ShowMessageBox("Probleme der  Querschitpunktberechnung...!", solvino.garvotor_multilang.TextById(376)); // "Querschnittsermittlung erzeugte folgenden Fehler:"//
                         }
                     }
                 }
@@ -2054,7 +2054,7 @@ namespace zalroRia
                     }
                     else
                     {
-                        MessageInterface.Instance.ShowMessageBox("Probleme bei der Transformation der 2D-Datenpunkte...!", ILSTool._Instance.GetContentTextForDocument(376)); // "Querschnittsermittlung erzeugte folgenden Fehler:"
+                        MessageInterface.Instance.ShowMessageBox("Probleme bei der Transformation der 2D-Datenpunkte...!", solvino.garvotor_multilang.TextById(376)); // "Querschnittsermittlung erzeugte folgenden Fehler:"
                     }
 
                 }

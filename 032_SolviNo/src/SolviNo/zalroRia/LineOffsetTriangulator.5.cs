@@ -155,10 +155,10 @@ namespace solvino.zalroRia
                 // rebuilt maps are written back.
                 replacement.ClearDictionaries();
                 // add them back to the index
-                bsx(tmpCuts, replacement._segmentCutContainers);
-                bsx(tmpSegments, replacement._segments);
-                bsx(tmpTriangulations, replacement._segmentTriangulations);
-                bsx(tmpPlainTriangulations, replacement._uncutTriangulations);
+                Describe(tmpCuts, replacement._segmentCutContainers);
+                Describe(tmpSegments, replacement._segments);
+                Describe(tmpTriangulations, replacement._segmentTriangulations);
+                Describe(tmpPlainTriangulations, replacement._uncutTriangulations);
 
                 return replacement;
             }

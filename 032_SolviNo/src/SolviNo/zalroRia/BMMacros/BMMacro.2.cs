@@ -14,7 +14,7 @@ namespace solvino.zalroRia.BMMacros
 			// names before the stations are updated, so lookups by the new name work while the
 			// rename is applied.
 			RefreshExpressionHashes();
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator = evlero.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator = _stations.Values.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
@@ -54,7 +54,7 @@ namespace solvino.zalroRia.BMMacros
 		private void RefreshExpressionHashes()
 		{
 			_expressionIdentities.RefreshHashes((BmMacro.ExpressionIdentity e) => e.Name);
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator = evlero.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator = _stations.Values.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
@@ -75,7 +75,7 @@ namespace solvino.zalroRia.BMMacros
 			// The same as for expressions: the name index must already match the renamed identity
 			// before any dependent component is rewritten.
 			RefreshPointIdentityHashes();
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator = evlero.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator = _stations.Values.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
@@ -281,7 +281,7 @@ namespace solvino.zalroRia.BMMacros
 
 		public void AddPointToAllStations(BmMacro.Station currentStation, BmMacro.PointIdentity identity, BmMacro.IPointConstruction construction)
 		{
-			foreach (BmMacro.Station current in evlero.Values)
+			foreach (BmMacro.Station current in _stations.Values)
 			{
 				// The same rule for points: the current station owns the passed construction, and
 				// the rest get copies.
