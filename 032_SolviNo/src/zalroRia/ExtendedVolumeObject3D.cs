@@ -15,7 +15,7 @@ namespace zalroRia
                                           isl_interface_property,
                                           garvotor_interface_triangulation, 
 										  SerializationInterface, 
-										  selbeLor.garvotor_interface_objectInformation
+										  fennoNor.selbeLor.garvotor_interface_objectInformation
     {
        
         /// <summary>
@@ -94,7 +94,7 @@ namespace zalroRia
 		{
             return graphicInteractivePropertyData.Create(new VolumeObject3D.PropertyData(this));
 		}
-		public override void IF_GetObjectInformation(selbeLor.garvotor_interface_objectInformationCallback cb)
+		public override void IF_GetObjectInformation(fennoNor.selbeLor.garvotor_interface_objectInformationCallback cb)
         {
 			base.IF_GetObjectInformation(cb);
         }

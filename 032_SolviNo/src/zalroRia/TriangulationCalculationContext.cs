@@ -201,7 +201,7 @@ public TriangulationNeighbourTool.TriangleExchangeTool IF_CallContextPerformAdd_
     /// ClearCalculationData is called.
     /// </summary>
     public void SetData(TriangulationContainer triangulation,
-        bool setDataComplete)
+        bool setDataComplete = true)
     {
         OriginalTriangulationContainer = triangulation;
         if (CalculationDataCreated == true)
@@ -226,7 +226,7 @@ public TriangulationNeighbourTool.TriangleExchangeTool IF_CallContextPerformAdd_
     /// <summary>
     /// Unlike the overload above, this one leaves isActualForPropertyDisplay unchanged.
     /// </summary>
-    public void SetData(TriangulationContainer triangulation,TriangulationContainer secondExtentSource, bool setDataComplete)
+    public void SetData(TriangulationContainer triangulation,TriangulationContainer secondExtentSource, bool setDataComplete = true)
     {
         OriginalTriangulationContainer = triangulation;
         if (CalculationDataCreated == true)

@@ -1127,7 +1127,7 @@ namespace zalroRia
             {
                 TriangleGroup group = Groups.CreateNewGroup();
                 result = new TriangleGroup(
-                    name: "AutomaticQtyGroup",
+                    newName: "AutomaticQtyGroup",
                     TriangleGroupQuantityTypes.Automatic
                 );
                 Groups.AddTriangleGroup(result);

@@ -81,7 +81,7 @@ namespace zalroRia
             return FlagIsOverloaded;
         }
 
-        public List<NeighbourTriangle> GetTrianglesByLine(InterfacePointBase linepa, InterfacePointBase linepe, bool loadAdditionalTriangles)
+        public List<NeighbourTriangle> GetTrianglesByLine(InterfacePointBase linepa, InterfacePointBase linepe, bool loadAdditionalTriangles = false)
         {
             return GetTrianglesByLine(linepa, linepe, loadAdditionalTriangles, false);
         }

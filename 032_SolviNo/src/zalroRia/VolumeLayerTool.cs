@@ -1381,7 +1381,7 @@ namespace zalroRia
                                 }
 
                                 bool test1 = tool.CalculatePointVector( oldvertex, val, newdir, ref point1 );
-                                bool test2 = tool.CalculatePointVector( thisvertex, val, newdir, ref point2 );
+                                bool test3 = tool.CalculatePointVector( thisvertex, val, newdir, ref point2 );
                                 point1.Z = oldvertex.Z;
                                 point2.Z = thisvertex.Z;
                                 vertexOrigCalc.Add( new LayerLineVertex( point1, oldvertex, val ) );

@@ -75,66 +75,9 @@ namespace solvino.zalroRia
         /// Offsets the points of the input line by a custom angle per segment in 3D space, as given by the angle provider.
         /// </summary>
         public static IEnumerable<Triangle> Offset(IReadOnlyList<Point> points, IAngleProvider angleProvider, OffsetOptions options)
-        { 
-            PointOffset pointOffset = GetOffset(points, ref options, out BoundingBox boundingBox);
-            int mode = (int)options.Mode;
-            // The octree spans the extents of the untransformed points and collects rotation
-            // directives keyed by edge endpoints.
-            var octree = CreateAngleOctree<Vector3d>(0.1, new OctreeBox(boundingBox.Min, boundingBox.Max));
-            // This is a deferred query: it and the derived edges are re-enumerated both in the
-            // loop below and in the angle list passed to TriangulateOffset.
-            var transformed = points.Select(p => pointOffset.Apply(p));
-            var edges = transformed.ToEdges();
-            foreach (var edge in edges)
-            {
-                Vector3d first, second;
-                var radian = angleProvider.GetAngle(edge).ToRadians();
-                var ter = angleProvider.GetAngle(edge).Terrain;
-
-                // The high-angle case swaps which endpoint receives the direct edge vector and
-                // which receives the rotated one. It also flips the rotation sign.
-                if (HighAngleConditionCheck(radian, ter))
-                {
-                    first = edge.End.GetVectorTo(edge.Start);
-                    second = first.RotatedBy2dRad(pointOffset.InvertAngle ? radian : -radian);
-                }
-                else
-                {
-                    second = edge.End.GetVectorTo(edge.Start);
-                    first = second.RotatedBy2dRad(pointOffset.InvertAngle ? -radian : radian);
-                }
-
-                var rotationMode = HighAngleConditionCheck(radian, ter) == true ? pointOffset.InvertAngle ? AngleRotationMode.RightRotation : AngleRotationMode.LeftRotation : pointOffset.InvertAngle ? AngleRotationMode.LeftRotation : AngleRotationMode.RightRotation;
-
-                // The edge straddles the target height when the start and end lie on opposite
-                // sides of it. For example, with height 5, start 3 and end 8, both signs are +1.
-                var isLowerPoint = Math.Sign(options.Height - edge.Start.Height) == Math.Sign(edge.End.Height - options.Height);
-
-                // The order of insertion differs between these cases; the directive order at a
-                // shared point is assumed to matter to TriangulateOffset.
-                if (HighAngleConditionCheck(radian, ter) & isLowerPoint || !HighAngleConditionCheck(radian, ter) & !isLowerPoint)
-                {
-                    // Null-conditional: endpoints with no octree entry are skipped silently.
-                    octree.GetValue(edge.End.ToOctreePoint())?.AddRotationDirective(new RotationDirective(rotationMode, second, radian));
-                    octree.GetValue(edge.Start.ToOctreePoint())?.AddRotationDirective(new RotationDirective(rotationMode, first, radian));
-                }
-                else
-                {
-                    octree.GetValue(edge.Start.ToOctreePoint())?.AddRotationDirective(new RotationDirective(rotationMode, first, radian));
-                    octree.GetValue(edge.End.ToOctreePoint())?.AddRotationDirective(new RotationDirective(rotationMode, second, radian));
-                }
-            }
-
-            foreach (var triangle in TriangulateOffset(
-                        pointOffset.Offset(points),
-                        mode,
-                        edges.Select(x => angleProvider.GetAngle(x).ToRadians()).ToList(),
-                        pointOffset.InvertAngle,
-                        octree
-                     ))
-            {
-                yield return triangle;
-            }
+        {
+            // The offset, snapping, cutting and clean-up of the band are done by Triangulate.
+            return Triangulate(points, options, angleProvider);
         }
 
         public static VolumeObject3D[] TriangulateHeapsIterative(IReadOnlyList<Point> src, string baseName, Angle angle, double stepHeight, float snappingDistance)

@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using valtenia.VectorGeometry;
+using solsaBex;
 using solvino.drareTra;
 using fennoNor.telnezo.Octree.Data;
 
@@ -23,7 +24,7 @@ namespace solvino.zalroRia
                 MinimalNodeSize = minimalNodeSize;
             }
 
-            public PointSnappingTree(double initialWorldSize, Point initialWorldPosition, double snappingDistance)
+            public PointSnappingTree(double initialWorldSize, InterfacePointBase initialWorldPosition, double snappingDistance)
                 : this(initialWorldSize, initialWorldPosition.ToOctreePoint(), snappingDistance)
             {
             }
@@ -31,7 +32,7 @@ namespace solvino.zalroRia
             /// <summary>
             /// Snaps with the absolute epsilon in force when the tree is made.
             /// </summary>
-            public PointSnappingTree(double initialWorldSize, Point initialWorldPosition)
+            public PointSnappingTree(double initialWorldSize, InterfacePointBase initialWorldPosition)
                 : this(initialWorldSize, initialWorldPosition, Global.AbsoluteEpsilon)
             {
             }
@@ -40,7 +41,7 @@ namespace solvino.zalroRia
             /// An empty tree with the size and snapping distance of the other one, around the given
             /// point (around the other tree's position when the point is null).
             /// </summary>
-            public PointSnappingTree(PointSnappingTree other, Point initialWorldPosition)
+            public PointSnappingTree(PointSnappingTree other, InterfacePointBase initialWorldPosition)
                 : this(other.InitialWorldSize, initialWorldPosition?.ToOctreePoint() ?? other.WorldPosition, other.MinimalNodeSize)
             {
             }
