@@ -129,6 +129,28 @@ namespace galnono
             }
 
             /// <summary>
+            /// Transformed copy of the edge; the points of the given edge are left as they are.
+            /// </summary>
+            public Edge TransformIn(IEdge edge)
+            {
+                var copy = new Edge(edge.StartPoint.DeepCopy(), edge.EndPoint.DeepCopy());
+                TransformIn(copy.StartPoint);
+                TransformIn(copy.EndPoint);
+                return copy;
+            }
+
+            /// <summary>
+            /// Transformed copy of the edge; the points of the given edge are left as they are.
+            /// </summary>
+            public Edge TransformOut(IEdge edge)
+            {
+                var copy = new Edge(edge.StartPoint.DeepCopy(), edge.EndPoint.DeepCopy());
+                TransformOut(copy.StartPoint);
+                TransformOut(copy.EndPoint);
+                return copy;
+            }
+
+            /// <summary>
             /// Point3D is a struct, so it is passed by ref and the results are written back into
             /// the caller's variable.
             /// </summary>

@@ -234,7 +234,7 @@ namespace solvino.drareTra
             }
         }
 
-        public static IEnumerable<Edge> GetEdgesByConnectionCount(this IEnumerable<Triangle> triangles, Func<int, bool> countPredicate, IEqualityComparer<Edge> comparer)
+        public static IEnumerable<Edge> GetEdgesByConnectionCount(this IEnumerable<Triangle> triangles, Func<int, bool> countPredicate, IEqualityComparer<Edge> comparer = null)
         {
             if (triangles == null) { throw new ArgumentNullException("triangles"); }
             if (countPredicate == null) { throw new ArgumentNullException("countPredicate"); }

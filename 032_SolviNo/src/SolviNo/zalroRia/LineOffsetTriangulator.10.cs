@@ -129,16 +129,8 @@ namespace solvino.zalroRia
                  pointSnappingDistance: pointSnapping.SnappingDistance, 
                  reduction: OffsetReduction.None,
                  pointReductionDelta: 0.1,
-                 selfIntersectionHeight: 2,
-                 clippingFactor: 0.001, 
-                 false,
-                 false, 
-                 default(NarrowAngleOptions), 
-                 backupManifoldConnections: false, 
-                 false,
-                 false,
-                 null,
-                 null
+                 selfIntersectionDistance: 2,
+                 clippingFactor: 0.001
                  );
             // The offset is materialised once because it is enumerated both for the top borders
             // and for the final volume.
@@ -173,7 +165,7 @@ namespace solvino.zalroRia
             yield return new VolumeObject3D()
             {
                 _Name = $"{baseName}_Iteration_{iteration}",
-                _Container = pointSnapping.SnapTriangulation(plate.Concat(resultingTriangles).Concat(basePlate.Select(t => t.DeepCopy())), takeManifoldIntoConsideration: false)
+                _Container = pointSnapping.SnapTriangulation(plate.Concat(resultingTriangles).Concat(basePlate.Select(t => t.DeepCopy())), keepColinear: false)
             };
         }
 

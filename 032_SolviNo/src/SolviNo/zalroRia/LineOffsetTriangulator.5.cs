@@ -26,15 +26,15 @@ namespace solvino.zalroRia
                 _currentSourceLine = srcLine.ToList();
                 // Keys compare with two-way equality, so an edge and its reversed twin find the
                 // same entry; a duplicate original edge makes ToDictionary throw.
-                _segments = segments.ToDictionary(s => s.OriginalEdge, s => (IReadOnlyList<Segment>)s.WrapReadOnlyList(),
+                _segments = segments.ToDictionary(s => (IEdge)s.OriginalEdge, s => (IReadOnlyList<Segment>)s.WrapReadOnlyList(),
                     Edge.TwoWayEquality);
-                _segmentTriangulations = segmentTriangulations.ToDictionary(s => s.Segment.OriginalEdge,
+                _segmentTriangulations = segmentTriangulations.ToDictionary(s => (IEdge)s.Segment.OriginalEdge,
                     s => (IReadOnlyList<SegmentTriangulation>)s.WrapReadOnlyList(),
                     Edge.TwoWayEquality);
                 // Several cut containers can belong to one source edge, so they are grouped per
                 // original edge rather than mapped one to one.
                 _segmentCutContainers = segmentCutContainers
-                    .GroupBy(s => s.SegmentTriangulation.Segment.OriginalEdge)
+                    .GroupBy(s => (IEdge)s.SegmentTriangulation.Segment.OriginalEdge)
                     .ToDictionary(group => group.Key, group => (IReadOnlyList<SegmentCutContainer>)group.ToList().AsReadOnly(),
                         Edge.TwoWayEquality);
                 // An edge counts as uncut only when no cut container exists for it; this map is

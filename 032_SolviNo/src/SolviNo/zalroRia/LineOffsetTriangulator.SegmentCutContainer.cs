@@ -55,16 +55,27 @@ namespace solvino.zalroRia
 
             /// <summary>
             /// Called once all cuts are added: cuts that cross inside the triangle are split at the
-            /// crossing, so the subdivision gets constraints that do not cross.
+            /// crossing (a point of the snapping tree), so the subdivision gets constraints that do
+            /// not cross.
             /// </summary>
             public void FinalizeCuts(PointSnappingTree pointLookup)
             {
                 _pointLookup = pointLookup;
                 _subTriangles = null;
                 var distinct = _cutsWithOthers.Distinct(Edge.TwoWayEquality).ToList();
-                _cuts = distinct.Count > 1
-                    ? SelfIntersectOnPlane(distinct, RelevantTriangle.GetPlane(), out _, pointLookup)
-                    : distinct.AsReadOnly();
+                var cuts = new List<Edge>();
+                foreach (Edge cut in distinct)
+                {
+                    var crossings = distinct.Where(other => !ReferenceEquals(other, cut))
+                        .Select(other => cut.Intersect3d(other))
+                        .Where(p => p != null && cut.IsOnEdgeWithoutVertex(p))
+                        .Select(p => pointLookup.GetOrAdd(p, true))
+                        .Distinct(Point.ExactPointEquality)
+                        .OrderBy(p => p.DistanceTo(cut.StartPoint))
+                        .ToList();
+                    cuts.AddRange(drareTra.EdgeExtensions.ToEdges(crossings.Prepend(cut.StartPoint).Append(cut.EndPoint).ToList()));
+                }
+                _cuts = cuts.AsReadOnly();
             }
 
             /// <summary>

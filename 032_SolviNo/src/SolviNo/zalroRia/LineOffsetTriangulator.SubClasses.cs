@@ -148,49 +148,6 @@ namespace solvino.zalroRia
 				this._reducedEdges.SelectMany(r => r.ReducedPoints)
 				.Concat(this._reducedEdges.SelectMany(r => new[] { r.StartPoint, r.EndPoint }).Distinct());
 
-            /// <summary>
-            /// Each range runs from p1 to p3 and holds the points in between that lie closer than
-            /// deltaTolerance to the straight line p1–p3. The sequence is lazy, so nothing is
-            /// computed until it is enumerated.
-            /// </summary>
-            public static IEnumerable<OffsetEdgeReductionRange> SimplifyPoints(IReadOnlyList<Point> points, double deltaTolerance, Func<Point, bool> canSimplify=null)
-            {
-                var count = points.Count();
-                var start = points.Take(1).First();
-                var end = points.Last();
-				for (int i = 0; i < points.Count; i++)
-                {
-                    var p1 = i == 0 ? start : points[i - 1];
-                    var p2 = points[i];
-                    int j;
-                    bool foundCurved = false;
-                    Point p3 = null;
-					for (j = i + 1; j < points.Count; j++)
-                    {
-                        p3 = j == count - 1 ? end : points[j];
-                        var line = new Line(p1, p3);
-                        var distance = line.MinDistance(p2);
-                        if (distance < deltaTolerance)
-                        {
-                            // At the first point, merging is skipped if canSimplify rejects p2 or
-                            // if the candidate range would run to the last point.
-                            if ((i == 0 && ((canSimplify != null && !canSimplify(p2)) || j + 1 == points.Count)))
-                                continue;
-                            foundCurved = true;
-                            // This steps back one index, so that the yielded range and the next
-                            // outer index both end before the point that was tested.
-                            j -= 1;
-                            break;
-                        }
-                    }
-                    if (!foundCurved)
-                        continue;
-                    // If j-i is zero, the range has no reduced points and IsReduced is false.
-                    yield return new OffsetEdgeReductionRange(p1, p3, points.Skip(i).Take(j - i));
-                    i = j;
-                    continue;
-                }
-            }
 			/// <summary>
 			/// Triangulation ran on the merged line. Here every reduced edge's neighbourhood is
 			/// re-triangulated so that the removed points become vertices again.

@@ -206,7 +206,7 @@ namespace solvino.zalroRia
 
             CoordinateSystemTool.CoordinateSystem3D coordinateSystem = new CoordinateSystemTool.CoordinateSystem3D();
 
-            Triangle[] RemoveHoles(IEnumerable<Triangle> triangles, HashSet<Edge> holeBorderEdges, IEdge someBorderEdge) => FillHoles(someBorderEdge, triangles.ToEdgeLookup(Edge.TwoWayEquality), holeBorderEdges, new HashSet<Triangle>(Triangle.OrderInvariantTriangleEquality), new HashSet<IEdge>(Edge.TwoWayEquality), inside: !invertHoles).ToArray();
+            Triangle[] RemoveHoles(IEnumerable<Triangle> triangles, HashSet<Edge> holeBorderEdges, IEdge someBorderEdge) => triangles.Holes(triangles.ToEdgeLookup(Edge.TwoWayEquality), holeBorderEdges, new HashSet<Triangle>(Triangle.OrderInvariantTriangleEquality), new HashSet<IEdge>(Edge.TwoWayEquality), inHole: !invertHoles, current: someBorderEdge).ToArray();
 
             Edge Transform(IEdge edge)
             {
