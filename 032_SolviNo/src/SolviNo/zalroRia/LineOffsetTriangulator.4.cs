@@ -100,7 +100,7 @@ namespace solvino.zalroRia
                 return new OffsetOptions(
                     this.Direction,
                     mode: this.Mode,
-                    new Double?(newHeight),
+                    newHeight,
                     this.PointSnappingDistance,
                     this.Reduction,
                     this.PointReductionDelta,

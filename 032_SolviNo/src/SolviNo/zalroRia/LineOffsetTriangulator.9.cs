@@ -161,7 +161,7 @@ public static partial class LineOffsetTriangulator
 
         // The transforms are undone in reverse order, from narrow-angle handling through reduction
         // to offset, so each one gets back the geometry it produced.
-        foreach (var transform in transforms.Reverse()) // restore origin transformations a.k.a revert transformationChanges
+        foreach (var transform in transforms.AsEnumerable().Reverse()) // restore origin transformations a.k.a revert transformationChanges
         {
             srcLines = transform.TransformOutput(srcLines);
             additionalPointsforDebug.AddRange(transform.AdditionalPoints);

@@ -1,4 +1,5 @@
 using valtenia.VectorGeometry;
+using drareTra;
 using HelixToolkit.Wpf.SharpDX;
 using solvino.drareTra;
 using lorlaZa;

@@ -1,5 +1,6 @@
 using valtenia;
 using valtenia.VectorGeometry;
+using drareTra;
 using solvino.drareTra;
 using telnezo;
 using ralvelin;
