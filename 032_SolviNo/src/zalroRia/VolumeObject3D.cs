@@ -2401,7 +2401,7 @@ namespace zalroRia
                 // Formulas that refer to OZ positions are built from REB values and then
                 // simplified; the others use the other formula path. A formula that fails to build
                 // is skipped.
-                if (ComponentQTO_Tools.testFormula(formulaQTO.Formula, out originalFormula) == garvotor_CStepCmp.formElementState.OZDEF)
+                if (ComponentQTO_Tools.testFormula(formulaQTO.Formula, out originalFormula) == formulaTestResult.isREB)
                 {
                     if (ComponentQTO_Tools.createFormulaREB(formulaQTO.Formula, this, out List<double> qtoComponentVals, out originalFormula) &&
                         !ComponentQTO_Tools.getSimpleFormula("", qtoComponentVals, ComponentQTO_Tools.getOldfOrmulaString(formulaQTO.FormulaType), 1, 3, out simplifiedFormula))
