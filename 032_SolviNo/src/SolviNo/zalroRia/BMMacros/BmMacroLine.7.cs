@@ -28,6 +28,129 @@ namespace solvino.zalroRia.BMMacros
     {
         public sealed partial class PostTriangulationEmbankment : IPostTriangulationEffect, IPostInitializationSerialization<PostTriangulationEffects>
         {
+            /// <summary>
+            /// Always returns true. The combined volume is used only to build the five extra
+            /// volumes, and the triangulation passed in is not changed.
+            /// </summary>
+            public bool ApplyPostEffect(VolumeObject3D triangulation, out IReadOnlyList<VolumeObject3D> additional)
+            {
+                // Scaling is about the world origin, not the box centre. With minimum (100, 200,
+                // 0) and maximum (110, 210, 5), the result is (101, 202, 0) to (111.1, 212.1,
+                // 5.05), so the box only encloses the volume when its coordinates sit on the
+                // positive side of the origin.
+                var oversize = 1.01f;
+
+                #region create cut out box
+
+                // The box starts empty and is widened by merging the scaled corners of the
+                // volume's bounding box.
+                BoundingBox cutOutBox = new BoundingBox();
+                {
+                    var box = triangulation._Container.BoundingBox;
+                    cutOutBox.Merge(box.Minimum * oversize);
+                    cutOutBox.Merge(box.Maximum * oversize);
+                }
+
+                List<Triangle> cutOutTriangles = new List<Triangle>();
+                {
+                    Triangle[] boxTriangles = new Triangle[12];
+
+                    {
+                        boxTriangles[0] = new Triangle(new Point(cutOutBox.Minimum.X, cutOutBox.Minimum.Y, cutOutBox.Minimum.Z), new Point(cutOutBox.Minimum.X, cutOutBox.Maximum.Y, cutOutBox.Minimum.Z), new Point(cutOutBox.Minimum.X, cutOutBox.Minimum.Y, cutOutBox.Maximum.Z));
+                        boxTriangles[1] = new Triangle(new Point(cutOutBox.Maximum.X, cutOutBox.Maximum.Y, cutOutBox.Maximum.Z), new Point(cutOutBox.Maximum.X, cutOutBox.Minimum.Y, cutOutBox.Maximum.Z), new Point(cutOutBox.Maximum.X, cutOutBox.Maximum.Y, cutOutBox.Minimum.Z));
+
+                        boxTriangles[2] = new Triangle(new Point(cutOutBox.Minimum.X, cutOutBox.Minimum.Y, cutOutBox.Minimum.Z), new Point(cutOutBox.Minimum.X, cutOutBox.Minimum.Y, cutOutBox.Maximum.Z), new Point(cutOutBox.Maximum.X, cutOutBox.Minimum.Y, cutOutBox.Maximum.Z));
+                        boxTriangles[3] = new Triangle(new Point(cutOutBox.Maximum.X, cutOutBox.Maximum.Y, cutOutBox.Maximum.Z), new Point(cutOutBox.Maximum.X, cutOutBox.Maximum.Y, cutOutBox.Minimum.Z), new Point(cutOutBox.Minimum.X, cutOutBox.Maximum.Y, cutOutBox.Maximum.Z));
+
+                        boxTriangles[4] = new Triangle(new Point(cutOutBox.Minimum.X, cutOutBox.Minimum.Y, cutOutBox.Minimum.Z), new Point(cutOutBox.Maximum.X, cutOutBox.Minimum.Y, cutOutBox.Minimum.Z), new Point(cutOutBox.Minimum.X, cutOutBox.Maximum.Y, cutOutBox.Minimum.Z));
+                        boxTriangles[5] = new Triangle(new Point(cutOutBox.Maximum.X, cutOutBox.Maximum.Y, cutOutBox.Maximum.Z), new Point(cutOutBox.Minimum.X, cutOutBox.Maximum.Y, cutOutBox.Maximum.Z), new Point(cutOutBox.Maximum.X, cutOutBox.Minimum.Y, cutOutBox.Maximum.Z));
+                    }
+
+                    // Unit vector from a point above the volume's footprint centre, at the box's
+                    // top height, to the box centre; the slanted faces below are extruded along it
+                    // by the box height.
+                    var direction = new Point(triangulation._Container.BoundingBox.Center.X, triangulation._Container.BoundingBox.Center.Y, cutOutBox.Maximum.Z).MoveTo(new Point(cutOutBox.Center.X, cutOutBox.Center.Y, cutOutBox.Center.Z)).ToNormalVector();
+                    {
+                        // Corner indices follow SharpDX BoundingBox.GetCorner numbering; triangles
+                        // 6 to 11 form two slanted quads, each starting on a box edge.
+                        boxTriangles[6] = new Triangle(cutOutBox.GetCorner(0), cutOutBox.GetCorner(0).MoveTo(direction, cutOutBox.Size.Z), cutOutBox.GetCorner(2));
+                        boxTriangles[7] = new Triangle(cutOutBox.GetCorner(2), cutOutBox.GetCorner(0).MoveTo(direction, cutOutBox.Size.Z), cutOutBox.GetCorner(2).MoveTo(direction, cutOutBox.Size.Z));
+
+                        boxTriangles[8] = new Triangle(cutOutBox.GetCorner(1), cutOutBox.GetCorner(1).MoveTo(direction, cutOutBox.Size.Z), cutOutBox.GetCorner(3));
+                        boxTriangles[9] = new Triangle(cutOutBox.GetCorner(3), cutOutBox.GetCorner(1).MoveTo(direction, cutOutBox.Size.Z), cutOutBox.GetCorner(3).MoveTo(direction, cutOutBox.Size.Z));
+                    }
+
+                    {
+                        boxTriangles[10] = new Triangle(cutOutBox.GetCorner(0), cutOutBox.GetCorner(0).MoveTo(direction, cutOutBox.Size.Z), cutOutBox.GetCorner(1));
+                        boxTriangles[11] = new Triangle(cutOutBox.GetCorner(1), cutOutBox.GetCorner(0).MoveTo(direction, cutOutBox.Size.Z), cutOutBox.GetCorner(1).MoveTo(direction, cutOutBox.Size.Z));
+
+                        // Every box triangle is point-mirrored through the box centre with its
+                        // vertex order reversed, so the box faces are flipped relative to the
+                        // construction above before being joined to the volume's own triangles.
+                        boxTriangles = boxTriangles.Select(t => new Triangle(t.Vertex2.MirrorAt(cutOutBox.Center), t.Vertex1.MirrorAt(cutOutBox.Center), t.Vertex0.MirrorAt(cutOutBox.Center))).ToArray();
+                    }
+
+                    // The volume's own triangles come first and the twelve box triangles after
+                    // them, all in one list that is triangulated as a single mesh.
+                    cutOutTriangles.AddRange(triangulation._Container.Triangles.Concat(boxTriangles));
+                }
+
+                #endregion create cut out box
+
+                // Never assigned in this method, so the clipping step in DoTriangulation does not
+                // run here.
+                ReadOnlyCollection<Point> sourceLine = null;
+
+                // Each result copies component type, material and name from the source volume, so
+                // the extra volumes display and classify like the one they came from.
+                VolumeObject3D DoTriangulation(Triangle[] v)
+                {
+                    VolumeObject3D result = new VolumeObject3D
+                        {
+                            ComponentType = triangulation.ComponentType,
+
+                            _Material = triangulation._Material,
+                            _Name = triangulation._Name,
+
+                            FlagCalculateView2D = true
+                        };
+
+                    result._Container.ApplyData(v);
+                    result.AssureExtendedTriangulation();
+
+                    // The cast relies on AssureExtendedTriangulation having replaced the container
+                    // with the extended type; otherwise it throws InvalidCastException.
+                    var container = (TriangulationContainerExtended)result._Container;
+
+                    if (sourceLine != null) MeshMedic.ClipLengthRepresentation(container, sourceLine, true);
+
+                    result._Container = container;
+
+                    return result;
+                }
+                var sTri = DoTriangulation(cutOutTriangles.ToArray());
+
+                var volumeSize = triangulation._Container.BoundingBox.Size;
+
+                // Each extra volume is triangulated from one triangle built on vertices of the
+                // combined mesh plus two faces taken by index, so these picks depend on the vertex
+                // and triangle order that ApplyData and AssureExtendedTriangulation leave in sTri.
+                additional = new[]
+                {
+                    DoTriangulation(new[] { new Triangle(sTri.m_pointContainer[10], sTri.m_pointContainer[11], sTri.m_pointContainer[9]).TranslateTo(new Vector3(0, volumeSize.Y * 0, 0)), sTri.Triangles[10], sTri.Triangles[11] }),
+                    DoTriangulation(new[] { new Triangle(sTri.m_pointContainer[10], sTri.m_pointContainer[11], sTri.m_pointContainer[9]).TranslateTo(new Vector3(0, volumeSize.Y * 0, 0)), sTri.Triangles[6], sTri.Triangles[7] }),
+
+                    DoTriangulation(new[] { new Triangle(sTri.m_pointContainer[0], sTri.m_pointContainer[1], sTri.m_pointContainer[3]).TranslateTo(new Vector3(0, volumeSize.Y * -1 * 2, 0)), sTri.Triangles[0], sTri.Triangles[1] }),
+                    DoTriangulation(new[] { new Triangle(sTri.m_pointContainer[0], sTri.m_pointContainer[1], sTri.m_pointContainer[3]).TranslateTo(new Vector3(0, volumeSize.Y * -1 * 2, 0)), sTri.Triangles[2], sTri.Triangles[3] }),
+                    DoTriangulation(new[] { new Triangle(sTri.m_pointContainer[0], sTri.m_pointContainer[1], sTri.m_pointContainer[3]).TranslateTo(new Vector3(0, volumeSize.Y * -1 * 2, 0)), sTri.Triangles[4], sTri.Triangles[5] }),
+                };
+
+                return true;
+            }
+        }
+
+        public sealed partial class PostTriangulationEmbankment : IPostTriangulationEffect, IPostInitializationSerialization<PostTriangulationEffects>
+        {
             public PostTriangulationEmbankment()
             {
                 Options = ImplementationContainer<IOptionsFactory>.Instance.Implementation.CreateOptions();
