@@ -461,7 +461,7 @@ namespace solvino.zalroRia
                 // _minLength: 2·asin(c/2r). With _minLength 1 and _radius 2 it is 2·asin(0.25) ≈
                 // 0.505 rad. If _minLength exceeds twice _radius, Asin gets an argument above 1
                 // and the result is NaN.
-                Double anglePerSection = this.anglePerSection = 2 * Math.Asin(this._minLength / 2 / this._radius);
+                Double anglePerSection = 2 * Math.Asin(this._minLength / 2 / this._radius);
                 // The closed check uses exact point equality, so ends that are merely close
                 // together count as open. An empty list throws here, from First().
                 Boolean isClosed = Point.ExactPointEquality.Equals(points.First(), points.Last());
@@ -472,14 +472,14 @@ namespace solvino.zalroRia
                     Int32 i1 = i + 1;
                     Int32 i2 = i + 2;
 
-                    this.Outline(points[i], points[i1], points[i2]);
+                    this.CalculateRounded(points[i], points[i1], points[i2], anglePerSection);
                 }
                 if (isClosed)
                 {
                     // A closed line repeats its first point at the end, so the corner at the joint
                     // is formed by the second-to-last point, the shared end point and points[1].
                     // points[0] is skipped because it equals the last point.
-                    this.Outline(points[points.Count - 2], points[points.Count - 1], points[1]);
+                    this.CalculateRounded(points[points.Count - 2], points[points.Count - 1], points[1], anglePerSection);
                     // The effective outline is closed again by repeating its first point, which
                     // keeps it closed like the input.
                     this._effectivePoints.Add(this._effectivePoints.First());
