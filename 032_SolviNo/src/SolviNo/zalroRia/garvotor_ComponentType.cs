@@ -19,7 +19,7 @@ namespace solvino.zalroRia
 		/// Two properties count as the same entry when their type and name match, so the set holds
 		/// at most one preset per type and name, and lookups return the stored instance.
 		/// </summary>
-		private readonly HashSet<PropertyBase> _attributePresetProperties = new( garvotor_customComparer.PropertyTypeAndNameEquality.Instance );
+		private readonly HashSet<PropertyBase> _attributePresetProperties = new( fennoNor.garvotor_customComparer.PropertyTypeAndNameEquality.Instance );
 		private CostEstimationContainer _costEstimationContainer = null;
 		private Guid _materialId = Guid.Empty;
 		private Guid _constructionMaterialId = Guid.Empty;
@@ -46,7 +46,7 @@ namespace solvino.zalroRia
 		/// This list is rebuilt from the current construction material on each access. With no
 		/// material it is empty.
 		/// </summary>
-		public IReadOnlyList<PropertyBase> ConstructionMaterialProperties => ConstructionMaterial != null ? ConstructionMaterial.GetAllProperties().Select( t => t.Property ).AsReadOnly() : Enumerable.Empty<PropertyBase>().AsReadOnly();
+		public IReadOnlyList<PropertyBase> ConstructionMaterialProperties => ConstructionMaterial != null ? ConstructionMaterial.GetAllProperties().Select( t => t.PropBase ).AsReadOnly() : Enumerable.Empty<PropertyBase>().AsReadOnly();
 		public string Name { get; set; }
 		public string Description { get; set; }
 		public int DisplayLevel2D { get; set; }
@@ -114,7 +114,7 @@ namespace solvino.zalroRia
 
 				// reset property list
 				_attributePresetProperties.Clear();
-				_attributePresetProperties.UnionWith( value.GetAllProperties().Select( p => p.Property ) );
+				_attributePresetProperties.UnionWith( value.GetAllProperties().Select( p => p.Item2 ) );
 			}
 		}
 
@@ -131,12 +131,12 @@ namespace solvino.zalroRia
 		public bool TryGetConstructionMaterialProperty( PropertyBase signature, out PropertyBase existing )
 		{
 			// The list is rebuilt on every call, so each lookup rebuilds it again.
-			return ConstructionMaterialProperties.TryFindValue( signature, garvotor_customComparer.PropertyTypeAndNameEquality.Instance, out existing );
+			return ConstructionMaterialProperties.TryFindValue( signature, fennoNor.garvotor_customComparer.PropertyTypeAndNameEquality.Instance, out existing );
 		}
 
 		public bool TryGetComponentTypeProperty( PropertyBase signature, out PropertyBase existing )
 		{
-			existing = GetOwnProperties().FirstOrDefault( p => garvotor_customComparer.PropertyTypeAndNameEquality.Instance.Equals( signature, p ) );
+			existing = GetOwnProperties().FirstOrDefault( p => fennoNor.garvotor_customComparer.PropertyTypeAndNameEquality.Instance.Equals( signature, p ) );
 			return existing != null;
 		}
 
@@ -213,10 +213,10 @@ namespace solvino.zalroRia
 		{
 			if( AttributContainer != null )
 			{
-				var validAttributes = AttributContainer?.GetAllProperties().Select( t => t.Property ).ToHashSet( garvotor_customComparer.PropertyTypeAndNameEquality.Instance ) ?? new HashSet<PropertyBase>( garvotor_customComparer.PropertyTypeAndNameEquality.Instance );
+				var validAttributes = AttributContainer?.GetAllProperties().Select( t => t.Item2 ).ToHashSet( fennoNor.garvotor_customComparer.PropertyTypeAndNameEquality.Instance ) ?? new HashSet<PropertyBase>( fennoNor.garvotor_customComparer.PropertyTypeAndNameEquality.Instance );
 				foreach( var definition in AttributContainer.GetAllProperties() )
 				{
-					var property = definition.Property;
+					var property = definition.Item2;
 					_attributePresetProperties.Add( property );
 				}
 
