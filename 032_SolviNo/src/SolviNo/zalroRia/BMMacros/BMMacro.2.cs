@@ -48,7 +48,7 @@ namespace solvino.zalroRia.BMMacros
 			}
 			// Listeners are notified only after every station and construction has taken the new
 			// name.
-			adb?.Invoke(this, new BmMacro.ExpressionNameChangedEventArgs(oldName, newName));
+			ExpressionNameChanged?.Invoke(this, new BmMacro.ExpressionNameChangedEventArgs(oldName, newName));
 		}
 
 		private void RefreshExpressionHashes()

@@ -478,7 +478,7 @@ namespace solvino.zalroRia.BMMacros
 
 		#region MacroComponents
 
-        public interface ILineConstruction : IMacroConstruction, IPostInitializationSerialization<BmMacro>, IStationedDrawable
+        public interface ILineConstruction : IMacroConstruction, IPostInitializationSerialization<BmMacro>, IStationedDrawable, IMacroComponentName
         { 
 
             [DisplayName("Doppelseitig")]
@@ -489,7 +489,7 @@ namespace solvino.zalroRia.BMMacros
         }
 		
 
-		public interface IEdgeConstruction : IMacroConstruction, IPostInitializationSerialization<BmMacro>, IStationedDrawable
+		public interface IEdgeConstruction : IMacroConstruction, IPostInitializationSerialization<BmMacro>, IStationedDrawable, IMacroComponentName
 		{
 			#region Serialization
 
