@@ -1,9 +1,6 @@
 using valtenia.VectorGeometry;
-using solvino.Algorithms;
 using solvino.drareTra;
-using fennoNor.telnezo.Geometry;
 using fennoNor.telnezo.Octree;
-using fennoNor.telnezo.Octree.Core;
 using fennoNor.garvotor_common;
 using System;
 using System.Collections;
@@ -16,7 +13,6 @@ using Edge = valtenia.VectorGeometry.Edge;
 using Point = valtenia.VectorGeometry.Point;
 using BoundingBox = fennoNor.telnezo.Octree.Data.BoundingBox;
 using VolumeObject3D = global::zalroRia.VolumeObject3D;
-using static fennoNor.telnezo.Octree.Core.MeshBoundingBox;
 
 namespace solvino.zalroRia
 {
@@ -79,98 +75,9 @@ namespace solvino.zalroRia
         /// Offsets the points of the input line by a custom angle per segment in 3D space, as given by the angle provider.
         /// </summary>
         public static IEnumerable<Triangle> Offset(IReadOnlyList<Point> points, IAngleProvider angleProvider, OffsetOptions options)
-        { 
-            PointOffset pointOffset = GetOffset(points, ref options, out BoundingBox boundingBox);
-            int mode = (int)options.Mode;
-            // The octree spans the extents of the untransformed points and collects rotation
-            // directives keyed by edge endpoints.
-            var octree = CreateAngleOctree<Vector3d>(0.1, new OctreeBox(boundingBox.Min, boundingBox.Max));
-            // This is a deferred query: it and the derived edges are re-enumerated both in the
-            // loop below and in the angle list passed to TriangulateOffset.
-            var transformed = points.Select(p => pointOffset.Apply(p));
-            var edges = transformed.ToEdges();
-            foreach (var edge in edges)
-            {
-                Vector3d first, second;
-                var radian = angleProvider.GetAngle(edge).ToRadians();
-                var ter = angleProvider.GetAngle(edge).Terrain;
-
-                // The high-angle case swaps which endpoint receives the direct edge vector and
-                // which receives the rotated one. It also flips the rotation sign.
-                if (HighAngleConditionCheck(radian, ter))
-                {
-                    first = edge.End.GetVectorTo(edge.Start);
-                    second = first.RotatedBy2dRad(pointOffset.InvertAngle ? radian : -radian);
-                }
-                else
-                {
-                    second = edge.End.GetVectorTo(edge.Start);
-                    first = second.RotatedBy2dRad(pointOffset.InvertAngle ? -radian : radian);
-                }
-
-                var rotationMode = HighAngleConditionCheck(radian, ter) == true ? pointOffset.InvertAngle ? AngleRotationMode.RightRotation : AngleRotationMode.LeftRotation : pointOffset.InvertAngle ? AngleRotationMode.LeftRotation : AngleRotationMode.RightRotation;
-
-                // The edge straddles the target height when the start and end lie on opposite
-                // sides of it. For example, with height 5, start 3 and end 8, both signs are +1.
-                var isLowerPoint = Math.Sign(options.Height - edge.Start.Height) == Math.Sign(edge.End.Height - options.Height);
-
-                // The order of insertion differs between these cases; the directive order at a
-                // shared point is assumed to matter to TriangulateOffset.
-                if (HighAngleConditionCheck(radian, ter) & isLowerPoint || !HighAngleConditionCheck(radian, ter) & !isLowerPoint)
-                {
-                    // Null-conditional: endpoints with no octree entry are skipped silently.
-                    octree.GetValue(edge.End.ToOctreePoint())?.AddRotationDirective(new RotationDirective(rotationMode, second, radian));
-                    octree.GetValue(edge.Start.ToOctreePoint())?.AddRotationDirective(new RotationDirective(rotationMode, first, radian));
-                }
-                else
-                {
-                    octree.GetValue(edge.Start.ToOctreePoint())?.AddRotationDirective(new RotationDirective(rotationMode, first, radian));
-                    octree.GetValue(edge.End.ToOctreePoint())?.AddRotationDirective(new RotationDirective(rotationMode, second, radian));
-                }
-            }
-
-            foreach (var triangle in TriangulateOffset(
-                        pointOffset.Offset(points),
-                        mode,
-                        edges.Select(x => angleProvider.GetAngle(x).ToRadians()).ToList(),
-                        pointOffset.InvertAngle,
-                        octree
-                     ))
-            {
-                yield return triangle;
-            }
-        }
-
-        private static IEnumerable<VolumeObject3D> TriangulateHeapsIterative(IReadOnlyList<Point> src, string baseName, Triangle[] basePlate, PointSnappingTree pointSnapping, Angle angle, double baseHeight, double stepHeight, int iteration)
         {
-            // Boundary edges of the base plate are those that belong to exactly one triangle.
-            var edges = basePlate.SelectMany(x => x.GetEdges()).Where(x => x.AppearIn(basePlate) == 1).ToList();
-            for (int i = 0; i < edges.Count; i++)
-            {
-                // Each boundary edge gets a different vertical angle step, reduced modulo 360. For
-                // example, i = 1 gives an offset of -450 % 360 = -90.
-                foreach (var triangle in Offset(src, new Angle(angle.Horizontal, (float)(angle.Vertical + 90 * (-5 * i) % 360)), new OffsetOptions(baseHeight, OffsetMode.Relative, baseHeight >= 0 ? Direction.Above : Direction.Underneath)))
-                {
-                    // Snapping merges generated vertices with nearby existing points, so adjacent
-                    // layers share vertices.
-                    triangle.UpdatePoints(pointSnapping);
-                }
-                yield return new VolumeObject3D(new VolumeObject.Volume3D(src, basePlate, $"Base {baseName}:{i}"));
-            }
-
-            double heightForLevel = baseHeight + stepHeight * iteration;
-            // Recursion continues while the base height is under 99% of the next level's height.
-            // If heightForLevel is zero, the division yields infinity or NaN and the recursion
-            // stops.
-            if (Math.Abs(baseHeight / heightForLevel) < 0.99)
-            {
-                VolumeObject3D[] topLayers = TriangulateHeapsIterative(src, baseName, basePlate, pointSnapping, angle, heightForLevel, stepHeight, iteration + 1).ToArray();
-                foreach (var topLayer in topLayers)
-                {
-                    topLayer.Volume.IconBaseName = $"Heap {baseName}:{iteration}";
-                    yield return topLayer;
-                }
-            }
+            // The offset, snapping, cutting and clean-up of the band are done by Triangulate.
+            return Triangulate(points, options, angleProvider);
         }
 
         public static VolumeObject3D[] TriangulateHeapsIterative(IReadOnlyList<Point> src, string baseName, Angle angle, double stepHeight, float snappingDistance)
@@ -182,7 +89,7 @@ namespace solvino.zalroRia
             }
 
             var (lVert, hVert) = src.Select(p => p.Z).MinMax();
-            var snapping = CreateOctreeFromPoints(src: src, offset: 1, snappingDistance);
+            var snapping = CreateOctreeFromPoints(src, 1, snappingDistance);
             // The starting height is the vertical span of the outline plus one step. For example,
             // Z from 10 to 14 with a step of 2 gives 6.
             double totalHeight = hVert - lVert + stepHeight;

@@ -2,11 +2,7 @@ using valtenia;
 using valtenia.VectorGeometry;
 using DevExpress.XtraEditors;
 using Flee.PublicTypes;
-using solvino.garvotor_bueromark;
-using solvino.garvotor_Valtenia;
 using solvino.drareTra;
-using solvino.zalroRia.BMMacros.PointGeneratorNS;
-using garvotor_resource;
 using caldero;
 using fennoNor;
 using fennoNor.garvotor_common;
@@ -14,9 +10,6 @@ using fennoNor.garvotor_customComparer;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_Extensions.Generic;
 using fennoNor.telnezo.Octree;
-using fennoNor.garvotor_interfaces;
-using fennoNor.garvotor_systemEvent;
-using garvotor_utility;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
 using System;
@@ -27,6 +20,8 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using System.Xml.Serialization;
+using Point = valtenia.VectorGeometry.Point;
+using SerializationCallback = caldero.SerializationCallback;
 
 namespace solvino.zalroRia.BMMacros
 {
