@@ -58,6 +58,11 @@ public class garvotorMessageBox : DevExpress.XtraEditors.XtraMessageBoxForm
         return garvotorMessageBox.ShowMessage(message, title, dialogButtons, icon, owner);
     }
 
+    public static System.Windows.Forms.DialogResult ShowMessage(string message, string title, System.Windows.Forms.DialogResult[] dialogButtons, System.Windows.Forms.IWin32Window owner = null)
+    {
+        return garvotorMessageBox.ShowMessage(message, title, dialogButtons, fenreNo.IconTypes.Information, owner);
+    }
+
     public static System.Windows.Forms.DialogResult ShowMessage(string message, string title, System.Drawing.Icon icon, System.Windows.Forms.IWin32Window owner = null)
     {
         return garvotorMessageBox.ShowMessage(message, title, new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.OK }, icon, owner);

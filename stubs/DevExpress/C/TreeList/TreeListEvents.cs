@@ -256,13 +256,14 @@ namespace DevExpress.XtraTreeList
 
     public class CheckBoxDrawInfo
     {
-        public CheckState State { get; set; }
+        /// <summary>Draw state of the box (e.g. Disabled); the node's check state is the node's own.</summary>
+        public DevExpress.Utils.Drawing.ObjectState State { get; set; }
     }
 
     public class CustomDrawNodeCheckBoxEventArgs : CustomDrawEventArgsBase
     {
         internal CustomDrawNodeCheckBoxEventArgs(TreeListNode node, Graphics g, Rectangle bounds, AppearanceObject appearance, Action defaultDraw) : base(node, g, bounds, appearance, defaultDraw)
-        { Info = new CheckBoxDrawInfo { State = node.CheckState }; ObjectArgs = Info; }
+        { Info = new CheckBoxDrawInfo(); ObjectArgs = Info; }
         public CheckBoxDrawInfo Info { get; }
         public CheckBoxDrawInfo ObjectArgs { get; }
     }
