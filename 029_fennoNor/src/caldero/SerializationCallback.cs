@@ -48,7 +48,7 @@ namespace caldero
         public abstract void InitReferenceSystem();
         public abstract void CloseReferenceSystem();
         public abstract string GetConnectionString();
-        public abstract void HandleVersion(int version);
+        public abstract ushort HandleVersion(int version);
         public abstract SerializationInterface AddObject(SerializationInterface obj);
         public abstract SerializationInterface AddObjectNullable(SerializationInterface obj);
         public abstract void AddObject(ref SerializationInterface obj);

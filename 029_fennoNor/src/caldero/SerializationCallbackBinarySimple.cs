@@ -48,7 +48,7 @@ namespace caldero
 
 
 
-        public override void HandleVersion(int version)
+        public override ushort HandleVersion(int version)
         {
             if ( CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead )
             {
@@ -90,6 +90,7 @@ namespace caldero
             }
 
             SetVersionHandled();
+            return (ushort)SerializationVersion;
         }
 
         public override SerializationInterface AddObject(SerializationInterface obj)

@@ -750,7 +750,7 @@ namespace GeometrieManager
                         {
                             if (Math.Abs(NextCurve.GetRadius()) < 0.0001)
                             {
-                                DialogResult dr = garvotorMessageBox.ShowMessage(string.Format(MultiLanguage.g("Parameter {0} muß gesetzt werden, da Länge und Radius noch nicht gegeben sind."), this.PARAM), syviLix.ResultText.Title, null);
+                                DialogResult dr = garvotorMessageBox.ShowMessage(string.Format(MultiLanguage.g("Parameter {0} muß gesetzt werden, da Länge und Radius noch nicht gegeben sind."), this.PARAM), "Meldung", null);
                                 return false;
                             }
                             this.MyLength = Math.Abs(this.MyParam * this.MyParam / NextCurve.GetRadius());
@@ -764,7 +764,7 @@ namespace GeometrieManager
                         }
                         else
                         {
-                            DialogResult dr = garvotorMessageBox.ShowMessage( string.Format(MultiLanguage.g("Entweder geben sie den Parameter {0} , oder die Länge als größer Null für die Berechnung der Klothoide, vor."), this.PARAM), syviLix.ResultText.Title, null);
+                            DialogResult dr = garvotorMessageBox.ShowMessage( string.Format(MultiLanguage.g("Entweder geben sie den Parameter {0} , oder die Länge als größer Null für die Berechnung der Klothoide, vor."), this.PARAM), "Meldung", null);
                             return false;
                         }
                     }

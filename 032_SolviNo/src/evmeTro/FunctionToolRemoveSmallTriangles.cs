@@ -296,7 +296,7 @@ namespace evmeTro
             }
             else
             {
-                GARVOTOR_errorList._Instance.addError(ISL_ErrorTyp.Internal, 1127);
+                GARVOTOR_errorList._Instance.addError(1127.ToString(), ISL_ErrorTyp.Fehler);
             }
 
             TrianglePointConnections spointList = GetPointConnection(oldSpoint);
@@ -341,7 +341,7 @@ namespace evmeTro
                 int index = instri.GetVertexIndexByVertexReference(oldSpoint);
                 if (index == 0)
                 {
-                    GARVOTOR_errorList._Instance.addError(ISL_ErrorTyp.Internal, 1222);
+                    GARVOTOR_errorList._Instance.addError(1222.ToString(), ISL_ErrorTyp.Fehler);
                 }
                 else
                 {

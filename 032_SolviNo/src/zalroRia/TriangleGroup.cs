@@ -118,7 +118,7 @@ namespace zalroRia
                     cb.HandleVersion(1);
 
                     // Serialize triangle data
-                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.ReadingFromGarvotorFile)
+                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
                         // On read, the value passed in is only a placeholder; the stored triangle
                         // count is returned.
@@ -150,7 +150,7 @@ namespace zalroRia
                                 SerializationErrorCount++;
                         }
                     }
-                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.WritingToGarvotorFile)
+                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
                         // The full list count is written before the loop, and the loop then checks
                         // each triangle's vertices before writing its record.
@@ -187,7 +187,7 @@ namespace zalroRia
                     cb.HandleVersion(1);
 
                     // Serialize triangle data
-                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.ReadingFromGarvotorFile)
+                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
                         long count = cb.AddLong(0);
                         for (int i = 0; i < count; i++)
@@ -208,7 +208,7 @@ namespace zalroRia
                                 SerializationErrorCount++;
                         }
                     }
-                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.WritingToGarvotorFile)
+                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
                         cb.AddLong(_listOfTriangles.Count);
                         foreach (Triangle t in _listOfTriangles)
@@ -238,7 +238,7 @@ namespace zalroRia
                     cb.HandleVersion(1);
 
                     // Serialize triangle data
-                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.ReadingFromGarvotorFile)
+                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
                         long count = cb.AddLong(0);
                         for (int i = 0; i < count; i++)
@@ -259,7 +259,7 @@ namespace zalroRia
                                 SerializationErrorCount++;
                         }
                     }
-                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.WritingToGarvotorFile)
+                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
                         cb.AddLong(_listOfTriangles.Count);
                         foreach (Triangle t in _listOfTriangles)
@@ -287,7 +287,7 @@ namespace zalroRia
                     cb.HandleVersion(1);
 
                     // Serialize triangle data
-                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.ReadingFromGarvotorFile)
+                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
                         // Version 1 records have no used flag, so loaded triangles keep the
                         // default IsCurrentlyUsedTriangle of a new Triangle.
@@ -307,7 +307,7 @@ namespace zalroRia
                             _listOfTriangles.Add(t);
                         }
                     }
-                    else if(cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.WritingToGarvotorFile)
+                    else if(cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
                         // Version 1 writes only the three vertex references per triangle, with no
                         // used flag.
@@ -635,7 +635,12 @@ namespace zalroRia
             /// <summary>
             /// Represents a hole group type.
             /// </summary>
-            Hole = 2 
+            Hole = 2,
+
+            /// <summary>
+            /// Matches every group type when copying groups (a filter, never a group's own type).
+            /// </summary>
+            Any = -1
         };
 
     }

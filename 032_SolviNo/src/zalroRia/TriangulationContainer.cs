@@ -452,7 +452,7 @@ namespace zalroRia
 
             // The point block is a count followed by, for each point, a reference registration and
             // X, Y, Z. Reading must consume exactly this order.
-            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Deserialization)
+            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
             {
 
                 long countNeededPoints = cb.AddLong(0);
@@ -470,7 +470,7 @@ namespace zalroRia
                 }
             }
             // Überweisung der Punkte in der Serialisierungsphase (Schreiben)
-            else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Serialization)
+            else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
             {
                 // Only the count, the reference and the coordinates are written. Other point data,
                 // such as ConversionKey, is not part of the stream.
@@ -1228,12 +1228,12 @@ namespace zalroRia
             foreach (var tri in triangles)
             {
 
-                // Normals are not computed for the new triangle.
+                // The copy is taken as it is: no check for a degenerate triangle.
                 Triangle ntri = new Triangle(
                     GetOrAddClonedPoint(tri.Vertex1, lookup),
                     GetOrAddClonedPoint(tri.Vertex2, lookup),
                     GetOrAddClonedPoint(tri.Vertex3, lookup),
-                    computeUnitNormalVector: false);
+                    checkDegenerate: false);
 
                 group.AddTriangle(ntri);
 

@@ -299,7 +299,7 @@ namespace zalroRia
 
                     DL.ModuleGraphic.RedrawTemp();
 
-                    MessageInterface.Instance.ShowMessageBox(A.L.L(999025) + cutcount.ToString() + A.L.L(999026), A.L.L(999032));
+                    MessageInterface.Instance.ShowMessageBox(StringTable.Get(999025) + cutcount.ToString() + StringTable.Get(999026), StringTable.Get(999032));
                 }
             }
    
@@ -600,7 +600,7 @@ namespace zalroRia
                 }
                 else
                 {
-                    MessageInterface.Instance.ShowMessageBox(A.L.L(999034), A.L.L(999032));
+                    MessageInterface.Instance.ShowMessageBox(StringTable.Get(999034), StringTable.Get(999032));
                 }
             }
         }
@@ -1327,7 +1327,7 @@ namespace zalroRia
             }
             else
             {
-                MessageInterface.Instance.ShowMessageBox(A.L.L(999033), A.L.L(999032));
+                MessageInterface.Instance.ShowMessageBox(StringTable.Get(999033), StringTable.Get(999032));
             }
             return false;
         }

@@ -2326,7 +2326,7 @@ namespace zalroRia
                     // the earlier uses.
                     if (options != null)
                     {
-                        if (options.QtoMode != CpixmlExportTool.QtoMode.NoQto)
+                        if (options.QtoMode != QtoExportModes.None)
                         {
                             if (this.ComponentType?.QTORule != null)
                             {

@@ -12,7 +12,7 @@ namespace zalroRia {
     /// <summary>
     /// Represents a collection of 3-dimensional volume-objects with relation to a physical or immaterial object and its quantity take-off rule(s).
     /// </summary>
-    [Orphaned(OrphanedAttribute.TypeStatus.Orphaned)]
+    [Orphaned(OrphanedAttribute.TypeStatus.NoReferences)]
     public class VolumeObjectCompoundStorageItemContainer : BasicVolumeObjectStorageItemContainer {
         /// <summary>
         /// This Guid is kept so the definition object can be looked up again through the global

@@ -11,7 +11,6 @@ using fenreNo;
 
 using System.Linq;
 // position definition
-using Control = valtenia.VectorGeometry.Control;
 using static dalnoRix.EQPAxisTool;
 using static galnono.CoordinateSystemTool;
 using garvotor_LSReferenceSystem;

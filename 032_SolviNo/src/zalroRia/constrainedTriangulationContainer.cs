@@ -78,7 +78,7 @@ namespace zalroRia
             {
                 foreach (constrainedTriangulationEdge edge in UserDefinedEdges)
                 {
-                    if (edge.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.Border)
+                    if (edge.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.SimpleEdge)
                     {
                         foreach (constrainedTriangulationVertex vertex in edge.VertexList)
                         {
@@ -199,7 +199,7 @@ namespace zalroRia
             for (int i = this.UserDefinedEdges.Count - 1; i >= 0; i--)
             {
                 constrainedTriangulationEdge edge = this.UserDefinedEdges[i];
-                if (edge.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.Border)
+                if (edge.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.SimpleEdge)
                 {
                     if (edge.ContainsVertex(vertex))
                     {
@@ -669,10 +669,10 @@ namespace zalroRia
             // Version handling must stay in this same order for reading and writing, because the
             // stream is read back in the order it was written.
             cb.HandleVersion(1);
-            uint version = cb.SerializationVersion;
+            uint version = (uint)cb.SerializationVersion;
             UInt16 hversion = cb.HandleVersion(1);
-            version = cb.SerializationVersion;
-            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Unserialize)
+            version = (uint)cb.SerializationVersion;
+            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
             {
                 // Points are written first as a count followed by X, Y and Z, each registered as a
                 // referenced object, so that groups and edges serialized later can refer to the
@@ -688,7 +688,7 @@ namespace zalroRia
                     this.PointList.Add(point);
                 }
             }
-            else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Serialize)
+            else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
             {
                 long plcount = cb.AddLong(this.PointList.Count);
                 // This cast assumes every entry in PointList is a constrainedTriangulationVertex;

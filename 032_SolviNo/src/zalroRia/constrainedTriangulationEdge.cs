@@ -264,7 +264,7 @@ public class constrainedTriangulationEdge : caldero.SerializationInterface,
             }
         }
         
-        if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.READ)
+        if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
         {
             long count = cb.AddLong(0);
             for (int i = 0; i < count; i++)
@@ -282,7 +282,7 @@ public class constrainedTriangulationEdge : caldero.SerializationInterface,
                 }
             }
         }
-        else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.WRITE)
+        else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
         {
             long count = cb.AddLong(VertexList.Count);
             foreach (constrainedTriangulationVertex tempvertex in VertexList)

@@ -1,5 +1,5 @@
 // Stand-in for the Octree library as the newer callers name it (fennoNor.telnezo.Octree): BoundsOctree and
-// PointOctree over OcVector values, answering with sequences (over OctreeCore).
+// PointOctree over OcVector values, answering with sequences, box queries with arrays (over OctreeCore).
 using System.Collections.Generic;
 using fennoNor.telnezo.Octree.Data;
 using global::Octree.Internal;
@@ -29,11 +29,11 @@ namespace fennoNor.telnezo.Octree
         /// <summary>
         /// The items whose bounds meet checkBounds.
         /// </summary>
-        public IEnumerable<T> GetColliding(BoundingBox checkBounds)
+        public T[] GetColliding(BoundingBox checkBounds)
         {
             var result = new List<T>();
             core.GetColliding(result, checkBounds.ToBox());
-            return result;
+            return result.ToArray();
         }
 
         /// <summary>

@@ -74,19 +74,19 @@ namespace valtenia.VectorGeometry
             z = _z;
         }
 
-        public double X
+        public virtual double X
         {
             get { return _x; }
             set { _x = value; }
         }
 
-        public double Y
+        public virtual double Y
         {
             get { return _y; }
             set { _y = value; }
         }
 
-        public double Z
+        public virtual double Z
         {
             get { return _z; }
             set { _z = value; }
@@ -113,12 +113,12 @@ namespace valtenia.VectorGeometry
             SetCoord(other.X, other.Y, other.Z);
         }
 
-        public double GetCoordX() { return X; }
-        public double GetCoordY() { return Y; }
-        public double GetCoordZ() { return Z; }
-        public void SetCoordX(double x) { X = x; }
-        public void SetCoordY(double y) { Y = y; }
-        public void SetCoordZ(double z) { Z = z; }
+        public double GetCoordX() { return _x; }
+        public double GetCoordY() { return _y; }
+        public double GetCoordZ() { return _z; }
+        public void SetCoordX(double x) { _x = x; }
+        public void SetCoordY(double y) { _y = y; }
+        public void SetCoordZ(double z) { _z = z; }
 
         /// <summary>
         /// True when a coordinate is infinite or not a number.

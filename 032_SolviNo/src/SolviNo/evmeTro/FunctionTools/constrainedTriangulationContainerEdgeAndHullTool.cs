@@ -61,7 +61,7 @@ namespace solvino.evmeTro.FunctionTools
         }
 
         /// <summary>
-        /// Only MultiConstrainedEdge and ClosedHull kinds are collected. All other edges are left
+        /// Only SimpleEdge and ClosedHull kinds are collected. All other edges are left
         /// out of both lists.
         /// </summary>
         public void PerformEdgeHullSeparation()
@@ -72,7 +72,7 @@ namespace solvino.evmeTro.FunctionTools
             foreach (constrainedTriangulationEdge edge in list)
             {
                 constrainedTriangulationEdge fixedEdge = edge;
-                if (fixedEdge.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.MultiConstrainedEdge)
+                if (fixedEdge.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.SimpleEdge)
                 {
                     EdgeList.Add(fixedEdge);
                 }
