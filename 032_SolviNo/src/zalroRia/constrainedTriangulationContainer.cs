@@ -55,7 +55,7 @@ namespace zalroRia
         }
 
         /// <summary>
-        /// ConversionKey ends up 1 for every vertex of a triangle, and also for border-edge
+        /// ConversionKey ends up 1 for every vertex of a triangle, and also for breakline
         /// vertices when withEdges is true; every other point in PointList ends up 0.
         /// </summary>
         public void MarkUsedVerticesByConversionKey(bool withEdges)
@@ -203,8 +203,8 @@ namespace zalroRia
                 {
                     if (edge.ContainsVertex(vertex))
                     {
-                        // Removing an end vertex shortens the border; if fewer than 2 vertices
-                        // remain, the border is dropped.
+                        // Removing an end vertex shortens the breakline; if fewer than 2 vertices
+                        // remain, the breakline is dropped.
                         if (edge.IsFirstOrLastVertex(vertex))
                         {
                             edge.RemoveVertex(vertex);
@@ -215,7 +215,7 @@ namespace zalroRia
                         }
                         else
                         {
-                            // An inner vertex splits the border. For A-B-X-C-D with X removed, the
+                            // An inner vertex splits the breakline. For A-B-X-C-D with X removed, the
                             // result is A-B and C-D.
                             this.UserDefinedEdges.RemoveAt(i);
                             //create two new edges out of one
