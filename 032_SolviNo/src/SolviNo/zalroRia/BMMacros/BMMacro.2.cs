@@ -619,6 +619,39 @@ namespace solvino.zalroRia.BMMacros
 			}
 		}
 
+		/// <summary>
+		/// Wraps a cache and is seeded with objects that count as cached from the start, so they
+		/// are neither taken as dependencies nor expanded. TryAddDependency accepts an object once.
+		/// </summary>
+		public sealed class ExcludingDependencyCache : BmMacro.IDependencyCache
+		{
+			private readonly BmMacro.IDependencyCache _cache;
+			private readonly System.Collections.Generic.HashSet<object> _excluded;
+			private readonly System.Collections.Generic.HashSet<object> _added;
+
+			public ExcludingDependencyCache(BmMacro.IDependencyCache cache, System.Collections.Generic.IEnumerable<object> excluded)
+			{
+				this._cache = cache;
+				this._excluded = new System.Collections.Generic.HashSet<object>(excluded, fennoNor.garvotor_customComparer.ReferenceEquality<object>.Default);
+				this._added = new System.Collections.Generic.HashSet<object>(this._excluded, fennoNor.garvotor_customComparer.ReferenceEquality<object>.Default);
+			}
+
+			public bool TryAddDependency(object o)
+			{
+				return this._added.Add(o);
+			}
+
+			public bool AddCached(object o)
+			{
+				return this._cache.AddCached(o);
+			}
+
+			public bool HasCached(object o)
+			{
+				return this._excluded.Contains(o) || this._cache.HasCached(o);
+			}
+		}
+
 		[System.AttributeUsage(System.AttributeTargets.Property, AllowMultiple = false, Inherited = true)]
 		public sealed class ExpressionStringAttribute : System.Attribute
 		{

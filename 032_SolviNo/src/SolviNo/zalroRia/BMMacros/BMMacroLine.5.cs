@@ -246,7 +246,7 @@ namespace solvino.zalroRia.BMMacros
 
 		#region Change modes
 
-		private Vector3d GetUp(UpReferenceModeChanges changeMode, [CanBeNull] Vector3d currentOverride, ref LocalState state)
+		private Vector3d GetUp(UpReferenceModeChanges changeMode, [CanBeNull] Vector3d currentOverride, ref StationizationContext state)
 		{
 			// An explicit override wins; otherwise the up vector carried in the running state is
 			// used.
@@ -277,7 +277,7 @@ namespace solvino.zalroRia.BMMacros
 			}
 		}
 
-		private bool GetForcedUp(ForcedUpVectorModeChanges forcedUpVectorMode, ref LocalState state)
+		private bool GetForcedUp(ForcedUpVectorModeChanges forcedUpVectorMode, ref StationizationContext state)
 		{
 			//If it is a default, we loop it back around so that it can be propegated by any previously set overrides
 			if (forcedUpVectorMode == ForcedUpVectorModeChanges.LineDefault)
@@ -297,7 +297,7 @@ namespace solvino.zalroRia.BMMacros
 
 		#region helper method
 
-		private IStationChange FindStationChange(Point intersectionPoint, ref LocalState state)
+		private IStationChange FindStationChange(Point intersectionPoint, ref StationizationContext state)
 		{
 			//This point may be hit multiple times by the line, if that is the case we should favor the one that has
 			//	changes beyond the default individual station, aka it has changes
@@ -305,7 +305,7 @@ namespace solvino.zalroRia.BMMacros
 				.OrderByDescending(i => i.Item4).Select(i => i.Item3).FirstOrDefault();
 		}
 
-		private (BmMacro.ExpressionOverrides back, BmMacro.ExpressionOverrides forward) GetOverrides(IStationChange change, ref LocalState state)
+		private (BmMacro.ExpressionOverrides back, BmMacro.ExpressionOverrides forward) GetOverrides(IStationChange change, ref StationizationContext state)
 		{
 			// When propagating, each change only adds its overrides on top of everything
 			// registered before, so the result depends on the order the changes are visited.
@@ -329,7 +329,7 @@ namespace solvino.zalroRia.BMMacros
 			}
 		}
 
-		private StationedPoint GetStationChange(Point point, [CanBeNull] Point prev, [CanBeNull] Point next, IStationChange stationChange, ref LocalState state)
+		private StationedPoint GetStationChange(Point point, [CanBeNull] Point prev, [CanBeNull] Point next, IStationChange stationChange, ref StationizationContext state)
 		{
 			//This gives us exactly what we need to edit it for the point that it belongs to
 			var prevStation = stationChange.StationPrev ?? state.currentState.CurrentStation;

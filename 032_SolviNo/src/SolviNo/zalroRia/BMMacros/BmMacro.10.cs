@@ -425,7 +425,7 @@ namespace solvino.zalroRia.BMMacros
 
 					foreach (var e in GetLocalExpressions())
 					{
-						e.ResetGuids();
+						((IMacroComponentId)e).ResetGuids();
 					}
 				}
 

@@ -135,6 +135,25 @@ namespace solvino.zalroRia.BMMacros
                 return new DynamicVariableContext(stationedPoint, crossAngleEdges, externalLines, forward, CrossAngleHit, CrossAngleDeg, Points, Index, DistanceToStart);
             }
 
+            /// <summary>
+            /// Where the reference edges cross the section plane of the stationed point (spanned by
+            /// its side vector and up), the crossing nearest to the point; null without edges or
+            /// crossings.
+            /// </summary>
+            private static Point NearestCrossAngleHit(BoundsOctree<Edge> crossAngleEdges, Point point, Vector3d directionVector, Vector3d up)
+            {
+                if (crossAngleEdges == null)
+                {
+                    return null;
+                }
+                Plane section = new Plane(point, directionVector, up);
+                return crossAngleEdges.GetAll()
+                    .Select(e => e.TryFindLinePointIntersection(section, out Point hit) ? hit : null)
+                    .Where(hit => hit != null)
+                    .OrderBy(hit => hit.DistanceTo(point))
+                    .FirstOrDefault();
+            }
+
             private static double GetCrossAngle(Point point, Point crossAngleHit, Vector3d up)
             {
                 if (crossAngleHit is null)
@@ -187,17 +206,9 @@ namespace solvino.zalroRia.BMMacros
 
                 public Point P(string name)
                 {
-                    // Only points owned by a Station with a non-negative OptionalIndex can be
-                    // addressed by name; the first match wins if names repeat.
-                    PointIdentity pointIdentity = Expression._dependencyContext.Macro.PointIdentities.Values.FirstOrDefault(delegate (PointIdentity p)
-                    {
-                        Station station = p.Owner as Station;
-                        if (station == null || station.OptionalIndex < 0)
-                        {
-                            return false;
-                        }
-                        return p.VariableName == name;
-                    });
+                    // A point is addressed by its name among the macro's point identities; the
+                    // first match wins if names repeat.
+                    PointIdentity pointIdentity = Expression._dependencyContext.Macro.PointIdentities.Values.FirstOrDefault((PointIdentity p) => p.Name == name);
                     if (pointIdentity == null)
                     {
                         throw new InvalidOperationException("point : " + name + " could not be found");

@@ -305,10 +305,12 @@ public sealed partial class BmMacro : BmMacro.IExpressionDependencyContext
             {
                 if (!_expressions.ContainsKey(expressionIdentity))
                 {
-                    // Missing expressions default to the macro's value through the
-                    // "$default.value$" marker.
+                    // Missing expressions take the formula the macro gave its other stations (blank,
+                    // i.e. 0, where none holds one). The cycle check is skipped, because formulas
+                    // it would follow may still be missing here.
+                    Expression given = Macro.Stations.Values.Select(s => s._expressions.TryGetValue(expressionIdentity, out var e) ? e : null).FirstOrDefault(e => e != null);
                     _expressions.Add(expressionIdentity,
-                        new Expression("$default.value$", this, useAnalyticSyntaxTree: false));
+                        new Expression(given?.String ?? string.Empty, this, unsafeInit: true));
                 }
             }
         }

@@ -220,7 +220,7 @@ namespace solvino.zalroRia.BMMacros
 
         public IEnumerable<Expression> GetAllExpressions() => this.GetAllMacroConstructions().SelectMany<IMacroConstruction, Expression>((Func<IMacroConstruction, IEnumerable<Expression>>)(c => c.GetLocalExpressions())).Concat<Expression>(this._stations.Values.SelectMany<Station, Expression>((Func<Station, IEnumerable<Expression>>)(s => (IEnumerable<Expression>)s.Expressions.Values)));
 
-        public IEnumerable<string> GetReferencedExternalLines() => this._stations.Values.SelectMany<Station, string>((Func<Station, IEnumerable<string>>)(s => s.ReferencedExternalLines)).NotNull<string>().Distinct<string>();
+        public IEnumerable<string> GetReferencedExternalLines() => this._stations.Values.SelectMany<Station, string>((Func<Station, IEnumerable<string>>)(s => s.Points.Values.SelectMany(p => p.GetUsedExternalLines()))).NotNull<string>().Distinct<string>();
 
         public void AddStation(Station station) => this._stations.Add(station.Guid, station);
 
@@ -252,7 +252,7 @@ namespace solvino.zalroRia.BMMacros
                         {
                             if (c.TryAddDependency(point))
                             {
-                                foreach (var dependency in GetAllDependencies(point))
+                                foreach (var dependency in point.GetDependencies(c))
                                 {
                                     yield return dependency;
                                 }
@@ -378,7 +378,7 @@ namespace solvino.zalroRia.BMMacros
         /// </summary>
         public bool TryGetLine(PointIdentity a, PointIdentity b, out BmMacro.LineConstruction.LineByPoints existing)
         {
-            existing = this._lines.Values.OfType<BmMacro.LineConstruction.LineByPoints>().Where<BmMacro.LineConstruction.LineByPoints>((Func<BmMacro.LineConstruction.LineByPoints, bool>)(l => l.A.Equals(a) && l.B.Equals(b) || l.A.Equals(b) && l.B.Equals(a))).FirstOrDefault<BmMacro.LineConstruction.LineByPoints>();
+            existing = this._lines.Values.OfType<BmMacro.LineConstruction.LineByPoints>().Where<BmMacro.LineConstruction.LineByPoints>((Func<BmMacro.LineConstruction.LineByPoints, bool>)(l => l.Point1.Equals(a) && l.Point2.Equals(b) || l.Point1.Equals(b) && l.Point2.Equals(a))).FirstOrDefault<BmMacro.LineConstruction.LineByPoints>();
             return existing != null;
         }
 
@@ -480,12 +480,12 @@ namespace solvino.zalroRia.BMMacros
         /// <summary>
         /// A line still referenced by any station is refused, and the dictionary is left unchanged.
         /// </summary>
-        public bool RemoveLine(ILineConstruction line) => !this._stations.Values.Any(s => s.HasLineReference(line)) && this._lines.Remove(line.Guid);
+        public bool RemoveLine(ILineConstruction line) => !this._stations.Values.Any(s => s.Points.Values.Any(p => p.HasDependency(line))) && this._lines.Remove(line.Guid);
 
         /// <summary>
         /// An edge still referenced by any volume is refused.
         /// </summary>
-        public bool RemoveEdge(IEdgeConstruction edge) => !this._volumes.Any(v => v.Value.HasReference(edge)) && this._edges.Remove(edge.Guid);
+        public bool RemoveEdge(IEdgeConstruction edge) => !this._volumes.Any(v => v.Value.EdgeConstructions.Values.Contains(edge)) && this._edges.Remove(edge.Guid);
 
         public bool RemoveVolume(BmMacro.IVolumeObjectConstruction volume) => this._volumes.Remove(volume.Guid);
 

@@ -78,7 +78,7 @@ namespace solvino.zalroRia.BMMacros {
 
             state.axisReferenceBounding = new BoundsOctree<Edge>(1, firstPoint.Point.ToOctreePoint(), EPSILON, 1.2);
             var referenceLines = _crossAngleReferenceLines.Where(p => p.PL.Count > 1)
-                                                          .SelectMany(p => p.ToEdges())
+                                                          .SelectMany(p => p.PL.Select(v => v.ToValteniaPoint()).ToEdges())
                                                           .ToList();
             if (Group != null) {
                 // Edges of the other lines in the group also serve as cross-angle references. This
@@ -146,11 +146,11 @@ namespace solvino.zalroRia.BMMacros {
                 var nextPoint = points[i + 1].Point;
                 var edge      = new Edge(pt, nextPoint);
                 if (state.intersectionLookup.Contains(pt)) {
-                    var intersection  = GetIntersectionStationChangeAndUpdateState(pt, ref state);
-                    var stationedPoint    = GetStationedPointAndUpdateState(pt, lastPoint, nextPoint, intersection, ref state);
+                    var intersection  = FindStationChange(pt, ref state);
+                    var stationedPoint    = GetStationChange(pt, lastPoint, nextPoint, intersection, ref state);
                     returnItems.Add(stationedPoint);
                 } else {
-                    var stationedPoint = GetStationedPointAndUpdateState(pt, lastPoint, nextPoint, lp, ref state);
+                    var stationedPoint = GetStationChange(pt, lastPoint, nextPoint, lp, ref state);
                     // The up vector of each placed point becomes the reference for the next one,
                     // so the order in which points are added matters.
                     state.currentState.CurrentUpRefVector = stationedPoint.Up; 
@@ -198,23 +198,23 @@ namespace solvino.zalroRia.BMMacros {
 
 
                 foreach (var intersection in pts) {
-                    var change = GetIntersectionStationChangeAndUpdateState(intersection, ref state);
+                    var change = FindStationChange(intersection, ref state);
                     if (change == null) {
                         // Spacing points without a change carry forward the current station and
                         // overrides. With InterpolateDefaultInjections set, they take the macro's
                         // interpolated station instead.
-                        var (left, right1) = GetStationAndExpressionOverridesBefore(lp, ref state);
+                        var (left, right1) = GetOverrides(lp, ref state);
                         BmMacro.IStation station = this.InterpolateDefaultInjections ? this.Macro.Interpolated : (BmMacro.IStation)state.currentState.CurrentStation;
 
                         var stationedPoint = new StationedPoint(intersection, pt, nextPoint,
                                                                 station,
                                                                 station,
                                                                 left,
-                                                                right1, state.axisReferenceBounding, CreateUpReferenceFunction(lp.UpReferenceMode, null, ref state), state.resolvedExternalLines, CreateForcedUpVectorFunc(lp.ForcedUpVector, ref state), Direction, null, state.isClosed);
+                                                                right1, state.axisReferenceBounding, GetUp(lp.UpReferenceMode, null, ref state), state.resolvedExternalLines, GetForcedUp(lp.ForcedUpVector, ref state), Direction, null, state.isClosed);
                         returnItems.Add(stationedPoint);
                         state.currentState.CurrentUpRefVector = stationedPoint.Up;
                     } else {
-                        var stationedPoint = GetStationedPointAndUpdateState(intersection, pt, nextPoint, change, ref state);
+                        var stationedPoint = GetStationChange(intersection, pt, nextPoint, change, ref state);
                         returnItems.Add(stationedPoint);
                         state.currentState.CurrentUpRefVector = stationedPoint.Up;
                     }
@@ -225,22 +225,22 @@ namespace solvino.zalroRia.BMMacros {
             // The final vertex is skipped if a change at that location was already stationed. On a
             // loop this is the point that repeats the first.
             if (!state.intersectionLookup.Contains(last.Point)) {
-                var (overrides, overridesNext) = GetStationAndExpressionOverridesBefore(last, ref state);
+                var (overrides, overridesNext) = GetOverrides(last, ref state);
                 StationedPoint stationedPoint;
                 if (last.StationPrev != null && !state.isClosed) {
-                    stationedPoint = GetStationedPointAndUpdateState(last.Point, returnItems.Last().Point, null, last, ref state);
+                    stationedPoint = GetStationChange(last.Point, returnItems.Last().Point, null, last, ref state);
                 } else if (state.isClosed) {
                     var prev2   = returnItems.ElementAt(1);
                     var source  = points.First();
                     stationedPoint = new StationedPoint(last.Point, returnItems.Last().Point, prev2.Point,
                                                         state.currentState.CurrentStation,
-                                                        prev2.Previous, overrides, prev2.OverridesPrev, state.axisReferenceBounding, CreateUpReferenceFunction(source.UpReferenceMode, right, ref state), state.resolvedExternalLines, CreateForcedUpVectorFunc(source.ForcedUpVector, ref state), Direction, source, true);
+                                                        prev2.Previous, overrides, prev2.OverridesPrev, state.axisReferenceBounding, GetUp(source.UpReferenceMode, right, ref state), state.resolvedExternalLines, GetForcedUp(source.ForcedUpVector, ref state), Direction, source, true);
                 } else {
                     stationedPoint = new StationedPoint(last.Point, returnItems.Last().Point, null,
                                                         state.currentState.CurrentStation,
                                                         state.currentState.CurrentStation,
                                                         overrides,
-                                                        overridesNext, state.axisReferenceBounding, CreateUpReferenceFunction(last.UpReferenceMode, null, ref state), state.resolvedExternalLines, CreateForcedUpVectorFunc(last.ForcedUpVector, ref state), Direction, last, false);
+                                                        overridesNext, state.axisReferenceBounding, GetUp(last.UpReferenceMode, null, ref state), state.resolvedExternalLines, GetForcedUp(last.ForcedUpVector, ref state), Direction, last, false);
                 }
 
                 returnItems.Add(stationedPoint);
@@ -270,46 +270,32 @@ namespace solvino.zalroRia.BMMacros {
         }
 
         private IEnumerable<(Edge StationedEdge, Point Location, FollowUpStationChange Change)> GetFollowUpStations(IEnumerable<IStationChange> roots, IReadOnlyDictionary<Guid, (Edge StationedEdge, Point Location)> changeLocations, IReadOnlyList<Point> poly) {
-            // Breadth-first walk: each child is both returned and queued, so nested follow-ups
-            // come out at every depth. A cycle among children would never end the walk.
-            var queue = new Queue<IStationChange>(roots);
-            while(queue.Count > 0) {
-                var item = queue.Dequeue();
-                // If the parent location is missing, a warning is pushed but processing continues
-                // with a default location.
-                if (!changeLocations.TryGetValue(item.Guid, out var location)) {
-                    ApplicationManager.Current?.PushWarning("Stationierungsfehler", $"Kinderzuweisung kann nicht gefunden werden (Zuweisung {item.Macro.Create(new ProgressionData()).Name}, Stationierung {item.Station.DisplayText}, ID {item.Guid}).");
+            // Each follow-up slides its distance along the line from the location of the change it
+            // follows, measured in 3D or, with Measure2D, in plan. The chain stops at the first
+            // step that leaves the line; a change without a location places no follow-ups.
+            var slider   = new PolyLineSlider(poly, false, true, true);
+            var slider2D = new PolyLineSlider(poly, true, true, true);
+            var queue    = new Queue<(IStationChange Change, Edge StationedEdge, Point Location)>();
+            foreach (var root in roots) {
+                if (changeLocations.TryGetValue(root.Guid, out var location)) {
+                    queue.Enqueue((root, location.StationedEdge, location.Location));
+                }
+            }
+
+            while (queue.Count > 0) {
+                var (item, edge, location) = queue.Dequeue();
+                var child = item.FollowUpStation;
+                if (child is null) {
+                    continue;
                 }
 
-                var closest = poly.Select(p => (Point: p, Distance: p.DistanceTo(location.Location)))
-                                  .MinBy(i => i.Distance);
-                // The parent location must lie within EPSILON of a polyline vertex. If it doesn't,
-                // a warning is pushed and the child is still returned.
-                if (closest.Distance > EPSILON) {
-                    ApplicationManager.Current?.PushWarning("Stationierungsfehler", $"Kinderzuweisung ist nicht am Polygon der Muttermakro (Zuweisung {item.Macro.Create(new ProgressionData()).Name}, Stationierung {item.Station.DisplayText}, ID {item.Guid}).");
+                var point = (child.Measure2D ? slider2D : slider).Slide(edge, location, child.Distance, out var onEdge);
+                if (point is null) {
+                    continue;
                 }
 
-                foreach (var child in item.Children) {
-                    var station = child.Station;
-                    if (item.Station.IsBound) {
-                        // A bound child station is shifted by its offset from the parent. Example:
-                        // parent 100, child 130, edge start length 40 gives 70.
-                        var newStation = FlatCoordinateHelper.GetStationSafely(child.Station.Value - item.Station.Value + location.StationedEdge.StartPoint.Length);
-                        // A negative result would lie before the line start. The child then keeps
-                        // its original station and a warning is pushed.
-                        if (newStation >= 0) {
-                            station = new BmMacro.ValueOrExpression<BmMacro.Station>(BmMacro.Station.FromNormalized(newStation));
-                        } else {
-                            ApplicationManager.Current?.PushWarning("Stationierungsfehler", $"Kinderzuweisung ist nicht am Polygon der Muttermakro (Zuweisung {item.Macro.Create(new ProgressionData()).Name}, Stationierung {item.Station.DisplayText}, ID {item.Guid}).");
-                        }
-                    }
-
-                    var converted = new FollowUpStationChange(child.Macro, station, child.Direction, child);
-                    // Children are placed at the parent's location and edge. Only their station
-                    // differs.
-                    yield return (location.StationedEdge, location.Location, converted);
-                    queue.Enqueue(child);
-                }
+                yield return (onEdge, point, child);
+                queue.Enqueue((child, onEdge, point));
             }
         }
     }

@@ -90,12 +90,16 @@ namespace solvino.zalroRia.BMMacros
         private Dictionary<StationChangeIntersection, (StationChangeIntersection station, int index, Edge edge, Point point)> GetStationedLinesChangeMap(PointSnappingTree snapping, List<Edge> edges)
         {
             // Projection!
-            var temp1 = _stationChanges.Select((s, index) =>
+            var temp1 = _stationChanges.Select(s =>
             {
-                // Each station change is snapped to its nearest edge and projected onto it;
-                // changes that cannot be projected are left out of the map.
-                var (snappedIndex, edge) = snapping.GetNearestNeighbour(s.Position);
-                return (s, snappedIndex, edge, s.Position.ProjectOnEdge(edge, out double _));
+                // Each station change is cut with the line by the vertical plane through its
+                // point and direction; the crossing nearest to its point, snapped like the
+                // vertices, is its location. Changes that cross no edge are left out of the map.
+                Plane changePlane = new Plane(s.Point, s.Vector, Vector3d.Up);
+                var (edge, point) = edges.Select(e => (e, e.TryFindLinePointIntersection(changePlane, out Point intersection) ? intersection : null))
+                    .Where(t => t.Item2 != null)
+                    .OrderBy(t => s.Point.Distance(t.Item2)).FirstOrDefault();
+                return (s, edges.IndexOf(edge), edge, point is null ? null : snapping.SnapPointCoordinates(point));
             }).Where(t => t.Item4 != null);
 
             // Keyed by station change; a change appearing twice in _stationChanges would make
@@ -236,7 +240,7 @@ namespace solvino.zalroRia.BMMacros
                     if (currentTriangulation.HasLengthPoly)
                     {
                         containerExtended.SetLengthRepresentation(
-                            currentTriangulation.LengthPoly.SimplifyPoints(EPSILON).ToPointSequence()
+                            LineOffsetTriangulator.PolySimplifier.SimplifyPoints(currentTriangulation.LengthPoly, EPSILON).ToPointSequence()
                                 .Select(p => new GeoPoint3D(p)));
                     }
 
@@ -325,12 +329,10 @@ namespace solvino.zalroRia.BMMacros
             }
 
             Dictionary<IEdgeConstruction, Edge> startEdges = currentVolume
-                .GetEdges(startLocation, start.VariableContextForward)
-                .UpdateValues((e, edge) => edge.OffsetV(e.Offset).OffsetU(e.DownOffset));
+                .GetEdges(startLocation, start.VariableContextForward);
 
             Dictionary<IEdgeConstruction, Edge> endEdges = currentVolume
-                .GetEdges(endLocation, end.VariableContextBackward)
-                .UpdateValues((e, edge) => edge.OffsetV(e.Offset).OffsetU(e.DownOffset));
+                .GetEdges(endLocation, end.VariableContextBackward);
             
             // Start and end edges are paired by position in enumeration order, so both GetEdges
             // calls must return the edge constructions in the same order; a surplus edge on either

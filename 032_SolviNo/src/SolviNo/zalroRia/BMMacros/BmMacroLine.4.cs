@@ -173,7 +173,7 @@ namespace solvino.zalroRia.BMMacros
                         stationedPoints.Select(p => new Edge(p.Point, p.Point + p.TangentPlaneNormal)),
                         "tanget normals",
                         System.Drawing.Color.DarkBlue)
-                    .AddDirectedLines3D(this._crossAngleReferenceLines.SelectMany(l => l.EdgeIterator()), "cross angle reference lines", System.Drawing.Color.Blue, true)
+                    .AddDirectedLines3D(this._crossAngleReferenceLines.SelectMany(l => l.PL.Select(v => v.ToValteniaPoint()).ToEdges()), "cross angle reference lines", System.Drawing.Color.Blue, true)
                     .AddDirectedLines3D(_points.Select(p => p.Point).ToEdges(), "the lines path", System.Drawing.Color.Black, true)
                     .AddDirectedLines3D(stationedPoints.Where(p => p.VariableContextForward.CrossAngleHit != null).Select(p => new Edge(p.Point, p.VariableContextForward.CrossAngleHit)), "cross angle", System.Drawing.Color.Cyan, true)
                     .AddDirectedLines3D(ExternalLines.Values.SelectMany(e => e.Vertices.ToEdges()), "external edges", System.Drawing.Color.Gray, true);
@@ -212,7 +212,7 @@ namespace solvino.zalroRia.BMMacros
                     prev ? stationedPoint.VariableContextBackward : stationedPoint.VariableContextForward)
                 .Values
                 .Where(e => e.Length > 0)
-                .Select(e => stationedPoint.Transform((Edge)e.Clone()))
+                .Select(e => stationedPoint.Transform(e.DeepCopy()))
                 .ToGraphs()
                 .Where(g => g.IsLoop)
                 .SelectMany(g => g.Root.GetAllEdges())
@@ -282,7 +282,7 @@ namespace solvino.zalroRia.BMMacros
             // Both faces are snapped onto the station plane; each respects the other's edges and
             // the second reuses the first's tracker, so shared intersection points come out
             // identical on both sides.
-            var snappedPrev = LineOffsetTriangulator.SelfIntersectOnPlane(prevFace, stationSurface, out var prevTracker, otherEdgesToRespect: nextFace);
+            var snappedPrev = LineOffsetTriangulator.SelfIntersectOnPlane(prevFace, stationSurface, out var prevTracker, additionalIntersectionEdges: nextFace);
             var snappedNext = LineOffsetTriangulator.SelfIntersectOnPlane(nextFace, stationSurface, out var nextTracker, prevTracker, prevFace);
 
             // Edges shared by both faces cancel out; only edges occurring exactly once, in either

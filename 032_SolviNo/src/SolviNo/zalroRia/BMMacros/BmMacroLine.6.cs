@@ -557,10 +557,10 @@ namespace solvino.zalroRia.BMMacros {
                     }
 
                     DirectionVector = Up.Cross(normalVector).Normalize();
-                    // With Direction.Normal the side vector is flipped so that its signed angle
+                    // With Direction.Right the side vector is flipped so that its signed angle
                     // about Up is not negative. Offsets then always fall on the same side of the
                     // line.
-                    if (DirectionVector.SignedAngleNormal(normalVector, Up) < 0 && direction == Direction.Normal) DirectionVector = -DirectionVector;
+                    if (DirectionVector.SignedAngleNormal(normalVector, Up) < 0 && direction == Direction.Right) DirectionVector = -DirectionVector;
 
                     // On a straight run prevDir - nextDir is zero and cannot be normalized, so the
                     // side vector serves as the tangent-plane normal instead.
@@ -597,7 +597,7 @@ namespace solvino.zalroRia.BMMacros {
                     if (forcedUpVector) {
                         Up = Vector3d.Up;
                         DirectionVector = Vector3d.Cross(edgeVector, Up).Normalize();
-                        if (direction == Direction.Reverse) DirectionVector = -DirectionVector;
+                        if (direction == Direction.Left) DirectionVector = -DirectionVector;
                         // The tangent-plane normal is flattened to 2D here, so the factor on the
                         // next line can differ from 1 when the edge slopes.
                         TangentPlaneNormal = DirectionVector.As2D();
@@ -609,13 +609,13 @@ namespace solvino.zalroRia.BMMacros {
                         Up = lastUp.OnPlane(new Plane(Point, edge.ToVector3d())).Normalize();
                         ScaleOffsetFactor = 1;
                         DirectionVector = Vector3d.Cross(edgeVector, Up).Normalize();
-                        if (direction == Direction.Reverse) DirectionVector = -DirectionVector;
+                        if (direction == Direction.Left) DirectionVector = -DirectionVector;
                         TangentPlaneNormal = DirectionVector;
                     }
-                    // Reverse has already flipped DirectionVector, and TangentPlaneNormal was
+                    // Left has already flipped DirectionVector, and TangentPlaneNormal was
                     // derived from it. This second flip leaves TangentPlaneNormal pointing the
-                    // same way as in Normal mode.
-                    if (direction == Direction.Reverse) TangentPlaneNormal = -TangentPlaneNormal;
+                    // same way as for Right.
+                    if (direction == Direction.Left) TangentPlaneNormal = -TangentPlaneNormal;
                 }
 
                 ProjectionPlane = new Plane(Point, DirectionVector);

@@ -189,7 +189,13 @@ namespace solvino.zalroRia.BMMacros
                     MeshMedic.ClipLengthRepresentation(triangulationHarmonica, sourceLine, true);
                 }
 
-                additional = splitTriangles.Skip(1).Select(a => new TriangulationVolumeObject3D(a) as VolumeObject3D).AsReadOnly();
+                // The further pieces keep the component type, material and name of this volume.
+                additional = splitTriangles.Skip(1).Select(a =>
+                {
+                    VolumeObject3D piece = new VolumeObject3D { ComponentType = triangulation.ComponentType, _Material = triangulation._Material, _Name = triangulation._Name };
+                    piece._Container.ApplyData(a);
+                    return piece;
+                }).AsReadOnly();
                 return true;
             }
 

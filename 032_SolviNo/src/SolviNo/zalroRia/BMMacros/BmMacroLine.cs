@@ -57,7 +57,7 @@ public sealed partial class BmMacroLine : IPostInitializationSerialization<BmMac
 		_stationChanges = [];
 		_volumes = new();
 		EnableLineExport = false;
-		Direction = Direction.NORMAL_DIR;
+		Direction = Direction.Right;
 		_pointToLineGuids = new();
 		_pointToGeoLines = new();
 		// Common edges and external lines are keyed by name under the macro's own equality rules,

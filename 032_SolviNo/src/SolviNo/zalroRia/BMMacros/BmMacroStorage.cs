@@ -338,7 +338,7 @@ namespace solvino.zalroRia.BMMacros
                 var componetGroup = directoryStorage.GetNewNode(group, construction.Name);
                 componetGroup.Enabled = line.Visible;
                 foreach (var volume in item.Value)
-                    yield return new VolumeObject3DStorageItem(volume, initTriangulation: true)
+                    yield return new VolumeObject3DStorageItem(volume)
                     {
                         Group = componetGroup
                     };
@@ -385,11 +385,10 @@ namespace solvino.zalroRia.BMMacros
                     continue;
                 foreach (var commonVol in group.CommonVolumes)
                 {
-                    var item = new VolumeObject3DStorageItem(commonVol.VolumeObject3D, initTriangulation: true);
+                    // The shared VolumeObject3D already carries the common volume's name, which
+                    // CommonVolume.Name sets on it.
+                    var item = new VolumeObject3DStorageItem(commonVol.VolumeObject3D);
                     item.Group = commonRoot;
-                    // The caption is set on the extended triangulation of the shared
-                    // VolumeObject3D itself, not on a copy held by the item.
-                    item.VolumeObject3D.AssureExtendedTriangulation().SetCaption(commonVol.Caption);
                     yield return item;
                 }
             }

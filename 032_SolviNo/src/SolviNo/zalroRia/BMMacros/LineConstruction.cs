@@ -8,6 +8,7 @@ using valtenia.VectorGeometry;
 using fennoNor.garvotor_customComparer;
 using System.Collections.Generic;
 using System.Linq;
+using fennoNor.garvotor_common;
 
 using static A.cd10fb48a1c5f7c531fc7542c542d8740;
 
@@ -15,8 +16,36 @@ namespace solvino.zalroRia.BMMacros
 {
     public sealed partial class BmMacro
     {
+        /// <summary>
+        /// Texts of the construction messages. The translated texts are not part of the project,
+        /// so every text is empty.
+        /// </summary>
+        private static class R
+        {
+            public static string Empty => string.Empty;
+            public static string argNull => string.Empty;
+            public static string notFound => string.Empty;
+            public static string invOp0 => string.Empty;
+            public static string invOp1 => string.Empty;
+            public static string _1 => string.Empty;
+        }
+
         public static partial class LineConstruction
         { 
+            /// <summary>
+            /// Names of the fields whose change redraws a construction line.
+            /// </summary>
+            private static class FN
+            {
+                public const string DOUBLE_SIDED = nameof(Base.DoubleSided);
+                public const string INVERTED = nameof(Base.Inverted);
+                public const string POINT1 = nameof(LineByPoints.Point1);
+                public const string POINT2 = nameof(LineByPoints.Point2);
+                public const string ANGLE = nameof(LineAngle.AngleDegExpressionString);
+                public const string REF_LINE = nameof(LineAngle.RefLine);
+                public const string POINT = nameof(LineAngle.Point);
+            }
+
             /// <summary>
             /// Shared state, drawing, renaming and dependency collection for construction lines.
             /// Subclasses supply the geometry and their own expressions and point identities.
@@ -337,7 +366,7 @@ namespace solvino.zalroRia.BMMacros
                         if (value.Equals(_point))
                             return;
 
-                        Macro.Stations.Values.ForEach(s => s.CheckRemovePointIdentityAllowance2(value));
+                        Macro.Stations.Values.ForEach(s => s.ThrowOnDependency(value, this));
                         _point = value;
                     }
                 }
@@ -358,7 +387,7 @@ namespace solvino.zalroRia.BMMacros
                         if (value.Equals(_line))
                             return;
 
-                        Macro.Stations.Values.ForEach(s => s.CheckLineRemoveAllowance(value));
+                        Macro.Stations.Values.ForEach(s => s.ThrowOnDependency(value, this));
                         _line = value;
                     }
                 }
