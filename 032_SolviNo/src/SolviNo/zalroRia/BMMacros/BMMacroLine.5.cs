@@ -141,6 +141,37 @@ namespace solvino.zalroRia.BMMacros
 
 		#region Serialization
 
+		public void DefineSerializationData(SerializationCallback cb)
+		{
+			cb.HandleVersion(1);
+			if (cb.SerializationVersion == 1)
+			{
+				Guid = cb.AddGUID(Guid);
+				Name = cb.AddString(Name);
+				Direction = cb.AddIntEnum(Direction);
+				EnableLineExport = cb.AddBool(EnableLineExport);
+				InterpolateDefaultInjections = cb.AddBool(InterpolateDefaultInjections);
+				TryRemoveSelfIntersections2D = cb.AddBool(TryRemoveSelfIntersections2D);
+				PropogateOverrides = cb.AddBool(PropogateOverrides);
+				TriangulationMode = cb.AddIntEnum(TriangulationMode);
+				MaximumStationedDistance = cb.AddDouble(MaximumStationedDistance);
+				// The modes are stored in their fields; the values passed the setters' guards when
+				// they were set.
+				_defaultUpReferenceMode = cb.AddIntEnum(_defaultUpReferenceMode);
+				_defaultForcedUpVector = cb.AddIntEnum(_defaultForcedUpVector);
+				_startUpReferenceMode = cb.AddIntEnum(_startUpReferenceMode);
+				_startForcedUpVectorMode = cb.AddIntEnum(_startForcedUpVectorMode);
+				// Station changes and points are created here; SerializeUp links them to the
+				// macro's stations afterwards, in this order.
+				cb.AddGenericObjectList(_stationChanges);
+				cb.AddGenericObjectList(_points);
+				cb.AddGenericObjectList(_crossAngleReferenceLines);
+				cb.AddDictionary(_externalLines, (Func<string, string>)cb.AddString, cb.AddObjectNullable);
+				// The effects are created here and get their targets in the post pass.
+				PostEffects.DefineSerializationData(cb);
+			}
+		}
+
 		private void SerializeUp(SerializationCallback cb, IBmMacroLookup parent)
 		{
 			if (cb.IsReadMode())
@@ -327,6 +358,21 @@ namespace solvino.zalroRia.BMMacros
 			{
 				return (change.OverridesPrev, change.OverridesNext);
 			}
+		}
+
+		/// <summary>
+		/// The overrides in force after the given change, for a point that brings no change of
+		/// its own: the running overrides when they are propagated, else the change's forward
+		/// ones. Both sides of the point get the same.
+		/// </summary>
+		private (BmMacro.ExpressionOverrides back, BmMacro.ExpressionOverrides forward) GetStationAndExpressionOverridesBefore(IStationChange change, ref StationizationContext state)
+		{
+			if (PropogateOverrides)
+			{
+				return (state.currentState.CurrentOverrides.Copy(), state.currentState.CurrentOverrides.Copy());
+			}
+
+			return (change.OverridesNext, change.OverridesNext);
 		}
 
 		private StationedPoint GetStationChange(Point point, [CanBeNull] Point prev, [CanBeNull] Point next, IStationChange stationChange, ref StationizationContext state)

@@ -203,7 +203,7 @@ namespace solvino.zalroRia.BMMacros {
                         // Spacing points without a change carry forward the current station and
                         // overrides. With InterpolateDefaultInjections set, they take the macro's
                         // interpolated station instead.
-                        var (left, right1) = GetOverrides(lp, ref state);
+                        var (left, right1) = GetStationAndExpressionOverridesBefore(lp, ref state);
                         BmMacro.IStation station = this.InterpolateDefaultInjections ? this.Macro.Interpolated : (BmMacro.IStation)state.currentState.CurrentStation;
 
                         var stationedPoint = new StationedPoint(intersection, pt, nextPoint,
@@ -225,7 +225,7 @@ namespace solvino.zalroRia.BMMacros {
             // The final vertex is skipped if a change at that location was already stationed. On a
             // loop this is the point that repeats the first.
             if (!state.intersectionLookup.Contains(last.Point)) {
-                var (overrides, overridesNext) = GetOverrides(last, ref state);
+                var (overrides, overridesNext) = GetStationAndExpressionOverridesBefore(last, ref state);
                 StationedPoint stationedPoint;
                 if (last.StationPrev != null && !state.isClosed) {
                     stationedPoint = GetStationChange(last.Point, returnItems.Last().Point, null, last, ref state);

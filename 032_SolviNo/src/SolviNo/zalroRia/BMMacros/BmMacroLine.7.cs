@@ -89,6 +89,16 @@ namespace solvino.zalroRia.BMMacros
                 return false;
             }
 
+            /// <summary>
+            /// The offset options carry no slope angle, which the offset needs, so no embankment
+            /// is built: the volume stays as it is and no further volumes are added.
+            /// </summary>
+            public bool ApplyPostEffect(VolumeObject3D triangulation, out IReadOnlyList<VolumeObject3D> additional)
+            {
+                additional = Array.Empty<VolumeObject3D>();
+                return false;
+            }
+
             public void DefineSerializationData(SerializationCallback cb)
             {
                 // Options are stored in the first pass; the references to Target and Point are

@@ -4,7 +4,7 @@ namespace solvino.zalroRia.BMMacros
     /// Translated texts of the macro constructions. The translated texts are not part of the
     /// project, so every text is empty.
     /// </summary>
-    public static class BmMacroLocalized
+    internal static class BmMacroLocalized
     {
         public static string PotvDondFoDBmMacro_0 => string.Empty;
         public static string PotvFounfABmMacro_6 => string.Empty;

@@ -4,7 +4,7 @@ namespace solvino.zalroRia.BMMacros
     /// Captions of the macro line groups. The translated texts are not part of the project, so
     /// every caption is empty.
     /// </summary>
-    public static class Labels
+    internal static class Labels
     {
         public static string NewVolume => string.Empty;
     }
