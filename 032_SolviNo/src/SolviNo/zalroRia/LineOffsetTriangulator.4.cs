@@ -187,7 +187,7 @@ namespace solvino.zalroRia
 
             public OffsetOptions ToOffsetOptions(IEnumerable<Point> triangulationPoints) => new OffsetOptions(
                 this.Direction,
-                mode: OffsetMode.Level,
+                mode: OffsetMode.GlobalAbsolute,
                 triangulationPoints?.Max(p => p.Z) ?? throw new ArgumentNullException(),
                 this.PointSnappingDistance,
                 this.Reduction,

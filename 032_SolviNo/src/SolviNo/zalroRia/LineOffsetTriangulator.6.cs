@@ -152,6 +152,8 @@ namespace solvino.zalroRia
 
 
                 var planeAngle = s.PlaneAngle;
+                var a = new PropertySet { pointSnapping = pointSnapping, s = s, upperEdgeLine = upperEdgeLine };
+                Point ComputeClippedEndPoint(Connection con) => TryComputeIntersectionPoint(con, ref a);
                 var forwardProjectedEnd = ComputeClippedEndPoint(s.ForwardConnector);
                 var backwardProjectedEnd = ComputeClippedEndPoint(s.BackwardConnector);
 
@@ -341,7 +343,7 @@ namespace solvino.zalroRia
                     return null;
                 }
                 result = result.Normalize();
-                return dir == HorizontalOffsetDirection.LEFT ? result : result.Invert();
+                return dir == HorizontalOffsetDirection.Left ? result : result.Invert();
             }
             private static Vector3d ComputePseudoBisector(Vector3d segment1Ortho, Vector3d segment2Ortho, Vector3d correctionVector)
             {

@@ -537,6 +537,17 @@ namespace solvino.zalroRia
 				}
 			}
 
+			/// <summary>
+			/// What the end point of a clipped connector is projected with: the snapping tree, the
+			/// segment and the line through its upper offset corners.
+			/// </summary>
+			internal struct PropertySet
+			{
+				public PointSnappingTree pointSnapping;
+				public Segment s;
+				public Line upperEdgeLine;
+			}
+
 			internal static Point TryComputeIntersectionPoint(Connection con, ref PropertySet a)
 			{
 				var newendPoint = a.pointSnapping.GetOrAdd(con.Point + con.OffsetVector);

@@ -21,11 +21,11 @@ namespace solvino.zalroRia
                 // The larger of the two connector offsets is capped at options.Height, so the
                 // result is never negative. For example, Height 5 with offsets 2 and 3 gives 5 - 3
                 // = 2.
-                case OffsetMode.Constant: return options.Height - Math.Min(Math.Max(prev.ForwardConnector.HeightOffset, next.BackwardConnector.HeightOffset), options.Height);
-                case OffsetMode.OnlyPoints:
+                case OffsetMode.PerPoint: return options.Height - Math.Min(Math.Max(prev.ForwardConnector.HeightOffset, next.BackwardConnector.HeightOffset), options.Height);
+                case OffsetMode.Global:
                 // The higher of the two connector points is subtracted, so the reached height is
                 // measured from the higher end.
-                case OffsetMode.OnlyPointsSplitOnCrossing: return options.Height - (prev.ForwardConnector.Point.Z > next.BackwardConnector.Point.Z ? prev.ForwardConnector.Point : next.BackwardConnector.Point).Z;
+                case OffsetMode.GlobalAbsolute: return options.Height - (prev.ForwardConnector.Point.Z > next.BackwardConnector.Point.Z ? prev.ForwardConnector.Point : next.BackwardConnector.Point).Z;
                 default: throw new InvalidOperationException();
             }
         }
@@ -36,9 +36,9 @@ namespace solvino.zalroRia
             {
                 // The result is capped at options.Height. Either segment may be null and is passed
                 // on as a null connector.
-                case OffsetMode.Constant: return Math.Min(Math.Max(Segment.GetHeightOfIntersectionPoint(prev?.ForwardConnector, intersection), Segment.GetHeightOfIntersectionPoint(next?.BackwardConnector, intersection)), options.Height);
-                case OffsetMode.OnlyPoints:
-                case OffsetMode.OnlyPointsSplitOnCrossing: return intersection.Z;
+                case OffsetMode.PerPoint: return Math.Min(Math.Max(Segment.GetHeightOfIntersectionPoint(prev?.ForwardConnector, intersection), Segment.GetHeightOfIntersectionPoint(next?.BackwardConnector, intersection)), options.Height);
+                case OffsetMode.Global:
+                case OffsetMode.GlobalAbsolute: return intersection.Z;
                 default: throw new InvalidOperationException();
             }
         }
@@ -63,9 +63,9 @@ namespace solvino.zalroRia
         {
             switch (options.Mode)
             {
-                case OffsetMode.Constant: return options.Height < 0;
-                case OffsetMode.OnlyPoints:
-                case OffsetMode.OnlyPointsSplitOnCrossing: return allPointsAbove;
+                case OffsetMode.PerPoint: return options.Height < 0;
+                case OffsetMode.Global:
+                case OffsetMode.GlobalAbsolute: return allPointsAbove;
                 default: throw new ArgumentException();
             }
         }
@@ -87,7 +87,7 @@ namespace solvino.zalroRia
             var existing = lookup.Triangles.ToHashSet(Triangle.ExactTriangleEquality);
             // Only triangles that are still in lookup.Triangles are kept for each source edge.
             // Keys are compared two-way, so reversed edges map to the same entry.
-            return lookup.CurrentSourceLine.ToDictionary(s => s, s => lookup.GetTrianglesByEdge(s, true).Where(x => existing.Contains(x)).ToArray(), Edge.TwoWayEquality);
+            return lookup.CurrentSourceLine.ToDictionary(s => s, s => lookup.GetTriangulation(s).Where(x => existing.Contains(x)).ToArray(), Edge.TwoWayEquality);
         }
 
         private static Edge Transform(IEdge edge, PointSnappingTree global, PointSnappingTree local, CoordinateSystemTool.CoordinateSystem3D coordinateSystem)
@@ -151,7 +151,7 @@ namespace solvino.zalroRia
                 // Its own endpoints are excluded, and the crossing points are ordered by distance
                 // from the start point so the pieces stay in sequence from start to end.
                 var nE = drareTra.EdgeExtensions.ToEdges(index.GetColliding(local.GetBoundingBox2D()).Except(local)
-                .Select(e => local.Intersection(e)).Where(p => p != null)
+                .Select(e => local.Intersect2d(e)).Where(p => p != null)
                 .Select(p => localPointSnapping.GetOrAdd(p))
                 .Except(local.Points)
                 .OrderBy(p => p.Distance(local.StartPoint)).ToList().Prepend(local.StartPoint).Append(local.EndPoint))

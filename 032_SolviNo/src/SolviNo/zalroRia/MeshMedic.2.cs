@@ -206,7 +206,7 @@ namespace solvino.zalroRia
                                     .Select(t => t.Intersect3d(e))
                                     .Where(i => i != null)
                                     .Except(e.Points)
-                                    .OrderBy(p => p.GetDistanceToPoint(e.StartPoint))
+                                    .OrderBy(p => p.DistanceTo(e.StartPoint))
                                     .Prepend(e.StartPoint)
                                     .Append(e.EndPoint)
                                     .ToEdges().ToList();

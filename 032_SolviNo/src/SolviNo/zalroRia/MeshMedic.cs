@@ -40,7 +40,7 @@ namespace solvino.zalroRia
                     if (tri[i] is TPoint)
                         continue;
 
-                    tri[i] = factory.CreateNew(tri[i]);
+                    tri[i] = factory.CreateInstance(tri[i]);
                 }
 
                 yield return tri;
@@ -128,7 +128,7 @@ namespace solvino.zalroRia
             volume._Container.Clear();
             volume._Container.ApplyData(fixedTriangulation);
             var check = IsClosed(fixedTriangulation);
-            volume.volumeState = check ? global::zalroRia.VolumeObject3D.closeStatus.closed : global::zalroRia.VolumeObject3D.closeStatus.unclosed;
+            volume.volumeState = check ? global::zalroRia.VolumeObject3D.closeStatus.closed : global::zalroRia.VolumeObject3D.closeStatus.notClosed;
             if (check) {
                 options.UserPrompter.Notify("Fix of closed volume", "Fix for " + volume._Name + " has been applied, the Volume is now closed.");
                 // The volume is only recalculated for a closed result.
@@ -390,7 +390,7 @@ namespace solvino.zalroRia
         }
 
         public static IEnumerable<Triangle> InsertMissingPointsOnBorders(IReadOnlyList<Triangle> triangles, double distance = 0.001) {
-            return InsertMissingBorderPoints(triangles.SplitMeshes(), distance);
+            return InsertMissingBorderPoints(SplitMeshes(triangles).ToList(), distance);
         }
 
         public static IEnumerable<Triangle> InsertMissingBorderPoints(IReadOnlyList<IReadOnlyList<Triangle>> triangulations, double distance = 0.001) {

@@ -166,6 +166,14 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
+        /// Plain edge over the same two points, as the key of edge lookups.
+        /// </summary>
+        public Edge GetOnlyIndexEdge()
+        {
+            return new Edge(_startPoint, _endPoint);
+        }
+
+        /// <summary>
         /// Moved copy.
         /// </summary>
         public Edge Move(Vector3d offset)

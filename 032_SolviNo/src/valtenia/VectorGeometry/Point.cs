@@ -137,6 +137,16 @@ namespace valtenia.VectorGeometry
             return (Point)MemberwiseClone();
         }
 
+        /// <summary>
+        /// Copy at the same place in plan with the given height.
+        /// </summary>
+        public Point WithZ(double z)
+        {
+            Point copy = DeepCopy();
+            copy.Z = z;
+            return copy;
+        }
+
         public double DistanceTo(Point other)
         {
             double dx = other.X - _x;

@@ -253,6 +253,28 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
+        /// Edge by its number: 0 is Edge1, 1 is Edge2, 2 is Edge3.
+        /// </summary>
+        public Edge GetEdgeBy(int index)
+        {
+            switch (index)
+            {
+                case 0: return Edge1;
+                case 1: return Edge2;
+                case 2: return Edge3;
+                default: throw new ArgumentOutOfRangeException(nameof(index));
+            }
+        }
+
+        /// <summary>
+        /// The vertices of the other triangle that lie on an edge of this one within the tolerances.
+        /// </summary>
+        public IEnumerable<Point> GetPointsOnEdges(Triangle other)
+        {
+            return other.Points.Where(p => Edges.Any(e => e.Contains(p)));
+        }
+
+        /// <summary>
         /// True when the triangles have an edge with exactly the same ends (in either direction).
         /// </summary>
         public bool SharesEdgeExact(Triangle other)
@@ -443,6 +465,19 @@ namespace valtenia.VectorGeometry
         {
             Point hit;
             if (!edge.TryFindLinePointIntersection(GetPlane(), out hit))
+            {
+                return null;
+            }
+            return Contains(hit) ? hit : null;
+        }
+
+        /// <summary>
+        /// Point where the endless line passes through the triangle; null when it misses.
+        /// </summary>
+        public Point Intersect3d(Line line)
+        {
+            Point hit = GetPlane().Intersect3d(line);
+            if (hit == null)
             {
                 return null;
             }
