@@ -81,7 +81,7 @@ namespace solvino.zalroRia
                         // This query is deferred, so both containers receive the same CutEdge
                         // objects only if the Add methods enumerate it once and keep them;
                         // otherwise each enumeration builds new instances.
-                        var cedges = lines.Select(line => new CutEdge(line));
+                        var cedges = lines.Select(line => new CutEdge(line, container1, container2, CutEdge.CutType.CoPlanar));
 
                         container1.AddCoplanarEdgeRange(cedges);
                         container2.AddCoplanarEdgeRange(cedges);
@@ -130,7 +130,7 @@ namespace solvino.zalroRia
 
             // Opens a modal viewer with the input and the coplanar and cut edges; the method does
             // not return until the dialog is closed.
-            _= new ViewerDataContainer().
+            new ViewerDataContainer().
                 AddTriangles(triangulation,"Normal", new GARVOTORMaterial(){_Farbe = Color.Red,_Transparenz = 40},true).
                 AddDirectedLines3D(knownTris.Values.SelectMany(c=>c.CoplanarEdges), "IntN", Color.Violet, true).
                 AddDirectedLines3D(knownTris.Values.SelectMany(c => c.CutEdges), "Cuts", Color.Blue, true).
@@ -210,7 +210,7 @@ namespace solvino.zalroRia
             {
                 var colliding = tree.GetColliding(edge.GetBoundingBox3D());
                 Global.PushEpsilon(1e-08,1e-08,"0xDADA");
-                var found = colliding.Select(e=>edge.Intersect(e)).NotNull().Any();
+                var found = colliding.Select(e=>edge.Intersect3d(e)).NotNull().Any();
                 Global.PopEpsilon();
                 return found;
             });
@@ -274,7 +274,7 @@ namespace solvino.zalroRia
             {
                 var colliding = tree.GetColliding(edge.GetBoundingBox3D());
                 Global.PushEpsilon(1e-08,1e-08,"0xDADC");
-                var intersects = colliding.Select(e => edge.Intersect(e)).NotNull().Any();
+                var intersects = colliding.Select(e => edge.Intersect3d(e)).NotNull().Any();
                 Global.PopEpsilon();
                 if (intersects)
                 {

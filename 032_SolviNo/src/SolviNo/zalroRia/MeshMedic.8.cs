@@ -144,7 +144,7 @@ namespace solvino.zalroRia
                         .Distinct(Point.ExactPointEquality)
                         .Except(handledPoints, Point.ExactPointEquality)
                         .Except(e.Points, Point.ExactPointEquality)
-                        .Where(p => p.CalculateDistance(e.StartPoint, e.EndPoint) <= distance)
+                        .Where(p => p.DistanceTo(e) <= distance)
                         .OrderBy(p=>p.DistanceTo(e.StartPoint))
                         .ToList();
 

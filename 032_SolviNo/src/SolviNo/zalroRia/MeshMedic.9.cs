@@ -80,9 +80,9 @@ namespace solvino.zalroRia
 			{
 				foreach (var point in triangle.Points)
 				{
-					double axisDist = DistanceToPlane(axisPlane, point);
-					double perpendicular1Dist = DistanceToPlane(perpendicular1Plane, point);
-					double perpendicular2Dist = DistanceToPlane(perpendicular2Plane, point);
+					double axisDist = SignedDistance(axisPlane, point);
+					double perpendicular1Dist = SignedDistance(perpendicular1Plane, point);
+					double perpendicular2Dist = SignedDistance(perpendicular2Plane, point);
 					range1 = Math.Max(range1, axisDist);
 					offsetAxis = Math.Min(offsetAxis, axisDist);
 					range2 = Math.Max(range2, perpendicular1Dist);
@@ -227,6 +227,31 @@ namespace solvino.zalroRia
                 yield return SplitListBasedOnConnectedVertex(
                    trianglesLeft.Values.First().First(),
                    trianglesLeft).ToArray();
+            }
+        }
+
+        /// <summary>
+        /// The piece that seed belongs to: every triangle reached through the edges that are still
+        /// in trianglesLeft. Each edge is removed from trianglesLeft when it is passed.
+        /// </summary>
+        private static IEnumerable<Triangle> SplitListBasedOnConnectedVertex(Triangle seed, Dictionary<IEdge, System.Collections.ObjectModel.ReadOnlyCollection<Triangle>> trianglesLeft)
+        {
+            var visited = new HashSet<Triangle> { seed };
+            var queue = new Queue<Triangle>();
+            queue.Enqueue(seed);
+            while (queue.Count > 0)
+            {
+                var triangle = queue.Dequeue();
+                yield return triangle;
+                foreach (var edge in triangle.Edges)
+                {
+                    if (!trianglesLeft.TryGetValue(edge, out var neighbours))
+                        continue;
+                    trianglesLeft.Remove(edge);
+                    foreach (var neighbour in neighbours)
+                        if (visited.Add(neighbour))
+                            queue.Enqueue(neighbour);
+                }
             }
         }
 	}

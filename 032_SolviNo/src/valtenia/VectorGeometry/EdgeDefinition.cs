@@ -166,6 +166,38 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
+        /// Same two ends exactly, in either direction.
+        /// </summary>
+        public bool TwoWayEquals(Edge other)
+        {
+            return TwoWayEquality.Equals(this, other);
+        }
+
+        /// <summary>
+        /// Both edges start at the same point (exact comparison).
+        /// </summary>
+        public bool FirstConnectionEquals(Edge other)
+        {
+            return Point.ExactPointEquality.Equals(_startPoint, other.StartPoint);
+        }
+
+        /// <summary>
+        /// Both edges end at the same point (exact comparison).
+        /// </summary>
+        public bool SecondConnectionEquals(Edge other)
+        {
+            return Point.ExactPointEquality.Equals(_endPoint, other.EndPoint);
+        }
+
+        /// <summary>
+        /// Angle between the directions of the two edges, from 0 to pi.
+        /// </summary>
+        public double InteriorAngleTo(Edge other)
+        {
+            return Vector3d.Angle(ToVector3d(), other.ToVector3d());
+        }
+
+        /// <summary>
         /// Plain edge over the same two points, as the key of edge lookups.
         /// </summary>
         public Edge GetOnlyIndexEdge()
@@ -493,6 +525,21 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
+        /// Crossing of the two segments in plan view as IntersectXY gives it; a pair already in
+        /// known (in either order) is not computed again, a new one is added.
+        /// </summary>
+        public Intersection2DStatus GetIntersection2D<TEdge>(Edge other, out Point intersection, IDictionary<(TEdge, TEdge), Point> known) where TEdge : IEdge
+        {
+            var key = ((TEdge)(object)this, (TEdge)(object)other);
+            if (!known.TryGetValue(key, out intersection) && !known.TryGetValue((key.Item2, key.Item1), out intersection))
+            {
+                intersection = IntersectXY(other);
+                known[key] = intersection;
+            }
+            return intersection == null ? Intersection2DStatus.NotIntersecting : Intersection2DStatus.Intersecting;
+        }
+
+        /// <summary>
         /// Crossing of the two segments in plan view with Z = 0; null when they do not cross.
         /// </summary>
         public Point Intersect2d(Edge other)
@@ -652,5 +699,14 @@ namespace valtenia.VectorGeometry
         {
             return _startPoint + " - " + _endPoint;
         }
+    }
+
+    /// <summary>
+    /// Result of Edge.GetIntersection2D.
+    /// </summary>
+    public enum Intersection2DStatus
+    {
+        NotIntersecting,
+        Intersecting
     }
 }

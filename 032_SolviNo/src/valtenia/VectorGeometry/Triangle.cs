@@ -267,6 +267,15 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
+        /// The triangle's own edge that runs from the end to the start of the given one; null when
+        /// it has none.
+        /// </summary>
+        public Edge EdgeInOppositeDirection(Edge edge)
+        {
+            return Edges.FirstOrDefault(e => Point.ExactPointEquality.Equals(e.StartPoint, edge.EndPoint) && Point.ExactPointEquality.Equals(e.EndPoint, edge.StartPoint));
+        }
+
+        /// <summary>
         /// The vertices of the other triangle that lie on an edge of this one within the tolerances.
         /// </summary>
         public IEnumerable<Point> GetPointsOnEdges(Triangle other)

@@ -7,10 +7,11 @@ using drareTra;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using A = garvotor_snake_obf.FA_7B3A41856F80D2B0CDA6523C5EDF6380;
 
 namespace solvino.zalroRia.TriangleCutOperation
 {
+    using A = garvotor_snake_obf.FA_7B3A41856F80D2B0CDA6523C5EDF6380;
+
     public class CutResTriangle
     {
         public CutResTriangle(Triangle original)

@@ -95,7 +95,7 @@ public class CutTriangleContainer : IEquatable<CutTriangleContainer> {
         foreach (CutResTriangle triangle in triangles) {
             // Unoriented triangles are only indexed by their edges; they are the ones waiting for
             // a neighbour to give them a side.
-            if (triangle.Orientation == CutOrientation.Unkown) {
+            if (triangle.Orientation == CutOrientation.Undefined) {
                 foreach (Edge edge in triangle.InnerTriangle.Edges) {
                     _ = edgeTriangleMap.AddToCollection<IEdge, CutResTriangle, List<CutResTriangle>>(edge, triangle, ListFac);
                 }

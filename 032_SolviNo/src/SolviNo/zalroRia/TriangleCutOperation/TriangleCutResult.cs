@@ -6,7 +6,6 @@ using valtenia;
 using valtenia.VectorGeometry;
 using zalroRia;
 using GeometrieManager;
-using garvotor_leBaseComponents;
 using static solvino.zalroRia.LineOffsetTriangulator;
 using JetBrains.Annotations;
 
