@@ -167,6 +167,14 @@ namespace solvino.zalroRia
             return tree;
         }
 
+        /// <summary>
+        /// The point instances of the triangles, each instance once.
+        /// </summary>
+        private static PointSet ToPointSet(this IEnumerable<Triangle> triangles) {
+            return new PointSet(triangles.SelectMany(t => t.Points)
+                .Distinct(fennoNor.garvotor_customComparer.SelectorEqualityComparer.Create<Point, Point>(p => p, object.ReferenceEquals, Point.ExactPointEquality.GetHashCode)));
+        }
+
         public static PointOctree<(Point p, int indexOfParent)> UnifyBorderPoints(ref List<List<Triangle>> triangulations, double tolerance) {
             // Null or empty input returns null instead of a tree.
             if (triangulations == null || triangulations.Count == 0)
@@ -272,8 +280,8 @@ namespace solvino.zalroRia
                 var sys = new galnono.CoordinateSystemTool.CoordinateSystem3D();
                 sys.Define3D(plane);
                 var transformedEdges2D = hole.Append(hole[0])
-                    .Select(sys.TransformPointTo2D)
-                    .ToEdges();
+                    .ToEdges()
+                    .Select(e => sys.TransformIn(e).As2D());
                 // A hole with a projected edge shorter than the epsilon is skipped without being
                 // counted as failed, so it stays open even when this method returns true.
                 if (transformedEdges2D.Any(e => e.Length < Global.Epsilon)) {

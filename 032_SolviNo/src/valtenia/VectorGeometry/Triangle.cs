@@ -267,6 +267,17 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
+        /// True for a triangle that hangs on the mesh by an edge that more than two triangles share
+        /// and is bound to no neighbour by a regular edge (one that exactly two triangles share):
+        /// a flap or a bridge between such edges. The non-manifold edges are given out.
+        /// </summary>
+        public bool IsNonManifoldJumper(ILookup<IEdge, Triangle> edgeLookup, out IReadOnlyList<Edge> nonManifoldEdges)
+        {
+            nonManifoldEdges = Edges.Where(e => edgeLookup[e].Count() > 2).ToList();
+            return nonManifoldEdges.Count > 0 && Edges.All(e => edgeLookup[e].Count() != 2);
+        }
+
+        /// <summary>
         /// The triangle's own edge that runs from the end to the start of the given one; null when
         /// it has none.
         /// </summary>
