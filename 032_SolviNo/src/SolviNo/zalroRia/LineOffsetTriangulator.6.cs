@@ -81,6 +81,11 @@ namespace solvino.zalroRia
             public bool IsIntersectionBorderArea => !HasSelfIntersection && (ForwardConnector.HeightOffset > 0d || BackwardConnector.HeightOffset > 0d);
             public Plane OffsetPlane { get; private set; }
             public bool Collapsed => Point.ExactPointEquality.Equals(ForwardConnector.Point, BackwardConnector.Point);
+            /// <summary>
+            /// The upper edge of the band crosses the line of the segment, so the band would be a
+            /// twisted quad (the case that GetRawTriangulation triangulates crosswise).
+            /// </summary>
+            public bool IsSelfIntersectingTriangulationRegion => new Edge(ForwardConnector.Point + ForwardConnector.OffsetVector, BackwardConnector.Point + BackwardConnector.OffsetVector).Intersects3d(AsEdge(true).ToLine());
             #endregion
 
             #region Methods

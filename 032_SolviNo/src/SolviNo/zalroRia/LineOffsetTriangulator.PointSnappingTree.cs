@@ -149,6 +149,16 @@ namespace solvino.zalroRia
                     triangle[i] = GetOrAdd(triangle[i]);
             }
 
+            /// <summary>
+            /// The points of the tree within the snapping distance of the given one.
+            /// </summary>
+            public Point[] GetNearby(Point point)
+            {
+                return GetNearby(point.ToOctreePoint(), SnappingDistance)
+                    .Where(p => p.DistanceTo(point) <= SnappingDistance)
+                    .ToArray();
+            }
+
             private Point FindNearest(Point point)
             {
                 return GetNearby(point.ToOctreePoint(), SnappingDistance)

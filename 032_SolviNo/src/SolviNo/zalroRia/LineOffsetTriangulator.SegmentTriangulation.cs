@@ -27,6 +27,24 @@ namespace solvino.zalroRia
             public IReadOnlyList<Triangle> Triangulation { get; }
 
             /// <summary>
+            /// The triangles the segment was given when a neighbouring joint was skipped or
+            /// collapsed onto it.
+            /// </summary>
+            public IReadOnlyList<Triangle> Additional => Segment.StackTriangles;
+
+            /// <summary>
+            /// The source edge of the segment when its band gave no triangle.
+            /// </summary>
+            public IEnumerable<Edge> ProblemSegments
+            {
+                get
+                {
+                    if (Triangulation.Count == 0)
+                        yield return Segment.OriginalEdge;
+                }
+            }
+
+            /// <summary>
             /// Box around all triangles of the band, built like the box of a single triangle.
             /// </summary>
             public BoundingBox GetBoundingBox()

@@ -57,14 +57,14 @@ namespace solvino.zalroRia
             
             // Extensions are scaled by the option height, so a unit direction with height 5 gives
             // a line 5 long. The next layer draws the same lines pointing the other way.
-            viewerData.AddDirectedLines3D(segments.SelectMany(seg => seg.ForwardConnections.Select(cp => new Edge { StartPoint = cp.Connection.Point, EndPoint = cp.Connection.Point + cp.Connection.Direction * height })
-                .Concat(seg.BackwardConnections.Select(cp => new Edge { StartPoint = cp.Connection.Point, EndPoint = cp.Connection.Point + cp.Connection.Direction * height }))).Where(e => e.Length > 0.0000000001), "Inner_LineExtentions", Color.Violet);
-            viewerData.AddDirectedLines3D(segments.SelectMany(seg => seg.ForwardConnections.Select(cp => new Edge { StartPoint = cp.Connection.Point, EndPoint = cp.Connection.Point - cp.Connection.Direction * height })
-                .Concat(seg.BackwardConnections.Select(cp => new Edge { StartPoint = cp.Connection.Point, EndPoint = cp.Connection.Point - cp.Connection.Direction * height }))).Where(e => e.Length > 0.0000000001), "Inner_LineBackwardExtentions", Color.Violet, true);
-            viewerData.AddDirectedLines3D(segments.SelectMany(seg => seg.ForwardConnections.Select(cp => new Edge { StartPoint = cp.Connection.Point, EndPoint = cp.Connection.Point + cp.Connection.PseudoBisector * height })
-                .Concat(seg.BackwardConnections.Select(cp => new Edge { StartPoint = cp.Connection.Point, EndPoint = cp.Connection.Point + cp.Connection.PseudoBisector * height }))).Where(e => e.Length > 0.0000000001), "Inner_PseudBisectors", Color.Orange);
-            viewerData.AddDirectedLines3D(segments.SelectMany(seg => seg.ForwardConnections.Select(cp => new Edge { StartPoint = cp.Connection.Point, EndPoint = cp.Connection.Point + cp.Connection.IntersectionBisector})
-                .Concat(seg.BackwardConnections.Select(cp => new Edge { StartPoint = cp.Connection.Point, EndPoint = cp.Connection.Point + cp.Connection.IntersectionBisector })))
+            viewerData.AddDirectedLines3D(segments.SelectMany(seg => seg.ForwardConnector.Yield().Select(cp => new Edge { StartPoint = cp.Point, EndPoint = cp.Point + cp.OffsetVector.Normalize() * height })
+                .Concat(seg.BackwardConnector.Yield().Select(cp => new Edge { StartPoint = cp.Point, EndPoint = cp.Point + cp.OffsetVector.Normalize() * height }))).Where(e => e.Length > 0.0000000001), "Inner_LineExtentions", Color.Violet);
+            viewerData.AddDirectedLines3D(segments.SelectMany(seg => seg.ForwardConnector.Yield().Select(cp => new Edge { StartPoint = cp.Point, EndPoint = cp.Point - cp.OffsetVector.Normalize() * height })
+                .Concat(seg.BackwardConnector.Yield().Select(cp => new Edge { StartPoint = cp.Point, EndPoint = cp.Point - cp.OffsetVector.Normalize() * height }))).Where(e => e.Length > 0.0000000001), "Inner_LineBackwardExtentions", Color.Violet, true);
+            viewerData.AddDirectedLines3D(segments.SelectMany(seg => seg.ForwardConnector.Yield().Select(cp => new Edge { StartPoint = cp.Point, EndPoint = cp.Point + cp.PseudoBisector * height })
+                .Concat(seg.BackwardConnector.Yield().Select(cp => new Edge { StartPoint = cp.Point, EndPoint = cp.Point + cp.PseudoBisector * height }))).Where(e => e.Length > 0.0000000001), "Inner_PseudBisectors", Color.Orange);
+            viewerData.AddDirectedLines3D(segments.SelectMany(seg => seg.ForwardConnector.Yield().Select(cp => new Edge { StartPoint = cp.Point, EndPoint = cp.Point + cp.OffsetVector})
+                .Concat(seg.BackwardConnector.Yield().Select(cp => new Edge { StartPoint = cp.Point, EndPoint = cp.Point + cp.OffsetVector })))
                 .Where(e => e.Length > 0.0000000001), "Inner_Bisectors", Color.Red);
 
             // Normals are only drawn for triangles that pass CheckIsValid, and the next layer
@@ -82,10 +82,10 @@ namespace solvino.zalroRia
             // Segments whose triangulation needed no additional triangles are drawn as plain
             // lines, so the ones that did need patching stand out.
             var completedPseudoTriangles = viewerData.AddLines3D(triangulations.Where(t => t.Additional.Count == 0).Select(t => t.Segment.AsEdge()), "PseudoTriangles", Color.DarkGreen);
-            var connections = viewerData.AddDirectedLines3D(triangulations.SelectMany(t => new[] { t.Segment.ForwardConnector, t.Segment.BackwardConnector }).Select(c => new Edge { StartPoint = c.Point, EndPoint = c.Point + c.Direction * height }).Where(e => e.Length > 0.0000000001), "Connections", Color.DarkOrange);
+            var connections = viewerData.AddDirectedLines3D(triangulations.SelectMany(t => new[] { t.Segment.ForwardConnector, t.Segment.BackwardConnector }).Select(c => new Edge { StartPoint = c.Point, EndPoint = c.Point + c.OffsetVector.Normalize() * height }).Where(e => e.Length > 0.0000000001), "Connections", Color.DarkOrange);
            
 
-            var borders = viewerData.AddDirectedLines3D(segments.SelectMany(s => s.Borders), "Leftovers", Color.DarkBlue);
+            var borders = viewerData.AddDirectedLines3D(segments.SelectMany(s => new[] { s.BackwardEdge, s.ForwardEdge }), "Leftovers", Color.DarkBlue);
 
             var intersectOverlaps = viewerData.AddTriangles(triangulations.Where(t => t.Segment.HasSelfIntersection).SelectMany(t => t.Triangulation), "IntersectOverlaps", new GARVOTORMaterial { _Farbe = Color.DarkViolet });
 
@@ -103,7 +103,7 @@ namespace solvino.zalroRia
             if (simplifiedSrc != null)
             {
                 viewerData.AddDirectedLines3D(simplifiedSrc, "Simlified", Color.Violet, true);
-                viewerData.AddDirectedLines3D(simplifiedSrc.SelectMany(s => s.ReducedPoints.Select(p => new Edge(p, p + new Vector(-dirScale.X, -dirScale.Y, 0.0) * height))).Where(e => e.Length > 0.0), "SimlifiedBisectors", Color.Crimson, true);
+                viewerData.AddDirectedLines3D(simplifiedSrc.SelectMany(s => s.ReducedPoints.Select(p => new Edge(p, p + new Vector3d(-dirScale.X, -dirScale.Y, 0.0) * height))).Where(e => e.Length > 0.0), "SimlifiedBisectors", Color.Crimson, true);
             }
 
             // A connector can be clipped from both adjoining segments, so the same correction edge
@@ -121,12 +121,12 @@ namespace solvino.zalroRia
             // ends there, which means a zero-length segment.
             var startPoints = original.SelectMany(e => new[] { e.StartPoint, e.EndPoint }).Distinct(Point.ExactPointEquality).Where(p =>
             {
-                var source = segments.Where(s => s.Edge.StartPoint == p);
+                var source = segments.Where(s => s.OriginalEdge.StartPoint == p);
                 if (source.Count() > 0)
                 {
-                    var source2 = source.Select(s => s.Edge);
+                    var source2 = source.Select(s => s.OriginalEdge);
                     if (source2.Where(s => s.StartPoint == p && p == source2.Last().EndPoint).Count() == 0)
-                        return source.Where(s => s.Edge.StartPoint == p).All(s => s.Edge.StartPoint == p && s.Edge.EndPoint == p);
+                        return source.Where(s => s.OriginalEdge.StartPoint == p).All(s => s.OriginalEdge.StartPoint == p && s.OriginalEdge.EndPoint == p);
                 }
 
                 return false;
@@ -179,7 +179,7 @@ namespace solvino.zalroRia
 
             // Each connector is linked back to the Original point of its parents' connectors, and
             // parents without an Original are skipped.
-            var backConnectorsConnections = viewerData.AddDirectedLines3D(segments.SelectMany(s => new[] { s.ForwardConnector, s.BackwardConnector }).SelectMany(c => c.Parents.SelectMany(p => new[] { p.BackwardConnector, p.ForwardConnector }).Where(cc => cc.Original != null).Select(cc => new Edge(c.Point, cc.Original))), "Back",Color.DarkGreen);
+            var backConnectorsConnections = viewerData.AddDirectedLines3D(segments.SelectMany(s => new[] { s.ForwardConnector, s.BackwardConnector }).SelectMany(c => c.Parents.SelectMany(p => new[] { p.BackwardConnector, p.ForwardConnector }).Where(cc => cc.Original != null).Select(cc => new Edge(c.Point, cc.Point))), "Back",Color.DarkGreen);
 
            
 
