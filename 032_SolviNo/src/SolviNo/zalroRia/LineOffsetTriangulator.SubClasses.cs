@@ -196,6 +196,16 @@ namespace solvino.zalroRia
             }
 
             /// <summary>
+            /// Puts the ends of a reduced range on the points of the index, so the range is keyed
+            /// like the source edge whose triangles surround it.
+            /// </summary>
+            private static void GroupOpenEdges(SegmentIndex index, OffsetEdgeReductionRange range)
+            {
+                range.StartPoint = index.PointLookup.Snap(range.StartPoint);
+                range.EndPoint = index.PointLookup.Snap(range.EndPoint);
+            }
+
+            /// <summary>
             /// This maps each straight start–end edge to the chain of edges through its reduced
             /// points. For example, if A and D had B and C removed between them, A–D maps to A–B,
             /// B–C and C–D.

@@ -425,12 +425,12 @@ namespace solvino.zalroRia
                 }
             }
 
-            var triangleLookup = queue.SelectMany(t => t).ToEdgeLookup();
+            var triangleLookup = queue.SelectMany(t => t).ToEdgeLookup(Edge.TwoWayEquality);
             foreach (var list in queue) {
                 foreach (var tri in list) {
                     for (int i = 0; i < 3; i++) {
                         var edge = tri.GetEdgeBy(i);
-                        if (!triangleLookup.TryGetValue(edge, out var otherTris) || otherTris.Count == 0)
+                        if (!triangleLookup[edge].Any())
                             continue;
 
                         
@@ -439,12 +439,15 @@ namespace solvino.zalroRia
                             // The vertex is projected along the triangle normal onto the edge
                             // line. Only projections inside the segment (parameter 0 to 1) are
                             // considered.
-                            var evalPoint = edge.GetIntersection(new LineParametric(point, point + tri.GetNormal()),
+                            var evalPoint = edge.GetIntersection(new Line(point, point + tri.GetNormal()),
                                 out double paraA, out double paraB, true);
                             if (paraA < 0 || paraA > 1)
                                 continue;
 
                             var nearestPoints = lookup.NearestNeighbor(evalPoint, 2);
+                            // Fewer than two points within the search radius give no triangle.
+                            if (nearestPoints.Length < 2)
+                                continue;
                             // If either of the two nearest points is the vertex itself, there is
                             // nothing missing, so no triangle is emitted.
                             if (nearestPoints[0].DistanceTo(point) < Global.Epsilon || nearestPoints[1].DistanceTo(point) < Global.Epsilon)

@@ -592,6 +592,40 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
+        /// Point of the endless line through the edge that is closest to the endless line, with
+        /// the parameters of the closest points: paraA on the edge (0 at its start, 1 at its end),
+        /// paraB on the line (in units of its direction vector). Without closestWhenApart it is
+        /// null when the lines do not meet within the global tolerance; it is always null (and the
+        /// parameters NaN) when they are parallel.
+        /// </summary>
+        public Point GetIntersection(Line line, out double paraA, out double paraB, bool closestWhenApart)
+        {
+            Vector3d d1 = ToVector3d();
+            Vector3d d2 = line.DirectionVector;
+            Vector3d r = new Vector3d(line.Point, _startPoint);
+            double a = d1.Dot(d1);
+            double b = d1.Dot(d2);
+            double e = d2.Dot(d2);
+            double c = d1.Dot(r);
+            double f = d2.Dot(r);
+            double denominator = a * e - b * b;
+            if (denominator == 0.0)
+            {
+                paraA = double.NaN;
+                paraB = double.NaN;
+                return null;
+            }
+            paraA = (b * f - c * e) / denominator;
+            paraB = (a * f - b * c) / denominator;
+            Point onEdge = _startPoint + d1 * paraA;
+            if (!closestWhenApart && !onEdge.Equals(line.Point + d2 * paraB))
+            {
+                return null;
+            }
+            return onEdge;
+        }
+
+        /// <summary>
         /// Point where the endless line through the edge meets the endless line; null when they miss.
         /// </summary>
         public Point Intersect3d(Line line)

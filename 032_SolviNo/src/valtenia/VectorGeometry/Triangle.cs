@@ -287,6 +287,19 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
+        /// True when, seen from above, the remaining vertex lies left of the edge with the given
+        /// number (see GetEdgeBy), so the triangle runs counter-clockwise along that edge.
+        /// </summary>
+        public bool IsCCW(int edgeIndex)
+        {
+            Edge edge = GetEdgeBy(edgeIndex);
+            Point other = this[(edgeIndex + 2) % 3];
+            double cross = (edge.EndPoint.X - edge.StartPoint.X) * (other.Y - edge.StartPoint.Y)
+                - (edge.EndPoint.Y - edge.StartPoint.Y) * (other.X - edge.StartPoint.X);
+            return cross > 0.0;
+        }
+
+        /// <summary>
         /// The vertices of the other triangle that lie on an edge of this one within the tolerances.
         /// </summary>
         public IEnumerable<Point> GetPointsOnEdges(Triangle other)
