@@ -300,11 +300,12 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
-        /// The vertices of the other triangle that lie on an edge of this one within the tolerances.
+        /// The vertices of the other triangle that lie on an edge of this one, between its ends,
+        /// within the tolerances; a shared corner is none of them.
         /// </summary>
         public IEnumerable<Point> GetPointsOnEdges(Triangle other)
         {
-            return other.Points.Where(p => Edges.Any(e => e.Contains(p)));
+            return other.Points.Where(p => Edges.Any(e => e.IsOnEdgeWithoutVertex(p)));
         }
 
         /// <summary>
