@@ -166,6 +166,46 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
+        /// Same two ends exactly, in either direction.
+        /// </summary>
+        public bool TwoWayEquals(Edge other)
+        {
+            return TwoWayEquality.Equals(this, other);
+        }
+
+        /// <summary>
+        /// Both edges start at the same point (exact comparison).
+        /// </summary>
+        public bool FirstConnectionEquals(Edge other)
+        {
+            return Point.ExactPointEquality.Equals(_startPoint, other.StartPoint);
+        }
+
+        /// <summary>
+        /// Both edges end at the same point (exact comparison).
+        /// </summary>
+        public bool SecondConnectionEquals(Edge other)
+        {
+            return Point.ExactPointEquality.Equals(_endPoint, other.EndPoint);
+        }
+
+        /// <summary>
+        /// Angle between the directions of the two edges, from 0 to pi.
+        /// </summary>
+        public double InteriorAngleTo(Edge other)
+        {
+            return Vector3d.Angle(ToVector3d(), other.ToVector3d());
+        }
+
+        /// <summary>
+        /// Plain edge over the same two points, as the key of edge lookups.
+        /// </summary>
+        public Edge GetOnlyIndexEdge()
+        {
+            return new Edge(_startPoint, _endPoint);
+        }
+
+        /// <summary>
         /// Moved copy.
         /// </summary>
         public Edge Move(Vector3d offset)
@@ -485,6 +525,21 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
+        /// Crossing of the two segments in plan view as IntersectXY gives it; a pair already in
+        /// known (in either order) is not computed again, a new one is added.
+        /// </summary>
+        public Intersection2DStatus GetIntersection2D<TEdge>(Edge other, out Point intersection, IDictionary<(TEdge, TEdge), Point> known) where TEdge : IEdge
+        {
+            var key = ((TEdge)(object)this, (TEdge)(object)other);
+            if (!known.TryGetValue(key, out intersection) && !known.TryGetValue((key.Item2, key.Item1), out intersection))
+            {
+                intersection = IntersectXY(other);
+                known[key] = intersection;
+            }
+            return intersection == null ? Intersection2DStatus.NotIntersecting : Intersection2DStatus.Intersecting;
+        }
+
+        /// <summary>
         /// Crossing of the two segments in plan view with Z = 0; null when they do not cross.
         /// </summary>
         public Point Intersect2d(Edge other)
@@ -534,6 +589,40 @@ namespace valtenia.VectorGeometry
                 return line.Contains(_startPoint);
             }
             return Contains(onEdge) && onEdge.Equals(onLine);
+        }
+
+        /// <summary>
+        /// Point of the endless line through the edge that is closest to the endless line, with
+        /// the parameters of the closest points: paraA on the edge (0 at its start, 1 at its end),
+        /// paraB on the line (in units of its direction vector). Without closestWhenApart it is
+        /// null when the lines do not meet within the global tolerance; it is always null (and the
+        /// parameters NaN) when they are parallel.
+        /// </summary>
+        public Point GetIntersection(Line line, out double paraA, out double paraB, bool closestWhenApart)
+        {
+            Vector3d d1 = ToVector3d();
+            Vector3d d2 = line.DirectionVector;
+            Vector3d r = new Vector3d(line.Point, _startPoint);
+            double a = d1.Dot(d1);
+            double b = d1.Dot(d2);
+            double e = d2.Dot(d2);
+            double c = d1.Dot(r);
+            double f = d2.Dot(r);
+            double denominator = a * e - b * b;
+            if (denominator == 0.0)
+            {
+                paraA = double.NaN;
+                paraB = double.NaN;
+                return null;
+            }
+            paraA = (b * f - c * e) / denominator;
+            paraB = (a * f - b * c) / denominator;
+            Point onEdge = _startPoint + d1 * paraA;
+            if (!closestWhenApart && !onEdge.Equals(line.Point + d2 * paraB))
+            {
+                return null;
+            }
+            return onEdge;
         }
 
         /// <summary>
@@ -644,5 +733,14 @@ namespace valtenia.VectorGeometry
         {
             return _startPoint + " - " + _endPoint;
         }
+    }
+
+    /// <summary>
+    /// Result of Edge.GetIntersection2D.
+    /// </summary>
+    public enum Intersection2DStatus
+    {
+        NotIntersecting,
+        Intersecting
     }
 }
