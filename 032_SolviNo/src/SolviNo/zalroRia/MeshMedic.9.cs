@@ -125,7 +125,7 @@ namespace solvino.zalroRia
 				+ perpendicular2 * bordaryDist,
 				shiftCornerPoint - perpendicular1 * bordaryDist - perpendicular2 * bordaryDist,
 				shiftCornerPoint + perpendicular2 * ((range3 - offsetPerpendicular2) * 2 + bordaryDist)
-				+ perpendicular1 * bordaryDist, isConstructedTriangle: false);
+				+ perpendicular1 * bordaryDist, checkDegenerate: true);
 			var baseCutTriangleCenter = baseCutTriangle.Center;
 			// Scales each corner away from the centre by 1.25 as extra clearance.
 			for (int i = 0; i < 3; i++)

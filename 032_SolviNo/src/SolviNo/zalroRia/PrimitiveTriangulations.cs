@@ -211,14 +211,14 @@ namespace solvino.zalroRia
                 // subAngle, not from the previous result.
                 Vector3d a = v.RotateAroundNormal(subVAngle, normal);
                 Point innerEnd = center + a * minRadius, outerEnd = center + a * maxRadius;
-                yield return new Triangle(innerStart, outerStart, outerEnd, omitPlaneCoplanarCheck: false);
-                yield return new Triangle(outerEnd, innerEnd, innerStart, omitPlaneCoplanarCheck: false);
+                yield return new Triangle(innerStart, outerStart, outerEnd, checkDegenerate: true);
+                yield return new Triangle(outerEnd, innerEnd, innerStart, checkDegenerate: true);
                 innerStart = innerEnd;
                 outerStart = outerEnd;
             }
             Point innerLast = center + endDirection * minRadius, outerLast = center + endDirection * maxRadius;
-            yield return new Triangle(innerStart, outerStart, outerLast, omitPlaneCoplanarCheck: false);
-            yield return new Triangle(outerLast, innerLast, innerStart, omitPlaneCoplanarCheck: false);
+            yield return new Triangle(innerStart, outerStart, outerLast, checkDegenerate: true);
+            yield return new Triangle(outerLast, innerLast, innerStart, checkDegenerate: true);
         }
 
         public static IEnumerable<Triangle> ConstructCylinder(Point source, Point target, double radius, int steps)
