@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace DevExpress.XtraGrid
@@ -24,7 +25,10 @@ namespace DevExpress.XtraGrid
             if (dataSource is IList list) return list;
             if (dataSource is IEnumerable en)
             {
-                var l = new ArrayList();
+                // A typed list keeps the item type, so the columns are known even when there are no rows.
+                Type item = dataSource.GetType().GetInterfaces().Concat(new[] { dataSource.GetType() })
+                    .FirstOrDefault(i => i.IsGenericType && i.GetGenericTypeDefinition() == typeof(IEnumerable<>))?.GetGenericArguments()[0];
+                IList l = item != null ? (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(item)) : new ArrayList();
                 foreach (object o in en) l.Add(o);
                 return l;
             }
