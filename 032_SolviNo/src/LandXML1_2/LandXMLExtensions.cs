@@ -13,20 +13,20 @@ namespace LandXML1_2
     public static class LandXMLExtensions
     {
         /// <summary>
-        /// The output is Y before X, slash-separated and culture-invariant, such as
-        /// "200.5/100.25/3".
+        /// The output is Y before X, space-separated and culture-invariant, such as
+        /// "200.5 100.25 3", as ParsePointYX reads it.
         /// </summary>
         public static string FormatCoordinates(this InterfacePointBase point, bool ignoreZ)
         {
             if (ignoreZ)
             {
-                return point.Y.ToString(CultureInfo.InvariantCulture) + "/" +
+                return point.Y.ToString(CultureInfo.InvariantCulture) + " " +
                        point.X.ToString(CultureInfo.InvariantCulture);
             }
             else
             {
-                return point.Y.ToString(CultureInfo.InvariantCulture) + "/" +
-                       point.X.ToString(CultureInfo.InvariantCulture) + "/" +
+                return point.Y.ToString(CultureInfo.InvariantCulture) + " " +
+                       point.X.ToString(CultureInfo.InvariantCulture) + " " +
                        point.Z.ToString(CultureInfo.InvariantCulture);
             }
         }
