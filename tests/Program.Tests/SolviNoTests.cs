@@ -176,6 +176,7 @@ namespace Program.Tests
             var vct = new VolumeCreationTool();
             string msg;
             Assert.True(vct.PerformWithTriangulations(Grid((x, y) => 0.5 * x, false), Grid((x, y) => 3.0, false), "Aushub", Color.Brown, out msg), msg);
+            Assert.True(vct.ResultVolume.TestVolume(out msg), msg);
             Assert.Equal(32.0, vct.ResultVolume._Container.CalculateVolume(), 6);
         }
 
