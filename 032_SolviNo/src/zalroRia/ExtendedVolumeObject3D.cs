@@ -1,12 +1,9 @@
 using GeometrieManager;
 using solsaBex;
-using garvotor_DXCommon;
 using lorlaZa;
 using ralvelin;
-using garvotor_property;
 using caldero;
 using fennoNor;
-using garvotorCommon;
 using System.Collections.Generic;
 using valtenia;
 
@@ -18,7 +15,7 @@ namespace zalroRia
                                           isl_interface_property,
                                           garvotor_interface_triangulation, 
 										  SerializationInterface, 
-										  selbeLor.garvotor_interface_objectInformation
+										  fennoNor.selbeLor.garvotor_interface_objectInformation
     {
        
         /// <summary>
@@ -97,7 +94,7 @@ namespace zalroRia
 		{
             return graphicInteractivePropertyData.Create(new VolumeObject3D.PropertyData(this));
 		}
-		public override void IF_GetObjectInformation(selbeLor.garvotor_interface_objectInformationCallback cb)
+		public override void IF_GetObjectInformation(fennoNor.selbeLor.garvotor_interface_objectInformationCallback cb)
         {
 			base.IF_GetObjectInformation(cb);
         }

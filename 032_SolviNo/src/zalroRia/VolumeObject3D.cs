@@ -27,6 +27,7 @@ using valtenia.ComputationalGeometry;
 using GeometrieManager;
 using fenreNo;
 using System.Linq;
+using Point = valtenia.VectorGeometry.Point;
 namespace zalroRia
 {
     public class VolumeObject3D : VolumeObjectBase, garvotor_interface_drawable, isl_interface_property, garvotor_interface_triangulation, SerializationInterface, garvotor_interface_volumeObject3D, InterfaceReferenceGUID, garvotor_interface_objectInformation, garvotor_interface_node_iconname, garvotor_interface_transformable, isl_interface_cpixml_export, IBauabschnittOptionsProvider, ICpixmlExport<ICPIXMLExportOptions>
@@ -2325,7 +2326,7 @@ namespace zalroRia
                     // the earlier uses.
                     if (options != null)
                     {
-                        if (options.QtoMode != CpixmlExportTool.QtoMode.NoQto)
+                        if (options.QtoMode != QtoExportModes.None)
                         {
                             if (this.ComponentType?.QTORule != null)
                             {
@@ -2400,7 +2401,7 @@ namespace zalroRia
                 // Formulas that refer to OZ positions are built from REB values and then
                 // simplified; the others use the other formula path. A formula that fails to build
                 // is skipped.
-                if (ComponentQTO_Tools.testFormula(formulaQTO.Formula, out originalFormula) == garvotor_CStepCmp.formElementState.OZDEF)
+                if (ComponentQTO_Tools.testFormula(formulaQTO.Formula, out originalFormula) == formulaTestResult.isREB)
                 {
                     if (ComponentQTO_Tools.createFormulaREB(formulaQTO.Formula, this, out List<double> qtoComponentVals, out originalFormula) &&
                         !ComponentQTO_Tools.getSimpleFormula("", qtoComponentVals, ComponentQTO_Tools.getOldfOrmulaString(formulaQTO.FormulaType), 1, 3, out simplifiedFormula))

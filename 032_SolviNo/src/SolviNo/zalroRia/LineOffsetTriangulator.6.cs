@@ -81,6 +81,11 @@ namespace solvino.zalroRia
             public bool IsIntersectionBorderArea => !HasSelfIntersection && (ForwardConnector.HeightOffset > 0d || BackwardConnector.HeightOffset > 0d);
             public Plane OffsetPlane { get; private set; }
             public bool Collapsed => Point.ExactPointEquality.Equals(ForwardConnector.Point, BackwardConnector.Point);
+            /// <summary>
+            /// The upper edge of the band crosses the line of the segment, so the band would be a
+            /// twisted quad (the case that GetRawTriangulation triangulates crosswise).
+            /// </summary>
+            public bool IsSelfIntersectingTriangulationRegion => new Edge(ForwardConnector.Point + ForwardConnector.OffsetVector, BackwardConnector.Point + BackwardConnector.OffsetVector).Intersects3d(AsEdge(true).ToLine());
             #endregion
 
             #region Methods
@@ -104,6 +109,10 @@ namespace solvino.zalroRia
                     nextSegment = nextSegment.ForwardConnector.NextSegment;
                 }
             }
+            /// <summary>
+            /// The segments after this one, up to the end.
+            /// </summary>
+            public IEnumerable<Segment> EnumerateFront() => EnumerateToEnd().Skip(1);
             public IEnumerable<Segment> EnumerateToStart()
             {
                 yield return this;
@@ -148,6 +157,8 @@ namespace solvino.zalroRia
 
 
                 var planeAngle = s.PlaneAngle;
+                var a = new PropertySet { pointSnapping = pointSnapping, s = s, upperEdgeLine = upperEdgeLine };
+                Point ComputeClippedEndPoint(Connection con) => TryComputeIntersectionPoint(con, ref a);
                 var forwardProjectedEnd = ComputeClippedEndPoint(s.ForwardConnector);
                 var backwardProjectedEnd = ComputeClippedEndPoint(s.BackwardConnector);
 
@@ -337,7 +348,7 @@ namespace solvino.zalroRia
                     return null;
                 }
                 result = result.Normalize();
-                return dir == HorizontalOffsetDirection.LEFT ? result : result.Invert();
+                return dir == HorizontalOffsetDirection.Left ? result : result.Invert();
             }
             private static Vector3d ComputePseudoBisector(Vector3d segment1Ortho, Vector3d segment2Ortho, Vector3d correctionVector)
             {

@@ -1,37 +1,15 @@
 using valtenia;
 using valtenia.VectorGeometry;
-using solvino.garvotor_graph;
-using solvino.garvotor_SynergyEnums;
+using drareTra;
 using solvino.drareTra;
-using solvino.garvotor_paralll.Layer_level;
-using solvino.garvotor_surface;
 using telnezo;
-using garvotor_linq;
 using ralvelin;
-using garvotor_projection;
-using garvotor_solids;
-using garvotor_solids.Generics;
-using garvotor_solidsImport;
-using garvotor_supportModel;
-using garvotor_support_generation.NARBE.VolumeObject;
-using garvotor_synergyDATA;
 using fennoNor;
-using fennoNor.BaseOps;
-using fennoNor.Exceptions;
 using fennoNor.Extensions;
 using fennoNor.Extensions.Generic;
-using fennoNor.Extensions.Xml;
-using fennoNor.garvotor_axrlImporter;
-using fennoNor.garvotor_euclideanTree;
 using fennoNor.telnezo;
 using fennoNor.telnezo.Octree;
-using fennoNor.garvotor_globalization;
-using fennoNor.garvotor_objektbaum;
-using fennoNor.garvotor_osModuleControl;
-using fennoNor.garvotor_performanceEvaluation;
-using fennoNor.garvotor_userFeedback;
 using galnono;
-using garvotor_types;
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -41,12 +19,8 @@ using System.Xml;
 using System.Xml.Linq;
 using static valtenia.VectorGeometry.Point;
 using static solvino.zalroRia.MeshMedic;
-using static garvotor_globalization.garvotor_repack.TranslationsManager;
-using static garvotor_linq.ExtentionClasses.IListExtention;
-using static fennoNor.AsyncFeedbackObject;
 using static fennoNor.Extensions.Generic.EnumerableExtensions;
-using static fennoNor.Extensions.Xml.XmlElementExtensions;
-using static fennoNor.garvotor_osModuleControl.Acl.garvotor_globalSettings;
+using Point = valtenia.VectorGeometry.Point;
 
 namespace solvino.zalroRia
 {
@@ -66,7 +40,7 @@ namespace solvino.zalroRia
                     if (tri[i] is TPoint)
                         continue;
 
-                    tri[i] = factory.CreateNew(tri[i]);
+                    tri[i] = factory.CreateInstance(tri[i]);
                 }
 
                 yield return tri;
@@ -154,7 +128,7 @@ namespace solvino.zalroRia
             volume._Container.Clear();
             volume._Container.ApplyData(fixedTriangulation);
             var check = IsClosed(fixedTriangulation);
-            volume.volumeState = check ? global::zalroRia.VolumeObject3D.closeStatus.closed : global::zalroRia.VolumeObject3D.closeStatus.unclosed;
+            volume.volumeState = check ? global::zalroRia.VolumeObject3D.closeStatus.closed : global::zalroRia.VolumeObject3D.closeStatus.notClosed;
             if (check) {
                 options.UserPrompter.Notify("Fix of closed volume", "Fix for " + volume._Name + " has been applied, the Volume is now closed.");
                 // The volume is only recalculated for a closed result.
@@ -191,6 +165,14 @@ namespace solvino.zalroRia
                     triangles.RemoveAt(i);
             }
             return tree;
+        }
+
+        /// <summary>
+        /// The point instances of the triangles, each instance once.
+        /// </summary>
+        private static PointSet ToPointSet(this IEnumerable<Triangle> triangles) {
+            return new PointSet(triangles.SelectMany(t => t.Points)
+                .Distinct(fennoNor.garvotor_customComparer.SelectorEqualityComparer.Create<Point, Point>(p => p, object.ReferenceEquals, Point.ExactPointEquality.GetHashCode)));
         }
 
         public static PointOctree<(Point p, int indexOfParent)> UnifyBorderPoints(ref List<List<Triangle>> triangulations, double tolerance) {
@@ -298,8 +280,8 @@ namespace solvino.zalroRia
                 var sys = new galnono.CoordinateSystemTool.CoordinateSystem3D();
                 sys.Define3D(plane);
                 var transformedEdges2D = hole.Append(hole[0])
-                    .Select(sys.TransformPointTo2D)
-                    .ToEdges();
+                    .ToEdges()
+                    .Select(e => sys.TransformIn(e).As2D());
                 // A hole with a projected edge shorter than the epsilon is skipped without being
                 // counted as failed, so it stays open even when this method returns true.
                 if (transformedEdges2D.Any(e => e.Length < Global.Epsilon)) {
@@ -416,7 +398,7 @@ namespace solvino.zalroRia
         }
 
         public static IEnumerable<Triangle> InsertMissingPointsOnBorders(IReadOnlyList<Triangle> triangles, double distance = 0.001) {
-            return InsertMissingBorderPoints(triangles.SplitMeshes(), distance);
+            return InsertMissingBorderPoints(SplitMeshes(triangles).ToList(), distance);
         }
 
         public static IEnumerable<Triangle> InsertMissingBorderPoints(IReadOnlyList<IReadOnlyList<Triangle>> triangulations, double distance = 0.001) {
@@ -443,12 +425,12 @@ namespace solvino.zalroRia
                 }
             }
 
-            var triangleLookup = queue.SelectMany(t => t).ToEdgeLookup();
+            var triangleLookup = queue.SelectMany(t => t).ToEdgeLookup(Edge.TwoWayEquality);
             foreach (var list in queue) {
                 foreach (var tri in list) {
                     for (int i = 0; i < 3; i++) {
                         var edge = tri.GetEdgeBy(i);
-                        if (!triangleLookup.TryGetValue(edge, out var otherTris) || otherTris.Count == 0)
+                        if (!triangleLookup[edge].Any())
                             continue;
 
                         
@@ -457,12 +439,15 @@ namespace solvino.zalroRia
                             // The vertex is projected along the triangle normal onto the edge
                             // line. Only projections inside the segment (parameter 0 to 1) are
                             // considered.
-                            var evalPoint = edge.GetIntersection(new LineParametric(point, point + tri.GetNormal()),
+                            var evalPoint = edge.GetIntersection(new Line(point, point + tri.GetNormal()),
                                 out double paraA, out double paraB, true);
                             if (paraA < 0 || paraA > 1)
                                 continue;
 
                             var nearestPoints = lookup.NearestNeighbor(evalPoint, 2);
+                            // Fewer than two points within the search radius give no triangle.
+                            if (nearestPoints.Length < 2)
+                                continue;
                             // If either of the two nearest points is the vertex itself, there is
                             // nothing missing, so no triangle is emitted.
                             if (nearestPoints[0].DistanceTo(point) < Global.Epsilon || nearestPoints[1].DistanceTo(point) < Global.Epsilon)

@@ -253,6 +253,62 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
+        /// Edge by its number: 0 is Edge1, 1 is Edge2, 2 is Edge3.
+        /// </summary>
+        public Edge GetEdgeBy(int index)
+        {
+            switch (index)
+            {
+                case 0: return Edge1;
+                case 1: return Edge2;
+                case 2: return Edge3;
+                default: throw new ArgumentOutOfRangeException(nameof(index));
+            }
+        }
+
+        /// <summary>
+        /// True for a triangle that hangs on the mesh by an edge that more than two triangles share
+        /// and is bound to no neighbour by a regular edge (one that exactly two triangles share):
+        /// a flap or a bridge between such edges. The non-manifold edges are given out.
+        /// </summary>
+        public bool IsNonManifoldJumper(ILookup<IEdge, Triangle> edgeLookup, out IReadOnlyList<Edge> nonManifoldEdges)
+        {
+            nonManifoldEdges = Edges.Where(e => edgeLookup[e].Count() > 2).ToList();
+            return nonManifoldEdges.Count > 0 && Edges.All(e => edgeLookup[e].Count() != 2);
+        }
+
+        /// <summary>
+        /// The triangle's own edge that runs from the end to the start of the given one; null when
+        /// it has none.
+        /// </summary>
+        public Edge EdgeInOppositeDirection(Edge edge)
+        {
+            return Edges.FirstOrDefault(e => Point.ExactPointEquality.Equals(e.StartPoint, edge.EndPoint) && Point.ExactPointEquality.Equals(e.EndPoint, edge.StartPoint));
+        }
+
+        /// <summary>
+        /// True when, seen from above, the remaining vertex lies left of the edge with the given
+        /// number (see GetEdgeBy), so the triangle runs counter-clockwise along that edge.
+        /// </summary>
+        public bool IsCCW(int edgeIndex)
+        {
+            Edge edge = GetEdgeBy(edgeIndex);
+            Point other = this[(edgeIndex + 2) % 3];
+            double cross = (edge.EndPoint.X - edge.StartPoint.X) * (other.Y - edge.StartPoint.Y)
+                - (edge.EndPoint.Y - edge.StartPoint.Y) * (other.X - edge.StartPoint.X);
+            return cross > 0.0;
+        }
+
+        /// <summary>
+        /// The vertices of the other triangle that lie on an edge of this one, between its ends,
+        /// within the tolerances; a shared corner is none of them.
+        /// </summary>
+        public IEnumerable<Point> GetPointsOnEdges(Triangle other)
+        {
+            return other.Points.Where(p => Edges.Any(e => e.IsOnEdgeWithoutVertex(p)));
+        }
+
+        /// <summary>
         /// True when the triangles have an edge with exactly the same ends (in either direction).
         /// </summary>
         public bool SharesEdgeExact(Triangle other)
@@ -443,6 +499,19 @@ namespace valtenia.VectorGeometry
         {
             Point hit;
             if (!edge.TryFindLinePointIntersection(GetPlane(), out hit))
+            {
+                return null;
+            }
+            return Contains(hit) ? hit : null;
+        }
+
+        /// <summary>
+        /// Point where the endless line passes through the triangle; null when it misses.
+        /// </summary>
+        public Point Intersect3d(Line line)
+        {
+            Point hit = GetPlane().Intersect3d(line);
+            if (hit == null)
             {
                 return null;
             }

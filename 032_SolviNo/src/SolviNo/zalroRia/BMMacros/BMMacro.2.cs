@@ -14,7 +14,7 @@ namespace solvino.zalroRia.BMMacros
 			// names before the stations are updated, so lookups by the new name work while the
 			// rename is applied.
 			RefreshExpressionHashes();
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator = evlero.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator = _stations.Values.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
@@ -48,13 +48,13 @@ namespace solvino.zalroRia.BMMacros
 			}
 			// Listeners are notified only after every station and construction has taken the new
 			// name.
-			adb?.Invoke(this, new BmMacro.ExpressionNameChangedEventArgs(oldName, newName));
+			ExpressionNameChanged?.Invoke(this, new BmMacro.ExpressionNameChangedEventArgs(oldName, newName));
 		}
 
 		private void RefreshExpressionHashes()
 		{
 			_expressionIdentities.RefreshHashes((BmMacro.ExpressionIdentity e) => e.Name);
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator = evlero.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator = _stations.Values.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
@@ -75,7 +75,7 @@ namespace solvino.zalroRia.BMMacros
 			// The same as for expressions: the name index must already match the renamed identity
 			// before any dependent component is rewritten.
 			RefreshPointIdentityHashes();
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator = evlero.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator = _stations.Values.GetEnumerator())
 			{
 				while (enumerator.MoveNext())
 				{
@@ -281,7 +281,7 @@ namespace solvino.zalroRia.BMMacros
 
 		public void AddPointToAllStations(BmMacro.Station currentStation, BmMacro.PointIdentity identity, BmMacro.IPointConstruction construction)
 		{
-			foreach (BmMacro.Station current in evlero.Values)
+			foreach (BmMacro.Station current in _stations.Values)
 			{
 				// The same rule for points: the current station owns the passed construction, and
 				// the rest get copies.
@@ -616,6 +616,39 @@ namespace solvino.zalroRia.BMMacros
 			public bool HasCached(object o)
 			{
 				return this._cached.Contains(o);
+			}
+		}
+
+		/// <summary>
+		/// Wraps a cache and is seeded with objects that count as cached from the start, so they
+		/// are neither taken as dependencies nor expanded. TryAddDependency accepts an object once.
+		/// </summary>
+		public sealed class ExcludingDependencyCache : BmMacro.IDependencyCache
+		{
+			private readonly BmMacro.IDependencyCache _cache;
+			private readonly System.Collections.Generic.HashSet<object> _excluded;
+			private readonly System.Collections.Generic.HashSet<object> _added;
+
+			public ExcludingDependencyCache(BmMacro.IDependencyCache cache, System.Collections.Generic.IEnumerable<object> excluded)
+			{
+				this._cache = cache;
+				this._excluded = new System.Collections.Generic.HashSet<object>(excluded, fennoNor.garvotor_customComparer.ReferenceEquality<object>.Default);
+				this._added = new System.Collections.Generic.HashSet<object>(this._excluded, fennoNor.garvotor_customComparer.ReferenceEquality<object>.Default);
+			}
+
+			public bool TryAddDependency(object o)
+			{
+				return this._added.Add(o);
+			}
+
+			public bool AddCached(object o)
+			{
+				return this._cache.AddCached(o);
+			}
+
+			public bool HasCached(object o)
+			{
+				return this._excluded.Contains(o) || this._cache.HasCached(o);
 			}
 		}
 

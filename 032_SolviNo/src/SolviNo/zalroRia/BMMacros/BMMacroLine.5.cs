@@ -141,6 +141,37 @@ namespace solvino.zalroRia.BMMacros
 
 		#region Serialization
 
+		public void DefineSerializationData(SerializationCallback cb)
+		{
+			cb.HandleVersion(1);
+			if (cb.SerializationVersion == 1)
+			{
+				Guid = cb.AddGUID(Guid);
+				Name = cb.AddString(Name);
+				Direction = cb.AddIntEnum(Direction);
+				EnableLineExport = cb.AddBool(EnableLineExport);
+				InterpolateDefaultInjections = cb.AddBool(InterpolateDefaultInjections);
+				TryRemoveSelfIntersections2D = cb.AddBool(TryRemoveSelfIntersections2D);
+				PropogateOverrides = cb.AddBool(PropogateOverrides);
+				TriangulationMode = cb.AddIntEnum(TriangulationMode);
+				MaximumStationedDistance = cb.AddDouble(MaximumStationedDistance);
+				// The modes are stored in their fields; the values passed the setters' guards when
+				// they were set.
+				_defaultUpReferenceMode = cb.AddIntEnum(_defaultUpReferenceMode);
+				_defaultForcedUpVector = cb.AddIntEnum(_defaultForcedUpVector);
+				_startUpReferenceMode = cb.AddIntEnum(_startUpReferenceMode);
+				_startForcedUpVectorMode = cb.AddIntEnum(_startForcedUpVectorMode);
+				// Station changes and points are created here; SerializeUp links them to the
+				// macro's stations afterwards, in this order.
+				cb.AddGenericObjectList(_stationChanges);
+				cb.AddGenericObjectList(_points);
+				cb.AddGenericObjectList(_crossAngleReferenceLines);
+				cb.AddDictionary(_externalLines, (Func<string, string>)cb.AddString, cb.AddObjectNullable);
+				// The effects are created here and get their targets in the post pass.
+				PostEffects.DefineSerializationData(cb);
+			}
+		}
+
 		private void SerializeUp(SerializationCallback cb, IBmMacroLookup parent)
 		{
 			if (cb.IsReadMode())
@@ -246,7 +277,7 @@ namespace solvino.zalroRia.BMMacros
 
 		#region Change modes
 
-		private Vector3d GetUp(UpReferenceModeChanges changeMode, [CanBeNull] Vector3d currentOverride, ref LocalState state)
+		private Vector3d GetUp(UpReferenceModeChanges changeMode, [CanBeNull] Vector3d currentOverride, ref StationizationContext state)
 		{
 			// An explicit override wins; otherwise the up vector carried in the running state is
 			// used.
@@ -277,7 +308,7 @@ namespace solvino.zalroRia.BMMacros
 			}
 		}
 
-		private bool GetForcedUp(ForcedUpVectorModeChanges forcedUpVectorMode, ref LocalState state)
+		private bool GetForcedUp(ForcedUpVectorModeChanges forcedUpVectorMode, ref StationizationContext state)
 		{
 			//If it is a default, we loop it back around so that it can be propegated by any previously set overrides
 			if (forcedUpVectorMode == ForcedUpVectorModeChanges.LineDefault)
@@ -297,7 +328,7 @@ namespace solvino.zalroRia.BMMacros
 
 		#region helper method
 
-		private IStationChange FindStationChange(Point intersectionPoint, ref LocalState state)
+		private IStationChange FindStationChange(Point intersectionPoint, ref StationizationContext state)
 		{
 			//This point may be hit multiple times by the line, if that is the case we should favor the one that has
 			//	changes beyond the default individual station, aka it has changes
@@ -305,7 +336,7 @@ namespace solvino.zalroRia.BMMacros
 				.OrderByDescending(i => i.Item4).Select(i => i.Item3).FirstOrDefault();
 		}
 
-		private (BmMacro.ExpressionOverrides back, BmMacro.ExpressionOverrides forward) GetOverrides(IStationChange change, ref LocalState state)
+		private (BmMacro.ExpressionOverrides back, BmMacro.ExpressionOverrides forward) GetOverrides(IStationChange change, ref StationizationContext state)
 		{
 			// When propagating, each change only adds its overrides on top of everything
 			// registered before, so the result depends on the order the changes are visited.
@@ -329,7 +360,22 @@ namespace solvino.zalroRia.BMMacros
 			}
 		}
 
-		private StationedPoint GetStationChange(Point point, [CanBeNull] Point prev, [CanBeNull] Point next, IStationChange stationChange, ref LocalState state)
+		/// <summary>
+		/// The overrides in force after the given change, for a point that brings no change of
+		/// its own: the running overrides when they are propagated, else the change's forward
+		/// ones. Both sides of the point get the same.
+		/// </summary>
+		private (BmMacro.ExpressionOverrides back, BmMacro.ExpressionOverrides forward) GetStationAndExpressionOverridesBefore(IStationChange change, ref StationizationContext state)
+		{
+			if (PropogateOverrides)
+			{
+				return (state.currentState.CurrentOverrides.Copy(), state.currentState.CurrentOverrides.Copy());
+			}
+
+			return (change.OverridesNext, change.OverridesNext);
+		}
+
+		private StationedPoint GetStationChange(Point point, [CanBeNull] Point prev, [CanBeNull] Point next, IStationChange stationChange, ref StationizationContext state)
 		{
 			//This gives us exactly what we need to edit it for the point that it belongs to
 			var prevStation = stationChange.StationPrev ?? state.currentState.CurrentStation;

@@ -2,24 +2,16 @@ using valtenia.VectorGeometry;
 using telneDor.Client;
 using Serilog;
 using solvino.drareTra;
-using solvino.garvotor_garvotorMgmt;
 using solvino.zalroRia.BMMacros;
 using lorlaZa;
-using ralvelin.Extensions;
 using telsaLor;
 using caldero;
-using fennoNor.garvotor_Extensions.Optional;
-using fennoNor.garvotor_Extensions.System;
-using fennoNor.garvotor_Extensions.System.Collections;
-using fennoNor.garvotor_Extensions.System.Linq;
-using ralvelin.Logging;
 using System;
 using System.Collections.Generic;
 using System.Collections.Immutable;
 using System.Data;
 using System.Linq;
 using System.ServiceModel;
-using ralveLin = ralvelin.Logging.ralveLin;
 using fennoNor.garvotor_common;
 using fennoNor.garvotor_Extensions.Generic;
 using Microsoft.VisualBasic.Logging;
@@ -433,7 +425,7 @@ namespace solvino.zalroRia.BMMacros
 
 					foreach (var e in GetLocalExpressions())
 					{
-						e.ResetGuids();
+						((IMacroComponentId)e).ResetGuids();
 					}
 				}
 
@@ -486,7 +478,7 @@ namespace solvino.zalroRia.BMMacros
 
 		#region MacroComponents
 
-        public interface ILineConstruction : IMacroConstruction, IPostInitializationSerialization<BmMacro>, IStationedDrawable
+        public interface ILineConstruction : IMacroConstruction, IPostInitializationSerialization<BmMacro>, IStationedDrawable, IMacroComponentName
         { 
 
             [DisplayName("Doppelseitig")]
@@ -497,7 +489,7 @@ namespace solvino.zalroRia.BMMacros
         }
 		
 
-		public interface IEdgeConstruction : IMacroConstruction, IPostInitializationSerialization<BmMacro>, IStationedDrawable
+		public interface IEdgeConstruction : IMacroConstruction, IPostInitializationSerialization<BmMacro>, IStationedDrawable, IMacroComponentName
 		{
 			#region Serialization
 

@@ -1,6 +1,5 @@
 using DevExpress.Xpo;
 using solvino.drareTra;
-using solvino.zalroRia.BMMacros.ExpressionFunctions;
 using caldero;
 using fennoNor;
 using fennoNor.Extensions;
@@ -19,6 +18,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Linq;
 using System.Text.RegularExpressions;
+using Point = valtenia.VectorGeometry.Point;
 
 namespace solvino.zalroRia.BMMacros
 {

@@ -10,14 +10,12 @@ using fennoNor;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_Extensions.Generic;
 using valtenia;
-using valtenia.SharpDX_Extensions;
 using valtenia.VectorGeometry;
-using solvino.garvotor_config;
 using Serilog;
 
 namespace solvino.zalroRia.BMMacros
 {
-    public sealed partial class BmMacro : SerializationInterface, IExpressionDependencyContext
+    public sealed partial class BmMacro : SerializationInterface, BmMacro.IExpressionDependencyContext
     {
         #region Stationen Section
 

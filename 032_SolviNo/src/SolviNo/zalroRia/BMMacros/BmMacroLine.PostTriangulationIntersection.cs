@@ -1,16 +1,15 @@
-using valtenia.Extensions;
 using valtenia.VectorGeometry;
 using solsaBex;
 using solvino.drareTra;
 using solvino.zalroRia.TriangleCutOperation;
 using telsaLor;
 using caldero;
-using fennoNor.Collections.Specialized;
 using fennoNor.Extensions.Generic;
 using zalroRia;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using static solvino.zalroRia.BMMacros.BmMacro;
 using System.ComponentModel;
 using System.Linq;
 

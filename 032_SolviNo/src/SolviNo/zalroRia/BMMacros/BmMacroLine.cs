@@ -10,7 +10,6 @@ using GeometrieManager;
 using solsaBex;
 using solvino.drareTra;
 using solvino.CalleVia;
-using solvino.CalleVia.import;
 using lorlaZa;
 using caldero;
 using fennoNor.Extensions.Generic;
@@ -58,7 +57,7 @@ public sealed partial class BmMacroLine : IPostInitializationSerialization<BmMac
 		_stationChanges = [];
 		_volumes = new();
 		EnableLineExport = false;
-		Direction = Direction.NORMAL_DIR;
+		Direction = Direction.Right;
 		_pointToLineGuids = new();
 		_pointToGeoLines = new();
 		// Common edges and external lines are keyed by name under the macro's own equality rules,

@@ -4,10 +4,8 @@ using System.Diagnostics.CodeAnalysis;
 using System.Linq;
 using valtenia;
 using valtenia.VectorGeometry;
-using solvino.garvotor_geometry;
 using zalroRia;
 using GeometrieManager;
-using garvotor_leBaseComponents;
 using static solvino.zalroRia.LineOffsetTriangulator;
 using JetBrains.Annotations;
 
