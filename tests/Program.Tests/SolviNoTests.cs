@@ -17,6 +17,7 @@ namespace Program.Tests
     public class SolviNoTests : IDisposable
     {
         private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture;
+        private readonly solsaBex.garvotor_interface_DA11_classFactory _da11 = solsaBex.InterfaceModuleDA11._Instance;
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "SolviNoTests_" + Guid.NewGuid().ToString("N"));
 
         public SolviNoTests()
@@ -28,6 +29,7 @@ namespace Program.Tests
         public void Dispose()
         {
             Thread.CurrentThread.CurrentCulture = _culture;
+            solsaBex.InterfaceModuleDA11._Instance = _da11;
             Directory.Delete(_dir, true);
         }
 
@@ -127,6 +129,13 @@ namespace Program.Tests
 
         // ---------- 2. Triangulation ----------
 
+        // The program's DA11 module (021) installs its class factory at start-up; a volume asks it
+        // for a calculation link, which the volume work here never reads.
+        private class DA11Factory : solsaBex.InterfaceModuleDA11, solsaBex.garvotor_interface_DA11_classFactory
+        {
+            solsaBex.garvotor_interface_DA11_clsCalculationLink solsaBex.garvotor_interface_DA11_classFactory.IF_CreateClsCalculationLink() => null;
+        }
+
         // A 5x5 grid (0..4) built as the program builds a DGM horizon: search data over the extents,
         // points added with check, an optional constraint edge, then PerformTriangulation.
         private static constrainedTriangulationContainer Grid(Func<double, double, double> z, bool withEdge)
@@ -148,6 +157,7 @@ namespace Program.Tests
                 dgm.InternalEdgeData.AddEdge(edge);
             }
             dgm.PerformTriangulation();
+            solsaBex.InterfaceModuleDA11._Instance = new DA11Factory();
             return dgm;
         }
 
