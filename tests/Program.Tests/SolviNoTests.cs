@@ -23,6 +23,7 @@ namespace Program.Tests
         public SolviNoTests()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            solsaBex.InterfaceModuleDA11._Instance = new DA11Factory();
             Directory.CreateDirectory(_dir);
         }
 
@@ -157,7 +158,6 @@ namespace Program.Tests
                 dgm.InternalEdgeData.AddEdge(edge);
             }
             dgm.PerformTriangulation();
-            solsaBex.InterfaceModuleDA11._Instance = new DA11Factory();
             return dgm;
         }
 
