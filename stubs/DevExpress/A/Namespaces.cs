@@ -17,7 +17,6 @@ namespace DevExpress.Utils.DirectXPaint { internal static class NamespaceMarkerA
 namespace DevExpress.Utils.DirectXPaint.Svg { internal static class NamespaceMarkerA { } }
 namespace DevExpress.Utils.DocumentSelector { internal static class NamespaceMarkerA { } }
 namespace DevExpress.Utils.Drawing.Helpers { internal static class NamespaceMarkerA { } }
-namespace DevExpress.Utils.Extensions { internal static class NamespaceMarkerA { } }
 namespace DevExpress.Utils.Filtering { internal static class NamespaceMarkerA { } }
 namespace DevExpress.Utils.Filtering.Internal { internal static class NamespaceMarkerA { } }
 namespace DevExpress.Utils.Helpers { internal static class NamespaceMarkerA { } }
