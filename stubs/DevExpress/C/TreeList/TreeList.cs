@@ -811,7 +811,8 @@ namespace DevExpress.XtraTreeList
                     if (Columns.Count == 0 && list != null) PopulateColumns(list);
                     if (list != null && list.Count > 0 && list[0] is IVirtualTreeListData)
                         foreach (object o in list) AddRecordNode(o, nodes);
-                    else if (list != null && !string.IsNullOrEmpty(ChildListFieldName) && DataAccess.Find(DataAccess.GetProperties(list), ChildListFieldName) != null)
+                    else if (list != null && !string.IsNullOrEmpty(ChildListFieldName) && (DataAccess.Find(DataAccess.GetProperties(list), ChildListFieldName) != null
+                        || list.Count > 0 && list[0] != null && TypeDescriptor.GetProperties(list[0]).Find(ChildListFieldName, false) != null))
                         foreach (object o in list) AddHierarchical(o, nodes);
                     else if (list != null && HasKeyParent(list))
                         BuildKeyParent(list);

@@ -373,7 +373,9 @@ namespace DevExpress.XtraTreeList
         public DevExpress.XtraEditors.Controls.FilterButtonShowMode HeaderFilterButtonShowMode { get; set; }
         public bool ShowAutoFilterRow { get; set; }
         public bool ShowCaption { get; set; }
-        public bool ShowCheckBoxes { get; set; }
+        /// <summary>Check boxes show when set, or when CheckBoxStyle asks for check boxes on every node.</summary>
+        public bool ShowCheckBoxes { get => showCheckBoxes || CheckBoxStyle == DefaultNodeCheckBoxStyle.Check; set => showCheckBoxes = value; }
+        bool showCheckBoxes;
         public bool ShowColumns { get; set; } = true;
         public ShowFilterPanelMode ShowFilterPanelMode { get; set; }
         public bool ShowHorzLines { get; set; } = true;
