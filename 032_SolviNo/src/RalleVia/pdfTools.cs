@@ -833,8 +833,10 @@ namespace RalleVia
             System.Data.DataSet ds = new System.Data.DataSet();
 
 
-            // readthe template description
-            System.Data.XmlReadMode readmode = ds.ReadXml(msgBizug);
+            // readthe template description, from the file that was found above
+            System.Data.XmlReadMode readmode;
+            using (System.IO.FileStream templateStream = System.IO.File.OpenRead(msgBizug))
+                readmode = ds.ReadXml(templateStream);
 
 
             try

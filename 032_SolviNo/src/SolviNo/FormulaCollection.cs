@@ -181,14 +181,12 @@ namespace solvino
         }
 
         /// <summary>
-        /// Builds a placeholder token: "0", the index, "0", padded with zeros to 5 + Precision
-        /// characters and closed by "z". With precision 3 and index 1 this gives "0100000z" (8
-        /// characters). Tokens differ only by index, so indices above 9 would change the token
-        /// length.
+        /// Builds a placeholder with Precision decimals: with precision 3 and index 1 this gives
+        /// "{1:0.000}".
         /// </summary>
         private static string FormatString(int counter)
         {
-            return ("0" + counter + "0").PadRight(5 + Precision, '0') + "z";
+            return ("{" + counter + ":0.").PadRight(5 + Precision, '0') + "}";
         }
 
         /// <summary>
