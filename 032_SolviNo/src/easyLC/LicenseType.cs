@@ -25,11 +25,6 @@ namespace easyLC
         Thales_Net250,
         [Description("Software Seats")]
         Thales_SL_Seat,
-        ThalesSophStandardMax1Min,
-        ThalesHwStandardMax1Min,
-        ThalesSophSubscriptionMax1Min,
-        ThalesSophEvaluationMax1Min,
-        ThalesSophStandardMax30Min,
         None
     }
 }
