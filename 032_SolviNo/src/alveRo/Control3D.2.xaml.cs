@@ -490,12 +490,6 @@ public partial class Control3D : UserControl, IDisposable
 	}
 
 	/// <summary>
-	/// based on the pressed element in viewer obtain a model
-	/// </summary>
-	/// <param name="element">pressed element</param>
-	/// <param name="model">model of the element</param>
-	/// <returns>true at sucess else false</returns>
-	/// <summary>
 	/// The object connected to the hit element's model; false when there is none or the filter
 	/// (null accepts all) rejects it.
 	/// </summary>
@@ -519,6 +513,12 @@ public partial class Control3D : UserControl, IDisposable
 		return TryGetModel(result.Model, out ViewerModelBase model) ? model?.ConnectedObject : null;
 	}
 
+	/// <summary>
+	/// based on the pressed element in viewer obtain a model
+	/// </summary>
+	/// <param name="element">pressed element</param>
+	/// <param name="model">model of the element</param>
+	/// <returns>true at sucess else false</returns>
 	private bool TryGetModel(Element3D element, out ViewerModelBase model)
 	{
 		model = null;
