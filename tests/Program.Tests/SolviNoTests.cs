@@ -4,9 +4,6 @@ using System.Drawing;
 using System.Globalization;
 using System.IO;
 using System.Linq;
-using System.Net.Sockets;
-using System.Net;
-using System.Threading.Tasks;
 using System.Threading;
 using System.Windows.Forms;
 using System;
@@ -632,51 +629,21 @@ namespace Program.Tests
             // The licence chosen last time is remembered, but it is in no source any more.
             File.WriteAllText(Path.Combine(dir, "LicenseConfig.json"), "{\"LicenceId\":\"LIZ-0001\",\"Type\":2}");
 
-            TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
-            probe.Start();
-            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
-            probe.Stop();
-            HttpListener listener = new HttpListener();
-            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
-            listener.Start();
             int requests = 0;
-            Task.Run(() =>
+            using (var domain = new LocalApiDomain("Licence", Path.Combine(_dir, "licence.config"), ctx =>
             {
-                while (listener.IsListening)
-                {
-                    HttpListenerContext ctx;
-                    try { ctx = listener.GetContext(); }
-                    catch (Exception) { return; }
-                    Interlocked.Increment(ref requests);
-                    ctx.Response.StatusCode = 404;
-                    ctx.Response.Close();
-                }
-            });
-
-            string config = Path.Combine(_dir, "licence.config");
-            File.WriteAllText(config, "<?xml version=\"1.0\" encoding=\"utf-8\"?><configuration><appSettings>" +
-                "<add key=\"ApiBaseUrl\" value=\"http://127.0.0.1:" + port + "\" /><add key=\"ApiKey\" value=\"test-key\" />" +
-                "</appSettings></configuration>");
-            AppDomain domain = AppDomain.CreateDomain("Licence", null, new AppDomainSetup
+                Interlocked.Increment(ref requests);
+                ctx.Response.StatusCode = 404;
+                ctx.Response.Close();
+            }))
             {
-                ApplicationBase = AppDomain.CurrentDomain.BaseDirectory,
-                ConfigurationFile = config,
-            });
-            try
-            {
-                LicenceRunner runner = (LicenceRunner)domain.CreateInstanceAndUnwrap(typeof(LicenceRunner).Assembly.FullName, typeof(LicenceRunner).FullName);
-                string[] result = runner.Run();
+                string[] result = domain.Create<LicenceRunner>().Run();
 
                 Assert.Equal("0|none", result[0]);
                 Assert.Equal("False|NotFound", result[1]);
                 Assert.Equal("False|0|", result[2]);
                 Assert.Equal("", result[3]);
                 Assert.Equal(1, requests);
-            }
-            finally
-            {
-                AppDomain.Unload(domain);
-                listener.Stop();
             }
         }
     }
