@@ -229,7 +229,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class GalleryControl : Control, ISupportInitialize
     {
         readonly FlowLayoutPanel panel;
-        bool rebuildPending;
+        readonly DeferredAction rebuild = new DeferredAction();
         public GalleryControl()
         {
             panel = new FlowLayoutPanel { Dock = DockStyle.Fill, AutoScroll = true, WrapContents = true };
@@ -244,12 +244,7 @@ namespace DevExpress.XtraBars.Ribbon
         public void EndInit() { RequestRebuild(); }
         protected override void OnControlAdded(ControlEventArgs e) { base.OnControlAdded(e); if (e.Control is GalleryControlClient) e.Control.Visible = false; }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
-        void RequestRebuild()
-        {
-            if (!IsHandleCreated || rebuildPending) return;
-            rebuildPending = true;
-            try { BeginInvoke((Action)(() => { rebuildPending = false; Rebuild(); })); } catch { rebuildPending = false; }
-        }
+        void RequestRebuild() => rebuild.Post(this, Rebuild);
         void Rebuild()
         {
             if (IsDisposed || Disposing) return;

@@ -60,7 +60,8 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonControl : Control, ISupportInitialize, DevExpress.Utils.Menu.IDXMenuManager
     {
         RibbonPage selectedPage;
-        bool initializing, rebuildPending;
+        bool initializing;
+        readonly DeferredAction rebuild = new DeferredAction();
         readonly ToolStrip header;
         readonly FlowLayoutPanel body;
         object appDropDown;
@@ -204,9 +205,7 @@ namespace DevExpress.XtraBars.Ribbon
 
         internal void RequestRebuild()
         {
-            if (initializing || !IsHandleCreated || rebuildPending) return;
-            rebuildPending = true;
-            try { BeginInvoke((Action)(() => { rebuildPending = false; Rebuild(); })); } catch { rebuildPending = false; }
+            if (!initializing) rebuild.Post(this, Rebuild);
         }
 
         /// <summary>Builds the header and the selected page's groups from the current pages, groups and links.</summary>
@@ -314,7 +313,7 @@ namespace DevExpress.XtraBars.Ribbon
     public class RibbonStatusBar : Control, ISupportInitialize
     {
         readonly StatusStrip strip;
-        bool rebuildPending;
+        readonly DeferredAction rebuild = new DeferredAction();
         public RibbonStatusBar()
         {
             ItemLinks = new BarItemLinkCollection();
@@ -330,12 +329,7 @@ namespace DevExpress.XtraBars.Ribbon
         public void BeginInit() { }
         public void EndInit() { }
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Rebuild(); }
-        void RequestRebuild()
-        {
-            if (!IsHandleCreated || rebuildPending) return;
-            rebuildPending = true;
-            try { BeginInvoke((Action)(() => { rebuildPending = false; Rebuild(); })); } catch { rebuildPending = false; }
-        }
+        void RequestRebuild() => rebuild.Post(this, Rebuild);
         void Rebuild()
         {
             if (IsDisposed || Disposing) return;

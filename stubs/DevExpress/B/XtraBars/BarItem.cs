@@ -259,6 +259,19 @@ namespace DevExpress.XtraBars
         }
     }
 
+    /// <summary>Runs an action once on the owner's message loop, however often it is asked for before it runs.</summary>
+    internal sealed class DeferredAction
+    {
+        bool pending;
+
+        internal void Post(Control owner, Action action)
+        {
+            if (owner == null || !owner.IsHandleCreated || pending) return;
+            pending = true;
+            try { owner.BeginInvoke((Action)(() => { pending = false; action(); })); } catch { pending = false; }
+        }
+    }
+
     public class BarButtonItem : BarItem
     {
         bool down;

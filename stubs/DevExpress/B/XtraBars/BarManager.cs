@@ -24,7 +24,8 @@ namespace DevExpress.XtraBars
     {
         Control form;
         Bar mainMenu, statusBar;
-        bool initializing, rebuildPending;
+        bool initializing;
+        readonly DeferredAction rebuild = new DeferredAction();
         readonly BarDockControls dockControls = new BarDockControls();
 
         public BarManager() { Items = new BarItems(this); Bars = new Bars(this); Bars.CollectionChanged += (s, e) => RequestRebuild(); }
@@ -81,10 +82,7 @@ namespace DevExpress.XtraBars
 
         internal void RequestRebuild()
         {
-            if (initializing || form == null || !form.IsHandleCreated || rebuildPending) return;
-            rebuildPending = true;
-            try { form.BeginInvoke((Action)(() => { rebuildPending = false; Rebuild(); })); }
-            catch { rebuildPending = false; }
+            if (!initializing) rebuild.Post(form, Rebuild);
         }
 
         BarDockControl DockControlFor(DockStyle side)
