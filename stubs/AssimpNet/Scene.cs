@@ -9,7 +9,6 @@ namespace Assimp
         public List<Mesh> Meshes { get; } = new List<Mesh>();
         public List<Material> Materials { get; } = new List<Material>();
         public List<EmbeddedTexture> Textures { get; } = new List<EmbeddedTexture>();
-        public bool HasTextures => Textures.Count > 0;
 
         public void Clear()
         {
@@ -118,7 +117,7 @@ namespace Assimp
             return false;
         }
 
-        public bool AddMaterialTexture(TextureSlot texture)
+        private bool AddMaterialTexture(TextureSlot texture)
         {
             if (!_textures.TryGetValue(texture.TextureType, out var list))
                 _textures.Add(texture.TextureType, list = new List<TextureSlot>());

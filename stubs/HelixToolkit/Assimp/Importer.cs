@@ -25,9 +25,6 @@ namespace HelixToolkit.Wpf.SharpDX.Assimp
     {
         Auto,
         BlinnPhong,
-        PBR,
-        Diffuse,
-        VertexColor,
     }
 
     public class ImporterConfiguration
@@ -35,10 +32,6 @@ namespace HelixToolkit.Wpf.SharpDX.Assimp
         public PostProcessSteps AssimpPostProcessSteps { get; set; } = PostProcessSteps.Triangulate | PostProcessSteps.GenerateNormals;
 
         public MaterialType ImportMaterialType { get; set; } = MaterialType.Auto;
-
-        public bool FlipWindingOrder { get; set; }
-
-        public float GlobalScale { get; set; } = 1;
     }
 
     public class Importer
@@ -78,13 +71,12 @@ namespace HelixToolkit.Wpf.SharpDX.Assimp
             return new HelixToolkitScene(ToNode(scene, scene.RootNode, materials));
         }
 
-        private MaterialCore ToMaterial(global::Assimp.Material material, string directory)
+        /// <summary>
+        /// A Phong material for both material types the callers ask for (Auto and BlinnPhong).
+        /// </summary>
+        private static MaterialCore ToMaterial(global::Assimp.Material material, string directory)
         {
             string diffuse = material.GetMaterialTexture(TextureType.Diffuse, 0, out TextureSlot slot) ? Path.Combine(directory, slot.FilePath) : null;
-            if (Configuration.ImportMaterialType == MaterialType.Diffuse)
-                return new DiffuseMaterialCore { Name = material.Name, DiffuseMapFilePath = diffuse };
-            if (Configuration.ImportMaterialType == MaterialType.PBR)
-                return new PBRMaterialCore { Name = material.Name, AlbedoMapFilePath = diffuse };
             return new PhongMaterialCore { Name = material.Name, DiffuseMapFilePath = diffuse };
         }
 
@@ -96,7 +88,7 @@ namespace HelixToolkit.Wpf.SharpDX.Assimp
                 Mesh mesh = scene.Meshes[index];
                 var geometry = new MeshGeometry3D
                 {
-                    Positions = new Vector3Collection(mesh.Vertices.Select(v => new Vector3(v.X, v.Y, v.Z) * Configuration.GlobalScale)),
+                    Positions = new Vector3Collection(mesh.Vertices.Select(v => new Vector3(v.X, v.Y, v.Z))),
                     Indices = new IntCollection(),
                     Normals = mesh.HasNormals ? new Vector3Collection(mesh.Normals.Select(v => new Vector3(v.X, v.Y, v.Z))) : null,
                 };
@@ -106,8 +98,8 @@ namespace HelixToolkit.Wpf.SharpDX.Assimp
                     if (face.Indices.Count != 3)
                         continue;
                     geometry.Indices.Add(face.Indices[0]);
-                    geometry.Indices.Add(Configuration.FlipWindingOrder ? face.Indices[2] : face.Indices[1]);
-                    geometry.Indices.Add(Configuration.FlipWindingOrder ? face.Indices[1] : face.Indices[2]);
+                    geometry.Indices.Add(face.Indices[1]);
+                    geometry.Indices.Add(face.Indices[2]);
                 }
                 if (geometry.Normals == null)
                     geometry.Normals = MeshGeometryHelper.CalculateNormals(geometry);
