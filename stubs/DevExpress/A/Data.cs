@@ -51,7 +51,6 @@ namespace DevExpress.Data.Filtering
             return new CriteriaOperator(s);
         }
         public static string ToString(CriteriaOperator op) => op?.Text ?? string.Empty;
-        public static bool ReferenceEqualsNull(CriteriaOperator op) => ReferenceEquals(op, null);
         /// <summary>The expression for DataView.RowFilter / DataTable.Select.</summary>
         public string ToDataExpression() => Regex.Replace(Text, "==", "=").Replace("!=", "<>").Replace("&&", " AND ").Replace("||", " OR ");
         /// <summary>True when the row (DataRow or object with the named properties) meets the expression.</summary>

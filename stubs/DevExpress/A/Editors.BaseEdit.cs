@@ -101,9 +101,7 @@ namespace DevExpress.XtraEditors
         public bool ReadOnly { get => Properties.ReadOnly; set => Properties.ReadOnly = value; }
         public bool EnterMoveNextControl { get; set; }
         public IDXMenuManager MenuManager { get; set; }
-        public bool InplaceType { get; set; }
         public virtual string DisplayText => Properties.GetDisplayText(EditValue);
-        public bool IsEditorActive => ContainsFocus;
         public virtual object OldEditValue { get; protected set; }
 
         /// <summary>The error shown beside the editor (WinForms ErrorProvider).</summary>
@@ -137,7 +135,6 @@ namespace DevExpress.XtraEditors
         protected override void OnValidating(CancelEventArgs e) { base.OnValidating(e); if (!e.Cancel) Properties.RaiseValidating(this, e); }
         public virtual void Reset() => EditValue = null;
         public virtual void SelectAll() { }
-        public virtual void SendKey(object message, KeyPressEventArgs e) { }
 
         /// <summary>Hooks an inner control's events to this editor.</summary>
         protected void Forward(Control inner)
@@ -204,14 +201,11 @@ namespace DevExpress.XtraEditors
         public string SelectedText { get => textBox.SelectedText; set => textBox.SelectedText = value; }
         public override void SelectAll() => textBox.SelectAll();
         public void Select(int start, int length) => textBox.Select(start, length);
-        public void DeselectAll() => textBox.DeselectAll();
         public void ScrollToCaret() => textBox.ScrollToCaret();
         public void Cut() => textBox.Cut();
         public void Copy() => textBox.Copy();
         public void Paste() => textBox.Paste();
         public void Undo() => textBox.Undo();
-        public bool CanUndo => textBox.CanUndo;
-        public int TextLength => textBox.TextLength;
 
         protected override void OnGotFocus(EventArgs e) { base.OnGotFocus(e); if (textBox.Visible) textBox.Focus(); }
         protected override void OnLayout(LayoutEventArgs levent)
@@ -502,7 +496,6 @@ namespace DevExpress.XtraEditors
             content.Focus();
         }
         public virtual void ClosePopup() { if (dropDown != null && dropDown.Visible) dropDown.Close(); dropDown = null; }
-        public void CancelPopup() => ClosePopup();
     }
 
     /// <summary>Combo box: a text box with a list of items dropped down.</summary>
@@ -675,7 +668,6 @@ namespace DevExpress.XtraEditors
         }
         public void CheckAll() { foreach (var i in Properties.Items) i.CheckState = CheckState.Checked; base.EditValue = ValueFromItems(); }
         public void SetEditValue(object value) => EditValue = value;
-        public void RefreshEditValue() => base.EditValue = ValueFromItems();
         protected override Control CreatePopupControl()
         {
             var list = new CheckedListBox { CheckOnClick = true, IntegralHeight = false, BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle, Font = Font };
@@ -701,7 +693,6 @@ namespace DevExpress.XtraEditors
             get { var v = EditValue; if (v is DateTime d) return d; if (v is string s && DateTime.TryParse(s, out d)) return d; return DateTime.MinValue; }
             set => EditValue = value;
         }
-        public DateTime DateOnly => DateTime.Date;
         protected override object ParseText(string text)
         {
             if (string.IsNullOrWhiteSpace(text)) return null;

@@ -106,7 +106,6 @@ namespace DevExpress.XtraEditors
     {
         public ImageLocation Location { get; set; }
         public ImageAlignToText ImageToTextAlignment { get; set; }
-        public int ImageToTextIndent { get; set; } = 4;
     }
 
     /// <summary>A push button drawn with the system button look; raises Click and closes a dialog with its DialogResult.</summary>
@@ -397,7 +396,6 @@ namespace DevExpress.XtraEditors
         public UserLookAndFeel LookAndFeel { get; }
         public AppearanceObject Appearance { get; }
         public new BorderStyles BorderStyle { get => borderStyle; set { borderStyle = value; Invalidate(); } }
-        public bool ContentImage { get; set; }
         protected virtual bool DrawBorder => borderStyle != BorderStyles.NoBorder;
         public virtual void BeginInit() { }
         public virtual void EndInit() { }
@@ -555,8 +553,6 @@ namespace DevExpress.XtraEditors
         /// <summary>False hides the window's control box (no close button).</summary>
         public bool CloseBox { get => ControlBox; set => ControlBox = value; }
         public DefaultBoolean AllowFormGlass { get; set; }
-        public DefaultBoolean FormBorderEffect { get; set; }
-        public bool ShowMdiChildCaptionInParentTitle { get; set; }
         public string HtmlText { get => Text; set => Text = BaseButton.HtmlStrip(value); }
     }
 
@@ -592,7 +588,6 @@ namespace DevExpress.XtraEditors
             get => fixedPanel;
             set { fixedPanel = value; base.FixedPanel = value == DevExpress.XtraEditors.SplitFixedPanel.Panel2 ? System.Windows.Forms.FixedPanel.Panel2 : value == DevExpress.XtraEditors.SplitFixedPanel.None ? System.Windows.Forms.FixedPanel.None : System.Windows.Forms.FixedPanel.Panel1; }
         }
-        public bool IsSplitterFixed2 { get => IsSplitterFixed; set => IsSplitterFixed = value; }
         /// <summary>Distance of the splitter from the fixed panel's side.</summary>
         public int SplitterPosition
         {
@@ -608,7 +603,6 @@ namespace DevExpress.XtraEditors
             get => Panel1Collapsed ? SplitPanelVisibility.Panel2 : Panel2Collapsed ? SplitPanelVisibility.Panel1 : SplitPanelVisibility.Both;
             set { Panel1Collapsed = value == SplitPanelVisibility.Panel2; Panel2Collapsed = value == SplitPanelVisibility.Panel1; }
         }
-        public bool CollapsePanel2 { get; set; }
         public new event EventHandler SplitterMoved;
         public event EventHandler SplitterPositionChanged;
         public void SwapPanels()

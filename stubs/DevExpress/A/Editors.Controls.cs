@@ -86,7 +86,6 @@ namespace DevExpress.XtraEditors.Controls
         public bool Enabled { get => enabled; set { enabled = value; OnChanged(); } }
         public bool Visible { get => visible; set { visible = value; OnChanged(); } }
         public bool IsLeft { get; set; }
-        public bool IsDefaultButton { get; set; }
         public string ToolTip { get; set; }
         public SuperToolTip SuperTip { get; set; }
         public object Tag { get; set; }

@@ -151,7 +151,6 @@ namespace DevExpress.XtraEditors
     public static class XtraMessageBox
     {
         public static DefaultBoolean AllowHtmlText { get; set; }
-        public static Font SmartTextWrap { get; set; }
         static DialogResult[] ToResults(MessageBoxButtons b)
         {
             switch (b)
@@ -222,12 +221,8 @@ namespace DevExpress.XtraEditors
     public static class WindowsFormsSettings
     {
         public static DefaultBoolean AllowRoundedWindowCorners { get; set; }
-        public static DefaultBoolean AllowDpiScale { get; set; }
-        public static bool AllowAutoScale { get; set; }
         public static Font DefaultFont { get => AppearanceObject.DefaultFont; set => AppearanceObject.DefaultFont = value; }
         public static void LoadApplicationSettings() { }
-        public static void EnableFormSkins() { }
-        public static void SetDPIAware() { }
     }
 
     /// <summary>Filter editor helpers: the image of a filter condition.</summary>
@@ -356,7 +351,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
             prov.SetError(control, errorText);
         }
         public string GetError(Control control) => control != null && errors.TryGetValue(control, out var e) ? e.Key : string.Empty;
-        public ErrorType GetErrorType(Control control) => control != null && errors.TryGetValue(control, out var e) ? e.Value : ErrorType.None;
         public Control[] GetControlsWithError() => errors.Keys.ToArray();
         public Control[] GetControlsWithError(ErrorType type) => errors.Where(e => e.Value.Value == type).Select(e => e.Key).ToArray();
         public void ClearErrors()
@@ -366,7 +360,6 @@ namespace DevExpress.XtraEditors.DXErrorProvider
         }
         public void RefreshControl(Control control) { if (control != null && errors.TryGetValue(control, out var e)) SetError(control, e.Key, e.Value); }
         public void RefreshControls() { foreach (var c in errors.Keys.ToList()) RefreshControl(c); }
-        public void UpdateBinding() { }
         public void BeginInit() { }
         public void EndInit() { }
 

@@ -119,11 +119,9 @@ namespace DevExpress.XtraEditors
         public HotTrackSelectMode HotTrackSelectMode { get; set; }
         public bool HorizontalScrollbar { get => listBox.HorizontalScrollbar; set => listBox.HorizontalScrollbar = value; }
         public bool MultiColumn { get => listBox.MultiColumn; set => listBox.MultiColumn = value; }
-        public int ColumnWidth { get => listBox.ColumnWidth; set => listBox.ColumnWidth = value; }
         public bool ItemAutoHeight { get; set; }
         public int ItemHeight { get => listBox.ItemHeight; set => listBox.ItemHeight = Math.Max(1, value); }
         public bool ReadOnly { get; set; }
-        public int TopIndex { get => listBox.TopIndex; set => listBox.TopIndex = value; }
         public bool IncrementalSearch { get; set; }
         public event ListBoxDrawItemEventHandler DrawItem;
         public event MeasureItemEventHandler MeasureItem;
@@ -173,8 +171,6 @@ namespace DevExpress.XtraEditors
         public List<int> SelectedIndices => listBox.SelectedIndices.Cast<int>().ToList();
         public void SetSelected(int index, bool value) => listBox.SetSelected(index, value);
         public void SelectAll() { if (SelectionMode == SelectionMode.One) return; for (int i = 0; i < listBox.Items.Count; i++) listBox.SetSelected(i, true); }
-        public void UnSelectAll() => listBox.ClearSelected();
-        public void ClearSelected() => listBox.ClearSelected();
 
         public object GetItem(int index) => index >= 0 && index < listBox.Items.Count ? listBox.Items[index] : null;
         public virtual object GetItemValue(int index)
@@ -193,9 +189,7 @@ namespace DevExpress.XtraEditors
             if (CustomItemDisplayText != null) { var e = new CustomItemDisplayTextEventArgs(item, text); CustomItemDisplayText(this, e); text = e.DisplayText; }
             return text;
         }
-        public int FindString(string s) { for (int i = 0; i < listBox.Items.Count; i++) if (GetItemText(i).StartsWith(s ?? "", StringComparison.CurrentCultureIgnoreCase)) return i; return -1; }
         public int IndexFromPoint(Point p) => listBox.IndexFromPoint(p);
-        public Rectangle GetItemRectangle(int index) => listBox.GetItemRectangle(index);
         public void BeginUpdate() { Items.BeginUpdate(); listBox.BeginUpdate(); }
         public void EndUpdate() { listBox.EndUpdate(); Items.EndUpdate(); }
         public new void Refresh() { Reload(); base.Refresh(); }
@@ -360,11 +354,8 @@ namespace DevExpress.XtraEditors
         }
         public bool GetItemChecked(int index) => GetItemCheckState(index) == CheckState.Checked;
         public CheckState GetItemCheckState(int index) => index >= 0 && index < listBox.Items.Count ? StateOf(listBox.Items[index]) : CheckState.Unchecked;
-        public bool GetItemEnabled(int index) => !(GetItem(index) is CheckedListBoxItem c) || c.Enabled;
-        public void SetItemEnabled(int index, bool value) { if (GetItem(index) is CheckedListBoxItem c) { c.Enabled = value; listBox.Invalidate(); } }
         public void CheckAll() { for (int i = 0; i < listBox.Items.Count; i++) SetItemChecked(i, true); }
         public void UnCheckAll() { for (int i = 0; i < listBox.Items.Count; i++) SetItemChecked(i, false); }
-        public void SetItemValue(object value, int index) { if (GetItem(index) is CheckedListBoxItem c) { c.Value = value; listBox.Invalidate(); } }
         /// <summary>The checked entries (CheckedListBoxItems, or rows/values).</summary>
         public CheckedItemCollection CheckedItems => new CheckedItemCollection(Enumerable.Range(0, listBox.Items.Count).Where(GetItemChecked).Select(i => listBox.Items[i]).ToList());
         /// <summary>The checked entries at the time they were asked for.</summary>

@@ -16,9 +16,7 @@ namespace DevExpress.XtraEditors.Mask
         public bool UseMaskAsDisplayFormat { get; set; }
         public bool ShowPlaceHolders { get; set; } = true;
         public bool IgnoreMaskBlank { get; set; } = true;
-        public bool SaveLiteral { get; set; } = true;
         public bool BeepOnError { get; set; }
-        public char PlaceHolder { get; set; } = '_';
         public AutoCompleteType AutoComplete { get; set; }
         public CultureInfo Culture { get; set; }
         public string Name { get; set; }

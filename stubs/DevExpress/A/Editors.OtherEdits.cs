@@ -276,7 +276,6 @@ namespace DevExpress.XtraEditors
             set => EditValue = value;
         }
         public SvgImage SvgImage { get => svgImage; set { svgImage = value; if (value != null) EditValue = value.Render(Size.IsEmpty ? new Size(96, 96) : Size); } }
-        public void LoadImage() { using (var d = new OpenFileDialog { Filter = "Images|*.png;*.jpg;*.jpeg;*.bmp;*.gif|*.*|*.*" }) if (d.ShowDialog() == DialogResult.OK) Image = Image.FromFile(d.FileName); }
         protected override void UpdateDisplay() { if (pictureBox != null) pictureBox.Image = Image; }
         protected override void OnPropertiesChanged()
         {
@@ -339,7 +338,6 @@ namespace DevExpress.XtraEditors
             QueryResultValue?.Invoke(this, EventArgs.Empty);
             UpdateDisplay();
         }
-        public void RefreshDisplayText() => UpdateDisplay();
     }
 
     /// <summary>Progress bar; Position is the edit value.</summary>
@@ -533,8 +531,6 @@ namespace DevExpress.XtraEditors.Repository
             return cols;
         }
         public object GetDataSourceRowByKeyValue(object keyValue) => GetRowByKeyValue(keyValue);
-        public object GetDataSourceValue(string fieldName, int rowIndex) { var rows = Rows; return rowIndex >= 0 && rowIndex < rows.Count ? DataHelper.GetValue(rows[rowIndex], fieldName) : null; }
-        public string GetDisplayTextByKeyValue(object keyValue) { var row = GetRowByKeyValue(keyValue); return row == null ? NullText : Convert.ToString(DataHelper.GetValue(row, DisplayMember)); }
         public override string GetDisplayText(FormatInfo format, object editValue)
         {
             var row = GetRowByKeyValue(editValue);
@@ -554,7 +550,6 @@ namespace DevExpress.XtraEditors.Repository
         public LookUpColumnInfoCollection Columns { get; }
         public bool ShowFooter { get; set; } = true;
         public bool ShowHeader { get; set; } = true;
-        public bool ShowLines { get; set; } = true;
         public SearchMode SearchMode { get; set; }
         public int DropDownRows { get; set; } = 7;
         internal override bool ShowHeaderCore => ShowHeader;

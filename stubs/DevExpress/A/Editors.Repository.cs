@@ -243,7 +243,6 @@ namespace DevExpress.XtraEditors.Repository
         public EditorButtonCollection Buttons { get; }
         TextEditStyles textEditStyle;
         public TextEditStyles TextEditStyle { get => textEditStyle; set { textEditStyle = value; OnPropertiesChanged(); } }
-        public bool ButtonsStyleIsDefault { get; set; }
         /// <summary>Index of the button that Enter presses (-1: none).</summary>
         public int ActionButtonIndex { get; set; } = -1;
         public event ButtonPressedEventHandler ButtonClick;
@@ -280,13 +279,10 @@ namespace DevExpress.XtraEditors.Repository
         public Size PopupFormSize { get; set; }
         public Size PopupFormMinSize { get; set; }
         public PopupWidthMode PopupWidthMode { get; set; }
-        public bool ShowPopupShadow { get; set; } = true;
-        public bool CloseUpKey { get; set; }
         public event CancelEventHandler BeforePopup;
         public event CancelEventHandler QueryPopUp;
         public event EventHandler Popup;
         public event EventHandler Closed;
-        public event CancelEventHandler QueryCloseUp;
         protected internal bool RaiseQueryPopUp(object sender)
         {
             var e = new CancelEventArgs();
@@ -340,8 +336,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool AutoComplete { get; set; } = true;
         public int DropDownRows { get; set; } = 7;
         public int DropDownItemHeight { get; set; }
-        public bool CaseSensitiveSearch { get; set; }
-        public bool HighlightedItemStyle { get; set; }
         public AppearanceObject AppearanceDropDown { get; }
         public event CustomItemDisplayTextEventHandler CustomItemDisplayText;
         public event EventHandler SelectedIndexChanged;
@@ -427,7 +421,6 @@ namespace DevExpress.XtraEditors.Repository
         public void AddEnum(Type enumType) { foreach (var v in Enum.GetValues(enumType)) Add(new CheckedListBoxItem(v, v.ToString())); }
         public void AddEnum<T>() => AddEnum(typeof(T));
         public List<object> GetCheckedValues() => this.Where(i => i.CheckState == CheckState.Checked).Select(i => i.Value).ToList();
-        public void SetCheckedValues(IEnumerable values) { var set = values.Cast<object>().ToList(); foreach (CheckedListBoxItem i in List) i.CheckState = set.Any(v => Equals(v, i.Value)) ? CheckState.Checked : CheckState.Unchecked; }
         protected override void OnInsertComplete(int index, object value) => CollectionChanged?.Invoke(this, EventArgs.Empty);
         protected override void OnRemoveComplete(int index, object value) => CollectionChanged?.Invoke(this, EventArgs.Empty);
         protected override void OnClearComplete() => CollectionChanged?.Invoke(this, EventArgs.Empty);
@@ -441,7 +434,6 @@ namespace DevExpress.XtraEditors.Repository
         public AppearanceObject AppearanceDropDown { get; }
         public char SeparatorChar { get; set; } = ',';
         public Type FlagsType { get; private set; }
-        public bool SelectAllItemVisible { get; set; } = true;
         /// <summary>The edit value is a flags enum of this type; its members become the items.</summary>
         public void SetFlags(Type enumType)
         {
@@ -481,14 +473,12 @@ namespace DevExpress.XtraEditors.Repository
         public CalendarSelectionMode SelectionMode { get; set; }
         public DateTime MinValue { get; set; } = DateTime.MinValue;
         public DateTime MaxValue { get; set; } = DateTime.MinValue;
-        public DateTime NullDate { get; set; } = DateTime.MinValue;
         protected override BaseEdit CreateEditorCore() => new DateEdit();
     }
 
     public class RepositoryItemTimeEdit : RepositoryItemButtonEdit
     {
         public RepositoryItemTimeEdit() { DisplayFormat.FormatType = FormatType.DateTime; DisplayFormat.FormatString = "T"; EditFormat.FormatType = FormatType.DateTime; EditFormat.FormatString = "T"; }
-        public DefaultBoolean UseAdvancedModeTime { get; set; }
         protected override BaseEdit CreateEditorCore() => new TimeEdit();
     }
 
@@ -506,7 +496,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool IsFloatValue { get; set; } = true;
         public decimal MinValue { get; set; }
         public decimal MaxValue { get; set; }
-        public SpinStyles SpinStyle { get; set; }
         /// <summary>The value kept within MinValue..MaxValue (no limits when both are 0).</summary>
         public decimal Clamp(decimal v)
         {
@@ -522,7 +511,6 @@ namespace DevExpress.XtraEditors.Repository
         }
         protected override BaseEdit CreateEditorCore() => new SpinEdit();
     }
-    public enum SpinStyles { Vertical, Horizontal }
 
     public class RepositoryItemMemoEdit : RepositoryItemTextEdit
     {
@@ -548,10 +536,6 @@ namespace DevExpress.XtraEditors.Repository
     {
         public SvgImage SvgImageChecked { get; set; }
         public SvgImage SvgImageUnchecked { get; set; }
-        public SvgImage SvgImageGrayed { get; set; }
-        public Image ImageChecked { get; set; }
-        public Image ImageUnchecked { get; set; }
-        public Image ImageGrayed { get; set; }
     }
 
     public class RepositoryItemCheckEdit : RepositoryItem
@@ -565,7 +549,6 @@ namespace DevExpress.XtraEditors.Repository
         public CheckEditImageOptions ImageOptions { get; }
         public HorzAlignment ContentAlignment { get; set; }
         public HorzAlignment GlyphAlignment { get; set; }
-        public VertAlignment GlyphVAlignment { get; set; }
         public int RadioGroupIndex { get; set; } = -1;
         public string DisplayValueChecked { get; set; }
         public string DisplayValueUnchecked { get; set; }
@@ -575,10 +558,8 @@ namespace DevExpress.XtraEditors.Repository
         public object ValueGrayed { get; set; }
         public bool AllowGrayed { get; set; }
         public StyleIndeterminate NullStyle { get; set; }
-        public bool FullFocusRect { get; set; }
         public event EventHandler CheckedChanged;
         public event EventHandler CheckStateChanged;
-        public event EventHandler QueryCheckStateByValue;
         protected internal void RaiseCheckedChanged(object sender) { CheckedChanged?.Invoke(sender ?? this, EventArgs.Empty); CheckStateChanged?.Invoke(sender ?? this, EventArgs.Empty); }
 
         /// <summary>Check state of an edit value (bool, ValueChecked/ValueUnchecked or null).</summary>
@@ -628,7 +609,6 @@ namespace DevExpress.XtraEditors.Repository
         public bool ShowWebColors { get; set; } = true;
         public bool ShowCustomColors { get; set; } = true;
         public bool StoreColorAsInteger { get; set; }
-        public bool ShowColorDialog { get; set; } = true;
         public override string GetDisplayText(FormatInfo format, object editValue)
         {
             string text;
@@ -658,7 +638,6 @@ namespace DevExpress.XtraEditors.Repository
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
         public string Caption { get; set; }
         public PictureAlignment PictureAlignment { get; set; }
-        public bool ShowZoomSubMenu { get; set; }
         protected override BaseEdit CreateEditorCore() => new PictureEdit();
     }
     public enum PictureAlignment { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
@@ -672,8 +651,6 @@ namespace DevExpress.XtraEditors.Repository
     public class RepositoryItemPopupContainerEdit : RepositoryItemPopupBase
     {
         public PopupContainerControl PopupControl { get; set; }
-        public bool CloseOnOuterMouseClick { get; set; } = true;
-        public bool ShowPopupCloseButton { get; set; }
         protected override BaseEdit CreateEditorCore() => new PopupContainerEdit();
     }
 
@@ -716,7 +693,6 @@ namespace DevExpress.XtraEditors.Repository
         public RadioGroupItemCollection Items { get; }
         public RadioGroupItemsLayout ItemsLayout { get; set; }
         public int Columns { get; set; }
-        public bool EnableFocusRect { get; set; }
         public Padding Padding { get; set; }
         public event EventHandler SelectedIndexChanged;
         protected internal void RaiseSelectedIndexChanged(object sender) => SelectedIndexChanged?.Invoke(sender ?? this, EventArgs.Empty);
@@ -735,9 +711,6 @@ namespace DevExpress.XtraEditors.Repository
 
     public class RepositoryItemSearchControl : RepositoryItemButtonEdit
     {
-        public bool ShowClearButton { get; set; } = true;
-        public bool ShowSearchButton { get; set; } = true;
-        public int FindDelay { get; set; }
     }
 
     public class RepositoryItemTrackBar : RepositoryItem

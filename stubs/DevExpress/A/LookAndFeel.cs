@@ -21,16 +21,12 @@ namespace DevExpress.LookAndFeel
         public string ActiveSvgPaletteName { get; private set; } = string.Empty;
         public LookAndFeelStyle Style { get; set; } = LookAndFeelStyle.Skin;
         public bool UseDefaultLookAndFeel { get; set; } = true;
-        public bool UseWindowsXPTheme { get; set; }
         public event EventHandler StyleChanged;
 
         /// <summary>Records the skin name; drawing is not changed by it.</summary>
         public void SetSkinStyle(string skinName) { SkinName = skinName; StyleChanged?.Invoke(this, EventArgs.Empty); }
         public void SetSkinStyle(string skinName, string paletteName) { ActiveSvgPaletteName = paletteName ?? string.Empty; SetSkinStyle(skinName); }
         public void SetSkinStyle(SkinStyle style) => SetSkinStyle(style?.SkinName);
-        public void SetFlatStyle() => Style = LookAndFeelStyle.Flat;
-        public void SetUltraFlatStyle() => Style = LookAndFeelStyle.UltraFlat;
-        public void SetDefaultStyle() { UseDefaultLookAndFeel = true; }
         public void Assign(UserLookAndFeel source) { if (source == null) return; SkinName = source.SkinName; Style = source.Style; UseDefaultLookAndFeel = source.UseDefaultLookAndFeel; }
         public void Reset() { SkinName = null; Style = LookAndFeelStyle.Skin; UseDefaultLookAndFeel = true; }
         string ISkinProvider.SkinName => ActiveSkinName;
@@ -58,7 +54,6 @@ namespace DevExpress.LookAndFeel
         public static class FillColors
         {
             public static Color Primary => SystemColors.Highlight;
-            public static Color Danger => Color.Firebrick;
             public static Color Warning => Color.Orange;
             public static Color Success => Color.ForestGreen;
             public static Color Question => Color.SteelBlue;

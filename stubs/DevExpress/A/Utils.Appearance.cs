@@ -65,14 +65,6 @@ namespace DevExpress.Utils
             }
             return f;
         }
-        /// <summary>The WinForms ContentAlignment that matches these options.</summary>
-        public ContentAlignment ToContentAlignment(ContentAlignment fallback)
-        {
-            if (HAlignment == HorzAlignment.Default && VAlignment == VertAlignment.Default) return fallback;
-            int col = HAlignment == HorzAlignment.Center ? 1 : HAlignment == HorzAlignment.Far ? 2 : 0;
-            int row = VAlignment == VertAlignment.Top ? 0 : VAlignment == VertAlignment.Bottom ? 2 : 1;
-            return (ContentAlignment)(1 << (row * 4 + col));
-        }
     }
 
     /// <summary>Colours, font and text settings of a painted element. Changed raises <see cref="Changed"/>.</summary>
@@ -138,7 +130,6 @@ namespace DevExpress.Utils
             OnChanged();
         }
         public Brush GetForeBrush(DevExpress.Utils.Drawing.GraphicsCache cache) { return new SolidBrush(ForeColor.IsEmpty ? SystemColors.ControlText : ForeColor); }
-        public Brush GetBackBrush(DevExpress.Utils.Drawing.GraphicsCache cache) { return new SolidBrush(BackColor.IsEmpty ? SystemColors.Window : BackColor); }
         public StringFormat GetStringFormat() { return TextOptions.GetStringFormat(); }
         public StringFormat GetStringFormat(TextOptions options) { return (options ?? TextOptions).GetStringFormat(); }
 
@@ -183,8 +174,6 @@ namespace DevExpress.Utils.DPI
     public class ScaleHelper
     {
         public float ScaleFactor => 1f;
-        public int ScaleHorizontal(int v) => v;
-        public int ScaleVertical(int v) => v;
     }
 }
 

@@ -144,9 +144,6 @@ namespace DevExpress.Utils.Behaviors.Common
             ProcessingCell?.Invoke(this, e);
             return e.Disabled;
         }
-        /// <summary>True when any disabled-cell behavior of the view disables the cell.</summary>
-        public static bool IsDisabled(object view, object row, string fieldName, int recordId)
-            => BehaviorManager.GetBehaviors(view).OfType<DisabledCellBehavior>().Any(b => b.IsCellDisabled(row, fieldName, recordId));
     }
 }
 
@@ -175,8 +172,6 @@ namespace DevExpress.Utils.DragDrop
         public object Source { get; }
         public object Data { get; set; }
         public Point Location { get; }
-        public Image PreviewImage { get; set; }
-        public DragDropActions AllowedActions { get; set; } = DragDropActions.All;
     }
     public delegate void BeginDragDropEventHandler(object sender, BeginDragDropEventArgs e);
 

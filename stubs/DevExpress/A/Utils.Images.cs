@@ -203,15 +203,6 @@ namespace DevExpress.Utils
         public void BeginInit() { }
         public void EndInit() { }
 
-        /// <summary>A WinForms ImageList holding the same images (for controls that take one).</summary>
-        public ImageList ToImageList()
-        {
-            var list = new ImageList { ImageSize = ImageSize, ColorDepth = ColorDepth.Depth32Bit };
-            int i = 0;
-            foreach (var img in Images) { string key = i < Images.Keys.Count ? Images.Keys[i] : null; if (img != null) list.Images.Add(string.IsNullOrEmpty(key) ? i.ToString() : key, img); i++; }
-            return list;
-        }
-
         /// <summary>The image at index in an ImageCollection, SharedImageCollection, SvgImageCollection or ImageList.</summary>
         public static Image GetImageListImage(object list, int index)
         {
@@ -234,7 +225,6 @@ namespace DevExpress.Utils
         public SharedImageCollection(IContainer container) : this() { container?.Add(this); }
         public ImageCollection ImageSource { get; }
         public Control ParentControl { get; set; }
-        public SharedImageCollectionImageSizeMode ImageSizeMode { get; set; }
         public ImageCollectionImages Images => ImageSource.Images;
         public void BeginInit() { }
         public void EndInit() { }

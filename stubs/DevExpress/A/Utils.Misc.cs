@@ -30,7 +30,6 @@ namespace DevExpress.Utils
     {
         public DXMouseEventArgs(MouseButtons button, int clicks, int x, int y, int delta) : base(button, clicks, x, y, delta) { }
         public bool Handled { get; set; }
-        public bool IsHMouseWheel { get; set; }
         /// <summary>The same arguments as DXMouseEventArgs (the instance itself when it is one).</summary>
         public static DXMouseEventArgs GetMouseArgs(MouseEventArgs e) => e as DXMouseEventArgs ?? new DXMouseEventArgs(e.Button, e.Clicks, e.X, e.Y, e.Delta);
         public static DXMouseEventArgs GetMouseArgs(Control control, EventArgs e)
@@ -271,7 +270,6 @@ namespace DevExpress.Utils.Win
     public class FlyoutPanelBeakForm : FlyoutPanelToolForm
     {
         public FlyoutPanelBeakForm(Control owner, FlyoutPanel content, BeakFlyoutPanelOptions beakOptions) : base(owner, content, beakOptions) { }
-        public BeakFlyoutPanelOptions BeakOptions => (BeakFlyoutPanelOptions)ToolWindowOptions;
     }
 }
 

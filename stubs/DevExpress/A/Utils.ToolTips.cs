@@ -53,7 +53,6 @@ namespace DevExpress.Utils
         public int Add(BaseToolTipItem item) => List.Add(item);
         public ToolTipItem Add(string text) { var i = new ToolTipItem { Text = text }; List.Add(i); return i; }
         public ToolTipTitleItem AddTitle(string text) { var i = new ToolTipTitleItem { Text = text }; List.Add(i); return i; }
-        public ToolTipSeparatorItem AddSeparator() { var i = new ToolTipSeparatorItem(); List.Add(i); return i; }
         public void Insert(int index, BaseToolTipItem item) => List.Insert(index, item);
         public void Remove(BaseToolTipItem item) => List.Remove(item);
     }
@@ -100,7 +99,6 @@ namespace DevExpress.Utils
         public ToolTipItem Contents { get; }
         public ToolTipTitleItem Footer { get; }
         public DefaultBoolean AllowHtmlText { get; set; }
-        public bool ShowFooterSeparator { get; set; }
         public SuperToolTip CreateTooltip() { var s = new SuperToolTip(); s.Setup(this); return s; }
     }
 

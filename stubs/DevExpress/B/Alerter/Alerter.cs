@@ -67,7 +67,6 @@ namespace DevExpress.XtraBars.Alerter
     public class AlertButtons
     {
         public AlertButton PinButton { get; } = new AlertButton();
-        public AlertButton CloseButton { get; } = new AlertButton();
     }
 
     /// <summary>Draws an alert window: image, caption and text.</summary>
@@ -164,11 +163,9 @@ namespace DevExpress.XtraBars.Alerter
         public bool AutoHeight { get; set; }
         public AlertFormDisplaySpeed FormDisplaySpeed { get; set; }
         public AlertFormLocation FormLocation { get; set; } = AlertFormLocation.BottomRight;
-        public bool ShowPinButton { get; set; } = true;
         public int FormMaxCount { get; set; }
         public DevExpress.Utils.AppearanceObject AppearanceCaption { get; } = new DevExpress.Utils.AppearanceObject();
         public DevExpress.Utils.AppearanceObject AppearanceText { get; } = new DevExpress.Utils.AppearanceObject();
-        public DevExpress.Utils.AppearanceObject AppearanceHotTrackedText { get; } = new DevExpress.Utils.AppearanceObject();
         public bool ShowCloseButton { get; set; } = true;
         public List<AlertFormCore> AlertFormList { get; } = new List<AlertFormCore>();
 

@@ -50,8 +50,6 @@ namespace DevExpress.XtraBars.Docking
         public bool AllowDockFill { get; set; } = true;
         public bool AllowDockLeft { get; set; } = true;
         public bool AllowDockTop { get; set; } = true;
-        public bool AllowDockRight { get; set; } = true;
-        public bool AllowDockAsTabbedDocument { get; set; }
         public bool AllowFloating { get; set; } = true;
         public bool FloatOnDblClick { get; set; } = true;
         public bool ShowAutoHideButton { get; set; } = true;
@@ -130,7 +128,6 @@ namespace DevExpress.XtraBars.Docking
         public bool FloatVertical { get; set; }
         public DefaultBoolean DockVertical { get; set; }
         public bool AllowBorderColorBlending { get; set; }
-        public string TabText { get; set; }
         public string Header { get; set; }
         internal bool InAutoHideContainer { get; set; }
 
@@ -386,7 +383,6 @@ namespace DevExpress.XtraBars.Docking
             Dock = DockingStyle.Fill;
         }
         public void DockTo(DockPanel panel, int index) => DockTo(panel);
-        public void DockAsTab(DockPanel panel) => DockTo(panel);
         public void MakeFloat(Point location) { FloatLocation = location; Dock = DockingStyle.Float; MakeFloat(); }
 
         protected override void Dispose(bool disposing)
@@ -428,7 +424,6 @@ namespace DevExpress.XtraBars.Docking
         public StringCollection TopZIndexControls { get; } = new StringCollection();
         public DevExpress.Utils.Menu.IDXMenuManager MenuManager { get; set; }
         public BarAndDockingController Controller { get; set; }
-        public DockPanel ActivePanel { get; set; }
 
         public IEnumerable<DockPanel> Panels => RootPanels.Concat(HiddenPanels).SelectMany(Flatten).Distinct();
         static IEnumerable<DockPanel> Flatten(DockPanel p) => new[] { p }.Concat(p.Controls.OfType<DockPanel>().SelectMany(Flatten));
@@ -480,14 +475,6 @@ namespace DevExpress.XtraBars.Docking
                 if (c != p && (c.Dock == DockStyle.Fill || c.Dock == DockStyle.None)) fillIndex = Math.Max(fillIndex, i);
             }
             if (fillIndex >= 0) parent.Controls.SetChildIndex(p, Math.Min(fillIndex + 1, parent.Controls.Count - 1));
-        }
-
-        public DockPanel AddPanel(DockingStyle dock)
-        {
-            var p = new DockPanel { DockManager = this, Dock = dock };
-            RootPanels.Add(p);
-            if (form != null) { form.Controls.Add(p); PlacePanel(p); }
-            return p;
         }
 
         public void SaveLayoutToXml(string path)

@@ -18,7 +18,7 @@ namespace DevExpress.XtraPrinting
     public class DocxExportOptions : ExportOptionsBase { }
     public class HtmlExportOptions : ExportOptionsBase { public string Title { get; set; } }
     public class RtfExportOptions : ExportOptionsBase { }
-    public class XlsxExportOptions : ExportOptionsBase { public string SheetName { get; set; } }
+    public class XlsxExportOptions : ExportOptionsBase { }
 }
 
 namespace DevExpress.XtraSpreadsheet

@@ -80,7 +80,6 @@ namespace DevExpress.XtraNavBar
     public class NavBarGroupControlContainer : Panel
     {
         public NavBarGroupControlContainer() { Dock = DockStyle.Fill; }
-        public NavBarGroup OwnerGroup { get; internal set; }
     }
 
     public class NavPaneOptions
@@ -89,7 +88,6 @@ namespace DevExpress.XtraNavBar
         public bool ShowExpandButton { get; set; } = true;
         public bool ShowOverflowButton { get; set; } = true;
         public bool ShowOverflowPanel { get; set; } = true;
-        public bool ShowGroupImageInHeader { get; set; }
     }
 
     public class NavBarAppearances

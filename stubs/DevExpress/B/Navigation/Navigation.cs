@@ -158,7 +158,6 @@ namespace DevExpress.XtraBars.Navigation
         public void EndInit() { if (updateCount > 0) updateCount--; RequestLayout(); }
 
         public void ExpandElement(AccordionControlElement element) => SetExpanded(element, true);
-        public void CollapseElement(AccordionControlElement element) => SetExpanded(element, false);
         public void ExpandAll() { foreach (var e in AllElements(Elements)) e.Expanded = true; }
         public void CollapseAll() { foreach (var e in AllElements(Elements)) e.Expanded = false; }
 
@@ -319,7 +318,6 @@ namespace DevExpress.XtraBars.Navigation
         public event EventHandler SelectedPageIndexChanged;
         public NavigationPageCollection Pages { get; }
         public Size RegularSize { get; set; }
-        public AnimationType TransitionAnimationProperties { get; set; }
         public bool AllowTransitionAnimation { get; set; }
 
         public NavigationPageBase SelectedPage

@@ -28,7 +28,7 @@ namespace DevExpress.XtraBars.Ribbon
         public StateAppearances ItemAppearance { get; } = new StateAppearances();
     }
 
-    public class GalleryOptionsImageLoad { public ImageContentAnimationType AnimationType { get; set; } public bool AsyncLoad { get; set; } }
+    public class GalleryOptionsImageLoad { public ImageContentAnimationType AnimationType { get; set; } }
 
     /// <summary>An entry of a gallery: caption, description, image and check state.</summary>
     public class GalleryItem
@@ -136,7 +136,6 @@ namespace DevExpress.XtraBars.Ribbon
         public List<GalleryItem> GetCheckedItems() => AllItems.Where(i => i.Checked).ToList();
         public List<GalleryItem> GetVisibleItems() => Groups.Where(g => g.Visible).SelectMany(g => g.Items).Where(i => i.Visible).ToList();
         public GalleryItem GetItemByCaption(string caption) => AllItems.FirstOrDefault(i => i.Caption == caption);
-        public GalleryItem GetItemByValue(object value) => AllItems.FirstOrDefault(i => Equals(i.Value, value));
 
         bool checking;
         internal void OnItemChecked(GalleryItem item)

@@ -345,8 +345,6 @@ namespace DevExpress.XtraBars.Ribbon
         public ApplicationMenu() { }
         public ApplicationMenu(IContainer container) : base(container) { }
         public bool ShowRightPane { get; set; }
-        public Control RightPaneControlContainer { get; set; }
-        public int RightPaneWidth { get; set; }
     }
 
     /// <summary>A form that shows a ribbon at its top and a ribbon status bar at its bottom.</summary>

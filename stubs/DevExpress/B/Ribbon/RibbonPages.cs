@@ -99,7 +99,6 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonPageCollection(RibbonControl ribbon, RibbonPageCategory category) { this.ribbon = ribbon; this.category = category; }
         public void AddRange(RibbonPage[] pages) { foreach (var p in pages) Add(p); }
         public RibbonPage GetPageByText(string text) => this.FirstOrDefault(p => p.Text == text);
-        public RibbonPage GetPageByName(string name) => this.FirstOrDefault(p => p.Name == name);
         public RibbonPage this[string text] => GetPageByText(text);
         protected override void OnInserted(RibbonPage page)
         {
@@ -118,7 +117,6 @@ namespace DevExpress.XtraBars.Ribbon
         readonly RibbonPage page;
         internal RibbonPageGroupCollection(RibbonPage page) { this.page = page; }
         public void AddRange(RibbonPageGroup[] groups) { foreach (var g in groups) Add(g); }
-        public RibbonPageGroup GetGroupByText(string text) => this.FirstOrDefault(g => g.Text == text);
         public RibbonPageGroup GetGroupByName(string name) => this.FirstOrDefault(g => g.Name == name);
         protected override void OnInserted(RibbonPageGroup group) { group.OwnerPage = page; }
     }
@@ -150,7 +148,6 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonPageCategoryCollection(RibbonControl ribbon) { this.ribbon = ribbon; }
         public void AddRange(RibbonPageCategory[] items) { foreach (var c in items) Add(c); }
         public RibbonPageCategory GetCategoryByName(string name) => this.FirstOrDefault(c => c.Name == name);
-        public RibbonPageCategory GetCategoryByText(string text) => this.FirstOrDefault(c => c.Text == text);
         protected override void OnInserted(RibbonPageCategory c) { c.Ribbon = ribbon; }
     }
 }

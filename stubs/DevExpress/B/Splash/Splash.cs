@@ -65,7 +65,6 @@ namespace DevExpress.XtraWaitForm
         }
         public virtual void SetCaption(string caption) { foreach (var p in Controls.OfType<ProgressPanel>()) p.Caption = caption; }
         public virtual void SetDescription(string description) { foreach (var p in Controls.OfType<ProgressPanel>()) p.Description = description; }
-        public virtual void ProcessCommand(Enum cmd, object arg) { }
     }
 }
 
@@ -267,8 +266,6 @@ namespace DevExpress.XtraSplashScreen
         public int ClosingDelay { get; set; }
         public bool IsSplashFormVisible => waitForm != null && !waitForm.IsDisposed && waitForm.Visible;
         public SplashFormStartPosition SplashFormStartPosition { get; set; }
-        public Point SplashFormLocation { get; set; }
-        public Type ActiveSplashFormTypeInfo => formType;
 
         /// <summary>Shows the wait form (the configured type, or a plain one with a progress panel) over the parent form.</summary>
         public void ShowWaitForm()
@@ -305,7 +302,6 @@ namespace DevExpress.XtraSplashScreen
         {
             for (int i = 0; i < 3 && !f.IsDisposed; i++) { Application.DoEvents(); f.Refresh(); }
         }
-        public void SendCommand(Enum cmd, object arg) { (waitForm as DevExpress.XtraWaitForm.WaitForm)?.ProcessCommand(cmd, arg); }
 
         /// <summary>Shows the start-up splash; it closes itself once another window of the program is shown.</summary>
         public static void ShowFluentSplashScreen(FluentSplashScreenOptions fluentOptions, Form parentForm = null, bool useFadeIn = true, bool useFadeOut = true)

@@ -32,7 +32,6 @@ namespace DevExpress.XtraBars
         public int EditHeight { get; set; }
         public DevExpress.Utils.HorzAlignment CaptionAlignment { get; set; }
         public bool AutoFillWidthInMenu { get; set; }
-        public bool AutoFillWidth { get; set; }
 
         public object EditValue
         {

@@ -62,7 +62,6 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonHitTest HitTest { get; }
         public RibbonPage Page { get; internal set; }
         public BarItemLink Item { get; internal set; }
-        public bool InPageHeader => HitTest == RibbonHitTest.PageHeader;
     }
 
     public class RibbonCustomizationMenuEventArgs : EventArgs

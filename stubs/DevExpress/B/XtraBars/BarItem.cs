@@ -30,8 +30,6 @@ namespace DevExpress.XtraBars
         public Image LargeImage { get => largeImage; set { largeImage = value; OnChanged(); } }
         public int LargeImageIndex { get; set; } = -1;
         public int DisabledImageIndex { get; set; } = -1;
-        public int DisabledLargeImageIndex { get; set; } = -1;
-        public bool AllowGlyphSkinning { get; set; }
 
         internal Image GetSmall(object images)
         {
@@ -285,7 +283,6 @@ namespace DevExpress.XtraBars
         public BarButtonStyle ButtonStyle { get => buttonStyle; set { buttonStyle = value; UpdateViews(); } }
         public PopupMenuBase DropDownControl { get => dropDown; set { dropDown = value; UpdateViews(); } }
         public bool ActAsDropDown { get; set; }
-        public bool DropDownEnabled { get; set; } = true;
         public bool AllowAllUp { get; set; }
         public int GroupIndex { get; set; }
         public bool CloseRadialMenuOnItemClick { get; set; }
@@ -415,7 +412,6 @@ namespace DevExpress.XtraBars
         public Size Size { get; set; }
         public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;
         public StringAlignment TextAlignment { get; set; }
-        public bool ShowImageInToolbar { get; set; } = true;
 
         internal override ToolStripItem CreateViewCore(BarItemLink link, ViewKind kind)
         {

@@ -148,7 +148,6 @@ namespace DevExpress.XtraBars
         public int MinHeight { get; set; }
         public bool MultiLine { get; set; }
         public bool UseWholeRow { get; set; }
-        public bool DrawSizeGrip { get; set; }
     }
 
     public class BarAppearances

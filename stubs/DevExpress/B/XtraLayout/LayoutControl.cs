@@ -18,7 +18,6 @@ namespace DevExpress.XtraLayout.HitInfo
         public LayoutItemHitTest HitType { get; }
         public Point HitPoint { get; }
         public bool IsGroup => Item is LayoutGroup;
-        public bool IsLayoutControlItem => Item is LayoutControlItem;
     }
 }
 
@@ -28,11 +27,8 @@ namespace DevExpress.XtraLayout
     {
         public Rectangle DesignTimeCustomizationFormPositionAndSize { get; set; }
         public bool ShowLoadButton { get; set; } = true;
-        public bool ShowSaveButton { get; set; } = true;
-        public bool ShowUndoButton { get; set; } = true;
-        public bool ShowRedoButton { get; set; } = true;
     }
-    public class OptionsFocus { public bool EnableAutoTabOrder { get; set; } = true; public bool MoveFocusRightToLeft { get; set; } public bool AllowFocusGroups { get; set; } = true; }
+    public class OptionsFocus { public bool EnableAutoTabOrder { get; set; } = true; public bool MoveFocusRightToLeft { get; set; } }
     public class LayoutFocusHelper { public BaseLayoutItem FocusElement { get; set; } }
 
     /// <summary>

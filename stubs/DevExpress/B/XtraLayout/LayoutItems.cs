@@ -77,7 +77,6 @@ namespace DevExpress.XtraLayout.Converter
         public LayoutConverter(IContainer container) { container?.Add(this); }
         public LayoutConverter(LayoutControl layoutControl) { LayoutControl = layoutControl; }
         public LayoutControl LayoutControl { get; set; }
-        public void ConvertToLayout(Control container) { }
     }
 }
 
@@ -96,7 +95,7 @@ namespace DevExpress.XtraLayout
     }
     public delegate void LayoutTabPageChangedEventHandler(object sender, LayoutTabPageChangedEventArgs e);
 
-    public class OptionsTableLayoutItem { public int ColumnIndex { get; set; } public int RowIndex { get; set; } public int ColumnSpan { get; set; } = 1; public int RowSpan { get; set; } = 1; }
+    public class OptionsTableLayoutItem { public int ColumnIndex { get; set; } public int RowIndex { get; set; } }
     public class BaseLayoutItemOptionsToolTip { public string ToolTip { get; set; } public string ToolTipTitle { get; set; } }
     public class OptionsItemText { public TextAlignModeGroup TextAlignMode { get; set; } public int TextToControlDistance { get; set; } = 5; }
     public class TabbedGroupAppearances { public AppearanceObject Header { get; } = new AppearanceObject(); public AppearanceObject HeaderActive { get; } = new AppearanceObject(); public AppearanceObject PageClient { get; } = new AppearanceObject(); }
@@ -223,7 +222,6 @@ namespace DevExpress.XtraLayout
 
         /// <summary>Largest size of the control; the item's maximum size follows from it.</summary>
         public Size ControlMaxSize { get => controlMax; set { controlMax = value; var ins = Insets ?? new System.Windows.Forms.Padding(4); if (!value.IsEmpty) { MaxSize = new Size(value.Width > 0 ? value.Width + ins.Horizontal : 0, value.Height > 0 ? value.Height + ins.Vertical : 0); SizeConstraintsType = SizeConstraintsType.Custom; } } }
-        public Size ControlMinSize { get; set; }
         Size controlMax;
 
         public Control Control
@@ -452,7 +450,6 @@ namespace DevExpress.XtraLayout
             get { var s = SelectedTabPage; return s == null ? -1 : TabPages.IndexOf(s); }
             set { if (value >= 0 && value < TabPages.Count) SelectedTabPage = TabPages[value] as LayoutGroup; }
         }
-        public LayoutControlGroup AddTabPage(string text) { var p = new LayoutControlGroup { Text = text ?? "" }; TabPages.Add(p); return p; }
     }
 
     public class TabbedGroupPages : BaseItemCollection

@@ -34,7 +34,6 @@ namespace DevExpress.XtraTab
         public TabPageEventArgs(XtraTabPage page, TabPageChangeAction action) { Page = page; Action = action; }
         public XtraTabPage Page { get; }
         public TabPageChangeAction Action { get; }
-        public int PageIndex => Page?.TabControl?.TabPages.IndexOf(Page) ?? -1;
     }
     public delegate void TabPageEventHandler(object sender, TabPageEventArgs e);
 
@@ -42,8 +41,6 @@ namespace DevExpress.XtraTab
     {
         public AppearanceObject Header { get; } = new AppearanceObject();
         public AppearanceObject HeaderActive { get; } = new AppearanceObject();
-        public AppearanceObject HeaderHotTracked { get; } = new AppearanceObject();
-        public AppearanceObject HeaderDisabled { get; } = new AppearanceObject();
         public AppearanceObject PageClient { get; } = new AppearanceObject();
     }
 

@@ -19,7 +19,6 @@ namespace DevExpress.XtraCharts
         public Series() { }
         public Series(string name) { Name = name; }
         public string Name { get; set; }
-        public string ArgumentDataMember { get; set; }
     }
 
     public delegate void BoundDataChangedEventHandler(object sender, EventArgs e);

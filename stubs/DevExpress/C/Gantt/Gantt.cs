@@ -22,7 +22,6 @@ namespace DevExpress.XtraGantt
         public string FinishDateFieldName { get; set; } = "FinishDate";
         public string DurationFieldName { get; set; } = "Duration";
         public string TextFieldName { get; set; } = "Text";
-        public string ProgressFieldName { get; set; } = "Progress";
         public string BaselineStartDateFieldName { get; set; }
         public string BaselineFinishDateFieldName { get; set; }
     }
@@ -104,13 +103,11 @@ namespace DevExpress.XtraGantt
     {
         public object ItemInfo { get; internal set; }
         public bool InsideDependency => ItemInfo is Chart.Item.Dependency.GanttTaskDependencyInfo;
-        public bool InsideTask => ItemInfo is Chart.Item.Task.GanttChartTaskInfo;
     }
 
     public class GanttControlHitInfo
     {
         public bool InChart { get; internal set; }
-        public bool InTreeList => !InChart;
         public GanttChartHitTest ChartHitTest { get; } = new GanttChartHitTest();
         public TreeListHitInfo TreeListHitInfo { get; internal set; }
         public TreeListNode Node => TreeListHitInfo?.Node;

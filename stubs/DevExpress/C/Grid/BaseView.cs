@@ -274,14 +274,9 @@ namespace DevExpress.XtraGrid.Views.Base
         public int ViewRowHandleToDataSourceIndex(int rowHandle) => GetDataSourceRowIndex(rowHandle);
         public int GetRowHandle(int dataSourceIndex) => rows.IndexOf(dataSourceIndex) is int h && h >= 0 ? h : GridControl.InvalidRowHandle;
         public int GetVisibleIndex(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count ? rowHandle : -1;
-        public int GetVisibleRowHandle(int visibleIndex) => visibleIndex >= 0 && visibleIndex < rows.Count ? visibleIndex : GridControl.InvalidRowHandle;
         public bool IsDataRow(int rowHandle) => rowHandle >= 0 && rowHandle < rows.Count;
-        public bool IsValidRowHandle(int rowHandle) => IsDataRow(rowHandle);
-        public bool IsNewItemRow(int rowHandle) => rowHandle == GridControl.NewItemRowHandle;
         public bool IsGroupRow(int rowHandle) => false;
         public bool IsLastVisibleRow => focusedRowHandle == rows.Count - 1;
-        public bool IsFirstRow => focusedRowHandle == 0;
-        public bool IsLastRow => focusedRowHandle == rows.Count - 1;
 
         public override object GetRow(int rowHandle)
         {
@@ -364,7 +359,6 @@ namespace DevExpress.XtraGrid.Views.Base
             return c != null ? GetRowCellDisplayText(rowHandle, c) : GetRowCellValue(rowHandle, fieldName)?.ToString() ?? string.Empty;
         }
 
-        public string GetFocusedDisplayText() => focusedColumn == null ? string.Empty : GetRowCellDisplayText(focusedRowHandle, focusedColumn);
 
         internal string GetDisplayText(GridColumn column, int listIndex, object value)
         {
@@ -520,7 +514,6 @@ namespace DevExpress.XtraGrid.Views.Base
         }
 
         public bool IsRowSelected(int rowHandle) => GetSelectedRows().Contains(rowHandle);
-        public int SelectedRowsCount => GetSelectedRows().Length;
 
         public void SelectRow(int rowHandle) => SetSelected(rowHandle, true);
         public void UnselectRow(int rowHandle) => SetSelected(rowHandle, false);

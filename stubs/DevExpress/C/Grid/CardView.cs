@@ -12,7 +12,6 @@ namespace DevExpress.XtraGrid.Views.Card
         public CardOptionsBehavior OptionsBehavior { get; }
         public string CardCaptionFormat { get; set; }
         public int FocusedCardTopFieldIndex { get; set; }
-        public int CardWidth { get; set; } = 200;
 
         internal override bool MultiSelectEnabled => false;
         internal override bool CheckBoxSelector => false;
@@ -34,7 +33,6 @@ namespace DevExpress.XtraGrid.Views.Card
         public bool ShowEmptyFields { get; set; } = true;
         public bool ShowQuickCustomizeButton { get; set; } = true;
         public bool ShowViewCaption { get; set; }
-        public bool ShowCardCaption { get; set; } = true;
     }
 
     public class CardOptionsBehavior

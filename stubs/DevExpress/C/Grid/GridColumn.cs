@@ -69,7 +69,6 @@ namespace DevExpress.XtraGrid.Columns
         public string Caption { get => caption ?? string.Empty; set { caption = value; Changed(); } }
         internal string HeaderText => string.IsNullOrEmpty(caption) ? SplitName(fieldName) : caption;
         public string Name { get => name; set => name = value ?? string.Empty; }
-        public string CustomizationCaption { get; set; }
         public string ToolTip { get; set; }
         public object Tag { get; set; }
 
@@ -115,7 +114,6 @@ namespace DevExpress.XtraGrid.Columns
 
         public DevExpress.Data.UnboundColumnType UnboundType { get; set; }
         public Type UnboundDataType { get; set; }
-        public string UnboundExpression { get; set; }
         public ColumnSortMode SortMode { get; set; }
         public DevExpress.Data.ColumnSortOrder SortOrder { get; set; }
         public int SortIndex { get; set; } = -1;
@@ -146,7 +144,6 @@ namespace DevExpress.XtraGrid.Columns
         internal bool IsUnbound => UnboundType != DevExpress.Data.UnboundColumnType.Bound;
 
         public void Group() { GroupIndex = 0; OwnerView?.RefreshData(); }
-        public void UnGroup() { GroupIndex = -1; OwnerView?.RefreshData(); }
         public void BestFit() { OwnerView?.BestFitColumn(this); }
         public int GetBestWidth() => OwnerView?.CalcColumnBestWidth(this) ?? Width;
 

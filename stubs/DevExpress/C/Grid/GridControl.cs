@@ -121,7 +121,6 @@ namespace DevExpress.XtraGrid
         public GridLevelNode LevelTree { get; }
         public DevExpress.XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; }
         public GridControlNavigator EmbeddedNavigator { get; }
-        public bool UseEmbeddedNavigator { get; set; }
         public object MenuManager { get; set; }
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public bool ShowOnlyPredefinedDetails { get; set; }

@@ -57,7 +57,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public string DisplayText { get; set; }
         public int ListSourceRowIndex { get; }
         public int RowHandle { get; }
-        public bool IsForGroupRow => false;
     }
 
     public delegate void CustomColumnSortEventHandler(object sender, CustomColumnSortEventArgs e);
@@ -108,7 +107,6 @@ namespace DevExpress.XtraGrid.Views.Base
         public InvalidRowExceptionEventArgs(string errorText, object row) { ErrorText = errorText; Row = row; ExceptionMode = DevExpress.XtraEditors.Controls.ExceptionMode.DisplayError; }
         public string ErrorText { get; set; }
         public object Row { get; }
-        public string WindowCaption { get; set; }
         public DevExpress.XtraEditors.Controls.ExceptionMode ExceptionMode { get; set; }
     }
 
@@ -202,7 +200,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public RowStyleEventArgs(int rowHandle, AppearanceObject appearance) { RowHandle = rowHandle; Appearance = appearance; }
         public int RowHandle { get; }
         public AppearanceObject Appearance { get; }
-        public bool HighPriority { get; set; }
     }
 }
 

@@ -62,7 +62,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public int PreviewIndent { get; set; } = -1;
         public int LevelIndent { get; set; } = -1;
         public int FixedLineWidth { get; set; } = 2;
-        public int IndicatorWidth { get; set; } = -1;
         public GridColumn AutoFillColumn { get; set; }
         public Rectangle CustomizationFormBounds { get; set; }
         public DevExpress.XtraTab.TabHeaderLocation DetailTabHeaderLocation { get; set; }
@@ -107,7 +106,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public void ExpandAllGroups() { }
-        public void CollapseAllGroups() { }
         public object GetGroupRowValue(int rowHandle) => null;
         public object GetGroupRowValue(int rowHandle, GridColumn column) => null;
         public bool IsMasterRow(int rowHandle) => false;
@@ -494,7 +492,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool ShowIndicator { get; set; } = true;
         public bool ShowViewCaption { get; set; }
         public bool ShowColumnHeaders { get; set; } = true;
-        public bool ShowDetailButtons { get; set; } = true;
         public bool ShowPreview { get; set; }
     }
 
@@ -509,7 +506,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public EditorShowMode EditorShowMode { get; set; }
         public bool ImmediateUpdateRowPosition { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool AutoSelectAllInEditor { get; set; } = true;
     }
 
     public class GridOptionsSelection
@@ -517,7 +513,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public string CheckBoxSelectorField { get; set; }
         public bool EnableAppearanceFocusedCell { get; set; } = true;
         public bool EnableAppearanceFocusedRow { get; set; } = true;
-        public bool EnableAppearanceHideSelection { get; set; } = true;
         public bool MultiSelect { get; set; }
         public GridMultiSelectMode MultiSelectMode { get; set; }
         public DefaultBoolean ShowCheckBoxSelectorInGroupRow { get; set; }
@@ -578,7 +573,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool StoreFormatRules { get; set; }
         public bool StoreVisualOptions { get; set; } = true;
         public bool StoreAppearance { get; set; }
-        public bool StoreAllOptions { get; set; }
     }
 
     public class OptionsColumnLayout
@@ -586,7 +580,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public bool AddNewColumns { get; set; } = true;
         public bool RemoveOldColumns { get; set; } = true;
         public bool StoreAppearance { get; set; }
-        public bool StoreLayout { get; set; } = true;
         public bool AllowAddNewItems { get; set; }
     }
 
@@ -600,8 +593,6 @@ namespace DevExpress.XtraGrid.Views.Grid
     public class GridOptionsDetail
     {
         public DetailMode DetailMode { get; set; }
-        public bool EnableMasterViewMode { get; set; } = true;
-        public bool ShowDetailTabs { get; set; } = true;
     }
 
     public class GridOptionsEditForm
@@ -625,8 +616,6 @@ namespace DevExpress.XtraGrid.Views.Grid
         public AppearanceObject SelectedRow { get; } = new AppearanceObject();
         public AppearanceObject HideSelectionRow { get; } = new AppearanceObject();
         public AppearanceObject HeaderPanel { get; } = new AppearanceObject();
-        public AppearanceObject FooterPanel { get; } = new AppearanceObject();
-        public AppearanceObject GroupRow { get; } = new AppearanceObject();
         public AppearanceObject GroupPanel { get; } = new AppearanceObject();
         public AppearanceObject Empty { get; } = new AppearanceObject();
         public AppearanceObject ViewCaption { get; } = new AppearanceObject();

@@ -88,7 +88,6 @@ namespace DevExpress.XtraTreeList
         public bool BestFitVisibleOnly { get; set; }
         public object SelectImageList { get; set; }
         public object StateImageList { get; set; }
-        public object ColumnsImageList { get; set; }
         public object MenuManager { get; set; }
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public new DevExpress.XtraEditors.Controls.BorderStyles BorderStyle { get; set; }
@@ -105,7 +104,6 @@ namespace DevExpress.XtraTreeList
         public string HierarchyFieldName { get; set; }
         public string CheckBoxFieldName { get; set; }
         public string ImageIndexFieldName { get; set; }
-        public string PreviewFieldName { get; set; }
         public object RootValue { get; set; }
         public bool EnableDynamicLoading { get; set; }
 
@@ -276,7 +274,6 @@ namespace DevExpress.XtraTreeList
             if (focusLost) SetFocusedNodeCore(VisibleNodeList().FirstOrDefault(), null);
         }
 
-        public void DeleteSelectedNodes() { foreach (var n in selection.ToList()) DeleteNode(n); }
 
         public void ClearNodes()
         {
@@ -302,7 +299,6 @@ namespace DevExpress.XtraTreeList
             return null;
         }
 
-        public TreeListNode FindNodeByFieldValue(string fieldName, object cellValue) => AllNodes().FirstOrDefault(n => Equals(n.GetValue(fieldName), cellValue));
         public TreeListNode FindNode(Predicate<TreeListNode> match) => AllNodes().FirstOrDefault(n => match(n));
         public TreeListNode[] FindNodes(Predicate<TreeListNode> match) => AllNodes().Where(n => match(n)).ToArray();
 
@@ -438,7 +434,6 @@ namespace DevExpress.XtraTreeList
         public string GetRowCellDisplayText(TreeListNode node, TreeListColumn column) => node?.GetDisplayText(column);
         public void SetRowCellValue(TreeListNode node, TreeListColumn column, object value) { if (node != null) SetNodeValue(node, column, value, false); }
         public void SetRowCellValue(TreeListNode node, string fieldName, object value) { if (node != null) SetNodeValue(node, fieldName, value, false); }
-        public void SetFocusedValue(object value) { if (focusedNode != null && FocusedColumn != null) SetNodeValue(focusedNode, FocusedColumn, value, false); }
         public object GetFocusedRowCellValue(TreeListColumn column) => focusedNode?.GetValue(column);
         public object GetFocusedRowCellValue(string fieldName) => focusedNode?.GetValue(fieldName);
         public object GetDataRecordByNode(TreeListNode node) => node?.DataRecord;
@@ -654,9 +649,7 @@ namespace DevExpress.XtraTreeList
         }
 
         public TreeListNode GetNodeByVisibleIndex(int visibleIndex) => visibleIndex >= 0 && visibleIndex < Shown.Count ? Shown[visibleIndex] : null;
-        public int GetVisibleIndexByNode(TreeListNode node) => Shown.IndexOf(node);
         public IEnumerable<TreeListColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
-        public int VisibleNodesCount => Shown.Count;
 
         internal TreeListNode NextVisible(TreeListNode n) { int i = Shown.IndexOf(n); return i >= 0 && i + 1 < Shown.Count ? Shown[i + 1] : null; }
         internal TreeListNode PrevVisible(TreeListNode n) { int i = Shown.IndexOf(n); return i > 0 ? Shown[i - 1] : null; }
@@ -718,7 +711,6 @@ namespace DevExpress.XtraTreeList
         }
 
         public void ClearColumnsFilter() { autoFilter.Clear(); RefreshView(); ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
-        public void FilterNodes() => RefreshView();
 
         bool Matches(TreeListNode n)
         {
@@ -933,7 +925,6 @@ namespace DevExpress.XtraTreeList
             doc.Save(xmlFile);
         }
 
-        public void SaveLayoutToStream(Stream stream) { var tmp = Path.GetTempFileName(); SaveLayoutToXml(tmp); var b = File.ReadAllBytes(tmp); stream.Write(b, 0, b.Length); File.Delete(tmp); }
 
         public void RestoreLayoutFromXml(string xmlFile)
         {
@@ -1173,7 +1164,6 @@ namespace DevExpress.XtraTreeList
         public void SelectAll() => treeList.SelectAll();
         public void Set(TreeListNode node) { treeList.ClearSelection(); treeList.SelectNode(node); }
         public bool Contains(TreeListNode node) => treeList.SelectionList.Contains(node);
-        public TreeListNode LastSelectedNode => treeList.SelectionList.LastOrDefault();
         public IEnumerator<TreeListNode> GetEnumerator() => treeList.SelectionList.ToList().GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }

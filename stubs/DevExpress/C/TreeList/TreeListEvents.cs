@@ -274,7 +274,6 @@ namespace DevExpress.XtraTreeList
         internal CustomDrawNodeImagesEventArgs(TreeListNode node, Graphics g, Rectangle bounds, AppearanceObject appearance, Action defaultDraw) : base(node, g, bounds, appearance, defaultDraw) { SelectImageIndex = node.SelectImageIndex; StateImageIndex = node.StateImageIndex; }
         public int SelectImageIndex { get; set; }
         public int StateImageIndex { get; set; }
-        public Rectangle SelectRect => Bounds;
     }
     public delegate void CustomDrawNodeImagesEventHandler(object sender, CustomDrawNodeImagesEventArgs e);
 
@@ -386,7 +385,6 @@ namespace DevExpress.XtraTreeList
         public bool ShowRoot { get; set; } = true;
         public bool ShowSummaryFooter { get; set; }
         public bool ShowButtons { get; set; } = true;
-        public bool ShowFocusedFrame { get; set; } = true;
         public LineStyle TreeLineStyle { get; set; } = LineStyle.Percent50;
     }
 
@@ -401,7 +399,6 @@ namespace DevExpress.XtraTreeList
         public bool PopulateServiceColumns { get; set; }
         public bool AutoPopulateColumns { get; set; } = true;
         public bool ReadOnly { get; set; }
-        public bool ImmediateEditor { get; set; } = true;
     }
 
     public class TreeListOptionsSelection

@@ -93,8 +93,6 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public TreeListNode FirstNode => Nodes.FirstNode;
         public TreeListNode LastNode => Nodes.LastNode;
-        public TreeListNode NextVisibleNode => TreeList?.NextVisible(this);
-        public TreeListNode PrevVisibleNode => TreeList?.PrevVisible(this);
 
         public object this[object columnId]
         {
@@ -231,7 +229,6 @@ namespace DevExpress.XtraTreeList.Nodes.Operations
         public abstract void Execute(TreeListNode node);
         public virtual bool NeedsVisitChildren(TreeListNode node) => true;
         public virtual bool CanContinueIteration(TreeListNode node) => true;
-        public virtual bool NeedsFullIteration => true;
         public virtual void FinalizeOperation() { }
     }
 
@@ -275,6 +272,5 @@ namespace DevExpress.XtraTreeList.Nodes.Operations
             operation.FinalizeOperation();
         }
 
-        public void DoLocalOperation(TreeListOperation operation, TreeListNodes nodes) => DoOperation(operation, nodes);
     }
 }

@@ -31,7 +31,6 @@ namespace DevExpress.XtraVerticalGrid
         public DefaultBoolean AllowReadOnlyRowAppearance { get; set; }
         public int FixedLineWidth { get; set; } = 2;
         public int MinRowAutoHeight { get; set; }
-        public bool ShowRootCategories { get; set; } = true;
         public bool ShowButtons { get; set; } = true;
     }
 
@@ -42,7 +41,6 @@ namespace DevExpress.XtraVerticalGrid
         internal PGridOptionsBehavior(PropertyGridControl owner) { this.owner = owner; }
         public PropertySort PropertySort { get => sort; set { sort = value; owner.ApplySort(); } }
         public bool Editable { get; set; } = true;
-        public bool ResizeRowHeaders { get; set; } = true;
     }
 
     public class PGridAppearanceCollection
@@ -59,8 +57,6 @@ namespace DevExpress.XtraVerticalGrid
         public AppearanceObject RecordValue { get; } = new AppearanceObject();
         public AppearanceObject RowHeaderPanel { get; } = new AppearanceObject();
         public AppearanceObject VertLine { get; } = new AppearanceObject();
-        public AppearanceObject DisabledRecordValue { get; } = new AppearanceObject();
-        public AppearanceObject ReadOnlyRecordValue { get; } = new AppearanceObject();
     }
 
     public class PropertyGridControl : VGridControlBase
@@ -314,7 +310,6 @@ namespace DevExpress.XtraVerticalGrid
         public void UpdateData() { Grid.Refresh(); }
         public void UpdateRows() { BuildRows(); Grid.Refresh(); }
         public void ExpandAllRows() { Grid.ExpandAllGridItems(); foreach (var r in AllRows()) r.Expanded = true; }
-        public void CollapseAllRows() { Grid.CollapseAllGridItems(); foreach (var r in AllRows()) r.Expanded = false; }
         public void BestFit() { }
         public void ForceInitialize() { if (Grid.SelectedObject == null && selectedObject != null) ShowObject(); }
         public bool PostEditor() { return true; }
