@@ -302,26 +302,6 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
-        /// Number of the triangles that have this edge (ends equal exactly, either direction).
-        /// </summary>
-        public int AppearIn(IEnumerable<Triangle> triangles)
-        {
-            int count = 0;
-            foreach (Triangle triangle in triangles)
-            {
-                foreach (Edge edge in triangle.Edges)
-                {
-                    if (TwoWayEquality.Equals(this, edge))
-                    {
-                        count++;
-                        break;
-                    }
-                }
-            }
-            return count;
-        }
-
-        /// <summary>
         /// Triangles of a closed cylinder around the edge with the given number of sides (for a
         /// zero-length edge a flat disc about the Z axis).
         /// </summary>

@@ -89,11 +89,6 @@ namespace valtenia.VectorGeometry
             return DistanceTo(point) <= Global.AbsoluteEpsilon;
         }
 
-        public double MinDistance(Point point)
-        {
-            return DistanceTo(point);
-        }
-
         /// <summary>
         /// Point where the lines meet (the middle of their shortest connection when it is within the
         /// global tolerance); null when they are parallel or miss each other.

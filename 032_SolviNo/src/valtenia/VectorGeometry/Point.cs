@@ -195,14 +195,6 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
-        /// Vector from this point to the other.
-        /// </summary>
-        public Vector3d GetVectorTo(Point other)
-        {
-            return new Vector3d(this, other);
-        }
-
-        /// <summary>
         /// Same as Z.
         /// </summary>
         public double Height
@@ -216,14 +208,6 @@ namespace valtenia.VectorGeometry
         public double Length
         {
             get { return Math.Sqrt(X * X + Y * Y + Z * Z); }
-        }
-
-        /// <summary>
-        /// Point reflected through the center.
-        /// </summary>
-        public Point MirrorAt(Point center)
-        {
-            return new Point(2.0 * center.X - X, 2.0 * center.Y - Y, 2.0 * center.Z - Z);
         }
 
         /// <summary>

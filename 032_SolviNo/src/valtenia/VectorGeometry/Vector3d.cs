@@ -259,16 +259,6 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
-        /// Copy rotated in the XY plane by the angle in radians; Z is kept.
-        /// </summary>
-        public Vector3d RotatedBy2dRad(double angle)
-        {
-            double cos = Math.Cos(angle);
-            double sin = Math.Sin(angle);
-            return new Vector3d(X * cos - Y * sin, X * sin + Y * cos, Z);
-        }
-
-        /// <summary>
         /// Copy multiplied by the rotation matrix.
         /// </summary>
         public Vector3d Rotate(Matrix3d rotation)
