@@ -438,8 +438,8 @@ namespace solvino.drareTra
             var v1xv2 = Vector2D.KrossProduct(v1, v2);
             var bama = Vector2D.KrossProduct(b - a, v1);
 
-            bool areCollinear = AlmostEquals(v1xv2, 0) && AlmostEquals(bama, 0);
-            bool areParallel = AlmostEquals(v1xv2, 0);
+            bool areCollinear = v1xv2.AlmostEquals(0) && bama.AlmostEquals(0);
+            bool areParallel = v1xv2.AlmostEquals(0);
 
 
             if (areParallel && areCollinear)

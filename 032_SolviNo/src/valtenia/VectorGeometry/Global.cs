@@ -82,7 +82,7 @@ namespace valtenia.VectorGeometry
             PopEpsilon();
         }
 
-        public static bool AlmostEquals(double left, double right)
+        public static bool AlmostEquals(this double left, double right)
         {
             if (left == right)
             {
