@@ -135,7 +135,8 @@ namespace valtenia.ComputationalGeometry
             {
                 return -1;
             }
-            if (SameXY(a, c) || SameXY(a, d) || SameXY(b, c) || SameXY(b, d))
+            Point.ExactEquality2D sameXY = Point.ExactPointEquality2D;
+            if (sameXY.Equals(a, c) || sameXY.Equals(a, d) || sameXY.Equals(b, c) || sameXY.Equals(b, d))
             {
                 return 2;
             }
@@ -187,11 +188,6 @@ namespace valtenia.ComputationalGeometry
         private static bool HasNaN(Point p)
         {
             return double.IsNaN(p.X) || double.IsNaN(p.Y);
-        }
-
-        private static bool SameXY(Point p, Point q)
-        {
-            return p.X == q.X && p.Y == q.Y;
         }
 
         /// <summary>
