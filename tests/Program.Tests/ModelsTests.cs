@@ -10,6 +10,8 @@ namespace Program.Tests
     /// 005: ApiClient.Initialize() takes host and key from the app config. The test runs it in an
     /// AppDomain whose config points at a local HTTP listener on 127.0.0.1 standing in for the server.
     /// </summary>
+    // Mono's AppDomain.CreateDomain is not safe to run from two test classes at once.
+    [Collection("LocalApiDomain")]
     public class ModelsTests
     {
         /// <summary>

@@ -349,6 +349,8 @@ namespace Program.Tests
     /// <summary>
     /// 032's application data: units and formulas, style sets, reports and licensing.
     /// </summary>
+    // Mono's AppDomain.CreateDomain is not safe to run from two test classes at once.
+    [Collection("LocalApiDomain")]
     public class SolviNoDataTests : IDisposable
     {
         private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture;
