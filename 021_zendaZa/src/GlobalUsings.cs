@@ -12,3 +12,4 @@ global using telsaLor;
 global using solsaBex;
 global using static caltaBex.projectManagermentInterface;
 global using zendaZa.garvotor_bauabschnitte;
+global using zendaZa.isl_bauabschnitte;

@@ -7,6 +7,7 @@ using System.Collections.Generic;
 using garvotor_Imagemanagement;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
+using DevExpress.XtraLayout.Utils;
 
 /// <summary>
 /// Dialog window that sizes itself to the user control it hosts and lets that control veto closing.

@@ -17,6 +17,15 @@ namespace Assimp
                 PropertyConfigurations[config.Name] = config;
         }
 
+        /// <summary>
+        /// True for the formats this reader knows (OBJ, STL), with or without the leading dot.
+        /// </summary>
+        public bool IsImportFormatSupported(string format)
+        {
+            var f = (format ?? "").TrimStart('.').ToLowerInvariant();
+            return f == "obj" || f == "stl";
+        }
+
         public Scene ImportFile(string file, PostProcessSteps postProcessFlags = PostProcessSteps.None)
         {
             if (!File.Exists(file))

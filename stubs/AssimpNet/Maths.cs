@@ -5,6 +5,19 @@ using OblaVo.Maths.Three;
 
 namespace Assimp
 {
+    public struct Color4D
+    {
+        public Color4D(float r, float g, float b, float a = 1f)
+        {
+            R = r;
+            G = g;
+            B = b;
+            A = a;
+        }
+
+        public float R, G, B, A;
+    }
+
     public struct Vector3D : IVector3
     {
         public float X;

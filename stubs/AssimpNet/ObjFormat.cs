@@ -1,8 +1,9 @@
-// Stand-in for AssimpNet: Wavefront OBJ reader and writer (v, vn, f, o/g, usemtl; mtllib with newmtl and map_Kd).
+// Stand-in for AssimpNet: Wavefront OBJ reader and writer (v, vn, f, o/g, usemtl; mtllib with newmtl, Ka/Kd/Ks, d and map_Kd).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 namespace Assimp
@@ -139,6 +140,14 @@ namespace Assimp
                     current = scene.Materials[materialIndex(parts[1].Trim())];
                 else if (parts[0] == "map_Kd" && current != null)
                     current.TextureDiffuse = new TextureSlot(parts[1].Trim(), TextureType.Diffuse, 0);
+                else if (current != null && (parts[0] == "Ka" || parts[0] == "Kd" || parts[0] == "Ks"))
+                {
+                    var c = parts[1].Split(new[] { ' ', '\t' }, StringSplitOptions.RemoveEmptyEntries).Select(v => float.Parse(v, Inv)).ToArray();
+                    var color = new Color4D(c[0], c.Length > 1 ? c[1] : c[0], c.Length > 2 ? c[2] : c[0]);
+                    if (parts[0] == "Ka") current.ColorAmbient = color; else if (parts[0] == "Kd") current.ColorDiffuse = color; else current.ColorSpecular = color;
+                }
+                else if (parts[0] == "d" && current != null)
+                    current.Opacity = float.Parse(parts[1].Trim(), Inv);
             }
         }
 

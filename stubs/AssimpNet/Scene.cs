@@ -9,6 +9,10 @@ namespace Assimp
         public List<Mesh> Meshes { get; } = new List<Mesh>();
         public List<Material> Materials { get; } = new List<Material>();
         public List<EmbeddedTexture> Textures { get; } = new List<EmbeddedTexture>();
+        public bool HasMeshes => Meshes.Count > 0;
+        public int MeshCount => Meshes.Count;
+        public bool HasMaterials => Materials.Count > 0;
+        public int MaterialCount => Materials.Count;
 
         public void Clear()
         {
@@ -36,7 +40,35 @@ namespace Assimp
         public bool HasChildren => Children.Count > 0;
         public List<int> MeshIndices { get; } = new List<int>();
         public bool HasMeshes => MeshIndices.Count > 0;
+        public int MeshCount => MeshIndices.Count;
+        public Metadata Metadata { get; } = new Metadata();
     }
+
+    public enum MetaDataType { Bool, Integer, Float, Double, String, Metadata }
+
+    /// <summary>
+    /// Named values attached to a node.
+    /// </summary>
+    public class Metadata : Dictionary<string, Metadata.Entry>
+    {
+        public struct Entry
+        {
+            public Entry(MetaDataType dataType, object data)
+            {
+                DataType = dataType;
+                Data = data;
+            }
+
+            public MetaDataType DataType { get; }
+            public object Data { get; }
+        }
+    }
+
+    /// <summary>
+    /// The kinds of faces a mesh holds, by corner count.
+    /// </summary>
+    [System.Flags]
+    public enum PrimitiveType { Point = 1, Line = 2, Triangle = 4, Polygon = 8 }
 
     public class Mesh
     {
@@ -52,6 +84,18 @@ namespace Assimp
         public int VertexCount => Vertices.Count;
         public bool HasNormals => Normals.Count > 0 && Normals.Count == Vertices.Count;
         public int MaterialIndex { get; set; }
+        public int FaceCount => Faces.Count;
+
+        public PrimitiveType PrimitiveType
+        {
+            get
+            {
+                PrimitiveType type = 0;
+                foreach (var face in Faces)
+                    type |= face.IndexCount == 1 ? PrimitiveType.Point : face.IndexCount == 2 ? PrimitiveType.Line : face.IndexCount == 3 ? PrimitiveType.Triangle : PrimitiveType.Polygon;
+                return type;
+            }
+        }
     }
 
     public class Face
@@ -66,6 +110,8 @@ namespace Assimp
         }
 
         public List<int> Indices { get; } = new List<int>();
+        public int IndexCount => Indices.Count;
+        public bool HasIndices => Indices.Count > 0;
     }
 
     public enum TextureType
@@ -100,6 +146,14 @@ namespace Assimp
         private readonly Dictionary<TextureType, List<TextureSlot>> _textures = new Dictionary<TextureType, List<TextureSlot>>();
 
         public string Name { get; set; }
+        private Color4D? ambient, diffuse, specular;
+        public bool HasColorAmbient => ambient.HasValue;
+        public bool HasColorDiffuse => diffuse.HasValue;
+        public bool HasColorSpecular => specular.HasValue;
+        public Color4D ColorAmbient { get => ambient ?? default; set => ambient = value; }
+        public Color4D ColorDiffuse { get => diffuse ?? default; set => diffuse = value; }
+        public Color4D ColorSpecular { get => specular ?? default; set => specular = value; }
+        public float Opacity { get; set; } = 1f;
 
         public int GetMaterialTextureCount(TextureType type)
         {

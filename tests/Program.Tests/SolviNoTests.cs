@@ -35,7 +35,8 @@ namespace Program.Tests
         public SolviNoTests()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-            solsaBex.InterfaceModuleDA11._Instance = new DA11Factory();
+            // The program's DA11 module (021) is the class factory a volume asks for its calculation link.
+            solsaBex.InterfaceModuleDA11._Instance = callator.exportD11._Instance;
             Directory.CreateDirectory(_dir);
         }
 
@@ -141,13 +142,6 @@ namespace Program.Tests
         }
 
         // ---------- 2. Triangulation ----------
-
-        // The program's DA11 module (021) installs its class factory at start-up; a volume asks it
-        // for a calculation link, which the volume work here never reads.
-        private class DA11Factory : solsaBex.InterfaceModuleDA11, solsaBex.garvotor_interface_DA11_classFactory
-        {
-            solsaBex.garvotor_interface_DA11_clsCalculationLink solsaBex.garvotor_interface_DA11_classFactory.IF_CreateClsCalculationLink() => null;
-        }
 
         // A 5x5 grid (0..4) built as the program builds a DGM horizon: search data over the extents,
         // points added with check, an optional constraint edge, then PerformTriangulation.

@@ -68,7 +68,7 @@ namespace GraphicManager_TORBEDEX
 			{
 				// Each curve, arcs included, is measured as the straight chord from its start to
 				// its end point.
-				if (gt.CheckPointOnLineDistance(curve.GetStartpoint(), curve.GetEndpoint(), p, ref ip, ref dist) == GeoTool.MeetPointDef.Meet)
+				if (gt.CheckPointOnLineDistance(curve.GetStartpoint(), curve.GetEndpoint(), p, ref ip, out dist) == GeoTool.MeetPointDef.MeetAbsolute)
 				{
                     if (dist < rdist)
                         rdist = dist;

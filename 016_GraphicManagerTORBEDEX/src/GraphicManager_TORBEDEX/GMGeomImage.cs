@@ -44,7 +44,7 @@ namespace GraphicManager_TORBEDEX
       double num1 = double.MaxValue;
       double distance = 0.0;
       GeoPoint meetPoint = new GeoPoint();
-      if (GeoTool.Get().CheckPointOnLineDistance(new GeoPoint(this.PaX, this.PaY), new GeoPoint(this.PeX, this.PeY), new GeoPoint(xp, yp), ref meetPoint, ref distance) == GeoTool.MeetPointDef.Normal)
+      if (GeoTool.Get().CheckPointOnLineDistance(new GeoPoint(this.PaX, this.PaY), new GeoPoint(this.PeX, this.PeY), new GeoPoint(xp, yp), ref meetPoint, out distance) == GeoTool.MeetPointDef.MeetAbsolute)
         num1 = distance;
       return num1;
     }

@@ -3,7 +3,6 @@ namespace GraphicManager_TORBEDEX
     using System.Collections.Generic;
     using System.Runtime.CompilerServices;
     using GeometrieManager;
-    using solsabex;
 
     public class GMGeomLine : GMGeomBase
     {
@@ -138,7 +137,7 @@ namespace GraphicManager_TORBEDEX
             tool.LineChangeLength(ref p1, ref p2, num7, num7);
             // Only a perpendicular foot falling within the shortened segment yields a distance;
             // any other result leaves double.MaxValue, which never wins a nearest-element search.
-            if (tool.CheckPointOnLineDistance(p1, p2, pInput, ref pp, ref plumbDistance) == GeoTool.MeetPointDef.MEET_IS_CENTRAL)
+            if (tool.CheckPointOnLineDistance(p1, p2, pInput, ref pp, out plumbDistance) == GeoTool.MeetPointDef.MeetAbsolute)
             {
                 num2 = plumbDistance;
             }

@@ -87,6 +87,13 @@ namespace GraphicManager_TORBEDEX
             get { return list; }
         }
 
+        public GMGeomList()
+        {
+            list = new List<GMGeomBase>();
+            LocalCoordSystem = new CoordSystem();
+            DrawData = true;
+        }
+
         /// <summary>
         /// Faktor der auf die Y-Werte bei der Koordinatebenenanpassung multipliziert wird
         /// </summary>

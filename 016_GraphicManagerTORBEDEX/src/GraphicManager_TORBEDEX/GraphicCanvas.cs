@@ -21,8 +21,8 @@ namespace GraphicManager_TORBEDEX
         /// </summary>
         public class DrawingGroup :GMGeomBase
         {            
-            public List<GMGeomBase> ObjectList;            
-            public Int32 Index;
+            public List<GMGeomBase> ObjectList = new List<GMGeomBase>();
+            public Int32 Index = -1;
         }
         
         /// <summary>
@@ -30,10 +30,10 @@ namespace GraphicManager_TORBEDEX
         /// </summary>
         public class DrawingLayer : GMGeomBase
         {            
-            public String Name;            
-            public String Category;            
-            public Object Key;            
-            public Dictionary<Object,Object> ObjectList;
+            public String Name = "";
+            public String Category = "";
+            public Object Key = null;
+            public Dictionary<Object,Object> ObjectList = new Dictionary<Object,Object>();
         
 
             /// <summary>

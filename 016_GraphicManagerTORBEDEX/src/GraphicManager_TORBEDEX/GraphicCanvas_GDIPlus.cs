@@ -42,6 +42,11 @@ namespace GraphicManager_TORBEDEX
 
         public static System.Drawing.Graphics PrintGraphicsControl = null;
 
+        public GraphicCanvas_GDIPlus(GraphicManagerClass gm)
+        {
+            OwnGM = gm;
+        }
+
         public override void SetBackgroundColor(Color col)
         {
             OwnGM.BackGroundColor = col;
@@ -176,11 +181,11 @@ namespace GraphicManager_TORBEDEX
                 GraphicsControl.ScaleTransform(1, -1);
             }
 
-            shiftx = (float)(BaseXCoord - ELRILIN.LocalCoordSystem.ZeroCoordX);
+            shiftx = (float)(BaseXCoord - GL.LocalCoordSystem.ZeroCoordX);
             // Shifts by the full Y extent so that, after the mirror, the lowest Y of the drawing
             // lands at the top edge plus BaseYCoord. Example: MinY 0, MaxY 200, BaseYCoord 10
             // gives a shift of -210.
-            shifty = (float)((BaseYCoord + (ELRILIN.GetMaxY() - ELRILIN.GetMinY())) * -1);
+            shifty = (float)((BaseYCoord + (GL.GetMaxY() - GL.GetMinY())) * -1);
             GraphicsControl.TranslateTransform(shiftx, shifty);
 
             // Rotations of 0.10 degrees or less are treated as none, and the extra shift by the Y
@@ -189,7 +194,7 @@ namespace GraphicManager_TORBEDEX
             {
                 GraphicsControl.RotateTransform((float)HighestMainRotation);
                 GraphicsControl.TranslateTransform((float)(HighestMainOffsetX * -1), (float)(HighestMainOffsetY * -1));
-                shiftx = (float)(Math.Abs(ELRILIN.GetDistY()) * -1);
+                shiftx = (float)(Math.Abs(GL.GetDistY()) * -1);
                 shifty = 0f;
                 GraphicsControl.TranslateTransform(shiftx, shifty);
             }
@@ -257,9 +262,9 @@ namespace GraphicManager_TORBEDEX
 
             // The local system is pushed only while the matrix is rebuilt, so its clip, scale and
             // offsets are included. It is removed again so the stack is left as it was.
-            CoordSystemStack.Add(ELRILIN.LocalCoordSystem);
+            CoordSystemStack.Add(GL.LocalCoordSystem);
             ResetTransform();
-            CoordSystemStack.Remove(ELRILIN.LocalCoordSystem);
+            CoordSystemStack.Remove(GL.LocalCoordSystem);
 
             PointF[] coord = new PointF[1];
             coord[0].X = (float)(xc);
@@ -272,8 +277,8 @@ namespace GraphicManager_TORBEDEX
 
             // Adds back the main offset that TransformToLocal subtracts when drawing, so the
             // result is in the caller's world coordinates.
-            xcworld = coord[0].X + ELRILIN.LocalCoordSystem.MainOffsetX;
-            ycworld = coord[0].Y + ELRILIN.LocalCoordSystem.MainOffsetY;
+            xcworld = coord[0].X + GL.LocalCoordSystem.MainOffsetX;
+            ycworld = coord[0].Y + GL.LocalCoordSystem.MainOffsetY;
         }
 
         public override void TransformFromWindowToWorld(double xc, double yc, out double xcworld, out double ycworld)
@@ -282,8 +287,8 @@ namespace GraphicManager_TORBEDEX
             coord[0].X = (float)(xc);
             coord[0].Y = (float)(yc);
             GraphicsControl.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, coord);
-            xcworld = coord[0].X + ELRILIN.LocalCoordSystem.MainOffsetX;
-            ycworld = coord[0].Y + ELRILIN.LocalCoordSystem.MainOffsetY;
+            xcworld = coord[0].X + GL.LocalCoordSystem.MainOffsetX;
+            ycworld = coord[0].Y + GL.LocalCoordSystem.MainOffsetY;
         }
 
         public override void TransformFromScreenToWorld(double xc, double yc, out double xcworld, out double ycworld)
@@ -294,8 +299,8 @@ namespace GraphicManager_TORBEDEX
             // Same as the window version but starting from device pixels, so the page unit scaling
             // is also undone.
             GraphicsControl.TransformPoints(CoordinateSpace.World, CoordinateSpace.Device, coord);
-            xcworld = coord[0].X + ELRILIN.LocalCoordSystem.MainOffsetX;
-            ycworld = coord[0].Y + ELRILIN.LocalCoordSystem.MainOffsetY;
+            xcworld = coord[0].X + GL.LocalCoordSystem.MainOffsetX;
+            ycworld = coord[0].Y + GL.LocalCoordSystem.MainOffsetY;
 
         }
 
@@ -304,8 +309,8 @@ namespace GraphicManager_TORBEDEX
             PointF[] coord = new PointF[1];
             // The inverse of the world mapping: subtract the offset first, then apply the current
             // matrix.
-            coord[0].X = (float)(xc - ELRILIN.LocalCoordSystem.MainOffsetX);
-            coord[0].Y = (float)(yc - ELRILIN.LocalCoordSystem.MainOffsetY);
+            coord[0].X = (float)(xc - GL.LocalCoordSystem.MainOffsetX);
+            coord[0].Y = (float)(yc - GL.LocalCoordSystem.MainOffsetY);
             GraphicsControl.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, coord);
             xcworld = coord[0].X;
             ycworld = coord[0].Y;
@@ -314,8 +319,8 @@ namespace GraphicManager_TORBEDEX
         public override void TransformFromWorldToWindow(double xc, double yc, out double xcworld, out double ycworld, Graphics gp)
         {
             PointF[] coord = new PointF[1];
-            coord[0].X = (float)(xc - ELRILIN.LocalCoordSystem.MainOffsetX);
-            coord[0].Y = (float)(yc - ELRILIN.LocalCoordSystem.MainOffsetY);
+            coord[0].X = (float)(xc - GL.LocalCoordSystem.MainOffsetX);
+            coord[0].Y = (float)(yc - GL.LocalCoordSystem.MainOffsetY);
             // Uses the given Graphics rather than GraphicsControl, so its current transform must
             // already match the drawing state.
             gp.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, coord);
@@ -377,9 +382,9 @@ namespace GraphicManager_TORBEDEX
             GeoArc geoarc = new GeoArc();
 			double sx = 0, sy = 0, ex = 0, ey = 0, anga = 0, ange = 0;
             geoarc.Create(pax, pay, pex, pey, radius, arcangle);
-            geoarc.GetBoundingBox(ref sx,ref sy,ref ex,ref ey);
+            geoarc.GetBoundingBox(out sx, out sy, out ex, out ey);
 
-			geoarc.GetAngles(ref anga,ref ange);
+			geoarc.GetAngles(out anga, out ange);
             // The sweep is 2π − end + start, trimmed by TrimAngle. Example: start 0 and end π/2
             // give 3π/2, which is 270°. This sweep is then passed negated to DrawArc.
             double range = GeoTool.Get().TrimAngle(GeoTool.M_2_PI - ange + anga);
@@ -1012,8 +1017,8 @@ namespace GraphicManager_TORBEDEX
 					{
 						currentPen.Width = (float)width;
 						GeoArc tarc = (GeoArc)temp;
-                        tarc.GetBoundingBox(ref sx, ref sy, ref ex, ref ey);
-						tarc.GetAngles(ref anga,ref ange);
+                        tarc.GetBoundingBox(out sx, out sy, out ex, out ey);
+						tarc.GetAngles(out anga, out ange);
                         double range = GeoTool.Get().TrimAngle(GeoTool.M_2_PI - ange + anga);
 						anga = anga / GeoTool.M_PI * 180.0;
 						ange = ange / GeoTool.M_PI * 180.0;

@@ -1,8 +1,9 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using System.Data;
 
-using DataPrinting;
+using EQPPLT;
 
 namespace EasyQpLauncher
 {
@@ -17,31 +18,32 @@ namespace EasyQpLauncher
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
 
-            DataHelpers QHelpers = new DataHelpers();
+            PlotDataIF QPlotData = new PlotDataIF();
 
-            string QPath = Application.StartupPath + "\\DATEN";
-            string fileName = QPath + "\\demo_easyQP.eqp";
+            string QPath = Path.Combine(Application.StartupPath, "DATEN");
+            string fileName = Path.Combine(QPath, "demo_easyQP.eqp");
 
             if (args.Length > 0)
             {
                 fileName = args[0];
 
-                // Paths are split on the last backslash; a bare file name with no backslash makes
-                // LastIndexOf return -1 and Substring throw.
-                QPath = fileName.Substring(0, fileName.LastIndexOf(@"\"));
-                QHelpers.ReferenceLabel = fileName.Substring(fileName.LastIndexOf(@"\") + 1);
-                // Drops the extension, so "C:\x\run1.eqp" gives the label "run1"; a name without a
-                // dot throws here.
-                QHelpers.ReferenceLabel = QHelpers.ReferenceLabel.Substring(0, QHelpers.ReferenceLabel.LastIndexOf("."));
+                QPath = Path.GetDirectoryName(Path.GetFullPath(fileName));
             }
+
+            // Drops the folder and the extension, so "C:\x\run1.eqp" gives the label "run1".
+            QPlotData.PROPactProjectName = Path.GetFileNameWithoutExtension(fileName);
+            // Without the main program's project the preview keeps its print options in
+            // <folder>/<label>/opt/<label>.pdr.
+            QPlotData.OptionProjectPath = QPath;
+            QPlotData.PROPactSelectedAxisName = QPlotData.PROPactProjectName;
 
             DataSet QDataSet = new DataSet();
             // The file is read as DataSet XML.
             QDataSet.ReadXml(fileName);
 
-            QHelpers.DataSet = QDataSet;
-            QHelpers.ProfileData = null;
-            QHelpers.LoadPlotData(null);
+            QPlotData.DataSetEQP = QDataSet;
+            QPlotData.SurfaceData = new EQPPLTData();
+            QPlotData.CallPlot();
         }
     }
 }

@@ -512,7 +512,7 @@ namespace A2063
             OnreMengenberechnungGroupMengenberechnungAmbl ambl=null;
             foreach (var chunk in objectQuantities)
             {
-                if (chunk.Quantities[0].flag == callator.DA11_EntryFlags.PageHeader)
+                if (chunk.Quantities[0].flag == callator.Datenart11.Kennzeichen.Stern)
                 {
                     bezeichnung = chunk.Quantities[0].commentText;
                 }

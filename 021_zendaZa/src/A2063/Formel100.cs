@@ -2,6 +2,17 @@ namespace A2063
 {
     [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "2.1.1164.0")]
     [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("Formel100", Namespace="http://www.oenorm.at/schema/A2063/2021-03-01")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class Formel100
+    {
+
+        public Formel100() {
+        }
+    }
+
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "2.1.1164.0")]
+    [System.SerializableAttribute()]
     [System.Xml.Serialization.XmlTypeAttribute("Formel146", Namespace="http://www.oenorm.at/schema/A2063/2021-03-01")]
     [System.ComponentModel.DesignerCategoryAttribute("code")]
     public class Formel146

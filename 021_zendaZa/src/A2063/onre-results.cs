@@ -752,32 +752,32 @@ namespace A2063 {
         }
 
         private EinheitType GetUnit(string OZ) {
-            solvino.Einheiten.Einheit c = solvino.Einheiten.Einheit.leer;
+            solvino.Einheiten.Einheit c = solvino.Einheiten.Einheit.keine;
             var stufe = sytaTec.Leistungsverzeichnis.Instance.GetStufe(OZ);
             if(stufe == null) return EinheitType.M;
             c = stufe.Einheit._GARVOTOR_Einheit;
             switch (c) {
-                case solvino.Einheiten.Einheit.Stueck:
+                case solvino.Einheiten.Einheit.Stck:
                     return EinheitType.Stk;
-                case solvino.Einheiten.Einheit.Wochen:
+                case solvino.Einheiten.Einheit.wo:
                     return EinheitType.Wo;
-                case solvino.Einheiten.Einheit.Pauschal:
+                case solvino.Einheiten.Einheit.pau:
                     return EinheitType.Pa;
-                case solvino.Einheiten.Einheit.Tage:
+                case solvino.Einheiten.Einheit.d:
                     return EinheitType.D;
-                case solvino.Einheiten.Einheit.Zentimeter:
+                case solvino.Einheiten.Einheit.cm:
                     return EinheitType.Cm;
-                case solvino.Einheiten.Einheit.Stunden:
+                case solvino.Einheiten.Einheit.h:
                     return EinheitType.H;
-                case solvino.Einheiten.Einheit.Kilogramm:
+                case solvino.Einheiten.Einheit.kg:
                     return EinheitType.Kg;
-                case solvino.Einheiten.Einheit.Kilometer:
+                case solvino.Einheiten.Einheit.km:
                     return EinheitType.Km;
-                case solvino.Einheiten.Einheit.Meter:
+                case solvino.Einheiten.Einheit.m:
                     return EinheitType.M;
-                case solvino.Einheiten.Einheit.Quadratmeter:
+                case solvino.Einheiten.Einheit.m2:
                     return EinheitType.M_;
-                case solvino.Einheiten.Einheit.Kubikmeter:
+                case solvino.Einheiten.Einheit.m3:
                     return EinheitType.M_1;
                 default:
                     return EinheitType.M;

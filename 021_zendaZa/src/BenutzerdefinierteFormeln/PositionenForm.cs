@@ -1,7 +1,7 @@
 using DevExpress.XtraEditors;
 using sytaTec;
 using talneRa;
-using talneRa.xctrlItemGrid;
+using static talneRa.xctrlItemGrid;
 using System;
 using System.Drawing;
 using System.Linq;

@@ -1,8 +1,6 @@
 using DevExpress.XtraEditors;
 using garvotor_Imagemanagement;
 using sytaTec;
-using garvotor_systemhandling;
-using PositionVorbereitung;
 using System;
 using System.Drawing;
 using System.Linq;

@@ -143,8 +143,8 @@ public class CAD_ConnectedCurve :
 		// conversion has to keep one segment per entry in the same order.
 		var lret = (GeoTool.MeetPointDef)CAD_ConversionTool._Instance.ConvertConnectedCurve(this).GetClosestSegment(
 			data.CurrentSelectionPoint, ref GP,
-			out segmentStart, out segmentEnd, out retSegment, ref connectedSegment);
-		if (lret == GeoTool.MeetPointDef.MeetIntern)
+			out segmentStart, out segmentEnd, out retSegment, out connectedSegment);
+		if (lret == GeoTool.MeetPointDef.MeetAbsolute)
 		{
 			var curveobj = (CAD_Data_Base)CurveList[retSegment];
 			if (curveobj is CAD_Line)

@@ -2,7 +2,6 @@ using lorlaZa;
 using GeometrieManager;
 using System.IO;
 using System.Collections.Generic;
-using solvino.garvotor_surveyData;
 using BralaVel;
 
 namespace BralaVel

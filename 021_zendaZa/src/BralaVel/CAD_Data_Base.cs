@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using caldero;
-using GraphicCore;
 using galnono;
 using lorlaZa;
 using System.Windows.Forms;

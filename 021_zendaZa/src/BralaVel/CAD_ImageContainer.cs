@@ -2,8 +2,6 @@ using System;
 using System.IO;
 using System.IO.Compression;
 
-using GARVOTOR.Functions;
-using xnaInterface;
 using caldero;
 using galnono;
 using solsaBex;

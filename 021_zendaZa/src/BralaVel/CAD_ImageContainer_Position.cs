@@ -1,12 +1,10 @@
 using System;
 using System.IO.Compression;
 
-using GARVOTOR.Functions;
 using GeometrieManager;
 using caldero;
 using galnono;
 using solsaBex;
-using garvotor_wrapper_MathNet;
 
 namespace BralaVel
 {

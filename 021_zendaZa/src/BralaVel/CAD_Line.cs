@@ -1,8 +1,6 @@
 using System;
 
-using GARVOTOR.Functions;
 using caldero;
-using xnaInterface;
 using lorlaZa;
 using solsaBex;
 
@@ -108,13 +106,13 @@ namespace BralaVel
         /// </summary>
         public override void GripFunction(graphicInteractiveGripTool.GripDataObject grip)
         {
-            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GRIPFUNCTION_SHOW)
+            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
             {
                 grip.AddGripPoint(this.StartVertex.X, this.StartVertex.Y, 0);
                 grip.AddGripPointMoveOffset(this.StartVertex, this.EndVertex, 1);
                 grip.AddGripPoint(this.EndVertex.X, this.EndVertex.Y, 2);
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GRIPFUNCTION_CHANGE)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 double offx;
                 double offy;
@@ -144,7 +142,7 @@ namespace BralaVel
                     }
                 }
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GRIPFUNCTION_REDRAW)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.CloseGripFunctionCurrentObject)
             {
                 Redraw();
             }

@@ -1,8 +1,6 @@
 using System;
 
-using GARVOTOR.Functions;
 using caldero;
-using xnaInterface;
 using lorlaZa;
 
 namespace BralaVel

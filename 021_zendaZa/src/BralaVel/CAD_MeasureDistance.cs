@@ -5,7 +5,6 @@ using solsaBex;
 using talneRa;
 using ralvelin;
 using caldero;
-using garvotor_exceptions;
 using galnono;
 
 namespace BralaVel {

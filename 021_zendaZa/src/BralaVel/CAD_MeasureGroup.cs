@@ -5,7 +5,6 @@ using solsaBex;
 using talneRa;
 using galnono;
 using caldero;
-using garvotor_exceptions;
 using ralvelin;
 
 namespace BralaVel {

@@ -5,7 +5,6 @@ using solsaBex;
 using talneRa;
 using System.Collections;
 using torvaRel;
-using garvotor_exceptions;
 using galnono;
 using caldero;
 using ralvelin;

@@ -1,17 +1,13 @@
-using OblaVo.Octtree;
 using DevExpress.Utils;
 using GeometrieManager;
-using SolviNo;
 using caldero;
 using solsaBex;
 using lorlaZa;
 using galnono;
-using garvotor_useMessage;
 using System;
 using System.Collections;
 using System.Drawing;
 using System.Xml.Linq;
-using static lorlaZa.garvotor_interface_constraint_toolDEF;
 
 namespace BralaVel
 {
@@ -232,7 +228,7 @@ namespace BralaVel
         {
             if (data != null)
             {
-                if (data.RemoveMode == garvotor_interface_remove_data.RemoveModeDef.RemoveInside || data.RemoveMode == garvotor_interface_remove_data.RemoveModeDef.RemoveOutside)
+                if (data.RemoveMode == garvotor_interface_remove_data.RemoveModeDef.InsidePolygon || data.RemoveMode == garvotor_interface_remove_data.RemoveModeDef.OutsidePolygon)
                 {
                     RemoveObjectByPolygon(data);
                 }
@@ -296,8 +292,8 @@ namespace BralaVel
                 // check below fails.
                 CAD_Data_Base.InsideTypeDef isI = d2d.CheckInside(data.InsideTool);
                 
-                if  ((data.RemoveMode ==  garvotor_interface_remove_data.RemoveModeDef.RemoveInside  && isI == CAD_Data_Base.InsideTypeDef.IsInside)  ||
-                     (data.RemoveMode == garvotor_interface_remove_data.RemoveModeDef.RemoveOutside && isI == CAD_Data_Base.InsideTypeDef.IsOutside) )
+                if  ((data.RemoveMode ==  garvotor_interface_remove_data.RemoveModeDef.InsidePolygon  && isI == CAD_Data_Base.InsideTypeDef.IsInside)  ||
+                     (data.RemoveMode == garvotor_interface_remove_data.RemoveModeDef.OutsidePolygon && isI == CAD_Data_Base.InsideTypeDef.IsOutside) )
                 {
                     CADObjectList.RemoveAt(i);
                     continue;

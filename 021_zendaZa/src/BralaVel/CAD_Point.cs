@@ -1,7 +1,5 @@
-using OblaVo.Assimp.Scene;
 using GeometrieManager;
 using talneRa;
-using garvotor_exceptions;
 using lorlaZa;
 using caldero;
 using galnono;

@@ -1,7 +1,5 @@
-using OblaVo.Assimp.Scene;
 using GeometrieManager;
 using talneRa;
-using garvotor_exceptions;
 using lorlaZa;
 using caltaBex;
 using caldero;
@@ -94,7 +92,7 @@ namespace BralaVel {
 
             // The indices from the converted polyline are used to index Vertices directly, so the
             // conversion must keep vertex order and count.
-            if (CAD_ConversionTool._Instance.ConvertPolyline(this).GetClosestSegment(data.CurrentSelectionPoint, foot, out _, out _, out int index1, out int index2, false)) {
+            if (CAD_ConversionTool._Instance.ConvertPolyline(this).GetClosestSegment(data.CurrentSelectionPoint, ref foot, out _, out _, out int index1, out int index2, false)) {
                 CAD_Vertex_3D p1 = (CAD_Vertex_3D) Vertices[index1];
                 CAD_Vertex_3D p2 = (CAD_Vertex_3D) Vertices[index2];
                 graphicInteractiveContextSubcurveDataLine retline = new graphicInteractiveContextSubcurveDataLine();

@@ -1,10 +1,8 @@
-using OblaVo.Assimp.Scene;
 using DevExpress.XtraBars.Docking2010.Views.WindowsUI;
 using GeometrieManager;
 using torvaRel;
 using talneRa;
 using solsaBex;
-using garvotor_exceptions;
 using lorlaZa;
 using ralvelin;
 using dalbetia;
@@ -194,10 +192,10 @@ namespace BralaVel {
             if (MainLayer != null) {
                 MainLayer.Remove(this);
             }
-            CommonDataSymbolCadLayerEntry targetLayer = projectManagementModule.projectManagermentInterface._Instance.CurrentMasterProject.SymbolSource.GetOrCreateLayer(layername);
+            CommonDataSymbolCadLayerEntry targetLayer = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.SymbolSource.GetOrCreateLayer(layername);
             targetLayer.CadLayer.Add(this);
             targetLayer.GetDrawDataBuffer().Redraw();
-            projectManagementModule.projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshCompleteNodes();
+            caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshCompleteNodes();
         }
     }
 }

@@ -5,7 +5,7 @@ using caldero;
 using telsaLor;
 using lorlaZa;
 using galnono;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using solsaBex;
 using System.Collections.Generic;
 using ObreDex;
@@ -166,7 +166,7 @@ namespace BralaVel
             }
 
             SizeF TextMeasurementOffset = new SizeF(0, 0);
-            SizeF TextMeasurement = GL.MeasureTextWithOffset(textSize, TextString, ref TextMeasurementOffset);
+            SizeF TextMeasurement = GL.MeasureTextWithOffset(textSize, TextString, out TextMeasurementOffset);
             // Frame at InsertVertex rotated by TextAngle; the background box and leader ends are
             // built in local coordinates and mapped out through it.
             var result = coordsys.CreateByOriginAndRotation(InsertVertex, TextAngle);
@@ -258,16 +258,16 @@ namespace BralaVel
 
         public override void GripFunction(graphicInteractiveGripTool.GripDataObject grip)
         {
-            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.START)
+            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
             {
-                grip.AddGripPoint(InsertVertex);
+                grip.AddGripPoint(InsertVertex, 0);
                 // The rotation grip sits at the last drawn text length divided by 1.3, so it lies
                 // on the text and follows its width.
-                grip.AddGripPointRotationAngle(InsertVertex, TextAngle, TemporaryTextLength / 1.3);
+                grip.AddGripPointRotationAngle(InsertVertex, TextAngle, TemporaryTextLength / 1.3, 1);
                 if (DrawTextLine && TextLinePA != null)
                     grip.AddGripPoint(TextLinePA, 2);
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangePositions)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 // Grip indices match the order of addition at START: 0 insert point, 1 rotation, 2
                 // leader start.
@@ -290,7 +290,7 @@ namespace BralaVel
                     }
                 }
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.FINISH)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.CloseGripFunctionCurrentObject)
             {
                 Redraw();
             }

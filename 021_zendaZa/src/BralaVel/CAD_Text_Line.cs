@@ -21,6 +21,14 @@ namespace BralaVel
             Right
         }
 
+        /// <summary>
+        /// Values of OnMatrixPoint: Point anchors the text at its insertion point (lower left).
+        /// </summary>
+        public static class TextOnMatrixDef
+        {
+            public const int Point = 1;
+        }
+
 
         public string TextString = string.Empty;
         public double TextAngle;
@@ -131,11 +139,11 @@ namespace BralaVel
 
         public override void GripFunction(graphicInteractiveGripTool.GripDataObject grip)
         {
-            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.START)
+            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
             {
-                grip.AddGripPoint(Vertex1);
+                grip.AddGripPoint(Vertex1, 0);
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangePositions)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 // Moving the single grip shifts the whole segment: Vertex2 keeps its offset from
                 // Vertex1, so length and direction stay.
@@ -156,7 +164,7 @@ namespace BralaVel
                     }
                 }
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.FINISH)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.CloseGripFunctionCurrentObject)
             {
                 Redraw();
             }

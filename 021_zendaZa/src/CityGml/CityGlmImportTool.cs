@@ -68,6 +68,9 @@ namespace CityGml
 					return GmlVersions.Version1;
 				}
 				if (attribute.Value == "http://www.opengis.net/citygml/1.0") {
+					return GmlVersions.Version1;
+				}
+				if (attribute.Value == "http://www.opengis.net/citygml/2.0") {
 					return GmlVersions.Version2;
 				}
 			}

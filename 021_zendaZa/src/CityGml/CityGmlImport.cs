@@ -74,10 +74,9 @@ namespace CityGml
             GmlVersion = version;
 
             int index = (int)GmlVersion;
-            // The enum value is formatted with two digits before being put into the namespace
-            // URIs, so value 1 becomes "01"; all element lookups depend on these namespaces
-            // matching the file.
-            GmlVersionStr = index.ToString("00").Replace(",", ".");
+            // The enum value is formatted as "1.0" or "2.0" before being put into the namespace
+            // URIs; all element lookups depend on these namespaces matching the file.
+            GmlVersionStr = index.ToString("0.0").Replace(",", ".");
 
             _nameSpaceCity = "http://www.opengis.net/citygml/"+ GmlVersionStr;
             _nameSpaceGml = "http://www.opengis.net/gml";
@@ -513,10 +512,10 @@ namespace CityGml
             }
 
             var ret = Garvotor_coordSysAssistent.GetProjectState(WelvaNix.Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen,
-                WelvaNix.ProjektInfo_Epsg.Name, crs.Value, defaultCrsIndex, out epsgProject, out mssg);
+                "CityGML", crs.Value, defaultCrsIndex, out epsgProject, out mssg);
 
 
-            if (ret == ProjectCrsApplicability.Applicable)
+            if (ret == ProjectCrsApplicability.UtmCrs)
             {
                 zendaZa.EPSG_Codes ctc;
                 epsgProject = Garvotor_coordSysAssistent.GetEpsgByValue(isEpsg, crs.Value, out ctc);
@@ -647,15 +646,14 @@ namespace CityGml
                     }
                     ixderen.baseModuleInterface._Instance.GC.ChangeTextProgressBar("Repariere Mesh von: " + volume._Name, Color.Black);
 
-                    // The overlap tolerance of 0.002 is in model units, while 1e-9 only merges
-                    // surface points that are practically identical.
+                    // The snapping distance of 0.002 is in model units, while the colinearity
+                    // tolerance of 1e-9 only catches points that are practically on the line.
                     var fixTry = solvino.zalroRia.MeshMedic.RepairVolumeObject3D(volume, new solvino.zalroRia.MeshMedic.Options(
                         new solvino.zalroRia.MeshMedic.SilentUserPrompter(),
-                        epsilonOverlap: 0.002,
-                        surfaceEpsilonMatch: 1e-9,
-                        debug: false,
-                        removeDuplicates: true,
-                        medicMode: solvino.zalroRia.MeshMedic.MedicModes.FullCleanup
+                        snappingDistance: 0.002,
+                        colinearEpsilon: 1e-9,
+                        keepDuplicate: false,
+                        mode: solvino.zalroRia.MeshMedic.MedicModes.All
                         ));
 
                     //Case of incomplete cleanup

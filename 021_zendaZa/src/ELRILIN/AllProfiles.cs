@@ -1,10 +1,5 @@
-using OBLAVO;
 using GeometrieManager;
-using Infgeo;
 using lorlaZa;
-using garvotor_textRowContainer;
-using garvotor_types;
-using garvotor_vermarkung;
 using System;
 using System.Collections.Generic;
 using System.Data.Common;

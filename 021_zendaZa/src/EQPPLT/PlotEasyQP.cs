@@ -1,6 +1,6 @@
 using System;
 using System.Data;
-using GraphicManager_EQPPLT;
+using GraphicManager_TORBEDEX;
 using System.Data.OleDb;
 using System.Collections.Generic;
 using System.Drawing;
@@ -821,7 +821,7 @@ namespace EQPPLT
             this.GC.CurrentWidth = 0.3;
             this.GC.AddSelectionLayerByObject(1);
             this.GC.SetFollowingObjectsToSelectionLayer(1);
-            GMGeomRectangle ar1 = this.GC.GLAddRectCoord(geomlist.GetMinX() - defgcranddistx, geomlist.GetMinY() - defgcranddisty, geomlist.GetMaxX() + defgcranddistx, geomlist.GetMaxY() + defgcranddisty);
+            GMGeomRectangle ar1 = this.GC.GL.GLAddRectCoord(geomlist.GetMinX() - defgcranddistx, geomlist.GetMinY() - defgcranddisty, geomlist.GetMaxX() + defgcranddistx, geomlist.GetMaxY() + defgcranddisty);
             GMGeomRectangle ar2 = this.GC.GL.GLAddRectCoord(geomlist.GetMinX() - defgcranddistx - 25, geomlist.GetMinY() - defgcranddisty - distancex, geomlist.GetMaxX() + defgcranddistx + distancex, geomlist.GetMaxY() + defgcranddisty + distancex, 0.01);
             this.GC.CurrentWidth = 0.3;
 
@@ -990,7 +990,7 @@ namespace EQPPLT
 
                 double tsizename = 6;
                 double getmetwidth = 10;
-                GraphicManager_EQPPLT.GMGeomText.Alignment at = GraphicManager_EQPPLT.GMGeomText.Alignment.Center;
+                GraphicManager_TORBEDEX.GMGeomText.Alignment at = GraphicManager_TORBEDEX.GMGeomText.Alignment.Center;
 
 
                 if (textmode)
@@ -1039,7 +1039,7 @@ namespace EQPPLT
 
                 if (hgroup.HorizonList.Count > 1)
                 {
-                    at = GraphicManager_EQPPLT.GMGeomText.Alignment.Right;
+                    at = GraphicManager_TORBEDEX.GMGeomText.Alignment.Right;
                 }
 
 
@@ -1517,7 +1517,7 @@ namespace EQPPLT
                                 GeoPoint p = pl1.AddPoint(epoint.XCoord, epoint.YCoord * this.GLSubGraphic.MasstabValueYFactor);
                             }
 
-                            GraphicManager_EQPPLT.GMGeomPolyline gmpl = this.GLSubGraphic.GLAddPolyline(pl1);
+                            GraphicManager_TORBEDEX.GMGeomPolyline gmpl = this.GLSubGraphic.GLAddPolyline(pl1);
 
                             bool retvalue = false;
                             // A legend entry is added only for the first surface with a given

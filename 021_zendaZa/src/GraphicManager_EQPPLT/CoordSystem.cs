@@ -1,9 +1,7 @@
 using solsaBex;
-using garvotorAPP;
 using GeometrieManager;
 using A;
 using System.Xml.Linq;
-using garvotor_ClassHelper.garvotor_Helper;
 
 namespace GraphicManager_EQPPLT
 {

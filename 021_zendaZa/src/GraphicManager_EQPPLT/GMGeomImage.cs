@@ -4,14 +4,9 @@ using System.Data.SqlClient;
 using System.Drawing;
 using System.IO;
 using GeometrieManager;
-using GARVOTOR.Server.Rest;
-using garvotorAPP;
 using solsaBex;
 using A;
-using garvotor_ClassHelper.garvotor_Helper;
-using garvotor_enums;
 using solvino;
-using garvotor_ClassHelper.garvotor_DataAccess;
 
 namespace GraphicManager_EQPPLT
 {
@@ -81,7 +76,7 @@ namespace GraphicManager_EQPPLT
             GeoPoint p2 = new GeoPoint(PeX, PeY);
             GeoPoint ps = new GeoPoint(xp, yp);
             GeoPoint psOut = new GeoPoint();
-            if (GeoTool.Get().CheckPointOnLineDistance(p1, p2, ps, ref psOut, ref lotDist) == GeoTool.MeetPointDef.OnLine)
+            if (GeoTool.Get().CheckPointOnLineDistance(p1, p2, ps, ref psOut, out lotDist) == GeoTool.MeetPointDef.MeetAbsolute)
             {
                 distance = lotDist;
             }
@@ -225,26 +220,26 @@ namespace GraphicManager_EQPPLT
         /// </summary>
         public bool GetFilePath(out string completePath)
         {
-            completePath = FilePath + TT.Lifestock.c46c92f20195decacad3f1b9a4ae0ad12(29529);
+            completePath = FilePath + cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(29529);
             if (File.Exists(completePath))
             {
                 return true;
             }
 
             
-            completePath = FilePath + TT.Lifestock.c46c92f20195decacad3f1b9a4ae0ad12(15182);
+            completePath = FilePath + cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(15182);
             if (File.Exists(completePath))
             {
                 return true;
             }
 
-            completePath = FilePath + TT.Lifestock.c46c92f20195decacad3f1b9a4ae0ad12(29538);
+            completePath = FilePath + cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(29538);
             if (File.Exists(completePath))
             {
                 return true;
             }
 
-            completePath = FilePath + TT.Lifestock.c46c92f20195decacad3f1b9a4ae0ad12(29547);
+            completePath = FilePath + cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(29547);
             if (File.Exists(completePath))
             {
                 return true;

@@ -5,8 +5,6 @@ using System.Drawing.Drawing2D;
 
 using GeometrieManager;
 using solvino;
-using GarvotorFactoryImpls;
-using LayerECM;
 
 namespace GraphicManager_EQPPLT
 {
@@ -701,12 +699,12 @@ namespace GraphicManager_EQPPLT
 				canvas.SetBorderlineMode(false);
 				// The box is drawn filled with no border, so the label stays readable over the
 				// drawing.
-				bool retval4 = canvas.DrawRectangle(posx1 - blanks, posy1 - textsize.Height, posx1 + textsize.Width + blanks, posy1 + blanks);
+				canvas.DrawRectangle(posx1 - blanks, posy1 - textsize.Height, posx1 + textsize.Width + blanks, posy1 + blanks);
 
 				canvas.SetCurrentPenType(GraphicCanvas.PenTypes.PenUser);
 				canvas.UserPen = HighlightPen2;
 				canvas.SetCurrentBrushTypeOne(GraphicCanvas.BrushTypes.BrushGreen);
-				bool retval5 = canvas.DrawText(posx1, posy1, sizetext, 0, canvas.HighlightString, GMGeomText.Alignment.Left);
+				canvas.DrawText(posx1, posy1, sizetext, 0, canvas.HighlightString, GMGeomText.Alignment.Left);
 			}
 		}
 

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using BeltaliaMath;
 using System.Drawing;
 using System.Windows.Forms;
 
@@ -825,7 +824,7 @@ namespace GraphicManager_EQPPLT
                 GeomList.Draw(this);
                 // OwnGM must be set before a normal draw, or this line throws. Module geometry is
                 // overlaid only in the normal display mode.
-                if (OwnGM.UseGraphicMode == GraphicManagerClass.GraphicModes.NormalDisplay)
+                if (OwnGM.UseGraphicMode == GraphicManagerClass.GraphicMode.DisplayMode)
                 {
                     ModuleGeomList.DrawTemp(this, GeomList);
                 }

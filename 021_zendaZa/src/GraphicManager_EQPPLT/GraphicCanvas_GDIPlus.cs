@@ -98,7 +98,7 @@ namespace GraphicManager_EQPPLT
 		public override void Init(Graphics graph)
 		{
 			GraphicsControl = graph;
-			if (OwnGM.UseGraphicMode == GraphicManagerClass.GraphicMode.Display)
+			if (OwnGM.UseGraphicMode == GraphicManagerClass.GraphicMode.DisplayMode)
 			{
 				GraphicsControl.PageUnit = GraphicsUnit.Display;
 			}
@@ -187,10 +187,10 @@ namespace GraphicManager_EQPPLT
 			{
 				GraphicsControl.ScaleTransform(1f, -1f);
 			}
-			float dx = (float)(BaseXCoord - ELRILIN.LocalCoordSystem.ZeroCoordX);
+			float dx = (float)(BaseXCoord - GL.LocalCoordSystem.ZeroCoordX);
 			// Shifts by the drawing's full Y extent so that, after the mirror, the top edge of the
 			// drawing lands near the base point instead of off screen.
-			float dy = (float)((BaseYCoord + (ELRILIN.GetMaxY() - ELRILIN.GetMinY())) * -1.0);
+			float dy = (float)((BaseYCoord + (GL.GetMaxY() - GL.GetMinY())) * -1.0);
 			GraphicsControl.TranslateTransform(dx, dy);
 			// Rotations of 0.1 degree or less are treated as none. With rotation the origin is
 			// also moved left by the drawing's Y distance, because a rotated drawing swaps its
@@ -199,7 +199,7 @@ namespace GraphicManager_EQPPLT
 			{
 				GraphicsControl.RotateTransform((float)HighestMainRotation);
 				GraphicsControl.TranslateTransform((float)(HighestMainOffsetX * -1.0), (float)(HighestMainOffsetY * -1.0));
-				dx = (float)(Math.Abs(ELRILIN.GetDistY()) * -1.0);
+				dx = (float)(Math.Abs(GL.GetDistY()) * -1.0);
 				dy = 0f;
 				GraphicsControl.TranslateTransform(dx, dy);
 			}
@@ -252,17 +252,17 @@ namespace GraphicManager_EQPPLT
 		public override void TransformFromWindowToWorld(double xc, double yc, out double xcworld, out double ycworld, Graphics gp)
 		{
 			GraphicsControl = gp;
-			CoordSystemStack.Add(ELRILIN.LocalCoordSystem);
+			CoordSystemStack.Add(GL.LocalCoordSystem);
 			ResetTransform();
-			CoordSystemStack.Remove(ELRILIN.LocalCoordSystem);
+			CoordSystemStack.Remove(GL.LocalCoordSystem);
 			PointF[] array = new PointF[1];
 			array[0].X = (float)xc;
 			array[0].Y = (float)yc;
 			// Page to World inverts the current world matrix; this throws if the matrix is
 			// singular.
 			GraphicsControl.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, array);
-			xcworld = (double)array[0].X + ELRILIN.LocalCoordSystem.MainOffsetX;
-			ycworld = (double)array[0].Y + ELRILIN.LocalCoordSystem.MainOffsetY;
+			xcworld = (double)array[0].X + GL.LocalCoordSystem.MainOffsetX;
+			ycworld = (double)array[0].Y + GL.LocalCoordSystem.MainOffsetY;
 		}
 		/// <summary>
 		/// Uses whatever transform GraphicsControl currently holds, so the result depends on the
@@ -274,8 +274,8 @@ namespace GraphicManager_EQPPLT
 			array[0].X = (float)xc;
 			array[0].Y = (float)yc;
 			GraphicsControl.TransformPoints(CoordinateSpace.World, CoordinateSpace.Page, array);
-			xcworld = (double)array[0].X + ELRILIN.LocalCoordSystem.MainOffsetX;
-			ycworld = (double)array[0].Y + ELRILIN.LocalCoordSystem.MainOffsetY;
+			xcworld = (double)array[0].X + GL.LocalCoordSystem.MainOffsetX;
+			ycworld = (double)array[0].Y + GL.LocalCoordSystem.MainOffsetY;
 		}
 		/// <summary>
 		/// Same as the window variant but starts from device pixels, so the page unit (mm when
@@ -287,8 +287,8 @@ namespace GraphicManager_EQPPLT
 			array[0].X = (float)xc;
 			array[0].Y = (float)yc;
 			GraphicsControl.TransformPoints(CoordinateSpace.World, CoordinateSpace.Device, array);
-			xcworld = (double)array[0].X + ELRILIN.LocalCoordSystem.MainOffsetX;
-			ycworld = (double)array[0].Y + ELRILIN.LocalCoordSystem.MainOffsetY;
+			xcworld = (double)array[0].X + GL.LocalCoordSystem.MainOffsetX;
+			ycworld = (double)array[0].Y + GL.LocalCoordSystem.MainOffsetY;
 		}
 		/// <summary>
 		/// Inverse of TransformFromWindowToWorld: removes the MainOffset first, then applies the
@@ -298,9 +298,9 @@ namespace GraphicManager_EQPPLT
 		{
 			PointF[] array = new PointF[1];
 			ref PointF reference = ref array[0];
-			reference.X = (float)(xc - ELRILIN.LocalCoordSystem.MainOffsetX);
+			reference.X = (float)(xc - GL.LocalCoordSystem.MainOffsetX);
 			ref PointF reference2 = ref array[0];
-			reference2.Y = (float)(yc - ELRILIN.LocalCoordSystem.MainOffsetY);
+			reference2.Y = (float)(yc - GL.LocalCoordSystem.MainOffsetY);
 			GraphicsControl.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, array);
 			xcworld = array[0].X;
 			ycworld = array[0].Y;
@@ -309,8 +309,8 @@ namespace GraphicManager_EQPPLT
 		{
 			PointF[] array = new PointF[1];
 			ref PointF reference = ref array[0];
-			reference.X = (float)(xc - ELRILIN.LocalCoordSystem.MainOffsetX);
-			array[0].Y = (float)(yc - ELRILIN.LocalCoordSystem.MainOffsetY);
+			reference.X = (float)(xc - GL.LocalCoordSystem.MainOffsetX);
+			array[0].Y = (float)(yc - GL.LocalCoordSystem.MainOffsetY);
 			gp.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, array);
 			xcworld = array[0].X;
 			ycworld = array[0].Y;

@@ -270,7 +270,7 @@ namespace GraphicManager_EQPPLT
             // Only the local points change; PaX..PeY stay as they are.
             double zoomfact = GeoTool.Get().PointDistance(p1, p2)/25*-1;
             GeoTool.Get().LineChangeLength(ref p1, ref p2, zoomfact, zoomfact);
-            if (GeoTool.Get().CheckPointOnLineDistance(p1,p2,pq,ref ppnt, ref distp) == GeoTool.MeetPointDef.POINT_HITLINE)
+            if (GeoTool.Get().CheckPointOnLineDistance(p1,p2,pq,ref ppnt, out distp) == GeoTool.MeetPointDef.MeetAbsolute)
             { dist = distp; }
             return dist;
         }
@@ -414,7 +414,7 @@ namespace GraphicManager_EQPPLT
             GeoPoint pq = new GeoPoint(xp, yp);
             GeoPoint ppnt = new GeoPoint();
             // The hit test uses the diagonal from Pa to Pe, not the four edges.
-            if (GeoTool.Get().CheckPointOnLineDistance(p1, p2, pq, ref ppnt, ref distp) == GeoTool.MeetPointDef.POINT_HITLINE)
+            if (GeoTool.Get().CheckPointOnLineDistance(p1, p2, pq, ref ppnt, out distp) == GeoTool.MeetPointDef.MeetAbsolute)
             { dist = distp; }
             return dist;
         }
@@ -478,15 +478,15 @@ namespace GraphicManager_EQPPLT
             GeoPoint ppnt = new GeoPoint();
             // A later accepted edge replaces the earlier result rather than taking the smaller
             // one.
-            if (GeoTool.Get().CheckPointOnLineDistance(p1, p2, pq, ref ppnt, ref distp) == GeoTool.MeetPointDef.POINT_HITLINE)
+            if (GeoTool.Get().CheckPointOnLineDistance(p1, p2, pq, ref ppnt, out distp) == GeoTool.MeetPointDef.MeetAbsolute)
             { dist = distp; }
             p1 = new GeoPoint(P2X, P2Y);
             p2 = new GeoPoint(P3X, P3Y);
-            if (GeoTool.Get().CheckPointOnLineDistance(p1, p2, pq, ref ppnt, ref distp) == GeoTool.MeetPointDef.POINT_HITLINE)
+            if (GeoTool.Get().CheckPointOnLineDistance(p1, p2, pq, ref ppnt, out distp) == GeoTool.MeetPointDef.MeetAbsolute)
             { dist = distp; }
             p1 = new GeoPoint(P3X, P3Y);
             p2 = new GeoPoint(P1X, P1Y);
-            if (GeoTool.Get().CheckPointOnLineDistance(p1, p2, pq, ref ppnt, ref distp) == GeoTool.MeetPointDef.POINT_HITLINE)
+            if (GeoTool.Get().CheckPointOnLineDistance(p1, p2, pq, ref ppnt, out distp) == GeoTool.MeetPointDef.MeetAbsolute)
             { dist = distp; }
             return dist;
         }
@@ -692,8 +692,8 @@ namespace GraphicManager_EQPPLT
             {
                 if (pprev != null)
                 {                
-                    GeoTool.MeetPointDef test = GeoTool.Get().CheckPointOnLineDistance(pnt, pprev, pq, ref ppnt, ref distp);
-                    if (test == GeoTool.MeetPointDef.POINT_HITLINE)
+                    GeoTool.MeetPointDef test = GeoTool.Get().CheckPointOnLineDistance(pnt, pprev, pq, ref ppnt, out distp);
+                    if (test == GeoTool.MeetPointDef.MeetAbsolute)
                     { 
                         // Keeps the smallest distance over all segments the hit test accepts.
                         if (distp < dist) { dist = distp; }
@@ -788,8 +788,8 @@ namespace GraphicManager_EQPPLT
             {
                 // Every curve, arcs included, is measured as the straight chord from start point
                 // to end point.
-                GeoTool.MeetPointDef test = GeoTool.Get().CheckPointOnLineDistance(curve.GetStartpoint(), curve.GetEndpoint(), pq, ref ppnt, ref distp);
-                if (test == GeoTool.MeetPointDef.POINT_HITLINE)
+                GeoTool.MeetPointDef test = GeoTool.Get().CheckPointOnLineDistance(curve.GetStartpoint(), curve.GetEndpoint(), pq, ref ppnt, out distp);
+                if (test == GeoTool.MeetPointDef.MeetAbsolute)
                 {
                     if (distp < dist) { dist = distp; }
                 }

@@ -655,7 +655,7 @@ namespace GraphicManager_TORBEDEX
                     this.Cursor = Cursors.Hand;
                     panMode = true;
                     GM.DC.SetHighQuality(false);
-                    GM.DC.SetDrawMode(GraphicCanvas.DrawMode.PanningMode);
+                    GM.DC.SetDrawMode(GraphicCanvas.DrawMode.DragMode);
                     GM.StartPanTranslation();
                     panModeX = e.X;
                     panModeY = e.Y;

@@ -991,13 +991,13 @@ namespace GraphicManager_TORBEDEX
         // otherwise one file per master project is used.
         if (MainOptionProjectPath.Length > 0 & MainOptionProjectName.Length > 0 & MainOptionAxisName.Length > 0 )
         {
-          filepath = (MainOptionProjectPath               + @"\" +
+          filepath = (MainOptionProjectPath               + @"/" +
                       MainOptionProjectName               + @"/opt/" +
                       sb                                  + @".pdr");
         }
         else
         {
-          filepath = (caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.ProjectPath               + @"\" +
+          filepath = (caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.ProjectPath               + @"/" +
                       caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.ProjectFileNameWithoutExtension + @".pdr");
         }
 

@@ -1,4 +1,3 @@
-using Okstra.OkstraCore.Utilities;
 using fennoNor.garvotor_Extensions.Generic;
 using System;
 using System.Collections.Generic;
@@ -406,7 +405,7 @@ namespace Okstra
                     ausrundungWert *= -1;
                 }
 
-                OkstraExtentions.SetOkstraProperty(ausrundung, OkstraProperties.NaturalRadius, ausrundungWert);
+                OkstraExtentions.SetOkstraProperty(ausrundung, OkstraObjectProperties.HALBMESSER, ausrundungWert);
                 OkstraExtentions.AddOkstraRelation(gradSegment, OkstraElement.Ausrundung, ausrundung);
             }
 

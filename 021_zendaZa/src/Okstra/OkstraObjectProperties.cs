@@ -52,6 +52,8 @@ namespace Okstra
         public const string RICHTUNG = "Richtung";
         public const string RADIUS_BEGINN = "Radius_zu_Beginn";
         public const string RADIUS_ENDE = "Radius_am_Ende";
+        //Ausrundung
+        public const string HALBMESSER = "Halbmesser";
         public const string PUNKT_GEOMETRIE = "Punktgeometrie";
         
         //Hauptpunkte

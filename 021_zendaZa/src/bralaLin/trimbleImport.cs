@@ -1,7 +1,5 @@
 using torvaRel;
 using solvino;
-using garvotor_interface;
-using garvotor_resourceManager;
 using fenreNo;
 using System;
 using System.Text;

@@ -285,7 +285,7 @@ namespace bridaVo
 
         public VertexDefinition.SlopeAngleTypeDef IF_GetSlopeAngleType()
         {
-            return VertexDefinition.SlopeAngleTypeDef.None;
+            return VertexDefinition.SlopeAngleTypeDef.Complete;
         }
 
         public List<garvotor_interface_gmLayerSlopeContainer> IF_GetSlopeContainerList()

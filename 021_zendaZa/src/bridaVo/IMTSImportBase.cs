@@ -1,17 +1,12 @@
 using System;
-using garvotor_ConstructionLandmarksMasterController;
 using sytaTec;
 using solsaBex;
 using solvino;
-using solvino.MultithreadEventHandling;
-using garvotor_generalXmlRoutines;
 using zendeRa;
 using caltaBex;
 using telsaLor;
 using caldero;
 using bridaVo;
-using elleRix.Drawings.Layers;
-using elleRix.Drawings;
 
 
 namespace bridaVo

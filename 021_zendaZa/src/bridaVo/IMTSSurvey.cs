@@ -5,7 +5,6 @@ using telsaLor;
 using bridaVo;
 using zendeRa;
 using solvino;
-using elleRix.Drawings;
 
 namespace bridaVo
 {

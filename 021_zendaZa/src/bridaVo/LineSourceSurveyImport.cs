@@ -1,6 +1,5 @@
 using valtenia.VectorGeometry;
 using torvaRel;
-using fennoNor.Utilities;
 using caltaBex;
 using WelvaNix;
 using System;
@@ -68,7 +67,7 @@ namespace bridaVo
                     surveyLine sl = new surveyLine();
 
                     sl.LineCode = actline.LineCode;
-                    sl.MyType = actline.IsClosed() ? lineType.closedLine : lineType.line;
+                    sl.MyType = actline.IsClosed() ? lineType.area : lineType.line;
                     sl.Name = actline.Name;
                     // A copy of the list is passed, so clearing or reusing spList does not affect
                     // the line.

@@ -1,11 +1,6 @@
 using WelvaNix;
-using garvotor_enumsAndConstants;
 using solvino;
-using garvotor_language;
 using ralvelin;
-using garvotor_tree;
-using garvotor_tree.Tree;
-using garvotor_tree.Typen;
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -15,9 +10,7 @@ using System.Text;
 using System.Xml;
 using System.Xml.Linq;
 using System.Xml.Schema;
-using static zendaZa.BasisSurveyListErrorMessage;
 using static bridaVo.CommonDataPointAndLineImportErrorMessage;
-using static bridaVo.SurveyImport.SurveyPointExtrasClass;
 
 namespace bridaVo
 {

@@ -6,7 +6,7 @@ using zendeRa;
 using telsaLor;
 using fennoNor;
 using Newtonsoft.Json;
-using Oklabi.NET;
+using Oklabi_NET;
 using System;
 using System.Collections.Generic;
 using System.Linq;

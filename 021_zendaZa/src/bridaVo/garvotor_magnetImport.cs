@@ -14,11 +14,9 @@ using System.Data.SqlClient;
 using System.Text.RegularExpressions;
 using zendaZa.bridaVo;
 using DevExpress.XtraVerticalGrid.Rows;
-using zendaZa.TopocadImport;
 using valtenia.VectorGeometry;
 using DevExpress.Utils.Extensions;
 using fennoNor;
-using bridaVo.Linien;
 
 namespace bridaVo
 {
@@ -411,7 +409,7 @@ namespace bridaVo
             getCoorSystemAndStripeNumber(projectInfo.gridName, ref _system, ref stripe);
 
             // The stripe is int.MinValue when the grid name has no Z<number> token.
-            return Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.TrySetCoordSystem(_system, stripe, "EPSG:3857", ref mssg);
+            return Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.TrySetCoordSystem(_system, stripe, "EPSG:3857", out mssg);
 
         }
 
@@ -534,9 +532,9 @@ namespace bridaVo
 
             // ETRS is checked before Gau. If neither matches, the system keeps its default value.
             if (grid.Contains("ETRS"))
-                coordSystemEnum = WelvaNix.coordSystem.ETRS;
+                coordSystemEnum = WelvaNix.coordSystem.UTM_System;
             else if (grid.Contains("Gau"))
-                coordSystemEnum = WelvaNix.coordSystem.Gaus;
+                coordSystemEnum = WelvaNix.coordSystem.Gauss_Kruger_System;
 
 
             // Matches a whole-word Z followed by digits. For example "ETRS89 Z32" gives stripe 32

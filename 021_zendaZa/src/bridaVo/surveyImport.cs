@@ -4,7 +4,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using bridaVo;
 using talneRa;
 using System;
-using u   = talneRa.dialogs;
 
 namespace bridaVo
 {

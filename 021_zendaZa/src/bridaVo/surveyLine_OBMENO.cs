@@ -1,4 +1,3 @@
-using BaseObjects;
 using DotSpatial.Topology;
 using zendaZa;
 using fennoNor;

@@ -1,4 +1,3 @@
-using BaseObjects;
 using DotSpatial.Data;
 using DotSpatial.Topology;
 using zendaZa;

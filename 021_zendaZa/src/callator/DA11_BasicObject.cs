@@ -87,7 +87,7 @@ namespace callator
             D11obj.position.OzOutput= lvPos.OzOutput;
             D11obj.flag = Datenart11.Kennzeichen.leer;
             D11obj.brzOrtID = cLink.FormattedBrzOrtID;
-            bool writeOk = D11obj.createDA11Line(false, out refPageNum, isRounded: true);
+            bool writeOk = D11obj.createDA11Line(false, out refPageNum, increaseNumber: true);
             return true;
         }
     }

@@ -13,7 +13,7 @@ namespace callator
         public DA11_parentCoupleLink() { }
         public DA11_parentCoupleLink(isl_interface_DA11_parentCoupleObject original)
         {
-            SetLink(original);
+            SetLink((InterfaceReferenceGUID)original);
         }
         public override void DefineSerializationData(SerializationCallback cb)
         {
@@ -57,7 +57,7 @@ namespace callator
         public DA11_childCoupleLink() { }
         public DA11_childCoupleLink(garvotor_interface_DA11_childCoupleObject original)
         {
-            SetLink(original);
+            SetLink((InterfaceReferenceGUID)original);
         }
         public override void DefineSerializationData(SerializationCallback cb)
         {

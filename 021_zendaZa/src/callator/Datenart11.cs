@@ -25,7 +25,9 @@ namespace callator
             Z = 3,
             P = 4,
             S = 5,
-            leer = 6
+            leer = 6,
+            zero = 7,
+            N = 8
         }
 
         public enum RowAttributes
@@ -34,6 +36,19 @@ namespace callator
             firstLine = 1,
             lastLine = 2
         }
+
+        // Formula numbers (see GetResult) and unit texts of the DA11 lines
+        public const string formelEnde = ";";
+        public const string formelFläche = "84";
+        public const string formelFlächeOhne = "91";
+        public const string formelFächeGRD = "80";
+        public const string formelFlächeOhneGRD = "85";
+        public const string formelRadCircle = "87";
+        public const string SegmentAreaOnly = "89";
+        public const string tQuadratmeter = "m2";
+        public const string tLaufmeter = "m";
+        public const string tStueck = "Stk";
+        public const string tAnzahl = "Anzahl";
 
         public string CreationPeriod { get; set; } = "";
 
@@ -844,9 +859,9 @@ namespace callator
 
             bool newPhase = true;
             // In popup mode during the VorVerhandlung phase, long formulas are not split.
-            if (exportD11._Instance.GeneralMode == exportD11.ExportModes.enumpopup)
+            if (exportD11._Instance.GeneralMode == generalExportMode.POPUP)
             {
-                if (Leistungsverzeichnis.Instance.ProjektPhase == Leistungsverzeichnis.PhaseEnum.VorVerhandlung)
+                if (Leistungsverzeichnis.Instance.ProjektPhase == Leistungsverzeichnis.Projektphasen.Angebot)
                 {
                     newPhase = false;
                 }
@@ -918,7 +933,7 @@ namespace callator
                     if (this.commentText.Length > commentTextLength)
                     {
                         List<string> stringList = null;
-                        if (IF.getWrappedText(this.commentText, commentTextLength, ref stringList))
+                        if (IF.getWrappedText(this.commentText, commentTextLength, out stringList))
                         {
                             if (stringList.Count > 0)
                             {
@@ -1171,8 +1186,13 @@ namespace callator
                             break;
 
                         // Every other formula writes up to five values, each formatted to seven
-                        // columns.
+                        // columns; a line without values keeps its formula text (free formulas
+                        // such as "00").
                         default:
+                            if (valueList.Count == 0 && strValue != string.Empty)
+                            {
+                                break;
+                            }
                             digitCounter = 0;
                             strValue = ";";
                             foreach (double value in valueList)

@@ -33,8 +33,8 @@ namespace callator
             D11valueRow.objectName = D11CommentRow.commentText; //verknüpfung wichtig für loging
             D11valueRow.strValue = strValue;
 
-            D11CommentRow.createDA11Line();
-            D11valueRow.createDA11Line();
+            D11CommentRow.createDA11LineVL();
+            D11valueRow.createDA11LineVL();
         }
     }
 }

@@ -9,7 +9,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using static zendaZa.garvotor_d11Export.garvotor_VOB_Rules;
-using static elleRix.DataBaseHooks;
 
 namespace callator
 {
@@ -181,7 +180,7 @@ namespace callator
 
             if (v3D.ComponentType.QTORule.HasVolumePosition())
             {
-                if (v3D.volumeState != VolumeObject3D.closeStatus.geschlossen)
+                if (v3D.volumeState != VolumeObject3D.closeStatus.closed)
                 {
                     string message = "Das Volumen wird nicht korrect berechnet, da die Box-Position verändert wird: ";
                     if(isD11)
@@ -221,38 +220,38 @@ namespace callator
                 printBufferItem newItem = null;
                 foreach(var pos in _upperAreaPositions)
                 {
-                    newItem = pBuffer.getValueByType(QuantityTypes.UpperSideArea);
-                    calcGroup(ref pBuffer, pos, newItem, QuantityTypes.UpperSideArea);
+                    newItem = pBuffer.getValueByType(QuantityTypes.Top);
+                    calcGroup(ref pBuffer, pos, newItem, QuantityTypes.Top);
                 }
                 foreach (var pos in _midAreaPositions)
                 {
                     // Mid area positions read both the upper and the lower side from the same
                     // buffer.
-                    newItem = pBuffer.getValueByType(QuantityTypes.UpperSideArea);
-                    printBufferItem pI2 = pBuffer.getValueByType(QuantityTypes.LowerSideArea);
+                    newItem = pBuffer.getValueByType(QuantityTypes.Top);
+                    printBufferItem pI2 = pBuffer.getValueByType(QuantityTypes.Bottom);
                     calcMidArea(ref pBuffer, pos,  newItem, pI2);
                 }
                 foreach (var pos in _outerSidePositions)
                 {
-                    newItem = pBuffer.getValueByType(QuantityTypes.OuterSideArea);
-                    calcGroup(ref pBuffer, pos, newItem, QuantityTypes.OuterSideArea);
-                    writeHoles(pos, actCont, pBuffer, QuantityTypes.OuterSideArea);
+                    newItem = pBuffer.getValueByType(QuantityTypes.SideOuter);
+                    calcGroup(ref pBuffer, pos, newItem, QuantityTypes.SideOuter);
+                    writeHoles(pos, actCont, pBuffer, QuantityTypes.SideOuter);
                 }
                 foreach (var pos in _innerSidePositions)
                 {
-                    newItem = pBuffer.getValueByType(QuantityTypes.InnerSideArea);
-                    calcGroup(ref pBuffer, pos, newItem, QuantityTypes.InnerSideArea);
+                    newItem = pBuffer.getValueByType(QuantityTypes.SideInner);
+                    calcGroup(ref pBuffer, pos, newItem, QuantityTypes.SideInner);
                 }
                 foreach (var pos in _frontPositions)
                 {
-                    newItem = pBuffer.getValueByType(QuantityTypes.FrontSideArea);
-                    calcGroup(ref pBuffer, pos, newItem, QuantityTypes.FrontSideArea);
+                    newItem = pBuffer.getValueByType(QuantityTypes.SideFront);
+                    calcGroup(ref pBuffer, pos, newItem, QuantityTypes.SideFront);
                      
                 }
                 foreach (var pos in _lowerAreaPositions)
                 {
-                    newItem = pBuffer.getValueByType(QuantityTypes.LowerSideArea);
-                    calcGroup(ref pBuffer, pos, newItem, QuantityTypes.LowerSideArea);
+                    newItem = pBuffer.getValueByType(QuantityTypes.Bottom);
+                    calcGroup(ref pBuffer, pos, newItem, QuantityTypes.Bottom);
                 }
                 foreach (var pos in _volumePositions)
                 {
@@ -394,12 +393,12 @@ namespace callator
                 newItem = null;
                 foreach (var pos in _upperAreaPositions)
                 {
-                    newItem = pBuffer.getValueByType(QuantityTypes.UpperSideArea);
+                    newItem = pBuffer.getValueByType(QuantityTypes.Top);
                     pos.posSumValue += writeArea(pos, newItem);
                 }
                 foreach (var pos in _outerSidePositions)
                 {
-                    newItem = pBuffer.getValueByType(QuantityTypes.OuterSideArea);
+                    newItem = pBuffer.getValueByType(QuantityTypes.SideOuter);
                     pos.posSumValue += writeArea(pos, newItem);
                 }
                 foreach (var pos in _midAreaPositions)
@@ -411,17 +410,17 @@ namespace callator
                 }
                 foreach (var pos in _innerSidePositions)
                 {
-                    newItem = pBuffer.getValueByType(QuantityTypes.InnerSideArea);
+                    newItem = pBuffer.getValueByType(QuantityTypes.SideInner);
                     pos.posSumValue += writeArea(pos, newItem);
                 }
                 foreach (var pos in _frontPositions)
                 {
-                    newItem = pBuffer.getValueByType(QuantityTypes.FrontSideArea);
+                    newItem = pBuffer.getValueByType(QuantityTypes.SideFront);
                     pos.posSumValue += writeArea(pos, newItem);
                 }
                 foreach (var pos in _lowerAreaPositions)
                 {
-                    newItem = pBuffer.getValueByType(QuantityTypes.LowerSideArea);
+                    newItem = pBuffer.getValueByType(QuantityTypes.Bottom);
                     pos.posSumValue += writeArea(pos, newItem);
                 }
                 foreach (var pos in _volumePositions)
@@ -652,7 +651,7 @@ namespace callator
         public override bool writeResultSimple(lvPosition actPos)
         {
             writeAdditionalComments(actPos);
-            writeComment(actPos, constApp.QtoComment + fullName);
+            writeComment(actPos, fullName);
             string aus = actPos.getDA11Formula91(this.totalValueVolume, true, true);
             string aus2 = writeFormula91(actPos, aus, Datenart11.Kennzeichen.leer);
             return true;

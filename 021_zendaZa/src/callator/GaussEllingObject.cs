@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using garvotorFormulaControl;
 using static callator.exportD11;
 using static System.Collections.Specialized.BitVector32;
 using callator;

@@ -3,10 +3,8 @@ using solsaBex;
 using lorlaZa;
 using zendeRa;
 using caltaBex;
-using caltaBex.Modules.Extensions;
 using fennoNor;
 using fennoNor.garvotor_common;
-using ONOrm = garvotor_onrm_basis;
 
 namespace callator
 {

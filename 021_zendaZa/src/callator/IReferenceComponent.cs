@@ -131,7 +131,12 @@ namespace callator
         /// <summary>
         /// Fehler
         /// </summary>
-        err
+        err,
+
+        /// <summary>
+        /// LV 1997
+        /// </summary>
+        brz_LV1997
     }
 
     /// <summary>
@@ -170,7 +175,8 @@ namespace callator
         /// </summary>
         root,
         step,
-        item
+        item,
+        body
     }
 
     /// <summary>
@@ -221,7 +227,8 @@ namespace callator
         [Description("Fläche Unterseite")]BaseArea = 4,
         [Description("Mantelfläche")]LateralArea = 5,
         [Description("Länge")]Length = 6,
-        [Description("Mittlere Fläche")]AverageArea = 7
+        [Description("Mittlere Fläche")]AverageArea = 7,
+        [Description("Bezugsblatt")]ReferenceSheet = 8
     }
 
     /// <summary>
@@ -232,6 +239,7 @@ namespace callator
         BRZ,
         FILE,
         WEBSERVICE,
+        POPUP,
     }
 
 
@@ -283,7 +291,8 @@ namespace callator
         vl,
         userFormula,
         unbekannt,
-        handaufmass
+        handaufmass,
+        Mm
     }
 
     /// <summary>
@@ -337,7 +346,16 @@ namespace callator
         /// DA11 export flavour, either REB 1979 or REB 2009.
         /// </summary>
         D11_79,
-        D11_09
+        D11_09,
+
+        // Orders of the line writers (REB 23.038, markers, order by URS-ID, billing order, counting
+        // on the current page); no
+        // export option sets them.
+        REB_23038,
+        Marker,
+        orderByURSID,
+        Aufm_Aus,
+        aktSeitenZaehler
     }
 
     /// <summary>
@@ -376,6 +394,11 @@ namespace callator
         /// <summary>
         /// Einbaumenge verdünnt
         /// </summary>
-        other
+        other,
+
+        /// <summary>
+        /// Stationierte Fläche
+        /// </summary>
+        statArea
     }
 }

@@ -7,7 +7,6 @@ using solsaBex;
 using sytaTec;
 using talneRa;
 using solvino;
-using garvotor_localization_base;
 using fennoNor;
 
 namespace callator
@@ -269,8 +268,8 @@ namespace callator
             string tempRef1;
 
             new Datenart11(cLink, mainPos, fullName, "19", Datenart11.Kennzeichen.Stern) { commentText = "Rechnung über Punktliste " + pointName }.createDA11Line(false, out tempOut, true);
-            new Datenart11(cLink, mainPos, fullName, "00", Datenart11.Kennzeichen.H) { description = "X-Hochwert:", strValue = garvotorFormat.format(v1.X) }.createDA11Line(true, out tempRef1, true);
-            bool z = new Datenart11(cLink, mainPos, fullName, "00", Datenart11.Kennzeichen.H) { description = "Y-Höhe:", strValue = garvotorFormat.format(v1.Y) }.createDA11Line(true, out tempRef2, true);
+            new Datenart11(cLink, mainPos, fullName, "00", Datenart11.Kennzeichen.H) { description = "X-Hochwert:", strValue = garvotorFormat.format(v1.X, 3) }.createDA11Line(true, out tempRef1, true);
+            bool z = new Datenart11(cLink, mainPos, fullName, "00", Datenart11.Kennzeichen.H) { description = "Y-Höhe:", strValue = garvotorFormat.format(v1.Y, 3) }.createDA11Line(true, out tempRef2, true);
             return (tempRef1, tempRef2);
         }
 
@@ -364,7 +363,7 @@ namespace callator
             lvPosition mainPos;
             // In REB 23038 mode the main position is the first one after sorting. Otherwise it is
             // the first position without thickness. With an empty list both branches fail on [0].
-            if (exportD11._Instance.REB_Mode == REB_Mode.REB_23038)
+            if (exportD11._Instance.REB_Mode == exportREB_Mode.REB_23038)
             {
                 lvPosListDirect.Sort();
                 mainPos = lvPosListDirect[0];
@@ -762,7 +761,7 @@ namespace callator
             Datenart11 da11;
             if (geomFactor != 0)
             {
-                reason = reason + " ; " + garvotorFormat.format(geomFactor);
+                reason = reason + " ; " + garvotorFormat.format(geomFactor, 3);
             }
             else
             {
@@ -1322,7 +1321,7 @@ namespace callator
 
             // Outside the calculation phase, objects that are already calculated are left out of
             // the export.
-            if (Leistungsverzeichnis.Instance.ProjektPhase != ProjektPhasen.Kalkulation)
+            if (Leistungsverzeichnis.Instance.ProjektPhase != Leistungsverzeichnis.Projektphasen.Angebot)
             {
                 if (cLink.IsCalculated())
                 {
@@ -1354,7 +1353,7 @@ namespace callator
             }
 
             int last = pList.Count - 1;
-            if (pList[last].isValid == CoordState.Valid)
+            if (pList[last].isValid == pointNumber.typ.valid)
             {
                 return pList[last].PointName;
             }
@@ -1383,7 +1382,7 @@ namespace callator
                 return "Index" + " nicht vorhanden";
             }
 
-            if (pList[pIndex].isValid == CoordState.Valid)
+            if (pList[pIndex].isValid == pointNumber.typ.valid)
             {
                 return pList[pIndex].PointName;
             }
@@ -1411,7 +1410,7 @@ namespace callator
                 return 0;
             }
 
-            if (pList[pIndex].isValid == CoordState.Valid)
+            if (pList[pIndex].isValid == pointNumber.typ.valid)
             {
                 // Assumes that a valid pointNumber is a GeoPoint. Otherwise the cast throws.
                 return ((GeoPoint)pList[pIndex]).Z;

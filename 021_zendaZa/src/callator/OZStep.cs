@@ -1,6 +1,3 @@
-using garvotor.DataAustausch;
-using garvotor.Export;
-using garvotorXml;
 using System;
 using System.Collections.Generic;
 using System.Linq;

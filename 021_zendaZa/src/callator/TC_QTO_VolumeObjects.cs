@@ -264,7 +264,7 @@ namespace callator
             Vector3d actNormal = null;
             double maxAngle = 1.5533430342749535; //angle 89° in Bogenmaß
 
-            TriangleGroupExtended mainSurface = new TriangleGroupExtended("test", TriangleGroupQuantityTypes.QTO_MainSurface);
+            TriangleGroupExtended mainSurface = new TriangleGroupExtended("test", TriangleGroupQuantityTypes.Top);
             foreach (var actTriangle in tC.GetCompleteTriangleList())
             {
                 actNormal = actTriangle.NormalVector.Normalize();

@@ -29,13 +29,13 @@ namespace callator
         public TriangulationContainerExtended FromContainer(TriangulationContainer container)
         {
             if (container is TriangulationContainerExtended extended &&
-                  extended.GroupList.GetGroupList().All(g => g.GetTriangleCount() == 0 || g is TriangleGroupExtended))
+                  extended.Groups.All(g => g.Triangles.Count == 0 || g is TriangleGroupExtended))
             {
-                extended.GroupList.RemoveAll(g => !(g is TriangleGroupExtended));
+                extended.Groups.RemoveAll(g => !(g is TriangleGroupExtended));
                 return extended;
             }
 
-            return TC_QTO_VolumeObjects.AnalyzeAreas(".TriangulationContainerExtended", container, 89, 91, false, false, false, out _);
+            return TriangulationContainerExtended.FromContainer(container);
         }
     }
 }

@@ -256,6 +256,7 @@ namespace callator
                     actEE.shortText = actPos.ShortText;
                     actEE.unit = actPos.unit;
                     actEE.area = 0;
+                    actEE.isLine = true;
                     actEE.length = length;
                     actEE.name = "Länge aus " + fullName;
                     actEE.width = actPos.witdh;
@@ -404,7 +405,7 @@ namespace callator
                     {
                         newD11.flag = Datenart11.Kennzeichen.H;
                     }
-                    else if (exportD11._Instance.REB_Mode == REB_Modes.Marker)
+                    else if (exportD11._Instance.REB_Mode == exportREB_Mode.Marker)
                     {
                         newD11.flag = Datenart11.Kennzeichen.E;
                     }
@@ -555,7 +556,7 @@ namespace callator
                         kopfFormelD11.flag = Datenart11.Kennzeichen.H;
                     }
                 }
-                else if (exportD11._Instance.REB_Mode == REB_Modes.Marker)
+                else if (exportD11._Instance.REB_Mode == exportREB_Mode.Marker)
                 {
                     double offsetX;
                     double offsetY;
@@ -578,7 +579,7 @@ namespace callator
                     WriteAreaByCoord2009(mastPos, formula, isfactors, isExportFormula09, polyCount, ref finalIDval);
                 }
             }
-            else if (exportD11._Instance.REB_Mode == REB_Modes.Marker || exportD11._Instance.LineAreaCalcMode == lineAreaCalcModes.length)
+            else if (exportD11._Instance.REB_Mode == exportREB_Mode.Marker || exportD11._Instance.LineAreaCalcMode == lineAreaCalcModes.length)
             {
                 WriteAreaByLength(mastPos, ref finalIDval);
             }

@@ -1,4 +1,3 @@
-using garvotorTree;
 using WelvaNix;
 using System;
 using System.Collections.Generic;
@@ -589,7 +588,7 @@ namespace callator
                     posTest.Einheit = solvino.Einheiten.Parse(einh1);
                     if (strPosOZ.Length >= stringLengthMask)
                     {
-                        if (posTest.Einheit._GARVOTOR_Einheit == solvino.Einheiten.Einheit.NULL)
+                        if (posTest.Einheit._GARVOTOR_Einheit == solvino.Einheiten.Einheit.keine)
                         {
                             solvino.GARVOTOR_errorList._Instance.addError(einh1 + " ist keine zulässige Einheit BRZ-OZ: " + OZ);
                         }

@@ -492,7 +492,7 @@ namespace callator
             if (!nextExportLine.isSmallerAsOther(end))
             {
                 exportD11._Instance.addError(OZ + " -> there are more data rows as accepted in selected data block " +
-                    nextExportLine.ToString() + " -> " + end.ToString() );
+                    nextExportLine.ToString() + " -> " + end.ToString(), OZ);
             }
             // Returns the stored instance, not a copy. A caller that changes it moves this space's
             // export position.
@@ -798,7 +798,7 @@ namespace callator
                         break;
                     case "R3": //String calc
                         double result;
-                        if (fennoNor.Parser.TryEvaluate(strValue.Replace(" ", ""), out result, fennoNor.Parser.Mode.evalString))
+                        if (fennoNor.Parser.TryEvaluate(strValue.Replace(" ", ""), out result, fennoNor.Parser.Mode.Normal))
                         {
                             firstResult = result;
                         }
@@ -811,10 +811,10 @@ namespace callator
                         break;
                 }
 
-                firstResult = talneRa.IF.CommercialRound(firstResult);
+                firstResult = talneRa.IF.CommercialRound(firstResult, 3);
                 // The second result is the rounded first result times the factor. With factor 0 it
                 // is 0.
-                secondResult = talneRa.IF.CommercialRound((firstResult * this.factor));
+                secondResult = talneRa.IF.CommercialRound((firstResult * this.factor), 3);
             }
             catch
             {

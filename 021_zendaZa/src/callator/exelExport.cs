@@ -1,7 +1,6 @@
 using solsaBex;
 using solvino;
 using ralvelin;
-using garvotor_SchemaServer;
 using caldero;
 using fennoNor;
 using System;

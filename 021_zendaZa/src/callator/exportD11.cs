@@ -121,6 +121,17 @@ private int lineCounter3D = 0;
 
         public static string d11Format = "0.000";
 
+        // Formula column of 3D line and point lines, and the separator inside their comments
+        public const string PLACEHOLDER_FOR_PAGENUMBER = "00";
+        public const string GARVOTOR_COMMENT_SEPERATOR = ":";
+
+        // Pieces of the simple formulas written by 021's parameter objects (Parameter_Bulge):
+        // no marker before a product, a factor sign, and a factor sign that doubles the next value
+        // (both slope faces of a voute).
+        public const string NICHTFREI = "";
+        public const string TIMES = "*";
+        public const string TIMES2 = "*2*";
+
         public bool IsCreateAZ
         {
             get { return createAZ; }
@@ -464,7 +475,7 @@ private int lineCounter3D = 0;
                             foreach (VolumeObject3DStorageItem item3D in actualObjList)
                             {
 
-                                if (ComponentQTO_Tools.createFormula91(locF, item3D.VolumeObject3D, ref locValue, ref locFormula))
+                                if (ComponentQTO_Tools.createFormula91(locF, item3D.VolumeObject3D, out locValue, out locFormula))
                                 {
                                     locValue = "Anzahl " + locValue + "*" + groupDict[key].Count.ToString();
                                     locMO = new formulaObj(locQTOq.OZ, "Kanalisation", locQTOq.Comment, locValue, null);
@@ -514,7 +525,7 @@ private int lineCounter3D = 0;
                                 {
                                     foreach (VolumeObject3DStorageItem item3D in cp.Values.ToList())
                                     {
-                                        if (ComponentQTO_Tools.createFormula91(locQTOq.Formula, item3D.VolumeObject3D, ref locValue, ref locFormula))
+                                        if (ComponentQTO_Tools.createFormula91(locQTOq.Formula, item3D.VolumeObject3D, out locValue, out locFormula))
                                         {
 
                                             locMO = new formulaObj(locQTOq.OZ, cp.Name, locQTOq.Comment, locValue, null);
@@ -1060,9 +1071,9 @@ private int lineCounter3D = 0;
                     posDict[locKey].listOfObj.Add(mO);
 
                     lvPositionSort locPosInDict = posDict[locKey];
-                    if (!(locPosInDict.myType == geomType.None))
+                    if (!(locPosInDict.myType == geomType.Undefined))
                     {
-                        if (!(locPosInDict.myType == lvPos.myGeomType) && !(lvPos.myGeomType == geomType.None))
+                        if (!(locPosInDict.myType == lvPos.myGeomType) && !(lvPos.myGeomType == geomType.Undefined))
                         {
                             if (!bothofAreaType(lvPos, locPosInDict))
                             {
@@ -1072,7 +1083,7 @@ private int lineCounter3D = 0;
                     }
 
 
-                    if (posDict[locKey].myType == geomType.None)
+                    if (posDict[locKey].myType == geomType.Undefined)
                     {
                         posDict[locKey].myType = lvPos.myGeomType;
                     }
@@ -1549,10 +1560,10 @@ private int lineCounter3D = 0;
             foreach (formulaQTO locQTOq in qtoRule.Formulas)
             {
                 locMO = null;
-                if (ComponentQTO_Tools.testFormula(locQTOq.Formula, ref locExp) == formulaTestResult.formulaREB)
+                if (ComponentQTO_Tools.testFormula(locQTOq.Formula, out locExp) == formulaTestResult.isREB)
                 {
 
-                    if (ComponentQTO_Tools.createFormulaREB(locQTOq.Formula, v3d, ref varList, ref locExp))
+                    if (ComponentQTO_Tools.createFormulaREB(locQTOq.Formula, v3d, out varList, out locExp))
                     {
                         locMO = new formulaObj(locQTOq.OZ, v3d._Name, locQTOq.Comment, locQTOq.FormulaType, varList, volO.cLink);
 
@@ -1560,7 +1571,7 @@ private int lineCounter3D = 0;
                     }
 
                 }
-                else if (ComponentQTO_Tools.createFormula91(locQTOq.Formula, v3d, ref locValue, ref locExp))
+                else if (ComponentQTO_Tools.createFormula91(locQTOq.Formula, v3d, out locValue, out locExp))
                 {
                     locMO = new formulaObj(locQTOq.OZ, v3d._Name, locQTOq.Comment, locValue, volO.cLink);
                 }
@@ -1779,9 +1790,9 @@ private int lineCounter3D = 0;
         {
             foreach(lvPosition p in LvPos)
             {
-                if(p.myGeomType != geomType.None)
+                if(p.myGeomType != geomType.Undefined)
                 {
-                    if (p.myGeomType != locType & locType != geomType.None)
+                    if (p.myGeomType != locType & locType != geomType.Undefined)
                     {
                         if (!bothofAreaType(p, locType))
                         {
@@ -2183,7 +2194,7 @@ private int lineCounter3D = 0;
                 {
                     double sehne = 0;
                     double stich = 0;
-                    bool test = arc1.GetSehneUndStich(ref sehne, ref stich);
+                    bool test = arc1.GetSehneUndStich(out sehne, out stich);
                     D11Arc locArc = new D11Arc();
                     locArc._Radius = arc1.RADIUS;
                     locArc._Sehne = sehne;
@@ -2882,7 +2893,7 @@ private int lineCounter3D = 0;
 
             GARVOTOR_errorList._Instance.clearErrors();
 
-            PageCounterTool._Instance.resetCounters(startPageNumber);
+            PageCounterTool._Instance.resetCounters(startPageNumber, 0, 0);
 
             bool ok = openExportStream(filePath);
 
@@ -2989,7 +3000,7 @@ private int lineCounter3D = 0;
             if (tempVal > 0)
             {
 
-                return string.Format("0.00", tempVal);
+                return string.Format("{0:0.00}", tempVal);
 
             }
             else
@@ -5218,6 +5229,13 @@ private int lineCounter3D = 0;
 
 
             this.addVolumeObject((triangleArea)upperArea, (triangleArea)lowerArea, thickness, objectName, (lvPosition)volumePos, locLVP);
+        }
+
+        /// <summary>
+        /// Nothing to do here after a coupling: the module of the parent object does that work.
+        /// </summary>
+        public void IF_PerformAfterCoupleCreation(garvotor_interface_DA11_childCoupleObject coupleObject)
+        {
         }
 
         public void IF_CallDummyFunction()

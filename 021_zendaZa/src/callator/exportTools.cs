@@ -3,14 +3,9 @@ using System.Linq;
 
 using System.IO;
 
-using garvotor_CalXML;
-using garvotor_Settings;
 
 using GeometrieManager;
-using garvotor_BauteilTools;
-using garvotor_BauObjectHandler;
 
-using garvotor_BauCAD;
 using talneRa;
 using caldero;
 using solsaBex;

@@ -1,5 +1,3 @@
-using garvotor.ExportD11;
-using garvotor.FacadeTorroRix.Content;
 using sytaTec;
 using System;
 

@@ -188,7 +188,7 @@ namespace callator
 
             // Any value the parser cannot evaluate gives 0, so it cannot be told apart from a real
             // result of 0.
-            if (Parser.TryEvaluate(this.GetSimpleFormula().Replace("=", ""), out value, Parser.Mode.FAIL_ON_ERROR))
+            if (Parser.TryEvaluate(this.GetSimpleFormula().Replace("=", ""), out value, Parser.Mode.Normal))
             {
                 return value;
             }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using ENUMs_GARVOTOR;
 using talneRa;
 using sytaTec;
 using caldero;
@@ -417,7 +416,7 @@ namespace callator
             writeAdditionalComments(actPos);
 
             //write element name
-            writeComment(actPos, da11.th + fullName);
+            writeComment(actPos, fullName);
 
             string eqResult = actPos.getDA11Formula91(getTotalArea(), true, true);
             writeFormula91(actPos, eqResult, Datenart11.Kennzeichen.leer);
@@ -444,7 +443,7 @@ namespace callator
             lvPosition lastPosition = null;
             // In this billing mode the positions are resorted before writing because new lists may
             // have been added.
-            if (exportD11._Instance.REB_Mode == EBOrderPos.Aufm_Aus)
+            if (exportD11._Instance.REB_Mode == exportREB_Mode.Aufm_Aus)
             {
                 //nach least info updates sortieren falls neue listen reingekommen sind
                 lvPosListDirect.Sort();

@@ -277,7 +277,7 @@ namespace callator {
             }
             // Sorting only in normal mode decides which position comes first and carries the
             // formula.
-            if (exportD11._Instance.REB_Mode == exportModi.normal) {
+            if (exportD11._Instance.REB_Mode == exportREB_Mode.D11_09) {
                 lvPosListDirect.Sort();
             }
 
@@ -296,7 +296,7 @@ namespace callator {
             // join an earlier total.
             closePreviousQTs(lvPos);
             List<string> formulaList = new List<string>();
-            if (exportD11._Instance.REB_Mode == exportModi.normal) {
+            if (exportD11._Instance.REB_Mode == exportREB_Mode.D11_09) {
                 foreach (CAD_Curve curve in ccurve.CurveList) {
                     if (curve is CAD_Arc) {
                         // Arc

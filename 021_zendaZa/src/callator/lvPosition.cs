@@ -24,7 +24,7 @@ namespace callator
         public double witdh = 0;
         public double thickness = 0;
         public double specificWeight = 0;
-        public geomType myGeomType = geomType.def;
+        public geomType myGeomType = geomType.Undefined;
 
         public double posSumValue = 0;
         public bool useThickness = false;
@@ -132,7 +132,7 @@ namespace callator
             else
             {
                 double formulaVal;
-                if (Parser.TryEvaluate(userFactor, out formulaVal, Parser.Mode.All))
+                if (Parser.TryEvaluate(userFactor, out formulaVal, Parser.Mode.Normal))
                 {
                     return true;
                 }
@@ -156,7 +156,7 @@ namespace callator
                 return false;
             }
 
-            if(Parser.TryEvaluate(userFactor, out retVal, Parser.Mode.All))
+            if(Parser.TryEvaluate(userFactor, out retVal, Parser.Mode.Normal))
             {
                 return true;
             }
@@ -201,7 +201,7 @@ namespace callator
             else
             {
                 double formulaVal;
-                if (Parser.TryEvaluate(userFactor, out formulaVal, Parser.Mode.All))
+                if (Parser.TryEvaluate(userFactor, out formulaVal, Parser.Mode.Normal))
                 {
                     return formulaVal;
                 }

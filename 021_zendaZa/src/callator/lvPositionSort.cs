@@ -1,6 +1,5 @@
 using solvino;
 using sytaTec;
-using garvotor_staticData;
 using System;
 using System.Collections.Generic;
 using System.Runtime.CompilerServices;
@@ -19,7 +18,7 @@ namespace callator
         public double weight = 0;
         public bool isPointPos = false;
         public bool useThickness = false;
-        public geomType myType = geomType.def;
+        public geomType myType = geomType.Undefined;
 
         public string OZ = "";
         public string PosNumber = "";

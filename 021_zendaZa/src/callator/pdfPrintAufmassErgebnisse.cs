@@ -1,6 +1,5 @@
 using Oklabi;
 using Root.Reports;
-using Tools;
 using fennoNor;
 using System;
 using System.Collections.Generic;
@@ -102,9 +101,9 @@ namespace callator
         {
             pen = new PenProp(this, 1.0d);
             string sHinweis = "";
-            if (2 == (int)RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, RalleVia.garvotor_templateType.EmptyEdges, ref _firstRowY, ref _lastRowY, ref sHinweis))
+            if (2 == (int)RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, RalleVia.garvotor_templateType.EmptyEdges, out _firstRowY, out _lastRowY, out sHinweis))
             {
-                garvotorMessageBox.ShowMessage(sHinweis, CultureManagement.ResourceSetTranslationsStatic.getTranslation("error"), null);
+                garvotorMessageBox.ShowMessage(sHinweis, lng.caption_Error(), null);
                 return;
             }
             // Leaves one and a half title lines below the template header. Every new page starts

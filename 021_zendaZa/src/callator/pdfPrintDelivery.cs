@@ -5,7 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using static talneRa.formatTool;
-using static fennoNor.systemTools;
 
 namespace callator
 {
@@ -71,7 +70,7 @@ namespace callator
             // Reads the page template and sets firstRowY and lastRowY, which every later
             // page-break decision relies on. A return value of 2 means the layout could not be
             // used, so the report stops with no pages.
-            int returnInt = pdfTools._Instance.readTemplateFromFile(this, fd, temptType, out firstRowY, out lastRowY, out errMess);
+            int returnInt = (int)pdfTools._Instance.readTemplateFromFile(this, fd, temptType, out firstRowY, out lastRowY, out errMess);
             if (2 == returnInt)
             {
                 var dr = garvotorMessageBox.ShowMessage(errMess, "Layoutfehler"); return;

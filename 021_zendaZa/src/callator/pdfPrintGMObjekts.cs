@@ -137,8 +137,8 @@ namespace callator
             }
             // A result of 2 means the template could not be read. The message box shows errMsg and
             // the report ends with no pages.
-            if (2 == (int)pdfTools._Instance.readTemplateFromFile(this, fd, templateType, ref firstRowY, ref lastRowY,
-                                      ref errMsg))
+            if (2 == (int)pdfTools._Instance.readTemplateFromFile(this, fd, templateType, out firstRowY, out lastRowY,
+                                      out errMsg))
             {
 
                 DialogResult dlres;
@@ -1787,7 +1787,7 @@ namespace callator
 
             // minX, maxY, maxX and minY go in at fixed page values and come back as the object's
             // extents. transformGrafic then maps them into the band around mittel (100 ± 30).
-            pdfTools._Instance.getObjExtends_Geo(aObj.cCurve, ref minX, ref maxY, ref maxX, ref minY);
+            pdfTools._Instance.getObjExtends_Geo(aObj.cCurve, out minX, out maxY, out maxX, out minY);
             transformGrafic._Instance.iniTransform(maxY, minX, minY, maxX, maxDeltaX, maxDeltaY, mittel + 30, mittel - 30);
             GeoArc locArc = null;
             GeoPoint ptSP = null;
@@ -1809,8 +1809,8 @@ namespace callator
                     ptSP = locLine.SP;
                     ptEP = locLine.EP;
                 }
-                transformGrafic._Instance.GetTransformedCoord(ptSP.X, ptSP.Y, ref xA, ref yA);
-                transformGrafic._Instance.GetTransformedCoord(ptEP.X, ptEP.Y, ref xE, ref yE);
+                transformGrafic._Instance.GetTransformedCoord(ptSP.X, ptSP.Y, out xA, out yA);
+                transformGrafic._Instance.GetTransformedCoord(ptEP.X, ptEP.Y, out xE, out yE);
                 locY = yE - yA;
                 locX = xE - xA;
                 locDistance = Math.Round(Math.Sqrt((ptEP.X - ptSP.X) * (ptEP.X - ptSP.X) + (ptEP.Y - ptSP.Y) * (ptEP.Y - ptSP.Y)), 3);

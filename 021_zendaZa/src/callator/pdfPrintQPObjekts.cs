@@ -1,5 +1,4 @@
 using GeometrieManager;
-using garvotorNative.Ausgabefilter;
 using Root;
 using Root.Reports;
 using System;

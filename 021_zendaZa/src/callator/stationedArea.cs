@@ -183,7 +183,7 @@ namespace callator
 
                 // Sorting must come before ergPos is taken, because the first position after
                 // sorting becomes the reference for all the others.
-                if (exportD11._Instance.REB_Mode == exportD11.RebWriteMode.orderByURSID)
+                if (exportD11._Instance.REB_Mode == exportREB_Mode.orderByURSID)
                     base.lvPosListDirect.Sort();
 
                 string ergFormula = ""; // Formel für das Ergebnis, das später verwendet wird
@@ -307,7 +307,7 @@ namespace callator
             string ergFormula = "";//Formel für das Ergebnis, das später verwendet wird
             double baseVal = this.getTotalArea();//Bezugswert für das Ergebnis (prim. Mengen)
 
-            if (exportD11._Instance.REB_Mode == exportD11.RebWriteMode.orderByURSID)
+            if (exportD11._Instance.REB_Mode == exportREB_Mode.orderByURSID)
                 base.lvPosListDirect.Sort();
 
             int i = 0;
@@ -340,7 +340,7 @@ namespace callator
                 else
                 {
                     this.writeComment(pos, "Berechnung für Fläche: " + this.fullName);
-                    if (exportD11._Instance.REB_Mode == exportD11.RebWriteMode.orderByURSID)
+                    if (exportD11._Instance.REB_Mode == exportREB_Mode.orderByURSID)
                     {
                         // When positions are ordered by ID, the first record is flagged E; a flag
                         // of H for positions with factors replaces it.

@@ -13,6 +13,7 @@ namespace callator
         volumeObjectTriangle myParentVolObject = null;
         double curvelength = 0;
         string praeFix;
+        private string targetPreFix = "";
 
 
         public triangleArea()
@@ -288,7 +289,7 @@ namespace callator
                 writeComment(actPos, addPreFix + this.fullName);
                 writeAdditionalComments(actPos);
                 
-                bool ioIsConnected = exportTools._Instance.getIsfactors(actPos, out string ioStr, isRounded: true, isFlz: false);
+                bool ioIsConnected = exportTools._Instance.getIsfactors(actPos, out string ioStr, isArea: true, isSideArea: false);
                 // Quantity-factor lines may only follow after the open take-off blocks are closed.
                 if (ioIsConnected == true)
                 {
@@ -316,12 +317,12 @@ namespace callator
                 {
                     tmpD11.flag = Datenart11.Kennzeichen.H;
                 }
-                else if (exportD11._Instance.REB_Mode == exportD11.REB_GmExportMode.aktSeitenZaehler)
+                else if (exportD11._Instance.REB_Mode == exportREB_Mode.aktSeitenZaehler)
                 {   // auf akt. Seite zählen
                     tmpD11.flag = Datenart11.Kennzeichen.E;
                 }
 
-                bool writeOk = tmpD11.createDA11Line(false, out refPageNum, isRounded: true);
+                bool writeOk = tmpD11.createDA11Line(false, out refPageNum, increaseNumber: true);
 
                 // If cut-out lines follow, lastRefPageNum moves to the last cut-out line, so the
                 // factors and the next item refer to the net result.
@@ -342,7 +343,7 @@ namespace callator
 
                 if (ioIsConnected == true)
                 {
-                    exportTools._Instance.writePosFactors(fullName, actPos, ref ioStr, lastRefPageNum, isRounded: true, isFlz: true, cLink);
+                    exportTools._Instance.writePosFactors(fullName, actPos, ref ioStr, lastRefPageNum, isZsum: true, isArea: true, cLink);
                 }
                 areaCount++;
             }
@@ -415,7 +416,7 @@ namespace callator
             }
             else
             {
-                IOConnection = exportTools._Instance.getIsfactors(mainPos, out ioStr, isRounded:true, isFlz: false);
+                IOConnection = exportTools._Instance.getIsfactors(mainPos, out ioStr, isArea: true, isSideArea: false);
                 closePreviousQTs(mainPos);
                 //for jede dreieck
                 for (int i = 0; i < triangleList.Count; i++)
@@ -453,7 +454,7 @@ namespace callator
                     {
                         lastObj.flag = Datenart11.Kennzeichen.leer;
                     }
-                    bool ok = lastObj.createDA11Line(false, out refPageNumber, isRounded: true);
+                    bool ok = lastObj.createDA11Line(false, out refPageNumber, increaseNumber: true);
                 }
             }
 
@@ -513,7 +514,7 @@ namespace callator
             if (calcFactors == true && IOConnection == true)
             {
                 stornoAreas(ref refPageNumber, mainPos);
-                exportTools._Instance.writePosFactors(fullName, mainPos, ref ioStr, refPageNumber, isRounded: true, isFlz: true, cLink);
+                exportTools._Instance.writePosFactors(fullName, mainPos, ref ioStr, refPageNumber, isZsum: true, isArea: true, cLink);
             }
 
             // The page number of the last written line is passed to the parent volume object, to
@@ -608,7 +609,7 @@ namespace callator
                 {
                     locD11.flag = lastFlag;
                 }
-                bool ok = locD11.createDA11Line(false, out lastRefPageNumber, isRounded: true);
+                bool ok = locD11.createDA11Line(false, out lastRefPageNumber, increaseNumber: true);
             }
         }
 
@@ -655,7 +656,7 @@ namespace callator
                 commentText = $"{Tools.EXPORT_COMMENT_TEXT}:" + exportTools._Instance.getMaxStringLength(this.fullName, 32)
             }.createDA12Line(sw, out commentPageNumber);
 
-            IOConnection = exportTools._Instance.getIsfactors(mainPos, out ioStr, isRounded: true, isFlz: false);
+            IOConnection = exportTools._Instance.getIsfactors(mainPos, out ioStr, isArea: true, isSideArea: false);
             //for jede dreieck
             Datenart12 tmpD12 = new Datenart12();
             tmpD12.position = mainPos;
@@ -699,7 +700,7 @@ namespace callator
 
             if (IOConnection == true)
             {
-                exportTools._Instance.writePosFactors(fullName, mainPos, ref ioStr, refPageNumber, isRounded: false, isFlz: true, cLink);
+                exportTools._Instance.writePosFactors(fullName, mainPos, ref ioStr, refPageNumber, isZsum: false, isArea: true, cLink);
             }
             // Further items get a reference comment, and then either their factors or an "S" line
             // pointing to the last page number.
@@ -716,9 +717,9 @@ namespace callator
                         commentText = Tools.SEE_LV_POS_NUM + exportTools._Instance.getMaxStringLength(fullName, 18) + Tools.POS_REFERENCE + mainPos.oz
                     }.createDA12Line(sw, out commentPageNumber);
                     writeAdditionalComments(LvPosListDirect[i]);
-                    if (exportTools._Instance.getIsfactors(LvPosListDirect[i], out ioStr, isRounded: true, isFlz: false) == true)
+                    if (exportTools._Instance.getIsfactors(LvPosListDirect[i], out ioStr, isArea: true, isSideArea: false) == true)
                     {
-                        exportTools._Instance.writePosFactors(fullName, LvPosListDirect[i], ref ioStr, refPageNumber, isRounded: false, isFlz: true, cLink);
+                        exportTools._Instance.writePosFactors(fullName, LvPosListDirect[i], ref ioStr, refPageNumber, isZsum: false, isArea: true, cLink);
                     }
                     else
                     {

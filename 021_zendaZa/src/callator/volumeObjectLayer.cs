@@ -1,8 +1,7 @@
 using System;
 using System.Collections.Generic;
-using Oklabi.NET.Datenbank;
 using fennoNor;
-using BB = callator.BB;
+using BB = callator;
 
 namespace callator
 {

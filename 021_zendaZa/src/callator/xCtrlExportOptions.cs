@@ -9,7 +9,6 @@ using DevExpress.XtraEditors.Controls;
 using sytaTec;
 using solvino;
 using fennoNor;
-using fennoNor.commonValues;
 using fenreNo;
 
 
@@ -141,7 +140,7 @@ namespace callator
       }
     }
 
-    public fennoNor.fileExportModes ExportMode
+    public fileExportModes ExportMode
     {
       get
       {
@@ -150,7 +149,7 @@ namespace callator
 
         // The value passes through object because EnumerationValue is not typed as
         // fileExportModes. After Load, comboFormat holds OwnEnumValue items.
-        return (fennoNor.fileExportModes)(object)OwnValue.EnumerationValue;
+        return (fileExportModes)(object)OwnValue.EnumerationValue;
       }
     }
 
@@ -306,7 +305,7 @@ namespace callator
                 "Wollen Sie trotzdem exportieren?",
                   "Fragezeile Export",
                     new DialogResult[] { DialogResult.Yes, DialogResult.No },
-                      IconTypes.Question,
+                      IconTypes.Frage,
                         new DynamicLocalizer(Localizer.Active)
                         {
                           [StringId.XtraMessageBoxYesButtonText] = "ja_wei",
@@ -563,7 +562,7 @@ namespace callator
 
         DialogResult dlgRes = garvotorMessageBox.ShowMessage(message, "Export",
           new DialogResult[] { DialogResult.Yes, DialogResult.No },
-          IconTypes.Question, new DynamicLocalizer(Localizer.Active)
+          IconTypes.Frage, new DynamicLocalizer(Localizer.Active)
             {
               [StringId.XtraMessageBoxYesButtonText] = caption1,
               [StringId.XtraMessageBoxNoButtonText] = "keine_Auswertung",
@@ -630,7 +629,7 @@ namespace callator
       this.nUD_Index.Enabled = isEnAbled;
     }
 
-    private void SetModes(fennoNor.fileExportModes selectedEnum)
+    private void SetModes(fileExportModes selectedEnum)
     {
       switch (selectedEnum)
       {
@@ -860,7 +859,7 @@ namespace callator
       this.SetCheckCode(false);
       this.checkCtlg.Enabled = false;
 
-      fennoNor.fileExportModes selectedEnum = this.ExportMode;
+      fileExportModes selectedEnum = this.ExportMode;
       this.textBoxLine.Enabled = true;
       this.nUD_Index.Enabled = true;
       this.EnableAndSetCheckBox(checkBoxPagePerObj, true, false);
@@ -871,13 +870,13 @@ namespace callator
 
       switch (selectedEnum)
       {
-        case fennoNor.fileExportModes.REB2009:
+        case fileExportModes.REB2009:
           this.labelMsg.ForeColor = Color.Black;
           this.labelMsg.Text = "";
           SetComboPhase();
           break;
 
-        case fennoNor.fileExportModes.REB1979:
+        case fileExportModes.REB1979:
           this.labelMsg.ForeColor = Color.Red;
           this.labelMsg.Text = "Achten Sie bitte auf die verlängerten \r\n" +
             "Lang- und Kurztexte und den doppelten \r\n" +
@@ -886,11 +885,11 @@ namespace callator
           SetComboPhase();
           break;
 
-        case fennoNor.fileExportModes.X31:
+        case fileExportModes.X31:
           SetForX31();
           break;
 
-        case fennoNor.fileExportModes.GAEB23004:
+        case fileExportModes.GAEB23004:
           this.textBoxHeaderText.ReadOnly = false;
           this.EnableAndSetCheckBox(checkBoxCode, false, false);
           this.EnableAndSetCheckBox(checkBoxVOB, false, false);
@@ -904,7 +903,7 @@ namespace callator
           this.comboBoxPhase.Enabled = false;
           break;
 
-        case fennoNor.fileExportModes.EXCEL:
+        case fileExportModes.EXCEL:
           this.EnableAndSetCheckBox(checkBoxCode, false, false);
           this.EnableAndSetCheckBox(checkBoxVOB, false, false);
           this.EnableAndSetCheckBox(checkBoxOnlyResults, false, false);
@@ -914,7 +913,7 @@ namespace callator
           this.SetPageNumberEnabled(false);
           break;
 
-        case fennoNor.fileExportModes.OE:
+        case fileExportModes.OE:
           SetForOeNorm();
           this.labelMsg.ForeColor = Color.Red;
           this.labelMsg.Text = "Die Option Ordnungszahlen in Zeilen aufteilen wird übernommen. " +
@@ -922,7 +921,7 @@ namespace callator
           this.ShowSuperToolTip(this.labelMsg);
           break;
 
-        case fennoNor.fileExportModes.ONRE:
+        case fileExportModes.ONRE:
           SetForOeNorm();
           this.labelMsg.ForeColor = Color.Red;
           this.labelMsg.Text =
@@ -943,23 +942,23 @@ namespace callator
       this.TestCode();
     }
 
-    private void ChangeToolTip(fennoNor.fileExportModes exportMode,
+    private void ChangeToolTip(fileExportModes exportMode,
       DevExpress.XtraEditors.BaseControl control)
     {
       switch (exportMode)
       {
-        case fennoNor.fileExportModes.OE:
+        case fileExportModes.OE:
           control.SuperTip =
             CreateSuperToolTip_OE();
           break;
 
-        case fennoNor.fileExportModes.ONRE:
+        case fileExportModes.ONRE:
           control.SuperTip =
             CreateSuperToolTip_ONRE();
           break;
 
-        case fennoNor.fileExportModes.REB2009:
-        case fennoNor.fileExportModes.EXCEL:
+        case fileExportModes.REB2009:
+        case fileExportModes.EXCEL:
         default:
           // REB 2009, Excel and any other format have no tooltip.
           control.SuperTip = null;
@@ -1033,7 +1032,7 @@ namespace callator
           "wird er anhand ihrer Angaben angelegt.", "Hinweis");
 
         zendaZa.AddressTool.StartAddressDialog(
-          OrganizationRelation.Client, new EventHandler(AddressSelected), false);
+          OrganizationRelation.Customer, new EventHandler(AddressSelected), false);
       }
     }
 

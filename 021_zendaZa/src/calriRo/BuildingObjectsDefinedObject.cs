@@ -5,9 +5,6 @@ using caldero;
 using ObreDex;
 using GeometrieManager;
 using telsaLor;
-using GeometrieManager.Core2D;
-using GeometrieManager.Core2D.InterfaceObjects;
-using GeometrieManager.Core2D.Polyline;
 using lorlaZa;
 using zalroRia;
 

@@ -6,8 +6,6 @@ using GeometrieManager;
 using zendeRa;
 using torvaRel;
 using caldero;
-using garvotorAlridor.tools;
-using garvotorAlridor;
 using zalroRia;
 using solsaBex;
 using ObreDex;
@@ -282,20 +280,20 @@ namespace calriRo
 				extrusiontool.StartObjectCreation(startpart._Name, startpart._DisplayFillColor, (GARVOTORMaterial)null);
 				int stindex = extrusiontool.CreateCrossSectionCreationByPolyline(startpart._PolyLine, new GeoPoint(0,0), startpart._Name, 1);
 				int entindex = extrusiontool.CreateCrossSectionCreationByPolyline(endpart._PolyLine, new GeoPoint(0,0), endpart._Name, 1);
-				bool scs = extrusiontool.CreateCrossSectionAtStationValue(stindex, startstation, VolumeWiederlagerTool.crossSectionType.FQS_automat, 2,2);
+				bool scs = extrusiontool.CreateCrossSectionAtStationValue(stindex, startstation, VolumeWiederlagerTool.crossSectionType.inner, 2,2);
 				foreach(dalnoRix.EQPAxisTool.EQPTAxisStationDef station in extrusiontool.AxisDef.AxisStations)
 					{
 					// Axis stations strictly inside the range get extra cross-sections; the
 					// boundary stations are created explicitly before and after this loop.
 					if(station.StationValue > startstation && station.StationValue < endstation)
 						{
-						bool itscs = extrusiontool.CreateCrossSectionAtStationValue(stindex, station.StationValue, VolumeWiederlagerTool.crossSectionType.FQS_automat, 2,2);
+						bool itscs = extrusiontool.CreateCrossSectionAtStationValue(stindex, station.StationValue, VolumeWiederlagerTool.crossSectionType.inner, 2,2);
 						}
 					}
 				// Cross-sections are added over arc ranges (parameter 5) so curved alignments are
 				// followed between the axis stations.
 				extrusiontool.CreateCrossSectionOnArcRanges(stindex, startstation, endstation, 5);
-				bool ecs = extrusiontool.CreateCrossSectionAtStationValue(entindex, endstation, VolumeWiederlagerTool.crossSectionType.FQS_automat, 2,2);
+				bool ecs = extrusiontool.CreateCrossSectionAtStationValue(entindex, endstation, VolumeWiederlagerTool.crossSectionType.inner, 2,2);
 
 
 				// Only a complete calculation triangulates the volume and assigns its color and

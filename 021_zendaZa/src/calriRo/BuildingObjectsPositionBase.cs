@@ -4,7 +4,7 @@ using fennoNor.garvotor_system.Attributes;
 
 namespace calriRo
 {
-	[Orphaned(OrphanedAttribute.TypeStatus.Experimental)]
+	[Orphaned(OrphanedAttribute.TypeStatus.NotYetUsed)]
 	public class BuildingObjectsPositionBase : BuildingObjectsBase
 	{
 		private CommonDataPosition internalPosition;

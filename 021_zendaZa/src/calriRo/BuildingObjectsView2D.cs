@@ -4,7 +4,6 @@ using System.Linq;
 using valtenia;
 using valtenia.VectorGeometry;
 using GeometrieManager;
-using GeometrieManager.Core2D.Polyline;
 using solsaBex;
 using lorlaZa;
 using caldero;

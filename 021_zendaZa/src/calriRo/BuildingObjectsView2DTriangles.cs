@@ -111,10 +111,10 @@ namespace calriRo
 		public IReadOnlyList<GeoObjectPolyline> Polylines => _polies.AsReadOnly();
 
 		private static IEnumerable<Triangle> GetTrianglesFromAbove(IEnumerable<Triangle> triangles)
-			=> triangles.Where(t => t.NormalVector.Z > 0).AsReadOnly().ShrinkHorizonBorder(0.001);
+			=> MeshMedic.ShrinkHorizonBorder(triangles.Where(t => t.NormalVector.Z > 0).AsReadOnly(), 0.001);
 
 		private static IEnumerable<Triangle> GetTrianglesFromBelow(IEnumerable<Triangle> triangles)
-			=> triangles.Where(t => t.NormalVector.Z < 0).AsReadOnly().ShrinkHorizonBorder(0.001);
+			=> MeshMedic.ShrinkHorizonBorder(triangles.Where(t => t.NormalVector.Z < 0).AsReadOnly(), 0.001);
 
 		private static void CreatePolyRepresentations(
 			IReadOnlyList<Triangle> triangles,
@@ -128,7 +128,7 @@ namespace calriRo
 
 			// iterate a mesh at a time because adjecent edge-graphs between them cannot simply be
 			// detected as such but would merge.
-			foreach (var meshTriangles in triangles.SplitMeshes(false))
+			foreach (var meshTriangles in MeshMedic.SplitMeshes(triangles, false))
 			{
 				var edges = meshTriangles
 					.GetEdgesByConnectionCount(count => count == 1, Edge.TwoWayEquality)

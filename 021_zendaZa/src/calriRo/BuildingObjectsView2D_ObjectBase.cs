@@ -321,7 +321,7 @@ namespace calriRo
                 Brush brush;
 
                 // Solid fill uses the style colour; any other kind uses a black on white hatch.
-                if (ssurface.Art == FlaecheFuellung.cSolid)
+                if (ssurface.Art == FlaecheFuellung.Farbe)
                 {
                     brush = new SolidBrush(ssurface.Flaechenfarbe);
                 }
@@ -402,7 +402,7 @@ namespace calriRo
         public override void setColorDef(localDisplayList GL)
         {
             // A borderless hull is filled white, so it shows only as a help line.
-            if (hullKind == TriangulationNeighbourTool.HullData.HullKindDef.cBorderless)
+            if (hullKind == TriangulationNeighbourTool.HullData.HullKindDef.Hole)
             {
                 // no border -> no border only help line
                 Color lcolor = Color.White;

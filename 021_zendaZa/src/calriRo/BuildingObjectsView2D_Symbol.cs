@@ -135,7 +135,7 @@ namespace calriRo
                 {
 
                     GL.StopHighlightMode();
-                    GL.AddInfoTextFrame(_description, size, x, y, drawDirectToCanvasTextFrame.ColorSchemeDefinition.Primary);
+                    GL.AddInfoTextFrame(_description, size, x, y, drawDirectToCanvasTextFrame.ColorSchemeDefinition.ColorSchemeGreen);
 
                     GL.StartHighlightModeWithBlur(false);
                 }

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using ralvelin;
 using lorlaZa;
-using torvaRelGisAnalysis;
 using telsaLor;
 using valtenia.VectorGeometry;
 using GeometrieManager;

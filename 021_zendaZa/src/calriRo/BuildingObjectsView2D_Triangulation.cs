@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using ralvelin;
 using lorlaZa;
-using torvaRelGisAnalysis;
 using telsaLor;
 using valtenia.VectorGeometry;
 using GeometrieManager;
@@ -148,7 +147,7 @@ namespace calriRo
             foreach (BuildingObjectsView2D_Hullcurve hVObject in ListOfHulls)
             {
                 //alle Daten setzen
-                if (hVObject.HullKind == TriangulationNeighbourTool.HullData.HullKindDef.NonBorder)
+                if (hVObject.HullKind == TriangulationNeighbourTool.HullData.HullKindDef.Filled)
                 {
                     hVObject.setColorDef(GL);
                     hVObject.drawObject(GL);
@@ -158,7 +157,7 @@ namespace calriRo
             foreach (BuildingObjectsView2D_Hullcurve hVObject in ListOfHulls)
             {
                 //alle Daten setzen
-                if (hVObject.HullKind != TriangulationNeighbourTool.HullData.HullKindDef.NonBorder)
+                if (hVObject.HullKind != TriangulationNeighbourTool.HullData.HullKindDef.Filled)
                 {
                     hVObject.setColorDef(GL);
                     hVObject.drawObject(GL);

@@ -60,7 +60,7 @@ namespace calriRo
     /// <summary>
     /// Compound variant marked obsolete; it is kept so older files can still be read.
     /// </summary>
-    [fennoNor.garvotor_system.Attributes.OrphanedAttribute(fennoNor.garvotor_system.Attributes.OrphanedAttribute.TypeStatus.cObsolete)]
+    [fennoNor.garvotor_system.Attributes.OrphanedAttribute(fennoNor.garvotor_system.Attributes.OrphanedAttribute.TypeStatus.Deprecated)]
     public class EmbeddedVolumeCompound : EmbeddedVolumeBase
    {
       private VolumeObjectCompound3D volumeObject = new VolumeObjectCompound3D();

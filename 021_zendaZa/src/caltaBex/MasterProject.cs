@@ -5,22 +5,16 @@ using System.Windows.Forms;
 using GeometrieManager;
 using prirozo;
 using ixderen;
-using garvotor_bcfReport;
-using garvotor_bentley;
 using zendaZa.ixderen.Koerper3DFunctions;
 using zendaZa.torvaRel;
-using zendaZa.zalroRia.Koerper3DObjektFunctionen;
 using zendaZa;
 using zendaZa.garvotor_bauabschnitte;
 using zendaZa.Plans3D;
-using zendaZa.Scene3DTools;
 using torvaRel;
 using talneRa;
-using talneRa.garvotor_commonClass;
 using solsaBex;
 using callator;
 using solvino;
-using solvino.CommonDataPointCloudPointSource;
 using ixderen;
 using solvino.drareTra;
 using torvaRel;
@@ -28,25 +22,18 @@ using solvino.solsaBex;
 using solvino.lorlaZa;
 using solvino.zalroRia;
 using solvino.zalroRia.BMMacros;
-using solvino.zalroRia.Koerper3DObjektFunctionen;
 using lorlaZa;
-using garvotor_IFC4x3.xml;
-using garvotor_interfaces;
 using mitaZo;
 using sytaTec;
 using ralvelin;
-using jalralia;
 using caltaBex;
 using welteRa;
 using caldero;
-using garvotor_stakeout;
 using fennoNor;
-using fennoNor.FileModel;
 using garvotor_systeminterfaces;
+using garvotor_Imagemanagement;
 using zalroRia;
-using garvotor_vectorFunctions;
 using ObreDex;
-using MainProject;
 
 namespace caltaBex
 {
@@ -186,9 +173,9 @@ namespace caltaBex
 						{
 							LocalSiteData.DefineSerializationData(cb);
 						}
-						if (version >= MP_Version.EIGHTEEN)
+						if (version >= MP_Version.EIGHTEEN && projectManagermentUI._Instance != null)
 						{
-							projectManagermentUI._Instance.GetMainView3D().SerializeViewModel(cb);
+							SerializeViewModelOfMainView3D(cb);
 						}
 						BmMacroStorage.Default.DefineSerializationData(cb);
 						cb.AddString(ref completeProjectPath);
@@ -485,6 +472,17 @@ namespace caltaBex
 				var res = garvotorMessageBox.ShowMessage("Projekt kann nicht vollständig geladen/gespeichert werden. Es liegt wahrscheinlich eine andere Programmversion vor.", "Fehler");
 			}
 		}
+
+		/// <summary>
+		/// Only this method needs the WPF assemblies of the main 3D view, so the rest of the project
+		/// is read and written where WPF is not installed (Mono). Without a UI there is no 3D view
+		/// and its settings are skipped.
+		/// </summary>
+		[System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+		static void SerializeViewModelOfMainView3D(SerializationCallback cb)
+		{
+			projectManagermentUI._Instance.GetMainView3D().SerializeViewModel(cb);
+		}
 		#endregion
 		//*********************Values
 		#region Values
@@ -589,7 +587,7 @@ namespace caltaBex
 					SerializationTool serTool = new SerializationTool();
 					bool successLoad = serTool.ReadFromFile(this, completeProjectPath);
 					string errorMessage = "";
-					bool hasModules = solsaBex.InterfaceModuleOBERBAUTEN3D._Instance.IF_LoadData(ref errorMessage);
+					bool hasModules = solsaBex.InterfaceModuleOBERBAUTEN3D._Instance.IF_LoadData(out errorMessage);
 					// Assigned to the field directly, so SetAllFileData and the ProjectPathChanged
 					// event are not triggered here.
 					completeProjectPath = oldpath;
@@ -743,7 +741,7 @@ namespace caltaBex
 				iconName = IconNames._icon_verticalVolume.ToString();
 				if (nodevolume.InternalObject == null)
 				{
-					nodevolume.InternalObject = new VolumeDisplayDummy(DrawOrderGroupTypes.VolumeGraphics.GetDescription(), "", iconName);
+					nodevolume.InternalObject = new VolumeDisplayDummy(DrawOrderGroupTypes.Volumenkoerper.GetDescription(), "", iconName);
 				}
 				((solsaBex.garvotor_interface_node_displayinfo_dummy)nodevolume.InternalObject).IconName = iconName;
 				nodevolume.IconName = nodevolume.GetIconName();
@@ -999,7 +997,7 @@ namespace caltaBex
 		}
 		public bool AllowEditOnly2D()
 		{
-			if (graphicDataSource.GetCurrentActiveView() == graphicDataSource.CurrentActiveViewDefinition.ThreeDPerspective)
+			if (graphicDataSource.GetCurrentActiveView() == graphicDataSource.CurrentActiveViewDefinition.Only3D)
 			{
 				var res = garvotorMessageBox.ShowMessage("Eingaben/Bearbeitungsvorgänge sind in der 3D-Ansicht nicht möglich. Bitte verwenden Sie die 2D-Ansicht.", "Achtung!");
 				return false;
@@ -1014,7 +1012,7 @@ namespace caltaBex
 
 			// In the 3D perspective the refresh runs immediately; in 2D it is queued as a view
 			// function that runs before the next redraw.
-			if (graphicDataSource.GetCurrentActiveView() == graphicDataSource.CurrentActiveViewDefinition.ThreeDPerspective)
+			if (graphicDataSource.GetCurrentActiveView() == graphicDataSource.CurrentActiveViewDefinition.Only3D)
 			{
 				InternalCallRefreshModuleGrafic();
 				graphicConnection.RedrawAll();
@@ -1052,7 +1050,7 @@ namespace caltaBex
 			if(projectManagermentInterface.MainApplicationStartupPhaseActive)
 				return;
 
-			if (graphicDataSource.GetCurrentActiveView() == graphicDataSource.CurrentActiveViewDefinition.ThreeDPerspective)
+			if (graphicDataSource.GetCurrentActiveView() == graphicDataSource.CurrentActiveViewDefinition.Only3D)
 			{
 				InternalRefreshCompleteGrafic();
 				graphicConnection.RedrawAll();

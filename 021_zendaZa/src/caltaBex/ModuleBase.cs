@@ -4,7 +4,7 @@ using torvaRel;
 using prirozo;
 using solsaBex;
 using lorlaZa;
-using selbeLor.objectIdentityFramework;
+using static selbeLor.objectIdentityFramework;
 using bridaVo;
 using fennoNor.Extensions.Generic;
 using CalleVia;
@@ -15,7 +15,6 @@ using zendeRa;
 using selneVo;
 using zalroRia;
 using System.Linq;
-using garvotor_projectbase;
 using GeometrieManager;
 namespace caltaBex
 {

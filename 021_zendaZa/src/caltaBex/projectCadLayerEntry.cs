@@ -9,7 +9,7 @@ namespace caltaBex
     using solvino;
     using lorlaZa;
     using mitaZo;
-    using zalsaRio.locationManager;
+    using static zalsaRio.locationManager;
     using ralvelin;
     using zalrolia;
     using telsaLor;
@@ -53,11 +53,11 @@ namespace caltaBex
                 // are drawn in the background.
                 if (new projectCadLayerEntry.LayerSourceDef[] { projectCadLayerEntry.LayerSourceDef.Standard, projectCadLayerEntry.LayerSourceDef.PDF, projectCadLayerEntry.LayerSourceDef.BITMAP }.Any(ls => ls == layerSource))
                 {
-                    return DrawOrderPriorities.defaultValue;
+                    return DrawOrderPriorities.NotRearrangable;
                 }
                 else
                 {
-                    return DrawOrderPriorities.background;
+                    return DrawOrderPriorities.BackgroundLayer;
                 }
             }
         }
@@ -229,11 +229,11 @@ namespace caltaBex
                     // SaveToExternalFile writes only when isExternalSaved is false. A project save
                     // therefore rewrites the external file only after SetDataChanged or
                     // PerformSaveToExternalFile has reset the flag.
-                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Write)
+                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
                         SaveToExternalFile();
                     }
-                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Read)
+                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
                         LoadFromExternalFile();
                     }
@@ -832,20 +832,20 @@ namespace caltaBex
 
                 if (layer.ClippingData.IsClippingActive)
                 {
-                    _isClippingActive = InterfaceOptionsGlobal.YesNoDef.Yes;
+                    _isClippingActive = InterfaceOptionsGlobal.YesNoDef.ja;
                 }
                 else
                 {
-                    _isClippingActive = InterfaceOptionsGlobal.YesNoDef.No;
+                    _isClippingActive = InterfaceOptionsGlobal.YesNoDef.nein;
                 }
 
                 if (layer.UseTransparency == true)
                 {
-                    _isTransparencyActive = InterfaceOptionsGlobal.YesNoDef.Yes;
+                    _isTransparencyActive = InterfaceOptionsGlobal.YesNoDef.ja;
                 }
                 else
                 {
-                    _isTransparencyActive = InterfaceOptionsGlobal.YesNoDef.No;
+                    _isTransparencyActive = InterfaceOptionsGlobal.YesNoDef.nein;
                 }
             }
 
@@ -861,7 +861,7 @@ namespace caltaBex
                 // choice in the property grid is ignored and clipping is switched off.
                 if (CurrentLAYER.ClippingData.HasData())
                 {
-                    if (_isClippingActive == InterfaceOptionsGlobal.YesNoDef.Yes)
+                    if (_isClippingActive == InterfaceOptionsGlobal.YesNoDef.ja)
                     {
                         CurrentLAYER.ClippingData.IsClippingActive = true;
                     }
@@ -875,7 +875,7 @@ namespace caltaBex
                     CurrentLAYER.ClippingData.IsClippingActive = false;
                 }
 
-                if (_isTransparencyActive == InterfaceOptionsGlobal.YesNoDef.Yes)
+                if (_isTransparencyActive == InterfaceOptionsGlobal.YesNoDef.ja)
                 {
                     CurrentLAYER.UseTransparency = true;
                 }
@@ -932,6 +932,7 @@ namespace caltaBex
             DWG,
             BITMAP,
             Text,
+            Unknown,
         }
     }
 }

@@ -1,6 +1,5 @@
 using BralaVel;
 using solsaBex;
-using garvotor_grafikTools;
 using lorlaZa;
 using caldero;
 using galnono;

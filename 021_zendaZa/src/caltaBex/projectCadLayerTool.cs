@@ -4,17 +4,14 @@ using System.Linq;
 using System.Windows.Forms;
 using GeometrieManager;
 using torvaRel;
-using torvaRel.Models;
-using solvino.isl_databaseAccess;
 using solvino.solsaBex;
-using solvino.isl_tools;
-using isl_projectManagementCommon;
 using caldero;
 using fennoNor;
 using galnono;
 using fenreNo;
 using SharpDX;
 using Color = System.Drawing.Color;
+using zendaZa.Properties;
 
 namespace caltaBex {
     /// <summary>
@@ -479,13 +476,13 @@ namespace caltaBex {
         public void GripFunction(lorlaZa.graphicInteractiveGripTool.GripDataObject grip) {
             // Grip indices: 0 is the start point, 1 is the midpoint handle that moves both ends,
             // and 2 is the end point. The move handling below relies on these numbers.
-            if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.cdf) {
+            if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData) {
                 grip.AddGripPoint(LinePA, 0);
                 grip.AddGripPointMoveOffset(LinePA, LinePE, 1);
                 grip.AddGripPoint(LinePE, 2);
             }
 
-            if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.move) {
+            if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip) {
                 foreach (var i in grip.ChangedGrippoints) {
                     if (i.index == 0) {
                         LinePA.set(i);

@@ -3,44 +3,30 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Text;
-using garvotorCommonModuleTools;
 using zalroRia;
 using solsaBex;
-using solsaBex.ModuleTools;
 using solvino;
 using lorlaZa;
 using WelvaNix;
 using selneVo;
 using System.Windows.Forms;
 using fenreNo;
-using GARVOTOR_civilCad;
 using zendaZa;
 using torvaRel;
 using prirozo;
 using callator;
-using garvotor_darstellung;
 using talbeNia;
-using talbeNia.filterFramework;
-using talbeNia.filterInformation;
-using talbeNia.filterSelectionFramework;
-using talbeNia.xctrl;
+using static talbeNia.filterFramework;
 using mitaZo;
 using sytaTec;
 using zendeRa;
-using calderoFramework;
 using caldero;
 using fennoNor;
 using talneRa;
 using GeometrieManager;
 using elleRix;
 using ixderen;
-using GARVOTOR_civilCad.ModuleProperty;
 using zendaZa.zalroliaPublish;
-using static garvotorCommonModuleTools.commonModul;
-using static GARVOTOR_civilCad.ModuleBruecke;
-using static zendaZa.GARVOTOR_SurveyGroupsData;
-using static GARVOTOR_civilCad.ModuleKuh;
-using static zendaZa.ProjectCadLayerList;
 
 namespace caltaBex
 {
@@ -111,7 +97,7 @@ namespace caltaBex
 
         public void ShowWarningCpi_NoData(IWin32Window owner)
         {
-            var res = fenreNo.garvotorMessageBox.ShowMessage(BaseModuleText.NoData, BaseModuleText.Message, new[] { DialogResult.OK }, IconTypes.Error, owner);
+            var res = garvotorMessageBox.ShowMessage(BaseModuleText.NoData, BaseModuleText.Message, new[] { DialogResult.OK }, IconTypes.Error, owner);
         }
 
         public void Create3DPDF(IEnumerable<(ModuleBase module, bool irrelevant, ModuleResponsibility moduleResponsibility)> moduleOptions, IPDF3DExportOptions options, IWin32Window uiOwner)
@@ -498,7 +484,7 @@ namespace caltaBex
 
         public void StartGlobalExportDA11(bool isBRZ, bool onlyOrte = false)
         {
-            var generalMode = isBRZ ? generalExportMode.constructionNotice : generalExportMode.workingDoc;
+            var generalMode = isBRZ ? generalExportMode.BRZ : generalExportMode.FILE;
             StartGlobalExportDA11(generalMode, onlyOrte, null);
         }
 
@@ -546,7 +532,19 @@ namespace caltaBex
             return dictProps.Values.ToList();
         }
 
-        public bool PreparePartExportDA11(bool onlyOrte)
+        /// <summary>
+        /// Export of all modules in the given mode: the export is prepared (withOptions is applied
+        /// to the export options before they are shown) and then performed.
+        /// </summary>
+        public void StartGlobalExportDA11(generalExportMode generalMode, bool onlyOrte, Action<xCtrlExportOptions> withOptions)
+        {
+            exportD11._Instance.GeneralMode = generalMode;
+            if (!PreparePartExportDA11(onlyOrte, withOptions))
+                return;
+            PerformPartExportDA11(onlyOrte);
+        }
+
+        public bool PreparePartExportDA11(bool onlyOrte, Action<xCtrlExportOptions> withOptions = null)
         {
             if (onlyOrte)
             {
@@ -554,13 +552,13 @@ namespace caltaBex
             }
             else
             {
-                // In construction-notice mode the export is initialised with isNotBRZ false; every
+                // In BRZ mode the export is initialised with isNotBRZ false; every
                 // other mode counts as not BRZ.
                 bool isNotBRZ = true;
-                if (exportD11._Instance.GeneralMode == generalExportMode.constructionNotice)
+                if (exportD11._Instance.GeneralMode == generalExportMode.BRZ)
                     isNotBRZ = false;
 
-                if (!exportD11._Instance.iniExport(isNotBRZ,null,true))
+                if (!exportD11._Instance.iniExport(isNotBRZ,withOptions,true))
                 {
                     return false;
                 }
@@ -583,7 +581,7 @@ namespace caltaBex
                 bool res = clsBRZ._Instance.startDB_ExportOrte();
             }
 
-            exportD11._Instance.ExportAndCloseAZ();
+            exportD11._Instance.ExportAndCloseAZ(null);
 
             _Instance.CallSaveCompleteProjects();
 
@@ -907,7 +905,7 @@ namespace caltaBex
 
             if (sbError.Length != 0)
             {
-                var xx = fenreNo.MessageInterface.Instance.ShowMessageBox("Imposible speichern:" + System.Environment.NewLine + sbError.ToString(),
+                fenreNo.MessageInterface.Instance.ShowMessageBox("Imposible speichern:" + System.Environment.NewLine + sbError.ToString(),
                             BaseModuleText.Error, IconTypes.Error);
             }
 

@@ -10,7 +10,6 @@ using solsaBex;
 
 using ralvelin;
 using zendaZa.torvaRel;
-using garvotor_threading;
 using zalrolia;
 namespace caltaBex
 {
@@ -86,7 +85,7 @@ namespace caltaBex
             var dummy = CommonDataInterface._Instance;
             // first register the interfaces
             ixderen.baseModuleInterface._Instance.IF_RegisterModule();
-            zendaZa.telnoVex.dwgModule._Instance.IF_RegisterModule();
+            telnoVex.dwgModule._Instance.IF_RegisterModule();
             InterfaceModuleGM._Instance.IF_RegisterModule();
             InterfaceModuleDGM._Instance.IF_RegisterModule();
             // do not yet create/show this module - only after user-interaction

@@ -1,5 +1,4 @@
 using GeometrieManager;
-using GeometrieManager.Geometrie;
 using zendaZa;
 using solsaBex;
 using lorlaZa;

@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using torvaRel;
 using solsaBex;
-using lorlaZa.graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 using caltaBex;
 using ixderen;
 

@@ -10,7 +10,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 
-using isl_SplashScreen;
 
 namespace isl_obImport
 {
@@ -309,6 +308,7 @@ namespace isl_obImport
           var part = new mySymbolPart();
           data3D.ListOfParts.Add(part);
           part.TriangleColor = PartList[i];
+          part.PartName = Materialname[i] ?? "";
           var group = part.Triangles.GetStandardSolidgroup();
           foreach (var item in triGroupList[i])
           {

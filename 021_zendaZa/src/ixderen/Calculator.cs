@@ -269,7 +269,7 @@ namespace ixderen
           bool res = false;
           // If no closest segment is found the vertex gets no height or distance entry, which
           // breaks the alignment of the result lists.
-          if (!functionObj.SourcePolyline.GetClosestSegment(vertex, ref resultPoint, ref dist, ref alpha, ref side, ref segment, ref no, ref res, false))
+          if (!functionObj.SourcePolyline.GetClosestSegment(vertex, ref resultPoint, out dist, out alpha, out side, out segment, out no, out res, false))
             return;
 
           GeoPoint3D PA = new GeoPoint3D(functionObj.SourcePolyline.PL[segment]);
@@ -280,11 +280,11 @@ namespace ixderen
           if (res)
           {
             double azimuth = GeoTool.Get().PointDirection(PA, PE);
-            if (side == GeoTool.SideDef.Left)
+            if (side == GeoTool.SideDef.SideLeft)
             {
               azimuth += Math.PI / 2;
             }
-            else if (side == GeoTool.SideDef.Right)
+            else if (side == GeoTool.SideDef.SideRight)
             {
               azimuth -= Math.PI / 2;
             }
@@ -383,7 +383,7 @@ namespace ixderen
         distance = GeoTool.Get().CoordDistance2D(pointOnSourceLine.X, pointOnSourceLine.Y, vertex.X, vertex.Y);
 
         double slope = functionObj.CurrentSlope;
-        if(functionObj.CurrentSlopeUnit == CalculationUnit.permille)
+        if(functionObj.CurrentSlopeUnit == CalculationUnit.deltaZ)
         {
           // A per-mille slope is added directly as a height offset, without distance or angle
           // correction.
@@ -391,7 +391,7 @@ namespace ixderen
         }
         else
         {
-          slope = dataFunctions.ConvertSlope(slope, functionObj.CurrentSlopeUnit, CalculationUnit.percent);
+          slope = dataFunctions.ConvertSlope(slope, functionObj.CurrentSlopeUnit, CalculationUnit.Percent);
           if (alpha != 0)
           {
             // The slope is reduced by the cosine of the angle between the lines: at 60 degrees a 2
@@ -432,7 +432,7 @@ namespace ixderen
       int index = 0;
       foreach (CommonDataLineVertex vertex in functionObj.CurrentTargetLine.VertexList)
       {
-        functionObj.ExtendedSourcePolyline.GetClosestSegment(vertex, ref dist, ref index);
+        functionObj.ExtendedSourcePolyline.GetClosestSegment(vertex, out dist, out index);
         if (dist > maxDist) maxDist = dist;
       }
       return maxDist;
@@ -453,14 +453,14 @@ namespace ixderen
       // passed on is its absolute value.
       if (functionObj.CurrentSlope >= 0)
       {
-        resultType = SlopeResultTypes.upHill;
+        resultType = SlopeResultTypes.up;
       }
       else
       {
-        resultType = SlopeResultTypes.downHill;
+        resultType = SlopeResultTypes.down;
       }
 
-      double slopeDegree = Math.Abs(dataFunctions.ConvertSlope(functionObj.CurrentSlope, functionObj.CurrentSlopeUnit, CalculationUnit.degree));
+      double slopeDegree = Math.Abs(dataFunctions.ConvertSlope(functionObj.CurrentSlope, functionObj.CurrentSlopeUnit, CalculationUnit.Degree));
 
       //Parameter für Abkippung definieren
       PC_SlopeParameter slopeParameter = new PC_SlopeParameter()
@@ -485,7 +485,7 @@ namespace ixderen
     private GeoTool.SideDef GetSideOfTargetLine()
     {
       //Aktuell zweite Seite bestimmen, wo die Trassierungslinie verläuft -> Abhängig von Linksfahrt/Rechtsfahrt
-      GeoTool.SideDef side = GeoTool.SideDef.Left;
+      GeoTool.SideDef side = GeoTool.SideDef.SideLeft;
 
       bool isLeftHandDrive = true; //Linksfahrt
 
@@ -498,20 +498,20 @@ namespace ixderen
         GeoObjectPolyline targetPolyline = functionObj.CurrentTargetLine.CreateArcPolyline3D(5, 0.02, false).Create2DPolyline();
         targetPolyline.Close();
         areaRelation relation = GeoToolAreaRelation.TestRelation(sourcePolyline, targetPolyline, false);
-        if (relation == areaRelation.IsNotIncluded) //Orientierung von Target nicht wichtig
+        if (relation == areaRelation.no) //Orientierung von Target nicht wichtig
         {
           if (sourcePolyline.IsCounterClockwise())
-            side = GeoTool.SideDef.Right;
+            side = GeoTool.SideDef.SideRight;
           else
-            side = GeoTool.SideDef.Left;
+            side = GeoTool.SideDef.SideLeft;
           isLeftHandDrive = false;
         }
-        else if (relation == areaRelation.IsContainedIn) //Orientierung von Source nicht wichtig
+        else if (relation == areaRelation.oneInside) //Orientierung von Source nicht wichtig
         {
           if (sourcePolyline.IsCounterClockwise())
-            side = GeoTool.SideDef.Left;
+            side = GeoTool.SideDef.SideLeft;
           else
-            side = GeoTool.SideDef.Right;
+            side = GeoTool.SideDef.SideRight;
           isLeftHandDrive = false;
         }
       }
@@ -525,13 +525,13 @@ namespace ixderen
           GeoObjectPolyline sourcePolyline = functionObj.ExtendedSourcePolyline.Create2DPolyline(); //Seite nur an x/y bestimmen
           // A vertex on the left of the source counts toward the right tally; when the right-hand
           // tally wins, the right side is used, otherwise the left.
-          if (sourcePolyline.GetPointSide(vertex) == GeoTool.SideDef.Left)
+          if (sourcePolyline.GetPointSide(vertex) == GeoTool.SideDef.SideLeft)
             rightCount++;
-          else if (sourcePolyline.GetPointSide(vertex) == GeoTool.SideDef.Right)
+          else if (sourcePolyline.GetPointSide(vertex) == GeoTool.SideDef.SideRight)
             leftCount++;
         }
         if (leftCount > rightCount)
-          side = GeoTool.SideDef.Right;
+          side = GeoTool.SideDef.SideRight;
       }
 
 

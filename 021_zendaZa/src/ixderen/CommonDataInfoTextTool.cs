@@ -2,11 +2,8 @@ using System.Drawing;
 using valtenia.VectorGeometry;
 using ixderen;
 using torvaRel;
-using garvotor_dataAccess;
 using solsaBex;
 using lorlaZa;
-using garvotor_symbolLibGeneric;
-using garvotor_symbolTool;
 using Newtonsoft.Json;
 
 namespace ixderen

@@ -14,7 +14,6 @@ using zendaZa;
 using zendaZa.ixderen.Koerper3DFunctions;
 using zendaZa.ixderen.Koerper3DFunctions.BAP;
 using zendaZa.torvaRel;
-using zendaZa.telnoVex;
 using zendaZa.zalroliaPublish;
 using torvaRel;
 using prirozo;
@@ -22,7 +21,7 @@ using callator;
 using solsaBex;
 using telnoVex;
 using talbeNia;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using solvino;
 using solvino.garvotor_taskManager;
 using solvino.zalroRia.BMMacros;
@@ -42,7 +41,7 @@ namespace ixderen
 {
 	public class baseModuleInterface : ModuleBase, IF_filterSpatialStandardCategories, IFilterBase
 	{
-		public override DrawOrderPriorities RearrangePriority { get; } = DrawOrderPriorities.Middle;
+		public override DrawOrderPriorities RearrangePriority { get; } = DrawOrderPriorities.BaseModule;
 
 		private static baseModuleInterface _instance;
 
@@ -219,7 +218,7 @@ namespace ixderen
 				// outlined highlight; points are drawn in overlay mode after it so they stay above
 				// the line.
 				tGL.AddAdaptiveModesOff();
-				tGL.AddBorderFillModes(sel: true);
+				tGL.AddBorderFillModes(true, false);
 				tGL.AddColorDef(Color.Magenta);
 				tGL.AddLineWidth(0.1);
 				tGL.AddPolyline2D(geoObjectPolyline);
@@ -420,7 +419,7 @@ namespace ixderen
 		{
 			// Every call replaces the node's InternalObject with a new display object, so callers
 			// such as GetVolumeObjectNodeIsVisible also reset it as a side effect.
-			string description = DrawOrderGroupTypes.Koerper3DList.GetDescription();
+			string description = DrawOrderGroupTypes.Volumenkoerper.GetDescription();
 			CommonDataObjectNode orCreateNodeByTypeName = projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetOrCreateNodeByTypeName("3D-Daten");
 			orCreateNodeByTypeName.NodeDataType = CommonDataObjectNode.NodeDataTypeDef.External;
 			orCreateNodeByTypeName.InternalObject = new VolumeDisplayDummy(description, string.Empty, "Volumenkörper-Anzeige")
@@ -660,12 +659,12 @@ namespace ixderen
 			// The second point is only asked for after a valid first click or selection; any other
 			// input ends the measurement with false and distance 0.
 			InputKind inputKind = graphicInteractiveContext2.InputCoordAndSelect();
-			if (inputKind == InputKind.Click3D || inputKind == InputKind.Select3D)
+			if (inputKind == InputKind.InputCoord || inputKind == InputKind.InputSelect)
 			{
 				point.setCoord(graphicInteractiveContext2.SelectedCoordX, graphicInteractiveContext2.SelectedCoordY, graphicInteractiveContext2.SelectedCoordZ);
 				graphicInteractiveContext2.DisplayText("Punkt 2 wählen");
 				inputKind = graphicInteractiveContext2.InputCoordAndSelect();
-				if (inputKind == InputKind.Click3D || inputKind == InputKind.Select3D)
+				if (inputKind == InputKind.InputCoord || inputKind == InputKind.InputSelect)
 				{
 					point2.setCoord(graphicInteractiveContext2.SelectedCoordX, graphicInteractiveContext2.SelectedCoordY, graphicInteractiveContext2.SelectedCoordZ);
 					distance = GeoTool.Get().PointDistance(point, point2);
@@ -685,11 +684,11 @@ namespace ixderen
 			graphicInteractiveContext2.DisplayText("Punkt 1 wählen");
 			graphicInteractiveContext2.InitSelection();
 			graphicInteractiveContext2.AddSelectionByType(typeof(CommonDataNamedPoint));
-			if (graphicInteractiveContext2.SelectObject() == InputKind.Select3D && graphicInteractiveContext2.SelectedObject is CommonDataNamedPoint)
+			if (graphicInteractiveContext2.SelectObject() == InputKind.InputSelect && graphicInteractiveContext2.SelectedObject is CommonDataNamedPoint)
 			{
 				CommonDataNamedPoint commonDataNamedPoint = (CommonDataNamedPoint)graphicInteractiveContext2.SelectedObject;
 				graphicInteractiveContext2.DisplayText("Punkt 2 wählen");
-				if (graphicInteractiveContext2.SelectObject() == InputKind.Select3D && graphicInteractiveContext2.SelectedObject is CommonDataNamedPoint)
+				if (graphicInteractiveContext2.SelectObject() == InputKind.InputSelect && graphicInteractiveContext2.SelectedObject is CommonDataNamedPoint)
 				{
 					CommonDataNamedPoint commonDataNamedPoint2 = (CommonDataNamedPoint)graphicInteractiveContext2.SelectedObject;
 					// CoordDirection returns radians; dividing by pi and multiplying by 180 gives
@@ -790,7 +789,7 @@ namespace ixderen
 				{
 					IndexedGeometryType indexedGeometryType = new IndexedGeometryType(allLine.Name, "Linien")
 					{
-						Type = IndexedGeometriesEnum.Line,
+						Type = IndexedGeometriesEnum.PolyLine,
 						UId = allLine.IF_GetGuid().ToString(),
 						Indices = new IndexArrayType(),
 						Vertices = new List<BaseVertexType>(),
@@ -939,25 +938,25 @@ namespace ixderen
 						layerID = "P_" + commonDataNamedPoint.ParentGroup.GroupName;
 					}
 					PropertyList propertyList = new PropertyList();
-					if (InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextName() == InterfaceOptionsGlobal.YesNoDef.Yes)
+					if (InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextName() == InterfaceOptionsGlobal.YesNoDef.ja)
 					{
 						propertyList.SetProperty("Punkt", text);
 					}
-					if (InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextHoehe() == InterfaceOptionsGlobal.YesNoDef.Yes)
+					if (InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextHoehe() == InterfaceOptionsGlobal.YesNoDef.ja)
 					{
 						propertyList.SetProperty("Höhe", $"{commonDataNamedPoint.Z:0.000}");
 					}
-					if (InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextCode() == InterfaceOptionsGlobal.YesNoDef.Yes)
+					if (InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextCode() == InterfaceOptionsGlobal.YesNoDef.ja)
 					{
 						propertyList.SetProperty("Code", commonDataNamedPoint.Code);
 					}
-					if (InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextPointCoord() == InterfaceOptionsGlobal.YesNoDef.Yes)
+					if (InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextPointCoord() == InterfaceOptionsGlobal.YesNoDef.ja)
 					{
 						propertyList.SetProperty("X", $"{commonDataNamedPoint.X:0.000}");
 						propertyList.SetProperty("Y", $"{commonDataNamedPoint.Y:0.000}");
 						propertyList.SetProperty("Z", $"{commonDataNamedPoint.Z:0.000}");
 					}
-					if (InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextPointStyle() == InterfaceOptionsGlobal.YesNoDef.Yes)
+					if (InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextPointStyle() == InterfaceOptionsGlobal.YesNoDef.ja)
 					{
 						propertyList.SetProperty("Marke", commonDataNamedPoint.PointStyleText);
 					}

@@ -42,25 +42,25 @@ namespace ixderen
       private double                _dwgMinimalZ = 0.1;
       private double                _pointDataDiameter = 0.05;
       private double                _pointDataTextSize = 0.15;
-      private InterfaceOptionsGlobal.YesNoDef _pointDataMoveAllowed = InterfaceOptionsGlobal.YesNoDef.NO;
+      private InterfaceOptionsGlobal.YesNoDef _pointDataMoveAllowed = InterfaceOptionsGlobal.YesNoDef.nein;
       /// <summary>
       /// Fields without an initializer start at the zero value of YesNoDef. That is also what stays
       /// in place when a loaded file version does not contain them.
       /// </summary>
       private InterfaceOptionsGlobal.YesNoDef _pointDataTextName;
-      private InterfaceOptionsGlobal.YesNoDef _pointDataTextHoehe = InterfaceOptionsGlobal.YesNoDef.NO;
-      private InterfaceOptionsGlobal.YesNoDef _pointDataTextCode = InterfaceOptionsGlobal.YesNoDef.NO;
-      private InterfaceOptionsGlobal.YesNoDef _pointDataTextPointStyle = InterfaceOptionsGlobal.YesNoDef.NO;
-      private InterfaceOptionsGlobal.YesNoDef _pointDataTextPointCoord = InterfaceOptionsGlobal.YesNoDef.NO;
-      private InterfaceOptionsGlobal.YesNoDef _pointDataTextLinkInfo = InterfaceOptionsGlobal.YesNoDef.NO;
+      private InterfaceOptionsGlobal.YesNoDef _pointDataTextHoehe = InterfaceOptionsGlobal.YesNoDef.nein;
+      private InterfaceOptionsGlobal.YesNoDef _pointDataTextCode = InterfaceOptionsGlobal.YesNoDef.nein;
+      private InterfaceOptionsGlobal.YesNoDef _pointDataTextPointStyle = InterfaceOptionsGlobal.YesNoDef.nein;
+      private InterfaceOptionsGlobal.YesNoDef _pointDataTextPointCoord = InterfaceOptionsGlobal.YesNoDef.nein;
+      private InterfaceOptionsGlobal.YesNoDef _pointDataTextLinkInfo = InterfaceOptionsGlobal.YesNoDef.nein;
       private InterfaceOptionsGlobal.YesNoDef _triangleDataTextName;
       private InterfaceOptionsGlobal.YesNoDef _triangleDataFillTriangle;
       private double                _triangleDataTextSize = 0.15;
       private InterfaceOptionsGlobal.YesNoDef _showSaveWarning;
       private InterfaceOptionsGlobal.YesNoDef _drawLineVertices;
-      private InterfaceOptionsGlobal.YesNoDef _plotDirectoryLocal = InterfaceOptionsGlobal.YesNoDef.NO;
+      private InterfaceOptionsGlobal.YesNoDef _plotDirectoryLocal = InterfaceOptionsGlobal.YesNoDef.nein;
       private graphicDataSource._GraphicControlBackColor _backgroundColor;
-      private InterfaceOptionsGlobal.YesNoDef _graphicUseTransparency = InterfaceOptionsGlobal.YesNoDef.NO;
+      private InterfaceOptionsGlobal.YesNoDef _graphicUseTransparency = InterfaceOptionsGlobal.YesNoDef.nein;
       /// <summary>
       /// Percent where 100 means fully see-through, according to the property description.
       /// SaveChanges passes it on unchecked.
@@ -1142,7 +1142,7 @@ namespace ixderen
       {
          // The stored YesNoDef is mapped to the static bool. Any value other than YES, including
          // an out-of-range number read from a file, turns transparency off.
-         if (_graphicUseTransparency == InterfaceOptionsGlobal.YesNoDef.YES)
+         if (_graphicUseTransparency == InterfaceOptionsGlobal.YesNoDef.ja)
             graphicDataSource.FlagUseGlobalTransparency = true;
          else
             graphicDataSource.FlagUseGlobalTransparency = false;

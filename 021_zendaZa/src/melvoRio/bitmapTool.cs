@@ -2,7 +2,6 @@ using System;
 using System.IO;
 using System.Text;
 using BralaVel;
-using islaliases;
 using System.Windows.Forms;
 using fenreNo;
 using GeometrieManager;
@@ -12,11 +11,8 @@ using System.Runtime.CompilerServices;
 using System.Data.Common;
 using valtenia.VectorGeometry;
 using solsaBex;
-using garvotor_locationManagementModule;
-using garvotor_uiComponents.ilsTree;
 using torvaRel;
 using galnono;
-using garvotorValteniaTasks;
  
 namespace melvoRio
 {

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using GeometrieManager;
-using GARVOTOR_Frontend.Baustein;
 using torvaRel;
 using solsaBex;
 using lorlaZa;

@@ -261,7 +261,7 @@ namespace renriRel
 					
 					// In single mode, only the selected station is built. Every other mode builds
 					// all stations of the axis.
-					if (PlotOptions._Instance._ProfileSpread != PlotOptions.printMode.einzeln || actStation == selectedStation) {
+					if (PlotOptions._Instance._ProfileSpread != PlotOptions.printMode.ein_Profil_pro_Blatt || actStation == selectedStation) {
 						GARVOTOR_LocalDisplayListContainer lglTemp = new GARVOTOR_LocalDisplayListContainer();
 						lglTemp._InternalGL.ModuleGraphic = GI;
 						lglTemp._RefStation = actStation;
@@ -376,7 +376,7 @@ namespace renriRel
 								bool _ThinningOverZero = false;
 								// Automatic point labelling is switched on only when the thinning
 								// type is keinen.
-								if(tempOptions._PointThinning == GARVOTOR_HorizontOptions.ThinningType.keinen){
+								if(tempOptions._PointThinning == GARVOTOR_HorizontOptions.thinningType.keinen){
 									_ThinningOverZero = true;
 								}
 								actProfileTextRow._GroupIndex = tempGroup._GroupIndex;
@@ -473,7 +473,7 @@ namespace renriRel
 							// suggested scale in _NewScale* and leaves the real scales at 0. Roll
 							// modes force both scales to 100.
 							if (PlotOptions._Instance._ScaleWidth == 0 && PlotOptions._Instance._ScaleHeight == 0) {
-								if (PlotOptions._Instance._ProfileSpread == PlotOptions.printMode.einzeln) {
+								if (PlotOptions._Instance._ProfileSpread == PlotOptions.printMode.ein_Profil_pro_Blatt) {
 									double areaWidth = lglTemp._MaxX - lglTemp._MinX;
 									// The ratio of area size to sheet size, times 100, rounded.
 									// For example, a 420 wide area on a 42 wide sheet gives 1000.
@@ -501,18 +501,18 @@ namespace renriRel
 								// Failures while filling title block variables are swallowed, and
 								// the title block is drawn with whatever values were set.
 								try{
-									solsaBex.InterfaceModuleStempelfeld._Instance.IF_SetVariableByType(solsaBex.InterfaceModuleStempelfeld.VariablenTypen.PrintDate, PlotOptions._Instance._PrintDate.ToShortDateString());
+									solsaBex.InterfaceModuleStempelfeld._Instance.IF_SetVariableByType(solsaBex.InterfaceModuleStempelfeld.VariablenTypen.Datum, PlotOptions._Instance._PrintDate.ToShortDateString());
 									// The width scale shown in the title block is divided by the
 									// height factor. For example, scale 100 with factor 10 shows M
 									// 10.
 									double tempScaleWidth = PlotOptions._Instance._ScaleWidth / PlotOptions._Instance._Higthfactor;
-									solsaBex.InterfaceModuleStempelfeld._Instance.IF_SetVariableByType(solsaBex.InterfaceModuleStempelfeld.VariablenTypen.ScaleWidthUnit,"M " + tempScaleWidth.ToString());
-									solsaBex.InterfaceModuleStempelfeld._Instance.IF_SetVariableByType(solsaBex.InterfaceModuleStempelfeld.VariablenTypen.ScaleHeight,"M " +  PlotOptions._Instance._ScaleWidth);
-									solsaBex.InterfaceModuleStempelfeld._Instance.IF_SetVariableByType(solsaBex.InterfaceModuleStempelfeld.VariablenTypen.TopographicalMap, actStation);
-									solsaBex.InterfaceModuleStempelfeld._Instance.IF_SetVariableByType(solsaBex.InterfaceModuleStempelfeld.VariablenTypen.Sheetname, filterAxis._Achsenname);
+									solsaBex.InterfaceModuleStempelfeld._Instance.IF_SetVariableByType(solsaBex.InterfaceModuleStempelfeld.VariablenTypen.Maßstab_Laenge,"M " + tempScaleWidth.ToString());
+									solsaBex.InterfaceModuleStempelfeld._Instance.IF_SetVariableByType(solsaBex.InterfaceModuleStempelfeld.VariablenTypen.Maßstab_Hoehe,"M " +  PlotOptions._Instance._ScaleWidth);
+									solsaBex.InterfaceModuleStempelfeld._Instance.IF_SetVariableByType(solsaBex.InterfaceModuleStempelfeld.VariablenTypen.Station, actStation);
+									solsaBex.InterfaceModuleStempelfeld._Instance.IF_SetVariableByType(solsaBex.InterfaceModuleStempelfeld.VariablenTypen.Achse, filterAxis._Achsenname);
 									// The sheet number counts from _FirstSheetNumber. For example,
 									// a first number of 5 and the third station gives 7.
-									solsaBex.InterfaceModuleStempelfeld._Instance.IF_SetVariableByType(solsaBex.InterfaceModuleStempelfeld.VariablenTypen.SheetNumber, PlotOptions._Instance._FirstSheetNumber + getPage(actStation) - 1);
+									solsaBex.InterfaceModuleStempelfeld._Instance.IF_SetVariableByType(solsaBex.InterfaceModuleStempelfeld.VariablenTypen.Blattnummer, PlotOptions._Instance._FirstSheetNumber + getPage(actStation) - 1);
 								}catch{
 								}
 								localStempelGl.AddBorderFillModes(true, true);
@@ -953,7 +953,7 @@ namespace renriRel
 						GI.TGL.AddPolyline2D(polyLine, 0.2);
 					}
 					//---transform---
-					if (PlotOptions._Instance._ProfileSpread == PlotOptions.printMode.einzeln) {
+					if (PlotOptions._Instance._ProfileSpread == PlotOptions.printMode.ein_Profil_pro_Blatt) {
                         double tempCenterX = currentLocalContainer._MinLocationPoint.X + ((currentLocalContainer._MaxLocationPoint.X - currentLocalContainer._MinLocationPoint.X) / 2);
                         double tempCenterY = currentLocalContainer._MinLocationPoint.Y + ((currentLocalContainer._MaxLocationPoint.Y - currentLocalContainer._MinLocationPoint.Y) / 2);
 
@@ -976,7 +976,7 @@ namespace renriRel
 				//plotframe
 				if (PlotOptions._Instance._DrawSheet) {
 					GI.TGL.AddColorDef(Color.Magenta, Color.Black);
-					if (PlotOptions._Instance._ProfileSpread == PlotOptions.printMode.einzeln) {
+					if (PlotOptions._Instance._ProfileSpread == PlotOptions.printMode.ein_Profil_pro_Blatt) {
 						// The sheet follows the profile's centre until the user moves it, and then
 						// keeps the moved position. Roll modes always place it at the origin.
 						if (!PlotOptions._Instance._SheetFormat._MovedByUser) {
@@ -1196,7 +1196,7 @@ namespace renriRel
 			// sheet insert point to the right by the sheet width.
 			solsaBex.isl_interface_planrahmen_plotframe plotframe = solsaBex.InterfaceModulePlanrahmen._Instance.IF_CreatePlotFrame();
 			plotframe.IF_SetName("Mein neuer blattrahmen");
-			plotframe.IF_SetPlotFormat(solsaBex.garvotor_definition_planrahmen.PlotFormat.zwei_zu_eins);
+			plotframe.IF_SetPlotFormat(solsaBex.garvotor_definition_planrahmen.PlotFormat.freiHoeheUndBreite);
 			plotframe.IF_SetScale(100);
 			plotframe.IF_SetWidth_MM(PlotOptions._Instance._SheetFormat.getSheetWidth() * 10);
 			plotframe.IF_SetHight_MM(PlotOptions._Instance._SheetFormat.getSheetHeight() * 10);

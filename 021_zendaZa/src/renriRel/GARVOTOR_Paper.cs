@@ -1,4 +1,3 @@
-using OBLAVO;
 using lorlaZa;
 using caldero;
 
@@ -80,14 +79,14 @@ namespace renriRel
         /// </summary>
         public virtual void GripFunction(graphicInteractiveGripTool.GripDataObject grip)
         {
-            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.startGettingGripPoints)
+            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
             {
                 grip.AddGripPoint(new GeometrieManager.GeoPoint(insertX, insertY), 0);
                 grip.AddGripPoint(new GeometrieManager.GeoPoint(insertX, insertY + getSheetHeight()), 1);
                 grip.AddGripPoint(new GeometrieManager.GeoPoint(insertX + getSheetWidth(), insertY + getSheetHeight()), 2);
                 grip.AddGripPoint(new GeometrieManager.GeoPoint(insertX + getSheetWidth(), insertY), 3);
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.onChanged)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 // Every grip is turned back into a new lower-left corner. The sheet keeps its
                 // size, so dragging any corner moves the whole sheet.
@@ -141,7 +140,7 @@ namespace renriRel
                 // gripping stops, so the view tracks the drag.
                 Fachkonzept._Instance.refreshPrintArea();
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.stopGettingGripPoints)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.CloseGripFunctionCurrentObject)
             {
                 Fachkonzept._Instance.refreshPrintArea();
             }
@@ -164,7 +163,7 @@ namespace renriRel
         {
             double r = 0;
 
-            if ((PlotOptions._Instance._ProfileSpread == PlotOptions.profileType.Bogen))
+            if ((PlotOptions._Instance._ProfileSpread == PlotOptions.printMode.ein_Profil_pro_Blatt))
             {
                 if (internalPaperSizeEntry != null)
                 {
@@ -191,7 +190,7 @@ namespace renriRel
         {
             double r = 0;
 
-            if ((PlotOptions._Instance._ProfileSpread == PlotOptions.profileType.Bogen))
+            if ((PlotOptions._Instance._ProfileSpread == PlotOptions.printMode.ein_Profil_pro_Blatt))
             {
                 if (internalPaperSizeEntry != null)
                 {

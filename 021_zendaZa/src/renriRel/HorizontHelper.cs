@@ -209,7 +209,9 @@ namespace renriRel
             [Description("maximale Punktzahl bei Verziehung")]
             maximale_Punktzahl_bei_Verziehung,
             [Description("Beschriften von Punkten")]
-            Beschriften_von_Punkten
+            Beschriften_von_Punkten,
+            [Description("keinen")]
+            keinen
         };
 
 

@@ -43,7 +43,7 @@ namespace renriRel
             // PaperSize itself is not stored. It is looked up again by name on the named printer.
             // If no size matches, PaperSizeOriginal stays unset and the centimetre getters below
             // depend on it.
-            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.reading)
+            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
             {
                 PrintDocument pD = new PrintDocument();
                 pD.PrinterSettings.PrinterName = printerName;

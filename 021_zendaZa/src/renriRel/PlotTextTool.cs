@@ -113,7 +113,7 @@ namespace renriRel
             BOT.SetDraggingFunction(CallDraggingMoveText);
 
             // The context must be closed on both paths, so the close comes after the branch.
-            if (BOT.InputCoord() == InputKind.Coordinate)
+            if (BOT.InputCoord() == InputKind.InputCoord)
             {
                 double posX = BOT.SelectedCoordX;
                 double posY = BOT.SelectedCoordY;
@@ -196,7 +196,7 @@ namespace renriRel
             BOT.DisplayText("Bitte den zu ändernden Text angeben!");
             BOT.InitSelection();
             BOT.AddSelectionByType(typeof(GARVOTOR_Text));
-            if (BOT.SelectObject() == InputKind.Selection)
+            if (BOT.SelectObject() == InputKind.InputSelect)
             {
                 // The selected object itself is edited, so later changes act on the entry in
                 // _TextList.

@@ -694,7 +694,7 @@ namespace seltaLin
                     container.Properties.Add(new PropertyString { Name = GUID_DUPLICATE_PROPERTYNAME, Value = "TIN" });
                 }
 
-                GetOuterPolyLine(ex).Select((poly, index) => new ExtendedVolumeObject3D.Hull { HullKind = ExtendedVolumeObject3D.Hull.HullKindDef.OUTER, hullName = $"Hull No. {index}", HullPointList = poly.PL.ToList() }).ForEach(hull => ex._HullList.Add(hull));
+                GetOuterPolyLine(ex).Select((poly, index) => new ExtendedVolumeObject3D.Hull { HullKind = ExtendedVolumeObject3D.Hull.HullKindDef.Solid, hullName = $"Hull No. {index}", HullPointList = poly.PL.ToList() }).ForEach(hull => ex._HullList.Add(hull));
 
                 volObj = ex;
             }
@@ -738,7 +738,7 @@ namespace seltaLin
                 {
                     volObj = new VolumeObject3D { _Container = container.Triangulation };
                     string error = null;
-                    if (volObj.TestVolume(ref error))
+                    if (volObj.TestVolume(out error))
                     {
                         container.Properties.Add(new PropertyString { Name = GUID_DUPLICATE_PROPERTYNAME, Value = "Volume" });
                     }
@@ -772,6 +772,28 @@ namespace seltaLin
             }
 
             return volObj;
+        }
+
+        /// <summary>
+        /// Builds the platform property for a CPIXML property by its data type ("Double", "Integer",
+        /// "Boolean", as the export writes them; numbers with a dot). Other types and values that
+        /// do not parse become a string property.
+        /// </summary>
+        private static PropertyBase InstantiatePropertyGARVOTOR(string name, string value, string type)
+        {
+            switch (type)
+            {
+                case "Double":
+                    if (double.TryParse(value, NumberStyles.Float, CultureInfo.InvariantCulture, out var d)) return new PropertyDouble(name, d);
+                    break;
+                case "Integer":
+                    if (int.TryParse(value, NumberStyles.Integer, CultureInfo.InvariantCulture, out var i)) return new PropertyInteger(name, i);
+                    break;
+                case "Boolean":
+                    if (bool.TryParse(value, out var b)) return new PropertyBoolean(name, b);
+                    break;
+            }
+            return new PropertyString(name, value);
         }
 
         #endregion Static Helper Methods

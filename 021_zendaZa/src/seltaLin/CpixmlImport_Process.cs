@@ -201,7 +201,7 @@ namespace seltaLin
                         "Ein oder mehrere empfangene Volumen ist ein bereits in Ingenieur CAD vorhandenes Volumen.\nDas Bestehende Volumenobjekt wird bei Bestätigung überschrieben.\n\nMöchten Sie fortfahren?",
                         "Volumenobjekt existiert bereits.",
                         new DialogResult[] { DialogResult.Yes, DialogResult.Ignore },
-                        IconTypes.Warning,
+                        IconTypes.Warnung,
                         new DynamicLocalizer(Localizer.Active)
                         {
                             [StringId.XtraMessageBoxYesButtonText] = "Ja, jedes Mal",
@@ -408,7 +408,7 @@ namespace seltaLin
             GARVOTOR_errorList._Instance.addError(badGuidCount == 1 ? $"{badGuidCount} Volumenobjekte wurde eine neue GUID vergeben, da diese im CPIXML-Dokument nicht als gültige GUID interpretiert wurden."
                                                    : $"{badGuidCount} Volumenobjekten wurden neue GUIDs vergeben, da diese im CPIXML-Dokument nicht als gültige GUIDs interpretiert wurden."
                                                    + "Volumenobjekte in Ingenieur-CAD haben üblicherweise eine GUID (Identifikationsschlüssel).",
-                ISL_ErrorTyp.Warning);
+                ISL_ErrorTyp.Warnung);
         }
 
         private static void AddErrorConditionalDuplicateGuid(int duplicateGuidCount)
@@ -421,7 +421,7 @@ namespace seltaLin
             GARVOTOR_errorList._Instance.addError(duplicateGuidCount == 1 ? $"{duplicateGuidCount} Volumenobjekt wurde eine neue GUID vergeben, da die GUID des CPIXML-Dokuments bereits in Ingenieur CAD existiert."
                                                    : $"{duplicateGuidCount} Volumenobjekten wurden neue GUIDs vergeben, da deren GUIDs des CPIXML-Dokuments bereits in Ingenieur CAD existieren."
                                                    + "Volumenobjekte in Ingenieur-CAD haben üblicherweise eine GUID (Identifikationsschlüssel).",
-                                              ISL_ErrorTyp.Warning);
+                                              ISL_ErrorTyp.Warnung);
         }
 
         private static void ProcessContent(XElement element)

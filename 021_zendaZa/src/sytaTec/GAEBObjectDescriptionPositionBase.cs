@@ -1,5 +1,4 @@
 using caldero;
-using garvotor_controls;
 using telsaLor;
 
 namespace sytaTec

@@ -55,17 +55,17 @@ namespace sytaTec
                 switch (gaebDP.Value)
                 {
                     case "00":
-                        return solvino.GAEB.TgDp.X31;
+                        return solvino.GAEB.TgDp.Item31;
                     case "51":
-                        return solvino.GAEB.TgDp.X51;
+                        return solvino.GAEB.TgDp.Item51;
                     case "52":
-                        return solvino.GAEB.TgDp.X52;
+                        return solvino.GAEB.TgDp.Item52;
                     case "81":
-                        return solvino.GAEB.TgDp.X81;
+                        return solvino.GAEB.TgDp.Item81;
                     case "82":
-                        return solvino.GAEB.TgDp.X82;
+                        return solvino.GAEB.TgDp.Item82;
                     case "83":
-                        return solvino.GAEB.TgDp.X83;
+                        return solvino.GAEB.TgDp.Item83;
                 }
             }
 

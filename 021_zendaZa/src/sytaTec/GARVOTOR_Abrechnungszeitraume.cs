@@ -3,13 +3,8 @@ using System.Linq;
 using System.ComponentModel;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using garvotor_controls;
 using caldero;
-using garvotor_controls.units;
 using telsaLor;
-using fennoNor.controls;
-using sytaTec.GUI.Modul;
-using garvotor_controls.Settings.translation;
 using callator;
 
 namespace sytaTec

@@ -1,8 +1,6 @@
-using garvotor_DotSpatial;
 using selneVo;
 using caldero;
 using fennoNor;
-using fennoNor.Global;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -8,10 +8,8 @@ using fennoNor;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_customComparer;
 using fennoNor.garvotor_Extensions.XML;
-using fennoNor.ProgressInterface;
 using fenreNo;
 using talneRa;
-using garvotor_XtraForms;
 using ObreDex;
 using System;
 using System.Collections.Generic;
@@ -552,16 +550,16 @@ namespace sytaTec
 						yield return new TgBoQBkdn
 						{
 							Length = (byte)step.Length,
-							Type = TgBoQBkdnType.StufenPos,
-							Num = TgYesNo.Item0
+							Type = TgBoQBkdnType.BoQLevel,
+							Num = TgYesNo.Yes
 						};
 						break;
 					case GAEBStep.StepType.Position:
 						yield return new TgBoQBkdn
 						{
 							Length = (byte)step.Length,
-							Type = TgBoQBkdnType.Position,
-							Num = TgYesNo.Item0
+							Type = TgBoQBkdnType.Item,
+							Num = TgYesNo.Yes
 						};
 						break;
 					case GAEBStep.StepType.Index:
@@ -569,7 +567,7 @@ namespace sytaTec
 						{
 							Length = (byte)step.Length,
 							Type = TgBoQBkdnType.Index,
-							Num = TgYesNo.Item1
+							Num = TgYesNo.No
 						};
 						break;
 					}
@@ -640,7 +638,9 @@ namespace sytaTec
 			[Description("Abschlagsrechnung")]
 			Ausführung,
 			[Description("Schlussrechnung")]
-			Abrechnung
+			Abrechnung,
+			[Description("Unbekannt")]
+			Unbekannt
 		}
 
 		public const char OZ_SEPARATOR = '.';
@@ -1191,7 +1191,7 @@ namespace sytaTec
 			{
 				if (PositionsStufen.Count > 0)
 				{
-					if (garvotorMessageBox.ShowMessage("LV überschreiben", "Achtung! Soll das LV mit den neuen Informationen ersetzt werden?", new DialogResult[2] { DialogResult.Yes, DialogResult.No }, IconTypes.Question, new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
+					if (garvotorMessageBox.ShowMessage("LV überschreiben", "Achtung! Soll das LV mit den neuen Informationen ersetzt werden?", new DialogResult[2] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage, new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
 					{
 						[DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxYesButtonText] = "Ja",
 						[DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxNoButtonText] = "Nein"
@@ -1372,7 +1372,7 @@ namespace sytaTec
 			return formattedString;
 		}
 
-		public Gaeb ToGaeb(TgDp dataPhase = TgDp.Item0)
+		public Gaeb ToGaeb(TgDp dataPhase = TgDp.Item81)
 		{
 			Dictionary<string, TgItem> map;
 			TgBoQ boq;
@@ -1388,7 +1388,7 @@ namespace sytaTec
 			return step.GaebId;
 		}
 
-		public Gaeb ToGaeb(out Dictionary<string, TgItem> map, out TgBoQ boq, TgDp dataPhase = TgDp.Item0)
+		public Gaeb ToGaeb(out Dictionary<string, TgItem> map, out TgBoQ boq, TgDp dataPhase = TgDp.Item81)
 		{
 			DateTime now;
 			Gaeb result;
@@ -1416,7 +1416,7 @@ namespace sytaTec
 					ProgName = "GARVOTOR LV-Manager",
 					Date = now.Date,
 					Time = now,
-					VersDate = TgGaebVersDate.Item31052021,
+					VersDate = TgGaebVersDate.Item202105,
 					Version = TgVersion.Item33
 				},
 				Award = new TgAward
@@ -1434,7 +1434,7 @@ namespace sytaTec
 							Name = projectName.TrimLength<TgBoQInfo>(nameof(TgBoQInfo.Name)),
 							LblBoQ = projectName.TrimLength<TgBoQInfo>(nameof(TgBoQInfo.LblBoQ)),
 							Date = now,
-							OutlCompl = TgOutlCompl.Item0,
+							OutlCompl = TgOutlCompl.AllTxt,
 							NoUpComps = TgNoUpComps.Item0
 						},
 						BoQBody = tgBoQBody,
@@ -1512,7 +1512,7 @@ namespace sytaTec
 					{
 						RNoPart = step.ValueStufe.Trim(),
 						Id = GetGaebId(step),
-						Qu = ((step.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.Keine) ? "" : step.Einheit.ToString()),
+						Qu = ((step.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.keine) ? "" : step.Einheit.ToString()),
 						It = (decimal)step.Gesamtpreis,
 						Up = (decimal)step.Einzelpreis
 					};
@@ -1557,7 +1557,7 @@ namespace sytaTec
 						RNoPart = step.Parent.ValueStufe.Trim(),
 						RNoIndex = step.ValueStufe.Trim(),
 						Id = GetGaebId(step),
-						Qu = ((step.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.Keine) ? "" : step.Einheit.ToString()),
+						Qu = ((step.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.keine) ? "" : step.Einheit.ToString()),
 						It = (decimal)step.Gesamtpreis,
 						Up = (decimal)step.Einzelpreis
 					};
@@ -1886,7 +1886,7 @@ namespace sytaTec
 					{
 						GaebPhase = gaebXml.GetGaebType(xGaebElement)
 					};
-					if (leistungsverzeichnis.GaebPhase == TgDp.Item2)
+					if (leistungsverzeichnis.GaebPhase == TgDp.Item82)
 					{
 						errors.Add("Dieses Portalformat wird von P7 mit nachfolgende Kriterien nicht unterstützt!" + Environment.NewLine + "Kriterien: <TgDp>-Node enthält Inhalt '02' = Datenaustausch-Phase Kostenanschlag");
 						return leistungsverzeichnis;

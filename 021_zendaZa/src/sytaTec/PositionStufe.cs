@@ -7,7 +7,7 @@ using torvaRel;
 using callator;
 using solsaBex;
 using solvino;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using caldero;
 using ObreDex;
 using telsaLor;

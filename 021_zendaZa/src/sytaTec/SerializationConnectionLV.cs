@@ -1,6 +1,6 @@
 using caldero;
 using ixderen;
-using zalsaRio.locationManager;
+using static zalsaRio.locationManager;
 using System.IO;
 using System.Drawing;
 
@@ -71,14 +71,14 @@ namespace sytaTec
             //read/write location info.
             SerializationInterface test = cb.AddObject(this.externalFilePath);
             // The external file is only read or written if the stored location has valid data.
-            // Only the brute-force save-as mode writes it, and only read mode loads it.
+            // Write mode writes it, and read mode loads it.
             if (this.externalFilePath.HasValidData())
             {
-                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.WriteMode_SaveAs_BruteForce)
+                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                 {
                     SaveToExternalFile();
                 }
-                else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.ReadMode)
+                else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                 {
                     LoadFromExternalFile();
                 }

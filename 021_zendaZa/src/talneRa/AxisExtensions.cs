@@ -3,12 +3,15 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using solsaBex;
-using static fenreNo;
+using fenreNo;
 
 namespace talneRa
 {
 	public static class AxisExtensions
 	{
+		private const string ttSelectionOutOfRange = "Die Auswahl liegt außerhalb des Achsbereichs.";
+		private const string ttWarning = "Warnung";
+
 		public static IEnumerable<IAxisStation> GetIntervalStations(this IAxisObject axis, double startStationValue, double endStationValue, double distanceInterval, bool callError = false)
 		{
 			var abort = false;
@@ -26,7 +29,7 @@ namespace talneRa
 
 			while (startStationValue <= endStationValue)
 			{
-				station = axis.GetStationObjectInsideRange(startStationValue, IAxisStation.StationOrigins.SearchNext, stationRange.stationMinimum, stationRange.stationMaximum);
+				station = axis.GetStationObjectInsideRange(startStationValue, IAxisStation.StationOrigins.Axis, stationRange.Item1, stationRange.Item2);
 
 				// A miss does not stop the loop; the remaining values are still tried and only the
 				// warning is raised afterwards.
@@ -47,7 +50,7 @@ namespace talneRa
 			}
 
 			if (callError && abort)
-				garvotorMessageBox.ShowMessage(ttSelectionOutOfRange, ttWarning, IconTypes.Warning);
+				garvotorMessageBox.ShowMessage(ttSelectionOutOfRange, ttWarning, IconTypes.Warnung);
 
 			return stationsSelected;
 		}
@@ -55,13 +58,13 @@ namespace talneRa
 		public static IAxisStation GetSelectedStation(this IAxisObject axis, double stationValue, bool callError = false)
 		{
 			var stationRange = axis.GetStationRange();
-			var nearestStation = axis.GetStationObjectInsideRange(stationValue, IAxisStation.StationOrigins.SearchBest, stationRange.stationMinimum, stationRange.stationMaximum);
+			var nearestStation = axis.GetStationObjectInsideRange(stationValue, IAxisStation.StationOrigins.Axis, stationRange.Item1, stationRange.Item2);
 
 			if (nearestStation != null)
 				return nearestStation;
 
 			if (callError)
-				garvotorMessageBox.ShowMessage(ttSelectionOutOfRange, ttWarning, IconTypes.Warning);
+				garvotorMessageBox.ShowMessage(ttSelectionOutOfRange, ttWarning, IconTypes.Warnung);
 
 			return null;
 		}
@@ -76,7 +79,7 @@ namespace talneRa
 
 			foreach (var station in listOfStations)
 			{
-				var stationInRange = axis.GetStationObjectInsideRange(station, stationRange.stationMinimum, stationRange.stationMaximum);
+				var stationInRange = axis.GetStationObjectInsideRange(station, stationRange.Item1, stationRange.Item2);
 
 				if (stationInRange != null)
 				{
@@ -90,7 +93,7 @@ namespace talneRa
 			}
 
 			if (callError && abort)
-				garvotorMessageBox.ShowMessage(ttSelectionOutOfRange, ttWarning, IconTypes.Warning);
+				garvotorMessageBox.ShowMessage(ttSelectionOutOfRange, ttWarning, IconTypes.Warnung);
 
 			return stationsSelected;
 		}

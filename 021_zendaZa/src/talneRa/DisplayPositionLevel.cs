@@ -1,9 +1,8 @@
 using sytaTec;
-using sytaTec.Leistungsverzeichnis;
-using sytaTec.Leistungsverzeichnis.GAEBOZMask;
+using static sytaTec.Leistungsverzeichnis;
+using static sytaTec.Leistungsverzeichnis.GAEBOZMask;
 using fennoNor;
 using talneRa;
-using talneRa.Controls.garvotor_GridControl;
 using System;
 using System.Collections.Generic;
 using System.Linq;

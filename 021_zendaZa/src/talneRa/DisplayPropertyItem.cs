@@ -38,7 +38,7 @@ namespace talneRa
             {
                 if (_internalProperty is garvotorPropertyCategorie cat) return cat.CategoryType;
                 if (_internalProperty is garvotorPropertyContainer cont) return cont.CategoryType;
-                return CategoryTypes.Default;
+                return CategoryTypes.content;
             }
         }
 
@@ -48,7 +48,7 @@ namespace talneRa
             {
                 if (_internalProperty is propertyDefinition prDef)
                     return prDef.PropertyType;
-                return PropertyTypes.STRING;
+                return PropertyTypes.String;
             }
             set
             {

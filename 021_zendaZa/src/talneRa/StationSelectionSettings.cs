@@ -1,6 +1,5 @@
 using DevExpress.XtraLayout.Utils;
 using solsaBex;
-using talneRa.Tools;
 
 namespace talneRa
 {

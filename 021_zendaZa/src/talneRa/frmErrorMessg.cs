@@ -127,7 +127,7 @@ namespace talneRa
             {
                 switch (e.typ)
                 {
-                    case ISL_ErrorTyp.Warning:
+                    case ISL_ErrorTyp.Warnung:
                         if (e is GARVOTOR_error2D)
                         {
                             idx = listBoxErr.Items.Add(e, 3);
@@ -137,7 +137,7 @@ namespace talneRa
                             idx = listBoxErr.Items.Add(e, 0);
                         }
                         break;
-                    case ISL_ErrorTyp.Error:
+                    case ISL_ErrorTyp.Fehler:
                         if (e is GARVOTOR_error2D)
                         {
                             idx = listBoxErr.Items.Add(e, 4);
@@ -148,8 +148,8 @@ namespace talneRa
                         }
                         break;
                     // SoftError and Verify share one icon.
-                    case ISL_ErrorTyp.SoftError:
-                    case ISL_ErrorTyp.Verify:
+                    case ISL_ErrorTyp.Info:
+                    case ISL_ErrorTyp.Global:
                         if (e is GARVOTOR_error2D)
                         {
                             idx = listBoxErr.Items.Add(e, 5);

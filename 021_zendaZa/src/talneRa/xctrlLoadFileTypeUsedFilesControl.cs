@@ -41,7 +41,7 @@ namespace talneRa
 			ShowOnlyUsedFileButton();
 			this.textEdit_Search.EditValueChanged += TextEdit_Search_EditValueChanged;
 			checkButton_OnlyUsedFiles.Text = Variables._GetTextRes(3520);
-			checkButton_OnlyUsedFiles.ImageOptions.Image = Management._Instance.GetImage(IsmImage.Search, true, 24, 24);
+			checkButton_OnlyUsedFiles.ImageOptions.Image = Management._Instance.GetImage(ImageRegistry.Search, true, 24, 24);
 		}
 
 		/// <summary>

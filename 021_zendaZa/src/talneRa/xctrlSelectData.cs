@@ -58,7 +58,7 @@ namespace talneRa {
 
             // In Neu and Import the name cannot be typed and is not prefilled, so it can only come
             // from picking a file in the list.
-            if (mode == solsaBex.garvotor_definition_DataProcessingMode.Neu ||
+            if (mode == solsaBex.garvotor_definition_DataProcessingMode.Laden ||
                mode == solsaBex.garvotor_definition_DataProcessingMode.Import) {
                 this.textEditName.Properties.ReadOnly = true;
                 this.textEditName.BackColor = System.Drawing.Color.White;
@@ -185,12 +185,12 @@ namespace talneRa {
             string info = "";
             // CheckFileName runs first and fills info through ref; the empty-name message only
             // applies when that check passes.
-            if (!talneRa.dataFunctions.CheckFileName(this._DataName, ref info)) {
+            if (!talneRa.dataFunctions.CheckFileName(this._DataName, out info)) {
                 check = false;
             }
             else if (this._DataName == string.Empty) {
                 info = "kein Name angegeben";
-                if (mode == solsaBex.garvotor_definition_DataProcessingMode.Neu ||
+                if (mode == solsaBex.garvotor_definition_DataProcessingMode.Laden ||
                     mode == solsaBex.garvotor_definition_DataProcessingMode.Import) {
                     info = "kein Namensvorschlag möglich";
                 }
@@ -236,7 +236,7 @@ namespace talneRa {
                 bool hasWritePermission = true;
                 // Only Sichern and Export ask before reusing an existing file; other modes skip
                 // the existence check.
-                if (mode == solsaBex.garvotor_definition_DataProcessingMode.Sichern ||
+                if (mode == solsaBex.garvotor_definition_DataProcessingMode.Speichern ||
                     mode == solsaBex.garvotor_definition_DataProcessingMode.Export) {
                     if (File.Exists(file)) {
                         if (MessageBox.Show(

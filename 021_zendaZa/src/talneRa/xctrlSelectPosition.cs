@@ -174,10 +174,10 @@ namespace talneRa
         {
             // Both button kinds get the same 24x24 icons, so switching show modes keeps the same
             // look.
-            barButtonItemApply.ImageOptions.Image = Management._Instance.GetImage(Apply.GetImageKey(), true, 24, 24);
-            barButtonItemClose.ImageOptions.Image = Management._Instance.GetImage(Clear.GetImageKey(), true, 24, 24);
-            simpleButtonApply.Image = Management._Instance.GetImage(Apply.GetImageKey(), true, 24, 24);
-            simpleButtonClose.Image = Management._Instance.GetImage(Clear.GetImageKey(), true, 24, 24);
+            barButtonItemApply.ImageOptions.Image = Management._Instance.GetImage(ImageRegistry.Apply, true, 24, 24);
+            barButtonItemClose.ImageOptions.Image = Management._Instance.GetImage(ImageRegistry.Clear, true, 24, 24);
+            simpleButtonApply.Image = Management._Instance.GetImage(ImageRegistry.Apply, true, 24, 24);
+            simpleButtonClose.Image = Management._Instance.GetImage(ImageRegistry.Clear, true, 24, 24);
         }
 
         private void xctrlSelectPosition_Load(object sender, EventArgs e)
@@ -321,7 +321,7 @@ namespace talneRa
             // passes read the live selection of the visible control.
             if (selection.Count() == 0)
             {
-                var result = garvotorMessageBox.ShowMessage(MultiSelect ? Loc_IDS.IDS_NOT_SELECTED_ONE_OR_MORE_POSITIONS : Loc_IDS.IDS_NOT_SELECTED_POSITION, Loc_IDS.IDS_NOTHING_SELECTED, new[] { DialogResult.OK }, IconTypes.Warning, null);
+                var result = garvotorMessageBox.ShowMessage(MultiSelect ? Loc_IDS.IDS_NOT_SELECTED_ONE_OR_MORE_POSITIONS : Loc_IDS.IDS_NOT_SELECTED_POSITION, Loc_IDS.IDS_NOTHING_SELECTED, new[] { DialogResult.OK }, IconTypes.Warnung, null);
                 return;
             }
 

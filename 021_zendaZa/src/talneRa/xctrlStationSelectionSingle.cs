@@ -20,8 +20,8 @@ namespace talneRa
 
         protected override void SetIcons()
         {
-            this.simpleButtonSelectStation.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(Images.SelectStation, true, 24, 24);
-            this.simpleButtonAddStation.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(Images.Add, true, 24, 24);
+            this.simpleButtonSelectStation.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(garvotor_Imagemanagement.ImageRegistry.SelectStation, true, 24, 24);
+            this.simpleButtonAddStation.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(garvotor_Imagemanagement.ImageRegistry.Add, true, 24, 24);
         }
 
         #region Overrides

@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using garvotor_Imagemanagement;
-using garvotor_cadInterfaces;
 using solsaBex;
 using ralvelin;
 using fennoNor.Extensions.Generic;

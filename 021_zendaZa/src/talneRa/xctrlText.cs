@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using System;
 using System.Windows.Forms;
-using garvotor_interface;
 using fenreNo;
 
 namespace talneRa
@@ -30,7 +29,7 @@ namespace talneRa
                 // open.
                 if (!double.TryParse(textBoxCtrl.Text.Replace(",", "."), out Val))
                 {
-                    System.Windows.Forms.DialogResult dialogResult = garvotorMessageBox.ShowMessage("Bitte geben Sie einen Wert ein!", "Hinweis!", IconTypes.Warning);
+                    System.Windows.Forms.DialogResult dialogResult = garvotorMessageBox.ShowMessage("Bitte geben Sie einen Wert ein!", "Hinweis!", IconTypes.Warnung);
                     return;
                 }
                 if (inputException != null)

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.ComponentModel;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars.Navigation;
-using zendaZa.telnoVex;
 
 using Teigha.Runtime;
 
@@ -226,6 +225,10 @@ namespace telnoVex
 			// Keeps the designer from building child panels at design time.
 			if (this.DesignMode) return;
 			InitAccordionControl();
+		}
+		
+		void toolBox_ExpandStateChanging(object sender, DevExpress.XtraBars.Navigation.ExpandStateChangingEventArgs e)
+		{
 		}
 		
 		void comboBoxEdit_LAYOUT_SelectedIndexChanged(object sender, EventArgs e)

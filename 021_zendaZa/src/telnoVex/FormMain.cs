@@ -367,7 +367,7 @@ namespace telnoVex
                 "Alle bereits importierte Symbole werden vor dem Import komplett gelöscht.",
                 "Frage",
                 new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No },
-                iconType: fenreNo.IconTypes.Question) == System.Windows.Forms.DialogResult.Yes)
+                iconType: fenreNo.IconTypes.Frage) == System.Windows.Forms.DialogResult.Yes)
             {
                 ToolSymbolImport importSymbols = new ToolSymbolImport();
                 // Existing symbols are removed before import, as the question to the user states;

@@ -11,7 +11,6 @@ using Teigha.Geometry;
 
 using Teigha.DatabaseServices;
 
-using TeighaDotNetApp.Visual;
 
 using RestSharp;
 using Newtonsoft.Json;
@@ -23,9 +22,7 @@ using Newtonsoft.Json.Linq;
 using solvino;
 using fennoNor;
 
-using zendaZa.Controller;
 
-using zendaZa.BaseClasses;
 using System.Xml.Linq;
 
 
@@ -33,7 +30,6 @@ using talneRa;
 
 using lorlaZa;
 using BralaVel;
-using garvotor_definition;
 
 using GeometrieManager;
 using solsaBex;

@@ -9,6 +9,21 @@ namespace telnoVex
 {
     public partial class GARVOTOR_ConversionDef
     {
+        // Table and column names of the import settings file (ImportDaten.xml).
+        public const string cTableName = "ImportDaten";
+        public const string cDefault = "Standard";
+        public const string cColumnName = "Name";
+        public const string cColumnConvertSimplePointsToModule = "ConvertSimplePointsToModule";
+        public const string cColumnConvertPointsWithZeroHeight = "ConvertPointsWithZeroHeight";
+        public const string cColumnConvertBlockrefWithZAsPointToModule = "ConvertBlockrefWithZAsPointToModule";
+        public const string cColumnConvertBlockrefWithAttribAsPointToModule = "ConvertBlockrefWithAttribAsPointToModule";
+        public const string cColumnConvertBlockrefPointnameAttrib = "ConvertBlockrefPointnameAttrib";
+        public const string cColumnConvertBlockrefPointcodeAttrib = "ConvertBlockrefPointcodeAttrib";
+        public const string cColumnConvertBlockrefPointheightAttrib = "ConvertBlockrefPointheightAttrib";
+        public const string cColumnConvertLinesToModule = "ConvertLinesToModule";
+        public const string cColumnConvertCurvesToModule = "ConvertCurvesToModule";
+        public const string cColumnConvertHatchToGARVOTOR = "ConvertHatchToGARVOTOR";
+
         /// <summary>
         /// The single shared settings object; all static table methods read and write it through
         /// Get().

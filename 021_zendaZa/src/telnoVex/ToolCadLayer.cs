@@ -4,7 +4,6 @@ using lorlaZa;
 using BralaVel;
 
 using System.Windows.Forms;
-using GARVOTOR_Utility;
 using caltaBex;
 
 namespace telnoVex

@@ -5,10 +5,8 @@ using solsaBex;
 using lorlaZa;
 using selneVo;
 using ObreDex;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using zalroRia;
-using garvotorTools.FormTool;
-using mTools;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -1247,8 +1245,7 @@ namespace telnoVex
                 }
                 else if (displayObject is displayListMode3D displayListMode)
                 {
-                    displayListMode3D display = displayListMode;
-                    currentMode3D = display.CurrentMode;
+                    currentMode3D = displayListMode.CurrentMode;
                 }
                 else
                 {
@@ -1692,7 +1689,7 @@ namespace telnoVex
                     // The insertion point moves by one fifth of the text height at a right angle
                     // to the text direction. Example: size 1.36 gives height 1 and a shift of 0.2
                     // downward for unrotated text.
-                    GeoTool.Get().CalculatePointVectorCoord(insertX, insertY, textsize / 5, (rotation / 180 * System.Math.PI) - System.Math.PI / 2.0, ref insertX, ref insertY);
+                    GeoTool.Get().CalculatePointVectorCoord(insertX, insertY, textsize / 5, (rotation / 180 * System.Math.PI) - System.Math.PI / 2.0, out insertX, out insertY);
 
                     dbText.Normal = new Vector3d(0.0, 0.0, 1.0);
                     dbText.TextHeight = textsize;

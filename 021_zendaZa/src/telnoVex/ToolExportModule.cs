@@ -1,6 +1,5 @@
 using solsaBex;
 using lorlaZa;
-using garvotor_skeleton;
 
 namespace telnoVex
 {

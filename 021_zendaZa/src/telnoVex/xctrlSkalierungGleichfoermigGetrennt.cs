@@ -5,30 +5,10 @@ using DevExpress.XtraEditors;
 
 using talneRa;
 using torvaRel;
-using garvotor_blk;
-using garvotor_con;
-using garvotor_ctrl;
-using garvotor_dwg;
-using garvotor_frm;
-using garvotor_ins;
-using garvotor_ltp;
-using garvotor_mln;
-using garvotor_ply;
-using garvotor_srf;
-using garvotor_viewport;
-using garvotor_wiz;
-using garvotor_violations;
-using garvotor_plf;
-using garvotor_set;
-using garvotor_wld;
-using garvotor_smf;
-using garvotor_menu;
 using DevExpress.XtraEditors.Controls;
-using torvaRel.database;
 using DevExpress.XtraLayout.Utils;
 using GeometrieManager;
 using solsaBex;
-using zendaZa.teignha;
 
 namespace telnoVex
 {

@@ -1,16 +1,9 @@
 using solvino;
-using fennoNor.Settings.General;
-using fennoNor.Settings.TrueDimension;
-using fennoNor.Views.TrueDimension;
-using fennoNor.Views.TrueDimension.Dialogs.Progress;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using garvotor_coFunctions.Settings;
-using garvotor_coFunctions;
 using caldero;
 using talneRa;
-using static torvaRel.CommonDataFunctions;
 using valtenia.VectorGeometry;
 
 namespace torvaRel
@@ -634,7 +627,7 @@ namespace torvaRel
         {
             CommonDataPointFilter filter = new CommonDataPointFilter()
             {
-                Name = LocalizationShortTexts.No_filter,
+                Name = "Kein Filter",
                 IsEmptyFilter = true
             };
 
@@ -835,7 +828,7 @@ namespace torvaRel
 
                             // The range is matched against the numeric part of the point name, not
                             // the full name. A name with no numeric part never matches any range.
-                            if (dataFunctions.GetNumericPart(point.Name, ref dummy))
+                            if (dataFunctions.GetNumericPart(point.Name, out dummy))
                             {
                                 if (dummy >= min && dummy <= max)
                                 {

@@ -69,7 +69,7 @@ namespace torvaRel
 
         /// <inheritdoc/>>
         [System.ComponentModel.Browsable(false)]
-        public Boolean IsActualSourceLayer => NodeDisplayType != DrawOrderNodeDisplayTypes.Category;
+        public Boolean IsActualSourceLayer => NodeDisplayType != DrawOrderNodeDisplayTypes.RootNode;
 
         /// <inheritdoc/>>
         [System.ComponentModel.Browsable(false)]
@@ -170,8 +170,8 @@ namespace torvaRel
         {
             switch (_groupType)
             {
-                case DrawOrderGroupTypes.BauwerkMassen:
-                case DrawOrderGroupTypes.FaerbungMassen:
+                case DrawOrderGroupTypes.Volumenkoerper:
+                case DrawOrderGroupTypes.DynamischeBauteilmakros:
                     // Flächen und Bauwerksmassen sind im Volumes.
                     return InterfaceProjectManagement.Instance.GetVolumeNode();
 

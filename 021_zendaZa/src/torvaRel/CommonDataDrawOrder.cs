@@ -272,7 +272,7 @@ namespace torvaRel
                 }
                 switch(layer.RearrangePriority)
                 {
-                    case DrawOrderPriorities.None:
+                    case DrawOrderPriorities.NotRearrangable:
                         continue;
                     default:
                         rearrangableLayers.Add(entry);

@@ -2,15 +2,10 @@ using ixderen;
 using talneRa;
 using lorlaZa;
 using ralvelin;
-using ralvelin.LoggingUtil;
 using caldero;
-using caldero.Util;
 using fennoNor;
-using fennoNor.Interface;
 using fennoNor.garvotor_Extensions.Generic;
-using fennoNor.util;
 using fenreNo;
-using fenreNo.Logging;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -112,7 +107,7 @@ namespace torvaRel
             }
 
             string outName;
-            if (!InputInterface.Instance.InputName("Name des Zeichenalgorithmus", name, garvotor_locale.Language.getString("projectInit.invalidInput"), IsInputValid, out outName)) 
+            if (!InputInterface.Instance.InputName("Name des Zeichenalgorithmus", name, "Ungültige Eingabe", IsInputValid, out outName)) 
                 return false;
 
             // Typing an existing name, after the overwrite is confirmed, reuses that order instead

@@ -1,11 +1,7 @@
 using ixderen;
 using lorlaZa;
-using garvotor_odaGraphicsDataSource;
-using garvotor_odaNative.Ole;
 using caldero;
 using fennoNor;
-using fennoNor.Interface;
-using fennoNor.util;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -171,7 +167,7 @@ namespace torvaRel
             IEnumerable<CommonDataDrawEntry> drawEntries =
                 moduleList
                     .Where(l => l.LayerName != string.Empty)
-                    .Select(l => new CommonDataDrawEntry(l))
+                    .Select(l => new CommonDataDrawEntry(l, Enumerable.Empty<CommonDataDrawEntry>()))
                     .Where(e => !e.CompareKey.IsEmpty)
                     .Reverse();
 

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
-using garvotor_basic;
 using lorlaZa;
 using caldero;
 using telsaLor;

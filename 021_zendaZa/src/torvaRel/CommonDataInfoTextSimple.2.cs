@@ -5,9 +5,8 @@ using System.Drawing;
 using System.Linq;
 using GeometrieManager;
 using zendaZa;
-using zendaZa.commonData;
 using solsaBex;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using solvino.lorlaZa;
 using solvino.lorlaZa.Interfaces;
 using lorlaZa;
@@ -16,7 +15,7 @@ using dalbetia;
 using caltaBex;
 using caldero;
 using galnono;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 
 namespace torvaRel;
 
@@ -50,7 +49,7 @@ public class CommonDataInfoTextSimple : CommonDataInfoTextBase, SerializationInt
     private bool UseDrawDelegate = false;
     public bool DrawBackground = false;
 
-    public GraphicInputHandlerInterfaceSelectionPriorityClass.PriorityDefinition IF_GetSelectionPriority() => GraphicInputHandlerInterfaceSelectionPriorityClass.PriorityDefinition.Text;
+    public GraphicInputHandlerInterfaceSelectionPriorityClass.PriorityDefinition IF_GetSelectionPriority() => GraphicInputHandlerInterfaceSelectionPriorityClass.PriorityDefinition.Medium;
 
     public string IF_DwgDxf_GetObjectLayerName() => UseGlobalSelectionLayer ? string.Empty : "ISLTEXT";
 
@@ -351,10 +350,10 @@ public class CommonDataInfoTextSimple : CommonDataInfoTextBase, SerializationInt
         else if (matrixpoint == 1 || matrixpoint == 2 || matrixpoint == 3) deltay = 0;
         else if (matrixpoint == 7 || matrixpoint == 8 || matrixpoint == 9) deltay = 0 - textsizemeasurement.Height;
 
-        GeoTool.Get().CalculatePointVectorCoord(linepa.X, linepa.Y, deltax, lineangle, ref InsertPointX, ref InsertPointY);
+        GeoTool.Get().CalculatePointVectorCoord(linepa.X, linepa.Y, deltax, lineangle, out InsertPointX, out InsertPointY);
         // The vertical offset is applied along the direction 90 degrees clockwise from the line,
         // starting from the point already moved along the line.
-        var flag = GeoTool.Get().CalculatePointVectorCoord(InsertPointX, InsertPointY, deltay, lineangle - 0.5 * Math.PI, ref InsertPointX, ref InsertPointY);
+        var flag = GeoTool.Get().CalculatePointVectorCoord(InsertPointX, InsertPointY, deltay, lineangle - 0.5 * Math.PI, out InsertPointX, out InsertPointY);
 
         InsertVertex.setCoord(InsertPointX, InsertPointY);
         TextSize = textsize;
@@ -533,7 +532,7 @@ public class CommonDataInfoTextSimple : CommonDataInfoTextBase, SerializationInt
             if (i == 0)
             {
                 textMeasurement = textBlockmeasurement = GL.MeasureText(textsize, textCombi);
-                var measureWithOffset= GL.MeasureTextWithOffset(textsize, textCombi, ref emptyOffset);
+                var measureWithOffset= GL.MeasureTextWithOffset(textsize, textCombi, out emptyOffset);
                 // The width from the offset measurement replaces the plain width for the first
                 // line and the block, while the plain height is kept.
                 measureWithOffset.Width= textMeasurement.Width= textBlockmeasurement.Width= measureWithOffset.Width;
@@ -732,7 +731,7 @@ public class CommonDataInfoTextSimple : CommonDataInfoTextBase, SerializationInt
 
     public void GripFunction(graphicInteractiveGripTool.GripDataObject grip)
     {
-        if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.selection)
+        if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
         {
             grip.AddGripPoint(InsertVertex, (int)GripPointIndices.InsertVertex);
 
@@ -754,7 +753,7 @@ public class CommonDataInfoTextSimple : CommonDataInfoTextBase, SerializationInt
             }
         }
 
-        if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.startNewPoint)
+        if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
         {
             foreach (var gripPoint in grip.ChangedGrippoints)
             {
@@ -780,12 +779,12 @@ public class CommonDataInfoTextSimple : CommonDataInfoTextBase, SerializationInt
         }
 
         // The nan grip state resets the rotation to zero.
-        if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.nan)
+        if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ResetRotation)
         {
             Rotation = 0;
         }
 
-        if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.finished)
+        if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.CloseGripFunctionCurrentObject)
         {
             object target = NotificationObjectManager.GetNotificationTarget(this);
             if (target != null)

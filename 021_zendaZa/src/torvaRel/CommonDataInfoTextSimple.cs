@@ -1,4 +1,3 @@
-using garvotor_positionManagement;
 using caldero;
 
 using System.Collections.Generic;

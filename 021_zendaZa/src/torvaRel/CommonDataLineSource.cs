@@ -517,7 +517,7 @@ namespace torvaRel
             {
                 switch (action)
                 {
-                    case filterSpartialStandardCategory.INSIDE_COMPLETELY:
+                    case filterSpartialStandardCategory.IFGeometricCurveComplex:
                         {
                             filterSpatial(filter);
                         }

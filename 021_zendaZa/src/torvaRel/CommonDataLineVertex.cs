@@ -20,7 +20,7 @@ namespace torvaRel
     /// it checks for that first, except the interactive state, which is only created when a parent
     /// exists.
     /// </summary>
-    public class CommonDataLineVertex : CommonDataPointLink, isl_interface_commonDataNamedLineVertex
+    public class CommonDataLineVertex : CommonDataPointLink, isl_interface_commonDataNamedLineVertex, IFGeometricCurveVertex
     {
         public enum SegmentTypeDef
         {
@@ -121,7 +121,7 @@ namespace torvaRel
             }
             
             // wenn erweiterte Infos ausgewertet werden sollen
-            if(CurrentOptionData.PointDataTextLinkInfo==CommonDataNamedPoint.optionPointDataInfoDef.linkedObjectPunktname)
+            if(CurrentOptionData.PointDataTextLinkInfo == commonDataPointOptions.YesNoDef.ja)
                 foreach (LinkedObjectWrapper linkedObject in GetObjectLinks())
                 {
                     build.Append(Environment.NewLine);
@@ -214,7 +214,7 @@ namespace torvaRel
             StringBuilder build = new StringBuilder("[Punktname : " + garvotorFormat.format(X, 3) + "\t" + garvotorFormat.format(Y, 3)
                 + "\t" + garvotorFormat.format(Z, 3));
             // wenn erweiterte Infos ausgewertet werden sollen
-            if (CurrentOptionData.PointDataTextLinkInfo == CommonDataNamedPoint.optionPointDataInfoDef.linkedObjectPunktname)
+            if (CurrentOptionData.PointDataTextLinkInfo == commonDataPointOptions.YesNoDef.ja)
                 foreach (LinkedObjectWrapper linkedObject in GetObjectLinks())
                 {
                     build.Append(Environment.NewLine);
@@ -704,7 +704,7 @@ namespace torvaRel
                 _isParentLineClosed = vertex.ParentLine.IsClosed();
                 _vertex = vertex;
             }
-            public void ApplyInteractiveObjectState(ApplyInteractiveObjectStateType applyType = ApplyInteractiveObjectStateType.saveState)
+            public void ApplyInteractiveObjectState(ApplyInteractiveObjectStateType applyType = ApplyInteractiveObjectStateType.Apply)
             {
                 if (_isParentLineClosed)
                     _vertex.UpdateClosedLineVertices();

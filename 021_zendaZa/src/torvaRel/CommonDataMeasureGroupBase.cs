@@ -4,13 +4,10 @@ using ObreDex;
 using DevExpress.XtraGrid.Columns;
 using solsaBex;
 using lorlaZa;
-using lorlaZa.Grid;
 using telsaLor;
 using caldero;
-using garvotor_PublicGeneralFunctions;
 using caltaBex;
 using GeometrieManager;
-using garvotor_gralicInterface;
 namespace torvaRel
 {
 	/// <summary>
@@ -30,21 +27,21 @@ namespace torvaRel
 		{
 			get
 			{
-				return DrawOrderPriorities.Immediately;
+				return DrawOrderPriorities.CurrentModule;
 			}
 		}
 		public DrawOrderNodeDisplayTypes NodeDisplayType
 		{
 			get
 			{
-				return DrawOrderNodeDisplayTypes.ForceSubNodes;
+				return DrawOrderNodeDisplayTypes.Both;
 			}
 		}
 		public DrawOrderGroupTypes DrawOrderGroupKey
 		{
 			get
 			{
-				return DrawOrderGroupTypes.ProjectGroupOrder;
+				return DrawOrderGroupTypes.None;
 			}
 		}
 		public MeasureGroupBaseClass MeasureGroup
@@ -57,7 +54,7 @@ namespace torvaRel
 		}
 		public string GetNodeIconName()
 		{
-			return AssemblyResourceHelpers.RessourceFunctions.GARVOTORIconApp16;
+			return "GARVOTORIconApp16";
 		}
 		public string GetTitle()
 		{

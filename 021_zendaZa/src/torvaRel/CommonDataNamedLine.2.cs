@@ -457,7 +457,7 @@ public partial class CommonDataNamedLine : BaseClassReferenceGUID, Serialization
 		}
 		else
 		{
-			garvotorMessageBox.ShowMessage(HelperString.GetLocalizedStringGlobal(1549), HelperString.GetLocalizedStringGlobal(1549), null);
+			garvotorMessageBox.ShowMessage(A.Traduction.afareTextTrim(1549), A.Traduction.afareTextTrim(1549), null);
 		}
 
 		return (prev, cur, next);
@@ -645,7 +645,7 @@ public partial class CommonDataNamedLine : BaseClassReferenceGUID, Serialization
 	public CommonDataLineVertex InsertVertexAtNearestSegment(InterfacePointBase atPoint)
 	{
 		CommonDataLineVertex newVertex = CreateVertex(atPoint);
-		if (GetClosestSegment(atPoint, out var _, out var insertindex))
+		if (GetClosestSegment(atPoint, out int _, out int insertindex))
 		{
 			vertexList.Insert(insertindex, newVertex);
 		}
@@ -893,13 +893,13 @@ public partial class CommonDataNamedLine : BaseClassReferenceGUID, Serialization
 			if (i == 0)
 			{
 				var drawer = new lorlaZa.drawDirectToCanvasPointInfo();
-				drawer.SetData(HelperString.GetLocalizedStringGlobal(1552), "", vertex.X, vertex.Y, textFontSize, textOffset, vertex.IsLinkToOtherObject(), Color.Green, vertex.HasLinksTo(), Color.Red);
+				drawer.SetData(A.Traduction.afareTextTrim(1552), "", vertex.X, vertex.Y, textFontSize, textOffset, vertex.IsLinkToOtherObject(), Color.Green, vertex.HasLinksTo(), Color.Red);
 				GL.AddDrawDirectToCanvas(drawer);
 			}
 			else if (i == VertexList.Count - 1)
 			{
 				var drawer = new lorlaZa.drawDirectToCanvasPointInfo();
-				drawer.SetData("", HelperString.GetLocalizedStringGlobal(1553), vertex.X, vertex.Y, textFontSize, textOffset, vertex.IsLinkToOtherObject(), Color.Green, vertex.HasLinksTo(), Color.Red);
+				drawer.SetData("", A.Traduction.afareTextTrim(1553), vertex.X, vertex.Y, textFontSize, textOffset, vertex.IsLinkToOtherObject(), Color.Green, vertex.HasLinksTo(), Color.Red);
 				GL.AddDrawDirectToCanvas(drawer);
 			}
 			else if (vertex.IsLinkToOtherObject() || vertex.HasLinksTo())

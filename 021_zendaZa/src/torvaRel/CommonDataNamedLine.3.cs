@@ -14,7 +14,7 @@ using telsaLor;
 using caldero;
 using fennoNor.Extensions.Generic;
 using galnono;
-using jaldavex.UndoBaseSolution;
+using static jaldavex.UndoBaseSolution;
 using alveRo;
 using ObreDex;
 
@@ -73,7 +73,7 @@ namespace torvaRel
                     GL.SetConnectedObject(this);
                 }
 
-                if (showLabel == VisibleState.Visible)
+                if (showLabel == VisibleState.Enable)
                 {
                     drawSegmentLabel(GL);
                 }
@@ -214,7 +214,7 @@ namespace torvaRel
         /// <param name="GL">Class Gl-control</param>
         public void drawVertices(localDisplayList GL)
         {
-            if (baseModuleInterface._Instance._InternalOptions.DrawLineVertices == InterfaceOptionsGlobal.YesNoDef.InternalValueYes)
+            if (baseModuleInterface._Instance._InternalOptions.DrawLineVertices == InterfaceOptionsGlobal.YesNoDef.ja)
             {
                 foreach (CommonDataLineVertex vertex in vertexList)
                 {
@@ -266,7 +266,7 @@ namespace torvaRel
         /// <param name="GL"></param>
         protected void drawSegmentLabel(localDisplayList GL, bool showPrefix = false)
         {
-            if (lengthLabeling != LengthLabelState.None)
+            if (lengthLabeling != LengthLabelState.Disable)
             {
                 int i = 0;
                 int colorMode = 2;
@@ -310,12 +310,12 @@ namespace torvaRel
                         colorMode = 2;
                         if (showPrefix)
                         {
-                            prefix = A.C46C92F20195DECACAD3F1B9A4AE0AD12[125078];
+                            prefix = A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(125078);
                         }
 
                         if (length1 != 0)
                         {
-                            GL.AddTextOnLine2D(prefix + string.Format(getFormatStr(), length1), a, b, baseModuleInterface._Instance._InternalOptions.LineDimensionSize, colorMode);
+                            GL.AddTextOnLine2D(prefix + string.Format(getFormatStr(), length1), a, b, baseModuleInterface._Instance._InternalOptions.LineDimensionSize, colorMode, true);
                         }
                     }
 
@@ -337,14 +337,14 @@ namespace torvaRel
 
                         if (showPrefix)
                         {
-                            prefix = A.C46C92F20195DECACAD3F1B9A4AE0AD12[125087];
+                            prefix = A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(125087);
                         }
                         // A zero plan length with a nonzero 3D length means both vertices share X
                         // and Y and differ only in Z, so there is no segment direction to lay the
                         // text along.
                         if (length1 != 0) // not vertical
                         {
-                            GL.AddTextOnLine2D(prefix + string.Format(getFormatStr(), length2), a, b, baseModuleInterface._Instance._InternalOptions.LineDimensionSize, colorMode);
+                            GL.AddTextOnLine2D(prefix + string.Format(getFormatStr(), length2), a, b, baseModuleInterface._Instance._InternalOptions.LineDimensionSize, colorMode, true);
                         }
                         else if (length2 != 0) // vertical
                         {
@@ -355,7 +355,7 @@ namespace torvaRel
                             // matters.
                             bool p2 = GeoTool.Get().CalculatePointVector(b, 1, GetMiddleVectorDirection(i), ref b);
 
-                            GL.AddTextOnLine2D(prefix + string.Format(getFormatStr(), length2), a, b, baseModuleInterface._Instance._InternalOptions.LineDimensionSize, colorMode);
+                            GL.AddTextOnLine2D(prefix + string.Format(getFormatStr(), length2), a, b, baseModuleInterface._Instance._InternalOptions.LineDimensionSize, colorMode, true);
                         }
                     }
                     i++;
@@ -405,21 +405,21 @@ namespace torvaRel
 
         protected string getFormatStr()
         {
-            string format = A.C46C92F20195DECACAD3F1B9A4AE0AD12[14454];
+            string format = A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(14454);
 
             // The decimal places option stores its digit count in the enum's description, so the
             // description must parse as an integer or int.Parse throws.
             int nachkommaStellen = int.Parse(fennoNor.Erweiterungsmethoden.GetDescription(baseModuleInterface._Instance._InternalOptions.LineDecimalPlaces));
             if (nachkommaStellen == 0)
             {
-                format += A.C46C92F20195DECACAD3F1B9A4AE0AD12[76565];
+                format += A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(76565);
             }
             for (int i = 0; i < nachkommaStellen; i++)
             {
-                format += A.C46C92F20195DECACAD3F1B9A4AE0AD12[5360];
+                format += A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(5360);
             }
 
-            format += A.C46C92F20195DECACAD3F1B9A4AE0AD12[125096];
+            format += A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(125096);
 
             return format;
         }
@@ -438,7 +438,7 @@ namespace torvaRel
                 var pe = listOfVertices[i - 1];
                 var pn = listOfVertices[i];
 
-                if (pe.SegmentType == LineVertexType.Polyline)
+                if (pe.SegmentType == CommonDataLineVertex.SegmentTypeDef.Solid)
                 {
                     double distance = GeoTool.Get().PointDistance(pe, pn);
                     // A radius below 0.0001, or a segment shorter than 0.0001, is drawn as a
@@ -483,7 +483,7 @@ namespace torvaRel
                 var pn = listOfVertices[i];
 
                 // Wenn wir einen normalen Punkt haben
-                if (pe.SegmentType == LineVertexType.Polyline)
+                if (pe.SegmentType == CommonDataLineVertex.SegmentTypeDef.Solid)
                 {
                     double distance = GeoTool.Get().PointDistance(pe, pn);
                     if (Math.Abs(pe.Radius) < 0.0001 || distance < 0.0001)
@@ -618,23 +618,23 @@ namespace torvaRel
                 if (sub == null)
                 {
                     sub = new CommonDataNamedLine();
-                    sub.SetName(Name + "_part_" + j);
+                    sub.Name = Name + "_part_" + j;
                     j++;
                 }
 
-                sub.AddVertex(new valtenia.VectorGeometry.Point(v));
+                sub.AddVertex(v.X, v.Y, v.Z);
                 // A non-line vertex splits the line: the current part is closed and a new part
                 // starts at that vertex. The first and last vertex never split.
-                if (v.IsLine() == false && i > 0 && i < VertexList.Count - 1)
+                if (v.IsArc() && i > 0 && i < VertexList.Count - 1)
                 {
                     // The previous vertex is appended after v, so the closed part ends by
                     // returning to its second-to-last point.
-                    sub.AddVertex(new valtenia.VectorGeometry.Point(VertexList[i - 1]));
+                    sub.AddVertex(VertexList[i - 1].X, VertexList[i - 1].Y, VertexList[i - 1].Z);
                     yield return sub;
                     sub = new CommonDataNamedLine();
-                    sub.SetName(Name + "_part_" + j);
+                    sub.Name = Name + "_part_" + j;
                     j++;
-                    sub.AddVertex(new valtenia.VectorGeometry.Point(v));
+                    sub.AddVertex(v.X, v.Y, v.Z);
                 }
             }
             // The last part is always returned, even if it holds a single vertex.
@@ -650,7 +650,7 @@ namespace torvaRel
             }
         }
 
-        public GeoObjectPolyline3D CreateArcPolyline3D(double angle, double stitch = 0.02, bool forceStitchMeth = false)
+        public GeoObjectPolyline3D CreateArcPolyline3D(double angle = 5.0, double stitch = 0.02, bool forceStitchMeth = false)
         {
             GeoObjectPolyline3D pl3 = new GeoObjectPolyline3D();
 
@@ -744,7 +744,7 @@ namespace torvaRel
         /// Adds a point to the CommonDataLineVertexList - as the vertices define this polyline
         /// </summary>
         /// <returns>new added CommonDataLineVertex</returns> 
-        public CommonDataLineVertex AddVertex(object addobj, double xc, double yc, double zc, double radius)
+        public CommonDataLineVertex AddVertex(object addobj, double xc, double yc, double zc, double radius = 0)
         {
             CommonDataLineVertex np = null;
 

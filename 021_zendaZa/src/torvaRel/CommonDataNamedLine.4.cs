@@ -2,14 +2,12 @@ using System;
 using System.Collections.Generic;
 using valtenia.VectorGeometry;
 using GeometrieManager;
-using garvotorSettingsSerialization;
 using solsaBex;
 using lorlaZa;
 using ralvelin;
 using telsaLor;
 using caldero;
 using galnono;
-using garvotorSettingsGPKG;
 using L = fennoNor.StaticLanguageVariables;
 
 using System.Windows.Forms;
@@ -19,7 +17,6 @@ using System.Linq;
 using solvino.drareTra;
 using dalbetia;
 using System.Diagnostics;
-using garvotor_commonUi.Extensions.LinqExtension;
 
 namespace torvaRel
 {
@@ -42,7 +39,7 @@ namespace torvaRel
             return sp;
         }
 
-        public CommonDataLineVertex AddPoint(double xc, double yc, double zc, double radius)
+        public CommonDataLineVertex AddPoint(double xc, double yc, double zc, double radius = 0)
         {
             CommonDataLineVertex sp = CreateVertex();
             sp.X = xc;
@@ -320,8 +317,8 @@ namespace torvaRel
                 CommonDataLineVertex clp1 = vertexList[i - 1];
                 CommonDataLineVertex clp2 = vertexList[i];
 
-                GeoTool.MeetPointDef b = GeoTool.Get().CheckPointOnLineDistance(clp1, clp2, onPoint, ref iPP, ref d);
-                if (b == GeoTool.MeetPointDef.MeetPointOnLine)
+                GeoTool.MeetPointDef b = GeoTool.Get().CheckPointOnLineDistance(clp1, clp2, onPoint, ref iPP, out d);
+                if (b == GeoTool.MeetPointDef.MeetAbsolute)
                 {
                     if (d < minDist)
                     {
@@ -347,8 +344,8 @@ namespace torvaRel
                 CommonDataLineVertex clp1 = vertexList[i - 1];
                 CommonDataLineVertex clp2 = vertexList[i];
 
-                GeoTool.MeetPointDef b = GeoTool.Get().CheckPointOnLineDistance(clp1, clp2, onPoint, ref iPP, ref d);
-                if (b == GeoTool.MeetPointDef.MeetPointOnLine)
+                GeoTool.MeetPointDef b = GeoTool.Get().CheckPointOnLineDistance(clp1, clp2, onPoint, ref iPP, out d);
+                if (b == GeoTool.MeetPointDef.MeetAbsolute)
                 {
                     if (d < minDist)
                     {
@@ -638,7 +635,7 @@ namespace torvaRel
         /// Merges the indices of too-near vertices with the indices of collinear vertices. The
         /// result is the set to pass to deleteByIndex.
         /// </summary>
-        public HashSet<int> findPointsToRemove(bool isNear, bool isStraight, double maxDist, double maxDistLateral, double zDist, bool testZ)
+        public HashSet<int> findPointsToRemove(bool isNear = true, bool isStraight = true, double maxDist = 0.01, double maxDistLateral = 0.01, double zDist = 0, bool testZ = false)
         {
             HashSet<int> pointsByMaxDist = null;
             if (isNear)
@@ -676,7 +673,7 @@ namespace torvaRel
         /// testZ, the pair is skipped when their heights differ by more than zDist. The last vertex
         /// is never reported.
         /// </summary>
-        public HashSet<int> GetNearPointIndices(double maxDist, double zDist, bool testZ)
+        public HashSet<int> GetNearPointIndices(double maxDist = 0.01, double zDist = 0, bool testZ = false)
         {
             HashSet<int> indices = new HashSet<int>();
             for (int i = 0; i < vertexList.Count - 1; i++)
@@ -730,7 +727,7 @@ namespace torvaRel
         /// <param name="maxDist">the maximal distance which determines if it is only one line</param>
         /// <param name="zDist">the tollerance for the difference of height</param>
         /// <param name="testZ">if arc causũed insted of straigth, the height differece is cecked maybe the test goes same time better</param>
-        public List<int> GetSmoothingIndices(double maxDist, double zDist, bool testZ)
+        public List<int> GetSmoothingIndices(double maxDist = 0.01, double zDist = 0, bool testZ = false)
         {
             // Three vertices or fewer give null rather than an empty list.
             if (vertexList.Count < 4) return null;
@@ -946,6 +943,10 @@ namespace torvaRel
         }
 
         public void Remove(InterfaceCurveBase curve)
+        {
+        }
+
+        public void RemoveAt(int index)
         {
         }
 

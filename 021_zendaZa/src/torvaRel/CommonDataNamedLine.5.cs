@@ -4,7 +4,6 @@ using System.Linq;
 using valtenia;
 using valtenia.VectorGeometry;
 using solsaBex;
-using solvino.CADFunctions;
 using telnezo;
 using ixderen.LineDataFunctions;
 
@@ -211,7 +210,7 @@ namespace torvaRel
             }
 
             var closed = false;
-            if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.GripPointDraw)
+            if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
             {
                 // draw new grip points
 
@@ -243,7 +242,7 @@ namespace torvaRel
                                 System.Drawing.Color.CadetBlue);
 
                             lineGrip.DisplayType =
-                                lorlaZa.graphicInteractiveGripTool.GripPointUserDefined.DisplayTypeDef.TriangleLeft;
+                                lorlaZa.graphicInteractiveGripTool.GripPointUserDefined.DisplayTypeDef.Triangle;
                         }
                     }
                 }
@@ -251,7 +250,7 @@ namespace torvaRel
                 return;
             }
 
-            if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.GripPointModify)
+            if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 // process changed gripPoints
                 foreach (var g in grip.ChangedGrippoints)
@@ -358,7 +357,7 @@ namespace torvaRel
                     }
                 }
             }
-            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.GripPointDelete)
+            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.RemoveGripFunction)
             {
                 // Delete deleted points from the list
                 foreach (var g in grip.DeletedGrippoints)
@@ -371,7 +370,7 @@ namespace torvaRel
                     }
                 }
             }
-            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.GripPointUpdateObject)
+            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.CloseGripFunctionCurrentObject)
             {
                 // check for Double Vertices
                 closed = this.RemoveDoubleVertices();

@@ -8,30 +8,23 @@ using valtenia;
 using valtenia.VectorGeometry;
 using GeometrieManager;
 using dalnoRix;
-using dalnoRix.EQPAxisTool;
-using ixderen.UndoFunctions.WrapperExtensions;
-using torvaRel.CommonDataWrapperExtensions;
+using static dalnoRix.EQPAxisTool;
 using callator;
 using solsaBex;
 using solvino;
 using solvino.drareTra;
 using solvino.CalleVia;
-using solvino.garvotor_reflection;
 using lorlaZa;
-using lorlaZa.Visitors;
 using ralvelin;
 using dalbetia;
 using telsaLor;
 using caldero;
 using fennoNor.garvotor_common;
-using fennoNor.garvotor_common.garvotor_threading;
-using fennoNor.garvotor_customClasses;
 using fennoNor.garvotor_Extensions.Generic;
-using fennoNor.garvotor_WinForms;
-using fennoNor.garvotor_XmlTools;
 using galnono;
-using jaldavex.UndoBaseSolution;
-using MemberVisibility = lorlaZa.MemberVisibility;
+using static jaldavex.UndoBaseSolution;
+using jaldavex;
+using CalleVia;
 
 namespace torvaRel
 {
@@ -314,7 +307,7 @@ namespace torvaRel
       double locAxisStation = 0;
       GeoTool.SideDef locAxisSide = default;
 
-      if ( axisdef.GetStationByPoint(pt, ref locAxisStation, ref locAxisSide) == true )
+      if ( axisdef.GetStationByPoint(pt, out locAxisStation, out locAxisSide) == true )
       {
         stationOnAxis = new CommonDataBaseStation(locAxisStation);
         return true;
@@ -569,7 +562,7 @@ namespace torvaRel
         textBlock.UseExternalData = false;
         textBlock.SetData(linePosition, textPosition, textSize, textAngle, text, 0.001, Color.Black);
 
-        if ( this.useBackgroundColorForText == VisibleState.Visible )
+        if ( this.useBackgroundColorForText == VisibleState.Enable )
         {
           textBlock.DrawBackground = true;
         }
@@ -605,7 +598,7 @@ namespace torvaRel
     {
       string locDefaultText = "";
 
-      if ( nameLabeling == VisibleState.Visible )
+      if ( nameLabeling == VisibleState.Enable )
         locDefaultText += this.name;
 
       if ( lengthLabeling == LengthLabelState.TwoDimensional )
@@ -756,13 +749,13 @@ namespace torvaRel
     {
       switch ( action )
       {
-        case UndoAction.Changed:
+        case UndoAction.edited:
           return "Änderungen an einer Linie vorgenommen";
 
-        case UndoAction.Added:
+        case UndoAction.created:
           return "eine Linie wurde erzeugt";
 
-        case UndoAction.Deleted:
+        case UndoAction.removed:
           return "eine Linie wurde gelöscht";
 
         default:
@@ -780,7 +773,7 @@ namespace torvaRel
       return true;
     }
 
-    public garvotor_interface_BaseUndoItem IF_CreateUndoItem(string comment, UndoAction action = UndoAction.None)
+    public garvotor_interface_BaseUndoItem IF_CreateUndoItem(string comment, UndoAction action = UndoAction.unknown)
     {
       return new ixderen.UndoFunctions.LineUndoItem(this, comment, action);
     }
@@ -815,21 +808,21 @@ namespace torvaRel
 
     public IEnumerable<LinkedObjectWrapper> GetObjectLinks()
     {
-      yield return new LinkedObjectWrapper(this);
-      yield return new LinkedObjectWrapper(this.ParentLinegroup);
+      yield return new LinkedObjectWrapper(LinkedObjectsType.Undefined, this, null);
+      yield return new LinkedObjectWrapper(LinkedObjectsType.Undefined, this.ParentLinegroup, null);
     }
 
     public IEnumerable<LinkedObjectWrapper> GetCompleteObjectLinks()
     {
-      yield return new LinkedObjectWrapper(this);
-      yield return new LinkedObjectWrapper(this.ParentLinegroup);
+      yield return new LinkedObjectWrapper(LinkedObjectsType.Undefined, this, null);
+      yield return new LinkedObjectWrapper(LinkedObjectsType.Undefined, this.ParentLinegroup, null);
     }
     #endregion              // ILinkedObjects    
 
     #region Undo
     public void SaveUndoData(UndoBaseSolution.UndoObjectWrapper wrapper)
     {
-      this.VertexList.ForEach(c => wrapper.SaveProperties(c));
+      this.VertexList.ForEach(c => wrapper.AddLinkObject(c));
     }
 
     public void Undo(UndoBaseSolution.UndoObjectWrapper wrapper)
@@ -843,7 +836,7 @@ namespace torvaRel
 
     public IEnumerable<IInteractiveObjectState> GetInteractiveObjectState()
     {
-      yield return new CommonDataNamedLineState(this);
+      yield return new InteractiveObjectState(this);
     }
     #endregion
 
@@ -852,6 +845,11 @@ namespace torvaRel
     /// matches are reused, keeping their object identity and getting new coordinates, so anything
     /// that references them stays valid.
     /// </summary>
+    /// <summary>
+    /// Text of the update log; the program ships no translations, so the German text is kept.
+    /// </summary>
+    private static string Tr(string text) => text;
+
     public virtual bool TryUpdateEntity(EntityType entity, CalleViaImport context, out IReadOnlyList<LogEntry> errors)
     {
       if (entity is not IndexedGeometryType gt)

@@ -14,7 +14,7 @@ using dalbetia;
 using telsaLor;
 using caldero;
 using galnono;
-using jaldavex.UndoBaseSolution;
+using static jaldavex.UndoBaseSolution;
 #nullable disable
 namespace torvaRel;
 
@@ -211,11 +211,11 @@ public partial class CommonDataNamedLine : BaseClassReferenceGUID,
         /// wenn im Interaktiven Lauf eine Abwahl zum BegenLauf erforderlich wird, die alten Koordinaten wiederherstellen
         /// </summary>
         /// <param name="applyType"></param>
-        public void ApplyInteractiveObjectState(ApplyInteractiveObjectStateType applyType = ApplyInteractiveObjectStateType.IfComplete)
+        public void ApplyInteractiveObjectState(ApplyInteractiveObjectStateType applyType = ApplyInteractiveObjectStateType.Apply)
         {
             // Only a cancel restores saved coordinates. Every other apply type keeps the edited
             // positions and just re-closes the line if it was closed.
-            if (applyType == ApplyInteractiveObjectStateType.IfCancel)
+            if (applyType == ApplyInteractiveObjectStateType.Reset)
             {
                 // Pairs vertices by index. If the line gained vertices during the edit, the extra
                 // ones keep their edited coordinates. If it lost some, the surplus saved points

@@ -7,7 +7,7 @@ using dalbetia;
 using galnono;
 using telsaLor;
 using caldero;
-using jaldavex.UndoBaseSolution;
+using static jaldavex.UndoBaseSolution;
 
 namespace torvaRel
 {
@@ -25,7 +25,7 @@ namespace torvaRel
         public IEnumerable<object> LinkedObjectsByType(LinkedObjectsType linkedObjectsType) {
             foreach (var vertex in VertexList)
             {
-                if (linkedObjectsType == LinkedObjectsType.Direct || linkedObjectsType == LinkedObjectsType.All)
+                if (linkedObjectsType == LinkedObjectsType.LinkToOriginal || linkedObjectsType == LinkedObjectsType.All)
                 {
                     // A vertex whose link is itself counts as unlinked; a null link is skipped by
                     // the pattern.
@@ -41,7 +41,7 @@ namespace torvaRel
                     }
                 }
                 
-                if (linkedObjectsType == LinkedObjectsType.InDirect || linkedObjectsType == LinkedObjectsType.All)
+                if (linkedObjectsType == LinkedObjectsType.OriginalWithLinksTo || linkedObjectsType == LinkedObjectsType.All)
                 {
                     // Indirect links are objects whose link points back at this vertex, found by
                     // the vertex GUID.
@@ -76,7 +76,7 @@ namespace torvaRel
                     {
                         // Direct wrapper carries the vertex as source and the linked object as
                         // target.
-                        yield return new LinkedObjectWrapper(LinkedObjectsType.Direct, vertex , occLink);
+                        yield return new LinkedObjectWrapper(LinkedObjectsType.LinkToOriginal, vertex , occLink);
                     }
                 }
 
@@ -90,11 +90,11 @@ namespace torvaRel
                         if(notMatching) continue;
                         // Indirect wrapper carries the back-pointing link and whatever it links
                         // to, which need not be this vertex object itself.
-                        yield return new LinkedObjectWrapper(LinkedObjectsType.InDirect, link , link.GetLink());
+                        yield return new LinkedObjectWrapper(LinkedObjectsType.OriginalWithLinksTo, link , link.GetLink());
                     }
                     else
                     {
-                        yield return new LinkedObjectWrapper(LinkedObjectsType.InDirect, link, link.GetLink());
+                        yield return new LinkedObjectWrapper(LinkedObjectsType.OriginalWithLinksTo, link, link.GetLink());
                     }
                     
                 }

@@ -1,19 +1,14 @@
 using valtenia.VectorGeometry;
 using GeometrieManager;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using ixderen;
 using solsaBex;
-using garvotor_dynamicUnit;
 using lorlaZa;
 using ralvelin;
 using telsaLor;
 using caldero;
-using garvotor_session;
-using garvotor_survey;
 using fennoNor;
-using fennoNor.CheckSolutionSurvey;
 using galnono;
-using garvotor_xmlFormat;
 using ObreDex;
 using System;
 using System.Collections;
@@ -296,7 +291,7 @@ namespace torvaRel
             GeoToolIntersection tip = new GeoToolIntersection();
             // Only transversal crossings count, so segments that merely touch or overlap do not
             // trigger a repair.
-            tip.CurrentPerformMode = GeoToolIntersection.PerformMode.IntersectionOnlyTransversal;
+            tip.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
 
             GeoToolIntersectionPoint cipp;
             bool SomethingToDo = true;

@@ -399,7 +399,7 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
                 // GetBytes serializes this point through the tool, and the callback's tool is then
                 // set to saving mode; moving this line before GetBytes or dropping it changes what
                 // mode the rest of the load continues in.
-                cb.CurrentTool.CurrentMode = caldero.SerializationTool.SerializationModeDef.saving;
+                cb.CurrentTool.CurrentMode = caldero.SerializationTool.SerializationModeDef.SerializationModeWrite;
             }
         }
     }
@@ -608,7 +608,7 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
     /// </summary>
     public virtual bool IsPointDataMoveAllowed() 
     {
-        return solsaBex.InterfaceOptionsGlobal.Instance.IF_GetPointDataMoveAllowed() == solsaBex.InterfaceOptionsGlobal.YesNoDef.YES && !this.ParentGroup.IsRestricted;
+        return solsaBex.InterfaceOptionsGlobal.Instance.IF_GetPointDataMoveAllowed() == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja && !this.ParentGroup.IsRestricted;
     }
     /// <summary>
     /// Copies this point's coordinates onto every other named point that links to it; null entries
@@ -646,7 +646,7 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
         // points without a group can always be moved here.
         try 
         {
-            if (solsaBex.InterfaceOptionsGlobal.Instance.IF_GetPointDataMoveAllowed() == solsaBex.InterfaceOptionsGlobal.YesNoDef.NO || this.ParentGroup.IsRestricted) 
+            if (solsaBex.InterfaceOptionsGlobal.Instance.IF_GetPointDataMoveAllowed() == solsaBex.InterfaceOptionsGlobal.YesNoDef.nein || this.ParentGroup.IsRestricted) 
             {
                     return;
             }
@@ -727,7 +727,7 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
                     }
                 }
             }
-            var symbol = style?.Symbol3DReplacement ?? ObreDex.GARVOTORStylePoint.Symbol3DReplacements.Plane;
+            var symbol = style?.Symbol3DReplacement ?? ObreDex.GARVOTORStylePoint.Symbol3DReplacements.Flat;
             if (this.ReferencedSymbol != null && symbol != ObreDex.GARVOTORStylePoint.Symbol3DReplacements.None) 
             {
                 // The symbol is reset to 0 rotation before rendering so the bitmap is not rotated,
@@ -738,7 +738,7 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
                 this.ReferencedSymbol.SetInsertPointAndRotation(this, this.Rotation);
                 switch (symbol) 
                 {
-                    case ObreDex.GARVOTORStylePoint.Symbol3DReplacements.Plane:
+                    case ObreDex.GARVOTORStylePoint.Symbol3DReplacements.Flat:
                         displayList.AddImage(image, rotation, 0.5F, 0.5F, this, new alveRo.TopMostGroupSpace(true));
                         break;
                     case ObreDex.GARVOTORStylePoint.Symbol3DReplacements.Billboard:
@@ -781,12 +781,12 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
         }
         CurrentOptionData.PointDataDiameter = solsaBex.InterfaceOptionsGlobal.Instance.IF_GetPointDataDiameter();
         CurrentOptionData.PointDataTextSize = solsaBex.InterfaceOptionsGlobal.Instance.IF_GetPointDataTextSize();
-        CurrentOptionData.PointDataTextName = solsaBex.InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextName();
-        CurrentOptionData.PointDataTextHoehe = solsaBex.InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextHoehe();
-        CurrentOptionData.PointDataTextCode = solsaBex.InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextCode();
-        CurrentOptionData.PointDataTextPointStyle = solsaBex.InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextPointStyle();
-        CurrentOptionData.PointDataTextPointCoord = solsaBex.InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextPointCoord();
-        CurrentOptionData.PointDataTextLinkInfo = solsaBex.InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextLinkInfo();
+        CurrentOptionData.PointDataTextName = (commonDataPointOptions.YesNoDef)solsaBex.InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextName();
+        CurrentOptionData.PointDataTextHoehe = (commonDataPointOptions.YesNoDef)solsaBex.InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextHoehe();
+        CurrentOptionData.PointDataTextCode = (commonDataPointOptions.YesNoDef)solsaBex.InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextCode();
+        CurrentOptionData.PointDataTextPointStyle = (commonDataPointOptions.YesNoDef)solsaBex.InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextPointStyle();
+        CurrentOptionData.PointDataTextPointCoord = (commonDataPointOptions.YesNoDef)solsaBex.InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextPointCoord();
+        CurrentOptionData.PointDataTextLinkInfo = (commonDataPointOptions.YesNoDef)solsaBex.InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextLinkInfo();
         var onePixel = GL.ModuleGraphic.ConvertPixelToWorldCoordinates(1);
         var result = drawObjectByPointgroup(GL, CurrentOptionData, onePixel);
         return result;
@@ -824,12 +824,12 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
         double lineWidth = 0;
         cdPointRadiusWorld = options.PointDataDiameter;
         useCharSizeWorld = options.PointDataTextSize;
-        solsaBex.InterfaceOptionsGlobal.YesNoDef optionPointDataTextName = options.PointDataTextName;
-        solsaBex.InterfaceOptionsGlobal.YesNoDef optionPointDataTextHoehe = options.PointDataTextHoehe;
-        solsaBex.InterfaceOptionsGlobal.YesNoDef optionPointDataTextCode = options.PointDataTextCode;
-        solsaBex.InterfaceOptionsGlobal.YesNoDef optionPointDataTextPointStyle = options.PointDataTextPointStyle;
-        solsaBex.InterfaceOptionsGlobal.YesNoDef optionPointDataTextPointCoord = options.PointDataTextPointCoord;
-        solsaBex.InterfaceOptionsGlobal.YesNoDef optionPointDataTextLinkInfo = options.PointDataTextLinkInfo;
+        solsaBex.InterfaceOptionsGlobal.YesNoDef optionPointDataTextName = (solsaBex.InterfaceOptionsGlobal.YesNoDef)options.PointDataTextName;
+        solsaBex.InterfaceOptionsGlobal.YesNoDef optionPointDataTextHoehe = (solsaBex.InterfaceOptionsGlobal.YesNoDef)options.PointDataTextHoehe;
+        solsaBex.InterfaceOptionsGlobal.YesNoDef optionPointDataTextCode = (solsaBex.InterfaceOptionsGlobal.YesNoDef)options.PointDataTextCode;
+        solsaBex.InterfaceOptionsGlobal.YesNoDef optionPointDataTextPointStyle = (solsaBex.InterfaceOptionsGlobal.YesNoDef)options.PointDataTextPointStyle;
+        solsaBex.InterfaceOptionsGlobal.YesNoDef optionPointDataTextPointCoord = (solsaBex.InterfaceOptionsGlobal.YesNoDef)options.PointDataTextPointCoord;
+        solsaBex.InterfaceOptionsGlobal.YesNoDef optionPointDataTextLinkInfo = (solsaBex.InterfaceOptionsGlobal.YesNoDef)options.PointDataTextLinkInfo;
         if (referencedSymbol == null) 
         {
             if (GL.PerformingHighlight) 
@@ -859,22 +859,22 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
         // code, style and coordinates, and the frame is shifted 6 pixels to the right.
         if (GL.PerformingHighlight && drawTextFrame) 
         {
-            optionPointDataTextName = solsaBex.InterfaceOptionsGlobal.YesNoDef.YES;
-            optionPointDataTextHoehe = solsaBex.InterfaceOptionsGlobal.YesNoDef.NO;
-            optionPointDataTextCode = solsaBex.InterfaceOptionsGlobal.YesNoDef.YES;
-            optionPointDataTextPointStyle = solsaBex.InterfaceOptionsGlobal.YesNoDef.YES;
-            optionPointDataTextPointCoord = solsaBex.InterfaceOptionsGlobal.YesNoDef.YES;
+            optionPointDataTextName = solsaBex.InterfaceOptionsGlobal.YesNoDef.ja;
+            optionPointDataTextHoehe = solsaBex.InterfaceOptionsGlobal.YesNoDef.nein;
+            optionPointDataTextCode = solsaBex.InterfaceOptionsGlobal.YesNoDef.ja;
+            optionPointDataTextPointStyle = solsaBex.InterfaceOptionsGlobal.YesNoDef.ja;
+            optionPointDataTextPointCoord = solsaBex.InterfaceOptionsGlobal.YesNoDef.ja;
             testAdd = onepixel * 6.0;
         }
         var strInfo = new System.Text.StringBuilder();
-        if (optionPointDataTextName == solsaBex.InterfaceOptionsGlobal.YesNoDef.YES) 
+        if (optionPointDataTextName == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja) 
         {
             if (Name.Length > 0)
             {
                 strInfo.Append(this.Name);
             }
         }
-        if (optionPointDataTextHoehe == solsaBex.InterfaceOptionsGlobal.YesNoDef.YES) 
+        if (optionPointDataTextHoehe == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja) 
         {
             if (strInfo.Length > 0) 
             {
@@ -882,9 +882,9 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
             }
             // The height format string is read from the global options instance without a null
             // check, so this line needs that instance to exist.
-            strInfo.Append(string.Format("{0:" + solsaBex.InterfaceOptionsGlobal.Instance.IF_GetHoeheFormat() + "}m", this.Z));
+            strInfo.Append(string.Format("{0:0.000}m", this.Z));
         }
-        if (optionPointDataTextCode == solsaBex.InterfaceOptionsGlobal.YesNoDef.YES) 
+        if (optionPointDataTextCode == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja) 
         {
             if (Code.Length > 0) 
             {
@@ -895,7 +895,7 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
                 strInfo.Append(Code);
             }
         }
-        if (optionPointDataTextPointStyle == solsaBex.InterfaceOptionsGlobal.YesNoDef.YES && this.PointStyleText.Length > 0) 
+        if (optionPointDataTextPointStyle == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja && this.PointStyleText.Length > 0) 
         {
             if (strInfo.Length > 0) 
             {
@@ -903,20 +903,20 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
             }
             strInfo.Append(this.PointStyleText);
         }
-        if (optionPointDataTextPointCoord == solsaBex.InterfaceOptionsGlobal.YesNoDef.YES) 
+        if (optionPointDataTextPointCoord == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja) 
         {
             if (strInfo.Length > 0) 
             {
                 strInfo.Append(Environment.NewLine);
             }
             strInfo.Append("X:");
-            strInfo.Append(string.Format("{0:" + solsaBex.InterfaceOptionsGlobal.Instance.IF_GetPointDataKoordinatenFormat() + "}m", this.X));
+            strInfo.Append(string.Format("{0:0.000}m", this.X));
             strInfo.Append(Environment.NewLine);
             strInfo.Append("Y:");
-            strInfo.Append(string.Format("{0:" + solsaBex.InterfaceOptionsGlobal.Instance.IF_GetPointDataKoordinatenFormat() + "}m", this.Y));
+            strInfo.Append(string.Format("{0:0.000}m", this.Y));
             strInfo.Append(Environment.NewLine);
             strInfo.Append("Z:");
-            strInfo.Append(string.Format("{0:" + solsaBex.InterfaceOptionsGlobal.Instance.IF_GetPointDataKoordinatenFormat() + "}m", this.Z));
+            strInfo.Append(string.Format("{0:0.000}m", this.Z));
             strInfo.Append(Environment.NewLine);
         }
         string strUse = string.Empty;
@@ -932,7 +932,7 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
         // Link names are appended only while highlighting, so the regular label never shows them.
         if (GL.PerformingHighlight) 
         {
-            if (optionPointDataTextLinkInfo == solsaBex.InterfaceOptionsGlobal.YesNoDef.YES) 
+            if (optionPointDataTextLinkInfo == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja) 
             {
                 foreach(var link in this.GetObjectLinks()) 
                 {
@@ -950,7 +950,7 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
             GL.StopHighlightMode();
             if (drawTextFrame) 
             {
-                GL.AddInfoTextFrame(strUse, 15.0, textInsertX, textInsertY, lorlaZa.drawDirectToCanvasTextFrame.ColorSchemeDefinition.HIGHLIGHT);
+                GL.AddInfoTextFrame(strUse, 15.0, textInsertX, textInsertY, lorlaZa.drawDirectToCanvasTextFrame.ColorSchemeDefinition.ColorSchemeRed);
             }
             GL.StartHighlightModeWithBlur(false);
         }
@@ -977,18 +977,18 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
         {    
             if (this != link) 
             {
-                yield return new telsaLor.LinkedObjectWrapper(telsaLor.LinkedObjectsType.interactive, this, link);
+                yield return new telsaLor.LinkedObjectWrapper(telsaLor.LinkedObjectsType.LinkToOriginal, this, link);
             }
         }
         foreach (var otherlink in telsaLor.GlobalGUIDReferenceTool._Instance.GetLinksToOriginal(this.IF_GetGuid())) 
         {
-            yield return new telsaLor.LinkedObjectWrapper(telsaLor.LinkedObjectsType.indirect, otherlink, otherlink.GetLink());
+            yield return new telsaLor.LinkedObjectWrapper(telsaLor.LinkedObjectsType.OriginalWithLinksTo, otherlink, otherlink.GetLink());
         }
     }
     public virtual IEnumerable<object> GetLinkedObjects(telsaLor.LinkedObjectsType linkedObjectsType) 
     {
         // Uses the non-short-circuit | on two bools, which here gives the same result as ||.
-        if (linkedObjectsType == telsaLor.LinkedObjectsType.interactive | linkedObjectsType == telsaLor.LinkedObjectsType.all) 
+        if (linkedObjectsType == telsaLor.LinkedObjectsType.LinkToOriginal | linkedObjectsType == telsaLor.LinkedObjectsType.All) 
         {
             var link = this.GetLink();
             if (link != null) 
@@ -999,14 +999,14 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
                 }
             }
         }
-        if (linkedObjectsType == telsaLor.LinkedObjectsType.all | linkedObjectsType ==  telsaLor.LinkedObjectsType.indirect) 
+        if (linkedObjectsType == telsaLor.LinkedObjectsType.All | linkedObjectsType ==  telsaLor.LinkedObjectsType.OriginalWithLinksTo) 
         {
             foreach (var link in telsaLor.GlobalGUIDReferenceTool._Instance.GetLinksToOriginal(this.IF_GetGuid())) 
             {
                 yield return link;
             }
         }
-        if (linkedObjectsType == telsaLor.LinkedObjectsType.all) 
+        if (linkedObjectsType == telsaLor.LinkedObjectsType.All) 
         {
             yield return this;
         }
@@ -1108,7 +1108,7 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
         try 
         {
             // With no ParentGroup this throws and is caught, so such points never get a move grip.
-            if (solsaBex.InterfaceOptionsGlobal.Instance.IF_GetPointDataMoveAllowed() == solsaBex.InterfaceOptionsGlobal.YesNoDef.YES && !this.ParentGroup.IsRestricted) 
+            if (solsaBex.InterfaceOptionsGlobal.Instance.IF_GetPointDataMoveAllowed() == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja && !this.ParentGroup.IsRestricted) 
             {
                 checkOptionen = true;
             }
@@ -1116,7 +1116,7 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
         catch 
         {
         }
-        if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.DRAW_GRIPPOINTS) 
+        if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData) 
         {
             if (checkOptionen) 
             {
@@ -1130,7 +1130,7 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
                 grip.AddGripPointRotationAngle(this.X, this.Y, this.Rotation, this.TemporaryTextLength, 3);
             }
         }
-        else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.MOVE_GRIPPOINTS) 
+        else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip) 
         {
             foreach (var tmp in grip.ChangedGrippoints) 
             {
@@ -1157,7 +1157,7 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
                 }
             }
         }
-        else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.INIT_ENDED) 
+        else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.CloseGripFunctionCurrentObject) 
         {
             CallGroupRedraw();
         }
@@ -1224,7 +1224,7 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
             h.Append("  Name:" + Name + " Gruppe: " + ParentGroup.GroupName + " )");
         }
         // Reads the shared options from the last draw, not the current global setting.
-        if (CurrentOptionData.PointDataTextLinkInfo == solsaBex.InterfaceOptionsGlobal.YesNoDef.YES) 
+        if ((solsaBex.InterfaceOptionsGlobal.YesNoDef)CurrentOptionData.PointDataTextLinkInfo == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja) 
         {
             foreach (var link in GetObjectLinks()) 
             {
@@ -1246,11 +1246,11 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
     {
         switch (action) 
         {
-            case solsaBex.UndoAction.CHANGED:
+            case solsaBex.UndoAction.edited:
                 return "Punkt geändert";
-            case solsaBex.UndoAction.ADDED:
+            case solsaBex.UndoAction.created:
                 return "Punkt hinzugefügt";
-            case solsaBex.UndoAction.REMOVED:
+            case solsaBex.UndoAction.removed:
                 return "Punkt gelöscht";
             default:
                 return "";
@@ -1261,7 +1261,7 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
         return caldero.SerializationTool.DeepClone<CommonDataNamedPoint>(this);
     }
     public bool IF_CheckItemBeforeAddedToRecycleBin() => true;
-    public solsaBex.garvotor_interface_BaseUndoItem IF_CreateUndoItem(string comment, solsaBex.UndoAction action = solsaBex.UndoAction.UNDEFINED_MODE) 
+    public solsaBex.garvotor_interface_BaseUndoItem IF_CreateUndoItem(string comment, solsaBex.UndoAction action = solsaBex.UndoAction.unknown) 
     {
         return new ixderen.UndoFunctions.PointUndoItem(this, comment, action);
     }

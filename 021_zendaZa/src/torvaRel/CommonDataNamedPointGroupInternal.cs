@@ -1,18 +1,16 @@
+using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
 using ixderen;
 using ixderen.UndoFunctions;
-using torvaRel.GroupsAndKeys.pointSources;
-using garvotor_customComparer;
 using solsaBex;
-using solsaBex.CalleVia;
 using solvino.CalleVia;
 using solvino.drareTra;
 using solvino.lorlaZa.InputHandler;
-using solvino.garvotor_monitorInstance;
 using lorlaZa;
-using lorlaZa.graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 using mitaZo;
-using garvotor_managementInterface.interaction.commands;
 using caltaBex;
 using telsaLor;
 using fennoNor;
@@ -583,7 +581,7 @@ public class CommonDataNamedPointGroupInternal : CommonDataPointGroupBase, Seria
     }
 
     public CommonDataNamedPoint AddNewPointWithPointnumberCheck(string pointnumber, double xvalue, double yvalue,
-        double zvalue, string pointcode)
+        double zvalue, string pointcode = "")
     {
         CommonDataNamedPoint newPoint = new CommonDataNamedPoint();
         if (existInMasterProject())
@@ -640,17 +638,17 @@ public class CommonDataNamedPointGroupInternal : CommonDataPointGroupBase, Seria
         CommonDataNamedPoint.CurrentOptionData.PointDataTextSize =
             InterfaceOptionsGlobal.Instance.IF_GetPointDataTextSize();
         CommonDataNamedPoint.CurrentOptionData.PointDataTextName =
-            InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextName();
+            (commonDataPointOptions.YesNoDef)InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextName();
         CommonDataNamedPoint.CurrentOptionData.PointDataTextHoehe =
-            InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextHoehe();
+            (commonDataPointOptions.YesNoDef)InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextHoehe();
         CommonDataNamedPoint.CurrentOptionData.PointDataTextCode =
-            InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextCode();
+            (commonDataPointOptions.YesNoDef)InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextCode();
         CommonDataNamedPoint.CurrentOptionData.PointDataTextPointStyle =
-            InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextPointStyle();
+            (commonDataPointOptions.YesNoDef)InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextPointStyle();
         CommonDataNamedPoint.CurrentOptionData.PointDataTextPointCoord =
-            InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextPointCoord();
+            (commonDataPointOptions.YesNoDef)InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextPointCoord();
         CommonDataNamedPoint.CurrentOptionData.PointDataTextLinkInfo =
-            InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextLinkInfo();
+            (commonDataPointOptions.YesNoDef)InterfaceOptionsGlobal.Instance.IF_GetDisplayPointDataTextLinkInfo();
 
         graphicDataSourceModule module = GL.ModuleGraphic;
 

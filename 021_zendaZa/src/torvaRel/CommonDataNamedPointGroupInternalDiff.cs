@@ -146,12 +146,12 @@ namespace torvaRel
         public override IReadOnlyCollection<CommonDataNamedPoint> StoredModified => StoredModifiedPoints;
 
         public override IReadOnlyCollection<CommonDataNamedPoint> StoredNew => StoredNewPoints;
-        public override IReadOnlyCollection<(CommonDataNamedPoint first, CommonDataNamedPoint second)> ConflictModified => ConflictModifiedPoints;
+        public override IReadOnlyCollection<(CommonDataNamedPoint, CommonDataNamedPoint)> ConflictModified => ConflictModifiedPoints;
 
         internal IReadOnlyCollection<CommonDataNamedPoint> StoredModifiedPoints => _storedModifiedPoints;
         internal IReadOnlyCollection<CommonDataNamedPoint> StoredNewPoints => _storedNewPoints;
         internal IReadOnlyCollection<CommonDataNamedPoint> StoredOnlyModifiedPoints => _storedOnlyModifiedPoints;
-        internal IReadOnlyCollection<(CommonDataNamedPoint first, CommonDataNamedPoint second)> ConflictModifiedPoints => _conflictModifiedPoints;
+        internal IReadOnlyCollection<(CommonDataNamedPoint, CommonDataNamedPoint)> ConflictModifiedPoints => _conflictModifiedPoints;
 
         internal IEqualityComparer<CommonDataNamedPoint> GuidComparer => ComparerGuid;
 
@@ -213,7 +213,7 @@ namespace torvaRel
             // The stored point's bytes are compared with the state the current point was loaded
             // from. A difference means the stored side changed since loading. This query is lazy
             // and is evaluated again where it is reused further down.
-            var pointsToTest = pointsToTestexist.Where(k => BytesEqual(firstPoints[k].GetBytes(), secondPoints[k].LoadedState) == false);
+            var pointsToTest = pointsToTestexist.Where(k => BytesEqual(caldero.SerializationTool.GetBytes(firstPoints[k]), secondPoints[k].LoadedState) == false);
             if (pointsToTest.Any())
             {
                 this._storedModifiedPointsIDs = pointsToTest.ToList();

@@ -366,7 +366,7 @@ namespace torvaRel
             CommonDataNodeEvent dataObj = new CommonDataNodeEvent();
             dataObj.EventNode = (CommonDataObjectNode)this;
             dataObj.EventType = CommonDataNodeEvent.EventTypeDef.PropertyChange;
-            ((CommonDataObjectNode)this).PerformNodeEventByObject(dataObj, null);
+            ((CommonDataObjectNode)this).PerformNodeEventByObject(dataObj, null, false, false);
 
         }
         public void ClearConnectedSubnodesList()

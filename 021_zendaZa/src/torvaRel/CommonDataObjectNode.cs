@@ -113,7 +113,7 @@ namespace torvaRel
                 // store both, and other types store only the internal object.
                 if (this.NodeDataType != NodeDataTypeDef.UserHandled)
                 {
-                    if (this.NodeDataType == NodeDataTypeDef.Standard)
+                    if (this.NodeDataType == NodeDataTypeDef.Internal)
                     {
                         cb.AddGenericObjectList(subObjectList);
                     }
@@ -128,7 +128,7 @@ namespace torvaRel
                 base.DefineSerializationData(cb);
                 if (this.NodeDataType != NodeDataTypeDef.UserHandled)
                 {
-                    if (this.NodeDataType == NodeDataTypeDef.Standard)
+                    if (this.NodeDataType == NodeDataTypeDef.Internal)
                     {
                         cb.AddGenericObjectList(subObjectList);
                     }
@@ -142,7 +142,7 @@ namespace torvaRel
                 base.DefineSerializationData(cb);
                 if (this.NodeDataType != NodeDataTypeDef.UserHandled)
                 {
-                    if (this.NodeDataType == NodeDataTypeDef.Standard)
+                    if (this.NodeDataType == NodeDataTypeDef.Internal)
                     {
                         cb.AddGenericObjectList(subObjectList);
                     }
@@ -155,7 +155,7 @@ namespace torvaRel
                 base.DefineSerializationData(cb);
                 if (this.NodeDataType != NodeDataTypeDef.UserHandled)
                 {
-                    if (this.NodeDataType == NodeDataTypeDef.Standard)
+                    if (this.NodeDataType == NodeDataTypeDef.Internal)
                     {
                         cb.AddGenericObjectList(subObjectList);
                     }
@@ -668,7 +668,7 @@ namespace torvaRel
                 {
                     EventNode = this,
                     DoInstantRedraw = false,
-                    EventType = isMainVisible ? CommonDataNodeEvent.EventTypeDef.NodeMainVisible : CommonDataNodeEvent.EventTypeDef.NodeMainInvisible,
+                    EventType = isMainVisible ? CommonDataNodeEvent.EventTypeDef.Checked : CommonDataNodeEvent.EventTypeDef.UnChecked,
                 };
                 nodeEvent.CallCommonNodeEvent(commonDataNodeEvent);
             }

@@ -9,10 +9,8 @@ using telsaLor;
 using torvaRel;
 using solsaBex;
 using ixderen;
-using garvotor_singleton_systemBase;
 using ixderen.UndoFunctions;
 using fennoNor.garvotor_sql;
-using garvotor_projectData.ProjectTypeData;
 using caltaBex;
 using zalroRia;
 using ralvelin;
@@ -276,12 +274,8 @@ namespace torvaRel
         {
             switch (action)
             {
-                case UndoAction.DRAGDROP:
+                case UndoAction.edited:
                     return "Punktgruppe verschieben";
-                case UndoAction.MOVE:
-                    return "Punktgruppe bewegen";
-                case UndoAction.ROTATE:
-                    return "Punktgruppe rotieren";
                 default:
                     return "";
             }
@@ -318,7 +312,7 @@ namespace torvaRel
         /// Records the node's current tree visibility alongside the undo state, but only when the
         /// group has a node.
         /// </summary>
-        public garvotor_interface_BaseUndoItem IF_CreateUndoItem(string comment, UndoAction action = UndoAction.NONE)
+        public garvotor_interface_BaseUndoItem IF_CreateUndoItem(string comment, UndoAction action = UndoAction.unknown)
         {
             PointgroupUndoItem result = new PointgroupUndoItem(this, comment, action);
             var ctrl = baseModuleInterface._Instance.GetPointgroupNode(this);
@@ -406,7 +400,7 @@ namespace torvaRel
                     this.SetLoadedState();
                     // Switches the serialization tool to LOADED mode once the owning class has
                     // finished reading.
-                    cb.CurrentTool.CurrentMode = caldero.SerializationTool.SerializationModeDef.LOADED;
+                    cb.CurrentTool.CurrentMode = caldero.SerializationTool.SerializationModeDef.SerializationModeRead;
                 }
             }
         }

@@ -3,19 +3,15 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.ComponentModel;
-using garvotor_scan;
 using galnono;
 using valtenia;
 using valtenia.VectorGeometry;
 using fennoNor;
 using solsaBex;
-using ixderenClasses;
-using garvotor_fileBaseObject;
 using zalroRia;
 using torvaRel;
 using caldero;
 using telsaLor;
-using garvotor_revision;
 using lorlaZa;
 using jaldavex;
 
@@ -546,7 +542,7 @@ namespace torvaRel
         {
             StringBuilder result = new StringBuilder();
 
-            if (link.ObjectType == LinkedObjectsType.LinkTargetObject)
+            if (link.ObjectType == LinkedObjectsType.LinkToOriginal)
             {
                 result.Append("Linktarget: ");
 
@@ -597,7 +593,7 @@ namespace torvaRel
                     }
                 }
             }
-            else if (link.ObjectType == LinkedObjectsType.LinkSourceObject)
+            else if (link.ObjectType == LinkedObjectsType.OriginalWithLinksTo)
             {
                 result.Append("Source Object: ");
 

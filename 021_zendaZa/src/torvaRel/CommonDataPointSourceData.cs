@@ -1,21 +1,14 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using A = garvotor_resourceLib.Localizer;
-using Oklabi.NET;
 using ixderen;
 using solsaBex;
-using garvotor_pointFunctions;
 using caldero;
 using valtenia;
 using valtenia.VectorGeometry;
-using garvotor_resourceLib;
 using ixderen.UndoFunctions;
 using System.Collections;
-using caldero.SerializationTools;
 using telsaLor;
-using solsabex_libraries.datainterfacesLibraryData;
-using solsabex_libraries.Database;
 
 namespace torvaRel
 {
@@ -398,7 +391,7 @@ namespace torvaRel
         {
             _pointCodeList.Clear();
             Dictionary<string, string> codeMap = new Dictionary<string, string>();
-            _pointCodeList.Insert(0, A.Fs(516, 543));
+            _pointCodeList.Insert(0, A.Traduction.afareTextTrim(516));
             foreach (CommonDataPointGroupBase tempGrp in _pointGroupList)
             {
                 for (int i = 0; i < tempGrp.GetPointCount(); i++)
@@ -433,7 +426,7 @@ namespace torvaRel
         {
             _originalPointCodeList.Clear();
             Dictionary<string, string> codeMap = new Dictionary<string, string>();
-            _originalPointCodeList.Insert(0, A.Fs(516, 543));
+            _originalPointCodeList.Insert(0, A.Traduction.afareTextTrim(516));
             foreach (CommonDataPointGroupBase tempGrp in _pointGroupList)
             {
                 for (int i = 0; i < tempGrp.GetOriginalPointCount(); i++)

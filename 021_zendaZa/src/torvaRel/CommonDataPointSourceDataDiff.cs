@@ -85,12 +85,12 @@ namespace torvaRel
         public override IReadOnlyCollection<CommonDataPointGroupBase> StoredModified => StoredModifiedPointGroups;
 
         public override IReadOnlyCollection<CommonDataPointGroupBase> StoredNew => StoredNewPointGroups;
-        public override IReadOnlyCollection<(CommonDataPointGroupBase Stored, CommonDataPointGroupBase Modified)> ConflictModified => ConflictModifiedPointGroups;
+        public override IReadOnlyCollection<(CommonDataPointGroupBase, CommonDataPointGroupBase)> ConflictModified => ConflictModifiedPointGroups;
 
         internal IReadOnlyCollection<CommonDataPointGroupBase> StoredModifiedPointGroups => _storedModifiedPointGroups;
         internal IReadOnlyCollection<CommonDataPointGroupBase> StoredNewPointGroups => _storedNewPointGroups;
         internal IReadOnlyCollection<CommonDataPointGroupBase> StoredOnlyModifiedPointGroups => _storedOnlyModifiedPointGroups;
-        internal IReadOnlyCollection<(CommonDataPointGroupBase Stored, CommonDataPointGroupBase Modified)> ConflictModifiedPointGroups => _conflictModifiedPointGroups;
+        internal IReadOnlyCollection<(CommonDataPointGroupBase, CommonDataPointGroupBase)> ConflictModifiedPointGroups => _conflictModifiedPointGroups;
         internal IEqualityComparer<CommonDataPointGroupBase> GuidComparer => this.ComparerGuid;
         /// <summary>
         /// Buckets each group by comparing three views: the IDs the edit loaded, the current stored

@@ -110,7 +110,7 @@ namespace torvaRel
 
 		public string GetNodeIconName()
 		{
-			return CommonDataConstDef.icStylePosListNodeIconName;
+			return "posList";
 		}
 
 		public void AddPosition(CommonDataPosition position)

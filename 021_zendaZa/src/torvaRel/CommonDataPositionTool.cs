@@ -246,7 +246,7 @@ namespace torvaRel
                         // out of OwnLayerList.
                         if (lvpos != null)
                         {
-                            DrawingLayer layer = gl.AddSelectionLayerByObject(lvpos, curInfo.Position.GetDisplayName(), DrawingLayer.def_generalRectangleStyle, module);
+                            DrawingLayer layer = gl.AddSelectionLayerByObject(lvpos, curInfo.Position.GetDisplayName(), "", module);
                             gl.SetFollowingObjectsToSelectionLayer(lvpos);
                             CommonDataInfoTextBase.OwnLayerList.Add(lvpos);
                         }
@@ -257,7 +257,7 @@ namespace torvaRel
                     // An object with no positions gets a single shared layer keyed by the "keine
                     // Position" text, so its drawing objects still land on a layer. A null
                     // objectnode gets no layer at all.
-                    gl.AddSelectionLayerByObject(POS_LAYER_NO_POSITION, POS_LAYER_NO_POSITION, DrawingLayer.def_generalRectangleStyle, module);
+                    gl.AddSelectionLayerByObject(POS_LAYER_NO_POSITION, POS_LAYER_NO_POSITION, "", module);
                     gl.SetFollowingObjectsToSelectionLayer(POS_LAYER_NO_POSITION);
                 }
             }
@@ -321,7 +321,7 @@ namespace torvaRel
                         PositionStufe lvpos = curInfo.Position.GetInternalPosition();
                         if (lvpos != null)
                         {
-                            DrawingLayer layer = gl.AddSelectionLayerByObject(lvpos, curInfo.Position.GetDisplayName(), DrawingLayer.def_generalRectangleStyle, module);
+                            DrawingLayer layer = gl.AddSelectionLayerByObject(lvpos, curInfo.Position.GetDisplayName(), "", module);
                             gl.SetFollowingObjectsToSelectionLayer(lvpos);
                             CommonDataInfoTextBase.OwnLayerList.Add(lvpos);
                         }
@@ -329,7 +329,7 @@ namespace torvaRel
                 }
                 else
                 {
-                    gl.AddSelectionLayerByObject(POS_LAYER_NO_POSITION, POS_LAYER_NO_POSITION, DrawingLayer.def_generalRectangleStyle, module);
+                    gl.AddSelectionLayerByObject(POS_LAYER_NO_POSITION, POS_LAYER_NO_POSITION, "", module);
                     gl.SetFollowingObjectsToSelectionLayer(POS_LAYER_NO_POSITION);
                 }
             }

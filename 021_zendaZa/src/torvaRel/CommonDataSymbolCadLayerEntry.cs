@@ -1,7 +1,6 @@
 using solsaBex;
 using lorlaZa;
 using caldero;
-using garvotor_strings;
 using DevExpress.XtraEditors;
 using caltaBex;
 using System;
@@ -17,7 +16,7 @@ namespace torvaRel
 		/// </summary>
 		public override DrawOrderPriorities RearrangePriority
 		{
-			get { return DrawOrderPriorities.FIXED; }
+			get { return DrawOrderPriorities.NotRearrangable; }
 		}
 
 		public CommonDataSymbolCadLayerEntry() : base()
@@ -39,7 +38,7 @@ namespace torvaRel
 			}
 			else
 			{
-				return InterfaceStringResourceM.EmptyLayerIconName;
+				return "emptyLayer";
 			}
 		}
 
@@ -103,11 +102,11 @@ namespace torvaRel
 				this.Name = CurrentLayer.Name;
 				if(layer.UseTransparency)
 				{
-					_isTransparencyActive = InterfaceOptionsGlobal.YesNoDef.Yes;
+					_isTransparencyActive = InterfaceOptionsGlobal.YesNoDef.ja;
 				}
 				else
 				{
-					_isTransparencyActive = InterfaceOptionsGlobal.YesNoDef.No;
+					_isTransparencyActive = InterfaceOptionsGlobal.YesNoDef.nein;
 				}
 			}
 
@@ -148,7 +147,7 @@ namespace torvaRel
 				// the layer up by its old name.
 				CurrentLayer.Name = this.Name;
 
-				if (_isTransparencyActive == InterfaceOptionsGlobal.YesNoDef.Yes)
+				if (_isTransparencyActive == InterfaceOptionsGlobal.YesNoDef.ja)
 				{
 					CurrentLayer.UseTransparency = true;
 				}

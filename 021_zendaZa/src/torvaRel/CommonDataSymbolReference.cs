@@ -7,9 +7,8 @@ using caldero;
 using lorlaZa;
 using galnono;
 using GeometrieManager;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using solsaBex;
-using galnono.transformationRegistration;
 using caltaBex;
 using System.IO;
 namespace torvaRel
@@ -325,12 +324,12 @@ namespace torvaRel
             }
             // Grip index 0 is the insert point and index 1 the rotation handle, matching the order
             // in which they are added here; the dragging branch relies on that order.
-            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.DefineProperties)
+            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
             {
-                grip.AddGripPoint(this.InsertPoint);
-                grip.AddGripPointRotationAngle(InsertPoint.X, InsertPoint.Y, Rotation, 0.5, graphicInteractiveGripTool.GripPoint.GripPointDisplayMode.OnlyInEditMode);
+                grip.AddGripPoint(this.InsertPoint, 0);
+                grip.AddGripPointRotationAngle(InsertPoint.X, InsertPoint.Y, Rotation, 0.5, 1);
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.Dragging)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 foreach (graphicInteractiveGripTool.GripPoint gp in grip.ChangedGrippoints)
                 {

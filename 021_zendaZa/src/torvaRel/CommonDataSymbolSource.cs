@@ -20,8 +20,8 @@ namespace torvaRel
 		private List<CommonDataSymbolEntryBase> symboleList = new List<CommonDataSymbolEntryBase>();
 		private List<CommonDataSymbolReference> referenceList = new List<CommonDataSymbolReference>();
 		private List<CommonDataSymbolCadLayerEntry> symbolDataList = new List<CommonDataSymbolCadLayerEntry>();
-		public isl_interface_cadDataModelContainerBase ModelContainer = InterfaceModuleCAD.Instance.IF_CreateContainerSimple();
-		public isl_interface_cadDataModelContainerBase TempModelContainer = InterfaceModuleCAD.Instance.IF_CreateContainerSimple();
+		public isl_interface_cadDataModelContainerBase ModelContainer = (isl_interface_cadDataModelContainerBase)InterfaceModuleCAD.Instance.IF_CreateContainerSimple();
+		public isl_interface_cadDataModelContainerBase TempModelContainer = (isl_interface_cadDataModelContainerBase)InterfaceModuleCAD.Instance.IF_CreateContainerSimple();
 
 		public CommonDataSymbolSource()
 		{
@@ -74,7 +74,7 @@ namespace torvaRel
 			if (cb.SerializationVersion == 4)
 			{
 				cb.AddObject(_internalReferenceID);
-				cb.AddObject(ModelContainer);
+				cb.AddObject((SerializationInterface)ModelContainer);
 				cb.AddGenericReferencedObjectList(symboleList);
 				cb.AddGenericObjectList(referenceList);
 				cb.AddGenericObjectList(symbolDataList);
@@ -82,7 +82,7 @@ namespace torvaRel
 			else
 			if (cb.SerializationVersion == 3)
 			{
-				SerializationInterface readingContainerObject = cb.AddObject(ModelContainer);
+				SerializationInterface readingContainerObject = cb.AddObject((SerializationInterface)ModelContainer);
 				cb.AddGenericReferencedObjectList(symboleList);
 				cb.AddGenericObjectList(referenceList);
 				cb.AddGenericObjectList(symbolDataList);
@@ -90,7 +90,7 @@ namespace torvaRel
 			else
 			if (cb.SerializationVersion == 2)
 			{
-				cb.AddObject(ModelContainer);
+				cb.AddObject((SerializationInterface)ModelContainer);
 				cb.AddGenericReferencedObjectList(symboleList);
 				cb.AddGenericObjectList(referenceList);
 			}
@@ -249,7 +249,7 @@ namespace torvaRel
 		{
 			if (this.referenceList.Count > 0)
 			{
-				CommonDataSymbolCadLayerEntry layer = GetOrCreateLayer(CommonDataSymbolReference.DEFAULT_LAYER_NAME);
+				CommonDataSymbolCadLayerEntry layer = GetOrCreateLayer(DEFAULT_LAYER_NAME);
 				foreach (CommonDataSymbolReference symref in this.referenceList)
 				{
 					layer.CadLayer.Add(new BralaVel.CAD_SymbolReference(symref));

@@ -2,7 +2,6 @@ using solsaBex;
 using telsaLor;
 using caldero;
 using lorlaZa;
-using garvotor_drawGraphicObject;
 using ixderen;
 
 namespace torvaRel
@@ -62,6 +61,8 @@ namespace torvaRel
             // Never assigned here, so it stays at the enum's default value.
             get;
         }
+        public DrawOrderGroupTypes DrawOrderGroupKey
+        { get { return DrawOrderGroupTypes.None; } }
         public string RootLayerName
         { get { return string.Empty; } }
 

@@ -53,7 +53,7 @@ namespace torvaRel
         public bool IsActualSourceLayer
         {
             // Any display type other than NodeInstance counts as a real source layer.
-            get { return _connectedObject.NodeDisplayType != DrawOrderNodeDisplayTypes.NodeInstance; }
+            get { return _connectedObject.NodeDisplayType != DrawOrderNodeDisplayTypes.OwnNode; }
         }
         public DrawOrderPriorities RearrangePriority
         {

@@ -1,20 +1,16 @@
-using garvotor_civilCommon;
 using talneRa;
 using solsaBex;
 using lorlaZa;
 using caltaBex;
 using telsaLor;
 using caldero;
-using garvotor_tools;
 using fenreNo;
-using garvotor_uiTools;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList.Nodes;
 using GeometrieManager;
-using garvotor_polyLine;
 
 namespace torvaRel
 {
@@ -109,7 +105,7 @@ namespace torvaRel
 
             if (askOverrideQuery)
                 if (this._internalData.SettingList.Any(s => s.Name.Equals(input)))
-                    if (garvotorMessageBox.ShowMessage("Es ist bereits ein Eintrag mit dem Namen " + input + " vorhanden, willst du ihn überschreiben?" + Environment.NewLine + "Überschreiben aller Eintrage nicht rückgangig gemacht werden kann", "Sichtbarkeiten", new DialogResult[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, IconTypes.Question, null) != DialogResult.Yes)
+                    if (garvotorMessageBox.ShowMessage("Es ist bereits ein Eintrag mit dem Namen " + input + " vorhanden, willst du ihn überschreiben?" + Environment.NewLine + "Überschreiben aller Eintrage nicht rückgangig gemacht werden kann", "Sichtbarkeiten", new DialogResult[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, IconTypes.Frage, null) != DialogResult.Yes)
                         return (false, string.Empty);
 
             return (true, string.Empty);
@@ -184,7 +180,7 @@ namespace torvaRel
                 {
                     // Nodes missing from the preset are hidden only in NoBorderCheck mode; all
                     // others keep their state.
-                    if (subNode.NodeTreeListMode == CommonDataObjectNode.VisibilityCheckMode.NoBorderCheck)
+                    if (subNode.NodeTreeListMode == CommonDataNodeBase.NodeTreeListModeDef.AddNever)
                         this.SetNodeVisibility(subNode, false);
                 }
                 else

@@ -5,9 +5,7 @@ using GeometrieManager;
 using ixderen;
 using solsaBex;
 using fennoNor;
-using static solvino.Library;
 
-using static fennoNor.garvotorDebugBase;
 using System.Linq;
 using System.Security.Permissions;
 

@@ -66,8 +66,8 @@ namespace torvaRel
             GL.AddAdaptiveModesOff();
             displayObjectGroup grp = GL.StartGroup(this);
             this.drawLine(CenterPoint, StartPoint, false, true, false);
-            if (CurrentStyle.Bemassungsart == global::ObreDex.MeasureStyle.Standard || 
-                CurrentStyle.Bemassungsart == global::ObreDex.MeasureStyle.FadenkreuzKugel)
+            if (CurrentStyle.Bemassungsart == global::ObreDex.MeasureStyle.SolidLimit || 
+                CurrentStyle.Bemassungsart == global::ObreDex.MeasureStyle.DashLimit)
             {
                 this.drawEndLine(CenterPoint, StartPoint, false, true);
             }
@@ -80,7 +80,7 @@ namespace torvaRel
             {
                 case DirectionTypeDef.Clockwise:
                     {
-                        if (GeoTool.Get().GetPointSide(CenterPoint, StartPoint, EndPoint) == GeoTool.SideDef.Right)
+                        if (GeoTool.Get().GetPointSide(CenterPoint, StartPoint, EndPoint) == GeoTool.SideDef.SideRight)
                             flipFlag = true;
                         break;
                     }
@@ -89,7 +89,7 @@ namespace torvaRel
                         // A negative radius is how drawArc is told to run the arc the other way.
                         // Every CalculatePointVector below uses Math.Abs(radius) for that reason.
                         radius *= -1;
-                        if (GeoTool.Get().GetPointSide(CenterPoint, StartPoint, EndPoint) == GeoTool.SideDef.Left)
+                        if (GeoTool.Get().GetPointSide(CenterPoint, StartPoint, EndPoint) == GeoTool.SideDef.SideLeft)
                             flipFlag = true;
                         break;
                     }
@@ -127,7 +127,7 @@ namespace torvaRel
                 // The value shown always comes from the last draw.
                 RuntimeDisplayValue = string.Format("{0:F0}°", arcAngle * 180 / Math.PI);
                 GL.AddTextOnLine2D(RuntimeDisplayValue, t1, t2, 
-                    this.CurrentStyle.Textgroesse,  2);
+                    this.CurrentStyle.Textgroesse,  2, true);
 
             }
             else
@@ -138,7 +138,7 @@ namespace torvaRel
 
                 GeoPoint t3 = new GeoPoint(), t4 = new GeoPoint();
                 GeoPoint mid_p = new GeoPoint();
-                var b5 = GeoTool.Get().CalculateMidPoint(a3.SP, a3.EP, out mid_p);
+                var b5 = GeoTool.Get().CalculateMidPoint(a3.SP, a3.EP, ref mid_p);
                 // In the single arc case the text is pushed outward from the centre towards the
                 // chord midpoint by the sagitta.
                 var midVec = GeoTool.Get().PointDirection(a3.CP, mid_p);
@@ -147,12 +147,12 @@ namespace torvaRel
 
                 RuntimeDisplayValue = string.Format("{0:F0}°", arcAngle * 180 / Math.PI);
                 GL.AddTextOnLine2D(RuntimeDisplayValue, t3, t4,
-                    this.CurrentStyle.Textgroesse,  2);
+                    this.CurrentStyle.Textgroesse,  2, true);
 
             }
             this.drawLine(CenterPoint, start_point, false, true, false);
-            if (CurrentStyle.Bemassungsart == global::ObreDex.MeasureStyle.Standard ||
-           CurrentStyle.Bemassungsart == global::ObreDex.MeasureStyle.FadenkreuzKugel)
+            if (CurrentStyle.Bemassungsart == global::ObreDex.MeasureStyle.SolidLimit ||
+           CurrentStyle.Bemassungsart == global::ObreDex.MeasureStyle.DashLimit)
             {
                 this.drawEndLine(CenterPoint, start_point, false, true);
             }
@@ -165,13 +165,13 @@ namespace torvaRel
         /// </summary>
         public void GripFunction(lorlaZa.graphicInteractiveGripTool.GripDataObject grip)
         {
-            if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.DrawGripPoint)
+            if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
             {
                 grip.AddGripPoint(this.CenterPoint, 0);
                 grip.AddGripPoint(this.StartPoint, 1);
                 grip.AddGripPoint(this.EndPoint, 2);
             }
-            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.changeGripPoints)
+            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 foreach (var gp in grip.ChangedGrippoints)
                 {
@@ -183,7 +183,7 @@ namespace torvaRel
                         this.EndPoint.SetCoord(gp);
                 }
             }
-            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.drawGrip)
+            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.CloseGripFunctionCurrentObject)
             {
                 this.ParentGroup.GetDrawDataBuffer().Redraw();
             }

@@ -7,7 +7,6 @@ using ObreDex;
 using solsaBex;
 using GeometrieManager;
 using lorlaZa;
-using garvotor_PublicGeneralFunctions;
 using caldero;
 using caltaBex;
 namespace torvaRel
@@ -213,25 +212,25 @@ namespace torvaRel
 			// where that point lies; the matrix argument is then ignored.
 			if (GetTextSidePoint(ref textpoint))
 			{
-				if (GeoTool.SideDef.Left == GeoTool.Get().GetPointSide(pax, pay, pex, pey, textpoint.X, textpoint.Y))
+				if (GeoTool.SideDef.SideLeft == GeoTool.Get().GetPointSide(pax, pay, pex, pey, textpoint.X, textpoint.Y))
 				{
-					currentDisplayList.AddTextOnLine2D(svalue, pax, pay, pex, pey, textsize, 8);
+					currentDisplayList.AddTextOnLine2D(svalue, pax, pay, pex, pey, textsize, 8, false);
 				}
 				else
 				{
-					currentDisplayList.AddTextOnLine2D(svalue, pax, pay, pex, pey, textsize, 2);
+					currentDisplayList.AddTextOnLine2D(svalue, pax, pay, pex, pey, textsize, 2, false);
 				}
 			}
 			else
 			{
 				if (!changeTextDirection)
 				{
-					currentDisplayList.AddTextOnLine2D(svalue, pax, pay, pex, pey, textsize, matrix);
+					currentDisplayList.AddTextOnLine2D(svalue, pax, pay, pex, pey, textsize, matrix, false);
 				}
 				else
 				{
 					// Reversing the endpoints flips the text's reading direction.
-					currentDisplayList.AddTextOnLine2D(svalue, pex, pey, pax, pay, textsize, 1);
+					currentDisplayList.AddTextOnLine2D(svalue, pex, pey, pax, pay, textsize, 1, false);
 				}
 			}
 		}
@@ -258,8 +257,8 @@ namespace torvaRel
 			double distance;
 			double linedirection = GeoTool.Get().PointDirection(linepa, linepe);
 			GeoPoint meetpoint = new GeoPoint();
-			GeoTool.MeetPointDef retpoint = GeoTool.Get().CheckPointOnLineDistance(linepa, linepe, distancepoint, out meetpoint, out distance);
-			if (GeoTool.Get().GetPointSide(linepa, linepe, distancepoint) == GeoTool.SideDef.Left)
+			GeoTool.MeetPointDef retpoint = GeoTool.Get().CheckPointOnLineDistance(linepa, linepe, distancepoint, ref meetpoint, out distance);
+			if (GeoTool.Get().GetPointSide(linepa, linepe, distancepoint) == GeoTool.SideDef.SideLeft)
 			{
 				linedirection += Math.PI / 2.0;
 			}
@@ -267,7 +266,7 @@ namespace torvaRel
 			{
 				linedirection -= Math.PI / 2.0;
 			}
-			bool done = GeoTool.Get().CalculatePointVector(startpoint, distance, linedirection, out lotpoint);
+			bool done = GeoTool.Get().CalculatePointVector(startpoint, distance, linedirection, ref lotpoint);
 		}
 		/// <summary>
 		/// Returns the foot of startpoint on the line, lengthened by endoffset away from
@@ -277,7 +276,7 @@ namespace torvaRel
 		{
 			GeoPoint meetpoint = new GeoPoint(startpoint);
 			GeoPoint outpoint = new GeoPoint();
-			GeoTool.MeetPointDef retpoint = GeoTool.Get().CheckPointOnLineDistance(linepa, linepe, meetpoint, out outpoint, out distance);
+			GeoTool.MeetPointDef retpoint = GeoTool.Get().CheckPointOnLineDistance(linepa, linepe, meetpoint, ref outpoint, out distance);
 			distance = GeoTool.Get().PointDistance(linepa, outpoint);
 			bool ok = GeoTool.Get().LineChangeLength(ref meetpoint, ref outpoint, 0, endoffset);
 			lotpoint.set(outpoint);

@@ -2,10 +2,9 @@ namespace torvaRel {
 	using System.Diagnostics.CodeAnalysis;
 	using GeometrieManager;
 	using ObreDex;
-	using ixderendata;
 	using solsaBex;
 	using lorlaZa;
-	using lorlaZa.graphicInteractiveGripTool;
+	using static lorlaZa.graphicInteractiveGripTool;
 	using caldero;
 	using fennoNor;
 	using galnono;
@@ -81,7 +80,7 @@ namespace torvaRel {
 			//
 			// Senkrechte sind senkrecht!
 			//
-			if (CurrentStyle.Bemassungsart == MeasureStyle.EndsAndTexts || CurrentStyle.Bemassungsart == MeasureStyle.EndsOnly) {
+			if (CurrentStyle.Bemassungsart == MeasureStyle.SolidLimit || CurrentStyle.Bemassungsart == MeasureStyle.DashLimit) {
 				drawEndLine(LotP1, LotP2, true, true);			
 			}
 			//
@@ -98,14 +97,14 @@ namespace torvaRel {
 		//
 		/// <see cref="lorlaZa.garvotor_interface_grip.GripFunction(lorlaZa.graphicInteractiveGripTool.GripDataObject)"/>
 		public void GripFunction(GripDataObject grip) {
-			if (grip.gripTool.currentFunction == CurrentFunctionDef.GripCalculateGripPoints) {
+			if (grip.gripTool.currentFunction == CurrentFunctionDef.GetObjectGripData) {
 				
 				// Grip indices 0, 1 and 2 must match the branches in GripModify below.
 				grip.AddGripPoint(StartPoint,0);
 				grip.AddGripPoint(EndPoint,1);
 				grip.AddGripPoint(LinePoint,2);
 
-			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.GripModify) {
+			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.ChangeObjectByGrip) {
 				
 				foreach (GripPoint p in grip.ChangedGrippoints) {
 					if (p.index == 0) {
@@ -117,7 +116,7 @@ namespace torvaRel {
 					}
 				}
 
-			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.GripRedraw) {
+			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.CloseGripFunctionCurrentObject) {
 				ParentGroup.GetDrawDataBuffer().Redraw();
 			}
 		}

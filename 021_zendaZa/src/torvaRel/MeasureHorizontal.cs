@@ -79,7 +79,7 @@ namespace torvaRel
 			bool doLines = false;
 			if (CurrentStyle != null)
 			{
-				if (CurrentStyle.Bemassungsart == MeasureStyle.Normale_Strecke || CurrentStyle.Bemassungsart == MeasureStyle.Endstriche)
+				if (CurrentStyle.Bemassungsart == ObreDex.MeasureStyle.SolidLimit || CurrentStyle.Bemassungsart == ObreDex.MeasureStyle.DashLimit)
 				{
 					drawEndLine(StartPoint.X, LinePoint.Y, EndPoint.X, LinePoint.Y, true, true);
 					doLines = true;
@@ -114,7 +114,7 @@ namespace torvaRel
 		{
 			// Grip indices 0 to 2 are the fixed points. Chain points start at 10, so index minus
 			// 10 gives their position in PointList.
-			if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.InitPointsToGrip)
+			if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
 			{
 				grip.AddGripPoint(this.StartPoint, 0);
 				grip.AddGripPoint(this.EndPoint, 1);
@@ -126,7 +126,7 @@ namespace torvaRel
 					index++;
 				}
 			}
-			else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangedGrippoints)
+			else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
 			{
 				foreach (var ch in grip.ChangedGrippoints)
 				{
@@ -148,7 +148,7 @@ namespace torvaRel
 					}
 				}
 			}
-			else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.DeletedGrippoints)
+			else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.RemoveGripFunction)
 			{
 				// Vertices are only marked inside the loop and removed afterwards. Removing them
 				// right away would shift the indices of later deleted grips.
@@ -161,7 +161,7 @@ namespace torvaRel
 				}
 				RemoveVertices();
 			}
-			else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.UseGrippointMove)
+			else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.CloseGripFunctionCurrentObject)
 			{
 				// While dragging, the group's buffer is redrawn so the preview follows the grip.
 				this.ParentGroup.GetDrawDataBuffer().Redraw();

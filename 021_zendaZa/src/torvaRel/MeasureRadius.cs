@@ -57,7 +57,7 @@ namespace torvaRel
             GeoPoint d1 = new GeoPoint();
             GeoTool.Get().CalculatePointVector(StartPoint, Math.Abs(radius), GeoTool.Get().PointDirection(StartPoint, EndPoint), ref d1);
             this.drawLine(StartPoint, d1, false, true, true);
-            if (CurrentStyle.Bemassungsart == global::ObreDex.MeasureStyle.Standard || CurrentStyle.Bemassungsart == global::ObreDex.MeasureStyle.FadenkreuzKugel)
+            if (CurrentStyle.Bemassungsart == global::ObreDex.MeasureStyle.SolidLimit || CurrentStyle.Bemassungsart == global::ObreDex.MeasureStyle.DashLimit)
             {
                 this.drawEndLine(StartPoint, d1, false, true);
             }
@@ -71,13 +71,13 @@ namespace torvaRel
         /// </summary>
         public void GripFunction(lorlaZa.graphicInteractiveGripTool.GripDataObject grip)
         {
-            if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.DrawGripPoint)
+            if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
             {
                 grip.AddGripPoint(this.StartPoint, 0);
                 grip.AddGripPoint(this.EndPoint, 1);
                 grip.AddGripPoint(this.RadiusPoint, 2);
             }
-            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.changeGripPoints)
+            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 foreach (var gp in grip.ChangedGrippoints)
                 {
@@ -90,7 +90,7 @@ namespace torvaRel
                         this.RadiusPoint.SetCoord(gp);
                 }
             }
-            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.drawGrip)
+            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.CloseGripFunctionCurrentObject)
             {
                 this.ParentGroup.GetDrawDataBuffer().Redraw();
             }

@@ -6,10 +6,9 @@ namespace torvaRel
 	using System.Drawing.Drawing2D;
 	using GeometrieManager;
 	using ObreDex;
-	using ixderendata;
 	using solsaBex;
 	using lorlaZa;
-	using lorlaZa.graphicInteractiveGripTool;
+	using static lorlaZa.graphicInteractiveGripTool;
 	using caldero;
 	using fennoNor;
 	using galnono;
@@ -131,7 +130,7 @@ namespace torvaRel
 			//
 			GL.AddPolyline2D(poly, dlinePenWid);
 			//
-			if (CurrentStyle.Bemassungsart == MeasureStyle.EndsAndTexts || CurrentStyle.Bemassungsart == MeasureStyle.EndsOnly) {
+			if (CurrentStyle.Bemassungsart == MeasureStyle.SolidLimit || CurrentStyle.Bemassungsart == MeasureStyle.DashLimit) {
 				drawEndLine(StartPoint, EndPoint, true, true);          // Rasterstriche am Ende
 			}
 			//
@@ -167,14 +166,14 @@ namespace torvaRel
 		//
 		/// <see cref="lorlaZa.garvotor_interface_grip.GripFunction(lorlaZa.graphicInteractiveGripTool.GripDataObject)"/>
 		public void GripFunction(GripDataObject grip) {
-			if (grip.gripTool.currentFunction == CurrentFunctionDef.GripCalculateGripPoints) {
+			if (grip.gripTool.currentFunction == CurrentFunctionDef.GetObjectGripData) {
 				
 				// Indices 0 and 1 must stay in line with the modify branch below. After an auto
 				// swap while drawing, index 0 refers to the lower point.
 				grip.AddGripPoint(StartPoint,0);
 				grip.AddGripPoint(EndPoint,1);
 
-			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.GripModify) {
+			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.ChangeObjectByGrip) {
 				
 				foreach (GripPoint p in grip.ChangedGrippoints) {
 					if (p.index == 0) {
@@ -185,7 +184,7 @@ namespace torvaRel
 				}
 				
 
-			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.GripRedraw) {
+			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.CloseGripFunctionCurrentObject) {
 				ParentGroup.GetDrawDataBuffer().Redraw();
 			}
 		}

@@ -6,10 +6,9 @@ namespace torvaRel
 	using System.Drawing.Drawing2D;
 	using GeometrieManager;
 	using ObreDex;
-	using ixderendata;
 	using solsaBex;
 	using lorlaZa;
-	using lorlaZa.graphicInteractiveGripTool;
+	using static lorlaZa.graphicInteractiveGripTool;
 	using caldero;
 	using fennoNor;
 	using galnono;
@@ -98,7 +97,7 @@ namespace torvaRel
 				CalculateLotPoint(LineStartPoint, LineEndPoint, stationPerp, s.Width + s.Height/2, ref perpPoint, out d1);
 				//
 				drawLine(stationPerp, perpPoint, false, true);
-				if (CurrentStyle.Bemassungsart == MeasureStyle.EndsAndTexts || CurrentStyle.Bemassungsart == MeasureStyle.EndsOnly) {
+				if (CurrentStyle.Bemassungsart == MeasureStyle.SolidLimit || CurrentStyle.Bemassungsart == MeasureStyle.DashLimit) {
 					drawEndLine(stationPerp, perpNearerPoint, true, true);		// Ende am Termperdikel
 				}
 				//
@@ -114,7 +113,7 @@ namespace torvaRel
 		//
 		/// <see cref="lorlaZa.garvotor_interface_grip.GripFunction(lorlaZa.graphicInteractiveGripTool.GripDataObject)"/>
 		public void GripFunction(GripDataObject grip) {
-			if (grip.gripTool.currentFunction == CurrentFunctionDef.GripCalculateGripPoints) {
+			if (grip.gripTool.currentFunction == CurrentFunctionDef.GetObjectGripData) {
 				
 				grip.AddGripPoint(LineStartPoint,0);
 				grip.AddGripPoint(LineEndPoint,1);
@@ -125,7 +124,7 @@ namespace torvaRel
 					count++;
 				}
 				
-			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.GripModify) {
+			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.ChangeObjectByGrip) {
 				
 				foreach (GripPoint p in grip.ChangedGrippoints) {
 					if (p.index == 0) {
@@ -140,7 +139,7 @@ namespace torvaRel
 					
 				}
 
-			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.GripRedraw) {
+			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.CloseGripFunctionCurrentObject) {
 				ParentGroup.GetDrawDataBuffer().Redraw();
 			}
 		}

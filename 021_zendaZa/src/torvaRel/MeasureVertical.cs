@@ -5,10 +5,9 @@ namespace torvaRel {
 	using System.Linq;
 	using GeometrieManager;
 	using ObreDex;
-	using ixderendata;
 	using solsaBex;
 	using lorlaZa;
-	using lorlaZa.graphicInteractiveGripTool;
+	using static lorlaZa.graphicInteractiveGripTool;
 	using caldero;
 	using fennoNor;
 	using galnono;
@@ -132,7 +131,7 @@ namespace torvaRel {
 			
 			//
 			if (CurrentStyle != null) {
-				if (CurrentStyle.Bemassungsart == MeasureStyle.EndsAndTexts || CurrentStyle.Bemassungsart == MeasureStyle.EndsOnly) {
+				if (CurrentStyle.Bemassungsart == MeasureStyle.SolidLimit || CurrentStyle.Bemassungsart == MeasureStyle.DashLimit) {
 					drawEndLine(LinePoint.X, StartPoint.Y, LinePoint.X, EndPoint.Y, true, true);
 					drawLotEnds = true;
 				}
@@ -177,7 +176,7 @@ namespace torvaRel {
 		//
 		/// <see cref="lorlaZa.garvotor_interface_grip.GripFunction(lorlaZa.graphicInteractiveGripTool.GripDataObject)"/>
 		public void GripFunction(GripDataObject grip) {
-			if (grip.gripTool.currentFunction == CurrentFunctionDef.GripCalculateGripPoints) {
+			if (grip.gripTool.currentFunction == CurrentFunctionDef.GetObjectGripData) {
 				
 				// The grip indices act as a contract with the modify and delete branches: 0 to 2
 				// are the fixed points, and list entry i is 10 + i.
@@ -191,7 +190,7 @@ namespace torvaRel {
 					count++;
 				}
 				
-			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.GripModify) {
+			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.ChangeObjectByGrip) {
 				
 				foreach (GripPoint p in grip.ChangedGrippoints) {
 					if (p.index == 0) {
@@ -208,7 +207,7 @@ namespace torvaRel {
 					
 				}
 
-			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.GripDelete) {
+			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.RemoveGripFunction) {
 				
 				foreach (GripPoint p in grip.DeletedGrippoints) {
 					if (p.index >= 10) {
@@ -220,7 +219,7 @@ namespace torvaRel {
 				
 				RemoveVertices();
 
-			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.GripRedraw) {
+			} else if (grip.gripTool.currentFunction == CurrentFunctionDef.CloseGripFunctionCurrentObject) {
 				ParentGroup.GetDrawDataBuffer().Redraw();
 			}
 		}

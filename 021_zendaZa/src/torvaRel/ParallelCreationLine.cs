@@ -6,10 +6,7 @@ using System.Windows.Forms;
 using valtenia.VectorGeometry;
 using ixderen;
 using solsaBex;
-using garvotor_enumInterfaces;
 using GeometrieManager;
-using GeometrieManager.GeometrySet;
-using static solvino.Library;
 
 namespace torvaRel
 {
@@ -271,7 +268,7 @@ namespace torvaRel
                         {
 
                             //neuen Berüungspunkt des letzten, dem derzeitigen segments finden...
-                            if (gInter.FindCutPoint(lastOverstep.Curve, scur.Curve, GeoToolIntersection.PerformMode.findOnlyIntersection, lastOverstep.Curve.GetEndpoint(), out GeoPoint cPoint))
+                            if (gInter.FindCutPoint(lastOverstep.Curve, scur.Curve, GeoToolIntersection.PerformMode.OnlyAbsolutePoints, lastOverstep.Curve.GetEndpoint(), out GeoPoint cPoint))
                             {
                                 // Both curves are trimmed to their new intersection and linked
                                 // directly, which bypasses the segments of the region.
@@ -426,7 +423,7 @@ namespace torvaRel
 
                             double distFirst = 0, distSecond = 0;
                             GeoPoint cPoint = null;
-                            if (gInter.FindCutPoint(firstCurve, secondeCurve, GeoToolIntersection.PerformMode.findIntersectionAndPoints, null, out cPoint))
+                            if (gInter.FindCutPoint(firstCurve, secondeCurve, GeoToolIntersection.PerformMode.AllPoints, null, out cPoint))
                             {
                                 // The distances from each segment start give the order of several
                                 // cut points along one segment.

@@ -4,7 +4,6 @@ using valtenia.VectorGeometry;
 using ixderen;
 using solsaBex;
 using GeometrieManager;
-using static solvino.Library;
 
 namespace torvaRel
 {

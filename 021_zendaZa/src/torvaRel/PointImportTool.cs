@@ -6,13 +6,10 @@ using ICSharpCode.SharpZipLib.Zip;
 using System.Globalization;
 using valtenia;
 using fennoNor;
-using ixderenClasses;
 using solvino;
 using solsaBex;
-using garvotor_documentSystem;
 using caltaBex;
 using torvaRel;
-using garvotor_AllTools;
 
 namespace torvaRel
 {

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using FuncBase;
 using solsaBex;
 using lorlaZa;
 using fennoNor;

@@ -4,7 +4,6 @@ using solsaBex;
 using solvino;
 using lorlaZa;
 using fennoNor;
-using jaldavex.UndoBaseSolution.Transaction;
 
 namespace torvaRel
 {

@@ -4,13 +4,11 @@ using CommonServiceLocator;
 using DotSpatial.Units;
 using DotSpatial.Projections;
 using DotSpatial.Topology;
-using garvotor.Language.garvotor_widgets;
 using solsaBex;
 using lorlaZa;
 using ralvelin;
 using caldero;
 using galnono;
-using garvotor_templateInterface;
 using telsaLor;
 using System;
 using System.Collections.Generic;
@@ -19,12 +17,7 @@ using System.Drawing;
 using System.Linq;
 using ixderen;
 using ixderen.UndoFunctions;
-using valtenia.GeometricShapes;
 using GeometrieManager;
-using static garvotor_civil.civilFunctionConstants;
-using garvotor_view2D;
-using garvotor_view3D;
-using garvotor_model;
 using System.Windows.Forms;
 using System.Windows;
 
@@ -88,7 +81,7 @@ namespace torvaRel
             }
             else
             {
-                return IF_lineGroup.IconName;
+                return "lineGroup";
             }
         }
 
@@ -106,11 +99,11 @@ namespace torvaRel
         {
             switch (action)
             {
-                case UndoAction.insert:
+                case UndoAction.created:
                     return "Linie in Linienzug einfügen";
-                case UndoAction.delete:
+                case UndoAction.removed:
                     return "Linie aus Linienzug löschen";
-                case UndoAction.alter:
+                case UndoAction.edited:
                     return "Linie modifizieren";
                 default:
                     return "";
@@ -176,7 +169,7 @@ namespace torvaRel
 
         public virtual isl_interface_commonData_ObjectNode GetLayerRootNode()
         {
-            return caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetNodeByTypeName(projectStructureClasses.CommonDataLayerRoot);
+            return caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetNodeByTypeName("CommonDataLayerRoot");
         }
 
         public virtual void DefineSerializationData(SerializationCallback cb)
@@ -599,7 +592,7 @@ namespace torvaRel
         {
             // The border and fill modes are set once for the whole group, before any line is
             // drawn.
-            GL.AddBorderFillModes(true);
+            GL.AddBorderFillModes(true, true);
 
             foreach (CommonDataNamedLine line in LineList)
             {

@@ -492,7 +492,7 @@ namespace torvaRel
 
 		public override string ToString()
 		{
-			return CommonDataStrings.StrPunktdarstellung;
+			return "Punktdarstellung";
 		}
 	}
 }

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using DevExpress.XtraGrid.Views.BandedGrid;
 using torvaRel;
 using solsaBex;
 using lorlaZa;
@@ -181,6 +180,13 @@ namespace zendaZa.torvaRel
     /// <summary>
     /// Interface für Details des commdonataview anzeigen
     /// </summary>
+    /// <summary>
+    /// Callback of the control cut detail view.
+    /// </summary>
+    public interface garvotor_interface_detailview_controlcut
+    {
+    }
+
     public interface garvotor_interface_detailview
     {
         /// <summary>

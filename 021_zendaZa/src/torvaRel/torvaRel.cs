@@ -5,7 +5,7 @@ using System.Threading;
 using System.Diagnostics;
 using caldero;
 using lorlaZa;
-using lorlaZa.graphicDataSource;
+using static lorlaZa.graphicDataSource;
 using telsaLor;
 using GeometrieManager;
 
@@ -20,7 +20,7 @@ using solvino;
 using bridaVo;
 using System.IO;
 using talbeNia;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using zalroRia;
 
 namespace torvaRel
@@ -581,11 +581,11 @@ namespace torvaRel
             // matching direction; without a valid path only the reference data is serialized.
             if (this._externalFilePath.HasValidData())
             {
-                if (cb.CurrentTool.CurrentMode== SerializationTool.SerializationModeDef.Writing)
+                if (cb.CurrentTool.CurrentMode== SerializationTool.SerializationModeDef.SerializationModeWrite)
                 {
                     this.SaveToExternalFile();
                 }
-                else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Reading)
+                else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                 {
                     this.LoadFromExternalFile(true);
                 }
@@ -639,7 +639,7 @@ namespace torvaRel
                 if (Math.Abs(vertex.Z) < 0.001 & Math.Abs(vertex.Z) >= 0.0)
                 {
                     double yy = 0, zz = 0;
-                    if (InterpolationTriangulation.GetZCoordOnPoint(vertex, ref yy, ref zz))
+                    if (InterpolationTriangulation.GetZCoordOnPoint(vertex, out yy, out zz))
                     {
                         // An interpolated height of exactly zero is treated as no result, so the
                         // point stays unmodified.
@@ -697,12 +697,8 @@ namespace torvaRel
                 switch (newcategory)
                 {
                     
-                    case filterSpartialStandardCategory.Polygon:
+                    case filterSpartialStandardCategory.InterfacePointBase:
                         FilterSpatial(filter);
-                        break;
-                    case filterSpartialStandardCategory.PolygonBox:
-                        break;
-                    case filterSpartialStandardCategory.PolygonLine:
                         break;
                 }
             }

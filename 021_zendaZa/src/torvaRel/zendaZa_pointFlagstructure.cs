@@ -1,6 +1,4 @@
 using System.Windows.Forms;
-using fennoNor.UI;
-using garvotor_basic;
 using caldero;
 using lorlaZa;
 using System.Drawing;

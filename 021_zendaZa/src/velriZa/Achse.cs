@@ -5,7 +5,6 @@ using System.Xml.Linq;
 using GeometrieManager;
 using WelvaNix;
 using briviNo;
-using Oklabi.NET;
 
 namespace velriZa
 {
@@ -469,8 +468,8 @@ namespace velriZa
                                 xmlAchsElement.ElementName = "Line";
                                 xmlAchsElement.SetAttributeValue("dir", _Startwinkel);
                                 xmlAchsElement.SetAttributeValue("length", _Length);
-                                garvotorXMLElement start = xmlAchsElement.addElement("Start", _Startpunkt.Hoch, _Startpunkt.Rechts);
-                                xmlAchsElement.addElement("End", _Endpunkt.Hoch, _Endpunkt.Rechts);
+                                garvotorXMLElement start = xmlAchsElement.addElement("Start", _Startpunkt.get_Hoch(), _Startpunkt.get_Rechts());
+                                xmlAchsElement.addElement("End", _Endpunkt.get_Hoch(), _Endpunkt.get_Rechts());
 
                                 break;
                             }
@@ -484,11 +483,11 @@ namespace velriZa
                                 xmlAchsElement.SetAttributeValue("dirStart", _Startwinkel);
                                 xmlAchsElement.SetAttributeValue("length", _Length);
                                 xmlAchsElement.SetAttributeValue("radius", Math.Abs(_StartRadius));
-                                garvotorXMLElement start = xmlAchsElement.addElement("Start", _Startpunkt.Hoch, _Startpunkt.Rechts);
-                                garvotorXMLElement Center = xmlAchsElement.addElement("Center", _Mittelpunkt.Hoch, _Mittelpunkt.Rechts);
-                                garvotorXMLElement end = xmlAchsElement.addElement("End", _Endpunkt.Hoch, _Endpunkt.Rechts);
+                                garvotorXMLElement start = xmlAchsElement.addElement("Start", _Startpunkt.get_Hoch(), _Startpunkt.get_Rechts());
+                                garvotorXMLElement Center = xmlAchsElement.addElement("Center", _Mittelpunkt.get_Hoch(), _Mittelpunkt.get_Rechts());
+                                garvotorXMLElement end = xmlAchsElement.addElement("End", _Endpunkt.get_Hoch(), _Endpunkt.get_Rechts());
 
-                                garvotorXMLElement planElement = xmlAchsElement.addElement("PI", _Tangentenschnittpunkt.Hoch, _Tangentenschnittpunkt.Rechts);
+                                garvotorXMLElement planElement = xmlAchsElement.addElement("PI", _Tangentenschnittpunkt.get_Hoch(), _Tangentenschnittpunkt.get_Rechts());
 
                                 break;
                             }
@@ -518,9 +517,9 @@ namespace velriZa
                                 xmlAchsElement.SetAttributeValue("spiType", "clothoid");
                                 xmlAchsElement.SetAttributeValue("constant", _Parameter);
 
-                                garvotorXMLElement start = xmlAchsElement.addElement("Start", _Startpunkt.Hoch, _Startpunkt.Rechts);
-                                garvotorXMLElement planElement = xmlAchsElement.addElement("PI", _Tangentenschnittpunkt.Hoch, _Tangentenschnittpunkt.Rechts);
-                                garvotorXMLElement end = xmlAchsElement.addElement("End", _Endpunkt.Hoch, _Endpunkt.Rechts);
+                                garvotorXMLElement start = xmlAchsElement.addElement("Start", _Startpunkt.get_Hoch(), _Startpunkt.get_Rechts());
+                                garvotorXMLElement planElement = xmlAchsElement.addElement("PI", _Tangentenschnittpunkt.get_Hoch(), _Tangentenschnittpunkt.get_Rechts());
+                                garvotorXMLElement end = xmlAchsElement.addElement("End", _Endpunkt.get_Hoch(), _Endpunkt.get_Rechts());
                                 break;
                             }
                     }

@@ -176,7 +176,7 @@ namespace velriZa
 							}
 							text = text + punkt._X + " " + punkt._Y + " " + punkt._Z;
 						}
-						val2.SetValue(text, useQuotationMarks: true);
+						val2.SetValue(text, isReplaceDecimals: true);
 						return true;
 					}
 					catch
@@ -308,7 +308,7 @@ namespace velriZa
 							}
 							text = text + punkt._X + " " + punkt._Y + " " + punkt._Z;
 						}
-						val2.SetValue(text, useQuotationMarks: true);
+						val2.SetValue(text, isReplaceDecimals: true);
 						return true;
 					}
 					catch

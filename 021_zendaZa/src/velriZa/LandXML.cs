@@ -4,7 +4,6 @@ using System.Windows.Forms;
 
 using System;
 
-using garvotor_GeometricElements;
 namespace velriZa
 {
 
@@ -118,7 +117,7 @@ namespace velriZa
         public void Clear()
         {
             DGM._Instance.Clear();
-            garvotor_GeometricElements.Achsen._Instance.Clear();
+            Achsen._Instance.Clear();
         }
 
 
@@ -259,13 +258,13 @@ namespace velriZa
 
 
             //alignment
-            if (garvotor_GeometricElements.Achsen._Instance._ListAchsen.Count > 0)
+            if (Achsen._Instance._ListAchsen.Count > 0)
             {
                 string mssg = "";
                 briviNo.garvotorXMLElement xel_Alignments = xDoc.addElement("Alignments");
                 xel_Alignments.SetAttributeValue("name", "welvanix");
                 //adding functions from achse.cs, including profile
-                foreach (Achse _achse in garvotor_GeometricElements.Achsen._Instance._ListAchsen)
+                foreach (Achse _achse in Achsen._Instance._ListAchsen)
                 {
                     if (!_achse.addXmlAlignment(ref xel_Alignments, isTrimbleInterpol,out mssg))
                     {
@@ -362,7 +361,7 @@ namespace velriZa
                         GeoPointName _pnt = _Points[i];
                         // Rechts is written before Hoch for every point, so the order is the
                         // reverse of Y/X; ToString uses the current culture's decimal separator.
-                        _S0 += _pnt._GeoPoint.Rechts.ToString() +" " + _pnt._GeoPoint.Hoch.ToString() + " ";
+                        _S0 += _pnt._GeoPoint.get_Rechts().ToString() +" " + _pnt._GeoPoint.get_Hoch().ToString() + " ";
                         _S1 += _pnt.ToString();
                         if (i != _Points.Count - 1)
                         {

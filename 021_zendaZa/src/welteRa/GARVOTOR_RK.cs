@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 
-using garvotor_interfaceBase;
 using solsaBex;
 using lorlaZa;
 using caldero;

@@ -5,7 +5,6 @@ using ixderen;
 using ralvelin;
 using caldero;
 using lorlaZa;
-using garvotor_geometry;
 using GeometrieManager;
 using torvaRel;
 using telsaLor;
@@ -233,7 +232,7 @@ namespace welteRa
 					context.SetDraggingFunction(CallDraggingMoveVertex);
 				}
 				InputKind kind = context.InputCoordAndSelect();
-				if (kind == InputKind.SELECTION_BY_POINT)
+				if (kind == InputKind.InputSelect)
 				{
 					try
 					{
@@ -247,7 +246,7 @@ namespace welteRa
 					}
 
 				}
-				else if (kind == InputKind.COORDINATE)
+				else if (kind == InputKind.InputCoord)
 				{
 					if(coordinates.TryGetValue((context.SelectedCoordX,context.SelectedCoordY), out var existing))
 					{
@@ -322,7 +321,7 @@ namespace welteRa
 			List<GARVOTOR_RK> subList = new List<GARVOTOR_RK>();
 			foreach (GARVOTOR_RK rk in _rkList)
 			{
-				if (rk._Typ == TypeKRK.Kostentraeger)
+				if (rk._Typ == GARVOTOR_RK.Kriterientyp.Kostenträger)
 				{
 					subList.Add(rk);
 				}

@@ -575,7 +575,7 @@ namespace welteRa
         #region graphicInterface grip
         public void GripFunction(graphicInteractiveGripTool.GripDataObject grip)
         {
-            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.Gripping)
+            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ResetRotation)
             {
                 GeoObjectPolyline polyline = this.umring.CreatePolyline2D();
                 GeoPoint gravity = new GeoPoint();
@@ -583,14 +583,14 @@ namespace welteRa
                 linePosition = gravity;
                 textPosition = new GeoPoint(this.linePosition.X + 0.5, this.linePosition.Y + 1.0);
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ShowGrips)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
             {
                 // Grip index 0 is the text position and 1 the leader line anchor; Moved relies on
                 // these indices.
                 grip.AddGripPoint(this.textPosition, 0);
                 grip.AddGripPoint(this.linePosition, 1);
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.Moved)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 foreach (graphicInteractiveGripTool.GripPoint p in grip.ChangedGrippoints)
                 {
@@ -606,7 +606,7 @@ namespace welteRa
                     }
                 }
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.Snap_To)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.CloseGripFunctionCurrentObject)
             {
                 Fachkonzept._Instance.refreshAll();
             }

@@ -6,22 +6,13 @@ using System.Runtime.InteropServices;
 using System.Drawing;
 using System.Windows.Forms;
 
-using Tools;
 
-using garvotor_interfaceBase;
 using solsaBex;
 using lorlaZa;
 using torvaRel;
 using caldero;
 using caltaBex;
-using garvotor_menuTree;
-using garvotor_windowToolHandling;
-using garvotor_menuModule;
-using garvotor_localMapWindow;
-using garvotor_treeWindow;
-using garvotor_propertyWindow;
 
-using islwindowManagement;
 
 using ixderen;
 using ixderen.LineDataFunctions;

@@ -57,7 +57,7 @@ namespace zendaZa
                 double rSum = 0;
                 foreach (printBufferItem PBI in ItemList)
                 {
-                    if (PBI.vDef != solvino.QuantityTypes.unknown)
+                    if (PBI.vDef != solvino.QuantityTypes.Undefined)
                         rSum += PBI.value;
                 }
                 return rSum;
@@ -171,7 +171,7 @@ namespace zendaZa
                 formulaSource = formulaSource,
                 value = result,
                 unitStr = unit,
-                vDef = solvino.QuantityTypes.formula
+                vDef = solvino.QuantityTypes.Formula
             };
             ItemList.Add(item);
         } // addItem()
@@ -189,22 +189,22 @@ namespace zendaZa
             printBufferItem indP;
             if (aInd == 1)
             {
-                indP = getValueByType(solvino.QuantityTypes.area_top);
+                indP = getValueByType(solvino.QuantityTypes.Top);
                 if (indP != null)
                     return indP.value;
             }
             else if (aInd == 2)
             {
                 double area =0;
-                indP = getValueByType(solvino.QuantityTypes.perimeter_Left);
+                indP = getValueByType(solvino.QuantityTypes.SideOuter);
                 if (indP != null)
                     area =  indP.value;
-                indP = getValueByType(solvino.QuantityTypes.perimeter_Right);
+                indP = getValueByType(solvino.QuantityTypes.SideInner);
                 if (indP != null)
                     area += indP.value;
                 // The lateral area adds left, right and sum perimeters, so a buffer carrying both
                 // the sides and their sum counts them twice.
-                indP = getValueByType(solvino.QuantityTypes.perimeter_Sum);
+                indP = getValueByType(solvino.QuantityTypes.SideFront);
                 if (indP != null)
                     area = area + indP.value;
                 return area;
@@ -219,7 +219,7 @@ namespace zendaZa
                     return indP.value;
             }
  
-            indP = getValueByType(solvino.QuantityTypes.area_base);
+            indP = getValueByType(solvino.QuantityTypes.Bottom);
             if (indP != null)
                 return indP.value;
             return 0;
@@ -234,11 +234,11 @@ namespace zendaZa
         {
             printBufferItem vP;
 
-            vP = getValueByType(solvino.QuantityTypes.area_top);
+            vP = getValueByType(solvino.QuantityTypes.Top);
             if (vP != null)
             {
                 printBufferItem vB;
-                vB = getValueByType(solvino.QuantityTypes.area_base);
+                vB = getValueByType(solvino.QuantityTypes.Bottom);
                 // The mean needs a base item too; e.g. top 12 and base 8 give 10.
                 printBufferItem vM = new printBufferItem()
                 {

@@ -19,7 +19,7 @@ namespace zendaZa
             // Only the client relation gets the client title; every other relation is treated as
             // choosing an organisational unit.
             string Titel = "Auftraggeber bestimmen";
-            if (filter != OrganizationRelation.AG_Nutzer)
+            if (filter != OrganizationRelation.Customer)
             {
                 Titel = "Org.-Einheit auswählen";
             }
@@ -30,7 +30,7 @@ namespace zendaZa
             string strResult = "";
             // A failed load reports its message but does not stop; an empty address set is used
             // instead.
-            if (!Addresses.FromFile(ref Addresses, ref strResult))
+            if (!Addresses.FromFile(out Addresses, out strResult))
                 garvotorMessageBox.ShowMessage(strResult);
 
             if (Addresses == null)

@@ -1,7 +1,7 @@
 using System;
 using GeometrieManager;
 using torvaRel;
-using solvino.zalroRia.BMMacros.BmMacroLine;
+using static solvino.zalroRia.BMMacros.BmMacroLine;
 using caltaBex;
 using BMMacro = solvino.zalroRia.BMMacros.BmMacro;
 
@@ -50,7 +50,7 @@ namespace zendaZa
 
 		public void UpdateUI()
 		{
-			ixderen.LineDataFunctions.baseModuleLineTool._Instance.RefreshNodeData();
+			global::ixderen.LineDataFunctions.baseModuleLineTool._Instance.RefreshNodeData();
 			projectManagermentUI._Instance.CallReloadLinegroup();
 		}
 	}

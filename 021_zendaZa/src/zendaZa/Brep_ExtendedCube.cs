@@ -1,6 +1,5 @@
 using System;
 using caldero;
-using garvotor_triangulation;
 using zalroRia;
 
 namespace zendaZa

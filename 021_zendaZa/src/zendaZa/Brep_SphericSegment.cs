@@ -5,16 +5,13 @@ using zalroRia;
 
 using valtenia.VectorGeometry;
 using lorlaZa;
-using garvotor_build;
 using galnono;
-using garvotor_usInterfaces;
 using GeometrieManager;
 
 
 using solvino;
 using System.Windows.Forms;
 using garvotor_icons;
-using garvotor_projektTools;
 using ObreDex;
 
 namespace zendaZa
@@ -90,8 +87,8 @@ namespace zendaZa
             if (isClosed)
             {
                 var cont = myVol._Container;
-                if (closeTopExt) TC_TriangulationBorder.closeCap(ref cont, StartList, true, out mssg);
-                if (closeBaseExt) TC_TriangulationBorder.closeCap(ref cont, EndList, false, out mssg);
+                if (closeTopExt) TC_TriangulationBorder.closeCap(ref cont, StartList, true);
+                if (closeBaseExt) TC_TriangulationBorder.closeCap(ref cont, EndList, false);
             }
 
             return true;

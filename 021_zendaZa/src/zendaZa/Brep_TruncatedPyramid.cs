@@ -1,19 +1,12 @@
-using valteniaGeometry.Clothoides;
-using com.ice.graphics;
 using GeometrieManager;
-using garvotor_bridgeWizard;
 using solsaBex;
 using callator;
 using solvino;
 using lorlaZa;
-using garvotor_GARVOTOR_Symbol;
 using caldero;
 using fennoNor;
 using galnono;
-using garvotor_triangulation;
 using zalroRia;
-using LevelUpEngine;
-using LevelUpExtension;
 using System;
 using System.ComponentModel.Design;
 using System.Linq;
@@ -21,8 +14,6 @@ using System.Runtime.CompilerServices;
 using System.Runtime.InteropServices;
 using valtenia.VectorGeometry;
 using System.Windows.Forms;
-using zendaZa.parameterObject;
-using garvotor_rebTypes;
 
 namespace zendaZa
 {

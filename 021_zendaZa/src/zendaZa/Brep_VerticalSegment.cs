@@ -5,14 +5,11 @@ using zalroRia;
 
 using valtenia.VectorGeometry;
 using lorlaZa;
-using garvotor_build;
 using galnono;
-using garvotor_usInterfaces;
 using GeometrieManager;
 using solvino;
 using System.Windows.Forms;
 using garvotor_icons;
-using garvotor_projektTools;
 using caldero;
 using ObreDex;
 
@@ -142,8 +139,8 @@ namespace zendaZa
             if (isClosed)
             {
                 var cont = myVol._Container;
-                if (closeTopExt) TC_TriangulationBorder.closeCap(ref cont, StartList, true, out mssg);
-                if (closeBaseExt) TC_TriangulationBorder.closeCap(ref cont, EndList, false, out mssg);
+                if (closeTopExt) TC_TriangulationBorder.closeCap(ref cont, StartList, true);
+                if (closeBaseExt) TC_TriangulationBorder.closeCap(ref cont, EndList, false);
             }
 
             return true;

@@ -236,7 +236,8 @@ namespace zendaZa
   {
     square,
     rectangle,
-    poly
+    poly,
+    vertical
   }
 
   public enum edgeTypes

@@ -3,8 +3,6 @@ using caldero;
 using System.Security.Cryptography;
 using System.Text;
 
-using garvotor_buildComponent;
-using garvotor_usInterfaces;
 using System.Data;
 
 using GeometrieManager; //GeoBasis

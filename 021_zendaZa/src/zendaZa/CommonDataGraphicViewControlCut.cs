@@ -10,7 +10,7 @@ using dalbetia;
 using caltaBex;
 using caldero;
 using galnono;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 
 namespace zendaZa
 {
@@ -52,7 +52,7 @@ namespace zendaZa
                     CutDef.GetLinePoints(pa, pe);
                     // The name is written along the cut line, from its start point pa to its end
                     // point pe.
-                    GL.AddTextOnLineWithStyleOrSize2D(Name, pa, pe, TextStyle, 2, 1);
+                    GL.AddTextOnLineWithStyleOrSize2D(Name, pa, pe, TextStyle, 2, 1, true);
 
 
 
@@ -90,7 +90,7 @@ namespace zendaZa
             public CommonDataGraphicViewControlCutSource CutSource = new CommonDataGraphicViewControlCutSource();
 
 
-            public override DrawOrderPriorities RearrangePriority { get; } = DrawOrderPriorities.CUT;
+            public override DrawOrderPriorities RearrangePriority { get; } = DrawOrderPriorities.ControlCut;
 
             public double MinimumValueZ = 0.0;
 
@@ -497,7 +497,7 @@ namespace zendaZa
                             foreach (var p in pl.PL)
                             {
 
-                                GeoTool.MeetPointDef mp = LotLine.GetNearestPoint(p, ref cutpoint, ref dist);
+                                GeoTool.MeetPointDef mp = LotLine.GetNearestPoint(p, ref cutpoint, out dist);
                                 switch (mp)
                                 {
 
@@ -505,7 +505,7 @@ namespace zendaZa
                                     // Only vertices whose nearest point falls on the axis segment
                                     // itself get a line; vertices that project beyond its ends are
                                     // skipped.
-                                    case GeoTool.MeetPointDef.point_on_line_1:                                    
+                                    case GeoTool.MeetPointDef.MeetAbsolute:                                    
                                         GL.AddLine2D(cutpoint, p);
                                         break;
                                     default:
@@ -620,7 +620,7 @@ namespace zendaZa
                     if (first)
                     {
                         GL.AddAdaptiveModesOff();
-                        GL.AddTextOnLineWithStyleOrSize2D(vallabel.ToString(), textline_pa, textline_pe, TextStyle, 2, 7);
+                        GL.AddTextOnLineWithStyleOrSize2D(vallabel.ToString(), textline_pa, textline_pe, TextStyle, 2, 7, true);
                         GL.AddAdaptiveModesOn();
                         vallabel += Raster;
                     }
@@ -665,7 +665,7 @@ namespace zendaZa
                     GL.AddAdaptiveModesOff();
                     double vy = vallabel + OffsetZ;
 
-                    GL.AddTextOnLineWithStyleOrSize2D(string.Format("{0:0.000}", vy), textline_pa, textline_pe, TextStyle, 2, 3);
+                    GL.AddTextOnLineWithStyleOrSize2D(string.Format("{0:0.000}", vy), textline_pa, textline_pe, TextStyle, 2, 3, true);
                     GL.AddAdaptiveModesOn();
 
                     vallabel += Raster;
@@ -687,7 +687,7 @@ namespace zendaZa
 
                 GL.AddAdaptiveModesOff();
                 // The unit legend is written along the X axis.
-                GL.AddTextOnLineWithStyleOrSize2D("[" + Unit.Legend, pa1, pe1, TextStyle, 5, 3);
+                GL.AddTextOnLineWithStyleOrSize2D("[" + Unit.Legend, pa1, pe1, TextStyle, 5, 3, true);
 
 
 

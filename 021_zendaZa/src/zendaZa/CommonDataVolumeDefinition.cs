@@ -3,11 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Collections.ObjectModel;
 
-using garvotor_usInterfaces;
 using System.Windows.Forms;
 using garvotor_icons;
-using garvotor_buildComponent;
-using garvotor_volumeComponent;
 using lorlaZa;
 using caldero;
 

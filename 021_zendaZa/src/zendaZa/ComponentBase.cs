@@ -4,14 +4,8 @@ using System.Drawing;
 using telsaLor;
 using caldero;
 using lorlaZa;
-using islSolidElements;
 using zalroRia;
-using isl_icons;
-using isl_projectLibrary;
-using islSolidElements.abstractConcepts;
-using isl_infraStructMainOperations;
 using ObreDex;
-using nsConstructionServices;
 
 namespace zendaZa
 {

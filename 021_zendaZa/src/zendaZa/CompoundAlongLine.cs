@@ -1,25 +1,18 @@
 using System;
 using System.IO;
-using CalculationUISupport;
 using GeometrieManager;
 using HelixToolkit.Wpf.SharpDX;
 using WelvaNix;
 using torvaRel;
 using solsaBex;
-using garvotor_displayList;
 using solvino;
-using garvotor_foundationData;
-using garvotor_general_functionalities;
 using lorlaZa;
 using caldero;
 using galnono;
 using fennoNor;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using zalroRia;
 using fenreNo;
-using fenreNoDef;
-using garvotor_xmlModelManager;
-using TC_OBJ_Exp;
 
 namespace zendaZa
 {

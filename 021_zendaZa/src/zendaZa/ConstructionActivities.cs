@@ -6,8 +6,8 @@ namespace zendaZa
     using System.Linq;
     using zendaZa.garvotor_bauabschnitte;
     using torvaRel;
-    using solvino.Einheiten;
-    using garvotor_graphicDetails;
+    using global::torvaRel;
+    using static solvino.Einheiten;
     using caldero;
     using fennoNor;
 

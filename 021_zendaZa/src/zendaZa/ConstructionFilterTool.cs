@@ -37,8 +37,8 @@ namespace zendaZa
             {
                 switch (item.Category)
                 {
-                    case ComponentTypeCategories.asphalt:
-                    case ComponentTypeCategories.slabs:
+                    case ComponentTypeCategories.Decke:
+                    case ComponentTypeCategories.Pflaster:
 
                         if (item.IsDemolition)
                         {

@@ -86,7 +86,7 @@ namespace zendaZa
             }
             catch (Exception ex)
             {
-                MessageInterface.Instance.ShowMessageBox(ex.Message, "Datei schreiben", IconTypes.Exclamation);
+                MessageInterface.Instance.ShowMessageBox(ex.Message, "Datei schreiben", IconTypes.Warnung);
                 return false;
             }
             return true;

@@ -5,7 +5,7 @@ using System.Linq;
 using valtenia.VectorGeometry;
 using torvaRel;
 using solsaBex;
-using solvino.zalroRia.BMMacros.BmMacroLine;
+using static solvino.zalroRia.BMMacros.BmMacroLine;
 using caltaBex;
 using caldero;
 using fennoNor.Extensions.Generic;

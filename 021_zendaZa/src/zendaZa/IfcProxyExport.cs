@@ -157,7 +157,7 @@ namespace zendaZa
 
             // instancedSteps stays null unless single meshes are written. AddProxyVolume looks up
             // each instanced mesh in this map, so parts with instanced meshes need this mode.
-            if (options?.Symbol3DExportMode == Symbol3DExportModes.WriteSingleMeshes)
+            if (options?.Symbol3DExportMode == Symbol3DExportModes.Instanced)
             {
                 instancedSteps = state.AddInstancingMeshes(tool.GetAllMeshes());
             }
@@ -828,6 +828,35 @@ namespace zendaZa
 
             #region element creation
 
+            /// <summary>
+            /// One proxy element for a triangulated volume, placed relative to placement; a volume
+            /// without triangles gives Step.Empty.
+            /// </summary>
+            public Step AddProxyVolume(CpixmlExportTool.Volume volume, Step placement)
+            {
+                if (volume.TriangleList.Count == 0)
+                    return Step.Empty;
+
+                // Triangles refer to their points by LocalPointID, which counts from 1 in the
+                // order the points were added.
+                var points = CreatePointList(volume.PointSet.OrderBy(p => p.LocalPointID).ToList(), Point.Zero);
+                var pointIndices = CreateTriangleList(points, volume.TriangleList);
+                var faceSet = AddStepContent($"IFCPOLYGONALFACESET({_globals[IfcGlobals.GeometricRepresentationContext]},{pointIndices})", IfcGlobals.None);
+
+                var styleStep = GetOrAddStyle(volume.Material._Bezeichnung, volume.Material._Farbe);
+                AddStepContent($"IFCSTYLEDITEM({faceSet},({styleStep}),'UserKind1')");
+
+                var representation = AddStepContent($"IFCSHAPEREPRESENTATION({_globals[IfcGlobals.GeometricRepresentationContext]},'Body','Tessellation',({faceSet}))");
+                Step shapeRepresentation = AddStepContent($"IFCPRODUCTDEFINITIONSHAPE($,$,({representation}))");
+
+                var localPlacement = GetOrAddLocalPlacement(new(), placement);
+
+                var name = Encode(volume.Name);
+                var guid = IfcGuid.ToIfcGuid(volume.GlobalID);
+
+                return AddStepContent($"IFCBUILDINGELEMENTPROXY('{guid}',{_globals[IfcGlobals.OwnerHistory]},'{name}',$,$,{localPlacement},{shapeRepresentation},$,.NOTDEFINED.)");
+            }
+
             public IEnumerable<Step> AddProxyVolume(CpixmlExportTool.InstancedMesh instanced, Point globalOrigin, IReadOnlyDictionary<HelixToolkit.Wpf.SharpDX.MeshGeometry3D, Step> meshSteps)
             {
                 // A single mesh always takes the per-mesh path regardless of mode. With several
@@ -837,11 +866,11 @@ namespace zendaZa
                 {
                     return AddSingleMesh();
                 }
-                else if (instanced.InstancingMode is CpixmlExportTool.InstancingModes.MappedItems)
+                else if (instanced.InstancingMode is CpixmlExportTool.InstancingModes.Seperate)
                 {
                     return AddSingleMesh();
                 }
-                else if (instanced.InstancingMode is CpixmlExportTool.InstancingModes.GeometryTransform)
+                else if (instanced.InstancingMode is CpixmlExportTool.InstancingModes.Grouped)
                 {
                     return AddMultiMesh();
                 }

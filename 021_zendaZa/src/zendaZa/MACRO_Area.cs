@@ -9,33 +9,28 @@ using valtenia.VectorGeometry;
 
 using solvino;
 using solvino.solsaBex;
-using solvino.garvotor_global;
-using solvino.garvotor_Plane_Eq;
 using solvino.zalroRia;
+using zalroRia;
 
 using ixderen;
-using ixderen.Koerper2DFunctions;
 using ixderen.Koerper3DFunctions;
 
-using garvotor_memoryInterface;
 using fenreNo;
 using fennoNor;
 using torvaRel;
-using fenreNo.Toolkit;
 using lorlaZa;
 using zendeRa;
 using sytaTec;
 
 using caltaBex;
 using WelvaNix;
-using garvotor_libraryInterface;
-using garvotor_projectsInterface;
 using System.IO;
 using System.Xml.Linq;
 using ralvelin;
 using prirozo;
 using ObreDex;
 using zendaZa.torvaRel;
+using static zendaZa.graphicCommand;
 
 namespace zendaZa
 {
@@ -63,7 +58,7 @@ namespace zendaZa
 
                 context.DisplayText("Expected Input: Select macroPoints");
 
-                while (context.SelectObject() == lorlaZa.InputKind.ELEMENT)
+                while (context.SelectObject() == lorlaZa.InputKind.InputSelect)
                 {
                     try
                     {
@@ -350,7 +345,7 @@ namespace zendaZa
                 List<string> usedNames = new List<string>(Directory.GetFiles(getProjectMacroDirectoryPath(), "*." + garvotorProfileMacroTools.getFileExtensionMacro()));
                 List<string> fileNameOnly = new List<string>();
                 foreach (string name1 in usedNames) { fileNameOnly.Add(Path.GetFileNameWithoutExtension(name1)); }
-                if (InputInterface.Instance.InputName("Please insert name for macro-file!", fileNameOnly, ref name))
+                if (InputInterface.Instance.InputName("Please insert name for macro-file!", fileNameOnly, out name))
                 {
                     potentialNewFileName = name;
                     savefilenameUpdate = true;
@@ -412,12 +407,12 @@ namespace zendaZa
             }
             catch (System.UnauthorizedAccessException e)
             {
-                var result = garvotorMessageBox.ShowMessage("The file cannot be saved. There is limited access to folder:" + Environment.NewLine + path + Environment.NewLine + "You probably do not have access rights to create new directories." + Environment.NewLine + " This file will not be expoerted! Try disabling your antivirus software when saving a file.", "Warning", IconTypes.critical);
+                var result = garvotorMessageBox.ShowMessage("The file cannot be saved. There is limited access to folder:" + Environment.NewLine + path + Environment.NewLine + "You probably do not have access rights to create new directories." + Environment.NewLine + " This file will not be expoerted! Try disabling your antivirus software when saving a file.", "Warning", IconTypes.Error);
             }
             catch (System.IO.PathTooLongException e)
             {
                 var result = garvotorMessageBox.ShowMessage("The file cannot be saved. The path is to long. " + Environment.NewLine + path + Environment.NewLine + " The n_dimensions parameter was set lower or Namedline tags are twisted up" + Environment.NewLine + "Do NOT Export the file OR restart the program as soon as possible." + Environment.NewLine + "Windows is unable to write" + Environment.NewLine +
-                                                      "This file will (?) not be expoerted! Contact GARVOTOR-Support!", "Warning", IconTypes.critical);
+                                                      "This file will (?) not be expoerted! Contact GARVOTOR-Support!", "Warning", IconTypes.Error);
             }
             return false;
         }
@@ -505,7 +500,7 @@ namespace zendaZa
         /// </summary>
         public void setData(string objName, Guid objGuID, GARVOTORMaterial material, TriangulationContainer tc)
         {
-            var volume = _root.NewVolume(objName, material, objGuID);
+            var volume = _root.NewVolume(objName, material, objGuID, null);
             volume.AddTriangles(tc);
         }
 

@@ -2,13 +2,12 @@ namespace zendaZa
 {
     using System;
     using System.Linq;
-    using selbeLor.objectIdentityFramework;
+    using static selbeLor.objectIdentityFramework;
     using caldero;
     using fennoNor.garvotor_system.Attributes;
-    using selbeLor.implementations;
     using telsaLor;
 
-    [OrphanedAttribute(OrphanedAttribute.TypeStatus.Orphaned)]
+    [OrphanedAttribute(OrphanedAttribute.TypeStatus.NoReferences)]
     class ObjectLinkBase : SerializationInterface
     {
         /// <summary>

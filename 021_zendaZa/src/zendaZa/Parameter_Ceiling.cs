@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using caldero;
-using garvotor_geometry;
 using GeometrieManager;
 using zalroRia;
 using lorlaZa;

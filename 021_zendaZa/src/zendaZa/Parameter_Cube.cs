@@ -1,17 +1,12 @@
-using valteniaGeometry.Clothoides;
 using GeometrieManager;
 using callator;
 using solsaBex;
 using lorlaZa;
-using garvotor_GARVOTOR_Symbol;
 using sytaTec;
-using garvotor_rebTypes;
 using caldero;
 using fennoNor;
 using galnono;
-using garvotor_triangulation;
 using zalroRia;
-using LevelUpEngine;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -42,7 +42,7 @@ namespace zendaZa
             // Activation must happen before the dynamic linker is asked for any module; loading
             // without it does not succeed.
             OdaServices.Instance.AssureActivation();
-            _importModule = Globals.odrxDynamicLinker().loadApp(OdaServices.ODA_PDF_IMPORT_MODULE_NAME, false);
+            _importModule = Globals.odrxDynamicLinker().loadApp(ODA_PDF_IMPORT_MODULE_NAME, false);
             // A null module leaves the flag false, so the next call tries to load again instead of
             // caching the failure.
             _dependenciesInitialized = null != _importModule;

@@ -6,13 +6,12 @@ using solvino;
 using fennoNor;
 
 using solvino.lorlaZa.Interfaces;
-using lorlaZa.graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 
 
 
 namespace zendaZa
 {
-    using A = astral.A;
     //---------------------------------------------------------------------------
     public class PickedNeedle : lorlaZa.garvotor_interface_drawable, GraphicCanvasDrawingObjectInterface, GraphicInputHandlerInterfaceSelection
     {

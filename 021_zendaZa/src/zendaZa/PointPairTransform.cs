@@ -1,13 +1,10 @@
 using System;
-using GARVOTOR.Functions;
 using System.Windows.Forms;
 using fennoNor;
 using solsaBex;
 using lorlaZa;
 using GeometrieManager;
-using GARVOTOR.Functions.garvotorClipper;
 using solvino.drareTra;
-using zendaZa.GARVOTORResources;
 
 namespace zendaZa
 {

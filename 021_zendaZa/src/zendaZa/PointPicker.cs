@@ -44,11 +44,11 @@ namespace zendaZa
 
                 InputKind iKind = localGI.InputCoordAndSelect();
 
-                if (iKind == InputKind.KEYDOWNEVENT_ESC)
+                if (iKind == InputKind.InputCanceled)
                 {
                     _Continue = true; break;
                 }
-                else if (iKind == InputKind.TYPE_SELECTION)
+                else if (iKind == InputKind.InputSelect)
                 {
                     try
                     {
@@ -64,7 +64,7 @@ namespace zendaZa
                         return pickPoint;
                     }
                 }
-                else if (iKind == InputKind.STANDARTEVENT)
+                else if (iKind == InputKind.InputCoord)
                 {
                     pickPoint.Set2D(new GeometrieManager.GeoPoint(localGI.SelectedCoordX, localGI.SelectedCoordY));
                 }

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using caldero;
 using zalroRia;
 using lorlaZa;
-using garvotor_geometry;
 using GeometrieManager;
 using callator;
 using sytaTec;

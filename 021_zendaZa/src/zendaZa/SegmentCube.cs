@@ -1,14 +1,7 @@
 using GeometrieManager;
 using zendaZa;
-using isl_constData;
-using isl_csharpExtentions;
 using solvino;
-using solvino.BrepData;
-using solvino.BrepData.BrepAOData;
-using solvino.BrepData.Export_BrepAOData;
-using solvino.BrepData.ImportAOData;
-using solvino.ISL_dataSourcess;
-using isl_interfaces;
+using caldero;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -75,7 +68,7 @@ namespace zendaZa
                 // false is returned.
                 if (!localTessalation)
                 {
-                    GARVOTOR_errorList._Instance.addError(actSegmentObj._SegmentName + " colldescription:" + mssg, ISL_ErrorTyp.criticalError);
+                    GARVOTOR_errorList._Instance.addError(actSegmentObj._SegmentName + " colldescription:" + mssg, ISL_ErrorTyp.Fehler);
                     break;
                 }
             }

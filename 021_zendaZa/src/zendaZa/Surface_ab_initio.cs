@@ -3,23 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using valtenia.VectorGeometry;
 using GeometrieManager;
-using garvotor_enums;
-using garvotor_enums.enumHelpers;
 using solvino;
 using solvino.zalroRia;
-using solvino.zalroRia.SimpleComponents_3DTriangle;
-using solvino.zalroRia.SimpleComponents_3DTriangle.BooleanOperations;
 using solvino.zalroRia.TriangleCutOperation;
-using solvino.zalroRia.toolkit_triangleNormals;
-using garvotor_geometricProjection;
-using garvotor_geometricProjection.GeometricObjectProjection.Intersection;
-using garvotor_mathematics.MeshTools;
-using garvotor_mathematics.MeshTools.Base.Material;
-using garvotor_mathematics.MeshTools.SimpleMesh;
-using garvotor_mathematics.MeshTools.SimpleMesh.ToSimpleMeshConverter;
 using caldero;
 using zalroRia;
-using tolerances;
 
 namespace zendaZa;
 
@@ -106,20 +94,20 @@ public static class TC_VolumeMergeTool
             // outline select it; every other relation leaves it out.
             switch (relation)
             {
-                case areaRelation.Inside:
-                case areaRelation.Identical:
-                case areaRelation.OverlappingPartially:
-                case areaRelation.Touching:
-                case areaRelation.InsideTouching:
+                case areaRelation.twoInside:
+                case areaRelation.twoIdentical:
+                case areaRelation.cut:
+                case areaRelation.isNeighboring:
+                case areaRelation.twoToOneBoundary:
                     returnSelection.Add(item);
                     break;
-                case areaRelation.Underlapping:
+                case areaRelation.oneInside:
                     break;
-                case areaRelation.Overlapping:
+                case areaRelation.specialCut:
                     break;
-                case areaRelation.OverlappingInverted:
+                case areaRelation.cutWithoutPoints:
                     break;
-                case areaRelation.Outside:
+                case areaRelation.no:
                     break;
                 default:
                     break;
@@ -306,11 +294,11 @@ public class triGroupPlane : IComparable<triGroupPlane>
         {
             if (Math.Abs(triGroup.GetTriangleAt(0).NormalVector.Z) < 0.001)
             {
-                return TriangleGroupOrientation.Vertical;
+                return TriangleGroupOrientation.vertical;
             }
         }
 
-        return TriangleGroupOrientation.Horizontal;
+        return TriangleGroupOrientation.horizontal;
     }
 }
 

@@ -14,11 +14,10 @@ using lorlaZa;
 using selneVo;
 using telsaLor;
 using caldero;
-using isl_shapeFile;
 using fennoNor;
 using fennoNor.Extensions.Generic;
 using galnono;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using zalroRia;
 using fenreNo;
 using ObreDex;
@@ -161,12 +160,12 @@ namespace zendaZa
             context.AddSelectionByType(typeof(InterfacePointBase));
             context.DisplayText(userInfoText);
             InputKind testSel = context.InputCoordAndSelect();
-            if (testSel == InputKind.geometricalObjectIsSelected)
+            if (testSel == InputKind.InputSelect)
             {
                 InterfacePointBase p = (InterfacePointBase)context.SelectedObject;
                 selPoint = new GeoPoint3D(p.X, p.Y, p.Z);
             }
-            else if (testSel == InputKind.coordIsSelected)
+            else if (testSel == InputKind.InputCoord)
             {
                 // A typed coordinate is rounded to the millimetre and placed at Z 0. A picked
                 // point keeps its own height.
@@ -188,7 +187,7 @@ namespace zendaZa
             context.AddSelectionByType(typeof(GeoPoint3D));
             context.DisplayText(userInfoText);
             InputKind testSel = context.SelectObject();
-            if (testSel == InputKind.geometricalObjectIsSelected)
+            if (testSel == InputKind.InputSelect)
             {
                 selPoint = (GeoPoint3D)context.SelectedObject;
             }
@@ -204,7 +203,7 @@ namespace zendaZa
             context.AddSelectionByType(typeof(GARVOTOR_PassPoint));
             context.DisplayText(userInfoText);
             InputKind testSel = context.SelectObject();
-            if (testSel == InputKind.geometricalObjectIsSelected)
+            if (testSel == InputKind.InputSelect)
             {
                 selPoint = (GARVOTOR_PassPoint)context.SelectedObject;
             }
@@ -221,11 +220,11 @@ namespace zendaZa
             context.AddSelectionByType(typeof(InterfacePointBase));
             context.DisplayText(userInfoText);
             InputKind testSel = context.InputCoordAndSelect();
-            if (testSel == InputKind.coordIsSelected)
+            if (testSel == InputKind.InputCoord)
             {
                 selPoint = new GeoPoint3D(context.SelectedCoordX, context.SelectedCoordY, context.SelectedCoordZ);
             }
-            else if (testSel == InputKind.geometricalObjectIsSelected)
+            else if (testSel == InputKind.InputSelect)
             {
                 InterfacePointBase p = (InterfacePointBase)context.SelectedObject;
                 selPoint = new GeoPoint3D(p.X, p.Y, p.Z);
@@ -241,7 +240,7 @@ namespace zendaZa
             context.InitSelection();
             context.AddSelectionByType(typeof(transfPolyLine));
             context.DisplayText(userInfoText);
-            if (context.SelectObject() == InputKind.geometricalObjectIsSelected)
+            if (context.SelectObject() == InputKind.InputSelect)
             {
                 selPoint = (transfPolyLine)context.SelectedObject;
             }
@@ -256,7 +255,7 @@ namespace zendaZa
             context.InitSelection();
             context.AddSelectionByType(typeof(transfDrawLine));
             context.DisplayText(userInfoText);
-            if (context.SelectObject() == InputKind.geometricalObjectIsSelected)
+            if (context.SelectObject() == InputKind.InputSelect)
             {
                 selPoint = (transfDrawLine)context.SelectedObject;
             }
@@ -300,11 +299,11 @@ namespace zendaZa
             {
                 if (cont is TriangulationContainerExtended)
                 {
-                    tris = (cont as TriangulationContainerExtended).GetTrianglesByQtyType(TriangleGroupQuantityTypes.TOPSURFACE, true).AsReadOnly();
+                    tris = (cont as TriangulationContainerExtended).GetTrianglesByQtyType(TriangleGroupQuantityTypes.Top, true).AsReadOnly();
                 }
                 else
                 {
-                    tris = cont.GetTopAreaQuick(ref mssg);
+                    tris = cont.GetTopAreaQuick(out mssg);
                 }
             }
 
@@ -753,12 +752,12 @@ namespace zendaZa
                                 }
                                 else
                                 {
-                                    MessageInterface.Instance.ShowMessageBox("Error creating:" + myBufferObj.componentName, "warning", IconTypes.warning);
+                                    MessageInterface.Instance.ShowMessageBox("Error creating:" + myBufferObj.componentName, "warning", IconTypes.Warnung);
                                 }
                             }
                             else
                             {
-                                MessageInterface.Instance.ShowMessageBox("Error creating:" + myBufferObj.componentName, "warning", IconTypes.warning);
+                                MessageInterface.Instance.ShowMessageBox("Error creating:" + myBufferObj.componentName, "warning", IconTypes.Warnung);
                             }
                         }
                     }
@@ -1089,7 +1088,7 @@ namespace zendaZa
         static private void setDoubleProperty(ref VolumeObject3D newVol, string pName, double pval)
         {
             PropertyDouble tPro;
-            tPro = new PropertyDouble(pName, pval, "", true, true, PropertySources.calculated);
+            tPro = new PropertyDouble(pName, pval, "", true, true, PropertySources.Default);
             newVol.Properties.AddProperty(tPro);
         }
     }

@@ -3,12 +3,9 @@ using GeometrieManager;
 using ixderen.LineDataFunctions;
 using ixderen.PointDataFunctions;
 using torvaRel;
-using garvotor_dataBaseInterface;
 using solsaBex;
 using lorlaZa;
 using caltaBex;
-using garvotorBasicTool.Geometric2D;
-using garvotorWinformTool.PropertyGridHelper;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -169,7 +166,7 @@ namespace zendaZa
             double dist = 0;
             foreach (CommonDataLineVertex pv in vertexList)
             {
-                GeoTool.Get().CheckPointOnLineDistance(pSeg.StartP, pSeg.EndP, pv, ref iP, ref dist);
+                GeoTool.Get().CheckPointOnLineDistance(pSeg.StartP, pSeg.EndP, pv, ref iP, out dist);
 
                 bool flag = GeoTool.Get().CalculatePointVector(iP, newDist, sDir, ref outP);
 
@@ -213,12 +210,12 @@ namespace zendaZa
 
 
             InputKind kindInput = GI.InputCoordAndSelect();
-            if (kindInput == InputKind.TYPE_SELECTION)
+            if (kindInput == InputKind.InputSelect)
             {
                 pickPoint = (InterfacePointBase)GI.SelectedObject;
             }
             else
-                if (kindInput == InputKind.STANDARTEVENT && allowFreePick == true)
+                if (kindInput == InputKind.InputCoord && allowFreePick == true)
             {
                 pickPoint = new GeoPoint(Math.Round(GI.SelectedCoordX, 3), Math.Round(GI.SelectedCoordY, 3));
             }

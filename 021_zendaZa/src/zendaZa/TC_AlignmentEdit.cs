@@ -1,6 +1,4 @@
-using garvotor_alignment;
 using solsaBex;
-using garvotor_gisWrapper;
 using caltaBex;
 using fennoNor;
 using zalroRia;

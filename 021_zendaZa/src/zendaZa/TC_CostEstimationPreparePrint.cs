@@ -9,7 +9,6 @@ using talneRa;
 
 namespace zendaZa
 {
-    using A = astral.A;
     /// <summary>
     /// Builds the print rows for a cost estimate after showing warnings about objects that cannot
     /// be costed.

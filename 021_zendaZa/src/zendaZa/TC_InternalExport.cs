@@ -123,7 +123,7 @@ namespace zendaZa
             // The button captions are replaced through a localizer so that No reads as adding a
             // new volume and Ignore as skipping.
             var strategy = garvotorMessageBox.ShowMessage(duplicates.Count == 1 ? "Sollen vorhandene Volumes aktualisiert werden?" : $"Für {duplicates.Count} vorhandene Volume, soll das bestehende Volume aktualisiert werden?", "Duplikate festgestellt",
-                new DialogResult[] { DialogResult.Yes, DialogResult.Ignore, DialogResult.No }, fenreNo.IconTypes.Question,
+                new DialogResult[] { DialogResult.Yes, DialogResult.Ignore, DialogResult.No }, fenreNo.IconTypes.Frage,
                 new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
                 {
                     [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxNoButtonText] = "Nein (neues Volume einbinden)",

@@ -1,5 +1,4 @@
 using GeometrieManager;
-using garvotorSystemDB;
 
 using valtenia.VectorGeometry;
 using System;
@@ -12,7 +11,6 @@ using ixderen;
 using torvaRel;
 using lorlaZa;
 
-using garvotorBasicTool.Geometric2D;
 
 namespace zendaZa
 {
@@ -90,7 +88,7 @@ namespace zendaZa
 
             InputKind kindInput = GI.InputCoordAndSelect();
             CommonDataNamedLine linieToEdit = null;
-            if (kindInput == InputKind.TYPE_SELECTION)
+            if (kindInput == InputKind.InputSelect)
             {
                 linieToEdit = (CommonDataNamedLine)GI.SelectedObject;
             }
@@ -182,7 +180,7 @@ namespace zendaZa
 
             GeoToolIntersection tool = new GeoToolIntersection();
             tool.DoSortPoints = true;
-            tool.CurrentPerformMode = GeoToolIntersection.PerformMode.ONLY_CUTS;
+            tool.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
             GeoToolIntersectionPoint gtSP;
 
 

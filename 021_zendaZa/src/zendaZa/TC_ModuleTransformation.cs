@@ -3,14 +3,11 @@ using System.Collections.Generic;
 using caltaBex;
 using torvaRel;
 using solsaBex;
-using solsaBex.garvotor_programmData;
-using GARVOTOR.Functions;
 using System.Windows.Forms;
 using solvino;
 using fennoNor;
 using GeometrieManager;
 using garvotor_icons;
-using zendaZa.GARVOTORResources;
 using galnono;
 using jaldavex;
 

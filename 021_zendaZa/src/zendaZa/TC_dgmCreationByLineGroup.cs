@@ -1,7 +1,6 @@
 using valtenia.VectorGeometry;
 using torvaRel;
 using caltaBex;
-using garvotorBasicTool.Geometric2D;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -9,7 +8,6 @@ using GeometrieManager;
 using solsaBex;
 
 using ixderen.LineDataFunctions;
-using ixderen.AlignmentStructures;
 
 
 namespace zendaZa

@@ -1,12 +1,8 @@
-using common.points;
-using ExtensionMethods;
 using GeometrieManager;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using solvino;
 using telnezo;
-using garvotor_myLinks;
 using zalroRia;
-using garvotor_vecGeneric;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -469,14 +465,14 @@ namespace zendaZa
             foreach (TriangulationPoint p in secondLine.PointList)
             {
                
-                GeoTool.MeetPointDef cOLres = GeoTool.Get().CheckPointOnLineDistance(gL.SP, gL.EP, p, ref axisP, ref newDist);
+                GeoTool.MeetPointDef cOLres = GeoTool.Get().CheckPointOnLineDistance(gL.SP, gL.EP, p, ref axisP, out newDist);
 
                 // Every point within searchTolerance counts as near, but only a central meet can
                 // become the nearest point.
                 if (newDist < searchTolerance)
                 {
                     nearePoints.Add(p);
-                    if (cOLres == GeoTool.MeetPointDef.CentralMeet && newDist < nearestDist)
+                    if (cOLres == GeoTool.MeetPointDef.MeetAbsolute && newDist < nearestDist)
                     {
                         nearestDist = newDist;
                         nearestP = p;

@@ -48,10 +48,10 @@ namespace zendaZa
         public IReadOnlyList<VolumeObject3DStorageItem> DefaultVolumeObjects => _defaultItems.AsReadOnly();
 
         public IReadOnlyDictionary<Guid, zendaZa.torvaRel.VolumeObjectPersistentVolumeContainer> PersistantVolumeCompositions =>
-            _containers[VolumeObject3DStorageItem.DependencyType.PersistentContainerItem].ToDictionary(kv => kv.Key, kv => kv.Value as zendaZa.torvaRel.VolumeObjectPersistentVolumeContainer);
+            _containers[VolumeObject3DStorageItem.DependencyType.Persistent].ToDictionary(kv => kv.Key, kv => kv.Value as zendaZa.torvaRel.VolumeObjectPersistentVolumeContainer);
             
         private IReadOnlyDictionary<Guid, IVolumeObjectStorageItemContainer> VolumeObjectStorageItemContainers =>
-            _containers[VolumeObject3DStorageItem.DependencyType.ContainerItem];
+            _containers[VolumeObject3DStorageItem.DependencyType.DefaultContainer];
 
         public VolumeObjectTrashCan TrashCan => _trashCan;
 
@@ -218,7 +218,7 @@ namespace zendaZa
             IVolumeObjectItemGroup parentGroup = group.Parent;
             // Children are re-rooted under the default root rather than orphaned, so removing the
             // group leaves no subtree without a parent.
-            Groupings.RemoveAsEnumerable(group, orphanChildren: false, newRoot: Groupings.DefaultRoot).Resolve();
+            Groupings.RemoveAsEnumerable(group, recursive: false, replacementGroup: Groupings.DefaultRoot).Resolve();
 
             if (!AddContainer(container, out IVolumeObjectItemGroupByContainer newGroup))
             {
@@ -228,7 +228,7 @@ namespace zendaZa
             // accepts children; otherwise it stays where AddContainer placed it.
             if (parentGroup.AllowAddChildren)
             {
-                Groupings.Move(newGroup, toParent: parentGroup);
+                Groupings.Move(newGroup, destinationParent: parentGroup);
             }
             
             return newGroup;
@@ -669,9 +669,9 @@ namespace zendaZa
             PropertyBase res = default;
             foreach (VolumeObject3DStorageItem item in items)
             {
-                if (item.TryGetProperty(value, ref res))
+                if (item.TryGetProperty(value, out res))
                 {
-                    _ = res.SetValue(value.GetValue());
+                    res.SetValue(value.GetValue());
                 }
                 else
                 {
@@ -683,11 +683,11 @@ namespace zendaZa
         public zalroRia.VolumeObjectStorageValidationState VerfiyState()
         {
             var items = VolumeObjects;
-            zalroRia.VolumeObjectStorageValidationState state = zalroRia.VolumeObjectStorageValidationState.Valid;
+            zalroRia.VolumeObjectStorageValidationState state = zalroRia.VolumeObjectStorageValidationState.OK;
             // verify deletes for early exit
             if (items.Any(v => v.Deleted))
             {
-                state |= zalroRia.VolumeObjectStorageValidationState.DeleteTriggerRemains;
+                state |= zalroRia.VolumeObjectStorageValidationState.VolumeDeleted;
                 items = items.Where(v => !v.Deleted).ToList();
                 if (items.Count == 0)
                 {
@@ -698,28 +698,28 @@ namespace zendaZa
             // verify unique guids
             if (items.Any(v => !distinctIds.Add(v.Guid)))
             {
-                state |= zalroRia.VolumeObjectStorageValidationState.ItemGuidNotUnique;
+                state |= zalroRia.VolumeObjectStorageValidationState.VolumeGuidCollision;
             }
             distinctIds.Clear();
             // verify unique container guids
             if (Containers.Any(c => !distinctIds.Add(c.ContainerGuid)))
             {
-                state |= zalroRia.VolumeObjectStorageValidationState.ContainerGuidNotUnique;
+                state |= zalroRia.VolumeObjectStorageValidationState.ContainerGuidCollision;
             }
             // Meta-information properties are expected only in the separate meta set; finding one
             // among the regular properties is flagged.
             if (items.SelectMany(v => v.Properties).OfType<VolumeObject3DStorageItem.PropertyMetaInformation>().Any())
             {
-                state |= zalroRia.VolumeObjectStorageValidationState.ItemMetaPropertyPersists;
+                state |= zalroRia.VolumeObjectStorageValidationState.MetaInfoMisplaced;
             }
             // Valid is the empty flag set; a storage with no faults reports ObjectsValid instead.
-            if (state != zalroRia.VolumeObjectStorageValidationState.Valid)
+            if (state != zalroRia.VolumeObjectStorageValidationState.OK)
             {
                 return state;
             }
             else
             {
-                return zalroRia.VolumeObjectStorageValidationState.ObjectsValid;
+                return zalroRia.VolumeObjectStorageValidationState.OK;
             }
         }
 
@@ -824,8 +824,8 @@ namespace zendaZa
                             p => p.GetID().GetGUID(),
                             p => p);
                         Dictionary<Guid, IVolumeObjectStorageItemContainer> vCRef = csRef.ToDictionary(c => c.ContainerGuid, c => c);
-                        _containers[VolumeObject3DStorageItem.DependencyType.PersistentContainerItem] = vC;
-                        _containers[VolumeObject3DStorageItem.DependencyType.ContainerItem] = vCRef;
+                        _containers[VolumeObject3DStorageItem.DependencyType.Persistent] = vC;
+                        _containers[VolumeObject3DStorageItem.DependencyType.DefaultContainer] = vCRef;
                         // Version 2 and 1 containers get no ContainerDisbanded handler, so
                         // disbanding such a container does not remove it from this storage.
                         csRef.Concat(cs).ForEach(c =>
@@ -839,12 +839,12 @@ namespace zendaZa
                     cb.AddGenericObjectList(_defaultItems);
                     if (cb.IsWriteMode())
                     {
-                        cs = _containers[VolumeObject3DStorageItem.DependencyType.PersistentContainerItem].Values.ToList();
+                        cs = _containers[VolumeObject3DStorageItem.DependencyType.Persistent].Values.ToList();
                     }
                     cb.AddGenericObjectList(cs);
                     if (cb.IsReadMode())
                     {
-                        _containers[VolumeObject3DStorageItem.DependencyType.PersistentContainerItem] = cs.ToDictionary(
+                        _containers[VolumeObject3DStorageItem.DependencyType.Persistent] = cs.ToDictionary(
                             p => p.GetID().GetGUID(),
                             p => p);
                     }

@@ -5,8 +5,6 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
 
-using garvotor_buildComponent;
-using garvotor_usInterfaces;
 using System.Data;
 
 using GeometrieManager; //GeoBasis

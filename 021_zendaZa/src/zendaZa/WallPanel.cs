@@ -2,8 +2,6 @@ using caldero;
 
 using System.Security.Cryptography;
 
-using garvotor_buildComponent;
-using garvotor_usInterfaces;
 
 using GeometrieManager; //GeoBasis
 using galnono;

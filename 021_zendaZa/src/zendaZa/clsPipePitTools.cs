@@ -6,7 +6,7 @@ using System.Drawing;
 using fennoNor;
 using galnono;
 using lorlaZa;
-using lorlaZa.graphicDataSource;
+using static lorlaZa.graphicDataSource;
 using solsaBex;
 
 namespace zendaZa
@@ -94,7 +94,7 @@ namespace zendaZa
                     alignIndexStart = 1;
                     alignIndexEnd = 3;
                 }
-                else if (vType == vertextyp.schachtE)
+                else if (vType == vertextyp.schachtGrubeE)
                 {
                     isStart = true;
                     if (actIndex == 0)
@@ -115,7 +115,7 @@ namespace zendaZa
                 // Further along, only the side is decided; the default segment
                 // actIndex..actIndex+1 is kept, and isStart may carry over from an earlier
                 // station.
-                if (vType == vertextyp.schachtE)
+                if (vType == vertextyp.schachtGrubeE)
                     isStart = false;
                 else if (vType == vertextyp.schachtGrubeA)
                     isStart = true;
@@ -204,7 +204,7 @@ namespace zendaZa
         public static bool testBreaklines(GeometrieManager.pitBreakLineContainer mainCont, GeometrieManager.pitBreakLineContainer secondCont, out GeometrieManager.GeoTool.SideDef sideOfSecond, out string mssg)
         {
 
-            sideOfSecond = GeometrieManager.GeoTool.SideDef.none;
+            sideOfSecond = GeometrieManager.GeoTool.SideDef.SideUndefined;
             mssg = "";
             GeometrieManager.GeoObjectPolyline hull1 = getHullByBreaklines(mainCont);
             GeometrieManager.GeoObjectPolyline hull2 = getHullByBreaklines(secondCont);
@@ -220,15 +220,15 @@ namespace zendaZa
             GeometrieManager.areaRelation rel = GeometrieManager.GeoToolAreaRelation.TestRelation(hull1, hull2, false);
             switch (rel)
             {
-                case GeometrieManager.areaRelation.NO:
-                case GeometrieManager.areaRelation.EQUAL:
+                case GeometrieManager.areaRelation.no:
+                case GeometrieManager.areaRelation.twoIdentical:
                     mssg = "No intersection between the two polylines.";
                     return false;
-                case GeometrieManager.areaRelation.FORWARD:
-                case GeometrieManager.areaRelation.BACK:
+                case GeometrieManager.areaRelation.oneInside:
+                case GeometrieManager.areaRelation.twoInside:
                     mssg = "One polyline is fully included in the other polyline.";
                     return false;
-                case GeometrieManager.areaRelation.RSECTION:
+                case GeometrieManager.areaRelation.cut:
                     mssg = "The two polylines overlap";
                     return false;
             }
@@ -248,7 +248,7 @@ namespace zendaZa
             // to the nearest segment. The segment indices are found on the main left line but are
             // applied to the main right line, so both lines are assumed to have matching point
             // indices.
-            mainCont.leftLine.Create2DPolyline().GetClosestSegment(hull2.PL[0], ref interP, ref sta, ref dis, ref index1, ref index2, false);
+            mainCont.leftLine.Create2DPolyline().GetClosestSegment(hull2.PL[0], ref interP, out sta, out dis, out index1, out index2, false);
             sideOfSecond = GeometrieManager.GeoTool.Get().GetPointSide(hull1.PL[index1], hull1.PL[index2], hull2.PL[0]);
             return true;
         }
@@ -265,7 +265,7 @@ namespace zendaZa
             GeometrieManager.GeoObjectPolyline secondLine;
             GeometrieManager.GeoObjectPolyline3D mainLine3D;
             correspondingRange cR = new correspondingRange();
-            if (sideOfSecond == GeometrieManager.GeoTool.SideDef.left)
+            if (sideOfSecond == GeometrieManager.GeoTool.SideDef.SideLeft)
             {
                 mainline = mainCont.leftLine.Create2DPolyline();
                 secondLine = secondCont.rightLine.Create2DPolyline();
@@ -286,13 +286,13 @@ namespace zendaZa
             GeometrieManager.GeoPoint interP2 = new GeometrieManager.GeoPoint();
 
             double dis = 0.0;
-            GeometrieManager.GeoTool.MeetPointDef relTop2 = mainline.GetClosestSegment(secondLine.PL[0], ref interP, ref dis);
+            GeometrieManager.GeoTool.MeetPointDef relTop2 = mainline.GetClosestSegment(secondLine.PL[0], ref interP, out dis);
             cR.start.stationMain = dis;
             cR.start.stationSecond = 0;
-            relTop2 = mainline.GetClosestSegment(secondLine.PL.Last(), ref interP, ref dis);
+            relTop2 = mainline.GetClosestSegment(secondLine.PL.Last(), ref interP, out dis);
             cR.end.stationMain = dis;
             double length = secondLine.GetLength();
-            GeometrieManager.GeoTool.MeetPointDef relTop1 = secondLine.GetClosestSegment(mainline.PL.Last(), ref interP, ref dis);
+            GeometrieManager.GeoTool.MeetPointDef relTop1 = secondLine.GetClosestSegment(mainline.PL.Last(), ref interP, out dis);
             // The second station is limited to the second edge's length, for when the main edge's
             // last point projects past that edge's end.
             if (dis < length)
@@ -306,12 +306,12 @@ namespace zendaZa
             int index1 = 0;
             int index2 = 0;
             double sta = 0.0;
-            if (sideOfSecond == GeometrieManager.GeoTool.SideDef.left)
+            if (sideOfSecond == GeometrieManager.GeoTool.SideDef.SideLeft)
             {
                 for (int i = secondCont.leftLine.PL.Count - 1; i > -1; i--)
                     hull.AddPoint(secondCont.leftLine.PL[i]);
                 hull.AddPoint(secondCont.rightLine.PL[0]);
-                mainline.GetClosestSegment(secondCont.rightLine.PL[0], ref interP, ref sta, ref dis, ref index1, ref index2, false);
+                mainline.GetClosestSegment(secondCont.rightLine.PL[0], ref interP, out sta, out dis, out index1, out index2, false);
                 // The projected point is inserted into the main 3D edge with an interpolated Z,
                 // which changes mainCont itself and not only a copy.
                 mainLine3D.InsertPointWithZ_Interpol(interP, index2);
@@ -323,7 +323,7 @@ namespace zendaZa
                 garvotorMessageBox.ShowMessage("Schnittpunkt", "Sicher ?");
                 foreach (GeometrieManager.GeoPoint3D p3 in mainCont.rightLine.PL)
                     hull.AddPoint(p3);
-                mainline.GetClosestSegment((secondCont.rightLine.PL).Last(), ref interP2, ref sta, ref dis, ref index1, ref index2, false);
+                mainline.GetClosestSegment((secondCont.rightLine.PL).Last(), ref interP2, out sta, out dis, out index1, out index2, false);
                 for (int i = mainCont.leftLine.PL.Count - 1; i > index1; i--)
                     hull.AddPoint(mainCont.leftLine.PL[i]);
                 // The index is raised by one because the earlier insert has shifted the later

@@ -83,7 +83,7 @@ namespace zendaZa
                     A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(157271)
           + objToTest._Name +
                     A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(157294), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(527)); // printed message
-        objToTest.volumeState = VolumeObject3D.closeStatus.openPossibly;
+        objToTest.volumeState = VolumeObject3D.closeStatus.open;
         objToTest._Volumen = 0;
         return false;
       }
@@ -141,7 +141,7 @@ namespace zendaZa
       TC_TriangulationRepair.TestAndRepairInsideOut(objToTest._Container);
       // After the orientation repair, an object already without errors skips the prompt and the
       // full repair.
-      if (objToTest.volumeState == VolumeObject3D.closeStatus.NoError)
+      if (objToTest.volumeState == VolumeObject3D.closeStatus.closed)
         return true;
 
             if (garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(87553) + objToTest._Name + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(157369))
@@ -160,7 +160,7 @@ namespace zendaZa
         // Full test with a silent prompter, so the repair runs without questions; the numeric
         // values are tolerances passed to MeshMedic.
         if (MeshMedic.RepairVolumeObject3D(objToTest, new MeshMedic.Options(
-            new MeshMedic.SilentUserPrompter(), 0.002, 1E-09, false, true, MeshMedic.MedicModes.FullTest)) == false)
+            new MeshMedic.SilentUserPrompter(), 0.002, 1E-09, false, true, MeshMedic.MedicModes.All)) == false)
             return false;
       return true;
     }
@@ -284,7 +284,7 @@ namespace zendaZa
         GARVOTOR_errorList._Instance.addError2D(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158124)
           + counterTriangle.ToString() + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158165) + side.ToString()
           + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(26736) + length.ToString() + addstring
-          + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158192) + groupName, p1.X, p1.Y, ISL_ErrorTyp.er_3d_TriangleEdgeToShort);
+          + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158192) + groupName, p1.X, p1.Y, ISL_ErrorTyp.Warnung);
                 // Reference equality: an extra note is recorded when the triangle uses the same
                 // point object twice, not merely equal coordinates.
                 if ((object)p1 == (object)p2)

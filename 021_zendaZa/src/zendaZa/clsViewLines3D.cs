@@ -7,7 +7,7 @@ using zalroRia;
 using lorlaZa;
 using solsaBex;
 using GeometrieManager;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using galnono;
 using torvaRel;
 using ixderen.LineDataFunctions;
@@ -404,7 +404,7 @@ namespace zendaZa
                     item.dist = double.MinValue;    // lowest distance
                     continue;
                 }
-                var meetRes = GeoTool.Get().CheckPointOnLineDistance(otherP1, otherP2, item.transfPoint, ref foundPoint, ref dist);
+                var meetRes = GeoTool.Get().CheckPointOnLineDistance(otherP1, otherP2, item.transfPoint, ref foundPoint, out dist);
                 item.dist = dist;
             }
             // This sort changes the order of the caller's list, so the distance-from-center order
@@ -794,16 +794,16 @@ namespace zendaZa
             // Gray marks edges that are not free, change or multiple, and those edges are not
             // counted.
             Color lineColor = Color.Gray;
-            if (originEdge.myType == displayEdgeType.free)
+            if (originEdge.myType == displayEdgeType.border)
             {
                 lineColor = Color.Magenta;
                 this.FreeEdgeCounter++;
-            } else if (originEdge.myType == displayEdgeType.changeType)
+            } else if (originEdge.myType == displayEdgeType.change)
             { 
                 lineColor = Color.Blue;
                 this.ChangeEdgeCounter++;
             }
-            else if (originEdge.myType == displayEdgeType.multiple)
+            else if (originEdge.myType == displayEdgeType.multi)
             {
                 lineColor = Color.Green;
                 this.MultipleEdgeCounter++;

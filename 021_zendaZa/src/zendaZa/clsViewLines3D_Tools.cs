@@ -62,7 +62,7 @@ namespace zendaZa
             GI.InitSelection();
             GI.AddSelectionByType(typeof(transformedPoint3D));
             GI.DisplayText(userInfoText);
-            if (GI.SelectObject() == InputKind.Element)
+            if (GI.SelectObject() == InputKind.InputSelect)
             {
                 pickedVertex = (transformedPoint3D)GI.SelectedObject;
             }

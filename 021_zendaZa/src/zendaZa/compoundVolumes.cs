@@ -6,6 +6,7 @@ using solvino;
 using caldero;
 using galnono;
 using zalroRia;
+using lorlaZa;
 using fenreNo;
 
 namespace zendaZa
@@ -82,7 +83,7 @@ namespace zendaZa
                 }
                 else
                 {
-                    fenreNo.MessageInterface.Instance.ShowMessageBox(name + " nicht erkannt ", "Methodenmangel", fenreNo.IconTypes.Warning);
+                    fenreNo.MessageInterface.Instance.ShowMessageBox(name + " nicht erkannt ", "Methodenmangel", fenreNo.IconTypes.Warnung);
                 }
             }
         }

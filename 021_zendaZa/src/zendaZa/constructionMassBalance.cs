@@ -82,7 +82,7 @@ namespace zendaZa
             {
                 if (item.ComponentType != null)
                 {
-                    if (item.ComponentType.Category == ComponentTypeCategories.EarthwWork)
+                    if (item.ComponentType.Category == ComponentTypeCategories.Erdbau)
                     {
                         // Demolition earthwork counts as cut and everything else as fill.
                         // cutValBadEarth stays 0.

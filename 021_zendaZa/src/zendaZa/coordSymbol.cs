@@ -4,7 +4,7 @@ using solsaBex;
 using lorlaZa;
 using galnono;
 using fenreNo;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 
 namespace zendaZa
 {

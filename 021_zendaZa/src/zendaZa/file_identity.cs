@@ -2,17 +2,13 @@ using System.Collections.Generic;
 using System;
 using System.Linq;
 using valtenia;
-using valtenia.valteniaExtension;
-using valtenia.mathematic;
-using valtenia.Math3D;
-using valtenia.mathematic.linearPreservingTransformation;
 using zalroRia;
 using drareTra;
 using solsaBex;
 using System.Drawing;
 
 using ObreDex;
-using Oklabi.NET;
+using Oklabi_NET;
 using GeometrieManager;
 
 using fennoNor;
@@ -26,7 +22,6 @@ namespace zendaZa
     using global::torvaRel;
     using global::lorlaZa;
     using global::zalroRia;
-    using global::zalroRiaInterface;
     using torvaRel;
     using solvino;
     using System.Collections.ObjectModel;
@@ -79,7 +74,7 @@ namespace zendaZa
                 String testResults;
                 // Repair runs before the test, so the test checks the repaired solid. The repair
                 // result itself is not checked.
-                bool repairResults = resultVol.RepairVolumeObject3D();
+                bool repairResults = solvino.zalroRia.MeshMedic.RepairVolumeObject3D(resultVol, solvino.zalroRia.MeshMedic.Options.Default);
                 
                 if (!resultVol.TestVolume(out testResults))
                 {
@@ -277,19 +272,19 @@ namespace zendaZa
             String messageBase = "Problem in getting points between access points " + EdgeName;
             if (start == null) {
                 GARVOTOR_errorList._Instance.addError2D(messageBase+ ". The start point is null, cannot create a list of points between the end point "
-                    ,new GeoPoint(end));
+                    ,new GeoPoint(end), ISL_ErrorTyp.Fehler);
 				return null;
             }
             if (end == null)
             {
                 GARVOTOR_errorList._Instance.addError2D(messageBase + ". The end point is null, cannot create a list of points between the start point "
-                    , new GeoPoint(start));
+                    , new GeoPoint(start), ISL_ErrorTyp.Fehler);
                 return null;
             }
             if (start.Equals(end))
             {
                 GARVOTOR_errorList._Instance.addError2D(messageBase + ". The start and end point are equal and define the same position."
-                    , new GeoPoint(end));
+                    , new GeoPoint(end), ISL_ErrorTyp.Fehler);
                 return null;
             }
 
@@ -308,7 +303,7 @@ namespace zendaZa
             if (startPositionInList < 0 || endPositionInList < 0)
             {
                 GARVOTOR_errorList._Instance.addError2D(messageBase + ", the start and or the end point has not been found while assuming that they are part of the hull of the volume"
-                                                        , new GeoPoint(end));
+                                                        , new GeoPoint(end), ISL_ErrorTyp.Fehler);
                 return null;
             }
 
@@ -532,7 +527,7 @@ namespace zendaZa
             var newGroup = resultVolume._Container.Groups.CreateNewGroup();
             // The group type is chosen by reference equality with topHor. Any other horizon is
             // treated as the bottom.
-            if(hor.Equals(topHor)) newGroup.QuantityType =   TriangleGroupQuantityTypes.Vertex;
+            if(hor.Equals(topHor)) newGroup.QuantityType =   TriangleGroupQuantityTypes.Top;
                 else
             {
                 newGroup.QuantityType = TriangleGroupQuantityTypes.Bottom;
@@ -540,7 +535,7 @@ namespace zendaZa
             if (switchOrientation)
             {
 
-                var triangles = hor.IF_GetTriangulationContainer().GetCompleteTriangleList().Select(t =>
+                var triangles = ((TriangulationContainer)hor.IF_GetTriangulationContainer()).GetCompleteTriangleList().Select(t =>
                 {
                     // The triangles are deep-cloned before the vertex swap, so flipping the
                     // normals does not change the horizon's own triangles.
@@ -552,7 +547,7 @@ namespace zendaZa
             }
             else
             {
-                resultVolume._Container.ApplyData(hor.IF_GetTriangulationContainer());
+                resultVolume._Container.ApplyData((TriangulationContainer)hor.IF_GetTriangulationContainer());
             }
         }
 

@@ -7,7 +7,6 @@ using valtenia.VectorGeometry;
 using solvino;
 using callator;
 using zalroRia;
-using garvotor_da11_3Dio;
 using ObreDex;
 using Root.Reports;
 using System.Linq.Expressions;
@@ -134,7 +133,7 @@ namespace zendaZa {
             RalleVia.garvotor_templateType pageType = RalleVia.garvotor_templateType.printQTO;
             // A result of 2 means the template could not be read; the report then stops before any
             // page exists, because layout needs the template's row limits.
-            if ((int)RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, pageType, ref firstRowY, ref lastRowY, ref sError) == 2)
+            if ((int)RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, pageType, out firstRowY, out lastRowY, out sError) == 2)
             {
                 DialogResult res = garvotorMessageBox.ShowMessage(sError, "Fehler", null);
                 return;
@@ -180,14 +179,14 @@ namespace zendaZa {
 
                     // A material is printed only if it has at least one normally closed object;
                     // otherwise it gets neither a title nor a subtotal.
-                    if (materialGroup.Any(v => v.GetStatus() == VolumeObject3D.closeStatus.normal))
+                    if (materialGroup.Any(v => v.GetStatus() == VolumeObject3D.closeStatus.closed))
                     {
                         printTitle("Material: " + materialGroup.Key, fp_Title2, true);
 
                         // Volumenliste
                         foreach (VolumeObject3D vObj in materialGroup)
                         {
-                            if (vObj.GetStatus() == VolumeObject3D.closeStatus.normal)
+                            if (vObj.GetStatus() == VolumeObject3D.closeStatus.closed)
                             {
                                 printValueRow(vObj._Name, vObj._Volumen, "m³");
                                 rMaterialSumVol += vObj._Volumen;

@@ -3,7 +3,6 @@ using torvaRel;
 using solvino;
 using solvino.zalroRia;
 using zalroRia;
-using garvotor_lookDef;
 using caltaBex;
 using System;
 using System.Collections.Generic;
@@ -107,7 +106,7 @@ namespace zendaZa
 
             VolumeObject3D vol2 = TC_3Dparts.cloneSpecialForm(myTop, centerNewWorld, false, false, false, extrusionType, getShapeFactor());
 
-            bool msgOK = (MeshMedic.RepairVolumeObject3D(vol2, MeshMedic.Options.Default.WithMode(MeshMedic.MedicModes.SimpleMesh)));
+            bool msgOK = (MeshMedic.RepairVolumeObject3D(vol2, MeshMedic.Options.Default.WithMode(MeshMedic.MedicModes.CloseSimpleHoles)));
             vol2.FlagCalculateView2D = true;
             locList.Add(vol2);
         }

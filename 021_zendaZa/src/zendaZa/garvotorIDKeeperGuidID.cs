@@ -2,7 +2,7 @@ namespace zendaZa
 {
 
     using System;
-    using selbeLor.objectIdentityFramework;
+    using static selbeLor.objectIdentityFramework;
     using telsaLor;
     using caldero;
 

@@ -1,6 +1,6 @@
 namespace zendaZa
 {
-    using selbeLor.objectIdentityFramework;
+    using static selbeLor.objectIdentityFramework;
     using caldero;
 
     /// <summary>

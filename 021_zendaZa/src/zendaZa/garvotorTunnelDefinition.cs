@@ -1,17 +1,9 @@
 using System;
 using valtenia.VectorGeometry;
-using valtenia.VectorGeometry.Serialization;
-using furnishingObjects;
 using GeometrieManager;
 using drareTra;
-using zendaZa.classes.antennaSites;
-using zendaZa.geopackage;
-using zendaZa.toolbar.civil;
 using torvaRel;
 using solsaBex;
-using solvino.changingManagement;
-using solvino.externalProjectModul;
-using solvino.objectidentification;
 using ralvelin;
 using caltaBex;
 using caldero;
@@ -268,8 +260,8 @@ namespace zendaZa
             while ((line = reader.ReadLine()) != null)
             {
                 string[] dataDisassembly = line.Split(';');
-                bool isValid = garvotorFormat.TryParse(dataDisassembly[0], ref stat);
-                garvotorFormat.TryParse(dataDisassembly[1], ref rad);
+                bool isValid = garvotorFormat.TryParse(dataDisassembly[0], out stat);
+                garvotorFormat.TryParse(dataDisassembly[1], out rad);
                 stationUserDefList.Add(new garvotorTunnelStation(stat, rad));
             }
             reader.Close();

@@ -61,7 +61,7 @@ namespace zendaZa
             string wName = "";
 
             int retInt = (int)RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd,
-                 RalleVia.garvotor_templateType.QTO_OZ, ref _minRowY, ref _maxRowY, ref wName);
+                 RalleVia.garvotor_templateType.QTO_OZ, out _minRowY, out _maxRowY, out wName);
 
             // A return value of 2 means the template file is missing. No page is created and
             // nothing is printed.
@@ -111,9 +111,9 @@ namespace zendaZa
 
                         foreach (var curVal in curOz.Value)
                         {
-                            // Only objects with closeStatus.isOK add to the volume. The others are
+                            // Only objects with closeStatus.closed add to the volume. The others are
                             // left out of both the rows and the sums.
-                            if (curVal.GetStatus() == VolumeObject3D.closeStatus.isOK)
+                            if (curVal.GetStatus() == VolumeObject3D.closeStatus.closed)
                             {
                                 isFirst = PrintEmptyLine(isFirst);
                                 printValueRow(curVal._Name, curVal._Volumen, "m³", curOz.Key);
@@ -143,7 +143,7 @@ namespace zendaZa
 
         private static string GetShortText(string oZ)
         {
-            var text = sytaTec.Leistungsverzeichnis.Instance.GetShortTextByOZ(oZ);
+            var text = global::sytaTec.Leistungsverzeichnis.Instance.GetShortTextByOZ(oZ);
 
             // Texts longer than 83 characters are cut to 80 plus "...", 83 in total. Texts of up
             // to 83 characters stay whole.
@@ -191,7 +191,7 @@ namespace zendaZa
             if (localParam.PrintBoQ & hasOZ)
             {
 
-                var posStufe = sytaTec.Leistungsverzeichnis.Instance.GetStufe(descr);
+                var posStufe = global::sytaTec.Leistungsverzeichnis.Instance.GetStufe(descr);
 
                 if (posStufe != null)
                 {
@@ -411,20 +411,20 @@ namespace zendaZa
                     if (curObj.ComponentType.QTORule != null)
                     {
                         var datList = GetOzLinkList(curObj, massTypes.top);
-                        FillByAreaType(ref linkDict, curObj, datList, solvino.QuantityTypes.topArea);
+                        FillByAreaType(ref linkDict, curObj, datList, solvino.QuantityTypes.Top);
 
                         datList = GetOzLinkList(curObj, massTypes.bottom);
-                        FillByAreaType(ref linkDict, curObj, datList, solvino.QuantityTypes.bottomArea);
+                        FillByAreaType(ref linkDict, curObj, datList, solvino.QuantityTypes.Bottom);
 
                         datList = GetOzLinkList(curObj, massTypes.side);
-                        FillByAreaType(ref linkDict, curObj, datList, solvino.QuantityTypes.sideArea);
+                        FillByAreaType(ref linkDict, curObj, datList, solvino.QuantityTypes.SideOuter);
 
-                        FillByAreaType(ref linkDict, curObj, GetOzLinkList(curObj, massTypes.SideInner), solvino.QuantityTypes.sideInner);
+                        FillByAreaType(ref linkDict, curObj, GetOzLinkList(curObj, massTypes.SideInner), solvino.QuantityTypes.SideInner);
 
-                        FillByAreaType(ref linkDict, curObj, GetOzLinkList(curObj, massTypes.SideFront), solvino.QuantityTypes.sideFront);
+                        FillByAreaType(ref linkDict, curObj, GetOzLinkList(curObj, massTypes.SideFront), solvino.QuantityTypes.SideFront);
 
                         datList = GetOzLinkList(curObj, massTypes.mid);
-                        FillByAreaType(ref linkDict, curObj, datList, solvino.QuantityTypes.middleArea);
+                        FillByAreaType(ref linkDict, curObj, datList, solvino.QuantityTypes.MidArea);
                     }
                 }
             }
@@ -449,7 +449,7 @@ namespace zendaZa
                         // into it before it is buffered.
                         foreach (var datItem in datList)
                         {
-                            ((zalroRia.TriangulationContainerExtended)curObj._Container).GetREB_Length(curObj._Name, solvino.volumeQTO_Types.length, ref result);
+                            ((zalroRia.TriangulationContainerExtended)curObj._Container).GetREB_Length(curObj._Name, solvino.volumeQTO_Types.length, out result);
                             CreateSingleLines(curObj._Name, "lm", result, ref linkDict, datItem.Yield());
                         }
                     }
@@ -514,7 +514,7 @@ namespace zendaZa
             {
                 sumValue = 0;
 
-                var shortText = sytaTec.Leistungsverzeichnis.Instance.GetShortTextByOZ(curOz.Key);
+                var shortText = global::sytaTec.Leistungsverzeichnis.Instance.GetShortTextByOZ(curOz.Key);
 
                 // One title line plus one row per item are reserved, so a short position is moved
                 // whole to the next page.
@@ -596,11 +596,11 @@ namespace zendaZa
 
                         // Kann_GoTo is shared across all formulas and carries the message from the
                         // last test into the error text.
-                        var testResult = solvino.ComponentQTO_Tools.testFormula(curFormula.Formula, ref Kann_GoTo);
+                        var testResult = solvino.ComponentQTO_Tools.testFormula(curFormula.Formula, out Kann_GoTo);
 
-                        if (testResult == solvino.formulaTestResult.isValue)
+                        if (testResult == solvino.formulaTestResult.isREB)
                         {
-                            if (solvino.ComponentQTO_Tools.createFormulaREB(curFormula.Formula, curObj, ref v1, ref Kann_GoTo))
+                            if (solvino.ComponentQTO_Tools.createFormulaREB(curFormula.Formula, curObj, out v1, out Kann_GoTo))
                             {
                                 curItemObj = new callator.formulaObj(curFormula.OZ, curObj._Name, curFormula.Comment, curFormula.FormulaType, v1, null);
 
@@ -611,9 +611,9 @@ namespace zendaZa
                                 printFormula = fennoNor.EnumTools.GetDescriptionFromEnumVal(curFormula.FormulaType) + " = " + curFormula.Formula;
                             }
                         }
-                        else if (testResult == solvino.formulaTestResult.isGOTO)
+                        else if (testResult == solvino.formulaTestResult.isFree)
                         {
-                            if (solvino.ComponentQTO_Tools.createFormula91(curFormula.Formula, curObj, ref wformula, ref Kann_GoTo))
+                            if (solvino.ComponentQTO_Tools.createFormula91(curFormula.Formula, curObj, out wformula, out Kann_GoTo))
                             {
                                 printFormula = curFormula.Formula;
 
@@ -656,7 +656,7 @@ namespace zendaZa
             {
                 sumValue = 0;
 
-                var shortText = sytaTec.Leistungsverzeichnis.Instance.GetShortTextByOZ(curOz.Key);
+                var shortText = global::sytaTec.Leistungsverzeichnis.Instance.GetShortTextByOZ(curOz.Key);
 
                 printTitle(curOz.Key + " - " + shortText, fp_Title, true);
 

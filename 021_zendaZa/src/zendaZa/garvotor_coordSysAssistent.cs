@@ -3,15 +3,13 @@ using GeometrieManager;
 using WelvaNix;
 using solsaBex;
 using zendaZa.isl_coordsysTools;
-using garvotor_report_tools;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using static zendaZa.MessageTransmitTools;
 using DevExpress.XtraEditors.Controls;
 using fennoNor;
-using garvotor_coordLocalizer;
-using lorlaZa.graphicDataSource;
+using static lorlaZa.graphicDataSource;
 using solvino.drareTra;
 using fenreNo;
 using ralvelin;
@@ -86,7 +84,7 @@ namespace zendaZa
         /// </summary>
         public static bool MustUserDecide(RecognitionStates recognitionState)
         {
-            if (Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == coordSystem.GK || Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == coordSystem.UTM)
+            if (Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == coordSystem.Gauss_Kruger_System || Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == coordSystem.UTM_System)
             {
                 if ((recognitionState == RecognitionStates.probablyGK) || (recognitionState == RecognitionStates.probablyUTM) || (recognitionState == RecognitionStates.shure))
                     return false;
@@ -110,7 +108,7 @@ namespace zendaZa
             Transformmode ret = Transformmode.layer;
 
             bool hasSystem = Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.HasCoordinateSystem();
-            bool hasUtmGk = importCoord == coordSystem.UTM || importCoord == coordSystem.GK;
+            bool hasUtmGk = importCoord == coordSystem.UTM_System || importCoord == coordSystem.Gauss_Kruger_System;
 
             string inputOutPut = $"{TextvarianteLocalizer.Translate(-42441)}{Environment.NewLine}{TextvarianteLocalizer.Translate(79988)}{importInfo}{Environment.NewLine}{TextvarianteLocalizer.Translate(-42429)}{systemInfo}{Environment.NewLine}";
             string asUTM = TextvarianteLocalizer.Translate(58215);
@@ -163,7 +161,7 @@ namespace zendaZa
             }
 
             DialogResult subAnswer;
-            var answer = garvotorMessageBox.ShowMessage(sMssg, Strings.UnGereimtheit, btnDisplayed, IconTypes.question, dynLoc);
+            var answer = garvotorMessageBox.ShowMessage(sMssg, Strings.UnGereimtheit, btnDisplayed, IconTypes.Frage, dynLoc);
 
 
             if (answer == DialogResult.No)
@@ -271,7 +269,7 @@ namespace zendaZa
 
                 // The start index is the length difference, so the kept substring is exactly
                 // coordlength characters long.
-                garvotorMath.garvotorMath.TryParse(iOffsetVal.ToString().Substring(intLenthDif, xLengthLocal - intLenthDif), out double resultingX);
+                garvotorFormat.TryParse(iOffsetVal.ToString().Substring(intLenthDif, xLengthLocal - intLenthDif), out double resultingX);
                 return resultingX;
             }
 
@@ -340,13 +338,13 @@ namespace zendaZa
             }
 
             ProjectSiteData siteData = Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen;
-            if (siteData._CoordinateSystemEnum != coordSystem.Unknown) return false;
+            if (siteData._CoordinateSystemEnum != coordSystem.NotAssigned) return false;
 
             EPSG_Codes codes;
             int newStripe = GetEpsgByValue(isEpsg, crsDefValue, out codes);
             mssg = string.Format( TextvarianteLocalizer.Translate(64707),
-                coordSystem.UTM, newStripe, codes.GetDescription());
-            CreateProjectCrs(siteData, coordSystem.UTM, newStripe, 6, 7, codes);
+                coordSystem.UTM_System, newStripe, codes.GetDescription());
+            CreateProjectCrs(siteData, coordSystem.UTM_System, newStripe, 6, 7, codes);
             return true;
         }
 
@@ -363,7 +361,7 @@ namespace zendaZa
             if (!isEpsg) 
             {
                    intStripe = crsDefValue;
-                TryGetEPSG_Code(coordSystem.UTM, crsDefValue, 6, 7, out epsgCode);
+                TryGetEPSG_Code(coordSystem.UTM_System, crsDefValue, 6, 7, out epsgCode);
             }
             else
             {
@@ -386,7 +384,7 @@ namespace zendaZa
 
             if (siteData.HasGeoCoordinateSystem())
             {
-                if (siteData._CoordinateSystemEnum != coordSystem.UTM)
+                if (siteData._CoordinateSystemEnum != coordSystem.UTM_System)
                 {
                     // Set to -1 only here, after HasEpsg has already parsed a value.
                     epsgProject = -1;
@@ -479,7 +477,7 @@ namespace zendaZa
             retCode = EPSG_Codes.unAssigned;
 
            
-            if (systemToTest == coordSystem.UTM)
+            if (systemToTest == coordSystem.UTM_System)
             {
                 if (preDecimalNorth != 7) return false;
             }
@@ -488,7 +486,7 @@ namespace zendaZa
             switch (systemToTest)
             {
 
-                case coordSystem.GK:
+                case coordSystem.Gauss_Kruger_System:
 
                     if (preDecimalEast == 7)
                     {
@@ -499,7 +497,7 @@ namespace zendaZa
                     }
 
                     break;
-                case coordSystem.UTM:
+                case coordSystem.UTM_System:
 
                     if (preDecimalEast == 8)
                     {
@@ -753,7 +751,7 @@ namespace zendaZa
             mssg = TextvarianteLocalizer.Translate(65476);
             mssg2 = TextvarianteLocalizer.Translate(65564);
             recognitionState = RecognitionStates.shure;
-            return coordSystem.Local;
+            return coordSystem.Lokales_System;
         }
 
         /// <summary>
@@ -767,7 +765,7 @@ namespace zendaZa
         {
             mssg = "";
             mssg2 = "";
-            systemCoord = coordSystem.Unknown;
+            systemCoord = coordSystem.NotAssigned;
             stripeIndex = 0;
             recognitionState = RecognitionStates.shure;
             signX_Str = "";
@@ -815,7 +813,7 @@ namespace zendaZa
                     {
                         mssg = TextvarianteLocalizer.Translate(65642);
                         mssg2 = TextvarianteLocalizer.Translate(65681) + leftPartX.ToString();
-                        systemCoord = coordSystem.UTM;
+                        systemCoord = coordSystem.UTM_System;
                         stripeIndex = leftPartX;
                         return true;
                     }
@@ -826,7 +824,7 @@ namespace zendaZa
                 mssg = TextvarianteLocalizer.Translate(65760);
                 mssg2 = TextvarianteLocalizer.Translate(65912);
 
-                systemCoord = coordSystem.Unknown;
+                systemCoord = coordSystem.NotAssigned;
 
                 recognitionState = RecognitionStates.undesitetUTM_orGK;
                 stripeIndex = 0;
@@ -854,7 +852,7 @@ namespace zendaZa
                             mssg2 = TextvarianteLocalizer.Translate(66241);
 
 
-                            systemCoord = coordSystem.GK;
+                            systemCoord = coordSystem.Gauss_Kruger_System;
                             stripeIndex = 30 + int.Parse(leftPartX.ToString().Substring(0, 1));
                             return true;
 
@@ -863,7 +861,7 @@ namespace zendaZa
                         {
                             mssg = TextvarianteLocalizer.Translate(66362);
                             mssg2 = TextvarianteLocalizer.Translate(66461);
-                            systemCoord = coordSystem.UTM;
+                            systemCoord = coordSystem.UTM_System;
                             stripeIndex = 32;
                             return true;
 
@@ -873,7 +871,7 @@ namespace zendaZa
 
                             mssg = TextvarianteLocalizer.Translate(65760);
                             mssg2 = TextvarianteLocalizer.Translate(66584);
-                            systemCoord = coordSystem.Unknown;
+                            systemCoord = coordSystem.NotAssigned;
                             stripeIndex = 3;
                             recognitionState = RecognitionStates.undesitetUTM_orGK;
                             return false;
@@ -889,7 +887,7 @@ namespace zendaZa
                 {
                     mssg = TextvarianteLocalizer.Translate(66720);
                     mssg2 = TextvarianteLocalizer.Translate(66936);
-                    systemCoord = coordSystem.UTM;
+                    systemCoord = coordSystem.UTM_System;
                     recognitionState = RecognitionStates.probablyUTM;
 
                     return false;
@@ -908,7 +906,7 @@ namespace zendaZa
                             mssg = TextvarianteLocalizer.Translate(67140);
                             mssg2 = TextvarianteLocalizer.Translate(67304);
 
-                            systemCoord = coordSystem.UTM;
+                            systemCoord = coordSystem.UTM_System;
                             recognitionState = RecognitionStates.probablyUTM;
                             return false;
 
@@ -918,7 +916,7 @@ namespace zendaZa
                             mssg = TextvarianteLocalizer.Translate(65760);
                             mssg2 = TextvarianteLocalizer.Translate(67462);
 
-                            systemCoord = coordSystem.Unknown;
+                            systemCoord = coordSystem.NotAssigned;
                             recognitionState = RecognitionStates.undefined;
                             stripeIndex = 0;
                             return false;
@@ -934,7 +932,7 @@ namespace zendaZa
                 // counts as settled. Any other import is reported as undecided.
                 if (isPDF)
                 {
-                    systemCoord = coordSystem.Local;
+                    systemCoord = coordSystem.Lokales_System;
                     stripeIndex = 0;
                     recognitionState = RecognitionStates.undefined;
                     return true;
@@ -944,7 +942,7 @@ namespace zendaZa
                 {
                     mssg = TextvarianteLocalizer.Translate(65760);
                     mssg2 = TextvarianteLocalizer.Translate(67614) + signX_Str + TextvarianteLocalizer.Translate(25659) + sY;
-                    systemCoord = coordSystem.Unknown;
+                    systemCoord = coordSystem.NotAssigned;
 
                     recognitionState = RecognitionStates.undesitetUTM_orGK;
                     stripeIndex = 0;
@@ -1028,7 +1026,7 @@ namespace zendaZa
         {
             isUTM = true;
             hasEllipticStretch = false;
-            isUTM = Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == coordSystem.UTM;
+            isUTM = Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == coordSystem.UTM_System;
             double stretcCenter = GetStretchFactorAtCenterUtm(false, out double stretchLeft, out double stretchRight, out double radiusLocal);
 
             double ellipticStretchFaktor = UtmTools.GetEllipticElevationScale(projectMidElevationKilometer, radiusLocal);
@@ -1279,14 +1277,14 @@ namespace zendaZa
 
             switch (cSystem)
             {
-                case coordSystem.Unknown:
+                case coordSystem.NotAssigned:
                     expectedUTM = GetAllUTM32(center);
                     expectedGK = GetGK_AsUTM32(center);
                     break;
-                case coordSystem.UTM:
+                case coordSystem.UTM_System:
                     expectedUTM = GetAllUTM32(center);
                     break;
-                case coordSystem.GK:
+                case coordSystem.Gauss_Kruger_System:
                     expectedGK = GetGK_AsUTM32(center);
                     break;
             }

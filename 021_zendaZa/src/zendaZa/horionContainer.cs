@@ -1,4 +1,3 @@
-using isl_system_functions;
 using TriangulationPoint = zalroRia.TriangulationPoint;
 
 namespace zendaZa

@@ -9,7 +9,6 @@ using callator;
 
 namespace zendaZa;
 
-using A = astral.A;
 /// <summary>
 /// Header values for the order list; area and borderlength are not read by isl_OrderList.
 /// </summary>
@@ -68,7 +67,7 @@ public class isl_OrderList : Report
 
         // laden des aktuellen Templates
         string sOut = "";
-        if (pdfTools._Instance.readTemplateFromFile(this, fd, tt, ref firstRowY, ref lastRowY, ref sOut) == retVal.ERROR)
+        if (pdfTools._Instance.readTemplateFromFile(this, fd, tt, out firstRowY, out lastRowY, out sOut) == garvotor_TemplateReadStatus.error)
         {
             System.Windows.Forms.DialogResult r = garvotorMessageBox.ShowMessage(sOut, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1549), null);
             return;

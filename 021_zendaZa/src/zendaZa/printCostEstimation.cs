@@ -11,7 +11,6 @@ using callator;
 namespace zendaZa;
 
 
-using A = astral.A;
 //---------------------------------------------------------------------------
 
 public class printCostEstimation : Report
@@ -85,7 +84,7 @@ public class printCostEstimation : Report
         string sOut = "";
         // The template fills firstRowY and lastRowY, the printable band; on failure nothing is
         // printed and the page stays empty.
-        if (pdfTools._Instance.readTemplateFromFile(this, fd, tt, ref firstRowY, ref lastRowY, ref sOut) == retVal.ERROR)
+        if (pdfTools._Instance.readTemplateFromFile(this, fd, tt, out firstRowY, out lastRowY, out sOut) == garvotor_TemplateReadStatus.error)
         {
             System.Windows.Forms.DialogResult r = garvotorMessageBox.ShowMessage(sOut, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1549), null);
             return;

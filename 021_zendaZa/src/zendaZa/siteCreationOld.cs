@@ -5,7 +5,6 @@ using solvino;
 using lorlaZa;
 using garvotor_icons;
 using ralvelin;
-using garvotor_mainTask;
 using caltaBex;
 using caldero;
 using fennoNor;
@@ -497,7 +496,7 @@ namespace zendaZa
             }
             double closeDist = 0;
             int closeInd = 0;
-            checkLine.GetClosestSegment(newPoint, ref closeDist, ref closeInd);
+            checkLine.GetClosestSegment(newPoint, out closeDist, out closeInd);
             return checkLine.PL[closeInd].Z;
         }
 
@@ -509,7 +508,7 @@ namespace zendaZa
             // The haunch line's first point must lie within 0.05 of the border; the marker vertex
             // is inserted right after the closest segment's start index, so later indices shift by
             // one.
-            bool couldCopy = main.GetClosestSegment(actLine.PL[0], ref dist, ref idx);
+            bool couldCopy = main.GetClosestSegment(actLine.PL[0], out dist, out idx);
 
             if (isUpper)
             {
@@ -529,7 +528,7 @@ namespace zendaZa
 
             // The closest segment is searched again because the insert above shifted the border's
             // indices; reusing the old idx would place the end marker wrongly.
-            main.GetClosestSegment(actLine.PL.Last(), ref dist, ref idx);
+            main.GetClosestSegment(actLine.PL.Last(), out dist, out idx);
 
             if (dist > 0.05)
             {
@@ -583,14 +582,14 @@ namespace zendaZa
                 if (i > 0)
                 {
                     dist = GeoTool.Get().PointDistance(t3.PL[i - 1], t3.PL[i]);
-                    GL.AddTextOnLine2D(garvotorFormat.format(dist, 3), t3.PL[i - 1], t3.PL[i], MassTxtSize);
+                    GL.AddTextOnLine2D(garvotorFormat.format(dist, 3), t3.PL[i - 1], t3.PL[i], MassTxtSize, 2, true);
                 }
             }
             // A helper line from the first to the middle point carries the name, top level and
             // base level labels.
             GL.AddLine2D(t3.PL[0], t3.PL[t3.PL.Count / 2]);
-            GL.AddTextOnLine2D(ObjectName + " @ " + garvotorFormat.format(myParamDef.NormalZ_Top, 3), t3.PL[0], t3.PL[t3.PL.Count / 2], MassTxtSize);
-            GL.AddTextOnLine2D(" -> " + garvotorFormat.format(myParamDef.NormalZ_Base, 3), t3.PL[0], t3.PL[t3.PL.Count / 2], MassTxtSize, 8);
+            GL.AddTextOnLine2D(ObjectName + " @ " + garvotorFormat.format(myParamDef.NormalZ_Top, 3), t3.PL[0], t3.PL[t3.PL.Count / 2], MassTxtSize, 2, true);
+            GL.AddTextOnLine2D(" -> " + garvotorFormat.format(myParamDef.NormalZ_Base, 3), t3.PL[0], t3.PL[t3.PL.Count / 2], MassTxtSize, 8, true);
 
 
             foreach (var item in myParamDef.BulgeDefList)

@@ -303,7 +303,7 @@ namespace zendaZa
             GeoPoint3D center = new GeoPoint3D();
             GeoPoint outPoint = new GeoPoint();
             double p = 0;
-            GeometrieManager.GeoTool.MeetPointDef ok = GeometrieManager.GeoTool.Get().CheckPointOnLineDistance(VertexList[0], VertexList[2], VertexList[1], ref outPoint, ref p);
+            GeometrieManager.GeoTool.MeetPointDef ok = GeometrieManager.GeoTool.Get().CheckPointOnLineDistance(VertexList[0], VertexList[2], VertexList[1], ref outPoint, out p);
             center.X = outPoint.X;
             center.Y = outPoint.Y;
             double basisLength = GeometrieManager.GeoTool.Get().PointDistance(VertexList[0], VertexList[2]);

@@ -5,9 +5,7 @@ using System.Drawing;
 using System.Linq;
 
 using zalroRia;
-using isl_debugControl;
 using solvino;
-using isl_triLib;
 using lorlaZa;
 using valtenia.VectorGeometry;
 using drareTra;
@@ -137,7 +135,7 @@ namespace zendaZa
             myContainer.ClearTriangleData();
 
             string Msg = "";
-            if (!TC_TriangulationBorder.CreateTransformedTriangulation(ref myContainer, planeList, border, ref Msg))
+            if (!TC_TriangulationBorder.CreateTransformedTriangulation(ref myContainer, planeList, border, out Msg))
             {
                 GARVOTOR_errorList._Instance.addError("Fehler bei Triangulierung des Seitenfeldes: " + numberStr + " "+Msg);  
                 return false;

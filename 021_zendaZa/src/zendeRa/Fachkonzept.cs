@@ -7,9 +7,6 @@ using solvino.zalroRia;
 using fennoNor;
 using System.Windows.Forms;
 using ralvelin;
-using solvino._Fachkonzept.Functions;
-using garvotor_baustellenDTM;
-using GARVOTOR_Standards;
 
 namespace zendeRa
 {

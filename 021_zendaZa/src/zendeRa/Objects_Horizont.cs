@@ -91,7 +91,7 @@ namespace zendeRa
 	    public List<string> _Punktnamen = new List<string>();
 	    public List<macroPoint> _PointList = new List<macroPoint>();
 	    public List<CommonDataPosition> lvPos = new List<CommonDataPosition>();
-	    InterfaceOptionsGlobal.YesNoDef visableIn2D = InterfaceOptionsGlobal.YesNoDef.JA;
+	    InterfaceOptionsGlobal.YesNoDef visableIn2D = InterfaceOptionsGlobal.YesNoDef.ja;
 	    internal List<string> _FlaechenNamen = [];
 	    public List<partOfMacro> _FlaechenList = [];
 	    public lineSegment()
@@ -104,7 +104,7 @@ namespace zendeRa
             // Points and areas are saved by name only, so the name lists are rebuilt from the live
             // objects before storing. After loading, the object lists have to be resolved from
             // these names elsewhere.
-            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SERIALIZATIONMODE_STORE)
+            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
             {
                 _Punktnamen.Clear();
                 foreach (macroPoint p in _PointList)

@@ -89,7 +89,7 @@ namespace zendeRa
         {
             // On write, only the point names are stored, rebuilt from the current point list. On
             // read, _Punktnamen is filled and pointList is left untouched here.
-            if (cb.CurrentTool.CurrentMode == caldero.SerializationTool.SerializationModeDef.WriteMode)
+            if (cb.CurrentTool.CurrentMode == caldero.SerializationTool.SerializationModeDef.SerializationModeWrite)
             {
                 _Punktnamen.Clear();
                 foreach (macroPoint pnt in _PointList)
@@ -125,7 +125,7 @@ namespace zendeRa
                 if (cb.IsReadMode())
                 {
                     solvino.zalroRia.garvotor_ComponentType displayObject = null;
-                    if (!telsaLor.GlobalGUIDReferenceTool._Instance.TryGetOriginalByKey(_componentLink.Guid, ref displayObject))
+                    if (!telsaLor.GlobalGUIDReferenceTool._Instance.TryGetOriginalByKey(_componentLink.Guid, out displayObject))
                     {
                         _componentLink.Clear();
                         return;
@@ -434,6 +434,28 @@ namespace zendeRa
                 pointList.Add(new macroPoint() { _Y = externalLine.PL[i].X, _Z = externalLine.PL[i].Y });
             }
         }
+        /// <summary>
+        /// Triangulates the closed outline of the part for the 3D display: the cross-section
+        /// coordinates (_Y, _Z) are taken as plan X/Y at height 0. Fewer than three points, or a
+        /// failed triangulation, leave an empty container.
+        /// </summary>
+        public void create3D()
+        {
+            GeometrieManager.GeoObjectPolyline3D outline = new GeometrieManager.GeoObjectPolyline3D();
+            foreach (macroPoint pnt in pointList)
+            {
+                outline.PL.Add(new GeometrieManager.GeoPoint3D(pnt._Y, pnt._Z, 0));
+            }
+            _Triangles = new zalroRia.TriangulationContainer();
+            if (outline.PL.Count < 3) return;
+            outline.PL.Add(new GeometrieManager.GeoPoint3D(outline.PL[0].X, outline.PL[0].Y, 0));
+            zalroRia.constrainedTriangulationContainer container = new zalroRia.constrainedTriangulationContainer();
+            if (zalroRia.TC_TriangulationBorder.CreateTriangulationByEdges(container, outline))
+            {
+                _Triangles = container;
+            }
+        }
+
         public void createPolylinie()
         {
             pLine.PL.Clear();

@@ -29,7 +29,7 @@ public class macroPoint : macroObjectBase, SerializationInterface, garvotor_inte
     private List<CommonDataPosition> listLvPos = new List<CommonDataPosition>();
 
     private garvotorProfileMacro myParent;
-    InterfaceOptionsGlobal.YesNoDef visableIn2D = InterfaceOptionsGlobal.YesNoDef.JA;
+    InterfaceOptionsGlobal.YesNoDef visableIn2D = InterfaceOptionsGlobal.YesNoDef.ja;
     internal List<string> FlaechenNamen = [];
     public List<partOfMacro> FlaechenList = [];
     private List<macroPoint> copyPoints = [];
@@ -50,7 +50,7 @@ public class macroPoint : macroObjectBase, SerializationInterface, garvotor_inte
         // Each version branch fixes the field order on disk; append new fields only in a new
         // version and keep old branches unchanged so older files still load.
         cb.HandleVersion(4);
-        if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SERIALIZATIONMODE_STORE)
+        if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
         {
             // Area links are stored by name, so the names are rebuilt from the live area objects
             // just before storing.

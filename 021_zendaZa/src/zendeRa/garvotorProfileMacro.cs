@@ -2,6 +2,7 @@ using GeometrieManager;
 using torvaRel;
 using solsaBex;
 using solvino.zalroRia;
+using zalroRia;
 using lorlaZa;
 using telsaLor;
 using caldero;
@@ -74,7 +75,7 @@ namespace zendeRa
                 // When writing, the dictionaries are flattened into lists. When reading, the same
                 // calls fill the empty lists, which are then turned back into dictionaries keyed
                 // by name.
-                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.WRITE)
+                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                 {
                     list_points = _MacroPoints.Values.ToList();
                     list_segments = _Segments.Values.ToList();
@@ -84,7 +85,7 @@ namespace zendeRa
                 cb.AddGenericReferencedObjectList(_MacroParts);
                 cb.AddGenericReferencedObjectList(list_segments);
                 cb.AddGenericObjectList(list_vars);
-                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.READ)
+                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                 {
                     // The point dictionary is cleared, but the segment dictionary is not. A point
                     // name that appears twice in the file makes Add throw, and so does a segment
@@ -114,7 +115,7 @@ namespace zendeRa
                 cb.AddObject(InternalReferenceID);
                 cb.AddString(ref this.name);
 
-                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.WRITE)
+                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                 {
                     list_points = _MacroPoints.Values.ToList();
                     list_segments = _Segments.Values.ToList();
@@ -124,7 +125,7 @@ namespace zendeRa
                 cb.AddGenericReferencedObjectList(_MacroParts);
                 cb.AddGenericReferencedObjectList(list_segments);
                 cb.AddGenericObjectList(list_vars);
-                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.READ)
+                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                 {
                     _MacroPoints.Clear();
                     foreach (macroPoint p in list_points)
@@ -146,7 +147,7 @@ namespace zendeRa
             else if (cb.SerializationVersion == 1)
             {
                 cb.AddString(ref this.name);
-                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.WRITE)
+                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                 {
                     list_points = _MacroPoints.Values.ToList();
                     list_segments = _Segments.Values.ToList();
@@ -156,7 +157,7 @@ namespace zendeRa
                 cb.AddGenericReferencedObjectList(_MacroParts);
                 cb.AddGenericReferencedObjectList(list_segments);
                 cb.AddGenericObjectList(list_vars);
-                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.READ)
+                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                 {
                     _MacroPoints.Clear();
                     foreach (macroPoint p in list_points)
@@ -179,7 +180,7 @@ namespace zendeRa
             // Reference points are resolved by name only after all points are loaded, because a
             // point may refer to one that comes later in the list. An unresolved name is reported
             // to the user but does not stop the load.
-            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.READ)
+            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
             {
                 foreach (macroPoint p_ in list_points)
                 {
@@ -1417,12 +1418,12 @@ namespace zendeRa
 
         public void Get2DVisiblePoints()
         {
-            macroPoints.Values.Where(x => x._VisableIn2D == InterfaceOptionsGlobal.YesNoDef.YES).ToArray();
+            macroPoints.Values.Where(x => x._VisableIn2D == InterfaceOptionsGlobal.YesNoDef.ja).ToArray();
         }
 
         public void Get2DVisibleLiniesegments()
         {
-            segments.Values.Where(x => x._VisableIn2D == InterfaceOptionsGlobal.YesNoDef.YES).ToArray();
+            segments.Values.Where(x => x._VisableIn2D == InterfaceOptionsGlobal.YesNoDef.ja).ToArray();
         }
 
         /// <summary>

@@ -1,8 +1,6 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using garvotor_ConstructionLandmarksMasterController;
 using solsaBex;
-using garvotor_giaEbeneVarianten;
 using fennoNor.garvotor_common;
 
 namespace zendeRa

@@ -3,13 +3,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraSplashScreen;
 using lorlaZa;
-using garvotor_interface;
 using caldero;
-using zendaZa.SYSTEM.macroFunctions;
-using garvotorDWG;
-using lineSegment;
-using pointPart;
-using RConvert;
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -18,6 +12,7 @@ using System.Security;
 using System.Windows.Forms;
 using ICSharpCode.SharpZipLib.Tar;
 using ICSharpCode.SharpZipLib.GZip;
+using static zendeRa.lineSegment;
 
 namespace zendeRa 
 {
@@ -161,11 +156,11 @@ namespace zendeRa
 				
 				// A right click restarts the selection loop, so only an object pick or any other
 				// input ends it.
-				if (res == InputKind.IK_Right)
+				if (res == InputKind.InputSpecialEvent)
 				{
 					looping = true;
 				}
-				else if (res == InputKind.IK_Object)
+				else if (res == InputKind.InputSelect)
 				{
 					try
 					{

@@ -43,7 +43,7 @@ namespace caldero
         {
             //get the version of the start assembly
             System.Version version = SerializationTool.GetStartAssemblyVersion();
-            return "SerializationTool: " + version.ToString().Trim() + " " + "Release A";
+            return "SerializationTool: " + "Release A" + " $Version" + version.ToString().Trim();
         }
 
 

@@ -317,7 +317,7 @@ namespace caldero
 			int foundIndex = connection.LastIndexOf("$Version");
 			if (foundIndex > 0)
 			{
-				string sversion = connection.Substring(foundIndex + 2);
+				string sversion = connection.Substring(foundIndex + "$Version".Length);
 				sversion = sversion.Replace("v", "");
 				currentFileVersion = new Version(sversion);
 				currentAssemblyVersion = SerializationTool.GetStartAssemblyVersion();
@@ -340,7 +340,7 @@ namespace caldero
 			int foundIndex = connection.LastIndexOf("$Version");
 			if (foundIndex > 0)
 			{
-				Version fileVersion = new Version(connection.Substring(foundIndex + 2).Replace("v", ""));
+				Version fileVersion = new Version(connection.Substring(foundIndex + "$Version".Length).Replace("v", ""));
 				Version assemblyVersion = SerializationTool.GetStartAssemblyVersion();
 				if (assemblyVersion >= fileVersion)
 					return true;

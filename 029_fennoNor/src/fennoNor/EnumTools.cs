@@ -42,7 +42,7 @@ namespace fennoNor
             throw new ArgumentException("EnumToolsGetEnumValExc", "enumText");
 
         }
-        public static string GetDescriptionFromEnumVal(Enum value)
+        public static string GetDescriptionFromEnumVal(this Enum value)
         {
             return value.GetDescription();
 

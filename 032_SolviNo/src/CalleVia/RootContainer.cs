@@ -57,7 +57,7 @@ namespace CalleVia
             }
         }
 
-        public PointProto GetPoint(solsaBex.InterfacePointBase point, System.Guid? guid, string name) {
+        public PointProto GetPoint(solsaBex.InterfacePointBase point, System.Guid? guid, string name = null) {
             return _cache.GetPoint(point, guid, name);
         }
 

@@ -40,7 +40,16 @@ namespace RalleVia
     /// </summary>
     menge,
     kanalMenge,
-    bvBericht
+    bvBericht,
+    // Named by 021's callator PDF lists; they read the default (ml) template.
+    EmptyEdges,
+    typ2,
+    AIFOtXformAndHolesList,
+    AIFOtSketch,
+    // Named by 021's own lists (volume count, cost estimation, QTO by OZ); they read the default (ml) template.
+    countVolumeObject3D,
+    QTO_OZ,
+    printQTO
   }
 
   /// <summary>

@@ -29,7 +29,8 @@ namespace solvino
             pau, //Pauschal
             km,
             wo,
-            cm
+            cm,
+            mm
         }
 
         public class Einheit_Zuweisung : SerializationInterface

@@ -100,7 +100,15 @@ namespace solvino
         /// REB-Berechnung (Grundlage für alle Positionen des Bauwesens).
         /// Bezugseinheit bei Bauprojekten bspw.: m³.
         /// </summary>
-        Volume
+        Volume,
+
+        // Dimensions of a REB formula container (formulas 03 to 05), named by 021's callator.
+        Height,
+        Depth,
+        Radius,
+        Diameter,
+        Width,
+        HeightWidthDepth
     }
 
     /// <summary>
@@ -592,7 +600,12 @@ namespace solvino
         /// undefined carries no formula number and stands for "no formula".
         /// </summary>
         [Description("ohne")]
-        undefined
+        undefined,
+
+        // Standard-Leistungsbuch formulas of 021's formulaObj (76503, 76508, 76513).
+        STLA_STUNDEN,
+        STLA_KM,
+        STLA_M3
 
     }
 

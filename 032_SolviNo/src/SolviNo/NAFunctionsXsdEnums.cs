@@ -145,6 +145,16 @@ namespace solvino
         /// <summary>
         /// Kennzeichnung einer CO2-Liste
         /// </summary>
-        co2
+        co2,
+
+        /// <summary>
+        /// Kennzeichnung einer Volumenliste (021 printCostEstimation)
+        /// </summary>
+        VOLUMES,
+
+        /// <summary>
+        /// Kennzeichnung einer Liste der Untersuchungsfelder (021 printCostEstimation)
+        /// </summary>
+        INVESTIGATIONFIELD
     }
 }

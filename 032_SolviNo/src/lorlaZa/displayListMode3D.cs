@@ -25,6 +25,7 @@ namespace lorlaZa
             AddTriangulationAllways = 0,
             AddTriangulationOnly3D = 1,
             AddTriangulationOnly2D = 2,
+            RENDER3D = 3,
         }
         public ModeDef CurrentMode = ModeDef.AddTriangulationAllways;
         public displayListMode3D()

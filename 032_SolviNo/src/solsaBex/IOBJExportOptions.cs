@@ -1,9 +1,9 @@
 namespace solsaBex
 {
     /// <summary>
-    /// OBJ export settings; the export casts them to the CPIXML options and post processor it needs.
+    /// OBJ export settings; the export writes them through the CPIXML options.
     /// </summary>
-    public interface IOBJExportOptions
+    public interface IOBJExportOptions : ICPIXMLExportOptions
     {
     }
 }

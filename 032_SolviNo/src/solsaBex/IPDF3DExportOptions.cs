@@ -1,9 +1,9 @@
 namespace solsaBex
 {
     /// <summary>
-    /// 3D PDF export settings; the export casts them to the CPIXML options and post processor it needs.
+    /// 3D PDF export settings; the export writes them through the CPIXML options.
     /// </summary>
-    public interface IPDF3DExportOptions
+    public interface IPDF3DExportOptions : ICPIXMLExportOptions
     {
     }
 }

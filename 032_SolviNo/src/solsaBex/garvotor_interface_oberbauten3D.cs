@@ -59,6 +59,7 @@ namespace solsaBex
             Ummantelung = 16,
             Auflager = 17,
             Schottertragschicht = 18,
+            Bordstein = 19,
         }
 
         public enum SchichtConstruction
@@ -103,7 +104,10 @@ namespace solsaBex
             Bodenbelagarbeiten = 8,
             [Description("Straßen, Wege, Plätze")]
             StrassenWegePlaetze = 9,
-            Stundenlohnarbeiten = 10
+            Stundenlohnarbeiten = 10,
+            // Trades of markings and sleepers, named by 021's VOB rules.
+            Merkmal_BODENMARKIERUNG = 11,
+            Merkmal_SCHWELLEN = 12
         }
     }
 

@@ -6,7 +6,8 @@ namespace zalroRia
     {
         undefined = 0,
         vertical = 1,
-        slope = 2
+        slope = 2,
+        horizontal = 3
     }
 
     /// <summary>

@@ -33,3 +33,7 @@ namespace DevExpress.Spreadsheet { internal static class NamespaceAnchor { } }
 namespace DevExpress.XtraScheduler.Commands { internal static class NamespaceAnchor { } }
 namespace DevExpress.XtraTabbedMdi { internal static class NamespaceAnchor { } }
 namespace DevExpress.XtraSplash { internal static class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Views.BandedGrid { internal static class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Views.Layout { internal static class NamespaceAnchor { } }
+namespace DevExpress.XtraGrid.Repository { internal static class NamespaceAnchor { } }
+namespace DevExpress.XtraTreeList.ViewInfo { internal static class NamespaceAnchor { } }

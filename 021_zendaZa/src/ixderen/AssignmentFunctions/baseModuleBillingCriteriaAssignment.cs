@@ -5,7 +5,6 @@ using solvino;
 using lorlaZa;
 using solsaBex;
 using GeometrieManager;
-using garvotor_graphicObjects;
 using System.ComponentModel;
 using sytaTec;
 
@@ -143,7 +142,7 @@ namespace ixderen.AssignmentFunctions
             // and are selectable, not only to the interface type.
             gic.SetSelectionDelegate(this.CheckOnModuleObjects);
             gic.DisplayText("Objekt wählen ...");
-            if (gic.SelectObject() == InputKind.OK)
+            if (gic.SelectObject() == InputKind.InputSelect)
             {
                 selectedObject = (IBillingCriteriaContainer)gic.SelectedObject;
                 isSelected = true;
@@ -189,10 +188,10 @@ namespace ixderen.AssignmentFunctions
                 Guid criteriaId = Guid.Empty;
                 switch (selectedCriteria)
                 {
-                    case BillingCriteriaExtensions.BillingCriteriaType.Bearer:
+                    case BillingCriteriaExtensions.BillingCriteriaType.Kostentraeger:
                         criteriaId = mo.KostentraegerID;
                         break;
-                    case BillingCriteriaExtensions.BillingCriteriaType.Location:
+                    case BillingCriteriaExtensions.BillingCriteriaType.Ort:
                         criteriaId = mo.OrtID;
                         break;
                 }
@@ -233,10 +232,10 @@ namespace ixderen.AssignmentFunctions
                 Guid criteriaId = Guid.Empty;
                 switch (selectedCriteria)
                 {
-                    case BillingCriteriaExtensions.BillingCriteriaType.Bearer:
+                    case BillingCriteriaExtensions.BillingCriteriaType.Kostentraeger:
                         criteriaId = mo.KostentraegerID;
                         break;
-                    case BillingCriteriaExtensions.BillingCriteriaType.Location:
+                    case BillingCriteriaExtensions.BillingCriteriaType.Ort:
                         criteriaId = mo.OrtID;
                         break;
                 }
@@ -626,12 +625,12 @@ namespace ixderen.AssignmentFunctions
             List<PropertyDescriptor> visibleProperties = new List<PropertyDescriptor>();
             switch (criteriaType)
             {
-                case BillingCriteriaExtensions.BillingCriteriaType.Bearer:
+                case BillingCriteriaExtensions.BillingCriteriaType.Kostentraeger:
                     // The name must match the property name; if that property is not browsable,
                     // the indexer returns null and a null descriptor is added.
                     visibleProperties.Add(this.GetVisibleProperties()["CostBearerName"]);
                     break;
-                case BillingCriteriaExtensions.BillingCriteriaType.Location:
+                case BillingCriteriaExtensions.BillingCriteriaType.Ort:
                     visibleProperties.Add(this.GetVisibleProperties()["LocationName"]);
                     break;
             }
@@ -660,10 +659,10 @@ namespace ixderen.AssignmentFunctions
         {
             switch (assignmentCriteria)
             {
-                case BillingCriteriaExtensions.BillingCriteriaType.Bearer:
+                case BillingCriteriaExtensions.BillingCriteriaType.Kostentraeger:
                     this._kostentraegerID = assignmentID;
                     break;
-                case BillingCriteriaExtensions.BillingCriteriaType.Location:
+                case BillingCriteriaExtensions.BillingCriteriaType.Ort:
                     this._ortID = assignmentID;
                     break;
             }
@@ -707,12 +706,12 @@ namespace ixderen.AssignmentFunctions
         {
             switch (assignmentCriteria)
             {
-                case BillingCriteriaExtensions.BillingCriteriaType.Bearer:
+                case BillingCriteriaExtensions.BillingCriteriaType.Kostentraeger:
                     // Only the chosen criteria is written; a pending change to the other criteria
                     // stays in the container.
                     this._internalObject.KostentraegerID = this._kostentraegerID;
                     break;
-                case BillingCriteriaExtensions.BillingCriteriaType.Location:
+                case BillingCriteriaExtensions.BillingCriteriaType.Ort:
                     this._internalObject.OrtID = this._ortID;
                     break;
             }

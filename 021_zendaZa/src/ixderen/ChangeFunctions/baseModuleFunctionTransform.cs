@@ -41,7 +41,7 @@ namespace ixderen.ChangeFunctions
             igc.AddSelectionByType(typeof(garvotor_interface_transformable));
             // Each selected object is moved on its own, and it is redrawn and the buffered nodes
             // are refreshed after every move, before the next pick.
-            while (igc.SelectObject() == InputKind.ObjectSelected)
+            while (igc.SelectObject() == InputKind.InputSelect)
             {
                 var obj = (garvotor_interface_transformable)igc.SelectedObject;
                 graphicInteractiveTransformation.Instance.SetData(igc, obj);
@@ -110,7 +110,7 @@ namespace ixderen.ChangeFunctions
             // narrow the removable objects the user can pick.
             igc.SetSelectionDelegate(CheckObjectSelection);
             
-            while (igc.SelectObject() == InputKind.ObjectSelected)
+            while (igc.SelectObject() == InputKind.InputSelect)
             {
                 var res = fenreNo.Message.ShowMessageBoxYesNo(
                     getStringBySelectedObject(igc), 

@@ -8,7 +8,6 @@ namespace ixderen.Koerper3DFunctions
 
     using WelvaNix;
 
-    using ixderenInterface;
 
     using zendaZa;
     using zendaZa.torvaRel;
@@ -455,7 +454,7 @@ namespace ixderen.Koerper3DFunctions
             if (!macroManager._Instance.LoadData(vForm.GetFullFilename(), macro))
             {
                 garvotorMessageBox.ShowMessage("Zugriff auf die Makrodatei nicht möglich.",
-                    "Makro kann nicht geladen werden.", fenreNo.IconTypes.Warning);
+                    "Makro kann nicht geladen werden.", fenreNo.IconTypes.Warnung);
                 return null;
             }
 
@@ -529,7 +528,7 @@ namespace ixderen.Koerper3DFunctions
             // lines that carry source cross-section data.
             GC.SetSelectionDelegate(hasParentLinegroup);
 
-            if (GC.SelectObject() == InputKind.Object)
+            if (GC.SelectObject() == InputKind.InputSelect)
             {
                 selectedLine = (CommonDataNamedLine)GC.SelectedObject;
                 GC.DisplayText("Ausgewählt: " + selectedLine.Name + @"\n");
@@ -548,7 +547,7 @@ namespace ixderen.Koerper3DFunctions
             GC.DisplayText(selectMessage);
             GC.AddSelectionByType(typeof(CommonDataNamedLine));
 
-            if (GC.SelectObject() == InputKind.Object)
+            if (GC.SelectObject() == InputKind.InputSelect)
             {
                 
                 selectedLine = (CommonDataNamedLine)GC.SelectedObject;
@@ -607,7 +606,7 @@ namespace ixderen.Koerper3DFunctions
                 {
                     garvotorMessageBox.ShowMessage("Zugriff auf das Standardverzeichnis der Makros für ungültig erklärt. Bitte Zugriffsrechte prüfen und erneut versuchen.",
                         "Makros können nicht kopiert werden",
-                        fenreNo.IconTypes.Warning);
+                        fenreNo.IconTypes.Warnung);
 
                 }
             }

@@ -4,7 +4,7 @@ using zendaZa.torvaRel;
 using torvaRel;
 using callator;
 using solsaBex;
-using lorlaZa.graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 using zendeRa;
 using caldero;
 using fennoNor;
@@ -480,7 +480,7 @@ namespace ixderen.Koerper3DFunctions
 
             foreach (EQPAxisTool.EQPTAxisStationDef s in axisDef.AxisStations)
             {
-                calculationBufferStation calcStat = new calculationBufferStation(s.SortValue, VolumeWiederlagerTool.crossSectionType.cs_eqp);
+                calculationBufferStation calcStat = new calculationBufferStation(s.SortValue, VolumeWiederlagerTool.crossSectionType.profileChange);
                 calcStations.Add(calcStat);
             }
 
@@ -529,8 +529,8 @@ namespace ixderen.Koerper3DFunctions
             foreach (GeometrieManager.GeoPoint3D p in actLine.PL)
             {
                 // hier wird auch über den letzten Achsstationswert hinausgesprungen
-                bool ret = axisDef.GetStationByPoint(p, ref station, false);
-                calculationBufferStation calcStat = new calculationBufferStation(station, VolumeWiederlagerTool.crossSectionType.cs_line);
+                bool ret = axisDef.GetStationByPoint(p, out station, false);
+                calculationBufferStation calcStat = new calculationBufferStation(station, VolumeWiederlagerTool.crossSectionType.axispoint);
                 stations.Add(calcStat);
             }
         }
@@ -689,12 +689,12 @@ namespace ixderen.Koerper3DFunctions
                         // innerer Offset ist aus MacroEinfuegepunkt ist vorhanden und wird gefordert
                         if (inputPointLeft > 0 && inputPointRight > 0)
                         {
-                            bool ret1 = volumeTool.CreateCrossSectionAtStationValue(partID, myAxisDictionary[myStationKeyValue.Key].Station, VolumeWiederlagerTool.crossSectionType.cs_macro, inputPointLeft, inputPointRight);
+                            bool ret1 = volumeTool.CreateCrossSectionAtStationValue(partID, myAxisDictionary[myStationKeyValue.Key].Station, VolumeWiederlagerTool.crossSectionType.profileChange, inputPointLeft, inputPointRight);
                         }
                         else
                         {
                             // Schutz vor einem inneren Einschluß von Punkten und Linien der Leiste => innerer Offset ist 2 viel
-                            bool ret1 = volumeTool.CreateCrossSectionAtStationValue(partID, myAxisDictionary[myStationKeyValue.Key].Station, VolumeWiederlagerTool.crossSectionType.cs_macro, 2, 2);
+                            bool ret1 = volumeTool.CreateCrossSectionAtStationValue(partID, myAxisDictionary[myStationKeyValue.Key].Station, VolumeWiederlagerTool.crossSectionType.profileChange, 2, 2);
                         }
                     }
                     // ist ein Station-Value bestehend aus 0.67 und 0.7 überbrückt man den Bereich durch eine lineare Interpolation
@@ -755,11 +755,11 @@ namespace ixderen.Koerper3DFunctions
                             }
                             if (useInputPointDistances)
                             {
-                                bool ret1 = volumeTool.CreateCrossSectionAtStationValue(partID, lookOutStation, VolumeWiederlagerTool.crossSectionType.cs_macro, inputPointLeft, inputPointRight);
+                                bool ret1 = volumeTool.CreateCrossSectionAtStationValue(partID, lookOutStation, VolumeWiederlagerTool.crossSectionType.profileChange, inputPointLeft, inputPointRight);
                             }
                             else
                             {
-                                bool ret1 = volumeTool.CreateCrossSectionAtStationValue(partID, lookOutStation, VolumeWiederlagerTool.crossSectionType.cs_macro, 2, 2);
+                                bool ret1 = volumeTool.CreateCrossSectionAtStationValue(partID, lookOutStation, VolumeWiederlagerTool.crossSectionType.profileChange, 2, 2);
                             }
                         }
                         else
@@ -837,11 +837,11 @@ namespace ixderen.Koerper3DFunctions
                             useInputPointDistances = getLeftRightDistancOfInputPoint(firstMacroStationContainer.GetMacroEinfuegePunkt(), partToCalc, out inputPointLeft, out inputPointRight);
                             if (useInputPointDistances)
                             {
-                                bool ret1 = volumeTool.CreateCrossSectionAtStationValue(partID, lookOutStation, VolumeWiederlagerTool.crossSectionType.cs_macro, inputPointLeft, inputPointRight);
+                                bool ret1 = volumeTool.CreateCrossSectionAtStationValue(partID, lookOutStation, VolumeWiederlagerTool.crossSectionType.profileChange, inputPointLeft, inputPointRight);
                             }
                             else
                             {
-                                bool ret1 = volumeTool.CreateCrossSectionAtStationValue(partID, lookOutStation, VolumeWiederlagerTool.crossSectionType.cs_macro, 2, 2);
+                                bool ret1 = volumeTool.CreateCrossSectionAtStationValue(partID, lookOutStation, VolumeWiederlagerTool.crossSectionType.profileChange, 2, 2);
                             }
                         }
                     }
@@ -880,7 +880,7 @@ namespace ixderen.Koerper3DFunctions
                     }
 
 
-                    bool ret4 = usedAxisTemp.CalculateLength(ref tempDistance, ref tempLength);
+                    bool ret4 = usedAxisTemp.CalculateLength(out tempDistance, out tempLength);
                     // The volume is approximated as the partial axis length times the absolute
                     // area of the part's section polyline, e.g. length 100 and area 0.5 give 50.
                     myVolume._Volumen = tempLength * Math.Abs(partToCalc._PolyLine.CalculateArea());
@@ -1023,7 +1023,7 @@ namespace ixderen.Koerper3DFunctions
             {
                 for (int oldOCSDatIt = 0; oldOCSDatIt < oldOCSDat.GetGroupCount(); oldOCSDatIt++)
                 {
-                    if (oldOCSDat.GetDataSetTyp(oldOCSDatIt) == VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.D11)
+                    if (oldOCSDat.GetDataSetTyp(oldOCSDatIt) == VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.DataSetD11)
                     {
                         VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.InternalAdditionalDataGroup.InternalAdditionalDataSetBase internalSetContainer = oldOCSDat.GetDataSetBaseAt(oldOCSDatIt);
                         VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.InternalAdditionalDataGroup.InternalAdditionalDataSetD11 dataSet = internalSetContainer as VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.InternalAdditionalDataGroup.InternalAdditionalDataSetD11;
@@ -1063,7 +1063,7 @@ namespace ixderen.Koerper3DFunctions
                                         // The predecessor is compared at the same group index,
                                         // which assumes the groups are in the same order at every
                                         // station.
-                                        if (vorgVol.GetDataSetTyp(oldOCSDatIt) == VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.D11)
+                                        if (vorgVol.GetDataSetTyp(oldOCSDatIt) == VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.DataSetD11)
                                         {
                                             if (vorgVol.GetDataSetBaseAt(oldOCSDatIt) is VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.InternalAdditionalDataGroup.InternalAdditionalDataSetD11 d11Value)
                                             {
@@ -1098,7 +1098,7 @@ namespace ixderen.Koerper3DFunctions
                                     if (identityIndex > 0)
                                     {
                                         VolumeWiederlagerTool.OriginalCrossSectionAdditionalData vorgVol = orderedAdditionalDatas[identityIndex - 1];
-                                        if (vorgVol.GetDataSetTyp(oldOCSDatIt) == VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.D11)
+                                        if (vorgVol.GetDataSetTyp(oldOCSDatIt) == VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.DataSetD11)
                                         {
                                             if (vorgVol.GetDataSetBaseAt(oldOCSDatIt) is VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.InternalAdditionalDataGroup.InternalAdditionalDataSetD11 d11Value)
                                             {

@@ -231,7 +231,7 @@ namespace ixderen.Koerper3DFunctions
         public VolumeWiederlagerTool.crossSectionType myType;
         public double station;
 
-        public calculationBufferStation(double stat, VolumeWiederlagerTool.crossSectionType sC_Type)
+        public calculationBufferStation(double stat, VolumeWiederlagerTool.crossSectionType sC_Type = VolumeWiederlagerTool.crossSectionType.axispoint)
         {
             station = stat;
             myType = sC_Type;

@@ -1,5 +1,4 @@
 using GeometrieManager;
-using islimport;
 using WelvaNix;
 using BralaVel;
 using torvaRel;
@@ -7,7 +6,6 @@ using zendaZa;
 using solsaBex;
 using telnoVex;
 using lorlaZa;
-using garvotor_picture;
 using caltaBex;
 using fenreNo;
 using zalrolia;
@@ -19,7 +17,6 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using fennoNor;
-using ixderen.ViewingContainer;
 using ixderen.LineDataFunctions;
 
 namespace ixderen.LayerFunctions
@@ -301,7 +298,7 @@ namespace ixderen.LayerFunctions
                     string systemname = "";
                     double offsetX = 0;
                     double offsetY = 0;
-                    coordSystem coordSys = coordSystem.none;
+                    coordSystem coordSys = coordSystem.NotAssigned;
 
                     GeoExtents CADExtents = new GeoExtents();
                     dxftool.CurrentCADLayer.GetExtents(CADExtents);
@@ -661,7 +658,7 @@ namespace ixderen.LayerFunctions
             PDFImport.MaxBitmapSize = (int)baseModuleInterface._Instance._InternalOptions.PdfMaxPixel;
             PDFImport.MaxDPI = (int)baseModuleInterface._Instance._InternalOptions.PdfMaxDPI;
             // Vector data is imported in every mode except JPGOnly.
-            PDFImport.ImportVectorData = (baseModuleInterface._Instance._InternalOptions.PdfImportMode == garvotorParameters.PdfImportModeDef.JPGOnly) ? false : true;
+            PDFImport.ImportVectorData = (baseModuleInterface._Instance._InternalOptions.PdfImportMode == baseModuleOptions.PDFImportModeDef.onlyBitmap) ? false : true;
             PDFImport.VectorRemoveMaxLength = baseModuleInterface._Instance._InternalOptions.PdfRemoveMaxLength;
             PDFImport.VectorCleanMinCount = baseModuleInterface._Instance._InternalOptions.PdfCleanMinCount;
 
@@ -796,7 +793,7 @@ namespace ixderen.LayerFunctions
             // page was added.
             if (addCount > 0)
             {
-                if (garvotorMessageBox.ShowMessage("Ohne Maßstab importierten Grafiken bedürfen einer Maßstabsanpassung." + Environment.NewLine + "Möchten Sie diese nun durchführen?", "Fortfahren", new DialogResult[2] { DialogResult.Yes, DialogResult.No }, IconTypes.question) == DialogResult.Yes)
+                if (garvotorMessageBox.ShowMessage("Ohne Maßstab importierten Grafiken bedürfen einer Maßstabsanpassung." + Environment.NewLine + "Möchten Sie diese nun durchführen?", "Fortfahren", new DialogResult[2] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage) == DialogResult.Yes)
                 {
                     graphicInteractiveContext initem = baseModuleInterface.GI.CreateInteractiveContext();
                     baseModuleLineEdit._Instance.CallMeasureFunctionControl(initem, true);
@@ -958,7 +955,7 @@ namespace ixderen.LayerFunctions
                 graphicInteractiveContext initem = baseModuleInterface.GI.CreateInteractiveContext();
                 initem.DisplayText("Linienpunkt wählen ...");
                 initem.AddSelectionByType(typeof(projectCadLayerEntryTransformLine));
-                if (initem.SelectObject() == InputKind.Object)
+                if (initem.SelectObject() == InputKind.InputSelect)
                 {
                     OriginalLine = (projectCadLayerEntryTransformLine)initem.SelectedObject;
                     // Both events are bound to this instance, so CurrentLayer and OriginalLine

@@ -4,15 +4,15 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GeometrieManager;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using torvaRel;
 using talneRa;
 using solsaBex;
 using lorlaZa;
-using lorlaZa.Interfaces;
 using zalroRia;
 using valtenia.VectorGeometry;
 using DevExpress.Utils.Extensions;
+using fennoNor.Extensions.Generic;
 using Drawing2D = System.Drawing.Drawing2D;
 using Point = System.Drawing.Point;
 namespace ixderen.LineDataFunctions
@@ -327,7 +327,7 @@ namespace ixderen.LineDataFunctions
             GIC.DisplayText(LineType);
             GIC.AddSelectionByTypes(selectionFilter.SelectionTypes.ToArray());
             GIC.SetSelectionDelegate(selectionFilter.CheckSelection);
-            if (GIC.SelectObject() != InputKind.ObjectSelected)
+            if (GIC.SelectObject() != InputKind.InputSelect)
             {
                 return false;
             }
@@ -578,7 +578,7 @@ namespace ixderen.LineDataFunctions
         public bool SetVertexHeightByHorizon(isl_interface_dgmHorizon horizon, bool calcCut, out string mssg)
         {
             //remove all vertex with construction type 4 (should be allready removed by GMExtension)
-            int removedCount = CurrentBaseLine.VertexList.RemoveAll(v => v.ConstructionType == VertexDefinition.ConstructionType.StatinoCalculatedCutPoint);
+            int removedCount = CurrentBaseLine.VertexList.RemoveAll(v => v.ConstructionType == VertexDefinition.ConstructionType.Cut);
             mssg = "";
             if (CurrentBaseLine.VertexList.Count < 2)
             {
@@ -691,7 +691,7 @@ namespace ixderen.LineDataFunctions
                 endStation = (int)(GeometrieManager.GeoTool.Get().PointDistance(v1, v2) * 1000);
             foreach (StationVertex v3 in vList)
             {
-                v3.ConstructionType = VertexDefinition.ConstructionType.StatinoCalculatedCutPoint;
+                v3.ConstructionType = VertexDefinition.ConstructionType.Cut;
                 oldStation = (int)(v3.stationValue * 1000);
                 // Cuts at the segment's start or end key are skipped because the real vertices are
                 // already there. Note that the key is an int, so "<= 0.001" only matches values up
@@ -735,7 +735,7 @@ namespace ixderen.LineDataFunctions
             GeoTool.MeetPointDef mpd = GeoTool.Get().GetMeetPoint(v1, v2, tp1, tP2,
                                                                 ref intersection);
             double zCoord = GeoTool.CalculateZCoord(tp1, tP2, intersection);
-            if (mpd != GeoTool.MeetPointDef.intersection)
+            if (mpd != GeoTool.MeetPointDef.MeetAbsolute)
             { return; }
             vList.Add(new StationVertex() { X = intersection.X, Y = intersection.Y, Z = zCoord });
         }
@@ -868,7 +868,7 @@ namespace ixderen.LineDataFunctions
 
             // Check for cuts
             geoTool.SetData(extendedPolyLine, _currentTargetLine.CreateArcPolyline3D().Create2DPolyline());
-            geoTool.CurrentPerformMode = GeoToolIntersection.PerformMode.Cut;
+            geoTool.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
             if (geoTool.Perform())
             {
                 if (geoTool.GetCutCount() > 0)
@@ -991,7 +991,7 @@ namespace ixderen.LineDataFunctions
                 List<GeoPoint3D> newLotPunktList = new List<GeoPoint3D>();
                 // Normal mode registers one grip for each existing lot point, using the lot index
                 // as the grip index, so a stretch can find its entry again.
-                if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.Normal)
+                if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
                 {
                     for (int i = 0; i < this.LotPointList.Count; i++)
                     {
@@ -1008,7 +1008,7 @@ namespace ixderen.LineDataFunctions
                 // A dragged grip is projected back onto the source axis through its station, so a
                 // lot point cannot leave the source line. Its height is then read from the source
                 // line at that point.
-                if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.Stretching)
+                if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
                 {
                     for (int i = 0; i < grip.ChangedGrippoints.Count; i++)
                     {
@@ -1033,20 +1033,20 @@ namespace ixderen.LineDataFunctions
                             // without using the distance. Other units are converted, and the
                             // height change is distance / 100 × slope. For example, a distance of
                             // 20 with a slope of 5 gives 20 / 100 × 5 = 1.0.
-                            if (_currentSlopeUnit == CalculationUnit.Promille)
+                            if (_currentSlopeUnit == CalculationUnit.deltaZ)
                             {
                                 NewHeightList[index] = this.LotPointList[index].Z + slope;
                             }
                             else
                             {
-                                slope = dataFunctions.ConvertSlope(slope, _currentSlopeUnit, CalculationUnit.Dezigon);
+                                slope = dataFunctions.ConvertSlope(slope, _currentSlopeUnit, CalculationUnit.Percent);
                                 NewHeightList[index] = this.LotPointList[index].Z + ((distance1 / 100.0) * slope);
                             }
                         }
                     }
                     return;
                 }
-                if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.Rotation)
+                if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ResetRotation)
                 {
                     for (int i = 0; i < newLotPunktList.Count; i++)
                     {

@@ -1,15 +1,7 @@
 using lorlaZa;
-using garvotor_interface;
-using ixderen.CallContextFunctions;
 using torvaRel;
-using ff.SolviNo.Kernel.Base;
-using ixderen.axisFunctions;
 using solsaBex;
 using GeometrieManager;
-using TD_CommonData;
-using LayermanagementTool;
-using garvotor_vectorTool;
-using garvotor_lineTool;
 
 namespace ixderen.LineDataFunctions
 {

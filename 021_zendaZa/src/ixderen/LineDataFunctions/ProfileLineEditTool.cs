@@ -1,25 +1,15 @@
 using System.Windows.Forms;
-using lorlaZa.graphicObjects;
-using lorlaZa.graphicInteractiveContext;
+using static lorlaZa.graphicInteractiveContext;
 using solvino;
 using DotSpatial.Topology;
-using User;
-using lorlaZa.moduleControls;
 using DevExpress.XtraBars;
-using lorlaZa.toolExtensions;
-using fennoNor.modules;
 using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using garvotor_civil.civiEditors.LineViaHandlers;
-using PRC_SwigDbMgd;
 using fennoNor;
-using ixderen.LandXml;
-using garvotor_civil;
 using ixderen;
-using CGeometries.Transformations;
 
 namespace ixderen.LineDataFunctions
 {

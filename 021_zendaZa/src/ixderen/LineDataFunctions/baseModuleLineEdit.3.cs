@@ -1,21 +1,11 @@
 using valtenia.VectorGeometry;
 using GeometrieManager;
 using torvaRel;
-using garvotor_dataContainer;
-using garvotor_dataControlInterface;
 using solsaBex;
-using garvotor_engineeringFunctions;
 using solvino;
 using lorlaZa;
 using ralvelin;
-using garvotor_modelOperation;
-using garvotor_plotProcessing;
-using garvotor_plotProcessing.plotWindows;
-using garvotor_projectManagement;
 using caltaBex;
-using caltaBexContext;
-using garvotor_settingManager;
-using garvotor_statusOutputInterface;
 using ObreDex;
 using System;
 using System.Collections.Generic;
@@ -128,7 +118,7 @@ namespace ixderen.LineDataFunctions
 
                     // Each pass starts from InputCoordAndSelect; the branches below overwrite it
                     // with whatever the user actually did.
-                    Input = InputKind.InputCoordAndSelect;
+                    Input = InputKind.InputUndefined;
 
                     // Cleared before each prompt so that a CallFunction result can tell a mode
                     // switch made during this prompt apart from a real end of input.
@@ -145,7 +135,7 @@ namespace ixderen.LineDataFunctions
                         GIC.DisplayText("Objekt im Layer wählen");
                         Input = GIC.SelectObject();
 
-                        if (Input == InputKind.SelectObject)
+                        if (Input == InputKind.InputSelect)
                         {
                             BralaVel.CAD_Data_Base CAD_Object = (BralaVel.CAD_Data_Base)GIC.SelectedObject;
 
@@ -156,7 +146,7 @@ namespace ixderen.LineDataFunctions
                                 CurrentLine.AddVerticesFromLine(byLayerObject);
                             }
                         }
-                        else if (GIC.GetLastInputKind() != InputKind.CallFunction || UserDrawModeChanged == false)
+                        else if (GIC.GetLastInputKind() != InputKind.InputSpecialEvent || UserDrawModeChanged == false)
                         {
                             break;
                         }
@@ -180,7 +170,7 @@ namespace ixderen.LineDataFunctions
                         // pass never stays in an arc or segment state.
                         SetLineCreationMode(CreationMode.Line);
 
-                        if (Input == InputKind.SelectObject)
+                        if (Input == InputKind.InputSelect)
                         {
                             if (subCurveData.SubCurve != null)
                             {
@@ -265,7 +255,7 @@ namespace ixderen.LineDataFunctions
                                 }
                             }
                         }
-                        else if (GIC.GetLastInputKind() != InputKind.CallFunction || UserDrawModeChanged == false)
+                        else if (GIC.GetLastInputKind() != InputKind.InputSpecialEvent || UserDrawModeChanged == false)
                         {
                             break;
                         }
@@ -324,7 +314,7 @@ namespace ixderen.LineDataFunctions
 
                         isl_interface_HB_DachLine RoofLine = null;
 
-                        if (Input == InputKind.SelectObject)
+                        if (Input == InputKind.InputSelect)
                         {
                             if (GIC.SelectedObject is isl_interface_HB_DachLine)
                             {
@@ -448,11 +438,11 @@ namespace ixderen.LineDataFunctions
                         }
                     }
 
-                    if (Input == InputKind.InputCoord || Input == InputKind.SelectObject)
+                    if (Input == InputKind.InputCoord || Input == InputKind.InputSelect)
                     {
                         if (SegmentMode == true)
                         {
-                            if (Input == InputKind.SelectObject)
+                            if (Input == InputKind.InputSelect)
                             {
                                 // The first segment pick sets the counter and seeds an empty line
                                 // with the segment start vertex, so the sub-vertices added on the
@@ -763,7 +753,7 @@ namespace ixderen.LineDataFunctions
                         // Segment mode and mode changes keep the loop running. Only ESC, or a
                         // function call in Edit mode without a mode change, falls through to
                         // break.
-                        if (GIC.GetLastInputKind() == InputKind.CallFunction)
+                        if (GIC.GetLastInputKind() == InputKind.InputSpecialEvent)
                         {
                             if (cancelLocalLineCreation == true)
                             {
@@ -793,7 +783,7 @@ namespace ixderen.LineDataFunctions
                                 continue;
                             }
 
-                            if (UserDrawMode != UserDrawModeDef.Edit)
+                            if (UserDrawMode != UserDrawModeDef.Normal)
                             {
                                 GIC.ResetLastInputKind();
 

@@ -10,26 +10,15 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using DevExpress.XtraNavBar;
 using GeometrieManager;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using ixderen.ChangeFunctions;
 using torvaRel;
 using solsaBex;
 using solvino;
-using solvino.garvotor_externalFunctions;
-using solvino.orthogonalProjection;
-using solvino.trianglesCutting;
-using solvino.tunnelFunctions;
 using lorlaZa;
-using garvotor_horizontHB;
-using garvotor_LibDgmStat.DGM_Statistik;
-using garvotor_modelflugplan;
 using caltaBex;
-using fennoNor.LicenseClient;
 using zalroRia;
 using fenreNo;
-using fenreNo.dynamicBars;
-using fenreNo.dynamicTrees;
-using KrigingInterpolation;
 using Point = valtenia.VectorGeometry.Point;
 
 namespace ixderen.LineDataFunctions
@@ -68,7 +57,7 @@ namespace ixderen.LineDataFunctions
 					{
 						this.GIC.DisplayText("weitere Polylinien wählen");
 					}
-					if (this.GIC.SelectObject() != InputKind.Selection)
+					if (this.GIC.SelectObject() != InputKind.InputSelect)
 					{
 						break;
 					}
@@ -137,7 +126,7 @@ namespace ixderen.LineDataFunctions
 				// Clearing the line needs both a cancel input and the static
 				// cancelLocalLineCreation flag; the flag is reset here so the next call starts
 				// without it.
-				bool isCancelled = this.GIC.GetLastInputKind() == InputKind.CancelFunction && baseModuleLineEdit.cancelLocalLineCreation;
+				bool isCancelled = this.GIC.GetLastInputKind() == InputKind.InputCanceled && baseModuleLineEdit.cancelLocalLineCreation;
 				if (isCancelled)
 				{
 					baseModuleLineEdit.cancelLocalLineCreation = false;
@@ -232,6 +221,28 @@ namespace ixderen.LineDataFunctions
 			// result.
 			this.GIC.CloseContextOnly();
 			return result;
+		}
+
+		/// <summary>
+		/// Removes an origin object after a line was built from it: a line of an internal line
+		/// group is taken out of its group (eliminated), any other removable object removes itself
+		/// (isNotLinesourceObject, so the caller refreshes the graphic).
+		/// </summary>
+		private void PerformLineRemovalInInternGroup(garvotor_interface_remove tr, ref bool eliminated, ref bool isNotLinesourceObject)
+		{
+			if (tr is CommonDataNamedLine line && line.ParentLinegroup != null)
+			{
+				if (line.ParentLinegroup.LineList.Remove(line))
+				{
+					line.ParentLinegroup.GetDrawDataBuffer().Redraw();
+					eliminated = true;
+				}
+				return;
+			}
+			if (tr.IsRemoveableObject() && tr.RemoveObject(null))
+			{
+				isNotLinesourceObject = true;
+			}
 		}
 
 		private void DrawTempRoof()
@@ -360,15 +371,15 @@ namespace ixderen.LineDataFunctions
 			this.ArcCount = 0;
 			this.SegmentModeCount = 0;
 			this.SegmentMode = true;
-			graphicDataSource.HighlightDrawingMode = graphicDataSource.HighlightDrawingModeDef.HIDDEN;
+			graphicDataSource.HighlightDrawingMode = graphicDataSource.HighlightDrawingModeDef.Standard;
 			this.GIC.DisplayText("Stützpunkt eingeben");
 			try
 			{
 				for (;;)
 				{
-					InputKind inputKind = InputKind.IntermediateStep;
+					InputKind inputKind = InputKind.InputUndefined;
 					this.UserDrawModeChanged = false;
-					bool isStandardMode = this.UserDrawMode == baseModuleLineEdit.UserDrawModeDef.Standard;
+					bool isStandardMode = this.UserDrawMode == baseModuleLineEdit.UserDrawModeDef.Normal;
 					if (isStandardMode)
 					{
 						bool segmentModeActive = this.SegmentMode;
@@ -381,13 +392,13 @@ namespace ixderen.LineDataFunctions
 						// Anything but a selection or a coordinate ends the loop, unless a cancel
 						// arrived while the draw mode differs from Standard or was changed, in
 						// which case the cancel is reset and input continues.
-						bool noInput = inputKind != InputKind.Selection && inputKind != InputKind.Coordinate;
+						bool noInput = inputKind != InputKind.InputSelect && inputKind != InputKind.InputCoord;
 						if (noInput)
 						{
-							bool isCancelled = this.GIC.GetLastInputKind() == InputKind.CancelFunction;
+							bool isCancelled = this.GIC.GetLastInputKind() == InputKind.InputCanceled;
 							if (isCancelled)
 							{
-								bool isNotStandardMode = this.UserDrawMode != baseModuleLineEdit.UserDrawModeDef.Standard;
+								bool isNotStandardMode = this.UserDrawMode != baseModuleLineEdit.UserDrawModeDef.Normal;
 								if (isNotStandardMode)
 								{
 									this.GIC.ResetLastInputKind();
@@ -414,7 +425,7 @@ namespace ixderen.LineDataFunctions
 							bool segmentMode2 = this.SegmentMode;
 							if (segmentMode2)
 							{
-								bool isSelection = inputKind == InputKind.Selection;
+								bool isSelection = inputKind == InputKind.InputSelect;
 								if (isSelection)
 								{
 									bool isFirstSegment = this.SegmentModeCount == 0;
@@ -441,7 +452,7 @@ namespace ixderen.LineDataFunctions
 								}
 								else
 								{
-									bool isCoordinate = inputKind == InputKind.Coordinate;
+									bool isCoordinate = inputKind == InputKind.InputCoord;
 									if (isCoordinate)
 									{
 										// A typed coordinate appends sub vertices only after a
@@ -573,7 +584,7 @@ namespace ixderen.LineDataFunctions
 					{
 						DialogResult.Yes,
 						DialogResult.No
-					}, fenreNo.IconTypes.Question, null) == DialogResult.Yes;
+					}, fenreNo.IconTypes.Frage, null) == DialogResult.Yes;
 					if (closedChosen)
 					{
 						closed = true;
@@ -690,7 +701,7 @@ namespace ixderen.LineDataFunctions
 					GeoObjectPolyline roofPolyline = roofLine.CreateArcPolyline3D(1.0, 0.02, false).Create2DPolyline();
 					GeoToolIntersection geoToolIntersection = new GeoToolIntersection();
 					geoToolIntersection.SetData(roofPolyline, pl);
-					geoToolIntersection.CurrentPerformMode = GeoToolIntersection.PerformMode.QuickFirst;
+					geoToolIntersection.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
 					bool performed = geoToolIntersection.Perform();
 					if (performed)
 					{
@@ -701,7 +712,7 @@ namespace ixderen.LineDataFunctions
 							double nearestDistance = 0.0;
 							// The cut point is snapped to the nearest point of the roof polyline,
 							// which also gives it a Z value from the roof.
-							roofPolyline.GetNearestPoint(cutPoint, ref geoPoint, ref nearestDistance);
+							roofPolyline.GetNearestPoint(cutPoint, ref geoPoint, out nearestDistance);
 							cutFound = true;
 						}
 					}
@@ -733,12 +744,12 @@ namespace ixderen.LineDataFunctions
 		/// </summary>
 		public double getStationOnAxis(CommonDataNamedLine line, double pointX, double pointY)
 		{
-			GeoTool.SideDef sideDef = GeoTool.SideDef.NULL;
+			GeoTool.SideDef sideDef = GeoTool.SideDef.SideUndefined;
 			GeoPoint3D geoPoint3D = new GeoPoint3D(pointX, pointY, 0.0);
 			dalnoRix.EQPAxisTool.EQPTAxisDef axis = new dalnoRix.EQPAxisTool.EQPTAxisDef();
 			line.AddLineDataToAxis(axis);
 			double result = 0.0;
-			bool stationByPoint = axis.GetStationByPoint(geoPoint3D, ref result, ref sideDef);
+			bool stationByPoint = axis.GetStationByPoint(geoPoint3D, out result, out sideDef);
 			return result;
 		}
 
@@ -926,7 +937,7 @@ namespace ixderen.LineDataFunctions
 			bool linkingMode = this.isLinkingMode();
 			if (linkingMode)
 			{
-				bool isLinkingLine = currentLineDirectionMode == baseModuleLineEdit.LineDirectionMode.isLinkingLine;
+				bool isLinkingLine = currentLineDirectionMode == baseModuleLineEdit.LineDirectionMode.OrthogonalConnect;
 				if (isLinkingLine)
 				{
 					return true;

@@ -1,16 +1,15 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using CommonDataBase;
 using DevExpress.XtraEditors;
 using DotSpatial.Topology;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using ixderen.Koerper3DFunctions;
 using zendaZa.ixderen.Koerper3DFunctions;
 using torvaRel;
 using solsaBex;
 using lorlaZa;
-using lorlaZa.graphicDataSource;
+using static lorlaZa.graphicDataSource;
 using solvino.lorlaZa.InputHandler;
 using caltaBex;
 using fenreNo;
@@ -348,7 +347,7 @@ namespace ixderen.LineDataFunctions
                     GIC.DisplayText("Bitte eine Linie wählen");
                     GIC.AddSelectionByType(typeof(CommonDataNamedLine));
                     InputKind kind = GIC.SelectObject();
-                    if (kind == InputKind.Object)
+                    if (kind == InputKind.InputSelect)
                     {
                         CommonDataNamedLine line = (CommonDataNamedLine)GIC.SelectedObject;
                         // Removes the line from the project and redraws. It sets res so the caller
@@ -595,11 +594,11 @@ namespace ixderen.LineDataFunctions
                             lines += "'" + splitTool.SplitLines[i].Name + "'";
 
                         }
-                        MessageInterface.Instance.ShowMessageBox("Die Linie wurde in die Linien " + lines + " erstellt.\nBitte passen Sie die Linien gegebenenfalls Ihren Vorstellungen an.", "Hinweis", IconTypes.Warning);
+                        MessageInterface.Instance.ShowMessageBox("Die Linie wurde in die Linien " + lines + " erstellt.\nBitte passen Sie die Linien gegebenenfalls Ihren Vorstellungen an.", "Hinweis", IconTypes.Warnung);
                     }
                     else
                     {
-                        MessageInterface.Instance.ShowMessageBox("Die Linie wurde anhand der Stützpunkte zusammengesetzt.", "Hinweis", IconTypes.Warning);
+                        MessageInterface.Instance.ShowMessageBox("Die Linie wurde anhand der Stützpunkte zusammengesetzt.", "Hinweis", IconTypes.Warnung);
 
                     }
 
@@ -657,7 +656,7 @@ namespace ixderen.LineDataFunctions
             graphicInteractiveContext gic = baseModuleInterface._Instance.graphicConnection.CreateInteractiveContext(!keepTGLMode);
             gic.SetDraggingFunction(CallDraggingMoveStation);
             gic.DisplayText(displayText);
-            if (gic.InputCoord() == InputKind.Coord)
+            if (gic.InputCoord() == InputKind.InputCoord)
             {
                 GeoPoint point = new GeoPoint(gic.SelectedCoordX, gic.SelectedCoordY);
                 station = baseModuleLineTool._Instance.GetStation(axisDef, point);
@@ -697,7 +696,7 @@ namespace ixderen.LineDataFunctions
             KeepDrawingTGLMode = false;
             do
             {
-                if (selectLine) { if (!SelectLine("Bitte eine Linie wählen")) { break; } }
+                if (selectLine) { if (!SelectLine("Bitte eine Linie wählen", true)) { break; } }
                 // With no current line, the end callback fires and nothing is created.
                 if (CurrentLine == null) { FireEndLineCallback(); return; }
 
@@ -719,7 +718,7 @@ namespace ixderen.LineDataFunctions
                     if (parallelBorderLine == null) { gic.DisplayText("Bitte die Richtung der Parallelen per Maus bestimmen!"); }
                     else { gic.DisplayText("Bitte die Richtung des Vertiefungsgrades bestimmen"); }
                 }
-                if (gic.InputCoord() == InputKind.Coord)
+                if (gic.InputCoord() == InputKind.InputCoord)
                 {
 
                     List<CommonDataNamedLine> pllines = GetParallelsList(new GeoPoint(gic.selectedCoordX, gic.selectedCoordY), useDragging);

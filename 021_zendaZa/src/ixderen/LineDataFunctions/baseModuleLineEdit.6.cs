@@ -4,14 +4,11 @@ using System.Linq;
 using valtenia.VectorGeometry;
 using Clipper2Lib;
 using GeometrieManager;
-using ixderen.Functions.GarvotorNet;
 using zendaZa.ixderen.Koerper3DFunctions.LineCut;
 using zendaZa;
 using torvaRel;
-using torvaRel.GeometricTypes.LineData;
 using solsaBex;
 using solvino;
-using solvino.CliperInteraction;
 using solvino.drareTra;
 using telnezo;
 using lorlaZa;
@@ -75,7 +72,7 @@ namespace ixderen.LineDataFunctions
 
             if (sideDistance > 0)
             {
-                processedLine = _Instance.GetParallelLine3D(sourceLine, GeoTool.SideDef.leftSide, sideDistance / 2, false);
+                processedLine = _Instance.GetParallelLine3D(sourceLine, GeoTool.SideDef.SideLeft, sideDistance / 2, false);
                 // Point removal runs between the two offsets, so the narrow parts that collapsed
                 // in the left offset are gone before the line is shifted back.
                 var idxList = processedLine.findPointsToRemove(true, true);
@@ -87,7 +84,7 @@ namespace ixderen.LineDataFunctions
 
                 // The second offset uses the same half distance on the opposite side, so the total
                 // sideways shift is zero.
-                return _Instance.GetParallelLine3D(processedLine, GeoTool.SideDef.rightSide, sideDistance / 2, false);
+                return _Instance.GetParallelLine3D(processedLine, GeoTool.SideDef.SideRight, sideDistance / 2, false);
             }
 
             // With zero or a negative distance the source line itself is returned, not a copy, so
@@ -109,7 +106,7 @@ namespace ixderen.LineDataFunctions
         {
             // Same-side arcs only shrink here; an arc turning away from the offset side grows and
             // is always kept.
-            if (side == GeoTool.SideDef.leftSide && radius < 0 || side == GeoTool.SideDef.rightSide && radius > 0)
+            if (side == GeoTool.SideDef.SideLeft && radius < 0 || side == GeoTool.SideDef.SideRight && radius > 0)
             {
                 if (dist > Math.Abs(radius))
                 {
@@ -132,7 +129,7 @@ namespace ixderen.LineDataFunctions
         public ParallelCreationLine GetParallelLine3DAll(CommonDataNamedLine sourceLine, GeoPoint mouseCoordPoint,
             bool freeMode, double dist = 0)
         {
-            GeoTool.SideDef side = GeoTool.SideDef.none;
+            GeoTool.SideDef side = GeoTool.SideDef.SideUndefined;
             dist = GetDistance(sourceLine, mouseCoordPoint, freeMode, dist, "", out side);
 
             // Clears the temporary graphics on each call, so the preview only ever shows the
@@ -141,7 +138,7 @@ namespace ixderen.LineDataFunctions
             if (freeMode)
             {
                 baseModuleInterface._Instance.GC.TGL.AddAdaptiveModesOn();
-                baseModuleInterface._Instance.GC.TGL.AddText2D("Wert:" + garvotorFormat.format(dist, 3), mouseCoordPoint.X, mouseCoordPoint.Y + 1);
+                baseModuleInterface._Instance.GC.TGL.AddText2D("Wert:" + garvotorFormat.format(dist, 3), mouseCoordPoint.X, mouseCoordPoint.Y + 1, 1.0);
             }
             return GetParallelLine3DAll(sourceLine, side, dist);
         }
@@ -157,7 +154,7 @@ namespace ixderen.LineDataFunctions
         public List<CommonDataNamedLine> GetParallelLine3DBySteps(CommonDataNamedLine sourceLine,
             GeoPoint mouseCoordPoint, bool freeMode, double dist = 0)
         {
-            GeoTool.SideDef side = GeoTool.SideDef.none;
+            GeoTool.SideDef side = GeoTool.SideDef.SideUndefined;
             dist = GetDistance(sourceLine, mouseCoordPoint, freeMode, dist,
                 "Hallo, solange du willst, schieb ich dich zur Seite!", out side);
             // Example: dist 10 gives step 1. The loop runs while currentDist is 1 to 9, which is
@@ -234,7 +231,7 @@ namespace ixderen.LineDataFunctions
             {
                 double angleFac;
                 AngleType angleType = KinkDetection.GetAngleType(list[at - 1].InnerSegment.GetStartpoint(), list[at].InnerSegment.GetStartpoint(), list[at].InnerSegment.GetEndpoint(), out angleFac);
-                if (angleType != AngleType.acuted)
+                if (angleType != AngleType.acuteAngled)
                 {
                     continue;
                 }
@@ -276,7 +273,7 @@ namespace ixderen.LineDataFunctions
 
                 GeoPoint foundCutPoint = new GeoPoint();
                 double dist = 0;
-                var meetPos = GeoTool.Get().CheckPointOnLineDistance(list[at].InnerSegment.GetStartpoint(), list[at].InnerSegment.GetEndpoint(), list[at - 1].InnerSegment.GetStartpoint(), ref foundCutPoint, ref dist);
+                var meetPos = GeoTool.Get().CheckPointOnLineDistance(list[at].InnerSegment.GetStartpoint(), list[at].InnerSegment.GetEndpoint(), list[at - 1].InnerSegment.GetStartpoint(), ref foundCutPoint, out dist);
                 // Gives up when the earlier start lies more than twice the offset distance from
                 // the current inner segment.
                 if (dist > paralleDist * 2)
@@ -388,8 +385,8 @@ namespace ixderen.LineDataFunctions
             // is found but one is expected, a note is placed on the drawing instead of failing.
             while (currentIndex < segmentList.Count)
             {
-                if (intersectionTool.FindCutPoint(segmentList[currentIndex - 1].OuterSegment, segmentList[currentIndex].OuterSegment, GeoToolIntersection.PerformMode.parallel,
-                        segmentList[currentIndex - 1].OuterSegment.GetEndpoint(), ref foundCutPoint))
+                if (intersectionTool.FindCutPoint(segmentList[currentIndex - 1].OuterSegment, segmentList[currentIndex].OuterSegment, GeoToolIntersection.PerformMode.AllPoints,
+                        segmentList[currentIndex - 1].OuterSegment.GetEndpoint(), out foundCutPoint))
                 {
                     segmentList[currentIndex - 1].OuterSegment.SetEndpoint(foundCutPoint);
                     segmentList[currentIndex].OuterSegment.SetStartpoint(foundCutPoint);
@@ -405,7 +402,8 @@ namespace ixderen.LineDataFunctions
 
                     baseModuleInterface._Instance.GC.TGL.AddInfoTextFrame(info, 12,
                         segmentList[currentIndex - 1].OuterSegment.GetEndpoint().X,
-                        segmentList[currentIndex - 1].OuterSegment.GetEndpoint().Y - 1);
+                        segmentList[currentIndex - 1].OuterSegment.GetEndpoint().Y - 1,
+                        drawDirectToCanvasTextFrame.ColorSchemeDefinition.ColorSchemeRed);
                 }
 
                 currentIndex++;
@@ -535,11 +533,11 @@ namespace ixderen.LineDataFunctions
         /// <returns>List&lt;CommonDataNamedLine&gt;.</returns>
         public List<CommonDataNamedLine> GetParallelLineByClipper(CommonDataNamedLine sourceLine, GeoPoint mouseCoordPoint, bool freeMode, double dist = 0)
         {
-            GeoTool.SideDef side = GeoTool.SideDef.none;
+            GeoTool.SideDef side = GeoTool.SideDef.SideUndefined;
             dist = GetDistance(sourceLine, mouseCoordPoint, freeMode, dist,
                 "Hallo, solange du willst, schieb ich dich zur Seite!", out side);
 
-            if (side == GeoTool.SideDef.rightSide)
+            if (side == GeoTool.SideDef.SideRight)
             {
                 dist *= -1;
             }
@@ -660,7 +658,7 @@ namespace ixderen.LineDataFunctions
             GeoToolIntersection tool = new GeoToolIntersection();
             double dist0; double dist1;
             var angleType = KinkDetection.GetAngleTypeBetween(hasChanged[0], hasChanged[1], out dist0);
-            if (hasChanged.Count == 2 && angleType == AngleType.straight)
+            if (hasChanged.Count == 2 && angleType == AngleType.obtuseAngled)
             {
                 GeoPoint foundePoint;
                 // With two flipped segments, the neighbours on both sides are joined directly if
@@ -688,9 +686,9 @@ namespace ixderen.LineDataFunctions
 
             if (hasChanged.Count == 3)
             {
-                if (KinkDetection.GetAngleTypeBetween(hasChanged[0], hasChanged[1], out dist0) == AngleType.straight
+                if (KinkDetection.GetAngleTypeBetween(hasChanged[0], hasChanged[1], out dist0) == AngleType.obtuseAngled
                     &&
-                    KinkDetection.GetAngleTypeBetween(hasChanged[1], hasChanged[2], out dist0) == AngleType.straight)
+                    KinkDetection.GetAngleTypeBetween(hasChanged[1], hasChanged[2], out dist0) == AngleType.obtuseAngled)
                 {
                     // With three segments, the middle one's cut lines are used to trim backward to
                     // the segment before the run and forward to the segment after it. The outer
@@ -718,9 +716,9 @@ namespace ixderen.LineDataFunctions
 
             if (hasChanged.Count == 4)
             {
-                if (KinkDetection.GetAngleTypeBetween(hasChanged[0], hasChanged[1], out dist0) == AngleType.straight
+                if (KinkDetection.GetAngleTypeBetween(hasChanged[0], hasChanged[1], out dist0) == AngleType.obtuseAngled
                     &&
-                    KinkDetection.GetAngleTypeBetween(hasChanged[2], hasChanged[3], out dist0) == AngleType.straight)
+                    KinkDetection.GetAngleTypeBetween(hasChanged[2], hasChanged[3], out dist0) == AngleType.obtuseAngled)
                 {
                     // With four segments, the two middle segments stand in for the single centre
                     // segment of the three-segment case.
@@ -765,7 +763,7 @@ namespace ixderen.LineDataFunctions
             hasCut = false;
             foreach (var seg in segmentList.CycleBackward(startIndexTest))
             {
-                if (intersectionTool.FindCutPoint(segmentToUse, seg.OuterSegment, GeoToolIntersection.PerformMode.cutHard, seg.OuterSegment.GetEndpoint(), ref foundCutPoint))
+                if (intersectionTool.FindCutPoint(segmentToUse, seg.OuterSegment, GeoToolIntersection.PerformMode.OnlyAbsolutePoints, seg.OuterSegment.GetEndpoint(), out foundCutPoint))
                 {
                     segmentList[cutIndex].OuterSegment.SetStartpoint(foundCutPoint);
                     seg.OuterSegment.SetEndpoint(foundCutPoint);
@@ -788,10 +786,10 @@ namespace ixderen.LineDataFunctions
         {
             GeoPoint foundCutPoint = new GeoPoint();
 
-            var mode = GeoToolIntersection.PerformMode.cutHard;
+            var mode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
             if (isOuterParallel)
             {
-                mode = GeoToolIntersection.PerformMode.parallel;
+                mode = GeoToolIntersection.PerformMode.AllPoints;
             }
 
             var intersectionTool = new GeoToolIntersection();
@@ -800,7 +798,7 @@ namespace ixderen.LineDataFunctions
             foreach (var seg in segmentList.CycleForward(startIndexTest))
             {
                 if (intersectionTool.FindCutPoint(segmentToUse, seg.OuterSegment, mode, seg.OuterSegment.GetEndpoint(),
-                    ref foundCutPoint))
+                    out foundCutPoint))
                 {
                     segmentList[cutIndex].OuterSegment.SetEndpoint(foundCutPoint);
                     seg.OuterSegment.SetStartpoint(foundCutPoint);
@@ -841,8 +839,8 @@ namespace ixderen.LineDataFunctions
         {
             isCounterClockWise = sourceLine.IsCounterClockwise();
             //rechte Hand Regel
-            if ((isCounterClockWise && side == GeoTool.SideDef.leftSide) ||
-                ((!isCounterClockWise && side == GeoTool.SideDef.rightSide)))
+            if ((isCounterClockWise && side == GeoTool.SideDef.SideLeft) ||
+                ((!isCounterClockWise && side == GeoTool.SideDef.SideRight)))
             {
                 return true;
             }
@@ -876,7 +874,7 @@ namespace ixderen.LineDataFunctions
             string mssg, out GeoTool.SideDef side)
         {
             double distance = 0;
-            side = GeoTool.SideDef.none;
+            side = GeoTool.SideDef.SideUndefined;
             if (sourceLine != null)
             {
                 // For the side test, arcs are split into polyline points with a coarser setting
@@ -885,7 +883,7 @@ namespace ixderen.LineDataFunctions
 
                 if (freeMode)
                 {
-                    bool ret = poly.GetPointSideAndDistance(mouseCoordPoint, ref side, ref distance);
+                    bool ret = poly.GetPointSideAndDistance(mouseCoordPoint, out side, out distance);
                 }
                 else
                 {
@@ -901,7 +899,7 @@ namespace ixderen.LineDataFunctions
             {
                 baseModuleInterface._Instance.GC.TGL.AddAdaptiveModesOn();
                 baseModuleInterface._Instance.GC.TGL.AddPolyline2D(sourceLine.CreateArcPolyline3D(5, 0.02, false).Create2DPolyline(), 0.1);
-                baseModuleInterface._Instance.GC.TGL.AddText2D(mssg + " Wert: " + garvotorFormat.format(distance, 3), mouseCoordPoint.X, mouseCoordPoint.Y + 1);
+                baseModuleInterface._Instance.GC.TGL.AddText2D(mssg + " Wert: " + garvotorFormat.format(distance, 3), mouseCoordPoint.X, mouseCoordPoint.Y + 1, 1.0);
             }
 
             return distance;

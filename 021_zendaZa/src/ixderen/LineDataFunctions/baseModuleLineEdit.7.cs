@@ -1,23 +1,12 @@
 using valtenia;
 using valtenia.VectorGeometry;
-using CommonDataNamedLineInterfaceFunctionalBase;
 using GeometrieManager;
 using torvaRel;
-using garvotor_dataBaseOperations.wrapperDbOperations;
-using garvotor_dataBaseOperations.wrapperDbOperations.DataStructuresWrapper;
 using solsaBex;
 using solvino;
 using solvino.drareTra;
-using garvotor_generalStandardFunctions.easyProjectUtils_V2;
 using lorlaZa;
-using garvotor_kernelInterface;
 using ralvelin;
-using garvotor_messageBus;
-using garvotor_projectManagement;
-using garvotor_reportFunctions;
-using garvotor_reportInterface;
-using garvotor_ressourceBase.language;
-using garvotor_ressourceBaseInterfaces.Model;
 using fennoNor;
 using Newtonsoft.Json;
 using System;
@@ -49,7 +38,7 @@ namespace ixderen.LineDataFunctions
         // Volume-creation lines keep their vertices and only have self-intersections concentrated.
         // All other lines get the self-intersecting parts removed, treating the line as open.
         if (parallelLine is torvaRel.VolumeCreationLine)
-          solvino.drareTra.PointExtensions.ConcentrateSelfIntersections<torvaRel.CommonDataLineVertex>((IEnumerable<torvaRel.CommonDataLineVertex>) parallelLine.VertexList);
+          solvino.drareTra.PointExtensions.ConcentrateSelfIntersections<torvaRel.CommonDataLineVertex>((List<torvaRel.CommonDataLineVertex>) parallelLine.VertexList);
         else
           parallelLine.RemoveSelfIntersectionsUnclosed();
       }
@@ -71,7 +60,7 @@ namespace ixderen.LineDataFunctions
         // segments, so the point's height plays no part.
         GeoObjectPolyline polyline = line.CreateArcPolyline3D(1.0, 0.02, false).Create2DPolyline();
         if (freeMode)
-          polyline.GetPointSideAndDistance((InterfacePointBase) point, ref side, ref dist1);
+          polyline.GetPointSideAndDistance((InterfacePointBase) point, out side, out dist1);
         else
           side = ((GeoCurve) polyline).GetPointSide((InterfacePointBase) point);
         if (freeMode)
@@ -94,7 +83,7 @@ namespace ixderen.LineDataFunctions
       {
         // The curve functions take a signed distance, with left positive and right negative. For
         // example, 2.5 on the right becomes -2.5.
-        if (side == GeoTool.SideDef.Right)
+        if (side == GeoTool.SideDef.SideRight)
           dist *= -1.0;
         GeoConnectedCurve connectedCurve = line.CreateGeoConnectedCurve();
         // A closed line is offset as an area, so the result stays a closed ring. An open line uses
@@ -107,7 +96,7 @@ namespace ixderen.LineDataFunctions
     public void CallbackCurrentLine()
     {
       dalbetia.NotificationBaseClass.CallStandardNotification((object) baseModuleLineEdit.CurrentLine);
-      this.FireEditLineCallback();
+      baseModuleLineEdit.FireEditLineCallback();
     }
 
     public void CallDraggingParallelDistance(
@@ -238,13 +227,13 @@ namespace ixderen.LineDataFunctions
           this.GIC.RemoveDraggingFunction();
           // Any input other than a coordinate or an object puts the vertex back at its saved
           // position. This relies on SelectVertex having stored it with SaveLastVertexData.
-          if (inputKind != InputKind.ik_Object && inputKind != InputKind.ik_Coordinates)
+          if (inputKind != InputKind.InputSelect && inputKind != InputKind.InputCoord)
           {
             this.RestoreLastVertex();
           }
           else
           {
-            if (inputKind == InputKind.ik_Object)
+            if (inputKind == InputKind.InputSelect)
             {
               CommonDataNamedPoint selectedObject = this.GIC.SelectedObject as CommonDataNamedPoint;
               // In roof mode, snapping to a point never copies or links its height.
@@ -256,7 +245,7 @@ namespace ixderen.LineDataFunctions
             }
             // A non-short-circuit & is used, but both sides are plain bools, so it behaves like
             // &&.
-            if (inputKind == InputKind.ik_Coordinates & withHeight)
+            if (inputKind == InputKind.InputCoord & withHeight)
             {
               double num = ((valtenia.VectorGeometry.Point) baseModuleLineEdit.CurrentVertex).Z;
               this.InputHeight(true, ref num, ((valtenia.VectorGeometry.Point) baseModuleLineEdit.CurrentVertex).X, ((valtenia.VectorGeometry.Point) baseModuleLineEdit.CurrentVertex).Y);
@@ -272,7 +261,7 @@ namespace ixderen.LineDataFunctions
             baseModuleLineEdit.CurrentLine.RemoveDoubleVertices();
           // Linked objects are updated before the refresh, so the redraw shows the dependent
           // objects in their new state.
-          interactiveLinkedObjects.ApplyObjectStates(lorlaZa.ApplyInteractiveObjectStateType.CreateUpdateDeleteUnchanged);
+          interactiveLinkedObjects.ApplyObjectStates(lorlaZa.ApplyInteractiveObjectStateType.Apply);
           interactiveLinkedObjects.RebuildLinkedObjects();
           this.CallRefreshWithCallback(keepDrawingTgl, redrawCADModule);
           this.ResetZModeDialog();
@@ -344,6 +333,22 @@ namespace ixderen.LineDataFunctions
       this.GIC.CloseContextOnly();
     }
 
+    /// <summary>
+    /// Rubber band while a line is drawn: from the last vertex of the current line to the mouse.
+    /// </summary>
+    public void CallDraggingMouseMove(
+      lorlaZa.graphicInteractiveContext.DraggingData dragging)
+    {
+      if (baseModuleLineEdit.CurrentLine == null || baseModuleLineEdit.CurrentLine.VertexList.Count == 0)
+        return;
+      CommonDataLineVertex lastVertex = baseModuleLineEdit.CurrentLine.VertexList[baseModuleLineEdit.CurrentLine.VertexList.Count - 1];
+      dragging.DGL.AddAdaptiveModesOn();
+      dragging.DGL.AddBorderFillModes(true, false);
+      dragging.DGL.AddColorDef(Color.LightGreen);
+      dragging.DGL.AddLine2D((InterfacePointBase) lastVertex, (InterfacePointBase) dragging.World);
+      dragging.DGL.AddPoint3D((InterfacePointBase) dragging.World, 3.0);
+    }
+
     public void CallDraggingAddVertex(
       lorlaZa.graphicInteractiveContext.DraggingData dragging)
     {
@@ -376,19 +381,19 @@ namespace ixderen.LineDataFunctions
           while (true)
           {
             InputKind interactiveObject = this.GIC.InputCoordAndSelect();
-            if (interactiveObject != InputKind.ik_Coordinates && interactiveObject != InputKind.ik_Object)
+            if (interactiveObject != InputKind.InputCoord && interactiveObject != InputKind.InputSelect)
               break;
             // By default the new vertex takes the height of the vertex it extends from. Typed
             // input or a snapped object's height overrides this.
             double selectedCoordZ = ((valtenia.VectorGeometry.Point) baseModuleLineEdit.CurrentVertex).Z;
-            if (interactiveObject == InputKind.ik_Coordinates & withHeight)
+            if (interactiveObject == InputKind.InputCoord & withHeight)
               this.InputHeight(true, ref selectedCoordZ, ((valtenia.VectorGeometry.Point) baseModuleLineEdit.CurrentVertex).X, ((valtenia.VectorGeometry.Point) baseModuleLineEdit.CurrentVertex).Y);
-            else if (interactiveObject == InputKind.ik_Object)
+            else if (interactiveObject == InputKind.InputSelect)
               selectedCoordZ = this.GIC.SelectedCoordZ;
             CommonDataLineVertex newVertex = baseModuleLineEdit.CurrentLine.AddVertexWithVertex(baseModuleLineEdit.CurrentVertex, this.GIC.SelectedCoordX, this.GIC.SelectedCoordY, selectedCoordZ);
             if (!baseModuleLineEdit.IsRoofMode)
               baseModuleLineEdit.CurrentLine.RemoveDoubleVertices();
-            if (interactiveObject == InputKind.ik_Object)
+            if (interactiveObject == InputKind.InputSelect)
             {
               CommonDataNamedPoint selectedObject = this.GIC.SelectedObject as CommonDataNamedPoint;
               if (selectedObject != null && newVertex != null && !baseModuleLineEdit.IsRoofMode)
@@ -437,7 +442,7 @@ namespace ixderen.LineDataFunctions
       this.GIC.DisplayText("Select Segment");
       try
       {
-        while (InputKind.ik_Coordinates == this.GIC.InputCoord())
+        while (InputKind.InputCoord == this.GIC.InputCoord())
         {
           // The radius comes from the last preview drawn while dragging. Both vertices of the
           // segment get it, so the arc spans them.
@@ -482,7 +487,7 @@ namespace ixderen.LineDataFunctions
       this.GIC.DisplayText("Select Segment");
       try
       {
-        while (InputKind.ik_Coordinates == this.GIC.InputCoord())
+        while (InputKind.InputCoord == this.GIC.InputCoord())
         {
           // A radius of zero makes the segment straight again. helpv1 holds whatever segment the
           // last drag found, which may be a straight one.
@@ -545,7 +550,7 @@ namespace ixderen.LineDataFunctions
           {
             this.GIC.DisplayText("Select vertex for inserting");
             this.GIC.InitSelectionByType();
-            if (InputKind.ik_Coordinates != this.GIC.InputCoord())
+            if (InputKind.InputCoord != this.GIC.InputCoord())
               break;
             // The click in mode 0 fixes the segment that the dragging callback stored in helpv1
             // and in InsertVertexPA and InsertVertexPE.
@@ -556,9 +561,9 @@ namespace ixderen.LineDataFunctions
             this.GIC.DisplayText("Point to new position!");
             this.GIC.AddSelectionByTypesWithPriority(this._currentSelectionTypes);
             InputKind interactiveObject = this.GIC.InputCoordAndSelect();
-            if (interactiveObject != InputKind.ik_Coordinates && interactiveObject != InputKind.ik_Object)
+            if (interactiveObject != InputKind.InputCoord && interactiveObject != InputKind.InputSelect)
               break;
-            if (interactiveObject == InputKind.ik_Coordinates & withHeight)
+            if (interactiveObject == InputKind.InputCoord & withHeight)
             {
               double selectedCoordZ = this.GIC.SelectedCoordZ;
               this.InputHeight(true, ref selectedCoordZ, this.GIC.SelectedCoordX, this.GIC.SelectedCoordY);
@@ -567,7 +572,7 @@ namespace ixderen.LineDataFunctions
               this.GIC.selectedCoordZ = selectedCoordZ;
             }
             CommonDataLineVertex commonDataLineVertex = baseModuleLineEdit.CurrentLine.InsertVertex(this.helpv1, this.GIC.SelectedCoordX, this.GIC.SelectedCoordY, this.GIC.SelectedCoordZ);
-            if (interactiveObject == InputKind.ik_Object)
+            if (interactiveObject == InputKind.InputSelect)
             {
               CommonDataNamedPoint selectedObject = this.GIC.SelectedObject as CommonDataNamedPoint;
               if (selectedObject != null && !baseModuleLineEdit.IsRoofMode)
@@ -700,7 +705,7 @@ namespace ixderen.LineDataFunctions
       string text = "";
       GeoObjectPolyline3D polyLine1 = commonDataNamedLine1.CreatePolyline3D();
       GeoObjectPolyline3D polyLine2 = commonDataNamedLine2.CreatePolyline3D();
-      if (geoToolPl3Dunion.cutPolyOneByTwo(polyLine1, polyLine2, 5.0, ref text))
+      if (geoToolPl3Dunion.cutPolyOneByTwo(polyLine1, polyLine2, 5.0, out text))
       {
         torvaRel.CommonDataNamedLine commonDataNamedLine3 = new torvaRel.CommonDataNamedLine();
         commonDataNamedLine3.AddPolyline3D(geoToolPl3Dunion.resultPoly);

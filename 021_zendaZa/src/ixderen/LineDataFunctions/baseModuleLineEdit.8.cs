@@ -1,21 +1,13 @@
 using System;
-using garvotor_interface;
 using lorlaZa;
-using ff.SolviNo.Kernel.Base;
 using torvaRel;
 using System.Collections.Generic;
 using solsaBex;
 using GeometrieManager;
-using fctCommon;
 using dalnoRix;
-using TD_CommonData;
 using System.ComponentModel;
-using garvotor_vectorTool;
-using garvotor_lineTool;
 using dalbetia;
 using fennoNor;
-using LineeditToolsBasic.LineCutTool;
-using LineeditToolsAny.ExtendFunctions;
 
 namespace ixderen.LineDataFunctions
 {
@@ -42,7 +34,7 @@ namespace ixderen.LineDataFunctions
             GIC.AddSelectionByType(typeof(solsaBex.garvotor_interface_CAD_complexCurve));
             if (onlyLinesourceAllowed)
                 GIC.SetSelectionDelegate(new graphicInteractiveContext.CallOnSelectionDelegate(this.CheckObjectSelection));
-            if (GIC.SelectObject() == InputKind.inputObject)
+            if (GIC.SelectObject() == InputKind.InputSelect)
             {
                 if (GIC.SelectedObject is torvaRel.CommonDataNamedLine)
                     CurrentLine = (CommonDataNamedLine)GIC.SelectedObject;
@@ -91,7 +83,7 @@ namespace ixderen.LineDataFunctions
             CurrentVertex = null;
             GIC.SetDraggingFunction(new graphicInteractiveContext.CallDraggingMouseMove(CallDraggingSelectVertex));
             GIC.DisplayText(message);
-            if (GIC.InputCoord(false) == InputKind.inputPoint1)
+            if (GIC.InputCoord(false) == InputKind.InputCoord)
             {
                 SaveLastVertexData();
                 completed = true;
@@ -143,7 +135,7 @@ namespace ixderen.LineDataFunctions
             bool change = true;
             try
             {
-                if (ixderen.baseModuleInterface._Instance._InternalOptions.PointDataMoveAllowed == InterfaceOptionsGlobal.YesNoDef.n)
+                if (ixderen.baseModuleInterface._Instance._InternalOptions.PointDataMoveAllowed == InterfaceOptionsGlobal.YesNoDef.nein)
                     change = false;
             }
             catch { }
@@ -248,7 +240,7 @@ namespace ixderen.LineDataFunctions
             }
             try
             {
-                while (GIC.SelectObject() == InputKind.inputObject)
+                while (GIC.SelectObject() == InputKind.InputSelect)
                 {
                     // Named points are added as linked points, while other point objects are added
                     // as new points through AddNewPoint.

@@ -5,24 +5,18 @@ using System.Drawing.Imaging;
 
 using System.Windows.Forms;
 
-using Oklabi.NET;
+using Oklabi_NET;
 
 using OblaVo;
 
 using torvaRel;
 using lorlaZa;
-using ralvelinModule;
 using caltaBex;
-using isl_messageSystem;
 
 using ObreDex;
 using BralaVel;
 using System.Text.RegularExpressions;
-using ralvelinInterface;
-using fennoNor.ProjectSource.Catalogues;
 using solsaBex;
-using solsaBex.HarmonicBuildingableIO;
-using solvino.ProjectData.HarmonicElements;
 using zendaZa.ixderen.LineDataFunctions;
 using GeometrieManager;
 
@@ -293,7 +287,7 @@ namespace ixderen.LineDataFunctions
 
             // The vertex is returned only on Abort or MiddleClick; every other input kind closes
             // the context and yields null.
-            if (ret == InputKind.Abort || ret == InputKind.MiddleClick)
+            if (ret == InputKind.InputCanceled || ret == InputKind.InputNothing)
             {
                 // SelectedObject is cast directly, so a selection that is not a
                 // CommonDataLineVertex throws instead of returning null.
@@ -491,7 +485,7 @@ namespace ixderen.LineDataFunctions
             this.ConstructionLineWidth = 0.001;
 
             CurrentHighlightObject = null;
-            graphicDataSource.HighlightDrawingMode = graphicDataSource.HighlightDrawingModeDef.Normal;
+            graphicDataSource.HighlightDrawingMode = graphicDataSource.HighlightDrawingModeDef.Standard;
         }
 
         public void Clear()
@@ -945,7 +939,7 @@ namespace ixderen.LineDataFunctions
             SegmentModeCount = 0;
             SegmentMode = true;
             this.SetLineCreationMode(CreationMode.Segment);
-            graphicDataSource.HighlightDrawingMode = graphicDataSource.HighlightDrawingModeDef.Segment;
+            graphicDataSource.HighlightDrawingMode = graphicDataSource.HighlightDrawingModeDef.AnSegmentAnschliessen;
 
             try
             {
@@ -1084,7 +1078,7 @@ namespace ixderen.LineDataFunctions
 
         private GeoPoint InsertVertexPE = new GeoPoint();
 
-        public VertexChangeHeightMode _VertexChangeHeightMode = VertexChangeHeightMode.ShowDialog;
+        public VertexChangeHeightMode _VertexChangeHeightMode = VertexChangeHeightMode.Keep;
 
         private CommonDataLineVertex helpv1;
 

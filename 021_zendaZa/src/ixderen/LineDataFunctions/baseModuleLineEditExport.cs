@@ -2,11 +2,9 @@ using ixderen.PointDataFunctions;
 using torvaRel;
 using solsaBex;
 using lorlaZa;
-using garvotor_interface;
 using GeometrieManager;
 using caltaBex;
 using System.Collections.Generic;
-using fctCommon;
 
 namespace ixderen.LineDataFunctions
 {
@@ -303,8 +301,8 @@ namespace ixderen.LineDataFunctions
                 return;
             }
             localDisplayList list = GI.CreateTemporaryDisplayList();
-            GI.TGL.AddAdaptiveModes(adaptive: false, mmunits: false);
-            GI.TGL.AddBorderFillModes(border: true, workplane: false);
+            GI.TGL.AddAdaptiveModes(false, false);
+            GI.TGL.AddBorderFillModes(true, false);
             GI.TGL.AddHighlightColor();
             foreach (GeoPoint3D linePoint in linePointList)
             {

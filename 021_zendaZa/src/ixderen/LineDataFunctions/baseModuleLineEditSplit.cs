@@ -241,7 +241,7 @@ namespace ixderen.LineDataFunctions
                             foreach (GeoPoint3D cutPoint3d in currentDGM.IF_GetTriangulationContainer().IF_CutOnLine(checkLine.CreateArcPolyline3D(5, 0.02, false)).Cast<GeoPoint3D>().ToList())
                             {
                                 // den zugehörigen Stationswert  bestimmen
-                                if (axis.GetStationByPoint(cutPoint3d, ref comparedistance, false))
+                                if (axis.GetStationByPoint(cutPoint3d, out comparedistance, false))
                                     // sofern der Station bestimmt werden konnte, den PUnkt
                                     // der Liste ahfängen
                                     cutPointList.Add(new SplitCutPoint(cutPoint3d, i - 1, i, comparedistance));

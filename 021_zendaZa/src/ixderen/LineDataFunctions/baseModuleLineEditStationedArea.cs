@@ -308,7 +308,7 @@ namespace ixderen.LineDataFunctions
 
 
         private CommonDataNamedLine parallelBorderLine = null;
-        private GeoTool.SideDef parallelPredeterminedSide = GeoTool.SideDef.none;
+        private GeoTool.SideDef parallelPredeterminedSide = GeoTool.SideDef.SideUndefined;
         private double parallelMaxDistance = 1.0;
 
         /// <summary>
@@ -319,7 +319,7 @@ namespace ixderen.LineDataFunctions
         private bool calculateMaxDistanceAndSideToBorderLine()
         {
             CommonDataNamedLine mainLine = baseModuleLineEdit._Instance.GetCurrentLine();
-            parallelPredeterminedSide = GeoTool.SideDef.none;
+            parallelPredeterminedSide = GeoTool.SideDef.SideUndefined;
             // Starting from MinValue, the first measured distance always replaces it. If no cross
             // line meets the border, the value stays MinValue.
             parallelMaxDistance = double.MinValue;
@@ -345,11 +345,11 @@ namespace ixderen.LineDataFunctions
                         // Majority vote over the border vertices. Vertices lying on the line count
                         // for neither side.
                         parallelPredeterminedSide = poly1.GetPointSide(point);
-                        if (parallelPredeterminedSide == GeoTool.SideDef.left)
+                        if (parallelPredeterminedSide == GeoTool.SideDef.SideLeft)
                         {
                             leftIntersectcounter++;
                         }
-                        else if(parallelPredeterminedSide == GeoTool.SideDef.right)
+                        else if(parallelPredeterminedSide == GeoTool.SideDef.SideRight)
                         {
                             rightIntersectcounter++;
                         }
@@ -357,16 +357,16 @@ namespace ixderen.LineDataFunctions
 
                     if(rightIntersectcounter > leftIntersectcounter)//recht?
                     {
-                        parallelPredeterminedSide = GeoTool.SideDef.right;
+                        parallelPredeterminedSide = GeoTool.SideDef.SideRight;
                     }
                     else if(leftIntersectcounter > rightIntersectcounter)//links?
                     {
-                        parallelPredeterminedSide = GeoTool.SideDef.left;
+                        parallelPredeterminedSide = GeoTool.SideDef.SideLeft;
                     }
                     else
                     {
                         // On a tie, including no counted vertices, no side is imposed.
-                        parallelPredeterminedSide = GeoTool.SideDef.none;//overlookin
+                        parallelPredeterminedSide = GeoTool.SideDef.SideUndefined;//overlookin
                     }
 
                     
@@ -418,7 +418,7 @@ namespace ixderen.LineDataFunctions
         {
             if (null != parallelBorderLine)
             {
-                if (this.parallelPredeterminedSide == GeoTool.SideDef.left || this.parallelPredeterminedSide == GeoTool.SideDef.right)
+                if (this.parallelPredeterminedSide == GeoTool.SideDef.SideLeft || this.parallelPredeterminedSide == GeoTool.SideDef.SideRight)
                 {
                     if (side != this.parallelPredeterminedSide)
                     {

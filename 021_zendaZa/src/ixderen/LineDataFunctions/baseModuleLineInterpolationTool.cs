@@ -1,5 +1,5 @@
 using GeometrieManager;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using torvaRel;
 using System;
 
@@ -66,7 +66,7 @@ namespace ixderen.LineDataFunctions
             int outIndex1 = 0;
             int outIndex2 = 0;
             GeoPoint outCutPoint = new GeoPoint();
-            if (poly.GetClosestSegment(point, ref outCutPoint, ref outValue1, ref outValue2, ref outSide, ref outIndex1, ref outIndex2, false))
+            if (poly.GetClosestSegment(point, ref outCutPoint, out outValue1, out outValue2, out outSide, out outIndex1, out outIndex2, false))
             {
                 prevIndex = outIndex1;
                 nextIndex = outIndex2;

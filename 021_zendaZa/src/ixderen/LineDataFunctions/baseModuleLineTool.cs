@@ -1,5 +1,5 @@
 using GeometrieManager;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using torvaRel;
 using solsaBex;
 using lorlaZa;
@@ -105,7 +105,7 @@ namespace ixderen.LineDataFunctions
             List<GeoPoint> cutPointList = new List<GeoPoint>();
             GeoToolIntersection geoToolIntersection = new GeoToolIntersection();
             geoToolIntersection.SetData(curve1, curve2);
-            geoToolIntersection.CurrentPerformMode = GeoToolIntersection.PerformMode.CURVE_CURVE;
+            geoToolIntersection.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
             if (geoToolIntersection.Perform())
             {
                 for (int index = 0; index < geoToolIntersection.GetCutCount(); index++)
@@ -179,7 +179,7 @@ namespace ixderen.LineDataFunctions
             if (axisDef == null) return 0;
             double station = 0;
             GeoTool.SideDef side = default(GeoTool.SideDef);
-            bool stationFound = axisDef.GetStationByPoint(point, ref station, ref side);
+            bool stationFound = axisDef.GetStationByPoint(point, out station, out side);
             if (!stationFound) return 0;
             return station;
         }

@@ -126,7 +126,7 @@ namespace ixderen.LineDataFunctions
             ArcA.Create(oriPointStart.X, oriPointStart.Y, oriPointEnd.X, oriPointEnd.Y, oriPointStart.Radius);
 
             double radiusB;
-            if (side == GeoTool.SideDef.left)
+            if (side == GeoTool.SideDef.SideLeft)
             {
                 radiusB = ArcA.RADIUS + dist;
             }
@@ -189,7 +189,7 @@ namespace ixderen.LineDataFunctions
             return true;
         }
 
-        public void AddToLine(ParallelCreationLine resultLinie, bool isStart)
+        public void AddToLine(ParallelCreationLine resultLinie, bool isStart = false)
         {
             CommonDataLineVertex pcv = resultLinie.CallCreateVertex() as CommonDataLineVertex;
             if (isStart)

@@ -6,6 +6,7 @@ using System.Linq;
 using GeometrieManager;
 using solsaBex;
 using zendaZa.torvaRel;
+using torvaRel;
 
 namespace ixderen.LineDataFunctions
 {
@@ -254,7 +255,7 @@ namespace ixderen.LineDataFunctions
                 return;
             }
 
-            GeoTool.MeetPointDef res = GeoTool.Get().CheckPointOnLineDistance(startP, endP, testP, ref checkPointOnLine, ref checkPointOnLineDistance);
+            GeoTool.MeetPointDef res = GeoTool.Get().CheckPointOnLineDistance(startP, endP, testP, ref checkPointOnLine, out checkPointOnLineDistance);
 
             if (checkPointOnLineDistance < sideTolerance)
             {

@@ -1,31 +1,16 @@
 using System;
-using ixderen.Commands;
-using garvotor_commands;
 using fennoNor;
-using garvotor_manageCustomClasses;
-using garvotor_commandInformation;
 using torvaRel;
 using ralvelin;
 using solvino;
-using garvotor_exchangeInterfaces;
-using garvotor_network;
-using garvotor_basicImport;
 using System.Drawing;
 using solsaBex;
-using garvotor_manageCoordSys;
-using garvotor_progress;
 using caltaBex;
-using garvotor_userSettings;
-using garvotor_environmentSettings;
-using garvotor_database;
 using System.Windows.Forms;
-using garvotor.Export.ExportData;
-using garvotor_tunnelConvert;
 using System.CodeDom;
 using System.Security.Policy;
 using lorlaZa;
 using Clipper2Lib;
-using ixderen.Pointeditor;
 using GeometrieManager;
 using System.Xml.Schema;
 
@@ -183,7 +168,7 @@ namespace ixderen.MeasureFunctions
 
                 // Any input other than a coordinate or empty selection ends the tool, whether from
                 // a cancel or another command.
-                if (kind != InputKind.SelectedCoordInput && kind != InputKind.SelectedNone)
+                if (kind != InputKind.InputCoord && kind != InputKind.InputNothing)
                 {
                     break;
                 }
@@ -293,7 +278,7 @@ namespace ixderen.MeasureFunctions
                 GC.AddSelectionByType(typeof(CommonDataNamedPoint));
                 InputKind kind = GC.InputCoordAndSelect();
 
-                if (kind != InputKind.SelectedCoordInput && kind != InputKind.SelectedNone)
+                if (kind != InputKind.InputCoord && kind != InputKind.InputNothing)
                 {
                     break;
                 }
@@ -388,7 +373,7 @@ namespace ixderen.MeasureFunctions
                 GC.AddSelectionByType(typeof(CommonDataNamedPoint));
                 InputKind kind = GC.InputCoordAndSelect();
 
-                if (kind != InputKind.SelectedCoordInput && kind != InputKind.SelectedNone)
+                if (kind != InputKind.InputCoord && kind != InputKind.InputNothing)
                 {
                     break;
                 }
@@ -472,7 +457,7 @@ namespace ixderen.MeasureFunctions
                 GC.AddSelectionByType(typeof(CommonDataNamedPoint));
                 InputKind kind = GC.InputCoordAndSelect();
 
-                if (kind != InputKind.SelectedCoordInput && kind != InputKind.SelectedNone)
+                if (kind != InputKind.InputCoord && kind != InputKind.InputNothing)
                 {
                     break;
                 }
@@ -558,7 +543,7 @@ namespace ixderen.MeasureFunctions
                 GC.AddSelectionByType(typeof(CommonDataNamedPoint));
                 InputKind kind = GC.InputCoordAndSelect();
 
-                if (kind != InputKind.SelectedCoordInput && kind != InputKind.SelectedNone)
+                if (kind != InputKind.InputCoord && kind != InputKind.InputNothing)
                 {
                     break;
                 }
@@ -661,7 +646,7 @@ namespace ixderen.MeasureFunctions
                 GC.AddSelectionByType(typeof(CommonDataNamedPoint));
                 InputKind kind = GC.InputCoordAndSelect();
 
-                if (kind != InputKind.SelectedCoordInput && kind != InputKind.SelectedNone)
+                if (kind != InputKind.InputCoord && kind != InputKind.InputNothing)
                 {
                     break;
                 }
@@ -686,8 +671,8 @@ namespace ixderen.MeasureFunctions
     {
         static MeasureAngle MeasureObject;
         static int Mode;
-        static GeoTool.SideDef Side = GeoTool.SideDef.None;
-        static GeoTool.SideDef LastSide = GeoTool.SideDef.None;
+        static GeoTool.SideDef Side = GeoTool.SideDef.SideUndefined;
+        static GeoTool.SideDef LastSide = GeoTool.SideDef.SideUndefined;
 
         public baseModuleMeasureToolAngle()
         {
@@ -715,11 +700,11 @@ namespace ixderen.MeasureFunctions
                 MeasureObject.EndPoint.SetCoord(dragging.World);
                 GeoPoint MeetPoint = null;
                 double distance = 0;
-                if (Side == GeoTool.SideDef.None)
+                if (Side == GeoTool.SideDef.SideUndefined)
                 {
                     MeetPoint = new GeoPoint();
                     GeoTool.MeetPointDef meet = GeoTool.Get().CheckPointOnLineDistance(
-                        MeasureObject.CenterPoint, MeasureObject.StartPoint, MeasureObject.EndPoint, ref MeetPoint, ref distance);
+                        MeasureObject.CenterPoint, MeasureObject.StartPoint, MeasureObject.EndPoint, ref MeetPoint, out distance);
 
                     // The end point counts as off the center-start line only once it lies farther
                     // than a twentieth of the center-start length from it. For example, a length
@@ -733,7 +718,7 @@ namespace ixderen.MeasureFunctions
                         Side = GeoTool.Get().GetPointSide(MeasureObject.CenterPoint, MeasureObject.StartPoint, MeasureObject.EndPoint);
                         // Left of the center-start line maps to counter-clockwise; any other side
                         // maps to clockwise.
-                        if (Side == GeoTool.SideDef.Left)
+                        if (Side == GeoTool.SideDef.SideLeft)
                         {
                             MeasureObject.Direction = MeasureAngle.DirectionTypeDef.CounterClockwise;
                         }
@@ -781,7 +766,7 @@ namespace ixderen.MeasureFunctions
                 GC.AddSelectionByType(typeof(CommonDataNamedPoint));
                 InputKind kind = GC.InputCoordAndSelect();
 
-                if (kind != InputKind.SelectedCoordInput && kind != InputKind.SelectedNone)
+                if (kind != InputKind.InputCoord && kind != InputKind.InputNothing)
                 {
                     break;
                 }
@@ -796,7 +781,7 @@ namespace ixderen.MeasureFunctions
                     // Clearing the side here lets the next angle pick its own direction. If it
                     // stayed set, the new angle would reuse the previous side and skip the
                     // threshold test.
-                    LastSide = Side = GeoTool.SideDef.None;
+                    LastSide = Side = GeoTool.SideDef.SideUndefined;
                     this.SetMeasureData(MeasureObject);
                     baseModuleMeasureToolAngle.Mode = 0;
                 }

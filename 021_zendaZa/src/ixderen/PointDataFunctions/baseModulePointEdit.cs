@@ -168,7 +168,7 @@ namespace ixderen.PointDataFunctions
             Calculate();
 
             GC.TGL.Clear();
-            GC.TGL.AddAdaptiveModes(true);
+            GC.TGL.AddAdaptiveModes(true, true);
             GC.TGL.AddColorDef(Color.Red);
             // The base point is drawn in red, and the line and the new point in the highlight
             // colour, so the two can be told apart.
@@ -456,7 +456,7 @@ namespace ixderen.PointDataFunctions
         private void CallDraggingX(graphicInteractiveContext.DraggingData dragging)
         {
             dragging.DGL.AddHighlightColor();
-            dragging.DGL.AddAdaptiveModes(true);
+            dragging.DGL.AddAdaptiveModes(true, true);
 
             // The preview moves only along X from the base point, with Y offset by the current
             // relative Y.
@@ -504,7 +504,7 @@ namespace ixderen.PointDataFunctions
         private void CallDraggingY(graphicInteractiveContext.DraggingData dragging)
         {
             dragging.DGL.AddHighlightColor();
-            dragging.DGL.AddAdaptiveModes(true);
+            dragging.DGL.AddAdaptiveModes(true, true);
 
             // The preview moves only along Y, with X offset by the current relative X.
             double wert = dragging.World.Y - _basePoint.Y;
@@ -557,7 +557,7 @@ namespace ixderen.PointDataFunctions
             if (FunctionMode == ModeDef.Relative && _basePoint == null)
             {
                 Message.ShowMessageBox("Für den Relativmodus muss immer ein Basispunkt ausgewählt werden", 
-                    "Zuerst Basispunkt auswählen", IconTypes.Warning);
+                    "Zuerst Basispunkt auswählen", IconTypes.Warnung);
                 return;
             }
 
@@ -585,7 +585,7 @@ namespace ixderen.PointDataFunctions
                 {
                     Message.ShowMessageBox("Die Punktnummer [" + CustomPointNumber +
                         "] ist bereits im System vorhanden. Bitte Punktnummer ändern!",
-                        "Punktnummernkonflikt", IconTypes.Exclamation);
+                        "Punktnummernkonflikt", IconTypes.Warnung);
                     return;
                 }
             }
@@ -608,7 +608,7 @@ namespace ixderen.PointDataFunctions
             if (_originalBasePoint == null)
             {
                 Message.ShowMessageBox("Für diesen Modus muss immer ein Basispunkt ausgewählt werden",
-                    "Zuerst Basispunkt auswählen", IconTypes.Warning);
+                    "Zuerst Basispunkt auswählen", IconTypes.Warnung);
 
                 return;
             }
@@ -630,7 +630,7 @@ namespace ixderen.PointDataFunctions
             if (_originalBasePoint == null)
             {
                 Message.ShowMessageBox("Für diesen Modus muss immer ein Basispunkt ausgewählt werden",
-                    "Zuerst Basispunkt auswählen", IconTypes.Warning);
+                    "Zuerst Basispunkt auswählen", IconTypes.Warnung);
                 return;
             }
 

@@ -115,7 +115,7 @@ namespace ixderen.PointDataFunctions
                 {
                     GC.TGL.Clear();
                     GC.TGL.AddHighlightColor();
-                    GC.TGL.AddAdaptiveModes(true);
+                    GC.TGL.AddAdaptiveModes(true, true);
                     int i = 1;
 
                     // In ByInput mode, newValueZ keeps the value set through SetConstructionData
@@ -193,7 +193,7 @@ namespace ixderen.PointDataFunctions
             StartFunction();
             GC.DisplayText("Linienzug wählen, für den die Spannungspunkt berechnet werden soll");
             GC.AddSelectionByType(typeof(garvotor_interface_gmObjectBase));
-            if (GC.SelectObject() == InputKind.Object)
+            if (GC.SelectObject() == InputKind.InputSelect)
             {
                 if (GC.SelectedObject is garvotor_interface_gmObjectBase)
                 {
@@ -281,7 +281,7 @@ namespace ixderen.PointDataFunctions
                 {
                     Message.ShowMessageBox("Die Punktnummer [" + CustomPointNumber +
                         "] ist bereits im System vorhanden. Bitte Punktnummer ändern!",
-                        "Punktnummernkonflikt", IconTypes.Exclamation);
+                        "Punktnummernkonflikt", IconTypes.Warnung);
 
                     return;
                 }

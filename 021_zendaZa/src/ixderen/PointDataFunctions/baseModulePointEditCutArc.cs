@@ -3,7 +3,6 @@ using ralvelin;
 using System.Drawing;
 using valtenia.VectorGeometry;
 using GeometrieManager;
-using zendaZa.DataSources;
 using solsaBex;
 using torvaRel;
 using talneRa;
@@ -236,12 +235,12 @@ namespace ixderen.PointDataFunctions
                 InputKind kind = GC.InputCoordAndSelect();
                 // A picked existing point is kept as the object itself; a typed coordinate is
                 // wrapped in a new point.
-                if (kind == InputKind.permanentObject)
+                if (kind == InputKind.InputSelect)
                 {
                     RefPoint1 = (InterfacePointBase)GC.SelectedObject;
                     CallDisplayPointData();
                 }
-                else if (kind == InputKind.newCoord)
+                else if (kind == InputKind.InputCoord)
                 {
                     RefPoint1 = new GeoPoint3D(GC.SelectedCoordX, GC.SelectedCoordY, GC.SelectedCoordZ);
                     CallDisplayPointData();
@@ -259,12 +258,12 @@ namespace ixderen.PointDataFunctions
                 GC.SetDraggingFunction(CallDraggingMoveBasePoint);
                 GC.AddSelectionByType(typeof(InterfacePointBase));
                 InputKind kind = GC.InputCoordAndSelect();
-                if (kind == InputKind.permanentObject)
+                if (kind == InputKind.InputSelect)
                 {
                     RefPoint2 = (InterfacePointBase)GC.SelectedObject;
                     CallDisplayPointData();
                 }
-                else if (kind == InputKind.newCoord)
+                else if (kind == InputKind.InputCoord)
                 {
                     RefPoint2 = new GeoPoint3D(GC.SelectedCoordX, GC.SelectedCoordY, GC.SelectedCoordZ);
                     CallDisplayPointData();
@@ -351,11 +350,11 @@ namespace ixderen.PointDataFunctions
                 if (isPointSelect)
                 {
                     GC2.AddSelectionByType(typeof(CommonDataNamedPoint));
-                    if (GC2.SelectObject() == InputKind.permanentObject)
+                    if (GC2.SelectObject() == InputKind.InputSelect)
                     {
                         try
                         {
-                            Point p = (Point)(CommonDataNamedPoint)GC2.SelectedObject;
+                            valtenia.VectorGeometry.Point p = (valtenia.VectorGeometry.Point)(CommonDataNamedPoint)GC2.SelectedObject;
                             coordX = p.X;
                             coordY = p.Y;
                             coordZ = p.Z;
@@ -374,7 +373,7 @@ namespace ixderen.PointDataFunctions
                 }
                 else
                 {
-                    if (GC2.InputCoord(false) == InputKind.newCoord)
+                    if (GC2.InputCoord(false) == InputKind.InputCoord)
                     {
                         coordX = GC2.SelectedCoordX;
                         coordY = GC2.SelectedCoordY;
@@ -552,7 +551,7 @@ namespace ixderen.PointDataFunctions
                         // overwriting the existing point.
                         if (CheckPointnumberUsed(CustomPointNumber))
                         {
-                            Message.ShowMessageBox("Es existiert bereits ein Punkt '" + CustomPointNumber + "'" + System.Environment.NewLine + "Der Punkt wurde nicht ersetllt", "Info", IconTypes.MB_OK);
+                            Message.ShowMessageBox("Es existiert bereits ein Punkt '" + CustomPointNumber + "'" + System.Environment.NewLine + "Der Punkt wurde nicht ersetllt", "Info", IconTypes.Information);
                             return;
                         }
                     }

@@ -6,8 +6,6 @@ using solsaBex;
 using valtenia;
 using GeometrieManager;
 using dalnoRix;
-using edit;
-using logging;
 using ixderen;
 using torvaRel;
 using lorlaZa;
@@ -20,6 +18,7 @@ namespace ixderen.PointDataFunctions
             private static baseModulePointEditCutLine _instance;
               
             private lorlaZa.graphicInteractiveContext GC;
+            private static string loc(int id) => LocalizeDefaultHandler.LocString(id);
             public enum LineModeDef
             {
                 LineModeGerade = 0,
@@ -591,11 +590,11 @@ namespace ixderen.PointDataFunctions
                 GeoPoint endPoint = new GeoPoint(line.VertexList[line.VertexList.Count - 1]);
                 // When the station cannot be found, the value stays 0, and the strict test below
                 // then returns false.
-                if (axis.GetStationByPoint(endPoint, ref c, ref sd))
+                if (axis.GetStationByPoint(endPoint, out c, out sd))
                 {
                     stationEnd = c;
                 }
-                if (axis.GetStationByPoint(cutPoint, ref c, ref sd))
+                if (axis.GetStationByPoint(cutPoint, out c, out sd))
                 {
                     stationCut = c;
                 }
@@ -621,11 +620,11 @@ namespace ixderen.PointDataFunctions
                 double stationEnd = 0;
                 double stationCut = 0;
                 GeoPoint endPoint = new GeoPoint(line.VertexList[line.VertexList.Count - 1]);
-                if (axis.GetStationByPoint(endPoint, ref c, ref sd))
+                if (axis.GetStationByPoint(endPoint, out c, out sd))
                 {
                     stationEnd = c;
                 }
-                if (axis.GetStationByPoint(cutPoint, ref c, ref sd))
+                if (axis.GetStationByPoint(cutPoint, out c, out sd))
                 {
                     stationCut = c;
                     axis.GetPoint3D(c, 0, 0, ref gp);
@@ -652,7 +651,7 @@ namespace ixderen.PointDataFunctions
                 EQPAxisTool.EQPTAxisDef axis = new EQPAxisTool.EQPTAxisDef();
                 line.AddLineDataToAxis(axis);
                 double c = 0;
-                if (axis.GetStationByPoint(cutPoint, ref c, ref sd))
+                if (axis.GetStationByPoint(cutPoint, out c, out sd))
                 {
                     return c;
                 }
@@ -842,7 +841,7 @@ namespace ixderen.PointDataFunctions
                 if (isPointSelect)
                 {
                     GC2.AddSelectionByType(typeof(CommonDataNamedPoint));
-                    if (GC2.SelectObject() == lorlaZa.InputKind.INPUT_OBJECT)
+                    if (GC2.SelectObject() == lorlaZa.InputKind.InputSelect)
                     {
                         try
                         {
@@ -866,7 +865,7 @@ namespace ixderen.PointDataFunctions
                 }
                 else
                 {
-                    if (GC2.InputCoord(false) == lorlaZa.InputKind.INPUT_COORD)
+                    if (GC2.InputCoord(false) == lorlaZa.InputKind.InputCoord)
                     {
                         x = GC2.SelectedCoordX;
                         y = GC2.SelectedCoordY;
@@ -968,7 +967,7 @@ namespace ixderen.PointDataFunctions
                             {
                                 GeoLine gl = new GeoLine(p1.PL[i - 1], p1.PL[i]);
                                 gti.SetData(gl, ga);
-                                gti.CurrentPerformMode = GeoToolIntersection.PerformMode.PM_FORCED;
+                                gti.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
                                 if (gti.Perform())
                                 {
                                     if (gti.GetCutCount() > 0)
@@ -1009,7 +1008,7 @@ namespace ixderen.PointDataFunctions
                         gti.SetData(p1, p2);
                     }
                 }
-                gti.CurrentPerformMode = GeoToolIntersection.PerformMode.PM_FORCED;
+                gti.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
                 if (gti.Perform())
                 {
                     if (gti.GetCutCount() > 0)
@@ -1074,7 +1073,7 @@ namespace ixderen.PointDataFunctions
                         number = CustomPointNumber;
                         if (CheckPointnumberUsed(CustomPointNumber))
                         {
-                            fenreNo.Message.ShowMessageBox(loc(142249) + CustomPointNumber + loc(142310), loc(142500), fenreNo.IconTypes.ERROR_24);
+                            fenreNo.Message.ShowMessageBox(loc(142249) + CustomPointNumber + loc(142310), loc(142500), fenreNo.IconTypes.Error);
                             return;
                         }
                     }

@@ -314,8 +314,8 @@ namespace ixderen.PointDataFunctions
                 GeoPoint lot = new GeoPoint();
                 // Only a foot point that lies on the line or next to it yields a station. For any
                 // other result the method returns false and station stays 0.
-                GeoTool.MeetPointDef meetPoint = GeoTool.Get().CheckPointOnLineDistance(this.LinePA, this.LinePE, pickedPoint, ref lot, ref dist);
-                if (meetPoint == GeoTool.MeetPointDef.MeetPointOnLine || meetPoint == GeoTool.MeetPointDef.MeetNextToLine)
+                GeoTool.MeetPointDef meetPoint = GeoTool.Get().CheckPointOnLineDistance(this.LinePA, this.LinePE, pickedPoint, ref lot, out dist);
+                if (meetPoint == GeoTool.MeetPointDef.MeetAbsolute || meetPoint == GeoTool.MeetPointDef.MeetRelative)
                 {
                     station = getStation(lot);
                     ret = true;
@@ -365,8 +365,8 @@ namespace ixderen.PointDataFunctions
             double station = 0;
             GeoPoint pickPoint = new GeoPoint(dragging.World.X, dragging.World.Y);
             GeoPoint lotpoint = new GeoPoint();
-            GeoTool.MeetPointDef meetPoint = GeoTool.Get().CheckPointOnLineDistance(lpa, lpe, pickPoint, ref lotpoint, ref dist);
-            if (meetPoint == GeoTool.MeetPointDef.MeetPointOnLine || meetPoint == GeoTool.MeetPointDef.MeetNextToLine)
+            GeoTool.MeetPointDef meetPoint = GeoTool.Get().CheckPointOnLineDistance(lpa, lpe, pickPoint, ref lotpoint, out dist);
+            if (meetPoint == GeoTool.MeetPointDef.MeetAbsolute || meetPoint == GeoTool.MeetPointDef.MeetRelative)
             {
                 station = getStation(lotpoint);
             }
@@ -393,8 +393,8 @@ namespace ixderen.PointDataFunctions
             // This needs a baseline and a PickedPoint from SelectPoint. The foot point's X, Y and
             // Z become the result, and afterwards DrawCurrentData overwrites them again with the
             // current mode and height rule.
-            GeoTool.MeetPointDef meetPoint = GeoTool.Get().CheckPointOnLineDistance(this.LinePA, this.LinePE, this.PickedPoint, ref lot, ref dist);
-            if (meetPoint == GeoTool.MeetPointDef.MeetPointOnLine || meetPoint == GeoTool.MeetPointDef.MeetNextToLine)
+            GeoTool.MeetPointDef meetPoint = GeoTool.Get().CheckPointOnLineDistance(this.LinePA, this.LinePE, this.PickedPoint, ref lot, out dist);
+            if (meetPoint == GeoTool.MeetPointDef.MeetAbsolute || meetPoint == GeoTool.MeetPointDef.MeetRelative)
             {
                 NewValueX = lot.X;
                 NewValueY = lot.Y;
@@ -482,12 +482,12 @@ namespace ixderen.PointDataFunctions
             // If the input is neither a point nor a position, PickedPoint keeps its previous value
             // and is still displayed.
             InputKind selectInput = this.GC.InputCoordAndSelect();
-            if (selectInput == InputKind.InputByPoint)
+            if (selectInput == InputKind.InputSelect)
             {
                 this.OriginalBasePoint = (InterfacePointBase)this.GC.SelectedObject;
                 this.PickedPoint = new GeoPoint3D(OriginalBasePoint);
             }
-            else if (selectInput == InputKind.InputByPosition)
+            else if (selectInput == InputKind.InputCoord)
             {
                 this.PickedPoint = new GeoPoint3D(this.GC.SelectedCoordX, this.GC.SelectedCoordY, this.GC.SelectedCoordZ);
             }
@@ -728,8 +728,8 @@ namespace ixderen.PointDataFunctions
                             GeoPoint lotpoint = new GeoPoint();
                             double lpd = 0;
                             // Outside the "on line" and "next to line" cases NewValueZ stays 0.
-                            GeoTool.MeetPointDef meetPoint = GeoTool.Get().CheckPointOnLineDistance(this.LinePA, this.LinePE, this.CALCLinePE, ref lotpoint, ref lpd);
-                            if (meetPoint == GeoTool.MeetPointDef.MeetPointOnLine || meetPoint == GeoTool.MeetPointDef.MeetNextToLine)
+                            GeoTool.MeetPointDef meetPoint = GeoTool.Get().CheckPointOnLineDistance(this.LinePA, this.LinePE, this.CALCLinePE, ref lotpoint, out lpd);
+                            if (meetPoint == GeoTool.MeetPointDef.MeetAbsolute || meetPoint == GeoTool.MeetPointDef.MeetRelative)
                             {
                                 if (getStation(lotpoint) >= 0)
                                     NewValueZ = this.LinePA.Z + GeoTool.Get().CoordDistance2D(this.LinePA.X, this.LinePA.Y, lotpoint.X, lotpoint.Y) / f;
@@ -845,8 +845,8 @@ namespace ixderen.PointDataFunctions
             double dist = 0;
             if (this.CurrentPointMode == PointModeDef.PointModeAtLead)
             {
-                GeoTool.MeetPointDef meetPoint = GeoTool.Get().CheckPointOnLineDistance(lpa, lpe, pickPoint, ref lotpoint, ref dist);
-                if (meetPoint == GeoTool.MeetPointDef.MeetPointOnLine || meetPoint == GeoTool.MeetPointDef.MeetNextToLine)
+                GeoTool.MeetPointDef meetPoint = GeoTool.Get().CheckPointOnLineDistance(lpa, lpe, pickPoint, ref lotpoint, out dist);
+                if (meetPoint == GeoTool.MeetPointDef.MeetAbsolute || meetPoint == GeoTool.MeetPointDef.MeetRelative)
                 {
                     GL.AddColorDef(System.Drawing.Color.Black, System.Drawing.Color.Black);
                     GL.AddPoint3D(pickPoint, 5);
@@ -888,7 +888,7 @@ namespace ixderen.PointDataFunctions
                 // values are stored.
                 if (this.LinePA == null)
                 {
-                    fenreNo.Message.ShowMessageBox(KeyValue.NoLinePointMessage, KeyValue.NoPointMessageTitle, IconTypes.Stop);
+                    fenreNo.Message.ShowMessageBox(KeyValue.NoLinePointMessage, KeyValue.NoPointMessageTitle, IconTypes.Error);
                     return;
                 }
             }
@@ -901,7 +901,7 @@ namespace ixderen.PointDataFunctions
                 pointNumber = CustomPointNumber;
                 if (baseModulePointEditBaseClass.CheckPointnumberUsed(CustomPointNumber) == true)
                 {
-                    fenreNo.Message.ShowMessageBox(KeyValue.PointnumberOne + CustomPointNumber + KeyValue.PointnumberUsed, KeyValue.PointnumberAlreadyUsed, IconTypes.Warning);
+                    fenreNo.Message.ShowMessageBox(KeyValue.PointnumberOne + CustomPointNumber + KeyValue.PointnumberUsed, KeyValue.PointnumberAlreadyUsed, IconTypes.Warnung);
                     return;
                 }
             }
@@ -935,8 +935,8 @@ namespace ixderen.PointDataFunctions
                 point.setCoord(this.GC.SelectedCoordX, this.GC.SelectedCoordY, this.GC.SelectedCoordZ);
                 double dist = 0;
                 GeoPoint lotpoint = new GeoPoint();
-                GeoTool.MeetPointDef meetPoint = GeoTool.Get().CheckPointOnLineDistance(this.LinePA, this.LinePE, point, ref lotpoint, ref dist);
-                if (meetPoint == GeoTool.MeetPointDef.MeetPointOnLine || meetPoint == GeoTool.MeetPointDef.MeetNextToLine)
+                GeoTool.MeetPointDef meetPoint = GeoTool.Get().CheckPointOnLineDistance(this.LinePA, this.LinePE, point, ref lotpoint, out dist);
+                if (meetPoint == GeoTool.MeetPointDef.MeetAbsolute || meetPoint == GeoTool.MeetPointDef.MeetRelative)
                 {
                     // Without a valid foot point the distance stays 0, yet the method still
                     // returns true.
@@ -945,7 +945,7 @@ namespace ixderen.PointDataFunctions
                 GeoTool.SideDef side = GeoTool.Get().GetPointSide(this.LinePA.X, this.LinePA.Y, this.LinePE.X, this.LinePE.Y, point.X, point.Y);
                 // Points to the left of the baseline's start→end direction get a negative
                 // distance.
-                if (side == GeoTool.SideDef.Left) distance = distance * -1;
+                if (side == GeoTool.SideDef.SideLeft) distance = distance * -1;
                 ret = true;
             }
             EndFunction();
@@ -964,13 +964,13 @@ namespace ixderen.PointDataFunctions
             double station = 0;
             GeoPoint point = new GeoPoint(dragging.World.X, dragging.World.Y);
             GeoPoint lotpoint = new GeoPoint();
-            GeoTool.MeetPointDef meetPoint = GeoTool.Get().CheckPointOnLineDistance(lpa, lpe, point, ref lotpoint, ref dist);
-            if (meetPoint == GeoTool.MeetPointDef.MeetPointOnLine || meetPoint == GeoTool.MeetPointDef.MeetNextToLine)
+            GeoTool.MeetPointDef meetPoint = GeoTool.Get().CheckPointOnLineDistance(lpa, lpe, point, ref lotpoint, out dist);
+            if (meetPoint == GeoTool.MeetPointDef.MeetAbsolute || meetPoint == GeoTool.MeetPointDef.MeetRelative)
             {
                 station = GeoTool.Get().PointDistance(lotpoint, point);
             }
             GeoTool.SideDef side = GeoTool.Get().GetPointSide(lpa.X, lpa.Y, lpe.X, lpe.Y, point.X, point.Y);
-            if (side == GeoTool.SideDef.Left) station = station * -1;
+            if (side == GeoTool.SideDef.SideLeft) station = station * -1;
 
             if (this.CurrentPointMode == PointModeDef.PointModeAtStation)
             {
@@ -995,13 +995,13 @@ namespace ixderen.PointDataFunctions
             this.GC.DisplayText(KeyValue.DistanceFromPointMessage);
             this.GC.InitSelection();
             this.GC.AddSelectionByType(typeof(solsaBex.InterfacePointBase));
-            if (this.GC.SelectObject() == InputKind.InputByPoint)
+            if (this.GC.SelectObject() == InputKind.InputSelect)
             {
                 if (this.GC.SelectedObject is solsaBex.InterfacePointBase)
                 {
                     solsaBex.InterfacePointBase point1 = (solsaBex.InterfacePointBase)this.GC.SelectedObject;
                     this.GC.DisplayText(KeyValue.DistanceFromEndPointMessage);
-                    if (this.GC.SelectObject() == InputKind.InputByPoint)
+                    if (this.GC.SelectObject() == InputKind.InputSelect)
                     {
                         if (this.GC.SelectedObject is solsaBex.InterfacePointBase)
                         {
@@ -1030,7 +1030,7 @@ namespace ixderen.PointDataFunctions
             this.GC.DisplayText(KeyValue.DistanceFromPointMessage);
             this.GC.InitSelection();
             this.GC.AddSelectionByType(typeof(solsaBex.InterfacePointBase));
-            if (this.GC.SelectObject() == InputKind.InputByPoint)
+            if (this.GC.SelectObject() == InputKind.InputSelect)
             {
                 // The first point must be a named point here, while MeasureDistance accepts any
                 // point.
@@ -1038,7 +1038,7 @@ namespace ixderen.PointDataFunctions
                 {
                     solsaBex.InterfacePointBase point1 = (solsaBex.InterfacePointBase)this.GC.SelectedObject;
                     this.GC.DisplayText(KeyValue.DistanceFromEndPointMessage);
-                    if (this.GC.SelectObject() == InputKind.InputByPoint)
+                    if (this.GC.SelectObject() == InputKind.InputSelect)
                     {
                         if (this.GC.SelectedObject is solsaBex.InterfacePointBase)
                         {

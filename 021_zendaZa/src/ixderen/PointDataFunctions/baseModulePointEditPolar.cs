@@ -542,7 +542,7 @@ namespace ixderen.PointDataFunctions
                 aPointnumber = CustomPointNumber;
                 if (CheckPointnumberUsed(CustomPointNumber))
                 {
-                    Message.ShowMessageBox("A point with the given pointnumber " + CustomPointNumber + " already exists! Cancel action.", "Edit custom point", IconTypes.Exclamation);
+                    Message.ShowMessageBox("A point with the given pointnumber " + CustomPointNumber + " already exists! Cancel action.", "Edit custom point", IconTypes.Warnung);
                     return;
                 }
             }
@@ -599,7 +599,7 @@ namespace ixderen.PointDataFunctions
             {
                 if (null != constructionPointGroup.FindPoint2D(NewValueX, NewValueY))
                 {
-                    Message.ShowMessageBox("A point at the same coordinates already exists! Cancel action.", "Edit custom point", IconTypes.Exclamation);
+                    Message.ShowMessageBox("A point at the same coordinates already exists! Cancel action.", "Edit custom point", IconTypes.Warnung);
                     return;
                 }
                 string aPointnumber = (projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.GetHeighestPointnumber() + 1).ToString();
@@ -611,7 +611,7 @@ namespace ixderen.PointDataFunctions
                 // passes only when the removed point's number is no longer counted as used.
                 if (projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.IsPointnumberUsed(aPointnumber))
                 {
-                    Message.ShowMessageBox("A point with the given pointnumber " + aPointnumber + " already exists! Cancel action.", "Edit custom point", IconTypes.Exclamation);
+                    Message.ShowMessageBox("A point with the given pointnumber " + aPointnumber + " already exists! Cancel action.", "Edit custom point", IconTypes.Warnung);
                     return;
                 }
                 aGroup.RemovePoint(existingPnt);

@@ -2,37 +2,19 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Design;
-using isl_calculation;
 using lorlaZa;
 using valtenia.VectorGeometry;
-using created.Manager.VariableNodes.Helper;
 using GeometrieManager;
-using isl_attributes;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using torvaRel;
-using isl_export;
 using ralvelin;
 using fenreNo;
-using isl_import;
-using isl_inputModule;
-using isl_inputOutput;
-using isl_surface;
-using isl_dataExtensions;
-using isl_icons;
-using isl_json_serialization;
-using isl_labelDistribution;
 using solsaBex;
 using caltaBex;
-using isl_recording;
 using caldero;
-using isl_staticReduction;
-using isl_wrapper;
 using Newtonsoft.Json;
-using RestSharpWrapper;
-using Attribute = isl_attributes.Attribute;
 using Point = valtenia.VectorGeometry.Point;
 using StringList = System.Collections.Generic.List<string>;
-using Vector = valtenia.VectorGeometry.Vector;
 
 namespace ixderen.PointDataFunctions
 {
@@ -614,7 +596,7 @@ namespace ixderen.PointDataFunctions
 
                 GC.AddSelectionByType(typeof(InterfacePointBase));
                 GC.SetDraggingFunction(CallDraggingMouseMoveLine);
-                if (GC.SelectObject() == InputKind.IKPoint)
+                if (GC.SelectObject() == InputKind.InputSelect)
                 {
                     if (GC.SelectedObject is InterfacePointBase)
                     {
@@ -706,7 +688,7 @@ namespace ixderen.PointDataFunctions
             GC.DisplayText("Zielpunkt anklicken");
             GC.SetDraggingFunction(CallDraggingMouseMove);
             InputKind kind = GC.InputCoord(false);
-            if (kind == InputKind.IKWorldPosition)
+            if (kind == InputKind.InputCoord)
             {
                 // Only X and Y are taken; the height comes from the slope.
                 FreePoint = new GeoPoint(GC.SelectedCoordX, GC.SelectedCoordY);
@@ -753,7 +735,7 @@ namespace ixderen.PointDataFunctions
             var line = new CommonDataNamedLine();
             var vertexA = line.AddPoint(ap.X, ap.Y, ap.Z, 0.0);
             var vertexE = line.AddPoint(ep.X, ep.Y, ep.Z, 0.0);
-            var side = GeoTool.SideDef.AtCenterOrLine;
+            var side = GeoTool.SideDef.SideMiddle;
             var axis = new EQPTAxisDef();
             line.AddLineDataToAxis(axis);
             var station = 0.0;
@@ -762,11 +744,11 @@ namespace ixderen.PointDataFunctions
 
             // Station of the segment end point gives the segment length along the axis.
             var p = new GeoPoint(line.VertexList[line.VertexList.Count - 1]);
-            var flg = axis.GetStationByPoint(p, ref station, ref side);
+            var flg = axis.GetStationByPoint(p, out station, out side);
             if (flg)
                 statDefLine = station;
 
-            flg = axis.GetStationByPoint(pickPoint, ref station, ref side);
+            flg = axis.GetStationByPoint(pickPoint, out station, out side);
             if (flg)
                 statPick = station;
 
@@ -807,7 +789,7 @@ namespace ixderen.PointDataFunctions
             var meet = new GeoPoint();
             var meetCalc = GeoTool.Get().GetMeetPoint(p0, far, p1, p2, ref meet);
             // The meet point may lie on the segment or outside it; parallel lines give no height.
-            if (meetCalc == GeoTool.MeetPointDef.MeetOnLine || meetCalc == GeoTool.MeetPointDef.MeetOutside)
+            if (meetCalc == GeoTool.MeetPointDef.MeetAbsolute || meetCalc == GeoTool.MeetPointDef.MeetRelative)
             {
                 // Height along p1-p2 is interpolated linearly at the meet point; the sign is
                 // flipped when the meet lies beyond p1 rather than between p1 and p2.
@@ -883,7 +865,7 @@ namespace ixderen.PointDataFunctions
             if (OriginalBasePoint is CommonDataNamedPoint)
                 ((CommonDataNamedPoint)OriginalBasePoint).Code = CurrentPointCode;
 
-            links.ApplyObjectStates(ApplyInteractiveObjectStateType.Modify);
+            links.ApplyObjectStates(ApplyInteractiveObjectStateType.Apply);
 
             CommonDataPointGroupBase foundPlGroup = null;
             CommonDataNamedPoint foundPointUpdate = null;
@@ -915,7 +897,7 @@ namespace ixderen.PointDataFunctions
                 {
                     // point already exists in the construction point group at the same coordinate
                     Message.ShowMessageBox("Punkt an der gleichen Koordinate bereits in Baugruppe gefunden.", "Information",
-                        IconTypes.Warning);
+                        IconTypes.Warnung);
 
                     return;
                 }
@@ -936,7 +918,7 @@ namespace ixderen.PointDataFunctions
                     // pointnumber already found
                     Message.ShowMessageBox(
                         "Vergabe abgebrochen, Punktnummer " + currentPoint + " bereits von anderer Punktgruppe verwendet.",
-                        "Aktion abgebrochen", IconTypes.Warning
+                        "Aktion abgebrochen", IconTypes.Warnung
                     );
                     return;
                 }
@@ -1007,7 +989,7 @@ namespace ixderen.PointDataFunctions
                     pointNumber = CustomPointNumber;
                     if (CheckPointnumberUsed(CustomPointNumber))
                     {
-                        Message.ShowMessageBox("Punktnummer " + CustomPointNumber + " bereits von einer Punktgruppe verwendet.", "Aktion abgebrochen", IconTypes.Warning);
+                        Message.ShowMessageBox("Punktnummer " + CustomPointNumber + " bereits von einer Punktgruppe verwendet.", "Aktion abgebrochen", IconTypes.Warnung);
                         return;
                     }                          
                 }

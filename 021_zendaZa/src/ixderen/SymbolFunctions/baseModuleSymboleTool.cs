@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using WelvaNix;
-using garvotor_basicCivilData;
 using torvaRel;
 using solsaBex;
 using lorlaZa;
 using caltaBex;
 using selneVo;
 using BralaVel;
-using BralaVel_Layer;
 using galnono;
 
 namespace ixderen.SymbolFunctions

@@ -11,7 +11,6 @@ using selneVo;
 using galnono;
 using fennoNor;
 using valtenia;
-using BralaVel_Layer;
 namespace ixderen.TextFunctions
 {
     /// <summary>
@@ -216,7 +215,7 @@ namespace ixderen.TextFunctions
             Context.InitSelection();
             Context.AddSelectionByType(typeof(BralaVel.CAD_Text));
             InputKind kind = Context.SelectObject();
-            if (kind == InputKind.SelectedObjectResult)
+            if (kind == InputKind.InputSelect)
             {
                 // Only a real object result replaces CurrentText. Any other result keeps the text
                 // that was active before.

@@ -14,7 +14,7 @@ namespace ixderen.UndoFunctions
     /// </summary>
     public class LineUndoItem : BaseUndoItem
     {
-        public LineUndoItem(CommonDataNamedLine line, string comment, UndoAction action = UndoAction.New) : base(line, comment, action)
+        public LineUndoItem(CommonDataNamedLine line, string comment, UndoAction action = UndoAction.created) : base(line, comment, action)
         {
         }
 
@@ -67,7 +67,7 @@ namespace ixderen.UndoFunctions
                     var existingline = lgroup.GetLineByName(g.Name);
                     if (existingline != null)
                     {
-                        var result = garvotorMessageBox.ShowMessage("Die Linie \"" + g.Name + "\" in der Gruppe \"" + lgroup.Name + "\" existiert bereits.\nSoll Sie überschrieben werden?", "Linie überschreiben?", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question);
+                        var result = garvotorMessageBox.ShowMessage("Die Linie \"" + g.Name + "\" in der Gruppe \"" + lgroup.Name + "\" existiert bereits.\nSoll Sie überschrieben werden?", "Linie überschreiben?", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage);
                         if (result == DialogResult.Yes)
                         {
                             lgroup.RemoveLine(existingline);

@@ -16,7 +16,7 @@ namespace ixderen.UndoFunctions
     {
         public bool isVisible = true;
 
-        public LinegroupUndoItem(CommonDataLineGroupBase group, string comment, UndoAction action = UndoAction.New) : base(group, comment, action)
+        public LinegroupUndoItem(CommonDataLineGroupBase group, string comment, UndoAction action = UndoAction.created) : base(group, comment, action)
         {
         }
 
@@ -64,7 +64,7 @@ namespace ixderen.UndoFunctions
                 var existingGroup = projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetGroupByName(g.Name);
                 if (existingGroup != null)
                 {
-                    var result = garvotorMessageBox.ShowMessage("Die Linggruppe \"" + g.Name + "\" existiert bereits.\nSoll Sie überschrieben werden?", "Punktgruppe überschreiben?", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question);
+                    var result = garvotorMessageBox.ShowMessage("Die Linggruppe \"" + g.Name + "\" existiert bereits.\nSoll Sie überschrieben werden?", "Punktgruppe überschreiben?", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage);
                     if (result == DialogResult.Yes)
                     {
                         projectManagermentInterface._Instance.CurrentMasterProject.LineSource.RemoveLinegroup(existingGroup);

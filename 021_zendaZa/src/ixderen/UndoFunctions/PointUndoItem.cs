@@ -15,7 +15,7 @@ namespace ixderen.UndoFunctions
     /// </summary>
     public class PointUndoItem : BaseUndoItem
     {
-        public PointUndoItem(CommonDataNamedPoint point, string comment, UndoAction action = UndoAction.New) : base(point, comment, action)
+        public PointUndoItem(CommonDataNamedPoint point, string comment, UndoAction action = UndoAction.created) : base(point, comment, action)
         {
         }
 
@@ -68,7 +68,7 @@ namespace ixderen.UndoFunctions
                     var existingPoint = pgroup.GetPointByName(point.Name);
                     if (existingPoint != null)
                     {
-                        var result = garvotorMessageBox.ShowMessage("Der Punkt \"" + point.Name + "\" in der Gruppe \"" + pgroup.GroupName + "\" existiert bereits.\nSoll Sie überschrieben werden?", "Punkt überschreiben?", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question);
+                        var result = garvotorMessageBox.ShowMessage("Der Punkt \"" + point.Name + "\" in der Gruppe \"" + pgroup.GroupName + "\" existiert bereits.\nSoll Sie überschrieben werden?", "Punkt überschreiben?", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage);
                         if (result == DialogResult.Yes)
                         {
                             pgroup.RemovePoint(existingPoint);

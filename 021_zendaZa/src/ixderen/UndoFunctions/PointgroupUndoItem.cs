@@ -21,7 +21,7 @@ namespace ixderen.UndoFunctions
         /// </summary>
         public bool isVisible = true;
 
-        public PointgroupUndoItem(CommonDataPointGroupBase group, string comment, UndoAction action = UndoAction.New) : base(group, comment, action)
+        public PointgroupUndoItem(CommonDataPointGroupBase group, string comment, UndoAction action = UndoAction.created) : base(group, comment, action)
         {
         }
 
@@ -70,7 +70,7 @@ namespace ixderen.UndoFunctions
                 var existingGroup = projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.GetPointgroupByName(g.GroupName);
                 if (existingGroup != null)
                 {
-                    var result = garvotorMessageBox.ShowMessage("Die Punktgruppe \"" + g.GroupName + "\" existiert bereits.\nSoll Sie überschrieben werden?", "Punktgruppe überschreiben?", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question);
+                    var result = garvotorMessageBox.ShowMessage("Die Punktgruppe \"" + g.GroupName + "\" existiert bereits.\nSoll Sie überschrieben werden?", "Punktgruppe überschreiben?", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage);
                     if (result == DialogResult.Yes)
                     {
                         projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.RemovePointGroup(existingGroup, true);

@@ -1,6 +1,5 @@
 using torvaRel;
 using solsaBex;
-using garvotor_dataManagment;
 using caltaBex;
 using jaldaVex;
 using fenreNo;

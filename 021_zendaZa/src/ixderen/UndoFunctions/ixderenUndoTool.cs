@@ -1,7 +1,6 @@
 using valtenia.VectorGeometry;
 using torvaRel;
 using solsaBex;
-using garvotor_dataManagment;
 using caltaBex;
 using jaldaVex;
 using fenreNo;

@@ -1,4 +1,7 @@
+using System;
 using System.Drawing;
+using System.Security.Cryptography;
+using System.Text;
 using lorlaZa;
 
 namespace zendaZa.Extensions
@@ -23,6 +26,20 @@ namespace zendaZa.Extensions
             // Zooms out a little after ZoomAll so the drawing is not cut at the bitmap edges.
             gc.ZoomFACTOR(1.1);
             return gc.RenderTransparent();
+        }
+
+        /// <summary>
+        /// MD5 of the GUID's text form as 32 lower-case hex digits.
+        /// </summary>
+        public static string CreateMD5(this Guid guid)
+        {
+            using (var md5 = MD5.Create())
+            {
+                var sb = new StringBuilder();
+                foreach (var b in md5.ComputeHash(Encoding.UTF8.GetBytes(guid.ToString())))
+                    sb.Append(b.ToString("x2"));
+                return sb.ToString();
+            }
         }
     }
 }

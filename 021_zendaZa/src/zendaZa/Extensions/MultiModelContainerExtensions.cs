@@ -5,12 +5,9 @@ using seltaLin;
 using solsaBex;
 using solvino;
 using solvino.GAEB;
-using solvino.garvotor_rebSystemTypes;
 using solvino.zalroRia;
-using solvino.K1;
 using solvino.MultimodelContainer;
 using solvino.MultimodelContainer.Archives;
-using solvino.MultimodelContainer.ComponentQtoRule;
 using solvino.MultimodelContainer.LinkModel;
 using solvino.MultimodelContainer.MmContainer;
 using sytaTec;
@@ -310,23 +307,17 @@ namespace zendaZa.Extensions
 
         public static bool TryGetQuantityType(this Einheiten.Einheit unit, out QuantityTypes quantityType)
         {
-            // All is only a placeholder for the out value. The caller must check the return value.
-            quantityType = QuantityTypes.All;
+            // Undefined is only a placeholder for the out value. The caller must check the return value.
+            quantityType = QuantityTypes.Undefined;
             switch (unit)
             {
-                case Einheiten.Einheit.Stueck:
-                    quantityType = QuantityTypes.Pc;
-                    return true;
-                case Einheiten.Einheit.L:
-                // L and Psch both map to the lump-sum quantity type.
-                case Einheiten.Einheit.Psch:
-                    quantityType = QuantityTypes.LS;
+                case Einheiten.Einheit.Stck:
+                // A lump sum (Psch) is counted as one piece.
+                case Einheiten.Einheit.pau:
+                    quantityType = QuantityTypes.Count;
                     return true;
                 case Einheiten.Einheit.m:
-                    quantityType = QuantityTypes.m;
-                    return true;
-                case Einheiten.Einheit.t:
-                    quantityType = QuantityTypes.t;
+                    quantityType = QuantityTypes.Length;
                     return true;
                 default:
                     break;
@@ -336,7 +327,7 @@ namespace zendaZa.Extensions
 
         public static MultiModelContainer.Link LinkLv(this TgBoQ boq, IReadOnlyDictionary<string, TgItem> stepMap, IReadOnlyList<(Guid Globalid, RebResult rebResult)> splits, string boqId, string modelId, string modelFolder, bool isIFC)
         {
-            var linktype = new LinkModelType();
+            var linktype = new solvino.MultimodelContainer.LinkModel.LinkModelType();
             var catalogueId = Guid.NewGuid();
             var catalouge = new TgCtlg()
             {

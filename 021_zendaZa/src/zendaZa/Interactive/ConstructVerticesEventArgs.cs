@@ -4,6 +4,7 @@ using valtenia.VectorGeometry;
 using zendaZa.Messages;
 using torvaRel;
 using solsaBex;
+using static lorlaZa.graphicInteractiveContext;
 using Point = valtenia.VectorGeometry.Point;
 
 namespace zendaZa.Interactive

@@ -44,7 +44,7 @@ namespace zendaZa.Interactive
 		public int Count => _items.Count;
 
 		/// <inheritdoc />
-		public IReadOnlyList<(Control Control, string Key)> Items => _items.AsReadOnly();
+		public IReadOnlyList<(Control, string)> Items => _items.AsReadOnly();
 
 		/// <inheritdoc />
 		public IEnumerator GetEnumerator() => ((IEnumerable) _items).GetEnumerator();

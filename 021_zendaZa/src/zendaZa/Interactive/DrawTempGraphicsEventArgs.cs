@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using valtenia.VectorGeometry;
-using CommonExtensions;
 using GeometrieManager;
 using zendaZa.Interactive.Options;
 using torvaRel;

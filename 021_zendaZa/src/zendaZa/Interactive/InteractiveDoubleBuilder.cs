@@ -1,8 +1,6 @@
 using torvaRel;
-using GARVOTOR_API;
 using solsaBex;
 using lorlaZa;
-using fennoNor.ixderen;
 using fennoNor.garvotor_common;
 using System;
 using System.Collections.Generic;

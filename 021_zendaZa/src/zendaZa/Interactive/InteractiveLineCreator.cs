@@ -1,7 +1,6 @@
 using torvaRel;
 using solsaBex;
 using lorlaZa;
-using fennoNor.ixderen;
 using fennoNor.garvotor_common;
 
 namespace zendaZa.Interactive

@@ -22,9 +22,9 @@ namespace zendaZa.Interactive
         {
             _cadConverter = new BralaVel.CAD_ConversionTool();
         }
-        private static torvaRel.CommonDataNamedLine FromHatchSolid(BralaVel.CAD_HatchSolid hatchSolid)
+        private static global::torvaRel.CommonDataNamedLine FromHatchSolid(BralaVel.CAD_HatchSolid hatchSolid)
         {
-            var result = new torvaRel.CommonDataNamedLine();
+            var result = new global::torvaRel.CommonDataNamedLine();
 
             // Points of all loops with enough area are appended into one line, one after another,
             // with no separator between loops.
@@ -67,9 +67,9 @@ namespace zendaZa.Interactive
             return result;
         }
 
-        private static torvaRel.CommonDataNamedLine FromHatchLoop(BralaVel.CAD_HatchLoop hatchLoop)
+        private static global::torvaRel.CommonDataNamedLine FromHatchLoop(BralaVel.CAD_HatchLoop hatchLoop)
         {
-            var result = new torvaRel.CommonDataNamedLine();
+            var result = new global::torvaRel.CommonDataNamedLine();
 
             var tl = _cadConverter.ConvertHatchLoop(hatchLoop);
 
@@ -105,9 +105,9 @@ namespace zendaZa.Interactive
         /// One point per curve start with the arc radius, then the curve end with radius zero; an
         /// empty curve list still asks for the end vertex.
         /// </summary>
-        private static torvaRel.CommonDataNamedLine FromConnectedCurve(BralaVel.CAD_ConnectedCurve connectedCurve)
+        private static global::torvaRel.CommonDataNamedLine FromConnectedCurve(BralaVel.CAD_ConnectedCurve connectedCurve)
         {
-            var result = new torvaRel.CommonDataNamedLine();
+            var result = new global::torvaRel.CommonDataNamedLine();
 
             BralaVel.CAD_Vertex_3D p = null;
             foreach (BralaVel.CAD_Curve c in connectedCurve.CurveList)
@@ -129,25 +129,25 @@ namespace zendaZa.Interactive
         /// <summary>
         /// Polyline vertices carry no arc information here, so every radius is zero.
         /// </summary>
-        private static torvaRel.CommonDataNamedLine FromPolyLine(BralaVel.CAD_Polyline polyLine)
+        private static global::torvaRel.CommonDataNamedLine FromPolyLine(BralaVel.CAD_Polyline polyLine)
         {
-            var result = new torvaRel.CommonDataNamedLine();
+            var result = new global::torvaRel.CommonDataNamedLine();
 
             foreach (InterfacePointBase p in polyLine.Vertices)
                 result.AddPoint(p.X, p.Y, p.Z, 0);
 
             return result;
         }
-        private static torvaRel.CommonDataNamedLine FromLine(BralaVel.CAD_Line line)
+        private static global::torvaRel.CommonDataNamedLine FromLine(BralaVel.CAD_Line line)
         {
-            var result = new torvaRel.CommonDataNamedLine();
+            var result = new global::torvaRel.CommonDataNamedLine();
 
             var p1 = result.AddPoint(line.StartVertex.X, line.StartVertex.Y, line.StartVertex.Z, 0);
             var p2 = result.AddPoint(line.EndVertex.X, line.EndVertex.Y, line.EndVertex.Z, 0);
 
             return result;
         }
-        private static torvaRel.CommonDataNamedLine FromCAD(BralaVel.CAD_Data_Base cadElement)
+        private static global::torvaRel.CommonDataNamedLine FromCAD(BralaVel.CAD_Data_Base cadElement)
         {
             switch (cadElement)
             {
@@ -170,9 +170,9 @@ namespace zendaZa.Interactive
         /// Returns null when the object's line is not a CommonDataNamedLine; the caller then
         /// reports failure.
         /// </summary>
-        private static torvaRel.CommonDataNamedLine FromGM(garvotor_interface_gmObjectBase gmObject)
-            => gmObject.IF_GetCommonDataNamedLine() as torvaRel.CommonDataNamedLine;
-        private static torvaRel.CommonDataNamedLine FromBmMacroLine(BmMacroLine macroLine, IElementPicker args, out bool linkable)
+        private static global::torvaRel.CommonDataNamedLine FromGM(garvotor_interface_gmObjectBase gmObject)
+            => gmObject.IF_GetCommonDataNamedLine() as global::torvaRel.CommonDataNamedLine;
+        private static global::torvaRel.CommonDataNamedLine FromBmMacroLine(BmMacroLine macroLine, IElementPicker args, out bool linkable)
         {
             // Macro points without a guiding line are dropped, and every remaining line is marked
             // as not linkable.
@@ -182,10 +182,10 @@ namespace zendaZa.Interactive
                 {
                     if (  !macroLine.PointToGuidingLines.TryGetValue(pI.Guid, out var line))
                         return null;
-                    return new torvaRel.CommonDataNamedLine()
+                    return new global::torvaRel.CommonDataNamedLine()
                     {
                         VertexList = line.PL
-                            .Select(p => new torvaRel.CommonDataLineVertex((InterfacePointBase)p))
+                            .Select(p => new global::torvaRel.CommonDataLineVertex((InterfacePointBase)p))
                             .ToList(),
                         Name = pI.Name
                     };
@@ -194,12 +194,12 @@ namespace zendaZa.Interactive
                 .Select(l => new GuidingLine(l, false));
             return FromGuidingLines(lDs.AsReadOnly(), args, out linkable);
         }
-        private static torvaRel.CommonDataNamedLine FromGuided(IGuidingLines guidingLines,
+        private static global::torvaRel.CommonDataNamedLine FromGuided(IGuidingLines guidingLines,
             IElementPicker args, out bool linkable)
         {
             return FromGuidingLines(guidingLines.GetGuidingLines(), args, out linkable);
         }
-        private static torvaRel.CommonDataNamedLine FromGuidingLines(IReadOnlyList<GuidingLine> guidingLines, IElementPicker picker, out bool linkable)
+        private static global::torvaRel.CommonDataNamedLine FromGuidingLines(IReadOnlyList<GuidingLine> guidingLines, IElementPicker picker, out bool linkable)
         {
             linkable = false;
             // With no lines there is nothing to pick; with one line it is returned without asking
@@ -228,11 +228,11 @@ namespace zendaZa.Interactive
             linkable = choice.Linkable;
             return choice.Line;
         }
-        public static bool TryExtractLine(IElementPicker picker, GuidingLineSources sources,out torvaRel.CommonDataNamedLine line,out bool linkable, Action<graphicInteractiveContext.DraggingData> mouseMove=null, graphicInteractiveContext.CallOnKeyEventDelegate onKey = null)
+        public static bool TryExtractLine(IElementPicker picker, GuidingLineSources sources,out global::torvaRel.CommonDataNamedLine line,out bool linkable, Action<graphicInteractiveContext.DraggingData> mouseMove=null, graphicInteractiveContext.CallOnKeyEventDelegate onKey = null)
         {
             var pickTypes = new[]
                 {
-                typeof(BralaVel.CAD_Data_Base), typeof(torvaRel.CommonDataNamedLine),
+                typeof(BralaVel.CAD_Data_Base), typeof(global::torvaRel.CommonDataNamedLine),
                 typeof(garvotor_interface_gmObjectBase), typeof(BmMacroLine),
                 typeof(IGuidingLines)
             };
@@ -263,13 +263,13 @@ namespace zendaZa.Interactive
                         case BralaVel.CAD_Polyline _:
                         case BralaVel.CAD_Line _:
                             return actualSources.HasFlag(GuidingLineSources.CAD);
-                        case torvaRel.CommonDataNamedLine _:
+                        case global::torvaRel.CommonDataNamedLine _:
                             return actualSources.HasFlag(GuidingLineSources.LineSource);
                         case BmMacroLine _:
                             return actualSources.HasFlag(GuidingLineSources.EasyBmMacro);
                         case garvotor_interface_gmObjectBase g:
                             return actualSources.HasFlag(GuidingLineSources.EasyGM) &&
-                                   g.IF_GetCommonDataNamedLine() is torvaRel.CommonDataNamedLine;
+                                   g.IF_GetCommonDataNamedLine() is global::torvaRel.CommonDataNamedLine;
                         default:
                             return false;
                     }
@@ -290,7 +290,7 @@ namespace zendaZa.Interactive
                     // named lines and model objects can.
                     linkable = false;
                     break;
-                case torvaRel.CommonDataNamedLine namedLine:
+                case global::torvaRel.CommonDataNamedLine namedLine:
                     line = namedLine;
                     linkable = true;
                     break;

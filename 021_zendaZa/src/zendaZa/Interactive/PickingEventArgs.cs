@@ -323,7 +323,7 @@ namespace zendaZa.Interactive
         /// </summary>
         /// <inheritdoc cref="IElementPicker.PickLineStation"/>
         public double? PickLineStation(IReadOnlyList<Point> linePoints, string message = null,
-            Action<(DraggingData, Point Projected, Edge Edge)> customDraw = null, bool measure2D = true)
+            Action<(DraggingData, Point, Edge)> customDraw = null, bool measure2D = true)
         {
             _elementPicker.CloseAll();
             return _elementPicker.PickLineStation(linePoints, message, customDraw, measure2D);
@@ -344,14 +344,14 @@ namespace zendaZa.Interactive
         }
 
         public Point PickProjectedPointOnLine(IEnumerable<Point> linePoints, out Edge onEdge,
-            Action<(DraggingData, Point Projected, Edge Edge)> customDraw = null, string message = null)
+            Action<(DraggingData, Point, Edge)> customDraw = null, string message = null)
         {
             _elementPicker.CloseAll();
             return _elementPicker.PickProjectedPointOnLine(linePoints, out onEdge, customDraw, message);
         }
 
         public Point PickProjectedPointOnLine(IReadOnlyList<Edge> lineEdges, out Edge onEdge,
-            Action<(DraggingData, Point Projected, Edge Edge)> customDraw = null, string message = null)
+            Action<(DraggingData, Point, Edge)> customDraw = null, string message = null)
         {
             _elementPicker.CloseAll();
             return _elementPicker.PickProjectedPointOnLine(lineEdges, out onEdge, customDraw, message);

@@ -386,7 +386,7 @@ namespace zendaZa.Plans3D
             SharpDX.BoundingBox boundingBox = default;
             // Returns true without drawing anything when no bounding box can be obtained, as for
             // the other early exits.
-            if (!solvino.lorlaZa.PreFabCache.TryGetBoundingBox(this.Symbol3DFile.FullName, ref boundingBox, true))
+            if (!solvino.lorlaZa.PreFabCache.TryGetBoundingBox(this.Symbol3DFile.FullName, out boundingBox, true))
             {
                 return true;
             }

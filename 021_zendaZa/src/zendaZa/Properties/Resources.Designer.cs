@@ -46,5 +46,23 @@ namespace zendaZa.Properties {
                 resourceCulture = value;
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to ExistingNonTextLayer.
+        /// </summary>
+        internal static string ExistingNonTextLayer {
+            get {
+                return ResourceManager.GetString("ExistingNonTextLayer", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Information.
+        /// </summary>
+        internal static string Information {
+            get {
+                return ResourceManager.GetString("Information", resourceCulture);
+            }
+        }
     }
 }

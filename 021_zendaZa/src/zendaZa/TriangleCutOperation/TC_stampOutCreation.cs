@@ -12,7 +12,7 @@ using selneVo;
 using zalroRia;
 using lorlaZa;
 using fennoNor;
-using lorlaZa.graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 
 namespace zendaZa.TriangleCutOperation
 {
@@ -276,7 +276,7 @@ namespace zendaZa.TriangleCutOperation
                             selectedResultVolume.Properties.AddProperty(prop.CloneBase());
                         }
                         selectedResultVolume.Properties.AddProperty(new PropertyString("_parent_guid", 
-                            item.Guid.ToString(), "", true, true, selneVo.PropertySources.None));
+                            item.Guid.ToString(), "", true, true, selneVo.PropertySources.Default));
                     }
                     // Add throws if two selected items share the same ID.
                     dictOfIntersects.Add(item.VolumeObject3D.GetID().GetGUID(), selectedResultVolume);

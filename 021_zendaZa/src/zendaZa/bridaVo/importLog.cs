@@ -313,7 +313,7 @@ namespace zendaZa.bridaVo
 					{
 						DialogResult.Yes,
 						DialogResult.No
-					}, IconTypes.Question, null);
+					}, IconTypes.Frage, null);
 					deleteLog = false;
 				}
 			}

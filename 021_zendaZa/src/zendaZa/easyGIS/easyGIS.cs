@@ -11,12 +11,10 @@ using valtenia.VectorGeometry;
 using torvaRel;
 using WelvaNix;
 using caltaBex;
-using garvotor_pointListControl;
 using bridaVo;
 using caldero;
 using fennoNor;
 using selneVo;
-using garvotorUserControls;
 using ralvelin;
 namespace zendaZa.easyGIS
 {

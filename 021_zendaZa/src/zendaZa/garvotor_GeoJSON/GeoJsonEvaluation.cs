@@ -4,7 +4,7 @@ using ixderen;
 using zendaZa.garvotor_GeoJSON;
 using torvaRel;
 using solsaBex;
-using lorlaZa.graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

@@ -5,28 +5,15 @@ using elleRix.IFC;
 using torvaRel;
 using BralaVel;
 using fennoNor.garvotor_customComparer;
-using garvotor_integration;
 using ralvelin;
 using selneVo;
 using caltaBex;
 using telsaLor;
 using talbeNia;
-using garvotor_SaveLoadExdataDialog.garvotor_SaveLoadExdataDialogCore;
-using garvotor_SaveLoadLoadFiles;
-using garvotor_SaveLoadTypesData;
-using garvotor_SaveLoadTypesObjects;
-using garvotor_shared.garvotor_StyleManagement;
 using ObreDex;
 using fennoNor;
 using zalroRia;
-using zalroRia.Data;
 using fenreNo;
-using garvotor_winFormsGui;
-using garvotorODA_NET.Numerics;
-using GARVOTORCore;
-using GARVOTORInjection;
-using GARVOTORInjection.HelperClasses;
-using GARVOTORInjection.HelperClasses.GlobalPropertyManagementMvvm;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -106,7 +93,7 @@ namespace zendaZa.garvotor_IFC
 			ifcImport.OnPropertySetLinked += _propertySetLinked;
 			ifcImport.OnVolumeRendering += _volumeRendering;
 			// Options passed to this call are used, with the library default as fallback.
-			var success = ifcImport.TryGetGeometry(path, CancellationToken.None, options ?? IfcImportOptions.Default, out result);
+			var success = ifcImport.TryGetGeometry(path, CancellationToken.None, (IIfcImportOptions)options ?? IfcImportOptions.Default, out result);
 			ifcImport.OnElementProcessed -= _elementProcessed;
 			ifcImport.OnPropertySetLinked -= _propertySetLinked;
 			ifcImport.OnVolumeRendering -= _volumeRendering;
@@ -183,7 +170,7 @@ namespace zendaZa.garvotor_IFC
 				[StringId.XtraMessageBoxIgnoreButtonText] = "Skip"
 			};
 
-			var dialogResult = garvotorMessageBox.ShowMessage("IFC Import", "Some of the imported objects already exist in the project. Do you want to update them?", new[] { DialogResult.Yes, DialogResult.Ignore }, IconTypes.Question, localizer, null);
+			var dialogResult = garvotorMessageBox.ShowMessage("IFC Import", "Some of the imported objects already exist in the project. Do you want to update them?", new[] { DialogResult.Yes, DialogResult.Ignore }, IconTypes.Frage, localizer, null);
 			return dialogResult == DialogResult.Yes;
 		}
 

@@ -8,7 +8,7 @@ namespace zendaZa.garvotor_IFC
     static class OdaIfcExtensions
     {
         #region static Ext.
-        public static Colors ToDrawingColor(this Geometry.ElleRixColor col)
+        public static Colors ToDrawingColor(this elleRix.Geometry.ElleRixColor col)
         {
             // Alpha is set to 0, so the resulting color is fully transparent while keeping the RGB
             // values.

@@ -271,7 +271,7 @@ namespace zendaZa.garvotor_bauabschnitte
             if (urgelaende != null)
             {
                 GARVOTORMaterial m = new GARVOTORMaterial();
-                urgelaende.drawObjectOnly3D(_GI.GL, urgelaende, m, startColor, QuantityTypes.total, 0);
+                urgelaende.drawObjectOnly3D(_GI.GL, urgelaende, m, startColor, QuantityTypes.Undefined, 0);
             }
         }
 
@@ -384,7 +384,7 @@ namespace zendaZa.garvotor_bauabschnitte
             flyOutVolumes = new List<zalroRia.VolumeObject3D>();
             var result = new List<SimulationDrawBuffer>();
             bool drawEle = false;
-            QuantityTypes drawGroupType = QuantityTypes.total;
+            QuantityTypes drawGroupType = QuantityTypes.Undefined;
             double zOffset = 0;
             zalroRia.VolumeObject3D v = null;
             // drawEle is set once per part and never reset, so once one volume is hidden the
@@ -398,7 +398,7 @@ namespace zendaZa.garvotor_bauabschnitte
                     var res = it.GetVolume3D(out v);
                     if (state == timeState.beforeConstr)
                     {
-                        drawGroupType = QuantityTypes.total;
+                        drawGroupType = QuantityTypes.Undefined;
 
                         // Before construction only demolition volumes are visible, in their own
                         // material colour, raised slightly.
@@ -426,9 +426,9 @@ namespace zendaZa.garvotor_bauabschnitte
                             // Earthwork demolition stays in place as disposal quantity; other
                             // demolition is deep-cloned so the lift animation does not move the
                             // drawn original.
-                            if (it.ComponentType.Gewerk == solsaBex.garvotor_interface_oberbauten3D_Definition.GewerkTyp.tiefbau)
+                            if (it.ComponentType.Gewerk == solsaBex.garvotor_interface_oberbauten3D_Definition.GewerkTyp.Erdarbeiten)
                             {
-                                drawGroupType = QuantityTypes.dispo;
+                                drawGroupType = QuantityTypes.Undefined;
                             }
                             else
                             {
@@ -438,7 +438,7 @@ namespace zendaZa.garvotor_bauabschnitte
                         }
                         else
                         {
-                                drawGroupType = QuantityTypes.total;
+                                drawGroupType = QuantityTypes.Undefined;
                         }
                             // Half-transparent in-work colour applies to every volume of a part
                             // with at least an hour's duration.
@@ -451,9 +451,9 @@ namespace zendaZa.garvotor_bauabschnitte
                     {
                         // Finished excavation is drawn brown and slightly lowered; other finished
                         // demolition disappears.
-                        if (it.ComponentType.Gewerk == solsaBex.garvotor_interface_oberbauten3D_Definition.GewerkTyp.tiefbau)
+                        if (it.ComponentType.Gewerk == solsaBex.garvotor_interface_oberbauten3D_Definition.GewerkTyp.Erdarbeiten)
                         {
-                            drawGroupType = QuantityTypes.dispo;
+                            drawGroupType = QuantityTypes.Undefined;
                             v._OverrideColor = System.Drawing.Color.FromArgb(255, AfterExvacCol);
                             zOffset = -0.05;
                         }

@@ -54,7 +54,7 @@ namespace zendaZa.garvotor_bauabschnitte
         /// node tree by itself. The main group nodes hang under it and are read by the visibility
         /// queries.
         /// </summary>
-        public torvaRel.CommonDataObjectNode GetRootNode()
+        public global::torvaRel.CommonDataObjectNode GetRootNode()
         {
             if(rootnode == null)
             {

@@ -1,34 +1,20 @@
 using DotSpatial.Topology;
 using GeometrieManager;
-using garvotor_bauabschnitte;
 using drareTra;
 using zendaZa.ixderen.Koerper3DFunctions.BAP;
-using zendaZa.ixderen.Koerper3DFunctions.BAP.AdditionalGeometries;
-using zendaZa.garvotor_baugrubenaushub;
-using zendaZa.garvotor_forms;
 using zendaZa.sytaTec;
-using garvotor_common.triangulation3D;
+using sytaTec;
 using solvino;
 using caldero;
 using fennoNor;
 using zalroRia;
-using garvotor_ui.ResourceHelper;
-using garvotor_usermanagment;
-using garvotor_NaviTest;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using garvotor_baugrubenaushub;
-using solvino.Workers;
 using solvino.zalroRia;
 using caltaBex;
-using garvotor_files;
-using garvotor_files.interfaces;
 using DotSpatial.Projections;
-using zendaZa.ixderen.Oblavo;
 using System.Runtime.CompilerServices;
-using zendaZa.ixderen.Koerper3DFunctions.BAP.CommonModels;
-using zendaZa.garvotor_civilModule;
 
 namespace zendaZa.garvotor_bauabschnitte
 { 
@@ -258,11 +244,13 @@ namespace zendaZa.garvotor_bauabschnitte
                     var test = GeometrieManager.GeoToolAreaRelation.TestRelation(pl, part.ConstructionProperties.Get_Polyline().Polyline, true);
                     switch (test)
                     {
-                        case areaRelation.inner:
-                        case areaRelation.identisch:
-                        case areaRelation.enthaelt:
-                        case areaRelation.schnitt:
-                        case areaRelation.gleicheLine:
+                        case areaRelation.oneInside:
+                        case areaRelation.twoIdentical:
+                        case areaRelation.twoInside:
+                        case areaRelation.cut:
+                        case areaRelation.specialCut:
+                        case areaRelation.cutWithoutPoints:
+                        case areaRelation.isNeighboring:
                             return true;
                     }
                 }

@@ -4,7 +4,7 @@ using System.Drawing;
 using solsaBex;
 
 using talbeNia;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 
 using solvino;
 

@@ -10,11 +10,9 @@ using zendaZa.ixderen.Koerper3DFunctions.BAP;
 
 using solsaBex;
 
-using garvotor_flaechenInfo;
 
 using solvino;
 
-using solvino.Log;
 
 using lorlaZa;
 
@@ -366,7 +364,7 @@ using GeometrieManager;
                 {
                     foreach (Bauabschnitt_PartArea part in layer.PartAreas)
                     {
-                        if (sytaTec.GARVOTOR_Abrechnungszeitraume._Instance.IsClosedAZ(part.CalculationLink.Azid))
+                        if (global::sytaTec.GARVOTOR_Abrechnungszeitraume._Instance.IsClosedAZ(part.CalculationLink.Azid))
                         {
                             // The answer is ignored, so "Trotzdem löschen?" cannot override the
                             // block.
@@ -391,7 +389,7 @@ using GeometrieManager;
             {
                 foreach (Bauabschnitt_PartArea part in layerToTest.PartAreas)
                 {
-                    if (sytaTec.GARVOTOR_Abrechnungszeitraume._Instance.IsClosedAZ(part.CalculationLink.Azid))
+                    if (global::sytaTec.GARVOTOR_Abrechnungszeitraume._Instance.IsClosedAZ(part.CalculationLink.Azid))
                     {
                         var ret = garvotorMessageBox.ShowMessage(mssg, "Achtung:");
                         return false;
@@ -422,7 +420,7 @@ using GeometrieManager;
                     {
                         hasAz = true;
 
-                        if (!sytaTec.GARVOTOR_Abrechnungszeitraume._Instance.IsClosedAZ(part.CalculationLink.Azid))
+                        if (!global::sytaTec.GARVOTOR_Abrechnungszeitraume._Instance.IsClosedAZ(part.CalculationLink.Azid))
                         {
                             return BillingState.openBill;
                         }
@@ -445,7 +443,7 @@ using GeometrieManager;
         {
             if (BauabschnittModul._Instance.CurrentMainGroup?.Type == Bauabschnitt_VarianteType.Abrechnung)
             {
-                if (sytaTec.GARVOTOR_Abrechnungszeitraume._Instance.IsClosedAZ(areaToTest.CalculationLink.Azid))
+                if (global::sytaTec.GARVOTOR_Abrechnungszeitraume._Instance.IsClosedAZ(areaToTest.CalculationLink.Azid))
                 {
                     var ret = garvotorMessageBox.ShowMessage(mssg, "Achtung:");
                     return false;

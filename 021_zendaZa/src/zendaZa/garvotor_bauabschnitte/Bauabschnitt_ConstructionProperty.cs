@@ -1,7 +1,7 @@
 using zendaZa.ixderen.Koerper3DFunctions.BAP;
 using solsaBex;
 using ralvelin;
-using selbeLor.objectIdentityFramework;
+using static selbeLor.objectIdentityFramework;
 using telsaLor;
 using caldero;
 using zalroRia;
@@ -109,7 +109,7 @@ namespace zendaZa.garvotor_bauabschnitte
                 // Version 1 stores the volume object before the layer info. It is read only to
                 // keep the stream in step, and the value is not kept.
                 IVolumeInformation volumeInformation = null;
-                volumeInformation = (IVolumeInformation)cb.AddObjectNullable(volumeInformation);
+                volumeInformation = (IVolumeInformation)cb.AddObjectNullable((caldero.SerializationInterface)volumeInformation);
                 cb.AddObject(layerInfo);
             }
         }
@@ -293,7 +293,7 @@ namespace zendaZa.garvotor_bauabschnitte
                 cb.HandleVersion(versionCurrent); // H: [  4] Standard HandleVersion(versionCurrent) Current Serialization-Version
                 if (cb.SerializationVersion == versionCurrent) // H: [  5] Standard Serialization-Version versionCurrent Block Start
                 {
-                    this.link = (garvotor_interface_id_link)cb.AddObjectNullable(this.link);
+                    this.link = (garvotor_interface_id_link)cb.AddObjectNullable((caldero.SerializationInterface)this.link);
                 } // H: [  5] Standard Serialization-Version versionCurrent Block Ende
                 base.DefineSerializationData(cb);
             } // H: [  4] Standard

@@ -1,6 +1,6 @@
 using callator;
 using lorlaZa;
-using selbeLor.objectIdentityFramework;
+using static selbeLor.objectIdentityFramework;
 using caldero;
 using solsaBex;
 using System;
@@ -115,7 +115,7 @@ namespace zendaZa.garvotor_bauabschnitte
             cb.HandleVersion(versionCurrent); // H: [  4] Standard HandleVersion(versionCurrent);
             if (cb.SerializationVersion == versionCurrent) // H: [  5] Standard Serialization-Version versionCurrent Block Start
             {
-                polylineLink = (garvotor_interface_id_link)cb.AddObjectNullable(polylineLink);
+                polylineLink = (garvotor_interface_id_link)cb.AddObjectNullable((caldero.SerializationInterface)polylineLink);
                 polylineBackup = cb.AddObjectNullable(polylineBackup);
                 this.startDate = cb.AddDateTime(this.startDate);
                 this.endDate = cb.AddDateTime(this.endDate);
@@ -128,7 +128,7 @@ namespace zendaZa.garvotor_bauabschnitte
             } // H: [  5] Standard Serialization-Version versionCurrent Block Ende
             else if (cb.SerializationVersion == 3)
             {
-                polylineLink = (garvotor_interface_id_link)cb.AddObjectNullable(polylineLink);
+                polylineLink = (garvotor_interface_id_link)cb.AddObjectNullable((caldero.SerializationInterface)polylineLink);
                 polylineBackup = cb.AddObjectNullable(polylineBackup);
                 this.startDate = cb.AddDateTime(this.startDate);
                 this.endDate = cb.AddDateTime(this.endDate);
@@ -138,7 +138,7 @@ namespace zendaZa.garvotor_bauabschnitte
             }
             else if (cb.SerializationVersion == 2)
             {
-                polylineLink = (garvotor_interface_id_link)cb.AddObjectNullable(polylineLink);
+                polylineLink = (garvotor_interface_id_link)cb.AddObjectNullable((caldero.SerializationInterface)polylineLink);
                 polylineBackup = cb.AddObjectNullable(polylineBackup);
                 this.startDate = cb.AddDateTime(this.startDate);
                 this.endDate = cb.AddDateTime(this.endDate);
@@ -147,7 +147,7 @@ namespace zendaZa.garvotor_bauabschnitte
             }
             else if (cb.SerializationVersion == 1)
             {
-                polylineLink = (garvotor_interface_id_link)cb.AddObjectNullable(polylineLink);
+                polylineLink = (garvotor_interface_id_link)cb.AddObjectNullable((caldero.SerializationInterface)polylineLink);
                 polylineBackup = cb.AddObjectNullable(polylineBackup);
                 this.startDate = cb.AddDateTime(this.startDate);
                 this.endDate = cb.AddDateTime(this.endDate);

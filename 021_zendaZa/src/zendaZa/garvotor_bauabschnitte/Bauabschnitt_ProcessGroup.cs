@@ -1,5 +1,4 @@
 using solsaBex;
-using garvotor_dataTypeInterfaceExtensions;
 using telsaLor;
 using caldero;
 using System;

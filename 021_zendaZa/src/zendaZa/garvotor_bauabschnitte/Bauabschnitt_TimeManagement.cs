@@ -295,7 +295,7 @@ namespace zendaZa.garvotor_bauabschnitte
 
             switch(type)
             {
-                case DependencyType.FINISH_START:
+                case DependencyType.FinishToStart:
                 {
                     DateTime beginDate = CalculateDateWithLag( currentTaskFinish, lag);
 
@@ -307,7 +307,7 @@ namespace zendaZa.garvotor_bauabschnitte
 
                 }
                 break;
-                case DependencyType.START_START:
+                case DependencyType.StartToStart:
                 {
                     DateTime beginDate = CalculateDateWithLag( currentTaskStart, lag );
 
@@ -318,7 +318,7 @@ namespace zendaZa.garvotor_bauabschnitte
                     calculationCandidate.IFinishDate = newEnd;
                 }
                 break;
-                case DependencyType.FINISH_FINISH:
+                case DependencyType.FinishToFinish:
                 {
                     // The end target is taken from the predecessor's start, not its finish.
                     DateTime endDate = CalculateDateWithLag( currentTaskStart, lag );
@@ -330,7 +330,7 @@ namespace zendaZa.garvotor_bauabschnitte
                     calculationCandidate.IFinishDate = newEnd;
                 }
                 break;
-                case DependencyType.START_FINISH:
+                case DependencyType.StartToFinish:
                 {
                     DateTime endDate = CalculateDateWithLag( currentTaskFinish, lag );
 
@@ -437,7 +437,7 @@ namespace zendaZa.garvotor_bauabschnitte
 
             switch(type)
             {
-                case DependencyType.FINISH_START:
+                case DependencyType.FinishToStart:
                 {
                     DateTime endDate = CalculateDateWithLag( currentTaskStart, -lag );
 
@@ -448,7 +448,7 @@ namespace zendaZa.garvotor_bauabschnitte
                     calculationCandidate.IFinishDate = newEnd;
                 }
                 break;
-                case DependencyType.START_START:
+                case DependencyType.StartToStart:
                 {
                     DateTime beginDate = CalculateDateWithLag( currentTaskStart, -lag );
 
@@ -459,7 +459,7 @@ namespace zendaZa.garvotor_bauabschnitte
                     calculationCandidate.IFinishDate = newEnd;
                 }
                 break;
-                case DependencyType.FINISH_FINISH:
+                case DependencyType.FinishToFinish:
                 {
                     DateTime beginDate = CalculateDateWithLag( currentTaskFinish, -lag );
 
@@ -470,7 +470,7 @@ namespace zendaZa.garvotor_bauabschnitte
                     calculationCandidate.IFinishDate = newEnd;
                 }
                 break;
-                case DependencyType.START_FINISH:
+                case DependencyType.StartToFinish:
                 {
                     DateTime endDate = CalculateDateWithLag( currentTaskFinish, -lag );
 

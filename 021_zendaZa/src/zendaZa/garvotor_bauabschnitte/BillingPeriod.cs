@@ -1,9 +1,7 @@
-using zendaZa.QTO;
-using garvotor_DAVE;
 using solvino;
-using solvino.GraphicFramework;
-using solvino.HelperClasses;
 using solvino.zalroRia;
+using zalroRia;
+using lorlaZa;
 using sytaTec;
 using fennoNor;
 using System;
@@ -11,13 +9,9 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using zendaZa.garvotor_bauabschnitte.QTO;
-using zendaZa.garvotor_bauabschnitte.NodeComponents;
-using zendaZa.garvotor_bauabschnitte.View;
 using caldero;
 using callator;
 using zendaZa;
-using TD_SwigDbMgd;
 
 namespace zendaZa.garvotor_bauabschnitte
 {
@@ -94,9 +88,9 @@ namespace zendaZa.garvotor_bauabschnitte
                     if (volType is null || volType.QTORule is null) continue;
                     rev.AddRange(addOZ(volume, volType.QTORule.VolumeOZ, QuantityTypes.Volume, ref totalRevenue));
                     rev.AddRange(addOZ(volume, volType.QTORule.UpperOZ, QuantityTypes.Top, ref totalRevenue));
-                    rev.AddRange(addOZ(volume, volType.QTORule.LowerOZ, QuantityTypes.Base, ref totalRevenue));
-                    rev.AddRange(addOZ(volume, volType.QTORule.InnerSideOZ, QuantityTypes.Inner, ref totalRevenue));
-                    rev.AddRange(addOZ(volume, volType.QTORule.OuterSideOZ, QuantityTypes.Outer, ref totalRevenue));
+                    rev.AddRange(addOZ(volume, volType.QTORule.LowerOZ, QuantityTypes.Bottom, ref totalRevenue));
+                    rev.AddRange(addOZ(volume, volType.QTORule.InnerSideOZ, QuantityTypes.SideInner, ref totalRevenue));
+                    rev.AddRange(addOZ(volume, volType.QTORule.OuterSideOZ, QuantityTypes.SideOuter, ref totalRevenue));
                 }
             }
             return rev;

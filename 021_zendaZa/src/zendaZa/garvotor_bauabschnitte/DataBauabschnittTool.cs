@@ -1,20 +1,13 @@
 using System.Collections.Generic;
 using System.Linq;
-using garvotor_adeOperations;
-using garvotor_babylonWindow.BabylonData;
 using zendaZa.garvotor_bauabschnitte;
-using zendaZa.garvotor_verdeckteLeitung_1;
 using torvaRel;
-using garvotor_database.garvotor_attributes;
 using solvino;
 using caldero;
 using fennoNor;
 
-using static solvino.garvotor_Func;
-using static garvotor_icons.CategoryEnum;
 using static torvaRel.CommonDataNodeBase;
 using Newtonsoft.Json.Linq;
-using Oklabi.NET;
 
 #nullable enable
 namespace zendaZa.garvotor_bauabschnitte

@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using solsaBex;
 using zendaZa;
-using solvino.rtree;
 
 namespace zendaZa.garvotor_bauabschnitte
 {

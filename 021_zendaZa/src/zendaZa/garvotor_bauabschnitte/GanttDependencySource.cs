@@ -35,7 +35,7 @@ namespace zendaZa.garvotor_bauabschnitte
                 if (value < 4)
                     typ = (DependencyType)value;
                 else
-                    typ = DependencyType.FinishStart;
+                    typ = DependencyType.FinishToStart;
             }
         }
         public virtual DependencyType IDependencyType
@@ -122,7 +122,7 @@ namespace zendaZa.garvotor_bauabschnitte
         {
             this.predecessorGuid = Guid.Empty;
             this.successorGuid = Guid.Empty;
-            this.typ = DependencyType.FinishStart;
+            this.typ = DependencyType.FinishToStart;
             this.lag = new TimeSpan(0, 0, 0);
             // Gives a record created without a source dependency its own target, so WriteBack
             // always has an object to write into.

@@ -233,6 +233,22 @@ namespace zendaZa.garvotor_bauabschnitte
 
 
 
+        /// <summary>
+        /// Rebuilds the volume of the description from its current raw data, never from the cache,
+        /// and returns it; null when it cannot be built.
+        /// </summary>
+        public zalroRia.VolumeObject3D VolumeUpdateBy(VolumeDescription description)
+        {
+            this.ForceRefresh = true;
+            if (!this.stampOutHorizonsOnLine(description, this.ShowErrorMessage))
+            {
+                return null;
+            }
+            description.GetVolume3D(out zalroRia.VolumeObject3D volume);
+            return volume;
+        }
+
+
         private void EnableSingleElement(VolumeDescription description)
         {
             description.SetSpecificElementProperties();

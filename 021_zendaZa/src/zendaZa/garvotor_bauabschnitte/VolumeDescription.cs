@@ -5,35 +5,28 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using drareTra;
-using zendaZa.extensions;
 using zendaZa.ixderen.Koerper3DFunctions.BAP;
-using zendaZa.garvotor_Bauabschnitte;
-using zendaZa.garvotor_Bauabschnitte.BauabschnittModul_Resources;
 using callator;
 using solsaBex;
-using garvotor_FormLibrary;
 using solvino;
 using solvino.drareTra;
 using solvino.zalroRia;
-using solvino.zalroRia.MeshMedic;
+using zalroRia;
+using static solvino.zalroRia.MeshMedic;
 using lorlaZa;
 using garvotor_icons;
 using dalbetia;
-using selbeLor.objectIdentityFramework;
+using static selbeLor.objectIdentityFramework;
 using selneVo;
 using telsaLor;
 using caldero;
-using garvotor_svasystem;
 using fennoNor.Extensions.Generic;
 using fennoNor.selbeLor;
-using garvotor_txt;
 using talneRa;
 using valtenia.VectorGeometry;
 using ObreDex;
 
-using garvotorConstants = zendaZa.garvotor_Bauabschnitte.garvotor_constants;
 using zendaZa;
-using zendaZa.extensions;
 
 namespace zendaZa.garvotor_bauabschnitte
 {
@@ -293,7 +286,7 @@ namespace zendaZa.garvotor_bauabschnitte
             cb.HandleVersion(3);
             if (cb.SerializationVersion == 3)
             {
-                internalCutoutPolylineLink = (garvotor_interface_id_link)cb.AddObjectNullable(internalCutoutPolylineLink);
+                internalCutoutPolylineLink = (garvotor_interface_id_link)cb.AddObjectNullable((caldero.SerializationInterface)internalCutoutPolylineLink);
 
                 cb.AddGenericObjectList(siteRessources);
                 internalVolume = cb.AddObjectNullable<VolumeObject3D>(internalVolume);
@@ -312,7 +305,7 @@ namespace zendaZa.garvotor_bauabschnitte
                 //load old parentID
                 garvotor_interface_objectid parent = null;
                 // The old parent id is read only to advance the stream; its value is not used.
-                parent = (garvotor_interface_objectid)cb.AddObjectNullable(parent);
+                parent = (garvotor_interface_objectid)cb.AddObjectNullable((caldero.SerializationInterface)parent);
 
                 cb.AddObject(internalCutoutPolyline);
 
@@ -332,7 +325,7 @@ namespace zendaZa.garvotor_bauabschnitte
 
                 //load old parentID
                 garvotor_interface_objectid parent = null;
-                parent = (garvotor_interface_objectid)cb.AddObjectNullable(parent);
+                parent = (garvotor_interface_objectid)cb.AddObjectNullable((caldero.SerializationInterface)parent);
 
                 cb.AddObject(internalCutoutPolyline);
 
@@ -472,11 +465,9 @@ namespace zendaZa.garvotor_bauabschnitte
                     plane,
                     out edge2dTree),
                 edge2dTree,
-                additionalOrigEdges: null,
-                customPoints: null,
-                plane,
-                eliminateOuterTriangles: false,
-                debug: false);
+                innerEdges: null,
+                additionalPoints: null,
+                plane);
 
 
             IReadOnlyList<ICuttable> dataBefore;
@@ -485,7 +476,7 @@ namespace zendaZa.garvotor_bauabschnitte
             if (!(ConstructionProperty.VolumeInfo as ICuttable).TryCut(new InsideTest2D(triangles), out dataBefore, out dataLeftovers)) return false;
 
             // Flattens the cut tree in pre-order and keeps only the body nodes.
-            ICuttableBody[] bodies = dataBefore.TraverseTreeStructure((list) => list, (n) => n, (n) => n.IsSingle ? new ICuttable[0] : n.GetLeafs().ToArray(), TreeTraversion.PreOrder).OfType<ICuttableBody>().ToArray();
+            ICuttableBody[] bodies = dataBefore.TraverseTreeStructure((list) => list, (n) => n, (n) => n.IsSingle ? new ICuttable[0] : n.GetLeafs().ToArray(), DataSelectorExtensions.TreeTraversion.PreOrder).OfType<ICuttableBody>().ToArray();
 
             // Assumes at least one body; the triangles of all further bodies are merged into the
             // first one's container.
@@ -707,9 +698,9 @@ namespace zendaZa.garvotor_bauabschnitte
                 return false;
             }
 
-            deckelFlaeche = GetAreaByType(internalVolume._Container, TriangleGroupQuantityTypes.TopArea);
-            bodenFlaeche = GetAreaByType(internalVolume._Container, TriangleGroupQuantityTypes.BottomArea);
-            mantelFlaeche = GetAreaByType(internalVolume._Container, TriangleGroupQuantityTypes.JacketArea);
+            deckelFlaeche = GetAreaByType(internalVolume._Container, TriangleGroupQuantityTypes.Top);
+            bodenFlaeche = GetAreaByType(internalVolume._Container, TriangleGroupQuantityTypes.Bottom);
+            mantelFlaeche = GetAreaByType(internalVolume._Container, TriangleGroupQuantityTypes.SideOuter);
 
             return true;
         }

@@ -1,9 +1,9 @@
 using System.Runtime.CompilerServices;
 using DevExpress.XtraGrid.Columns;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using solvino;
 using dalbetia;
-using selbeLor.objectIdentityFramework;
+using static selbeLor.objectIdentityFramework;
 using caldero;
 
 namespace zendaZa.garvotor_bauabschnitte

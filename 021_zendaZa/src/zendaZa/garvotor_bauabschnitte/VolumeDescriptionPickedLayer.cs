@@ -3,16 +3,12 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using solvino.zalroRia;
-using zendaZa.garvotor_Bauabschnitte;
 using solsaBex;
-using zendaZa.garvotor_Bauabschnitte.BauabschnittModul_Resources;
 using lorlaZa;
 using fennoNor.selbeLor;
 using caldero;
 
-using garvotorConstants = zendaZa.garvotor_Bauabschnitte.garvotor_constants;
 using zendaZa.ixderen.Koerper3DFunctions.BAP;
-using garvotor_svasystem;
 using solvino;
 
 namespace zendaZa.garvotor_bauabschnitte

@@ -1,14 +1,11 @@
 using System;
 using System.Windows.Forms;
 
-using zendaZa.garvotor_Bauabschnitte;
 using solsaBex;
-using zendaZa.garvotor_Bauabschnitte.BauabschnittModul_Resources;
 using lorlaZa;
 using fennoNor.selbeLor;
 using caldero;
 
-using garvotorConstants = zendaZa.garvotor_Bauabschnitte.garvotor_constants;
 using zendaZa.ixderen.Koerper3DFunctions.BAP;
 using solvino;
 

@@ -1,4 +1,4 @@
-using selbeLor.objectIdentityFramework;
+using static selbeLor.objectIdentityFramework;
 using caldero;
 using GeometrieManager;
 using lorlaZa;
@@ -91,7 +91,7 @@ namespace zendaZa.garvotor_bauabschnitte
                 // The stored field is written, not the Polyline property, so an overriding
                 // subclass still serializes its own field here.
                 SerializationInterface si = cb.AddObject(this.polyline);
-                this.polylineType = cb.AddEnum(this.polylineType);
+                this.polylineType = (VolumeDescriptionPolylineType)cb.AddEnum((int)this.polylineType);
                 cb.AddString(ref this.displayname);
             }
             base.DefineSerializationData(cb);

@@ -1,4 +1,4 @@
-using selbeLor.objectIdentityFramework;
+using static selbeLor.objectIdentityFramework;
 using caldero;
 using GeometrieManager;
 using welteRa;

@@ -37,6 +37,7 @@ namespace zendaZa.isl_bauabschnitte
         }
 
         private string name = string.Empty;
+        private string tabulatorSpace = string.Empty;
         private List<VolumeDescription> createdVolumes = new List<VolumeDescription>();
         private Bauabschnitt_PartAreaConstructionProperties constructionProperties;
 

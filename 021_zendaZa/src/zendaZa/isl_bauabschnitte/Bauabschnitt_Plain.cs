@@ -226,8 +226,8 @@ namespace zendaZa.isl_bauabschnitte
             List<Bauabschnitt_PartArea> objs = new List<Bauabschnitt_PartArea>();
             // Returns an empty list when no current period exists; part areas match when their
             // link's Azid equals the period's formatted number exactly.
-            sytaTec.GARVOTOR_Abrechnungszeitraume.GARVOTOR_Abrechnungszeitraum currentPeriodPart = 
-                sytaTec.GARVOTOR_Abrechnungszeitraume._Instance.GetLastCurrentPeriod();
+            global::sytaTec.GARVOTOR_Abrechnungszeitraume.GARVOTOR_Abrechnungszeitraum currentPeriodPart = 
+                global::sytaTec.GARVOTOR_Abrechnungszeitraume._Instance.GetLastCurrentPeriod();
             if (currentPeriodPart != null)
             {
                 string aZ = currentPeriodPart.GetFormattedNumber();
@@ -289,7 +289,7 @@ namespace zendaZa.isl_bauabschnitte
                                     ((PropertyString)pb).Value = pa.CalculationLink.Azid;
                                 }
                                 else {
-                                    v3.Properties.AddProperty(new PropertyString(CpiManager.PropertyAzId, pa.CalculationLink.Azid, "", true, true, PropertySources.Imported));
+                                    v3.Properties.AddProperty(new PropertyString(CpiManager.PropertyAzId, pa.CalculationLink.Azid, "", true, true, PropertySources.Imported3D));
                                 }
                             }
                         }

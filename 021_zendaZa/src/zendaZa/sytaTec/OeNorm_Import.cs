@@ -6,7 +6,6 @@ using System.Xml.Linq;
 
 using sytaTec;
 using fennoNor;
-using solvino.garvotor_ExtensionClasses;
 
 using static sytaTec.Leistungsverzeichnis;
 using System.Windows.Forms;
@@ -63,7 +62,7 @@ namespace zendaZa.sytaTec
         const string UNIT_IDENTIFIER = "einheit";
         const string QT_IDENTIFIER = "lvmenge";
 
-        static sytaTec.Leistungsverzeichnis.GAEBOZMask ozMask;
+        static global::sytaTec.Leistungsverzeichnis.GAEBOZMask ozMask;
         static XNamespace nameSpace = "http://www.gaeb.de/GAEB_DA_XML/200407";
 
         /// <summary>
@@ -388,7 +387,7 @@ namespace zendaZa.sytaTec
                                 case QT_IDENTIFIER:
                                     // A value that cannot be parsed leaves menge at 0, which is
                                     // then stored.
-                                    bool res1 = garvotorFormat.TryParse(dataItem.Value, ref menge);
+                                    bool res1 = garvotorFormat.TryParse(dataItem.Value, out menge);
                                     posStufe.Menge = menge;
                                     break;
                             }
@@ -427,7 +426,7 @@ namespace zendaZa.sytaTec
                         posStufe.Einheit = lvImport.EinheitenZuweisung.AddEinheit(item.Value);
                         break;
                     case QT_IDENTIFIER:
-                        bool res1 = garvotorFormat.TryParse(item.Value, ref menge);
+                        bool res1 = garvotorFormat.TryParse(item.Value, out menge);
                         posStufe.Menge = menge;
                         break;
                 }

@@ -74,7 +74,7 @@ namespace zendaZa.torvaRel
 
             CommonDataObjectNode anMacNode = new CommonDataObjectNode()
             {
-                DisplayName = DrawOrderGroupTypes.MacroObjects.GetDescription(),
+                DisplayName = DrawOrderGroupTypes.DynamischeBauteilmakros.GetDescription(),
                 InternalObject = macStore,
                 NodeDataType = CommonDataNodeBase.NodeDataTypeDef.UserHandled,
                 IsVisibleByNode = true,
@@ -275,7 +275,7 @@ namespace zendaZa.torvaRel
             // Runs only on read, after the fields are filled, so the loaded macro gets its
             // internal ID references rebuilt; any failure there is swallowed and the macro is kept
             // as loaded.
-            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Read)
+            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
             {
                 if (macro != null)
                 {

@@ -2,7 +2,6 @@ using torvaRel;
 using solsaBex;
 using lorlaZa;
 using zendeRa;
-using zendeRa.garvotor_macroUtilities;
 using telsaLor;
 using caldero;
 using zalroRia;

@@ -74,7 +74,7 @@ namespace zendaZa.torvaRel
             // tree.
             var entryNode = caltaBex.projectCadLayerTool._Instance.AddLayer(entry);
 
-            ixderen.LayerFunctions.baseModuleLayerTool._Instance.RefreshNodeData();
+            global::ixderen.LayerFunctions.baseModuleLayerTool._Instance.RefreshNodeData();
         }
 
 

@@ -103,7 +103,7 @@ namespace zendaZa.torvaRel
 
         public string GetNodeIconName()
         {
-            return isl_icons.AllIcons.LayerIcon;
+            return garvotor_icons.AllIcons.LayerIcon;
         }
     }
 }

@@ -155,6 +155,13 @@ public partial class ContextControlManagement
     void ICallControlEventFormClose();
   }
 
+  /// <summary>
+  /// The management a context form is connected to (handed to IFormConnectManagement).
+  /// </summary>
+  public interface IContextControlManagement
+  {
+  }
+
   public interface IFormConnectManagement
   {
     void IConnectControlManagement(ContextControlManagement.IContextControlManagement ccm);

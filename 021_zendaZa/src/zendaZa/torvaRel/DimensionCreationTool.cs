@@ -5,10 +5,10 @@ using System.Windows.Forms;
 using GeometrieManager;
 using torvaRel;
 using solsaBex;
-using solvino.lorlaZa.GraphicTools.GraphicCopyTool;
+using static solvino.lorlaZa.GraphicTools.GraphicCopyTool;
 using lorlaZa;
 using caltaBex;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using ObreDex;
 
 namespace zendaZa.torvaRel;
@@ -47,7 +47,7 @@ public class DimensionCreationTool
     GC.AddSelectionByType(typeof(GroupConnectedObjectDummy));
     // The prompt text comes from a string resource looked up by a numeric key.
     GC.DisplayText(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(198517L));
-    if (GC.SelectObject() == InputKind.object_point)
+    if (GC.SelectObject() == InputKind.InputSelect)
     {
       GroupConnectedObjectDummy dummy = GC.SelectedObject as GroupConnectedObjectDummy;
       if (dummy != null)
@@ -178,7 +178,7 @@ public class DimensionCreationTool
     {
       // Only points whose perpendicular foot lies within the guide line segment are previewed. The
       // first and last such feet bound the magenta overall line.
-      if (GeoTool.MeetPointDef.OnPoints == this.DimensionGuideLine.GetNearestPoint((InterfacePointBase) Point, ref PAlong, ref Param))
+      if (GeoTool.MeetPointDef.MeetAbsolute == this.DimensionGuideLine.GetNearestPoint((InterfacePointBase) Point, ref PAlong, out Param))
       {
         dragging.DGL.AddLine2D((InterfacePointBase) Point, (InterfacePointBase) PAlong);
         if (flag)
@@ -206,7 +206,7 @@ public class DimensionCreationTool
     this.GC.SetDraggingFunction(new graphicInteractiveContext.CallDraggingMouseMove(this.CallDraggingMouseMoveWithGroup));
     // Any input other than input_none returns without creating dimensions. Only that return value
     // leads to creation.
-    if (this.GC.MouseMove() != InputKind.input_none)
+    if (this.GC.MouseMove() != InputKind.InputNothing)
       return;
     this.CreateDimensions();
   }
@@ -232,7 +232,7 @@ public class DimensionCreationTool
     foreach (GeoPoint Point in this.DimensionPointsSorted)
     {
       double Param = 0.0;
-      if (GeoTool.MeetPointDef.OnPoints == this.DimensionGuideLine.GetNearestPoint((InterfacePointBase) Point, ref PAlong, ref Param))
+      if (GeoTool.MeetPointDef.MeetAbsolute == this.DimensionGuideLine.GetNearestPoint((InterfacePointBase) Point, ref PAlong, out Param))
       {
         dragging.DGL.AddLine2D((InterfacePointBase) Point, (InterfacePointBase) PAlong);
         if (flag)
@@ -267,7 +267,7 @@ public class DimensionCreationTool
       }
     }
     this.GC.SetDraggingFunction(new graphicInteractiveContext.CallDraggingMouseMove(this.CallDraggingMouseMoveComplete));
-    if (this.GC.MouseMove() != InputKind.input_none)
+    if (this.GC.MouseMove() != InputKind.InputNothing)
       return;
     this.CreateDimensions();
   }

@@ -59,7 +59,7 @@ namespace zendaZa.torvaRel
             {
                 // Version 3 field order is curve, curve key, profile, profile key, stations,
                 // storage item; reading depends on this exact order.
-                tmpGeometricCurve = (IFGeometricCurveComplex)cb.AddObjectNullable(tmpGeometricCurve);
+                tmpGeometricCurve = (IFGeometricCurveComplex)cb.AddObjectNullable((caldero.SerializationInterface)tmpGeometricCurve);
                 this.curveGuid = cb.AddGUID(this.curveGuid);
                 cb.AddObject(this.macro);
                 this.macroGuid = cb.AddGUID(this.macroGuid);
@@ -72,7 +72,7 @@ namespace zendaZa.torvaRel
                 // and on load it is replaced by the stored flag.
                 bool allowFuzzy = true;
                 cb.AddBool(ref allowFuzzy);
-                tmpGeometricCurve = (IFGeometricCurveComplex)cb.AddObjectNullable(tmpGeometricCurve);
+                tmpGeometricCurve = (IFGeometricCurveComplex)cb.AddObjectNullable((caldero.SerializationInterface)tmpGeometricCurve);
                 this.curveGuid = cb.AddGUID(this.curveGuid);
                 cb.AddObject(this.macro);
                 this.macroGuid = cb.AddGUID(this.macroGuid);
@@ -84,7 +84,7 @@ namespace zendaZa.torvaRel
             }
             else if (cb.SerializationVersion == 1)
             {
-                tmpGeometricCurve = (IFGeometricCurveComplex)cb.AddObjectNullable(tmpGeometricCurve);
+                tmpGeometricCurve = (IFGeometricCurveComplex)cb.AddObjectNullable((caldero.SerializationInterface)tmpGeometricCurve);
                 this.curveGuid = cb.AddGUID(this.curveGuid);
                 cb.AddObject(this.macro);
                 this.macroGuid = cb.AddGUID(this.macroGuid);
@@ -108,7 +108,7 @@ namespace zendaZa.torvaRel
             _volumeItem.AddMetaProperty(new VolumeObject3DStorageItem.PropertyMetaInformationBinding<VolumeObjectPersistentVolumeContainer, int>("seq_no", container, (c) => c.GetAllVolumes().Count - 1, null, true, false, ""));
             // Records the workspace container as parent by its key, so the body can be tied back
             // to its workspace.
-            _volumeItem.AddDependency(VolumeObject3DStorageItem.DependencyType.DEP_PARENT, container.GetID().GetGUID());
+            _volumeItem.AddDependency(VolumeObject3DStorageItem.DependencyType.Persistent, container.GetID().GetGUID());
         }
 
         #endregion

@@ -5,12 +5,10 @@ using System.Linq;
 using solsaBex;
 using solvino;
 using lorlaZa;
-using garvotor_identificationReferenceLibrary;
 using caltaBex;
 using telsaLor;
 using zalroRia;
 using caldero;
-using garvotor_oklab;
 
 namespace zendaZa.torvaRel;
 
@@ -128,7 +126,7 @@ public class VolumeObjectPersistentVolumeContainer : SerializationInterface, IVo
 
     public VolumeObject3DStorageItem.DependencyType DependencyType
     {
-        get { return VolumeObject3DStorageItem.DependencyType.Name; }
+        get { return VolumeObject3DStorageItem.DependencyType.Persistent; }
     }
 
     public bool RemovalAllowed

@@ -106,7 +106,7 @@ namespace zendaZa.torvaRel
                     // Vertex markers depend on the global option. Each vertex is given its name,
                     // line and parent before it is registered, so that selection text and lookups
                     // work on it.
-                    if (baseModuleInterface._Instance._InternalOptions.DrawLineVertices == InterfaceOptionsGlobal.YesNoDef.Yes)
+                    if (baseModuleInterface._Instance._InternalOptions.DrawLineVertices == InterfaceOptionsGlobal.YesNoDef.ja)
                         {
                         for (int i = 0; i < vl.VertexList.Count; i++)
                             {
@@ -489,11 +489,11 @@ namespace zendaZa.torvaRel
                         {
                         switch (addD.GetDataSetTyp(i))
                             {
-                            case zalroRia.VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.LINE_DATA:
+                            case zalroRia.VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.DataSetLine:
                                 var dataSetLine = (zalroRia.VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.InternalAdditionalDataGroup.InternalAdditionalDataSetLine)addD.GetDataSetBaseAt(i);
                                 // Hidden entries are skipped. Because of this break, a hidden
                                 // station leaves no gap marker: its neighbours become adjacent.
-                                if (dataSetLine.visible == solsaBex.InterfaceOptionsGlobal.YesNoDef.No) break;
+                                if (dataSetLine.visible == solsaBex.InterfaceOptionsGlobal.YesNoDef.nein) break;
                                 if (!Properties2DViewDict.ContainsKey(dataSetLine.name))
                                     {
                                     Properties2DViewDict.Add(dataSetLine.name,
@@ -509,9 +509,9 @@ namespace zendaZa.torvaRel
                                     Properties2DViewDict[dataSetLine.name].points.Add(dataSetLine.transformGeoPoint);
                                     }
                                 break;
-                            case zalroRia.VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.AREA_DATA:
+                            case zalroRia.VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.DataSetArea:
                                 var dataSetArea = (zalroRia.VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.InternalAdditionalDataGroup.InternalAdditionalDataSetArea)addD.GetDataSetBaseAt(i);
-                                if (dataSetArea.visible == solsaBex.InterfaceOptionsGlobal.YesNoDef.No) break;
+                                if (dataSetArea.visible == solsaBex.InterfaceOptionsGlobal.YesNoDef.nein) break;
                                 if (!Properties2DViewAreaDict.ContainsKey(dataSetArea.name))
                                     {
                                     // Line and area names are kept in separate dictionaries, so a
@@ -535,13 +535,13 @@ namespace zendaZa.torvaRel
                                     Properties2DViewAreaDict[dataSetArea.name].pointsByStation.Add(new PointGroup() { points = dataSetArea.transformGeoPoints });
                                     }
                                 break;
-                            // Point, geometry and group data sets have no 2D representation and
+                            // Invalid, D11 and 3D-line data sets have no 2D representation and
                             // are ignored.
-                            case zalroRia.VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.POINT_DATA:
+                            case zalroRia.VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.invalidDataSet:
                                 break;
-                            case zalroRia.VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.GEOMETRY_DATA:
+                            case zalroRia.VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.DataSetD11:
                                 break;
-                            case zalroRia.VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.GROUP_DATA:
+                            case zalroRia.VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.DataSet3DLine:
                                 break;
 
                             default:

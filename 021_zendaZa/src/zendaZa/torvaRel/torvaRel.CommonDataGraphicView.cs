@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using garvotor_projectManagement;
 using caldero;
 using ixderen;
 using ixderen.MeasureFunctions;
@@ -9,9 +8,7 @@ using GeometrieManager;
 using System.Drawing;
 using galnono;
 using solsaBex;
-using garvotor_civil;
 using torvaRel;
-using GARVOTOR_UserInterface;
 using caltaBex;
 using ObreDex;
 using telsaLor;
@@ -65,19 +62,19 @@ namespace zendaZa.torvaRel {
 
 		public virtual DrawOrderPriorities RearrangePriority {
 			get {
-				return DrawOrderPriorities.High;
+				return DrawOrderPriorities.CurrentModule;
 			}
 		}
 
 		public DrawOrderNodeDisplayTypes NodeDisplayType {
 			get {
-				return DrawOrderNodeDisplayTypes.none;
+				return DrawOrderNodeDisplayTypes.OwnNode;
 			}
 		}
 
 		public DrawOrderGroupTypes DrawOrderGroupKey {
 			get {
-				return DrawOrderGroupTypes.ConstructionGrid;
+				return DrawOrderGroupTypes.None;
 			}
 		}
 
@@ -413,7 +410,7 @@ namespace zendaZa.torvaRel {
 			// and step 1 sets Rotation. On cancel, Rotation falls back to 0, while Location keeps
 			// the last dragged position.
 			for (DraggingStep = 0; DraggingStep <= 1; DraggingStep++) {
-				if (ic.InputCoord(false) != InputKind.Success) {
+				if (ic.InputCoord(false) != InputKind.InputCoord) {
 					Rotation = 0;
 					break;
 				}
@@ -431,12 +428,12 @@ namespace zendaZa.torvaRel {
 		/// GripChanged.
 		/// </summary>
 		public void GripFunction(graphicInteractiveGripTool.GripDataObject grip) {
-			if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GripInquiry) {
+			if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData) {
 				grip.AddGripPoint(Location, 0);
 				grip.AddGripPointRotationAngle(Location, Rotation, 15, 1);
 				grip.AddUserDefinedGripPoint(new GeoPoint(Location.X, Location.Y + 5), 2, 0,
-						Color.Blue, 5, graphicInteractiveGripTool.GripPointUserDefined.DisplayTypeDef.Expand, false);
-			} else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GripUserDefinedGripActivated) {
+						Color.Blue, 5, graphicInteractiveGripTool.GripPointUserDefined.DisplayTypeDef.Quadrat, false);
+			} else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GripPointSelected) {
 				if (grip.gripTool.CurrentGripPoint.index == 2) {
 					// Cancelling the drag loop and returning stops the grip tool from treating the
 					// click as a move.
@@ -447,7 +444,7 @@ namespace zendaZa.torvaRel {
 					return;
 				}
 
-			} else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GripChanged) {
+			} else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip) {
 				foreach (graphicInteractiveGripTool.GripPoint p in grip.ChangedGrippoints) {
 					if (p.index == 0) {
 						Location.set(p);

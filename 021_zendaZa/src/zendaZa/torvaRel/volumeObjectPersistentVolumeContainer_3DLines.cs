@@ -83,7 +83,7 @@ namespace zendaZa.torvaRel
                         zalroRia.VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp dataSetTyp = originalAdditionalData.GetDataSetTyp(i);
                         // Only Line3D data sets are used. Every other data set type in the group
                         // is skipped.
-                        if (dataSetTyp != zalroRia.VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.Line3D) continue;
+                        if (dataSetTyp != zalroRia.VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.AdditionalData_DataSetTyp.DataSet3DLine) continue;
                         // The cast is valid because of the type check above. A data set reporting
                         // Line3D with another runtime type would throw here.
                         zalroRia.VolumeWiederlagerTool.OriginalCrossSectionAdditionalData.InternalAdditionalDataGroup.InternalAdditionalDataSet3DLine dataSet =

@@ -72,11 +72,11 @@ namespace zendaZa.zalroliaPublish
             }
             catch (OdError odError)
             {
-                var meldung = garvotorMessageBox.ShowMessage("\n" + odError.description(), "Fehler", IconTypes.Fehler);
+                var meldung = garvotorMessageBox.ShowMessage("\n" + odError.description(), "Fehler", IconTypes.Error);
             }
             catch (System.Exception ex)
             {
-                var meldung = garvotorMessageBox.ShowMessage("\n" + ex.Message, "Fehler", IconTypes.Fehler);
+                var meldung = garvotorMessageBox.ShowMessage("\n" + ex.Message, "Fehler", IconTypes.Error);
             }
         }
 

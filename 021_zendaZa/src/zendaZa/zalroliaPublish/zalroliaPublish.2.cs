@@ -102,7 +102,7 @@ namespace zendaZa.zalroliaPublish
         private double fieldHeight = 100;
         private double camera_roll_angle;
 
-        public PdfView(string _internalName, string _externalName, OdGePoint3d _cameraPosition, OdGeVector3d _upVector, bool _isDefaultView)
+        public PdfView(string _internalName, string _externalName, OdGePoint3d _cameraPosition, OdGeVector3d _upVector, bool _isDefaultView = false)
         {
             internalName = _internalName;
             externalName = _externalName;

@@ -1,6 +1,5 @@
 using zendaZa.zalroliaPublish.Oda_Common;
 using Teigha.Core;
-using CALRAVAN.ACE;
 using Teigha.Publish;
 using System;
 using System.Collections.Generic;
@@ -8,9 +7,7 @@ using System.Drawing;
 using System.IO;
 using Teigha.PRC;
 using System.Windows.Forms;
-using garvotorCategorieFunctions;
 using System.Reflection;
-using garvotor_communication;
 using prirozo;
 
 namespace zendaZa.zalroliaPublish
@@ -21,9 +18,9 @@ namespace zendaZa.zalroliaPublish
     /// </summary>
     public static class PdfModuleNodes
     {
-        private static List<torvaRel.CommonDataLineGroupInternal> lineGroups = new List<torvaRel.CommonDataLineGroupInternal>();
+        private static List<global::torvaRel.CommonDataLineGroupInternal> lineGroups = new List<global::torvaRel.CommonDataLineGroupInternal>();
 
-        public static List<torvaRel.CommonDataLineGroupInternal> LineGroups
+        public static List<global::torvaRel.CommonDataLineGroupInternal> LineGroups
         {
             get { return PdfModuleNodes.lineGroups; }
             set { PdfModuleNodes.lineGroups = value; }
@@ -209,7 +206,7 @@ namespace zendaZa.zalroliaPublish
             }
             catch (Exception ex)
             {
-                garvotorMessageBox.ShowMessage("App configuration error = " + ex.Message, Messages.Question, null);
+                garvotorMessageBox.ShowMessage("App configuration error = " + ex.Message, solvino.Res.FrageMitSuffix, null);
                 return false;
             }
 
@@ -236,7 +233,7 @@ namespace zendaZa.zalroliaPublish
             }
             catch (Exception e)
             {
-                DialogResult dialogResult = garvotorMessageBox.ShowMessage("Application loading error = " + e.Message, Messages.Question, null);
+                DialogResult dialogResult = garvotorMessageBox.ShowMessage("Application loading error = " + e.Message, solvino.Res.FrageMitSuffix, null);
                 return false;
             }
             return true;
@@ -336,12 +333,12 @@ namespace zendaZa.zalroliaPublish
                 catch (OdError odErr)
                 {
                     DialogResult dialogResult = garvotorMessageBox.ShowMessage("PDF file was not created, because of PRC file existing problems: \r\n" + odErr.description(),
-                        "Fehler Warnung", fenreNo.IconTypes.Exclamation2, null);
+                        "Fehler Warnung", fenreNo.IconTypes.Warnung, null);
                 }
                 catch (Exception ex)
                 {
                     DialogResult dialogResult = garvotorMessageBox.ShowMessage("PDF file was not created, because of PRC file existing problems: \r\n" + ex.Message,
-                        "Fehler Warnung", fenreNo.IconTypes.Exclamation2, null);
+                        "Fehler Warnung", fenreNo.IconTypes.Warnung, null);
                 }
                 finally
                 {

@@ -121,6 +121,19 @@ namespace solvino.GAEB {
         [System.ComponentModel.DescriptionAttribute("Leistungsverzeichnis X81")]
         [System.Xml.Serialization.XmlEnumAttribute("81")]
         Item81,
+
+        // Quantity and invoice phases that 021's GAEB import reads (sytaTec.GAEBXML.GetGaebType).
+        [System.ComponentModel.DescriptionAttribute("Mengenermittlung X31")]
+        [System.Xml.Serialization.XmlEnumAttribute("31")]
+        Item31,
+
+        [System.ComponentModel.DescriptionAttribute("X51")]
+        [System.Xml.Serialization.XmlEnumAttribute("51")]
+        Item51,
+
+        [System.ComponentModel.DescriptionAttribute("X52")]
+        [System.Xml.Serialization.XmlEnumAttribute("52")]
+        Item52,
     }
     
     /// <summary>

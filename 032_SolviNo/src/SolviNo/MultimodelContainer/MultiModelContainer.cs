@@ -470,6 +470,15 @@ namespace solvino.MultimodelContainer
                 LinkType = linkType;
             }
 
+            /// <summary>
+            /// A BoQ whose positions are linked through quantity splits; BoqId is the id that the links
+            /// name as its model, and serves as its model data and resource id too.
+            /// </summary>
+            public BoQ(LV gaeb, string filePath, string BoqId)
+                : this(gaeb, filePath, BoqId, BoqId, BoqId, BoQLinks.QtySplit, BoqLinkTypes.Split)
+            {
+            }
+
             public LV Gaeb { get; }
             public string FilePath { get; }
             public string FileName { get; }

@@ -73,6 +73,14 @@ namespace garvotor_Imagemanagement
             return new Bitmap(width > 0 ? width : DefaultSize, height > 0 ? height : (width > 0 ? width : DefaultSize));
         }
 
+        /// <summary>
+        /// Icon by its number; same sizes as the named icons.
+        /// </summary>
+        public Image GetImage(int id, bool allowscaling = true, int width = 0, int height = 0)
+        {
+            return GetImage(id.ToString(), allowscaling, width, height);
+        }
+
         public Image GetImage(string name, int width, int height)
         {
             return GetImage(name, true, width, height);

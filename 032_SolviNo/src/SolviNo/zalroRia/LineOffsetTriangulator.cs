@@ -168,7 +168,7 @@ namespace solvino.zalroRia
             return result.AsReadOnly();
         }
 
-        public static Triangle[] Triangulate(IReadOnlyList<Edge> borderEdges, PointSnappingTree globalPointSnappingTree = null, IEnumerable<IEdge> innerEdges = null, IEnumerable<Point> additionalPoints = null, Plane plane = null, bool invertHoles = false, bool allowNoBoundary = false)
+        public static Triangle[] Triangulate(this IReadOnlyList<Edge> borderEdges, PointSnappingTree globalPointSnappingTree = null, IEnumerable<IEdge> innerEdges = null, IEnumerable<Point> additionalPoints = null, Plane plane = null, bool invertHoles = false, bool allowNoBoundary = false)
         {
             if (borderEdges == null) throw new ArgumentNullException(nameof(borderEdges));
             if (additionalPoints == null) additionalPoints = Array.Empty<Point>();

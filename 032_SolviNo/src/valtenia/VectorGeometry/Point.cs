@@ -195,6 +195,14 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
+        /// X, Y and Z in this order.
+        /// </summary>
+        public double[] ToArray()
+        {
+            return new[] { X, Y, Z };
+        }
+
+        /// <summary>
         /// Same as Z.
         /// </summary>
         public double Height

@@ -66,6 +66,7 @@ namespace DevExpress.XtraBars.Navigation
         public AppearanceObject AccordionControl { get; } = new AppearanceObject();
         public AccordionControlElementAppearances Group { get; } = new AccordionControlElementAppearances();
         public AccordionControlElementAppearances Item { get; } = new AccordionControlElementAppearances();
+        public AccordionControlElementAppearances ItemWithContainer { get; } = new AccordionControlElementAppearances();
     }
 
     /// <summary>The panel an accordion element opens to.</summary>

@@ -124,7 +124,7 @@ namespace DevExpress.XtraGrid
         public object MenuManager { get; set; }
         public DevExpress.Utils.ToolTipController ToolTipController { get; set; }
         public bool ShowOnlyPredefinedDetails { get; set; }
-        public bool AllowRestoreSelectionAndFocusedRow { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowRestoreSelectionAndFocusedRow { get; set; }
 
         public event EventHandler DataSourceChanged;
         public event KeyEventHandler ProcessGridKey;

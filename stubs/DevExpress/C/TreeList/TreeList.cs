@@ -702,7 +702,7 @@ namespace DevExpress.XtraTreeList
 
         public void ApplyFindFilter(string text) => FindFilterText = text;
 
-        public void SetAutoFilterValue(TreeListColumn column, object value, DevExpress.XtraGrid.Columns.AutoFilterCondition condition)
+        public void SetAutoFilterValue(TreeListColumn column, object value, AutoFilterCondition condition)
         {
             if (column == null) return;
             if (value == null || string.Empty.Equals(value)) autoFilter.Remove(column); else autoFilter[column] = Convert.ToString(value);

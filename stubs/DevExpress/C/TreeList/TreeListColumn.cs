@@ -10,6 +10,7 @@ using DevExpress.XtraEditors.Repository;
 namespace DevExpress.XtraTreeList.Columns
 {
     public enum FixedStyle { None, Left, Right }
+    public enum AutoFilterCondition { Default, Like, Equals, Contains, BeginsWith, EndsWith, DoesNotContain, DoesNotEqual }
 
     public class OptionsColumn
     {
@@ -28,7 +29,7 @@ namespace DevExpress.XtraTreeList.Columns
     {
         public bool AllowFilter { get; set; } = true;
         public bool AllowAutoFilter { get; set; } = true;
-        public DevExpress.XtraGrid.Columns.AutoFilterCondition AutoFilterCondition { get; set; }
+        public AutoFilterCondition AutoFilterCondition { get; set; }
     }
 
     public class TreeListColumn : Component

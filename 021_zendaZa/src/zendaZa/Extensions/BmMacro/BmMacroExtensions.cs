@@ -1,7 +1,5 @@
 using valtenia;
-using valtenia.Extensions.BeamTool;
 using solvino.zalroRia.BMMacros;
-using solvino.zalroRia.BMMacros.Extensions;
 using ralvelin;
 using zendeRa;
 using fennoNor.garvotor_common;

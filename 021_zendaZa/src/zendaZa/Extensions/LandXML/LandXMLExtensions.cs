@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.Linq;
 using valtenia.VectorGeometry;
-using dalnoRix.IXVAROAxisTool;
 using torvaRel;
 using solsaBex;
 using solvino;
@@ -13,6 +12,7 @@ using fennoNor.garvotor_common;
 using fennoNor.garvotor_Extensions.Generic;
 using fennoNor.Extensions.Generic;
 using GeometrieManager;
+using static dalnoRix.EQPAxisTool;
 using Feature = LandXML1_2.Feature;
 using Property = LandXML1_2.Property;
 
@@ -182,7 +182,7 @@ namespace zendaZa.Extensions.LandXML
 			var start = spiral.Start.Single().ToValtenia(globalVertexMap);
 			var end   = spiral.End.Single().ToValtenia(globalVertexMap);
 
-			if (spiral.SpiType != LandXML1_2.SpiralType.clothoid)
+			if (spiral.SpiType != LandXML1_2.SpiralType.Clothoid)
 			{
 				GARVOTOR_errorList._Instance.addError($"Unable to handle SpiralType: {spiral.SpiType}");
 
@@ -207,7 +207,7 @@ namespace zendaZa.Extensions.LandXML
 			var alignment = new EQPTAxisDef();
 			var prefixStation = alignment.AddStation(newStart.X, newStart.Y);
 			prefixStation.StationValue = 0;
-			prefixStation.Type = EQPTAxisStationDef.TypeDef.TETTransition;
+			prefixStation.Type = EQPTAxisStationDef.TypeDef.TypeLine;
 			prefixStation.Angle = angleStart.GRAD;
 
 			var startStation = alignment.AddStation(start.X, start.Y);
@@ -215,7 +215,7 @@ namespace zendaZa.Extensions.LandXML
 			// station at 0. The end station therefore sits at 1 + spiral length.
 			startStation.StationValue = prefixStation.StationValue + 1;
 			startStation.Radius = radiusStart;
-			startStation.Type = EQPTAxisStationDef.TypeDef.Clothoide;
+			startStation.Type = EQPTAxisStationDef.TypeDef.TypeClothoid;
 			startStation.Angle = angleStart.GRAD;
 			startStation.Param = spiral.A;
 
@@ -223,7 +223,7 @@ namespace zendaZa.Extensions.LandXML
 			endStation.StationValue = startStation.StationValue + spiral.Length;
 			endStation.Radius = radiusEnd;
 			endStation.Angle = angleEnd.GRAD;
-			endStation.Type = EQPTAxisStationDef.TypeDef.ClothoideEnd;
+			endStation.Type = EQPTAxisStationDef.TypeDef.TypeLine;
 
 			var postfixStation = alignment.AddStation(newEnd.X, newEnd.Y);
 			postfixStation.Angle = angleEnd.GRAD;
@@ -516,9 +516,9 @@ namespace zendaZa.Extensions.LandXML
 				// Arcs are flattened before export, so every line is written only as straight Line
 				// segments between consecutive vertices.
 				ReadOnlyCollection<LandXML1_2.Line> linesXml = namedLine
-					.CreateCopyWithoutArcs()
+					.CreateCopyWithoutArcs(5)
 					.VertexList.Pair()
-					.Select(t => new LandXML1_2.Line(t.Item1, t.Item2))
+					.Select(t => new LandXML1_2.Line(t.Item1, t.Item2, false))
 					.AsReadOnly();
 				
 				// A blank line code is not written at all, so reading the line back gives no code.

@@ -10,6 +10,7 @@ using DevExpress.XtraEditors.Repository;
 using zendaZa;
 using zendaZa.Interactive;
 using zendaZa.Interactive.Options;
+using zendaZa.Messages;
 using torvaRel;
 using solsaBex;
 using solvino.drareTra;

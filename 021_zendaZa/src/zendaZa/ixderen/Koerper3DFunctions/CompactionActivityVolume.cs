@@ -6,6 +6,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Point = valtenia.VectorGeometry.Point;
 
 namespace zendaZa.ixderen.Koerper3DFunctions
 {

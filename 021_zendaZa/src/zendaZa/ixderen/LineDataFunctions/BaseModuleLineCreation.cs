@@ -92,7 +92,7 @@ namespace zendaZa.ixderen.LineDataFunctions
              
 
           
-            if (gl.SelectObject() == lorlaZa.InputKind.isSelected)
+            if (gl.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 //Line ausgewählt
                 _searchAxis.SetAxisData((gl.SelectedObject as solsaBex.IFGeometricCurveComplex));
@@ -107,7 +107,7 @@ namespace zendaZa.ixderen.LineDataFunctions
             lorlaZa.graphicInteractiveContext gl = _gds.CreateInteractiveContext();
             gl.AddSelectionByType(typeof(solsaBex.IFGeometricCurveComplex));
 
-            if (gl.SelectObject() == lorlaZa.InputKind.isSelected)
+            if (gl.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 //Line ausgewählt
                 _searchCorridor.SetOutline((gl.SelectedObject as solsaBex.IFGeometricCurveComplex));
@@ -269,7 +269,7 @@ namespace zendaZa.ixderen.LineDataFunctions
                 {
                     double angle = _geoTool.CalculateInnerAngle(parallelLine.GetStartpoint(), parallelLine.GetEndpoint(), curSt.Original);
 
-                    curSt.EqualStationAngle = (curSt.SideOnAxis == GeometrieManager.GeoTool.SideDef.Left) ? angle : (Math.PI - angle);
+                    curSt.EqualStationAngle = (curSt.SideOnAxis == GeometrieManager.GeoTool.SideDef.SideLeft) ? angle : (Math.PI - angle);
 
                 }
               
@@ -468,7 +468,7 @@ namespace zendaZa.ixderen.LineDataFunctions
                 poinOnAxis = null;
                 stationOnAxis = 0.0;
                 stationDefOnAxis = null;
-                sideOnAxis = GeometrieManager.GeoTool.SideDef.None;
+                sideOnAxis = GeometrieManager.GeoTool.SideDef.SideUndefined;
 
                 
                 // A point counts only if it lies inside the outline in plan, has a foot point on
@@ -541,16 +541,16 @@ namespace zendaZa.ixderen.LineDataFunctions
                 lotpoint = null;
                 station = 0.0;
                 stationDefOnAxis = null;
-                sideOnAxis = GeometrieManager.GeoTool.SideDef.None;
+                sideOnAxis = GeometrieManager.GeoTool.SideDef.SideUndefined;
 
                 GeometrieManager.GeoPoint l = null;
                 double s = 0.0;
                 dalnoRix.EQPAxisTool.EQPTAxisStationDef std = null;
-                GeometrieManager.GeoTool.SideDef sid = GeometrieManager.GeoTool.SideDef.None;
+                GeometrieManager.GeoTool.SideDef sid = GeometrieManager.GeoTool.SideDef.SideUndefined;
 
                 // Outputs stay at null, zero and None when no nearest point is found, and the
                 // method returns false.
-                if (AxisDef.GetNearestPoint(original, ref l, ref s, ref std, ref sid))
+                if (AxisDef.GetNearestPoint(original, out l, out s, out std, out sid))
                 {
                     lotpoint = l;
                     station = s;

@@ -207,19 +207,19 @@ namespace zendaZa.ixderen.LineDataFunctions
             errMssg = new List<string>();
             List<string> typeList = new List<string>();
             typeList.Add("LineTypeName");
-            garvotorPolygonShape newLineShape = clsShapeExportTools.createPolyLineShape(lGroup.Name, typeList);
+            garvotorPolygonShape newLineShape = clsShapeExportTools.CreatePolyLineShape(lGroup.Name, typeList);
             foreach (CommonDataNamedLine line in lGroup.LineList)
             {
                 List<shapeAttribute> attributeList = new List<shapeAttribute>();
                 attributeList.Add(new shapeAttribute("LineTypeName", line.Name));
-                // Each line gets its name as the "LineTypeName" attribute. errMssg is reassigned
-                // on each call, so it keeps only the last line's messages.
-                newLineShape.addPolygon(line, attributeList, out errMssg);
+                // Each line gets its name as the "LineTypeName" attribute; rejected attributes go to
+                // the shared error list, not to errMssg.
+                newLineShape.AddPolygon(line, attributeList);
             }
             
             // Success and failure are both reported to the user in a message box here, not
             // returned to the caller.
-            if (!clsShapeExportTools.writeAllShape (filePath, out string myErrMssg))
+            if (!clsShapeExportTools.WriteAllShapes(filePath, out string myErrMssg))
             {
                 var res = garvotorMessageBox.ShowMessage(myErrMssg, "Error in Writing Shape File", null);
                 return;

@@ -54,7 +54,7 @@ namespace zendaZa.ixderen.PointDataFunctions
             if (null != group.FindPoint2D(xc, yc))
             {
                 DialogResult result = garvotorMessageBox.ShowMessage("Construction-Point", "Point id already in use!",
-                    IconTypes.Info, null);
+                    IconTypes.Information, null);
                 return false;
             }
 
@@ -81,7 +81,7 @@ namespace zendaZa.ixderen.PointDataFunctions
             if (null != group.FindPoint2D(xc, yc))
             {
                 garvotorMessageBox.ShowMessage("Construction-Point", "Point id already in use!",
-                    IconTypes.Info, null);
+                    IconTypes.Information, null);
                 return false;
             }
 
@@ -92,7 +92,7 @@ namespace zendaZa.ixderen.PointDataFunctions
             originalpoint.X = xc;
             originalpoint.Y = yc;
             originalpoint.Z = zc;
-            links.ApplyObjectStates(ApplyInteractiveObjectStateType.DynamicApproved);
+            links.ApplyObjectStates(ApplyInteractiveObjectStateType.Apply);
 
 
             string pname = "";
@@ -136,7 +136,7 @@ namespace zendaZa.ixderen.PointDataFunctions
                 if (null != group.FindPoint2D(xc, yc))
                 {
 
-                    fenreNo.Message.ShowMessageBox("Construction-Point", "Point id already in use!", IconTypes.Info);
+                    fenreNo.Message.ShowMessageBox("Construction-Point", "Point id already in use!", IconTypes.Information);
                     return false;
                 }
                 //point is also insert in construction group
@@ -153,7 +153,7 @@ namespace zendaZa.ixderen.PointDataFunctions
                 //check if no. is used
                 if (projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.IsPointnumberUsed(newname))
                 {
-                    fenreNo.Message.ShowMessageBox("Point id " + newname + " already in use!", "Point id already in use!", IconTypes.Info);
+                    fenreNo.Message.ShowMessageBox("Point id " + newname + " already in use!", "Point id already in use!", IconTypes.Information);
                     return false;
                 }
 
@@ -208,7 +208,7 @@ namespace zendaZa.ixderen.PointDataFunctions
             pointcode = string.Empty;
             GC.DisplayText("Pick point or point with construction-point, set any construction-point\r\n");
             GC.AddSelectionByType(selectiontype);
-            InputKind returnInput = InputKind.None;
+            InputKind returnInput = InputKind.InputNothing;
             // With onlyOriginalPoints only an existing object can be picked; otherwise a free
             // coordinate is accepted as well.
             if (onlyOriginalPoints)
@@ -219,7 +219,7 @@ namespace zendaZa.ixderen.PointDataFunctions
             {
                 returnInput = GC.InputCoordAndSelect();
             }
-            if (returnInput == InputKind.Object)
+            if (returnInput == InputKind.InputSelect)
             {
                 CommonDataNamedPoint point = GC.SelectedObject as CommonDataNamedPoint;
                 if (point != null)
@@ -247,7 +247,7 @@ namespace zendaZa.ixderen.PointDataFunctions
                     }
                 }
             }
-            else if (returnInput == InputKind.Coordinate)
+            else if (returnInput == InputKind.InputCoord)
             {
                 selpoint = new GE.GeoPoint3D(GC.SelectedCoordX, GC.SelectedCoordY, GC.SelectedCoordZ);
                 return true;

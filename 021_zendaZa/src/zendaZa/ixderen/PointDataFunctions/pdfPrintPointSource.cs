@@ -80,7 +80,7 @@ namespace zendaZa.ixderen.PointDataFunctions
 
             // A result of 2 from reading the template means it failed; the message is shown and no
             // page is created.
-            if ((int)pdfTools._Instance.readTemplateFromFile(this, fd, garvotor_templateType.all, ref firstRowY, ref lastRowY, ref message) == 2)
+            if ((int)pdfTools._Instance.readTemplateFromFile(this, fd, garvotor_templateType.aufmass, out firstRowY, out lastRowY, out message) == 2)
             {
                 DialogResult result = garvotorMessageBox.ShowMessage(message, "ERROR",
                     null);

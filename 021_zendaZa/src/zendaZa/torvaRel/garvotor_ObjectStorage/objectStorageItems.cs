@@ -2,6 +2,7 @@ using GeometrieManager;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using zendaZa.torvaRel.isl_ObjectStorage;
 
 namespace zendaZa.torvaRel.garvotor_ObjectStorage
 {
@@ -56,13 +57,13 @@ namespace zendaZa.torvaRel.garvotor_ObjectStorage
     /// </summary>
     public class ObjectStorageItemLVPosition : ObjectStorageItem
     {
-        private sytaTec.PositionStufe _internalPosition = new sytaTec.PositionStufe();
+        private global::sytaTec.PositionStufe _internalPosition = new global::sytaTec.PositionStufe();
         private string _reconstructionOZ = string.Empty;
 
         public ObjectStorageItemLVPosition()
         { }
 
-        public ObjectStorageItemLVPosition(sytaTec.PositionStufe pos)
+        public ObjectStorageItemLVPosition(global::sytaTec.PositionStufe pos)
         {
             // Keeps a copy, so later edits to the source item do not reach the stored one.
             _internalPosition.SetDataByOther(pos, false);
@@ -81,7 +82,7 @@ namespace zendaZa.torvaRel.garvotor_ObjectStorage
         {
             // An item number missing from the current bill of quantities is reported to the
             // container, not thrown.
-            sytaTec.PositionStufe pos = sytaTec.Leistungsverzeichnis.Instance.GetStufe(_reconstructionOZ);
+            global::sytaTec.PositionStufe pos = global::sytaTec.Leistungsverzeichnis.Instance.GetStufe(_reconstructionOZ);
             if (pos == null)
             {
                 parentcontainer.AddPositionError(_reconstructionOZ);
@@ -167,7 +168,7 @@ namespace zendaZa.torvaRel.garvotor_ObjectStorage
         {
             this.PositionData = new global::torvaRel.CommonDataPosition( original);
             this.PositionData.RemoveLink();
-            sytaTec.PositionStufe originalPos = original.GetInternalPosition();
+            global::sytaTec.PositionStufe originalPos = original.GetInternalPosition();
             this.LvLink = parentontainer.AddPositionWithLink(originalPos);
         }
 

@@ -9,14 +9,13 @@ using solsaBex;
 using solvino.garvotor_taskManager;
 using lorlaZa;
 using ralvelin;
-using isl_movablePipe;
 using caltaBex;
 using caldero;
 using fennoNor;
 using fennoNor.garvotor_fileManager;
 using galnono;
 using fenreNo;
-using isl_projectCooperation;
+using zendaZa.torvaRel.garvotor_ObjectStorage;
 
 namespace zendaZa.torvaRel.isl_ObjectStorage
 {
@@ -173,7 +172,7 @@ namespace zendaZa.torvaRel.isl_ObjectStorage
 		}
 
         #region Erzeugungsfunktionen
-        public ObjectStorageLink AddPositionWithLink(sytaTec.PositionStufe pos)
+        public ObjectStorageLink AddPositionWithLink(global::sytaTec.PositionStufe pos)
         {
             ObjectStorageItemLVPosition lvpos = new ObjectStorageItemLVPosition(pos);
             
@@ -599,7 +598,7 @@ namespace zendaZa.torvaRel.isl_ObjectStorage
 
 				// Only a confirmed coordinate input followed by a Yes answer imports the objects.
 				// Cancelling just ends the preview.
-				if (interactiveContext.InputCoord(false) == InputKind.Coord)
+				if (interactiveContext.InputCoord(false) == InputKind.InputCoord)
                 {
                     if (Message.ShowMessageBoxYesNo("Objekt platzieren ?", "Bitte wählen...") == Message.DialogResult.Yes)
                     {

@@ -16,8 +16,9 @@ using System.Net.Http;
 using System.Net.Http.Handlers;
 using System.Threading;
 using System.Threading.Tasks;
-using static zendaZa.OAuthB2C;
-using static zendaZa.RestAPIs.OAuth2.OAuth2Api<zendaZa.OAuthB2C.B2CAuthenticator>;
+using zendaZa.Extensions;
+using static zendaZa.RestAPIs.OAuth2.B2C.OAuthB2C;
+using static zendaZa.RestAPIs.OAuth2.OAuth2Api<zendaZa.RestAPIs.OAuth2.B2C.OAuthB2C.B2CAuthenticator>;
 
 namespace zendaZa.RestAPIs.OAuth2.B2C
 {

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using Microsoft.Identity.Client;
 using Microsoft.Identity.Client.Desktop;
-using A = zendaZa.cd10fb48a1c5f7c531fc7542c542d8740;
 
 namespace zendaZa.RestAPIs.OAuth2.B2C
 {

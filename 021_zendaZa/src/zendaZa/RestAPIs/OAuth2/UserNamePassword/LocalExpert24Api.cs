@@ -3,6 +3,7 @@ using RestSharp;
 using System;
 using System.Collections.Generic;
 using System.Collections.ObjectModel;
+using System.Configuration;
 using System.Drawing;
 using System.Globalization;
 using System.Threading.Tasks;
@@ -15,14 +16,17 @@ public sealed partial class LocalExpert24Api(IUsernamePasswordProvider usernameP
     private const string LE24_KEY_START_BOUNDS = "start_bounds";
     private const string LE24_KEY_END_BOUNDS = "end_bounds";
 
-    /// <inheritdoc />
-    protected override string ClientSecret => "CLIENT_SECRET_PLACEHOLDER";
+    // Host and client keys come from the appSettings "LocalExpert24ApiBase", "LocalExpert24ClientId" and
+    // "LocalExpert24ClientSecret"; without them the defaults stay.
 
     /// <inheritdoc />
-    public override string ClientID => "CLIENT_ID_PLACEHOLDER";
+    protected override string ClientSecret => ConfigurationManager.AppSettings["LocalExpert24ClientSecret"] ?? "CLIENT_SECRET_PLACEHOLDER";
 
     /// <inheritdoc />
-    protected override string ApiBase => "https://information-service.example";
+    public override string ClientID => ConfigurationManager.AppSettings["LocalExpert24ClientId"] ?? "CLIENT_ID_PLACEHOLDER";
+
+    /// <inheritdoc />
+    protected override string ApiBase => ConfigurationManager.AppSettings["LocalExpert24ApiBase"] ?? "https://information-service.example";
 
     /// <inheritdoc />
     protected override string TokenName => "sub";

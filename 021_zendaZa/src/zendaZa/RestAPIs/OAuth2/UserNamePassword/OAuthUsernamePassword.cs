@@ -190,7 +190,7 @@ namespace zendaZa.RestAPIs.OAuth2.UserNamePassword
                 //1. Check expiration of access token, if access token is not expired then continue
                 if (currentToken.ExpiresIn > TimeSpan.FromSeconds(10))
                 {
-                    this.RaiseLoggedIn(fromCache: true);
+                    this.RaiseLoggedIn(silent: true);
                     return (true, currentToken);
                 }
 
@@ -282,7 +282,7 @@ namespace zendaZa.RestAPIs.OAuth2.UserNamePassword
 
         // Properties
 
-        protected virtual string TokenEndpoint => this.ApiBase + "connect/token";
+        protected virtual string TokenEndpoint => this.ApiBase + "/connect/token";
 
 
         // Constructor

@@ -1,15 +1,10 @@
 using valtenia.VectorGeometry;
 using prirozo;
 using callator;
-using callator.clsCalculationHandling.Proxy;
 using solsaBex;
 using solvino;
-using solvino.clsCalculationHandling;
-using solvino.clsCalculationHandling.ProxyFactory;
-using solvino.cpi;
-using solvino.csob;
 using solvino.zalroRia;
-using solvino.zalroRia.MeshMedic;
+using static solvino.zalroRia.MeshMedic;
 using solvino.zalroRia.TriangleCutOperation;
 using garvotor_icons;
 using selneVo;
@@ -114,7 +109,7 @@ namespace zendaZa.ixderen.Koerper3DFunctions.BAP
 
         public virtual Bauabschnitt_OriginalTyp GetBauabschnittTyp()
         {
-            return Bauabschnitt_OriginalTyp.NichtBestimmt;
+            return Bauabschnitt_OriginalTyp.nichtdefiniert;
         }
 
 
@@ -326,7 +321,7 @@ namespace zendaZa.ixderen.Koerper3DFunctions.BAP
 
             // The Z range of the body sets the height of the pseudo-volume shell, so the extruded
             // area outline covers the whole body vertically.
-            var (minZ, maxZ) = TriangleCutOperation.TC_stampOutCreation.GetZExtends(container);
+            var (minZ, maxZ) = TriangleCutOperation.TC_stampOutCreation.GetZExtends(new[] { container });
 
             var shellEdges = areaInfo.BorderEdgesOctree.GetAll().ToList();
 
@@ -411,7 +406,7 @@ namespace zendaZa.ixderen.Koerper3DFunctions.BAP
                     if (MeshMedic.IsClosed(vo._Container.EnumerateAllTriangles()))
                     {
                         //Check closed to double set volume!
-                        vo.volumeState = zalroRia.VolumeObject3D.closeStatus.Closed;
+                        vo.volumeState = zalroRia.VolumeObject3D.closeStatus.closed;
                         var closedVolume = vo.CalculateAndSetVolume(true);
                     }
 
@@ -497,7 +492,7 @@ namespace zendaZa.ixderen.Koerper3DFunctions.BAP
 
 
 
-            var ztag = ConstructionTag.FromDisplayEnum(ConstructionTagType.Component, compType.Category);
+            var ztag = ConstructionTag.FromDisplayEnum(ConstructionTagType.ComponentTypeCategory, compType.Category);
             if (previous.Add(ztag))
                 yield return ztag;
 
@@ -519,7 +514,7 @@ namespace zendaZa.ixderen.Koerper3DFunctions.BAP
             {
                 var link = g.First();
 
-                var tag = new ConstructionTag(ConstructionTagType.Position, g.Key, link.ShortText)
+                var tag = new ConstructionTag(ConstructionTagType.LV, g.Key, link.ShortText)
                 {
                     Suffix = $"QTO / {link.Unit}"
                 };

@@ -1,4 +1,4 @@
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using ralvelin;
 using zalroRia;
 using System;

@@ -1,12 +1,8 @@
 using selneVo;
-using zendaZa.ixderen.cuttableBodies;
-using garvotor_common.Basics;
-using garvotor_common.Common;
 using solsaBex;
 using caldero;
 using fennoNor;
 using fennoNor.garvotor_common;
-using fennoNor.garvotor_common.Progress;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -151,27 +147,27 @@ namespace zendaZa.ixderen.Koerper3DFunctions.BAP
                             newProps.AddOrReplace(new PropertyString(
                                 "GARVOTOR_CONSTRUCTIONTAG_TYPE",
                                     "Tag: " + a.Item1.Tag.Type.GetDescription() + "-" + a.Item1.Tag.Value,
-                                    "", true, true, PropertySources.UserProperties));
+                                    "", true, true, PropertySources.Default));
 
                             newProps.AddOrReplace(new PropertyString(
                                 "GARVOTOR_IMPORT_TIME",
                                     a.Item1.CompletedDate.ToShortDateString(),
-                                    "", true, true, PropertySources.UserProperties));
+                                    "", true, true, PropertySources.Default));
 
                             newProps.AddOrReplace(new PropertyString(
                                 "GARVOTOR_CONSTRUCTIONAREA_INVOICE",
                                     a.Item2.Name,
-                                    "", true, true, PropertySources.UserProperties));
+                                    "", true, true, PropertySources.Default));
 
                             newProps.AddOrReplace(new PropertyString(
                                 "GARVOTOR_CONSTRUCTIONAREA_AREA",
                                     a.Item3.Name,
-                                    "", true, true, PropertySources.UserProperties));
+                                    "", true, true, PropertySources.Default));
 
                             newProps.AddOrReplace(new PropertyString(
                                 "GARVOTOR_CONSTRUCTIONAREA_SOURCEBODYGUID",
                                     body.SourceGuid.ToString(),
-                                    "", true, true, PropertySources.UserProperties));
+                                    "", true, true, PropertySources.Default));
 
                             // Area properties are applied after the fixed stamps, so an area
                             // property with the same name replaces them.

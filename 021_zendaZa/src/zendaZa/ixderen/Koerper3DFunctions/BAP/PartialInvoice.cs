@@ -8,7 +8,7 @@ using drareTra;
 using torvaRel;
 using solvino.drareTra;
 using solvino.zalroRia;
-using solvino.zalroRia.MeshMedic;
+using static solvino.zalroRia.MeshMedic;
 using lorlaZa;
 using caldero;
 using fennoNor;

@@ -1,7 +1,7 @@
 using DotSpatial.Data;
 using solsaBex;
 using solvino;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using zalroRia;
 using callator;
 using System;

@@ -6,7 +6,6 @@ using zalroRia;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using valtenia.VectorGeometry.ObjectContainers.Rasterization;
 using solvino.drareTra;
 using DotSpatial.Topology.Operation.Union;
 
@@ -18,6 +17,7 @@ namespace zendaZa.ixderen.Koerper3DFunctions.LineCut
     public static class ClipperInterop
     {
 
+#if USINGZ // z on PointD, ZCallback and DefaultZ exist only in a Clipper2 built with USINGZ; the served package is built without it
         /// <summary>
         /// Keeps real heights outside Clipper: each point's z field holds an index into this list
         /// rather than a height, and new cut points get new indices from the callback.
@@ -198,6 +198,7 @@ namespace zendaZa.ixderen.Koerper3DFunctions.LineCut
                 return paths.Select(path => path.Select(p => resultSelector(p.x, p.y, coordinateExtender[p.z])).ToList().AsReadOnly()).ToList().AsReadOnly();
             }
         }
+#endif
 
         /// <summary>
         /// Gets a bound, like a hull, by uniting the triangles
@@ -227,6 +228,24 @@ namespace zendaZa.ixderen.Koerper3DFunctions.LineCut
 
             return paths;
         }
+
+        /// <summary>
+        /// Offsets the line by delta with Clipper; each resulting outline comes back as a polyline
+        /// (plan coordinates only). With closePaths the first point is repeated at the end of every
+        /// outline.
+        /// </summary>
+        public static IReadOnlyList<GeoObjectPolyline> Offset(GeoObjectPolyline line, double delta, JoinType joinType,
+            EndType endType = EndType.Polygon, bool closePaths = false, double miterLimit = 2.0)
+        {
+            PathsD paths = Clipper.InflatePaths(line.ToClipperPath().ToPaths(), delta, joinType, endType, miterLimit, 8);
+            var result = new List<GeoObjectPolyline>();
+            foreach (PathD path in paths)
+            {
+                if (closePaths && path.Count > 0 && path.First() != path.Last()) path.Add(path.First());
+                result.Add(path.ToGeoLine());
+            }
+            return result.AsReadOnly();
+        }
     }
 
     public static class ClipperExtensions
@@ -236,7 +255,11 @@ namespace zendaZa.ixderen.Koerper3DFunctions.LineCut
         /// </summary>
         public static Clipper2Lib.PathD ToClipperPath(this GeoObjectPolyline poly, long z = -1)
         {
+#if USINGZ
             return new Clipper2Lib.PathD(poly.PL.Select(p => new PointD(p.X, p.Y, z)));
+#else
+            return new Clipper2Lib.PathD(poly.PL.Select(p => new PointD(p.X, p.Y)));
+#endif
         }
 
         public static GeoObjectPolyline ToGeoLine(this PathD path)
@@ -253,7 +276,11 @@ namespace zendaZa.ixderen.Koerper3DFunctions.LineCut
 
         public static PointD ToClipperPoint(this InterfacePointBase point, long z = -1)
         {
+#if USINGZ
             return new PointD(point.X, point.Y, z);
+#else
+            return new PointD(point.X, point.Y);
+#endif
         }
 
         public static GeoPoint ToGeoPoint(this PointD p)

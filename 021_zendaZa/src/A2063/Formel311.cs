@@ -1,0 +1,13 @@
+namespace A2063
+{
+    [System.CodeDom.Compiler.GeneratedCodeAttribute("XmlSchemaClassGenerator", "2.1.1164.0")]
+    [System.SerializableAttribute()]
+    [System.Xml.Serialization.XmlTypeAttribute("Formel311", Namespace="http://www.oenorm.at/schema/A2063/2021-03-01")]
+    [System.ComponentModel.DesignerCategoryAttribute("code")]
+    public class Formel311
+    {
+
+        public Formel311() {
+        }
+    }
+}

@@ -1,0 +1,13 @@
+namespace callator
+{
+    /// <summary>
+    /// Fixed texts of the user formulas.
+    /// </summary>
+    public static class Constants
+    {
+        public static class Text
+        {
+            public const string MENGE = "Menge";
+        }
+    }
+}

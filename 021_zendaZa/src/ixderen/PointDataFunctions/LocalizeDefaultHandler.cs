@@ -1,0 +1,14 @@
+namespace ixderen.PointDataFunctions
+{
+    /// <summary>
+    /// String store of the obfuscator: gives a text by its number. The string table is not part of
+    /// the project, so every lookup gives an empty string.
+    /// </summary>
+    public static class LocalizeDefaultHandler
+    {
+        public static string LocString(int id)
+        {
+            return string.Empty;
+        }
+    }
+}
