@@ -29,21 +29,20 @@ namespace Program.Tests
     public class SolviNoTests : IDisposable
     {
         private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture;
-        private readonly solsaBex.garvotor_interface_DA11_classFactory _da11 = solsaBex.InterfaceModuleDA11._Instance;
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "SolviNoTests_" + Guid.NewGuid().ToString("N"));
 
         public SolviNoTests()
         {
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
-            // The program's DA11 module (021) is the class factory a volume asks for its calculation link.
-            solsaBex.InterfaceModuleDA11._Instance = callator.exportD11._Instance;
+            // The program's DA11 module (021) is the class factory a volume asks for its calculation link;
+            // its first use installs it, as in the program.
+            _ = callator.exportD11._Instance;
             Directory.CreateDirectory(_dir);
         }
 
         public void Dispose()
         {
             Thread.CurrentThread.CurrentCulture = _culture;
-            solsaBex.InterfaceModuleDA11._Instance = _da11;
             Directory.Delete(_dir, true);
         }
 

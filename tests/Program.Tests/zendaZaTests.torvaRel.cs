@@ -168,7 +168,7 @@ namespace Program.Tests
                 // the group's material keeps the default colour.
                 File.WriteAllText(Directory.GetParent(path) + "\\" + "tetra_Material.mtl", "newmtl anderes\nKd 0.5 0.5 0.5\n");
                 // Volumes register with the DA11 module the program installs.
-                solsaBex.InterfaceModuleDA11._Instance = callator.exportD11._Instance;
+                _ = callator.exportD11._Instance;
                 var tool = new isl_obImport.importOBJ_Tool();
                 Assert.Null(tool.getVolumeBaseObject(out string mssg));
                 Assert.NotEmpty(mssg);
