@@ -5,7 +5,7 @@ using torvaRel;
 using solsaBex;
 using galvoTo;
 using lorlaZa;
-using lorlaZa.graphicInteractiveContext;
+using static lorlaZa.graphicInteractiveContext;
 using zalroRia;
 using GeometrieManager;
 
@@ -76,7 +76,7 @@ namespace lorlaVex
                 base.IC.DisplayText(message);
                 // The captured segment is kept only when a point was entered. A cancel or other
                 // input leaves selseg null.
-                if (base.IC.GIC.InputCoord(inclAngleValue: false) == InputKind.Point)
+                if (base.IC.GIC.InputCoord(false) == InputKind.InputCoord)
                 {
 					selseg = SelectedSegment;
                 }
@@ -330,7 +330,7 @@ namespace lorlaVex
                 base.IC.TGL.Clear();
                 base.IC.TGL.AddAdaptiveModesOn();
                 base.IC.TGL.AddLineWidth(3.0);
-                base.IC.TGL.StartHighlightMode(highlightPositions: false);
+                base.IC.TGL.StartHighlightMode(false);
                 bool flag = ((lorlaZa.garvotor_interface_drawable)CurveToTrim).drawObject(base.IC.TGL);
                 bool flag2 = SecondSelectedObject.drawObject(base.IC.TGL);
                 base.IC.TGL.StopHighlightMode();
@@ -436,8 +436,8 @@ namespace lorlaVex
                     {
                         IFToolClassComplexCurve.CurveSegment firstSegmentReversed = ToolTrimCurve.GetFirstSegmentReversed();
                         IFToolClassComplexCurve.CurveSegment lastSegment = ToolTrimCurve.GetLastSegment();
-                        bool flag = firstSegmentReversed.GetDistanceAbsolut(CursorPosition, 0.0, maxDistance, ref distance);
-                        bool flag2 = lastSegment.GetDistanceAbsolut(CursorPosition, 0.0, maxDistance, ref distance2);
+                        bool flag = firstSegmentReversed.GetDistanceAbsolut(CursorPosition, 0.0, maxDistance, out distance);
+                        bool flag2 = lastSegment.GetDistanceAbsolut(CursorPosition, 0.0, maxDistance, out distance2);
                         if (flag | flag2)
                         {
                             if (distance < distance2)

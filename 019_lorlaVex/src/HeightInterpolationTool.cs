@@ -91,8 +91,8 @@ namespace lorlaVex
             GeoPoint geoPoint = new GeoPoint(xcoord, ycoord);
             GeoPoint geoPoint2 = new GeoPoint();
             double distance = 0.0;
-            GeoTool.MeetPointDef meetPointDef = GeoTool.Get().CheckPointOnLineDistance(InterpolationStartpoint, InterpolationEndpoint, geoPoint, ref geoPoint2, ref distance);
-            if (meetPointDef == GeoTool.MeetPointDef.InsideLine)
+            GeoTool.MeetPointDef meetPointDef = GeoTool.Get().CheckPointOnLineDistance(InterpolationStartpoint, InterpolationEndpoint, geoPoint, ref geoPoint2, out distance);
+            if (meetPointDef == GeoTool.MeetPointDef.MeetAbsolute)
             {
                 double num3 = GeoTool.Get().PointDistance(InterpolationStartpoint, geoPoint2);
                 return InterpolationStartpoint.Z + num3 / num2;
@@ -100,7 +100,7 @@ namespace lorlaVex
 
             // The foot point lies on the extension beyond one end. Before the start the height is
             // extrapolated downward; beyond the end it is extrapolated upward from the end height.
-            if (meetPointDef == GeoTool.MeetPointDef.AroundLine)
+            if (meetPointDef == GeoTool.MeetPointDef.MeetRelative)
             {
                 double num4 = GeoTool.Get().PointDistance(InterpolationStartpoint, geoPoint2);
                 double num5 = GeoTool.Get().PointDistance(InterpolationEndpoint, geoPoint2);
@@ -120,7 +120,7 @@ namespace lorlaVex
             double result = 0.0;
             if (Horizon != null)
             {
-                if (Horizon.IF_GetZCoordOnPoint(new GeoPoint(xcoord, ycoord), ref result))
+                if (Horizon.IF_GetZCoordOnPoint(new GeoPoint(xcoord, ycoord), out result))
                 {
                     return result;
                 }
@@ -140,7 +140,7 @@ namespace lorlaVex
 
             double distance = 0.0;
             double z = 0.0;
-            if (PointGroupTriangulation.GetZCoordOnPoint(new GeoPoint(xcoord, ycoord), ref distance, ref z))
+            if (PointGroupTriangulation.GetZCoordOnPoint(new GeoPoint(xcoord, ycoord), out distance, out z))
             {
                 return z;
             }

@@ -4,7 +4,6 @@ namespace lorlaVex
     using System.Collections.Generic;
     using System.Drawing;
     using System.Windows.Forms;
-    using HelperFunctions;
     using solsaBex;
     using lorlaZa;
     using dalbetia;
@@ -148,7 +147,7 @@ namespace lorlaVex
             double deltaX = insert.X - this.InternalCoordSystem.Origin.X;
             double deltaY = insert.Y - this.InternalCoordSystem.Origin.Y;
             galnono.CoordinateSystemTool.CoordinateSystem3D deltaTransform = new galnono.CoordinateSystemTool.CoordinateSystem3D();
-            deltaTransform.Define2D(deltaX, deltaY);
+            deltaTransform.Define2D(deltaX, deltaY, 0.0);
             Transform(deltaTransform.GetTransformDefinitionOUT());
         }
 
@@ -236,17 +235,17 @@ namespace lorlaVex
         #region grip management
         /// <summary>
         /// Grip 0 is the insert point and grip 1 the rotation handle. The indices must match those
-        /// added at GRIP_INIT.
+        /// added at GetObjectGripData.
         /// </summary>
         public void GripFunction(graphicInteractiveGripTool.GripDataObject grip)
         {
-            if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.GRIP_INIT)
+            if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
             {
                 grip.AddGripPoint(internalCoordSystem.Origin, 0);
                 grip.AddGripPointRotationAngle(this.internalCoordSystem.Origin.X, this.internalCoordSystem.Origin.Y,
                     this.InternalCoordSystem.Rotation, 5, 1);
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GRIP_CHANGEMERGE)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 foreach (graphicInteractiveGripTool.GripPoint gripPoint in grip.ChangedGrippoints)
                 {
@@ -261,7 +260,7 @@ namespace lorlaVex
                     }
                 }
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GRIP_OBJECT_UPDATE)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.CloseGripFunctionCurrentObject)
             {
                 CallObjectOnNotification(null);
             }

@@ -1,11 +1,10 @@
 using solsaBex;
 using lorlaZa;
-using lorlaZa.graphicInteractiveGripTool;
+using static lorlaZa.graphicInteractiveGripTool;
 using dalbetia;
 using caldero;
 using galnono;
-using galnono.CoordinateSystemTool;
-using galnono.function;
+using static galnono.CoordinateSystemTool;
 using System;
 using System.ComponentModel;
 
@@ -119,18 +118,18 @@ namespace lorlaVex {
             }
 
             /// <summary>
-            /// Move publishes grip 0 at the origin and grip 1 as a rotation handle on it; Changed
-            /// writes those grips back by index; Finished only redraws.
+            /// GetObjectGripData publishes grip 0 at the origin and grip 1 as a rotation handle on it; ChangeObjectByGrip
+            /// writes those grips back by index; CloseGripFunctionCurrentObject only redraws.
             /// </summary>
             public void GripFunction(GripDataObject grip)
             {
-                if (grip.gripTool.currentFunction == CurrentFunctionDef.Move)
+                if (grip.gripTool.currentFunction == CurrentFunctionDef.GetObjectGripData)
                 {
                     // Origin is passed as an object, so the grip may act directly on this vertex.
                     grip.AddGripPoint(internalCoordSystem.Origin, 0);
                     grip.AddGripPointRotationAngle(internalCoordSystem.Origin.X, internalCoordSystem.Origin.Y, internalCoordSystem.Rotation, 5, 1);
                 }
-                else if (grip.gripTool.currentFunction == CurrentFunctionDef.Changed)
+                else if (grip.gripTool.currentFunction == CurrentFunctionDef.ChangeObjectByGrip)
                 {
                     foreach (GripPoint gp in grip.ChangedGrippoints)
                     {
@@ -145,7 +144,7 @@ namespace lorlaVex {
                         }
                     }
                 }
-                else if (grip.gripTool.currentFunction == CurrentFunctionDef.Finished)
+                else if (grip.gripTool.currentFunction == CurrentFunctionDef.CloseGripFunctionCurrentObject)
                 {
                     CallObjectOnNotification(null);
                 }

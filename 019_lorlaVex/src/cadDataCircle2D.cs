@@ -2,7 +2,7 @@ using GeometrieManager;
 using torvaRel;
 using solsaBex;
 using lorlaZa;
-using lorlaZa.graphicInteractiveGripTool;
+using static lorlaZa.graphicInteractiveGripTool;
 using caldero;
 using galnono;
 using System;
@@ -160,9 +160,9 @@ namespace lorlaVex
             }
             // The base class data follows the circle's own fields in every version.
             base.DefineSerializationData(cb);
-            // Only on XML load with an empty outline is the polygon rebuilt from the stored
+            // Only on load with an empty outline is the polygon rebuilt from the stored
             // points, since that data may carry no vertices.
-            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.MODE_DESERIALIZE_FROM_XML && this.mainPolygon.InternalLine.VertexList.Count == 0)
+            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead && this.mainPolygon.InternalLine.VertexList.Count == 0)
             {
                 this.CalculateMe();
                 // A rebuilt polygon is marked to draw with its owning object, matching the
@@ -222,15 +222,15 @@ namespace lorlaVex
         }
 
         /// <summary>
-        /// GRIP_POINTS stores a backup and publishes grips, MANIPULATE_ON_MOVE applies moved grips,
-        /// FINISH restores the backup; other functions do nothing.
+        /// GetObjectGripData stores a backup and publishes grips, ChangeObjectByGrip applies moved grips,
+        /// CancelGripFunction restores the backup; other functions do nothing.
         /// </summary>
         public virtual void GripFunction(GripDataObject grip)
         {
             CurrentFunctionDef currentFunction = grip.gripTool.currentFunction;
-            if (currentFunction != CurrentFunctionDef.GRIP_POINTS)
+            if (currentFunction != CurrentFunctionDef.GetObjectGripData)
             {
-                if (currentFunction == CurrentFunctionDef.MANIPULATE_ON_MOVE)
+                if (currentFunction == CurrentFunctionDef.ChangeObjectByGrip)
                 {
                     using (List<GripPoint>.Enumerator enumerator = grip.ChangedGrippoints.GetEnumerator())
                     {
@@ -303,16 +303,16 @@ namespace lorlaVex
                         return;
                     }
                 }
-                if (currentFunction != CurrentFunctionDef.FINISH)
+                if (currentFunction != CurrentFunctionDef.CancelGripFunction)
                 {
                     return;
                 }
-                // FINISH writes back the copy taken when the grips were created.
+                // CancelGripFunction writes back the copy taken when the grips were created.
                 this.OverrideObject(this.tempBackupCircle);
             }
             else
             {
-                // The copy taken here is what FINISH writes back; it holds no polygon and no draw
+                // The copy taken here is what CancelGripFunction writes back; it holds no polygon and no draw
                 // flag.
                 this.tempBackupCircle = this.CreateCopy();
                 double num5 = GeoTool.Get().PointDistance(this.startPoint, this.pointTwo);

@@ -2,7 +2,6 @@ using solsaBex;
 using lorlaZa;
 using caldero;
 using galnono;
-using galnono.function;
 using System;
 using System.Collections.Generic;
 using System.Linq;

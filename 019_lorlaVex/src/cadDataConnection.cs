@@ -86,7 +86,7 @@ namespace lorlaVex
 
 
         /// <summary>
-        /// Per project catalog folder "&lt;ProjectPath&gt;\SymbolLib\", created on first access;
+        /// Per project catalog folder "&lt;ProjectPath&gt;/SymbolLib/", created on first access;
         /// returns an empty string when no master project or project path is set.
         /// </summary>
         public static string LocalCatalogpath
@@ -95,9 +95,9 @@ namespace lorlaVex
             {
                 if ((caltaBex.projectManagermentInterface._Instance?.CurrentMasterProject?.ProjectPath) is string path)
                 {
-                    // The pattern match only tests for a non-null path; the value is rebuilt from
-                    // the project path with the SymbolLib suffix appended.
-                    path = projectManagermentInterface._Instance.CurrentMasterProject.ProjectPath + @"\SymbolLib\";
+                    // The pattern match only tests for a non-null path; the SymbolLib folder is
+                    // appended to it.
+                    path = Path.Combine(path, "SymbolLib") + Path.DirectorySeparatorChar;
                     if (Directory.Exists(path) == false)
                     {
                         var info = Directory.CreateDirectory(path);
@@ -499,7 +499,7 @@ namespace lorlaVex
 
         /// <summary>
         /// Wraps one image file in a new symbol, saves it as
-        /// "&lt;savetopath&gt;\&lt;symbolname&gt;.CADSymbol" and then refreshes the catalog
+        /// "&lt;savetopath&gt;/&lt;symbolname&gt;.CADSymbol" and then refreshes the catalog
         /// registration so the new symbol is listed.
         /// </summary>
         public void ConvertSingleSymbol(string symbolname, string loadfrompath, string savetopath)
@@ -510,7 +510,7 @@ namespace lorlaVex
             cadDataSymbolDefinitionInternal symbol = new cadDataSymbolDefinitionInternal();
             symbol.SymbolName = symbolname;
             symbol.AddObject(image);
-            cadDataSymbolManagement.SaveSymbol(symbol, savetopath + @"\" + symbolname + SymbolFileExtension);
+            cadDataSymbolManagement.SaveSymbol(symbol, Path.Combine(savetopath, symbolname + SymbolFileExtension));
             CommonDataSymbolCatalogSelectionTool._Instance.PerformStandardRegistration();
         }
 

@@ -1,8 +1,7 @@
 using solsaBex;
 using caldero;
 using galnono;
-using galnono.CoordinateSystemTool;
-using galnono.function;
+using static galnono.CoordinateSystemTool;
 
 namespace lorlaVex {
     /// <summary>

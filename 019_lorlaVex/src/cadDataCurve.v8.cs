@@ -1,4 +1,3 @@
-using garvotor_modelLogicModule;
 using lorlaZa;
 using System.Drawing.Drawing2D;
 using caldero;

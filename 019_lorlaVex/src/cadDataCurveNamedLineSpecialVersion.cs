@@ -10,7 +10,6 @@ using solsaBex;
 using ixderen;
 using torvaRel;
 using jaldavex;
-using garvotor_calculate;
 using caldero;
 
 namespace lorlaVex
@@ -38,8 +37,8 @@ namespace lorlaVex
 		#region garvotor_interface_CAD_complexCurve Members
 
 		/// <summary>
-		/// Static and shared by all instances: the grip pass for moveAll fills it and the later
-		/// moveSingleGripPoint pass reads it, so both passes must run in that order on the same
+		/// Static and shared by all instances: the grip pass for GetObjectGripData fills it and the later
+		/// ChangeObjectByGrip pass reads it, so both passes must run in that order on the same
 		/// line.
 		/// </summary>
 		static private GeoLine CalculationLine = new GeoLine();
@@ -126,7 +125,7 @@ namespace lorlaVex
 
 			// A copied line must not keep point links to the points it was copied from, otherwise
 			// edits would follow the original.
-			if(cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.eCopy)
+			if(cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
 			{
 				this.InternalLine.RemovePointLinksToOriginals();
 			}
@@ -160,7 +159,7 @@ namespace lorlaVex
 			// Point moves are disabled while transforming, so linked points are not moved a second
 			// time; the previous setting is restored afterwards.
 			var current = baseModuleInterface._Instance._InternalOptions.PointDataMoveAllowed;
-			baseModuleInterface._Instance._InternalOptions.PointDataMoveAllowed = InterfaceOptionsGlobal.YesNoDef.no;
+			baseModuleInterface._Instance._InternalOptions.PointDataMoveAllowed = InterfaceOptionsGlobal.YesNoDef.nein;
 			this.internalLine.Transform(transform);
 			baseModuleInterface._Instance._InternalOptions.PointDataMoveAllowed = current;
 			cadDataConnection._Instance.GetDrawDataBuffer().Redraw();
@@ -182,7 +181,7 @@ namespace lorlaVex
 			// Point links are dropped after every grip edit, so a grip-edited line no longer
 			// follows linked points.
 			this.internalLine.RemovePointLinksToOriginals();
-			if(grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.moveAll)
+			if(grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
 			{
 				GeoObjectPolyline polyline = this.CreatePolyline();
 				// PL[1] is read below, so this needs at least one segment, meaning two points.
@@ -203,12 +202,12 @@ namespace lorlaVex
                     GeoTool.Get().CalculatePointVector(direction, lineWidth*2, CalculationLine.GetDirectionAngle() + (Math.PI / 2
                         ), ref richtung);
 
-					// Index -1 marks the offset grip, which the moveSingleGripPoint branch
+					// Index -1 marks the offset grip, which the ChangeObjectByGrip branch
 					// recognises.
 					grip.AddGripPoint(richtung, -1);
 				}
 			}
-			else if(grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.moveSingleGripPoint)
+			else if(grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
 			{
 				foreach(graphicInteractiveGripTool.GripPoint gp in grip.ChangedGrippoints)
 				{
@@ -217,7 +216,7 @@ namespace lorlaVex
 						var pos = new GeoPoint();
 						
 						double triguv = 0;
-						if(CalculationLine.GetNearestPoint(gp, ref pos, ref triguv) == GeoTool.MeetPointDef.onCurve)
+						if(CalculationLine.GetNearestPoint(gp, ref pos, out triguv) == GeoTool.MeetPointDef.MeetAbsolute)
 						{
 							// The offset is the distance from the line start to the grip's
 							// projection; a projection off the helper line gives a negative

@@ -225,7 +225,7 @@ namespace lorlaVex
 	/// <summary>
 	/// Marked obsolete; kept so stored data containing named entities can still be read.
 	/// </summary>
-	[OrphanedAttribute(OrphanedAttribute.TypeStatus.Obsolete)]
+	[OrphanedAttribute(OrphanedAttribute.TypeStatus.Deprecated)]
 	public class cadDataNamedEntityBase : cadDataEntityBase
 	{
 		string internalName = string.Empty;

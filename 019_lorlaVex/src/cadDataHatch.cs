@@ -3,9 +3,7 @@ using GeometrieManager;
 using torvaRel;
 using lorlaZa;
 using System.Collections.Generic;
-using cadCommonFunctions;
 using galnono;
-using static galnono.transformationTypeDef;
 
 namespace lorlaVex
 {

@@ -1,7 +1,5 @@
-using garvotor_modelLogicModule;
 using lorlaZa;
 using caldero;
-using lorlaVex.Exceptions;
 
 namespace lorlaVex
 {

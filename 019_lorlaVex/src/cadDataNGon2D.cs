@@ -1,7 +1,6 @@
 using galnono;
 using System;
 using System.Drawing;
-using static galnono.transformationTypeDef;
 using static lorlaZa.graphicInteractiveContext;
 using GeometrieManager;
 using valtenia;
@@ -156,7 +155,7 @@ namespace lorlaVex
             base.DefineSerializationData(cb);
 
             // Set only after writing, so the flag does not touch the values just read back.
-            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SERIALWRITE)
+            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
             {
                 mainPolygon.DrawWithConnectedObject = true;
             }
@@ -174,7 +173,7 @@ namespace lorlaVex
             displayObjectGroup HATCH = GL.StartGroup(this);
             GL.AddColorDef(Color.Black);
             GL.AddLineWidth(0.1);
-            bool visible = mainPolygon.drawCadObject(drawContext);
+            mainPolygon.drawCadObject(drawContext);
             GL.StopGroup();
 
             ResetEntityDrawingData(drawContext);
@@ -201,13 +200,13 @@ namespace lorlaVex
         }
 
         /// <summary>
-        /// Snapshot taken when grips are created so that CANCEL can restore the state from before
+        /// Snapshot taken when grips are created so that CancelGripFunction can restore the state from before
         /// the edit.
         /// </summary>
         cadDataNGon2D tempBackupNGon;
         public virtual void GripFunction(lorlaZa.graphicInteractiveGripTool.GripDataObject grip)
         {
-            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.CREATE)
+            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
             {
                 tempBackupNGon = CreateCopy();
 
@@ -241,7 +240,7 @@ namespace lorlaVex
                     grip.AddGripPointRotationAngle(startVertex, direction, distance, 2);
                 }
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.MODIFYING)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 foreach (var changedGrip in grip.ChangedGrippoints)
                 {
@@ -294,9 +293,9 @@ namespace lorlaVex
                     }
                 }
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.CANCEL)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.CancelGripFunction)
             {
-                // Assumes CREATE ran first; tempBackupNGon is only assigned there.
+                // Assumes GetObjectGripData ran first; tempBackupNGon is only assigned there.
                 OverrideObject(tempBackupNGon);
             }
         }
@@ -610,7 +609,7 @@ namespace lorlaVex
                 double orderwinkelPoly = 90;
                 double orderwinkelB = (180 - orderwinkelPoly) * Math.PI / 180;
                 GeoPoint helpMeetPoint = new GeoPoint();
-                GeoTool.MeetPointDef calcMeetPoint = GeoTool.Get().CheckPointOnLineDistance(startVertex, endPointRotation, draggingPoint, ref helpMeetPoint, ref distance);
+                GeoTool.MeetPointDef calcMeetPoint = GeoTool.Get().CheckPointOnLineDistance(startVertex, endPointRotation, draggingPoint, ref helpMeetPoint, out distance);
                 if (!GeoTool.Get().GetIsLeftSide(startVertex, endPointRotation, draggingPoint))
                 {
                     distance *= -1;

@@ -1,8 +1,6 @@
 using System.Drawing;
-using garvotor_modelLogicModule;
 using lorlaZa;
 using caldero;
-using lorlaVex.Exceptions;
 
 
 namespace lorlaVex
@@ -28,7 +26,7 @@ namespace lorlaVex
         #endregion
       }
 
-    [fennoNor.garvotor_system.Attributes.OrphanedAttribute(fennoNor.garvotor_system.Attributes.OrphanedAttribute.TypeStatus.Sonstiges)]
+    [fennoNor.garvotor_system.Attributes.OrphanedAttribute(fennoNor.garvotor_system.Attributes.OrphanedAttribute.TypeStatus.Unknown)]
     public class cadDataPointGeo : cadDataPointBase3D // "GeoPoints"
     {
         private string name = string.Empty;
@@ -100,7 +98,7 @@ namespace lorlaVex
         }
     }
 
-    [fennoNor.garvotor_system.Attributes.OrphanedAttribute(fennoNor.garvotor_system.Attributes.OrphanedAttribute.TypeStatus.Sonstiges)]
+    [fennoNor.garvotor_system.Attributes.OrphanedAttribute(fennoNor.garvotor_system.Attributes.OrphanedAttribute.TypeStatus.Unknown)]
     public class cadDataTextBase2D : cadDataTextBase  
     {
         public cadDataTextBase2D() : base() { }

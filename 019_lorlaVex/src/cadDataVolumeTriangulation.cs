@@ -11,7 +11,7 @@ namespace lorlaVex
     /// The triangulation container is not passed to serialization, so only the base entity data is
     /// saved.
     /// </summary>
-    [OrphanedAttribute(OrphanedAttribute.TypeStatus.PROOFING)]
+    [OrphanedAttribute(OrphanedAttribute.TypeStatus.NotYetUsed)]
     public class cadDataVolumeTriangulation : cadDataVolumeBase, caldero.SerializationInterface, lorlaZa.garvotor_interface_grip
     {
         private TriangulationContainer containerTriangulation3D = new TriangulationContainer();

@@ -231,7 +231,7 @@ namespace lorlaVex
                 bool isglobal = true;
                 // The prompt text is user-facing German. Yes means the global catalog and No means
                 // the local one, so any other answer keeps the global root.
-                if (DialogResult.No == fenreNo.Message.ShowMessageBoxQuestion("Soll ein globaler oder lokaler Symbolkatalog verwendet werden?" + Environment.NewLine + "Ja = globaler, Nein = lokaler", "Symbolkatalog"))
+                if (fenreNo.Message.DialogResult.No == fenreNo.Message.ShowMessageBoxQuestion("Soll ein globaler oder lokaler Symbolkatalog verwendet werden?" + Environment.NewLine + "Ja = globaler, Nein = lokaler", "Symbolkatalog"))
                 {
                     isglobal = false;
                 }
@@ -289,7 +289,7 @@ namespace lorlaVex
             gic.DisplayText(message);
             gic.DisableSelectionCheckModeActive();
             lorlaZa.InputKind inputKind = gic.SelectObject();
-            if (inputKind == lorlaZa.InputKind.ISGI_OBJECT)
+            if (inputKind == lorlaZa.InputKind.InputSelect)
             {
                 ret = gic.SelectedObject as cadDataCircle2D;
             }
@@ -308,7 +308,7 @@ namespace lorlaVex
             gic.DisplayText(message);
             gic.DisableSelectionCheckModeActive();
             lorlaZa.InputKind inputKind = gic.SelectObject();
-            if (inputKind == lorlaZa.InputKind.ISGI_OBJECT)
+            if (inputKind == lorlaZa.InputKind.InputSelect)
             {
                 ret = gic.SelectedObject as cadDataCurveNamedLineSpecialVersion;
             }

@@ -1,8 +1,6 @@
 using caltaBex;
 
 using fenreNo;
-using garvotor_uiControl;
-using garvotor_uiImageIcons;
 
 namespace lorlaVex
 {

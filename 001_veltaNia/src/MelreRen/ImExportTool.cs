@@ -1,4 +1,5 @@
 using DevExpress.XtraBars;
+using LineDataFunctions = ixderen.LineDataFunctions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -11,7 +12,6 @@ using sytaTec;
 using WelvaNix;
 using BralaVel;
 using torvaRel;
-using garvotor_common_Basics;
 using solsaBex;
 using solvino;
 using caltaBex;

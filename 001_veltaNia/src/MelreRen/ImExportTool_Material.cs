@@ -24,7 +24,7 @@ namespace MelreRen
         /// </summary>
         protected override bool openLoadDialog(out string path)
         {
-            path = openSelectData(solsaBex.garvotor_definition_DataProcessingMode.MasterdataToImport);
+            path = openSelectData(solsaBex.garvotor_definition_DataProcessingMode.Import);
             if (path != string.Empty)
             {
                 if (Path.GetExtension(path) == this.FileExtension)
@@ -38,7 +38,7 @@ namespace MelreRen
         {
             // Export uses the same extension check, so a name typed with another extension just
             // returns false.
-            path = openSelectData(solsaBex.garvotor_definition_DataProcessingMode.MasterdataToExport);
+            path = openSelectData(solsaBex.garvotor_definition_DataProcessingMode.Export);
             if (path != string.Empty)
             {
                 if (Path.GetExtension(path) == this.FileExtension)
@@ -59,7 +59,7 @@ namespace MelreRen
             string strTitle = "Achtung!";
 
             return garvotorMessageBox.ShowMessage(strMsg, strTitle,
-                new DialogResult[] { DialogResult.OK, DialogResult.Cancel }, fenreNo.IconTypes.WARNING);
+                new DialogResult[] { DialogResult.OK, DialogResult.Cancel }, fenreNo.IconTypes.Warnung);
         }
 
         /// <summary>
@@ -115,16 +115,16 @@ namespace MelreRen
             string strTitel = "";
             switch(mode)
             {
-                case solsaBex.garvotor_definition_DataProcessingMode.MasterdataToExport:
+                case solsaBex.garvotor_definition_DataProcessingMode.Export:
                     strTitel = "<Materialdefinition exportieren>";
                     break;
-                case solsaBex.garvotor_definition_DataProcessingMode.MasterdataToImport:
+                case solsaBex.garvotor_definition_DataProcessingMode.Import:
                     strTitel = "<Materialdefinition importieren>";
                     break;
                 // Backup modes are not supported here; they only get a warning title, and the
                 // selection form is still shown.
-                case solsaBex.garvotor_definition_DataProcessingMode.BackupToExport:
-                case solsaBex.garvotor_definition_DataProcessingMode.BackupToImport:
+                case solsaBex.garvotor_definition_DataProcessingMode.Speichern:
+                case solsaBex.garvotor_definition_DataProcessingMode.Laden:
                     strTitel = "<Nicht unterstützter Aufruf!>";
                     break;
 

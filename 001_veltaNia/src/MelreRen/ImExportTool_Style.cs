@@ -76,7 +76,7 @@ namespace MelreRen
             string strTitle = "Achtung!";
 
             return garvotorMessageBox.ShowMessage(strMsg, strTitle,
-                new DialogResult[] { DialogResult.OK, DialogResult.Cancel }, fenreNo.IconTypes.WARNING);
+                new DialogResult[] { DialogResult.OK, DialogResult.Cancel }, fenreNo.IconTypes.Warnung);
         }
 
         /// <summary>

@@ -1,5 +1,5 @@
 using ObreDex;
-using ObreDex.UserInterface;
+using veltaNia.isl_styleManagement.UserInterface;
 
 namespace MelreRen
 {
@@ -639,7 +639,7 @@ namespace MelreRen
             garvotorStyleLine1.Strichlierungsmuster = ((System.Collections.Generic.List<double>)(resources.GetObject("resource.Strichlierungsmuster")));
             garvotorStyleLine1.StyleID = ((long)(0));
             this.xctrlStylesPoints.CurrentLineStyle = garvotorStyleLine1;
-            garvotorStyleMeasure1.Bemassungsart = ObreDex.MeasureStyle.Masslinie;
+            garvotorStyleMeasure1.Bemassungsart = ObreDex.MeasureStyle.Solid;
             garvotorStyleMeasure1.Bezeichnung = "Standard";
             garvotorStyleMeasure1.BuzzWordString = "";
             garvotorStyleMeasure1.Ebene = "";
@@ -719,7 +719,7 @@ namespace MelreRen
             garvotorStyleLine2.Strichlierungsmuster = ((System.Collections.Generic.List<double>)(resources.GetObject("resource.Strichlierungsmuster1")));
             garvotorStyleLine2.StyleID = ((long)(0));
             this.xctrlStylesLines.CurrentLineStyle = garvotorStyleLine2;
-            garvotorStyleMeasure2.Bemassungsart = ObreDex.MeasureStyle.Masslinie;
+            garvotorStyleMeasure2.Bemassungsart = ObreDex.MeasureStyle.Solid;
             garvotorStyleMeasure2.Bezeichnung = "Standard";
             garvotorStyleMeasure2.BuzzWordString = "";
             garvotorStyleMeasure2.Ebene = "";
@@ -799,7 +799,7 @@ namespace MelreRen
             garvotorStyleLine3.Strichlierungsmuster = ((System.Collections.Generic.List<double>)(resources.GetObject("resource.Strichlierungsmuster2")));
             garvotorStyleLine3.StyleID = ((long)(0));
             this.xctrlStylesSurfaces.CurrentLineStyle = garvotorStyleLine3;
-            garvotorStyleMeasure3.Bemassungsart = ObreDex.MeasureStyle.Masslinie;
+            garvotorStyleMeasure3.Bemassungsart = ObreDex.MeasureStyle.Solid;
             garvotorStyleMeasure3.Bezeichnung = "Standard";
             garvotorStyleMeasure3.BuzzWordString = "";
             garvotorStyleMeasure3.Ebene = "";
@@ -880,7 +880,7 @@ namespace MelreRen
             garvotorStyleLine4.Strichlierungsmuster = ((System.Collections.Generic.List<double>)(resources.GetObject("resource.Strichlierungsmuster3")));
             garvotorStyleLine4.StyleID = ((long)(0));
             this.xctrlStylesMeasure.CurrentLineStyle = garvotorStyleLine4;
-            garvotorStyleMeasure4.Bemassungsart = ObreDex.MeasureStyle.Masslinie;
+            garvotorStyleMeasure4.Bemassungsart = ObreDex.MeasureStyle.Solid;
             garvotorStyleMeasure4.Bezeichnung = "Standard";
             garvotorStyleMeasure4.BuzzWordString = "";
             garvotorStyleMeasure4.Ebene = "";
@@ -961,7 +961,7 @@ namespace MelreRen
             garvotorStyleLine5.Strichlierungsmuster = ((System.Collections.Generic.List<double>)(resources.GetObject("resource.Strichlierungsmuster4")));
             garvotorStyleLine5.StyleID = ((long)(0));
             this.xctrlStylesText.CurrentLineStyle = garvotorStyleLine5;
-            garvotorStyleMeasure5.Bemassungsart = ObreDex.MeasureStyle.Masslinie;
+            garvotorStyleMeasure5.Bemassungsart = ObreDex.MeasureStyle.Solid;
             garvotorStyleMeasure5.Bezeichnung = "Standard";
             garvotorStyleMeasure5.BuzzWordString = "";
             garvotorStyleMeasure5.Ebene = "";

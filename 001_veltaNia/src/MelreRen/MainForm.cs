@@ -11,9 +11,8 @@ using DevExpress.Utils;
 
 using ObreDex;
 
-using solviNoystems;
 
-using ObreDex.UserInterface;
+using veltaNia.isl_styleManagement.UserInterface;
 using System.Drawing.Drawing2D;
 using System.Drawing;
 
@@ -23,7 +22,6 @@ using caltaBex;
 
 using DevExpress.XtraEditors;
 
-using garvotor_Datenklassen;
 using Newtonsoft.Json.Converters;
 
 using veltaNia.garvotor_styleManagement.UserInterface;
@@ -99,10 +97,10 @@ namespace MelreRen
 
             foreach (StyleTypes styleType in styleTypeList)
             {
-                // StyleTypes.Alles enables every page and stops the loop, so any further entries
+                // StyleTypes.All enables every page and stops the loop, so any further entries
                 // in the list are ignored. An empty list leaves all five pages disabled and the
                 // selection loop below finds nothing to select.
-                if (styleType == StyleTypes.Alles)
+                if (styleType == StyleTypes.All)
                 {
                     xtraTabControl1.TabPages[0].PageEnabled = true;
                     xtraTabControl1.TabPages[1].PageEnabled = true;
@@ -113,11 +111,11 @@ namespace MelreRen
                 }
                 else
                 {
-                    if (styleType == StyleTypes.Punkt) xtraTabControl1.TabPages[0].PageEnabled = true;
-                    else if (styleType == StyleTypes.Linie) xtraTabControl1.TabPages[1].PageEnabled = true;
-                    else if (styleType == StyleTypes.Flaeche) xtraTabControl1.TabPages[2].PageEnabled = true;
-                    else if (styleType == StyleTypes.Bemassung) xtraTabControl1.TabPages[3].PageEnabled = true;
-                    else if (styleType == StyleTypes.Beschreibung_Text) xtraTabControl1.TabPages[4].PageEnabled = true;
+                    if (styleType == StyleTypes.Point) xtraTabControl1.TabPages[0].PageEnabled = true;
+                    else if (styleType == StyleTypes.Line) xtraTabControl1.TabPages[1].PageEnabled = true;
+                    else if (styleType == StyleTypes.Surface) xtraTabControl1.TabPages[2].PageEnabled = true;
+                    else if (styleType == StyleTypes.Measure) xtraTabControl1.TabPages[3].PageEnabled = true;
+                    else if (styleType == StyleTypes.Text) xtraTabControl1.TabPages[4].PageEnabled = true;
                 }
             }
 
@@ -132,24 +130,24 @@ namespace MelreRen
                     switch (xtraTabControl1.TabPages.IndexOf(tabPage))
                     {
                         case 0:
-                            xctrlStylesPoints.initializeControls(StyleTypes.Punkt);
-                            currentStyleType = StyleTypes.Punkt;
+                            xctrlStylesPoints.initializeControls(StyleTypes.Point);
+                            currentStyleType = StyleTypes.Point;
                             break;
                         case 1:
-                            xctrlStylesLines.initializeControls(StyleTypes.Linie);
-                            currentStyleType = StyleTypes.Linie;
+                            xctrlStylesLines.initializeControls(StyleTypes.Line);
+                            currentStyleType = StyleTypes.Line;
                             break;
                         case 2:
-                            xctrlStylesSurfaces.initializeControls(StyleTypes.Flaeche);
-                            currentStyleType = StyleTypes.Flaeche;
+                            xctrlStylesSurfaces.initializeControls(StyleTypes.Surface);
+                            currentStyleType = StyleTypes.Surface;
                             break;
                         case 3:
-                            xctrlStylesMeasure.initializeControls(StyleTypes.Bemassung);
-                            currentStyleType = StyleTypes.Bemassung;
+                            xctrlStylesMeasure.initializeControls(StyleTypes.Measure);
+                            currentStyleType = StyleTypes.Measure;
                             break;
                         case 4:
-                            xctrlStylesText.initializeControls(StyleTypes.Beschreibung_Text);
-                            currentStyleType = StyleTypes.Beschreibung_Text;
+                            xctrlStylesText.initializeControls(StyleTypes.Text);
+                            currentStyleType = StyleTypes.Text;
                             break;
                         default:
                             break;
@@ -169,7 +167,7 @@ namespace MelreRen
         /// </summary>
         private void Form1_Load(object sender, EventArgs e)
         {
-            xctrlStylesPoints.initializeControls (StyleTypes.Punkt);
+            xctrlStylesPoints.initializeControls (StyleTypes.Point);
 
             setImages();
         }
@@ -183,32 +181,32 @@ namespace MelreRen
         {
             if (e.Page == xtraTabPageStylesPoints)
             {
-                xctrlStylesPoints.initializeControls(StyleTypes.Punkt);
-                currentStyleType = StyleTypes.Punkt;
+                xctrlStylesPoints.initializeControls(StyleTypes.Point);
+                currentStyleType = StyleTypes.Point;
             }
 
             else if (e.Page == xtraTabPageStylesLines)
             {
-                xctrlStylesLines.initializeControls(StyleTypes.Linie);
-                currentStyleType = StyleTypes.Linie;
+                xctrlStylesLines.initializeControls(StyleTypes.Line);
+                currentStyleType = StyleTypes.Line;
             }
 
             else if (e.Page == xtraTabPageStylesSurfaces)
             {
-                xctrlStylesSurfaces.initializeControls(StyleTypes.Flaeche);
-                currentStyleType = StyleTypes.Flaeche;
+                xctrlStylesSurfaces.initializeControls(StyleTypes.Surface);
+                currentStyleType = StyleTypes.Surface;
             }
 
             else if (e.Page == xtraTabPageStylesMeasures)
             {
-                xctrlStylesMeasure.initializeControls(StyleTypes.Bemassung);
-                currentStyleType = StyleTypes.Bemassung;
+                xctrlStylesMeasure.initializeControls(StyleTypes.Measure);
+                currentStyleType = StyleTypes.Measure;
             }
 
             else if (e.Page == xtraTabPageStylesText)
             {
-                xctrlStylesText.initializeControls(StyleTypes.Beschreibung_Text);
-                currentStyleType = StyleTypes.Beschreibung_Text;
+                xctrlStylesText.initializeControls(StyleTypes.Text);
+                currentStyleType = StyleTypes.Text;
             }           
         }
 
@@ -253,23 +251,23 @@ namespace MelreRen
         /// </summary>
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (currentStyleType == StyleTypes.Flaeche)
+            if (currentStyleType == StyleTypes.Surface)
             {
                 currentSurfaceStyle = xctrlStylesSurfaces.CurrentSurfaceStyle;
             }
-            else if (currentStyleType == StyleTypes.Linie)
+            else if (currentStyleType == StyleTypes.Line)
             {
                 currentLineStyle = xctrlStylesLines.CurrentLineStyle;
             }
-            else if (currentStyleType == StyleTypes.Bemassung)
+            else if (currentStyleType == StyleTypes.Measure)
             {
                 currentMeasureStyle = xctrlStylesMeasure.CurrentMeasureStyle;
             }
-            else if (currentStyleType == StyleTypes.Punkt)
+            else if (currentStyleType == StyleTypes.Point)
             {
                 currentPointStyle = xctrlStylesPoints.CurrentPointStyle;
             }
-            else if (currentStyleType == StyleTypes.Beschreibung_Text)
+            else if (currentStyleType == StyleTypes.Text)
             {
                 currentTextStyle = xctrlStylesText.CurrentTextStyle;
             }
@@ -284,7 +282,7 @@ namespace MelreRen
         {
             try
             {
-                if (currentStyleType == StyleTypes.Punkt)
+                if (currentStyleType == StyleTypes.Point)
                 {
                     // Only the point style reports through styleHasBeenAdded whether a unique name
                     // could be formed; on failure a message is shown and the controls are left as
@@ -296,36 +294,36 @@ namespace MelreRen
                         DialogResult dialogResult = MessageBox.Show("Fehler beim Bilden eines eindeutigen Bezeichners für den neuen Style.");
                         return;
                     }
-                    xctrlStylesPoints.initializeControls(StyleTypes.Punkt);
-                    xctrlStylesPoints.focusNewCreatedStyle(StyleTypes.Punkt, newlyAddedElement);
+                    xctrlStylesPoints.initializeControls(StyleTypes.Point);
+                    xctrlStylesPoints.focusNewCreatedStyle(StyleTypes.Point, newlyAddedElement);
                 }
-                else if (currentStyleType == StyleTypes.Linie)
+                else if (currentStyleType == StyleTypes.Line)
                 {
                     GARVOTORStyleLine newlyAddedElement = StyleManagement._Instance.addNewLineStyle(Color.Black, DashStyle.Solid, Math.Round(0.1, 1), "Neuer Linienstil");
-                    xctrlStylesLines.initializeControls(StyleTypes.Linie);
+                    xctrlStylesLines.initializeControls(StyleTypes.Line);
                     // The line and surface controls also refresh their property-grid drop-down
                     // values after reloading; the point, dimension and text branches do not.
                     xctrlStylesLines.setPropertyGridDropDownValues();
-                    xctrlStylesLines.focusNewCreatedStyle(StyleTypes.Linie, newlyAddedElement);
+                    xctrlStylesLines.focusNewCreatedStyle(StyleTypes.Line, newlyAddedElement);
                 }
-                else if (currentStyleType == StyleTypes.Flaeche)
+                else if (currentStyleType == StyleTypes.Surface)
                 {
-                    GARVOTORStyleSurface newlyAddedElement = StyleManagement._Instance.AddNewSurfaceStyle(FlaecheFuellung.Hatch, Color.Red, HatchStyle.Cross, "Neuer Flächenstil");
-                    xctrlStylesSurfaces.initializeControls(StyleTypes.Flaeche);
+                    GARVOTORStyleSurface newlyAddedElement = StyleManagement._Instance.AddNewSurfaceStyle(FlaecheFuellung.Muster, Color.Red, HatchStyle.Cross, "Neuer Flächenstil");
+                    xctrlStylesSurfaces.initializeControls(StyleTypes.Surface);
                     xctrlStylesSurfaces.setPropertyGridDropDownValues();
-                    xctrlStylesSurfaces.focusNewCreatedStyle(StyleTypes.Flaeche, newlyAddedElement);
+                    xctrlStylesSurfaces.focusNewCreatedStyle(StyleTypes.Surface, newlyAddedElement);
                 }
-                else if (currentStyleType == StyleTypes.Bemassung)
+                else if (currentStyleType == StyleTypes.Measure)
                 {
-                    GARVOTORStyleMeasure newlyAddedElement = StyleManagement._Instance.addNewMeasureStyle(Color.Red, new Font("Arial", 12f), 1, 1, "Pfeile", MeasureStyle.Masslinie);
-                    xctrlStylesMeasure.initializeControls(StyleTypes.Bemassung);
-                    xctrlStylesMeasure.focusNewCreatedStyle(StyleTypes.Bemassung, newlyAddedElement);
+                    GARVOTORStyleMeasure newlyAddedElement = StyleManagement._Instance.addNewMeasureStyle(Color.Red, new Font("Arial", 12f), 1, 1, "Pfeile", MeasureStyle.Solid);
+                    xctrlStylesMeasure.initializeControls(StyleTypes.Measure);
+                    xctrlStylesMeasure.focusNewCreatedStyle(StyleTypes.Measure, newlyAddedElement);
                 }
-                else if (currentStyleType == StyleTypes.Beschreibung_Text)
+                else if (currentStyleType == StyleTypes.Text)
                 {
-                    GARVOTORStyleText newlyAddedElement = StyleManagement._Instance.AddNewTextStyle(new Font("Arial", 12f), Color.Black, "Neuer Stil");
-                    xctrlStylesText.initializeControls(StyleTypes.Beschreibung_Text);
-                    xctrlStylesText.focusNewCreatedStyle(StyleTypes.Beschreibung_Text, newlyAddedElement);
+                    GARVOTORStyleText newlyAddedElement = StyleManagement._Instance.addNewTextStyle(new Font("Arial", 12f), Color.Black, "Neuer Stil");
+                    xctrlStylesText.initializeControls(StyleTypes.Text);
+                    xctrlStylesText.focusNewCreatedStyle(StyleTypes.Text, newlyAddedElement);
                 }
             }
             catch { }
@@ -339,27 +337,27 @@ namespace MelreRen
         {
             if (imExportTool.LoadData())
             {
-                if (currentStyleType == StyleTypes.Punkt)
+                if (currentStyleType == StyleTypes.Point)
                 {
-                    xctrlStylesPoints.initializeControls(StyleTypes.Punkt);
+                    xctrlStylesPoints.initializeControls(StyleTypes.Point);
                 }
-                else if (currentStyleType == StyleTypes.Linie)
+                else if (currentStyleType == StyleTypes.Line)
                 {
-                    xctrlStylesLines.initializeControls(StyleTypes.Linie);
+                    xctrlStylesLines.initializeControls(StyleTypes.Line);
                     xctrlStylesLines.setPropertyGridDropDownValues();
                 }
-                else if (currentStyleType == StyleTypes.Flaeche)
+                else if (currentStyleType == StyleTypes.Surface)
                 {
-                    xctrlStylesSurfaces.initializeControls(StyleTypes.Flaeche);
+                    xctrlStylesSurfaces.initializeControls(StyleTypes.Surface);
                     xctrlStylesSurfaces.setPropertyGridDropDownValues();
                 }
-                else if (currentStyleType == StyleTypes.Bemassung)
+                else if (currentStyleType == StyleTypes.Measure)
                 {
-                    xctrlStylesMeasure.initializeControls(StyleTypes.Bemassung);
+                    xctrlStylesMeasure.initializeControls(StyleTypes.Measure);
                 }
-                else if (currentStyleType == StyleTypes.Beschreibung_Text)
+                else if (currentStyleType == StyleTypes.Text)
                 {
-                    xctrlStylesText.initializeControls(StyleTypes.Beschreibung_Text);
+                    xctrlStylesText.initializeControls(StyleTypes.Text);
                 }
             }
         }
@@ -429,45 +427,45 @@ namespace MelreRen
         /// </summary>
         private void barButtonItemDeleteStyle_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (currentStyleType == StyleTypes.Punkt)
+            if (currentStyleType == StyleTypes.Point)
             {
                 if (xctrlStylesPoints.ListBoxSelectedItem != null)
                 {
                     StyleManagement._Instance.deletePointStyle(xctrlStylesPoints.ListBoxSelectedItem);
-                    xctrlStylesPoints.initializeControls(StyleTypes.Punkt);
+                    xctrlStylesPoints.initializeControls(StyleTypes.Point);
                 }
             }
-            else if (currentStyleType == StyleTypes.Linie)
+            else if (currentStyleType == StyleTypes.Line)
             {
                 if (xctrlStylesLines.ListBoxSelectedItem != null)
                 {
                     StyleManagement._Instance.deleteLineStyle(xctrlStylesLines.ListBoxSelectedItem);
-                    xctrlStylesLines.initializeControls(StyleTypes.Linie);
+                    xctrlStylesLines.initializeControls(StyleTypes.Line);
                 }
             }
-            else if (currentStyleType == StyleTypes.Flaeche)
+            else if (currentStyleType == StyleTypes.Surface)
             {
                 if (xctrlStylesSurfaces.ListBoxSelectedItem != null)
                 {
                     StyleManagement._Instance.deleteSurfaceStyle(xctrlStylesSurfaces.ListBoxSelectedItem);
-                    xctrlStylesSurfaces.initializeControls(StyleTypes.Flaeche);
+                    xctrlStylesSurfaces.initializeControls(StyleTypes.Surface);
                 }
             }
-            else if (currentStyleType == StyleTypes.Bemassung)
+            else if (currentStyleType == StyleTypes.Measure)
             {
                 if (xctrlStylesMeasure.ListBoxSelectedItem != null)
                 {
                     bool blockStyleBeenRemoved = StyleManagement._Instance.deleteMeasureStyle(xctrlStylesMeasure.ListBoxSelectedItem);
 
-                    xctrlStylesMeasure.initializeControls(StyleTypes.Bemassung);
+                    xctrlStylesMeasure.initializeControls(StyleTypes.Measure);
                 }
             }
-            else if (currentStyleType == StyleTypes.Beschreibung_Text)
+            else if (currentStyleType == StyleTypes.Text)
             {
                 if (xctrlStylesText.ListBoxSelectedItem != null)
                 {
                     StyleManagement._Instance.DeleteTextStyle(xctrlStylesText.ListBoxSelectedItem);
-                    xctrlStylesText.initializeControls(StyleTypes.Beschreibung_Text);
+                    xctrlStylesText.initializeControls(StyleTypes.Text);
                 }
             }
         }
@@ -515,8 +513,8 @@ namespace MelreRen
 
             if (xtraTabControl1.SelectedTabPage == xtraTabPageStylesLines)
             {
-                xctrlStylesLines.initializeControls(StyleTypes.Linie);
-                currentStyleType = StyleTypes.Linie;
+                xctrlStylesLines.initializeControls(StyleTypes.Line);
+                currentStyleType = StyleTypes.Line;
             }
         }
 
@@ -524,8 +522,8 @@ namespace MelreRen
         {
             // Surface matches come first and point matches are appended after them; line,
             // dimension and text styles are not matched here.
-            List<KeyValuePair<PositionStufe, List<GARVOTORStyle>>> foundStyles = Leistungsverzeichnis.Instance.MatchPositionsByStyleBuzzWords(StyleTypes.Flaeche);
-            foundStyles.AddRange (Leistungsverzeichnis.Instance.MatchPositionsByStyleBuzzWords(StyleTypes.Punkt));
+            List<KeyValuePair<PositionStufe, List<GARVOTORStyle>>> foundStyles = Leistungsverzeichnis.Instance.MatchPositionsByStyleBuzzWords(StyleTypes.Surface);
+            foundStyles.AddRange (Leistungsverzeichnis.Instance.MatchPositionsByStyleBuzzWords(StyleTypes.Point));
 
             xctrlStylePicker.ShowDialog(this, foundStyles);
         }
@@ -543,16 +541,16 @@ namespace MelreRen
             if (openFileDialog1.FileName != "")
             {
                 string errorMessage = "";
-                if (StyleManagement._Instance.importCSV(openFileDialog1.FileName, ref errorMessage) == false)
+                if (StyleManagement._Instance.importCSV(openFileDialog1.FileName, out errorMessage) == false)
                 {
                     dialogResult = garvotorMessageBox.ShowMessage(errorMessage, "Fehler beim Import");
                 }
             }
             // Only the points view is reloaded after an import; other tabs show the imported data
             // once they are opened again.
-            if (currentStyleType == StyleTypes.Punkt)
+            if (currentStyleType == StyleTypes.Point)
             {
-                xctrlStylesPoints.initializeControls(StyleTypes.Punkt);
+                xctrlStylesPoints.initializeControls(StyleTypes.Point);
             }
         }
     }

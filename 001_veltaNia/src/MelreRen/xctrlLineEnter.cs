@@ -1,8 +1,9 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using ixderen;
+using LineDataFunctions = ixderen.LineDataFunctions;
 using garvotor_Imagemanagement;
 using ObreDex;
+using ixderen;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -124,7 +124,7 @@ namespace MelreRen
                     // also get a diagonal from (0,16) to (20,0).
                     g.DrawLine(penMain, 10, height / 2, width, height / 2);
                     g.DrawLine(pen, 10, 0, 10, height);
-                    if (_MeasureStyle == ObreDex.MeasureStyle.PfeilRasiert || _MeasureStyle == ObreDex.MeasureStyle.PfeilVoll)
+                    if (_MeasureStyle == ObreDex.MeasureStyle.DashLimit || _MeasureStyle == ObreDex.MeasureStyle.SolidLimit)
                     {
                         g.DrawLine(pen, 0, height, 20, 0);
                     }

@@ -173,7 +173,7 @@ namespace MelreRen
                         p.DashStyle = ss.FlaecheLinienstrich;
                         // A hatch style is previewed black on white whatever Flaechenfarbe holds.
                         // Any other fill uses Flaechenfarbe as a solid colour.
-                        if (ss.Art == ObreDex.FlaecheFuellung.Schraffur)
+                        if (ss.Art == ObreDex.FlaecheFuellung.Muster)
                         {
                             System.Drawing.Drawing2D.HatchBrush hb = new System.Drawing.Drawing2D.HatchBrush(ss.Hatch, Color.Black, Color.White);
                             g.FillRectangle(hb, 10, 10, panelControlPreview.Width - 20, panelControlPreview.Height - 20);

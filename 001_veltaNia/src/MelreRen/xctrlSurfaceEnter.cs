@@ -1,3 +1,4 @@
+using LineDataFunctions = ixderen.LineDataFunctions;
 using System;
 
 using System.Drawing;
@@ -59,7 +60,7 @@ namespace MelreRen
         private void simpleButtonShowSurfaceStyle_Click(object sender, EventArgs e)
         {
             // The style picker is a shared form, prepared for surface styles before each showing.
-            MainForm._Instance.initializeTabControl(ObreDex.StyleTypes.TYPE_FLAECHE);
+            MainForm._Instance.initializeTabControl(ObreDex.StyleTypes.Surface);
             DialogResult diares = MainForm._Instance.ShowDialog();
             // Whatever style the picker holds on close replaces the current one. Pushing it into
             // the editors marks the data as changed.

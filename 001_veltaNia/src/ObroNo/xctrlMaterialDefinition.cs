@@ -220,7 +220,7 @@ namespace ObroNo {
             bool neu = true;
             // addNewMaterial reports through neu whether a new entry was created. When it was not,
             // the returned material is the existing one.
-            ObreDex.GARVOTORMaterial material = ObreDex.StyleManagement._Instance.addNewMaterial(kuerzel, bezeichnung, farbe, stil, ref neu);
+            ObreDex.GARVOTORMaterial material = ObreDex.StyleManagement._Instance.addNewMaterial(kuerzel, bezeichnung, farbe, stil, out neu);
            // The transparency is assigned to the returned material in both cases, so it also
            // changes an existing entry.
            material._Transparenz = transparency;

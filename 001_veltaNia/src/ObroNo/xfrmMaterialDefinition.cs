@@ -3,7 +3,6 @@ using System.Drawing;
 
 using System.Windows.Forms;
 using DevExpress.XtraBars.Ribbon;
-using GARVOTOR_Interfaces;
 using ObreDex;
 using MelreRen;
 using garvotor_Imagemanagement;

@@ -430,7 +430,7 @@ namespace brilaLor
             {
                 ictx.AddSelectionByType(typeof(GeoPoint));
             }
-            if (ictx.SelectObject() == InputKind.iptObjectSelected)
+            if (ictx.SelectObject() == InputKind.InputSelect)
             {
                 try
                 {
@@ -454,11 +454,11 @@ namespace brilaLor
                 keepAlive = false;
                 ictx.AddSelectionByType(typeof(garvotorLine));
                 InputKind tmp = ictx.SelectObject();
-                if (tmp == InputKind.iptKeyHit)
+                if (tmp == InputKind.InputSpecialEvent)
                 {
                     keepAlive = true;
                 }
-                else if (tmp == InputKind.iptObjectSelected)
+                else if (tmp == InputKind.InputSelect)
                 {
                     try
                     {
@@ -479,7 +479,7 @@ namespace brilaLor
         {
             x = y = 0;
             graphicInteractiveContext ictx = _GI.CreateInteractiveContext();
-            if (ictx.InputCoord(false) == InputKind.iptCoordPicked)
+            if (ictx.InputCoord(false) == InputKind.InputCoord)
             {
                 try
                 {

@@ -6,7 +6,7 @@ using System.Drawing.Imaging;
 using System.Windows.Forms;
 using lorlaZa;
 using GeometrieManager;
-using Konstruktion;
+using static brilaLor.Konstruktion;
 
 namespace brilaLor
 {
@@ -162,7 +162,7 @@ namespace brilaLor
                         InputKind kind = stempelfeld._Instance._Context.InputCoordAndSelect();
                         // Right-click or cancel discards only this text and asks for the next one.
                         // Cancelling the dialog itself stops construction altogether.
-                        if (kind == InputKind.Right || kind == InputKind.Cancel)
+                        if (kind == InputKind.InputCanceled)
                         {
                             stempelfeld._Instance._Context.CloseContext();
                             continue;
@@ -203,7 +203,7 @@ namespace brilaLor
                         variable.dragText(stempelfeld._Instance._Context, stempelfeld._Instance._Frame._Height, stempelfeld._Instance._Frame._Width);
 
                         InputKind kind = stempelfeld._Instance._Context.InputCoordAndSelect();
-                        if (kind == InputKind.Right || kind == InputKind.Cancel)
+                        if (kind == InputKind.InputCanceled)
                         {
                             stempelfeld._Instance._Context.CloseContext();
                             continue;
@@ -255,7 +255,7 @@ namespace brilaLor
                 stempelfeld._Instance._Context.AddSelectionByType(typeof(GeoPoint));
                 DrawFunctions._Instance.setInformationText("Bitte geben sie den Platz für die Legende oder den Referenzpunkt an!");
                 InputKind kind = stempelfeld._Instance._Context.InputCoordAndSelect();
-                if (kind == InputKind.CoordFly)
+                if (kind == InputKind.InputCoord)
                 {
                     image.SP.X = stempelfeld._Instance._Context.SelectedCoordX;
                     image.SP.Y = stempelfeld._Instance._Context.SelectedCoordY;
@@ -279,7 +279,7 @@ namespace brilaLor
                     }
                     Finished = true;
                 }
-                else if (kind == InputKind.SelectedObject)
+                else if (kind == InputKind.InputSelect)
                 {
                     // The cast with as returns null if the selected object is not a GeoPoint. The
                     // selection is restricted to GeoPoint just above.
@@ -299,7 +299,7 @@ namespace brilaLor
                     DrawFunctions._Instance.setInformationText("Bitte geben sie einen weiteren Punk für die Legende an!");
                     image.dragImage(stempelfeld._Instance._Context, stempelfeld._Instance._Frame._Height, stempelfeld._Instance._Frame._Width, false);
                     kind = stempelfeld._Instance._Context.InputCoordAndSelect();
-                    if (kind == InputKind.CoordFly || kind == InputKind.SelectedObject)
+                    if (kind == InputKind.InputCoord || kind == InputKind.InputSelect)
                     {
                         Finished = true;
                     }
@@ -369,18 +369,18 @@ namespace brilaLor
                         // Right-click or cancel ends only the current picking loop. The outer loop
                         // then reopens the line dialog, whereas a left click ends the
                         // construction.
-                        if (kind == InputKind.Right || kind == InputKind.Cancel)
+                        if (kind == InputKind.InputCanceled)
                         {
                             stempelfeld._Instance._Context.RemoveDraggingFunction();
                             break;
                         }
-                        if (kind == InputKind.Left)
+                        if (kind == InputKind.InputNothing)
                         {
 
                             continueConstruction = false;
                             break;
                         }
-                        if (kind == InputKind.CoordFly)
+                        if (kind == InputKind.InputCoord)
                         {
                             double y = stempelfeld._Instance._Context.SelectedCoordY;
                             double x = stempelfeld._Instance._Context.SelectedCoordX;
@@ -429,7 +429,7 @@ namespace brilaLor
                                 setEP = false;
                             }
                         }
-                        else if (kind == InputKind.SelectedObject)//Sonst ist es ein GO
+                        else if (kind == InputKind.InputSelect)//Sonst ist es ein GO
                         {
                             //Koordinatenangabe über GO , Bei Konstruktion parallel von Linien dann noch Ausrichtung sicherstellen.
                             //Prüfen was im Context ausgewählt wurde und Argumente übergeben
@@ -1130,7 +1130,7 @@ namespace brilaLor
                 stempelfeld._Instance._Context.AddSelectionByType(typeof(GeoPoint));
                 movedText.dragText(stempelfeld._Instance._Context, stempelfeld._Instance._Frame._Height, stempelfeld._Instance._Frame._Width);
                 InputKind kind = stempelfeld._Instance._Context.InputCoordAndSelect();
-                if (kind == InputKind.Right || kind == InputKind.Cancel)
+                if (kind == InputKind.InputCanceled)
                 {
                     movedText.GP.X = xAlt;
                     movedText.GP.Y = yAlt;
@@ -1153,7 +1153,7 @@ namespace brilaLor
                     InputKind kind = stempelfeld._Instance._Context.InputCoordAndSelect();
                     
 
-                    if (kind == InputKind.SelectedObject)
+                    if (kind == InputKind.InputSelect)
                     {
                         GeoPoint point = (GeoPoint)(stempelfeld._Instance._Context.SelectedObject);
                         GeoPoint sPoint = new GeoPoint();
@@ -1182,7 +1182,7 @@ namespace brilaLor
                         deltaY = newLine.EP.Y - newLine.SP.Y;
                         break;
                     }
-                    else if (kind == InputKind.CoordFly)
+                    else if (kind == InputKind.InputCoord)
                     {
                         // A free click is ignored while an end point is expected; the prompt
                         // repeats.
@@ -1207,7 +1207,7 @@ namespace brilaLor
                 stempelfeld._Instance._Context.SetSelectionDelegate(DrawFunctions._Instance.CheckObjectSelection);
                 newLine.dragLine(stempelfeld._Instance._Context, stempelfeld._Instance._AktiverKonstruktionsmodus._IsHorionztalLineMode, stempelfeld._Instance._Frame._Height, stempelfeld._Instance._Frame._Width, true);
                 InputKind kind1 = stempelfeld._Instance._Context.InputCoordAndSelect();
-                if (kind1 == InputKind.SelectedObject)
+                if (kind1 == InputKind.InputSelect)
                 {
                     object slelctedObject = stempelfeld._Instance._Context.SelectedObject;
                     if (stempelfeld._Instance._AktiverKonstruktionsmodus._IsHorionztalLineMode == true)
@@ -1249,7 +1249,7 @@ namespace brilaLor
                     oldLine.SP = newLine.SP;
                     oldLine.EP = newLine.EP;
                 }
-                else if (kind1 == InputKind.CoordFly)
+                else if (kind1 == InputKind.InputCoord)
                 {
                     oldLine.SP = newLine.SP;
                     oldLine.EP = newLine.EP;
@@ -1265,7 +1265,7 @@ namespace brilaLor
                 changeImage.dragImage(stempelfeld._Instance._Context, stempelfeld._Instance._Frame._Height, stempelfeld._Instance._Frame._Width, true);
                 InputKind kind = stempelfeld._Instance._Context.InputCoordAndSelect();
                 // Any input other than a coordinate or an object restores the original corners.
-                if (kind != InputKind.CoordFly && kind != InputKind.SelectedObject)
+                if (kind != InputKind.InputCoord && kind != InputKind.InputSelect)
                 {
                     changeImage.SP = sPoint;
                     changeImage.EP = ePoint;
@@ -1767,7 +1767,7 @@ namespace brilaLor
                     InputKind kind = stempelfeld._Instance._Context.InputCoordAndSelect();
 
 
-                    if (kind == InputKind.SelectedObject)
+                    if (kind == InputKind.InputSelect)
                     {
                         stempelfeld._Instance.garvotorObject = stempelfeld._Instance._Context.SelectedObject;
                         oldPoint = (GeoPoint)(stempelfeld._Instance._Context.SelectedObject);
@@ -1784,7 +1784,7 @@ namespace brilaLor
                         newLine.EP = ePoint;
                         break;
                     }
-                    else if (kind == InputKind.CoordFly)
+                    else if (kind == InputKind.InputCoord)
                     {
                         continue;
                     }
@@ -1807,7 +1807,7 @@ namespace brilaLor
                 stempelfeld._Instance._Context.SetSelectionDelegate(DrawFunctions._Instance.CheckObjectSelection);
                 newLine.dragLine(stempelfeld._Instance._Context, stempelfeld._Instance._AktiverKonstruktionsmodus._IsHorionztalLineMode, stempelfeld._Instance._Frame._Height, stempelfeld._Instance._Frame._Width, false);
                 InputKind kind1 = stempelfeld._Instance._Context.InputCoordAndSelect();
-                if (kind1 == InputKind.SelectedObject)
+                if (kind1 == InputKind.InputSelect)
                 {
                     object slelctedObject = stempelfeld._Instance._Context.SelectedObject;
                     if (stempelfeld._Instance._AktiverKonstruktionsmodus._IsHorionztalLineMode == true)
@@ -1835,7 +1835,7 @@ namespace brilaLor
                         oldLine.EP = newLine.EP;
                     }
                 }
-                else if (kind1 == InputKind.CoordFly)
+                else if (kind1 == InputKind.InputCoord)
                 {
                     if (oldPoint == oldLine.SP)
                     {
@@ -1855,7 +1855,7 @@ namespace brilaLor
                 stempelfeld._Instance._Context.AddSelectionByType(typeof(GeoPoint));
                 changeImage.dragImage(stempelfeld._Instance._Context, stempelfeld._Instance._Frame._Height, stempelfeld._Instance._Frame._Width, false);
                 InputKind kind = stempelfeld._Instance._Context.InputCoordAndSelect();
-                if (kind != InputKind.CoordFly && kind != InputKind.SelectedObject)
+                if (kind != InputKind.InputCoord && kind != InputKind.InputSelect)
                 {
                     // On an aborted resize, only the end corner is restored, because only EP is
                     // dragged.

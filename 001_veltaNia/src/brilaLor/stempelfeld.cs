@@ -4,7 +4,6 @@ using System.Linq;
 using GeometrieManager;
 using solsaBex;
 using lorlaZa;
-using projectManagementUI;
 using WelvaNix;
 
 namespace brilaLor
@@ -109,11 +108,11 @@ namespace brilaLor
                 GIC.AddSelectionByType(typeof(GeoPoint));
                 
                 InputKind input = GIC.SelectObject();
-                if (input == InputKind.Reset)
+                if (input == InputKind.InputSpecialEvent)
                 {
                     loop = true;
                 }
-                else if (input == InputKind.Selection)
+                else if (input == InputKind.InputSelect)
                 {
 
                     try
@@ -176,10 +175,10 @@ namespace brilaLor
         {
             if (InterfaceModuleStempelfeld.VariablenTypen.Datum.ToString() == typeName)
                 return InterfaceModuleStempelfeld.VariablenTypen.Datum;
-            if (InterfaceModuleStempelfeld.VariablenTypen.massstabY.ToString() == typeName)
-                return InterfaceModuleStempelfeld.VariablenTypen.massstabY;
-            if (InterfaceModuleStempelfeld.VariablenTypen.massstabX.ToString() == typeName)
-                return InterfaceModuleStempelfeld.VariablenTypen.massstabX;
+            if (InterfaceModuleStempelfeld.VariablenTypen.Maßstab_Hoehe.ToString() == typeName)
+                return InterfaceModuleStempelfeld.VariablenTypen.Maßstab_Hoehe;
+            if (InterfaceModuleStempelfeld.VariablenTypen.Maßstab_Laenge.ToString() == typeName)
+                return InterfaceModuleStempelfeld.VariablenTypen.Maßstab_Laenge;
             if (InterfaceModuleStempelfeld.VariablenTypen.massstab.ToString() == typeName)
                 return InterfaceModuleStempelfeld.VariablenTypen.massstab;
             if (InterfaceModuleStempelfeld.VariablenTypen.Zeichnungsnummer.ToString() == typeName)
@@ -190,8 +189,8 @@ namespace brilaLor
                 return InterfaceModuleStempelfeld.VariablenTypen.Auftraggeber;
             if (InterfaceModuleStempelfeld.VariablenTypen.Planrahmen.ToString() == typeName)
                 return InterfaceModuleStempelfeld.VariablenTypen.Planrahmen;
-            if (InterfaceModuleStempelfeld.VariablenTypen.Projektbearbeiter.ToString() == typeName)
-                return InterfaceModuleStempelfeld.VariablenTypen.Projektbearbeiter;
+            if (InterfaceModuleStempelfeld.VariablenTypen.Bearbeiter.ToString() == typeName)
+                return InterfaceModuleStempelfeld.VariablenTypen.Bearbeiter;
             if (InterfaceModuleStempelfeld.VariablenTypen.Firmenname.ToString() == typeName)
                 return InterfaceModuleStempelfeld.VariablenTypen.Firmenname;
             if (InterfaceModuleStempelfeld.VariablenTypen.Layout.ToString() == typeName)
@@ -202,14 +201,14 @@ namespace brilaLor
                 return InterfaceModuleStempelfeld.VariablenTypen.Baustelle;
             if (InterfaceModuleStempelfeld.VariablenTypen.Namenszusatz.ToString() == typeName)
                 return InterfaceModuleStempelfeld.VariablenTypen.Namenszusatz;
-            if (InterfaceModuleStempelfeld.VariablenTypen.Strasse.ToString() == typeName)
-                return InterfaceModuleStempelfeld.VariablenTypen.Strasse;
+            if (InterfaceModuleStempelfeld.VariablenTypen.Straße.ToString() == typeName)
+                return InterfaceModuleStempelfeld.VariablenTypen.Straße;
             if (InterfaceModuleStempelfeld.VariablenTypen.PLZ.ToString() == typeName)
                 return InterfaceModuleStempelfeld.VariablenTypen.PLZ;
             if (InterfaceModuleStempelfeld.VariablenTypen.Ort.ToString() == typeName)
                 return InterfaceModuleStempelfeld.VariablenTypen.Ort;
-            if (InterfaceModuleStempelfeld.VariablenTypen.Freitext.ToString() == typeName)
-                return InterfaceModuleStempelfeld.VariablenTypen.Freitext;
+            if (InterfaceModuleStempelfeld.VariablenTypen.Freier_Text.ToString() == typeName)
+                return InterfaceModuleStempelfeld.VariablenTypen.Freier_Text;
 
             return InterfaceModuleStempelfeld.VariablenTypen.Auftraggeber;
 

@@ -5,7 +5,6 @@ using lorlaZa;
 using global::brilaLor;
 using System.Drawing;
 using solsaBex;
-using projectManagementUI;
 using WelvaNix;
 using System.IO;
 
@@ -488,11 +487,11 @@ namespace brilaLor
                 {
                     return System.DateTime.Today.ToShortDateString();
                 }
-                if (typ == InterfaceModuleStempelfeld.VariablenTypen.massstabY)
+                if (typ == InterfaceModuleStempelfeld.VariablenTypen.Maßstab_Hoehe)
                 {
                     return "M 1:" + PrintPreviewData.MassstabValueY.ToString();
                 }
-                if (typ == InterfaceModuleStempelfeld.VariablenTypen.massstabX)
+                if (typ == InterfaceModuleStempelfeld.VariablenTypen.Maßstab_Laenge)
                 {
                     return "M 1:" + PrintPreviewData.MassstabValueX.ToString();
                 }
@@ -504,7 +503,7 @@ namespace brilaLor
                 {
                     return Firma._Instance._Adresse._Name;
                 }
-                if (typ == InterfaceModuleStempelfeld.VariablenTypen.Projektbearbeiter)
+                if (typ == InterfaceModuleStempelfeld.VariablenTypen.Bearbeiter)
                 {
                     return Projekt._Instance._Projektinformationen._ProjektBearbeiter;
                 }
@@ -524,7 +523,7 @@ namespace brilaLor
                 {
                     return Projekt._Instance._Projektinformationen._Namenszusatz;
                 }
-                if (typ == InterfaceModuleStempelfeld.VariablenTypen.Strasse)
+                if (typ == InterfaceModuleStempelfeld.VariablenTypen.Straße)
                 {
                     return Projekt._Instance._Projektinformationen._Strasse;
                 }
@@ -536,7 +535,7 @@ namespace brilaLor
                 {
                     return Projekt._Instance._Projektinformationen._Ort;
                 }
-                if (typ == InterfaceModuleStempelfeld.VariablenTypen.Freitext)
+                if (typ == InterfaceModuleStempelfeld.VariablenTypen.Freier_Text)
                 {
                     return base.Text;
                 }

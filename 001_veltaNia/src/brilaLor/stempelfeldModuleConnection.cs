@@ -76,14 +76,14 @@ namespace brilaLor
                     tv.Text = System.DateTime.Today.ToShortDateString();
 
                 }
-                if (tv._Typ == InterfaceModuleStempelfeld.VariablenTypen.massstabY)
+                if (tv._Typ == InterfaceModuleStempelfeld.VariablenTypen.Maßstab_Hoehe)
                 {
                     // Scale text has the form "M 1:" plus the value; a Y value of 500 gives "M
                     // 1:500".
                     tv.Text = "M 1:" + PrintPreviewData.MassstabValueY.ToString();
 
                 }
-                if (tv._Typ == InterfaceModuleStempelfeld.VariablenTypen.massstabX)
+                if (tv._Typ == InterfaceModuleStempelfeld.VariablenTypen.Maßstab_Laenge)
                 {
                     tv.Text = "M 1:" + PrintPreviewData.MassstabValueX.ToString();
 
@@ -113,7 +113,7 @@ namespace brilaLor
                     // variables share a name, every one of them is updated.
                     if (tv.Name.CompareTo(dr[localizationString._Instance.getText(34938, "")].ToString()) == 0)
                     {
-                        if (tv._Typ == InterfaceModuleStempelfeld.VariablenTypen.Freitext)
+                        if (tv._Typ == InterfaceModuleStempelfeld.VariablenTypen.Freier_Text)
                         {
                             tv.Text = dr[localizationString._Instance.getText(35727, "")].ToString();
 

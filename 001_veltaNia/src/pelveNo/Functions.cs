@@ -473,7 +473,7 @@ namespace pelveNo
 
 			// An empty or whitespace-only number is rejected before the mask is checked.
 			// brokenRules is filled only by TryFormatPositionNr.
-			if (PosNr.Trim() == "" || !Leistungsverzeichnis.TryFormatPositionNr(PosNr, mask, ref properPosNr, ref brokenRules))
+			if (PosNr.Trim() == "" || !Leistungsverzeichnis.TryFormatPositionNr(PosNr, mask, out properPosNr, out brokenRules))
 			{
 				// With isSilent, the result is returned without any message.
 				if (!isSilent && DialogResult.Yes == garvotorMessageBox.ShowMessage("Eingabe ungültig!\r\nMöchten Sie einen Lösungsvorschlag von GARVOTOR erhalten?", mySprache.FiktiveRaeume.BrBaStraße.BrokenRulesInChecknumber, null))

@@ -1,8 +1,9 @@
 using System;
 using System.Windows.Forms;
-using A = solvino.programmeinstellungen;
 
 namespace pelveNo {
+  using A = solvino.programmeinstellungen;
+
   public static class Data {
 
     public class Settings {
@@ -54,7 +55,7 @@ namespace pelveNo {
           // then finds the key; on first load that value is false.
           if (!GaebConfig.configFileExists()) Speichern();
           string datenString = "";
-          bool bGaebConfigLangtextAnzeigen = GaebConfig.getValue(_tableName, A.i8n(77936), ref datenString);
+          bool bGaebConfigLangtextAnzeigen = GaebConfig.getValue(_tableName, A.i8n(77936), out datenString);
           // If the stored text is not "True" or "False" (case-insensitive), TryParse sets the
           // setting to false rather than keeping its previous value.
           bool bResult = Boolean.TryParse(datenString, out _showLangtext);

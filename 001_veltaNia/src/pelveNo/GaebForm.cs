@@ -367,7 +367,7 @@ namespace pelveNo
                 }
             }
 
-            cb_Einheit.SelectedItem = Einheiten.Einheit.UNKOWN;
+            cb_Einheit.SelectedItem = Einheiten.Einheit.keine;
 
             tb_Kurztext.Text = string.Empty;
 
@@ -928,7 +928,7 @@ namespace pelveNo
         {
             // For the GAEBInfo type the title shows the GAEB phase; for other types it shows the
             // mask type. The opening bracket is never closed.
-            if (Leistungsverzeichnis.Instance.OZMask.GAEBType == Leistungsverzeichnis.GAEBType.GAEBInfo)
+            if (Leistungsverzeichnis.Instance.OZMask.GAEBType == Leistungsverzeichnis.GAEBType.GAEB_XML)
             {
                 this.Text = @"Leistungsverzeichnis [" +
                             Leistungsverzeichnis.Instance.GaebPhase.GetDescription();
@@ -1225,7 +1225,7 @@ namespace pelveNo
                                         }
                                     }
                                     else if (ps.Type ==
-                                             Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.OrdnungsZahl)
+                                             Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.Gruppenstufe)
                                     {
                                         // OZ steps must have exactly ps.Length characters. With a
                                         // length of 2, "1" or "123" is rejected.
@@ -1646,7 +1646,7 @@ namespace pelveNo
                     {
                         // Unit, colour and style cannot be edited on OZ levels; they apply only to
                         // positions.
-                        if ((treeListOZ.FocusedNode.Tag as PositionStufe).Type == Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.OrdnungsZahl)
+                        if ((treeListOZ.FocusedNode.Tag as PositionStufe).Type == Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.Gruppenstufe)
                         {
                             if (treeListOZ.FocusedColumn.FieldName == "ME" || treeListOZ.FocusedColumn.FieldName == "Farbe" || treeListOZ.FocusedColumn.FieldName == "Stil")
                             {
@@ -2015,7 +2015,7 @@ namespace pelveNo
 
             // The x83 conversion is built before the target format is chosen. Only the serialise
             // step uses the chosen version.
-            var ausgabeVersion = tempLV.ToGaeb(solvino.GAEB.TgDp.x83);
+            var ausgabeVersion = tempLV.ToGaeb(solvino.GAEB.TgDp.Item83);
 
             var sfd = "GAEB Datei (.d8x)|*.d8*|GAEB Datei neu(.x8x)|*.x8*";
 
@@ -2032,27 +2032,27 @@ namespace pelveNo
                 switch (System.IO.Path.GetExtension(dlg.FileName).ToLower())
                 {
                     case ".d80":
-                        selectedGaebVersion = solvino.GAEB.TgDp.d80;
+                        selectedGaebVersion = solvino.GAEB.TgDp.Item80;
                         break;
 
                     case ".d81":
-                        selectedGaebVersion = solvino.GAEB.TgDp.d81;
+                        selectedGaebVersion = solvino.GAEB.TgDp.Item81;
                         break;
 
                     case ".d82":
-                        selectedGaebVersion = solvino.GAEB.TgDp.d82;
+                        selectedGaebVersion = solvino.GAEB.TgDp.Item82;
                         break;
 
                     case ".d83":
-                        selectedGaebVersion = solvino.GAEB.TgDp.d83;
+                        selectedGaebVersion = solvino.GAEB.TgDp.Item83;
                         break;
 
                     case ".x85":
-                        selectedGaebVersion = solvino.GAEB.TgDp.x85;
+                        selectedGaebVersion = solvino.GAEB.TgDp.Item85;
                         break;
 
                     case ".x83":
-                        selectedGaebVersion = solvino.GAEB.TgDp.x83;
+                        selectedGaebVersion = solvino.GAEB.TgDp.Item83;
                         break;
 
                     default:

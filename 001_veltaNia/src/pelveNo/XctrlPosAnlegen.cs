@@ -55,7 +55,7 @@ namespace pelveNo
 
         private void setIcons()
         {
-            but_OK.ImageOptions.Image = Management._Instance.GetImage(solvino.Properties.Resources.symbol_ok_16x16_
+            but_OK.ImageOptions.Image = Management._Instance.GetImage("symbol_ok_16x16_"
 
                                                                       , true, 24, 24);
         }
@@ -131,7 +131,7 @@ namespace pelveNo
         {
             dxErrorProviderPosAnlegen.ClearErrors();
             tb_PosNr.Text = String.Empty;
-            cb_Einheit.SelectedItem = Einheiten.Einheit.lm;
+            cb_Einheit.SelectedItem = Einheiten.Einheit.m;
             colorEditFarbe.Color = PositionStufe.DefaultColor;
             tb_Kurztext.Text = String.Empty;
         }

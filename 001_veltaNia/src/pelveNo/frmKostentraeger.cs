@@ -5,12 +5,9 @@ namespace pelveNo
 {
   using System;
   using DevExpress.XtraBars;
-  using garvotor_civil;
   using garvotor_Imagemanagement;
   using sytaTec;
   using System.Windows.Forms;
-  using garvotor_PublicInterface;
-  using garvotor_MessageBox;
   using DevExpress.XtraEditors;
 
   /// <summary>

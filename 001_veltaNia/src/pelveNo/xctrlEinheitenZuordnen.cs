@@ -128,7 +128,7 @@ namespace pelveNo
                         if (node.Tag is Einheiten.Einheit_Zuweisung)
                         {
                             zuweisung = node.Tag as Einheiten.Einheit_Zuweisung;
-                            if (zuweisung._GARVOTOR_Einheit == Einheiten.Einheit.unknown)
+                            if (zuweisung._GARVOTOR_Einheit == Einheiten.Einheit.keine)
                             {
                                 this._Einheit._UnknownEinheitZuweisungen.Add(zuweisung);
                             }
@@ -237,7 +237,7 @@ namespace pelveNo
             {
                 if (e.Node.Tag is Einheiten.Einheit_Zuweisung)
                 {
-                    if ((e.Node.Tag as Einheiten.Einheit_Zuweisung)._GARVOTOR_Einheit == Einheiten.Einheit.unknown)
+                    if ((e.Node.Tag as Einheiten.Einheit_Zuweisung)._GARVOTOR_Einheit == Einheiten.Einheit.keine)
                     {
                         // Evaluated on each repaint, so the highlight disappears as soon as a unit
                         // is chosen.

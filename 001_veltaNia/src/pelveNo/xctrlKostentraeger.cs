@@ -167,7 +167,7 @@ namespace pelveNo
             Functions._Instance.loadNodeStates(treeList_Kostentraegergruppe.Nodes, "Name");
             if (nodeFocused != null)
             {
-                int _o = treeList_Kostentraegergruppe.SetFocusedNode(nodeFocused);
+                treeList_Kostentraegergruppe.SetFocusedNode(nodeFocused);
             }
         }
         public void synchronizeKostentraegerTreeList()
@@ -330,7 +330,7 @@ namespace pelveNo
             }
             // Focus is put back on the node that was focused before the click, because the rebuild
             // replaced the group tree's nodes.
-            int _o = treeList_Kostentraegergruppe.SetFocusedNode(nodeFocused);
+            treeList_Kostentraegergruppe.SetFocusedNode(nodeFocused);
         }
 
         private void treeList_Kostentraeger_FocusedNodeChanged(object sender, DevExpress.XtraTreeList.FocusedNodeChangedEventArgs e)

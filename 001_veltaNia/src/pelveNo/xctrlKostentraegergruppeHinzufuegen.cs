@@ -3,13 +3,11 @@ using DevExpress.Utils.DirectXPaint;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.ViewInfo;
 using garvotor_Imagemanagement;
-using garvotor_systemFunctions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using DevExpress.XtraVerticalGrid.Data;
 using DevExpress.XtraTreeList.Data;
 using DevExpress.Utils.Serializing;
 

@@ -3,7 +3,7 @@ using DevExpress.XtraLayout;
 using zendaZa;
 using garvotor_Imagemanagement;
 using sytaTec;
-using sytaTec.Leistungsverzeichnis;
+using static sytaTec.Leistungsverzeichnis;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
@@ -59,12 +59,12 @@ namespace pelveNo
       get
       {
         if (this.checkEditGAEB90.Checked)
-          return GAEBType.GAEB90;
+          return GAEBType.GAEB_90;
         if (this.checkEditGAEB2000.Checked)
-          return GAEBType.GAEB2000;
+          return GAEBType.GAEB_2000;
         if (this.checkEditGAEBFrei.Checked)
-          return GAEBType.Frei;
-        return this.checkEditGAEBXML.Checked ? GAEBType.XML : GAEBType.GAEB90;
+          return GAEBType.frei;
+        return this.checkEditGAEBXML.Checked ? GAEBType.GAEB_XML : GAEBType.GAEB_90;
       }
     }
 
@@ -76,13 +76,13 @@ namespace pelveNo
     {
       get
       {
-        if (this._SelectedGAEBType == GAEBType.GAEB90)
+        if (this._SelectedGAEBType == GAEBType.GAEB_90)
           return "Empty Text: \"\".";
-        if (this._SelectedGAEBType == GAEBType.GAEB2000)
+        if (this._SelectedGAEBType == GAEBType.GAEB_2000)
           return "Positions Index = CHECKSUM(Item) + Two Dummy Digits; Item ({0} Digits)";
-        if (this._SelectedGAEBType == GAEBType.XML)
+        if (this._SelectedGAEBType == GAEBType.GAEB_XML)
           return "Positions Index = CHECKSUM(Item) + Two Dummy Digits; Item ({0} Digits)";
-        return this._SelectedGAEBType == GAEBType.Frei ? "With this Position Number, all Adresses 1-16 will be looked up." : "";
+        return this._SelectedGAEBType == GAEBType.frei ? "With this Position Number, all Adresses 1-16 will be looked up." : "";
       }
     }
 
@@ -178,10 +178,10 @@ namespace pelveNo
       // The digit step is added only when the text parses as an int; otherwise the mask gets no
       // digit step, but may still get a check step.
       if (int.TryParse(this.spinEditStellenanzahlPosition.Text.ToString(), out result))
-        this._mask.AddStep(result, GAEBOZMask.GAEBStep.StepType.String);
+        this._mask.AddStep(result, GAEBOZMask.GAEBStep.StepType.Position);
       // The check step is always length 1 and comes after the digit step.
       if (this.checkEdit_PositionsIndex.Checked)
-        this._mask.AddStep(1, GAEBOZMask.GAEBStep.StepType.Checksum);
+        this._mask.AddStep(1, GAEBOZMask.GAEBStep.StepType.Index);
       this._mask.FillOZWithZero = this.checkEditLeerstellen0.Checked;
       // The caller reads _IsCancel and _Mask after the parent form closes; _IsCancel must be set
       // before CloseParentForm.
@@ -286,14 +286,14 @@ namespace pelveNo
       this.layoutControl1.Dock = DockStyle.Fill;
       this.layoutControl1.Location = new System.Drawing.Point(0, 0);
       this.layoutControl1.Name = nameof (layoutControl1);
-      this.layoutControl1.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new System.Drawing.Rectangle?(new System.Drawing.Rectangle(826, -899, 250, 350));
+      this.layoutControl1.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new System.Drawing.Rectangle(826, -899, 250, 350);
       this.layoutControl1.Root = this.layoutControlGroup1;
       this.layoutControl1.Size = new System.Drawing.Size(275, 388);
       this.layoutControl1.TabIndex = 0;
       this.layoutControl1.Text = nameof (layoutControl1);
       this.checkEditGAEBXML.Location = new System.Drawing.Point(11, 78);
       this.checkEditGAEBXML.Name = "checkEditGAEBXML";
-      this.checkEditGAEBXML.Properties.Caption = (object) "ss";
+      this.checkEditGAEBXML.Properties.Caption = "ss";
       this.checkEditGAEBXML.Properties.CheckStyle = (DevExpress.XtraEditors.Controls.CheckStyles) (-1);
       this.checkEditGAEBXML.Size = new System.Drawing.Size(253, 20);
       this.checkEditGAEBXML.StyleController = (IStyleController) this.layoutControl1;
@@ -315,13 +315,13 @@ namespace pelveNo
       this.but_OK.Click += new EventHandler(this.but_OK_Click);
       this.checkEditLeerstellen0.Location = new System.Drawing.Point(11, 321);
       this.checkEditLeerstellen0.Name = "checkEditLeerstellen0";
-      this.checkEditLeerstellen0.Properties.Caption = (object) "Fill with 0\'s from the left side.";
+      this.checkEditLeerstellen0.Properties.Caption = "Fill with 0\'s from the left side.";
       this.checkEditLeerstellen0.Size = new System.Drawing.Size(253, 20);
       this.checkEditLeerstellen0.StyleController = (IStyleController) this.layoutControl1;
       this.checkEditLeerstellen0.TabIndex = 10;
       this.checkEdit_PositionsIndex.Location = new System.Drawing.Point(11, 297);
       this.checkEdit_PositionsIndex.Name = "checkEdit_PositionsIndex";
-      this.checkEdit_PositionsIndex.Properties.Caption = (object) "Positions Index";
+      this.checkEdit_PositionsIndex.Properties.Caption = "Positions Index";
       this.checkEdit_PositionsIndex.Size = new System.Drawing.Size(253, 20);
       this.checkEdit_PositionsIndex.StyleController = (IStyleController) this.layoutControl1;
       this.checkEdit_PositionsIndex.TabIndex = 9;
@@ -353,7 +353,7 @@ namespace pelveNo
       this.memoEditBeschreibung.TabIndex = 7;
       this.checkEditGAEB2000.Location = new System.Drawing.Point(11, 55);
       this.checkEditGAEB2000.Name = "checkEditGAEB2000";
-      this.checkEditGAEB2000.Properties.Caption = (object) "GAEB 2000 Stellenstruktur";
+      this.checkEditGAEB2000.Properties.Caption = "GAEB 2000 Stellenstruktur";
       this.checkEditGAEB2000.Properties.CheckStyle = (DevExpress.XtraEditors.Controls.CheckStyles) (-1);
       this.checkEditGAEB2000.Size = new System.Drawing.Size(253, 20);
       this.checkEditGAEB2000.StyleController = (IStyleController) this.layoutControl1;
@@ -362,7 +362,7 @@ namespace pelveNo
       this.checkEditGAEB90.EditValue = (object) true;
       this.checkEditGAEB90.Location = new System.Drawing.Point(11, 32);
       this.checkEditGAEB90.Name = "checkEditGAEB90";
-      this.checkEditGAEB90.Properties.Caption = (object) "GAEB90 OZ-Lkd. Stellenstruktur";
+      this.checkEditGAEB90.Properties.Caption = "GAEB90 OZ-Lkd. Stellenstruktur";
       this.checkEditGAEB90.Properties.CheckStyle = (DevExpress.XtraEditors.Controls.CheckStyles) (-1);
       this.checkEditGAEB90.Size = new System.Drawing.Size(253, 20);
       this.checkEditGAEB90.StyleController = (IStyleController) this.layoutControl1;
@@ -370,7 +370,7 @@ namespace pelveNo
       this.checkEditGAEB90.CheckedChanged += new EventHandler(this.checkEditGAEBTypes_CheckedChanged);
       this.checkEditGAEBFrei.Location = new System.Drawing.Point(11, 102);
       this.checkEditGAEBFrei.Name = "checkEditGAEBFrei";
-      this.checkEditGAEBFrei.Properties.Caption = (object) "GAEB-frei Stellenstruktur";
+      this.checkEditGAEBFrei.Properties.Caption = "GAEB-frei Stellenstruktur";
       this.checkEditGAEBFrei.Properties.CheckStyle = (DevExpress.XtraEditors.Controls.CheckStyles) (-1);
       this.checkEditGAEBFrei.Size = new System.Drawing.Size(253, 20);
       this.checkEditGAEBFrei.StyleController = (IStyleController) this.layoutControl1;

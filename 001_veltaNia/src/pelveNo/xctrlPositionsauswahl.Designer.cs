@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using garvotor_Enumerations;
 using sytaTec;
 using System;
 using System.Collections.Generic;

@@ -9,11 +9,9 @@ using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 
-using garvotor_HtmlEditorModule;
 using garvotor_Imagemanagement;
 using caltaBex;
 
-using garvotor_windowManager;
 
 namespace pelveNo
 {
@@ -54,7 +52,7 @@ namespace pelveNo
             int ABDelete = -1;
 
             // ABDelete starts at -1 and is filled by DeleteLastAZ through ref.
-            bool ch = GARVOTOR_Abrechnungszeitraume._Instance.DeleteLastAZ(ref ABDelete);
+            bool ch = GARVOTOR_Abrechnungszeitraume._Instance.DeleteLastAZ(out ABDelete);
 
             // This receives whatever value ABDelete holds after the call above, so it must stay
             // after it.

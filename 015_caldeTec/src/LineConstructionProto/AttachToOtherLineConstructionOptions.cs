@@ -2,7 +2,12 @@ using zendaZa.Interactive;
 using torvaRel;
 using fennoNor.Extensions.Generic;
 using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using GeometrieManager;
+using static lorlaZa.graphicInteractiveContext;
 using System.Windows.Forms;
+using zendaZa.Interactive.Options;
 
 namespace LineConstructionProto
 {
@@ -70,6 +75,43 @@ namespace LineConstructionProto
                 {
                     ForwardLoop = !ForwardLoop;
                 }
+            }
+
+            /// <summary>
+            /// The line whose range is being picked; the pick previews look for its vertices.
+            /// </summary>
+            private CommonDataNamedLine _rangeLine;
+
+            /// <summary>
+            /// Moves the copied vertices in plan by the active pre-transformation; heights stay.
+            /// </summary>
+            private static void Transform(ConstructVerticesEventArgs args, IEnumerable<CommonDataLineVertex> vertices)
+            {
+                foreach (var vertex in vertices)
+                {
+                    GeoPoint transformed = args.PreTransform(new GeoPoint(vertex.X, vertex.Y));
+                    vertex.X = transformed.X;
+                    vertex.Y = transformed.Y;
+                }
+            }
+
+            /// <summary>
+            /// Takes the vertex of the picked line nearest to the cursor in plan as the pick and
+            /// marks it together with the fixed vertices (null entries are left out).
+            /// </summary>
+            private void MakeDrawData(ConstructVerticesEventArgs args, DraggingData drawData,
+                IEnumerable<CommonDataLineVertex> fixedVertices, out CommonDataLineVertex picked)
+            {
+                picked = _rangeLine?.VertexList
+                    .OrderBy(v => (v.X - drawData.World.X) * (v.X - drawData.World.X) + (v.Y - drawData.World.Y) * (v.Y - drawData.World.Y))
+                    .FirstOrDefault();
+                var marked = (fixedVertices ?? Enumerable.Empty<CommonDataLineVertex>()).Append(picked)
+                    .Where(v => v != null).ToList();
+                args.DrawTemp(l =>
+                {
+                    foreach (var vertex in marked)
+                        l.AddPoint3D(vertex, 0.0001f, Color.Yellow, vertex);
+                }, false);
             }
 
             /// <summary>

@@ -8,6 +8,7 @@ using fennoNor.telnezo.Octree;
 using System;
 using System.ComponentModel;
 using System.Linq;
+using zendaZa.Interactive.Options;
 
 namespace LineConstructionProto
 {
@@ -30,7 +31,7 @@ namespace LineConstructionProto
             [Browsable(false)]
             public override string MainFieldName => nameof(ReferenceHorizon);
             [Browsable(false)]
-            public override ControlCategories Category => ControlCategories.PointEditing;
+            public override ControlCategories Category => ControlCategories.Height;
 
             [Category("Einstellungen")]
             [DisplayName("Horizont")]
@@ -107,7 +108,7 @@ namespace LineConstructionProto
                 // Outside the surface, the alternative height rule applies.
                 if (values.Count == 0)
                 {
-                    SetAlternativeHeight(args);
+                    SetAlternativeHeight(args, false);
                     return;
                 }
 

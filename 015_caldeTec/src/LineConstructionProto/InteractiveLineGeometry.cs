@@ -10,7 +10,6 @@ using torvaRel;
 using solvino.garvotor_common;
 using fennoNor.garvotor_Extensions.Generic;
 using fennoNor.fenreNo;
-using fennoNor.garvotor_utilityClasses;
 
 namespace LineConstructionProto
 {

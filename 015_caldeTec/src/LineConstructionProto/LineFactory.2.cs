@@ -8,8 +8,9 @@ using torvaRel;
 using DevExpress.XtraLayout;
 using global::telnezo;
 using global::fennoNor.Extensions.Generic;
-using global::lorlaZa.graphicInteractiveContext;
-using global::lorlaZa.drawDirectToCanvasTextFrame;
+using static global::lorlaZa.graphicInteractiveContext;
+using static global::lorlaZa.drawDirectToCanvasTextFrame;
+using LineConstructionProto.Properties;
 
 namespace LineConstructionProto
 {
@@ -32,13 +33,13 @@ namespace LineConstructionProto
         {
             switch (cat)
             {
-                case ControlCategories.AddHeight:
+                case ControlCategories.Height:
                     return Keys.E;
 
                 case ControlCategories.Construction:
                     return Keys.Space;
 
-                case ControlCategories.TransformVert:
+                case ControlCategories.PreTransform:
                     return Keys.R;
             }
             // Only these three categories have a switch key.
@@ -55,7 +56,7 @@ namespace LineConstructionProto
             // it first, then event handlers may change it further, and the final Transformed value
             // is returned.
             TransformVertexPositionEventArgs txEvent = new TransformVertexPositionEventArgs(_line, cursorWorld, cursorWorld);
-            GetActiveOptions<ITransformOptions>(ControlCategories.TransformVert).PreTransform(txEvent);
+            GetActiveOptions<ITransformOptions>(ControlCategories.PreTransform).PreTransform(txEvent);
             TransformingPoint?.Invoke(this, txEvent);
             return txEvent.Transformed;
         }
@@ -93,6 +94,16 @@ namespace LineConstructionProto
         private event Action ConstructionSkipped;
 
         private event Action RedrawRequested;
+
+        /// <summary>
+        /// Raised after a control has been selected as the active mode of its category.
+        /// </summary>
+        public event Action fl;
+
+        /// <summary>
+        /// Raised after a chain of constructions has ended.
+        /// </summary>
+        public event Action fk;
 
         private event Action<LayoutControlGroup> MouseMoveGroup;
 
@@ -184,10 +195,10 @@ namespace LineConstructionProto
                     MoveActiveMode(ControlCategories.Construction, !ModifierKeys.HasFlag(Keys.Control));
                     return;
                 case Keys.R:
-                    MoveActiveMode(ControlCategories.TransformVert, !ModifierKeys.HasFlag(Keys.Control));
+                    MoveActiveMode(ControlCategories.PreTransform, !ModifierKeys.HasFlag(Keys.Control));
                     return;
                 case Keys.E:
-                    MoveActiveMode(ControlCategories.AddHeight, !ModifierKeys.HasFlag(Keys.Control));
+                    MoveActiveMode(ControlCategories.Height, !ModifierKeys.HasFlag(Keys.Control));
                     return;
                 case Keys.S:
                     // Fewer than three vertices cannot form a closed shape, so the line is
@@ -213,7 +224,7 @@ namespace LineConstructionProto
             if (_hotKeyed.TryGetValue(e.KeyCode, out var f)) //activateMode
                 SelectFactoryControl(f);
             else
-                _activeModes.Values.NotNull().ForEach(c => c.OnKeyPress(e));
+                _activeModes.Values.NotNull().ForEach(c => c.Options.KeyPress(e));
 
             RedrawRequested?.Invoke();
         }
@@ -273,7 +284,8 @@ namespace LineConstructionProto
                 args.Transformed.Y,
                 15,
                 -15,
-                colorScheme: ColorSchemeDefinition.redBlack
+                0,
+                ColorSchemeDefinition.ColorSchemeRed
                 );
         }
 
@@ -327,7 +339,7 @@ namespace LineConstructionProto
             ConstructionActive = true;
             try
             {
-                return ConstructLoop();
+                return CreateLine();
             }
             finally
             {
@@ -353,11 +365,11 @@ namespace LineConstructionProto
             }
             switch (category)
             {
-                case ControlCategories.AddHeight:
+                case ControlCategories.Height:
                     return (TOptions)_defaultHeightOptions;
                 case ControlCategories.Construction:
                     return (TOptions)_defaultConstructionOptions;
-                case ControlCategories.TransformVert:
+                case ControlCategories.PreTransform:
                     return (TOptions)_defaultTransformOptions;
             }
             // Only the three known categories have defaults.

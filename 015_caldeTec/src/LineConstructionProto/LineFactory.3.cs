@@ -24,7 +24,7 @@ namespace LineConstructionProto
         {
             // The height is the sum over all visible rows in the tree, child rows included; for
             // example, three visible rows of 20 give 60 + 12 = 72.
-            int height = propertyGrid.Rows.TraverseTreeStructure(g => g.Rows, r => r, r => r.ChildRows).Where(r => r.Visible).Sum(r => r.Height)+12;//hinzugefügt, da es nicht die richtige Größe errechnet hat
+            int height = propertyGrid.TraverseTreeStructure(g => g.Rows, r => r, r => r.ChildRows).Where(r => r.Visible).Sum(r => r.Height)+12;//hinzugefügt, da es nicht die richtige Größe errechnet hat
             // Minimum and maximum are set to the same height so the layout can neither stretch nor
             // shrink the grid.
             propertyGrid.MaximumSize = new System.Drawing.Size(0, height);

@@ -51,9 +51,9 @@ namespace LineConstructionProto
 				//height options
 				new LineFactoryButton<IHeightOptions>(
 					new HeightFromOriginalOptions(),
-					ConstructLineOption.OnHeight,
+					ConstructLineOption.HeightFromPoint,
 					"New elevation",
-					GetImage(ConstructLineOption.OnHeight),
+					GetImage(ConstructLineOption.HeightFromPoint),
 					SIZE,
 					null,
 					FactoryButtonRequestSelection)
@@ -77,9 +77,9 @@ namespace LineConstructionProto
 				},
 				new LineFactoryButton<FixedHeightOptions>(
 					new FixedHeightOptions(),
-					ConstructLineOption.OnFixedHeight,
+					ConstructLineOption.HeightFromUserInput,
 					"Fixed elevation",
-					GetImage(ConstructLineOption.OnFixedHeight),
+					GetImage(ConstructLineOption.HeightFromUserInput),
 					SIZE,
 					null,
 					FactoryButtonRequestSelection)
@@ -99,9 +99,9 @@ namespace LineConstructionProto
 				},
 				new LineFactoryButton<IHeightOptions>(
 					new HeightFromTextOptions(_graphicDataSource),
-					ConstructLineOption.OnHeightFromText,
+					ConstructLineOption.HeightFromText,
 					"Text as elevation",
-					GetImage(ConstructLineOption.OnHeightFromText),
+					GetImage(ConstructLineOption.HeightFromText),
 					SIZE,
 					null,
 					FactoryButtonRequestSelection)
@@ -121,9 +121,9 @@ namespace LineConstructionProto
 				},
 				new LineFactoryButton<DgmHeightOptions>(
 					new DgmHeightOptions(horizonRepo),
-					ConstructLineOption.OnDgmHeight,
+					ConstructLineOption.HeightFromDgm,
 					"Set elevation from DGM surface",
-					GetImage(ConstructLineOption.OnDgmHeight),
+					GetImage(ConstructLineOption.HeightFromDgm),
 					SIZE,
 					null,
 					FactoryButtonRequestSelection)
@@ -145,9 +145,9 @@ namespace LineConstructionProto
 				//points given, construction selected
 				new LineFactoryButton<IConstructionOptions>(
 					new DefaultLineConstruction(),
-					ConstructLineOption.Default,
+					ConstructLineOption.ConstructionLine,
 					"Construct line from previous points (L)",
-					GetImage(ConstructLineOption.Default),
+					GetImage(ConstructLineOption.ConstructionLine),
 					SIZE,
 					null,
 					FactoryButtonRequestSelection,
@@ -170,9 +170,9 @@ namespace LineConstructionProto
 				},
 				new LineFactoryButton<IConstructionOptions>(
 					new Circ3ConstructionOptions(),
-					ConstructLineOption.Circ3,
+					ConstructLineOption.ConstructionCirc3,
 					"Construct arc by 3 points selection (K)",
-					GetImage(ConstructLineOption.Circ3),
+					GetImage(ConstructLineOption.ConstructionCirc3),
 					SIZE,
 					null,
 					FactoryButtonRequestSelection,
@@ -194,9 +194,9 @@ namespace LineConstructionProto
 				},
 				new LineFactoryButton<IConstructionOptions>(
 					new Circ2ConstructionOptions(),
-					ConstructLineOption.Circ2,
+					ConstructLineOption.ConstructionCirc2,
 					"Construct arc by 2 points selection (J)",
-					GetImage(ConstructLineOption.Circ2),
+					GetImage(ConstructLineOption.ConstructionCirc2),
 					SIZE,
 					null,
 					FactoryButtonRequestSelection,
@@ -218,9 +218,9 @@ namespace LineConstructionProto
 				},
 				new LineFactoryButton<IConstructionOptions>(
 					new AttachToOtherLineConstructionOptions(),
-					ConstructLineOption.OnCenterLine,
+					ConstructLineOption.ConstructionSegment,
 					"Attach points to existing centerlines (A)",
-					GetImage(ConstructLineOption.OnCenterLine),
+					GetImage(ConstructLineOption.ConstructionSegment),
 					SIZE,
 					null,
 					FactoryButtonRequestSelection,
@@ -245,9 +245,9 @@ namespace LineConstructionProto
 				},
 				new LineFactoryButton<IConstructionOptions>(
 					new DgmEdgeIntersection(horizonRepo),
-					ConstructLineOption.OnIntersectWithDgm,
+					ConstructLineOption.ConstructionDgmEdgeIntersection,
 					"Connect to intersection geometry with DGM/DTM (H)",
-					GetImage(ConstructLineOption.OnIntersectWithDgm),
+					GetImage(ConstructLineOption.ConstructionDgmEdgeIntersection),
 					SIZE,
 					null,
 					FactoryButtonRequestSelection,
@@ -270,9 +270,9 @@ namespace LineConstructionProto
 				//point transforms
 				new LineFactoryButton<ITransformOptions>(
 					_defaultTransformOptions,
-					ConstructLineOption.OnTransform,
+					ConstructLineOption.DirectionFree,
 					"Move position",
-					GetImage(ConstructLineOption.OnTransform),
+					GetImage(ConstructLineOption.DirectionFree),
 					SIZE,
 					null,
 					FactoryButtonRequestSelection)
@@ -290,16 +290,16 @@ namespace LineConstructionProto
 						.CreateTooltip()
 				},
 				new LineFactoryButton<ITransformOptions>(
-					new RelayTransformOptions(new Action<TransformVertexPositionEventArgs>(OnRelay)),
-					ConstructLineOption.OnTransformRelay,
+					new RelayTransformOptions(new Action<TransformVertexPositionEventArgs>(OnTransformOutput)),
+					ConstructLineOption.DirectionOrthongonal,
 					"Offset position by distance and angle",
-					GetImage(ConstructLineOption.OnTransformRelay),
+					GetImage(ConstructLineOption.DirectionOrthongonal),
 					SIZE,
 					null,
 					FactoryButtonRequestSelection)
 				{
 					// Unlike the other buttons, this one is given an options object that wraps
-					// OnRelay as an Action. Transform events for this button are therefore routed
+					// OnTransformOutput as an Action. Transform events for this button are therefore routed
 					// back into this control. The "Move position" button instead uses the shared
 					// _defaultTransformOptions instance, so that state lives outside this method
 					// and is not re-created per call.
@@ -319,9 +319,9 @@ namespace LineConstructionProto
 				},
 				new LineFactoryButton<ITransformOptions>(
 					new ContinueAngleTransform(),
-					ConstructLineOption.OnContinueAngle,
+					ConstructLineOption.DirectionContinue,
 					"Offset position by previous angle and set distance",
-					GetImage(ConstructLineOption.OnContinueAngle),
+					GetImage(ConstructLineOption.DirectionContinue),
 					SIZE,
 					null,
 					FactoryButtonRequestSelection)

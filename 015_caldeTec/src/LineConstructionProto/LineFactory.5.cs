@@ -10,10 +10,8 @@ using zendaZa;
 using zendaZa.Interactive;
 using torvaRel;
 using solsaBex;
-using garvotor_elements3Dinterface;
 using lorlaZa;
 using gardeZo.Extensions.DevEx;
-using garvotor_cs.utilities;
 using gardeZo.Interactive;
 using gardeZo.PolyCreation;
 using fennoNor.garvotor_Extensions.Generic;
@@ -22,18 +20,12 @@ using zalroRia;
 using zendaZa.ixderen.LineDataFunctions;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Events;
-using solsaBex.Character;
 using gardeZo.Extensions;
-using garvotor_cs.format;
-using solsaBex.CivilTools;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 
 namespace LineConstructionProto
 {
-    using Extensions;
-    using Interactive.Options;
-    using Localization;
     using LocalizationBase = Localization.LineConstruction_De;
 
     public partial class LineFactory
@@ -66,7 +58,7 @@ namespace LineConstructionProto
 
                 var buttonsGroup = category.AddGroup();
                 ((BaseLayoutItem)buttonsGroup).Text = categoryGroup.Key.GetAttribute<DescriptionAttribute>().Description + 
-                    " " + "(+" + this.GetSwitchHotkey(categoryGroup.Key).Localize() +")";
+                    " " + "(+" + GetSwitchHotkey(categoryGroup.Key).Localize() +")";
                 ((LayoutGroup)buttonsGroup).ExpandButtonVisible = true;
                 ((LayoutGroup)buttonsGroup).LayoutMode = LayoutMode.Flow;
                 ((LayoutGroup)buttonsGroup).FlowDirection =
@@ -89,7 +81,7 @@ namespace LineConstructionProto
                 {
                     LayoutControlItem baseItem = buttonsGroup.AddItem();
                     baseItem.Control = control.Control;
-                    control.SelectRequested += LayoutControlItemSwitch_Click;
+                    control.SelectRequested += FactoryButtonRequestSelection;
                     ((BaseLayoutItem)baseItem).Text = control.Text;
                     ((BaseLayoutItem)baseItem).TextVisible = false;
                     ((BaseLayoutItem)baseItem).TextLocation = DevExpress.Utils.Locations.Right;
@@ -362,9 +354,44 @@ namespace LineConstructionProto
             }
             this.DrawTemp(l =>
             {
-                line.DrawAxis(l);
-                line.DrawVertices(l, true, new rgb(255, 255, 0));
+                line.drawObject(l);
+                line.drawVertices(l);
             });
+        }
+
+        private void LineFactory_Disposed(object sender, EventArgs e)
+        {
+            // The preview of the point-group line is removed with the control.
+            ClearTempGraphics();
+        }
+
+        /// <summary>
+        /// The line through the points of the selected group from the start to the end point, in
+        /// the group's order, keeping only the checked codes and the heights within the bounds.
+        /// Null when the selection is incomplete or fewer than two points remain.
+        /// </summary>
+        private CommonDataNamedLine CreateLineFromGroup(bool showMessage)
+        {
+            var group = comboBoxEditPointGroup.EditValue as CommonDataPointGroupBase;
+            var start = comboBoxEditPointStart.EditValue as CommonDataNamedPoint;
+            var end = comboBoxEditToPoint.EditValue as CommonDataNamedPoint;
+            if (group == null || start == null || end == null || !this.PointGroupBoundsValid(start, end, showMessage))
+                return null;
+
+            var allPoints = group.GetPointList();
+            HashSet<string> codes = checkedComboBoxEditPointCode.Properties.GetCheckedValues<string>().ToHashSet();
+            double? min = buttonEditPointHeightMin.EditValue == null ? (double?)null : Convert.ToDouble(buttonEditPointHeightMin.EditValue);
+            double? max = buttonEditPointHeightMax.EditValue == null ? (double?)null : Convert.ToDouble(buttonEditPointHeightMax.EditValue);
+
+            CommonDataNamedLine line = new CommonDataNamedLine();
+            for (int i = allPoints.IndexOf(start); i <= allPoints.IndexOf(end); i++)
+            {
+                var p = allPoints[i];
+                if ((codes.Count > 0 && !codes.Contains(p.Code)) || (min.HasValue && p.Z < min) || (max.HasValue && p.Z > max))
+                    continue;
+                line.AddVertex(p, p.X, p.Y, p.Z);
+            }
+            return line.GetVertexCount() < 2 ? null : line;
         }
 
         private void comboBoxEditQuickFromGroup_EditValueChanged(object sender, EventArgs e)
@@ -563,22 +590,13 @@ namespace LineConstructionProto
         public double? GetAlternativeHeight(IReadOnlyList<ILineFactoryControl<IHeightOptions>> alternativeOptions,
             VertexHeightEventArgs baseArgs, string caption, int defaultIndex, out int? chosenIndex)
         {
-            // The height marker is drawn as a host-point line with a one-vertex connection at the
-            // current height. Clearing LineDataBase first stops markers from earlier calls from
-            // piling up.
+            // The height marker is drawn as a white point of a temporary line at the picked
+            // position and the current height.
             void overrideDrawTemp(localDisplayList l)
             {
-                GraphicInteractiveContext context = new GraphicInteractiveContext(
-                    this._graphicDataSource,
-                    layerOverride: l);
-
-                context.LineDataBase.Clear();
                 CommonDataNamedLine line = new CommonDataNamedLine();
-                line.SortedAddVertex(new CommonDataLineVertex(baseArgs.HostPoint));
-                CommonDataNamedLine tempLine = new CommonDataNamedLine();
-                tempLine.SortedAddVertex(new CommonDataLineVertex(baseArgs.CurrentHeight));
-                line.Connections.Add(tempLine);
-                line.AddToLineDataBase(context, tempLine, Color.FromArgb(0xffffff));
+                line.AddVertex(baseArgs.X, baseArgs.Y, baseArgs.Height);
+                l.AddPoint3D(line.VertexList[0], 0.0001f, Color.White, line);
             }
 
             // immer mit globalem Punkt-Layer arbeiten, somit erscheint die Höhenlinie auch in

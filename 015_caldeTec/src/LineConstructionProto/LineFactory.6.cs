@@ -1,33 +1,25 @@
 using System;
+using solvino.drareTra;
 using AsyncBridge;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using BralaVel;
-using BralaVel.Properties;
 using valtenia.VectorGeometry;
 using zendaZa;
 using zendaZa.Interactive;
 using zendaZa.ixderen.LineDataFunctions;
-using zendaZa.ixderen.NamedPointProviders;
 using torvaRel;
 using solsaBex;
 using solvino;
 using telnezo;
 using lorlaZa;
-using lorlaZa.graphicInteractiveContext;
-using garvotor_modulesBase;
+using static lorlaZa.graphicInteractiveContext;
 using gardeZo;
-using gardeZo.TripMain;
-using garvotor_settingManager;
-using garvotor_settingManager.settingsAttributes;
 using fennoNor;
 using fennoNor.Extensions;
 using fennoNor.Extensions.Generic;
-using fennoNor.Extensions.Windows;
 using fennoNor.garvotor_customComparer;
 using fennoNor.telnezo.Octree;
-using fennoNor.garvotor_uiControl;
-using garvotor_uiModules;
 using Newtonsoft.Json;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -35,8 +27,7 @@ using System.Data;
 using System.Linq;
 using System.Windows.Forms;
 using IList = System.Collections.IList;
-using ISLLINE = zendaZa.ixderen.LineDataFunctions.LineDataFunctions;
-using LineFunctions = solvino.drareTra.LineDataFunctions;
+using zendaZa.Interactive.Options;
 
 namespace LineConstructionProto;
 
@@ -85,7 +76,7 @@ public partial class LineFactory
 		#region Properties
 
 		[Browsable(false)]
-		public override ControlCategories Category { get { return ControlCategories.Dynamic; } }
+		public override ControlCategories Category { get { return ControlCategories.Construction; } }
 		[Browsable(false)]
 		public override bool ShowGrid { get { return true; } }
 		[Browsable(false)]
@@ -154,7 +145,7 @@ public partial class LineFactory
 				// A backward slice runs against the source direction, so the heights are
 				// recalculated for the reversed order.
 				if (!ForwardLoop)
-					RecalculateHeightsReverse(vertices);
+					InvertReversedRadii(vertices);
 
 				Transform(args, vertices);
 				return vertices;
@@ -179,7 +170,7 @@ public partial class LineFactory
 			if (reversed)
 			{
 				segment.Reverse();
-				RecalculateHeightsReverse(segment);
+				InvertReversedRadii(segment);
 			}
 
 			// Set after the reversal, so the zero radius lands on the vertex that ends the
@@ -200,6 +191,7 @@ public partial class LineFactory
 		{
 			// Keyed by reference so that vertices equal in value still map to their own index.
 			// indexMap.Add throws if the same vertex object appears twice in the list.
+			_rangeLine = baseLine;
 			Dictionary<CommonDataLineVertex, int> indexMap =
 				new(ReferenceEquality<CommonDataLineVertex>.Default);
 			for (int i = 0; i < baseLine.VertexList.Count; i++)
@@ -249,7 +241,7 @@ public partial class LineFactory
 
 		public override ControlCategories Category
 		{
-			get { return ControlCategories.Dynamic; }
+			get { return ControlCategories.Construction; }
 		}
 
 		public override bool ShowGrid
@@ -294,7 +286,7 @@ public partial class LineFactory
 			if (_fixedLength.Value <= 0)
 				return null;
 
-			var direction2d = last.As2D().VectorTo(proto.As2D());
+			var direction2d = new Vector3d(last.As2D(), proto.As2D());
 			if (direction2d.Norm < double.Epsilon)
 				return null;
 
@@ -361,7 +353,7 @@ public partial class LineFactory
 		[Browsable(false)]
 		public override ControlCategories Category
 		{
-			get { return ControlCategories.Dynamic; }
+			get { return ControlCategories.Construction; }
 		}
 
 		[Browsable(false)]
@@ -442,9 +434,11 @@ public partial class LineFactory
 				return Array.Empty<Point>();
 
 			e = e.As2D();
-			// The push is disposed at the end of the method, so the tolerance of 0.001 applies
+			// The push is popped at the end of the method, so the tolerance of 0.001 applies
 			// only to these intersection tests.
-			using var _ = Global.PushEpsilon(0.001, Global.RelativeEpsilon);
+			Global.PushEpsilon(0.001, Global.RelativeEpsilon);
+			try
+			{
 			return _tree
 				.GetColliding(e.GetBoundingBox2D(0))
 				.Select(e.Intersect2d)
@@ -453,6 +447,11 @@ public partial class LineFactory
 				.Except(e.Points, Point.ExactPointEquality)
 				.OrderBy(e.StartPoint.DistanceTo)
 				.AsReadOnly();
+			}
+			finally
+			{
+				Global.PopEpsilon();
+			}
 		}
 
 		#endregion
@@ -534,135 +533,6 @@ public partial class LineFactory
 
 			return null;
 		}
-		#endregion
-		#endregion
-	}
-	#endregion
-
-
-	#region ArcConstructOptions
-	public sealed partial class Circ3ConstructionOptions
-		: OptionsBase, IConstructionOptions
-	{
-		#region Methods
-		#region OptionsBase Overrides
-
-		public bool ConstructPoints(ConstructVerticesEventArgs args)
-		{
-			var start = args.AddNewVertex("Startpunkt wählen", null, true);
-			if (start is null)
-				return false;
-
-			CommonDataLineVertex? support = null;
-			var startPlusSupport = args.PickPointWithHeight("Stützpunkt wählen", UpdatePolyline(args, start, () => support, point => support = point));
-			if (startPlusSupport is null)
-				return false;
-
-			_ = args.AddVertex(startPlusSupport, 0);
-			support = startPlusSupport;
-
-			var startThroughSupport = args.PickPointWithHeight("Durchgangspunkt wählen", UpdatePolyline(args, start, () => support!, point => support = point));
-			if (startThroughSupport is null)
-				return false;
-
-			args.SetHeights(new[] {support!, startThroughSupport}, false);
-			_ = args.AddVertex(startThroughSupport, 0);
-
-			// The arc is defined by start, support point and through point. If the three points
-			// are degenerate (for example collinear), the end pick falls back to a straight edge
-			// preview.
-			var supportTriangle = new Triangle(start, support, startThroughSupport.ToValteniaPoint()).As2D();
-
-			var isValid = supportTriangle.CheckIsValid();
-			if (isValid)
-			{
-				// A negative normal Z in 2D means the points run clockwise, which gives IsCW = 1.
-				IsCW = -Math.Sign(supportTriangle.NormalVector.Z);
-			}
-
-			var endPickPoint = isValid
-				? args.PickPointWithHeight("Endpunkt wählen", UpdateArc(args, supportTriangle))
-				: args.PickPointWithHeight("Endpunkt wählen", UpdateEdge(start, support));
-
-			if (endPickPoint is null)
-				return false;
-
-			_ = args.AddVertex(endPickPoint, 0);
-			return true;
-		}
-
-		#region Private Methods
-
-		private Action<DraggingData?>? UpdateArc(ConstructVerticesEventArgs args, Triangle supportTriangle)
-		{
-			return drawData =>
-			{
-				_currentLength = null;
-				var vectorTo = args.PreTransform(drawData.World).ToValteniaPoint();
-				var vectorFrom = new Triangle(supportTriangle.A, supportTriangle.B, vectorTo).As2D();
-				
-				// The push and pop must stay paired: the pop is not guarded, so an exception in
-				// between would leave the tighter epsilon active.
-				Global.PushEpsilon(1e-8, Global.RelativeEpsilon);
-				var isValid = vectorFrom.CheckIsValid();
-				Global.PopEpsilon();
-				if (isValid == false)
-				{
-					// For a degenerate triangle the preview shows the straight path, and its
-					// length is A-B plus B-cursor.
-					_currentLength = supportTriangle.A.Distance2DTo(supportTriangle.B) +
-					                 supportTriangle.B.Distance2DTo(vectorTo);
-					drawData.DGL.AddLine2D(supportTriangle.A, vectorTo);
-					return;
-				}
-				var cw = -Math.Sign(vectorFrom.NormalVector.Z);
-				var circum = vectorFrom.Circumcircle;
-				// The sign of the radius carries the direction of turn for AddArc2D.
-				var radius = circum.Radius * cw;
-
-				_currentLength = 0;
-				DrawAngle(circum.Center, supportTriangle.A, vectorTo, drawData.DGL, true);
-				drawData.DGL.AddLine2D(circum.Center, supportTriangle.A);
-				drawData.DGL.AddLine2D(circum.Center, vectorTo);
-
-				var startLine =
-					new Edge(supportTriangle.A, supportTriangle.B);
-				var pointonLine = GetEdgeSupportVertex(args, startLine, circum, cw);
-				if (pointonLine is null)
-				{
-					_currentLength += drawData.DGL.AddArc2D(startLine.StartPoint, startLine.EndPoint, radius).Arc.GetArcLength();
-
-				}
-				else
-				{
-					drawData.DGL.AddLine2D(startLine.MidPoint, pointonLine);
-					_currentLength += drawData.DGL.AddArc2D(startLine.StartPoint, pointonLine, radius)
-						.Arc.GetArcLength();
-					_currentLength += drawData.DGL.AddArc2D(pointonLine, startLine.EndPoint, radius)
-						.Arc.GetArcLength();
-				}
-
-				var endLine = new Edge(supportTriangle.B, vectorTo);
-			
-				var pointOnEndLine = GetEdgeSupportVertex(args, endLine, circum, cw);
-				if(pointOnEndLine is null)
-				{
-					_currentLength += drawData.DGL.AddArc2D(endLine.StartPoint, endLine.EndPoint, radius)
-						.Arc.GetArcLength();
-				}
-				else
-				{
-					drawData.DGL.AddLine2D(endLine.MidPoint, pointOnEndLine);
-					_currentLength += drawData.DGL.AddArc2D(endLine.StartPoint, pointOnEndLine, radius)
-						.Arc.GetArcLength();
-					_currentLength += drawData.DGL.AddArc2D(pointOnEndLine, endLine.EndPoint, radius)
-						.Arc.GetArcLength();
-
-					drawData.DGL.AddLine2D(supportTriangle.B, vectorTo);
-				}
-			};
-		}
-		#endregion
 		#endregion
 		#endregion
 	}

@@ -8,6 +8,7 @@ using solvino.drareTra;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using zendaZa.Interactive.Options;
 
 namespace LineConstructionProto
 {
@@ -17,7 +18,7 @@ namespace LineConstructionProto
         /// Builds a circular arc that leaves the end of the current line along its direction and
         /// runs to a picked point, with an optional fixed radius.
         /// </summary>
-        public sealed class Circ2ConstructionOptions : OptionsBase
+        public sealed class Circ2ConstructionOptions : OptionsBase, IConstructionOptions
         {
             private double? _angle;
             private readonly IInteractiveValue<double> _fixedRadius;
@@ -28,7 +29,7 @@ namespace LineConstructionProto
                 _fixedRadius = new InteractiveDoubleBuilder(nameof(_fixedRadius));
             }
 
-            public override ControlCategories Category => ControlCategories.Tangents;
+            public override ControlCategories Category => ControlCategories.Construction;
             public override bool ShowGrid => false;
 
             public override IReadOnlyList<IInteractiveValue> InteractiveValues => new IInteractiveValue<double>[]
@@ -266,7 +267,7 @@ namespace LineConstructionProto
                 var circleDrawn = plot.drawObject(args.DraggingData.DGL);
                 if (plot.HasRadius())
                 {
-                    DrawAngle(center, previewLine.First(), previewLine.Last(), args.DraggingData.DGL);
+                    DrawAngle(center, previewLine.First(), previewLine.Last(), args.DraggingData.DGL, false);
                     args.DraggingData.DGL.AddText2D(str, args.DraggingData.World.X, args.DraggingData.World.Y, 5);
                     args.DraggingData.DGL.AddPoint2D(center, 0.5, 0.01);
                     args.DraggingData.DGL.AddLine2D(center, args.DraggingData.World);

@@ -16,10 +16,8 @@ using torvaRel;
 using solsaBex;
 using zendaZa.Interactive;
 using solvino.drareTra;
-using solvino.garvotor_graphicExtension;
-using solvino.garvotor_systemExtension.edit;
 using lorlaZa;
-using lorlaZa.graphicInteractiveContext;
+using static lorlaZa.graphicInteractiveContext;
 using fennoNor.garvotor_common;
 using fennoNor.telnezo;
 using fennoNor.telnezo.Octree.Data;
@@ -31,17 +29,12 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using zendaZa.Interactive.Options;
 
 namespace LineConstructionProto
 {
     public partial class LineFactory : XtraUserControl, ILineCreationToolModuleConnection, ILineCreationToolPointProvider, ILineFactory, ILineFactoryEvents
     {
-        public enum FactoryModes
-        {
-            Free,
-            PointGroup,
-            Quick,
-        }
 
         public sealed partial class DgmHeightOptions : HeightOptionsBase
         {
@@ -89,7 +82,7 @@ namespace LineConstructionProto
         {
             public override bool ShowGrid => false;
 
-            public override ControlCategories Category => ControlCategories.None;
+            public override ControlCategories Category => ControlCategories.Height;
 
             public override bool RequiresUserInteraction => true;
 
@@ -128,7 +121,7 @@ namespace LineConstructionProto
             public override string MainFieldName => nameof(Height);
 
             [Browsable(false)]
-            public override ControlCategories Category => ControlCategories.None;
+            public override ControlCategories Category => ControlCategories.Height;
 
             [Category("Einstellungen"), DisplayName("Höhe")]
             public double Height
@@ -187,7 +180,7 @@ namespace LineConstructionProto
 
             public override bool RequiresUserInteraction => true;
 
-            public override ControlCategories Category => ControlCategories.None;
+            public override ControlCategories Category => ControlCategories.Height;
             public override bool ShowGrid => false;
 
             public override void CalculateHeight(VertexHeightEventArgs args)
@@ -201,7 +194,7 @@ namespace LineConstructionProto
                     return;
                 }
                 double height = args.Height;
-                if (args.TryPickDoubleFromText("Höhe: ", ref height, draw =>
+                if (args.TryPickDoubleFromText("Höhe: ", out height, draw =>
                     {
                         RaiseSubDraw(draw);
                         // While picking, the line built so far and a dashed segment from its last
@@ -254,7 +247,7 @@ namespace LineConstructionProto
                 _customAngle = new("Winkel: ", 90d);
             }
 
-            public override ControlCategories Category => ControlCategories.Transforms;
+            public override ControlCategories Category => ControlCategories.PreTransform;
 
             public override bool ShowGrid => false;
 

@@ -150,12 +150,12 @@ public partial class LineFactory : XtraUserControl, ILineCreationToolModuleConne
         // and add a vertex with a fresh Guid name. Construction counts as successful when that
         // vertex is non-null.
         _defaultTransformOptions = new RelayTransformOptions(args => { });
-        _defaultHeightOptions = new RelayHeightOptions((_, args) => {}, (_, point) => point.Z, canPass: false);
+        _defaultHeightOptions = new RelayHeightOptions((_, args) => {}, (_, point) => point.Z, requiresUserInteraction: false);
         _defaultConstructionOptions = new RelayConstructionOptions(args => args.AddNewVertex(Guid.NewGuid().ToString(), null, true)! != null);
 
         // A null pointGroups value becomes an empty list, which hides the point-group tab and
         // disables the quick point controls.
-        _points = pointGroups?.AsReadOnly() ?? [];
+        _points = pointGroups?.AsReadOnly() ?? new List<CommonDataPointGroupBase>().AsReadOnly();
         // The free-drawing tab stays hidden when only point groups are given, and is shown once a
         // graphic data source is supplied.
         this.layoutControlGroupFreeRoot.Visibility = LayoutVisibility.Never;
@@ -298,7 +298,7 @@ public partial class LineFactory : XtraUserControl, ILineCreationToolModuleConne
 
     public bool ChainConstructions { get; set; }
 
-    public ITransformOptions CurrentTransformOptions => this.GetActiveOptions<ITransformOptions>(ControlCategories.Transform);
+    public ITransformOptions CurrentTransformOptions => this.GetActiveOptions<ITransformOptions>(ControlCategories.PreTransform);
 
     public IConstructionOptions CurrentConstructionOptions => this.GetActiveOptions<IConstructionOptions>(ControlCategories.Construction);
 

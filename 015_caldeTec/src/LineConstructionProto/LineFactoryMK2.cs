@@ -15,11 +15,12 @@ using solvino.drareTra;
 using gardeZo.Interactive;
 using fennoNor.garvotor_Extensions.Generic;
 using fennoNor.Extensions.Generic;
-using lorlaZa.graphicInteractiveContext;
+using static lorlaZa.graphicInteractiveContext;
 
 using geo = valtenia.VectorGeometry;
 using garvotor = torvaRel;
 using System.Windows.Forms;
+using zendaZa.Interactive.Options;
 
 namespace LineConstructionProto {
     public partial class LineFactory : XtraUserControl, ILineCreationToolModuleConnection, ILineCreationToolPointProvider, ILineFactory, ILineFactoryEvents{
@@ -158,7 +159,7 @@ namespace LineConstructionProto {
         #region UI
 
         private void OnRequestConstructionCancel(object x, EventArgs y) {
-            ConstructionCancelingClick?.Invoke();
+            ConstructionCancelled?.Invoke();
         }
 
         #endregion
@@ -505,7 +506,7 @@ namespace LineConstructionProto {
 
             public sealed override bool ShowGrid => false;
 
-            public sealed override ControlCategories Category => ControlCategories.Transform;
+            public sealed override ControlCategories Category => ControlCategories.PreTransform;
 
             public void PreTransform(TransformVertexPositionEventArgs args) {
                 _relay(args);

@@ -97,7 +97,7 @@ namespace LineConstructionProto
         public bool ForceGroupHeader => true;
         public string GroupHeader => "Line Data";
         public bool Expanded => true;
-        public IReadOnlyList<(Control Control, string DisplayName)> Items { get; }
+        public IReadOnlyList<(Control, string)> Items { get; }
         
         public string LineName => _nameEdit.EditValue as string ?? string.Empty;
         public string LineGroupName => _lineGroupEdit.EditValue as string ?? "";

@@ -768,7 +768,7 @@ namespace SurfaceTool
                     GeometrieManager.GeoPoint secondPoint2 = new GeometrieManager.GeoPoint(secondHorizon[j + 1].Y, secondHorizon[j + 1].Z);
 
                     //calculates the the intersection point and output to a list
-                    if (geoTool.GetMeetPoint(firstPoint, secondPoint, firstPoint2, secondPoint2, ref tempGeoPoint) == GeometrieManager.GeoTool.MeetPointDef.ExistMeet)
+                    if (geoTool.GetMeetPoint(firstPoint, secondPoint, firstPoint2, secondPoint2, ref tempGeoPoint) == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
                     {
                         addPoint = true;
                         // Coordinates are rounded to 3 decimals so that a crossing found on two
@@ -812,7 +812,7 @@ namespace SurfaceTool
             GeometrieManager.GeoTool geoTool = GeometrieManager.GeoTool.Get();
             GeometrieManager.GeoPoint tempGeoPoint = new GeometrieManager.GeoPoint();
 
-            if (geoTool.GetMeetPoint(firstHorizonFirstPoint, firstHorizonSecondPoint, secondHorizonFirstPoint, secondHorizonSecondPoint, ref tempGeoPoint) == GeometrieManager.GeoTool.MeetPointDef.ExistMeet)
+            if (geoTool.GetMeetPoint(firstHorizonFirstPoint, firstHorizonSecondPoint, secondHorizonFirstPoint, secondHorizonSecondPoint, ref tempGeoPoint) == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
             {
                 return new namedGeopoint("", tempGeoPoint.X, tempGeoPoint.Y, "");
             }

@@ -144,7 +144,7 @@ namespace belriTec
 
             // Local modes start the dialog in LocalPath; both config modes and any other mode keep
             // ConfigPath.
-            if(mode == garvotor_definition_DataProcessingMode.INPUT_LOCAL_OPENEXISTING || mode == garvotor_definition_DataProcessingMode.OUTPUT_LOCAL_CREATENEW)
+            if(mode == garvotor_definition_DataProcessingMode.Laden || mode == garvotor_definition_DataProcessingMode.Speichern)
             {
                 initialPath = LocalPath;
             }
@@ -158,17 +158,17 @@ namespace belriTec
             // Modes without a case leave info empty, so the dialog opens with no explanatory text.
             switch (mode)
             {
-                case garvotor_definition_DataProcessingMode.OUTPUT_LOCAL_CREATENEW:
+                case garvotor_definition_DataProcessingMode.Speichern:
                     info = "Wählen Sie den Ort für den jeweiligen Datentyp und legen Sie für jeden Datentyp eine Datei an.";
                     break;
-                case garvotor_definition_DataProcessingMode.INPUT_LOCAL_OPENEXISTING:
+                case garvotor_definition_DataProcessingMode.Laden:
                     info = "Wählen Sie den Ort für den jeweiligen Datentyp und öffnen sie eine im entsprechenden Format vorhandene Datei.";
                     break;
-                case garvotor_definition_DataProcessingMode.OUTPUT_CONFIG_CREATENEW:
+                case garvotor_definition_DataProcessingMode.Export:
                     info = "Jeder Datentyp wird zunächst temporär erstellt und anschließend dort abgelegt, wo dieser Datentyp permanent gespeichert werden soll: \r\n" +
                                   "Layer in das Plangebietgeodatenmodell, 3D-Daten in den DB-Landscape-Bereich, Rasterdaten nach Userconfig und sonstige Daten nach Userconfig.";
                     break;
-                case garvotor_definition_DataProcessingMode.INPUT_CONFIG_OPENEXISTING:
+                case garvotor_definition_DataProcessingMode.Import:
                     info = "Jeder Datentyp wird zunächst den jeweiligen Kartenkatalogen entnommen: Layer aus dem Plangebietsgeodatenmodell, 3D-Daten aus dem LandscapeBereich der Datenbank," +
                                  " Rasterdaten aus Userconfig und sonstige Daten aus Userconfig. Durch Auswahl des jeweiligen Kartenkatalogs wird die vorhandene Datei geladen.";
                     break;

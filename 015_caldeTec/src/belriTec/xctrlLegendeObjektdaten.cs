@@ -274,7 +274,7 @@ namespace belriTec
 
         private void treeList_MouseUp(object sender, MouseEventArgs e)
         {
-            if (e.Button.IsLeft())
+            if (e.Button == MouseButtons.Left)
             {
                 TreeListNode node = treeList.CalcHitInfo(e.Location).Node;
                 selectNode(node);

@@ -1,9 +1,8 @@
 using ObreDex;
 using belriTec;
 using talreVio;
-using belriTec.Surfaces;
-using garvotor_Symbolorientierung.Entities;
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -86,7 +85,7 @@ namespace belriTec
         /// </summary>
         private void LoadObjectTypes()
         {
-            comboBoxEdit_Type.FillWithEnumValues(GARVOTOR_LegendObject.ObjectType.Area);
+            comboBoxEdit_Type.FillWithEnumValues<GARVOTOR_LegendObject.ObjectType>(GARVOTOR_LegendObject.ObjectType.Area);
         }
 
         /// <summary>
@@ -100,7 +99,7 @@ namespace belriTec
             // default list.
             var styles = SelectedObjectType switch
             {
-                GARVOTOR_LegendObject.ObjectType.Area => StyleManagement._Instance.GarvotorSurfaceStyleListOrderByBezeichnung,
+                GARVOTOR_LegendObject.ObjectType.Area => (IEnumerable<GARVOTORStyle>)StyleManagement._Instance.GarvotorSurfaceStyleListOrderByBezeichnung,
                 GARVOTOR_LegendObject.ObjectType.Line => StyleManagement._Instance.GarvotorLineStyleListOrderByBezeichnung,
                 GARVOTOR_LegendObject.ObjectType.Point => StyleManagement._Instance.GarvotorPointStyleListOrderByBezeichnung,
                 _ => StyleManagement._Instance.GarvotorSurfaceStyleListOrderByBezeichnung,
@@ -121,7 +120,7 @@ namespace belriTec
         /// </summary>
         private void LoadTextTypes()
         {
-            comboBoxEdit_Text.FillWithEnumValues(GARVOTOR_LegendObject.Styletext.Stilname);
+            comboBoxEdit_Text.FillWithEnumValues<GARVOTOR_LegendObject.Styletext>(GARVOTOR_LegendObject.Styletext.Stilname);
         }
 
         /// <summary>

@@ -2,14 +2,12 @@ using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
 using zendeRa;
-using garvotor_worksetLib;
 using zendaZa;
 using System.Runtime.InteropServices.ComTypes;
 using lorlaZa;
 using static lorlaZa.graphicDataSourceModule;
 using GeometrieManager;
 
-using Point3 = zendeRa.garvotorStructCoordinate;
 
 
 
@@ -132,9 +130,9 @@ namespace caldeTec
 
                     // Both keys must be present. If either is missing, both values keep their
                     // defaults.
-                    if (optionsFile.getValue("Darstellung", "Punkttextgroesse", ref strValue))
+                    if (optionsFile.getValue("Darstellung", "Punkttextgroesse", out strValue))
                     {
-                         if (optionsFile.getValue("Darstellung", "Punktgroesse", ref strValue1))
+                         if (optionsFile.getValue("Darstellung", "Punktgroesse", out strValue1))
                          {
                               // A failed parse sets the field to 0, not back to its default.
                               bool use = (double.TryParse(strValue, out _Punkttextgroesse));
@@ -326,7 +324,7 @@ namespace caldeTec
                     IC.AddSelectionByType(typeof(macroPoint));
                     IC.DisplayText("Selektieren Sie Normalpunkte oder ESC zum Beenden");
 
-                    while (IC.SelectObject() == InputKind.Selection)
+                    while (IC.SelectObject() == InputKind.InputSelect)
                     {
                          try
                          {
@@ -368,7 +366,7 @@ namespace caldeTec
                     IC.AddSelectionByType(typeof(partOfMacro));
                     IC.DisplayText("Selektieren Sie eine(n) Fläche/Normalpunkt oder ESC zum Beenden");
 
-                    while (IC.SelectObject() == InputKind.Selection)
+                    while (IC.SelectObject() == InputKind.InputSelect)
                     {
                          try
                          {
@@ -411,7 +409,7 @@ namespace caldeTec
                     IC.DisplayText("Name oder Nummer der einzufügenden Flächen/Normalenpunkte eingeben. " +
                          "Durch Komma getrennt (ohne Leerzeichen) fortfahren oder ESC zum Beenden drücken");
 
-                    while (IC.SelectObject() == InputKind.Selection)
+                    while (IC.SelectObject() == InputKind.InputSelect)
                     {
                          try
                          {

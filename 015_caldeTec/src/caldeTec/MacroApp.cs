@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using talneRa;
 using DevExpress.XtraEditors;
 using zendeRa;
-using garvotor_worksetLib;
 using DevExpress.XtraEditors.Filtering.Templates;
 using System.Windows.Forms;
 

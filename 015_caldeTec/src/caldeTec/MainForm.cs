@@ -20,7 +20,6 @@ using zendaZa;
 using fenreNo;
 using talneRa;
 using System.Linq;
-using zendaZa.ManagedCivilFunctions;
 using caltaBex;
 using ixderen;
 using ixderen.Koerper3DFunctions;
@@ -207,7 +206,7 @@ namespace caldeTec
                 }
                 else
                 {
-                    var res = garvotorMessageBox.ShowMessage("Im Ordner für die Projektmakros befinden sich keine Datein.\r\nKlicken Sie bitte im Ribbonmenü die Schaltfläche 'Abgleichen/Sichern' an um die aktuellen Projektmakros zu laden.", "Hinweis",IconTypes.Hint);
+                    var res = garvotorMessageBox.ShowMessage("Im Ordner für die Projektmakros befinden sich keine Datein.\r\nKlicken Sie bitte im Ribbonmenü die Schaltfläche 'Abgleichen/Sichern' an um die aktuellen Projektmakros zu laden.", "Hinweis",IconTypes.Hinweis);
                     return;
                 }
             }
@@ -216,7 +215,7 @@ namespace caldeTec
             // where nothing was chosen, so loading never starts without a file.
             if (string.IsNullOrEmpty(f))
             {
-                garvotorMessageBox.ShowMessage("Es wurde keine Datei angegeben.", "Info", IconTypes.Hint);
+                garvotorMessageBox.ShowMessage("Es wurde keine Datei angegeben.", "Info", IconTypes.Hinweis);
                 return;
             }
 
@@ -375,7 +374,7 @@ namespace caldeTec
         {
             xctrlOptions ctrlDialog = new xctrlOptions();
             ctrlDialog.Dock = DockStyle.Fill;
-            frmDialog dialog = new talneRa.frmDialog("Optionen", true);
+            frmDialog dialog = new frmDialog("Optionen", true);
             dialog.AddControl(ctrlDialog);
             DialogResult res = dialog.ShowDialog(this);
             // The graphic is redrawn only when the options dialog was not cancelled, because only
@@ -393,7 +392,7 @@ namespace caldeTec
                                   "wollen Sie dieses Programmfenster schließen?",
                                   "Programm-Ende -- Managerfenster",
                                   new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel },
-                                  IconTypes.question);
+                                  IconTypes.Frage);
             // Only Yes and No let the form close; every other result, including closing the
             // message box itself, cancels closing.
             switch (result)

@@ -5,8 +5,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.Utils;
 using System.Drawing;
 using System.Windows.Forms;
-using garvotor_funktionalitaetenUI;
-using garvotorCommandLine;
 using veltaNia;
 
 namespace caldeTec

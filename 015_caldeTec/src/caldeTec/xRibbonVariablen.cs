@@ -87,7 +87,7 @@ namespace caldeTec
             {
                 // Only variables of type Benutzer may be deleted; any other type gets an error
                 // message and nothing is removed.
-                if (MainForm._Instance._ctrlVariablen._SelectedVariable._Typ == zendeRa.userVariable.variableTyp.Benutzer)
+                if (MainForm._Instance._ctrlVariablen._SelectedVariable._Typ == zendeRa.userVariable.variableTyp.sonstige)
                 {
                     DialogResult result;
                     DialogResult[] resultSelection = { DialogResult.Yes, DialogResult.No };

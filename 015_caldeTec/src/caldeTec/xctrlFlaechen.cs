@@ -14,8 +14,6 @@ using ObreDex;
 using solvino;
 using solvino.zalroRia;
 using zendeRa;
-using localized;
-using garvotorSplash = GarvotorSplash.Splash;
 using DevExpress.XtraVerticalGrid.Rows;
 namespace caldeTec
 {

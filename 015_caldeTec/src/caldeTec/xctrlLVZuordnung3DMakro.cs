@@ -16,7 +16,6 @@ using DevExpress.XtraTreeList.Columns;
 
 using solvino;
 using sytaTec;
-using garvotor_Wege_Surface;
 using zendeRa;
 
 using norsaNo;
@@ -145,14 +144,12 @@ namespace caldeTec
         private void testWeight(PositionStufe pos)
         {
             //get double value for the specific weight of an oberbau equation in the form when the position EH is "t"
-            if (pos.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.Tonne)
+            if (pos.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.t)
             {
                 if (pos.SpezifischesGewicht == 0)
                 {
                     var xctrlSpecWeight = new norsaNo.xctrlEingabeSpezGewicht(pos);
-                    garvotorForm frmSpecWeight = new garvotorForm(norsaNo.xctrlEingabeSpezGewicht.SPECIFICWEIGHT_FORMTITLE,
-                                                        false,
-                                                        _xctrlEingabe: xctrlSpecWeight);
+                    garvotorForm frmSpecWeight = new garvotorForm(norsaNo.xctrlEingabeSpezGewicht.SPECIFICWEIGHT_FORMTITLE, false, false, xctrlSpecWeight);
                     
                     DialogResult result = frmSpecWeight.ShowDialog();
                 }

@@ -1,8 +1,8 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraNavBar;
-using solvino._24;
 using System.Drawing;
 using System.Windows.Forms;
+using caldeTec.Properties;
 
 namespace caldeTec
 {

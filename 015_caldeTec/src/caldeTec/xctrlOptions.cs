@@ -39,14 +39,14 @@ namespace caldeTec {
     public xctrlOptions() {
       InitializeComponent();
       // Loads before setControlValues so the fields show the stored sizes.
-      zendeRa.Data.Options._Instance.Laden();
+      caldeTec.Data.Options._Instance.Laden();
       setControlValues();
       setIcons();
     }
 
     private void setControlValues() {
-      textEditPunktgroesse.Text = zendeRa.Data.Options._Instance._Punktgroesse.ToString();
-      textEditPunkttextgroesse.Text = zendeRa.Data.Options._Instance._Punkttextgroesse.ToString();
+      textEditPunktgroesse.Text = caldeTec.Data.Options._Instance._Punktgroesse.ToString();
+      textEditPunkttextgroesse.Text = caldeTec.Data.Options._Instance._Punkttextgroesse.ToString();
     }
 
     #endregion Konstruktoren und Destruktoren
@@ -56,20 +56,20 @@ namespace caldeTec {
     private void but_OK_Click(object sender, EventArgs e) {
       try {
         if (textEditPunktgroesse.Text.Length > 0) {
-          zendeRa.Data.Options._Instance._Punktgroesse = Convert.ToDouble(textEditPunktgroesse.Text);
+          caldeTec.Data.Options._Instance._Punktgroesse = Convert.ToDouble(textEditPunktgroesse.Text);
         }
         else {
           dxErrorProvider.SetError(textEditPunktgroesse, "Bitte geben Sie die Punktgröße ein.");
         }
         if (textEditPunkttextgroesse.Text.Length > 0) {
-          zendeRa.Data.Options._Instance._Punkttextgroesse = Convert.ToDouble(textEditPunkttextgroesse.Text);
+          caldeTec.Data.Options._Instance._Punkttextgroesse = Convert.ToDouble(textEditPunkttextgroesse.Text);
         }
         else {
           dxErrorProvider.SetError(textEditPunkttextgroesse, "Bitte geben Sie die Punkttextgröße ein.");
         }
         // The values are already set on the shared instance here, but only Speichern stores them.
         if (!dxErrorProvider.HasErrors) {
-          zendeRa.Data.Options._Instance.Speichern();
+          caldeTec.Data.Options._Instance.Speichern();
           _IsCancel = false;
         }
         else {

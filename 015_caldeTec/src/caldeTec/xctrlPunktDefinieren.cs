@@ -4,7 +4,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraWaitForm;
 using zendeRa;
-using MacroManager;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -75,7 +75,7 @@ namespace caldeTec
             }
             else
             {
-                _LineSegment._HorizonType = lineSegment.GARVOTOR_horizonType.traverse; ;
+                _LineSegment._HorizonType = lineSegment.GARVOTOR_horizonType.Sonstige; ;
             }
             _LineSegment._PointList = _Punkte;
             _LineSegment._FlaechenList = _Flaechen;

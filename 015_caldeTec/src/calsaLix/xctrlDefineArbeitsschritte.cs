@@ -110,7 +110,7 @@ namespace calsaLix
             // Otherwise _Zeitversatz keeps its previous value, which is zero on a fresh control.
             if (Decimal.TryParse(textEditZeitversatz.Text, out zeitversatzDezimalDay))
             {
-                if (talneRa.IF.ConvertFromDecimalDayToDDHH(zeitversatzDezimalDay, ref firstVariable, ref secondVariable))
+                if (talneRa.IF.ConvertFromDecimalDayToDDHH(zeitversatzDezimalDay, out firstVariable, out secondVariable))
                 {
                     // The split gives whole days and hours, so minutes are always zero here.
                     _Zeitversatz = new TimeSpan(firstVariable, secondVariable, 0, 0);

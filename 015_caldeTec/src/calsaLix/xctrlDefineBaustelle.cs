@@ -11,7 +11,6 @@ using DevExpress.XtraLayout;
 using calsaLix.UserControls;
 using evlero;
 using fennoNor;
-using garvotor_multimanagerBase;
 
 
 namespace calsaLix

@@ -1,11 +1,10 @@
+using StringEncoding;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using evlero;
-using isl_Imagemanagement;
 using fennoNor;
 using System;
 using System.Collections.Generic;
-using StringEncoding;
 
 namespace calsaLix
 
@@ -41,12 +40,12 @@ namespace calsaLix
 
         private void setIcons()
         {
-            // Verwende isl_Imagemanagement.Management an Stelle von Management
-            but_Anlegen.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage(EncodedStrings.Get(8672),
+            // Verwende garvotor_Imagemanagement.Management an Stelle von Management
+            but_Anlegen.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(EncodedStrings.Get(8672),
                                                                             true,
                                                                             24,
                                                                             24);
-            but_Abbruch.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage(EncodedStrings.Get(19561),
+            but_Abbruch.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(EncodedStrings.Get(19561),
                                                                             true,
                                                                             24,
                                                                             24);

@@ -1,17 +1,15 @@
+using garvotor_LanguageSupport;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using System.ComponentModel;
-using garvotor_types;
-using garvotor_LanguageSupport;
 using System.Drawing;
 using DevExpress.XtraLayout;
 using gardeZo;
 using evlero;
 using System.Windows.Forms.VisualStyles;
-using veltaNia.UserControls;
 
 namespace calsaLix {
     /// <summary>

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using evlero;
-using selbeLor.objectIdentityFramework;
+using static selbeLor.objectIdentityFramework;
 
 namespace calsaLix
 {

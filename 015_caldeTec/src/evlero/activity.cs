@@ -1,7 +1,6 @@
 using DevExpress.XtraScheduler;
-using selbeLor.objectIdentityFramework;
+using static selbeLor.objectIdentityFramework;
 using caldero;
-using evlero.Properties;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -118,7 +117,7 @@ namespace evlero
                 // after reading.
                 List<workStep> workStepList = new List<workStep>();
 
-                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Serialize)
+                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                 {
                     writeDictionaryToList(workStepDictionary, workStepList);
                 }
@@ -128,7 +127,7 @@ namespace evlero
                 // of it.
                 cb.AddGenericObjectList(workStepList);
 
-                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Deserialize)
+                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                 {
                     writeListToDictionary(workStepList, workStepDictionary);
                 }
@@ -894,7 +893,7 @@ namespace evlero
             {
                 retVal = this._StartDatum.Subtract(this._TimeOffset);
             }
-            else if (this._TimeOffsetDirection == TimeOffSetBase.TimeOffSetInfo.Timedirection.simultan)
+            else if (this._TimeOffsetDirection == TimeOffSetBase.TimeOffSetInfo.Timedirection.nichtDefiniert)
             {
                 retVal = this._StartDatum;
             }
@@ -918,7 +917,7 @@ namespace evlero
                 {
                     retVal = this._StartDatum.Add(this._TimeOffset);
                 }
-                else if (this._TimeOffsetDirection == TimeOffSetBase.TimeOffSetInfo.Timedirection.simultan)
+                else if (this._TimeOffsetDirection == TimeOffSetBase.TimeOffSetInfo.Timedirection.nichtDefiniert)
                 {
                     retVal = this._StartDatum;
                 }

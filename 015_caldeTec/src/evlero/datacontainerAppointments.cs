@@ -2,7 +2,7 @@ namespace evlero
 {
   using System;
   using System.Collections.Generic;
-  using selbeLor.objectIdentityFramework;
+  using static selbeLor.objectIdentityFramework;
 
   /// <summary>
   /// Plain holder for one appointment's scheduling values; it does no checks, so dates, hours and

@@ -4,7 +4,7 @@ using System.Linq;
 using System.Reflection;
 using System.ComponentModel;
 using selbeLor;
-using selbeLor.objectIdentityFramework;
+using static selbeLor.objectIdentityFramework;
 using callator;
 namespace evlero
 {
@@ -52,12 +52,12 @@ namespace evlero
 
             if (cb.SerializationVersion == 1)
             {
-                cb.AddGUID(ref myID);
-                cb.AddDateTime(ref timeOfSave);
+                myID = cb.AddGUID(myID);
+                timeOfSave = cb.AddDateTime(timeOfSave);
                 cb.AddGenericObjectList(sitesList);
 
                 cb.AddInt(ref OrtId);
-                cb.AddGUID(ref latestEntry);
+                latestEntry = cb.AddGUID(latestEntry);
                 cb.AddBool(ref isArbeitspaket);
                 cb.AddString(ref arbeitspaketString);
                 cb.AddString(ref vorgangString);
@@ -68,13 +68,13 @@ namespace evlero
                 // The resource and dependency dictionaries are not written directly. On write they
                 // are first copied into the lists that are serialized; on read the lists are
                 // filled and then copied back below.
-                if (cb.CurrentTool.CurrentMode == caldero.SerializationTool.SerializationModeDef.Write)
+                if (cb.CurrentTool.CurrentMode == caldero.SerializationTool.SerializationModeDef.SerializationModeWrite)
                 {
                     writeDictionaryToList(resourceDictionary, plist);
                     writeDictionaryToList(dependenciesDictionary, mockpList);
                 }
 
-                if (cb.CurrentTool.CurrentMode == caldero.SerializationTool.SerializationModeDef.Read)
+                if (cb.CurrentTool.CurrentMode == caldero.SerializationTool.SerializationModeDef.SerializationModeRead)
                 {
                     // While the two lists are read during a data restore, the singleton's _IsCopy
                     // flag is set. It is reset right after reading, so it only covers the creation
@@ -86,7 +86,7 @@ namespace evlero
                 }
                 cb.AddGenericObjectList(plist);
                 cb.AddGenericObjectList(mockpList);
-                if (cb.CurrentTool.CurrentMode == caldero.SerializationTool.SerializationModeDef.Read)
+                if (cb.CurrentTool.CurrentMode == caldero.SerializationTool.SerializationModeDef.SerializationModeRead)
                 {
                     if (evleRo._Instance.IsDataRestore)
                     {
@@ -94,7 +94,7 @@ namespace evlero
                     }
                 }
 
-                if (cb.CurrentTool.CurrentMode == caldero.SerializationTool.SerializationModeDef.Read)
+                if (cb.CurrentTool.CurrentMode == caldero.SerializationTool.SerializationModeDef.SerializationModeRead)
                 {
                     // Dictionary.Add throws on a key that is already present, so reading into an
                     // instance whose dictionaries already hold the same IDs fails here.

@@ -1,12 +1,8 @@
 using DevExpress.Data.Helpers;
-using DevExpress.XtraTreeList.Native;
 using DevExpress.XtraVerticalGrid.Rows;
 using ixderen.LineDataFunctions;
-using ixderen.PolygonDataFunctions;
 using torvaRel;
 using solvino;
-using garvotor_globalClasses;
-using garvotor_scriptingTools;
 using caldero;
 using evlero;
 using fennoNor;
@@ -75,10 +71,10 @@ namespace evlero
 
                 // The dictionary is not serialized directly; on write it is flattened into a list,
                 // on read the list is filled first and then copied back into the dictionary.
-                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.write)
+                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                 {
                     
-                    this.writeDictionaryToList<Guid, activity>(activityDictionary, serActList);
+                    this.writeDictionaryToList(activityDictionary, serActList);
 
                 }
 
@@ -87,7 +83,7 @@ namespace evlero
                 cb.AddGenericObjectList(serActList);
 
                 // nach dem Laden den dict wieder füllen
-                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.read)
+                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                 {
                     // Runs only after the list was read; activities whose IDs repeat would collide
                     // as dictionary keys here.
@@ -237,7 +233,7 @@ namespace evlero
             // The start type overrides the passed start date: atBegin uses the phase start,
             // newStart the phase end, timeOffset the phase start plus whole offset days; any other
             // type keeps startDate.
-            if (ac._StartType == evlero.startTypeActivity.atBegin)
+            if (ac._StartType == evlero.startTypeActivity.simultan)
                 ac._StartDatum = this._StartDatum;
             if (ac._StartType == evlero.startTypeActivity.newStart)
                 ac._StartDatum = this._EndeDatum;

@@ -1,5 +1,4 @@
-using garvotor_basicCalculations;
-using zendaZa;
+﻿using zendaZa;
 using solvino;
 using caldero;
 using fennoNor;
@@ -8,7 +7,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Xml.Linq;
-using static solvino.functions;
 
 namespace evlero
 {
@@ -65,7 +63,7 @@ namespace evlero
 
                 // While writing, the two activity dictionaries are flattened into lists so they go
                 // out in the same slot order they are read back in.
-                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.smWriting)
+                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                 {
                     writeDictionaryToList(this.activitysBeforeAndWhileDictionary, activitysBeforeAndWhileList);
                     writeDictionaryToList(this.activitysAfterDictionary, activitysAfterList);
@@ -77,7 +75,7 @@ namespace evlero
                 // When loading, the lists just filled by the serializer are copied back into the
                 // dictionaries; on writing this step is skipped because the dictionaries are the
                 // source.
-                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.smLoading)
+                if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                 {
                     writeListToDictionary(activitysBeforeAndWhileList, this.activitysBeforeAndWhileDictionary);
                     writeListToDictionary(activitysAfterList, this.activitysAfterDictionary);
@@ -318,6 +316,14 @@ namespace evlero
             }
             bool k = scheduleActivitys(this.activitysAfterDictionary);
             return true;
+        }
+
+        private bool scheduleActivitys(Dictionary<Guid, activity> activitys)
+        {
+            bool retVal = true;
+            foreach (activity a in activitys.Values)
+                retVal &= a.scheduleMe(a._StartDatum);
+            return retVal;
         }
 
         #endregion

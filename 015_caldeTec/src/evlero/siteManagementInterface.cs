@@ -1,8 +1,7 @@
 namespace evlero
 {
   using System;
-  using garvotor_libraryInterface;
-  using selbeLor.objectIdentityFramework;
+  using static selbeLor.objectIdentityFramework;
 
   /// <summary>
   /// Module entry point; it registers itself as the shared interface instance only when asked to.

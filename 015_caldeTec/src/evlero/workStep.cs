@@ -254,7 +254,7 @@ namespace evlero
             this._Name = newName;
             this.type = newType;
 
-            if (this.type == costType.manpower)
+            if (this.type == costType.man)
                 this.myCost = new costMan();
             else if (this.type == costType.machine)
                 this.myCost = new costMachine();

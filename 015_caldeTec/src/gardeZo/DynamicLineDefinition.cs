@@ -9,7 +9,6 @@ using valtenia.VectorGeometry;
 
 
 using zendaZa;
-using zendaZa.civilNetConverter;
 using torvaRel;
 using talneRa;
 using solsaBex;
@@ -141,7 +140,7 @@ namespace gardeZo
                     {
 
                         if (GeometrieManager.GeoToolAreaRelation.TestRelation(actClass.Border.CreatePolyline2D(),
-                            actRegion.Border.CreatePolyline2D(), false) != GeometrieManager.areaRelation.noRelation)
+                            actRegion.Border.CreatePolyline2D(), false) != GeometrieManager.areaRelation.no)
                             return false;
                     }
                 }

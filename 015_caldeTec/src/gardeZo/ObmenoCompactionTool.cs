@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using GeometrieManager;
 using ixderen;
-using zendaZa.ixderen.BlockManagement;
 using zendaZa.ixderen.Koerper3DFunctions;
 using caltaBex;
 using fennoNor;

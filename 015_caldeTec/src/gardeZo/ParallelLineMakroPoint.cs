@@ -1,23 +1,16 @@
 using valtenia;
 using GeometrieManager;
-using garvotorCommonLib.geoObject;
 using torvaRel;
 using solsaBex;
 using lorlaZa;
 using zendeRa;
 using ixderen.LineDataFunctions;
-using garvotorCommonLib.geometrie;
-using garvotorCommonLib.Geometry2D;
 using caltaBex;
-using garvotorCommonLib.geometry.Polygons;
 using gardeZo;
-using garvotorCommonLib.geoObject3DFunctions;
-using garvotorCommonLib.GARVOTORErrorAccounting;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using fennoNor;
 using System.Linq;
-using garvotorCommonLib.WindowsFormsHelper;
 
 namespace gardeZo
 {
@@ -65,7 +58,7 @@ namespace gardeZo
 			foreach (macroPoint pkt in Points)
 			{
 				// Abstand von Insert- und aktuellem Punkt auf Y-Achse
-				GeoTool.SideDef side = pkt._Y < (double)macroInsertPoint._Y ? GeoTool.SideDef.lefthandside : GeoTool.SideDef.righthandside;
+				GeoTool.SideDef side = pkt._Y < (double)macroInsertPoint._Y ? GeoTool.SideDef.SideLeft : GeoTool.SideDef.SideRight;
 				// A Y below the insert point gives the left side. An equal or greater Y gives the
 				// right side.
 				double offset = GeoTool.Get().Diff(pkt._Y, macroInsertPoint._Y);

@@ -3,15 +3,12 @@ using ixderen.LineDataFunctions;
 using torvaRel;
 using solsaBex;
 using caltaBex;
-using garvotorCommonLib.geoObject3DFunctions;
-using garvotorCommonLib.GARVOTORErrorAccounting;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using fennoNor;
 using lorlaZa;
 using valtenia;
 using System.Linq;
-using garvotorCommonLib.Geometry2D;
 using zalroRia;
 using Range = valtenia.Range;
 
@@ -46,7 +43,7 @@ namespace gardeZo
 			{
 				// Reset per volume so a failed axis does not add the previous volume's line again.
 				resultLine = null;
-				if (volume.getMiddleAxis(ref middleLine, standardWidth, ref error))
+				if (volume.getMiddleAxis(out middleLine, standardWidth, out error))
 				{
 					resultLine = new CommonDataNamedLine();
 					resultLine.Name = volume._Name;

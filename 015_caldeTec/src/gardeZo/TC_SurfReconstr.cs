@@ -4,14 +4,10 @@ using System.Drawing;
 using valtenia.ComputationalGeometry;
 
 using valtenia.VectorGeometry;
-using garvotorCommonLib.Geometry2D;
 
 using torvaRel;
 using lorlaZa;
 using caltaBex;
-using garvotorCommonLib.geometrie;
-using garvotorCommonLib.geoObject;
-using garvotorCommonLib.geoObject3DFunctions;
 using zalroRia;
 using Range = valtenia.Range;
 

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using valtenia.VectorGeometry;
 using GeometrieManager;
 using drareTra;
-using zendaZa.ixderen.BlockManagement;
 using zendaZa.ixderen.Koerper3DFunctions;
 using torvaRel;
 using solsaBex;
@@ -145,16 +144,15 @@ public class TC_VolumeByLongitudinalLines
 
         singleTriangles.AddRange(container2.GetCompleteTriangleList());
         _Container.ApplyData(singleTriangles);
-        // Merges vertices within 1e-9, closes holes, removes isolated triangles and makes normals
+        // Merges vertices within 1e-9, removes duplicate triangles, closes holes and makes normals
         // consistent so the mesh ends up closed.
         var reparied = MeshMedic.RepairVolumeObject3D(v3D, new MeshMedic.Options(
             new MeshMedic.SilentUserPrompter(),
-            null,
             1.0E-9,
-            false,
-            true,
-            MeshMedic.MedicModes.UseVertexMovement | MeshMedic.MedicModes.ClosePoissonHoles |
-            MeshMedic.MedicModes.FixIsolatedTriangles | MeshMedic.MedicModes.MakeNormalsConsistent));
+            defensiveCopy: false,
+            keepDuplicate: true,
+            mode: MeshMedic.MedicModes.RemoveDuplicates | MeshMedic.MedicModes.CloseSimpleHoles |
+            MeshMedic.MedicModes.CloseComplexHoles | MeshMedic.MedicModes.FixOrientation));
         // Returns true whether or not the cap triangulations or the repair succeeded.
         return true;
     }
@@ -241,10 +239,10 @@ public class TC_VolumeByLongitudinalLines
 
         // After Distinct, points[0] is A unless all four corners coincide, so the start cap gets
         // one vertex per line.
-        if (c == 1) StartList.Add(points[0]);
+        if (c == 1) StartList.Add(new TriangulationPoint(points[0]));
 
         // points[1] is the second distinct point, which is B whenever B differs from A.
-        if (c == lastIndex) EndList.Add(points[1]);
+        if (c == lastIndex) EndList.Add(new TriangulationPoint(points[1]));
 
         return triangles;
     }

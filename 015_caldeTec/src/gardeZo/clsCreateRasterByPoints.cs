@@ -2,7 +2,6 @@ using System;
 
 using torvaRel;
 using zendeRa;
-using garvotorCommonLib.Geometry2D;
 
 namespace gardeZo
 {

@@ -175,11 +175,11 @@ namespace gardeZo
 
                     // Any coordSystem value other than UTM, GK or BOTH draws no borders, but the
                     // expected points are still drawn.
-                    if (system == coordSystem.UTM)
+                    if (system == coordSystem.UTM_System)
                     {
                         DrawUTM_Zones();
                     }
-                    else if (system == coordSystem.GK)
+                    else if (system == coordSystem.Gauss_Kruger_System)
                     {
                         DrawGK_Stripes();
                     }
@@ -329,7 +329,7 @@ namespace gardeZo
                             " und " +
                             neighbour.Description +
                             System.Environment.NewLine, 
-                    "Warnung", new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }, IconTypes.question,
+                    "Warnung", new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }, IconTypes.Frage,
                     new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
                     {
                         [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxYesButtonText] = selectedPickedNeedle.Description + " auswählen",
@@ -410,7 +410,7 @@ namespace gardeZo
         {
             var grenzen = new List<zone>();
 
-            if (system == coordSystem.UTM || system == coordSystem.BOTH)
+            if (system == coordSystem.UTM_System || system == coordSystem.BOTH)
             {
                 var grenze1 = new zone();
                 grenze1.number = 32;
@@ -433,7 +433,7 @@ namespace gardeZo
                 grenzen.Add(grenze2);
             }
 
-            if (system == coordSystem.GK || system == coordSystem.BOTH)
+            if (system == coordSystem.Gauss_Kruger_System || system == coordSystem.BOTH)
             {
                 var grenzeStart = new zone();
                 grenzeStart.number = 2;
@@ -490,7 +490,7 @@ namespace gardeZo
             {
                 GI.AddSelectionByType(typeof(PickedNeedle));
 
-                if (GI.SelectObject() == InputKind.OBJECT)
+                if (GI.SelectObject() == InputKind.InputSelect)
                 {
                     try
                     {
@@ -512,7 +512,7 @@ namespace gardeZo
             {
                 var kind = GI.InputCoord(false);
 
-                if (kind == InputKind.POINT)
+                if (kind == InputKind.InputCoord)
                 {
                     // The coordinates are rounded to 3 decimals, for example 512345.67891 becomes
                     // 512345.679, before the point is wrapped in a needle.
@@ -534,7 +534,7 @@ namespace gardeZo
                 // A freely clicked point is treated as UTM for both UTM and BOTH, so in BOTH mode
                 // only the UTM zones are tested for it.
                 bool isUTM = true;
-                if (system == coordSystem.GK)
+                if (system == coordSystem.Gauss_Kruger_System)
                 {
                     isUTM = false;
                 }

@@ -54,7 +54,7 @@ namespace jalraLia
 
         double _innerHeight = DEFAULT_HEIGHT;
 
-        PlotFormat _plotFormat = PlotFormat.PLOT_USER;                                     // das Format der zu plottenden Seite
+        PlotFormat _plotFormat = PlotFormat.freiHoehe;                                     // das Format der zu plottenden Seite
         #endregion
 
         #region Weitere Eigenschaften
@@ -235,7 +235,7 @@ namespace jalraLia
 
 		public virtual void GripFunction(graphicInteractiveGripTool.GripDataObject grip)
         {
-			if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.select)
+			if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
 			{
 				// Grip index 0 is the left point and index 1 is the right point. The move branch
 				// below relies on these indices.
@@ -244,7 +244,7 @@ namespace jalraLia
 				return;
 			}
 			
-			if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.move)
+			if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
 			{
 				foreach (graphicInteractiveGripTool.GripPoint gp in grip.ChangedGrippoints)
 				{
@@ -273,7 +273,7 @@ namespace jalraLia
 				return;
 			}
 
-			if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.movePoint)
+			if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GripPointSelected)
 			{
 				// The grip tool has already changed the point, so only the corners are recomputed.
 				bool ok = CalculateByTwoPoints();
@@ -555,8 +555,8 @@ namespace jalraLia
                 cb.AddDouble(ref _scale);
                 cb.AddDouble(ref _widthDefByUser);
                 _plotFormat = (PlotFormat)cb.AddEnum((int)_plotFormat);
-                // Version 1 files have no frame format, so the default DrawLineAroundPlot is used.
-                _plotRahmenFormat = PlotRahmenFormat.DrawLineAroundPlot;      // neue Eigenschaft erhält den Standardwert
+                // Version 1 files have no frame format, so the default withOutline is used.
+                _plotRahmenFormat = PlotRahmenFormat.withOutline;      // neue Eigenschaft erhält den Standardwert
             }
         }
         #endregion 
@@ -657,7 +657,7 @@ namespace jalraLia
                 gIAC.DisplayText("Planrahmen: Linke untere Ecke des Rahmens"); // Anzeige eines Modultextes
                 InputKind input = gIAC.InputCoord(false);
 
-                if (input == InputKind.COORD_CLICKED)
+                if (input == InputKind.InputCoord)
                 {
                     double x = gIAC.SelectedCoordX;
                     double y = gIAC.SelectedCoordY;
@@ -709,7 +709,7 @@ namespace jalraLia
 			else if (dragMode == dragModeWindows.moveWin)
 			{
 				gIAC.DisplayText("Planrahmen: Basispunkt des Verschiebens");
-				graphicInteractiveTransformation.Instance.SetData(gIAC, this, graphicInteractiveTransformation.PerformModeDef.TRANSFORM);
+				graphicInteractiveTransformation.Instance.SetData(gIAC, this, graphicInteractiveTransformation.PerformModeDef.OnlyCoord);
 				bool ok = 	graphicInteractiveTransformation.Instance.Perform();
 			}
 
@@ -775,14 +775,14 @@ namespace jalraLia
             SetDrawOrder(drawOrder);
             SetVisibilitySetting(visibilitySetting);
 
-            // PLOT_USER takes only the height, because its width comes from the picked points. The
+            // freiHoehe takes only the height, because its width comes from the picked points. The
             // A formats ignore both values and use their fixed sizes.
-            if (format == PlotFormat.PLOT_USER)
+            if (format == PlotFormat.freiHoehe)
             {
                 Height = height;
                 return;
             }
-            if (format == PlotFormat.PLOT_CUSTOM)
+            if (format == PlotFormat.freiHoeheUndBreite)
             {
                 Width = width;
                 Height = height;
@@ -869,25 +869,25 @@ namespace jalraLia
             // landscape. A3 and A4 both use 297, while A4 width is 210.
             switch (_plotFormat)
             {
-                case PlotFormat.PLOT_USER:
+                case PlotFormat.freiHoehe:
                     height = _heightDefByUser;
                     break;
-                case PlotFormat.PLOT_CUSTOM:
+                case PlotFormat.freiHoeheUndBreite:
                     height = _heightDefByUser;
                     break;
-                case PlotFormat.PLOT_A0:
+                case PlotFormat.A0:
                     height = 841;
                     break;
-                case PlotFormat.PLOT_A1:
+                case PlotFormat.A1:
                     height = 594;
                     break;
-                case PlotFormat.PLOT_A2:
+                case PlotFormat.A2:
                     height = 420;
                     break;
-                case PlotFormat.PLOT_A3:
+                case PlotFormat.A3:
                     height = 297;
                     break;
-                case PlotFormat.PLOT_A4:
+                case PlotFormat.A4:
                     height = 297;
                     break;
                 default:
@@ -922,22 +922,22 @@ namespace jalraLia
             // active. PLOT_CUSTOM keeps the stored value.
             switch (_plotFormat)
             {
-                case PlotFormat.PLOT_A0:
+                case PlotFormat.A0:
                     _widthDefByUser = 1189.0;
                     break;
-                case PlotFormat.PLOT_A1:
+                case PlotFormat.A1:
                     _widthDefByUser = 841.0;
                     break;
-                case PlotFormat.PLOT_A2:
+                case PlotFormat.A2:
                     _widthDefByUser = 594.0;
                     break;
-                case PlotFormat.PLOT_A3:
+                case PlotFormat.A3:
                     _widthDefByUser = 420.0;
                     break;
-                case PlotFormat.PLOT_A4:
+                case PlotFormat.A4:
                     _widthDefByUser = DEFAULT_WIDTH;
                     break;
-                case PlotFormat.PLOT_USER:
+                case PlotFormat.freiHoehe:
                      // _allowCalculatingWidth is only true between the first and the second pick
                      // in CreateFrame. Outside that window the stored user width stays unchanged.
                      if (_allowCalculatingWidth)
@@ -950,7 +950,7 @@ namespace jalraLia
                        _widthDefByUser = Math.Round(_widthDefByUser, 3) + _leftMargin + _rightMargin; 
                     }
                     break;
-                case PlotFormat.PLOT_CUSTOM:
+                case PlotFormat.freiHoeheUndBreite:
                     break;
             }
 

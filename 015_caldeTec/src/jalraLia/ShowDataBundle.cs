@@ -2,7 +2,6 @@ using DevExpress.Data.Filtering;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraScheduler.Commands;
-using garvotor_UserInterface.Base;
 using ixderen;
 using solsaBex;
 using System;

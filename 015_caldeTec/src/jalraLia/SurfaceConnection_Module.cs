@@ -30,7 +30,7 @@ namespace jalraLia
             this._rootNode = new CommonDataObjectNode()
             {
                 IconName = _iconName,
-                NodeDataType = CommonDataNodeBase.NodeDataTypeDef.object_,
+                NodeDataType = CommonDataNodeBase.NodeDataTypeDef.Internal,
                 InternalObject = PlotFrames._Instance
             };
         }

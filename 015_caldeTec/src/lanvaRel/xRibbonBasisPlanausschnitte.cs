@@ -12,7 +12,6 @@ using DevExpress.XtraTreeList;
 
 using solvino;
 using solvino.drareTra;
-using solvino.ValueAdapter;
 using caltaBex;
 using fennoNor;
 using fennoNor.Extensions;
@@ -20,7 +19,6 @@ using fenreNo;
 using veltaNia;
 
 
-using garvotor_projectManagementInterface;
 
 using lorlaZa;
 
@@ -30,7 +28,6 @@ using brilaLor;
 
 using jalraLia;
 
-using garvotor_DMFiles;
 
 namespace lanvaRel
 {
@@ -222,7 +219,7 @@ namespace lanvaRel
             // selection they stop here and do not open any dialog.
             if (PlotFrames._Instance._SelectedPlotframe == null)
             {
-                garvotorMessageBox.ShowMessage("Bitte wählen Sie einen Planrahmen in der Liste aus.", "Hinweis", IconTypes.Hint, this);
+                garvotorMessageBox.ShowMessage("Bitte wählen Sie einen Planrahmen in der Liste aus.", "Hinweis", IconTypes.Hinweis, this);
                 return;
             }
             // The dialog is opened with the selected frame so its fields start with that frame's
@@ -252,7 +249,7 @@ namespace lanvaRel
         {
             if (PlotFrames._Instance._SelectedPlotframe == null)
             {
-                garvotorMessageBox.ShowMessage("Bitte wählen Sie einen Planrahmen in der Liste aus.", "Hinweis", IconTypes.Hint, this);
+                garvotorMessageBox.ShowMessage("Bitte wählen Sie einen Planrahmen in der Liste aus.", "Hinweis", IconTypes.Hinweis, this);
                 return;
             }
             // Deletion asks for confirmation first and uses the frame name in the question.
@@ -263,7 +260,7 @@ namespace lanvaRel
                 // this is the case for the first plot frame. The tree list is rebuilt either way
                 // so it matches the current collection.
                 if (!SurfaceConnection_Module.Instance.DeletePlotFrame(PlotFrames._Instance._SelectedPlotframe)) {
-                    garvotorMessageBox.ShowMessage("Aus Sicherheitsgründen wird der erste Planrahmen nicht gelöscht.", "Hinweis", IconTypes.Hint, this);
+                    garvotorMessageBox.ShowMessage("Aus Sicherheitsgründen wird der erste Planrahmen nicht gelöscht.", "Hinweis", IconTypes.Hinweis, this);
                 }                
                 _MyCtrlPlanausschnitte.setTreelist();
             }      

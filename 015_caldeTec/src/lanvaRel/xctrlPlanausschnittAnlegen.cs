@@ -6,7 +6,7 @@ namespace lanvaRel
     using garvotor_Imagemanagement;
     using jalraLia;
     using torvaRel;
-    using solsaBex.garvotor_definition_planrahmen;
+    using static solsaBex.garvotor_definition_planrahmen;
     using solvino.drareTra;
     using caltaBex;
     using fennoNor.garvotor_Extensions.Generic;
@@ -123,12 +123,12 @@ namespace lanvaRel
                 // Only the sizes that the format lets the user edit are copied: both for
                 // Individuell, height alone for DIN_A2. This matches the visibility rules in
                 // comboBoxEditFormat_SelectedValueChanged.
-                if (_editablePlotFrame._PlotFormat == PlotFormat.Individuell)
+                if (_editablePlotFrame._PlotFormat == PlotFormat.freiHoeheUndBreite)
                 {
                     textEditBreite.EditValue = _editablePlotFrame.Width;
                     textEditHoehe.EditValue = _editablePlotFrame.Height;
                 }
-                else if (_editablePlotFrame._PlotFormat == PlotFormat.DIN_A2)
+                else if (_editablePlotFrame._PlotFormat == PlotFormat.freiHoehe)
                 {
                     textEditHoehe.EditValue = _editablePlotFrame.Height;
                 }
@@ -141,8 +141,8 @@ namespace lanvaRel
             else
             {
                 textEditMassstab.EditValue = 1000.0;
-                comboBoxEditFormat.SelectedItem = PlotFormat.Individuell;
-                comboBoxEditRahmen.SelectedItem = PlotRahmenFormat.Fein;
+                comboBoxEditFormat.SelectedItem = PlotFormat.freiHoeheUndBreite;
+                comboBoxEditRahmen.SelectedItem = PlotRahmenFormat.withOutline;
                 // The current custom draw order is preselected only while custom draw order mode
                 // is active. Otherwise the default draw order is used.
                 if (SurfaceConnection_Module.GI.MainDataSource.CustomDrawOrderSettings.IsCustomDrawOrderMode)
@@ -205,12 +205,12 @@ namespace lanvaRel
         {
             // DIN_A2 shows only the height row, Individuell shows both rows, and every other
             // format hides both.
-            if (SheetFormat == PlotFormat.DIN_A2)
+            if (SheetFormat == PlotFormat.freiHoehe)
             {
                 lc_textEditBreite.Visibility = LayoutVisibility.Never;
                 lc_textEditHoehe.Visibility = LayoutVisibility.Always;
             }
-            else if (SheetFormat == PlotFormat.Individuell)
+            else if (SheetFormat == PlotFormat.freiHoeheUndBreite)
             {
                 lc_textEditBreite.Visibility = LayoutVisibility.Always;
                 lc_textEditHoehe.Visibility = LayoutVisibility.Always;

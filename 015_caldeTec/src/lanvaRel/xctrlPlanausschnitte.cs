@@ -267,14 +267,14 @@ namespace lanvaRel
       object sender,
       CancelEventArgs e)
     {
-      solsaBex.garvotor_definition_planrahmen.PlotFormat result = solsaBex.garvotor_definition_planrahmen.PlotFormat.custom;
+      solsaBex.garvotor_definition_planrahmen.PlotFormat result = solsaBex.garvotor_definition_planrahmen.PlotFormat.freiHoeheUndBreite;
       // The format is read from the cell's display text. If that text is not a PlotFormat name,
       // the read-only state of width and height is left as it was for the previous row.
       if (!Enum.TryParse<solsaBex.garvotor_definition_planrahmen.PlotFormat>(this.treeListPlanausschnitte.FocusedNode[(object) this.treeListColumnFormat].ToString(), out result))
         return;
       // Width and height are hand-editable only for the custom and selection formats. Every other
       // format locks both columns.
-      if (result == solsaBex.garvotor_definition_planrahmen.PlotFormat.custom || result == solsaBex.garvotor_definition_planrahmen.PlotFormat.selection)
+      if (result == solsaBex.garvotor_definition_planrahmen.PlotFormat.freiHoeheUndBreite || result == solsaBex.garvotor_definition_planrahmen.PlotFormat.freiHoehe)
       {
         this.treeListColumnHoehe.OptionsColumn.ReadOnly = false;
         this.treeListColumnBreite.OptionsColumn.ReadOnly = false;

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 
-using solsaBex.garvotor_interface_oberbauten3D_Definition;
+using static solsaBex.garvotor_interface_oberbauten3D_Definition;
 
 namespace norsaNo {
     public partial class xctrlDeckenmakroAnlegen : DevExpress.XtraEditors.XtraUserControl {

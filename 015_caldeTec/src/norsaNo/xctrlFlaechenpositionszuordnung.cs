@@ -1,8 +1,6 @@
 using DevExpress.XtraEditors;
-using solsaBex.garvotor_interface_oberbauten3D_Definition;
+using static solsaBex.garvotor_interface_oberbauten3D_Definition;
 using torviVik;
-using torviVik_ModulesCommonTools.Properties;
-using torviVik_ModulesCommonTools.Surface;
 using garvotor_Imagemanagement;
 using System;
 using System.Drawing;

@@ -1288,7 +1288,7 @@ namespace norsaNo
                  if(found== null )
                  {
                      GARVOTOR_Oberbau newOberbau = GARVOTOR_Oberbauten._Instance.CreateAndAddMacroCopy(oname, Fachkonzept._Instance._CurrentOberbau);
-                     if (fenreNo.Message.ShowMessageBoxYesNo("Eine Kopie der Objektdefinition wurde erstellt!\n\nSollen die Positionslisten der neuen Objektdefinition gelöscht werden?", "Hilfe!") == garvotor_enumerations.garvotor_enumYesNoEx.Yes)
+                     if (fenreNo.Message.ShowMessageBoxYesNo("Eine Kopie der Objektdefinition wurde erstellt!\n\nSollen die Positionslisten der neuen Objektdefinition gelöscht werden?", "Hilfe!") == fenreNo.Message.DialogResult.Yes)
                      {
                          newOberbau.RemoveAllPositions();
                      }

@@ -289,9 +289,9 @@ namespace norsaNo
 
         private IEnumerable<PositionStufe> GetUnSetSpecificWeightPosition()
         {
-            // A QMSP position counts as unset only when its specific weight is exactly 0.
+            // A t position counts as unset only when its specific weight is exactly 0.
             return this._PositionList.Where(pos =>
-                pos.Einheit._GARVOTOR_Einheit == solvino.Einheiten.Einheit.QMSP &&
+                pos.Einheit._GARVOTOR_Einheit == solvino.Einheiten.Einheit.t &&
                 pos.SpezifischesGewicht == 0);
         }
 

@@ -1,9 +1,8 @@
 using solsaBex;
-using solsaBex.garvotor_interface_oberbauten3D_Definition;
+using static solsaBex.garvotor_interface_oberbauten3D_Definition;
 using solvino;
 using solvino.zalroRia;
 using pelveNo;
-using garvotor_Geometrie;
 using sytaTec;
 using torviVik;
 using fennoNor;
@@ -368,7 +367,7 @@ namespace norsaNo
             // _PositionVolume then holds the first one found.
             foreach (var pos in _PositionListOther)
             {
-                if (pos.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.KG || pos.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.M3)
+                if (pos.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.kg || pos.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.m3)
                 {
                     if (_PositionVolume != null)
                     {
@@ -382,7 +381,7 @@ namespace norsaNo
 
             if (_PositionVolume != null)
             {
-                if (_PositionVolume.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.KG)
+                if (_PositionVolume.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.kg)
                 {
                     // A weight position needs a specific weight; when it is 0, the input for it is
                     // opened before the layer is created.
@@ -404,9 +403,9 @@ namespace norsaNo
         {
             foreach (var pos in _PositionListOther)
             {
-                if (pos.Einheit._GARVOTOR_Einheit != Einheiten.Einheit.M2 &&
-                    pos.Einheit._GARVOTOR_Einheit != Einheiten.Einheit.M3 &&
-                    pos.Einheit._GARVOTOR_Einheit != Einheiten.Einheit.KG)
+                if (pos.Einheit._GARVOTOR_Einheit != Einheiten.Einheit.m2 &&
+                    pos.Einheit._GARVOTOR_Einheit != Einheiten.Einheit.m3 &&
+                    pos.Einheit._GARVOTOR_Einheit != Einheiten.Einheit.kg)
                     return false;
             }
 

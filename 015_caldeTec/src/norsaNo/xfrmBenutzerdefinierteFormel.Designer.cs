@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using BenutzerdefinierteFormeln;
-using torviVik.Fachkonzept;
+using static torviVik.Fachkonzept;
 
 namespace norsaNo
 {
@@ -45,7 +45,7 @@ namespace norsaNo
         private void xfrmBenutzerdefinierteFormel_Load(object sender, EventArgs e)
         {
             //Neu
-            if (Mode == EditMode.New)
+            if (Mode == EditMode.add)
             {
                 //Titel
                 this.Text = "Neue Formel";

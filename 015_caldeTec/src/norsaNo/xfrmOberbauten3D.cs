@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using solsaBex.garvotor_interface_oberbauten3D_Definition;
+using static solsaBex.garvotor_interface_oberbauten3D_Definition;
 using garvotor_Imagemanagement;
 using torviVik;
 using caltaBex;
@@ -103,7 +103,7 @@ namespace norsaNo {
         /// </summary>
         void xfrmOberbauten3D_FormClosing(object sender, FormClosingEventArgs e) {
             if (Fachkonzept._Instance.dataChanges()) {
-                fenreNo.Message.DialogResult dlgRes = fenreNo.Message.ShowMessageBoxYesNo("Mögliche Änderungen in den Objektdaten oder der Liniendefinition wurden nicht gespeichert!\nWollen Sie die Änderungen jetzt speichern bevor Sie die Anwendung beenden?", "Hinweis zum Speichern von Änderungen!", fenreNo.IconTypes.Question);
+                fenreNo.Message.DialogResult dlgRes = fenreNo.Message.ShowMessageBoxYesNo("Mögliche Änderungen in den Objektdaten oder der Liniendefinition wurden nicht gespeichert!\nWollen Sie die Änderungen jetzt speichern bevor Sie die Anwendung beenden?", "Hinweis zum Speichern von Änderungen!", fenreNo.IconTypes.Frage);
                 if (dlgRes == fenreNo.Message.DialogResult.Cancel)
                     e.Cancel = true;
                 else if (dlgRes == fenreNo.Message.DialogResult.Yes)

@@ -70,7 +70,7 @@ namespace pririVan
 
                     // One Guid set spans layers, macros and explicit allocations, so each Guid is
                     // passed on once. The first source wins its type: a Guid seen as a layer stays
-                    // Layer even if _Allocation lists it again as Mikromakro.
+                    // Layer even if _Allocation lists it again as Bauteilmakros.
                     List<(Guid TargetGuid, AllocationType TargetAllocationType)> idsToAdd = new List<(Guid TargetGuid, AllocationType TargetAllocationType)>();
                     HashSet<Guid> idsHasBeenAdded = new HashSet<Guid>();
 
@@ -82,7 +82,7 @@ namespace pririVan
 
                         if (idsHasBeenAdded.Add(layer.ID))
                         {
-                            idsToAdd.Add((layer.ID, AllocationType.Layer));
+                            idsToAdd.Add((layer.ID, AllocationType.Layerdefinition));
                         }
                     }
 
@@ -97,7 +97,7 @@ namespace pririVan
 
                         if (idsHasBeenAdded.Add(profileMacroGuid))
                         {
-                            idsToAdd.Add((profileMacroGuid, AllocationType.Mikromakro));
+                            idsToAdd.Add((profileMacroGuid, AllocationType.Bauteilmakros));
                         }
                     }
 

@@ -73,7 +73,7 @@ namespace pririVan
 			get => this.posDataList.AsReadOnly();
 		}
 		public IReadOnlyCollection<Guid> MacroIds {
-			get => this.GuidsByAllocationType(AllocationType.Macro);
+			get => this.GuidsByAllocationType(AllocationType.Bauteilmakros);
 		}
 		public IReadOnlyCollection<garvotorProfileMacro> Macros {
 			get {
@@ -89,7 +89,7 @@ namespace pririVan
 			}
 		}
 		public IReadOnlyCollection<Guid> LayerIDs {
-			get => this.GuidsByAllocationType(AllocationType.Layer);
+			get => this.GuidsByAllocationType(AllocationType.Layerdefinition);
 		}
 		public IReadOnlyCollection<garvotor_interface_oberbauten3D_oberbau> Layers {
 			get {
@@ -215,15 +215,15 @@ namespace pririVan
 
 		public void EditMacros(List<Guid> macroIds)
 		{
-			this.EditIds(macroIds, AllocationType.Macro);
+			this.EditIds(macroIds, AllocationType.Bauteilmakros);
 		}
 		public void EditLayers(List<Guid> layerIds)
 		{
-			this.EditIds(layerIds, AllocationType.Layer);
+			this.EditIds(layerIds, AllocationType.Layerdefinition);
 		}
 		public void EditSupplyPipeTypes(List<Guid> supplyPipeTypeIds)
 		{
-			this.EditIds(supplyPipeTypeIds, AllocationType.SupplyPipe);
+			this.EditIds(supplyPipeTypeIds, AllocationType.Leitungstyp);
 		}
 		public void EditIds(IList<Guid> newIds, AllocationType type)
 		{

@@ -316,7 +316,7 @@ namespace talreVio
                 DirectoryInfo di = Directory.CreateDirectory(this.LocalPath);
             }
 
-            String resultPath = OpenSelectData(garvotor_definition_DataProcessingMode.READ);
+            String resultPath = OpenSelectData(garvotor_definition_DataProcessingMode.Laden);
             if (resultPath != string.Empty)
             {
                 if (Path.GetExtension(resultPath) == FILE_EXTENSION)
@@ -365,7 +365,7 @@ namespace talreVio
             String resultPath = "";
             if (selectNewPath)
             {
-                resultPath = OpenSelectData(garvotor_definition_DataProcessingMode.WRITE);
+                resultPath = OpenSelectData(garvotor_definition_DataProcessingMode.Speichern);
             }
             else
             {
@@ -403,7 +403,7 @@ namespace talreVio
             {
                 DirectoryInfo di = Directory.CreateDirectory(this.ConfigPath);
             }
-            String resultPath = OpenSelectData(garvotor_definition_DataProcessingMode.IMPORT);
+            String resultPath = OpenSelectData(garvotor_definition_DataProcessingMode.Import);
             if (resultPath != string.Empty)
             {
                 if (Path.GetExtension(resultPath) == FILE_EXTENSION)
@@ -436,7 +436,7 @@ namespace talreVio
             {
                 Directory.CreateDirectory(this.ConfigPath);
             }
-            string resultPath = OpenSelectData(garvotor_definition_DataProcessingMode.EXPORT);
+            string resultPath = OpenSelectData(garvotor_definition_DataProcessingMode.Export);
             if (resultPath != string.Empty)
             {
                 // Renames the current legend after the export file. OldLegend and IsLegendSaved
@@ -558,7 +558,7 @@ namespace talreVio
                 if (CurrentData.OldLegend == null)
                 {
                     // Neue Legende die noch nicht gespeichert wurde.
-                    if (fenreNo.Message.ShowMessageBoxYesNo("Legende wurde bearbeitet aber noch nicht gespeichert!\nAktuelle Legende speichern?", "Speichern", IconTypes.QUESTION) == fenreNo.Message.DialogResult.YES)
+                    if (fenreNo.Message.ShowMessageBoxYesNo("Legende wurde bearbeitet aber noch nicht gespeichert!\nAktuelle Legende speichern?", "Speichern", IconTypes.Frage) == fenreNo.Message.DialogResult.Yes)
                     {
                         this.SaveLegend();
                         return true;

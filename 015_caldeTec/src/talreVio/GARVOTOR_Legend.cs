@@ -14,7 +14,7 @@ namespace talreVio
 {
     public class GARVOTOR_Legend : GARVOTOR_LegendBase
     {
-        public isl_interface_cadDataModelContainerBase ModelContainer = InterfaceModuleCAD.Instance.IF_CreateContainerSimple();
+        public isl_interface_cadDataModelContainerBase ModelContainer = (isl_interface_cadDataModelContainerBase)InterfaceModuleCAD.Instance.IF_CreateContainerSimple();
         private GARVOTOR_LegendText _captionObj;
         private double _width;
         private int _columnCount;

@@ -39,7 +39,7 @@ namespace talreVio
 
 		public override string GetText()
 		{
-			if (_textType == Styletext.StyleName)
+			if (_textType == Styletext.Stilname)
 			{
 				// Throws when the style is not a surface style, because AreaStyle is then null.
 				return AreaStyle.ToString();
@@ -63,7 +63,7 @@ namespace talreVio
 			}
 
 			Brush brush; 
-			if (area.Art == FlaecheFuellung.Farbfuellung)
+			if (area.Art == FlaecheFuellung.Farbe)
 			{
 				brush = new SolidBrush(area.Flaechenfarbe);
 			}

@@ -39,7 +39,7 @@ namespace talreVio
 
 		public override string GetText()
 		{
-			if (_textType == Styletext.StyleName)
+			if (_textType == Styletext.Stilname)
 			{
 				return LineStyle.ToString();
 			}

@@ -46,7 +46,7 @@ namespace talreVio
 
 		public override string GetText()
 		{
-			if (_textType == Styletext.StyleName)
+			if (_textType == Styletext.Stilname)
 			{
 				return PointStyle.ToString();
 			}
@@ -127,7 +127,7 @@ namespace talreVio
 					// model so it can be drawn.
 					if(_symbolReference.InternalCadReference.IF_GetParentContainer() == null)
 					{
-						_symbolReference.InternalCadReference.IF_SetParentContainer(_parentLegend.GetSimpleModel());
+						_symbolReference.InternalCadReference.IF_SetParentContainer((isl_interface_cadDataModelContainerBase)_parentLegend.GetSimpleModel());
 					}
 				}
 				_symbolReference.drawObject(GL);

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Collections.Generic;
 using System.Reflection;
 using System.Linq.Expressions;
-using Fachkonzept;
 using caldero;
 
 namespace talreVio

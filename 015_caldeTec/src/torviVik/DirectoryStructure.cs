@@ -1,10 +1,7 @@
-using DevExpress.XtraTreeList.Internal;
-using DirectoryStructure.Data;
 using talneRa;
 using solsaBex;
 using caldero;
 using fennoNor;
-using garvotor_templateConstructor;
 using System;
 using System.Collections.Generic;
 using System.IO;

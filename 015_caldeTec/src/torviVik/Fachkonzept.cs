@@ -7,26 +7,20 @@ using System.Windows.Forms;
 using zendaZa;
 using talneRa;
 using solsaBex;
-using solsaBex.garvotor_interface_oberbauten3D_Colors;
-using solsaBex.garvotor_interface_oberbauten3D_Definition;
+using static solsaBex.garvotor_interface_oberbauten3D_Definition;
 using solvino;
 using solvino.zalroRia;
 using lorlaZa;
 using sytaTec;
 using gardeZo;
 using veltaNia;
-using veltaNia.APFormController;
 using caldero;
-using garvotor_systembasics.Logging;
 using zalroRia;
 using fenreNo;
-using garvotor_uiElements;
 using selneVo;
 using callator;
-using garvotor_StructureServiceApi;
 using ObreDex;
 using MelreRen;
-using garvotor_versionControlling;
 using caltaBex;
 
 namespace torviVik
@@ -375,7 +369,7 @@ namespace torviVik
 
         public bool CheckSurfacePosition(PositionStufe position)
         {
-            if (position.Einheit._GARVOTOR_Einheit != Einheiten.Einheit.Quadratmeter)
+            if (position.Einheit._GARVOTOR_Einheit != Einheiten.Einheit.m2)
             {
                 return false;
             }
@@ -384,7 +378,7 @@ namespace torviVik
 
         public bool CheckVolumePosition(PositionStufe position)
         {
-            if (position.Einheit._GARVOTOR_Einheit != Einheiten.Einheit.Kubikmeter && position.Einheit._GARVOTOR_Einheit != Einheiten.Einheit.Tonne)
+            if (position.Einheit._GARVOTOR_Einheit != Einheiten.Einheit.m3 && position.Einheit._GARVOTOR_Einheit != Einheiten.Einheit.t)
             {
                 return false;
             }
@@ -393,7 +387,7 @@ namespace torviVik
 
         public bool CheckLengthPosition(PositionStufe position)
         {
-            if (position.Einheit._GARVOTOR_Einheit != Einheiten.Einheit.Meter)
+            if (position.Einheit._GARVOTOR_Einheit != Einheiten.Einheit.m)
             {
                 return false;
             }
@@ -402,7 +396,7 @@ namespace torviVik
 
         public bool CheckPiecePosition(PositionStufe position)
         {
-            if (position.Einheit._GARVOTOR_Einheit != Einheiten.Einheit.Stueck)
+            if (position.Einheit._GARVOTOR_Einheit != Einheiten.Einheit.Stck)
             {
                 return false;
             }
@@ -430,19 +424,19 @@ namespace torviVik
         /// </summary>
         public bool CheckPositionType(GARVOTOR_Oberbau oberbau, PositionStufe position, IWin32Window owner, out GARVOTOR_PositionList.Typ positionTyp)
         {
-            if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.Kubikmeter)
+            if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.m3)
             {
                 positionTyp = GARVOTOR_PositionList.Typ.Volumen;
             }
-            else if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.Tonne)
+            else if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.t)
             {
                 return ShowTonnenpositionszuordnung(position, owner, out positionTyp);
             }
-            else if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.Quadratmeter)
+            else if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.m2)
             {
                 return ShowFlaechenpositionszuordnung(position.ValueOZ, oberbau.Sparte, owner, out positionTyp);
             }
-            else if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.Meter)
+            else if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.m)
             {
                 if (oberbau.InternalType == HB_ObjectType.Rinne_HB || oberbau.InternalType == HB_ObjectType.Rohr_HB)
                 {
@@ -453,7 +447,7 @@ namespace torviVik
                     positionTyp = GARVOTOR_PositionList.Typ.Formel;
                 }
             }
-            else if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.Stueck)
+            else if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.Stck)
             {
                 if (oberbau.InternalType == HB_ObjectType.Rinne_HB || oberbau.InternalType == HB_ObjectType.Rohr_HB)
                 {
@@ -478,7 +472,7 @@ namespace torviVik
         /// </summary>
         public bool CheckPositionType(GARVOTOR_ExternalSchicht externalSchicht, PositionStufe position, IWin32Window owner, out GARVOTOR_PositionList.Typ positionTyp)
         {
-            if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.Kubikmeter)
+            if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.m3)
             {
                 if (externalSchicht._Construction != SchichtConstruction.Variabel)
                 {
@@ -487,7 +481,7 @@ namespace torviVik
                 }
             }
 
-            if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.Tonne)
+            if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.t)
             {
                 if (externalSchicht._Construction != SchichtConstruction.Variabel)
                 {
@@ -495,7 +489,7 @@ namespace torviVik
                 }
             }
 
-            if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.Quadratmeter
+            if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.m2
                 && externalSchicht._Construction != SchichtConstruction.Variabel)
             {
                 Sparte sparte = Sparte.Keine;
@@ -506,7 +500,7 @@ namespace torviVik
                 return ShowFlaechenpositionszuordnung(position.ValueOZ, sparte, owner, out positionTyp);
             }
 
-            if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.Quadratmeter)
+            if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.m2)
             {
                 if (externalSchicht._Construction == SchichtConstruction.Variabel)
                 {
@@ -515,7 +509,7 @@ namespace torviVik
                 }
             }
 
-            if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.Meter)
+            if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.m)
             {
                 if (externalSchicht._ObjectType == HB_ObjectType.Rinne_HB
                     || externalSchicht._ObjectType == HB_ObjectType.Rohr_HB)
@@ -525,7 +519,7 @@ namespace torviVik
                 }
             }
 
-            if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.Stueck)
+            if (position.Einheit._GARVOTOR_Einheit == Einheiten.Einheit.Stck)
             {
                 if (externalSchicht._ObjectType == HB_ObjectType.Rinne_HB
                     || externalSchicht._ObjectType == HB_ObjectType.Rohr_HB
@@ -647,7 +641,7 @@ namespace torviVik
                 }
                 else
                 {
-                    if (garvotorMessageBox.ShowMessage("Die Bauteiltypverknüpfungen sind nicht in Ordnung weil die Bauteiltypen nicht in der Datenbank vorhanden sind. Sollen die Bauteiltypen nun aktualisiert werden?", "Frage", new[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, IconTypes.Question) == System.Windows.Forms.DialogResult.Yes)
+                    if (garvotorMessageBox.ShowMessage("Die Bauteiltypverknüpfungen sind nicht in Ordnung weil die Bauteiltypen nicht in der Datenbank vorhanden sind. Sollen die Bauteiltypen nun aktualisiert werden?", "Frage", new[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, IconTypes.Frage) == System.Windows.Forms.DialogResult.Yes)
                     {
                         InterfaceProjectManagement.Instance.IF_ManageComponentTypes();
                     }
@@ -723,7 +717,7 @@ namespace torviVik
                     }
                     else
                     {
-                        if (garvotorMessageBox.ShowMessage("Die Materialverknüpfungen sind nicht in Ordnung weil die Materials nicht in der Datenbank vorhanden sind. Sollen die Materialien nun importiert werden?", "Frage", new[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, IconTypes.Question) == System.Windows.Forms.DialogResult.Yes)
+                        if (garvotorMessageBox.ShowMessage("Die Materialverknüpfungen sind nicht in Ordnung weil die Materials nicht in der Datenbank vorhanden sind. Sollen die Materialien nun importiert werden?", "Frage", new[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, IconTypes.Frage) == System.Windows.Forms.DialogResult.Yes)
                         {
                             ImExportTool_Material importMaterials = new ImExportTool_Material();
                             bool result = importMaterials.LoadData();
@@ -1050,7 +1044,7 @@ namespace torviVik
                     + "\n\nBei 'Ja'    vorhandene Daten werden überschrieben."
                     + "\nBeim 'Nein'   vorhandene Daten werden nicht überschrieben."
                     + "\nBei 'Abbrechen' wird der Import abgebrochen",
-                    "Warnung", new[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No, System.Windows.Forms.DialogResult.Cancel }, IconTypes.Question);
+                    "Warnung", new[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No, System.Windows.Forms.DialogResult.Cancel }, IconTypes.Frage);
 
                     if (result == System.Windows.Forms.DialogResult.Yes)
                     {
@@ -1371,7 +1365,7 @@ namespace torviVik
                     // The static flag is cleared before each read, so after the read it tells only
                     // whether this file needed conversion.
                     GARVOTOR_Schicht.FlagHasConversionData = false;
-                    if (SerializationTool.CheckFileVersionValid(filePath, ref oldVersion))
+                    if (SerializationTool.CheckFileVersionValid(filePath, out oldVersion))
                     {
                         GARVOTOR_Oberbau temp = new GARVOTOR_Oberbau();
                         if (serTool.ReadFromFile(temp, filePath, false, false))
@@ -1420,7 +1414,7 @@ namespace torviVik
                 {
                     messg = counter.ToString() + " L3D-Dateien sind korrupt.";
                 }
-                garvotorMessageBox.ShowMessage(messg, "Warnung", new[] { System.Windows.Forms.DialogResult.OK }, IconTypes.Question);
+                garvotorMessageBox.ShowMessage(messg, "Warnung", new[] { System.Windows.Forms.DialogResult.OK }, IconTypes.Frage);
             }
             return returnValue;
         }

@@ -1,23 +1,17 @@
 using callator;
 using solsaBex;
 using solvino;
-using garvotor_generellerUnterbau;
 using sytaTec;
-using garvotor_projectManagement;
 using caltaBex;
-using garvotor_projectmanagementModel;
 using selneVo;
 using caldero;
 using ObreDex;
-using garvotor_Table;
-using torviVik_Surface;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using Newtonsoft.Json;
 using static solsaBex.garvotor_interface_oberbauten3D_Definition;
-using static garvotor_Table.GARVOTORTable;
 
 namespace torviVik
 {
@@ -109,12 +103,12 @@ namespace torviVik
 
         public void ShowDialog(List<HB_ObjectType> typeList)
         {
-            xfrmOberbauten3D._Instance.SetTypeList(typeList);
-            var result = xfrmOberbauten3D._Instance.ShowDialog();
+            norsaNo.xfrmOberbauten3D._Instance.SetTypeList(typeList);
+            var result = norsaNo.xfrmOberbauten3D._Instance.ShowDialog();
         }
         public void CreateModuleConnection()
         {
-            Fachkonzept._Instance = new torviVik_Surface.ModuleConnection();
+            Fachkonzept._Instance = new norsaNo.ModuleConnection();
         }
 
         /// <summary>
@@ -500,7 +494,7 @@ namespace torviVik
         /// </summary>
         public garvotor_interface_oberbauten3D_externalSchicht IF_CreateExternalVirtualRohbauLayer(string name, HB_ObjectType type)
         {
-            return this.IF_CreateExternalRohbauLayer(name, 1, 1, type, false, SchichtConstruction.VIRTUAL);
+            return this.IF_CreateExternalRohbauLayer(name, 1, 1, type, false, SchichtConstruction.Virtual);
         }
 
         /// <summary>

@@ -1,21 +1,18 @@
 using DevExpress.XtraBars.Helpers;
 using DevExpress.XtraEditors.Filtering;
-using garvotor_o3d;
 using torviVik;
 using zendaZa;
 using callator;
+using geomType = callator.geomType;
 using solsaBex;
 using solvino.zalroRia;
 using sytaTec;
 using selneVo;
 using telsaLor;
 using caldero;
-using garvotor_StartUp.BaseGUI;
 using fennoNor;
-using fennoNor.Generic;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_Extensions.Generic;
-using garvotor_UIBase.NavigationBase;
 using ObreDex;
 using System;
 using System.Collections.Generic;
@@ -951,7 +948,7 @@ namespace torviVik
                 this.positionListGroup = (GARVOTOR_PositionListGroup)cb.AddObject(this.positionListGroup);
             }
 
-            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Deserialize)
+            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
             {
                 // This runs only while loading files older than version 12. It compares the local
                 // variables left and right against 26.57, the rounded 1:2 slope angle, and
@@ -1184,9 +1181,9 @@ namespace torviVik
             // Lists after the failing one stay empty, and the failing list may be partly filled.
             // Length and piece positions are never included.
             if (!fillposList(layerdef._PositionListGroup._PositionList_Volumen, layerdef._Dicke, ref volumeposlist, geomType.Volume)) return false;
-            if (!fillposList(layerdef._PositionListGroup._PositionList_Oberflaeche, layerdef._Dicke, ref upperareaposlist, geomType.area)) return false;
-            if (!fillposList(layerdef._PositionListGroup._PositionList_Unterseite, layerdef._Dicke, ref lowerareaposlist, geomType.AreaUnderside)) return false;
-            if (!fillposList(layerdef._PositionListGroup._PositionList_MittlereFlaeche, layerdef._Dicke, ref averageareaposlist, geomType.averageArea)) return false;
+            if (!fillposList(layerdef._PositionListGroup._PositionList_Oberflaeche, layerdef._Dicke, ref upperareaposlist, geomType.TopArea)) return false;
+            if (!fillposList(layerdef._PositionListGroup._PositionList_Unterseite, layerdef._Dicke, ref lowerareaposlist, geomType.BaseArea)) return false;
+            if (!fillposList(layerdef._PositionListGroup._PositionList_MittlereFlaeche, layerdef._Dicke, ref averageareaposlist, geomType.AverageArea)) return false;
 
             return true;
         }

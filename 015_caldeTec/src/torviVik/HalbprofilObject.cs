@@ -1,4 +1,3 @@
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using torvaRel;
 using talneRa;
 using solsaBex;

@@ -1,20 +1,14 @@
-using garvotor_CadInterface;
 using callator;
 using solsaBex;
-using garvotor_decom25;
 using solvino;
 using selneVo;
 using caldero;
 using fennoNor;
-using Oberbauten3D;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using static solsaBex.garvotor_interface_oberbauten3D_Definition;
-using Schotterbett = torviVik.Schotter.Schotterbett;
-using Feste_Fahrbahn = torviVik.Schotter.Feste_Fahrbahn;
-using Schotteroberbau = torviVik.Schotter.Schotteroberbau;
 using SingleFormula = callator.UserDefinedFormulaContainer.SingleFormula;
 using System.ComponentModel;
 
@@ -234,7 +228,7 @@ namespace torviVik
                 // Each key is used as a file name below path, so keys must be valid file names.
                 // The write result is not checked, and the dictionary is cleared even when a write
                 // fails.
-                string newFile = item.Key + OBERBAU_NODE_FILE_EXTENSION;
+                string newFile = item.Key + Fachkonzept.FILE_EXTENSION;
                 bool success = serTool.WriteToFile(item.Value, System.IO.Path.Combine(path, newFile));
             }
             _replaceCopyDict.Clear();
@@ -363,37 +357,37 @@ namespace torviVik
                     // Each type's object id carries a fixed suffix from _HB_0 to _HB_4; these must
                     // stay distinct and stable for the object definitions to be found again.
                     od1 = md1.DefineObjectByName(objectname, modulename + "_HB_0", typeof(string));
-                    od1.DefinePropertyDouble(UserDefinedFormulaVariable.vbL.GetDescription());
-                    od1.DefinePropertyDouble(UserDefinedFormulaVariable.B.GetDescription());
-                    od1.DefinePropertyDouble(UserDefinedFormulaVariable.D.GetDescription());
-                    od1.DefinePropertyDouble(UserDefinedFormulaVariable.A.GetDescription());
-                    od1.DefinePropertyDouble(UserDefinedFormulaVariable.V.GetDescription());
+                    od1.DefinePropertyDouble(UserDefinedFormulaVariable.Laenge.GetDescription());
+                    od1.DefinePropertyDouble(UserDefinedFormulaVariable.Breite.GetDescription());
+                    od1.DefinePropertyDouble(UserDefinedFormulaVariable.Dicke.GetDescription());
+                    od1.DefinePropertyDouble(UserDefinedFormulaVariable.Flaeche.GetDescription());
+                    od1.DefinePropertyDouble(UserDefinedFormulaVariable.Volumen.GetDescription());
                     break;
                 case HB_ObjectType.Feste_Fahrbahn:
                     objectname = HB_ObjectType.Feste_Fahrbahn.GetDescription();
                     PropertyDataManager.ModuleDefinition.ObjectDefinition od2 = md1.DefineObjectByName(objectname, modulename + "_HB_1", typeof(string));
-                    od2.DefinePropertyDouble(UserDefinedFormulaVariable.D.GetDescription());
-                    od2.DefinePropertyDouble(UserDefinedFormulaVariable.A.GetDescription());
+                    od2.DefinePropertyDouble(UserDefinedFormulaVariable.Dicke.GetDescription());
+                    od2.DefinePropertyDouble(UserDefinedFormulaVariable.Flaeche.GetDescription());
                     break;
                 case HB_ObjectType.Schotteroberbau:
                     objectname = HB_ObjectType.Schotteroberbau.GetDescription();
                     PropertyDataManager.ModuleDefinition.ObjectDefinition od3 = md1.DefineObjectByName(objectname, modulename + "_HB_2", typeof(string));
-                    od3.DefinePropertyDouble(UserDefinedFormulaVariable.D.GetDescription());
-                    od3.DefinePropertyDouble(UserDefinedFormulaVariable.A.GetDescription());
+                    od3.DefinePropertyDouble(UserDefinedFormulaVariable.Dicke.GetDescription());
+                    od3.DefinePropertyDouble(UserDefinedFormulaVariable.Flaeche.GetDescription());
                     break;
                 case HB_ObjectType.Trapez:
                     objectname = HB_ObjectType.Trapez.GetDescription();
                     PropertyDataManager.ModuleDefinition.ObjectDefinition od4 = md1.DefineObjectByName(objectname, modulename + "_HB_3", typeof(string));
-                    od4.DefinePropertyDouble(UserDefinedFormulaVariable.vbL.GetDescription());
-                    od4.DefinePropertyDouble(UserDefinedFormulaVariable.B.GetDescription());
-                    od4.DefinePropertyDouble(UserDefinedFormulaVariable.D.GetDescription());
-                    od4.DefinePropertyDouble(UserDefinedFormulaVariable.A.GetDescription());
+                    od4.DefinePropertyDouble(UserDefinedFormulaVariable.Laenge.GetDescription());
+                    od4.DefinePropertyDouble(UserDefinedFormulaVariable.Breite.GetDescription());
+                    od4.DefinePropertyDouble(UserDefinedFormulaVariable.Dicke.GetDescription());
+                    od4.DefinePropertyDouble(UserDefinedFormulaVariable.Flaeche.GetDescription());
                     break;
                 case HB_ObjectType.Standard:
                     objectname = HB_ObjectType.Standard.GetDescription();
                     PropertyDataManager.ModuleDefinition.ObjectDefinition od5 = md1.DefineObjectByName(objectname, modulename + "_HB_4", typeof(string));
-                    od5.DefinePropertyDouble(UserDefinedFormulaVariable.D.GetDescription());
-                    od5.DefinePropertyDouble(UserDefinedFormulaVariable.A.GetDescription());
+                    od5.DefinePropertyDouble(UserDefinedFormulaVariable.Dicke.GetDescription());
+                    od5.DefinePropertyDouble(UserDefinedFormulaVariable.Flaeche.GetDescription());
                     break;
                 // Types without a case get no object definition; returning false here keeps the
                 // value lookups below from indexing an object name that was never defined.
@@ -405,34 +399,34 @@ namespace torviVik
             double dw = 0.0f;
             string key = string.Empty;
 
-            key = UserDefinedFormulaVariable.vbL.GetDescription();
+            key = UserDefinedFormulaVariable.Laenge.GetDescription();
             // Every key is read from propertylist, so the list must be non-null and hold a
             // SingleFormula under each of the five names, even for types that define fewer
             // properties; the null default fails here. A value that does not parse leaves dw at 0,
             // and the parse results are not consulted.
             bool garvotorB = Double.TryParse((propertylist.GetByName(key) as SingleFormula).Value, out dw);
             // Only properties defined in the switch above are set, so Feste_Fahrbahn,
-            // Schotteroberbau and Standard receive only D and A, and Trapez receives vbL, B, D and
-            // A.
+            // Schotteroberbau and Standard receive only Dicke and Flaeche, and Trapez receives Laenge, Breite, Dicke and
+            // Flaeche.
             if (propertyManager.ListOfModules[modulename].ListOfObjects[objectname].PropertyDefinitionList.GetByName(key) != null)
                 propertyManager.ListOfModules[modulename].ListOfObjects[objectname].PropertyDefinitionList.SetProperty(key, dw, "");
 
-            key = UserDefinedFormulaVariable.B.GetDescription();
+            key = UserDefinedFormulaVariable.Breite.GetDescription();
             Double.TryParse((propertylist.GetByName(key) as SingleFormula).Value, out dw);
             if (propertyManager.ListOfModules[modulename].ListOfObjects[objectname].PropertyDefinitionList.GetByName(key) != null)
                 propertyManager.ListOfModules[modulename].ListOfObjects[objectname].PropertyDefinitionList.SetProperty(key, dw, "");
 
-            key = UserDefinedFormulaVariable.D.GetDescription();
+            key = UserDefinedFormulaVariable.Dicke.GetDescription();
             bool garvotorD = Double.TryParse((propertylist.GetByName(key) as SingleFormula).Value, out dw);
             if (propertyManager.ListOfModules[modulename].ListOfObjects[objectname].PropertyDefinitionList.GetByName(key) != null)
                 propertyManager.ListOfModules[modulename].ListOfObjects[objectname].PropertyDefinitionList.SetProperty(key, dw, "");
 
-            key = UserDefinedFormulaVariable.A.GetDescription();
+            key = UserDefinedFormulaVariable.Flaeche.GetDescription();
             bool garvotorA = Double.TryParse((propertylist.GetByName(key) as SingleFormula).Value, out dw);
             if (propertyManager.ListOfModules[modulename].ListOfObjects[objectname].PropertyDefinitionList.GetByName(key) != null)
                 propertyManager.ListOfModules[modulename].ListOfObjects[objectname].PropertyDefinitionList.SetProperty(key, dw, "");
 
-            key = UserDefinedFormulaVariable.V.GetDescription();
+            key = UserDefinedFormulaVariable.Volumen.GetDescription();
             bool garvotorV = Double.TryParse((propertylist.GetByName(key) as SingleFormula).Value, out dw);
             if (propertyManager.ListOfModules[modulename].ListOfObjects[objectname].PropertyDefinitionList.GetByName(key) != null)
                 propertyManager.ListOfModules[modulename].ListOfObjects[objectname].PropertyDefinitionList.SetProperty(key, dw, "");
@@ -448,7 +442,7 @@ namespace torviVik
             PropertyList pl = new PropertyList();
             SingleFormula formula = new SingleFormula();
 
-            formula.Name = UserDefinedFormulaVariable.vbL.GetDescription();
+            formula.Name = UserDefinedFormulaVariable.Laenge.GetDescription();
             // Values are formatted with the current culture, so 1.5 may become "1,5"; reading them
             // back with Double.TryParse works only under the same culture.
             formula.Value = length.ToString();
@@ -457,22 +451,22 @@ namespace torviVik
             // A new SingleFormula is created for each entry; reusing the first instance would put
             // the same object into the list five times.
             formula = new SingleFormula();
-            formula.Name = UserDefinedFormulaVariable.B.GetDescription();
+            formula.Name = UserDefinedFormulaVariable.Breite.GetDescription();
             formula.Value = width.ToString();
             bool blVerB = pl.ListOfProperties.Add(formula);
 
             formula = new SingleFormula();
-            formula.Name = UserDefinedFormulaVariable.D.GetDescription();
+            formula.Name = UserDefinedFormulaVariable.Dicke.GetDescription();
             formula.Value = thickness.ToString();
             bool blVerD = pl.ListOfProperties.Add(formula);
 
             formula = new SingleFormula();
-            formula.Name = UserDefinedFormulaVariable.A.GetDescription();
+            formula.Name = UserDefinedFormulaVariable.Flaeche.GetDescription();
             formula.Value = area.ToString();
             bool blVerA = pl.ListOfProperties.Add(formula);
 
             formula = new SingleFormula();
-            formula.Name = UserDefinedFormulaVariable.V.GetDescription();
+            formula.Name = UserDefinedFormulaVariable.Volumen.GetDescription();
             formula.Value = volume.ToString();
             bool blVerV = pl.ListOfProperties.Add(formula);
             return pl;

@@ -1,10 +1,6 @@
 using GeometrieManager;
 using static GeometrieManager.GeoTool;
-using garvotor.Functions.Base;
-using garvotor_cmInternalData.UserInterface;
 using System.Collections.Generic;
-using static garvotor_cmInternalData.UserInterface.cadDataCurveNamedLine;
-using garvotor.solvino.FennoNor.GeometricBasics;
 using lorlaZa;
 using galvoTo;
 
@@ -17,21 +13,21 @@ namespace lorlaVex.FUNCTIONS
     public static class CadModuleFunctionLineCalculation
     {
         /// <summary>
-        /// Any mode other than free keeps only intersections whose MeetPointDef matches exactly; an
+        /// Any mode other than MeetUndefined keeps only intersections whose MeetPointDef matches exactly; an
         /// intersection that fails returns an empty list.
         /// </summary>
-        public static List<GeoPoint> GetCutPoints(GeoCurve line1, GeoCurve line2, GeoTool.MeetPointDef meetDef = GeoTool.MeetPointDef.free)
+        public static List<GeoPoint> GetCutPoints(GeoCurve line1, GeoCurve line2, GeoTool.MeetPointDef meetDef = GeoTool.MeetPointDef.MeetUndefined)
         {
             List<GeoPoint> cutpoints = new List<GeoPoint>();
 
             GeoToolIntersection gisec = new GeoToolIntersection();
             gisec.SetData(line1, line2);
-            gisec.CurrentPerformMode = GeoToolIntersection.PerformMode.auto;
+            gisec.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
             if (gisec.Perform())
             {
                 for (int i = 0; i < gisec.GetCutCount(); i++)
                 {
-                    if (meetDef == MeetPointDef.free)
+                    if (meetDef == MeetPointDef.MeetUndefined)
                     {
                         cutpoints.Add(gisec.GetCutPoint(i));
                     }

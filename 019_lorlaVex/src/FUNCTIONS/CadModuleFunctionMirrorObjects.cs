@@ -3,7 +3,6 @@ using galnono;
 using GeometrieManager;
 using lorlaVex;
 using solsaBex;
-using garvotor_dataContainer;
 using lorlaZa;
 
 namespace lorlaVex.FUNCTIONS
@@ -55,11 +54,11 @@ namespace lorlaVex.FUNCTIONS
           IC.GIC.AddSelectionByType(typeof(solsaBex.InterfacePointBase));
           lorlaZa.InputKind InputKind = IC.GIC.InputCoordAndSelect();
 
-          if (InputKind == InputKind.Coordinate)
+          if (InputKind == InputKind.InputCoord)
           {
             ptP = new GeoPoint(IC.GIC.selectedCoordX, IC.GIC.selectedCoordY);
           }
-          else if (InputKind == InputKind.Object)
+          else if (InputKind == InputKind.InputSelect)
           {
             ptP = (GeoPoint)IC.GIC.SelectedObject;
           }

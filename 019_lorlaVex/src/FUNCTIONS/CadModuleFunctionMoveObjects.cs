@@ -1,7 +1,5 @@
 using System.Linq;
 using caltaBex;
-using caltaBex.Nodes;
-using torvaRel.commands;
 using System.Windows.Forms;
 using lorlaZa;
 using galvoTo;
@@ -38,7 +36,7 @@ namespace lorlaVex.FUNCTIONS
                 if (!tool.SelectObjects(typeof(garvotor_interface_transformable), true)) break;
 
                 // Objekt verschieben/drehen
-                graphicInteractiveTransformation.Instance.SetData(IC.GIC, tool.SelectedObjectList.ToList(), graphicInteractiveTransformation.PerformModeDef.mouseCoordinates);
+                graphicInteractiveTransformation.Instance.SetData(IC.GIC, tool.SelectedObjectList.ToList(), graphicInteractiveTransformation.PerformModeDef.OnlyCoord);
                 IC.DisplayText(Properties.cadMessages.setDestinationPoint);
                 var ok = graphicInteractiveTransformation.Instance.PerformWithBasepointSelection(true);
 

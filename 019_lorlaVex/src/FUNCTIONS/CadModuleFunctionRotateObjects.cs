@@ -1,14 +1,11 @@
 using System.Linq;
 using GeometrieManager;
 using caltaBex;
-using caltaBex.Nodes;
-using torvaRel.commands;
 using System.Windows.Forms;
 using lorlaZa;
 using galvoTo;
 using solsaBex;
 using SkiaSharp;
-using lorlaZa.PanelProvider;
 using mitaZo;
 using galnono;
 

@@ -2,9 +2,7 @@ using GeometrieManager;
 using lorlaVex;
 using lorlaVex.FUNCTIONS;
 using lorlaZa;
-using pelroZa.CadFunctionManagement.FunctionToolClasses;
-using pelroZa.FUNCTIONS;
-using pelroZa.STATICS;
+using lorlaVex.STATICS;
 using System.Collections.Generic;
 
 namespace lorlaVex.FUNCTIONS
@@ -31,7 +29,7 @@ namespace lorlaVex.FUNCTIONS
             // the cursor.
             this.IC.GIC.SetDraggingFunction(CallDraggingMouseMove);
 
-            if (this.IC.GIC.InputCoord(false) == InputKind.MouseLeftDown)
+            if (this.IC.GIC.InputCoord(false) == InputKind.InputCoord)
             {
                 GeoPoint pp = new GeoPoint(this.IC.GIC.SelectedCoordX, this.IC.GIC.SelectedCoordY);
 

@@ -5,11 +5,7 @@ using lorlaVex.STATICS;
 using torvaRel;
 using solsaBex;
 using lorlaZa;
-using pelroZa.CadFunctionManagement.FunctionToolClasses;
-using pelroZa.FUNCTIONS;
-using pelroZa.STATICS;
 using fenreNo;
-using nsCADDataExtensions;
 using System.Collections.Generic;
 
 namespace lorlaVex.FUNCTIONS

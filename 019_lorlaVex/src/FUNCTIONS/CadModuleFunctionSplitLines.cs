@@ -3,8 +3,6 @@ using valtenia;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using garvotor_cmInternalData;
-using garvotor_cmInternalData.UserInterface;
 
 namespace lorlaVex.FUNCTIONS
 {
@@ -42,7 +40,7 @@ namespace lorlaVex.FUNCTIONS
                 // Adds to the existing selection without clearing it, so the first pick stays the
                 // line to split and the next two are the cutting lines; a cancelled pick ends the
                 // loop.
-                if (!tool.SelectObject(typeof(garvotor_cmInternalData.UserInterface.cadDataCurveNamedLineSpecialVersion), false)) break;
+                if (!tool.SelectObject(typeof(cadDataCurveNamedLineSpecialVersion), false)) break;
 
                 // After the third pick the split runs and the selection is reset, so the user can
                 // immediately pick a new set of three lines.
@@ -55,7 +53,7 @@ namespace lorlaVex.FUNCTIONS
                     {
                         // The original is removed before the pieces are added, so the model never
                         // holds both the whole line and its parts.
-                        bool rem = ((garvotor_cmInternalData.UserInterface.cadDataCurveNamedLineSpecialVersion)tool.SelectedObjectList[0]).RemoveObject();
+                        bool rem = ((cadDataCurveNamedLineSpecialVersion)tool.SelectedObjectList[0]).RemoveObject(null);
 
                         foreach (var newline in linelist)
                         {
@@ -81,18 +79,18 @@ namespace lorlaVex.FUNCTIONS
         /// <summary>
         /// Ermittlung der Unterteilung von Linien an Schitteinflüssen
         /// </summary>
-        private List<garvotor_cmInternalData.UserInterface.cadDataCurveNamedLineSpecialVersion> GetSplittedLines(cadModuleInteractiveTool tool)
+        private List<cadDataCurveNamedLineSpecialVersion> GetSplittedLines(cadModuleInteractiveTool tool)
         {
-            var splittedSubLinelist = new List<garvotor_cmInternalData.UserInterface.cadDataCurveNamedLineSpecialVersion>();
+            var splittedSubLinelist = new List<cadDataCurveNamedLineSpecialVersion>();
 
             // Zu unterteilende Linie, alles wird an diese Linie angebunden
-            var line = (garvotor_cmInternalData.UserInterface.cadDataCurveNamedLineSpecialVersion)tool.SelectedObjectList[0];
-            var line1 = (garvotor_cmInternalData.UserInterface.cadDataCurveNamedLineSpecialVersion)tool.SelectedObjectList[1];
-            var line2 = (garvotor_cmInternalData.UserInterface.cadDataCurveNamedLineSpecialVersion)tool.SelectedObjectList[2];
+            var line = (cadDataCurveNamedLineSpecialVersion)tool.SelectedObjectList[0];
+            var line1 = (cadDataCurveNamedLineSpecialVersion)tool.SelectedObjectList[1];
+            var line2 = (cadDataCurveNamedLineSpecialVersion)tool.SelectedObjectList[2];
 
             // Schnittpunkte holen
-            var cutpointList1 = CadModuleFunctionLineCalculation.GetCutPoints(line.InternalLine.CreateArcPolyline3D(5, 0.02, false).Create2DPolyline(), line1.InternalLine.CreateArcPolyline3D(5, 0.02, false).Create2DPolyline(), GeometrieManager.GeoTool.MeetPointDef.free);
-            var cutpointList2 = CadModuleFunctionLineCalculation.GetCutPoints(line.InternalLine.CreateArcPolyline3D(5, 0.02, false).Create2DPolyline(), line2.InternalLine.CreateArcPolyline3D(5, 0.02, false).Create2DPolyline(), GeometrieManager.GeoTool.MeetPointDef.free);
+            var cutpointList1 = CadModuleFunctionLineCalculation.GetCutPoints(line.InternalLine.CreateArcPolyline3D(5, 0.02, false).Create2DPolyline(), line1.InternalLine.CreateArcPolyline3D(5, 0.02, false).Create2DPolyline(), GeometrieManager.GeoTool.MeetPointDef.MeetUndefined);
+            var cutpointList2 = CadModuleFunctionLineCalculation.GetCutPoints(line.InternalLine.CreateArcPolyline3D(5, 0.02, false).Create2DPolyline(), line2.InternalLine.CreateArcPolyline3D(5, 0.02, false).Create2DPolyline(), GeometrieManager.GeoTool.MeetPointDef.MeetUndefined);
 
             // Duplicate hits within 0.00001, such as a crossing exactly on a shared vertex,
             // collapse to one point so that no zero-length piece is produced.
@@ -291,7 +289,7 @@ namespace lorlaVex.FUNCTIONS
 
             GeoTool.SideDef side = default(GeoTool.SideDef);
             double distance = 0;
-            if (ad.GetStationByPoint(point, ref distance, ref side))
+            if (ad.GetStationByPoint(point, out distance, out side))
             {
                 station = distance;
             }
@@ -308,7 +306,7 @@ namespace lorlaVex.FUNCTIONS
             double end = 0;
             dalnoRix.EQPAxisTool.EQPTAxisDef ad = new dalnoRix.EQPAxisTool.EQPTAxisDef();
             line.AddLineDataToAxis(ad);
-            bool exec = ad.GetStationRange(ref station, ref end);
+            bool exec = ad.GetStationRange(out station, out end);
             return end;
         }
 

@@ -2,14 +2,10 @@ using GeometrieManager;
 using lorlaZa;
 using System.Collections.Generic;
 using torvaRel;
-using torvaRel.commands;
 using solsaBex;
-using garvotor_cmInternalData.BasicElement;
-using garvotor_cmInternalData.UserInterface;
 using galnono;
 using valtenia;
 using valtenia.VectorGeometry;
-using garvotor_EQPData.Elements;
 
 namespace lorlaVex.FUNCTIONS
 {

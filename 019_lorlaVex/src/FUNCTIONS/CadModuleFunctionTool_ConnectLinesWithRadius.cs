@@ -6,10 +6,7 @@ using torvaRel;
 using solsaBex;
 using solvino;
 using lorlaZa;
-using pelroZa.FUNCTIONS;
-using pelroZa.STATICS;
 using caltaBex;
-using nsCADDataExtensions;
 using System;
 using System.Collections.Generic;
 
@@ -98,7 +95,7 @@ namespace lorlaVex.FUNCTIONS
         /// </summary>
         private void calculateCutPoint()
         {
-            var cutl = CadModuleFunctionLineCalculation.GetCutPoints(this.Segment1, this.Segment2, GeoTool.MeetPointDef.OnlyOnLine);
+            var cutl = CadModuleFunctionLineCalculation.GetCutPoints(this.Segment1, this.Segment2, GeoTool.MeetPointDef.MeetAbsolute);
             var cut = CadModuleFunctionLineCalculation.GetSoloCutPoints(cutl);
 
             if (cut.Count == 1)
@@ -174,10 +171,10 @@ namespace lorlaVex.FUNCTIONS
             double dist = 0;
             GeoPoint pri1 = new GeoPoint();
 
-            GeoTool.Get().CheckPointOnLineDistance(fullLine1.SP, fullLine1.EP, point, ref pri1, ref dist);
+            GeoTool.Get().CheckPointOnLineDistance(fullLine1.SP, fullLine1.EP, point, ref pri1, out dist);
 
             GeoPoint pri3 = new GeoPoint();
-            var mode1 = GeoTool.Get().CheckPointOnLineDistance(fullLine2.SP, fullLine2.EP, point, ref pri3, ref dist);
+            var mode1 = GeoTool.Get().CheckPointOnLineDistance(fullLine2.SP, fullLine2.EP, point, ref pri3, out dist);
 
             // Each new line starts at whichever end of the full line lies farther from the
             // projected point.
@@ -310,7 +307,7 @@ namespace lorlaVex.FUNCTIONS
                 GeoLine gg1 = new GeoLine(pp1, pp3);
                 GeoLine gg2 = new GeoLine(pp2, pp4);
 
-                var cutl = CadModuleFunctionLineCalculation.GetCutPoints(gg1, gg2, GeoTool.MeetPointDef.Unlimited);
+                var cutl = CadModuleFunctionLineCalculation.GetCutPoints(gg1, gg2, GeoTool.MeetPointDef.MeetUndefined);
                 var cut = CadModuleFunctionLineCalculation.GetSoloCutPoints(cutl);
 
                 // Parallel perpendiculars give no single intersection, so 0 is returned.

@@ -1,5 +1,4 @@
 using jaldavex;
-using fennoNor.ExceptionClasses;
 using solsaBex;
 using lorlaZa;
 
@@ -136,7 +135,7 @@ namespace lorlaVex.FUNCTIONS
                 DesignInteractive.AddSelectionByType(typeof(InterfacePointBase));
             }
 
-            graphicInteractiveTransformation.Instance.SetData(DesignInteractive, ResultSymbolReference, graphicInteractiveTransformation.PerformModeDef.COPY);
+            graphicInteractiveTransformation.Instance.SetData(DesignInteractive, ResultSymbolReference, graphicInteractiveTransformation.PerformModeDef.OnlyCoord);
             graphicInteractiveTransformation.Instance.SetCreationMode();
             bool Result = graphicInteractiveTransformation.Instance.Perform();
             if (Result == false)
@@ -184,7 +183,7 @@ namespace lorlaVex.FUNCTIONS
 
                 // No object is passed here, so this rotation only picks an angle around the
                 // origin.
-                graphicInteractiveRotation.Instance.SetData(DesignInteractive, null, ResultSymbolReference.InternalCoordSystem.Origin);
+                graphicInteractiveRotation.Instance.SetData(DesignInteractive, (galnono.garvotor_interface_transformable)null, ResultSymbolReference.InternalCoordSystem.Origin);
                 DesignInteractive.DisplayText("Optionale Rotation in die 3. Dimension");
                 bool ResultRotation3D = graphicInteractiveRotation.Instance.Perform(false);
                 if (ResultRotation3D == true)

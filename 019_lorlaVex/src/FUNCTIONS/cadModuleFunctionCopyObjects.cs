@@ -5,7 +5,6 @@ using caltaBex;
 using solsaBex;
 using galnono;
 using fenreNo;
-using fennoNor.ExceptionClasses;
 
 namespace lorlaVex.FUNCTIONS
 {
@@ -48,7 +47,7 @@ namespace lorlaVex.FUNCTIONS
                     }
                 }
 
-                graphicInteractiveTransformation.Instance.SetData(this.IC.GIC, _copylist, graphicInteractiveTransformation.PerformModeDef.MOVE);
+                graphicInteractiveTransformation.Instance.SetData(this.IC.GIC, _copylist, graphicInteractiveTransformation.PerformModeDef.OnlyCoord);
                 IC.DisplayText("Kopieren ...");
                 bool ok = graphicInteractiveTransformation.Instance.PerformWithBasepointSelection(false);
 

@@ -1,5 +1,4 @@
 using GeometrieManager;
-using garvotor_cmInternalData.UserInterface;
 using torvaRel;
 using lorlaZa;
 using galvoTo;
@@ -7,10 +6,7 @@ using mitaZo;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using torvaRel.commands;
 using solsaBex;
-using solvino.FennoNor.GeometricBasics;
-using torvaRel.commands.modifyCommands;
 
 namespace lorlaVex.FUNCTIONS
 {
@@ -263,7 +259,7 @@ namespace lorlaVex.FUNCTIONS
                     // mehr als zwei Punkte --> Zweite Selektion von einzelnem Linienteil
                     IC.DisplayText(Properties.cadMessages.setSegmentOf);
                     IC.GIC.SetDraggingFunction(CallDraggingSegmentSelect);
-                    if (IC.GIC.InputCoord() == InputKind.world_position)
+                    if (IC.GIC.InputCoord() == InputKind.InputCoord)
                     {
                         IFGeometricCurveVertex linepa = null;
                         IFGeometricCurveVertex linepe = null;

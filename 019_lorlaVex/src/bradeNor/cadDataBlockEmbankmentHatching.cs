@@ -8,12 +8,8 @@ using solsaBex;
 using lorlaZa;
 using caldero;
 using galnono;
-using cadDataAttributes;
 using dalnoRix;
 using lorlaVex;
-using garvotor_tableDefinition;
-using garvotor_dataClasses;
-using garvotor_constants;
 
 namespace bradeNor
 {
@@ -173,10 +169,10 @@ namespace bradeNor
     /// <param name="grip">The grip data for the point.</param>
     public virtual void GripFunction(lorlaZa.graphicInteractiveGripTool.GripDataObject grip)
     {
-      if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.getGrippoints)
+      if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
       {
         int index = 0;
-        // Grip indices follow vertex order of the hatching line, so calcGrippoints can match them
+        // Grip indices follow vertex order of the hatching line, so ChangeObjectByGrip can match them
         // back through GetVertexIndex.
         foreach (valtenia.VectorGeometry.Point iPoint in hatchingLine.InternalLine.VertexList)
         {
@@ -184,7 +180,7 @@ namespace bradeNor
           ++index;
         }
       }
-      else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.calcGrippoints)
+      else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
       {
         foreach (var iChangedGripPoint in grip.ChangedGrippoints)
         {
@@ -234,7 +230,7 @@ namespace bradeNor
           }
         }
       }
-      else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.calcNewGrippointData)
+      else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.CloseGripFunctionCurrentObject)
       {
         // Hier gibt es nichts umzusetzen
       }
@@ -317,19 +313,19 @@ namespace bradeNor
         }
       }
 
-      // Every second vertex starts a new stroke with moveToFirst, so the list draws as separate
+      // Every second vertex gets a Gap to the next one, so the list draws as separate
       // two-point strokes and not one zigzag.
       bool create = false;
       foreach (var iPoint in hatchingLine.InternalLine.VertexList)
       {
         if (create)
         {
-          iPoint.SegmentType = CommonDataLineVertex.SegmentTypeDef.moveToFirst;
+          iPoint.SegmentType = CommonDataLineVertex.SegmentTypeDef.Gap;
           create = false;
         }
         else
         {
-          iPoint.SegmentType = CommonDataLineVertex.SegmentTypeDef.line;
+          iPoint.SegmentType = CommonDataLineVertex.SegmentTypeDef.Solid;
           create = true;
         }
       }
@@ -354,7 +350,7 @@ namespace bradeNor
       GeometrieManager.GeoTool.SideDef sideOnLine = default(GeometrieManager.GeoTool.SideDef);
       GeoPoint nearestPoint = new GeoPoint();
       int lineIndex = 0, indexLineEP = 0;
-      if (topPolyline.GetClosestSegment(topPoint, ref nearestPoint, ref actDistance, ref leftOffs, ref sideOnLine, ref lineIndex, ref indexLineEP, false))
+      if (topPolyline.GetClosestSegment(topPoint, ref nearestPoint, out actDistance, out leftOffs, out sideOnLine, out lineIndex, out indexLineEP, false))
       {
         // calculate the direction of the line
         GeoPoint spPoint = topPolyline.PL[(int)lineIndex];
@@ -429,7 +425,7 @@ namespace bradeNor
       GeometrieManager.GeoConnectedCurve geoCurve2 = Line2.CreateGeoConnectedCurve();
 
       intersectionTool.SetData(geoCurve1, geoCurve2);
-      intersectionTool.CurrentPerformMode = GeometrieManager.GeoToolIntersection.PerformMode.nearestOnLine;
+      intersectionTool.CurrentPerformMode = GeometrieManager.GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
 
       if (intersectionTool.Perform())
       {
@@ -447,7 +443,7 @@ namespace bradeNor
         ChangeLength(ref polyline2, 999999999.0, 999999999.0);
 
         intersectionTool.SetData(polyline1, polyline2);
-        intersectionTool.CurrentPerformMode = GeometrieManager.GeoToolIntersection.PerformMode.nearestOnLine;
+        intersectionTool.CurrentPerformMode = GeometrieManager.GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
 
         if (intersectionTool.Perform())
         {
@@ -563,7 +559,7 @@ namespace bradeNor
       dalnoRix.EQPAxisTool.EQPTAxisDef axisData = new EQPAxisTool.EQPTAxisDef();
       line.AddLineDataToAxis(axisData);
       double returnStation = 0.0;
-      axisData.GetStationByPoint(actPoint, ref returnStation, ref sideOnAxis);
+      axisData.GetStationByPoint(actPoint, out returnStation, out sideOnAxis);
 
       return returnStation;
     } 

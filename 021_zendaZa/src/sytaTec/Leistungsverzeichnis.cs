@@ -34,7 +34,9 @@ namespace sytaTec
 				{
 					Gruppenstufe,
 					Position,
-					Index
+					Index,
+					BidderName,
+					ItemizedElement
 				}
 
 				public GAEBStep()
@@ -627,7 +629,8 @@ namespace sytaTec
 			[Description("Freie Definition")]
 			frei,
 			[Description("Ö-Norm-LV")]
-			ON_XML
+			ON_XML,
+			AVA_HAENDLER
 		}
 
 		[TypeConverter(typeof(SelroRo))]

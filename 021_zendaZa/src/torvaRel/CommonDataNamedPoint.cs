@@ -396,10 +396,9 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
             if (this.LoadedStateResponsibility) 
             {
                 this.loadedState = caldero.SerializationTool.GetBytes(this);
-                // GetBytes serializes this point through the tool, and the callback's tool is then
-                // set to saving mode; moving this line before GetBytes or dropping it changes what
-                // mode the rest of the load continues in.
-                cb.CurrentTool.CurrentMode = caldero.SerializationTool.SerializationModeDef.SerializationModeWrite;
+                // GetBytes writes the point through a tool of its own; the callback's tool stays
+                // in reading mode so that the rest of the load goes on reading.
+                cb.CurrentTool.CurrentMode = caldero.SerializationTool.SerializationModeDef.SerializationModeRead;
             }
         }
     }

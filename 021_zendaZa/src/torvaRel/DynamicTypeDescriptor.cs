@@ -15,8 +15,14 @@ namespace torvaRel
 
         public DynamicTypeDescriptor(Type type) : base(TypeDescriptor.GetProvider(type).GetTypeDescriptor(type))
         {
+            Type = type;
             _properties = TypeDescriptor.GetProperties(type).Cast<PropertyDescriptor>().ToList();
         }
+
+        /// <summary>
+        /// The type whose properties are described.
+        /// </summary>
+        public Type Type { get; }
 
         /// <summary>
         /// The object whose values are shown.

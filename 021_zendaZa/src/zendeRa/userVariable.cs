@@ -10,7 +10,7 @@ namespace zendeRa
     {
         #region variablen
 
-        public enum variableTyp { Auftritt_Bord, Auftritt_Absenker, sonstige};
+        public enum variableTyp { Auftritt_Bord, Auftritt_Absenker, sonstige, Feldtyp};
         private const int serializationVersion = 2;
         private string name;
         private double value = 0;

@@ -605,6 +605,22 @@ namespace ObreDex
       }
 
 
+      /// <summary>
+      /// As addNewPointStyle(pointCode, out isCreated, styleName); a newly created style also gets
+      /// the colour and the diameters.
+      /// </summary>
+      public GARVOTORStylePoint addNewPointStyle(Color pointColor, double diameter, double diameterPixel, string pointCode, ref bool isCreated, string styleName)
+      {
+         GARVOTORStylePoint pointStyle = addNewPointStyle(pointCode, out isCreated, styleName);
+         if (isCreated)
+         {
+            pointStyle.Punktfarbe = pointColor;
+            pointStyle.Durchmesser = diameter;
+            pointStyle.DurchmesserPixel = diameterPixel;
+         }
+         return pointStyle;
+      }
+
       public bool deletePointStyle(GARVOTORStyle pointStyle)
       {
          GARVOTORStylePoint style = pointStyle as GARVOTORStylePoint;

@@ -56,6 +56,11 @@ namespace WelvaNix
     ///Lokales Koordinatensystem
     /// </summary>
     [Description("Lokales System")]
-    Lokales_System
+    Lokales_System,
+    /// <summary>
+    /// Gauß-Krüger- und UTM-System (Kartenansicht zeigt beide)
+    /// </summary>
+    [Description("Gauß-Krüger- und UTM-System")]
+    BOTH
   }
 }

@@ -31,7 +31,23 @@ namespace solsaBex
             Fenster = 7,
             Tür = 8,
             Durchbruch = 9,
-            Tiefbau = 10
+            Tiefbau = 10,
+            // Members named by 015 (caldeTec); appended, so saved values keep their meaning.
+            ExternSchicht = 11,
+            Feste_Fahrbahn = 12,
+            GleisPlanumOK = 13,
+            Hochbau = 14,
+            OBERBAU = 15,
+            Oberbau_Linie = 16,
+            PAVEMENT = 17,
+            ROHBAUP = 18,
+            Rinne_HB = 19,
+            Rohr_HB = 20,
+            Schotterbett = 21,
+            Schotteroberbau = 22,
+            Sonderschicht_Linie = 23,
+            Standard = 24,
+            Trapez = 25
         }
 
         /// <summary>
@@ -41,6 +57,22 @@ namespace solsaBex
         {
             Rohbau = 0,
             Tiefbau = 10,
+            // Members named by 015 (caldeTec); appended, so saved values keep their meaning.
+            Entwaesserung = 11,
+            Gleis = 12,
+            Graben = 13,
+            HOCHBAU = 14,
+            KG = 15,
+            Keine = 16,
+            RaumObjekt = 17,
+            SONSTIGE = 18,
+            STUETZE = 19,
+            SpurweiteRegel04 = 20,
+            SpurweiteSchmal = 21,
+            Strasse = 22,
+            Strassenkoerper = 23,
+            Tunnel = 24,
+            Unbekannt = 25
         }
 
 
@@ -60,12 +92,29 @@ namespace solsaBex
             Auflager = 17,
             Schottertragschicht = 18,
             Bordstein = 19,
+            // Members named by 015 (caldeTec); appended, so saved values keep their meaning.
+            Upper = 20,
+            Lowest = 21,
+            Unknown = 22,
+            TrennLage = 23,
+            Frostschutz_extra = 24,
+            InnenPlanumStuetze = 25,
+            InnenPlanumX = 26,
+            Kabelband = 27,
+            NetUndefined = 28,
+            Oberflaeche = 29,
+            ObjektFlaeche = 30,
+            Strassenkoerper = 31
         }
 
         public enum SchichtConstruction
         {
             Standard = 0,
-            Virtual = 1
+            Virtual = 1,
+            // Members named by 015 (caldeTec); appended, so saved values keep their meaning.
+            Variabel = 2,
+            Flaeche = 3,
+            UNKNOWN = 4
         }
 
         /// <summary>
@@ -107,7 +156,11 @@ namespace solsaBex
             Stundenlohnarbeiten = 10,
             // Trades of markings and sleepers, named by 021's VOB rules.
             Merkmal_BODENMARKIERUNG = 11,
-            Merkmal_SCHWELLEN = 12
+            Merkmal_SCHWELLEN = 12,
+            // Members named by 015 (caldeTec); appended, so saved values keep their meaning.
+            TT = 13,
+            UB = 14,
+            Obj = 15
         }
     }
 

@@ -645,7 +645,11 @@ namespace solsaBex
             Straße ,
             PLZ ,
             Ort ,
-            Freier_Text 
+            Freier_Text ,
+            massstab ,
+            Zeichnungsnummer ,
+            Layout ,
+            Projektnummer
         }
 
         //--------------------------------------

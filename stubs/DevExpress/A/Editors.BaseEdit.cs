@@ -509,7 +509,7 @@ namespace DevExpress.XtraEditors
         int lastIndex = -1;
 
         /// <summary>Index of the edit value in Items (-1 when not in the list).</summary>
-        public int SelectedIndex
+        public virtual int SelectedIndex
         {
             get { var v = EditValue; if (v == null) return -1; int i = Properties.Items.IndexOf(v); if (i < 0 && v is string s) for (int k = 0; k < Properties.Items.Count; k++) if (Properties.GetItemDisplayText(Properties.Items[k]) == s) return k; return i; }
             set

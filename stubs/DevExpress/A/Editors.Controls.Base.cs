@@ -112,6 +112,8 @@ namespace DevExpress.XtraEditors
     public class BaseButton : BaseStyleControl, IButtonControl
     {
         bool hot, pressed, isDefault;
+        /// <summary>Whether a layout item sizes its width to the button.</summary>
+        public bool AutoWidthInLayoutControl { get; set; }
         public BaseButton()
         {
             SetStyle(ControlStyles.Selectable | ControlStyles.StandardClick | ControlStyles.UserPaint | ControlStyles.AllPaintingInWmPaint, true);

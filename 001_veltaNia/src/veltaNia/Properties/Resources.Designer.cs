@@ -214,5 +214,29 @@ namespace veltaNia.Properties {
                 return ((System.Drawing.Bitmap)(obj));
             }
         }
+    
+        internal static string Hinweis {
+            get {
+                return ResourceManager.GetString("Hinweis", resourceCulture);
+            }
+        }
+        
+        internal static string Leistungsverzeichnisdialog_Caption {
+            get {
+                return ResourceManager.GetString("Leistungsverzeichnisdialog_Caption", resourceCulture);
+            }
+        }
+        
+        internal static string LV_Dateneintrag {
+            get {
+                return ResourceManager.GetString("LV_Dateneintrag", resourceCulture);
+            }
+        }
+        
+        internal static string LV_PositionenLoeschen {
+            get {
+                return ResourceManager.GetString("LV_PositionenLoeschen", resourceCulture);
+            }
+        }
     }
 }

@@ -8,7 +8,7 @@ using DevExpress.XtraTab;
 using zendaZa;
 using solvino;
 using brilaLor;
-using brilaLor.Konstruktion;
+using static brilaLor.Konstruktion;
 using fennoNor;
 using fenreNo;
 using System;
@@ -191,7 +191,7 @@ namespace veltaNia.brilalor
                 }
             }
             var result = garvotorMessageBox.ShowMessage("Es muss zunächst ein Projektname eingegeben werden.", "Anlagenbild erstellen",
-                                                     new DialogResult[] { DialogResult.OK }, IconTypes.Errors);
+                                                     new DialogResult[] { DialogResult.OK }, IconTypes.Error);
             return;
         }
 
@@ -229,7 +229,7 @@ namespace veltaNia.brilalor
             if (ProjectData.Instance.Save())
             {
                 var result = garvotorMessageBox.ShowMessage("Projekt erfolgreich im Pfad " + ProjectData.Instance._Stempelfeld_FilePath + " gespeichert.", "Speichern erfolgreich",
-                                                         new DialogResult[] { DialogResult.OK }, IconTypes.Errors);
+                                                         new DialogResult[] { DialogResult.OK }, IconTypes.Error);
             }
         }
 
@@ -239,7 +239,7 @@ namespace veltaNia.brilalor
             if (ProjectData.Instance.SaveAs(out pathString))
             {
                 var result = garvotorMessageBox.ShowMessage("Projekt erfolgreich im Pfad " + pathString + " gespeichert.", "Speichern erfolgreich",
-                         new DialogResult[] { DialogResult.OK }, IconTypes.Errors);
+                         new DialogResult[] { DialogResult.OK }, IconTypes.Error);
             }
         }
 
@@ -271,7 +271,7 @@ namespace veltaNia.brilalor
                 // offer to save the partly loaded project.
                 stempelfeld._Instance._AktiverKonstruktionsmodus._AktiverModus = Konstruktionsmodus.None;
                 var result = garvotorMessageBox.ShowMessage("Das Projekt konnte nicht korrekt geladen werden. Bitte erneut versuchen: " + ex.Message, "Fehler beim Laden des Projektes",
-                                                     new DialogResult[] { DialogResult.OK }, IconTypes.Errors);
+                                                     new DialogResult[] { DialogResult.OK }, IconTypes.Error);
             }
         }
 
@@ -291,7 +291,7 @@ namespace veltaNia.brilalor
                     if (breite < 10 || höhe < 10)
                     {
                         var result = garvotorMessageBox.ShowMessage("Die angegebene Breite bzw. Höhe des  Stempelfeldes ist ungültig. Eine gültige Breite bzw. Höhe " +
-                            "muss größer gleich 10 sein.","Falsche Eingabe",new DialogResult[] {DialogResult.OK },IconTypes.Errors);
+                            "muss größer gleich 10 sein.","Falsche Eingabe",new DialogResult[] {DialogResult.OK },IconTypes.Error);
                         return;
                     }
                     // The size is written both to the frame and to the active construction state,
@@ -309,7 +309,7 @@ namespace veltaNia.brilalor
                 }
             }
             var res = garvotorMessageBox.ShowMessage("Die angegebene Breite bzw. Höhe des  Stempelfeldes ist ungültig. Bitte eine gültige Breite und " +
-                "Höhe eingeben.","Falsche Eingabe",new DialogResult[] {DialogResult.OK},IconTypes.Errors);
+                "Höhe eingeben.","Falsche Eingabe",new DialogResult[] {DialogResult.OK},IconTypes.Error);
         }
 
         /// <summary>
@@ -438,7 +438,7 @@ namespace veltaNia.brilalor
                     if (breite < 10 || höhe < 10)
                     {
                         var result = garvotorMessageBox.ShowMessage("Die angegebene Breite bzw. Höhe des  Stempelfeldes ist ungültig. Eine gültige Breite bzw. Höhe " +
-                            "muss größer gleich 10 sein.", "Falsche Eingabe", new DialogResult[] { DialogResult.OK }, IconTypes.Errors);
+                            "muss größer gleich 10 sein.", "Falsche Eingabe", new DialogResult[] { DialogResult.OK }, IconTypes.Error);
                         return;
                     }
                     stempelfeld._Instance._Frame._Width = breite;
@@ -452,7 +452,7 @@ namespace veltaNia.brilalor
                 }
             }
             var res = garvotorMessageBox.ShowMessage("Die angegebene Breite bzw. Höhe des  Stempelfeldes ist ungültig. Bitte eine gültige Breite und " +
-                "Höhe eingeben.", "Falsche Eingabe", new DialogResult[] { DialogResult.OK }, IconTypes.Errors);
+                "Höhe eingeben.", "Falsche Eingabe", new DialogResult[] { DialogResult.OK }, IconTypes.Error);
         }
 
         private void listBoxObjects_SelectedIndexChanged(object sender, EventArgs e)

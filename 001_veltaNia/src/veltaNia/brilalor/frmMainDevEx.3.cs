@@ -5,12 +5,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Popup;
 using GeometrieManager;
-using garvotor_hlpFunctions;
-using garvotor_hsFunctions;
 using brilaLor;
 using fennoNor;
 using fenreNo;
-using garvotor_Werkzeugkasten;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -148,7 +145,7 @@ namespace veltaNia.brilalor
       }
       else
       {
-        DialogResult hResult = garvotorMessageBox.ShowMessage(A.UV.S(-1762700255), A.UV.S(-1635839594), new DialogResult[] { DialogResult.OK }, IconTypes.Warning, null);
+        DialogResult hResult = garvotorMessageBox.ShowMessage(A.UV.S(-1762700255), A.UV.S(-1635839594), new DialogResult[] { DialogResult.OK }, IconTypes.Warnung, null);
       }
     }
 
@@ -171,7 +168,7 @@ namespace veltaNia.brilalor
       }
       else
       {
-        DialogResult hResult = garvotorMessageBox.ShowMessage(A.UV.S(-1762700255), A.UV.S(-1635839594), new DialogResult[] { DialogResult.OK }, IconTypes.Warning, null);
+        DialogResult hResult = garvotorMessageBox.ShowMessage(A.UV.S(-1762700255), A.UV.S(-1635839594), new DialogResult[] { DialogResult.OK }, IconTypes.Warnung, null);
       }
     }
 
@@ -190,14 +187,14 @@ namespace veltaNia.brilalor
       //Absichern, dass Bezugsobjekt gesetzt wurde
       if (DrawFunctions._Instance._BasicTempObject == null)
       {
-        DialogResult hResult = garvotorMessageBox.ShowMessage(A.UV.S(-1878675672), A.UV.S(-2015800905), new DialogResult[] { DialogResult.OK }, IconTypes.Warning, null);
+        DialogResult hResult = garvotorMessageBox.ShowMessage(A.UV.S(-1878675672), A.UV.S(-2015800905), new DialogResult[] { DialogResult.OK }, IconTypes.Warnung, null);
         return;
       }
 
       //Absichern, dass ein Wert bestimmt wurde
       if (!double.TryParse(textEditRelativX.Text, out dX) || !double.TryParse(textEditRelativY.Text, out dY))
       {
-        DialogResult hResult = garvotorMessageBox.ShowMessage(A.UV.S(-2053262882), A.UV.S(-1913186476), new DialogResult[] { DialogResult.OK }, IconTypes.Warning, null);
+        DialogResult hResult = garvotorMessageBox.ShowMessage(A.UV.S(-2053262882), A.UV.S(-1913186476), new DialogResult[] { DialogResult.OK }, IconTypes.Warnung, null);
         return;
       }
 
@@ -250,7 +247,7 @@ namespace veltaNia.brilalor
       syncControls();
 
       //fragen ob nach diesem Punkt ein neuer Punkt mit selben Abständen angelegt werden soll
-      if (DialogResult.Yes == garvotorMessageBox.ShowMessage(A.UV.S(-450801766), A.UV.S(-2051913676), new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question, null))
+      if (DialogResult.Yes == garvotorMessageBox.ShowMessage(A.UV.S(-450801766), A.UV.S(-2051913676), new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage, null))
       {
         // On Yes the new point becomes the base, so the next placement uses the same offsets from
         // it. Example: base (0,0), offsets (10,5) places at (10,5), then (20,10).
@@ -371,7 +368,7 @@ namespace veltaNia.brilalor
       else
       {
         // This warning also fires on every keystroke while no base point is chosen.
-        garvotorMessageBox.ShowMessage(A.UV.S(-1319152051), A.UV.S(-1913186476), new DialogResult[] { DialogResult.OK }, IconTypes.Warning, null);
+        garvotorMessageBox.ShowMessage(A.UV.S(-1319152051), A.UV.S(-1913186476), new DialogResult[] { DialogResult.OK }, IconTypes.Warnung, null);
       }
     }
 
@@ -383,7 +380,7 @@ namespace veltaNia.brilalor
 
       if (!DrawFunctions._Instance.selectBasisObject(DrawFunctions._Instance._GI, ColAccepted))
       {
-        DialogResult hResult = garvotorMessageBox.ShowMessage(A.UV.S(-2088604225), A.UV.S(-1957517536), new DialogResult[] { DialogResult.OK }, IconTypes.Warning, null);
+        DialogResult hResult = garvotorMessageBox.ShowMessage(A.UV.S(-2088604225), A.UV.S(-1957517536), new DialogResult[] { DialogResult.OK }, IconTypes.Warnung, null);
         return;
       }
 
@@ -465,7 +462,7 @@ namespace veltaNia.brilalor
         }
       }
       // Reached when the base object is missing or not a line.
-      DialogResult hResult = garvotorMessageBox.ShowMessage(A.UV.S(-2079716060), A.UV.S(-2043333213), new DialogResult[] { DialogResult.OK }, IconTypes.Warning, null);
+      DialogResult hResult = garvotorMessageBox.ShowMessage(A.UV.S(-2079716060), A.UV.S(-2043333213), new DialogResult[] { DialogResult.OK }, IconTypes.Warnung, null);
     }
 
 

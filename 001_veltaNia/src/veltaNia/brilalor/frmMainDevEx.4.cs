@@ -8,7 +8,6 @@ using System;
 using System.Windows.Forms;
 using brilaLor;
 using GeometrieManager;
-using StempelBearbeitung;
 using System.Drawing.Text;
 using System.Drawing.Drawing2D;
 using DevExpress.XtraGrid.Columns;
@@ -116,7 +115,7 @@ namespace veltaNia.brilalor
 
                 InputKind r = stempelfeld._Instance._Context.InputCoordAndSelect();
 
-                if ((r == InputKind.AbortedKeyboard) || r == InputKind.AbortedMouse)
+                if (r == InputKind.InputCanceled)
                 {
                     iText.GP.X = old_x;
                     iText.GP.Y = old_y;
@@ -146,7 +145,7 @@ namespace veltaNia.brilalor
                     stempelfeld._Instance._Context.SetSelectionDelegate(DrawFunctions._Instance.CheckObjectSelection);
                     rdo = stempelfeld._Instance._Context.InputCoordAndSelect();
 
-                    if (rdo == InputKind.SelectedMouse)
+                    if (rdo == InputKind.InputCoord)
                     {
                         GeoPoint swapPoint = ((GeoPoint)stempelfeld._Instance._Context.SelectedObject);
                         GeoPoint newStartPoint = new GeoPoint();
@@ -179,7 +178,7 @@ namespace veltaNia.brilalor
                         Deltay = NewLine.EP.Y - NewLine.SP.Y;
                         break;
                     }
-                } while (rdo == InputKind.SelectedKeyboard);
+                } while (rdo == InputKind.InputSpecialEvent);
 
                 stempelfeld._Instance._AktiverKonstruktionsmodus._IsChoosePointLineMode = false;
 
@@ -208,7 +207,7 @@ namespace veltaNia.brilalor
                 NewLine.dragLine(stempelfeld._Instance._Context, stempelfeld._Instance._AktiverKonstruktionsmodus._IsHorionztalLineMode, stempelfeld._Instance._Frame._Height, stempelfeld._Instance._Frame._Width, true);
                 InputKind r = stempelfeld._Instance._Context.InputCoordAndSelect();
 
-                if (r == InputKind.SelectedMouse)
+                if (r == InputKind.InputCoord)
                 {
                     Object selectedScaleObject = stempelfeld._Instance._Context.SelectedObject;
 
@@ -270,7 +269,7 @@ namespace veltaNia.brilalor
                     chosenLine.EP = NewLine.EP;
                 }
 
-                else if (r == InputKind.SelectedKeyboard)
+                else if (r == InputKind.InputSpecialEvent)
                 {
                     chosenLine.SP = NewLine.SP;
                     chosenLine.EP = NewLine.EP;
@@ -289,7 +288,7 @@ namespace veltaNia.brilalor
                 chosenImage.dragImage(stempelfeld._Instance._Context, stempelfeld._Instance._Frame._Height, stempelfeld._Instance._Frame._Width, true);
                 InputKind r = stempelfeld._Instance._Context.InputCoordAndSelect();
 
-                if (r != InputKind.SelectedKeyboard && r != InputKind.SelectedMouse)
+                if (r != InputKind.InputSpecialEvent && r != InputKind.InputCoord)
                 {
                     chosenImage.SP = point;
                     chosenImage.EP = point2;
@@ -328,7 +327,7 @@ namespace veltaNia.brilalor
                     stempelfeld._Instance._Context.SetSelectionDelegate(DrawFunctions._Instance.CheckObjectSelection);
                     rdo = stempelfeld._Instance._Context.InputCoordAndSelect();
 
-                    if (rdo == InputKind.SelectedMouse)
+                    if (rdo == InputKind.InputCoord)
                     {
                         // The picked point is published on stempelfeld._Instance.garvotorObject
                         // for the duration of the resize. Every exit path sets it back to null.
@@ -351,7 +350,7 @@ namespace veltaNia.brilalor
                         NewLine.EP = newEndPoint;
                         break;
                     }
-                } while (rdo == InputKind.SelectedKeyboard);
+                } while (rdo == InputKind.InputSpecialEvent);
 
                 stempelfeld._Instance._AktiverKonstruktionsmodus._IsChoosePointLineMode = false;
 
@@ -373,7 +372,7 @@ namespace veltaNia.brilalor
                 NewLine.dragLine(stempelfeld._Instance._Context, stempelfeld._Instance._AktiverKonstruktionsmodus._IsHorionztalLineMode, stempelfeld._Instance._Frame._Height, stempelfeld._Instance._Frame._Width, false);
                 InputKind r = stempelfeld._Instance._Context.InputCoordAndSelect();
 
-                if (r == InputKind.SelectedMouse)
+                if (r == InputKind.InputCoord)
                 {
                     Object selectedScaleObject = stempelfeld._Instance._Context.SelectedObject;
 
@@ -407,7 +406,7 @@ namespace veltaNia.brilalor
                     }
                 }
 
-                else if (r == InputKind.SelectedKeyboard)
+                else if (r == InputKind.InputSpecialEvent)
                 {
                     if (NewStartOrEndPoint == chosenLine.SP)
                     {
@@ -432,7 +431,7 @@ namespace veltaNia.brilalor
                 image.dragImage(stempelfeld._Instance._Context, stempelfeld._Instance._Frame._Height, stempelfeld._Instance._Frame._Width, false);
                 InputKind r = stempelfeld._Instance._Context.InputCoordAndSelect();
 
-                if (r != InputKind.SelectedKeyboard && r != InputKind.SelectedMouse)
+                if (r != InputKind.InputSpecialEvent && r != InputKind.InputCoord)
                 {
                     image.EP = point;
                 }

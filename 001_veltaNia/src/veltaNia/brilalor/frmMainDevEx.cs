@@ -7,7 +7,7 @@ using DevExpress.XtraTreeList.Nodes;
 using GeometrieManager;
 using lorlaZa;
 using brilaLor;
-using brilaLor.Konstruktion;
+using static brilaLor.Konstruktion;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -219,7 +219,7 @@ namespace veltaNia.brilalor
                         InputKind inp = stempelfeld._Instance._Context.InputCoordAndSelect();
                         // Aborting discards only this text. The loop continues and opens the
                         // dialog again instead of leaving the mode.
-                        if (inp == InputKind.AbortRightKey || inp == InputKind.AbortEscape)
+                        if (inp == InputKind.InputCanceled)
                         {
                             stempelfeld._Instance._Context.CloseContext();
                             continue;
@@ -263,7 +263,7 @@ namespace veltaNia.brilalor
                         newText._Color = ftvd._Color;
                         newText.dragText(stempelfeld._Instance._Context, stempelfeld._Instance._Frame._Height, stempelfeld._Instance._Frame._Width);
                         InputKind inp = stempelfeld._Instance._Context.InputCoordAndSelect();
-                        if (inp == InputKind.AbortRightKey || inp == InputKind.AbortEscape)
+                        if (inp == InputKind.InputCanceled)
                         {
                             stempelfeld._Instance._Context.CloseContext();
                             continue;
@@ -324,7 +324,7 @@ namespace veltaNia.brilalor
 
                 bool startpointIsSet;
                 InputKind inputKind = stempelfeld._Instance._Context.InputCoordAndSelect();
-                if (inputKind == InputKind.InputPoint)
+                if (inputKind == InputKind.InputCoord)
                 {
                     // A free click sets the lower left corner and is clamped into the frame. For
                     // example, with a frame height of 60, Y = 75 becomes 60.
@@ -349,7 +349,7 @@ namespace veltaNia.brilalor
                     startpointIsSet = true;
 
                 }
-                else if (inputKind == InputKind.InputObject)
+                else if (inputKind == InputKind.InputSelect)
                 {
                     // A snapped GeoPoint is not clamped, and its coordinates are copied, so the
                     // selected point itself is not tied to the image.
@@ -371,8 +371,8 @@ namespace veltaNia.brilalor
                     // from it, so the size and tilt must already be set on newImage by dragImage.
                     newImage.dragImage(stempelfeld._Instance._Context, stempelfeld._Instance._Frame._Height, stempelfeld._Instance._Frame._Width, false);
                     inputKind = stempelfeld._Instance._Context.InputCoordAndSelect();
-                    if (inputKind == InputKind.InputPoint ||
-                        inputKind == InputKind.InputObject)
+                    if (inputKind == InputKind.InputCoord ||
+                        inputKind == InputKind.InputSelect)
                     {
                         startpointIsSet = true;
                     }
@@ -428,7 +428,7 @@ namespace veltaNia.brilalor
             bool endpointIsSet = true;
 
             stempelfeld._Instance._Context = DrawFunctions._Instance._GI.CreateInteractiveContext();
-            // Only an InputKind.ButtonESC result clears this flag and ends the outer loop. A
+            // Only an InputKind.InputCanceled result clears this flag and ends the outer loop. A
             // right-click or AbortEscape only leaves the inner loop, so the thickness dialog opens
             // again.
             bool running = true;
@@ -468,18 +468,18 @@ namespace veltaNia.brilalor
                         // Aborting drops the rubber-band preview but keeps the flags and any point
                         // already set. After the dialog opens again, the next click continues the
                         // half-finished line.
-                        if (inp == InputKind.AbortRightKey || inp == InputKind.AbortEscape)
+                        if (inp == InputKind.InputCanceled)
                         {
                             stempelfeld._Instance._Context.RemoveDraggingFunction();
                             break;
                         }
                         // ESC gedrückt
-                        if (inp == InputKind.ButtonESC)
+                        if (inp == InputKind.InputCanceled)
                         {
                             running = false;
                             break;
                         }
-                        if (inp == InputKind.InputPoint)
+                        if (inp == InputKind.InputCoord)
                         {
                             double selectedY = stempelfeld._Instance._Context.SelectedCoordY;
                             double selectedX = stempelfeld._Instance._Context.SelectedCoordX;
@@ -531,7 +531,7 @@ namespace veltaNia.brilalor
                             }
 
                         }
-                        else if (inp == InputKind.InputObject)
+                        else if (inp == InputKind.InputSelect)
                         {
                             stempelfeld._Instance.garvotorObject = stempelfeld._Instance._Context.SelectedObject;
                             if (startpointIsSet)

@@ -192,7 +192,7 @@ namespace veltaNia.brilalor
       this.layoutControl1.Dock = DockStyle.Fill;
       this.layoutControl1.Location = new System.Drawing.Point(0, 0);
       this.layoutControl1.Name = "layoutControl1";
-      this.layoutControl1.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new Rectangle?(new Rectangle(551, 20, 650, 400));
+      this.layoutControl1.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new Rectangle(551, 20, 650, 400);
       this.layoutControl1.Root = this.Root;
       this.layoutControl1.Size = new System.Drawing.Size(298, 171);
       this.layoutControl1.TabIndex = 0;

@@ -1,6 +1,4 @@
 using WelvaNix;
-using WelvaNix.Administration;
-using fennoNor._Main.InfoErzeugung;
 using System.Windows.Forms;
 using fenreNo;
 using DialogResult = fenreNo.Message.DialogResult;
@@ -27,7 +25,7 @@ namespace veltaNia.garvotor_commonUI
 		 public override DialogResult ShowMessageBoxYesNo(string message, string caption)
 		 {
 			 return ConvertDialogResult(garvotorMessageBox.ShowMessage(message, caption, new System.Windows.Forms.DialogResult[] { 
-			 System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, IconTypes.Question));
+			 System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, IconTypes.Frage));
 		 }
 
 		 public override DialogResult ShowMessageBoxYesNo(string message, string caption, IconTypes iconTypes)
@@ -39,12 +37,12 @@ namespace veltaNia.garvotor_commonUI
 		 public override DialogResult ShowMessageBoxQuestion(string message, string caption)
 		 {
 			 return ConvertDialogResult(garvotorMessageBox.ShowMessage(message, caption, new System.Windows.Forms.DialogResult[] {
-			 System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, IconTypes.Question));
+			 System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, IconTypes.Frage));
 		 }
 
 		 public override DialogResult ShowMessageBoxWarning(string message, string caption)
 		 {
-			 return ConvertDialogResult(garvotorMessageBox.ShowMessage(message, caption, IconTypes.Warning));
+			 return ConvertDialogResult(garvotorMessageBox.ShowMessage(message, caption, IconTypes.Warnung));
 		 }
 
 		 public override DialogResult ShowMessageBoxInformation(string message, string caption)
@@ -54,7 +52,7 @@ namespace veltaNia.garvotor_commonUI
 
 		 public override DialogResult ShowMessageBoxNote(string message, string caption)
 		 {
-			 return ConvertDialogResult(garvotorMessageBox.ShowMessage(message, caption, IconTypes.Note));
+			 return ConvertDialogResult(garvotorMessageBox.ShowMessage(message, caption, IconTypes.Hinweis));
 		 }
 
 		 /// <summary>

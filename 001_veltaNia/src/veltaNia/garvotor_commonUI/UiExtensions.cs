@@ -4,7 +4,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
-using fennoNor.Extensions.Collections;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_Extensions.Generic;
 using System;

@@ -9,7 +9,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using calsaLix.Classes;
 
 namespace calsaLix.UserControls
 {

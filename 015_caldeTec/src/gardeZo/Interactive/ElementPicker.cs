@@ -16,7 +16,6 @@ using torvaRel;
 using solsaBex;
 using solvino;
 using solvino.drareTra;
-using solvino.garvotor_dataInterfacing;
 using solvino.zalroRia.BMMacros;
 using lorlaZa;
 using fennoNor.Extensions.Generic;
@@ -223,7 +222,7 @@ public class ElementPicker : IElementPicker
         graphicInteractiveContext.OnKeyDelegate1 = (graphicInteractiveContext.CallOnKeyEventDelegate)Delegate.Combine(graphicInteractiveContext.OnKeyDelegate1, (Delegate)keyPressed);
         // The loop repeats only while graphical input is returned. A result that is null or
         // rejected shows a retry message. Any other kind of input ends the pick and returns null.
-        while (graphicInteractiveContext.SelectObject() == InputKind.Grafic)
+        while (graphicInteractiveContext.SelectObject() == InputKind.InputSelect)
         {
             result = graphicInteractiveContext.SelectedObject;
             if (result != null)
@@ -264,7 +263,7 @@ public class ElementPicker : IElementPicker
             mouseMove?.Invoke(d);
         }));
         graphicInteractiveContext.OnKeyDelegate1 = (graphicInteractiveContext.CallOnKeyEventDelegate)Delegate.Combine(graphicInteractiveContext.OnKeyDelegate1, (Delegate)keyPressed);
-        while (graphicInteractiveContext.SelectObject() == InputKind.Grafic)
+        while (graphicInteractiveContext.SelectObject() == InputKind.InputSelect)
         {
             result = graphicInteractiveContext.SelectedObject;
             // A result the predicate rejects is treated like an empty selection, so the user is
@@ -318,7 +317,7 @@ public class ElementPicker : IElementPicker
                 _ => interfacePointBase.ToValteniaPoint()
             };
         }
-        else if (graphicInteractiveContext.PickPoint(out var x, out var y))
+        else if (graphicInteractiveContext.PickPoint(out var x, out var y, false))
         {
             isOriginal = false;
             result = new Point(x, y, 0.0);
@@ -364,7 +363,7 @@ public class ElementPicker : IElementPicker
             // coordinates first, then coordinates typed in, then the cursor position. The frozen
             // point is deep-copied so that the caller's result is separate from the context's
             // stored value.
-            case InputKind.Window:
+            case InputKind.InputCoord:
                 isOriginal = false;
                 if (!interactiveContext.LocalInputHandler.GetLastMouseButtonLeft())
                 {
@@ -385,7 +384,7 @@ public class ElementPicker : IElementPicker
                 return new Point(x, y, 0.0);
             // Graphical input means an existing point element was selected, so the caller receives
             // that element itself.
-            case InputKind.Grafic:
+            case InputKind.InputSelect:
                 isOriginal = true;
                 return (InterfacePointBase)interactiveContext.SelectedObject;
             default:
@@ -405,7 +404,7 @@ public class ElementPicker : IElementPicker
         {
             // Arcs are replaced by straight segments, because the slider works on a vertex
             // polyline.
-            CommonDataNamedLine lineWithoutArcs = commonDataNamedLine.CreateCopyWithoutArcs(5.0, castToBasicLine: false);
+            CommonDataNamedLine lineWithoutArcs = commonDataNamedLine.CreateCopyWithoutArcs(5.0);
             List<Point> points = lineWithoutArcs.VertexList.Select((CommonDataLineVertex v) => new Point(v)).ToList();
             GetLineSlice(points, callback, owner);
         }
@@ -413,7 +412,7 @@ public class ElementPicker : IElementPicker
 
     public void GetLineSlice(IReadOnlyList<Point> wholeLine, Action<IReadOnlyList<Point>> callback, IWin32Window owner)
     {
-        PolyLineSlider polySlider = new PolyLineSlider(wholeLine, measure2d: false, reverse: false, createTemporaryPoint: true);
+        PolyLineSlider polySlider = new PolyLineSlider(wholeLine, measure2D: false);
         SectionOfInterestOptions options = new SectionOfInterestOptions(polySlider, _graphicDataSource);
         ReusablePropertyEditor.EditObject(options, c46c92f20195decacad3f1b9a4ae0ad12(89694), delegate
         {
@@ -510,7 +509,7 @@ public class ElementPicker : IElementPicker
 
         // The station is measured from the first vertex along the edge found during the pick.
         // measure2D decides whether heights count toward the length.
-        return new PolyLineSlider(linePoints, measure2D, reverse: false, createTemporaryPoint: true).DistanceToStart(onEdge, point);
+        return new PolyLineSlider(linePoints, measure2D).DistanceToStart(onEdge, point);
     }
 
     public void CloseAll()

@@ -1,5 +1,4 @@
 using System.Windows.Forms;
-using gardeZo.Properties;
 using veltaNia;
 using fennoNor.garvotor_common;
 

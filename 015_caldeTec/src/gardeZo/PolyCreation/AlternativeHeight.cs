@@ -11,10 +11,9 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using zendaZa.Interactive;
 using lorlaZa;
-using gardeZo.LineConstructionProto;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_Extensions.Generic;
-using static gardeZo.LineConstructionProto.LineFactoryControlExtensions;
+using static LineConstructionProto.LineFactoryControlExtensions;
 
 namespace gardeZo.PolyCreation {
     /// <summary>

@@ -26,6 +26,12 @@ namespace zendaZa.Interactive
 		/// </summary>
 		public IConstructionOptions ConstructionOptions { get; }
 
+		/// <summary>
+		/// The caption of the control whose construction options run, used in the pick prompts; empty
+		/// when no control of the factory holds them.
+		/// </summary>
+		public string TranslationControlName => System.Linq.Enumerable.FirstOrDefault(_owner.OptionControls, c => ReferenceEquals(c.Options, ConstructionOptions))?.Text ?? string.Empty;
+
 		public IHeightOptions HeightOptions => _owner.CurrentHeightOptions;
 
 		/// <summary>

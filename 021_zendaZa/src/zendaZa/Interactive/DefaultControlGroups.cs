@@ -25,6 +25,20 @@ namespace zendaZa.Interactive
     DirectionOrthongonal = 1 << 10,
     DirectionContinue = 1 << 11,
 
+    // The line factory's own buttons (close, rotate, ..., modes), bits 12 to 23.
+    Close = 1 << 12,
+    Rotate = 1 << 13,
+    Remove = 1 << 14,
+    Accept = 1 << 15,
+    Reverse = 1 << 16,
+    Exit = 1 << 17,
+    Settings = 1 << 18,
+    Measure = 1 << 19,
+    Free = 1 << 20,
+    PointGroup = 1 << 21,
+    Quick = 1 << 22,
+    Line = 1 << 23,
+
     /// <summary>
     /// Combined value: all four height sources, bits 0 to 3.
     /// </summary>
@@ -69,5 +83,7 @@ namespace zendaZa.Interactive
     EasyVL = 0x20,
     [Description("Verschiedenes")]
     Misc = 0x40,
+    [Description("Alle")]
+    _All = EasyGM | EasyBmMacro | LineSource | CAD | EasyKM | EasyVL | Misc,
   }
 }

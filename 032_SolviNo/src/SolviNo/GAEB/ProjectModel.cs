@@ -134,6 +134,9 @@ namespace solvino.GAEB {
         [System.ComponentModel.DescriptionAttribute("X52")]
         [System.Xml.Serialization.XmlEnumAttribute("52")]
         Item52,
+
+        [System.Xml.Serialization.XmlEnumAttribute("80")]
+        Item80,
     }
     
     /// <summary>

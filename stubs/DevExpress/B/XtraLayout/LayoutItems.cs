@@ -285,8 +285,14 @@ namespace DevExpress.XtraLayout
         public void AddRange(DevExpress.XtraEditors.ButtonPanel.IBaseButton[] buttons) { foreach (var b in buttons) Add(b); }
     }
 
+    /// <summary>An item that holds other items; its appearance applies to the group caption.</summary>
+    public class LayoutItemContainer : BaseLayoutItem
+    {
+        public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
+    }
+
     /// <summary>A group of items, with an optional border and caption, that can be expanded and collapsed.</summary>
-    public class LayoutGroup : BaseLayoutItem
+    public class LayoutGroup : LayoutItemContainer
     {
         bool groupBordersVisible = true, expanded = true, enabled = true;
         public LayoutGroup()
@@ -320,7 +326,6 @@ namespace DevExpress.XtraLayout
         public Image CaptionImage { get; set; }
         public ImageOptions CaptionImageOptions { get; } = new ImageOptions();
         public OptionsItemText OptionsItemText { get; } = new OptionsItemText();
-        public AppearanceObject AppearanceGroup { get; } = new AppearanceObject();
         public TabbedGroupAppearances AppearanceTabPage { get; } = new TabbedGroupAppearances();
         public CustomHeaderButtonCollection CustomHeaderButtons { get; } = new CustomHeaderButtonCollection();
         public GroupElementLocation HeaderButtonsLocation { get; set; }

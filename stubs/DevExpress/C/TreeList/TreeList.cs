@@ -541,7 +541,7 @@ namespace DevExpress.XtraTreeList
             set => SetFocusedNodeCore(value, null);
         }
 
-        public void SetFocusedNode(TreeListNode node) => SetFocusedNodeCore(node, null);
+        public int SetFocusedNode(TreeListNode node) { SetFocusedNodeCore(node, null); return Shown.IndexOf(node); }
 
         internal void SetFocusedNodeCore(TreeListNode node, bool? fromGrid)
         {

@@ -131,6 +131,8 @@ namespace DevExpress.XtraTreeList.Columns
 
         public TreeListColumn Add() { var c = new TreeListColumn(); Add(c); return c; }
 
+        public new int Add(TreeListColumn column) { base.Add(column); return Count - 1; }
+
         public TreeListColumn AddField(string fieldName) { var c = new TreeListColumn { FieldName = fieldName, Caption = fieldName, Name = "col" + fieldName }; Add(c); return c; }
 
         public TreeListColumn AddVisible(string fieldName) => AddVisible(fieldName, fieldName);

@@ -532,7 +532,7 @@ namespace DevExpress.XtraVerticalGrid.Rows
         public RepositoryItem RowEdit { get; set; }
         public bool ReadOnly { get; set; }
         public bool AllowEdit { get => !ReadOnly; set => ReadOnly = !value; }
-        public object Value => Row.Grid?.GetCellValue(Row, 0);
+        public object Value { get => Row.Grid?.GetCellValue(Row, 0); set => Row.Grid?.SetCellValue(Row, 0, value); }
         public Type RowType => (Row as PGridEditorRow)?.Descriptor?.PropertyType;
     }
 
@@ -605,9 +605,13 @@ namespace DevExpress.XtraVerticalGrid.Rows
 
     public class DefaultEditorCollection : Collection<DefaultEditor>
     {
-        public void Add(Type editingType, RepositoryItem edit) => Add(new DefaultEditor(editingType, edit));
+        public int Add(Type editingType, RepositoryItem edit) { Add(new DefaultEditor(editingType, edit)); return Count - 1; }
         public void AddRange(DefaultEditor[] editors) { foreach (var e in editors) Add(e); }
-        public RepositoryItem this[Type type] => this.FirstOrDefault(d => d.EditingType == type)?.Edit;
+        public RepositoryItem this[Type type]
+        {
+            get => this.FirstOrDefault(d => d.EditingType == type)?.Edit;
+            set { var d = this.FirstOrDefault(e => e.EditingType == type); if (d != null) d.Edit = value; else Add(type, value); }
+        }
     }
 }
 

@@ -1,6 +1,5 @@
 using DevExpress.Utils;
 using zendaZa.RestAPIs.OAuth2.B2C;
-using lorlaZa.ElementModule;
 using System;
 using System.Linq;
 using System.Windows.Forms;

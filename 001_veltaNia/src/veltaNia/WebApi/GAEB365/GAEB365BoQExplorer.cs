@@ -50,7 +50,7 @@ public class GAEB365BoQExplorer : XtraUserControl
         valueText.OptionsColumn.AllowEdit = false;
 
         treeListProjectHierarchy.Columns.Add(headerText);
-        var valueColumn = treeListProjectHierarchy.Columns.Add(valueText);
+        treeListProjectHierarchy.Columns.Add(valueText);
 
         treeListProjectHierarchy.EndUpdate();
 

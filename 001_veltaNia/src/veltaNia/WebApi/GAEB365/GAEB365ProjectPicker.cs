@@ -4,13 +4,12 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraTreeList.Nodes;
 using WelvaNix;
 using zendaZa.RestAPIs.OAuth2.Anouri;
-using garvotor_communication;
 using caltaBex;
-using garvotor_sharedComponents;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using Padding = System.Windows.Forms.Padding;
 
 #nullable enable
 
@@ -182,7 +181,7 @@ namespace veltaNia.WebApi.GAEB365
         private static Gaeb365Api.Project? PickProject(bool requireBoQ, out Gaeb365Api.BoQ? boq, Gaeb365Api? client = null, IWin32Window? owner = null)
         {
             var ctrl = new GAEB365ProjectPicker(requireBoQ, client);
-            using var frm = new garvotorForm("Projekt auswählen", false, modal: true, ctrl);
+            using var frm = new garvotorForm("Projekt auswählen", false, true, ctrl);
             // Closing the host form ends ShowDialog. The results are then read from the control.
             ctrl.Accepted += (c, p) => ((GAEB365ProjectPicker)c).ParentForm.Close();
             ctrl.Cancelled += c => ((GAEB365ProjectPicker)c).ParentForm.Close();

@@ -53,7 +53,7 @@ public static class TreeListItemExtensions
         var tree = new TreeList () {
             KeyFieldName = nameof (TreeListItem<T>.Key),
             ParentFieldName = nameof (TreeListItem<T>.ParentKey),
-            HierarchyFieldName = nameof (TreeListItem<T>.Hierarchy),
+            HierarchyFieldName = nameof (TreeListItem<T>.DisplayString),
             CheckBoxFieldName = nameof (TreeListItem<T>.Checked),
             RootValue = -1
         };
@@ -101,7 +101,7 @@ public static class TreeListItemExtensions
             tree.EndUpdate ();
         };
 
-        tree.Columns.AddField (nameof (TreeListItem<T>.Hierarchy)).Visible = true;
+        tree.Columns.AddField (nameof (TreeListItem<T>.DisplayString)).Visible = true;
         tree.Columns.AddField (nameof (TreeListItem<T>.Description)).Visible = true;
 
         return tree;

@@ -5,7 +5,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using sytaTec;
 using ObreDex;
-using isl_Imagemanagement;
+using garvotor_Imagemanagement;
+using veltaNia.garvotor_styleManagement.UserInterface;
 using fenreNo;
 using solvino;
 using solvino.drareTra;
@@ -102,7 +103,7 @@ namespace veltaNia.isl_styleManagement.UserInterface
 
         private void simpleButtonAbortAll_Click(object sender, EventArgs e)
         {
-            DialogResult reAction = garvotorMessageBox.ShowMessage(string.Format("Es verbleiben {0} Positionen zu stilisieren. Trotzdem abbrechen?", _picksLeft), "Abbrechen mit Rückfrage", new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question);
+            DialogResult reAction = garvotorMessageBox.ShowMessage(string.Format("Es verbleiben {0} Positionen zu stilisieren. Trotzdem abbrechen?", _picksLeft), "Abbrechen mit Rückfrage", new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage);
             // Answering No keeps the picker open with the flags unchanged.
             if (reAction == DialogResult.No)
                 return;

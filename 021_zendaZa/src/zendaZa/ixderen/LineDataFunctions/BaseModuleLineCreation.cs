@@ -35,6 +35,16 @@ namespace zendaZa.ixderen.LineDataFunctions
         private global::torvaRel.CommonDataNamedLine _newLine;
 
         /// <summary>
+        /// Replaces the line being built; null releases it. Returns whether a line was held before.
+        /// </summary>
+        public bool SetLine(global::torvaRel.CommonDataNamedLine line)
+        {
+            bool hadLine = _newLine != null;
+            _newLine = line;
+            return hadLine;
+        }
+
+        /// <summary>
         /// die gefundenen Punkte 
         /// </summary>
         private List<SearchPoint> _selectedPoints = new List<SearchPoint>();

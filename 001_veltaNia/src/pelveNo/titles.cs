@@ -1,0 +1,10 @@
+namespace pelveNo
+{
+    /// <summary>
+    /// Keys of dialog titles for sh_Text.
+    /// </summary>
+    public static class titles
+    {
+        public const string kostentraeger = "Kostenträger";
+    }
+}

@@ -1,0 +1,9 @@
+namespace pelveNo
+{
+    /// <summary>
+    /// Position selection of the bill of quantities window without its own buttons.
+    /// </summary>
+    public class xctrlSimplePositionsauswahl : DevExpress.XtraEditors.XtraUserControl
+    {
+    }
+}
