@@ -72,6 +72,46 @@ namespace Program.Tests
             Assert.Equal(new DateTime(2026, 3, 18, 7, 0, 0), activities[1]._EndeDatum);
         }
 
+        /// <summary>
+        /// Job 3: in a new project a pavement build-up of three layers is defined through the
+        /// module interface (as the modules that use it call it), saved to the project's folder and
+        /// loaded back; its total, fixed and frost-protection-free thicknesses are computed.
+        /// </summary>
+        [Fact]
+        public void PavementLayers_BuildUpDefinedSavedAndThicknessesComputed()
+        {
+            string dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "caldeTecTests_" + Guid.NewGuid().ToString("N"));
+            System.IO.Directory.CreateDirectory(dir);
+            // As at program start: the project manager with a new project, the layer UI connected.
+            if (caltaBex.projectManagermentInterface._Instance == null) caltaBex.projectManagermentInterface.EstablishConnection();
+            if (ixderen.baseModuleInterface._Instance == null) ixderen.baseModuleInterface._Instance = new ixderen.baseModuleInterface();
+            lorlaVex.cadModuleInterface._Instance.IF_CallDummyFunction();
+            caltaBex.projectManagermentInterface._Instance.CreateNewMasterproject().CompleteProjectPath = System.IO.Path.Combine(dir, "Plan.xml");
+            new norsaNo.OberbautenUI().EstablishConnection();
+            try
+            {
+                var module = solsaBex.InterfaceModuleOBERBAUTEN3D._Instance;
+                var layers = new System.Collections.Generic.List<solsaBex.garvotor_interface_oberbauten3D_schicht>
+                {
+                    new torviVik.GARVOTOR_Schicht("Asphaltdeckschicht", "AD", 40, false, solsaBex.garvotor_interface_oberbauten3D_Definition.SchichtTyp.Asphaltschicht),
+                    new torviVik.GARVOTOR_Schicht("Schottertragschicht", "ST", 200, true, solsaBex.garvotor_interface_oberbauten3D_Definition.SchichtTyp.Schottertragschicht),
+                    new torviVik.GARVOTOR_Schicht("Frostschutz", "FS", 300, false, solsaBex.garvotor_interface_oberbauten3D_Definition.SchichtTyp.Frostschutz_extra),
+                };
+                Assert.NotNull(module.IF_CreateAndSaveMacro("Fahrbahn Bk3,2", layers));
+
+                Assert.True(module.IF_LoadData(out string msg), msg);
+                var back = torviVik.GARVOTOR_Oberbauten._Instance.getOberbauByName("Fahrbahn Bk3,2");
+                Assert.Equal(new[] { "Asphaltdeckschicht", "Schottertragschicht", "Frostschutz" }, back.IF_GetSchichten().Select(l => l.IF_GetName()));
+                Assert.Equal(540, back.IF_GetDicke());
+                Assert.Equal(340, back.IF_GetNonVariableDicke());
+                Assert.Equal(240, back.GetThicknessWithoutAntiFreeze());
+            }
+            finally
+            {
+                System.IO.Directory.Delete(dir, true);
+            }
+        }
+
         private static T Field<T>(object owner, string name)
         {
             return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
@@ -117,6 +157,102 @@ namespace Program.Tests
                 Assert.NotNull(created);
                 Assert.Equal(new[] { "0/0/1", "10/0/2", "20/10/3" },
                     created.VertexList.Select(v => v.X + "/" + v.Y + "/" + v.Z).ToArray());
+            }
+        }
+
+        /// <summary>
+        /// Jobs 2 and 5 of 015: the macro manager and the plot frames, with the project started as
+        /// the main window starts it.
+        /// </summary>
+        public class MacroAndPlot : IDisposable
+        {
+            private readonly string _dir = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "caldeTecMacroPlot" + Guid.NewGuid().ToString("N"));
+
+            public MacroAndPlot()
+            {
+                System.IO.Directory.CreateDirectory(_dir);
+                if (fennoNor.fenreNo.ImplementationContainer<fenreNo.MessageInterface>.Instance.Implementation == null)
+                    fennoNor.fenreNo.ImplementationContainer<fenreNo.MessageInterface>.Instance.SetImplementationInstance(new fenreNo.MessageInterface());
+                if (caltaBex.projectManagermentInterface._Instance == null) caltaBex.projectManagermentInterface.EstablishConnection();
+                if (ixderen.baseModuleInterface._Instance == null) ixderen.baseModuleInterface._Instance = new ixderen.baseModuleInterface();
+                ixderen.baseModuleInterface._Instance.IF_RegisterModule();
+                lorlaVex.cadModuleInterface._Instance.IF_CallDummyFunction();
+                solsaBex.InterfaceModuleCAD.Instance.IF_RegisterModule();
+                caltaBex.projectManagermentInterface._Instance.CreateNewMasterproject().CompleteProjectPath = System.IO.Path.Combine(_dir, "Plan.xml");
+                // The macro folder is the project path, a backslash and "macro"; under the test folder it stays in it.
+                WelvaNix.Projekt._Instance._Projektpfad = System.IO.Path.Combine(_dir, "Projekt");
+            }
+
+            public void Dispose()
+            {
+                WelvaNix.Projekt._Instance._Projektpfad = "";
+                caltaBex.projectManagermentInterface._Instance.CreateNewMasterproject();
+                System.IO.Directory.Delete(_dir, true);
+            }
+
+            /// <summary>
+            /// Job 2: with the macro manager's connection and macro (as its main form's Load sets them)
+            /// a variable, two points by formula and an area are defined, the save of the form's
+            /// ribbon writes the macro to the project's macro folder, and the loaded copy runs: its
+            /// points are computed from the formulas. The main form itself is not built: its ribbon
+            /// overflows the stack in Mono's tool strip layout.
+            /// </summary>
+            [Fact]
+            public void Macro_DefinedSavedLoadedAndRun()
+            {
+                // The main window hands the graphic a user interface (progress overlay) at its start.
+                var graphic = caltaBex.projectManagermentInterface._Instance.GraphicConnection;
+                if (graphic.GraphicToUserInterface == null) graphic.GraphicToUserInterface = new caldeTec.ownGraphicModuleRedirectionUI();
+                zendeRa.Fachkonzept._Instance = new caldeTec.ModuleConnection(null);
+                caldeTec.Data._Instance._ProfileMacro = new zendeRa.garvotorProfileMacro();
+                zendeRa.garvotorProfileMacro macro = caldeTec.Data._Instance._ProfileMacro;
+                Assert.True(macro.addVariable("Breite", 2.5, out string msg), msg);
+                zendeRa.Fachkonzept._Instance.PunktErzeugen(macro, "P1", "Breite", "-0.1", macro.GetPointByName("Startpunkt"));
+                zendeRa.Fachkonzept._Instance.PunktErzeugen(macro, "P2", "0", "-0.3", macro.GetPointByName("P1"));
+                Assert.True(zendeRa.Fachkonzept._Instance.FlaecheErzeugen(macro, "Schicht",
+                    new[] { "Startpunkt", "P1", "P2" }.Select(macro.GetPointByName).ToList(), System.Drawing.Color.Gray, null, null));
+                macro.SetSaveFileNameBevorSerialization("Mulde");
+                Assert.True(zendaZa.garvotorProfileMacroTools.SaveMacro(macro, zendaZa.garvotorProfileMacroTools.getProjectMacroDirectoryPath()));
+
+                string file = System.IO.Path.Combine(zendaZa.garvotorProfileMacroTools.getProjectMacroDirectoryPath(), "Mulde.macro");
+                Assert.True(System.IO.File.Exists(file));
+                zendeRa.garvotorProfileMacro loaded = new zendeRa.garvotorProfileMacro();
+                Assert.True(zendeRa.Fachkonzept._Instance.Laden(file, loaded));
+                loaded.refreshAllCoordinates();
+
+                Assert.Equal("Mulde", loaded.GetSaveFileName());
+                Assert.Equal(2.5, loaded.GetPointByName("P2")._Y, 6);
+                Assert.Equal(-0.4, loaded.GetPointByName("P2")._Z, 6);
+                Assert.Equal("Schicht", loaded._MacroParts.Single()._Name);
+            }
+
+            /// <summary>
+            /// Job 5: a plot frame of 420 x 297 mm at 1:500 placed by two points is sized from the
+            /// paper less its margins, and the planrahmen module draws it as a closed outline.
+            /// </summary>
+            [Fact]
+            public void PlotFrame_PlacedAndDrawn()
+            {
+                jalraLia.SurfaceConnection_Module module = jalraLia.SurfaceConnection_Module.Instance;
+                var frame = (jalraLia.PlotFrame)module.IF_CreatePlotFrame();
+                frame.IF_SetName("Blatt 1");
+                frame.IF_SetPlotFormat(solsaBex.garvotor_definition_planrahmen.PlotFormat.freiHoeheUndBreite);
+                frame.IF_SetScale(500);
+                frame.IF_SetWidth_MM(420);
+                frame.IF_SetHight_MM(297);
+                frame.IF_SetLeftPoint(100, 200);
+                frame.IF_SetRightPoint(300, 200);
+                frame.IF_CalculateByTwoPoints();
+                jalraLia.PlotFrames._Instance._ListOfWindows.Clear();
+                jalraLia.PlotFrames._Instance._ListOfWindows.Add(frame._Name, frame);
+
+                var gl = new lorlaZa.localDisplayListImplementation();
+                module.IF_DrawObject(gl);
+                jalraLia.PlotFrames._Instance._ListOfWindows.Clear();
+
+                Assert.NotEmpty(gl.listOfObjects);
+                Assert.Equal(new[] { "100/200", "295/200", "295/343,5", "100/343,5", "100/200" },
+                    frame.CreatePolyline().PL.Select(p => p.X.ToString(new System.Globalization.CultureInfo("de-DE")) + "/" + p.Y.ToString(new System.Globalization.CultureInfo("de-DE"))).ToArray());
             }
         }
     }

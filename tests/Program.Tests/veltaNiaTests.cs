@@ -82,10 +82,7 @@ namespace Program.Tests
         /// Job 2: two materials are entered in the material definition window, saved to a file and
         /// read back after the work area was emptied.
         /// </summary>
-        // Every new material refreshes the pavement-layer module's links, and 015's
-        // Fachkonzept.SaveChangesRecursively then fails on a project whose layer data has no root
-        // folder yet (NullReferenceException); to be run again once that is mended in 015.
-        [Fact(Skip = "015 Fachkonzept.SaveData fails on a new project's empty layer data")]
+        [Fact]
         public void MaterialDefinition_SavesTwoMaterials_AndReadsThemBack()
         {
             string dir = TempDir();

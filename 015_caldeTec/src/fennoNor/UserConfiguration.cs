@@ -10,8 +10,13 @@ namespace fennoNor
         /// </summary>
         public const string EXPLORER_EXT = torviVik.Fachkonzept.FILE_EXTENSION;
 
-        public const string EXPLORER_MAINFOLDER = "Oberbauten";
+        /// <summary>
+        /// Root folder name of a build-up tree, the same as the project folder it is loaded from
+        /// (torviVik.Fachkonzept.LOCAL_DIRECTORY_NAME), so a new tree and a loaded one are
+        /// addressed by the same virtual path.
+        /// </summary>
+        public const string EXPLORER_MAINFOLDER = torviVik.Fachkonzept.LOCAL_DIRECTORY_NAME;
 
-        public const string EXPLORER_BACKUP = "Oberbauten.bak";
+        public const string EXPLORER_BACKUP = torviVik.Fachkonzept.LOCAL_DIRECTORY_NAME + ".bak";
     }
 }

@@ -1518,7 +1518,7 @@ namespace torviVik
             DirectoryInfo parentDirInfo = Directory.GetParent(_LocalPath);
             // The disk path is built from the parent of _LocalPath plus the virtual path. This
             // works because the virtual root equals the name of the local directory.
-            string path = parentDirInfo?.ToString() + "\\" + virtualPath;
+            string path = Path.Combine(parentDirInfo?.ToString(), virtualPath);
             string tempPath = virtualPath;
             OberbauDirectory folderVorlage = getDirectoryInFolderStructure(vorlage.MainDirectory, virtualPath);
             OberbauDirectory folderMain = getDirectoryInFolderStructure(GARVOTOR_Oberbauten._Instance.Data.MainDirectory, virtualPath);
