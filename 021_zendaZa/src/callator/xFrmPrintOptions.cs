@@ -1,7 +1,6 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using sytaTec;
 
 namespace callator
 {
@@ -24,8 +23,7 @@ namespace callator
         private readonly CheckBox checkVOB = new CheckBox { Text = "VOB" };
         private readonly DateTimePicker datePrint = new DateTimePicker();
         private readonly TextBox textComment = new TextBox();
-        private readonly ComboBox comboCostUnit = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
-        private readonly ComboBox comboLocation = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Enabled = false };
+        private readonly zendaZa.garvotor_d11Export.xCtrlFilterCrit filterCrit = new zendaZa.garvotor_d11Export.xCtrlFilterCrit();
 
         public bool isCancelled { get; private set; } = true;
 
@@ -42,53 +40,33 @@ namespace callator
         public string printDate => datePrint.Value.ToShortDateString();
         public string commentText => textComment.Text;
 
-        public Guid CostUnitId
-        {
-            get { return comboCostUnit.SelectedItem is Kostentraeger.Basis basis && !basis.IsEmptyItem ? basis.ID : Guid.Empty; }
-        }
-
-        public Guid LocationId
-        {
-            get { return comboLocation.SelectedItem is Garvotor_Location location ? location.ID : Guid.Empty; }
-        }
+        public Guid CostUnitId => filterCrit.CostUnitId;
+        public Guid LocationId => filterCrit.LocationId;
 
         public xFrmPrintOptions()
         {
             Text = "Druckoptionen";
             FormBorderStyle = FormBorderStyle.FixedDialog;
             StartPosition = FormStartPosition.CenterScreen;
-            ClientSize = new Size(300, 470);
+            ClientSize = new Size(480, 470);
             Control[] rows = { radioGM, radioResult, radioDelivery, radioMissingOZ, checkDetail, checkGrafic, checkMeasurement,
-                checkSumList, checkPageBreakPos, checkPageBreakObj, checkVOB, datePrint, textComment, comboCostUnit, comboLocation };
+                checkSumList, checkPageBreakPos, checkPageBreakObj, checkVOB, datePrint, textComment };
             for (int i = 0; i < rows.Length; i++)
                 rows[i].SetBounds(12, 12 + i * 28, 276, 22);
+            filterCrit.SetBounds(9, 12 + rows.Length * 28, 462, 56);
             Button ok = new Button { Text = "OK", DialogResult = DialogResult.OK };
-            ok.SetBounds(132, 436, 75, 23);
+            ok.SetBounds(312, 436, 75, 23);
             ok.Click += (s, e) => isCancelled = false;
             Button cancel = new Button { Text = "Abbrechen", DialogResult = DialogResult.Cancel };
-            cancel.SetBounds(213, 436, 75, 23);
+            cancel.SetBounds(393, 436, 75, 23);
             AcceptButton = ok;
             CancelButton = cancel;
             Controls.AddRange(rows);
-            Controls.AddRange(new Control[] { ok, cancel });
+            Controls.AddRange(new Control[] { filterCrit, ok, cancel });
         }
 
-        public void fillComboCostUnit()
-        {
-            comboCostUnit.Items.Clear();
-            foreach (Kostentraeger.Basis basis in Kostentraeger._Instance._KostentraegerBasisDisplay)
-                comboCostUnit.Items.Add(basis);
-            comboCostUnit.SelectedIndex = 0;
-            comboCostUnit.Enabled = true;
-        }
+        public void fillComboCostUnit() => filterCrit.fillComboCostUnit();
 
-        public void fillComboLocations()
-        {
-            comboLocation.Items.Clear();
-            foreach (Garvotor_Location location in Garvotor_Locations.Instance.LocationListDisplay)
-                comboLocation.Items.Add(location);
-            comboLocation.SelectedIndex = 0;
-            comboLocation.Enabled = true;
-        }
+        public void fillComboLocations() => filterCrit.fillComboLocations();
     }
 }
