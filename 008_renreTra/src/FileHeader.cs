@@ -5,6 +5,7 @@ namespace renreTra
     using System;
     using System.Collections.Generic;
     using System.IO;
+    using System.Linq;
 
     namespace MemoryFile
     {
@@ -457,6 +458,21 @@ namespace renreTra
             /// An empty active list means no filter is in effect, so all boxes are shown. A filter
             /// that matches nothing therefore also shows every box.
             /// </summary>
+            public int[] ShuffleCloudBoxes<T>(IList<T> boxes, int step)
+            {
+                // Fisher-Yates with the step as seed, so a step always gives the same order.
+                int[] order = Enumerable.Range(0, boxes.Count).ToArray();
+                Random random = new Random(step);
+                for (int i = order.Length - 1; i > 0; i--)
+                {
+                    int j = random.Next(i + 1);
+                    int swap = order[i];
+                    order[i] = order[j];
+                    order[j] = swap;
+                }
+                return order;
+            }
+
             public List<ICloudBox> GetDisplayCloudBoxList()
             {
                 if ( mActiveCloudBoxListByFilter.Count > 0 )

@@ -6,7 +6,7 @@ using System.Data;
 
 using valtenia.VectorGeometry;
 
-using solsabex;
+using solsaBex;
 
 using torvaRel;
 using zalroRia;
@@ -91,6 +91,8 @@ namespace isl_importNavDB
             string lineName;
             string lineComment;
 
+            ComponentObject staticComponent = null;
+
             if (openFileDialog.ShowDialog() == DialogResult.OK)
             {
                 if (myDataAccessInstance.establishDBConnection(openFileDialog.FileName))
@@ -117,6 +119,10 @@ namespace isl_importNavDB
                         {
                             // Single quotes are doubled so names containing them stay valid inside
                             // the DataTable filter string.
+                            // The free points form the fix point component of this model.
+                            staticComponent = new ComponentObject();
+                            staticComponent._Name = objectNameString;
+                            staticComponent._Beschreibung = "Fixpunkte";
                             pointTable = myDataAccessInstance.createFilteredSortedDataTable("NAVIGATIONPOINT", "OBJECTNAME = '" + objectNameString.Replace("'", "''") + "'", "POINTID", "",null);
                             for (int j = 0; j < pointTable.Rows.Count; j++)
                             {
@@ -135,14 +141,14 @@ namespace isl_importNavDB
                                     pointNameString = pointDXFAttributeTable.Rows[0]["POINTNAME"].ToString();
                                 }
 
-                                NavigationPointStatic navPointStatic = new NavigationPointStatic(preX, preY, preZ, pointNameString, pointIDString);
-                                retData.NavigationPointStaticList.Add(navPointStatic);
+                                NavigationPoint navPointStatic = new NavigationPoint(preX, preY, preZ, "", staticComponent, pointNameString, pointIDString);
+                                staticComponent._PointList.Add(navPointStatic);
                             }
                         } else
                         {
                             ComponentObject componentObject = new ComponentObject();
                             componentObject._Name = objectNameString;
-                            componentObject._Comment = objectCommentString;
+                            componentObject._Beschreibung = objectCommentString;
 
                             pointTable = myDataAccessInstance.createFilteredSortedDataTable("NAVIGATIONPOINT", "OBJECTNAME = '" + objectNameString.Replace("'", "''") + "'", "POINTID", "", null);
                             for (int j = 0; j < pointTable.Rows.Count; j++)
@@ -163,7 +169,7 @@ namespace isl_importNavDB
                                 // POINTID is parsed as an integer here, so a non-numeric ID
                                 // throws. Triangles and lines later refer to points by this
                                 // integer.
-                                NavigationPoint navPoint = new NavigationPoint(preX, preY, preZ, pointNameString, pointIDString, Int32.Parse(pointIDString));
+                                NavigationPoint navPoint = new NavigationPoint(preX, preY, preZ, "", componentObject, pointNameString, Int32.Parse(pointIDString).ToString());
                                 componentObject._PointList.Add(navPoint);
                             }
 
@@ -193,7 +199,7 @@ namespace isl_importNavDB
                             {
                                 // P1, P2 and P3 hold integer point IDs and must match points of
                                 // this same component.
-                                NavigationPoint tempNavPoint = objectManager.findNavigationPointByID(tempPointIDList[k]);
+                                NavigationPoint tempNavPoint = objectManager.findNavigationPointByID(tempPointIDList[k].ToString());
 
                                 CommonDataNamedPoint tempPoint = new CommonDataNamedPoint(tempNavPoint._X, tempNavPoint._Y, tempNavPoint._Z);
                                 tempPoint.Name = tempNavPoint._Name;
@@ -201,7 +207,7 @@ namespace isl_importNavDB
                                 tempPointList.Add(tempPoint);
                             }
 
-                            myTriangleContainer.AddTriangleByPoints(myTriangleContainer.GetStandardSolidgroup(), (InterfacePointBase)tempPointList[0], (InterfacePointBase)tempPointList[1], (InterfacePointBase)tempPointList[2]);
+                            myTriangleContainer.AddTriangle(myTriangleContainer.GetStandardSolidgroup(), (InterfacePointBase)tempPointList[0], (InterfacePointBase)tempPointList[1], (InterfacePointBase)tempPointList[2]);
                         }
 
                         // Hulls are computed over the component's triangles and decide below which
@@ -219,18 +225,20 @@ namespace isl_importNavDB
 
                             foreach(Triangle tempTriangle in myTriangleContainer.GetCompleteTriangleList())
                             {
-                                horizonFirst.AddTriangleByPoints(tempTriangle.Vertex1, tempTriangle.Vertex2, tempTriangle.Vertex3);
+                                horizonFirst.AddTriangleByPointsWithCheck(tempTriangle.Vertex1, tempTriangle.Vertex2, tempTriangle.Vertex3);
                             }
 
-                            objectManager._DgmObject = new NavigationVolume();
-                            horizonFirst.AddTriangulationToVolume3D((VolumeObject3D)objectManager._DgmObject._InternalVolumeObject);
+                            NavigationMesh dgmMesh = new NavigationMesh();
+                            objectManager._MeshList.Add(dgmMesh);
+                            horizonFirst.AddTriangulationToVolume3D(dgmMesh._InternalVolumeObject);
                         } else
                         {
                             VolumeObject3D volObj = new VolumeObject3D();
                             volObj.AddTriangles(myTriangleContainer);
 
-                            objectManager._VolumeObject = new NavigationVolume();
-                            objectManager._VolumeObject._InternalVolumeObject = new ExtendedVolumeObject3D(volObj);
+                            NavigationMesh volumeMesh = new NavigationMesh();
+                            volumeMesh._InternalVolumeObject = new ExtendedVolumeObject3D(volObj);
+                            objectManager._MeshList.Add(volumeMesh);
                         }
 
                         // Read Surfaces into Array
@@ -241,7 +249,7 @@ namespace isl_importNavDB
                             surfaceComment = surfaceTable.Rows[j]["SURFACECOMMENT"].ToString();
                             NavigationSurface tempNavSurface = new NavigationSurface();
                             tempNavSurface._Name = surfaceName;
-                            tempNavSurface._Comment = surfaceComment;
+                            tempNavSurface._Beschreibung = surfaceComment;
 
                             surfaceTriangleTable = myDataAccessInstance.createFilteredSortedDataTable("NAVIGATIONSURFACETRIANGLE", "OBJECTNAME = '" + objectNameString.Replace("'", "''") + "' AND SURFACENAME = '" + surfaceName.Replace("'", "''") + "'", "ORDERID", "", null);
                             for (int k = 0; k < surfaceTriangleTable.Rows.Count; k++)
@@ -258,9 +266,9 @@ namespace isl_importNavDB
                                     tempPointIDList.Add(Convert.ToInt32(navTable.Rows[0]["P2"]));
                                     tempPointIDList.Add(Convert.ToInt32(navTable.Rows[0]["P3"]));
 
-                                    NavigationPoint tempNavPoint1 = objectManager.findNavigationPointByID(tempPointIDList[0]);
-                                    NavigationPoint tempNavPoint2 = objectManager.findNavigationPointByID(tempPointIDList[1]);
-                                    NavigationPoint tempNavPoint3 = objectManager.findNavigationPointByID(tempPointIDList[2]);
+                                    NavigationPoint tempNavPoint1 = objectManager.findNavigationPointByID(tempPointIDList[0].ToString());
+                                    NavigationPoint tempNavPoint2 = objectManager.findNavigationPointByID(tempPointIDList[1].ToString());
+                                    NavigationPoint tempNavPoint3 = objectManager.findNavigationPointByID(tempPointIDList[2].ToString());
 
                                     NavigationTriangle tempNavTriangle = new NavigationTriangle(tempNavPoint1, tempNavPoint2, tempNavPoint3);
                                     tempNavTriangle._Name = navigationTriangleName;
@@ -279,7 +287,7 @@ namespace isl_importNavDB
                             surfaceComment = surfaceTable.Rows[j]["SURFACECOMMENT"].ToString();
                             NavigationPolyLine tempNavPolyline = new NavigationPolyLine();
                             tempNavPolyline._Name = surfaceName;
-                            tempNavPolyline._Comment = surfaceComment;
+                            tempNavPolyline._Beschreibung = surfaceComment;
 
                             // Each row is one segment from P1 to NEXTPOINTID, kept in ORDERID
                             // sequence so the segments follow the line's path.
@@ -290,8 +298,8 @@ namespace isl_importNavDB
                                 tempPointIDList.Add(Convert.ToInt32(polyLinePointTable.Rows[k]["P1"]));
                                 tempPointIDList.Add(Convert.ToInt32(polyLinePointTable.Rows[k]["NEXTPOINTID"]));
 
-                                NavigationPoint tempNavPoint1 = objectManager.findNavigationPointByID(tempPointIDList[0]);
-                                NavigationPoint tempNavPoint2 = objectManager.findNavigationPointByID(tempPointIDList[1]);
+                                NavigationPoint tempNavPoint1 = objectManager.findNavigationPointByID(tempPointIDList[0].ToString());
+                                NavigationPoint tempNavPoint2 = objectManager.findNavigationPointByID(tempPointIDList[1].ToString());
 
                                 NavigationLine tempNavLine = new NavigationLine(tempNavPoint1, tempNavPoint2);
                                 tempNavPolyline.addNavigationLine(tempNavLine);
@@ -299,6 +307,12 @@ namespace isl_importNavDB
 
                             objectManager._LineList.Add(tempNavPolyline);
                         }
+                    }
+
+                    // Added after the geometry pass, which the fix points do not take part in.
+                    if (staticComponent != null)
+                    {
+                        retData.NavigationComponentList.Add(staticComponent);
                     }
                 }
                 else

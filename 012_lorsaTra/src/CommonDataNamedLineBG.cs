@@ -1,4 +1,4 @@
-using Baugrube.Data;
+using static Baugrube.Data;
 using GeometrieManager;
 using torvaRel;
 using System;

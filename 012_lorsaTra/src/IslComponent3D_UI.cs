@@ -13,62 +13,35 @@ using telneDor.Client;
 using lorsaTra.Basis;
 using lorsaTra.Bauteile3D;
 using sytaTec;
-using isl_Tiefbau.Civil.TIEF_Shared;
 using torvaRel;
 using zendaZa;
-using zendaZa.Loc;
-using zendaZa.Settings;
-using torvaRelProvider;
 using callator;
 using bridaVik;
 using bridaVik.DataStructures;
-using bridaVik.Loc;
 using solsaBex;
-using isl_functionKeyHelper;
 using solvino;
-using solvino.Loc;
-using solvino.ZSettingsComponents;
 using solvino.garvotor_taskManager;
 using solvino.zalroRia;
 using solvino.zalroRia.TriangleCutOperation;
-using solvino.zalroRia.MeshMedic;
+using static solvino.zalroRia.MeshMedic;
 using lorsaTra.Common.TriangulationEditor;
 using solvino.drareTra;
-using solvino.isl_fileManagement;
 using ixderen;
 using ixderen.LineDataFunctions;
 using drareTra;
 using lorlaZa;
-using lorlaZa.GraphicObjects.Additional;
-using lorlaZa.GraphicObjects.Georeferenced;
-using isl_infoPlugins;
-using weldeLin;
 using WeldeLin;
 using briraVik;
 using braleMex;
 using veltaNia;
-using veltaNia.ViewMode;
-using veltaNia.ViewMode.Viewing;
-using veltaNia.ViewMode.Viewing.ViewPoint;
 using renreTra;
-using renreTra.Control;
-using renreTra.Data.CloudViewport3D;
-using renreTra.Data.PointStore;
-using renreTra.Data.Segment3D;
 using caltaBex;
-using caltaBex.Loc;
-using isl_Tiefbau;
 using fennoNor;
-using fennoNor.Coordsys;
-using fennoNor.Loc;
 using fennoNor.garvotor_Extensions.Generic;
 using galnono;
 using zalroRia;
 using fenreNo;
-using isl_visualization_UI.Loc.DisplayProperties;
-using isl_interfaceManager;
 using talneRa;
-using islForms;
 using gardeZo;
 using ObreDex;
 using Root.Reports;
@@ -79,10 +52,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGantt;
-using DevExpress.XtraGantt.Base;
-using DevExpress.XtraGantt.Printing;
 using DevExpress.XtraGrid.Columns;
-using DevExpress.XtraGrid.Views.Layout.Events;
 using DevExpress.XtraLayout;
 using DevExpress.XtraNavBar;
 using DevExpress.XtraRichEdit;
@@ -90,6 +60,8 @@ using DevExpress.XtraTreeList.Nodes;
 using System.Data;
 using System.Drawing;
 using System.ComponentModel.DataAnnotations;
+using HelixToolkit.Wpf.SharpDX;
+using briraVik.bridaVik.FunctionQuantitativeDetermination;
 
 namespace lorsaTra
 {
@@ -193,7 +165,7 @@ namespace lorsaTra
             }
             ((ModuleBase)baseModuleInterface._Instance).RefreshBufferedNodes();
 
-            if (garvotorMessageBox.ShowMessage(TransFormErrMgsg._82, TD_ResString._21, new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.QUESTION, new DynamicLocalizer(Localizer.Active)
+            if (garvotorMessageBox.ShowMessage(TransFormErrMgsg._82, TD_ResString._21, new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage, new DynamicLocalizer(Localizer.Active)
             {
                 [StringId.XtraMessageBoxYesButtonText] = Def3DLocID._419,
                 [StringId.XtraMessageBoxNoButtonText] = Def3DLocID._420
@@ -245,10 +217,10 @@ namespace lorsaTra
                 }
 
                 Dictionary<ComponentQtoRule, List<BasicVolumeObjectStorageItemContainer>> _orteContainer = null;
-                bool ok1 = exportD11._Instance.createContainerDictonary(qtoContainers, ref _orteContainer);
+                bool ok1 = exportD11._Instance.createContainerDictonary(qtoContainers, out _orteContainer);
 
                 Dictionary<string, printBuffer> DictPrintBuffer = null;
-                bool ok2 = exportD11._Instance.createPrintBuffer(_orteContainer, ref DictPrintBuffer);
+                bool ok2 = exportD11._Instance.createPrintBuffer(_orteContainer, out DictPrintBuffer);
                 exportD11._Instance.addContainer(DictPrintBuffer);
 
 
@@ -258,7 +230,7 @@ namespace lorsaTra
                 {
                     VolumeObject3D VolumeObject3D = vol;
                     IReadOnlyList<formulaObj> far = null;
-                    exportD11._Instance.addFreeVolume(VolumeObject3D._Name, VolumeObject3D, VolumeObject3D.ComponentType.QTORule, ref far);
+                    exportD11._Instance.addFreeVolume(VolumeObject3D._Name, VolumeObject3D, VolumeObject3D.ComponentType.QTORule, out far);
                 }
                 {
                     foreach (var item in qtoContainers)
@@ -272,7 +244,7 @@ namespace lorsaTra
                         foreach (var vol in qtoObj)
                         {
                             IReadOnlyList<formulaObj> far = null;
-                            exportD11._Instance.addFreeVolume(vol._Name, vol, vol.ComponentType.QTORule, ref far);
+                            exportD11._Instance.addFreeVolume(vol._Name, vol, vol.ComponentType.QTORule, out far);
                         }
 
 
@@ -373,7 +345,7 @@ namespace lorsaTra
         /// <param name="selectedVol">Selektion im TreeView.</param>
         public static void MeasureLength(VolumeObject3D selectedVol)
         {
-            var res = garvotorMessageBox.ShowMessage(Def3DDialMsg._104, Def3DDialMsg._105, new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.INFO, new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
+            var res = garvotorMessageBox.ShowMessage(Def3DDialMsg._104, Def3DDialMsg._105, new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Information, new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
             {
                 [StringId.XtraMessageBoxYesButtonText] = Def3DDialMsg._106,
                 [StringId.XtraMessageBoxNoButtonText] = Def3DDialMsg._107
@@ -382,7 +354,7 @@ namespace lorsaTra
             if (res == DialogResult.No)
             {
                 // "No" chooses an existing line; cancelling that choice ends the function.
-                if (!baseModuleLineEdit._Instance.TrySelectLineFromSource(Def3DLocID._464, ref line))
+                if (!baseModuleLineEdit._Instance.TrySelectLineFromSource(Def3DLocID._464, out line))
                     return;
             }
             else
@@ -443,7 +415,7 @@ namespace lorsaTra
                 cnt = 0;
                 // Unknown and the OZ type itself are left out, so only real quantity types get a
                 // layer of their own.
-                foreach (var q in Enum.GetValues(typeof(TriangleGroupQuantityTypes)).Cast<TriangleGroupQuantityTypes>().Except(new[] { TriangleGroupQuantityTypes.Unbekannt, TriangleGroupQuantityTypes.OZ }))
+                foreach (var q in Enum.GetValues(typeof(TriangleGroupQuantityTypes)).Cast<TriangleGroupQuantityTypes>().Except(new[] { TriangleGroupQuantityTypes.None, TriangleGroupQuantityTypes.OZ }))
                 {
                     var tris = vol3d._Container.GetTrianglesByQtyType(q);
                     cnt++;
@@ -550,7 +522,7 @@ namespace lorsaTra
 
                         // The prism volume is computed from the triangle groups and written into
                         // hc before the PDF is built.
-                        simplePrismCalculation.calculateVolumeByPrisms(ref hc, tgBottomDgm, tgTopDgm);
+                        zendaZa.simplePrismCalculation.calculateVolumeByPrisms(ref hc, tgBottomDgm, tgTopDgm);
 
                         string pfad = pdfTools.createPDF(new clsPrintCoverSheetQTO(DateTime.Now.ToShortDateString(), null, vc, hc, null),
                                                         "FlächeAusProjiziertemVolumen", false);
@@ -896,7 +868,7 @@ namespace lorsaTra
                     // muss 2 geben sollte aber mit mehr tuneln und nur die ersten beiden nehmen  
                     if (volumeObjects.Count == 2)
                     {
-                        if (TriangleCut.getCutLine(volumeObjects[0]._Container, volumeObjects[1]._Container, ref pl3DList, ref line1Name))
+                        if (TriangleCut.getCutLine(volumeObjects[0]._Container, volumeObjects[1]._Container, out pl3DList, out line1Name))
                            groupName = ComponentTypesText._108;
 
                     }
@@ -929,7 +901,7 @@ namespace lorsaTra
                         }
                     }
                         
-                    if (TriangleCut.getCutLineDGM(h1, h2, ref pl3DList, ref line2Name))
+                    if (TriangleCut.getCutLineDGM(h1, h2, out pl3DList, out line2Name))
                         groupName = ComponentTypesText._108 + h1.IF_GetPropertyName() + " / " + h2.IF_GetPropertyName();
 
 
@@ -1430,14 +1402,14 @@ namespace lorsaTra
                 }
 
                 // A failed volume test only warns; the user can still keep the volume.
-                if (!TC_SurfReconstr.v3D.TestVolume(ref retText))
+                if (!TC_SurfReconstr.v3D.TestVolume(out retText))
                 {
                     if (garvotorMessageBox.ShowMessage(retText + Environment.NewLine + Environment.NewLine + TC_BaseSurf_dbInfo._24) == DialogResult.No)
                         return;
                 }
 
                 retName = Def3DLocID._460;  // das Solid
-                if (dgmModuleUI._Instance.CallSetNameAndColor(ref retName, ref nextMaterial, ref outComponentType))
+                if (dgmModuleUI._Instance.CallSetNameAndColor(ref retName, out nextMaterial, out outComponentType))
                 {
 
                     TC_SurfReconstr.v3D._Name = retName;

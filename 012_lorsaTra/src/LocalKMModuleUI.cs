@@ -36,7 +36,7 @@ public class LocalKMModuleUI : WeldeLin.kanalUserInterface
     /// <param name="actManhole">Das zu bearbeitende Bauwerk</param>
     /// <param name="isAtConnector">true - wenn der Button am klickbaren Punkt im 3D-Fenster geklickt wird (also in der Netzverknüpfung),<br></br>
     /// false - wenn im Eigenschaftenfenster bearbeitet wird</param>
-    public override void EditManholeExtraParts(WeldeLin.IslSchacht actManhole, Boolean isAtConnector)
+    public override void EditManholeExtraParts(WeldeLin.GarvotorSchacht actManhole, Boolean isAtConnector)
     {
         // The same control instance is placed into every new dialog, so its state is kept between
         // calls.
@@ -54,7 +54,7 @@ public class LocalKMModuleUI : WeldeLin.kanalUserInterface
 
         // The logo is loaded at 32x32 and scaled down to 16x16 for the window icon.
         Bitmap bmap =
-            new Bitmap(isl_Imagemanagement.Management._Instance.GetImage(easyKM.Properties.Resources.SYSIS_LogoOvalBlue, true, 32, 32), 16, 16);
+            new Bitmap(garvotor_Imagemanagement.Management._Instance.GetImage(Properties.Resources.SYSIS_LogoOvalBlue, true, 32, 32), 16, 16);
 
         // The icon comes from a native handle of the bitmap; each call creates a new handle.
         Icon ict = Icon.FromHandle(bmap.GetHicon());
@@ -75,9 +75,10 @@ public class LocalKMModuleUI : WeldeLin.kanalUserInterface
     /// <summary>
     /// Zeigt den Dialog um Schreibweisen der Anschlussformstücke festzulegen. Wird aus der Netzverknüpfung aufgerufen 
     /// </summary>
-    public override void ShowFormstueckeDialog(WeldeLin.IslHausanschluss anschluss)
+    public override void ShowFormstueckeDialog(WeldeLin.GarvotorHausanschluss anschluss)
     {
-        lorsaTra.easyKM.xFrmEditFormStueck.EditFormstueck();
+        lorsaTra.easyKM.EditFormStueck.xFrmEditFormStueck._anschluss = anschluss;
+        lorsaTra.easyKM.EditFormStueck.xFrmEditFormStueck.EditFormstueck();
     }
     /// <summary>
     /// Zeigt den Dialog für die Bearbeitung der Userformel.
@@ -85,7 +86,7 @@ public class LocalKMModuleUI : WeldeLin.kanalUserInterface
     public override void ShowUserFormulaDialog(WeldeLin.FilterObjectTypes objecttype)
     {
         Bitmap bmap =
-            new Bitmap(isl_Imagemanagement.Management._Instance.GetImage(easyKM.Properties.Resources.SYSIS_LogoOvalBlue, true, 32, 32), 16, 16);
+            new Bitmap(garvotor_Imagemanagement.Management._Instance.GetImage(Properties.Resources.SYSIS_LogoOvalBlue, true, 32, 32), 16, 16);
 
         Icon ict = Icon.FromHandle(bmap.GetHicon());
 

@@ -4,73 +4,24 @@ using System.Windows.Forms;
 using DevExpress.Printing;
 using ixderen.AssignmentFunctions;
 using zendaZa.torvaRel;
-using zendaZa.garvotor_ObjectStorage;
 using solsaBex;
 using lorsaTra.Basis;
 using lorsaTra.Basis.Ansichten;
 using lorsaTra.Basis.BillingCriteria;
-using lorsaTra.Basis.Eigenschaften;
 using lorsaTra.Basis.PDF;
-using lorsaTra.Basis.Zwischenablage;
 using lorsaTra.Common;
 using lorsaTra.Common.garvotor_linkEditor;
 using System.Windows.Forms.Design;
-using garvotor_common;
-using garvotor_graphic;
 using lorlaZa;
 using torvaRel;
-using garvotor_interface;
-using garvotor_interface.AssignmentFunctions;
-using garvotor_interface.Gantt;
-using braleMex.Achsbemassung;
-using braleMex.Achsen;
-using braleMex.MengenPositionen;
-using braleMex.ModulesAchsenTypen;
-using garvotor_modulesCAD.CAD_UI;
-using zenvoVio.Betonbauteile;
-using zenvoVio.GARVOTORModulesLeiste;
-using zenvoVio.Mauerwerkswaende;
-using welreVex.xctrlMergeFilter;
-using braleVex.Fremdobjekte;
-using braleVex.ObjektCaption;
-using braleVex.Profile;
-using braleVex.ProfilTyp;
-using braleVex.Profilvorlage;
-using braleVex.Projektdaten;
-using braleVex.Querschnitt;
-using garvotor_modulesPlanrahmen.Bemassung;
-using garvotor_modulesPlanrahmen.BildImportExport;
-using garvotor_modulesPlanrahmen.Dialoge;
-using garvotor_modulesPlanrahmen.Einstellungen;
-using garvotor_modulesPlanrahmen.Grafik;
-using garvotor_modulesPlanrahmen.DialogeLineparameter;
-using garvotor_modulesPlanrahmen.DxfImportExport;
-using braleVex.ModulObjekte;
-using briraVik.ArbeitsblattZwischenspeicherNeu;
-using briraVik.Basis;
-using briraVik.ObjektEigenschaften;
-using briraVik.TastAufnAnsichtenLib;
-using briraVik.TastAufnAnsichtenLib.HoeheAusRasterlinien;
-using briraVik.TastAufnAnsichtenLib.ObjektCaptions;
 using veltaNia;
-using garvotor_modulesZeichnungsverwaltung.Ansichten;
-using garvotor_modulesZeichnungsverwaltung.Ebenen;
-using garvotor_modulesZeichnungsverwaltung.Zeichnungsverwaltung;
-using garvotor_modulesZeichnungsverwaltung.Zeichnungsverwaltung.AufgabenManager;
-using garvotor_modulesZeichnungsverwaltung.Zeichnungsverwaltung.AufgabenManager.REIPrint;
 using privanex;
 using lanvaRel;
 using caltaBex;
 using fennoNor;
 using alveRo;
-using garvotor_win_interface;
-using ToolGridNamespace;
-using VeldeVisual;
-using garvotor_modulesPlanrahmen.CaptionFeld;
-using garvotor_modulesPlanrahmen.Textbausteine.MetaBausteine;
-using garvotor_modulesPlanrahmen.Textbausteine.Fremdbausteine;
-using garvotor_cadLibrary;
-using garvotor_modulesPlanrahmen.VektorenOptimierung;
+using fennoNor.fenreNo;
+using zendaZa.torvaRel.isl_ObjectStorage;
 
 namespace lorsaTra
 {
@@ -111,7 +62,7 @@ namespace lorsaTra
             // coordinate system is tested. The user's zoom-all mode stays set to extends
             // afterwards.
             projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ModeZoomAll =
-                torvaRel.CommonDataViewManager.ModeZoomAllDef.zoomExtends;
+                torvaRel.CommonDataViewManager.ModeZoomAllDef.zoomCompleteGraphic;
             projectManagermentInterface._Instance.CurrentMasterProject.PerformZoomAllWithUsersettings();
             garvotor_CoordSysAssistentUI.TestCoordSystem(false);
         }
@@ -138,7 +89,7 @@ namespace lorsaTra
 
         public override void CallReloadLinegroup()
         {
-            lorsaTra.Basis.xctrlLinienspeicher._Instance.LoadLinegroupData();
+            lorsaTra.xctrlLinienspeicher._Instance.LoadLinegroupData();
         }
 
         public override void refreshPropGrid()
@@ -218,7 +169,7 @@ namespace lorsaTra
         /// </summary>
         public override void PerformNodeScaleFunction(CommonDataObjectNode scalenode)
         {
-            lorsaTra.Basis.xctrlSkalierungGleichfoermigGetrennt scaleobject = new lorsaTra.Basis.xctrlSkalierungGleichfoermigGetrennt();
+            lorsaTra.xctrlSkalierungGleichfoermigGetrennt scaleobject = new lorsaTra.xctrlSkalierungGleichfoermigGetrennt();
             scaleobject.BaseNode = scalenode;
             frmDialog dlg = new frmDialog("Objektskalierung", true, true, scaleobject);
             dlg.Show();

@@ -11,11 +11,9 @@ using WelvaNix;
 using fennoNor;
 using solvino;
 using caltaBex;
-using solvino.isl_statistik;
 using solvino.garvotor_common;
 using ixderen;
 using ixderen.LineDataFunctions;
-using esyLC;
 using lorsaTra.Basis;
 using veltaNia;
 using System.IO;
@@ -25,17 +23,11 @@ using System.Threading;
 using System.Threading.Tasks;
 using braleMex;
 using lanvaRel;
-using GARVOTOR_Surface.AC.Surface;
-using lizenzManager;
 using lorsaTra.Common;
-using lorsaTra.Connection;
 using braleVex;
 using zendaZa;
 using lorlaZa;
-using lorlaZa.graphicDataSource;
-using lorsaTra.eProcessSurface;
-using isl_easyGne.Ebene_Surface;
-using isl_easyGR_Surface;
+using static lorlaZa.graphicDataSource;
 using fenreNo;
 using briraVik;
 using torvaRel;
@@ -44,38 +36,19 @@ using zalroRia;
 using zalvovex;
 using GeometrieManager;
 using HelixToolkit.Wpf.SharpDX;
-using ISL_GroundMountings_Surface;
 using easyLC;
-using isl_InfrastrukturManager.Connection;
-using ISL_SurfaceSupport;
 using lorsaTra.easyVL;
-using isl_easyLC.Lizenz;
-using isl_ODA_Surface.Connection;
-using fennonor.Connection;
 using fennoNor.fenreNo;
-using mcHelp;
-using isl_easyGMPkt_Surface;
-using isl_easyGMLinie_Surface;
-using isl_easyGM3DKoerper_Surface;
-using easyCloudClient.Helper;
-using isl_NewProjectCreatorSurface;
-using lorsaTra.easyGne.Ebene_Surface;
 using Timer = System.Windows.Forms.Timer;
-using isl_easyCMB_Surface;
-using BEM_Surface;
 using telneDor.Client;
 using Exception = System.Exception;
-using isl_License_Surface;
-using GARVOTOR_Surface.AC.Surface.Properties;
-using isl_GM_3DKoerper;
-using isl_dgm;
 
 namespace lorsaTra
 {
     /// <summary>
     /// Summary description for MainForm.
     /// </summary>
-    public partial class MainForm : garvotorRibbonBase, IMainForm, IFormRoot
+    public partial class MainForm : garvotorRibbonBase, solvino.garvotor_common.IMainForm, fennoNor.garvotor_common.IFormRoot
     {
         public void AddSelectionModuleGM()
         {
@@ -398,7 +371,7 @@ namespace lorsaTra
                             // points. This order is needed because the model is built from the
                             // points just imported.
                             projectManagermentUI._Instance.PerformPointImport(file);
-                            ModuleController.AppController.Instance.ActivateModules(new List<ModuleInfo>{ ModuleRegistry.easyGR, ModuleRegistry.easyDGM });
+                            veltaNia.ModuleController.AppController.Instance.ActivateModules(new List<ModuleInfo>{ ModuleRegistry.easyGR, ModuleRegistry.easyDGM });
                             bridaVik.dgmModuleUI._Instance.PerformCreateDGM(null);
 
                         }
@@ -433,7 +406,7 @@ namespace lorsaTra
                 var backToOldIfCanceled = true;
                 var msg = "Projekt in einem Schritt vor dem Speichern sichern, um Vervielfältigungen zu vermeiden [Strg + Z]" + Environment.NewLine + "Soll das aktuelle Projekt gesichert werden?";
 
-                var res = garvotorMessageBox.ShowMessage(msg, "Bestätigung", new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }, IconTypes.Question, null);
+                var res = garvotorMessageBox.ShowMessage(msg, "Bestätigung", new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }, IconTypes.Frage, null);
                 if (res == DialogResult.Yes)
                 {
                     StandardDataSourceModule.CancelCurrentFunction();
@@ -629,7 +602,7 @@ namespace lorsaTra
         {
             if (Projektverwaltung._Instance._IsNewProject)
             {
-                xctrlNewProjectAssistant ctrl = xctrlNewProjectAssistant.Instance;
+                pelveNo.xctrlNewProjectAssistant ctrl = pelveNo.xctrlNewProjectAssistant.Instance;
                 frmDialog dialog = new frmDialog("AVA3-Create:Assistent", false, false);
                 dialog.TopMost = false;
                 dialog.AddControl(ctrl);

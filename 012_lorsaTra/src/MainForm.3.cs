@@ -1,5 +1,3 @@
-using Autodesk.AutoCAD.DatabaseServices;
-using Autodesk.AutoCAD.Geometry;
 using DevExpress.Spreadsheet;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
@@ -14,15 +12,11 @@ using zendaZa;
 using torvaRel;
 using solvino;
 using garvotor_icons;
-using weldelin;
-using garvotor_menuManagement;
 using veltaNia.ModuleController;
-using selneVo.PropertyDataManager;
+using static selneVo.PropertyDataManager;
 using caltaBex;
 using zalvovex;
-using garvotor_slxManagement.EventAggregation.Components;
 using fennoNor;
-using fennoNor.MenuData;
 using zalroRia;
 using fenreNo;
 using jaldavex;
@@ -40,10 +34,11 @@ using static selneVo.PropertyDataManager.ModuleDefinition;
 using static fennoNor.Erweiterungsmethoden;
 using BarManager = DevExpress.XtraBars.BarManager;
 using WelvaNix;
+using selneVo;
 
 namespace lorsaTra
 {
-    public partial class MainForm : garvotorRibbonBase, IMainForm
+    public partial class MainForm : garvotorRibbonBase, solvino.garvotor_common.IMainForm
     {
         #region Private Methods
 
@@ -779,7 +774,7 @@ namespace lorsaTra
         {
         }
 
-        void IMainForm.AddToSidePanelRight(XtraUserControl control, string text)
+        void solvino.garvotor_common.IMainForm.AddToSidePanelRight(XtraUserControl control, string text)
         {
             addControlToDockPanel(text, false, control);
         }

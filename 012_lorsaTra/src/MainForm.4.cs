@@ -18,30 +18,12 @@ using DevExpress.XtraSpreadsheet.Dialogs;
 using HelixToolkit.Wpf.SharpDX.Assimp;
 using lorsaTra.Basis;
 using zendaZa;
-using garvotor_common;
-using garvotor_cpt_ImportExport;
-using garvotor_fnc;
 using solvino.garvotor_common;
-using solvino.garvotor_modules_Common;
-using solvino.garvotor_modules_CommonTools;
-using solvino.garvotor_modules_Kanal;
 using garvotor_icons;
-using garvotor_jig;
-using garvotor_modules;
-using garvotor_modules_CAD.Objekte;
-using garvotor_mws;
-using garvotor_ost;
 using renreTra;
-using garvotor_primitives;
-using garvotor_Proxy_3D;
-using garvotor_shared;
-using fennonor;
 using fennoNor.garvotor_common;
 using talneRa;
-using GARVOTOR.Print;
 using SharpDX.Direct3D11;
-using AcadLib;
-using AcadLib.Errors;
 using DevExpress.Utils.DocumentSelector;
 using System;
 using System.Collections.Generic;
@@ -57,7 +39,7 @@ namespace lorsaTra
     /// <summary>
     /// Summary description for MainForm.
     /// </summary>
-    public partial class MainForm : fennoNor.garvotor_common.garvotorRibbonBase,
+    public partial class MainForm : garvotorRibbonBase,
                             solvino.garvotor_common.IMainForm, IFormRoot
     {
         #region InitializeComponent

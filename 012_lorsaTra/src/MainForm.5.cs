@@ -5,63 +5,20 @@ using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraBars.Ribbon;
 using easyLC;
 using ixderen;
-using ixderen.garvotor_sysCommon;
-using ixderen_base;
-using garvotor_bfStringTools;
-using garvotor_civilManagement;
-using garvotor_CloudInterface;
-using garvotor_CloudInterface.Communication;
-using garvotor_compiler;
-using garvotor_database.garvotor_database;
-using garvotor_DateiVerarbeitung;
-using garvotor_DBConnector;
-using garvotor_dgm;
-using garvotor_dgm.garvotor_dgmCadPlugin;
-using garvotor_dgm.garvotor_dgmExtensions;
-using garvotor_dgm.garvotor_dgmLandXML;
-using garvotor_dgm.garvotor_dgmMultiRes;
-using garvotor_dgm.garvotor_dgmPointClouds;
-using garvotor_dgm.garvotor_dgmProfile;
-using garvotor_dgm.garvotor_dgmStations;
-using garvotor_dgm.garvotor_dgmTriangulations;
-using garvotor_dgm.garvotor_dgmView;
 using bridaVik;
 using bridaVik.DataStructures;
-using garvotor_easyBA;
-using garvotor_Grundensystem;
 using garvotor_Imagemanagement;
-using garvotor_InputWindow;
-using garvotor_intersections;
-using garvotor_modulesAsmcAnbindungCore;
-using garvotor_modulesAsmcAnbindungCore.ProtectedModules.Development;
-using garvotor_modulesCivil.garvotor_modulesDassault;
 using gardeZo;
-using gardeZo.sefa;
-using gardeZo.Settings;
-using garvotor_modulesGrading;
 using zenvoVio;
 using welreVex;
 using braleVex;
-using garvotor_modulesManagement;
-using garvotor_modulesNET6;
 using briraVik;
 using veltaNia;
-using veltaNia.torvaRel.Modules.garvotorAPLicenceTest;
 using veltaNia.garvotor_commonUI;
-using veltaNia.garvotor_commonUI.LayerProperties;
-using veltaNia.MapObjectsEdit;
-using garvotor_projectData;
-using garvotor_stConfigFileConnector;
-using garvotor_stringTools;
 using fennoNor;
 using zalroRia;
 using alveRo;
-using garvotor_xbim;
 using talneRa;
-using talneRa.Extensions;
-using talneRa.TreeListUiExtensions;
-using talneRa.TreeListUiExtensions.CustomGroupingTreeList;
-using OC.AECH.DAL.Model;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -159,7 +116,7 @@ namespace lorsaTra
 				}
 				else if ((text.Contains("SUCCESS") || text.Contains("READY") || text.Contains("TEXT_UNREADABLE_2") || text.Contains("TEXT_UNREADABLE_3") || text.Contains("TEXT_UNREADABLE_4")) && !text.Contains("WARTEN"))
 				{
-					type = talneRa.CustomAlertControl.NotificationType.Success;
+					type = talneRa.CustomAlertControl.NotificationType.Confirmation;
 				}
 				else if (text.Contains("TEXT_UNREADABLE_5") || text.Contains("TEXT_UNREADABLE_6") || text.Contains("WARTEN"))
 				{
@@ -342,7 +299,7 @@ namespace lorsaTra
 								// Filters the planning-variant table to the rows whose Guid equals
 								// this object's guid; the guid is inserted into the criteria
 								// string as-is.
-								DevExpress.Data.Filtering.CriteriaOperator criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("Guid == '" + gmBase.guid + "'");
+								DevExpress.Data.Filtering.CriteriaOperator criteria = DevExpress.Data.Filtering.CriteriaOperator.Parse("Guid == '" + gmBase.IF_GetGUID().ToString() + "'");
 								XmlDocument xmlDocument = new XmlTreeList((from x in GarvotorComp.fs_GS.garvotor_PROJEKT.get_planungsVarianten.get_DB.Select(criteria).Select(delegate(DataRow d)
 								{
 									// Each matching row is copied into a new detached row of the
@@ -361,7 +318,7 @@ namespace lorsaTra
 								// saves the document over the same exchange file.
 								XmlTreeList.AddToXml(ref xmlDocument, new (string, string)[2]
 								{
-									(Key: "GmId", Value: gmBase.guid),
+									(Key: "GmId", Value: gmBase.IF_GetGUID().ToString()),
 									(Key: "C3DPath", Value: text)
 								});
 								XmlTreeList.SaveToStream(xmlDocument, text);

@@ -13,65 +13,30 @@ namespace lorsaTra
 	using DevExpress.XtraBars;
 	using DevExpress.XtraBars.Ribbon;
 	using easyLC;
-	using garvotor_3dExtern;
-	using garvotor_3dExtern.AttributForm;
-	using ixdeRenClasses;
 	using ixderen;
-	using garvotor_cadCore;
-	using garvotor_civilData;
 	using zendaZa;
 	using torvaRel;
-	using garvotor_commonTools;
-	using garvotor_criticalPixelDataModule;
-	using garvotor_dgmFunctions;
 	using bridaVik;
 	using bridaVik.DataStructures;
 	using calvaTec;
-	using calvaTec.Basis;
 	using calvaTec.DataStructures;
 	using garvotor_Imagemanagement;
-	using garvotor_Information;
-	using garvotor_isfModule;
-	using weldelinModule;
-	using weldelinModule.DataStructures;
-	using garvotor_layerModule;
 	using braleMex;
 	using gardeZo;
 	using zenvoVio;
 	using briraVik;
 	using veltaNia;
 	using veltaNia.garvotor_commonUI;
-	using garvotor_objLib_civil;
 	using caltaBex;
-	using garvotor_projectManagementUI;
-	using garvotor_pvTrassierung;
 	using fennoNor;
 	using fennoNor.Extensions.Generic;
-	using garvotor_Type_explorer;
-	using garvotor_widgets_2D;
-	using garvotor_civilData.DataStructures.Basics;
-	using garvotor_civilData.DataStructures.Geometry_3D;
-	using garvotor_collection_FM;
-	using garvotor_commonTools.Information;
-	using garvotor_commonUI;
-	using garvotor_errorCategories;
 	using solvino;
-	using solvino.zalroRia.MeshMedic;
-	using garvotor_Gis_Module;
-	using garvotor_network4Bw;
+	using static solvino.zalroRia.MeshMedic;
 	using renreTra;
-	using caltaBex.DataStructures;
-	using garvotor_projectManagementUI.Trees;
-	using garvotor_pvData;
-	using garvotor_riprapModule;
-	using garvotor_scriptLanguage;
-	using fennoNor.Information;
-	using garvotor_testEnvironment;
 	using zalroRia;
-	using garvotor_widgets_InfoList_3D;
 	using DevExpress.Utils;
 
-	public partial class MainForm : garvotorRibbonBase, solvino.garvotor_common.IMainForm, fennoNor.garvotor_common.IFormRoot
+	public partial class MainForm : garvotorRibbonBase, global::solvino.garvotor_common.IMainForm, fennoNor.garvotor_common.IFormRoot
 	{
 		private IEnumerable<DXMenuItem> GetDgmTsMenuItems(dgmHorizon dgm)
 		{

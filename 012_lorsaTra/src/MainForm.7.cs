@@ -27,7 +27,7 @@ using solvino.garvotor_easyLicenceCheck;
 using solvino.zalroRia;
 using calvaTec;
 using lorlaZa;
-using pelsaBex.Mengenerfassung;
+using static pelsaBex.Mengenerfassung;
 using belriTec;
 using torviVik;
 using jalraLia;
@@ -113,7 +113,7 @@ namespace lorsaTra
 
 
 			ImplementationContainer<IInteractiveMeshInspect>.Instance.SetImplementationInstance(InteractiveMeshInterop.Instance);
-			ImplementationContainer<solvino.zalroRia.BMMacros.BmMacroLine.ILineExport>.Instance.SetImplementationInstance(new BmMacroLineExport());
+			ImplementationContainer<solvino.zalroRia.BMMacros.BmMacroLine.ILineExport>.Instance.SetImplementationInstance(new zendaZa.BmMacroLineExport());
 
 			#region Zuweisung der Ribbon-Kategorien
 			//"easyGR", "Allgemein"
@@ -145,7 +145,7 @@ namespace lorsaTra
 			RibbonManagement.Instance.RegisterModule(easyLC.ModuleRegistry.easyGM, new List<RibbonControl>()
 			{
 				xRibbonEasyGM._Instance.GetRibbonControl()
-			}, RibbonCategories.Geo, System.Drawing.Color.FromArgb(163, 27, 21), "GIS");
+			}, RibbonCategories.GM, System.Drawing.Color.FromArgb(163, 27, 21), "GIS");
 			RibbonManagement.Instance.SubscribeToEvents(xRibbonEasyGM._Instance); 
 
 			// "easyDGM", "DGM"
@@ -173,7 +173,7 @@ namespace lorsaTra
 			RibbonManagement.Instance.RegisterModule(easyLC.ModuleRegistry.easyKM, new List<RibbonControl>()
 			{
 				xRibbonEasyKM_Kanal._Instance.ribbonControl
-			}, RibbonCategories.Kanal, System.Drawing.Color.FromArgb(0, 3, 205), "Kanal");
+			}, RibbonCategories.KM, System.Drawing.Color.FromArgb(0, 3, 205), "Kanal");
 			RibbonManagement.Instance.SubscribeToEvents(xRibbonEasyKM_Kanal._Instance);
 
 			//"easyAM", "AM"
@@ -186,7 +186,7 @@ namespace lorsaTra
 			{
 				xRibbonEasyAM_Main._Instance.ribbonControl,
 				xRibbonEasyAM_Achsen._Instance.ribbonControl
-			}, RibbonCategories.Achsmanager, System.Drawing.Color.FromArgb(253, 65, 39), "Achsen");
+			}, RibbonCategories.AM, System.Drawing.Color.FromArgb(253, 65, 39), "Achsen");
 			RibbonManagement.Instance.SubscribeToEvents(xRibbonEasyAM_Main._Instance);
 			RibbonManagement.Instance.SubscribeToEvents(xRibbonEasyAM_Achsen._Instance);
 
@@ -198,7 +198,7 @@ namespace lorsaTra
 			RibbonManagement.Instance.RegisterModule(easyLC.ModuleRegistry.easyBA, new List<RibbonControl>()
 			{
 				xRibbonEasyBG_Baugrube._Instance.ribbonControl
-			}, RibbonCategories.Baugruben, System.Drawing.Color.FromArgb(160, 93, 28), "Baugruben");
+			}, RibbonCategories.BA, System.Drawing.Color.FromArgb(160, 93, 28), "Baugruben");
 			RibbonManagement.Instance.SubscribeToEvents(xRibbonEasyBG_Baugrube._Instance);
 
 			//"easyBM", "Bauwerk"
@@ -209,7 +209,7 @@ namespace lorsaTra
 			RibbonManagement.Instance.RegisterModule(easyLC.ModuleRegistry.easyBM, new List<RibbonControl>()
 			{
 				xRibbonBasis3DKoerper._Instance.ribbonControl
-			}, RibbonCategories.Deckel, System.Drawing.Color.FromArgb(57, 35, 79), "Bauwerk-Kanäle");
+			}, RibbonCategories.BM, System.Drawing.Color.FromArgb(57, 35, 79), "Bauwerk-Kanäle");
 			RibbonManagement.Instance.SubscribeToEvents(xRibbonBasis3DKoerper._Instance);
 
 			//"easyCAD", "CAD"
@@ -231,7 +231,7 @@ namespace lorsaTra
 			RibbonManagement.Instance.RegisterModule(easyLC.ModuleRegistry.easyOD, new List<RibbonControl>()
 			{
 				xRibbonSurfaceManager_Funktionen._Instance.GetRibbonControl()
-			}, RibbonCategories.Oberflaechen, System.Drawing.Color.FromArgb(254, 80, 182), "Oberfläche");
+			}, RibbonCategories.OD, System.Drawing.Color.FromArgb(254, 80, 182), "Oberfläche");
 			RibbonManagement.Instance.SubscribeToEvents(xRibbonSurfaceManager_Funktionen._Instance);
 
 			//"easyRB", "HB"
@@ -242,7 +242,7 @@ namespace lorsaTra
 			RibbonManagement.Instance.RegisterModule(easyLC.ModuleRegistry.easyRB, new List<RibbonControl>()
 			{
 				xRibbonHB._Instance.GetRibbonControl()
-			}, RibbonCategories.HB, System.Drawing.Color.FromArgb(208, 129, 73), "Hochbau");
+			}, RibbonCategories.RB, System.Drawing.Color.FromArgb(208, 129, 73), "Hochbau");
 			RibbonManagement.Instance.SubscribeToEvents(xRibbonHB._Instance);
 
 			//"easyVL", "VL"
@@ -261,7 +261,7 @@ namespace lorsaTra
 			RibbonManagement.Instance.RegisterModule(easyLC.ModuleRegistry.easyBAP, new List<RibbonControl>()
 			{
 				xRibbonBasisBauabschnitt._Instance.RibbonBauabschnitte
-			}, RibbonCategories.AllgemeinV3, System.Drawing.Color.FromArgb(253, 36, 254), "Bauabschnitt");
+			}, RibbonCategories.BAP, System.Drawing.Color.FromArgb(253, 36, 254), "Bauabschnitt");
 			RibbonManagement.Instance.SubscribeToEvents(xRibbonBasisBauabschnitt._Instance);
 			#endregion
 
@@ -356,8 +356,7 @@ namespace lorsaTra
 			}
 
 			// Reached only when neither the construction-site controller licence nor the easyGR
-			// activation succeeded. Close is called, but the method keeps running afterwards, so
-			// the code below still executes on a form that is closing.
+			// activation succeeded: the message is shown and the program closes.
 			if (angezeigteModule)
 			{
                 // Set before Close so the closing handling treats this as the final shutdown. The
@@ -366,6 +365,7 @@ namespace lorsaTra
                 SplashScreenBaustellenManager.Stop(null);
 				DialogResult result = garvotorMessageBox.ShowMessage("Für diese Installation ist keine Lizenz verfügbar. Bitte kontaktieren Sie uns unter forum@eldalio.de", "Lizenzprüfung");
                 Close();
+                return;
             }
 
 			localGraphicModuleRedirectionUI redirectUI = new localGraphicModuleRedirectionUI();
@@ -405,13 +405,13 @@ namespace lorsaTra
 
 			welreVex.garvotor_pointCloudConnection.pointCloudConnection.Instance.IF_RegisterModule();
 
-			ImplementationContainer<talreVio.Fachkonzept>.Instance.SetImplementationInstance(new ModuleConnection());
+			ImplementationContainer<talreVio.Fachkonzept>.Instance.SetImplementationInstance(new belriTec.ModuleConnection());
 
 			ImplementationContainer<solvino.zalroRia.LineOffsetTriangulator.IOptionsFactory>.Instance.SetImplementationInstance(lorsaTra.Basis.Filter.Util.OffsetAdapterFactory.Instance);
             #endregion
 
-            BauabschnittModuleInterface._Instance.IF_CallDummyFunction();
-			BauabschnittModuleInterface._Instance.IF_RegisterModule();
+            zendaZa.garvotor_bauabschnitte.BauabschnittModuleInterface._Instance.IF_CallDummyFunction();
+			zendaZa.garvotor_bauabschnitte.BauabschnittModuleInterface._Instance.IF_RegisterModule();
 
 			RK_ModuleBase.Instance.IF_RegisterModule();
 

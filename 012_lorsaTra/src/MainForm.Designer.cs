@@ -12,8 +12,8 @@ namespace lorsaTra {
 	using DevExpress.XtraEditors.Repository;
 	using DevExpress.XtraRichEdit.Design;
 	using lorsaTra.Basis;
-	using zendaZa.torvaRel.ContextControlManagement;
-	using sytaTec.GARVOTOR_Abrechnungszeitraume;
+	using static zendaZa.torvaRel.ContextControlManagement;
+	using static sytaTec.GARVOTOR_Abrechnungszeitraume;
 	using talneRa;
 	public partial class MainForm : garvotorRibbonBase, solvino.garvotor_common.IMainForm, fennoNor.garvotor_common.IFormRoot {
 	
@@ -155,7 +155,7 @@ namespace lorsaTra {
 					if (Int32.Parse(((fennoNor.Erweiterungsmethoden.GetDescription(
 							ixderen.baseModuleInterface._Instance._InternalOptions.AlertControlNumber)))) > 0) {
 						if (ixderen.baseModuleInterface._Instance._InternalOptions.ShowSaveWarning ==
-							solsaBex.InterfaceOptionsGlobal.YesNoDef.Yes) {
+							solsaBex.InterfaceOptionsGlobal.YesNoDef.ja) {
 							
 							string msg = "";
 							if (ixderen.baseModuleInterface._Instance._InternalOptions.ShowSaveWarningDelay == 1) {

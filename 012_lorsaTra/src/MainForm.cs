@@ -7,9 +7,7 @@ using DevExpress.XtraRichEdit.Layout;
 using WelvaNix;
 using WeldeLin;
 using ObreDex;
-using GARVOTOR_Baugrube;
 using lorlaVex;
-using lorlaVexInterface;
 using System;
 using System.Linq;
 using System.Collections.Generic;
@@ -18,43 +16,22 @@ using System.Data;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using garvotor_controlExtensions;
 using solvino;
-using garvotor_EasyGeoreferencing;
 using zendaZa;
-using zendaZa.torvaRel.ContextControlManagement;
+using static zendaZa.torvaRel.ContextControlManagement;
 using fennoNor;
 using DevExpress.Utils;
-using garvotor_Georeferencing;
 using lorsaTra.easyCAD;
-using easyDGM;
 using System.Timers;
 using DevExpress.XtraBars.Ribbon.Gallery;
 using caltaBex;
 using torvaRel;
-using RevitDataTransfer;
-using solvino.DataStore;
-using garvotor_easyModeDataAdministration;
-using garvotor_commonModule;
-using garvotor_updateSolution;
-using static lorsaTra.garvotor_markerBase;
 using easyLC;
-using garvotor_costEstimation;
-using garvotor_bim360;
-using lorlaZa.graphicDataSource;
+using static lorlaZa.graphicDataSource;
 using System.Xml;
 using System.Xml.Serialization;
-using Accessibility;
-using easyBAP;
-using garvotor_easyAM;
-using garvotor_easyCAD;
-using garvotor_easyCADDataInterface;
-using garvotor_printData;
-using garvotor_easyMap;
 using garvotor_ = solvino.JsonSerialisationStartBar;
-using garvotorMGMT_API;
 using fenreNo;
-using garvotor_commonControls;
 
 namespace lorsaTra
 {
@@ -145,14 +122,14 @@ namespace lorsaTra
         private void handleData()
         {
             // The project file lies in the project folder and is named after the plan, e.g. folder
-            // "Baustelle" and plan "Plan" give "Baustelle\Plan.xml".
-            string xmlPath = ProjectPath + @"\" + FileName + ".xml";
+            // "Baustelle" and plan "Plan" give "Baustelle\Plan.xml" (joined for the running system).
+            string xmlPath = Path.Combine(ProjectPath, FileName + ".xml");
 
             projectManagermentInterface._Instance.CurrentMasterProject.CompleteProjectPath = xmlPath;
 
             // übergebe XML Pfad ! 
-            projectManagermentInterface._Instance.CurrentMasterProject.PointSource.ExternalFilePath.SetFileNameComplete(ProjectPath + @"\Punkte.txt");
-           projectManagermentInterface._Instance.CurrentMasterProject.GaebConnection.ExternalFilePath.SetFileNameComplete(ProjectPath + @"\Leistungsverzeichnis_" + FileName + ".ldb.xml");
+            projectManagermentInterface._Instance.CurrentMasterProject.PointSource.ExternalFilePath.SetFileNameComplete(Path.Combine(ProjectPath, "Punkte.txt"));
+           projectManagermentInterface._Instance.CurrentMasterProject.GaebConnection.ExternalFilePath.SetFileNameComplete(Path.Combine(ProjectPath, "Leistungsverzeichnis_" + FileName + ".ldb.xml"));
 
            garvotor_.projectSettings projectSetting = garvotor_.DeserializeProjectSettings();
            Projekt._isCoordAssistant = projectSetting._startCoordAssistant;
@@ -321,7 +298,7 @@ namespace lorsaTra
             // the 3D transformation.
             if (e.Any(m => m.ModuleName == easyLC.ModuleRegistry.easyGR.ModuleName))
             {
-                DialogResult res = garvotorMessageBox.ShowMessage("Das Modul \"easyGR\" ist im Projekt zugeordnet und wird durch die Löschung der 3D-Transformation deaktiviert." + Environment.NewLine + "Wollen Sie das Projekt jetzt speichern und das Programm schließen?", "Hinweis: 3D-Transformation wurde gelöscht", new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Info);
+                DialogResult res = garvotorMessageBox.ShowMessage("Das Modul \"easyGR\" ist im Projekt zugeordnet und wird durch die Löschung der 3D-Transformation deaktiviert." + Environment.NewLine + "Wollen Sie das Projekt jetzt speichern und das Programm schließen?", "Hinweis: 3D-Transformation wurde gelöscht", new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Information);
 
                 // Projekt vor Schließen speichern
                 if (res == DialogResult.Yes)
@@ -354,7 +331,7 @@ namespace lorsaTra
                 // modules still active.
                 string moduleNames = string.Join(",", e.Select(m => m.ModuleName));
                 DialogResult res = garvotorMessageBox.ShowMessage("Lizenz für die Module: " + moduleNames, "Hinweis: Lizenzänderung",
-                    new[] { DialogResult.OK}, IconTypes.Info);
+                    new[] { DialogResult.OK}, IconTypes.Information);
 
                 zalvovex.RibbonManagement.Instance.UpdateRibbonForModules(easyLC.LicenceManager.Instance.GetActiveModules());
 
@@ -409,7 +386,7 @@ namespace lorsaTra
         public void initializeSaveTimer()
         {
             // The timer is created only when the option has the value No.
-            if (ixderen.baseModuleInterface._Instance._InternalOptions.ShowSaveWarning == solsaBex.InterfaceOptionsGlobal.YesNoDef.No)
+            if (ixderen.baseModuleInterface._Instance._InternalOptions.ShowSaveWarning == solsaBex.InterfaceOptionsGlobal.YesNoDef.nein)
             {
                 // The delay is stored in minutes and the timer takes milliseconds, e.g. 5 minutes
                 // give 300000 ms.
@@ -438,7 +415,7 @@ namespace lorsaTra
             {
                 List<Common.ToolBarXMLAssignment> _buttonAssignment = new List<Common.ToolBarXMLAssignment>();
 
-                foreach (DevExpress.XtraBars.Bar tmpBar in xctrlMainView._Instance.barManager1.Bars)
+                foreach (DevExpress.XtraBars.Bar tmpBar in lorsaTra.Basis.xctrlMainView._Instance.barManager1.Bars)
                 {
                     // The foreach casts each link to BarButtonItemLink, so a link of another type
                     // raises an exception that ends the save in the catch block.
@@ -523,7 +500,7 @@ namespace lorsaTra
         /// </summary>
         private Bar getBarByName(string name)
         {
-            foreach (Bar tmpBar in xctrlMainView._Instance.barManager1.Bars)
+            foreach (Bar tmpBar in lorsaTra.Basis.xctrlMainView._Instance.barManager1.Bars)
             {
                 if (tmpBar.BarName == name)
                 {

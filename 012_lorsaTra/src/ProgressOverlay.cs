@@ -6,7 +6,7 @@ using DevExpress.Utils.Drawing;
 using DevExpress.Utils.Extensions;
 using DevExpress.XtraSplashScreen;
 using System.Drawing;
-using lorlaZa.graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 
 namespace lorsaTra;
 

@@ -1,10 +1,7 @@
-using ixderen.ProgressBar;
-using garvotorFormComp.Tree;
 using ixderen.PointDataFunctions;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraEditors;
 
-using garvotorFX.DXmod;
 
 namespace lorsaTra
 {

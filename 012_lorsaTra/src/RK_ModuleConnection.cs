@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using garvotor_Interfaces;
 using caltaBex;
 using welteRa;
 

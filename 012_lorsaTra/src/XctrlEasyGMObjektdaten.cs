@@ -395,7 +395,7 @@ namespace lorsaTra
 							CurrentPropertyObject = isl_interface_property;
 							xctrlPropertyGrid.SetPropertyObject(CurrentPropertyObject, false, true, commonDataObjectNode);
 							gmModuleUI._Instance.SetCurrentWorkObject(commonDataObjectNode);
-							CommonDisplayFunctions.HightlightObject(commonDataObjectNode.InternalObject, multiMode: false, null, performDisplayEvents: true);
+							CommonDisplayFunctions.HightlightObject(commonDataObjectNode.InternalObject, false, null, performDisplayEvents: true);
 							graphicInteractiveContext.SetLastSelectedObjectForInformation(commonDataObjectNode.InternalObject);
 							try
 							{
@@ -456,7 +456,7 @@ namespace lorsaTra
 			context.AddSelectionByType(typeof(calvaTec.DataStructures.gmObjectBase));
 			// Picking repeats until the user cancels or picks a geometry object that also has a
 			// node in this tree; hits without a node are ignored and the user picks again.
-			while (context.SelectObject() == InputKind.Object && (!(context.SelectedObject is calvaTec.DataStructures.gmObjectBase) || (treeListNode = CommonTreeListFunctions.FindNodeByObject(treeList, context.SelectedObject)) == null))
+			while (context.SelectObject() == InputKind.InputSelect && (!(context.SelectedObject is calvaTec.DataStructures.gmObjectBase) || (treeListNode = CommonTreeListFunctions.FindNodeByObject(treeList, context.SelectedObject)) == null))
 			{
 			}
 			// The context is closed before the focus changes, because focusing a node runs

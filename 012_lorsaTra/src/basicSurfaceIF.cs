@@ -16,16 +16,25 @@ namespace lorsaTra
 {
     public static class basicSurfaceIF
     {
+		private static readonly string[] StartParameterNames = { StartParameter.PathParameter, StartParameter.FileParameter, StartParameter.NewProjectParameter, StartParameter.NewFileParameter, StartParameter.BetaParameter, StartParameter.ModulesParameter };
+
 		private static Dictionary<string, string> ParseCommandLineArguments(string[] args)
         {
             Dictionary<string, string> arguments = new Dictionary<string, string>();
 
             foreach (string argument in args)
             {
-                // Only arguments with exactly one '=' are kept; "path=C:\a=b" splits into three
-                // parts and is dropped, as is any flag without a value. A repeated key keeps its
-                // last value.
+                // Arguments with exactly one '=' are kept; "path=C:\a=b" splits into three
+                // parts and is dropped, as is any flag without a value. The start bar writes
+                // name"value" (quotes gone once the command line is split), e.g. "pathC:\a":
+                // such an argument is split after the start parameter name it begins with. A
+                // repeated key keeps its last value.
                 string[] splitted = argument.Split(new char[] { '=' });
+                string name = StartParameterNames.FirstOrDefault(n => splitted.Length == 1 && argument.StartsWith(n, StringComparison.Ordinal));
+                if (name != null)
+                {
+                    splitted = new[] { name, argument.Substring(name.Length) };
+                }
 
                 if (splitted.Length == 2)
                 {
@@ -129,12 +138,13 @@ namespace lorsaTra
 
 				if (arguments.ContainsKey(StartParameter.ModulesParameter))
 				{
-                    // Modules are space-separated, e.g. "AM DGM" enables two; unknown names and
-                    // empty entries from double spaces are ignored by setModule.
+                    // Modules are space-separated, e.g. "AM DGM" or, from the start bar,
+                    // " -a easyAM -a easyDGM" enable two; the "easy" prefix is dropped, and unknown
+                    // names, "-a" and empty entries from double spaces are ignored by setModule.
                     string[]	vEnabledModulesString = arguments[StartParameter.ModulesParameter].Split(new char[] { ' ' });
                     foreach (string vEnabledModuleString in vEnabledModulesString)
                     {
-                        setModule(vEnabledModuleString);
+                        setModule(vEnabledModuleString.Replace("easy", ""));
 					}
 				}
 
@@ -148,7 +158,7 @@ namespace lorsaTra
                     WindowsFormsSettings.LoadApplicationSettings();
                     string		vAssemblyProduct = "Bauwirtschaft";
                     string		vVersion = WelvaNix.Version._Instance._SetupVersionStringComplete.ToString();
-                    SplashScreenHandler vSplashScreenHandler = SplashScreenBaustellenManager.Start(vAssemblyProduct, "Version " + vVersion.Substring(0, vVersion.LastIndexOf('.')) + " - renmefen S3GM modification", null, null);
+                    SplashScreenHandler vSplashScreenHandler = SplashScreenBaustellenManager.Start(vAssemblyProduct, "Version " + vVersion.Substring(0, vVersion.LastIndexOf('_')) + " - renmefen S3GM modification", null, null);
 					
                     // Blocks until the main form closes; the method then returns 0.
                     Application.Run(MainForm._Instance);

@@ -1,12 +1,10 @@
 using AchsManager;
-using dotnetHelper;
 using System;
 using System.IO;
 using System.CodeDom.Compiler;
 using GeometrieManager;
 using System.Runtime.CompilerServices;
 using zendaZa;
-using Tools.PointCloudTools;
 using solsaBex;
 using lorlaZa;
 using caltaBex;
@@ -127,16 +125,16 @@ namespace lorsaTra
                                 double py = lasty;
                                 double epx = 0.0;
                                 double epy = 0.0;
-                                GeometrieManager.GeoTool.Get().CalculatePointVectorCoord(px, py, 1000000.0, direction, ref epx, ref epy);
+                                GeometrieManager.GeoTool.Get().CalculatePointVectorCoord(px, py, 1000000.0, direction, out epx, out epy);
                                 this.lpa.setCoord(px, py);
                                 this.lpe.setCoord(epx, epy);
                                 this.lpc.setCoord(dragging.World.X, dragging.World.Y);
-                                if (GeometrieManager.GeoTool.Get().CheckPointOnLineDistance((InterfacePointBase)this.lpa, (InterfacePointBase)this.lpe, (InterfacePointBase)this.lpc, ref this.lpc, ref this.dist) == GeoTool.MeetPointDef.IsPerpendicular)
+                                if (GeometrieManager.GeoTool.Get().CheckPointOnLineDistance((InterfacePointBase)this.lpa, (InterfacePointBase)this.lpe, (InterfacePointBase)this.lpc, ref this.lpc, out this.dist) == GeoTool.MeetPointDef.IsPerpendicular)
                                 { 
                                     // This repeats the projection above, and its result is not
                                     // used. The call before it has already written the foot point
                                     // into lpc.
-                                    GeometrieManager.GeoTool.MeetPointDef meetPoint = GeometrieManager.GeoTool.Get().CheckPointOnLineDistance((InterfacePointBase)this.lpa, (InterfacePointBase)this.lpe, (InterfacePointBase)this.lpc, ref this.lpc, ref this.dist);
+                                    GeometrieManager.GeoTool.MeetPointDef meetPoint = GeometrieManager.GeoTool.Get().CheckPointOnLineDistance((InterfacePointBase)this.lpa, (InterfacePointBase)this.lpe, (InterfacePointBase)this.lpc, ref this.lpc, out this.dist);
                                     this.newline.SetCoord(px, py, lpc.X, lpc.Y);
 
                                     noPointzBringt = false;
@@ -187,7 +185,7 @@ namespace lorsaTra
                             double newDirection = 0.0;
                             double endpointOfDirection_X = 0.0;
                             double endpointOfDirection_Y = 0.0;
-                            bool result = GeometrieManager.GeoTool.Get().CalculatePointVectorCoord(px, py, 1000000.0, direction, ref endpointOfDirection_X, ref endpointOfDirection_Y);
+                            bool result = GeometrieManager.GeoTool.Get().CalculatePointVectorCoord(px, py, 1000000.0, direction, out endpointOfDirection_X, out endpointOfDirection_Y);
                             this.lpa.setCoord(px, py);
                             this.lpe.setCoord(endpointOfDirection_X, endpointOfDirection_Y);
                             this.lpc.setCoord(dragging.World.X, dragging.World.Y);
@@ -195,10 +193,10 @@ namespace lorsaTra
                             // Without the over-180-degree flag, an arc is only offered while the
                             // cursor projects onto the forward tangent ray. This keeps the sweep
                             // under a half circle.
-                            if (GeometrieManager.GeoTool.Get().CheckPointOnLineDistance((InterfacePointBase)this.lpa, (InterfacePointBase)this.lpe, (InterfacePointBase)this.lpc, ref this.lpc, ref this.dist) == GeoTool.MeetPointDef.IsPerpendicular || this.isBigger180Degress)
+                            if (GeometrieManager.GeoTool.Get().CheckPointOnLineDistance((InterfacePointBase)this.lpa, (InterfacePointBase)this.lpe, (InterfacePointBase)this.lpc, ref this.lpc, out this.dist) == GeoTool.MeetPointDef.IsPerpendicular || this.isBigger180Degress)
                             {
                                 double moveRadius = radius;
-                                if (GeometrieManager.GeoTool.Get().GetPointSide(px, py, endpointOfDirection_X, endpointOfDirection_Y, dragging.World.X, dragging.World.Y) == GeoTool.SideDef.Left)
+                                if (GeometrieManager.GeoTool.Get().GetPointSide(px, py, endpointOfDirection_X, endpointOfDirection_Y, dragging.World.X, dragging.World.Y) == GeoTool.SideDef.SideLeft)
                                 {
                                     newDirection = direction + (Math.PI / 2.0); ;
                                     moveRadius *= -1.0;
@@ -207,17 +205,17 @@ namespace lorsaTra
                                 {
                                     newDirection = direction - (Math.PI / 2.0);
                                 }
-                                result = GeometrieManager.GeoTool.Get().CalculatePointVectorCoord(px, py, radius, newDirection, ref endpointOfDirection_X, ref endpointOfDirection_Y);
+                                result = GeometrieManager.GeoTool.Get().CalculatePointVectorCoord(px, py, radius, newDirection, out endpointOfDirection_X, out endpointOfDirection_Y);
                                 double pointDirection = GeometrieManager.GeoTool.Get().CoordDirection(endpointOfDirection_X, endpointOfDirection_Y, dragging.World.X, dragging.World.Y);
 
-                                result = GeometrieManager.GeoTool.Get().CalculatePointVectorCoord(endpointOfDirection_X, endpointOfDirection_Y, radius, pointDirection, ref endpointOfDirection_X, ref endpointOfDirection_Y);
+                                result = GeometrieManager.GeoTool.Get().CalculatePointVectorCoord(endpointOfDirection_X, endpointOfDirection_Y, radius, pointDirection, out endpointOfDirection_X, out endpointOfDirection_Y);
 
                                 if (!this.isBigger180Degress)
                                 {
                                     // Create builds the short arc and Create180 the one over 180
                                     // degrees. If either fails, nothing green is drawn and isValid
                                     // stays false.
-                                    this.isValid = this.newarc.Create(px, py, endpointOfDirection_X, endpointOfDirection_Y, moveRadius, false);
+                                    this.isValid = this.newarc.Create(px, py, endpointOfDirection_X, endpointOfDirection_Y, out moveRadius, out false);
                                 }
                                 else
                                 {
@@ -248,17 +246,17 @@ namespace lorsaTra
                             double py = lastCurve.GetEndpoint().Y;
                             double endpointOfDirection_X = 0.0;
                             double endpointOfDirection_Y = 0.0;
-                            bool result = GeometrieManager.GeoTool.Get().CalculatePointVectorCoord(px, py, 1000000.0, direction, ref endpointOfDirection_X, ref endpointOfDirection_Y);
+                            bool result = GeometrieManager.GeoTool.Get().CalculatePointVectorCoord(px, py, 1000000.0, direction, out endpointOfDirection_X, out endpointOfDirection_Y);
                             this.lpa.setCoord(px, py);
                             this.lpe.setCoord(endpointOfDirection_X, endpointOfDirection_Y);
                             this.lpc.setCoord(dragging.World.X, dragging.World.Y);
                             double radius = this.CurrentRadius;                            
                             double moveRadius = radius;
-                            if (GeometrieManager.GeoTool.Get().GetPointSide(px, py, endpointOfDirection_X, endpointOfDirection_Y, dragging.World.X, dragging.World.Y) == GeoTool.SideDef.Left)
+                            if (GeometrieManager.GeoTool.Get().GetPointSide(px, py, endpointOfDirection_X, endpointOfDirection_Y, dragging.World.X, dragging.World.Y) == GeoTool.SideDef.SideLeft)
                             {
                                 moveRadius *= -1.0;
                             }
-                            this.isValid = this.newarc.Create(px, py, dragging.World.X, dragging.World.Y, moveRadius, false);                            
+                            this.isValid = this.newarc.Create(px, py, dragging.World.X, dragging.World.Y, out moveRadius, out false);                            
                             if (isValid)
                             {
                                 dragging.DGL.AddColorDef(System.Drawing.Color.Green, System.Drawing.Color.Green);
@@ -281,12 +279,12 @@ namespace lorsaTra
                         double pointDirection = GeometrieManager.GeoTool.Get().CoordDirection(lastx, lasty, dragging.World.X, dragging.World.Y);
                         double endpointOfDirection_X = 0.0;
                         double endpointOfDirection_Y = 0.0;
-                        bool result = GeometrieManager.GeoTool.Get().CalculatePointVectorCoord(lastx, lasty, 1000000.0, pointDirection, ref endpointOfDirection_X, ref endpointOfDirection_Y);
+                        bool result = GeometrieManager.GeoTool.Get().CalculatePointVectorCoord(lastx, lasty, 1000000.0, pointDirection, out endpointOfDirection_X, out endpointOfDirection_Y);
                         this.lpa.setCoord(lastx, lasty);
                         this.lpe.setCoord(endpointOfDirection_X, endpointOfDirection_Y);
                         this.lpc.setCoord(dragging.World.X, dragging.World.Y);
                         double radius = this.CurrentRadius;
-                        this.isValid = this.newarc.Create(lastx, lasty, dragging.World.X, dragging.World.Y, radius, false);
+                        this.isValid = this.newarc.Create(lastx, lasty, dragging.World.X, dragging.World.Y, out radius, out false);
                         if (isValid)
                         {
                             

@@ -87,7 +87,7 @@ namespace lorsaTra
             for (;;)
             {
                 InputKind ik = gic.InputCoordAndSelect();
-                if (ik == InputKind.StartInputCoord || ik == InputKind.SelectObject)
+                if (ik == InputKind.InputCoord || ik == InputKind.InputSelect)
                 {
                     hasPoint = true;
                     GeoPoint next = new GeoPoint(gic.SelectedCoordX, gic.SelectedCoordY);

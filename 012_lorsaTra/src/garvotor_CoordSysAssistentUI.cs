@@ -6,12 +6,11 @@ using WelvaNix;
 using zendaZa;
 using fenreNo;
 using fennoNor;
-using garvotor_sqlDbase;
 using GeometrieManager;
 using bridaVik.DataStructures;
 using gardeZo.Interactive;
-using bridaVik.dgmInterface;
 using gardeZo;
+using bridaVik;
 
 namespace lorsaTra
 
@@ -49,7 +48,7 @@ namespace lorsaTra
                 {
                     DialogResult res = garvotorMessageBox.ShowMessage("Sie haben noch kein Koordinatensystem in diesem Projekt gesetzt." + Environment.NewLine +
                                     "Möchten Sie dies nun tun?", "Koordinatensystem-Assistent", new DialogResult[] { DialogResult.Yes, DialogResult.Cancel },
-                                    IconTypes.warning, new DynamicLocalizer(Localizer.Active) { [StringId.XtraMessageBoxYesButtonText] = "Ja", [StringId.XtraMessageBoxCancelButtonText] = "Nein" });
+                                    IconTypes.Warnung, new DynamicLocalizer(Localizer.Active) { [StringId.XtraMessageBoxYesButtonText] = "Ja", [StringId.XtraMessageBoxCancelButtonText] = "Nein" });
                     // Cancel carries the "Nein" caption here, so declining ends without opening
                     // the dialog.
                     if (res == DialogResult.Cancel) return;
@@ -63,7 +62,7 @@ namespace lorsaTra
             {
                 // Both buttons read "Ja". The No button is relabelled as the reassign option.
                 DialogResult res = garvotorMessageBox.ShowMessage(mss, "Koordinatensystem", new DialogResult[] { DialogResult.Yes,DialogResult.No},
-                                    IconTypes.info, new DynamicLocalizer(Localizer.Active) { [StringId.XtraMessageBoxYesButtonText] = "Ja", [StringId.XtraMessageBoxNoButtonText] = "Ja, neu zuordnen?" });
+                                    IconTypes.Information, new DynamicLocalizer(Localizer.Active) { [StringId.XtraMessageBoxYesButtonText] = "Ja", [StringId.XtraMessageBoxNoButtonText] = "Ja, neu zuordnen?" });
                 // Any result except the No button starts the assistant, including closing the box.
                 if (res != DialogResult.No) StartAssistent();
                 
@@ -117,10 +116,10 @@ namespace lorsaTra
         private static bool HasRegularCoordSystem(out string mssg)
         {
             mssg = "";
-            coordSystem typ = coordSystem.Kein;
-            if (!Projekt._Instance.HasGeoCoord(ref typ))
+            coordSystem typ = coordSystem.NotAssigned;
+            if (!Projekt._Instance.HasGeoCoord(out typ))
             {
-                if (typ == coordSystem.Kein)
+                if (typ == coordSystem.NotAssigned)
                 {
                     mssg = "Das Projekt hat kein Koordinatensystem.";
                     return false;
@@ -151,7 +150,7 @@ namespace lorsaTra
                 }
                 int stripe = 0;
                 // GetOffsetEast also fills in the stripe, which is used in the messages below.
-                double offs = Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.GetOffsetEast(ref stripe);
+                double offs = Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.GetOffsetEast(out stripe);
                 string prefix = "Das Projekt hat das Koordinatensystem:" + Environment.NewLine;
                 // For these EPSG codes, a screen centre east value below the offset counts as a
                 // different stripe.

@@ -1,9 +1,4 @@
 using DevExpress.XtraTreeList.Nodes;
-using ixderen.ProjektData;
-using islAPI;
-using telneDor.Administration.Models;
-using telneDor.Configuration.Models;
-using islNetClient;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 

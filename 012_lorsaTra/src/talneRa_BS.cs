@@ -7,13 +7,13 @@ using solvino;
 using caltaBex;
 using talneRa;
 using ixderen;
-using lorlaZa.graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 using seltaLin;
 using zendaZa;
 using zalroRia;
 using System.Collections.Generic;
 using Baugrube;
-using Baugrube.Data;
+using static Baugrube.Data;
 using GeometrieManager;
 
 #endregion
@@ -97,14 +97,14 @@ namespace lorsaTra
             List<poylgonDataArea> newPdas = null;
             if (o1.DialogResult == DialogResult.OK)
             {
-                if (externalCreationTools.createBaseLinesFromVolumes(objList, ref newPdas))
+                if (externalCreationTools.createBaseLinesFromVolumes(objList, out newPdas))
                 {
                     if (o1.createLines)
                     {
                         string strError = null;
                         // On failure strError keeps the text filled in by createLineGroup; on
                         // success it is replaced, so the message always reports the outcome.
-                        if (externalCreationTools.createLineGroup(newPdas, ref strError))
+                        if (externalCreationTools.createLineGroup(newPdas, out strError))
                             strError = "Liniengruppen wurden erfolgreich erstellt!";
 
                         DialogResult diq = garvotorMessageBox.ShowMessage(strError, "Ergebnis", (IWin32Window)null);
@@ -126,7 +126,7 @@ namespace lorsaTra
                             newPdas.Sort();
                             newPdas.Reverse();
                             List<poylgonDataArea> notUsed = null;
-                            bool b = externalCreationTools.testEqualHeights(newPdas, ref notUsed);
+                            bool b = externalCreationTools.testEqualHeights(newPdas, out notUsed);
                             // notUsed is read straight after testEqualHeights, so that call must
                             // always assign a list, even an empty one.
                             if (notUsed.Count > 0)

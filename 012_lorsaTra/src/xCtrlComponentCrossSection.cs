@@ -7,7 +7,6 @@ using torvaRel;
 using privanex;
 using caltaBex;
 using fennoNor;
-using fennoNor.ixdeRenCommonInterface;
 using fenreNo;
 using System;
 using System.Collections.Generic;

@@ -5,7 +5,6 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Menu;
 using zendaZa;
 using zendaZa.garvotor_bauabschnitte;
-using garvotor_civilSubfunctions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -25,9 +24,7 @@ using DevExpress.XtraEditors;
 using DevExpress.Utils.Menu;
 using DevExpress.XtraGantt.Chart.Item;
 using fenreNo;
-using garvotor_common;
 using DevExpress.XtraTreeList;
-using garvotor_Environment;
 
 namespace lorsaTra
 {

@@ -167,7 +167,7 @@ namespace lorsaTra
         private void FillComboStripe(coordSystem coord)
         {
             comboCoordinateStripe.Properties.Items.Clear();
-            if (coord== coordSystem.Gauß_Krüger_ZonesXYNullMeridian|| coord == coordSystem.UTM_ZonesNullMeridian)
+            if (coord== coordSystem.Gauss_Kruger_System|| coord == coordSystem.UTM_System)
             {
                 comboCoordinateStripe.Enabled = true;
                 comboCoordinateStripe.Properties.Items.AddRange(
@@ -200,14 +200,14 @@ namespace lorsaTra
                 DialogResult r = mapForm.ShowDialog();
                 if (mapForm.IsUTM)
                 {
-                    coord = coordSystem.UTM_ZonesNullMeridian;
-                    comboBoxEditCoordinateSystem.SelectedItem = enumList.getOwnEnumValue(coordSystem.UTM_ZonesNullMeridian);
+                    coord = coordSystem.UTM_System;
+                    comboBoxEditCoordinateSystem.SelectedItem = enumList.getOwnEnumValue(coordSystem.UTM_System);
                     textOffsetEast.Text = Garvotor_coordSysAssistent.GetEastOffsetUTM(ext.CenterPoint.X,mapForm.ZoneNumber);
                 }
                 else
                 {
-                    coord = coordSystem.Gauß_Krüger_ZonesXYNullMeridian;
-                    comboBoxEditCoordinateSystem.SelectedItem = enumList.getOwnEnumValue(coordSystem.Gauß_Krüger_ZonesXYNullMeridian);
+                    coord = coordSystem.Gauss_Kruger_System;
+                    comboBoxEditCoordinateSystem.SelectedItem = enumList.getOwnEnumValue(coordSystem.Gauss_Kruger_System);
                     textOffsetEast.Text = Garvotor_coordSysAssistent.GetEastOffsetGK(ext.CenterPoint.X, mapForm.ZoneNumber);
                 }
                 if (mapForm.ZoneNumber>1)
@@ -255,7 +255,7 @@ namespace lorsaTra
         private void Test_EPSG(bool showError)
         {
             coordSystem coordsys = (coordSystem)((OwnEnumValue)comboBoxEditCoordinateSystem.SelectedItem).EnumerationValue;
-            if (coordsys == coordSystem.undefined)
+            if (coordsys == coordSystem.NotAssigned)
             {
                 return;
             }

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using torvaRel;
 using solsaBex;
-using garvotor_ErrorReporter;
 using gardeZo;
 using caltaBex;
 using fennoNor;

@@ -133,7 +133,7 @@ namespace lorsaTra
                 solvino.zalroRia.garvotor_ComponentType compType = default(solvino.zalroRia.garvotor_ComponentType);
 
                 // txt goes in as the prompt text and comes back as the name the user entered.
-                if (!bridaVik.dgmModuleUI._Instance.CallSetNameAndColor(ref txt, ref mat, ref compType)) return false;
+                if (!bridaVik.dgmModuleUI._Instance.CallSetNameAndColor(ref txt, out mat, out compType)) return false;
 
                 volume._Name = txt;
                 volume.ComponentType = compType;

@@ -3,7 +3,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 using zendaZa;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using fennoNor;
 using System;
 using System.Collections.Generic;
@@ -174,12 +174,12 @@ namespace lorsaTra
 		private bool TestInput()
 		{
 			bool result = true;
-			if (selectedType == ConstructionMachineTypes.none)
+			if (selectedType == ConstructionMachineTypes.undefined)
 			{
 				comboMachineType.ErrorText = "input needed";
 				result = false;
 			}
-			if (selectedUnit == Einheit.Unknown)
+			if (selectedUnit == Einheit.keine)
 			{
 				comboUnit.ErrorText = "input needed";
 				result = false;
@@ -314,8 +314,8 @@ namespace lorsaTra
 		{
 			// These assignments pass raw enum values, while the combos hold OwnEnumValue items
 			// (see SetCntrols). The selected-type and unit fields are not updated here.
-			comboMachineType.SelectedItem = ConstructionMachineTypes.none;
-			comboUnit.SelectedItem = Einheit.Unknown;
+			comboMachineType.SelectedItem = ConstructionMachineTypes.undefined;
+			comboUnit.SelectedItem = Einheit.keine;
 			textEditCost.EditValue = 0.0;
 			textEditConsumption.EditValue = 0.0;
 			textEditPerformance.EditValue = 0.0;

@@ -17,6 +17,7 @@ using torvaRel;
 using zendaZa.torvaRel;
 using gardeZo;
 using zendaZa;
+using garbeTec;
 
 namespace lorsaTra
 {
@@ -221,7 +222,7 @@ namespace lorsaTra
     {
       // The two extra buttons become visible only when the beta marker file exists. Otherwise they
       // keep the designer's Never visibility.
-      if (fenreNo.BetaINI.FileExists())
+      if (fennoNor.fenreNo.BetaINI.FileExists())
       {
         this.lci_butCreate.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
         this.lci_butGM.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;

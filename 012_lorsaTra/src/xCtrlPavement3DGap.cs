@@ -3,11 +3,10 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using fennoNor;
 using GeometrieManager;
-using GeometrieManager.GeoTool;
+using static GeometrieManager.GeoTool;
 using priteRia;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using zendeRa;
-using ixderen.z_tools;
 
 namespace lorsaTra {
   public class xCtrlPavement3DGap : DevExpress.XtraEditors.XtraUserControl {
@@ -262,7 +261,7 @@ namespace lorsaTra {
       SideDef seite = default(SideDef);
       // Only the station is used; the side found is dropped. If the point cannot be placed on the
       // axis, the station is whatever GetStationByPoint leaves in it, starting from 0.0.
-      bool erg = axisdef.GetStationByPoint(new GeoPoint(x, y), ref retstation, ref seite);
+      bool erg = axisdef.GetStationByPoint(new GeoPoint(x, y), out retstation, ref seite);
       return retstation;
     }
 

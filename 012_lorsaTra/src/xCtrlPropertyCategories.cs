@@ -285,7 +285,7 @@ namespace lorsaTra
             {
                 // New properties start as Dezimalzahl; in Edit mode the item's own type is shown.
                 comboBoxEditType.SelectedItem = _isCreationMode
-                    ? (object)PropertyTypes.Dezimalzahl
+                    ? (object)PropertyTypes.Double
                     : displayObject.PropertyType;
             }
             else if (_isCreationMode)
@@ -300,7 +300,7 @@ namespace lorsaTra
                 {
                     comboBoxEditType.SelectedItem = displayObject.CategoryType == CategoryTypes.Root
                         ? CategoryTypes.SubCategory
-                        : CategoryTypes.Container;
+                        : CategoryTypes.container;
                 }
             }
             else
@@ -488,7 +488,7 @@ namespace lorsaTra
 
             // A container needs an existing root. With no root the category path runs and builds
             // the root.
-            if (categoryType == CategoryTypes.Container && RootCategory != null)
+            if (categoryType == CategoryTypes.container && RootCategory != null)
             {
                 CreateContainer();
                 return;
@@ -602,7 +602,7 @@ namespace lorsaTra
             // Names are checked for duplicates only under non-container parents, and not at all
             // without a parent. An empty name is checked last, so its message replaces the
             // duplicate message.
-            if (parentItem != null && parentItem.CategoryType != CategoryTypes.Container)
+            if (parentItem != null && parentItem.CategoryType != CategoryTypes.container)
             {
                 if (parentItem.ContainsName(textEditItemName.Text))
                 {
@@ -715,7 +715,7 @@ namespace lorsaTra
                 isValid = false;
             }
 
-            if (CurrentProperty.PropertyType == PropertyTypes.Dezimalzahl)
+            if (CurrentProperty.PropertyType == PropertyTypes.Double)
             {
                 double value;
                 if (!garvotorFormat.TryParse(textEditAttVal.Text, out value))

@@ -128,7 +128,7 @@ namespace lorsaTra
             string message1 = null, message2 = null, dumy2 = null;
 
             zendaZa.RecognitionStates At = default(zendaZa.RecognitionStates);
-            bool ret = zendaZa.Garvotor_coordSysAssistent.AnalyseCoordSystemByExtends(csExtends, false, ref dumy2, ref importCoord, ref zoneNr, ref At, ref message1, ref message2);
+            bool ret = zendaZa.Garvotor_coordSysAssistent.AnalyseCoordSystemByExtends(csExtends, false, out dumy2, out importCoord, out zoneNr, out At, out message1, out message2);
             DialogResult dls = garvotorMessageBox.ShowMessage(message1 + System.Environment.NewLine + message2);
 
             // Only this branch computes offsets and disables checkScale. butOK_Click then reads
@@ -225,7 +225,7 @@ namespace lorsaTra
 
 
                     string coordSystem1 = null, coordSystem2 = null;
-                    zendaZa.Garvotor_coordSysAssistent.GetSytemsInfo(this.importCoord, ref coordSystem1, ref coordSystem2);
+                    zendaZa.Garvotor_coordSysAssistent.GetSytemsInfo(this.importCoord, out coordSystem1, out coordSystem2);
                     DialogResult dr2 = garvotorMessageBox.ShowMessage("Die zu importierenden Koordinaten liegen nicht im Projektkoordinatensystem." +"Die Koordinaten werden mit der Koordinate" +" ("+ coordSystem1 + " : "+coordSystem2 +")"+" in das aktuelle Projektsystem bewegt. Der Offset beträgt x = " + fennoNor.garvotorFormat.format(this.offsetx, 0) + ", y = " + fennoNor.garvotorFormat.format(this.offsety, 0) + ". Die Koordinatenaufbereitung muss pro Teilprojekt nur einmal durchgeführt werden.", "Bitte Information beachten");
                     galnono.transformationDefinitionMoveRotateScale2D trans = new galnono.transformationDefinitionMoveRotateScale2D();
                     trans.SetTranslation(this.offsetx, this.offsety);
@@ -277,7 +277,7 @@ namespace lorsaTra
                         highest = false;
                     }
                     string ermsg = null;
-                    bool elevationOK = zendaZa.TC_3Dparts.GetElevationByTri(pP3, pP4, this.tG, highest, ref ermsg);
+                    bool elevationOK = zendaZa.TC_3Dparts.GetElevationByTri(pP3, pP4, this.tG, highest, out ermsg);
                     if (elevationOK == false)
                     {
                         garvotorMessageBox.ShowMessage(ermsg, "Fehler");
@@ -315,7 +315,7 @@ namespace lorsaTra
                             val = this.tG.GetMaximumZ();
                         }
 
-                     if (garvotorMessageBox.ShowMessage("Soll eine feste Verschiebung (" + fennoNor.garvotorFormat.format(pP3.Z, 3) + ")" + " bzw. der Stachel (" + min + fennoNor.garvotorFormat.format(val, 3) + ")" + " ins Object hinterlegt werden?", "Frage", new DialogResult[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.Question) == DialogResult.No)
+                     if (garvotorMessageBox.ShowMessage("Soll eine feste Verschiebung (" + fennoNor.garvotorFormat.format(pP3.Z, 3) + ")" + " bzw. der Stachel (" + min + fennoNor.garvotorFormat.format(val, 3) + ")" + " ins Object hinterlegt werden?", "Frage", new DialogResult[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.Frage) == DialogResult.No)
                         {
                             stachel = false;
                         }

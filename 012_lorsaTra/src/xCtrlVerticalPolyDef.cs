@@ -7,7 +7,6 @@ using torvaRel;
 using solsaBex;
 using solvino;
 using lorlaZa;
-using braleVex.StructureData;
 using fennoNor;
 using fennoNor.garvotor_Extensions.Generic;
 using zalroRia;
@@ -534,7 +533,7 @@ namespace lorsaTra
                     setValues(vol);
                 }
 
-                bool suc = briraVik.bridaVik.FunctionVolumes.volumeNodeTool.addVolumeCompoundContainer(volumeList, this.textEditName.Text, Guid.NewGuid(), ref x);
+                bool suc = briraVik.bridaVik.FunctionVolumes.volumeNodeTool.addVolumeCompoundContainer(volumeList, this.textEditName.Text, Guid.NewGuid(), out x);
             }
 
         }

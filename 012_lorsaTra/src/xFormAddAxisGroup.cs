@@ -51,14 +51,14 @@ namespace lorsaTra
 			Bitmap bitmap;
 			if (string.IsNullOrEmpty(axisGroupName))
 			{
-				bitmap = new Bitmap(Management._Instance.GetImage("garvotorWizard_48.png", check: true, 48, 48));
+				bitmap = new Bitmap(Management._Instance.GetImage("garvotorWizard_48.png", true, 48, 48));
 				bitmap.SetResolution(16f, 16f);
 				base.Icon = Icon.FromHandle(bitmap.GetHicon());
 				Text = "Add axis group";
 			}
 			else
 			{
-				bitmap = new Bitmap(Management._Instance.GetImage("Edit.png", check: true, 48, 48));
+				bitmap = new Bitmap(Management._Instance.GetImage("Edit.png", true, 48, 48));
 				bitmap.SetResolution(16f, 16f);
 				base.Icon = Icon.FromHandle(bitmap.GetHicon());
 				axisGroupNameOld = axisGroupName;
@@ -105,8 +105,8 @@ namespace lorsaTra
 
 		public void setImages()
 		{
-			simpleButtonOK.ImageOptions.Image = Management._Instance.GetImage("Ok_24.bmp", check: true, 24, 24);
-			simpleButtonAbbrechen.ImageOptions.Image = Management._Instance.GetImage("Close2_24.bmp", check: true, 24, 24);
+			simpleButtonOK.ImageOptions.Image = Management._Instance.GetImage("Ok_24.bmp", true, 24, 24);
+			simpleButtonAbbrechen.ImageOptions.Image = Management._Instance.GetImage("Close2_24.bmp", true, 24, 24);
 		}
 
 		private void simpleButtonAbbrechen_Click(object sender, EventArgs e)

@@ -68,7 +68,7 @@ namespace lorsaTra
 
 		public void setImages()
 		{
-			simpleButtonAxesConstant.ImageOptions.Image = Management._Instance.GetImage("Ok_24.bmp", check: true, 24, 24);
+			simpleButtonAxesConstant.ImageOptions.Image = Management._Instance.GetImage("Ok_24.bmp", true, 24, 24);
 		}
 
 		protected override void Dispose(bool disposing)

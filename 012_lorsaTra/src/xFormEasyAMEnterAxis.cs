@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using AchsManager.Data;
+using static AchsManager.Data;
 using GeometrieManager;
 using WelvaNix;
 using lorlaZa;

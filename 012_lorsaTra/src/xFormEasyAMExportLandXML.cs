@@ -1,11 +1,10 @@
 using AchsManager;
-using AchsManager.Data;
+using static AchsManager.Data;
 using DevExpress.Utils;
 using DevExpress.Utils.Extensions;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using DevExpress.XtraGantt.Serializing;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Base;
@@ -17,12 +16,11 @@ using torvaRel;
 using quanoRel.QP;
 using bridaVik;
 using bridaVik.DataStructures;
-using lorlaZa.graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 using garvotor_Imagemanagement;
 using fennoNor;
 using WelvaNix;
 using Okstra;
-using Okstra_CivilC3D;
 using Oklabi;
 using Oklabi_NET;
 using System;
@@ -32,6 +30,7 @@ using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using quaveNia;
 
 namespace lorsaTra
 {
@@ -343,7 +342,7 @@ namespace lorsaTra
 
             if (files.Length == 0) return;
 
-            if (Functions._Instance.LoadObjectsFromEQP(files[0].ToString(), ref querprofilLoaded))
+            if (quanoRel.QP.Functions._Instance.LoadObjectsFromEQP(files[0].ToString(), out querprofilLoaded))
             {
                 if (currentCallingType == CallingType.LandXMLExport || currentCallingType == CallingType.OkstraExport ||
                     currentCallingType == CallingType.LandXMLExportOhneQP)
@@ -1093,7 +1092,7 @@ namespace lorsaTra
                             CheckAchse check = row[ColumnNames.ObjectSelection.ToString()] as CheckAchse;
                             AxisObject obj = row[ColumnNames.Object.ToString()] as AxisObject;
 
-                            Fachobjekt okstraAchse = OKSTRA.Instance.CreateAxis(obj.AxisName);
+                            Oklabi_NET.Fachobjekt okstraAchse = OKSTRA.Instance.CreateAxis(obj.AxisName);
                             DataTable geometry = obj.initializeGeometry();
                             for (int i = 0; i < geometry.Rows.Count; i++)
                             {

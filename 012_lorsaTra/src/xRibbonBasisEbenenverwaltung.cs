@@ -8,14 +8,8 @@ using GeometrieManager;
 using lorsaTra.Basis;
 using lorsaTra.Bauteile3D;
 using lorsaTra.Common;
-using lorsaTra.Points.GeoCrvOffsetVb;
-using garvotor_Common;
-using garvotor_CommonLib;
 using pelveNo;
-using garvotor_HintermarkendefinitionUI;
-using garvotor_ParagraphInfo;
 using lorsaTra.Basis.LvUpdate;
-using lorsaTra.Basis.PointcodeAllocation.UserInterface;
 using elleRix;
 using norsaNo;
 using torvaRel;
@@ -30,8 +24,6 @@ using zendaZa.Plans3D;
 using zendaZa.ixderen.PointDataFunctions;
 using ixderen.ChangeFunctions;
 using solvino.drareTra;
-using solvino.garvotor_commonModule;
-using GARVOTOR_Lib.Oberbauten;
 using gardeZo;
 using veltaNia;
 using privanex;
@@ -40,10 +32,7 @@ using lorlaZa;
 using telneDor;
 using garvotor_Imagemanagement;
 using sytaTec;
-using privanex.Logistik;
 using talvaTor;
-using garvotorSQLite.SQLiteWrapper;
-using garvotor_Styles;
 using ObreDex;
 using MelreRen;
 using ObroNo;
@@ -65,7 +54,6 @@ using Message2 = fenreNo.Message;
 using caldeTec;
 using veltaNia.zalvoVex;
 using zalvovex;
-using bridaVik.Messaging;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
@@ -197,7 +185,7 @@ namespace lorsaTra {
             BasisEbenenGroupMakros.Tag = RibbonVisibilityItems.BasisEbenenGroupMakros;
             BasisEbenenGroupKoordinaten.Tag = RibbonVisibilityItems.BasisEbenenGroupKoordinaten;
             BasisEbenenGroupAnsicht.Tag = RibbonVisibilityItems.BasisEbenenGroupAnsicht;
-            BasisEbenenZoomNull.Tag = RibbonVisibilityItems.BasisEbenenZoomNull;
+            BasisEbenenZoomNull.Tag = RibbonVisibilityItems.BasisEbenenZoomNullButton;
         }
 
         /// <summary>
@@ -311,7 +299,7 @@ namespace lorsaTra {
         /// </summary>
         private void iLayerStyles_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            MelreRen.MainForm._Instance.initializeTabControl(StyleTypes.Points);
+            MelreRen.MainForm._Instance.initializeTabControl(StyleTypes.Point);
             MelreRen.MainForm._Instance.ShowDialog();
 
             PointImportTool._Instance.SetPointStylesToPoints();
@@ -386,11 +374,11 @@ namespace lorsaTra {
 
             if (nodeList.Count == 0)
             {
-                MessageInterface.Instance.ShowMessageBox(158263.GetLocalizedString(), 158374.GetLocalizedString(), IconTypes.Warning);
+                MessageInterface.Instance.ShowMessageBox(158263.GetLocalizedString(), 158374.GetLocalizedString(), IconTypes.Warnung);
                 return;
             }
 
-            MessageInterface.Instance.ShowMessageBox(158425.GetLocalizedString(), 158575.GetLocalizedString(), IconTypes.Warning);
+            MessageInterface.Instance.ShowMessageBox(158425.GetLocalizedString(), 158575.GetLocalizedString(), IconTypes.Warnung);
             #endregion
         }
 
@@ -412,7 +400,7 @@ namespace lorsaTra {
                 {
                     if (selectedNode.InternalObject is projectCadLayerEntry)
                     {
-                        if (((projectCadLayerEntry)selectedNode.InternalObject).LayerSource == projectCadLayerEntry.LayerSourceDef.pdf)
+                        if (((projectCadLayerEntry)selectedNode.InternalObject).LayerSource == projectCadLayerEntry.LayerSourceDef.PDF)
                         {
                             ergList.Add(selectedNode);
                             lookForNode = false;
@@ -433,7 +421,7 @@ namespace lorsaTra {
                     {
                         if (node.InternalObject is projectCadLayerEntry)
                         {
-                            if (((projectCadLayerEntry)node.InternalObject).LayerSource == projectCadLayerEntry.LayerSourceDef.pdf)
+                            if (((projectCadLayerEntry)node.InternalObject).LayerSource == projectCadLayerEntry.LayerSourceDef.PDF)
                             {
                                 ergList.Add(node);
                             }

@@ -19,13 +19,12 @@ namespace lorsaTra
     using dalnoRix;
     using galdeLix;
     using garvotor_Imagemanagement;
-    using garvotor_policyInterfaces;
     using caltaBex;
     using fenreNo;
     using WelvaNix;
     using ixderen.LayerFunctions;
     using Root.Reports;
-    using garvotorMessageBox;
+    using static garvotorMessageBox;
 
     /// <summary>   The ribbon easy am axes. </summary>
     public sealed partial class xRibbonEasyAM_Achsen : XtraForm, IRibbonCloneable
@@ -450,7 +449,7 @@ namespace lorsaTra
             // stake point and, when configured, one secondary point. An exception in one pick is
             // swallowed so the loop keeps going. The method always returns -1 after the context
             // closes, never a station.
-            while (context.InputCoord(false) == lorlaZa.InputKind.Coord)
+            while (context.InputCoord(false) == lorlaZa.InputKind.InputCoord)
             {
                 try
                 {
@@ -481,7 +480,7 @@ namespace lorsaTra
                     // GetStationByPoint fills tempStation and tempSide by ref. The result flag is
                     // not checked, so a pick off the axis keeps the station and side from the
                     // previous pick, or 0 and center on the first pick.
-                    bool existsStation = currentAxis.InternalAxis.GetStationByPoint(tempGeoPoint, ref tempStation, ref tempSide);
+                    bool existsStation = currentAxis.InternalAxis.GetStationByPoint(tempGeoPoint, out tempStation, ref tempSide);
 
                     tempStakePoint = new Data.StakePoint(tempStation, firstPkt.ToString(), xctrlEasyAMAbsteckpunkte._Instance.FirstEnteredPointCode, context.SelectedCoordX, context.SelectedCoordY, 0.0, 0.0, false);
 
@@ -501,7 +500,7 @@ namespace lorsaTra
                     // The offset is signed: a pick on the right side is negative, while left and
                     // center stay positive. The secondary-point branches below depend on this
                     // sign.
-                    if (tempSide == GeoTool.SideDef.right)
+                    if (tempSide == GeoTool.SideDef.SideRight)
                         xctrlEasyAMAbsteckpunkte._Instance.CurrentPointDistanceToAxis = xctrlEasyAMAbsteckpunkte._Instance.CurrentPointDistanceToAxis * (-1);
 
                     // Called before the main point is stored, so tempStakePoint.Z is set here and
@@ -949,12 +948,12 @@ namespace lorsaTra
 
         private void iFunktionen3DSpurbreitenAnlegenAM_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            easyAM.LocalAmModuleUI.LocalInstance.openTrackWidthDialog(xctrlEasyAM3dSpurbreite.Spurmodus.Neu);
+            easyAM.LocalAmModuleUI.LocalInstance.openTrackWidthDialog(xctrlAMSpurbreiten.Spurmodus.Neu);
         }
 
         private void iFunktionen3DSpurbreitenVerwaltenAM_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            easyAM.LocalAmModuleUI.LocalInstance.openTrackWidthDialog(xctrlEasyAM3dSpurbreite.Spurmodus.Verwalten);
+            easyAM.LocalAmModuleUI.LocalInstance.openTrackWidthDialog(xctrlAMSpurbreiten.Spurmodus.Verwalten);
         }
 
         private void iFunktionen3DSpurbreitenLoeschenAM_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -583,7 +583,7 @@ namespace lorsaTra
             else
             {
                 DialogResult ret = garvotorMessageBox.ShowMessage("Mindestens eine Achse anlegen", "Achse fehlt",
-                  new DialogResult[] { DialogResult.OK }, fenreNo.IconTypes.Warning, null);
+                  new DialogResult[] { DialogResult.OK }, fenreNo.IconTypes.Warnung, null);
             }
         }
 

@@ -3,7 +3,6 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Linq;
-using Tools;
 using static ixderen.LineDataFunctions.baseModuleLineEdit;
 
 namespace lorsaTra

@@ -3,11 +3,9 @@ namespace lorsaTra
     using DevExpress.Utils;
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
-    using InterfaceBase;
     using zendaZa;
     using bridaVik;
     using garvotor_Imagemanagement;
-    using garvotor_pointCloudManagement;
     using System;
     using System.Drawing;
     using System.Linq;
@@ -82,7 +80,7 @@ namespace lorsaTra
                 iPunktkonstruktionenLotfusspunkt.Glyph = Management._Instance.GetImage("pointconstructioncircle", true, 0x30, 0x30);
                 iPunktkonstruktionPolarNeigungHoehe.Glyph = Management._Instance.GetImage("pointconstructioncircle", true, 0x30, 0x30);
                 iPunktkonstruktionSchnittpunkt.Glyph = Management._Instance.GetImage("pointconstructionsectionpoint", true, 0x30, 0x30);
-                braleVex.Glyph = Management._Instance.GetImage("Selection_pointproperties", true, 0x30, 0x30);
+                iKonstruktionPunktgruppen.Glyph = Management._Instance.GetImage("Selection_pointproperties", true, 0x30, 0x30);
                 iPunktkonstruktionBogenschnitt.Glyph = Management._Instance.GetImage("Selection_pointproperties", true, 0x30, 0x30);
                 iPunktkonstruktionPunktInEbene.Glyph = Management._Instance.GetImage("Selection_pointproperties", true, 0x30, 0x30);
                 iPunktkonstruktionFlaechenschwerpunkt.Glyph = Management._Instance.GetImage("Selection_pointproperties", true, 0x30, 0x30);

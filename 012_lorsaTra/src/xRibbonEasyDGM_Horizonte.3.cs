@@ -15,9 +15,7 @@ using DevExpress.XtraGrid.Columns;
 
 using valtenia;
 
-using solvino.functions.extentions;
 using bridaVik.FunctionCheck;
-using garvotor_types;
 
 using static valtenia.VectorGeometry;
 
@@ -528,11 +526,11 @@ namespace lorsaTra
       }
       catch (System.IO.FileLoadException)
       {
-        fenreNo.Message.ShowMessageBox("Die Datei wird augenscheinlich bereits von einem Programm verwendet. Falscher Dateipfad?", "Topcon Fehler 401", fenreNo.IconTypes.Warning);
+        fenreNo.Message.ShowMessageBox("Die Datei wird augenscheinlich bereits von einem Programm verwendet. Falscher Dateipfad?", "Topcon Fehler 401", fenreNo.IconTypes.Warnung);
       }
       catch (Exception)
       {
-        fenreNo.Message.ShowMessageBox("Beim Export ist ein Fehler aufgetreten.” Falscher Dateipfad - bitte diesen noch einmal überprüfen.", "Topcon Fehler 401", fenreNo.IconTypes.Warning);
+        fenreNo.Message.ShowMessageBox("Beim Export ist ein Fehler aufgetreten.” Falscher Dateipfad - bitte diesen noch einmal überprüfen.", "Topcon Fehler 401", fenreNo.IconTypes.Warnung);
       }
     }
     /// <summary>
@@ -548,11 +546,11 @@ namespace lorsaTra
       }
       catch (System.IO.FileLoadException)
       {
-        fenreNo.Message.ShowMessageBox("Die Datei wird augenscheinlich bereits von einem Programm verwendet. Falscher Dateipfad?", "Topcon Fehler 402", fenreNo.IconTypes.Warning);
+        fenreNo.Message.ShowMessageBox("Die Datei wird augenscheinlich bereits von einem Programm verwendet. Falscher Dateipfad?", "Topcon Fehler 402", fenreNo.IconTypes.Warnung);
       }
       catch (Exception)
       {
-        fenreNo.Message.ShowMessageBox("Beim Export ist ein Fehler aufgetreten.” Falscher Dateipfad - bitte diesen noch einmal überprüfen.", "Topcon Fehler 402", fenreNo.IconTypes.Warning);
+        fenreNo.Message.ShowMessageBox("Beim Export ist ein Fehler aufgetreten.” Falscher Dateipfad - bitte diesen noch einmal überprüfen.", "Topcon Fehler 402", fenreNo.IconTypes.Warnung);
       }
     }
     #region Flächen und Umringe
@@ -582,7 +580,7 @@ namespace lorsaTra
       if (isCanceled) return;
       if (list.Count < 2)
       {
-        fenreNo.MessageInterface.Instance.ShowMessageBox("Bitte mindestens zwei Horizonte auswählen", "Hinweis", fenreNo.IconTypes.Info);
+        fenreNo.MessageInterface.Instance.ShowMessageBox("Bitte mindestens zwei Horizonte auswählen", "Hinweis", fenreNo.IconTypes.Information);
         return;
       }
 

@@ -1,13 +1,10 @@
-using CadPluginBase.Common;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using zendaZa;
-using zendaZa.ISL_RefPlane.DataStructures;
 using torvaRel;
 using valtenia.VectorGeometry;
 using solvino;
-using briraVik.DataBase;
 using briraVik.bridaVik;
 using renreTra.DataStructures;
 using caltaBex;
@@ -23,10 +20,8 @@ using System.Linq;
 using System.Security.Cryptography;
 using System.Windows.Forms;
 using DevExpress.XtraRichEdit.Layout;
-using ISL_LIB_Extensions.IslGisExtensions.IslGisTransformation;
-using solvino.zalroRia.MeshMedic;
+using static solvino.zalroRia.MeshMedic;
 using lorsaTra.Basis;
-using lorsaTra.Common.Tools;
 using lorsaTra.Common.TriangulationEditor;
 using bridaVik.DataStructures;
 using renreTra.DataStructures;
@@ -35,8 +30,7 @@ using caldero;
 using fennoNor.garvotor_IPC;
 using fennoNor.Extensions.Generic;
 using zalroRia;
-using zalroRia.constrainedTriangulationEdge;
-using lorsaTra.Assignments;
+using static zalroRia.constrainedTriangulationEdge;
 using fennoNor.Extensions;
 using fennoNor.Extensions.Generic;
 using DevExpress.XtraEditors.DXErrorProvider;
@@ -163,12 +157,12 @@ namespace lorsaTra
 
         private void barButtonItemUntersuchungsFeldBearbeiten_ItemClick(object sender, ItemClickEventArgs e)
         {
-            briraVik.isl_soilLayers.garvotor_Fachkonzept.starteBohrlochUebersichtForm();
+            briraVik.garvotor_soilLayers.garvotor_Fachkonzept.starteBohrlochUebersichtForm();
         }
 
         private void barButtonItemHomogenbereicheErzeugen_ItemClick(object sender, ItemClickEventArgs e)
         {
-            briraVik.isl_soilLayers.garvotor_Fachkonzept.starteHomogenBereicheForm();
+            briraVik.garvotor_soilLayers.garvotor_Fachkonzept.starteHomogenBereicheForm();
         }
 
         private void barButtonItemImport_ItemClick(object sender, ItemClickEventArgs e)
@@ -195,7 +189,7 @@ namespace lorsaTra
 
         private void butDelResults_ItemClick(object sender, ItemClickEventArgs e)
         {
-            briraVik.isl_soilLayers.garvotor_Fachkonzept.delHorizonGoup();
+            briraVik.garvotor_soilLayers.garvotor_Fachkonzept.delHorizonGoup();
         }
 
         #endregion

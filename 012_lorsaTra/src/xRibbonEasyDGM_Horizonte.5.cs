@@ -10,11 +10,7 @@ namespace lorsaTra
     using DevExpress.XtraBars.Ribbon;
     using DevExpress.XtraBars.Ribbon.ViewInfo;
     using DevExpress.XtraEditors;
-    using garvotorAXLib;
     using zendaZa;
-    using garvotor_Interface_DB;
-    using garvotor_Klothoide;
-    using garvotor_Netzwerk;
     using System.Collections.Generic;
     using System.ComponentModel;
     using System.Runtime.CompilerServices;

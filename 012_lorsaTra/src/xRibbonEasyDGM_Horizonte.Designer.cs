@@ -53,7 +53,7 @@ namespace lorsaTra
 
         private void barButtonItemExportOkstra_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            briraVik.bridaVik.dgmModuleUI._Instance.ExportOkstra();
+            bridaVik.dgmModuleUI._Instance.ExportOkstra();
         }
 
         /// <summary>

@@ -12,7 +12,6 @@ namespace lorsaTra
 		/// </summary>
 		public static bool IsIconsetLoaded = false;
 
-		private System.ComponentModel.IContainer components;
 
 		private RibbonPage DGMRibbonPageStart;
 

@@ -675,9 +675,9 @@ namespace lorsaTra
             // 
             // iKonstruktionPunktgruppen
             // 
-            braleVex.Caption = "Punktgruppen";
-            braleVex.Id = 240;
-            braleVex.Name = "iKonstruktionPunktgruppen";
+            iKonstruktionPunktgruppen.Caption = "Punktgruppen";
+            iKonstruktionPunktgruppen.Id = 240;
+            iKonstruktionPunktgruppen.Name = "iKonstruktionPunktgruppen";
             this.iKonstruktionPunktgruppen.ItemClick += new ItemClickEventHandler(this.iKonstruktionPunktgruppen_ItemClick);
 
             // 

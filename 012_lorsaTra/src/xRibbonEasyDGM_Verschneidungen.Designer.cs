@@ -1049,7 +1049,7 @@ namespace lorsaTra
 
             if (list.Count < 2)
             {
-                fenreNo.MessageInterface.Instance.ShowMessageBox("Eine Vergleich erfordert etwa 2 Horizonte.. .", "Vergleich", fenreNo.IconTypes.error);
+                fenreNo.MessageInterface.Instance.ShowMessageBox("Eine Vergleich erfordert etwa 2 Horizonte.. .", "Vergleich", fenreNo.IconTypes.Error);
                 return;
             }
                         
@@ -1184,17 +1184,17 @@ namespace lorsaTra
                 bool erfolg = true;
 
                 GeometrieManager.GeoPoint p0 = null;
-                if (line2.GetClosestVertex(p, ref p0, ref dist, ref sngPos) == true)
+                if (line2.GetClosestVertex(p, out p0, out dist, out sngPos) == true)
                 {
                     if (dist > diffMAXimum)
                     {
-                        solvino.GARVOTOR_errorList._Instance.addError2D(nameOne + "->" + nameTwo + ":Die Dreieckshülle weicht von der eines Nachbarhorizonts ab um: " + dist.ToString(), new GeometrieManager.GeoPoint(p.X, p.Y), solvino.ISL_ErrorTyp.Warning);
+                        solvino.GARVOTOR_errorList._Instance.addError2D(nameOne + "->" + nameTwo + ":Die Dreieckshülle weicht von der eines Nachbarhorizonts ab um: " + dist.ToString(), new GeometrieManager.GeoPoint(p.X, p.Y), solvino.ISL_ErrorTyp.Warnung);
                         erfolg = false;
                     }
                 }
                 else
                 {
-                    solvino.GARVOTOR_errorList._Instance.addError2D(nameOne + "->" + nameTwo + ": Dreieckshülle nicht gefunden", new GeometrieManager.GeoPoint(p.X, p.Y), solvino.ISL_ErrorTyp.Warning);
+                    solvino.GARVOTOR_errorList._Instance.addError2D(nameOne + "->" + nameTwo + ": Dreieckshülle nicht gefunden", new GeometrieManager.GeoPoint(p.X, p.Y), solvino.ISL_ErrorTyp.Warnung);
                     erfolg = false;
                 }
 
@@ -1218,13 +1218,13 @@ namespace lorsaTra
 
                 GeometrieManager.GeoTool.Get().CalculateMidPoint(pOne, pTwo, ref gpMid);
 
-                if (line2.GetClosestSegment(gpMid, ref gpO, ref dist) == GeometrieManager.GeoTool.MeetPointDef.Point)
+                if (line2.GetClosestSegment(gpMid, out gpO, out dist) == GeometrieManager.GeoTool.MeetPointDef.Point)
                 {
                     dist = GeometrieManager.GeoTool.Get().PointDistance(gpMid, gpO);
 
                     if (dist > diffMAXimum)
                     {
-                        solvino.GARVOTOR_errorList._Instance.addError2D(nameOne + "->" + nameTwo + ": Abweichung in der Dreieckshülle:" + dist.ToString() + "(Segment-Punkt-Abstand)", new GeometrieManager.GeoPoint(gpMid.X, gpMid.Y), solvino.ISL_ErrorTyp.Warning);                        
+                        solvino.GARVOTOR_errorList._Instance.addError2D(nameOne + "->" + nameTwo + ": Abweichung in der Dreieckshülle:" + dist.ToString() + "(Segment-Punkt-Abstand)", new GeometrieManager.GeoPoint(gpMid.X, gpMid.Y), solvino.ISL_ErrorTyp.Warnung);                        
                     }
                 }
             }
@@ -1247,7 +1247,7 @@ namespace lorsaTra
                     if (GeometrieManager.GeoTool.Get().PointDirection(p, p1) < diffMAXimum)
                     {
                         gp = new GeometrieManager.GeoPoint(p1);
-                        solvino.GARVOTOR_errorList._Instance.addError2D("Die Dreieckshülle auf Horizont " + nameOne + "hat gleiche Punkte", new GeometrieManager.GeoPoint(p.X, p.Y), solvino.ISL_ErrorTyp.Warning);
+                        solvino.GARVOTOR_errorList._Instance.addError2D("Die Dreieckshülle auf Horizont " + nameOne + "hat gleiche Punkte", new GeometrieManager.GeoPoint(p.X, p.Y), solvino.ISL_ErrorTyp.Warnung);
                         erfolg = false;
                     }
                 }

@@ -1,28 +1,16 @@
 using DevExpress.XtraTreeList.Columns;
-using DevExpress.XtraGrid.Views.ColumnEmbedding;
 using DevExpress.XtraRichEdit.Fields;
 using System;
-using DevExpress.XtraGrid.Buffered;
 using System.Collections.Generic;
 using DevExpress.XtraEditors.ViewInfo;
 using System.Drawing;
-using DevExpress.XtraGrid.Views.EmbeddedNavigator;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer.Native;
 using DevExpress.XtraEditors.Filtering;
 using DevExpress.LookAndFeel;
-using DevExpress.XtraTreeList.Internal;
-using DevExpress.XtraGrid.Registrator;
-using DevExpress.XtraCharts.Native;
 using DevExpress.XtraExport.Xls;
 using DevExpress.Utils.Extensions;
 using System.Windows.Forms;
 using System.Linq;
-using DevExpress.XtraTreeList.Navigation;
-using braleMex.basic_Functions;
-using DevExpress.XtraCharts.Model;
-using garvotor_versioning;
-using garvotor_TDLibrary;
 using DevExpress.XtraRichEdit.Layout;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
@@ -34,55 +22,32 @@ using calvaTec.DataStructures;
 using garvotor_Imagemanagement;
 using System.Runtime.Remoting.Channels;
 using renreTra;
-using solvino.Exchange;
 using DevExpress.XtraEditors.DataProcessing;
 using lorsaTra.easyGM;
 using calvaTec.FunctionsExport;
 using txtFile = gardeZo.Win32._CommonTools.txtFile;
 using DevExpress.XtraEditors.Repository;
-using braleMex.achse_controls;
-using braleMex.misc.ribbonPage;
 using DevExpress.XtraGantt;
-using briraVik.tb_ext.Funktionen_Logstag;
-using briraVik.tb_ext.LiefertermineAnsichten;
 using DevExpress.XtraVerticalGrid;
-using garvotor_marvelNetAPIs.garvotor_veldbaBusinessModul.xFerbauLSA;
 using DevExpress.XtraLayout.Customization.Controls;
 using DevExpress.Data.Filtering;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraPrinting.DataNodes;
-using garvotor_basicEngineering;
 using fennoNor;
 using bridaVik;
 using ixderen;
 using torvaRel;
-using renreTra.ControlClasses;
 using welreVex;
-using braleVex.tb_ext.DN_UTILS.REB_MODULE;
-using garvotor_marvelNetAPIs.garvotor_veldbaBusinessModul;
-using caldero.Routines;
 using DevExpress.XtraRichEdit;
 using braleMex;
-using drawingClasses;
 using zendaZa;
-using garvotor_modulesElektro;
-using fennoNor.garvotor_iscDataSet;
 using zenvoVio;
 using HelixToolkit.Wpf.SharpDX.Extensions;
-using garvotor_3dLibrary;
-using garvotor_modulesGerueste.control;
-using garvotor_modulesGas;
-using garvotor_modulesGerueste;
-using garvotor_modulesGerueste.businesslayer;
-using garvotor_standardFunctions.project_standards;
 using DevExpress.XtraVerticalGrid.Rows;
-using calvaTec.FunctionsGM;
-using garvotor_Ebenen;
 using zalroRia;
-using lorsaTra.Properties;
 using DevExpress.XtraLayout.Utils;
 using SharpDX;
-using vml;
+using lorsaTra.Properties;
 
 namespace lorsaTra
 {
@@ -266,7 +231,7 @@ namespace lorsaTra
             // The root node is loaded before the options dialog opens so the dialog works on
             // current module data.
             gmModuleInterface._Instance.LoadRootNode();
-            lorsaTra.Basis.xctrlOptionenModule.CallDialogWithModule(gmModuleInterface._Instance);
+            lorsaTra.xctrlOptionenModule.CallDialogWithModule(gmModuleInterface._Instance);
         }
 
 

@@ -320,17 +320,17 @@ namespace lorsaTra
 
         private void barButtonItem_UNION_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            PerformBoolean(GeometrieManager.GeoToolBoolean2D.BooleanOperationDef.UNION);
+            PerformBoolean(GeometrieManager.GeoToolBoolean2D.BooleanOperationDef.Union);
         }
 
         private void barButtonItem_SUBTRACTION_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            PerformBoolean(GeometrieManager.GeoToolBoolean2D.BooleanOperationDef.A_NOT_B);
+            PerformBoolean(GeometrieManager.GeoToolBoolean2D.BooleanOperationDef.Difference);
         }
 
         private void barButtonItem_INTERSECTION_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            PerformBoolean(GeometrieManager.GeoToolBoolean2D.BooleanOperationDef.INTERSECTION);
+            PerformBoolean(GeometrieManager.GeoToolBoolean2D.BooleanOperationDef.Intersection);
 
         }
 
@@ -342,13 +342,13 @@ namespace lorsaTra
             GC.DisplayText("Wählen Sie die erste Fläche!");
             var ret = GC.SelectObject();
 
-            if (ret == lorlaZa.InputKind.Object)
+            if (ret == lorlaZa.InputKind.InputSelect)
             {
                 var objectBase = GC.SelectedObject as calvaTec.DataStructures.gmObjectArea;
 
                 GC.DisplayText("Wählen Sie die zweite Fläche!");
                 ret = GC.SelectObject();
-                if (ret == lorlaZa.InputKind.Object)
+                if (ret == lorlaZa.InputKind.InputSelect)
                 {
                     var objectCut = GC.SelectedObject as calvaTec.DataStructures.gmObjectArea;
 
@@ -407,7 +407,7 @@ namespace lorsaTra
             GC.DisplayText("Wählen Sie die Linie!");
             var ret = GC.SelectObject();
 
-            if (ret == lorlaZa.InputKind.Object)
+            if (ret == lorlaZa.InputKind.InputSelect)
             {
                 var objectBase = GC.SelectedObject as calvaTec.DataStructures.gmObjectLine;
                 CurrentLine = objectBase.GetInternalLine().CommonLineObject as torvaRel.CommonDataNamedLine;
@@ -472,7 +472,7 @@ namespace lorsaTra
             GC.SetDraggingFunction(CallDraggingMoveStation);
             GC.DisplayText(displayText);
 
-            if (GC.InputCoord(false) == lorlaZa.InputKind.Coordinate)
+            if (GC.InputCoord(false) == lorlaZa.InputKind.InputCoord)
             {
                 GeometrieManager.GeoPoint tmpPoint = new GeometrieManager.GeoPoint(GC.SelectedCoordX, GC.SelectedCoordY);
                 onpoint.X = tmpPoint.X;
@@ -544,7 +544,7 @@ namespace lorsaTra
 
         private void barButtonItem_RK_TO_GROUPS_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (lorsaTra.easyGM.xctrlEasyGMRKAuswahl.CallDialog(out var raeumlicheKriterien))
+            if (lorsaTra.xctrlEasyGMRKAuswahl.CallDialog(out var raeumlicheKriterien))
             {
                 briraVik.calvaTec.FunctionsEasyAZ.GMToolEasyAZ._Instance.PerformCalculationToGroups(raeumlicheKriterien);
             }
@@ -593,7 +593,7 @@ namespace lorsaTra
 
         private void easyGMAchsstationenLoeschen_ItemClick(object sender, ItemClickEventArgs e)
         {
-            var result = garvotorMessageBox.ShowMessage("Möchten Sie wirklich die Achsstationen der ausgewählten Objekte löschen?", "Achsstationen löschen?", new[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, fenreNo.IconTypes.Question, null);
+            var result = garvotorMessageBox.ShowMessage("Möchten Sie wirklich die Achsstationen der ausgewählten Objekte löschen?", "Achsstationen löschen?", new[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, fenreNo.IconTypes.Frage, null);
             if (result == System.Windows.Forms.DialogResult.Yes)
             {
                 calvaTec.gmModuleUI._Instance.ResetNewFunction();

@@ -7,28 +7,14 @@ using DevExpress.XtraSplashScreen;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
-using garvotorGlobalTypeDefinitions;
-using garvotor_ButtonClasses;
 using fenreNo;
 using zendaZa;
-using garvotor_tiefbauFunctions;
-using garvotor_globalDef;
 using WeldeLin;
-using GARVOTOR_Katasta;
 using veltaNia;
 using fennoNor;
-using lorsaTra.Properties;
-using garvotor_modulesSewageFlow;
 using solvino;
-using garvotor_modulesKup;
-using garvotor_modulesLV;
 using briraVik;
-using garvotor_network;
-using garvotor_network.Connector;
-using garvotor_network.DrainCalculation;
-using garvotor_osmosis;
-using garvotor_migrationDl1dl;
-using garvotor_siegfriedAbdAdapter;
+using lorsaTra.Properties;
 
 namespace lorsaTra
 {
@@ -159,7 +145,7 @@ namespace lorsaTra
         {
             bool deletePipe = true;
             DialogResult result = garvotorMessageBox.ShowMessage(Texts.ResM("Sollen alle Objekte oder nur die Haltungen gelöscht werden?"), Texts.ResM("Objekte oder nur Haltungen löschen"),
-                new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }, IconTypes.Question, new DynamicLocalizer(Localizer.Active)
+                new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }, IconTypes.Frage, new DynamicLocalizer(Localizer.Active)
                 { [StringId.XtraMessageBoxYesButtonText] = Texts.ResM("Ohne Schächte"), [StringId.XtraMessageBoxNoButtonText] = Texts.ResM("Mit Schächten"), [StringId.XtraMessageBoxCancelButtonText] = Texts.buCancel });
             if (result == DialogResult.Cancel)
             {

@@ -413,13 +413,13 @@ namespace lorsaTra
         /// </summary>
         public void setRibbonVisibilityItems()
         {
-            ribbonPageAnschluss.Tag = RibbonVisibilityItems.ANSCHLUSS;
-            ribbonPageAufbruchflächen.Tag = RibbonVisibilityItems.AUFBRUCHFLAECHEN;
-            ribbonPageDoppelgraben.Tag = RibbonVisibilityItems.DOPPELGRABEN;
-            ribbonPageHaltung.Tag = RibbonVisibilityItems.HALTUNG;
-            ribbonPageLängsschnitte.Tag = RibbonVisibilityItems.LAENGSSCHNITT;
-            ribbonPageMehrfachgraben.Tag = RibbonVisibilityItems.MEHRFACHGRABEN;
-            ribbonPageSchacht.Tag = RibbonVisibilityItems.SCHACHT;
+            ribbonPageAnschluss.Tag = RibbonVisibilityItems.KMAnschlussPage;
+            ribbonPageAufbruchflächen.Tag = RibbonVisibilityItems.KMAufbruchflaechenPage;
+            ribbonPageDoppelgraben.Tag = RibbonVisibilityItems.KMDoppelgrabenPage;
+            ribbonPageHaltung.Tag = RibbonVisibilityItems.KMHaltungPage;
+            ribbonPageLängsschnitte.Tag = RibbonVisibilityItems.KMLaengsschnittePage;
+            ribbonPageMehrfachgraben.Tag = RibbonVisibilityItems.KMMehrfachgrabenPage;
+            ribbonPageSchacht.Tag = RibbonVisibilityItems.KMSchachtPage;
         }
 
         /// <summary>

@@ -312,10 +312,10 @@ public sealed partial class xRibbonEasyKM_Kanal : XtraForm, IRibbonCloneable
 		superToolTip14.Items.Add(toolTipTitleItem14);
 		but_LageDerKreuzungenAktualisieren.SuperTip = superToolTip14;
 		but_LageDerKreuzungenAktualisieren.ItemClick += new ItemClickEventHandler(but_LageDerKreuzungenAktualisieren_ItemClick);
-		torviVik.Caption = "Schachtbauteile neu anlegen";
-		torviVik.Id = 131;
-		torviVik.Name = "but_AlleSchachtbauteileNeuErzeugen";
-		torviVik.RibbonStyle = RibbonItemStyles.Large;
+		but_AlleSchachtbauteileNeuErzeugen.Caption = "Schachtbauteile neu anlegen";
+		but_AlleSchachtbauteileNeuErzeugen.Id = 131;
+		but_AlleSchachtbauteileNeuErzeugen.Name = "but_AlleSchachtbauteileNeuErzeugen";
+		but_AlleSchachtbauteileNeuErzeugen.RibbonStyle = RibbonItemStyles.Large;
 		ToolTipTitleItem toolTipTitleItem15 = new ToolTipTitleItem();
 		ToolTipItem toolTipItem12 = new ToolTipItem();
 		toolTipTitleItem15.Text = "Neuanlegen der Schachtbauteile";
@@ -324,8 +324,8 @@ public sealed partial class xRibbonEasyKM_Kanal : XtraForm, IRibbonCloneable
 		SuperToolTip superToolTip15 = new SuperToolTip();
 		superToolTip15.Items.Add(toolTipTitleItem15);
 		superToolTip15.Items.Add(toolTipItem12);
-		torviVik.SuperTip = superToolTip15;
-		torviVik.ItemClick += new ItemClickEventHandler(but_AlleSchachtbauteileNeuErzeugen_ItemClick);
+		but_AlleSchachtbauteileNeuErzeugen.SuperTip = superToolTip15;
+		but_AlleSchachtbauteileNeuErzeugen.ItemClick += new ItemClickEventHandler(but_AlleSchachtbauteileNeuErzeugen_ItemClick);
 		but_KoordinatenunterschiedePruefen.Caption = "Koordinatenunterschiede prüfen";
 		but_KoordinatenunterschiedePruefen.Id = 132;
 		but_KoordinatenunterschiedePruefen.Name = "but_KoordinatenunterschiedePruefen";

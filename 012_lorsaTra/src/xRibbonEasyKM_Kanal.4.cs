@@ -2,12 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using lorsaTra;
-using garvotor_Easy_Surface.models;
-using garvotorAPI.Models;
 using braleMex;
-using garvotorCivil.PersistencyManaging;
-using garvotor_organizer;
-using garvotorCivilTest.models;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking2010;
 using DevExpress.XtraBars.Ribbon;
@@ -20,17 +15,11 @@ using DevExpress.XtraEditors.Controls;
 using Manager_03 = garvotorCivil.PersistencyManaging.Manager;
 using Manager_02 = garvotorCivil.PersistencyManaging.Manager;
 using System.Windows.Media;
-using garvotorCivilTestGui;
-using CADControl;
 using static GSBV_ClashDetection;
-using Open3DEngine;
-using lorsaTra.Properties;
 using System.ComponentModel;
 using braleVex;
-using garvotor_Easy_KM;
-using garvotor_modulesCAD;
 using DevExpress.XtraTreeList;
-using garvotor_Common_Ribbon;
+using lorsaTra.Properties;
 
 namespace lorsaTra
 {

@@ -3,7 +3,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon.Internal;
 using DevExpress.XtraEditors;
 using DevExpress.XtraVerticalGrid;
-using garvotor_AcApi;
 
 namespace lorsaTra
 {

@@ -146,7 +146,7 @@ namespace lorsaTra
 
         internal void PavementDelete(priteRia.Pavement3D pavement)
         {
-            if (garvotorMessageBox.ShowMessage("Möchten Sie " + pavement.DisplayName + " wirklich löschen?", "Löschen", new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, fenreNo.IconTypes.Question, null) == System.Windows.Forms.DialogResult.Yes)
+            if (garvotorMessageBox.ShowMessage("Möchten Sie " + pavement.DisplayName + " wirklich löschen?", "Löschen", new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, fenreNo.IconTypes.Frage, null) == System.Windows.Forms.DialogResult.Yes)
             {
                 var erg = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.Koerper3DSource.RemoveObject(pavement);
 
@@ -163,7 +163,7 @@ namespace lorsaTra
 
         internal void GroupDelete(CommonData3DKoerperGroupBase group)
         {
-            if (garvotorMessageBox.ShowMessage("Möchten Sie " + group.Name + " wirklich löschen?", "Löschen", new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, fenreNo.IconTypes.Question, null) == System.Windows.Forms.DialogResult.Yes)
+            if (garvotorMessageBox.ShowMessage("Möchten Sie " + group.Name + " wirklich löschen?", "Löschen", new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No }, fenreNo.IconTypes.Frage, null) == System.Windows.Forms.DialogResult.Yes)
             {
                 caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.Koerper3DSource.RemoveGroup(group);
                 CommonData3DKoerperTool.UpdateProjectDataNodes();
@@ -566,19 +566,19 @@ namespace lorsaTra
                 // no group.
                 if (!lorsaTra.Basis.BMMacros.xctrlBmMacroElements.TryCreateNewInstance(
                     out var ctrl,
-                    acceptEmptyControl: false,
+                    false,
                     isRightElement: el => el.Equals(l),
                     isRightGroup: _ => false))
                 {
                     var crappyDR = garvotorMessageBox.ShowMessage(
                         "Die Eigenschaften der ausgwählten Daten können nicht angezeigt werden.",
-                        toastHeader: "BM-Macro",
+                        "BM-Macro",
                         owner: MainForm._Instance);
                     var backHappeningForm = ctrl.ParentForm.TryRestoreFromMinimized();
                     return;
                 }
                 ctrl.ShowForm(
-                    window: MainForm._Instance,
+                    MainForm._Instance,
                     accessibleName: l.Name);
             }
             else if (common?.InternalObject is solvino.zalroRia.BMMacros.BmMacroLineGroup g)
@@ -586,19 +586,19 @@ namespace lorsaTra
                 // This filter matches only this one group and no single line.
                 if (!lorsaTra.Basis.BMMacros.xctrlBmMacroElements.TryCreateNewInstance(
                     out var ctrl,
-                    acceptEmptyControl: false,
+                    false,
                     isRightElement: _ => false,
                     isRightGroup: ag => ag.Equals(g)))
                 {
                     var crappyDR = garvotorMessageBox.ShowMessage(
                         "Die Eigenschaften der ausgwählten Daten können nicht angezeigt werden.",
-                        toastHeader: "BM-Macro",
+                        "BM-Macro",
                         owner: MainForm._Instance);
                     var backHappeningForm = ctrl.ParentForm.TryRestoreFromMinimized();
                     return;
                 }
                 ctrl.ShowForm(
-                    window: MainForm._Instance,
+                    MainForm._Instance,
                     accessibleName: g.Name);
             }
         }

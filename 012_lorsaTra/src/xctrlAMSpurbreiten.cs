@@ -20,7 +20,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using static AchsManager.Data;
 using AchsManager;
 using GeometrieManager;
-using islNET;
 
 using fenreNo;
 
@@ -28,13 +27,10 @@ using zendaZa;
 using ixderen;
 using torvaRel;
 using solsaBex;
-using isl_Imagemanagement;
-using isl_installToption.structures;
-using isl_naviFilter;
 using lorlaZa;
-using isl_managementClasses;
 using gardeZo;
 using caltaBex;
+using garvotor_Imagemanagement;
 namespace lorsaTra
 {
     /// <summary>
@@ -52,6 +48,16 @@ namespace lorsaTra
         private bool fireEvent = true;
 
         AchsManager.Data.AxisTrackWidth currentTrackWidth = new AchsManager.Data.AxisTrackWidth();
+
+        /// <summary>
+        /// Values of ControlModus: edit the selected track, create a new one, or open it from the axis tree.
+        /// </summary>
+        public enum Spurmodus
+        {
+            Bearbeiten = 0,
+            Neu = 1,
+            Verwalten = 2
+        }
 
         /// <summary>
         /// Steuer-Flag für die Angabe ob, die Spurbreitenänderung
@@ -481,7 +487,7 @@ namespace lorsaTra
                     string strErr = "";
                     // If the axis refuses the track, the save stops and the progress bar is
                     // closed. No error text is shown.
-                    if (currentAxisObject.addAxisTrackWidth(currentTrackWidth, ref strErr) == false)
+                    if (currentAxisObject.addAxisTrackWidth(currentTrackWidth, out strErr) == false)
                     {
                         baseModuleInterface._Instance.graphicConnection.StopProgressBar();
                         return;
@@ -532,7 +538,7 @@ namespace lorsaTra
         private void gridView1_ShowingEditor(object sender, CancelEventArgs e)
         {
             AxisTrackWidthItem.ItemType tmpItemType = (AxisTrackWidthItem.ItemType)gridView1.GetRowCellValue(this.gridView1.FocusedRowHandle, "MyItemType");
-            if (tmpItemType == AxisTrackWidthItem.ItemType.Value)
+            if (tmpItemType == AxisTrackWidthItem.ItemType.isValue)
             {
                 if (gridView1.FocusedColumn.FieldName == "parentStrValueColumn")
                 {
@@ -590,7 +596,7 @@ namespace lorsaTra
             if (isCurrentRowAxisRow == false)
             {
                 if (String.IsNullOrEmpty(gv.GetRowCellValue(e.RowHandle, gv.Columns["strValueColumn"]).ToString()) ||
-                (AxisTrackWidthItem.ItemType)gv.GetRowCellValue(e.RowHandle, "MyItemType") == AxisTrackWidthItem.ItemType.Axis ||
+                (AxisTrackWidthItem.ItemType)gv.GetRowCellValue(e.RowHandle, "MyItemType") == AxisTrackWidthItem.ItemType.isAxis ||
                 (AxisTrackWidthItem.ItemType)gv.GetRowCellValue(e.RowHandle, "MyItemType") == AxisTrackWidthItem.ItemType.Line)
                 {
                     e.Valid = false;
@@ -600,7 +606,7 @@ namespace lorsaTra
             else
             {
                 if (String.IsNullOrEmpty(gv.GetRowCellValue(e.RowHandle, gv.Columns["parentStrValueColumn"]).ToString()) ||
-                (AxisTrackWidthItem.ItemType)gv.GetRowCellValue(e.RowHandle, "MyItemType") == AxisTrackWidthItem.ItemType.Axis ||
+                (AxisTrackWidthItem.ItemType)gv.GetRowCellValue(e.RowHandle, "MyItemType") == AxisTrackWidthItem.ItemType.isAxis ||
                 (AxisTrackWidthItem.ItemType)gv.GetRowCellValue(e.RowHandle, "MyItemType") == AxisTrackWidthItem.ItemType.Line)
                 {
                     e.Valid = false;
@@ -617,7 +623,7 @@ namespace lorsaTra
             if (e.FocusedRowHandle != -1 && this.gridView1.GetRow(e.FocusedRowHandle) is AxisTrackWidthItem)
             {
                 AxisTrackWidthItem.ItemType tmpItemType = (AxisTrackWidthItem.ItemType)gridView1.GetRowCellValue(e.FocusedRowHandle, "MyItemType");
-                if (tmpItemType == AxisTrackWidthItem.ItemType.Value)
+                if (tmpItemType == AxisTrackWidthItem.ItemType.isValue)
                 {
                     isCurrentRowAxisRow = false;
 
@@ -658,7 +664,7 @@ namespace lorsaTra
         {
             try
             {
-                if ((AxisTrackWidthItem.ItemType)((GridView)sender).GetRowCellValue(e.RowHandle, "MyItemType") == AxisTrackWidthItem.ItemType.Value)
+                if ((AxisTrackWidthItem.ItemType)((GridView)sender).GetRowCellValue(e.RowHandle, "MyItemType") == AxisTrackWidthItem.ItemType.isValue)
                 {
                     if (e.Column.FieldName == "parentStrValueColumn")
                     {
@@ -701,7 +707,7 @@ namespace lorsaTra
                 tmpItem.EndStation = double.Parse(textEditBisStation.Text.Trim());
                 tmpItem.Value = lookUpEditSelectAxis.Text;
                 tmpItem.IsLinearItem = checkEditLinear.Checked;
-                tmpItem.MyItemType = AxisTrackWidthItem.ItemType.Axis;
+                tmpItem.MyItemType = AxisTrackWidthItem.ItemType.isAxis;
 
             }
             else if (checkEditStation3DLinie.Checked)
@@ -718,7 +724,7 @@ namespace lorsaTra
                 tmpItem.StartStation = double.Parse(textEditVonStation.Text.Trim());
                 tmpItem.Value = textEditTrackWidthValue.Text.Trim();
                 tmpItem.IsLinearItem = checkEditLinear.Checked;
-                tmpItem.MyItemType = AxisTrackWidthItem.ItemType.Value;
+                tmpItem.MyItemType = AxisTrackWidthItem.ItemType.isValue;
             }
 
             // When addTrackWidthItem returns false, the start station already exists. The error is
@@ -792,7 +798,7 @@ namespace lorsaTra
 
             // The loop body runs at most once because of the break at its end. ESC or any result
             // other than a selection ends the pick without changes.
-            while (quickPick.SelectObject() == InputKind.selectedObject)
+            while (quickPick.SelectObject() == InputKind.InputSelect)
             {
                 try
                 {
@@ -922,9 +928,9 @@ namespace lorsaTra
                     // RightValue and HeightValue of the first and last axis station are used as
                     // the plan coordinates of the side axis ends.
                     firstPoint = new GeoPoint(currentSideAxisObject.InternalAxis.AxisStations[0].RightValue, currentSideAxisObject.InternalAxis.AxisStations[0].HeightValue);
-                    bool success = currentAxisObject.InternalAxis.GetStationByPoint(firstPoint, ref firstStation, ref useSite);
+                    bool success = currentAxisObject.InternalAxis.GetStationByPoint(firstPoint, out firstStation, ref useSite);
                     secondPoint = new GeoPoint(currentSideAxisObject.InternalAxis.AxisStations[currentSideAxisObject.InternalAxis.AxisStations.Count - 1].RightValue, currentSideAxisObject.InternalAxis.AxisStations[currentSideAxisObject.InternalAxis.AxisStations.Count - 1].HeightValue);
-                    success = currentAxisObject.InternalAxis.GetStationByPoint(secondPoint, ref secondStation, ref useSite);
+                    success = currentAxisObject.InternalAxis.GetStationByPoint(secondPoint, out secondStation, ref useSite);
                 }
             }
             else if (checkEditStation3DLinie.Checked)
@@ -932,9 +938,9 @@ namespace lorsaTra
                 if (currentSideLine != null)
                 {
                     firstPoint = new GeoPoint(currentSideLine.VertexList[0].X, currentSideLine.VertexList[0].Y);
-                    bool success = currentAxisObject.InternalAxis.GetStationByPoint(firstPoint, ref firstStation, ref useSite);
+                    bool success = currentAxisObject.InternalAxis.GetStationByPoint(firstPoint, out firstStation, ref useSite);
                     secondPoint = new GeoPoint(currentSideLine.VertexList[currentSideLine.VertexList.Count - 1].X, currentSideLine.VertexList[currentSideLine.VertexList.Count - 1].Y);
-                    success = currentAxisObject.InternalAxis.GetStationByPoint(secondPoint, ref secondStation, ref useSite);
+                    success = currentAxisObject.InternalAxis.GetStationByPoint(secondPoint, out secondStation, ref useSite);
                 }
             }
             if ((currentSideAxisObject != null) || (currentSideLine != null))
@@ -1044,8 +1050,8 @@ namespace lorsaTra
             {
                 if ((currentSideAxisObject != null) && (currentSideAxisObject.AxisStations.Count > 0))
                 {
-                    bool success = currentAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(currentSideAxisObject.InternalAxis.AxisStations[0].RightValue, currentSideAxisObject.InternalAxis.AxisStations[0].HeightValue), ref firstStation, false);
-                    success = currentAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(currentSideAxisObject.InternalAxis.AxisStations.Last().RightValue, currentSideAxisObject.InternalAxis.AxisStations.Last().HeightValue), ref secondStation, false);
+                    bool success = currentAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(currentSideAxisObject.InternalAxis.AxisStations[0].RightValue, currentSideAxisObject.InternalAxis.AxisStations[0].HeightValue), out firstStation, false);
+                    success = currentAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(currentSideAxisObject.InternalAxis.AxisStations.Last().RightValue, currentSideAxisObject.InternalAxis.AxisStations.Last().HeightValue), out secondStation, false);
                 }
                 else
                 {
@@ -1056,8 +1062,8 @@ namespace lorsaTra
             {
                 if ((currentSideLine != null) && (currentSideLine.VertexList.Count > 0))
                 {
-                    bool success = currentAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(currentSideLine.VertexList[0]), ref firstStation, false);
-                    success = currentAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(currentSideLine.VertexList.Last<torvaRel.CommonDataLineVertex>()), ref secondStation, false);
+                    bool success = currentAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(currentSideLine.VertexList[0]), out firstStation, false);
+                    success = currentAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(currentSideLine.VertexList.Last<torvaRel.CommonDataLineVertex>()), out secondStation, false);
                 }
                 else
                 {

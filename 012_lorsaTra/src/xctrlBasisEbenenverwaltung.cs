@@ -17,7 +17,6 @@ using DevExpress.XtraLayout.Utils;
 using fennoNor;
 using fennoNor.fenreNo;
 using veltaNia.garvotor_commonUI;
-using garvotor_modulesCAD.garvotor_GeometryAndControl;
 using ixderen;
 using torvaRel;
 using lorsaTra.Common;
@@ -25,9 +24,9 @@ using caltaBex;
 using caldero;
 using zendaZa;
 using lorsaTra.Basis;
-using garvotor_surfaceFunctions;
 using lorlaZa;
 using solsaBex;
+using fenreNo;
 
 
 namespace lorsaTra
@@ -184,7 +183,7 @@ namespace lorsaTra
         {
             if (garvotorMessageBox.ShowMessage(
                  "Sollte die Ebene \"" + layerEntry.Name + "\" wirklich gelöscht werden?",
-                 "Hinweis", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question) == DialogResult.Yes)
+                 "Hinweis", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage) == DialogResult.Yes)
             {
                 projectCadLayerTool._Instance.RemoveLayer(layerEntry);
                 // Complete nodes are refreshed first so the deleted layer leaves the tree, and
@@ -225,7 +224,7 @@ namespace lorsaTra
                     if (SerializationContainer.SaveToFile(layerEntry, theDialog.FileName))
                     {
                         garvotorMessageBox.ShowMessage("Ebene wurde erfolgreich gesichert!", "Hinweis",
-                                                  IconTypes.Checked);
+                                                  IconTypes.Success);
                     }
                 }
             }
@@ -246,7 +245,7 @@ namespace lorsaTra
                     if (loadEntry != null)
                     {
                         CommonDataObjectNode addNode = projectCadLayerTool._Instance.AddLayer(loadEntry);
-                        LayerFunctions.baseModuleLayerTool._Instance.RefreshNodeData();
+                        ixderen.LayerFunctions.baseModuleLayerTool._Instance.RefreshNodeData();
                         projectManagermentInterface.PerformGraphicRefresh();
                         // After an import the view zooms to all data so the new layer is in sight.
                         graphicDataSource.StandardDataSourceModule.ZoomAll();
@@ -271,7 +270,7 @@ namespace lorsaTra
         {
             if (garvotorMessageBox.ShowMessage(
                 "Sollte die Messugruppe \"" + measureSourceData.GetGroupDisplayName() + "\" wirklich gelöscht werden?",
-                "Hinweis", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question) == DialogResult.Yes)
+                "Hinweis", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage) == DialogResult.Yes)
             {
                 CommonDataObjectNode node = projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetOrCreateNodeByTypeName(CommonDataMeasureSource.ProjectLayerSourceName);
                 ((torvaRel.CommonDataMeasureSource)node.InternalObject).Remove(measureSourceData);
@@ -287,7 +286,7 @@ namespace lorsaTra
         {
             if (garvotorMessageBox.ShowMessage(
                  "Sollte die Ebene \"" + symbollayer.Name + "\" wirklich gelöscht werden?",
-                 "Hinweis", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question) == DialogResult.Yes)
+                 "Hinweis", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage) == DialogResult.Yes)
             {
                 projectManagermentInterface._Instance.CurrentMasterProject.SymbolSource.RemoveLayer(symbollayer);
                 projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshCompleteNodes();

@@ -1,4 +1,3 @@
-using garvotor_interface;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,13 +1,13 @@
 using DevExpress.XtraEditors;
 using torvaRel;
 using caltaBex;
-using SurfaceManagement;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using static lorsaTra.SurfaceManagement;
 
 namespace lorsaTra
 {
@@ -54,8 +54,8 @@ namespace lorsaTra
         private void setIcons()
         {
             // Both icons are requested as 24x24 images.
-            but_Exportieren.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("DevExpressDarkGray.assets.images.export.export_16x16.png", true, 24, 24);
-            but_Abbruch.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("isl_icons.user_trash.png", true, 24, 24);
+            but_Exportieren.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("DevExpressDarkGray.assets.images.export.export_16x16.png", true, 24, 24);
+            but_Abbruch.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("isl_icons.user_trash.png", true, 24, 24);
         }
 
         //--------------------------------------------------------------------------

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using garvotorAPI;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -10,13 +9,9 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
-using garvotor_civilFunctionBase;
-using garvotorNative;
 using garvotor_Imagemanagement;
 using caltaBex;
-using garvotor_TData;
 using torvaRel;
-using Helper;
 
 namespace lorsaTra
 {

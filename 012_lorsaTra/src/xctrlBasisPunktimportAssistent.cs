@@ -7,7 +7,6 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraLayout;
 using ixderen;
 using ixderen.PointDataFunctions;
-using lorlaZa.icons;
 using System;
 using System.ComponentModel;
 using System.Drawing;
@@ -196,7 +195,7 @@ namespace lorsaTra
                 DataSource.ImportData.getASCPreview(dx, dy, dz);
             }
             Cursor = Cursors.Default;
-            DataSource.ImportData.getStatistics(ref pointCount, ref point3DCount);
+            DataSource.ImportData.getStatistics(out pointCount, out point3DCount);
             String statistics = "Anzahl Datenpunkte: " + pointCount.ToString() + " Stk";
             // An empty file (0 points, 0 with height) lands here and is reported as all 3D, since
             // this test runs before the zero check.

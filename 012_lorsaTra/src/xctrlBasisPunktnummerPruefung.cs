@@ -4,9 +4,6 @@ using DevExpress.XtraEditors;
 using garvotor_Imagemanagement;
 using torvaRel;
 using talneRa;
-using garvotor_ext00;
-using garvotor_system00;
-using garvotor_uiFunctions;
 
 namespace lorsaTra
 {

@@ -2,17 +2,15 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using GeometrieManager;
 using BralaVel;
 using ixderen;
-using garvotor_currentProjectModulSpecific.myProject;
 using solsaBex;
 using lorlaZa;
 using caltaBex;
-using SurfaceManagement;
-using SurfaceManagement_DataClasses;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using static lorsaTra.SurfaceManagement;
 
 
 namespace lorsaTra
@@ -263,7 +261,7 @@ namespace lorsaTra
             context.AddSelectionByType(typeof(CAD_Data_Base));
             context.DisplayText("Wählen Sie ein Objekt aus, um dessen Farbe auszulesen");
             context.DisableSelectionCheckModeActive();
-            if (context.SelectObject() == lorlaZa.InputKind.OBJECT)
+            if (context.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 BralaVel.CAD_Data_Base cadobj = context.SelectedObject as CAD_Data_Base;
                 if (cadobj != null)

@@ -11,6 +11,7 @@ using lorsaTra.Basis;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
+using zendaZa.isl_bauabschnitte;
 
 namespace lorsaTra
 {

@@ -13,22 +13,9 @@ using GeometrieManager;
 using ixderen;
 using lorsaTra.Common;
 using lorsaTra.easyDGM;
-using garvotor_civilDataManager;
-using garvotor_CloudPoints.Common;
 using bridaVik.DataStructures;
-using garvotor_DrawingManager.FileManagement;
-using solvino.Functions;
 using garvotor_Imagemanagement;
-using garvotor_Imagemanagement.Common;
-using garvotor_MapRegulationManager;
-using garvotor_projectDataInterfaces;
 using caltaBex;
-using garvotor_tunnelConstructionDataManager;
-using garvotor_tunnelConstructionModule;
-using garvotor_userDef;
-using garvotor_userDef.Common;
-using garvotor_userDefInterface;
-using SurfaceManagement;
 
 namespace lorsaTra
 {
@@ -180,7 +167,7 @@ namespace lorsaTra
 
                 // Fills the axis point, station and offset from the cursor. The station counts as
                 // usable only if this succeeds.
-                if (CurrentCutDef.CalculatePointOnAxis(dragging.World, ref LastPointOnAxis, ref LastStationValue, ref LastStationOffset))
+                if (CurrentCutDef.CalculatePointOnAxis(dragging.World, ref LastPointOnAxis, out LastStationValue, out LastStationOffset))
                 {
                     dragging.DGL.AddColorDef(Color.Cyan);
                     dragging.DGL.AddLine2D(dragging.World, LastPointOnAxis);
@@ -219,7 +206,7 @@ namespace lorsaTra
                     // line.
                     SelectionMode = 1;
                     interaction.DisplayText("Wählen Sie den Offset Punkt");
-                    if (interaction.InputCoord(false) == lorlaZa.InputKind.DGL_POINT)
+                    if (interaction.InputCoord(false) == lorlaZa.InputKind.InputCoord)
                     {
                         dgmProfileCutDefinition.StationData sdata = CurrentCutDef.AddStation(LastStationValue, LastStationOffset, LastStationOffset);
                         // The list is sorted and the grid rebuilt so that grid row handles keep

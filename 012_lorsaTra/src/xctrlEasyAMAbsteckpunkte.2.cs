@@ -8,18 +8,11 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList;
 using static AchsManager.Data;
-using WelreVex;
-using garvotor_representation;
 using torvaRel;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Views.Layout;
-using GARVOTOR.Citymodel;
-using HelixVis;
-using garvotor_CAD;
 using quaveNia;
 using briraVik;
-using GARVOTOR_HochbauManager;
-using GARVOTOR_Root;
 using System.IO;
 using WelvaNix;
 
@@ -174,7 +167,7 @@ namespace lorsaTra
 				// at, so the horizon list is left unchanged.
 				if (double.IsNaN( easyRQInterface.GetCallbackIF().getFirstAm3DStation()))
                 {
-                    DialogResult result = MessageBox.Show(Resources.Language.getString(281));
+                    DialogResult result = MessageBox.Show(AchsManager.Resources.Language.getString(281));
                     return;
                 }
 
@@ -201,7 +194,7 @@ namespace lorsaTra
 				// Only the first two characters of the selected horizon text are passed as the
 				// horizon key.
 				currentPoint.Z = easyRQInterface.GetCallbackIF().GetPointElevation(currentPoint.PointStation,
-					double.Parse(textEditAbstand.Text.Trim()), comboBoxEditRQHorizonte.Text.Substring(0, 2), ref selectedGradientEleation) + double.Parse(textEditRQElevationValue.Text.Trim());
+					double.Parse(textEditAbstand.Text.Trim()), comboBoxEditRQHorizonte.Text.Substring(0, 2), out selectedGradientEleation) + double.Parse(textEditRQElevationValue.Text.Trim());
 
 				return currentPoint.Z;
 			}

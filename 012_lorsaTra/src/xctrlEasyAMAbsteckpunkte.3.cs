@@ -1,4 +1,4 @@
-using AchsManager.Data;
+using static AchsManager.Data;
 using DevExpress.XtraEditors;
 using lorsaTra;
 using braleMex;

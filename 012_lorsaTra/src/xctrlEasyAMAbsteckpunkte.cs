@@ -2,7 +2,7 @@
 namespace lorsaTra;
 #region Imports, NameSpace
 
-using global::AchsManager.Data;
+using static global::AchsManager.Data;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -14,30 +14,14 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
-using ZalroLia;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using ixderen.PointDataFunctions;
-using garvotor_codelistModule;
 using torvaRel;
-using garvotor_ConstNr;
-using garvotor_fileSource;
-using garvotor_forms.forms;
-using garvotor_forms.Options.Forms;
 using solvino;
-using solvino.managerData;
-using solvino.managerData.lineSource;
 using garvotor_Imagemanagement;
-using garvotor_lang;
-using garvotor_language;
-using garvotor_language.lang.polygon;
-using garvotor_messageModule;
-using privanexController;
 using caltaBex;
-using garvotor_vpEditorModul;
 using talneRa;
-using T;
 using DevExpress.XtraLayout;
-using Small;
 
 #endregion
 
@@ -239,21 +223,21 @@ public partial class xctrlEasyAMAbsteckpunkte : XtraUserControl
         checkInput = new CheckControlsInput(this);
 
         // The distance and the station range are checked as floating-point values.
-        checkInput._NumericControls.Add(textEditAbstand, CheckControlsInput.ValueType.Double);
-        checkInput._NumericControls.Add(textEditVonStation, CheckControlsInput.ValueType.Double);
-        checkInput._NumericControls.Add(textEditBisStation, CheckControlsInput.ValueType.Double);
+        checkInput._NumericControls.Add(textEditAbstand, CheckControlsInput.ValueType.NonEmptyNumeric);
+        checkInput._NumericControls.Add(textEditVonStation, CheckControlsInput.ValueType.NonEmptyNumeric);
+        checkInput._NumericControls.Add(textEditBisStation, CheckControlsInput.ValueType.NonEmptyNumeric);
 
         // The interval is the only field checked as an integer, so a value like 20.5 is rejected
         // here.
-        checkInput._NumericControls.Add(textEditIntervall, CheckControlsInput.ValueType.Integer);
+        checkInput._NumericControls.Add(textEditIntervall, CheckControlsInput.ValueType.NonEmptyNumeric);
 
         // The extension, delta Z and the three height offsets are checked as floating-point
         // values.
-        checkInput._NumericControls.Add(textEditLotrechtVerlängern, CheckControlsInput.ValueType.Double);
-        checkInput._NumericControls.Add(textEditLotrechtDeltaZ, CheckControlsInput.ValueType.Double);
-        checkInput._NumericControls.Add(textEditRQElevationValue, CheckControlsInput.ValueType.Double);
-        checkInput._NumericControls.Add(textEditGradientElevationOffset, CheckControlsInput.ValueType.Double);
-        checkInput._NumericControls.Add(textEdit3DLinieHoehenunterschied, CheckControlsInput.ValueType.Double);
+        checkInput._NumericControls.Add(textEditLotrechtVerlängern, CheckControlsInput.ValueType.NonEmptyNumeric);
+        checkInput._NumericControls.Add(textEditLotrechtDeltaZ, CheckControlsInput.ValueType.NonEmptyNumeric);
+        checkInput._NumericControls.Add(textEditRQElevationValue, CheckControlsInput.ValueType.NonEmptyNumeric);
+        checkInput._NumericControls.Add(textEditGradientElevationOffset, CheckControlsInput.ValueType.NonEmptyNumeric);
+        checkInput._NumericControls.Add(textEdit3DLinieHoehenunterschied, CheckControlsInput.ValueType.NonEmptyNumeric);
 
         // Controlling starts only after all numeric controls are registered.
         checkInput.ActivateControlling();

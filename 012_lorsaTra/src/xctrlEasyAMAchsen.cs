@@ -3,21 +3,14 @@ using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList.Columns;
-using easyAM;
-using easyAM.ExchangeIfs;
-using easyAM.Views;
 using easyLC;
-using easyRQ;
 using GeometrieManager;
 using lorsaTra.easyAM;
-using lorsaTra.Properties;
-using garvotor_Geodata_Toolkit;
 using galdeLix;
 using garvotor_Imagemanagement;
 using caltaBex;
 using TallaZo;
 using telneDor;
-using telneDorNS;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -25,6 +18,7 @@ using System.Drawing.Drawing2D;
 using System.IO;
 using System.Windows.Forms;
 using static AchsManager.Data;
+using lorsaTra.Properties;
 using garvotor_definitions = AchsManager.garvotor_definitions;
 using garvotor_enums = telneDor.garvotor_enums;
 using garvotor_interfaces = telneDor.garvotor_interfaces;
@@ -47,6 +41,9 @@ namespace lorsaTra
         public const string ACHSEN = "Achsen";
         public const string PROFILKÖRPER = "Profilkörper";
         public const string GRADIENTE = "Gradiente";
+        public const string STATIONSGRUPPEN = "Stationsgruppen";
+        public const string SPURBREITEN = "Spurbreiten";
+        public const string QUERNEIGUNGSWECHSEL = "Querneigungswechsel";
 
 
         private static xctrlEasyAMAchsen _instance;
@@ -105,13 +102,13 @@ namespace lorsaTra
         private readonly static Dictionary<string, string> IconMappings = new Dictionary<string, string>
         {
             { ACHSEN, "node_Achse" },
-            { AchsManager.xctrlEasyAMAchsen.PROFILKÖRPER, "node_Gradiente" },
+            { lorsaTra.xctrlEasyAMAchsen.PROFILKÖRPER, "node_Gradiente" },
             { easyAM.AmModuleInterface.NodeExternalAmObjectTag, "node_Attribut" }
         };
 
         private xctrlEasyAMAchsen()
         {
-            new easyAM.LocalAMUI().EstablishConnection();
+            new LocalAMUI().EstablishConnection();
 
             this.InitializeComponent();
 
@@ -293,8 +290,8 @@ namespace lorsaTra
                     #region Regelquerschnitte
                     if (axisObject.axisRQs.Count > 0)
                     {
-                        DevExpress.XtraTreeList.Nodes.TreeListNode regelquerschnittNode = this.treeListAxes.AppendNode(new object[] { AchsManager.xctrlEasyAMAchsen.PROFILKÖRPER }, axisNode);
-                        regelquerschnittNode.Tag = AchsManager.xctrlEasyAMAchsen.PROFILKÖRPER;
+                        DevExpress.XtraTreeList.Nodes.TreeListNode regelquerschnittNode = this.treeListAxes.AppendNode(new object[] { lorsaTra.xctrlEasyAMAchsen.PROFILKÖRPER }, axisNode);
+                        regelquerschnittNode.Tag = lorsaTra.xctrlEasyAMAchsen.PROFILKÖRPER;
                         foreach (AchsManager.Data.AxisRQ currentAxisRQ in axisObject.axisRQs)
                         {
                             selectedNode = this.treeListAxes.AppendNode(new object[] { currentAxisRQ.RqName, "" }, regelquerschnittNode);
@@ -315,8 +312,8 @@ namespace lorsaTra
 
                     if (axisObject.axisGradients.Count > 0)
                     {
-                        DevExpress.XtraTreeList.Nodes.TreeListNode gradientNode = this.treeListAxes.AppendNode(new object[] { AchsManager.xctrlEasyAMAchsen.GRADIENTE }, axisNode);
-                        gradientNode.Tag = AchsManager.xctrlEasyAMAchsen.GRADIENTE;
+                        DevExpress.XtraTreeList.Nodes.TreeListNode gradientNode = this.treeListAxes.AppendNode(new object[] { lorsaTra.xctrlEasyAMAchsen.GRADIENTE }, axisNode);
+                        gradientNode.Tag = lorsaTra.xctrlEasyAMAchsen.GRADIENTE;
                         
                             foreach (AchsManager.Data.AxisGradient currentAxisGradient in axisObject.axisGradients)
                             {
@@ -349,8 +346,8 @@ namespace lorsaTra
 
                     if (axisObject.axisStationGroups.Count > 0)
                     {
-                        DevExpress.XtraTreeList.Nodes.TreeListNode stationGroupNode = this.treeListAxes.AppendNode(new object[] { AchsManager.xctrlEasyAMAchsen.STATIONSGRUPPEN }, axisNode);
-                        stationGroupNode.Tag = AchsManager.xctrlEasyAMAchsen.STATIONSGRUPPEN;
+                        DevExpress.XtraTreeList.Nodes.TreeListNode stationGroupNode = this.treeListAxes.AppendNode(new object[] { lorsaTra.xctrlEasyAMAchsen.STATIONSGRUPPEN }, axisNode);
+                        stationGroupNode.Tag = lorsaTra.xctrlEasyAMAchsen.STATIONSGRUPPEN;
                         
                             foreach (AchsManager.Data.AxisStationGroup currentAxisStationGroup in axisObject.axisStationGroups)
                             {
@@ -371,8 +368,8 @@ namespace lorsaTra
 
                     if (axisObject.axisTrackWidths.Count > 0)
                     {
-                        DevExpress.XtraTreeList.Nodes.TreeListNode trackNode = this.treeListAxes.AppendNode(new object[] { AchsManager.xctrlEasyAMAchsen.SPURBREITEN }, axisNode);
-                        trackNode.Tag = AchsManager.xctrlEasyAMAchsen.SPURBREITEN;
+                        DevExpress.XtraTreeList.Nodes.TreeListNode trackNode = this.treeListAxes.AppendNode(new object[] { lorsaTra.xctrlEasyAMAchsen.SPURBREITEN }, axisNode);
+                        trackNode.Tag = lorsaTra.xctrlEasyAMAchsen.SPURBREITEN;
 
                         foreach (AchsManager.Data.AxisTrackWidth currentAxisTrackWidth in axisObject.axisTrackWidths)
                         {
@@ -389,8 +386,8 @@ namespace lorsaTra
                     #region Querneigungswechsel
                     if (axisObject.axisTrackSlopes.Count > 0)
                     {
-                        DevExpress.XtraTreeList.Nodes.TreeListNode slopeNode = this.treeListAxes.AppendNode(new object[] { AchsManager.xctrlEasyAMAchsen.QUERNEIGUNGSWECHSEL }, axisNode);
-                        slopeNode.Tag = AchsManager.xctrlEasyAMAchsen.QUERNEIGUNGSWECHSEL;
+                        DevExpress.XtraTreeList.Nodes.TreeListNode slopeNode = this.treeListAxes.AppendNode(new object[] { lorsaTra.xctrlEasyAMAchsen.QUERNEIGUNGSWECHSEL }, axisNode);
+                        slopeNode.Tag = lorsaTra.xctrlEasyAMAchsen.QUERNEIGUNGSWECHSEL;
 
                         foreach (AchsManager.Data.AxisTrackSlope currentAxisTrackSlope in axisObject.axisTrackSlopes)
                         {
@@ -493,24 +490,24 @@ namespace lorsaTra
                         selectedAxisObject = (AchsManager.Data.AxisObject)currentNode.ParentNode.Tag;
                             xRibbonEasyAM_Achsen._Instance.setRibbonItems(garvotorButtonState.am3d, 0);
                         }
-                        if (this.selectedObject.ToString() == AchsManager.xctrlEasyAMAchsen.STATIONSGRUPPEN)
+                        if (this.selectedObject.ToString() == lorsaTra.xctrlEasyAMAchsen.STATIONSGRUPPEN)
                         {
                             selectedAxisObject = (AchsManager.Data.AxisObject)currentNode.ParentNode.Tag;
                             xRibbonEasyAM_Achsen._Instance.setRibbonItems(garvotorButtonState.stationGroups, 0);
                         }
-                        if (this.selectedObject.ToString() == AchsManager.xctrlEasyAMAchsen.GRADIENTE)
+                        if (this.selectedObject.ToString() == lorsaTra.xctrlEasyAMAchsen.GRADIENTE)
                         {
                             selectedAxisObject = (AchsManager.Data.AxisObject)currentNode.ParentNode.Tag;
                             xRibbonEasyAM_Achsen._Instance.setRibbonItems(garvotorButtonState.gradient, 0);
                         }
 
-                        if (this.selectedObject.ToString() == AchsManager.xctrlEasyAMAchsen.SPURBREITEN)
+                        if (this.selectedObject.ToString() == lorsaTra.xctrlEasyAMAchsen.SPURBREITEN)
                         {
                             selectedAxisObject = (AchsManager.Data.AxisObject)currentNode.ParentNode.Tag;
                             xRibbonEasyAM_Achsen._Instance.setRibbonItems(garvotorButtonState.trackWidth, 0);
                         }
 
-                        if (this.selectedObject.ToString() == AchsManager.xctrlEasyAMAchsen.QUERNEIGUNGSWECHSEL)
+                        if (this.selectedObject.ToString() == lorsaTra.xctrlEasyAMAchsen.QUERNEIGUNGSWECHSEL)
                         {
                             selectedAxisObject = (AchsManager.Data.AxisObject)currentNode.ParentNode.Tag;
                             xRibbonEasyAM_Achsen._Instance.setRibbonItems(garvotorButtonState.trackSlope, 0);
@@ -702,15 +699,15 @@ namespace lorsaTra
         /// </summary>
         public void notifySubModules(AchsManager.Data.AxisObject axisObject)
         {
-            AchsManager.xctrlEasyAMCreateAchsParallele._Instance.setWorkObjects();
-            AchsManager.xctrlEasyAMAbsteckpunkte._Instance.setWorkObjects();
-            AchsManager.xctrlEasyAMStationsGruppierung._Instance.setWorkObjects();
-            AchsManager.xctrlEasyAMStationsGruppierung._Instance.ControlModus = 0;
+            lorsaTra.xctrlEasyAMCreateAchsParallele._Instance.setWorkObjects();
+            lorsaTra.xctrlEasyAMAbsteckpunkte._Instance.setWorkObjects();
+            lorsaTra.xctrlEasyAMStationsGruppierung._Instance.setWorkObjects();
+            lorsaTra.xctrlEasyAMStationsGruppierung._Instance.ControlModus = 0;
 
-            AchsManager.xctrlEasyAMRegelquerschnitte._Instance.setWorkObjects();
+            lorsaTra.xctrlEasyAMRegelquerschnitte._Instance.setWorkObjects();
 
-            AchsManager.xctrlEasyAMKurvenband._Instance.setWorkObjects();
-            AchsManager.xctrlAMSpurbreiten._Instance.setWorkObjects();
+            lorsaTra.xctrlEasyAMKurvenband._Instance.setWorkObjects();
+            lorsaTra.xctrlAMSpurbreiten._Instance.setWorkObjects();
         }
 
 
@@ -894,7 +891,7 @@ namespace lorsaTra
                     // Cross-sections can only be opened with a valid easyAM3D module licence.
                     if(!easyLC.LicenceManager.Instance.ValidateAndEnsureModuleLicense(easyLC.ModuleRegistry.easyAM3D).Success)
                     {
-                        DialogResult res = garvotorMessageBox.ShowMessage("You currently don't have a valid license for the 'easyAM3D' module, please open 'GARVOTOR Setup' or contact Mensi support!", "License Missing", fenreNo.IconTypes.Hand, null);
+                        DialogResult res = garvotorMessageBox.ShowMessage("You currently don't have a valid license for the 'easyAM3D' module, please open 'GARVOTOR Setup' or contact Mensi support!", "License Missing", fenreNo.IconTypes.Error, null);
                         return;
                     }
                     string trackWidthDGMFileIniString="";
@@ -902,10 +899,10 @@ namespace lorsaTra
                     // The profile context is prepared in order (cross-section, file, terrain
                     // horizons, special horizons) before easyRQ opens the file, or creates it when
                     // it is missing.
-                    bool testRQ = dynamicCrossProfile._Instance.iniRQ(_Instance.SelectedAxisObject, ref trackWidthDGMFileIniString);
+                    bool testRQ = dynamicCrossProfile._Instance.iniRQ(_Instance.SelectedAxisObject, out trackWidthDGMFileIniString);
                     bool testIniDynCrossProfile = dynamicCrossProfile._Instance.loadDynamicCrossProfileFromFile(WelvaNix.Projekt._Instance._Projektpfad + GARVOTOR_enums.c_projectFolder.axisData + _Instance.SelectedAxisObject.AxisID + GARVOTOR_enums.c_projectFolder.CrossProfiles + ((AxisRQ)hitInfo.Node.Tag).RqName + GARVOTOR_enums.c_projectFolder.RQEXTENSION, ref loadRQFileTest);
 
-                    bool testS = dynamicCrossProfile._Instance.iniDGM_Horizons(ref trackWidthDGMFileIniString);
+                    bool testS = dynamicCrossProfile._Instance.iniDGM_Horizons(out trackWidthDGMFileIniString);
 
                     dynamicCrossProfile._Instance.iniSpecialHorizons();
 
@@ -1219,7 +1216,7 @@ namespace lorsaTra
             context.AddSelectionByType(typeof(AxisObject));
             // Selection repeats until the user ends it; each picked axis is focused in the tree
             // without rebuilding it.
-            while (context.SelectObject() == lorlaZa.InputKind.OK)
+            while (context.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 if (context.SelectedObject is AxisObject)
                 {

@@ -1,5 +1,4 @@
 using AchsManager;
-using HatchStyleLibrary;
 using lorsaTra;
 using ixderen;
 using lorlaZa;
@@ -207,7 +206,7 @@ namespace lorsaTra
             // The loop runs for as long as each pick returns a database attribute object; any
             // other input kind ends it. The context is closed after each pick and once more when
             // the loop ends.
-            while (actContext.SelectObject() == InputKind.DBAttributeObject)
+            while (actContext.SelectObject() == InputKind.InputSelect)
             {
                 try
                 {
@@ -344,7 +343,7 @@ namespace lorsaTra
                                     // are added to the layer. The layer tool nodes are refreshed
                                     // before the module nodes.
                                     AchsManager.Graphics._Instance.clearTempGraphics();  
-                                    LayerFunctions.baseModuleLayerTool._Instance.RefreshNodeData();
+                                    ixderen.LayerFunctions.baseModuleLayerTool._Instance.RefreshNodeData();
                                     amModuleInterface._Instance.RefreshCompleteNodes();
                                     
                                     return;

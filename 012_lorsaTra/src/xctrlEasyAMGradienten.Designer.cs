@@ -48,6 +48,15 @@ namespace lorsaTra
 
 		private AchsManager.Data.AxisObject currentAxisObject = new AchsManager.Data.AxisObject();
 
+		/// <summary>
+		/// Values of ControlModus: the gradient selected in the tree, or a new one.
+		/// </summary>
+		public static class GradientenModus
+		{
+		    public const int Verwalten = 0;
+		    public const int Neu = 1;
+		}
+
 		public int ControlModus
 		{
 			get

@@ -17,6 +17,15 @@ namespace lorsaTra
             setImages();
         }
 
+        /// <summary>
+        /// Values of ControlModus: the cross section selected in the tree, or a new one.
+        /// </summary>
+        public static class RegelquerschnittModus
+        {
+            public const int Verwalten = 0;
+            public const int Neu = 1;
+        }
+
         public int ControlModus
         {
             get { return this.controlModus; }
@@ -58,7 +67,7 @@ namespace lorsaTra
                 if (textEditRQVonStation.Text.Trim() == "")
                 {
                     double startStationValue = 0.0;
-                    bool flagSearchFirstStation = currentAxisObject.getFirstAxisStationValue(ref startStationValue);
+                    bool flagSearchFirstStation = currentAxisObject.getFirstAxisStationValue(out startStationValue);
                     textEditRQVonStation.EditValue = startStationValue;
                 }
                 simpleButtonVonStationFreePick.Enabled = true;
@@ -66,7 +75,7 @@ namespace lorsaTra
                 if (textEditRQBisStation.Text.Trim() == "")
                 {
                     double endStationValue = 0.0;
-                    bool flagSearchLastStation = currentAxisObject.getLastAxisStationValue(ref endStationValue);
+                    bool flagSearchLastStation = currentAxisObject.getLastAxisStationValue(out endStationValue);
                     textEditRQBisStation.EditValue = endStationValue;
                 }
                 simpleButtonBisStationFreePick.Enabled = true;
@@ -174,7 +183,7 @@ namespace lorsaTra
                 if (textEditNebenachseVonStation.Text.Trim() == "")
                 {
                     double startStationValue = 0.0;
-                    bool flagSearchFirstStation = currentSideAxisObject.getFirstAxisStationValue(ref startStationValue);
+                    bool flagSearchFirstStation = currentSideAxisObject.getFirstAxisStationValue(out startStationValue);
                     // The side axis fields have no numeric mask and hold plain text. They are
                     // parsed again wherever they are used.
                     textEditNebenachseVonStation.Text = startStationValue.ToString();
@@ -183,7 +192,7 @@ namespace lorsaTra
                 if (textEditNebenachseBisStation.Text.Trim() == "")
                 {
                     double endStationValue = 0.0;
-                    bool flagSearchLastStation = currentSideAxisObject.getLastAxisStationValue(ref endStationValue);
+                    bool flagSearchLastStation = currentSideAxisObject.getLastAxisStationValue(out endStationValue);
                     textEditNebenachseBisStation.Text = endStationValue.ToString();
                 }
                 simpleButtonNebenachseVonStationFreePick.Enabled = true;
@@ -208,7 +217,7 @@ namespace lorsaTra
             GIC.DisplayText("Wählen Sie eine Nebenachse aus.");
 
             // A pick that is not an AxisObject fails the cast and is skipped by the empty catch.
-            while (GIC.SelectObject() == lorlaZa.InputKind.element)
+            while (GIC.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 try
                 {

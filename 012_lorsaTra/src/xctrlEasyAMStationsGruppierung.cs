@@ -75,6 +75,15 @@ namespace lorsaTra
             setImages();
         }
 
+        /// <summary>
+        /// Values of ControlModus: the group selected in the tree, or a new one.
+        /// </summary>
+        public static class GruppierungModus
+        {
+            public const int Verwalten = 0;
+            public const int Neu = 1;
+        }
+
         public int ControlModus
         {
             get { return controlModus; }
@@ -311,7 +320,7 @@ namespace lorsaTra
 
             gi.DisplayText("Wählen Sie beliebig viele Punkte der mittleren Achse ... ESC beendet die Eingabe");
 
-            while (gi.InputCoord(false) == lorlaZa.InputKind.eGIINPUT)
+            while (gi.InputCoord(false) == lorlaZa.InputKind.InputSpecialEvent)
             {
                 try
                 {
@@ -354,7 +363,7 @@ namespace lorsaTra
 
             gi.DisplayText("Graphisch Achse selektieren ...");
 
-            while (gi.SelectObject() == lorlaZa.InputKind.eGIOBJECT)
+            while (gi.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 try
                 {
@@ -376,7 +385,7 @@ namespace lorsaTra
 
             gi.DisplayText("Graphisch Achse selektieren ...");
 
-            while (gi.SelectObject() == lorlaZa.InputKind.eGIOBJECT)
+            while (gi.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 try
                 {
@@ -402,7 +411,7 @@ namespace lorsaTra
 
             gi.DisplayText("Wählen Sie beliebig viele Punkte der mittleren Achse ... ESC beendet die Eingabe");
 
-            while (gi.SelectObject() == lorlaZa.InputKind.eGIOBJECT)
+            while (gi.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 selectedCoord = (GeometrieManager.GeoPoint)gi.SelectedObject;
                 AchsManager.Data.AxisStationGroupItem axisStationGroupItem = new AchsManager.Data.AxisStationGroupItem();

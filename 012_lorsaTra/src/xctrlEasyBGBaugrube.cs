@@ -190,25 +190,25 @@ namespace lorsaTra
 
             //KontrollPanel für die Eingaben initiieren
             this.checkInputBaugrube = new talneRa.CheckControlsInput(this);
-            this.checkInputBaugrube._NumericControls.Add(textEditBaugrubenname, talneRa.CheckControlsInput.ValueType._STRING);
+            this.checkInputBaugrube._NumericControls.Add(textEditBaugrubenname, talneRa.CheckControlsInput.ValueType.NonEmpty);
             // The horizon key is checked as an integer, which matches the KZ number proposed
             // during Load.
-            this.checkInputBaugrube._NumericControls.Add(textEditZielhorizont, talneRa.CheckControlsInput.ValueType._INT);
-            this.checkInputBaugrube._NumericControls.Add(textEditNeigungAuftrag, talneRa.CheckControlsInput.ValueType._DOUBLE);
-            this.checkInputBaugrube._NumericControls.Add(comboBoxEditNeigungAuftrag, talneRa.CheckControlsInput.ValueType._STRING);
+            this.checkInputBaugrube._NumericControls.Add(textEditZielhorizont, talneRa.CheckControlsInput.ValueType.NonEmptyNumeric);
+            this.checkInputBaugrube._NumericControls.Add(textEditNeigungAuftrag, talneRa.CheckControlsInput.ValueType.NonEmptyNumeric);
+            this.checkInputBaugrube._NumericControls.Add(comboBoxEditNeigungAuftrag, talneRa.CheckControlsInput.ValueType.NonEmpty);
 
             this.checkInputBaugrube.ActivateControlling();
 
             // Polygon checking is activated only after the fields are prefilled from the last
             // polygon.
             this.checkInputPolygon = new talneRa.CheckControlsInput(this);
-            this.checkInputPolygon._NumericControls.Add(textEditPolygonname, talneRa.CheckControlsInput.ValueType._STRING);
-            this.checkInputPolygon._NumericControls.Add(textEditHoeheNN, talneRa.CheckControlsInput.ValueType._DOUBLE);
-            this.checkInputPolygon._NumericControls.Add(textEditHoehenversatz, talneRa.CheckControlsInput.ValueType._DOUBLE);
-            this.checkInputPolygon._NumericControls.Add(textEditBreiteAB, talneRa.CheckControlsInput.ValueType._DOUBLE);
-            this.checkInputPolygon._NumericControls.Add(textEditStandardneigung, talneRa.CheckControlsInput.ValueType._DOUBLE);
-            this.checkInputPolygon._NumericControls.Add(comboBoxEditUnit, talneRa.CheckControlsInput.ValueType._STRING);
-            this.checkInputPolygon._NumericControls.Add(textEditBoeschungshoehe, talneRa.CheckControlsInput.ValueType._DOUBLE);
+            this.checkInputPolygon._NumericControls.Add(textEditPolygonname, talneRa.CheckControlsInput.ValueType.NonEmpty);
+            this.checkInputPolygon._NumericControls.Add(textEditHoeheNN, talneRa.CheckControlsInput.ValueType.NonEmptyNumeric);
+            this.checkInputPolygon._NumericControls.Add(textEditHoehenversatz, talneRa.CheckControlsInput.ValueType.NonEmptyNumeric);
+            this.checkInputPolygon._NumericControls.Add(textEditBreiteAB, talneRa.CheckControlsInput.ValueType.NonEmptyNumeric);
+            this.checkInputPolygon._NumericControls.Add(textEditStandardneigung, talneRa.CheckControlsInput.ValueType.NonEmptyNumeric);
+            this.checkInputPolygon._NumericControls.Add(comboBoxEditUnit, talneRa.CheckControlsInput.ValueType.NonEmpty);
+            this.checkInputPolygon._NumericControls.Add(textEditBoeschungshoehe, talneRa.CheckControlsInput.ValueType.NonEmptyNumeric);
 
             //Taking the standard values out the last created BG Polygon Object for persistent Inputs
             if (xctrlEasyBGBaugruben._Instance.LastCreatedBGPolygonObject != null)
@@ -554,7 +554,7 @@ namespace lorsaTra
                 double minimalValue = 0;
                 double maximalValue = 0;
 
-                selectedDGMHorizon.GetRangeZ(ref minimalValue, ref maximalValue);
+                selectedDGMHorizon.GetRangeZ(out minimalValue, out maximalValue);
 
                 //If the reference from first polygon is not set, then take them temporarily from last created Baugrube-Object
                 if (currentBGObject == null)
@@ -685,7 +685,7 @@ namespace lorsaTra
             //Hintergrundlayer (2D-Daten) können mit Hilfe eines Picking-Verfahrens abgegriffen und automatisiert bearbeitet werden.
             double zMittel = 0;
             bool isElevatedLine = false;
-            GeoObjectPolyline polyLine = Baugrube.backgroundTool.pickBackGroundLine("Fangen Sie bitte die Hintergrundlayerebene ab.", ref zMittel, ref isElevatedLine);
+            GeoObjectPolyline polyLine = Baugrube.backgroundTool.pickBackGroundLine("Fangen Sie bitte die Hintergrundlayerebene ab.", out zMittel, out isElevatedLine);
             if (polyLine != null)
             {
                 // The picked line goes to the singleton, which is the same object as this only

@@ -984,7 +984,7 @@ namespace lorsaTra
 
             // The user can pick segments one after another. Each pick rebuilds the tree and
             // focuses that segment, until some input other than a selection ends the loop.
-            while (IC.SelectObject() == InputKind.Selection)
+            while (IC.SelectObject() == InputKind.InputSelect)
             {
                 Baugrube.Data.BGSegment lSeg = (Baugrube.Data.BGSegment)IC.SelectedObject;
                 this.refreshTreeView(lSeg);

@@ -13,7 +13,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 
-using Baugrube.Hoehenberechnung;
 using talneRa;
 using static ixderen.drwEntityFunctions;
 using static garvotor_Subversion.modGlobal;
@@ -172,13 +171,13 @@ namespace lorsaTra
             // Registers the fields that CheckNumericControlsForErrors validates on create. The
             // point count, colour and indentation fields are not checked here.
             checkInput = new CheckControlsInput(this);
-            checkInput._NumericControls.Add(textEditPolygonname, CheckControlsInput.ValueType.Int);
-            checkInput._NumericControls.Add(textEditHoeheNN, CheckControlsInput.ValueType.DoublePositive);
-            checkInput._NumericControls.Add(textEditHoehenversatz, CheckControlsInput.ValueType.DoublePositive);
-            checkInput._NumericControls.Add(textEditBreiteAB, CheckControlsInput.ValueType.DoublePositive);
-            checkInput._NumericControls.Add(textEditStandardneigung, CheckControlsInput.ValueType.DoublePositive);
-            checkInput._NumericControls.Add(comboBoxEditUnit, CheckControlsInput.ValueType.Int);
-            checkInput._NumericControls.Add(textEditBoeschungshoehe, CheckControlsInput.ValueType.DoublePositive);
+            checkInput._NumericControls.Add(textEditPolygonname, CheckControlsInput.ValueType.NonEmptyNumeric);
+            checkInput._NumericControls.Add(textEditHoeheNN, CheckControlsInput.ValueType.NonEmptyPositive);
+            checkInput._NumericControls.Add(textEditHoehenversatz, CheckControlsInput.ValueType.NonEmptyPositive);
+            checkInput._NumericControls.Add(textEditBreiteAB, CheckControlsInput.ValueType.NonEmptyPositive);
+            checkInput._NumericControls.Add(textEditStandardneigung, CheckControlsInput.ValueType.NonEmptyPositive);
+            checkInput._NumericControls.Add(comboBoxEditUnit, CheckControlsInput.ValueType.NonEmptyNumeric);
+            checkInput._NumericControls.Add(textEditBoeschungshoehe, CheckControlsInput.ValueType.NonEmptyPositive);
             checkInput.ActivateControlling();
         }
 

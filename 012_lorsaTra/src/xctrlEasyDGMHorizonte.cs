@@ -18,10 +18,8 @@ using garvotor_Imagemanagement;
 using bridaVik.DataStructures;
 using zenvoVio;
 using torvaRel;
-using garvotor_tiefauModule;
 using caltaBex;
 using lorlaZa;
-using garvotor_gravimetryModul;
 
 
 

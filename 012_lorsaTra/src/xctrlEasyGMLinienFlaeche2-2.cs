@@ -1,9 +1,9 @@
 using calvaTec.DataStructures;
-using SurfaceManagement;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
 using static A.cd10fb48a1c5f7c531fc7542c542d8740;
+using static lorsaTra.SurfaceManagement;
 
 namespace lorsaTra
 {

@@ -168,7 +168,7 @@ namespace lorsaTra
                     return;
 
                 case creationMode.SupplyPipe:
-                    lorsaTra.easyVL.xctrlNewSupplyPipe._Instance.CreateSupplyPipe(SelectedPointList);
+                    lorsaTra.xctrlNewSupplyPipe._Instance.CreateSupplyPipe(SelectedPointList);
                     return;
             }
 

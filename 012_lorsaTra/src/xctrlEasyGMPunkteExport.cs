@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors;
 using garvotor_Imagemanagement;
-using garvotor_Interfaces;
-using garvotor_Surface_Base_Partitioning;
 using System;
 using System.ComponentModel;
 

@@ -9,7 +9,7 @@ using DevExpress.XtraEditors;
 using mellaTor;
 using static mellaTor.OsnapManager;
 using DevExpress.XtraEditors.Controls;
-using torvaRel.CommonDataViewManager;
+using static torvaRel.CommonDataViewManager;
 using DevExpress.XtraBars.Docking;
 using lanvaRel;
 using caltaBex;
@@ -26,7 +26,6 @@ using garvotor_icons;
 using ixderen.TextFunctions;
 using System.Drawing;
 using DevExpress.XtraBars.Ribbon;
-using garvotor_modulesCAD;
 using DevExpress.Utils;
 using solsaBex;
 using DevExpress.LookAndFeel;
@@ -206,7 +205,7 @@ namespace lorsaTra
         private void but_Vollbild_ItemClick(object sender, ItemClickEventArgs e)
         {
             projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ModeZoomAll =
-                ModeZoomAllDef.ZoomAllViewDefinition;
+                ModeZoomAllDef.zoomUserdefinedView;
             projectManagermentInterface._Instance.CurrentMasterProject.PerformZoomAllWithUsersettings();
         }
 

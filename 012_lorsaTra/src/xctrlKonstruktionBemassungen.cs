@@ -165,7 +165,7 @@ namespace lorsaTra
 
 
             // Only IK_Handler counts as a pick. On any other result the earlier selection is kept.
-            if (k == InputKind.IK_Handler)
+            if (k == InputKind.InputSpecialEvent)
             {
                 // A selection that is not a MeasureBaseClass sets this to null, so update then
                 // does nothing.

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using fennoNor;
 using BralaVel;
-using garvotor_systemXDATA;
 using ObreDex;
 using MelreRen;
 using DevExpress.XtraEditors;
@@ -71,7 +70,7 @@ namespace lorsaTra
                 }
                 else
                 {
-                    garvotorMessageBox.ShowMessage("Für den zu erstellenden Text wurde keine Ebene festgelegt.", "keine Textebene", new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.OK }, IconTypes.Info, null);
+                    garvotorMessageBox.ShowMessage("Für den zu erstellenden Text wurde keine Ebene festgelegt.", "keine Textebene", new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.OK }, IconTypes.Information, null);
                 }
             }
         }

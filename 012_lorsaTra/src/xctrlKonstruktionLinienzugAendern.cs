@@ -30,8 +30,8 @@ namespace lorsaTra
 
             CurrentLine.LineStyle = xctrlSurfaceAndLineEnter_STYLE.GetOrCreateLineStyle();
             CurrentLine.ShowLabel = xctrlSurfaceAndLineEnter_STYLE.LabelingFlag
-                ? VisibleState.VISIBLE
-                : VisibleState.HIDDEN;
+                ? VisibleState.Enable
+                : VisibleState.Disable;
 
             // The group buffer is redrawn only when the line belongs to a group. The project nodes
             // are refreshed either way.
@@ -56,8 +56,8 @@ namespace lorsaTra
             {
                 line.LineStyle = xctrlSurfaceAndLineEnter_STYLE.GetOrCreateLineStyle();
                 line.ShowLabel = xctrlSurfaceAndLineEnter_STYLE.LabelingFlag
-                    ? VisibleState.VISIBLE
-                    : VisibleState.HIDDEN;
+                    ? VisibleState.Enable
+                    : VisibleState.Disable;
             }
 
             // The CAD redraw that ApplyLineStyleToLine does in CAD mode is not done here, only the
@@ -208,7 +208,7 @@ namespace lorsaTra
                     xctrlSurfaceAndLineEnter_STYLE.CurrentLineStyle = CurrentLine.LineStyle;
 
                 // Any state other than VISIBLE shows up as labelling off.
-                xctrlSurfaceAndLineEnter_STYLE.LabelingFlag = CurrentLine.ShowLabel == VisibleState.VISIBLE;
+                xctrlSurfaceAndLineEnter_STYLE.LabelingFlag = CurrentLine.ShowLabel == VisibleState.Enable;
 
                 if (CurrentLine.SurfaceStyle != null)
                     xctrlSurfaceAndLineEnter_STYLE.CurrentSurfaceStyle = CurrentLine.SurfaceStyle;
@@ -246,7 +246,7 @@ namespace lorsaTra
 
         private void simpleButtonLinienzugBereinigen_Click(object sender, EventArgs e)
         {
-            garvotorForm frm = new("Linienzug bereinigen", isForm: false, showFormAsDialog: true, isUserControl: true);
+            garvotorForm frm = new("Linienzug bereinigen", false, true, isUserControl: true);
             // The cleanup dialog works on the line editor's current line, which need not be
             // CurrentLine.
             frm.AddControl(new lorsaTra.Basis.xCtrlCleanAndSmooth(baseModuleLineEdit._Instance.GetCurrentLine()));
@@ -258,7 +258,7 @@ namespace lorsaTra
         {
             // Trimming runs through the CAD trimming function with a trim distance and does not
             // use CurrentLine.
-            CadModuleFunctionTrimming.PerformTrimFunction(stHoleLinie: true,useTrimDistance: true);
+            CadModuleFunctionTrimming.PerformTrimFunction(onlyLinedata: true, doCutWithOffset: true);
         }
 
         private void simpleButtonLaufrichtungÄndern_Click(object sender, EventArgs e)
@@ -271,7 +271,7 @@ namespace lorsaTra
 
         private void butDeleteSegment_Click(object sender, EventArgs e)
         {
-            garvotorForm frm = new("Linienzugsegment löschen", isForm: false, showFormAsDialog: true, isUserControl: true);
+            garvotorForm frm = new("Linienzugsegment löschen", false, true, isUserControl: true);
             // Segment deletion also takes the line editor's current line, not CurrentLine.
             frm.AddControl(new lorsaTra.Basis.xctrlKonstruktionLinienzugSegmentLoeschen(baseModuleLineEdit._Instance.GetCurrentLine()));
             frm.Show();

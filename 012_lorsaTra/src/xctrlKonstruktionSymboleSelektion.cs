@@ -25,12 +25,12 @@ namespace lorsaTra
         public sealed class CreatingSymbolEventArgs : EventArgs
         {
             public bool Handled { get; set; }
-            public zalroRia.garvotor_ComponentType ComponentType { get; }
+            public solvino.zalroRia.garvotor_ComponentType ComponentType { get; }
             public FileInfo Symbol3D { get; }
             public CommonDataSymbolCatalogSelection Catalog { get; }
             public CommonDataSymbolSelection Symbol { get; }
 
-            public CreatingSymbolEventArgs(zalroRia.garvotor_ComponentType componentType, FileInfo symbol3D, CommonDataSymbolCatalogSelection catalog, CommonDataSymbolSelection symbol)
+            public CreatingSymbolEventArgs(solvino.zalroRia.garvotor_ComponentType componentType, FileInfo symbol3D, CommonDataSymbolCatalogSelection catalog, CommonDataSymbolSelection symbol)
             {
                 this.Handled = false;
                 this.ComponentType = componentType;
@@ -40,7 +40,7 @@ namespace lorsaTra
             }
         }
 
-        public delegate void SelectionChangedEventHandler(CommonDataSymbolCatalogSelection catalog, CommonDataSymbolSelection symbol, FileInfo symbol3D, zalroRia.garvotor_ComponentType componentType);
+        public delegate void SelectionChangedEventHandler(CommonDataSymbolCatalogSelection catalog, CommonDataSymbolSelection symbol, FileInfo symbol3D, solvino.zalroRia.garvotor_ComponentType componentType);
 
         public event EventHandler<CreatingSymbolEventArgs> CreatingSymbol;
 
@@ -201,7 +201,7 @@ namespace lorsaTra
             this.Catalog = (torvaRel.CommonDataSymbolCatalogSelection)this.comboBoxEditCatalog.SelectedItem;
             this.Symbol2D = (torvaRel.CommonDataSymbolSelection)this.comboBoxEditSymbol2D.SelectedItem;
             var symbol3D = (FileInfo)this.treeListLookUpEditSymbol3D.EditValue;
-            var componentType = this.comboBoxEditComponentType.EditValue as zalroRia.garvotor_ComponentType;
+            var componentType = this.comboBoxEditComponentType.EditValue as solvino.zalroRia.garvotor_ComponentType;
             SelectionChanged?.Invoke(this.Catalog, this.Symbol2D, symbol3D, componentType);
         }
 
@@ -248,7 +248,7 @@ namespace lorsaTra
             {
                 return;
             }
-            var componentType = this.comboBoxEditComponentType.EditValue as zalroRia.garvotor_ComponentType;
+            var componentType = this.comboBoxEditComponentType.EditValue as solvino.zalroRia.garvotor_ComponentType;
             var symbol3D = this.treeListLookUpEditSymbol3D.EditValue as FileInfo;
             var args = new CreatingSymbolEventArgs(componentType, symbol3D, Catalog, Symbol2D);
             // A subscriber may place the symbol itself and set Handled to skip the interactive

@@ -1,3 +1,4 @@
+using lorsaTra.Properties;
 namespace lorsaTra
 {
     partial class xctrlLaengsschnittBearbeiten

@@ -21,6 +21,7 @@ using lorlaZa;
 using caltaBex;
 using fennoNor;
 using fennoNor.fenreNo;
+using lorsaTra.Properties;
 
 namespace lorsaTra
 {

@@ -34,7 +34,7 @@ namespace lorsaTra
             ctx.DisplayText("Select Object");
             // Picking repeats until the user answers with any input kind other than an object
             // selection.
-            while (ctx.SelectObject() == lorlaZa.InputKind.ObjectSelection)
+            while (ctx.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 // Objects of other types are skipped without ending the loop.
                 if (ctx.SelectedObject is solsaBex.isl_interface_property)

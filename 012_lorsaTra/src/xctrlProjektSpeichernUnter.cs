@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
-using lorsaTra.SurfaceManagement;
+using static lorsaTra.SurfaceManagement;
 using garvotor_Imagemanagement;
 using caltaBex;
 using System;

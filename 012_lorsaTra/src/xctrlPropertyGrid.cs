@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraVerticalGrid;
-using DevExpress.XtraVerticalGrid.Editors;
 using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraVerticalGrid.Rows;
 using garvotor_Imagemanagement;

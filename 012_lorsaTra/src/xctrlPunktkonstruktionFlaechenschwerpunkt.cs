@@ -3,7 +3,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
-using zendaZa.torvaRel.ContextControlManagement;
+using static zendaZa.torvaRel.ContextControlManagement;
 using talneRa;
 using solsaBex;
 using bridaVik;
@@ -62,8 +62,8 @@ namespace lorsaTra
 
         private void setIcons()
         {
-            this.but_PickArea.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("openFile.png", true, 16, 16);
-            this.but_PunktAbsetzen.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("yellowarrow_highlight.png", true, 24, 24);
+            this.but_PickArea.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("openFile.png", true, 16, 16);
+            this.but_PunktAbsetzen.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("yellowarrow_highlight.png", true, 24, 24);
         }
 
         private void EstablishConnection()

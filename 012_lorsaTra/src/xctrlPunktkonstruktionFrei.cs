@@ -1,7 +1,7 @@
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using zendaZa.torvaRel.ContextControlManagement;
+using static zendaZa.torvaRel.ContextControlManagement;
 using zendaZa.ixderen.PointDataFunctions;
 using ixderen;
 using ixderen.PointDataFunctions;
@@ -10,7 +10,6 @@ using garvotor_Imagemanagement;
 using System.Collections.Generic;
 using caltaBex;
 using talneRa;
-using garvotor_stringMap;
 using bridaVik;
 using bridaVik.DataStructures;
 

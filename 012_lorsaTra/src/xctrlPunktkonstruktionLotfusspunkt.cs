@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using zendaZa.torvaRel.ContextControlManagement;
+using static zendaZa.torvaRel.ContextControlManagement;
 using garvotor_Imagemanagement;
 using talneRa;
 using bridaVik;

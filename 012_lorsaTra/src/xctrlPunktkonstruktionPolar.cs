@@ -5,17 +5,12 @@ using System.Windows.Forms;
 using lorsaTra;
 using torvaRel;
 using solsaBex;
-using garvotor_dataStorage;
 using talneRa;
 using ixderen.PointDataFunctions;
-using GarvotorTracker;
 using System.ComponentModel;
 using elleRix;
-using garvotor_Database.GarvotorDatabase;
 using bridaVik.DataStructures;
 using bridaVik;
-using garvotor_manager.civil3D;
-using GarvotorCiVSurface;
 using caltaBex;
 using DevExpress.XtraTreeList;
 using DevExpress.LookAndFeel;
@@ -191,7 +186,7 @@ namespace lorsaTra
 
             // In absolute mode a single start point is picked; in relative mode a reference line
             // is picked instead.
-            if (uiconnection.CurrentPointMode == baseModulePointEditPolar.PointModeDef.Absolute)
+            if (uiconnection.CurrentPointMode == baseModulePointEditPolar.PointModeDef.PointModeAbsolute)
                 uiconnection.SelectPoint();
             else
                 uiconnection.SelectLine();
@@ -363,7 +358,7 @@ namespace lorsaTra
             // The two reference-point height modes exist only in relative mode. This is why the
             // list is rebuilt whenever the point mode changes, and why the index of every later
             // entry differs between absolute and relative mode.
-            if (uiconnection.CurrentPointMode == baseModulePointEditPolar.PointModeDef.Relative)
+            if (uiconnection.CurrentPointMode == baseModulePointEditPolar.PointModeDef.PointModeRelative)
             {
                 int idx3 = this.comboBoxEdit_MODUS_HOEHE.Properties.Items.Add(AddStandardData.c_Horizon_BZ_HH);
                 int idx5 = this.comboBoxEdit_MODUS_HOEHE.Properties.Items.Add(AddStandardData.c_Horizon_BZ_HB);
@@ -414,7 +409,7 @@ namespace lorsaTra
             if (checkEdit_Absolut.Checked)
             {
                 checkEdit_Relativ.Checked = false;
-                this.uiconnection.CurrentPointMode = baseModulePointEditPolar.PointModeDef.Absolute;
+                this.uiconnection.CurrentPointMode = baseModulePointEditPolar.PointModeDef.PointModeAbsolute;
 
                 this.but_BezugsobjektPicken.Text = "Anfangspunkt";
                 this.layoutControlGroupNeupunkt.Text = "Neupunkt";
@@ -436,7 +431,7 @@ namespace lorsaTra
             if (checkEdit_Relativ.Checked)
             {
                 checkEdit_Absolut.Checked = false;
-                this.uiconnection.CurrentPointMode = baseModulePointEditPolar.PointModeDef.Relative;
+                this.uiconnection.CurrentPointMode = baseModulePointEditPolar.PointModeDef.PointModeRelative;
 
 
                 this.but_BezugsobjektPicken.Text = "Bezugspunkt";
@@ -455,9 +450,9 @@ namespace lorsaTra
         private void setPointMode()
         {
             if (checkEdit_Absolut.Checked)
-                this.uiconnection.CurrentPointMode = baseModulePointEditPolar.PointModeDef.Absolute;
+                this.uiconnection.CurrentPointMode = baseModulePointEditPolar.PointModeDef.PointModeAbsolute;
             else if (checkEdit_Relativ.Checked)
-                this.uiconnection.CurrentPointMode = baseModulePointEditPolar.PointModeDef.Relative;
+                this.uiconnection.CurrentPointMode = baseModulePointEditPolar.PointModeDef.PointModeRelative;
         }
 
         private void but_PunktFreiPicken_Click(object sender, EventArgs e)

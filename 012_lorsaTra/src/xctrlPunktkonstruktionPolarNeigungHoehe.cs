@@ -5,11 +5,8 @@ using DevExpress.XtraEditors;
 using solsaBex;
 using ixderen.PointDataFunctions;
 using zendaZa.ixderen.PointDataFunctions;
-using zendaZa.torvaRel.ContextControlManagement;
-using garvotor_Graph.pointEdit;
-using garvotor_Graph.pointEdit.Polar_Slope_Height;
+using static zendaZa.torvaRel.ContextControlManagement;
 using garvotor_Imagemanagement;
-using garvotor_commonClasses;
 using A;
 using talneRa;
 

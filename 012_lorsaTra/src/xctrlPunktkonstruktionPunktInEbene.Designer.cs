@@ -1,12 +1,9 @@
 using DevExpress.XtraEditors;
 using ixderen.PointDataFunctions;
-using zendaZa.torvaRel.ContextControlManagement;
-using garvotor_contextControlInterface;
+using static zendaZa.torvaRel.ContextControlManagement;
 using solsaBex;
 using garvotor_Imagemanagement;
-using garvotor_modulesCAD;
 using caltaBex;
-using MainForm;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,7 +12,7 @@ using System.Windows.Forms;
 
 namespace lorsaTra
 {
-    partial class xctrlPunktkonstruktionPunktInEbene : XtraUserControl, IMessageFilter, IControlFormAddToDockEvent
+    partial class xctrlPunktkonstruktionPunktInEbene : XtraUserControl, IMessageFilter, MainForm.IControlFormAddToDockEvent
     {
         /// <summary> 
         /// Erforderliche Designervariable.

@@ -1,21 +1,18 @@
 using DevExpress.XtraEditors;
 using ixderen.PointDataFunctions;
 using zendaZa.ixderen.PointDataFunctions;
-using zendaZa.torvaRel.ContextControlManagement;
+using static zendaZa.torvaRel.ContextControlManagement;
 using torvaRel;
-using garvotor_contextControlInterface;
 using solsaBex;
 using garvotor_Imagemanagement;
-using garvotor_modulesCAD;
 using caltaBex;
-using MainForm;
 using System;
 using System.Linq;
 using System.Windows.Forms;
 
 namespace lorsaTra
 {
-    public sealed partial class xctrlPunktkonstruktionPunktInEbene : XtraUserControl, IMessageFilter, IControlFormAddToDockEvent, isl_interface_KeyRegistrationControl, IControlFormCloseEvent
+    public sealed partial class xctrlPunktkonstruktionPunktInEbene : XtraUserControl, IMessageFilter, MainForm.IControlFormAddToDockEvent, isl_interface_KeyRegistrationControl, IControlFormCloseEvent
     {
         /// <summary>
         /// The single shared panel; the nested localBaseModulePointEditInLevel reaches it through

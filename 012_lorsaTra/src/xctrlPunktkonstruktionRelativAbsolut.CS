@@ -12,7 +12,7 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using ixderen.PointDataFunctions;
 using zendaZa.ixderen.PointDataFunctions;
-using zendaZa.torvaRel.ContextControlManagement;
+using static zendaZa.torvaRel.ContextControlManagement;
 using torvaRel;
 using talneRa;
 using solsaBex;

@@ -4,9 +4,8 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 using ixderen.PointDataFunctions;
-using garvotor_basic_Data;
 using zendaZa.ixderen.PointDataFunctions;
-using zendaZa.torvaRel.ContextControlManagement;
+using static zendaZa.torvaRel.ContextControlManagement;
 using talneRa;
 using solsaBex;
 using garvotor_Imagemanagement;
@@ -283,7 +282,7 @@ namespace lorsaTra
         {
             if (checkEdit_VerlaengerungLinie_WinkelRelativ.Checked)
             {
-                uiconnection.FunctionValueLengthAngleMode = baseModulePointEditLine.FunctionValueLengthAngleModeDef.LengthAngleIsRelative;
+                uiconnection.FunctionValueLengthAngleMode = baseModulePointEditLine.FunctionValueLengthAngleModeDef.FunctionValueLengthAngleRelative;
             }
         }
 
@@ -317,7 +316,7 @@ namespace lorsaTra
             if (checkEdit_VerlaengerungLinie_WinkelRelativ.Checked)
             {
                 checkEdit_VerlaengerungLinie_WinkelAbsolut.Checked = false;
-                uiconnection.FunctionValueLengthAngleMode = baseModulePointEditLine.FunctionValueLengthAngleModeDef.LengthAngleIsRelative;
+                uiconnection.FunctionValueLengthAngleMode = baseModulePointEditLine.FunctionValueLengthAngleModeDef.FunctionValueLengthAngleRelative;
             }
         }
 
@@ -326,7 +325,7 @@ namespace lorsaTra
             if (checkEdit_VerlaengerungLinie_WinkelAbsolut.Checked)
             {
                 checkEdit_VerlaengerungLinie_WinkelRelativ.Checked = false;
-                uiconnection.FunctionValueLengthAngleMode = baseModulePointEditLine.FunctionValueLengthAngleModeDef.LengthAngleIsAbsolute;
+                uiconnection.FunctionValueLengthAngleMode = baseModulePointEditLine.FunctionValueLengthAngleModeDef.FunctionValueLengthAngleAbsolute;
             }
         }
 

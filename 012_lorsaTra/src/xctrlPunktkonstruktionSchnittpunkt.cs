@@ -6,11 +6,10 @@ using DevExpress.XtraEditors;
 using System.Windows.Forms;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout.Utils;
-using MainForm;
 using valtenia.VectorGeometry;
 using ixderen.PointDataFunctions;
 using zendaZa.ixderen.PointDataFunctions;
-using zendaZa.torvaRel.ContextControlManagement;
+using static zendaZa.torvaRel.ContextControlManagement;
 using solsaBex;
 using torvaRel;
 using bridaVik.DataStructures;
@@ -22,7 +21,7 @@ namespace lorsaTra
     public sealed class xctrlPunktkonstruktionSchnittpunkt : 
         DevExpress.XtraEditors.XtraUserControl,
         IMessageFilter, 
-        IControlFormAddToDockEvent,
+        MainForm.IControlFormAddToDockEvent,
         isl_interface_KeyRegistrationControl, 
         IControlFormCloseEvent
     {
@@ -57,11 +56,11 @@ namespace lorsaTra
             public override void DisplayLineMode(LineModeDef lineMode)
             {
                 // Any mode other than line or arc leaves both radio buttons as they are.
-                if(lineMode == LineModeDef.paramLineWork_LM_LINE)
+                if(lineMode == LineModeDef.LineModeGerade)
                 {
                     xctrlPunktkonstruktionSchnittpunkt._Instance.checkEdit_Gerade.Checked = true;
                 }
-                else if (lineMode == LineModeDef.paramLineWork_LM_ARC)
+                else if (lineMode == LineModeDef.LineModeKreis)
                 {
                     xctrlPunktkonstruktionSchnittpunkt._Instance.checkEdit_Kreis.Checked = true;
                 }
@@ -260,11 +259,11 @@ namespace lorsaTra
             {
                 // The arc or line choice is handed to the connection only here, when the second
                 // line is picked.
-                this.uiconnection.CurrentLineMode = (localBaseModulePointEditCutLine.LineModeDef)localBaseModulePointEditCutLine.LineModeDef.paramLineWork_LM_LINE;
+                this.uiconnection.CurrentLineMode = (localBaseModulePointEditCutLine.LineModeDef)localBaseModulePointEditCutLine.LineModeDef.LineModeGerade;
             }
             else
             {
-                this.uiconnection.CurrentLineMode = (localBaseModulePointEditCutLine.LineModeDef)localBaseModulePointEditCutLine.LineModeDef.paramLineWork_LM_ARC;
+                this.uiconnection.CurrentLineMode = (localBaseModulePointEditCutLine.LineModeDef)localBaseModulePointEditCutLine.LineModeDef.LineModeKreis;
             }
 
             this.uiconnection.SelectLine(false);
@@ -285,7 +284,7 @@ namespace lorsaTra
             // The second line is checked against CurrentLineMode, not the radio buttons, because
             // that mode is only copied from the radio buttons when the second line is picked;
             // switching the radio afterwards does not change what is tested here.
-            if (this.uiconnection.CurrentLineMode == localBaseModulePointEditCutLine.LineModeDef.paramLineWork_LM_LINE)
+            if (this.uiconnection.CurrentLineMode == localBaseModulePointEditCutLine.LineModeDef.LineModeGerade)
             {
                 if(this.lbl_L2_P1_X.Text == "" || this.lbl_L2_P2_X.Text == "")
                 {

@@ -30,7 +30,6 @@ namespace lorsaTra {
   using Root.Reports;
   using selneVo;
   using fenreNo;
-  using GarvotorMotionCaptured.Controls;
   using zalroRia;
   using lorsaTra.Common;
   using zendaZa.ixderen.PointDataFunctions;
@@ -403,7 +402,7 @@ namespace lorsaTra {
       try {
         if (this.doEntryEdit) {
           if (this.entryExists) {
-            fenreNo.Message.ShowMessageBox(StringTable.Nuller_22 + e.Value.ToString() + StringTable.Nuller_23, StringTable.MessageEntryExistsTitle, IconTypes.Warning);
+            fenreNo.Message.ShowMessageBox(StringTable.Nuller_22 + e.Value.ToString() + StringTable.Nuller_23, StringTable.MessageEntryExistsTitle, IconTypes.Warnung);
             // doEntryEdit stays true while the old value is written back, then ends false, so the
             // duplicate check is off for later edits until something sets it again.
             this.doEntryEdit = true;
@@ -531,7 +530,7 @@ namespace lorsaTra {
 
       if (printableGroups.Count != 0) {
         pdfTools.createPDF(new pdfPrintPointSource(true, printableGroups, DateTime.Today.ToShortDateString(), string.Empty) as Report,
-          StringTable.adsptfm, isWork: false, isDeleteFile: true);
+          StringTable.adsptfm, false, isDeleteFile: true);
       } else {
         return false;
       }

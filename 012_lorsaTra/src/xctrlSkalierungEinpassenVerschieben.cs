@@ -9,7 +9,6 @@ using caltaBex;
 using WelvaNix;
 using torvaRel;
 using jaldavex;
-using isl_files;
 using solsaBex;
 using GeometrieManager;
 using talneRa;
@@ -24,7 +23,6 @@ using System.Linq;
 using DevExpress.XtraGrid.Columns;
 using System.Windows;
 using gardeZo.Interactive;
-using gardeZo.Dialog;
 using ixderen;
 using lorlaZa;
 using fenreNo;
@@ -87,17 +85,17 @@ namespace lorsaTra
         }
         private void SetIcons()
         {
-            butAlterPasspunktPicken.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("pickposition", true, 24, 24);
-            butNeuerPasspunktPicken.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("pickposition", true, 24, 24);
-            but_PasspunktpaarHinzufuegen.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("plus", true, 24, 24);
-            but_PasspunktpaarLoeschen.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("minus", true, 24, 24);
-            but_SkalierungAusfuehren.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("ok", true, 24, 24);
-            but_Cancel.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("cancel", true, 24, 24);
-            but_Auswahl.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("addInformation", true, 24, 24);
-            but_Back.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("goLeft", true, 24, 24);
-            but_undo.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("undo", true, 24, 24);
-            butSave.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("save", true, 24, 24);
-            simpleButtonQuick.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("goDown", true, 24, 24);
+            butAlterPasspunktPicken.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("pickposition", true, 24, 24);
+            butNeuerPasspunktPicken.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("pickposition", true, 24, 24);
+            but_PasspunktpaarHinzufuegen.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("plus", true, 24, 24);
+            but_PasspunktpaarLoeschen.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("minus", true, 24, 24);
+            but_SkalierungAusfuehren.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("ok", true, 24, 24);
+            but_Cancel.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("cancel", true, 24, 24);
+            but_Auswahl.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("addInformation", true, 24, 24);
+            but_Back.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("goLeft", true, 24, 24);
+            but_undo.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("undo", true, 24, 24);
+            butSave.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("save", true, 24, 24);
+            simpleButtonQuick.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("goDown", true, 24, 24);
 
         }
 
@@ -138,7 +136,7 @@ namespace lorsaTra
             dynamic.DisplayText("Altpunkt für das " + color + " hervorgehobene Passpunktpaar wählen.");
             dynamic.AddSelectionByType(typeof(CommonDataNamedPoint));
             InputKind inputKind = dynamic.InputCoordAndSelect();
-            if (inputKind == InputKind.INPUT_COORD || inputKind == InputKind.SELECTION)
+            if (inputKind == InputKind.InputCoord || inputKind == InputKind.InputSelect)
             {
                 if (isFirstPoint)
                 {
@@ -310,12 +308,12 @@ namespace lorsaTra
             if (userSelection && !transformInvis)
             {
                 RemoveSelectionOfInvisibleObject();
-                DialogResult result = garvotorMessageBox.ShowMessage("Das Auswählen der nicht-sichbaren Objekte wird wieder gelöscht.\nMöchten Sie dafür lieber eine andere Option wählen?", "Möchten Sie Transformation starten?", IconTypes.Question);
+                DialogResult result = garvotorMessageBox.ShowMessage("Das Auswählen der nicht-sichbaren Objekte wird wieder gelöscht.\nMöchten Sie dafür lieber eine andere Option wählen?", "Möchten Sie Transformation starten?", IconTypes.Frage);
             }
             string transformMessage;
             if (!xctrlSkalierungEinpassenVerschiebenObjektWahl1.ValidInput(out transformMessage))
             {
-                DialogResult result = garvotorMessageBox.ShowMessage(transformMessage,"keine Objekte",new DialogResult[] { DialogResult.OK },IconTypes.Exclamation);
+                DialogResult result = garvotorMessageBox.ShowMessage(transformMessage,"keine Objekte",new DialogResult[] { DialogResult.OK },IconTypes.Warnung);
 
                 return;
             }
@@ -324,7 +322,7 @@ namespace lorsaTra
             // option is put back afterwards. Every early return after this line must restore the
             // backup, as the TestCoordSys branch does.
             var backup = baseModuleInterface._Instance._InternalOptions.PointDataMoveAllowed;
-            baseModuleInterface._Instance._InternalOptions.PointDataMoveAllowed = InterfaceOptionsGlobal.YesNoDef.no;
+            baseModuleInterface._Instance._InternalOptions.PointDataMoveAllowed = InterfaceOptionsGlobal.YesNoDef.nein;
 
             TC_ModuleTransformation.doNotScale = xctrlSkalierungEinpassenVerschiebenObjektWahl1.KeepScale;
 
@@ -367,7 +365,7 @@ namespace lorsaTra
             }
             var result = garvotorMessageBox.ShowMessage("Das aktuelle Sichtfeld enthält Objekte aus allen Profilen. Das Koordinatensystem unterscheidet sich evtl. im neuen Projekt\n"
                 + "- aktuell " + ProjectSiteData._CoordinateSystemDescription + ", EPSG " + ProjectSiteData.EPSG + Environment.NewLine +
-                "Das lässt sich u.U. nicht berechnen. Möchten Sie sich ein neues System geben?" + Environment.NewLine+ "So springt Ihr System automatisch auf Anpassen", "Hochkomplexes Problem", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Warning,
+                "Das lässt sich u.U. nicht berechnen. Möchten Sie sich ein neues System geben?" + Environment.NewLine+ "So springt Ihr System automatisch auf Anpassen", "Hochkomplexes Problem", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Warnung,
                 new DynamicLocalizer(Localizer.Active) { [StringId.XtraMessageBoxYesButtonText] = "ja, System umstellen", [StringId.XtraMessageBoxNoButtonText] = "quatsch, so lassen" });
 
               // Answering Yes aborts the transformation without switching anything; only No
@@ -378,7 +376,7 @@ namespace lorsaTra
             // The backup is taken only once, while sysBackup is still unknown, so repeated
             // transformations keep the first system, stripe and EPSG. Undo restores exactly that
             // first state.
-            if (sysBackup ==  coordSystem.unknown)
+            if (sysBackup ==  coordSystem.NotAssigned)
             {
 
                 sysBackup = ProjectSiteData._CoordinateSystemEnum;
@@ -536,12 +534,12 @@ namespace lorsaTra
         private void but_undo_Click(object sender, EventArgs e)
         {
             var backup = baseModuleInterface._Instance._InternalOptions.PointDataMoveAllowed;
-            baseModuleInterface._Instance._InternalOptions.PointDataMoveAllowed = InterfaceOptionsGlobal.YesNoDef.no;
+            baseModuleInterface._Instance._InternalOptions.PointDataMoveAllowed = InterfaceOptionsGlobal.YesNoDef.nein;
             TC_ModuleTransformation.PerformUndo();
 
             // The coordinate system is restored only if TestCoordSys changed it. sysBackup is not
             // reset here, so a later transformation keeps the first saved state.
-            if (sysBackup != coordSystem.unknown)
+            if (sysBackup != coordSystem.NotAssigned)
             {
                 var projectSiteData = Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen;
                 projectSiteData._CoordinateSystemEnum = sysBackup;

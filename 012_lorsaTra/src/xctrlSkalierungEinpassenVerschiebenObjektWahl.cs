@@ -10,7 +10,6 @@ using torvaRel;
 using solsaBex;
 using jalraLia;
 using caldero;
-using fennoNor.StringExt;
 using galnono;
 using System;
 using System.Collections;

@@ -7,10 +7,8 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
-using garvotor_forms;
 using fennoNor;
 using caltaBex;
-using garvotor_vsTools;
 using ixderen;
 using torvaRel;
 using talneRa;
@@ -224,26 +222,26 @@ namespace lorsaTra
 			//Hoch- oder Rechtsrichtung wurde nicht aufgenommen -> Abbruch mit Information
 			if (textEditPickedHoch.Text == String.Empty)
 			{
-				garvotor_forms.garvotorMessageBox.ShowMessage("Hochrichtung ist nicht bestimmt." + Environment.NewLine + "Abbruch der Aktion.", "Hinweis",null);
+				garvotorMessageBox.ShowMessage("Hochrichtung ist nicht bestimmt." + Environment.NewLine + "Abbruch der Aktion.", "Hinweis",null);
 				return;
 			}
 			if (textEditPickedRechts.Text == String.Empty)
 			{
-				System.Windows.Forms.DialogResult result = garvotor_forms.garvotorMessageBox.ShowMessage("Rechtsrichtung ist nicht bestimmt." + Environment.NewLine + "Abbruch der Aktion.", "Hinweis",null);
+				System.Windows.Forms.DialogResult result = garvotorMessageBox.ShowMessage("Rechtsrichtung ist nicht bestimmt." + Environment.NewLine + "Abbruch der Aktion.", "Hinweis",null);
 				return;
 			}
 
 			//Keine Eingabe für die Rechtsrichtung -> Abbruch mit Information
 			if (textEditDistanzRechtsrichtung.Text == String.Empty)
 			{
-				System.Windows.Forms.DialogResult result = garvotor_forms.garvotorMessageBox.ShowMessage("Endposition entlang Rechtsrichtung ist nicht bestimmt." + Environment.NewLine + "Abbruch der Aktion.", "Hinweis",null);
+				System.Windows.Forms.DialogResult result = garvotorMessageBox.ShowMessage("Endposition entlang Rechtsrichtung ist nicht bestimmt." + Environment.NewLine + "Abbruch der Aktion.", "Hinweis",null);
 				return;
 			}
 
 			//Keine Eingabe für die Hochrichtung -> Abbruch mit Information
 			if (textEditDistanzHochrichtung.Text == String.Empty)
 			{
-				System.Windows.Forms.DialogResult result = garvotor_forms.garvotorMessageBox.ShowMessage("Endposition entlang Koordinatenachse ist nicht bestimmt." + Environment.NewLine + "Abbruch der Aktion.", "Hinweis",null);
+				System.Windows.Forms.DialogResult result = garvotorMessageBox.ShowMessage("Endposition entlang Koordinatenachse ist nicht bestimmt." + Environment.NewLine + "Abbruch der Aktion.", "Hinweis",null);
 				return;
 			}
 

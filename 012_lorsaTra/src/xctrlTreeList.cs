@@ -6,11 +6,9 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.Drawing;
 
 using garvotorState = fennoNor.commonAllgConstants.globalConstants.garvotor_CnstGLOBAL_PROG_STATE;
 using caltaBex;
-using garvotor_constStringNetService;
 using solsaBex;
 using garvotor_Imagemanagement;
 using DevExpress.XtraBars;

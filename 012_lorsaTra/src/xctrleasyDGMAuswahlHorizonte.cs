@@ -3,11 +3,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using SurfaceManagement;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
+using static lorsaTra.SurfaceManagement;
 
 namespace lorsaTra
 {
@@ -250,8 +250,8 @@ namespace lorsaTra
 
         private void setIcons()
         {
-            this.but_Select.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage( "SolviNo.BasicRenderSurface.bSetze_aktiv.png", true, 24, 24);
-            this.but_Cancel.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage( "SolviNo.BasicRenderSurface.bClose.png", true, 24, 24);
+            this.but_Select.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage( "SolviNo.BasicRenderSurface.bSetze_aktiv.png", true, 24, 24);
+            this.but_Cancel.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage( "SolviNo.BasicRenderSurface.bClose.png", true, 24, 24);
         }
 
         private void but_Cancel_Click(object sender, EventArgs e)

@@ -190,7 +190,7 @@ namespace lorsaTra
                         DialogResult.Yes,
                         DialogResult.No,
                         DialogResult.Cancel
-                    }, IconTypes.question, null);
+                    }, IconTypes.Frage, null);
 
                 // Cancel keeps the form open; No closes without saving; Yes saves first and then
                 // closes.

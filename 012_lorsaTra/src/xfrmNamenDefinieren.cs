@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using isl_Imagemanagement;
 using System;
 using System.Windows.Forms;
 
@@ -48,8 +47,8 @@ namespace lorsaTra
 
         private void setIcons()
         {
-            but_OK.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("Save", true, 24, 24);
-            but_Cancel.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("Abort", true, 24, 24);
+            but_OK.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("Save", true, 24, 24);
+            but_Cancel.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("Abort", true, 24, 24);
         }
 
         private void xfrmNamenDefinieren_Load(object sender, EventArgs e)

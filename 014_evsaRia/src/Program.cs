@@ -66,7 +66,7 @@ namespace evsaRia
 
                 // Runs after the main form is resolved but before the skin is set, so the check
                 // happens while the splash is still visible.
-                global::Projektverwaltung.currentProcessStartBar._Instance.startBarProcessesCheck();
+                Projektverwaltung.currentProcessStartBar._Instance.startBarProcessesCheck();
 
                 DevExpress.XtraEditors.WindowsFormsSettings.AllowRoundedWindowCorners = DevExpress.Utils.DefaultBoolean.True;
                 // bool.Parse throws when the setting is missing or not "true"/"false"; the
@@ -166,9 +166,10 @@ namespace evsaRia
         {
             // Business Services
 
-            services.AddSingleton<easyLC.LicenceManager>();
-            services.AddSingleton<garvotor_Imagemanagement.Management>();
-            services.AddSingleton<garvotor_icons.Icons>();
+            // The licence manager, icon and image services are the programs' shared instances.
+            services.AddSingleton(easyLC.LicenceManager.Instance);
+            services.AddSingleton(garvotor_Imagemanagement.Management._Instance);
+            services.AddSingleton(garvotor_icons.Icons._Instance);
 
         }
 

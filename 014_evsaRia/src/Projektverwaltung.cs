@@ -39,7 +39,7 @@ namespace evsaRia
 
             public void startBarProcessesCheck()
             {
-                Process[] currentProcesses = Process.GetProcessesByName("easyQUIP_StartBar");
+                Process[] currentProcesses = Process.GetProcessesByName(currentProcess.ProcessName);
                 // A single match is this process itself. Only other processes in the same session
                 // count, and the first one found makes this process kill itself after the warning.
                 if (currentProcesses.Length > 1)
@@ -70,6 +70,14 @@ namespace evsaRia
             private static Data _instance;
 
             public FileInfo _SelectedFile = null;
+
+            /// <summary>
+            /// Extension of the plan (GRP) files, the name part that marks their compare file and
+            /// the extension of a project's preview picture.
+            /// </summary>
+            public string _ProjectExtension { get; } = ".dxf";
+            public string _CompareFile { get; } = "_Vergleich.dxf";
+            public string _ProjectPreviewFilePng { get; } = ".png";
             private DirectoryInfo selectedDirectory = null;
 
             List<string> extensions = new List<string>();
@@ -124,7 +132,7 @@ namespace evsaRia
                     Projekt incomingProject = null;
                     // If the project file cannot be loaded, a new empty Projekt for the folder is
                     // returned instead. The result is null only when no directory is selected.
-                    if (Projekt.Laden(_SelectedDirectory.FullName + @"\" + fennoNor.garvotor_systemParameter.ProjectDataFileName, ref incomingProject))
+                    if (Projekt.Laden(_SelectedDirectory.FullName + @"\" + fennoNor.garvotor_systemParameter.ProjectDataFileName, out incomingProject))
                     {
                         // The loaded path is replaced with the folder it was read from, so the
                         // project still points to the right place after the folder has been moved.
@@ -196,7 +204,7 @@ namespace evsaRia
                 return hasFolders;
             }
 
-            public void SetInformationText(string information, bool isUrgent)
+            public void SetInformationText(string information, bool isUrgent = false)
             {
                 if (isUrgent)
                 {
@@ -396,9 +404,10 @@ namespace evsaRia
                                 DialogResult dialogResult = garvotorMessageBox.ShowMessage(message, "Projektversionsvergleich");
                                 return false;
                             } 
+                            createBackup(Data._Instance._SelectedFile.FullName, checkBackupPath());
                         }
                             
-                        moduleName = "garvotor-baustellenmanager";
+                        moduleName = "GARVOTOR-baustellenmanager";
                         // Strips the ".garvotor0.json" suffix so the key matches the project path
                         // plus the bare file name; the same file always maps to the same key
                         // whether it was picked as an existing or a newly named file.
@@ -412,7 +421,7 @@ namespace evsaRia
                         // The started process is stored under its key so a second launch of the
                         // same file is refused while it is still running. If the key already
                         // existed and its process had not exited, this line is never reached.
-                        Process startedProcess = Process.Start(Application.StartupPath + @"\" + moduleName, startParams);
+                        Process startedProcess = Process.Start(Path.Combine(Application.StartupPath, moduleName), startParams);
                         startedProcesses.Add(processKey, startedProcess);
                         return true;
                     } else

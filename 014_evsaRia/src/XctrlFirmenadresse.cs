@@ -145,7 +145,7 @@ namespace evsaRia
 				string warning = "";
 				// The list is passed by ref, so getCompanyList may replace it. The lookup only
 				// binds the current list on its next Enter.
-				bool getCompanyListSuccess = clsBRZ._Instance.getCompanyList(ref companyAddressList, ref warning);
+				bool getCompanyListSuccess = clsBRZ._Instance.getCompanyList(out companyAddressList, out warning);
 				if (warning != "")
 				{
 					DialogResult dr = MessageBox.Show("Achtung: Es konnten nicht alle BRZAdressen ausgelesen werden! Fehlermeldung mitteilen!" + warning);

@@ -12,7 +12,7 @@ using zendaZa.garvotor_easyGis;
 using WelvaNix;
 
 using solvino;
-using static solvino.JsonSerialisationDaltaLor;
+using static solvino.JsonSerialisationStartBar;
 
 using garvotor_Imagemanagement;
 

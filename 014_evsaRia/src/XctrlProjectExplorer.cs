@@ -20,10 +20,8 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Skins;
 using DevExpress.LookAndFeel.Design;
-using DevExpress.XtraGrid.Registrator;
 using System.Diagnostics;
 using System.Drawing;
-using DevExpress.XtraTreeList.Repository;
 using DevExpress.XtraTreeList.Data;
 using DevExpress.XtraBars.Docking2010.Views.Tile;
 using DevExpress.XtraBars.Docking2010.Views;
@@ -614,7 +612,7 @@ namespace evsaRia
                 {
                     DialogResult result = garvotorMessageBox.ShowMessage("Es können keine Projektdaten im Netzwerkpfad eingebunden werden, wenn der Planer " +
                                                 "mehrfach gestartet wird. Bitte stellen Sie vor der Wahl des Projektpfades sicher, dass nur eine Instanz von garvotor NGP läuft." +
-                                                "(Unten Rechts in der Taskleiste können Sie sehen, ob alle Instanzen geschlossen sind.", "Warnung", IconTypes.Warning);
+                                                "(Unten Rechts in der Taskleiste können Sie sehen, ob alle Instanzen geschlossen sind.", "Warnung", IconTypes.Warnung);
 
 
                     return changeSuccess;
@@ -631,7 +629,7 @@ namespace evsaRia
                 if (_dialog.ShowDialog() == DialogResult.OK)
                 {
                     Pfade._Instance._HauptProjektordner = _dialog.SelectedPath;
-                    Pfade.Recent._Instance.AddRecentPath(Pfade.Recent._Instance._Hauptprojektordner, Pfade._Instance._HauptProjektordner);
+                    Pfade.Recent._Instance.AddRecentPath(Pfade.Recent._Instance._Hauptprojektordner, Pfade._Instance._HauptProjektordner, "");
 
                     buttonEditMainProjectPath.Text = Pfade._Instance._HauptProjektordner;
                     // DriveInfo takes the drive of the chosen folder, and the network flag follows

@@ -9,7 +9,7 @@ using easyLC;
 using zendaZa;
 using zendaZa.easyGIS;
 using zendaZa.garvotor_wms;
-using zendaZa.RestAPIs.OAuth2.Anouri.Gaeb365Api;
+using static zendaZa.RestAPIs.OAuth2.Anouri.Gaeb365Api;
 using talneRa;
 using callator;
 using garvotor_Imagemanagement;
@@ -93,7 +93,7 @@ namespace evsaRia
         {
             // The extra project and LV fields start hidden in the designer and are shown only
             // while the beta file exists.
-            if ( fenreNo.BetaINI.FileExists() )
+            if ( fennoNor.fenreNo.BetaINI.FileExists() )
             {
                 layoutControlItenAnouri.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 layoutControlItemAnouriLV.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
@@ -415,7 +415,7 @@ namespace evsaRia
 
             // A stripe of -1 and an empty EPSG mark "no zone". Digit settings are saved only when
             // a real coordinate system is chosen.
-            if ( _Projekt._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum != WelvaNix.coordSystem.None )
+            if ( _Projekt._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum != WelvaNix.coordSystem.NotAssigned )
             {
                 if ( _Projekt._Projektinformationen._ProjektBaustelleInformationen.HasGeoCoordinateSystem() )
                 {
@@ -582,7 +582,7 @@ namespace evsaRia
                 if ( MainForm._Instance.CurrentSelectedBRZAddress.BetrNr.Trim() != "" )
                 {
                     string hinweis = "";
-                    if ( !callator.clsBRZ._Instance.getProjectListByCompany( MainForm._Instance.CurrentSelectedBRZAddress.BetrNr, ref companyProjectList, ref hinweis ) )
+                    if ( !callator.clsBRZ._Instance.getProjectListByCompany( MainForm._Instance.CurrentSelectedBRZAddress.BetrNr, out companyProjectList, out hinweis ) )
                     {
                         MessageBox.Show( "BRZ Schnittstellenfehler: " + hinweis );
                     }
@@ -715,7 +715,7 @@ namespace evsaRia
             // This test uses the item that is still selected, that is the system being left, not
             // e.NewValue. Leaving a real system while an EasyGIS project is stored cancels the
             // change.
-            if ( ( WelvaNix.coordSystem ) ( (OwnEnumValue)comboBoxEditCoordinateSystem.SelectedItem ).EnumerationValue == WelvaNix.coordSystem.None )
+            if ( ( WelvaNix.coordSystem ) ( (OwnEnumValue)comboBoxEditCoordinateSystem.SelectedItem ).EnumerationValue == WelvaNix.coordSystem.NotAssigned )
             {
                 layoutControlGroupEasyGis.Enabled = true;
             }
@@ -754,7 +754,7 @@ namespace evsaRia
         private void lookUpEditEasyGis_EditValueChanged( object sender, EventArgs e )
         {
 
-            if ( _Projekt._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == WelvaNix.coordSystem.None )
+            if ( _Projekt._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == WelvaNix.coordSystem.NotAssigned )
             {
                 _Projekt._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum = (WelvaNix.coordSystem)( (OwnEnumValue)comboBoxEditCoordinateSystem.SelectedItem ).EnumerationValue;
             }
@@ -783,7 +783,7 @@ namespace evsaRia
             mssg = "";
             // With no coordinate system, or no EasyGIS project selected, any choice counts as
             // fitting.
-            if ( systemToTest != WelvaNix.coordSystem.None )
+            if ( systemToTest != WelvaNix.coordSystem.NotAssigned )
             {
                 var EasygisphotoProj = lookUpEditEasyGis.Text.ToString();
                 if ( !( lookUpEditEasyGis.EditValue is easyGISProjekt selectedProjekt ) )
@@ -792,14 +792,14 @@ namespace evsaRia
 
                 // Gauss-Krüger must pair with a non-UTM picture, and every other system with a UTM
                 // picture.
-                if( systemToTest == WelvaNix.coordSystem.GK  && !is_utm )
+                if( systemToTest == WelvaNix.coordSystem.Gauss_Kruger_System  && !is_utm )
                 {
                     mssg = "Das ausgwählte EasyGis ist kein UTM-Foto! \n" +
                         "Für Foto's im Gauss-Krüger Format, gehen Sie bitte auf www.easygis.bayern.de und erzeugen Sie ein entsprechendes Projekt.";
                     return false;
                 }
 
-                if ( systemToTest != WelvaNix.coordSystem.GK && is_utm )
+                if ( systemToTest != WelvaNix.coordSystem.Gauss_Kruger_System && is_utm )
                 {
                     mssg = "Das ausgwählte EasyGis ist ein UTM-Foto! \n" +
                         "Für Foto's im UTM-Format, gehen Sie bitte auf www.easygis.bayern.de und erzeugen Sie ein entsprechendes Projekt.";
@@ -845,7 +845,7 @@ namespace evsaRia
             // never kept.
             SetComboStripeAndEPSG( selectedEntry );
 
-            if ( selectedEntry == WelvaNix.coordSystem.GK )
+            if ( selectedEntry == WelvaNix.coordSystem.Gauss_Kruger_System )
             {
                 // MaxValue is raised before Value is set, because otherwise 8 would be clamped to
                 // an earlier maximum of 7. Gauss-Krüger uses 8 east digits and 7 north digits.
@@ -854,7 +854,7 @@ namespace evsaRia
                 spinEditPreDecimalNorth.Value = 7;
                 SetOffsetCtrls(true);
             }
-            else if ( selectedEntry == WelvaNix.coordSystem.UTM )
+            else if ( selectedEntry == WelvaNix.coordSystem.UTM_System )
             {
                 // UTM allows at most 7 east digits, with 7 north digits.
                 spinEditPreDecimalEast.Properties.MaxValue = 7;
@@ -875,7 +875,7 @@ namespace evsaRia
             comboCoordinateStripe.Properties.Items.Clear();
             // Only GK and UTM have zones, and the valid ones come from the site data for that
             // system.
-            if ( coord == WelvaNix.coordSystem.GK || coord == WelvaNix.coordSystem.UTM )
+            if ( coord == WelvaNix.coordSystem.Gauss_Kruger_System || coord == WelvaNix.coordSystem.UTM_System )
             {
                 comboCoordinateStripe.Enabled = true;
                 comboCoordinateStripe.Properties.Items.AddRange( _Projekt._Projektinformationen._ProjektBaustelleInformationen.GetValidZones( coord ) );
@@ -921,7 +921,7 @@ namespace evsaRia
         {
             WelvaNix.coordSystem selectedEntry = (WelvaNix.coordSystem)( (OwnEnumValue)comboBoxEditCoordinateSystem.SelectedItem ).EnumerationValue;
 
-            if ( selectedEntry == WelvaNix.coordSystem.None )
+            if ( selectedEntry == WelvaNix.coordSystem.NotAssigned )
                 return;
 
             var stripe = GetCurrentStripe();
@@ -954,8 +954,8 @@ namespace evsaRia
             // The zone map exists only for GK and UTM. Any other system stops with a message.
             switch ( selectedEntry )
             {
-                case WelvaNix.coordSystem.GK:
-                case WelvaNix.coordSystem.UTM:
+                case WelvaNix.coordSystem.Gauss_Kruger_System:
+                case WelvaNix.coordSystem.UTM_System:
                     break;
 
                 default:
@@ -963,7 +963,7 @@ namespace evsaRia
                     return;
             }
 
-            gardeZo.frmShowMap f = new gardeZo.frmShowMap( selectedEntry );
+            gardeZo.frmShowMap f = new gardeZo.frmShowMap( selectedEntry, new List<zendaZa.PickedNeedle>(), new List<zendaZa.PickedNeedle>(), true );
 
             DialogResult results1 = f.ShowDialog();
 

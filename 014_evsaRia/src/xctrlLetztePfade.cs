@@ -12,10 +12,8 @@ using DevExpress.XtraTreeList;
 using solvino;
 using garvotor_Imagemanagement;
 using zendaZa;
-using Projektverwaltung;
+using static evsaRia.Projektverwaltung;
 using WelvaNix;
-using GARVOTOR_Application;
-using garvotor_modulesCommon;
 
 #pragma warning disable 1591
 
@@ -233,7 +231,7 @@ namespace evsaRia
                     XctrlProjectExplorer._Instance.refreshTreeView(Pfade._Instance._HauptProjektordner, false);
 
                     // schalte das Projetkexplorer anstelle des StartControls
-                    Projektverwaltung.MainForm._Instance.setControls(XctrlProjectExplorer._Instance, null);
+                    MainForm._Instance.setControls(XctrlProjectExplorer._Instance, null);
 
                     // setze den eintrag in die recent list
                     bool tret = Pfade.Recent._Instance.AddRecentPath(Pfade.Recent._Instance._Hauptprojektordner, tPath, "");

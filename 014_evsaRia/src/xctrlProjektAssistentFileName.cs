@@ -1,10 +1,8 @@
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using garvotor_Imagemanagement;
-using telneDor.Client.Repositories;
-using telneDor.Client.Services;
 using WelvaNix;
-using Projektverwaltung;
+using static evsaRia.Projektverwaltung;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

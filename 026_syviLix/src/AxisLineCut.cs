@@ -11,7 +11,6 @@ using ixderen;
 using ixderen.MeasureFunctions;
 using zendaZa;
 using zendaZa.ixderen.PointDataFunctions;
-using zendaZa.ixderen.PointDataFunctions.DataModel;
 using torvaRel;
 using solsaBex;
 using solvino.lorlaZa.Interfaces;
@@ -24,7 +23,6 @@ using lorsaTra.Basis;
 using caltaBex;
 using fennoNor;
 using fenreNo;
-using renreTra.DataStructures.Implementation;
 
 namespace syviLix
 {
@@ -1051,7 +1049,7 @@ namespace syviLix
                     // Only lines whose crossing lies within one and a half times the cut depth are
                     // caught. With the default depth of 0.01 this is 0.015. nearestvertex is
                     // filled by the call and is null when no vertex of the line is close enough.
-                    if (CurrentCutTool.PerformLineCut(pline, ref intersecttionPoint, ref nearestvertex, CurrentCutDepth * 1.5))
+                    if (CurrentCutTool.PerformLineCut(pline, ref intersecttionPoint, out nearestvertex, CurrentCutDepth * 1.5))
                     {
                         LocalDisplayLineCutPoint location = new LocalDisplayLineCutPoint(intersecttionPoint);
                         location.drawObject(GL);
@@ -1100,7 +1098,7 @@ namespace syviLix
             }
             graphicInteractiveContext gc = this.graphicPanel2D.GraphicSource.CreateInteractiveContext();
             gc.AddSelectionByTypes(typeof(LocalDisplayPoint));
-            InputKind inputType = InputKind.Nothing;
+            InputKind inputType = InputKind.InputNothing;
 
             MouseHoverInfoOFF();
             LocalDisplayPoint selectedObject = null;
@@ -1108,7 +1106,7 @@ namespace syviLix
             {
                 gc.DisplayText("bitte Punkt auswählen zum Einfügen in die aktuelle Linie");
                 inputType = gc.SelectObject();
-            } while (inputType != InputKind.PointSelected && inputType != InputKind.LineSelected);
+            } while (inputType != InputKind.InputSelect && inputType != InputKind.InputSelect);
             MouseHoverInfoON();
 
             selectedObject = (gc.SelectedObject as LocalDisplayPoint);
@@ -1126,7 +1124,7 @@ namespace syviLix
         {
             graphicInteractiveContext gc = this.graphicPanel2D.GraphicSource.CreateInteractiveContext();
             gc.AddSelectionByTypes(typeof(LocalDisplayLineCutPoint));
-            InputKind inputType = InputKind.Nothing;
+            InputKind inputType = InputKind.InputNothing;
 
             MouseHoverInfoOFF();
             LocalDisplayLineCutPoint selectedObject = null;
@@ -1134,7 +1132,7 @@ namespace syviLix
             {
                 gc.DisplayText("bitte Punkt auswählen zum Löschen aus der aktuellen Linie");
                 inputType = gc.SelectObject();
-            } while (inputType != InputKind.PointSelected && inputType != InputKind.LineSelected);
+            } while (inputType != InputKind.InputSelect && inputType != InputKind.InputSelect);
             MouseHoverInfoON();
 
             selectedObject = (gc.SelectedObject as LocalDisplayLineCutPoint);
@@ -1240,14 +1238,14 @@ namespace syviLix
 
         private void iPunktkonstruktionAbsolut_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            xctrlPunktkonstruktionRelativAbsolut._Instance.SetData(PointEditConnection.Instance, xctrlPunktkonstruktionRelativAbsolut.Mode.Absolut, false);
+            xctrlPunktkonstruktionRelativAbsolut._Instance.SetData(PointEditConnection.Instance, xctrlPunktkonstruktionRelativAbsolut.Mode.absolut, false);
             xctrlPunktkonstruktionRelativAbsolut._Instance.DisableBasePointChange();
             addControlToDockPanel(xctrlPunktkonstruktionRelativAbsolut._Instance, this.dockPanel_LEFT, "Konstruktion Absolut");
         }
 
         private void iPunktkonstruktionRelativ_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            xctrlPunktkonstruktionRelativAbsolut._Instance.SetData(PointEditConnection.Instance, xctrlPunktkonstruktionRelativAbsolut.Mode.Relativ, false);
+            xctrlPunktkonstruktionRelativAbsolut._Instance.SetData(PointEditConnection.Instance, xctrlPunktkonstruktionRelativAbsolut.Mode.relativ, false);
             xctrlPunktkonstruktionRelativAbsolut._Instance.DisableBasePointChange();
             addControlToDockPanel(xctrlPunktkonstruktionRelativAbsolut._Instance, this.dockPanel_LEFT, "Konstruktion Relativ");
         }
@@ -2121,7 +2119,7 @@ namespace syviLix
                                 dp.drawObject(this.GraphicSource.TGL);
                                 this.GraphicSource.TGL.StopHighlightMode();
 
-                                this.GraphicSource.TGL.AddInfoTextFrame(dp.ToString(), 15.0, worldx, worldy, drawDirectToCanvasTextFrame.ColorSchemeDefinition.YellowOnBlack);
+                                this.GraphicSource.TGL.AddInfoTextFrame(dp.ToString(), 15.0, worldx, worldy, lorlaZa.drawDirectToCanvasTextFrame.ColorSchemeDefinition.YellowOnBlack);
                                 this.GraphicSource.RedrawTemp();
                                 // The hovered point is also marked in the 3D cloud view.
                                 renreTra.UserInterface.GraphicControlSkiaPointCloud.GetGlobalInputHandler().SetDisplayPoint((float)dp.cutPoint.X, (float)dp.cutPoint.Y, (float)dp.cutPoint.Z);
@@ -2150,7 +2148,7 @@ namespace syviLix
         private DevExpress.XtraBars.Docking.ControlContainer dockPanel1_Container_Lines;
         private renreTra.UserInterface.GraphicPanel2D graphicPanel2D;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItem_2DGraphic;
-        private PointCloudLines pointCloudLines;
+        private PointCloudLineEdit pointCloudLines;
         private DevExpress.XtraEditors.SimpleButton but_AddPointToLine;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemAddPointToLine;
         private DevExpress.XtraEditors.ZoomTrackBarControl zoomTrackBarControl_PointSize;
@@ -2211,7 +2209,7 @@ namespace syviLix
             this.panelContainerRight = new DevExpress.XtraBars.Docking.DockPanel();
             this.dockPanel_Line = new DevExpress.XtraBars.Docking.DockPanel();
             this.dockPanel1_Container_Lines = new DevExpress.XtraBars.Docking.ControlContainer();
-            this.pointCloudLines = new PointCloudLines();
+            this.pointCloudLines = new PointCloudLineEdit();
             this.dockPanel_Station = new DevExpress.XtraBars.Docking.DockPanel();
             this.controlContainer1 = new DevExpress.XtraBars.Docking.ControlContainer();
             this.axisStations = new AxisStations();

@@ -107,7 +107,7 @@ namespace syviLix
         {
             SinglePointCloud source = (SinglePointCloud) checkedListBoxControl.SelectedValue;
 
-            if (fenreNo.Message.ShowMessageBoxYesNo("Sollen die Punktwolke \"" + source.RuntimeName + "\" gelöscht werden (der Vorgang kann nicht rückgängig gemacht werden)?", "GARVOTOR Bestätigung") == DialogResult.YES)
+            if (fenreNo.Message.ShowMessageBoxYesNo("Sollen die Punktwolke \"" + source.RuntimeName + "\" gelöscht werden (der Vorgang kann nicht rückgängig gemacht werden)?", "GARVOTOR Bestätigung") == DialogResult.Yes)
             {
                 // The cloud is removed, the project file is saved, and then the list is rebuilt
                 // from Project_PointClouds, so the deleted entry disappears.

@@ -178,7 +178,7 @@ namespace syviLix
             _currentLine.LineCode = comboBoxEdit_LineCode.Text.Trim();
             // Marks the line as modified on every apply, closing or saving, even if nothing was
             // changed.
-            _currentLine.SetImportStatus(torvaRel.ImportState.Modified);
+            _currentLine.SetImportStatus(torvaRel.ImportState.IsEdited);
         }
 
         /// <summary>

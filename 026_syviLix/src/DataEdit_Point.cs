@@ -168,7 +168,7 @@ namespace syviLix
             this._currentPoint.Name = this.textEdit_Name.Text.Trim();
             this._currentPoint.Code = this.comboBoxEdit_PointCode.Text.Trim();
             // Every write marks the point as edited, even when nothing changed.
-            this._currentPoint.SetImportStatus(torvaRel.ImportState.Edited);
+            this._currentPoint.SetImportStatus(torvaRel.ImportState.IsEdited);
         }
 
         /// <summary>

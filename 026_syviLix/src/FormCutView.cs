@@ -159,7 +159,7 @@ namespace syviLix
             // count is refreshed.
             CutControl.SetDisplayMode(DisplayMode);
 
-            if (DisplayMode == AxisLineCut.DisplayMode.Axis)
+            if (DisplayMode == AxisLineCut.DisplayMode.AxisStationCut)
             {
                 CutControl.SetCloudAxis(AxisDefinition);
                 CutControl.SetFirstStationCut();

@@ -9,10 +9,8 @@ using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Alerter;
 using DevExpress.XtraBars.Ribbon;
-using inpobject_conversions;
 using solvino;
 using solvino.garvotor_easyLicenceCheck;
-using solvino.ThreeDSurface;
 using lorlaZa;
 using renreTra.DataStructures;
 using renreTra.UserInterface;
@@ -119,7 +117,7 @@ namespace syviLix
          * editCurrentClouds()
          * Shows the Edit Control for Clouds-Editing
          */
-        internal void ShowCloudDataEdit(bool createNew, bool addToDockPanel = true)
+        internal void ShowCloudDataEdit(bool createNew = true, bool addToDockPanel = true)
         {
             bool build = true;
             // When createNew is false, the clouds editor is rebuilt only if one already exists.
@@ -319,7 +317,7 @@ namespace syviLix
             msg.Append(Environment.NewLine);
             msg.Append("<" + strAbort + ">, Schließen abbrechen.");
             // The dialog result maps Yes to save and close, No to discard, and Abort to stay open.
-            return garvotorMessageBox.ShowMessage(msg.ToString(), "Speichern/Verwerfen/Abbrechen", new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Abort }, IconTypes.question);
+            return garvotorMessageBox.ShowMessage(msg.ToString(), "Speichern/Verwerfen/Abbrechen", new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Abort }, IconTypes.Frage);
         }
 
         private void barButtonItem_AllPoints_ItemClick(object sender, ItemClickEventArgs e)
@@ -406,7 +404,7 @@ namespace syviLix
             if (!licensingCheck.Success)
             {//kein Zugriff
 
-                garvotorMessageBox.ShowMessage($"Es konnte keine Lizenz für das Modul 'easyPW-Punktwolke' bezogen werden, Anwendung wird beendet!", "GARVOTOR Fehlermeldung", new DialogResult[] { DialogResult.OK }, IconTypes.exclamation);
+                garvotorMessageBox.ShowMessage($"Es konnte keine Lizenz für das Modul 'easyPW-Punktwolke' bezogen werden, Anwendung wird beendet!", "GARVOTOR Fehlermeldung", new DialogResult[] { DialogResult.OK }, IconTypes.Warnung);
                 System.Windows.Forms.Application.Exit();
                 return;
             }
@@ -446,7 +444,7 @@ namespace syviLix
             {
                 // This dialog offers only Yes and No. Both close the form, which runs
                 // FormViewer_FormClosing and its own save prompt while Save is enabled.
-                DialogResult result = garvotorMessageBox.ShowMessage($"Es konnte keine neue Lizenz für das Modul {deactivatedModules.FirstOrDefault(m => m.ModuleName == ModuleRegistry.easyPW.ModuleName).ModuleName} bezogen werden. Das Programm wird nun beendet. Soll das aktuelle Projekt gespeichert werden?" + Environment.NewLine + "Bei 'Nein' verlieren Sie alle Änderungen seit dem letzten automatischen Speichern!", "Lizenz nicht verfügbar", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.exclamation);
+                DialogResult result = garvotorMessageBox.ShowMessage($"Es konnte keine neue Lizenz für das Modul {deactivatedModules.FirstOrDefault(m => m.ModuleName == ModuleRegistry.easyPW.ModuleName).ModuleName} bezogen werden. Das Programm wird nun beendet. Soll das aktuelle Projekt gespeichert werden?" + Environment.NewLine + "Bei 'Nein' verlieren Sie alle Änderungen seit dem letzten automatischen Speichern!", "Lizenz nicht verfügbar", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Warnung);
                 if (result == DialogResult.Yes)//Daten speichern
                 {
                     PointCloudApplication.Instance.SaveProjectFile();
@@ -460,7 +458,7 @@ namespace syviLix
             else
             {
                 string deactivatedModuleString = string.Join(", ", deactivatedModules.Select(m => m.ModuleName));
-                garvotorMessageBox.ShowMessage($"Folgende Module wurden deaktiviert, da ihre Lizenz ungültig ist:\n\n{deactivatedModuleString}", "Lizenzen verloren", new DialogResult[] { DialogResult.OK }, IconTypes.exclamation);
+                garvotorMessageBox.ShowMessage($"Folgende Module wurden deaktiviert, da ihre Lizenz ungültig ist:\n\n{deactivatedModuleString}", "Lizenzen verloren", new DialogResult[] { DialogResult.OK }, IconTypes.Warnung);
             }
         }
 
@@ -514,7 +512,7 @@ namespace syviLix
 
             if (noConnection)
             {
-                garvotorMessageBox.ShowMessage("Punktwolke wurde bereits gestartet, in dieser Sitzung keine Verbindung zum Baustellenmanager!", "GARVOTOR Warnung", new DialogResult[] { DialogResult.OK }, IconTypes.exclamation);
+                garvotorMessageBox.ShowMessage("Punktwolke wurde bereits gestartet, in dieser Sitzung keine Verbindung zum Baustellenmanager!", "GARVOTOR Warnung", new DialogResult[] { DialogResult.OK }, IconTypes.Warnung);
             }
         }
 

@@ -7,8 +7,9 @@ namespace syviLix
     using renreTra.Functions;
     using renreTra.TEST;
     using renreTra.UserInterface;
-    using renreTra.UserInterface.GraphicControlSkiaPointCloud;
+    using static renreTra.UserInterface.GraphicControlSkiaPointCloud;
     using fenreNo;
+    using Message = fenreNo.Message;
     using System;
     using System.Linq;
     using System.Windows.Forms;
@@ -409,15 +410,15 @@ namespace syviLix
             // filtered points. Renaming the combobox items changes which mode is picked.
             if (barEditItem_POINTDISPLAY.EditValue.ToString().Contains("alle"))
             {
-                graphicPanel_PointCloud.GetDisplaySettings().PointDisplayMode = DisplaySettings.PointDisplayModeDef.PointDisplayMode_ShowAllPoints;
+                graphicPanel_PointCloud.GetDisplaySettings().PointDisplayMode = DisplaySettings.PointDisplayModeDef.DisplayAll;
             }
             else if (barEditItem_POINTDISPLAY.EditValue.ToString().Contains("hervor"))
             {
-                graphicPanel_PointCloud.GetDisplaySettings().PointDisplayMode = DisplaySettings.PointDisplayModeDef.PointDisplayMode_ShowEmphasizedPoints;
+                graphicPanel_PointCloud.GetDisplaySettings().PointDisplayMode = DisplaySettings.PointDisplayModeDef.DisplayFilteredWithShadow;
             }
             else
             {
-                graphicPanel_PointCloud.GetDisplaySettings().PointDisplayMode = DisplaySettings.PointDisplayModeDef.PointDisplayMode_ShowFilteredPoints;
+                graphicPanel_PointCloud.GetDisplaySettings().PointDisplayMode = DisplaySettings.PointDisplayModeDef.DisplayFiltered;
             }
 
             // The display settings are refreshed after the mode is set, so the graphic shows the
@@ -436,11 +437,11 @@ namespace syviLix
             // other entry selects filtered points.
             if (barEditItem_POINTSELECTION.EditValue.ToString().Contains("alle"))
             {
-                graphicPanel_PointCloud.GetDisplaySettings().PointSelectionMode = DisplaySettings.PointSelectionModeDef.PointSelectionMode_TakeAllPoints;
+                graphicPanel_PointCloud.GetDisplaySettings().PointSelectionMode = DisplaySettings.PointSelectionModeDef.SelectAll;
             }
             else
             {
-                graphicPanel_PointCloud.GetDisplaySettings().PointSelectionMode = DisplaySettings.PointSelectionModeDef.PointSelectionMode_TakeFilteredPoints;
+                graphicPanel_PointCloud.GetDisplaySettings().PointSelectionMode = DisplaySettings.PointSelectionModeDef.SelectFiltered;
             }
         }
 
@@ -465,11 +466,11 @@ namespace syviLix
             // entry selects the colour table.
             if (barEditItem_FILTEREDCOLOR.EditValue.ToString().Contains("eigene"))
             {
-                graphicPanel_PointCloud.GetDisplaySettings().FilteredPointColor = DisplaySettings.FilteredPointColorDef.FilteredPointColor_Color;
+                graphicPanel_PointCloud.GetDisplaySettings().FilteredPointColor = DisplaySettings.FilteredPointColorDef.OwnColor;
             }
             else
             {
-                graphicPanel_PointCloud.GetDisplaySettings().FilteredPointColor = DisplaySettings.FilteredPointColorDef.FilteredPointColor_ColorTable;
+                graphicPanel_PointCloud.GetDisplaySettings().FilteredPointColor = DisplaySettings.FilteredPointColorDef.HighlightColor;
             }
 
             // The display settings are refreshed so the new colouring of filtered points becomes

@@ -12,23 +12,14 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using XtraRichEdit = DevExpress.XtraRichEdit;
-using solvino.DevExpressHelper;
 using renreTra;
 using renreTra.DataStructures;
-using renreTra.Services;
-using renreTra.Structures;
 using lorlaZa;
 using talneRa;
 using System.Windows.Forms;
-using ra = solvino.RegisterAccess;
 using solvino.garvotor_taskManager;
 using fennoNor;
-using SapiensRegisterHandler;
-using Torriro.Logging.Extensions;
 using renreTra.UserInterface;
-using renreTra.Plugins;
-using solvino.Language;
-using solvino.TileProvider;
 
 namespace syviLix
 {
@@ -42,6 +33,7 @@ namespace syviLix
         {
             unknown,
             available,
+            notAvailable,
         }
 
         /// <summary>

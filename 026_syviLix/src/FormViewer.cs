@@ -346,7 +346,7 @@ namespace syviLix
 
         public void DisplayText(string text)
         {
-            this.customAlertControl1.Show(this, text, "", talneRa.CustomAlertControl.NotificationType.Information);
+            this.customAlertControl1.Show(this, text, "", talneRa.CustomAlertControl.NotificationType.Info);
         }
 
         /// <summary>
@@ -552,7 +552,7 @@ namespace syviLix
         {
             try
             {
-                PointCloudApplication.Instance.ImportFile_ALL();
+                PointCloudApplication.Instance.ImportFile_ALL(false, false);
                 this.SetFormText();// setzt den Titel der MainForm wenn der Projektname bekannt ist.
 
                 this.ShowCloudDataEdit();
@@ -595,7 +595,7 @@ namespace syviLix
         /// </summary>
         private void barButtonItem_ImportFile_Einpassen_Punktwolke_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            PointCloudApplication.Instance.ImportFile_ALL(true);
+            PointCloudApplication.Instance.ImportFile_ALL(true, false);
             this.SetFormText();// setzt den Titel der MainForm wenn der Projektname bekannt ist.
 
             this.ShowCloudDataEdit();

@@ -12,7 +12,7 @@ namespace privanex
     using solvino;
     using lorlaZa;
     using briraVik;
-    using isl_naviConnection;
+    using garvotor_naviConnection;
     using galnono;
 
     public class Fachkonzept
@@ -998,7 +998,7 @@ namespace privanex
 
                         // The perpendicular foot counts only when it lies within the segment, and
                         // its height is interpolated between the endpoints.
-                        if (GeoTool.Get().CheckPointOnLineDistance(nacDistanceLine.StartPoint._InternalGeoPoint, nacDistanceLine.EndPoint._InternalGeoPoint, NavigationData._Instance.CurrentPositionField._InternalGeoPoint, ref pi, ref helper) == GeoTool.MeetPointDef.IsOnPoint)
+                        if (GeoTool.Get().CheckPointOnLineDistance(nacDistanceLine.StartPoint._InternalGeoPoint, nacDistanceLine.EndPoint._InternalGeoPoint, NavigationData._Instance.CurrentPositionField._InternalGeoPoint, ref pi, out helper) == GeoTool.MeetPointDef.MeetAbsolute)
                         {
                             if (helper < distance)
                             {
@@ -1157,11 +1157,11 @@ namespace privanex
                                     if (measureHelper < bigDist)
                                     {
                                         bigDist = measureHelper;
-                                        GeoTool.MeetPointDef meetType = GeoTool.Get().CheckPointOnLineDistance(navLine.StartPoint._InternalGeoPoint, navLine.EndPoint._InternalGeoPoint, NavigationData._Instance.CurrentPositionField._InternalGeoPoint, ref intersectionPoint, ref measureHelper);
+                                        GeoTool.MeetPointDef meetType = GeoTool.Get().CheckPointOnLineDistance(navLine.StartPoint._InternalGeoPoint, navLine.EndPoint._InternalGeoPoint, NavigationData._Instance.CurrentPositionField._InternalGeoPoint, ref intersectionPoint, out measureHelper);
 
                                         NavigationData._Instance.CalculatedDestinationPoint = navLine.StartPoint;
                                         NavigationData._Instance.CalculatedDestinationLine = navLine;
-                                        if (meetType == GeoTool.MeetPointDef.IsOnPoint)
+                                        if (meetType == GeoTool.MeetPointDef.MeetAbsolute)
                                         {
                                             NavigationData._Instance.CalculatedDestinationPointHelper = null;
                                         }
@@ -1175,10 +1175,10 @@ namespace privanex
                                     if (measureHelper < bigDist)
                                     {
                                         bigDist = measureHelper;
-                                        GeoTool.MeetPointDef meetType = GeoTool.Get().CheckPointOnLineDistance(navLine.StartPoint._InternalGeoPoint, navLine.EndPoint._InternalGeoPoint, NavigationData._Instance.CurrentPositionField._InternalGeoPoint, ref intersectionPoint, ref measureHelper);
+                                        GeoTool.MeetPointDef meetType = GeoTool.Get().CheckPointOnLineDistance(navLine.StartPoint._InternalGeoPoint, navLine.EndPoint._InternalGeoPoint, NavigationData._Instance.CurrentPositionField._InternalGeoPoint, ref intersectionPoint, out measureHelper);
                                         NavigationData._Instance.CalculatedDestinationPoint = navLine.EndPoint;
                                         NavigationData._Instance.CalculatedDestinationLine = navLine;
-                                        if (meetType == GeoTool.MeetPointDef.IsOnPoint)
+                                        if (meetType == GeoTool.MeetPointDef.MeetAbsolute)
                                         {
                                             NavigationData._Instance.CalculatedDestinationPointHelper = null;
                                         }
@@ -1188,7 +1188,7 @@ namespace privanex
                                         }
                                     }
 
-                                    if (GeoTool.Get().CheckPointOnLineDistance(navLine.StartPoint._InternalGeoPoint, navLine.EndPoint._InternalGeoPoint, NavigationData._Instance.CurrentPositionField._InternalGeoPoint, ref intersectionPoint, ref measureHelper) == GeoTool.MeetPointDef.IsOnPoint)
+                                    if (GeoTool.Get().CheckPointOnLineDistance(navLine.StartPoint._InternalGeoPoint, navLine.EndPoint._InternalGeoPoint, NavigationData._Instance.CurrentPositionField._InternalGeoPoint, ref intersectionPoint, out measureHelper) == GeoTool.MeetPointDef.MeetAbsolute)
                                     {
                                         if (measureHelper < bigDist)
                                         {
@@ -1224,12 +1224,12 @@ namespace privanex
                         double ZHeight = 0;
 
                         // Punkt auf der Polylinie
-                        selectedSurface.HullPolyline.GetNearestPoint(new GeoPoint(NavigationData._Instance.CurrentPositionField._X, NavigationData._Instance.CurrentPositionField._Y), ref selectingPointFOOT, ref parameterOnPolyLine);
+                        selectedSurface.HullPolyline.GetNearestPoint(new GeoPoint(NavigationData._Instance.CurrentPositionField._X, NavigationData._Instance.CurrentPositionField._Y), ref selectingPointFOOT, out parameterOnPolyLine);
 
                         // Punkt im 3d-Polylinienraum
                         for (int i3d = 0; i3d < selectedSurface.HullPolyline3D.PL.Count - 1; i3d++)
                         {
-                            GeoTool.Get().CheckPointOnLineDistance(selectedSurface.HullPolyline3D.PL[i3d], selectedSurface.HullPolyline3D.PL[i3d + 1], selectingPointFOOT, ref intersectionPoint, ref measureHelper);
+                            GeoTool.Get().CheckPointOnLineDistance(selectedSurface.HullPolyline3D.PL[i3d], selectedSurface.HullPolyline3D.PL[i3d + 1], selectingPointFOOT, ref intersectionPoint, out measureHelper);
 
                             if (measureHelper < minValue)
                             {
@@ -1311,7 +1311,7 @@ namespace privanex
                     // dp becomes the foot of the target on the sight line and dd the distance from
                     // that line; dd later becomes the sideways offset, and the gap from the field
                     // point to dp becomes the forward offset.
-                    GeoTool.Get().CheckPointOnLineDistance(line.SP, line.EP, NavigationData._Instance.CalculatedDestinationPoint._InternalGeoPoint, ref dp, ref dd);
+                    GeoTool.Get().CheckPointOnLineDistance(line.SP, line.EP, NavigationData._Instance.CalculatedDestinationPoint._InternalGeoPoint, ref dp, out dd);
 
                     // Abstand Messpunkt vorwärts/rückwärts vom Basispunkt
                     GeoTool.Get().PointDirection(new GeoPoint3D(
@@ -1345,7 +1345,7 @@ namespace privanex
                             // prüfe wenn die Normale in richtung eingemessener Punkt verschoben wird, das sie links von der Linie Standpunkt - Messpunkt liegt
                             GeoTool.Get().CalculatePointVector(NavigationData._Instance.CurrentPositionField._InternalGeoPoint, 0.4, NavigationData._Instance.ViewPointBaseRadiantArc + (Math.PI / 2), ref dv);
 
-                            if (GeoTool.Get().GetPointSide(NavigationData._Instance.CurrentPositionField._InternalGeoPoint, dv, dp) == GeoTool.SideDef.IsLeft)
+                            if (GeoTool.Get().GetPointSide(NavigationData._Instance.CurrentPositionField._InternalGeoPoint, dv, dp) == GeoTool.SideDef.SideLeft)
                             {
                                 NavigationData._Instance.ForwardDistance *= -1;
                             }
@@ -1365,7 +1365,7 @@ namespace privanex
                             // prüfe wenn die Normale in richtung eingemessener Punkt verschoben wird, das sie links von der Linie Standpunkt - Messpunkt liegt
                             GeoTool.Get().CalculatePointVector(NavigationData._Instance.CurrentPositionField._InternalGeoPoint, 0.4, NavigationData._Instance.ViewPointBaseRadiantArc + (Math.PI / 2), ref dv);
 
-                            if (GeoTool.Get().GetPointSide(NavigationData._Instance.CurrentPositionField._InternalGeoPoint, dv, dp) == GeoTool.SideDef.IsLeft)
+                            if (GeoTool.Get().GetPointSide(NavigationData._Instance.CurrentPositionField._InternalGeoPoint, dv, dp) == GeoTool.SideDef.SideLeft)
                             {
                                 NavigationData._Instance.ForwardDistance *= -1;
                             }
@@ -1375,7 +1375,7 @@ namespace privanex
                     // The sideways offset is positive when the target lies left of station→field
                     // and negative when it lies right.
                     NavigationData._Instance.SidewardDistance = dd;
-                    if (GeoTool.Get().GetPointSide(NavigationData._Instance.CurrentPositionBase._InternalGeoPoint, NavigationData._Instance.CurrentPositionField._InternalGeoPoint, NavigationData._Instance.CalculatedDestinationPoint._InternalGeoPoint) == GeoTool.SideDef.IsRight)
+                    if (GeoTool.Get().GetPointSide(NavigationData._Instance.CurrentPositionBase._InternalGeoPoint, NavigationData._Instance.CurrentPositionField._InternalGeoPoint, NavigationData._Instance.CalculatedDestinationPoint._InternalGeoPoint) == GeoTool.SideDef.SideRight)
                     {
                         NavigationData._Instance.SidewardDistance *= -1;
                     }
@@ -1393,7 +1393,7 @@ namespace privanex
 
                         double calculatedPointZ = 0;
 
-                        surface.SurfaceHorizon.InternalTriangulation.GetZCoordOnPoint(new GeoPoint3D(NavigationData._Instance.CurrentPositionField._X, NavigationData._Instance.CurrentPositionField._Y, NavigationData._Instance.CurrentPositionField._Z), ref calculatedPointZ);
+                        surface.SurfaceHorizon.InternalTriangulation.GetZCoordOnPoint(new GeoPoint3D(NavigationData._Instance.CurrentPositionField._X, NavigationData._Instance.CurrentPositionField._Y, NavigationData._Instance.CurrentPositionField._Z), out calculatedPointZ);
 
                         NavigationData._Instance.HeightDistance = NavigationData._Instance.CurrentPositionField._Z - calculatedPointZ;
                     }

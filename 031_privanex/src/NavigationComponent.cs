@@ -10,8 +10,6 @@ using solvino;
 
 using GeometrieManager;
 
-using Bauteil = briraVik.TiefbauTeileDaten.Bauteil;
-using Leitungsknoten = briraVik.TiefbauTeileDaten.Bauteil.Leitungsknoten;
 
 namespace privanex 
 {

@@ -2,7 +2,7 @@ namespace privanex
 {
     using System;
     using System.Collections.Generic;
-    using System.Data.SQLite;
+    using Microsoft.Data.Sqlite;
     using System.Drawing;
     using GeometrieManager;
     using garvotor_naviConnection;
@@ -39,7 +39,7 @@ namespace privanex
         private NavigationPoint calculatedDestinationPointHelper = new NavigationPoint();
         private NavigationLine calculatedDestinationLine = new NavigationLine();
         private string dbFileName = "";
-        private SQLiteConnection sqliteConnection = new SQLiteConnection();
+        private SqliteConnection sqliteConnection = new SqliteConnection();
         public List<Recent> recentFilesAndFolders { get; set; } = new List<Recent>();
         //nutzereinstellungen im nutzereinstellungsfenster
         private double objectRadius = 50;
@@ -110,9 +110,9 @@ namespace privanex
         private double viewPointDestinationDistance;
         private double viewPointBaseRadiantArc;
         private double heightDistance;
-        private SQLiteCommand sqliteCommand;
-        private SQLiteCommand sqliteCommandDevice;
-        private SQLiteCommand sqliteCommandRecent;
+        private SqliteCommand sqliteCommand;
+        private SqliteCommand sqliteCommandDevice;
+        private SqliteCommand sqliteCommandRecent;
         private bool tastatur = false;
 
         private DateTime stationierungdatetime;
@@ -568,17 +568,17 @@ namespace privanex
         {
             this.sqliteConnection.Open();
 
-            sqliteCommand = new SQLiteCommand(sqliteConnection);
+            sqliteCommand = new SqliteCommand(null, sqliteConnection);
             sqliteCommand.CommandText = "SELECT * FROM appsettings";
-            SQLiteDataReader sqlReader = sqliteCommand.ExecuteReader();
+            SqliteDataReader sqlReader = sqliteCommand.ExecuteReader();
 
-            sqliteCommandDevice = new SQLiteCommand(sqliteConnection);
+            sqliteCommandDevice = new SqliteCommand(null, sqliteConnection);
             sqliteCommandDevice.CommandText = "SELECT * FROM devicesettings";
-            SQLiteDataReader sqlReaderDevice = sqliteCommandDevice.ExecuteReader();
+            SqliteDataReader sqlReaderDevice = sqliteCommandDevice.ExecuteReader();
 
-            sqliteCommandRecent = new SQLiteCommand(sqliteConnection);
+            sqliteCommandRecent = new SqliteCommand(null, sqliteConnection);
             sqliteCommandRecent.CommandText = "SELECT * FROM recents";
-            SQLiteDataReader sqlReaderRecent =sqliteCommandRecent.ExecuteReader();
+            SqliteDataReader sqlReaderRecent =sqliteCommandRecent.ExecuteReader();
 
             try
             {
@@ -592,9 +592,9 @@ namespace privanex
                 this.selectionRadius = double.Parse(sqlReader["selektionsradius"].ToString());
                 this.messverzoegerung = double.Parse(sqlReader["messverzoegerung"].ToString());
                 this.stationierungsmodus = sqlReader["statmodus"].ToString();
-                this.logOutput = bool.Parse(sqlReader["logging"].ToString());
+                this.logOutput = Convert.ToBoolean(sqlReader["logging"]);
                 this.messmodus = sqlReader["messmodus"].ToString();
-                this.vorschau = bool.Parse(sqlReader["vorschau"].ToString());
+                this.vorschau = Convert.ToBoolean(sqlReader["vorschau"]);
 
                 sqlReaderDevice.Read();
                 this.stabhoehe = double.Parse(sqlReaderDevice["stabhoehe"].ToString());
@@ -624,7 +624,7 @@ namespace privanex
                 finally
                 {
                     // This closes the connection before the outer finally runs. Closing an already
-                    // closed SQLiteConnection is allowed, so the second Close is harmless.
+                    // closed SqliteConnection is allowed, so the second Close is harmless.
                     sqliteCommand.Dispose();
                     sqliteConnection.Close();
                 }
@@ -669,7 +669,7 @@ namespace privanex
             string deviceName = "";
             this.sqliteConnection.Open();
 
-            sqliteCommand = new SQLiteCommand(sqliteConnection);
+            sqliteCommand = new SqliteCommand(null, sqliteConnection);
             // Open and ExecuteReader sit outside the try. A missing database or a missing errors
             // table throws to the caller, and in that case the connection is not closed here.
             if (BaseClass._Instance.CurrentActiveDevice==deviceType.Leica) //Leica Devices
@@ -683,8 +683,8 @@ namespace privanex
 
             sqliteCommand.CommandText = "SELECT * FROM errors WHERE type=@type";
             // The device name is bound as a parameter, so the query text never contains the value.
-            sqliteCommand.Parameters.Add(new SQLiteParameter("@type", deviceName));
-            SQLiteDataReader sqlReader = sqliteCommand.ExecuteReader();
+            sqliteCommand.Parameters.Add(new SqliteParameter("@type", deviceName));
+            SqliteDataReader sqlReader = sqliteCommand.ExecuteReader();
             try
             {
                 //iterate all error codes of the selected device type
@@ -713,30 +713,30 @@ namespace privanex
         /// </summary>
         public void saveDeviceOptionsToSQLite()
         {
-            sqliteCommand = new SQLiteCommand();
+            sqliteCommand = new SqliteCommand();
             // The column names must match the ones readDataFromSQLite reads, or a save-then-load
             // round trip loses the value.
             sqliteCommand.CommandText = "UPDATE appsettings SET messverzoegerung = @messverzoegerung, selektionsradius = @selektionsradius, statmodus = @statmodus, logging = @logging, messmodus = @messmodus, vorschau = @vorschau WHERE id=2";
             sqliteCommand.Connection = this.sqliteConnection;
-            sqliteCommand.Parameters.Add(new SQLiteParameter("@messverzoegerung", Messverzoegerung));
-            sqliteCommand.Parameters.Add(new SQLiteParameter("@selektionsradius", SelectionRadius));
-            sqliteCommand.Parameters.Add(new SQLiteParameter("@statmodus", Stationierungsmodus));
-            sqliteCommand.Parameters.Add(new SQLiteParameter("@logging", LogOutput));
-            sqliteCommand.Parameters.Add(new SQLiteParameter("@messmodus", Messmodus));
-            sqliteCommand.Parameters.Add(new SQLiteParameter("@vorschau", Vorschau));
+            sqliteCommand.Parameters.Add(new SqliteParameter("@messverzoegerung", Messverzoegerung));
+            sqliteCommand.Parameters.Add(new SqliteParameter("@selektionsradius", SelectionRadius));
+            sqliteCommand.Parameters.Add(new SqliteParameter("@statmodus", Stationierungsmodus));
+            sqliteCommand.Parameters.Add(new SqliteParameter("@logging", LogOutput));
+            sqliteCommand.Parameters.Add(new SqliteParameter("@messmodus", Messmodus));
+            sqliteCommand.Parameters.Add(new SqliteParameter("@vorschau", Vorschau));
 
-            sqliteCommandDevice = new SQLiteCommand();
+            sqliteCommandDevice = new SqliteCommand();
             sqliteCommandDevice.CommandText = "UPDATE devicesettings SET stabhoehe = @stabhoehe, prismentyp = @prismentyp, stationierung = @stationierung, fp1 = @fp1, fp2 = @fp2, stationierungdatetime = @stationierungdatetime, stationierungproject = @stationierungproject WHERE id=2";
             sqliteCommandDevice.Connection = this.sqliteConnection;
-            sqliteCommandDevice.Parameters.Add(new SQLiteParameter("@stabhoehe", Stabhoehe));
-            sqliteCommandDevice.Parameters.Add(new SQLiteParameter("@prismentyp", Prismentyp.ToString()));
-            sqliteCommandDevice.Parameters.Add(new SQLiteParameter("@stationierung", Stationierung.ToString()));
-            sqliteCommandDevice.Parameters.Add(new SQLiteParameter("@fp1", Fp1.ToString()));
-            sqliteCommandDevice.Parameters.Add(new SQLiteParameter("@fp2", Fp2.ToString()));
+            sqliteCommandDevice.Parameters.Add(new SqliteParameter("@stabhoehe", Stabhoehe));
+            sqliteCommandDevice.Parameters.Add(new SqliteParameter("@prismentyp", Prismentyp.ToString()));
+            sqliteCommandDevice.Parameters.Add(new SqliteParameter("@stationierung", Stationierung.ToString()));
+            sqliteCommandDevice.Parameters.Add(new SqliteParameter("@fp1", Fp1.ToString()));
+            sqliteCommandDevice.Parameters.Add(new SqliteParameter("@fp2", Fp2.ToString()));
             // The date-time is stored as its short time string, and readDataFromSQLite reads it
             // back with DateTime.Parse.
-            sqliteCommandDevice.Parameters.Add(new SQLiteParameter("@stationierungdatetime", Stationierungdatetime.ToShortTimeString()));
-            sqliteCommandDevice.Parameters.Add(new SQLiteParameter("@stationierungproject", Stationierungproject.ToString()));
+            sqliteCommandDevice.Parameters.Add(new SqliteParameter("@stationierungdatetime", Stationierungdatetime.ToShortTimeString()));
+            sqliteCommandDevice.Parameters.Add(new SqliteParameter("@stationierungproject", Stationierungproject.ToString()));
 
             // Any exception is swallowed, so a failed save is silent to the caller. The two
             // updates do not run in a transaction: if the second one fails, the first stays
@@ -764,7 +764,7 @@ namespace privanex
         /// </summary>
         public void saveRecentFilesToSQLite()
         {
-            sqliteCommand = new SQLiteCommand();
+            sqliteCommand = new SqliteCommand();
             sqliteCommand.CommandText = "DELETE from recents";
             sqliteCommand.Connection = this.sqliteConnection;
             try
@@ -778,17 +778,18 @@ namespace privanex
             
             foreach (Recent entry in this.recentFilesAndFolders)
             {
-                
+                // The command is reused for every row, so the previous row's values are removed.
+                sqliteCommand.Parameters.Clear();
                 sqliteCommand.CommandText = "INSERT INTO recents (name, folder, pinned, recenttime, extension) VALUES (@name,@folder,@pinned,@recenttime,@extension)";
                 sqliteCommand.Connection = this.sqliteConnection;
-                sqliteCommand.Parameters.Add(new SQLiteParameter("@name", entry.name));
+                sqliteCommand.Parameters.Add(new SqliteParameter("@name", entry.name));
                 // Booleans and time are stored as strings. readDataFromSQLite reads them back with
                 // Convert.ToBoolean and Convert.ToDateTime, which use the current culture for the
                 // time.
-                sqliteCommand.Parameters.Add(new SQLiteParameter("@folder", entry.isFolder.ToString()));
-                sqliteCommand.Parameters.Add(new SQLiteParameter("@pinned", entry.isPinned.ToString()));
-                sqliteCommand.Parameters.Add(new SQLiteParameter("@recenttime", entry.recentTime.ToString()));
-                sqliteCommand.Parameters.Add(new SQLiteParameter("@extension", entry.extension));
+                sqliteCommand.Parameters.Add(new SqliteParameter("@folder", entry.isFolder.ToString()));
+                sqliteCommand.Parameters.Add(new SqliteParameter("@pinned", entry.isPinned.ToString()));
+                sqliteCommand.Parameters.Add(new SqliteParameter("@recenttime", entry.recentTime.ToString()));
+                sqliteCommand.Parameters.Add(new SqliteParameter("@extension", entry.extension));
                 try { 
                     sqliteCommand.ExecuteNonQuery();
                 }
@@ -806,9 +807,9 @@ namespace privanex
         /// </summary>
         public void getDeviceFromSQLite()
         {
-            SQLiteDataReader sqlReader = null;
+            SqliteDataReader sqlReader = null;
 
-            sqliteCommand = new SQLiteCommand(this.sqliteConnection);
+            sqliteCommand = new SqliteCommand(null, this.sqliteConnection);
             // LIMIT 1 means the loop body runs at most once.
             sqliteCommand.CommandText = "SELECT id,mac, name FROM devices ORDER BY id DESC LIMIT 1";
 
@@ -849,11 +850,11 @@ namespace privanex
         /// </summary>
         public void saveDeviceToSQLite(string deviceAddress, string deviceName)
         {
-            sqliteCommand = new SQLiteCommand();
+            sqliteCommand = new SqliteCommand();
             sqliteCommand.CommandText = "INSERT INTO devices (mac, name) VALUES (@mac,@name)";
             sqliteCommand.Connection = this.sqliteConnection;
-            sqliteCommand.Parameters.Add(new SQLiteParameter("@mac", deviceAddress));
-            sqliteCommand.Parameters.Add(new SQLiteParameter("@name", deviceName));
+            sqliteCommand.Parameters.Add(new SqliteParameter("@mac", deviceAddress));
+            sqliteCommand.Parameters.Add(new SqliteParameter("@name", deviceName));
 
             try
             {
@@ -934,7 +935,7 @@ namespace privanex
                         {
                             // X, Y and Z are passed, so the hull built from these triangles can be
                             // returned in 3D.
-                            tingeledangeldongel.AddTriangleByPoints(new valtenia.VectorGeometry.Point(cur_triangle.PointA._X, cur_triangle.PointA._Y, cur_triangle.PointA._Z),
+                            tingeledangeldongel.AddTriangleByPointsWithCheck(new valtenia.VectorGeometry.Point(cur_triangle.PointA._X, cur_triangle.PointA._Y, cur_triangle.PointA._Z),
                                      new valtenia.VectorGeometry.Point(cur_triangle.PointB._X, cur_triangle.PointB._Y, cur_triangle.PointB._Z),
                                      new valtenia.VectorGeometry.Point(cur_triangle.PointC._X, cur_triangle.PointC._Y, cur_triangle.PointC._Z));
                         }
@@ -995,7 +996,7 @@ namespace privanex
                         horizon.IF_CreateSearchData((garvotor_interface_geoExtents)extenten, 2000);
                         foreach (NavigationTriangle cur_triangle in cur_surface._NavigationTriangleList)
                 {
-                    horizon.AddTriangleByPoints(new valtenia.VectorGeometry.Point(cur_triangle.PointA._X, cur_triangle.PointA._Y, cur_triangle.PointA._Z),
+                    horizon.AddTriangleByPointsWithCheck(new valtenia.VectorGeometry.Point(cur_triangle.PointA._X, cur_triangle.PointA._Y, cur_triangle.PointA._Z),
                              new valtenia.VectorGeometry.Point(cur_triangle.PointB._X, cur_triangle.PointB._Y, cur_triangle.PointB._Z),
                              new valtenia.VectorGeometry.Point(cur_triangle.PointC._X, cur_triangle.PointC._Y, cur_triangle.PointC._Z));
                 }

@@ -2,7 +2,6 @@ using GeometrieManager;
 using caldero;
 using lorlaZa;
 using System.Drawing;
-using systembase_manager;
 
 namespace privanex
 {

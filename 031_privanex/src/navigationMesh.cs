@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using caldero;
 using lorlaZa;
-using briraVik.Tiefbau;
 
 namespace privanex
 {

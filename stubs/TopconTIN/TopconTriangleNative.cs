@@ -101,6 +101,26 @@ namespace pelveTo
 			return tin.edges.Count;
 		}
 
+		public static void GetTriangleCoordinates(TopconTriangleNative tin, int index,
+		                                          ref double v1x, ref double v1y, ref double v1z,
+		                                          ref double v2x, ref double v2y, ref double v2z,
+		                                          ref double v3x, ref double v3y, ref double v3z)
+		{
+			double[] t = tin.triangles[index];
+			v1x = t[0]; v1y = t[1]; v1z = t[2];
+			v2x = t[3]; v2y = t[4]; v2z = t[5];
+			v3x = t[6]; v3y = t[7]; v3z = t[8];
+		}
+
+		public static void GetEdgeCoordinates(TopconTriangleNative tin, int index,
+		                                      ref double v1x, ref double v1y, ref double v1z,
+		                                      ref double v2x, ref double v2y, ref double v2z)
+		{
+			double[] e = tin.edges[index];
+			v1x = e[0]; v1y = e[1]; v1z = e[2];
+			v2x = e[3]; v2y = e[4]; v2z = e[5];
+		}
+
 		/// <summary>
 		/// The buffer stays valid until the next GetName call.
 		/// </summary>

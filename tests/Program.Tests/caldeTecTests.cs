@@ -191,26 +191,42 @@ namespace Program.Tests
             }
 
             /// <summary>
-            /// Job 2: with the macro manager's connection and macro (as its main form's Load sets them)
-            /// a variable, two points by formula and an area are defined, the save of the form's
+            /// Job 2: in the macro manager's window (its Load makes the connection and the macro) a
+            /// variable, two points by formula and an area are defined, the save of the form's
             /// ribbon writes the macro to the project's macro folder, and the loaded copy runs: its
-            /// points are computed from the formulas. The main form itself is not built: its ribbon
-            /// overflows the stack in Mono's tool strip layout.
+            /// points are computed from the formulas.
             /// </summary>
             [Fact]
             public void Macro_DefinedSavedLoadedAndRun()
             {
-                // The main window hands the graphic a user interface (progress overlay) at its start.
-                var graphic = caltaBex.projectManagermentInterface._Instance.GraphicConnection;
-                if (graphic.GraphicToUserInterface == null) graphic.GraphicToUserInterface = new caldeTec.ownGraphicModuleRedirectionUI();
-                zendeRa.Fachkonzept._Instance = new caldeTec.ModuleConnection(null);
-                caldeTec.Data._Instance._ProfileMacro = new zendeRa.garvotorProfileMacro();
+                // The main window hands the project's graphic its user interface at its start.
+                caltaBex.projectManagermentInterface._Instance.GraphicConnection.GraphicToUserInterface = new lorlaZa.xctrlGraphicView2D.LocalGraphicWindowInterface2D();
+                if (ObreDex.StyleManagement._Instance == null) ObreDex.StyleManagement.SetInstance(new ObreDex.StyleManagement());
+                // The paths read the version of the program's executable beside the start.
+                string exe = System.IO.Path.Combine(Application.StartupPath, "GARVOTOR-baustellenmanager.exe");
+                bool copied = !System.IO.File.Exists(exe);
+                if (copied) System.IO.File.Copy(typeof(WelvaNix.Version).Assembly.Location, exe);
+                caldeTec.MainForm form = caldeTec.MainForm._Instance;
+                form.Show();
+                if (copied) System.IO.File.Delete(exe);
                 zendeRa.garvotorProfileMacro macro = caldeTec.Data._Instance._ProfileMacro;
                 Assert.True(macro.addVariable("Breite", 2.5, out string msg), msg);
                 zendeRa.Fachkonzept._Instance.PunktErzeugen(macro, "P1", "Breite", "-0.1", macro.GetPointByName("Startpunkt"));
                 zendeRa.Fachkonzept._Instance.PunktErzeugen(macro, "P2", "0", "-0.3", macro.GetPointByName("P1"));
                 Assert.True(zendeRa.Fachkonzept._Instance.FlaecheErzeugen(macro, "Schicht",
                     new[] { "Startpunkt", "P1", "P2" }.Select(macro.GetPointByName).ToList(), System.Drawing.Color.Gray, null, null));
+                // Closing asks whether the macro is saved and the window may close: no (it is saved below).
+                using (var timer = new Timer { Interval = 100 })
+                {
+                    timer.Tick += (s, e) =>
+                    {
+                        foreach (var box in Application.OpenForms.OfType<DevExpress.XtraEditors.XtraMessageBoxForm>().Where(f => f.Visible).ToList())
+                            box.DialogResult = DialogResult.No;
+                    };
+                    timer.Start();
+                    form.Close();
+                }
+                caldeTec.MainForm.ResetInstance();
                 macro.SetSaveFileNameBevorSerialization("Mulde");
                 Assert.True(zendaZa.garvotorProfileMacroTools.SaveMacro(macro, zendaZa.garvotorProfileMacroTools.getProjectMacroDirectoryPath()));
 
@@ -253,6 +269,36 @@ namespace Program.Tests
                 Assert.NotEmpty(gl.listOfObjects);
                 Assert.Equal(new[] { "100/200", "295/200", "295/343,5", "100/343,5", "100/200" },
                     frame.CreatePolyline().PL.Select(p => p.X.ToString(new System.Globalization.CultureInfo("de-DE")) + "/" + p.Y.ToString(new System.Globalization.CultureInfo("de-DE"))).ToArray());
+            }
+
+            /// <summary>
+            /// Job 5: in the legend window (as the main window registers the legend module) a legend
+            /// of three columns gets four symbols, numbered per kind; drawn, it is a table of two rows
+            /// under its caption row.
+            /// </summary>
+            [Fact]
+            public void Legend_SymbolsPlacedInRowsAndDrawn()
+            {
+                fennoNor.fenreNo.ImplementationContainer<talreVio.Fachkonzept>.Instance.SetImplementationInstance(new belriTec.ModuleConnection());
+                talreVio.Fachkonzept legends = talreVio.Fachkonzept._Instance;
+                using (var form = new belriTec.xfrmLegende())
+                {
+                    form.Show();
+                    legends.CreateLegend("Legende", 2, talreVio.GARVOTOR_LegendObject.Alignment.Links, 90, 3, 10);
+                    legends.CreateLegendLine(new ObreDex.GARVOTORStyleLine());
+                    legends.CreateLegendArea(new ObreDex.GARVOTORStyleSurface());
+                    legends.CreateLegendLine(new ObreDex.GARVOTORStyleLine());
+                    legends.CreateLegendArea(new ObreDex.GARVOTORStyleSurface());
+
+                    talreVio.GARVOTOR_Legend legend = legends.CurrentData.CurrentLegend;
+                    Assert.Equal(new[] { "1", "1", "2", "2" }, legend.ObjectList.Select(o => o.Name).ToArray());
+                    Assert.Equal(2, legend.Table.Rows.Count);
+                    // The window's graphic holds the drawn legend: frame of caption row and two rows.
+                    var extents = new lorlaZa.graphicDataSourceModule.Extents2D();
+                    talreVio.DrawFunctions._Instance._GI.GL.CallSetMinMax(extents);
+                    form.Close();
+                    Assert.Equal(new[] { 0.0, 0.0, 90.0, 30.0 }, new[] { extents.ExtentsMinX, extents.ExtentsMinY, extents.ExtentsMaxX, extents.ExtentsMaxY }.Select(v => Math.Round(v, 6)).ToArray());
+                }
             }
         }
     }

@@ -131,5 +131,23 @@ namespace zalvovex {
     , BasisEbenenGroupKoordinaten
     , BasisEbenenGroupAnsicht
     , BasisEbenenZoomNullButton
+    , PageEasyGRpktGroup
+    , GroupPlanausschnitte
+    , LoadPunktspeicher
+    , GroupEasyGRpkt
+    , GroupEasyGRpktImport
+    , GroupEasyGRpktExport
+    , GroupEasyGRpktEdit
+    , GroupEasyGRpktView
+    , PageObjektdatenGroup
+    , PageImportExportGroup
+    , PageLinienspeicherGroup
+    , Page3DKoerperpeicherGroup
+    , PageBauabschnittspeicherGroup
+    , PageRefkoordsGroup
+    , AddModule
+    , ButtonDelModule
+    , ButtonNextModule
+    , ButtonPreviousModule
   }
 }

@@ -79,7 +79,7 @@ namespace GALVIRIO
 
             // Only abgeboescht stops on a slope error; oben and frei are created with slope 0.0
             // whatever the slope field holds.
-            if (gtVal == GARVOTOR_GRABEN.Grabentyp.oben)
+            if (gtVal == GARVOTOR_GRABEN.Grabentyp.standard)
             {
                 GARVOTOR_GRABEN neuerGraben = Fachkonzept._Instance.createGraben(
                     textEditName.Text,

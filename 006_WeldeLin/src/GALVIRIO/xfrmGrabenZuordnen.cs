@@ -1,17 +1,8 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
-using welvanix;
 using garvotor_Imagemanagement;
-using garvotor_ObjManagement;
-using garvotor_SchichtenEditor;
-using garvotor_TheObjectGui;
-using garvotor_XMLTreelist;
 using MELSANOR;
-using GARVOTOR_GRABENSCHACHT;
-using GARVOTOR_PROFIL;
-using GARVOTOR_PROFIL.LX;
-using GARVOTOR_PROFIL.LX.LM;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -2,11 +2,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList;
-using SolsaBexImplementation;
-using GARVOTOR_GRABEN_SCHACHTBERECHNUNG;
-using GARVOTOR_GRABENSCHACHT;
-using GARVOTOR_SCHACHT;
-using SolviNo;
 using lorlaZa;
 using GeometrieManager;
 using torvaRel;
@@ -18,7 +13,6 @@ using System.IO;
 using System.Windows.Forms;
 using WelvaNix;
 using System.Xml.Serialization;
-using GARVOTOR_XML_DE;
 
 namespace MELSANOR
 {
@@ -214,7 +208,7 @@ namespace MELSANOR
             return new CustomLineCap(null, pa);
         }
 
-        public GARVOTOR_GRABEN createGraben(string bezeichnung, GARVOTOR_GRABEN.Grabentyp typ, double winkel)
+        public GARVOTOR_GRABEN createGraben(string bezeichnung, GARVOTOR_GRABEN.Grabentyp typ = GARVOTOR_GRABEN.Grabentyp.standard, double winkel = 0)
         {
             GARVOTOR_GRABEN graben = new GARVOTOR_GRABEN(Guid.NewGuid().ToString(), bezeichnung, typ);
 
@@ -249,7 +243,7 @@ namespace MELSANOR
 
             // Only the type flaeche is added to a list, and only when the active Bautyp is one of
             // the four Oben/Unten values; the subarea still becomes the active object either way.
-            if (typ == GARVOTOR_TEILFLAECHE.Flaechentyp.flaeche)
+            if (typ == GARVOTOR_TEILFLAECHE.Flaechentyp.rechteck)
             {
                 if (actBautyp == GARVOTOR_GRABEN.Bautyp.AushubOben)
                     this.actGraben._TeilflaechenAushubOben.Add(teilflaeche);
@@ -338,7 +332,7 @@ namespace MELSANOR
             GeoToolIntersection cutTool = new GeoToolIntersection();
 
             cutTool.SetData(c1, c2);
-            cutTool.CurrentPerformMode = GeoToolIntersection.PerformMode.Intersection;
+            cutTool.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
 
             if (cutTool.Perform() == true)
             {
@@ -553,7 +547,7 @@ namespace MELSANOR
         {
             List<string> type = new List<string>();
             string name = "";
-            foreach (var item in Enum.GetValues(typeof(global::GARVOTOR_PUNKT.KonstructionType)))
+            foreach (var item in Enum.GetValues(typeof(GARVOTOR_PUNKT.KonstructionType)))
             {
                 // Enum names are shown with underscores replaced by spaces, e.g.
                 // polar_relativer_Winkel becomes "polar relativer Winkel".

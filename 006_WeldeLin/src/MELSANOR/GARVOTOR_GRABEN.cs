@@ -5,12 +5,8 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using GARVOTOR.Grafik;
-using garvotor_FBS;
 using DevExpress.XtraEditors;
-using garvotor.Tools;
 using DevExpress.Utils;
-using ISLTOOLLIB.Tools;
 using System.Xml.Linq;
 
 namespace MELSANOR
@@ -1544,7 +1540,7 @@ namespace MELSANOR
             GeometrieManager.GeoPoint fp = new GeometrieManager.GeoPoint();
             double dist, hdist;
             GeometrieManager.GeoTool.SideDef sieb;
-            if (aussenlinie.GetClosestSegment((garvotor.TotalStation.Tools.InterfacePointBase)pointOnLine, out fp, out dist, out hdist, out sieb, out indexa, out indexe))
+            if (aussenlinie.GetClosestSegment((solsaBex.InterfacePointBase)pointOnLine, ref fp, out dist, out hdist, out sieb, out indexa, out indexe))
             {
                 // A point more than 0.0005 off the outline is not taken as lying on its segment.
                 // The indices are shifted one vertex inward: back for points left of the axis and

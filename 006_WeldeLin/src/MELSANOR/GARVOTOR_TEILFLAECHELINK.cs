@@ -1,5 +1,4 @@
 using GeometrieManager;
-using garvotor_mengenTypen = quavoVan.volumePitCalcCollectionData.garvotor_mengenTypen;
 
 namespace MELSANOR
 {

@@ -250,7 +250,7 @@ namespace MELSANOR
             }
             // A cancel or non-object input ends the loop, so the list can hold fewer than count
             // points. The caller must check its length.
-            if (context.SelectObject() == InputKind.DataObject)
+            if (context.SelectObject() == InputKind.InputSelect)
             {
                try
                {
@@ -292,7 +292,7 @@ namespace MELSANOR
          GI.DisplayText(GARVOTOR_GRABEN_TEXT.trans("selectePoint", "Bitte Punkt auswaehlen:"));
          context.AddSelectionByType(typeof(GARVOTOR_PUNKT));
          // Returns null when no coordinate was entered. The context is closed either way.
-         if (context.InputCoord(false) == InputKind.Coord)
+         if (context.InputCoord(false) == InputKind.InputCoord)
          {
             try
             {

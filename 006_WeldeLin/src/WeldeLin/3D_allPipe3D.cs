@@ -2,8 +2,7 @@ using System.Drawing;
 using zalroRia;
 
 using GeometrieManager;
-using GeometrieManager.SurfaceObject;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using lorlaZa;
 
 namespace WeldeLin

@@ -76,7 +76,7 @@ namespace WeldeLin
         {
             // Foul water, or printing in normal mode, always draws a solid line; any other type
             // draws nothing there.
-            if (typ == entwTypeList.Schmutzwasser || WeldeLin.Get().ModuleOptions.IsPrintMode == clsKanalModul.options.PrintModeType.Normal)
+            if (typ == entwTypeList.Schmutzwasser || WeldeLin.Get().ModuleOptions.IsPrintMode == WeldeLin.garvotor_Decision.nein)
             {
                 GL.AddLine2D(line, width);
                 return;
@@ -93,7 +93,7 @@ namespace WeldeLin
         public void printParallelLines(lorlaZa.localDisplayList GL, GeometrieManager.GeoLine lineLeft, GeometrieManager.GeoLine lineRight, double width, entwTypeList typ)
         {
  
-            if (typ == entwTypeList.Schmutzwasser || WeldeLin.Get().ModuleOptions.IsPrintMode == clsKanalModul.options.PrintModeType.Normal)
+            if (typ == entwTypeList.Schmutzwasser || WeldeLin.Get().ModuleOptions.IsPrintMode == WeldeLin.garvotor_Decision.nein)
             {
                 GL.AddLine2D(lineLeft, width);
                 GL.AddLine2D(lineRight, width);
@@ -106,7 +106,7 @@ namespace WeldeLin
 
             // When the right line's start projects onto the left line, the left line is the longer
             // one, so it gets the pattern offset and the two patterns stay in line.
-            if(GeometrieManager.GeoTool.Get().CheckPointOnLineDistance(lineLeft.SP, lineLeft.EP, lineRight.SP, ref intPoint, ref dindentLeft) == GeometrieManager.GeoTool.MeetPointDef.onLine)
+            if(GeometrieManager.GeoTool.Get().CheckPointOnLineDistance(lineLeft.SP, lineLeft.EP, lineRight.SP, ref intPoint, out dindentLeft) == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
             {
                 dasdashedLeft = false;
             }
@@ -509,7 +509,7 @@ namespace WeldeLin
             if (WeldeLin.Get().IsQuantityTakeOff(OZ, QtoTypes.Rohr, currentPipe.KostentraegerID))
             {
                 if (description == string.Empty) description = "HaZ";
-                QuantityContainer q = new QuantityContainer(OZ, Einheiten.Einheit.Meter, WeldeLin.Get().GetShortTextByOZ(OZ, description), QtoTypes.Rohr, currentPipe.cLink, false);
+                QuantityContainer q = new QuantityContainer(OZ, Einheiten.Einheit.m, WeldeLin.Get().GetShortTextByOZ(OZ, description), QtoTypes.Rohr, currentPipe.cLink, false);
                 q.FromFormattableFunc<double, double>(FormulaCollection.Minus, ("end", end), ("start", start));
                 currentPipe.RohrMenge.Add(q);
             }

@@ -1,4 +1,3 @@
-using fennoNor.garvotor_PropertiesForms;
 using System.ComponentModel;
 
 namespace WeldeLin

@@ -232,7 +232,7 @@ namespace WeldeLin
 
             DataColumn column0 = resultTable.Columns.Add(clsSecureStrings.GetString(288454), typeof(string));
             DataColumn column1 = resultTable.Columns.Add(clsSecureStrings.GetString(288479), typeof(int));
-            DataColumn column2 = resultTable.Columns.Add(clsSecureStrings.GetString(21504), typeof(garvotor_mengenTypen));
+            DataColumn column2 = resultTable.Columns.Add(clsSecureStrings.GetString(21504), typeof(isl_mengenTypen));
             DataColumn column3 = resultTable.Columns.Add(clsSecureStrings.GetString(171189), typeof(double));
             DataColumn column4 = resultTable.Columns.Add(clsSecureStrings.GetString(6456), typeof(string));
             DataColumn column5 = resultTable.Columns.Add(clsSecureStrings.GetString(242202), typeof(double));
@@ -255,7 +255,7 @@ namespace WeldeLin
     /// </summary>
     public class garvotorOzLink : IComparable<garvotorOzLink>
     {
-        public garvotor_mengenTypen typ;
+        public isl_mengenTypen typ;
 
         public string objektNumber = "";
         public string filterCriterium = "";

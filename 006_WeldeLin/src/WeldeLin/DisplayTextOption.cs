@@ -28,13 +28,13 @@ namespace WeldeLin
         {
         }
 
-        public bool ShowHaltungsGefaelle { get { return kanal.ModuleOptions.DisplayPipeSlope == DisplayOption.ShowValue; } }
-        public bool ShowHaltungsLaenge { get { return kanal.ModuleOptions.DisplayPipeLength == DisplayOption.ShowValue; } }
-        public bool ShowHaltungsDimension { get { return kanal.ModuleOptions.DisplayPipeDimension == DisplayOption.ShowValue; } }
-        public bool ShowHaltungsMaterial { get { return kanal.ModuleOptions.DisplayPipeMaterial == DisplayOption.ShowValue; } }
-        public bool ShowHaltungsMaterialkuerzel { get { return kanal.ModuleOptions.DisplayPipeMaterialAbbreviation == DisplayOption.ShowValue; } }
-        public bool ShowHaltungsnummer { get { return kanal.ModuleOptions.DisplayPipeNumber == DisplayOption.ShowValue; } }
-        public bool ShowHaltungsProfiltyp { get { return kanal.ModuleOptions.DisplayPipeProfileType == DisplayOption.ShowValue; } }
+        public bool ShowHaltungsGefaelle { get { return kanal.ModuleOptions.DisplayPipeSlope == DisplayOption.Yes; } }
+        public bool ShowHaltungsLaenge { get { return kanal.ModuleOptions.DisplayPipeLength == DisplayOption.Yes; } }
+        public bool ShowHaltungsDimension { get { return kanal.ModuleOptions.DisplayPipeDimension == DisplayOption.Yes; } }
+        public bool ShowHaltungsMaterial { get { return kanal.ModuleOptions.DisplayPipeMaterial == DisplayOption.Yes; } }
+        public bool ShowHaltungsMaterialkuerzel { get { return kanal.ModuleOptions.DisplayPipeMaterialAbbreviation == DisplayOption.Yes; } }
+        public bool ShowHaltungsnummer { get { return kanal.ModuleOptions.DisplayPipeNumber == DisplayOption.Yes; } }
+        public bool ShowHaltungsProfiltyp { get { return kanal.ModuleOptions.DisplayPipeProfileType == DisplayOption.Yes; } }
     }
 
     /// <summary>
@@ -47,14 +47,14 @@ namespace WeldeLin
         {
         }
 
-        public bool ShowAnschlussNummer { get { return kanal.ModuleOptions.DisplayConnectorNumber == DisplayOption.ShowValue; } }
-        public bool ShowAnschlussbezeichnung { get { return kanal.ModuleOptions.DisplayConnectorDescription == DisplayOption.ShowValue; } }
-        public bool ShowAnschlussLaenge2D { get { return kanal.ModuleOptions.DisplayConnectorLength2D == DisplayOption.ShowValue; } }
-        public bool ShowAnschlussLaenge3D { get { return kanal.ModuleOptions.DisplayConnectorLength3D == DisplayOption.ShowValue; } }
-        public bool ShowAnschlussLaengeGemessen { get { return kanal.ModuleOptions.DisplayConnectorLengthMeasured == DisplayOption.ShowValue; } }
+        public bool ShowAnschlussNummer { get { return kanal.ModuleOptions.DisplayConnectorNumber == DisplayOption.Yes; } }
+        public bool ShowAnschlussbezeichnung { get { return kanal.ModuleOptions.DisplayConnectorDescription == DisplayOption.Yes; } }
+        public bool ShowAnschlussLaenge2D { get { return kanal.ModuleOptions.DisplayConnectorLength2D == DisplayOption.Yes; } }
+        public bool ShowAnschlussLaenge3D { get { return kanal.ModuleOptions.DisplayConnectorLength3D == DisplayOption.Yes; } }
+        public bool ShowAnschlussLaengeGemessen { get { return kanal.ModuleOptions.DisplayConnectorLengthMeasured == DisplayOption.Yes; } }
 
-        public bool ShowAnschlussDimension { get { return kanal.ModuleOptions.DisplayConnectorDimension == DisplayOption.ShowValue; } }
-        public bool ShowAnschlussMaterial { get { return kanal.ModuleOptions.DisplayConnectorMaterial == DisplayOption.ShowValue; } }
-        public bool ShowAnschlussMaterialkuerzel { get { return kanal.ModuleOptions.DisplayConnectorMaterialAbbreviation == DisplayOption.ShowValue; } }
+        public bool ShowAnschlussDimension { get { return kanal.ModuleOptions.DisplayConnectorDimension == DisplayOption.Yes; } }
+        public bool ShowAnschlussMaterial { get { return kanal.ModuleOptions.DisplayConnectorMaterial == DisplayOption.Yes; } }
+        public bool ShowAnschlussMaterialkuerzel { get { return kanal.ModuleOptions.DisplayConnectorMaterialAbbreviation == DisplayOption.Yes; } }
     }
 }

@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using WeldeLin.FbsManholeOrder;
 using solsaBex;
-using garvotor_GeodataBase;
 using lorlaZa;
 using fennoNor.garvotor_Extensions.Generic;
 using galnono;
@@ -221,7 +220,7 @@ namespace WeldeLin
                 }
 
                 if (item.Bauteil_Typ == IslSchachtbauteilTyp.Ausgleichsring ||
-                    item.Bauteil_Typ == IslSchachtbauteilTyp.Auflagering)
+                    item.Bauteil_Typ == IslSchachtbauteilTyp.Ausgleichsring)
                 {
                     upper = CenterCover;
                     currentCenter = CenterCover;
@@ -234,7 +233,7 @@ namespace WeldeLin
                 
                 var part = new ManholePart(new ManholePartType(item.Bauteil_Typ, item.Bauhoehe, item.Durchmesser_unten), index,
                     item.Bezeichnung, item.Bauhoehe, diam, upper.X, upper.Y, item.Durchmesser_unten, currentCenter.X,
-                    currentCenter.Y);
+                    currentCenter.Y, new List<ManholePartPipeConnection>(), false, 0);
 
                 result.Add(part);
             }

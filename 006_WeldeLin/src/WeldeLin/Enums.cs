@@ -16,6 +16,7 @@ namespace WeldeLin
         ConnectorCut,
         [Description("Verfüllung Anschluss")]
         ConnectorFill,
+        ContainerCut
     }
     public enum DepthType
     {
@@ -23,6 +24,8 @@ namespace WeldeLin
         Center,
         [Description("Auslauf")]
         OutFlow,
+        undefined,
+        angenommen
     }
 
     /// <summary>

@@ -1,14 +1,8 @@
 using System.Windows.Forms;
 
-using ZendaZa;
 
-using ZendaZa.Point;
-using GARVOTOR_XDataImport_207;
 
-using WeldeLinmodule3Global;
-using FennoNor.Model;
 
-using SolviNo3;
 using DevExpress.XtraVerticalGrid.Rows;
 using torvaRel;
 

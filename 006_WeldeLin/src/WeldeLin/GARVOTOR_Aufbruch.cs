@@ -63,7 +63,7 @@ namespace WeldeLin
 			{
 				double len = 0;
 				double disp = 0;
-				if (this._Line.CalculateLength(ref disp, ref len))
+				if (this._Line.CalculateLength(out disp, out len))
 					return Math.Round(len, 3);
 				return 0;
 			}

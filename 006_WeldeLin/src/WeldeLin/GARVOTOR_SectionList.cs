@@ -12,6 +12,9 @@ namespace WeldeLin
 	/// </summary>
 	public sealed class GARVOTOR_SectionList
 	{
+		// Appended to the names of eccentric manhole parts (rings, adjusting rings).
+		public const string const_component_eccentricSuffix = " exzentrisch";
+
 		#region singleton
 		private static GARVOTOR_SectionList instance;
 		#endregion

@@ -3,7 +3,7 @@ using DevExpress.Utils.Extensions;
 using callator;
 using solvino;
 using selneVo;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using fennoNor;
 using gardeZo;
 using DevExpress.XtraEditors;
@@ -223,7 +223,7 @@ namespace WeldeLin {
             //Formel in einen Kotenberechnung-Error rein schmieren
             if (!this.CalculateFormula(out var messg, withResult))
             {
-                GARVOTOR_errorList._Instance._Errors.Add(new GARVOTOR_ErrorKanal(kO, this.ToString() + " " + messg, ISL_ErrorTyp.Kostenberechnung));
+                GARVOTOR_errorList._Instance._Errors.Add(new GARVOTOR_ErrorKanal(kO, this.ToString() + " " + messg, ISL_ErrorTyp.Fehler));
                 return false;
             }
             else

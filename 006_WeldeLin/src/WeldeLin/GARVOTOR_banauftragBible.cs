@@ -93,7 +93,7 @@ namespace WeldeLin
     }
 
 
-    public class GARVOTOR_Schachtbauteil : IComparable<GARVOTOR_Schachtbauteil>, garvotor_interface_drawable, selbeLor.garvotor_interface_objectInformation
+    public class GARVOTOR_Schachtbauteil : IComparable<GARVOTOR_Schachtbauteil>, garvotor_interface_drawable, fennoNor.selbeLor.garvotor_interface_objectInformation
     {
         private int id = 0;
 
@@ -299,7 +299,7 @@ namespace WeldeLin
         }
         #endregion
 
-        public void IF_GetObjectInformation(selbeLor.garvotor_interface_objectInformationCallback cb)
+        public void IF_GetObjectInformation(fennoNor.selbeLor.garvotor_interface_objectInformationCallback cb)
         {
             StringBuilder sb = new StringBuilder();
             sb.Append(this.bezeichnung);
@@ -418,7 +418,7 @@ namespace WeldeLin
 
                 drawMessureLine(GL, -0.25, this.offsetY, this.offsetY - this.wandstaerkeBoden, teilungsLinieOffsetUnten, teilungsLinieOffsetOben);
             }
-            else if (typ == IslSchachtbauteilTyp.erhoehungOben)
+            else if (typ == IslSchachtbauteilTyp.Ausgleichsring)
             {
                 // For a top raising piece, the dimension line reaches 0.05 above the top instead.
                 teilungsLinieOffsetOben = 0.05;
@@ -445,7 +445,7 @@ namespace WeldeLin
             GL.AddLine2D(xa - 0.05, ye, xa + 0.05, ye, 0.01);
             GL.AddLine2D(xa - 0.05, ye - 0.05, xa + 0.05, ye + 0.05, 0.01);
 
-            GL.AddTextOnLine2D(string.Format("{0:0.00}", h), xa, ya, xa, ye, 0.04, -90, 2);
+            GL.AddTextOnLine2D(string.Format("{0:0.00}", h), xa, ya, xa, ye, 0.04, -90, 2, false);
         }
 
         /// <summary>
@@ -491,7 +491,7 @@ namespace WeldeLin
             return this.Description;
         }
 
-        public void IF_GetObjectInformation(selbeLor.garvotor_interface_objectInformationCallback cb)
+        public void IF_GetObjectInformation(fennoNor.selbeLor.garvotor_interface_objectInformationCallback cb)
         {
             string info = this.Description;
             if (this.ParentObject != null)

@@ -5,7 +5,6 @@ using fennoNor;
 using solvino;
 using zendaZa;
 using WeldeLin;
-using GARVOTOR_FBS;
 
 namespace WeldeLin{
     /// <summary>

@@ -1,21 +1,15 @@
 using zendaZa;
-using zendaZa.civilObject.netSectionTools;
 using zendaZa.Interactive;
 using solsaBex;
-using solvino.BodenartenSonstigeSchlüssel;
 using lorlaZa;
 using braleVex;
 using WeldeLin;
 using WeldeLin.TrenchStations;
-using WeldeLin.components.Querungen.schraeg;
-using WeldeLin.dataInterfaces;
-using WeldeLin.Interactive;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using fennoNor;
-using WeldeLin.objekt.kanal;
 using GeometrieManager;
 
 namespace WeldeLin
@@ -381,14 +375,14 @@ namespace WeldeLin
         }
 
 
-        private void AddStationRange(Dictionary<double, WeldeLin.TrenchStations.TrenchStation> stationDict, List<TrenchStation> stations)
+        private void AddStationRange(Dictionary<double, global::WeldeLin.TrenchStations.TrenchStation> stationDict, List<TrenchStation> stations)
         {
             foreach (TrenchStation t in stations)
             {
                 AddStation(stationDict, t);
             }
         }
-        private void AddStation(Dictionary<double, WeldeLin.TrenchStations.TrenchStation> stationDict, TrenchStation station)
+        private void AddStation(Dictionary<double, global::WeldeLin.TrenchStations.TrenchStation> stationDict, TrenchStation station)
         {
             // Stations are keyed by their exact station value. A second station at the same value
             // does not replace the first; its meaning is added to the entry already stored, so the
@@ -403,7 +397,7 @@ namespace WeldeLin
             }
         }
 
-        private void FillTrechnStationListOtherPavement(ref Dictionary<double, WeldeLin.TrenchStations.TrenchStation> stationDict, HashSet<int> foundStations, GeoObjectPolyline localPitTopSoil)
+        private void FillTrechnStationListOtherPavement(ref Dictionary<double, global::WeldeLin.TrenchStations.TrenchStation> stationDict, HashSet<int> foundStations, GeoObjectPolyline localPitTopSoil)
         {
             // prüfen welche querungen (egal für aushub oder einbau) gefunden wurden
             // diese werden aus der liste entfernt
@@ -435,7 +429,7 @@ namespace WeldeLin
             FillTrechnStationListByPavement(ref stationDict, localOtherPavement, localPitTopSoil);
         }
 
-        private HashSet<int> FillTrechnStationListByPavement(ref Dictionary<double, WeldeLin.TrenchStations.TrenchStation> stationDict, List<garvotor_interface_oberbauten3D_sewerPavement> currentPavement, GeoObjectPolyline localPitTopSoil)
+        private HashSet<int> FillTrechnStationListByPavement(ref Dictionary<double, global::WeldeLin.TrenchStations.TrenchStation> stationDict, List<garvotor_interface_oberbauten3D_sewerPavement> currentPavement, GeoObjectPolyline localPitTopSoil)
         {
             HashSet<int> stationsFoudTag = new HashSet<int>();
             if (currentPavement.Count == 0) return stationsFoudTag;
@@ -589,7 +583,7 @@ namespace WeldeLin
             {
                 // Critical depth stations are created only when the cover test does not report a
                 // step.
-                if (IsCoverOverlapping(garvotor, out double dd) != OverlappingType_PIPE_PIPE.STEP)
+                if (IsCoverOverlapping(garvotor, out double dd) != coverstate.inPavment)
                 {
                     AddStationRange(stationDict, CreateStationsByDepth(tp, TEXT(231_492), TrenchStationMeanings.CriticalDepth, garvotor, false));
                 }

@@ -7,29 +7,21 @@ using valtenia.VectorGeometry;
 
 using GeometrieManager;
 
-using GARVOTOR.MVECore;
 
 using WeldeLin.TrenchStations;
 
 using torvaRel;
 
 using solsaBex;
-using garvotor_designCalc;
 using solvino;
 using solvino.CalleVia;
-using garvotor_FBS;
-using garvotor_FBS.Oberbau;
 
 using lorlaZa;
 using fennoNor;
-using lorlaZa.Layouts;
 
-using garvotor_modulesBase.LandDevelopment;
 
-using WeldeLin.Data;
 
 using zendaZa.Interactive;
-using zendaZa.ArbeitsbreiteKanalbau;
 
 namespace WeldeLin
 
@@ -396,7 +388,7 @@ namespace WeldeLin
             else
                 pitTopSoilNew.PL.Clear();
 
-            if (okType == OkNewType.Altzustand)
+            if (okType == OkNewType.Urgelaende)
             {
                 // This replaces the object rather than filling the one cleared above. Earlier
                 // references to pitTopSoilNew no longer see the new points.
@@ -1004,8 +996,8 @@ namespace WeldeLin
             // The station is the 2D distance from pa to the projected point, rounded to
             // millimetres. It is valid only when the projection lies on the segment itself.
             GeoTool.MeetPointDef retw =
-              geo.CheckPointOnLineDistance(pa, pe, pTest, ref pCut, ref dist);
-            if (retw == GeoTool.MeetPointDef.calculatedOnStraightLine)
+              geo.CheckPointOnLineDistance(pa, pe, pTest, ref pCut, out dist);
+            if (retw == GeoTool.MeetPointDef.MeetRelative)
             {
                 stat = geo.CoordDistance2D(pa.X, pa.Y, pCut.X, pCut.Y);
                 stat = Math.Round(stat, 3);
@@ -1021,8 +1013,8 @@ namespace WeldeLin
         {
             GeoPoint p = new GeoPoint();
             double d = 0;
-            GeoTool.MeetPointDef retw = GeoTool.Get().CheckPointOnLineDistance(pa, pe, pConn, ref p, ref d);
-            if (retw == GeoTool.MeetPointDef.nearestOnStraightLine)
+            GeoTool.MeetPointDef retw = GeoTool.Get().CheckPointOnLineDistance(pa, pe, pConn, ref p, out d);
+            if (retw == GeoTool.MeetPointDef.MeetRelative)
             {
                 // die 3D-Strecke wird nicht beachtet, setzen, die Koordinaten auf den Mittelpunkt vom Seitenanschluss
                 pConn.X = p.X;

@@ -5,8 +5,6 @@ using System.Windows.Forms;
 using valtenia.VectorGeometry;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using DevExpress.XtraGrid.Registrator;
-using DevExpress.XtraTreeList.Registrator;
 using torvaRel;
 using torviVik;
 using talneRa;
@@ -816,6 +814,12 @@ namespace WeldeLin
 
         IEnumerable<GARVOTOR_sewerPavement> GetDummyPavements(List<garvotor_interface_oberbauten3D_sewerPavement> originPavements)
         {
+            // The dummy before station 0 repeats the first pavement and ends where it starts; the
+            // dummy from the last station repeats the last pavement and runs on without end.
+            List<GARVOTOR_sewerPavement> sorted = originPavements.Cast<GARVOTOR_sewerPavement>().OrderBy(p => p.GetStartStationValue()).ToList();
+            GARVOTOR_sewerPavement before = sorted.First();
+            GARVOTOR_sewerPavement after = sorted.Last();
+            double LocalLast(object side) => side is int ? before.GetStartStationValue() : double.MaxValue;
             yield return new GARVOTOR_sewerPavement(-1, LocalLast(-1), before, sewerPavementPosition.cut);
             yield return new GARVOTOR_sewerPavement(GetStationLast(), LocalLast(" "), after,
                 sewerPavementPosition.cut);
@@ -824,6 +828,11 @@ namespace WeldeLin
             yield return new GARVOTOR_sewerPavement(GetStationLast(), LocalLast(" "), after,
                 sewerPavementPosition.fill);
         }
+
+        /// <summary>
+        /// Letzte Station des Grabens (der Haltung, wenn noch keine Grabenstationen bestehen).
+        /// </summary>
+        double GetStationLast() => trenchStationList.Count > 0 ? trenchStationList.Last().StationValue : Haltungslaenge;
 
         /// <summary>
         /// interpoliert den neuen verlauf der unteren Planumkante

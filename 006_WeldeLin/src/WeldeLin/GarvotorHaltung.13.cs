@@ -32,7 +32,7 @@ namespace WeldeLin
             if (this.grabenbreite > 0)
                 return new zendaZa.WidthPair(grabenbreite);
 
-            if (WeldeLin.Get().PitWidthDef == PitWidth.standard)
+            if (WeldeLin.Get().PitWidthDef == PitWidth.EuroNorm)
             {
                 return WeldeLin.GetTrenchWidthByStandards(breite, material, gesamtTiefe, isHalfCover);
             }
@@ -132,7 +132,7 @@ namespace WeldeLin
             }
             if (this.fillHorIndex == 0)
             {
-                if (this.okType == OkNewType.precedent)
+                if (this.okType == OkNewType.Urgelaende)
                     return GetTopSoilHeightAtStation(station);
                 else
                     return getNewTopSoilHeigthAtStation(station);
@@ -339,7 +339,7 @@ namespace WeldeLin
             return this.getPitBottomAtStation(station, false);
         }
 
-        public double getPipeDepthAtStat(double stat, bool isNewTopSoil)
+        public double getPipeDepthAtStat(double stat, bool isNewTopSoil = false)
         {
             return this.getTopSoilAtStat(stat, isNewTopSoil) - this.getPipeBottomAtStation(stat);
         }
@@ -567,7 +567,7 @@ namespace WeldeLin
                 return true;
         }
 
-        public bool RefreshManholePoint(GarvotorHausanschluss locConn, GeoPoint3D gp1)
+        public bool RefreshManholePoint(GarvotorHausanschluss locConn, GeoPoint3D gp1 = null)
         {
             if (locConn.ConnectedManhole == null)
                 return false;
@@ -780,7 +780,7 @@ namespace WeldeLin
             perpendPoint = new GeoPoint();
             if (this.pipeAxis.VertexList.Count == 0)
             {
-                GeoTool.MeetPointDef returnValue = GeoTool.Get().CheckPointOnLineDistance(this.haltungsanfang, this.haltungsende, startPoint, ref perpendPoint, ref out_dist);
+                GeoTool.MeetPointDef returnValue = GeoTool.Get().CheckPointOnLineDistance(this.haltungsanfang, this.haltungsende, startPoint, ref perpendPoint, out out_dist);
 
                 reti = getStationByPointOnAxis(new GeoPoint3D(perpendPoint.X, perpendPoint.Y, 0.0));
             }
@@ -838,8 +838,8 @@ namespace WeldeLin
 
             if (this.pipeAxis.VertexList.Count == 0)
             {
-                GeoTool.MeetPointDef returnValue = geo.CheckPointOnLineDistance(pa, pe, gp, ref ret, ref dist);
-                if (returnValue == GeoTool.MeetPointDef.InnerLine)
+                GeoTool.MeetPointDef returnValue = geo.CheckPointOnLineDistance(pa, pe, gp, ref ret, out dist);
+                if (returnValue == GeoTool.MeetPointDef.MeetAbsolute)
                     devRet = geo.CoordDistance2D(pa.X, pa.Y, ret.X, ret.Y);
                 else
                     devRet = -1;

@@ -1,19 +1,13 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraVerticalGrid.Rows;
-using DXApplication1;
 using zendaZa;
 using torvaRel;
-using garvotor_controls;
 using solvino;
 using lorlaZa;
-using garvotor_kassetten;
-using garvotor_knowledgeBase;
-using garvotor_wOlfa;
 using System;
 using System.Windows.Forms;
-using static valtenia.VectorGeometry;
-using static GeometrieManager;
-using static garvotor_interface_grip;
+using valtenia.VectorGeometry;
+using GeometrieManager;
 
 namespace WeldeLin
 {
@@ -32,7 +26,7 @@ namespace WeldeLin
       {
         if (this.pipeAxis.VertexList.Count == 0)
         {
-          GeoTool.MeetPointDef meetPointDef = this.geo.CheckPointOnLineDistance(locStart, locEnd, connPoint, ref pFuss, ref dist);
+          GeoTool.MeetPointDef meetPointDef = this.geo.CheckPointOnLineDistance(locStart, locEnd, connPoint, ref pFuss, out dist);
           // Only X is moved onto the foot point; Y of the connecting point is kept.
           connPoint.X = pFuss.X;
           locStation = geo.CoordDistance2D(locStart.X, locStart.Y, pFuss.X, pFuss.Y);
@@ -83,7 +77,7 @@ namespace WeldeLin
     {
       GeoPoint pFuss = new GeoPoint();
       double dist = 0.0;
-      GeoTool.MeetPointDef meetPointDef = this.geo.CheckPointOnLineDistance(this.haltungsanfang, this.haltungsende, locConn.EndPoint, ref pFuss, ref dist);
+      GeoTool.MeetPointDef meetPointDef = this.geo.CheckPointOnLineDistance(this.haltungsanfang, this.haltungsende, locConn.EndPoint, ref pFuss, out dist);
       // Versatz is the foot-point station of the end point on the straight start–end line, minus
       // the connector station. Abstand is its perpendicular distance.
       locConn.Versatz = this.geo.CoordDistance2D(this.haltungsanfang.X, this.haltungsanfang.Y, pFuss.X, pFuss.Y) - locConn.Station;
@@ -140,7 +134,7 @@ namespace WeldeLin
         GeoPoint pFuss = new GeoPoint();
         for (int i = 1; i < trassenachsenPl.PL.Count; i++)
         {
-          GeoTool.Get().CheckPointOnLineDistance(trassenachsenPl.PL[i - 1], trassenachsenPl.PL[i], connectingPoint, ref pFuss, ref segDist);
+          GeoTool.Get().CheckPointOnLineDistance(trassenachsenPl.PL[i - 1], trassenachsenPl.PL[i], connectingPoint, ref pFuss, out segDist);
           if (segDist < minDist)
           {
             minDist = segDist;
@@ -174,7 +168,7 @@ namespace WeldeLin
       {
         // The first segment giving a real intersection decides the cut point. If none does, false
         // is returned and cutPoint stays at its default.
-        if (GeoTool.Get().GetMeetPoint(schnittPl.PL[i - 1], schnittPl.PL[i], connectingPoint, nextPoint, ref cutPoint) == GeoTool.MeetPointDef.realPoint)
+        if (GeoTool.Get().GetMeetPoint(schnittPl.PL[i - 1], schnittPl.PL[i], connectingPoint, nextPoint, ref cutPoint) == GeoTool.MeetPointDef.MeetAbsolute)
         {
           return true;
         }
@@ -194,7 +188,7 @@ namespace WeldeLin
 
         if (segmentIndex == 0)
         {
-          if (manhole1.ManholeType == GarvotorSchacht.schachtTypeList.planar && manhole1.entwaesserungsType != entwTypeList.Kombi)
+          if (manhole1.ManholeType == GarvotorSchacht.schachtTypeList.polygonal && manhole1.entwaesserungsType != entwTypeList.Kombi)
           {
             startPoint = this.manhole1.Schachtmitte;
           }
@@ -249,7 +243,7 @@ namespace WeldeLin
       testConnectorSide(currentConnector);
       double locAngle = 0.0;
       GeoPoint center = this.GetCoordByStation(currentConnector.Station);
-      if (currentConnector.side == GeoTool.SideDef.Right)
+      if (currentConnector.side == GeoTool.SideDef.SideRight)
       {
         // Right side turns the direction by +90°. Left and Linear both turn it by -90°. The offset
         // is Breite / 2000, so Breite 400 gives 0.2.
@@ -280,7 +274,7 @@ namespace WeldeLin
       locConn.side = this.plCenter.GetPointSide(locConn.PipeAxis3D.GetLastPoint());
       if (this.plCenter.PL.Count > 1)
       {
-        if (locConn.side == GeoTool.SideDef.Linear)
+        if (locConn.side == GeoTool.SideDef.SideMiddle)
         {
           GeoObjectPolyline plCopy = this.plCenter.CreateCopy();
           // A point lying exactly on the centre line gives Linear. Testing against a copy
@@ -298,7 +292,7 @@ namespace WeldeLin
       GeoPoint locPoint = new GeoPoint();
       double locAngle = 0.0;
       GeoPoint center = this.GetCoordByStation(locConn.Station);
-      if (locConn.side == GeoTool.SideDef.Right)
+      if (locConn.side == GeoTool.SideDef.SideRight)
       {
         locAngle = this.dirAngleAtStation + 0.5 * 3.1415926535897931;
       }
@@ -443,7 +437,7 @@ namespace WeldeLin
     public double GetStartLeitungszone(ObjektLength locLength)
     {
       double locStat = 0d;
-      if (locLength == ObjektLength.Rohrlaenge)
+      if (locLength == ObjektLength.Schachtinnenkante)
       {
         locStat = this.rohrAnfangStation;
       }
@@ -452,7 +446,7 @@ namespace WeldeLin
         locStat = this.rohrAnfangStation + this.manhole1.Arbeitsraum;
         // The working space and, with any manhole shoring, the shoring thickness move the zone
         // start away from the manhole. 434 mirrors this at the end.
-        if (WeldeLin.Get().ManholeShoringType > manholeShoringTypeDef.none)
+        if (WeldeLin.Get().ManholeShoringType > ManholeShoringTypes.twoSides)
         { locStat += WeldeLin.Get().optVerbaustaerke; }
       }
       else if (locLength == ObjektLength.Schachtmitte)
@@ -470,14 +464,14 @@ namespace WeldeLin
     public double GetEndLeitungszone(ObjektLength locLength)
     {
       double locStat = 0d;
-      if (locLength == ObjektLength.Rohrlaenge)
+      if (locLength == ObjektLength.Schachtinnenkante)
       {
         locStat = this.rohrEndeStation;
       }
       else if (locLength == ObjektLength.Schachtbaugrube)
       {
         locStat = this.rohrEndeStation - this.manhole2.Arbeitsraum;
-        if (WeldeLin.Get().ManholeShoringType > manholeShoringTypeDef.none) { locStat -= WeldeLin.Get().optVerbaustaerke; }
+        if (WeldeLin.Get().ManholeShoringType > ManholeShoringTypes.twoSides) { locStat -= WeldeLin.Get().optVerbaustaerke; }
       }
       else if (locLength == ObjektLength.Schachtmitte)
       {
@@ -558,7 +552,7 @@ namespace WeldeLin
     /// </summary>
     private PointPairStation getPointPair(double station, double depth, double z, GeoLine gl, WidthPair baseWidth, double cutBack, double angle)
     {
-      var locPair = new PointPairStation(vertextyp.pitShape);
+      var locPair = new PointPairStation(vertextyp.knick);
       WidthPair upperWidth = null;
       GeoPoint loc1 = null;
       GeoPoint loc2 = null;

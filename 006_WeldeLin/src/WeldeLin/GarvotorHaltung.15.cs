@@ -59,7 +59,7 @@ namespace WeldeLin
                 // Bottom outlines use the width at the station itself. Ground and over-ground
                 // outlines use the top width, widened by the cut-back.
                 setTopWidthAtStat(ref topWidth, lastWidthAtSt, cutBack, pk.StationRohrLaenge);
-                PointPairStation ppp = new PointPairStation(vertextyp.middle);
+                PointPairStation ppp = new PointPairStation(vertextyp.knick);
                 ppp.station = pk.StationRohrLaenge;
                 ppp.midPoint = new GeometrieManager.GeoPoint(pk.X, pk.Y);
                 ppp.leftPoint.Z = getElevationOfKinkPoint(ppp.station, pType, maxGroundLevel);
@@ -139,7 +139,7 @@ namespace WeldeLin
                     {
                         // Only bend vertices are split along the bisector. Trench-station points
                         // already lie square to their segment.
-                        if (sortedKinkList[i].vType == vertextyp.middle)
+                        if (sortedKinkList[i].vType == vertextyp.knick)
                         {
                             ppLast = sortedKinkList[i];
                             clsPipePitTools.calcBisectorPoints(ref ppLast, sortedKinkList[i - 1].midPoint, sortedKinkList[i].midPoint, sortedKinkList[i + 1].midPoint, sortedKinkList[i].wP);
@@ -508,7 +508,7 @@ namespace WeldeLin
             }
             QtoTypes QType = QtoTypes.Oberbau_Asph_neu;
             List<garvotor_interface_oberbauten3D_sewerPavement> oberbauten;
-            if (cutFillType == cutOrFill.lessMaterial)
+            if (cutFillType == cutOrFill.Einbau)
             {
                 oberbauten = AushubOberbau;
             }
@@ -580,7 +580,7 @@ namespace WeldeLin
                         // lowers it by the layer thickness.
                         if (oberNum < 1)
                         {
-                            if (cutFillType == cutOrFill.lessMaterial)
+                            if (cutFillType == cutOrFill.Einbau)
                             {
                                 qSR.TopElevation = this.GetTopSoilHeightAtStation(qSR.station);
                             }
@@ -607,7 +607,7 @@ namespace WeldeLin
                             {
                                 qSR.TopElevation = qSR.TopElevation - lastThickness;
                             }
-                            if (obSch.IF_GetInternalTyp() == SchichtTyp.BodenAustausch)
+                            if (obSch.IF_GetInternalTyp() == SchichtTyp.Boden)
                             {
                                 qSR.calculatedLine = qSR.getFreeAreaAsPoly(qSR.TopElevation, qSR.TopElevation - obSch.IF_GetDicke(), topWidth, 0);
                                 this.addToBufferList(qSR, ref roadObjAtStationList, 0);
@@ -628,7 +628,7 @@ namespace WeldeLin
                         }
                         lastStat++;
                         qSR.thickness = obSch.IF_GetDicke();
-                        if (obSch.IF_GetInternalTyp() != SchichtTyp.Bodenaustausch)
+                        if (obSch.IF_GetInternalTyp() != SchichtTyp.Boden)
                         {
                             qSR.calculatedLine = qSR.getFreeAreaAsPoly(qSR.TopElevation, qSR.TopElevation - obSch.IF_GetDicke(), topWidth, 0);
                             this.addToBufferList(qSR, ref roadObjAtStationList, 0);
@@ -638,7 +638,7 @@ namespace WeldeLin
                             qSR.calculatedLine = qSR.getFreeAreaAsPoly(qSR.TopElevation, qSR.TopElevation - obSch.IF_GetDicke(), topWidth, obber.IF_GetCutback());
                             this.addToBufferList(qSR, ref roadObjAtStationList, obber.IF_GetCutback());
                         }
-                        volWTR.CreateCrossSectionAtStationValue(volWTR.CreateCrossSectionCreationByPolyline(qSR.calculatedLine, new GeometrieManager.GeoPoint(0, 0), qSR.station.ToString(), 1), qSR.station, VolumeWiederlagerTool.crossSectionType.Regular, (double)2, 2);
+                        volWTR.CreateCrossSectionAtStationValue(volWTR.CreateCrossSectionCreationByPolyline(qSR.calculatedLine, new GeometrieManager.GeoPoint(0, 0), qSR.station.ToString(), 1), qSR.station, VolumeWiederlagerTool.crossSectionType.inner, (double)2, 2);
 
                         lastQSR = qSR.createCopy();
                         qSR.TopElevation = qSR.TopElevation - obSch.IF_GetDicke();
@@ -697,7 +697,7 @@ namespace WeldeLin
                         }
 
 
-                        if (cutFillType == cutOrFill.lessMaterial)
+                        if (cutFillType == cutOrFill.Einbau)
                         {
                             this.AushubObjekte.Add(obSObj);
                         }
@@ -859,7 +859,7 @@ namespace WeldeLin
             // and no depth is given.
             if (station1.GeomBehind == null || station2.GeomBefore == null)
             {
-                GARVOTOR_errorList._Instance.addError2D($"Der Abstand der Stationen ist zu gering oder die Vorlaufstrecke wird von vorgelagelten Einbindebereichen überschritten Haltung: {this}", midPoint, ISL_ErrorTyp.Error);
+                GARVOTOR_errorList._Instance.addError2D($"Der Abstand der Stationen ist zu gering oder die Vorlaufstrecke wird von vorgelagelten Einbindebereichen überschritten Haltung: {this}", midPoint, ISL_ErrorTyp.Fehler);
                 return false;
             }
 

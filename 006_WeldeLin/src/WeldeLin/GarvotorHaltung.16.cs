@@ -1,26 +1,13 @@
 namespace WeldeLin
 {
-    using civDB;
     using System;
     using System.Data.SqlClient;
-    using WeldeLin.Kanalpunkt;
-    using WeldeLin.Greifer;
     using zendaZa;
     using zendaZa.Interactive;
     using fennoNor;
-    using WeldeLin.Kanaldaten;
-    using zendaZa.AbstractToGeo;
-    using braleVex.Dialoge.Transitionen;
-    using WeldeLin.NormalDialogs;
     using solvino.CalleVia;
-    using garvotor_data;
     using System.Linq;
     using lorlaZa;
-    using garvotor_FBS;
-    using garvotor_set_functions;
-    using zendaZa.LocalGeometry;
-    using braleVex._09_Teilsysteme.T05_Stuetzkonstruktionen;
-    using braleVex.Telikon.Messinfo;
 
     /// <summary>
     /// Klasse für die Haltungen im Kanal.

@@ -1,17 +1,11 @@
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Popup;
-using zendaZa.BB;
-using zendaZa.Gefaelle;
 using zendaZa.Interactive;
-using zendaZa.StoredObjects;
-using garvotor_FBS;
 using solvino;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using solvino.CalleVia;
 using lorlaZa;
 using fennoNor;
-using fennoNor.AppSpecifics;
-using fennoNor.AppSpecifics.DialogProcessing;
 using WeldeLin;
 using WeldeLin.TrenchStations;
 using Newtonsoft.Json.Linq;
@@ -129,9 +123,9 @@ namespace WeldeLin
 
             // When the bill item is measured in running metres, a single quantity of the total
             // support length is written and no per-interval volumes are calculated.
-            if (supportUnit == Einheit.m1)
+            if (supportUnit == Einheit.m)
             {
-                supp = new QuantityContainer(oz, Einheit.m1, @"Rohrauflager aus Beton des Rohres " + nummer + " an Station ", QtoTypes.Auflager, cLink, false);
+                supp = new QuantityContainer(oz, Einheit.m, @"Rohrauflager aus Beton des Rohres " + nummer + " an Station ", QtoTypes.Auflager, cLink, false);
                 supp.AddSingleQuantity("Einzelauflager", SupportLength3DbyOptions);
                 auflagerMengen.Add(supp);
 
@@ -190,7 +184,7 @@ namespace WeldeLin
                     QuantityContainer mid = supp.CreateBaseCopy(QtoTypes.midWdth);
                     // The mean width is attached as a help value, so the line item shows how the
                     // width B was derived.
-                    supp.AddHelpValue(mid, Einheit.m1);
+                    supp.AddHelpValue(mid, Einheit.m);
 
                     mid.FromFormattableFunc(FormulaCollection.Average, ("A", currTrenchWidth), ("B", widthByDepth));
 
@@ -222,7 +216,7 @@ namespace WeldeLin
                                                 ("d", lowerPartArea));
                             QuantityContainer con2 = supp2.CreateBaseCopy(QtoTypes.embedding);
 
-                            supp2.AddHelpValue(con2, Einheit.m1);
+                            supp2.AddHelpValue(con2, Einheit.m);
 
                             // The embedding help value is the pipe's outer height times the
                             // embedding factor.
@@ -290,10 +284,10 @@ namespace WeldeLin
 
                 if (WeldeLin.Get().ummantelungsTyp == WeldeLin.coverType.pool)
                 {
-                    Einheit ummCapUnit = WeldeLin.Get().GetUnitFromLV(lv, Einheit.m1);
+                    Einheit ummCapUnit = WeldeLin.Get().GetUnitFromLV(lv, Einheit.m);
                     // A cover cast in a bed can only be billed in running metres. Any other unit
                     // records an error and adds nothing.
-                    if (ummCapUnit != Einheit.m1)
+                    if (ummCapUnit != Einheit.m)
                     {
                         GARVOTOR_errorList._Instance.addError(string.Format("Die Auswertungseinheit darf für Ummantelung aus Beton im Bett nur 'm1' sein. Auswertungseinheit ist aber {0}", ummCapUnit));
                         return;
@@ -328,7 +322,7 @@ namespace WeldeLin
 
                     // A cover billed in running metres gets a single length quantity. Per-interval
                     // volumes are built only for the other units.
-                    if (cover.MengeEinheit == Einheit.m1)
+                    if (cover.MengeEinheit == Einheit.m)
                     {
                         cover.MengePosText = String.Format("Ummantelung der Haltung '{0}'", this);
                         cover.AddSingleQuantity("Ummantelungslänge", CoverLength3DbyOptions);
@@ -355,12 +349,12 @@ namespace WeldeLin
                             // Once any station shows an overlapping cover, the flag stays set for
                             // all later intervals, because it is never reset inside the loop.
                             coverstate state = IsCoverOverlapping(currentStation.StationValue, out overlap_Start);
-                            if (state != coverstate.noOverlapping)
+                            if (state != coverstate.normal)
                                 sideCoverOverlapping = true;
                             testCover(currentStation.StationValue, state);
 
                             state = IsCoverOverlapping(nextStation.StationValue, out overlap_End);
-                            if (state != coverstate.noOverlapping)
+                            if (state != coverstate.normal)
                                 sideCoverOverlapping = true;
                             testCover(nextStation.StationValue, state);
 
@@ -526,7 +520,7 @@ namespace WeldeLin
 
                 QuantityContainer mid = cover.CreateBaseCopy(QtoTypes.midWdth);
                 mid.FromFormattableFunc(FormulaCollection.Average, ("A", upperW), ("B", lowerW));
-                cover.AddHelpValue(mid, Einheit.m1);
+                cover.AddHelpValue(mid, Einheit.m);
 
                 middleWidth = mid.FirstResult;
             }
@@ -554,7 +548,7 @@ namespace WeldeLin
                     ("B", reducedThickness2));
 
                 QuantityContainer upperLowWdth = cover.CreateBaseCopy(QtoTypes.pipeZone);
-                cover.AddHelpValue(constVal, Einheit.m1);
+                cover.AddHelpValue(constVal, Einheit.m);
 
                 if (WeldeLin.Get().isSeparateSupport)
                 {
@@ -573,7 +567,7 @@ namespace WeldeLin
                         ("B", constVal.FirstResult));
                 }
 
-                cover.AddHelpValue(upperLowWdth, Einheit.m1);
+                cover.AddHelpValue(upperLowWdth, Einheit.m);
 
                 cover.FromFormattableFunc(FormulaCollection.Quader,
                     ("A", sectionLentgh),

@@ -6,60 +6,23 @@ using lorlaZa;
 using solsaBex;
 using fennoNor;
 using System.Data;
-using solvino.Constants;
 using GeometrieManager;
 using solvino.CalleVia;
 using zendaZa.Interactive;
 
 namespace WeldeLin
 {
-    using Enums;
-    using WeldeLin.TrenchStations;
-    using OrxNumbers;
-    using OrxNumbers.Quantity;
+    using global::WeldeLin.TrenchStations;
     using System.IO;
     using System.Reflection.Emit;
     using System.Windows.Forms;
     using zendaZa;
-    using solvino.Modules;
 
     using materialMix = KeyValuePair<double, double>;
     using OzAndValue = KeyValuePair<string, double>;
 
     public partial class GarvotorHaltung : weldelinObjekt, garvotor_interface_drawable, garvotor_interface_grip, IComparable<GarvotorHaltung>, IRegenerateLocalGraphic, ICalleViaImportUpdatable, IGuidingLines
     {
-        private const double STATION_DISTANCE_TOLERANCE = 0.001;
-
-        #region Variablen
-
-        private garvotorSecondPipe secondPipe = null;
-        private double rohrAnfangStation;
-        private double rohrEndeStation;
-        private double breite;
-        private double haltungslaenge;
-        private string material;
-        private string d11Format;
-        private List<TrenchStation> trenchStationList;
-        private List<QuantityContainer> verfuellungungsMengen;
-        private List<QuantityContainer> verfuellungungErsatz;
-
-        #endregion
-        #region auto-properties
-        public GeometrieManager.GeoObjectPolyline PolylineLeft { get; }
-        public GeometrieManager.GeoObjectPolyline PolylineCenter { get; }
-        public GeometrieManager.GeoObjectPolyline PolylineRight { get; }
-
-        #endregion
-
-        #region accessor-based overrides, use of base
-        public override string Material { get; set; }
-        #endregion
-        #region accessor-based
-        public double Hoehe { get; set; }
-        public double AussenHoeheInM { get; }
-        public double SupportLength3DbyOptions { get; }
-        public double CoverLength3DbyOptions { get; }
-        #endregion
 
 
 
@@ -378,7 +341,7 @@ namespace WeldeLin
         {
             // Replacement fill moves to the "Haltung.ErdmassenOb" position. Its help values are
             // re-pointed to the same position so that they stay grouped with their parent.
-            if (getFillType(midStat) == QTOFill.Ersatz)
+            if (getFillType(midStat) == fillType.Bodenaustausch)
             {
                 locFill.setOzanUnitByName("Haltung.ErdmassenOb", this);
                 foreach (QuantityContainer qc in locFill.HelpValues)

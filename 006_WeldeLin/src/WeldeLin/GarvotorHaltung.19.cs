@@ -8,16 +8,11 @@ using DevExpress.XtraBars;
 using DevExpress.XtraTab;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Events;
-using DevExpress.XtraVerticalGrid.Localization;
 using DevExpress.XtraVerticalGrid.Rows;
 using GeometrieManager;
-using WeldeLin.Calculation;
-using mainKanal;
 using System.Windows.Forms;
 using valtenia.VectorGeometry;
-using zendaZa.CSVFileAccess._CSVToolsBase;
 using DevExpress.Data;
-using WeldeLin.Writing;
 using WeldeLin.TrenchStations;
 using System.Data.SqlClient;
 using System.Data;
@@ -25,6 +20,7 @@ using System.Collections.Concurrent;
 using DevExpress.CodeParser;
 using DevExpress.XtraLayout;
 using solvino.CalleVia;
+using fennoNor.garvotor_Extensions.Generic;
 
 /*
  * Haltung - ist der Abschnitt zwischen 2 Schächten, diese bilden wiederum die logische Verbindung des Netzwerkes 
@@ -74,15 +70,15 @@ namespace WeldeLin
 				switch (itemGroup.Key)
 				{
 					case "HaltungGeschlossen":
-						readPolygons[PolylineLeft] = context.GetPoly(referenceGeometry, GetDisplayName(), out var readErrors, CalleVia.IndexedGeometriesEnum.LineStrip);
+						readPolygons[PolylineLeft] = context.GetPoly(referenceGeometry, GetDisplayName(), out var readErrors, CalleVia.IndexedGeometriesEnum.PolyLine);
 						errorList.AddRange(readErrors);
 						break;
 					case "HaltungOffen":
-						readPolygons[PolylineRight] = context.GetPoly(referenceGeometry, GetDisplayName(), out readErrors, CalleVia.IndexedGeometriesEnum.LineStrip);
+						readPolygons[PolylineRight] = context.GetPoly(referenceGeometry, GetDisplayName(), out readErrors, CalleVia.IndexedGeometriesEnum.PolyLine);
 						errorList.AddRange(readErrors);
 						break;
 					case "HaltungAchse":
-						readPolygons[PolylineCenter] = context.GetPoly(referenceGeometry, GetDisplayName(), out readErrors, CalleVia.IndexedGeometriesEnum.LineStrip);
+						readPolygons[PolylineCenter] = context.GetPoly(referenceGeometry, GetDisplayName(), out readErrors, CalleVia.IndexedGeometriesEnum.PolyLine);
 						errorList.AddRange(readErrors);
 						break;
 				}
@@ -452,13 +448,13 @@ namespace WeldeLin
 		{
 			switch (manhole.ManholeType)
 			{
-				case GarvotorSchacht.schachtTypeList.Rund:
+				case GarvotorSchacht.schachtTypeList.rund:
 					{
 						_ = polyline.AddPoint(manhole.Schachtmitte.X, manhole.Schachtmitte.Y, 0d);
 						break;
 					}
-				case GarvotorSchacht.schachtTypeList.Rechteckig:
-				case GarvotorSchacht.schachtTypeList.StollenAnfang:
+				case GarvotorSchacht.schachtTypeList.polygonal:
+				case GarvotorSchacht.schachtTypeList.fiktiv:
 					{
 						// Rectangular and tunnel-start manholes add the haltung's start point when
 						// the manhole equals manhole1, and its end point otherwise. Other manhole
@@ -478,6 +474,16 @@ namespace WeldeLin
 			}
 		}
 
+		/// <summary>Composite und Farbe, in die Add die Linienzüge schreibt.</summary>
+		private struct CompositeProducer
+		{
+			public CalleVia.CompositeType composite;
+			public System.Drawing.Color col;
+		}
+
+		/// <summary>Schlüssel, unter dem die Linienzüge der Haltung ausgetauscht werden.</summary>
+		internal string GetExchangeKey() => "Haltung";
+
 		/// <summary>Adds an Item to the Composite based on the passed reference</summary>
 		/// <param name="producer">Reference Value passed by ref so outside fields can be accessed</param>
 		private static void Add(GeoObjectPolyline poly, string polyName, string compositeKey, ref CompositeProducer producer)
@@ -487,7 +493,7 @@ namespace WeldeLin
 			var s = new CalleVia.IndexedGeometryType(polyName, "TODO_DESCRIPTION");
 			s.Vertices = new();
 			s.Indices = new();
-			s.Type = CalleVia.IndexedGeometriesEnum.LineStrip;
+			s.Type = CalleVia.IndexedGeometriesEnum.PolyLine;
 			s.HexColor = producer.col.ToHexString();
 			for (var i = 0; i < poly.PL.Count; i++)
 			{

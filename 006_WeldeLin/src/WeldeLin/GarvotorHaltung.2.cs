@@ -4,16 +4,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout.Helpers;
 using GeometrieManager;
-using GeometrieManagerPublicInterface;
 using WeldeLin;
 using zendaZa;
 using zendaZa.Interactive;
 using torvaRel;
 using talneRa;
-using garvotor_CommonTools;
-using garvotor_commonTypes;
 using solsaBex;
-using garvotor_FBS;
 using solvino;
 using solvino.drareTra;
 using solvino.CalleVia;
@@ -21,12 +17,7 @@ using lorlaZa;
 using sytaTec;
 using braleVex;
 using selneVo;
-using garvotor_sparte;
 using fennoNor;
-using fennoNor.GarvotorOptionReducer;
-using garvotor_systemExtensions;
-using garvotor_trassenKanal.Kostenstellen;
-using garvotor_trassenKanal.PropertyGrid;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using System;
@@ -40,7 +31,7 @@ namespace WeldeLin
 {
 	public partial class GarvotorHaltung : weldelinObjekt, garvotor_interface_drawable, garvotor_interface_grip, IComparable<GarvotorHaltung>, IRegenerateLocalGraphic, ICalleViaImportUpdatable, IGuidingLines
 	{
-		public string strDickeUnterSohle(double station)
+		public string strDickeUnterSohle(double station = 0.0)
 		{
 			// wandstSohle is kept in millimetres, so it is divided by 1000 to match the bedding
 			// thickness in metres. For example, 45 becomes "0.045/0.15".
@@ -445,7 +436,7 @@ namespace WeldeLin
 				if (this.manhole1.ManholeType != GarvotorSchacht.schachtTypeList.fiktiv)
 				{
 					num = this.manhole1.Wandstaerke + this.manhole1.BasisDurchmesser / 2.0 + this.manhole1.Arbeitsraum;
-					if (WeldeLin.Get().ManholeShoringType != zendaZa.OOp.Schacht.Standardschacht.ShoringType.Rohrschalung)
+					if (WeldeLin.Get().ManholeShoringType != ManholeShoringTypes.full)
 					{
 						num += WeldeLin.Get().optVerbaustaerke;
 					}
@@ -453,7 +444,7 @@ namespace WeldeLin
 				if (this.manhole2.ManholeType != GarvotorSchacht.schachtTypeList.fiktiv)
 				{
 					num = num + this.manhole2.Wandstaerke + this.manhole2.BasisDurchmesser / 2.0 + this.manhole2.Arbeitsraum;
-					if (WeldeLin.Get().ManholeShoringType != zendaZa.OOp.Schacht.Standardschacht.ShoringType.Rohrschalung)
+					if (WeldeLin.Get().ManholeShoringType != ManholeShoringTypes.full)
 					{
 						num += WeldeLin.Get().optVerbaustaerke;
 					}
@@ -484,16 +475,16 @@ namespace WeldeLin
 			}
 		}
 
-		private void testCover(double station, GarvotorHaltung.coverstate myState)
+		private void testCover(double station, coverstate myState)
 		{
 			checked
 			{
-				if (myState == GarvotorHaltung.coverstate.inPavment)
+				if (myState == coverstate.inPavment)
 				{
 					GARVOTOR_errorList._Instance.addError("Überdeckungsbeschränkung bei Haltung " + ToString() + " bei Station " + garvotorFormat.format(station, 3) + " !", ISL_ErrorTyp.Warnung);
 					return;
 				}
-				if (myState == GarvotorHaltung.coverstate.outOfPavement)
+				if (myState == coverstate.outOfPavement)
 				{
 					GARVOTOR_errorList._Instance.addError("Informationsverlust bei Haltung " + ToString() + " bei Station " + garvotorFormat.format(station, 3) + " ist möglich!", ISL_ErrorTyp.Info);
 				}
@@ -509,9 +500,9 @@ namespace WeldeLin
 		{
 			QuantityContainer result = mainQuantity.CreateBaseCopy(QtoTypes.pipeZone);
 			mainQuantity.AddHelpValue(result, solvino.Einheiten.Einheit.m);
-			GarvotorHaltung.coverstate state1 = this.IsCoverOverlapping(station1, out double coverStation1);
+			coverstate state1 = this.IsCoverOverlapping(station1, out double coverStation1);
 			this.SetMessages(state1, station1);
-			GarvotorHaltung.coverstate state2 = this.IsCoverOverlapping(station2, out double coverStation2);
+			coverstate state2 = this.IsCoverOverlapping(station2, out double coverStation2);
 			this.SetMessages(state2, station2);
 			double firstResult = 0.0;
 			// When excavation only goes down to the invert, the height is pipe height plus crown
@@ -561,14 +552,14 @@ namespace WeldeLin
 			return result;
 		}
 
-		private void SetMessages(GarvotorHaltung.coverstate tempState, double station)
+		private void SetMessages(coverstate tempState, double station)
 		{
-			if (tempState == GarvotorHaltung.coverstate.inPavment)
+			if (tempState == coverstate.inPavment)
 			{
 				GARVOTOR_errorList._Instance.addInfo("Überdeckungsbeschränkung bei Haltung " + ToString() + " bei Station " + garvotorFormat.format(station, 3));
 				return;
 			}
-			if (tempState == GarvotorHaltung.coverstate.outOfPavement)
+			if (tempState == coverstate.outOfPavement)
 			{
 				GARVOTOR_errorList._Instance.addError("Informationsverlust bei Haltung " + ToString() + " bei Station " + garvotorFormat.format(station, 3) + " ist möglich!");
 			}
@@ -1058,7 +1049,7 @@ namespace WeldeLin
 			{
 				this.Haltungsende.AddOffset2D(offsetEast, offsetNorth);
 			}
-			foreach (CommonDataLineVertex commonDataLineVertex in base.pipeAxis.VertexList)
+			foreach (CommonDataLineVertex commonDataLineVertex in this.pipeAxis.VertexList)
 			{
 				commonDataLineVertex.AddOffset2D(offsetEast, offsetNorth);
 			}
@@ -1223,7 +1214,7 @@ namespace WeldeLin
 			GeoPoint3D geoPoint3D = this.haltungsanfang.createCopy();
 			this.haltungsanfang = this.haltungsende.createCopy();
 			this.haltungsende = geoPoint3D;
-			base.pipeAxis.VertexList.Reverse();
+			this.pipeAxis.VertexList.Reverse();
 			this.CalcPipeGeometry();
 			checked
 			{

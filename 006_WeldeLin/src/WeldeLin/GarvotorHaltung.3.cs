@@ -5,7 +5,6 @@ using System.Drawing;
 using lorlaZa;
 using System.ComponentModel;
 using WeldeLin.TrenchStations;
-using WeldeLin.Datenhaltung.Objekte;
 using solvino;
 using System.Windows.Forms;
 using solvino.CalleVia;
@@ -13,7 +12,6 @@ using System.Xml.Serialization;
 using GeometrieManager;
 using DevExpress.CodeParser.EditCode.TreeViewModel;
 using DevExpress.Data.Summary;
-using braleVex.Datenhaltung.Objekte;
 using fennoNor;
 
 namespace WeldeLin
@@ -33,7 +31,7 @@ namespace WeldeLin
             string manufacturer;
             double breite;
             double length;
-            materialName = WeldeLin.clsPipeTools.GetDescrByID(pipeID, out codeString, out manufacturer, out breite, out length);
+            materialName = global::WeldeLin.clsPipeTools.GetDescrByID(pipeID, out codeString, out manufacturer, out breite, out length);
             result.Add(new selneVo.PropertyString("Rohrdescription", materialName, "Rohrmaterial Ist", true,true));
             result.Add(new selneVo.PropertyString("Herst_von_Link_Object", manufacturer, "HerstellerDesBauteils", true, true));
             result.Add(new selneVo.PropertyString("Material", codeString, "material", true, true));
@@ -109,7 +107,7 @@ namespace WeldeLin
                             callator.Datenart11 dsComment = new callator.Datenart11();
                             dsComment.position = position;
                             dsComment.commentText = "Storno: " + buffer.Description;
-                            dsComment.flag = callator.Datenart11.Kennzeichen.generischePosition;
+                            dsComment.flag = callator.Datenart11.Kennzeichen.P;
 
                             bufferLines.Add(dsComment);
 
@@ -118,7 +116,7 @@ namespace WeldeLin
                             dsFormula.factor = -1;
                             dsFormula.strValue = buffer.Formula;
                             dsFormula.formula = "=";
-                            dsFormula.flag = callator.Datenart11.Kennzeichen.generischeFormel;
+                            dsFormula.flag = callator.Datenart11.Kennzeichen.Z;
 
                             bufferLines.Add(dsFormula);
 
@@ -217,7 +215,7 @@ namespace WeldeLin
                     overlape = AuflagerStaerke(startStat);
                 }
             } else {
-                zendaZa.coverstate cover =  IsCoverOverlapping(startStat, out double doubleTrench);
+                coverstate cover =  IsCoverOverlapping(startStat, out double doubleTrench);
                 // Otherwise the height is the bed thickness plus the outer diameter plus any extra
                 // depth reported for an overlapping cover.
                 overlape = AuflagerStaerke(startStat) + AussenDurchmesserInM + doubleTrench;
@@ -261,7 +259,7 @@ namespace WeldeLin
         /// </summary>
         private void testPointInManhole(GarvotorSchacht mH, ref int removedPoints)
         {
-            if (mH.ManholeType == GarvotorSchacht.schachtTypeList.round) {
+            if (mH.ManholeType == GarvotorSchacht.schachtTypeList.rund) {
                 this.pipeAxis.testPointInManhole(mH.Schachtmitte, mH.BasisDurchmesser / 2, ref removedPoints);
             } else if (mH.ManholeType == GarvotorSchacht.schachtTypeList.polygonal){
                 this.pipeAxis.testPointInSpecialManhole(mH.polyShape.Create2DPolyline(), ref removedPoints);

@@ -6,11 +6,8 @@ using System.Linq;
 using GeometrieManager;
 using torvaRel;
 using solsaBex;
-using garvotor_dbUIinterface;
 using lorlaZa;
 using solvino;
-using GARVOTOR_helpers;
-using garvotor_commonInterfaces.dataInterfaces;
 using fennoNor;
 using valtenia.VectorGeometry;
 using zendaZa.Interactive;
@@ -478,11 +475,11 @@ namespace WeldeLin
 
                 InputKind input = context.InputCoordAndSelect();
                 // Reset repeats the prompt. Any other input ends the loop.
-                if (input == InputKind.reset)
+                if (input == InputKind.InputNothing)
                 {
                     newInput = true;
                 }
-                else if (input == InputKind.ok)
+                else if (input == InputKind.InputNothing)
                 {
                     try
                     {
@@ -499,7 +496,7 @@ namespace WeldeLin
 
                 }
 
-                if (input == InputKind.coord)
+                if (input == InputKind.InputCoord)
                 {
                     tempPoint = new GeoPoint(context.SelectedCoordX, context.SelectedCoordY);
                 }
@@ -601,7 +598,7 @@ namespace WeldeLin
                         llRest.AddRange(l2);
                     }
                 }
-                if (zalroRia.MeshMedic.IntersectsPoly(ll1, llRest)) return false;
+                if (solvino.zalroRia.MeshMedic.IntersectsPoly(ll1, llRest)) return false;
             }
 
             return true;
@@ -669,7 +666,7 @@ namespace WeldeLin
             {
                 // With no soil layers, the pit bottom is used as the lower limit of the standard
                 // cut.
-                bottomLayerStandardCut = new soilLayer("");
+                bottomLayerStandardCut = new soilLayer("", false);
                 bottomLayerStandardCut.VertexList.AddRange(this.GetPitBottomAsLayer().VertexList);
             }
             else
@@ -892,7 +889,7 @@ namespace WeldeLin
 
         public soilLayer GetPitBottomAsLayer()
         {
-            soilLayer csl = new soilLayer("");
+            soilLayer csl = new soilLayer("", false);
 
             for (int i = 0; i < this.basePolyLineCalc.PL.Count; i++)
             {

@@ -4,15 +4,7 @@ using WeldeLin.TrenchStations;
 using zendaZa.Interactive;
 using solvino.CalleVia;
 using lorlaZa;
-using gardeZo.UI;
 using fennoNor;
-using fennoNor.Abfragen;
-using fennoNor.geometrieFunctions;
-using GARVOTOR_ModulesCommon.UI.LambdaEdit.Functions;
-using VeltaNia;
-using VeltaNia.DataEditing;
-using VeltaNia.FormCreator.FormItems.CustomForms;
-using solviNoAFitsh;
 using System;
 using System.Drawing;
 using System.Linq;
@@ -84,7 +76,7 @@ namespace WeldeLin
             GL.AddTextOnLine2D(description, start.X, start.Y + stationTextOffsetVertical, end.X, end.Y + stationTextOffsetVertical, 0.4, 2, true);
             GL.AddTextOnLine2D("Haltungslänge: L=" + garvotorFormat.format(Rohrlaenge, 3) + "m", start.X, start.Y + stationOffsetVertial, end.X, end.Y + stationOffsetVertial, 0.3, 2, true);
             // Zeichne Schacht 1
-            if (manhole1.ManholeType == GarvotorSchacht.schachtTypeList.standard)
+            if (manhole1.ManholeType == GarvotorSchacht.schachtTypeList.rund)
             {
                 drawSymbolicManholeFloor(GL, start, manhole1, lineWidth);
             }
@@ -99,7 +91,7 @@ namespace WeldeLin
 
             GL.AddColorDef(Color.Black, Color.Black);
             // zeichne Schacht 2
-            if (manhole2.ManholeType == GarvotorSchacht.schachtTypeList.standard)
+            if (manhole2.ManholeType == GarvotorSchacht.schachtTypeList.rund)
             {
                 drawSymbolicManholeFloor(GL, end, manhole2, lineWidth);
             }
@@ -117,7 +109,7 @@ namespace WeldeLin
             if (manhole1.HasManholePit(false))
             {
                 // und ist nicht standard schacht, sonst überflüssig
-                if (manhole1.ManholeType != GarvotorSchacht.schachtTypeList.standard)
+                if (manhole1.ManholeType != GarvotorSchacht.schachtTypeList.rund)
                 {
                     // White hides the pit measure line where a non-standard manhole has a pit, so
                     // that area of the run stays blank.
@@ -140,7 +132,7 @@ namespace WeldeLin
             Color endColor = Color.Black;
             if (manhole2.HasManholePit(false))
             {
-                if (manhole2.ManholeType != GarvotorSchacht.schachtTypeList.standard)
+                if (manhole2.ManholeType != GarvotorSchacht.schachtTypeList.rund)
                 {
                     endColor = Color.White;
                 }
@@ -228,7 +220,7 @@ namespace WeldeLin
             stationLineEnd.SP.Y = start.Y - strectchStationsDistance;
             stationLineEnd.EP.Y = end.Y - strectchStationsDistance;
             // ist Anfangsschacht kein Einlaufbauwerk
-            if (manhole1.ManholeType == GarvotorSchacht.schachtTypeList.standard && manhole1.HasManholePit(false))
+            if (manhole1.ManholeType == GarvotorSchacht.schachtTypeList.rund && manhole1.HasManholePit(false))
             {
                 GL.AddLine2D(start.X, start.Y + manhole1.SchachtGrubenBreite / 2d, start.X + manhole1.SchachtGrubenLaenge / 2d, start.Y + manhole1.SchachtGrubenBreite / 2d, lineWidth);
                 GL.AddLine2D(start.X + manhole1.SchachtGrubenLaenge / 2d, start.Y + manhole1.SchachtGrubenBreite / 2d, start.X + manhole1.SchachtGrubenLaenge / 2d, start.Y + strectchStationsDistance, lineWidth);
@@ -244,7 +236,7 @@ namespace WeldeLin
             }
 
             // ist Endschacht kein Einlaufbauwerk
-            if (manhole2.ManholeType == GarvotorSchacht.schachtTypeList.standard && manhole2.HasManholePit(false))
+            if (manhole2.ManholeType == GarvotorSchacht.schachtTypeList.rund && manhole2.HasManholePit(false))
             {
                 GL.AddLine2D(end.X - manhole2.SchachtGrubenLaenge / 2d, end.Y + strectchStationsDistance, end.X - manhole2.SchachtGrubenLaenge / 2d, end.Y + manhole2.SchachtGrubenBreite / 2d, lineWidth);
                 GL.AddLine2D(end.X - manhole2.SchachtGrubenLaenge / 2d, end.Y + manhole2.SchachtGrubenBreite / 2d, end.X, end.Y + manhole2.SchachtGrubenBreite / 2d, lineWidth);
@@ -293,18 +285,18 @@ namespace WeldeLin
                         extentOffset = AussenDurchmesserInM / 2d;
 
                         // hat Anschluss am Anfangsschacht und Anfangsschacht ist Standard Schacht ohne Sohhgerinne
-                        if (hal.Station <= STATION_DISTANCE_TOLERANCE && manhole1.ManholeType == GarvotorSchacht.schachtTypeList.standard)
+                        if (hal.Station <= STATION_DISTANCE_TOLERANCE && manhole1.ManholeType == GarvotorSchacht.schachtTypeList.rund)
                         {
                             extentOffset = manhole1.SchachtAussendurchmesser / 2d;
                         }
                         // am Endschacht und Endschacht ist Standard Schacht ohne Sohhgerinne
-                        else if (Math.Abs(haltungslaenge - hal.Station) <= STATION_DISTANCE_TOLERANCE && manhole2.ManholeType == GarvotorSchacht.schachtTypeList.standard)
+                        else if (Math.Abs(haltungslaenge - hal.Station) <= STATION_DISTANCE_TOLERANCE && manhole2.ManholeType == GarvotorSchacht.schachtTypeList.rund)
                         {
                             extentOffset = manhole2.SchachtAussendurchmesser / 2d;
                         }
 
                         // Anschluss auf der linken Haltungsseite (gegen Fließrichtung)
-                        if (hal.side == GeoTool.SideDef.left)
+                        if (hal.side == GeoTool.SideDef.SideLeft)
                         {
                             extentOffsetTotal = extentOffset + VISUAL_STATION_DISTANCE_TOLERANCE;
                             drawTriangle(GL, newPos, start.Y + extentOffset, false);
@@ -353,7 +345,7 @@ namespace WeldeLin
             {
                 startType = 3;
             }
-            GL.AddTextOnLine2D(text, x, yStart, x, yEnd, 0.1, startType);
+            GL.AddTextOnLine2D(text, x, yStart, x, yEnd, 0.1, startType, false);
         }
 
         /// <summary>
@@ -390,11 +382,11 @@ namespace WeldeLin
         {
             // Only standard manholes get a cross-section; other types return without drawing
             // anything.
-            if (isFirst && manhole1.ManholeType != GarvotorSchacht.schachtTypeList.standard)
+            if (isFirst && manhole1.ManholeType != GarvotorSchacht.schachtTypeList.rund)
             {
                 return;
             }
-            if (!isFirst && manhole2.ManholeType != GarvotorSchacht.schachtTypeList.standard)
+            if (!isFirst && manhole2.ManholeType != GarvotorSchacht.schachtTypeList.rund)
             {
                 return;
             }

@@ -3,8 +3,6 @@ using DevExpress.XtraTreeList.Data;
 using GeometrieManager;
 using zendaZa.Interactive;
 using WeldeLin.TrenchStations;
-using garvotor_network_excavation;
-using garvotor_FBSCommunication;
 using solvino;
 using solvino.CalleVia;
 using solsaBex;
@@ -17,10 +15,8 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using fennoNor;
-using garvotor_maps;
 using static WeldeLin.GarvotorHaltung;
 using System.Drawing.Drawing2D;
-using veltaNia.Extensions;
 using DevExpress.XtraLayout.HitInfo;
 
 namespace WeldeLin
@@ -78,11 +74,11 @@ namespace WeldeLin
 			calcPitLengths(stationStart, length, ref StatEndPitFikt, ref pitLengthVirt, ref pitLengthReal);
 			// A non-standard manhole gets no drain approach width, so the pipe starts at the
 			// drawing edge.
-			if (manhole1.ManholeType != GarvotorSchacht.schachtTypeList.standard)
+			if (manhole1.ManholeType != GarvotorSchacht.schachtTypeList.rund)
 			{
 				drainWidthOffset2 = 0.0;
 			}
-			if (manhole2.ManholeType != GarvotorSchacht.schachtTypeList.standard)
+			if (manhole2.ManholeType != GarvotorSchacht.schachtTypeList.rund)
 			{
 				stationDrain2_Start = length;
 			}
@@ -112,18 +108,18 @@ namespace WeldeLin
 			bool whatHappened = drawingSymbolicSoilExchangeTool.Perform(GL);
 			if (isFill)
 			{
-				if (manhole1.ManholeType == GarvotorSchacht.schachtTypeList.standard)
+				if (manhole1.ManholeType == GarvotorSchacht.schachtTypeList.rund)
 				{
 					additionalOffsetStat = manholeWidth;
 				}
-				if (manhole2.ManholeType == GarvotorSchacht.schachtTypeList.standard)
+				if (manhole2.ManholeType == GarvotorSchacht.schachtTypeList.rund)
 				{
 					additionalOffsetEnd = drainWidthOffset;
 				}
 				drawSymbolicPipe(GL, drainWidthOffset2, offsetTop + offsetZ, stationDrain2_Start, offsetBottom + offsetZ, HoeheM, lineWidth);
 				GL.AddLine2D(drainWidthOffset2, offsetTop + offsetZ + HoeheM + 0.3, stationDrain2_Start, offsetBottom + offsetZ + HoeheM + 0.3, lineWidth);
-				drawSymbolicStandardManhole(GL, 0.0, offsetTop + offsetZ, textsize, isStart1: true, pitWidth, drainWidthOffset, manholeWidth, heightOffsetDrain1, lineWidth);
-				drawSymbolicStandardManhole(GL, length, offsetBottom + offsetZ, textsize, isStart1: false, pitWidth, drainWidthOffset, manholeWidth, heightOffsetDrain2, lineWidth);
+				drawSymbolicStandardManhole(GL, 0.0, offsetTop + offsetZ, textsize, true, pitWidth, drainWidthOffset, manholeWidth, heightOffsetDrain1, lineWidth);
+				drawSymbolicStandardManhole(GL, length, offsetBottom + offsetZ, textsize, false, pitWidth, drainWidthOffset, manholeWidth, heightOffsetDrain2, lineWidth);
 				GL.AddColorDef(Color.Orange);
 			}
 			else
@@ -537,7 +533,7 @@ namespace WeldeLin
 				}
 				else
 				{
-					zTopHVL = getPipeDepthAtStat(startStation, withCorrectionForPitSurfaces: false);
+					zTopHVL = getPipeDepthAtStat(startStation, false);
 				}
 				newPoint.X = getCompressedGlobalStation(0.0, startStation, sectionLength, pitLengthReal, pitLengthVirt, endPitFikt);
 				// When a pavement does not start where the previous one ended, the line first goes
@@ -987,11 +983,11 @@ namespace WeldeLin
 			double stationEnd_Last = 0.0;
 			if (isFill)
 			{
-				if (manhole1.ManholeType == GarvotorSchacht.schachtTypeList.standard)
+				if (manhole1.ManholeType == GarvotorSchacht.schachtTypeList.rund)
 				{
 					stationStart_Zero = drainWidthOffset;
 				}
-				if (manhole2.ManholeType == GarvotorSchacht.schachtTypeList.standard)
+				if (manhole2.ManholeType == GarvotorSchacht.schachtTypeList.rund)
 				{
 					stationEnd_Last = drainWidthOffset;
 				}

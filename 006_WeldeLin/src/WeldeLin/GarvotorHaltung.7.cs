@@ -72,7 +72,7 @@ namespace WeldeLin
             int textUpDirection = 2;
             System.Drawing.SizeF sizef = new System.Drawing.SizeF();
             // The pavement at station 0 decides the layer build-up for the whole symbolic section.
-            var oberbau = GetPavementAtStation(0, searchCutpit: true, isCut);
+            var oberbau = GetPavementAtStation(0, true, isCut);
             if (oberbau != null)
                 pavementThickness = oberbau.IF_GetDickeGesamt();
 
@@ -137,7 +137,7 @@ namespace WeldeLin
 
                 double affectedCurbDistance;
                 // Hochbord etwas breiter zeichnen -> anderer Offset                
-                if (layer.IF_GetInternalTyp() == solsaBex.garvotor_interface_oberbauten3D_Definition.SchichtTyp.hochbord)
+                if (layer.IF_GetInternalTyp() == solsaBex.garvotor_interface_oberbauten3D_Definition.SchichtTyp.Bordstein)
                 {
                     // A high curb is drawn without the cutback, all other layers widen on both
                     // sides by the cutback.
@@ -410,7 +410,7 @@ namespace WeldeLin
                 GL.AddLine2D(stat, hBase + base1, stat + locWidth, hBase + base1, lineWidth);
                 GL.AddLine2D(stat, base2, stat + locWidth, base2, lineWidth);
 
-                if (this.profilTyp == ProfilePipeTypes.Rund)
+                if (this.profilTyp == ProfilePipeTypes.Kreis)
                 {
                     GL.AddColorDef(GetPipeColor());
                     GL.AddCircle2D(stat + locWidth / 2, hBase + base1 + AussenHoeheInM/2, AussenHoeheInM / 2, lineWidth);
@@ -560,26 +560,26 @@ namespace WeldeLin
             // from start to end. Otherwise the offset is measured to the kinked polyline.
             if (plCenter == null || plCenter.PL.Count < 3)
             {
-                GeoTool.MeetPointDef md = geo.CheckPointOnLineDistance(haltungsanfang, haltungsende, pickP, ref pkAnf, ref textOffset);
+                GeoTool.MeetPointDef md = geo.CheckPointOnLineDistance(haltungsanfang, haltungsende, pickP, ref pkAnf, out textOffset);
                 // The sign of the offset depends on the flow direction setting: against the flow,
                 // points on the left are negative; with the flow, points on the right are
                 // negative.
                 if (!WeldeLin.Get().isInFlowDirection)
                 {
-                    if (geo.GetPointSide(haltungsanfang, haltungsende, pickP) == GeoTool.SideDef.Left)
+                    if (geo.GetPointSide(haltungsanfang, haltungsende, pickP) == GeoTool.SideDef.SideLeft)
                     {
                         textOffset *= -1;
                     }
                 }
 
-                if (WeldeLin.Get().isInFlowDirection && geo.GetPointSide(haltungsanfang, haltungsende, pickP) == GeoTool.SideDef.Right)
+                if (WeldeLin.Get().isInFlowDirection && geo.GetPointSide(haltungsanfang, haltungsende, pickP) == GeoTool.SideDef.SideRight)
                 {
                     textOffset *= -1;
                 }
             }
             else
             {
-                GeoTool.MeetPointDef md = plCenter.GetNearestPoint(pickP, ref pkAnf, ref textOffset);
+                GeoTool.MeetPointDef md = plCenter.GetNearestPoint(pickP, ref pkAnf, out textOffset);
             }
         }
 
@@ -633,7 +633,7 @@ namespace WeldeLin
 
             GeoLine ioline = new GeoLine(p_start, p_end);
 
-            it.CurrentPerformMode = GeoToolIntersection.PerformMode.Cut;
+            it.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
             it.DoSortPoints = true;
             it.SetData(ioline, line);
 

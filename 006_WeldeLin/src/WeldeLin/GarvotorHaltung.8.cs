@@ -3,39 +3,17 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using GroundWater;
 using torvaRel;
 using solsaBex;
 using solvino;
 using solvino.CalleVia;
-using GARVOTOR_IMPORTSTRATEGIES;
-using WeldeLin.controls_forms;
-using WeldeLin.Strategies;
-using WeldeLin.Strategies.PipeStrategies;
-using WeldeLin.Strategies.StringBuilders;
-using WeldeLin.ValueObjects;
-using GARVOTOR_mathematical;
-using GARVOTOR_PipeManagerTypes;
 using galnono;
 using GeometrieManager;
-using galnono.CoordinateSystemTool;
-using ITF.UI.Base;
+using static galnono.CoordinateSystemTool;
 using lorlaZa;
-using garvotor_HE;
-using projektAuswahlClient;
-using WeldeLin.DirectEdit;
-using WeldeLin.Hydraulik.Transitions;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
-using garvotor_globalFunctions;
-using garvotor_drawingFunctions;
-using valtenia.MathOperations.TransformationHandling;
-using garvotor_plansheets;
-using garvotor_plansheets.tmpDgmManager;
-using GARVOTOR_FileLocations;
-using WeldeLin.DirectEdit.Ihl_u05;
 using zendaZa.Interactive;
-using WeldeLin.UserUI;
 
 namespace WeldeLin
 {
@@ -304,7 +282,7 @@ namespace WeldeLin
             {
                 txt = appendSeperator(txt);
 
-                if (profilTyp == ProfilePipeTypes.rundrohr)
+                if (profilTyp == ProfilePipeTypes.Kreis)
                 {
                     // The "{0:#}" format rounds to a whole number and prints nothing for zero, so
                     // a width of 0 gives just "DN".
@@ -688,7 +666,7 @@ namespace WeldeLin
                         p1 = new GeoPoint(usedList[i + 1].Station, usedList[i + 1].Hoehe);
                         p2 = new GeoPoint(usedList[i + 2].Station, usedList[i + 2].Hoehe);
 
-                        geo.CheckPointOnLineDistance(p0, p2, p1, ref cutPoint, ref dist);
+                        geo.CheckPointOnLineDistance(p0, p2, p1, ref cutPoint, out dist);
                         if (dist < minDist)
                         {
                             remList.Add(usedList[i + 1]);
@@ -727,10 +705,10 @@ namespace WeldeLin
 
             // Each pipe is represented by two edge segments from getPipeCoord. The pipes count as
             // crossing when any edge of one intersects any edge of the other within both segments.
-            bool cutsending = geo.GetMeetPoint(pA0, pA1, pB0, pB1, ref p0) == GeoTool.MeetPointDef.SEQMENT1_AND_2;
-            bool cutsendst1 = geo.GetMeetPoint(pA0, pA1, pB2, pB3, ref p0) == GeoTool.MeetPointDef.SEQMENT1_AND_2;
-            bool cutendst0 = geo.GetMeetPoint(pA2, pA3, pB0, pB1, ref p0) == GeoTool.MeetPointDef.SEQMENT1_AND_2;
-            bool cutendst1 = geo.GetMeetPoint(pA2, pA3, pB2, pB3, ref p0) == GeoTool.MeetPointDef.SEQMENT1_AND_2;
+            bool cutsending = geo.GetMeetPoint(pA0, pA1, pB0, pB1, ref p0) == GeoTool.MeetPointDef.MeetAbsolute;
+            bool cutsendst1 = geo.GetMeetPoint(pA0, pA1, pB2, pB3, ref p0) == GeoTool.MeetPointDef.MeetAbsolute;
+            bool cutendst0 = geo.GetMeetPoint(pA2, pA3, pB0, pB1, ref p0) == GeoTool.MeetPointDef.MeetAbsolute;
+            bool cutendst1 = geo.GetMeetPoint(pA2, pA3, pB2, pB3, ref p0) == GeoTool.MeetPointDef.MeetAbsolute;
 
             if (cutsending)
             {

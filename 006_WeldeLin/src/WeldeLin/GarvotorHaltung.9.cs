@@ -1,33 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using solvino.DoubleMath;
-using solvino.UserInterface;
 using solvino.drareTra;
-using Utilities;
 using DevExpress.XtraEditors;
-using garvotor_utilities.DataFormat;
-using garvotor_utilities.Tools;
-using garvotor_utilities.UserInterface;
 using zendaZa.Interactive;
 using solsaBex;
-using garvotor_mengen;
-using GARVOTOR_Fundament;
 using ObreDex;
-using fennoNor.v001;
 using zalroRia;
 using solvino;
 using lorlaZa;
-using WeldeLin.Classes;
-using garvotor_FBS.Tools;
 using WeldeLin.toolClasses;
-using WeldeLin.Enumerations;
-using WeldeLin.Forms;
-using GARVOTOR_Schacht;
-using GARVOTOR_Vegetation;
 using GeometrieManager;
-using GeometrieManager.GeoAtrributes;
-using garvotor_triangulation;
 using System.Xml.Serialization;
 using System.Data;
 using System.Drawing;
@@ -216,7 +199,7 @@ namespace WeldeLin
             List<int> crossSectionsIndices = new List<int>();
             
             // make sure the station is arround the invert depth of pipe not bottom of cylinder
-            if(isPartial && manhole1.ManholeType == ManholeTypes.Rund)
+            if(isPartial && manhole1.ManholeType == GarvotorSchacht.schachtTypeList.rund)
                 station += manhole1.BasisDurchmesser / 2.0;
 
             foreach (GeoPoint P in locAxis.PL)
@@ -325,7 +308,7 @@ namespace WeldeLin
 
         public Color GetPipeColor()
         {
-            DewateringTypes dwt = this.GetDewateringTypeParent();
+            entwTypeList dwt = this.GetDewateringTypeParent();
             Color pipeColor = this.GetColorByType(dwt);
             return pipeColor;
         }
@@ -388,7 +371,7 @@ namespace WeldeLin
             // layout, so nothing is made.
             if (pipeLen == 0.0)
             {
-                GARVOTOR_errorList._Instance.addError2D("Leitung kann nur hart kodiert vergeben werden!", midPoint, ISL_ErrorTyp.Ortho2D);
+                GARVOTOR_errorList._Instance.addError2D("Leitung kann nur hart kodiert vergeben werden!", midPoint, ISL_ErrorTyp.Fehler);
                 return false;
             }
             double locLength = pipeLen / 4;
@@ -910,7 +893,7 @@ namespace WeldeLin
             DataRow row = clsPipeTools.getPipeRowByValues(this.pipeManufactor, this.material, this.profilTyp.ToString(), this.breite, this.hoehe);
             if (row == null)
             {
-                this.PipeID = WeldeLin.WeldeLin.Get().AddPipeToList(this.Material, breite, hoehe, profilTyp, pipeManufactor, WandstaerkeKaempfer, wandstSohle, wandstScheitel);
+                this.PipeID = global::WeldeLin.WeldeLin.Get().AddPipeToList(this.Material, breite, hoehe, profilTyp, pipeManufactor, WandstaerkeKaempfer, wandstSohle, wandstScheitel);
                 string descr = clsPipeTools.getPipeDescr(this.pipeManufactor, this.material, this.profilTyp.ToString(), this.breite, this.hoehe);
                 GARVOTOR_errorList._Instance.addWarning(this.ToString() + @": das Rohr existiert nicht in der globalen Liste! das Rohr: " + descr + @" wurde hinzugefügt!");
             }
@@ -926,7 +909,7 @@ namespace WeldeLin
         {
             if (WeldeLin.Get().isPositionAtObjects)
             {
-                this.PipeOZ = this.GetIndividualOZByType(garvotor_mengenTypen.Rohr);
+                this.PipeOZ = this.GetIndividualOZByType(isl_mengenTypen.Rohr);
                 return;
             }
             DataRow[] rows = null;
@@ -959,7 +942,7 @@ namespace WeldeLin
             }
             // With casing-only bedding a positive area from the pipe list replaces the split, and
             // both out areas stay zero.
-            if (WeldeLin.Get().ummantelungsTyp == UmmantelungsTypDef.nurUmmantelung)
+            if (WeldeLin.Get().ummantelungsTyp == WeldeLin.coverType.nurUmmantelung)
             {
                 double bottomArea = 0;
                 this.getPipeAreaFromList(out bottomArea);

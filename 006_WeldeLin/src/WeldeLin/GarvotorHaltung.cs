@@ -140,7 +140,7 @@ namespace WeldeLin
 
         zendaZa.Interactive.GuidingLineSources zendaZa.Interactive.IGuidingLines.Source
         {
-            get { return zendaZa.Interactive.GuidingLineSources.Pipe; }
+            get { return zendaZa.Interactive.GuidingLineSources.EasyKM; }
         }
 
         bool zendaZa.Interactive.IGuidingLines.HasGuidingLines
@@ -161,7 +161,7 @@ namespace WeldeLin
 
         public ReadOnlyCollection<GARVOTOR_Finalization> GetRelevantFinalListReal(FinalType fType)
         {
-            if (fType == FinalType.Real)
+            if (fType == FinalType.real)
             {
                 return GetBAseList().AsReadOnly();
             }
@@ -877,7 +877,7 @@ namespace WeldeLin
             get { return rohrEndeStation - manhole2.Wandstaerke; }
         }
 
-        public double DickeUnterSohle(double station)
+        public double DickeUnterSohle(double station = 0.0)
         {
             // Wall thickness is in mm, converted to metres before it is added to the bedding
             // thickness.

@@ -1,6 +1,6 @@
 using talneRa;
 using solvino;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using fennoNor;
 using WeldeLin.TrenchStations;
 using System;
@@ -107,7 +107,7 @@ namespace WeldeLin
                         {
                             QuantityContainer quant;
 
-                            quant = new QuantityContainer(osz, Einheiten.m3, "Aushub für " + nummer + " bei Station " + ts1.StationValue.ToString(), QtoTypes.Aushub, cLink);
+                            quant = new QuantityContainer(osz, Einheiten.Einheit.m3, "Aushub für " + nummer + " bei Station " + ts1.StationValue.ToString(), QtoTypes.Aushub, cLink);
 
                             double dMidStat;
                             // The mean width at the start comes from the width following ts1.
@@ -128,10 +128,10 @@ namespace WeldeLin
 
 
                             // Boeschung
-                            quant.AddHelpValue(k3, Einheiten.m);
+                            quant.AddHelpValue(k3, Einheiten.Einheit.m);
                             // Both mean widths are attached as help values so the bill of
                             // quantities can show how they were derived.
-                            quant.AddHelpValue(k4, Einheiten.m);
+                            quant.AddHelpValue(k4, Einheiten.Einheit.m);
 
                             // This formula text only documents the result. The volume itself comes
                             // from the help values and containers above.
@@ -156,7 +156,7 @@ namespace WeldeLin
 
                     // Dewatering is billed per metre. It uses a fixed position name looked up by
                     // text, so that name must exist in the position catalogue.
-                    deWatering = new QuantityContainer(osz, Einheiten.m, string.Format("Wasserhaltung ({0}) für {1}", "Einzelbrunnen-Entwässerung Tiefenstufe 0", this), QtoTypes.Wasserhaltung, cLink);
+                    deWatering = new QuantityContainer(osz, Einheiten.Einheit.m, string.Format("Wasserhaltung ({0}) für {1}", "Einzelbrunnen-Entwässerung Tiefenstufe 0", this), QtoTypes.Wasserhaltung, cLink);
 
                     string FormelText;
                     // With a partial calculation, only the finalised definition length is billed,
@@ -246,7 +246,7 @@ namespace WeldeLin
                         if (WeldeLin.Get().IsQuantityTakeOff(OzAsString, QtoTypes.Verbau, KostentraegerID))
                         {
 
-                            QuantityContainer helpCover = new QuantityContainer(OzAsString, solvino.Einheiten.Einheiten.m2, "Verbau für " + ToString(), QtoTypes.Verbau, cLink);
+                            QuantityContainer helpCover = new QuantityContainer(OzAsString, solvino.Einheiten.Einheit.m2, "Verbau für " + ToString(), QtoTypes.Verbau, cLink);
 
                             if (WeldeLin.Get().isCoverFromMidDepth)
                             {
@@ -294,7 +294,7 @@ namespace WeldeLin
                             string OzAsString = WeldeLin.Get().getShoringOZbyLevel(shoringLevel, this, "Meterabrechnung Verbau (pro lfd.m)");
                             if (WeldeLin.Get().IsQuantityTakeOff(OzAsString, QtoTypes.Verbau, KostentraegerID))
                             {
-                                QuantityContainer helpCover = new QuantityContainer(OzAsString, solvino.Einheiten.Einheiten.m2, "Verbau für " + ToString() + " im Bereich von Station: " + garvotorFormat.format(shoringLevel, 3), QtoTypes.Verbau, cLink);
+                                QuantityContainer helpCover = new QuantityContainer(OzAsString, solvino.Einheiten.Einheit.m2, "Verbau für " + ToString() + " im Bereich von Station: " + garvotorFormat.format(shoringLevel, 3), QtoTypes.Verbau, cLink);
 
                                 // The formula is length times the mean shoring depth plus the
                                 // overhang. Example: 10.000 * ((2.40 + 2.60) / 2 + 0.10) gives
@@ -333,7 +333,7 @@ namespace WeldeLin
                                         double maxShoringOfSec = Math.Max(tSA.GeomBehind.DepthShoring, tSB.GeomBefore.DepthShoring);
                                         // The position is chosen by the deeper end of the section
                                         // at its start station, not by the average.
-                                        QuantityContainer helpCover = new QuantityContainer(getShoringOzAtStation(tSA.StationValue, maxShoringOfSec, this, "Meterabrechnung Verbau (pro lfd.m)"), solvino.Einheiten.Einheiten.m2, "Verbau für " + ToString() + " bei Station " + tSA.StationValue,
+                                        QuantityContainer helpCover = new QuantityContainer(getShoringOzAtStation(tSA.StationValue, maxShoringOfSec, this, "Meterabrechnung Verbau (pro lfd.m)"), solvino.Einheiten.Einheit.m2, "Verbau für " + ToString() + " bei Station " + tSA.StationValue,
                                             QtoTypes.Verbau, cLink);
 
                                         if (WeldeLin.Get().IsQuantityTakeOff(helpCover.MengeOz, QtoTypes.Verbau, KostentraegerID))
@@ -498,7 +498,7 @@ namespace WeldeLin
                             {
 
 
-                                quant2 = new QuantityContainer(osz, solvino.Einheiten.Einheiten.m3, "Bodenausstausch (GARVOTOR) von Stat. " + WeldeLin.F(stationFrom1) + " bis " + WeldeLin.F(stationTo1) + " für " + ToString(), QtoTypes.Bodenaustausch, cLink);
+                                quant2 = new QuantityContainer(osz, solvino.Einheiten.Einheit.m3, "Bodenausstausch (GARVOTOR) von Stat. " + WeldeLin.F(stationFrom1) + " bis " + WeldeLin.F(stationTo1) + " für " + ToString(), QtoTypes.Bodenaustausch, cLink);
 
                                 // The volume is length times the width following the start station
                                 // times the mean of the two thicknesses.
@@ -538,7 +538,7 @@ namespace WeldeLin
 
                     if (WeldeLin.Get().IsQuantityTakeOff(ozBaEinbau, QtoTypes.Bodenaustausch, KostentraegerID))
                     {
-                        QuantityContainer bauBA = bA.CreateQuantityCopy(ozBaEinbau, "Bodenaustausch Einbau (GARVOTOR) für " + ToString(), Einheiten.m3);
+                        QuantityContainer bauBA = bA.CreateQuantityCopy(ozBaEinbau, "Bodenaustausch Einbau (GARVOTOR) für " + ToString(), Einheiten.Einheit.m3);
                         if (bauBA.IsWeight())
                         {
                             bauBA.AddWeightFactor();
@@ -587,7 +587,7 @@ namespace WeldeLin
 
                     foreach (GarvotorQuerung querung in queList)
                     {
-                        if (querung.mType == Einheiten.Stk)
+                        if (querung.mType == Einheiten.Einheit.Stck)
                         {
                             if (multiQuerungen.ContainsKey(querung.Oz))
                             {
@@ -613,7 +613,7 @@ namespace WeldeLin
                     //add multiQuerungen to Quantities
                     foreach (KeyValuePair<string, int> multiQ in multiQuerungen)
                     {
-                        QuantityContainer locQuant = new QuantityContainer(multiQ.Key, Einheiten.Stk, "Gesamte Mengen (Pos-Text) aus der Baumaßnahme ( in " + ToString() + ")", QtoTypes.Querungen, cLink);
+                        QuantityContainer locQuant = new QuantityContainer(multiQ.Key, Einheiten.Einheit.Stck, "Gesamte Mengen (Pos-Text) aus der Baumaßnahme ( in " + ToString() + ")", QtoTypes.Querungen, cLink);
                         locQuant.AddSingleQuantity("Anzahl Querungen", multiQ.Value);
                         QuerungsMengen.Add(locQuant);
                     }
@@ -638,7 +638,7 @@ namespace WeldeLin
                     {
 
                         List<TrenchStation> stL = GetWidthStations3D(false);
-                        QuantityContainer helpSupport = new QuantityContainer(osz1, Einheiten.m3, "Auflagermengen für Rohrauflager für " + ToString() + " (GARVOTOR)", QtoTypes.Auflager, cLink);
+                        QuantityContainer helpSupport = new QuantityContainer(osz1, Einheiten.Einheit.m3, "Auflagermengen für Rohrauflager für " + ToString() + " (GARVOTOR)", QtoTypes.Auflager, cLink);
                         if (WeldeLin.Get().auflagerTyp == WeldeLin.supportType.liste)
                         {
                             //list selected
@@ -711,7 +711,7 @@ namespace WeldeLin
                         WeldeLin.Get().GetOZbyName("Verfüllung Ersatz Grabenkoerper Meterabrechnung", this);
 
 
-                    QuantityContainer quant2 = new QuantityContainer(firstOz, Einheiten.m3,
+                    QuantityContainer quant2 = new QuantityContainer(firstOz, Einheiten.Einheit.m3,
                         "Verfüllung Ersatz (GARVOTOR) für " + ToString() + " bei Station " + ts1.StationValue,
                         QtoTypes.VerfuellungErsatz, cLink);
 
@@ -753,12 +753,12 @@ namespace WeldeLin
                         quant2.FromFormattableFunc(FormulaCollection.AverageQuader,
                         ("L", length1), ("b", helpValue3.FirstResult), ("h1", h1.FirstResult), ("h2", h2.FirstResult));
 
-                        quant2.AddHelpValue(helpValue1, Einheiten.m);
-                        quant2.AddHelpValue(helpValue2, Einheiten.m);
-                        quant2.AddHelpValue(helpValue3, Einheiten.m);
+                        quant2.AddHelpValue(helpValue1, Einheiten.Einheit.m);
+                        quant2.AddHelpValue(helpValue2, Einheiten.Einheit.m);
+                        quant2.AddHelpValue(helpValue3, Einheiten.Einheit.m);
 
-                        quant2.AddHelpValue(h1, Einheiten.m);
-                        quant2.AddHelpValue(h2, Einheiten.m);
+                        quant2.AddHelpValue(h1, Einheiten.Einheit.m);
+                        quant2.AddHelpValue(h2, Einheiten.Einheit.m);
                         if (quant2.IsWeight())
                         {
                             quant2.AddWeightFactor();
@@ -795,7 +795,7 @@ namespace WeldeLin
                 double dValue;
                 double dVerfuellungungMengen = 0.0;
 
-                bodenabfuhr = new QuantityContainer(osz2, solvino.Einheiten.Einheiten.m3, "Bodenabtransport mit Zwischenlagern und Deponie-Gebühren für " + ToString(), QtoTypes.Bodenabfuhr, cLink);
+                bodenabfuhr = new QuantityContainer(osz2, solvino.Einheiten.Einheit.m3, "Bodenabtransport mit Zwischenlagern und Deponie-Gebühren für " + ToString(), QtoTypes.Bodenabfuhr, cLink);
 
                 // Aushubmenge ermitteln
                 dAushubMengen = RealExcavationVolume(QtoTypes.Aushub);
@@ -840,7 +840,7 @@ namespace WeldeLin
 
             // Round pipes show only their width in the text. Other profiles show width times
             // height.
-            if (profilTyp == pipeProfilType.Kreis)
+            if (profilTyp == ProfilePipeTypes.Kreis)
             {
                 txt = string.Format("Länge {0} Rohr {1:0.0} mm {2}", ToString(), Breite, Material);
             }
@@ -849,7 +849,7 @@ namespace WeldeLin
                 txt = string.Format("Länge {0} Rohr {1:0.0} x {2:0.0} mm {3}", ToString(), Breite, Hoehe, Material);
             }
 
-            QuantityContainer pL = new QuantityContainer(PipeOZ, solvino.Einheiten.Einheiten.m, txt, QtoTypes.Rohr, cLink);
+            QuantityContainer pL = new QuantityContainer(PipeOZ, solvino.Einheiten.Einheit.m, txt, QtoTypes.Rohr, cLink);
 
 
             // With manufacturer data, pipe lengths come from the section tool. Otherwise a single

@@ -2,17 +2,12 @@ namespace WeldeLin
 {
     using DevExpress.Data.Helpers;
     using GeometrieManager;
-    using GARVOTOR_Kalkualtion;
     using zendaZa;
-    using garvotor_controlElements;
     using solsaBex;
     using solvino;
-    using garvotor_GeoTransportation;
     using lorlaZa;
     using dalbetia;
     using selneVo;
-    using garvotor_XmlTools;
-    using KASSOAS_ISYBAU;
     using Newtonsoft.Json;
     using Newtonsoft.Json.Schema;
     using System;
@@ -21,8 +16,6 @@ namespace WeldeLin
     using System.Diagnostics.Eventing.Reader;
     using System.Linq;
     using System.Windows.Forms;
-    using static WeldeLin.GarvotorHausanschluss;
-    using static garvotor_controlElements.GarvotorDlgUniAttribute;
     using Action = System.Action;
 
     public partial class GarvotorHausanschluss : weldelinObjekt, garvotor_interface_drawable, dalbetia_interface, garvotor_interface_grip,
@@ -370,7 +363,7 @@ namespace WeldeLin
 
             GeometrieManager.GeoPoint dummy = new GeoPoint();
             double offset;
-            GeoTool.Get().CheckPointOnLineDistance(pipeAxis3D.SecondPoint, pipeAxis3D.ConnectingPoint, manhole.Schachtmitte, out dummy, out offset);
+            GeoTool.Get().CheckPointOnLineDistance(pipeAxis3D.SecondPoint, pipeAxis3D.ConnectingPoint, manhole.Schachtmitte, ref dummy, out offset);
             return offset;
         }
 
@@ -541,7 +534,7 @@ namespace WeldeLin
 
         private PointPairStation createNewStatByQuantityStat(quantityObjAtStation qS)
         {
-            PointPairStation tmpPpS = new PointPairStation(vertextyp.begin);
+            PointPairStation tmpPpS = new PointPairStation(vertextyp.anfang);
             tmpPpS.station = qS.station;
             getCoordAtStation(qS.station, ref tmpPpS.midPoint);
             tmpPpS.wP = qS.PitWidth;
@@ -637,7 +630,7 @@ namespace WeldeLin
             workflowSlopeAction slopeHorizonAction = new workflowSlopeAction();
             if (mergeHorizonAction != null)
             {
-                slopeHorizonAction.creatInputConn(mergeHorizonAction.getConnectorByType(HorizonResultType.combined).myHorizon, true);
+                slopeHorizonAction.creatInputConn(mergeHorizonAction.getConnectorByType(HorizonResultType.oneAndOnly).myHorizon, true);
             }
             else
             {
@@ -650,13 +643,13 @@ namespace WeldeLin
             workflowCutAction cutHorizonAction = new workflowCutAction();
             if (mergeHorizonAction != null)
             {
-                cutHorizonAction.creatInputConn(mergeHorizonAction.getConnectorByType(HorizonResultType.combined).myHorizon, true);
+                cutHorizonAction.creatInputConn(mergeHorizonAction.getConnectorByType(HorizonResultType.oneAndOnly).myHorizon, true);
             }
             else
             {
                 cutHorizonAction.creatInputConn(destHorizon, true);
             }
-            cutHorizonAction.creatInputConn(slopeHorizonAction.getConnectorByType(HorizonResultType.istResult).myHorizon, false);
+            cutHorizonAction.creatInputConn(slopeHorizonAction.getConnectorByType(HorizonResultType.oneAndOnly).myHorizon, false);
             cutHorizonAction.calculate();
 
             // Volume compares the cut grid with the slope result, so it depends on both earlier
@@ -664,8 +657,8 @@ namespace WeldeLin
             if (isVolume == true)
             {
                 workflowVolumeAction volHorizonAction = new workflowVolumeAction();
-                volHorizonAction.creatInputConn(cutHorizonAction.getConnectorByType(HorizonResultType.modifyGrid).myHorizon, true);
-                volHorizonAction.creatInputConn(slopeHorizonAction.getConnectorByType(HorizonResultType.istResult).myHorizon, false);
+                volHorizonAction.creatInputConn(cutHorizonAction.getConnectorByType(HorizonResultType.oneAndOnly).myHorizon, true);
+                volHorizonAction.creatInputConn(slopeHorizonAction.getConnectorByType(HorizonResultType.oneAndOnly).myHorizon, false);
                 volHorizonAction.VolumeName = "HABK at " + ToString();
                 volHorizonAction.calculate();
             }
@@ -685,13 +678,13 @@ namespace WeldeLin
                 resultMerge.ActionName = "Merge Situation und Hanglagenkörper";
                 if (mergeHorizonAction != null)
                 {
-                    resultMerge.creatInputConn(mergeHorizonAction.getConnectorByType(HorizonResultType.combined).myHorizon, true);
+                    resultMerge.creatInputConn(mergeHorizonAction.getConnectorByType(HorizonResultType.oneAndOnly).myHorizon, true);
                 }
                 else
                 {
                     resultMerge.creatInputConn(destHorizon, true);
                 }
-                resultMerge.creatInputConn(slopeHorizonAction.getConnectorByType(HorizonResultType.istResult).myHorizon, false);
+                resultMerge.creatInputConn(slopeHorizonAction.getConnectorByType(HorizonResultType.oneAndOnly).myHorizon, false);
                 bool doCalcResultMerge = resultMerge.calculate();
                 resultMerge.AddResultsToProject();
             }

@@ -10,20 +10,14 @@ using Newtonsoft.Json;
 using Newtonsoft.Json.Schema;
 using solvino;
 using sytaTec;
-using garvotor_FBS;
 using fennoNor;
 using torvaRel;
 using solsaBex;
-using weldelin;
-using garvotor_dataBaseConnection;
-using garvotor_k_smartFava;
 using solvino.drareTra;
 using lorlaZa;
-using solvino.IxdeRenGraphics3D;
 using GeometrieManager;
 using dalbetia;
 using solvino.CalleVia;
-using garvotor_istDataImporter.GL;
 
 namespace WeldeLin
 {
@@ -128,7 +122,7 @@ namespace WeldeLin
             // must treat null as "no pit data".
             if (quantityStationList == null || quantityStationList.Count() == 0)
             {
-                GARVOTOR_errorList._Instance.addError("No pit data for connector: " + Nummer + ". Please open the grading!", ISL_ErrorTyp.Error);
+                GARVOTOR_errorList._Instance.addError("No pit data for connector: " + Nummer + ". Please open the grading!", ISL_ErrorTyp.Fehler);
                 return null;
             }
             // The last cross-section counts as the pit end when it lies within 0.1 of pitEndCalc;
@@ -139,12 +133,12 @@ namespace WeldeLin
             }
             else if (quantityStationList.Last().station < pitEndCalc - 0.1)
             {
-                GARVOTOR_errorList._Instance.addError("Calculated end of pit is beyond calulated range of cross sections. Manhole: " + Nummer + ". Please open the grading!", ISL_ErrorTyp.Warning);
+                GARVOTOR_errorList._Instance.addError("Calculated end of pit is beyond calulated range of cross sections. Manhole: " + Nummer + ". Please open the grading!", ISL_ErrorTyp.Warnung);
                 return quantityStationList.Last();
             }
             else if (quantityStationList.Last().station > pitEndCalc + 0.1)
             {
-                GARVOTOR_errorList._Instance.addError("Calculated end of pit is beyond calulated range of cross sections. Manhole: " + Nummer + ". Please open the grading!", ISL_ErrorTyp.Warning);
+                GARVOTOR_errorList._Instance.addError("Calculated end of pit is beyond calulated range of cross sections. Manhole: " + Nummer + ". Please open the grading!", ISL_ErrorTyp.Warnung);
                 // Cross-sections run past the pit end, so the value is interpolated between the
                 // last two stations at pitEndCalc. With only one station this falls through and
                 // the last one is returned unchanged.
@@ -532,7 +526,7 @@ namespace WeldeLin
                 ret = _ConnText + Environment.NewLine;
             }
 
-            if (WeldeLin.Get().ModuleOptions.IsConnectorHeightsText == DisplayOption.AndAsText) 
+            if (WeldeLin.Get().ModuleOptions.IsConnectorHeightsText == DisplayOption.Yes) 
             {
                 // The prefix tells manhole ends (diameter above 1 mm) apart from plain connection
                 // ends.
@@ -546,7 +540,7 @@ namespace WeldeLin
                 // Cover depth is ground level minus the invert at the end.
                 ret = ret + Environment.NewLine + "Deckung: " + WeldeLin.F(EndPoint.GelHoehe - HoeheSohleEnde) + " m FOK";
 
-                if (WeldeLin.Get().ModuleOptions.IsDrawParts == DisplayOption.AndAsText)
+                if (WeldeLin.Get().ModuleOptions.IsDrawParts == DisplayOption.Yes)
                 {
                     foreach (formstueckZaehler kvp in getFormstueckList(exportD11Option.all))
                     {

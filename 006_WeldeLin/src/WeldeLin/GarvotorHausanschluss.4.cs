@@ -8,13 +8,10 @@ using zendaZa;
 using fennoNor;
 using solvino.CalleVia;
 using lorlaZa;
-using lorlaZa.graphicInteractiveGripTool;
+using static lorlaZa.graphicInteractiveGripTool;
 using GeometrieManager;
-using WeldeLin.Forms;
 using solsaBex;
 using ObreDex;
-using braleVex.Forms;
-using WeldeLin.Utils;
 using zalroRia;
 using callator;
 
@@ -26,7 +23,7 @@ namespace WeldeLin
 
         public void GripFunction(GripDataObject grip)
         {
-            if (grip.gripTool.currentFunction == CurrentFunctionDef.initialRendering)
+            if (grip.gripTool.currentFunction == CurrentFunctionDef.InitGripFunction)
             {
                 SizeF textSize = kanalModuleInterface.GraficSoureSewerModule.MeasureText(WeldeLin.Get().ModuleOptions.TextHeightConnector, _ConnText);
                 double halfTextLength = textSize.Width / 2;
@@ -74,7 +71,7 @@ namespace WeldeLin
                 }
             }
 
-            if (grip.gripTool.currentFunction == CurrentFunctionDef.finalUpdate)
+            if (grip.gripTool.currentFunction == CurrentFunctionDef.CloseGripFunctionCurrentObject)
             {
                 foreach (var settingsGrips in grip.ChangedGrippoints)
                 {
@@ -102,9 +99,9 @@ namespace WeldeLin
                         getLongestPipeSegment(out segStart, out segEnd);
                         // Dragging grip 7 stores the side offset and along-line offset relative to
                         // the longest segment, not absolute coordinates.
-                        bool okOffset = gTool.GetSideOffsetByPointOnLine(segStart, segEnd, settingsGrips, ref textOffset);
+                        bool okOffset = gTool.GetSideOffsetByPointOnLine(segStart, segEnd, settingsGrips, out textOffset);
 
-                        bool okOffsetQ = gTool.GetMiddleLengthwiseOffsetByPointOnLine(segStart, segEnd, settingsGrips, ref textOffsetQuer);
+                        bool okOffsetQ = gTool.GetMiddleLengthwiseOffsetByPointOnLine(segStart, segEnd, settingsGrips, out textOffsetQuer);
                     }
                     else if (settingsGrips.index == 8)
                     {
@@ -234,7 +231,7 @@ namespace WeldeLin
 
         #region methods
 
-        public double getPitOrPipeElevationAtStation(double stat, bool isPipe)
+        public double getPitOrPipeElevationAtStation(double stat, bool isPipe = false)
         {
             var pipeElev = pipeAxis3D.getPipeElevationAtStation(stat);
             if (isPipe)
@@ -587,7 +584,7 @@ namespace WeldeLin
             {
                 // The generic label is used only for an undefined or tapping-saddle spigot type.
                 // For tapping saddles and factory spigots it is then overwritten below.
-                if (stutzenType == formStueckTypeList.undefined || (stutzenType == formStueckTypeList.Anbohr))
+                if (stutzenType == formStueckTypeList.kein || (stutzenType == formStueckTypeList.Anbohr))
                 {
                     if (ParentConnector == null)
                     {
@@ -758,7 +755,7 @@ namespace WeldeLin
             double stationAbsolut = qO1.station + GrabenverlaengerungAnfang;
             bool okCS1 = tool.CreateCrossSectionAtStationValue(
                 tool.CreateCrossSectionCreationByPolyline(bq, new GeoPoint(0, 0), stationAbsolut.ToString(), 1),
-                stationAbsolut, VolumeWiederlagerTool.crossSectionType.isFill, qO1.PitWidth.leftWidth,
+                stationAbsolut, VolumeWiederlagerTool.crossSectionType.inner, qO1.PitWidth.leftWidth,
                 qO1.PitWidth.rightWidth);
             if (!okCS1)
             {
@@ -769,7 +766,7 @@ namespace WeldeLin
             stationAbsolut = qO2.station + GrabenverlaengerungAnfang;
             bool okCS2 = tool.CreateCrossSectionAtStationValue(
                 tool.CreateCrossSectionCreationByPolyline(bq, new GeoPoint(0, 0), stationAbsolut.ToString(), 1),
-                stationAbsolut, VolumeWiederlagerTool.crossSectionType.isFill, qO2.PitWidth.leftWidth,
+                stationAbsolut, VolumeWiederlagerTool.crossSectionType.inner, qO2.PitWidth.leftWidth,
                 qO2.PitWidth.rightWidth);
             if (!okCS2)
             {
@@ -784,7 +781,7 @@ namespace WeldeLin
             double dY2 = Math.Max(qO2.planumElevationFill - qO2.PitElevation, 0);
 
             QuantityContainer qHelp = null;
-            if (unit == solvino.Einheiten.Einheit.Kubikmeter || unit == solvino.Einheiten.Einheit.Tonne)
+            if (unit == solvino.Einheiten.Einheit.m3 || unit == solvino.Einheiten.Einheit.t)
             {
                 if (!isProlongation)
                 {
@@ -818,7 +815,7 @@ namespace WeldeLin
                     qc.AddWeightFactor();
                 }
             }
-            else if (unit == solvino.Einheiten.Einheit.Stück)
+            else if (unit == solvino.Einheiten.Einheit.Stck)
             {
                 qc.AddSingleQuantity("Anzahl", qO2.station - qO1.station);
             }
@@ -836,7 +833,7 @@ namespace WeldeLin
             {
                 if (qHelp != null)
                 {
-                    qc.AddHelpValue(qHelp, solvino.Einheiten.Einheit.Stück);
+                    qc.AddHelpValue(qHelp, solvino.Einheiten.Einheit.Stck);
                 }
             }
 
@@ -874,7 +871,7 @@ namespace WeldeLin
             return GetSignificantCostBearerID(IsPrivatePart(Station));
         }
 
-        public override Guid GetSignificantCostBearerID(bool isPrivate)
+        public override Guid GetSignificantCostBearerID(bool isPrivate = false)
         {
             if (isPrivate)
             {

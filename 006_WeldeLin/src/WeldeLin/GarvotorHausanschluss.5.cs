@@ -4,42 +4,22 @@ using System.Drawing;
 using System.Linq;
 using System.Security.AccessControl;
 using GeometrieManager;
-using GARVOTOR_Export;
-using WeldeLin.IF;
-using garvotor_CatalogClasses;
 using zendaZa;
 using solsaBex;
-using garvotor_DgnManPlus;
-using garvotor_FbsTP.GARVOTOR_TechPlan.ColorFormProps;
-using garvotor_FbsTP.GARVOTOR_TechPlan.Oberbau;
 using solvino;
-using solvino.CostumerSpecific.RALRETORQuantityCalculatons;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using solvino.CalleVia;
-using garvotor_fundamental;
-using garvotor_graphicClass;
 using lorlaZa;
-using garvotor_graphics;
 using dalbetia;
-using garvotor_PlantCom;
-using garvotor_projektCareCalc;
-using garvotor_SchemaDefClasses;
-using garvotor_stringLibrary;
 using fennoNor;
-using garvotor_projektCareCalc;
-using GARVOTOR_QuantityTOCLib;
 using ObreDex;
 using zalroRia;
-using WatCom.Wat1_Dg;
-using static garvotor_FbsTP.GARVOTOR_TechPlan.haRequests;
-using static WeldeLin.TrenchStations;
+using WeldeLin.TrenchStations;
 using solsaBex;
 using zendaZa;
 using solvino;
 using dalbetia;
-using WeldeLin.IF;
 using ObreDex;
-using garvotor_statistics;
 using solvino.CalleVia;
 
 #pragma warning disable CS0659,CS0661
@@ -68,7 +48,7 @@ namespace WeldeLin
                 GeoObjectPolyline firstCrossSection = quantityStationListFill[0].getCutAreaAsPoly(quantityStationListFill[0].PitWidth);
                 bool csOk= locTool.CreateCrossSectionAtStationValue(locTool.CreateCrossSectionCreationByPolyline(
                      firstCrossSection, new GeoPoint(0, 0), "TrenchProlongation", 1),
-                 0, VolumeWiederlagerTool.crossSectionType.Rectangle, quantityStationListFill[0].PitWidth.leftWidth, quantityStationListFill[0].PitWidth.rightWidth);
+                 0, VolumeWiederlagerTool.crossSectionType.inner, quantityStationListFill[0].PitWidth.leftWidth, quantityStationListFill[0].PitWidth.rightWidth);
             }
 
 
@@ -112,7 +92,7 @@ namespace WeldeLin
 
             bool ok = locTool.CreateTriangulation(false);
             VolumenObjektSewer locVol = new VolumenObjektSewer(locTool.CurrentVolumeObject, Guid.NewGuid(), QtoTypes.Verfuellung, nummer, entwaesserungsType.ToString(), TotalFinalizationReal);
-            Einheit resUnit = Einheit.cubicMeter;
+            Einheit resUnit = Einheit.m3;
             string resOZ = WeldeLin.Get().GetOzAndUnitByName(QtoTypes.Verfuellung.ToString() + "Graben" + anschlussType.ToString(), this, out resUnit);
             quantityObjAtStation tempStationCopy;
             if (GrabenverlaengerungAnfang > 0.0)
@@ -324,7 +304,7 @@ namespace WeldeLin
                     addLocalError(tempList[i+1].station);
 
                 ok = locTool.CreateTriangulation(false);
-                QuantityContainer tempVol = new QuantityContainer(resOZ, Einheit.cubicMeter, QtoTypes.Ummantelung.ToString() + ToString(), QtoTypes.Ummantelung,
+                QuantityContainer tempVol = new QuantityContainer(resOZ, Einheit.m3, QtoTypes.Ummantelung.ToString() + ToString(), QtoTypes.Ummantelung,
                     GetCalculationValuesByStation(tempList[i].station));
 
                 tempVol.BrzOrtID = getBrzOrtIDbrzFormat(tempList[i].station);
@@ -345,7 +325,7 @@ namespace WeldeLin
 
                     if (saveTotalQuan && totalQuan == null)
                     { 
-                        GARVOTOR_errorList._Instance.addError2D("Sonstige Folgemengen konnten nicht ermittelt werden in '" + this + "'", this.pipeAxis3D.ConnectingPoint); 
+                        GARVOTOR_errorList._Instance.addError2D("Sonstige Folgemengen konnten nicht ermittelt werden in '" + this + "'", this.pipeAxis3D.ConnectingPoint, ISL_ErrorTyp.Warnung); 
                         // Without the helper total, no thickness is available for the formulas, so
                         // the remaining segments are left out.
                         break; 
@@ -437,7 +417,7 @@ namespace WeldeLin
             int ii = 0, idx = 0;
             List<solsaBex.garvotor_interface_oberbauten3D_sewerPavement> locPave;
 
-            if (cutFillType == cutOrFill.cut)
+            if (cutFillType == cutOrFill.Aushub)
                 locPave = AushubOberbau;
             else
                 locPave = EinbauOberbau;
@@ -543,9 +523,9 @@ namespace WeldeLin
                         // Strip inlay type III layers keep the full width without the cutback. All
                         // other layers are narrowed by the pavement cutback in both the polygon
                         // and the buffered station.
-                        if (lsi.IF_GetInternalTyp() == solsaBex.garvotor_interface_oberbauten3D_Definition.SchichtTyp.StreifeinlageTypIII)
+                        if (lsi.IF_GetInternalTyp() == solsaBex.garvotor_interface_oberbauten3D_Definition.SchichtTyp.Unknown)
                         {//im welcher anderen schicht
-                            ps.calculatedLine = ps.getFreeAreaAsPoly(ps.TopElevation, ps.TopElevation - lsi.IF_GetDicke());
+                            ps.calculatedLine = ps.getFreeAreaAsPoly(ps.TopElevation, ps.TopElevation - lsi.IF_GetDicke(), ps.PitWidth);
                             addToBufferList(ps, ref tempBufferStationList);
                         }
                         else
@@ -574,7 +554,7 @@ namespace WeldeLin
                         OZ = locLvPos.IF_GetOZ();
                         AddRebPavementVol(ref locVol, pipeAxis3D.MiddleAxis, tempBufferStationList, thisMatName, OZ, locLvPos.IF_GetUnit(), thisQuanType, lsi.IF_GetFarbe(),this.kostentraegerStation);
 
-                        if (cutFillType == cutOrFill.cut)
+                        if (cutFillType == cutOrFill.Aushub)
                         {//bei Aushub
                             AushubObjekte.Add(locVol);
                         }
@@ -744,7 +724,7 @@ namespace WeldeLin
             // Without an end manhole, every length mode gives the pipe end station.
             if (endManhole == null) return end;
             if (objektlength == ObjektLength.Schachtmitte) return end;
-            if (objektlength == ObjektLength.Kanalende) return end - endManhole.BasisDurchmesser / 2.0;
+            if (objektlength == ObjektLength.Schachtinnenkante) return end - endManhole.BasisDurchmesser / 2.0;
             if (objektlength == ObjektLength.Schachtaussenkante) return end - (endManhole.BasisDurchmesser / 2.0 + endManhole.Wandstaerke);
             // The pit mode subtracts half the base diameter, the wall and the working space.
             // Example: 1.0/2 + 0.15 + 0.5 = 1.15 m before the end.

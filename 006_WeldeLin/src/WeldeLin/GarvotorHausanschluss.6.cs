@@ -2,27 +2,19 @@ using DevExpress.XtraGrid.Views.Grid;
 using GeometrieManager;
 using zendaZa;
 using solsaBex;
-using garvotor_FBS;
-using garvotor_FBS.Events;
 using solvino;
-using solvino.Einheiten;
-using solvino.hardCodedConventions;
-using garvotor_GlobalResource;
+using static solvino.Einheiten;
 using lorlaZa;
 using dalbetia;
-using obreDex;
 using zalroRia;
-using WeldeLin.IPS;
 using WeldeLin.TrenchStations;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Schema;
-using quantityObjAtStation = solvino.quantityObjAtStation;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Xml.Serialization;
-using tmServer.Data.Objekte;
 
 namespace WeldeLin
 {
@@ -218,9 +210,9 @@ namespace WeldeLin
             string ozGroup = WeldeLin.Get().GetOzAndUnitByName(Properties.Resources.HausanschlussAuflager + anschlussType.ToString(), this, out Einheit unit);
             // If the position is booked in metres, a single symbolic entry over the 2D connection
             // length replaces the per-segment volumes.
-            if (unit == solvino.Einheiten.Einheit.LaengeM)
+            if (unit == solvino.Einheiten.Einheit.m)
             {
-                createSymbolicREB_Obj(0, haLaenge2D, pipeAxis3D.MiddleAxis, wiederlagerObj, garvotor_mengenTypen.Auflager, QtoTypes.Auflager, 0, ozGroup);
+                createSymbolicREB_Obj(0, haLaenge2D, pipeAxis3D.MiddleAxis, wiederlagerObj, isl_mengenTypen.Auflager, QtoTypes.Auflager, 0, ozGroup);
             }
             else //besser ist m3
             {
@@ -237,7 +229,7 @@ namespace WeldeLin
                         continue;
                     }
 
-                    qc = new QuantityContainer(ozGroup, solvino.Einheiten.Einheit.VolumenM3, objName, QtoTypes.Auflager,
+                    qc = new QuantityContainer(ozGroup, solvino.Einheiten.Einheit.m3, objName, QtoTypes.Auflager,
                     GetCalculationValuesByStation(stationFilteredList[i].station));
                     qc.MengePosText = Properties.Resources.HausanschlussAuflager + ToString();
                     qc.BrzOrtID = getBrzOrtIDbrzFormat(stationFilteredList[i].station);
@@ -336,10 +328,10 @@ namespace WeldeLin
             VolumenObjektSewer wiederlagerObj = new VolumenObjektSewer(wiederlagerTool.CurrentVolumeObject, Guid.NewGuid(), QtoTypes.Bodenaustausch, nummer, entwaesserungsType.ToString(),
                 TotalFinalizationReal);
 
-            Einheit unit = Einheit.VolumenM3;
+            Einheit unit = Einheit.m3;
 
             //Splitterloesung fuer die Buchung:
-            if (anschlussType == haTypeList.HA)
+            if (anschlussType == haTypeList.Hausanschluss)
             {
                 ozGroup = WeldeLin.Get().GetOzAndUnitByName(Properties.Resources.AushubRuecklaufHA, this, out unit);
             }
@@ -368,7 +360,7 @@ namespace WeldeLin
 
             // The backfill reuses the excavation body as a copy with its own position and unit, so
             // fill and cut always have the same geometry.
-            if (anschlussType == haTypeList.HA)
+            if (anschlussType == haTypeList.Hausanschluss)
             {
                 ozGroup = WeldeLin.Get().GetOzAndUnitByName(Properties.Resources.AushubVerfuelungHA, this, out unit);
             }
@@ -401,13 +393,13 @@ namespace WeldeLin
                 { addLocalError(curStat.station); }
             }
             wiederlagerTool.CreateTriangulation(false);
-            QuantityContainer qc = new QuantityContainer(oz, Einheit.VolumenM3, region.StationList[0].description, QtoTypes.Bodenaustausch,
+            QuantityContainer qc = new QuantityContainer(oz, Einheit.m3, region.StationList[0].description, QtoTypes.Bodenaustausch,
             GetCalculationValuesByStation(region.StationList.First().station));
             qc.BrzOrtID = getBrzOrtIDbrzFormat(region.StationList[0].station);
 
             // The length is the station difference along the axis, not a 3D length.
             double l = region.StationList.Last().station - region.StationList.First().station;
-            if (unit == solvino.Einheiten.Einheit.VolumenM3)
+            if (unit == solvino.Einheiten.Einheit.m3)
             {
                 qc.FromFormattableFunc(FormulaCollection.AverageQuader,
                     (Properties.Resources.Laenge, l),
@@ -417,7 +409,7 @@ namespace WeldeLin
             }
 
             // For any unit other than m3 or m, the container is added without a quantity.
-            if (unit == solvino.Einheiten.Einheit.LaengeM)
+            if (unit == solvino.Einheiten.Einheit.m)
             {
                 qc.AddSingleQuantity(Properties.Resources.Laenge, l);
             }
@@ -526,10 +518,10 @@ namespace WeldeLin
                 {
                     if (WeldeLin.Get().IsQuantityTakeOff(ozGroup, QtoTypes.Verbau, KostentraegerID))
                     {
-                        qc = new QuantityContainer(ozGroup, solvino.Einheiten.Einheit.FlaecheM2, posbezeichnung, QtoTypes.Verbau,
+                        qc = new QuantityContainer(ozGroup, solvino.Einheiten.Einheit.m2, posbezeichnung, QtoTypes.Verbau,
                         GetCalculationValuesByStation(trenchsShoringList[i].station));
                         qc.BrzOrtID = getBrzOrtIDbrzFormat(trenchsShoringList[i].station);
-                        if (qc.MengeEinheit == solvino.Einheiten.Einheit.FlaecheM2)
+                        if (qc.MengeEinheit == solvino.Einheiten.Einheit.m2)
                         {
                             // The overhang is looked up at the mean depth of the segment. Example:
                             // depths of 2.0 and 3.0 give a lookup at 2.5.
@@ -538,7 +530,7 @@ namespace WeldeLin
                   (Properties.Resources.HoeheAnf, trenchsShoringList[i].Depth), (Properties.Resources.HoeheEnd, trenchsShoringList[i + 1].Depth), ("Überhang", overHang));
                             qc.AddFactor(2);
                         }
-                        if (qc.MengeEinheit == solvino.Einheiten.Einheit.LaengeM)
+                        if (qc.MengeEinheit == solvino.Einheiten.Einheit.m)
                         {
                             qc.AddSingleQuantity(Properties.Resources.Laenge, trenchsShoringList[i + 1].station - trenchsShoringList[i].station);
 

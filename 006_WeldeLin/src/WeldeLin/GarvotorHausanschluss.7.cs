@@ -7,9 +7,6 @@ using WeldeLin;
 using GeometrieManager;
 using solvino;
 using fennoNor;
-using nsTexteSP;
-using GarvotorPropertyGridTools;
-using GarvotorAusschreibungFramework;
 using System.Linq;
 using zendaZa;
 
@@ -450,7 +447,7 @@ namespace WeldeLin
                     }
                 }
             }
-            GARVOTOR_errorList._Instance.addError(ToString() + Kanal_Texte.Keine_SoilElevation + garvotorFormat.format(stat, 3) + Kanal_Texte.gefunden, ISL_ErrorTyp.error);
+            GARVOTOR_errorList._Instance.addError(ToString() + Kanal_Texte.Keine_SoilElevation + garvotorFormat.format(stat, 3) + Kanal_Texte.gefunden, ISL_ErrorTyp.Fehler);
             return -99;
         }
 
@@ -484,7 +481,7 @@ namespace WeldeLin
                     }
                 }
             }
-            GARVOTOR_errorList._Instance.addError(ToString() + " Keine Planum gefunden an Sta. " + garvotorFormat.format(stat, 3) + Kanal_Texte.gefunden, ISL_ErrorTyp.error);
+            GARVOTOR_errorList._Instance.addError(ToString() + " Keine Planum gefunden an Sta. " + garvotorFormat.format(stat, 3) + Kanal_Texte.gefunden, ISL_ErrorTyp.Fehler);
             return -99;
         }
 
@@ -500,7 +497,7 @@ namespace WeldeLin
         public double getDepthCalcNew(double depth, double stat, bool isStartStation)
         {
             if (excavationModePlanum) {
-                return depth - GetPavementThicknesAtStation(stat, isStartStation);
+                return depth - GetPavementThicknesAtStation(stat, isStartStation, true);
             } else {
                 return depth;
             }

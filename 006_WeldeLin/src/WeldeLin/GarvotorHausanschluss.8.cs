@@ -3,36 +3,17 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraGrid;
-using ixderen.Defines;
-using ixderen.HelpClasses;
 using ixderen.LineDataFunctions;
-using ixderen.msElementFunctions;
-using ixderen.ToolFunctions;
-using ixderen.UI;
 using zendaZa;
-using zendaZa.ErdArbeiten;
-using zendaZa.HilfsPunkt;
-using zendaZa.Kodierkatalog;
-using zendaZa.LineChangeDC;
-using zendaZa.Ramm_Spreng_Func;
-using zendaZa.Stations;
-using zendaZa.TrackFunctions;
 using torvaRel;
 using solsaBex;
 using solvino;
 using lorlaZa;
-using lorlaZa.CustomHighlight;
 using sytaTec;
-using garvotor_Leitungstypen.GARVOTOR_Project;
 using dalbetia;
 using fennoNor;
-using GARVOTOR_SB_Basis;
-using GARVOTOR_SB_ClientServerComm;
-using GARVOTOR_SewerBasisImport;
 using GeometrieManager;
-using garvotor_db;
 using gardeZo;
-using garvotor_modulesLocalRoutines;
 
 namespace WeldeLin
 {
@@ -543,7 +524,7 @@ namespace WeldeLin
 
         public string createFormStueckKey(formStueckTypeList locType, 
             string specialTyp,
-            double station)
+            double station = 0.0)
         {
             string result = "";
             string manufactor = "";
@@ -659,7 +640,7 @@ namespace WeldeLin
             Guid guid = GetSignificantCostID(station);
 
             if(guid != Guid.Empty)
-              result += " bei " + Kostentraeger._Instance.FindBasis(guid);
+              result += " bei " + sytaTec.Kostentraeger._Instance.FindBasis(guid);
 
             return result;
         }
@@ -790,13 +771,13 @@ namespace WeldeLin
                 return new WidthPair(haGrabenbreite);
 
             if (WeldeLin.Get().PitWidthDef == PitWidth.EuroNorm)
-                return GetPitWidthEuroNorm(t1, AussenDurchmesserInM, this.durchmesser, 0, false);
+                return GetPitWidthEuroNorm(t1, AussenDurchmesserInM, this.durchmesser, 0, false, false, 0.0);
             if (WeldeLin.Get().PitWidthDef == PitWidth.OeNorm)
-                return GetPitWidthOeNorm(t1, (int)(AussenDurchmesserInM*1000), false);
+                return GetPitWidthOeNorm(t1, (int)(AussenDurchmesserInM*1000), false, false, 0.0);
 
             // A zero width from the standard table counts as not found; the fixed width is then
             // used and an error is logged.
-            WidthPair trenchWidth = WeldeLin.GetTrenchWidthByStandards(this.durchmesser, this.material, t1);
+            WidthPair trenchWidth = WeldeLin.GetTrenchWidthByStandards(this.durchmesser, this.material, t1, false);
             if ( trenchWidth.TotalWidth > 0)
                 return trenchWidth;
 
@@ -834,7 +815,7 @@ namespace WeldeLin
             return retVal;
         }
 
-        public bool getStationAtPoint(out double totalStat, string userText)
+        public bool getStationAtPoint(out double totalStat, string userText = "")
         {
             totalStat = 0;
             double x;
@@ -852,7 +833,7 @@ namespace WeldeLin
             
            GIglobal.DisplayText(userText);//Selektieren 
 
-            if (GIglobal.InputCoord(false) == InputKind.IP_COORD)
+            if (GIglobal.InputCoord(false) == InputKind.InputCoord)
             {
                 x = GIglobal.SelectedCoordX;
                 y = GIglobal.SelectedCoordY;
@@ -898,7 +879,7 @@ namespace WeldeLin
         /// Aktualisirung für Verbindungsialog
         /// </summary>
         /// <param name="refreshCoord"></param>
-        public void RefreshConnectingPoint2D(bool refreshCoord, bool changeStation)
+        public void RefreshConnectingPoint2D(bool refreshCoord, bool changeStation = false)
         {
             if (Haltung == null)
                 return;

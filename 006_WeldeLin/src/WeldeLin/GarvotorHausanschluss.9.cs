@@ -1,28 +1,14 @@
-using ValteniaPlugins.SurveyLogInterface;
 using GeometrieManager;
 using torvaRel;
-using garvotor_commonTools;
 using solsaBex;
-using talbeNia.filterFramework;
-using garvotor_Hydraulik;
+using static talbeNia.filterFramework;
 using solvino;
 using solvino.CalleVia;
 using lorlaZa;
-using garvotor_moduleShape;
 using dalbetia;
 using fennoNor;
 using fennoNor.garvotor_common;
-using fennoNor.garvotor_dataModule.Extensions;
 using fennoNor.garvotor_Extensions.Generic;
-using fennoNor.garvotor_forms.Base.ExternalForms;
-using fennoNor.garvotor_forms.SystemBaseGui.DropDownForms;
-using fennoNor.garvotor_FormTools;
-using fennoNor.garvotor_Tools;
-using fennoNor.garvotor_Tools.filterValueData;
-using fennoNor.garvotor_xmlBasic;
-using WeldeLin.DockableControls;
-using WeldeLin.DockableControls.HA;
-using WeldeLin.DynamicControls;
 using CalleVia;
 using System;
 using System.Collections.Generic;
@@ -32,8 +18,6 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
-using ToolsAndSo;
-using ToolsAndSo.commonData;
 namespace WeldeLin
 {
     public partial class GarvotorHausanschluss : weldelinObjekt, garvotor_interface_drawable, dalbetia_interface, garvotor_interface_grip, IComparable<GarvotorHausanschluss>, IGlobalChangeable, IRegenerateLocalGraphic, solvino.CalleVia.ICalleViaImportUpdatable
@@ -57,7 +41,8 @@ namespace WeldeLin
             [Description("HA")]
             Hausanschluss = 0,
             [Description("SA")]
-            Strassenablauf = 1
+            Strassenablauf = 1,
+            Unbestimmt
         }
 
 
@@ -243,7 +228,7 @@ namespace WeldeLin
             {
                 Indices = new IndexArrayType(),
                 Vertices = new List<BaseVertexType>(),
-                Type = IndexedGeometriesEnum.TRIANGLELIST,
+                Type = IndexedGeometriesEnum.Mesh,
                 HexColor = color.ToHexString(),
             };
 

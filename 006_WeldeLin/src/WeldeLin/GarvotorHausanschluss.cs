@@ -11,14 +11,10 @@ using fennoNor;
 using GeometrieManager;
 using dalbetia;
 using torvaRel;
-using GARVOTOR_Einfachmodule.ResourcenManager;
 
-using garvotor_backmembers;
 using DevExpress.XtraEditors.TextEditController.Constraints;
 using sytaTec;
-using garvotor_settings;
 using DevExpress.CodeParser;
-using garvotor_sqlInterfaces.SQLite;
 using DevExpress.NotificationCenter;
 using braleVex;
 
@@ -341,7 +337,7 @@ namespace WeldeLin
 			get
 			{
 				string ret = "";
-				if (this.anschlussType == haTypeList.TypAI) ret = "Anschluss-Nr.: " + this.nummer;
+				if (this.anschlussType == haTypeList.Hausanschluss) ret = "Anschluss-Nr.: " + this.nummer;
 				else ret = "Graben-Nr.: " + this.nummer;
 				return ret;
 

@@ -10,7 +10,7 @@ using System.Windows.Forms;
 using System.Data;
 using ObreDex;
 using System.Linq;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using A;
 
 namespace WeldeLin
@@ -22,15 +22,15 @@ namespace WeldeLin
 		/// quantity. A nonzero kostentraegerStation splits the range into a first part and a
 		/// private part, each with its own volume and quantity container.
 		/// </summary>
-		public void createSymbolicREB_Obj(double startStation, double endStation, GeometrieManager.GeoObjectPolyline3D middleAxis, VolumenObjektSewer kv3d, garvotor_mengenTypen mType, QtoTypes mType2, double singDepth = 0.0, string OZ = "")
+		public void createSymbolicREB_Obj(double startStation, double endStation, GeometrieManager.GeoObjectPolyline3D middleAxis, VolumenObjektSewer kv3d, isl_mengenTypen mType, QtoTypes mType2, double singDepth = 0.0, string OZ = "")
 		{
-			Einheit iLE = Einheit.M;
+			Einheit iLE = Einheit.m;
 			string bezeichnung = "";
 			double num = 0.0, Strecke = 0.0, Tiefe = 0.0;
 
 			VolumeObject3D wTool1 = null;
 			VolumeObject3D wTool2 = null;
-			if (mType == garvotor_mengenTypen.Aushub)
+			if (mType == isl_mengenTypen.Aushub)
 			{
 				// Excavation takes its bill item from the connection depth. The 0.001 offset moves
 				// a depth lying exactly on a class boundary into the lower class.
@@ -40,14 +40,14 @@ namespace WeldeLin
 			{
 				// Other quantity types keep the passed OZ and only fetch its unit, falling back to
 				// cubic metres.
-				iLE = WeldeLin.Get().GetUnitFromLV(OZ, Einheit.M3);
+				iLE = WeldeLin.Get().GetUnitFromLV(OZ, Einheit.m3);
 			}
 			if (WeldeLin.Get().IsQuantityTakeOff(OZ, mType2, KostentraegerID))
 			{
-				QuantityContainer quantityContainer = new QuantityContainer(OZ, Einheit.St, mType.ToString(), mType2, GetCalculationValuesByStation(startStation));
+				QuantityContainer quantityContainer = new QuantityContainer(OZ, Einheit.Stck, mType.ToString(), mType2, GetCalculationValuesByStation(startStation));
 				quantityContainer.BrzOrtID = getBrzOrtIDbrzFormat(startStation);
 				var significantCostID = GetSignificantCostID(startStation);
-				if (mType == garvotor_mengenTypen.Aushub)
+				if (mType == isl_mengenTypen.Aushub)
 				{
 					// Average of the two end depths (ground minus invert), e.g. (1.8 + 2.2) / 2 =
 					// 2.0.
@@ -65,11 +65,11 @@ namespace WeldeLin
 						wTool2 = createSymbolicObject(middleAxis, mType.ToString(), Tiefe + num2 / 2.0, kostentraegerStation, endStation);
 					}
 				}
-				else if (mType == garvotor_mengenTypen.Auflager)
+				else if (mType == isl_mengenTypen.Auflager)
 				{
 					// Bedding runs from the pit elevation minus the bedding thickness. For each
 					// piece, Tiefe is its start elevation and Strecke its end elevation.
-					Tiefe = getPitOrPipeElevationAtStation(PitSub, isPit: true) - AuflagerStaerke;
+					Tiefe = getPitOrPipeElevationAtStation(PitSub, false) - AuflagerStaerke;
 					if (kostentraegerStation == 0)
 					{
 						Strecke = (HoeheSohleEnde - AuflagerStaerke);
@@ -77,7 +77,7 @@ namespace WeldeLin
 					}
 					else
 					{
-						Strecke = (getPitOrPipeElevationAtStation(kostentraegerStation, isPit: false));
+						Strecke = (getPitOrPipeElevationAtStation(kostentraegerStation, true));
 						wTool1 = createSymbolicObject(middleAxis, mType.ToString(), Tiefe, Strecke, startStation, kostentraegerStation);
 						// The second piece starts at the elevation where the first ended, so the
 						// two bedding pieces join at the boundary.
@@ -100,7 +100,7 @@ namespace WeldeLin
 				num = (kostentraegerStation - startStation);
 				quantityContainer.AddSingleQuantity(869f.xf(), num);
 				VolumeCalcObjects item2 = kv3d.AddCalcVolume(wTool1, quantityContainer);
-				QuantityContainer quantityContainer1 = new QuantityContainer(OZ, Einheit.M, mType.ToString(), mType2, cLinkPrivate);
+				QuantityContainer quantityContainer1 = new QuantityContainer(OZ, Einheit.m, mType.ToString(), mType2, cLinkPrivate);
 				quantityContainer1.BrzOrtID = getBrzOrtIDbrzFormat(kostentraegerStation);
 				num = (endStation - kostentraegerStation);
 				quantityContainer1.AddSingleQuantity(871f.xf(), num);
@@ -160,10 +160,10 @@ namespace WeldeLin
 			{
 				return;
 			}
-			QuantityContainer quantityContainer = new QuantityContainer(OZ, Einheit.M3, Bezeichnung, QtoTypes.Aushub, GetCalculationValuesByStation(qO1.station));
+			QuantityContainer quantityContainer = new QuantityContainer(OZ, Einheit.m3, Bezeichnung, QtoTypes.Aushub, GetCalculationValuesByStation(qO1.station));
 			quantityContainer.BrzOrtID = getBrzOrtIDbrzFormat(qO1.station);
 			quantityContainer.MengeEinheit = (iLE);
-			if (iLE == Einheit.M3)
+			if (iLE == Einheit.m3)
 			{
 				// In planum mode the volume uses the cut thickness instead of the full depth.
 				if (ExcavationModePlanum)
@@ -175,7 +175,7 @@ namespace WeldeLin
 					quantityContainer.FromFormattableFunc(FormulaCollection.AverageQuader, ("Länge", qO2.station - qO1.station), ("Breite", widthPair.TotalWidth), ("von Tiefe", qO1.Depth), ("bis Tiefe", qO2.Depth));
 				}
 			}
-			if (iLE == Einheit.M)
+			if (iLE == Einheit.m)
 			{
 				quantityContainer.AddSingleQuantity("Länge", qO2.station - qO1.station);
 			}
@@ -233,7 +233,7 @@ namespace WeldeLin
 					}
 					else
 					{
-						GARVOTOR_errorList._Instance.addError("Aushub am Hausanschluss: " + nummer, ISL_ErrorTyp.Warning);
+						GARVOTOR_errorList._Instance.addError("Aushub am Hausanschluss: " + nummer, ISL_ErrorTyp.Warnung);
 					}
 				}
 				bool ergb2 = wTool.CreateTriangulation();
@@ -275,13 +275,13 @@ namespace WeldeLin
 									vbise = quantityStationListCut[i + 1].station;
 								}
 								bezTiefe = Math.Max(quantityStationListCut[i].Depth, quantityStationListCut[i + 1].Depth);
-								createSymbolicREB_Obj(vabStat, vbise, locAxis, kv3d, garvotor_mengenTypen.Aushub, QtoTypes.Aushub, bezTiefe);
+								createSymbolicREB_Obj(vabStat, vbise, locAxis, kv3d, isl_mengenTypen.Aushub, QtoTypes.Aushub, bezTiefe);
 							}
 						}
 					}
 					else
 					{
-						createSymbolicREB_Obj(num, pitEnd, locAxis, kv3d, garvotor_mengenTypen.Aushub, QtoTypes.Aushub, Math.Max(ConnectingPoint.GelHoehe - (double)ConnectingPoint.Z, EndPoint.GelHoehe - HoeheSohleEnde));
+						createSymbolicREB_Obj(num, pitEnd, locAxis, kv3d, isl_mengenTypen.Aushub, QtoTypes.Aushub, Math.Max(ConnectingPoint.GelHoehe - (double)ConnectingPoint.Z, EndPoint.GelHoehe - HoeheSohleEnde));
 					}
 				}
 				else
@@ -339,7 +339,7 @@ namespace WeldeLin
 				// within 2 mm of each other.
 				if (i >= list.Count - 2 || Math.Abs(list[i + 1].station - list[i].station) >= 0.002)
 				{
-					item = new QuantityContainer(oz, Einheit.M2, 890f.xf() + ToString() + 860f.xf() + WeldeLin.F(list[i].station), QtoTypes.Planum, GetCalculationValuesByStation(list[i].station));
+					item = new QuantityContainer(oz, Einheit.m2, 890f.xf() + ToString() + 860f.xf() + WeldeLin.F(list[i].station), QtoTypes.Planum, GetCalculationValuesByStation(list[i].station));
 					item.IsPrivate = IsPrivatePart(list[i].station);
 					// The area is width times the station difference. The order "von" next, "bis"
 					// current follows the DiffRectangle argument order.
@@ -358,7 +358,7 @@ namespace WeldeLin
 				{
 					return;
 				}
-				QuantityContainer quantityContainer = new QuantityContainer(oz, Einheit.M, 1351f.xf() + ToString(), QtoTypes.Wasserhaltung, cLink);
+				QuantityContainer quantityContainer = new QuantityContainer(oz, Einheit.m, 1351f.xf() + ToString(), QtoTypes.Wasserhaltung, cLink);
 				// Dewatering length runs from the pit start to the end including the prolongation.
 				double num = pitEndCalc + PitProlongation;
 				double diffGraben = num - pitStartCalc;
@@ -372,7 +372,7 @@ namespace WeldeLin
 				if (KostentraegerStation > 0.0)
 				{
 					diffGraben = KostentraegerStation - pitStartCalc;
-					QuantityContainer quantityContainer2 = new QuantityContainer(oz, Einheit.M, 1351f.xf() + ToString(), QtoTypes.Wasserhaltung, cLinkPrivate, useFirstQuantityZeroAsPrivate: true);
+					QuantityContainer quantityContainer2 = new QuantityContainer(oz, Einheit.m, 1351f.xf() + ToString(), QtoTypes.Wasserhaltung, cLinkPrivate, true);
 					// text2 is copied before the start extension text is appended, so the start
 					// extension is only noted on the first part and the end prolongation only on
 					// the private part.
@@ -416,7 +416,7 @@ namespace WeldeLin
 			}
 			if (WeldeLin.Get().isPositionAtObjects)
 			{
-				return GetIndividualOZByType(garvotor_mengenTypen.Rohr);
+				return GetIndividualOZByType(isl_mengenTypen.Rohr);
 			}
 			// Material and diameter are required to build the filter. The diameter is truncated to
 			// an integer in the filter.
@@ -509,7 +509,7 @@ namespace WeldeLin
 			pipe3D pipe3D = null;
 			for (int i = 0; i < pipeMiddleAxis.Count - 1; i++)
 			{
-				pipe3D = new pipe3D(pipeMiddleAxis[i], pipeMiddleAxis[i + 1], AussenDurchmesserInM / 2.0, 20, isNeutral: false, GetColorByType(entwaesserungsType), this, 577f.xf());
+				pipe3D = new pipe3D(pipeMiddleAxis[i], pipeMiddleAxis[i + 1], AussenDurchmesserInM / 2.0, 20, false, GetColorByType(entwaesserungsType), this, 577f.xf());
 				pipe3D.OZ = (GetPipeOZ(showErrors));
 				pipe3D.shortText = 884f.xf() + durchmesser + "/" + material;
 				pipe3D.length = (GeometrieManager.GeoTool.Get().CoordDistance3D(pipeMiddleAxis[i].X, pipeMiddleAxis[i].Y, pipeMiddleAxis[i].Z, pipeMiddleAxis[i + 1].X, pipeMiddleAxis[i + 1].Y, pipeMiddleAxis[i + 1].Z));

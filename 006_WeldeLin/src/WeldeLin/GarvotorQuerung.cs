@@ -1,10 +1,6 @@
-using WeldeLin.QX;
-using GARVOTOR_Modules_UI_Tool.GRID;
 using callator;
-using garvotor_FBS;
 using solvino;
-using solvino.Berechnung;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using gardeZo;
 using fennoNor;
 using System;
@@ -117,7 +113,7 @@ namespace WeldeLin
                 {
                     if(thickness < 0.001)
                     {
-                        return Einheit.STÜCK;
+                        return Einheit.Stck;
                     }
                 }
 
@@ -125,16 +121,16 @@ namespace WeldeLin
                 // STANDARD.
                 if(length > 0.001 && width < 0.001 && thickness < 0.001)
                 {
-                    return Einheit.M;
+                    return Einheit.m;
                 }
 
                 if(length > 0.001 && width > 0.001 && thickness > 0.001)
                 {
-                    return Einheit.M3;
+                    return Einheit.m3;
                 }
 
 
-                return Einheit.STANDARD;
+                return Einheit.keine;
             }
         }
 
@@ -154,12 +150,12 @@ namespace WeldeLin
             // A null Bezeichnung leaves only the parent name and the separator.
             QuantityContainer locQuan = new QuantityContainer(this.oz, this.mType, parentName + " - " + this.Bezeichnung, QtoTypes.Querungen,cLink, false);
 
-            if (mType == Einheit.M3)
+            if (mType == Einheit.m3)
             {
                 // Volume of a box, e.g. L 2.0, W 0.5, H 0.2 gives 0.2 m³.
                 locQuan.FromFormattableFunc<double, double, double>(FormulaCollection.Quader, ("L", length), ("W", width), ("H", thickness));
             }
-            else if(mType == Einheit.M)
+            else if(mType == Einheit.m)
             {
                 locQuan.AddSingleQuantity("L",length);
             }

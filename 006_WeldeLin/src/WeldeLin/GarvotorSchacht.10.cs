@@ -12,14 +12,11 @@ using dalbetia;
 using fennoNor;
 using GeometrieManager;
 using solvino;
-using garvotor_FBS;
-using garvotorAPP;
 using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraBars;
 using DevExpress.XtraVerticalGrid.Events;
 using System.Xml.Linq;
 using Newtonsoft.Json;
-using solvino.GarvotorXmlTools;
 using Newtonsoft.Json.Linq;
 
 

@@ -3,24 +3,17 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraVerticalGrid.Rows;
-using GARVOTOR_GeneralTools.Comparer;
-using GARVOTOR_GeneralTools.HelperClasses;
 using RalleVia;
 using zendaZa;
 using solsaBex;
 using solvino;
 using solvino.drareTra;
 using solvino.CalleVia;
-using garvotor_graphic;
 using lorlaZa;
-using gardeZo.Excel;
 using sytaTec;
-using gardeZo.Plane;
 using dalbetia;
-using garvotor_PropertyHandling;
 using selneVo;
 using fennoNor;
-using garvotor_systemCommon;
 using Newtonsoft.Json;
 using GeometrieManager;
 
@@ -413,7 +406,7 @@ namespace WeldeLin
         bool flag2 = false;
         // For combined drainage every pipe whose other manhole lies lower than this one counts as
         // outgoing; otherwise only the single deepest pipe is marked.
-        if (this.entwaesserungsType == weldelinObjekt.entwTypeList.Kombi)
+        if (this.entwaesserungsType == entwTypeList.Kombi)
         {
           if (connectedPipe.GetOtherManhole((GarvotorSchacht) this).Schachtmitte.Z < ((GeoPoint) this.Schachtmitte).Z)
             flag2 = true;

@@ -438,19 +438,19 @@ namespace WeldeLin
             set { connectingSystem = value; }
         }
         [System.ComponentModel.Browsable(false)]
-        public WeldeLin.FbsManholeOrder.BanquetHeights BanquetHeight
+        public global::WeldeLin.FbsManholeOrder.BanquetHeights BanquetHeight
         {
             get { return banquetHeight; }
             set { banquetHeight = value; }
         }
         [System.ComponentModel.Browsable(false)]
-        public WeldeLin.FbsManholeOrder.ClimbingSystems ClimbingSystem
+        public global::WeldeLin.FbsManholeOrder.ClimbingSystems ClimbingSystem
         {
             get { return climbingSystem; }
             set { climbingSystem = value; }
         }
         [System.ComponentModel.Browsable(false)]
-        public WeldeLin.FbsManholeOrder.Coatings Coating
+        public global::WeldeLin.FbsManholeOrder.Coatings Coating
         {
             get { return coating; }
             set { coating = value; }
@@ -518,9 +518,9 @@ namespace WeldeLin
 
             // Fictive manholes have no cover, so they show the new ground level, if one is set, in
             // place of the cover elevation.
-            if (this.manholeType != weldelinObjekt.schachtTypeList.fiktiv)
+            if (this.manholeType != GarvotorSchacht.schachtTypeList.fiktiv)
             {
-                beschr += Environment.NewLine + LabelDeckel + WeldeLin.F(deckelmitte.Z);
+                beschr += Environment.NewLine + LabelDeckel + WeldeLin.F(Deckelmitte.Z);
             }
             else
             {
@@ -541,7 +541,7 @@ namespace WeldeLin
                     // from being listed twice.
                     if (Math.Abs(hal.Haltungsanfang.Z - schachtmitte.Z) > 0.015)
                     {
-                        beschr += System.Environment.NewLine + hal.Label() + " : " + WeldeLin.F(hal.Haltungsanfang.Z);
+                        beschr += System.Environment.NewLine + hal.ToString() + " : " + WeldeLin.F(hal.Haltungsanfang.Z);
                         continue;
                     }
                 }
@@ -549,16 +549,16 @@ namespace WeldeLin
                 {
                     if (Math.Abs(hal.Haltungsende.Z - schachtmitte.Z) > 0.015)
                     {
-                        beschr += System.Environment.NewLine + hal.Label() + " : " + WeldeLin.F(hal.Haltungsende.Z);
+                        beschr += System.Environment.NewLine + hal.ToString() + " : " + WeldeLin.F(hal.Haltungsende.Z);
                     }
                 }
 
             }
-            if (this.manholeType != weldelinObjekt.schachtTypeList.fiktiv)
+            if (this.manholeType != GarvotorSchacht.schachtTypeList.fiktiv)
             {
                 beschr += Environment.NewLine + SchachttiefeText + " : " + WeldeLin.F(Schachttiefe);
 
-                if (WeldeLin.Get().ModuleOptions.ExtendedManholeText == torvaRel.DisplayOption.enabled)
+                if (WeldeLin.Get().ModuleOptions.ExtendedManholeText == torvaRel.DisplayOption.Yes)
                 {
                     // The diameter is shown in millimetres, so a basisDurchmesser of 1.0 is shown
                     // as 1000.
@@ -578,7 +578,7 @@ namespace WeldeLin
                 textBlock.SetData(schachtmitte, beschriftung, WeldeLin.Get().ModuleOptions.TextHeightManhole, beschriftungWinkel, beschr, 0.001, System.Drawing.Color.Black);
             }
 
-            if (WeldeLin.Get().ModuleOptions.DisplayManholeTextBackground == torvaRel.DisplayOption.enabled)
+            if (WeldeLin.Get().ModuleOptions.DisplayManholeTextBackground == torvaRel.DisplayOption.Yes)
             {
                 textBlock.SetBackgroundColor(WeldeLin.Get().ModuleOptions.ManholeTextBackgroundColor);
             }
@@ -603,7 +603,7 @@ namespace WeldeLin
                 mssg = "Die Unterkante des Schachtrohres soll nicht oberhalb des Haltungsscheitels liegen!";
                 return false;
             }
-            if (z + diam + wallThickness / 1000.0 > deckelmitte.Z)
+            if (z + diam + wallThickness / 1000.0 > Deckelmitte.Z)
             {
                 mssg = "Die Oberkante des Schachtrohres soll nicht höher als die Oberkante des Deckels liegen!";
                 return false;
@@ -705,7 +705,7 @@ namespace WeldeLin
         {
             // In drawing mode the current label offset is saved, so the label follows the manhole
             // when it is moved.
-            if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.DrawingMode)
+            if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.InitGripFunction)
             {
                 this.hasTextOffset = false;
                 if (WeldeLin.HasCoordinates2D(this.beschriftung))
@@ -722,25 +722,25 @@ namespace WeldeLin
                     tempTextPoint.Y = schachtmitte.Y + 1.0 + 3.0 * WeldeLin.Get().ModuleOptions.TextHeightManhole;
                 }
             }
-            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.MoveObject)
+            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 // Takes the offsets before the move, because ResetCoverOffset needs them when the
                 // new position is applied.
                 coverOffset = GetCoverOffset(out centerOffset);
                 CreateOldCoordSysPipes();
             }
-            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.ShakeIt)
+            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.ResetRotation)
             {
-                grip.AddGripPoint(schachtmitte);
-                if (this.manholeType == weldelinObjekt.schachtTypeList.standard) //temporäres Einschränken auf Kreis-Standardschächte
+                grip.AddGripPoint(schachtmitte, 0);
+                if (this.manholeType == GarvotorSchacht.schachtTypeList.rund) //temporäres Einschränken auf Kreis-Standardschächte
                 {
                     // Rotation grip index 1 is offered only for standard manholes, which also have
                     // a standardShaft.
-                    grip.AddGripPointRotationAngle(schachtmitte, standardShaft.CenterCover);
+                    grip.AddGripPointRotationAngle(schachtmitte, Math.Atan2(standardShaft.CenterCover.Y - schachtmitte.Y, standardShaft.CenterCover.X - schachtmitte.X), 1);
                 }
 
             }
-            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.ApplyNewPosition)
+            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 foreach (lorlaZa.graphicInteractiveGripTool.GripPoint gp in grip.ChangedGrippoints)
                 {
@@ -769,16 +769,16 @@ namespace WeldeLin
                     }
                 }
             }
-            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.ChangeElevation)
+            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 double oldZ=0;
-                if (this.manholeType == weldelinObjekt.schachtTypeList.standard)
+                if (this.manholeType == GarvotorSchacht.schachtTypeList.rund)
                     oldZ = standardShaft.CenterCover.Z;
                 else
                     oldZ = this.groundLevelOld;
                 RefreshAfterEdit(schachtmitte.Z, oldZ, true, false, true,true);
             }
-            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.DeleteObject)
+            else if (grip.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.RemoveGripFunction)
             {
                 if (this.manholeType == schachtTypeList.polygonal)
                 {

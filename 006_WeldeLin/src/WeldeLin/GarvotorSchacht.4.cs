@@ -1,3 +1,4 @@
+using WeldeLin.Properties;
 using System;
 using System.Collections.Generic;
 using System.Drawing.Drawing2D;
@@ -9,11 +10,9 @@ using DevExpress.XtraEditors.StyleFormatConditions;
 using GeometrieManager;
 using solsaBex;
 using solvino;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using lorlaZa;
 using dalbetia;
-using garvotor_simpleShapes;
-using static GarvotorIntegrityManager.GarvotorDataIntManager;
 namespace WeldeLin
 {
     public partial class GarvotorSchacht : weldelinObjekt, garvotor_interface_drawable, dalbetia_interface, garvotor_interface_grip, IComparable<GarvotorSchacht>, IGlobalChangeable, IRegenerateLocalGraphic, solvino.CalleVia.ICalleViaImportUpdatable
@@ -229,7 +228,7 @@ namespace WeldeLin
 
             GeoPoint ipoint = new GeoPoint();
             double distance = 0.0;
-            GeoTool.MeetPointDef meetPointDef = GeoTool.Get().CheckPointOnLineDistance(geoPoint, geoPoint2, schachtmitte, ref ipoint, ref distance);
+            GeoTool.MeetPointDef meetPointDef = GeoTool.Get().CheckPointOnLineDistance(geoPoint, geoPoint2, schachtmitte, ref ipoint, out distance);
             return new pipeIntersection(ipoint.X, ipoint.Y, locPipe);
         }
 
@@ -313,7 +312,7 @@ namespace WeldeLin
             // The main axis is tried in two halves, from the incoming pipe's end to the main
             // crossing and from the main crossing to the outgoing pipe's start; the side pipe is
             // dropped only if it meets neither half at a unique point.
-            if (GeoTool.Get().GetMeetPoint(pipe1.Haltungsende, mainCut.gp, geoPoint, geoPoint2, ref meetPoint) != GeoTool.MeetPointDef.unqiue && GeoTool.Get().GetMeetPoint(mainCut.gp, pipe2.Haltungsanfang, geoPoint, geoPoint2, ref meetPoint) != GeoTool.MeetPointDef.unqiue)
+            if (GeoTool.Get().GetMeetPoint(pipe1.Haltungsende, mainCut.gp, geoPoint, geoPoint2, ref meetPoint) != GeoTool.MeetPointDef.MeetAbsolute && GeoTool.Get().GetMeetPoint(mainCut.gp, pipe2.Haltungsanfang, geoPoint, geoPoint2, ref meetPoint) != GeoTool.MeetPointDef.MeetAbsolute)
 
             {
                 return null;
@@ -426,7 +425,7 @@ namespace WeldeLin
             if (connectedPipeList.Count == 0)
 
             {
-                WeldeLin.Get().setLinkToPipesManhole(this, linkWriter: false);
+                WeldeLin.Get().setLinkToPipesManhole(this, false);
             }
 
             foreach (GarvotorHaltung connectedPipe in connectedPipeList)
@@ -450,14 +449,14 @@ namespace WeldeLin
 
         public void CalcPosPerObj()
         {
-            string individualOZByType = GetIndividualOZByType(garvotor_mengenTypen.Schacht);
+            string individualOZByType = GetIndividualOZByType(isl_mengenTypen.Schacht);
             if (!WeldeLin.Get().IsQuantityTakeOff(individualOZByType, QtoTypes.stck, KostentraegerID))
             {
                 return;
             }
 
             string text = Resources.getMsg("manhole15");
-            QuantityContainer quantityContainer = new QuantityContainer(individualOZByType, Einheiten.Einheit.Stk, text + " \r\n" + ToString(), QtoTypes.stck, cLink, isPrivate);
+            QuantityContainer quantityContainer = new QuantityContainer(individualOZByType, Einheiten.Einheit.Stck, text + " \r\n" + ToString(), QtoTypes.stck, cLink, isPrivate);
             quantityContainer.AddSingleQuantity(text, 1.0);
             quantityContainer.diameter = BasisDurchmesser;
             numericQuantities.Add(quantityContainer);
@@ -479,7 +478,7 @@ namespace WeldeLin
             if (thickness_PartsWithOZ < 0.01)
 
             {
-                GARVOTOR_errorList._Instance.addError(ToString() + Resources.getMsg("noManholeDeep"), ISL_ErrorTyp.Information);
+                GARVOTOR_errorList._Instance.addError(ToString() + Resources.getMsg("noManholeDeep"), ISL_ErrorTyp.Info);
                 return;
             }
 
@@ -488,7 +487,7 @@ namespace WeldeLin
             // cut to 1234.
             int num2 = (int)(basisDurchmesser * 1000.0);
             string manholeAsmeterOZ = clsManholeAsMeterTool.getManholeAsmeterOZ(num, num2, entwaesserungsType);
-            Einheit unitFromLV = WeldeLin.Get().GetUnitFromLV(manholeAsmeterOZ, Einheit.Unbekannt);
+            Einheit unitFromLV = WeldeLin.Get().GetUnitFromLV(manholeAsmeterOZ, Einheit.keine);
             if (!WeldeLin.Get().IsQuantityTakeOff(manholeAsmeterOZ, QtoTypes.stdgm, KostentraegerID))
             {
                 return;
@@ -497,15 +496,15 @@ namespace WeldeLin
             string text = Resources.getMsg("manhole") + num2;
             // When the bill line does not use the standard depth-metre unit, the item is written
             // as one piece instead of the rated depth.
-            if (unitFromLV != Einheit.StdGm)
+            if (unitFromLV != Einheit.h)
 
             {
                 text = Resources.getMsg("multInteriorConcret") + num2;
             }
 
-            QuantityContainer quantityContainer = new QuantityContainer(manholeAsmeterOZ, Einheit.StdGm, text + " \r\n" + ToString(), QtoTypes.stdgm, cLink, isPrivate);
+            QuantityContainer quantityContainer = new QuantityContainer(manholeAsmeterOZ, Einheit.h, text + " \r\n" + ToString(), QtoTypes.stdgm, cLink, isPrivate);
             quantityContainer.diameter = BasisDurchmesser;
-            if (unitFromLV != Einheit.StdGm)
+            if (unitFromLV != Einheit.h)
 
             {
                 quantityContainer.AddSingleQuantity(Resources.getMsg("depthCentimetre"), 1.0);
@@ -650,12 +649,12 @@ namespace WeldeLin
 
         public QuantityContainer GetShoringQt(string oz)
         {
-            return new QuantityContainer(oz, Einheiten.Einheit.StdGm, Resources.getMsg("pitDepth") + ToString(), QtoTypes.pitDepth, cLink, isPrivate);
+            return new QuantityContainer(oz, Einheiten.Einheit.h, Resources.getMsg("pitDepth") + ToString(), QtoTypes.pitDepth, cLink, isPrivate);
         }
 
         public QuantityContainer GetShoringHelpQt()
         {
-            return new QuantityContainer(null, Einheiten.Einheit.M, Resources.getMsg("pitDepth") + ToString(), QtoTypes.pitDepth, cLink, isPrivate)
+            return new QuantityContainer(null, Einheiten.Einheit.m, Resources.getMsg("pitDepth") + ToString(), QtoTypes.pitDepth, cLink, isPrivate)
             {
                 D11CommentRow =
                 {
@@ -721,14 +720,14 @@ namespace WeldeLin
             if (WeldeLin.Get().IsQuantityTakeOff(shoringOZ, QtoTypes.Verbau, KostentraegerID))
 
             {
-                quantityContainer.SetOzAndUnit(shoringOZ, Einheiten.Einheit.M);
-                trenchShoring = new QuantityContainer(shoringOZ, Einheiten.Einheit.M, string.Format(Resources.getMsg("trenchShoringNEW"), this), QtoTypes.Verbau, cLink, isPrivate);
-                trenchShoring.AddHelpValue(quantityContainer, Einheiten.Einheit.StdGm);
+                quantityContainer.SetOzAndUnit(shoringOZ, Einheiten.Einheit.m);
+                trenchShoring = new QuantityContainer(shoringOZ, Einheiten.Einheit.m, string.Format(Resources.getMsg("trenchShoringNEW"), this), QtoTypes.Verbau, cLink, isPrivate);
+                trenchShoring.AddHelpValue(quantityContainer, Einheiten.Einheit.h);
                 double trenchShoringOverhang = WeldeLin.Get().GetTrenchShoringOverhang(SchachtGrubentiefe);
-                if (manholeType == schachtTypeList.zylindrisch)
+                if (manholeType == schachtTypeList.rund)
 
                 {
-                    if (WeldeLin.Get().ManholeShoringType == ManholeShoringTypes.halfFrame)
+                    if (WeldeLin.Get().ManholeShoringType == ManholeShoringTypes.twoSides)
 
                     {
                         // Half-frame shoring on a cylindrical manhole uses the rectangle formula,
@@ -754,7 +753,7 @@ namespace WeldeLin
                             else if (_NextPitWidth == -1.0)
 
                             {
-                                trenchShoring = GetThreeSides(shoringOZ, parentObject, quantityContainer.FirstResult, trenchShoringOverhang, quickShoring: true);
+                                trenchShoring = GetThreeSides(shoringOZ, parentObject, quantityContainer.FirstResult, trenchShoringOverhang, true);
                             }
                             else
 
@@ -797,14 +796,14 @@ namespace WeldeLin
                     else if (WeldeLin.Get().ManholeShoringType == ManholeShoringTypes.full)
 
                     {
-                        trenchShoring = GetThreeSides(shoringOZ, parentObject, quantityContainer.FirstResult, trenchShoringOverhang, quickShoring: false);
+                        trenchShoring = GetThreeSides(shoringOZ, parentObject, quantityContainer.FirstResult, trenchShoringOverhang, false);
                     }
                 }
                 else if (manholeType == schachtTypeList.polygonal)
 
                 {
                     QuantityContainer pitWidthPipes = GetPitWidthPipes(shoringOZ);
-                    trenchShoring.AddHelpValue(pitWidthPipes, Einheiten.Einheit.StdGm);
+                    trenchShoring.AddHelpValue(pitWidthPipes, Einheiten.Einheit.h);
                     trenchShoring.SetFormulas(Resources.getMsg("perimeter"), Resources.getMsg("UmfU3") + WeldeLin.F(UmringLaengeBaugrube) + Resources.getMsg("times") + WeldeLin.F(pitWidthPipes.FirstResult) + Resources.getMsg("trenchdepth") + WeldeLin.F(quantityContainer.FirstResult) + Resources.getMsg("overhang") + WeldeLin.F(trenchShoringOverhang) + Resources.getMsg("U3"));
                 }
 

@@ -2,18 +2,11 @@ namespace WeldeLin {
     using DevExpress.XtraGrid.Columns;
     using DevExpress.XtraVerticalGrid;
     using GeometrieManager;
-    using garvotor_config;
-    using garvotor_dataAccess;
     using solsaBex;
     using solvino;
-    using solvino.Einheiten;
-    using solvino.GeomDragDrop;
+    using static solvino.Einheiten;
     using solvino.CalleVia;
-    using solvinoGC;
     using lorlaZa;
-    using garvotor_interfaces;
-    using garvotor_mathematicSimplifier;
-    using garvotor_mouse_input;
     using dalbetia;
     using fennoNor;
     using zalroRia;
@@ -41,10 +34,10 @@ namespace WeldeLin {
                 }
             }
             CreateTrenchShoring(parentObject, isPenetrationManhole, isFirst);
-            String oz = WeldeLin._Get.GetOZbyName(QtoTypes.Planum, this);
+            String oz = WeldeLin.Get().GetOZbyName(QtoTypes.Planum.ToString(), this);
             if (WeldeLin.Get().IsQuantityTakeOff(oz, QtoTypes.Planum, KostentraegerID)) {
                 quantityPlanum = new QuantityContainer(oz, solvino.Einheiten.Einheit.m2, GarvotorMontan._dtResource.GetText(348) + ToString(), QtoTypes.Planum, cLink, isPrivate);
-                if (manholeType == schachtTypeList.normal) {
+                if (manholeType == schachtTypeList.rund) {
                     // A normal pit's formation area is length × width, e.g. 2.5 × 2.0 = 5.0 m². A
                     // polygonal pit uses its plan area. Other types get a container with no
                     // quantity.
@@ -77,12 +70,12 @@ namespace WeldeLin {
                 // Bodenaushub/Bodenaustausch, so it is added to the pit space here.
                 foreach (var volColl in AushubObjekte) { //die schräge wird in dieser liste im bodenausbau mitgegeben
                     foreach (var volObj in volColl.CalcVolumes) {
-                        if (volObj.QtoTyp == QtoTypes.Bodenaushub || volObj.QtoTyp == QtoTypes.Bodenaustausch) {
+                        if (volObj.QtoTyp == QtoTypes.Aushub || volObj.QtoTyp == QtoTypes.Bodenaustausch) {
                             soilRemovalMenge += volObj.MainQuantity.MengeValue;
                         }
                     }
                 }
-                if (actFillType == fillType.normal) {
+                if (actFillType == fillType.Boden) {
                     foreach (var volColl in VerfuellObjekte) {
                         foreach (var volObj in volColl.CalcVolumes) {
                             if (volObj.QtoTyp == QtoTypes.Verfuellung) {
@@ -101,13 +94,13 @@ namespace WeldeLin {
                 bool isSoilRemovable = false;
                 // In normal fill, soil removal is only produced when there is both excavation and
                 // backfill. For soil exchange, excavation alone is enough.
-                if (actFillType == fillType.normal && verfuellMenge > 0 && soilRemovalMenge > 0) {
+                if (actFillType == fillType.Boden && verfuellMenge > 0 && soilRemovalMenge > 0) {
                     isSoilRemovable = true;
                 } else if (actFillType == fillType.Bodenaustausch && soilRemovalMenge > 0) {
                     isSoilRemovable = true;
                 }
                 if (isSoilRemovable) {
-                    String oz2 = WeldeLin._Get.GetOZbyName(QtoTypes.Bodenabfuhr, this);
+                    String oz2 = WeldeLin.Get().GetOZbyName(QtoTypes.Bodenabfuhr.ToString(), this);
                     if (WeldeLin.Get().IsQuantityTakeOff(oz2, QtoTypes.Bodenabfuhr, KostentraegerID)) {
                         soilRemoval = new QuantityContainer(oz2, solvino.Einheiten.Einheit.m3, GarvotorFBS._dtResource.GetText(346) + ToString(), QtoTypes.Bodenabfuhr, cLink, isPrivate);
                         if (verfuellMenge > 0) {
@@ -229,7 +222,7 @@ namespace WeldeLin {
         /// ermittelt ob es sich um einen Baugrubenschacht handelt
         /// </summary>
         /// <param name="isAtConnector">steuert welche Basisdurchmesser-Grenze übernommen wird</param>
-        public bool HasManholePit(bool isAtConnector) { // hier ob es nur eine polygonale Schachtgrube gibt
+        public bool HasManholePit(bool isAtConnector = false) { // hier ob es nur eine polygonale Schachtgrube gibt
             // A polygonal pit always counts as a manhole pit. Otherwise a connector uses the
             // global connector flag, and a pipe uses the base-diameter limit.
             if (manholeType == schachtTypeList.polygonal) return true;
@@ -248,7 +241,7 @@ namespace WeldeLin {
             foreach (var item in connectedPipeList) {
                 if (item.EntwaesserungsType != actEntwType) {
                     if (entwaesserungsType != entwTypeList.Kombi) {
-                        if (garvotorMessageBox.ShowMessage(this.ToString() + WeldeLin._Get.GetText(599), null) == DialogResult.Yes) {
+                        if (garvotorMessageBox.ShowMessage(this.ToString() + WeldeLin.Get().GetText(599), null) == DialogResult.Yes) {
                             this.entwaesserungsType = entwTypeList.Kombi;
                         }
                     }
@@ -387,7 +380,7 @@ namespace WeldeLin {
             newContainer = null;
             widthDelta = 0;
             if (pitShape == null) {
-                GARVOTOR_errorList._Instance.addError(string.Format(WeldeLin._Get.GetText(1486), this));
+                GARVOTOR_errorList._Instance.addError(string.Format(WeldeLin.Get().GetText(1486), this));
                 return false;
             }
             GeoObjectPolyline3D pitShapeCopy = null;
@@ -511,7 +504,7 @@ namespace WeldeLin {
                         tC.name = String.Format("OK {0}", lvBorder.maxDepth);
                         tC.SourceName = String.Format("OK {0}", lvBorder.maxDepth);
                         tC.oZ = lvBorder.oZ;
-                        tC.horizonColor = WeldeLin._Get.GetColorByOZ(lvBorder.oZ);
+                        tC.horizonColor = WeldeLin.Get().GetColorByOZ(lvBorder.oZ);
                         tC.isZulage = lvBorder.isZulage;
                         tC.thickness = lvBorder.thickness;
                         tC.cutType = cutTypes.billingLimit;
@@ -527,7 +520,7 @@ namespace WeldeLin {
                 // added stay in the list.
                 if (!TryGetSoilLayer(layerType.top, 0, out widthDelta, out tC.horizon)) return;
                 tC.setWidth(SchachtGrubenBreite, widthDelta);
-                tC.oZ = WeldeLin._Get.GetSoilOZ(0, tC.GetElevation() - height, this.EntwaesserungsTyp, this);
+                tC.oZ = WeldeLin.Get().GetSoilOZ(0, tC.GetElevation() - height, this.EntwaesserungsTyp, this);
                 tC.name = "OK-Gelände";
                 tC.thickness = GetLastThickness(height);
                 AddSoilHorizon(tC);

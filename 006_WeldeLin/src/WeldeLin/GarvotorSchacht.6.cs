@@ -6,21 +6,16 @@ using System.Windows.Forms;
 using System.Runtime.CompilerServices;
 
 using GeometrieManager;
-using GeometrieManager.triangulation3D;
 
 using WeldeLin;
 
-using garvotor_data;
 using solvino;
 using gardeZo;
 using solsaBex;
-using solvino.Einheiten;
-using WeldeLin.NachrichtenManager;
+using static solvino.Einheiten;
 using lorlaZa;
 using dalbetia;
-using garvotor_system_internal;
 using zalroRia;
-using garvotor_FBS;
 using DevExpress.XtraTreeList.Nodes;
 namespace WeldeLin
 {
@@ -65,7 +60,7 @@ namespace WeldeLin
                 cutObj._Color = WeldeLin.Get().GetColorByOZ(currentOz);
             }
 
-            QuantityContainer cutInnerShaft = new QuantityContainer(currentOz, Einheiten.Einheit.CubicMeter, nextHorizon.SourceName, QtoTypes.Aushub, cLink, isPrivate);
+            QuantityContainer cutInnerShaft = new QuantityContainer(currentOz, Einheiten.Einheit.m3, nextHorizon.SourceName, QtoTypes.Aushub, cLink, isPrivate);
             cutInnerShaft.BrzOrtID = getBrzOrtIDbrzFormat();
             if (nextHorizon.isZulage)
             {
@@ -74,7 +69,7 @@ namespace WeldeLin
 
 
 
-            if (manholeType == schachtTypeList.standard)
+            if (manholeType == schachtTypeList.rund)
             {
                 // The averaged cuboid formula, which uses the horizon width as the slope term, is
                 // used only for a standard manhole with a sloped pit. Every other standard case
@@ -114,7 +109,7 @@ namespace WeldeLin
             // bedding.
             if (nextHorizon.isZulage)
             {
-                cutInnerShaft.AdditionalQuantity = cutInnerShaft.CreateQuantityCopy(standardSoilOz, "Bodenlager", Einheit.CubicMeter);
+                cutInnerShaft.AdditionalQuantity = cutInnerShaft.CreateQuantityCopy(standardSoilOz, "Bodenlager", Einheit.m3);
                 cutInnerShaft.AdditionalQuantity.D11CommentRow.description = "Niveaueinbau auf sichtbarer Gründungssohle auf Sandbett";
             }
             VolumeCalcObjects vco = manholeCutObj.AddCalcVolume(cutObj, cutInnerShaft, "");
@@ -164,7 +159,7 @@ namespace WeldeLin
                     }
                     else
                     {
-                        solvino.GARVOTOR_errorList._Instance.addError("An triangualtion error occured at Manhole (CreateCutObjekts) " + ToString() + ": Surface is empty!", ISL_ErrorTyp.Serious);
+                        solvino.GARVOTOR_errorList._Instance.addError("An triangualtion error occured at Manhole (CreateCutObjekts) " + ToString() + ": Surface is empty!", ISL_ErrorTyp.Fehler);
                     }
                 }
                 catch (Exception ex)
@@ -303,7 +298,7 @@ namespace WeldeLin
                     filloz = WeldeLin.Get().GetOZbyName("Schachtverfüllung", this);
                 }
 
-                QuantityContainer fillInnerShaft = new QuantityContainer(filloz, Einheiten.Einheit.CubicMeter, "FillObject: " + ToString(), QtoTypes.Verfuellung, cLink, isPrivate);
+                QuantityContainer fillInnerShaft = new QuantityContainer(filloz, Einheiten.Einheit.m3, "FillObject: " + ToString(), QtoTypes.Verfuellung, cLink, isPrivate);
                 fillInnerShaft.BrzOrtID = getBrzOrtIDbrzFormat();
 
                 // For the pipe-based fill type, soil exchange replaces the fill item code, but
@@ -321,14 +316,14 @@ namespace WeldeLin
                 fillObj._Color = xs.GeoVolume._Color;
                 // The unit is taken from the bill of quantities for the final item code, so it
                 // must be set after the soil exchange override.
-                fillInnerShaft.MengeEinheit = WeldeLin.Get().GetUnitFromLV(fillInnerShaft.MengeOz, Einheiten.Einheit.CubicMeter);
+                fillInnerShaft.MengeEinheit = WeldeLin.Get().GetUnitFromLV(fillInnerShaft.MengeOz, Einheiten.Einheit.m3);
 
                 double laenge = SchachtGrubenLaenge;
 
 
                 QuantityContainer qcShaftAbzug = null;
 
-                if (manholeType == schachtTypeList.standard)
+                if (manholeType == schachtTypeList.rund)
                 {
                     if (quantityCalculatedAtPipe != null)
                     {
@@ -355,7 +350,7 @@ namespace WeldeLin
                         // For example, 1.00 m diameter with 0.12 m wall gives a 0.62 m radius.
                         qcShaftAbzug.FromFormattableFunc(FormulaCollection.Cylinder, ("ø", (basisDurchmesser / 2.0) + wandstaerke), ("Tiefe", difLength));
                         fillInnerShaft.AppendFormulaParts(ArithmeticSymbols.minus, "Schachtabzug", qcShaftAbzug.FirstResult);
-                        fillInnerShaft.AddHelpValue(qcShaftAbzug, Einheit.CubicMeter);
+                        fillInnerShaft.AddHelpValue(qcShaftAbzug, Einheit.m3);
                     }
                 }
                 else
@@ -420,7 +415,7 @@ namespace WeldeLin
                     }
                     else
                     {
-                        GARVOTOR_errorList._Instance.addError("Fill quantity in Manhole " + ToString(),ISL_ErrorTyp.Serious);
+                        GARVOTOR_errorList._Instance.addError("Fill quantity in Manhole " + ToString(),ISL_ErrorTyp.Fehler);
                     }
                 }
             }
@@ -437,7 +432,7 @@ namespace WeldeLin
             // building top.
             qcsl.FromFormattableFunc(FormulaCollection.Cylinder, ("ø", (lowerDiameter / 2.0) + 0.1), ("Tiefe", significantSoilLevelForEntryShaft - ceilingTop));
             quantity.AppendFormulaParts(ArithmeticSymbols.minus, "Schachterweiterung und Sp", qcsl.FirstResult);
-            quantity.AddHelpValue(qcsl, Einheit.CubicMeter);
+            quantity.AddHelpValue(qcsl, Einheit.m3);
         }
 
 
@@ -503,7 +498,7 @@ namespace WeldeLin
                 // for this cost unit, but the volume is added either way.
                 if (WeldeLin.Get().IsQuantityTakeOff(ozNeu, QtoTypes.Auflager, this.KostentraegerID))
                 {
-                    QuantityContainer supportQuantity = new QuantityContainer(ozNeu, Einheiten.Einheit.CubicMeter, upperHorizon.name, QtoTypes.Auflager, cLink, false);
+                    QuantityContainer supportQuantity = new QuantityContainer(ozNeu, Einheiten.Einheit.m3, upperHorizon.name, QtoTypes.Auflager, cLink, false);
                     xs.GeoVolume._Color = WeldeLin.Get().GetColorByOZ(supportQuantity.MengeOz);
                     supportObj._Color = xs.GeoVolume._Color;
 
@@ -511,7 +506,7 @@ namespace WeldeLin
                     double breite = SchachtGrubenBreite;
                     double dicke = WeldeLin.Get().optDickeAuflagerSchacht;
 
-                    if (manholeType == schachtTypeList.standard)
+                    if (manholeType == schachtTypeList.rund)
                     {
                         supportQuantity.FromFormattableFunc(FormulaCollection.Quader, ("Länge", laenge), ("Breite", breite), ("Tiefe", dicke));
                     }
@@ -611,7 +606,7 @@ namespace WeldeLin
                 }
 
 
-                QuantityContainer soilQuantity = new QuantityContainer(filloz, Einheit.CubicMeter, cutMaterial, qtyp, cLink, isPrivate);
+                QuantityContainer soilQuantity = new QuantityContainer(filloz, Einheit.m3, cutMaterial, qtyp, cLink, isPrivate);
 
                 soilQuantity.BrzOrtID = getBrzOrtIDbrzFormat();
                 xs.GeoVolume._Color = WeldeLin.Get().GetColorByOZ(soilQuantity.MengeOz);

@@ -5,14 +5,12 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using GeometrieManager;
-using garvotor_FBS;
 using lorlaZa;
 using dalbetia;
 using solsaBex;
 using solvino;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using solvino.CalleVia;
-using garvotor_XmlReader;
 using talneRa;
 using DevExpress.XtraEditors;
 using DevExpress.CodeParser;
@@ -20,7 +18,6 @@ using DevExpress.Utils.Win;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.Utils.Drawing;
 using System.Data.Common;
-using WeldeLin.defines;
 
 namespace WeldeLin
 {
@@ -222,7 +219,7 @@ namespace WeldeLin
             double innerCylinderWandstaerke = (DeckelDurchmesser / 2) + wandstaerke;
             if (manholeType == schachtTypeList.polygonal) innerCylinderWandstaerke = (DeckelDurchmesser / 2) + 0.1;
 
-            if (manholeType == schachtTypeList.einfach)
+            if (manholeType == schachtTypeList.rund)
             {  
                 //simplifyed shaft in 3D
                 GeoPoint3D bottom = Schachtmitte.createCopy();

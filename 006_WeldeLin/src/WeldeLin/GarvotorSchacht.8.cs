@@ -1,21 +1,18 @@
 using DevExpress.XtraEditors;
 using GeometrieManager;
-using garvotor_PluginSupport;
 using solvino;
 using fennoNor;
 using veltaNia;
-using WeldeLin.TrenchData;
 using WeldeLin.TrenchStations;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using WeldeLin.GUI;
 using dalbetia;
 using solsaBex;
 using lorlaZa;
-using static solvino.CalleVia;
+using solvino.CalleVia;
 
 namespace WeldeLin
 {
@@ -85,7 +82,7 @@ namespace WeldeLin
                 GARVOTOR_errorList._Instance.addInfo(this.ToString() + Strings.i4b7526c8c64f4ff88cde66349fb3eaa1 + shaft.Description + Strings.ia54cfb446fc84c2cad72f1fb31e29d36);
             double restHeight = totalDepth;
             GARVOTOR_SchachtUnterteil basepart = null;
-            if (this.manholeType == schachtTypeList.standard)
+            if (this.manholeType == schachtTypeList.rund)
             {
                 //First pipe higth at Manhole highth
                 double pipeH = this.getMaxPipeHigth();
@@ -120,7 +117,7 @@ namespace WeldeLin
             }
 
             bool retVal = FindEntryShaftParts(this.ToString(), true, this.hasPanel, restHeight, basisDurch, this.DeckelDurchmesser, out List<GARVOTOR_Schachtbauteil> possibleParts);
-            if (this.manholeType == schachtTypeList.standard)
+            if (this.manholeType == schachtTypeList.rund)
             {
                 if (WeldeLin.Get().basePartDynamic)
                 {
@@ -300,7 +297,7 @@ namespace WeldeLin
         {
             foreach (GARVOTOR_Schachtbauteil p in standardShaft.Parts)
             {
-                if (p.Bauteil_Typ == IslSchachtbauteilTyp.Abdeckung) return p.Bauhoehe;
+                if (p.Bauteil_Typ == IslSchachtbauteilTyp.Schachtabdeckung) return p.Bauhoehe;
             }
             return 0;
         }
@@ -470,7 +467,7 @@ namespace WeldeLin
             return qt;
         }
 
-        public GeoObjectPolyline pitBottom2d(double cutBack)
+        public GeoObjectPolyline pitBottom2d(double cutBack = 0.0)
         {
             double pitWidth = this.schachtGrubenMehrbreite() + cutBack;
             GeoObjectPolyline gp = this.polyShape.Create2DPolyline();
@@ -526,12 +523,12 @@ namespace WeldeLin
                 calcPitShape(quantityCalculatedAtPipe.getManholePitAngleByObj(this), 0, pitShapeTye.bottom, 0);
         }
 
-        public void calcPitShape(double angle, double cutBack, pitShapeTye type, double slopeAngle)
+        public void calcPitShape(double angle, double cutBack, pitShapeTye type, double slopeAngle = 0)
         {
             calcPitShape(angle, cutBack, type, 0, 0, slopeAngle);
         }
 
-        public void calcPitShape(double angle, double cutBack, pitShapeTye type, double deltaZ, double zAbsolut, double slopeAngle)
+        public void calcPitShape(double angle, double cutBack, pitShapeTye type, double deltaZ, double zAbsolut, double slopeAngle = 0)
         {
             double locZ = 0;
             if (type == pitShapeTye.bottom)
@@ -656,7 +653,7 @@ namespace WeldeLin
         {
             if (Schachttiefe > 10)
             {
-                _ = GARVOTOR_errorList._Instance.addWarning("Schacht " + this.ToString() + " nicht nach DIN 19547 Teil 1 kompatibel, Tiefe [" + string.Format("{0:0.000}", Schachttiefe) + "] > 10 Meter");
+                GARVOTOR_errorList._Instance.addWarning("Schacht " + this.ToString() + " nicht nach DIN 19547 Teil 1 kompatibel, Tiefe [" + string.Format("{0:0.000}", Schachttiefe) + "] > 10 Meter");
             }
         }
 
@@ -826,7 +823,7 @@ namespace WeldeLin
             else if(connectedPipeList.Count == 1)
                 return connectedPipeList[0];
             GarvotorHaltung calcAtHg = null;
-            if (GetSignificantCostBearerID(useTEDSinfo: false) != Guid.Empty)
+            if (GetSignificantCostBearerID() != Guid.Empty)
             {
                 calcAtHg = GetPipeWithSameCostBearerID();
                 if (calcAtHg is not null)

@@ -7,9 +7,8 @@ using WeldeLin;
 using fennoNor;
 using solsaBex;
 using lorlaZa;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using GeometrieManager;
-using garvotor_graphicAssistent;
 using dalbetia;
 using solvino.drareTra;
 using fenreNo;
@@ -127,7 +126,7 @@ namespace WeldeLin
             // network and logged as an error.
             if (deepest == null)
             {
-                solvino.GARVOTOR_errorList._Instance.addError("Fehlerhafte Kanalstruktur am Schacht " + ToString() + ". Bitte wenden Sie sich an den Entwickler.", solvino.ISL_ErrorTyp.Error);
+                solvino.GARVOTOR_errorList._Instance.addError("Fehlerhafte Kanalstruktur am Schacht " + ToString() + ". Bitte wenden Sie sich an den Entwickler.", solvino.ISL_ErrorTyp.Fehler);
                 return false;
             }
             return true;
@@ -210,7 +209,7 @@ namespace WeldeLin
                     pipeOnManhole.RefreshKinkedGeometry();
                 if (pipeOnManhole.adjustPavements())
                 {
-                    DialogResult state = garvotorMessageBox.ShowMessage("Aktuell betroffener Kanal", "Hinweis", IconTypes.Question);
+                    DialogResult state = garvotorMessageBox.ShowMessage("Aktuell betroffener Kanal", "Hinweis", IconTypes.Frage);
                     xFrmSurfaceExcavationKanal.ShowForm(pipeOnManhole, true);
                 }
             }
@@ -274,8 +273,8 @@ namespace WeldeLin
                 "Ja -> Schachtmitte anpassen" + Environment.NewLine +
                 "Nein -> Schachtmitte bleibt an ihrem Platz und der Schacht wird unter den Deckel verschoben.", "Schachtanpassung",
                 new DialogResult[] { DialogResult.Yes, DialogResult.No },
-                IconTypes.Question,
-                new fennoNor.garvotor_common.DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active) { [DevExpress.XtraEditors.Controls.StringId.MessageBoxYesButtonText] = "&Ja", [DevExpress.XtraEditors.Controls.StringId.MessageBoxNoButtonText] = "&Nein" }
+                IconTypes.Frage,
+                new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active) { [DevExpress.XtraEditors.Controls.StringId.MessageBoxYesButtonText] = "&Ja", [DevExpress.XtraEditors.Controls.StringId.MessageBoxNoButtonText] = "&Nein" }
                         );
                 // Yes keeps the manhole centre and moves the cover onto the permitted distance. No
                 // keeps the cover and moves the manhole centre under it in XY only, leaving Z
@@ -318,11 +317,11 @@ namespace WeldeLin
             GeoObjectPolyline pl2D = polyShape.Create2DPolyline();
             int nearIndex = 0;
             double distance = 0.0;
-            pl2D.GetClosestSegment(pickPoint, ref distance, ref nearIndex);
+            pl2D.GetClosestSegment(pickPoint, out distance, out nearIndex);
             GeoPoint basePoint = new GeoPoint();
             // The segment uses index nearIndex + 1, so GetClosestSegment is relied on to return a
             // segment's start index.
-            GeoTool.MeetPointDef checkResult = GeoTool.Get().CheckPointOnLineDistance(pl2D.PL[nearIndex], pl2D.PL[nearIndex + 1], pickPoint, ref basePoint, ref distance);
+            GeoTool.MeetPointDef checkResult = GeoTool.Get().CheckPointOnLineDistance(pl2D.PL[nearIndex], pl2D.PL[nearIndex + 1], pickPoint, ref basePoint, out distance);
             direction = GeoTool.Get().PointDirection(basePoint, pickPoint);
             return basePoint;
         }
@@ -431,7 +430,7 @@ namespace WeldeLin
             {
                 var centerLine = new CalleVia.IndexedGeometryType("shape", "#808080")
                 {
-                    Type = CalleVia.IndexedGeometriesEnum.LineString,
+                    Type = CalleVia.IndexedGeometriesEnum.PolyLine,
                     Indices = new CalleVia.IndexArrayType()
                 };
                 centerLine.Vertices = new List<CalleVia.BaseVertexType>();
@@ -560,7 +559,7 @@ namespace WeldeLin
                 log.Add(new LogEntry(LogSeverities.Warning, "Mehrere gesonderte Polygone als Schachtgitter im abzugleichenden Objekt '" + GetDisplayName() + "' gefunden.", manHoleComposite));
             }
 
-            var shapeShaft = context.GetPoly(shapeline.First(), GetDisplayName(), out var shapeShaftLog, CalleVia.IndexedGeometriesEnum.LineString);
+            var shapeShaft = context.GetPoly(shapeline.First(), GetDisplayName(), out var shapeShaftLog, CalleVia.IndexedGeometriesEnum.PolyLine);
 
             log.AddRange(shapeShaftLog);
 

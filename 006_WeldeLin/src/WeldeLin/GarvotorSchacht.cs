@@ -12,9 +12,6 @@ using lorlaZa;
 using solsaBex;
 using dalbetia;
 
-using fennoNor.Providers;
-using GeometrieManager.PolyOperation;
-using GARVOTOR_Bauteilliste.BauteilHandling.Oberbauten3D;
 using solvino.CalleVia;
 using solvino.drareTra;
 using System.ComponentModel;
@@ -59,7 +56,7 @@ namespace WeldeLin
 		public bool isRainInlet;
 		private FbsManholeOrder.Coatings coating = FbsManholeOrder.Coatings.No;
 		private DateTime deliveryDate = DateTime.MinValue;
-		private ConcreteQualities concreteQualitiy = ConcreteQualities.K35;
+		private ConcreteQualities concreteQualitiy = ConcreteQualities.C35_45;
 		public double cutBack = 0.15;
 
 		public GarvotorHausanschluss connectedConn;
@@ -685,7 +682,7 @@ namespace WeldeLin
         {
             get
             {
-                if (WeldeLin.Get().ManholeShoringType == PitShoringType.wide)
+                if (WeldeLin.Get().ManholeShoringType == ManholeShoringTypes.full)
                     return Math.Round((this.BasisDurchmesser + ((this.wandstaerke + this.arbeitsraum) * 2)), 3);
 
                 return Math.Round((this.BasisDurchmesser + ((this.wandstaerke + this.arbeitsraum + WeldeLin.Get().optVerbaustaerke) * 2)), 3);
@@ -1157,7 +1154,7 @@ namespace WeldeLin
                 GeoPoint meetPoint = new GeoPoint();
                 double meetDistance = 0;
                 GeoTool.MeetPointDef locState = geo.CheckPointOnLineDistance(deepestPipe.Haltungsende, endPipe.Haltungsanfang, Schachtmitte,
-                    ref meetPoint, ref meetDistance);
+                    ref meetPoint, out meetDistance);
                 
                 double angle = geo.PointDirection(meetPoint, schachtmitte);
                 standardShaft.MoveCover(Schachtmitte, angle, DistCoverCenter);

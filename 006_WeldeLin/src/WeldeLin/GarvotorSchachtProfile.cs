@@ -57,7 +57,7 @@ namespace WeldeLin
         }
 
         public bool drawObject(localDisplayList GL) {
-            if (InternalManhole.ManholeType == GarvotorSchacht.schachtTypeList.normal) {
+            if (InternalManhole.ManholeType == GarvotorSchacht.schachtTypeList.rund) {
                 // Standard manholes are always drawn with no text and with the centre line down to
                 // deepestLevel.
                 drawStandardDrainProfile(GL, InternalManhole, stat, deepestLevel, startOffset, Higthfactor, penDrain, brush, WeldeLin.manholetexPos.no, true);
@@ -136,7 +136,7 @@ namespace WeldeLin
 
             // Only the floor rectangle is filled. The fill mode is reset afterwards so later
             // shapes stay unfilled.
-            GL.AddBorderFillModes(fillBackground: true, fillBoarder: true);
+            GL.AddBorderFillModes(true, true);
             GL.AddRectangle(tempStat, base_h, tempStat + accessDiamater, basebottom_h, lineWidth);
 
             GL.AddBorderFillModes(true, false);
@@ -197,7 +197,7 @@ namespace WeldeLin
             locGL.AddLine2D(stat + manholeLength, basebottom_h, stat, basebottom_h, lineWidth);
 
             //Draw Manhole floor
-            locGL.AddBorderFillModes(fillBackground: true, fillBoarder: true);
+            locGL.AddBorderFillModes(true, true);
             locGL.AddRectangle(stat, base_h, stat + manholeLength, basebottom_h, lineWidth);
             locGL.AddBorderFillModes(true, false);
 

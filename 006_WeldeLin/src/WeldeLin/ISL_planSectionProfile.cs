@@ -201,7 +201,7 @@ namespace WeldeLin
         /// deren Haltung auch teilvorhanden ist
         /// </summary>
         /// <param name="manHole"></param>
-        public void addManHole(IslSchacht manHole)
+        public void addManHole(GarvotorSchacht manHole)
         {
             if (!manholDict.ContainsKey(manHole.Nummer))
             {
@@ -214,7 +214,7 @@ namespace WeldeLin
         /// <summary>
         /// Kinks take their height from the real pit bottom, whatever the mode.
         /// </summary>
-        private void addKinksToAxis(IslHaltung pipe, double offset)
+        private void addKinksToAxis(GarvotorHaltung pipe, double offset)
         {
             foreach (pipeKink pk in pipe._PipeAxis.VertexList)
             {
@@ -226,7 +226,7 @@ namespace WeldeLin
         /// <summary>
         /// Pipes without a pit width list add no stations.
         /// </summary>
-        private void addPitWidthToAxis(IslHaltung pipe, double offset)
+        private void addPitWidthToAxis(GarvotorHaltung pipe, double offset)
         {
             if (pipe.ListOfPitWidth == null)
                 return;
@@ -244,7 +244,7 @@ namespace WeldeLin
         /// it. For stat 12.0 and offset 30, the axis stations are 41.998 and 42.048. Stations on or
         /// outside the pit range of the pipe are ignored.
         /// </summary>
-        private void addDoubleStation(IslHaltung pipe, double stat, double offset) 
+        private void addDoubleStation(GarvotorHaltung pipe, double stat, double offset) 
         {
             if (stat <= pipe.StartStatPit)
                 return;
@@ -268,7 +268,7 @@ namespace WeldeLin
             middelAxis.addvertex(new GeoPoint3D(gP.X, gP.Y, zX2), stat2 + d2, pipe,vertextyp.knick);
         }
 
-        private void addSoilRpelaceToAxis(IslHaltung pipe, double offset)
+        private void addSoilRpelaceToAxis(GarvotorHaltung pipe, double offset)
         {
             foreach (GARVOTOR_soilExchange bodenA in pipe.BodenAustausch)
             {
@@ -276,7 +276,7 @@ namespace WeldeLin
             }
         }
 
-        private void addVarSupportToAxis(IslHaltung pipe, double offset)
+        private void addVarSupportToAxis(GarvotorHaltung pipe, double offset)
         {
             foreach (GARVOTOR_pipeSupport ps in pipe.PipeSupport)
             {
@@ -287,7 +287,7 @@ namespace WeldeLin
         /// <summary>
         /// User shoring stations start a new trench section, each added as a double station.
         /// </summary>
-        private void addVarCoverToAxis(IslHaltung pipe, double offset)
+        private void addVarCoverToAxis(GarvotorHaltung pipe, double offset)
         {
             if (pipe.ListOfShoring==null)
                 return;
@@ -300,7 +300,7 @@ namespace WeldeLin
         }
         
         //für Bodenaustausch alte Höhenlage nehmen
-        private double getZPit(IslHaltung h,bool isSoilExchange, double stat)
+        private double getZPit(GarvotorHaltung h,bool isSoilExchange, double stat)
         {
             if (isSoilExchange)
                 return h.getPitBottomRealAtStation(stat);
@@ -318,7 +318,7 @@ namespace WeldeLin
         {
             double s = 0;            
 
-            if (hP.Sewer.Manhole1.ManholeType == IslSchacht.schachtTypeList.polygonal)
+            if (hP.Sewer.Manhole1.ManholeType == GarvotorSchacht.schachtTypeList.polygonal)
             {
                 if (hP.Sewer.Manhole1.IsExisting)
                     s = 0;
@@ -365,11 +365,11 @@ namespace WeldeLin
                 {
                     double gap = getStartOffset(hP);
 
-                    if (hP.Sewer.Manhole1.ManholeType == IslSchacht.schachtTypeList.polygonal)
+                    if (hP.Sewer.Manhole1.ManholeType == GarvotorSchacht.schachtTypeList.polygonal)
                     {
                         if (hP.Sewer.Manhole1.IsExisting)
                         {
-                            middelAxis.addvertex(new GeoPoint3D(hP.Sewer.Manhole1.Schachtmitte.X, hP.Sewer.Manhole1.Schachtmitte.Y, Z), gap, hP.Sewer,vertextyp.schachtmitte, true);
+                            middelAxis.addvertex(new GeoPoint3D(hP.Sewer.Manhole1.Schachtmitte.X, hP.Sewer.Manhole1.Schachtmitte.Y, Z), gap, hP.Sewer,vertextyp.schachtGrubeA, true);
                         }
                         else 
                         {
@@ -379,17 +379,17 @@ namespace WeldeLin
 
                             // Moves the copied manhole centre onto the pipe axis, at the distance
                             // of the start offset from the pipe start.
-                            bool gfd = GeoTool.Get().LineChangeLength(ref gTmp, ref gTmp2, Math.Abs(gap));
-                            middelAxis.addvertex(new GeoPoint3D(gTmp.X, gTmp.Y, Z), gap, hP.Sewer,vertextyp.schachtmitte, true);
+                            bool gfd = GeoTool.Get().LineChangeLength(ref gTmp, ref gTmp2, Math.Abs(gap), 0);
+                            middelAxis.addvertex(new GeoPoint3D(gTmp.X, gTmp.Y, Z), gap, hP.Sewer,vertextyp.schachtGrubeA, true);
                         }
 
                         gTmp = hP.Sewer.GetCoordByStation(hP.Sewer.StartStatPit);
-                        middelAxis.addvertex(new GeoPoint3D(gTmp.X, gTmp.Y, Z), hP.Sewer.StartStatPit + startStatPitKnot, hP.Sewer, vertextyp.Anfang);
+                        middelAxis.addvertex(new GeoPoint3D(gTmp.X, gTmp.Y, Z), hP.Sewer.StartStatPit + startStatPitKnot, hP.Sewer, vertextyp.anfang);
                     }
                     else
                     {
                         gTmp = hP.Sewer.GetCoordByStation(0);
-                        middelAxis.addvertex(new GeoPoint3D(gTmp.X, gTmp.Y, Z), gap, hP.Sewer, vertextyp.Anfang,false);
+                        middelAxis.addvertex(new GeoPoint3D(gTmp.X, gTmp.Y, Z), gap, hP.Sewer, vertextyp.anfang,false);
                     }
                 }              
                 
@@ -409,18 +409,18 @@ namespace WeldeLin
                     Z = getZPit(hP.Sewer,isSoilExchange,hP.Sewer.EndStatPit);
                     gTmp = hP.Sewer.GetCoordByStation(hP.Sewer.EndStatPit);
 
-                    middelAxis.addvertex(new GeoPoint3D(gTmp.X, gTmp.Y, Z), hP.Sewer.EndStatPit + startStatPitKnot, hP.Sewer,vertextyp.Ende);
+                    middelAxis.addvertex(new GeoPoint3D(gTmp.X, gTmp.Y, Z), hP.Sewer.EndStatPit + startStatPitKnot, hP.Sewer,vertextyp.ende);
 
                     // The end manhole vertex gets its station from the full pit length, while its
                     // point is moved by half of it. For any other manhole type, the last vertex is
                     // marked as having no manhole.
-                    if (hP.Sewer.Manhole2.ManholeType == IslSchacht.schachtTypeList.polygonal)
+                    if (hP.Sewer.Manhole2.ManholeType == GarvotorSchacht.schachtTypeList.polygonal)
                     {
                         gTmp = hP.Sewer.Manhole2.Schachtmitte.createCopy();
                         gTmp2 = new GeoPoint(hP.Sewer.Haltungsende.X, hP.Sewer.Haltungsende.Y);
 
-                        bool gfd = GeoTool.Get().LineChangeLength(ref gTmp, ref gTmp2, hP.Sewer.Manhole2.SchachtGrubenLaenge / 2);
-                        middelAxis.addvertex(new GeoPoint3D(gTmp.X, gTmp.Y, Z), hP.Sewer.EndStatPit + hP.Sewer.Manhole2.SchachtGrubenLaenge + startStatPitKnot, hP.Sewer,vertextyp.schachtmitte2, true);
+                        bool gfd = GeoTool.Get().LineChangeLength(ref gTmp, ref gTmp2, hP.Sewer.Manhole2.SchachtGrubenLaenge / 2, 0);
+                        middelAxis.addvertex(new GeoPoint3D(gTmp.X, gTmp.Y, Z), hP.Sewer.EndStatPit + hP.Sewer.Manhole2.SchachtGrubenLaenge + startStatPitKnot, hP.Sewer,vertextyp.schachtGrubeE, true);
                     }
                     else 
                     {
@@ -485,7 +485,7 @@ namespace WeldeLin
             int s = 0;
             foreach (pipeVertex p in middelAxis.PL)
             {
-                if (p.vType == vertextyp.Anfang)
+                if (p.vType == vertextyp.anfang)
                 {
                     if (p.hasManhole)
                     {
@@ -497,7 +497,7 @@ namespace WeldeLin
 
                 pStats.Add(tStat);
 
-                if (p.vType == vertextyp.Ende)
+                if (p.vType == vertextyp.ende)
                 {
                     if (p.hasManhole)
                     {
@@ -544,7 +544,7 @@ namespace WeldeLin
                 return ret;
 
             int start = 1;
-            if (pipeSection[0].Sewer.Manhole1.ManholeType == IslSchacht.schachtTypeList.polygonal)
+            if (pipeSection[0].Sewer.Manhole1.ManholeType == GarvotorSchacht.schachtTypeList.polygonal)
                 start = 0;
 
             for (int b = start; b < pipeSection.Count; b++)
@@ -552,7 +552,7 @@ namespace WeldeLin
                 GarvotorHaltungProfile sP = pipeSection[b];
                 if (sP.Sewer.Manhole1.IsExisting == false)
                 {
-                    if (sP.Sewer.Manhole1.ManholeType == IslSchacht.schachtTypeList.fiktiv)
+                    if (sP.Sewer.Manhole1.ManholeType == GarvotorSchacht.schachtTypeList.fiktiv)
                         continue;
 
                     if (start == 0)
@@ -566,8 +566,8 @@ namespace WeldeLin
                 }
             }
 
-            IslHaltung pLast = pipeSection.Last().Sewer;
-            if (pLast.Manhole2.ManholeType == IslSchacht.schachtTypeList.polygonal)
+            GarvotorHaltung pLast = pipeSection.Last().Sewer;
+            if (pLast.Manhole2.ManholeType == GarvotorSchacht.schachtTypeList.polygonal)
             {
                 ret.Add(pLast.Manhole2.getManholeAddPit(pLast.getPitBottomAtStation(pLast.EndStatPit), 0));
             }
@@ -577,7 +577,7 @@ namespace WeldeLin
         //normale Haltung
         private PointPairStation createNewStatByPoint(pipeVertex p, double stat, double deltaZ) 
         {
-            if (p.vType == vertextyp.schachtmitte || p.vType == vertextyp.schachtmitte2)
+            if (p.vType == vertextyp.schachtGrubeA || p.vType == vertextyp.schachtGrubeE)
                 return createManholePitStat(p,stat,deltaZ);
 
             PointPairStation pP = new PointPairStation(p.vType);
@@ -598,14 +598,14 @@ namespace WeldeLin
         //merkwürdige Haltung --> Schacht fi
         private PointPairStation createManholePitStatAtOther(pipeVertex p, double stat, double deltaZ)
         {
-            vertextyp verLocal = vertextyp.schachtmitte;
-            if (p.vType == vertextyp.Anfang)
-                verLocal = vertextyp.schachtmitte2;
+            vertextyp verLocal = vertextyp.schachtGrubeA;
+            if (p.vType == vertextyp.anfang)
+                verLocal = vertextyp.schachtGrubeE;
 
             PointPairStation pP = new PointPairStation(verLocal);
             pP.midPoint = p.gP;
 
-            if (p.vType == vertextyp.Anfang)
+            if (p.vType == vertextyp.anfang)
             {
                 pP.wP = new WidthPair(p.pipeLink.Manhole1.SchachtGrubenBreite);
                 pP.station = stat-0.001;
@@ -629,7 +629,7 @@ namespace WeldeLin
        /// </summary>
        private void setManholePitZ(ref PointPairStation ppS, pipeVertex p, vertextyp locType)
         {
-            if (locType == vertextyp.schachtmitte)
+            if (locType == vertextyp.schachtGrubeA)
                 return;
 
             if (ppS.station < totalLength -1)
@@ -645,7 +645,7 @@ namespace WeldeLin
             PointPairStation pP = new PointPairStation(p.vType);
             pP.midPoint = p.gP;
 
-            if (p.vType == vertextyp.schachtmitte)
+            if (p.vType == vertextyp.schachtGrubeA)
             {
                 pP.wP = new WidthPair(p.pipeLink.Manhole1.SchachtGrubenBreite);
                 pP.station = stat;
@@ -817,7 +817,7 @@ namespace WeldeLin
     /// </summary>
     public class pipeVertex : IComparable<pipeVertex>
     {
-        public IslHaltung pipeLink = null;
+        public GarvotorHaltung pipeLink = null;
         public double station = 0;
         public GeoPoint3D gP = new GeoPoint3D();
         public vertextyp vType = vertextyp.knick;
@@ -830,7 +830,7 @@ namespace WeldeLin
         /// <param name="stat"></param>
         /// <param name="pipe"></param>
         /// <param name="vTypeExt"></param>
-        public pipeVertex(GeoPoint3D g, double stat, IslHaltung pipe, vertextyp vTypeExt)
+        public pipeVertex(GeoPoint3D g, double stat, GarvotorHaltung pipe, vertextyp vTypeExt)
         {
             gP = g;
             pipeLink = pipe;
@@ -870,12 +870,12 @@ namespace WeldeLin
         public List<pipeVertex> PL = new List<pipeVertex>();
 
         public pipePolyContainer() { }
-        public void addvertex(GeoPoint3D g, double stat, IslHaltung pipe, vertextyp vTypeExt) 
+        public void addvertex(GeoPoint3D g, double stat, GarvotorHaltung pipe, vertextyp vTypeExt) 
         {
             pipeVertex pT = new pipeVertex(g, stat, pipe, vTypeExt);
             PL.Add(pT);
         }
-        public void addvertex(GeoPoint3D g, double stat, IslHaltung pipe, vertextyp vTypeExt,bool hasManhole)
+        public void addvertex(GeoPoint3D g, double stat, GarvotorHaltung pipe, vertextyp vTypeExt,bool hasManhole)
         {
             pipeVertex pT = new pipeVertex(g, stat, pipe, vTypeExt);
             pT.hasManhole = hasManhole;

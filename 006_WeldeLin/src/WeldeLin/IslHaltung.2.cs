@@ -12,30 +12,24 @@ using DevExpress.XtraLayout;
 
 using GeometrieManager;
 
-using ISL_Basic_Forms;
 
 using zendaZa.Interactive;
 
-using isl_exchangeFixPoints;
 
 using solvino.CalleVia;
 
-using isl_graphic;
 using lorlaZa;
 
 using WeldeLin.TrenchStations;
 
-using isl_multiBaseInformation;
 
-using isl_network;
 
-using replaceIndices;
 
 namespace WeldeLin {
     /// <summary>
     /// Klasse die eine einzelne Haltung beschreibt
     /// </summary>
-    public partial class IslHaltung : weldelinObjekt, garvotor_interface_drawable, garvotor_interface_grip, IComparable<IslHaltung>,IRegenerateLocalGraphic,ICalleViaImportUpdatable,
+    public partial class GarvotorHaltung : weldelinObjekt, garvotor_interface_drawable, garvotor_interface_grip, IComparable<GarvotorHaltung>,IRegenerateLocalGraphic,ICalleViaImportUpdatable,
         IGuidingLines
     {
         /// <summary>
@@ -66,11 +60,11 @@ namespace WeldeLin {
             // A fiktiv manhole has no pit, so its end is always treated like the no-pit case,
             // whatever considerManholePit says.
             bool isStartManhole = considerManholePit, isEndManhole = considerManholePit; 
-            if (manhole1.ManholeType == IslSchacht.schachtTypeList.fiktiv)
+            if (manhole1.ManholeType == GarvotorSchacht.schachtTypeList.fiktiv)
             {
                 isStartManhole = false;
             }
-            if (manhole2.ManholeType == IslSchacht.schachtTypeList.fiktiv)
+            if (manhole2.ManholeType == GarvotorSchacht.schachtTypeList.fiktiv)
             {
                 isEndManhole = false;
             }
@@ -422,7 +416,7 @@ namespace WeldeLin {
         /// <param name="refPipeStart"></param>
         /// <param name="refPipeEnd"></param>
 
-        public void getStartEndElevation(Guid ID, out double hStart, out double hEnd,out IslHaltung refPipeStart, out IslHaltung refPipeEnd)
+        public void getStartEndElevation(Guid ID, out double hStart, out double hEnd,out GarvotorHaltung refPipeStart, out GarvotorHaltung refPipeEnd)
         {
             refPipeStart = null;
             refPipeEnd = null;
@@ -468,12 +462,12 @@ namespace WeldeLin {
             }
             // Reached when no layer with the ID has a vertex at the requested end. An error is
             // logged and -99 is returned.
-            solvino.GARVOTOR_errorList._Instance.addError(ToString() + " Bodenschichten Anfang oder Ende nicht gefunden " , solvino.ISL_ErrorTyp.SystemError);
+            solvino.GARVOTOR_errorList._Instance.addError(ToString() + " Bodenschichten Anfang oder Ende nicht gefunden " , solvino.ISL_ErrorTyp.Fehler);
 
             return -99;
         }
 
-        public void addPipeCrossing(IslHaltung other, double station, double height)
+        public void addPipeCrossing(GarvotorHaltung other, double station, double height)
         {
             pipeCrossing newCross = new pipeCrossing(other, station, height);
             pipeCrossings.Add(newCross);
@@ -810,14 +804,14 @@ namespace WeldeLin {
                 y + downOffset, txtHeight, textAlign, true);
         }
 
-        private void drawSymbolicManholeFloor(localDisplayList GL, GeoPoint gP, IslSchacht mHole, double lineWidth = 0.01)
+        private void drawSymbolicManholeFloor(localDisplayList GL, GeoPoint gP, GarvotorSchacht mHole, double lineWidth = 0.01)
         {
             drawManholeDescription(GL, gP, mHole);
             GL.AddCircle2D(gP.X, gP.Y, mHole.BasisDurchmesser / 2.0, lineWidth);
             GL.AddCircle2D(gP.X, gP.Y, mHole.BasisDurchmesser / 2.0 + mHole.Wandstaerke, lineWidth);
         }
 
-        private void drawBuildingWall(localDisplayList GL, GeoPoint gP, IslSchacht mHole,double halfPipeDiam,
+        private void drawBuildingWall(localDisplayList GL, GeoPoint gP, GarvotorSchacht mHole,double halfPipeDiam,
             double compressFactor,bool isStart, double lineWidth = 0.01)
         {
             // The wall is offset by its scaled thickness toward the pipe: right of the point at
@@ -832,7 +826,7 @@ namespace WeldeLin {
             drawWallElementFloor(GL, new GeoPoint(buildOffset, gP.Y - halfPipeDiam), mHole.Wandstaerke * compressFactor, true, isStart, lineWidth);
         }
 
-        private void drawManholeDescription(localDisplayList GL,GeoPoint gP,IslSchacht mHole)
+        private void drawManholeDescription(localDisplayList GL,GeoPoint gP,GarvotorSchacht mHole)
         {
             string cs = "";
             double fontHeight = 0.3, distTitle = fontHeight - 0.1, wid = 0.75, desOffset = 0.3;
@@ -860,7 +854,7 @@ namespace WeldeLin {
                 distTitle, 2, true);
             startY += distTitle;
             // A fiktiv manhole has no cover, so the old ground level is labelled instead.
-            cs = (mHole.ManholeType==IslSchacht.schachtTypeList.fiktiv) ? "GOK bei " + WeldeLin.F((mHole.GroundLevelOld))
+            cs = (mHole.ManholeType==GarvotorSchacht.schachtTypeList.fiktiv) ? "GOK bei " + WeldeLin.F((mHole.GroundLevelOld))
                 : "DB bei " + WeldeLin.F(mHole.Deckelmitte.Z);
             GL.AddTextOnLine2D(cs, gP.X - mHole.BasisDurchmesser / 2.0, startY,
                 gP.X + mHole.BasisDurchmesser / 2.0, startY,

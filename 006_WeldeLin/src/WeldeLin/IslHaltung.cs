@@ -6,24 +6,17 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using GeometrieManager;
 using solsaBex;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using solvino;
 using solvino.CalleVia;
-using isl_Globals;
 using lorlaZa;
-using lorlaZa.graphicInteractiveGripTool;
-using isl_Hanser;
-using weldelinObjekte;
-using weldelinPluginInterfaces;
-using isl_modulesBuildClasses;
+using static lorlaZa.graphicInteractiveGripTool;
 using fennoNor;
-using islProject;
-using islProjectbase;
 
 namespace WeldeLin
 {
-    public partial class IslHaltung : weldelinObjekt, garvotor_interface_drawable, lorlaZa.garvotor_interface_grip,
-        IComparable<IslHaltung>, IRegenerateLocalGraphic, ICalleViaImportUpdatable, zendaZa.Interactive.IGuidingLines
+    public partial class GarvotorHaltung : weldelinObjekt, garvotor_interface_drawable, lorlaZa.garvotor_interface_grip,
+        IComparable<GarvotorHaltung>, IRegenerateLocalGraphic, ICalleViaImportUpdatable, zendaZa.Interactive.IGuidingLines
     {
 
 
@@ -32,7 +25,7 @@ namespace WeldeLin
         /// </summary>
         /// <param name="s">gerade geänderter Schacht</param>
         /// <param name="p">neue Koordinate des gerade geänderten neuen Schacht-Endes</param>
-        public void setEndCoord(IslSchacht s, GeoPoint p)
+        public void setEndCoord(GarvotorSchacht s, GeoPoint p)
         {
             if (s.Equals(manhole1))
             {
@@ -77,7 +70,7 @@ namespace WeldeLin
         /// </summary>
         public void setPipeElevaltionQuickCapture()
         {
-            if (WeldeLin.Get().ModuleOptions.IsAutomaticManholeFall == WeldeLin.isl_Decision.ja)
+            if (WeldeLin.Get().ModuleOptions.IsAutomaticManholeFall == WeldeLin.garvotor_Decision.ja)
             {
                 interpolPipeElevationSilent();
                 return;
@@ -132,7 +125,7 @@ namespace WeldeLin
         /// Die eine Rohranfang-Höhe wird vom jeweils anderen Schacht übernommen (oder berechnet) und ungeftagt gesetzt
         /// </summary>
         /// <param name="manhole"></param>
-        public void InterpolPipeOtherElevations(IslSchacht manhole)
+        public void InterpolPipeOtherElevations(GarvotorSchacht manhole)
         {
             // Changing manhole 1 recomputes the pipe end, changing manhole 2 recomputes the pipe
             // start; the side is skipped when its elevation is fixed.
@@ -287,7 +280,7 @@ namespace WeldeLin
             msg = "";
             // Only round manholes are interpolated; other types keep their pipe height and a
             // message is added.
-            if (manhole1.ManholeType == IslSchacht.schachtTypeList.rund)
+            if (manhole1.ManholeType == GarvotorSchacht.schachtTypeList.rund)
             {
                 if (!IsStartElevFix)
                 {
@@ -304,7 +297,7 @@ namespace WeldeLin
                     " gesetzt. Polygonal nicht möglich, Schachttype: " + manhole1.ManholeType.ToString());
 
             }
-            if (manhole2.ManholeType == IslSchacht.schachtTypeList.rund)
+            if (manhole2.ManholeType == GarvotorSchacht.schachtTypeList.rund)
             {
                 if (!IsEndElevFix)
                 {
@@ -379,7 +372,7 @@ namespace WeldeLin
         /// </summary>
         /// <param name="manHole">der übergebene Schacht, von der die verlinkte Haltung betrachtet wird </param>
         /// <returns>Dicke des auszutauschenden Bodens </returns>
-        public double getSoilExchangeAtManhole(IslSchacht manHole)
+        public double getSoilExchangeAtManhole(GarvotorSchacht manHole)
         {
             if (bodenAustausch.Count == 0)
             {
@@ -428,7 +421,7 @@ namespace WeldeLin
         /// </summary>
         /// <param name="manhole">zu testenden Schacht</param>
         /// <returns></returns>
-        public bool IsSewerInBasePart(IslSchacht manhole)
+        public bool IsSewerInBasePart(GarvotorSchacht manhole)
         {
             // The pipe counts as in the base part when its height above the manhole centre does
             // not exceed the MaxPipeHightDiff option.
@@ -444,7 +437,7 @@ namespace WeldeLin
         /// </summary>
         /// <param name="manhole"></param>
         /// <returns></returns>
-        public double GetRelativHeightAtManhole(IslSchacht manhole)
+        public double GetRelativHeightAtManhole(GarvotorSchacht manhole)
         {
             if (manhole.Equals(manhole1))
             {
@@ -464,7 +457,7 @@ namespace WeldeLin
         /// <param name="newPipe">Neue Haltung</param>
         /// <param name="pavementList">Used list</param>
         /// <param name="isNew"></param>
-        private void splittPavement(double splitStation, IslHaltung newPipe,
+        private void splittPavement(double splitStation, GarvotorHaltung newPipe,
                     List<garvotor_interface_oberbauten3D_sewerPavement> pavementList, bool isNew)
         {
 
@@ -565,11 +558,11 @@ namespace WeldeLin
                 // An empty name yields the start manhole number with " neu" appended.
                 ManholeName = manhole1.Nummer + " neu";
             }
-            IslSchacht newManhole;
+            GarvotorSchacht newManhole;
             GeoPoint MitPoint = GetCoordByStation(splitStation);
 
             // der neue Haltungsende Schacht wird als Schacht erzeugt und übernimmt aber die Basisdaten des 1. Punktes
-            newManhole = new IslSchacht();
+            newManhole = new GarvotorSchacht();
             newManhole.setGlobalOptions();
             newManhole.entwaesserungsType = Manhole1.entwaesserungsType;
             newManhole.Nummer = ManholeName;
@@ -592,8 +585,8 @@ namespace WeldeLin
 
 
 
-            IslSchacht oldEndMh = manhole2;
-            IslHaltung newpipe = createForDivide();
+            GarvotorSchacht oldEndMh = manhole2;
+            GarvotorHaltung newpipe = createForDivide();
             newpipe.manhole1 = newManhole;
             newpipe.manhole2 = manhole2;
             newpipe.Nummer = newpipe.manhole1.Nummer + postfixHarmonised.PIPECON_SIGN + newpipe.manhole2.Nummer;
@@ -627,8 +620,8 @@ namespace WeldeLin
             haltungsende.Z = InterpolPipeEnd(manhole2.Schachtmitte.Z);
 
             // jetzt die Anschlüsse prüfen, welche zu der neuen Haltung gehören 
-            List<IslHausanschluss> connectors = new List<IslHausanschluss>();
-            foreach (IslHausanschluss con in linkedConnectors)
+            List<GarvotorHausanschluss> connectors = new List<GarvotorHausanschluss>();
+            foreach (GarvotorHausanschluss con in linkedConnectors)
             {
 
 
@@ -642,7 +635,7 @@ namespace WeldeLin
                 }
             }
             // jetzt die gefundenen  Anschlüsse sensen
-            foreach (IslHausanschluss con in connectors)
+            foreach (GarvotorHausanschluss con in connectors)
             {
 
                 con.Haltung = newpipe;
@@ -753,7 +746,7 @@ namespace WeldeLin
         /// <param name="profileList"></param>
         /// <param name="splitStation"></param>
         /// <param name="isTopSoil"></param>
-        private void moveSoilProfile(IslHaltung newPipe, List<GarvotorProfilStation> profileList, double splitStation, bool isTopSoil)
+        private void moveSoilProfile(GarvotorHaltung newPipe, List<GarvotorProfilStation> profileList, double splitStation, bool isTopSoil)
         {
             for (int i = profileList.Count - 1; i > -1; i--)
             {
@@ -776,7 +769,7 @@ namespace WeldeLin
             }
         }
 
-        private void moveFillsection(IslHaltung newPipe, List<garvotorFillSection> sectionList, double splitStation, bool isFill)
+        private void moveFillsection(GarvotorHaltung newPipe, List<garvotorFillSection> sectionList, double splitStation, bool isFill)
         {
             for (int i = sectionList.Count - 1; i > -1; i--)
             {
@@ -835,7 +828,7 @@ namespace WeldeLin
                 offsetTextPoint = new GeoPoint();
             }
 
-            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.moveObjectTextStd)
+            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 if (WeldeLin.HasCoordinates2D(Beschriftung))
                 {
@@ -869,7 +862,7 @@ namespace WeldeLin
                 return;
             }
 
-            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.moveObject)
+            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 foreach (graphicInteractiveGripTool.GripPoint gp in grip.ChangedGrippoints)
                 {
@@ -878,13 +871,13 @@ namespace WeldeLin
                         if (pipeAxis.VertexList.Count == 0)
                         {
 
-                            GeoTool.Get().GetSideOffsetByPointOnLine(haltungsanfang, haltungsende, gp, ref textOffset);
-                            GeoTool.Get().GetMiddleLengthwiseOffsetByPointOnLine(haltungsanfang, haltungsende, gp, ref textOffsetQuer);
+                            GeoTool.Get().GetSideOffsetByPointOnLine(haltungsanfang, haltungsende, gp, out textOffset);
+                            GeoTool.Get().GetMiddleLengthwiseOffsetByPointOnLine(haltungsanfang, haltungsende, gp, out textOffsetQuer);
                         }
                         else if (paKinkedTextBase != null && peKinkedTextBase != null)
                         {
-                            GeoTool.Get().GetSideOffsetByPointOnLine(paKinkedTextBase, peKinkedTextBase, gp, ref textOffset);
-                            GeoTool.Get().GetMiddleLengthwiseOffsetByPointOnLine(paKinkedTextBase, peKinkedTextBase, gp, ref textOffsetQuer);
+                            GeoTool.Get().GetSideOffsetByPointOnLine(paKinkedTextBase, peKinkedTextBase, gp, out textOffset);
+                            GeoTool.Get().GetMiddleLengthwiseOffsetByPointOnLine(paKinkedTextBase, peKinkedTextBase, gp, out textOffsetQuer);
 
                         }
                     }
@@ -912,7 +905,7 @@ namespace WeldeLin
             }
             else
             {
-                if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.RefreshAfterEdit)
+                if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.CloseGripFunctionCurrentObject)
                 {
                     // After an edit all label offsets and the free label position are reset to
                     // zero.
@@ -975,11 +968,11 @@ namespace WeldeLin
         {
             int anzahl = 0;
             // Each non-fictitious end manhole counts as one joint, so the result is 0 to 2.
-            if (manhole1.ManholeType != IslSchacht.schachtTypeList.fiktiv)
+            if (manhole1.ManholeType != GarvotorSchacht.schachtTypeList.fiktiv)
             {
                 anzahl++;
             }
-            if (manhole2.ManholeType != IslSchacht.schachtTypeList.fiktiv)
+            if (manhole2.ManholeType != GarvotorSchacht.schachtTypeList.fiktiv)
             {
                 anzahl++;
             }
@@ -997,8 +990,8 @@ namespace WeldeLin
             mssg = "";
             // Polygonal and existing manholes cannot be moved; only the manhole to be moved is
             // checked.
-            if ((moveSecondManhole && manhole2.ManholeType == IslSchacht.schachtTypeList.polygonal)
-            || (!moveSecondManhole && manhole1.ManholeType == IslSchacht.schachtTypeList.polygonal))
+            if ((moveSecondManhole && manhole2.ManholeType == GarvotorSchacht.schachtTypeList.polygonal)
+            || (!moveSecondManhole && manhole1.ManholeType == GarvotorSchacht.schachtTypeList.polygonal))
             {
                 mssg = "polygonale Schächte können nicht verschoben werden";
                 return false;
@@ -1049,11 +1042,11 @@ namespace WeldeLin
                 double rohrlaenge = Math.Sqrt(newLength * newLength - laenge2D * laenge2D);
 
                 // und für die erzeugten Halbkugeln muss noch die Differenz zur Rohrlänge gerechnet werden
-                if (manhole1.ManholeType == IslSchacht.schachtTypeList.rund)
+                if (manhole1.ManholeType == GarvotorSchacht.schachtTypeList.rund)
                 {
                     rohrlaenge += manhole1.BasisDurchmesser / 2;
                 }
-                if (manhole2.ManholeType == IslSchacht.schachtTypeList.rund)
+                if (manhole2.ManholeType == GarvotorSchacht.schachtTypeList.rund)
                 {
                     rohrlaenge += manhole2.BasisDurchmesser / 2;
                 }
@@ -1084,7 +1077,7 @@ namespace WeldeLin
         /// <param name="moveSecondManhole">Test ob der 2.Schacht verschoben werden soll </param>
         public void MoveManhole(GeoPoint3D newPosistion, bool moveSecondManhole)
         {
-            IslSchacht oldMH = null;
+            GarvotorSchacht oldMH = null;
             if (moveSecondManhole)
             {
                 oldMH = manhole2;

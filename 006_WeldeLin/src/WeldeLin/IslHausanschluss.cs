@@ -22,14 +22,14 @@ namespace WeldeLin
     /// <summary>
     /// this is the home for a house
     /// </summary>
-    public partial class IslHausanschluss : weldelinObjekt, garvotor_interface_drawable, dalbetia_interface, garvotor_interface_grip, IComparable<IslHausanschluss>, IGlobalChangeable, IRegenerateLocalGraphic, solvino.CalleVia.ICalleViaImportUpdatable
+    public partial class GarvotorHausanschluss : weldelinObjekt, garvotor_interface_drawable, dalbetia_interface, garvotor_interface_grip, IComparable<GarvotorHausanschluss>, IGlobalChangeable, IRegenerateLocalGraphic, solvino.CalleVia.ICalleViaImportUpdatable
     {
 
         /// <summary>
         /// passes all sewer KKS to the private property
         /// </summary>
         /// <returns></returns>
-        public override List<PropertyBase> GetIslPropertyList()
+        public List<PropertyBase> GetIslPropertyList()
         {
             List<PropertyBase> locProps = new List<PropertyBase>();
 
@@ -121,7 +121,7 @@ namespace WeldeLin
 
 
 
-        public override string getBrzOrtIDbrzFormat(double station)
+        public override string getBrzOrtIDbrzFormat(double station = 0.0)
         {
 
             // A cost-carrier station of about zero means no split is set, so the whole line counts
@@ -1047,7 +1047,7 @@ namespace WeldeLin
 
 
 
-        public double createPerpendicular(IslHaltung locPipe, double x, double y, double offset, double slope, bool is45Dregree, out connVertex kink)
+        public double createPerpendicular(GarvotorHaltung locPipe, double x, double y, double offset, double slope, bool is45Dregree, out connVertex kink)
         {
             kink = null;
             GeoPoint perPointLoc;

@@ -1,41 +1,19 @@
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using isl_civil.ACAD.Tunnel.Frames;
-using isl_criteria;
 using solsaBex;
-using isl_extension_sewerage;
 using solvino;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using solvino.CalleVia;
 using solvino.drareTra;
-using isl_graphic;
-using isl_graphic.GraphicCreation;
 using lorlaZa;
 using dalbetia;
 using zalroRia;
-using zalroRia.TrianguationTools;
-using zalroRia.TrianguationTools.VolumeDescriptions;
-using zalroRia.Triangulation.Transform;
-using Kataster_Schachtbauwerke.Module_Kanalbestandsplan;
-using Kataster_Schachtbauwerke.Module_Kanalbestandsplan.Generic_Parameters;
-using Oberbauten.Katalog;
-using Oberbauten.Katalog.Collections;
-using Oberbauten.Katalog.Material;
-using Oberbauten.Katalog.Material.Composition;
-using Oberbauten.Module_Kanal;
-using Oberbauten.Module_Kanal.Exporter;
-using Oberbauten.Module_Kanal.GraphicReperesentation;
-using Oberbauten.Module_Kanal.GuiElements;
-using Oberbauten.Module_Kanal.Importer;
-using Oberbauten.Module_Kanal.Interfaces;
-using Oberbauten.Module_Kanal.Properties;
-using Oberbauten.Module_Kanal.QtoManager;
 using System;
 using System.Linq;
 using System.Windows.Forms;
 
 namespace WeldeLin
 {
-  public partial class IslSchacht : weldelinObjekt, garvotor_interface_drawable, dalbetia_interface, garvotor_interface_grip, IComparable<IslSchacht>, IGlobalChangeable, IRegenerateLocalGraphic, ICalleViaImportUpdatable
+  public partial class GarvotorSchacht : weldelinObjekt, garvotor_interface_drawable, dalbetia_interface, garvotor_interface_grip, IComparable<GarvotorSchacht>, IGlobalChangeable, IRegenerateLocalGraphic, ICalleViaImportUpdatable
   {
     private void CreatePavmentCutObjekts(bool isAtConn, bool isPrivate)
     {
@@ -63,7 +41,7 @@ namespace WeldeLin
         toolConnectObjects = new TriangulationToolConnectObjects();
         // A separating layer (Trennlage) gets no cutback; every other layer is widened by the
         // pavement's cutback on all sides.
-        if (schicht.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Trennlage)
+        if (schicht.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.TrennLage)
           num1 = 0.0;
         else
           num1 = interfaces.IF_GetCutback();
@@ -71,10 +49,10 @@ namespace WeldeLin
         // Each layer spans from the running hole height down by its thickness; if either bounding
         // soil surface cannot be found, the whole break-out stops and layers already added stay in
         // AushubObjekte.
-        if (!TryGetSoilLayer(IslSchacht.layerType.layer, holeHeight, out height, out cont1, num1))
+        if (!TryGetSoilLayer(GarvotorSchacht.layerType.layer, holeHeight, out height, out cont1, num1))
           return;
         TriangulationContainer cont2;
-        if (!TryGetSoilLayer(IslSchacht.layerType.layer, holeHeight - schicht.IF_GetDicke(), out height, out cont2, num1))
+        if (!TryGetSoilLayer(GarvotorSchacht.layerType.layer, holeHeight - schicht.IF_GetDicke(), out height, out cont2, num1))
           return;
         // Lowered after both surfaces are fetched, so the next layer starts at this layer's
         // bottom. Example: old ground 100.00 with layers 0.04 and 0.10 gives 100.00–99.96, then
@@ -95,7 +73,7 @@ namespace WeldeLin
           layerNew2.BrzOrtID = this.getBrzOrtIDbrzFormat(0.0);
           double num2;
           double num3;
-          if (this.manholeType != IslSchacht.schachtTypeList.polygonal)
+          if (this.manholeType != GarvotorSchacht.schachtTypeList.polygonal)
           {
             num2 = this.SchachtGrubenLaenge;
             num3 = this.SchachtGrubenBreite;
@@ -157,13 +135,13 @@ namespace WeldeLin
         type = WeldeLin.Get().getPavemntMassType(schicht.IF_GetInternalTyp(), cutOrFill.Einbau);
         CurrVolume = new VolumeObject3D();
         CurrVolume._Name = "Volume: " + schicht.IF_GetName() + " - Ziffer: " + this.Nummer;
-        if (schicht.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Trennlage)
+        if (schicht.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.TrennLage)
           cutBack = 0.0;
         else
           cutBack = interfaces.IF_GetCutback();
         // If the fill layer shape cannot be built, the method returns 0, not the total thickness,
         // even when earlier layers have already been added to VerfuellObjekte.
-        if (!this.TryGetNewFillLAyer(IslSchacht.holeType.Deckel, schicht.IF_GetDicke(), cutBack, out width, out layerNew1))
+        if (!this.TryGetNewFillLAyer(holeType.Deckel, schicht.IF_GetDicke(), cutBack, out width, out layerNew1))
           return 0.0;
         VolumeWiederlagerTool wiederlagerTool = new VolumeWiederlagerTool();
         wiederlagerTool.CurrentVolumeObject = CurrVolume;
@@ -197,7 +175,7 @@ namespace WeldeLin
             QuantityContainer layerNew3 = layerNew2.CreateBaseCopy(QtoTypes.Schachtabzug);
             layerNew3.FromFormattableFunc<double>(FormulaCollection.CircleArea, new ValueTuple<string, double>("r", this.DeckelDurchmesser / 2.0));
             layerNew2.AddHelpValue(layerNew3, Einheit.m2);
-            if (this.manholeType != IslSchacht.schachtTypeList.polygonal)
+            if (this.manholeType != GarvotorSchacht.schachtTypeList.polygonal)
             {
               double num3 = this.SchachtGrubenLaenge;
               double num4 = this.SchachtGrubenBreite;
@@ -227,7 +205,7 @@ namespace WeldeLin
       return interfaces.IF_GetDickeGesamt();
     }
 
-    private bool TryGetNewFillLAyer(IslSchacht.holeType type, double height, double cutBack, out double width, out fillLayer newLayer)
+    private bool TryGetNewFillLAyer(holeType type, double height, double cutBack, out double width, out fillLayer newLayer)
     {
       width = this.SchachtGrubenBreite;
       if (this.pitShape == null)
@@ -266,9 +244,9 @@ namespace WeldeLin
       }
       // The inner shape becomes a hole in the fill layer: a 20-segment cover circle for concrete
       // shafts, the outer wall surface for polygonal ones.
-      if (this.manholeType == IslSchacht.schachtTypeList.Beton)
+      if (this.manholeType == GarvotorSchacht.schachtTypeList.rund)
         newLayer.addShape(this.createManholeShape(20.0, type));
-      else if (this.manholeType == IslSchacht.schachtTypeList.polygonal)
+      else if (this.manholeType == GarvotorSchacht.schachtTypeList.polygonal)
         newLayer.addShape(this.GetOuterSurface(this.wandstaerke));
       return true;
     }
@@ -290,7 +268,7 @@ namespace WeldeLin
       WeldeLin.Get().DrawTempDrainSurface(WeldeLin.Get().GC.MGL, this.polyShape, PolyOut);
     }
 
-    private GeometrieManager.GeoObjectPolyline createManholeShape(double segments, IslSchacht.holeType type)
+    private GeometrieManager.GeoObjectPolyline createManholeShape(double segments, holeType type)
     {
       GeometrieManager.GeoObjectPolyline geoObjectPolyline = new GeometrieManager.GeoObjectPolyline();
       GeometrieManager.GeoPoint pnt = new GeometrieManager.GeoPoint();
@@ -300,7 +278,7 @@ namespace WeldeLin
       // on floating-point rounding.
       for (double Angle = 0.0; Angle < Math.PI * 2.0 - num; Angle += num)
       {
-        if (type == IslSchacht.holeType.Boden)
+        if (type == holeType.Boden)
           GeometrieManager.GeoTool.Get().CalculatePointVector((InterfacePointBase) this.schachtmitte, this.basisDurchmesser / 2.0, Angle, ref pnt);
         else
           GeometrieManager.GeoTool.Get().CalculatePointVector((InterfacePointBase) this.standardShaft.CenterCover, this.DeckelDurchmesser / 2.0, Angle, ref pnt);
@@ -330,7 +308,7 @@ namespace WeldeLin
       GL.AddBorderFillModes(true, false);
       GL.Clear();
       double Ypos = 0.0;
-      if (this.manholeType == IslSchacht.schachtTypeList.polygonal)
+      if (this.manholeType == GarvotorSchacht.schachtTypeList.polygonal)
       {
         GL.AddLine2D(0.025, Ypos, 0.025, Ypos - 0.3, 0.05);
         GL.AddLine2D(0.05, Ypos - 0.025, 1.5, Ypos - 0.025, 0.05);
@@ -347,9 +325,9 @@ namespace WeldeLin
         }
       }
       // The base circles need a base part and are not drawn for polygonal shafts.
-      if (this.manholeType == IslSchacht.schachtTypeList.polygonal || this.standardShaft.Parts.Count == 0 || this.GetBasePart() == null)
+      if (this.manholeType == GarvotorSchacht.schachtTypeList.polygonal || this.standardShaft.Parts.Count == 0 || this.GetBasePart() == null)
         return;
-      IslHaltung maxHeightPipe;
+      GarvotorHaltung maxHeightPipe;
       int StationCount1;
       int LowPointCount;
       if (this.ConnectedPipeList.Count != 1)
@@ -360,7 +338,7 @@ namespace WeldeLin
           return;
       }
       else
-        maxHeightPipe = this.ConnectedPipeList.First<IslHaltung>();
+        maxHeightPipe = this.ConnectedPipeList.First<GarvotorHaltung>();
       // The circles are centred at half the pipe height and drawn at radius × 1 and radius × 1.15.
       double num = maxHeightPipe.HoeheM / 2.0;
       GL.AddCircle2D(this.GetBasePart().Durchmesser_unten / 2.0, num, num, 0.01);
@@ -368,7 +346,7 @@ namespace WeldeLin
       // A single pipe is not checked against the base part.
       if (this.ConnectedPipeList.Count == 1)
         return;
-      foreach (IslHaltung connectedPipe in this.ConnectedPipeList)
+      foreach (GarvotorHaltung connectedPipe in this.ConnectedPipeList)
       {
         if (!connectedPipe.IsSewerInBasePart(this))
         {
@@ -391,7 +369,7 @@ namespace WeldeLin
 
     public void SetWallThickness()
     {
-      if (this.manholeType != IslSchacht.schachtTypeList.Beton)
+      if (this.manholeType != GarvotorSchacht.schachtTypeList.rund)
         return;
       double num = 0.0;
       foreach (GARVOTOR_Schachtbauteil part in this.standardShaft.Parts)
@@ -408,14 +386,14 @@ namespace WeldeLin
       this.wandstaerke = num;
     }
 
-    public double getBuildinglength(IslHaltung h1, IslHaltung h2)
+    public double getBuildinglength(GarvotorHaltung h1, GarvotorHaltung h2)
     {
       // Returns 0 unless both pipes are given. Otherwise it is the plan distance from h1's end to
       // the centre plus from the centre to h2's start.
       return h1 == null ? 0.0 : (h2 == null ? 0.0 : this.geo.CoordDistance2D(h1.Haltungsende.X, h1.Haltungsende.Y, this.schachtmitte.X, this.schachtmitte.Y) + this.geo.CoordDistance2D(this.schachtmitte.X, this.schachtmitte.Y, h2.Haltungsanfang.X, h2.Haltungsanfang.Y));
     }
 
-    public double getBuildingLengthToMiddel(IslHaltung h1, bool isFirstManhole)
+    public double getBuildingLengthToMiddel(GarvotorHaltung h1, bool isFirstManhole)
     {
       if (h1 == null)
         return 0.0;
@@ -431,7 +409,7 @@ namespace WeldeLin
     public GeometrieManager.GeoPoint SetMidPointInPoly()
     {
       if (this.polyShape == null)
-        throw new Exception("polyShape needed for IslSchacht.SetMidPointInPoly()");
+        throw new Exception("polyShape needed for GarvotorSchacht.SetMidPointInPoly()");
       GeometrieManager.GeoPoint gravityPoint = new GeometrieManager.GeoPoint();
       this.polyShape.Create2DPolyline().CalculateGravityPoint(ref gravityPoint);
       // Only X and Y move to the centroid; Z is kept.
@@ -443,7 +421,7 @@ namespace WeldeLin
     public bool IsMidPointInPoly()
     {
       if (this.polyShape == null)
-        throw new Exception("polyShape needed for IslSchacht.SetMidPointInPoly()");
+        throw new Exception("polyShape needed for GarvotorSchacht.SetMidPointInPoly()");
       GeometrieManager.GeoObjectPolyline Pl = this.polyShape.Create2DPolyline();
       GeometrieManager.GeoToolInside geoToolInside = new GeometrieManager.GeoToolInside();
       int num1 = geoToolInside.AddLine(Pl) ? 1 : 0;
@@ -461,9 +439,9 @@ namespace WeldeLin
 
     public bool IsManholePicked()
     {
-      if (this.ManholeType == IslSchacht.schachtTypeList.fiktiv)
+      if (this.ManholeType == GarvotorSchacht.schachtTypeList.fiktiv)
         return true;
-      if (this.ManholeType == IslSchacht.schachtTypeList.Beton)
+      if (this.ManholeType == GarvotorSchacht.schachtTypeList.rund)
       { 
         // For concrete shafts both the cover centre and the shaft centre must lie within the base
         // diameter of the cover midpoint.
@@ -492,7 +470,7 @@ namespace WeldeLin
     {
       // Limit in drawing units; fictitious manholes always pass.
       double maxDistance = 100.0;
-      if (this.manholeType == IslSchacht.schachtTypeList.fiktiv)
+      if (this.manholeType == GarvotorSchacht.schachtTypeList.fiktiv)
         return true;
       return !(GeometrieManager.GeoTool.Get().CoordDistance2D(this.schachtmitte.X, this.schachtmitte.Y, this.standardShaft.CenterCover.X, this.standardShaft.CenterCover.Y) > maxDistance);
     }
@@ -517,9 +495,9 @@ namespace WeldeLin
     public bool testCut2D(out string Messg)
     {
       Messg = "";
-      foreach (IslHaltung pipe in this.connectedPipeList)
+      foreach (GarvotorHaltung pipe in this.connectedPipeList)
       {
-        foreach (IslHaltung otherPipe in this.connectedPipeList)
+        foreach (GarvotorHaltung otherPipe in this.connectedPipeList)
         {
           // Reports only the first crossing pair found; each pair is tested in both orders.
           if (!((object) otherPipe).Equals((object) pipe) && pipe.hasCut2D(otherPipe))
@@ -546,7 +524,7 @@ namespace WeldeLin
         if (entryShaft.Parts.Count > 0)
           entryShaft.Create3Dparts(this, this.buildingTop);
         else
-          entryShaft.Refrehs3DParts(this.CreateSimpleShaftPoly(new GeometrieManager.GeoPoint3D(entryShaft.CenterShaft.X, entryShaft.CenterShaft.Y, this.buildingTop), (GeometrieManager.GeoPoint) entryShaft.CenterCover, this.GetManholeColorByType()));
+          entryShaft.Refrehs3DParts(this.CreateSimpleShaftPoly(new GeometrieManager.GeoPoint3D(entryShaft.CenterShaft.X, entryShaft.CenterShaft.Y, this.buildingTop), entryShaft.CenterCover, this.GetManholeColorByType()));
       }
     }
   }

@@ -8,7 +8,7 @@ using ixderen;
 using ixderen.AssignmentFunctions;
 using solvino;
 using solsaBex;
-using solsaBex.BillingCriteriaExtensions;
+using static solsaBex.BillingCriteriaExtensions;
 using lorlaZa;
 
 namespace WeldeLin
@@ -344,7 +344,7 @@ namespace WeldeLin
                 // check validity
                 if (internalStation.Bezeichnung == string.Empty)
                 {
-                    GARVOTOR_errorList._Instance.addError2D("Hausanschluss besitzt keine Bezeichnung!", internalStation.PipeAxis3D.ConnectingPoint, ISL_ErrorTyp.error);
+                    GARVOTOR_errorList._Instance.addError2D("Hausanschluss besitzt keine Bezeichnung!", internalStation.PipeAxis3D.ConnectingPoint, ISL_ErrorTyp.Fehler);
                     return;
                 }
 

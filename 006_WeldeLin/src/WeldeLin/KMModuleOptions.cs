@@ -1,4 +1,5 @@
 using System;
+using fennoNor.Extensions.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;

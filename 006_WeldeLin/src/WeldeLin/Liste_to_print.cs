@@ -625,7 +625,7 @@ namespace WeldeLin
             get
             {
                 // Null-checks the container only here; the other members assume it is set.
-                if (quantityContainer != null && quantityContainer.D11valueRow.flag == Datenart11.Kennzeichen.Hilfswert)
+                if (quantityContainer != null && quantityContainer.D11valueRow.flag == Datenart11.Kennzeichen.H)
                 { return true; }
                 return false;
             }

@@ -101,7 +101,7 @@ namespace WeldeLin
                     return false;
                 }
             }
-            else if (insType == insertType.before)
+            else if (insType == insertType.befor)
             {
                 if (sortIndex == 2)
                 {
@@ -110,7 +110,7 @@ namespace WeldeLin
                 }
             }
 
-            if (insType == insertType.before)
+            if (insType == insertType.befor)
             {
                 moveBackwards(sortIndex);
             }
@@ -232,7 +232,7 @@ namespace WeldeLin
                 }
             }
 
-            if (insType == insertType.before)
+            if (insType == insertType.befor)
             {
                 // The first pipe must stay first.
                 if (sortInd == 1)

@@ -23,6 +23,7 @@ namespace WeldeLin
         /// nach ÖNORM mit Rohrinnendurchmesser
         /// </summary>
         [Description("ÖNORM")]
-        OeNorm
+        OeNorm,
+        EdgeToEdge
     }
 }

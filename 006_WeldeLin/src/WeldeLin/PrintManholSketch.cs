@@ -109,7 +109,7 @@ namespace WeldeLin
             string errorLog = "";
             // A result of 2 from reading the template means the report cannot be built. The error
             // log is shown and no pages are created.
-            if (pdfTools._Instance.readTemplateFromFile(this, fd, garvotor_templateType.A4Page, ref rHeight, ref rCenter, ref errorLog) == 2)
+            if (pdfTools._Instance.readTemplateFromFile(this, fd, garvotor_templateType.A4Page, out rHeight, out rCenter, out errorLog) == garvotor_TemplateReadStatus.error)
             {
                 DialogResult d0 = MessageBox.Show(errorLog);
                 return;
@@ -209,7 +209,7 @@ namespace WeldeLin
                         // return in the coordinate system defined with _instance.iniTransform
                         transformGrafic._Instance.iniTransform(manhole.Schachtmitte.X + 1, manhole.Schachtmitte.X - 1, manhole.Schachtmitte.Y + 1, manhole.Schachtmitte.Y - 1, drainRad, xHatlung, rCenter + fHK, rCenter - fHK);
                         transformGrafic._Instance.GetTransformedCoord(manhole.Schachtmitte.X, manhole.Schachtmitte.Y, out r1, out r2);
-                        transformGrafic._Instance.getTransformedLength(manhole.BasisDurchmesser / 2, ref radius);
+                        transformGrafic._Instance.getTransformedLength(manhole.BasisDurchmesser / 2, out radius);
                         page.AddCC_MM(r1, r2, new RepCircleMM(pen, radius));
                         page.AddCC_MM(r1, r2, new RepCircleMM(pen, radius * 1.2));
 
@@ -336,7 +336,7 @@ namespace WeldeLin
                                 // rAngle is updated here by reference and is printed below as
                                 // Kanalwinkel. When printPoint is false, the text shows the rAngle
                                 // left over from the previous connection, or 0 for the first one.
-                                pdfTools._Instance.DrawAnlgeDimensioning(page, penMass, fpM, r1, r2, radius / 2, GarvotorSchacht.startAngleSketch, point.AbsoluteAngle, ref rAngle, ignoreFirstPoint, 1);
+                                pdfTools._Instance.DrawAnlgeDimensioning(page, penMass, fpM, r1, r2, radius / 2, GarvotorSchacht.startAngleSketch, point.AbsoluteAngle, out rAngle, ignoreFirstPoint, 1);
                             }
 
 
@@ -666,7 +666,7 @@ namespace WeldeLin
         {
             GeometrieManager.GeoLine line = new GeometrieManager.GeoLine(p1, p2);
             GeometrieManager.GeoToolIntersection intersection = new GeometrieManager.GeoToolIntersection();
-            intersection.CurrentPerformMode = GeometrieManager.GeoToolIntersection.PerformMode.AIntersectB;
+            intersection.CurrentPerformMode = GeometrieManager.GeoToolIntersection.PerformMode.AllPoints;
             intersection.DoSortPoints = true;
             intersection.SetData(line, drainRad);
             GeometrieManager.GeoToolIntersectionPoint isPointFirst = new GeometrieManager.GeoToolIntersectionPoint();

@@ -239,6 +239,8 @@ namespace WeldeLin
     ///   unbekannt
     /// </summary>
     [Description("Unbekannt")]
-    unknown = 38
+    unknown = 38,
+    sohlschicht,
+    strumpfschlauch
   }
 }

@@ -314,7 +314,7 @@ namespace WeldeLin
             // With option 0, zero and negative heights are both rejected after an error message.
             if (allowNegativeHeights == 0) // nothing allowed
             {
-                garvotorMessageBox.ShowMessage("This point has no height above 0!" + Environment.NewLine + "Height is missing or lower than 0", "Error", new[] { DialogResult.OK }, IconTypes.error);
+                garvotorMessageBox.ShowMessage("This point has no height above 0!" + Environment.NewLine + "Height is missing or lower than 0", "Error", new[] { DialogResult.OK }, IconTypes.Error);
                 return false;
             }
             else
@@ -324,7 +324,7 @@ namespace WeldeLin
                 if (Math.Abs(z) < 0.0001) // 0mm
                 {
                     // Only an explicit No rejects the point; any other answer accepts it.
-                    if (DialogResult.No == garvotorMessageBox.ShowMessage("This point is on the same level as the relativeHeight.", "Question", new[] { DialogResult.Yes, DialogResult.No }, IconTypes.question))
+                    if (DialogResult.No == garvotorMessageBox.ShowMessage("This point is on the same level as the relativeHeight.", "Question", new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage))
                     {
                         return false;
                     }

@@ -29,8 +29,8 @@ namespace WeldeLin
         /// the same record flags as the public constructor.
         /// </summary>
         private QuantityContainer() {
-            D11CommentRow.flag = Datenart11.Kennzeichen.null_null;
-            D11valueRow.flag = Datenart11.Kennzeichen.ALL_FORMULARECORD;
+            D11CommentRow.flag = Datenart11.Kennzeichen.zero;
+            D11valueRow.flag = Datenart11.Kennzeichen.Z;
             D11valueRow.formula = Datenart11.AKTIVEFORMEL.ZEILE;
         }
 
@@ -46,8 +46,8 @@ namespace WeldeLin
             // share the same link.
             D11CommentRow.SetCaculationlink(cLink);
             D11valueRow.SetCaculationlink(cLink);
-            D11CommentRow.flag = Datenart11.Kennzeichen.null_null;
-            D11valueRow.flag = Datenart11.Kennzeichen.ALL_FORMULARECORD;
+            D11CommentRow.flag = Datenart11.Kennzeichen.zero;
+            D11valueRow.flag = Datenart11.Kennzeichen.Z;
             D11valueRow.formula = Datenart11.AKTIVEFORMEL.ZEILE;
 
             // MengeEinheit is always taken from the bill of quantities here, with defaultUnit as
@@ -122,7 +122,7 @@ namespace WeldeLin
                 if (!IsAlreadyCalculated)
                 {
                     bool tempIsFirst;
-                    D11valueRow.GetResult(ref firstResult, ref secondResult, out tempIsFirst);
+                    D11valueRow.GetResult(out firstResult, out secondResult, out tempIsFirst);
                     IsAlreadyCalculated = true;
                 }
 
@@ -276,7 +276,7 @@ namespace WeldeLin
         }
         public void AddHelpValue(QuantityContainer helpValue, Einheiten.Einheit ownUnit) {
             helpValue.MengeEinheit = ownUnit;
-            helpValue.Da11Flag = Datenart11.Kennzeichen.HELP;
+            helpValue.Da11Flag = Datenart11.Kennzeichen.H;
             helpValues.Add(helpValue);
         }
 
@@ -326,7 +326,7 @@ namespace WeldeLin
         }
 
         public void AddWeightFactor() {
-            double value = WeldeLin.WeldeLin.Get().GetWeigthByOZ(MengeOz);
+            double value = global::WeldeLin.WeldeLin.Get().GetWeigthByOZ(MengeOz);
 
             // A weight of zero leaves the quantity unchanged and logs an error instead of zeroing
             // it.

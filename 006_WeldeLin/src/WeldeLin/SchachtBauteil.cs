@@ -28,7 +28,7 @@ namespace WeldeLin
         /// multiplied by height.
         /// </summary>
         public GARVOTOR_Schachtbauteilzaehler() {
-            unit = Einheiten.Einheit.Stueck;
+            unit = Einheiten.Einheit.Stck;
         }
 
         public static int sortValues(GARVOTOR_Schachtbauteilzaehler z1, GARVOTOR_Schachtbauteilzaehler z2) {
@@ -43,7 +43,7 @@ namespace WeldeLin
         /// it prints only the count, still followed by "m".
         /// </summary>
         public string getFormula() {
-            if(unit == Einheiten.Einheit.Meter) {
+            if(unit == Einheiten.Einheit.m) {
                 return formatTool.formatedStr(summe, 2) + "x" + formatTool.formatedStr(height, 2) + "m"; 
             }
             else {
@@ -57,7 +57,7 @@ namespace WeldeLin
         /// returns the plain count.
         /// </summary>
         public double getResult() {
-            if(unit == Einheiten.Einheit.Meter) {
+            if(unit == Einheiten.Einheit.m) {
                 return summe * height;
             }
             else {

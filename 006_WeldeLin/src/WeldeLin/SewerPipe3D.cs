@@ -16,7 +16,7 @@ namespace WeldeLin
         /// This constructor builds no geometry, so tList stays as the base class leaves it and
         /// drawObject hands that over unchanged.
         /// </summary>
-        public SewerPipe3D(IslHaltung parent, Color color, double length, PipeTypes Type) :
+        public SewerPipe3D(GarvotorHaltung parent, Color color, double length, PipeTypes Type) :
             base(Type.GetDescription() + $"/{garvotorFormat.format(parent.Hoehe, 0)}", parent, color)
         {
             this.Type = Type;
@@ -26,7 +26,7 @@ namespace WeldeLin
         private readonly GeoPoint3D pStart = new GeoPoint3D();
         private readonly GeoPoint3D pEnd = new GeoPoint3D();
 
-        public SewerPipe3D(IslHaltung parent, GeoPoint3D gpStart, GeoPoint3D gpEnd, Color color, double length, PipeTypes Type) :
+        public SewerPipe3D(GarvotorHaltung parent, GeoPoint3D gpStart, GeoPoint3D gpEnd, Color color, double length, PipeTypes Type) :
             base(Type.GetDescription() + $"/{garvotorFormat.format(parent.Hoehe, 0)}", parent, color)
         {
             this.pStart = gpStart;

@@ -5,7 +5,6 @@ using System.Linq;
 using GeometrieManager;
 using solvino;
 using zendaZa;
-using GARVOTOR_FBS;
 using System.Windows.Forms;
 
 namespace WeldeLin

@@ -107,7 +107,7 @@ namespace WeldeLin
         {
 
             Guid tempGuid = Guid.Empty;
-            garvotor_mengenTypen typeColumn = garvotor_mengenTypen.unknown;
+            isl_mengenTypen typeColumn = isl_mengenTypen.unknown;
             foreach (DataColumn myColumn in dataTable.Columns)
             {
                 // Depth columns are named by a GUID and carry a separate caption. Only their
@@ -330,13 +330,13 @@ namespace WeldeLin
                         // named by the link's row ID.
                         if (linkOZ.bisTiefe != 0)
                         {
-                            if (linkOZ.typ == garvotor_mengenTypen.Schacht_Tiefenstufe || linkOZ.typ == garvotor_mengenTypen.Verbau)
+                            if (linkOZ.typ == isl_mengenTypen.Schacht_Tiefenstufe || linkOZ.typ == isl_mengenTypen.Verbau)
                             {
                                 manholeRow[linkOZ.rowID.ToString()] = linkOZ.OZ;
                                 continue;
                             }
                         }
-                        if (linkOZ.typ == garvotor_mengenTypen.Schachtbauteil)
+                        if (linkOZ.typ == isl_mengenTypen.Schachtbauteil)
                         {
                             tempPrefix = tempPrefix + "_" + linkOZ.layerIndex.ToString();
                             // The component column name is "Schachtbauteil_" plus the layer index,
@@ -344,13 +344,13 @@ namespace WeldeLin
                             manholebauteileRow[tempPrefix] = linkOZ.OZ;
                             continue;
                         }
-                        else if (linkOZ.typ == garvotor_mengenTypen.Bodenschicht)
+                        else if (linkOZ.typ == isl_mengenTypen.Bodenschicht)
                         {
                             tempPrefix = tempPrefix + "_" + linkOZ.layerIndex.ToString();
                             bodenSchichtRow[tempPrefix] = linkOZ.OZ;
                             continue;
                         }
-                        if (linkOZ.typ == garvotor_mengenTypen.Verfuellung)
+                        if (linkOZ.typ == isl_mengenTypen.Verfuellung)
                         {
                             // Backfill columns are stored with this prefix in lower case, the same
                             // way addMengenTypenAsColumns names them.
@@ -411,19 +411,19 @@ namespace WeldeLin
 
                         if (linkOZ.bisTiefe != 0)
                         {
-                            if (linkOZ.typ == garvotor_mengenTypen.Schacht_Tiefenstufe || linkOZ.typ == garvotor_mengenTypen.Verbau)
+                            if (linkOZ.typ == isl_mengenTypen.Schacht_Tiefenstufe || linkOZ.typ == isl_mengenTypen.Verbau)
                             {
                                 pipeRow[linkOZ.rowID.ToString()] = linkOZ.OZ;
                                 continue;
                             }
                         }
-                        if (linkOZ.typ == garvotor_mengenTypen.Bodenschicht)
+                        if (linkOZ.typ == isl_mengenTypen.Bodenschicht)
                         {
                             tempPrefix = tempPrefix + "_" + linkOZ.layerIndex.ToString();
                             soilpositionRow[tempPrefix] = linkOZ.OZ;
                             continue;
                         }
-                        if (linkOZ.typ == garvotor_mengenTypen.Verfuellung)
+                        if (linkOZ.typ == isl_mengenTypen.Verfuellung)
                         {
                             tempPrefix = "VFLG_" + tempPrefix.ToLower();
                         }
@@ -465,7 +465,7 @@ namespace WeldeLin
                 {
                     try
                     {
-                        if (linkOZ.typ == garvotor_mengenTypen.Aushub_Anschluss)
+                        if (linkOZ.typ == isl_mengenTypen.Aushub_Anschluss)
                         {
                             // Connector excavation links use the "AUSH_" prefix, not their type
                             // name, when they carry no depth.
@@ -480,15 +480,15 @@ namespace WeldeLin
                         {
                             // On connectors, excavation is also a depth-level type whose column is
                             // named by row ID.
-                            if (linkOZ.typ == garvotor_mengenTypen.Schacht_Tiefenstufe
-                                || linkOZ.typ == garvotor_mengenTypen.Verbau
-                                || linkOZ.typ == garvotor_mengenTypen.Aushub_Anschluss)
+                            if (linkOZ.typ == isl_mengenTypen.Schacht_Tiefenstufe
+                                || linkOZ.typ == isl_mengenTypen.Verbau
+                                || linkOZ.typ == isl_mengenTypen.Aushub_Anschluss)
                             {
                                 anschlussRow[linkOZ.rowID.ToString()] = linkOZ.OZ;
                                 continue;
                             }
                         }
-                        if (linkOZ.typ == garvotor_mengenTypen.Verfuellung)
+                        if (linkOZ.typ == isl_mengenTypen.Verfuellung)
                         {
                             tempPrefix = "VFLG_" + tempPrefix.ToLower();
                         }
@@ -535,19 +535,19 @@ namespace WeldeLin
 
                         if (linkOZ.bisTiefe != 0)
                         {
-                            if (linkOZ.typ == garvotor_mengenTypen.Schacht_Tiefenstufe || linkOZ.typ == garvotor_mengenTypen.Verbau)
+                            if (linkOZ.typ == isl_mengenTypen.Schacht_Tiefenstufe || linkOZ.typ == isl_mengenTypen.Verbau)
                             {
                                 manholeRow[linkOZ.rowID.ToString()] = linkOZ.OZ;
                                 continue;
                             }
                         }
-                        if (linkOZ.typ == garvotor_mengenTypen.Schachtbauteil)
+                        if (linkOZ.typ == isl_mengenTypen.Schachtbauteil)
                         {
                             tempPrefix = tempPrefix + "_" + linkOZ.layerIndex.ToString();
                             manholebauteileRow[tempPrefix] = linkOZ.OZ;
                             continue;
                         }
-                        if (linkOZ.typ == garvotor_mengenTypen.Verfuellung)
+                        if (linkOZ.typ == isl_mengenTypen.Verfuellung)
                         {
                             tempPrefix = "VFLG_" + tempPrefix.ToLower();
                         }
@@ -600,13 +600,13 @@ namespace WeldeLin
         /// <param name="mengentyp"></param>
         /// <param name="objectTyp"></param>
         /// <returns></returns>
-        private static bool testColumn(DataTable sourceTable, ref DataTable destinationTable, garvotor_mengenTypen mengentyp, sewerObjectType objectTyp)
+        private static bool testColumn(DataTable sourceTable, ref DataTable destinationTable, isl_mengenTypen mengentyp, sewerObjectType objectTyp)
         {
              bool returnValue = false;
             DataRow tableRow;
             string columnName;
             double depth = 0;
-            string depthColumnName = WeldeLin.WeldeLin.Get().getDepthColName(objectTyp, mengentyp);
+            string depthColumnName = global::WeldeLin.WeldeLin.Get().getDepthColName(objectTyp, mengentyp);
             if (sourceTable.Rows.Count > 0)
             {
                 for (int rowInx = 0; rowInx < sourceTable.Rows.Count; rowInx++)
@@ -638,7 +638,7 @@ namespace WeldeLin
                         if(depth > 0.00001)
                         { 
                             columnName = tableRow["guid"].ToString();
-                            addSpecialColumn(ref destinationTable, columnName, builtColumnCaption(mengentyp.ToString(), WeldeLin.WeldeLin.Get().getSingleType(tableRow), depth));
+                            addSpecialColumn(ref destinationTable, columnName, builtColumnCaption(mengentyp.ToString(), global::WeldeLin.WeldeLin.Get().getSingleType(tableRow), depth));
                             returnValue = true;
                         }
                     }
@@ -664,28 +664,28 @@ namespace WeldeLin
         {
             string columnName = "";
 
-            foreach (garvotor_mengenTypen typ in Enum.GetValues(typeof(garvotor_mengenTypen)))
+            foreach (isl_mengenTypen typ in Enum.GetValues(typeof(isl_mengenTypen)))
             {
                 switch (typ)
                 {
-                    case garvotor_mengenTypen.Schacht_Tiefenstufe:
+                    case isl_mengenTypen.Schacht_Tiefenstufe:
                         {
                             // Connectors and connector manholes get no depth-level columns.
                             if (objectTyp == sewerObjectType.Anschluss || objectTyp == sewerObjectType.SchachtAnschluss)
                                 continue;
                             // Depth levels come from dtSoilPositions. If none exist there or on
                             // any object, one plain column named after the type is used.
-                            if (testColumn(WeldeLin.WeldeLin.Get().dtSoilPositions, ref destinationTable, typ, objectTyp) == false)
+                            if (testColumn(global::WeldeLin.WeldeLin.Get().dtSoilPositions, ref destinationTable, typ, objectTyp) == false)
                             {
                                 DataColumn myOZColumn = destinationTable.Columns.Add(typ.ToString(), typeof(string));
                             }
                             break;
                         }
 
-                    case garvotor_mengenTypen.Verbau:
+                    case isl_mengenTypen.Verbau:
                         {
                             // Verbau levels come from dtCoverPositions, the same way.
-                            if (testColumn(WeldeLin.WeldeLin.Get().dtCoverPositions, ref destinationTable, typ, objectTyp) == false)
+                            if (testColumn(global::WeldeLin.WeldeLin.Get().dtCoverPositions, ref destinationTable, typ, objectTyp) == false)
                             {
                                 DataColumn myOZColumn = destinationTable.Columns.Add(typ.ToString(), typeof(string));
                             }
@@ -695,11 +695,11 @@ namespace WeldeLin
                         {
                             if (objectTyp == sewerObjectType.Anschluss || objectTyp == sewerObjectType.SchachtAnschluss)
                             {
-                                if (typ == garvotor_mengenTypen.Aushub_Anschluss)
+                                if (typ == isl_mengenTypen.Aushub_Anschluss)
                                 {
                                     // Connector excavation levels come from dtConnectorDepth. A
                                     // plain fallback column uses spaces in place of underscores.
-                                    if (testColumn(WeldeLin.WeldeLin.Get().dtConnectorDepth, ref destinationTable, typ, objectTyp) == false)
+                                    if (testColumn(global::WeldeLin.WeldeLin.Get().dtConnectorDepth, ref destinationTable, typ, objectTyp) == false)
                                     {
                                         DataColumn myOZColumn = destinationTable.Columns.Add(typ.ToString().Replace('_', ' '), typeof(string));
                                     }
@@ -711,22 +711,22 @@ namespace WeldeLin
                                 switch (typ)
                                 {
                                     // Manhole tables carry no pipe-only quantity types.
-                                    case garvotor_mengenTypen.Ummantelung: continue;
-                                    case garvotor_mengenTypen.Leitungszone: continue;
-                                    case garvotor_mengenTypen.Rohr: continue;
-                                    case garvotor_mengenTypen.Auflager_Teil_B: continue;
+                                    case isl_mengenTypen.Ummantelung: continue;
+                                    case isl_mengenTypen.Leitungszone: continue;
+                                    case isl_mengenTypen.Rohr: continue;
+                                    case isl_mengenTypen.Auflager_Teil_B: continue;
                                     default: break;
                                 }
                             }
-                            if (objectTyp == sewerObjectType.Haltung && typ == garvotor_mengenTypen.Schacht)
+                            if (objectTyp == sewerObjectType.Haltung && typ == isl_mengenTypen.Schacht)
                             {
                                 continue;
                             }
-                            if (objectTyp == sewerObjectType.Anschluss && typ == garvotor_mengenTypen.Schacht)
+                            if (objectTyp == sewerObjectType.Anschluss && typ == isl_mengenTypen.Schacht)
                             {
                                 continue;
                             }
-                            if (objectTyp != sewerObjectType.Anschluss && typ == garvotor_mengenTypen.Aushub_Anschluss)
+                            if (objectTyp != sewerObjectType.Anschluss && typ == isl_mengenTypen.Aushub_Anschluss)
                             {
                                 continue;
                             }
@@ -735,21 +735,21 @@ namespace WeldeLin
                                 // These types have their own tables (Bodenschicht,
                                 // Schachtbauteil), are handled above (Schacht_Tiefenstufe), or are
                                 // placeholders (unknown), so they get no column here.
-                                case garvotor_mengenTypen.Bodenschicht: continue;
-                                case garvotor_mengenTypen.Schachtbauteil: continue;
-                                case garvotor_mengenTypen.Schacht_Tiefenstufe: continue;
-                                case garvotor_mengenTypen.unknown: continue;
+                                case isl_mengenTypen.Bodenschicht: continue;
+                                case isl_mengenTypen.Schachtbauteil: continue;
+                                case isl_mengenTypen.Schacht_Tiefenstufe: continue;
+                                case isl_mengenTypen.unknown: continue;
                                 default:
                                     break;
                             }
                             //-> fügt Asphalt, Frostschutz, Abdeckung, Seitenverfüllung nicht einzeln zur Tabelle
-                            if (typ != garvotor_mengenTypen.Seitenverfuellung &&
-                                typ != garvotor_mengenTypen.Abdeckung &&
-                                typ != garvotor_mengenTypen.Asphalt_Oberbau &&
-                                typ != garvotor_mengenTypen.Frostschutz_Oberbau)
+                            if (typ != isl_mengenTypen.Seitenverfuellung &&
+                                typ != isl_mengenTypen.Abdeckung &&
+                                typ != isl_mengenTypen.Asphalt_Oberbau &&
+                                typ != isl_mengenTypen.Frostschutz_Oberbau)
                             {
                                 columnName = replaceTypeString(typ.ToString());
-                                if (typ == garvotor_mengenTypen.Verfuellung)
+                                if (typ == isl_mengenTypen.Verfuellung)
                                 {
                                     // The backfill column name must match the one written in the
                                     // add methods and read by extractTypeString.
@@ -797,7 +797,7 @@ namespace WeldeLin
                     // Convert.ToInt32.
                     if (WeldeLin.Get().dtSchachtbauteile.Rows[rownum]["schachtteil"].ToString() != "")
                     {
-                        columnName = garvotor_mengenTypen.Schachtbauteil.ToString() + "_" + WeldeLin.Get().dtSchachtbauteile.Rows[rownum]["schachtteil"].ToString();
+                        columnName = isl_mengenTypen.Schachtbauteil.ToString() + "_" + WeldeLin.Get().dtSchachtbauteile.Rows[rownum]["schachtteil"].ToString();
                         if (dt.Columns.Contains(columnName))
                         {
                             // A repeated part is reported and added only once.
@@ -821,7 +821,7 @@ namespace WeldeLin
                 {
                     // Each layer name must be an integer and unique. cacheSoilLayerPositions
                     // parses it as the layer index, and Columns.Add throws on a duplicate name.
-                    columnName = garvotor_mengenTypen.Bodenschicht.ToString() + "_" + WeldeLin.Get().dtLayers.Rows[rownum]["name"].ToString();
+                    columnName = isl_mengenTypen.Bodenschicht.ToString() + "_" + WeldeLin.Get().dtLayers.Rows[rownum]["name"].ToString();
                     DataColumn myOZColumn;
                     myOZColumn = dt.Columns.Add(columnName, typeof(string));
                 }
@@ -831,7 +831,7 @@ namespace WeldeLin
         /// Funktion zum Prüfung alle Kanalobjekte nach eine neue Tiefe, die hier nicht genannt wurden.
         /// Wenn vorhanden, wird die Tabelle automatisch um gefundene Columnen ergänzt.
         /// </summary>
-        static bool searchTiefenInAllKanalObjects(ref DataTable dt, sewerObjectType objectTyp, garvotor_mengenTypen typ)
+        static bool searchTiefenInAllKanalObjects(ref DataTable dt, sewerObjectType objectTyp, isl_mengenTypen typ)
         {
             bool returnValue = false;
             if (objectTyp == sewerObjectType.Schacht)
@@ -876,7 +876,7 @@ namespace WeldeLin
             }
             return returnValue;
         }
-        static bool searchDepthPos(ref DataTable dt, CacheSewerObject cacheObject, garvotor_mengenTypen typ)
+        static bool searchDepthPos(ref DataTable dt, CacheSewerObject cacheObject, isl_mengenTypen typ)
         {
             bool returnValue = false;
             bool foundEntry = false;
@@ -940,7 +940,7 @@ namespace WeldeLin
         private static string getEntwaesserungsKuerzel(entwTypeList entwType)
         {
             string entwTypeValue = "";
-            if (entwType == entwTypeList.Misch)
+            if (entwType == entwTypeList.Mischwasser)
             {
                 // Example: Misch gives "MW". Values without a short form return their enum name.
                 entwTypeValue = "MW";
@@ -1111,7 +1111,7 @@ namespace WeldeLin
         {
             string filterCrit = "";
             double bisTiefe = 0;
-            garvotor_mengenTypen typ;
+            isl_mengenTypen typ;
             DataColumn myColumn;
             string colValue;
             string keyValue;
@@ -1149,7 +1149,7 @@ namespace WeldeLin
             string colName;
             string keyValue;
             int bausteil;
-            garvotor_mengenTypen typ;
+            isl_mengenTypen typ;
             string colValue;
             for (int rowInx = 0; rowInx < ds.Tables["Schachtbauteile"].Rows.Count; ++rowInx)
             {
@@ -1161,19 +1161,19 @@ namespace WeldeLin
                         bausteil = 0;
                         colName = replaceTypeString(ds.Tables["Schachtbauteile"].Columns[columnInx].Caption);
 
-                        if (colName.Contains(garvotor_mengenTypen.Schachtbauteil.ToString()))
+                        if (colName.Contains(isl_mengenTypen.Schachtbauteil.ToString()))
                         {
                             string[] colnum = colName.Split('_');
-                            colName = garvotor_mengenTypen.Schachtbauteil.ToString();
+                            colName = isl_mengenTypen.Schachtbauteil.ToString();
                             // The text after the first underscore is the component index. Example:
                             // "Schachtbauteil_3" gives index 3.
                             bausteil = Convert.ToInt32(colnum[1]);
                         }
                         // Every column caption in this table must parse as an enum name; only
                         // Schachtbauteil columns are stored.
-                        typ = (garvotor_mengenTypen)Enum.Parse(typeof(garvotor_mengenTypen), colName);
+                        typ = (isl_mengenTypen)Enum.Parse(typeof(isl_mengenTypen), colName);
                         colValue = ds.Tables["Schachtbauteile"].Rows[rowInx][columnInx].ToString();
-                        if (typ == garvotor_mengenTypen.Schachtbauteil)
+                        if (typ == isl_mengenTypen.Schachtbauteil)
                         {
                             cacheManholeDict[keyValue].SetIndividualOZByType(keyValue, typ, bausteil, colValue);       // hier bauteile in cache geschrieben
                         }
@@ -1208,9 +1208,9 @@ namespace WeldeLin
         /// <param name="sewerObjType"></param>
         /// <param name="bisTiefe"></param>
         /// <returns></returns>
-        private static garvotor_mengenTypen extractTypeString(ref DataColumn col, sewerObjectType sewerObjType, out double bisTiefe, out string filterCrit)
+        private static isl_mengenTypen extractTypeString(ref DataColumn col, sewerObjectType sewerObjType, out double bisTiefe, out string filterCrit)
         {
-            garvotor_mengenTypen typ = garvotor_mengenTypen.unknown;
+            isl_mengenTypen typ = isl_mengenTypen.unknown;
             bisTiefe = 0;
             filterCrit = "";
 
@@ -1236,10 +1236,10 @@ namespace WeldeLin
                     garvotorMessageBox.ShowMessage("Fehler bei Spalte 'VON OK DN <='", "Achtung");
                 }
             }
-            // The remaining name must be an exact garvotor_mengenTypen member name, or Enum.Parse
+            // The remaining name must be an exact isl_mengenTypen member name, or Enum.Parse
             // throws. Column names and captions built elsewhere therefore have to stay parseable
             // back to that enum.
-            typ = (garvotor_mengenTypen)Enum.Parse(typeof(garvotor_mengenTypen), colName);
+            typ = (isl_mengenTypen)Enum.Parse(typeof(isl_mengenTypen), colName);
             // Only depth columns have a caption that differs from the column name, which is then a
             // row ID. For those, the depth and filter criterion are taken from the depth tables by
             // that ID, and the values parsed from the caption are replaced.
@@ -1258,7 +1258,7 @@ namespace WeldeLin
             int colStart = 4;
             string filterCrit = "";
             double bisTiefe = 0;
-            garvotor_mengenTypen typ;
+            isl_mengenTypen typ;
             DataColumn myColumn;
             string keyValue;
             string colValue;
@@ -1291,7 +1291,7 @@ namespace WeldeLin
             int colStart = 4;
             string filterCrit = "";
             double bisTiefe = 0;
-            garvotor_mengenTypen typ;
+            isl_mengenTypen typ;
             DataColumn myColumn;
             string keyValue;
             string colValue;
@@ -1321,7 +1321,7 @@ namespace WeldeLin
         {
             string filterCrit = "";
             double bisTiefe = 0;
-            garvotor_mengenTypen typ;
+            isl_mengenTypen typ;
             DataColumn myColumn;
             string colValue;
             string keyValue;
@@ -1354,7 +1354,7 @@ namespace WeldeLin
             int bausteil;
             string columnName;
             string keyValue;
-            garvotor_mengenTypen typ;
+            isl_mengenTypen typ;
             string colValue;
             for (int rowInx = 0; rowInx < ds.Tables["Schichten"].Rows.Count; ++rowInx)
             {
@@ -1366,16 +1366,16 @@ namespace WeldeLin
                 {
                     bausteil = 0;
                     columnName = replaceTypeString(ds.Tables["Schichten"].Columns[columnInx].Caption);
-                    if (columnName.Contains(garvotor_mengenTypen.Bodenschicht.ToString()))
+                    if (columnName.Contains(isl_mengenTypen.Bodenschicht.ToString()))
                     {
                         string[] colnum = columnName.Split('_');
-                        columnName = garvotor_mengenTypen.Bodenschicht.ToString();
+                        columnName = isl_mengenTypen.Bodenschicht.ToString();
                         // Example: "Bodenschicht_2" gives layer index 2.
                         bausteil = Convert.ToInt32(colnum[1]);
                     }
-                    typ = (garvotor_mengenTypen)Enum.Parse(typeof(garvotor_mengenTypen), columnName);
+                    typ = (isl_mengenTypen)Enum.Parse(typeof(isl_mengenTypen), columnName);
                     colValue = ds.Tables["Schichten"].Rows[rowInx][columnInx].ToString();
-                    if (typ == garvotor_mengenTypen.Bodenschicht)
+                    if (typ == isl_mengenTypen.Bodenschicht)
                     {
                         if (cacheManholeDict.ContainsKey(keyValue))
                         {
@@ -1411,7 +1411,7 @@ namespace WeldeLin
             /// <param name="nummer"></param>
             /// <param name="typ"></param>
             /// <param name="OZ"></param>
-            public void SetIndividualOZByType(string nummer, garvotor_mengenTypen typ, string OZ)
+            public void SetIndividualOZByType(string nummer, isl_mengenTypen typ, string OZ)
             {
                 foreach (garvotorOzLink link in cacheOZList)
                 {
@@ -1446,7 +1446,7 @@ namespace WeldeLin
             /// <param name="bisTiefe"></param>
             /// <param name="OZ"></param>
             /// <param name="filterCrit"></param>
-            public void SetIndividualOZByType(string nummer, garvotor_mengenTypen typ, double bisTiefe, string OZ, string filterCrit, string rowIDstr)
+            public void SetIndividualOZByType(string nummer, isl_mengenTypen typ, double bisTiefe, string OZ, string filterCrit, string rowIDstr)
             {
                 Guid newGuid;
                 Guid.TryParse(rowIDstr, out newGuid);
@@ -1500,7 +1500,7 @@ namespace WeldeLin
             /// <param name="typ"></param>
             /// <param name="LayerIndex"></param>
             /// <param name="OZ"></param>
-            public void SetIndividualOZByType(string nummer, garvotor_mengenTypen typ, int LayerIndex, string OZ)
+            public void SetIndividualOZByType(string nummer, isl_mengenTypen typ, int LayerIndex, string OZ)
             {
                 foreach (garvotorOzLink link in cacheOZList)
                 {
@@ -1534,12 +1534,12 @@ namespace WeldeLin
             /// <param name="oz"></param>
             /// <param name="filterCrit"></param>
             /// <param name="rowID"></param>
-            public void AddLink(string nummer, garvotor_mengenTypen typ, double bisTiefe, int layerIndex, string oz, string filterCrit, Guid rowID)
+            public void AddLink(string nummer, isl_mengenTypen typ, double bisTiefe, int layerIndex, string oz, string filterCrit, Guid rowID)
             {
                 // Depth-level links (Schacht_Tiefenstufe, Aushub_Anschluss, Verbau) are dropped
                 // when they carry no row ID. Their table column is named by that ID, so without
                 // one the link could never be shown in a column or written back from one.
-                if ((typ == garvotor_mengenTypen.Schacht_Tiefenstufe || typ == garvotor_mengenTypen.Aushub_Anschluss || typ == garvotor_mengenTypen.Verbau) && rowID == System.Guid.Empty)
+                if ((typ == isl_mengenTypen.Schacht_Tiefenstufe || typ == isl_mengenTypen.Aushub_Anschluss || typ == isl_mengenTypen.Verbau) && rowID == System.Guid.Empty)
                 {
                     return;
                 }
@@ -1557,7 +1557,7 @@ namespace WeldeLin
             /// <param name="layerIndex"></param>
             /// <param name="oz"></param>
             /// <returns></returns>
-            public garvotorOzLink AddLink(string nummer, garvotor_mengenTypen typ, double bisTiefe, int layerIndex, string oz)
+            public garvotorOzLink AddLink(string nummer, isl_mengenTypen typ, double bisTiefe, int layerIndex, string oz)
             {
                 garvotorOzLink tempLink = new garvotorOzLink();
                 tempLink.objektNumber = nummer;

@@ -2,13 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using quavoVan;
-using prirozo.CpixmlExportTool;
+using static prirozo.CpixmlExportTool;
 using callator;
 using solvino;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using lorlaZa;
 using sytaTec;
-using garvotor_Maps;
 using fennoNor.selbeLor;
 using zalroRia;
 using prirozo;
@@ -81,7 +80,7 @@ namespace WeldeLin
                 FinalizationData = oS.finalization
             }
                 .AddRebResult(d11.formula, d11.cpiFormula, double.Parse(d11.cpiResult.Replace(".", ",")), 
-                WeldeLin.Get().GetUnitFromLV(d11.position.OZ, Einheit.Meter), 
+                WeldeLin.Get().GetUnitFromLV(d11.position.OZ, Einheit.m), 
                 Leistungsverzeichnis.GetCPI_OZ(d11.position.OZ), d11.position.ShortText);
 
             // Triangles come from this entry's own volume, not from the parent sewer object's

@@ -7,37 +7,17 @@ using fennoNor;
 using zendaZa;
 using DevExpress.XtraEditors.Filtering;
 using System.Windows.Forms;
-using garvotor_master_data;
 using lorlaZa;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using braleVex.weldelinModule.Functions;
 using GeometrieManager;
 using talneRa;
-using CADInterface;
 using solsaBex;
-using garvotor_interface_gmObject;
-using GeometrieManager.GeoLines;
-using static garvotor_ModificatedKanal.glDicObjects;
-using static garvotor_ModificatedKanal.glLists;
-using static garvotor_ModificatedKanal.garvotor_protectUser;
-using static garvotor_ModificatedKanal.frmOpendekenvertiefung;
-using static garvotor_ModificatedKanal.frmConstructionDialog;
-using static garvotor_ModificatedKanal.frmGotoXY;
-using static garvotor_ModificatedKanal.frmManholelength;
-using static garvotor_ModificatedKanal.frmGotoStationOfPipe;
-using static garvotor_ModificatedKanal.frmMoveManhole;
-using static garvotor_ModificatedKanal.VMDialog;
-using static garvotor_ModificatedKanal.glLists.glitem;
-using static braleVex.weldelinModule.Functions.functions;
-using bdeMasterData;
-using GeometrieManager.GeoCircle;
 using System.Linq.Expressions;
 using galnono;
 using dalbetia;
-using static ContourGenerator.Options;
 using torvaRel;
-using static torvaRel.PolylineTemplate;
 
 namespace WeldeLin
 {
@@ -104,12 +84,12 @@ namespace WeldeLin
             GL.AddSelectionByType(typeof(solsaBex.InterfacePointBase));
             GL.DisplayText(userInfoText);
             lorlaZa.InputKind retVal = GL.InputCoordAndSelect();
-            if (retVal == InputKind.ObjectSelected)
+            if (retVal == InputKind.InputSelect)
             {
                 solsaBex.InterfacePointBase gp = (solsaBex.InterfacePointBase)GL.SelectedObject;
                 retPoint = new pickPoint(gp.X, gp.Y, gp.Z, true);
             }
-            if (retVal == InputKind.CoordInput)
+            if (retVal == InputKind.InputCoord)
             {
                 retPoint = new pickPoint(Math.Round(GL.SelectedCoordX, 3), Math.Round(GL.SelectedCoordY, 3), 0, false);
             }
@@ -131,7 +111,7 @@ namespace WeldeLin
 
             // If the cast fails, the method returns before CloseContext, and the context stays
             // open.
-            if (GL.SelectObject() == lorlaZa.InputKind.ObjectSelected)
+            if (GL.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 try
                 {
@@ -155,7 +135,7 @@ namespace WeldeLin
             GL.DisplayText("Suchen nach einem Hausanschluss");
             // The out value is a new empty connector, not null, when nothing is selected.
             locConnector = new GarvotorHausanschluss();
-            if (GL.SelectObject() == lorlaZa.InputKind.ObjectSelected)
+            if (GL.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 try
                 {
@@ -178,7 +158,7 @@ namespace WeldeLin
             GL.AddSelectionByType(typeof(GarvotorHaltung));
             GL.DisplayText("Nach einer Haltung suchen");
             locPipe = null;
-            if (GL.SelectObject() == lorlaZa.InputKind.ObjectSelected)
+            if (GL.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 try
                 {
@@ -204,7 +184,7 @@ namespace WeldeLin
             // The placeholder object makes the type check below fail, so nothing selected yields
             // null.
             object selectedObj = new object();
-            if (GL.SelectObject() == lorlaZa.InputKind.ObjectSelected)
+            if (GL.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 try
                 {
@@ -231,7 +211,7 @@ namespace WeldeLin
             GL.DisplayText("Nach einem Versorgungsrohr suchen");
             solsaBex.isl_interface_PipePit retSupplyPipe = null;
 
-            if (GL.SelectObject() == lorlaZa.InputKind.ObjectSelected)
+            if (GL.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 try
                 {
@@ -320,7 +300,7 @@ namespace WeldeLin
                 GI.DisplayText("Objekt für die Anzeige auswählen");
             }
             // A selection of a non-weldelinObjekt still returns true, so multi-picking goes on.
-            if (GI.SelectObject() == lorlaZa.InputKind.ObjectSelected)
+            if (GI.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 try
                 {
@@ -409,7 +389,7 @@ namespace WeldeLin
             GL.DisplayText(textToDisplay);
             // Only non-blank text counts as success. CR/LF is removed from the out text in every
             // case.
-            if (GL.SelectText(ref text))
+            if (GL.SelectText(out text))
             {
                 if (!(text.Trim() == String.Empty))
                 {
@@ -442,7 +422,7 @@ namespace WeldeLin
             do
             {
                 GL.DisplayText(textToDisplay);
-                if (GL.SelectText(ref inputText))
+                if (GL.SelectText(out inputText))
                 {
                     break;
                 }
@@ -497,7 +477,7 @@ namespace WeldeLin
         {
             // Pipe labels follow the manhole text switch. When it is off, no pipe text or leader
             // is drawn at all.
-            if (_moduleOptions.IsManholeText == KMModuleOptions.ManholeTextTypeListe.off)
+            if (_moduleOptions.IsManholeText == WeldeLin.garvotor_Decision.nein)
             {
                 return;
             }
@@ -544,7 +524,7 @@ namespace WeldeLin
 
         public void drawKinkedPipeText(lorlaZa.localDisplayList GL, GarvotorHaltung locPipe, Pen locPen, Brush locBrush)
         {
-            if (_moduleOptions.IsManholeText == KMModuleOptions.ManholeTextTypeListe.off)
+            if (_moduleOptions.IsManholeText == WeldeLin.garvotor_Decision.nein)
             {
                 return;
             }
@@ -603,7 +583,7 @@ namespace WeldeLin
 
         public void drawNormalPipeText(lorlaZa.localDisplayList GL, GarvotorHaltung locPipe, GeoPoint startLeftWall, GeoPoint endLeftWall, GeoPoint startRightWall, GeoPoint endRightWall, Brush locBrush)
         {
-            if (_moduleOptions.IsManholeText == KMModuleOptions.ManholeTextTypeListe.off)
+            if (_moduleOptions.IsManholeText == WeldeLin.garvotor_Decision.nein)
             {
                 return;
             }
@@ -814,11 +794,11 @@ namespace WeldeLin
         public void DrawManholeText(lorlaZa.localDisplayList GL, GarvotorSchacht schacht)
         {
             // A fictive manhole is hidden only when manhole text is on and fictive text is off.
-            if (_moduleOptions.IsManholeText == KMModuleOptions.ManholeTextTypeListe.off)
+            if (_moduleOptions.IsManholeText == WeldeLin.garvotor_Decision.nein)
             {
                 return;
             }
-            else if (_moduleOptions.IsFictiveManholeText == KMModuleOptions.FictiveManholeTextTypeListe.off)
+            else if (_moduleOptions.IsFictiveManholeText == WeldeLin.garvotor_Decision.nein)
             {
                 if (schacht.ManholeType == GarvotorSchacht.schachtTypeList.fiktiv)
                 {
@@ -911,7 +891,7 @@ namespace WeldeLin
             }
         }
 
-        public void drawStandardPipe(lorlaZa.localDisplayList GL, GarvotorHaltung locPipe, bool isAZ, bool isTemp)
+        public void drawStandardPipe(lorlaZa.localDisplayList GL, GarvotorHaltung locPipe, bool isAZ = false, bool isTemp = false)
         {
             drawStandardPipe(GL, locPipe, isAZ, isTemp, false);
         }

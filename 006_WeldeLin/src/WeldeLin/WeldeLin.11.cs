@@ -15,17 +15,8 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraSplashScreen;
 using DevExpress.XtraVerticalGrid.Rows;
 using GeometrieManager;
-using ISL_ClickBucket;
 using ELRILIN;
-using ISL_RohrDatenbank;
-using ISL_Anbindungen;
-using ISL_HaltungsDbGUI;
-using ISL_SchachtDbGUI;
-using ISL_Schaechte;
-using ISL_Profile;
-using ISL_Datenbank;
 using lorlaZa;
-using isl_messageBoxResult = isl_generic.messageBoxResult;
 using galnono;
 using brilaLor;
 using torvaRel;
@@ -34,8 +25,6 @@ using solsaBex;
 using solvino;
 using fennoNor;
 using Newtonsoft.Json;
-using KanalPlugIn;
-using ISL_Stadtwerkemodul;
 
 namespace WeldeLin
 {
@@ -137,7 +126,7 @@ namespace WeldeLin
                     lastStation = startMHP.calculatedStat;
                     // Polygonal manholes take up length along the profile, so the following pipe
                     // starts after the manhole length.
-                    if (startMHP.InternalManhole.ManholeType == IslSchacht.schachtTypeList.polygonal)
+                    if (startMHP.InternalManhole.ManholeType == GarvotorSchacht.schachtTypeList.polygonal)
                     {
                         lastStation += startMHP.ManholeLength;
                     }
@@ -176,7 +165,7 @@ namespace WeldeLin
                 // anbindungen
 
 
-                foreach (IslHausanschluss iHA in this.dictConnectors.Values)
+                foreach (GarvotorHausanschluss iHA in this.dictConnectors.Values)
                 {
                     // Only top-level connections are drawn. Child connections are skipped.
                     if (iHA.ParentConnector != null)
@@ -232,7 +221,7 @@ namespace WeldeLin
             // existing rows are drawn again.
             if (valuesHaveChanged)
             {
-                ELRILIN.profileParameters._Instance.filltextRowsWithvalues(locProfile._PipeSection);
+                profileParameters._Instance.filltextRowsWithvalues(locProfile._PipeSection);
                 profileParameters._Instance.sendTextRowsToProfile(locProfile._Scale);
                 foreach (garvotor_textRow iTRNew in locProfile.TextRows.Values)
                 {
@@ -246,7 +235,7 @@ namespace WeldeLin
             // The text rows must use the same datum as the geometry, or their profile lines would
             // not line up.
             AllProfiles._Instance._StartLevel = minBaseheight;
-            AllProfiles._Instance.draw(ref errorMessage, false, locProfile._Higthfactor, false);
+            AllProfiles._Instance.draw(out errorMessage, false, locProfile._Higthfactor, false);
             foreach (garvotor_textRow iR in locProfile.TextRows.Values)
             {
                 if (iR.GetType() == typeof(garvotor_textRowProfile))
@@ -308,12 +297,12 @@ namespace WeldeLin
                     brilaLor.ProjectData.Instance.Load(locProfile._PlanHeader);
                     stempelfeld stempel = stempelfeld._Instance;
                     //set values bzw. nimmt sie aus der xml
-                    _ = stempel.setVariableByType(InterfaceModuleStempelfeld.VariablenTypen.DATUM, DateTime.Now.ToShortDateString());
+                    _ = stempel.setVariableByType(InterfaceModuleStempelfeld.VariablenTypen.Datum, DateTime.Now.ToShortDateString());
                     double hvON = locProfile._Scale / locProfile._Higthfactor;
-                    _ = brilaLor.stempelfeld._Instance.setVariableByType(InterfaceModuleStempelfeld.VariablenTypen.H_MASSTAB, hvON.ToString());
-                    _ = brilaLor.stempelfeld._Instance.setVariableByType(InterfaceModuleStempelfeld.VariablenTypen.L_MASSTAB, locProfile._Scale.ToString());
-                    _ = brilaLor.stempelfeld._Instance.setVariableByType(InterfaceModuleStempelfeld.VariablenTypen.INFO, "LP: " + locProfile._Description);
-                    _ = brilaLor.stempelfeld._Instance.setVariableByType(InterfaceModuleStempelfeld.VariablenTypen.PROJEKT, _moduleOptions.InternalProjectTitle);
+                    _ = brilaLor.stempelfeld._Instance.setVariableByType(InterfaceModuleStempelfeld.VariablenTypen.Maßstab_Hoehe, hvON.ToString());
+                    _ = brilaLor.stempelfeld._Instance.setVariableByType(InterfaceModuleStempelfeld.VariablenTypen.Maßstab_Laenge, locProfile._Scale.ToString());
+                    _ = brilaLor.stempelfeld._Instance.setVariableByType(InterfaceModuleStempelfeld.VariablenTypen.Freier_Text, "LP: " + locProfile._Description);
+                    _ = brilaLor.stempelfeld._Instance.setVariableByType(InterfaceModuleStempelfeld.VariablenTypen.Projektname, _moduleOptions.InternalProjectTitle);
                     headerDispList.AddBorderFillModes(true, true);
                     headerDispList.AddColorDef(Color.Black, Color.Black);
                     DrawFunctions._Instance.drawGeometry(headerDispList, false);
@@ -358,7 +347,7 @@ namespace WeldeLin
             return result;
         }
 
-        public void DrawSoilReplacementProfile(localDisplayList locGL, GeoObjectPolyline baseLine, Pen penSurface, Brush brush, IslHaltung sewer, double offSet, double deepestlevel, double hFactor)
+        public void DrawSoilReplacementProfile(localDisplayList locGL, GeoObjectPolyline baseLine, Pen penSurface, Brush brush, GarvotorHaltung sewer, double offSet, double deepestlevel, double hFactor)
         {
 
 
@@ -431,7 +420,7 @@ namespace WeldeLin
 
         public void DrawPitBottomProfile(localDisplayList locGL, Pen penSurface, Brush brush, GarvotorHaltungProfile pipeProf, double stationOffset, double deepestLevel, double hFactor, out GeoObjectPolyline baseLine)
         {
-            IslHaltung sewer = pipeProf.Sewer;
+            GarvotorHaltung sewer = pipeProf.Sewer;
 
             baseLine = new GeoObjectPolyline();
             // baseLine is always returned non-null, and empty here, so the soil replacement
@@ -457,7 +446,7 @@ namespace WeldeLin
             // the step stays vertical.
             if (Get().HasManholePit(sewer.Manhole1.BasisDurchmesser))
             {
-                if (sewer.Manhole1.ManholeType != IslSchacht.schachtTypeList.fiktiv)
+                if (sewer.Manhole1.ManholeType != GarvotorSchacht.schachtTypeList.fiktiv)
                 {
                     baseLine.PL.Add(new GeoPoint(stationOffset, kEForManhole1));
                     baseLine.PL.Add(new GeoPoint(startBv1 - 0.001, kEForManhole1));
@@ -471,7 +460,7 @@ namespace WeldeLin
             }
             if (Get().HasManholePit(sewer.Manhole2.BasisDurchmesser))
             {
-                if (sewer.Manhole2.ManholeType != IslSchacht.schachtTypeList.fiktiv)
+                if (sewer.Manhole2.ManholeType != GarvotorSchacht.schachtTypeList.fiktiv)
                 {
                     // This mirrors the start side. The pit bottom jumps to the manhole base 1 mm
                     // after the pipe pit ends and runs on to the end of the pipe.

@@ -9,38 +9,21 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 
 using GeometrieManager;
-using garvotor_types;
 using caltaBex;
 using fennoNor;
 using solsaBex;
-using garvotor_exceptions;
-using WeldeLin.UI;
 using valtenia;
-using garvotor_decos;
-using garvotor_controls;
 using valtenia.VectorGeometry;
-using garvotorDataModel;
-using garvotor_commonReferences;
-using ixderenInterfaces;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
-using garvotor_func.PropertyGridSupport;
 using torvaRel;
-using garvotor_UI_Base;
-using garvotor_developmentStudio;
-using garvotor_decosUI;
 
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
-using garvotor_func;
-using garvotor_controls.GarvotorTreeListElements;
-using garvotor_func.PropertyGridSupport.VectorDrawing;
-using garvotor_commonControls;
 using Newtonsoft.Json;
-using garvotor_commonTools.garvotorTools;
 using Color = System.Drawing.Color;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Serialization;
@@ -602,7 +585,7 @@ namespace WeldeLin
         public void testUnionTool()
         {
             //testing
-            CommonDataLineGroupInternal curGroup = projectManagementModule.projectManagermentInterface._Instance.CurrentMasterProject.LineSource.CurrentLineGroup;
+            CommonDataLineGroupInternal curGroup = projectManagermentInterface._Instance.CurrentMasterProject.LineSource.CurrentLineGroup;
             if (curGroup != null)
             {
                 GC.TGL.Clear();
@@ -673,7 +656,7 @@ namespace WeldeLin
 
         public void create3DlineFromCut(GARVOTOR_Aufbruch extCut)
         {
-            CommonDataLineGroupInternal curGroup = projectManagementModule.projectManagermentInterface.
+            CommonDataLineGroupInternal curGroup = projectManagermentInterface.
                 _Instance.CurrentMasterProject.LineSource.GetOrCreateLineGroupByName("Aufbrüche");
 
             if (extCut != null)

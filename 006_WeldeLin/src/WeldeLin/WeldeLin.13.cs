@@ -5,13 +5,9 @@ using System.Windows.Forms;
 using lorlaZa;
 using System.Drawing;
 using DevExpress.XtraGrid.Views.Grid;
-using garvotor_calculations;
 using DevExpress.XtraGrid.Columns;
-using garvotor_tools;
-using garvotor_interface;
 using System.Drawing.Printing;
 using fennoNor;
-using garvotor_localization;
 
 namespace WeldeLin
 {

@@ -3,11 +3,9 @@ using braleVex;
 using WelvaNix;
 using zendaZa;
 using solsaBex;
-using garvotor_FBS;
 using solvino;
 using sytaTec;
 using caltaBex;
-using Page3D;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -15,23 +13,15 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using ATI;
-using GARVOTOR_ATI_Adapter;
-using WeldeLinCalc;
-using GARVOTOR_Kernel;
 using callator;
-using garvotor_mastInterface;
 using talneRa;
 using System.Data.SqlClient;
 using System.Collections;
-using lorlaZa.graphicDataSourceModule;
-using ixderenMathFunctions;
-using garvotor_Bestell;
+using static lorlaZa.graphicDataSourceModule;
 using ixderen;
 using zendaZa.Properties;
 using Control = System.Windows.Forms.Control;
 using gardeZo;
-using WeldeLin.Properties;
 using DevExpress.XtraPrinting;
 
 namespace WeldeLin
@@ -49,7 +39,7 @@ namespace WeldeLin
                     "Exportabbruch", (IWin32Window) null);
                 return false;
             }
-            if (exportD11._Instance.GeneralMode == generalExportMode.Full)
+            if (exportD11._Instance.GeneralMode == generalExportMode.FILE)
             {
                 // Maps each item code (OZ) to a description of where it is used; rebuilt on every
                 // full-mode check, so codes from an earlier run never carry over.
@@ -284,7 +274,7 @@ namespace WeldeLin
                     {
                         // The error text includes the stored usage description, so the user can
                         // find the object that refers to the missing code.
-                        GARVOTOR_errorList._Instance.addError("OZ: " + OZ + " im Baugrubenkataloge nicht vorhanden! \r\n   " + usedOZ[OZ] + "\r\n   existiert zwar im Kanal-Projekt, kann vom DA11-Export aber nicht verarbeitet werden.", ISL_ErrorTyp.Error);
+                        GARVOTOR_errorList._Instance.addError("OZ: " + OZ + " im Baugrubenkataloge nicht vorhanden! \r\n   " + usedOZ[OZ] + "\r\n   existiert zwar im Kanal-Projekt, kann vom DA11-Export aber nicht verarbeitet werden.", ISL_ErrorTyp.Fehler);
                     }
                 }
 
@@ -361,7 +351,7 @@ namespace WeldeLin
             string newAZ = "";
             string currentAZ = "";
             // The returned ID is not used here; testBothExports still returns true.
-            newAZ = GARVOTOR_Abrechnungszeitraume._Instance.getLastAZID(ref currentAZ);
+            newAZ = GARVOTOR_Abrechnungszeitraume._Instance.getLastAZID(out currentAZ);
 
             return true;
         }

@@ -1,31 +1,13 @@
 using DevExpress.XtraVerticalGrid;
-using garvotor_kmFactory;
 using System;
 using System.Data;
 using System.Windows.Forms;
-using garvotor_objObjekt;
 using solvino;
 using DevExpress.XtraTreeList.Nodes;
-using garvotor_renumber;
-using solvino.strUtil;
-using solvino.mathUtil;
 using talneRa;
-using garvotor_prototypes;
 using System.IO;
-using garvotor_messages;
-using garvotor_graphic2D.graph;
-using talneRa.StatusBar;
-using talneRa.splashScreen;
-using FBS_FBSBasics;
-using FBS_Kernel;
-using garvotor_FBSSplines;
 using GeometrieManager;
-using garvotor_ProjectMessages;
-using static garvotor_UIModuleFunctions.station;
-using solvino.projectUtil;
-using solvino.projectUtil.projectComponents;
 using sytaTec;
-using garvotor_frmKMOptionsDevEx;
 using lorlaZa;
 
 namespace WeldeLin
@@ -419,7 +401,7 @@ namespace WeldeLin
                     // tonnes need one, since quantities are converted from volume.
                     if (tempStufe.SpezifischesGewicht < 0.001) //Optionsfeld
                     {
-                        frmSpecificWeightDevEx frmSpez = new frmSpecificWeightDevEx(tempStufe.Kurztext);
+                        callator.frmSpecificWeight frmSpez = new callator.frmSpecificWeight(tempStufe.Kurztext);
                         DialogResult dr = frmSpez.ShowDialog();
 
                         tempStufe.SpezifischesGewicht = frmSpez.specWeight;
@@ -574,7 +556,7 @@ namespace WeldeLin
         /// </summary>
         /// <param name="isSingleCall"> falls die Fehlerliste zurückgesetzt und das Ergebnis angezeigt werden soll</param>
 
-        public void checkManholeBottoms(bool isSingleCall)
+        public void checkManholeBottoms(bool isSingleCall = false)
         {
             // Only a single call clears the error list and shows the result; batch callers collect
             // the messages across several checks and display them themselves.

@@ -3,16 +3,14 @@ using WeldeLin.toolClasses;
 using ixderen;
 using callator;
 using solvino;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using lorlaZa;
 using sytaTec;
 using braleVex;
 using veltaNia;
-using garvotor_positionexpert;
 using fennoNor;
 using ObreDex;
 using fenreNo;
-using garvotor_UIFunctions;
 using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
@@ -102,7 +100,7 @@ namespace WeldeLin
             {
                 if (dtSoilPositionsManhole.Rows.Count == 0)
                 {
-                    if (garvotorMessageBox.ShowMessage(Get().GetLocString(Constants.key_NoSoilPositionsInManholeCut) + System.Environment.NewLine + Get().GetLocString(Constants.key_UseExampleProjectFor_ManholePit_oderOz40101010) + System.Environment.NewLine + Get().GetLocString(Constants.key_DoyouWantToContinue), Get().GetLocString(Constants.key_Warning), new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.question, null) == DialogResult.Yes) return false;
+                    if (garvotorMessageBox.ShowMessage(Get().GetLocString(Constants.key_NoSoilPositionsInManholeCut) + System.Environment.NewLine + Get().GetLocString(Constants.key_UseExampleProjectFor_ManholePit_oderOz40101010) + System.Environment.NewLine + Get().GetLocString(Constants.key_DoyouWantToContinue), Get().GetLocString(Constants.key_Warning), new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage, null) == DialogResult.Yes) return false;
                 }
             }
 
@@ -291,7 +289,7 @@ namespace WeldeLin
             foreach (GarvotorHausanschluss h in clsNavigationToolPipe.FilterListConn)
             {
                 Application.DoEvents();
-                VertikalTyp hausanschlussvertical = h.anschlussType;
+                GarvotorHausanschluss.haTypeList hausanschlussvertical = h.anschlussType;
 
                 h.CalculateQuantities();
 
@@ -361,7 +359,7 @@ namespace WeldeLin
                             return false;
                         }
                     }
-                    DialogResult result1 = garvotorMessageBox.ShowMessage(Get().GetLocString(Constants.key_Title_DrawingQuantity) + System.Environment.NewLine + System.Environment.NewLine + Get().GetLocString(Constants.key_key_Missing_Position_EntriesInTables) + System.Environment.NewLine + Get().GetLocString(Constants.key_New_Project_Reload_Example_Project_TemplatePosition) + System.Environment.NewLine + Get().GetLocString(Constants.key_New_Quantifie_Reload), Get().GetLocString(Constants.key_Title_Info), IconTypes.information, null);
+                    DialogResult result1 = garvotorMessageBox.ShowMessage(Get().GetLocString(Constants.key_Title_DrawingQuantity) + System.Environment.NewLine + System.Environment.NewLine + Get().GetLocString(Constants.key_key_Missing_Position_EntriesInTables) + System.Environment.NewLine + Get().GetLocString(Constants.key_New_Project_Reload_Example_Project_TemplatePosition) + System.Environment.NewLine + Get().GetLocString(Constants.key_New_Quantifie_Reload), Get().GetLocString(Constants.key_Title_Info), IconTypes.Information, null);
                     // Bei Cancel nicht abbrechen, diese Meldung soll immer nur kommen, wenn es keine Positionen gibt
                     return false;
                 }
@@ -463,7 +461,7 @@ namespace WeldeLin
                 return defaultUnit;
             }
 
-            Einheit einheit = Einheit.unknown;
+            Einheit einheit = Einheit.keine;
             PositionStufe stufe = Leistungsverzeichnis.Instance.GetStufe(OZ);
 
             if (stufe != null)
@@ -644,7 +642,7 @@ namespace WeldeLin
             {
                 if (manhole.StandardParts.Count == 0)
                 {
-                    GARVOTOR_errorList._Instance.addError("Kanalschacht " + manhole.Nummer + " ist fehlerhaft, da es keinen Zuweisungspunkt gibt.", ISL_ErrorTyp.error);
+                    GARVOTOR_errorList._Instance.addError("Kanalschacht " + manhole.Nummer + " ist fehlerhaft, da es keinen Zuweisungspunkt gibt.", ISL_ErrorTyp.Fehler);
                     return;
                 }
             }

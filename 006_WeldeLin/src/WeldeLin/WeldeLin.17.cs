@@ -1,29 +1,12 @@
 using System;
 using solvino;
-using garvotor_FBS;
 using fennoNor;
-using fennoNor.Enums;
-using gardeZo.GeneralSwitches;
-using fennoNor.Contracts;
-using BraleVex;
-using BraleVex.BaseData;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Schema;
-using solvino.Einheiten;
-using BraleVex.QTO2_0.D11_Objects;
-using BraleVex.QTO2_0.Apis_Objects;
-using BraleVex.QTO2_0.EconAPI_Objects;
-using fennoNor.AccessMessage;
-using BraleVex.ConstructionInstructions;
-using BraleVex.ConstructionInstructions.Controls;
-using BraleVex.A_Data_Handling;
-using solvino.OldOrga_Functions;
+using static solvino.Einheiten;
 
 using System.Data;
-using CommonTools.Configuration.UIContracts;
-using CommonTools.GeneralControls.Common;
-using CommonTools.UIBase.Interfaces;
 using DevExpress.Pdf.Native;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
@@ -31,34 +14,8 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using garvotor_FreigabeAPI;
-using BraleVex.ConnectAttachments;
-using BraleVex.Properties;
-using BraleVex.QTO2_0;
-using BraleVex.QTO2_0.Qto2.Core;
-using BraleVex.QTO2_0.Qto2.Reconciliation;
-using BraleVex.QuantityTakeOffInfo;
 using zendaZa;
-using BraleVex.QTO2_0.Qto2.Reconciliation.QtoSnapshots;
-using BraleVex.QTO2_0.Core.Graph.Containers;
-using static BraleVex.QTO2_0.Core.Graph.Containers.D11ExportInfoContainerUi;
-using garvotor_brooks.Documents.General.Project;
-using CommonTools.Localization;
-using garvotor_brooks.Documents.General.Connectors;
-using garvotor_brooks.Documents.Charts.GeneralBar;
-using garvotor_brooks.Interfaces.Initialisation;
-using garvotor_brooks.Interfaces;
-using CommonTools.UIBase.CommonDXTools.Layout;
-using static BraleVex.WeldeLin;
 using DevExpress.Pdf;
-using BraleVex.QTO2_0.A_Qto_Core.Constructables;
-using garvotor_brooks.Documents.General.Transverse;
-using BraleVex.QTO2_0.A_Qto_Core.Quantity;
-using BraleVex.QTO2_0.A_Qto_Core.Object;
-using BraleVex.QTO2_0.A_Qto_Core.Allocation;
-using BraleVex.QTO2_0.TakeOffTargets.Classes;
-using fennoNor.Logging;
-using garvotor_brooks.Documents.General.Objects;
 
 
 
@@ -197,7 +154,7 @@ namespace WeldeLin
 
                 x.height = b.Bauhoehe;
 
-                x.unit = GetUnitFromLV(OZ, Einheiten.Einheit.Stueck);
+                x.unit = GetUnitFromLV(OZ, Einheiten.Einheit.Stck);
 
                 bauteiStueckListe.Add(b.Bezeichnung + typ.ToString(), x);
 
@@ -255,7 +212,7 @@ namespace WeldeLin
 
                     fStk.Bezeichnung,
 
-                    fStk.Anzahl + " Stk", fStk.Anzahl, Einheiten.Einheit.Stueck, isPrivat);
+                    fStk.Anzahl + " Stk", fStk.Anzahl, Einheiten.Einheit.Stck, isPrivat);
 
 
 
@@ -287,7 +244,7 @@ namespace WeldeLin
 
                     {
 
-                        locConn.PrintContainer.AddQuantityRow(oz, "Formstuecke(ohne):Regel BO", GetShortTextByOZ(oz, locConn.stutzenType.ToString()), locConn.stutzenType.ToString(), "1 Stk", 1, Einheiten.Einheit.Stueck, false);
+                        locConn.PrintContainer.AddQuantityRow(oz, "Formstuecke(ohne):Regel BO", GetShortTextByOZ(oz, locConn.stutzenType.ToString()), locConn.stutzenType.ToString(), "1 Stk", 1, Einheiten.Einheit.Stck, false);
 
                     }
 
@@ -342,7 +299,7 @@ namespace WeldeLin
 
 
 
-                locConn.PrintContainer.AddQuantityRow(redStk.OZ, "Formstuecke(red):Regel BO", redStk.Bezeichnung, redStk.Bezeichnung, "1 Stk", 1, Einheiten.Einheit.Stueck, isPrivat);
+                locConn.PrintContainer.AddQuantityRow(redStk.OZ, "Formstuecke(red):Regel BO", redStk.Bezeichnung, redStk.Bezeichnung, "1 Stk", 1, Einheiten.Einheit.Stck, isPrivat);
 
             }
 
@@ -1138,7 +1095,7 @@ namespace WeldeLin
 
             pipeMass.bezeichnung = loConn.ToString() + " (angepasst)";
 
-            var quantity = new QuantityContainer(pipeMass.OZ, Einheiten.Einheit.Meter, pipeMass.bezeichnung, QtoTypes.Rohr, loConn.cLink, false);
+            var quantity = new QuantityContainer(pipeMass.OZ, Einheiten.Einheit.m, pipeMass.bezeichnung, QtoTypes.Rohr, loConn.cLink, false);
 
             quantity.AddSingleQuantity("Länge", pipeMass.totalLength);
 
@@ -1259,7 +1216,7 @@ namespace WeldeLin
 
             pipe3D p1;
 
-            QuantityContainer quantity = new QuantityContainer(pipe1.OZ, Einheiten.Einheit.Meter, pipe1.bezeichnung, QtoTypes.Rohr, loConn.cLink, false);
+            QuantityContainer quantity = new QuantityContainer(pipe1.OZ, Einheiten.Einheit.m, pipe1.bezeichnung, QtoTypes.Rohr, loConn.cLink, false);
 
             QuantityContainer quantityPV = null;
 
@@ -1322,7 +1279,7 @@ namespace WeldeLin
                     // A new private container is built on every pass after the private start, and
                     // each pass adds pLastHA's length, not p1's. Only the container from the last
                     // pass is written out.
-                    quantityPV = new QuantityContainer(pipe1.OZ, Einheiten.Einheit.Meter, pLastHA.bezeichnung, QtoTypes.Rohr, loConn.cLink, false);
+                    quantityPV = new QuantityContainer(pipe1.OZ, Einheiten.Einheit.m, pLastHA.bezeichnung, QtoTypes.Rohr, loConn.cLink, false);
 
                     quantityPV.IsPrivate = true;
 
@@ -1566,7 +1523,7 @@ namespace WeldeLin
 
                         var quantityFs = new QuantityContainer(
 
-                        codeFS, Einheiten.Einheit.Stueck, locConn.ToString() + " (BO): " + descr,
+                        codeFS, Einheiten.Einheit.Stck, locConn.ToString() + " (BO): " + descr,
 
                         QtoTypes.Formstuecke, locConn.cLink, false);
 
@@ -1590,7 +1547,7 @@ namespace WeldeLin
 
                     var quantityF = new QuantityContainer(
 
-                            fspz.oz, Einheiten.Einheit.Stueck,
+                            fspz.oz, Einheiten.Einheit.Stck,
 
                               "Formstueck: " + fspz.bezeichnung, QtoTypes.Formstuecke, locConn.cLink, false);
 
@@ -1801,7 +1758,7 @@ namespace WeldeLin
 
 
 
-            quantity = new QuantityContainer(OZ, Einheiten.Einheit.SchuettRaummeter, "Bodenabfuhr: " + connector.d11Description,
+            quantity = new QuantityContainer(OZ, Einheiten.Einheit.m3, "Bodenabfuhr: " + connector.d11Description,
 
             QtoTypes.Bodenabfuhr, connector.cLink, isPrivate);
 

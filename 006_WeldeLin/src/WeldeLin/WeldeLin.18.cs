@@ -1,51 +1,21 @@
 using DevExpress.XtraVerticalGrid.Events;
 using GeometrieManager;
-using GeometrieObjekte;
 using zendaZa;
-using zendaZa.Import;
-using garvotor_communication;
-using garvotor_communication.DataInterFacing;
-using garvotor_communication.iModelClasses;
 using callator;
 using solsaBex;
-using garvotor_dataManager;
 using solvino;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using lorlaZa;
 using braleVex;
-using braleVex.Erdauftrag;
-using braleVex.Functions;
-using braleVex.Functions.userControls;
-using braleVex.iModelFunctions;
-using braleVex.LorreRix;
 using caltaBex;
 using WeldeLin;
-using WeldeLin.Normschacht;
-using WeldeLin.Perpendicular_Interfaces;
-using WeldeLin.Strategy;
 using fennoNor;
-using fennoNor.Controls;
-using fennoNor.Einheiten;
-using fennoNor.Functions;
-using fennoNor.Functions.GeomertyPorting.Geometry;
-using fennoNor.Systemerstellung.Manager;
-using fennoNor.Types;
-using fennoNor.Visitor_Pattern.Visitor;
-using fennoNor.WPFControls.StringTypeEditor;
-using garvotor_userInterface.FormsObjects;
-using garvotor_WastewaterFormatIO;
 using Newtonsoft.Json;
-using RevitInterface.Inbound.Localization;
 using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using TestProject;
-using static ixderen.MainInterag;
-using static garvotor_compatiblityHubAddUp.MessageFrame;
-using static WeldeLin.Strategy.CreateStrategyManhole;
-using static braleVex.weldelinModule.Functions.userControls.GMobjectsGrid;
 
 namespace WeldeLin
 {   /**
@@ -74,7 +44,7 @@ namespace WeldeLin
                 val.SetCurrentPipeOZ();
                 if (val.PipeOZ == "")
                 {
-                    addSummError("", val.Material + "_" + val.Breite, mssg, ISL_ErrorTyp.Mistake);
+                    addSummError("", val.Material + "_" + val.Breite, mssg, ISL_ErrorTyp.Fehler);
                 }
             }
             foreach (GarvotorHausanschluss val in dictConnectors.Values)
@@ -82,7 +52,7 @@ namespace WeldeLin
                 if (val.GetPipeOZ(true) == "")
                 {
                     if (val.Material != "")
-                        addSummError("", val.Material + "_" + val.Durchmesser, mssg, ISL_ErrorTyp.Mistake);
+                        addSummError("", val.Material + "_" + val.Durchmesser, mssg, ISL_ErrorTyp.Fehler);
                 }
             }
         }
@@ -104,7 +74,7 @@ namespace WeldeLin
                     oz = row[colName].ToString();
                     if (oz != "")
                     {
-                        addSummError("", oz, text, ISL_ErrorTyp.Mistake);
+                        addSummError("", oz, text, ISL_ErrorTyp.Fehler);
                     }
                 }
             }
@@ -621,10 +591,10 @@ namespace WeldeLin
 
             foreach (GARVOTOR_Schachtbauteilzaehler par in locManhole.getPartList())
             {
-                if (weldelinObjekt.IsQuantityTakeOff(par.oz, weldelinObjekt.QtoTypes.Schachtbauteile, locManhole.KostentraegerID))
+                if (Get().IsQuantityTakeOff(par.oz, QtoTypes.Schachtbauteile, locManhole.KostentraegerID))
                 {
-                    QuantityContainer cont = new QuantityContainer(par.oz, solvino.Einheiten.Einheit.St, locManhole.ToString() + "_" + par.partName,
-                        weldelinObjekt.QtoTypes.Schachtbauteile, locManhole.cLink);
+                    QuantityContainer cont = new QuantityContainer(par.oz, solvino.Einheiten.Einheit.Stck, locManhole.ToString() + "_" + par.partName,
+                        QtoTypes.Schachtbauteile, locManhole.cLink);
                     cont.IsPrivate = locManhole.isPrivate;
                     // Parts counted in metres are output as count times height, for example 3
                     // rings at 0.5 give 1.5. All other parts are output as a plain count.
@@ -646,7 +616,7 @@ namespace WeldeLin
                     // manholeExtraPosition is per definition not a meter tool !
                     if (mep.isExport)
                     {
-                        QuantityContainer cont = new QuantityContainer(mep.OZ, mep.Unit, mep.Description + "_" + locManhole.ToString(), weldelinObjekt.QtoTypes.ExtraManhole, locManhole.cLink);
+                        QuantityContainer cont = new QuantityContainer(mep.OZ, mep.Unit, mep.Description + "_" + locManhole.ToString(), QtoTypes.ExtraManhole, locManhole.cLink);
                         cont.SetFormulas(mep.Description, mep.Formula);
                         cont.SwitchQuantityPDForD11(locManhole, isPDF);
                     }

@@ -6,14 +6,11 @@ using lorlaZa;
 using GeometrieManager;
 using veltaNia;
 using System.Data;
-using ModulesKanalFunctions.userControls;
 using braleVex;
-using braleVex.weldelinModule.Functions.formsAndControls;
 using braleVex.weldelinModule.Functions.userControls;
 using solvino;
 using zendaZa;
-using static zendaZa.GARVOTOR_plainRealObjects._GARVOTOR_GeoPointXYZ;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using fennoNor.garvotor_Extensions.Generic;
 using sytaTec;
 
@@ -24,7 +21,7 @@ namespace WeldeLin
 		/// <summary>
 		/// fuehrt das reine Loeschen des Elements aus der DB und des grafischen Objekts aus
 		/// </summary>
-		public bool DeletePipe(GarvotorHaltung locPipe, bool refreshSources)
+		public bool DeletePipe(GarvotorHaltung locPipe, bool refreshSources = true)
 		{
 			bool loc_erg;
 			// IsPipeInSection decides whether deletion goes ahead at all. On false nothing is
@@ -68,7 +65,7 @@ namespace WeldeLin
 			return true;
 		}
 
-		public void AddConnector(GarvotorHausanschluss newConnector, bool showError)
+		public void AddConnector(GarvotorHausanschluss newConnector, bool showError = true)
 		{
 			if (newConnector == null)
 			{
@@ -199,7 +196,7 @@ namespace WeldeLin
 
 			if (drainToDel.ConnectedPipeList.Count > 0)
 			{
-				GARVOTOR_errorList._Instance.addError(resources.manhole + drainToDel.Nummer + resources.hasPipes, ISL_ErrorTyp.notResolvable);
+				GARVOTOR_errorList._Instance.addError(resources.manhole + drainToDel.Nummer + resources.hasPipes, ISL_ErrorTyp.Fehler);
 				return false;
 			}
 
@@ -349,7 +346,7 @@ namespace WeldeLin
             {
                 // The reference is the first round manhole whose base diameter equals exactly 1.0.
                 // If there is none, the result is 0.
-                if (loc_manhole.BasisDurchmesser == 1.0 && loc_manhole.ManholeType == manholeTypes.round)
+                if (loc_manhole.BasisDurchmesser == 1.0 && loc_manhole.ManholeType == GarvotorSchacht.schachtTypeList.rund)
                 {
                     thicknessToReturn = loc_manhole.Wandstaerke;
                     baseDrainOut = resources.manhole + loc_manhole.Nummer + resources.food + thicknessToReturn.ToString();
@@ -364,7 +361,7 @@ namespace WeldeLin
                 {
                     switch (loc_manhole.ManholeType)
                     {
-                        case manholeTypes.round:
+                        case GarvotorSchacht.schachtTypeList.rund:
                             // Other round 1.0 manholes with a different wall thickness are listed.
                             // The dialog appears only when such manholes exist.
                             if (loc_manhole.Wandstaerke != thicknessToReturn)
@@ -404,7 +401,7 @@ namespace WeldeLin
             return 0;
         }
 
-        public string GetQtyTypeName(AssistSteps step, garvotor_mengenTypen quantityType)
+        public string GetQtyTypeName(AssistSteps step, isl_mengenTypen quantityType)
         {
             string qtyTypeName = "";
             switch (step)
@@ -425,21 +422,21 @@ namespace WeldeLin
             return qtyTypeName;
         }
 
-        private string GetQtyTypSewerFill(garvotor_mengenTypen quantityType)
+        private string GetQtyTypSewerFill(isl_mengenTypen quantityType)
         {
             switch (quantityType)
             {
-                case garvotor_mengenTypen.Auflager:
+                case isl_mengenTypen.Auflager:
                     return resources.support;
-                case garvotor_mengenTypen.Ummantelung:
+                case isl_mengenTypen.Ummantelung:
                     return resources.casing;
-                case garvotor_mengenTypen.Verfuellung:
+                case isl_mengenTypen.Verfuellung:
                     return resources.cover;
-                case garvotor_mengenTypen.Einbau_Bodenaustausch:
+                case isl_mengenTypen.Einbau_Bodenaustausch:
                     return resources.sewer_soilExcCrate;
                     // Auflager_Teil_B falls through to default and gives an empty name, like any
                     // type not listed.
-                    case garvotor_mengenTypen.Auflager_Teil_B:
+                    case isl_mengenTypen.Auflager_Teil_B:
 
                     default:
                     break;
@@ -447,30 +444,30 @@ namespace WeldeLin
             return "";
         }
 
-        private string GetQtyTypConnectorFill(garvotor_mengenTypen quantityType)
+        private string GetQtyTypConnectorFill(isl_mengenTypen quantityType)
         {
             switch (quantityType)
             {
-                case garvotor_mengenTypen.Auflager:
+                case isl_mengenTypen.Auflager:
                     return resources.conn_support;
-                case garvotor_mengenTypen.Ummantelung:
+                case isl_mengenTypen.Ummantelung:
                     return resources.conn_casing;
-                case garvotor_mengenTypen.Verfuellung:
+                case isl_mengenTypen.Verfuellung:
                     return resources.conn_cover;
-                case garvotor_mengenTypen.Einbau_Bodenaustausch:
+                case isl_mengenTypen.Einbau_Bodenaustausch:
                     return resources.conn_soilExcCrate;
                 default:
                     break;
             }
             return "";
         }
-        private string GetQtyTypManholeFill(garvotor_mengenTypen quantityType)
+        private string GetQtyTypManholeFill(isl_mengenTypen quantityType)
         {
             switch (quantityType)
             {
-                case garvotor_mengenTypen.Auflager:
+                case isl_mengenTypen.Auflager:
                     return resources.ManholeSupport;
-                case garvotor_mengenTypen.Verfuellung:
+                case isl_mengenTypen.Verfuellung:
                     return resources.Manhole_ClayPacking_Shaft;
                 default:
                     break;
@@ -528,11 +525,11 @@ namespace WeldeLin
             unit = 0;
             if (positionOz != string.Empty)
             {
-                unit = GetUnitFromLV(positionOz, Einheit.m_3);
+                unit = GetUnitFromLV(positionOz, Einheit.m3);
             }
             if (unit == 0)
             {
-                unit = Einheit.m_3;
+                unit = Einheit.m3;
             }
             return positionOz;
         }
@@ -586,7 +583,7 @@ namespace WeldeLin
                 ozOut = dr[0]["OZ"].ToString();
                 // The unit is always read for the general OZ, even when an RW or SW OZ is returned
                 // below.
-                unit = Get().GetUnitFromLV(ozOut, Einheit.m_3);
+                unit = Get().GetUnitFromLV(ozOut, Einheit.m3);
                 
                 if (typ == entwTypeList.Regenwasser)
                 {
@@ -609,14 +606,14 @@ namespace WeldeLin
            
             if (unit == 0)
             {
-                unit = Einheit.m_3;
+                unit = Einheit.m3;
             }
             return ozOut;
         }
 
       
 
-        public garvotor_mengenTypen getMassTypeByString(string massName)
+        public isl_mengenTypen getMassTypeByString(string massName)
         {
            
             // The checks are ordinal and case-sensitive, and the first match wins. Moving a check
@@ -625,14 +622,14 @@ namespace WeldeLin
             {
                 if (!massName.Contains("c"))
                 {
-					return garvotor_mengenTypen.Aushub;
+					return isl_mengenTypen.Aushub;
 
 				}
 			}
 
             if (massName.Contains("Verbau"))
             {
-				return garvotor_mengenTypen.Verbau;
+				return isl_mengenTypen.Verbau;
 
 			}
 
@@ -641,67 +638,67 @@ namespace WeldeLin
 			{
 				if (!massName.Contains("B"))
 				{
-					return garvotor_mengenTypen.Auflager;
+					return isl_mengenTypen.Auflager;
 				}
 			}
 
 
 			if (massName.Contains("B"))
 			{
-			    return garvotor_mengenTypen.Auflager_Teil_B;
+			    return isl_mengenTypen.Auflager_Teil_B;
 			}
 
 			if (massName.Contains("C"))
 			{
-				return garvotor_mengenTypen.Verfuellung_Ersatz;
+				return isl_mengenTypen.Verfuellung_Ersatz;
 			}
 
 			if (massName.Contains("S"))
 			{
-				return garvotor_mengenTypen.Verfuellung;
+				return isl_mengenTypen.Verfuellung;
 			}
 
 
 			if (massName.Contains("D"))
 			{
-				return garvotor_mengenTypen.Seitenverfuellung;
+				return isl_mengenTypen.Seitenverfuellung;
 			}
 
 			if (massName.Contains("U"))
 			{
-				return garvotor_mengenTypen.Ummantelung;
+				return isl_mengenTypen.Ummantelung;
 			}
 
 			if (massName.Contains("W"))
 			{
-				return garvotor_mengenTypen.Abdeckung;
+				return isl_mengenTypen.Abdeckung;
 			}
 
 			if (massName.Contains("Aushub Bodenaustausch"))
 			{
-				return garvotor_mengenTypen.Aushub_Bodenaustausch;
+				return isl_mengenTypen.Aushub_Bodenaustausch;
 			}
 
 			if (massName.Contains("Einbau Bodenaustausch"))
 			{
-				return garvotor_mengenTypen.Einbau_Bodenaustausch;
+				return isl_mengenTypen.Einbau_Bodenaustausch;
 			}
 
 			if (massName.Contains("Zone"))
 			{
-				return garvotor_mengenTypen.Leitungszone;
+				return isl_mengenTypen.Leitungszone;
 			}
 
 			if (massName.Contains("Graben"))
 			{
-				return garvotor_mengenTypen.Grabensohle;
+				return isl_mengenTypen.Grabensohle;
 			}
 			if (massName.Contains("Abfuhr"))
 			{
-				return garvotor_mengenTypen.Abfuhr_Boden_Zulage;
+				return isl_mengenTypen.Abfuhr_Boden_Zulage;
 			}
 
-			return garvotor_mengenTypen.unknown;
+			return isl_mengenTypen.unknown;
 		}
 
 		public isl_mengenExtra getMassTypeExtrByString(string massName)
@@ -745,85 +742,85 @@ namespace WeldeLin
 			{
 				if (!positionName.Contains("c"))
 				{
-					return kO.GetIndividualOZByType(garvotor_mengenTypen.Aushub);
+					return kO.GetIndividualOZByType(isl_mengenTypen.Aushub);
 				}
 			}
 			if (positionName.Contains("Verbau"))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Verbau);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Verbau);
 			}
 			if (positionName.Contains("haltung"))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Wasserhaltung);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Wasserhaltung);
 			}
 			if (positionName.Contains("A"))
 			{
 				if (!positionName.Contains("B"))
 				{
-					return kO.GetIndividualOZByType(garvotor_mengenTypen.Auflager);
+					return kO.GetIndividualOZByType(isl_mengenTypen.Auflager);
 				}
 			}
 			if (positionName.Contains("B"))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Auflager_Teil_B);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Auflager_Teil_B);
 			}
 			if (positionName.Contains("TM"))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Asphalt_Oberbau);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Asphalt_Oberbau);
 			}
 			if (positionName.Contains("FO"))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Frostschutz_Oberbau);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Frostschutz_Oberbau);
 			}
 			if (positionName.Contains("C"))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Verfuellung_Ersatz);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Verfuellung_Ersatz);
 			}
 			if (positionName.Contains("S"))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Verfuellung);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Verfuellung);
 			}
 			if (positionName.Contains("D"))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Seitenverfuellung);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Seitenverfuellung);
 			}
 			if (positionName.Contains("U"))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Ummantelung);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Ummantelung);
 			}
 			if (positionName.Contains("W"))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Abdeckung);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Abdeckung);
 			}
 			if (positionName.Contains("Aushub Bodenaustausch"))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Aushub_Bodenaustausch);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Aushub_Bodenaustausch);
 			}
 			if (positionName.Contains("Einbau Bodenaustausch"))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Einbau_Bodenaustausch);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Einbau_Bodenaustausch);
 			}
 			if (positionName.Contains("Zone"))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Leitungszone);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Leitungszone);
 			}
 			if (positionName.Contains("Graben"))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Grabensohle);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Grabensohle);
 			}
 			if (positionName.Contains("Abfuhr"))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Abfuhr_Boden_Zulage);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Abfuhr_Boden_Zulage);
 			}
 			// The two resource names are compared exactly. They are reached only if none of the
 			// substring checks above matched.
 			if (positionName.Equals(resources.connector_Cut))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Aushub_Bodenaustausch);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Aushub_Bodenaustausch);
 			}
 			if (positionName.Equals(resources.conn_soilExcCrate))
 			{
-				return kO.GetIndividualOZByType(garvotor_mengenTypen.Einbau_Bodenaustausch);
+				return kO.GetIndividualOZByType(isl_mengenTypen.Einbau_Bodenaustausch);
 			}
 
 			return "";

@@ -49,7 +49,7 @@ namespace WeldeLin
         {
       DialogResult.Yes,
       DialogResult.No
-        }, fenreNo.IconTypes.question, new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
+        }, fenreNo.IconTypes.Frage, new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
         {
             [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxYesButtonText] = "Rohrlauf wählen",
             [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxNoButtonText] = "Einzelselektion"
@@ -57,11 +57,11 @@ namespace WeldeLin
 
         public double GetTrenchShoringOverhang(double midDepth)
         {
-            double trenchShoringOverhang = this.Get().optVerbauUeberstand;
+            double trenchShoringOverhang = Get().optVerbauUeberstand;
             // The second overhang value applies only with is4124Neu and a mid depth above 1.999,
             // which in effect means from 2.0 upward.
-            if (this.Get().is4124Neu && midDepth > 1.999)
-                trenchShoringOverhang = this.Get().optVerbauUeberstand2;
+            if (Get().is4124Neu && midDepth > 1.999)
+                trenchShoringOverhang = Get().optVerbauUeberstand2;
             return trenchShoringOverhang;
         }
 
@@ -139,7 +139,7 @@ namespace WeldeLin
             GeometrieManager.GeoPoint crossPoint = new GeometrieManager.GeoPoint();
             // When the foot point lies outside the segment, 999 is returned instead of a distance.
             // Callers treat that value as "not near".
-            return GeometrieManager.GeoTool.Get().CheckPointOnLineDistance((InterfacePointBase)gl.SP, (InterfacePointBase)gl.EP, (InterfacePointBase)gp, ref crossPoint, ref distance) == GeometrieManager.GeoTool.MeetPointDef.yesCross ? distance : 999.0;
+            return GeometrieManager.GeoTool.Get().CheckPointOnLineDistance((InterfacePointBase)gl.SP, (InterfacePointBase)gl.EP, (InterfacePointBase)gp, ref crossPoint, out distance) == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute ? distance : 999.0;
         }
 
         public string GetExtraNumberLinkedConn(
@@ -210,7 +210,7 @@ namespace WeldeLin
                 {
                     if (garvotorHaltungList.Count == 1)
                     {
-                        int num = this.Get().DeletePipe(garvotorHaltungList[0], false) ? 1 : 0;
+                        int num = Get().DeletePipe(garvotorHaltungList[0], false) ? 1 : 0;
                         ++num1;
                     }
                 }
@@ -222,13 +222,13 @@ namespace WeldeLin
                 if (tmpList.Count == 2)
                 {
                     GarvotorHaltung searchedPipe = this.GetSearchedPipe(tmpList, deleteUpper);
-                    int num = this.Get().DeletePipe(searchedPipe, false) ? 1 : 0;
+                    int num = Get().DeletePipe(searchedPipe, false) ? 1 : 0;
                     ++num1;
                 }
             }
             // Pipe sources are refreshed before manholes are checked, so the connected pipe lists
             // reflect the deletions above.
-            this.Get().RefreshPipeSources();
+            Get().RefreshPipeSources();
             // This branch runs only after single pipes were removed. Manholes left with no
             // connected pipe are collected into a separate list first, so the manhole dictionary
             // is not changed while it is being enumerated.
@@ -242,7 +242,7 @@ namespace WeldeLin
                 }
                 foreach (GarvotorSchacht garvotorSchacht in garvotorSchachtList)
                 {
-                    int num = this.Get().DeleteManhole(garvotorSchacht) ? 1 : 0;
+                    int num = Get().DeleteManhole(garvotorSchacht) ? 1 : 0;
                 }
             }
             string text = "";
@@ -268,8 +268,8 @@ namespace WeldeLin
         /// </summary>
         public void LinkConnectorsToParent()
         {
-            List<WeldeLin.pipeSort> pipeSortList = new List<WeldeLin.pipeSort>();
-            WeldeLin.pipeSort pipeSort = (WeldeLin.pipeSort)null;
+            List<global::WeldeLin.pipeSort> pipeSortList = new List<global::WeldeLin.pipeSort>();
+            global::WeldeLin.pipeSort pipeSort = (global::WeldeLin.pipeSort)null;
             double num1 = 0.0;
             double num2 = 0.0;
             List<GarvotorHausanschluss> garvotorHausanschlussList = new List<GarvotorHausanschluss>();
@@ -289,11 +289,11 @@ namespace WeldeLin
                             // geometry. For that reason an error is logged so the user can check
                             // the net.
                             garvotorHausanschluss.Haltung = garvotorHausanschluss.ConnectedManhole.ConnectedPipeList[0];
-                            solvino.GARVOTOR_errorList._Instance.addError2D(string.Format("FB Entwässerung (3.5) Der Anschluss {0} am Schacht {1} ist keiner Haltung \"physisch\" zugeordnet. Es konnte jedoch {2} angebunden werden. Prüfen Sie die Netzgeometrie!", (object)garvotorHausanschluss, (object)garvotorHausanschluss.ConnectedManhole, (object)garvotorHausanschluss.Haltung), (InterfacePointBase)garvotorHausanschluss.ConnectedManhole.Schachtmitte, solvino.ISL_ErrorTyp.error);
+                            solvino.GARVOTOR_errorList._Instance.addError2D(string.Format("FB Entwässerung (3.5) Der Anschluss {0} am Schacht {1} ist keiner Haltung \"physisch\" zugeordnet. Es konnte jedoch {2} angebunden werden. Prüfen Sie die Netzgeometrie!", (object)garvotorHausanschluss, (object)garvotorHausanschluss.ConnectedManhole, (object)garvotorHausanschluss.Haltung), (InterfacePointBase)garvotorHausanschluss.ConnectedManhole.Schachtmitte, solvino.ISL_ErrorTyp.Fehler);
                         }
                     }
                     else
-                        solvino.GARVOTOR_errorList._Instance.addError2D(string.Format("FB Entwässerung (3.5) Der Anschluss {0} am Schacht {1} ist keiner Haltung zugewiesen. Daher wäre der Anschluss nicht als vollständiger Kanalstrang zu parametrieren!", (object)garvotorHausanschluss, (object)garvotorHausanschluss.ConnectedManhole), (InterfacePointBase)garvotorHausanschluss.ConnectedManhole.Schachtmitte, solvino.ISL_ErrorTyp.error);
+                        solvino.GARVOTOR_errorList._Instance.addError2D(string.Format("FB Entwässerung (3.5) Der Anschluss {0} am Schacht {1} ist keiner Haltung zugewiesen. Daher wäre der Anschluss nicht als vollständiger Kanalstrang zu parametrieren!", (object)garvotorHausanschluss, (object)garvotorHausanschluss.ConnectedManhole), (InterfacePointBase)garvotorHausanschluss.ConnectedManhole.Schachtmitte, solvino.ISL_ErrorTyp.Fehler);
                 }
             }
             foreach (GarvotorHausanschluss garvotorHausanschluss in garvotorHausanschlussList)
@@ -307,7 +307,7 @@ namespace WeldeLin
                     num1 = garvotorHaltung.getPointDist(garvotorHausanschluss.ConnectingPoint);
                     if (num1 < num2)
                     {
-                        pipeSort = new WeldeLin.pipeSort(garvotorHaltung, num1);
+                        pipeSort = new global::WeldeLin.pipeSort(garvotorHaltung, num1);
                         pipeSortList.Add(pipeSort);
                     }
                 }
@@ -342,7 +342,7 @@ namespace WeldeLin
                     }
                     // An error is logged only when neither a pipe nor a parent link was found.
                     if (garvotorHausanschluss1.Haltung == null && garvotorHausanschluss1.ParentConnector == null)
-                        solvino.GARVOTOR_errorList._Instance.addError2D(string.Format("FB Entwässerung (3.5) Der Anschluss {0} konnte keiner Haltung zugeordnet werden. Die Netz-Informationen des Netzes sind unvollständig. Bitte korrigieren Sie!", (object)garvotorHausanschluss1), (InterfacePointBase)garvotorHausanschluss1.PipeAxis3D.ConnectingPoint, solvino.ISL_ErrorTyp.error);
+                        solvino.GARVOTOR_errorList._Instance.addError2D(string.Format("FB Entwässerung (3.5) Der Anschluss {0} konnte keiner Haltung zugeordnet werden. Die Netz-Informationen des Netzes sind unvollständig. Bitte korrigieren Sie!", (object)garvotorHausanschluss1), (InterfacePointBase)garvotorHausanschluss1.PipeAxis3D.ConnectingPoint, solvino.ISL_ErrorTyp.Fehler);
                 }
             }
         }
@@ -356,7 +356,7 @@ namespace WeldeLin
         {
             // The diameter is written with the current culture's ToString. Single quotes in the
             // material are doubled so that the DataTable filter stays valid.
-            return this.Get().dtOptionsPipeBranches.Select("diameter = " + diamMain.ToString() + " and material = '" + (material ?? "").Replace("'", "''") + "'").Length != 0;
+            return Get().dtOptionsPipeBranches.Select("diameter = " + diamMain.ToString() + " and material = '" + (material ?? "").Replace("'", "''") + "'").Length != 0;
         }
 
         public Guid getBranchByValues(
@@ -373,7 +373,7 @@ namespace WeldeLin
             length = 0.0;
             // isTRectangular is compared as the text "True" or "False" that bool.ToString gives.
             // Only the first matching row is used.
-            DataRow[] dataRowArray = this.Get().dtOptionsPipeBranches.Select("diameter = " + diamMain.ToString() + " and diameter2 = " + diameter.ToString() + " and material = '" + (material ?? "").Replace("'", "''") + "' and isTRectangular = '" + isRectAngle.ToString() + "'");
+            DataRow[] dataRowArray = Get().dtOptionsPipeBranches.Select("diameter = " + diamMain.ToString() + " and diameter2 = " + diameter.ToString() + " and material = '" + (material ?? "").Replace("'", "''") + "' and isTRectangular = '" + isRectAngle.ToString() + "'");
             if (dataRowArray.Length != 0)
             {
                 empty = (Guid)dataRowArray[0]["item_id"];
@@ -415,7 +415,7 @@ namespace WeldeLin
                     else if (garvotorSchacht.ConnectedPipeList.Count > 2)
                         text = string.Format("Der fiktive Schacht von{0} wird mehr als von 2 Haltungen genutzt. Dies ist nicht korrekt. Schacht muss als reeller Schacht kategorisiert werden!", (object)garvotorSchacht);
                     if (!string.IsNullOrEmpty(text))
-                        solvino.GARVOTOR_errorList._Instance.addError2D(text, (InterfacePointBase)garvotorSchacht.Schachtmitte, solvino.ISL_ErrorTyp.warning);
+                        solvino.GARVOTOR_errorList._Instance.addError2D(text, (InterfacePointBase)garvotorSchacht.Schachtmitte, solvino.ISL_ErrorTyp.Warnung);
                 }
             }
             // Any message at all, including the warnings above, makes the net count as incorrect.
@@ -427,36 +427,36 @@ namespace WeldeLin
             return flag;
         }
 
-        public weldelinObjekt getObjektByType(WeldeLin.FilterObjectTypes type)
+        public weldelinObjekt getObjektByType(global::WeldeLin.FilterObjectTypes type)
         {
             weldelinObjekt objektByType = (weldelinObjekt)null;
             switch (type)
             {
-                case WeldeLin.FilterObjectTypes.Schacht:
+                case global::WeldeLin.FilterObjectTypes.Schacht:
                     // When the dictionary is empty, a new default object is returned. For pipes
                     // and connectors it gets a nominal length, 30 and 5.
-                    objektByType = this.dictManholes.Count <= 0 ? (weldelinObjekt)new GarvotorSchacht() : (weldelinObjekt)this.Get().dictManholes.Values.First<GarvotorSchacht>();
+                    objektByType = this.dictManholes.Count <= 0 ? (weldelinObjekt)new GarvotorSchacht() : (weldelinObjekt)Get().dictManholes.Values.First<GarvotorSchacht>();
                     break;
-                case WeldeLin.FilterObjectTypes.Haltung:
+                case global::WeldeLin.FilterObjectTypes.Haltung:
                     if (this.dictPipes.Count > 0)
                     {
-                        objektByType = (weldelinObjekt)this.Get().dictPipes.Values.First<GarvotorHaltung>();
+                        objektByType = (weldelinObjekt)Get().dictPipes.Values.First<GarvotorHaltung>();
                         break;
                     }
                     objektByType = (weldelinObjekt)new GarvotorHaltung();
                     ((GarvotorHaltung)objektByType).Haltungslaenge = 30.0;
                     break;
-                case WeldeLin.FilterObjectTypes.Anschluß:
+                case global::WeldeLin.FilterObjectTypes.Anschluß:
                     if (this.dictConnectors.Count > 0)
                     {
-                        objektByType = (weldelinObjekt)this.Get().dictConnectors.Values.First<GarvotorHausanschluss>();
+                        objektByType = (weldelinObjekt)Get().dictConnectors.Values.First<GarvotorHausanschluss>();
                         break;
                     }
                     objektByType = (weldelinObjekt)new GarvotorHausanschluss();
                     ((GarvotorHausanschluss)objektByType).setLength3D(5.0);
                     break;
-                case WeldeLin.FilterObjectTypes.SchachtAnAnschluß:
-                    List<GarvotorSchacht> connectorsAtManholes = this.Get().getManholesAtConnectors();
+                case global::WeldeLin.FilterObjectTypes.SchachtAnAnschluß:
+                    List<GarvotorSchacht> connectorsAtManholes = Get().getManholesAtConnectors();
                     if (connectorsAtManholes.Count > 0)
                     {
                         objektByType = (weldelinObjekt)connectorsAtManholes.First<GarvotorSchacht>();
@@ -472,9 +472,9 @@ namespace WeldeLin
           solsaBex.garvotor_interface_oberbauten3D_Definition.SchichtTyp sType,
           cutOrFill cutFillType)
         {
-            if (cutFillType == cutOrFill.cut)
-                return sType != solsaBex.garvotor_interface_oberbauten3D_Definition.SchichtTyp.Asphalt ? QtoTypes.Oberbau_FSS_alt : QtoTypes.Oberbau_Asph_alt;
-            return sType != solsaBex.garvotor_interface_oberbauten3D_Definition.SchichtTyp.Asphalt ? QtoTypes.Oberbau_FSS_neu : QtoTypes.Oberbau_Asph_neu;
+            if (cutFillType == cutOrFill.Aushub)
+                return sType != solsaBex.garvotor_interface_oberbauten3D_Definition.SchichtTyp.Asphaltschicht ? QtoTypes.Oberbau_FSS_alt : QtoTypes.Oberbau_Asph_alt;
+            return sType != solsaBex.garvotor_interface_oberbauten3D_Definition.SchichtTyp.Asphaltschicht ? QtoTypes.Oberbau_FSS_neu : QtoTypes.Oberbau_Asph_neu;
         }
 
         public WeldeLinstrang getStrangOfPipe(GarvotorHaltung pipe)
@@ -559,7 +559,7 @@ namespace WeldeLin
             WeldeLin.garvotor_Decision result1;
             // A decision word is mapped instead, ja to yes and everything else to no. Unparsable
             // text gives no.
-            return !Enum.TryParse<WeldeLin.garvotor_Decision>(text.Trim(), true, out result1) ? DisplayOption.no : (result1 == WeldeLin.garvotor_Decision.ja ? DisplayOption.yes : DisplayOption.no);
+            return !Enum.TryParse<WeldeLin.garvotor_Decision>(text.Trim(), true, out result1) ? DisplayOption.No : (result1 == WeldeLin.garvotor_Decision.ja ? DisplayOption.Yes : DisplayOption.No);
         }
 
         public WeldeLin.garvotor_Decision getDecisionByFlag(bool isChecked)

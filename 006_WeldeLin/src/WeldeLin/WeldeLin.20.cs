@@ -1,5 +1,4 @@
 using DevExpress.XtraGrid;
-using WeldeLin.Schaden;
 using solvino;
 using lorlaZa;
 using gardeZo;
@@ -18,21 +17,6 @@ namespace WeldeLin
 	/// </summary>
 	public partial class WeldeLin : graphicInteractivePropertyDataBase
 	{
-		public bool IsHorizontalCut;
-		public bool isPositionAtObjects;
-		public bool isPrintLvShortText;
-		public Dictionary<string, GarvotorHaltung> dictPipes;
-		public Dictionary<string, GarvotorSchacht> dictManholes;
-		public Dictionary<string, GarvotorHausanschluss> dictConnectors;
-		public DataTable dtSoilPositions;
-		public DataTable dtSoilPositionsManhole;
-		public DataTable dtCoverPositions;
-		public DataTable dtCoverPositionsManhole;
-		public DataTable dtConnectorDepth;
-		public DataTable dtLayers;
-		public DataTable dtOptionsPipeList;
-		public DataTable dtSchachtbauteile;
-		public bool optIsAushubWieHaltung;
 
 		/// <summary>
 		/// get oz from depth
@@ -49,7 +33,7 @@ namespace WeldeLin
 			actLevel -= 0.001;
 			if (isPositionAtObjects)
 			{
-				return kO.getIndividualOZByDepth(garvotor_mengenTypen.Verbau, ref actLevel);
+				return kO.getIndividualOZByDepth(isl_mengenTypen.Verbau, ref actLevel);
 			}
 			else
 			{
@@ -261,40 +245,40 @@ namespace WeldeLin
 		/// <param name="massType"></param>
 		/// <param name="sewerObjType"></param>
 		/// <returns></returns>
-		private DataTable getSignificantDepthTable(garvotor_mengenTypen massType, sewerObjectType sewerObjType)
+		private DataTable getSignificantDepthTable(isl_mengenTypen massType, sewerObjectType sewerObjType)
 		{
 			DataTable dtReturn = null;
 			// Types other than Aushub or Verbau, and unknown object types, give null and so a
 			// depth of 0 in getDepthByID.
 			if (sewerObjType == sewerObjectType.Haltung)
 			{
-				if (massType == garvotor_mengenTypen.Aushub)
+				if (massType == isl_mengenTypen.Aushub)
 				{
 					dtReturn = dtSoilPositions;
 				}
-				else if (massType == garvotor_mengenTypen.Verbau)
+				else if (massType == isl_mengenTypen.Verbau)
 				{
 					dtReturn = dtCoverPositions;
 				}
 			}
 			else if (sewerObjType == sewerObjectType.Schacht)
 			{
-				if (massType == garvotor_mengenTypen.Aushub)
+				if (massType == isl_mengenTypen.Aushub)
 				{
 					dtReturn = dtSoilPositions;
 				}
-				else if (massType == garvotor_mengenTypen.Verbau)
+				else if (massType == isl_mengenTypen.Verbau)
 				{
 					dtReturn = dtCoverPositions;
 				}
 			}
 			else if ((sewerObjType == sewerObjectType.Anschluss) || (sewerObjType == sewerObjectType.SchachtAnschluss))
 			{
-				if (massType == garvotor_mengenTypen.Aushub)
+				if (massType == isl_mengenTypen.Aushub)
 				{
 					dtReturn = dtConnectorDepth;
 				}
-				else if (massType == garvotor_mengenTypen.Verbau)
+				else if (massType == isl_mengenTypen.Verbau)
 				{
 					dtReturn = dtCoverPositions;
 				}
@@ -311,7 +295,7 @@ namespace WeldeLin
 		/// <param name="sewerObjType"></param>
 		/// <param name="oldDepth"></param>
 		/// <returns></returns>
-		public double getDepthByID(garvotor_mengenTypen massType, System.Guid rowID, sewerObjectType sewerObjType, double oldDepth, out string filterCrit)
+		public double getDepthByID(isl_mengenTypen massType, System.Guid rowID, sewerObjectType sewerObjType, double oldDepth, out string filterCrit)
 		{
 			filterCrit = "";
 			string strID, depthColName = getDepthColName(sewerObjType, massType);
@@ -576,7 +560,7 @@ namespace WeldeLin
 			// ignored.
 			if (isPositionAtObjects)
 			{
-				return kO.getIndividualOZByDepth(garvotor_mengenTypen.Aushub, ref depth);
+				return kO.getIndividualOZByDepth(isl_mengenTypen.Aushub, ref depth);
 			}
 			bool isPipe = true;
 			double actDN;

@@ -16,12 +16,9 @@ using DevExpress.XtraLayout;
 
 using lorlaZa;
 using zendaZa;
-using garvotor_FBS;
 using sytaTec;
 using gardeZo;
 using caltaBex;
-using clsSystemInfo = zendaZa.clsSystemInfo;
-using clsSoilCalc = zendaZa.soilCalc;
 using fenreNo;
 using System.Runtime.CompilerServices;
 
@@ -518,7 +515,7 @@ namespace WeldeLin
                     }
                     catch (Exception e1)
                     {
-                        DialogResult errDia = garvotorMessageBox.ShowMessage(e1.Message,"Fehler",IconTypes.Critical);
+                        DialogResult errDia = garvotorMessageBox.ShowMessage(e1.Message,"Fehler",IconTypes.Error);
                     }
                 }
             }
@@ -565,7 +562,7 @@ namespace WeldeLin
                 }
                 catch (Exception e1)
                 {
-                    DialogResult errDia = garvotorMessageBox.ShowMessage(e1.Message, "Fehler bei Datei", IconTypes.Critical);
+                    DialogResult errDia = garvotorMessageBox.ShowMessage(e1.Message, "Fehler bei Datei", IconTypes.Error);
                 }
             }
 

@@ -8,19 +8,13 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraTreeList;
 using talneRa;
-using garvotor_networkInterface;
-using garvotor_networkInterface.dataObjects;
 using fennoNor;
 using lorlaZa;
-using WeldeLin.Properties;
-using lorlaZa.view;
 using DataTable = System.Data.DataTable;
 using DataRow = System.Data.DataRow;
 using DataColumn = System.Data.DataColumn;
-using lorlaZa.messages;
 using IF = talneRa.IF;
 using System.Linq;
-using ORCA;
 
 namespace WeldeLin
 {

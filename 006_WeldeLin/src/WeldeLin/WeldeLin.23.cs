@@ -1,24 +1,8 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using Global;
-using GARVOTOR.KANAL.Construction;
-using GARVOTOR.KANAL.Construction.Structures.Constants;
-using GARVOTOR.KANAL.Construction.Structures.Rules;
-using GARVOTOR.KANAL.Construction.Structures.Elements;
-using GARVOTOR.KANAL.Construction.Structures.ConstructionTypes;
-using GARVOTOR.KANAL.Construction.KernelObjectTypes.Pipe.ConformUtilities;
-using GARVOTOR.KANAL.Construction.ElementAddition;
-using GARVOTOR.KANAL.Construction.Items;
 using lorlaZa;
-using GARVOTOR.KANAL.Construction.Items.Surface;
-using garvotor_wpfInterface;
-using GARVOTOR.KANAL.Construction.Samples;
 using solsaBex;
-using GARVOTOR.KANAL.Construction.KernelObjectTypes.Manhole;
-using GARVOTOR.KANAL.Construction.KernelObjectTypes.Manhole.Structures;
-using GARVOTOR.KANAL.Construction.Structures.PipeConnection;
-using GARVOTOR.KANAL.Construction.GroupedKernelObjectTypes.ManholePit;
 
 namespace WeldeLin
 {
@@ -292,7 +276,7 @@ namespace WeldeLin
 
 			if (dtProgrammOptions.Columns.IndexOf("VOBmode") > -1)
 			{
-				optVOBmode = (WeldeLin.vobModus)int.Parse(dtProgrammOptions.Rows[0]["VOBmode"].ToString());
+				optVOBmode = (global::WeldeLin.vobModus)int.Parse(dtProgrammOptions.Rows[0]["VOBmode"].ToString());
 				optFromDN = double.Parse(dtProgrammOptions.Rows[0]["FromDN"].ToString());
 			}
 		}

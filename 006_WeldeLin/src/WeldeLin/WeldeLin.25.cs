@@ -32,13 +32,19 @@ namespace WeldeLin
 			zehntel,
 			fuenftel,
 			dicke,
-			liste
+			liste,
+			ba2,
+			halb,
+			staub
 		}
 		public enum coverType
 		{
 			liste,
 			geometrie,
-			pool
+			pool,
+			keine,
+			standard,
+			nurUmmantelung
 		}
 		public enum manHoleMoveMode
 		{
@@ -126,7 +132,7 @@ namespace WeldeLin
 			return false;
 		}
 
-		public String getDepthColName(sewerObjectType sewerObjType, garvotor_mengenTypen mengentyp)
+		public String getDepthColName(sewerObjectType sewerObjType, isl_mengenTypen mengentyp)
 		{
 			String depthName = "Tiefe";
 			// Only excavation on connectors and connector manholes uses the "from" depth column.
@@ -135,8 +141,8 @@ namespace WeldeLin
 			{
 				switch (mengentyp)
 				{
-					case garvotor_mengenTypen.Aushub:
-					case garvotor_mengenTypen.Aushub_Anschluss:
+					case isl_mengenTypen.Aushub:
+					case isl_mengenTypen.Aushub_Anschluss:
 						depthName = "Tiefe von (m)";
 						break;
 				}
@@ -145,12 +151,12 @@ namespace WeldeLin
 		}
 		void refreshDepthTables()
 		{
-			refreshDepthTable(dtSoilPositions, sewerObjectType.Haltung, garvotor_mengenTypen.Aushub);
-			refreshDepthTable(dtCoverPositions, sewerObjectType.Haltung, garvotor_mengenTypen.Verbau);
-			refreshDepthTable(dtConnectorDepth, sewerObjectType.Anschluss, garvotor_mengenTypen.Aushub_Anschluss);
+			refreshDepthTable(dtSoilPositions, sewerObjectType.Haltung, isl_mengenTypen.Aushub);
+			refreshDepthTable(dtCoverPositions, sewerObjectType.Haltung, isl_mengenTypen.Verbau);
+			refreshDepthTable(dtConnectorDepth, sewerObjectType.Anschluss, isl_mengenTypen.Aushub_Anschluss);
 		}
 
-		void refreshDepthTable(DataTable tempTable, sewerObjectType sewerObjType, garvotor_mengenTypen massType)
+		void refreshDepthTable(DataTable tempTable, sewerObjectType sewerObjType, isl_mengenTypen massType)
 		{
 			Guid id = Guid.Empty;
 			double depth;
@@ -169,7 +175,7 @@ namespace WeldeLin
 			}
 		}
 
-		Guid getRowID(DataTable tempTable, double depth, sewerObjectType sewerObjType, garvotor_mengenTypen mengentyp)
+		Guid getRowID(DataTable tempTable, double depth, sewerObjectType sewerObjType, isl_mengenTypen mengentyp)
 		{
 			Guid id = Guid.Empty;
 			double depthRow;

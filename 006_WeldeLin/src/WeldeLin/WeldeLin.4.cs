@@ -31,13 +31,13 @@ namespace WeldeLin
             }
             else if (drResult.Length > 1)
             {
-                solvino.GARVOTOR_errorList._Instance.addError(@"Mehrere Tabelleneinträge gefunden (Auswahl Rohrauflageraufschlag) Stoffgruppe = " + durchmesser.ToString() + " and MINDN <= NENNDURCHMESSER and NENNDURCHMESSER <= MAXDN and material = '" + material + @"'", solvino.ISL_ErrorTyp.warning);
+                solvino.GARVOTOR_errorList._Instance.addError(@"Mehrere Tabelleneinträge gefunden (Auswahl Rohrauflageraufschlag) Stoffgruppe = " + durchmesser.ToString() + " and MINDN <= NENNDURCHMESSER and NENNDURCHMESSER <= MAXDN and material = '" + material + @"'", solvino.ISL_ErrorTyp.Warnung);
             }
             // A table value of 0 cannot be told apart from a missing entry and also triggers this
             // warning.
             if (aufschlagAufRohrauflager == 0)
             {
-                solvino.GARVOTOR_errorList._Instance.addError(@"Es wurde kein Tabelleneintrag gefunden(Auswahl Rohrauflageraufschlag) Stoffgruppe = " + durchmesser.ToString() + " and MINDN <= NENNDURCHMESSER and NENNDURCHMESSER <= MAXDN and material = '" + material + @"'", solvino.ISL_ErrorTyp.warning);
+                solvino.GARVOTOR_errorList._Instance.addError(@"Es wurde kein Tabelleneintrag gefunden(Auswahl Rohrauflageraufschlag) Stoffgruppe = " + durchmesser.ToString() + " and MINDN <= NENNDURCHMESSER and NENNDURCHMESSER <= MAXDN and material = '" + material + @"'", solvino.ISL_ErrorTyp.Warnung);
             }
             return aufschlagAufRohrauflager;
         }
@@ -54,7 +54,7 @@ namespace WeldeLin
             // The parts table is re-sorted first so the rows copied below come out in type and
             // height order.
             Get().sortBauteilTable();
-            if (currentManHole.ManholeType == GarvotorSchacht.schachtTypeList.normal)
+            if (currentManHole.ManholeType == GarvotorSchacht.schachtTypeList.rund)
             {
                 _dt = Get().GetPartTableByDiameter(currentManHole.BasisDurchmesser, true);
             }
@@ -514,7 +514,7 @@ namespace WeldeLin
             foreach (GarvotorSchacht s in AllNewManholes)
             {
                 // Only normal manholes must have pipes; the other types are refreshed either way.
-                if (s.ManholeType == GarvotorSchacht.schachtTypeList.normal)
+                if (s.ManholeType == GarvotorSchacht.schachtTypeList.rund)
                 {
                     if (s.ConnectedPipeList.Count == 0)
                     {

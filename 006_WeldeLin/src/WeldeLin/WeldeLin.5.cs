@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
-using GARVOTOR_Tools;
 using solvino;
 using lorlaZa;
 

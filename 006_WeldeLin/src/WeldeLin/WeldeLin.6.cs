@@ -153,7 +153,7 @@ namespace WeldeLin
                         if (newPipe.Manhole1 == null)
                         {
                             string mhName = text.Substring(24, 10).Trim();
-                            solvino.garvotorMessageBox.ShowMessage("haltung hat keinen Manhole: " + mhName + " (" + irow + ")", "ISYBAU Import", null);
+                            garvotorMessageBox.ShowMessage("haltung hat keinen Manhole: " + mhName + " (" + irow + ")", "ISYBAU Import", null);
                             ok = false;
                             continue;
                         }
@@ -162,7 +162,7 @@ namespace WeldeLin
                         if (newPipe.Manhole2 == null)
                         {
                             string mhName = text.Substring(34, 10).Trim();
-                            solvino.garvotorMessageBox.ShowMessage("haltung hat keinen Manhole: " + mhName + " (" + irow + ")", "ISYBAU Import", null);
+                            garvotorMessageBox.ShowMessage("haltung hat keinen Manhole: " + mhName + " (" + irow + ")", "ISYBAU Import", null);
                             ok = false;
                             continue;
                         }

@@ -202,7 +202,7 @@ namespace WeldeLin
 
                 if (schacht.IsExisting)
                 {
-                    GARVOTOR_errorList._Instance.addError("Schacht " + schacht.ToString() + ": " + "Wird ein vorhandener Schacht verwendet, so müssen alle Schächte den Bautyp 'vorh.' bzw. 'Seitlich angeschlossen' haben!", ISL_ErrorTyp.Warning);
+                    GARVOTOR_errorList._Instance.addError("Schacht " + schacht.ToString() + ": " + "Wird ein vorhandener Schacht verwendet, so müssen alle Schächte den Bautyp 'vorh.' bzw. 'Seitlich angeschlossen' haben!", ISL_ErrorTyp.Warnung);
                 }
 
             }
@@ -484,7 +484,7 @@ namespace WeldeLin
             if (isPointSelect)
             {
                 ctx.AddSelectionByType(typeof(CommonDataNamedPoint));
-                if (ctx.SelectObject() == InputKind.eSelectObject)
+                if (ctx.SelectObject() == InputKind.InputSelect)
                 {
                     try
                     {
@@ -500,7 +500,7 @@ namespace WeldeLin
                     }
                 }
             }
-            else if (ctx.InputCoord(false) == InputKind.eCoordSelect)
+            else if (ctx.InputCoord(false) == InputKind.InputCoord)
             {
                 // Free coordinate input is 2D, so Z is fixed at 0.
                 pz = 0.0;
@@ -541,7 +541,7 @@ namespace WeldeLin
             ctx.AddSelectionByType(typeof(InterfacePointBase));
             ctx.SetSelectionDelegate(CheckObjectSelection);
             InputKind ik = ctx.InputCoordAndSelect();
-            if (ik == InputKind.eCoordSelect)
+            if (ik == InputKind.InputCoord)
             {
                 try
                 {
@@ -554,7 +554,7 @@ namespace WeldeLin
                     return false;
                 }
             }
-            else if (ik == InputKind.eSelectObject)
+            else if (ik == InputKind.InputSelect)
             {
                 try
                 {

@@ -1,31 +1,18 @@
 using DevExpress.CodeParser;
 using DevExpress.Utils;
-using garvotor_gisFramework;
 using gardeZo;
-using garvotor_SQLITEConnector;
 using WelvaNix;
-using garvotor_civilCalculations;
 using DevExpress.XtraBars;
 using zendaZa;
 using solvino;
 using lorlaZa;
-using GARVOTOR_Master_LTGArbeitsraum;
 using fennoNor;
-using fennoNor.modul;
-using garvotor_xmlStorage;
-using GARVOTORComponentsKM;
 using System;
 using System.Data;
 using System.Windows.Forms;
 using veltaNia;
-using WeldeLin.Properties;
-using garvotor_FBS;
-using GARVOTORMap;
-using garvotor_modules3DConverter;
-using static GARVOTORComponentsKM.clsGlobalExtensions;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraLayout;
-using static WeldeLin.clsDataTools.clsCustomParameter;
 using Newtonsoft.Json;
 
 namespace WeldeLin

@@ -265,7 +265,7 @@ namespace WeldeLin
 
             // The confirmation appears only when objects were changed; renaming an unused material
             // succeeds silently.
-            if (cnt > 0) garvotorMessageBox.ShowMessage("Das Material wurde erfolgreich geändert!\nMaterial " + nameOld + " wurden " + cnt.ToString() + " mal vorgefunden!\nMaterial in " + nameNew + " geändert!", "Information", IconTypes.IconInformation);
+            if (cnt > 0) garvotorMessageBox.ShowMessage("Das Material wurde erfolgreich geändert!\nMaterial " + nameOld + " wurden " + cnt.ToString() + " mal vorgefunden!\nMaterial in " + nameNew + " geändert!", "Information", IconTypes.Information);
         }
 
         /// <summary>
@@ -436,7 +436,7 @@ namespace WeldeLin
                 UserMessageText += item.Value.Code + @" (" + item.Value.Name + @") , ";
             }
             UserMessageText += Environment.NewLine + "führen. Wollen Sie die Änderungen übernehmen?";
-            if (garvotorMessageBox.ShowMessage(UserMessageText, "Daten mit Import synchronisieren?", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.IconQuestion) == DialogResult.Yes)
+            if (garvotorMessageBox.ShowMessage(UserMessageText, "Daten mit Import synchronisieren?", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage) == DialogResult.Yes)
             {
                 foreach (GarvotorSchacht item in dictManholes.Values)
                 {

@@ -18,28 +18,11 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraVerticalGrid;
 
-using garvotor_Abrissobjekte;
-using garvotor_civilFormula;
-using garvotor_CommonTools;
-using garvotor_CommonTools.gatherInformation;
 using solsaBex;
-using garvotor_GeometrieTools.temp;
 using lorlaZa;
-using garvotor_Gridview;
 using garvotor_Imagemanagement;
-using garvotor_JustInTime;
-using weldeLinmanagement;
-using weldeLinRohrmanagement;
 using sytaTec;
-using garvotor_projectData;
-using garvotor_StaticData;
 using fennoNor;
-using fennoNor.createPartsList;
-using fennoNor.dataCarrier;
-using fennoNor.gruppen;
-using garvotor_TreeList;
-using garvotor_UBSchacht;
-using garvotor_UI_Shore;
 
 namespace WeldeLin
 {
@@ -190,7 +173,7 @@ namespace WeldeLin
 
         public static bool isInitOk = false;
 
-        public buildingPeriodSewer printPeriod = buildingPeriodSewer.simple;
+        public buildingPeriodSewer printPeriod = new buildingPeriodSewer(DateTime.MinValue, DateTime.MinValue);
 
         [Browsable(false)]
         public ReadOnlyCollection<GarvotorSchacht> AllNewManholes
@@ -202,13 +185,13 @@ namespace WeldeLin
         }
         [Browsable(false)]
         public bool SetFormStck { get; set; } = false;
-        public ObjectFilterTypes ObjectFilterType = ObjectFilterTypes.None;
+        public ObjectFilterTypes ObjectFilterType = ObjectFilterTypes.all;
         /// <summary>
         /// Counter that starts at zero.
         /// </summary>
         int connectorPostFixAddError = 0;
 
-        public ObjektLength pipeLength = ObjektLength.InnenkanteKontur;
+        public ObjektLength pipeLength = ObjektLength.Schachtinnenkante;
         public bool printAllQuantitys = true;
         public bool isQT_FilterKT = false;
         public bool isQT_FilterDate = false;
@@ -253,7 +236,7 @@ namespace WeldeLin
 
         public bool isShoringDouble = false;
 
-        public draw3DTypes draw3DType = draw3DTypes.gesamt;
+        public draw3DTypes draw3DType = draw3DTypes.parts;
 
         /* BoQ Zone Optionen */
         public isl_interface_dgmHorizon groundHorizon = null;
@@ -275,7 +258,7 @@ namespace WeldeLin
 
         public bool hasFinalErrorsShown = false;
 
-        public vobModus optVOBmode = vobModus.v2017;
+        public vobModus optVOBmode = vobModus.vob;
 
 
         #region Auflager
@@ -303,11 +286,11 @@ namespace WeldeLin
 
         public bool isPipeOZSections = false;
 
-        public UpperPipeCalcLimits UpperPipeCalcLimit = UpperPipeCalcLimits.unten;
+        public UpperPipeCalcLimits UpperPipeCalcLimit = UpperPipeCalcLimits.baseSurface;
 
-        public LowerPipeCalcLimits LowerPipeCalcLimit = LowerPipeCalcLimits.kalkUnten;
+        public LowerPipeCalcLimits LowerPipeCalcLimit = LowerPipeCalcLimits.pipeBase;
 
-        public ManholeShoringTypes ManholeShoringType = ManholeShoringTypes.forManholeDN;
+        public ManholeShoringTypes ManholeShoringType = ManholeShoringTypes.full;
 
         private KMModuleOptions _moduleOptions;
 
@@ -427,7 +410,7 @@ namespace WeldeLin
         #endregion
 
         #region UmmantelungsBereich
-        public coverType ummantelungsTyp = coverType.no;
+        public coverType ummantelungsTyp = coverType.keine;
         #endregion
 
 
@@ -746,7 +729,7 @@ namespace WeldeLin
 
         System.Drawing.Icon sewerIcon;
         [Browsable(false)]
-        public Icon SewerIcon
+        public System.Drawing.Icon SewerIcon
         {
             get
             {

@@ -8,14 +8,8 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
-using garvotorInputHandling;
-using garvotorPDFgenerator;
 
-using garvotor_sqlite3ADO;
-using garvotor_modulKanal.pipes;
-using ixderen.UnitDefinition;
-using ixderen.DwgExport.DwgExportTool;
-using garvotor_FBS;
+using static ixderen.DwgExport.DwgExportTool;
 
 namespace WeldeLin
 {
@@ -100,12 +94,12 @@ namespace WeldeLin
 		}
 		public bool delFormula(int idToDel)
 		{
-			GARVOTOR_UserFormula formulaToDel = userFormulas.FirstOrDefault(x => x.Id == idToDel);
+			GARVOTOR_UserFormula formulaToDel = userFormulas.FirstOrDefault(x => x.ID == idToDel);
 			return userFormulas.Remove(formulaToDel);
 		}
 		public List<GARVOTOR_UserFormula> getFormulaListByType(FilterObjectTypes oType)
 		{
-			return userFormulas.Where(x => x.VisibleType == oType).ToList();
+			return userFormulas.Where(x => x.ObjectType == oType).ToList();
 		}
 		public GARVOTOR_UserFormula findFormulaByName(string name)
 		{
@@ -113,7 +107,7 @@ namespace WeldeLin
 		}
 		public GARVOTOR_UserFormula findFormulaByID(int ID)
 		{
-			return userFormulas.FirstOrDefault(x => x.Id == ID);
+			return userFormulas.FirstOrDefault(x => x.ID == ID);
 		}
 		public bool isNameAllowed(string newName)
 		{
@@ -233,7 +227,7 @@ namespace WeldeLin
 				if (horz.IF_GetPropertyKennziffer() == _moduleOptions.GroundID.ToString())
 				{
 					double dummy = 0;
-					if (!horz.IF_GetRangeZ(ref dummy, ref maxGroudLevel))
+					if (!horz.IF_GetRangeZ(out dummy, out maxGroudLevel))
 					{
 						mssg = "Der Geländehorizont hat keine Ausdehnung in X- oder Y-Richtung. Bitte Horizont prüfen.";
 						// IF_GetRangeZ returns the horizon's minimum and maximum height; only the
@@ -332,12 +326,12 @@ namespace WeldeLin
 					perseverHorizon.IF_SetPropertyKennziffer(solsaBex.InterfaceModuleDGM._Instance.IF_GetNextKZ().ToString());
 				else
 					perseverHorizon.IF_SetPropertyKennziffer(KZ);
-				solsaBex.InterfaceModuleDGM._Instance.IF_AddHorizonNode(perseverHorizon.IF_CreateCopyWithoutPoints());
+				solsaBex.InterfaceModuleDGM._Instance.IF_AddHorizonNode(perseverHorizon.IF_CreateCopyWithoutPoints(false));
 				solsaBex.InterfaceModuleDGM._Instance.IF_PerformCompleteRefresh();
 
 				this.GC.StopProgressBar();
 				lorlaZa.ViewerDataContainer viewerDataContainer = new lorlaZa.ViewerDataContainer();
-				viewerDataContainer.AddObject(perseverHorizon, perseverHorizon.IF_GetPropertyName(), System.Drawing.Color.SandyBrown, true);
+				viewerDataContainer.AddObject((lorlaZa.garvotor_interface_drawable)perseverHorizon, perseverHorizon.IF_GetPropertyName(), System.Drawing.Color.SandyBrown, true);
 				caltaBex.projectManagermentUI._Instance.PerformDisplayExternal3D(viewerDataContainer);
 			}
 			catch { this.GC.StopProgressBar(); return false; }
@@ -394,7 +388,7 @@ namespace WeldeLin
 				hinterPoly.AddPoint(p.createCopy());
 
 			// die hintere Polylines
-			singleDGM_Polylines.Add(solsaBex.InterfaceModuleDGM._Instance.IF_CreateFunctionPitPolyline3D(hinterPoly, solsaBex.InterfaceModuleDGM.PitPolylineTypeDef.Seite));
+			singleDGM_Polylines.Add(solsaBex.InterfaceModuleDGM._Instance.IF_CreateFunctionPitPolyline3D(hinterPoly, solsaBex.InterfaceModuleDGM.PitPolylineTypeDef.SideLine));
 
 			// die räumlichen Verbindungelinien
 			if (vorderPoly.PL.Count != hinterPoly.PL.Count)
@@ -426,7 +420,7 @@ namespace WeldeLin
 
 			// die hintere Polylines
 			s.calcPitShape(pipeAngle, 0, pitShapeTye.bottom, 0, 0, 0);
-			singleDGM_Polylines.Add(solsaBex.InterfaceModuleDGM._Instance.IF_CreateFunctionPitPolyline3D(s.pitShape, solsaBex.InterfaceModuleDGM.PitPolylineTypeDef.Seite));
+			singleDGM_Polylines.Add(solsaBex.InterfaceModuleDGM._Instance.IF_CreateFunctionPitPolyline3D(s.pitShape, solsaBex.InterfaceModuleDGM.PitPolylineTypeDef.SideLine));
 
 			// die räumlichen Verbindungelinien
 			if (oberPoly.PL.Count != s.pitShape.PL.Count)

@@ -1,6 +1,5 @@
 global using valtenia;
 global using GeometrieManager;
-global using garvotor_basisobjekte;
 global using solvino;
 global using lorlaZa;
 global using braleVex;
@@ -117,7 +116,7 @@ public partial class WeldeLin : graphicInteractivePropertyDataBase
         bool showResult = errorTool.ShowErrors("Profilarbeit", true, true);
 
     }
-    private bool TrySetCoverOnHorizon(GarvotorSchacht s, EntryShaft shaft, isl_interface_dgmHorizon horizon)
+    private bool TrySetCoverOnHorizon(GarvotorSchacht s, EntryShaft shaft, solsaBex.isl_interface_dgmHorizon horizon)
     {
 
         double zValue;
@@ -284,7 +283,7 @@ public partial class WeldeLin : graphicInteractivePropertyDataBase
     {
         // The transformation is defined by two identical point pairs, old to new, which fixes the
         // shift and rotation of the whole network.
-        var transform = CoordinateSystemHelper.CreateTransformByFourPoints(p1_OLD, p1_NEW, p2_OLD, p2_NEW, true);//berechnet
+        var transform = galnono.CoordinateSystemHelper.CreateTransformByFourPoints(p1_OLD, p1_NEW, p2_OLD, p2_NEW, true);//berechnet
         transformSewerData( transform);
 
         DrawNet();

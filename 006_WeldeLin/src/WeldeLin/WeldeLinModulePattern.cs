@@ -2,18 +2,12 @@ using System;
 using System.Windows.Forms;
 using lorlaZa;
 using solsaBex;
-using garvotor_FBS;
-using garvotor_systemConfig;
 using System.Drawing;
 using GeometrieManager;
-using garvotorLib.DataManagementBase;
-using weldelinHydraulischeBerechnung;
 using DevExpress.XtraPrinting.Native;
 using DevExpress.Data.Mask;
 using DevExpress.Utils.Filtering.Internal;
 using static WeldeLin.WeldeLin;
-using static lorlaZa.clsTextBlock;
-using garvotorLib;
 using Point = System.Drawing.Point;
 using solvino;
 using solvino.drareTra;
@@ -21,39 +15,11 @@ using zendaZa;
 using DevExpress.XtraLayout.Converter;
 using DevExpress.Drawing.Internal;
 using DevExpress.XtraPrinting.Shape.Native;
-using static lorlaZa.frmAddManhole;
-using static lorlaZa.clsDragPolyLine;
-using kanalComponent;
 
 namespace WeldeLin
 {
     public partial class WeldeLin : graphicInteractivePropertyDataBase
     {
-        KMModuleOptions _moduleOptions;   // Kanalmodul optionen
-        public graphicDataSourceModule GC { get { return this._graphicDataSourceModule; } }
-
-        double drainLength = 0.8;
-        double drainWidth = 0.8;
-
-        GeoTool geo = GeoTool.Get();
-
-        /// <summary>
-        /// passt ein Temporaeres Profil an die vorhandenen Datenstand an
-        /// </summary>
-        public ISL_SectionProfile CurrentProfile;
-
-        System.Drawing.Pen tempPen = new System.Drawing.Pen(System.Drawing.Color.LightBlue, 0.01f);
-        System.Drawing.Pen azPen = new System.Drawing.Pen(System.Drawing.Color.Red, 0.012f);
-        System.Drawing.Brush standardBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Black);
-
-        public System.Drawing.Brush wasteWaterBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Brown);
-        public System.Drawing.Brush rainWaterBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Blue);
-        public System.Drawing.Brush mixedWaterBrush = new System.Drawing.SolidBrush(System.Drawing.Color.Green);
-
-        System.Drawing.Pen penRainWater = new System.Drawing.Pen(System.Drawing.Color.Blue, 0.01f);
-        System.Drawing.Pen penWasteWater = new System.Drawing.Pen(System.Drawing.Color.Brown, 0.01f);
-        System.Drawing.Pen penMixedWater = new System.Drawing.Pen(System.Drawing.Color.Green, 0.01f);
-        System.Drawing.Pen penStandard = new System.Drawing.Pen(System.Drawing.Color.Black, 0.01f);
 
         #region Schachtallgemein
         public void drawStandardPipe(localDisplayList GL, GarvotorHaltung locPipe, bool isAZ, bool isTemp, bool isMultipleSelect)
@@ -192,7 +158,6 @@ namespace WeldeLin
             drawStandardManholeTemp(schacht, clearOldTempGrafic, tempSewerCol);
         }
 
-        public static Color tempSewerCol = Color.White;           // Neu
         
         /// <summary>
         /// With clearOldTempGrafic false the first pass draws with the wider multi-select line
@@ -217,7 +182,7 @@ namespace WeldeLin
             this._graphicDataSourceModule.RedrawTemp();
         }
 
-        public void drawStandardManhole(localDisplayList GL, GarvotorSchacht schacht, bool isAZ, bool isTemp)
+        public void drawStandardManhole(localDisplayList GL, GarvotorSchacht schacht, bool isAZ, bool isTemp = false)
         {
             drawStandardManhole(GL, schacht, isAZ, isTemp, false, tempSewerCol, false);
         }
@@ -298,17 +263,17 @@ namespace WeldeLin
         private void setSewerPenBrushAndLayer(localDisplayList GL, bool isTemp, weldelinObjekt sewerObj, ref Pen locPen, ref Brush locBrush)
         {
             // Default Mischwasser only matters if no branch below assigns a type.
-            entwTypeList typ = garvotorLib.entwTypeList.Mischwasser;
+            entwTypeList typ = entwTypeList.Mischwasser;
             locBrush = this.standardBrush;
             string el = "";
             if (sewerObj is GarvotorHaltung)
             {
                 typ = ((GarvotorHaltung)sewerObj).GetDewateringTypeParent();
-                el = WeldeLin.Base.GraphicEntities.CADGraphicHelper.LayerDefinitions.Pipe;
+                el = global::WeldeLin.Base.GraphicEntities.CADGraphicHelper.LayerDefinitions.Pipe;
             }
             else if (sewerObj is GarvotorHausanschluss)
             {
-                el = WeldeLin.Base.GraphicEntities.CADGraphicHelper.LayerDefinitions.Hausanschluss;
+                el = global::WeldeLin.Base.GraphicEntities.CADGraphicHelper.LayerDefinitions.Hausanschluss;
                 if (((GarvotorHausanschluss)sewerObj).Haltung != null)
                 {
                     typ = ((GarvotorHausanschluss)sewerObj).Haltung.GetDewateringTypeParent();
@@ -321,7 +286,7 @@ namespace WeldeLin
             else
             {
                 typ = ((GarvotorSchacht)sewerObj).entwaesserungsType;
-                el = WeldeLin.Base.GraphicEntities.CADGraphicHelper.LayerDefinitions.Manhole;
+                el = global::WeldeLin.Base.GraphicEntities.CADGraphicHelper.LayerDefinitions.Manhole;
             }
             if (!isTemp)
             {
@@ -380,7 +345,7 @@ namespace WeldeLin
             string objEntwTypeStr = "";
             // vonSchacht means the type is inherited, so it is taken from the parent. That branch
             // casts to GarvotorHaltung, and a null object also reaches it.
-            if (sewerObjekt != null && sewerObjekt.EntwaesserungsTyp != garvotorLib.entwTypeList.vonSchacht)
+            if (sewerObjekt != null && sewerObjekt.EntwaesserungsTyp != entwTypeList.vonSchacht)
             {
                 objEntwTypeStr = sewerObjekt.EntwaesserungsTyp.ToString();
             }
@@ -398,7 +363,7 @@ namespace WeldeLin
                     layername += "Bestand";
                 }
             }
-            DrawingLayer dl = GL.AddSelectionLayerByObject(layername, layername, "", WeldeLin.Base.GraphicEntities.CADGraphicHelper.LayerStateColor.LayerLabel);
+            DrawingLayer dl = GL.AddSelectionLayerByObject(layername, layername, "", global::WeldeLin.Base.GraphicEntities.CADGraphicHelper.LayerStateColor.LayerLabel);
 
             // All objects added after this call go onto this layer until
             // SetNoObjectsToSelectionLayer is called.
@@ -454,9 +419,9 @@ namespace WeldeLin
             var infoLen = (_moduleOptions.TextHeightManhole * 2) / 3;
             var nameLen = _moduleOptions.TextHeightManhole;
 
-            if (schacht.ManholeType != garvotorLib.GarvotorSchacht.schachtTypeList.fiktiv)
+            if (schacht.ManholeType != GarvotorSchacht.schachtTypeList.fiktiv)
             {
-                if (schacht.ManholeType == garvotorLib.GarvotorSchacht.schachtTypeList.polygonal)
+                if (schacht.ManholeType == GarvotorSchacht.schachtTypeList.polygonal)
                 {
                     schacht.StandardShaft.drawShaft(GL, 0, lw);
                 }
@@ -478,11 +443,11 @@ namespace WeldeLin
                 // Fictive manholes are shown only as a small marker circle with radius 0.05.
                 GL.AddCircle2D(schacht.Schachtmitte.X, schacht.Schachtmitte.Y, 0.05, lw);
             }
-            if (schacht.ManholeType == garvotorLib.GarvotorSchacht.schachtTypeList.standard)
+            if (schacht.ManholeType == GarvotorSchacht.schachtTypeList.rund)
             {
                 GL.AddCircle2D(schacht.Schachtmitte.X, schacht.Schachtmitte.Y, schacht.BasisDurchmesser / 2, lw);
             }
-            else if (schacht.ManholeType == garvotorLib.GarvotorSchacht.schachtTypeList.polygonal)
+            else if (schacht.ManholeType == GarvotorSchacht.schachtTypeList.polygonal)
             {
                 // draw with offset
                 if (schacht.polyShape != null)
@@ -553,7 +518,7 @@ namespace WeldeLin
             GarvotorHaltung locPipe = null;
             this.CurrentProfile._PipeSection.Clear();
 
-            while (pickContext.SelectObject() == graphicInteractiveObjectTypeEnum.selectResult.success)
+            while (pickContext.SelectObject() == InputKind.InputSelect)
             {
                 if (pickContext.SelectedObject is GarvotorHaltung)
                 {
@@ -602,7 +567,7 @@ namespace WeldeLin
             GarvotorSchacht schacht2 = null;
 
             int i = 0;
-            while (pickContext.SelectObject() == graphicInteractiveObjectTypeEnum.selectResult.success)
+            while (pickContext.SelectObject() == InputKind.InputSelect)
             {
                 if (pickContext.SelectedObject is GarvotorSchacht)
                 {

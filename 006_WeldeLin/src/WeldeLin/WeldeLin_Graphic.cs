@@ -475,7 +475,7 @@ namespace WeldeLin
               GeoPoint textP = conn.BeschriftungStation.createCopy();
               // The text is offset by half the pipe width to the connector's side; Breite is
               // divided by 2000, so a width of 300 gives an offset of 0.15.
-              if (conn.side == GeoTool.SideDef.right)
+              if (conn.side == GeoTool.SideDef.SideRight)
               {
                 GL.AddTextWithOffset2D(string.Format("{0:0.00}", conn.Station), lastx, lasty, lastdiv, conn.Haltung.Breite / 2000, _moduleOptions.TextHeightConnector, ref textP);
               }
@@ -784,7 +784,7 @@ namespace WeldeLin
       myKind = myicontext.InputCoord(false);
       // The label position is stored and drawn only when a coordinate was picked; any other input
       // leaves the connector unchanged.
-      if (myKind == lorlaZa.InputKind.CoordInput)
+      if (myKind == lorlaZa.InputKind.InputCoord)
       {
         xCoord = myicontext.SelectedCoordX;
         yCoord = myicontext.SelectedCoordY;
@@ -814,7 +814,7 @@ namespace WeldeLin
       // the coordinates are not used here.
       do
       {
-        foundPoint = myicontext.PickPoint(out xCoord, out yCoord);
+        foundPoint = myicontext.PickPoint(out xCoord, out yCoord, true);
       } while (foundPoint == true);
 
       myicontext.CloseContext();
@@ -832,7 +832,7 @@ namespace WeldeLin
       myicontext.DisplayText("(im 3D-Modus) Pfeiftaste für die Streckenauswahl [Esc=Ende]:");
       myKind = myicontext.SelectObject();
       // Any input other than an object selection returns null.
-      if (myKind == lorlaZa.InputKind.ObjectInput)
+      if (myKind == lorlaZa.InputKind.InputSelect)
       {
         outObject = (garvotor_interface_gmObjectBase)myicontext.SelectedObject;
         myicontext.CloseContext();

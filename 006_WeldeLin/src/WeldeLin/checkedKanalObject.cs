@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using WeldeLinAccess;
 
 namespace WeldeLin
 {

@@ -8,17 +8,13 @@ using ixderen;
 using prirozo;
 using solsaBex;
 using solvino;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using solvino.solsaBex;
-using lorlaZa.graphicDataSourceModule;
-using garvotor_instrumente.Mengenuebernahme;
+using static lorlaZa.graphicDataSourceModule;
 using sytaTec;
-using sytaTec.fp;
-using garvotor_Material;
 using gardeZo;
 using selneVo;
 using fennoNor;
-using GARVOTOR_FBS;
 
 namespace WeldeLin
 {
@@ -677,7 +673,7 @@ namespace WeldeLin
                     // Other types export no body here.
                     if (s.ManholeType == GarvotorSchacht.schachtTypeList.polygonal)
                         AddSpecialBuilding(ErneuerungContainer, s, options);
-                    else if (s.ManholeType == GarvotorSchacht.schachtTypeList.cylindrical)
+                    else if (s.ManholeType == GarvotorSchacht.schachtTypeList.rund)
                     {
                         if (hasStdparts)
                         {
@@ -870,7 +866,7 @@ namespace WeldeLin
                     Kostenträger = Kostentraeger._Instance.FindBasis(s.GetSignificantCostBearerID(false)).Name,
                     FinalizationData = s.TotalFinalizationReal
                 }
-                    .AddRebResult("Menge", "Stueck", 1, WeldeLin.Get().GetUnitFromLV(seweragePart.OZ, Einheit.Stueck),
+                    .AddRebResult("Menge", "Stueck", 1, WeldeLin.Get().GetUnitFromLV(seweragePart.OZ, Einheit.Stck),
                         Leistungsverzeichnis.GetCPI_OZ(seweragePart.OZ), WeldeLin.Get().GetShortTextByOZ(seweragePart.OZ));
                     Volume.Material = parentContainer.Owner.AddOrGetTempMaterialByColor(seweragePart.PartColor);
                     Volume.AddAttributes(attrs, true, options);
@@ -917,7 +913,7 @@ namespace WeldeLin
                 Kostenträger = Kostentraeger._Instance.FindBasis(conn.GetSignificantCostBearerID(isPrivate)).Name,
                 FinalizationData = conn.TotalFinalizationReal
             }
-                .AddRebResult("Menge", garvotorFormat.format(length, 3) + " m", length, Einheit.MTR, Leistungsverzeichnis.GetCPI_OZ(conn.GetPipeOZ(true)),
+                .AddRebResult("Menge", garvotorFormat.format(length, 3) + " m", length, Einheit.m, Leistungsverzeichnis.GetCPI_OZ(conn.GetPipeOZ(true)),
                     WeldeLin.Get().GetShortTextByOZ(conn.GetPipeOZ(true)));
             Volume.AddPropertyString("Material", conn.Material, options.PropertyPrefix);
             Volume.AddPropertyDouble("Breite", conn.Durchmesser, options.PropertyPrefix);

@@ -279,7 +279,7 @@ namespace WeldeLin
             GeoLine meassLine = new GeoLine(stat, pitLine.SP.Y - 10, stat, pitLine.EP.Y + 10);
             GeoToolIntersection intersectSection = new GeoToolIntersection();
             intersectSection.SetData(pitLine, meassLine);
-            intersectSection.CurrentPerformMode = GeoToolIntersection.PerformMode.IGNORE_MULTIPLE_CUT_POINTS_ON_SAME_LINE;
+            intersectSection.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
             if (intersectSection.Perform())
             {
                 return intersectSection.GetCutPoint(0).Y;

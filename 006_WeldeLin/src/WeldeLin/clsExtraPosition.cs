@@ -38,25 +38,25 @@ namespace WeldeLin
                 // copies a quantity here; the other cases add nothing.
                 if (row["PositionenExtraTyp"].ToString() == "Positionstyp")
                 {
-                    garvotor_mengenTypen mengenTyp = WeldeLin.Get().getMassTypeByString(row["MengenTyp"].ToString());
+                    isl_mengenTypen mengenTyp = WeldeLin.Get().getMassTypeByString(row["MengenTyp"].ToString());
                     string ozString = row["OZ"].ToString();
                     this.addManholeExtraPosition(manhole, mengenTyp, ozString);
                 }
             }
         }
 
-        public void addManholeExtraPosition(GarvotorSchacht manhole, garvotor_mengenTypen type, string OZ)
+        public void addManholeExtraPosition(GarvotorSchacht manhole, isl_mengenTypen type, string OZ)
         {
             switch (type)
             {
-                case garvotor_mengenTypen.Aushub:
+                case isl_mengenTypen.Aushub:
                     break;
-                case garvotor_mengenTypen.Verbau:
+                case isl_mengenTypen.Verbau:
                     manhole.TrenchShoring.CreateQuantityCopy(OZ, type.ToString(), manhole.TrenchShoring.MengeEinheit);
                     break;
-                case garvotor_mengenTypen.Auflager:
-                case garvotor_mengenTypen.Auflager_Teil_B:
-                case garvotor_mengenTypen.Ummantelung:
+                case isl_mengenTypen.Auflager:
+                case isl_mengenTypen.Auflager_Teil_B:
+                case isl_mengenTypen.Ummantelung:
                     break;
             }
         }
@@ -131,7 +131,7 @@ namespace WeldeLin
             QuantityContainer newMass = m.CreateQuantityCopy(newOZ, temp1, m.MengeEinheit);
             // The unit comes from the LV entry for the new OZ, overriding the unit copied from the
             // source.
-            newMass.MengeEinheit = WeldeLin.Get().GetUnitFromLV(newOZ, Einheiten.Einheit.keEinheit);
+            newMass.MengeEinheit = WeldeLin.Get().GetUnitFromLV(newOZ, Einheiten.Einheit.keine);
 
             // Factors of 0, negative or exactly 1 are not applied.
             if (factor > 0 && factor != 1)

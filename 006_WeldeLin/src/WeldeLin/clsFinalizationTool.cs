@@ -1,12 +1,9 @@
 using System;
 using WeldeLin.toolClasses;
-using WeldeLin.Forms;
 using solvino;
 using fennoNor;
-using zendaZa.Maß;
 using sytaTec;
 using solsaBex;
-using ErrorList;
 using GeometrieManager;
 using System.Windows.Forms;
 
@@ -38,7 +35,7 @@ namespace WeldeLin
                 }
                 else
                 {
-                    weldelinObjekte.GARVOTOR_FinalizationReal locFinalSation;
+                    GARVOTOR_FinalizationReal locFinalSation;
                     // Pipes that are not fully finalized show the station reached by partial
                     // finalization, with three decimals, instead of a date.
                     if (onePipe.IsPartialFinalized(out locFinalSation))
@@ -396,7 +393,7 @@ namespace WeldeLin
 
                         if (WeldeLin.Get().isPositionAtObjects == true)
                         {
-                            locOZ = onePipe.GetIndividualOZByType(garvotor_mengenTypen.Rohr);
+                            locOZ = onePipe.GetIndividualOZByType(isl_mengenTypen.Rohr);
                         }
                         else
                         {
@@ -405,7 +402,7 @@ namespace WeldeLin
 
                         // The pipe itself is priced by length in metres, using the unscaled
                         // covered length rather than the fraction.
-                        globalPrintContainer.AddTotalResult(locOZ, LVText.PipeText, totalStrecke, QtoTypes.Rohr, Einheiten.m);
+                        globalPrintContainer.AddTotalResult(locOZ, LVText.PipeText, totalStrecke, QtoTypes.Rohr, Einheiten.Einheit.m);
                     }
                 }
             }

@@ -2,7 +2,6 @@ using GeometrieManager;
 using zendaZa;
 using solsaBex;
 using solvino;
-using solvino.GarvoTor_Math;
 using System.Collections.Generic;
 
 namespace WeldeLin

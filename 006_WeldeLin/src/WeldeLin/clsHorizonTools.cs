@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
 using solsaBex;
-using solvino.DGM;
 using GeometrieManager;
 using zendaZa;
 using solvino;
-using solvino.GarvoTor_Math;
 
 
 namespace WeldeLin
@@ -53,7 +51,7 @@ namespace WeldeLin
             layerVertex cutPoint = null;
             GeoToolIntersection intersect = new GeoToolIntersection();
 
-            intersect.CurrentPerformMode = GeoToolIntersection.PerformMode.curveAndCurve;
+            intersect.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
             intersect.DoSortPoints = true;
 
             GeoLine geoSegmentLine = null;

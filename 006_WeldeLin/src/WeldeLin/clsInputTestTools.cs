@@ -294,13 +294,13 @@ namespace WeldeLin
                         {
                             mssg += $"Achtung: auch Ende von {parentConnector.ConnectedManhole} verlinkt!";
                         }
-                        GARVOTOR_errorList._Instance.addError2D(mssg, parentConnector.PipeAxis3D.ConnectingPoint, ISL_ErrorTyp.Warning);
+                        GARVOTOR_errorList._Instance.addError2D(mssg, parentConnector.PipeAxis3D.ConnectingPoint, ISL_ErrorTyp.Warnung);
                     }
                     else
                     {
                         GARVOTOR_errorList._Instance.addError2D($"{parentConnector}: Die Hauptleitung wird um {garvotorFormat.format(breath, 3)} [m] geschnitten!",
                             parentConnector.PipeAxis3D.ConnectingPoint,
-                            ISL_ErrorTyp.Critical);
+                            ISL_ErrorTyp.Fehler);
                     }
                 }
             }
@@ -317,7 +317,7 @@ namespace WeldeLin
                 {
                     GARVOTOR_errorList._Instance.addError2D($"{parentConnector} ist keinem Schacht zugewiesen!",
                                 parentConnector.PipeAxis3D.ConnectingPoint,
-                                ISL_ErrorTyp.Critical);
+                                ISL_ErrorTyp.Fehler);
                     continue;
                 }
                 if (GeoTool.Get().PointDistance(parentConnector.PipeAxis3D.ConnectingPoint, parentConnector.ConnectedManhole.Schachtmitte)
@@ -326,7 +326,7 @@ namespace WeldeLin
                 {
                     GARVOTOR_errorList._Instance.addError2D($"{parentConnector}: Die Lage des Hausanschlusses nicht innerhalb {parentConnector.ConnectedManhole}!",
                                 parentConnector.PipeAxis3D.ConnectingPoint,
-                                ISL_ErrorTyp.Critical);
+                                ISL_ErrorTyp.Fehler);
 
                 }
             }

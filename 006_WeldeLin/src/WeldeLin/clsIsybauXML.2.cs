@@ -1,7 +1,4 @@
 using WelvaNix;
-using garvotor_clsInformationsmanagement;
-using garvotor_modKanalSharedTools;
-using garvotor_audit;
 using fenreNo;
 using System;
 using System.Linq;
@@ -9,15 +6,9 @@ using System.Xml.Linq;
 using System.Windows.Forms;
 using solvino;
 using fennoNor;
-using garvotor_FBS.gcl;
-using garvotor_FBS;
 using zendaZa;
 using System.Collections.Generic;
-using garvotor_modFBS_funStrUp;
-using garvotor_logfilemanager;
-using caltaBex.Models;
 using caltaBex;
-using garvotor_modMapEditorRefresh;
 using GeometrieManager;
 using solsaBex;
 using solvino.drareTra;
@@ -106,10 +97,10 @@ namespace WeldeLin
 
         // Je nach Stellenzahl der Koordinaten müssen diese um die Werte
         // verschoben werden, die in den Projekteinstellungen hinterlegt sind.
-        private static bool TestCoordSystem(XElement facility, garvotor_InformationsObjekte.GarvotorSchacht manhole, IsybauVersions isybauVersion, out double offsetEast, out double offsetNorth)
+        private static bool TestCoordSystem(XElement facility, GarvotorSchacht manhole, IsybauVersions isybauVersion, out double offsetEast, out double offsetNorth)
         {
-            var state = RecognitionStates.wkUndefined;
-            coordSystem coordSys = coordSystem.unknown;
+            var state = RecognitionStates.undefined;
+            coordSystem coordSys = coordSystem.NotAssigned;
             int stripe = 0;
             var pt = manhole.Schachtmitte;
             // The cast to int drops the decimals, so the length counts the digits before the
@@ -126,24 +117,24 @@ namespace WeldeLin
 
             if (offsetEast != 0.0d) GARVOTOR_errorList._Instance.addInfo("Der ISYBAU Import hat Koordinaten, die verschoben werden müssen: " + garvotorFormat.format(offsetEast) + "," + garvotorFormat.format(offsetNorth));
 
-            if (isybauVersion > IsybauVersions.Isybau_2001)
+            if (isybauVersion > IsybauVersions.ASCII_1996)
             {
                 coordSys = AnalyzeIsybauCoordSystems(facility, out stripe, out state);
             }
 
-            if (isybauVersion > IsybauVersions.Isybau_2001 && state == RecognitionStates.wkUndefined)
+            if (isybauVersion > IsybauVersions.ASCII_1996 && state == RecognitionStates.undefined)
             {
                 DialogResult res = garvotorMessageBox.ShowMessage($"Das Koordinatensystem konnte nicht festgestellt werden. Der Isybau Standard{isybauVersion.ToString()} ist zu alt.{Environment.NewLine}Im Folgenden werden Erkennungsmethoden mit ISYBAU 2015 versucht.", "Koordinatensystem unbekannt", null);
             }
 
             // The extent-based detection runs for files older than ISYBAU 2015, and also for newer
             // files whose coordinate system element was missing or empty.
-            if (isybauVersion < IsybauVersions.Isybau_2015 || state == RecognitionStates.wkUndefined)
+            if (isybauVersion < IsybauVersions.ISYBAU_2013 || state == RecognitionStates.undefined)
             {
                 GeoExtents gex = new GeoExtents();
                 gex.ExtendByPoint(pt);
 
-                RecognitionStates recognitionState = RecognitionStates.wkUndefined;
+                RecognitionStates recognitionState = RecognitionStates.undefined;
                 // The extent is built from the single manhole point, so detection depends on that
                 // one point alone; state, coordSys and stripe are only changed further when the
                 // analysis reports failure.
@@ -151,9 +142,9 @@ namespace WeldeLin
                 {
                     state = recognitionState;
 
-                    if (recognitionState == RecognitionStates.wkError)
+                    if (recognitionState == RecognitionStates.undefined)
                     {
-                        DialogResult res = garvotorMessageBox.ShowMessage("Beim Versuch ein Koordinatensystem zu bestimmen, wurde folgender Wert ermittelt: " + coordinateSystemName + Environment.NewLine + coordinateInfo + Environment.NewLine + "Die Koordinaten liegen nicht in den Stammdatensätzen der GK-Streifen." + Environment.NewLine + "Soll das Koordinatensystem GK2 oder GK3 verwendet werden?", "Koordinatensystem kann nicht bestimmt werden.", new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }, IconTypes.Question, new DynamicLocalizer(Localizer.Active) { [StringId.XtraMessageBoxYesButtonText] = "GK2", [StringId.XtraMessageBoxNoButtonText] = "GK3", [StringId.XtraMessageBoxCancelButtonText] = "Abbrechen" }, null);
+                        DialogResult res = garvotorMessageBox.ShowMessage("Beim Versuch ein Koordinatensystem zu bestimmen, wurde folgender Wert ermittelt: " + coordinateSystemName + Environment.NewLine + coordinateInfo + Environment.NewLine + "Die Koordinaten liegen nicht in den Stammdatensätzen der GK-Streifen." + Environment.NewLine + "Soll das Koordinatensystem GK2 oder GK3 verwendet werden?", "Koordinatensystem kann nicht bestimmt werden.", new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }, IconTypes.Frage, new DynamicLocalizer(Localizer.Active) { [StringId.XtraMessageBoxYesButtonText] = "GK2", [StringId.XtraMessageBoxNoButtonText] = "GK3", [StringId.XtraMessageBoxCancelButtonText] = "Abbrechen" }, null);
 
                         // The stripe digit is taken from the first character of a 7-character
                         // system name; if parsing fails, TryParse sets stripe to 0.
@@ -161,14 +152,14 @@ namespace WeldeLin
                         {
                             if (res == DialogResult.Yes)
                             {
-                                coordSys = coordSystem.gk2;
+                                coordSys = coordSystem.Gauss_Kruger_System;
 
                                 int.TryParse(coordinateSystemName.Substring(0, 1), out stripe);
                             }
 
                             if (res == DialogResult.No)
                             {
-                                coordSys = coordSystem.gk3;
+                                coordSys = coordSystem.Gauss_Kruger_System;
 
                                 int.TryParse(coordinateSystemName.Substring(0, 1), out stripe);
                                 // For gk3, 30 is added to the parsed digit, so a leading 2 gives
@@ -181,21 +172,21 @@ namespace WeldeLin
                             }
                         }
                     }
-                    else if (recognitionState == RecognitionStates.wkGK2)
+                    else if (recognitionState == RecognitionStates.probablyGK)
                     {
                         // When the coordinates look like GK2 but the project is already set to
                         // GK3, the project's system and stripe are kept instead.
-                        if (Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == coordSystem.gk3)
+                        if (Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == coordSystem.Gauss_Kruger_System)
                         {
-                            coordSys = coordSystem.gk3;
+                            coordSys = coordSystem.Gauss_Kruger_System;
                             stripe = Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateStripe;
                         }
                     }
-                    else if (recognitionState == RecognitionStates.wkGkg3)
+                    else if (recognitionState == RecognitionStates.probablyGK)
                     {
-                        if (Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == coordSystem.gk2)
+                        if (Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == coordSystem.Gauss_Kruger_System)
                         {
-                            coordSys = coordSystem.gk2;
+                            coordSys = coordSystem.Gauss_Kruger_System;
                             stripe = Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateStripe;
                         }
                     }
@@ -234,7 +225,7 @@ namespace WeldeLin
 
         private static coordSystem AnalyzeIsybauCoordSystems(System.Xml.Linq.XElement facilityElement, out int stripeIndex, out RecognitionStates recognitionState)
         {
-            coordSystem cooSys = coordSystem.unknown;
+            coordSystem cooSys = coordSystem.NotAssigned;
             stripeIndex = -1;
             recognitionState = default;
 
@@ -242,7 +233,7 @@ namespace WeldeLin
 
             if (eleKoordinatensystem == null || eleKoordinatensystem.Value == string.Empty)
             {
-                recognitionState = RecognitionStates.wkUndefined;
+                recognitionState = RecognitionStates.undefined;
                 return cooSys;
             }
 
@@ -255,32 +246,32 @@ namespace WeldeLin
                     // stripes 32 and 33, while "Streifen2" to "Streifen5" map to gk2 with stripes
                     // 2 to 5.
                     stripeIndex = 32;
-                    cooSys = coordSystem.gk3;
+                    cooSys = coordSystem.Gauss_Kruger_System;
                     break;
 
                 case "GK3":
                     stripeIndex = 33;
-                    cooSys = coordSystem.gk3;
+                    cooSys = coordSystem.Gauss_Kruger_System;
                     break;
 
                 case "Streifen2":
                     stripeIndex = 2;
-                    cooSys = coordSystem.gk2;
+                    cooSys = coordSystem.Gauss_Kruger_System;
                     break;
 
                 case "Streifen3":
                     stripeIndex = 3;
-                    cooSys = coordSystem.gk2;
+                    cooSys = coordSystem.Gauss_Kruger_System;
                     break;
 
                 case "Streifen4":
                     stripeIndex = 4;
-                    cooSys = coordSystem.gk2;
+                    cooSys = coordSystem.Gauss_Kruger_System;
                     break;
 
                 case "Streifen5":
                     stripeIndex = 5;
-                    cooSys = coordSystem.gk2;
+                    cooSys = coordSystem.Gauss_Kruger_System;
                     break;
             }
 

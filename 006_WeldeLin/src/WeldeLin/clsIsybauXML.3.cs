@@ -224,7 +224,7 @@ namespace WeldeLin
 
                             GARVOTOR_errorList._Instance.addError2D(
                                 string.Format("Lehitung {0} wurde der Haltung {1} zugeordnet.",
-                                    leitung, leitung.Haltung), leitung.EndPoint);
+                                    leitung, leitung.Haltung), leitung.EndPoint, ISL_ErrorTyp.Info);
                         }
                     }
                 }
@@ -266,7 +266,7 @@ namespace WeldeLin
                                 {
                                     GARVOTOR_errorList._Instance.addError2D(
                                         string.Format("Leitung {0} wurde der Haltung {1} huckepack zugeordnet.",
-                                            leitung.Nummer, pipe), pipe.MidPoint);
+                                            leitung.Nummer, pipe), pipe.MidPoint, ISL_ErrorTyp.Info);
 
                                     var pipeID = clsPipeTools.GetPipeIDByAnyValues(leitung.Material, leitung.Durchmesser);
 
@@ -289,7 +289,7 @@ namespace WeldeLin
                                     // added as connector unless another pipe matched.
                                     if (dP.SimplePipe == null)
                                     {
-                                        GARVOTOR_errorList._Instance.addError2D($"Der Datensatz von {pipe} konnte nicht anpasst werden.", pipe.MidPoint,ISL_ErrorTyp.Warning);
+                                        GARVOTOR_errorList._Instance.addError2D($"Der Datensatz von {pipe} konnte nicht anpasst werden.", pipe.MidPoint,ISL_ErrorTyp.Warnung);
                                         continue;
                                     }
 
@@ -301,9 +301,9 @@ namespace WeldeLin
                                     double topElevation = pipe.Haltungsanfang.Z + pipe.OKAussenDurchmesserInM;
                                     string errMsg;
                                     if (!pipe.Manhole1.IsInRange(leitung.ConnectingPoint.Z, leitung.Durchmesser, dP.SimplePipe.WallThickness, topElevation, out errMsg))
-                                        GARVOTOR_errorList._Instance.addError2D($"Der Lage von {pipe.Manhole1} ist nicht erreichbar. Kontrollieren Sie das Höhensystem der Datei. {errMsg}", pipe.MidPoint, ISL_ErrorTyp.Warning);
+                                        GARVOTOR_errorList._Instance.addError2D($"Der Lage von {pipe.Manhole1} ist nicht erreichbar. Kontrollieren Sie das Höhensystem der Datei. {errMsg}", pipe.MidPoint, ISL_ErrorTyp.Warnung);
                                     if (!pipe.Manhole2.IsInRange(leitung.EndPoint.Z, leitung.Durchmesser, dP.SimplePipe.WallThickness, topElevation, out errMsg))
-                                        GARVOTOR_errorList._Instance.addError2D($"Der Lage von {pipe.Manhole2} ist nicht erreichbar. Kontrollieren Sie das Höhensystem der Datei. {errMsg}", pipe.MidPoint, ISL_ErrorTyp.Warning);
+                                        GARVOTOR_errorList._Instance.addError2D($"Der Lage von {pipe.Manhole2} ist nicht erreichbar. Kontrollieren Sie das Höhensystem der Datei. {errMsg}", pipe.MidPoint, ISL_ErrorTyp.Warnung);
 
                                     duplicated = true;
                                 }
@@ -410,7 +410,7 @@ namespace WeldeLin
                 if (sewerObject.Schachttiefe < 0.001)
                 {
                     // Warnung ausgeben
-                    GARVOTOR_errorList._Instance.addError2D($"{sewerObject} besitzt die Tiefe 0 und wird als Fiktives Objekt importiert.", sewerObject.Schachtmitte, ISL_ErrorTyp.Warning);
+                    GARVOTOR_errorList._Instance.addError2D($"{sewerObject} besitzt die Tiefe 0 und wird als Fiktives Objekt importiert.", sewerObject.Schachtmitte, ISL_ErrorTyp.Warnung);
                     sewerObject.SetManholeType(GarvotorSchacht.schachtTypeList.fiktiv);
                 }
             }

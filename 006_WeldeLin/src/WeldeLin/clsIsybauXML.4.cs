@@ -6,17 +6,9 @@ using System.Windows.Forms;
 using ixderen;
 using talneRa;
 using solsaBex;
-using garvotor_definitions;
-using garvotor_file;
-using static garvotor_dataManagement.WeldeLin;
-using garvotor_geoFunctions;
-using garvotor_uiModules;
 using caltaBex;
-using garvotor_reportHandling;
 using solvino;
 using solvino.drareTra;
-using garvotor_dataManagement;
-using static solvino.RG;
 using zendaZa;
 using torvaRel;
 using GeometrieManager;
@@ -152,7 +144,7 @@ namespace WeldeLin
                             // polyline runs start to end. It is reversed so that index 0 is the
                             // end and the last index is the start, which is the order the code
                             // below assumes.
-                            GARVOTOR_errorList._Instance.addError2D(errmssgObject, vertexStart, ISL_ErrorTyp.warning);
+                            GARVOTOR_errorList._Instance.addError2D(errmssgObject, vertexStart, ISL_ErrorTyp.Warnung);
                             pL.PL.Reverse();
                         }
 
@@ -172,7 +164,7 @@ namespace WeldeLin
                         {
                             // This must run before the loop, because the length is the upper bound
                             // for the interpolation station.
-                            pL.CalculateLength2D(ref pipeLength);
+                            pL.CalculateLength2D(out pipeLength);
                             // Only points with height 0 get a value. It is interpolated by station
                             // along the 2D length between the first and last heights. For example,
                             // with length 10, a first height of 100.0, a last height of 101.0 and
@@ -216,7 +208,7 @@ namespace WeldeLin
                 newConnector.Material = WeldeLin.Get().GetMatByIsybauKuerzel(commonValues.StandardMaterial);
                 // The warning position uses the axis connecting point, so the axis must already be
                 // filled at this point.
-                GARVOTOR_errorList._Instance.addError2D(commonValues.ObjectName + ": Material nicht gefunden, Standardmaterial: ", newConnector.PipeAxis3D.ConnectingPoint, ISL_ErrorTyp.warning);
+                GARVOTOR_errorList._Instance.addError2D(commonValues.ObjectName + ": Material nicht gefunden, Standardmaterial: ", newConnector.PipeAxis3D.ConnectingPoint, ISL_ErrorTyp.Warnung);
             }
             else
             {
@@ -284,7 +276,7 @@ namespace WeldeLin
                     {
                         // wahrscheinlich kein Schacht, wir zwingen eine Höhe
                         newConnector.PipeAxis3D.EndPointSoilHeight = newConnector.PipeAxis3D.EndPoint.Z + 1.0;
-                        GARVOTOR_errorList._Instance.addError2D(newConnector.ToString() + ", Ende; keine GOK -> GOK=SBD+1", newConnector.PipeAxis3D.EndPoint, ISL_ErrorTyp.notice);
+                        GARVOTOR_errorList._Instance.addError2D(newConnector.ToString() + ", Ende; keine GOK -> GOK=SBD+1", newConnector.PipeAxis3D.EndPoint, ISL_ErrorTyp.Info);
                     }
                 }
                 else
@@ -321,7 +313,7 @@ namespace WeldeLin
             // connector currently being read is also among them.
             foreach (var item in collectiveElement.Elements())
             {
-                if (item.Name.ToString() == nameSpace + ISYBAU_CONNECTOR)
+                if (item.Name.ToString() == nameSpace + ANLAGE_IDENTIFIER)
                 {
                     if (ProcessObjektArt(item.Element(nameSpace + "ObjektArt")) == IsybauBaseTypes.Kante)
                     {
@@ -475,7 +467,7 @@ namespace WeldeLin
             if (!TryGetStringValue(edgeElment, "Material", out strKvarnr))
             {
                 newHaltung.Material = WeldeLin.Get().GetMatByIsybauKuerzel(commonValues.StandardMaterial);
-                GARVOTOR_errorList._Instance.addError2D("Haltung: " + commonValues.ObjectName + ": Material nicht gefunden, Standardmaterial: ", newHaltung.Haltungsanfang, ISL_ErrorTyp.warning);
+                GARVOTOR_errorList._Instance.addError2D("Haltung: " + commonValues.ObjectName + ": Material nicht gefunden, Standardmaterial: ", newHaltung.Haltungsanfang, ISL_ErrorTyp.Warnung);
             }
             else
             {
@@ -509,7 +501,7 @@ namespace WeldeLin
                 // For a round pipe whose Wert1 is about 0, the width falls back to Wert2. The
                 // profile type tested here is the one the sewer has before Sonderprofiltyp is read
                 // below.
-                if (newHaltung.profilTyp == ISLpipe.ProfilTypes.Rohr_rund && DN_1 < 0.001)
+                if (newHaltung.profilTyp == ProfilePipeTypes.Kreis && DN_1 < 0.001)
                 {
                     newHaltung.Breite = DN_2;
                 }
@@ -600,7 +592,7 @@ namespace WeldeLin
                 case GarvotorSchacht.schachtTypeList.polygonal:
                     // For a polygonal manhole, the test uses the outer surface including the wall
                     // thickness.
-                    GeoObjectPolyline3D pL = manhole.GetOuterSurface(manhole.Wandstaerke);
+                    GeoObjectPolyline pL = manhole.GetOuterSurface(manhole.Wandstaerke);
                     GeoToolInside insideTool = new GeoToolInside();
                     return insideTool.CheckPointInsideLine(pL, Vertex);
                     

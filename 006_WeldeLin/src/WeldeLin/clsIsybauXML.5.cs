@@ -9,11 +9,9 @@ using solvino;
 using solvino.drareTra;
 using solsaBex;
 using System.IO;
-using garvotor_VerwaltungLV;
 using System.Dynamic;
 using ixderen;
 using fennoNor;
-using garvotor_datacontroller;
 using torvaRel;
 
 namespace WeldeLin
@@ -70,7 +68,7 @@ namespace WeldeLin
                                 EntryShaft entryShaft = manhole.GetShaftByDescription(element2.Typ.ToString());
                                 if (entryShaft == null)
                                 {
-                                    GARVOTOR_errorList._Instance.addError2D($"Mehrere Zulauf-Schächte sind oberhalb {manhole} vorhanden.", element2.point);
+                                    GARVOTOR_errorList._Instance.addError2D($"Mehrere Zulauf-Schächte sind oberhalb {manhole} vorhanden.", element2.point, ISL_ErrorTyp.Warnung);
                                     error = true;
                                     // This break leaves only the switch, so the remaining points
                                     // are still processed.
@@ -382,7 +380,7 @@ namespace WeldeLin
 
             if (hasToSearch)
             {
-                GARVOTOR_errorList._Instance.addError2D($"Für den XML-Schacht {commonValues.ObjectName} wurde der relevante Punkt nicht gefunden! Der tiefste Punkt wurde verwendet.", new GeoPoint(connVert.X, connVert.Y), ISL_ErrorTyp._WARNING);
+                GARVOTOR_errorList._Instance.addError2D($"Für den XML-Schacht {commonValues.ObjectName} wurde der relevante Punkt nicht gefunden! Der tiefste Punkt wurde verwendet.", new GeoPoint(connVert.X, connVert.Y), ISL_ErrorTyp.Warnung);
             }
             connVert.SewerType = GetDrainageSystem(faciltyElement, commonValues.ObjectName, entwTypeList.vonSchacht);
             return connVert;
@@ -514,7 +512,7 @@ namespace WeldeLin
             // type, tmpLength keeps the value from the previous point, or 0 for the first.
             for (int i = 0; i < result.PL.Count; i++)
             {
-                if (lowerManhole.ManholeType == GarvotorSchacht.schachtTypeList.standard)
+                if (lowerManhole.ManholeType == GarvotorSchacht.schachtTypeList.rund)
                 {
                     tmpLength = lowerManhole.Schachtmitte.DistanceTo((InterfacePointBase)result.PL[i]);
                 }
@@ -695,7 +693,7 @@ namespace WeldeLin
                 result.Add(new GeoPoint3D(tmpPoint));
             }
             // This warning is logged for every arc that is built.
-            GARVOTOR_errorList._Instance.addError2D($"Kein DeltaB-Wert für Zwischenpunkt angegeben! \n Verwendeter Wert: {tmpRadius} " + $" Objekt: {objectName}", startPoint, ISL_ErrorTyp._WARNING);
+            GARVOTOR_errorList._Instance.addError2D($"Kein DeltaB-Wert für Zwischenpunkt angegeben! \n Verwendeter Wert: {tmpRadius} " + $" Objekt: {objectName}", startPoint, ISL_ErrorTyp.Warnung);
             return result;
         }
     }

@@ -407,7 +407,7 @@ namespace WeldeLin
                         // The levels are set before the geometry refresh, which uses the centre
                         // height of the manhole.
                         SetGroundLevels(value, Math.Round(num2 / (double)num, 3));
-                        value.RefreshOwnGeomAndConnectedObjects(value.Schachtmitte.Z, range: false, refreshDockedObjects: true);
+                        value.RefreshOwnGeomAndConnectedObjects(value.Schachtmitte.Z, false, true);
                         value.SetTextBlock();
                         GARVOTOR_errorList._Instance.addInfo($">INFO: Geländehöhe des fiktiven Schachtes {value} wurde auf {value.GroundLevelNewFictive.Value} m NN gesetzt.");
                     }

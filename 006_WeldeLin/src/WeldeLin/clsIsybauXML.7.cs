@@ -1,14 +1,5 @@
 using GeometrieManager;
-using GeometrieManager.EarthSystems;
-using garvotor_FBS;
 using solvino;
-using WeldeLin.EventHandling;
-using WeldeLin.HSimulationFacility;
-using WeldeLin.HydraulicElements;
-using weldelinisationsHydraulik;
-using garvotor_LinqRequests.LinqWhere;
-using islemModule.Import;
-using islemModule.Tools;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Newtonsoft.Json.Schema;
@@ -136,7 +127,7 @@ namespace WeldeLin
                     AddNode ( activeGroup, "<Typ>", GetNodeTypeString ( nodeType ), false );
                     XElement pipeGroup = AddGroup ( activeGroup, "<ArtSO>" );
                     CoverForm cForm = CoverForm.R;
-                    if ( hA.ComponentType != weldelinObjekt.componentTypeList.Rund )
+                    if ( hA.ComponentType != EndComponentType.circle )
                     {
                         cForm = CoverForm.E;
                     }

@@ -13,7 +13,6 @@ using System.Drawing;
 using DevExpress.XtraGrid.Columns;
 using Newtonsoft.Json.Linq;
 using System.Runtime.CompilerServices;
-using FBS_Client;
 using DevExpress.XtraEditors.Controls;
 using System.Xml;
 using WeldeLin;
@@ -28,7 +27,6 @@ namespace WeldeLin
         private XNamespace xmlns;
         private XElement rootNode;
         private XElement facilityElement;
-        private Dictionary<string, string> material;
 
         private static clsIsybauXML instance;
         private clsIsybauXML() { }
@@ -52,6 +50,10 @@ namespace WeldeLin
         private static XNamespace nameSpace = "{Namensraum}";
 
         private const string ANLAGE_IDENTIFIER = "AbwassertechnischeAnlage";
+        // ObjektId of the KnotOberflaeche points, as PointAttribSewers names them
+        private const string SEWERAGE_KCHCOVER_GOK = "GOK";
+        private const string SEWERAGE_KCHCOVER_SBD = "SBD";
+        private const string SEWERAGE_KCHCOVER_DMP = "DMP";
         private const string OBJEKT_IDENTIFIER = "Objektbezeichnung";
         private const string OBJEKTART_IDENTIFIER = "Objektart";
         private const string STATUS_IDENTIFIER = "Status";
@@ -605,7 +607,7 @@ namespace WeldeLin
                                 }
                                 switch (nodeType)
                                 {
-                                    case IsybauNodeTypes.AbwasserbauwerkPunktförmig:
+                                    case IsybauNodeTypes.Bauwerk:
                                         if (!manNames.Contains(ObjektID))
                                         {
                                             manNames.Add(ObjektID);

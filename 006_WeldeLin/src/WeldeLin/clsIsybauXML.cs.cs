@@ -1,6 +1,5 @@
 using GeometrieManager;
 using solvino;
-using gardeZo.DataType;
 using System;
 using System.Collections.Generic;
 using System.Text;

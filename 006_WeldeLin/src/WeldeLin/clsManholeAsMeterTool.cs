@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using System.Data;
-using garvotor_datamodels.Kanal;
 using System;
 
 namespace WeldeLin
@@ -32,7 +31,7 @@ namespace WeldeLin
                 OZ = getOZbyDescription(sManhole.typeName, sManhole.Schachttiefe, sManhole.BasisDurchmesser, sManhole.entwaesserungsType);
                 if (OZ != "")
                 {
-                    sManhole.setIndividualOZByType(sManhole.Nummer, garvotor_mengenTypen.Schacht, OZ);
+                    sManhole.setIndividualOZByType(sManhole.Nummer, isl_mengenTypen.Schacht, OZ);
                 }
                 else
                 {
@@ -202,7 +201,7 @@ namespace WeldeLin
         }
 
         public static string getManholeAsmeterOZ(double depth, double diameter, entwTypeList entwType) {
-            if (entwType == entwTypeList.keineDefinition) {
+            if (entwType == entwTypeList.Unbestimmt) {
                 return getOZbyType(depth, diameter, mwDefList);
             }
 

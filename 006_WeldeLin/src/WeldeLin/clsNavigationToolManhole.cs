@@ -4,8 +4,6 @@ using System.Collections.ObjectModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using garvotor_datamodels.Kanal;
-using WeldeLin.Core.KanalAsXml;
 
 
 

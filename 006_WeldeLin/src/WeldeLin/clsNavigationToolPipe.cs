@@ -4,12 +4,6 @@ using System.Linq;
 using System.Collections.ObjectModel;
 using DevExpress.XtraEditors;
 using System.Drawing;
-using braleVex.j.hbPipeEditor.Utils;
-using garvotor_Objekte_Kanal;
-using garvotor_Objekte;
-using braleVex.j.mtPipelineOpti.Filter.Enums;
-using garvotor_Canal.m.LocalDB;
-using garvotor_Canal.m.ProducedDB;
 using braleVex;
 namespace WeldeLin
 {
@@ -159,7 +153,7 @@ namespace WeldeLin
             // Pipes and connectors are added without a duplicate check. Only manholes are kept
             // unique, keyed by Nummer.
             ListPipeFiltered.Add(h);
-            if (fType == ObjectFilterTypes.switchRadius || fType == ObjectFilterTypes.manuell)
+            if (fType == ObjectFilterTypes.manuell || fType == ObjectFilterTypes.manuell)
             {
                 addManholeToFilterDictonary(h.Manhole1);
                 addManholeToFilterDictonary(h.Manhole2);

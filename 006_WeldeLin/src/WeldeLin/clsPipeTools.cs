@@ -91,7 +91,7 @@ namespace WeldeLin
                 {
                     // House connections are always round, so the profile is Kreis and the diameter
                     // serves as both width and height.
-                    key = getPipeIDbyVal(cH.PipeManufactor, cH.Material, clsKU_Defines.getProfileTypeName(ProfilePipeTypes.Kreis), cH.Durchmesser, cH.Durchmesser);
+                    key = getPipeIDbyVal(cH.PipeManufactor, cH.Material, ProfilePipeTypes.Kreis.ToString(), cH.Durchmesser, cH.Durchmesser);
 
                     if (!retVal.ContainsKey(key))
                     {
@@ -99,7 +99,7 @@ namespace WeldeLin
                         pSa.koList.Add(cH);
                         pSa.mat = cH.Material;
                         pSa.manuFact = cH.PipeManufactor;
-                        pSa.pType = clsKU_Defines.getProfileTypeName(ProfilePipeTypes.Kreis);
+                        pSa.pType = ProfilePipeTypes.Kreis.ToString();
                         pSa.width = cH.Durchmesser;
                         pSa.height = cH.Durchmesser;
                         retVal.Add(key, pSa);
@@ -159,7 +159,7 @@ namespace WeldeLin
             {
                 if (GARVOTOR_errorList._Instance.hasMessages)
                 {
-                    frmErrorMessg w = new frmErrorMessg(tMess: "Überprüfung der Kennwerte", mHeader: "Leitungen mit folgenden Kennwerten wurden nicht gefunden!\nDie Eigenschaften der Vorgabe werden beibehalten", showOk: true);
+                    frmErrorMessg w = new frmErrorMessg("Überprüfung der Kennwerte", "Leitungen mit folgenden Kennwerten wurden nicht gefunden!\nDie Eigenschaften der Vorgabe werden beibehalten", true);
                     w.SetCancelButtonInvisible();
                     w.ShowDialog();
                     GARVOTOR_errorList._Instance.clearErrors();
@@ -578,7 +578,7 @@ namespace WeldeLin
             {
                 if (GARVOTOR_errorList._Instance.hasMessages)
                 {
-                    frmErrorMessg xfrm = new frmErrorMessg(tMess: "Überprüfung der Kennwerte", mHeader: "Folgende Leitungen mit gültiger Leitungsart wurden nicht gefunden bzw. sind nicht eindeutig!", showOk: true);
+                    frmErrorMessg xfrm = new frmErrorMessg("Überprüfung der Kennwerte", "Folgende Leitungen mit gültiger Leitungsart wurden nicht gefunden bzw. sind nicht eindeutig!", true);
                     xfrm.SetCancelButtonInvisible();
                     DialogResult e = xfrm.ShowDialog();
                     GARVOTOR_errorList._Instance.clearErrors();

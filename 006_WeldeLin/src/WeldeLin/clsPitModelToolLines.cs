@@ -85,7 +85,7 @@ namespace WeldeLin
         {
             if (s.QuantityCalculatedAtPipeLink.Equals(h))
             {
-                s.calcPitShape(angle: h.HaltungsWinkelS1_S2, depthMod: 0, inBottom: pitShapeTye.bottom, dxMod: 0, dxModL: 0);
+                s.calcPitShape(h.HaltungsWinkelS1_S2, 0, pitShapeTye.bottom, 0, 0, 0);
                 torvaRel.CommonDataNamedLine lineX = new torvaRel.CommonDataNamedLine();
                 lineX.AddPolyline3D(s.pitShape);
                 lineX.Name = s.ToString();

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using GeometrieManager;
-using garvoTor_Tools;
 using solsaBex;
-using garvoTor_dataBasics;
 
 
 namespace WeldeLin
@@ -132,7 +130,7 @@ namespace WeldeLin
                 for (int j = 0; j < (int)sourceP2.PL.Count - 1; j++)
                 {
                     gp_af = new GeoPoint();
-                    if (GeoTool.Get().GetMeetPoint(sourceP1.PL[i], sourceP1.PL[i + 1], sourceP2.PL[j], sourceP2.PL[j + 1], ref gp_af) == GeoTool.MeetPointDef.tscnd)
+                    if (GeoTool.Get().GetMeetPoint(sourceP1.PL[i], sourceP1.PL[i + 1], sourceP2.PL[j], sourceP2.PL[j + 1], ref gp_af) == GeoTool.MeetPointDef.MeetAbsolute)
                     {
                         cutPoint cP = new cutPoint();
                         cP.p.X = gp_af.X;
@@ -233,7 +231,7 @@ namespace WeldeLin
 
             for (int i = 0; i < (int)poly.PL.Count - 1; i++)
             {
-                if (GeoTool.Get().GetMeetPoint(p1, p2, poly.PL[i], poly.PL[i + 1], ref gp_af) == GeoTool.MeetPointDef.tscnd)
+                if (GeoTool.Get().GetMeetPoint(p1, p2, poly.PL[i], poly.PL[i + 1], ref gp_af) == GeoTool.MeetPointDef.MeetAbsolute)
                 {
                     polyIndex = i + 1;
                     return gp_af;

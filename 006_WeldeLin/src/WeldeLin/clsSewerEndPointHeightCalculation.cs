@@ -1,9 +1,7 @@
 using System;
 using GeometrieManager;
-using garvotor_picture.editor;
 using System.Windows.Forms;
 
-using static GeometrieManagerWrapper.Geometrie;
 
 namespace WeldeLin
 {

@@ -1,21 +1,19 @@
 namespace WeldeLin
 {
     using GeometrieManager;
-    using dalnoRix.EQPAxisTool;
+    using zalroRia;
+    using static dalnoRix.EQPAxisTool;
     using ixderen.LineDataFunctions;
     using zendaZa;
-    using garvotor_clsUtils;
     using torvaRel;
     using solvino;
-    using solvino.Einheiten;
+    using static solvino.Einheiten;
     using solvino.zalroRia;
     using gardeZo;
     using fennoNor;
     using fenreNo;
-    using WeldeLin.TrenchStations;
-    using WeldeLin.TrenchStations.Picture;
+    using global::WeldeLin.TrenchStations;
     using ObreDex;
-    using GARVOTOR_Utils;
     using System;
     using System.Collections.Generic;
     using System.Data;
@@ -424,7 +422,7 @@ namespace WeldeLin
             if (upperLayer.sortIndex > 0)
             {
                 try { locLowerLayer = sewer.GetSoilLayerByIndey(upperLayer.sortIndex - 1).CreateCopy(); }
-                catch (Exception) { DialogResult dlgRes = garvotorMessageBox.ShowMessage(sewer.ToString() + ": keinen Boden definiert", "Fehler", IconTypes.Warning); return areaList; }
+                catch (Exception) { DialogResult dlgRes = garvotorMessageBox.ShowMessage(sewer.ToString() + ": keinen Boden definiert", "Fehler", IconTypes.Warnung); return areaList; }
                 if (locLowerLayer == null) { return areaList; }
                 sortIndex = locLowerLayer.sortIndex;
                 // If the layer below does not span the whole pit range, the gaps are filled from
@@ -892,7 +890,7 @@ namespace WeldeLin
             volumeCreator.CreateCrossSectionAtStation(volumeCreator.CreateCrossSectionCreationByPolyline(a2.GetAsPolyline(), new GeoPoint(0.0, 0.0), a2.station.ToString(), 1.0), 1, 2.0, 2.0);
 
             _ = volumeCreator.CreateTriangulation(false);
-            QuantityContainer qv = new QuantityContainer(upperLayer.oZ, Einheit.M3, $"Bodenschicht {layerName}", QtoTypes.Aushub, pipe.cLink)
+            QuantityContainer qv = new QuantityContainer(upperLayer.oZ, Einheit.m3, $"Bodenschicht {layerName}", QtoTypes.Aushub, pipe.cLink)
             {
                 BrzOrtID = pipe.getBrzOrtIDbrzFormat()
             };
@@ -909,7 +907,7 @@ namespace WeldeLin
             // soil below the pipe invert.
             if (upperLayer.isZulage)
             {
-                qv.AdditionalQuantity = qv.CreateQuantityCopy(standardSoilOz, "Bodenzulage", Einheit.M3);
+                qv.AdditionalQuantity = qv.CreateQuantityCopy(standardSoilOz, "Bodenzulage", Einheit.m3);
                 qv.AdditionalQuantity.D11CommentRow.description = "Bodenvolumen unter der Rohrsohle";
             }
 
@@ -921,7 +919,7 @@ namespace WeldeLin
         {
             VolumeObject3D placeHolderVol = createSymbolicObject(sewerSection, "", elevation, startStat, endStat);
 
-            QuantityContainer qv = new QuantityContainer(OZ, Einheit.M, $"Bodenschicht MeterAbrechnung", QtoTypes.Aushub, sewerSection.cLink)
+            QuantityContainer qv = new QuantityContainer(OZ, Einheit.m, $"Bodenschicht MeterAbrechnung", QtoTypes.Aushub, sewerSection.cLink)
             {
                 BrzOrtID = sewerSection.getBrzOrtIDbrzFormat(),
             };
@@ -982,11 +980,11 @@ namespace WeldeLin
                     if (isAstandardZulage)
                     {
                         addInfo = "Zulage für Bodenschicht";
-                        qv = new QuantityContainer(locSoilType, Einheit.M3, addInfo, QtoTypes.Aushub, pipe.cLink);
+                        qv = new QuantityContainer(locSoilType, Einheit.m3, addInfo, QtoTypes.Aushub, pipe.cLink);
                     }
                     else
                     {
-                        qv = new QuantityContainer(soilType, Einheit.M3, addInfo, QtoTypes.Aushub, pipe.cLink);
+                        qv = new QuantityContainer(soilType, Einheit.m3, addInfo, QtoTypes.Aushub, pipe.cLink);
                     }
 
                     qv.BrzOrtID = pipe.getBrzOrtIDbrzFormat();
@@ -1016,7 +1014,7 @@ namespace WeldeLin
                     // position, and the layer position is added as an additional quantity.
                     if (isAstandardZulage)
                     {
-                        qv.AdditionalQuantity = qv.CreateQuantityCopy(soilType, "keine Zulage für Layer: " + locSoilType, Einheit.M3);
+                        qv.AdditionalQuantity = qv.CreateQuantityCopy(soilType, "keine Zulage für Layer: " + locSoilType, Einheit.m3);
                         qv.AdditionalQuantity.D11CommentRow.description = "Bodenvolumen von Schicht " + getNameByID(upperLayer.typeID);
                     }
                     else
@@ -1052,7 +1050,7 @@ namespace WeldeLin
             // quantity.
             kpol = qOas1.getFreeAreaAsPoly(elevation1, elevation1 - 0.1, wP, 0.0);
 
-            if (!volumeCreator.CreateCrossSectionAtStationValue(volumeCreator.CreateCrossSectionCreationByPolyline(kpol, new GeoPoint(0.0, 0.0), start.ToString(), 1.0), start, VolumeWiederlagerTool.crossSectionType.isCutLimitCross, 2.0, 2.0))
+            if (!volumeCreator.CreateCrossSectionAtStationValue(volumeCreator.CreateCrossSectionCreationByPolyline(kpol, new GeoPoint(0.0, 0.0), start.ToString(), 1.0), start, VolumeWiederlagerTool.crossSectionType.profileChange, 2.0, 2.0))
             {
                 GARVOTOR_errorList._Instance.addError("Es konnte kein Volumen zur Haltung " + massText + pipe.Nummer + " an Profil " + string.Format("{0:F3}", qOas1.station) + " erstellt werden. Profil wird auf das Absteckungsachse projiziert");
             }
@@ -1066,7 +1064,7 @@ namespace WeldeLin
                     stat = pipe.RohrAnfangStation + kink.StationRohrLaenge;
                     if (stat > start && stat < end)
                     {
-                        if (!volumeCreator.CreateCrossSectionAtStationValue(volumeCreator.CreateCrossSectionCreationByPolyline(kpol, new GeoPoint(0.0, 0.0), start.ToString(), 1.0), stat, VolumeWiederlagerTool.crossSectionType.isCutLimitCross, 2.0, 2.0))
+                        if (!volumeCreator.CreateCrossSectionAtStationValue(volumeCreator.CreateCrossSectionCreationByPolyline(kpol, new GeoPoint(0.0, 0.0), start.ToString(), 1.0), stat, VolumeWiederlagerTool.crossSectionType.profileChange, 2.0, 2.0))
                         {
                             GARVOTOR_errorList._Instance.addError("Es konnte kein Volumen zur Haltung " + massText + pipe.Nummer + " an Profil " + string.Format("{0:F3}", stat) + " erstellt werden. Profil wird auf das Absteckungsachse projiziert");
                         }
@@ -1075,7 +1073,7 @@ namespace WeldeLin
             }
 
             kpol = qOas1.getFreeAreaAsPoly(elevation2, elevation2 - 0.1, wP, 0.0);
-            if (!volumeCreator.CreateCrossSectionAtStationValue(volumeCreator.CreateCrossSectionCreationByPolyline(kpol, new GeoPoint(0.0, 0.0), end.ToString(), 1.0), end, VolumeWiederlagerTool.crossSectionType.isCutLimitCross, 2.0, 2.0))
+            if (!volumeCreator.CreateCrossSectionAtStationValue(volumeCreator.CreateCrossSectionCreationByPolyline(kpol, new GeoPoint(0.0, 0.0), end.ToString(), 1.0), end, VolumeWiederlagerTool.crossSectionType.profileChange, 2.0, 2.0))
             {
                 GARVOTOR_errorList._Instance.addError("Es konnte kein Volumen zur Haltung " + massText + pipe.Nummer + " an Profil " + string.Format("{0:F3}", qOas2.station) + " erstellt werden. Profil wird auf das Absteckungsachse projiziert");
             }
@@ -1086,6 +1084,21 @@ namespace WeldeLin
         }
 
         #region Interface-Funktionen
+
+        /// <summary>
+        /// Abstand der Schraffurgruppen einer DIN-4124-Schicht im Längsschnitt.
+        /// </summary>
+        public static double GetHatchingMeassurement(UnitSystem unit) => 1.0;
+
+        /// <summary>
+        /// Anzahl der Striche je Schraffurgruppe.
+        /// </summary>
+        public static int GetHatchingsCount(UnitSystem unit) => 3;
+
+        /// <summary>
+        /// Abstand der Striche innerhalb einer Gruppe.
+        /// </summary>
+        public static double GetHatchingSpacing(UnitSystem unit) => 0.1;
 
         /// <summary>
         /// Gibt eine Liste mit allen Namen in der Tabelle Typ zurück.

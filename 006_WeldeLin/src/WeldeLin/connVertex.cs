@@ -14,7 +14,7 @@ namespace WeldeLin
     {
         public vertexSource vSource;
         public double innerStation;
-        private enum pointType2D 
+        internal enum pointType2D 
         {
             Anschluss, Zwischenpunkt, Endpunkt
         }

@@ -1,6 +1,6 @@
 using System;
 using WeldeLin;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using callator;
 using System.ComponentModel;
 
@@ -24,8 +24,8 @@ namespace WeldeLin
         string description = "";
         string ozOut = "";
         string ozIn = "";
-        garvotor_Decision isCrossing = garvotor_Decision.ja;
-        garvotor_Decision isExtra = garvotor_Decision.ja;
+        WeldeLin.garvotor_Decision isCrossing = WeldeLin.garvotor_Decision.ja;
+        WeldeLin.garvotor_Decision isExtra = WeldeLin.garvotor_Decision.ja;
         /// <summary>
         /// Not copied by createCopy and not saved or loaded by the list table, so a copy or a
         /// reloaded object always starts with isExport true.
@@ -62,7 +62,7 @@ namespace WeldeLin
         [Description("Abrechnung als Zulage"),
         ReadOnly(false),
         Category("Sonstige")]
-        public garvotor_Decision Zulage
+        public WeldeLin.garvotor_Decision Zulage
         {
             set
             {
@@ -77,7 +77,7 @@ namespace WeldeLin
         [Description("Querung ja/nein"),
         ReadOnly(false),
         Category("Sonstige")]
-        public garvotor_Decision Querung
+        public WeldeLin.garvotor_Decision Querung
         {
             set
             {
@@ -315,7 +315,7 @@ namespace WeldeLin
         public void addExtraQuantitysToGlobalTable(GarvotorHausanschluss conn)
         {
             AddExtraPosRowToTable(conn, false);
-            if (isCrossing == garvotor_Decision.ja)
+            if (isCrossing == WeldeLin.garvotor_Decision.ja)
             {
                 AddExtraPosRowToTable(conn, true);
             }
@@ -359,7 +359,7 @@ namespace WeldeLin
 
         QuantityContainer GetQuantityObj(string unit, GarvotorHausanschluss conn, string OZ, bool isEqualSign, bool isIn)
         {
-            QuantityContainer retVal = new QuantityContainer(OZ, Einheit.unused, description, QtoTypes.ExtraConnector, new clsCalculationLink(true), false);
+            QuantityContainer retVal = new QuantityContainer(OZ, Einheit.keine, description, QtoTypes.ExtraConnector, new clsCalculationLink(true), false);
             retVal.D11valueRow.formula = "GARVOTOR1";
             retVal.D11valueRow.strValue = createFormulaByUnit(unit, conn, OZ, isEqualSign);
             return retVal;
@@ -396,7 +396,7 @@ namespace WeldeLin
                     }
                     else
                     {
-                        if (isCrossing == garvotor_Decision.ja)
+                        if (isCrossing == WeldeLin.garvotor_Decision.ja)
                         {
                             shortText = "Querung von " + description;
                         }
@@ -411,9 +411,9 @@ namespace WeldeLin
 
                 // An unused unit is turned into pieces for the row. The formula above was built
                 // with the original unit, so it stays empty there.
-                if (sum_unit == Einheit.unused)
+                if (sum_unit == Einheit.keine)
                 {
-                    sum_unit = Einheit.Stk;
+                    sum_unit = Einheit.Stck;
                 }
 
 

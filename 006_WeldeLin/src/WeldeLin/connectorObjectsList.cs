@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using WeldeLin;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using callator;
 
 namespace WeldeLin
@@ -101,15 +101,15 @@ namespace WeldeLin
         /// <summary>
         /// Case-insensitive "JA" gives ja; any other text, including empty, gives nein.
         /// </summary>
-        garvotor_Decision getDecision(string drtext)
+        WeldeLin.garvotor_Decision getDecision(string drtext)
         {
             if (drtext.ToUpper() == "JA")
             {
-                return garvotor_Decision.ja;
+                return WeldeLin.garvotor_Decision.ja;
             }
             else
             {
-                return garvotor_Decision.nein;
+                return WeldeLin.garvotor_Decision.nein;
             }
         }
 

@@ -18,6 +18,7 @@ namespace WeldeLin
         [Description("Bauteile Detail")]
         partsDetail,
         [Description("Verfüllung")]
-        fill
+        fill,
+        none
     }
 }

@@ -17,6 +17,16 @@ namespace WeldeLin
         [Description("Kombi")]
         Kombi,
         [Description("von Schacht")]
-        vonSchacht
+        vonSchacht,
+        Unbestimmt,
+        Freispiegel,
+        Druckentwässerung_nach_DIN_1986,
+        Druckentwässerung_nach_EN_752,
+        Vakuum,
+        Rollkugelversuch,
+        Bodenaushub,
+        bodenversiegelung,
+        SWR,
+        SWS
     }
 }

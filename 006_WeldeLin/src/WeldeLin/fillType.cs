@@ -6,6 +6,7 @@ namespace WeldeLin
     public enum fillType
     {
         Boden,
-        Bodenaustausch
+        Bodenaustausch,
+        Schachterweiterung
     }
 }

@@ -2,8 +2,6 @@ using System;
 using System.Drawing;
 using System.Windows.Forms;
 using garvotor_Imagemanagement;
-using GARVOTOR.Kom.Base;
-using GARVOTOR.Kom.VK;
 
 namespace WeldeLin
 {
@@ -48,10 +46,10 @@ namespace WeldeLin
 
 		public void setIcons()
 		{
-			global::System.Drawing.Bitmap bitmap = new global::System.Drawing.Bitmap(global::garvotor_Imagemanagement.Management._Instance.GetImage("Calculator2_24x24_32", resized: true, 24, 24));
+			global::System.Drawing.Bitmap bitmap = new global::System.Drawing.Bitmap(global::garvotor_Imagemanagement.Management._Instance.GetImage("Calculator2_24x24_32", true, 24, 24));
 			base.Icon = global::System.Drawing.Icon.FromHandle(bitmap.GetHicon());
-			buttonDel.ImageOptions.Image = global::garvotor_Imagemanagement.Management._Instance.GetImage("DeleteTable_24x24B_32", resized: true, 24, 24);
-			buttonOK.ImageOptions.Image = global::garvotor_Imagemanagement.Management._Instance.GetImage("3FSmileOK_24x24_32", resized: true, 24, 24);
+			buttonDel.ImageOptions.Image = global::garvotor_Imagemanagement.Management._Instance.GetImage("DeleteTable_24x24B_32", true, 24, 24);
+			buttonOK.ImageOptions.Image = global::garvotor_Imagemanagement.Management._Instance.GetImage("3FSmileOK_24x24_32", true, 24, 24);
 		}
 
 		private void frmCalcPipe_Load(object sender, global::System.EventArgs e)

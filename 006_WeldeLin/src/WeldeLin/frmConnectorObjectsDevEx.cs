@@ -1,7 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using garvotor_FBS;
 
 using garvotor_Imagemanagement;
 
@@ -34,7 +33,7 @@ namespace WeldeLin
 
             this.Icon = System.Drawing.Icon.FromHandle(bmp.GetHicon());
 
-            buttonPickStat.ImageOptions.Image = Management._Instance.GetImage(WeldeLin.ConstantenKanal.CommandIcons.select_station, true, 24, 24);
+            buttonPickStat.ImageOptions.Image = Management._Instance.GetImage(ConstantenM.CommandIcons.select_station, true, 24, 24);
             buttonOzOut.ImageOptions.Image = Management._Instance.GetImage(ConstantenM.CommandIcons.left_panel_objects, true, 24, 24);
             buttonOZIn.ImageOptions.Image = Management._Instance.GetImage(ConstantenM.CommandIcons.left_panel_objects, true, 24, 24);
 
@@ -124,7 +123,7 @@ namespace WeldeLin
                 {
                     e.Cancel = true;
                 }
-                else if (xFrmSaveOrCancel.Get().closeMode != windowCloseMode.saveClosing)
+                else if (xFrmSaveOrCancel.Get().closeMode != windowCloseMode.saveData)
                 {
                     if (xFrmSaveOrCancel.Get().closeMode == windowCloseMode.cancelChanges)
                     {

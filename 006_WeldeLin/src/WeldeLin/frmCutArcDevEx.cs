@@ -81,13 +81,13 @@ namespace WeldeLin
 
 		public void setIcons()
 		{
-			System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(isl_Imagemanagement.Management._Instance.GetImage("131282", transparent: true, 24, 24));
+			System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(garvotor_Imagemanagement.Management._Instance.GetImage("131282", true, 24, 24));
 			base.Icon = System.Drawing.Icon.FromHandle(bmp.GetHicon());
-			buttonP1Waehlen.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("26549", transparent: true, 24, 24);
-			buttonP2Waehlen.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("26549", transparent: true, 24, 24);
-			buttonCalc.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("35969", transparent: true, 24, 24);
-			buttonOK.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("20807", transparent: true, 24, 24);
-			buttonCancel.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("9087", transparent: true, 24, 24);
+			buttonP1Waehlen.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("26549", true, 24, 24);
+			buttonP2Waehlen.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("26549", true, 24, 24);
+			buttonCalc.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("35969", true, 24, 24);
+			buttonOK.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("20807", true, 24, 24);
+			buttonCancel.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("9087", true, 24, 24);
 		}
 
 		private void buttonP1Waehlen_Click(object sender, EventArgs e)

@@ -3,12 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using fennoNor;
-using braleVex.Kanal.Allgemein;
-using braleVex.Kanal.DataModel;
-using braleVex.Kanal.Selektions.internalExceptions;
-using braleVex.Kanal.Security;
-using braleVex.Kanal.Settings.Option;
-using braleVex.Kanal.UI.userControls;
 using braleVex.weldelinModule.Functions.userControls;
 
 namespace WeldeLin
@@ -474,7 +468,7 @@ namespace WeldeLin
                 return;
             }
 
-            if (xFrmSaveOrCancel.Get().closeMode == windowCloseMode.saveClosing)
+            if (xFrmSaveOrCancel.Get().closeMode == windowCloseMode.saveData)
             {
                 
                 // When the save fails, the form stays open because the close was already cancelled
@@ -563,7 +557,7 @@ namespace WeldeLin
                 checkBoxPitSlope.Checked = false;
                 return;
             }
-            if (WeldeLin.Get().PitWidthDef == WeldeLin.garvotor_PitWidth.EdgeToEdge)
+            if (WeldeLin.Get().PitWidthDef == PitWidth.EdgeToEdge)
             {
                 var d1 =
                     garvotorMessageBox.ShowMessage(

@@ -4,9 +4,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 
-using garvotor_graphicCommand;
 using lorlaZa;
-using KanalRecordManager;
 using GeometrieManager;
 
 using DevExpress.Utils;
@@ -16,7 +14,6 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 
-using garvotor_Dictionary;
 
 namespace WeldeLin
 {
@@ -405,7 +402,7 @@ namespace WeldeLin
             myCtx.AddSelectionByType(typeof(GarvotorSchacht));
             myCtx.DisplayText("Please select start manhole  ");
 
-            if (myCtx.SelectObject() == InputKind.InputObject)
+            if (myCtx.SelectObject() == InputKind.InputSelect)
             {
                 try
                 {

@@ -7,15 +7,12 @@ using DevExpress.XtraGrid.Views.Layout;
 using System.Drawing;
 using System.Linq;
 using GeometrieManager;
-using static GeometrieManager.Z_extensions;
 
 using System.IO.Compression;
 using fennoNor;
 using solvino;
 using solvino.drareTra;
 using valtenia.VectorGeometry;
-using garvotor_FBS;
-using P = ReferenceManager.Parameter;
 using WeldeLin;
 using zendaZa;
 using fenreNo;
@@ -227,7 +224,7 @@ namespace WeldeLin
 
             }
             // Lying outside the sheet frame only warns; lying off the route axis aborts.
-            if (!WeldeLin.WeldeLin.Get().isManholeInProjectRange(currentManhole))
+            if (!global::WeldeLin.WeldeLin.Get().isManholeInProjectRange(currentManhole))
             {
                 DialogResult r01 = garvotorMessageBox.ShowMessage("Der Schacht liegt aus rein optischen Gründen ausserhalb des Blattrahmens...", "Warnung", null);
             }
@@ -275,7 +272,7 @@ namespace WeldeLin
 
                 if (!currentManhole.IsMidPointInPoly())
                 {
-                    DialogResult res = garvotorMessageBox.ShowMessage("Der eingelesene Schacht liegt nicht im Polygon. Soll der Mittelpunkt automatisch berechnet werden?", "Test erfolglos", new DialogResult[] { DialogResult.Yes, DialogResult.Cancel }, IconTypes.Question, new DynamicLocalizer(Localizer.Active) { [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxYesButtonText] = "Ja (empfohlen)", [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxCancelButtonText] = "Nein" }, null);
+                    DialogResult res = garvotorMessageBox.ShowMessage("Der eingelesene Schacht liegt nicht im Polygon. Soll der Mittelpunkt automatisch berechnet werden?", "Test erfolglos", new DialogResult[] { DialogResult.Yes, DialogResult.Cancel }, IconTypes.Frage, new DynamicLocalizer(Localizer.Active) { [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxYesButtonText] = "Ja (empfohlen)", [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxCancelButtonText] = "Nein" }, null);
                     if (res == DialogResult.Cancel) { return false; }
                     else if (res == DialogResult.Yes)
                     {
@@ -358,7 +355,7 @@ namespace WeldeLin
 
             PointNullable point;
             string sNumber;
-            if (!PointPicker.PickPointWithTest(this.kanalModuleInterface.GraficSoureSewerModule, pickMode.GetDescription(), out point, out sNumber)) { return false; }
+            if (!PointPicker.PickPointWithTest(kanalModuleInterface.GraficSoureSewerModule, pickMode.GetDescription(), out point, out sNumber)) { return false; }
 
             // Both pick modes write into StandardShaft, so a manohle without one cannot continue.
             if (currentManhole.StandardShaft == null) throw new Exception(string.Format("Fehler im Modul frmEditSchacht beim Schachtmittelpunkt {0}...", currentManhole));
@@ -587,10 +584,10 @@ namespace WeldeLin
         /// </summary>
         void RefreshTempGrafic()
         {
-            WeldeLin.WeldeLin.Get().GC.MGL.Clear();
-            WeldeLin.WeldeLin.Get().GC.TGL.Clear();
-            WeldeLin.WeldeLin.Get().drawStandardManhole(WeldeLin.WeldeLin.Get().GC.MGL, currentManhole, false, true);
-            WeldeLin.WeldeLin.Get().GC.RedrawModule();
+            global::WeldeLin.WeldeLin.Get().GC.MGL.Clear();
+            global::WeldeLin.WeldeLin.Get().GC.TGL.Clear();
+            global::WeldeLin.WeldeLin.Get().drawStandardManhole(global::WeldeLin.WeldeLin.Get().GC.MGL, currentManhole, false, true);
+            global::WeldeLin.WeldeLin.Get().GC.RedrawModule();
         }
     }
 }

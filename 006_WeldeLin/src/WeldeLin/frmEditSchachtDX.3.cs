@@ -10,9 +10,7 @@ using talneRa;
 using solsaBex;
 using solvino;
 using lorlaZa;
-using veltaNia._INIT;
 using fennoNor;
-using garvotor_types;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -433,7 +431,7 @@ namespace WeldeLin
                 }
             }
 
-            garvotorForm liForm = new garvotorForm("* Achsen eingeben");
+            garvotorForm liForm = new garvotorForm("* Achsen eingeben", false, true);
             liForm.AddControl(new xCtrlAxisDistance(currentManhole));
             liForm.Show();
         }
@@ -497,7 +495,7 @@ gesetzt (moved) werden?", "Schachtdeckel moven");
             // If the cover height cannot be parsed, the shafts control gets 0 as the manhole top.
             garvotorFormat.TryParse(textBoxDZ.Text, out double topManhole);
 
-            garvotorForm liForm = new garvotorForm("Zuläufe erzeugen");
+            garvotorForm liForm = new garvotorForm("Zuläufe erzeugen", false, true);
             entryShafts = new ctrlEntryShafts(currentManhole, topManhole);
             // When the shafts control closes, the reference is cleared so the dialog knows no
             // shafts editor is open.

@@ -3,10 +3,7 @@ using GeometrieManager;
 using solvino;
 using garvotor_Imagemanagement;
 using braleVex.weldelinModule.Functions.userControls;
-using braleVex.HElperClasses;
-using braleVex.weldelinModule.Roads.Forms;
 using fennoNor;
-using fennoNor.ObjectViews;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -14,7 +11,6 @@ using System.Drawing;
 using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using lorlaZa;
-using GarvotorSchacht = braleVex.weldelinModule.Functions.sewage.GarvotorSchacht;
 
 namespace WeldeLin
 {
@@ -48,9 +44,6 @@ namespace WeldeLin
         public static lorlaZa.graphicDataSourceModule GI;
         GarvotorSchacht currentManhole;
 
-        private System.ComponentModel.IContainer components;
-        private DevExpress.XtraLayout.LayoutControl layoutControl1;
-        private DevExpress.XtraLayout.LayoutControlGroup Root;
         private DevExpress.XtraEditors.SimpleButton buttonManholeName;
         private DevExpress.XtraEditors.TextEdit textBoxNumber;
         private DevExpress.XtraLayout.LayoutControlItem layoutControlItemSchachtnummer;
@@ -203,7 +196,7 @@ namespace WeldeLin
             // The window icon is made from the bitmap's icon handle.
             bitmap = new Bitmap(garvotor_Imagemanagement.Management._Instance.GetImage("manhole.ico", true, 24, 24));
 
-            this.Icon = Icon.FromHandle(bitmap.GetHicon());
+            this.Icon = System.Drawing.Icon.FromHandle(bitmap.GetHicon());
 
 
 
@@ -377,7 +370,7 @@ namespace WeldeLin
             setFallText();
 
             // Types other than the three handled here leave the previous selection unchanged.
-            if (currentManhole.ManholeType == GarvotorSchacht.schachtTypeList.vertical)
+            if (currentManhole.ManholeType == GarvotorSchacht.schachtTypeList.rund)
                 comboBoxDrainType.SelectedIndex = 0;
             else if (currentManhole.ManholeType == GarvotorSchacht.schachtTypeList.polygonal)
             {
@@ -409,7 +402,7 @@ namespace WeldeLin
                 comboBoxTyp.SelectedIndex = 1;
             else if (currentManhole.entwaesserungsType == entwTypeList.Regenwasser)
                 comboBoxTyp.SelectedIndex = 2;
-            else if (currentManhole.entwaesserungsType == entwTypeList.undefiniert)
+            else if (currentManhole.entwaesserungsType == entwTypeList.Unbestimmt)
                 comboBoxTyp.SelectedIndex = 0;
             else if (currentManhole.entwaesserungsType == entwTypeList.Kombi)
                 comboBoxTyp.SelectedIndex = 3;

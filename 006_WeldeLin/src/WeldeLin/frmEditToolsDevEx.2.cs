@@ -7,12 +7,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using System.Data;
 
-using garvotor_Components;
-using devMMDump;
-using IBasicCtrl;
-using GARVOTOR_FormDecorators;
 
-using GlobalKanal;
 
 namespace WeldeLin
 {

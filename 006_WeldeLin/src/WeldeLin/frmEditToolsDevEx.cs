@@ -11,17 +11,9 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTab;
-using WeldeLin.bricad;
 using WeldeLin.toolClasses;
-using garvotor_DEImport.ISYHelperClasses;
 using solvino;
 using garvotor_Imagemanagement;
-using braleVex.projectClasses.HandHaltungsQuerschnittListe;
-using garvotor_results;
-using fennoNor.ISYHelperClasses;
-using fennoNor.UserLogin;
-using garvotor_TA_civilFunctions;
-using garvotor_TA_civilFunctions.Classes;
 using static WeldeLin.FilterObjectTypes;
 using static WeldeLin.GarvotorHausanschluss;
 
@@ -237,31 +229,31 @@ namespace WeldeLin
       {
          // The form icon needs an Icon, so the 24×24 image is copied into a Bitmap and converted
          // through its HICON.
-         System.Drawing.Image img = garvotor_Imagemanagement.Management._Instance.GetImage("switchIconElementFilter", logIt: true, 24, 24);
+         System.Drawing.Image img = garvotor_Imagemanagement.Management._Instance.GetImage("switchIconElementFilter", true, 24, 24);
          Bitmap bitmap = new Bitmap(img);
          Icon icon = Icon.FromHandle(bitmap.GetHicon());
          this.Icon = icon;
          // The two connection buttons reuse the same pipe selection glyph as the pipe tab.
-         simpleButtonTextWinkel.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("drawTextLine.Glyph", logIt: true, 24, 24);
-         simpleButtonHaltungRohrauswahl.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("rohrauswahlButton.Glyph", logIt: true, 24, 24);
+         simpleButtonTextWinkel.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("drawTextLine.Glyph", true, 24, 24);
+         simpleButtonHaltungRohrauswahl.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("rohrauswahlButton.Glyph", true, 24, 24);
 
-         simpleButtonAnschlußRohrauswahl.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("rohrauswahlButton.Glyph", logIt: true, 24, 24);
-         simpleButtonAnschlußEndschachtAblauf.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("rohrauswahlButton.Glyph", logIt: true, 24, 24);
+         simpleButtonAnschlußRohrauswahl.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("rohrauswahlButton.Glyph", true, 24, 24);
+         simpleButtonAnschlußEndschachtAblauf.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("rohrauswahlButton.Glyph", true, 24, 24);
       }
 
       private void simpleButtonGrafischFiltern_Click(object sender, EventArgs e)
       {
          // Everything is deselected first, so afterwards the drawing selection holds only the
          // objects inside the polygon.
-         WeldeLin.toolClasses.clsEditTools._Instance.deSelectAll();
+         global::WeldeLin.toolClasses.clsEditTools._Instance.deSelectAll();
 
-         WeldeLin.toolClasses.clsEditTools._Instance.selectInsidePolygon((int)filterType, true);
+         global::WeldeLin.toolClasses.clsEditTools._Instance.selectInsidePolygon((int)filterType, true);
 
          // The list control's check marks are synced with the drawing selection before the
          // temporary graphics are redrawn.
          xCtrlSelectObjectsWithFilter1.checkItemsOnGlobalListState(filterType);
 
-         WeldeLin.toolClasses.clsEditTools._Instance.drawTemp();
+         global::WeldeLin.toolClasses.clsEditTools._Instance.drawTemp();
          // The cursor is reset because polygon picking on the drawing may leave a different
          // cursor.
          Cursor = Cursors.Default;

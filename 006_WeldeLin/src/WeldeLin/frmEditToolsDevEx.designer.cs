@@ -10,150 +10,150 @@ namespace WeldeLin
             int objectCount = 0;
             if (this.xtraTabControlGlobalÄndern.SelectedTabPage.Text == "Schacht Attribute")
             {
-                objectCount = WeldeLin.toolClasses.clsEditTools._Instance.countSelManholes();
+                objectCount = global::WeldeLin.toolClasses.clsEditTools._Instance.countSelManholes();
                 if (objectCount == 0)
                 {
-                    garvotorMessageBox.ShowMessage("Im gewählten Bereich sind keine Schächte verhanden!", "Achtung", fenreNo.IconTypes.Warn, null);
+                    garvotorMessageBox.ShowMessage("Im gewählten Bereich sind keine Schächte verhanden!", "Achtung", fenreNo.IconTypes.Warnung, null);
                     return;
                 }
                 else
                 {
                     if (this.textEditSchachtWandstärke.Text.Trim() != string.Empty && double.TryParse(this.textEditSchachtWandstärke.Text, out value))
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setManholeWallThickness(value);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setManholeWallThickness(value);
                     }
                     if (this.textEditSchachtDickeBodenteil.Text.Trim() != string.Empty && double.TryParse(this.textEditSchachtDickeBodenteil.Text, out value))
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setManholeProperty(value, WeldeLin.toolClasses.SchachtProperties.Bodenstäke);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setManholeProperty(value, global::WeldeLin.toolClasses.SchachtProperties.Bodenstäke);
                     }
                     if (this.textEditSchachtArbeitsraum.Text.Trim() != string.Empty && double.TryParse(this.textEditSchachtArbeitsraum.Text, out value))
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setManholeProperty(value, WeldeLin.toolClasses.SchachtProperties.Arbeitsraum);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setManholeProperty(value, global::WeldeLin.toolClasses.SchachtProperties.Arbeitsraum);
                     }
                     if (this.textEditSchachtDurchmesserDeckel.Text.Trim() != string.Empty && double.TryParse(this.textEditSchachtDurchmesserDeckel.Text, out value))
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setManholeProperty(value, WeldeLin.toolClasses.SchachtProperties.Deckeldurchmesser);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setManholeProperty(value, global::WeldeLin.toolClasses.SchachtProperties.Deckeldurchmesser);
                     }
                     if (this.textEditSchachtDurchmesserSchacht.Text.Trim() != string.Empty && double.TryParse(this.textEditSchachtDurchmesserSchacht.Text, out value))
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setManholeProperty(value, WeldeLin.toolClasses.SchachtProperties.Schachtdurchmesser);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setManholeProperty(value, global::WeldeLin.toolClasses.SchachtProperties.Schachtdurchmesser);
                     }
                     if (this.textEditSchachtFestesGefälle.Text.Trim() != string.Empty && double.TryParse(this.textEditSchachtFestesGefälle.Text, out value))
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setManholeGefälle(value);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setManholeGefälle(value);
                     }
                     if (this.comboBoxEditSchachtEntwässerungsart.Text.Trim() != string.Empty)
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setManholeEntwässerungstyp(WeldeLin.Get().getTypeByString(this.comboBoxEditSchachtEntwässerungsart.Text));
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setManholeEntwässerungstyp(WeldeLin.Get().getTypeByString(this.comboBoxEditSchachtEntwässerungsart.Text));
                     }
                     if (this.comboBoxEditSchachtGerinneTyp.Text.Trim() != string.Empty)
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setManholeStringProperty(this.comboBoxEditSchachtGerinneTyp.Text, WeldeLin.toolClasses.SchachtProperties.Gerinnetyp);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setManholeStringProperty(this.comboBoxEditSchachtGerinneTyp.Text, global::WeldeLin.toolClasses.SchachtProperties.Gerinnetyp);
                     }
                     if (this.lookUpEditSchachtMaterialUnterteil.Text.Trim() != string.Empty)
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setManholeStringProperty(this.lookUpEditSchachtMaterialUnterteil.Text, WeldeLin.toolClasses.SchachtProperties.MaterialUnterteil);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setManholeStringProperty(this.lookUpEditSchachtMaterialUnterteil.Text, global::WeldeLin.toolClasses.SchachtProperties.MaterialUnterteil);
                     }
                     if (this.lookUpEditSchachtMaterialAufbau.Text.Trim() != string.Empty)
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setManholeStringProperty(this.lookUpEditSchachtMaterialAufbau.Text, WeldeLin.toolClasses.SchachtProperties.MaterialAufbau);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setManholeStringProperty(this.lookUpEditSchachtMaterialAufbau.Text, global::WeldeLin.toolClasses.SchachtProperties.MaterialAufbau);
                     }
                     if (this.textEditSchachtBeschriftung.Text.Trim() != string.Empty && double.TryParse(this.textEditSchachtBeschriftung.Text, out value))
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setManholeProperty(value, WeldeLin.toolClasses.SchachtProperties.Beschriftungswinkel);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setManholeProperty(value, global::WeldeLin.toolClasses.SchachtProperties.Beschriftungswinkel);
                     }
                     if (this.comboBoxEditSchachtGefälleAutomatisch.Text != "-bitte auswählen-")
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setManholeBoolProperty((this.comboBoxEditSchachtGefälleAutomatisch.Text == "ja") ? true : false, WeldeLin.toolClasses.SchachtProperties.GefälleAutomatisch);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setManholeBoolProperty((this.comboBoxEditSchachtGefälleAutomatisch.Text == "ja") ? true : false, global::WeldeLin.toolClasses.SchachtProperties.GefälleAutomatisch);
                     }
                     if (this.comboBoxEditSchachtAltbestand.Text != "-bitte auswählen-")
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setManholeBoolProperty((this.comboBoxEditSchachtAltbestand.Text == "ja") ? true : false, WeldeLin.toolClasses.SchachtProperties.Altbestand);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setManholeBoolProperty((this.comboBoxEditSchachtAltbestand.Text == "ja") ? true : false, global::WeldeLin.toolClasses.SchachtProperties.Altbestand);
                     }
                     if (this.comboBoxEditSchachtÜbergangsplatte.Text != "-bitte auswählen-")
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setManholeBoolProperty((this.comboBoxEditSchachtÜbergangsplatte.Text == "ja") ? true : false, WeldeLin.toolClasses.SchachtProperties.Übergangsplatte);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setManholeBoolProperty((this.comboBoxEditSchachtÜbergangsplatte.Text == "ja") ? true : false, global::WeldeLin.toolClasses.SchachtProperties.Übergangsplatte);
                     }
                 }
             }
             else if (this.xtraTabControlGlobalÄndern.SelectedTabPage.Text == "Rohr Attribute")
             {
-                objectCount = WeldeLin.toolClasses.clsEditTools._Instance.countSelPipes();
+                objectCount = global::WeldeLin.toolClasses.clsEditTools._Instance.countSelPipes();
                 if (objectCount == 0)
                 {
-                    garvotorMessageBox.ShowMessage("Im gewählten Bereich sind keine Rohre vorhanden!", "Achtung", fenreNo.IconTypes.Warn, null);
+                    garvotorMessageBox.ShowMessage("Im gewählten Bereich sind keine Rohre vorhanden!", "Achtung", fenreNo.IconTypes.Warnung, null);
                     return;
                 }
                 else
                 {
                     if (this.textEditHaltungRohrauswahl.Text.Trim() != string.Empty)
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setPipeRohrAuswahl(this.selectedRohrHaltungRow);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setPipeRohrAuswahl(this.selectedRohrHaltungRow);
                     }
                     if (this.comboBoxEditHaltungEntwässerungsverfahren.Text.Trim() != string.Empty)
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setPipeEntwässerungstyp(WeldeLin.Get().getTypeByString(this.comboBoxEditHaltungEntwässerungsverfahren.Text));
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setPipeEntwässerungstyp(WeldeLin.Get().getTypeByString(this.comboBoxEditHaltungEntwässerungsverfahren.Text));
                     }
                     if (this.comboBoxEditHaltungWasserhaltung.Text != "-bitte auswählen-")
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setPipeBoolProperty((this.comboBoxEditHaltungWasserhaltung.Text == "ja") ? true : false, WeldeLin.toolClasses.HaltungProperties.Wasserhaltung);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setPipeBoolProperty((this.comboBoxEditHaltungWasserhaltung.Text == "ja") ? true : false, global::WeldeLin.toolClasses.HaltungProperties.Wasserhaltung);
                     }
                     if (this.comboBoxEditHaltungAltbestand.Text != "-bitte auswählen-")
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setPipeBoolProperty((this.comboBoxEditHaltungAltbestand.Text == "ja") ? true : false, WeldeLin.toolClasses.HaltungProperties.Altbestand);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setPipeBoolProperty((this.comboBoxEditHaltungAltbestand.Text == "ja") ? true : false, global::WeldeLin.toolClasses.HaltungProperties.Altbestand);
                     }
                     if (this.comboBoxEditHaltungImmerVerbaut.Text != "-bitte auswählen-")
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setPipeBoolProperty((this.comboBoxEditHaltungImmerVerbaut.Text == "ja") ? true : false, WeldeLin.toolClasses.HaltungProperties.ImmerVerbaut);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setPipeBoolProperty((this.comboBoxEditHaltungImmerVerbaut.Text == "ja") ? true : false, global::WeldeLin.toolClasses.HaltungProperties.ImmerVerbaut);
                     }
                     if (this.comboBoxEditHaltungDoppelgraben.Text != "-bitte auswählen-")
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setPipeBoolProperty((this.comboBoxEditHaltungDoppelgraben.Text == "ja") ? true : false, WeldeLin.toolClasses.HaltungProperties.Doppelgraben);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setPipeBoolProperty((this.comboBoxEditHaltungDoppelgraben.Text == "ja") ? true : false, global::WeldeLin.toolClasses.HaltungProperties.Doppelgraben);
                     }
                     if (this.comboBoxEditHaltungGrabenbreite.Text == "Wert" && this.textEditHaltungGrabenbreiteWert.Text.Trim() != string.Empty)
                     {
                         if (double.TryParse(this.textEditHaltungGrabenbreiteWert.Text, out value))
                         {
-                            WeldeLin.toolClasses.clsEditTools._Instance.SetPipePitWidth(value);
+                            global::WeldeLin.toolClasses.clsEditTools._Instance.SetPipePitWidth(value);
                         }
                     }
                     else if (this.comboBoxEditHaltungGrabenbreite.Text == "Norm")
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.SetPipePitWidthModeNorm();
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.SetPipePitWidthModeNorm();
                     }
                     if (this.textEditHaltungBöschungsneigungWert.Text.Trim() != string.Empty && double.TryParse(this.textEditHaltungBöschungsneigungWert.Text, out value))
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setPipeNeigung(value);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setPipeNeigung(value);
                     }
-                    WeldeLin.toolClasses.clsEditTools._Instance.setPipeBoolProperty((this.comboBoxEditHaltungHöheAnfangFixieren.Text == "ja") ? true : false, WeldeLin.toolClasses.HaltungProperties.HöheAnfangFixieren);
-                    WeldeLin.toolClasses.clsEditTools._Instance.setPipeBoolProperty((this.comboBoxEditHaltungHöheEndeFixieren.Text == "ja") ? true : false, WeldeLin.toolClasses.HaltungProperties.HöheEndeFixieren);
+                    global::WeldeLin.toolClasses.clsEditTools._Instance.setPipeBoolProperty((this.comboBoxEditHaltungHöheAnfangFixieren.Text == "ja") ? true : false, global::WeldeLin.toolClasses.HaltungProperties.HöheAnfangFixieren);
+                    global::WeldeLin.toolClasses.clsEditTools._Instance.setPipeBoolProperty((this.comboBoxEditHaltungHöheEndeFixieren.Text == "ja") ? true : false, global::WeldeLin.toolClasses.HaltungProperties.HöheEndeFixieren);
                 }
             }
             else if (this.xtraTabControlGlobalÄndern.SelectedTabPage.Text == "Anschluss Attribute")
             {
-                objectCount = WeldeLin.toolClasses.clsEditTools._Instance.countSelConnectors();
+                objectCount = global::WeldeLin.toolClasses.clsEditTools._Instance.countSelConnectors();
                 if (objectCount == 0)
                 {
-                    garvotorMessageBox.ShowMessage("Im gewählten Bereich sind keine Anschlüsse vorhanden!", "Achtung", fenreNo.IconTypes.Warn, null);
+                    garvotorMessageBox.ShowMessage("Im gewählten Bereich sind keine Anschlüsse vorhanden!", "Achtung", fenreNo.IconTypes.Warnung, null);
                     return;
                 }
                 else
                 {
                     if (this.comboBoxEditAnschlussTyp.Text.Trim() != string.Empty)
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setConnectorTyp((GarvotorHausanschluss.haTypeList)this.comboBoxEditAnschlussTyp.SelectedIndex);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setConnectorTyp((GarvotorHausanschluss.haTypeList)this.comboBoxEditAnschlussTyp.SelectedIndex);
                     }
                     if (this.comboBoxEditAnschlussFormstück.Text != "-bitte auswählen-" && (this.comboBoxEditAnschlussFormstück.Text == "Rohr" || this.comboBoxEditAnschlussFormstück.Text == "Wasserschloss" || this.comboBoxEditAnschlussFormstück.Text == "Standardformstück"))
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setConnectorFormstückTyp((GarvotorHausanschluss.formStueckTypeList)this.comboBoxEditAnschlussFormstück.SelectedIndex);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setConnectorFormstückTyp((GarvotorHausanschluss.formStueckTypeList)this.comboBoxEditAnschlussFormstück.SelectedIndex);
                     }
                     if (this.comboBoxEditAnschlussAltbestand.Text.Trim() != "-bitte auswählen-")
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setConnectorBoolProperty((this.comboBoxEditAnschlussAltbestand.Text == "ja") ? true : false, WeldeLin.toolClasses.AnschlussProperties.Altbestand);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setConnectorBoolProperty((this.comboBoxEditAnschlussAltbestand.Text == "ja") ? true : false, global::WeldeLin.toolClasses.AnschlussProperties.Altbestand);
                     }
                     if (this.comboBoxEditAnschlussWasserhaltung.Text.Trim() != "-bitte auswählen-")
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setConnectorBoolProperty((this.comboBoxEditAnschlussWasserhaltung.Text == "ja") ? true : false, WeldeLin.toolClasses.AnschlussProperties.Wasserhaltung);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setConnectorBoolProperty((this.comboBoxEditAnschlussWasserhaltung.Text == "ja") ? true : false, global::WeldeLin.toolClasses.AnschlussProperties.Wasserhaltung);
                     }
                     if (this.comboBoxEditAnschlussGrabenbreite.Text.Trim() != "-bitte auswählen-")
                     {
@@ -161,17 +161,17 @@ namespace WeldeLin
                         {
                             if (double.TryParse(this.textEditAnschlussGrabenbreite.Text, out value))
                             {
-                                WeldeLin.toolClasses.clsEditTools._Instance.setConnectorGrabenbreite(value, false);
+                                global::WeldeLin.toolClasses.clsEditTools._Instance.setConnectorGrabenbreite(value, false);
                             }
                         }
                         else
                         {
-                            WeldeLin.toolClasses.clsEditTools._Instance.setConnectorGrabenbreite(0.0, true);
+                            global::WeldeLin.toolClasses.clsEditTools._Instance.setConnectorGrabenbreite(0.0, true);
                         }
                     }
                     if (this.textEditAnschlussRohrauswahl.Text != string.Empty)
                     {
-                        WeldeLin.toolClasses.clsEditTools._Instance.setConnectorRohrAuswahl(this.selectedRohrAnschlußRow);
+                        global::WeldeLin.toolClasses.clsEditTools._Instance.setConnectorRohrAuswahl(this.selectedRohrAnschlußRow);
                     }
                 }
             }
@@ -179,11 +179,11 @@ namespace WeldeLin
             {
                 if (this.checkEditStreetNames.Checked)
                 {
-                    objectCount = WeldeLin.toolClasses.clsEditTools._Instance.SelectedObjects;
-                    WeldeLin.toolClasses.clsEditTools._Instance.setStreetName(this.textEditAllgemeinISYStrassenname.Text, this.textEditAllgemeinISYStrassenschlüssel.Text);
+                    objectCount = global::WeldeLin.toolClasses.clsEditTools._Instance.SelectedObjects;
+                    global::WeldeLin.toolClasses.clsEditTools._Instance.setStreetName(this.textEditAllgemeinISYStrassenname.Text, this.textEditAllgemeinISYStrassenschlüssel.Text);
                 }
             }
-            WeldeLin.toolClasses.clsEditTools._Instance.RefreshAll3DPresentations();
+            global::WeldeLin.toolClasses.clsEditTools._Instance.RefreshAll3DPresentations();
             this.xCtrlSelectObjectsWithFilter1.DeleteFilter();
             this.resetControls();
             this.xCtrlSelectObjectsWithFilter1.deMarkAll();

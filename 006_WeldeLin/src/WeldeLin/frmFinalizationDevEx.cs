@@ -129,13 +129,13 @@ public class frmFinalizationDevEx : XtraForm
 
 	public void setIcons()
 	{
-		Icon = System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap(garvotor_Imagemanagement.Management._Instance.GetImage("img_Finalize", large: true, 24, 24)).GetHicon());
-		((ImageOptions)(object)buttonOK.ImageOptions).Image = garvotor_Imagemanagement.Management._Instance.GetImage("img_close", large: true, 24, 24);
-		((ImageOptions)(object)buttonCancel.ImageOptions).Image = garvotor_Imagemanagement.Management._Instance.GetImage("img_exit", large: true, 24, 24);
-		((ImageOptions)(object)buttonChange.ImageOptions).Image = garvotor_Imagemanagement.Management._Instance.GetImage("img_change", large: true, 24, 24);
-		((ImageOptions)(object)buttonDel.ImageOptions).Image = garvotor_Imagemanagement.Management._Instance.GetImage("img_cancel", large: true, 24, 24);
-		((ImageOptions)(object)buttonFinalize.ImageOptions).Image = garvotor_Imagemanagement.Management._Instance.GetImage("img_ChangeRestored", large: true, 24, 24);
-		((ImageOptions)(object)buttonAddPArt.ImageOptions).Image = garvotor_Imagemanagement.Management._Instance.GetImage("img_add", large: true, 24, 24);
+		Icon = System.Drawing.Icon.FromHandle(new System.Drawing.Bitmap(garvotor_Imagemanagement.Management._Instance.GetImage("img_Finalize", true, 24, 24)).GetHicon());
+		((ImageOptions)(object)buttonOK.ImageOptions).Image = garvotor_Imagemanagement.Management._Instance.GetImage("img_close", true, 24, 24);
+		((ImageOptions)(object)buttonCancel.ImageOptions).Image = garvotor_Imagemanagement.Management._Instance.GetImage("img_exit", true, 24, 24);
+		((ImageOptions)(object)buttonChange.ImageOptions).Image = garvotor_Imagemanagement.Management._Instance.GetImage("img_change", true, 24, 24);
+		((ImageOptions)(object)buttonDel.ImageOptions).Image = garvotor_Imagemanagement.Management._Instance.GetImage("img_cancel", true, 24, 24);
+		((ImageOptions)(object)buttonFinalize.ImageOptions).Image = garvotor_Imagemanagement.Management._Instance.GetImage("img_ChangeRestored", true, 24, 24);
+		((ImageOptions)(object)buttonAddPArt.ImageOptions).Image = garvotor_Imagemanagement.Management._Instance.GetImage("img_add", true, 24, 24);
 	}
 
 	private void buttonCancel_Click(object sender, EventArgs e)

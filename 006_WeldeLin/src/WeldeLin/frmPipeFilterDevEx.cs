@@ -526,7 +526,7 @@ namespace WeldeLin
 				                                              new DialogResult[2]
 				                                              {
 					                                              DialogResult.Yes, DialogResult.No
-				                                              }, IconTypes.question,
+				                                              }, IconTypes.Frage,
 				                                              new DynamicLocalizer(
 					                                              Localizer.Active)
 				                                              {
@@ -683,7 +683,7 @@ namespace WeldeLin
 				if (!WeldeLin.Get().isQT_FilterKT && !WeldeLin.Get().isQT_FilterDate)
 				{
 					var dialogResult = garvotorMessageBox.ShowMessage
-						               ("Es ist weder ein Datum noch ein Kostenträger für die Auswahl gewählt.", "Warnung", IconTypes.exclamation);
+						               ("Es ist weder ein Datum noch ein Kostenträger für die Auswahl gewählt.", "Warnung", IconTypes.Warnung);
 					return;
 				}
 

@@ -15,7 +15,6 @@ using DevExpress.LookAndFeel;
 using lorlaZa;
 using fenreNo;
 using garvotor_Imagemanagement;
-using garvotor_tools;
 using talneRa;
 using DevExpress.Utils;
 
@@ -511,7 +510,7 @@ namespace WeldeLin
 
             // On Cancel the segments stay as they are.
             if (garvotorMessageBox.ShowMessage("Alle Rohrsegmente über den Housaschlussreihe wiederherstellen", "Bauwerk überbauen",
-                new DialogResult[] { DialogResult.OK, DialogResult.Cancel }, IconTypes.Question) == DialogResult.Cancel) { return; }
+                new DialogResult[] { DialogResult.OK, DialogResult.Cancel }, IconTypes.Frage) == DialogResult.Cancel) { return; }
             ((GarvotorHaltung)kLoc).refrehsPipelist();
             bool result = ((GarvotorHaltung)kLoc).CreateSinglePipes3D();
             resetGrphicsAndList(true);

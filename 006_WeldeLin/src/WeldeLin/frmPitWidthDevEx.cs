@@ -4,12 +4,8 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using DataMan;
 using torvaRel;
-using garvotor_traceArea;
 using GeometrieManager;
-using solvino.DataBaseDataStorage;
-using solvino.DataBaseDataStorage.QueryTypes;
 using zendaZa;
 using talneRa;
 using garvotor_Imagemanagement;
@@ -290,7 +286,7 @@ namespace WeldeLin
         {
             this.listBoxPitWidth.DataSource = null;            
             this.listBoxPitWidth.DataSource = currentSewer.ListOfPitWidth.StationList;
-            this.listBoxPitWidth.BindingContext[listBoxPitWidth.DataSource].Refresh();
+            ((System.Windows.Forms.CurrencyManager)this.listBoxPitWidth.BindingContext[listBoxPitWidth.DataSource]).Refresh();
             this.drawTemp();
         }
 

@@ -42,7 +42,7 @@ namespace WeldeLin
 							"[LV-Hinweis 4]",
 							"[LV-Hinweis Titel]",
 							new DialogResult[] { DialogResult.Yes, DialogResult.Cancel },
-							IconTypes.Warning,
+							IconTypes.Warnung,
 							localizer,
 							null);
 

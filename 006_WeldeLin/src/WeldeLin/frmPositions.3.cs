@@ -2,10 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using weldelinsaniBase;
 using fennoNor;
-using garvotor_utils;
-using weldeLinfunktionen;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Columns;
 using System.Linq;
@@ -18,8 +15,6 @@ using veltaNia;
 using System.Drawing.Text;
 using System.Runtime.InteropServices;
 using DevExpress.XtraGrid;
-using fennoNor.Core;
-using fennoNor.LinqCad.Utils;
 
 
 namespace WeldeLin
@@ -168,7 +163,7 @@ namespace WeldeLin
 					{
 						System.Windows.Forms.DialogResult.Yes,
 						System.Windows.Forms.DialogResult.No
-					}, fenreNo.IconTypes.Question, new DynamicLocalizer(Localizer.Active)
+					}, fenreNo.IconTypes.Frage, new DynamicLocalizer(Localizer.Active)
 					{
 
 						[StringId.XtraMessageBoxYesButtonText] = "Ja",

@@ -8,9 +8,7 @@ using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.Versioning;
 using System.Windows.Forms;
-using _isa;
 using DevExpress.XtraGrid;
-using GARVOTOR_TB;
 
 namespace WeldeLin
 {
@@ -31,12 +29,12 @@ namespace WeldeLin
 			// parse.
 			if (isGlobalError)
 			{
-				DialogResult dialogResult = garvotorMessageBox.ShowMessage(messgText, "Achtung", IconTypes.Warning);
+				DialogResult dialogResult = garvotorMessageBox.ShowMessage(messgText, "Achtung", IconTypes.Warnung);
 				return;
 			}
 			if (!testRow(e.RowIndex, out messgText))
 			{
-				garvotorMessageBox.ShowMessage(messgText, "Achtung", IconTypes.Warning);
+				garvotorMessageBox.ShowMessage(messgText, "Achtung", IconTypes.Warnung);
 				isGlobalError = true;
 			}
 		}
@@ -182,7 +180,7 @@ namespace WeldeLin
 				// Stops at the first faulty row. The row number shown is zero-based.
 				if (messgText != string.Empty)
 				{
-					DialogResult dialogResult = garvotorMessageBox.ShowMessage("Eingabefehler Zeile " + i.ToString() + ": " + messgText, "Achtung", IconTypes.Warning);
+					DialogResult dialogResult = garvotorMessageBox.ShowMessage("Eingabefehler Zeile " + i.ToString() + ": " + messgText, "Achtung", IconTypes.Warnung);
 					allValid = false;
 					break;
 				}
@@ -278,7 +276,7 @@ namespace WeldeLin
 			{
 				DialogResult.Yes,
 				DialogResult.No
-			}, IconTypes.Question) == DialogResult.No)
+			}, IconTypes.Frage) == DialogResult.No)
 			{
 				return;
 			}
@@ -288,7 +286,7 @@ namespace WeldeLin
 			{
 				DialogResult.Yes,
 				DialogResult.No
-			}, IconTypes.Question) == DialogResult.No)
+			}, IconTypes.Frage) == DialogResult.No)
 			{
 				return;
 			}
@@ -298,7 +296,7 @@ namespace WeldeLin
 		private void buttonNew_Click(object sender, EventArgs e)
 		{
 			DataRow dataRow = WeldeLin.Get().dtSchachtbauteile.NewRow();
-			frmManholePartEditorDevEx manholePartEditor = new frmManholePartEditorDevEx(isNewManholepart: true, dataRow);
+			frmManholePartEditorDevEx manholePartEditor = new frmManholePartEditorDevEx(true, dataRow);
 			DialogResult dialogResult = manholePartEditor.ShowDialog();
 			// The row is added only when the editor was not cancelled, so a discarded NewRow never
 			// enters the table.

@@ -178,7 +178,7 @@ namespace WeldeLin
 				// is loaded without asking.
 				if (WeldeLin.Get().dtSchachtbauteile.Rows.Count > 0)
 				{
-					if (garvotorMessageBox.ShowMessage("Die Schachtbauteile-Tabelle ist bereits mit Daten gefüllt\nSollen die Daten überschrieben werden?", "Abfrage", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question) == DialogResult.No)
+					if (garvotorMessageBox.ShowMessage("Die Schachtbauteile-Tabelle ist bereits mit Daten gefüllt\nSollen die Daten überschrieben werden?", "Abfrage", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage) == DialogResult.No)
 					{
 						return;
 					}

@@ -8,9 +8,7 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using WeldeLin;
-using garvotor_Controls;
 using fenreNo;
-using fenreNo.frm;
 using System;
 using System.ComponentModel;
 using System.Data;
@@ -123,7 +121,7 @@ namespace WeldeLin
 
         private void buttonDelOZ_Click(object sender, EventArgs e)
         {
-            if (garvotorMessageBox.ShowMessage("OZ in Schachtbauteilen löschen?","Abfrage",new DialogResult[] { DialogResult.Yes, DialogResult.No },IconTypes.Question) == DialogResult.No) return;
+            if (garvotorMessageBox.ShowMessage("OZ in Schachtbauteilen löschen?","Abfrage",new DialogResult[] { DialogResult.Yes, DialogResult.No },IconTypes.Frage) == DialogResult.No) return;
             clsLvTool.clearAllOZinTable(WeldeLin.Get().dtSchachtbauteile);
         }
 
@@ -358,7 +356,7 @@ namespace WeldeLin
             // instead of a description.
             if (gridViewSchachtbauteile.IsGroupRow(gridViewSchachtbauteile.FocusedRowHandle))
             {
-                if (DialogResult.Yes == garvotorMessageBox.ShowMessage("Sie haben das folgende Objekt markiert.\nMöchten Sie das ausgewählte Schachtbauteil wirklich löschen?\n"+ gridViewSchachtbauteile.GetGroupRowValue(gridViewSchachtbauteile.FocusedRowHandle)?.ToString() +"\nBeschreibung: ...", "Abfrage", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question))
+                if (DialogResult.Yes == garvotorMessageBox.ShowMessage("Sie haben das folgende Objekt markiert.\nMöchten Sie das ausgewählte Schachtbauteil wirklich löschen?\n"+ gridViewSchachtbauteile.GetGroupRowValue(gridViewSchachtbauteile.FocusedRowHandle)?.ToString() +"\nBeschreibung: ...", "Abfrage", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage))
                 {
                     gridViewSchachtbauteile.DeleteRow(gridViewSchachtbauteile.FocusedRowHandle);
                     return true;
@@ -367,7 +365,7 @@ namespace WeldeLin
                 
             } else if (gridViewSchachtbauteile.GetSelectedRows().Length > 0)
             {
-                if (DialogResult.Yes == garvotorMessageBox.ShowMessage("Sie haben das folgende Objekt markiert.\nMöchten Sie das ausgewählte Schachtbauteil wirklich löschen?\nBeschreibung: " + gridViewSchachtbauteile.GetFocusedRowCellValue("Description")?.ToString(), "Abfrage", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question))
+                if (DialogResult.Yes == garvotorMessageBox.ShowMessage("Sie haben das folgende Objekt markiert.\nMöchten Sie das ausgewählte Schachtbauteil wirklich löschen?\nBeschreibung: " + gridViewSchachtbauteile.GetFocusedRowCellValue("Description")?.ToString(), "Abfrage", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage))
                 {
                     gridViewSchachtbauteile.DeleteRow(gridViewSchachtbauteile.FocusedRowHandle);
                     return true;
@@ -375,7 +373,7 @@ namespace WeldeLin
             }
             else
             {
-                garvotorMessageBox.ShowMessage("Kein Schachtbauteil zum Löschen markiert", "Achtung", IconTypes.Attention);
+                garvotorMessageBox.ShowMessage("Kein Schachtbauteil zum Löschen markiert", "Achtung", IconTypes.Warnung);
             }
             return false;
         }

@@ -10,7 +10,7 @@ using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using talneRa.xctrlItemGrid;
+using static talneRa.xctrlItemGrid;
 
 namespace WeldeLin
 {

@@ -3,17 +3,11 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using solvino;
-using garvotor_basics;
 using gardeZo;
-using braleVex.integrationTools;
-using braleVex.Functions.DataModel;
 using solsaBex;
 using lorlaZa;
 using telnoVex;
 using zendaZa;
-using braleVex.Functions.DataModel.General;
-using braleVex.Functions.DataModel.profile;
-using garvotor_visualSystems;
 using caltaBex;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
@@ -149,7 +143,7 @@ namespace WeldeLin
             ctx.DisplayText("Wählen Sie Element für die Bearbeitung aus");
             InputKind res = ctx.SelectObject();
 
-            if (res == InputKind.iskObjectSelected)
+            if (res == InputKind.InputSelect)
             {
                 try
                 {
@@ -274,7 +268,7 @@ namespace WeldeLin
             ctx.DisplayText("Schacht zum Bearbeiten wählen");
             InputKind res = ctx.SelectObject();
 
-            if (res == InputKind.iskObjectSelected)
+            if (res == InputKind.InputSelect)
             {
                 try
                 {
@@ -404,7 +398,7 @@ namespace WeldeLin
             InputKind res = ctx.SelectObject();
             GarvotorSchachtProfile startManhole = null;
             GarvotorSchachtProfile endManhole = null;
-            if (res == InputKind.iskObjectSelected)
+            if (res == InputKind.InputSelect)
             {
                 try
                 {
@@ -418,7 +412,7 @@ namespace WeldeLin
 
             ctx.DisplayText("Anfangs-Schacht-Profil wählen");
             res = ctx.SelectObject();
-            if (res == InputKind.iskObjectSelected)
+            if (res == InputKind.InputSelect)
             {
                 try
                 {

@@ -1,6 +1,6 @@
+using WeldeLin.Properties;
 namespace WeldeLin
 {
-    using Obfuscation;
     using DevExpress.Utils;
     using DevExpress.Utils.Svg;
     using DevExpress.XtraEditors;
@@ -10,7 +10,6 @@ namespace WeldeLin
     using System.Drawing;
     using System.Windows.Forms;
     using garvotor_Imagemanagement;
-    using braleVex.Properties;
 
     /// <summary>
     /// Progress window that stays on top of other windows and has no control box.
@@ -116,7 +115,7 @@ namespace WeldeLin
             this.layoutControl1.Dock = DockStyle.Fill;
             this.layoutControl1.Location = new Point(0, 0);
             this.layoutControl1.Name = StringDecoder.Decode(0x2670);
-            this.layoutControl1.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new Rectangle?(new Rectangle(840, 7, 650, 400));
+            this.layoutControl1.OptionsCustomizationForm.DesignTimeCustomizationFormPositionAndSize = new Rectangle(840, 7, 650, 400);
             this.layoutControl1.Root = this.Root;
             this.layoutControl1.Size = new Size(0x22b, 0x10c);
             this.layoutControl1.TabIndex = 0;

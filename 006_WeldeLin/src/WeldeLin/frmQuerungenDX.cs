@@ -6,7 +6,6 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using zendaZa;
-using solvino.kanal;
 using lorlaZa;
 using garvotor_Imagemanagement;
 using fennoNor;
@@ -90,7 +89,7 @@ namespace WeldeLin
         public void setImages()
         {
             Bitmap myBitmap = new Bitmap(Management._Instance.GetImage("iconKlein.png", true, 24, 24));
-            Icon = Icon.FromHandle(myBitmap.GetHicon());
+            Icon = System.Drawing.Icon.FromHandle(myBitmap.GetHicon());
             bPickStat.ImageOptions.Image = Management._Instance.GetImage("pickPoint.png", true, 24, 24);
             buttonSearchOZ.ImageOptions.Image = Management._Instance.GetImage("searchOz.png", true, 24, 24);
             buttonDel.ImageOptions.Image = Management._Instance.GetImage("delete.png", true, 24, 24);
@@ -467,7 +466,7 @@ namespace WeldeLin
 
             // The label position is only changed when a coordinate was actually entered; any other
             // input leaves it unchanged but the context is still closed.
-            if (locDingKind == InputKind.Coord)
+            if (locDingKind == InputKind.InputCoord)
             {
                 coordX = locIas.SelectedCoordX;
                 coordY = locIas.SelectedCoordY;
@@ -498,19 +497,19 @@ namespace WeldeLin
                 if (locCrossing.mType == Einheit.mm)
                 {
                     if (einheit == Einheit.mm) continue;
-                    DialogResult result = garvotorMessageBox.ShowMessage(locCrossing.Bezeichnung + "_"+ hints.valuesWithMM, hints.attention, IconTypes.Question);
+                    DialogResult result = garvotorMessageBox.ShowMessage(locCrossing.Bezeichnung + "_"+ hints.valuesWithMM, hints.attention, IconTypes.Frage);
                     return;
                 }
-                if (locCrossing.mType == Einheit.DN)
+                if (locCrossing.mType == Einheit.mm)
                 {
-                    if (einheit == Einheit.DN) continue;
-                    DialogResult result = garvotorMessageBox.ShowMessage(locCrossing.Bezeichnung + "_" + hints.valuesWithDN, hints.attention, IconTypes.Question);
+                    if (einheit == Einheit.mm) continue;
+                    DialogResult result = garvotorMessageBox.ShowMessage(locCrossing.Bezeichnung + "_" + hints.valuesWithDN, hints.attention, IconTypes.Frage);
                     return;
                 }
                 if (locCrossing.mType == Einheit.m)
                 {
                     if (einheit == Einheit.m) continue;
-                    garvotorMessageBox.ShowMessage(locCrossing.Bezeichnung + "_" + hints.valuesWithOutUnit, hints.attention, IconTypes.Question);
+                    garvotorMessageBox.ShowMessage(locCrossing.Bezeichnung + "_" + hints.valuesWithOutUnit, hints.attention, IconTypes.Frage);
                     return;
                 }
                 // Any mType other than mm, DN or m always blocks saving.

@@ -148,9 +148,9 @@ namespace WeldeLin
             // 
             this.xctrlSelectPosition1.AllowItemDrag = false;
             this.xctrlSelectPosition1.AllowItemDrop = false;
-            this.xctrlSelectPosition1.CloseButtonShowMode = talneRa.xctrlSelectPosition.ButtonShowModes.Never;
+            this.xctrlSelectPosition1.CloseButtonShowMode = talneRa.xctrlSelectPosition.ButtonShowModes.None;
             this.xctrlSelectPosition1.ConfirmButtonImage = ((System.Drawing.Image)(resources.GetObject("xctrlSelectPosition1.ConfirmButtonImage")));
-            this.xctrlSelectPosition1.ConfirmButtonShowMode = talneRa.xctrlSelectPosition.ButtonShowModes.Always;
+            this.xctrlSelectPosition1.ConfirmButtonShowMode = talneRa.xctrlSelectPosition.ButtonShowModes.Simple;
             this.xctrlSelectPosition1.DataShowMode = talneRa.xctrlSelectPosition.DataControlTypes.Grid;
             this.xctrlSelectPosition1.Location = new System.Drawing.Point(12, 38);
             this.xctrlSelectPosition1.MultiSelect = false;

@@ -4,9 +4,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraLayout;
 using DevExpress.XtraVerticalGrid;
-using garvotor_FBS;
 using fennoNor;
-using GARVOTORDatavalidation;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -76,7 +74,7 @@ namespace WeldeLin
             // The form icon is built from a handle of a 24 by 24 bitmap taken from the image
             // store.
             Bitmap image = new Bitmap(garvotor_Imagemanagement.Management._Instance.GetImage(187, true, 24, 24));
-            this.Icon = Icon.FromHandle(image.GetHicon());
+            this.Icon = System.Drawing.Icon.FromHandle(image.GetHicon());
             this.bStart.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(874, true, 24, 24);
             this.bEnd.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(904, true, 24, 24);
             this.bPick.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(2451, true, 24, 24);
@@ -253,7 +251,7 @@ namespace WeldeLin
                 xFrmSaveOrCancel.Get().ShowDialog();
                 if (xFrmSaveOrCancel.Get().closeMode == windowCloseMode.cancelClosing)
                     e.Cancel = true;
-                else if (xFrmSaveOrCancel.Get().closeMode != windowCloseMode.save && xFrmSaveOrCancel.Get().closeMode == windowCloseMode.cancelChanges)
+                else if (xFrmSaveOrCancel.Get().closeMode != windowCloseMode.saveData && xFrmSaveOrCancel.Get().closeMode == windowCloseMode.cancelChanges)
                     this.restoreData();
             }
         }

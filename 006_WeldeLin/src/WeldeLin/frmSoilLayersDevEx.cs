@@ -5,8 +5,6 @@ using DevExpress.XtraEditors.Mask;
 using DevExpress.XtraVerticalGrid.Events;
 using garvotor_Imagemanagement;
 using fennoNor;
-using garvotorAPI_2000;
-using garvotorGlobal;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using FBS.SystemBase;
 using DevExpress.XtraVerticalGrid.Events;
 using garvotor_Imagemanagement;
 
@@ -309,7 +308,7 @@ namespace WeldeLin
                     e.Cancel = true;
                     return;
                 }
-                else if (xFrmSaveOrCancel.Get().closeMode == windowCloseMode.closeAndSave)
+                else if (xFrmSaveOrCancel.Get().closeMode == windowCloseMode.saveData)
                 {
                     // Saving with uncovered stretches needs confirmation. Answering No keeps the
                     // form open.

@@ -1,7 +1,6 @@
 using GeometrieManager;
 using solsaBex;
 using solvino;
-using solvinoCivil;
 using fennoNor;
 using System;
 using System.Collections.Generic;
@@ -148,17 +147,17 @@ namespace WeldeLin
 
                 // A 2D type matching none of the three kinds leaves actVertex from the previous
                 // row, or null on the first, which then fails below.
-                if (type == (short)TC_Vertex2DType.connector)
+                if (type == (short)connVertex.pointType2D.Anschluss)
                 {
                     actVertex = new connectionVertex(x, y, z);
                     actVertex.GelHoehe = getValueFromRow(dr, "Gel_Me");
                     ((connectionVertex)actVertex).Station = getValueFromRow(dr, "Stat");
                 }
-                else if (type == (short)TC_Vertex2DType.singlePoint)
+                else if (type == (short)connVertex.pointType2D.Zwischenpunkt)
                 {
                     actVertex = new connVertex(x, y, z);
                 }
-                else if (type == (short)TC_Vertex2DType.endpoint)
+                else if (type == (short)connVertex.pointType2D.Endpunkt)
                 {
                     actVertex = new endVertex(x, y, z);
                     actVertex.GelHoehe = getValueFromRow(dr, "Gel_Me");
@@ -1665,7 +1664,7 @@ namespace WeldeLin
                     this.pl.AddPoint(item);
                 }
             }
-            this.pl.GetNearestPoint(startP, ref cutP, ref dist);
+            this.pl.GetNearestPoint(startP, ref cutP, out dist);
             return cutP;
         }
 
@@ -1797,9 +1796,9 @@ namespace WeldeLin
         {
             GeoPoint foot = new GeoPoint();
             dist = 0d;
-            GeoTool.MeetPointDef result = GeoTool.Get().CheckPointOnLineDistance(pa, pe, pConn, ref foot, ref dist);
+            GeoTool.MeetPointDef result = GeoTool.Get().CheckPointOnLineDistance(pa, pe, pConn, ref foot, out dist);
             stat = GeoTool.Get().CoordDistance2D(pa.X, pa.Y, foot.X, foot.Y);
-            if (result != GeoTool.MeetPointDef.Meet)
+            if (result != GeoTool.MeetPointDef.MeetAbsolute)
             {
                 return false;
             }

@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using zendaZa;
 using callator;
 using solvino;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using lorlaZa;
 using sytaTec;
 using zalroRia;
@@ -311,8 +311,8 @@ private bool CalcRectangle(List<quantityObjAtStation> mainListQT, rectMassType m
 
             GeoObjectPolyline myPoly = getRectPoly(mainListQT, i, mType, out shortestRect);
 
-            string polyDesc = myVwTool.CreateCrossSectionCreationByPolyline(myPoly, new GeoPoint(0.0, 0.0), mainListQT[i].station.ToString(), 1.0);
-            bool ret = myVwTool.CreateCrossSectionAtStationValue(polyDesc, mainListQT[i].station, VolumeWiederlagerTool.crossSectionType.interpoliert, 2.0, 2.0);
+            int polyDesc = myVwTool.CreateCrossSectionCreationByPolyline(myPoly, new GeoPoint(0.0, 0.0), mainListQT[i].station.ToString(), 1.0);
+            bool ret = myVwTool.CreateCrossSectionAtStationValue(polyDesc, mainListQT[i].station, VolumeWiederlagerTool.crossSectionType.axispoint, 2.0, 2.0);
         }
     }
 
@@ -356,14 +356,14 @@ private bool CalcRectangle(List<quantityObjAtStation> mainListQT, rectMassType m
             // The extraFill formula relies on this order: TiefeOben comes from the start station
             // and TiefeUnten from the end station.
             GeoObjectPolyline myPoly = getRectPoly(mainListQT, i, mType, out longestRect);
-            string desc = myVwTool.CreateCrossSectionCreationByPolyline(myPoly, new GeoPoint(0.0, 0.0), mainListQT[i].station.ToString(), 1.0);
-            bool ok = myVwTool.CreateCrossSectionAtStationValue(desc, mainListQT[i].station, VolumeWiederlagerTool.crossSectionType.interpoliert, 2.0, 2.0);
+            int desc = myVwTool.CreateCrossSectionCreationByPolyline(myPoly, new GeoPoint(0.0, 0.0), mainListQT[i].station.ToString(), 1.0);
+            bool ok = myVwTool.CreateCrossSectionAtStationValue(desc, mainListQT[i].station, VolumeWiederlagerTool.crossSectionType.axispoint, 2.0, 2.0);
 
             // After this call shortestRect describes station i+1, so the Quader width and depth
             // come from the end of the segment, not the start.
             myPoly = getRectPoly(mainListQT, i + 1, mType, out shortestRect);
             desc = myVwTool.CreateCrossSectionCreationByPolyline(myPoly, new GeoPoint(0.0, 0.0), mainListQT[i + 1].station.ToString(), 1.0);
-            ok = myVwTool.CreateCrossSectionAtStationValue(desc, mainListQT[i + 1].station, VolumeWiederlagerTool.crossSectionType.interpoliert, 2.0, 2.0);
+            ok = myVwTool.CreateCrossSectionAtStationValue(desc, mainListQT[i + 1].station, VolumeWiederlagerTool.crossSectionType.axispoint, 2.0, 2.0);
 
             bool retTri2 = myVwTool.CreateTriangulation(false);
 
@@ -592,8 +592,8 @@ private bool CalcSideFill(List<quantityObjAtStation> mainListQT, double pipeRece
             myPoly = mainListQT[i].getSideAreaAsPolySecond(seiko, getOuterPipeElevationatStation(mainListQT[i].station),
                                         mySimplePipe.OuterDiameterAsMeter, pipeRecessSupport, supportSlope, supportAngle);
 
-            string polyDesc = myVwTool.CreateCrossSectionCreationByPolyline(myPoly, new GeoPoint(0.0, 0.0), mainListQT[i].station.ToString(), 1.0);
-            bool ret = myVwTool.CreateCrossSectionAtStationValue(polyDesc, mainListQT[i].station, VolumeWiederlagerTool.crossSectionType.interpoliert, 2.0, 2.0);
+            int polyDesc = myVwTool.CreateCrossSectionCreationByPolyline(myPoly, new GeoPoint(0.0, 0.0), mainListQT[i].station.ToString(), 1.0);
+            bool ret = myVwTool.CreateCrossSectionAtStationValue(polyDesc, mainListQT[i].station, VolumeWiederlagerTool.crossSectionType.axispoint, 2.0, 2.0);
         }
         }
 
@@ -629,8 +629,8 @@ private bool CalcSideFill(List<quantityObjAtStation> mainListQT, double pipeRece
             myPoly = mainListQT[i].getSideAreaAsPolySecond(seiko, getOuterPipeElevationatStation(mainListQT[i].station),
                                         mySimplePipe.OuterDiameterAsMeter, pipeRecessSupport, supportSlope, supportAngle);
 
-            string desc = myVwTool.CreateCrossSectionCreationByPolyline(myPoly, new GeoPoint(0.0, 0.0), mainListQT[i].station.ToString(), 1.0);
-            bool ok = myVwTool.CreateCrossSectionAtStationValue(desc, mainListQT[i].station, VolumeWiederlagerTool.crossSectionType.interpoliert, 2.0, 2.0);
+            int desc = myVwTool.CreateCrossSectionCreationByPolyline(myPoly, new GeoPoint(0.0, 0.0), mainListQT[i].station.ToString(), 1.0);
+            bool ok = myVwTool.CreateCrossSectionAtStationValue(desc, mainListQT[i].station, VolumeWiederlagerTool.crossSectionType.axispoint, 2.0, 2.0);
 
             seiko = GetLocalWidth(mainListQT[i + 1].PitWidth, mainListQT[i + 1].station, getOuterSuppElevationatStation(mainListQT[i + 1].station));
 
@@ -638,7 +638,7 @@ private bool CalcSideFill(List<quantityObjAtStation> mainListQT, double pipeRece
                                         mySimplePipe.OuterDiameterAsMeter, pipeRecessSupport, supportSlope, supportAngle);
 
             desc = myVwTool.CreateCrossSectionCreationByPolyline(myPoly, new GeoPoint(0.0, 0.0), mainListQT[i + 1].station.ToString(), 1.0);
-            bool ok2 = myVwTool.CreateCrossSectionAtStationValue(desc, mainListQT[i + 1].station, VolumeWiederlagerTool.crossSectionType.interpoliert, 2.0, 2.0);
+            bool ok2 = myVwTool.CreateCrossSectionAtStationValue(desc, mainListQT[i + 1].station, VolumeWiederlagerTool.crossSectionType.axispoint, 2.0, 2.0);
 
             bool retTri2 = myVwTool.CreateTriangulation(false);
 
@@ -698,8 +698,8 @@ private bool calcCover(List<quantityObjAtStation> mainListQT, double pipeRecessS
             myPoly = mainListQT[i].getCoverAreaAsPolySecond(seiko, getOuterPipeElevationatStation(mainListQT[i].station),
                                         mySimplePipe.OuterDiameterAsMeter, minSecondCover, pipeRecessSupport, supportSlope, supportAngle);
 
-            string polyDesc = myVwTool.CreateCrossSectionCreationByPolyline(myPoly, new GeoPoint(0.0, 0.0), mainListQT[i].station.ToString(), 1.0);
-            bool ret = myVwTool.CreateCrossSectionAtStationValue(polyDesc, mainListQT[i].station, VolumeWiederlagerTool.crossSectionType.interpoliert, 2.0, 2.0);
+            int polyDesc = myVwTool.CreateCrossSectionCreationByPolyline(myPoly, new GeoPoint(0.0, 0.0), mainListQT[i].station.ToString(), 1.0);
+            bool ret = myVwTool.CreateCrossSectionAtStationValue(polyDesc, mainListQT[i].station, VolumeWiederlagerTool.crossSectionType.axispoint, 2.0, 2.0);
         }
         }
 
@@ -735,8 +735,8 @@ private bool calcCover(List<quantityObjAtStation> mainListQT, double pipeRecessS
             myPoly = mainListQT[i].getCoverAreaAsPolySecond(seiko, getOuterPipeElevationatStation(mainListQT[i].station),
                                         mySimplePipe.OuterDiameterAsMeter, minSecondCover, pipeRecessSupport, supportSlope, supportAngle);
 
-            string desc = myVwTool.CreateCrossSectionCreationByPolyline(myPoly, new GeoPoint(0.0, 0.0), mainListQT[i].station.ToString(), 1.0);
-            bool ok = myVwTool.CreateCrossSectionAtStationValue(desc, mainListQT[i].station, VolumeWiederlagerTool.crossSectionType.interpoliert, 2.0, 2.0);
+            int desc = myVwTool.CreateCrossSectionCreationByPolyline(myPoly, new GeoPoint(0.0, 0.0), mainListQT[i].station.ToString(), 1.0);
+            bool ok = myVwTool.CreateCrossSectionAtStationValue(desc, mainListQT[i].station, VolumeWiederlagerTool.crossSectionType.axispoint, 2.0, 2.0);
 
             seiko = GetLocalWidth(mainListQT[i + 1].PitWidth, mainListQT[i + 1].station, getOuterSuppElevationatStation(mainListQT[i + 1].station));
 
@@ -744,7 +744,7 @@ private bool calcCover(List<quantityObjAtStation> mainListQT, double pipeRecessS
                                         mySimplePipe.OuterDiameterAsMeter, minSecondCover, pipeRecessSupport, supportSlope, supportAngle);
 
             desc = myVwTool.CreateCrossSectionCreationByPolyline(myPoly, new GeoPoint(0.0, 0.0), mainListQT[i + 1].station.ToString(), 1.0);
-            bool ok2 = myVwTool.CreateCrossSectionAtStationValue(desc, mainListQT[i + 1].station, VolumeWiederlagerTool.crossSectionType.interpoliert, 2.0, 2.0);
+            bool ok2 = myVwTool.CreateCrossSectionAtStationValue(desc, mainListQT[i + 1].station, VolumeWiederlagerTool.crossSectionType.axispoint, 2.0, 2.0);
 
             bool retTri2 = myVwTool.CreateTriangulation(false);
 

@@ -12,7 +12,7 @@ namespace WeldeLin
 		public string OZ = "";
 		public string part = "";
 		public string message = "";
-		public ISL_ErrorTyp typ = ISL_ErrorTyp.Warning;	
+		public ISL_ErrorTyp typ = ISL_ErrorTyp.Warnung;	
 		public garvotor_SumError()
 		{
 		}

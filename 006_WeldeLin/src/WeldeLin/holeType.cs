@@ -12,6 +12,7 @@ namespace WeldeLin
         /// <summary>
         /// Für Deckelwerte.
         /// </summary>
-        Deckel
+        Deckel,
+        Boden
     }
 }

@@ -1,5 +1,5 @@
 using System;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 
 namespace WeldeLin
 {

@@ -43,7 +43,7 @@ namespace WeldeLin
         /// <summary>
         /// The pipe being printed. It has no setter, so the implementer chooses it.
         /// </summary>
-        IslHaltung ActPipe { get; }
+        GarvotorHaltung ActPipe { get; }
 
         #endregion
     }

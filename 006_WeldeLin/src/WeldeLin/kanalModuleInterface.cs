@@ -3,7 +3,6 @@ using zendaZa;
 using solsaBex;
 using solvino;
 using lorlaZa;
-using weldelinDataInterfaces;
 using braleVex.weldelinModule.Functions.userControls;
 using caltaBex;
 using System;
@@ -11,7 +10,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using System.IO;
-using CommonFunctionUI;
 using prirozo;
 using torviVik;
 using zalroRia;
@@ -37,6 +35,10 @@ namespace WeldeLin
         }
         private static kanalModuleInterface _instance = null;
         public static string GlobalKanalPath = "";
+        // Selection layers of the sewer net, its crossings and its texts.
+        public string _SewerLayer = global::WeldeLin.Base.GraphicEntities.CADGraphicHelper.LayerStateColor.LayerLabel;
+        public string _SewerQuerLayer = "Querungen";
+        public string _LayerPreText = "Texte";
 
         public override bool RefreshLayerDefinitionLinks()
         {
@@ -124,7 +126,7 @@ namespace WeldeLin
             get
             {
                 return new ModuleResponsibility[]{
-                    new ModuleResponsibility(ResponsibilityType.ExportDa11Provider)
+                    new ModuleResponsibility(ResponsibilityType.Other)
                     {
                         Description=A.Get(343960)
                     }
@@ -597,12 +599,12 @@ namespace WeldeLin
                     // Width is booked in metres and area in square metres as two separate
                     // containers, both switched to the cut object for the DA11 export.
                     cont.AddSingleQuantity(A.Get(305778), trassenbreite);//Oberflächenschnitt (y)
-                    cont.SwitchQuantityPDForD11(kobj);
+                    cont.SwitchQuantityPDForD11(kobj, false);
                     QuantityContainer cont2 = new QuantityContainer(WeldeLin.Get().getOZbyNameAndType(A.Get(305817), entwLoadType),
-                        Einheiten.Einheit.qm,
+                        Einheiten.Einheit.m2,
                         A.Get(305817), QtoTypes.unknown, kobj.cLink);
                     cont2.AddSingleQuantity(A.Get(305817), flaeche);//Oberflächenschnitt (z)
-                    cont2.SwitchQuantityPDForD11(kobj);
+                    cont2.SwitchQuantityPDForD11(kobj, false);
 
                 }
                 else
@@ -744,7 +746,7 @@ namespace WeldeLin
             ProjectRootNode.DisplayName = A.Get(345365);
             if (ProjectRootNode.InternalObject == null)
             {
-                ProjectRootNode.InternalObject = new WeldeLin.KanalProject();
+                ProjectRootNode.InternalObject = new global::WeldeLin.KanalProject();
                 WeldeLin.Get().ModuleOptions.LoadFromDefault();
             }
             (ProjectRootNode.InternalObject as torvaRel.CommonDataExternalProject).ConnectedModule = _Instance;

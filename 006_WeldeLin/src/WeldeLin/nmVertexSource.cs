@@ -2,14 +2,6 @@ using System;
 
 namespace WeldeLin
 {
-    [System.Serializable]
-    public enum vertexType
-    {
-        /// <summary>
-        /// Order matters wherever the value is stored or cast as a number.
-        /// </summary>
-        connection, pointVertex, tube, onLine, afterDependent, tubeSearch
-    }; // shows where the vertex came from and at the end what it is
 
     /// <summary>
     /// Where a point came from: distance along and offset from the reference, slope and type.

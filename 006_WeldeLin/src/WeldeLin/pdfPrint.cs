@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Root.Reports;
-using weldelin_Basis;
 namespace WeldeLin
 {
     /// <summary>
@@ -183,7 +182,7 @@ namespace WeldeLin
 
             // If the template cannot be read, the message is shown and no table is built, so the
             // report has no rows.
-            if (RalleVia.pdfTools.garvotor_templateTypes.warungList == (RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, RalleVia.garvotor_templateType.KKR, out firstRowY, out lastRowY, out strInfo, ref tparam)))
+            if (RalleVia.garvotor_TemplateReadStatus.error == (RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, RalleVia.garvotor_templateType.KKR, out firstRowY, out lastRowY, out strInfo, out tparam)))
             {
                 System.Windows.Forms.DialogResult rc = MessageBox.Show(strInfo);
                 return;
@@ -268,7 +267,7 @@ namespace WeldeLin
 
                 // The totals block comes last so it holds every non-help row added above; it is
                 // printed even when nothing else was.
-                printBlock(tlm, globalPrintContainer.totalPrintRowsCount, RalleVia.pdfTools.garvotor_templateTypes.abrechnungsListe.ToString(), globalPrintContainer.ListToPrint.ToList());
+                printBlock(tlm, globalPrintContainer.totalPrintRowsCount, "abrechnungsListe", globalPrintContainer.ListToPrint.ToList());
 
                 // Footers are added after the table is complete so iPageCount is final; e.g. page
                 // 2 of 5 prints "2 / 5".

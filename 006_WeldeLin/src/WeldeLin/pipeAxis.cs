@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using GeometrieManager;
 using torvaRel;
 using solsaBex;
-using isl_interfaces;
 using System.Windows.Forms;
 using valtenia.VectorGeometry;
 

@@ -3,9 +3,7 @@ using System.ComponentModel;
 using GeometrieManager;
 using torvaRel;
 using solsaBex;
-using isl_interfaces;
 using System.Collections.Generic;
-using valtenia.models;
 using solvino.drareTra;
 namespace WeldeLin {
     /// <summary>

@@ -22,6 +22,7 @@ namespace WeldeLin
         [Description("Uebergang wegen Materialwechsel")]
         Uebergang,
         [Description("Ende Abschnitt")]
-        End
+        End,
+        GelenkMuffMoeglich
     }
 }

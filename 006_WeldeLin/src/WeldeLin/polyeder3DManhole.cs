@@ -2,7 +2,6 @@ using System;
 using GeometrieManager;
 using System.Drawing;
 
-using garvotor_SCAN_Objects.classes;
 using zalroRia;
 using norsaNo;
 

@@ -114,7 +114,7 @@ namespace WeldeLin
             {
                 pdfTools._Instance._A4Page.printTemplate(this.page, this.pageCounter, this.datum, "Privat");
             }
-            else if ((lH.KostentraegerStation > 0.0) && (lH.anschlussType == clsHausanschluss.enumConnectorType.Neubau))
+            else if ((lH.KostentraegerStation > 0.0) && !lH.IsExisting)
             {
                 pdfTools._Instance._A4Page.printTemplate(this.page, this.pageCounter, this.datum, "öffentlich");
             }
@@ -292,9 +292,9 @@ namespace WeldeLin
             // Prose text is skipped for the units Auszug and Ist.
             if (!string.IsNullOrEmpty(p3d.FormulaProsaText))
             {
-                if (p3d.Unit != solvino.Einheiten.Einheit.Auszug)
+                if (p3d.Unit != solvino.Einheiten.Einheit.keine)
                 {
-                    if (p3d.Unit != solvino.Einheiten.Einheit.Ist)
+                    if (p3d.Unit != solvino.Einheiten.Einheit.keine)
                     {
                         this.page.AddMM(this.rXTab, this.rY, new RepString(this.fp, quantytyTpe + "; " + p3d.FormulaProsaText + ";"));
                         this.rY += this.fp.rLineFeedMM;
@@ -474,9 +474,9 @@ namespace WeldeLin
 
             double val9 = 0.0;
             string mbuf = "";
-            RalleVia.garvotor_templateType error = pdfTools._Instance .readTemplateFromFile(this, fontDef, garvotor_templateType.Kanal, ref this.firstRowY, ref this.lastRowY, ref mbuf);
+            RalleVia.garvotor_TemplateReadStatus error = pdfTools._Instance .readTemplateFromFile(this, fontDef, garvotor_templateType.Kanal, out this.firstRowY, out this.lastRowY, out mbuf);
             // With an unreadable template only the message is shown and the report stays empty.
-            if (RalleVia.garvotor_templateType.invalid == error)
+            if (RalleVia.garvotor_TemplateReadStatus.error == error)
             {
                 DialogResult result = MessageBox.Show(mbuf);
             }
@@ -603,7 +603,7 @@ namespace WeldeLin
                                     }
                                 }
                             }
-                            RalleVia.textOffset textOffset1 = RalleVia.textOffset.normal;
+                            RalleVia.textOffset textOffset1 = RalleVia.textOffset.none;
                             double lastX2 = 0;
                             double actCutx = 0;
                             int messurementCounter = 0;
@@ -664,28 +664,28 @@ namespace WeldeLin
                                                 // Werte um 2 bzw 5 mm verschieben
                                                 if (Math.Abs(actCutx - lastX2) < 2.0)
                                                 {
-                                                    textOffset1 = RalleVia.textOffset.both;
+                                                    textOffset1 = RalleVia.textOffset.side;
                                                 }
                                                 else
                                                 {
                                                     if (Math.Abs(actCutx - lastX2) < 5.0)
                                                     {
-                                                        if (textOffset1 == RalleVia.textOffset.bottom)
+                                                        if (textOffset1 == RalleVia.textOffset.down)
                                                         {
-                                                            textOffset1 = RalleVia.textOffset.top;
+                                                            textOffset1 = RalleVia.textOffset.up;
                                                         }
-                                                        else if (textOffset1 == RalleVia.textOffset.top)
+                                                        else if (textOffset1 == RalleVia.textOffset.up)
                                                         {
-                                                            textOffset1 = RalleVia.textOffset.bottom;
+                                                            textOffset1 = RalleVia.textOffset.down;
                                                         }
                                                         else
                                                         {
-                                                            textOffset1 = RalleVia.textOffset.bottom;
+                                                            textOffset1 = RalleVia.textOffset.down;
                                                         }
                                                     }
                                                     else
                                                     {
-                                                        textOffset1 = RalleVia.textOffset.normal;
+                                                        textOffset1 = RalleVia.textOffset.none;
                                                     }
                                                 }
                                         }

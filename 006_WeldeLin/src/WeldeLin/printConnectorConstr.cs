@@ -64,7 +64,7 @@ namespace WeldeLin
             int nrTemplate = 0;
             string templateFile = "";
             // Without a readable template the report is left without pages.
-            if (ROOT.AppRoot.ERR_VAL == pdfTools._Instance.readTemplateFromFile(this, this.fd, garvotor_templateType.A4_quer, ref yPaper, ref xPaper, ref templateFile))
+            if (garvotor_TemplateReadStatus.error == pdfTools._Instance.readTemplateFromFile(this, this.fd, garvotor_templateType.A4_quer, out yPaper, out xPaper, out templateFile))
             {
                 return;
             }
@@ -114,7 +114,7 @@ namespace WeldeLin
                     page.AddMM(x1, y, new RepString(this.fp_Title, hal.Material));
 
                     // The result of this test is not used for output on the sheet.
-                    bool stateOfDepthValue = hal.testOffsetAndDist();
+                    hal.testOffsetAndDist();
 
                     // mssg from the drawing routine is neither checked nor printed; the page is
                     // still written.

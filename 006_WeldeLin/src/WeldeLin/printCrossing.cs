@@ -36,7 +36,7 @@ namespace WeldeLin
             string Text = "";
             // A result of 2 from the template load means the template could not be used. Text then
             // holds the message, and the report stays without pages.
-            if (2 == (int)pdfTools._Instance.readTemplateFromFile(this, fd, garvotor_templateType.Buchung, ref firstRowY, ref lastRowY, ref Text))
+            if (2 == (int)pdfTools._Instance.readTemplateFromFile(this, fd, garvotor_templateType.Buchung, out firstRowY, out lastRowY, out Text))
             {
                 DialogResult dR = MessageBox.Show(Text);
                 return;

@@ -5,10 +5,7 @@ using System.Data;
 using System.Drawing;
 
 using fennoNor;
-using garvotor_systemTypen;
-using garvotor_datenZugriff;
 using RalleVia;
-using GARVOTOR_CommonTools;
 using veltaNia;
 using lorlaZa;
 using DevExpress.XtraBars;
@@ -16,7 +13,6 @@ using DevExpress.XtraWaitForm;
 using DevExpress.XtraSplashScreen;
 
 using Root.Reports;
-using Root.Varia;
 using GeometrieManager;
 
 namespace WeldeLin
@@ -72,7 +68,7 @@ namespace WeldeLin
             string templateFile = "";
             // If the A4 landscape template cannot be read, the report stays empty and no page is
             // created.
-            if (ROOT.AppRoot.ERR_VAL == pdfTools._Instance.readTemplateFromFile(this, this.fd, garvotor_templateType.A4_quer, ref yPaper, ref xPaper, ref templateFile))
+            if (garvotor_TemplateReadStatus.error == pdfTools._Instance.readTemplateFromFile(this, this.fd, garvotor_templateType.A4_quer, out yPaper, out xPaper, out templateFile))
             {
                 return;
             }
@@ -115,7 +111,7 @@ namespace WeldeLin
                         page.AddMM(x1, y, new RepString(this.fp_Title, schacht.Nummer + " " + einstieg.Description));
 
                         y += this.fp_Title.rLineFeedMM;
-                        if (schacht.ManholeType == GarvotorSchacht.schachtTypeList.Standard)
+                        if (schacht.ManholeType == GarvotorSchacht.schachtTypeList.rund)
                         {
                             page.AddMM(x, y, new RepString(this.fp_Title, "Standardschacht Ø"));
                             page.AddMM(x1, y, new RepString(this.fp_Title, schacht.BasisDurchmesser.format(2) + " mNN"));

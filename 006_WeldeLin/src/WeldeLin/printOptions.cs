@@ -85,7 +85,7 @@ namespace WeldeLin
 
             // Without a readable template there is no first or last row position, so the report
             // shows the error and stops before creating any page.
-            if (garvotor_TemplateReadStatus.SUCCESS != pdfTools._Instance.readTemplateFromFile(this, standardFontDef, garvotor_templateType.PlanAll, ref firstRowY, ref lastRowY, ref errorMsg))
+            if (garvotor_TemplateReadStatus.loaded != pdfTools._Instance.readTemplateFromFile(this, standardFontDef, garvotor_templateType.PlanAll, ref firstRowY, ref lastRowY, ref errorMsg))
             {
                 DialogResult dr = MessageBox.Show(errorMsg);
                 return;

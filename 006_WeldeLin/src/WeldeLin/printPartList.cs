@@ -79,7 +79,7 @@ namespace WeldeLin
             fp_Title.bBold = true;
 
             string strErrMsg = "";
-            if (garvotor_TemplateReadStatus.FAIL == pdfTools._Instance.readTemplateFromFile(this, fd, garvotor_templateType.GARVOTOR_PARTLIST, ref firstRowY, ref lastRowY, ref strErrMsg))
+            if (garvotor_TemplateReadStatus.error == pdfTools._Instance.readTemplateFromFile(this, fd, garvotor_templateType.GARVOTOR_PARTLIST, out firstRowY, out lastRowY, out strErrMsg))
                 {
                 MessageBox.Show(strErrMsg);
                 return;

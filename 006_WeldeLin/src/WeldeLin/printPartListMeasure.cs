@@ -62,7 +62,7 @@ namespace WeldeLin
             PenProp penR = new PenProp(this, 0.3);
 
             string strErrMsg = "";
-            if (garvotor_TemplateReadStatus.FAIL == pdfTools._Instance.readTemplateFromFile(this, fd, garvotor_templateType.GARVOTOR, ref firstRowY, ref lastRowY, ref strErrMsg))
+            if (garvotor_TemplateReadStatus.error == pdfTools._Instance.readTemplateFromFile(this, fd, garvotor_templateType.GARVOTOR, out firstRowY, out lastRowY, out strErrMsg))
                 {
                 var dialogresult = MessageBox.Show(strErrMsg);
                 return;

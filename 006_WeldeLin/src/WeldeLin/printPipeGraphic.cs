@@ -190,7 +190,7 @@ namespace WeldeLin
       double maxKanaltiefp = 200;
 
       string text = "";
-      if (RalleVia.garvotor_templateType._Error ==
+      if (RalleVia.garvotor_TemplateReadStatus.error ==
         RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, RalleVia.garvotor_templateType._A4Template, out firstRowY, out lastRowY, out text))
       {
         return;
@@ -311,7 +311,7 @@ namespace WeldeLin
     /// </summary>
     private void addQtoRowGM(string oz, string text, string formula, double result)
     {
-      QuantityContainer quantRawToAdd = new QuantityContainer(oz, solvino.Einheiten.Einheit.Stk, text, QtoTypes.unknown,
+      QuantityContainer quantRawToAdd = new QuantityContainer(oz, solvino.Einheiten.Einheit.Stck, text, QtoTypes.unknown,
                                                        new callator.clsCalculationLink(), false);
       quantRawToAdd.SetFormulas("Abrechnungsmaß Gewerk " + callator.exportD11.GM112ZAmtID, formula + " = " + callator.exportD11.formatedStr(result));
       this.AddQtoRow(quantRawToAdd, massRowType.withHeader);
@@ -320,7 +320,7 @@ namespace WeldeLin
 
     private void AddMQtoRow(string oz, string text, string formula, double result)
     {
-      QuantityContainer quantRawToAdd = new QuantityContainer(oz, solvino.Einheiten.Einheit.Stk, text, QtoTypes.unknown,
+      QuantityContainer quantRawToAdd = new QuantityContainer(oz, solvino.Einheiten.Einheit.Stck, text, QtoTypes.unknown,
                                                        new callator.clsCalculationLink(), false);
       quantRawToAdd.SetFormulas(text, formula);
       this.AddQtoRow(quantRawToAdd, massRowType.withHeader);

@@ -5,7 +5,6 @@ using Root.Reports;
 using System.Drawing;
 using System.Windows.Forms;
 using GeometrieManager;
-using garvotor_interfaces;
 using WeldeLin.TrenchStations;
 namespace WeldeLin
 {
@@ -157,7 +156,7 @@ namespace WeldeLin
             //**********************************************************
             //* Dokument initialisieren und laden
             string pathToTemplate = "";
-            int retVal = RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, RalleVia.garvotor_templateType.maßnahmeLagePlan, ref firstRowY, ref lastRowY, ref pathToTemplate);
+            int retVal = (int)RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, RalleVia.garvotor_templateType.maßnahmeLagePlan, out firstRowY, out lastRowY, out pathToTemplate);
             if (retVal == 2)
             {
                 DialogResult res = garvotorMessageBox.ShowMessage(pathToTemplate, "GARVOTOR_Technik");
@@ -291,8 +290,8 @@ namespace WeldeLin
                     // The clear length between the manholes is only dimensioned when the pipe
                     // length is not measured from the manhole centres.
                     if (WeldeLin.Get().pipeLength != ObjektLength.Schachtmitte)
-                        drawHorizontalMessureLine(fpM, penMass, startStation + lH.Manhole1.BasisDurchmesser / 2, startStation + dist - lH.Manhole2.BasisDurchmesser / 2, -1.2, "Nutzbare Länge (lichter Rohrschachtabstand) = {0}   H 52-1" + WeldeLin.WeldeLin.F(lH.Rohrlaenge));
-                    drawHorizontalMessureLine(fpM, penMass, startStation, startStation + dist, -1.45, "Haltungslänge (Rohrleitungslänge) Lr = Lro = " + WeldeLin.WeldeLin.F(lH.Haltungslaenge));
+                        drawHorizontalMessureLine(fpM, penMass, startStation + lH.Manhole1.BasisDurchmesser / 2, startStation + dist - lH.Manhole2.BasisDurchmesser / 2, -1.2, "Nutzbare Länge (lichter Rohrschachtabstand) = {0}   H 52-1" + global::WeldeLin.WeldeLin.F(lH.Rohrlaenge));
+                    drawHorizontalMessureLine(fpM, penMass, startStation, startStation + dist, -1.45, "Haltungslänge (Rohrleitungslänge) Lr = Lro = " + global::WeldeLin.WeldeLin.F(lH.Haltungslaenge));
 
                     #region Baugrubengefaelle
                     // The sloped pit ground line is drawn only for pipes without cut horizons.
@@ -575,13 +574,13 @@ namespace WeldeLin
                     #endregion planum
                     if (WeldeLin.Get().HasManholePit(lH.Manhole1.BasisDurchmesser))
                     {
-                        if (lH.Manhole1.ManholeType == GarvotorSchacht.schachtTypeList.Betriebsschacht)
-                            drawVerticalMessureLine(fpMvert, penMass, startStation - lH.Manhole1.BasisDurchmesser / 2 - 0.3, basisLevel, pitDepthVirt, "Schachttiefe von Baugrube bis Sohle = " + WeldeLin.WeldeLin.F(lH.drain1Depth));
+                        if (lH.Manhole1.ManholeType == GarvotorSchacht.schachtTypeList.rund)
+                            drawVerticalMessureLine(fpMvert, penMass, startStation - lH.Manhole1.BasisDurchmesser / 2 - 0.3, basisLevel, pitDepthVirt, "Schachttiefe von Baugrube bis Sohle = " + global::WeldeLin.WeldeLin.F(lH.drain1Depth));
                     }
                     if (WeldeLin.Get().HasManholePit(lH.Manhole2.BasisDurchmesser))
                     {
-                        if (lH.Manhole2.ManholeType == GarvotorSchacht.schachtTypeList.Betriebsschacht)
-                            drawVerticalMessureLine(fpMvert, penMass, dist + lH.Manhole2.BasisDurchmesser / 2 + 0.3, basisLevel, pitDepthVirt, "Schachttiefe von Baugrube bis Sohle = " + WeldeLin.WeldeLin.F(lH.drain2Depth));
+                        if (lH.Manhole2.ManholeType == GarvotorSchacht.schachtTypeList.rund)
+                            drawVerticalMessureLine(fpMvert, penMass, dist + lH.Manhole2.BasisDurchmesser / 2 + 0.3, basisLevel, pitDepthVirt, "Schachttiefe von Baugrube bis Sohle = " + global::WeldeLin.WeldeLin.F(lH.drain2Depth));
                     }
                     // Manhole floor level = invert - floor thickness - manhole bedding. The trench
                     // bottom steps down to this level at the pit ends when the manhole has its own
@@ -594,7 +593,7 @@ namespace WeldeLin
                         drawLine(penSoil, startStation, manholeBottomLevel, lH.StartStatPit, manholeBottomLevel);
                         drawLine(penSoil, lH.StartStatPit, manholeBottomLevel, lH.StartStatPit, basisLevel - auflager);
                         if (WeldeLin.Get().HasManholePit(lH.Manhole1.BasisDurchmesser))
-                            drawVerticalMessureLine(fpMvert, penMass, startStation - lH.Manhole1.BasisDurchmesser / 2 - 0.5, manholeBottomLevel, pitDepthVirt, "Schachttiefe von Baugrube bis Sohle = " + WeldeLin.WeldeLin.F(lH.drain1Depth+lH.Manhole1.Bodenstaerke+sewerTool.optDickeAuflagerSchacht));
+                            drawVerticalMessureLine(fpMvert, penMass, startStation - lH.Manhole1.BasisDurchmesser / 2 - 0.5, manholeBottomLevel, pitDepthVirt, "Schachttiefe von Baugrube bis Sohle = " + global::WeldeLin.WeldeLin.F(lH.drain1Depth+lH.Manhole1.Bodenstaerke+sewerTool.optDickeAuflagerSchacht));
                     }
                     else
                         drawLine(penSoil, startStation, basisLevel - auflager, lH.StartStatPit, basisLevel - auflager);
@@ -606,7 +605,7 @@ namespace WeldeLin
                         drawLine(penSoil, manholeStation, basisLevel - auflager, manholeStation, manholeBottomLevel2);
                         drawLine(penSoil, manholeStation, manholeBottomLevel2, dist, manholeBottomLevel2);
                         if (WeldeLin.Get().HasManholePit(lH.Manhole2.BasisDurchmesser))
-                            drawVerticalMessureLine(fpMvert, penMass, dist + lH.Manhole2.BasisDurchmesser / 2 + 0.5, manholeBottomLevel2, pitDepthVirt, "Schachttiefe von Baugrube bis Sohle = " + WeldeLin.WeldeLin.F(lH.drain2Depth + lH.Manhole2.Bodenstaerke + sewerTool.optDickeAuflagerSchacht));
+                            drawVerticalMessureLine(fpMvert, penMass, dist + lH.Manhole2.BasisDurchmesser / 2 + 0.5, manholeBottomLevel2, pitDepthVirt, "Schachttiefe von Baugrube bis Sohle = " + global::WeldeLin.WeldeLin.F(lH.drain2Depth + lH.Manhole2.Bodenstaerke + sewerTool.optDickeAuflagerSchacht));
                     }
                     else
                         drawLine(penSoil, manholeStation, basisLevel - auflager, dist, basisLevel - auflager);
@@ -680,7 +679,7 @@ namespace WeldeLin
                                 }
                             #endregion
 
-                            dichte = ("DN:")+ WeldeLin.WeldeLin.F(preDefStat.GetSignificantDepthCut());
+                            dichte = ("DN:")+ global::WeldeLin.WeldeLin.F(preDefStat.GetSignificantDepthCut());
                             if (lH.TrenchStationList.Count > 2)
                                 dichte = dichte +(" Station: ") + preDefStat.Description + " m";
 
@@ -707,8 +706,8 @@ namespace WeldeLin
                             // behind it.
                             if (preDefStat.HasDepthChangeFill() && preDefStat.GeomBefore != null && preDefStat.GeomBehind != null)
                             {
-                                drawVerticalMessureLine(fpMvert, penMass, subStation - 0.2,yPit, actPlanumHeight, (("DN:")) + WeldeLin.WeldeLin.F(preDefStat.GeomBefore.DepthCut) + (" Station: ") + preDefStat.Description + "m");
-                                drawVerticalMessureLine(fpMvert, penMass, subStation,yPit,subPitLength, (("DN:")) + WeldeLin.WeldeLin.F(preDefStat.GeomBehind.DepthCut) + (" Station: ") + preDefStat.Description + "m");
+                                drawVerticalMessureLine(fpMvert, penMass, subStation - 0.2,yPit, actPlanumHeight, (("DN:")) + global::WeldeLin.WeldeLin.F(preDefStat.GeomBefore.DepthCut) + (" Station: ") + preDefStat.Description + "m");
+                                drawVerticalMessureLine(fpMvert, penMass, subStation,yPit,subPitLength, (("DN:")) + global::WeldeLin.WeldeLin.F(preDefStat.GeomBehind.DepthCut) + (" Station: ") + preDefStat.Description + "m");
                             }
                             else
                                 drawVerticalMessureLine(fpMvert, penMass, subStation,yPit, subPitLength ,dichte);
@@ -724,14 +723,14 @@ namespace WeldeLin
                                 if ((!cutChange && preDefStat.HasAnyMeaning(TrenchStationMeanings.Kink | TrenchStationMeanings.DepthStep125 | TrenchStationMeanings.DepthStep200 | TrenchStationMeanings.DepthStepLV |TrenchStationMeanings.TrenchEnd))
                                      || (cutChange && preDefStat.HasMeaning(TrenchStationMeanings.TrenchEnd)))
                                 {
-                                    drawHorizontalMessureLine(fpM, penMass, subStation2, realMessStation, -0.75, WeldeLin.WeldeLin.F(preDefStat.StationValue - virtStation));
+                                    drawHorizontalMessureLine(fpM, penMass, subStation2, realMessStation, -0.75, global::WeldeLin.WeldeLin.F(preDefStat.StationValue - virtStation));
                                     subStation2 = realMessStation; virtStation = preDefStat.StationValue;
                                 }
                                 if (cutChange)
                                 {
                                     if (lH.TrenchStationList.Count > 2)
                                     {
-                                        drawHorizontalMessureLine(fpM, penMass, subStation3, realMessStation, -0.95, WeldeLin.WeldeLin.F(preDefStat.StationValue - realStation));
+                                        drawHorizontalMessureLine(fpM, penMass, subStation3, realMessStation, -0.95, global::WeldeLin.WeldeLin.F(preDefStat.StationValue - realStation));
                                         subStation3 = realMessStation; realStation = preDefStat.StationValue;
                                     }
                                 }
@@ -930,14 +929,14 @@ namespace WeldeLin
                 double ye = -0.5;
                 if (WeldeLin.Get().isManholePit)
                     ye = -0.25;
-                drawTextInGrafic(fp, station, ye, (("DN:")) + WeldeLin.WeldeLin.F(nu));
+                drawTextInGrafic(fp, station, ye, (("DN:")) + global::WeldeLin.WeldeLin.F(nu));
             }
             else //fiktive Haltung
                 drawLine(pen, statDrawed, 0, statDrawed, 3);
 
             double topHeight = 3.2;
             if (WeldeLin.Get().ModuleOptions.IsPrintBaseDetails != WeldeLin.garvotor_Decision.ja)
-                drawTextInGrafic(fp, station, topHeight, "M" + s.Nummer + " H: " + s.SignificantGroundLevelNew.ToString() + " DH:" + WeldeLin.WeldeLin.F(s.Schachtmitte.Z), isFirst);
+                drawTextInGrafic(fp, station, topHeight, "M" + s.Nummer + " H: " + s.SignificantGroundLevelNew.ToString() + " DH:" + global::WeldeLin.WeldeLin.F(s.Schachtmitte.Z), isFirst);
             else
                 drawTextInGrafic(fp, station, topHeight, "M" + s.Nummer, isFirst);
         }
@@ -967,14 +966,14 @@ namespace WeldeLin
         void printSingleValueLine(string title, double v1)
         {
             page.AddAlignedMM(30, 0, rYTab, 1, new RepString(fp, title + (":")));
-            page.AddAlignedMM(70, 1, rYTab, 1, new RepString(fp, WeldeLin.WeldeLin.F(v1)));
+            page.AddAlignedMM(70, 1, rYTab, 1, new RepString(fp, global::WeldeLin.WeldeLin.F(v1)));
             rYTab = rYTab + fp.rLineFeedMM;
         }
         void printDoubleValueLine(string title, double v1, double v2)
         {
             page.AddAlignedMM(30, 0, rYTab, 1, new RepString(fp, title + (":")));
-            page.AddAlignedMM(70, 1, rYTab, 1, new RepString(fp, WeldeLin.WeldeLin.F(v1)));
-            page.AddAlignedMM(180, 1, rYTab, 1, new RepString(fp, WeldeLin.WeldeLin.F(v2)));
+            page.AddAlignedMM(70, 1, rYTab, 1, new RepString(fp, global::WeldeLin.WeldeLin.F(v1)));
+            page.AddAlignedMM(180, 1, rYTab, 1, new RepString(fp, global::WeldeLin.WeldeLin.F(v2)));
             rYTab = rYTab + fp.rLineFeedMM;
 
         }

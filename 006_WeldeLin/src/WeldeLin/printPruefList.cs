@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using solsaBex;
 
-using GARVOTOR_DataConvertToSql;
 using System.Linq;
 
 namespace WeldeLin
@@ -64,13 +63,13 @@ namespace WeldeLin
             string errMessage = "";
             // The template read fills firstRowY and lastRowY, which every page break and newPage
             // depends on. It must run before any page is created.
-            if (RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, RalleVia.garvotor_templateType.AttributList, ref firstRowY, ref lastRowY, ref errMessage)
-            == System.Windows.Forms.DialogResult.Cancel)
+            if (RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, RalleVia.garvotor_templateType.AttributList, out firstRowY, out lastRowY, out errMessage)
+            == RalleVia.garvotor_TemplateReadStatus.error)
             {
                 // On a cancelled template read, nothing is printed and the report stays without
                 // pages.
                 System.Windows.Forms.DialogResult dR = garvotorMessageBox.ShowMessage( errMessage, "Baupassliste",
-                     fenreNo.IconTypes.Questionmark, null);
+                     fenreNo.IconTypes.Frage, null);
                 return;
             }
 
@@ -158,7 +157,7 @@ namespace WeldeLin
                         rY += fp_Title.rLineFeedMM;
                         page.AddLT_MM(rX, rY, new Root.Reports.RepString(fp_SubTitle, "Grabenbreiten über Oberkante Rohr: "));
                         rY += fp_Title.rLineFeedMM;
-                        if (WeldeLin.Get().ManholeShoringType == clsWeldeLin.sopManholeShoringType.NoBracing)
+                        if (WeldeLin.Get().ManholeShoringType == ManholeShoringTypes.twoSides)
                         {
                             // Worked number: an Arbeitsraum of 0.50 and a Wandstaerke of 0.15 give
                             // 1 + 2 * 0.65 = 2.30 m.

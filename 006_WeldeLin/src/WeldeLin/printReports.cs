@@ -1,5 +1,4 @@
 using DevExpress.Data.Filtering;
-using garvotor_FBS;
 using fennoNor;
 using RalleVia;
 using Root.Reports;
@@ -10,9 +9,6 @@ using System.Drawing.Printing;
 using System.Linq;
 using System.Windows.Forms;
 using gardeZo;
-using WeldeLin.Kanal.connectors;
-using WeldeLin.manhole;
-using WeldeLin.printing;
 using WeldeLin.TrenchStations;
 
 namespace WeldeLin
@@ -45,9 +41,9 @@ namespace WeldeLin
             fp_H.bBold = true;
             string msg = "";
 
-            garvotor_templateType myTemplate = pdfTools._Instance.readTemplateFromFile(this, fd, garvotor_templateType.GarvotorOrPage, ref firstRowY, ref lastRowY, ref msg, ref tparam);
+            garvotor_TemplateReadStatus myTemplate = pdfTools._Instance.readTemplateFromFile(this, fd, garvotor_templateType.GarvotorOrPage, out firstRowY, out lastRowY, out msg, out tparam);
             // Without a fitting template the report stays empty after the message is shown.
-            if (myTemplate == garvotor_templateType.noFitPossable)
+            if (myTemplate == garvotor_TemplateReadStatus.error)
             {
                 DialogResult res = MessageBox.Show(msg);
                 return;
@@ -337,7 +333,7 @@ namespace WeldeLin
                     // Prose formula text is skipped for units mm and St; longer texts are split
                     // into pieces of about 105 characters.
                     if (item.Unit != solvino.Einheiten.Einheit.mm
-                        && item.Unit != solvino.Einheiten.Einheit.St)
+                        && item.Unit != solvino.Einheiten.Einheit.Stck)
                     {
                         double rTabY_new = rYTab;
                         if (item.FormulaProsaText.Length > 105)

@@ -52,7 +52,7 @@ namespace WeldeLin
 
       string text = "";
 
-      if (RalleVia.garvotor_templateType._Error ==
+      if (RalleVia.garvotor_TemplateReadStatus.error ==
         RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, RalleVia.garvotor_templateType._A4Template, out firstRowY, out lastRowY, out text))
       {
         System.Windows.Forms.MessageBox.Show(text);

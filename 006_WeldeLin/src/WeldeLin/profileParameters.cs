@@ -610,7 +610,7 @@ namespace WeldeLin
                         firstDataStat = myProfilePipe._FirstStatInprofile;
                     }
                     double pipeLastStat = myProfilePipe._LastStatInprofile;
-                    if (myProfilePipe.Sewer.profilTyp == ProfilTypen.Kreisprofil)
+                    if (myProfilePipe.Sewer.profilTyp == ProfilePipeTypes.Kreis)
                     {
                         // Circular pipes show only the width as nominal size; every other profile
                         // type shows width by height.

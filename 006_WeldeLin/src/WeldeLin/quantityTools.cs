@@ -65,7 +65,7 @@ namespace WeldeLin
 
 			// Profiled pipes return the table area with no support deduction, and
 			// supportRecessArea stays zero.
-			if(profilTyp != ProfilePipeTypes.none)
+			if(profilTyp != ProfilePipeTypes.Undefined)
 			{
 				supportRecessArea = 0.0;
 

@@ -144,7 +144,7 @@ namespace WeldeLin
                 {
                     string error = $"einheit nicht erkannt {drP["Unit"].ToString()} bei Lv. Position: {p.OZ} schacht: {manhole}";
                     GARVOTOR_errorList._Instance.addError(error);
-                    p.Unit = Einheiten.Einheit.NICHT_DEFINIERT;
+                    p.Unit = Einheiten.Einheit.keine;
                 }
                 manhole.MepContainer.posList.Add(p);
             }
@@ -374,7 +374,6 @@ namespace WeldeLin
             DataColumn colObjId = dt.Columns.Add("objID", typeof(int));
             DataColumn colEntryID = dt.Columns.Add("entryShaftID", typeof(int));
             DataColumn isAtConnector = dt.Columns.Add("isAtConnector", typeof(bool));
-            DataColumn colOrdZahl = dt.Columns.Add("ordnungszahl", typeof(int));
             DataColumn colBezeichnung = dt.Columns.Add("bezeichnung", typeof(string));
             DataColumn colBauHoehe = dt.Columns.Add("bauhoehe", typeof(double));
             DataColumn colDurchUnten = dt.Columns.Add("durchmesserUnten", typeof(double));

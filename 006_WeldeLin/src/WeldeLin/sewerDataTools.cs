@@ -2,11 +2,8 @@ using System;
 using System.Data;
 using System.Data.Common;
 using GeometrieManager;
-using FBSKanal;
 using valtenia;
 using Newtonsoft.Json.Linq;
-using garvotor_csharpFunctions.localization;
-using garvotor_fbsTool;
 using solsaBex;
 
 namespace WeldeLin
@@ -725,7 +722,7 @@ namespace WeldeLin
                 // Schmutzwasser is 3 and Kombi is 4. Pipes use 4 for vonSchacht instead, and
                 // connectors count from 0, so the same number means different things in different
                 // tables.
-                if (manhole.entwaesserungsType == entwTypeList.keins)
+                if (manhole.entwaesserungsType == entwTypeList.Unbestimmt)
                 {
                     newRow["entwaesserungsType"] = 1;
                 }
@@ -859,7 +856,7 @@ namespace WeldeLin
 
                 // The pipe drainage type uses 1 to 4, where 4 stands for vonSchacht. Kombi or any
                 // other value matches no branch and leaves the column DBNull.
-                if (pipe.EntwaesserungsType == entwTypeList.keins)
+                if (pipe.EntwaesserungsType == entwTypeList.Unbestimmt)
                 {
                     newRow["entwaesserungsType"] = 1;
                 }
@@ -1174,7 +1171,7 @@ namespace WeldeLin
                 // Connector drainage counts from 0: keins is 0, Regenwasser is 1 and Schmutzwasser
                 // is 2. This differs from the 1-based scheme in the manhole and pipe tables, and
                 // any other value leaves Type DBNull.
-                if (connector.entwaesserungsType == entwTypeList.keins)
+                if (connector.entwaesserungsType == entwTypeList.Unbestimmt)
                 {
                     newRow["Type"] = 0;
                 }
@@ -1333,7 +1330,7 @@ namespace WeldeLin
 
                 // The method is stored as a fixed text. Kombi or any other value matches no branch
                 // and leaves verfahren DBNull.
-                if (au.Verfahren == entwTypeList.keins)
+                if (au.Verfahren == entwTypeList.Unbestimmt)
                 {
                     newRow["verfahren"] = "mainPipes2";
                 }
@@ -1606,7 +1603,7 @@ namespace WeldeLin
             if (WeldeLin.Get()._UserFormulas.Count > 0)
             {
                 DataTable dtUserFormel = null;
-                if (garvotor_csharpFunctions.formula.userFormulaTools._Instance.getDataTableFormObjects(out dtUserFormel))
+                if (userFormulaTools._Instance.getDataTableFormObjects(out dtUserFormel))
                 {
                     dsKanal.Tables.Add(dtUserFormel);
                 }

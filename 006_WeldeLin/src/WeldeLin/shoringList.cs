@@ -1,7 +1,4 @@
-using ValteniaPlugins.SurveyLogInterface;
 using GeometrieManager;
-using garvotor_caldll_linie;
-using garvotor_exchange;   
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,7 +1,4 @@
 using GeometrieManager;
-using garvotor_caldll_linie;
-using garvotor_exchange;
-using garvotor_telegramInterface;
 using System;
 using System.ComponentModel;
 

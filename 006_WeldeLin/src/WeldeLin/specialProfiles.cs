@@ -110,7 +110,7 @@ namespace WeldeLin
 
             //0->Automatische, 1->Fehler bei der letzten Berechnung, 2->alle Kurven auflösen, 4->letzte Berechnung ignorieren
             GeoToolIntersection gti = new GeoToolIntersection();
-            gti.CurrentPerformMode = GeoToolIntersection.PerformMode.Automatic;
+            gti.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
             gti.DoSortPoints = true;
             gti.SetData(L1, pca1);
             GeoToolIntersectionPoint PS1 = null;
@@ -125,7 +125,7 @@ namespace WeldeLin
             bh = GeoTool.Get().LineChangeLength(ref ph, ref pf, 0, r1);
             GeoLine L2 = new GeoLine(ph, pf);
             gti = new GeoToolIntersection();
-            gti.CurrentPerformMode = GeoToolIntersection.PerformMode.Automatic;
+            gti.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
             gti.DoSortPoints = true;
             gti.SetData(L2, pca1);
             // intersection between line L2(the line through the circle midpoints)
@@ -299,7 +299,7 @@ namespace WeldeLin
         /// thicknesses: the Kaempfer thickness at the sides, the Scheitel thickness at the top and
         /// the Sohle thickness at the bottom. All pipe sizes are divided by 1000.
         /// </summary>
-        public GeoConnectedCurve createRectangleProfile(double cpx, IslHaltung pipe, double bottom, out GeoConnectedCurve outerShape)
+        public GeoConnectedCurve createRectangleProfile(double cpx, GarvotorHaltung pipe, double bottom, out GeoConnectedCurve outerShape)
         {
 
             GeoConnectedCurve profile = new GeoConnectedCurve();

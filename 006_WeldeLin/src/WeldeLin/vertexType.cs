@@ -9,6 +9,8 @@ namespace WeldeLin
         slope,
         interpol,
         depth,
-        onlyElevation
+        onlyElevation,
+        // where the vertex came from
+        connection, pointVertex, tube, onLine, afterDependent, tubeSearch
     }
 }

@@ -16,6 +16,7 @@ namespace WeldeLin
         [Description("Kein Rohrabzug")]
         none,
         [Description("Rohrabzug immer")]
-        always
+        always,
+        area01_100
     }
 }

@@ -11,26 +11,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.Tile;
 using System.Data;
 using System.Data.OleDb;
-using interfaces.FormActions;
-using interfaces.ParameterSets;
-using garvotorFILTER;
-using garvotorFILTERinterfaces;
-using GARVOTOR_VIEWdesigns;
 using fennoNor;
-using fennoNor.dbConnection;
-using fennoNor.classes_System;
-using fennoNor.interfaces;
-using fennoNor.helper;
-using fennoNor.garvotorErrorLog;
-using fennoNor.garvotorEventLog;
-using fennoNor.garvotorProgramData;
-using fennoNor.garvotorUtilities;
-using fennoNor_Rechte.garvotorRights;
-using interfaces.Positionierung;
-using interfaces.DatenFormate.DB_Tabellenstruktur_V1;
-using interfaces.ObjectActions;
-using interfaces.Projektwelt;
-using interfaces.SendMails;
 namespace WeldeLin
 {
     public partial class WeldeLin : lorlaZa.graphicInteractivePropertyDataBase
@@ -159,7 +140,7 @@ namespace WeldeLin
                 // not-found message below is returned.
                 switch (locKonusTyp)
                 {
-                    case konusTyp.flach:
+                    case konusTyp.mini:
                         foreach (double konusH in slhTmp)
                         {
                             if (konusH > 0.2 && konusH <= 0.4)

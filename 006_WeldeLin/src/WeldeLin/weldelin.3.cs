@@ -1,34 +1,20 @@
-using welvanix;
 using solsaBex;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Xml.Serialization;
-using garvotor_assemblyDataExchange;
-using garvotor_interfaces;
 using System.Data;
 using DevExpress.XtraGrid.Views.Layout;
 using lorlaZa;
-using garvotor_statusManagement;
-using garvotor_logLib;
 using WeldeLin;
 using Newtonsoft.Json;
 using fennoNor;
-using garvotor_generalObjects;
-using garvotor_objectList;
-using garvotor_file;
 using callator;
-using static solvino.CommonFunctions;
 using solvino;
-using welvanix.calculations;
-using garvotor_edicts;
-using CeConsole;
 using DevExpress.XtraEditors;
-using garvotor_messageBoxes;
 using System.Windows.Forms;
 using System.Runtime.InteropServices;
 using System.Windows;
-using garvotor_calculationLogFiles;
 using GeometrieManager;
 using Einheit = solvino.Einheiten.Einheit;
 namespace WeldeLin
@@ -46,7 +32,7 @@ namespace WeldeLin
         {
             callator.exportD11._Instance.ClearAllData();
             List<solsaBex.garvotor_interface_DA11_childCoupleLink> toAdd = new List<solsaBex.garvotor_interface_DA11_childCoupleLink>();
-            foreach (GarvotorHaltung pipe in WeldeLin.clsNavigationToolPipe.FilterListPipe)
+            foreach (GarvotorHaltung pipe in global::WeldeLin.clsNavigationToolPipe.FilterListPipe)
             {
                 foreach (solsaBex.garvotor_interface_DA11_childCoupleLinkContainer data in pipe.DA11Links)
                 {
@@ -62,12 +48,12 @@ namespace WeldeLin
                         }
                         else
                         {
-                            GARVOTOR_errorList._Instance.addError(data.Description + " Objekt nicht gefunden, Link ist nicht gültig.", ISL_ErrorTyp.notSpecified);
+                            GARVOTOR_errorList._Instance.addError(data.Description + " Objekt nicht gefunden, Link ist nicht gültig.", ISL_ErrorTyp.Global);
                         }
                     }
                 }
             }
-            foreach (GarvotorHausanschluss conn in WeldeLin.clsNavigationToolPipe.FilterListConn)
+            foreach (GarvotorHausanschluss conn in global::WeldeLin.clsNavigationToolPipe.FilterListConn)
             {
                 foreach (solsaBex.isl_interface_DA11_stationedChildCoupleLinkContainer data in conn.DA11Links)
                 {
@@ -82,7 +68,7 @@ namespace WeldeLin
                         }
                         else
                         {
-                            GARVOTOR_errorList._Instance.addError(data.Description + " Objekt nicht gefunden, Link ist nicht gültig.", ISL_ErrorTyp.notSpecified);
+                            GARVOTOR_errorList._Instance.addError(data.Description + " Objekt nicht gefunden, Link ist nicht gültig.", ISL_ErrorTyp.Global);
                         }
                     }
                 }
@@ -104,7 +90,7 @@ namespace WeldeLin
                 {
                     if (item.IsBrokenLink)
                     {
-                        GARVOTOR_errorList._Instance.addError("Objekt bei Verknüpfung nicht angelegt", ISL_ErrorTyp.notSpecified);
+                        GARVOTOR_errorList._Instance.addError("Objekt bei Verknüpfung nicht angelegt", ISL_ErrorTyp.Global);
                         notCreatedCounter++;
                     }
                 }
@@ -118,7 +104,7 @@ namespace WeldeLin
             }
             catch (Exception ex)
             {
-                GARVOTOR_errorList._Instance.addError("Verknüpfungs pef Datei konnte nicht erstellt werden : " + ex.Message, ISL_ErrorTyp.notSpecified);
+                GARVOTOR_errorList._Instance.addError("Verknüpfungs pef Datei konnte nicht erstellt werden : " + ex.Message, ISL_ErrorTyp.Global);
             }
         }
 
@@ -232,7 +218,7 @@ namespace WeldeLin
                     solvino.GARVOTOR_errorList._Instance.addInfo("Haltung : " + item.Nummer + " erhielt einen synchronen Austausch.");
                 }
             }
-            bool e = solvino.errorTool.ShowErrors("Anzeige des Synchronisationsergebnis", true, false);
+            bool e = errorTool.ShowErrors("Anzeige des Synchronisationsergebnis", true, false);
             return true;
         }
 
@@ -282,7 +268,7 @@ namespace WeldeLin
                     }
                 }
             }
-            bool e = solvino.errorTool.ShowErrors("Anzeige des Synchronisationsergebnis", true, false);
+            bool e = errorTool.ShowErrors("Anzeige des Synchronisationsergebnis", true, false);
             return true;
         }
 
@@ -554,7 +540,7 @@ namespace WeldeLin
         /// <returns>true = offene Bauweise wird in Metern crechnet</returns> 
         public bool isConnctorCutAsMeter(GarvotorHausanschluss hA)
         {
-            Einheit unit = Einheit.undefiniert;
+            Einheit unit = Einheit.keine;
             string text = "";
             // Depth 1.0 is used as a probe: the first depth row of at least 1.0 m decides the
             // unit.
@@ -569,12 +555,12 @@ namespace WeldeLin
         public string GetOZAndTextByConnDepth(GarvotorHausanschluss hA, double maxDepth, entwTypeList typ, GarvotorHausanschluss.haTypeList hAtyp, out string shorttext, out Einheit unit)
         {
             shorttext = "";
-            unit = Einheit.undefiniert;
+            unit = Einheit.keine;
             string ozNoCharacter = "";
             double depth = 0;
             if (isPositionAtObjects)
             {
-                ozNoCharacter = hA.getIndividualOZByDepth(garvotor_mengenTypen.Aushub, ref maxDepth);
+                ozNoCharacter = hA.getIndividualOZByDepth(isl_mengenTypen.Aushub, ref maxDepth);
                 shorttext = "max Tiefe : " + maxDepth.ToString();
             }
             else
@@ -643,7 +629,7 @@ namespace WeldeLin
                     GARVOTOR_errorList._Instance.addWarning("keine Position für den Hausanschluss " + hA.ToString()
                     + " bis zur Tiefe von " + garvotorFormat.format(maxDepth, 2) + " gefunden");
                 }
-                unit = Einheit.undefiniert;
+                unit = Einheit.keine;
             }
             else
             {
@@ -676,7 +662,7 @@ namespace WeldeLin
                 if (oz != "")
                 {
                     unit = GetUnitFromLV(oz);
-                    if (unit == Einheit.undefiniert)
+                    if (unit == Einheit.keine)
                     {
                         continue;
                     }
@@ -916,7 +902,7 @@ namespace WeldeLin
                 foreach (var cPS in dictPipes.Values)
                 {
                     // Pipes joined at a manhole touch by design and are not treated as crossings.
-                    if (!WeldeLin.AreConnectedAtManhole(pipeSect.Sewer, cPS))
+                    if (!Get().AreConnectedAtManhole(pipeSect.Sewer, cPS))
                     {
                         if (!pipeSect.Sewer.Equals(cPS))
                         {

@@ -1,39 +1,24 @@
 using System;
 using System.Collections.Generic;
-using globalDefinitions;
-using garvotor_CivilObjects;
 using sytaTec;
-using DA81Import.Objects.LV_Struktur;
 using zendaZa;
 using solsaBex;
 using callator;
 using talbeNia;
-using GARVOTOR_UI_Components;
 using selneVo;
-using garvotor_StMg;
-using garvotor_StMgPro;
 using System.Windows.Forms;
-using WeldeLin.ExportKostenSchaetzungMassenberechnung;
-using GARVOTOR_Administration;
 using DevExpress.XtraBars;
 using System.Linq;
 using System.Data;
-using garvotor_civilGUI;
-using GARVOTORBasicClasses;
 using GeometrieManager;
-using garvotor_StMgU;
-using garvotor_GeometrieManagerLib;
 using fennoNor;
 using solvino;
 using telsaLor;
 using WeldeLin.toolClasses;
 using System.ComponentModel;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using zalroRia;
-using garvotor_graficUserInteraction.mapNavigationView;
-using obreDex;
 
-using GARVOTOR_UserFormula = callator.GARVOTOR_UserFormula;
 using System.Drawing;
 using System.Linq.Expressions;
 using WeldeLin.TrenchStations;
@@ -861,16 +846,16 @@ namespace WeldeLin
             quantity.D11valueRow.objectName = this.ToString();
             quantity.D11CommentRow.commentText = quantity.D11CommentRow.objectName + "; " + quantity.D11CommentRow.commentText;
             quantity.D11valueRow.strValue = quantity.D11valueRow.strValue.Replace(".", "");
-            quantity.D11CommentRow.modulTyp = da11Typ.Kanal;
-            quantity.D11valueRow.modulTyp = da11Typ.Kanal;
+            quantity.D11CommentRow.modulTyp = da11Typ.km;
+            quantity.D11valueRow.modulTyp = da11Typ.km;
             quantity.D11CommentRow.moID = this._ObjectID;
             quantity.D11valueRow.moID = this._ObjectID;
 
             // Runs after the dots have already been removed above.
             quantity.D11valueRow.strValue = quantity.D11valueRow.strValue.Replace("99.999.999", "99.999.999,");
 
-            quantity.D11CommentRow.modulTyp = da11Typ.Kanal;
-            quantity.D11valueRow.modulTyp = da11Typ.Kanal;
+            quantity.D11CommentRow.modulTyp = da11Typ.km;
+            quantity.D11valueRow.modulTyp = da11Typ.km;
 
             string localName = GetLocationName();
             if (!string.IsNullOrWhiteSpace(localName))
@@ -928,10 +913,10 @@ namespace WeldeLin
                         quantity.D11CommentRow.commentText = partFin.ToString() + "; " + quantity.D11CommentRow.commentText;
 
                         //Azids werden in pdf nicht geschrieben. Wird als extra kapitel exportiert
-                        if (exportD11._Instance.IsCreateAZ && quantity.D11valueRow.flag != Datenart11.Kennzeichen.Hilfsgroesse)
+                        if (exportD11._Instance.IsCreateAZ && quantity.D11valueRow.flag != Datenart11.Kennzeichen.H)
                         {
                             string osOZ = "";
-                            exportD11._Instance.testOZ(quantity.D11valueRow.position.OZ, quantity.D11CommentRow.commentText, ref osOZ);
+                            exportD11._Instance.testOZ(quantity.D11valueRow.position.OZ, quantity.D11CommentRow.commentText, out osOZ);
                             haltung.AddQuantityBuffer(osOZ, quantity.QtoType.ToString(), partFin.ToString() + ";" + quantity.QtoType.ToString() + ";" + ToString(), quantity.D11valueRow.strValue, false);
                         }
                     }
@@ -951,7 +936,7 @@ namespace WeldeLin
             return false;
         }
 
-        public virtual string getBrzOrtIDbrzFormat(double station)
+        public virtual string getBrzOrtIDbrzFormat(double station = 0.0)
         {
             return this.cLink.UnformattedBrzOrtID;
         }
@@ -1288,7 +1273,7 @@ namespace WeldeLin
 
             WidthPair wPair = new WidthPair(0.1);
             freePolyLine = quantitySt.getFreeAreaAsPoly(elevation1, elevation1 - 0.1, wPair);
-            if (tool.CreateCrossSectionAtStationValue(tool.CreateCrossSectionCreationByPolyline(freePolyLine, new GeoPoint(0, 0), start.ToString(), 1), start, VolumeWiederlagerTool.crossSectionType.newFromPolyline, 2, 2) == false)
+            if (tool.CreateCrossSectionAtStationValue(tool.CreateCrossSectionCreationByPolyline(freePolyLine, new GeoPoint(0, 0), start.ToString(), 1), start, VolumeWiederlagerTool.crossSectionType.profileChange, 2, 2) == false)
             {
                 GARVOTOR_errorList._Instance.addError(" Fehler bei der Erstellung der " + massText + Nummer + " bei der Stationierung " + garvotorFormat.format(quantitySt.station, 2) + " konnte nicht erstellt werden.");
             }
@@ -1298,7 +1283,7 @@ namespace WeldeLin
             // The end section is built from the start station object. Only the elevation and the
             // station value passed differ.
             freePolyLine = quantitySt.getFreeAreaAsPoly(elevation2, elevation2 - 0.1, wPair);
-            if (tool.CreateCrossSectionAtStationValue(tool.CreateCrossSectionCreationByPolyline(freePolyLine, new GeoPoint(0, 0), end.ToString(), 1), end, VolumeWiederlagerTool.crossSectionType.newFromPolyline, 2, 2) == false)
+            if (tool.CreateCrossSectionAtStationValue(tool.CreateCrossSectionCreationByPolyline(freePolyLine, new GeoPoint(0, 0), end.ToString(), 1), end, VolumeWiederlagerTool.crossSectionType.profileChange, 2, 2) == false)
             {
                 GARVOTOR_errorList._Instance.addError(" Fehler bei der Erstellung der " + massText + Nummer + " bei der Stationierung " + garvotorFormat.format(quantityEnd.station, 2) + " konnte nicht erstellt werden.");
             }
@@ -1729,10 +1714,10 @@ namespace WeldeLin
         {
             if (QTS.meaning == TrenchStationMeanings.Kink)
             {
-                return VolumeWiederlagerTool.crossSectionType.newFromPolyline;
+                return VolumeWiederlagerTool.crossSectionType.profileChange;
             }
 
-            return VolumeWiederlagerTool.crossSectionType.standard_CS;
+            return VolumeWiederlagerTool.crossSectionType.inner;
         }
 
         public void AddRebPavementVol(ref VolumenObjektSewer kv3d, GeoObjectPolyline3D middleAxis, List<quantityObjAtStation> bufferlist, string massTypeStr, string OZ, string unit, QtoTypes pavementType, Color layerCol, double ktStation)
@@ -1761,7 +1746,7 @@ namespace WeldeLin
                 vT.CreateTriangulation();
 
                 massObjName = massTypeStr + ": " + this.ToString();
-                calcClass = new QuantityContainer(OZ, Einheiten.Einheit.Raummeter, massObjName, pavementType, cLink);
+                calcClass = new QuantityContainer(OZ, Einheiten.Einheit.m3, massObjName, pavementType, cLink);
                 calcClass.BrzOrtID = getBrzOrtIDbrzFormat(bufferlist[i].station);
                 // A segment is private when its start station lies at or after ktStation. The
                 // quantity is created with unit Raummeter whatever `unit` says.
@@ -1912,7 +1897,7 @@ namespace WeldeLin
                     }
                     else
                     {
-                        solvino.GARVOTOR_errorList._Instance.addError("reference konnte nicht aufgelöst werden für da11 reference: " + newLink.Description, solvino.ISL_ErrorTyp.detailed);
+                        solvino.GARVOTOR_errorList._Instance.addError("reference konnte nicht aufgelöst werden für da11 reference: " + newLink.Description, solvino.ISL_ErrorTyp.Info);
                     }
                 }
             }
@@ -2184,7 +2169,7 @@ namespace WeldeLin
             foreach (garvotorOzLink oo in ozList)
             {
                 // Only soil-layer links are searched. The first one with the index wins.
-                if(!oo.typ.Equals(garvotor_mengenTypen.Bodenschicht)) { continue; }
+                if(!oo.typ.Equals(isl_mengenTypen.Bodenschicht)) { continue; }
                 if (oo.layerIndex == layerIndex) { return oo.OZ; }
             }
             return "";
@@ -2199,7 +2184,7 @@ namespace WeldeLin
         /// <param name="typ"></param>
         /// <param name="depth">muss der name sein, da bei mstate unten keine vorberechnung ist. und sonst passt es nicht mit der tiefenberechnung an der fertigstellung</param>
         /// <returns></returns>
-        public string getIndividualOZByDepth(garvotor_mengenTypen typ, ref double depth)
+        public string getIndividualOZByDepth(isl_mengenTypen typ, ref double depth)
         {
             // Picks the position for a depth from the links of the given type sorted by bisTiefe.
             // depth is rewritten to the band's lower boundary, so the caller knows where this band
@@ -2255,7 +2240,7 @@ namespace WeldeLin
         /// </summary>
         /// <param name="typ"></param>
         /// <returns></returns>
-        public string GetIndividualOZByType(garvotor_mengenTypen typ)
+        public string GetIndividualOZByType(isl_mengenTypen typ)
         {
             foreach (garvotorOzLink oo in ozList)
             {
@@ -2273,7 +2258,7 @@ namespace WeldeLin
         /// <param name="nummer"></param>
         /// <param name="typ"></param>
         /// <param name="OZ"></param>
-        public void setIndividualOZByType(string nummer, garvotor_mengenTypen typ, string OZ)
+        public void setIndividualOZByType(string nummer, isl_mengenTypen typ, string OZ)
         {
             // An empty OZ removes the existing link of the type and adds nothing. Only the first
             // matching link is changed. The early return keeps the removal from breaking the
@@ -2300,7 +2285,7 @@ namespace WeldeLin
             return;
         }
 
-        private void addLink(string nummer, garvotor_mengenTypen typ, double bisTiefe, int LayerIndex, string OZ)
+        private void addLink(string nummer, isl_mengenTypen typ, double bisTiefe, int LayerIndex, string OZ)
         {
             garvotorOzLink newLink = new garvotorOzLink();
             newLink.objektNumber = nummer;
@@ -2319,7 +2304,7 @@ namespace WeldeLin
             try
             {
                 garvotorOzLink target = null;
-                garvotor_mengenTypen typ = (garvotor_mengenTypen)dr["typ"];
+                isl_mengenTypen typ = (isl_mengenTypen)dr["typ"];
                 double bisTiefe = (double)dr["bisTiefe"];
                 int iLayerIndex = 0;
                 bool test = int.TryParse(dr["LayerIndex"].ToString(), out iLayerIndex);
@@ -2332,7 +2317,7 @@ namespace WeldeLin
                 {
                     if (checkLink.typ != typ) { continue; }
 
-                    if (checkLink.typ == garvotor_mengenTypen.Verbau)
+                    if (checkLink.typ == isl_mengenTypen.Verbau)
                     {
                         if (Math.Abs(checkLink.bisTiefe - bisTiefe) < 0.001)
                         {
@@ -2340,7 +2325,7 @@ namespace WeldeLin
                         }
                         break;
                     }
-                    else if (typ == garvotor_mengenTypen.Auflager)
+                    else if (typ == isl_mengenTypen.Auflager)
                     {
                         if (Math.Abs(checkLink.bisTiefe - bisTiefe) < 0.001)
                         {
@@ -2348,7 +2333,7 @@ namespace WeldeLin
                         }
                         break;
                     }
-                    else if (typ == garvotor_mengenTypen.Bodenschicht)
+                    else if (typ == isl_mengenTypen.Bodenschicht)
                     {
                         if(checkLink.layerIndex == iLayerIndex)
                         {
@@ -2541,7 +2526,7 @@ namespace WeldeLin
         }
 
 
-        public class PosFlagOptionsKMTransfer : PosFlagOptionsBase, IGlobelDataTransferable
+        public class PosFlagOptionsKMTransfer : torvaRel.PosFlagOptionsBase, IGlobelDataTransferable
         {
             bool _isRotationSet = false;
             public PosFlagOptionsKMTransfer() : base()

@@ -13,7 +13,6 @@ using WeldeLin.toolClasses;
 
 using garvotor_Imagemanagement;
 
-using garvotor_Framework;
 
 namespace WeldeLin
 {

@@ -6,12 +6,10 @@ using System.Windows.Forms;
 
 using DevExpress.XtraEditors;
 
-using garvotor_systemDataCommon;
 using solvino;
 using solsaBex;
 using fenreNo;
 using garvotor_Imagemanagement;
-using XT_KB;
 using fennoNor;
 
 namespace WeldeLin
@@ -56,7 +54,7 @@ namespace WeldeLin
         {         
             Bitmap bitmap = new Bitmap(Management._Instance.GetImage(DataSheets.Canal_2, true, 24, 24));
             // The icon handle from GetHicon is not released here.
-            Icon = Icon.FromHandle(bitmap.GetHicon());
+            Icon = System.Drawing.Icon.FromHandle(bitmap.GetHicon());
             buttonPoly.ImageOptions.Image = Management._Instance.GetImage(DataSheets.S_Poly, true, 24, 24);
             buttonPick.ImageOptions.Image = Management._Instance.GetImage(DataSheets.SewageCanal_Arrow_PickObject_32x32, true, 24, 24);
             buttonAll.ImageOptions.Image = Management._Instance.GetImage(DataSheets.EHG_ComboSomeObjects_32x32, true, 24, 24);
@@ -261,7 +259,7 @@ namespace WeldeLin
             }
             // The message is always shown and the dialog always closes, whether or not anything
             // was copied.
-            DialogResult dr = garvotorMessageBox.ShowMessage(msg,"KanalHG... ",IconTypes.INFORMATION);
+            DialogResult dr = garvotorMessageBox.ShowMessage(msg,"KanalHG... ",IconTypes.Information);
             base.Close();
         }
 

@@ -1,9 +1,6 @@
 using System;
 using System.Windows.Forms;
 
-using solvino.Functions.DB;
-using solvino.Functions;
-using solvino.Functions.ExtendMethods;
 using solsaBex;
 
 using DevExpress.XtraEditors;

@@ -2,7 +2,6 @@ using System;
 using System.ComponentModel;
 using System.Data;
 using System.Windows.Forms;
-using garvotor_FBS;
 using gardeZo;
 using GeometrieManager;
 using DevExpress;
@@ -165,7 +164,7 @@ namespace WeldeLin
             comboBoxHAType.SelectedIndex = (int)LocConnEdit.anschlussType;
             // Maps the fitting type to the combo index: none 0, Anbohr 1, werkseitig 2. Any other
             // type leaves the current selection unchanged.
-            if (LocConnEdit.stutzenType == GarvotorHausanschluss.formStueckTypeList.ArtNone)
+            if (LocConnEdit.stutzenType == GarvotorHausanschluss.formStueckTypeList.kein)
             {
                 cbFormType.SelectedIndex = 0;
             }

@@ -5,11 +5,8 @@ using System.Windows.Forms;
 using lorlaZa;
 using GeometrieManager;
 using fennoNor;
-using garvotor_CommonTools;
 using System.Xml.XPath;
 using fenreNo;
-using braleVex.weldelinModule.Database;
-using braleVex.weldelinModule.SplittingOutput;
 using braleVex.weldelinModule.Functions.userControls;
 using solvino;
 using DevExpress.XtraEditors;
@@ -488,7 +485,7 @@ namespace WeldeLin
         if (!LocConnEdit.CreatePitExtension(false))
         {
 
-            var res = garvotorMessageBox.ShowMessage("Die Formel kann im Testbereich nicht berechnet werden.", "", IconTypes.Exclamation);
+            var res = garvotorMessageBox.ShowMessage("Die Formel kann im Testbereich nicht berechnet werden.", "", IconTypes.Warnung);
             LocConnEdit.GrabenverlaengerungAnfFormel = "";
             textBoxExtStart.ResetText();
             return false;
@@ -502,7 +499,7 @@ namespace WeldeLin
         LocConnEdit.GrabenverlaengerungEndeFormel = textBoxExtEnd.Text;
         if (!LocConnEdit.CreatePitExtension(true))
         {
-            var res = garvotorMessageBox.ShowMessage("Die Formel kann im Testbereich nicht berechnet werden.", "", IconTypes.Exclamation);
+            var res = garvotorMessageBox.ShowMessage("Die Formel kann im Testbereich nicht berechnet werden.", "", IconTypes.Warnung);
 
             LocConnEdit.GrabenverlaengerungEndeFormel = "";
             textBoxExtEnd.ResetText();

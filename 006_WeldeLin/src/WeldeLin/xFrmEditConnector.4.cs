@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 using DevExpress.XtraEditors;
 using fennoNor;
-using garvotor_FBS;
 using braleVex.weldelinModule.Functions.devExpress;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Navigation;
@@ -49,12 +48,12 @@ namespace WeldeLin
         {
             if (pickingIsStarted)
             {
-                var result = fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(70625), varLang.getString(70744));
+                var result = garvotorMessageBox.ShowMessage(varLang.getString(70625), varLang.getString(70744));
                 return;
             }
             if (LocConnEdit.PipeAxis3D.ConnectingPoint == null)
             {
-                fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(70799), varLang.getString(70744));
+                garvotorMessageBox.ShowMessage(varLang.getString(70799), varLang.getString(70744));
                 return;
             }
             // Any length the user entered is removed before picking, because picking sets the
@@ -125,7 +124,7 @@ namespace WeldeLin
                 }
                 catch (Exception ex)
                 {
-                    var result = fennoNor.garvotorMessageBox.ShowMessage("Position of manhole conn. invalid" + ex.Message, varLang.getString(117));
+                    var result = garvotorMessageBox.ShowMessage("Position of manhole conn. invalid" + ex.Message, varLang.getString(117));
                     pickingIsStarted = false;
                     return;
                 }
@@ -145,7 +144,7 @@ namespace WeldeLin
             }
             else
             {
-                var result = fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(71160), varLang.getString(21084));
+                var result = garvotorMessageBox.ShowMessage(varLang.getString(71160), varLang.getString(21084));
             }
         }
 
@@ -176,7 +175,7 @@ namespace WeldeLin
             }
             else
             {
-                fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(71213), varLang.getString(64505));
+                garvotorMessageBox.ShowMessage(varLang.getString(71213), varLang.getString(64505));
                 textBoxKtStat.ResetText();
             }
         }
@@ -237,7 +236,7 @@ namespace WeldeLin
         {
             if (LocConnEdit.PipeAxis3D.ConnectingPoint == null)
             {
-                fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(70799), varLang.getString(70744));
+                garvotorMessageBox.ShowMessage(varLang.getString(70799), varLang.getString(70744));
                 return;
             }
             if (!testAlllowedConstruction())
@@ -256,7 +255,7 @@ namespace WeldeLin
             {
                 if (!checkEditEndPoint.Checked)
                 {
-                    var result = fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(71404), varLang.getString(12123));
+                    var result = garvotorMessageBox.ShowMessage(varLang.getString(71404), varLang.getString(12123));
                     return false;
                 }
             }
@@ -267,7 +266,7 @@ namespace WeldeLin
         {
             if (LocConnEdit.PipeAxis3D.ConnectingPoint == null)
             {
-                fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(70799), varLang.getString(70744));
+                garvotorMessageBox.ShowMessage(varLang.getString(70799), varLang.getString(70744));
                 return;
             }
             if (!testAlllowedConstruction())
@@ -538,12 +537,12 @@ namespace WeldeLin
             // existing end point.
             if (LocConnEdit.PipeAxis3D.innerPointCounter > 1)
             {
-                fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(72660), varLang.getString(12123));
+                garvotorMessageBox.ShowMessage(varLang.getString(72660), varLang.getString(12123));
                 return;
             }
             if (!LocConnEdit.PipeAxis3D.hasEndPoint())
             {
-                var result = fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(72838), varLang.getString(12123));
+                var result = garvotorMessageBox.ShowMessage(varLang.getString(72838), varLang.getString(12123));
                 return;
             }
             // Index 3 sets the connection-height option used by
@@ -557,24 +556,24 @@ namespace WeldeLin
             {
                 if (!double.TryParse(this.textBoxOffsetPerp.Text, out offset))
                 {
-                    var result = fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(72931), varLang.getString(12123));
+                    var result = garvotorMessageBox.ShowMessage(varLang.getString(72931), varLang.getString(12123));
                     return;
                 }
                 // A zero offset or slope is rejected, because the 45-degree leg would have no
                 // length or no fall.
                 if (offset == 0)
                 {
-                    var result = fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(73018), varLang.getString(12123));
+                    var result = garvotorMessageBox.ShowMessage(varLang.getString(73018), varLang.getString(12123));
                     return;
                 }
                 if (!double.TryParse(this.textEditPerpSlope.Text, out slope))
                 {
-                    fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(73127), varLang.getString(12123));
+                    garvotorMessageBox.ShowMessage(varLang.getString(73127), varLang.getString(12123));
                     return;
                 }
                 if (slope == 0)
                 {
-                    fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(73214), varLang.getString(12123));
+                    garvotorMessageBox.ShowMessage(varLang.getString(73214), varLang.getString(12123));
                     return;
                 }
             }
@@ -623,7 +622,7 @@ namespace WeldeLin
             {
                 if (!LocConnEdit.PipeAxis3D.refreshKinkHeight())
                 {
-                    var result = fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(73323), varLang.getString(117));
+                    var result = garvotorMessageBox.ShowMessage(varLang.getString(73323), varLang.getString(117));
                     return;
                 }
             }
@@ -677,20 +676,20 @@ namespace WeldeLin
             // as the decimal separator.
             if (!double.TryParse(this.textBoxElevStat.Text.Replace(".", ","), out stat))
             {
-                fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(73533), varLang.getString(117)); // error
+                garvotorMessageBox.ShowMessage(varLang.getString(73533), varLang.getString(117)); // error
                 return;
             }
             double height;
             if (!double.TryParse(this.textBoxElevHeight.Text.Replace(".", ","), out height))
             {
-                var result = fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(73614), varLang.getString(117)); // error
+                var result = garvotorMessageBox.ShowMessage(varLang.getString(73614), varLang.getString(117)); // error
                 return;
             }
             // The station must lie on the 3D axis, and testElevStation can then adjust it before
             // it is used.
             if (LocConnEdit.PipeAxis3D.testStation3D(stat) == false)
             {
-                fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(73715), varLang.getString(117)); // error
+                garvotorMessageBox.ShowMessage(varLang.getString(73715), varLang.getString(117)); // error
                 return;
             }
 
@@ -705,7 +704,7 @@ namespace WeldeLin
             // A failed height check only shows a warning, and the station is still added.
             if (!LocConnEdit.testElevValue(height, out text))
             {
-                var result = fennoNor.garvotorMessageBox.ShowMessage(text, varLang.getString(61433));
+                var result = garvotorMessageBox.ShowMessage(text, varLang.getString(61433));
             }
             // Station and height are rounded to millimetres before they are stored.
             addStation(Math.Round(stat, 3), Math.Round(height, 3));
@@ -727,7 +726,7 @@ namespace WeldeLin
                 // Any other failure stops the method.
                 if (teststat == stationState.notInRange)
                 {
-                    if (fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(73834)) == System.Windows.Forms.DialogResult.No)
+                    if (garvotorMessageBox.ShowMessage(varLang.getString(73834)) == System.Windows.Forms.DialogResult.No)
                     {
                         return;
                     }
@@ -739,7 +738,7 @@ namespace WeldeLin
                 }
                 else
                 {
-                    var result = fennoNor.garvotorMessageBox.ShowMessage(varLang.getString(73949), varLang.getString(11130));
+                    var result = garvotorMessageBox.ShowMessage(varLang.getString(73949), varLang.getString(11130));
                     return;
                 }
             }

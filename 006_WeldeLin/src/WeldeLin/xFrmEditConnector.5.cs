@@ -1,13 +1,9 @@
+using WeldeLin.Properties;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using ZendaZa;
-using GARVOTOR_FBS;
-using GardeZo;
-using VeltaNia;
 using telnoVex;
 using solvino;
-using garvotor_GisLib;
 using lorlaZa;
 using fennoNor;
 using fenreNo;
@@ -77,7 +73,7 @@ public sealed partial class xFrmEditConnector : XtraForm
 				DialogResult.Yes,
 				DialogResult.No,
 				DialogResult.Cancel
-			}, IconTypes.QUESTION, null);
+			}, IconTypes.Frage, null);
 			if (dialogResult == DialogResult.Yes)
 			{
 				// Close is cancelled only when saving fails and the user then declines to close
@@ -174,7 +170,7 @@ public sealed partial class xFrmEditConnector : XtraForm
 		}
 		if (tabPanelBasic.SelectedPageIndex == 2)
 		{
-			drawProfil(zoomToFit: true);
+			drawProfil(true);
 		}
 	}
 
@@ -412,7 +408,7 @@ public sealed partial class xFrmEditConnector : XtraForm
 			LocConnEdit.actualisePoint2D(actVertex);
 			if (gridView1.FocusedColumn.Name == "clmGround")
 			{
-				if (actVertex.vertexType2D == VertexType.GSK_PIPE_START)
+				if (actVertex.vertexType2D == (int)connVertex.pointType2D.Anschluss)
 				{
 					DialogResult dialogResult = garvotorMessageBox.ShowMessage(Resources.INQ_CANT_CHANGE_PIPE_VERTEX, Resources.STR_Error, null);
 					gridView1.CancelUpdateCurrentRow();
@@ -431,14 +427,14 @@ public sealed partial class xFrmEditConnector : XtraForm
 				actVertex.Z = z;
 				// The end manhole centre follows the pipe end height. Its part list, 3D symbol and
 				// quantity objects are then rebuilt in that order.
-				if (actVertex.vertexType2D == VertexType.GSK_PIPE_END && LocConnEdit.endManhole != null)
+				if (actVertex.vertexType2D == (int)connVertex.pointType2D.Endpunkt && LocConnEdit.endManhole != null)
 				{
 					LocConnEdit.endManhole.Schachtmitte.Z = z;
 					LocConnEdit.endManhole.refreshBauteilliste(true, false);
 					LocConnEdit.endManhole.CreateSymbolic3D();
 					LocConnEdit.endManhole.Clear3DQuantityObjects();
 				}
-				drawProfil(zoomToFit: true);
+				drawProfil(true);
 				refreshPolyListBox();
 			}
 		}
@@ -453,7 +449,7 @@ public sealed partial class xFrmEditConnector : XtraForm
 	{
 		LocConnEdit.IsTopSoilNew = checkEditTopSoilState.Checked;
 		// Only the topsoil height is recomputed; the water pipe height is left untouched.
-		double num = setMainPipeHights(actualiseTopSoilOnly: true, actualiseZWaterPipe: false, LocConnEdit.Station);
+		double num = setMainPipeHights(true, false, LocConnEdit.Station);
 	}
 
 	private void butDelete_Click(object sender, EventArgs e)
@@ -491,14 +487,14 @@ public sealed partial class xFrmEditConnector : XtraForm
 			LocConnEdit.PipeAxis3D.deleteInnerPoints();
 		}
 		xCtrlCalcPipeSlope xCtrlCalcPipeSlope = new xCtrlCalcPipeSlope(LocConnEdit.PipeAxis3D.ConnectingPoint.Z, endPointSoilHeight, LocConnEdit.length2D);
-		garvotorForm garvotorForm = new garvotorForm(Resources.STR_AddPoints, isStartForm: false, isCenter: false, bPosSizeStore: true);
+		garvotorForm garvotorForm = new garvotorForm(Resources.STR_AddPoints, false, true);
 		garvotorForm.AddControl(xCtrlCalcPipeSlope);
 		DialogResult dialogResult2 = garvotorForm.ShowDialog();
 		// A kink station at or below 0.0001 is treated as no kink, so nothing is added.
 		if (xCtrlCalcPipeSlope.myResult != DialogResult.Cancel && xCtrlCalcPipeSlope.kinkStat > 0.0001)
 		{
 			LocConnEdit.addElevation(xCtrlCalcPipeSlope.kinkStat, xCtrlCalcPipeSlope.kinkElev, true);
-			drawProfil(zoomToFit: true);
+			drawProfil(true);
 			refreshPolyListBox();
 		}
 	}
@@ -522,7 +518,7 @@ public sealed partial class xFrmEditConnector : XtraForm
 
 	private void butRefreshGrafic_Click(object sender, EventArgs e)
 	{
-		drawProfil(zoomToFit: true);
+		drawProfil(true);
 	}
 
 	private void gridView1_RowCellStyle(object sender, RowCellStyleEventArgs e)
@@ -543,7 +539,7 @@ public sealed partial class xFrmEditConnector : XtraForm
 			garvotorMessageBox.ShowMessage("IsletQ", Resources.STR_Error, null);
 			return;
 		}
-		garvotorForm garvotorForm = new garvotorForm(Resources.STR_MANHOLE_AT_HC, isStartForm: false, isCenter: false, bPosSizeStore: true);
+		garvotorForm garvotorForm = new garvotorForm(Resources.STR_MANHOLE_AT_HC, false, true);
 		garvotorForm.AddControl(new xCtrlManholeAtConn(LocConnEdit));
 		garvotorForm.Show();
 	}
@@ -555,7 +551,7 @@ public sealed partial class xFrmEditConnector : XtraForm
 			return;
 		}
 		LocConnEdit.endManhole = null;
-		WeldeLin.Get().drawTempConnector(LocConnEdit, forceRedraw: true);
+		WeldeLin.Get().drawTempConnector(LocConnEdit, true);
 	}
 
 	private void butDXF_Click(object sender, EventArgs e)
@@ -563,13 +559,13 @@ public sealed partial class xFrmEditConnector : XtraForm
 		// The export dialog runs in simple mode. Nothing is written unless the user confirms
 		// export, and then only the profile's display list is added.
 		IF iF = IF.Get();
-		iF.CallDialogModeless(modalCall: false, CloseOnFocusKill: false);
+		iF.CallDialogModeless(false, false);
 		ToolExport exportTool = iF.GetExportTool();
-		exportTool.CallDialog(bSimpleMode: true);
+		exportTool.CallDialog(true);
 		if (exportTool.PerformExport)
 		{
 			exportTool.CreateDatabase();
-			exportTool.AddDisplayList(graphicSource.GL, "DXF-Export", bUseKanalFileNameAsPrefix: true);
+			exportTool.AddDisplayList(graphicSource.GL, "DXF-Export", true);
 			exportTool.ShowDatabase();
 		}
 	}
@@ -611,7 +607,7 @@ public sealed partial class xFrmEditConnector : XtraForm
 			garvotorMessageBox.ShowMessage(Resources.INQ_GSK_IS_NOT_A_HC, Resources.STR_InformationHeadLine, null);
 			return;
 		}
-		weldelinObjekt weldelinObjekt = WeldeLin.Get().SelectSingleObject(setLokObj: false, SewerObjetsFilterTypes.connectors);
+		weldelinObjekt weldelinObjekt = WeldeLin.Get().SelectSingleObject(false, SewerObjetsFilterTypes.connectors);
 		if (weldelinObjekt == null)
 		{
 			return;

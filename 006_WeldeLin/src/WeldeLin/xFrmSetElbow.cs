@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using GeometrieManager;
 using garvotor_Imagemanagement;
 using fennoNor;
-using WeldeLin.GA;
 
 namespace WeldeLin
 {
@@ -84,7 +83,7 @@ namespace WeldeLin
 
 		public void setIcons()
 		{
-			((Form)this).Icon = Icon.FromHandle(new Bitmap(Management._Instance.GetImage("gnome-fs-smb", true)).GetHicon());
+			((Form)this).Icon = System.Drawing.Icon.FromHandle(new Bitmap(Management._Instance.GetImage("gnome-fs-smb", true)).GetHicon());
 			((SimpleButton)buttonOK).Image = Management._Instance.GetImage("document-save", true);
 			((SimpleButton)buttonCancel).Image = Management._Instance.GetImage("dialog-error", true);
 			((SimpleButton)bPick).Image = Management._Instance.GetImage("text-cursor", true);

@@ -12,11 +12,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Layout;
-using DevExpress.XtraGrid.Views.BandedGrid.ViewInfo;
 using DevExpress.XtraGrid.Views.BandedGrid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Views.Layout.ViewInfo;
-using DevExpress.XtraGrid.Views.Printing;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraVerticalGrid;
 
@@ -491,7 +488,7 @@ namespace WeldeLin
         /// Edits made in the property grid are validated against range and overlap; on failure the
         /// section may already have been moved by testvalues.
         /// </summary>
-        private void propertyGridSurface_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        private void propertyGridSurface_CellValueChanged(object sender, DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs e)
         {
             if (!testvalues(ref currentSewerPavement, false)) return;
 

@@ -52,11 +52,11 @@ namespace WeldeLin
 
             // If the current phase is none of these three, nothing is selected (index -1), and
             // setPhase then leaves the phase alone.
-            if (sytaTec.Leistungsverzeichnis.Instance.ProjektPhase == sytaTec.Leistungsverzeichnis.Projektphasen.Planung)
+            if (sytaTec.Leistungsverzeichnis.Instance.ProjektPhase == sytaTec.Leistungsverzeichnis.Projektphasen.Angebot)
                 comboBoxEditPhase.SelectedIndex = 0;
-            else if (sytaTec.Leistungsverzeichnis.Instance.ProjektPhase == sytaTec.Leistungsverzeichnis.Projektphasen.Bau)
+            else if (sytaTec.Leistungsverzeichnis.Instance.ProjektPhase == sytaTec.Leistungsverzeichnis.Projektphasen.Ausführung)
                 comboBoxEditPhase.SelectedIndex = 1;
-            else if (sytaTec.Leistungsverzeichnis.Instance.ProjektPhase == sytaTec.Leistungsverzeichnis.Projektphasen.Bestand)
+            else if (sytaTec.Leistungsverzeichnis.Instance.ProjektPhase == sytaTec.Leistungsverzeichnis.Projektphasen.Abrechnung)
                 comboBoxEditPhase.SelectedIndex = 2;
         }
 
@@ -184,19 +184,19 @@ namespace WeldeLin
         private void changePhase()
         {
             if (comboBoxEditPhase.SelectedIndex == 0) // Planung
-                sytaTec.Leistungsverzeichnis.Instance.ProjektPhase = sytaTec.Leistungsverzeichnis.Projektphasen.Bau;
+                sytaTec.Leistungsverzeichnis.Instance.ProjektPhase = sytaTec.Leistungsverzeichnis.Projektphasen.Ausführung;
             else if (comboBoxEditPhase.SelectedIndex == 1) // Bau
-                sytaTec.Leistungsverzeichnis.Instance.ProjektPhase = sytaTec.Leistungsverzeichnis.Projektphasen.Bestand;
+                sytaTec.Leistungsverzeichnis.Instance.ProjektPhase = sytaTec.Leistungsverzeichnis.Projektphasen.Abrechnung;
         }
 
         private void setPhase()
         {
             if (comboBoxEditPhase.SelectedIndex == 0) // Planung
-                sytaTec.Leistungsverzeichnis.Instance.ProjektPhase = sytaTec.Leistungsverzeichnis.Projektphasen.Planung;
+                sytaTec.Leistungsverzeichnis.Instance.ProjektPhase = sytaTec.Leistungsverzeichnis.Projektphasen.Angebot;
             else if (comboBoxEditPhase.SelectedIndex == 1) // Bau
-                sytaTec.Leistungsverzeichnis.Instance.ProjektPhase = sytaTec.Leistungsverzeichnis.Projektphasen.Bau;
+                sytaTec.Leistungsverzeichnis.Instance.ProjektPhase = sytaTec.Leistungsverzeichnis.Projektphasen.Ausführung;
             else if (comboBoxEditPhase.SelectedIndex == 2) // Bestand
-                sytaTec.Leistungsverzeichnis.Instance.ProjektPhase = sytaTec.Leistungsverzeichnis.Projektphasen.Bestand;
+                sytaTec.Leistungsverzeichnis.Instance.ProjektPhase = sytaTec.Leistungsverzeichnis.Projektphasen.Abrechnung;
         }
 
         private void simpleButtonObjFilter_Click(object sender, EventArgs e)

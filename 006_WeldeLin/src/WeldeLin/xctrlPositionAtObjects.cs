@@ -17,7 +17,6 @@ using fenreNo;
 
 namespace WeldeLin
 {
-    using commonTools;
     public partial class xctrlPositionAtObjects: XtraUserControl
     {
         DataView manholeView = new DataView();
@@ -138,7 +137,7 @@ namespace WeldeLin
         {
             for (int i = 0; i < thisGridView.Columns.Count; i++)
             {
-                if (thisGridView.Columns[i].FieldName.Contains(garvotor_mengenTypen.Schachtbauteil.ToString()))
+                if (thisGridView.Columns[i].FieldName.Contains(isl_mengenTypen.Schachtbauteil.ToString()))
                 {
                     // The field name is expected to be "<type> <id>", separated by one space;
                     // without a second part, componentIDs[1] throws.
@@ -161,7 +160,7 @@ namespace WeldeLin
         {
             for (int i = 0; i < thisGridView.Columns.Count; i++)
             {
-                if (thisGridView.Columns[i].FieldName.Contains(garvotor_mengenTypen.Bodenschicht.ToString()))
+                if (thisGridView.Columns[i].FieldName.Contains(isl_mengenTypen.Bodenschicht.ToString()))
                 {
                     string[] layerIDs = thisGridView.Columns[i].FieldName.Split(' ');
                     for (int j = 0; j < WeldeLin.Get().dtLayers.Rows.Count; j++)
@@ -392,7 +391,7 @@ namespace WeldeLin
 
             // If the user answers Yes, the first row is treated as a header and discarded; the
             // prompt shows that first value so the user can recognise it.
-            if (clipSplit.Count > 0 && garvotorMessageBox.ShowMessage("Es müssen nur Columnbody eingefügt werden das plus symbol links liegt auf spalte " + clipSplit[0][0] + "\nSind links weitere Spalten?", "Info", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question) == DialogResult.Yes)
+            if (clipSplit.Count > 0 && garvotorMessageBox.ShowMessage("Es müssen nur Columnbody eingefügt werden das plus symbol links liegt auf spalte " + clipSplit[0][0] + "\nSind links weitere Spalten?", "Info", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage) == DialogResult.Yes)
             {
                 clipSplit.RemoveAt(0);
             }

@@ -1,8 +1,7 @@
 namespace braleVex
 {
+    using braleVex.Properties;
     using garvotor_Imagemanagement;
-    using garvotor_modulesDokMan;
-    using braleVex.properties;
     using WeldeLin;
     using WeldeLin.toolClasses;
     using System;

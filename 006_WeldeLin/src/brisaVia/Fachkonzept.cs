@@ -13,25 +13,20 @@ using System.IO;
 using System.Linq;
 using System.Security.Permissions;
 using System.Windows.Forms;
-using VectorGeometry_Functions;
 using ixderen;
 using prirozo;
 using sytaTec;
 using ixderen.LineDataFunctions;
 using torvaRel;
-using garvotor_EasyVLbase;
 using solvino;
 using solvino.talneRa;
-using garvotor_FBS;
 using zendaZa;
 using talneRa;
 using solsaBex;
 using lorlaZa;
-using garvotor_interfaceClasses;
 using fennoNor;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_Extensions.Generic;
-using fennoNor.FormAndControls;
 using pelriDor;
 
 
@@ -225,7 +220,7 @@ namespace brisaVia
             ClearTemp();
         }
 
-        public void RefreshData(bool refreshTree = true)
+        public void RefreshData(bool refreshTree = true, bool refreshSeletionRanges = false)
         {
             RefreshNodes();
             RefreshButtons();
@@ -836,7 +831,7 @@ namespace brisaVia
                     }
                 }
             }
-            bool ok = clsShapeExportTools.WriteAllShapes(filePath, ref message);
+            bool ok = clsShapeExportTools.WriteAllShapes(filePath, out message);
             if (!String.IsNullOrEmpty(message))
                 errMssg.Add(message);
             return ok;
@@ -912,7 +907,7 @@ namespace brisaVia
                 // A failed polygon is not reported, unlike failed parts.
                 bool ok = shape.AddPolygon(result, row);
             }
-            bool oke = clsShapeExportTools.WriteAllShapes(filePath, ref message);
+            bool oke = clsShapeExportTools.WriteAllShapes(filePath, out message);
             if (!String.IsNullOrEmpty(message))
                 errMssg.Add(message);
             return oke;

@@ -579,7 +579,7 @@ namespace brisaVia
 
     public void GripFunction(GripDataObject grip)
     {
-      if (grip.gripTool.currentFunction == CurrentFunctionDef.Move)
+      if (grip.gripTool.currentFunction == CurrentFunctionDef.GrippMove)
       {
         // Grip index 0 is the position and index 1 the rotation. The Change branch relies on these
         // indices.
@@ -588,7 +588,7 @@ namespace brisaVia
       }
       else
       {
-        if (grip.gripTool.currentFunction != CurrentFunctionDef.Change)
+        if (grip.gripTool.currentFunction != CurrentFunctionDef.ChangeObjectByGrip)
           return;
         foreach (GripPoint changedGrippoint in grip.ChangedGrippoints)
         {
@@ -850,8 +850,8 @@ namespace brisaVia
       if (this.InternalDrawingBuffer == null)
       {
         this.InternalDrawingBuffer = new DrawDataBuffer();
-        this.InternalDrawingBuffer.OwnGL2D.ModuleGraphic = (isl_interface_graphic) SupplyPipeModuleInterface.GI;
-        this.InternalDrawingBuffer.OwnGL3D.ModuleGraphic = (isl_interface_graphic) SupplyPipeModuleInterface.GI;
+        this.InternalDrawingBuffer.OwnGL2D.ModuleGraphic = SupplyPipeModuleInterface.GI;
+        this.InternalDrawingBuffer.OwnGL3D.ModuleGraphic = SupplyPipeModuleInterface.GI;
       }
       return this.InternalDrawingBuffer;
     }

@@ -1,16 +1,14 @@
+using static brisaVia.SupplyPipe;
 using MELSANOR;
 using talneRa;
 using callator;
 using solsaBex;
 using sytaTec;
-using garvotor_modules;
 using caldero;
 using zalroRia;
-using garvotor_verBauten;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using SupplyPipe;
 
 namespace brisaVia
 {

@@ -5,7 +5,6 @@ using System.Drawing;
 using GeometrieManager;
 using DevExpress.XtraLayout.Utils;
 using zalroRia;
-using isl_histogram;
 using DevExpress.XtraEditors.Drawing;
 using lorlaZa;
 using galnono;

@@ -5,8 +5,6 @@ using ixderen.LineDataFunctions;
 using torvaRel;
 using solsaBex;
 using lorlaZa;
-using brisaVia.Dialog;
-using brisaVia.Massendatenverwaltung;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;

@@ -1,6 +1,6 @@
+using static brisaVia.SupplyPipe;
 using dradaLin;
 using caldero;
-using SupplyPipe;
 using System;
 using System.Collections.Generic;
 namespace brisaVia

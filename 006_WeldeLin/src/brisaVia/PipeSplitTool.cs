@@ -3,7 +3,6 @@ using ixderen;
 using ixderen.LineDataFunctions;
 using torvaRel;
 using solsaBex;
-using brisaVia.Massendatenverwaltung;
 using System.Collections.Generic;
 using System.Linq;
 

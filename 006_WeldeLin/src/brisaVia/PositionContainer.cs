@@ -1,3 +1,4 @@
+using static brisaVia.SupplyPipe;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -5,7 +6,6 @@ using System.Data;
 
 using sytaTec;
 using callator;
-using SupplyPipe;
 
 using zendaZa;
 using torvaRel;
@@ -224,7 +224,7 @@ namespace brisaVia
 
             // On read, short text and unit are rebuilt from the catalogue because they are not
             // stored.
-            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Read)
+            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
             {
                 LoadPosData();
             }
@@ -357,7 +357,7 @@ namespace brisaVia
 
             mgZeile.objectName = supplyObj.GetQuantityName();
             mgZeile.description = supplyObj.GetQuantityDescription();
-            mgZeile.flag = Datenart11.Kennzeichen.def;
+            mgZeile.flag = Datenart11.Kennzeichen.leer;
 
             mengenListe.Add(mgZeile);
 

@@ -1,7 +1,7 @@
+using static sytaTec.Kostentraeger;
 using System;
 using sytaTec;
 using dradaLin;
-using sytaTec.Kostentraeger;
 
 namespace brisaVia
 {

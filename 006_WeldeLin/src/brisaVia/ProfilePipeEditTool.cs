@@ -3,12 +3,8 @@ using GeometrieManager;
 using ixderen.LineDataFunctions;
 using torvaRel;
 using solsaBex;
-using solvino.model_z_Stuetz.model_z;
 using lorlaZa;
-using garvotor_hoehensystem;
-using garvotor_interface_Profile;
-using braleVex.CanalKinks;
-using fennoNor.Environment;
+using static lorlaZa.graphicInteractiveContext;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -553,7 +549,7 @@ namespace brisaVia
     {
       // In soil measure mode the soil elevation is read instead of the pipe height; stations of
       // other types fall back to the base height.
-      if (CurrentMeasureType == isl_interface_VL_Definition.MeasureType.Soil) // Soil
+      if (CurrentMeasureType == isl_interface_VL_Definition.MeasureType.soil) // Soil
       {
         if (station is ProfileSupplyPipeStation)
         {
@@ -571,7 +567,7 @@ namespace brisaVia
     protected override void SetStationHeight(CommonDataProfileLineStation station, double newHeight)
     {
       // Mirrors GetStationHeight: in soil mode only the soil elevation is written.
-      if (CurrentMeasureType == isl_interface_VL_Definition.MeasureType.Soil)// Soil
+      if (CurrentMeasureType == isl_interface_VL_Definition.MeasureType.soil)// Soil
       {
         ProfileSupplyPipeStation profStation = station as ProfileSupplyPipeStation;
         if (profStation != null)
@@ -759,7 +755,7 @@ namespace brisaVia
       InputKind result = localGC.InputCoordAndSelect();
 
       // A click toggles the station, so clicking a selected station deselects it.
-      if (result == InputKind.Click)
+      if (result == InputKind.InputCoord)
       {
         if (localGC.SelectedObject is ProfileSupplyPipeStation station)
         {
@@ -812,7 +808,7 @@ namespace brisaVia
 
       InputKind result = localGC.InputCoordAndSelect();
 
-      if (result == InputKind.Click)
+      if (result == InputKind.InputCoord)
       {
         // Selection is filtered by the interface, but only ProfileSupplyPipeCulvert objects are
         // accepted.

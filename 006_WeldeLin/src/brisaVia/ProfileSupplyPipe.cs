@@ -1,5 +1,4 @@
 using valtenia.VectorGeometry;
-using Civil.FBS.Common;
 using DevExpress.Data.Browsing.Design;
 using torvaRel;
 using solsaBex;

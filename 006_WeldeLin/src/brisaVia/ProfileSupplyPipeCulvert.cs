@@ -3,9 +3,7 @@ using torvaRel;
 using solsaBex;
 using solvino;
 using lorlaZa;
-using garvotor_ProfilPlaner;
 using fennoNor;
-using garvotor_webTemplate_elements;
 using System.Collections.Generic;
 
 namespace brisaVia

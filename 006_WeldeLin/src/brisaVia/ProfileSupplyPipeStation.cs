@@ -8,7 +8,6 @@ using torvaRel;
 using solvino;
 using lorlaZa;
 using caldero;
-using garvotor_supportingClasses;
 using ObreDex;
 using solsaBex;
 

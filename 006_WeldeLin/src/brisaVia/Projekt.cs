@@ -3,7 +3,6 @@ using System.Collections.ObjectModel;
 using System.IO;
 using System.Windows.Forms;
 using System.Linq;
-using garvotor_DBobject;
 using WelvaNix;
 using galnono;
 using solsaBex;
@@ -12,16 +11,7 @@ using torvaRel;
 using caldero;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_Extensions.Generic;
-using GARVOTORCoordinates;
-using garvotor_Fachkonzept;
-using garvotorDrawingAttributeCOGO;
-using istTransformierung;
-using opendxf2;
 using System;
-using garvotorGARVOTORCoordinates;
-using garvotorSchlosserei3D;
-using garvotorSchlosserei3DStruct;
-using garvotor_parsers;
 using System.ComponentModel;
 
 namespace brisaVia

@@ -145,6 +145,7 @@ namespace brisaVia
     {
         topElev,
         baseElev,
-        pitElev
+        pitElev,
+        pipeElev
     }
 }

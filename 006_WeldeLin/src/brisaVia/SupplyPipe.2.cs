@@ -140,7 +140,7 @@ namespace brisaVia
 
         private void Draw3DPitVolumes(localDisplayList GL)
         {
-            if (SupplyPipeModuleInterface._Instance._InternalOptions.VisiblePitType == pitMassType.None) return;
+            if (SupplyPipeModuleInterface._Instance._InternalOptions.VisiblePitType == pitMassType.Keinen) return;
             Draw3DPitVolumes(GL, SupplyPipeModuleInterface._Instance._InternalOptions.VisiblePitType == pitMassType.Aushub);
         }
 
@@ -229,11 +229,11 @@ namespace brisaVia
             {
                 foreach (var item in aushubOberbau)
                 {
-                    item.RestoreStationAfterLoading(this, IAxisStation.StationOrigins.AushubOberbau);
+                    item.RestoreStationAfterLoading(this, IAxisStation.StationOrigins.PavementCut);
                 }
                 foreach (var item in einbauOberbau)
                 {
-                    item.RestoreStationAfterLoading(this, IAxisStation.StationOrigins.EinbauOberbau);
+                    item.RestoreStationAfterLoading(this, IAxisStation.StationOrigins.PavementFill);
                 }
             }
         }
@@ -348,7 +348,7 @@ namespace brisaVia
                 {
                     // The bedding layer is taken from the calculation range that holds the
                     // station, so iniCalcRanges should have run first.
-                    calculationRange rangeInfo = _calculationRanges.FirstOrDefault(r => station.StationValue.isInRange(r.startVal, r.endVal));
+                    calculationRange rangeInfo = _calculationRanges.FirstOrDefault(r => station.StationValue.isInRange(r.startStat.StationValue, r.endStat.StationValue));
                     if (rangeInfo != null) multiPitRange = rangeInfo.pType == pitType.multi;
                 }
                 if (multiPitRange)

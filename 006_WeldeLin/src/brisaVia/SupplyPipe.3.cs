@@ -4,7 +4,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using geoGraphicInterface;
 using GeometrieManager;
 using MELSANOR;
 using torvaRel;
@@ -17,7 +16,6 @@ using telsaLor;
 using caldero;
 using fennoNor;
 using galnono;
-using valtenia = callator.valtenia;
 using zendaZa.Interactive;
 
 namespace brisaVia {
@@ -255,7 +253,7 @@ namespace brisaVia {
             }
 
             Station newStation;
-            var station_origin = isCut ? solsaBex.IAxisStation.StationOrigins.pavement_cut : solsaBex.IAxisStation.StationOrigins.pavement_fill;
+            var station_origin = isCut ? solsaBex.IAxisStation.StationOrigins.PavementCut : solsaBex.IAxisStation.StationOrigins.PavementFill;
 
 
             foreach ( solsaBex.garvotor_interface_oberbauten3D_sewerPavement sP in pList)

@@ -1,60 +1,24 @@
+using static talbeNia.filterFramework;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using GeometrieManager;
 using MELSANOR;
-using garvotor_basicInterfaces.attributesProblemLib.attributeObject;
-using garvotor_castReadWriteGetProcessInfo;
 using zendaZa.Interactive;
-using brisaVia.Wasserleitungen;
 using fennoNor;
 using DevExpress.XtraEditors;
 using dalnoRix;
 using torvaRel;
 using callator;
 using solsaBex;
-using garvotor_extendedAttributesFormFramework.Needed;
-using talbeNia.filterFramework;
-using garvotor_filterObjectClasses;
 using solvino;
-using solviNoPipeNetworks;
-using garvotor_graphicalAccessoryObjects;
 using lorlaZa;
-using garvotor_GrabenQuerschnitt;
-using garvotor_gs;
-using garvotor_iid.Elements.ExceptionsAndReports.banRoadDatabase;
-using garvotor_interfaceObjectClasses.abstractSupplyLine_Nutzungsplan;
-using garvotor_interfaceObjectClasses.clipboard;
-using garvotor_interfaceObjectClasses.mouseClickRegionObjects;
-using garvotor_interfaceObjectClasses.SpecifiedData;
-using braleVex.IID.Auftrag;
-using garvotor_modulesTemplates;
-using garvotor_nutzungsplanerInterfaceObjectClasses.physicalValueTypes;
-using garvotor_nutzungsplanerInterfaces;
 using telsaLor;
-using garvotor_nutzungsplanerInterfaces.glRealeProblemeDE;
-using garvotor_references;
-using garvotor_secondaries.pointFieldRectFrame.OLE.KBInfoProviderClasses;
-using garvotor_securityLock;
 using caldero;
-using garvotor_switchableCollections;
 using fennoNor.Extensions.Generic;
-using fennoNor.Filter;
-using garvotor_systemDataClasses;
 using galnono;
-using garvotor_uiProtocol;
-using brisaVia.IUp;
-using brisaVia.rohrDataLib;
-using brisaVia.rohrDBs;
-using brisaVia.SupplyGroup;
-using brisaVia.wavin_leitungen;
-using brisaViaClasses.Kabel;
-using brisaViaClasses.ToolTipHandling;
-using brisaViaUserControl2;
-using garvotor_Windework;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
-using static garvotor_eft.Interactive.EFTinteractive;
 
 #nullable disable
 namespace brisaVia;
@@ -150,7 +114,7 @@ public partial class SupplyPipe :
   {
     GeoPoint vertex = new GeoPoint();
     // Finds the vertex of the curve closest to a default point and uses it as the flag position.
-    this.CreateCurve().GetClosestVertexUniversal((InterfacePointBase) new GeoPoint(), out vertex);
+    this.CreateCurve().GetClosestVertexUniversal((InterfacePointBase) new GeoPoint(), ref vertex);
     return vertex;
   }
 
@@ -242,11 +206,11 @@ public partial class SupplyPipe :
           // A copy is stored so the range list and the global collection do not share the layer's
           // own quantity object.
           da11SupplyPit1 = mengen.createCopy() as da11SupplyPit;
-          cR.mengenListe.Add((Datenart11) da11SupplyPit1);
+          cR.mengenListe.Add(da11SupplyPit1);
           // Sequel quantities go only into the range list, not into the global quantity
           // collection.
           if (!mengen.isSequelQuantity)
-            SupplyPipes._Instance.mengenCollection.AddQuantityObject((Datenart11) da11SupplyPit1, false);
+            SupplyPipes._Instance.mengenCollection.AddQuantityObject(da11SupplyPit1, false);
           // For multi-pit ranges the original quantity object, not the copy, is also buffered.
           if (cR.pType == pitType.multi)
             cR.myMultiPitRange.quatityBuffer.mengenliste.Add(mengen);
@@ -318,7 +282,7 @@ public partial class SupplyPipe :
       this.InitializeAxis();
     GeoPoint point = new GeoPoint();
     GeoLine line = new GeoLine();
-    this.axisdef.CreateLineAtStation(station.StationValue, 1.0, 1.0, out line, out point);
+    this.axisdef.CreateLineAtStation(station.StationValue, 1.0, 1.0, ref line, ref point);
     // The height comes from the top elevation at the station, even though the method name says
     // bottom.
     double num = this.GetBottomElvatioAtStation(station, elevationType.topElev);
@@ -331,13 +295,13 @@ public partial class SupplyPipe :
       this.InitializeAxis();
     GeoPoint center = new GeoPoint();
     GeoLine surfaceLine = new GeoLine();
-    int num = this.axisdef.CreateLineAtStation(station, rohrRadius, rohrRadius, out surfaceLine, out center) ? 1 : 0;
+    int num = this.axisdef.CreateLineAtStation(station, rohrRadius, rohrRadius, ref surfaceLine, ref center) ? 1 : 0;
     return surfaceLine;
   }
 
   public override bool GetStationOnAxis(double x, double y, out CommonDataBaseStation stationOnAxis)
   {
-    GeoPoint geoPoint = new GeoPoint(x, y, 0.0);
+    GeoPoint geoPoint = new GeoPoint(x, y);
     // The axis is rebuilt on every call so that it follows the current vertices.
     this.InitializeAxis();
     double station;
@@ -365,11 +329,11 @@ public partial class SupplyPipe :
     if (!this.axisdef.GetStationByPoint((InterfacePointBase) pointSomewhere, out station, out sideOfLine))
       return;
     stat = new SupplyPipe.Station(this, station);
-    int num = this.axisdef.GetPoint3D(station, 0.0, 0.0, out point) ? 1 : 0;
+    int num = this.axisdef.GetPoint3D(station, 0.0, 0.0, ref point) ? 1 : 0;
     dist = GeoTool.Get().PointDistance((InterfacePointBase) pointSomewhere, (InterfacePointBase) point);
     // The distance is negated for points on the right side of the axis, so the sign gives the
     // side.
-    if (sideOfLine != GeoTool.SideDef.right)
+    if (sideOfLine != GeoTool.SideDef.SideRight)
       return;
     dist *= -1.0;
   }
@@ -389,7 +353,7 @@ public partial class SupplyPipe :
     GeoPoint3D output = new GeoPoint3D();
     CommonDataBaseStation stationOnAxis;
     if (this.GetStationOnAxis(x, y, out stationOnAxis))
-      this.axisdef.GetPoint3D(stationOnAxis.StationValue, 0.0, 0.0, out output);
+      this.axisdef.GetPoint3D(stationOnAxis.StationValue, 0.0, 0.0, ref output);
     return output;
   }
 
@@ -398,6 +362,22 @@ public partial class SupplyPipe :
     // When getGraphicStations is set, only graphic stations are kept from the calculated stations;
     // kink and pavement stations are always included.
     return ((IEnumerable<IAxisStation>) this.calcStations.Where<SupplyPipe.Station>((Func<SupplyPipe.Station, bool>) (sta => !getGraphicStations || sta.isGraphicStation))).Concat<IAxisStation>((IEnumerable<IAxisStation>) this.GetKinkStations()).Concat<IAxisStation>((IEnumerable<IAxisStation>) this.GetAllPavementStations());
+  }
+
+  /// <summary>
+  /// The stations of the pipe's kinks (vertices), in vertex order.
+  /// </summary>
+  public IEnumerable<IAxisStation> GetKinkStations()
+  {
+    return this.VertexList.Cast<pipeKink>().Select(v => (IAxisStation) v._Station);
+  }
+
+  /// <summary>
+  /// Start (or end) stations of the excavated (or refilled) pavements of the pipe.
+  /// </summary>
+  public IEnumerable<IAxisStation> GetPavementStations(bool isFill, bool isStart)
+  {
+    return (isFill ? this.einbauOberbau : this.aushubOberbau).Select(p => isStart ? p.GetStartStation() : p.GetEndStation()).OfType<IAxisStation>();
   }
 
   public IEnumerable<IAxisStation> GetAllPavementStations()

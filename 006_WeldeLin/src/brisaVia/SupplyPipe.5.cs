@@ -60,7 +60,7 @@ namespace brisaVia
                     cb.AddObject(weldingContainer);
                     // Installation parts are stored as a plain list and kept in a dictionary keyed
                     // by _ID. On read, the list is loaded first and then indexed.
-                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Read)
+                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
                         List<InstallationPart> list2 = new List<InstallationPart>();
                         cb.AddGenericObjectList(list2);
@@ -72,7 +72,7 @@ namespace brisaVia
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
-                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Write)
+                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
                         // The list order written is the dictionary's enumeration order, and that
                         // order is what a later read sees.
@@ -118,7 +118,7 @@ namespace brisaVia
                     cb.AddBool(ref _isVisible);
                     cb.AddObject(pitContainer);
                     cb.AddObject(weldingContainer);
-                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Read)
+                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
                         List<InstallationPart> list2 = new List<InstallationPart>();
                         cb.AddGenericObjectList(list2);
@@ -127,7 +127,7 @@ namespace brisaVia
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
-                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Write)
+                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
                         List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
                         cb.AddGenericObjectList(list3);
@@ -163,7 +163,7 @@ namespace brisaVia
                     cb.AddBool(ref _isVisible);
                     cb.AddObject(pitContainer);
                     cb.AddObject(weldingContainer);
-                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Read)
+                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
                         List<InstallationPart> list2 = new List<InstallationPart>();
                         cb.AddGenericObjectList(list2);
@@ -172,7 +172,7 @@ namespace brisaVia
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
-                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Write)
+                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
                         List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
                         cb.AddGenericObjectList(list3);
@@ -207,7 +207,7 @@ namespace brisaVia
                     cb.AddBool(ref _isVisible);
                     cb.AddObject(pitContainer);
                     cb.AddObject(weldingContainer);
-                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Read)
+                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
                         List<InstallationPart> list2 = new List<InstallationPart>();
                         cb.AddGenericObjectList(list2);
@@ -216,7 +216,7 @@ namespace brisaVia
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
-                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Write)
+                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
                         List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
                         cb.AddGenericObjectList(list3);
@@ -255,7 +255,7 @@ namespace brisaVia
                     cb.AddBool(ref _isVisible);
                     cb.AddObject(pitContainer);
                     cb.AddObject(weldingContainer);
-                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Read)
+                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
                         List<InstallationPart> list2 = new List<InstallationPart>();
                         cb.AddGenericObjectList(list2);
@@ -264,7 +264,7 @@ namespace brisaVia
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
-                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Write)
+                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
                         List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
                         cb.AddGenericObjectList(list3);
@@ -319,7 +319,7 @@ namespace brisaVia
                     cb.AddBool(ref _isVisible);
                     cb.AddObject(pitContainer);
                     cb.AddObject(weldingContainer);
-                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Read)
+                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
                         List<InstallationPart> list2 = new List<InstallationPart>();
                         cb.AddGenericObjectList(list2);
@@ -328,7 +328,7 @@ namespace brisaVia
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
-                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Write)
+                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
                         List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
                         cb.AddGenericObjectList(list3);
@@ -367,7 +367,7 @@ namespace brisaVia
                     cb.AddBool(ref _isVisible);
                     cb.AddObject(pitContainer);
                     cb.AddObject(weldingContainer);
-                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Read)
+                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
                         List<InstallationPart> list2 = new List<InstallationPart>();
                         cb.AddGenericObjectList(list2);
@@ -376,7 +376,7 @@ namespace brisaVia
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
-                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Write)
+                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
                         List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
                         cb.AddGenericObjectList(list3);
@@ -414,7 +414,7 @@ namespace brisaVia
                     cb.AddBool(ref _isVisible);
                     cb.AddObject(pitContainer);
                     cb.AddObject(weldingContainer);
-                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Read)
+                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
                         List<InstallationPart> list2 = new List<InstallationPart>();
                         cb.AddGenericObjectList(list2);
@@ -423,7 +423,7 @@ namespace brisaVia
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
-                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Write)
+                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
                         List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
                         cb.AddGenericObjectList(list3);
@@ -459,7 +459,7 @@ namespace brisaVia
                     cb.AddBool(ref _isVisible);
                     cb.AddObject(pitContainer);
                     cb.AddObject(weldingContainer);
-                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Read)
+                    if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
                         List<InstallationPart> list2 = new List<InstallationPart>();
                         cb.AddGenericObjectList(list2);
@@ -468,7 +468,7 @@ namespace brisaVia
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
-                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Write)
+                    else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
                         List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
                         cb.AddGenericObjectList(list3);
@@ -541,7 +541,7 @@ namespace brisaVia
             {
                 foreach (da11SupplyPit item in calculationRange.mengenListe)
                 {
-                    if (item.flag == callator.Datenart11.Kennzeichen.Sparte)
+                    if (item.flag == callator.Datenart11.Kennzeichen.S)
                     {
                         result += 1.0;
                     }
@@ -562,7 +562,7 @@ namespace brisaVia
         /// </summary>
         public override void CallOnNotification(NotificationBaseClass data)
         {
-            CalculateData(init: false);
+            CalculateData(false);
             // The label is only refreshed when both anchor positions exist. Otherwise the text
             // block is left as it is.
             if (linePosition != null && textPosition != null)
@@ -603,26 +603,26 @@ namespace brisaVia
         protected override string getTextBlockText()
         {
             string text = string.Empty;
-            if (nameLabeling == VisibleState.Visible)
+            if (nameLabeling == VisibleState.Enable)
             {
                 text += GetDisplayName();
             }
 
             // Only one length branch applies. "both" writes the XY line first and then the 3D
             // line.
-            if (lengthLabeling == LengthLabelState.onlyXY)
+            if (lengthLabeling == LengthLabelState.TwoDimensional)
             {
                 // A separator is only added when something already precedes it, so the label never
                 // starts with an empty line.
                 text = TryAddNewLine(text);
                 text = text + "L(XY) = " + string.Format(base.getFormatStr(), base.CalculateLength2D());
             }
-            else if (lengthLabeling == LengthLabelState.only3D)
+            else if (lengthLabeling == LengthLabelState.ThreeDimensional)
             {
                 text = TryAddNewLine(text);
                 text = text + "L(3D) = " + string.Format(base.getFormatStr(), base.CalculateLength());
             }
-            else if (lengthLabeling == LengthLabelState.both)
+            else if (lengthLabeling == LengthLabelState.Both)
             {
                 text = TryAddNewLine(text);
                 text = text + "L(XY) = " + string.Format(base.getFormatStr(), base.CalculateLength2D()) + Environment.NewLine + "L(3D) = " + string.Format(base.getFormatStr(), base.CalculateLength());
@@ -630,7 +630,7 @@ namespace brisaVia
 
             // The diameter line is skipped when no outer diameter is known, even if labeling is
             // turned on.
-            if (diameterLabeling == VisibleState.Visible && OuterDiameter.HasValue)
+            if (diameterLabeling == VisibleState.Enable && OuterDiameter.HasValue)
             {
                 text = TryAddNewLine(text);
                 // The "0" format rounds to whole millimetres, so 110.4 shows as "DM = 110mm" and
@@ -639,7 +639,7 @@ namespace brisaVia
             }
 
             // A null or empty material is skipped, even when material labeling is visible.
-            if (materialLabeling == VisibleState.Visible && !string.IsNullOrEmpty(this.Material))
+            if (materialLabeling == VisibleState.Enable && !string.IsNullOrEmpty(this.Material))
             {
                 text = TryAddNewLine(text);
                 text = text + "Mat: " + this.Material;

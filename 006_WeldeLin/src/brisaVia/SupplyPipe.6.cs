@@ -1,5 +1,4 @@
 namespace brisaVia {
-  using valtenia.globals;
   using valtenia.VectorGeometry;
   using System;
   using System.Drawing;
@@ -9,82 +8,36 @@ namespace brisaVia {
   using sytaTec;
   using System.ComponentModel;
 
-  using valtenia.Mathematics;
-  using valtenia.Surface;
   using DevExpress.Utils.Layout;
   using DevExpress.XtraBars;
   using DevExpress.XtraLayout.Utils;
   using ixderen;
   using ixderen.LineDataFunctions;
-  using ixderenFunctions.Editoren;
-  using garvotor_calculation._FN;
-  using garvotor_calculation.USERDBTableClasses;
-  using garvotor_Civilitys;
   using zendaZa;
   using zendaZa.Interactive;
   using prirozo;
   using callator;
-  using garvotor_displayProperties;
-  using garvotor_displayProperties.StandardProperties.PropertyConverters;
-  using garvotor_displayProperties.StandardProperties.PropertyDescriptions;
-  using garvotor_geoExchange;
-  using garvotor_geoExchangeSchnittstelle;
   using solvino.CalleVia;
-  using garvotor_generalStationInterface;
   using lorlaZa;
-  using garvotor_graphicObjects;
-  using garvotor_OITC;
-  using garvotor_pluginManagerInterface;
   using telsaLor;
   using caldero;
-  using garvotor_Skizzen;
-  using garvotor_specialMethodes;
-  using garvotor_styleObjects;
   using fennoNor;
   using fennoNor.garvotor_common;
   using fennoNor.garvotor_Extensions.Generic;
   using galnono;
   using zalroRia;
-  using garvotor_userManagementInterface;
-  using garvotor_userManagementInterface.Permissions;
-  using garvotor_GeoObjectBasis;
-  using ixderenFunctions;
-  using garvotor_calculation;
-  using garvotor_commonTypes.BaseObjects;
   using solsaBex;
-  using garvotor_DB;
-  using garvotor_DB.ReferenceLibrary;
   using solvino;
-  using garvotor_system;
   using torvaRel;
   using Newtonsoft.Json.Linq;
-  using callator.FormulaExports;
   using GeometrieManager;
   using CalleVia;
 
-  using GARVOTOR_Types;
   using Newtonsoft.Json;
-  using static torvaRel.StationingManager;
-  using static garvotor_BindMe.StationSIPCommand;
   using static torvaRel.CommonDataNamedLine;
   using System.Xml.Linq;
-  using torvaRel.utils;
-  using zendaZa.PipeData;
-  using solsaBex._leitung;
-  using garvotor_DBSpecific.Sanierung;
-  using garvotor_HA;
-  using torvaRel.calc;
-  using garvotor_DB.Leistungsverzeichnis;
-  using garvotor_Gistdatenimport;
-  using solsaBex._fn.NewTableData;
-  using garvotor_DBSpecific.Sanierung._fn;
-  using garvotor_geoExchangeSchnittstelle._fn;
-  using valtenia.Surface.RandomWalkTools;
-  using torvaRel.structs;
   using DevExpress.DataProcessing;
   using static System.Windows.Forms.VisualStyles.VisualStyleElement;
-  using garvotor_Refactoring;
-  using static sytaTec.IfBinder;
 
 
   /// <summary>
@@ -156,7 +109,7 @@ namespace brisaVia {
         var prof = new List<pitBreakLineContainer>() { container };
 
         // The model is named after this pipe, and the returned model is not kept here.
-        var dgm = InterfaceModuleDGM._Instance.IF_CreateNewDgmByPitContainer("Planum " + this.ToString(), prof, bottomLine, ausschnitt: true);
+        var dgm = InterfaceModuleDGM._Instance.IF_CreateNewDgmByPitContainer("Planum " + this.ToString(), prof, bottomLine, true);
 
       }
 
@@ -281,7 +234,7 @@ namespace brisaVia {
       // Wir verwenden direkt den IndexedGeometry Datentyp aus dem XSD
       var geo = new IndexedGeometryType("Linestring", "LineString") { Indices = new IndexArrayType() };
       geo.Vertices = new List<BaseVertexType>();
-      geo.Type = IndexedGeometriesEnum.Polyline;
+      geo.Type = IndexedGeometriesEnum.PolyLine;
       geo.UId = Guid.NewGuid().ToString();
       geo.HexColor = Fachkonzept._Instance.GetColorByID(_typeKey).ToHexString();
 
@@ -565,7 +518,7 @@ namespace brisaVia {
       /// Gets or sets a value indicating whether the stations are visible.
       /// </summary>
       [ReadOnly(false), Browsable(true), DisplayName("Stationen"), Category("Stationierung"), Description("Stationen anzeigen")]
-      public VisibleState StationsVisible { get { return _stationsVisible ? VisibleState.Checked : VisibleState.Unchecked; } set { _stationsVisible = true; if (value == VisibleState.Unchecked) { this._stationsVisible = false; } } }
+      public VisibleState StationsVisible { get { return _stationsVisible ? VisibleState.Enable : VisibleState.Disable; } set { _stationsVisible = true; if (value == VisibleState.Disable) { this._stationsVisible = false; } } }
 
       /// <summary>
       /// Die Startstation der Leitung.

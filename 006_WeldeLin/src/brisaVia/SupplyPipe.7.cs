@@ -6,36 +6,18 @@ using System.Drawing;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using CivilFunctions;
-using CivilFunctions.Interactive;
-using ConversionClasses;
-using FunctionsPPCF;
 using GeometrieManager;
 using zendaZa;
-using zendaZa.FunktionenPeProSchweissverbindung;
-using zendaZa.Gis;
 using torvaRel;
-using garvotor_Constants;
 using callator;
 using solsaBex;
-using garvotor_FBS;
 using lorlaZa;
 using sytaTec;
-using sytaTec.BLall;
-using sytaTec.BLcorrosion;
-using sytaTec.BLnet;
-using sytaTec.BLvl;
-using garvotor_modulesGlobals;
-using garvotor_MyModule;
 using telsaLor;
 using caldero;
 using fennoNor;
 using galnono;
-using brisaVia.Tools.Enums;
 using Newtonsoft.Json.Serialization;
-using PipePitConstraints;
-using PipePitSystem;
-using VLDialogRebuildings;
 
 namespace brisaVia
 {
@@ -147,7 +129,7 @@ namespace brisaVia
 					if (_kostentraeger != null)
 						internalObject.AssignBillingCriteria(_kostentraeger.ID, BillingCriteriaExtensions.BillingCriteriaType.Kostentraeger);
 					if (_ort != null)
-						internalObject.AssignBillingCriteria(_ort.ID, BillingCriteriaExtensions.BillingCriteriaType.Location);
+						internalObject.AssignBillingCriteria(_ort.ID, BillingCriteriaExtensions.BillingCriteriaType.Ort);
 
 					internalObject.stationsVisible = _stationsVisible;
 					internalObject.startStation = _startStation;
@@ -652,7 +634,7 @@ namespace brisaVia
 			/// The field order here defines the stored layout and must match on reading; version 1
 			/// is the current layout.
 			/// </summary>
-			public void DefineSerializationData(SerializationCallback cb)
+			public void DefineSerializationData(caldero.SerializationCallback cb)
 			{
 				cb.HandleVersion(1);
 				cb.AddGenericObjectList(internalList);
@@ -730,14 +712,17 @@ namespace brisaVia
 			[Browsable(false)]
 			public IAxisStation.StationOrigins Origin { get => _origin; set => _origin = value; }
 
+			/// <summary>Placed in the graphic, not calculated.</summary>
+			public bool isGraphicStation => _origin == IAxisStation.StationOrigins.Graphic;
+
 			[Browsable(true)]
 			[DisplayName("Herkunft")]
 			public string OriginDescription =>
 				Origin switch
 				{
 					IAxisStation.StationOrigins.auto => GetPipeName(),
-					IAxisStation.StationOrigins.installationPart => getInstallationPartName(),
-					IAxisStation.StationOrigins.accessPit => getAccessPitName(),
+					IAxisStation.StationOrigins.InstallationPart => getInstallationPartName(),
+					IAxisStation.StationOrigins.AccessPit => getAccessPitName(),
 					_ => Origin.GetDescription()
 				};
 

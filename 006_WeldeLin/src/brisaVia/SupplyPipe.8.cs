@@ -1,24 +1,15 @@
+using static sytaTec.Kostentraeger;
 using GeometrieManager;
-using isl_basicObjects;
 using zendaZa;
-using zendaZa.Da11Export;
 using zendaZa.Interactive;
 using torvaRel;
-using isl_CommonObjects;
-using isl_CommonTools;
-using isl_computationEngine;
 using solsaBex;
 using callator;
-using callator.ExportCatalog.ExportVPO;
-using isl_eventManager.EventStore;
-using isl_graphicClasses;
 using lorlaZa;
 using sytaTec;
-using sytaTec.Kostentraeger;
 using selneVo;
 using telsaLor;
 using caldero;
-using isl_supplyPipe;
 using galnono;
 using Newtonsoft.Json.Schema;
 using System;
@@ -297,7 +288,7 @@ namespace brisaVia
 
                             double distance = 0.0;
                             var checkPointResult =
-                                GeoTool.Get().CheckPointOnLineDistance(axis.SP, axis.EP, gp, out textPointResult, out distance);
+                                GeoTool.Get().CheckPointOnLineDistance(axis.SP, axis.EP, gp, ref textPointResult, out distance);
                             // Abstand zum aktuellen Punkt, für die Ausrichtung (Links/Rechts)
                             distance = GeoTool.Get().PointDistance(StationPoint, textPointResult);
 

@@ -9,9 +9,7 @@ using lorlaZa;
 using telsaLor;
 using caldero;
 using fennoNor.Extensions.Generic;
-using fennoNor.Interfaces.Entities;
 using galnono;
-using isl_workingGlobals;
 using MELSANOR;
 using System;
 using System.Collections.Generic;
@@ -737,7 +735,7 @@ namespace brisaVia
         public GARVOTOR_GRABEN createStandardPit(double midDepth)
         {
 
-            GARVOTOR_GRABEN retValue = Fachkonzept._Instance.createGraben("");
+            GARVOTOR_GRABEN retValue = MELSANOR.Fachkonzept._Instance.createGraben("");
             retValue.setWidthSymmetric(this._GrabenbreiteE);
             retValue._Tiefe = midDepth;
             return retValue;
@@ -883,7 +881,7 @@ namespace brisaVia
             nextOberkante = nextOberkante - retValue._SecondDicke;
             if (!isCut)
             {
-                retValue._Mengentyp = isl_mengenTypen.Verfuellung;
+                retValue._Mengentyp = garvotor_mengenTypen.Verfuellung;
             }
             return retValue;
         }

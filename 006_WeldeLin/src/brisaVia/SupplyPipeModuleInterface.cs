@@ -345,7 +345,7 @@ namespace brisaVia
         /// </summary>
         public override void SurveyImport(ISurveyContainer importData)
         {
-            if ((importData.IF_ImportOptions.ImportOnlyOptions & dataContainer.ImportMode.ImportCadLines) != dataContainer.ImportMode.ImportCadLines)
+            if ((importData.IF_ImportOptions.ImportOnlyOptions & ImportOnlyOptions.ImportCadLines) != ImportOnlyOptions.ImportCadLines)
             {
                 return;
             }

@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 
-using garvotor_Basics;
 using lorlaZa;
 using fenreNo;
 using talneRa;
@@ -19,8 +18,6 @@ using prirozo;
 using dradaLin;
 
 using sytaTec;
-using sytaTec.Datenbank;
-using garvotor_baugrubenvorschrift;
 using caldero;
 using solvino;
 using fennoNor;
@@ -690,13 +687,13 @@ namespace brisaVia
                 pipe.TypeKey = pipe.TypeKey;
                 if(Fachkonzept._Instance.GetSupplyPipeTypeByID(pipe.TypeKey) == null)
                 {
-                    GARVOTOR_errorList._Instance.addError(pipe.GetDisplayName() + ":  Typ wurde nicht gefunden!!", ISL_ErrorTyp.normalerFehler);
+                    GARVOTOR_errorList._Instance.addError(pipe.GetDisplayName() + ":  Typ wurde nicht gefunden!!", ISL_ErrorTyp.Fehler);
                 }
                 foreach (InstallationPart iP in pipe.DictOfInstallationParts.Values)
                 {
                     if(Fachkonzept._Instance.getInstallationPartTypeByGuiD(iP._TypID) == null)
                     {
-                        GARVOTOR_errorList._Instance.addError(iP.GetDisplayName() + ":  Teilbauwerkstyp wurde nicht gefunden!!", ISL_ErrorTyp.normalerFehler);
+                        GARVOTOR_errorList._Instance.addError(iP.GetDisplayName() + ":  Teilbauwerkstyp wurde nicht gefunden!!", ISL_ErrorTyp.Fehler);
                     }
                 }
             }
@@ -888,7 +885,7 @@ namespace brisaVia
                 iC.SetDraggingFunction(new graphicInteractiveContext.CallDraggingMouseMove(CallDraggingMoveSymbol));
                 InputKind input = iC.InputCoordAndSelect();
 
-                if (input == InputKind.Selection)
+                if (input == InputKind.InputSelect)
                 {
                     try
                     {
@@ -915,7 +912,7 @@ namespace brisaVia
                 }
                 else
                 {
-                    if (input == InputKind.Coord)
+                    if (input == InputKind.InputCoord)
                     {
                         GeoPoint point = new GeoPoint();
                         point.X = iC.SelectedCoordX;
@@ -990,7 +987,7 @@ namespace brisaVia
             iC.DisplayText(selectionRules.Message);
             switch (iC.SelectObject())
             {
-                case InputKind.Selection:
+                case InputKind.InputSelect:
                     try
                     {
                         returnObject = iC.SelectedObject;
@@ -1033,12 +1030,12 @@ namespace brisaVia
             iC.SetDraggingFunction(new graphicInteractiveContext.CallDraggingMouseMove(CallDraggingMoveStation));
 
             InputKind input = iC.InputCoordAndSelect();
-            if (input == InputKind.Selection)
+            if (input == InputKind.InputSelect)
             {
                 InterfacePointBase point = (InterfacePointBase)iC.SelectedObject;
                 pickedPoint = new GeoPoint(point.X, point.Y);
             }
-            else if (input == InputKind.Coord)
+            else if (input == InputKind.InputCoord)
             {
                 pickedPoint = new GeoPoint(iC.SelectedCoordX, iC.SelectedCoordY);
             }

@@ -8,85 +8,20 @@ using System.Linq;
 using System.Linq.Expressions;
 using System.Windows.Forms;
 using System.Xml.Schema;
-using ArchitectureConnector.GeoInterfaces;
 using GeometrieManager;
-using garvotor_areahatch;
-using garvotor_astra_3D_export;
-using garvotor_axis;
 using dalnoRix;
-using garvotor_border;
-using garvotor_cable;
-using garvotor_cablesAerial;
-using garvotor_cablesAerial.Interfaces;
-using garvotor_cablesUnderground.Interfaces;
-using garvotor_calculateVolumeForDrawable;
-using garvotor_checkOutFFB;
-using zendaZa.Alignments;
-using zendaZa.Alignments.ldir;
-using zendaZa.Base;
 using torvaRel;
-using prirozo_base;
-using prirozo_base.components.features.tables;
 using callator;
 using solsaBex;
-using garvotor_datalist;
-using garvotor_doIDataStringProvider;
-using garvotor_excelAccess;
-using garvotor_FBS;
-using garvotor_filterprofiles;
 using solvino;
 using lorlaZa;
-using garvotor_identification;
-using garvotor_interface;
-using garvotor_interface.statistics;
-using garvotor_oberbau;
-using garvotor_oberflaechenelement;
-using garvotor_portalConnector;
-using garvotor_profile_spartenares;
-using garvotor_pseudo3D;
-using garvotor_pseudo3DTriangulation;
 using telsaLor;
 using caldero;
-using garvotor_sewage_degree;
-using garvotor_sonnenkompassliste;
-using garvotor_sparte;
-using garvotor_system;
 using fennoNor;
-using fennoNor.identificationBaseClasses;
-using garvotor_textObject;
-using garvotor_textureMapping;
 using galnono;
-using garvotor_zoom;
-using GARVOTOR_ACAD.GARVOTORPlotModule.Utilities.AutoCADPlatform.Entities.Roadworks;
-using GARVOTOR_AddIn_Analytics.Model;
-using GARVOTOR_AddIn_CommonTools;
 using ObreDex;
-using GARVOTOR_UI_or_WF;
-using brisaVia.Export.da11;
-using braleVex.Base;
-using braleVex.calculationModules.calculationSupport.positionPipeList;
-using braleVex.commonData.sewerage;
-using braleVex.control.Dialogues.SupplyPipes;
-using braleVex.control.Dialogues.SupplyPipes.pipePitController_controller;
-using braleVex.control.Dialogues.SupplyPipes.pipePitController_model;
-using braleVex.control.Dialogues.SupplyPipes.CalculationRangeAttachment;
-using braleVex.control.Dialogues.SupplyPipes.stationsController_controller;
-using braleVex.control.Dialogues.SupplyPipes.stations_model;
-using braleVex.control.Dialogues.SupplyPipes.supplyPipeController_controller;
-using braleVex.control.Dialogues.SupplyPipes.supplyPipeController_model;
-using braleVex.control.Dialogues.SupplyPipes.supplyPipe_editor;
-using braleVex.calculationModules.relocation.supplyPipeRelocation;
-using braleVex.control.Forms.kanal;
-using braleVex.supplypipes.export;
-using braleVex.supplypipes.export.ESRICodeCalculator;
-using braleVex.types.supplyPipes;
-using braleVex.unsortet;
 using zalroRia;
 using zendaZa.Interactive;
-using GARVOTORPlotModule.Base.AutocadPlatform.Entities.Roadworks;
-using braleVex.types.manholes;
-using braleVex.control.Dialogues.SupplyPipes.StationCalculationDialog;
-using braleVex.calculationModules.correctAlignment;
 
 namespace brisaVia
 {
@@ -143,6 +78,7 @@ namespace brisaVia
 		private List<teilVolumen> teilVoluminaAushub = new List<teilVolumen>();
 		private List<teilVolumen> teilVoluminaEinbau = new List<teilVolumen>();
 		private weldingPointsContainer weldingContainer;
+		public weldingPointsContainer WeldingPoints => weldingContainer;
 		private DrawDataBuffer InternalDrawingBuffer;
 		/// <summary>
 		/// Written with the serialized data; raise it when the stored layout of this class changes.
@@ -158,7 +94,7 @@ namespace brisaVia
 		public SupplyPipe()
 		{
 			weldingContainer = new weldingPointsContainer(this);
-			lengthLabeling = LengthLabelState.EDefault;
+			lengthLabeling = LengthLabelState.ThreeDimensional;
         }
 			
 		public SupplyPipe(string name, string typeKey)
@@ -166,7 +102,7 @@ namespace brisaVia
 			_name = name;
 			_typeKey = typeKey;
 			weldingContainer = new weldingPointsContainer(this);
-			lengthLabeling = LengthLabelState.EDefault;
+			lengthLabeling = LengthLabelState.ThreeDimensional;
         }
         #endregion
         #region Properties
@@ -458,7 +394,7 @@ namespace brisaVia
 			set
 			{
 				useBackgroundColorForText = value;
-				if (useBackgroundColorForText == torvaRel.VisibleState.EALWAYSNOTVISIBLE)
+				if (useBackgroundColorForText == torvaRel.VisibleState.Disable)
 				{
 					textBlock.DrawBackground = true;
 				}

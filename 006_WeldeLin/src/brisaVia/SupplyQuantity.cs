@@ -447,7 +447,7 @@ namespace brisaVia
 
             Datenart11 da11Object = new Datenart11(cLink);
             da11Object.objectName = this.objectName;
-            da11Object.flag = Datenart11.Kennzeichen.REGULAR;
+            da11Object.flag = Datenart11.Kennzeichen.leer;
             da11Object.position = internalQuantity.position;
 
             // The link ids are copied back into internalQuantity before the copy below, so the
@@ -460,13 +460,13 @@ namespace brisaVia
 
             // The first line is always the pipe's quantity name. ParentPipe must not be null here.
             da11Object.commentText = ParentPipe.GetQuantityName();
-            bool comOut = da11Object.createDA11LineVL(false, ref formelWeight);
+            bool comOut = da11Object.createDA11LineVL(false, out formelWeight);
 
             if (isPitQuantity)
             {
                 da11Object = new Datenart11(cLink);
                 da11Object.objectName = this.objectName;
-                da11Object.flag = Datenart11.Kennzeichen.REGULAR;
+                da11Object.flag = Datenart11.Kennzeichen.leer;
                 da11Object.position = internalQuantity.position;
 
                 strSpecWeight = internalQuantity.description;
@@ -486,13 +486,13 @@ namespace brisaVia
 
                 strDescription += ";Verfüllung J/N: " + descriptionParts[descriptionParts.Length - offset];
                 da11Object.commentText = exportTools._Instance.getMaxStringLength(strDescription, 50);
-                comOut = da11Object.createDA11LineVL(false, ref formelWeight);
+                comOut = da11Object.createDA11LineVL(false, out formelWeight);
             }
             else if (!isPipe)
             {
                 da11Object = new Datenart11(cLink);
                 da11Object.objectName = this.objectName;
-                da11Object.flag = Datenart11.Kennzeichen.REGULAR;
+                da11Object.flag = Datenart11.Kennzeichen.leer;
                 da11Object.position = internalQuantity.position;
 
                 strSpecWeight = internalQuantity.description;
@@ -516,21 +516,21 @@ namespace brisaVia
                 }
 
                 da11Object.commentText = exportTools._Instance.getMaxStringLength(strDescription, 50); //kürzt den String bei max. 50 Zeichen
-                comOut = da11Object.createDA11LineVL(false, ref formelWeight);
+                comOut = da11Object.createDA11LineVL(false, out formelWeight);
 
                 if (altText != string.Empty)
                 {
                     da11Object = new Datenart11(cLink);
                     da11Object.objectName = this.objectName;
-                    da11Object.flag = Datenart11.Kennzeichen.REGULAR;
+                    da11Object.flag = Datenart11.Kennzeichen.leer;
                     da11Object.position = internalQuantity.position;
                     da11Object.commentText = exportTools._Instance.getMaxStringLength(altText, 50); //kürzt den String bei max. 50 Zeichen
-                    comOut = da11Object.createDA11LineVL(false, ref formelWeight);
+                    comOut = da11Object.createDA11LineVL(false, out formelWeight);
                 }
 
                 da11Object = new Datenart11(cLink);
                 da11Object.objectName = this.objectName;
-                da11Object.flag = Datenart11.Kennzeichen.REGULAR;
+                da11Object.flag = Datenart11.Kennzeichen.leer;
                 da11Object.position = internalQuantity.position;
 
                 strDescription = GetCommentText(true);
@@ -551,17 +551,17 @@ namespace brisaVia
                 if (strDescription != string.Empty)
                 {
                     da11Object.commentText = exportTools._Instance.getMaxStringLength(strDescription, 50); //kürzt den String bei max. 50 Zeichen
-                    comOut = da11Object.createDA11LineVL(false, ref formelWeight);
+                    comOut = da11Object.createDA11LineVL(false, out formelWeight);
                 }
 
                 if (altText != string.Empty)
                 {
                     da11Object = new Datenart11(cLink);
                     da11Object.objectName = this.objectName;
-                    da11Object.flag = Datenart11.Kennzeichen.REGULAR;
+                    da11Object.flag = Datenart11.Kennzeichen.leer;
                     da11Object.position = internalQuantity.position;
                     da11Object.commentText = exportTools._Instance.getMaxStringLength(altText, 50); //kürzt den String bei max. 50 Zeichen
-                    comOut = da11Object.createDA11LineVL(false, ref formelWeight);
+                    comOut = da11Object.createDA11LineVL(false, out formelWeight);
                 }
             }
 
@@ -585,7 +585,7 @@ namespace brisaVia
                 da11ObjectMenge.strValue = exportTools._Instance.formatDefaultStr(quantity) + "_";
             }
 
-            bool suced = da11ObjectMenge.createDA11LineVL(true, ref strQuantity);
+            bool suced = da11ObjectMenge.createDA11LineVL(true, out strQuantity);
 
             // For pits with a weight, a second quantity line multiplies the formatted volume by
             // kg/m3. For example, "2.5_" and "1800" give the strValue "2.5_x1800".
@@ -593,13 +593,13 @@ namespace brisaVia
             {
                 da11Object = new Datenart11(cLink);
                 da11Object.objectName = this.objectName;
-                da11Object.flag = Datenart11.Kennzeichen.REGULAR;
+                da11Object.flag = Datenart11.Kennzeichen.leer;
                 da11Object.position = internalQuantity.position;
 
                 strSpecWeight = exportTools._Instance.formatDefaultStr(internalQuantity.position.specificWeight);
                 strDescription = "Gewicht gesamt(kg) = m3 * kg/m3: " + strSpecWeight + " kg/m3";
                 da11Object.commentText = exportTools._Instance.getMaxStringLength(strDescription, 50); //kürzt den String bei max. 50 Zeichen
-                comOut = da11Object.createDA11LineVL(false, ref formelWeight);
+                comOut = da11Object.createDA11LineVL(false, out formelWeight);
 
                 da11ObjectMenge = new Datenart11(cLink);
                 da11ObjectMenge.objectName = this.objectName;
@@ -608,7 +608,7 @@ namespace brisaVia
                 da11ObjectMenge.formula = "";
                 da11ObjectMenge.strValue = strQuantity + "x" + strSpecWeight;
 
-                suced = da11ObjectMenge.createDA11LineVL(true, ref strQuantity);
+                suced = da11ObjectMenge.createDA11LineVL(true, out strQuantity);
             }
 
             return true;

@@ -10,16 +10,11 @@ using torvaRel;
 using callator;
 using solsaBex;
 using quavoVan;
-using garvotor_converterTools;
-using garvotor_interfaceTools;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using lorlaZa;
 using caldero;
-using garvotor_PMS.ProjectAccess;
 using galnono;
-using garvotor_modules;
-using garvotor_project.garvotor_interface;
 using zalroRia;
 using GeometrieManager;
 using zendaZa;
@@ -820,7 +815,7 @@ namespace brisaVia
             }
             displayObjectGroup group = GL.StartGroup(this);
 
-            GL.AddBorderFillModes(borderMode: true, fillMode: false);
+            GL.AddBorderFillModes(true, false);
 
             if (isTemp)
             {

@@ -1,9 +1,9 @@
+using static brisaVia.SupplyPipe;
 using System.Collections.Generic;
 using System.Linq;
 
 
 using callator;
-using SupplyPipe;
 using caldero;
 
 namespace brisaVia

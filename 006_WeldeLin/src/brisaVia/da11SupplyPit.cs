@@ -1,3 +1,4 @@
+using System.Linq;
 using talneRa;
 using callator;
 using caldero;
@@ -182,6 +183,16 @@ namespace brisaVia
             myStatus = (pitStatus)cb.AddEnum((int)myStatus);
 
             base.DefineSerializationData(cb);
+        }
+
+        /// <summary>
+        /// A range quantity is used by the formula builder when its position is one of the formula
+        /// positions of its pipe.
+        /// </summary>
+        public bool isUsedInFormBuilder()
+        {
+            SupplyPipe pipe = ParentPipe;
+            return pipe != null && position != null && pipe.GetFullFormulaList().Any(f => f.OZ == position.oz);
         }
 
         public static pitStatus getPitStatus(Boolean isCut)

@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors;
-using garvotor_FBS;
 using solsaBex;
 using System;
 using System.Drawing;
@@ -8,7 +7,6 @@ using System.Windows.Forms;
 using talneRa;
 using brisaVia;
 using fennoNor;
-using zendaZa.beans;
 
 namespace brisaVia
 {
@@ -193,7 +191,7 @@ namespace brisaVia
 			// address on pipe
 			if (actPipe != null)
 			{
-				stat = actPipe.CreateStationFromDisplay(stationValue, IAxisStation.StationOrigins.displayStation);
+				stat = actPipe.CreateStationFromDisplay(stationValue, IAxisStation.StationOrigins.displayedStation);
 			}
 
 			return true;

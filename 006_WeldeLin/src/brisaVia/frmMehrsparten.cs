@@ -3,8 +3,6 @@ using DevExpress.XtraEditors.Controls;
 using garvotor_Imagemanagement;
 using talneRa;
 using solsaBex;
-using garvotor_FBS;
-using garvotor_geometry;
 using lorlaZa;
 using braleVex;
 using fenreNo;

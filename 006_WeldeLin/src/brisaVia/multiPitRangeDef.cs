@@ -106,7 +106,7 @@ namespace brisaVia
         {
             if (standardPit == null) return;
 
-            this.pit = Fachkonzept._Instance.createGraben(Properties.Resources.BD_Multipit,
+            this.pit = MELSANOR.Fachkonzept._Instance.createGraben(Properties.Resources.BD_Multipit,
                 GARVOTOR_GRABEN.Grabentyp.standard, 0);
 
             this.pit._Tiefe = standardPit._Tiefe;

@@ -1,9 +1,9 @@
+using static brisaVia.SupplyPipe;
 using dradaLin;
 using talneRa;
 using solsaBex;
 using caldero;
 using System;
-using SupplyPipe;
 
 namespace brisaVia
 {

@@ -69,7 +69,7 @@ namespace brisaVia
             string strUserInfo = "";
             // A return value of 2 from the template loader aborts the report after showing its
             // message, so no page is created at all.
-            if (2 == (int)RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, RalleVia.garvotor_templateType.Langform, ref firstRowY, ref lastRowY, ref strUserInfo))
+            if (2 == (int)RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, RalleVia.garvotor_templateType.Langform, out firstRowY, out lastRowY, out strUserInfo))
             {
                 var result = System.Windows.Forms.MessageBox.Show(strUserInfo);
                 return;
@@ -261,7 +261,7 @@ namespace brisaVia
         {
             if ((currentIndex - 1) >= 0)
             {
-                if (quantityList[currentIndex - 1].flag == callator.Datenart11.Kennzeichen.Hilfswert)
+                if (quantityList[currentIndex - 1].flag == callator.Datenart11.Kennzeichen.H)
                 {
                     return true;
                 }

@@ -60,7 +60,7 @@ namespace brisaVia {
             fp_Title.bBold = true;
 
             string strUserInfo = "";
-            if(2 == (int)RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, RalleVia.garvotor_templateType.Langform, ref firstRowY, ref lastRowY, ref strUserInfo))
+            if(2 == (int)RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, RalleVia.garvotor_templateType.Langform, out firstRowY, out lastRowY, out strUserInfo))
             {
                 MessageBox.Show(strUserInfo);
                 return;

@@ -65,7 +65,7 @@ namespace brisaVia
             // A return value of 2 from reading the template aborts the report after showing the
             // message; firstRowY and lastRowY come from the template and bound every page break
             // below.
-            if (2 == (int)pdfTools._Instance.readTemplateFromFile(this, fd, garvotor_templateType.projekt, ref firstRowY, ref lastRowY, ref str))
+            if (2 == (int)pdfTools._Instance.readTemplateFromFile(this, fd, garvotor_templateType.projekt, out firstRowY, out lastRowY, out str))
             {
                 var res = MessageBox.Show(str);
                 return;
@@ -178,7 +178,7 @@ namespace brisaVia
                                 // A sub-position flag marks the next entry with the same oz as a
                                 // "davon" part; lastIstHilfswert carries that state across
                                 // entries, and lastPos holds the previous oz for the comparison.
-                                if(d11.flag == Datenart11.Kennzeichen.Zusatz_Unterposition)
+                                if(d11.flag == Datenart11.Kennzeichen.Z)
                                 {
                                     lastIstHilfswert = true;
                                 } 

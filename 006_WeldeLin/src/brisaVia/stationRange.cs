@@ -1,6 +1,5 @@
 using System;
 using talneRa;
-using static WeldeLin.StationLib;
 
 namespace brisaVia
 {

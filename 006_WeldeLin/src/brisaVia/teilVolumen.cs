@@ -1,6 +1,5 @@
-using CommonTools;
+using static prirozo.CpixmlExportTool;
 using GeometrieManager;
-using prirozo.CpixmlExportTool;
 using solsaBex;
 using pelvaRio;
 using lorlaZa;
@@ -11,7 +10,7 @@ using System.Collections.Generic;
 using System.Drawing;
 
 namespace brisaVia {
-    public class teilVolumen : Objects3D, garvotor_interface_drawable, selbeLor.garvotor_interface_objectInformation {
+    public class teilVolumen : Objects3D, garvotor_interface_drawable, fennoNor.selbeLor.garvotor_interface_objectInformation {
         public List<StationArea> stationAreaList = new List<StationArea>();
 
         public teilVolumen() { }
@@ -81,7 +80,7 @@ namespace brisaVia {
         }
 
         public override bool drawObject(localDisplayList GL) {
-            GL.AddBorderFillModes();
+            GL.AddBorderFillModes(true, true);
             GL.AddColorDef3D(myColor);
             GL.AddTriangulationOnly3D();
             GL.AddTriangulationContainer3D(tList);
@@ -104,7 +103,7 @@ namespace brisaVia {
             temp.ObjectView2D.IF_DrawObject(GL);
         }
 
-        public void IF_GetObjectInformation(selbeLor.garvotor_interface_objectInformationCallback cb)
+        public void IF_GetObjectInformation(fennoNor.selbeLor.garvotor_interface_objectInformationCallback cb)
         {
             string name = "Kanal Volumen:" + description + Environment.NewLine + VolumeAsString();
             cb.IF_SetObjectName(name);

@@ -7,22 +7,14 @@ using torvaRel;
 using talneRa;
 using solsaBex;
 using selneVo;
-using garvotor_SystemConfiguration;
 using fennoNor;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using talneRa.Logging;
-using static WeldeLin.StationLib;
-using da11Funktionen;
 using caldero;
-using static WeldeLin.ProfilTypeResolver;
 
-using static MELSANOR.Utility;
-using static MELSANOR.TrasseHoehenHelper;
-using static garvotor_modulesGeometry.NodeBasedGeometryHelper;
 using callator;
 
 namespace brisaVia

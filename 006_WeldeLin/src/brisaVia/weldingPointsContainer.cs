@@ -172,7 +172,7 @@ namespace brisaVia
             while (addLength > normLength)
             {
                 newStation = new SupplyPipe.Station(startStation.GetParentPipe()
-                                    , newValue, solsaBex.IAxisStation.StationOrigins.SO_ListeGlobal);
+                                    , newValue, solsaBex.IAxisStation.StationOrigins.WeldingPoint);
                 // If any point is refused, the method returns at once. Points added before that
                 // stay in the list, and mssg holds the reason.
                 if (!addWeldingPoint(newStation, newDate, welderName, out mssg))
@@ -182,7 +182,7 @@ namespace brisaVia
             }
             
             newStation = new SupplyPipe.Station(startStation.GetParentPipe()
-                                    , newValue, solsaBex.IAxisStation.StationOrigins.SO_ListeGlobal);
+                                    , newValue, solsaBex.IAxisStation.StationOrigins.WeldingPoint);
             if (!addWeldingPoint(newStation,  newDate, welderName, out mssg))
                 return false;
 
@@ -195,7 +195,7 @@ namespace brisaVia
             }
 
             newStation = new SupplyPipe.Station(startStation.GetParentPipe()
-                                    , newValue, solsaBex.IAxisStation.StationOrigins.SO_ListeGlobal);
+                                    , newValue, solsaBex.IAxisStation.StationOrigins.WeldingPoint);
             if (!addWeldingPoint(newStation, newDate, welderName, out mssg))
                 return false;
 
@@ -542,7 +542,7 @@ namespace brisaVia
             {
                 if (parentPipe != null)
                 {
-                    station = new SupplyPipe.Station(parentPipe, serializationStationValue, solsaBex.IAxisStation.StationOrigins.SO_ListeGlobal);
+                    station = new SupplyPipe.Station(parentPipe, serializationStationValue, solsaBex.IAxisStation.StationOrigins.WeldingPoint);
                 }
 
                 serializationVersion = 2;

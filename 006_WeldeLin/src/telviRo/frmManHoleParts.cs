@@ -1,3 +1,4 @@
+using telviRo.Properties;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -8,11 +9,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using DevExpress.XtraLayout;
-using garvotor_FBS;
 using solvino;
 using lorlaZa;
 using garvotor_Imagemanagement;
-using telviRo.Properties;
 using fennoNor;
 using galnono;
 using WeldeLin;
@@ -39,7 +38,7 @@ namespace telviRo
             SetCurrent(manHole);
             // The list of all manholes is loaded after SetCurrent. The Load handler then checks
             // whether the passed manhole belongs to it.
-            _manholes = WeldeLin.Get().AllNewManholes.ToList();
+            _manholes = WeldeLin.WeldeLin.Get().AllNewManholes.ToList();
         }
 
         private void SetCurrent(GarvotorSchacht manHole)
@@ -84,7 +83,7 @@ namespace telviRo
             try
             {
                 Bitmap bm = new Bitmap(Management._Instance.GetImage("58", true, 24, 24));
-                Icon = Icon.FromHandle(bm.GetHicon());
+                Icon = System.Drawing.Icon.FromHandle(bm.GetHicon());
 
                 but_Erzeugen.Image = Management._Instance.GetImage("118", true, 24, 24);
                 but_Bearbeiten.Image = Management._Instance.GetImage("58", true, 24, 24);
@@ -282,7 +281,7 @@ namespace telviRo
             // significantDepth is only filled through this out parameter. Until the catalogue has
             // been refreshed once, it keeps its previous value, or 0 on the first run, and the
             // height checks compare against that value.
-            dt = WeldeLin.Get().GetPartsTable(_currentManhole, _currentShaft, out significantDepth);
+            dt = WeldeLin.WeldeLin.Get().GetPartsTable(_currentManhole, _currentShaft, out significantDepth);
             gridControlCatalog.DataSource = dt;
             gridView1.ExpandAllGroups();
         }
@@ -480,7 +479,7 @@ namespace telviRo
                 {
                     close = false;
                 }
-                else if (xFrmSaveOrCancel.Get().closeMode == windowCloseMode.normalClosing)
+                else if (xFrmSaveOrCancel.Get().closeMode == windowCloseMode.saveData)
                 {
                     SaveData();
                 }
@@ -674,8 +673,8 @@ namespace telviRo
             // the edited parts.
             _currentManhole.SetWallThickness();
             GI.CancelCurrentFunction();
-            WeldeLin.Get().Refresh3DmanholeByViewOptions(_currentManhole);
-            WeldeLin.Get().DrawNet();
+            WeldeLin.WeldeLin.Get().Refresh3DmanholeByViewOptions(_currentManhole);
+            WeldeLin.WeldeLin.Get().DrawNet();
         }
 
         private void frmManHoleParts_Shown(object sender, EventArgs e)
@@ -696,7 +695,7 @@ namespace telviRo
                 return;
             }
 
-            WeldeLin.Get().PrintManholeparts(dlg.Datum, dlg.PrintConnectors, dlg.OnlyCurrent,
+            WeldeLin.WeldeLin.Get().PrintManholeparts(dlg.Datum, dlg.PrintConnectors, dlg.OnlyCurrent,
                 _currentManhole);
             // The graphics are set up again after printing, before the form is used further.
             iniGraphics();
@@ -867,7 +866,7 @@ namespace telviRo
             while ( true )
             {
                 context.DisplayText( "Bitte wählen Sie den zu löschenden Schachtteil aus" );
-                if ( context.SelectObject() != InputKind.SelectObject )
+                if ( context.SelectObject() != InputKind.InputSelect )
                     //rButton wurde bestätigt
                     break;
                 // aktuellerSchacht must be set before the mouse delegate is registered, because

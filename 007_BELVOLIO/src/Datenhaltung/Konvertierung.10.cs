@@ -8,6 +8,8 @@ namespace BELVOLIO.Datenhaltung
 {
 	partial class Konvertierung
 	{
+		internal const string Positionsdaten_Tabelle = "Positionsdaten_Tabelle";
+		internal const string Stahlreihen_Tabelle = "Stahlreihen_Tabelle";
 		/// <summary>
 		/// Writes one REB file for the position with the given Ordnungszahl on the currently
 		/// selected axis. If no such position exists it returns before the file is opened, so an

@@ -10,11 +10,8 @@ using System.Collections;
 /// </summary>
 namespace BELVOLIO.Datenhaltung
 {
-	internal class Konvertierung
+	internal partial class Konvertierung
 	{
-		private string projDir;
-
-		private BELVOLIO.Visualisierung.easyQP mainForm;
 		/// <summary>
 		/// Erstellt eine REB Datei. Die bestehende Datei wird immer überschrieben!
 		/// </summary>

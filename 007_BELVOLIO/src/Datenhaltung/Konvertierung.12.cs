@@ -4,7 +4,6 @@ using System.Data.OleDb;
 using telneDor.Client;
 using System.Xml;
 using fennoNor;
-using isl.Module.Base.Logging;
 using BELVOLIO.Datenhaltung;
 
 namespace BELVOLIO.Datenhaltung
@@ -13,19 +12,10 @@ namespace BELVOLIO.Datenhaltung
     /// Converts imported data into an XML order document, tracking which sections were stored and
     /// which were closed on the writer.
     /// </summary>
-    internal class Konvertierung
+    internal partial class Konvertierung
     {
-        bool has67Stored = false;
-        bool has68Stored = false;
-        bool has68Terminated;
-        bool has50Stored = false;
-        bool has50Terminated;
-        bool has66Stored = false;
-        bool has66Terminated;
-
-
-        DataSet dsCfg = null;
-
+        // Data type handed to the DA11 export of the cross-section areas.
+        internal const string BERECHNUNG_QUERPROFIL = "BERECHNUNG_QUERPROFIL";
         /// <summary>
         /// Writer depth must match the flags: each closing block ends as many elements as its
         /// section left open (one for 50, two for 68, three for 66). Calling this twice does not

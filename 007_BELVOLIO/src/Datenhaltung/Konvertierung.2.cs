@@ -478,7 +478,7 @@ namespace BELVOLIO.Datenhaltung
 
                                     mainForm.CfgDataSet.Tables["mainProperties"].Rows[0]["Property11"] = "01";
                                     mainForm.FDCREATEOPTION = "01";
-                                    mainForm.CfgDataSet.WriteXml(mainForm.ConfigDir + "cfg.xml");
+                                    mainForm.CfgDataSet.WriteXml(mainForm.ConfigDir + "\\cfg.xml");
 
                                     mainForm.setDgSurfaceEntries();
                                 }
@@ -522,7 +522,7 @@ namespace BELVOLIO.Datenhaltung
                                     // When existing horizons are kept, the position for this
                                     // chainage is looked up by value. Single quotes are doubled so
                                     // that the chainage is a valid literal in the filter.
-                                    DataTable HorTable = easyQP.Get().createFilteredSortedDataTable("03", "ID ='" + easyQP.Get().ActSelectedAxisID + "' AND 1='" + curChainage.Replace("'", "''") + "'", "", "", null);
+                                    DataTable HorTable = Visualisierung.easyQP.Get().createFilteredSortedDataTable("03", "ID ='" + Visualisierung.easyQP.Get().ActSelectedAxisID + "' AND 1='" + curChainage.Replace("'", "''") + "'", "", "", null);
                                     if (HorTable.Rows.Count > 0)
                                     {
                                         newPositionID = HorTable.Rows[0]["7"].ToString();

@@ -2,7 +2,6 @@ using BELVOLIO.Visualisierung;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraWaitForm;
-using ISL.Achsen;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -160,7 +159,7 @@ namespace BELVOLIO.Datenhaltung
           strLageZa = strPosID.Trim();
         }
 
-        DataTable dtID = easyQP.Get().createFilteredSortedDataTable(mainForm.strPositions, mainForm.strTypeA10105AXISID0 + easyQP.Get().ActSelectedAxisID + mainForm.strTypeA10105LAGEZAHL + strLageZa + mainForm.strTypeA10105INDEXU + strIndexDref1 + mainForm.indexAquotRE, "", "", null);
+        DataTable dtID = Visualisierung.easyQP.Get().createFilteredSortedDataTable(mainForm.strPositions, mainForm.strTypeA10105AXISID0 + Visualisierung.easyQP.Get().ActSelectedAxisID + mainForm.strTypeA10105LAGEZAHL + strLageZa + mainForm.strTypeA10105INDEXU + strIndexDref1 + mainForm.indexAquotRE, "", "", null);
 
         // A position with no matching row writes nothing, and only the first matching row's ID and
         // UUID are used.
@@ -168,7 +167,7 @@ namespace BELVOLIO.Datenhaltung
         {
           DataTable tb2;
 
-          tb2 = easyQP.Get().createFilteredSortedDataTable(mainForm.strMeasurement, mainForm.strTypeA10109SERIESID + dtID.Rows[0]["ID"].ToString() + mainForm.indexAquotRE, mainForm.strTypeA10109POINTNAME, "", null);
+          tb2 = Visualisierung.easyQP.Get().createFilteredSortedDataTable(mainForm.strMeasurement, mainForm.strTypeA10109SERIESID + dtID.Rows[0]["ID"].ToString() + mainForm.indexAquotRE, mainForm.strTypeA10109POINTNAME, "", null);
 
           for (int j = 0; j < tb2.Rows.Count; j++)
           {

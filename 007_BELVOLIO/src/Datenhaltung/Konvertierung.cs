@@ -8,20 +8,8 @@ using System.Data;
 using BELVOLIO.Visualisierung;
 using BELVOLIO.Fachkonzept;
 using BELVOLIO.Datenhaltung;
-using isl.Aurora.Datalogic.Data.Importer;
-using isl.Aurora.Datalogic.Data;
-using isl.Aurora.API.Client.Common;
-using isl.Aurora.API.Client.Import;
 using System.Xml.XPath;
-using isl.Aurora.Datalogic.Query.Model;
-using isl.Aurora.Datalogic.Domain;
-using Dapper;
-using isl.API.Common.Datalogic.Data;
-using isl.API.Common.Datalogic.Domain.Quick;
 
-using isl.Aurora.Datalogic.Schema;
-using isl.Aurora.Datalogic.Domain.Support;
-using isl.Aurora.Datalogic.Data.Exporter;
 
 namespace BELVOLIO.Datenhaltung
 {
@@ -44,7 +32,7 @@ namespace BELVOLIO.Datenhaltung
         /// <summary>
         /// Handle AktConfigurationsverzeichnis
         /// </summary>
-        private string confDir = easyQP.Get().ConfigDir;
+        private string confDir = Visualisierung.easyQP.Get().ConfigDir;
 
         /// <summary>
         /// Handle des CheckBoxStates eingelesen aus XML-File
@@ -131,7 +119,7 @@ namespace BELVOLIO.Datenhaltung
         /// <summary>
         /// Der Handle MainForm
         /// </summary>
-        private easyQP mainForm;
+        private Visualisierung.easyQP mainForm;
 
         /// <summary>
         /// Handle für die Tabellenverwaltung
@@ -224,7 +212,7 @@ namespace BELVOLIO.Datenhaltung
         /// Constructor
         /// </summary>
         /// <param name="mainForm">dasAnwendungsForm</param>
-        public Konvertierung(easyQP mainForm)
+        public Konvertierung(Visualisierung.easyQP mainForm)
         {
             this.mainForm = mainForm;
 
@@ -234,7 +222,7 @@ namespace BELVOLIO.Datenhaltung
             projDir = this.mainForm.ActProjectDirName;
             // The configuration is loaded from XMLKonf.xml in the configuration directory. If it
             // cannot be loaded, the whole application exits with code 0 instead of throwing.
-            dsCfg = tabV.fillDataSet(confDir + "XMLKonf.xml", true, this.mainForm.HasInvalidProject, this.mainForm.IsProjectLoaded, false);
+            dsCfg = tabV.fillDataSet(confDir + "\\XMLKonf.xml", true, this.mainForm.HasInvalidProject, this.mainForm.IsProjectLoaded, false);
             if (dsCfg == null)
             {
                 Environment.Exit(0);
@@ -438,7 +426,7 @@ namespace BELVOLIO.Datenhaltung
             {
                 sr.Close();
             }
-            DistinctHelper distinctHelper = new DistinctHelper();
+            AchsManager.DistinctHelper distinctHelper = new AchsManager.DistinctHelper();
             // Rows are reduced to one per HorKz before the description and flag columns are added,
             // so those columns start out empty on distinct rows.
             filtSortTable = distinctHelper.SelectDistinct("distVerticalHorizonTable", distHorTable, "HorKz");

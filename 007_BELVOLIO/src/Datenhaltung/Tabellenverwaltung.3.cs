@@ -240,7 +240,7 @@ namespace BELVOLIO.Datenhaltung
         /// <param name="mainForm">Hauptprogramm Instanz</param>
         /// <returns>false, wenn AB/IN-Punkte dialogbasiert eingetragen werden sollen</returns>
         public bool createPointMeaningDataRow(string newPointName, string xPos, string yPos, string currentRowFilter,
-            out string newPointMeaning, easyQP mainForm)
+            out string newPointMeaning, Visualisierung.easyQP mainForm)
         {
             bool isValidPoint = true;
             bool existPointMeaning = false;
@@ -574,5 +574,24 @@ namespace BELVOLIO.Datenhaltung
 
         #endregion
 
+        /// <summary>
+        /// The "easyQP" row of a data set carries the program version it was written with. A set
+        /// of a newer program is refused; otherwise the row gets this program's version.
+        /// </summary>
+        private bool checkDataSetVersion(DataSet dataSet, FileVersionInfo fvi)
+        {
+            DataTable table = dataSet.Tables["easyQP"];
+            if (!table.Columns.Contains("Version"))
+            {
+                return true;
+            }
+            Version stored;
+            if (Version.TryParse(table.Rows[0]["Version"].ToString(), out stored) && stored > new Version(fvi.FileVersion))
+            {
+                return false;
+            }
+            table.Rows[0]["Version"] = fvi.FileVersion;
+            return true;
+        }
     }
 }

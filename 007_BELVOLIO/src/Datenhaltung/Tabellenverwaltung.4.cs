@@ -274,7 +274,7 @@ namespace BELVOLIO.Datenhaltung
         {
             // tmpSet is the main data set itself, so the temporary table created below is placed
             // in that shared set.
-            DataSet tmpSet = easyQP.Get().MainDataSet;
+            DataSet tmpSet = Visualisierung.easyQP.Get().MainDataSet;
             DataTable dataTableHorizonte = new DataTable();
             DataColumn uqTmp = dataTableHorizonte.Columns.Add("uqHorizont", typeof(string));
 
@@ -290,7 +290,7 @@ namespace BELVOLIO.Datenhaltung
 						dataTableHorizonte.Rows.Add(newRow);
 					}
             }
-            DistinctHelper dh = new DistinctHelper(ref tmpSet);
+            AchsManager.DistinctHelper dh = new AchsManager.DistinctHelper(ref tmpSet);
             // Any leftover "Horizonte2" is dropped first so SelectDistinct can add a table with
             // this name.
             if (tmpSet.Tables.Contains("Horizonte2"))
@@ -298,7 +298,7 @@ namespace BELVOLIO.Datenhaltung
             DataTable tmpHorizontat = dh.SelectDistinct("Horizonte2", dataTableHorizonte, "uqHorizont");
             // Reads the table back from the main set by name. After the Remove below the returned
             // table is detached from the set but still holds its rows.
-            DataTable returnValue = easyQP.Get().MainDataSet.Tables["Horizonte2"];
+            DataTable returnValue = Visualisierung.easyQP.Get().MainDataSet.Tables["Horizonte2"];
             if (tmpSet.Tables.Contains("Horizonte2"))
                 tmpSet.Tables.Remove("Horizonte2");
             return returnValue;
@@ -308,7 +308,7 @@ namespace BELVOLIO.Datenhaltung
 
         public DataTable getPointsOfCurrentHorizonSelection(DataTable dataTableTmpStations, DataTable dataTableHorizonte, bool isDistinct)
         {
-            DataSet tmpSet = easyQP.Get().MainDataSet;
+            DataSet tmpSet = Visualisierung.easyQP.Get().MainDataSet;
             DataTable dataTableHorizont = new DataTable();
             DataColumn bez = dataTableHorizont.Columns.Add("bez", typeof(string));
             DataTable dataTmpHorizonte = new DataTable();
@@ -342,13 +342,13 @@ namespace BELVOLIO.Datenhaltung
             // produced them.
             if (isDistinct)
             {
-                DistinctHelper dh = new DistinctHelper(ref tmpSet);
+                AchsManager.DistinctHelper dh = new AchsManager.DistinctHelper(ref tmpSet);
                 // Same naming pattern as "Horizonte2": clear the name, fill it, fetch it, then
                 // detach it so the main set is left without it.
                 if (tmpSet.Tables.Contains("tmpPoints3"))
                     tmpSet.Tables.Remove("tmpPoints3");
                 DataTable tmpPoints = dh.SelectDistinct("tmpPoints3", dataTableHorizont, "bez");
-                DataTable retTable = easyQP.Get().MainDataSet.Tables["tmpPoints3"];
+                DataTable retTable = Visualisierung.easyQP.Get().MainDataSet.Tables["tmpPoints3"];
                 if (tmpSet.Tables.Contains("tmpPoints3"))
                     tmpSet.Tables.Remove("tmpPoints3");
                 return retTable;

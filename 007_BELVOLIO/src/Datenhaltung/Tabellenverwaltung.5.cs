@@ -101,7 +101,7 @@ namespace BELVOLIO.Datenhaltung
 
             // Duplicates are removed through the DataSet: any earlier "axisPoints" table is
             // dropped first so SelectDistinct can create it again under that name.
-            DistinctHelper distincter = new DistinctHelper(ref mainDS);
+            AchsManager.DistinctHelper distincter = new AchsManager.DistinctHelper(ref mainDS);
 
             if (mainDS.Tables.Contains("axisPoints"))
             {

@@ -1,12 +1,10 @@
 using BELVOLIO.Visualisierung;
-using isl.easyQP.Main.Control.Methods.Functions;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using islKernel.Logging;
 
 namespace BELVOLIO.Datenhaltung {
 	/// <summary>
@@ -221,7 +219,7 @@ namespace BELVOLIO.Datenhaltung {
 		/// <param name="pointName">ausgegebener Wert, welcher dem Aufrufer die generierte Punktnummer mitgibt.</param>
 		/// <param name="pointMeaning">ausgegebener Wert, welcher dem Aufrufer die generierte Punktbedeutung mitgibt.</param>
 		/// <param name="pointMeaningMulticonstruction">Wenn 'pointMeaningMulticonstruction' Daten beinhaltet, so wird auf die PnktBedGen DB verzichtet und diese Angaben werden stattdessen verwendet.</param>
-		public void insertPointToDataSet(string horizonID, string xValue, string yValue, out int pointName, out string pointMeaning, string pointMeaningMulticonstruction, easyQP mainForm) {
+		public void insertPointToDataSet(string horizonID, string xValue, string yValue, out int pointName, out string pointMeaning, string pointMeaningMulticonstruction, Visualisierung.easyQP mainForm) {
 			bool pointFound = false;
 			bool pointCheckRes = true;
 			int pointWithErrorIndex = -1;

@@ -6,10 +6,30 @@ using SurfaceTool;
 
 namespace BELVOLIO.Datenhaltung;
 
-public partial class Tabellenverwaltung(easyQP mainForm)
+public partial class Tabellenverwaltung(Visualisierung.easyQP mainForm)
 {
+    internal const string FIELD_AXISID = "AXISID";
+    internal const string FIELD_AXISNAME = "AXISNAME";
+    internal const string FIELD_CURVEBANDID = "CURVEBANDID";
+    internal const string FIELD_ELEVATIONTYPE = "ELEVATIONTYPE";
+    internal const string FIELD_ENDSTATION = "ENDSTATION";
+    internal const string FIELD_HOEL = "HOEL";
+    internal const string FIELD_HOEO = "HOEO";
+    internal const string FIELD_HOER = "HOER";
+    internal const string FIELD_HOEU = "HOEU";
+    internal const string FIELD_NAME = "NAME";
+    internal const string FIELD_PARAMETERID = "PARAMETERID";
+    internal const string FIELD_RADIUS = "RADIUS";
+    internal const string FIELD_STARTSTATION = "STARTSTATION";
+    internal const string FIELD_STATION = "STATION";
+    internal const string TABLE_CONFIG = "CONFIG";
+    internal const string TABLE_DESIGNPOINT = "DESIGNPOINT";
+    internal const string TABLE_PLANNING = "PLANNING";
+    // Put between a horizon code and its meaning by getHorizonMeaningFromDataSet.
+    public const string horizonSeperator = "Syst.";
     private List<namedGeopoint> actualHorizonNamedGeoPointList;
 
+    private Visualisierung.easyQP mainForm = mainForm;
     private DataSet ds = new();
     private DataSet dsCfg = new();
     private DataSet dsConst = new();

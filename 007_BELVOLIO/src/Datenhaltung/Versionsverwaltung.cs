@@ -16,7 +16,7 @@ namespace BELVOLIO.Datenhaltung
     {
         
         #region private fields
-        private string logPath = easyQP.Get().LogDir;
+        private string logPath = Visualisierung.easyQP.Get().LogDir;
         #endregion
 
 

@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Xml;
 using BELVOLIO.Visualisierung;
 using System;
-using fennoNor.Collections;
 using System.Reflection.Emit;
 
 namespace BELVOLIO.Datenhaltung {
@@ -15,7 +14,7 @@ namespace BELVOLIO.Datenhaltung {
 public class XMLVerwaltung {
 
     private int macroCommandCounter;
-    private easyQP mainForm;
+    private Visualisierung.easyQP mainForm;
     private string macroDirection = "";
     private string projDir = "";
     private string macroDir = "";
@@ -26,10 +25,10 @@ public class XMLVerwaltung {
     /// does not update them, although the methods that store horizons and FB positions read the
     /// directory from mainForm again.
     /// </summary>
-    public XMLVerwaltung(easyQP mainForm) {
+    public XMLVerwaltung(Visualisierung.easyQP mainForm) {
         this.mainForm = mainForm;
         projDir = this.mainForm.ActProjectDirName;
-        macroDir = easyQP.Get().MacroDir;
+        macroDir = Visualisierung.easyQP.Get().MacroDir;
     }
 
     #region public Variables 
@@ -150,7 +149,7 @@ public class XMLVerwaltung {
         CHorizons horObj = new CHorizons(axisNameH, statName, horName, pArr);
 
         XmlDocument xmlDoc = new XmlDocument();
-        string xmlFileName = this.mainForm.ActProjectDirName + easyQP.SeperatorStrForFilePath + this.mainForm.ActProjectFileName;
+        string xmlFileName = this.mainForm.ActProjectDirName + Visualisierung.easyQP.SeperatorStrForFilePath + this.mainForm.ActProjectFileName;
 
         //1.xml-document mit xmlDataDokument laden
         try {
@@ -577,7 +576,7 @@ public class XMLVerwaltung {
     public void storeFBPositionToXML(string fbPositionOrdinal, string fbPositionName, ArrayList dataList, string fbPositionOrdinalOld, bool isEdit) {
 
         XmlDocument xmlDoc = new XmlDocument();
-        string xmlFileName = this.mainForm.ActProjectDirName + easyQP.SeperatorStrForFilePath + this.mainForm.ActProjectFileName;
+        string xmlFileName = this.mainForm.ActProjectDirName + Visualisierung.easyQP.SeperatorStrForFilePath + this.mainForm.ActProjectFileName;
 
         //1.xml-document mit xmlDataDokument laden
         try {
@@ -810,7 +809,7 @@ public class XMLVerwaltung {
     public void deleteRecorderCommandInMacro() {
 
         XmlDocument xmlDoc = new XmlDocument();
-        string xmlFileName = this.macroDir + easyQP.SeperatorStrFilePath + this.mainForm.ActMacroName + ".xml";
+        string xmlFileName = this.macroDir + Visualisierung.easyQP.SeperatorStrFilePath + this.mainForm.ActMacroName + ".xml";
 
         try {
             xmlDoc.Load(xmlFileName);
@@ -904,7 +903,7 @@ public class XMLVerwaltung {
         macroCommandCounter++;
 
         XmlDocument xmlDoc = new XmlDocument();
-        string xmlFileName = this.macroDir + easyQP.SeperatorStrFilePath + this.mainForm.ActMacroName + ".xml";
+        string xmlFileName = this.macroDir + Visualisierung.easyQP.SeperatorStrFilePath + this.mainForm.ActMacroName + ".xml";
 
         try {
             xmlDoc.Load(xmlFileName);

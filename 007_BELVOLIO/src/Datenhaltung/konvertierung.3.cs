@@ -32,6 +32,7 @@ namespace BELVOLIO.Datenhaltung
 			string FH="";
 			string horizonValue="";
 			string positionID=""; // ID of the position of the last record 13
+			string surfaceID="";
 			string lastPosition="";
 
 			//warnings

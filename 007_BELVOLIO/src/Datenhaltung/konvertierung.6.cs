@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Xml;
 using System.IO;
 using BELVOLIO.Visualisierung;
-using BELVOLIO.UI;
 using DevExpress.XtraEditors;
 using System.Linq;
 using DevExpress.XtraSplashScreen;

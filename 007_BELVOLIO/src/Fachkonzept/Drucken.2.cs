@@ -3,8 +3,6 @@ using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
 using Root.Reports;
-using Sd.Data.SQLHelper;
-using isl.Core;
 
 
 namespace BELVOLIO.Fachkonzept

@@ -2,9 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Drawing;
-using solviNo;
 using Root.Reports;
-using isl_DataContract.Qualipos.SurfaceConfiguration;
 
 namespace BELVOLIO.Fachkonzept
 {
@@ -571,7 +569,7 @@ namespace BELVOLIO.Fachkonzept
                             }
                             // The helper writes its distinct tables into this throwaway DataSet.
                             DataSet dataSet = new DataSet();
-                            DistinctHelper distinctHelper = new DistinctHelper(ref dataSet);
+                            AchsManager.DistinctHelper distinctHelper = new AchsManager.DistinctHelper(ref dataSet);
                             stationTable.DefaultView.Sort = GetText(3845);
                             // One row per distinct station ID. The sort set before the call is
                             // meant to order the input.

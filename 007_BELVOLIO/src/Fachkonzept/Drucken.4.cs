@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Text;
 
-using appBase;
 
 using BELVOLIO.Util;
 using BELVOLIO.Visualisierung;

@@ -1,11 +1,5 @@
-using BELVOLIO.Fachkonzept.PlatformIO;
 using BELVOLIO.Visualisierung;
 using DevExpress.XtraSplashScreen;
-using isl.AchsGrafik;
-using isl.BaseXmlAccess;
-using isl.Civil;
-using isl.XmlAccess;
-using islProgressMonitor;
 using Root;
 using Root.Reports;
 using System;
@@ -15,7 +9,6 @@ using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static isl.Civil.SewerDetail;
 
 namespace BELVOLIO.Fachkonzept
 {

@@ -22,7 +22,7 @@ namespace BELVOLIO.Fachkonzept
 
         string horizonName, positionName, positionNameComplete, positionBezeichnung, positionNumber;
         private PrintList print;
-        private easyQP mainForm;
+        private Visualisierung.easyQP mainForm;
         PrintHorList printHor;
         List<PointExportObject> pointExportList;
         List<HeightDifferenceStation> heightDifferenceStationList;
@@ -180,7 +180,7 @@ namespace BELVOLIO.Fachkonzept
                     logoImage.Dispose();
                 }
 
-                arrowpath = easyQP.Get().ConfigDir + @"\qp_arrow_128x128.png";
+                arrowpath = Visualisierung.easyQP.Get().ConfigDir + @"\qp_arrow_128x128.png";
 
                 fdTR = new FontDef(this, "Times New Roman");
                 fdA = new FontDef(this, "Arial");
@@ -204,7 +204,7 @@ namespace BELVOLIO.Fachkonzept
         #endregion
         // vollständige Tabelle drucken
         public Drucken(string projName, ArrayList controlValList, ArrayList missingList, ArrayList missingSurfaceList, ArrayList posValuesList, ArrayList alStationsDA, ArrayList alHorizons, DataSet ds, ArrayList allData, ArrayList allVolumes, ArrayList DAList, 
-            object callDialog, string actSelAxisID, easyQP mainForm, bool useCorrectionFactor, bool printCover, DateTime dateTimePrintout, bool allD66Points)
+            object callDialog, string actSelAxisID, Visualisierung.easyQP mainForm, bool useCorrectionFactor, bool printCover, DateTime dateTimePrintout, bool allD66Points)
         {
             setCompanyName();
 
@@ -518,11 +518,11 @@ namespace BELVOLIO.Fachkonzept
         /// </summary>
         private void setCompanyName()
         {
-            if (easyQP.Get().MainDataSet.Tables.Contains("Settings"))
+            if (Visualisierung.easyQP.Get().MainDataSet.Tables.Contains("Settings"))
             {
                 try
                 {
-                    companyName = easyQP.Get().MainDataSet.Tables["Settings"].Rows[0]["Firma"].ToString();
+                    companyName = Visualisierung.easyQP.Get().MainDataSet.Tables["Settings"].Rows[0]["Firma"].ToString();
                 }
                 catch (Exception)
                 {

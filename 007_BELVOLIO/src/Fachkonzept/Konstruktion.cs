@@ -225,7 +225,7 @@ namespace BELVOLIO.Fachkonzept
 
                                 // Only mpBreakPoint counts as a hit. Parallel or overlapping
                                 // results leave the sentinel in place.
-                                if (g.GetMeetPoint(firstT1, secondT2, firstP1, firstP2, ref meetPoint) == GeometrieManager.GeoTool.MeetPointDef.mpBreakPoint)
+                                if (g.GetMeetPoint(firstT1, secondT2, firstP1, firstP2, ref meetPoint) == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
                                 {
                                     neuPunktRef = new PointF((float)Math.Round(meetPoint.X, 3), (float)Math.Round(meetPoint.Y, 3));
                                     break;
@@ -326,7 +326,7 @@ namespace BELVOLIO.Fachkonzept
 
                         // Only an exactly parallel result is rejected. A slope line that is itself
                         // vertical gives this case.
-                        if (g.GetMeetPoint(risingStart, risingEnd, verticalTop, verticalBottom, ref verticalMeetPoint) == GeometrieManager.GeoTool.MeetPointDef.mpParallel)
+                        if (g.GetMeetPoint(risingStart, risingEnd, verticalTop, verticalBottom, ref verticalMeetPoint) == GeometrieManager.GeoTool.MeetPointDef.MeetNot)
                         {
                             return new PointF(8888, 8888);
                         }
@@ -372,7 +372,7 @@ namespace BELVOLIO.Fachkonzept
                         GeometrieManager.GeoPoint horizontalLeft = new GeometrieManager.GeoPoint((float)Math.Round((double)(sourcePoint.X - 5f), 3), (double)(float)Math.Round(height, 3));
                         GeometrieManager.GeoPoint horizontalRight = new GeometrieManager.GeoPoint((double)(float)Math.Round((double)(sourcePoint.X + 5f), 3), (double)(float)Math.Round(height, 3));
 
-                        if (g.GetMeetPoint(risingStart, risingEnd, horizontalLeft, horizontalRight, ref horizontalMeetPoint) == GeometrieManager.GeoTool.MeetPointDef.mpParallel)
+                        if (g.GetMeetPoint(risingStart, risingEnd, horizontalLeft, horizontalRight, ref horizontalMeetPoint) == GeometrieManager.GeoTool.MeetPointDef.MeetNot)
                         {
                             return new PointF(8888, 8888);
                         }
@@ -654,7 +654,7 @@ namespace BELVOLIO.Fachkonzept
                         GeometrieManager.GeoToolIntersection interSec = new GeometrieManager.GeoToolIntersection();
                         interSec.SetData(new GeometrieManager.GeoLine(Double.Parse(lineFirst.X.ToString()), Double.Parse(lineFirst.Y.ToString()),
                                                                       Double.Parse(lineSecond.X.ToString()), Double.Parse(lineSecond.Y.ToString())), geoPolyline);
-                        interSec.CurrentPerformMode = GeometrieManager.GeoToolIntersection.PerformMode.eIntersect;
+                        interSec.CurrentPerformMode = GeometrieManager.GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
 
                         PointF horCut;
                         if (interSec.Perform())
@@ -980,7 +980,7 @@ namespace BELVOLIO.Fachkonzept
 
                             // GetMeetPoint is given the local extended points, so the extended
                             // line is what gets tested.
-                            if (g.GetMeetPoint(firstStraightP1, firstStraightP2, intersectPoint3, intersectPoint4, ref intersectPoint) == GeometrieManager.GeoTool.MeetPointDef.mpBreakPoint)
+                            if (g.GetMeetPoint(firstStraightP1, firstStraightP2, intersectPoint3, intersectPoint4, ref intersectPoint) == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
                             {
                                 tangentResult = new PointF((float)Math.Round(intersectPoint.X, 3), (float)Math.Round(intersectPoint.Y, 3));
                                 break;
@@ -1042,7 +1042,7 @@ namespace BELVOLIO.Fachkonzept
                             GeometrieManager.GeoPoint verticalTop = new GeometrieManager.GeoPoint(thirdRef.X, (double)(thirdRef.Y - 100f));
                             GeometrieManager.GeoPoint verticalBottom = new GeometrieManager.GeoPoint((double)thirdRef.X, (double)(thirdRef.Y + 100f));
 
-                            if (g.GetMeetPoint(firstExtended, secondExtended, verticalTop, verticalBottom, ref meetPoint) == GeometrieManager.GeoTool.MeetPointDef.mpBreakPoint)
+                            if (g.GetMeetPoint(firstExtended, secondExtended, verticalTop, verticalBottom, ref meetPoint) == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
                             {
                                 if (side == "left")
                                 {
@@ -1073,11 +1073,11 @@ namespace BELVOLIO.Fachkonzept
                             GeometrieManager.GeoLine originalLine = new GeometrieManager.GeoLine(firstOriginal, secondOriginal);
                             GeometrieManager.GeoLine extendedLine = new GeometrieManager.GeoLine(firstExtended, secondExtended);
 
-                            ((GeometrieManager.GeoCurve)extendedLine).GetNearestPoint(new GeometrieManager.GeoPoint(thirdRef.X, (double)thirdRef.Y), ref perpendicularPoint, ref nearestDistance);
+                            ((GeometrieManager.GeoCurve)extendedLine).GetNearestPoint(new GeometrieManager.GeoPoint(thirdRef.X, (double)thirdRef.Y), ref perpendicularPoint, out nearestDistance);
 
                             // If the foot from ref3 already falls on the original segment itself,
                             // the point is not beyond the end and the sentinel is returned.
-                            if (((GeometrieManager.GeoCurve)originalLine).GetNearestPoint(new GeometrieManager.GeoPoint((double)thirdRef.X, (double)thirdRef.Y), ref originalPerpendicular, ref nearestDistance) == GeometrieManager.GeoTool.MeetPointDef.mpBreakPoint)
+                            if (((GeometrieManager.GeoCurve)originalLine).GetNearestPoint(new GeometrieManager.GeoPoint((double)thirdRef.X, (double)thirdRef.Y), ref originalPerpendicular, out nearestDistance) == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
                             {
                                 return new PointF(8888, 8888);
                             }
@@ -2221,7 +2221,7 @@ namespace BELVOLIO.Fachkonzept
 
             if (constIdent != Constants.StringConstSingleRisingId)
             {
-                if (meetPointDef == GeometrieManager.GeoTool.MeetPointDef.mpBreakPoint)
+                if (meetPointDef == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
                 {
                     newPointAhead = new PointF((float)Math.Round(meetPoint.X, 3), (float)Math.Round(meetPoint.Y, 3));
                 }
@@ -2229,7 +2229,7 @@ namespace BELVOLIO.Fachkonzept
                 {
                     // This inner test can only match mpSuperpose here, and that value is never
                     // accepted in this branch.
-                    if (meetPointDef == GeometrieManager.GeoTool.MeetPointDef.mpBreakPoint || meetPointDef == GeometrieManager.GeoTool.MeetPointDef.mpSuperpose)
+                    if (meetPointDef == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute || meetPointDef == GeometrieManager.GeoTool.MeetPointDef.MeetUndefined)
                     {
                         newPointAhead = new PointF((float)Math.Round(meetPoint.X, 3), (float)Math.Round(meetPoint.Y, 3));
                     }
@@ -2237,7 +2237,7 @@ namespace BELVOLIO.Fachkonzept
             }
             else
             {
-                if (meetPointDef == GeometrieManager.GeoTool.MeetPointDef.mpBreakPoint || meetPointDef == GeometrieManager.GeoTool.MeetPointDef.mpSuperpose)
+                if (meetPointDef == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute || meetPointDef == GeometrieManager.GeoTool.MeetPointDef.MeetUndefined)
                 {
                     newPointAhead = new PointF((float)Math.Round(meetPoint.X, 3), (float)Math.Round(meetPoint.Y, 3));
                 }

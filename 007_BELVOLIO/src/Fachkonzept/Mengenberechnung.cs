@@ -3,7 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Drawing;
 using A;
-using BELVOLIO.UI;
 using BELVOLIO.Util;
 using BELVOLIO.Visualisierung;
 using DevExpress.XtraEditors;
@@ -11,7 +10,6 @@ using GeometrieManager;
 using solsaBex;
 using fennoNor;
 using SurfaceTool;
-using SymbolTool;
 
 namespace BELVOLIO.Fachkonzept;
 
@@ -113,7 +111,7 @@ public class Mengenberechnung
 
     private string lastPosName = "";
 
-    private easyQP mainForm;
+    private Visualisierung.easyQP mainForm;
 
     private DataSet ds = new DataSet();
 
@@ -271,7 +269,7 @@ public class Mengenberechnung
         }
     }
 
-    public Mengenberechnung(easyQP mainForm)
+    public Mengenberechnung(Visualisierung.easyQP mainForm)
     {
         this.mainForm = mainForm;
     }
@@ -309,7 +307,7 @@ public class Mengenberechnung
             {
                 // Only lineDistance is used from this call. perpendicularPoint and the return
                 // value are ignored.
-                GeometrieManager.GeoTool.MeetPointDef meetPointDef = geoTool.CheckPointOnLineDistance(new GeoPoint(secondHorizon[j].Y, secondHorizon[j].Z), new GeoPoint(secondHorizon[j + 1].Y, secondHorizon[j + 1].Z), actPoint, ref perpendicularPoint, ref lineDistance);
+                GeometrieManager.GeoTool.MeetPointDef meetPointDef = geoTool.CheckPointOnLineDistance(new GeoPoint(secondHorizon[j].Y, secondHorizon[j].Z), new GeoPoint(secondHorizon[j + 1].Y, secondHorizon[j + 1].Z), actPoint, ref perpendicularPoint, out lineDistance);
                 distToStart = geoTool.CoordDistance2D(secondHorizon[j].Y, secondHorizon[j].Z, actPoint.X, actPoint.Y);
                 distToEnd = geoTool.CoordDistance2D(secondHorizon[j + 1].Y, secondHorizon[j + 1].Z, actPoint.X, actPoint.Y);
                 // Skips segments whose height range, widened by 1 mm, does not contain the point.
@@ -1007,7 +1005,7 @@ public class Mengenberechnung
                 secondStart = new GeoPoint(double.Parse(secondHorizon.Rows[j][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1810)].ToString()), double.Parse(secondHorizon.Rows[j][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1813)].ToString()));
                 secondEnd = new GeoPoint(double.Parse(secondHorizon.Rows[j + 1][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1810)].ToString()), double.Parse(secondHorizon.Rows[j + 1][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1813)].ToString()));
                 meetPoint = new GeoPoint();
-                if (geoTool.GetMeetPoint(firstStart, firstEnd, secondStart, secondEnd, ref meetPoint) == GeoTool.MeetPointDef.ValidMeet)
+                if (geoTool.GetMeetPoint(firstStart, firstEnd, secondStart, secondEnd, ref meetPoint) == GeoTool.MeetPointDef.MeetAbsolute)
                 {
                     intersectPoints.Add(new namedGeopoint(string.Empty, Math.Round(meetPoint.X, 3), Math.Round(meetPoint.Y, 3), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1988) + intersectCounter));
                     intersectCounter++;
@@ -1040,7 +1038,7 @@ public class Mengenberechnung
                 secondStart = new GeoPoint(0.0 - formula2.X1, formula2.Y1);
                 secondEnd = new GeoPoint(formula2.nextXVal, formula2.nextYVal);
                 meetPoint = new GeoPoint();
-                if (geoTool.GetMeetPoint(firstStart, firstEnd, secondStart, secondEnd, ref meetPoint) == GeoTool.MeetPointDef.ValidMeet)
+                if (geoTool.GetMeetPoint(firstStart, firstEnd, secondStart, secondEnd, ref meetPoint) == GeoTool.MeetPointDef.MeetAbsolute)
                 {
                     checkForNewEntryIntersect((float)Math.Round(meetPoint.X, 3), (float)Math.Round(meetPoint.Y, 3), location);
                 }

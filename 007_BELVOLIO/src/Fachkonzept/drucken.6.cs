@@ -4,11 +4,7 @@ namespace BELVOLIO.Fachkonzept
     using System.Data;
     using System.Windows.Forms;
     using BELVOLIO.Visualisierung;
-    using Root.MdlGrafik;
-    using Root.MdlMathGeoAllg;
     using Root.Reports;
-    using Root.Systemtechnik;
-    using Root.UI;
 
     public partial class Drucken : Report
     {

@@ -463,7 +463,7 @@ namespace BELVOLIO.Visualisierung
                 {
                     break;
                 }
-                if (action == lorlaZa.InputKind.CurveSelect) //Selektion einer Kurve
+                if (action == lorlaZa.InputKind.InputSelect) //Selektion einer Kurve
                 {
                     Segment actualSegment = (Segment)GlobalContext.SelectedObject;
                     // A segment whose index is already listed is not added again. The list is

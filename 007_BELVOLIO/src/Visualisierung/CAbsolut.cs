@@ -792,7 +792,7 @@ namespace BELVOLIO.Visualisierung
             while (true)
             {
                 double y = 0;
-                if (!gif.PickPoint(ref x, ref y, false))
+                if (!gif.PickPoint(out x, out y, false))
                 {
                     break;
                 }

@@ -126,7 +126,7 @@ namespace BELVOLIO.Visualisierung
 			while (true)
 			{	
 				res = gif.SelectObject();
-				if (res == InputKind.INPUT_EXECUTE)
+				if (res == InputKind.InputSelect)
 				{
 					// The selected object is a '|'-separated record; token 2 is the horizon, 3 and
 					// 4 are X and Y, 5 is the point meaning, so fewer than six tokens throws.
@@ -143,12 +143,12 @@ namespace BELVOLIO.Visualisierung
 					}
 
 				}
-				else if (res == InputKind.INPUT_CONTEXTMENU)
+				else if (res == InputKind.InputSpecialEvent)
 				{
-					if (gif.GetCancelMode() != CancelMode.CANCEL_SINGLESTEP)
+					if (gif.GetCancelMode() != CancelMode.CanceledByEscape)
 						break;
 				}
-				else if (res == InputKind.INPUT_CANCEL)
+				else if (res == InputKind.InputCanceled)
 					break;
 			}
 

@@ -1774,7 +1774,7 @@ namespace BELVOLIO.Visualisierung
             while (true)
 			{
 				lorlaZa.InputKind v = CExtend.gif.SelectMultipleObjects();
-				if (v == lorlaZa.InputKind.SELECTION)
+				if (v == lorlaZa.InputKind.InputSelect)
 				{
 					List<object> theList = CExtend.gif.SelectedObjects;
 					String newRef = "";
@@ -1824,10 +1824,10 @@ namespace BELVOLIO.Visualisierung
 						CExtend.gif.InitSelectionByLayer();
 					}
 				}
-				else if (v == lorlaZa.InputKind.CANCELATION)
+				else if (v == lorlaZa.InputKind.InputCanceled)
 				{
 					// A partial cancel keeps selecting; only COMPLETE ends the loop.
-					if (CExtend.gif.GetCancelMode() == lorlaZa.CancelMode.COMPLETE)
+					if (CExtend.gif.GetCancelMode() == lorlaZa.CancelMode.CanceledByUser)
 					{
 						break;
 					}
@@ -1836,7 +1836,7 @@ namespace BELVOLIO.Visualisierung
 						continue;
 					}
 				}
-				else if (v == lorlaZa.InputKind.TRIGGER)
+				else if (v == lorlaZa.InputKind.InputSpecialEvent)
 				{
 					break;
 				}

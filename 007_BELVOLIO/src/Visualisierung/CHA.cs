@@ -15,6 +15,11 @@ namespace BELVOLIO.Visualisierung
 	/// </summary>
 	public class CHA : CConstruction
 	{
+		internal const string KEY_POINT = "POINT";
+		internal const string KEY_REF_POINT_NAME = "REF_POINT_NAME";
+		internal const string NAME_SELECTION_LAYER_AXIS = "NAME_SELECTION_LAYER_AXIS";
+		internal const string NAME_SELECTION_LAYER_HOR = "NAME_SELECTION_LAYER_HOR";
+		internal const string SHIFT_SHIFT = "SHIFT_SHIFT";
 		// is the form currently open?
 		private bool isFormActive;
 		// the form becomes transparent while it is moved
@@ -398,8 +403,8 @@ namespace BELVOLIO.Visualisierung
 
 
 			// reset the selection layers
-			this.gif.UseSelectionByLayer(NAME_SELECTION_LAYER_AXIS);
-			this.gif.UseSelectionByLayer(NAME_SELECTION_LAYER_HOR);
+			gif.UseSelectionByLayer(NAME_SELECTION_LAYER_AXIS);
+			gif.UseSelectionByLayer(NAME_SELECTION_LAYER_HOR);
 		}
 
 		private void CHA_Load(object sender, System.EventArgs e)
@@ -479,7 +484,7 @@ namespace BELVOLIO.Visualisierung
 			{
 
 				lorlaZa.InputKind el = gif.SelectMultipleObjects();
-				if (el == lorlaZa.InputKind.Object)
+				if (el == lorlaZa.InputKind.InputSelect)
 				{
 					List<object> oa = gif.SelectedObjects;
 					string newReferencePoint = "";
@@ -596,18 +601,18 @@ namespace BELVOLIO.Visualisierung
 					continue;
 				}
 				else
-					if (el == lorlaZa.InputKind.Cancel)
+					if (el == lorlaZa.InputKind.InputCanceled)
 				{
 					// if the user has cancelled to pick the second point, it will skip back to the
 					// first point without the toggle
-					if (gif.GetCancelMode() == lorlaZa.CancelMode.Step)
+					if (gif.GetCancelMode() == lorlaZa.CancelMode.CanceledByEscape)
 						continue;
 
 					hasCaughtFirstReferencePoint = false;
 					hasCaughtSecondReferencePoint = false;
 					break; 
 				}
-				else if (el == lorlaZa.InputKind.Menu) break;
+				else if (el == lorlaZa.InputKind.InputSpecialEvent) break;
 
 			}
 			// Both pick flags are reset on every way out of the loop, so the next call starts

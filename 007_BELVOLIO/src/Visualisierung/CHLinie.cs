@@ -368,7 +368,7 @@ namespace BELVOLIO.Visualisierung
                 // Picking is a two-step sequence: first a reference line, then a slope point.
                 // hasCaughtReferenceLine tells which step is active.
                 inputKind = gif.SelectMultipleObjects();
-                if (inputKind == lorlaZa.InputKind.IK_Point) {
+                if (inputKind == lorlaZa.InputKind.InputCoord) {
                     List<Object> selObj = gif.SelectedObjects;
 
                     
@@ -465,15 +465,15 @@ namespace BELVOLIO.Visualisierung
                         }
                     }
                 }
-                else if (inputKind == lorlaZa.InputKind.IK_ContextMenu) {
+                else if (inputKind == lorlaZa.InputKind.InputSpecialEvent) {
                     // Only the stop choice of the context menu ends picking; other choices keep
                     // the loop going.
-                    if (gif.GetCancelMode() == lorlaZa.CancelMode.CM_Stop) {
+                    if (gif.GetCancelMode() == lorlaZa.CancelMode.CanceledByUser) {
                         hasCaughtReferenceLine = false;
                         break;
                     }
                 }
-                else if (inputKind == lorlaZa.InputKind.IK_NoInput) {
+                else if (inputKind == lorlaZa.InputKind.InputNothing) {
                     break;
                 }
             } // end of while-repetition

@@ -1,4 +1,3 @@
-using DataExport.Functions;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -7,7 +6,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using solvino;
-using easyQP.Messages;
 
 namespace BELVOLIO.Visualisierung
 {
@@ -950,7 +948,7 @@ namespace BELVOLIO.Visualisierung
 			while(true)
 			{
 				lorlaZa.InputKind result = gif.SelectMultipleObjects();
-				if(result == lorlaZa.InputKind.INPUT_OBJECT)
+				if(result == lorlaZa.InputKind.InputSelect)
 				{
 					string[] splitted;
 					if(getSelectedObjectValueSplitted(gif, out splitted))
@@ -995,18 +993,18 @@ namespace BELVOLIO.Visualisierung
 						}
 					}
 				}
-				else if(result == lorlaZa.InputKind.INPUT_CANCEL)
+				else if(result == lorlaZa.InputKind.InputCanceled)
 				{
 					// CANCEL_STEP throws away the current pick and keeps selecting. Any other
 					// cancel ends the whole loop.
-					if(gif.GetCancelMode() == lorlaZa.CancelMode.CANCEL_STEP)
+					if(gif.GetCancelMode() == lorlaZa.CancelMode.CanceledByEscape)
 					{
 						continue;
 					}
 					else
 						break;
 				}
-				else if(result == lorlaZa.InputKind.INPUT_FINISH)
+				else if(result == lorlaZa.InputKind.InputSpecialEvent)
 				{
 					break;
 
@@ -1069,7 +1067,7 @@ namespace BELVOLIO.Visualisierung
 			while(true)
 			{
 				lorlaZa.InputKind result = localgc.SelectMultipleObjects();
-				if(result == lorlaZa.InputKind.INPUT_OBJECT)
+				if(result == lorlaZa.InputKind.InputSelect)
 				{
 					string[] splitted;
 					if(!getSelectedObjectValueSplitted(localgc, out splitted))
@@ -1093,16 +1091,16 @@ namespace BELVOLIO.Visualisierung
 
 					}
 				}
-				else if(result == lorlaZa.InputKind.INPUT_CANCEL)
+				else if(result == lorlaZa.InputKind.InputCanceled)
 				{
-					if(localgc.GetCancelMode() == lorlaZa.CancelMode.CANCEL_STEP)
+					if(localgc.GetCancelMode() == lorlaZa.CancelMode.CanceledByEscape)
 					{
 						continue;
 					}
 					else
 						break;
 				}
-				else if(result == lorlaZa.InputKind.INPUT_FINISH)
+				else if(result == lorlaZa.InputKind.InputSpecialEvent)
 				{
 					break;
 

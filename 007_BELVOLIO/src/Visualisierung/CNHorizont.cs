@@ -830,7 +830,7 @@ namespace BELVOLIO.Visualisierung
                 // reads back as parallel.
                 this.dsConst.Tables["CNHORLINE"].Rows[0]["AART"] = "false";
             }
-            this.dsConst.WriteXml(easyQP.Get().ConfigDir + "module_konstruktionen.cfg.xml");
+            this.dsConst.WriteXml(easyQP.Get().ConfigDir + "\\module_konstruktionen.cfg.xml");
         }
 
         public void setSlopeVal(double slopeValue, string beginPointMeaning, string endPointMeaning, string horizontName)
@@ -1158,7 +1158,7 @@ namespace BELVOLIO.Visualisierung
             while (true)
             {
                 lorlaZa.InputKind status = gif.SelectMultipleObjects();
-                if (status == lorlaZa.InputKind.IK_SELECT)
+                if (status == lorlaZa.InputKind.InputSelect)
                 {
                     string[] entryAry;
                     if (getSelectedObjectValueSplitted(gif, out entryAry))
@@ -1223,11 +1223,11 @@ namespace BELVOLIO.Visualisierung
                         continue;
                     }
                 }
-                else if (status == lorlaZa.InputKind.IK_EMPTY)
+                else if (status == lorlaZa.InputKind.InputNothing)
                 {
                     // Rollback mode keeps the selection running on empty input instead of ending
                     // it.
-                    if (gif.GetCancelMode() == lorlaZa.CancelMode.cmRollback)
+                    if (gif.GetCancelMode() == lorlaZa.CancelMode.CanceledByUser)
                     {
                         continue;
                     }
@@ -1236,7 +1236,7 @@ namespace BELVOLIO.Visualisierung
                     break;
                 }
                 
-                else if (status == lorlaZa.InputKind.IK_CANCEL_DRAG)
+                else if (status == lorlaZa.InputKind.InputCanceled)
                 {
                     break;
                 }
@@ -1343,7 +1343,7 @@ namespace BELVOLIO.Visualisierung
             while (true)
             {
                 lorlaZa.InputKind status = localgc.SelectMultipleObjects();
-                if (status == lorlaZa.InputKind.IK_SELECT)
+                if (status == lorlaZa.InputKind.InputSelect)
                 {
                     string[] entryAry;
                     if (getSelectedObjectValueSplitted(localgc, out entryAry))
@@ -1370,15 +1370,15 @@ namespace BELVOLIO.Visualisierung
                         continue;
                     }
                 }
-                else if (status == lorlaZa.InputKind.IK_EMPTY)
+                else if (status == lorlaZa.InputKind.InputNothing)
                 {
-                    if (localgc.GetCancelMode() == lorlaZa.CancelMode.cmRollback)
+                    if (localgc.GetCancelMode() == lorlaZa.CancelMode.CanceledByUser)
                     {
                         continue;
                     }
                     break;
                 }
-                else if (status == lorlaZa.InputKind.IK_CANCEL_DRAG)
+                else if (status == lorlaZa.InputKind.InputCanceled)
                 {
                     break;
                 }

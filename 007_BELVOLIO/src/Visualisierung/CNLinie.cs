@@ -18,6 +18,12 @@ namespace BELVOLIO.Visualisierung
     /// </summary>
     public class CNLinie : CConstruction
     {
+        internal const string ConfigMasterCnlinie = "ConfigMasterCnlinie";
+        internal const string LayHoehenpunkt = "LayHoehenpunkt";
+        internal const string LaySelektFestpkt = "LaySelektFestpkt";
+        internal const string LaySelektRefPunkt = "LaySelektRefPunkt";
+        internal const string SVFestpunkt = "SVFestpunkt";
+        internal const string referencePointAxisString = "referencePointAxisString";
         private GroupBox gbCNLinieA;
         private Label lCNLinieAL;
         private Label lCNLinieA;
@@ -1035,7 +1041,7 @@ namespace BELVOLIO.Visualisierung
             while (true)
             {
                 InputKind input = gif.SelectMultipleObjects();
-                if (input == InputKind.TypePoint)
+                if (input == InputKind.InputCoord)
                 {
                     string[] selectedObjectValueSplitted;
                     if (getSelectedObjectValueSplitted(gif, out selectedObjectValueSplitted))
@@ -1099,9 +1105,9 @@ namespace BELVOLIO.Visualisierung
                         }
                     }
                 }
-                else if (input == InputKind.LeftClick)
+                else if (input == InputKind.InputCoord)
                 {
-                    if (gif.GetCancelMode() == CancelMode.Processing)
+                    if (gif.GetCancelMode() == CancelMode.NotCanceled)
                     {
                         // A left click while the context is still processing must not end the loop
                         // or reset the caught state.
@@ -1112,7 +1118,7 @@ namespace BELVOLIO.Visualisierung
                     hasCaughtReferenceLine = false;
                     break;
                 }
-                else if (input == InputKind.Terminate)
+                else if (input == InputKind.InputCanceled)
                 {
                     hasCaughtReferencePoint = false;
                     hasCaughtReferenceLine = false;
@@ -1201,7 +1207,7 @@ namespace BELVOLIO.Visualisierung
             while (true)
             {
                 InputKind input = localgc.SelectMultipleObjects();
-                if (input == InputKind.TypePoint)
+                if (input == InputKind.InputCoord)
                 {
                     string[] selectedObjectValueSplitted;
                     if (getSelectedObjectValueSplitted(localgc, out selectedObjectValueSplitted))
@@ -1228,13 +1234,13 @@ namespace BELVOLIO.Visualisierung
                         continue;
                     }
                 }
-                else if (input == InputKind.LeftClick)
+                else if (input == InputKind.InputCoord)
                 {
-                    if (localgc.GetCancelMode() == CancelMode.Processing)
+                    if (localgc.GetCancelMode() == CancelMode.NotCanceled)
                         continue;
                     break;
                 }
-                else if (input == InputKind.Terminate)
+                else if (input == InputKind.InputCanceled)
                 {
                     break;
                 }

@@ -115,7 +115,7 @@ namespace BELVOLIO.Visualisierung
 			else
 			{
 			    DataSet ds = this.main.MainDataSet;
-			    BELVOLIO.Fachkonzept.DistinctHelper dh = new BELVOLIO.Fachkonzept.DistinctHelper(ref ds);
+			    AchsManager.DistinctHelper dh = new AchsManager.DistinctHelper(ref ds);
                                        //Name der neuen Tabelle
                 dh.SelectDistinct("DBTABLE1", this.main.MainDataSet.Tables["13_TRASSIER"], "BS_NAME");
 				for (int i = 0; i < this.main.MainDataSet.Tables["DBTABLE1"].Rows.Count; i++)

@@ -878,7 +878,7 @@ namespace BELVOLIO.Visualisierung
             {
                 lorlaZa.InputKind status = gif.SelectMultipleObjects();
                 // normaler Mausklick
-                if (status == lorlaZa.InputKind.graphic)
+                if (status == lorlaZa.InputKind.InputCoord)
                 {
                     System.Collections.Generic.List<object> returnValues = gif.SelectedObjects;
                     string returnValue = "";
@@ -948,16 +948,16 @@ namespace BELVOLIO.Visualisierung
                         relForm.updatePreviewValues();
                     }
                 }
-                else if (status == lorlaZa.InputKind.cancelEvent)
+                else if (status == lorlaZa.InputKind.InputCanceled)
                 {
-                    if (gif.GetCancelMode() == lorlaZa.CancelMode.cancelRequest)
+                    if (gif.GetCancelMode() == lorlaZa.CancelMode.CanceledByEscape)
                     {
                         continue;
                     }
                     else
                         break;
                 }
-                else if (status == lorlaZa.InputKind.nonGraphicError)
+                else if (status == lorlaZa.InputKind.InputSpecialEvent)
                 {
                     break;
                 }

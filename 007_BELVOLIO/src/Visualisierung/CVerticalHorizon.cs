@@ -54,7 +54,7 @@ namespace BELVOLIO.Visualisierung {
 				workTable = this.mainForm.MainDataSet.Tables["T_Achslagehoehen"];				
 			}
 
-			DistinctHelper distHelp = new DistinctHelper(ref tmpDataSet);
+			AchsManager.DistinctHelper distHelp = new AchsManager.DistinctHelper(ref tmpDataSet);
 			// SelectDistinct adds a table named "NewHorizons" to the shared main dataset. The loop
 			// below reads from that table.
 			DataTable horizonTable = distHelp.SelectDistinct("NewHorizons", workTable, "HorizonID");
@@ -226,7 +226,7 @@ namespace BELVOLIO.Visualisierung {
 													second = new GeoPoint(Double.Parse(to.X.ToString()), Double.Parse(to.Y.ToString()));
 													pointFirst = new GeoPoint(vLength, vInstrumentErrorPositiv);
 													pointSecond = new GeoPoint(vLength, vInstrumentErrorNegativ);
-													if (myGeoTool.GetMeetPoint(first, second, pointFirst, pointSecond, ref res) == GeoTool.MeetPointDef.eMeetPoint) {
+													if (myGeoTool.GetMeetPoint(first, second, pointFirst, pointSecond, ref res) == GeoTool.MeetPointDef.MeetAbsolute) {
 														newVPoint = new PointF(Convert.ToSingle(res.X), Convert.ToSingle(res.Y));
 														break;
 													}

@@ -11,7 +11,7 @@ namespace BELVOLIO.Visualisierung
 	/// <summary>
     /// Konstruieren eines vertikalen Punktes mittels Strecke
 	/// </summary>
-	public class CVerticalMM : CConstruction
+	public partial class CVerticalMM : CConstruction
 	{
       private static CVerticalMM verticalForm = null;
       private bool canMove = false; // Constructionsform schütteln
@@ -159,16 +159,16 @@ namespace BELVOLIO.Visualisierung
          
          // Punkte des aktuellen Horizonts
          DataTable tmpActData = this.main.createFilteredSortedDataTable("P",
-            "S_Sta_ID = '" + actualHorizonID + "'", ConstFuncData.getHorizontalCoordField(main.configData) + " DESC", "", null);
+            "S_Sta_ID = '" + actualHorizonID + "'", ConstFuncData.getHorizontalCoordField(main.CfgDataSet) + " DESC", "", null);
 
          //Prüfen, ob der referencePoint nicht ganz links oder recht ist => kann sonst keine gültige Gerade erstellen.
-         if (double.Parse(tmpActData.Rows[0][ConstFuncData.getHorizontalCoordField(main.configData)].ToString()) == tmp1X)
+         if (double.Parse(tmpActData.Rows[0][ConstFuncData.getHorizontalCoordField(main.CfgDataSet)].ToString()) == tmp1X)
          {
             // The point sits on the right end of the horizon, so the vertical is moved 0.001
             // inward (to the left).
             tmp1X = tmp1X - 0.001;
          }
-         else if (double.Parse(tmpActData.Rows[tmpActData.Rows.Count - 1][ConstFuncData.getHorizontalCoordField(main.configData)].ToString()) == tmp1X)
+         else if (double.Parse(tmpActData.Rows[tmpActData.Rows.Count - 1][ConstFuncData.getHorizontalCoordField(main.CfgDataSet)].ToString()) == tmp1X)
          {
             // The point sits on the left end of the horizon, so the vertical is moved 0.001 inward
             // (to the right).
@@ -186,7 +186,7 @@ namespace BELVOLIO.Visualisierung
          GeoTool gt = GeoTool.Get();
 
          DataTable tmpRefData = this.main.createFilteredSortedDataTable("P",
-           "S_Sta_ID = '" + referenceHorizonID + "'", ConstFuncData.getHorizontalCoordField(main.configData) + " DESC", "", null);
+           "S_Sta_ID = '" + referenceHorizonID + "'", ConstFuncData.getHorizontalCoordField(main.CfgDataSet) + " DESC", "", null);
 
          PointF tmp1,tmp2;
          int count = 0;
@@ -194,10 +194,10 @@ namespace BELVOLIO.Visualisierung
          // no segment is tested, and newPoint keeps the 8888/8888 marker.
          while (count < (tmpRefData.Rows.Count - 1))
          {
-            tmp1 = new PointF(float.Parse(tmpRefData.Rows[count][ConstFuncData.getHorizontalCoordField(main.configData)].ToString()),
-               float.Parse(tmpRefData.Rows[count][ConstFuncData.getVerticalCoordField(main.configData)].ToString()));
-            tmp2 = new PointF(float.Parse(tmpRefData.Rows[count + 1][ConstFuncData.getHorizontalCoordField(main.configData)].ToString()),
-               float.Parse(tmpRefData.Rows[count + 1][ConstFuncData.getVerticalCoordField(main.configData)].ToString()));
+            tmp1 = new PointF(float.Parse(tmpRefData.Rows[count][ConstFuncData.getHorizontalCoordField(main.CfgDataSet)].ToString()),
+               float.Parse(tmpRefData.Rows[count][ConstFuncData.getVerticalCoordField(main.CfgDataSet)].ToString()));
+            tmp2 = new PointF(float.Parse(tmpRefData.Rows[count + 1][ConstFuncData.getHorizontalCoordField(main.CfgDataSet)].ToString()),
+               float.Parse(tmpRefData.Rows[count + 1][ConstFuncData.getVerticalCoordField(main.CfgDataSet)].ToString()));
 
             GeoPoint gpTMP = new GeoPoint();
 
@@ -207,7 +207,7 @@ namespace BELVOLIO.Visualisierung
             GeoPoint bp2 = new GeoPoint(tmp1X,tmp2Y);
             // The first segment that returns a meet point wins, and later segments are not
             // examined.
-            if (gt.GetMeetPoint(ep1,ep2,bp1,bp2,ref gpTMP) == GeoTool.MeetPointDef.PointReturned)
+            if (gt.GetMeetPoint(ep1,ep2,bp1,bp2,ref gpTMP) == GeoTool.MeetPointDef.MeetAbsolute)
             {
                newPoint = new System.Drawing.PointF((float)(gpTMP.X), (float)(gpTMP.Y));
                return;
@@ -371,7 +371,7 @@ namespace BELVOLIO.Visualisierung
                if (actHorizonDT.Rows.Count > 0)
                {
                   referencePointDT = this.main.createFilteredSortedDataTable("P",
-                     "S_Sta_ID = '" + actHorizonDT.Rows[0][ConstFuncData.getIDHorizonField(main.configData)].ToString() + "' AND S_Punkt_Bed = '" + runFunctionReferencePointMeaning + "'", ConstFuncData.getHorizontalCoordField(main.configData) + " DESC", "", null);
+                     "S_Sta_ID = '" + actHorizonDT.Rows[0][ConstFuncData.getIDHorizonField(main.CfgDataSet)].ToString() + "' AND S_Punkt_Bed = '" + runFunctionReferencePointMeaning + "'", ConstFuncData.getHorizontalCoordField(main.CfgDataSet) + " DESC", "", null);
 
                   if (referencePointDT.Rows.Count == 0)
                   {
@@ -409,7 +409,7 @@ namespace BELVOLIO.Visualisierung
                      // The reference point is the first row for the meaning, and because of the
                      // DESC sort that is the one with the largest X. The result lands in the field
                      // newPoint.
-                     this.createVerticalPoint(new PointF(float.Parse(referencePointDT.Rows[0][ConstFuncData.getHorizontalCoordField(main.configData)].ToString()), float.Parse(referencePointDT.Rows[0][ConstFuncData.getVerticalCoordField(main.configData)].ToString())), tmpStationID, resultTableActHor.Rows[0][ConstFuncData.getIDHorizonField(main.configData)].ToString(), resultTableRefHor.Rows[0][ConstFuncData.getIDHorizonField(main.configData)].ToString());
+                     this.createVerticalPoint(new PointF(float.Parse(referencePointDT.Rows[0][ConstFuncData.getHorizontalCoordField(main.CfgDataSet)].ToString()), float.Parse(referencePointDT.Rows[0][ConstFuncData.getVerticalCoordField(main.CfgDataSet)].ToString())), tmpStationID, resultTableActHor.Rows[0][ConstFuncData.getIDHorizonField(main.CfgDataSet)].ToString(), resultTableRefHor.Rows[0][ConstFuncData.getIDHorizonField(main.CfgDataSet)].ToString());
 
                      // A station whose intersection fails gets an error entry. Stations that
                      // succeed are not inserted in this branch.
@@ -463,7 +463,7 @@ namespace BELVOLIO.Visualisierung
 
             // up the resultTable with the actual meaning.
             referencePointDT = this.main.createFilteredSortedDataTable("P",
-               "S_Sta_ID = '" + actHorizonDT.Rows[0][ConstFuncData.getIDHorizonField(main.configData)].ToString() + "' AND S_Punkt_Bed = '" + runFunctionReferencePointMeaning + "'", ConstFuncData.getHorizontalCoordField(main.configData) + " DESC", "", null);
+               "S_Sta_ID = '" + actHorizonDT.Rows[0][ConstFuncData.getIDHorizonField(main.CfgDataSet)].ToString() + "' AND S_Punkt_Bed = '" + runFunctionReferencePointMeaning + "'", ConstFuncData.getHorizontalCoordField(main.CfgDataSet) + " DESC", "", null);
 
             //Test auf Fehleingabe beim Referenzpunkt
             if (referencePointDT.Rows.Count == 0)
@@ -553,7 +553,7 @@ namespace BELVOLIO.Visualisierung
             lorlaZa.InputKind input = gif.SelectObject();
 
             // got a point
-            if (input == lorlaZa.InputKind.selectedObjectSignal)
+            if (input == lorlaZa.InputKind.InputSelect)
             {
                string[] strSplitted = null;
 
@@ -627,17 +627,17 @@ namespace BELVOLIO.Visualisierung
                      
                   }
                }//if (gif.SelectedObject != null)
-            }//if  (input == lorlaZa.InputKind.selectedObjectSignal)
+            }//if  (input == lorlaZa.InputKind.InputSelect)
 
             // kein input oder ESCAPE gedrückt
             else
             {
                // if nothing was selected or cancelled
-               if (input == lorlaZa.InputKind.noInput)
+               if (input == lorlaZa.InputKind.InputNothing)
                {
 
                   // nicht abgebrochen: weiter auswählen
-                  if (gif.GetCancelMode() == lorlaZa.CancelMode.notCancelled)
+                  if (gif.GetCancelMode() == lorlaZa.CancelMode.NotCanceled)
                   {
                      // No input and not cancelled means the user is still choosing, so the loop
                      // keeps asking.
@@ -650,11 +650,11 @@ namespace BELVOLIO.Visualisierung
 
                   // exit method
                   return;
-               }//if (input == lorlaZa.InputKind.noinput)
+               }//if (input == lorlaZa.InputKind.InputNothing)
 
                // Both exits (noInput with cancel, and cancelSignal) clear the stored reference
                // horizon. The picked point and hasCaughtReferencePoint are kept.
-               if (input == lorlaZa.InputKind.cancelSignal)
+               if (input == lorlaZa.InputKind.InputCanceled)
                {
                   break;
                }

@@ -88,7 +88,7 @@ namespace BELVOLIO.Visualisierung
 					actHorizontInformation = mainForm.MainDataSet.Tables["WGLTorenTorhoehe"];
 				}
 				DataSet filteredComboBoxDataSet = mainForm.MainDataSet;
-				Fachkonzept.DistinctHelper regkm = new Fachkonzept.DistinctHelper(ref filteredComboBoxDataSet);
+				AchsManager.DistinctHelper regkm = new AchsManager.DistinctHelper(ref filteredComboBoxDataSet);
 				DataTable regkmDistinctOnly = regkm.SelectDistinct("Wagenlage Rohdaten Zeitreihe", actHorizontInformation, "F_BZ");
 				DataTable actTorhoeheInAchse = new DataTable();
 				// The upper bound is exclusive, so the list holds 80 entries, "10" through "89".

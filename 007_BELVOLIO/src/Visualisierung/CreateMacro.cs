@@ -184,7 +184,7 @@ namespace BELVOLIO.Visualisierung
 				string fileName = "";
 				string macroDirectory = "";
 				this.macroString = this.tbNewMacro.Text;
-				fileName = BELVOLIO.Visualisierung.BELVOLIO.CM.MF.AbgLttx + macroString + ".txt";
+				fileName = macroString + ".txt";
 				macroDirectory = main.MacroDir;
 				if (Directory.Exists(macroDirectory))
 				{

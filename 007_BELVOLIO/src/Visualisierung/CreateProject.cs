@@ -332,7 +332,7 @@ namespace BELVOLIO.Visualisierung
             {
                 e.Handled = true;
             }
-            else if (ixritec.IsNumber(e.KeyChar) || ixritec.IsControl(e.KeyChar) || (ixritec.IsLetter(e.KeyChar) || e.KeyChar == '_') || (e.KeyChar == '-' || e.KeyChar == ' '))
+            else if (char.IsNumber(e.KeyChar) || char.IsControl(e.KeyChar) || (char.IsLetter(e.KeyChar) || e.KeyChar == '_') || (e.KeyChar == '-' || e.KeyChar == ' '))
             {
                 // 'ß' counts as a letter for char.IsLetter, so it has to be rejected on its own.
                 if (e.KeyChar == 'ß')

@@ -8,7 +8,6 @@ using System.Drawing.Drawing2D;
 using System.Reflection;
 using System.Windows.Forms;
 
-using BELVOLIO.Version;
 
 using easyQP;
 
@@ -18,34 +17,22 @@ using WelvaNix;
 
 using SurfaceTool;
 
-using ANG.extensions;
-using ANG.Functions;
-using ANG.Functions.Entities;
-using ANG.Struct;
 
 using DevExpress.LookAndFeel;
 
 using lorlaZa;
 
-using garvotor_graphicWindow2D;
 
 using caltaBex;
 
-using garvotorClipboard;
 
-using garvotorShowCulture;
 
-using GARVOTORToolboxOptionpagesLib.EasyQP;
 
-using garvotorTypeConverterLib;
 
-using garvotorToolboxOptionPages;
 
-using logging;
 
 using static WelvaNix.Pfade;
 
-using static gardeZo.CommonTools;
 
 namespace BELVOLIO.Visualisierung
 {

@@ -12,18 +12,6 @@ using System.IO;
 using System.Diagnostics;
 using System.Linq;
 using System.Security.Cryptography;
-using ISL.Achsen;
-using ISL.AchsenHelper;
-using ISL.BerechnungsBasis;
-using ISL.Civil;
-using ISL.Common;
-using ISL.File;
-using ISL.File.Common;
-using ISL.File.Module;
-using ISL.SystemBase.Models;
-using ISL.UserInterface;
-using ISL.UserInterface.Authentication;
-using CivilBerechOW;
 
 namespace BELVOLIO.Visualisierung
 {

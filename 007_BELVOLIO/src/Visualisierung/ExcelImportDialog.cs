@@ -7,7 +7,6 @@ using System.Data.OleDb;
 using System.Data;
 using System.IO;
 using gardeZo;
-using belvolio;
 using BELVOLIO.Fachkonzept;
 using SurfaceTool;
 using System.Collections.Generic;
@@ -815,7 +814,7 @@ namespace BELVOLIO.Visualisierung
 			{
 				this.ds1.Tables.Remove("HorPointsDistinctHelper");
 			}
-			DistinctHelper helper = new DistinctHelper(ref ds1);
+			AchsManager.DistinctHelper helper = new AchsManager.DistinctHelper(ref ds1);
 
 			if (this.ds1.Tables.Contains("HorPoints2"))
 			{

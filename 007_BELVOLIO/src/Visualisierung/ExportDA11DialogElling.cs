@@ -1,5 +1,4 @@
 using DataExport;
-using isl.Shared;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -555,7 +555,7 @@ namespace BELVOLIO.Visualisierung
       }
       
       DataSet tmpDataset = easyQP.Get().MainDataSet;
-      DistinctHelper dh = new DistinctHelper(ref this.tmpDataset);
+      AchsManager.DistinctHelper dh = new AchsManager.DistinctHelper(ref this.tmpDataset);
 
       // SelectDistinct is given a table name; the table of that name is removed from MainDataSet
       // afterwards so that the next call can create it again.
@@ -655,7 +655,7 @@ namespace BELVOLIO.Visualisierung
 
       //Duplikate raussuchen
       DataSet tmpDataset = easyQP.Get().MainDataSet;
-      DistinctHelper dh = new DistinctHelper(ref this.tmpDataset);
+      AchsManager.DistinctHelper dh = new AchsManager.DistinctHelper(ref this.tmpDataset);
       horizonsInPoints = dh.SelectDistinct("distinctHorizons", allHorizons, "Horizont_filt");
       #region Horizont 
 
@@ -723,7 +723,7 @@ namespace BELVOLIO.Visualisierung
 
       //Duplikate raussuchen
       DataSet tmpDataset = easyQP.Get().MainDataSet;
-      DistinctHelper dh = new DistinctHelper(ref tmpDataset);
+      AchsManager.DistinctHelper dh = new AchsManager.DistinctHelper(ref tmpDataset);
       distinctPoints = dh.SelectDistinct("distinctPoints", allPoints, "Punktnummer");
       // This call only switches the point list on or off; its table argument is not used.
       setItemsByHorizonSelection(distinctPoints);

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using BELVOLIO.Fachkonzept;
-using BELVOLIO.ServiceData;
-using BELVOLIO.Trassenmanagementsystem.IO.Export.Horizonte;
 
 namespace BELVOLIO.Visualisierung
 {
@@ -43,11 +41,11 @@ namespace BELVOLIO.Visualisierung
                 dtHorizonteOFAxis = easyQP.Get().MainDataSet.Tables[TableNames.Fachkonzept_Bahnkoerper];
             }
 
-            DistinctHelper d = new DistinctHelper(ref tmpDataset);
+            AchsManager.DistinctHelper d = new AchsManager.DistinctHelper(ref tmpDataset);
             DataTable test =
                 d.SelectDistinct("distinct Bezeichnung", dtHorizonteOFAxis, FieldNamesPaket.KUERZEL_HORIZONT);
             // Appends each layer's meaning to its code for display. HorizonName and the selection
-            // handler cut the text at TabV.horizonSeperator to get the code back.
+            // handler cut the text at Datenhaltung.Tabellenverwaltung.horizonSeperator to get the code back.
             for (int i = 0;
                  i < easyQP.Get().MainDataSet.Tables["distinct Bezeichnung"].Rows.Count;
                  i++)
@@ -100,9 +98,9 @@ namespace BELVOLIO.Visualisierung
         {
             get
             {
-                if (comboBoxHorizont.Text.Contains(TabV.horizonSeperator))
+                if (comboBoxHorizont.Text.Contains(Datenhaltung.Tabellenverwaltung.horizonSeperator))
                 {
-                    int endIndex = comboBoxHorizont.Text.IndexOf(TabV.horizonSeperator);
+                    int endIndex = comboBoxHorizont.Text.IndexOf(Datenhaltung.Tabellenverwaltung.horizonSeperator);
                     return comboBoxHorizont.Text.Substring(0, endIndex).Trim();
                 }
 
@@ -235,9 +233,9 @@ namespace BELVOLIO.Visualisierung
             DataColumn labelPoints = dtTmpUnionResult.Columns.Add(DataExchangeFieldNames.LABEL_LEERGEFAESS,
                 typeof(string));
 
-            if (comboBoxHorizont.Text.IndexOf(TabV.horizonSeperator) != -1)
+            if (comboBoxHorizont.Text.IndexOf(Datenhaltung.Tabellenverwaltung.horizonSeperator) != -1)
             {
-                strHorizon = comboBoxHorizont.Text.Substring(0, comboBoxHorizont.Text.IndexOf(TabV.horizonSeperator))
+                strHorizon = comboBoxHorizont.Text.Substring(0, comboBoxHorizont.Text.IndexOf(Datenhaltung.Tabellenverwaltung.horizonSeperator))
                     .Trim();
             }
             else
@@ -288,7 +286,7 @@ namespace BELVOLIO.Visualisierung
                 dsTmp.Tables.Remove(DatasetTableNames.ExportHRZPointTable);
             }
 
-            DistinctHelper d = new DistinctHelper(ref dsTmp);
+            AchsManager.DistinctHelper d = new AchsManager.DistinctHelper(ref dsTmp);
 
             DataTable dtTmpResult =
                 d.SelectDistinct(DatasetTableNames.ExportHRZPointTable, dtTmpUnionResult,

@@ -1,6 +1,5 @@
 #region using
 using DevExpress.XtraBars;
-using Geometry;
 using GeometrieManager;
 using solsaBex;
 using solvino;

@@ -1,15 +1,11 @@
 using GeometrieManager;
-using GeometrieManager.Algorithm;
-using isl_dataInterfaceGraphicWindowSQLServer;
 using lorlaZa;
 using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using static BELVOLIO.Visualisierung.Tools;
 using System.Drawing.Drawing2D;
 using solvino;
-using GeometrieManager.Datenelement;
 using solsaBex;
 using DevExpress.Utils;
 
@@ -17,6 +13,15 @@ namespace BELVOLIO.Visualisierung
 {
     public partial class FlächenQuerprofil : System.Windows.Forms.Form
     {
+        internal const string strHKoord = "HKoord";
+        internal const string strIKA_intern = "IKA_intern";
+        internal const string strProfilpunkt = "Profilpunkt";
+        internal const string strPunkt = "Punkt";
+        internal const string strPunktArtCode = "PunktArtCode";
+        internal const string strPunktNr = "PunktNr";
+        internal const string strQP = "QP";
+        internal const string strXKoord = "XKoord";
+        internal const string strYKoord = "YKoord";
         /// <summary>
         /// Clipping on collects the current station's points inside the visible view and zooms to
         /// them; clipping off only clears the collected list and does not zoom back.

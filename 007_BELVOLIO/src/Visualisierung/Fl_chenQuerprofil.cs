@@ -7,19 +7,13 @@ using System.Linq;
 using System.Windows.Forms;
 using BELVOLIO.Datenhaltung;
 using BELVOLIO.Fachkonzept;
-using BELVOLIO.UI;
-using BELVOLIO.UI.SACheck;
 using BELVOLIO.Util;
 using BELVOLIO.Visualisierung;
-using BELVOLIO.Visualisierung.Diagramm2D;
-using easyQP.Forms;
 using DataExport;
 using DevExpress.XtraBars.Navigation;
-using easyQP.Properties;
 using RalleVia;
 using DevExpress.XtraEditors;
 using Root.Reports;
-using BELVOLIO.UI.Dialog;
 
 namespace BELVOLIO.Visualisierung
 {

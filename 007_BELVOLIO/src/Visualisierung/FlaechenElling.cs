@@ -209,7 +209,7 @@ namespace BELVOLIO.Visualisierung
             DataTable horiTable = easyQP.Get().TabV.getHorizonsOfCurrentAxis(easyQP.Get().ActSelectedAxisID);
 
             // get the distinct list of event date
-            DistinctHelper dh = new DistinctHelper(ref ds);
+            AchsManager.DistinctHelper dh = new AchsManager.DistinctHelper(ref ds);
             // SelectDistinct creates HO_HORIZONTHELPER in the data set. An older copy has to be
             // removed first, and the loop below reads the new one by name.
             if (ds.Tables.Contains("HO_HORIZONTHELPER"))
@@ -274,7 +274,7 @@ namespace BELVOLIO.Visualisierung
             DataTable horiTable = mainForm.TabV.getHorizonsOfCurrentAxis(mainForm.ActSelectedAxisID);
 
             // get the distinct list of event date
-            DistinctHelper dh = new DistinctHelper(ref ds);
+            AchsManager.DistinctHelper dh = new AchsManager.DistinctHelper(ref ds);
             if (ds.Tables.Contains("HO_HORIZONTHELPER"))
             {
                 ds.Tables.Remove("HO_HORIZONTHELPER");
@@ -676,7 +676,7 @@ namespace BELVOLIO.Visualisierung
             {
                 //Aufruf der Selektionsmethode, die ein einzelnes Objekt selektiert
                 returnKind = kontext.SelectMultipleObjects();
-                if (returnKind == InputKind.SelectedMultipleObjects)
+                if (returnKind == InputKind.InputSelectMultiple)
                 {
                     List<object> selectedObjects = kontext.SelectedObjects;
 
@@ -778,12 +778,12 @@ namespace BELVOLIO.Visualisierung
                     continue;
                 }
 
-                if (returnKind == InputKind.CanceledByLeftMouse)
+                if (returnKind == InputKind.InputCanceled)
                 {
-                    if (kontext.GetCancelMode() != CancelMode.UserCancels)
+                    if (kontext.GetCancelMode() != CancelMode.CanceledByUser)
                         break;
                 }
-                else if (returnKind == InputKind.SelectedNothingByLeftMouse)
+                else if (returnKind == InputKind.InputNothing)
                 {
                     break;
                 }
@@ -823,7 +823,7 @@ namespace BELVOLIO.Visualisierung
             {
                 //Aufruf der Selektionsmethode, die ein einzelnes Objekt selektiert
                 returnKind = kontext.SelectMultipleObjects();
-                if (returnKind == InputKind.SelectedMultipleObjects)
+                if (returnKind == InputKind.InputSelectMultiple)
                 {
                     List<object> selectedObjects = kontext.SelectedObjects;
 
@@ -934,12 +934,12 @@ namespace BELVOLIO.Visualisierung
                         }
                     }
                 }
-                else if (returnKind == InputKind.CanceledByLeftMouse)
+                else if (returnKind == InputKind.InputCanceled)
                 {
-                    if (kontext.GetCancelMode() != CancelMode.UserCancels)
+                    if (kontext.GetCancelMode() != CancelMode.CanceledByUser)
                         break;
                 }
-                else if (returnKind == InputKind.SelectedNothingByLeftMouse)
+                else if (returnKind == InputKind.InputNothing)
                 {
                     break;
                 }

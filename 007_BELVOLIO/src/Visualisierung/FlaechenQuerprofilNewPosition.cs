@@ -2,8 +2,6 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
-using isl.xyz3.forms;
-using xyz3_gaeb;
 
 namespace BELVOLIO.Visualisierung
 {

@@ -3,8 +3,6 @@ using System.Collections;
 using System.Data;
 using System.Windows.Forms;
 using System.Linq;
-using BELVOLIO.Core.Controls;
-using islAUNBCE;
 
 namespace BELVOLIO.Visualisierung
 {

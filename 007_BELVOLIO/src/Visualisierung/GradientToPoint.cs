@@ -79,7 +79,7 @@ namespace BELVOLIO.Visualisierung
                     double dblSollHoeheStation = 0;
                     // The design height comes back through the ref argument and stays 0 if it is
                     // not set.
-                    currentGradient.getHeightAtStation(double.Parse(dataGridViewSelectedStations["Station", dataGridViewSelectedStations.SelectedCells[i].RowIndex].Value.ToString()), ref dblSollHoeheStation);
+                    currentGradient.getHeightAtStation(double.Parse(dataGridViewSelectedStations["Station", dataGridViewSelectedStations.SelectedCells[i].RowIndex].Value.ToString()), out dblSollHoeheStation);
 
                     //...für gegebenen Horizont die entsprechende PointID aus "POINTS" suchen
                     dt = easyQP.Get().createFilteredSortedDataTable("POINTS", "(Station >= " + easyQP.Get().ActSelectedAxisID + ") AND (Station <= " + dataGridViewSelectedStations["Station", dataGridViewSelectedStations.SelectedCells[i].RowIndex].Value.ToString() + ")", "", "", null);

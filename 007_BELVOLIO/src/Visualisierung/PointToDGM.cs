@@ -9,10 +9,7 @@ using System.IO;
 using System.Text;
 using dalnoRix;
 using GeometrieManager;
-using BELVOLIO.VertrieblichenUmfeld;
-using BELVOLIO.ClipperLib2;
 using System.Drawing;
-using islExportFunctions;
 using BELVOLIO.Fachkonzept;
 
 namespace BELVOLIO.Visualisierung
@@ -227,7 +224,7 @@ namespace BELVOLIO.Visualisierung
 				targetDataSet.Tables.Remove("distinctPoints");
 			}
 
-			DistinctHelper distinctHelper = new DistinctHelper(ref targetDataSet);
+			AchsManager.DistinctHelper distinctHelper = new AchsManager.DistinctHelper(ref targetDataSet);
 
 			DataTable distinctDataTable = distinctHelper.SelectDistinct("distinctPoints", allPointsDataTable, "SPLITT");
 

@@ -174,7 +174,7 @@ namespace BELVOLIO.Visualisierung
             {
                 mainDataSet.Tables.Remove("Points");
             }
-            BELVOLIO.Fachkonzept.DistinctHelper dh = new BELVOLIO.Fachkonzept.DistinctHelper(ref mainDataSet);
+            AchsManager.DistinctHelper dh = new AchsManager.DistinctHelper(ref mainDataSet);
             // Points found at several stations collapse to one entry per point number.
             DataTable pkte = dh.SelectDistinct("Points", DT, Stuetzpunkte.PointNumber);
             checkedListBoxPoints.Items.Clear();
@@ -305,7 +305,7 @@ namespace BELVOLIO.Visualisierung
                                     // meets it wins (the break below). The stored difference is
                                     // the point's Nord minus the meet point's Y. For example, Nord
                                     // 102.30 against meet Y 101.80 gives 0.50.
-                                    if (gt.GetMeetPoint(AxisPoint1, AxisPoint2, Point1, Point2, ref Mittellinie) == GeoTool.MeetPointDef.schnitt)
+                                    if (gt.GetMeetPoint(AxisPoint1, AxisPoint2, Point1, Point2, ref Mittellinie) == GeoTool.MeetPointDef.MeetAbsolute)
                                     {
                                         // This writes to the last entry, which is the station
                                         // added at the top of this iteration. A station without

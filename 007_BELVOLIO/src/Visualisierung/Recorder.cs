@@ -1497,7 +1497,7 @@ namespace BELVOLIO.Visualisierung
             while (true)
             {
                 InputKind kind = gif.SelectMultipleObjects();
-                if (kind == InputKind.MultipleObjects)
+                if (kind == InputKind.InputSelectMultiple)
                 {
                     List<object> selObjects = gif.SelectedObjects;
                     string selObjectString;
@@ -1536,7 +1536,7 @@ namespace BELVOLIO.Visualisierung
                     recForm.setReferencePoint(new PointF(float.Parse(selObject[3].ToString()), float.Parse(selObject[4].ToString())), selObject[2].ToString(), selObject[5].ToString());
                     break;
                 }
-                else if (kind == InputKind.Rectangle)
+                else if (kind == InputKind.InputSelectMultiple)
                 {
                     break;
                 }

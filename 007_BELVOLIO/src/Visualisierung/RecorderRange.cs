@@ -570,7 +570,7 @@ namespace BELVOLIO.Visualisierung
             while (true)
             {
                 lorlaZa.InputKind anInputKind = gif.SelectMultipleObjects();
-                if (anInputKind == lorlaZa.InputKind.RESULT)
+                if (anInputKind == lorlaZa.InputKind.InputSelectMultiple)
                 {
                     System.Collections.ArrayList selectedPointsList = new System.Collections.ArrayList();
                     List<object> selectedPointsObj = gif.SelectedObjects;
@@ -608,7 +608,7 @@ namespace BELVOLIO.Visualisierung
                         realPoints[2].ToString(), realPoints[5].ToString());
                     break;
                 }
-                else if (anInputKind == lorlaZa.InputKind.RMBCLICK)
+                else if (anInputKind == lorlaZa.InputKind.InputSpecialEvent)
                 {
                     break;
                 }

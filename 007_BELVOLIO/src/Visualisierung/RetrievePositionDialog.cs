@@ -316,7 +316,7 @@ namespace BELVOLIO.Visualisierung
             while (true)
             {
                 lorlaZa.InputKind kind = gif.SelectMultipleObjects();
-                if (kind == lorlaZa.InputKind.ClickedOn)
+                if (kind == lorlaZa.InputKind.InputSelect)
                 {
                     // At least one point was clicked
                     System.Collections.Generic.List<object> SelectedObjects = gif.SelectedObjects;
@@ -402,7 +402,7 @@ namespace BELVOLIO.Visualisierung
                         break;
                     }
                 }
-                else if (kind == lorlaZa.InputKind.RightClick)
+                else if (kind == lorlaZa.InputKind.InputSpecialEvent)
                 {
                     break;
                 }

@@ -117,7 +117,7 @@ namespace BELVOLIO.Visualisierung
             {
                 // y is reset before every pick attempt, while x keeps its last value.
                 y = 0;
-                if (ic.PickPoint(ref x, ref y, false))
+                if (ic.PickPoint(out x, out y, false))
                 {
                     easyQP.Get().hasCaughtFirstPointSelectionPoint = true;
                     easyQP.Get().hasCaughtSecondPointSelectionPoint = false;
@@ -129,7 +129,7 @@ namespace BELVOLIO.Visualisierung
                     // keep the first corner, which gives a zero-area rectangle.
                     for (int i = 0; i < 100; i++)
                     {
-                        if (ic.PickPoint(ref x, ref y, false))
+                        if (ic.PickPoint(out x, out y, false))
                         {
                             break;
                         }

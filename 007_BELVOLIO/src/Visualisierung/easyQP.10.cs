@@ -7,7 +7,6 @@ using System.Data.SqlClient;
 using System.Windows.Forms;
 using BELVOLIO.Fachkonzept;
 using System.Collections;
-using Connection;
 using sytaTec;
 using System.Net.Mail;
 using Environment = System.Environment;
@@ -21,42 +20,6 @@ namespace BELVOLIO.Visualisierung
 {
     public partial class easyQP : System.Windows.Forms.Form
     {
-        private System.Windows.Forms.ComboBox comboBoxFDVonStation;
-        private System.Windows.Forms.ComboBox comboBoxFDHO1Advanced;
-        private System.Windows.Forms.Button buttonFDHO1Advanced;
-        private System.Windows.Forms.ComboBox comboBoxFDHU1Advanced;
-        private System.Windows.Forms.GroupBox groupBox13;
-        private System.Windows.Forms.Button buttonFDHO2Advanced;
-        private System.Windows.Forms.ComboBox comboBoxFDHO2Advanced;
-        private System.Windows.Forms.Button buttonFDHU1Advanced;
-        private System.Windows.Forms.ComboBox comboBoxFDHU2Advanced;
-        private System.Windows.Forms.Button buttonFDHU2Advanced;
-        private System.Windows.Forms.Button buttonFDHRAdvanced;
-        private System.Windows.Forms.ComboBox comboBoxFDHRAdvanced;
-        private System.Windows.Forms.Button buttonFDHLAdvanced;
-        private System.Windows.Forms.ComboBox comboBoxFDHLAdvanced;
-        private System.Windows.Forms.ComboBox comboBoxFDHOSimple;
-        private System.Windows.Forms.ComboBox comboBoxFDHUSimple;
-        private System.Windows.Forms.MaskedTextBox textBoxFDHRmAdvanced;
-        private System.Windows.Forms.MaskedTextBox textBoxFDHLmAdvanced;
-        private System.Windows.Forms.MaskedTextBox maskedTextBoxDeltaZFDHO;
-        private System.Windows.Forms.MaskedTextBox maskedTextBoxDeltaZFDHU;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Y;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Z;
-
-        public lorlaZa.graphicDataSourceModule gcMain;
-        public lorlaZa.graphicDataSourceModule gcFD;
-        private System.Windows.Forms.ComboBox comboBoxFDHRSimple;
-        private System.Windows.Forms.ComboBox comboBoxFDHLSimple;
-
-        private System.Windows.Forms.DataGridView dataGridViewInfo;
-        public string currentFBStation;
-        ArrayList allPosRectangles;
-        DataSet dsCfg;
-        string drawModePoints;
-        string actSelectedAxisID;
-        public string ActSelectedAxisID { get; set; }
-
         /// <summary>
         /// draws FD
         /// </summary>

@@ -17,27 +17,6 @@ using System.Collections;
 	/// Zusammenfassung für main.
 	/// </summary>
 	public partial class easyQP : System.Windows.Forms.Form {
-		#region properties:
-		private PropertySettings propertySettings;
-		 public  const int TVIS_STATEIMAGEMASK = 0xF000;
-		private BELVOLIO.Datenhaltung.Tabellenverwaltung tabV;
-		private System.Drawing.Graphics comboboxGraphics;
-		public lorlaZa.graphicDataSourceModule gcMain;
-		private System.Windows.Forms.ImageList imageListMessage;
-		private System.Windows.Forms.TableLayoutPanel tableLayoutPanel14;
-		private System.Windows.Forms.DataGridView dataGridViewMessage;
-		private System.Windows.Forms.TreeView tvQuerprofil;
-		private System.Windows.Forms.PropertyGrid propertyGrid1;
-		private System.Windows.Forms.ToolStripButton toolStripButtonPreviousSegment;
-		private System.Windows.Forms.ToolStripButton toolStripButtonNextSegment;
-		[System.Runtime.InteropServices.DllImport("user32.dll", EntryPoint = "SendMessage")]
-		private static extern IntPtr SendMessage(IntPtr hWnd, uint Msg, IntPtr wParam, IntPtr lParam);
-		public string ActSelectedAxisName { get; set; }
-		private int makroSegmentIndex;
-		private ArrayList oneStationPositions;
-		private string drawModePoints;
-		private string actMacroName;
-		#endregion
 		#region draw macro values:
 		public void drawMacroValues(bool isReset) {
 			ArrayList berechnet_Neigung = new ArrayList();
@@ -168,12 +147,7 @@ using System.Collections;
 		}
 		#endregion
 		#region message:
-		private string actSelectedAxisID;
-		private string actSelectedHorizonID;
-		private string actSelectedStationID;
-		private string macroDir;
-		private DataSet ds;
-		public void setMessage(bool isReset,bool isConstruction,string type,string message,bool isError) {
+		public void setMessage(bool isReset,bool isConstruction,string type = "",string message = "",bool isError = false) {
 			// action 1 -> löschen
 			for (int i = 0; i < 2; i++) {
 				for (int j = 0;j < this.dataGridViewMessage.Columns.Count;j++) {
@@ -423,7 +397,7 @@ using System.Collections;
 			} else {
 				dt = ds.Tables ["HORIZONT"];
 			}
-			BELVOLIO.Fachkonzept.DistinctHelper dh = new BELVOLIO.Fachkonzept.DistinctHelper(ref ds);
+			AchsManager.DistinctHelper dh = new AchsManager.DistinctHelper(ref ds);
 			// SelectDistinct adds the table "Temptable" to ds. It is read back from ds and removed
 			// afterwards, so the next call can create it again.
 			DataTable temptable = dh.SelectDistinct("Temptable", dt, "hor_id");

@@ -3,7 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.Data;
 using System.Collections.Generic;
-using A = BELVOLIO.Visualisierung.cd10fb48a1c5f7c531fc7542c542d8740;
 
 namespace BELVOLIO.Visualisierung
 {
@@ -39,22 +38,22 @@ namespace BELVOLIO.Visualisierung
             }
 			else
 			{
-				dtHorizons = ds.Tables[A.c46c92f20195decacad3f1b9a4ae0ad12(1615)];
+				dtHorizons = ds.Tables[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1615)];
 			}	
 
 			// DistinctHelper
-			BELVOLIO.Fachkonzept.DistinctHelper dh = new BELVOLIO.Fachkonzept.DistinctHelper(ref ds);
+			AchsManager.DistinctHelper dh = new AchsManager.DistinctHelper(ref ds);
 			// SelectDistinct adds a temporary table to ds; it is removed again at the end, so a
 			// second call without that removal would collide with the existing table name.
-			dh.SelectDistinct(A.c46c92f20195decacad3f1b9a4ae0ad12(15935), dtHorizons, A.c46c92f20195decacad3f1b9a4ae0ad12(2377));
+			dh.SelectDistinct(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(15935), dtHorizons, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(2377));
 
-			for (int j = 0; j < ds.Tables[A.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows.Count; j++)
+			for (int j = 0; j < ds.Tables[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows.Count; j++)
 			{
 				toCheck = false;
 
 				// A match in the filtered table decides the item text: matched horizons get a
 				// suffix from its first row, unmatched ones show the bare name.
-				dtHorizonOfAxistype = createFilteredSortedDataTable(A.c46c92f20195decacad3f1b9a4ae0ad12(3049), A.c46c92f20195decacad3f1b9a4ae0ad12(4026) + ds.Tables[A.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString() + A.c46c92f20195decacad3f1b9a4ae0ad12(1554), "", "", null);
+				dtHorizonOfAxistype = createFilteredSortedDataTable(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(3049), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(4026) + ds.Tables[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString() + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1554), "", "", null);
 				if (dtHorizonOfAxistype.Rows.Count > 0)
 				{
 					if (!checkAll)
@@ -63,7 +62,7 @@ namespace BELVOLIO.Visualisierung
 						{
 							// Saved item texts are trimmed before comparing, so stored spacing
 							// does not prevent a previously checked horizon from staying checked.
-							if (ds.Tables[A.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString() + A.c46c92f20195decacad3f1b9a4ae0ad12(3571) + dtHorizonOfAxistype.Rows[0][A.c46c92f20195decacad3f1b9a4ae0ad12(4055)].ToString() == vItemNames[l].ToString().Trim())
+							if (ds.Tables[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString() + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(3571) + dtHorizonOfAxistype.Rows[0][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(4055)].ToString() == vItemNames[l].ToString().Trim())
 							{
 								toCheck = true;
 								break;
@@ -73,7 +72,7 @@ namespace BELVOLIO.Visualisierung
 						// exception for horizonts, whose are newly added with the Horizontassistent
 						foreach (string str in newHorizonNames)
 						{
-							if (ds.Tables[A.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString() == str)
+							if (ds.Tables[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString() == str)
 							{
 								toCheck = true;
 								break; ;
@@ -87,11 +86,11 @@ namespace BELVOLIO.Visualisierung
 
 					if (toCheck)
 					{
-						checkedListBoxShowHorizons.Items.Add(ds.Tables[A.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString() + A.c46c92f20195decacad3f1b9a4ae0ad12(3571) + dtHorizonOfAxistype.Rows[0][A.c46c92f20195decacad3f1b9a4ae0ad12(4055)].ToString(), true);
+						checkedListBoxShowHorizons.Items.Add(ds.Tables[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString() + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(3571) + dtHorizonOfAxistype.Rows[0][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(4055)].ToString(), true);
 					}
 					else
 					{
-						checkedListBoxShowHorizons.Items.Add(ds.Tables[A.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString() + A.c46c92f20195decacad3f1b9a4ae0ad12(3571) + dtHorizonOfAxistype.Rows[0][A.c46c92f20195decacad3f1b9a4ae0ad12(4055)].ToString(), false);
+						checkedListBoxShowHorizons.Items.Add(ds.Tables[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString() + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(3571) + dtHorizonOfAxistype.Rows[0][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(4055)].ToString(), false);
 					}
 				}
 
@@ -101,7 +100,7 @@ namespace BELVOLIO.Visualisierung
 					{
 						for (int l = 0; l < vItemNames.Count; l++)
 						{
-							if (ds.Tables[A.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString() == vItemNames[l].ToString().Trim())
+							if (ds.Tables[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString() == vItemNames[l].ToString().Trim())
 							{
 								toCheck = true;
 								break;
@@ -111,7 +110,7 @@ namespace BELVOLIO.Visualisierung
 						// exception for horizonts, whose are newly added with the Horizontassistent
 						foreach (string str in newHorizonNames)
 						{
-							if (ds.Tables[A.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString() == str)
+							if (ds.Tables[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString() == str)
 							{
 								toCheck = true;
 								break; ;
@@ -125,16 +124,16 @@ namespace BELVOLIO.Visualisierung
 
 					if (toCheck)
 					{
-						checkedListBoxShowHorizons.Items.Add(ds.Tables[A.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString(), true);
+						checkedListBoxShowHorizons.Items.Add(ds.Tables[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString(), true);
 					}
 					else
 					{
-						checkedListBoxShowHorizons.Items.Add(ds.Tables[A.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString(), false);
+						checkedListBoxShowHorizons.Items.Add(ds.Tables[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(15935)].Rows[j][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(2377)].ToString(), false);
 					}
 				}
 			}
 			// Drops the temporary distinct table so the next call can create it again.
-			ds.Tables.Remove(A.c46c92f20195decacad3f1b9a4ae0ad12(15935));
+			ds.Tables.Remove(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(15935));
 		}
 
 		public void expandTreeNodes(string mode, string nodeName)
@@ -155,11 +154,11 @@ namespace BELVOLIO.Visualisierung
 				}
 
 				// Load and expand previously existing ProfilNodes
-				if (mode == A.c46c92f20195decacad3f1b9a4ae0ad12(1510))
+				if (mode == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1510))
 				{
 					if (nodeName != "")
 					{
-						actSelectedProfileNodes = tvQuerprofil.Nodes.Find(actSelectedAxisName + A.c46c92f20195decacad3f1b9a4ae0ad12(17000) + nodeName, true);
+						actSelectedProfileNodes = tvQuerprofil.Nodes.Find(actSelectedAxisName + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(17000) + nodeName, true);
 						if (actSelectedProfileNodes.Length > 0)
 						{
 							actSelectedProfileNodes[0].Expand();
@@ -168,11 +167,11 @@ namespace BELVOLIO.Visualisierung
 					}
 				}
 
-				else if (mode == A.c46c92f20195decacad3f1b9a4ae0ad12(1615))
+				else if (mode == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1615))
 				{
 					if (nodeName != "")
 					{
-						actSelectedAxisTypeNodes = tvQuerprofil.Nodes.Find(actSelectedAxisName + A.c46c92f20195decacad3f1b9a4ae0ad12(153245) + nodeName, true);
+						actSelectedAxisTypeNodes = tvQuerprofil.Nodes.Find(actSelectedAxisName + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(153245) + nodeName, true);
 						if (actSelectedAxisTypeNodes.Length > 0)
                         {
 							actSelectedAxisTypeNodes[0].Parent.Expand();
@@ -181,9 +180,9 @@ namespace BELVOLIO.Visualisierung
 					}
 				}
 
-				else if (mode == A.c46c92f20195decacad3f1b9a4ae0ad12(3231))
+				else if (mode == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(3231))
 				{
-					actSelectedHorizonNodes = tvQuerprofil.Nodes.Find(actSelectedAxisName + A.c46c92f20195decacad3f1b9a4ae0ad12(153282), true);
+					actSelectedHorizonNodes = tvQuerprofil.Nodes.Find(actSelectedAxisName + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(153282), true);
 					if (actSelectedHorizonNodes.Length > 0)
 					{
 						actSelectedHorizonNodes[0].Parent.Expand();
@@ -207,12 +206,12 @@ namespace BELVOLIO.Visualisierung
 			TreeNode profileNode = new TreeNode("");
 			DataTable dt = new DataTable();
 
-			if (mode == A.c46c92f20195decacad3f1b9a4ae0ad12(4669))
+			if (mode == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(4669))
 			{
 				TreeNode[] parentNodes = tvQuerprofil.Nodes.Find(parentNode.Trim(), true);
 				if (parentNodes.Length > 0)
 				{
-					dt = createFilteredSortedDataTable(A.c46c92f20195decacad3f1b9a4ae0ad12(3231), A.c46c92f20195decacad3f1b9a4ae0ad12(3248) + actSelectedAxisID + A.c46c92f20195decacad3f1b9a4ae0ad12(1554), A.c46c92f20195decacad3f1b9a4ae0ad12(15824), "", null);
+					dt = createFilteredSortedDataTable(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(3231), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(3248) + actSelectedAxisID + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1554), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(15824), "", null);
 					// Existing children are cleared before refilling, so repeated calls rebuild
 					// rather than duplicate the list.
 					parentNodes[0].Nodes.Clear();
@@ -220,32 +219,32 @@ namespace BELVOLIO.Visualisierung
 					for (int i = 0; i < dt.Rows.Count; i++)
 					{
 						string nodeText = "";
-						if (dt.Rows[i][A.c46c92f20195decacad3f1b9a4ae0ad12(1948)].ToString().Trim() == "")
+						if (dt.Rows[i][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1948)].ToString().Trim() == "")
 						{
-							nodeText = A.c46c92f20195decacad3f1b9a4ae0ad12(153169);
+							nodeText = A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(153169);
 						}
 						else
 						{
-							if (dt.Rows[i][A.c46c92f20195decacad3f1b9a4ae0ad12(4651)].ToString() != "")
+							if (dt.Rows[i][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(4651)].ToString() != "")
                             {
-								nodeText = dt.Rows[i][A.c46c92f20195decacad3f1b9a4ae0ad12(1948)].ToString() + A.c46c92f20195decacad3f1b9a4ae0ad12(3228) + dt.Rows[i][A.c46c92f20195decacad3f1b9a4ae0ad12(4651)].ToString() + A.c46c92f20195decacad3f1b9a4ae0ad12(3571) + dt.Rows[i][A.c46c92f20195decacad3f1b9a4ae0ad12(3391)].ToString().Trim();
+								nodeText = dt.Rows[i][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1948)].ToString() + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(3228) + dt.Rows[i][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(4651)].ToString() + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(3571) + dt.Rows[i][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(3391)].ToString().Trim();
 							} else
                             {
-								nodeText = dt.Rows[i][A.c46c92f20195decacad3f1b9a4ae0ad12(1948)].ToString() + A.c46c92f20195decacad3f1b9a4ae0ad12(3571) + dt.Rows[i][A.c46c92f20195decacad3f1b9a4ae0ad12(3391)].ToString().Trim();
+								nodeText = dt.Rows[i][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1948)].ToString() + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(3571) + dt.Rows[i][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(3391)].ToString().Trim();
 							}
 						}
 
 						profileNode = new TreeNode(nodeText);
                         // Rows with a value in this column are drawn in blue; the same column also
                         // adds an extra text part above.
-                        if (dt.Rows[i][A.c46c92f20195decacad3f1b9a4ae0ad12(4651)].ToString() != "")
+                        if (dt.Rows[i][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(4651)].ToString() != "")
                         {
                             profileNode.ForeColor = Color.Blue;
                         }
-                        profileNode.Tag = A.c46c92f20195decacad3f1b9a4ae0ad12(153182) + dt.Rows[i][A.c46c92f20195decacad3f1b9a4ae0ad12(3624)].ToString();
+                        profileNode.Tag = A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(153182) + dt.Rows[i][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(3624)].ToString();
                         // The node name is built from the parent name and the display text, so
                         // lookups by Find depend on the text format staying the same.
-                        profileNode.Name = parentNode.ToString() + A.c46c92f20195decacad3f1b9a4ae0ad12(17000) + profileNode.Text;
+                        profileNode.Name = parentNode.ToString() + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(17000) + profileNode.Text;
 						int incertion = parentNodes[0].Nodes.Add(profileNode);
 
 						disableNodeCheckbox(profileNode);
@@ -253,7 +252,7 @@ namespace BELVOLIO.Visualisierung
 				}
 			}
 			else
-				if (mode == A.c46c92f20195decacad3f1b9a4ae0ad12(1510))
+				if (mode == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1510))
 			{
 				TreeNode[] parentNodes = tvQuerprofil.Nodes.Find(parentNode.Trim(), true); // ProfileNodes 
 				if (parentNodes.Length > 0)
@@ -262,14 +261,14 @@ namespace BELVOLIO.Visualisierung
 					// The value is reformatted before it becomes the node text and sort key, so
 					// the key is parsed back from that formatted text rather than from the raw
 					// input; both parses use the current culture.
-					string nodeText = string.Format(A.c46c92f20195decacad3f1b9a4ae0ad12(3372), double.Parse(newNodeItems[1]));
+					string nodeText = string.Format(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(3372), double.Parse(newNodeItems[1]));
 					string sortValue = nodeText;
 					double sortValOrg = double.Parse(sortValue);
 					string nodeTag = newNodeItems[2];
 
 					profileNode = new TreeNode(nodeText);
-					profileNode.Tag = A.c46c92f20195decacad3f1b9a4ae0ad12(153198) + nodeTag;
-					profileNode.Name = nodeName + A.c46c92f20195decacad3f1b9a4ae0ad12(17000) + profileNode.Text;
+					profileNode.Tag = A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(153198) + nodeTag;
+					profileNode.Name = nodeName + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(17000) + profileNode.Text;
 					profileNode.ForeColor = Color.Red;
 
 					// An empty parent takes the new node directly with no comparison.
@@ -284,8 +283,8 @@ namespace BELVOLIO.Visualisierung
 						{
 							// Only the text before the separator is taken as the numeric value; a
 							// text without it is parsed whole.
-							int valueForeNodeOrg = parentNodes[0].Nodes[0].Text.IndexOf(A.c46c92f20195decacad3f1b9a4ae0ad12(36681));
-							int valueLastNodeOrg = parentNodes[0].Nodes[parentNodes[0].Nodes.Count - 1].Text.IndexOf(A.c46c92f20195decacad3f1b9a4ae0ad12(36681));
+							int valueForeNodeOrg = parentNodes[0].Nodes[0].Text.IndexOf(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(36681));
+							int valueLastNodeOrg = parentNodes[0].Nodes[parentNodes[0].Nodes.Count - 1].Text.IndexOf(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(36681));
 							String valuePreNode = "", valueLasNode = "";
 
 							if (valueForeNodeOrg != -1)
@@ -319,8 +318,8 @@ namespace BELVOLIO.Visualisierung
 						}
 						else
 						{
-							int valueForeNodeOrg = parentNodes[0].Nodes[0].Text.IndexOf(A.c46c92f20195decacad3f1b9a4ae0ad12(36681));
-							int valueLastNodeOrg = parentNodes[0].Nodes[parentNodes[0].Nodes.Count - 1].Text.IndexOf(A.c46c92f20195decacad3f1b9a4ae0ad12(36681));
+							int valueForeNodeOrg = parentNodes[0].Nodes[0].Text.IndexOf(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(36681));
+							int valueLastNodeOrg = parentNodes[0].Nodes[parentNodes[0].Nodes.Count - 1].Text.IndexOf(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(36681));
 							int i1 = -1;
 							int i2 = -1;
 							String valueFore = "", valueNext = "";
@@ -350,8 +349,8 @@ namespace BELVOLIO.Visualisierung
 							// breaks.
 							for (int i = 0; i < parentNodes[0].Nodes.Count - 1; i++)
 							{
-								i1 = parentNodes[0].Nodes[i].Text.IndexOf(A.c46c92f20195decacad3f1b9a4ae0ad12(36681));
-								i2 = parentNodes[0].Nodes[i + 1].Text.IndexOf(A.c46c92f20195decacad3f1b9a4ae0ad12(36681));
+								i1 = parentNodes[0].Nodes[i].Text.IndexOf(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(36681));
+								i2 = parentNodes[0].Nodes[i + 1].Text.IndexOf(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(36681));
 
 								if (i1 != -1)
 								{
@@ -415,7 +414,7 @@ namespace BELVOLIO.Visualisierung
                     }
 				}
 			}
-			else if (mode == A.c46c92f20195decacad3f1b9a4ae0ad12(1615)) // horizon node
+			else if (mode == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1615)) // horizon node
 			{
 				TreeNode[] parentNodes = tvQuerprofil.Nodes.Find(parentNode.Trim(), true);
 				if (parentNodes.Length > 0)
@@ -428,8 +427,8 @@ namespace BELVOLIO.Visualisierung
 					double horValue = double.Parse(nodeText);
 
 					profileNode = new TreeNode(nodeText + meaningOfHorizonItem);
-					profileNode.Tag = A.c46c92f20195decacad3f1b9a4ae0ad12(153205) + nodeTag;
-					profileNode.Name = nodeName + A.c46c92f20195decacad3f1b9a4ae0ad12(17000) + historyRowID + A.c46c92f20195decacad3f1b9a4ae0ad12(17000) + nodeText;
+					profileNode.Tag = A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(153205) + nodeTag;
+					profileNode.Name = nodeName + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(17000) + historyRowID + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(17000) + nodeText;
 					profileNode.ForeColor = Color.Red;
 
 					// A first horizon child turns the parent black; deleteNodeInTreeView recolours
@@ -504,15 +503,15 @@ namespace BELVOLIO.Visualisierung
 				{
 					TreeNode cParent = parentNodes[0].Parent;
 
-					if (mode == A.c46c92f20195decacad3f1b9a4ae0ad12(3578))
+					if (mode == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(3578))
 					{
-						int nodeEnd = deleteNodeString.LastIndexOf(A.c46c92f20195decacad3f1b9a4ae0ad12(17000));
+						int nodeEnd = deleteNodeString.LastIndexOf(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(17000));
 						if (nodeEnd != -1)
 						{
 							// Nodes whose last name part equals this placeholder are matched by
 							// their stored value against parentID, since several may share the
 							// same name.
-							if (deleteNodeString.Substring(nodeEnd + 1) == A.c46c92f20195decacad3f1b9a4ae0ad12(153169))
+							if (deleteNodeString.Substring(nodeEnd + 1) == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(153169))
 							{
 
 								for (int i = 0; i < parentNodes.Length; i++)
@@ -543,12 +542,12 @@ namespace BELVOLIO.Visualisierung
 						}
 					}
 
-					if (mode == A.c46c92f20195decacad3f1b9a4ae0ad12(1615))
+					if (mode == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1615))
 					{
 						// The parent colour after removal follows the same rules as on creation:
 						// blue if its text carries the separator, red when left without children,
 						// black otherwise.
-						if (cParent.Text.IndexOf(A.c46c92f20195decacad3f1b9a4ae0ad12(36681)) != -1)
+						if (cParent.Text.IndexOf(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(36681)) != -1)
 						{
 							cParent.ForeColor = Color.Blue;
 						}
@@ -562,11 +561,11 @@ namespace BELVOLIO.Visualisierung
 						}
 					}
 				}
-				else if (mode == A.c46c92f20195decacad3f1b9a4ae0ad12(1510))
+				else if (mode == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1510))
 				{
 
 					string profileName = "";
-					int nodeEnd = deleteNodeString.LastIndexOf(A.c46c92f20195decacad3f1b9a4ae0ad12(17000));
+					int nodeEnd = deleteNodeString.LastIndexOf(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(17000));
 
 					if (nodeEnd != -1)
 					{
@@ -579,7 +578,7 @@ namespace BELVOLIO.Visualisierung
 						// with fewer children throws here.
 						for (int i = 0; i < axisNodes[0].Nodes[4].Nodes.Count; i++)
 						{
-							int iNode = axisNodes[0].Nodes[4].Nodes[i].Text.LastIndexOf(A.c46c92f20195decacad3f1b9a4ae0ad12(36681));
+							int iNode = axisNodes[0].Nodes[4].Nodes[i].Text.LastIndexOf(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(36681));
 							if (iNode != -1)
 							{
 								string nodeForeVal = axisNodes[0].Nodes[4].Nodes[i].Text.Substring(0, iNode);

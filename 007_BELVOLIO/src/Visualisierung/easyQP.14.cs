@@ -1,4 +1,3 @@
-using MIREDOR.BQ.QP.BSM.Integration;
 using DevExpress.XtraEditors;
 using System;
 using System.Drawing;

@@ -3,22 +3,9 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections;
 using System.Collections.Generic;
-using BELVOLIO.Profilansichtsrechner;
-using BELVOLIO.Geometrierechner;
-using BELVOLIO.VergleichObjekte;
-using BELVOLIO.Export;
-using BELVOLIO.Berechnungsergebnisse;
-using BELVOLIO.Basisobjekte;
-using BELVOLIO.Berechnungsoptionen;
 using BELVOLIO.Datenhaltung;
-using BELVOLIO.GeometrieVisuObjekte;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using ISA.DataAccess;
-using ISA.DataAccess.Definition;
-using ISA.DataAccess.DataAccess;
-using telneDor.Objects;
-using telneDor.Objects.Status;
 
 
 namespace BELVOLIO.Visualisierung
@@ -33,7 +20,7 @@ namespace BELVOLIO.Visualisierung
         /// </summary>
         public bool newAxisClick()
         {
-            BELVOLIO.Profilansichtsrechner.CreateAxis newCreateAxisForm = new BELVOLIO.Profilansichtsrechner.CreateAxis(this);
+            CreateAxis newCreateAxisForm = new CreateAxis(this);
             DialogResult result = newCreateAxisForm.ShowDialog();
             // The selected axis name is taken from the dialog whatever the outcome, including when
             // false is returned.
@@ -42,8 +29,8 @@ namespace BELVOLIO.Visualisierung
             string axisName = newCreateAxisForm.AxisName;
             bool isCancelled = newCreateAxisForm.isCancelled;
             ArrayList csNames = newCreateAxisForm.StationNames;
-            double StationVon = newCreateAxisForm.VonStation;
-            double StationBis = newCreateAxisForm.BisStation;
+            string StationVon = newCreateAxisForm.VonStation;
+            string StationBis = newCreateAxisForm.BisStation;
             
 
             // wurde abgebrochen?

@@ -144,7 +144,7 @@ namespace BELVOLIO.Visualisierung
             isNullDS = false;
 
             // Konfigurationsdaten laden in Datatable dsCfg
-            dsCfg = tabV.fillDataSet(configDir + "Cfg.xml", true, hasInvalidProjectFile, isProjLoaded, false);
+            dsCfg = tabV.fillDataSet(configDir + "\\Cfg.xml", true, hasInvalidProjectFile, isProjLoaded, false);
             // Wenn Cfg-Datei nicht korrekt geladen werden kann, wird gleich easyQP geschlossen
             if (dsCfg == null)
             {
@@ -159,7 +159,7 @@ namespace BELVOLIO.Visualisierung
                 dataRow2["Ausstattung"] = ("Standard");
                 dataRow2["cb_cfgVal"] = 172;
                 dsCfg.Tables["cfg_systemsteuerung"].Rows.Add(dataRow2);
-                dsCfg.WriteXml(configDir + "Cfg.xml");
+                dsCfg.WriteXml(configDir + "\\Cfg.xml");
             }
             // The width is applied only when the value is non-empty and positive. An empty value,
             // zero or a negative value leaves panel2 at its current width, while a value that is
@@ -181,7 +181,7 @@ namespace BELVOLIO.Visualisierung
             // Konstruesset (Datatable//dataset) anlegen workaround für Fehler in einer Lieferung
             // damit gelöschte Bildelemente nicht wieder auftauchen
             dsConst.Clear();
-            dsConst = tabV.fillConstSetAtLoad(configDir + "KnstrSet.xml");
+            dsConst = tabV.fillConstSetAtLoad(configDir + "\\KnstrSet.xml");
 
             // check if minimum version of the CfgFile
             string probExceptFile = dsCfg.Tables["cfg_Fix"].Rows[0]["cb_cfgVal"].ToString();

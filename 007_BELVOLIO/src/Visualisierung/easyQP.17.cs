@@ -3,12 +3,7 @@ using System.Data;
 using System.Diagnostics;
 using System.Windows.Forms;
 
-using garvotor.Functions;
-using garvotor.ModulesAchsen;
-using garvotorProjektHandling;
 using fennoNor;
-using garvotorTypeSystem.Bindings;
-using SpecRelTools;
 
 namespace BELVOLIO.Visualisierung
 {

@@ -3,17 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Windows.Forms;
 using BELVOLIO;
-using BELVOLIO.Client;
-using BELVOLIO.Strecke;
-using BELVOLIO.util;
-using VisualisierungInfo;
-using BELVOLIO.Visualisierung.Strecke.Achse;
 using DevExpress.XtraBars;
 using System.Security.AccessControl;
-using BELVOLIO.Visualisierung.Strecke;
-using BELVOLIO.Visualisierung.Strecke.Macro;
-using BELVOLIO.Visualisierung.Strecke.Macro.Entities;
-using BELVOLIO.Visualisierung.Strecke.Macro.Logic;
 
 namespace BELVOLIO.Visualisierung
 {
@@ -317,7 +308,7 @@ namespace BELVOLIO.Visualisierung
 		/// without columns comes back. tableName applies only in that path.
 		/// </summary>
 		public DataTable createFilteredSortedDataTable(
-			string selectTableName, string selectString, string sortString, string tableName, DataTable selectTable)
+			string selectTableName, string selectString, string sortString, string tableName, DataTable selectTable = null)
 		{
 			DataTable dt = new DataTable();
 			DataRow r;

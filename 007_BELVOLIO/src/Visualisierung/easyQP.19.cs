@@ -1,7 +1,5 @@
 #region using statements
 using telneDor.Client;
-using AppLogging;
-using isl.Charting.Charting_Types;
 using System;
 using System.Collections;
 using System.ComponentModel;
@@ -10,38 +8,19 @@ using System.Linq;
 using System.Drawing;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using AC;
 using System.Diagnostics;
 using zendaZa;
 using System.Net.Sockets;
-using solviNo;
-using GeometrieManager.Streaming;
-using solviNo.ProjektService;
-using solviNo.ProjektService.DA;
-using GeometrieManager.GS;
-using System.Windows.Forms.DataVisualization;
-using System.Windows.Forms.DataVisualization.Charting;
-using solviNo.ProjektService.DA.Async.Simplified;
-using isl.Charting;
 using System.Security.Policy;
-using gardeZoIndependent.BAB.UIControl;
-using veltaNiaCommonIndependent;
-using Func;
 using System.Runtime.InteropServices.ComTypes;
 using DevExpress.XtraEditors.Mask;
 using System.Drawing.Printing;
 using System.Runtime.ConstrainedExecution;
 using DevExpress.XtraPrinting.Native;
 using GeometrieManager;
-using AxDevExpress.XtraBars;
 using DevExpress.XtraPrinting.Shape.Native;
 using System.Runtime.Remoting.Contexts;
 using DevExpress.XtraPrinting;
-using isl.Printing.ISLIndependent;
-using isl.Printing.GUIIndependent;
-using islGUIDictionary;
-using BELVOLIO.QPLocalization.Properties;
-using islCharting;
 #endregion
 
 namespace BELVOLIO.Visualisierung

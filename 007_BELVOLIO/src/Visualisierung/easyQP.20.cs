@@ -11,10 +11,8 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Controls;
 
-using ISTOOL.PN.RepositoryManager.Interface.Model;
 
 using veltaNia;
-using solviNohelper;
 using zendaZa;
 using DevExpress.Data.Extensions;
 using System.IO;

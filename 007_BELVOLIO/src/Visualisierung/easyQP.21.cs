@@ -1,30 +1,12 @@
-using BELVOLIO.GeometrieManager;
-using BELVOLIO.Geometrie_Anzeige;
-using BELVOLIO.Geometrie_Anzeige.Client;
-using BELVOLIO.IOModulPluginBase;
-using BELVOLIO.UI_Elemente;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
-using ISL.Framework;
-using ISL.Framework.Binding;
-using ISL.Framework.Common;
-using ISL.Framework.DataManagement;
-using ISL.Framework.DataManagement.Client;
-using ISL.Framework.Logging;
-using ISL.Framework.Security.Common;
-using ISL.Framework.StatusChecker;
-using ISL.Framework.StatusChecker.Client.Extensions;
-using ISL.Framework.Tracing;
-using ISL.Framework.Tracing.Notification.Definitions;
-using ISL.Framework.Tracing.Notification.Registration.Client;
-using ISL.Framework.UI;
-using ISL.Framework.UI.Extensions;
 using telneDor.Client;
 using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using GeometrieManager;
 
 namespace BELVOLIO.Visualisierung
 {

@@ -7,10 +7,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using easyLC;
-using zendaza;
 using solvino;
-using gardezo;
-using veltania;
 using telneDor.Client;
 
 namespace BELVOLIO.Visualisierung
@@ -29,7 +26,7 @@ namespace BELVOLIO.Visualisierung
 			{
 				drawGraphics(actSelectedHorizonID, false, new GeometrieManager.GeoPoint[0]);
 			}
-			else if (constructionID == solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(159959))
+			else if (constructionID == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(159959))
 			{
 				drawGraphics(actSelectedHorizonID, false, new GeometrieManager.GeoPoint[0]);
 			}
@@ -60,7 +57,7 @@ namespace BELVOLIO.Visualisierung
 				// construction string so no tool stays selected.
 				if (IsConstructing)
 				{
-					closeActiveConstructionDialog(stopActAction: true);
+					closeActiveConstructionDialog(isResetMessage: true);
 					constructionString = "";
 				}
 				else if (constructionString != "")
@@ -128,7 +125,7 @@ namespace BELVOLIO.Visualisierung
 				// past the first station is blocked the same way as in the toolbar.
 				if (tbBStationPrev.Enabled)
 				{
-					getStations(solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158444));
+					getStations(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158444));
 				}
 			}
 			else
@@ -139,7 +136,7 @@ namespace BELVOLIO.Visualisierung
 				{
 					return;
 				}
-				getStations(solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158453));
+				getStations(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(158453));
 			}
 		}
 		private void OnModulesDeactivated(object sender, IReadOnlyList<ModuleInfo> deactivatedModules)
@@ -148,7 +145,7 @@ namespace BELVOLIO.Visualisierung
 			// modules being deactivated are ignored.
 			if (deactivatedModules.Any((ModuleInfo m) => m.ModuleName == ModuleRegistry.easyQP.ModuleName))
 			{
-				DialogResult dialogResult = MessageBox.Show(solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(159974), solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(160120), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				DialogResult dialogResult = MessageBox.Show(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(159974), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(160120), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				Application.Exit();
 			}
 		}
@@ -156,7 +153,7 @@ namespace BELVOLIO.Visualisierung
 		{
 			if (isRecordingMacro)
 			{
-				if (MessageBox.Show(solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(160175), solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(160379), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+				if (MessageBox.Show(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(160175), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(160379), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
 				{
 					PerformAbortRecording();
 				}
@@ -172,11 +169,11 @@ namespace BELVOLIO.Visualisierung
 		{
 			// The project is saved before the lock file is considered, so the save happens even
 			// when another instance keeps the lock.
-			saveProjekt(useShutDownMsg: true);
-			if (File.Exists(ActProjectDirName + solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(160438)))
+			saveProjekt(exitApp: true);
+			if (File.Exists(ActProjectDirName + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(160438)))
 			{
 				Process currentProcess = Process.GetCurrentProcess();
-				Process[] processesByName = Process.GetProcessesByName(solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(149710));
+				Process[] processesByName = Process.GetProcessesByName(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(149710));
 				// Stays true only if no other process of the same name shows this project's name
 				// in its main window title; only then is the lock file removed.
 				bool flag = true;
@@ -193,7 +190,7 @@ namespace BELVOLIO.Visualisierung
 				}
 				if (flag)
 				{
-					File.Delete(ActProjectDirName + solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(160438));
+					File.Delete(ActProjectDirName + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(160438));
 				}
 			}
 		}
@@ -222,43 +219,43 @@ namespace BELVOLIO.Visualisierung
 			// instance exists.
 			if (isConstructing)
 			{
-				if (constructionString == solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(150498) && CAbsolut.Get() != null)
+				if (constructionString == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(150498) && CAbsolut.Get() != null)
 				{
 					CAbsolut.Get().callCheckMethod();
 				}
-				if (constructionString == solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(150505) && CRelativ.Get() != null)
+				if (constructionString == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(150505) && CRelativ.Get() != null)
 				{
 					CRelativ.Get().callCheckMethod();
 				}
-				if (constructionString == solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(150512) && CPolar.Get() != null)
+				if (constructionString == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(150512) && CPolar.Get() != null)
 				{
 					CPolar.Get().callCheckMethod();
 				}
-				if (constructionString == solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(150526) && par != null)
+				if (constructionString == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(150526) && par != null)
 				{
 					par.callCheckMethod();
 				}
-				if (constructionString == solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(25841) && CNAchse.Get() != null)
+				if (constructionString == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(25841) && CNAchse.Get() != null)
 				{
 					CNAchse.Get().callCheckMethod();
 				}
-				if (constructionString == solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(25996) && CNHöhe.Get() != null)
+				if (constructionString == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(25996) && CNHöhe.Get() != null)
 				{
 					CNHöhe.Get().callCheckMethod();
 				}
-				if (constructionString == solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(97117) && CNHorizont.Get() != null)
+				if (constructionString == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(97117) && CNHorizont.Get() != null)
 				{
 					CNHorizont.Get().callCheckMethod();
 				}
-				if (constructionString == solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(150533) && CNLinie.Get() != null)
+				if (constructionString == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(150533) && CNLinie.Get() != null)
 				{
 					CNLinie.Get().callCheckMethod();
 				}
-				if (constructionString == solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(26573) && CNN.Get() != null)
+				if (constructionString == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(26573) && CNN.Get() != null)
 				{
 					CNN.Get().callCheckMethod();
 				}
-				if (constructionString == solvino.A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(7985) && CVerticalMM.Get() != null)
+				if (constructionString == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(7985) && CVerticalMM.Get() != null)
 				{
 					CVerticalMM.Get().callCheckMethod();
 				}

@@ -3,22 +3,10 @@ using System.Data;
 using System.Collections.Generic;
 using System.IO;
 using System.Windows.Forms;
-using BELVOLIO.Gleisverschwenkung;
-using BELVOLIO.Kurvenbandberechnung;
-using BELVOLIO.Vermarkungsplan;
-using BELVOLIO.Vermarkungsplan.Custom;
 using BELVOLIO.Visualisierung;
 using DevExpress.XtraEditors;
-using BELVOLIO.Profildiagramm;
-using BELVOLIO.Querneigungsberechnung;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraSplashScreen;
-using BELVOLIO.Analyser;
-using BELVOLIO.Profildiagramm.OxyPlotV2;
-using BELVOLIO.Profildiagramm.OxyPlotV2.CategoryAxisModel;
-using BELVOLIO.Profildiagramm.OxyPlotV2.Kantenbrueche;
-using BELVOLIO.Profildiagramm.OxyPlotV2.Options;
-using BELVOLIO.Profildiagramm.OxyPlotV2.PropertyGrid;
 
 
 namespace BELVOLIO.Visualisierung
@@ -108,8 +96,8 @@ namespace BELVOLIO.Visualisierung
                     miKMShiftHor.Visible = false;
                     miKMShiftHor.Enabled = false;
 
-                    bradeNor.Visible = false;
-                    bradeNor.Enabled = false;
+                    miKMCopyHor.Visible = false;
+                    miKMCopyHor.Enabled = false;
 
                     miKMShiftPoints.Enabled = false;
                     miKMShiftPoints.Visible = false;
@@ -201,8 +189,8 @@ namespace BELVOLIO.Visualisierung
                     miKMShiftHor.Visible = false;
                     miKMShiftHor.Enabled = false;
 
-                    bradeNor.Visible = false;
-                    bradeNor.Enabled = false;
+                    miKMCopyHor.Visible = false;
+                    miKMCopyHor.Enabled = false;
 
                     miKMShiftPoints.Enabled = false;
                     miKMShiftPoints.Visible = false;
@@ -357,8 +345,8 @@ namespace BELVOLIO.Visualisierung
                     miKMShiftHor.Visible = false;
                     miKMShiftHor.Enabled = false;
 
-                    bradeNor.Visible = false;
-                    bradeNor.Enabled = false;
+                    miKMCopyHor.Visible = false;
+                    miKMCopyHor.Enabled = false;
 
                     miKMShiftPoints.Enabled = false;
                     miKMShiftPoints.Visible = false;
@@ -441,8 +429,8 @@ namespace BELVOLIO.Visualisierung
                     miKMShiftHor.Visible = false;
                     miKMShiftHor.Enabled = false;
 
-                    bradeNor.Visible = false;
-                    bradeNor.Enabled = false;
+                    miKMCopyHor.Visible = false;
+                    miKMCopyHor.Enabled = false;
 
                     miKMShiftPoints.Enabled = false;
                     miKMShiftPoints.Visible = false;
@@ -535,8 +523,8 @@ namespace BELVOLIO.Visualisierung
                     miKMShiftHor.Visible = true;
                     miKMShiftHor.Enabled = true;
 
-                    bradeNor.Visible = true;
-                    bradeNor.Enabled = true;
+                    miKMCopyHor.Visible = true;
+                    miKMCopyHor.Enabled = true;
 
                     miKMShiftPoints.Enabled = true;
                     miKMShiftPoints.Visible = true;
@@ -717,8 +705,8 @@ namespace BELVOLIO.Visualisierung
                     miKMShiftHor.Visible = false;
                     miKMShiftHor.Enabled = false;
 
-                    bradeNor.Visible = false;
-                    bradeNor.Enabled = false;
+                    miKMCopyHor.Visible = false;
+                    miKMCopyHor.Enabled = false;
 
                     miKMShiftPoints.Enabled = false;
                     miKMShiftPoints.Visible = false;
@@ -803,8 +791,8 @@ namespace BELVOLIO.Visualisierung
                     miKMShiftHor.Visible = false;
                     miKMShiftHor.Enabled = false;
 
-                    bradeNor.Visible = false;
-                    bradeNor.Enabled = false;
+                    miKMCopyHor.Visible = false;
+                    miKMCopyHor.Enabled = false;
 
                     miKMShiftPoints.Enabled = false;
                     miKMShiftPoints.Visible = false;
@@ -934,8 +922,8 @@ namespace BELVOLIO.Visualisierung
                     miKMShiftHor.Visible = false;
                     miKMShiftHor.Enabled = false;
 
-                    bradeNor.Visible = false;
-                    bradeNor.Enabled = false;
+                    miKMCopyHor.Visible = false;
+                    miKMCopyHor.Enabled = false;
 
                     miKMShiftPoints.Enabled = false;
                     miKMShiftPoints.Visible = false;

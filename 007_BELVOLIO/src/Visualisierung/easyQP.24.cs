@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using System.Collections;
 using System;
 using DevExpress.Utils;
-using EasyQPGraphic;
 using BELVOLIO.Fachkonzept;
 using BELVOLIO.Datenhaltung;
-using BELVOLIO.UIHilfe;
 using System.Resources;
 using DevExpress.XtraBars;
 using DevExpress.XtraWaitForm;
@@ -134,7 +132,7 @@ namespace BELVOLIO.Visualisierung
             DataTable horizonTable = tabV.getHorizonsOfCurrentAxis(actSelectedAxisID);
             // SelectDistinct adds a table named "DistinctSurfaceHorizons" to ds. It is removed
             // after use, because a second Add with the same name on the next call would fail.
-            Fachkonzept.DistinctHelper dk = new Fachkonzept.DistinctHelper(ref ds);
+            AchsManager.DistinctHelper dk = new AchsManager.DistinctHelper(ref ds);
             DataTable distinctTable = dk.SelectDistinct("DistinctSurfaceHorizons", horizonTable, "Bezeichnung");
 
             comboBoxFDHO1Advanced.Items.Clear();

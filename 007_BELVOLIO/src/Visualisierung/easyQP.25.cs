@@ -4,20 +4,13 @@ using System.Data;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 
-using DataExport.PasswordCheck;
-using BELVOLIO.ProjektManagement;
-using BELVOLIO.Visualisierung.definierteVisualisierungen;
 
 using veltaNia;
-using solviNo;
 using fennoNor;
-using mgmtAPI_Client;
 
 using DataExport;
-using DataExport.Geodaetik;
 
 using AchsManager;
-using isl.Rechteinhaber;
 using System.Xml.Serialization;
 using AsyncBridge;
 using BELVOLIO.Visualisierung;

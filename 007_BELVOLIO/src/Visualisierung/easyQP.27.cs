@@ -21,7 +21,7 @@ namespace BELVOLIO.Visualisierung
 		{
 			if (IsProjectLoaded)
 			{
-				saveProjekt(exitProgram: false);
+				saveProjekt(exitApp: false);
 			}
 			string text = ((ToolStripMenuItem)sender).Tag.ToString();
 			text = text + "\\" + ((ToolStripMenuItem)sender).Text.ToString().Trim();
@@ -30,7 +30,7 @@ namespace BELVOLIO.Visualisierung
 			if (!File.Exists(text))
 			{
 				DialogResult dialogResult = MessageBox.Show("Die ausgewählte easyQP-Datei wurde nicht gefunden und wird daher aus der Liste der zuletzt geöffneten Projekte gelöscht.", "Programmhinweis", MessageBoxButtons.OK, MessageBoxIcon.Hand);
-				enableRecentlyUsedMenuItems(((ToolStripMenuItem)sender).Text.ToString().Trim(), ((ToolStripMenuItem)sender).Tag.ToString(), deleteEntry: true);
+				enableRecentlyUsedMenuItems(((ToolStripMenuItem)sender).Text.ToString().Trim(), ((ToolStripMenuItem)sender).Tag.ToString(), deleteNonExistentEntry: true);
 			}
 			else
 			{
@@ -92,7 +92,7 @@ namespace BELVOLIO.Visualisierung
 		{
 			if (IsProjectLoaded)
 			{
-				saveProjekt(exitProgram: false);
+				saveProjekt(exitApp: false);
 			}
 			resetSurfaceDraw();
 			loadProjektClick("");
@@ -101,7 +101,7 @@ namespace BELVOLIO.Visualisierung
 
 		private void Save_Click(object sender, EventArgs e)
 		{
-			saveProjekt(exitProgram: false);
+			saveProjekt(exitApp: false);
 			storeBackupXMLFile();
 		}
 
@@ -586,7 +586,7 @@ namespace BELVOLIO.Visualisierung
 			// Interpolation needs at least one point in the project.
 			if (ds.Tables["Point"].Rows.Count <= 0)
 			{
-				fenreNo.Message.ShowMessageBox("Sie haben noch keine Punkte angelegt, daher können auch keine Punkte interpoliert werden!", "Warnung", fenreNo.IconTypes.Warning);
+				fenreNo.Message.ShowMessageBox("Sie haben noch keine Punkte angelegt, daher können auch keine Punkte interpoliert werden!", "Warnung", fenreNo.IconTypes.Warnung);
 				return;
 			}
 			ArrayList arrayList = new ArrayList();
@@ -633,7 +633,7 @@ namespace BELVOLIO.Visualisierung
 			}
 			else
 			{
-				fenreNo.Message.ShowMessageBox("Die zugehörige Achse erhält keine Profile", "Warnung", fenreNo.IconTypes.Warning);
+				fenreNo.Message.ShowMessageBox("Die zugehörige Achse erhält keine Profile", "Warnung", fenreNo.IconTypes.Warnung);
 			}
 		}
 

@@ -11,11 +11,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
-using garvotor.QP;
-using garvotor.LVAS2;
 using System.Data;
-using BaseInterfacesProject;
-using garvotor.BELVOLIO.Core;
 using System.Linq;
 
 
@@ -768,7 +764,7 @@ namespace BELVOLIO.Visualisierung {
       /// </summary>
       /// <returns>An arraylist containing all found point declaration strings inside
       /// the configuration XML-file.</returns>
-      private ArrayList retrievePositionMeanings() {
+      internal ArrayList retrievePositionMeanings() {
         // make return value...
         ArrayList retValue = new ArrayList();
 

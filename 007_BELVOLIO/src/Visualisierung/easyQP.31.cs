@@ -5,12 +5,9 @@ using System.Drawing;
 using System.Collections;
 using System.Windows.Forms;
 using GeometrieManager;
-using BELVOLIO.SpecialShapes.Saulenabrechnung;
 
-using uiControls = isl_UIControls;
 using lorlaZa;
 using gardeZo;
-using solvino.ToolClasses.Drawings.Dxf;
 
 namespace BELVOLIO.Visualisierung
 {
@@ -489,7 +486,7 @@ namespace BELVOLIO.Visualisierung
 			ic.SetSelectionRadius((double.Parse(Get().CfgDataSet.Tables["lkad4al"].Rows[0]["ClicksRadius"].ToString())));
 			ic.UseSelectionByLayer("Measure_0");
 			ic.UseSelectionByLayer("Measure_1");
-			while (ic.SelectObject() == InputKind.IPT_OBJECT)
+			while (ic.SelectObject() == InputKind.InputSelect)
 			{
 				//dispatching the datastring with delimiter '|'
 				String[] strings = ((String)ic.SelectedObject).Split('|');

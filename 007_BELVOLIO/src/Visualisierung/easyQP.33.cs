@@ -270,7 +270,7 @@ namespace BELVOLIO.Visualisierung
 		private void activateFDEvents(bool isActivate) {
 
 			if (isActivate){
-				comboBoxFDVonStation.SelectedIndexChanged += new System.EventHandler(comboBoxFDVonStation_SelectedIndexChanged);
+				comboBoxFDVonStation.SelectedIndexChanged += new System.EventHandler(comboBoxFDVonStation_SelectedIndexChanged_1);
 				comboBoxFDBisStation.SelectedIndexChanged += new System.EventHandler(comboBoxFDBisStation_SelectedIndexChanged);
 				comboBoxFDHO1Advanced.SelectedIndexChanged  += new System.EventHandler(comboBoxFDHO1_SelectedIndexChanged);
 				comboBoxFDHO2Advanced.SelectedIndexChanged  += new System.EventHandler(comboBoxFDH_SelectedIndexChanged);
@@ -284,7 +284,7 @@ namespace BELVOLIO.Visualisierung
 				maskedTextBoxDeltaZFDHU.TextChanged += new System.EventHandler(maskedTextBoxDeltaZFDHU_TextChanged);
 			}
 			else {
-				comboBoxFDVonStation.SelectedIndexChanged -= new System.EventHandler(comboBoxFDVonStation_SelectedIndexChanged);
+				comboBoxFDVonStation.SelectedIndexChanged -= new System.EventHandler(comboBoxFDVonStation_SelectedIndexChanged_1);
 				comboBoxFDBisStation.SelectedIndexChanged -= new System.EventHandler(comboBoxFDBisStation_SelectedIndexChanged);
 				comboBoxFDHO1Advanced.SelectedIndexChanged  -= new System.EventHandler(comboBoxFDHO1_SelectedIndexChanged);
 				comboBoxFDHO2Advanced.SelectedIndexChanged  -= new System.EventHandler(comboBoxFDH_SelectedIndexChanged);
@@ -306,14 +306,14 @@ namespace BELVOLIO.Visualisierung
 		private void activateFDEventsSimple(bool isActivate) {
 
 			if (isActivate){
-				comboBoxFDVonStation.SelectedIndexChanged += new System.EventHandler(comboBoxFDVonStation_SelectedIndexChanged);
+				comboBoxFDVonStation.SelectedIndexChanged += new System.EventHandler(comboBoxFDVonStation_SelectedIndexChanged_1);
 				comboBoxFDBisStation.SelectedIndexChanged += new System.EventHandler(comboBoxFDBisStation_SelectedIndexChanged);
 				comboBoxFDHOSimple.SelectedIndexChanged  += new System.EventHandler(comboBoxFDHO1_SelectedIndexChanged);
 				comboBoxFDHUSimple.SelectedIndexChanged  += new System.EventHandler(comboBoxFDH_SelectedIndexChanged);
 				comboBoxFDHLSimple.SelectedIndexChanged += new System.EventHandler(comboBoxFDH_SelectedIndexChanged);
 				comboBoxFDHRSimple.SelectedIndexChanged += new System.EventHandler(comboBoxFDH_SelectedIndexChanged);
 			}else{
-				comboBoxFDVonStation.SelectedIndexChanged -= new System.EventHandler(comboBoxFDVonStation_SelectedIndexChanged);
+				comboBoxFDVonStation.SelectedIndexChanged -= new System.EventHandler(comboBoxFDVonStation_SelectedIndexChanged_1);
 				comboBoxFDBisStation.SelectedIndexChanged -= new System.EventHandler(comboBoxFDBisStation_SelectedIndexChanged);
 				comboBoxFDHOSimple.SelectedIndexChanged  -= new System.EventHandler(comboBoxFDHO1_SelectedIndexChanged);
 				comboBoxFDHUSimple.SelectedIndexChanged  -= new System.EventHandler(comboBoxFDH_SelectedIndexChanged);

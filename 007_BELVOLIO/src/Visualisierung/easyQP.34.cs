@@ -5,19 +5,12 @@ using System.Resources;
 using System.Windows.Forms;
 
 using BELVOLIO.Visualisierung;
-using islCivil;
-using ISFT.ProgressBar;
 
 
 using DevExpress.XtraBars;
 using DevExpress.XtraLayout;
 
-using RIB.Visual.Data.DataGridView;
-using isCivilFunctions;
 using DevExpress.XtraEditors;
-using isl.Achsen_Plugin;
-using isLib;
-using isl.UIBase;
 
 
 namespace BELVOLIO.Visualisierung
@@ -414,7 +407,7 @@ namespace BELVOLIO.Visualisierung
             {
                 // Settings row 0 must exist. Every accepted change rewrites the whole config file.
                 dsCfg.Tables["Settings"].Rows[0]["dgSurface_Dock"] = side;
-                dsCfg.WriteXml(configDir + "config");
+                dsCfg.WriteXml(configDir + "\\config");
             }
         }
         private void comboBoxFDBisStation_SelectedIndexChanged(object sender, EventArgs e)
@@ -534,7 +527,7 @@ namespace BELVOLIO.Visualisierung
                 if (dsCfg.Tables.Count > 0)
                 {
                     dsCfg.Tables["Settings"].Rows[0]["TVWidth"] = panel2.Width;
-                    dsCfg.WriteXml(configDir + "config");
+                    dsCfg.WriteXml(configDir + "\\config");
                 }
             }
         }

@@ -6,21 +6,14 @@ using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
 using DataExport;
-using Support;
-using XmlStringTable;
-using static zendaZa.belvolio_xml_intf;
 using solsaBex;
-using islGeometry;
 using sytaTec;
 using GeometrieManager;
 using SurfaceTool;
 using System.Runtime.InteropServices;
-using islPlanie;
 using ralvelin;
 using telneDor.Client;
-using isl_laband_projekt_io;
 using zendaZa;
-using isl_classFunctions;
 using System.Diagnostics.Eventing.Reader;
 using WinForms = System.Windows.Forms;
 using System.Runtime.CompilerServices;
@@ -29,7 +22,6 @@ using solvino;
 using DevExpress.Utils;
 using DevExpress.XtraBars.Docking;
 using DevExpress.XtraLayout;
-using Support.Schema;
 
 namespace BELVOLIO.Visualisierung
 {
@@ -387,7 +379,7 @@ namespace BELVOLIO.Visualisierung
                         {
                             // The extents grow to enclose every point taken, and the list keeps
                             // the same points together with the position ordinal.
-                            GeoExtents voidValue = tempExtents.ExtendByCoord(iG.X, iG.Y);
+                            tempExtents.ExtendByCoord(iG.X, iG.Y);
                             selectedPointsList.Add(new GaussEllingPoint(iG, positionFD.Rows[b]["IDSFB"].ToString(), stationDataTable.Rows[a]["OZ"].ToString()));
                         }
                     }

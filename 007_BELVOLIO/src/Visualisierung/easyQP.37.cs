@@ -6,17 +6,8 @@ using System.IO;
 using System.Timers;
 using BELVOLIO.Datenhaltung;
 using BELVOLIO.Visualisierung;
-using garvotor.Systembase;
-using garvotor.Datenbasis;
-using BELVOLIOExtenstionProgress;
 using System.Resources;
-using DiagrammeLib;
-using garvotor.CivilFunctions.Achsenberechnung;
-using garvotor.Achsberechnungen;
-using easyQPGlobals;
 using DataExport;
-using easyUtilities;
-using garvotor.ControlUtilities;
 using easyLC;
 
 namespace BELVOLIO.Visualisierung

@@ -10,10 +10,7 @@ using System.Windows.Forms;
 using System.Resources;
 using System.ComponentModel;
 
-using BELVOLIO.util;
-using BELVOLIO.QP;
 
-using isl.DataExport;
 using lorlaZa;
 using solvino;
 using solvino.garvotor_easyLicenceCheck;
@@ -106,9 +103,9 @@ namespace BELVOLIO.Visualisierung
                 DirectoryInfo di = Directory.CreateDirectory(logDir);
             }
             //Prüfung, ob die Startup-Log-Datei vorhanden ist, ansonsten anlegen!!!
-            if (!File.Exists(logDir + "easyQP.log"))
+            if (!File.Exists(logDir + "\\easyQP.log"))
             {
-                StreamWriter sw = new StreamWriter(logDir + "easyQP.log", false);
+                StreamWriter sw = new StreamWriter(logDir + "\\easyQP.log", false);
                 sw.WriteLine(Localization.Localization.GetText("easyQP_logfile_open_message"));
                 sw.WriteLine(Localization.Localization.GetText("easyQP_logfile_normal_end_message"));
                 sw.WriteLine(Localization.Localization.GetText("easyQP_logfile_abnormal_end_message"));
@@ -116,7 +113,7 @@ namespace BELVOLIO.Visualisierung
             }
 
             //DataSet-Inhalt laden
-            dsCfg = tabV.fillDataSet(configDir + "config.xml", true, hasInvalidProjectFile, isProjLoaded, false);
+            dsCfg = tabV.fillDataSet(configDir + "\\config.xml", true, hasInvalidProjectFile, isProjLoaded, false);
             // A null config DataSet ends the process immediately with exit code 0, before any UI
             // state depends on it.
             if (dsCfg == null)
@@ -131,7 +128,7 @@ namespace BELVOLIO.Visualisierung
                 dr2["position_of_split"] = 172;
                 dr2["datagridwidthpercent"] = "";
                 dsCfg.Tables["cfg_strings"].Rows.Add(dr2);
-                dsCfg.WriteXml(configDir + "config.xml");
+                dsCfg.WriteXml(configDir + "\\config.xml");
             }
             // An empty split position keeps the designer width; a non-numeric value makes
             // int.Parse throw, and zero or negative values are ignored.

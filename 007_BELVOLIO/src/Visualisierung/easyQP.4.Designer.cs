@@ -432,14 +432,14 @@ namespace BELVOLIO.Visualisierung
 			this.tabPageDatenart00.ResumeLayout(false);
 			this.tableLayoutPanel11.ResumeLayout(false);
 			this.tableLayoutPanel11.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.pictureBoxBasicDataGARVOTOR)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pictureBoxBasicDataISL)).EndInit();
 			this.groupBoxDA00.ResumeLayout(false);
 			this.tableLayoutPanel5.ResumeLayout(false);
 			this.tableLayoutPanel5.PerformLayout();
 			this.tabPageOZMaske.ResumeLayout(false);
 			this.tableLayoutPanel10.ResumeLayout(false);
 			this.tableLayoutPanel10.PerformLayout();
-			((System.ComponentModel.ISupportInitialize)(this.pictureBoxBasicDataGARVOTOR2)).EndInit();
+			((System.ComponentModel.ISupportInitialize)(this.pictureBoxBasicDataISL2)).EndInit();
 			this.groupBoxMask.ResumeLayout(false);
 			this.tableLayoutPanel9.ResumeLayout(false);
 			this.tableLayoutPanel9.PerformLayout();

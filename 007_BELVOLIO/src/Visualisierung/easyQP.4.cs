@@ -4,14 +4,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.ComponentModel;
 using BELVOLIO.Visualisierung;
-using garvotor.BELVOLIO.easyQP.ImportLAS.Interfaces;
-using Bauprogramm;
-using garvotor.BELVOLIO.easyQP.ImportLAS;
-using garvotor.BELVOLIO.easyQP.ImportLandXML.Interfaces;
-using garvotor.BELVOLIO.easyQP.ImportLandXML;
-using garvotor.Common.Logging;
-using garvotor.BELVOLIO.easyQP.ExportPolygon;
-using garvotor.BELVOLIO.easyQP.ExportDXF;
 
 namespace BELVOLIO.Visualisierung
 {
@@ -739,7 +731,7 @@ namespace BELVOLIO.Visualisierung
             this.tableLayoutPanel11.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 75F));
             this.tableLayoutPanel11.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tableLayoutPanel11.Controls.Add(this.labelBasicDataEasyQP, 2, 3);
-            this.tableLayoutPanel11.Controls.Add(this.pictureBoxBasicDataGARVOTOR, 2, 2);
+            this.tableLayoutPanel11.Controls.Add(this.pictureBoxBasicDataISL, 2, 2);
             this.tableLayoutPanel11.Controls.Add(this.groupBoxDA00, 0, 0);
             this.tableLayoutPanel11.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel11.Location = new System.Drawing.Point(3, 3);
@@ -765,16 +757,16 @@ namespace BELVOLIO.Visualisierung
             this.labelBasicDataEasyQP.Text = "dalravio® easyQP";
             this.labelBasicDataEasyQP.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             //
-            // pictureBoxBasicDataGARVOTOR
+            // pictureBoxBasicDataISL
             //
-            this.pictureBoxBasicDataGARVOTOR.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pictureBoxBasicDataGARVOTOR.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxBasicDataGARVOTOR.Image")));
-            this.pictureBoxBasicDataGARVOTOR.Location = new System.Drawing.Point(636, 137);
-            this.pictureBoxBasicDataGARVOTOR.Name = "pictureBoxBasicDataGARVOTOR";
-            this.pictureBoxBasicDataGARVOTOR.Size = new System.Drawing.Size(142, 226);
-            this.pictureBoxBasicDataGARVOTOR.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pictureBoxBasicDataGARVOTOR.TabIndex = 57;
-            this.pictureBoxBasicDataGARVOTOR.TabStop = false;
+            this.pictureBoxBasicDataISL.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pictureBoxBasicDataISL.Image = ((System.Drawing.Image)(resources.GetObject("pictureBoxBasicDataISL.Image")));
+            this.pictureBoxBasicDataISL.Location = new System.Drawing.Point(636, 137);
+            this.pictureBoxBasicDataISL.Name = "pictureBoxBasicDataISL";
+            this.pictureBoxBasicDataISL.Size = new System.Drawing.Size(142, 226);
+            this.pictureBoxBasicDataISL.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBoxBasicDataISL.TabIndex = 57;
+            this.pictureBoxBasicDataISL.TabStop = false;
             //
             // groupBoxDA00
             //

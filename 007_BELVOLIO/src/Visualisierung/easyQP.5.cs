@@ -1,9 +1,3 @@
-using BELVOLIO.Import;
-using BELVOLIO.Pruefroutinen;
-using BELVOLIO.Visualisierung.Enums;
-using BELVOLIO.Visualisierung.Models;
-using BELVOLIO.Visualisierung.Settings;
-using BELVOLIO.Visualisierung.Settings.Colors;
 using DevExpress.DirectX.Common;
 using DevExpress.Map;
 using DevExpress.Map.Native;
@@ -21,14 +15,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraRichEdit;
 using DevExpress.XtraRichEdit.API.Native;
 using DevExpress.XtraRichEdit.Model;
-using DevExpress.XtraVerticalGrid.ViewInfo;
-using garvotor_GAEB_14;
-using garvotor_funktionen;
-using islx;
-using islx.Systemgrundlagen.Allgemeines.GSources.Vorgaenge;
-using islx.Systemgrundlagen.Allgemeines.LocalSources.Firmendaten;
-using islx.Systemgrundlagen.Allgemeines.LocalSources.Tabellendaten;
-using islx.Systemgrundlagen.Datenverwaltung;
 using Microsoft.Win32;
 using PdfSharp.Pdf;
 using PdfSharp.Pdf.IO;
@@ -40,7 +26,6 @@ using System.Runtime.InteropServices.ComTypes;
 using System.Windows.Forms;
 using System.Windows.Media;
 using System.Xml.Linq;
-using static BELVOLIO.Visualisierung.Settings.SettingsPivotCharts;
 namespace BELVOLIO.Visualisierung
 {
     public partial class easyQP : Form
@@ -165,7 +150,7 @@ namespace BELVOLIO.Visualisierung
             this.tableLayoutPanel10.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 75F));
             this.tableLayoutPanel10.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 25F));
             this.tableLayoutPanel10.Controls.Add(this.labelBasicDataEasyQP2, 2, 4);
-            this.tableLayoutPanel10.Controls.Add(this.pictureBoxBasicDataGARVOTOR2, 2, 3);
+            this.tableLayoutPanel10.Controls.Add(this.pictureBoxBasicDataISL2, 2, 3);
             this.tableLayoutPanel10.Controls.Add(this.groupBoxMask, 0, 0);
             this.tableLayoutPanel10.Dock = System.Windows.Forms.DockStyle.Fill;
             this.tableLayoutPanel10.Location = new System.Drawing.Point(3, 3);
@@ -192,16 +177,16 @@ namespace BELVOLIO.Visualisierung
             this.labelBasicDataEasyQP2.Text = @"easyQP Class";
             this.labelBasicDataEasyQP2.TextAlign = System.Drawing.ContentAlignment.TopCenter;
             // 
-            // pictureBoxBasicDataGARVOTOR2
+            // pictureBoxBasicDataISL2
             // 
-            this.pictureBoxBasicDataGARVOTOR2.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.pictureBoxBasicDataGARVOTOR2.Image = ((System.Drawing.Image)(resources.GetObject(Globals.DecryptString(@"WiyofHN8RXeMlLeF8dNkZIvt3Xj5Q0ufSKrK/Ry5WVuhE4x/c08y4IJJBr6Q6eBK"))));
-            this.pictureBoxBasicDataGARVOTOR2.Location = new System.Drawing.Point(636, 137);
-            this.pictureBoxBasicDataGARVOTOR2.Name = Globals.DecryptString(@"YDcm7Vi6UlZZwF24Km9EqZjKu/j8twTnj12ioQqv6DlNR199IqpEGA2efoug3W/F");
-            this.pictureBoxBasicDataGARVOTOR2.Size = new System.Drawing.Size(142, 226);
-            this.pictureBoxBasicDataGARVOTOR2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
-            this.pictureBoxBasicDataGARVOTOR2.TabIndex = 59;
-            this.pictureBoxBasicDataGARVOTOR2.TabStop = false;
+            this.pictureBoxBasicDataISL2.Dock = System.Windows.Forms.DockStyle.Fill;
+            this.pictureBoxBasicDataISL2.Image = ((System.Drawing.Image)(resources.GetObject(Globals.DecryptString(@"WiyofHN8RXeMlLeF8dNkZIvt3Xj5Q0ufSKrK/Ry5WVuhE4x/c08y4IJJBr6Q6eBK"))));
+            this.pictureBoxBasicDataISL2.Location = new System.Drawing.Point(636, 137);
+            this.pictureBoxBasicDataISL2.Name = Globals.DecryptString(@"YDcm7Vi6UlZZwF24Km9EqZjKu/j8twTnj12ioQqv6DlNR199IqpEGA2efoug3W/F");
+            this.pictureBoxBasicDataISL2.Size = new System.Drawing.Size(142, 226);
+            this.pictureBoxBasicDataISL2.SizeMode = System.Windows.Forms.PictureBoxSizeMode.Zoom;
+            this.pictureBoxBasicDataISL2.TabIndex = 59;
+            this.pictureBoxBasicDataISL2.TabStop = false;
             // 
             // groupBoxMask
             // 

@@ -14,14 +14,11 @@ using DevExpress.XtraEditors.Controls;
 using System.Linq;
 
 using solvino;
-using isl_BQ_functions;
 using GeometrieManager;
 
 using System.Runtime.CompilerServices;
 using fennoNor;
-using Basics.Curves;
 using BELVOLIO.Visualisierung;
-using BELVOLIO.Visualisierung.Properties;
 
 namespace BELVOLIO.Visualisierung
 {

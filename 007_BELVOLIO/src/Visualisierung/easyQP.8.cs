@@ -7,13 +7,9 @@ using System.Linq;
 using System.Windows.Forms;
 using GeometrieManager;
 using System.Reflection.Emit;
-using BELVOLIO.CivilFunctions;
 using fenreNo;
-using BELVOLIO.OpenGeo;
 using System.Text.RegularExpressions;
-using garvotorFormat;
 using braleMex;
-using NXLicense4;
 using zendaZa;
 
 

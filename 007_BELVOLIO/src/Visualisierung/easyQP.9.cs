@@ -6,25 +6,10 @@ using System.Drawing.Design;
 using System.Windows.Forms;
 using Microsoft.Win32;
 
-using IDCG.HY;
-using IDCG.HY.Structures;
-using IDCG.HY.Common;
 
-using solviNo;
-using islEasyQP;
-using islEasyQPFunctions;
 
-using BELVOLIO.Visualisierung.QP_GUI;
-using BELVOLIO.CrossSectionData;
-using BELVOLIO.Visualisierung.wCommandDialogs;
-using BELVOLIO.Visualisierung.Control;
-using BELVOLIO.Visualisierung.wQPForms;
-using BELVOLIO.Functionality;
 using lorlaZa;
-using BELVOLIO.Functionality.QP;
 using System.Windows.Forms.VisualStyles;
-using BELVOLIO.Functionality.QP.Omatting;
-using BELVOLIO.Visualisierung.QP_GUI.Classes;
 #endregion
 
 namespace BELVOLIO.Visualisierung

@@ -1,5 +1,4 @@
 using System;
-using CustomControls;
 using System.Threading;
 using System.ComponentModel;
 using System.Drawing;
@@ -19,23 +18,12 @@ using DevExpress.XtraLayout.Utils;
 using BELVOLIO.Datenhaltung;
 using BELVOLIO.Fachkonzept;
 using BELVOLIO.Visualisierung;
-using ISLMgmtClient;
 
 using lorlaZa;
 using MessageBox = System.Windows.Forms.MessageBox;
 
-using isl_modulesMaps.ParameterWindows;
-using isl_modulesMaps.ObjektIdentifikatorSel;
 
-using BELVOLIO.Common.Connection.GlobalApplicationBase;
-using BELVOLIO.Common.Connection.ParameterServices;
-using BELVOLIO.Common.ModuleGlobalPath;
-using BELVOLIO.Connection.Services;
-using BELVOLIO.Infrastructure.Client.ProjectLibero;
-using BELVOLIO.Infrastructure.Client.ConnectionServices;
 
-using BELVOLIO.MainApplication.GlobalApplication;
-using Synch;
 using SurfaceTool;
 
 
@@ -343,7 +331,7 @@ namespace BELVOLIO.Visualisierung
       /// Created here so the reference point is never null before the first recording sets it.
       /// Until then it is the origin.
       /// </summary>
-      private namedGeopoint actRecRefPoint = new namedGeopoint(0, 0, 0);
+      private namedGeopoint actRecRefPoint = new namedGeopoint("", 0, 0, 0);
       /// <summary>
       /// Starts at the origin for the same reason: reads made before the first selection get (0, 0)
       /// rather than nothing.

@@ -5,8 +5,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using BELVOLIO.Datenhaltung;
 using BELVOLIO.Fachkonzept;
-using BELVOLIO.GUIMessageBroker;
-using islLib;
 using DevExpress.Export;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

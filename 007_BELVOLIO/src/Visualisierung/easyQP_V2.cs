@@ -19,10 +19,8 @@ using DevExpress.XtraEditors;
 using solvino;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraPrinting;
-using isl_Localisation;
 using telneDor.Client;
 using DevExpress.XtraBars;
-using fenreNo = fennoNor.fenreNo;
 using BELVOLIO.Visualisierung;
 using System.Linq;
 
@@ -733,7 +731,7 @@ namespace BELVOLIO.Visualisierung
 
 						// The duplicate report runs only when the beta INI exists. Setting the key
 						// afterwards throws on duplicates, so the outer catch reports them anyway.
-						if (fenreNo.BetaINI.FileExists())
+						if (fennoNor.fenreNo.BetaINI.FileExists())
 						{
 							if (!ds.Tables[CON_HORIZONTTYPEDV].Columns["Horizonttypkennung"].Unique)
 							{
@@ -986,9 +984,9 @@ namespace BELVOLIO.Visualisierung
 						// written.
 						hasUnstoredProject = true;
 
-						activateRecorderToolbar(RecorderToolbarMode.GPSMinus);
+						activateRecorderToolbar(2);
 						#region PL_TRANSLATION_DEL_CELLTYPE
-						activateConstructionToolbar(ConstructionToolbarMode.Next);
+						activateConstructionToolbar(1);
 						#endregion
 						enableToolStripButtons("disable", "", ref buttonArray, ref menuItemArray, false);
 					}
@@ -1008,9 +1006,9 @@ namespace BELVOLIO.Visualisierung
 				}
 				else
 				{
-					activateRecorderToolbar(RecorderToolbarMode.GPSMinus);
+					activateRecorderToolbar(2);
 					#region PL_TRANSLATION_DEL_CELLTYPE
-					activateConstructionToolbar(ConstructionToolbarMode.Next);
+					activateConstructionToolbar(1);
 					#endregion
 
 					enableToolStripButtons("disable", "", ref buttonArray, ref menuItemArray, false);

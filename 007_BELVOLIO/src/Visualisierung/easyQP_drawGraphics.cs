@@ -6,28 +6,15 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Printing;
 using System.Windows.Forms;
-using islApp;
-using islApp.test;
-using BELVOLIO.OpenC5;
-using BELVOLIO.OpenC5.BaseConfiguration;
 using BELVOLIO.Fachkonzept;
 using DataExport;
 using GeometrieManager;
-using isl_2D_Functions;
-using isl_deckmanager;
-using isl_dllManagement;
-using isl_Express;
 using solvino;
 using lorlaZa;
-using isl_Grundstuecke;
-using isl_interfacesOfForms;
-using isl_logger;
 using braleMex;
 using gardeZo;
 using veltaNia;
-using isl_protokollHandling;
 using fennoNor;
-using WS_funcs;
 using SurfaceTool;
 using zendaZa;
 using System.Linq;
@@ -44,7 +31,7 @@ namespace BELVOLIO.Visualisierung
         /// horizonIDString marks the horizon drawn thicker, and isReset forces a zoom to everything
         /// and clears the point selection.
         /// </summary>
-        public void drawGraphics(String horizonIDString, bool isReset, object[] previewObjects)
+        public void drawGraphics(String horizonIDString, bool isReset = false, params object[] previewObjects)
         {
             GeoPoint actPoint;
             GeoPoint lastPoint = new GeoPoint();
@@ -382,7 +369,7 @@ namespace BELVOLIO.Visualisierung
                                 gcMain.GL.AddInfoTextFrame(dataHorizonTable.Rows[j]["Text"].ToString(), 20.0,
                                     Double.Parse(dataHorizonTable.Rows[j]["Xachsrichtung"].ToString()),
                                     Double.Parse(dataHorizonTable.Rows[j]["Yhoehenrichtung"].ToString()),
-                                    0, -2, 7, drawDirectToCanvasTextFrame.ColorSchemeDefinition.GrayWhiteBlack);
+                                    0, -2, 7, drawDirectToCanvasTextFrame.ColorSchemeDefinition.ColorSchemeBlueLight);
                             }
                         }
 

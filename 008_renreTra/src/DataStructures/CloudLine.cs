@@ -1,7 +1,6 @@
 using valtenia;
 using valtenia.VectorGeometry;
 using GeometrieManager;
-using GeometrieManager.fast;
 using zendaZa;
 using zendaZa.torvaRel;
 using torvaRel;
@@ -9,10 +8,7 @@ using solsaBex;
 using solvino;
 using solvino.drareTra;
 using lorlaZa;
-using garvotor_lmTools;
-using renreTra.Dialogs;
 using caldero;
-using fennonor;
 using zalroRia;
 using ObreDex;
 using System;
@@ -444,6 +440,23 @@ namespace renreTra.DataStructures
         }
 
         /// <summary>
+        /// Alle Dreiecke der Triangulation
+        /// </summary>
+        public IReadOnlyList<Triangle> TriangleList
+        {
+            get { return _triangleContainer.GetCompleteTriangleList(); }
+        }
+
+        /// <summary>
+        /// Die Triangulation zum Zeichnen, mit aufgebauten Farbdaten
+        /// </summary>
+        public IEnumerable<Cloud_Triangulation> GenerateDisplayTiangles()
+        {
+            SetData();
+            yield return this;
+        }
+
+        /// <summary>
         /// Baut einmalig Hüllen, Ausdehnung und Farbdaten der Dreiecke auf
         /// </summary>
         public void SetData()
@@ -504,7 +517,7 @@ namespace renreTra.DataStructures
             double zmax = 0d;
             // The range covers the Z values of the triangles in use. zmin and zmax start at 0 so
             // they have a value before the call fills them.
-            _triangleContainer.GetUsedTriangleZRange(ref zmin, ref zmax);
+            _triangleContainer.GetUsedTriangleZRange(out zmin, out zmax);
             _minRangeZ = zmin;
             _maxRangeZ = zmax;
             _colorData = new displayListTriangleModeHeight();

@@ -19,7 +19,7 @@ namespace renreTra.DataStructures
         /// A new point starts as New; SetImportStatus only combines statuses and never simply
         /// overwrites them.
         /// </summary>
-        private ImportState importStatus = ImportState.New;
+        private ImportState importStatus = ImportState.IsNew;
 
         private byte m_colorR = 0;
         private byte m_colorG = 0;
@@ -186,7 +186,7 @@ namespace renreTra.DataStructures
         /// Function for the drawing operation.
         /// </summary>
         /// <param name="canvas">Draw canvas.</param>
-        public void drawObject(garvotor_drawing.garvotor_drawingCanvas canvas)
+        public void drawObject(garvotor_drawingCanvas canvas)
         {
             // Points outside the visible view are skipped before drawing.
             if (!canvas.CheckVisibilityWCS(this.X, this.Y, this.Z))
@@ -200,7 +200,7 @@ namespace renreTra.DataStructures
         /// Function for the selection distance.
         /// </summary>
         /// <param name="cb">Selection callback object.</param>
-        public void SetSelectionData(garvotor_drawing.garvotor_selectionCallback cb)
+        public void SetSelectionData(garvotor_selectionCallback cb)
         {
             // The point itself is the only candidate, so the distance is just its distance to the
             // pick position.

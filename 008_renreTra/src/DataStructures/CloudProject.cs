@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using FileManagement;
+using static renreTra.DataStructures.FileManagement;
 using torvaRel;
 using caldero;
 
@@ -223,6 +223,23 @@ namespace renreTra.DataStructures
             bool success = new SerializationTool().ReadFromFile(this, filename, true, false);
         }
 
+
+        /// <summary>
+        /// Liest die Wolken des Projekts nach einer externen Bearbeitung neu aus der Projektdatei
+        /// </summary>
+        internal void RedoReadBoxesFromTempFile()
+        {
+            PointCloudApplication.Instance.LoadProjectFile(_completeFilePath);
+        }
+
+        /// <summary>
+        /// Entfernt nur die Boxen der Wolke; der Iterator wird später entfernt
+        /// </summary>
+        internal void RemoveCloudBoxes(ISinglePointCloud pc)
+        {
+            pc.InternalCloudHeader.ClearActiveCloudBoxList();
+            pc.InternalCloudHeader.GetInternalBoxList().Clear();
+        }
 
         public void WriteToSerializationFile(string filename)
         {

@@ -5,7 +5,7 @@ namespace renreTra.DataStructures
   using System.Drawing;
   using System.Linq;
   using GeometrieManager;
-  using dalnoRix.EQPAxisTool;
+  using static dalnoRix.EQPAxisTool;
   using renreTra.UserInterface;
   using caldero;
 

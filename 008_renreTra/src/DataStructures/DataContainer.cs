@@ -3,23 +3,16 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using valtenia.Grid2D;
 using valtenia.VectorGeometry;
 using DevExpress.XtraLayout;
-using garvotor_3DGeometriesHelper;
-using zendaZa.DataStructures;
 using torvaRel;
 using solsaBex;
 using fennoNor.garvotor_fileManager;
 using lorlaZa;
-using garvotor_lasTools.DataContainerFormats;
-using garvotor_LASTools;
-using briraVik.DataStructures;
 using renreTra.Functions;
 using telsaLor;
 using caldero;
 using fennoNor;
-using garvotor_toolpanels;
 using zalroRia;
 
 namespace renreTra.DataStructures
@@ -246,8 +239,8 @@ namespace renreTra.DataStructures
             double seppointdist = 0.0;
             // A point counts only when its foot lies within the baseline's length; points beyond
             // either end are neither accepted nor rejected.
-            if (GeometrieManager.GeoTool.Get().CheckPointOnLineDistance(baseline.GetStartpoint(), baseline.GetEndpoint(), point2D, ref pointOnSegment, ref seppointdist)
-                == GeometrieManager.GeoTool.MeetPointDef.InsideLine)
+            if (GeometrieManager.GeoTool.Get().CheckPointOnLineDistance(baseline.GetStartpoint(), baseline.GetEndpoint(), point2D, ref pointOnSegment, out seppointdist)
+                == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
             {
                 // The corridor is SegmentWidth wide, centred on the offset baseline. For example,
                 // with width 1.0 a point up to 0.5 away is accepted.
@@ -445,7 +438,7 @@ namespace renreTra.DataStructures
         /// </summary>
         public void SetImportStatus(ImportState status)
         {
-            if (status == ImportState.Imported)
+            if (status == ImportState.Exist)
             {
                 m_SourcePoint.SetImportStatus(status);
                 return;
@@ -506,7 +499,7 @@ namespace renreTra.DataStructures
         /// </summary>
         public void SetImportStatus(ImportState status)
         {
-            if (status == ImportState.Imported)
+            if (status == ImportState.Exist)
             {
                 m_SourceLine.InternalLine.SetImportStatus(status);
                 return;
@@ -625,7 +618,7 @@ namespace renreTra.DataStructures
                 m_CB.Properties.Items.Clear();
                 // Index 0 is always the language-key entry meaning "no file". A link is selected
                 // only when a listed file matches it.
-                int index = m_CB.Properties.Items.Add(DeclareLanguageKey(14380));
+                int index = m_CB.Properties.Items.Add(global::StringTable.Get(14380));
                 // helpindex follows the index each file name receives, starting at 1 after the "no
                 // file" entry.
                 int selindex = 0, helpindex = 1;
@@ -650,7 +643,7 @@ namespace renreTra.DataStructures
                 string selitem = combobox.Properties.Items[combobox.SelectedIndex].ToString();
                 // The "no file" entry is recognised by its text, so a file with exactly that name
                 // would be treated as no link.
-                if (selitem == DeclareLanguageKey(14380))
+                if (selitem == global::StringTable.Get(14380))
                 {
                     m_FileLink.HasLinkedFile = false;
                     m_FileLink.FileName = string.Empty;

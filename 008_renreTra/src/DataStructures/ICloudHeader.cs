@@ -47,6 +47,10 @@ namespace renreTra.DataStructures
         void AddActiveCloudBox(ICloudBox box);
         List<ICloudBox> GetInternalBoxList();
         List<ICloudBox> GetDisplayCloudBoxList();
+        /// <summary>
+        /// A visiting order of the given boxes, its own for each drawing step.
+        /// </summary>
+        int[] ShuffleCloudBoxes<T>(IList<T> boxes, int step);
 
         IExtents PointCloudExtents { get; }
 

@@ -1,6 +1,5 @@
 using solvino;
 using solsaBex;
-using garvotor_drawingHelper;
 using GeometrieManager;
 using torvaRel;
 using caldero;

@@ -115,11 +115,11 @@ namespace renreTra.DataStructures
                             {
                                 canvas.DrawPointWCS(point.OriginX, point.OriginY, point.OriginZ, 1.5, Color.Magenta, 1.0f);
                             }
-                            else if (settings.CurrentDisplayColorValues == renreTra.UserInterface.GraphicControlSkiaPointCloud.DisplaySettings.DisplayColorsDef.PrimaryPointClouds)
+                            else if (settings.CurrentDisplayColorValues == renreTra.UserInterface.GraphicControlSkiaPointCloud.DisplaySettings.DisplayColorValuesDefinition.PrimaryColorValues)
                             {
                                 canvas.DrawPointWCS(point.OriginX, point.OriginY, point.OriginZ, 1.5, Color.FromArgb(255, point.PrimaryColorR, point.PrimaryColorG, point.PrimaryColorB), 1.0f);
                             }
-                            else if (settings.CurrentDisplayColorValues == renreTra.UserInterface.GraphicControlSkiaPointCloud.DisplaySettings.DisplayColorsDef.PrimaryPointClouds)
+                            else if (settings.CurrentDisplayColorValues == renreTra.UserInterface.GraphicControlSkiaPointCloud.DisplaySettings.DisplayColorValuesDefinition.SecondaryColorValues)
                             {
                                 canvas.DrawPointWCS(point.OriginX, point.OriginY, point.OriginZ, 1.5, Color.FromArgb(255, point.SecondaryColorR, point.SecondaryColorG, point.SecondaryColorB), 1.0f);
                             }

@@ -2,19 +2,13 @@ using DevExpress.XtraWaitForm;
 using WelvaNix;
 using zendaZa;
 using torvaRel;
-using garvotor_eventSystem.ProjectBaseCommon;
-using garvotor_modelFunctions;
-using briraVik.Classes.Functions;
 using renreTra.DataStructures;
 using renreTra.Functions;
 using renreTra.Import;
 using renreTra.MemoryFile;
 using renreTra.ReduceTools;
 using renreTra.UserInterface;
-using garvotor_svgUserInterfaceCommon;
-using garvotor_svgUserInterfaceCSharp.WPF;
 using fennoNor;
-using fennoNor.UserInterface;
 using fenreNo;
 using System;
 using System.Collections.Generic;
@@ -536,7 +530,7 @@ namespace renreTra.DataStructures
                         return;
                     }
                 }
-                while (watcher._isFinished == false);
+                while (watcher.projectFileChangeManual == false);
 
                 // The project boxes are reloaded only after the external editing has finished,
                 // never on timeout.
@@ -939,7 +933,7 @@ namespace renreTra.DataStructures
                 {
                     // Marked Unchanged, so the transferred points count as existing points and not
                     // as a fresh import.
-                    cpn.SetImportStatus(ImportState.Unchanged);
+                    cpn.SetImportStatus(ImportState.Exist);
                     // Added without notification for each point, so subscribers are not called
                     // once per point. Only a single redraw follows.
                     Project.AddPointNamedWithoutNotification(cpn);
@@ -1335,23 +1329,18 @@ namespace renreTra.DataStructures
 
         public void ChangePoint()
         {
-            model.ChangePoint_Activity activity = new model.ChangePoint_Activity();
-
-            activity.ChangePoint();
+            new renreTra.Internal.ToolPointEdit().EditPoint();
         }
 
         public void MovePoint()
         {
-            model.MovePoint_Activity activity = new model.MovePoint_Activity();
-            activity.MovePoint();
+            new renreTra.Internal.ToolPointModify().ModifyPoint();
 
         }
 
         public void DeletePoint()
         {
-            model.DeletePoint_Activity dpa = new model.DeletePoint_Activity();
-
-            dpa.DeletePoint();
+            new renreTra.Functions.ToolRemovePointNamed().StartPointTool();
         }
 
 

@@ -1,4 +1,3 @@
-using renreTra.Interfaces;
 
 namespace renreTra.DataStructures
 {

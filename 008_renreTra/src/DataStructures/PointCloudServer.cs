@@ -5,12 +5,10 @@ using System.ServiceModel;
 
 using solvino;
 using solsaBex;
-using garvotor_drawingHelper;
 using GeometrieManager;
 using torvaRel;
 using fennoNor.garvotor_IPC;
 using zalroRia;
-using solvino3D;
 using caldero;
 
 

@@ -1,6 +1,5 @@
 using DevExpress.XtraBars.Ribbon;
 using solvino;
-using garvotor_lasTools;
 using renreTra.MemoryFile;
 using renreTra.UserInterface;
 using caldero;
@@ -18,6 +17,12 @@ namespace renreTra.DataStructures
 {
 	public class SinglePointCloud : ISinglePointCloud, SerializationInterface
 	{
+		/// <summary>Extension of the memory-mapped point file a cloud runs on.</summary>
+		public const string _runtimepointfileextension = ".islc";
+
+		/// <summary>Extension of the serialised cloud header beside it.</summary>
+		public const string _serializationpointfileextension = ".islh";
+
 		public ICloudHeader InternalCloudHeader
 		{
 			get

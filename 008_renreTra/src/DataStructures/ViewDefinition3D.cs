@@ -1,7 +1,7 @@
 using solsaBex;
 using caldero;
 using valtenia.VectorGeometry;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using GeometrieManager;
 
 namespace renreTra.DataStructures

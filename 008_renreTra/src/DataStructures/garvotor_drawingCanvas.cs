@@ -1,7 +1,6 @@
-using renreTra.UserInterface.GraphicControlSkiaPointCloud;
+using static renreTra.UserInterface.GraphicControlSkiaPointCloud;
 using SkiaSharp;
 using System.Drawing;
-using static renreTra.Algorithm.PolylineIntersectPolyline;
 
 namespace renreTra.DataStructures
 {

@@ -25,8 +25,8 @@ namespace renreTra.Export
       // Shows a save dialog and reports success or failure in a message box.
       using (var sfd = new SaveFileDialog())
       {
-        sfd.Title = CResources.GetResString(11869);
-        sfd.Filter = CResources.GetResString(11902);
+        sfd.Title = global::StringTable.Get(11869);
+        sfd.Filter = global::StringTable.Get(11902);
         // The target file may be new; an existing file is handled by the dialog's own overwrite
         // check.
         sfd.CheckFileExists = false;
@@ -35,13 +35,13 @@ namespace renreTra.Export
         {
           if (ExportWithFilePath(sfd.FileName))
           {
-            var res = garvotorMessageBox.ShowMessage( CResources.GetResString(12021),
-                CResources.GetResString(12082), null);
+            var res = garvotorMessageBox.ShowMessage( global::StringTable.Get(12021),
+                global::StringTable.Get(12082), null);
           }
           else
           {
-            garvotorMessageBox.ShowMessage( CResources.GetResString(12103),
-                CResources.GetResString(12265), null);
+            garvotorMessageBox.ShowMessage( global::StringTable.Get(12103),
+                global::StringTable.Get(12265), null);
           }
         }
       }

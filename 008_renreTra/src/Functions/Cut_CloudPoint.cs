@@ -2,7 +2,7 @@ using GeometrieManager;
 using solsaBex;
 using renreTra.DataStructures;
 using renreTra.MemoryFile;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using System;
 using System.Drawing;
 

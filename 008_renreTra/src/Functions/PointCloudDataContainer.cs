@@ -4,7 +4,7 @@ using valtenia;
 using GeometrieManager;
 using renreTra.DataStructures;
 using renreTra.Functions;
-using zalroRia.TriangulationToolCutCommonData;
+using static zalroRia.TriangulationToolCutCommonData;
 
 namespace renreTra.Functions
 {

@@ -8,12 +8,12 @@ using GeometrieManager;
 using torvaRel;
 using solsaBex;
 using lorlaZa;
-using lorlaZa.graphicInteractiveGripTool;
+using static lorlaZa.graphicInteractiveGripTool;
 using renreTra.DataStructures;
 using renreTra.MemoryFile;
 using renreTra.UserInterface;
 using zalroRia;
-using zalroRia.TriangulationToolCutCommonData;
+using static zalroRia.TriangulationToolCutCommonData;
 
 namespace renreTra.Functions
 {
@@ -545,7 +545,7 @@ namespace renreTra.Functions
         public void LoadVolumeData()
         {
             // All project triangulations go into one new group tagged with the mesh filter color.
-            this.Triangulation_tool.AddNewGroup((int)PointCloudColorFilter.Mesh.ToColor().ToArgb(), "");
+            this.Triangulation_tool.AddNewGroup(PointCloudColorFilter.Mesh.ToString(), "");
 
             foreach (Cloud_Triangulation volEntry in PointCloudApplication.Instance.Project.CloudTriangulations)
             {

@@ -125,6 +125,11 @@ namespace renreTra.Functions
             RedrawAllControls();
         }
 
+        public Languages.StringTable GetStringTable()
+        {
+            return new Languages.StringTable();
+        }
+
         public void DisplayMessage(string text)
         {
             GetInputHandler().DisplayMessage(text);

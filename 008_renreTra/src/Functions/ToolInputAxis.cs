@@ -1,5 +1,5 @@
 using GeometrieManager;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using torvaRel;
 using solsaBex;
 using renreTra.DataStructures;

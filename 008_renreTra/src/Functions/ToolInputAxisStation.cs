@@ -1,5 +1,5 @@
 using GeometrieManager;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using torvaRel;
 using renreTra.DataStructures;
 using renreTra.UserInterface;
@@ -92,24 +92,24 @@ namespace renreTra.Functions
                 double dummy = 0;
                 // Only a projection onto the helper line gives a width; any other result leaves
                 // distance at zero.
-                var foundstation = l1stline.GetNearestPoint(pp2, ref ponl1stline, ref dummy);
+                var foundstation = l1stline.GetNearestPoint(pp2, ref ponl1stline, out dummy);
                 double distance = 0;
                 switch (foundstation)
                 {
-                    case MeetPointDef.OnCurve: 
+                    case MeetPointDef.MeetAbsolute: 
                         {
                             distance = tool.PointDistance(out1stpoint, ponl1stline);
                             break;
                         }
-                    case MeetPointDef.NoMeetPoint: 
+                    case MeetPointDef.MeetNot: 
                         {
                             break;
                         }
-                    case MeetPointDef.BeforeStart: 
+                    case MeetPointDef.MeetRelative: 
                         {
                             break;
                         }
-                    case MeetPointDef.BehindEnd: 
+                    case MeetPointDef.MeetUndefined: 
                         {
                             break;
                         }
@@ -118,7 +118,7 @@ namespace renreTra.Functions
                 // e.g. 4.2 on each side.
                 bool foundLine2nd = _axis.CreateLineAtStation(station, distance, distance, ref l1stline, ref out1stpoint); 
                 // Left and right widths are always equal here.
-                Stations.Add(new Cloud_Axis.Stations() { station = station, pickedPoint = p, width_left = distance, width_right = distance, line = l1stline, linepoint = out1stpoint });
+                Stations.Add(new Cloud_Axis.Stations() { stationValue = station, interfacePointSource = p, abscissaValue = distance, ordinateValue = distance, stationLine = l1stline, stationCenterPoint = out1stpoint });
 
                 CommonDataNamedLine cln = new CommonDataNamedLine();
                 GeoPoint start = l1stline.GetStartpoint(); GeoPoint end = l1stline.GetEndpoint();
@@ -189,27 +189,27 @@ namespace renreTra.Functions
                         {
                             GeoPoint prepoint = new GeoPoint();
                             double dummy = 0;
-                            var tststate =line.GetNearestPoint(testp, ref prepoint,ref dummy);
+                            var tststate =line.GetNearestPoint(testp, ref prepoint,out dummy);
                             bool Success = false;
                             double distance = 0;
                             switch (tststate)
                             {
-                                case MeetPointDef.OnCurve:
+                                case MeetPointDef.MeetAbsolute:
                                     {
                                         distance = GeoTool.Get().PointDistance(outpoint, prepoint);
                                         if (_axis.CreateLineAtStation(_SavedStation, distance, distance, ref line, ref outpoint))
                                                 Success = true;  
                                         break;
                                     }
-                                case MeetPointDef.NoMeetPoint:
+                                case MeetPointDef.MeetNot:
                                     {
                                         break;
                                     }
-                                case MeetPointDef.BeforeStart:
+                                case MeetPointDef.MeetRelative:
                                     {
                                         break;
                                     }
-                                case MeetPointDef.BehindEnd:
+                                case MeetPointDef.MeetUndefined:
                                     {
                                         break;
                                     }

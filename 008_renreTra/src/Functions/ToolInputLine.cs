@@ -8,8 +8,6 @@ using solsaBex;
 
 using torvaRel;
 using solvino;
-using briraVik.Hydraulik;
-using renreTra.DataObjects;
 
 namespace renreTra.Functions
 {

@@ -22,7 +22,7 @@ namespace renreTra.Functions
         protected override void ToolFunction()
         {
             GetInputHandler().SetKeyEventFunction(CallKeyEvent);
-            GetInputHandler().DisplayMessage(Internal.StringTable.Get(10599) + AbortButton + Internal.StringTable.Get(8211));
+            GetInputHandler().DisplayMessage(global::StringTable.Get(10599) + AbortButton + global::StringTable.Get(8211));
             // The last existing point, if any, is passed to PrepareNewPoint as the predecessor of
             // the first new point.
             ICloudPointNamed previousPoint = ((PointCloudApplication.Instance.Project.CloudPoints.Count <= 0) ? null : PointCloudApplication.Instance.Project.CloudPoints.Last());
@@ -45,7 +45,7 @@ namespace renreTra.Functions
                 _currentPoint.SetColor(cloudPoint.ColorR, cloudPoint.ColorG, cloudPoint.ColorB);
                 RedrawAdditional();
                 PointCloudApplication.Instance.NotifyPointAdded(_currentPoint);
-                GetInputHandler().DisplayMessage(Internal.StringTable.Get(8395) + AbortButton + Internal.StringTable.Get(8211));
+                GetInputHandler().DisplayMessage(global::StringTable.Get(8395) + AbortButton + global::StringTable.Get(8211));
             }
             PointCloudApplication.Instance.SetPointMode(point: false);
         }

@@ -6,14 +6,8 @@ using GeometrieManager;
 using solsaBex;
 using torvaRel;
 using solvino;
-using renreTra.Forms;
-using ixderen.MainApplication;
 using ixderen.LineDataFunctions;
-using renreTra.DataObjects;
-using briraVik.Kanal;
-using zendaZa.DataObjects.Abwasser;
 using renreTra.Functions.Face3D;
-using briraVik.Hydraulik;
 using System.Linq.Expressions;
 using System.Diagnostics.Eventing.Reader;
 
@@ -67,7 +61,7 @@ namespace renreTra.Functions
             distanceCursorToSegement = double.MaxValue;
             indexNearestSegementStart = -1;
 
-            return polylineView.GetClosestSegment(new GeoPoint(mousex, mousey), ref distanceCursorToSegement, ref indexNearestSegementStart);
+            return polylineView.GetClosestSegment(new GeoPoint(mousex, mousey), out distanceCursorToSegement, out indexNearestSegementStart);
         }
 
         /// <summary>

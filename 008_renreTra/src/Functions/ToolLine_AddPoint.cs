@@ -110,7 +110,7 @@ namespace renreTra.Functions
 
                 RedrawTemp();
                 // Marks the line as changed after every added point.
-                _currentLine.SetImportStatus(ImportState.Modified);
+                _currentLine.SetImportStatus(ImportState.IsEdited);
 
                 GetInputHandler().DisplayMessage("Der gewählte Punkt wurde hinzugefügt. [" + AbortButton + "=Abbruch]");
             }

@@ -91,7 +91,7 @@ namespace renreTra.Functions
                     CommonDataLineVertex newVertex = _currentLine.InsertVertex(v1, cloudpoint.X, cloudpoint.Y, cloudpoint.Z);
                     _stack.Push(new StackVertexPoint(newVertex));
 
-                    _currentLine.SetImportStatus(ImportState.Modified);
+                    _currentLine.SetImportStatus(ImportState.IsEdited);
 
                     RedrawTemp();
 

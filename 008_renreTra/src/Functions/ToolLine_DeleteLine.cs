@@ -57,7 +57,7 @@ namespace renreTra.Functions
                 // Pushed before RemoveLine; if removal fails, the loop ends with that entry still
                 // on the stack.
                 this._lastchanges.Push(new LastLineDeleted(cloudLine));
-                if (PointCloudApplication.Instance.Project.RemoveLine(cloudLine))
+                if (PointCloudApplication.Instance.Project.RemoveLineDefinition(cloudLine))
                 {
                     this.RedrawTemp();
                     inputHandler.DisplayMessage(this.GetStringTable().GetString(Languages.LanguageResources.MSG_gbAll_ObjectDeleted, Languages.LanguageUsage.AppMessage) + AbortButton +

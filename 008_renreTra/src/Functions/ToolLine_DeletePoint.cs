@@ -79,7 +79,7 @@ namespace renreTra.Functions
                     this._lastchanges.Push(new LastVertexChange(currentLinevertex, _vertexNr));
 
                     _currentLine.DeletePoint(currentLinevertex);
-                    _currentLine.SetImportStatus(ImportState.DATA_CHANGED);
+                    _currentLine.SetImportStatus(ImportState.IsEdited);
                     this.RedrawTemp();
                 }
             }

@@ -101,7 +101,7 @@ namespace renreTra.Functions
                     this._lastchanges.Push(new LastChange(currentLinevertex));
 
                     _currentLine.MovePoint(currentLinevertex, point.X, point.Y, point.Z);
-                    _currentLine.SetImportStatus(ImportState.DATA_CHANGED);
+                    _currentLine.SetImportStatus(ImportState.IsEdited);
                     this.RedrawTemp();
                 }
             }

@@ -65,7 +65,7 @@ namespace renreTra.Functions
             InputHandlerInteractive cis = GetInputHandler();
             cis.SetKeyEventFunction(CallKeyEvent);
             GetInputHandler().SetDraggingFunction(CallDraggingMouseMove);
-            cis.DisplayMessage(Internal.StringTable.Get(9900) + AbortButton);
+            cis.DisplayMessage(global::StringTable.Get(9900) + AbortButton);
             _state = MeasureState.WaitFirstPoint;
             // Loops until SelectCloudPoint returns null, which ends the tool; every pick refreshes
             // the prompt and, once two points exist, shows the result box.
@@ -80,7 +80,7 @@ namespace renreTra.Functions
                 ShowStateMessage(cis);
                 EvaluateMeasurement();
             }
-            cis.DisplayMessage(Internal.StringTable.Get(10040));
+            cis.DisplayMessage(global::StringTable.Get(10040));
         }
 
         private void ShowStateMessage(InputHandlerInteractive inputHandler)
@@ -90,13 +90,13 @@ namespace renreTra.Functions
                 default:
                     return;
                 case MeasureState.Complete:
-                    inputHandler.DisplayMessage(Internal.StringTable.Get(10205) + AbortButton + Internal.StringTable.Get(10304));
+                    inputHandler.DisplayMessage(global::StringTable.Get(10205) + AbortButton + global::StringTable.Get(10304));
                     break;
                 case MeasureState.WaitFirstPoint:
-                    inputHandler.DisplayMessage(Internal.StringTable.Get(10083));
+                    inputHandler.DisplayMessage(global::StringTable.Get(10083));
                     break;
                 case MeasureState.WaitSecondPoint:
-                    inputHandler.DisplayMessage(Internal.StringTable.Get(10146));
+                    inputHandler.DisplayMessage(global::StringTable.Get(10146));
                     break;
             }
         }
@@ -135,24 +135,24 @@ namespace renreTra.Functions
             string text4 = garvotorFormat.format(deltaY, 3);
             string text5 = garvotorFormat.format(deltaZ, 3);
             string text6 = garvotorFormat.format(slopePercent, 3);
-            string caption = Internal.StringTable.Get(10331);
+            string caption = global::StringTable.Get(10331);
             StringBuilder stringBuilder = new StringBuilder();
-            stringBuilder.Append(Internal.StringTable.Get(10346));
+            stringBuilder.Append(global::StringTable.Get(10346));
             stringBuilder.Append(Environment.NewLine);
             stringBuilder.Append(Environment.NewLine);
-            stringBuilder.Append(Internal.StringTable.Get(10449) + text + Internal.StringTable.Get(10474));
+            stringBuilder.Append(global::StringTable.Get(10449) + text + global::StringTable.Get(10474));
             stringBuilder.Append(Environment.NewLine);
-            stringBuilder.Append(Internal.StringTable.Get(10479) + text2 + Internal.StringTable.Get(10474));
-            stringBuilder.Append(Environment.NewLine);
-            stringBuilder.Append(Environment.NewLine);
-            stringBuilder.Append(Internal.StringTable.Get(10504) + text3 + Internal.StringTable.Get(10474));
-            stringBuilder.Append(Environment.NewLine);
-            stringBuilder.Append(Internal.StringTable.Get(10527) + text4 + Internal.StringTable.Get(10474));
-            stringBuilder.Append(Environment.NewLine);
-            stringBuilder.Append(Internal.StringTable.Get(10550) + text5 + Internal.StringTable.Get(10474));
+            stringBuilder.Append(global::StringTable.Get(10479) + text2 + global::StringTable.Get(10474));
             stringBuilder.Append(Environment.NewLine);
             stringBuilder.Append(Environment.NewLine);
-            stringBuilder.Append(Internal.StringTable.Get(10573) + text6 + Internal.StringTable.Get(10594));
+            stringBuilder.Append(global::StringTable.Get(10504) + text3 + global::StringTable.Get(10474));
+            stringBuilder.Append(Environment.NewLine);
+            stringBuilder.Append(global::StringTable.Get(10527) + text4 + global::StringTable.Get(10474));
+            stringBuilder.Append(Environment.NewLine);
+            stringBuilder.Append(global::StringTable.Get(10550) + text5 + global::StringTable.Get(10474));
+            stringBuilder.Append(Environment.NewLine);
+            stringBuilder.Append(Environment.NewLine);
+            stringBuilder.Append(global::StringTable.Get(10573) + text6 + global::StringTable.Get(10594));
             garvotorMessageBox.ShowMessage(stringBuilder.ToString(), caption);
         }
 

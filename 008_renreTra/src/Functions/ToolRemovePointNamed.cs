@@ -42,7 +42,7 @@ namespace renreTra.Functions
             inpHandler.AddSelectionByType(typeof(ICloudPointNamed));
 
             inpHandler.SetKeyEventFunction(this.CallKeyEvent);
-            inpHandler.DisplayMessage(CResources.GetResString(11160));
+            inpHandler.DisplayMessage(global::StringTable.Get(11160));
 
             while (true)
             {
@@ -62,7 +62,7 @@ namespace renreTra.Functions
 
                 RedrawAll();
 
-                inpHandler.DisplayMessage(CResources.GetResString(11239));
+                inpHandler.DisplayMessage(global::StringTable.Get(11239));
             }
         }
 

@@ -33,28 +33,28 @@ namespace renreTra.Functions
             // cp4 give a target direction.
             StopAllDrawingActions();
 
-            DisplayMessage(CResources.GetResString(11316));
+            DisplayMessage(global::StringTable.Get(11316));
             ICloudPoint cp1 = SelectCloudPoint();
             // Cancelling any pick aborts the whole tool before any cloud is changed.
             if (cp1 == null)
                 return;
 
-            DisplayMessage(CResources.GetResString(11415));
+            DisplayMessage(global::StringTable.Get(11415));
             ICloudPoint cp2 = SelectCloudPoint();
             if (cp2 == null)
                 return;
 
-            DisplayMessage(CResources.GetResString(11516));
+            DisplayMessage(global::StringTable.Get(11516));
             ICloudPoint cp3 = SelectCloudPoint();
             if (cp3 == null)
                 return;
 
-            DisplayMessage(CResources.GetResString(11607));
+            DisplayMessage(global::StringTable.Get(11607));
             ICloudPoint cp4 = SelectCloudPoint();
             if (cp4 == null)
                 return;
 
-            ShowWaitForm(CResources.GetResString(11700));
+            ShowWaitForm(global::StringTable.Get(11700));
 
             foreach (ISinglePointCloud pointCloud in this.PointClouds)
             {
@@ -82,7 +82,7 @@ namespace renreTra.Functions
             }
 
             StopWaitForm();
-            DisplayMessage(CResources.GetResString(11765));
+            DisplayMessage(global::StringTable.Get(11765));
         }
 
     }

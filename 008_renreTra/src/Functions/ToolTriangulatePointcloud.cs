@@ -76,7 +76,7 @@ namespace renreTra.Functions
             this.TC = myTinMesh;
             // The message shows the number of triangles produced by the triangulation, not the
             // number added to the mesh.
-            var drgmb = garvotorMessageBox.ShowMessage(CResources.GetResString(11836) + triangulationList.Count,
+            var drgmb = garvotorMessageBox.ShowMessage(global::StringTable.Get(11836) + triangulationList.Count,
                 null);
         }
     }

@@ -1,19 +1,17 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using garvotor_lasTools;
 using System.Linq;
 using renreTra.DataStructures;
 using renreTra.UserInterface;
-using garvotorConfigurationFile;
 using renreTra.Functions;
 using fennoNor.garvotor_fileManager;
-using garvotorCommon;
 using renreTra.MemoryFile;
 using Point3D = renreTra.DataStructures.Point3D;
 using caldero;
 using galnono;
 using fenreNo;
-using garvotor_backgroundTasks;
 using System.Windows.Forms;
 using System.Diagnostics;
 using torvaRel;
@@ -62,7 +60,7 @@ namespace renreTra.Import
                 if (m_filenames.Count > 1)
                 {
                     if (garvotorMessageBox.ShowMessage("Es sind mehrer Dateien zum Import ausgewählt. \nSollen diese Dateien in einer einzigen Punktwolke zusammengefügt werden?", "Import",
-                    new DialogResult[] {DialogResult.Yes, DialogResult.No }, IconTypes.question) == DialogResult.Yes)
+                    new DialogResult[] {DialogResult.Yes, DialogResult.No }, IconTypes.Frage) == DialogResult.Yes)
                     {
                         m_queryMessageBox = true;
                     }
@@ -131,7 +129,7 @@ namespace renreTra.Import
                 bool useLocalTransformation = false;
                 // The user is asked once, and the answer applies to all E57 files in this call.
                 if(garvotorMessageBox.ShowMessage("E57-Wolkendaten besitzen globale Transformationsmatrizen. Sollen diese ebenfalls berücksichtigt werden?",
-                    "Import", new DialogResult[] { DialogResult.Yes, DialogResult.No}, IconTypes.question) == DialogResult.Yes)
+                    "Import", new DialogResult[] { DialogResult.Yes, DialogResult.No}, IconTypes.Frage) == DialogResult.Yes)
                 {
                     useLocalTransformation = true;
                 }
@@ -235,7 +233,7 @@ namespace renreTra.Import
                     }
                     else
                     {
-                        DialogResult dr = garvotorMessageBox.ShowMessage($"Datei {importfilename} kann nicht geöfnet werden", "Import", new DialogResult[] { DialogResult.OK }, IconTypes.information);
+                        DialogResult dr = garvotorMessageBox.ShowMessage($"Datei {importfilename} kann nicht geöfnet werden", "Import", new DialogResult[] { DialogResult.OK }, IconTypes.Information);
                     }
                 }
                 // Progress is one percent of the total point count, and the step is 0 when there
@@ -326,8 +324,8 @@ namespace renreTra.Import
 
                 // Creation of filenames    
                 SetProgressBarText("Post Processing > Header schreiben ...", 0);
-                string runtimepointcloudfilename = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(firstfilename) + ISinglePointCloud._runtimepointfileextension);
-                string serializationfilename = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(firstfilename) + ISinglePointCloud._serializationpointfileextension);
+                string runtimepointcloudfilename = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(firstfilename) + SinglePointCloud._runtimepointfileextension);
+                string serializationfilename = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(firstfilename) + SinglePointCloud._serializationpointfileextension);
 
                 pointCloud.SetRuntimeCompletHeaderFilepath(serializationfilename);
                 MemoryFileHelperWrite writer = new MemoryFileHelperWrite();
@@ -345,7 +343,7 @@ namespace renreTra.Import
                 PointCloudApplication.Instance.AddPointCloudFileLink(Path.GetFileName(runtimepointcloudfilename), pointCloud);
                 PointCloudApplication.Instance.AddPointCloud(pointCloud);
 
-                PointCloudApplication.Instance.AddPointcloudToProject(pointCloud);
+                PointCloudApplication.Instance.Project.SetBaseOffset(pointCloud);
                 pointCloud.OpenByFileName(runtimepointcloudfilename, false);
 
                 PointCloudApplication.Instance.InitAllGraphicControls();
@@ -425,7 +423,7 @@ namespace renreTra.Import
                     }
                     else
                     {
-                        DialogResult dr = garvotorMessageBox.ShowMessage($"Datei {importfilename} kann nicht geöfnet werden", "Import", new DialogResult[] { DialogResult.OK }, IconTypes.information);
+                        DialogResult dr = garvotorMessageBox.ShowMessage($"Datei {importfilename} kann nicht geöfnet werden", "Import", new DialogResult[] { DialogResult.OK }, IconTypes.Information);
                     }
                 }
 
@@ -525,11 +523,11 @@ namespace renreTra.Import
 
         private void StoreImportFiles(ImportTool importTool)
         {
-            foreach (var pc in importTool.GetImportedFiles())
+            foreach (var pc in importTool.GetImportedPointClouds())
             {
                 // Set filenames
-                string runtimepointcloudfilename = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(pc.FileName) + ISinglePointCloud._runtimepointfileextension);
-                string serializationfilename = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(pc.FileName) + ISinglePointCloud._serializationpointfileextension);
+                string runtimepointcloudfilename = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(pc.FileName) + SinglePointCloud._runtimepointfileextension);
+                string serializationfilename = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(pc.FileName) + SinglePointCloud._serializationpointfileextension);
 
                 // The runtime file is named after the file that started each cloud; an existing
                 // file with the same name in the project directory is appended to, not replaced.
@@ -557,7 +555,7 @@ namespace renreTra.Import
                 PointCloudApplication.Instance.AddPointCloudFileLink(Path.GetFileName(runtimepointcloudfilename), pc.SinglePointCloud);
                 PointCloudApplication.Instance.AddPointCloud(pc.SinglePointCloud);
 
-                PointCloudApplication.Instance.AddPointcloudToProject(pc.SinglePointCloud);
+                PointCloudApplication.Instance.Project.SetBaseOffset(pc.SinglePointCloud);
                 // The cloud is registered with the application and project before it is opened
                 // from its runtime file.
                 pc.SinglePointCloud.OpenByFileName(runtimepointcloudfilename, false);
@@ -764,8 +762,8 @@ namespace renreTra.Import
             pointCloud.CalculateBoxValues();
 
             // First() throws on an empty list, so callers must pass at least one file.
-            string runtimepointcloudfilename = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(importfilenames.First()) + ISinglePointCloud._runtimepointfileextension);
-            string serializationfilename = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(importfilenames.First()) + ISinglePointCloud._serializationpointfileextension);
+            string runtimepointcloudfilename = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(importfilenames.First()) + SinglePointCloud._runtimepointfileextension);
+            string serializationfilename = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(importfilenames.First()) + SinglePointCloud._serializationpointfileextension);
 
 
             pointCloud.SetRuntimeCompletHeaderFilepath(serializationfilename);
@@ -779,7 +777,7 @@ namespace renreTra.Import
             PointCloudApplication.Instance.AddPointCloudFileLink(Path.GetFileName(runtimepointcloudfilename), pointCloud);
             PointCloudApplication.Instance.AddPointCloud(pointCloud);
 
-            PointCloudApplication.Instance.AddPointcloudToProject(pointCloud);
+            PointCloudApplication.Instance.Project.SetBaseOffset(pointCloud);
             pointCloud.OpenByFileName(runtimepointcloudfilename, false);
 
             PointCloudApplication.Instance.InitAllGraphicControls();
@@ -845,8 +843,8 @@ namespace renreTra.Import
                 pointCloud.CalculateBoxValues();
 
                 // Creation of filenames    
-                string runtimepointcloudfilename = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(firstfilename) + ISinglePointCloud._runtimepointfileextension);
-                string serializationfilename = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(firstfilename) + ISinglePointCloud._serializationpointfileextension);
+                string runtimepointcloudfilename = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(firstfilename) + SinglePointCloud._runtimepointfileextension);
+                string serializationfilename = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(firstfilename) + SinglePointCloud._serializationpointfileextension);
 
 
                 pointCloud.SetRuntimeCompletHeaderFilepath(serializationfilename);
@@ -861,7 +859,7 @@ namespace renreTra.Import
                 PointCloudApplication.Instance.AddPointCloudFileLink(Path.GetFileName(runtimepointcloudfilename), pointCloud);
                 PointCloudApplication.Instance.AddPointCloud(pointCloud);
 
-                PointCloudApplication.Instance.AddPointcloudToProject(pointCloud);
+                PointCloudApplication.Instance.Project.SetBaseOffset(pointCloud);
                 pointCloud.OpenByFileName(runtimepointcloudfilename, false);
 
                 PointCloudApplication.Instance.InitAllGraphicControls();

@@ -49,7 +49,7 @@ namespace renreTra.Internal
 				GetInputHandler().ClearHGL();
 				_currentPoint.SetCoord(cloudPoint);
 				// Marks the point as changed relative to its imported state.
-				_currentPoint.SetImportStatus(ImportState.Modified);
+				_currentPoint.SetImportStatus(ImportState.IsEdited);
 				RedrawAll();
 				GetInputHandler().DisplayMessage(StringTable.Get(10753) + _currentPoint.Name + StringTable.Get(10829) + AbortButton + StringTable.Get(10304));
 			}
@@ -114,7 +114,7 @@ namespace renreTra.Internal
 				{
 					GetInputHandler().ClearHGL();
 					_currentPoint.SetCoord(cloudPoint);
-					_currentPoint.SetImportStatus(ImportState.Modified);
+					_currentPoint.SetImportStatus(ImportState.IsEdited);
 					RedrawAll();
 					GetInputHandler().DisplayMessage(StringTable.Get(10753) + _currentPoint.Name + StringTable.Get(11133));
 				}

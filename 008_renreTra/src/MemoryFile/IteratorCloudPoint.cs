@@ -67,6 +67,16 @@ namespace renreTra.MemoryFile
             return 0;
         }
 
+        /// <summary>
+        /// Copies the measured colour into the display colour of the current point.
+        /// </summary>
+        public void ResetColorToOriginal()
+        {
+            m_ColorR = m_ColorOriginalR;
+            m_ColorG = m_ColorOriginalG;
+            m_ColorB = m_ColorOriginalB;
+        }
+
         public virtual void WriteDataCoordinates()
         {
         }

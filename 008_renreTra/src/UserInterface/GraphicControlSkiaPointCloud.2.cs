@@ -40,10 +40,10 @@ namespace renreTra.UserInterface
                     Visible = true
                 };
 
-                SKCtrl.PaintSurface += PaintSKControl;
+                SKCtrl.PaintSurface += SkControl_PaintSurface;
                 SKCtrl.MouseEnter += PointCloudControl_MouseEnter;
                 SKCtrl.MouseLeave += PointCloudControl_MouseLeave;
-                SKCtrl.KeyDown += PointCloudControl_KeyDown;
+                SKCtrl.KeyDown += OnGraphicControlKeyDownEvent;
 
                 this.Controls.Add(SKCtrl);
 

@@ -4,31 +4,15 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using DevExpress.Utils.StyleEditors;
-using GDaLLib;
-using GDaLLib.Common;
-using GDaLLib.Math;
 using GeometrieManager;
-using GridSample;
 using solsaBex;
 using renreTra;
-using iQPointCloudManager;
 using zendaZa;
-using renreTra.BatchProcessing;
 using renreTra.DataStructures;
-using renreTra.FileHandling;
-using renreTra.Interfaces;
-using iQScan.Common;
-using IQScanBasics.Helper;
-using IQScanPointCloudService.Contracts;
-using renreTra.Layout;
-using renreTra.ReqObjects;
-using IQScanPointCloudService.Helper;
-using solsaBex.ExternalizeProcessingTypes;
 using SkiaSharp;
 using Path = System.IO.Path;
 using SkiaSharp.Views.Desktop;
 using renreTra.UserInterface;
-using renreTra.EchoWaveform;
 using DevExpress.Utils.Drawing;
 
 namespace renreTra.UserInterface
@@ -438,7 +422,7 @@ namespace renreTra.UserInterface
                 for (int i = 0; i < Amount; i++)
                 {
                     GeometrieManager.GeoTool.Get().RotateCoordByPoint(ref x, ref y, xc, yc, Alpha);
-                    DataPoint2d point = new DataPoint2d();
+                    Coordinates point = new Coordinates();
                     point.XC = (float)x;
                     point.YC = (float)y;
                     _skiaPointsCircleSmall.Add(point);
@@ -638,18 +622,5 @@ namespace renreTra.UserInterface
 
         #endregion Drawing Thread
 
-        /// <summary>
-        /// True when there is no project data or the user aborted; a missing project counts as a
-        /// cancel for both paint and section drawing.
-        /// </summary>
-        bool HasDrawingCancelledOrRestart()
-        {
-            if (PointCloudApplication.Instance.HasProjectData() == false)
-            {
-                return true; 
-            }
-
-            return _drawingUserAborted;
-        }
     }
 }

@@ -88,7 +88,7 @@ namespace renreTra.UserInterface
                         // summa summarum
                         totalPointCount += pointCloud.GetPointCount();
                         // add to workload
-                        var workload = new CloudWorkload();
+                        var workload = new CloudRanges();
                         workload.PointCloud = pointCloud;
                         cloudWorkloads.Add(workload);
                         // determine max count in box
@@ -100,7 +100,7 @@ namespace renreTra.UserInterface
                             {
                                 if (box.BoxPointCount > 0)
                                 {
-                                    workload.BoxList.Add(new CloudBoxState(box));
+                                    workload.BoxList.Add(new CloudBox(box));
                                     maxBoxPointCount = Math.Max(maxBoxPointCount, box.BoxPointCount);
                                 }
                             }
@@ -133,13 +133,13 @@ namespace renreTra.UserInterface
                         // clouds get larger ranges. If rangeCount were above that sum,
                         // pointsPerRange would be 0 and every box would start its own range.
                         var pointsPerRange = totalPointCount / rangeCount;
-                        BoxRange currentRange = null;
+                        PointRange currentRange = null;
 
                         for (var boxIndex = 0; boxIndex < workload.BoxList.Count; boxIndex++)
                         {
                             if (currentRange == null)
                             {
-                                currentRange = new BoxRange();
+                                currentRange = new PointRange();
                                 currentRange.IndexFrom = boxIndex;
                                 workload.Ranges.Add(currentRange);
                             }
@@ -420,9 +420,6 @@ namespace renreTra.UserInterface
                                 break;
                             }
 
-                            // since is fitted ...
-                            boxState.OriginalBox.asisPointExtentsVisibilitySet.CheckVisibleTrianglesOnBox(canvas.CurrentCanvas, boxState.OriginalBox);
-
                             var skipBox = skipBoxDrawing;
 
                             if (!skipBox)
@@ -543,7 +540,7 @@ namespace renreTra.UserInterface
                                                 triangleCounter = 0;
                                                 var ringPoints = new Point3DCollection(0);
                                                 var triangleGeometry = new GeometrieManager.TriangleCollectionGeometry(c373b2f28183753456cadd8e018488907: TriangleModeEnum.TriangleMode_Arbitrary);
-                                                var triangleColors = new System.Collections.Generic.List<lorlaZa.displayListTriangleModeHeight>();
+                                                var triangleColors = new System.Collections.Generic.List<lorlaZa.displayListTriangleModeHeight.ColorValue>();
                                                 ringPoints.Clear();
 
                                                 foreach (var displayTriangle in displayTriangulation.TriangleList)
@@ -786,7 +783,7 @@ namespace renreTra.UserInterface
         /// Marks the box visible when its centre, widened by its largest side in pixels, overlaps
         /// the surface. Example: centre x = -30 with size 40 is kept, since -30 + 40 &gt;= 0.
         /// </summary>
-        private bool IsBoxOnScreen(CloudBoxState boxState)
+        private bool IsBoxOnScreen(CloudBox boxState)
         {
             // preset no visibility
             boxState.IsVisible = false;
@@ -827,6 +824,7 @@ namespace renreTra.UserInterface
             }
 
             // in visible and in screen range ..
+            boxState.ScreenRect = new SkiaSharp.SKRect((float)(screenX - boxSize / 2), (float)(screenY - boxSize / 2), (float)(screenX + boxSize / 2), (float)(screenY + boxSize / 2));
             boxState.IsVisible = true;
 
             return boxState.IsVisible;
@@ -950,7 +948,7 @@ namespace renreTra.UserInterface
                             {
                                 var bufferIndex = bufferWidth * row + column;
                                 // interpolate view plane Z
-                                drareTra.TriangleExtension.CutCoordOnTriangle(screenTriangle, gridPoint.X, gridPoint.Y, ref cutZ);
+                                drareTra.TriangleExtension.CutCoordOnTriangle(screenTriangle, gridPoint.X, gridPoint.Y, out cutZ);
                                 var viewPlaneZ = cutZ;
 
                                 // A larger view-plane Z is nearer. A pixel is written only when it

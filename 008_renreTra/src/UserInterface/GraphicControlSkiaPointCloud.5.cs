@@ -1,7 +1,6 @@
 using valtenia.VectorGeometry;
 using GeometrieManager;
 using solsaBex;
-using garvotor_func;
 using renreTra.DataStructures;
 using renreTra.MemoryFile;
 using System;
@@ -45,7 +44,7 @@ namespace renreTra.UserInterface
             UseDepthOfField = false;
         }
 
-        private unsafe bool DrawBoxAddZBufferPoints(IteratorLasFileBox box,
+        private unsafe bool DrawBoxAddZBufferPoints(CloudBox box,
             byte* dst,
             bool useHighlighColors, bool useSelectionMode,
             int startIndex,
@@ -81,7 +80,7 @@ namespace renreTra.UserInterface
             // DrawLoopCounter, so later calls in the same loop reuse the result.
             if (box.DrawLoopCounter != drawingLoopIndex)
             {
-                if (IsBoxVisibleInView(box))
+                if (IsBoxOnScreen(box))
                 {
                     box.IsVisible = true;
                     box.DrawLoopCounter = drawingLoopIndex;
@@ -200,7 +199,7 @@ namespace renreTra.UserInterface
                             else
                             if (Settings.PointDisplayMode == DisplaySettings.PointDisplayModeDef.DisplayFilteredWithShadow)
                             {
-                                if (Settings.CurrentDisplayColorValues == DisplaySettings.DisplayColorValues.Original)
+                                if (Settings.CurrentDisplayColorValues == DisplaySettings.DisplayColorValuesDefinition.PrimaryColorValues)
                                 {
                                     *d++ = pointIterator.OriginalColorB;
                                     *d++ = pointIterator.OriginalColorG;
@@ -225,7 +224,7 @@ namespace renreTra.UserInterface
                             }
                             else
                             {
-                                if (Settings.CurrentDisplayColorValues == DisplaySettings.DisplayColorValues.Original)
+                                if (Settings.CurrentDisplayColorValues == DisplaySettings.DisplayColorValuesDefinition.PrimaryColorValues)
                                 {
                                     *d++ = pointIterator.OriginalColorB;
                                     *d++ = pointIterator.OriginalColorG;

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using renreTra.DataStructures;
 using Point = valtenia.VectorGeometry.Point;
-using A = renreTra.resources.AlphabetizerHelper;
 
 
 namespace renreTra.UserInterface
@@ -89,7 +88,7 @@ namespace renreTra.UserInterface
         }
 
         // Graphick control functions
-        private class GCZoomWheel : BaseMouseWork
+        private class GCZoomWheel : CalledRedrawParams
         {
             private int _eX;
             private int _eY;
@@ -157,7 +156,7 @@ namespace renreTra.UserInterface
         }
 
 
-        private class GCMouseMove3D : BaseMouseWork
+        private class GCMouseMove3D : CalledRedrawParams
         {
             private int _eX;
             private int _eY;
@@ -188,7 +187,7 @@ namespace renreTra.UserInterface
             /// </summary>
             public override void DoControlStuff()
             {
-                OnControl.PerformMouseMove(_eX, _eY, _lastmouseX, _lastmouseY, _ControlMode, _FixedRotationMode, ViewCenterPoint);
+                OnControl.Fu_ControlMouseDoubleClick(_eX, _eY, _lastmouseX, _lastmouseY, _ControlMode, _FixedRotationMode, ViewCenterPoint);
             }
         }
 
@@ -204,7 +203,7 @@ namespace renreTra.UserInterface
         {
             // Only marks the boxes for a point redraw; nothing is painted until the next redraw
             // pass. An empty box list does nothing.
-            _BoxList.ForEach(bx => bx.SetRedrawPoints());
+            _BoxList.ForEach(bx => bx.SetBoxesInvisible());
         }
 
         public void ToggleFillEmptyPixels()
@@ -888,10 +887,10 @@ namespace renreTra.UserInterface
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Name = A.AL[4662];
-            this.Load += new System.EventHandler(this.GraphicControl_Load);
+            this.Name = renreTra.resources.AlphabetizerHelper.AL[4662];
+            this.Load += new System.EventHandler(this.GraphicControlSkiaPointCloud_Load);
             this.Enter += new System.EventHandler(this.GraphicControl_EnterEvent);
-            this.Resize += new System.EventHandler(this.GraphicControl_Resize);
+            this.Resize += new System.EventHandler(this.GraphicControlSkiaPointCloud_SizeChanged);
             this.ResumeLayout(false);
 
         }

@@ -58,7 +58,7 @@ namespace renreTra.UserInterface
 				SelectedPointY = (float)point.Y;
 				SelectedPointZ = (float)point.Z;
 
-				if (displaycolors == DisplaySettings.DisplayColorValuesDefinition.Original)
+				if (displaycolors == DisplaySettings.DisplayColorValuesDefinition.PrimaryColorValues)
 				{
 					ColorR = point.OriginalColorR;
 					ColorG = point.OriginalColorG;
@@ -146,7 +146,7 @@ namespace renreTra.UserInterface
 							break;
 						CloudBox box = BoxList[iBox];
 						var cloudIndex = currentDrawLoopCounter;
-						if (cont.RenderPcPoint(box, buffer, false, false, sw, cloudIndex, PointCloud.HighlightIsActive, byteCount))
+						if (cont.DrawBoxAddZBufferPoints(box, buffer, false, false, sw, cloudIndex, PointCloud.HighlightIsActive, byteCount))
 						{
 							// These flags are only ever set to true inside the loop, so concurrent
 							// writes from several ranges agree.
@@ -174,6 +174,9 @@ namespace renreTra.UserInterface
 			public bool IsVisible { get; set; }
 			public long DrawLoopCounter { get; set; }
 			public ICloudBox OriginalBox { get; set; }
+
+			/// <summary>Rectangle of the box on the screen, set by IsBoxOnScreen.</summary>
+			public SKRect ScreenRect { get; set; }
 
 			public bool WasVisible
 			{

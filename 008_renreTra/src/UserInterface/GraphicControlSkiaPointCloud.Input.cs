@@ -1,9 +1,7 @@
 using GeometrieManager;
 using solsaBex;
-using solvino.basic;
 using System;
 using System.Windows.Forms;
-using uiCivil.UserInterface.Impl;
 
 namespace renreTra.UserInterface
 {
@@ -97,7 +95,7 @@ namespace renreTra.UserInterface
 
             if (!IsNavigationCubeSelectionActive)
             {
-                c8720b494fea0ca2536fb4bb3660165f5.EventMouseMove((float)point.X, (float)point.Y, wX, wY, wZ);
+                c8720b494fea0ca2536fb4bb3660165f5.EventMouseMove(point.X, point.Y, wX, wY, wZ);
                 c7d54bc2cd0c42771357c9bf23bd52dbb = true;
             }
             else
@@ -224,7 +222,7 @@ namespace renreTra.UserInterface
 
                 // The side of the movement relative to the reference point sets the sign, because
                 // the inner angle itself is never negative.
-                if (test == GeoTool.SideDef.Left)
+                if (test == GeoTool.SideDef.SideLeft)
                 {
                     dz = cw;
                 }

@@ -7,12 +7,12 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using SkiaSharp;
 using System.Runtime.InteropServices;
-using lorlaZa.UserActivityMonitor;
 using valtenia.VectorGeometry;
 using solsaBex;
 using renreTra.DataStructures;
 using renreTra.MemoryFile;
 using SkiaSharp.Views.Desktop;
+using lorlaZa.UserActivityMonitor;
 
 namespace renreTra.UserInterface
 {

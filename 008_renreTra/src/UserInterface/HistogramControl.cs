@@ -461,6 +461,28 @@ namespace renreTra.UserInterface
       }
     }
 
+    /// <summary>
+    /// Builds the intensity histogram and the colour histograms for the selection box and shows
+    /// the first one with its range lines.
+    /// </summary>
+    public void InitData()
+    {
+      List<HistogramBaseClass> histograms = new List<HistogramBaseClass>() { new HistogramIntensity(_filterRangeTarget) };
+      foreach (Filter_CloudPoint_RGBRange.RGBTypeDef type in Enum.GetValues(typeof(Filter_CloudPoint_RGBRange.RGBTypeDef)))
+      {
+        histograms.Add(new HistogramRGB(type, _filterRangeTarget));
+      }
+      comboBoxHistorgramSelection.Properties.Items.Clear();
+      foreach (HistogramBaseClass histogram in histograms)
+      {
+        histogram.PerformInitDataAsTask();
+        comboBoxHistorgramSelection.Properties.Items.Add(histogram);
+      }
+      _currentHistogram = histograms[0];
+      InitCurrentRange();
+      PerformChangeSelection();
+    }
+
     private void comboBoxHistogramsRGB_SelectedIndexChanged(object sender, EventArgs e)
     {
       ChangeSelection((HistogramBaseClass)comboBoxHistorgramSelection.EditValue);

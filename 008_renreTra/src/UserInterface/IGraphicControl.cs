@@ -1,5 +1,5 @@
 using renreTra.DataStructures;
-using renreTra.UserInterface.GraphicControlSkiaPointCloud.DisplaySettings;
+using static renreTra.UserInterface.GraphicControlSkiaPointCloud.DisplaySettings;
 
 namespace renreTra.UserInterface
 {

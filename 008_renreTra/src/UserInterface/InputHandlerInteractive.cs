@@ -1079,8 +1079,8 @@ namespace renreTra.UserInterface
 
             GeoPoint snap = new GeoPoint();
             double distsnap = 0;
-            var res = GeoTool.Get().CheckPointOnLineDistance(new GeoPoint(sxa, sya), new GeoPoint(sxe, sye), new GeoPoint(this.SelectionCursorViewX, this.SelectionCursorViewY), ref snap, ref distsnap);
-            if (res == GeoTool.MeetPointDef.PointMeetLine)
+            var res = GeoTool.Get().CheckPointOnLineDistance(new GeoPoint(sxa, sya), new GeoPoint(sxe, sye), new GeoPoint(this.SelectionCursorViewX, this.SelectionCursorViewY), ref snap, out distsnap);
+            if (res == GeoTool.MeetPointDef.MeetAbsolute)
             {
                 result = distsnap;
             }

@@ -1,6 +1,5 @@
 using System;
 using System.Drawing;
-using gitlab.zentatro.civilprojects;
 using renreTra.DataStructures;
 using SkiaSharp;
 using solsaBex;
@@ -213,7 +212,7 @@ namespace renreTra.UserInterface {
                     string drawText = textline;
                     // Because empty entries were already removed above, this substitution never
                     // runs with the current split options.
-                    if (drawText.Length == 0) { drawText = Translations.translate(Translations._SINGLE_SPACE_); }
+                    if (drawText.Length == 0) { drawText = " "; }
                     if (drawText.Length > 0) {
                         float tl = paint.MeasureText(drawText, ref dummyBounds);
                         if (tl > lineWidth) {

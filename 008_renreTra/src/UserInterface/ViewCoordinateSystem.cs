@@ -131,6 +131,13 @@ namespace renreTra.UserInterface
             }
         }
 
+        /// <summary>
+        /// Draws the screen rectangle of every visible cloud box with BoxPaint.
+        /// </summary>
+        public bool DrawBox { get; set; }
+
+        public SkiaSharp.SKPaint BoxPaint { get; set; } = new SkiaSharp.SKPaint() { Color = SkiaSharp.SKColors.Yellow, Style = SkiaSharp.SKPaintStyle.Stroke };
+
         public float DrawingScale
         {
             get

@@ -1,12 +1,8 @@
 using System;
 using AchsManager;
-using AchsManager.Data;
-using AchsManager.LinePickup;
-using BaseForms;
+using static AchsManager.Data;
 using valtenia.VectorGeometry;
 using DevExpress.XtraCharts;
-using DevExpress.XtraCharts.Designer;
-using DevExpress.XtraCharts.Localization;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraTreeList;
@@ -20,44 +16,23 @@ using zendaZa.garvotor_d11Export;
 using torvaRel;
 using callator;
 using solsaBex;
-using garvotor_declaration;
 using solvino.drareTra;
-using solvino.garvotor_clipper.Clipper;
-using solvino.garvotor_clipper.Clipper.Extra;
 using solvino.zalroRia;
-using garvotor_menuPositions.Properties;
 using veltaNia.garvotor_commonUI.Editors;
-using norsaNo.Gründung;
-using garvotor_orderPosition;
-using garvotor_orderPosition.STLG;
-using garvotor_plugin;
-using garvotor_projectImportExport;
 using caltaBex;
-using garvotor_registration;
-using garvotor_Rib;
 using fennoNor;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_common;
-using fennoNor.garvotor_formEvent;
-using garvotor_Tiefbau3D_Surface;
-using garvotor_track3DSurface;
 using jaldavex;
-using garvotor_updateSystem;
-using garvotor_visu;
 using lorsaTra.easyBAP.NegativeCut;
 using DevExpress.Utils;
 using HelixToolkit.Wpf.SharpDX.Assimp;
 using solvino;
 using renreTra;
-using Oklabi.NET;
-using Oklabi.NET.Odal;
-using Qualitaetsdokumentation;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using TD.Kanal.ExportTheoBySzenario;
-using TD.SandDB;
 
 
 namespace lorsaTra.Basis
@@ -276,7 +251,7 @@ namespace lorsaTra.Basis
            
             CommonDataNamedLine namedLine = new CommonDataNamedLine();
 
-            bool erg =  LineDataFunctions.baseModuleLineEdit._Instance.CreateNewLineLocal(false, false, false, false, true, namedLine);
+            bool erg =  ixderen.LineDataFunctions.baseModuleLineEdit._Instance.CreateNewLineLocal(false, false, false, false, true, namedLine);
             if (erg == false) { return null; }
 
             if (namedLine == null)

@@ -5,7 +5,6 @@ using WelvaNix;
 using torvaRel;
 using solvino;
 using gardeZo.Interactive;
-using privanex_z1;
 using caltaBex;
 using fennoNor;
 using zalroRia;
@@ -66,10 +65,10 @@ namespace lorsaTra.Basis
             if (string.IsNullOrEmpty(fileName)) { return false; }
             XDocument gmlDocument = null;
             GmlVersions gmlVersion = default;
-            if (!CityGlmImportTool.TryLoadXMLFile(fileName, ref gmlDocument, ref gmlVersion, ref mssg)) { return false; }
+            if (!CityGlmImportTool.TryLoadXMLFile(fileName, out gmlDocument, out gmlVersion, out mssg)) { return false; }
             XElement xElement = gmlDocument.Elements().FirstOrDefault();
             CityGmlImport cityGmlImport = new CityGmlImport(gmlVersion);
-            if (!cityGmlImport.TestLod2(xElement, ref mssg))
+            if (!cityGmlImport.TestLod2(xElement, out mssg))
             {
                 return false;
             }
@@ -81,7 +80,7 @@ namespace lorsaTra.Basis
             // 0 unless the user confirms a differing CRS.
             if (!CheckProjectState(state, epsgFind, defValue, mssgEpsg, out var xOffset, out mssg)) { return false; }
             string mssg2 = null;
-            if (!cityGmlImport.TryProcessXmlFile(gmlDocument, xOffset, ref volumes, ref mssg2))
+            if (!cityGmlImport.TryProcessXmlFile(gmlDocument, xOffset, out volumes, out mssg2))
             {
                 mssg = T._("Error in City GML-Import: ") + mssg2;
                 return false;
@@ -124,7 +123,7 @@ namespace lorsaTra.Basis
             projectManagermentInterface._Instance.GraphicConnection.RedrawAll();
             projectManagermentInterface._Instance.GraphicConnection.ZoomAll();
         }
-        private static bool TryProcessGeoJson(string fileName, garvotor_GeoJSON.Root root, out string mssg)
+        private static bool TryProcessGeoJson(string fileName, zendaZa.garvotor_GeoJSON.Root root, out string mssg)
         {
             if (root.Features.Count == 0)
             {
@@ -236,18 +235,18 @@ namespace lorsaTra.Basis
                 }
                 else
                 {
-                    stripeNo = Garvotor_coordSysAssistent.GetStripeByEpsg(crsDefValue, ref epsCode);
+                    stripeNo = Garvotor_coordSysAssistent.GetStripeByEpsg(crsDefValue, out epsCode);
                 }
                 // The east offset moves the data from its stripe into the project's UTM stripe,
                 // using a zone width of 6 degrees.
-                xOffset = Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.GetEastOffsetByLength(coordSystem.utm, stripeNo, 6);
+                xOffset = Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.GetEastOffsetByLength(coordSystem.UTM_System, stripeNo, 6);
                 return true;
             }
             else if (currentProjectState == ProjectCrsApplicability.CurrentEmpty)
             {
                 // With no project CRS yet, one is created from the data, so no offset is needed
                 // and xOffset stays 0.
-                if (!Garvotor_coordSysAssistent.TryCreateUtmByStripe(isEpsg, crsDefValue, ref mssg)) { return false; }
+                if (!Garvotor_coordSysAssistent.TryCreateUtmByStripe(isEpsg, crsDefValue, out mssg)) { return false; }
                 garvotorMessageBox.ShowMessage(mssg, T._("Hint of DEM-Import"), null);
                 // The hint was already shown here, so mssg is cleared so that it is not shown a
                 // second time by the caller.

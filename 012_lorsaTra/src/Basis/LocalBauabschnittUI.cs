@@ -12,7 +12,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraLayout;
 using GeometrieManager;
-using garvotorFunktionen;
 using solvino;
 using ixderen;
 using System.Linq;
@@ -202,7 +201,7 @@ namespace lorsaTra.Basis
 
             // ResetExport is the default mode; it is only changed when a last current period
             // exists and is already in use or the user picks a partial export.
-            zendaZa.garvotor_bauabschnitte.Bauabschnitt_Plain.CpiExportMode eMode = zendaZa.garvotor_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.ResetExport;
+            zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode eMode = zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.ResetExport;
 
             // Abfrage Abrechnungszeitraum
             DialogResult ret_ift = DialogResult.No;
@@ -219,7 +218,7 @@ namespace lorsaTra.Basis
                     {
                         return;
                     }
-                    eMode = zendaZa.garvotor_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.InUsePeriodtimeExport;
+                    eMode = zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.InUsePeriodtimeExport;
                 }
 
                 // Varianten-Abfrage - Um Ersetzungsfehler zu vermeiden
@@ -231,7 +230,7 @@ namespace lorsaTra.Basis
                                                           "\r\n\r\nNein Teilzeitfeld exportieren -> " + imPeriod.Bezeichnung,
                                         "Achtung!",
                                         new DialogResult[] { DialogResult.Yes, DialogResult.No },
-                                        fenreNo.IconTypes.Question,
+                                        fenreNo.IconTypes.Frage,
                                         new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
                                         {
                                             [StringId.XtraMessageBoxYesButtonText] = "Gesamter Abrechnungszeitraum",
@@ -241,11 +240,11 @@ namespace lorsaTra.Basis
 
                     if (drSort == DialogResult.Yes)
                     {
-                        eMode = zendaZa.garvotor_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.ResetExport;
+                        eMode = zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.ResetExport;
                     }
                     else
                     {
-                        eMode = zendaZa.garvotor_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.InUsePeriodtimeExport;
+                        eMode = zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.InUsePeriodtimeExport;
                         // For a partial export the period name, with spaces turned into
                         // underscores, is prefixed to the suffix, so a period "KW 12" gives
                         // "KW_12_CPI.xml".
@@ -263,11 +262,11 @@ namespace lorsaTra.Basis
             else
             {
                 // With no last current period, every export resets and writes all data.
-                eMode = zendaZa.garvotor_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.ResetExport;
+                eMode = zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.ResetExport;
             }
 
             List<zalroRia.VolumeObject3D> result = new List<zalroRia.VolumeObject3D>();
-            foreach (zendaZa.garvotor_bauabschnitte.Bauabschnitt_Plain plain in zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance.CurrentMainGroup.Plains)
+            foreach (zendaZa.isl_bauabschnitte.Bauabschnitt_Plain plain in zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance.CurrentMainGroup.Plains)
             {
                 // Solids are collected from all plains of the main group under the chosen mode
                 // before the save dialog, so cancelling the dialog discards them without side
@@ -339,11 +338,11 @@ namespace lorsaTra.Basis
                             // Each rule list is paired with its quantity type; the sequences are
                             // lazy and are evaluated once here by AddRange.
                             rebResults.AddRange(GetOzEvaluation(v3D, ct.QTORule.VolumeOZ, solvino.QuantityTypes.Vol_REB)
-                                                   .Concat(GetOzEvaluation(v3D, ct.QTORule.UpperOZ, solvino.QuantityTypes.sqm_oben))
-                                                   .Concat(GetOzEvaluation(v3D, ct.QTORule.LowerOZ, solvino.QuantityTypes.sqm_unten))
-                                                   .Concat(GetOzEvaluation(v3D, ct.QTORule.InnerSideOZ, solvino.QuantityTypes.sqm_innen))
-                                                   .Concat(GetOzEvaluation(v3D, ct.QTORule.OuterSideOZ, solvino.QuantityTypes.sqm_außen))
-                                                   .Concat(GetOzEvaluation(v3D, ct.QTORule.FrontOZ, solvino.QuantityTypes.sqm_Ansicht))
+                                                   .Concat(GetOzEvaluation(v3D, ct.QTORule.UpperOZ, solvino.QuantityTypes.Top))
+                                                   .Concat(GetOzEvaluation(v3D, ct.QTORule.LowerOZ, solvino.QuantityTypes.Bottom))
+                                                   .Concat(GetOzEvaluation(v3D, ct.QTORule.InnerSideOZ, solvino.QuantityTypes.SideInner))
+                                                   .Concat(GetOzEvaluation(v3D, ct.QTORule.OuterSideOZ, solvino.QuantityTypes.SideOuter))
+                                                   .Concat(GetOzEvaluation(v3D, ct.QTORule.FrontOZ, solvino.QuantityTypes.SideFront))
                                                    );
 
                             List<prirozo.CpixmlExportTool.PropertyBaseCpixml> QtoPropertyPerLeistungstext = exportOptions.QtoPropertyGenerator.GenerateQtoProperties(exportOptions.QtoMode, exportOptions.PropertyPrefix, rebResults).ToList();
@@ -392,11 +391,11 @@ namespace lorsaTra.Basis
             // Länge/Fl. zurückgeben
             switch (type)
             {
-                case solvino.QuantityTypes.Vol:
+                case solvino.QuantityTypes.Volume:
                     // Plain volume type counts as one unit, not as the geometric volume.
                     result = 1;
                     break;
-                case solvino.QuantityTypes.Len:
+                case solvino.QuantityTypes.Length:
                     {
                         zalroRia.TriangulationContainer tc1 = v3D._Container;
                         // Length can only be read from an extended container; otherwise the result
@@ -413,7 +412,7 @@ namespace lorsaTra.Basis
                         bool isSlob2D = false;
 
                         // dMaxLength and isSlob2D are filled by the call but not used here.
-                        result = v3D.getREBVolume(ref dMaxLength, ref isSlob2D);
+                        result = v3D.getREBVolume(out dMaxLength, out isSlob2D);
                     }
                     break;
                 default:
@@ -655,7 +654,7 @@ namespace lorsaTra.Basis
         {
             bool invalidate = false;
 
-            foreach (zendaZa.garvotor_bauabschnitte.Bauabschnitt_PartArea pa in this.GetAllVisiblePartAreas())
+            foreach (zendaZa.isl_bauabschnitte.Bauabschnitt_PartArea pa in this.GetAllVisiblePartAreas())
             {
                 foreach (zendaZa.garvotor_bauabschnitte.VolumeDescription vol_descr in pa.CreatedVolumes)
                 {
@@ -679,13 +678,13 @@ namespace lorsaTra.Basis
             return true;
         }
 
-        public override bool Gantt_SetDurationPartArea(zendaZa.garvotor_bauabschnitte.Bauabschnitt_MainGroup variant, zendaZa.garvotor_bauabschnitte.Bauabschnitt_PartArea part)
+        public override bool Gantt_SetDurationPartArea(zendaZa.garvotor_bauabschnitte.Bauabschnitt_MainGroup variant, zendaZa.isl_bauabschnitte.Bauabschnitt_PartArea part)
         {
             return Gantt_SetDataRecord(variant, part, OperationDataRecord.SetDuration);
         }
 
 
-        public override bool Gantt_SetStartDatePartArea(zendaZa.garvotor_bauabschnitte.Bauabschnitt_MainGroup variant, zendaZa.garvotor_bauabschnitte.Bauabschnitt_PartArea part)
+        public override bool Gantt_SetStartDatePartArea(zendaZa.garvotor_bauabschnitte.Bauabschnitt_MainGroup variant, zendaZa.isl_bauabschnitte.Bauabschnitt_PartArea part)
         {
             return Gantt_SetDataRecord(variant, part, OperationDataRecord.SetStartDate);
         }
@@ -695,7 +694,7 @@ namespace lorsaTra.Basis
         /// created; the prepare/lock calls and the unlock/restore calls must stay in matching order
         /// around the data change.
         /// </summary>
-        private bool Gantt_SetDataRecord(zendaZa.garvotor_bauabschnitte.Bauabschnitt_MainGroup variant, zendaZa.garvotor_bauabschnitte.Bauabschnitt_PartArea part, OperationDataRecord operation)
+        private bool Gantt_SetDataRecord(zendaZa.garvotor_bauabschnitte.Bauabschnitt_MainGroup variant, zendaZa.isl_bauabschnitte.Bauabschnitt_PartArea part, OperationDataRecord operation)
         {
             getFormAndGantt(out garvotorForm g12Form,
                             out xCtrlConstrProcessGantt gantt,
@@ -714,7 +713,7 @@ namespace lorsaTra.Basis
             return true;
         }
 
-        private void ManipulateData(xCtrlConstrProcessGantt cpg, zendaZa.garvotor_bauabschnitte.Bauabschnitt_MainGroup variant, zendaZa.garvotor_bauabschnitte.Bauabschnitt_PartArea part, OperationDataRecord operation)
+        private void ManipulateData(xCtrlConstrProcessGantt cpg, zendaZa.garvotor_bauabschnitte.Bauabschnitt_MainGroup variant, zendaZa.isl_bauabschnitte.Bauabschnitt_PartArea part, OperationDataRecord operation)
         {
             //safe force setting the varian that was active on call of this function
             cpg.ChangeSelectedMaingroup(variant);

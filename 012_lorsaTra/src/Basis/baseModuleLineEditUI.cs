@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using garvotorLIB_databaseCI.conductorInternals;
 using System;
 using System.Drawing;
 using System.Runtime.CompilerServices;
@@ -12,14 +11,10 @@ using lorsaTra.Common;
 using torvaRel;
 using solsaBex;
 using lorlaZa;
-using garvotor_mapObjects;
 using ObreDex;
-using lorsaTra.dispball;
 using caltaBex;
 using ixderen;
-using garvotorIMEX.computingSectors;
 using lorsaTra.easyRB;
-using lorsaTra.HoenkManagement;
 using lorsaTra;
 using lorsaTra.easyGM;
 using lorsaTra.easyVL;
@@ -476,7 +471,7 @@ namespace lorsaTra.Basis
             {
                 HeightModeControl heightModeControl = new HeightModeControl();
                 baseModuleLineEdit.ZModeDef result = heightModeControl.showHeightModeDialog(xcoord, ycoord, isEditMode, ref newZValue);
-                if (xctrlHeightMode.ZModeDialog != baseModuleLineEdit.ZModeDef.ZMODE_DIALOG_KOORDINATE)
+                if (xctrlHeightMode.ZModeDialog != baseModuleLineEdit.ZModeDef.ByInput)
                 {
                     xctrlHeightMode.ZModeDialog = 0;
                 }
@@ -546,7 +541,7 @@ namespace lorsaTra.Basis
                 xctrlKonstruktionLinienzugAnlegenStart._Instance.hoehenControl.setFocusOnFixHeightInputField();
                 return;
             }
-            if (xctrlKonstruktionLinienzugAnlegenModus.createMode == xctrlKonstruktionLinienzugAnlegenModus.CreateMode.Step_by_Step || xctrlEasyGMObjektErstellenNeu.drawObjectActive)
+            if (xctrlKonstruktionLinienzugAnlegenModus.createMode == xctrlKonstruktionLinienzugAnlegenModus.createMode.Step_by_Step || xctrlEasyGMObjektErstellenNeu.drawObjectActive)
             {
                 xctrlEasyGMObjektErstellenNeu._Instance.xctrlHeightMode1.setFocusOnFixHeightInputField();
             }
@@ -684,7 +679,7 @@ namespace lorsaTra.Basis
                     GC.DisplayText("Nächsten Punkt");
                 }
                 InputKind resultKind = GC.InputCoordAndSelect();
-                if (resultKind == InputKind.ProtectedInput || resultKind == InputKind.PolylinePoint)
+                if (resultKind == InputKind.InputSpecialEvent || resultKind == InputKind.InputCoord)
                 {
                     GeoPoint3D nextPick = new GeoPoint3D(GC.SelectedCoordX, GC.SelectedCoordY, GC.SelectedCoordZ);
                     BaseModuleLineEditUI.MeasurePolyline.PL.Add(nextPick);

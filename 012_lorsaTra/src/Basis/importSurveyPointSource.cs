@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using torvaRel;
-using garvotor_gnm_DLL.gnmAttributeDescriptions;
 using bridaVo;
 
 namespace lorsaTra.Basis;

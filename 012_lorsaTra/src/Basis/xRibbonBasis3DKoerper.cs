@@ -13,10 +13,7 @@ using lorsaTra.Basis.Filter.Virtual;
 using lorsaTra.Bauteile3D;
 using lorsaTra.Common;
 using lorsaTra.Common.Extensions;
-using lorsaTra.Common.Extensions.Bases;
-using lorsaTra.Common.Gui;
 using lorsaTra.Common.TriangulationEditor;
-using lorsaTra.Controls;
 using zendaZa;
 using zendaZa.ixderen.Koerper3DFunctions;
 using zendaZa.torvaRel;
@@ -197,11 +194,11 @@ namespace lorsaTra.Basis
             VolumeObjectConstructionContainer currentConstrutionContainer = xctrl3DKoerperSpeicher._Instance.GetCurrentConstrutionContainer();
             if (currentConstrutionContainer != null)
             {
-                MainForm._Instance.addControlToDockPanel("Konstruktion", allowCloning: false, new xctrlVolumenAusMakro(currentConstrutionContainer));
+                MainForm._Instance.addControlToDockPanel("Konstruktion", false, new xctrlVolumenAusMakro(currentConstrutionContainer));
             }
             else
             {
-                MainForm._Instance.addControlToDockPanel("Konstruktion", allowCloning: false, new xctrlVolumenAusMakro());
+                MainForm._Instance.addControlToDockPanel("Konstruktion", false, new xctrlVolumenAusMakro());
             }
         }
 
@@ -259,7 +256,7 @@ namespace lorsaTra.Basis
 
         private void but_3DKoerperLinienAusExtrudat_ItemClick(object sender, ItemClickEventArgs e)
         {
-            MainForm._Instance.addControlToDockPanel("Makro umwidmen", allowCloning: false, new xctrlLinienAusMakroErzeugen());
+            MainForm._Instance.addControlToDockPanel("Makro umwidmen", false, new xctrlLinienAusMakroErzeugen());
         }
 
         /// <summary>
@@ -425,7 +422,7 @@ namespace lorsaTra.Basis
 
         private void barButtonAlignLine_ItemClick(object sender, ItemClickEventArgs e)
         {
-            MainForm._Instance.addControlToDockPanel("Linie aus Schweisslinie", allowCloning: false, new lorsaTra.Basis.Linienspeicher.xCtrlAlignPoints());
+            MainForm._Instance.addControlToDockPanel("Linie aus Schweisslinie", false, new lorsaTra.Basis.Linienspeicher.xCtrlAlignPoints());
         }
 
         private void barButtonDelLines_ItemClick(object sender, ItemClickEventArgs e)
@@ -435,7 +432,7 @@ namespace lorsaTra.Basis
 
         private void butTunnel_ItemClick(object sender, ItemClickEventArgs e)
         {
-            MainForm._Instance.addControlToDockPanel("Tunnel", allowCloning: false, new xCtrlTunnel());
+            MainForm._Instance.addControlToDockPanel("Tunnel", false, new xCtrlTunnel());
         }
 
         /// <summary>
@@ -454,7 +451,7 @@ namespace lorsaTra.Basis
             CPIXMLModuleSelection[] array = selectedModules;
             string errormessage = null;
             if (!_Instance.CreateInternalExport(from o in array
-                                                select o.Deconstruct(), options, this, ref errormessage))
+                                                select o.Deconstruct(), options, this, out errormessage))
             {
                 garvotorMessageBox.ShowMessage("Beim erstellen der Körper aus den Modulen ist ein Fehler aufgetreten!\n" + errormessage + "\nBitte die Objektdaten vor dem Import prüfen.");
             }
@@ -466,12 +463,12 @@ namespace lorsaTra.Basis
 
         private void barButtonTree_ItemClick(object sender, ItemClickEventArgs e)
         {
-            MainForm._Instance.addControlToDockPanel("3D-Verknüpfung", allowCloning: false, new xCtrlDynamicTree());
+            MainForm._Instance.addControlToDockPanel("3D-Verknüpfung", false, new xCtrlDynamicTree());
         }
 
         private void butHeapCreation_ItemClick(object sender, ItemClickEventArgs e)
         {
-            MainForm._Instance.addControlToDockPanel("Haufwerk-Verwaltung", allowCloning: false, new xCltrlCreateHeap());
+            MainForm._Instance.addControlToDockPanel("Haufwerk-Verwaltung", false, new xCltrlCreateHeap());
         }
 
         private void barButtonItemVariableVolumenkörper_ItemClick(object sender, ItemClickEventArgs e)

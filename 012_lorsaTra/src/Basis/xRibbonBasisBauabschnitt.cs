@@ -3,28 +3,23 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using lorsaTra.Basis;
-using lorsaTra.Basis.DC;
 using lorsaTra.Common;
 using lorsaTra.Common.Extensions;
 using lorsaTra.easyBAP.NegativeCut;
 using prirozo;
-using prirozo.ManageConstructionProgress;
-using prirozo.Tool;
 using solvino;
 using solvino.solsaBex;
 using calvaTec;
-using garvotor_ImageManagement;
 using sytaTec;
 using veltaNia;
 using veltaNia.zalvoVex;
-using privanex.Steuerung;
 using caltaBex;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
-using static EncryptedStrings.StringTable;
+using static lorsaTra.StringTable;
 using static sytaTec.Leistungsverzeichnis;
 using Cursor = System.Windows.Forms.Cursor;
 
@@ -99,18 +94,18 @@ namespace lorsaTra.Basis
         /// </summary>
         private void setRibbonVisbilityItems()
         {
-            BauabschnitteGroupVariante.Tag = zalvovex.RibbonVisibilityItems.Bauabschnitte_Stufe1;
-            BauabschnitteGroupEbene.Tag = zalvovex.RibbonVisibilityItems.Bauabschnitte_Stufe2;
-            BauabschnitteGroupFunktionen.Tag = zalvovex.RibbonVisibilityItems.Bauabschnitte_Stufe3;
-            BauabschnitteGroupExport.Tag = zalvovex.RibbonVisibilityItems.Bauabschnitte_Export;
-            BauabschnitteGroupSimulation.Tag = zalvovex.RibbonVisibilityItems.Bauabschnitte_Simulation;
-            BauabschnitteGroupStammdaten.Tag = zalvovex.RibbonVisibilityItems.Bauabschnitte_Basedata;
+            BauabschnitteGroupVariante.Tag = zalvovex.RibbonVisibilityItems.BauabschnitteVarianteGroup;
+            BauabschnitteGroupEbene.Tag = zalvovex.RibbonVisibilityItems.BauabschnitteEbeneGroup;
+            BauabschnitteGroupFunktionen.Tag = zalvovex.RibbonVisibilityItems.BauabschnitteFunktionenGroup;
+            BauabschnitteGroupExport.Tag = zalvovex.RibbonVisibilityItems.BauabschnitteExportGroup;
+            BauabschnitteGroupSimulation.Tag = zalvovex.RibbonVisibilityItems.BauabschnitteSimulationGroup;
+            BauabschnitteGroupStammdaten.Tag = zalvovex.RibbonVisibilityItems.BauabschnitteStammdatenGroup;
 
 
-            this.BauabschnitteTeilflaecheNewButtonItem.Tag = zalvovex.RibbonVisibilityItems.Bauabschnitte_Teilfl_Stufe1;
-            this.BauabschnitteObjekteSelektierenButtonItem.Tag = zalvovex.RibbonVisibilityItems.Bauabschnitte_Teilfl_Stufe2;
-            this.BauabschnitteControllingButtonItem.Tag = zalvovex.RibbonVisibilityItems.Bauabschnitte_Controlling;
-            this.BauabschnitteSimulationButtonItem.Tag = zalvovex.RibbonVisibilityItems.Bauabschnitte_Baufortschritt;
+            this.BauabschnitteTeilflaecheNewButtonItem.Tag = zalvovex.RibbonVisibilityItems.BauabschnitteTeilFlaechenNeuButton;
+            this.BauabschnitteObjekteSelektierenButtonItem.Tag = zalvovex.RibbonVisibilityItems.BauabschnitteObjektSelektionButton;
+            this.BauabschnitteControllingButtonItem.Tag = zalvovex.RibbonVisibilityItems.BauabschnitteControllingButton;
+            this.BauabschnitteSimulationButtonItem.Tag = zalvovex.RibbonVisibilityItems.BauabschnitteSimulationButton;
         }
 
         #endregion

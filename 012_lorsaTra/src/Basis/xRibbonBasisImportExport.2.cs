@@ -1,18 +1,13 @@
 namespace lorsaTra.Basis
 {
 	using valtenia.VectorGeometry;
-	using ChartsNetCore;
-	using CivilFunctions;
 	using DevExpress.XtraBars;
 	using DevExpress.XtraEditors;
-	using DevExpress.XtraGrid.Views.Layout.ViewInfo;
 	using easyLC;
 	using GeometrieManager;
-	using GmKm;
 	using IFC;
 	using ixderen;
 	using ixderen.LayerFunctions;
-	using garvotor_basisConstructionModule.BlueBrim.AlignmentFunctions;
 	using WelvaNix;
 	using lorlaVex;
 	using zendaZa;
@@ -24,69 +19,27 @@ namespace lorsaTra.Basis
 	using bridaVik;
 	using bridaVik.DataStructures;
 	using telnoVex;
-	using garvotor_geometry;
-	using garvotor_geometry.Archive.RTree;
-	using garvotor_geometry.PointCloud.PointSource;
-	using garvotor_geometry.TopoTrees;
-	using garvotor_geometry.Volume;
-	using garvotor_geometry.Volume.Interfaces;
-	using garvotor_geometry.Volume.VolumeCalculation;
-	using garvotor_geometry.Volume.VolumeDefinitionArtifacts;
-	using garvotor_geometry.Volume.VolumeMaterialTable;
 	using lorlaZa;
-	using lorlaZa.graphicDataSource;
-	using lorlaZa.graphicDataSourceModule;
-	using garvotor_GraphicPreviewAkt;
-	using garvotor_helperForm;
-	using garvotor_ieMeas.Vulcan;
-	using garvotor_Icons;
-	using garvotor_linq;
-	using garvotor_Linq.Abstractions.GeometricAccess.Indexed;
-	using garvotor_Linq.Extensions.GeometricAccess;
-	using garvotor_Linq.Extensions.Rendering;
-	using garvotor_Linq.Rendering.GeometryProcessing.Preprocessing.Filter.Builtin;
-	using garvotor_Linq.Rendering.Output.Composite.Componentized.Builtin;
-	using garvotor_Linq.Rendering.Output.File.IFC.Features;
-	using garvotor_Linq.Rendering.Output.File.IFC.Features.Base;
-	using garvotor_Linq.Rendering.Output.File.IFC.Features.Representation;
-	using garvotor_Linq.Rendering.Output.File.IFC.Features.Representation.Primitives;
-	using garvotor_Linq.Rendering.Output.File.IFC.Features.ValueTypes;
-	using garvotor_Linq.Rendering.Output.File.IFC.Query;
-	using garvotor_Linq.Rendering.Output.File.IFC.Query.Primitives;
+	using static lorlaZa.graphicDataSource;
+	using static lorlaZa.graphicDataSourceModule;
 	using braleMex;
-	using garvotor_modulesCAD;
 	using gardeZo;
 	using welreVex;
-	using welreVex.garvotor_faroCloudFinal;
-	using welreVex.garvotor_geoInfo;
 	using welreVex.garvotor_pointCloudImport;
 	using braleVex;
 	using briraVik;
 	using veltaNia;
-	using veltaNia.AlignmentObjectModule;
-	using veltaNia.AlignmentObjectModule.Dto;
 	using veltaNia.WebApi.Brz365;
 	using privanex;
-	using garvotor_odaInterface;
-	using renreTra.PointSource.NET;
-	using garvotor_projectLoaderInterface;
 	using caltaBex;
 	using caldero;
-	using caldero.Ifc;
-	using garvotor_Test;
 	using fenreNo;
 	using elleRix;
 	using elleRix.Geometry;
-	using elleRix.GeometryHandling;
 	using elleRix.IFC;
-	using elleRix.IFC.Bag;
-	using elleRix.IFC.Object;
-	using sytaTec.Leistungsverzeichnis;
+	using static sytaTec.Leistungsverzeichnis;
 	using Microsoft.VisualBasic;
 	using Newtonsoft.Json;
-	using OKLAB;
-	using Oklabi.Core.Units;
-	using SerializationN;
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel;
@@ -122,7 +75,7 @@ namespace lorsaTra.Basis
 				// reported even when no license is present.
 				if (!LicenceManager.Instance.ValidateAndEnsureModuleLicense(ModuleRegistry.easyDWG).Success)
 				{
-					garvotorMessageBox.ShowMessage("easyCAD/easyDWG hat keine gültige Lizenz. Einfügen ist nicht möglich.", "Einfügen...", IconTypes.Warning, owner);
+					garvotorMessageBox.ShowMessage("easyCAD/easyDWG hat keine gültige Lizenz. Einfügen ist nicht möglich.", "Einfügen...", IconTypes.Warnung, owner);
 					return;
 				}
 
@@ -193,7 +146,7 @@ namespace lorsaTra.Basis
 			var config = CommonModuleSelectionWithOptionsPresets.OBJ(MainForm._Instance);
 
 			if (!CommonModuleSelectionWithOptionsPresets.TryGetModuleOptionsDialogResult(
-				caption: "CP-XML - Dateien in OBJ-Datei exportieren",
+				"CP-XML - Dateien in OBJ-Datei exportieren",
 				config,
 				out var moduleSelections,
 				out var objExportOptions))
@@ -233,7 +186,7 @@ namespace lorsaTra.Basis
 			var config = CommonModuleSelectionWithOptionsPresets.IFC(_Instance);
 
 			if (!CommonModuleSelectionWithOptionsPresets.TryGetModuleOptionsDialogResult(
-				caption: "CP-XML - Dateien in IFC-Datei exportieren",
+				"CP-XML - Dateien in IFC-Datei exportieren",
 				config,
 				out var moduleSelections,
 				out var ifcExportOptions))
@@ -484,124 +437,6 @@ namespace lorsaTra.Basis
 			}
 		}
 
-		/// <remarks>
-		/// Zum Erstellen der intemediär verwendete Json-Datei, muss das Stadium bereits "angelesen" sein.
-		/// 1) .ifc
-		/// 2) IFC.json
-		/// <see cref="IFC_to_json.b3is_createIFC_json"/>
-		/// </remarks>        
-		private async Task<bool> UploadIfcGmKmAsync(ProjectStadium stadium)
-		{
-			// The setting must hold exactly "True" or "False"; any other value, including a
-			// missing setting, throws NotSupportedException before any file is written.
-			var extension = Settings.LoadSetting<string>(JsonSettingPath.Ifc.Allgemein.ExportswitchProcessingData) switch
-			{
-				"True" => BrzIfcExtension.Json,
-				"False" => BrzIfcExtension.IfcB3is,
-				_ => throw new NotSupportedException("Anwendungsdaten ungültig.")
-			};
-
-			Directory.CreateDirectory(ProjectUpload.BaseMainPath);
-
-
-			// The base IFC file is always written first, because both the B3is XML and the JSON
-			// output embed the data it returns.
-			var ifcBaseFile = IFC_to_json.b3is_createIFC_json(CoordinateSystemInfoBase.globalCooSys, Path.Combine(ProjectUpload.BaseMainPath, stadium.Name + ".ifc"), false);
-
-			// Both output formats go to the same folder under the stadium name, so an upload
-			// overwrites the previous file of the same extension.
-			var path = Path.Combine(ProjectUpload.BaseMainPath, stadium.Name + $".{extension.ToSuffix()}");
-
-			if (extension is BrzIfcExtension.IfcB3is)
-			{
-				var builder = new B3isFileBuilder()
-				{
-					ProjektName = stadium.Project.Name,
-					ProjektNr = stadium.Project.Number,
-					StadiumName = stadium.Name,
-					StadiumNr = stadium.Number,
-					Timestamp = DateTime.Now,
-					IfcData = ifcBaseFile
-				};
-
-				// Specific to B3is root element, not json
-				XNamespace edm = "http://schemas.brz.gv.at/ArgePolier/Baudaten_Messdaten/2023.01";
-				var xml = builder.BuildXML(edm);
-
-				SerializationUtilities.SerializeXml(xml, path, System.Text.Encoding.UTF8);
-			}
-			else
-			{
-				File.WriteAllText(path, JsonConvert.SerializeObject(ifcBaseFile));
-			}
-
-			ClearBrz();
-
-			// Only a stadium whose status is "gesperrt" is unlocked; for any other status the file
-			// is still written and the BRZ cache cleared, but the method returns false and no
-			// success message is shown.
-			if (stadium.Status01 == "gesperrt")
-			{
-				try
-				{
-					var response = await _brzApi.UnlockAsync(stadium);
-
-					if (response.IsSuccessStatusCode)
-					{
-						stadium.Status01 = "";
-						// Status01 is cleared locally only after the unlock call reports success,
-						// so a failed HTTP status leaves the stadium marked as locked.
-						return true;
-					}
-				}
-				catch (BrzApiException ex)
-				{
-					garvotorMessageBox.ShowMessage(ex.Message, "BRZ");
-					return false;
-				}
-			}
-
-			return false;
-		}
-
-		private async Task<bool> UploadD11Async(ProjectStadium stadium)
-		{
-			Directory.CreateDirectory(ProjectUpload.BaseMainPath);
-
-			var xml = D11
-				.BuildD11LV(stadium.Project, stadium)
-				.BuildXML(caldeRoN.D11.xNamespace);
-
-			var path = Path.Combine(ProjectUpload.BaseMainPath, stadium.Name + ".d11");
-
-			SerializationUtilities.SerializeXml(xml, path, System.Text.Encoding.UTF8);
-
-			ClearBrz();
-
-			// D11 uploads check and clear Status04, while IFC uploads use Status01; each file type
-			// has its own lock flag on the stadium.
-			if (stadium.Status04 == "gesperrt")
-			{
-				try
-				{
-					var response = await _brzApi.UnlockAsync(stadium);
-
-					if (response.IsSuccessStatusCode)
-					{
-						stadium.Status04 = "";
-						return true;
-					}
-				}
-				catch (BrzApiException ex)
-				{
-					garvotorMessageBox.ShowMessage(ex.Message, "BRZ");
-					return false;
-				}
-			}
-
-			return false;
-		}
-
 		// Business Logic Event Handlers:
 		private async void barButtonItemUploadIfc_ItemClick(object sender, ItemClickEventArgs e)
 		{
@@ -612,7 +447,7 @@ namespace lorsaTra.Basis
 
 			if (await UploadIfcGmKmAsync(stadium))
 			{
-				garvotorMessageBox.ShowMessage($"Datei IFC wurde für das Stadium {stadium.Name} hochgeladen.", "BRZ");
+				garvotorMessageBox.ShowMessage($"Datei IFC wurde für das Stadium {stadium.StadiumName} hochgeladen.", "BRZ");
 			}
 		}
 
@@ -633,12 +468,12 @@ namespace lorsaTra.Basis
 				// File.Move throws if the target .olv already exists, so a second download for the
 				// same stadium fails here unless the old .olv is removed first.
 				File.Move(
-					Path.Combine(ProjectUpload.BaseMainPath, stadium.Name + ".d81"), 
-					Path.Combine(ProjectUpload.BaseMainPath, stadium.Name + ".olv")
+					Path.Combine(ProjectUpload.BaseMainPath, stadium.StadiumName + ".d81"), 
+					Path.Combine(ProjectUpload.BaseMainPath, stadium.StadiumName + ".olv")
 				);
 
 
-				garvotorMessageBox.ShowMessage($"Datei LV wurde für das Stadium {stadium.Name} heruntergeladen.", "BRZ");
+				garvotorMessageBox.ShowMessage($"Datei LV wurde für das Stadium {stadium.StadiumName} heruntergeladen.", "BRZ");
 			}
 		}
 
@@ -652,7 +487,7 @@ namespace lorsaTra.Basis
 
 			if (await UploadD11Async(stadium))
 			{
-				garvotorMessageBox.ShowMessage($"Datei D11-LV wurde für das Stadium {stadium.Name} hochgeladen.", "BRZ");
+				garvotorMessageBox.ShowMessage($"Datei D11-LV wurde für das Stadium {stadium.StadiumName} hochgeladen.", "BRZ");
 			}
 		}
 
@@ -669,7 +504,7 @@ namespace lorsaTra.Basis
 			await UploadD11Async(stadium);
 			await UploadIfcGmKmAsync(stadium);
 
-			_ = garvotorMessageBox.ShowMessage($"Die Dateien zum Hochladen wurden erstellt für das Stadium {stadium.Name}.", "BRZ");
+			_ = garvotorMessageBox.ShowMessage($"Die Dateien zum Hochladen wurden erstellt für das Stadium {stadium.StadiumName}.", "BRZ");
 		}
 
 		private void barButtonItemImportHintergrundplan_ItemClick(object sender, ItemClickEventArgs e)
@@ -831,7 +666,7 @@ namespace lorsaTra.Basis
 				// The folder is only created here and the downloaded file is left under its
 				// downloaded name.
 				Directory.CreateDirectory(ProjectUpload.BaseMainPath);
-				garvotorMessageBox.ShowMessage($"Datei LV wurde für das Stadium {stadium.Name} heruntergeladen.", "BRZ");
+				garvotorMessageBox.ShowMessage($"Datei LV wurde für das Stadium {stadium.StadiumName} heruntergeladen.", "BRZ");
 			}
 		}
 	}

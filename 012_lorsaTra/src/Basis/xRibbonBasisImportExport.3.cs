@@ -24,7 +24,6 @@ using braleMex;
 using braleMex.Extensions.LandXML;
 using gardeZo;
 using gardeZo.Extensions;
-using gardeZo.Extensions.UI;
 using gardeZo.Interactive;
 using zenvoVio;
 using braleVex;
@@ -83,7 +82,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 				DialogResult.Yes,
 				DialogResult.No,
 				DialogResult.Cancel
-			}, IconTypes.Question, new DynamicLocalizer(Localizer.Active)
+			}, IconTypes.Frage, new DynamicLocalizer(Localizer.Active)
 			{
 				[StringId.XtraMessageBoxYesButtonText] = "Überschreiben",
 				[StringId.XtraMessageBoxNoButtonText] = "NICHT überschreiben",
@@ -244,7 +243,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 		// Points are read once and shared by surfaces, axes, points and lines, so all of them
 		// resolve point references against the same table.
 		IReadOnlyDictionary<string, CommonDataNamedPoint> globalPoints = landXml.GetGlobalPoints();
-		if (landXMLPayloads.HasFlag(LandXML1_2.LandXMLPayloads.TinSurfaces))
+		if (landXMLPayloads.HasFlag(LandXML1_2.LandXMLPayloads.Surfaces))
 		{
 			try
 			{
@@ -254,7 +253,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 					// Horizons are added without automatic calculation or branch nodes;
 					// PerformCompleteRefresh in the finally block runs once after the loop, even
 					// when reading fails.
-					dgmModuleInterface._Instance.AddHorizonNode(dgmHorizon, autoCalc: false, branchNodes: false);
+					dgmModuleInterface._Instance.AddHorizonNode(dgmHorizon, false, branchNodes: false);
 				}
 			}
 			catch
@@ -267,7 +266,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 				dgmModuleInterface._Instance.PerformCompleteRefresh();
 			}
 		}
-		if (landXMLPayloads.HasFlag(LandXML1_2.LandXMLPayloads.AlignmentsAndBaselines))
+		if (landXMLPayloads.HasFlag(LandXML1_2.LandXMLPayloads.Axes))
 		{
 			try
 			{
@@ -301,7 +300,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 				xctrlEasyAMAchsen._Instance.callsetRibbons();
 			}
 		}
-		if (landXMLPayloads.HasFlag(LandXML1_2.LandXMLPayloads.CgPoints))
+		if (landXMLPayloads.HasFlag(LandXML1_2.LandXMLPayloads.GlobalPoints))
 		{
 			// The splash screen is paused while the group-name prompt is shown and resumed
 			// afterwards.
@@ -336,7 +335,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 				projectManagermentUI._Instance.CallReloadPointgroup();
 			}
 		}
-		if (landXMLPayloads.HasFlag(LandXML1_2.LandXMLPayloads.CgLines))
+		if (landXMLPayloads.HasFlag(LandXML1_2.LandXMLPayloads.Lines))
 		{
 			try
 			{
@@ -386,7 +385,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 		SplashScreenBaustellenManager.Stop();
 		// Zoom-all mode is set to All before zooming so imported data outside the current view is
 		// included.
-		projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ModeZoomAll = CommonDataViewManager.ModeZoomAllDef.All;
+		projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ModeZoomAll = CommonDataViewManager.ModeZoomAllDef.zoomCompleteGraphic;
 		projectManagermentInterface._Instance.CurrentMasterProject.PerformZoomAllWithUsersettings();
 		// Errors from every section were collected after the clearErrors call above and are shown
 		// together in one dialog.

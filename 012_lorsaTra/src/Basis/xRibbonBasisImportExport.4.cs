@@ -1,18 +1,13 @@
-using lorsaTra.Basis.Controls;
-using lorsaTra.Basis.EGMS.Extensions;
 using solvino;
 using solvino.CalleVia;
 using braleMex;
 using braleMex.Extensions.LandXML;
-using garvotor_modulesCAD;
 using gardeZo.Interactive;
 using zendaZa.Extensions.LandXML;
 using briraVik.bridaVik.Extensions.LandXML;
 using caltaBex;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_common;
-using fennoNor.garvotor_common.Interactive;
-using fennoNor.garvotor_common.Logging;
 using CalleVia;
 using bridaVik;
 using LandXML1_2;
@@ -87,7 +82,7 @@ namespace lorsaTra.Basis
                     lXml.AddDgmHorizon(horizon);
             }
 
-            if (payload.HasFlag(LandXMLPayloads.Points))
+            if (payload.HasFlag(LandXMLPayloads.GlobalPoints))
             {
                 var pointGroups = projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.PointGroupList.AsReadOnly().Cast<CommonDataPointGroupBase>();
 
@@ -96,7 +91,7 @@ namespace lorsaTra.Basis
                 // node if it does not exist yet.
                 var allPointGroups = projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetOrCreateNodeByTypeName(CommonDataPointGroupBase.GetStaticTypeName()).IsVisible;
 
-                if (!ignoredVisibility[LandXMLPayloads.Points])
+                if (!ignoredVisibility[LandXMLPayloads.GlobalPoints])
                 {
                     // Only active groups count while the root node is visible; a hidden root node
                     // yields an empty point list, which is still passed to AddPoints.
@@ -245,7 +240,7 @@ namespace lorsaTra.Basis
                 MetaData = new MetaDataType
                 {
                     AuthoringApplication = "garvotorConnect",
-                    CoordinateSystem = new CoordinateSystem
+                    CoordinateSystem = new CalleVia.CoordinateSystem
                     {
                         EpsgCode = epsg,
                         Description = epsgDescription

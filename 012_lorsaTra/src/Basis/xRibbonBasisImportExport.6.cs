@@ -137,7 +137,7 @@ namespace lorsaTra.Basis
             bool noVolumeObjectMatched = false;
             // log starts as null, so ReadFirstLV must assign it. It is read below whenever
             // overrideBoQ is set and a volume matched.
-            var lv = model.ReadFirstLV(ref log, ref noVolumeObjectMatched, '0');
+            var lv = model.ReadFirstLV(out log, out noVolumeObjectMatched, '0');
             SplashScreenBaustellenManager.Stop(MainForm._Instance);
             string txt = $"Versuchen Sie die Lv der d11 von einem Max/MicroCAD VA zu exportieren. ";
             int matchCnt = 0;
@@ -154,7 +154,7 @@ namespace lorsaTra.Basis
                     return;
                 }
 
-                if (Leistungsverzeichnis.Instance.CompareBoQ(lv, ref matchCnt) == false)
+                if (Leistungsverzeichnis.Instance.CompareBoQ(lv, out matchCnt) == false)
                 {
                     var dr9_2 = garvotorMessageBox.ShowMessage("Das Leistungsverzeichnis des Projektes und dieser Datei stimmen nicht überein.\n" +
                         $"Nur \"{matchCnt}\" von \"{lv.GetPositionCount()}\" Positionen sind vorhanden." +

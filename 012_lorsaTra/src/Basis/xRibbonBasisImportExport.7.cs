@@ -9,21 +9,17 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using lorsaTra.Common;
-using garvotor_classMeMeMoStandard;
 using zendaZa;
-using zendaZa.RestAPIs.OAuth2.B2C.BrzApi;
+using static zendaZa.RestAPIs.OAuth2.B2C.BrzApi;
 using callator;
-using garvotor_datenAustausch;
 using calvaTec;
 using WeldeLin;
 using sytaTec;
 using renreTra;
-using garvotor_projectManagementModel;
 using caltaBex;
 using fennoNor.Extensions.Generic;
-using garvotor_Tiefbau;
 using fenreNo;
-using GARVOTORMenueOeffnen;
+using zendaZa.RestAPIs.OAuth2.B2C;
 
 namespace lorsaTra.Basis
 {
@@ -138,7 +134,7 @@ namespace lorsaTra.Basis
 
             d11Info = positionCollectionRes.Value;
 
-            projectManagermentInterface._Instance.StartGlobalExportDA11(generalExportMode.Estimate, false, (opts) =>
+            projectManagermentInterface._Instance.StartGlobalExportDA11(generalExportMode.BRZ, false, (opts) =>
             {
                 // Only the part of each field-mapping key before the first underscore is used, and
                 // only parts 6 or 12 characters long are kept, once each; for example "123456_a"
@@ -248,7 +244,7 @@ namespace lorsaTra.Basis
                                                 "Soll der Vorgang fortgesetzt werden?",
                                                 "Warnung",
                                                 new[] { DialogResult.Yes, DialogResult.No },
-                                                fenreNo.IconTypes.Question,
+                                                fenreNo.IconTypes.Frage,
                                                 new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
                                                 {
                                                     [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxYesButtonText] = "Ja",

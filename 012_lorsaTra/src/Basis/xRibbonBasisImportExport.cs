@@ -9,7 +9,7 @@ using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 
 using solvino.solsaBex;
-using sytaTec.Leistungsverzeichnis;
+using static sytaTec.Leistungsverzeichnis;
 using caltaBex;
 using System.Windows.Forms;
 using System.Linq;
@@ -18,29 +18,16 @@ using ixderen.DwgExport;
 using garvotor_Imagemanagement;
 using zendaZa.RestAPIs.OAuth2;
 using zendaZa.RestAPIs.OAuth2.B2C;
-using zendaZa.RestAPIs.OAuth2.B2C.OAuthB2C;
+using static zendaZa.RestAPIs.OAuth2.B2C.OAuthB2C;
 using sytaTec.Leistungsverzeichnis.A11_migrateToOzMask;
-using veltaNia.fenreNo;
 using fenreNo;
-using garvotor_systemCore.String;
 using prirozo;
-using garvotorOkalisierung;
-using lorsaTra.GARVOTOR_Pointcloud;
 using welreVex.garvotor_pointCloudImport;
 using veltaNia.zalvoVex;
 
 using easyLC;
-using garvotor_systemCore.Component;
-using zendaZa.Download.autoV;
-using welreVex.garvotor_imexManagement;
-using welreVex.garvotor_importExportManagement;
-using welreVex.garvotor_civilManagement;
-using veltaNia.garvotor_assetManagement;
-using welreVex.IFC.general;
-using welreVex.dialog;
 using solsaBex;
-using veltaNia.commonDialogs;
-using veltaNia.dialog;
+using sytaTec;
 
 
 
@@ -411,7 +398,7 @@ namespace lorsaTra.Basis
 
     private void barButtonItemCPIXMLImport_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
-      lorsaTra.Common.talneRa_BS.importCPI_Filter();
+      lorsaTra.talneRa_BS.importCPI_Filter();
     }
 
     /// <summary>

@@ -301,7 +301,7 @@ namespace lorsaTra.Basis
             SetDefaultCursor();
             if (success)
             {
-                fenreNo.Message.ShowMessageBox("Hinweis", "Neue Linie erzeugt!", IconTypes.Yes);
+                fenreNo.Message.ShowMessageBox("Hinweis", "Neue Linie erzeugt!", IconTypes.Frage);
             }
             else
             {

@@ -1,47 +1,27 @@
 using System;
 using ixderen;
-using garvotor_filebaseModuleAnch;
-using garvotor_civilPDMIntegrationModule.Dialoge;
 using torvaRel;
-using garvotor_filebaseModule.functions;
-using garvotor_DDLoaderModule.functions;
-using garvotor_DDSkizzeModule.Viewing;
-using garvotor_DDSkizzeModule.Viewing.dxUserControls;
 using solvino;
-using braleMex.Achslageplan;
-using garvotor_NivModule.Viewing;
-using garvotor_NivModule.Viewing.dxUserControls;
 using fenreNo;
-using garvotor_NivModule;
-using garvotor_Quertraeger.Functions;
-using fennoNor.OUtil;
 using caltaBex;
 using System.ComponentModel;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using modulesAnchReferenceSystem;
 using DevExpress.XtraPrinting;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
-using Oklabi_NET.Trace;
-using garvotor_CivilDesigner.Viewing.dxUserControls.CivilToolbox;
 using DevExpress.XtraLayout;
 using DevExpress.XtraBars;
 using DevExpress.XtraTreeList.Menu;
-using garvotor_publishingTools;
-using garvotor_publishingTools.functions;
-using garvotor_DDXTReportProviderPub.Reports.Dialoge;
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Layout;
-using GeometrieManager.gMatrix4x4;
-using GeometrieManager.mTinProcessing;
 using GeometrieManager;
-using torvaRel.CommonDataViewManager;
+using static torvaRel.CommonDataViewManager;
 
 namespace lorsaTra.Basis {
 	public class xctrlBasisAnsichtenverwaltung : XtraUserControl {
@@ -96,11 +76,11 @@ namespace lorsaTra.Basis {
 		#region [ private methods ]
 		private void comboBoxEdit_ZOMMALLMODE_SelectedIndexChanged(object sender, EventArgs e) {
 			if (comboBoxEdit_ZOMMALLMODE.SelectedIndex == 0) {
-				projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ModeZoomAll = ModeZoomAllDef.ZoomAllDefaultScreenSettings;
+				projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ModeZoomAll = ModeZoomAllDef.zoomCompleteGraphic;
 				disableUserviewControls();
 			}
 			else {
-				projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ModeZoomAll = ModeZoomAllDef.ZoomAllToView;
+				projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ModeZoomAll = ModeZoomAllDef.zoomUserdefinedView;
 				enableUserviewControls();
 				restoreSelectedUserView();
 			}

@@ -7,6 +7,7 @@ using garvotor_Imagemanagement;
 using welteRa;
 using zendaZa.garvotor_bauabschnitte;
 using fennoNor;
+using zendaZa.isl_bauabschnitte;
 
 namespace lorsaTra.Basis
 {

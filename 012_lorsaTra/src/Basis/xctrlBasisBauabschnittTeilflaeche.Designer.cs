@@ -1,4 +1,3 @@
-using lorsaTra.Basis.Bauabschnitt.merk_Tiefbau;
 
 namespace lorsaTra.Basis
 {

@@ -1,4 +1,3 @@
-using isl_benutzerverwaltung.ProjectValues;
 using zendaZa.isl_bauabschnitte;
 using solvino;
 using solvino.talneRa;
@@ -12,13 +11,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using lorsaTra.Basis.Bauabschnitt.merk_Tiefbau;
 using zendaZa;
 using torvaRel;
 using caldero;
-using isl_modulesBase;
 using welteRa;
-using lorsaTra.Konstruktionselemente.AllgemeineFunktionen;
+using zendaZa.garvotor_bauabschnitte;
 
 namespace lorsaTra.Basis
 {
@@ -113,8 +110,8 @@ namespace lorsaTra.Basis
         {
             try
             {
-                simpleButton_Okay.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("Checkmark", true, 24, 24);
-                simpleButton_Abort.ImageOptions.Image = isl_Imagemanagement.Management._Instance.GetImage("Close", true, 24, 24);
+                simpleButton_Okay.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("Checkmark", true, 24, 24);
+                simpleButton_Abort.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("Close", true, 24, 24);
             }
             catch
             {

@@ -232,7 +232,7 @@ namespace lorsaTra.Basis
             var result = ic.SelectObject();
             // Only this input kind takes over the picked frame. Assigning SelectedItem raises
             // SelectedIndexChanged, which updates the angle and redraws.
-            if (result == InputKind.APIK_BDRAG)
+            if (result == InputKind.InputSpecialEvent)
                 comboBoxEdit_PlotFrame.SelectedItem = ic.SelectedObject;
 
             // The context is closed whatever the selection result was.
@@ -335,7 +335,7 @@ namespace lorsaTra.Basis
 
             if (!xctrlGlobalChangeObjectSelection1.ValidInput(out string errorMessage))
             {
-                garvotorMessageBox.ShowMessage(errorMessage, "Fehler", new DialogResult[] { DialogResult.OK }, fenreNo.IconTypes.bsbw_Icon_Information);
+                garvotorMessageBox.ShowMessage(errorMessage, "Fehler", new DialogResult[] { DialogResult.OK }, fenreNo.IconTypes.Information);
                 return false;
             }
 
@@ -344,7 +344,7 @@ namespace lorsaTra.Basis
             if (xctrlGlobalChangeObjectSelection1.InvisibleObjectSelection())
             {
                 DialogResult result = garvotorMessageBox.ShowMessage($"Es sind nicht dargestellte Objekte selektiert.{Environment.NewLine}Sollen diese ausgelassen werden?", "Fehler",
-                                                               new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Abort }, fenreNo.IconTypes.bsbw_Icon_Fehler);
+                                                               new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Abort }, fenreNo.IconTypes.Error);
                 if (result == DialogResult.Abort)
                     return false;
                 if (result == DialogResult.No)

@@ -5,7 +5,7 @@ using System.Text;
 using solsaBex;
 using zendaZa.garvotor_bauabschnitte;
 using solvino.zalroRia;
-using solvino.zalroRia.MeshMedic;
+using static solvino.zalroRia.MeshMedic;
 using valtenia.VectorGeometry;
 using solvino.drareTra;
 using System.Reflection;

@@ -94,7 +94,7 @@ namespace lorsaTra.Basis
 
             garvotorForm form = new garvotorForm(GetModuleName() + " - Zuordnungen Gruppen" , true, true, true);
 
-            form.AddIcon(garvotor_icons.Properties.Resources.settings_32x32);
+            form.AddIcon(lorsaTra.Properties.Resources.settings_32x32);
             form.AddControl(this);
             form.Show();
         }

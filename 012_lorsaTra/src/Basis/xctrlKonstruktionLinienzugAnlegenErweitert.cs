@@ -6,14 +6,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using ObreDex;
-using GARVOTORSerializeSOAPLib;
-using garvotorLanguageManager;
 using MelreRen;
 using DevExpress.XtraBars.Navigation;
-using lorsaTra.Basis.Surface;
-using garvotor_ModulPictureCombobox;
-using braleMex.Abstecken;
-using veltaNia.BaseModule;
 
 namespace lorsaTra.Basis
 {

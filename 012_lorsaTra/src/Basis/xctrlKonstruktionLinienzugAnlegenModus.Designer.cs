@@ -70,7 +70,7 @@ namespace lorsaTra.Basis{
             DevExpress.Utils.ToolTipSeparatorItem toolTipSeparatorItem8 = new DevExpress.Utils.ToolTipSeparatorItem();
             DevExpress.Utils.ToolTipTitleItem toolTipTitleItem17 = new DevExpress.Utils.ToolTipTitleItem();
             this.acFreieKonstruktion = new DevExpress.XtraBars.Navigation.AccordionControlElement();
-            this.accordionControl1 = new lorsaTra.Basis.garvotorAccordionControl();
+            this.accordionControl1 = new global::garvotorAccordionControl();
             this.accordionContentContainer1 = new DevExpress.XtraBars.Navigation.AccordionContentContainer();
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
             this.checkButtonKonstruktionTeilkurve = new DevExpress.XtraEditors.CheckButton();

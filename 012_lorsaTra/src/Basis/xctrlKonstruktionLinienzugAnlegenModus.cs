@@ -176,11 +176,11 @@ namespace lorsaTra.Basis {
         private void SelectLinemode() {
             try {
                 // No mode is mapped for the tangential button, so it is sent as free.
-                baseModuleLineEdit.LineDirectionMode mode = baseModuleLineEdit.LineDirectionMode.free;
+                baseModuleLineEdit.LineDirectionMode mode = baseModuleLineEdit.LineDirectionMode.Free;
                 if (checkButtonRichtungFrei.Checked) {
-                    mode = baseModuleLineEdit.LineDirectionMode.free;
+                    mode = baseModuleLineEdit.LineDirectionMode.Free;
                 } else if (checkButtonOrthogonal.Checked) {
-                    mode = baseModuleLineEdit.LineDirectionMode.orthogonal;
+                    mode = baseModuleLineEdit.LineDirectionMode.Orthogonal;
                 } else if (checkButtonOrthogonalFortsetzen.Checked) {
                     mode = baseModuleLineEdit.LineDirectionMode.orthogonalRelative;
                 }

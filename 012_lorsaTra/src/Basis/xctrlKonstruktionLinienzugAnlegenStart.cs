@@ -7,7 +7,6 @@ using DevExpress.XtraLayout.ViewInfo;
 using lorsaTra.Basis.Linienspeicher;
 using lorsaTra.Common;
 using torvaRel;
-using torvaRelUI;
 using veltaNia.garvotor_commonUI;
 
 using garvotor_Imagemanagement;
@@ -650,7 +649,7 @@ namespace lorsaTra.Basis
         private void InitializeComponent()
         {
             this.layoutControl1 = new DevExpress.XtraLayout.LayoutControl();
-            this.accordionControlLinienzugAnlegen = new lorsaTra.Common.garvotorAccordionControl();
+            this.accordionControlLinienzugAnlegen = new global::garvotorAccordionControl();
             this.contentContainerSettings = new DevExpress.XtraBars.Navigation.AccordionContentContainer();
             this.layoutControl3 = new DevExpress.XtraLayout.LayoutControl();
             this.checkEditUrsprungslinienLoeschen = new DevExpress.XtraEditors.CheckEdit();
@@ -1069,7 +1068,7 @@ namespace lorsaTra.Basis
 
         private DevExpress.XtraLayout.LayoutControl layoutControl1;
         private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
-        private lorsaTra.Common.garvotorAccordionControl accordionControlLinienzugAnlegen;
+        private global::garvotorAccordionControl accordionControlLinienzugAnlegen;
         private DevExpress.XtraEditors.TextEdit textEditLinienname;
         private DevExpress.XtraBars.Navigation.AccordionControlElement acgSettings;
         private DevExpress.XtraBars.Navigation.AccordionControlElement accordionControlElement2;

@@ -11,9 +11,9 @@ using briraVik;
 using torvaRel;
 using braleVex;
 using valtenia.VectorGeometry;
-using garvotor_projectManagement;
 using caltaBex;
 using DevExpress.Utils;
+using Padding = System.Windows.Forms.Padding;
 
 namespace lorsaTra.Basis
 {
@@ -83,8 +83,8 @@ namespace lorsaTra.Basis
             // Handlers that rebind the list turn off selection events so the rebinding cannot
             // replace currentLine.
             fireEvents = false;
-            var vert1 = LineDataFunctions.baseModuleLineEdit.PickVertex();
-            var vert2 = LineDataFunctions.baseModuleLineEdit.PickVertex();
+            var vert1 = ixderen.LineDataFunctions.baseModuleLineEdit.PickVertex();
+            var vert2 = ixderen.LineDataFunctions.baseModuleLineEdit.PickVertex();
             if (vert1 == null || vert2 == null)
             {
                 return;
@@ -115,12 +115,12 @@ namespace lorsaTra.Basis
             if (checkEditDelete.Checked)
             {
                 projectManagermentInterface._Instance.CurrentMasterProject.LineSource.RemoveLine(originalLine);
-                LineDataFunctions.baseModuleLineEdit._Instance.SetCurrentLine(null);
-                LineDataFunctions.baseModuleLineEdit._Instance.StopEditLineLocal();
+                ixderen.LineDataFunctions.baseModuleLineEdit._Instance.SetCurrentLine(null);
+                ixderen.LineDataFunctions.baseModuleLineEdit._Instance.StopEditLineLocal();
             }
             foreach (CommonDataNamedLine line in restList)
             {
-                LineDataFunctions.baseModuleLineEdit._Instance.addToCurrentGroupWithRefresh(line);
+                ixderen.LineDataFunctions.baseModuleLineEdit._Instance.addToCurrentGroupWithRefresh(line);
             }
             ParentForm.Close();
         }

@@ -1,7 +1,4 @@
-using isl_Imagemanagement;
-using braleVex.Data;
 using fenreNo;
-using fenreNo.ColorGroups;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -13,20 +10,14 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.Utils.Helpers;
 using DevExpress.XtraEditors.DXErrorProvider;
 using torvaRel;
-using isl_surfaceContainer;
 using ixderen;
 using ixderen.LineDataFunctions;
-using lanbeTecModel;
 using caltaBex;
-using zendaZa.DataSources;
 using bridaVik;
-using lanbeTecAnalysis.SurfaceDataSource;
 using bridaVik.DataStructures;
-using isl_uiImplementation;
-using isl_lineGroupContainer.DataStructure;
-using isl_lineGroupContainerModul;
 using zendaZa;
 using solsaBex;
+using garvotor_Imagemanagement;
 
 namespace lorsaTra.Basis
 {
@@ -214,7 +205,7 @@ namespace lorsaTra.Basis
             {
                 // The message tells the user that all changes were rolled back, so a false result
                 // must leave the project unchanged.
-                DialogResult msr = garvotorMessageBox.ShowMessage("Achtung", "Etwas ist schief gelaufen - Alle Änderungen wurden zurückgesetzt", IconTypes.Exclamation, null);
+                DialogResult msr = garvotorMessageBox.ShowMessage("Achtung", "Etwas ist schief gelaufen - Alle Änderungen wurden zurückgesetzt", IconTypes.Warnung, null);
             }
         }
         /// <summary>
@@ -635,8 +626,8 @@ namespace lorsaTra.Basis
             {
                 // After a split, the line store view is refreshed through its singleton so that
                 // the selected row and vertex list match the changed data.
-                isl_lineGroupContainerModul.Controls.xctrlLinienspeicher._Instance.SelectRow();
-                isl_lineGroupContainerModul.Controls.xctrlLinienspeicher._Instance.UpdateVertexList();
+                lorsaTra.xctrlLinienspeicher._Instance.SelectRow();
+                lorsaTra.xctrlLinienspeicher._Instance.UpdateVertexList();
             }
             /// <summary>
             /// Wraps every horizon of the DGM module in a dgmSelectionBase for display in the

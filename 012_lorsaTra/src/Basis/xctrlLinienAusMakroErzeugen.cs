@@ -307,11 +307,11 @@ namespace lorsaTra.Basis
         /// </summary>
         private void CallDraggingMoveStation(graphicInteractiveContext.DraggingData dragging)
         {
-            EQPAxisTool.EQPTAxisDef axisDef = LineDataFunctions.baseModuleLineTool._Instance.GetAxisDef(currentBaseLine);
-            double station = LineDataFunctions.baseModuleLineTool._Instance.GetStation(axisDef, dragging.World);
+            EQPAxisTool.EQPTAxisDef axisDef = ixderen.LineDataFunctions.baseModuleLineTool._Instance.GetAxisDef(currentBaseLine);
+            double station = ixderen.LineDataFunctions.baseModuleLineTool._Instance.GetStation(axisDef, dragging.World);
             GeoLine parallel = new GeoLine();
             GeoPoint normal = new GeoPoint();
-            if (axisDef.CreateLineAtStation(station, 2, 2, out parallel, out normal))
+            if (axisDef.CreateLineAtStation(station, 2, 2, out ref parallel, out ref normal))
             {
                 dragging.DGL.Clear();
                 dragging.DGL.AddColorDef(Color.Magenta);
@@ -333,12 +333,12 @@ namespace lorsaTra.Basis
             baseModuleInterface._Instance.graphicConnection.CreateInteractiveContext();
             GC.SetDraggingFunction(new graphicInteractiveContext.CallDraggingMouseMove(CallDraggingMoveStation));
             GC.DisplayText("Stationswert auswählen");
-            if (GC.InputCoord(false) == InputKind.IK_SELECTEDCOORD)
+            if (GC.InputCoord(false) == InputKind.InputCoord)
             {
                 GeoPoint newPoint = new GeoPoint(GC.SelectedCoordX, GC.SelectedCoordY);
 
-                EQPAxisTool.EQPTAxisDef axisDef = LineDataFunctions.baseModuleLineTool._Instance.GetAxisDef(currentBaseLine);
-                stationValue = LineDataFunctions.baseModuleLineTool._Instance.GetStation(axisDef, newPoint);
+                EQPAxisTool.EQPTAxisDef axisDef = ixderen.LineDataFunctions.baseModuleLineTool._Instance.GetAxisDef(currentBaseLine);
+                stationValue = ixderen.LineDataFunctions.baseModuleLineTool._Instance.GetStation(axisDef, newPoint);
                 getValidStation = true;
             }
             GC.ClearText();
@@ -636,7 +636,7 @@ namespace lorsaTra.Basis
             string prompt = "Linie wählen";
             GC.DisplayText(prompt);
             GC.AddSelectionByType(typeof(CommonDataNamedLine));
-            if (GC.SelectObject() == InputKind.IK_SELECTEDOBJECT)
+            if (GC.SelectObject() == InputKind.InputSelect)
             {
                 selectedLine = (CommonDataNamedLine)GC.SelectedObject;
                 GC.DisplayText("Ausgewählte Linie: " + selectedLine.Name + "\n");
@@ -709,7 +709,7 @@ namespace lorsaTra.Basis
             string prompt = "Punkt auswählen";
             GC.DisplayText(prompt);
             GC.AddSelectionByType(typeof(macroPoint));
-            if (GC.SelectObject() == InputKind.IK_SELECTEDOBJECT)
+            if (GC.SelectObject() == InputKind.InputSelect)
             {
                 selectedPoint = (macroPoint)GC.SelectedObject;
                 GC.DisplayText("Ausgewählter Punkt: " + selectedPoint._PointName + "\n");

@@ -9,7 +9,6 @@ using ixderen.LineDataFunctions;
 using torvaRel;
 using garvotor_Imagemanagement;
 using caltaBex;
-using caltaBexExtender;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using gardeZo;
@@ -49,7 +48,7 @@ namespace lorsaTra.Basis
             // fire before Load.
             uiconnection = new localLineEditExport();
             uiconnection.EstablishConnection();
-            uiconnection.Mode = baseModuleLineEditExport.ExportMode.MoveToAnotherGroup;
+            uiconnection.Mode = baseModuleLineEditExport.ExportMode.moveInLinegroup;
 
             loadLinegroups();
         }
@@ -182,13 +181,13 @@ namespace lorsaTra.Basis
             string mText = "";
             if (doCopy)
             {
-                uiconnection.Mode = baseModuleLineEditExport.ExportMode.CopyToAnotherGroup;
+                uiconnection.Mode = baseModuleLineEditExport.ExportMode.copyInLinegroup;
                 errorText = "Kopieren";
                 mText = "kopieren";
             }
             else
             {
-                uiconnection.Mode = baseModuleLineEditExport.ExportMode.MoveToAnotherGroup;
+                uiconnection.Mode = baseModuleLineEditExport.ExportMode.moveInLinegroup;
                 errorText = "Verschieben";
                 mText = "verschieben";
             }

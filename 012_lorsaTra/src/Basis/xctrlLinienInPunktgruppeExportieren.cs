@@ -285,11 +285,11 @@ namespace lorsaTra.Basis
             // rejected above.
             if (uiconnection.PerformExport(this.comboBoxEditPunktgruppe.Text))
             {
-                var messageResult = garvotorMessageBox.ShowMessage("Do you want to perform a graphic update?", "Success", IconTypes.Question, null);
+                var messageResult = garvotorMessageBox.ShowMessage("Do you want to perform a graphic update?", "Success", IconTypes.Frage, null);
             }
             else
             {
-                garvotorMessageBox.ShowMessage("Something went wrong while exporting!", "Error", IconTypes.Exclamation, null);
+                garvotorMessageBox.ShowMessage("Something went wrong while exporting!", "Error", IconTypes.Warnung, null);
             }
         }
 

@@ -5,14 +5,12 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout.Utils;
 using ixderen;
-using garvotor_maintenanceUI;
 using garvotor_Imagemanagement;
 using jaldaVex;
 using solsaBex;
 using caltaBex;
 using bridaVik.DataStructures;
 using bridaVik;
-using lorsaTra.Dialogs;
 using torvaRel;
 using ixderen.LineDataFunctions;
 using fenreNo;
@@ -180,7 +178,7 @@ namespace lorsaTra.Basis
                 // nothing is redrawn.
                 if (!_uiConnection.SetVertexHeightByHorizon((isl_interface_dgmHorizon)(dgmHorizon)dgmSB.SelectedObject, this.checkAdd.Checked, out errorMessage))
                 {
-                    DialogResult common = garvotorMessageBox.ShowMessage(errorMessage, Basics.Resources._a341, IconTypes.Warning, null);
+                    DialogResult common = garvotorMessageBox.ShowMessage(errorMessage, Basics.Resources._a341, IconTypes.Warnung, null);
                     return;
                 }
 

@@ -118,7 +118,7 @@ namespace lorsaTra.Basis
 
             // On failure, cmt holds the message shown to the user and nothing in the project
             // changes.
-            if (!union.performUnion(p1, p2, this.maxOffsetZ, ref cmt))
+            if (!union.performUnion(p1, p2, this.maxOffsetZ, out cmt))
             {
                 var dr = garvotorMessageBox.ShowMessage(cmt, "Fehler", null);
                 return;

@@ -6,18 +6,15 @@ using System.Windows.Forms;
 
 using fennoNor;
 using solsaBex;
-using BaseModuleLineEditUI;
-using garvotor_modulesBasicElements;
 
 using lorsaTra.Basis;
-using talneRa.Business;
 
 namespace lorsaTra.Basis {
     /// <summary>
     /// Read-only panel for a polyline. The point, delta, direction and slope fields describe only
     /// the last segment. The length fields sum every segment.
     /// </summary>
-    public class xctrlMessenDistance : DevExpress.XtraEditors.XtraUserControl, MeasureControlInterface {
+    public class xctrlMessenDistance : DevExpress.XtraEditors.XtraUserControl, lorsaTra.Basis.BaseModuleLineEditUI.MeasureControlInterface {
         private System.ComponentModel.IContainer components;
         private bool isDebug;
         #region Initialize Component

@@ -27,7 +27,7 @@ using fennoNor.garvotor_common;
 using fennoNor.garvotor_Extensions.Generic;
 using zalroRia;
 using alveRo;
-using alveRo.Control3D;
+using static alveRo.Control3D;
 using static lorsaTra.Common.TriangulationEditor.BaseTriangulationEditor;
 using static lorsaTra.Common.TriangulationEditor.TriangulationEditor;
 using Angle = fennoNor.garvotor_common.Angle;
@@ -98,7 +98,7 @@ namespace lorsaTra.Basis
                 AdditionalImage = image;
             }
 
-            public override IReadOnlyList<(garvotor_interface_drawable drawable, string description)> DisplayItems =>
+            public override IReadOnlyList<(garvotor_interface_drawable Item, string DisplayName)> DisplayItems =>
                 new List<(garvotor_interface_drawable drawable, string description)>
                 {
                     (_currentSelectionIndicator, "Selektoranzeige"),

@@ -16,23 +16,17 @@ using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraVerticalGrid.Events;
 using HelixToolkit.Wpf.SharpDX;
 using HelixToolkit.Wpf.SharpDX.Assimp;
-using Httdb;
-using garvotor_Barsurface;
 using lorsaTra.Common.TriangulationEditor;
 using solvino;
 using solvino.drareTra;
 using solvino.lorlaZa;
 using garvotor_Imagemanagement;
-using garvotor_modulesCAD.CAD_Interface.Interfaces.FlaecheInterface;
-using braleVex.garvotor_druck;
-using garvotor_moduleVergleich;
 using fennoNor;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_Extensions.Generic;
 using zalroRia;
 using alveRo;
-using alveRo.Control3D;
-using Oklabi.NET.Api;
+using static alveRo.Control3D;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -620,7 +614,7 @@ namespace lorsaTra.Basis
             }
         }
 
-        private void treeListPrefabs_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        private void treeListPrefabs_CellValueChanged(object sender, DevExpress.XtraTreeList.CellValueChangedEventArgs e)
         {
             // Writes from UpdateNode also raise this event; ignoring them keeps a programmatic
             // refresh from being written back into the model.

@@ -5,9 +5,9 @@ using ixderen.LineDataFunctions;
 using zendaZa.easyGIS;
 using torvaRel;
 using solsaBex;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using solvino;
-using lorlaZa.graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 using garvotor_Imagemanagement;
 using sytaTec;
 using zendeRa;
@@ -24,6 +24,7 @@ using System.Linq;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
+using DevExpress.XtraEditors.Controls;
 
 namespace lorsaTra.Basis {
 	public class xctrlVermessungsDatenImport : XtraUserControl {
@@ -351,7 +352,7 @@ namespace lorsaTra.Basis {
 							IFAddVertex(vertex.X, vertex.Y, vertex.Z, vertex.IF_GetRadius());
 					}
 					// A polygon is closed by repeating its first vertex at the end.
-					if(importLine_.MyType == lineType.Polygon) {
+					if(importLine_.MyType == lineType.area) {
 						IFGeometricCurveVertex vertexAdd = line.
 							IFAddVertex(verticesinterface[0].X, verticesinterface[0].Y, verticesinterface[0].Z, verticesinterface[0].IF_GetRadius());
 					}
@@ -443,7 +444,7 @@ namespace lorsaTra.Basis {
 				var importedLinie = (surveyLine)importLinie;
 				line.Name = importedLinie.Name;
 				line.LineCode = importedLinie.LineCode;
-				if(importedLinie.MyType == lineType.Polygon) {
+				if(importedLinie.MyType == lineType.area) {
 					if(!line.IsClosed() || !line.IsClosed3D()) {
 						line.Close3D();
 					}
@@ -713,7 +714,7 @@ namespace lorsaTra.Basis {
 			};
 			if(type == ImportTypes.magnetField) {
 				string mssg = "";
-				if(!garvotor_magnetImport.startImport(ref magnetImportInfo, ref mssg)) {
+				if(!garvotor_magnetImport.startImport(out magnetImportInfo, out mssg)) {
 					if(mssg != string.Empty) {
 						garvotorMessageBox.ShowMessage(mssg, "Import abgebrochen", null);
 					}

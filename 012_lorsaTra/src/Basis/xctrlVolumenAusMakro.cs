@@ -16,11 +16,10 @@ using caltaBex;
 using caldero;
 using fenreNo;
 using garvotor_Imagemanagement;
-using static lorsaTra.xctrlVolumenStationenUebersicht;
+using static lorsaTra.Basis.xctrlVolumenStationenUebersicht;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.Utils;
-using ixderen.Surface.XYZ.GeometricPresentation;
 using dalnoRix;
 using GeometrieManager;
 using ixderen.LineDataFunctions;
@@ -398,7 +397,7 @@ namespace lorsaTra.Basis
             // point input counts as a pick; the station is measured along the axis of the current
             // line.
             var inputResult = interactiveContext.InputCoord(false);
-            if (inputResult == InputKind.ik_Point)
+            if (inputResult == InputKind.InputCoord)
             {
                 GeoPoint pickPoint = new GeoPoint(interactiveContext.SelectedCoordX,interactiveContext.SelectedCoordY);
                 EQPAxisTool.EQPTAxisDef axis = baseModuleLineTool._Instance.GetAxisDef(currentLine);
@@ -626,7 +625,7 @@ namespace lorsaTra.Basis
             StationRange focusedStation = xctrlVolumeMacroStationRange_MacroOverview.GetFocusedStationRange();
             if(focusedStation == null)
             {
-                MessageInterface.Instance.ShowMessageBox("Auswahl bearbeiten", "Warnung", IconTypes.Warning);
+                MessageInterface.Instance.ShowMessageBox("Auswahl bearbeiten", "Warnung", IconTypes.Warnung);
                 return;
             }
             //***Makrostationsbereich: Bearbeitungsfunktionen freischalten***
@@ -670,7 +669,7 @@ namespace lorsaTra.Basis
             StationRange focusedStation = xctrlVolumeMacroStationRange_MacroOverview.GetFocusedStationRange();
             if (focusedStation == null)
             {
-             DialogResult result = garvotorMessageBox.ShowMessage("Bitte Den richtigen Datensatz eingeben", "Warnung", new DialogResult[] { DialogResult.OK }, IconTypes.Warning, null);
+             DialogResult result = garvotorMessageBox.ShowMessage("Bitte Den richtigen Datensatz eingeben", "Warnung", new DialogResult[] { DialogResult.OK }, IconTypes.Warnung, null);
                 return;
             }
             xctrlVolumeMacroStationRange_MacroOverview.SaveMasterViewInfo();
@@ -986,7 +985,7 @@ namespace lorsaTra.Basis
             StationVariable focusedVariableStation = xctrlVolumeMacroStationVariable1.GetFocusedStationVariable();
             if (focusedVariableStation == null)
             {
-                MessageInterface.Instance.ShowMessageBox("Auswahl bearbeiten", "Warnung", IconTypes.Warning);
+                MessageInterface.Instance.ShowMessageBox("Auswahl bearbeiten", "Warnung", IconTypes.Warnung);
                 return;
             }
             //***Variablenstationsbereich: Bearbeitungsfunktionen freischalten***
@@ -1037,7 +1036,7 @@ namespace lorsaTra.Basis
             StationVariable focusedVariableStation = xctrlVolumeMacroStationVariable1.GetFocusedStationVariable();
             if (focusedVariableStation == null)
             {
-                MessageInterface.Instance.ShowMessageBox("Auswahl bearbeiten", "Warnung", IconTypes.Warning);
+                MessageInterface.Instance.ShowMessageBox("Auswahl bearbeiten", "Warnung", IconTypes.Warnung);
                 return;
             }
             xctrlVolumeMacroStationVariable1.SaveMasterViewInfo();

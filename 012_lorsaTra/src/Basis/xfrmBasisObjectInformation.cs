@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraVerticalGrid.Rows;
 using solsaBex;
-using garvotor_gnm_DLL.gnmAttributeDescriptions;
 
 namespace lorsaTra.Basis;
 

@@ -184,7 +184,7 @@ namespace lorsaTra.Bauteile3D
                 return;
 
             var dl = garvotorMessageBox.ShowMessage($"Die {e.DisplayName}-Eigenschaft des Materials ist auch in anderen Bauteiltypen verwendet.{Environment.NewLine}Fortfahren würde diese Eigenschaft im Bauteiltyp {_componentType.Name} überschreiben.{Environment.NewLine}Soll das Material für diesen Typ dupliziert werden?",
-                "Achtung!", new[] { DialogResult.Yes, DialogResult.OK, DialogResult.Cancel }, IconTypes.Warning, new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
+                "Achtung!", new[] { DialogResult.Yes, DialogResult.OK, DialogResult.Cancel }, IconTypes.Warnung, new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
                 {
                     [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxYesButtonText] = $"Ändere ebenfalls das Original-Material.",
                     [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxOkButtonText] = "Dupliziere das Material.",

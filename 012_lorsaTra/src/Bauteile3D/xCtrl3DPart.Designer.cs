@@ -8,24 +8,15 @@ using System.ComponentModel;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
-using DevExpress.XtraTreeList.StyleFormatConditions;
-using ModulesCivilManagement.Civil3D;
 using System.Drawing.Design;
 using ObreDex;
-using CivilManagement.Features;
-using ModulesCivilManagement.Civil3DExtension;
-using ModulesCivilManagement.Civil3DShare;
-using menu;
-using lorsaTra.Properties;
 using System.Collections.Generic;
 using fennoNor;
 using lorlaZa;
-using isl_interfacesKonstanten;
-using isl_modelStyle;
 using zendaZa;
 using telneDor;
 using telneDor.Client;
-using CivilManagement.Features.Mapper;
+using lorsaTra.Properties;
 
 namespace lorsaTra.Bauteile3D
 {

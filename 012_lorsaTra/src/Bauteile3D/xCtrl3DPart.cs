@@ -4,14 +4,11 @@ using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using lorlaZa;
-using isl_interfacesKonstanten;
 using DevExpress.XtraTreeList.Nodes;
-using CivilManagement.Features.NodeInfos;
 using fennoNor;
 using zalroRia;
 using zendaZa;
 using ObreDex;
-using isl_modelStyle;
 
 namespace lorsaTra.Bauteile3D
 {
@@ -40,14 +37,14 @@ namespace lorsaTra.Bauteile3D
 
             // Column and wall take their height from TC_3Dparts. The single footing keeps the
             // designer default of 2.5.
-            if (partType == geomType.column)
+            if (partType == geomType.Column)
             {
                 textEditHeight.Text = TC_3Dparts.getWallheight();
                 textEditName.Text = "Stütze";
                 textEditLength.Text = "0.25";
                 textEditWidth.Text = "0.25";
             }
-            else if (partType == geomType.wall)
+            else if (partType == geomType.Wall)
             {
                 textEditHeight.Text = TC_3Dparts.getWallheight();
                 textEditName.Text = "Wand";
@@ -176,7 +173,7 @@ namespace lorsaTra.Bauteile3D
             string errMess = null;
             if (comboPartType.SelectedIndex == 0)
             {
-                if (!TC_3Dparts.createWall(textEditName.Text, cubusLength, cubusWidth, cubusHeight, ref errMess))
+                if (!TC_3Dparts.createWall(textEditName.Text, cubusLength, cubusWidth, cubusHeight, out errMess))
                 {
                     DialogResult res = garvotorMessageBox.ShowMessage(errMess, "Bauteil-Erstellung");
                     return;
@@ -217,7 +214,7 @@ namespace lorsaTra.Bauteile3D
 
         private void xCtrl3DPart_Load(object sender, EventArgs e)
         {
-            foreach (GARVOTORMaterial actMat in StyleManagement._Instance.IslMaterialListOrderByBezeichnung)
+            foreach (GARVOTORMaterial actMat in StyleManagement._Instance.GarvotorMaterialListOrderByBezeichnung)
             {
                 int index = comboBoxMaterial.Properties.Items.Add(actMat);
             }
@@ -265,7 +262,7 @@ namespace lorsaTra.Bauteile3D
             }
             // This uses the type given to the constructor, not the combo box. With geomType.none,
             // neither branch runs.
-            if (partTypeLocal == geomType.wall)
+            if (partTypeLocal == geomType.Wall)
             {
                 garvotorForm dialog = new garvotorForm("Wandpanele und Schichten definieren", false, true, true);
                 dialog.AddControl(new xCtrlPanels((WallElement)editObject));
@@ -281,7 +278,7 @@ namespace lorsaTra.Bauteile3D
                     ((SingleFoundation)editObject).VolCubeDef.setBrepBucketPoints();
                     bool clearRes = ((Parameter_Cube)((SingleFoundation)editObject).VolCubeDef).BrepCubeDef.clearTesselation();
                     string errExt = "";
-                    bool creRes = ((Parameter_Base)((SingleFoundation)editObject).VolCubeDef).createTessalation(ref errExt);
+                    bool creRes = ((Parameter_Base)((SingleFoundation)editObject).VolCubeDef).createTessalation(out errExt);
 
                 }
             }

@@ -3,37 +3,25 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using zendaZa;
-using CivilUtilitiesLib;
 using GeometrieManager;
 using valtenia;
 using torvaRel;
-using garvotorOdaUtitlities;
 using ObreDex;
-using garvotor_commonTools;
 using ixderen;
 using briraVik;
 using calvaTec;
 using calvaTec.DataStructures;
-using garvotor_floor;
 using solvino;
 using fennoNor;
 using ixderen.LineDataFunctions;
-using garvotor_modulesCAD;
 using zalroRia;
-using da11Functions;
-using solvino2;
 using lorlaZa;
-using garvotor_commonTools.Bauteile3D;
-using GM_AddIn;
-using briraVik.Domain;
 using callator;
-using callator.Ceilings;
 using talneRa;
-using MathTools;
 
 namespace lorsaTra.Bauteile3D
 {
-    public partial class xCtrlCelingPanel : DevExpress.XtraEditors.XtraUserControl, solvino.garvotorFormLoadInterface
+    public partial class xCtrlCelingPanel : DevExpress.XtraEditors.XtraUserControl, global::garvotorFormLoadInterface
     {
         /// <summary>
         /// The panel being edited. It starts as an empty panel and is replaced when an entry is
@@ -713,7 +701,7 @@ namespace lorsaTra.Bauteile3D
             foreach (formulaObj obj in QTList)
             {
                 una.Add(obj.D11Comment.commentText);
-                if (obj.D11formula.getSimpleFormulaWithResult(ref helpString))
+                if (obj.D11formula.getSimpleFormulaWithResult(out helpString))
                     una.Add(helpString);
             }
 

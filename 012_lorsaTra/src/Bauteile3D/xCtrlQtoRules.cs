@@ -23,7 +23,7 @@ namespace lorsaTra.Bauteile3D
         ComponentQtoRule currentRule;
         ozLinkQTO currentOzLink;
         formulaQTO currentFormula;
-        QuantityTypes ruleType = QuantityTypes.none;
+        QuantityTypes ruleType = QuantityTypes.Undefined;
         OwnEnumValues variableTypeValues;
         /// <summary>
         /// Items of the billing-type combo, also used in setFormula to find the item for a stored
@@ -203,21 +203,21 @@ namespace lorsaTra.Bauteile3D
         private void setOZ(sytaTec.PositionStufe pos)
         {
             if (!TestCurrentRule()) { return; }
-            ruleType = QuantityTypes.none;
+            ruleType = QuantityTypes.Undefined;
             // Tab index maps to quantity type by the designer's tab order: 0 count (none), 1 top,
             // 2 mid, 3 bottom, 4 side, 5 volume, 6 length, 7 formula. Reordering the tabs changes
             // which list an item lands in.
             if (tabControl1.SelectedIndex == 1)
             {
-                ruleType = QuantityTypes.top;
+                ruleType = QuantityTypes.Top;
             }
             else if (tabControl1.SelectedIndex == 2)
             {
-                ruleType = QuantityTypes.areaMid;
+                ruleType = QuantityTypes.MidArea;
             }
             else if (tabControl1.SelectedIndex == 3)
             {
-                ruleType = QuantityTypes.bottom;
+                ruleType = QuantityTypes.Bottom;
             }
             else if (tabControl1.SelectedIndex == 4)
             {
@@ -230,32 +230,32 @@ namespace lorsaTra.Bauteile3D
                 }
                 if (selectedLateral == 0)
                 {
-                    ruleType = QuantityTypes.outer;
+                    ruleType = QuantityTypes.SideOuter;
                 }
                 else if (selectedLateral == 1)
                 {
-                    ruleType = QuantityTypes.inner;
+                    ruleType = QuantityTypes.SideInner;
                 }
                 else if (selectedLateral == 2)
                 {
-                    ruleType = QuantityTypes.front;
+                    ruleType = QuantityTypes.SideFront;
                 }
             }
             else if (tabControl1.SelectedIndex == 5)
             {
-                ruleType = QuantityTypes.volume;
+                ruleType = QuantityTypes.Volume;
             }
             else if (tabControl1.SelectedIndex == 6)
             {
-                ruleType = QuantityTypes.length;
+                ruleType = QuantityTypes.Length;
             }
             else if (tabControl1.SelectedIndex == 7)
             {
-                ruleType = QuantityTypes.formula;
+                ruleType = QuantityTypes.Formula;
             }
             // On every other tab a new link is added to the rule. On the formula tab nothing is
             // added: the item number, short text and unit are written onto the selected formula.
-            if (ruleType != QuantityTypes.formula)
+            if (ruleType != QuantityTypes.Formula)
             {
                 currentRule.CreateOzAndAddToList(ruleType, pos.ValueOZ, pos.Kurztext, pos.Einheit.ToString());
             }
@@ -276,34 +276,34 @@ namespace lorsaTra.Bauteile3D
             // Only the list of the affected type is rebound. Count uses QuantityTypes.none.
             switch (ruleType)
             {
-                case QuantityTypes.none:
+                case QuantityTypes.Undefined:
                     refreshCountSource();
                     break;
-                case QuantityTypes.top:
+                case QuantityTypes.Top:
                     refreshTopSource();
                     break;
-                case QuantityTypes.areaMid:
+                case QuantityTypes.MidArea:
                     refreshMidAreaSource();
                     break;
-                case QuantityTypes.bottom:
+                case QuantityTypes.Bottom:
                     refreshBottomSource();
                     break;
-                case QuantityTypes.outer:
+                case QuantityTypes.SideOuter:
                     refreshLateralSourceOuter();
                     break;
-                case QuantityTypes.inner:
+                case QuantityTypes.SideInner:
                     refreshLateralSourceInner();
                     break;
-                case QuantityTypes.front:
+                case QuantityTypes.SideFront:
                     refreshLateralSourceFront();
                     break;
-                case QuantityTypes.volume:
+                case QuantityTypes.Volume:
                     refreshVolumenSource();
                     break;
-                case QuantityTypes.length:
+                case QuantityTypes.Length:
                     refreshLenSource();
                     break;
-                case QuantityTypes.formula:
+                case QuantityTypes.Formula:
                     RefreshFormulaSource();
                     break;
                 default:
@@ -461,7 +461,7 @@ namespace lorsaTra.Bauteile3D
             }
             if (tabControl1.SelectedIndex == 0)
             {
-                if (!currentRule.deleteOZ(QuantityTypes.none, currentOzLink))
+                if (!currentRule.deleteOZ(QuantityTypes.Undefined, currentOzLink))
                 {
                     var result = garvotorMessageBox.ShowMessage("Da ist etwas schief gegangen.", "Achtung");
                     return;
@@ -470,7 +470,7 @@ namespace lorsaTra.Bauteile3D
             }
             else if (tabControl1.SelectedIndex == 1)
             {
-                if (!currentRule.deleteOZ(QuantityTypes.top, currentOzLink))
+                if (!currentRule.deleteOZ(QuantityTypes.Top, currentOzLink))
                 {
                     var result = garvotorMessageBox.ShowMessage("Da ist etwas schief gegangen.", "Achtung");
                     return;
@@ -479,7 +479,7 @@ namespace lorsaTra.Bauteile3D
             }
             else if (tabControl1.SelectedIndex == 2)
             {
-                if (!currentRule.deleteOZ(QuantityTypes.areaMid, currentOzLink))
+                if (!currentRule.deleteOZ(QuantityTypes.MidArea, currentOzLink))
                 {
                     garvotorMessageBox.ShowMessage("Da ist etwas schief gegangen.", "Achtung");
                     return;
@@ -488,7 +488,7 @@ namespace lorsaTra.Bauteile3D
             }
             else if (tabControl1.SelectedIndex == 3)
             {
-                if (!currentRule.deleteOZ(QuantityTypes.bottom, currentOzLink))
+                if (!currentRule.deleteOZ(QuantityTypes.Bottom, currentOzLink))
                 {
                     var result = garvotorMessageBox.ShowMessage("Da ist etwas schief gegangen.", "Achtung");
                     return;
@@ -506,7 +506,7 @@ namespace lorsaTra.Bauteile3D
                 }
                 if (selectedLateral == 0)
                 {
-                    if (!currentRule.deleteOZ(QuantityTypes.outer, currentOzLink))
+                    if (!currentRule.deleteOZ(QuantityTypes.SideOuter, currentOzLink))
                     {
                         var result = garvotorMessageBox.ShowMessage("Da ist etwas schief gegangen.", "Achtung");
                         return;
@@ -515,7 +515,7 @@ namespace lorsaTra.Bauteile3D
                 }
                 else if (selectedLateral == 1)
                 {
-                    if (!currentRule.deleteOZ(QuantityTypes.inner, currentOzLink))
+                    if (!currentRule.deleteOZ(QuantityTypes.SideInner, currentOzLink))
                     {
                         garvotorMessageBox.ShowMessage("Da ist etwas schief gegangen.", "Achtung");
                         return;
@@ -524,7 +524,7 @@ namespace lorsaTra.Bauteile3D
                 }
                 else if (selectedLateral == 2)
                 {
-                    if (!currentRule.deleteOZ(QuantityTypes.front, currentOzLink))
+                    if (!currentRule.deleteOZ(QuantityTypes.SideFront, currentOzLink))
                     {
                         var result = garvotorMessageBox.ShowMessage("Da ist etwas schief gegangen.", "Achtung");
                         return;
@@ -534,7 +534,7 @@ namespace lorsaTra.Bauteile3D
             }
             else if (tabControl1.SelectedIndex == 5)
             {
-                if (!currentRule.deleteOZ(QuantityTypes.volume, currentOzLink))
+                if (!currentRule.deleteOZ(QuantityTypes.Volume, currentOzLink))
                 {
                     var result = garvotorMessageBox.ShowMessage("Da ist etwas schief gegangen.", "Achtung");
                     return;
@@ -543,7 +543,7 @@ namespace lorsaTra.Bauteile3D
             }
             else if (tabControl1.SelectedIndex == 6)
             {
-                if (!currentRule.deleteOZ(QuantityTypes.length, currentOzLink))
+                if (!currentRule.deleteOZ(QuantityTypes.Length, currentOzLink))
                 {
                     var result = garvotorMessageBox.ShowMessage("Da ist etwas schief gegangen.", "Achtung");
                     return;
@@ -552,7 +552,7 @@ namespace lorsaTra.Bauteile3D
             }
             else if (tabControl1.SelectedIndex == 7)
             {
-                if (!currentRule.deleteOZ(QuantityTypes.formula, currentFormula))
+                if (!currentRule.deleteOZ(QuantityTypes.Formula, currentFormula))
                 {
                     var result = garvotorMessageBox.ShowMessage("Da ist etwas schief gegangen.", "Achtung");
                     return;
@@ -779,7 +779,7 @@ namespace lorsaTra.Bauteile3D
             }
             string testMessage;
             // The formula is checked by ComponentQTO_Tools; only an error result blocks it.
-            if (ComponentQTO_Tools.testFormula(inFormula, out testMessage) == formulaTestResult.error)
+            if (ComponentQTO_Tools.testFormula(inFormula, out testMessage) == formulaTestResult.isError)
             {
                 var result = garvotorMessageBox.ShowMessage(testMessage, "Achtung");
                 return false;
@@ -836,7 +836,7 @@ namespace lorsaTra.Bauteile3D
             // switches this branch off.
             if (tabControl1.SelectedTab.Text == "Formel")
             {
-                ruleType = QuantityTypes.formula;
+                ruleType = QuantityTypes.Formula;
                 butDelPosition.Text = "Formel entfernen";
                 textEditDescr.Enabled = false;
             }

@@ -5,7 +5,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Linq;
-using ixderen.LineDataFunctions.baseModuleLineEdit;
+using static ixderen.LineDataFunctions.baseModuleLineEdit;
 using garvotor_Imagemanagement;
 using fennoNor;
 

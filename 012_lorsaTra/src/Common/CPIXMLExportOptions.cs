@@ -64,7 +64,7 @@ namespace lorsaTra.Common
                 {
                     return;
                 }
-                Symbol3DExportMode = Symbol3DExportModes.None;
+                Symbol3DExportMode = Symbol3DExportModes.DontExport;
             }
         }
 
@@ -143,7 +143,7 @@ namespace lorsaTra.Common
 
             switch (Symbol3DExportMode)
             {
-                case Symbol3DExportModes.None:
+                case Symbol3DExportModes.DontExport:
                     tool.ClearInstancedMeshes();
                     break;
                 case Symbol3DExportModes.AsVolumes:
@@ -167,7 +167,7 @@ namespace lorsaTra.Common
         {
             QtoMode = QtoExportModes.ToProperties;
             DiscardIds = false;
-            Symbol3DExportMode = Symbol3DExportModes.None;
+            Symbol3DExportMode = Symbol3DExportModes.DontExport;
 
             FilterEnabled = false;
         }

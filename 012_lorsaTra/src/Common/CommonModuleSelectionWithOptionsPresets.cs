@@ -2,10 +2,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using easyLC;
-using lorsaTra.Components.LayoutLibraryExport;
 using caltaBex;
 using fennoNor.Extensions.Generic;
-using fennoNor.Main;
 using System.Windows.Forms;
 
 namespace lorsaTra.Common
@@ -106,7 +104,7 @@ namespace lorsaTra.Common
             // The plain CPI-XML export and the QTO and MMC variants use the same CPI_XML filter
             // and differ only in their options type.
             return CreateCPIXMLBasedModuleSelection(
-                ResponsibilityType.CPI_XML, new CPIXMLExportOptions(uiOwner));
+                ResponsibilityType.CPIXML, new CPIXMLExportOptions(uiOwner));
         }
 
         /// <summary>
@@ -117,7 +115,7 @@ namespace lorsaTra.Common
         public static CommonModuleSelectionWithAdvancedOptions<CPIXMLModuleSelection, CPIXMLExportOptionsQtoCalculation> CPIXMLQtoCalculation(Form uiOwner)
         {
             return CreateCPIXMLBasedModuleSelection(
-                ResponsibilityType.CPI_XML, new CPIXMLExportOptionsQtoCalculation(uiOwner));
+                ResponsibilityType.CPIXML, new CPIXMLExportOptionsQtoCalculation(uiOwner));
         }
 
         /// <summary>
@@ -163,7 +161,7 @@ namespace lorsaTra.Common
             // MMC uses the CPI_XML responsibility filter, not a type of its own, so it lists the
             // same modules as the CPI-XML export.
             return CreateCPIXMLBasedModuleSelection(
-                ResponsibilityType.CPI_XML, new MMCExportOptions(uiOwner));
+                ResponsibilityType.CPIXML, new MMCExportOptions(uiOwner));
         }
 
         /// <summary>

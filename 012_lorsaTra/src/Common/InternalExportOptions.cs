@@ -1,15 +1,12 @@
 using solsaBex;
-using garvotor_Tiefbau;
 using ixderen;
 using sytaTec;
 using prirozo;
-using solsaBex.Properties;
 using System.ComponentModel;
 using System.Windows.Forms;
 using solvino.solsaBex;
 using solvino;
 using zendaZa;
-using weldeLin;
 using fennoNor.garvotor_common;
 
 namespace lorsaTra.Common

@@ -18,7 +18,7 @@ namespace lorsaTra.Common
 
         public MMCExportOptions(Form form) : base(form)
         {
-            Format = MmcFileFormats.Cpixml;
+            Format = MmcFileFormats.CPIXML;
             QtoMode = QtoExportModes.ToProperties;
         }
 
@@ -45,10 +45,10 @@ namespace lorsaTra.Common
             {
                 switch (Format)
                 {
-                    case MmcFileFormats.Cpixml:
+                    case MmcFileFormats.CPIXML:
                         // The CPIXML part only knows AsVolumes or None.
-                        return Symbol3DExportAsVolumesCpixml ? Symbol3DExportModes.AsVolumes : Symbol3DExportModes.None;
-                    case MmcFileFormats.Ifc:
+                        return Symbol3DExportAsVolumesCpixml ? Symbol3DExportModes.AsVolumes : Symbol3DExportModes.DontExport;
+                    case MmcFileFormats.IFC:
                         return Symbol3DExportModesIfc;
                     default:
                         // Formats other than CPIXML and IFC throw, which includes reads made

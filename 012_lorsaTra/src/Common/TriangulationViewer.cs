@@ -6,7 +6,6 @@ using DevExpress.XtraTreeList.Nodes;
 using lorsaTra.Common.TriangulationEditor;
 using solvino;
 using lorlaZa;
-using zenvoVio.Classes;
 using fennoNor.Extensions.Generic;
 using zalroRia;
 using alveRo;
@@ -492,12 +491,12 @@ namespace lorsaTra.Common
                     triangulations,
                     leaf.DisplayName,
                     System.Drawing.Color.OrangeRed,
-                    meshBackingAlpha: 1,
-                    indexOffset: -1,
+                    1,
+                    -1,
                     trianglesNames: names)
                 .WithMeasureMode();
 
-                using (var form = new garvotorForm("", hasLefPanel: true, hasFooterPanel: true, control)
+                using (var form = new garvotorForm("", true, true, control)
                 {
                     TopMost = false,
                     FormBorderStyle = FormBorderStyle.Sizable,

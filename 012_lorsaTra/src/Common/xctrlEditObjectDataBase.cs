@@ -272,7 +272,7 @@ namespace lorsaTra.Common
                     GC.DisplayText("Bitte den zweiten Punkt auswählen…");
                 }
                 InputKind input = GC.InputCoordAndSelect();
-                if (input == InputKind.IK_3DPoint || input == InputKind.IK_SelectedPoint)
+                if (input == InputKind.InputCoord || input == InputKind.InputCoord)
                 {
                     GeoPoint3D p3D = new GeoPoint3D(GC.SelectedCoordX, GC.SelectedCoordY, GC.SelectedCoordZ);
                     MeasurePolyline.PL.Add(p3D);
@@ -339,7 +339,7 @@ namespace lorsaTra.Common
             {
                 DialogResult.Yes,
                 DialogResult.No
-            }, IconTypes.Question);
+            }, IconTypes.Frage);
         }
 
         private void RegisterEditControl(BaseEdit baseEdit)

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using zalroRia;
 using bridaVik.DataStructures;
 using solsaBex;
-using bridaVik.GeometricModeling;
 
 namespace lorsaTra.Tools {
     public partial class xctrlTriangulationCompare: XtraUserControl {

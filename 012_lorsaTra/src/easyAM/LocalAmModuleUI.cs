@@ -1,4 +1,3 @@
-using garvotorNative;
 using System;
 using System.Linq;
 using System.Windows.Forms;
@@ -6,13 +5,13 @@ using DevExpress.XtraEditors;
 using dalnoRix;
 using static dalnoRix.EQPAxisTool;
 using System.Drawing;
-using AchsManager.Data;
+using static AchsManager.Data;
 using AchsManager;
 using valtenia;
 using GeometrieManager;
-using garvotor_volume;
 using zalroRia;
 using caltaBex;
+using fennoNor;
 
 
 namespace lorsaTra.easyAM
@@ -77,7 +76,7 @@ namespace lorsaTra.easyAM
                         return
                             currentAxis.AxisStations[0].RadiusValue == 0
                                 ? AchsManager.Data.ExtendModes.NewStraightToExisting
-                                : AchsManager.Data.ExtendModes.StartingArc;
+                                : AchsManager.Data.ExtendModes.AppendRadiusStart;
                 }
             }
             else
@@ -89,7 +88,7 @@ namespace lorsaTra.easyAM
                 {
                     case EQPAxisTool.EQPTAxisStationDef.TypeDef
                                  .LineBefore:
-                        return AchsManager.Data.ExtendModes.NewStraightAtEnd;
+                        return AchsManager.Data.ExtendModes.AppendStraightEnd;
                     case EQPAxisTool.EQPTAxisStationDef.TypeDef
                                  .SpiralEnter:
                         elementType = "Klothoide";
@@ -101,14 +100,14 @@ namespace lorsaTra.easyAM
                         // EndingSpiral, whereas at the start a zero radius selects a new straight.
                         return
                             currentAxis.AxisStations.Last().RadiusValue == 0
-                                ? AchsManager.Data.ExtendModes.EndingArc
+                                ? AchsManager.Data.ExtendModes.AppendRadiusEnd
                                 : AchsManager.Data.ExtendModes.EndingSpiral;
                 }
             }
 
             // Reached when the station type matches none of the three cases; the out values then
             // keep their defaults of zero radius and "Gerade".
-            return ExtendModes.FirstStraight;
+            return ExtendModes.AppendStraightStart;
         }
         public void ExtendCurrentAxis()
         {
@@ -138,7 +137,7 @@ namespace lorsaTra.easyAM
                 "\nWählen Sie \"Ja\" für die Verlängerung am Anfang oder \"Nein\" für die Verlängerung am Ende.",
                 "Problem bei der Achseverlängerung",
                 new[] { DialogResult.Yes, DialogResult.No },
-                fenreNo.IconTypes.Question,
+                fenreNo.IconTypes.Frage,
                 new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
                     { [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxYesButtonText] = START_DEF,
                       [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxNoButtonText] = END_DEF }, null);
@@ -228,6 +227,11 @@ namespace lorsaTra.easyAM
             DialogResult dialogRes = inputDialog.ShowDialog();
         }
 
+        public void openTrackWidthDialog(xctrlAMSpurbreiten.Spurmodus modus)
+        {
+            openTrackWidthDialog((int)modus);
+        }
+
         public void openTrackWidthDialog(int modus)
         {
             // The shared singleton control is reconfigured on each call, so an already docked
@@ -305,7 +309,7 @@ namespace lorsaTra.easyAM
                 // Builds a cross line at the station with the given width on both sides; its start
                 // and end points form the foot of the flag. The success result is not checked.
                 bool suc = axisInternal.CreateLineAtStation(sp.PointStation,width, width, ref volLn, ref volP);
-                currentgradient.getHeightAtStation(sp.PointStation, ref zVal);
+                currentgradient.getHeightAtStation(sp.PointStation, out zVal);
                 // The gradient height is written back onto the stake point itself, so calling this
                 // changes the stored stake point Z values.
                 sp.Z = zVal;                             

@@ -9,7 +9,6 @@ using gardeZo.garvotor_3DParts;
 using selneVo;
 using ixderen;
 using lorlaZa;
-using garvotor_Windows_Forms_Tools;
 
 namespace lorsaTra.easyBG
 {

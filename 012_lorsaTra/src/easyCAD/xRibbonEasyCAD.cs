@@ -3,14 +3,7 @@ using DevExpress.XtraEditors;
 using lorlaVex;
 using torvaRel;
 using lorsaTra.Basis;
-using lorsaTra.Basis.Axes;
 using lorsaTra.Basis.Linienspeicher;
-using lorsaTra.Basis.EditLine;
-using lorsaTra.Basis.Draw;
-using lorsaTra.Basis.DrawArea;
-using lorsaTra.Basis.Berechnung;
-using lorsaTra.Basis.Dokumentation;
-using lorsaTra.Basis.Ausgabe;
 using DevExpress.XtraBars.Ribbon;
 using ixderen;
 using ixderen.LineDataFunctions;
@@ -138,7 +131,7 @@ namespace lorsaTra.easyCAD
          // This relies on the line-type items being loaded in the order "durchgezogen", "strich",
          // so index 0 means Continuous and index 1 means the other type. PerformLoadData must fill
          // the combo before calling this method.
-         if (cadModuleFunctionUI._Instance.LineTypeDef == cadDataCurveNamedLineSpecialVersion.LinetypeDef.Continuous)
+         if (cadModuleFunctionUI._Instance.LineTypeDef == cadDataCurveNamedLineSpecialVersion.LinetypeDef.Solid)
          {
             barEditItem_LINETYPE.EditValue = repositoryItemComboBox3.Items[0].ToString();
          }
@@ -269,7 +262,7 @@ namespace lorsaTra.easyCAD
          // including typed text, selects HiddenLine.
          if (barEditItem_LINETYPE.EditValue.ToString() == "durchgezogen")
          {
-            cadModuleFunctionUI._Instance.LineTypeDef = cadDataCurveNamedLineSpecialVersion.LinetypeDef.Continuous;
+            cadModuleFunctionUI._Instance.LineTypeDef = cadDataCurveNamedLineSpecialVersion.LinetypeDef.Solid;
             return;
          }
          cadModuleFunctionUI._Instance.LineTypeDef = cadDataCurveNamedLineSpecialVersion.LinetypeDef.HiddenLine;
@@ -402,7 +395,7 @@ namespace lorsaTra.easyCAD
          currentGraphicContext.AddSelectionByType(typeof(cadDataBlockEmbankmentHatching));
          // Returns null when the user picks nothing or picks an object of another type; callers
          // must check for null.
-         if (currentGraphicContext.SelectObject() == lorlaZa.InputKind.Object)
+         if (currentGraphicContext.SelectObject() == lorlaZa.InputKind.InputSelect)
          {
             if (currentGraphicContext.SelectedObject is cadDataBlockEmbankmentHatching)
             {
@@ -444,17 +437,17 @@ namespace lorsaTra.easyCAD
 
       private void barButtonItem_KREIS_MITTELPUNKT_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
-         StartDrawingCircle(ConstructionType.RadiusCenter);
+         StartDrawingCircle(ConstructionType.MidPoint);
       }
 
       private void barButtonItem_KREIS_2PUNKTE_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
-         StartDrawingCircle(ConstructionType.Diameter);
+         StartDrawingCircle(ConstructionType.TwoPoint);
       }
 
       private void barButtonItem_KREIS_3PUNKTE_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
-         StartDrawingCircle(ConstructionType.ThreePoints);
+         StartDrawingCircle(ConstructionType.ThreePoint);
       }
 
       private void barButtonItem_TEST_FILTER_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -556,7 +549,7 @@ namespace lorsaTra.easyCAD
          while (true)
          {
             currentGraphicContext.DisplayText("Objekt mit Layer " + TARGETLAYER.Name + " belegt, neues Objekt auswählen");
-            if (currentGraphicContext.SelectObject() != lorlaZa.InputKind.Object)
+            if (currentGraphicContext.SelectObject() != lorlaZa.InputKind.InputSelect)
             {
                break;
             }

@@ -100,7 +100,7 @@ namespace lorsaTra.easyCAD
             interContext.DisplayText(displayText);
             interContext.AddSelectionByType(typeof(cadDataCurveNamedLineSpecialVersion));
             InputKind okEvent = interContext.SelectObject();
-            if (okEvent == InputKind.Object)
+            if (okEvent == InputKind.InputSelect)
             {
                 if (interContext.SelectedObject is cadDataCurveNamedLineSpecialVersion)
                 {

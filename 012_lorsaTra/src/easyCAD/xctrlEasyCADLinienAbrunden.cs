@@ -11,14 +11,8 @@ using lorlaZa;
 using solvino;
 using gardeZo;
 using caltaBex;
-using garvotor_jobHandling;
-using garvotor_addressManagement;
-using garvotor_gou;
 using lorlaVex;
-using garvotor_cadElements;
-using garvotor_structureManagement;
 using lorlaVex.FUNCTIONS;
-using lorlaVex.CONTROLS;
 using fenreNo;
 using ixderen;
 

@@ -92,7 +92,7 @@ namespace lorsaTra.easyCAD
             // Every new pick restarts at the first point. For threePoints the radius and the third
             // point are also cleared, because they are derived from all three picks.
             Circle.fixStartPoint = false;
-            if (Circle._ConstructType == lorlaVex.cadDataCircle2D.ConstructionType.threePoints) {
+            if (Circle._ConstructType == lorlaVex.cadDataCircle2D.ConstructionType.ThreePoint) {
                 Circle.fixRadius = false;
                 Circle.fixPointThree = false;
                 Circle._PointThree = null;
@@ -128,7 +128,7 @@ namespace lorsaTra.easyCAD
                 }
                 else if (!Circle.fixRadius)
                 {
-                    if (Circle._ConstructType == lorlaVex.cadDataCircle2D.ConstructionType.mittelpunkt)
+                    if (Circle._ConstructType == lorlaVex.cadDataCircle2D.ConstructionType.MidPoint)
                     {
                         currentContext.DisplayText("Radius eingeben!");
                     }
@@ -137,7 +137,7 @@ namespace lorsaTra.easyCAD
                         currentContext.DisplayText("Ersten Durchmesserpunkt wählen!");
                     }
                 }
-                else if (!Circle.fixPointThree && Circle._ConstructType == lorlaVex.cadDataCircle2D.ConstructionType.threePoints)
+                else if (!Circle.fixPointThree && Circle._ConstructType == lorlaVex.cadDataCircle2D.ConstructionType.ThreePoint)
                 {
                     currentContext.DisplayText("Dritter Kreispunkt wählen");
                 }
@@ -169,8 +169,8 @@ namespace lorsaTra.easyCAD
                 pickingResult = currentContext.InputCoordAndSelect();
                 // Only a left click or a selection moves the state forward. Right mouse button,
                 // user-interface input and every other kind of input leave the loop.
-                if ((pickingResult != lorlaZa.InputKind.LeftMouseButton) &&
-                    (pickingResult != lorlaZa.InputKind.Selection)
+                if ((pickingResult != lorlaZa.InputKind.InputCoord) &&
+                    (pickingResult != lorlaZa.InputKind.InputSelect)
                     )
                 {
                     break;
@@ -186,7 +186,7 @@ namespace lorsaTra.easyCAD
                     Circle.fixRadius = true;
                     DisplayPolygonData();
                 }
-                else if (!Circle.fixPointThree && Circle._ConstructType == lorlaVex.cadDataCircle2D.ConstructionType.threePoints) {
+                else if (!Circle.fixPointThree && Circle._ConstructType == lorlaVex.cadDataCircle2D.ConstructionType.ThreePoint) {
                     Circle.fixPointThree = true;
                     DisplayPolygonData();
                 }
@@ -194,7 +194,7 @@ namespace lorsaTra.easyCAD
             // A circle is created only when every point was already fixed
             // (finishWithRightMouseButton) and the loop ended with a right click or user-interface
             // input. Any other way of leaving the loop drops the unfinished circle.
-            if ((pickingResult == lorlaZa.InputKind.RightMouseButton) || (pickingResult == lorlaZa.InputKind.UserInterface))
+            if ((pickingResult == lorlaZa.InputKind.InputCanceled) || (pickingResult == lorlaZa.InputKind.InputSpecialEvent))
             {
                 //Kreis erzeugen        
                 if (finishWithRightMouseButton) { createCircle(); }
@@ -210,14 +210,14 @@ namespace lorsaTra.easyCAD
         private lorlaVex.cadDataCircle2D.ConstructionType GetConstructionType() {
             if (checkEditMittelpunkt.Checked)
             {
-                return lorlaVex.cadDataCircle2D.ConstructionType.mittelpunkt;
+                return lorlaVex.cadDataCircle2D.ConstructionType.MidPoint;
             }
             else if (checkEdit2Punkte.Checked)
             {
-                return lorlaVex.cadDataCircle2D.ConstructionType.twoPoints;
+                return lorlaVex.cadDataCircle2D.ConstructionType.TwoPoint;
             }
             else {
-                return lorlaVex.cadDataCircle2D.ConstructionType.threePoints;
+                return lorlaVex.cadDataCircle2D.ConstructionType.ThreePoint;
             } 
         }
 
@@ -291,8 +291,8 @@ namespace lorsaTra.easyCAD
         {
             // The mittelpunkt and twoPoints methods need _PointTwo. The threePoints method also
             // needs _PointThree. Otherwise nothing is added and an error box is shown.
-            if (((Circle._ConstructType == lorlaVex.cadDataCircle2D.ConstructionType.twoPoints || Circle._ConstructType == lorlaVex.cadDataCircle2D.ConstructionType.mittelpunkt) && Circle._PointTwo != null) ||
-                (Circle._ConstructType == lorlaVex.cadDataCircle2D.ConstructionType.threePoints && Circle._PointTwo != null && Circle._PointThree != null)) {
+            if (((Circle._ConstructType == lorlaVex.cadDataCircle2D.ConstructionType.TwoPoint || Circle._ConstructType == lorlaVex.cadDataCircle2D.ConstructionType.MidPoint) && Circle._PointTwo != null) ||
+                (Circle._ConstructType == lorlaVex.cadDataCircle2D.ConstructionType.ThreePoint && Circle._PointTwo != null && Circle._PointThree != null)) {
                     // The styles are copied from the style panel before the circle goes into the
                     // model, so the stored circle carries the line and surface style chosen at
                     // that moment.
@@ -327,7 +327,7 @@ namespace lorsaTra.easyCAD
 
                 // Circle must already exist here. SetValues creates it on Load, and this handler
                 // runs whenever the option changes.
-                Circle._ConstructType = lorlaVex.cadDataCircle2D.ConstructionType.mittelpunkt;
+                Circle._ConstructType = lorlaVex.cadDataCircle2D.ConstructionType.MidPoint;
             }
         }
 
@@ -340,7 +340,7 @@ namespace lorsaTra.easyCAD
                 lc_textEditRadius1.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 lc_labelControlRadius1_Einheit.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
 
-                Circle._ConstructType = lorlaVex.cadDataCircle2D.ConstructionType.twoPoints;
+                Circle._ConstructType = lorlaVex.cadDataCircle2D.ConstructionType.TwoPoint;
             }
         }
 
@@ -354,7 +354,7 @@ namespace lorsaTra.easyCAD
                 // field is hidden.
                 lc_textEditRadius1.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 lc_labelControlRadius1_Einheit.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-                Circle._ConstructType = lorlaVex.cadDataCircle2D.ConstructionType.threePoints;
+                Circle._ConstructType = lorlaVex.cadDataCircle2D.ConstructionType.ThreePoint;
                 // Existing points are recomputed for the three-point construction right after the
                 // type switch.
                 Circle.UpdatePoints();

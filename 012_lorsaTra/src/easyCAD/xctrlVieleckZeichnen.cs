@@ -5,23 +5,15 @@ using DevExpress.XtraEditors;
 using lorlaVex;
 
 using ixderen;
-using garvotor_civil;
 using zendaZa;
-using garvotor_graphic;
 using lorlaZa;
-using garvotor_log;
 using fenreNo;
 
-using garvotorLibrary;
 using System.Linq;
 using solsaBex;
-using garvotor_display;
 using MelreRen;
 using ObreDex;
-using solvino.easyCAD.Function;
 using fennoNor;
-using solvino.easyCAD;
-using geoWrapperCore.DataInterfaces;
 using System.Linq.Expressions;
 
 namespace lorsaTra.easyCAD
@@ -441,7 +433,7 @@ namespace lorsaTra.easyCAD
 
                 context.AddSelectionByType(typeof(InterfacePointBase));
                 InputKind x = context.InputCoordAndSelect();
-                if ((x == InputKind.NewPoint) || (x == InputKind.ExistingPoint))
+                if ((x == InputKind.InputCoord) || (x == InputKind.InputCoord))
                 {
                     UpdateNGon(_nGon, currentState);
                     continue;

@@ -38,14 +38,14 @@ namespace lorsaTra.easyDGM {
 				return resultValue;
 			}
 			GeoObjectPolyline cutlineConverted = cutoutLine.CreatePolyline2D();
-			GeoTool.SideDef sideValue = GeoTool.SideDef.right;
+			GeoTool.SideDef sideValue = GeoTool.SideDef.SideRight;
 			// A counter-clockwise outline is offset to the left and any other to the right, so the
 			// parallel line is meant to sit on the same side relative to the outline's turning
 			// direction.
 			if (cutlineConverted.GetConstructionRotation() == GeoObjectPolylineConstructionRotation.grohneCCW) {
-				sideValue = GeoTool.SideDef.left;
+				sideValue = GeoTool.SideDef.SideLeft;
 			}
-			CommonDataNamedLine cutlineParallelOffset = LineDataFunctions.baseModuleLineEdit._Instance.GetParallelLine3D(cutoutLine, sideValue, parallelOffset,false, true);
+			CommonDataNamedLine cutlineParallelOffset = ixderen.LineDataFunctions.baseModuleLineEdit._Instance.GetParallelLine3D(cutoutLine, sideValue, parallelOffset,false, true);
 
 			List<garvotor_interface_geoObjectPolyline> olstCutLines = new List<garvotor_interface_geoObjectPolyline>();
 			olstCutLines.Add(cutlineParallelOffset.CreatePolyline2D());

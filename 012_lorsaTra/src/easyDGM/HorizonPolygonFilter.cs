@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using lorlaZa;
 using solsaBex;
-using garvotor_modulesProject;
 
 
 namespace lorsaTra.easyDGM
@@ -352,7 +351,7 @@ namespace lorsaTra.easyDGM
 				selectContext.AddSelectionByType(type);
 			}
 
-            if (selectContext.SelectObject() == lorlaZa.InputKind.clickLeft)
+            if (selectContext.SelectObject() == lorlaZa.InputKind.InputCoord)
 			{
 				this.lastSelected.Add(selectContext.SelectedObject);
 				isSelected = true;

@@ -6,9 +6,7 @@ using System.Windows.Forms;
 using solsaBex;
 using torvaRel;
 using DevExpress.XtraEditors;
-using briraVik.bridaVik.FunctionExport;
 using bridaVik.FunctionHorizonCut;
-using lorsaTra.basicSurface.CommonDataObjects.dbModel;
 using fennoNor.garvotor_Extensions.Generic;
 using zalroRia;
 using evmeTro;
@@ -173,7 +171,7 @@ namespace lorsaTra.easyDGM {
                // the internal point group may fail, in which case editProperties.pointgroup keeps
                // its old value.
                if (editProperties.selectpointgroup) {
-                  dgm.AddPoints(ctrlHorizontDefinieren._PointGroup, isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.Undefined);
+                  dgm.AddPoints(ctrlHorizontDefinieren._PointGroup, isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.Unknown);
                   try {
                      editProperties.pointgroup = (CommonDataNamedPointGroupInternal)ctrlHorizontDefinieren._PointGroup;
                   } catch(Exception) {

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using bridaVik;
 using talneRa;
 using DevExpress.XtraSplashScreen;
-using garvotor_modulesRibbon;
 
 
 namespace lorsaTra.easyDGM
@@ -122,17 +121,17 @@ namespace lorsaTra.easyDGM
         /// </summary>
         private void SetTags()
         {
-            this.textEditStartPlanum.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.PLANUM;
-            this.textEditStartBoeschung.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.BOESCHUNG;
-            this.textEditStartVerbau.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.VERBAU;
+            this.textEditStartPlanum.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.Planum;
+            this.textEditStartBoeschung.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.Boeschung;
+            this.textEditStartVerbau.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.Verbau;
 
-            this.colorEditPlanum.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.PLANUM;
-            this.colorEditBoeschung.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.BOESCHUNG;
-            this.colorEditVerbau.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.VERBAU;
+            this.colorEditPlanum.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.Planum;
+            this.colorEditBoeschung.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.Boeschung;
+            this.colorEditVerbau.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.Verbau;
 
-            this.checkEditColorizePlanum.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.PLANUM;
-            this.checkEditColorizeBoeschung.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.BOESCHUNG;
-            this.checkEditColorizeVerbau.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.VERBAU;
+            this.checkEditColorizePlanum.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.Planum;
+            this.checkEditColorizeBoeschung.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.Boeschung;
+            this.checkEditColorizeVerbau.Tag = briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.Verbau;
         }
 
         /// <summary>
@@ -208,9 +207,9 @@ namespace lorsaTra.easyDGM
 
             switch (abrechnungsflaeche)
             {
-                case briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.PLANUM:
+                case briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.Planum:
                     break;
-                case briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.BOESCHUNG:
+                case briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.Boeschung:
 
                     double startAngleVerbau;
 
@@ -220,7 +219,7 @@ namespace lorsaTra.easyDGM
                     else isValid = false;
 
                     break;
-                case briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.VERBAU:
+                case briraVik.bridaVik.Abrechnungsflaechen.AbrechnungsflaechenVerwaltung.AbrechnungsflaechenTyp.Verbau:
 
                     double startAngleBoeschung;
 

@@ -7,13 +7,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraPrinting;
-using torvaRel.commonDataPointOptions;
+using static torvaRel.commonDataPointOptions;
 using torvaRel.commonDataPointOptions.dialogData;
 using garvotor_Imagemanagement;
 using solsaBex;
 using bridaVik;
 using bridaVik.DataStructures;
-using bridaVik.DataStructures.dgmHorizon;
+using static bridaVik.DataStructures.dgmHorizon;
 using caltaBex;
 
 namespace lorsaTra.easyDGM

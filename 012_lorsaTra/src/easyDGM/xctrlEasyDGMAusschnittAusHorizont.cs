@@ -3,15 +3,13 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ixderen.LineDataFunctions;
 using zendaZa;
-using zendaZa.torvaRel.ContextControlManagement;
+using static zendaZa.torvaRel.ContextControlManagement;
 using torvaRel;
 using bridaVik;
 using bridaVik.DataStructures;
 using lorlaZa;
 using caltaBex;
 using fenreNo;
-using DevExpress.XtraVerticalGrid.ViewInfo;
-using zendaZa.easyDGM;
 
 
 namespace lorsaTra.easyDGM
@@ -148,7 +146,7 @@ namespace lorsaTra.easyDGM
             if (selectedDGM == null)
             {
                 fenreNo.Message.ShowMessageBox("Keine Geländeoberfläche gewählt.", "Wählen Sie eine Geländeoberfläche. Abbruch.",
-                    IconTypes.Warning);
+                    IconTypes.Warnung);
                 return;
             }
 
@@ -157,7 +155,7 @@ namespace lorsaTra.easyDGM
             if (this.cutoutLine == null || this.cutoutLine.VertexList.Count == 0)
             {
                 fenreNo.Message.ShowMessageBox("Keine Umringslinie gewählt.", "Wählen Sie eine Umringslinie. Abbruch.",
-                    IconTypes.Warning);
+                    IconTypes.Warnung);
                 return;
             }
 

@@ -3,7 +3,7 @@ namespace lorsaTra.easyDGM {
     using GeometrieManager;
     using dalnoRix;
     using ixderen;
-    using lorsaTra.Basis.Filter.Util.EmbankmentAdapters;
+    using static lorsaTra.Basis.Filter.Util.EmbankmentAdapters;
     using torvaRel;
     using talneRa;
     using solsaBex;
@@ -29,7 +29,7 @@ namespace lorsaTra.easyDGM {
         public static bridaVik.DataStructures.dgmHorizon dgmONE = null;
         public static bridaVik.DataStructures.dgmHorizon dgmTWO = null;
         public static CommonDataNamedLine slopeLine = null; // Line, on horizon with create
-        public static SideDef slopeSide = SideDef.left;     // Right or left side on line
+        public static SideDef slopeSide = SideDef.SideLeft;     // Right or left side on line
 
         public static double CalculationAngleUpside = 0.0d;   // Calculation angle to dgmTWO
         public static double CalculationAngleDownside = 0.0d; // Calculation angle to dgmONE
@@ -298,12 +298,12 @@ namespace lorsaTra.easyDGM {
                     GeoObjectPolyline line = slopeLine.CreateArcPolyline3D().Create2DPolyline();
                     GeoObjectPolyline parallel = new GeoObjectPolyline();
                     var side = getSideOnAxis(slopeLine, dragging.World.X, dragging.World.Y);
-                    if (side == SideDef.right) {
+                    if (side == SideDef.SideRight) {
                         // A positive offset gives the right side and a negative one the left; if
                         // the side is neither, an empty polyline is added.
                         parallel = line.CreateParallel(1.5, line.isClosed());
                         
-                    } else if(side == SideDef.left) {
+                    } else if(side == SideDef.SideLeft) {
                         parallel = line.CreateParallel(-1.5, line.isClosed());
                       
                     }
@@ -319,7 +319,7 @@ namespace lorsaTra.easyDGM {
             var cmd = bridaVik.dgmModuleInterface._Instance.GC.CreateInteractiveContext();
             cmd.DisplayText("Selektiere Linie aus 3D-View, Abbrechen über rechte Maustaste");
             cmd.AddSelectionByType(typeof(CommonDataNamedLine));
-            if (cmd.SelectObject() == InputKind.selectedObject) {
+            if (cmd.SelectObject() == InputKind.InputSelect) {
                 // The chosen line replaces slopeLine only when a selection is made; cancelling
                 // keeps the previous line.
                 slopeLine = (CommonDataNamedLine)cmd.SelectedObject;
@@ -352,9 +352,9 @@ namespace lorsaTra.easyDGM {
                     GeoObjectPolyline parallel = new GeoObjectPolyline();
                     // Uses the same ±1.5 offset rule as the drag preview, but the side comes from
                     // the combo box and not from the cursor.
-                    if (slopeSide == SideDef.right) {
+                    if (slopeSide == SideDef.SideRight) {
                         parallel = line.CreateParallel(1.5, line.isClosed());
-                    } else if (slopeSide == SideDef.left) {
+                    } else if (slopeSide == SideDef.SideLeft) {
                         parallel = line.CreateParallel(-1.5, line.isClosed());
                     }
                     DGL.AddPolyline2D(parallel);
@@ -383,9 +383,9 @@ namespace lorsaTra.easyDGM {
         private void setSlopeSide() {
             // Index 0 is "Rechts"; every other index counts as left.
             if (comboBoxEdit_Ausrichtung.SelectedIndex == 0) {
-                slopeSide = SideDef.right;
+                slopeSide = SideDef.SideRight;
             } else {
-                slopeSide = SideDef.left;
+                slopeSide = SideDef.SideLeft;
             }
             drawCurrentData();
         }

@@ -7,7 +7,6 @@ using DevExpress.XtraLayout;
 using DevExpress.Utils;
 
 using GeometrieManager;
-using CommonToolLib;
 
 using torvaRel;
 

@@ -9,7 +9,6 @@ using DevExpress.XtraEditors;
 using GeometrieManager;
 using bridaVik;
 using bridaVik.FunctionCheck;
-using bridaVik.DrawStructures;
 
 namespace lorsaTra.easyDGM
 {

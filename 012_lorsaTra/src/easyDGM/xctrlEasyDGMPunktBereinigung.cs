@@ -108,7 +108,7 @@ namespace lorsaTra.easyDGM
 
         private void LoadData()
         {
-            bool h = CurrentHorizon.GetRangeZ(ref HorizonMinZ, ref HorizonMaxZ);
+            bool h = CurrentHorizon.GetRangeZ(out HorizonMinZ, out HorizonMaxZ);
 
             FilterMinZ = HorizonMinZ;
             FilterMaxZ = HorizonMaxZ;
@@ -212,7 +212,7 @@ namespace lorsaTra.easyDGM
 
             // A point removed in 3D can change the height range, so the range is read again before
             // the list is rebuilt.
-            bool result = CurrentHorizon.GetRangeZ(ref HorizonMinZ, ref HorizonMaxZ);
+            bool result = CurrentHorizon.GetRangeZ(out HorizonMinZ, out HorizonMaxZ);
             LoadFilteredVertices();    
         }
         #endregion
@@ -302,7 +302,7 @@ namespace lorsaTra.easyDGM
 
             // A removal can change the lowest or highest point, so the horizon range is read
             // again. The reset buttons use these values.
-            bool hh = CurrentHorizon.GetRangeZ(ref HorizonMinZ, ref HorizonMaxZ);
+            bool hh = CurrentHorizon.GetRangeZ(out HorizonMinZ, out HorizonMaxZ);
             LoadFilteredVertices();
             HighlightActiveVertices();
          }

@@ -5,11 +5,11 @@ using System.Windows.Forms;
 using DevExpress.Utils.MVVM;
 using ixderen;
 using lorsaTra.Basis;
-using lorsaTra.Basis.Filter.UI.SelectByCut;
+using static lorsaTra.Basis.Filter.UI.SelectByCut;
 using bridaVik;
 using bridaVik.DataStructures;
 using bridaVik.FunctionHorizonCut;
-using solvino.lorlaZa.GraphicTools.GraphicCopyTool;
+using static solvino.lorlaZa.GraphicTools.GraphicCopyTool;
 using solvino.garvotor_taskManager;
 using garvotor_Imagemanagement;
 using lorlaZa;
@@ -17,8 +17,8 @@ using caltaBex;
 using telsaLor;
 using fennoNor;
 using zalroRia;
-using zalroRia.TriangulationToolCutAtPlane3D;
-using zalroRia.TriangulationToolCutCommonData;
+using static zalroRia.TriangulationToolCutAtPlane3D;
+using static zalroRia.TriangulationToolCutCommonData;
 using System.Linq;
 
 namespace lorsaTra.easyDGM
@@ -659,7 +659,7 @@ namespace lorsaTra.easyDGM
                 aGIC.DisplayText("Wählen Sie ein Objekt aus");
                 var xResult = aGIC.SelectObject();
 
-                if (xResult != InputKind.OBJKT) break;
+                if (xResult != InputKind.InputSelect) break;
 
                 // Only selection cuts pass picked triangulations on. In other cuts, picks are read
                 // and then ignored.

@@ -1,11 +1,10 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
-using zendaZa.torvaRel.ContextControlManagement;
+using static zendaZa.torvaRel.ContextControlManagement;
 using bridaVik;
 using bridaVik.DataStructures;
 using briraVik.bridaVik;
-using MainForm;
 
 using System;
 using System.ComponentModel;
@@ -20,7 +19,7 @@ namespace lorsaTra.easyDGM
 	/// <summary>
 	/// This class represents a user control for easy DGM (Digital Ground Model) operations.
 	/// </summary>
-	public class xctrleasyDGMLoeschenMitPolygon : XtraUserControl, IControlFormAddToDockEvent, IControlFormCloseEvent
+	public class xctrleasyDGMLoeschenMitPolygon : XtraUserControl, MainForm.IControlFormAddToDockEvent, IControlFormCloseEvent
 	{
 		private IContainer components;
 		private LayoutControl layoutControl1;

@@ -3,7 +3,6 @@ using System.Linq;
 using System.Windows.Forms;
 using bridaVik;
 using bridaVik.DataStructures;
-using SurfaceManagement;
 using pelveNo;
 using sytaTec;
 using fennoNor;
@@ -66,7 +65,7 @@ namespace lorsaTra.easyDGM
 				comboBoxEdit_HORIZON_TWO.Properties.Items.Add(horizon);
 			}
 
-			if (fenreNo.BetaINI.NoFileExists() == true)
+			if (fennoNor.fenreNo.BetaINI.NoFileExists() == true)
 			{
 				layoutControlItem23.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 				layoutControlItem24.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;

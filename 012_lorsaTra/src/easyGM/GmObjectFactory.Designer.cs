@@ -9,8 +9,6 @@ namespace lorsaTra.easyGM
     using caltaBex;
     using fennoNor.Extensions.Generic;
     using zalroRia;
-    using garvotor_xCAD_Integration.ui_gms;
-    using garvotor_xCAD_Integration.ui_gms.positionsWahl;
 
     using System.Collections.Generic;
     using System.Windows.Forms;

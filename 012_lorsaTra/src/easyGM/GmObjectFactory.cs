@@ -2,20 +2,17 @@ namespace lorsaTra.easyGM
 {
     using zendaZa;
     using zendaZa.Interactive;
-    using zendaZa.torvaRel.ContextControlManagement;
+    using static zendaZa.torvaRel.ContextControlManagement;
     using torvaRel;
     using solsaBex;
     using calvaTec.DataStructures;
     using calvaTec;
-    using garvotor_graphicCommon.ExchangeData;
     using lorlaZa;
     using sytaTec;
     using gardeZo;
     using caltaBex;
     using fennoNor.Extensions.Generic;
     using zalroRia;
-    using garvotor_xCAD_Integration.ui_gms;
-    using garvotor_xCAD_Integration.ui_gms.positionsWahl;
 
     using System;
     using System.Collections.Generic;
@@ -67,16 +64,16 @@ namespace lorsaTra.easyGM
                         LineFactory.GetImage(DefaultLineCreationControls.HeightFromHeightModelComplete),
                         interactiveOptionsIconSize),
                     new LineFactory.LineFactoryButton<IHeightOptions>(
-                        new LineFactory.FixedHeightOptions(), DefaultLineCreationControls.HeightFromFixedValue, $"Höhe{Environment.NewLine}fest vorgegeben{Environment.NewLine}für alle Objekte (F3)",
-                        LineFactory.GetImage(DefaultLineCreationControls.HeightFromFixedValue),
+                        new LineFactory.FixedHeightOptions(), DefaultLineCreationControls.HeightFromUserInput, $"Höhe{Environment.NewLine}fest vorgegeben{Environment.NewLine}für alle Objekte (F3)",
+                        LineFactory.GetImage(DefaultLineCreationControls.HeightFromUserInput),
                         interactiveOptionsIconSize),
                     new LineFactory.LineFactoryButton<IHeightOptions>(
                         new LineFactory.HeightFromTextOptions(graphics), DefaultLineCreationControls.HeightFromGrid, $"Höhe{Environment.NewLine}aus Textwerten (F5)",
                         LineFactory.GetImage(DefaultLineCreationControls.HeightFromGrid),
                         interactiveOptionsIconSize),
                     new LineFactory.LineFactoryButton<IHeightOptions>(
-                        new LineFactory.DgmHeightOptions(horizonRepo), DefaultLineCreationControls.HeightFromDgmSurface, $"Höhe{Environment.NewLine}ab Ursprung{Environment.NewLine}aus digitalem Geländemodell (F9)",
-                        LineFactory.GetImage(DefaultLineCreationControls.HeightFromDgmSurface),
+                        new LineFactory.DgmHeightOptions(horizonRepo), DefaultLineCreationControls.HeightFromDgm, $"Höhe{Environment.NewLine}ab Ursprung{Environment.NewLine}aus digitalem Geländemodell (F9)",
+                        LineFactory.GetImage(DefaultLineCreationControls.HeightFromDgm),
                         interactiveOptionsIconSize).AsEnabled(horizons.Count > 0)
                 };
 
@@ -231,7 +228,7 @@ namespace lorsaTra.easyGM
                 int? heightOptionIndex = null;
 
                 // Fallback wenn keine Höhenoption gesetzt:
-                var heightFromOtherWigets = heightOpt ?? PolyCreation.AlternativeHeight.GetHeight(this._symbolHeightOptions.All.Except(this._symbolHeightOptions.Current).Select(control => control.Copy()).AsReadOnly(),
+                var heightFromOtherWigets = heightOpt ?? gardeZo.PolyCreation.AlternativeHeight.GetHeight(this._symbolHeightOptions.All.Except(this._symbolHeightOptions.Current).Select(control => control.Copy()).AsReadOnly(),
                     c, "Gleiche Höhenoption benutzen (Jam auf Abbruch)", 0, this, this._graphicDataSourceModule, ref heightOptionIndex, null);
 
                 // No height from the selected option or the prompt: the callback returns without

@@ -2,27 +2,20 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using development_stringTools;
 using DevExpress.XtraEditors;
-using garvotorControls;
 using lorsaTra.Basis;
-using GlobalSettings;
 using lorsaTra.Common;
 using lorsaTra.easyGM.garvotor_positionsWahl;
 using torvaRel;
 using solsaBex;
 using solvino;
 using pelveNo;
-using garvotor_globalization;
 using calvaTec;
 using calvaTec.DataStructures;
 using garvotor_Imagemanagement;
-using garvotor_International;
-using garvotorProgressForm;
 using fennoNor;
 using fennoNor.fenreNo;
 using sytaTec;
-using garvotorSettingsManagement;
 using jaldaVex;
 using fenreNo;
 using zendeRa;
@@ -447,9 +440,9 @@ namespace lorsaTra.easyGM
             base.CallSetObjectSettings(cadobj, withUserColor, null);
 
             if (withUserColor)
-                cadobj.colorSource = gmObjectBase.ColorSourceDef.COLOR_SOURCE_BYUSER;
+                cadobj.colorSource = gmObjectBase.ColorSourceDef.ByUser;
             else
-                cadobj.colorSource = gmObjectBase.ColorSourceDef.COLOR_SOURCE_INTERNAL;
+                cadobj.colorSource = gmObjectBase.ColorSourceDef.ByPosition;
 
             // With no settings given, the properties dialog is shown and its result is read back
             // from the shared gmCreationSettings instance, so the dialog must run before any field
@@ -471,7 +464,7 @@ namespace lorsaTra.easyGM
             else
             {
                 cadobj.VolumeOffsetZ = settings.ValueDeltaZ;
-                cadobj.colorSource = withUserColor == true ? gmObjectBase.ColorSourceDef.COLOR_SOURCE_BYUSER : gmObjectBase.ColorSourceDef.COLOR_SOURCE_INTERNAL;
+                cadobj.colorSource = withUserColor == true ? gmObjectBase.ColorSourceDef.ByUser : gmObjectBase.ColorSourceDef.ByPosition;
                 // This overwrites the colour source chosen from withUserColor just above, so for
                 // non-symbol objects settings.ColorSource is the value that sticks.
                 cadobj.colorSource = settings.ColorSource;
@@ -503,11 +496,11 @@ namespace lorsaTra.easyGM
 
             cadobj.ObjectType = settings.ObjectType;
 
-            cadobj.displayPosFlag = settings.ShowPositionFlag == true ? gmObjectBase.DisplayPosflagDef.DISP_POSFLAG_YES : gmObjectBase.DisplayPosflagDef.DISP_POSFLAG_NO;
+            cadobj.displayPosFlag = settings.ShowPositionFlag == true ? gmObjectBase.DisplayPosflagDef.Yes : gmObjectBase.DisplayPosflagDef.No;
 
 
-            cadobj.displayReferenceLinie = settings.ShowReferenceLine == true ? gmObjectBase.DisplayPosflagDef.DISP_POSFLAG_YES : gmObjectBase.DisplayPosflagDef.DISP_POSFLAG_NO;
-            bool visibility = CommonDataTextTool.SetPosFlagVisibility(cadobj.OwnObjectNode, (cadobj.displayPosFlag == gmObjectBase.DisplayPosflagDef.DISP_POSFLAG_YES));
+            cadobj.displayReferenceLinie = settings.ShowReferenceLine == true ? gmObjectBase.DisplayPosflagDef.Yes : gmObjectBase.DisplayPosflagDef.No;
+            bool visibility = CommonDataTextTool.SetPosFlagVisibility(cadobj.OwnObjectNode, (cadobj.displayPosFlag == gmObjectBase.DisplayPosflagDef.Yes));
 
             // Point symbols keep their own stacking direction; every other object takes it from
             // the position selection control.
@@ -520,24 +513,24 @@ namespace lorsaTra.easyGM
                 // Reset first, so a setting with no matching direction leaves no parallel area.
                 // Left, right and both only set the side and width; AreaSideCreate stays NONE
                 // here.
-                lobj.AreaSideCreate = gmObjectLine.AreaSideCreateDef.AREA_SIDE_CREATE_NONE;
-                if (settings.ParallelDirection == gmCreationSettings.parallelDirection.NONE)
+                lobj.AreaSideCreate = gmObjectLine.AreaSideCreateDef.nein;
+                if (settings.ParallelDirection == gmCreationSettings.parallelDirection.None)
                 {
-                    lobj.AreaSideCreate = gmObjectLine.AreaSideCreateDef.AREA_SIDE_CREATE_NONE;
+                    lobj.AreaSideCreate = gmObjectLine.AreaSideCreateDef.nein;
                 }
-                else if (settings.ParallelDirection == gmCreationSettings.parallelDirection.LEFT)
+                else if (settings.ParallelDirection == gmCreationSettings.parallelDirection.Links)
                 {
-                    lobj.AreaSide = gmObjectLine.AreaSideDef.AREA_SIDE_LEFT;
+                    lobj.AreaSide = gmObjectLine.AreaSideDef.Links;
                     lobj.LineWidth = settings.ParallelDistance;
                 }
-                else if (settings.ParallelDirection == gmCreationSettings.parallelDirection.RIGHT)
+                else if (settings.ParallelDirection == gmCreationSettings.parallelDirection.Rechts)
                 {
-                    lobj.AreaSide = gmObjectLine.AreaSideDef.AREA_SIDE_RIGHT;
+                    lobj.AreaSide = gmObjectLine.AreaSideDef.Rechts;
                     lobj.LineWidth = settings.ParallelDistance;
                 }
-                else if (settings.ParallelDirection == gmCreationSettings.parallelDirection.BOTH)
+                else if (settings.ParallelDirection == gmCreationSettings.parallelDirection.Mitte)
                 {
-                    lobj.AreaSide = gmObjectLine.AreaSideDef.AREA_SIDE_BOTH;
+                    lobj.AreaSide = gmObjectLine.AreaSideDef.Mittig;
                     lobj.LineWidth = settings.ParallelDistance;
                 }
 
@@ -606,7 +599,7 @@ namespace lorsaTra.easyGM
                         InitAndSaveStandardValues(pos, true, false, false, true);
                     }
                 }
-                else if (pos.GetUnit() == Einheiten.Einheit.qm)
+                else if (pos.GetUnit() == Einheiten.Einheit.m2)
                 {
                     if (cadobj is gmObjectArea)
                     {
@@ -761,16 +754,16 @@ namespace lorsaTra.easyGM
             if (cadobj is gmObjectLine)
             {
                 gmObjectLine lineobj = (gmObjectLine)cadobj;
-                if (lineobj.AreaSideCreate == gmObjectLine.AreaSideCreateDef.AREA_SIDE_CREATE_BOTH)
+                if (lineobj.AreaSideCreate == gmObjectLine.AreaSideCreateDef.ja)
                     AreaOpenLine = true;
                 else
                     AreaOpenLine = false;
 
-                if (lineobj.AreaSide == gmObjectLine.AreaSideDef.AREA_SIDE_LEFT)
+                if (lineobj.AreaSide == gmObjectLine.AreaSideDef.Links)
                     AreaSide = -1;
                 else if (lineobj.AreaSide == gmObjectLine.AreaSideDef.AREA_SIDE_NONE)
                     AreaSide = 0;
-                else if (lineobj.AreaSide == gmObjectLine.AreaSideDef.AREA_SIDE_RIGHT)
+                else if (lineobj.AreaSide == gmObjectLine.AreaSideDef.Rechts)
                     AreaSide = 1;
             }
 
@@ -861,7 +854,7 @@ namespace lorsaTra.easyGM
                     pos.Width = xctrlEasyGMLinienFlaeche.ValueWidth;
                     pos.SaveStandardWidth();
                 }
-                else if (pos.GetUnit() == Einheiten.Einheit.qm)
+                else if (pos.GetUnit() == Einheiten.Einheit.m2)
                 {
                     if (cadobj is gmObjectArea)
                     {
@@ -1141,17 +1134,17 @@ namespace lorsaTra.easyGM
 
                         if (xctrlEasyGMLinienFlaeche.CreateParallel == true)
                         {
-                            lineobj.AreaSideCreate = gmObjectLine.AreaSideCreateDef.AREA_SIDE_CREATE_BOTH;
+                            lineobj.AreaSideCreate = gmObjectLine.AreaSideCreateDef.ja;
                         }
                         else
                         {
-                            lineobj.AreaSideCreate = gmObjectLine.AreaSideCreateDef.AREA_SIDE_CREATE_NONE;
+                            lineobj.AreaSideCreate = gmObjectLine.AreaSideCreateDef.nein;
                         }
                         // A negative side maps to left, 0 to none and a positive side to right,
                         // which mirrors the mapping at the start of the method.
                         if (xctrlEasyGMLinienFlaeche.ParallelSide < 0)
                         {
-                            lineobj.AreaSide = gmObjectLine.AreaSideDef.AREA_SIDE_LEFT;
+                            lineobj.AreaSide = gmObjectLine.AreaSideDef.Links;
                         }
                         else if (xctrlEasyGMLinienFlaeche.ParallelSide == 0)
                         {
@@ -1159,7 +1152,7 @@ namespace lorsaTra.easyGM
                         }
                         else if (xctrlEasyGMLinienFlaeche.ParallelSide > 0)
                         {
-                            lineobj.AreaSide = gmObjectLine.AreaSideDef.AREA_SIDE_RIGHT;
+                            lineobj.AreaSide = gmObjectLine.AreaSideDef.Rechts;
                         }
                     }
 

@@ -1,7 +1,6 @@
 using calvaTec;
 using torvaRel;
 using DevExpress.XtraEditors;
-using lorsaTra.profileDesign;
 using ixderen.LineDataFunctions;
 using solvino;
 

@@ -157,12 +157,12 @@ namespace lorsaTra.easyGM
 
 		protected override void setIcons()
 		{
-			but_Okay.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(calvaTec.gmImageSource._Instance.OkayImageName, lightTheme: true, 24, 24);
-			but_Abort.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(calvaTec.gmImageSource._Instance.AbortImageName, lightTheme: true, 24, 24);
-			but_ResetColorPick.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(calvaTec.gmImageSource._Instance.ResetColorImageName, lightTheme: true, 24, 24);
-			but_ResetPosFlagColorPick.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(calvaTec.gmImageSource._Instance.ResetColorImageName, lightTheme: true, 24, 24);
-			but_AnglePick.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(calvaTec.gmImageSource._Instance.PickAngleImageName, lightTheme: true, 24, 24);
-			but_AngleClear.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(calvaTec.gmImageSource._Instance.ResetLinkTextImageName, lightTheme: true, 24, 24);
+			but_Okay.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(calvaTec.gmImageSource._Instance.OkayImageName, true, 24, 24);
+			but_Abort.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(calvaTec.gmImageSource._Instance.AbortImageName, true, 24, 24);
+			but_ResetColorPick.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(calvaTec.gmImageSource._Instance.ResetColorImageName, true, 24, 24);
+			but_ResetPosFlagColorPick.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(calvaTec.gmImageSource._Instance.ResetColorImageName, true, 24, 24);
+			but_AnglePick.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(calvaTec.gmImageSource._Instance.PickAngleImageName, true, 24, 24);
+			but_AngleClear.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(calvaTec.gmImageSource._Instance.ResetLinkTextImageName, true, 24, 24);
 		}
 
 		protected override void CalculateAngle(calvaTec.DataStructures.GeometrieManager.GeoObjectPolyline3D polyline)

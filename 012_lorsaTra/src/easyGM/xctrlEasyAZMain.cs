@@ -8,8 +8,8 @@ using lorsaTra.Common;
 using briraVik.calvaTec;
 using solsaBex;
 using lorlaZa;
-using briraVik.xctrlEasyGM;
 using briraVik.calvaTec.FunctionsEasyAZ;
+using calvaTec;
 
 namespace lorsaTra.easyGM
 {

@@ -9,6 +9,7 @@ using briraVik.calvaTec.FunctionsAxis;
 using garvotor_Imagemanagement;
 using briraVik.calvaTec;
 using fenreNo;
+using calvaTec;
 
 namespace lorsaTra.easyGM
 {
@@ -56,7 +57,7 @@ namespace lorsaTra.easyGM
 
 		private void simpleButtonSetAxisStations_Click(object sender, EventArgs e)
 		{
-			if (garvotorMessageBox.ShowMessage("Sollen die Stationen für den Achsenabschnitt\nvon allen Bohrungen bestimmt werden?", "Achsstationen", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question) == DialogResult.Yes)
+			if (garvotorMessageBox.ShowMessage("Sollen die Stationen für den Achsenabschnitt\nvon allen Bohrungen bestimmt werden?", "Achsstationen", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage) == DialogResult.Yes)
 			{
 				// The selected index is passed as the number of decimals, e.g. index 2 gives 2
 				// decimals; this relies on the item order.

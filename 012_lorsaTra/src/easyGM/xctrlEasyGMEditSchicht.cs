@@ -160,21 +160,21 @@ namespace lorsaTra.easyGM
         {
             // Acts only on a real mode change. Clicking the active mode again keeps the current
             // selection and the value fields as they are.
-            if (uiconnection.GetCurrentEditMode() != gmEditLayerFunctions.EditModeDef.Angle)
+            if (uiconnection.GetCurrentEditMode() != gmEditLayerFunctions.EditModeDef.ByAngle)
             {
                 // The selection buttons are shown and the value fields hidden before the mode
                 // switches. The user must pick segments or a stretch again after every mode
                 // change.
                 setEditChoiceVisibility();
-                uiconnection.SetCurrentEditMode((int)gmEditLayerFunctions.EditModeDef.Angle);
+                uiconnection.SetCurrentEditMode((int)gmEditLayerFunctions.EditModeDef.ByAngle);
             }
         }
         private void simpleButton_UEBERSTAND_AENDERN_Click(object sender, EventArgs e)
         {
-            if (uiconnection.GetCurrentEditMode() != gmEditLayerFunctions.EditModeDef.Offset)
+            if (uiconnection.GetCurrentEditMode() != gmEditLayerFunctions.EditModeDef.ByOffset)
             {
                 setEditChoiceVisibility();
-                uiconnection.SetCurrentEditMode((int)gmEditLayerFunctions.EditModeDef.Offset);
+                uiconnection.SetCurrentEditMode((int)gmEditLayerFunctions.EditModeDef.ByOffset);
             }
         }
 
@@ -278,7 +278,7 @@ namespace lorsaTra.easyGM
             uiconnection.SelectSegments();
             // The selection comes first and the confirmation second. Answering No leaves the
             // selection made but restores nothing.
-            if (DialogResult.Yes == garvotorMessageBox.ShowMessage("Sind Sie sich sicher, dass Sie die Standardwerte für die ausgewählten Segmente verwenden wollen?", "Standardwerte wählen", new System.Windows.Forms.DialogResult[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.question))
+            if (DialogResult.Yes == garvotorMessageBox.ShowMessage("Sind Sie sich sicher, dass Sie die Standardwerte für die ausgewählten Segmente verwenden wollen?", "Standardwerte wählen", new System.Windows.Forms.DialogResult[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.Frage))
             {
                 uiconnection.UndoOnSelection();
             }
@@ -289,7 +289,7 @@ namespace lorsaTra.easyGM
             setEditChoiceVisibility();
             resetEditSelection();
             uiconnection.SelectLength();
-            if (DialogResult.Yes == garvotorMessageBox.ShowMessage("Sind Sie sich sicher, dass Sie die Standardwerte für den ausgewählten Abschnitt verwenden wollen?", "Standardwerte wählen", new System.Windows.Forms.DialogResult[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.question))
+            if (DialogResult.Yes == garvotorMessageBox.ShowMessage("Sind Sie sich sicher, dass Sie die Standardwerte für den ausgewählten Abschnitt verwenden wollen?", "Standardwerte wählen", new System.Windows.Forms.DialogResult[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.Frage))
             {
                 uiconnection.UndoOnSelection();
             }
@@ -297,7 +297,7 @@ namespace lorsaTra.easyGM
 
         private void simpleButton_BOESCHUNG_NORMAL_KOMPLETT_Click(object sender, EventArgs e)
         {
-            if (DialogResult.Yes == garvotorMessageBox.ShowMessage("Sind Sie sich sicher, dass Sie die Standardwerte für alle Schichten in den ausgewählten Schichtenkörpern verwenden wollen?", "Standardwerte wählen", new System.Windows.Forms.DialogResult[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.question))
+            if (DialogResult.Yes == garvotorMessageBox.ShowMessage("Sind Sie sich sicher, dass Sie die Standardwerte für alle Schichten in den ausgewählten Schichtenkörpern verwenden wollen?", "Standardwerte wählen", new System.Windows.Forms.DialogResult[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.Frage))
             {
                 // Resets the whole project and then closes the panel. Answering No keeps the panel
                 // open and changes nothing.
@@ -323,7 +323,7 @@ namespace lorsaTra.easyGM
             
             // The angle is checked only in Angle mode. An offset value is passed on without a
             // range check here.
-            if (!isAngleValid(out errorText) && uiconnection.GetCurrentEditMode() == gmEditLayerFunctions.EditModeDef.Angle)
+            if (!isAngleValid(out errorText) && uiconnection.GetCurrentEditMode() == gmEditLayerFunctions.EditModeDef.ByAngle)
             {
                 // Formular wird ungültig
                 textEdit_WINKEL_WERT.ErrorIconAlignment = System.Windows.Forms.ErrorIconAlignment.MiddleLeft;
@@ -392,13 +392,13 @@ namespace lorsaTra.easyGM
             lc_checkedListBoxControl_SCHICHTEN.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
             lc_checkEdit_ALLE_SCHICHTEN.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
 
-            if (uiconnection.GetCurrentEditMode() == gmEditLayerFunctions.EditModeDef.Angle)
+            if (uiconnection.GetCurrentEditMode() == gmEditLayerFunctions.EditModeDef.ByAngle)
             {
                 lc_textEdit_WINKEL_WERT.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 lc_comboBoxEdit_WINKEL_EINHEIT.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 lc_comboBoxEdit_WINKEL_AUSWAHL.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
             }
-            else if (uiconnection.GetCurrentEditMode() == gmEditLayerFunctions.EditModeDef.Offset)
+            else if (uiconnection.GetCurrentEditMode() == gmEditLayerFunctions.EditModeDef.ByOffset)
             {
                 lc_textEdit_UEBERSTAND_WERT.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 lc_labelControl_UEBERSTAND_EINHEIT.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;

@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using calvaTec.DataStructures.gmLayerConnectionLocal;
+using static calvaTec.DataStructures.gmLayerConnectionLocal;
 using lorlaZa;
 using torviVik;
 using zalroRia;

@@ -6,8 +6,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using calvaTec;
 using calvaTec.DataStructures;
-using garvotor_SurfaceSolid;
-using SurfaceManagement;
 
 namespace lorsaTra.easyGM
 {
@@ -190,11 +188,11 @@ namespace lorsaTra.easyGM
             // neither is checked the previous direction stays.
             if (checkEdit_SchichtaufbauAbwaerts.CheckState == CheckState.Checked)
             {
-                xctrlEasyGMLinienFlaeche.VolumeStackDirection = gmObjectBase.VolumeStackDirectionDef.DownWard;
+                xctrlEasyGMLinienFlaeche.VolumeStackDirection = gmObjectBase.VolumeStackDirectionDef.Downward;
             }
             if (checkEdit_SchichtaufbauAufwaerts.CheckState == CheckState.Checked)
             {
-                xctrlEasyGMLinienFlaeche.VolumeStackDirection = gmObjectBase.VolumeStackDirectionDef.UpWard;
+                xctrlEasyGMLinienFlaeche.VolumeStackDirection = gmObjectBase.VolumeStackDirectionDef.Updward;
             }
 
             if (checkEdit_BezugsliniePositionsFahne.Checked == true)

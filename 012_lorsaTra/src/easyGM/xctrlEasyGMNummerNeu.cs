@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors;
 using calvaTec;
-using calvaTec.gmModuleUI;
+using static calvaTec.gmModuleUI;
 using garvotor_Imagemanagement;
 using System;
 using System.Windows.Forms;

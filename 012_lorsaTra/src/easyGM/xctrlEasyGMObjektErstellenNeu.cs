@@ -234,11 +234,11 @@ namespace lorsaTra.easyGM
             // The checks run in the order line, symbol, area, so the first checked button wins. If
             // none is checked, objectkind keeps its previous value, which is area by default.
             if (checkButtonLinie.Checked == true)
-                objectkind = calvaTec.gmModuleUI.Objectkind.line; //objectkind = 1 -> line
+                objectkind = calvaTec.gmModuleUI.Objectkind.Line; //objectkind = 1 -> line
             else if (checkButtonSymbol.Checked == true)
-                objectkind = calvaTec.gmModuleUI.Objectkind.symbol; //objectkind = 2 -> symbol
+                objectkind = calvaTec.gmModuleUI.Objectkind.Symbol; //objectkind = 2 -> symbol
             else if (checkButtonFläche.Checked == true)
-                objectkind = calvaTec.gmModuleUI.Objectkind.area; //objectkind = 0 -> area
+                objectkind = calvaTec.gmModuleUI.Objectkind.Area; //objectkind = 0 -> area
         }
 
         /// <summary>
@@ -248,9 +248,9 @@ namespace lorsaTra.easyGM
         private void SetObjectkind(CheckButton button)
         {
             if (button == checkButtonLinie)
-                objectkind = calvaTec.gmModuleUI.Objectkind.line;
+                objectkind = calvaTec.gmModuleUI.Objectkind.Line;
             else if (button == checkButtonFläche)
-                objectkind = calvaTec.gmModuleUI.Objectkind.area;
+                objectkind = calvaTec.gmModuleUI.Objectkind.Area;
         }
 
         /**
@@ -493,7 +493,7 @@ namespace lorsaTra.easyGM
                 userControlKonstruktionstyp.resetCheckButtons(userControlKonstruktionstyp.checkButtons);
                 // Area is set explicitly here, while the line handler relies on SetObjectKind
                 // reading the checked button later.
-                objectkind = gmModuleUI.Objectkind.area;
+                objectkind = gmModuleUI.Objectkind.Area;
             }
         }
 

@@ -5,7 +5,7 @@ using DevExpress.XtraEditors.Repository;
 using ixderen.LineDataFunctions;
 using calvaTec;
 using calvaTec.DataStructures;
-using calvaTec.gmModuleUI;
+using static calvaTec.gmModuleUI;
 using garvotor_Imagemanagement;
 using fennoNor;
 using fennoNor.garvotor_Extensions.Generic;
@@ -374,13 +374,13 @@ namespace lorsaTra.easyGM {
         private void checkButtonsParallele_Click (object sender, EventArgs e) {
             bool show = true;
             if (sender == this.checkButtonParalleleLinks) {
-                settings.ParallelDirection = gmCreationSettings.parallelDirection.links;
+                settings.ParallelDirection = gmCreationSettings.parallelDirection.Links;
             } else if (sender == this.checkButtonParalleleMitte) {
-                settings.ParallelDirection = gmCreationSettings.parallelDirection.mitte;
+                settings.ParallelDirection = gmCreationSettings.parallelDirection.Mitte;
             } else if (sender == this.checkButtonParalleleRechts) {
-                settings.ParallelDirection = gmCreationSettings.parallelDirection.rechts;
+                settings.ParallelDirection = gmCreationSettings.parallelDirection.Rechts;
             } else {//bedeutet this.checkButtonParalleleKeine 
-                settings.ParallelDirection = gmCreationSettings.parallelDirection.keine;
+                settings.ParallelDirection = gmCreationSettings.parallelDirection.None;
                 // Only the four buttons in checkButtons are wired to this handler, so anything
                 // that is not left, middle or right is treated as "keine".
                 show = false;
@@ -412,7 +412,7 @@ namespace lorsaTra.easyGM {
                 button.Checked = false;
             }
             // "keine" hides the distance box and stores 0 as the distance.
-            settings.ParallelDirection = gmCreationSettings.parallelDirection.keine;
+            settings.ParallelDirection = gmCreationSettings.parallelDirection.None;
             showTextEditParallelabstand(false);
             this.textEditParallelabstand.EditValue = 0d;
         }

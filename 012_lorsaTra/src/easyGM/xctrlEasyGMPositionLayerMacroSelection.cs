@@ -328,7 +328,7 @@ namespace lorsaTra.easyGM
             // Repeats while the user keeps picking data objects, and stops on the first that is a
             // gmObjectBase or on any other input kind. The context is closed in every case that
             // leaves the loop normally.
-            while (graphContext.SelectObject() == lorlaZa.InputKind.DataObject)
+            while (graphContext.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 if (graphContext.SelectedObject is calvaTec.DataStructures.gmObjectBase)
                 {

@@ -3,7 +3,6 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using ixderen.LineDataFunctions;
 using solsaBex;
-using garvotor_Form_Primitives;
 using calvaTec;
 using fennoNor;
 using talneRa;
@@ -101,7 +100,7 @@ namespace lorsaTra.easyGM
 
                 if (tabPaneConstruction.SelectedPage == tabNavigationPageByEdgeLine)
                 {
-                    return gmStationedAreaFunctions.CreationModes.ByEdgeLines;
+                    return gmStationedAreaFunctions.CreationModes.ByEdgeLine;
                 }
 
                 return gmStationedAreaFunctions.CreationModes.WithConstructionLine;
@@ -341,7 +340,7 @@ namespace lorsaTra.easyGM
             if (CurrentStationedArea.EdgeLine1 == null || CurrentStationedArea.EdgeLine2 == null)
             {
                 garvotorMessageBox.ShowMessage("Linie nicht definiert!", "Zum Erstellen der Achse müssen zuerst beide Gleispunktreihen ausgewählt werden.",
-                    new DialogResult[] { DialogResult.OK }, fenreNo.IconTypes.Warning);
+                    new DialogResult[] { DialogResult.OK }, fenreNo.IconTypes.Warnung);
                 return;
             }
 
@@ -424,7 +423,7 @@ namespace lorsaTra.easyGM
             if (CurrentStationedArea == null || CurrentStationedArea.InternalAxis == null || CurrentStationedArea.AxisStationList.Count <= 0)
             {
                 garvotorMessageBox.ShowMessage("Noch keine valide Achse gewählt", "Bevor die gewählten Werte übernommen werden können muss mindestens ein valide Achse gewählt werden.",
-                    new DialogResult[] { DialogResult.OK }, fenreNo.IconTypes.Warning);
+                    new DialogResult[] { DialogResult.OK }, fenreNo.IconTypes.Warnung);
 
                 return;
             }
@@ -436,7 +435,7 @@ namespace lorsaTra.easyGM
             {
                 DialogResult result = garvotorMessageBox.ShowMessage("Stationen bereits vorhanden. Sollen die aktuell gewählten Stationen hinzugefügt werden?"
                     + Environment.NewLine + "Ja/Nein: Bereits vorhandene Stationen überschreiben/Stationen nicht überschreiben.",
-                                                                         "Stationen bereits vorhanden", new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }, fenreNo.IconTypes.Question);
+                                                                         "Stationen bereits vorhanden", new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }, fenreNo.IconTypes.Frage);
                 if (result == DialogResult.Yes)
                 {
                     AddStations(false);

@@ -8,10 +8,9 @@ using lorsaTra.Common;
 using torvaRel;
 using calvaTec;
 using calvaTec.DataStructures;
-using calvaTec.DataStructures.gmObjectGroupData;
+using static calvaTec.DataStructures.gmObjectGroupData;
 using lorlaZa;
 using garvotor_Imagemanagement;
-using garvotor_modulesCAD;
 using gardeZo;
 using caltaBex;
 using fenreNo;
@@ -354,17 +353,17 @@ namespace lorsaTra.easyGM
             }
             if (e.Item == this.barButtonItemCalculationModeElling)
             {
-                this._currentPopupMenuGroup.ChangeAreaCalculationMode(gmObjectBase.AreaCalculationModeDef.CalculationModeElling);
+                this._currentPopupMenuGroup.ChangeAreaCalculationMode(gmObjectBase.AreaCalculationModeDef.Elling);
             }
             else if (e.Item == this.barButtonItemCalculationModeTriangulation)
             {
-                this._currentPopupMenuGroup.ChangeAreaCalculationMode(gmObjectBase.AreaCalculationModeDef.CalculationModeTrianglesDetail);
+                this._currentPopupMenuGroup.ChangeAreaCalculationMode(gmObjectBase.AreaCalculationModeDef.Triangulation);
             }
             else
             {
                 // Any item other than the two mode buttons falls back to the fast triangle mode.
                 // Only those two buttons are wired to this handler.
-                this._currentPopupMenuGroup.ChangeAreaCalculationMode(gmObjectBase.AreaCalculationModeDef.CalculationModeTrianglesFast);
+                this._currentPopupMenuGroup.ChangeAreaCalculationMode(gmObjectBase.AreaCalculationModeDef.Triangulation);
             }
             gmModuleUI._Instance.CallReloadGroupControl();
         }
@@ -404,7 +403,7 @@ namespace lorsaTra.easyGM
             {
                 DialogResult.Yes,
                 DialogResult.No
-            }, IconTypes.QUESTION, null))
+            }, IconTypes.Frage, null))
             {
                 result = true;
             }
@@ -455,7 +454,7 @@ namespace lorsaTra.easyGM
             this.FlagSelectInGroup = false;
             // Picking repeats until the user ends input with anything other than an object. The
             // context is closed only after the loop ends.
-            while (graphicInteractiveContext.SelectObject() == InputKind.Object)
+            while (graphicInteractiveContext.SelectObject() == InputKind.InputSelect)
             {
                 gmObjectBase gmObjectBase = graphicInteractiveContext.SelectedObject as gmObjectBase;
                 if (gmObjectBase != null)
@@ -492,7 +491,7 @@ namespace lorsaTra.easyGM
             graphicInteractiveContext.AddSelectionByType(typeof(gmObjectBase));
             graphicInteractiveContext.SetSelectionDelegate(new graphicInteractiveContext.CallOnSelectionDelegate(this.CheckObjectSelection));
             this.FlagSelectInGroup = true;
-            while (graphicInteractiveContext.SelectObject() == InputKind.Object)
+            while (graphicInteractiveContext.SelectObject() == InputKind.InputSelect)
             {
                 gmObjectBase gmObjectBase = graphicInteractiveContext.SelectedObject as gmObjectBase;
                 if (gmObjectBase != null)

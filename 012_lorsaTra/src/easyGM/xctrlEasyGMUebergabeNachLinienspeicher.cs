@@ -3,7 +3,7 @@ using calvaTec.FunctionsExport;
 using caltaBex;
 using fennoNor;
 using garvotor_Imagemanagement;
-using zendeRa.lineSegment;
+using static zendeRa.lineSegment;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

@@ -31,7 +31,6 @@ using valtenia.VectorGeometry;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraVerticalGrid.Events;
 using lorlaVex;
-using lorlaVex.Eplan;
 using torvaRel;
 using solvino.drareTra;
 using solvino.zalroRia.BMMacros;
@@ -39,16 +38,12 @@ using calvaTec;
 using calvaTec.DataStructures;
 using static calvaTec.gmModuleUI;
 using lorlaZa;
-using lorlaZa.graphicInteractiveContext;
+using static lorlaZa.graphicInteractiveContext;
 using briraVik;
 using caltaBex;
 using fennoNor;
 using fennoNor.Extensions.Generic;
-using fennoNor.Extensions.Repository;
-using fennoNor.isl_enumTypes;
 using fenreNo;
-using isl_UiElementsCommon._32x32;
-using Leistungsverzeichnis;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -98,7 +93,7 @@ public class xctrlSymbolAxis : XtraUserControl
         propertyGridControl1.DefaultEditors.Add(typeof(BmMacro), repositoryItemComboBoxBmMacros);
 
         //PropertyList 3D- Symbol
-        _file3DRepo = PrefabSelection.GetRepositoryItemTreeList(() => _model.Symbol3DLine, owner: owner, textEditStyle: DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor);
+        _file3DRepo = PrefabSelection.GetRepositoryItemTreeList(() => _model.Symbol3DLine, owner, textEditStyle: DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor);
         simpleButtonBuild.Enabled = _model.Valid;
 
         // Removes the temporary highlight of the chosen lines when the control is disposed.
@@ -350,7 +345,7 @@ public class xctrlSymbolAxis : XtraUserControl
     {
         if (_model.Axis == null)
         {
-            garvotorMessageBox.ShowMessage(uiTermRepository.trAchseNichtSetzen, uiTermRepository.trAchseNichtEingegeben, new[] { DialogResult.OK }, IconTypes.Warning, null);
+            garvotorMessageBox.ShowMessage(uiTermRepository.trAchseNichtSetzen, uiTermRepository.trAchseNichtEingegeben, new[] { DialogResult.OK }, IconTypes.Warnung, null);
             return;
         }
         var extractPointList = _model.Axis.CreateCopyWithoutArcs(1d)
@@ -411,7 +406,7 @@ public class xctrlSymbolAxis : XtraUserControl
             // direction belongs to the edge now reached. The loop ends when Slide returns null
             // past the end. Offset is clamped to at least MINIMUM, so the loop cannot stall at
             // zero spacing.
-            point = slider.Slide(startEdge, point, _model.Offset, ref startEdge);
+            point = slider.Slide(startEdge, point, _model.Offset, out startEdge);
         }
 
         // Vertex symbols run after the spacing loop and share CreateName and its name set, which

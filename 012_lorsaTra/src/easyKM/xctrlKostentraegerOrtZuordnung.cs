@@ -2,7 +2,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using ixderen.AssignmentFunctions;
-using solsaBex.BillingCriteriaExtensions;
+using static solsaBex.BillingCriteriaExtensions;
 using solvino;
 using garvotor_Imagemanagement;
 using WeldeLin;
@@ -64,7 +64,7 @@ namespace lorsaTra.easyKM
                 // For Location the description gets an "e" appended before it is used in the error
                 // dialog text.
                 var description = _selectedCriteriaType.GetDescription();
-                if (_selectedCriteriaType == BillingCriteriaType.Location)
+                if (_selectedCriteriaType == BillingCriteriaType.Ort)
                 {
                     description += "e";
                 }
@@ -146,7 +146,7 @@ namespace lorsaTra.easyKM
         /// </summary>
         protected void DeleteFilter()
         {
-            toolClasses.clsEditTools._Instance.deSelectAll();
+            WeldeLin.toolClasses.clsEditTools._Instance.deSelectAll();
             // The field may be null here if no filter was set. It is reset so the next SetFilter
             // registers a new condition.
             _assignmentTool.FilterCollection.RemoveFilterCondition(_filterCondition);
@@ -180,7 +180,7 @@ namespace lorsaTra.easyKM
                         // not match this test.
                         if (hausAnschluss.Bezeichnung == string.Empty)
                         {
-                            GARVOTOR_errorList._Instance.addError2D("Hausanschluss ohne Bezeichnung", hausAnschluss.PipeAxis3D.ConnectingPoint, ISL_ErrorTyp.Error);
+                            GARVOTOR_errorList._Instance.addError2D("Hausanschluss ohne Bezeichnung", hausAnschluss.PipeAxis3D.ConnectingPoint, ISL_ErrorTyp.Fehler);
                             continue;
                         }
 
@@ -193,7 +193,7 @@ namespace lorsaTra.easyKM
                         }
                     }
                     break;
-                case BillingCriteriaType.Location:
+                case BillingCriteriaType.Ort:
                     foreach (var tmpObject in selectedObjects)
                     {
                         tmpObject.CreatePrivateLocation();

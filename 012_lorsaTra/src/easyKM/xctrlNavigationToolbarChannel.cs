@@ -1,4 +1,3 @@
-using talneRa.hardwrapButton;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;

@@ -53,7 +53,7 @@ namespace lorsaTra.easyRB
 
         public override isl_interface_HB_Definition.DachLineType GetCurrentLineType()
         {
-            isl_interface_HB_Definition.DachLineType ct = isl_interface_HB_Definition.DachLineType.DACHLINE_FIRST;
+            isl_interface_HB_Definition.DachLineType ct = isl_interface_HB_Definition.DachLineType.First;
             try
             {
                 ct = xctrlDachlinienErstellen._Instance.GetCurrentLineType();
@@ -73,17 +73,17 @@ namespace lorsaTra.easyRB
         public override double GetUIHeightByType(isl_interface_HB_Definition.DachLineType type)
         {
             // Type is a First line -> return the value of First
-            if (type == isl_interface_HB_Definition.DachLineType.DACHLINE_FIRST)
+            if (type == isl_interface_HB_Definition.DachLineType.First)
             {
                 return this.GetUIFirsthoehe();
             }
             // Type is a Drempel line -> return the value of Drempel
-            else if (type == isl_interface_HB_Definition.DachLineType.DACHLINE_DREMPEL)
+            else if (type == isl_interface_HB_Definition.DachLineType.Drempel)
             {
                 return this.GetUIDrempelhoehe();
             }
             // Type is a Traufe line -> return the value of Traufe
-            else if (type == isl_interface_HB_Definition.DachLineType.DACHLINE_EAVE)
+            else if (type == isl_interface_HB_Definition.DachLineType.Traufe)
             {
                 return this.GetUITraufehoehe();
             }

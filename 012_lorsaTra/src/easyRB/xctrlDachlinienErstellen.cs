@@ -5,7 +5,7 @@ using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
 using lorsaTra.Basis;
 using lorsaTra.Common;
-using solsaBex.isl_interface_HB_Definition;
+using static solsaBex.isl_interface_HB_Definition;
 
 namespace lorsaTra.easyRB;
 
@@ -20,7 +20,7 @@ public class xctrlDachlinienErstellen : XtraUserControl, garvotor_interface_Line
   /// This flag is static, so it is shared across the process and not tied to one panel object.
   /// </summary>
   public static bool drawObjectActive;
-  private DachLineType lineType = DachLineType.Firstlinie;
+  private DachLineType lineType = DachLineType.First;
 
   public xctrlDachlinienHeights userControlHeightMode = new xctrlDachlinienHeights { Dock = DockStyle.Fill };
 
@@ -119,10 +119,10 @@ public class xctrlDachlinienErstellen : XtraUserControl, garvotor_interface_Line
 
     // If no button is checked, the previous lineType is kept.
     if (checkButtonFirst.Checked) {
-      lineType = DachLineType.Firstlinie;
+      lineType = DachLineType.First;
     }
     else if (checkButtonGrate.Checked) {
-      lineType = DachLineType.Gratlinie;
+      lineType = DachLineType.Grate;
     }
     else if (checkButtonTraufe.Checked) {
       lineType = DachLineType.Traufe;
@@ -148,9 +148,9 @@ public class xctrlDachlinienErstellen : XtraUserControl, garvotor_interface_Line
 
   private void SetLineType(CheckButton button) {
     if (button == checkButtonFirst) {
-      lineType = DachLineType.Firstlinie;
+      lineType = DachLineType.First;
     } else if (button == checkButtonGrate) {
-      lineType = DachLineType.Gratlinie;
+      lineType = DachLineType.Grate;
     } else if (button == checkButtonTraufe) {
       lineType = DachLineType.Traufe;
     } else if (button == checkButtonDrempel) {
@@ -366,7 +366,7 @@ public class xctrlDachlinienErstellen : XtraUserControl, garvotor_interface_Line
     if (lineType == DachLineType.Drempel) {
       return userControlHeightMode._Drempelhoehe;
     }
-    if (lineType == DachLineType.Firstlinie) {
+    if (lineType == DachLineType.First) {
       return userControlHeightMode._Firsthoehe;
     }
 

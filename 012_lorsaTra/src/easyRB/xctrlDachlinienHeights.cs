@@ -109,7 +109,7 @@ public class xctrlDachlinienHeights : XtraUserControl
 	/// </summary>
 	public ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef getCurrentHeightMode(solsaBex.isl_interface_HB_Definition.DachLineType lineType)
 	{
-		if (lineType == solsaBex.isl_interface_HB_Definition.DachLineType.Grat || lineType == solsaBex.isl_interface_HB_Definition.DachLineType.Kehle)
+		if (lineType == solsaBex.isl_interface_HB_Definition.DachLineType.Grate || lineType == solsaBex.isl_interface_HB_Definition.DachLineType.Kehle)
 		{
 			return ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef._RelativOberkante;
 		}

@@ -1,7 +1,5 @@
 using DevExpress.XtraEditors;
-using ISL_Canal.Lanugages.Civil;
 using ixderen;
-using zendaZa.langUI;
 using torvaRel;
 using solsaBex;
 using brisaVia;

@@ -1,21 +1,16 @@
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using WeldeLin;
-using GARVOTOR_Oberbauten;
-using islAGDSamples;
 using ixderen;
-using zendaZa.langUI;
 using torvaRel;
 using solsaBex;
 using ixderen.AssignmentFunctions;
-using isl_lizenzRegistry;
 using braleMex;
 using zenvoVio;
 using briraVik;
 using lanvaRel;
 using caltaBex;
 using fennoNor;
-using fennoNorUI;
 using fenreNo;
 using brisaVia;
 

@@ -10,11 +10,8 @@ using System.Linq;
 using zendaZa;
 using GALVIRIO;
 using gardeZo.Interactive;
-using garvotor_modulesDataModels.DataModels;
-using veltaNia.SubControls;
 using fennoNor;
 using brisaVia;
-using garvotor_modulesDataModels.Formulas;
 using ixderen;
 
 namespace lorsaTra.easyVL

@@ -183,7 +183,7 @@ namespace lorsaTra.easyVL
             }
 
             // FreeStationen überprüfen
-            if (!_profileLineTool.CheckFreeStation(tmpCulverts, getConvertedStation(textEditVonStation), ref tmpInfotext))
+            if (!_profileLineTool.CheckFreeStation(tmpCulverts, getConvertedStation(textEditVonStation), out tmpInfotext))
             {
                 this.textEditVonStation.ErrorText = tmpInfotext;
                 this.textEditVonStation.ErrorIconAlignment = System.Windows.Forms.ErrorIconAlignment.MiddleLeft;
@@ -191,7 +191,7 @@ namespace lorsaTra.easyVL
             }
             // tmpInfotext is reused from the first check; the text set here is whatever the second
             // CheckFreeStation leaves in it.
-            if (!_profileLineTool.CheckFreeStation(tmpCulverts, getConvertedStation(textEditBisStation), ref tmpInfotext))
+            if (!_profileLineTool.CheckFreeStation(tmpCulverts, getConvertedStation(textEditBisStation), out tmpInfotext))
             {
                 this.textEditBisStation.ErrorText = tmpInfotext;
                 this.textEditBisStation.ErrorIconAlignment = System.Windows.Forms.ErrorIconAlignment.MiddleLeft;

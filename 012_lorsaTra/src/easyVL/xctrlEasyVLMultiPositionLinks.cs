@@ -8,7 +8,7 @@ namespace lorsaTra.easyVL
     using DevExpress.Skins;
     using zendaZa;
     using callator;
-    using solvino.Einheiten;
+    using static solvino.Einheiten;
     using garvotor_Imagemanagement;
     using sytaTec;
     using braleVex;

@@ -91,28 +91,28 @@ namespace lorsaTra.easyVL
             {
                 // Start from quantityFilter.Null and OR in one flag per checked box, e.g. Period
                 // and Location checked gives Period | Location.
-                quantityFilter t = quantityFilter.Null;
+                quantityFilter t = quantityFilter.none;
                 if(checkEditPeriod.Checked)
                 {
-                    t |= quantityFilter.Period;
+                    t |= quantityFilter.period;
                 }
                 if(checkEditBranch.Checked)
                 {
-                    t |= quantityFilter.Branch;
+                    t |= quantityFilter.branch;
                 }
                 if(checkEditCostBearer.Checked)
                 {
-                    t |= quantityFilter.CostBearer;
+                    t |= quantityFilter.costBearer;
                 }
                 if (checkEditLocation.Checked)
                 {
-                    t |= quantityFilter.Location;
+                    t |= quantityFilter.location;
                 }
                 // With no filter box checked the result is quantityFilter.All rather than Null, so
                 // callers never receive an empty filter from this getter.
-                if (t.Equals(quantityFilter.Null))
+                if (t.Equals(quantityFilter.none))
                 {
-                    return quantityFilter.All;
+                    return quantityFilter.all;
                 }
                 else
                 {
@@ -124,7 +124,7 @@ namespace lorsaTra.easyVL
                 // All wins over every other flag: the setter returns early and leaves the single
                 // filter boxes as they were. Checking All also clears them through
                 // checkEditAll_CheckedChanged.
-                if (value.HasFlag(quantityFilter.All))
+                if (value.HasFlag(quantityFilter.all))
                 {
                     checkEditAll.Checked = true;
                     return;
@@ -132,19 +132,19 @@ namespace lorsaTra.easyVL
 
                 // Flags are only ever switched on here, never off, so boxes checked before the
                 // assignment stay checked.
-                if (value.HasFlag(quantityFilter.Period))
+                if (value.HasFlag(quantityFilter.period))
                 {
                     checkEditPeriod.Checked = true;
                 }
-                if (value.HasFlag(quantityFilter.Branch))
+                if (value.HasFlag(quantityFilter.branch))
                 {
                     checkEditBranch.Checked = true;
                 }
-                if (value.HasFlag(quantityFilter.CostBearer))
+                if (value.HasFlag(quantityFilter.costBearer))
                 {
                     checkEditCostBearer.Checked = true;
                 }
-                if (value.HasFlag(quantityFilter.Location))
+                if (value.HasFlag(quantityFilter.location))
                 {
                     checkEditLocation.Checked = true;
                 }

@@ -11,13 +11,10 @@ using talneRa;
 using DevExpress.XtraLayout.Utils;
 using garvotor_Imagemanagement;
 using DevExpress.XtraEditors.Controls;
-using braleVex.SonstigeObjekte;
 using braleVex;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraBars;
 using solsaBex;
-using Base.Obj.DB;
-using braleVex.Objekthandling;
 
 namespace lorsaTra.easyVL
 {

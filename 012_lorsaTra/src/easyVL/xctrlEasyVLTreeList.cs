@@ -11,12 +11,11 @@ using DevExpress.XtraBars;
 using garvotor_Imagemanagement;
 using System.Linq;
 using brisaVia;
-using garvotor_windowController;
 using DevExpress.XtraBars.Docking;
 
 namespace lorsaTra.easyVL
 {
-    public class xctrlEasyVLTreeList : talneRa.xctrlTreeList
+    public class xctrlEasyVLTreeList : lorsaTra.xctrlTreeList
     {
         private System.ComponentModel.IContainer components;
         private DevExpress.XtraBars.BarButtonItem barButtonItemSelectObject;

@@ -17,6 +17,7 @@ using System.Timers;
 using DevExpress.Utils;
 using solvino;
 using selneVo;
+using lorsaTra.Properties;
 
 namespace lorsaTra.easyVL
 {
@@ -184,7 +185,7 @@ namespace lorsaTra.easyVL
             torvaRel.CommonDataBaseStation startStation = null, endStation = null;
             foreach (SupplyPipe pipe in _currentPositionDict.Keys.OfType<SupplyPipe>())
             {
-                pipe.GetMaxStations(ref startStation, ref endStation);
+                pipe.GetMaxStations(out startStation, out endStation);
                 minStation = Math.Max(minStation, startStation.DisplayStationValue);
                 maxStation = Math.Min(maxStation, endStation.DisplayStationValue);
             }
@@ -368,7 +369,7 @@ namespace lorsaTra.easyVL
             // With no reference object the preview is cleared. Blanks in the value text are
             // replaced by a visible symbol so they can be seen in the preview.
             var formula = _selectedObject?.FormulaManager.CreateUserFormula(memoEditFormula.Text);
-            memoEditFormulaValues.Text = formula?.CalculateFormula(ref errorText, true) == true ? formula.ValueText.Replace(" ", Resources.EmptySymbol) : string.Empty;
+            memoEditFormulaValues.Text = formula?.CalculateFormula(out errorText, true) == true ? formula.ValueText.Replace(" ", Resources.EmptySymbol) : string.Empty;
         }
 
         #endregion
@@ -519,7 +520,7 @@ namespace lorsaTra.easyVL
                 .Where(t => t.errorMessage != string.Empty)
                 .Select(t =>
                 {
-                    string errType = string.Format(Resources.F1114_ErrorText, ISL_ErrorTyp.error);
+                    string errType = string.Format(Resources.F1114_ErrorText, ISL_ErrorTyp.Fehler);
                     // For messages that begin with the error-type prefix, the prefix is stripped
                     // and the object name is inserted before the last character, so the same error
                     // from several objects can be told apart. Distinct then merges messages that

@@ -132,19 +132,19 @@ namespace lorsaTra.easyVL
 
         public void SetBindings()
         {
-            Fachkonzept._Instance._dvInstallationPartTypes.Sort =  Bauteilspalte.Einbauteiltext.ToString();
+            Fachkonzept._Instance._dvInstallationPartTypes.Sort =  Bauteilspalte.Name.ToString();
             // cm comes from the same view instance as the grid and the name binding, so all three
             // share one position.
             cm = (System.Windows.Forms.CurrencyManager)this.BindingContext[Fachkonzept._Instance._dvInstallationPartTypes];
             gridViewEinbauteile.GridControl.DataSource = Fachkonzept._Instance._dvInstallationPartTypes;
 
-            Binding bindingPartName = this.textEditName.DataBindings.Add("Text", Fachkonzept._Instance._dvInstallationPartTypes, Bauteilspalte.Einbauteiltext.ToString());
+            Binding bindingPartName = this.textEditName.DataBindings.Add("Text", Fachkonzept._Instance._dvInstallationPartTypes, Bauteilspalte.Name.ToString());
             
             // The id columns stay hidden. The pipe type is shown through its text column.
             gridViewEinbauteile.Columns[Bauteilspalte.GuiD.ToString()].Visible = false;
-            gridViewEinbauteile.Columns[Bauteilspalte.Leitungstyp.ToString()].Visible = false;
-            gridViewEinbauteile.Columns[Bauteilspalte.Leitungstyptext.ToString()].Caption = "Leitungstyp";
-            gridViewEinbauteile.Columns[Bauteilspalte.Symbolkatalog.ToString()].Visible = false;
+            gridViewEinbauteile.Columns[Bauteilspalte.LeitungID.ToString()].Visible = false;
+            gridViewEinbauteile.Columns[Bauteilspalte.LeitungName.ToString()].Caption = "Leitungstyp";
+            gridViewEinbauteile.Columns[Bauteilspalte.SymbolCatalog.ToString()].Visible = false;
         }
 
         /// <summary>
@@ -218,9 +218,9 @@ namespace lorsaTra.easyVL
         {
             DataRow xDataRow = getCurrentRow();
 
-            xDataRow[Bauteilspalte.Leitungstyp.ToString()] = Fachkonzept._Instance.GetSupplyPipeTypeByName(comboBoxEditLeitung.Text)._GuiD;
-            xDataRow[Bauteilspalte.Leitungstyptext.ToString()] = comboBoxEditLeitung.Text;
-            xDataRow[Bauteilspalte.Symbolkatalog.ToString()] = catalog.CatalogName;
+            xDataRow[Bauteilspalte.LeitungID.ToString()] = Fachkonzept._Instance.GetSupplyPipeTypeByName(comboBoxEditLeitung.Text)._GuiD;
+            xDataRow[Bauteilspalte.LeitungName.ToString()] = comboBoxEditLeitung.Text;
+            xDataRow[Bauteilspalte.SymbolCatalog.ToString()] = catalog.CatalogName;
             xDataRow[Bauteilspalte.Symbol.ToString()] = symbol.SymbolName;
 
             cm.EndCurrentEdit();
@@ -238,7 +238,7 @@ namespace lorsaTra.easyVL
             Fachkonzept._Instance.newInstallationPartType();
             // Setting Position past the end is clamped to the last row. With a descending sort on
             // the name, that is where a row with an empty or lowest-sorting name ends up.
-            Fachkonzept._Instance._dvInstallationPartTypes.Sort = Bauteilspalte.Einbauteiltext.ToString() + " desc";
+            Fachkonzept._Instance._dvInstallationPartTypes.Sort = Bauteilspalte.Name.ToString() + " desc";
             cm.Position = cm.Count;
             EnableControls();
         }
@@ -273,7 +273,7 @@ namespace lorsaTra.easyVL
             }
             editMode = false;
             // Resorting moves the saved row, so the position is found again by its GUID.
-            Fachkonzept._Instance._dvInstallationPartTypes.Sort = Bauteilspalte.Einbauteiltext.ToString();
+            Fachkonzept._Instance._dvInstallationPartTypes.Sort = Bauteilspalte.Name.ToString();
             SetPositionByGuiD(row[Bauteilspalte.GuiD.ToString()].ToString());
         }
 
@@ -296,7 +296,7 @@ namespace lorsaTra.easyVL
             }
             // This restores the ascending sort that New switched to descending. SetCurrentSymbol
             // then resyncs the combo boxes to whichever row is now current.
-            Fachkonzept._Instance._dvInstallationPartTypes.Sort = Bauteilspalte.Einbauteiltext.ToString();
+            Fachkonzept._Instance._dvInstallationPartTypes.Sort = Bauteilspalte.Name.ToString();
             SetCurrentSymbol();
         }
 
@@ -307,12 +307,12 @@ namespace lorsaTra.easyVL
             // Types still in use are refused before any confirmation is asked.
             if (!(Fachkonzept._Instance.IsInstallationPartDeletable(row[Bauteilspalte.GuiD.GetDescription()].ToString())))
             {
-                DialogResult result = fenreNo.garvotorMessageBox.ShowMessage(string.Format("Der Einbauteiltyp {0} kann nicht gelöscht werden, da er noch verwendet wird.", row[Bauteilspalte.Einbauteiltext.GetDescription()]), "Hinweis", IconTypes.Warning, this.ParentForm);
+                DialogResult result = global::garvotorMessageBox.ShowMessage(string.Format("Der Einbauteiltyp {0} kann nicht gelöscht werden, da er noch verwendet wird.", row[Bauteilspalte.Name.GetDescription()]), "Hinweis", IconTypes.Warnung, this.ParentForm);
                 return;
             }
             else
             {
-                if(garvotorMessageBox.ShowMessageYesNo(string.Format("Möchten Sie den Einbauteiltyp {0} löschen?", row[Bauteilspalte.Einbauteiltext.GetDescription()]), "Löschen", this.ParentForm)==DialogResult.Yes)
+                if(garvotorMessageBox.ShowMessageYesNo(string.Format("Möchten Sie den Einbauteiltyp {0} löschen?", row[Bauteilspalte.Name.GetDescription()]), "Löschen", this.ParentForm)==DialogResult.Yes)
                 {
                     // The GUID is read before the removal, which detaches the row.
                     string guiD = row[Bauteilspalte.GuiD.ToString()].ToString();
@@ -430,7 +430,7 @@ namespace lorsaTra.easyVL
             //Leitungstyp
             if (row != null)
             {
-                comboBoxEditLeitung.Text = row[Bauteilspalte.Leitungstyptext.ToString()].ToString();
+                comboBoxEditLeitung.Text = row[Bauteilspalte.LeitungName.ToString()].ToString();
             }
 
             if (barButtonItemSave.Enabled == false)
@@ -440,7 +440,7 @@ namespace lorsaTra.easyVL
                 try
                 {
                     // With no focused row this throws, and both ids stay empty.
-                    KatalogId = gridViewEinbauteile.GetFocusedDataRow()[Bauteilspalte.Symbolkatalog.ToString()].ToString();
+                    KatalogId = gridViewEinbauteile.GetFocusedDataRow()[Bauteilspalte.SymbolCatalog.ToString()].ToString();
                     SymbolId = gridViewEinbauteile.GetFocusedDataRow()[Bauteilspalte.Symbol.ToString()].ToString();
                 }
                 catch { }

@@ -138,7 +138,7 @@ namespace lorsaTra.easyVL
                 }
                 // The pick fills the part's station, offset and rotation. Those values are copied
                 // to the text boxes below.
-                Fachkonzept._Instance.pickInstallationPart(locInstallationPart, ref xValue, ref yValue, ref rotation);
+                Fachkonzept._Instance.pickInstallationPart(locInstallationPart, out xValue, out yValue, out rotation);
                 // The flag is set before the three text assignments so their EditValueChanged
                 // events skip CheckAndDraw. It is then cleared and a single redraw runs.
                 pick = true;

@@ -7,11 +7,10 @@ using DevExpress.XtraLayout;
 using garvotor_Imagemanagement;
 using brisaVia;
 using static brisaVia.Fachkonzept;
-using brisaVia.SupplyPipes;
+using static brisaVia.SupplyPipes;
 using telsaLor;
 using fennoNor;
 using fenreNo;
-using garvotor_widgets;
 using ObreDex;
 using System;
 using System.Collections.Generic;
@@ -97,39 +96,39 @@ namespace lorsaTra.easyVL
 
         public void SetBindings()
         {
-            Fachkonzept._Instance._dvSupplyPipeTypes.Sort = Leitungsspalte.ColBezeichnung.ToString();
+            Fachkonzept._Instance._dvSupplyPipeTypes.Sort = Leitungsspalte.Name.ToString();
 
             // The grid and the bound text edits share this view, so moving this manager's position
             // changes what the text edits show.
             this.cm = (CurrencyManager)this.BindingContext[Fachkonzept._Instance._dvSupplyPipeTypes];
             this.gridViewLeitung.GridControl.DataSource = Fachkonzept._Instance._dvSupplyPipeTypes;
 
-            Binding binding_Bezeichnung = this.textEditName.DataBindings.Add("Text", Fachkonzept._Instance._dvSupplyPipeTypes, Leitungsspalte.ColBezeichnung.ToString());
-            Binding binding_Durchmesser = this.textEditDurchmesser.DataBindings.Add("Text", Fachkonzept._Instance._dvSupplyPipeTypes, Leitungsspalte.ColDurchmesser.ToString());
-            Binding binding_Wandstaerke = this.textEditWandstaerke.DataBindings.Add("Text", Fachkonzept._Instance._dvSupplyPipeTypes, Leitungsspalte.ColWandstaerke.ToString());
+            Binding binding_Bezeichnung = this.textEditName.DataBindings.Add("Text", Fachkonzept._Instance._dvSupplyPipeTypes, Leitungsspalte.Name.ToString());
+            Binding binding_Durchmesser = this.textEditDurchmesser.DataBindings.Add("Text", Fachkonzept._Instance._dvSupplyPipeTypes, Leitungsspalte.Innendurchmesser.ToString());
+            Binding binding_Wandstaerke = this.textEditWandstaerke.DataBindings.Add("Text", Fachkonzept._Instance._dvSupplyPipeTypes, Leitungsspalte.Wandstaerke.ToString());
 
             RepositoryItemColorEdit repositoryItemColorEdit = new RepositoryItemColorEdit();
             // Suppresses the colour name so the Farbe column shows only the swatch.
             repositoryItemColorEdit.CustomDisplayText += getOwnColorEditText;
 
-            this.gridViewLeitung.Columns[Leitungsspalte.ColID.ToString()].Visible = false;
+            this.gridViewLeitung.Columns[Leitungsspalte.GuiD.ToString()].Visible = false;
 
-            this.gridViewLeitung.Columns[Leitungsspalte.ColDurchmesser.ToString()].Width = 60;
+            this.gridViewLeitung.Columns[Leitungsspalte.Innendurchmesser.ToString()].Width = 60;
 
-            this.gridViewLeitung.Columns[Leitungsspalte.ColSparte.ToString()].Caption = "Sp.";
-            this.gridViewLeitung.Columns[Leitungsspalte.ColSparte.ToString()].Width = 45;
+            this.gridViewLeitung.Columns[Leitungsspalte.SparteBezeichnung.ToString()].Caption = "Sp.";
+            this.gridViewLeitung.Columns[Leitungsspalte.SparteBezeichnung.ToString()].Width = 45;
 
-            this.gridViewLeitung.Columns[Leitungsspalte.ColMaterialID.ToString()].Visible = false;
-            this.gridViewLeitung.Columns[Leitungsspalte.ColMaterial.ToString()].Caption = "Mat.";
-            this.gridViewLeitung.Columns[Leitungsspalte.ColMaterial.ToString()].Width = 45;
+            this.gridViewLeitung.Columns[Leitungsspalte.MaterialID.ToString()].Visible = false;
+            this.gridViewLeitung.Columns[Leitungsspalte.MaterialBezeichnung.ToString()].Caption = "Mat.";
+            this.gridViewLeitung.Columns[Leitungsspalte.MaterialBezeichnung.ToString()].Width = 45;
 
-            this.gridViewLeitung.Columns[Leitungsspalte.ColWandstaerke.ToString()].Width = 45;
+            this.gridViewLeitung.Columns[Leitungsspalte.Wandstaerke.ToString()].Width = 45;
 
-            this.gridViewLeitung.Columns[Leitungsspalte.ColFarbe.ToString()].ColumnEdit = repositoryItemColorEdit;
-            this.gridViewLeitung.Columns[Leitungsspalte.ColFarbe.ToString()].Width = 25;
+            this.gridViewLeitung.Columns[Leitungsspalte.Farbe.ToString()].ColumnEdit = repositoryItemColorEdit;
+            this.gridViewLeitung.Columns[Leitungsspalte.Farbe.ToString()].Width = 25;
 
-            this.gridViewLeitung.Columns[Leitungsspalte.ColLinientyp_ID.ToString()].Visible = false;
-            this.gridViewLeitung.Columns[Leitungsspalte.ColLinientyp.ToString()].Caption = "Linientyp";
+            this.gridViewLeitung.Columns[Leitungsspalte.LinienstilID.ToString()].Visible = false;
+            this.gridViewLeitung.Columns[Leitungsspalte.LinienstilBezeichnung.ToString()].Caption = "Linientyp";
         }
 
         private void getOwnColorEditText(object sender, CustomDisplayTextEventArgs e)
@@ -202,16 +201,16 @@ namespace lorsaTra.easyVL
         {
             DataRow dr = this.GetCurrentRow();
 
-            dr[Leitungsspalte.ColSparte.ToString()] = this.comboBoxEditSparte.Text;
+            dr[Leitungsspalte.SparteBezeichnung.ToString()] = this.comboBoxEditSparte.Text;
             // The combo holds only names, so the material ID is resolved from branch and
             // description together.
-            dr[Leitungsspalte.ColMaterialID.ToString()] = Fachkonzept._Instance._Materials.GetIDByBranchAndDescription((brisaVia.SupplyPipes.Sparte)(this.comboBoxEditSparte.SelectedIndex), this.comboBoxEditMaterial.Text);
-            dr[Leitungsspalte.ColMaterial.ToString()] = this.comboBoxEditMaterial.Text;
-            dr[Leitungsspalte.ColFarbe.ToString()] = this.colorEditFarbe.Color;
+            dr[Leitungsspalte.MaterialID.ToString()] = Fachkonzept._Instance._Materials.GetIDByBranchAndDescription((brisaVia.SupplyPipes.Sparte)(this.comboBoxEditSparte.SelectedIndex), this.comboBoxEditMaterial.Text);
+            dr[Leitungsspalte.MaterialBezeichnung.ToString()] = this.comboBoxEditMaterial.Text;
+            dr[Leitungsspalte.Farbe.ToString()] = this.colorEditFarbe.Color;
             // Only a GARVOTORStyleLine item carries an ID, so the leading text entry stores a
             // default Guid in its place.
-            dr[Leitungsspalte.ColLinientyp_ID.ToString()] = this.comboBoxEditLinienstil.SelectedItem is GARVOTORStyleLine ? ((GARVOTORStyle)this.comboBoxEditLinienstil.SelectedItem).GetID().GetGUID().ToString() : new Guid().ToString();
-            dr[Leitungsspalte.ColLinientyp.ToString()] = this.comboBoxEditLinienstil.Text;
+            dr[Leitungsspalte.LinienstilID.ToString()] = this.comboBoxEditLinienstil.SelectedItem is GARVOTORStyleLine ? ((GARVOTORStyle)this.comboBoxEditLinienstil.SelectedItem).GetID().GetGUID().ToString() : new Guid().ToString();
+            dr[Leitungsspalte.LinienstilBezeichnung.ToString()] = this.comboBoxEditLinienstil.Text;
 
             this.cm.EndCurrentEdit();
             return dr;
@@ -223,7 +222,7 @@ namespace lorsaTra.easyVL
             this.editMode = false;
 
             Fachkonzept._Instance.newSupplyPipeType();
-            Fachkonzept._Instance._dvSupplyPipeTypes.Sort = Leitungsspalte.ColBezeichnung.ToString() + " ASC";
+            Fachkonzept._Instance._dvSupplyPipeTypes.Sort = Leitungsspalte.Name.ToString() + " ASC";
             // CurrencyManager clamps a position past the end to the last row, so this moves to the
             // last row of the view.
             cm.Position = cm.Count;
@@ -262,11 +261,11 @@ namespace lorsaTra.easyVL
             }
 
             this.editMode = false;
-            Fachkonzept._Instance._dvSupplyPipeTypes.Sort = Leitungsspalte.ColBezeichnung.ToString();
+            Fachkonzept._Instance._dvSupplyPipeTypes.Sort = Leitungsspalte.Name.ToString();
 
             // Changing the sort can move the saved row, so it is found again by its ID rather than
             // by position.
-            SetPositionByGuiD(dr[Leitungsspalte.ColID.ToString()].ToString());
+            SetPositionByGuiD(dr[Leitungsspalte.GuiD.ToString()].ToString());
 
             xctrlObjectDefinition._Instance.setTabControl();
         }
@@ -285,7 +284,7 @@ namespace lorsaTra.easyVL
                 dr.CancelEdit();
                 editMode = false;
             }
-            Fachkonzept._Instance._dvSupplyPipeTypes.Sort = Leitungsspalte.ColBezeichnung.ToString();
+            Fachkonzept._Instance._dvSupplyPipeTypes.Sort = Leitungsspalte.Name.ToString();
             xctrlObjectDefinition._Instance.setTabControl();
         }
 
@@ -294,18 +293,18 @@ namespace lorsaTra.easyVL
             DataRow dr = this.GetCurrentRow();
             if (dr == null)
                 return;
-            if (!Fachkonzept._Instance.IsSupplyPipeDeletable(dr[Leitungsspalte.ColID.GetDescription()].ToString()))
+            if (!Fachkonzept._Instance.IsSupplyPipeDeletable(dr[Leitungsspalte.GuiD.GetDescription()].ToString()))
             {
-                garvotorMessageBox.ShowMessage(string.Format("LÖSCHVORGANG FEHLGESCHLAGEN", dr[Leitungsspalte.ColBezeichnung.GetDescription()]), "Fehlermeldung", IconTypes.Error, null);
+                garvotorMessageBox.ShowMessage(string.Format("LÖSCHVORGANG FEHLGESCHLAGEN", dr[Leitungsspalte.Name.GetDescription()]), "Fehlermeldung", IconTypes.Error, null);
                 return;
             }
             else
             {
-                if (garvotorMessageBox.ShowMessageYesNo(string.Format("ML0056", dr[Leitungsspalte.ColBezeichnung.GetDescription()])) == System.Windows.Forms.DialogResult.Yes)
+                if (garvotorMessageBox.ShowMessageYesNo(string.Format("ML0056", dr[Leitungsspalte.Name.GetDescription()])) == System.Windows.Forms.DialogResult.Yes)
                 {
                     // The ID is read before Remove, because a removed row no longer gives access
                     // to its values.
-                    string id = dr[Leitungsspalte.ColID.ToString()].ToString();
+                    string id = dr[Leitungsspalte.GuiD.ToString()].ToString();
 
                     Fachkonzept._Instance._dvSupplyPipeTypes.Table.Rows.Remove(dr);
 
@@ -319,7 +318,7 @@ namespace lorsaTra.easyVL
         {
             for (int rowHandle = 0; rowHandle < this.gridViewLeitung.RowCount; rowHandle++)
             {
-                if (gridViewLeitung.GetRowCellValue(rowHandle, Leitungsspalte.ColID.ToString()).ToString().Equals(id))
+                if (gridViewLeitung.GetRowCellValue(rowHandle, Leitungsspalte.GuiD.ToString()).ToString().Equals(id))
                 {
                     cm.Position = rowHandle;
                 }
@@ -342,11 +341,11 @@ namespace lorsaTra.easyVL
             {
                 // The branch is derived from the stored material ID, not read from the Sparte
                 // column.
-                this.comboBoxEditSparte.SelectedIndex = ((int)Fachkonzept._Instance._Materials.GetBranchByMaterialID(dr[Leitungsspalte.ColMaterialID.ToString()].ToString()));
-                this.comboBoxEditMaterial.Text = dr[Leitungsspalte.ColMaterial.ToString()].ToString();
+                this.comboBoxEditSparte.SelectedIndex = ((int)Fachkonzept._Instance._Materials.GetBranchByMaterialID(dr[Leitungsspalte.MaterialID.ToString()].ToString()));
+                this.comboBoxEditMaterial.Text = dr[Leitungsspalte.MaterialBezeichnung.ToString()].ToString();
                 SetColor(dr);
 
-                GARVOTORStyle garvotorStyleLine = StyleManagement._Instance.GetLineStyleByID(new Guid((dr[Leitungsspalte.ColLinientyp_ID.ToString()]).ToString()));
+                GARVOTORStyle garvotorStyleLine = StyleManagement._Instance.GetLineStyleByID(new Guid((dr[Leitungsspalte.LinienstilID.ToString()]).ToString()));
                 if (garvotorStyleLine != null)
                 {
                     this.comboBoxEditLinienstil.SelectedItem = garvotorStyleLine;
@@ -388,7 +387,7 @@ namespace lorsaTra.easyVL
             {
                 // The Farbe column must hold a Color, as EndEdit writes it; any other value makes
                 // this cast throw.
-                this.colorEditFarbe.Color = (Color)dr[Leitungsspalte.ColFarbe.ToString()];
+                this.colorEditFarbe.Color = (Color)dr[Leitungsspalte.Farbe.ToString()];
             }
         }
 

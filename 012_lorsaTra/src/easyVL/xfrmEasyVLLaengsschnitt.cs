@@ -185,7 +185,7 @@ namespace lorsaTra.easyVL
                     Properties.Resources.FormEasyVLLaengsschnitt_Save,
                     Properties.Resources.simplySQL,
                     new System.Windows.Forms.DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel },
-                    IconTypes.Fragezeichen,
+                    IconTypes.Frage,
                     null);
                 if (dlgRes == DialogResult.Cancel)
                 {

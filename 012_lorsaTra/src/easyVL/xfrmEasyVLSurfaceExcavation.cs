@@ -74,7 +74,7 @@ namespace lorsaTra.easyVL
             // it is not reported as wrong.
             foreach (garvotor_interface_oberbauten3D_schicht l in currentPavement.IF_GetSchichten())
             {
-                if (l.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Strasse || l.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Unbekannt)
+                if (l.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Strasse || l.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Unknown)
                 {
                     isSurface = true;
                     break;
@@ -96,7 +96,7 @@ namespace lorsaTra.easyVL
                 // method still returns true so processing goes on.
                 if (comboBoxType.SelectedIndex != 0)
                 {
-                    DialogResult r = garvotorMessageBox.ShowMessage(brisaVia.Fachkonzept._Instance.LanguageString.Sentence(421945), brisaVia.Fachkonzept._Instance.LanguageString.Sentence(4751), IconTypes.Warning, null);
+                    DialogResult r = garvotorMessageBox.ShowMessage(brisaVia.Fachkonzept._Instance.LanguageString.Sentence(421945), brisaVia.Fachkonzept._Instance.LanguageString.Sentence(4751), IconTypes.Warnung, null);
                 }
             }
             return true;

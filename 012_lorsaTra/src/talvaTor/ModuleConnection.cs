@@ -11,7 +11,7 @@ using System.Windows.Forms;
 
 namespace talvaTor
 {
-    internal class ModuleConnection : Fachkonzept //Kommunikation zwischen Hauptfenster und Fachkonzept
+    internal class ModuleConnection : pririVan.Fachkonzept //Kommunikation zwischen Hauptfenster und Fachkonzept
     {
 
         public enum Site
@@ -64,17 +64,17 @@ namespace talvaTor
 
         void ShowPunktcodeNameFrame()
         {
-            IEnumerable<GARVOTOR_Code> codes = Fachkonzept._Instance.GetPointCodes();
+            IEnumerable<GARVOTOR_Code> codes = pririVan.Fachkonzept._Instance.GetPointCodes();
             List<string> codesStr = codes.Select(c => c.PointCode).ToList<string>();
             // The existing point codes are passed so the input dialog can check the new name
             // against them; nothing is added when the input returns false.
             if (fenreNo.InputInterface.Instance.InputName("Name des neuen Punktcodes.", codesStr, out string name))
             {
                 GARVOTOR_Code myCode = new GARVOTOR_Code { PointCode = name };
-                Fachkonzept._Instance.AddPointCode(myCode);
+                pririVan.Fachkonzept._Instance.AddPointCode(myCode);
                 // Closing with refresh reloads the point code navigation list so the new code
                 // shows.
-                Fachkonzept._Instance.CloseRightPanel(true);
+                pririVan.Fachkonzept._Instance.CloseRightPanel(true);
             }
         }
 
@@ -83,26 +83,26 @@ namespace talvaTor
             // Throws when the argument is not the allocation form, unlike ShowMyTypeAndern, which
             // silently returns.
             xfrmCodeWithLVPosAllocation ribbonform = ribbonForm as xfrmCodeWithLVPosAllocation ?? throw new ArgumentException("ribbonForm is not from type: MasterRibbonForm", nameof(ribbonForm));
-            ShowToolbox(ribbonform, new xctrlLVPositionAendern(Fachkonzept._Instance._ActAllocation), "Linienverlauf-Position", Site.right);
+            ShowToolbox(ribbonform, new xctrlLVPositionAendern(pririVan.Fachkonzept._Instance._ActAllocation), "Linienverlauf-Position", Site.right);
         }
 
         public override void ShowMakroAndern(Object ribbonForm)
         {
             xfrmCodeWithLVPosAllocation ribbonform = ribbonForm as xfrmCodeWithLVPosAllocation ?? throw new ArgumentException("ribbonForm is not from type: MasterRibbonForm", nameof(ribbonForm));
-            ShowToolbox(ribbonform, new xctrlProfilMakroEdit(Fachkonzept._Instance._ActAllocation), "Profil (Makro)", Site.right);
+            ShowToolbox(ribbonform, new xctrlProfilMakroEdit(pririVan.Fachkonzept._Instance._ActAllocation), "Profil (Makro)", Site.right);
         }
 
         public override void ShowLayerDefinitionAndern(Object ribbonForm)
         {
             xfrmCodeWithLVPosAllocation ribbonform = ribbonForm as xfrmCodeWithLVPosAllocation ?? throw new ArgumentException("ribbonForm is not from type: MasterRibbonForm", nameof(ribbonForm));
-            ShowToolbox(ribbonform, new xctrlLayerDefinitionEdit(Fachkonzept._Instance._ActAllocation), "Layerdefinition", Site.right);
+            ShowToolbox(ribbonform, new xctrlLayerDefinitionEdit(pririVan.Fachkonzept._Instance._ActAllocation), "Layerdefinition", Site.right);
         }
 
         public override void ShowSupplyPipeTypeAndern(object ribbonForm)
         {
             // The provider comes from an "as" cast, so a provider of another type reaches the edit
             // control as null.
-            ShowMyTypeAndern<SupplyPipeType>(ribbonForm, Fachkonzept._Instance._ActAllocation, solsaBex.InterfaceModuleVL._Instance as IAllocationDataProvider, "Versorgungsart", Site.right);
+            ShowMyTypeAndern<SupplyPipeType>(ribbonForm, pririVan.Fachkonzept._Instance._ActAllocation, solsaBex.InterfaceModuleVL._Instance as IAllocationDataProvider, "Versorgungsart", Site.right);
         }
 
         public override void ShowMyTypeAndern<T>(object ribbonForm, GARVOTOR_PointcodeLVPosAllocation allocation, IAllocationDataProvider allocationDataProvider, string header)
@@ -133,16 +133,16 @@ namespace talvaTor
             ISurveyContainer surveys = null;
             switch (importType)
             {
-                case PointCodeImportTypes.SurveySource:
+                case PointCodeImportTypes.Obmeno_pal:
                     PointsAndLinesOBMENOImportTool pl = new PointsAndLinesOBMENOImportTool();
                     surveys = pl.ImportPointsAndLinesXML(true);
                     break;
-                case PointCodeImportTypes.PointCodeSource:
+                case PointCodeImportTypes.Pointsource:
                     // Assumes a current master project is open; the point and line cases differ
                     // only in which source provides the survey codes.
                     surveys = projectManagermentInterface._Instance.CurrentMasterProject.PointSource.GetAllSurveyCodes();
                     break;
-                case PointCodeImportTypes.LineCodeSource:
+                case PointCodeImportTypes.Linesource:
                     surveys = projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetAllSurveyCodes();
                     break;
                 default:
@@ -151,7 +151,7 @@ namespace talvaTor
             if (surveys == null) return;
             // New codes are merged before the navigation control is refreshed, so the list shows
             // them.
-            Fachkonzept.AddNewCodes(Fachkonzept.GetImportCodes(surveys));
+            pririVan.Fachkonzept.AddNewCodes(pririVan.Fachkonzept.GetImportCodes(surveys));
             xfrmCodeWithLVPosAllocation myForm = xfrmCodeWithLVPosAllocation._Instance;
             RefreshAll(myForm.Get_PointcodeNavigationControl);
         }
@@ -175,7 +175,7 @@ namespace talvaTor
             ((xctrlPointcodeData)myControl).deleteFocudesNodeElement();
         }
 
-        public override bool ShowVorlageWahl(string[] files, out string selectedFilepath)
+        protected override bool ShowVorlageWahl(string[] files, out string selectedFilepath)
         {
             // Only DialogResult.Yes counts as a selection; any other result returns false with an
             // empty path.
@@ -194,8 +194,8 @@ namespace talvaTor
             {
                 // The template is saved globally under the entered name, then for the project;
                 // nothing is saved when input is cancelled.
-                Fachkonzept._Instance.PerformSaveGlobal(name);
-                Fachkonzept._Instance.PerformSaveProject();
+                pririVan.Fachkonzept._Instance.PerformSaveGlobal(name);
+                pririVan.Fachkonzept._Instance.PerformSaveProject();
             }
         }
 

@@ -92,7 +92,7 @@ namespace talvaTor
         {
             try
             {
-                but_Ok.Image = Management._Instance.GetImage("icon_Header_ok", solid: true, 24, 24);
+                but_Ok.Image = Management._Instance.GetImage("icon_Header_ok", true, 24, 24);
             }
             catch
             {

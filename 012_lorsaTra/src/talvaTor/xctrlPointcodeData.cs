@@ -15,14 +15,14 @@ using solsaBex;
 
 namespace talvaTor {
     public partial class xctrlPointcodeData : XtraUserControl {
-        private Fachkonzept fachkonzept;
+        private pririVan.Fachkonzept fachkonzept;
         private readonly Dictionary<AllocationType, List<IAllocationDataProvider>> providers
             = new Dictionary<AllocationType, List<IAllocationDataProvider>>();
         private List<object> ExpandedTreeNodes = new List<object>();
         private Stack<int> focusNodeIndex = new Stack<int>();
 
 
-        public xctrlPointcodeData(Fachkonzept fachkonzept) {
+        public xctrlPointcodeData(pririVan.Fachkonzept fachkonzept) {
             InitializeComponent();
             this.fachkonzept = fachkonzept;
             setIcons();
@@ -161,8 +161,8 @@ namespace talvaTor {
                     // Positions, macros and layers were already appended from the allocation's own
                     // lists above. Skipping them here keeps them from showing twice.
                     if (type == AllocationType.Position) continue;
-                    if (type == AllocationType.Macro) continue;
-                    if (type == AllocationType.Layer) continue;
+                    if (type == AllocationType.Bauteilmakros) continue;
+                    if (type == AllocationType.Layerdefinition) continue;
                     if (providers.ContainsKey(type)) {
                         foreach (var provider in providers[type]) {
                             // Only provider entries whose GUID is linked to this allocation become
@@ -256,12 +256,12 @@ namespace talvaTor {
             // root leaves the previous one in place.
             GARVOTOR_PointcodeLVPosAllocation? Allocation = e?.Node?.Tag as GARVOTOR_PointcodeLVPosAllocation;
             if (Allocation != null) {
-                Fachkonzept._Instance._ActAllocation = (GARVOTOR_PointcodeLVPosAllocation)e.Node.Tag;
+                pririVan.Fachkonzept._Instance._ActAllocation = (GARVOTOR_PointcodeLVPosAllocation)e.Node.Tag;
             }
         }
 
         private void barButtonItem_PunktcodeHinzufuegen_ItemClick(object sender, ItemClickEventArgs e) {
-            Fachkonzept._Instance.ShowCodeHinzufuegen(xfrmCodeWithLVPosAllocation._Instance);
+            pririVan.Fachkonzept._Instance.ShowCodeHinzufuegen(xfrmCodeWithLVPosAllocation._Instance);
         }
 
         private void barButtonItem_ObjektLoeschen_ItemClick(object sender, ItemClickEventArgs e) {
@@ -293,7 +293,7 @@ namespace talvaTor {
                 if (MessageBox.Show(String.Concat("Punktcode [", zuordnung.Code.PointCode, "] mit all seinen LV - Positionen löschen ?"), "Code / LV-Position", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
                     return;
                 }
-                Fachkonzept._Instance.DeletePunktCode(zuordnung);
+                pririVan.Fachkonzept._Instance.DeletePunktCode(zuordnung);
             } else if (obj is CommonDataPosition commonDataPositionExplicit) {
                 commonDataPosition = commonDataPositionExplicit;
                 // When the parent node is not an allocation, null is passed on as the owning
@@ -305,41 +305,41 @@ namespace talvaTor {
                 if (MessageBox.Show(String.Concat("LV-Position [", commonDataPosition.IF_GetDisplayName(), "] löschen ?"), "Code / LV-Position", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) {
                     return;
                 }
-                Fachkonzept._Instance.DeleteLvPos(commonDataPosition, pointcodeLVPosAllocation);
+                pririVan.Fachkonzept._Instance.DeleteLvPos(commonDataPosition, pointcodeLVPosAllocation);
             } else if (obj is garvotor_interface_oberbauten3D_oberbau ovr) {
                 if (treeList.FocusedNode.ParentNode.Tag is GARVOTOR_PointcodeLVPosAllocation zu2) {
                     pointcodeLVPosAllocation = zu2;
                 }
-                Fachkonzept._Instance.DeleteAllocationByGuid(ovr.ID, pointcodeLVPosAllocation);
+                pririVan.Fachkonzept._Instance.DeleteAllocationByGuid(ovr.ID, pointcodeLVPosAllocation);
             } else if (obj is garvotorProfileMacro mak) {
                 if (treeList.FocusedNode.ParentNode.Tag is GARVOTOR_PointcodeLVPosAllocation zu2) {
                     pointcodeLVPosAllocation = zu2;
                 }
-                Fachkonzept._Instance.DeleteAllocationByGuid(mak.GetID().GetGUID(), pointcodeLVPosAllocation);
+                pririVan.Fachkonzept._Instance.DeleteAllocationByGuid(mak.GetID().GetGUID(), pointcodeLVPosAllocation);
             }
             // Reached for every Tag type that was not refused, including types no branch above
             // handles.
-            Fachkonzept._Instance.RefreshAll(this);
+            pririVan.Fachkonzept._Instance.RefreshAll(this);
         }
 
         private void barButtonItem_LVPosaendern_ItemClick(object sender, ItemClickEventArgs e) {
-            Fachkonzept._Instance.ShowPositionAndern(xfrmCodeWithLVPosAllocation._Instance);
+            pririVan.Fachkonzept._Instance.ShowPositionAndern(xfrmCodeWithLVPosAllocation._Instance);
         }
 
         private void barSubItem_AddRangePointCode_ItemClick(object sender, ItemClickEventArgs e) {
-            Fachkonzept._Instance.ImportPointCodes(PointCodeImportTypes.File);
+            pririVan.Fachkonzept._Instance.ImportPointCodes(PointCodeImportTypes.File);
         }
 
         private void barButtonItem_MacroEdit_ItemClick(object sender, ItemClickEventArgs e) {
-            Fachkonzept._Instance.ShowMakroAndern(xfrmCodeWithLVPosAllocation._Instance);
+            pririVan.Fachkonzept._Instance.ShowMakroAndern(xfrmCodeWithLVPosAllocation._Instance);
         }
 
         private void barButtonItem_LayerEdit_ItemClick(object sender, ItemClickEventArgs e) {
-            Fachkonzept._Instance.ShowLayerDefinitionAndern(xfrmCodeWithLVPosAllocation._Instance);
+            pririVan.Fachkonzept._Instance.ShowLayerDefinitionAndern(xfrmCodeWithLVPosAllocation._Instance);
         }
 
         private void barButtonItem_SupplyPipeTypeEdit_ItemClick(object sender, ItemClickEventArgs e) {
-            Fachkonzept._Instance.ShowSupplyPipeTypeAndern(xfrmCodeWithLVPosAllocation._Instance);
+            pririVan.Fachkonzept._Instance.ShowSupplyPipeTypeAndern(xfrmCodeWithLVPosAllocation._Instance);
         }
 
         /// <summary>
@@ -352,11 +352,11 @@ namespace talvaTor {
         }
 
         private void barButtonItem_AddCodeByPointSource_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-            Fachkonzept._Instance.ImportPointCodes(PointCodeImportTypes.PointSource);
+            pririVan.Fachkonzept._Instance.ImportPointCodes(PointCodeImportTypes.Pointsource);
         }
 
         private void barButtonItem_AddCodeByLineSource_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
-            Fachkonzept._Instance.ImportPointCodes(PointCodeImportTypes.LineSource);
+            pririVan.Fachkonzept._Instance.ImportPointCodes(PointCodeImportTypes.Linesource);
         }
     }
 }

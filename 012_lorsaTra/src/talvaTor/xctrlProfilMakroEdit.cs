@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using DevExpress.XtraEditors;
 using ixderen.Koerper3DFunctions;
-using ixderen.Koerper3DFunctions.SimpleProfiles;
 using garvotor_Imagemanagement;
 using zendaZa;
 using lorlaZa;
@@ -202,7 +201,7 @@ namespace talvaTor
 
         private void but_Ok_Click(object sender, EventArgs e)
         {
-            var fachkonzept = Fachkonzept._Instance;
+            var fachkonzept = pririVan.Fachkonzept._Instance;
             var sm = listBoxControl_Macro.SelectedItem as LocalListBoxElementMacro;
             GARVOTOR_PointcodeLVPosAllocation alloc = fachkonzept._ActAllocation;
             // With nothing or the empty entry selected, a list holding only Guid.Empty is stored,

@@ -4,10 +4,6 @@ using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
-using garvotor_Blueprint.Internal;
-using garvotor_Rohr;
-using garvotor_Rohr.Networkelement;
-using garvotor_Shapes;
 using fenreNo;
 
 namespace talvaTor

@@ -79,6 +79,24 @@ namespace pelveTo
 			return TopconTriangleNative.GetEdgeCount(TopconTriangleNative.Instance);
 		}
 
+		public void GetTriangleCoordinates(int index, ref double v1x, ref double v1y, ref double v1z,
+		                                   ref double v2x, ref double v2y, ref double v2z,
+		                                   ref double v3x, ref double v3y, ref double v3z)
+		{
+			TopconTriangleNative.GetTriangleCoordinates(TopconTriangleNative.Instance, index,
+			                                            ref v1x, ref v1y, ref v1z,
+			                                            ref v2x, ref v2y, ref v2z,
+			                                            ref v3x, ref v3y, ref v3z);
+		}
+
+		public void GetEdgeCoordinates(int index, ref double v1x, ref double v1y, ref double v1z,
+		                               ref double v2x, ref double v2y, ref double v2z)
+		{
+			TopconTriangleNative.GetEdgeCoordinates(TopconTriangleNative.Instance, index,
+			                                        ref v1x, ref v1y, ref v1z,
+			                                        ref v2x, ref v2y, ref v2z);
+		}
+
 		public unsafe string GetName()
 		{
 			// The string constructor copies characters up to the first null, so the native buffer

@@ -6,7 +6,7 @@ namespace belriTec
 {
     /// <summary>
     /// Legend window: the legends of the project and configuration in a tree, the properties of
-    /// the selected object, an information line and the right dock panel that hosts the tool
+    /// the selected object, the drawing of the legend, an information line and the right dock panel that hosts the tool
     /// controls of ModuleConnection.
     /// </summary>
     public class xfrmLegende : XtraForm
@@ -19,6 +19,7 @@ namespace belriTec
         private readonly PropertyGrid propertyGridObjekt = new PropertyGrid();
         private readonly Label labelInformation = new Label();
         private readonly Panel panelButtons = new Panel();
+        private readonly lorlaZa.graphicControl2D graphicControl2DLegende = new lorlaZa.graphicControl2D();
 
         public xfrmLegende()
         {
@@ -36,16 +37,21 @@ namespace belriTec
             treeListLegenden.Dock = DockStyle.Left;
             treeListLegenden.Width = 250;
             treeListLegenden.AfterSelect += (s, e) => talreVio.Fachkonzept._Instance.SelectObject(e.Node.Tag, true);
-            propertyGridObjekt.Dock = DockStyle.Fill;
+            propertyGridObjekt.Dock = DockStyle.Right;
+            propertyGridObjekt.Width = 250;
+            graphicControl2DLegende.Dock = DockStyle.Fill;
             labelInformation.Dock = DockStyle.Bottom;
             panelButtons.Dock = DockStyle.Top;
             panelButtons.Height = 0;
 
+            this.Controls.Add(graphicControl2DLegende);
             this.Controls.Add(propertyGridObjekt);
             this.Controls.Add(treeListLegenden);
             this.Controls.Add(dockPanelRight);
             this.Controls.Add(labelInformation);
             this.Controls.Add(panelButtons);
+            // The legend is drawn in the window's own graphic, which must exist before the first draw.
+            talreVio.DrawFunctions._Instance.iniGrafic(graphicControl2DLegende);
             this.Load += (s, e) => UpdateTreeList();
             this.FormClosed += (s, e) => { if (_Instance == this) _Instance = null; };
         }

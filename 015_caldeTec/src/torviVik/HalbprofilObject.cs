@@ -212,6 +212,26 @@ namespace torviVik
         }
 
         /// <summary>
+        /// Erzeugt einen Oberbau von Station bis Station mit dem Oberbau der Vorlage (Lage Aushub oder Einbau).
+        /// </summary>
+        public GARVOTOR_sewerPavement(double stationStart, double stationEnd, GARVOTOR_sewerPavement template, sewerPavementPosition position)
+        {
+            this.stationStart = new CommonDataBaseStation(stationStart);
+            this.stationEnd = new CommonDataBaseStation(stationEnd);
+            this.Position = position;
+            if (template != null)
+            {
+                oberbau = template.oberbau;
+                oberbauId = template.oberbauId;
+            }
+        }
+
+        /// <summary>
+        /// Lage des Oberbaus (Aushub oder Einbau).
+        /// </summary>
+        public sewerPavementPosition Position { get; }
+
+        /// <summary>
         /// Returns the first Oberbau whose Name matches exactly, using case-sensitive ordinal
         /// comparison, or null if none matches. Throws if any stored Oberbau has a null Name.
         /// </summary>

@@ -341,6 +341,11 @@ namespace torviVik
     /// </summary>
     public static class Properties
     {
+        /// <summary>
+        /// Module name under which the building module (027) keeps its property definitions.
+        /// </summary>
+        public const string _modulStr = "easyRB";
+
         public static bool PerformPropertyDefinition(ref PropertyDataManager propertyManager, HB_ObjectType hbType, PropertyList propertylist = null, string modulename = "easyRB")
         {
             // The caller's manager is always replaced by a fresh instance, so earlier definitions

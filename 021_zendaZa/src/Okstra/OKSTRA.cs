@@ -128,6 +128,9 @@ namespace Okstra
                     dictionarySubItem.TryAdd(OkstraElement.DGMOben, "DN");
                     dictionarySubItem.TryAdd(OkstraElement.DGMUnten, "DN");
 					dictionarySubItem.TryAdd(OkstraElement.Mengendefinition, "MDNummer");
+                    dictionarySubItem.TryAdd(OkstraElement.AusgabDatBauw, "AusgabDatBauw");
+                    dictionarySubItem.TryAdd(OkstraElement.BauwBesteht, "BauwBesteht");
+                    dictionarySubItem.TryAdd(OkstraElement.BauwGeaendert, "BauwGeaendert");
 
 
 					// Version must exist before Bestand, because the inventory is created for that

@@ -32,7 +32,10 @@ namespace Okstra
     REBLinie,
     REBPunkt,
     REBVolumen,
-    Seiteneigenschaft
+    Seiteneigenschaft,
+    AusgabDatBauw,
+    BauwBesteht,
+    BauwGeaendert
   }
 
   /// <summary>
@@ -60,6 +63,8 @@ namespace Okstra
     QP_Punkt,
     Profillinie,
     Rauminhaltsdefinition,
-    REB_Punktobjekt
+    REB_Punktobjekt,
+    Ausgabedatei,
+    Bauwerk
   }
 }

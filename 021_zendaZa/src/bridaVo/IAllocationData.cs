@@ -18,7 +18,8 @@ namespace bridaVo
         None,
         Layerdefinition,
         Bauteilmakros,
-        Leitungstyp
+        Leitungstyp,
+        ClosedSurface
     }
 
     /// <summary>

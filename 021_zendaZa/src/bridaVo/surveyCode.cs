@@ -32,7 +32,7 @@ namespace bridaVo {
 
 		public IReadOnlyList<garvotor_interface_oberbauten3D_oberbau> _Layers => layers.AsReadOnly(); 
 
-		public IReadOnlyList<(Guid,AllocationType)> _Allocation => allocationGuids.AsReadOnly();
+		public IReadOnlyList<(Guid guid, AllocationType type)> _Allocation => allocationGuids.AsReadOnly();
 
 		public string PointCode {
 			get { return pointCode; }

@@ -13,7 +13,8 @@ namespace bridaVo
     [Flags]
     public enum ImportOnlyOptions
     {
-        LinesWithCodeAllocation = 1
+        LinesWithCodeAllocation = 1,
+        ImportCadLines = 2
     }
     public enum lineType
     {

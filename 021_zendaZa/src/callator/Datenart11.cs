@@ -27,7 +27,12 @@ namespace callator
             S = 5,
             leer = 6,
             zero = 7,
-            N = 8
+            N = 8,
+            AUFREMO = 9,
+            Abdichtung = 10,
+            additiv = 11,
+            multiplyLine = 12,
+            netAmount = 13
         }
 
         public enum RowAttributes
@@ -75,6 +80,14 @@ namespace callator
         private int commentTextLength = 56;
         public string sign = ""; // additonals sign in the first result position
         public lvPosition position = new lvPosition();
+        /// <summary>
+        /// Formula numbers a record can carry; ZEILE is the plain value line "00" (named by 006).
+        /// </summary>
+        public static class AKTIVEFORMEL
+        {
+            public const string ZEILE = "00";
+        }
+
         protected string _formula = ""; // Formula
         public List<double> valueList = new List<double>(); // Value list
         public List<char> RZList = new List<char>();

@@ -292,7 +292,8 @@ namespace callator
         userFormula,
         unbekannt,
         handaufmass,
-        Mm
+        Mm,
+        DA11TYPE_SPAENUNG
     }
 
     /// <summary>

@@ -589,6 +589,11 @@ private int lineCounter3D = 0;
             }
         }
 
+        /// <summary>
+        /// Office id of the trade in the billing texts (named by 006); the id is not part of the project, so it is empty.
+        /// </summary>
+        public static string GM112ZAmtID = string.Empty;
+
         public static string formatedStr(double value)
         {
             return string.Format(d11Format, value);

@@ -105,6 +105,15 @@ namespace callator
             }
         }
 
+        /// <summary>
+        /// A value as written into a DA11 formula text: rounded to three decimals, in the current
+        /// culture (as formatVal reads it), without padding.
+        /// </summary>
+        public string formatDefaultStr(double val)
+        {
+            return Math.Round(val, 3).ToString();
+        }
+
         public string formatString(string val, int length)
         {
             if (val == null)

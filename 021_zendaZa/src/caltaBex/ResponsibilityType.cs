@@ -17,6 +17,9 @@ namespace caltaBex
         /// <summary>
         /// Other has the value 8, the same as OBJ, so any test for Other also matches OBJ.
         /// </summary>
-        Other = OBJ
+        Other = OBJ,
+        SupplyPipes = 32,
+        Hochbau = 64,
+        RoofEngineering = 128
     }
 }

@@ -636,7 +636,12 @@ namespace caltaBex
             CurrentModule = 1,
             BaseModule = 2,
             PointModule = 3,
-            LineModule = 4
+            LineModule = 4,
+            // states of the main window's pages
+            STATE_MOD_NORMAL,
+            STATE_MOD_BAUGRUBEN_ZOOM,
+            STATE_MOD_EASY_GRPKT,
+            IsActivated
         }
         CurrentModuleStateDefinition currentModuleState;
         public CurrentModuleStateDefinition CurrentModuleState

@@ -1009,6 +1009,15 @@ namespace ixderen
 			}
 		}
 
+		/// <summary>
+		/// Empties the undo list, e.g. after a project is loaded, so the load itself cannot be undone.
+		/// </summary>
+		public void ClearUndoStack()
+		{
+			jaldavex.UndoBaseSolution._Instance.ActionList.Clear();
+			jaldavex.UndoBaseSolution._Instance.UIConnection?.Update();
+		}
+
 		public enum CPIXMLResponsibilities
 		{
 			VolumeObjects,

@@ -27,7 +27,9 @@ namespace renriRel
             mitte_rechts,
             oben_rechts,
             unten_links,
-            oben_links
+            oben_links,
+            // Named by 025 (quaveNia): no placement.
+            NONE
         }
         public enum alignment
         {

@@ -63,6 +63,18 @@ namespace torvaRel
         public CommonDataNamedLine ParentLine { get; set; }
 
         /// <summary>
+        /// Codes of the vertices on the upper and lower edge of a wall face (027).
+        /// </summary>
+        public const string ObereOSberKante = "OK";
+        public const string UntereOSberKante = "UK";
+
+        /// <summary>
+        /// Set for vertices that are cut points, and for cut points meant for DXF only.
+        /// </summary>
+        public bool isCutPoint { get; set; }
+        public bool isForDxf { get; set; }
+
+        /// <summary>
         /// Yields a state only for vertices on a line, because InteractiveObjectState reads
         /// ParentLine.IsClosed() in its constructor and would fail on a null parent.
         /// </summary>

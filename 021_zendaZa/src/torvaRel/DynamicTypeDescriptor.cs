@@ -29,6 +29,13 @@ namespace torvaRel
         /// </summary>
         public object Component { get; private set; }
 
+        /// <summary>
+        /// All properties of the type, and those left after RemoveProperty.
+        /// </summary>
+        public PropertyDescriptorCollection OriginalProperties => TypeDescriptor.GetProperties(Type);
+
+        public PropertyDescriptorCollection Properties => GetProperties();
+
         public void RemoveProperty(string name)
         {
             _properties.RemoveAll(p => p.Name == name || p.DisplayName == name);

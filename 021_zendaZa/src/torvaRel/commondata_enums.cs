@@ -48,7 +48,10 @@ namespace torvaRel
         IsEdited,
 
         [Description("vorhanden")]
-        Exist
+        Exist,
+
+        [Description("gelöscht")]
+        Deleted
     }
 
     /// <summary>

@@ -333,6 +333,7 @@ namespace zendaZa
     ende,
     knick,
     schachtGrubeA,
-    schachtGrubeE
+    schachtGrubeE,
+    pipeTextLocation
   }
 }

@@ -129,7 +129,7 @@ namespace zendaZa
         /// container's left and right lines. The list must already be ordered by station and should
         /// hold at least two stations, because the first and last stations read a neighbour.
         /// </summary>
-        public static GeometrieManager.pitBreakLineContainer getBreakLines(List<PointPairStation> tempList, bool createMiniPit)
+        public static GeometrieManager.pitBreakLineContainer getBreakLines(List<PointPairStation> tempList, bool createMiniPit = false)
         {
             GeometrieManager.pitBreakLineContainer gBC = new GeometrieManager.pitBreakLineContainer();
 

@@ -1,5 +1,3 @@
-using garvotor_civilData;
-using garvotor_client_projectManagement;
 using torvaRel;
 using solsaBex;
 using lorlaZa;
@@ -49,7 +47,7 @@ namespace Baugrube
                 node.DisplayName = b.Name;
                 // The visibility and the check box of the node follow the BG's own IsVisible flag.
                 node.IsVisible = b.IsVisible;
-                node.NodeDataType = CommonDataObjectNode.NodeDataTypeDef.OutputObject;
+                node.NodeDataType = CommonDataObjectNode.NodeDataTypeDef.External;
                 node.HasCheckBox = true;
             }
         }

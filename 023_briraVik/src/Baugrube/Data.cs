@@ -10,24 +10,18 @@ using System.ComponentModel;
 using System.Drawing.Design;
 using System.Reflection;
 using torvaRel;
-using valtenia.MathShapes.ConcaveHull;
 using valtenia;
 using ixderen.LineDataFunctions;
-using zendaZa.DesignSpecial;
 using ObreDex;
-using ixderen.ObjectManagement;
 using lorlaZa;
 using gardeZo;
 using caltaBex;
-using garvotor_userManagement;
-using briraVik.garvotor_module;
 using caldero;
 using galnono;
 using ixderen;
 using talneRa;
 using solsaBex;
 using bridaVik;
-using garvotor_projectManagement;
 using fennoNor;
 using veltaNia;
 using briraVik;
@@ -38,7 +32,6 @@ using bridaVik.FunctionHorizonCut;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 
-using DXControlExtended;
 
 namespace Baugrube
 {
@@ -382,7 +375,7 @@ namespace Baugrube
             GeoLine intersectionLine = new GeoLine();
 
             GeoToolIntersection geoIntersectionTool = new GeoToolIntersection();
-            geoIntersectionTool.CurrentPerformMode = GeoToolIntersection.PerformMode.CalculateArea;
+            geoIntersectionTool.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
 
             double newWidth = 0.0;
 
@@ -513,7 +506,7 @@ namespace Baugrube
             GeoLine intersectionLine = new GeoLine();
 
             GeoToolIntersection geoIntersectionTool = new GeoToolIntersection();
-            geoIntersectionTool.CurrentPerformMode = GeoToolIntersection.PerformMode.CalculateArea;
+            geoIntersectionTool.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
             double newSlopeAngle = 0;
             double newSlopeOffset = 0;
             double newSlopeHeightValue = 0;

@@ -566,7 +566,7 @@ namespace Baugrube
                         if (cut.isCut == false && inner.isCut == false)
                         {
                             var rel = GeoToolAreaRelation.TestRelation(cut.createPoly2dOuterLine(), inner.createPoly2dOuterLine(), false);
-                            if (rel == areaRelation.ap2sideInside || rel == areaRelation.cp1sideInside || rel == areaRelation.cp2sideInside)
+                            if (rel == areaRelation.twoInside || rel == areaRelation.oneToTwoBoundary || rel == areaRelation.twoToOneBoundary)
                             {
                                 GARVOTOR_errorList._Instance.addInfo(
                                     "### B* Konflikt: Anderes Hauptpolygon verschneiden: " +
@@ -730,7 +730,7 @@ namespace Baugrube
                 if (cPoly.myGroup == null)
                 {
                     child = cPoly.myPoly.createPoly2dInnerLine();
-                    if (GeoToolAreaRelation.TestRelation(main2D, child, false) == areaRelation.ap2sideOutside)
+                    if (GeoToolAreaRelation.TestRelation(main2D, child, false) == areaRelation.twoOutSide)
                     {
                         newGroup.addPoly(cPoly.myPoly);
                         cPoly.myGroup = newGroup;
@@ -1009,7 +1009,7 @@ namespace Baugrube
                 GeoPoint3D ps = gpl.AddPoint(bgSeg.FirstSegmentPoint.X, bgSeg.FirstSegmentPoint.Y, bgSeg.FirstSegmentPoint.Z);
             }
             gpl.AddPoint(gpl.PL[0]);
-            myPitpolylien.Add(new dgmFunctionPit.PitPolyline3D(gpl, InterfaceModuleDGM.PitPolylineTypeDef.BOTTOMLINE));
+            myPitpolylien.Add(new dgmFunctionPit.PitPolyline3D(gpl, InterfaceModuleDGM.PitPolylineTypeDef.BottomLine));
 
             dgmFunctionPit.PitPolyline3D innerLine, outerLine;
             innerLine = null;
@@ -1033,19 +1033,19 @@ namespace Baugrube
                     if (ep.Type == "workArea")
                     {
                         gpl = actPolygon.createPoly3d(ep, true);
-                        innerLine = new dgmFunctionPit.PitPolyline3D(gpl, InterfaceModuleDGM.PitPolylineTypeDef.CALC_BOTTOM);
+                        innerLine = new dgmFunctionPit.PitPolyline3D(gpl, InterfaceModuleDGM.PitPolylineTypeDef.BottomLine);
                     }
                     else if (ep.Type == "boeschung")
                     {
                         gpl = actPolygon.createPoly3d(ep);
 
-                        innerLine = new dgmFunctionPit.PitPolyline3D(gpl, InterfaceModuleDGM.PitPolylineTypeDef.CALC_TOP);
+                        innerLine = new dgmFunctionPit.PitPolyline3D(gpl, InterfaceModuleDGM.PitPolylineTypeDef.OuterHull);
                     }
                     else
                     {
                         gpl = actPolygon.createPoly3d(ep);
 
-                        innerLine = new dgmFunctionPit.PitPolyline3D(gpl, InterfaceModuleDGM.PitPolylineTypeDef.NONE);
+                        innerLine = new dgmFunctionPit.PitPolyline3D(gpl, InterfaceModuleDGM.PitPolylineTypeDef.Undefined);
                     }
 
                     if (outerLine == null)
@@ -1065,7 +1065,7 @@ namespace Baugrube
                             // Connectors pair vertices by index with the previous ring; this
                             // assumes equal vertex counts.
                             gpl.AddPoint(pre.SegmentList[counter].FirstSegmentPoint.X, pre.SegmentList[counter].FirstSegmentPoint.Y, pre.SegmentList[counter].FirstSegmentPoint.Z);
-                            myPitpolylien.Add(new dgmFunctionPit.PitPolyline3D(gpl, InterfaceModuleDGM.PitPolylineTypeDef.ARROW));
+                            myPitpolylien.Add(new dgmFunctionPit.PitPolyline3D(gpl, InterfaceModuleDGM.PitPolylineTypeDef.SideLine));
                             counter += 1;
                         }
                     }
@@ -1078,16 +1078,16 @@ namespace Baugrube
 
             if (actPolygon.isMain == true)
             {
-                myPitpolylien[0].LogicalType = InterfaceModuleDGM.PitPolylineTypeDef.MAIN;
+                myPitpolylien[0].LogicalType = InterfaceModuleDGM.PitPolylineTypeDef.BottomLineTemp;
 
                 if (outerLine != null)
                 {
-                    outerLine.LogicalType = InterfaceModuleDGM.PitPolylineTypeDef.INTERIOR;
+                    outerLine.LogicalType = InterfaceModuleDGM.PitPolylineTypeDef.BuildingLineTemp;
                 }
 
                 // The last ring built is the exterior. If no ring was used, innerLine is null here
                 // and this throws.
-                innerLine.LogicalType = InterfaceModuleDGM.PitPolylineTypeDef.EXTERIOR;
+                innerLine.LogicalType = InterfaceModuleDGM.PitPolylineTypeDef.OuterHullTemp;
 
             }
             if (localHorizonData != null)

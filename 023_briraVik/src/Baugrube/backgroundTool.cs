@@ -1,5 +1,4 @@
 using valtenia.VectorGeometry;
-using garvotor_civilData;
 using torvaRel;
 using solsaBex;
 using solvino;
@@ -7,7 +6,6 @@ using lorlaZa;
 using ralvelin;
 using caltaBex;
 using galnono;
-using zalroRia.Delaunay;
 using zalroRia;
 using System;
 using System.Windows.Forms;
@@ -42,7 +40,7 @@ namespace Baugrube
             while (true)
             {
                 context.DisplayText("Bitte wählen Sie die " + objectDescr + " der Baugrube aus (Polylinie, Band, Baugruben-Polylinie)");
-                if (context.SelectObject() != InputKind.garvotor_inputKind_Object)
+                if (context.SelectObject() != InputKind.InputSelect)
                 {
                     break;
                 }
@@ -148,7 +146,7 @@ namespace Baugrube
                 // Two or fewer vertices are skipped and then caught by the three-point check.
                 if (curve.Vertices.Count > 2)
                 {
-                    Z = curve.Vertices[0].Z;
+                    Z = ((CAD_Vertex_3D)curve.Vertices[0]).Z;
                     foreach (CAD_Vertex_3D vertex in curve.Vertices)
                     {
                         polyline.PL.Add(new GeoPoint(vertex.X, vertex.Y));

@@ -1,5 +1,4 @@
 using GeometrieManager;
-using garvotor_civilData;
 using torvaRel;
 using solsaBex;
 using bridaVik.DataStructures;
@@ -10,10 +9,6 @@ using ralvelin;
 using caltaBex;
 using galnono;
 using zalroRia;
-using zalroRia.Delaunay;
-using zalroRia.Delaunay.Generation;
-using zalroRia.Numerics.Conversation;
-using zalroRia.Output;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics.Contracts;
@@ -80,8 +75,8 @@ namespace Baugrube
             // object exists and is connected.
             if (ProjectRootNode == null)
             {
-                ProjectRootNode = projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetOrCreateNodeByTypeName(ModuleName);
-                ProjectRootNode.DisplayType = ModuleName;
+                ProjectRootNode = projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetOrCreateNodeByTypeName(NonTranslatableTexts.BG_ModuleName);
+                ProjectRootNode.DisplayType = NonTranslatableTexts.BG_ModuleName;
                 ProjectRootNode.DisplayName = NonTranslatableTexts.BG_ModuleDisplayName;
                 RefreshModuleGraphic();
                 RefreshModuleNodes();

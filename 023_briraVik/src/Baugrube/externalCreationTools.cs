@@ -312,7 +312,7 @@ namespace Baugrube
         {
             if (pList.Count == 0)
             {
-                DialogResult mssg = garvotorMessageBox.ShowMessage(Baugrube_base._Phrases.NoPolyFrame, garvotorMessageBox.garvotorMessageBoxTypes.garvotorSTOP);
+                DialogResult mssg = garvotorMessageBox.ShowMessage(Baugrube_base._Phrases.NoPolyFrame, string.Empty, fenreNo.IconTypes.Error);
                 return false;
             }
             return true;
@@ -377,7 +377,7 @@ namespace Baugrube
             catch (Exception ex)
             {
                 baseModuleInterface._Instance.graphicConnection.StopProgressBar();
-                garvotorMessageBox.ShowMessage(ex.Message, garvotorMessageBox.garvotorMessageBoxTypes.garvotorSTOP);
+                garvotorMessageBox.ShowMessage(ex.Message, string.Empty, fenreNo.IconTypes.Error);
                 return null;
             }
 
@@ -531,7 +531,7 @@ namespace Baugrube
                             kink.line.EP,
                             testKink.line.SP,
                             testKink.line.EP,
-                            ref cuttingPoint) == GeometrieManager.GeoTool.MeetPointDef.MEET)
+                            ref cuttingPoint) == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
                         {
                             kink.isCut = true;
                             testKink.isCut = true;
@@ -662,7 +662,7 @@ namespace Baugrube
                                                                                                                     pl.PL[endIndex + 1],
                                                                                                                     pl.PL[pointIndx],
                                                                                                                     ref lotPoint,
-                                                                                                                    ref lotDist);
+                                                                                                                    out lotDist);
 
             // A point closer than 5 cm to the line joining its outer neighbours counts as
             // colinear.
@@ -771,14 +771,14 @@ namespace Baugrube
                 currentPolyline.Reverse();
             }
 
-            currentPolyline = LineDataFunctions.baseModuleLineEdit._Instance.getCleanedLine(currentPolyline, _indentationMaxWidth).CreatePolyline2D();
+            currentPolyline = ixderen.LineDataFunctions.baseModuleLineEdit._Instance.getCleanedLine(currentPolyline, _indentationMaxWidth).CreatePolyline2D();
 
             if (isMain)
             {
                 // The main outline is cleaned a second time with four times the working space,
                 // then indentations narrower than the full slope width plus working space plus one
                 // metre are removed.
-                currentPolyline = LineDataFunctions.baseModuleLineEdit._Instance.getCleanedLine(currentPolyline, _workingSpace*4).CreatePolyline2D();
+                currentPolyline = ixderen.LineDataFunctions.baseModuleLineEdit._Instance.getCleanedLine(currentPolyline, _workingSpace*4).CreatePolyline2D();
 
                 filterIndentations(ref currentPolyline, curdist + _workingSpace + 1);
             }
@@ -876,7 +876,7 @@ namespace Baugrube
             }
             else
             {
-                DialogResult mssg = garvotorMessageBox.ShowMessage(Baugrube_base._Phrases.NoValidHorizon, garvotorMessageBox.garvotorMessageBoxTypes.garvotorSTOP);
+                DialogResult mssg = garvotorMessageBox.ShowMessage(Baugrube_base._Phrases.NoValidHorizon, string.Empty, fenreNo.IconTypes.Error);
                 return false;
             }
         }

@@ -1,11 +1,11 @@
 using caldero;
 using System;
 using System.Collections.Generic;
-using A = stringObfuscatorHelper.ObmBox.ObmBoxString;
 using G = GeometrieManager.GeoTool;
 using L = ralvelin;
 namespace LanbeTec
 {
+    using A = stringObfuscatorHelper.ObmBox.ObmBoxString;
     /// <summary>
     /// Stores an angle in gon, where a full circle is 400 gon. The other units are derived on read
     /// and are never stored.
@@ -158,13 +158,13 @@ namespace LanbeTec
             }
             switch (strUnit.ToLower())
             {
-                case A.ukdA65LX3oXqGeUTgMOFeHsTxPX("gon"):
+                case "gon":
                     return slopeUnit.Gon;
-                case A.ukdA65LX3oXqGeUTgMOFeHsTxPX("grad"):
+                case "grad":
                     return slopeUnit.Grad;
-                case A.ukdA65LX3oXqGeUTgMOFeHsTxPX("prozent"):
+                case "prozent":
                     return slopeUnit.Prozent;
-                case A.ukdA65LX3oXqGeUTgMOFeHsTxPX("verhältnis"):
+                case "verhältnis":
                     return slopeUnit.einsZuN;
                 default:
                     // Any unrecognised text falls back to the ratio unit, so this never throws on

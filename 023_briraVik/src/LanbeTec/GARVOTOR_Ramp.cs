@@ -1,6 +1,6 @@
 namespace LanbeTec
 {
-    using dalnoRix.EQPAxisTool;
+    using static dalnoRix.EQPAxisTool;
     using torvaRel;
     using bridaVik.DataStructures;
     using lorlaZa;
@@ -616,7 +616,7 @@ namespace LanbeTec
             this.myAchse.AddLineDataToAxis(axixDef);
             double actStation = 0.0;
             GeometrieManager.GeoTool.SideDef side = default(GeometrieManager.GeoTool.SideDef);
-            if (axixDef.GetStationByPoint(pointSomewhere, ref actStation, ref side))
+            if (axixDef.GetStationByPoint(pointSomewhere, out actStation, out side))
             {
                 returnValue = actStation;
             }
@@ -630,7 +630,7 @@ namespace LanbeTec
             this.myLaengsschnitt.AddLineDataToAxis(axixDef);
             double actStation = 0.0;
             GeometrieManager.GeoTool.SideDef side = default(GeometrieManager.GeoTool.SideDef);
-            if (axixDef.GetStationByPoint(pointSomewhere, ref actStation, ref side))
+            if (axixDef.GetStationByPoint(pointSomewhere, out actStation, out side))
             {
                 returnValue = actStation;
             }
@@ -803,7 +803,7 @@ namespace LanbeTec
             GeometrieManager.GeoTool.SideDef side = default(GeometrieManager.GeoTool.SideDef);
             int firstIndex = 0;
             int secondIndex = 0;
-            if (line.CreatePolyline2D().GetClosestSegment(cutPoint, ref closestPoint, ref closestDistanceSquare, ref distanceSquare, ref side, ref firstIndex, ref secondIndex, false))
+            if (line.CreatePolyline2D().GetClosestSegment(cutPoint, ref closestPoint, out closestDistanceSquare, out distanceSquare, out side, out firstIndex, out secondIndex, false))
             {
                 double firstStation = 0.0;
                 GeometrieManager.GeoPoint pointSomewhere = new GeometrieManager.GeoPoint(this.myAchse.VertexList[firstIndex].X, this.myAchse.VertexList[firstIndex].Y);
@@ -853,7 +853,7 @@ namespace LanbeTec
             GeometrieManager.GeoPoint pointSomewhere = new GeometrieManager.GeoPoint(this.myAchse.VertexList[this.myAchse.VertexList.Count - 1].X, this.myAchse.VertexList[this.myAchse.VertexList.Count - 1].Y);
             double actStation = 0.0;
             GeometrieManager.GeoTool.SideDef side = default(GeometrieManager.GeoTool.SideDef);
-            if (axixDef.GetStationByPoint(pointSomewhere, ref actStation, ref side))
+            if (axixDef.GetStationByPoint(pointSomewhere, out actStation, out side))
             {
                 returnValue = actStation;
             }

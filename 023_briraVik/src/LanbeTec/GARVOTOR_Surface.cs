@@ -6,26 +6,21 @@ using System.Text;
 using System.Windows.Forms;
 using torvaRel;
 using bridaVik.DataStructures;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using valtenia.VectorGeometry;
 
 using Point = valtenia.VectorGeometry.Point;
-using LowLevelFunctions;
 using GeometrieManager;
 using solsaBex;
 using TorlaVia;
 using zalroRia;
 using lorlaZa;
 using caldero;
-using WF.Dialogs;
-using GARVOTOR_TiefbauTool.UImanagement;
 using bridaVik;
-using GARVOTOR_TiefbauTool;
 using velriZa;
 using System.IO;
 using System.Drawing;
 using dalnoRix;
-using GARVOTOR_ModulTiefbau;
 
 namespace LanbeTec
 {
@@ -546,7 +541,7 @@ namespace LanbeTec
             GeoToolIntersection cutTool = new GeoToolIntersection();
             GeoObjectPolyline Borderline2D = this.borderline.CreatePolyline2D();
             cutTool.SetData(cutLineOnAxis, Borderline2D);
-            cutTool.CurrentPerformMode = GeoToolIntersection.PerformMode.CutAllArcLine;
+            cutTool.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
             if (cutTool.Perform())
             {
                 for (int i = 0; i < cutTool.GetCutCount(); i++)
@@ -563,18 +558,18 @@ namespace LanbeTec
                 GeoTool.SideDef sideTemp = new GeoTool.SideDef();
                 if (axis.GetStationByPoint(point, out stTemp, out sideTemp))
                 {
-                    if (sideTemp == GeoTool.SideDef.Right)
+                    if (sideTemp == GeoTool.SideDef.SideRight)
                     {
                         allCutPointsTemp.Add(point);
                     }
-                    if (sideTemp == GeoTool.SideDef.Left)
+                    if (sideTemp == GeoTool.SideDef.SideLeft)
                     {
                         allCutPointsTemp2.Add(point);
                     }
                 }
             }
             GeoPoint coordInMiddle = new GeoPoint();
-            bool ret = GeoTool.Get().CalculateMidPoint(cutLineOnAxis.SP, cutLineOnAxis.EP, out coordInMiddle);
+            bool ret = GeoTool.Get().CalculateMidPoint(cutLineOnAxis.SP, cutLineOnAxis.EP, ref coordInMiddle);
             GeoPoint correctPoint1 = new GeoPoint();
             // This large starting distance means any real cut point is nearer.
             double actDistance = 999999999;
@@ -1230,12 +1225,12 @@ namespace LanbeTec
 
                     GeoTool.SideDef point1Def = this.getPointSideOnAxis(point1._SurfacePoint3D, station._Station);
 
-                    if (point1Def == GeoTool.SideDef.Left)
+                    if (point1Def == GeoTool.SideDef.SideLeft)
                     {
                         leftSidePointList.Add(point1);
                         rightSidePointList.Add(point2);
                     }
-                    else if (point1Def == GeoTool.SideDef.Right)
+                    else if (point1Def == GeoTool.SideDef.SideRight)
                     {
                         leftSidePointList.Add(point2);
                         rightSidePointList.Add(point1);
@@ -1263,7 +1258,7 @@ namespace LanbeTec
                 double dist = GeoTool.Get().CoordDistance2D(point1.X, point1.Y, point2.X, point2.Y);
                 double dir = GeoTool.Get().PointDirection(point1, point2);
                 GeoPoint temp = new GeoPoint();
-                bool ret2 = GeoTool.Get().CalculatePointVector(point1, dist + 20, dir, out temp);
+                bool ret2 = GeoTool.Get().CalculatePointVector(point1, dist + 20, dir, ref temp);
 
                 CommonDataNamedLine temp2 = new CommonDataNamedLine();
                 foreach (CommonDataLineVertex p in this._MyAchse.VertexList)
@@ -1284,7 +1279,7 @@ namespace LanbeTec
             {
                 newAxis = axis;
             }
-            GeoTool.SideDef side = GeoTool.SideDef.None;
+            GeoTool.SideDef side = GeoTool.SideDef.SideUndefined;
             double calcStation = 0;
             bool ret4 = newAxis.GetStationByPoint(pointSomewhere, out calcStation, out side);
             return side;
@@ -1312,7 +1307,7 @@ namespace LanbeTec
             else
             {
                 GeoObjectPolyline poly = this.borderline.CreatePolyline2D();
-                if (poly.GetClosestSegment(newPoint, out outCutPoint, out outLeftDist,
+                if (poly.GetClosestSegment(newPoint, ref outCutPoint, out outLeftDist,
                 out outRightDist, out outSideDef, out outIndexLeft, out outIndexRight,
                 false))
                 {

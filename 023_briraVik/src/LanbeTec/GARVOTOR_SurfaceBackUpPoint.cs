@@ -1,9 +1,9 @@
 using caldero;
-using A = stringObfuscatorHelper.ObmBox.ObmBoxString;
 using G = GeometrieManager.GeoTool;
 using L = ralvelin;
 namespace LanbeTec
 {
+    using A = stringObfuscatorHelper.ObmBox.ObmBoxString;
     /// <summary>
     /// Holds one surface point together with a free-text description. Both fields start non-null,
     /// so a new instance never returns null until a caller assigns null.

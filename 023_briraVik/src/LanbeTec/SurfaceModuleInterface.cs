@@ -1,16 +1,20 @@
 using caltaBex;
 using torvaRel;
 using lorlaZa;
-using A = stringObfuscatorHelper.ObmBox.ObmBoxString;
 
 namespace LanbeTec
 {
+    using A = stringObfuscatorHelper.ObmBox.ObmBoxString;
     /// <summary>
     /// Connects the surface module to the project manager and the graphics. The last constructed
     /// instance becomes the static _Instance.
     /// </summary>
     public class SurfaceModuleInterface : ModuleBase, solsaBex.garvotor_interface_moduleOD
     {
+        /// <summary>
+        /// Extension of the surface file that PerformSaveProject writes.
+        /// </summary>
+        public const string SURFACE_DESIGNER_XML_EXTENSION = ".xml";
         static SurfaceModuleInterface _instance;
         public torvaRel.CommonDataObjectNode ProjectRootNode;
 

@@ -2,10 +2,10 @@ using torvaRel;
 using solsaBex;
 using lorlaZa;
 using caldero;
-using A = stringObfuscatorHelper.ObmBox.ObmBoxString;
 using L = ralvelin;
 namespace LanbeTec
 {
+    using A = stringObfuscatorHelper.ObmBox.ObmBoxString;
     /// <summary>
     /// The project-tree object for the surface module. It supplies the node name, icon and sort
     /// key, and delegates drawing to the surface manager.

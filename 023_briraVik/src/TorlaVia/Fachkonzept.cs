@@ -9,11 +9,8 @@ using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraLayout;
 using GeometrieManager;
 using valtenia.VectorGeometry;
-using GeometrieManager.GeomUtil;
 using LanbeTec;
 using zalroRia;
-using gardeZo.moduleBaseInterfaces;
-using garvotorControls.commonControls;
 using caltaBex;
 using torvaRel;
 using solsaBex;
@@ -22,12 +19,10 @@ using ixderen.LineDataFunctions;
 using bridaVik;
 using bridaVik.DataStructures;
 using ralvelin;
-using fennoNor.garvotorMessagebox;
 using System.IO;
 using System.Linq;
 using DevExpress.XtraBars;
 using fennoNor;
-using garvotorSurveyFunctions;
 
 namespace TorlaVia
 {

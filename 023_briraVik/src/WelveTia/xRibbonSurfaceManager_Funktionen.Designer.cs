@@ -143,7 +143,7 @@ namespace WelveTia
 
         private void iOberflaecheAendern_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            if (TorlaVia.Fachkonzept._Instance.ism._ActSurface._SurfaceType == LanbeTec.GARVOTOR_Surface.SurfaceType.Oberflaeche)
+            if (TorlaVia.Fachkonzept._Instance.ism._ActSurface._SurfaceType == LanbeTec.GARVOTOR_Surface.SurfaceType.Standard)
             {
                 TorlaVia.Fachkonzept._Instance.ShowSurfaceEdit();
             }
@@ -277,7 +277,7 @@ namespace WelveTia
 
             if (TorlaVia.Fachkonzept._Instance.ism._ActSurface != null)
             {
-                if (TorlaVia.Fachkonzept._Instance.ism._ActSurface._SurfaceType == LanbeTec.GARVOTOR_Surface.SurfaceType.Oberflaeche)
+                if (TorlaVia.Fachkonzept._Instance.ism._ActSurface._SurfaceType == LanbeTec.GARVOTOR_Surface.SurfaceType.Standard)
                 {
                     this.iOberflaecheAendern.ActAsDropDown = false;
                     this.iOberflaecheAendern.ButtonStyle = BarButtonStyle.Default;
@@ -318,7 +318,7 @@ namespace WelveTia
                     enabled.Add(this.iDelTriangulation);
                     enabled.Add(this.iEditBorderLine);
                 }
-                if (TorlaVia.Fachkonzept._Instance.ism._ActSurface._SurfaceType == LanbeTec.GARVOTOR_Surface.SurfaceType.Oberflaeche)
+                if (TorlaVia.Fachkonzept._Instance.ism._ActSurface._SurfaceType == LanbeTec.GARVOTOR_Surface.SurfaceType.Standard)
                 {
                     disabled.Add(this.iQuerschnittAnlegen);
                     disabled.Add(this.iStationenDefinieren);

@@ -377,7 +377,7 @@ namespace WelveTia
                 double doubleVal = 0;
                 // If the text cannot be read as a number, doubleVal stays 0 and 0 is passed on as
                 // the elevation.
-                bool test = talneRa.IF.getDoubleFromText(retVal, ref doubleVal);
+                bool test = talneRa.IF.getDoubleFromText(retVal, out doubleVal);
                 retVal = doubleVal.ToString();
                 calcValue(retVal);
             }

@@ -2,7 +2,7 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using LanbeTec;
-using TorlaVia.Properties;
+using briraVik.Properties;
 using TorlaVia;
 
 namespace WelveTia

@@ -51,7 +51,7 @@ namespace WelveTia
             fillCombo();
 
             // New sections can be created only on a ramp-profile surface.
-            if (TorlaVia.Fachkonzept._Instance.ism._ActSurface._SurfaceType == LanbeTec.GARVOTOR_Surface.SurfaceType.RampProfile)
+            if (TorlaVia.Fachkonzept._Instance.ism._ActSurface._SurfaceType == LanbeTec.GARVOTOR_Surface.SurfaceType.Rampe)
             {
                 barButtonItemQuerschnittAnlegen.Enabled = true;
             }
@@ -81,7 +81,7 @@ namespace WelveTia
             fillData();
 
             // OK needs both a ramp-profile surface and an existing profile to edit.
-            if (TorlaVia.Fachkonzept._Instance.ism._ActSurface._SurfaceType != LanbeTec.GARVOTOR_Surface.SurfaceType.RampProfile ||
+            if (TorlaVia.Fachkonzept._Instance.ism._ActSurface._SurfaceType != LanbeTec.GARVOTOR_Surface.SurfaceType.Rampe ||
                 TorlaVia.Fachkonzept._Instance.ism._ActProfile == null)
             {
                 simpleButtonOK.Enabled = false;

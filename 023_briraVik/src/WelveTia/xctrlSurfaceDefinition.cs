@@ -9,10 +9,10 @@ using DevExpress.XtraEditors;
 
 using garvotor_Imagemanagement;
 
-using A = LanguageTest;
 
 namespace WelveTia
 {
+    using A = LanguageTest;
     public partial class xctrlSurfaceDefinition : DevExpress.XtraEditors.XtraUserControl
     {
         bool create = true;

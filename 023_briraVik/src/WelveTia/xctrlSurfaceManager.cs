@@ -790,7 +790,7 @@ namespace WelveTia
             {
                 // On GST surfaces a point can be deleted alone. On other surfaces, a point under a
                 // station or profile deletes that whole station or profile.
-                if (Fachkonzept._Instance.ism._ActSurface._SurfaceType == GARVOTOR_Surface.SurfaceType.GST)
+                if (Fachkonzept._Instance.ism._ActSurface._SurfaceType == GARVOTOR_Surface.SurfaceType.Standard)
                 {
                     tempPoint = (GARVOTOR_SurfacePoint)treeListSurfaces.FocusedNode.GetValue(treeListSurfaces.Columns.ColumnByFieldName("tag_nodeValue"));
                     if (System.Windows.Forms.MessageBox.Show("Soll der Punkt: " + tempPoint._PointName + " wirklich gelöscht werden?", "Frage", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No) { return; }

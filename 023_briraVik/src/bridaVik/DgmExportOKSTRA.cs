@@ -23,7 +23,7 @@ namespace bridaVik
         {
             if (!FindCorrespondingHulls(dgmOne, dgmTwo))
             {
-                if (garvotorMessageBox.ShowMessage(language.getTranslationFromAllLanguages("Bedarf Überschneidungskorrektur"), language.getTranslationFromAllLanguages("Problem!"), new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.iconWarning, null) != DialogResult.Yes)
+                if (garvotorMessageBox.ShowMessage(language.getTranslationFromAllLanguages("Bedarf Überschneidungskorrektur"), language.getTranslationFromAllLanguages("Problem!"), new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Warnung, null) != DialogResult.Yes)
                 {
                     return;
                 }
@@ -141,9 +141,9 @@ namespace bridaVik
             // The container format follows the extension: ".okx" gives OKX, and every other name
             // gives OK.
             if (filepath.EndsWith(".okx"))
-                okstraPackage = OkstraAusgabe.OKSTRAOKX;
+                okstraPackage = OkstraAusgabe.XML;
             else
-                okstraPackage = OkstraAusgabe.OKSTRAOK;
+                okstraPackage = OkstraAusgabe.CTE;
 
             OKSTRA.Instance.ExportInventory(okstraPackage, filepath);
             return true;
@@ -151,7 +151,7 @@ namespace bridaVik
 
         public static void ExportOKSTRA()
         {
-            OKSTRA.Instance.ExportInventory(OkstraAusgabe.OKSTRAOK, System.IO.Path.Combine(Application.StartupPath, "okstra.ok"));
+            OKSTRA.Instance.ExportInventory(OkstraAusgabe.CTE, System.IO.Path.Combine(Application.StartupPath, "okstra.ok"));
         }
 
         public static void InitializeOkstra()
@@ -204,14 +204,14 @@ namespace bridaVik
             int triNumber = 1;
             foreach (TriangleEntry tri in useableTriangles)
             {
-                okstraDGM.AddOkstraRelation(OkstraElement.DGMbesteht, OKSTRA.Instance.CreateTriangle(triNumber, string.Empty,
-                    new List<Point>() { tri.Tri.Vertex1, tri.Tri.Vertex2, tri.Tri.Vertex3 }, new List<string>() { tri.P1NAME, tri.P2NAME, tri.P3NAME }));
+                okstraDGM.AddOkstraRelation(OkstraElement.Dreieck, OKSTRA.Instance.CreateTriangle(triNumber, string.Empty,
+                    new List<Point>() { tri.Tri.Vertex1, tri.Tri.Vertex2, tri.Tri.Vertex3 }, new List<string>() { tri.P1NAME, tri.P2NAME, tri.P3NAME }, string.Empty));
                 triNumber++;
             }
 
             // Strukturkanten
             List<constrainedTriangulationEdge> EdgeList = cTriHorz.InternalEdgeData.internalEdgeList
-                .Where(e => e.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.hulledge)
+                .Where(e => e.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.ClosedHullSegment)
                 .ToList();
 
             foreach (constrainedTriangulationEdge ce in EdgeList)
@@ -238,7 +238,7 @@ namespace bridaVik
                 }
                 // One break edge is created per hull edge, even when the vertex list is empty and
                 // PointList stays empty.
-                okstraDGM.AddOkstraRelation(OkstraElement.DGMBruchkante, OKSTRA.Instance.CreateBreakEdge(string.Empty, PointList));
+                okstraDGM.AddOkstraRelation(OkstraElement.Bruchkante, OKSTRA.Instance.CreateBreakEdge(string.Empty, PointList));
             }
         }
     }

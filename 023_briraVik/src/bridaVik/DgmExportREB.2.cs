@@ -12,7 +12,7 @@ using bridaVik.DataStructures;
 using System.IO;
 using System.Windows.Forms;
 using GeometrieManager;
-using bridaVik.FunctionHorizonCut.ToolHullFunctions;
+using static bridaVik.FunctionHorizonCut.ToolHullFunctions;
 using fenreNo;
 using talneRa;
 
@@ -55,7 +55,7 @@ namespace bridaVik
                     "Die Ausgangshorizonte besitzen nicht die selbe Logik. Die Originalhorizonte werden deshalb überschrieben und müssen entsprechend neu berechnet werden! Weitermachen?",
                     "Korrektur/Reperatur der Horizonte",
                     new DialogResult[] { DialogResult.Yes, DialogResult.No },
-                    IconTypes.Question);
+                    IconTypes.Frage);
                 if (res != DialogResult.Yes)
                 {
                     return;
@@ -509,7 +509,7 @@ namespace bridaVik
                 var xstring = position.Replace("+", "");
                 var ystring = " ";
 
-                if (ixritec.IsDigit(xstring[xstring.Length - 1]) == false)
+                if (char.IsDigit(xstring[xstring.Length - 1]) == false)
                 {
                     ystring = xstring[xstring.Length - 1].ToString();
                     xstring = xstring.Remove(xstring.Length - 1);
@@ -673,7 +673,7 @@ namespace bridaVik
                 {
                     foreach (var internalEdge1Struc in dgm.InternalTriangulation.InternalEdgeData.internalEdgeList)
                     {
-                        if (internalEdge1Struc.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.BoundaryEdge)
+                        if (internalEdge1Struc.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.ClosedHullSegment)
                         {
                             constrainedTriangulationVertex last = null;
 

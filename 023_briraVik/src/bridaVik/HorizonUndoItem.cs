@@ -10,7 +10,7 @@ namespace bridaVik
   {
     public bool isVisible = true;
 
-    public HorizonUndoItem(dgmHorizon horizon, string comment, solsaBex.UndoAction action = solsaBex.UndoAction.NotDefined)
+    public HorizonUndoItem(dgmHorizon horizon, string comment, solsaBex.UndoAction action = solsaBex.UndoAction.unknown)
       : base(horizon, comment, action) { }
 
     public override List<Type> GetToolTypes()
@@ -74,7 +74,7 @@ namespace bridaVik
         {
           // A horizon with the same name and Kennziffer already exists. The user chooses to
           // replace it; on "No" nothing is restored and the undo reports failure.
-          if (garvotorMessageBox.ShowMessage(R.T_HASALREADYADDED_1 + backingObject.InternalPropertyData.Name + R.T_HASALREADYADDED_2, R.T_QUESTION, new DialogResult[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.Question, null) == DialogResult.Yes)
+          if (garvotorMessageBox.ShowMessage(R.T_HASALREADYADDED_1 + backingObject.InternalPropertyData.Name + R.T_HASALREADYADDED_2, R.T_QUESTION, new DialogResult[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.Frage, null) == DialogResult.Yes)
           {
             dgmModuleInterface._Instance.RemoveHorizon(backingObject);
           }

@@ -515,7 +515,7 @@ namespace bridaVik
             }
 
             foreach (CommonDataNamedPoint p in originalPointsList.GetOriginalPointList())
-                currentImportHorizon.AddPointDirectToVertexlist(p);
+                currentImportHorizon.AddPointDirectToVertexlist(p, solsaBex.isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.SurveyImport);
 
             foreach (CAD_Data_Base b in _if.CurrentCADLayer.CADObjectList)
             {

@@ -1,8 +1,6 @@
 using System.Drawing;
 using Oklabi;
 using lorlaZa;
-using valtenia.Plane;
-using valtenia.polygon;
 using valtenia.VectorGeometry;
 using telnoVex;
 using zendaZa;

@@ -591,7 +591,7 @@ namespace bridaVik
                         {
                             // Each border edge is written as consecutive vertex pairs along its
                             // vertex list, not as one start-to-end segment.
-                            if (ed.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.Border)
+                            if (ed.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.ClosedHullSegment)
                             {
                                 constrainedTriangulationVertex checkvertex = null;
                                 foreach (constrainedTriangulationVertex vertex in ed.VertexList)

@@ -1,7 +1,7 @@
 using valtenia.VectorGeometry;
 using GeometrieManager;
 using lorlaZa;
-using lorlaZa.graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 using valleTia;
 using bralaLin;
 using bridaVik.DataStructures;
@@ -306,7 +306,7 @@ namespace bridaVik
             if (refHorData != null)
             {
                 HasRefModel = true;
-                if (!refHorData.SearchTool.PerformCutAPoint(cp, ref Z))
+                if (!refHorData.SearchTool.PerformCutAPoint(cp, out Z))
                 {
                     /* no Z-Coordinate */
                     FinalOutputText = "(Hauptmodell: kein Schnitt gefunden)";
@@ -338,7 +338,7 @@ namespace bridaVik
                 }
 
                 /* search the point in DGM */
-                if (data.SearchTool.PerformCutAPoint(cp, ref zcoord))
+                if (data.SearchTool.PerformCutAPoint(cp, out zcoord))
                 {
                     // When a reference exists but had no hit, models with a hit add no line at
                     // all, and only the fallback message appears.
@@ -389,7 +389,7 @@ namespace bridaVik
 
 
             /* show the information frame */
-            dragging.DGL.AddInfoTextFrame(FinalOutputText, 14, dragging.World.X + clickdistance, dragging.World.Y - clickdistance, drawDirectToCanvasTextFrame.ColorSchemeDefinition.NeutralWithoutLimits);
+            dragging.DGL.AddInfoTextFrame(FinalOutputText, 14, dragging.World.X + clickdistance, dragging.World.Y - clickdistance, drawDirectToCanvasTextFrame.ColorSchemeDefinition.ColorSchemeBlueLight);
         }
 
         /// <summary>

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
@@ -92,17 +92,17 @@ namespace bridaVik {
                         // dictionary key and be referenced by triangles and lines. The counter
                         // runs only over unnamed points, so the first three unnamed ones become
                         // "mapIt 1", "mapIt 2" and "mapIt 3".
-                        if (dr["Kennziffer"].ToString().Length < 1) {
-                            dr["Kennziffer"] = "mapIt " + no_counter.ToString();
+                        if (dr["PointNr"].ToString().Length < 1) {
+                            dr["PointNr"] = "mapIt " + no_counter.ToString();
                             no_counter++;
                         }
                     }
 
                     foreach (DataRow dr in importREData.DtPoints.Rows) {
-                        var pointid = dr["Kennziffer"].ToString();
-                        var x = (double) dr["X-Wert"];
-                        var y = (double) dr["Y-Wert"];
-                        var z = (double) dr["Z-Wert"];
+                        var pointid = dr["PointNr"].ToString();
+                        var x = (double) dr["X"];
+                        var y = (double) dr["Y"];
+                        var z = (double) dr["Z"];
                         try {
                             var newVertex =
                                 new dgmHorizonConstrainedTriangulationVertex
@@ -131,7 +131,7 @@ namespace bridaVik {
                         // the outer catch ends the whole import.
                         foreach (DataRow dr in importREData.DtTriangles.Rows) {
                             if (bFirstHorizon) {
-                                profilenameOld = dr["Horizontname"].ToString();
+                                profilenameOld = dr["KZ"].ToString();
                                 dgmtria = new dgmHorizon();
                                 dgmtria.InternalPropertyData.Kennziffer = profilenameOld;
                                 dgmtria.InternalPropertyData.ReferenceHorizonHeight =
@@ -151,11 +151,11 @@ namespace bridaVik {
                                 // horizons is added to each of them.
                                 dict.Clear();
                                 bFirstHorizon = false;
-                            } else if (dr["Horizontname"].ToString().CompareTo(profilenameOld) != 0) {
+                            } else if (dr["KZ"].ToString().CompareTo(profilenameOld) != 0) {
                                 dgmtria = new dgmHorizon();
                                 tg = dgmtria.InternalTriangulation.GetStandardSolidgroup();
                                 ListOfImportedHorizons.Add(dgmtria);
-                                profilenameOld = dr["Horizontname"].ToString();
+                                profilenameOld = dr["KZ"].ToString();
                                 dgmtria.InternalPropertyData.Kennziffer = profilenameOld;
                                 dgmtria.InternalPropertyData.ReferenceHorizonHeight =
                                     importREData.ReferenceHorizonHeight;
@@ -176,9 +176,9 @@ namespace bridaVik {
                             try {
                                 // A Punkt name that is not among the imported points makes the
                                 // indexer throw. The triangle is counted as faulty and skipped.
-                                a = vertexlist[dr["Punkt1"].ToString()];
-                                b = vertexlist[dr["Punkt2"].ToString()];
-                                c = vertexlist[dr["Punkt3"].ToString()];
+                                a = vertexlist[dr["V1"].ToString()];
+                                b = vertexlist[dr["V2"].ToString()];
+                                c = vertexlist[dr["V3"].ToString()];
                             } catch (Exception) {
                                 errocc = true;
                                 errcount++;
@@ -223,7 +223,7 @@ namespace bridaVik {
 
                                         // Triangles go into the standard solid group of the
                                         // horizon they were read under.
-                                        var nummer = dgmtria.InternalTriangulation.AddTriangleOriginal(tg, newt);
+                                        dgmtria.InternalTriangulation.AddTriangleOriginal(tg, newt);
                                     }
                                 } catch {
                                     errocc = true;
@@ -238,12 +238,12 @@ namespace bridaVik {
                         // errcount2.
                         foreach (DataRow dr0 in importREData.DtLines.Rows) {
                             try {
-                                dgmtria = (dgmHorizon) dictionaryNewHorizons[dr0["Horizontname"].ToString()];
+                                dgmtria = (dgmHorizon) dictionaryNewHorizons[dr0["KZ"].ToString()];
                                 // The vertices come from the global vertexlist, not from dict, so
                                 // a line can reference a point that the horizon's triangles do not
                                 // use.
-                                var a = vertexlist[dr0["Punkt1"].ToString()];
-                                var b = vertexlist[dr0["Punkt2"].ToString()];
+                                var a = vertexlist[dr0["P1"].ToString()];
+                                var b = vertexlist[dr0["P2"].ToString()];
 
                                 var knick = new constrainedTriangulationEdge();
                                 knick.AddNewVertex(a);
@@ -311,7 +311,7 @@ namespace bridaVik {
             foreach (isl_interface_dgmHorizonHull hull3ii in dgm.InternalTriangulation.InternalHullData.ListOfHulls) {
                 isl_interface_dgmHorizonHull hull = hull3ii;
                 var e2 = new constrainedTriangulationEdge();
-                e2.EdgeKind = constrainedTriangulationEdge.EdgeKindDefinition.Bounding;
+                e2.EdgeKind = constrainedTriangulationEdge.EdgeKindDefinition.ClosedHullSegment;
                 e2.AddHullVertices(dgm.InternalTriangulation, hull);
                 dgm.InternalTriangulation.InternalEdgeData.AddEdge(e2);
             }
@@ -354,10 +354,10 @@ namespace bridaVik {
                 // Unnamed points are not renamed here. Several empty Kennziffer values collide on
                 // the empty key, so only the first of them can be referenced.
                 foreach (DataRow dr in importREData.DtPoints.Rows) {
-                    var pointid = dr["Kennziffer"].ToString();
-                    var x = (double) dr["X-Wert"];
-                    var y = (double) dr["Y-Wert"];
-                    var z = (double) dr["Z-Wert"];
+                    var pointid = dr["PointNr"].ToString();
+                    var x = (double) dr["X"];
+                    var y = (double) dr["Y"];
+                    var z = (double) dr["Z"];
                     try {
                         // Points are placed into the horizon's vertex list right away, even if no
                         // triangle uses them.
@@ -366,7 +366,8 @@ namespace bridaVik {
                                 x,
                                 y,
                                 z,
-                                pointid
+                                pointid,
+                                solsaBex.isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.SurveyImport
                             );
 
                         vertexlist.Add(pointid, newVertex);
@@ -384,9 +385,9 @@ namespace bridaVik {
                     constrainedTriangulationVertex c = null;
 
                     try {
-                        a = vertexlist[dr["Punkt1"].ToString()];
-                        b = vertexlist[dr["Punkt2"].ToString()];
-                        c = vertexlist[dr["Punkt3"].ToString()];
+                        a = vertexlist[dr["V1"].ToString()];
+                        b = vertexlist[dr["V2"].ToString()];
+                        c = vertexlist[dr["V3"].ToString()];
                         if (null == a || null == b || null == c)
                             continue;
                         //Second test for vertexlist points
@@ -401,7 +402,7 @@ namespace bridaVik {
                         } else {
                             var newt = new Triangle(a, b, c);
 
-                            var nummer = dgm.InternalTriangulation.AddTriangleOriginal(tg, newt);
+                            dgm.InternalTriangulation.AddTriangleOriginal(tg, newt);
                         }
                     } catch {
                     }
@@ -413,10 +414,10 @@ namespace bridaVik {
                         // Break-line ends are looked up by name in the whole horizon, so lines may
                         // connect to points that were already present before this import.
                         constrainedTriangulationVertex a =
-                            dgm.InternalTriangulation.InternalPointData.GetPointByName(dr0["Punkt1"].ToString());
+                            dgm.InternalTriangulation.InternalPointData.GetPointByName(dr0["P1"].ToString());
 
                         constrainedTriangulationVertex b =
-                            dgm.InternalTriangulation.InternalPointData.GetPointByName(dr0["Punkt2"].ToString());
+                            dgm.InternalTriangulation.InternalPointData.GetPointByName(dr0["P2"].ToString());
 
                         if (null != a && null != b) {
                             var knick = new constrainedTriangulationEdge();

@@ -1,4 +1,6 @@
 using System;
+using briraVik.bridaVik.FunctionExport;
+using briraVik.bridaVik.FunctionHorizonChange;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
@@ -20,15 +22,9 @@ using lorlaZa;
 
 using mitaZo;
 
-using briraVik.bridaVik.FunctionCreate;
-using briraVik.bridaVik.FunctionCheck;
-using briraVik.bridaVik.FunctionExport;
 using briraVik.bridaVik.FunctionImport;
 using briraVik.bridaVik.FunctionInfo;
-using briraVik.bridaVik.FunctionSection;
 using briraVik.bridaVik.FunctionCheckGlobal;
-using briraVik.bridaVik.FunctionEditing;
-using briraVik.bridaVik.FunctionHorizonChange;
 
 using caltaBex;
 
@@ -36,7 +32,6 @@ using zalroRia;
 
 using fenreNo;
 
-using welvaNixTools;
 
 using Oklabi_NET;
 
@@ -412,7 +407,7 @@ namespace bridaVik
                     CurrentCreationVertex = null;
                     InputKind inp = gic.MouseMove();
                     // Both Done and Reset add a point; any other input ends the current edge.
-                    if (inp == InputKind.Done || inp == InputKind.Reset)
+                    if (inp == InputKind.InputCoord || inp == InputKind.InputSelect)
                     {
                         if (DrawDraggingDrawEdgeHasError == false)
                         {
@@ -561,7 +556,7 @@ namespace bridaVik
                     InputKind inp = gic.MouseMove();
                     // Unlike the break-line mode, only Done adds a point here; Reset ends the
                     // contour.
-                    if (inp == InputKind.Done)
+                    if (inp == InputKind.InputCoord)
                     {
                         if ( CurrentCreationVertex != null)
                         {
@@ -574,7 +569,7 @@ namespace bridaVik
 
                 if (CurrentCreationEdge.VertexList.Count > 1)
                 {
-                    if (hullkind== constrainedTriangulationEdge.ClosedHullKindDefinition.HardBreaklineHull)
+                    if (hullkind== constrainedTriangulationEdge.ClosedHullKindDefinition.InnerHull)
                     { 
                         // For hard break-line hulls, existing outer hulls are removed once per
                         // session, before the first new hull, so later hulls in the same session
@@ -676,7 +671,7 @@ namespace bridaVik
                 InputKind result = gic.SelectObject();
 
                 // Any result other than leaving select-by-layer mode ends the conversion loop.
-                if (result == InputKind.SelectByLayerExit)
+                if (result == InputKind.InputSelect)
                 {
                     if (gic.SelectedObject is constrainedTriangulationHull)
                     {
@@ -687,7 +682,7 @@ namespace bridaVik
                         CurrentCreationEdge = new constrainedTriangulationEdge();
                         // The hull's vertices become a constrained break line; each selected hull
                         // creates a new edge.
-                        CurrentCreationEdge.EdgeKind = constrainedTriangulationEdge.EdgeKindDefinition.ConstraintBreaklineNoKeepHull;
+                        CurrentCreationEdge.EdgeKind = constrainedTriangulationEdge.EdgeKindDefinition.SimpleEdge;
                         CurrentCreationEdge.AddHullVertices(actualhorizon.InternalTriangulation, hull);
                         Application.DoEvents();
 
@@ -887,7 +882,7 @@ namespace bridaVik
             {
                 Message.ShowMessageBox("Dem Modul sind noch keine aktiven DGMs bekannt." +
                 "\r\nDrucken Sie die rechte Maustaste und wählen Sie \"Alle Sichtbaren DGMs bearbeiten\" aus! ",
-                "Horizonte", IconTypes.Warning);
+                "Horizonte", IconTypes.Warnung);
                 return;
             }
 

@@ -22,7 +22,7 @@ namespace bridaVik
 			// below needs this check.
 			if (horizons.Count < 2)
 			{
-				fenreNo.MessageInterface.Instance.ShowMessageBox("Debug", "Es wurden weniger als 2 Horizonte zur Bearbeitung ausgewählt!", fenreNo.IconTypes.iError);
+				fenreNo.MessageInterface.Instance.ShowMessageBox("Debug", "Es wurden weniger als 2 Horizonte zur Bearbeitung ausgewählt!", fenreNo.IconTypes.Error);
 				return;
 			}
 

@@ -239,7 +239,7 @@ namespace bridaVik
 									// The listing gets the same file number as the export file, so
 									// each listing matches its billing file. true marks fill, and
 									// false in the cut loop marks cut.
-									this.PerformOutputListings(this.CurrentCutDefinition, current.horizonONE, current.horizonTWO, true, projectName, companyName, projectEditor, fileNumber);
+									PerformOutputListings(this.CurrentCutDefinition, current.horizonONE, current.horizonTWO, true, projectName, companyName, projectEditor, fileNumber);
 									fileNumber++;
 								}
 							}
@@ -299,7 +299,7 @@ namespace bridaVik
 									((TriangulationContainer)current2.horizonTWO.InternalTriangulation).GetUsedTriangleZRange(out rangeMin, out rangeMax);
 									minZ2 = Math.Min(minZ2, rangeMin);
 									dgmExportREB2.ExportHorizons(fileName2, exportHorizons2, this.CurrentCutDefinition.PositionAbtrag, minZ2, false);
-									this.PerformOutputListings(this.CurrentCutDefinition, current2.horizonONE, current2.horizonTWO, false, projectName, companyName, projectEditor, fileNumber2);
+									PerformOutputListings(this.CurrentCutDefinition, current2.horizonONE, current2.horizonTWO, false, projectName, companyName, projectEditor, fileNumber2);
 									fileNumber2++;
 								}
 							}
@@ -433,14 +433,14 @@ namespace bridaVik
 							dgm = this.CurrentCutDefinition.SeparateHorizonAuftragDeckel,
 							CommentText = this.CurrentCutDefinition.HorizonTwo.GetDisplayName()
 						};
-						this.setInformation(companyName, projectName, projectEditor, toolPrintPointList);
+						setInformation(companyName, projectName, projectEditor, toolPrintPointList);
 						toolPrintPointList.Perform("Auftrag", 1);
 						toolPrintPointList = new ToolPrintPointList
 						{
 							dgm = this.CurrentCutDefinition.SeparateHorizonAuftragTopf,
 							CommentText = this.CurrentCutDefinition.HorizonOne.GetDisplayName()
 						};
-						this.setInformation(companyName, projectName, projectEditor, toolPrintPointList);
+						setInformation(companyName, projectName, projectEditor, toolPrintPointList);
 						toolPrintPointList.Perform("Auftrag", 2);
 					}
 					if (this.CurrentCutDefinition.ResultMode == 0 || this.CurrentCutDefinition.ResultMode == 2)
@@ -450,14 +450,14 @@ namespace bridaVik
 							dgm = this.CurrentCutDefinition.SeparateHorizonAbtragDeckel,
 							CommentText = this.CurrentCutDefinition.HorizonOne.GetDisplayName()
 						};
-						this.setInformation(companyName, projectName, projectEditor, toolPrintPointList2);
+						setInformation(companyName, projectName, projectEditor, toolPrintPointList2);
 						toolPrintPointList2.Perform("Abtrag", 1);
 						toolPrintPointList2 = new ToolPrintPointList
 						{
 							dgm = this.CurrentCutDefinition.SeparateHorizonAbtragTopf,
 							CommentText = this.CurrentCutDefinition.HorizonTwo.GetDisplayName()
 						};
-						this.setInformation(companyName, projectName, projectEditor, toolPrintPointList2);
+						setInformation(companyName, projectName, projectEditor, toolPrintPointList2);
 						toolPrintPointList2.Perform("Abtrag", 2);
 					}
 				}

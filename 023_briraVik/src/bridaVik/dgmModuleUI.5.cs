@@ -1,4 +1,5 @@
 using System;
+using briraVik.bridaVik.FunctionHorizonChange;
 using System.Collections.Generic;
 using GeometrieManager;
 using System.Windows.Forms;
@@ -12,15 +13,12 @@ using fenreNo;
 using bridaVik.DataStructures;
 using bridaVik.FunctionHorizonCut;
 using solsaBex;
-using garvotor_print;
 using gardeZo;
 using bridaVik;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
 using zalroRia;
 using briraVik.bridaVik;
-using briraVik.bridaVik.FunctionHorizonChange;
-using briraVik.bridaVik.TriangulationTool;
 using caltaBex;
 using NeighbourTriangle = zalroRia.TriangulationNeighbourTool.NeighbourTriangle;
 
@@ -440,13 +438,13 @@ namespace bridaVik
 			ictxt.AddSelectionByType(typeof(constrainedTriangulationEdge));
 			// Runs until the user ends selection; each closed breakline picked is converted and
 			// triangulated at once, and an open one only produces a hint.
-			while (ictxt.SelectObject() == lorlaZa.InputKind.Object)
+			while (ictxt.SelectObject() == lorlaZa.InputKind.InputSelect)
 			{
 				constrainedTriangulationEdge ctex = (ictxt.SelectedObject as constrainedTriangulationEdge);
 				if (ctex.IsClosed())
 				{
-					ctex.EdgeKind = constrainedTriangulationEdge.EdgeKindDefinition.Hullborder;
-					ctex.ClosedHullKind = constrainedTriangulationEdge.ClosedHullKindDefinition.Closed;
+					ctex.EdgeKind = constrainedTriangulationEdge.EdgeKindDefinition.ClosedHullSegment;
+					ctex.ClosedHullKind = constrainedTriangulationEdge.ClosedHullKindDefinition.OuterHull;
 					// The edge kind changes the triangulation result, so its owning container is
 					// triangulated again before the redraw.
 					ctex.ParentContainer.PerformTriangulation();
@@ -471,7 +469,7 @@ namespace bridaVik
 			ictxt.InitSelection();
 			ictxt.AddSelectionByType(typeof(constrainedTriangulationEdge));
 			bool isOK = false;
-			while (ictxt.SelectObject() == lorlaZa.InputKind.Object)
+			while (ictxt.SelectObject() == lorlaZa.InputKind.InputSelect)
 			{
 				constrainedTriangulationEdge ctex = (ictxt.SelectedObject as constrainedTriangulationEdge);
 				// Every picked edge is removed and redrawn at once; isOK only decides whether the
@@ -627,7 +625,7 @@ namespace bridaVik
 			dgmModuleInterface._Instance.GC.RedrawAll();
 			HasOldDraggingPoint = false;
 			bool isOK = false;
-			while (ictxt.MouseMoveLeftMouseButtonNoInput() == lorlaZa.InputKind.MouseMove)
+			while (ictxt.MouseMoveLeftMouseButtonNoInput() == lorlaZa.InputKind.InputMouseMove)
 			{
 				// Each mouse move without the button pressed ends a stroke: the collected list is
 				// dropped and the horizon redrawn, and isOK records that at least one change was

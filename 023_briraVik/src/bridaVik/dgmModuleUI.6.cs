@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using fennoNor;
 using fenreNo;
 using solvino;
@@ -19,8 +19,6 @@ using valtenia.VectorGeometry;
 using GeometrieManager;
 using System.Drawing;
 using briraVik.bridaVik;
-using zalroRia.GraphicToolsExtended;
-using valtenia.VectorGeometry.DrawGeometry;
 
 
 namespace bridaVik
@@ -51,7 +49,7 @@ namespace bridaVik
 				// negative heights are removed as well as heights of exactly zero.
 				if (currentVertex.Z < 0.000010)
 				{
-					if (CurrentHorizon.RemoveVertexLink(currentVertex, dGetLocalUnsedTriangles: true))
+					if (CurrentHorizon.RemoveVertexLink(currentVertex, performPartialTriangulation: true))
 					{
 						removedCount++;
 					}
@@ -62,7 +60,7 @@ namespace bridaVik
 				// Calculation data is rebuilt before hulls and borderlines are recalculated,
 				// because the vertex removals above changed the triangulation.
 				CurrentHorizon.IF_SetCalculationData();
-				int deleted = CurrentHorizon.PerformCalculateHullsAndBorderlines(silent: false);
+				int deleted = CurrentHorizon.PerformCalculateHullsAndBorderlines(resetcomplete: false);
 				CurrentHorizon.GetDrawDataBuffer().Redraw();
 				caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshBufferedNodes();
 				if (removedCount > 1)
@@ -106,17 +104,17 @@ namespace bridaVik
 			while (true)
 			{
 				interactiveContext.DisplayText("Select point to delete; ESCAPE ends selection process");
-				if (interactiveContext.SelectObject() != InputKind.Object)
+				if (interactiveContext.SelectObject() != InputKind.InputSelect)
 				{
 					break;
 				}
 				constrainedTriangulationVertex selectedVertex = (constrainedTriangulationVertex)interactiveContext.SelectedObject;
-				if (CurrentHorizon.RemoveVertexLink(selectedVertex, dGetLocalUnsedTriangles: true))
+				if (CurrentHorizon.RemoveVertexLink(selectedVertex, performPartialTriangulation: true))
 				{
 					// Calculation data is cleared before the hull recalculation and set again
 					// afterwards, so the next selection sees the changed triangulation.
 					CurrentHorizon.IF_ClearCalculationData();
-					int deleted = CurrentHorizon.PerformCalculateHullsAndBorderlines(silent: false);
+					int deleted = CurrentHorizon.PerformCalculateHullsAndBorderlines(resetcomplete: false);
 					CurrentHorizon.IF_SetCalculationData();
 					CurrentHorizon.GetDrawDataBuffer().Redraw();
 					caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshBufferedNodes();
@@ -159,7 +157,7 @@ namespace bridaVik
 			{
 				interactiveContext.DisplayText("Select point to insert; ESCAPE ends selection process");
 				
-				if (interactiveContext.SelectObject() != InputKind.Object)
+				if (interactiveContext.SelectObject() != InputKind.InputSelect)
 				{
 					break;
 				}
@@ -276,8 +274,8 @@ namespace bridaVik
 			GARVOTOR_errorList._Instance.addInfo(removedCount.ToString() + " triangles removed");
 			if (GARVOTOR_errorList._Instance.hasMessages)
 			{
-				frmErrorMessg errorForm = new frmErrorMessg("Triangle removal results", "Filter results with [gauge < " + garvotorFormat.format(minGauge, 3) + "] or [area < " + garvotorFormat.format(minArea, 3), useVariableMessages: false);
-				errorForm.setZoom_ButtonVisible(bVisible: true);
+				frmErrorMessg errorForm = new frmErrorMessg("Triangle removal results", "Filter results with [gauge < " + garvotorFormat.format(minGauge, 3) + "] or [area < " + garvotorFormat.format(minArea, 3), isSorted: false);
+				errorForm.setZoom_ButtonVisible(showDone: true);
 				errorForm.SetCancelButtonInvisible();
 				DialogResult dialogResult = errorForm.ShowDialog();
 			}
@@ -298,7 +296,7 @@ namespace bridaVik
 
 			int removedCount = 0;
 			List<zalroRia.TriangulationNeighbourTool.NeighbourTriangle> haveToDel = new List<zalroRia.TriangulationNeighbourTool.NeighbourTriangle>();
-			TC_SmallBorderTriangles.setData(localHor.IF_GetTriangulationContainer());
+			TC_SmallBorderTriangles.setData((zalroRia.TriangulationContainer)localHor.IF_GetTriangulationContainer());
 			bool test = TC_SmallBorderTriangles.findSteepTriangles(ref haveToDel, refAngleRAD);
 			
 			bool check = false;
@@ -346,7 +344,7 @@ namespace bridaVik
 				{
 					erroText = ML_DGM_Language._("At least one border triangle must remain");
 				}
-				GARVOTOR_errorList._Instance.addError2D(erroText, new GeoPoint(current.Original.Center.X, current.Original.Center.Y), ISL_ErrorTyp.ERROR);
+				GARVOTOR_errorList._Instance.addError2D(erroText, new GeoPoint(current.Original.Center.X, current.Original.Center.Y), ISL_ErrorTyp.Fehler);
 			}
 			if (removedCount > 0)
 			{
@@ -382,7 +380,7 @@ namespace bridaVik
 				}
 				else
 				{
-					GARVOTOR_errorList._Instance.addError("Surface orientation changed" + repaired.ToString() + " Hullpolygone changed.", ISL_ErrorTyp.ERROR);
+					GARVOTOR_errorList._Instance.addError("Surface orientation changed" + repaired.ToString() + " Hullpolygone changed.", ISL_ErrorTyp.Fehler);
 				}
 				return;
 			}
@@ -505,11 +503,11 @@ namespace bridaVik
 
 		private void startExportDXF(localDisplayList displaylist, string layerName)
 		{
-			IF dxfInterface = IF.Get();
-			dxfInterface.CallDialogModeless(dialogIsModeless: false, bAllowCalls: false);
+			telnoVex.IF dxfInterface = telnoVex.IF.Get();
+			dxfInterface.CallDialogModeless(importSymbolsOnly: false, isImport: false);
 			ToolExport exportTool = dxfInterface.GetExportTool();
 			// The export runs only when the dialog leaves PerformExport set.
-			exportTool.CallDialog(twoStep: true);
+			exportTool.CallDialog(showdialog: true);
 			if (exportTool.PerformExport)
 			{
 				exportTool.CreateDatabase();
@@ -560,7 +558,7 @@ namespace bridaVik
 					da48Export.addLine(linePoints);
 				}
 			}
-			da48Export.WriteData(dWrite: true, dClear: true);
+			da48Export.WriteData(writeTriangleEdges: true, writeCutEdges: true);
 		}
 
 		/// <summary>

@@ -17,7 +17,6 @@ using caltaBex;
 using valtenia.ComputationalGeometry;
 using static lorlaZa.graphicDataSourceModule;
 using talneRa;
-using torvaRel.Data_Structures;
 using solvino;
 
 namespace bridaVik
@@ -63,7 +62,7 @@ namespace bridaVik
                 CurrentCreationVertex  = null ; // remove drag points
                 // The loop ends on any input that is not a left click, which also drops a triangle
                 // that was only partly picked.
-                if (GC.MouseMove() != InputKind.LeftMouse) break;
+                if (GC.MouseMove() != InputKind.InputCoord) break;
 
                 if (( null != CurrentCreationVertex) ) {
                     if (CurrentDrawStep == 0) {
@@ -209,11 +208,11 @@ namespace bridaVik
         {
 
             GeometrieManager.GeoPoint geop = null;
-            int nrLines;
+            int nrLines = 0;
             List<Point> pcloud = new List<Point>();
             // Loose error edges are joined into polylines first, so each connected run of faulty
             // edges gives a single message at its middle point instead of one per edge.
-            List<Polyline> polylineList = Polyline.ConstructFromUnorderedSegments(errEdges, 3, out nrLines, true);
+            List<Polyline> polylineList = Polyline.ConstructFromUnorderedSegments(errEdges, 3, ref nrLines, true);
             foreach (var pl in polylineList)
             {
                 pcloud = pl.GetPointList();
@@ -226,7 +225,7 @@ namespace bridaVik
                     // 2.
                     double cen = pcloud.Count / 2;
                     geop = new GeometrieManager.GeoPoint (pcloud[(int)cen].X, pcloud[(int)cen].Y);
-                    GARVOTOR_errorList._Instance.addError2D(mssg, geop, ISL_ErrorTyp.Topology);
+                    GARVOTOR_errorList._Instance.addError2D(mssg, geop, ISL_ErrorTyp.Fehler);
                 }
             }
         }

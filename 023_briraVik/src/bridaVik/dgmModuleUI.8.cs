@@ -1,17 +1,13 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using garvotor_systemInterface;
 using fennoNor;
 using fennoNor.mitaZo;
 using System.Windows.Forms;
 using solsaBex;
 using torvaRel;
 using solbeNia;
-using CommonCalculation;
 using valtenia.VectorGeometry;
-using garvotor_CommonDialog;
-using CommonCalculation.FunctionInSpaceCut;
 using solvino;
 using solvino.garvotor_taskManager;
 

@@ -2,17 +2,15 @@ using System;
 using solvino;
 using caldero;
 using fennoNor;
-using isl_ui;
 using briraTo.DataStructures;
 using solsaBex;
-using isl_LvModuleInterface.DataStructures;
 
 namespace briraTo
 {
     /// <summary>
     /// Marked obsolete, but the type still registers itself as the module instance.
     /// </summary>
-    [fennoNor.garvotor_system.Attributes.Orphaned(fennoNor.garvotor_system.Attributes.OrphanedAttribute.TypeStatus.Obsolete)]
+    [fennoNor.garvotor_system.Attributes.Orphaned(fennoNor.garvotor_system.Attributes.OrphanedAttribute.TypeStatus.Deprecated)]
     public class aufmassassistentModuleInterface : caltaBex.ModuleBase, garvotor_interface_moduleAufmassassistent
     {
         /// <summary>

@@ -1,4 +1,4 @@
-using GeometrieManager.GeoTool;
+using static GeometrieManager.GeoTool;
 using zendaZa;
 using torvaRel;
 using solsaBex;
@@ -72,7 +72,7 @@ namespace briraVik
                 lastDiff += firstDiff;
                 ((caltaBex.ModuleBase)ixderen.baseModuleInterface._Instance).graphicConnection.ChangeTextProgressBar("Differenz: " + garvotorFormat.format(diffValue, 3) + " Setze Linienkomponenten um -> " + garvotorFormat.format(firstDiff, 3));
 
-                bool b = currentDefinition.ChangeElevations(firstDiff, ref reason);
+                bool b = currentDefinition.ChangeElevations(firstDiff, out reason);
 
                 // The surface whose cut and fill were just computed is kept, because the next one
                 // built below reflects the new heights and has not been evaluated yet.
@@ -124,10 +124,10 @@ namespace briraVik
             pc_sp.addLineGroup = false;
             pc_sp.addUnCutHorizons = false;
             pc_sp.createVolume = false;
-            pc_sp.sideDef = SideDef.offsetLeft;
+            pc_sp.sideDef = SideDef.SideLeft;
             pc_sp.addToProject = false;
             // The vertical offset limit is taken from the highest point of the terrain model.
-            pc_sp.LineOffsetOptions = new OffsetOptions(HorizontalOffsetDirection.Right, OffsetMode.VerticalPercentageBased, ((zalroRia.TriangulationContainer)horizon.InternalTriangulation).GetMaximumZ(), 0.0001, OffsetReduction.Inserted, 0.1, 2, 0.001, false, false, new NarrowAngleOptions(NarrowAngleHandling.Extended, Angle.FromDEG(120).RAD, 0.01, 0.005));
+            pc_sp.LineOffsetOptions = new OffsetOptions(HorizontalOffsetDirection.Right, OffsetMode.Global, ((zalroRia.TriangulationContainer)horizon.InternalTriangulation).GetMaximumZ(), 0.0001, OffsetReduction.Reduce, 0.1, 2, 0.001, false, false, new NarrowAngleOptions(NarrowAngleHandling.RoundOuter, Angle.FromDEG(120).RAD, 0.01, 0.005));
 
             diffValue = 0;
             bool erg;

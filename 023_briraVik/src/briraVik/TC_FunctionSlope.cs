@@ -1,5 +1,5 @@
 using valtenia.VectorGeometry;
-using GeometrieManager.GeoTool;
+using static GeometrieManager.GeoTool;
 using ixderen;
 using ixderen.LineDataFunctions;
 using drareTra;
@@ -15,11 +15,7 @@ using caltaBex;
 using fennoNor;
 using fennoNor.garvotor_common;
 using solbeNia;
-using solbeNia.DataStructures;
 using zalroRia;
-using GARVOTORDataStructures;
-using GARVOTORDataStructures.DataStructures;
-using ModuleInterface;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -182,11 +178,11 @@ namespace briraVik
             bool calculateCut = false;
             bool calculateFill = false;
 
-            if (slopeParam.resultType == SlopeResultTypes.Original)
+            if (slopeParam.resultType == SlopeResultTypes.automatic)
             {
                 TestLineHorizonRelation(sourceLine, targetHorizonExt, out calculateCut, out calculateFill);
             }
-            else if (slopeParam.resultType == SlopeResultTypes.OnlyAbtrag)
+            else if (slopeParam.resultType == SlopeResultTypes.down)
             {
                 calculateCut = true;                
             }
@@ -209,7 +205,7 @@ namespace briraVik
                 unCutHorizonUp = AddRepairedHorizonToProject(cutResult, "1", Color.Brown, slopeParam);
 
 
-                if (slopeParam.resultType == SlopeResultTypes.Original)
+                if (slopeParam.resultType == SlopeResultTypes.automatic)
                 {
                     // In Original mode the cut and fill earth models are added to the project
                     // inside CreateCutHorizons and the method returns null.
@@ -222,18 +218,18 @@ namespace briraVik
                 fillResult = CreateSingleEmbankmentOnLine(sourceLine, targetHorizonExt, slopeParam, false);
                 unCutHorizonUp = AddRepairedHorizonToProject(fillResult, "4", Color.LimeGreen, slopeParam);
 
-                if (slopeParam.resultType == SlopeResultTypes.Original)
+                if (slopeParam.resultType == SlopeResultTypes.automatic)
                 {
                     dgmHorizon abtrag = CreateCutHorizons(unCutHorizonUp, targetHorizonExt, slopeParam.name, slopeParam.KZ + 10, false);
                 }
             }
 
-            if (slopeParam.resultType == SlopeResultTypes.Original)
+            if (slopeParam.resultType == SlopeResultTypes.automatic)
             {
                 InterfaceModuleDGM._Instance.IF_PerformCompleteRefresh();
                 return null;
             }
-            if (slopeParam.resultType == SlopeResultTypes.OnlyAbtrag)
+            if (slopeParam.resultType == SlopeResultTypes.down)
             {
                 // This horizon is not added to the project here. It is added only when
                 // addUnCutHorizons is set, and it may then appear twice next to the one from line
@@ -295,11 +291,11 @@ namespace briraVik
             }
 
             double parallelDist;
-            bool getOuterOK = GetOuterPoly(sourceLine, targetHorizon, slopeFactor, isUp, SideDef.NOT, out parallelDist);
+            bool getOuterOK = GetOuterPoly(sourceLine, targetHorizon, slopeFactor, isUp, SideDef.SideUndefined, out parallelDist);
             double outerAbsolutElevation = GetAbsolutSlopeElevation(sourceLine, slopeFactor, parallelDist, isUp);
 
             HorizontalOffsetDirection res = HorizontalOffsetDirection.Left;
-            if (slopeParam.sideDef == SideDef.RIGHT)
+            if (slopeParam.sideDef == SideDef.SideRight)
             {
                 res = HorizontalOffsetDirection.Right;
             }
@@ -349,7 +345,7 @@ namespace briraVik
             }
             
             HorizontalOffsetDirection res = HorizontalOffsetDirection.Left;
-            if (slopeParam.sideDef == SideDef.RIGHT)
+            if (slopeParam.sideDef == SideDef.SideRight)
             {
                 res = HorizontalOffsetDirection.Right;
             }
@@ -384,7 +380,7 @@ namespace briraVik
             List<CommonDataNamedLine> innerBorderList = new List<CommonDataNamedLine>();
 
             HorizontalOffsetDirection res = HorizontalOffsetDirection.Left;
-            if (slopeParam.sideDef == SideDef.RIGHT)
+            if (slopeParam.sideDef == SideDef.SideRight)
             {
                 res = HorizontalOffsetDirection.Right;
             }
@@ -567,7 +563,7 @@ namespace briraVik
                     IEnumerable<Triangle> resTri;
 
 
-                    resTri = result.IF_GetTriangulationContainer().GetCompleteTriangleList().Where(t => t.CheckIsValid()).Select(t =>
+                    resTri = ((zalroRia.TriangulationContainer)result.IF_GetTriangulationContainer()).GetCompleteTriangleList().Where(t => t.CheckIsValid()).Select(t =>
                     {                        
                         Triangle res = t.DeepCloneGARVOTOR(true);
                         // The bottom triangles are turned to face downward so the body has a
@@ -916,7 +912,7 @@ namespace briraVik
 
             sourceHoriont.IF_PerformCalculateHullData();
             CommonDataNamedLine newLine;
-            foreach (TriangulationNeighbourTool.HullData hull in sourceHoriont.IF_GetInternalCalculationData().OwnHullData.ListOfHulls)
+            foreach (TriangulationNeighbourTool.HullData hull in ((TriangulationNeighbourTool)sourceHoriont.IF_GetInternalCalculationData()).OwnHullData.ListOfHulls)
             {
                 if (hull != null)
                 {
@@ -1006,7 +1002,7 @@ namespace briraVik
             // The outer border of the source surface slopes to the left and its inner holes, after
             // CheckDirection, slope to the right. In both cases the slope runs away from the
             // surface.
-            if (!GetOuterPoly(innerBorder, targetHorizonExt, slopeFactor, isUp, SideDef.NOT, out parallelDist))
+            if (!GetOuterPoly(innerBorder, targetHorizonExt, slopeFactor, isUp, SideDef.SideUndefined, out parallelDist))
             {
                 unCutHorizon = null;
                 return false;
@@ -1096,7 +1092,7 @@ namespace briraVik
             var slopeOptions = slopeParam.LineOffsetOptions;
             var opts = new LineOffsetTriangulator.OffsetOptions(
                 sideDef,
-                LineOffsetTriangulator.OffsetMode.Gefaellesgrenze,
+                LineOffsetTriangulator.OffsetMode.GlobalAbsolute,
                 absolutZ,
                 slopeOptions.PointSnappingDistance,
                     slopeOptions.Reduction,
@@ -1153,7 +1149,7 @@ namespace briraVik
             var slopeOptions = slopeParam.LineOffsetOptions;
             var opts = new LineOffsetTriangulator.OffsetOptions(
                 sideDef,
-                LineOffsetTriangulator.OffsetMode.Gefaellesgrenze,
+                LineOffsetTriangulator.OffsetMode.GlobalAbsolute,
                 absolutZ,
                 slopeOptions.PointSnappingDistance,
                     slopeOptions.Reduction,

@@ -4,10 +4,6 @@ using torvaRel;
 using solsaBex;
 using calvaTec.DataStructures;
 using lorlaZa;
-using garvotor_interface;
-using garvotor_interface.types;
-using garvotor_projectManagement.Data;
-using garvotor_transactionData.DataStructures;
 using System;
 using System.Reflection;
 

@@ -2,8 +2,6 @@ using ixderen;
 using ixderen.LineDataFunctions;
 using torvaRel;
 using calvaTec.DataStructures;
-using garvotor_interface;
-using garvotor_tiefbau.HP.HighPerformance;
 
 namespace calvaTec
 {

@@ -1,5 +1,4 @@
 using jaldaVex;
-using garvotor_license;
 using torvaRel;
 using System.Xml.Serialization;
 

@@ -1,31 +1,18 @@
-using DevExpress.Utils.Html.Internal;
+﻿using DevExpress.Utils.Html.Internal;
 using DevExpress.XtraLayout;
 using DevExpress.XtraPrinting.Preview;
 using GeometrieManager;
-using ixderen.Extents;
-using ixderen.Helix;
 using ixderen.Koerper3DFunctions;
-using garvotor_bewegungsModule;
 using zendaZa.torvaRel;
 using torvaRel;
 using solsaBex;
-using solsaBex2;
 using calvaTec.DataStructures;
-using calvaTec.DataStructures.gmLayerConnectionLocal;
-using calvaTec.ZallatraCustomization;
-using calvaTec.InputCondition;
-using calvaTec.Tools;
-using calvaTec.UIElements;
-using calvaTec.UserInterfaceClasses;
-using calvaTec.ZW_Massenbewegung;
+using static calvaTec.DataStructures.gmLayerConnectionLocal;
 using lorlaZa;
-using garvotor_graphicsSceneLocal;
 using sytaTec;
 using zendeRa;
 using caltaBex;
 using fenreNo;
-using fenreNo.MessageBoxOwn;
-using garvotor_uiHandler.Forms;
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -33,8 +20,6 @@ using System.Linq;
 using System.Runtime.Hosting;
 using HelixToolkit.Wpf.SharpDX;
 using Message = fenreNo.Message;
-using MessageBoxButtons = fenreNo.MessageBoxButtons;
-using garvotor_commonConstants;
 
 namespace calvaTec
 {
@@ -166,7 +151,7 @@ namespace calvaTec
                             }
                             catch (Exception ex)
                             {
-                                Message.ShowMessageBox(ex.Message, "Fehler bei LayerMakroobjekt!", IconTypes.Critical);
+                                Message.ShowMessageBox(ex.Message, "Fehler bei LayerMakroobjekt!", IconTypes.Error);
                             }
 
                         }
@@ -177,7 +162,7 @@ namespace calvaTec
                     //Bestehende Objekte immer zu erst bearbeiten
                     if (createdObject is gmObjectLine)
                     {
-                        posListForObjectGroup.AddPositionRange(CurrentMacro?.GetAllMacroPositionForNodeDisplay().ToList() ?? new List<CommonDataPosition>());
+                        posListForObjectGroup.AddPositionRange(CurrentMacro?.GetAllMacroPositionForNodeDisplay().Cast<CommonDataPosition>().ToList() ?? new List<CommonDataPosition>());
 
                         //neues Volumenobjekt
                         var classbody = ixderen.Koerper3DFunctions.ToolClassVolumeObjectStation.CreateSimple(((gmObjectLine)createdObject).InternalLine.CommonLineObject, CurrentMacro);
@@ -203,7 +188,7 @@ namespace calvaTec
                     //prevent shading Issues
                     gmModuleInterface._Instance.PerformRefreshLocalGraphic();
 
-                    var posListSet = gmModuleUI._Instance.CallSetObjectPositionData(createdObject, posListForObjectGroup);
+                    var posListSet = gmModuleUI._Instance.CallSetObjectPositionData(createdObject, posListForObjectGroup, true);
 
 
                 }
@@ -224,7 +209,7 @@ namespace calvaTec
                 {
                     if (userInteractive)
                     {
-                        gmModuleUI._Instance.AddPosflag(createdObject, posflagText, dataNode);
+                        gmModuleUI._Instance.AddPosflag(createdObject, posflagText, dataNode, createdObject.PosFlagLineVisible);
 
                     }
                     else
@@ -235,7 +220,7 @@ namespace calvaTec
                         GeometrieManager.GeoPoint mid = new GeometrieManager.GeoPoint();
                         var worked = GeometrieManager.GeoTool.Get().CalculateMidPoint(
                             createdObject.GetInternalLine().CommonLineObject.GetFirstVertex(),
-                            createdObject.GetInternalLine().CommonLineObject.GetSecondVertex(), out mid);
+                            createdObject.GetInternalLine().CommonLineObject.GetSecondVertex(), ref mid);
 
                         GeometrieManager.GeoPoint textPoint = new GeometrieManager.GeoPoint(mid);
                         textPoint.Y = textPoint.Y - 0.2;
@@ -286,7 +271,7 @@ namespace calvaTec
             {
                 gic.DisplayText("Wählen Sie eine Polylinie aus, um ein Geländemodul anzulegen");
 
-                if (gic.SelectObject() != InputKind.OK)
+                if (gic.SelectObject() != InputKind.InputSelect)
                     break;
 
                 var createdObject = CreateByLayerObject(gic.SelectedObject);
@@ -346,7 +331,7 @@ namespace calvaTec
                                 {
                                     if (userMessage)
                                     {
-                                        if (Message.ShowMessageBoxYesNo("Die Shapedatei wird in ein Liniendokument eingelesen!\r\nEs wird eine Liniendistanz von unter 0.20m gemessen\r\nWurde die Datei korrekt digitalisiert?", "Hinweis:Einlesen als Arbeitsliste!", MessageBoxButtons.YesNo) == Message.DialogResult.Yes)
+                                        if (Message.ShowMessageBoxYesNo("Die Shapedatei wird in ein Liniendokument eingelesen!\r\nEs wird eine Liniendistanz von unter 0.20m gemessen\r\nWurde die Datei korrekt digitalisiert?", "Hinweis:Einlesen als Arbeitsliste!") == Message.DialogResult.Yes)
                                         { asCirclePolyline = true; }
                                     }
                                     else
@@ -610,7 +595,7 @@ namespace calvaTec
 
                     // Heights are taken from the survey point triangulation before the first
                     // BuildObjectData, so the computed data already uses the new heights.
-                    var countsetted = createdObject.SetHeightByPointgroupTriangulation();
+                    var countsetted = createdObject.SetHeightByPointgroupTriangulation(checkzheight: false);
 
                     //Höhendifferenzen berechnen
                     createdObject.BuildObjectData();
@@ -659,7 +644,7 @@ namespace calvaTec
                             }
                             catch (Exception ex)
                             {
-                                Message.ShowMessageBox(ex.Message, "Fehler bei LayerMakroobjekt!", IconTypes.Critical);
+                                Message.ShowMessageBox(ex.Message, "Fehler bei LayerMakroobjekt!", IconTypes.Error);
                             }
                         }
                     }
@@ -668,7 +653,7 @@ namespace calvaTec
                         //Bestehende Objekte immer zu erst bearbeiten
                         if (createdObject is gmObjectLine)
                         {
-                            posListForObjectGroup.AddPositionRange(CurrentMacro.GetAllMacroPositionForNodeDisplay().ToList() ?? new List<CommonDataPosition>());
+                            posListForObjectGroup.AddPositionRange(CurrentMacro.GetAllMacroPositionForNodeDisplay().Cast<CommonDataPosition>().ToList());
 
                             //neues Volumenobjekt
                             var classbody = ixderen.Koerper3DFunctions.ToolClassVolumeObjectStation.CreateSimple(((gmObjectLine)createdObject).InternalLine.CommonLineObject, CurrentMacro);
@@ -720,7 +705,7 @@ namespace calvaTec
                         if (userInteractive)
                         {
                             gmModuleUI.SetPostionFlagFromGMModulOptions(createdObject);
-                            gmModuleUI._Instance.CallSetObjectPositionData(createdObject, posListForObjectGroup);
+                            gmModuleUI._Instance.CallSetObjectPositionData(createdObject, posListForObjectGroup, true);
 
                             gmModuleUI._Instance.AddPosflag(createdObject, posflagText, dataNode,
                                 createdObject.PosFlagLineVisible);
@@ -736,7 +721,7 @@ namespace calvaTec
 
                             // Position data is set a second time after the posflag visibility has
                             // been applied and the graphic refreshed.
-                            gmModuleUI._Instance.CallSetObjectPositionData(createdObject, posListForObjectGroup);
+                            gmModuleUI._Instance.CallSetObjectPositionData(createdObject, posListForObjectGroup, true);
 
                             gmModuleInterface._Instance.RefreshModuleGraphic();
                         }
@@ -745,7 +730,7 @@ namespace calvaTec
                             GeometrieManager.GeoPoint mid = new GeometrieManager.GeoPoint();
                             var worked = GeometrieManager.GeoTool.Get().CalculateMidPoint(
                                 createdObject.GetInternalLine().CommonLineObject.GetFirstVertex(),
-                                createdObject.GetInternalLine().CommonLineObject.GetSecondVertex(), out mid);
+                                createdObject.GetInternalLine().CommonLineObject.GetSecondVertex(), ref mid);
 
                             // The label is placed 1.5 units from the midpoint of the first
                             // segment, along the segment direction rotated by -90°. The leader
@@ -755,7 +740,7 @@ namespace calvaTec
                                 createdObject.GetInternalLine().CommonLineObject.GetFirstVertex(),
                                 createdObject.GetInternalLine().CommonLineObject.GetSecondVertex());
                             var worked2 = GeometrieManager.GeoTool.Get().CalculatePointVector(mid, 1.5, dir - Math.PI / 2,
-                                out textPoint);
+                                ref textPoint);
 
 
                             CommonDataInfoTextSimple lresult = ixderen.CommonDataInfoTextTool._Instance.AddTextDirectWithLine(posflagText, dataNode, textPoint, mid,
@@ -778,8 +763,8 @@ namespace calvaTec
                 {
                     // The main object is removed and added again after all subtract links exist,
                     // so the group entry reflects the finished main object.
-                    mainObj.GetGlobalObjectGroupData().RemoveObjectFromGroup(mainObj.OwnObjectNode);
-                    mainObj.GetGlobalObjectGroupData().AddObjectToGroup(mainObj.OwnObjectNode);
+                    gmModuleInterface._Instance.GetGlobalObjectGroupData().RemoveObjectFromGroup(mainObj.OwnObjectNode);
+                    gmModuleInterface._Instance.GetGlobalObjectGroupData().AddObjectToGroup(mainObj.OwnObjectNode);
 
                     //redraw
                     mainObj.RebuildAndRedraw();
@@ -873,7 +858,7 @@ namespace calvaTec
                                 {
                                     if (userMessage)
                                     {
-                                        if (Message.ShowMessageBoxYesNo("Die Shapedatei wird in ein Liniendokument eingelesen!\r\nEs wird eine Liniendistanz von unter 0.20m gemessen\r\nWurde die Datei korrekt digitalisiert?", "Hinweis:Einlesen als Arbeitsliste!", MessageBoxButtons.YesNo) == Message.DialogResult.Yes)
+                                        if (Message.ShowMessageBoxYesNo("Die Shapedatei wird in ein Liniendokument eingelesen!\r\nEs wird eine Liniendistanz von unter 0.20m gemessen\r\nWurde die Datei korrekt digitalisiert?", "Hinweis:Einlesen als Arbeitsliste!") == Message.DialogResult.Yes)
                                         { asCirclePolyline = true; }
                                     }
                                     else
@@ -1130,7 +1115,7 @@ namespace calvaTec
                     createdObject.ObjectType = gmModuleUI.gmCreationSettings._Instance.ObjectType;
                     // saveData stores the triangulated heights, and userMessage controls whether
                     // height messages are shown during import.
-                    var countsetted = createdObject.SetHeightByPointgroupTriangulation(saveData:true, userMessage:userMessage);
+                    var countsetted = createdObject.SetHeightByPointgroupTriangulation(checkzheight:true, displayMessage:userMessage);
 
                     //Höhendifferenzen berechnen
                     createdObject.BuildObjectData();
@@ -1153,7 +1138,7 @@ namespace calvaTec
                         }
                         catch (Exception ex)
                         {
-                            Message.ShowMessageBox(ex.Message, "Fehler bei LayerMakroobjekt!", IconTypes.Critical);
+                            Message.ShowMessageBox(ex.Message, "Fehler bei LayerMakroobjekt!", IconTypes.Error);
                         }
                     }
 
@@ -1185,7 +1170,7 @@ namespace calvaTec
                     {
                         if (userInteractive)
                         {
-                            gmModuleUI._Instance.CallSetObjectPositionData(createdObject, posListForObjectGroup);
+                            gmModuleUI._Instance.CallSetObjectPositionData(createdObject, posListForObjectGroup, true);
 
                             gmModuleInterface._Instance.RefreshModuleGraphic();
                             gmModuleUI._Instance.AddPosflag(createdObject, posflagText, dataNode, true);
@@ -1194,11 +1179,11 @@ namespace calvaTec
                         else
                         {
                             GeometrieManager.GeoPoint mid = new GeometrieManager.GeoPoint();
-                            var worked = GeometrieManager.GeoTool.Get().CalculateMidPoint(createdObject.GetInternalLine().CommonLineObject.GetFirstVertex(), createdObject.GetInternalLine().CommonLineObject.GetSecondVertex(), out mid);
+                            var worked = GeometrieManager.GeoTool.Get().CalculateMidPoint(createdObject.GetInternalLine().CommonLineObject.GetFirstVertex(), createdObject.GetInternalLine().CommonLineObject.GetSecondVertex(), ref mid);
                             GeometrieManager.GeoPoint textPoint = new GeometrieManager.GeoPoint();
 
                             var dir = GeometrieManager.GeoTool.Get().PointDirection(createdObject.GetInternalLine().CommonLineObject.GetFirstVertex(), createdObject.GetInternalLine().CommonLineObject.GetSecondVertex());
-                            var worked2 = GeometrieManager.GeoTool.Get().CalculatePointVector(mid, 1.5, dir - Math.PI / 2, out textPoint);
+                            var worked2 = GeometrieManager.GeoTool.Get().CalculatePointVector(mid, 1.5, dir - Math.PI / 2, ref textPoint);
 
                             CommonDataInfoTextSimple lresult = ixderen.CommonDataInfoTextTool._Instance.AddTextDirectWithLine(posflagText, dataNode, textPoint, mid, textPoint);
                         }
@@ -1215,8 +1200,8 @@ namespace calvaTec
 
                 if (mainObj != null)
                 {
-                    mainObj.GetGlobalObjectGroupData().RemoveObjectFromGroup(mainObj.OwnObjectNode);
-                    mainObj.GetGlobalObjectGroupData().AddObjectToGroup(mainObj.OwnObjectNode);
+                    gmModuleInterface._Instance.GetGlobalObjectGroupData().RemoveObjectFromGroup(mainObj.OwnObjectNode);
+                    gmModuleInterface._Instance.GetGlobalObjectGroupData().AddObjectToGroup(mainObj.OwnObjectNode);
 
                     //redraw
                     mainObj.RebuildAndRedraw();

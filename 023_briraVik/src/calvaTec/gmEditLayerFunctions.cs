@@ -460,8 +460,8 @@ public class gmEditLayerFunctions
 
             // GetClosestSegment writes into the shared start and end fields; SelectSegmentsByUser
             // later reads these as the last hovered segment.
-            if (CurrentOutline.GetClosestSegment((InterfacePointBase)dragging.World, ref SegmentStartPoint,
-                    ref SegmentEndPoint))
+            if (CurrentOutline.GetClosestSegment((InterfacePointBase)dragging.World, out SegmentStartPoint,
+                    out SegmentEndPoint))
             {
                 dragging.DGL.AddLine2D(SegmentStartPoint, SegmentEndPoint);
             }
@@ -491,7 +491,7 @@ public class gmEditLayerFunctions
                 GC.InitSelectionByType();
                 // Any input other than a point pick ends selection; exceptions also end it
                 // silently, and the context is closed either way.
-                if (GC.InputCoord(false) != InputKind.PointGroup)
+                if (GC.InputCoord(false) != InputKind.InputCoord)
                 {
                     break;
                 }
@@ -533,8 +533,8 @@ public class gmEditLayerFunctions
                 // not checked, so a miss reuses the previous segment fields.
                 var mittel = (Point)tempStart + (Point)tempEnd;
                 mittel /= 2;
-                var found = CurrentOutline.GetClosestSegment((InterfacePointBase)mittel, ref SegmentStartPoint,
-                    ref SegmentEndPoint);
+                var found = CurrentOutline.GetClosestSegment((InterfacePointBase)mittel, out SegmentStartPoint,
+                    out SegmentEndPoint);
                 SelectedVertexList.Add(SegmentStartPoint);
                 DrawableLineList.Add(new GeoLine(SegmentStartPoint, SegmentEndPoint));
             }

@@ -232,7 +232,7 @@ namespace calvaTec
 
                 // The arch rise is built in Triangulation and Standard mode, not in HorizonCut or
                 // Stationary mode. The keys start at 1.
-                if (cadobj.gmObject.AreaCalculationMode == gmObjectBase.AreaCalculationModeDef.Triangulation || cadobj.gmObject.AreaCalculationMode == gmObjectBase.AreaCalculationModeDef.Standard)
+                if (cadobj.gmObject.AreaCalculationMode == gmObjectBase.AreaCalculationModeDef.Triangulation || cadobj.gmObject.AreaCalculationMode == gmObjectBase.AreaCalculationModeDef.Elling)
                 {
                     try
                     {
@@ -653,8 +653,8 @@ namespace calvaTec
             var volume = gmvolume.InternalVolume;
             var container = volume._Container;
 
-            IEnumerable<Triangle> bottom = container.GetTrianglesByQtyType(TriangleGroupQuantityTypes.BottomArea, true);
-            IEnumerable<Triangle> top = container.GetTrianglesByQtyType(TriangleGroupQuantityTypes.TopArea, true);
+            IEnumerable<Triangle> bottom = container.GetTrianglesByQtyType(TriangleGroupQuantityTypes.Bottom, true);
+            IEnumerable<Triangle> top = container.GetTrianglesByQtyType(TriangleGroupQuantityTypes.Top, true);
 
             // Both the bottom and the top triangle sets must exist before either area is taken. If
             // one is missing, both areas stay 0 and waringMsg is set.
@@ -817,7 +817,7 @@ namespace calvaTec
                         pos.ShortText = commonpos.GetInternalPosition().Kurztext;
                         pos.userFactor = commonpos.UserFactor;
                         pos.useThickness = false;
-                        if (commonpos.AreaCalculationType == CommonDataPosition.AreaCalculationTypeDef.Thickness)
+                        if (commonpos.AreaCalculationType == CommonDataPosition.AreaCalculationTypeDef.ByThickness)
                         {
                             pos.useThickness = true;
                         }
@@ -855,7 +855,7 @@ namespace calvaTec
                                 pos2.ShortText = pos.GetInternalPosition().Kurztext;
                                 pos2.userFactor = pos.UserFactor;
                                 pos2.useThickness = false;
-                                if (pos.AreaCalculationType == CommonDataPosition.AreaCalculationTypeDef.Thickness)
+                                if (pos.AreaCalculationType == CommonDataPosition.AreaCalculationTypeDef.ByThickness)
                                 {
                                     pos2.useThickness = true;
                                 }
@@ -1020,7 +1020,7 @@ namespace calvaTec
             var pn = new pointNumber
             {
                 PointName = name,
-                isValid = pointNumber.typ.vertices,
+                isValid = pointNumber.typ.valid,
                 X = vertex.X,
                 Y = vertex.Y,
                 Z = vertex.Z

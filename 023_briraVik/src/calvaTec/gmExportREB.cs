@@ -10,9 +10,7 @@ using calvaTec.FunctionsExport;
 using caltaBex;
 using fennoNor;
 using fenreNo;
-using garvotor_uisDialog;
 using solvino;
-using ixderen.constOrEnum;
 
 namespace calvaTec
 {

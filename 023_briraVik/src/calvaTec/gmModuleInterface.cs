@@ -285,7 +285,7 @@ namespace calvaTec
                         break;                        
                     // In standard mode text is written only when arch rise is shown; arcs are then
                     // drawn as dashed green chords from start to end point.
-                    case calvaTec.DataStructures.gmObjectBase.AreaCalculationModeDef.Standard:
+                    case calvaTec.DataStructures.gmObjectBase.AreaCalculationModeDef.Elling:
                         if (gmArea.DisplayArchRise)
                         {
                             System.Drawing.Pen pn = new System.Drawing.Pen(System.Drawing.Color.Green);
@@ -500,7 +500,7 @@ namespace calvaTec
 
             if (count > 0)
             {
-                mssg = count.ToString() + fennoNor.garvotorConstText.c_IGMExportObjectsWithCalculationLinkExists;
+                mssg = count.ToString() + garvotorConstText.c_IGMExportObjectsWithCalculationLinkExists;
             }
 
             return true;
@@ -581,7 +581,7 @@ namespace calvaTec
             symselect.SymbolName = symbolname;
 
             newSymbol = new DataStructures.gmObjectPointsymbol();
-            newSymbol.InternalSymbol.SetSymbolDefinition(catalog, symselect, null);
+            newSymbol.InternalSymbol.SetSymbolDefinition(catalog, symselect, (System.IO.FileInfo)null);
 
             newSymbol.InsertPoint.X = xv;
             newSymbol.InsertPoint.Y = yv;
@@ -1131,7 +1131,7 @@ namespace calvaTec
                         else
                         {
                             entry.SubtractObjectLinkList.Clear();
-                            fenreNo.Message.ShowMessageBox("Die Abzugsobjekte konnten nicht vollständig neu zugeordnet werden. Die Zuordnung wurde entfernt.", "Hinweis", fenreNo.IconTypes.Warning);
+                            fenreNo.Message.ShowMessageBox("Die Abzugsobjekte konnten nicht vollständig neu zugeordnet werden. Die Zuordnung wurde entfernt.", "Hinweis", fenreNo.IconTypes.Warnung);
                         }
                     }
                 }
@@ -1898,7 +1898,7 @@ namespace calvaTec
                         if (myselect != null)
                         {
                             gmPointSymbol = new DataStructures.gmObjectPointsymbol();
-                            gmPointSymbol.InternalSymbol.SetSymbolDefinition(catalog, myselect, null);
+                            gmPointSymbol.InternalSymbol.SetSymbolDefinition(catalog, myselect, (System.IO.FileInfo)null);
                             success = true;
                         }
                     }
@@ -1978,7 +1978,7 @@ namespace calvaTec
                     // With the WithData option, lines whose code carries no LV position, no layer
                     // definition and no profile macro are skipped; lines with an unknown code are
                     // skipped too.
-                    if ((importData.IF_ImportOptions.ImportOnlyOptions & bridaVo.surveyImportOptions.ImportOnlyType.WithData) == bridaVo.surveyImportOptions.ImportOnlyType.WithData)
+                    if ((importData.IF_ImportOptions.ImportOnlyOptions & bridaVo.ImportOnlyOptions.LinesWithCodeAllocation) == bridaVo.ImportOnlyOptions.LinesWithCodeAllocation)
                     {
                         if (importData.IF_LVPosQuantityOfCode(code) <= 0 && importData.IF_LayerDefinitionQuantityOfCode(code) <= 0)
                         {
@@ -2003,7 +2003,7 @@ namespace calvaTec
                 }
                 else
                 {
-                    if ((importData.IF_ImportOptions.ImportOnlyOptions & bridaVo.surveyImportOptions.ImportOnlyType.WithData) == bridaVo.surveyImportOptions.ImportOnlyType.WithData)
+                    if ((importData.IF_ImportOptions.ImportOnlyOptions & bridaVo.ImportOnlyOptions.LinesWithCodeAllocation) == bridaVo.ImportOnlyOptions.LinesWithCodeAllocation)
                     {
                         continue;
                     }
@@ -2027,7 +2027,7 @@ namespace calvaTec
 
                 // Survey lines of type AREA become areas; closing is left off, so the point list
                 // is used as measured.
-                bool area = l.MyType == bridaVo.lineType.AREA;
+                bool area = l.MyType == bridaVo.lineType.area;
                 bool closeArea = false;
                 // erzeugen
                 calvaTec.DataStructures.gmObjectBase gmobj = newLine.CreateByPointlist(l.PointList.ToList(), area, closeArea);

@@ -770,6 +770,15 @@ namespace calvaTec
             set { _stationaryDecimalPlaces = value; }
         }
 
+        /// <summary>
+        /// Not stored in the options file, like the second position-flag name; every session starts
+        /// with the default.
+        /// </summary>
+        [DisplayName("Bezeichnung")]
+        [System.ComponentModel.Category("Stationiertes Aufmaß")]
+        [Description("Bezeichnung berechneter stationierter Flächen")]
+        public string NameOfCalculatedStationedArea { get; set; } = "Stationiertes Aufmaß";
+
         [DisplayName("Toleranzwert")]
         [Browsable(false)]
         [System.ComponentModel.Category("Stationiertes Aufmaß")]
@@ -803,10 +812,10 @@ namespace calvaTec
             // Writing stores only 2 or 3, so the field stays inside that range once it has been
             // set through this property.
             get
-            { return (_da11DecimalPlaces == 2) ? baseModuleOptions._DecimalPlaces.TwoDigitsBehindComma : baseModuleOptions._DecimalPlaces.ThreeDigitsBehindComma; }
+            { return (_da11DecimalPlaces == 2) ? baseModuleOptions._DecimalPlaces.Two : baseModuleOptions._DecimalPlaces.Three; }
             set
             {
-                if (value == baseModuleOptions._DecimalPlaces.TwoDigitsBehindComma) _da11DecimalPlaces = 2; else _da11DecimalPlaces = 3;
+                if (value == baseModuleOptions._DecimalPlaces.Two) _da11DecimalPlaces = 2; else _da11DecimalPlaces = 3;
             }
         }
 

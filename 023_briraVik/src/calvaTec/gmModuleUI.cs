@@ -242,7 +242,7 @@ namespace calvaTec
     // Zu prüfendes Objekt selektieren
     GC.SetSelectionDelegate(CheckObjectSelection);
 
-    if (GC.SelectObject() == InputKind.Successful)
+    if (GC.SelectObject() == InputKind.InputSelect)
       {
       if (GC.SelectedObject is gmObjectBase)
         {
@@ -260,7 +260,7 @@ namespace calvaTec
           GC.SetSelectionDelegate(CheckObjectSelection);
 
           // Schleife
-          while (GC.SelectObject() == InputKind.Successful)
+          while (GC.SelectObject() == InputKind.InputSelect)
             {
             if (GC.SelectedObject is gmObjectBase)
               {
@@ -330,7 +330,7 @@ namespace calvaTec
     if (!doubleGuidObjects.Any())
       { 
       System.Windows.Forms.DialogResult messageBoxResult = garvotorMessageBox.ShowMessage("Es wurden keine doppelten Objekt-GUID´s gefunden.", "Überprüfung auf doppelte Objekt-GUID´s",
-        new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.OK }, fenreNo.IconTypes.None, null);
+        new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.OK }, fenreNo.IconTypes.none, null);
       return;
       }
 
@@ -340,7 +340,7 @@ namespace calvaTec
     // Einleitende Frage
     if (garvotorMessageBox.ShowMessage(text, "Doppelte GUID´s finden / korrigieren (obsolet)?",
       new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No },
-      fenreNo.IconTypes.Question, null) != System.Windows.Forms.DialogResult.Yes)
+      fenreNo.IconTypes.Frage, null) != System.Windows.Forms.DialogResult.Yes)
       return;
 
 
@@ -513,7 +513,7 @@ namespace calvaTec
       SymbolQuantity = 1.0;
       PositionFlagDistance = 3.0;
       PositionFlagAngle = 0.0;
-      PositionFlagAngleUnit = baseModuleProfileEdit.AngleUnit.Gon;
+      PositionFlagAngleUnit = ixderen.PointDataFunctions.baseModulePointEditPolar.AngleUnit.Gradian;
       GroupName = string.Empty;
       Description = string.Empty;
       SecondDescription = string.Empty;
@@ -560,7 +560,7 @@ namespace calvaTec
     public bool UseDefaultPositionFlagLocation { get; set; }
     public double PositionFlagDistance { get; set; }
     public double PositionFlagAngle { get; set; }
-    public baseModuleProfileEdit.AngleUnit PositionFlagAngleUnit { get; set; }
+    public ixderen.PointDataFunctions.baseModulePointEditPolar.AngleUnit PositionFlagAngleUnit { get; set; }
 
     public void SetValues(parallelDirection pd, double parallelDist, System.Drawing.Color posFlagColor, System.Drawing.Color objColor, bool refLine, bool posFlag, double deltaZ, string objType, string group, string secondDescr)
       {
@@ -591,7 +591,7 @@ namespace calvaTec
         {
         // With area-side creation off there is no parallel direction. Otherwise the line's side
         // maps directly to left, middle or right.
-        if (line.AreaSideCreate == gmObjectLine.AreaSideCreateDef.Off)
+        if (line.AreaSideCreate == gmObjectLine.AreaSideCreateDef.nein)
           this.ParallelDirection = parallelDirection.None;
         else
           switch (line.AreaSide)
@@ -614,7 +614,7 @@ namespace calvaTec
         }
 
       this.ValueDeltaZ = gmObject.VolumeOffsetZ;
-      this.ColorSource = (doCopyPosition == true) ? gmObject.colorSource : gmObjectBase.ColorSourceDef.ByObject;
+      this.ColorSource = (doCopyPosition == true) ? gmObject.colorSource : gmObjectBase.ColorSourceDef.ByUser;
       this.ObjectColor = gmObject.userColor;
       this.PositionFlagColor = gmObject.InternalPosFlagOptions.PosFlagColor;
       this.ShowReferenceLine = gmObject.PosFlagLineVisible;
@@ -674,7 +674,7 @@ namespace calvaTec
     // to standard mode so snapping can reach the end points of CAD lines.
     if (objectkind != Objectkind.Symbol)
       { // Rahmenmodul ausstellen, da im Festpunktmodus ist und man nicht auf die Festpunkte der CAD-Linie positionieren kann (erste und letzte Koordinate!)
-      baseModuleLineEdit._Instance.SetLineCreationMode(baseModuleLineEdit.CreationMode.StandardMode);
+      baseModuleLineEdit._Instance.SetLineCreationMode(baseModuleLineEdit.CreationMode.Line);
       }
 
     while (true)
@@ -827,7 +827,7 @@ namespace calvaTec
     gmObjectPointsymbol gmPoint = new gmObjectPointsymbol();
 
     //Symbol setzen
-    gmPoint.InternalSymbol.SetSymbolDefinition(this.CurrentSymbolCatalog, this.CurrentSymbol, null);
+    gmPoint.InternalSymbol.SetSymbolDefinition(this.CurrentSymbolCatalog, this.CurrentSymbol, (System.IO.FileInfo)null);
 
     // CAD data symbols are inserted through the CAD module. All other symbols are placed with the
     // interactive move and rotate tools.
@@ -936,7 +936,7 @@ namespace calvaTec
     {
 
     // blockierten Name zurücksenden
-    if (input.Equals(BaseModuleSettingsTool._Instance.GenerateGroupBlockedName()))
+    if (input.Equals(gmObjectGroupData.FREE_OBJECTS_NAME))
       {
       return (false, "Dieser Name ist reserviert.");
       }
@@ -1020,7 +1020,7 @@ namespace calvaTec
 
       CommonDataPositionList positionList = new CommonDataPositionList();
       // A missing macro gives an empty position list rather than a null reference.
-      positionList.AddPositionRange(profileMacro?.GetAllMacroPositionForNodeDisplay().ToList() ?? new List<CommonDataPosition>());
+      positionList.AddPositionRange(profileMacro?.GetAllMacroPositionForNodeDisplay().Cast<CommonDataPosition>().ToList() ?? new List<CommonDataPosition>());
 
       // Postionen wieder löschen
       bool onlyExternalData = false;
@@ -1050,9 +1050,9 @@ namespace calvaTec
 
     // The overload with a 3D rotation is used only when a 3D symbol file is selected.
     if (_symbol3DFile == null)
-      InterfaceModuleCAD.Instance.IF_PerformAddSymbolToDrawing(model, CurrentSymbolCatalog, CurrentSymbol, ref blockReference, ref insertPoint, ref rotation);
+      InterfaceModuleCAD.Instance.IF_PerformAddSymbolToDrawing(model, CurrentSymbolCatalog, CurrentSymbol, out blockReference, out insertPoint, out rotation);
     else
-      InterfaceModuleCAD.Instance.IF_PerformAddSymbolToDrawing(model, CurrentSymbolCatalog, CurrentSymbol, ref blockReference, ref insertPoint, ref rotation, ref rotation3D);
+      InterfaceModuleCAD.Instance.IF_PerformAddSymbolToDrawing(model, CurrentSymbolCatalog, CurrentSymbol, out blockReference, out insertPoint, out rotation, out rotation3D);
 
     SetPostionFlagFromGMModulOptions(symbolObject);
 
@@ -1069,7 +1069,7 @@ namespace calvaTec
           {
           // In point height mode the symbol stays linked to the picked point. Otherwise only X and
           // Y are taken and the height comes from the current height source.
-          if (baseModuleLineEdit._Instance.HeightMode == baseModuleLineEdit.ZModeDef.Point)
+          if (baseModuleLineEdit._Instance.HeightMode == baseModuleLineEdit.ZModeDef.ByInput)
             {
             symbolObject.InsertPoint.SetLink(namedPoint);
             symbolObject.InsertPoint.UpdateCoordinatesWithOriginal();
@@ -1116,7 +1116,7 @@ namespace calvaTec
     GC.InitSelection();
     GC.AddSelectionByType(typeof(InterfacePointBase));
 
-    graphicInteractiveTransformation.Instance.SetData(GC, symbolObject, graphicInteractiveTransformation.PerformModeDef.Move);
+    graphicInteractiveTransformation.Instance.SetData(GC, symbolObject, graphicInteractiveTransformation.PerformModeDef.OnlyCoord);
     graphicInteractiveTransformation.Instance.SetCreationMode();
     bool performed = graphicInteractiveTransformation.Instance.Perform();
     graphicInteractiveTransformation.Instance.SetStandardMode();
@@ -1328,7 +1328,7 @@ namespace calvaTec
       // The angle is converted to radians. In gon a full turn is 400, so the factor is π/200; in
       // degrees it is π/180. Example: 50 gon × π/200 ≈ 0.785 rad, which is the same direction as
       // 45° × π/180.
-      double angle = gmModuleUI.gmCreationSettings._Instance.PositionFlagAngleUnit == baseModuleProfileEdit.AngleUnit.Gon ? gmModuleUI.gmCreationSettings._Instance.PositionFlagAngle * Math.PI / 200 : (gmModuleUI.gmCreationSettings._Instance.PositionFlagAngle * Math.PI / 180);
+      double angle = gmModuleUI.gmCreationSettings._Instance.PositionFlagAngleUnit == ixderen.PointDataFunctions.baseModulePointEditPolar.AngleUnit.Gradian ? gmModuleUI.gmCreationSettings._Instance.PositionFlagAngle * Math.PI / 200 : (gmModuleUI.gmCreationSettings._Instance.PositionFlagAngle * Math.PI / 180);
       GeoTool.Get().CalculatePointVector(gmobj.GetBasePoint(), distance, angle, ref myPoint);
 
       CommonDataInfoTextSimple postText = ixderen.CommonDataInfoTextTool._Instance.AddTextDirectWithLine(text, node, myPoint, gmobj.GetBasePoint(), myPoint);
@@ -1493,7 +1493,7 @@ namespace calvaTec
         _ = garvotorMessageBox.ShowMessage("Das Linien-Update ist für stationierte Flächen nicht ausgelegt und deshalb nicht möglich. " +
         "Bitte setzen Sie die Linie solange auf unsichtbar. Wenn Sie die Kurve aktualisiert haben, können Sie diese wieder sichtbar "
         + "schalten.", "Linien-Update fehlgeschlagen!",
-        new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.OK }, fenreNo.IconTypes.None, null);
+        new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.OK }, fenreNo.IconTypes.none, null);
         return;
         }
       }
@@ -1506,7 +1506,7 @@ namespace calvaTec
     GC.InitSelectionByType();
     GC.AddSelectionByType(typeof(IFGeometricCurveComplex));
     GC.DisplayText("Bitte die neue Linie zur Aktualisierung wählen ...");
-    if (GC.SelectObject() == InputKind.Successful)
+    if (GC.SelectObject() == InputKind.InputSelect)
       {
       IFGeometricCurveComplex resultcurve = GC.SelectedObject as IFGeometricCurveComplex;
       if (resultcurve != null)
@@ -1544,7 +1544,7 @@ namespace calvaTec
         _ = garvotorMessageBox.ShowMessage("Das Linien-Update ist für stationierte Flächen nicht ausgelegt und deshalb nicht möglich. " +
         "Bitte setzen Sie die Linie solange auf unsichtbar. Wenn Sie die Kurve aktualisiert haben, können Sie diese wieder sichtbar "
         + "schalten.", "Linien-Update fehlgeschlagen!",
-        new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.OK }, fenreNo.IconTypes.None, null);
+        new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.OK }, fenreNo.IconTypes.none, null);
         return;
         }
       }
@@ -1600,7 +1600,7 @@ namespace calvaTec
       gc.AddSelectionByType(typeof(IFGeometricCurveComplexAccess));
       gc.DisableSelectionCheckModeActive();
       gc.DisplayText("Bitte bestätigen Sie die neue Fließlinie mit einem Auswahlpunkt, oder zeigen mit der Maus auf ein Objekt, deren Linie Sie kopieren wollen ...");
-      if (gc.SelectObject() == InputKind.Successful)
+      if (gc.SelectObject() == InputKind.InputSelect)
         {
         onCurve = gc.SelectedObject as IFGeometricCurveComplexAccess;
         }
@@ -1643,7 +1643,7 @@ namespace calvaTec
     var selectStartVertex = true;
 
     List<IFToolClassComplexCurve.CurveSegment> _segmentList = null;
-    IFToolClassComplexCurve.SegmentListDirection _segmentDirection = IFToolClassComplexCurve.SegmentListDirection.Regular;
+    IFToolClassComplexCurve.SegmentListDirection _segmentDirection = IFToolClassComplexCurve.SegmentListDirection.Forward;
     var _segmentLength = 0.0;
     var _selectWholeLine = false;
 
@@ -1671,7 +1671,7 @@ namespace calvaTec
         }
 
       InterfacePointBase closestVertex = null;
-      if (_curveTool.GetClosestVertex(draggingdata.World, ref closestVertex))
+      if (_curveTool.GetClosestVertex(draggingdata.World, out closestVertex))
         {
         draggingdata.DGL.AddColorDef(System.Drawing.Color.Red);
         draggingdata.DGL.AddLine2D(draggingdata.World, closestVertex);
@@ -1722,19 +1722,19 @@ namespace calvaTec
     // A wide selection radius, so the nearest vertex is found from far away.
     GC.SetSelectionRadius(100);
     GC.DisplayText("Bitte wähle Sie den Startpunkt des gewünschten Kurventeiles. Die Taste  <u> invertiert die gewählte Teilstrecke, die Taste <s> selektiert die ganze Fließlinie.");
-    if (GC.MouseMove() == InputKind.MouseClick)
+    if (GC.MouseMove() == InputKind.InputCoord)
       {
       selectStartVertex = false;
       GC.DisplayText("Bitte wählen Sie den Endpunkt des gewünschten Kurventeiles. Die Taste  <u> invertiert die gewählte Teilstrecke, <esc> bricht den Vorgang ab ...");
       var ergebnis = GC.MouseMove();
       // The special event comes from whole-line mode. The segment list built there is kept and
       // returned.
-      if (ergebnis == InputKind.SpecialEvent)
+      if (ergebnis == InputKind.InputSpecialEvent)
         {
         GC.DisplayText("Der Vorgang ist beendet. Sie können nun eine Taste für einen erneuten Versuch drücken ...");
         GC.RedrawTemp();
         }
-      else if (ergebnis != InputKind.MouseClick)
+      else if (ergebnis != InputKind.InputCoord)
         {
         // Any input other than a click, for example escape, discards the selection.
         _segmentList = null;
@@ -1771,7 +1771,7 @@ namespace calvaTec
       {
       GC.DisplayText("Bitte wählen Sie die Slice-Fläche, die Sie entfernen wollen. "
       + "Diese Aktion ändert die Fläche des Objektes und es kann nicht rückgängig gemacht werden.");
-      if (GC.SelectObject() != InputKind.Successful) break;
+      if (GC.SelectObject() != InputKind.InputSelect) break;
 
       gmObjectArea gmArea = GC.SelectedObject as gmObjectArea;
       if (gmArea != null)
@@ -1779,7 +1779,7 @@ namespace calvaTec
         GeoObjectPolyline gmPoly = new GeoObjectPolyline();
         if (GC.PickPolygon(gmPoly, false, 0.0))
           {
-          if (this.PerformBoolean(gmArea, gmPoly, GeoToolBoolean2D.BooleanOperationDef.SubtractLine1vonLine2xor))
+          if (this.PerformBoolean(gmArea, gmPoly, GeoToolBoolean2D.BooleanOperationDef.Difference))
             {
             GC.DisplayText("Der Vorgang ist erfolgreich abgeschlossen. Sie können mit der Slice-Line neu anfangen ...");
             }
@@ -1848,7 +1848,7 @@ namespace calvaTec
     do
       {
       GC.DisplayText("Bitte die neue Linie zur Aktualisierung wählen ...");
-      if (GC.SelectObject() != InputKind.Successful) break;
+      if (GC.SelectObject() != InputKind.InputSelect) break;
 
       gmObjectLine gmObject = GC.SelectedObject as gmObjectLine;
       if (gmObject != null)
@@ -1934,7 +1934,7 @@ namespace calvaTec
     do
       {
       GC.DisplayText(displayText);
-      if (GC.SelectObject() != InputKind.Successful) break;
+      if (GC.SelectObject() != InputKind.InputSelect) break;
       if (GC.SelectedObject is gmObjectBase)
         {
         gmObj = (gmObjectBase)GC.SelectedObject;
@@ -1989,7 +1989,7 @@ namespace calvaTec
     GC.SetDraggingFunction(this.CallDraggingMoveStation);
     GC.DisplayText(displayText);
 
-    if (GC.InputCoord(false) == InputKind.Coordinate)
+    if (GC.InputCoord(false) == InputKind.InputCoord)
       {
       GeoPoint ePoint = new GeoPoint(GC.SelectedCoordX, GC.SelectedCoordY);
       onpoint.X = ePoint.X;
@@ -2129,7 +2129,7 @@ namespace calvaTec
     CommonDataNamedLine line = gmBase.GetInternalLine()?.CommonLineObject;
     BaseModuleLineEditHeight._Instance.SetCurrentLine(line);
     string message = null;
-    if (!BaseModuleLineEditHeight._Instance.InterpolateZeroHeights(ref message))
+    if (!BaseModuleLineEditHeight._Instance.InterpolateZeroHeights(out message))
       {
       System.Windows.Forms.DialogResult result = garvotorMessageBox.ShowMessage
         (message, "Vorgang nicht möglich", (System.Windows.Forms.IWin32Window)null);
@@ -2148,7 +2148,7 @@ namespace calvaTec
       GC.AddSelectionByTypes(new Type[] { typeof(gmObjectArea), typeof(gmObjectLine) });
       GC.DisableSelectionCheckModeActive();
       GC.DisplayText("Bitte ein GM-Objekt auswählen!");
-      if (GC.SelectObject() != InputKind.Successful) break;
+      if (GC.SelectObject() != InputKind.InputSelect) break;
 
       gmObjectBase gmBase = (gmObjectBase)GC.SelectedObject;
 
@@ -2481,7 +2481,7 @@ namespace calvaTec
     GC.DisplayText("Bitte selektieren Sie einzeln die Objekte, die von dem Hauptobjekt abgezogen werden sollen, Rechtsklick zum Beenden ... ");
 
     // Clicks keep adding until the input is not a coordinate, for example a right click.
-    while (GC.InputCoord(false) == InputKind.Coordinate)
+    while (GC.InputCoord(false) == InputKind.InputCoord)
       {
       if (CurrentSubtractObject != null)
         {
@@ -2551,7 +2551,7 @@ namespace calvaTec
     gc.SetDraggingFunction(this.PerformRemoveSubtractObjectsMouseMove);
     gc.DisplayText("Bitte selektieren Sie einzeln die Objekte, die von dem Hauptobjekt entfernt werden sollen, Rechtsklick zum Beenden ... ");
 
-    while (gc.InputCoord(false) == InputKind.Coordinate)
+    while (gc.InputCoord(false) == InputKind.InputCoord)
       {
       if (CurrentSubtractObject != null)
         {
@@ -2761,7 +2761,7 @@ namespace calvaTec
         GmObjectContainer gmContainer = modelObject as GmObjectContainer;
         Guid guid = ((InterfaceReferenceGUID)gmContainer.MyParent).GetID().GetGUID();
         priteRia.Pavement3D pavementContainer = null;
-        if (telsaLor.GlobalGUIDReferenceTool._Instance.TryGetOriginalByKey<priteRia.Pavement3D>(guid, ref pavementContainer))
+        if (telsaLor.GlobalGUIDReferenceTool._Instance.TryGetOriginalByKey<priteRia.Pavement3D>(guid, out pavementContainer))
           {
           bool checksetHeightCAD = pavementContainer.SetHeightFromDGM(dgm);
           pavements.Add(pavementContainer);
@@ -2864,7 +2864,7 @@ namespace calvaTec
         }
       }
     fenreNo.Message.ShowMessageBox("Insgesamt wurden " + counterAll.ToString() + " Objekt-Koordinaten untersucht. Es wurden " + counterbroken.ToString() + " unverbundene Punkte gefunden, von denen " + counternew.ToString() + " neue Punkte hinzugefügt wurden. ",
-    "Information zur Queroperation", fenreNo.IconTypes.None);
+    "Information zur Queroperation", fenreNo.IconTypes.none);
     }
 
   public virtual List<CommonDataPointGroupBase> CallSelectPointGroup()
@@ -2979,7 +2979,7 @@ namespace calvaTec
       GC.AddSelectionByType(typeof(gmObjectBase));
       GC.DisableSelectionCheckModeActive();
       GC.DisplayText("Bitte ein GM-Objekt auswählen!");
-      if (GC.SelectObject() != InputKind.Successful) break;
+      if (GC.SelectObject() != InputKind.InputSelect) break;
 
       gmObjectBase gmBase = (gmObjectBase)GC.SelectedObject;
 
@@ -3040,10 +3040,10 @@ namespace calvaTec
     refDistance = GeoTool.Get().PointDistance(refPoint, endPoint);
     refDirection = GeoTool.Get().PointDirection(refPoint, endPoint);
 
-    graphicInteractiveTransformation.Instance.SetData(GC, gmobjectCopy, graphicInteractiveTransformation.PerformModeDef.Move);
+    graphicInteractiveTransformation.Instance.SetData(GC, gmobjectCopy, graphicInteractiveTransformation.PerformModeDef.OnlyCoord);
 
     graphicInteractiveTransformation.Instance.SetStandardMode();
-    if (graphicInteractiveTransformation.Instance.PerformWithKnownBasepointSelection(new GeoPoint(refPoint), ref newPoint, false))
+    if (graphicInteractiveTransformation.Instance.PerformWithKnownBasepointSelection(new GeoPoint(refPoint), out newPoint, false))
       {
       // Rotation works on a second clone. It replaces the moved copy only if the rotation is
       // completed.
@@ -3066,7 +3066,7 @@ namespace calvaTec
       // Positionen des Originalobjektes auf Nachfrage übernehmen
       if (garvotorMessageBox.ShowMessage("Sollen die Positionen des Originalobjektes für die Kopie übernommen werden?", "Positionen übernehmen",
         new System.Windows.Forms.DialogResult[] { System.Windows.Forms.DialogResult.Yes, System.Windows.Forms.DialogResult.No },
-        fenreNo.IconTypes.Question, null) == System.Windows.Forms.DialogResult.Yes)
+        fenreNo.IconTypes.Frage, null) == System.Windows.Forms.DialogResult.Yes)
         {
         // Positions are taken from the original, which is still the selected object.
         List<PositionStufe> poslist = SelectedObject.GetPositionList();
@@ -3104,7 +3104,7 @@ namespace calvaTec
       GC.AddSelectionByType(typeof(gmObjectBase));
       GC.DisableSelectionCheckModeActive();
       GC.DisplayText("Bitte ein GM-Objekt auswählen!");
-      if (GC.SelectObject() != InputKind.Successful) break;
+      if (GC.SelectObject() != InputKind.InputSelect) break;
 
       gmObjectBase gmBase = (gmObjectBase)GC.SelectedObject;
 
@@ -3280,7 +3280,7 @@ namespace calvaTec
 
       }
     fenreNo.Message.ShowMessageBox("Insgesamt wurden " + counterChangedObjects + " Objekte gefunden. Insgesamt wurden: " + counter + " Objekte untersucht",
-    "Erinnerung", fenreNo.IconTypes.None);
+    "Erinnerung", fenreNo.IconTypes.none);
     }
   #endregion
 
@@ -3455,7 +3455,7 @@ namespace calvaTec
   /// single symbol reference.
   /// </summary>
   [Obsolete]
-  [fennoNor.garvotor_system.Attributes.OrphanedAttribute(fennoNor.garvotor_system.Attributes.OrphanedAttribute.TypeStatus.Orphaned)]
+  [fennoNor.garvotor_system.Attributes.OrphanedAttribute(fennoNor.garvotor_system.Attributes.OrphanedAttribute.TypeStatus.NoReferences)]
   private class EmbeddedSymbolTest : SerializationInterface, lorlaZa.garvotor_interface_drawable
   {
   private torvaRel.CommonDataSymbolReference internalSymbol = new CommonDataSymbolReference();
@@ -3482,7 +3482,7 @@ namespace calvaTec
 
   public void CreateInternalSymbol(torvaRel.CommonDataSymbolCatalogSelection catalog, torvaRel.CommonDataSymbolSelection symbol, double xc, double yc)
     {
-    internalSymbol.SetSymbolDefinition(catalog, symbol, null);
+    internalSymbol.SetSymbolDefinition(catalog, symbol, (System.IO.FileInfo)null);
     internalSymbol.SetInsertPoint(xc, yc);
     }
   }
@@ -3565,7 +3565,7 @@ namespace calvaTec
 
     // Schleife
     this.DrawSelection();
-    while (this.GC.InputCoord(false) == InputKind.Coordinate)
+    while (this.GC.InputCoord(false) == InputKind.InputCoord)
       {
       if (SelectedObject != null)
         {

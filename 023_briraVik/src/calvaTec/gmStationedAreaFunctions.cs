@@ -1,19 +1,18 @@
+using briraVik.Properties;
 using DevExpress.XtraEditors;
 using DevExpress.XtraVerticalGrid;
 using GeometrieManager;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using ixderen;
 using ixderen.LineDataFunctions;
 using torvaRel;
 using solsaBex;
-using garvotor_dataTypes;
 using solvino;
 using calvaTec.DataStructures;
-using calvaTec.Properties;
 using lorlaZa;
-using garvotor_tiefbau.Tunnel;
 using solbeNia;
 using System.Collections.Generic;
+using System.Linq;
 using System.Reflection;
 
 namespace calvaTec
@@ -26,6 +25,28 @@ namespace calvaTec
             Selection,
             Calculation,
             ByEdgeLine
+        }
+
+        /// <summary>
+        /// Stations selected in the station table of the dialog; the base has no table.
+        /// </summary>
+        public virtual IEnumerable<IAxisStation> GetSelectedStations()
+        {
+            return Enumerable.Empty<IAxisStation>();
+        }
+
+        /// <summary>
+        /// Reloads the axis data shown in the dialog; the base has no dialog.
+        /// </summary>
+        public virtual void RefreshAxisEditingData()
+        {
+        }
+
+        /// <summary>
+        /// Repaints the station table of the dialog; the base has no table.
+        /// </summary>
+        public virtual void RefreshDataTable(bool useNewDataSource = false)
+        {
         }
 
         private static gmStationedAreaFunctions _instance;
@@ -294,7 +315,7 @@ namespace calvaTec
 
             EQPTAxisDef middleAxis = GetMiddleAxisLimitedByLongestEdgeLine();
 
-            GL.AddColor(System.Drawing.Color.Magenta);
+            GL.AddColorDef(System.Drawing.Color.Magenta);
 
             using (IEnumerator<IAxisStation> enumerator = stations.GetEnumerator())
             {
@@ -363,7 +384,7 @@ namespace calvaTec
             GIC.AddSelectionByType(typeof(gmArrowLine));
             GIC.SelectWithTemporaryGrafic();
 
-            if (GIC.SelectObject() == InputKind.OBJECT)
+            if (GIC.SelectObject() == InputKind.InputSelect)
             {
                 arrowLine = (gmArrowLine)GIC.SelectedObject;
                 GIC.DisplayText(Resources.messageLineOnBoundaryUpdated);
@@ -452,12 +473,12 @@ namespace calvaTec
                 return null;
             }
 
-            return new gmStationaryObject(selectedStationValue, IAxisStation.StationOrigins.Standard);
+            return new gmStationaryObject(selectedStationValue, IAxisStation.StationOrigins.Custom);
         }
 
         public void MoveStationes()
         {
-            FUNCTIONS.baseModuleFunctionStationedAreaChangeStation.CallFunction(_currentStationedArea);
+            ixderen.FUNCTIONS.baseModuleFunctionStationedAreaChangeStation.CallFunction(_currentStationedArea);
             RefreshCurrentData(false, true);
         }
 
@@ -496,7 +517,7 @@ namespace calvaTec
                 GIC.SelectWithTemporaryGrafic();
             }
 
-            if (GIC.SelectObject() == InputKind.OBJECT)
+            if (GIC.SelectObject() == InputKind.InputSelect)
             {
                 selectedStationObj = (gmStationaryObject)GIC.SelectedObject;
                 GIC.DisplayText(Resources.messageCanMoveStationByMouse);

@@ -8,9 +8,6 @@ using torvaRel;
 using calvaTec.DataStructures;
 using bralaLin;
 using fenreNo;
-using garvotor_wizardFramework;
-using garvotor_wizardFramework.VEPages;
-using garvotor_wizards;
 using DevExpress.XtraEditors.Repository;
 using System.Data;
 
@@ -221,7 +218,7 @@ namespace calvaTec
                 // extents' centre.
                 if (gme.IsValid())
                 {
-                    CommonDataInfoTextSimple textFlag = CommonDataInfoTextTool._Instance.AddTextDirect(name, gmNode, gme.CenterPoint);
+                    CommonDataInfoTextSimple textFlag = CommonDataInfoTextTool._Instance.AddTextDirect(name, gmNode, gme.CenterPoint, gme.CenterPoint, gme.CenterPoint);
                 }
 
             }

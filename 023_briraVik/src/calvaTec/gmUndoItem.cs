@@ -20,7 +20,7 @@ namespace calvaTec
         public bool isVisible = true;
         public List<PositionStufe> PositionList = new List<PositionStufe>();
 
-        public gmUndoItem(DataStructures.gmObjectBase gmObject, string comment, UndoAction action = UndoAction.none)
+        public gmUndoItem(DataStructures.gmObjectBase gmObject, string comment, UndoAction action = UndoAction.unknown)
             : base(gmObject, comment, action)
         {
              
@@ -84,14 +84,14 @@ namespace calvaTec
                 string newname = "";
                 if (altnode != null)
                 {
-                    DialogResult dsgResult = garvotorMessageBox.ShowMessage("Während des Wiederherstellens des Objektes " + altnode.DisplayName + " wurde ein bestehendes mit diesem Namen gefunden. Soll es umbenannt werden?", "Fehler", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question);
+                    DialogResult dsgResult = garvotorMessageBox.ShowMessage("Während des Wiederherstellens des Objektes " + altnode.DisplayName + " wurde ein bestehendes mit diesem Namen gefunden. Soll es umbenannt werden?", "Fehler", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage);
                     if (dsgResult == System.Windows.Forms.DialogResult.Yes)
                     {
                         bool notChanged = false;
                         // Keeps asking until a name that no node uses is given.
                         while (notChanged == false)
                         {
-                            if (fenreNo.InputInterface.Instance.InputName(ref newname) == false)
+                            if (fenreNo.InputInterface.Instance.InputName(out newname) == false)
                             {
                                 return false; // Schleife wird hier verlassen
                             }
@@ -142,10 +142,10 @@ namespace calvaTec
                         // Reattaches the stored label as a memo node whose display text combines
                         // the object's name with its position text.
                         CommonDataObjectNode sn = node.AddSubNodeByObject(TextFlag);
-                        sn.DisplayType = CommonDataFolder.PublicTypeTool._Instance.FolderType_MemoInfo;
+                        sn.DisplayType = "Text";
                         sn.DisplayName = gmObject.GetDisplayName(true) + Environment.NewLine + PositionTextTool.GetPositionText(node);
                         sn.IconName = sn.GetIconName();
-                        sn.NodeTreeListMode = CommonDataNodeBase.NodeTreeListModeDef.Flat;
+                        sn.NodeTreeListMode = CommonDataNodeBase.NodeTreeListModeDef.AddNever;
                     }
                 }
 

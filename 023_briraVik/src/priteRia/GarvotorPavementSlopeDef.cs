@@ -151,7 +151,7 @@ namespace priteRia
         // So the planum could be kinked or plane.
         private double GetSignificantSlope(double PlanumSlopeLeft, double PlanumSlopeRight, GeoTool.SideDef side, bool leftIsHigh)
         {
-            if (side == GeoTool.SideDef.LEFT)
+            if (side == GeoTool.SideDef.SideLeft)
             {
                 // A kinked planum on the high side uses a fixed slope of 4 in place of the stored
                 // value.

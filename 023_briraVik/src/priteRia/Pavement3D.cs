@@ -1,3 +1,4 @@
+using TriangleCutOperation = solvino.zalroRia.TriangleCutOperation;
 using GeometrieManager;
 using ixderen;
 using ixderen.LineDataFunctions;
@@ -135,7 +136,7 @@ namespace priteRia
   {
     if (cLineTwo == null)
     {
-      if (GeoToolAreaRelation.TestRelation3D(this.PavementSideDescription.getBorderAsPolyline3D(), cLine.CreateArcPolyline3D(5.0, 0.02)) != areaRelation.enclose)
+      if (GeoToolAreaRelation.TestRelation3D(this.PavementSideDescription.getBorderAsPolyline3D(), cLine.CreateArcPolyline3D(5.0, 0.02)) != areaRelation.twoInside)
       {
         garvotorMessageBox.ShowMessage("Die Arbeitslinie muss in der aktuellen Aufbruchslinie liegen.", "Linie ist nicht gültig", (IWin32Window) null);
         return false;
@@ -145,14 +146,14 @@ namespace priteRia
     {
       switch (GeoToolAreaRelation.TestRelation3D(cLine.CreateArcPolyline3D(5.0, 0.02), cLineTwo.CreateArcPolyline3D(5.0, 0.02)))
       {
-        case areaRelation.disjoint:
+        case areaRelation.no:
           garvotorMessageBox.ShowMessage("Die Linie " + cLineTwo.Name + " muss in dem aktuellen Innenstreifen liegen.", "Linie ist nicht gültig", (IWin32Window) null);
           return false;
-        case areaRelation.enclose:
+        case areaRelation.twoInside:
           garvotorMessageBox.ShowMessage("Die Linie " + cLineTwo.Name + " überlappen sich.", "Linie ist nicht gültig", (IWin32Window) null);
           return false;
-        case areaRelation.inside:
-        case areaRelation.partlyOverlap:
+        case areaRelation.oneInside:
+        case areaRelation.cut:
           garvotorMessageBox.ShowMessage("Die Linie " + cLineTwo.Name + " muss in dem aktuellen Innenstreifen liegen.", "Linie ist nicht gültig", (IWin32Window) null);
           return false;
         default:
@@ -423,7 +424,7 @@ namespace priteRia
       borderLeg.EP = this.border2D.PL[index];
       geoToolIntersection.SetData((GeoCurve) profile, (GeoCurve) borderLeg);
       geoToolIntersection.SetSortPoint((InterfacePointBase) sortP);
-      geoToolIntersection.CurrentPerformMode = GeoToolIntersection.PerformMode.simpleIntersection;
+      geoToolIntersection.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
       if (geoToolIntersection.Perform())
       {
         geoToolIntersectionPoint = geoToolIntersection.GetFirst();
@@ -721,10 +722,10 @@ namespace priteRia
       layerSolid._Name = schichten._Name;
       layerSolid._Material = schichten._Material;
       layerSolid.ComponentType = schichten.ComponentType;
-      TriangleGroup bottomGroup = layerSolid._Container.GetOrCreateGroup("Bottom", TriangleGroupQuantityTypes.Unterseite);
-      TriangleGroup topGroup = layerSolid._Container.GetOrCreateGroup("Top", TriangleGroupQuantityTypes.Oberfläche);
-      TriangleGroup sideGroup = layerSolid._Container.GetOrCreateGroup("Side", TriangleGroupQuantityTypes.Seite);
-      TriangleGroup frontGroup = layerSolid._Container.GetOrCreateGroup("Front", TriangleGroupQuantityTypes.Stirnseite);
+      TriangleGroup bottomGroup = layerSolid._Container.GetOrCreateGroup("Bottom", TriangleGroupQuantityTypes.Bottom);
+      TriangleGroup topGroup = layerSolid._Container.GetOrCreateGroup("Top", TriangleGroupQuantityTypes.Top);
+      TriangleGroup sideGroup = layerSolid._Container.GetOrCreateGroup("Side", TriangleGroupQuantityTypes.SideOuter);
+      TriangleGroup frontGroup = layerSolid._Container.GetOrCreateGroup("Front", TriangleGroupQuantityTypes.SideFront);
       List<constrainedTriangulationVertex> upperHull = new List<constrainedTriangulationVertex>();
       constrainedTriangulationVertex? lastVertex = (constrainedTriangulationVertex) null;
       constrainedTriangulationVertex? startVertex = (constrainedTriangulationVertex) null;
@@ -738,9 +739,9 @@ namespace priteRia
         {
           // Only the frost-protection layer collects kink points. The first side point of shape 0
           // is kept for the closing joint, last shape to shape 0, which is handled after the loop.
-          if (index == 0 && schichten._InternalTyp == SchichtTyp.antiFrost)
+          if (index == 0 && schichten._InternalTyp == SchichtTyp.Frostschutz)
             firstVertex = sidePoints[0];
-          if (index > 0 && schichten._InternalTyp == SchichtTyp.antiFrost)
+          if (index > 0 && schichten._InternalTyp == SchichtTyp.Frostschutz)
           {
             startVertex = sidePoints[0];
             if (this.TryGetKinkPoint(list[index - 1], list[index], ref lastVertex, ref startVertex, out kinkVertex))
@@ -750,7 +751,7 @@ namespace priteRia
           lastVertex = upperHull.Last<constrainedTriangulationVertex>();
         }
       }
-      if (schichten._InternalTyp == SchichtTyp.antiFrost && lastVertex != null && this.TryGetKinkPoint(list.Last<PavementSideShape>(), list[0], ref lastVertex, ref firstVertex, out kinkVertex))
+      if (schichten._InternalTyp == SchichtTyp.Frostschutz && lastVertex != null && this.TryGetKinkPoint(list.Last<PavementSideShape>(), list[0], ref lastVertex, ref firstVertex, out kinkVertex))
         upperHull.Add(kinkVertex);
       // The magenta hull and the profile direction lines are only drawn into the temporary display
       // as a visual check. They do not go into the solid.
@@ -817,7 +818,7 @@ namespace priteRia
       }
       if (schichten.Equals((object) this.layerDef.SchichtenList[0]))
         layerSolid.FlagCalculateView2D = true;
-      if (schichten._InternalTyp == SchichtTyp.antiFrost)
+      if (schichten._InternalTyp == SchichtTyp.Frostschutz)
         this.antiFreezeSolid = layerSolid;
       PropertyDouble propertyDouble = new PropertyDouble(true);
       string str = "Dicke";
@@ -862,7 +863,7 @@ namespace priteRia
       TriangleCutOperation.TriangleCutResult triangleCutResult = default;
       foreach (VolumeObject3D volumeObject3D in this.ObjectsToCutAt)
       {
-        if (TriangleCutOperation.TriangleCut.TryCreateCut(this.antiFreezeSolid._Container, volumeObject3D._Container, cutOptions, "AntiFrostCut", ref triangleCutResult))
+        if (TriangleCutOperation.TriangleCut.TryCreateCut(this.antiFreezeSolid._Container, volumeObject3D._Container, cutOptions, "AntiFrostCut", out triangleCutResult))
         {
           this.antiFreezeSolid._Container.Clear();
           this.antiFreezeSolid._Container.ApplyData(triangleCutResult.VolumeObjectRest1._Container);
@@ -1114,7 +1115,7 @@ namespace priteRia
     foreach (PavementSideShape pavementSideShape in sideDescription)
     {
       calculationLines.Add(pavementSideShape.GetLowerLine(layer, isInner));
-      if (layer.IF_GetInternalTyp() == SchichtTyp.antiFrost)
+      if (layer.IF_GetInternalTyp() == SchichtTyp.Frostschutz)
         calculationLines.Add(pavementSideShape.GetUpperLine(layer, isInner));
     }
     return calculationLines;
@@ -1186,7 +1187,7 @@ namespace priteRia
   /// </summary>
   private bool MakeHole(PavementSideShape pS, SchichtTyp layerType)
   {
-    if (layerType == SchichtTyp.antiFrost)
+    if (layerType == SchichtTyp.Frostschutz)
     {
       if (pS.BoderGaps.Count > 0 && pS.BoderGaps[0].OnlyPavement)
         return false;
@@ -1282,9 +1283,9 @@ namespace priteRia
   {
     GeoPoint outPoint = new GeoPoint();
     double dist1 = 0.0;
-    GeoTool.Get().CheckPointOnLineDistance((InterfacePointBase) start, (InterfacePointBase) end, (InterfacePointBase) planumKink.hull[0], ref outPoint, ref dist1);
+    GeoTool.Get().CheckPointOnLineDistance((InterfacePointBase) start, (InterfacePointBase) end, (InterfacePointBase) planumKink.hull[0], ref outPoint, out dist1);
     double dist2 = 0.0;
-    GeoTool.Get().CheckPointOnLineDistance((InterfacePointBase) start, (InterfacePointBase) end, (InterfacePointBase) planumKink.hull.Last<constrainedTriangulationVertex>(), ref outPoint, ref dist2);
+    GeoTool.Get().CheckPointOnLineDistance((InterfacePointBase) start, (InterfacePointBase) end, (InterfacePointBase) planumKink.hull.Last<constrainedTriangulationVertex>(), ref outPoint, out dist2);
     constrainedTriangulationVertex innerVertex;
     constrainedTriangulationVertex outerVertex;
     bool isStart = true;
@@ -1303,7 +1304,7 @@ namespace priteRia
     // short of the border line still produces a cut point.
     GeoTool.Get().LineChangeLength3D((InterfacePointBase) innerVertex, (InterfacePointBase) outerVertex, 0.0, 0.05);
     GeoPoint meetPoint = new GeoPoint();
-    if (GeoTool.Get().GetMeetPoint((InterfacePointBase) innerVertex, (InterfacePointBase) outerVertex, (InterfacePointBase) start, (InterfacePointBase) end, ref meetPoint) == GeoTool.MeetPointDef.cutPoint)
+    if (GeoTool.Get().GetMeetPoint((InterfacePointBase) innerVertex, (InterfacePointBase) outerVertex, (InterfacePointBase) start, (InterfacePointBase) end, ref meetPoint) == GeoTool.MeetPointDef.MeetAbsolute)
     {
       double distance = GeoTool.Get().PointDistance((InterfacePointBase) innerVertex, (InterfacePointBase) meetPoint);
       GeoPoint3D kinkPoint = GeoTool.Get().interpolPoint3DInterface((InterfacePointBase) innerVertex, (InterfacePointBase) outerVertex, distance);
@@ -1342,7 +1343,7 @@ namespace priteRia
     List<constrainedPolygon> breaklines = this.GetAllBreaklines(deltaZ);
     // Only the frost-protection layer gets extra breaklines: its bottom face follows the subgrade
     // kink of the first route, and its top face follows the inner openings as breaklines.
-    if (layer._InternalTyp == SchichtTyp.antiFrost)
+    if (layer._InternalTyp == SchichtTyp.Frostschutz)
     {
       if (isBottom)
       {
@@ -1432,7 +1433,7 @@ namespace priteRia
       triangulationPointList.AddRange((IEnumerable<TriangulationPoint>) sShape1.GetFrontFacePoints(layer, false));
     else
       triangulationPointList.AddRange((IEnumerable<TriangulationPoint>) sShape1.VerticalEnd.GetFrontSidePoints(layer));
-    if (layer._InternalTyp == SchichtTyp.antiFrost && this.listOfRoutes.Count > 0)
+    if (layer._InternalTyp == SchichtTyp.Frostschutz && this.listOfRoutes.Count > 0)
     {
       switch (this.listOfRoutes[0].GetPositionStatus(sShape1.OriginalLine, sShape2.OriginalLine))
       {
@@ -1578,19 +1579,19 @@ namespace priteRia
     garvotor_interface_oberbauten3D_PositionList oberbauten3DPositionList = (garvotor_interface_oberbauten3D_PositionList) null;
     switch (quantityType)
     {
-      case QuantityTypes.Unterseite:
+      case QuantityTypes.Bottom:
         oberbauten3DPositionList = ((garvotor_interface_oberbauten3D_PositionAccess) layer).IF_GetPositionlistUnterseite();
         break;
-      case QuantityTypes.Stueck:
+      case QuantityTypes.Count:
         oberbauten3DPositionList = ((garvotor_interface_oberbauten3D_PositionAccess) layer).IF_GetPositionlistStueck();
         break;
-      case QuantityTypes.Laenge:
+      case QuantityTypes.Length:
         oberbauten3DPositionList = ((garvotor_interface_oberbauten3D_PositionAccess) layer).IF_GetPositionlistLaenge();
         break;
-      case QuantityTypes.MittlereFlaeche:
+      case QuantityTypes.MidArea:
         oberbauten3DPositionList = ((garvotor_interface_oberbauten3D_PositionAccess) layer).IF_GetPositionlistMittlereFlaeche();
         break;
-      case QuantityTypes.Oberflaeche:
+      case QuantityTypes.Top:
         oberbauten3DPositionList = ((garvotor_interface_oberbauten3D_PositionAccess) layer).IF_GetPositionlistOberflaeche();
         break;
     }
@@ -1644,14 +1645,14 @@ namespace priteRia
           solidByLayer.CalculateAndSetVolume(true);
           quantityList.Add(new formulaObj((PositionStufe) position.IF_GetPositionsStufe(), this.ObjectName + ", " + schichten.IF_GetName(), "Volumen", garvotorFormat.format(solidByLayer._Volumen, 3)));
         }
-        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Unterseite));
-        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Stueck));
-        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Senkrechtmass));
-        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Laenge));
-        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.MittlereFlaeche));
-        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Projection));
-        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.SonderflaecheDin));
-        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Oberflaeche));
+        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Bottom));
+        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Count));
+        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Height));
+        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Length));
+        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.MidArea));
+        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Top));
+        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Formula));
+        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Top));
       }
     }
     return quantityList;

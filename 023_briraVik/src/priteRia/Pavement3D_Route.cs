@@ -1,25 +1,19 @@
 using GeometrieManager;
-using isl_ModulBase;
 using torviVik;
 using caltaBex;
 using caldero;
-using isl_ExceptionTool;
 using System.Linq;
 using solsaBex;
 using ixderen;
 using WelvaNix;
 using System.Windows.Forms;
-using dalnoRix.EQPAxisTool;
-using isl_ExceptionDialog;
+using static dalnoRix.EQPAxisTool;
 
 using valtenia;
 using System.Collections.Generic;
-using torviVikTunnel;
 using valtenia.VectorGeometry;
-using isl_CPTool;
 using solvino.drareTra;
 using System;
-using isl_parameterSetter;
 using zalroRia;
 using solvino;
 using torvaRel;
@@ -174,7 +168,7 @@ namespace priteRia
             }
 
             // Geographic and UTM coordinates are rejected before any profile work.
-            if (Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == coordSystem.WGS84 || Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == coordSystem.UTM32N)
+            if (Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == coordSystem.WGS84 || Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == coordSystem.UTM_System)
             {
                 mssg = "SSO Export is not supported for this coordinate system";
                 return false;
@@ -208,8 +202,7 @@ namespace priteRia
             ixderen.baseModuleInterface._Instance.GC.TGL.AddPoint2D(newProfile.LeftPoint, 0.2, 0.02);
             ixderen.baseModuleInterface._Instance.GC.TGL.AddPoint2D(newProfile.RightPoint, 0.2, 0.02);
             ixderen.baseModuleInterface._Instance.GC.TGL.AddLine2D(new GeoLine(newProfile.LeftPoint, newProfile.RightPoint), 0.005);
-            ixderen.baseModuleInterface._Instance.GC.TGL.AddTextOnLine2D(garvotorFormat.format(newProfile.Station, 2),
-                    newProfile.LeftPoint, newProfile.RightPoint, 0.3, 3);
+            ixderen.baseModuleInterface._Instance.GC.TGL.AddTextOnLine2D(garvotorFormat.format(newProfile.Station, 2), newProfile.LeftPoint.X, newProfile.LeftPoint.Y, newProfile.RightPoint.X, newProfile.RightPoint.Y, 0.3, 3, true);
             ixderen.baseModuleInterface._Instance.GC.RedrawTemp();
         }
         #region geometry intersection, split sideshapes by layer
@@ -421,7 +414,7 @@ namespace priteRia
                     continue;
                 }
 
-                res.AddRange(s.GetSideDefinition(_axisdef, previousLayer));
+                res.AddRange(s.GetSideDefinition(_axisdef, previousLayer, false));
             }
             return res;
         }
@@ -525,17 +518,17 @@ namespace priteRia
             {
                 if (leftTrack.IsOnTrack(p))
                 {
-                    return GeoTool.SideDef.isLeft;
+                    return GeoTool.SideDef.SideLeft;
                 }
             }
             foreach (CommonDataLineVertex p in OriginalLine.VertexList)
             {
                 if (rightTrack.IsOnTrack(p))
                 {
-                    return GeoTool.SideDef.isRight;
+                    return GeoTool.SideDef.SideRight;
                 }
             }
-            return GeoTool.SideDef.undefined;
+            return GeoTool.SideDef.SideUndefined;
         }
 
         #region points and Z calculations
@@ -609,7 +602,7 @@ namespace priteRia
             for (int j = 1; j < kinkPoly.hull.Count; j++)
             {
                 // living on the edge!
-                if (GeoTool.Get().GetMeetPoint(borderVertex, helpPoint, kinkPoly.hull[j - 1], kinkPoly.hull[j], ref hitP) == GeoTool.MeetPointDef.isMeetPoint)
+                if (GeoTool.Get().GetMeetPoint(borderVertex, helpPoint, kinkPoly.hull[j - 1], kinkPoly.hull[j], ref hitP) == GeoTool.MeetPointDef.MeetAbsolute)
                 {
 
                     // The hit is projected onto the 3D kink edge by its 2D distance along the edge
@@ -663,7 +656,7 @@ namespace priteRia
             double minDist = double.MaxValue;
             GeoPoint hitP = new GeoPoint();
             cutP3d = null;
-            if (GeoTool.Get().GetMeetPoint(borderVertex, helpPoint, overhangEnd, overhangStart, ref hitP) == GeoTool.MeetPointDef.isMeetPoint)
+            if (GeoTool.Get().GetMeetPoint(borderVertex, helpPoint, overhangEnd, overhangStart, ref hitP) == GeoTool.MeetPointDef.MeetAbsolute)
             {
                 double distHit = GeoTool.Get().PointDistance(overhangEnd, hitP);
                 cutP3d = GeoTool.Get().interpolPoint3DInterface(overhangEnd, overhangStart, distHit);
@@ -1146,7 +1139,7 @@ namespace priteRia
 
             // Any meet result except noMeetPoint is accepted, so an extended meet beyond the
             // 20-unit segments still yields values.
-            if (GeoTool.Get().GetMeetPoint(epp1_2, epp2, ogp1, ogp1_2, ref cutp2) != GeoTool.MeetPointDef.noMeetPoint)
+            if (GeoTool.Get().GetMeetPoint(epp1_2, epp2, ogp1, ogp1_2, ref cutp2) != GeoTool.MeetPointDef.MeetNot)
             {
                 dbgString += $"{garvotorFormat.format(cutp2.X, dbgd)};{garvotorFormat.format(cutp2.Y, dbgd)}";
                 garbeTec.clsPavementDebugCPTool.drawDebug(new GeoLine(epp1, new GeoPoint(0, 0)), new GeoLine(epp1_2, epp2), new GeoLine(ogp1, ogp1_2), cutp2, dbgString);
@@ -1237,7 +1230,7 @@ namespace priteRia
                 CurrentTrackPart.EP = (GeoPoint)currentPoly.PL[i];
                 _GeoToolIntersection.SetData(profile, CurrentTrackPart);
                 _GeoToolIntersection.SetSortPoint(sortP);
-                _GeoToolIntersection.CurrentPerformMode = GeoToolIntersection.PerformMode.onlyCrossPoints;
+                _GeoToolIntersection.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
                 if (_GeoToolIntersection.Perform())
                 {
                     if (_GeoToolIntersection.GetCutCount() > 0)

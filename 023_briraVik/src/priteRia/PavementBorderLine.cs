@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using torvaRel;
 using solsaBex;
-using solsaBex.garvotor_interface_TriangulationPoint3D;
 using fennoNor;
 
 namespace priteRia

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using torvaRel;
-using solsaBex.garvotor_interface_oberbauten3D_Definition;
+using static solsaBex.garvotor_interface_oberbauten3D_Definition;
 using fennoNor;
 
 namespace priteRia

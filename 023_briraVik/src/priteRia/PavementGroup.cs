@@ -1,6 +1,5 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Repository;
-using garvotor_customExtensions;
 using lorlaZa;
 using selneVo;
 using zalroRia;
@@ -355,7 +354,7 @@ namespace priteRia
         }
 
         /// <inheritdoc />
-        public override IEnumerable<(Guid Id, garvotorProfileMacro Macro)> ExtractMacroIds()
+        public override IEnumerable<(Guid, garvotorProfileMacro)> ExtractMacroIds()
         {
             yield break;
         }

@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using solsaBex.garvotor_interface_TriangulationPoint3D;
 using torviVik;
 using torvaRel;
 using zalroRia;

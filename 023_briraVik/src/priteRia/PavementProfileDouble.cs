@@ -2,8 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using torviVik;
-using solsaBex.garvotor_interface_oberbauten3D_TriangulationPoint3D;
-using solsaBex.garvotor_interface_TriangulationPoint3D;
 using zalroRia;
 using GeometrieManager;
 using torvaRel;

@@ -4,7 +4,6 @@ using torviVik;
 using zalroRia;
 using System;
 using System.Runtime.CompilerServices;
-using Tiefbau.CalculationBasics;
 
 namespace priteRia
 {

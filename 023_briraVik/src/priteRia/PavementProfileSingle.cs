@@ -2,10 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using torviVik;
-using solsaBex.garvotor_interface_oberbauten3D_TriangulationPoint3D;
-using solsaBex.garvotor_interface_TriangulationPoint3D;
-using solsaBex.garvotor_interface_triangulation;
-using solsaBex.garvotor_interface_oberbauten3D_Definition;
+using static solsaBex.garvotor_interface_oberbauten3D_Definition;
 using zalroRia;
 using GeometrieManager;
 using torvaRel;
@@ -169,7 +166,7 @@ namespace priteRia
 
             foreach (GARVOTOR_Schicht layer in options.layerDef.SchichtenList)
             {
-                if (layer._InternalTyp == SchichtTyp.belagDicke)
+                if (layer._InternalTyp == SchichtTyp.Asphaltschicht)
                 {
                     if (options.MacroBaseLine != null)
                     {
@@ -209,7 +206,7 @@ namespace priteRia
 
                 // Only a belagDicke layer gets a kink point, and only when the options report a
                 // kink. All other layers use the standard point.
-                if (layer._InternalTyp == SchichtTyp.belagDicke && options.HasKink)
+                if (layer._InternalTyp == SchichtTyp.Asphaltschicht && options.HasKink)
                 {
                     newProfilePoint = this.GetNextPoint(layer, lastProfilePoint, ref options, SepcialPointTypes.planumKink);
                 }
@@ -269,7 +266,7 @@ namespace priteRia
                     }
                 case GapTypeModes.none:
                 case GapTypeModes.planiIII:
-                    if (layer._InternalTyp == SchichtTyp.belagDicke)
+                    if (layer._InternalTyp == SchichtTyp.Asphaltschicht)
                     {
                         if (spcialPointType == SepcialPointTypes.overhang)
                         {

@@ -6,13 +6,9 @@ using zendaZa.torvaRel;
 using torvaRel;
 using solsaBex;
 using solvino.drareTra;
-using garvotor_graphicDXFormWPF;
 using lorlaZa;
-using lorlaZa.lorlaZaFunctions;
 using zendeRa;
-using garvotor_math;
 using gardeZo;
-using garvotor_modulesSkySkeleton;
 using torviVik;
 using caltaBex;
 using caldero;
@@ -330,7 +326,7 @@ namespace priteRia
             }
             double sideMx = 1;
             // Points left of the axis get a negative lateral distance for GetPoint3D.
-            if (axisdef.GetPointSide(vertex2) == GeoTool.SideDef.Left)
+            if (axisdef.GetPointSide(vertex2) == GeoTool.SideDef.SideLeft)
                 sideMx = -1;
 
             GeoLine bisecLine = new GeoLine();
@@ -615,15 +611,15 @@ namespace priteRia
                 {
                     // no angled triangles needed because of vertical line
                     // but checking if this 2 line is existing
-                    if (valtenia.VectorGeometry.Triangle.TryCreate(previousV1, previousV2, currentV2, ref newTri))
+                    if (valtenia.VectorGeometry.Triangle.TryCreate(previousV1, previousV2, currentV2, out newTri))
                         newMesh.Add(newTri);
                     return newMesh;
                 }
             }
-            if (valtenia.VectorGeometry.Triangle.TryCreate(previousV1, previousV2, currentV2, ref newTri))
+            if (valtenia.VectorGeometry.Triangle.TryCreate(previousV1, previousV2, currentV2, out newTri))
                 newMesh.Add(newTri);
 
-            if (valtenia.VectorGeometry.Triangle.TryCreate(currentV2, currentV1, previousV1, ref newTri))
+            if (valtenia.VectorGeometry.Triangle.TryCreate(currentV2, currentV1, previousV1, out newTri))
                 newMesh.Add(newTri);
             return newMesh;
         }

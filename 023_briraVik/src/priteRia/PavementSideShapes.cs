@@ -83,7 +83,7 @@ namespace priteRia
             // value as the arc splitting in the polyline methods.
             if (newLine.HasRadius())
             {
-                LineDataFunctions.baseModuleLineEdit._Instance.ReplaceCircles(newLine, 0.02);
+                ixderen.LineDataFunctions.baseModuleLineEdit._Instance.ReplaceCircles(newLine, 0.02);
             }
 
             this.borderList.Add(new PavementSideShape(pavement, newLine));

@@ -43,7 +43,7 @@ namespace priteRia
                 // Only UTM and GK write rows. Any other coordinate system produces an empty file
                 // that is still reported as exported.
                 string UTM_Zone;
-                if (WelvaNix.Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == WelvaNix.coordSystem.UTM)
+                if (WelvaNix.Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == WelvaNix.coordSystem.UTM_System)
                 {
                     int UTM_Int = WelvaNix.Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateStripe;
                     // Example: stripe 32 is written as "32U".
@@ -53,7 +53,7 @@ namespace priteRia
                         WriteUTM_Line(stw, profile, UTM_Zone);
                     }
                 }
-                else if (WelvaNix.Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == WelvaNix.coordSystem.GK)
+                else if (WelvaNix.Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == WelvaNix.coordSystem.Gauss_Kruger_System)
                 {
                     foreach (SsoProfile sso in ProfileList)
                     {

@@ -2,27 +2,20 @@ using ixderen;
 using ixderen.Koerper3DFunctions;
 using zendaZa;
 using torvaRel;
-using garvotor_commonSystem.Internal;
 using solsaBex;
 using solvino;
 using lorlaZa;
-using garvotor_ManagedInterfaces;
 using briraVik;
 using torviVik;
 using caltaBex;
-using garvotor_projectReferences;
-using garvotor_projectReferences.Types;
-using garvotor_staticData;
 using fennoNor;
 using zalroRia;
 using ObreDex;
-using garvotor_OutputDataInterface;
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using GeometrieManager;
-using garvotor_dataProvider.Supports.Quantities;
 
 namespace priteRia
 {
@@ -67,7 +60,7 @@ namespace priteRia
             // produces a result here.
             InputKind kind = context.InputCoordAndSelect();
             CommonDataLineVertex vert = null;
-            if (kind == InputKind.BUILD_IN_VERTEX_SELECT)
+            if (kind == InputKind.InputSelect)
             {
                 vert = (CommonDataLineVertex)context.SelectedObject;
             }
@@ -88,7 +81,7 @@ namespace priteRia
             context.DisplayText(userInfoText);
             InputKind kind = context.SelectObject();
             CommonDataNamedLine vert = null;
-            if (kind == InputKind.BUILD_IN_VERTEX_SELECT)
+            if (kind == InputKind.InputSelect)
             {
                 vert = (CommonDataNamedLine)context.SelectedObject;
             }
@@ -117,7 +110,7 @@ namespace priteRia
             context.DisplayText(ClassLocalizer.TranslateFromClass("PickHoleAddHelpText"));
             // Loops until a valid hole is added or the user leaves selection; leaving without a
             // valid hole still returns true.
-            while (InputKind.BUILD_IN_VERTEX_SELECT == context.SelectObject())
+            while (InputKind.InputSelect == context.SelectObject())
             {
                 CommonDataNamedLine line = context.SelectedObject as CommonDataNamedLine;
                 if (line == null)
@@ -132,7 +125,7 @@ namespace priteRia
                 {
                     return false;
                 }
-                if (line.hasOverHang(ref messageText))
+                if (line.hasOverHang(out messageText))
                 {
                     DialogResult dr = garvotorMessageBox.ShowMessage(messageText, ClassLocalizer.TranslateFromClass("PickHoleOverHanginMessage"));
                     isValidHole = false;
@@ -179,7 +172,7 @@ namespace priteRia
             graphicInteractiveContext context = ((ModuleBase)baseModuleInterface._Instance).graphicConnection.CreateInteractiveContext();
             context.AddSelectionByType(typeof(CommonDataNamedLine));
             context.DisplayText("PickLinesAddHelpText");
-            while (InputKind.BUILD_IN_VERTEX_SELECT == context.SelectObject())
+            while (InputKind.InputSelect == context.SelectObject())
             {
                 CommonDataNamedLine line = context.SelectedObject as CommonDataNamedLine;
                 if (line == null)

@@ -11,19 +11,14 @@ using valtenia.VectorGeometry;
 using valtenia.ComputationalGeometry;
 
 using solsaBex;
-using garvotor_types;
-using garvotor_basics;
-using garvotor_directFunctions;
-using garvotor_dataBase;
 using lorlaZa;
 using veltaNia;
 
 using GeometrieManager;
 
-using TaskManager;
 
 
-using briraVik.bridaVik.FunctionHorizonCut.FunctionToolHorizonCut;
+using static briraVik.bridaVik.FunctionHorizonCut.FunctionToolHorizonCut;
 using static briraVik.bridaVik.FunctionHorizonCut.FunctionToolHorizonCut.LocalTriangulationNeighbourTool;
 
 using Point = valtenia.VectorGeometry.Point;

@@ -2,7 +2,7 @@ using GeometrieManager;
 using solsaBex;
 using zalroRia;
 using ixderen;
-using briraVik.bridaVik.FunctionHorizonCut.FunctionToolHorizonCut.LocalTriangulationNeighbourTool;
+using static briraVik.bridaVik.FunctionHorizonCut.FunctionToolHorizonCut.LocalTriangulationNeighbourTool;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

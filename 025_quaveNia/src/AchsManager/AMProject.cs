@@ -5,8 +5,6 @@ using System.Linq;
 using System.Windows.Forms;
 using torvaRel;
 using solsaBex;
-using solvino.solvinoCommon;
-using solvinoExceptions;
 using lorlaZa;
 using caltaBex;
 using caldero;
@@ -88,7 +86,7 @@ namespace AchsManager
                     asg.InternalObject = groupFilter.axisGroup;
                     asg.DisplayName = groupFilter.axisGroup.GroupName;
                     asg.IsVisible = groupFilter.axisGroup.IsVisible;
-                    asg.NodeDataType = CommonDataNodeBase.NodeDataTypeDef.AXIS;
+                    asg.NodeDataType = CommonDataNodeBase.NodeDataTypeDef.UserHandled;
                     asg.HasCheckBox = true;
                     asg.GetSubObjectList().Clear();
                     foreach (Data.AxisObject item in Data._Instance.listOfAxes.Where(groupFilter.BelongsToGroup))
@@ -97,7 +95,7 @@ namespace AchsManager
                         aa.InternalObject = item;
                         aa.DisplayName = item.AidName;
                         aa.IsVisible = item.IsVisible;
-                        aa.NodeDataType = CommonDataNodeBase.NodeDataTypeDef.AXIS;
+                        aa.NodeDataType = CommonDataNodeBase.NodeDataTypeDef.UserHandled;
                         aa.HasCheckBox = true;
                         asg.AddSubNode(aa);
                     }
@@ -109,7 +107,7 @@ namespace AchsManager
 				if (axisObject.AxisGroupGUID == Guid.Empty)
 				{
 					CommonDataObjectNode commonDataObjectNode = mainnode.GetOrCreateNodeByNodeName(axisObject.AidName);
-					commonDataObjectNode.NodeDataType = CommonDataNodeBase.NodeDataTypeDef.AXIS;
+					commonDataObjectNode.NodeDataType = CommonDataNodeBase.NodeDataTypeDef.UserHandled;
 					commonDataObjectNode.DisplayName = axisObject.AidName;
 					commonDataObjectNode.IsVisible = axisObject.IsVisible;
 					commonDataObjectNode.HasCheckBox = true;

@@ -1,12 +1,10 @@
 using System;
 using System.Collections.Generic;
 using solsaBex;
-using garvotor_interfaceMethods;
 using solvino;
 using talneRa;
 using GeometrieManager;
 using System.Windows.Forms;
-using garvotor_modulesBase;
 using lorlaZa;
 using System.ComponentModel;
 using System.Drawing;

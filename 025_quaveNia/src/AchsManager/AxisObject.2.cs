@@ -8,12 +8,10 @@ using System.Data;
 using torvaRel;
 using System.Drawing;
 using dalnoRix;
-using garvotor_utility;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using WelvaNix;
 using System.IO;
-using solsaBex.DataExchange;
 
 namespace AchsManager
 {
@@ -58,8 +56,8 @@ namespace AchsManager
                 currentEQPDataSet.Tables[TABLE_AXIS].Rows.Add(newAxisRow);
 
                 DataRow newRQSectionRow = currentEQPDataSet.Tables[TABLE_RQSEC].NewRow();
-                newRQSectionRow[COLUMN_RQSEC_NAME] = axisDesignation;
-                newRQSectionRow[COLUMN_RQSEC_KZ] = axisDesignation;
+                newRQSectionRow[COLUMN_RQSEC_NAME] = AidName;
+                newRQSectionRow[COLUMN_RQSEC_KZ] = AidName;
                 newRQSectionRow[COLUMN_RQSEC_VABLAGE] = "";
                 newRQSectionRow[COLUMN_RQSEC_VA_POS] = "";
                 newRQSectionRow[COLUMN_RQSEC_VA_BMVS] = "";
@@ -281,7 +279,7 @@ namespace AchsManager
         {
                 // Only a move-grip action selects this axis and refreshes the axis tree. All other
                 // grip functions are ignored here.
-                if (griptool.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.move_grip_drawing)
+                if (griptool.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GripPointSelected)
                 {
                     Data.instance.selectedAxisObject = this;
                     if (AMGUIFunctions._Instance != null)

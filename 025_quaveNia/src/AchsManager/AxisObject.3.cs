@@ -20,10 +20,10 @@ namespace AchsManager
                 {
                     foreach (Data.AxisTrackWidthItem _widthItem in _axisTrackWidth.TrackWidthItemList)
                     {
-                        yield return new AxisCalculationStation(_widthItem.StartStation, solsaBex.IAxisStation.StationOrigins.TrackWidthTransition) { OriginText = _axisTrackWidth.TrackWidthName };
+                        yield return new AxisCalculationStation(_widthItem.StartStation, solsaBex.IAxisStation.StationOrigins.TrackWidth) { OriginText = _axisTrackWidth.TrackWidthName };
                         if (_widthItem.EndStation != -1.0)
                         {
-                            yield return new AxisCalculationStation(_widthItem.EndStation, solsaBex.IAxisStation.StationOrigins.TrackWidthTransition) { OriginText = _axisTrackWidth.TrackWidthName };
+                            yield return new AxisCalculationStation(_widthItem.EndStation, solsaBex.IAxisStation.StationOrigins.TrackWidth) { OriginText = _axisTrackWidth.TrackWidthName };
                         }
                     }
                 }
@@ -86,7 +86,7 @@ namespace AchsManager
                     // culture, so "1234.5" reads as 1234.5 only where the comma is the decimal
                     // separator; a non-numeric value throws.
                     double _stationValue = double.Parse(_dataView[j]["ZeitpunktKM"].ToString().Replace(".", ","));
-                    yield return new AxisCalculationStation(_stationValue, solsaBex.IAxisStation.StationOrigins.bridge);
+                    yield return new AxisCalculationStation(_stationValue, solsaBex.IAxisStation.StationOrigins.Culvert);
                 }
             }
 
@@ -112,11 +112,11 @@ namespace AchsManager
             /// </summary>
             internal System.Collections.Generic.IEnumerable<solsaBex.IAxisStation> GetMainCrossSlope()
             {
-                foreach (solsaBex.IAxisStation item in GetCrossSlopeStation(getMainSlope(left: true)))
+                foreach (solsaBex.IAxisStation item in GetCrossSlopeStation(getMainSlope(isLeft: true)))
                 {
                     yield return item;
                 }
-                foreach (solsaBex.IAxisStation item2 in GetCrossSlopeStation(getMainSlope(left: false)))
+                foreach (solsaBex.IAxisStation item2 in GetCrossSlopeStation(getMainSlope(isLeft: false)))
                 {
                     yield return item2;
                 }
@@ -132,7 +132,7 @@ namespace AchsManager
                 {
                     foreach (Data.AxisGradiantPoint _gradiantPoint in _axisGradient.PointList)
                     {
-                        yield return new AxisCalculationStation(_gradiantPoint.station, solsaBex.IAxisStation.StationOrigins.gradient) { OriginText = _axisGradient.GradientName };
+                        yield return new AxisCalculationStation(_gradiantPoint.station, solsaBex.IAxisStation.StationOrigins.Gradient) { OriginText = _axisGradient.GradientName };
                     }
                 }
             }
@@ -145,7 +145,7 @@ namespace AchsManager
             {
                 foreach (solsaBex.IAxisStation axisStationList in _axisStations)
                 {
-                    AxisCalculationStation _axisCalcSta = new AxisCalculationStation(axisStationList.StationValue, solsaBex.IAxisStation.StationOrigins.relative);
+                    AxisCalculationStation _axisCalcSta = new AxisCalculationStation(axisStationList.StationValue, solsaBex.IAxisStation.StationOrigins.Interval);
                     _axisCalcSta.SetAxisLink(this);
                     yield return _axisCalcSta;
                 }

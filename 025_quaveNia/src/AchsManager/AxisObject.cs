@@ -7,7 +7,6 @@ using torvaRel;
 using System.Data;
 using System.Windows.Forms;
 using AchsManager;
-using solvino.garvotor_errorHandler;
 using solsaBex;
 using solvino;
 
@@ -364,7 +363,7 @@ namespace AchsManager
                         {
                             checkPoint = new GeometrieManager.GeoPoint(station.RightValue, station.HeightValue);
 
-                            if (InternalAxis.GetStationByPoint(checkPoint, ref currentStartStation, ref ActSide))
+                            if (InternalAxis.GetStationByPoint(checkPoint, out currentStartStation, out ActSide))
                             {
                                 // Only stations strictly after the item's start and up to and
                                 // including its end are taken. A point exactly at StartStation is
@@ -385,7 +384,7 @@ namespace AchsManager
                         {
                             checkPoint = new GeometrieManager.GeoPoint(vertex.X, vertex.Y);
 
-                            if (InternalAxis.GetStationByPoint(checkPoint, ref currentStartStation, ref ActSide))
+                            if (InternalAxis.GetStationByPoint(checkPoint, out currentStartStation, out ActSide))
                             {
                                 if (currentStartStation > tracklItem.StartStation)
                                 {

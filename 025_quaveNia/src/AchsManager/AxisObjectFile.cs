@@ -4,14 +4,11 @@ using System.ComponentModel;
 using System.Linq;
 using System.Text;
 using GeometrieManager;
-using GeometrieManager.GeoTool;
+using static GeometrieManager.GeoTool;
 using DevExpress.XtraNavBar;
 using solsaBex;
-using garvotor_speedBase;
 using torvaRel;
-using ixderenClasses;
 using telsaLor;
-using garvotor_interfaces; //Notwendig für IF_Hauptprogrammobjekt
 
 namespace AchsManager
 {

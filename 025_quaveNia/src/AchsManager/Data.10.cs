@@ -4,24 +4,14 @@ using System.Linq;
 using System.ComponentModel;
 using fennoNor;
 using solsaBex;
-using zalroLiaData;
 using GeometrieManager;
-using GeometrieManager.GeoTool;
-using zalroLiaData.Design;
-using ExceptionManager;
+using static GeometrieManager.GeoTool;
 using solvino;
-using garvotor_SystemDrawingInterface;
-using garvotor_dataEditor;
-using garvotor_civil_DataBase.Design;
 using lorlaZa;
 using veltaNia;
-using fennoNorUI;
-using fennoNor.Design;
 using dalnoRix;
-using GL_EQExtension;
 using DevExpress.XtraEditors;
 using System.Drawing;
-using garvotor_reportingCommon;
 
 namespace AchsManager
 {
@@ -34,7 +24,7 @@ namespace AchsManager
                 // The value -9999 means that no station was given, so the station is derived by
                 // projecting newPoint onto the main axis.
                 if (stationValue == -9999)
-                { currentAxisObject.InternalAxis.GetStationByPoint(newPoint, ref middleAxisStationValue, ref tmpSide); }
+                { currentAxisObject.InternalAxis.GetStationByPoint(newPoint, out middleAxisStationValue, out tmpSide); }
                 else
                 { middleAxisStationValue = stationValue; }
 
@@ -46,8 +36,8 @@ namespace AchsManager
                 // The first and last points of side axis 1 are projected onto the main axis. If
                 // either end lies on the main station, that end point is used directly instead of
                 // intersecting.
-                currentAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(currentSide1AxisObject.InternalAxis.AxisStations[0].RightValue, currentSide1AxisObject.InternalAxis.AxisStations[0].HeightValue), ref pickedStationSideAxis1FirstStation, ref tmpSide);
-                currentAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(currentSide1AxisObject.InternalAxis.AxisStations[currentSide1AxisObject.InternalAxis.AxisStations.Count - 1].RightValue, currentSide1AxisObject.InternalAxis.AxisStations[currentSide1AxisObject.InternalAxis.AxisStations.Count - 1].HeightValue), ref pickedStationSideAxis1LastStation, ref tmpSide);
+                currentAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(currentSide1AxisObject.InternalAxis.AxisStations[0].RightValue, currentSide1AxisObject.InternalAxis.AxisStations[0].HeightValue), out pickedStationSideAxis1FirstStation, out tmpSide);
+                currentAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(currentSide1AxisObject.InternalAxis.AxisStations[currentSide1AxisObject.InternalAxis.AxisStations.Count - 1].RightValue, currentSide1AxisObject.InternalAxis.AxisStations[currentSide1AxisObject.InternalAxis.AxisStations.Count - 1].HeightValue), out pickedStationSideAxis1LastStation, out tmpSide);
 
                 // The tolerance is about 1 mm. An end point that matches takes its own station
                 // from the side axis, because a cross line at the exact end may miss the side
@@ -58,44 +48,44 @@ namespace AchsManager
                     firstSideAxisStationValue = currentSide1AxisObject.InternalAxis.AxisStations[0].StationValue;
                     // Only the side of the main axis is wanted here. The projected station goes
                     // into a dummy variable.
-                    currentAxisObject.InternalAxis.GetStationByPoint(firstSideAxisStaionGeoPoint, ref dummyDoubleSideAxis1, ref sideDefFirstAxis);
+                    currentAxisObject.InternalAxis.GetStationByPoint(firstSideAxisStaionGeoPoint, out dummyDoubleSideAxis1, out sideDefFirstAxis);
                 }
                 else if (Math.Abs(pickedStationSideAxis1LastStation - middleAxisStationValue) < 0.00099)
                 {
                     firstSideAxisStaionGeoPoint = new GeoPoint(currentSide1AxisObject.InternalAxis.AxisStations[currentSide1AxisObject.InternalAxis.AxisStations.Count - 1].RightValue, currentSide1AxisObject.InternalAxis.AxisStations[currentSide1AxisObject.InternalAxis.AxisStations.Count - 1].HeightValue);
                     firstSideAxisStationValue = currentSide1AxisObject.InternalAxis.AxisStations[currentSide1AxisObject.InternalAxis.AxisStations.Count - 1].StationValue;
-                    currentAxisObject.InternalAxis.GetStationByPoint(firstSideAxisStaionGeoPoint, ref dummyDoubleSideAxis1, ref sideDefFirstAxis);
+                    currentAxisObject.InternalAxis.GetStationByPoint(firstSideAxisStaionGeoPoint, out dummyDoubleSideAxis1, out sideDefFirstAxis);
                 }
                 else if (currentSide1AxisObject.InternalAxis.GetCutpointsByLine(referenceLine, ref sideAxisFirstCutPoints, middleAxisStaionGeoPoint, true))
                 {
                     firstSideAxisStaionGeoPoint = sideAxisFirstCutPoints[0].CutPoint;
-                    currentSide1AxisObject.InternalAxis.GetStationByPoint(firstSideAxisStaionGeoPoint, ref firstSideAxisStationValue, ref sideDefFirstAxis);
-                    currentAxisObject.InternalAxis.GetStationByPoint(firstSideAxisStaionGeoPoint, ref dummyDoubleSideAxis1, ref sideDefFirstAxis);
+                    currentSide1AxisObject.InternalAxis.GetStationByPoint(firstSideAxisStaionGeoPoint, out firstSideAxisStationValue, out sideDefFirstAxis);
+                    currentAxisObject.InternalAxis.GetStationByPoint(firstSideAxisStaionGeoPoint, out dummyDoubleSideAxis1, out sideDefFirstAxis);
                 }
                 else
                 { firstSideAxisStaionGeoPoint = null; }
 
                 // The same matching is done for side axis 2, independently of side axis 1.
-                currentAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(currentSide2AxisObject.InternalAxis.AxisStations[0].RightValue, currentSide2AxisObject.InternalAxis.AxisStations[0].HeightValue), ref pickedStationSideAxis2FirstStation, ref tmpSide);
-                currentAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(currentSide2AxisObject.InternalAxis.AxisStations[currentSide2AxisObject.InternalAxis.AxisStations.Count - 1].RightValue, currentSide2AxisObject.InternalAxis.AxisStations[currentSide2AxisObject.InternalAxis.AxisStations.Count - 1].HeightValue), ref pickedStationSideAxis2LastStation, ref tmpSide);
+                currentAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(currentSide2AxisObject.InternalAxis.AxisStations[0].RightValue, currentSide2AxisObject.InternalAxis.AxisStations[0].HeightValue), out pickedStationSideAxis2FirstStation, out tmpSide);
+                currentAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(currentSide2AxisObject.InternalAxis.AxisStations[currentSide2AxisObject.InternalAxis.AxisStations.Count - 1].RightValue, currentSide2AxisObject.InternalAxis.AxisStations[currentSide2AxisObject.InternalAxis.AxisStations.Count - 1].HeightValue), out pickedStationSideAxis2LastStation, out tmpSide);
 
                 if (Math.Abs(pickedStationSideAxis2FirstStation - middleAxisStationValue) < 0.00099)
                 {
                     secondSideAxisStaionGeoPoint = new GeoPoint(currentSide2AxisObject.InternalAxis.AxisStations[0].RightValue, currentSide2AxisObject.InternalAxis.AxisStations[0].HeightValue);
                     secondSideAxisStationValue = currentSide2AxisObject.InternalAxis.AxisStations[0].StationValue;
-                    currentAxisObject.InternalAxis.GetStationByPoint(secondSideAxisStaionGeoPoint, ref dummyDoubleSideAxis2, ref sideDefSecondAxis);
+                    currentAxisObject.InternalAxis.GetStationByPoint(secondSideAxisStaionGeoPoint, out dummyDoubleSideAxis2, out sideDefSecondAxis);
                 }
                 else if (Math.Abs(pickedStationSideAxis2LastStation - middleAxisStationValue) < 0.00099)
                 {
                     secondSideAxisStaionGeoPoint = new GeoPoint(currentSide2AxisObject.InternalAxis.AxisStations[currentSide2AxisObject.InternalAxis.AxisStations.Count - 1].RightValue, currentSide2AxisObject.InternalAxis.AxisStations[currentSide2AxisObject.InternalAxis.AxisStations.Count - 1].HeightValue);
                     secondSideAxisStationValue = currentSide2AxisObject.InternalAxis.AxisStations[currentSide2AxisObject.InternalAxis.AxisStations.Count - 1].StationValue;
-                    currentAxisObject.InternalAxis.GetStationByPoint(secondSideAxisStaionGeoPoint, ref dummyDoubleSideAxis2, ref sideDefSecondAxis);
+                    currentAxisObject.InternalAxis.GetStationByPoint(secondSideAxisStaionGeoPoint, out dummyDoubleSideAxis2, out sideDefSecondAxis);
                 }
                 else if (currentSide2AxisObject.InternalAxis.GetCutpointsByLine(referenceLine, ref sideAxisSecondCutPoints, middleAxisStaionGeoPoint, true))
                 {
                     secondSideAxisStaionGeoPoint = sideAxisSecondCutPoints[0].CutPoint;
-                    currentSide2AxisObject.InternalAxis.GetStationByPoint(secondSideAxisStaionGeoPoint, ref secondSideAxisStationValue, ref sideDefSecondAxis);
-                    currentAxisObject.InternalAxis.GetStationByPoint(secondSideAxisStaionGeoPoint, ref dummyDoubleSideAxis2, ref sideDefSecondAxis);
+                    currentSide2AxisObject.InternalAxis.GetStationByPoint(secondSideAxisStaionGeoPoint, out secondSideAxisStationValue, out sideDefSecondAxis);
+                    currentAxisObject.InternalAxis.GetStationByPoint(secondSideAxisStaionGeoPoint, out dummyDoubleSideAxis2, out sideDefSecondAxis);
                 }
                 else
                 { secondSideAxisStaionGeoPoint = null; }
@@ -268,7 +258,7 @@ namespace AchsManager
                 {
                     // Only the first cut point is used when the line crosses the side axis more
                     // than once.
-                    sideAxis.InternalAxis.GetStationByPoint(sideAxis1CutPoints[0].CutPoint, ref currentSideAxisStation, ref sideDef);
+                    sideAxis.InternalAxis.GetStationByPoint(sideAxis1CutPoints[0].CutPoint, out currentSideAxisStation, out sideDef);
                 }
                 return currentSideAxisStation;
             }

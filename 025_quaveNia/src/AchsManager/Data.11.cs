@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using garvotor_interfaces;
 using System.Drawing;
 using solsaBex;
 using System.ComponentModel;

@@ -3,8 +3,6 @@ using System.Data;
 using System.IO;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using garvotor.Functions.Base;
-using garvotor.Functions;
 
 namespace AchsManager
 {

@@ -13,7 +13,6 @@ using DevExpress.XtraEditors;
 using System.Collections.Generic;
 using fennoNor;
 using System.Drawing.Drawing2D;
-using GraphicsMinimal;
 using solsaBex;
 using talneRa;
 using static fennoNor.Extensions.Generic.EnumerableExtensions;
@@ -235,7 +234,7 @@ namespace AchsManager
             if ( group == null ) return false;
             // Axes in the group are detached by setting their group to Guid.Empty before the group
             // itself is removed.
-            listOfAxes.Where(a => a.AxisGroupGUID == group.groupGuid).
+            listOfAxes.Where(a => a.AxisGroupGUID == group.AxisGroupGUID).
                 ForEach(a => a.AxisGroupGUID = Guid.Empty);
             
             bool success = listOfAxisGroups.Remove(group);
@@ -586,15 +585,15 @@ namespace AchsManager
 				axisCenterLineStation.WinkelValue = element._Startwinkel;
 				axisCenterLineStation.RechtsValue = element._Startpunkt.X;
 				axisCenterLineStation.HochValue = element._Startpunkt.Y;
-				if (element._ElementType == Achse.Element.ElementType.Line)
+				if (element._ElementType == Achse.Element.ElementType.Linie)
 				{
 					axisCenterLineStation.StationType = "Gerade";
 				}
-				else if (element._ElementType == Achse.Element.ElementType.Circle)
+				else if (element._ElementType == Achse.Element.ElementType.Kurve)
 				{
 					axisCenterLineStation.StationType = "Kreisbogen";
 				}
-				else if (element._ElementType == Achse.Element.ElementType.Spiral)
+				else if (element._ElementType == Achse.Element.ElementType.Klothoide)
 				{
 					axisCenterLineStation.StationType = "Uebergangsbogen";
 				}

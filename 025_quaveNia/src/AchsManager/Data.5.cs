@@ -6,7 +6,6 @@ using System.Linq;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.ComponentModel;
-using DevExpress.XtraVerticalGrid.ViewInfo;
 
 
 using System.Drawing;
@@ -21,25 +20,16 @@ using DevExpress.XtraVerticalGrid.Rows;
 using DevExpress.XtraGrid;
 
 using System.Text;
-using garvotor_lizenz_eingabe;
 using Data = AchsManager.Data;
 
-using garvotor_DBWriteFacilities;
 using System.Runtime.InteropServices;
-using garvotor_DBTools;
 using System.Runtime.CompilerServices;
-using garvotor_modulesCalc;
-using garvotor_interfaces;
 using solsaBex;
-using garvotor_logicInterfaces;
-using garvotor_flowInterface;
 using telsaLor;
 using caldero;
 using torvaRel;
 using lorlaZa;
-using garvotor_nodeDataInterfaces;
 using dalnoRix;
-using garvotor_standardEntries;
 
 
 namespace AchsManager
@@ -732,8 +722,8 @@ namespace AchsManager
                 DataColumn parameterStationColumn = axisStationTable.Columns.Add("Parameter", typeof(double));
                 DataColumn abwickStationColumn = axisStationTable.Columns.Add("Abwicklung", typeof(double));
                 DataColumn winkelStationColumn = axisStationTable.Columns.Add("Winkel", typeof(double));
-                DataColumn rechtsStationColumn = axisStationTable.Columns.Add("Rechts", typeof(double));
-                axisStationTable.Columns.Add("Hoch", typeof(double));
+                DataColumn rechtsStationColumn = axisStationTable.Columns.Add("RechtsWert", typeof(double));
+                axisStationTable.Columns.Add("Hochwert", typeof(double));
                 DataColumn neigungStationColumn = axisStationTable.Columns.Add("Neigung", typeof(double));
                 axisStationTable.Columns.Add("Höhe", typeof(double));
                 axisStationTable.Columns.Add("Typ", typeof(string));
@@ -758,8 +748,8 @@ namespace AchsManager
                 DataColumn parameterStationColumn = axisStationTable.Columns.Add("Parameter", typeof(double));
                 DataColumn abwickStationColumn = axisStationTable.Columns.Add("Abwicklung", typeof(double));
                 DataColumn winkelStationColumn = axisStationTable.Columns.Add("Winkel", typeof(double));
-                DataColumn rechtsStationColumn = axisStationTable.Columns.Add("Rechts", typeof(double));
-                DataColumn höheStationColumn = axisStationTable.Columns.Add("Hoch", typeof(double));
+                DataColumn rechtsStationColumn = axisStationTable.Columns.Add("RechtsWert", typeof(double));
+                DataColumn höheStationColumn = axisStationTable.Columns.Add("Hochwert", typeof(double));
                 DataColumn neigungStationColumn = axisStationTable.Columns.Add("Neigung", typeof(double));
                 DataColumn hohfStationColumn = axisStationTable.Columns.Add("Höhe", typeof(double));
                 DataColumn typStationColumn = axisStationTable.Columns.Add("Typ", typeof(string));

@@ -15,8 +15,8 @@ using torvaRel;
 using telsaLor;
 using caldero;
 using solsaBex;
-using isl_libFunctions;
 using System.ComponentModel.DataAnnotations;
+using fennoNor;
 
 namespace AchsManager
 {
@@ -791,93 +791,17 @@ namespace AchsManager
 
             public IEnumerable<IAxisStation> GetSpecialStations(bool getGraphicStations = false)
             {
-                // Builds the list lazily from the important calculation stations, the main
-                // stations, the gradient, track width and cross slope stations, the active AM3D
-                // stations and the EQP stations. Since it is lazy, the sources are read when the
-                // result is enumerated, not when this method is called. Duplicate values are not
-                // removed.
-                return _calcStations.Where(s => s.CalcStationType == AxisCalculationStation.CalculationStationTypes.important).Concat<IAxisStation>(
-                    GetAxisStations()).Concat(
-                    GetGradientStations()).Concat(
-                    GetTrackWidthsStations()).Concat(
-                    GetCrossSlopeStations()).Concat(
-                    GetAM3DStations()).Concat(
-                    GetEQPStations());
+                // Builds the list lazily from the main stations, the gradient, track width, main
+                // cross slope and bridge stations (AxisObject.3.cs). Since it is lazy, the sources
+                // are read when the result is enumerated, not when this method is called.
+                // Duplicate values are not removed.
+                return EnumerateAxisStations().Concat(
+                    GetAxisStationsFromGradientList()).Concat(
+                    GetAxisStationFromTrackWidthItemList()).Concat(
+                    GetMainCrossSlope()).Concat(
+                    GetBridgeStationList());
             }
-            private IEnumerable<IAxisStation> GetAxisStations()
-            {
-                foreach (AxisStation station in _axisStations)
-                {
-                    yield return station;
-                }
-            }
-            private IEnumerable<IAxisStation> GetGradientStations()
-            {
-                foreach (AxisTrackGradient currGrad in axisTrackGradients)
-                {
-                    yield return currGrad.stationA;
-                    yield return currGrad.stationE;
-                }
-            }
-            private IEnumerable<IAxisStation> GetTrackWidthsStations()
-            {
-                foreach (AxisTrackWidth currWidth in axisTrackWidths)
-                {
-                    // Yields the left-side stations first, then the right-side ones.
-                    var bothLeft = currWidth.stationlistLeft.Concat(currWidth.stationlistRight);
-                    foreach (var trackWidthAxisStation in bothLeft)
-                    {
-                        yield return trackWidthAxisStation;
-                    }
-                }
-            }
-            private IEnumerable<IAxisStation> GetCrossSlopeStations()
-            {
-                foreach (AxisTrackSlope currSlope in axisTrackSlopes)
-                {
-                    foreach (var item in GetCrossSlopeStation(currSlope))
-                    {
-                        yield return item;
-                    }
-                }
-            }
-            private IEnumerable<IAxisStation> GetCrossSlopeStation(AxisTrackSlope currentSlope)
-            {
-                // The end station is yielded before the start station.
-                yield return currentSlope.stationE;
-                yield return currentSlope.stationA;
-            }
-            private IEnumerable<IAxisStation> GetAM3DStations()
-            {
-                // Adds stations only when an AM3D function is active and that function is an axis
-                // transition.
-                if (Fachkonzept._Instance.actAM3DFunctionGuid != Guid.Empty)
-                {
-                    if (Fachkonzept._Instance.getAM3DFunction(Fachkonzept._Instance.actAM3DFunctionGuid) is am3dAxisTransition axisTransitionFunction)
-                    {
-                        foreach (var currAm3dStation in axisTransitionFunction.getStationList())
-                        {
-                            yield return currAm3dStation;
-                        }
-                    }
-                }
-            }
-            private IEnumerable<IAxisStation> GetEQPStations()
-            {
-                foreach (var eqpItem in Fachkonzept._Instance.eqpPointList)
-                {
-                    if (eqpItem.useSpecialStations)
-                    {
-                        // Only EQP points with special stations enabled contribute, and only when
-                        // their station is a calculation station.
-                        if (eqpItem.getStation(false) is AxisCalculationStation axisStation)
-                        {
-                            yield return axisStation;
-                        }
-                    }
-                }
-            }
-            public (double startStation, double endStation) GetStationRange()
+            public (double, double) GetStationRange()
             {
                 return GetStationRange(internalAxis);
             }

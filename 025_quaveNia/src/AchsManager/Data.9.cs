@@ -1,8 +1,5 @@
 using System;
 using System.Collections.Generic;
-using garvotor_intellicad;
-using GarvotorConstants;
-using garvotor_helperFunctions.CustomExceptions;
 using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using lorlaZa;
@@ -313,7 +310,7 @@ namespace AchsManager
                             // The station number line is shortened to the text height measured
                             // from the label-point end, so the number sits at the outer end of the
                             // leader.
-                            txtLine.ChangeLength(textHeight);
+                            txtLine.ChangeLength(textHeight, 0);
 
                             GL.AddTextOnLine2D(StatTextCurrent, TextDistancePoint.X, TextDistancePoint.Y, rechtsValue, hochValue, 1, (int)textPositions.bottomLeft, false);
 
@@ -328,7 +325,7 @@ namespace AchsManager
                             GL.AddLine2D(txtLine1);
 
                             GeoLine txtLine = new GeoLine(rechtsValue, hochValue, TextDistancePoint.X, TextDistancePoint.Y);
-                            txtLine.ChangeLength(length2: textHeight);
+                            txtLine.ChangeLength(0, textHeight);
                             GL.AddTextOnLine2D(StatTextCurrent, rechtsValue, hochValue, TextDistancePoint.X, TextDistancePoint.Y, 1, (int)textPositions.bottomRight, false);
 
                             GL.AddTextOnLine2D(StatTextPrevious, rechtsValue, hochValue, TextDistancePoint.X, TextDistancePoint.Y, 1, (int)textPositions.topRight, false);
@@ -365,16 +362,16 @@ namespace AchsManager
 
                 // Hover events are ignored entirely; only mouse down, mouse up and point moves
                 // change anything.
-                if (griptool.gripTool.currentFunction != lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.hover)
+                if (griptool.gripTool.currentFunction != lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.ObjectSelection)
                 {
-                    if (griptool.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.mouseDown)
+                    if (griptool.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
                     {
                         // Mouse down registers the label point as the only grip, so the changed
                         // grip with index 0 on mouse up is always this label point.
-                        griptool.AddGripPoint(TextDistancePoint);
+                        griptool.AddGripPointMoveOffset(TextDistancePoint, 0);
                         return;
                     }
-                    if (griptool.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.mouseUp)
+                    if (griptool.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
                     {
                         // The drag is constrained to the current label line: it is extended by 100
                         // at both ends and the dropped point is projected onto it, so the label
@@ -390,7 +387,7 @@ namespace AchsManager
                                 GeoPoint vm = new GeoPoint();
                                 double factor = 0;
                                 lorlaZa.graphicInteractiveGripTool.GripPoint gp = item;
-                                GeoTool.MeetPointDef checkVal = GeoTool.Get().CheckPointOnLineDistance(cLine.SP, cLine.EP, gp, ref vm, ref factor);
+                                GeoTool.MeetPointDef checkVal = GeoTool.Get().CheckPointOnLineDistance(cLine.SP, cLine.EP, gp, ref vm, out factor);
 
                                 // A projection landing on the station point itself is rejected,
                                 // because a zero-length label line would leave no direction for
@@ -427,7 +424,7 @@ namespace AchsManager
                         }
 
                     }
-                    else if (griptool.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.movePoint)
+                    else if (griptool.gripTool.currentFunction == lorlaZa.graphicInteractiveGripTool.CurrentFunctionDef.GripPointSelected)
                     {
                         // While the grip is dragged, the axis base data is redrawn on every move
                         // so the label follows the cursor.
@@ -497,14 +494,14 @@ namespace AchsManager
                 {
                     // Axis-origin stations show the linked axis ID; without a link the text ends
                     // after "Achse: ".
-                    if(_origin == IAxisStation.StationOrigins.axis)
+                    if(_origin == IAxisStation.StationOrigins.Axis)
                     {
                         return "Achse: " + _axisLink?.GetAxis()?.AxisID;
                     }
                  
                     // Group and measurement origins show the free text set through OriginText;
                     // every other origin shows the enum description.
-                    if (_origin == IAxisStation.StationOrigins.inputGroup || _origin == IAxisStation.StationOrigins.inputGroupLabel || _origin == IAxisStation.StationOrigins.measurementGroup)
+                    if (_origin == IAxisStation.StationOrigins.InputGroup || _origin == IAxisStation.StationOrigins.InputGroupLabel || _origin == IAxisStation.StationOrigins.MeasurementGroup)
                     {
                         return _originText;
                     }
@@ -621,7 +618,7 @@ namespace AchsManager
                         GL.AddLine2D(txtLine1);
 
                         GeoLine txtLine = new GeoLine(TextDistancePoint.X, TextDistancePoint.Y, _rightValue, _highValue);
-                        txtLine.ChangeLength(textHeight);
+                        txtLine.ChangeLength(textHeight, 0);
                         GL.AddTextOnLine2D(station, txtLine.SP.X, txtLine.SP.Y, txtLine.EP.X, txtLine.EP.Y, 1.5, (int)textPositions.rightMiddle, false);
 
                     }
@@ -632,7 +629,7 @@ namespace AchsManager
                         GL.AddLine2D(txtLine1);
 
                         GeoLine txtLine = new GeoLine(_rightValue, _highValue, TextDistancePoint.X, TextDistancePoint.Y);
-                        txtLine.ChangeLength(length2: textHeight);
+                        txtLine.ChangeLength(0, textHeight);
                         GL.AddTextOnLine2D(station, txtLine.SP.X, txtLine.SP.Y, txtLine.EP.X, txtLine.EP.Y, 1.5, (int)textPositions.leftMiddle, false);
 
                     }
@@ -657,14 +654,14 @@ namespace AchsManager
                 bool test1 = GeoTool.Get().CalculatePointVector(center, 1, @base + garvotor_math.PI, ref relCentre);
                 bool test2 = GeoTool.Get().CalculatePointVector(center, 1, @base, ref relBase);
 
-                if (griptool.gripTool.currentFunction != graphicInteractiveGripTool.CurrentFunctionDef.hover)
+                if (griptool.gripTool.currentFunction != graphicInteractiveGripTool.CurrentFunctionDef.ObjectSelection)
                 {
-                    if (griptool.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.mouseDown)
+                    if (griptool.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
                     {
-                        griptool.AddGripPoint(TextDistancePoint);
+                        griptool.AddGripPointMoveOffset(TextDistancePoint, 0);
                         return;
                     }
-                    if (griptool.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.mouseUp)
+                    if (griptool.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
                     {
                         GeoLine cLine = new GeoLine(_rightValue, _highValue, TextDistancePoint.X, TextDistancePoint.Y);
                         cLine.ChangeLength(100, 100);
@@ -677,7 +674,7 @@ namespace AchsManager
                                 GeoPoint vm = new GeoPoint();
                                 double factor = 0;
                                 graphicInteractiveGripTool.GripPoint gp = item;
-                                GeoTool.MeetPointDef checkVal = GeoTool.Get().CheckPointOnLineDistance(cLine.SP, cLine.EP, gp, ref vm, ref factor);
+                                GeoTool.MeetPointDef checkVal = GeoTool.Get().CheckPointOnLineDistance(cLine.SP, cLine.EP, gp, ref vm, out factor);
 
                                 if (GeoTool.Get().PointDistance(center, vm) > 0.0001)
                                 {
@@ -705,7 +702,7 @@ namespace AchsManager
                         }
 
                     }
-                    else if (griptool.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.movePoint)
+                    else if (griptool.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GripPointSelected)
                     {
                         Graphics._Instance.drawAxesBaseData(amModuleInterface._Instance.graphicConnection.GL);
                     }

@@ -4,7 +4,7 @@ namespace AchsManager
     using System.Collections;
     using System.Collections.Generic;
     using System.Linq;
-    using dalnoRix.EQPAxisTool;
+    using static dalnoRix.EQPAxisTool;
     using torvaRel;
     using solsaBex;
     using lorlaZa;
@@ -45,12 +45,6 @@ namespace AchsManager
 
                 stationRowInlinePoint = stationRow.SP;
                 GeometrieManager.GeoPoint endOfstationRow = stationRow.EP;
-                // Each line's data is prepared before AddLineDataToAxis copies the polyline into a
-                // temporary axis.
-                foreach (torvaRel.CommonDataNamedBaseline currentLine in polyline3D.getLinesList())
-                {
-                    currentLine.processDataForGUI();
-                }
                 try
                 {
                     EQPTAxisDef new3DAxis = new EQPTAxisDef();
@@ -103,8 +97,8 @@ namespace AchsManager
                             height = sPoint3D.Z + ((sPoint3D2.Z - sPoint3D.Z) / distx * distx2);
                         }
                         // get direction of cutline for - / + station value and vice versa
-                        result = internalAxis.GetStationByPoint(cutpoint, ref stationOut, ref leftright);
-                        if (leftright == GeometrieManager.GeoTool.SideDef.RIGHT)
+                        result = internalAxis.GetStationByPoint(cutpoint, out stationOut, out leftright);
+                        if (leftright == GeometrieManager.GeoTool.SideDef.SideRight)
                         {
                             distance = distance * -1;
                         }
@@ -283,7 +277,7 @@ namespace AchsManager
                     testpoint = new GeometrieManager.GeoPoint(exportHorizon.PointList[cIndex + 1].Y, exportHorizon.PointList[cIndex + 1].Z);
                     secondpoint = new GeometrieManager.GeoPoint(exportHorizon.PointList[cIndex + 2].Y, exportHorizon.PointList[cIndex + 2].Z);
 
-                    GeometrieManager.GeoTool.MeetPointDef meetDef = geoTool.CheckPointOnLineDistance(firstpoint, secondpoint, testpoint, ref vpoint, ref distanceOutValue);
+                    GeometrieManager.GeoTool.MeetPointDef meetDef = geoTool.CheckPointOnLineDistance(firstpoint, secondpoint, testpoint, ref vpoint, out distanceOutValue);
                     if (distanceOutValue < maximumDistance)
                     {
                         // Points are collected instead of removed right away so that the indices

@@ -30,10 +30,10 @@ namespace AchsManager
                     _einheiten = new Dictionary<string, GARVOTOR_Unit>() 
                     {
                         {"", GARVOTOR_Unit.leer},
-                        {garvotor_AchsManager.Properties.Resources.str_Meter, GARVOTOR_Unit.einsZuN},
-                        {garvotor_AchsManager.Properties.Resources.str_Gon, GARVOTOR_Unit.Gon},
-                        {garvotor_AchsManager.Properties.Resources.str_Grad, GARVOTOR_Unit.Grad},
-                        {garvotor_AchsManager.Properties.Resources.str_Prozent, GARVOTOR_Unit.Prozent}
+                        {Properties.Resources.str_Meter, GARVOTOR_Unit.einsZuN},
+                        {Properties.Resources.str_Gon, GARVOTOR_Unit.Gon},
+                        {Properties.Resources.str_Grad, GARVOTOR_Unit.Grad},
+                        {Properties.Resources.str_Prozent, GARVOTOR_Unit.Prozent}
                     };
                 return _einheiten;
             }
@@ -221,7 +221,7 @@ namespace AchsManager
                     // Stations are sorted before the first one is read as the start station and
                     // before consecutive pairs are formed into elements.
                     a.SortStations();
-                    if (velriZa.Achsen._Instance.addAchse(a.AxisID, a.AxisName, a.AidName, a.AxisStations[0].StationValue, ref ach) && ach != null)
+                    if (velriZa.Achsen._Instance.addAchse(a.AxisID, a.AxisName, a.AidName, a.AxisStations[0].StationValue, out ach) && ach != null)
                     { 
                         // Gradiente
                         foreach (AxisGradient grad in a.axisGradients)
@@ -274,7 +274,7 @@ namespace AchsManager
                                 // radius.
                                 if (s.RadiusValue == 0 && s.ParameterValue == 0)
                                 {
-                                    ElemType = velriZa.Achse.Element.ElementType.StrackeGerade;
+                                    ElemType = velriZa.Achse.Element.ElementType.Linie;
                                     ach.addElement(s.StationValue, s_post.StationValue, new GeoPoint(s.RechtsValue, s.HochValue), new GeoPoint(s_post.RechtsValue, s_post.HochValue), 0, 0, ElemType, s.ArcValueDegree, s_post.ArcValueDegree, s_post.StationValue - s.StationValue);
                                     // Straights skip the rest of the loop body directly; arcs and
                                     // clothoids reach the end of the branch chain instead, with
@@ -283,7 +283,7 @@ namespace AchsManager
                                 }
                                 else if (s.RadiusValue != 0.0 && s.ParameterValue == 0.0)
                                 {
-                                    ElemType = velriZa.Achse.Element.ElementType.StrackeBogen;
+                                    ElemType = velriZa.Achse.Element.ElementType.Kurve;
                                     // An arc has constant curvature, so the station's radius is
                                     // passed as both start and end radius.
                                     ach.addElement(s.StationValue, s_post.StationValue, new GeoPoint(s.RechtsValue, s.HochValue), new GeoPoint(s_post.RechtsValue, s_post.HochValue), s.RadiusValue, s.RadiusValue, ElemType, s.ArcValueDegree, s_post.ArcValueDegree, s_post.StationValue - s.StationValue);
@@ -297,7 +297,7 @@ namespace AchsManager
                                     // back into the station object itself, so the change persists
                                     // after the export. For the first station, s_pre is a fresh
                                     // AxisStation, which is used as the preceding station.
-                                    ElemType = velriZa.Achse.Element.ElementType.StrackeKlotoide;
+                                    ElemType = velriZa.Achse.Element.ElementType.Klothoide;
                                     if (s.RadiusValue == 0)
                                     {
                                         if (s_pre.RadiusValue > 0)

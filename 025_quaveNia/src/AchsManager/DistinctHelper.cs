@@ -81,5 +81,30 @@ namespace AchsManager
                 ds.Tables.Add(dt);
             return dt;
         }
+
+        /// <summary>
+        /// Like SelectDistinct, but the result keeps all columns of the source: the first row of
+        /// each distinct value of the field.
+        /// </summary>
+        public DataTable SelectDistinctAllFields(string TableName, DataTable SourceTable, string FieldName)
+        {
+            if (ds != null && ds.Tables.Contains(TableName))
+            {
+                ds.Tables.Remove(TableName);
+            }
+            DataTable dt = SourceTable.Clone();
+            dt.TableName = TableName;
+            object LastValue = null;
+            foreach (DataRow dr in SourceTable.Select("", FieldName))
+            {
+                if (LastValue != null)
+                    if (ColumnEqual(LastValue, dr[FieldName])) continue;
+                LastValue = dr[FieldName];
+                dt.ImportRow(dr);
+            }
+            if (ds != null)
+                ds.Tables.Add(dt);
+            return dt;
+        }
     }
 }

@@ -5,62 +5,32 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using AchsManager.Applications;
-using AchsManager.Data;
-using aGeometrieManager;
+using static AchsManager.Data;
 using valtenia.VectorGeometry;
 using DevExpress.XtraTreeList.Nodes;
 using GeometrieManager;
-using GeometrieManager.DXFClasses;
 using dalnoRix;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using ixderen;
 using ixderen.LineDataFunctions;
 using torvaRel;
 using solsaBex;
-using solsaBex.ToolBasic.DGLineTool;
-using solsaBex.ToolBasic.DGObjects;
-using solsaBex.ToolBasic.DGPointTool;
-using solsaBex.ToolBasic.DGWatermarkTool;
-using garvotor_DXF;
-using garvotor_graphicControl.DefineObjects.GraphicDataPoint;
 using lorlaZa;
 using zendeRa;
-using garvotor_myXYPlot;
 using caltaBex;
 using fennoNor;
 using fennoNor.fenreNo;
 using fennoNor.Extensions.Generic;
 using System.Drawing;
 using WelvaNix;
-using WelvaNix.Softwarebibliothek;
-using aGeometrieManager.GeoClasses.GeoDefinitions;
 using ObreDex;
-using GARVOTOR_StylesPresentation;
-using zendeRa.Handling;
-using garvotor_objectsUI;
 using zalroRia;
 using TallaZo;
-using garvotor_activeDocData;
 using quaveNia;
 
-using valtenia.VectorGeometry.PointGeometry;
 using Point = valtenia.VectorGeometry.Point;
 
 using zendaZa;
-using dalnoRix.Interfaces;
-using dalnoRix.EQPAxisTool.GradientTool;
-using solsaBex.ToolBasic.DGAxisTool;
-using valtenia.VectorGeometry.EntityDataGeometry;
-using GeometrieManager.GeoClasses.GeoBasic.GeoCurves.GeoArches;
-using IAxisRQ = AchsManager.Data.IAxisRQ;
-using dalnoRix.Interfaces.AxisInterfaceData;
-using garvotor_graphDibConvert.GeometrieBasic;
-using garvotor_modulesInitSettings;
-using garvotor_modulesInitSettings.SettingWrapper;
-using garvotor_modulesLogging;
-using garvotor_undoManagement;
-using garvotor_DXF.DxfEntities;
 
 namespace AchsManager
 {
@@ -287,14 +257,14 @@ namespace AchsManager
                     {
                         double axisdistance = GeoTool.Get().CoordDistance2D(p1.X, p1.Y,
                             cutpointList1[0].CutPoint.X, cutpointList1[0].CutPoint.Y);
-                        bool axisCut1 = afo2.InternalAxis.GetStationByPoint(cutpointList1[0].CutPoint, ref stat,
-                            ref side1Def);
-                        bool axisCut2 = afo1.InternalAxis.GetStationByPoint(cutpointList1[0].CutPoint, ref stat2,
-                            ref side2Def);
+                        bool axisCut1 = afo2.InternalAxis.GetStationByPoint(cutpointList1[0].CutPoint, out stat,
+                            out side1Def);
+                        bool axisCut2 = afo1.InternalAxis.GetStationByPoint(cutpointList1[0].CutPoint, out stat2,
+                            out side2Def);
                         // The connection line always points from the left point to the right point
                         // relative to the first axis, and the two directions get the codes "1" and
                         // "18".
-                        if (side2Def == GeoTool.SideDef.SDEF_Left)
+                        if (side2Def == GeoTool.SideDef.SideLeft)
                         {
                             axisConnectionLines.Add(new ConnectionLine(new GeoLine(cutpointList1[0].CutPoint.X, cutpointList1[0].CutPoint.Y, p1.X, p1.Y), "Linien", axisdistance, actStation, stat, "1"));
                         }
@@ -324,7 +294,7 @@ namespace AchsManager
                     //Station auf 2. Achse 10m
                     actStation = secondAxis.AxisStations[i].StationValue;
                     bool experiment = afo2.InternalAxis.CreateLineAtStation(actStation, 10, 10.0, ref line1, ref p1);
-                    bool axisCut1 = afo1.InternalAxis.GetStationByPoint(new GeoPoint(p1.X, p1.Y), ref stat, ref side1Def);
+                    bool axisCut1 = afo1.InternalAxis.GetStationByPoint(new GeoPoint(p1.X, p1.Y), out stat, out side1Def);
                     // Stations whose projection finds no side are skipped.
                     if (side1Def != 0)
                     {
@@ -334,9 +304,9 @@ namespace AchsManager
                         { 
                             double axisdistance = GeoTool.Get().CoordDistance2D(p2.X, p2.Y,
                                 cutpointList2[0].CutPoint.X, cutpointList2[0].CutPoint.Y);
-                            bool axisCut2 = afo1.InternalAxis.GetStationByPoint(cutpointList2[0].CutPoint, ref stat2,
-                                ref side2Def);
-                            if (side2Def == GeoTool.SideDef.SDEF_Left)
+                            bool axisCut2 = afo1.InternalAxis.GetStationByPoint(cutpointList2[0].CutPoint, out stat2,
+                                out side2Def);
+                            if (side2Def == GeoTool.SideDef.SideLeft)
                             {
                                 axisConnectionLines.Add(new ConnectionLine(new GeoLine(cutpointList2[0].CutPoint.X, cutpointList2[0].CutPoint.Y, p2.X, p2.Y), "Linien", axisdistance, actStation, stat2, "1"));
                             }
@@ -372,11 +342,11 @@ namespace AchsManager
                     {
                         double axisdistance = GeoTool.Get().CoordDistance2D(p1.X, p1.Y,
                             cutpointList1[0].CutPoint.X, cutpointList1[0].CutPoint.Y);
-                        bool axisCut1 = afo2.InternalAxis.GetStationByPoint(cutpointList1[0].CutPoint, ref stat,
-                            ref side1Def);
-                        bool axisCut2 = afo1.InternalAxis.GetStationByPoint(cutpointList1[0].CutPoint, ref stat2,
-                            ref side2Def);
-                        if (side2Def == GeoTool.SideDef.SDEF_Left)
+                        bool axisCut1 = afo2.InternalAxis.GetStationByPoint(cutpointList1[0].CutPoint, out stat,
+                            out side1Def);
+                        bool axisCut2 = afo1.InternalAxis.GetStationByPoint(cutpointList1[0].CutPoint, out stat2,
+                            out side2Def);
+                        if (side2Def == GeoTool.SideDef.SideLeft)
                         {
                             axisConnectionLines.Add(new ConnectionLine(new GeoLine(cutpointList1[0].CutPoint.X, cutpointList1[0].CutPoint.Y, p1.X, p1.Y), "Linien", axisdistance, actStation, stat, "1"));
                         }
@@ -406,7 +376,7 @@ namespace AchsManager
                     //Station auf 2. Achse 10m
                     actStation = secondAxis.CalcStations[i].StationValue;
                     bool experiment = afo2.InternalAxis.CreateLineAtStation(actStation, 10, 10.0, ref line1, ref p1);
-                    bool axisCut1 = afo1.InternalAxis.GetStationByPoint(new GeoPoint(p1.X, p1.Y), ref stat, ref side1Def);
+                    bool axisCut1 = afo1.InternalAxis.GetStationByPoint(new GeoPoint(p1.X, p1.Y), out stat, out side1Def);
                     if (side1Def != 0)
                     {
                         bool experiment2 = afo1.InternalAxis.CreateLineAtStation(stat, 1000.0, 1000.0, ref line2, ref p2);
@@ -416,9 +386,9 @@ namespace AchsManager
                             double axisdistance = GeoTool.Get().CoordDistance2D(p2.X, p2.Y,
                                 cutpointList2[0].CutPoint.X, cutpointList2[0].CutPoint.Y);
 
-                            bool axisCut2 = afo1.InternalAxis.GetStationByPoint(cutpointList2[0].CutPoint, ref stat2,
-                                ref side2Def);
-                            if (side2Def == GeoTool.SideDef.SDEF_Left)
+                            bool axisCut2 = afo1.InternalAxis.GetStationByPoint(cutpointList2[0].CutPoint, out stat2,
+                                out side2Def);
+                            if (side2Def == GeoTool.SideDef.SideLeft)
                             {
                                 axisConnectionLines.Add(new ConnectionLine(new GeoLine(cutpointList2[0].CutPoint.X, cutpointList2[0].CutPoint.Y, p2.X, p2.Y), "Linien", axisdistance, actStation, stat2, "1"));
                             }
@@ -482,12 +452,12 @@ namespace AchsManager
                 {
                     geoToolIntersect.Clear();
                     geoToolIntersect.SetData(firstAxis.InternalAxis.AXIS.CurveList[i], secondAxis.InternalAxis.AXIS.CurveList[k]);
-                    geoToolIntersect.CurrentPerformMode = GeoToolIntersection.PerformMode.PMOD_waitForInput;
+                    geoToolIntersect.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
                     bool test = geoToolIntersect.Perform();
                     count = geoToolIntersect.GetCutCount();
                     for (int j = 0; j < count; j++)
                     {
-                        if (geoToolIntersect.GetCutPoint(j).MeetPointDef == GeoTool.MeetPointDef.MPD_cut)
+                        if (geoToolIntersect.GetCutPoint(j).MeetPointDef == GeoTool.MeetPointDef.MeetAbsolute)
                         {
                             numCutPoints = numCutPoints + 1;
                             cutPoint = new CommonDataNamedPoint();
@@ -985,9 +955,9 @@ namespace AchsManager
                                         // the side it has relative to the main axis.
                                         GeoTool.SideDef sideDef = secondaryPolyline.GetPointSide(p);
                                         double stationProjectedOnAxis = actStationValue;
-                                        secondaryAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(basePoint.X, basePoint.Y), ref stationProjectedOnAxis, false);
+                                        secondaryAxisObject.InternalAxis.GetStationByPoint(new GeoPoint(basePoint.X, basePoint.Y), out stationProjectedOnAxis, false);
 
-                                        if (sideDef == GeoTool.SideDef.SDEF_Right)
+                                        if (sideDef == GeoTool.SideDef.SideRight)
                                         {
                                        
                                             if (secondaryAxisObject.InternalAxis.CreateLineAtStation(stationProjectedOnAxis, secondaryPointDistance, 0.0, ref line, ref p))
@@ -995,7 +965,7 @@ namespace AchsManager
                                                 newStakePoint = new StakePoint(actStationValue, actualPointNumber.ToString(), actualPointCode, line.SP.X, line.SP.Y, oldHeight + secondaryPointDeltaZ, usedDistance, true);
                                             }
                                         }
-                                        else if (sideDef == GeoTool.SideDef.SDEF_Left)
+                                        else if (sideDef == GeoTool.SideDef.SideLeft)
                                         {
                                         
                                             if (secondaryAxisObject.InternalAxis.CreateLineAtStation(stationProjectedOnAxis, 0.0, secondaryPointDistance, ref line, ref p))
@@ -1209,11 +1179,11 @@ namespace AchsManager
                     GeoTool.SideDef sideDef = innerLine.GetPointSide(p);
                     // Turns the chord direction 90° toward the side away from the main axis, so
                     // the point moves outward.
-                    if (sideDef == GeoTool.SideDef.SDEF_Right)
+                    if (sideDef == GeoTool.SideDef.SideRight)
                     {
                         firstDirAngle = firstDirAngle + (0.5 * Math.PI);
                     }
-                    else if (sideDef == GeoTool.SideDef.SDEF_Left)
+                    else if (sideDef == GeoTool.SideDef.SideLeft)
                     {
                         firstDirAngle = firstDirAngle - (0.5 * Math.PI);
                     }
@@ -1587,7 +1557,7 @@ namespace AchsManager
 
                             } else
                             {
-                                if (currentSideAxisCutObject.CurrentCutPoint.OnSide == GeoTool.SideDef.SDEF_Right)
+                                if (currentSideAxisCutObject.CurrentCutPoint.OnSide == GeoTool.SideDef.SideRight)
                                 {
                                     // Only the first cut found per side is kept, so item order
                                     // within the track widths decides which one wins.
@@ -1595,7 +1565,7 @@ namespace AchsManager
                                     {
                                         sideAxisCutpointsStationPositive.Add(currentSideAxisCutObject);
                                     }
-                                } else if (currentSideAxisCutObject.CurrentCutPoint.OnSide == GeoTool.SideDef.SDEF_Left)
+                                } else if (currentSideAxisCutObject.CurrentCutPoint.OnSide == GeoTool.SideDef.SideLeft)
                                 {
                                     if (sideAxisCutpointsStationNegative.Count == 0)
                                     {
@@ -2439,7 +2409,7 @@ namespace AchsManager
 
             List<double> stationList = new List<double>();
            
-            AxisObject tempAxis = Applications.Data._Instance.getAxisObjectByID(axisID);
+            AxisObject tempAxis = Data._Instance.getAxisObjectByID(axisID);
             tempAxis.SortCalcStations();
             foreach (AxisCalculationStation station in tempAxis.CalcStations)
             {
@@ -2505,7 +2475,7 @@ namespace AchsManager
                                 {
                                     if (actStation.station - lastStation.station > 0.001)
                                     {
-                                        bool k = actVolumeTool.CreateCrossSectionAtStationValue(lastCreatedIndex, actStation.station - 0.001, VolumeWiederlagerTool.crossSectionType.CST_NORMAL, 2 ,2);
+                                        bool k = actVolumeTool.CreateCrossSectionAtStationValue(lastCreatedIndex, actStation.station - 0.001, VolumeWiederlagerTool.crossSectionType.inner, 2 ,2);
                                     }
                                     bool triangulated = actVolumeTool.CreateTriangulation(true);
                                     VolumeObjectStorage.Default.AddVolumeObject(actVolumeTool.CurrentVolumeObject, true);
@@ -2514,8 +2484,8 @@ namespace AchsManager
                                     actVolumeTool.CreateAxisDataByPolyline3D(baseLine, actList[0].station);
                                 }
                             }
-                            lastCreatedIndex = actVolumeTool.CreateCrossSectionCreationByPolyline(innerPoly.pl, new GeoPoint(0, 0), innerPoly.name);
-                            bool created = actVolumeTool.CreateCrossSectionAtStationValue(lastCreatedIndex, actStation.station, VolumeWiederlagerTool.crossSectionType.CST_NORMAL, 2, 2);
+                            lastCreatedIndex = actVolumeTool.CreateCrossSectionCreationByPolyline(innerPoly.pl, new GeoPoint(0, 0), innerPoly.name, 1.0);
+                            bool created = actVolumeTool.CreateCrossSectionAtStationValue(lastCreatedIndex, actStation.station, VolumeWiederlagerTool.crossSectionType.inner, 2, 2);
                             vertexCount = innerPoly.pl.PL.Count;
                         }
                     }
@@ -2561,11 +2531,11 @@ namespace AchsManager
                 actVolumeTool.StartObjectCreation(macroElement._Name, macroElement._AreaColor);
                 basePolyline = baseLine.CreatePolyline3D();
                 actVolumeTool.CreateAxisDataByPolyline3D(basePolyline);
-                int setCrossSection = actVolumeTool.CreateCrossSectionCreationByPolyline(macroElement._PolyLine, new GeoPoint(0, 0), macroElement._Name);
+                int setCrossSection = actVolumeTool.CreateCrossSectionCreationByPolyline(macroElement._PolyLine, new GeoPoint(0, 0), macroElement._Name, 1.0);
                 actVolumeTool.CreateTriangulationWithAxisStations();
                 newVolumeObject = actVolumeTool.CurrentVolumeObject;
 
-                bool check1 = basePolyline.CalculateLength(ref distance, ref kumDist);
+                bool check1 = basePolyline.CalculateLength(out distance, out kumDist);
                 newVolumeObject._Volumen = kumDist * Math.Abs(macroElement._PolyLine.CalculateArea());
                 VolumeObjectStorage.Default.AddVolumeObject(newVolumeObject, true);
                
@@ -2595,7 +2565,7 @@ namespace AchsManager
                         currentSideAxisCutObject.CurrentSideAxis = createAxisBy3DLine("hallo", "96459", currentSideAxisCutObject.CurrentSideLine);
                     }
                 }
-                bool step1 = currentSideAxisCutObject.CurrentSideAxis.InternalAxis.GetStationByPoint(currentSideAxisCutObject.CurrentCutPoint.CutPoint, ref stationProjectedOnAxis, ref sideDef);
+                bool step1 = currentSideAxisCutObject.CurrentSideAxis.InternalAxis.GetStationByPoint(currentSideAxisCutObject.CurrentCutPoint.CutPoint, out stationProjectedOnAxis, out sideDef);
                 // Points tied to a track width sit exactly on the side axis cut.
                 if (currentPoint.hasTrackWidth)
                 {
@@ -2646,8 +2616,8 @@ namespace AchsManager
                         double distanceToBase = 0.0; 
                         double distanceToEnd = 0.0;
 
-                        bool step3 = currentMainAxis.InternalAxis.CreatePolylineWithArcs().GetMinimalDistanceWithPoints(shiftedLine.SP, 0.5, ref distanceToBase);
-                        bool step31 = currentMainAxis.InternalAxis.CreatePolylineWithArcs().GetMinimalDistanceWithPoints(shiftedLine.EP, 0.5, ref distanceToEnd);
+                        bool step3 = currentMainAxis.InternalAxis.CreatePolylineWithArcs().GetMinimalDistanceWithPoints(shiftedLine.SP, 0.5, out distanceToBase);
+                        bool step31 = currentMainAxis.InternalAxis.CreatePolylineWithArcs().GetMinimalDistanceWithPoints(shiftedLine.EP, 0.5, out distanceToEnd);
      
                         // Distances above 10000 are treated as 0, which counts as "no usable
                         // distance" in the comparison below.
@@ -2729,7 +2699,7 @@ namespace AchsManager
             sideAxis.InternalAxis.GetCutpointsByLine(shiftedLine, ref innerCutpointList, shiftedPoint, true);
             if (innerCutpointList.Count > 0)
             {
-                mainAxis.InternalAxis.GetStationByPoint(innerCutpointList[0].CutPoint, ref stat, ref sideDef);
+                mainAxis.InternalAxis.GetStationByPoint(innerCutpointList[0].CutPoint, out stat, out sideDef);
                 double axisdistance2 = GeoTool.Get().CoordDistance2D(shiftedPoint.X, shiftedPoint.Y, innerCutpointList[0].CutPoint.X, innerCutpointList[0].CutPoint.Y);
 
                 SideAxisCutObject sideAxisCutObject = new SideAxisCutObject(axisdistance2, innerCutpointList[0], sideAxis);
@@ -2784,7 +2754,7 @@ namespace AchsManager
             cutPoint = baseModuleLineTool._Instance.GetClosestCutPoint(sidePolyline, shiftedLine, shiftedPoint);
             if (cutPoint != null)
             {
-                bool test1 = mainAxis.InternalAxis.GetStationByPoint(cutPoint, ref stat, ref sideDef);
+                bool test1 = mainAxis.InternalAxis.GetStationByPoint(cutPoint, out stat, out sideDef);
                 axisdistance = GeoTool.Get().CoordDistance2D(shiftedPoint.X, shiftedPoint.Y, cutPoint.X, cutPoint.Y);
 
                 return new EQPTAxisCutPoint()
@@ -2809,7 +2779,7 @@ namespace AchsManager
             graphicInteractiveContext interact = amModuleInterface._Instance.GC.CreateInteractiveContext();
             interact.DisplayText("WÄHLEN SIE EINE ACHSE AUS: ");
             interact.AddSelectionByType(typeof(AxisObject));
-            while (interact.SelectObject() == InputKind.NKD_object_selected)
+            while (interact.SelectObject() == InputKind.InputSelect)
             {
                 if (interact.SelectedObject is AxisObject)
                 {
@@ -2838,7 +2808,7 @@ namespace AchsManager
             interact.DisplayText(userMessageText);
             interact.SetDraggingFunction(CallDraggingMoveStation);
             GeoTool.SideDef sideDef = default(GeoTool.SideDef);
-            while (interact.InputCoord(false) == InputKind.NKD_user_received_coordinate)
+            while (interact.InputCoord(false) == InputKind.InputCoord)
             {
 
 
@@ -2848,7 +2818,7 @@ namespace AchsManager
 
                     currentAxis.InternalAxis.GetStationByPoint(
                         point,
-                        ref resultValue, ref sideDef);
+                        out resultValue, out sideDef);
 
                     resultValue = Math.Round(resultValue, 3);
                 }
@@ -2867,10 +2837,10 @@ namespace AchsManager
             GeoPoint3D pt = new GeoPoint3D(dragging.World.X, dragging.World.Y, 0);
             double sTmp = 0.0;
 
-            if (_draggingAxis != null && _draggingAxis.InternalAxis.GetStationByPoint(pt, ref sTmp, false))
+            if (_draggingAxis != null && _draggingAxis.InternalAxis.GetStationByPoint(pt, out sTmp, false))
             {
                 
-                AxisCalculationStation tmpStation = new AxisCalculationStation(sTmp, IAxisStation.StationOrigins.FREE);
+                AxisCalculationStation tmpStation = new AxisCalculationStation(sTmp, IAxisStation.StationOrigins.Graphic);
                 _draggingAxis.CalculateStationPointValues(tmpStation);
 
                 bool result = tmpStation.drawObject(dragging.DGL);
@@ -2884,7 +2854,7 @@ namespace AchsManager
             interactiveContext.AddSelectionByType(typeof(CommonDataNamedLine));
             interactiveContext.SetSelectionDelegate(check3DLineSelection);
             interactiveContext.DisplayText("WÄHLEN SIE EINE DREIDIMENSIONALE LINIE AUS");
-            while (interactiveContext.SelectObject() == InputKind.NKD_object_selected)
+            while (interactiveContext.SelectObject() == InputKind.InputSelect)
             {
                 try
                 {

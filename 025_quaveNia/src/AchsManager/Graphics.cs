@@ -10,7 +10,6 @@ using caltaBex;
 using fennoNor;
 using zalroRia;
 using BralaVel;
-using solviNo;
 using System;
 using System.Collections.Generic;
 using System.Data;
@@ -104,7 +103,7 @@ namespace AchsManager
             c1.SetStrokeCaps(LineCap.Round, LineCap.Round);
 
             GL.AddAdaptiveModesOff();
-            GL.AddBorderFillModes(true);
+            GL.AddBorderFillModes(true, false);
             GL.AddColorDef(Color.Black, Color.Black);
 
 
@@ -278,7 +277,7 @@ namespace AchsManager
                             // left side, and from the middle point outwards on the right. The
                             // label takes text position 1 or 3 accordingly, so it sits on the side
                             // point's end.
-                            if (stationGroupItem.SideDefFirstAxis == GeoTool.SideDef.left)
+                            if (stationGroupItem.SideDefFirstAxis == GeoTool.SideDef.SideLeft)
                             {
                                 displayObjectLine3D DispLine = amModuleInterface._Instance.graphicConnection.TGL.AddLine2D(stationGroupItem.FirstSideAxisStaionGeoPoint.X, stationGroupItem.FirstSideAxisStaionGeoPoint.Y, stationGroupItem.MiddleAxisStaionGeoPoint.X, stationGroupItem.MiddleAxisStaionGeoPoint.Y);
                                 amModuleInterface._Instance.graphicConnection.TGL.AddTextOnLine2D(String.Format("{0:0.000}", stationGroupItem.FirstSideAxisStationValue), stationGroupItem.FirstSideAxisStaionGeoPoint, stationGroupItem.MiddleAxisStaionGeoPoint, 0.15, 1, false, false, true, true);
@@ -300,7 +299,7 @@ namespace AchsManager
                         if (stationGroupItem.SecondSideAxisStaionGeoPoint != null)
                         {
 
-                            if (stationGroupItem.SideDefSecondAxis == GeoTool.SideDef.left)
+                            if (stationGroupItem.SideDefSecondAxis == GeoTool.SideDef.SideLeft)
                             {
                                 displayObjectLine3D DispLine = amModuleInterface._Instance.graphicConnection.TGL.AddLine2D(stationGroupItem.SecondSideAxisStaionGeoPoint.X, stationGroupItem.SecondSideAxisStaionGeoPoint.Y, stationGroupItem.MiddleAxisStaionGeoPoint.X, stationGroupItem.MiddleAxisStaionGeoPoint.Y);
                                 amModuleInterface._Instance.graphicConnection.TGL.AddTextOnLine2D(String.Format("{0:0.000}", stationGroupItem.SecondSideAxisStationValue), stationGroupItem.SecondSideAxisStaionGeoPoint, stationGroupItem.MiddleAxisStaionGeoPoint, 0.15, 1, false, false, true, true);

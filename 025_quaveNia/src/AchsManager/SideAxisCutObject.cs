@@ -1,4 +1,4 @@
-using AchsManager.Data;
+using static AchsManager.Data;
 using torvaRel;
 using System;
 using static dalnoRix.EQPAxisTool;

@@ -18,7 +18,7 @@ namespace AchsManager
 
 		public CommonDataObjectNode ProjectRootNode;
 
-		public override DrawOrderPriorities RearrangePriority { get; } = DrawOrderPriorities.siEntitiesBottom;
+		public override DrawOrderPriorities RearrangePriority { get; } = DrawOrderPriorities.AmModule;
 
 		public amModuleInterface()
 		{

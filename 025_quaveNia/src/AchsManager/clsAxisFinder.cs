@@ -1,4 +1,4 @@
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using solsaBex;
 using lorlaZa;
 using System;
@@ -401,7 +401,7 @@ namespace AchsManager
             {
                 p0 = new GeoPoint(PL[index].Station, PL[index].changeAnglePerMeter);
                 p1 = new GeoPoint(PL[index+1].Station, PL[index+1].changeAnglePerMeter);
-                if (GeoTool.Get().GetMeetPoint(nullInie.SP, nullInie.EP, p0, p1, ref schnitt) == GeoTool.MeetPointDef.intersect)
+                if (GeoTool.Get().GetMeetPoint(nullInie.SP, nullInie.EP, p0, p1, ref schnitt) == GeoTool.MeetPointDef.MeetAbsolute)
                 {
                     zeroElements.Add(index);
                 }
@@ -581,8 +581,8 @@ namespace AchsManager
             // If startIndex + elemMinLength runs past the end of PL, getCurvePointList stops at
             // the last point. A negative start index, when endIndex < elemMinLength, is not
             // guarded.
-            GeoLine startLine = bT.createBalancingLine(getCurvePointList(startIndex, startIndex + elemMinLength), ref regAngleStart);
-            GeoLine endLine = bT.createBalancingLine(getCurvePointList(endIndex-elemMinLength, endIndex), ref regAngleEnd);
+            GeoLine startLine = bT.createBalancingLine(getCurvePointList(startIndex, startIndex + elemMinLength), out regAngleStart);
+            GeoLine endLine = bT.createBalancingLine(getCurvePointList(endIndex-elemMinLength, endIndex), out regAngleEnd);
             // Ausgangsbeding: gleiches Vorzeichen
             if (Math.Sign(regAngleStart) == Math.Sign(regAngleEnd))
             {
@@ -670,7 +670,7 @@ namespace AchsManager
             if (debugCounter == 0) { regressSlope.PL.Clear(); }
             for (int index = start; index < end; index++)
             {
-                GeoLine line = bT.createBalancingLine(getCurvePointList(index, index + elemMinLength), ref regAngle);
+                GeoLine line = bT.createBalancingLine(getCurvePointList(index, index + elemMinLength), out regAngle);
                 if (minSlope > Math.Abs(regAngle)) { minSlope = Math.Abs(regAngle); }
                 if (debugCounter == 0) { regressSlope.PL.Add(new GeoPoint(PL[index].Station, regAngle)); }
                 if (Math.Abs(regAngle) < tolSlopeCurveBand)
@@ -728,8 +728,8 @@ namespace AchsManager
                     }
                     if (bandEnd)
                     {
-                        GeoLine regressionsLine = bT.createBalancingLine(getCurvePointList(start, index - 1), ref regAngle);
-                        bT.createBalancingLine(getCurvePointList(index + 1, index + 1 + elemMinLength), ref regAngleNext);
+                        GeoLine regressionsLine = bT.createBalancingLine(getCurvePointList(start, index - 1), out regAngle);
+                        bT.createBalancingLine(getCurvePointList(index + 1, index + 1 + elemMinLength), out regAngleNext);
                         regAngleRange = getMidValRange(index + 1, elemMinLength);
                         if (Math.Abs(regAngle - regAngleNext) < tolSlopeCurveBand)
                         {
@@ -972,14 +972,14 @@ namespace AchsManager
                 {
                     GeoArc arc = new GeoArc();
                     int middleIndex = (indexBegin + indexEnd) / 2;
-                    bool resulit = arc.Create(startPoint, PL[middleIndex], PL[cbContainer.curveBeltList[index].endIndex]);
+                    bool resulit = arc.Create(startPoint, PL[middleIndex], PL[cbContainer.curveBeltList[index].endIndex], false);
                     cbContainer.curveBeltList[index].myArc = arc;
                     cbContainer.curveBeltList[index].calculatedLength = arc.GetArcLength();
                     GI.TGL.AddColorDef(colorArc);
                     GI.TGL.AddArc2D(arc);
                     // curveVal has not been assigned in this loop and is still 0 when the label is
                     // drawn.
-                    GI.TGL.AddTextOnLine2D("R= " + formatTool.formatedStr(curveVal, 3), PL[indexBegin], PL[cbContainer.curveBeltList[index].endIndex], 2, 2);
+                    GI.TGL.AddTextOnLine2D("R= " + formatTool.formatedStr(curveVal, 3), PL[indexBegin], PL[cbContainer.curveBeltList[index].endIndex], 2, 2, true);
                 }
                 else if (cbContainer.curveBeltList[index].Type == elementType.straigt)
                 {
@@ -1010,7 +1010,7 @@ namespace AchsManager
                     actStationAxisElem = cbContainer.curveBeltList[index].myLine.GetLength();
                     GI.TGL.AddColorDef(colorStraight);
                     GI.TGL.AddLine2D(cbContainer.curveBeltList[index].myLine, 0.1);
-                    GI.TGL.AddTextOnLine2D("g", cbContainer.curveBeltList[index].myLine.SP, cbContainer.curveBeltList[index].myLine.EP, 3, 2);
+                    GI.TGL.AddTextOnLine2D("g", cbContainer.curveBeltList[index].myLine.SP, cbContainer.curveBeltList[index].myLine.EP, 3, 2, true);
                     addAxisElemToTable(ref dt, startStationAxisElem, straigtVal, curveVal, cbContainer.curveBeltList[index].myLine.SP, "S");
                 }
                 if (index < cbContainer.curveBeltList.Count - 1)
@@ -1087,7 +1087,7 @@ namespace AchsManager
             displayObjectArc2D sLka = GI.GL.AddArc2D(cbContainer.curveBeltList[curvebandIndex + 1].myArc);
             GeoToolClothoid gTC = new GeoToolClothoid();
             mssg = "";
-            if (!gTC.createByLineAndArc(ref sLk, ref cbContainer.curveBeltList[curvebandIndex + 1].myArc, ref param, GeoToolClothoid.TypeDef.both, ref mssg)) { return false; }
+            if (!gTC.createByLineAndArc(ref sLk, ref cbContainer.curveBeltList[curvebandIndex + 1].myArc, ref param, GeoToolClothoid.TypeDef.StartClothoid, out mssg)) { return false; }
             GI.GL.AddColorDef(Color.Magenta);
             GI.GL.AddLine2D(sLk.SP, sLk.EP, 0.01);
             GI.GL.AddArc2D(cbContainer.curveBeltList[curvebandIndex + 1].myArc);
@@ -1115,7 +1115,7 @@ namespace AchsManager
                 }
             GeoToolClothoid gTC = new GeoToolClothoid();
             mssg = "";
-            if (!gTC.createByLineAndArc(ref sLk, ref cbContainer.curveBeltList[curveBeltIndex].myArc, ref param, GeoToolClothoid.TypeDef.end, ref mssg)) { return false; }
+            if (!gTC.createByLineAndArc(ref sLk, ref cbContainer.curveBeltList[curveBeltIndex].myArc, ref param, GeoToolClothoid.TypeDef.EndClothoid, out mssg)) { return false; }
             double len = gTC.LENGTH;
             double stationEndArc = startStationAxisElem + cbContainer.curveBeltList[curveBeltIndex].myArc.GetArcLength();
             // An end spiral is written with a negative parameter, which marks a decreasing
@@ -1137,7 +1137,7 @@ namespace AchsManager
             if (!GeoToolClothoidPair.CreateByTwoArcsS_shaped(
                 ref cbContainer.curveBeltList[curvebandIndex].myArc,
                 ref cbContainer.curveBeltList[curvebandIndex + 1].myArc,
-                ref param1, ref param2, ref indexToAlign1, ref indexToAlign2, ref newSP, ref mssg))
+                ref param1, ref param2, out indexToAlign1, out indexToAlign2, out newSP, out mssg))
             { return false; }
             double stationEndArc = startStationAxisElem + cbContainer.curveBeltList[curvebandIndex].myArc.GetArcLength();
             GeoPoint wrkPoint = cbContainer.curveBeltList[curvebandIndex].myArc.EP.createCopy();
@@ -1238,20 +1238,20 @@ namespace AchsManager
                         elemTyp = "S";
                         GI.TGL.AddColorDef(colorStraight);
                         GI.TGL.AddLine2D(PL[indexBeginElement], PL[indexEndElement + 1], 0.10);
-                        GI.TGL.AddTextOnLine2D("g", startPoint, PL[indexEndElement + 1], 3, 2);
+                        GI.TGL.AddTextOnLine2D("g", startPoint, PL[indexEndElement + 1], 3, 2, true);
                     }
                     else if (PL[index - 1].eType == elementType.arc)
                     {
                         elemTyp = "A";
                         GeoArc arc = new GeoArc();
                         int middleIndex = indexBeginElement + (index - indexBeginElement) / 2;
-                        bool resulit = arc.Create(startPoint, PL[middleIndex], PL[indexEndElement + 1]);
+                        bool resulit = arc.Create(startPoint, PL[middleIndex], PL[indexEndElement + 1], false);
                         curveVal = arc.RADIUS;
                         straigtVal = 0;
                         stationEnd = stationStart + arc.GetArcLength();
                         GI.TGL.AddColorDef(colorArc);
                         displayObjectArc2D aD = GI.TGL.AddArc2D(arc);
-                        GI.TGL.AddTextOnLine2D("R= " + formatTool.formatedStr(curveVal, 3), startPoint, PL[indexEndElement + 1], 2, 2);
+                        GI.TGL.AddTextOnLine2D("R= " + formatTool.formatedStr(curveVal, 3), startPoint, PL[indexEndElement + 1], 2, 2, true);
                     }
                     else
                     {

@@ -270,7 +270,7 @@ namespace TallaZo
             }
             else
             {
-                dynamicCrossProfile._Instance.addError("Parallele nicht möglich, falsche Punktanzahl!");
+                dynamicCrossProfile._Instance.addError("Parallele nicht möglich, falsche Punktanzahl!", "", "");
             }
             return neuerHorizont;
         }
@@ -788,7 +788,7 @@ namespace TallaZo
                 p4.X = listOfHorizonPointsSortet[i + 1].y;
                 p4.Y = listOfHorizonPointsSortet[i + 1].z;
 
-                if (GeometrieManager.GeoTool.Get().GetMeetPoint(p1, p2, p3, p4, ref pMeet) == GeometrieManager.GeoTool.MeetPointDef.realPoint)
+                if (GeometrieManager.GeoTool.Get().GetMeetPoint(p1, p2, p3, p4, ref pMeet) == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
                 {
                     cuttingPointsList.Add(pMeet.createCopy());
                 }
@@ -797,7 +797,7 @@ namespace TallaZo
             if (cuttingPointsList.Count == 0)
             {
                 int k=0;
-                if (side == GARVOTOR_profileSide.left)
+                if (side == GARVOTOR_profileSide.links)
                 {
                     k = 0;
                 }
@@ -810,7 +810,7 @@ namespace TallaZo
                 p4.X = listOfHorizonPointsSortet[k + 1].y;
                 p4.Y = listOfHorizonPointsSortet[k + 1].z;
                 bool showError = GeometrieManager.GeoTool.Get().LineChangeLength(ref p3, ref p4, 10.0, 10.0);
-                if (GeometrieManager.GeoTool.Get().GetMeetPoint(p1, p2, p3, p4, ref pMeet) == GeometrieManager.GeoTool.MeetPointDef.realPoint)
+                if (GeometrieManager.GeoTool.Get().GetMeetPoint(p1, p2, p3, p4, ref pMeet) == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
                 {
                     cuttingPointsList.Add(pMeet);
                     // if the cut is extraplated, direction is checkt

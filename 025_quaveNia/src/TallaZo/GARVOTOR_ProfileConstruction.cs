@@ -6,12 +6,11 @@ using DevExpress.XtraNavBar;
 using DevExpress.XtraSplashScreen;
 using GeometrieManager;
 using zendaZa;
-using zendaZa.generalPuposeFunctions;
 using torvaRel;
 using solsaBex;
 using solvino;
 using lorlaZa;
-using zendeRa.lineSegment;
+using static zendeRa.lineSegment;
 using veltaNia;
 using caltaBex;
 using fennoNor;
@@ -861,7 +860,7 @@ namespace TallaZo
                 distance = Math.Abs(distance);
                 // Any exception from the geometry calls turns into false. The result of
                 // CalculatePointVector is not checked.
-                bool success = geo.CalculatePointVector(p0, distance, vectorDirection, out newLevelPoint);
+                bool success = geo.CalculatePointVector(p0, distance, vectorDirection, ref newLevelPoint);
                 newY = newLevelPoint.X;
                 newZ = newLevelPoint.Y;
             }
@@ -1215,7 +1214,7 @@ namespace TallaZo
                     {
                         pl2.X = pl1.X + 100;
                         pl2.Y = pl1.Y + 100 * Math.Tan(slope);
-                        GeoTool.MeetPointDef result = geo.GetMeetPoint(pv1, pv2, pl1, pl2, out outPoint);
+                        GeoTool.MeetPointDef result = geo.GetMeetPoint(pv1, pv2, pl1, pl2, ref outPoint);
 
                         this.y = outPoint.X;
                         this.z = outPoint.Y;
@@ -1679,7 +1678,7 @@ namespace TallaZo
                 GeometrieManager.GeoToolIntersectionPoint start = null, end = null;
                 GeometrieManager.GeoToolIntersection toolInter = new GeometrieManager.GeoToolIntersection();
                 toolInter.Clear();
-                toolInter.CurrentPerformMode = GeometrieManager.GeoToolIntersection.PerformMode.polyline;
+                toolInter.CurrentPerformMode = GeometrieManager.GeoToolIntersection.PerformMode.AllPoints;
                 // A line dropped 100 down from the first ground point is cut with the first
                 // segment of the parallel. The cut point becomes the new start, so the topsoil
                 // edge begins vertically below the ground end.
@@ -1700,7 +1699,7 @@ namespace TallaZo
 
 
                 toolInter.Clear();
-                toolInter.CurrentPerformMode = GeometrieManager.GeoToolIntersection.PerformMode.polyline;
+                toolInter.CurrentPerformMode = GeometrieManager.GeoToolIntersection.PerformMode.AllPoints;
                 // The same is done at the right end, using the last ground point and the last
                 // segment of the parallel.
                 toolInter.SetData(new GeoLine(resultHor._ListOfHorizonPointsSortet[resultHor._ListOfHorizonPointsSortet.Count - 1].y,
@@ -1808,7 +1807,7 @@ namespace TallaZo
                 {
                     newSlope = Math.PI + Math.Atan(0.5);
                 }
-                bool success = this.geo.CalculatePointVector(dummyPoint, offset, newSlope, out betPoint);
+                bool success = this.geo.CalculatePointVector(dummyPoint, offset, newSlope, ref betPoint);
                 this.addSecPoint(this.myPoint._Name + "_offset", betPoint.X, betPoint.Y, this.myPoint._HorizonKZ);
             }
             // The pavement edge heights decide which track this side belongs to. On the higher
@@ -2025,7 +2024,7 @@ namespace TallaZo
             newPoint2.X = ((newPoint1.X + newPoint3.X) / 2);
             newPoint2.Y = (refPZ - depth);
 
-            ArrayList cavityLinePoints = this.geo.CalculateCavityPoints(newPoint1, newPoint2, newPoint3, out outerPoint, this.side.ToString(), 8);
+            ArrayList cavityLinePoints = this.geo.CalculateCavityPoints(newPoint1, newPoint2, newPoint3, ref outerPoint, this.side.ToString(), 8);
 
             GeoPoint secPoint = null;
             // Only the interior cavity points become secondary points. The last point is replaced
@@ -2296,8 +2295,8 @@ namespace TallaZo
                     GeoPoint outerPoint1 = new GeoPoint();
                     GeoPoint outerPoint2 = new GeoPoint();
 
-                    bool success1 = this.geo.CalculatePointVector(refPoint, topSoilThickness, slope, out outerPoint1);
-                    bool success2 = this.geo.CalculatePointVector(innerPoint, topSoilThickness, slope, out outerPoint2);
+                    bool success1 = this.geo.CalculatePointVector(refPoint, topSoilThickness, slope, ref outerPoint1);
+                    bool success2 = this.geo.CalculatePointVector(innerPoint, topSoilThickness, slope, ref outerPoint2);
                     // The offset slope line is lengthened by 10 at its outer end so that it
                     // reaches the intersections looked for next.
                     bool success3 = this.geo.LineChangeLength(ref outerPoint1, ref outerPoint2, 0, 10);
@@ -2398,7 +2397,7 @@ namespace TallaZo
                             this.addSecPoint(this.myPoint._Name + "_P3", diggingPointY, diggingPointZ, topSoilKZ, true);
                             GeoPoint newOuterPoint = new GeoPoint();
 
-                            bool success4 = GeoTool.Get().CalculatePointVector(refPoint, 100, slope2, out newOuterPoint);
+                            bool success4 = GeoTool.Get().CalculatePointVector(refPoint, 100, slope2, ref newOuterPoint);
                             if (dynamicCrossProfileFunctions._Instance.getPlanumElongation(new GeoPoint(diggingPointY, diggingPointZ), newOuterPoint, this.side, out uperTempHorY, out uperTempHorZ))
                             {
                                 this.addSecPoint(this.myPoint._Name + "_P1", uperTempHorY, uperTempHorZ, topSoilKZ);
@@ -2408,7 +2407,7 @@ namespace TallaZo
                     else
                     {
                         GeoPoint newOuterPoint = new GeoPoint();
-                        bool success4 = GeoTool.Get().CalculatePointVector(refPoint, 100, slope2, out newOuterPoint);
+                        bool success4 = GeoTool.Get().CalculatePointVector(refPoint, 100, slope2, ref newOuterPoint);
                         if (dynamicCrossProfileFunctions._Instance.getPlanumElongation(refPoint, newOuterPoint, this.side, out uperTempHorY, out uperTempHorZ))
                         {
 
@@ -2481,7 +2480,7 @@ namespace TallaZo
                 dynamicCrossProfile._Instance.addError("Der Oberkantenhorizont (OK-Frostschutz) muss ungleich 0 sein.", "", "");
                 return false;
             }
-            GARVOTOR_Horizon fssHor = (dynamicCrossProfile._Instance.getHorizonByKZ(horizonTools._Instance.getHorizonKZbyType(GARVOTOR_horizonType.frostSchutz),true));
+            GARVOTOR_Horizon fssHor = (dynamicCrossProfile._Instance.getHorizonByKZ(horizonTools._Instance.getHorizonKZbyType(GARVOTOR_horizonType.Frostschutz),true));
 
             if (fssHor == null)
             {
@@ -2588,7 +2587,7 @@ namespace TallaZo
             int mubo = horizonTools._Instance.getHorizonKZbyType(GARVOTOR_horizonType.pavement);
             GARVOTOR_Horizon muboHorizon = dynamicCrossProfile._Instance.getHorizonByKZ(mubo,true);
             GeoPoint slopePoint = new GeoPoint();
-            bool success2 = GeoTool.Get().CalculatePointVector(endPoint, 100, slopeOKFS, out slopePoint);
+            bool success2 = GeoTool.Get().CalculatePointVector(endPoint, 100, slopeOKFS, ref slopePoint);
 
             muboHorizon.findIntersectToHorizon(endPoint, slopePoint, true, false, side, out distFrozenToMuboPointY, out distFrozenToMuboPointZ);
             this.addSecPoint(this.myPoint._Name + "_P1_" + side.ToString(), distFrozenToMuboPointY, distFrozenToMuboPointZ, this.myPoint._HorizonKZ);
@@ -2889,7 +2888,7 @@ namespace TallaZo
                     outPPZLinks = leftPoint._Z - kinkDistance * planumSlopeInv;
                 }
             }
-            else if (kinkSlope._Type == GARVOTOR_slopeChangeType.linksRechts)
+            else if (kinkSlope._Type == GARVOTOR_slopeChangeType.leftToRight)
             {
                 leftPoint._Y = refXCoordinateA + kinkDistance;
                 leftPoint._Z = refZA + kinkDistance * planumSlope - refZUpperEdge;
@@ -2965,7 +2964,7 @@ namespace TallaZo
                 value.baseValue = result;
                 // A numeric entry can still be typed as a track-width variable. Its additionalData
                 // then marks it as a plain value.
-                if (dynamicCrossProfile._Instance.getVariableType(variable) == GARVOTOR_profVarType.TPW)
+                if (dynamicCrossProfile._Instance.getVariableType(variable) == valType.trackWidth)
                 {
                     value.additionalData = valTrackWidthType.valueType;
                 }

@@ -1,4 +1,3 @@
-using GARVOTOR_dynamicCrookFunctions;
 using System;
 
 namespace TallaZo
@@ -332,7 +331,7 @@ namespace TallaZo
                         
                         // Whether the variable is set at this station is ignored. The value it
                         // returns is compared as it is.
-                        zendeRa.garvotor_varValue valVar = var.getValAtStat(dynamicCrossProfile._Instance._ActiveStation,out varGesetzt);
+                        TallaZo.garvotor_varValue valVar = var.getValAtStat(dynamicCrossProfile._Instance._ActiveStation,out varGesetzt);
 
                         switch (condOperator)
                         {
@@ -380,9 +379,9 @@ namespace TallaZo
                                 
                                 bool varGesetzt = false;
 
-                                zendeRa.garvotor_varValue valVar1 = varVar1.getValAtStat(dynamicCrossProfile._Instance._ActiveStation, out varGesetzt);
+                                TallaZo.garvotor_varValue valVar1 = varVar1.getValAtStat(dynamicCrossProfile._Instance._ActiveStation, out varGesetzt);
                                 // Both calls write to the same varGesetzt, and it is never read.
-                                zendeRa.garvotor_varValue valVar2 = varVar2.getValAtStat(dynamicCrossProfile._Instance._ActiveStation, out varGesetzt);
+                                TallaZo.garvotor_varValue valVar2 = varVar2.getValAtStat(dynamicCrossProfile._Instance._ActiveStation, out varGesetzt);
 
                                 switch (condOperator)
                                 {

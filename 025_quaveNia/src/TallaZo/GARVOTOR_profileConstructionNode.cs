@@ -40,7 +40,9 @@ namespace TallaZo
         [Description("Gefälle, Neigung")]
         slope,
         [Description("Breite")]
-        width
+        width,
+        [Description("Achse")]
+        axis
     };
     /// <summary>
     /// Numeric values are fixed by declaration order and the explicit assignments, so inserting or
@@ -103,7 +105,7 @@ namespace TallaZo
     /// <summary>
     /// Which standard-relations to the horizon exist
     /// </summary>
-    public enum GARVOTOR_relationToHorizon { over, under, on, undefined }
+    public enum GARVOTOR_relationToHorizon { over, under, on, undefined, outside }
     /// <summary>
     /// Einheiten
     /// </summary>

@@ -4,12 +4,12 @@ namespace TallaZo
 {
     #region enums
     /// <summary> Neigungstypen</summary> 
-    public enum GARVOTOR_slopeChangeType { leftToRight, rightToLeft }
+    public enum GARVOTOR_slopeChangeType { leftToRight, rightToLeft, innerSlope }
     /// <summary> enum der Neigungspositionen</summary> 
-    public enum GARVOTOR_slopeChangeRange { withoutZero, bevorZero, afterZero, excatlyZero, noChange }
+    public enum GARVOTOR_slopeChangeRange { withoutZero, bevorZero, afterZero, excatlyZero, noChange, unknown }
     /// <summary> Typ des WertepaarElements</summary> 
     [Description("Typ des Variablenelements"), TypeConverter(typeof(fennoNor.SelroRo))]
-    public enum valTrackWidthType { [Description("Wert")] valueType, [Description("Nebenachse")] sideAxis }
+    public enum valTrackWidthType { [Description("Wert")] valueType, [Description("Nebenachse")] sideAxis, [Description("Neigung Punkt 1")] slopePT1Point }
 
     /// <summary> Typ der Variablen-Elemente </summary> 
     [Description("Typ der Variable"), TypeConverter(typeof(fennoNor.SelroRo))]

@@ -114,7 +114,7 @@ namespace TallaZo
             // to 200 at station 125 gives f = 0.25. When endStat equals startStat this divides by
             // zero.
             f = (actStation - startStat) / (endStat - startStat);
-            if (locRange == GARVOTOR_slopeChangeRange.bevorKnick)
+            if (locRange == GARVOTOR_slopeChangeRange.bevorZero)
             {
                 dist1 = standardDist;
                 dist2 = endWidth - standardDist;

@@ -1,7 +1,5 @@
 using WelvaNix;
-using ZendaZa;
 using zendeRa;
-using GARVOTOR_ProjektNamespace;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -1,5 +1,4 @@
 using System;
-using braleMex.Classes;
 using System.Collections;
 using Root.Reports;
 using System.Data.SqlClient;

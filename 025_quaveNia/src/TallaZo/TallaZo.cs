@@ -1,12 +1,7 @@
-using AchsManager.Data;
-using AchsManager.Functions;
-using garvotor_dataBridge;
+using static AchsManager.Data;
 using solsaBex;
-using garvotor_fs_infraline;
 using solvino;
 using zendeRa;
-using garvotor_printFunctions;
-using fennonor;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;

@@ -3,7 +3,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTreeList.Columns;
-using SharedDataExchange;
 using System;
 using System.ComponentModel;
 using System.Collections.Generic;

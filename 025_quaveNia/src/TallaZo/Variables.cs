@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 
-using AchsManager.Data;
+using static AchsManager.Data;
 using torvaRel;
 using fennoNor;
 

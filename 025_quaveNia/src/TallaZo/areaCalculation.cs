@@ -1,6 +1,5 @@
 using DevExpress.XtraSplashScreen;
 using RalleVia;
-using garvotor_COMBINED;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -173,7 +172,7 @@ namespace TallaZo
                 
                 // The PDF report is written only after a successful run and after the active
                 // station has been restored, so the redraw shows the user's station again.
-                String path = RalleVia.pdfTools.createPDF(new Root.Reports.pdfReports.printMassCalculationResults(areaList, DateTime.Now.ToShortDateString()),
+                String path = RalleVia.pdfTools.createPDF(new printMassCalculationResults(areaList, DateTime.Now.ToShortDateString()),
                 "Massenberechnung_", false, true);
                
                 dynamicCrossProfile._Instance.drawProfileLocal();
@@ -246,7 +245,7 @@ namespace TallaZo
                     // entry is added and isFirst and lasstation stay unchanged, so the next volume
                     // spans the gap back to the last processed station. If the planum lookup
                     // throws, the exception is swallowed and the station is processed as normal.
-                    if (!dynamicCrossProfile._Instance._ListOfActiveHorizons.ContainsKey(dynamicCrossProfile._Instance.getHorizonByType(zendeRa.lineSegment.GARVOTOR_horizonType.planum)._HorizonKZ))
+                    if (!dynamicCrossProfile._Instance._ListOfActiveHorizons.ContainsKey(dynamicCrossProfile._Instance.getHorizonByType(zendeRa.lineSegment.GARVOTOR_horizonType.Planum)._HorizonKZ))
                     {
                         continue;
                     }
@@ -268,7 +267,7 @@ namespace TallaZo
                 actArea._Station = item;
 
                 int horKZCutFill = horizonTools._Instance.getHorizonKZbyType(zendeRa.lineSegment.GARVOTOR_horizonType.cutFill);
-                int horKZnextPlanum = horizonTools._Instance.getHorizonKZbyType(zendeRa.lineSegment.GARVOTOR_horizonType.planum);
+                int horKZnextPlanum = horizonTools._Instance.getHorizonKZbyType(zendeRa.lineSegment.GARVOTOR_horizonType.Planum);
                 int horKZNaturalTerrain = horizonTools._Instance.getHorizonKZbyType(zendeRa.lineSegment.GARVOTOR_horizonType.naturalTerrain);
                 int horKZnextNaturalTerrain = horizonTools._Instance.getHorizonKZbyType(zendeRa.lineSegment.GARVOTOR_horizonType.diagonal1);
                 int horKZReplacment = horizonTools._Instance.getHorizonKZbyType(zendeRa.lineSegment.GARVOTOR_horizonType.frame);
@@ -698,7 +697,7 @@ namespace TallaZo
                     {
                         // Points that are not "above" are counted as fill, so the last point seen
                         // before the closing point decides cut or fill for the whole area.
-                        if (item.relation != GARVOTOR_relationToHorizon.above)
+                        if (item.relation != GARVOTOR_relationToHorizon.over)
                         {
 
                             isCutting = false;
@@ -946,7 +945,7 @@ namespace TallaZo
                 lowr1 = new GeometrieManager.GeoPoint(lowerHorizon._ListOfHorizonPointsSortet[i - 1].y, lowerHorizon._ListOfHorizonPointsSortet[i - 1].z);
                 lowr2 = new GeometrieManager.GeoPoint(lowerHorizon._ListOfHorizonPointsSortet[i].y, lowerHorizon._ListOfHorizonPointsSortet[i].z);
 
-                if (GeometrieManager.GeoTool.Get().GetMeetPoint(p1, p2, lowr1, lowr2, ref crossPoint) == GeometrieManager.GeoTool.MeetPointDef.Meet)
+                if (GeometrieManager.GeoTool.Get().GetMeetPoint(p1, p2, lowr1, lowr2, ref crossPoint) == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
                 {
                     intersectsWithHorizon = true;
                     intersectPoint.point.y = crossPoint.X;

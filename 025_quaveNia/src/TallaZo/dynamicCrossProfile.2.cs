@@ -1,38 +1,18 @@
-using AchsManager.Data;
+using static AchsManager.Data;
 using DevExpress.XtraEditors.DXErrorProvider;
-using GARVOTOR_3DPolyline;
-using garvotor_areaCalculation;
-using garvotor_avoidIntersect;
 using caltaBex;
-using garvotor_boundaries;
 using zendaZa;
 using torvaRel;
 using solsaBex;
-using garvotor_DB;
-using garvotor_filletConstruction;
-using garvotor_gradient;
-using garvotor_macroConnector;
 using zendeRa;
-using garvotor_math;
-using garvotor_modulesModellplanung;
+using static zendeRa.lineSegment;
 using veltaNia;
-using garvotor_projectModule;
-using garvotor_secondaryAxis;
-using garvotor_sectionCut;
-using garvotor_sortBottomUp;
-using garvotor_templatePoints;
-using garvotor_trackWidth;
-using openWUPLib;
-using ProjectManager.Module.Data;
-using projektAnzeigeLib;
-using projektAnzeigeLib.commonData.DeviceInterface;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using tab123;
 
 namespace TallaZo
 {
@@ -575,7 +555,7 @@ namespace TallaZo
         private void iniTopSoil()
         {
             ukMubo._Name = "TopSoilAsZero";
-            ukMubo._HorizonKZ = horizonTools._Instance.getHorizonKZbyType(GARVOTOR_horizonType.topSoil);
+            ukMubo._HorizonKZ = horizonTools._Instance.getHorizonKZbyType(GARVOTOR_horizonType.topsoil);
             // A key of 0 means no top-soil horizon was defined, so the fixed key 11 is used
             // instead.
             if (ukMubo._HorizonKZ == 0)

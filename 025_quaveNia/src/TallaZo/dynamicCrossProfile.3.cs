@@ -13,12 +13,8 @@ using DevExpress.XtraEditors;
 using lorlaZa;
 using veltaNia;
 
-using garvotor_dataBaseConnection;
 
-using garvotor_modulesFahrweg;
-using GARVOTOR_Trace;
 using veltaNia;
-using GARVOTOR_civilEnviroment;
 using talneRa;
 using solvino;
 

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using com.dataview.GARVOTOR_Type.Types;
 using
     DevExpress.XtraBars.Navigation;
 using DevExpress.XtraNavBar;
@@ -12,21 +11,13 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraTreeList.Nodes;
 using TallaZo;
 using solvino;
-using GARVOTOR_Profil;
-using garvotor_tagTools;
-using garvotor_XMLObjects;
-using GARVOTOR_xyzTools;
-using GARVOTORFormatter;
 using Microsoft.Win32;
 using System.Security.Permissions;
 using System.CodeDom.Compiler;
-using GARVOTOR_Generator;
-using com.tactical.cd.win;
 using System.IO;
 using veltaNia.Properties;
 using System.Linq.Expressions;
 using DevExpress.Utils.TreeBuilding;
-using GARVOTOR_Utility_DynamicAxis;
 
 namespace TallaZo
 {

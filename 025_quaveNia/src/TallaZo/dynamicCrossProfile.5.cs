@@ -1,4 +1,3 @@
-using devDept.Geometry;
 using DevExpress.Utils;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Docking2010;
@@ -6,14 +5,8 @@ using DevExpress.XtraBars.Docking2010.Views;
 using DevExpress.XtraBars.Docking2010.Views.Widget;
 using DevExpress.XtraEditors;
 using zendaZa;
-using garvotor_dynamicFunctions;
 using solvino;
 using braleMex;
-using garvotor_modulesBaustelle;
-using garvotor_modulesData;
-using garvotor_modulesGrading;
-using garvotor_modulesIndividual;
-using garvotor_modulesLib;
 using veltaNia;
 using fennoNor;
 using Microsoft.VisualBasic;
@@ -21,7 +14,6 @@ using System;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using topAS_UDM_Selection_Helper.UDLDialogs;
 
 namespace TallaZo
 {

@@ -2,18 +2,9 @@ using System;
 using System.Linq;
 using DevExpress.XtraEditors;
 using System.Data;
-using garvotor_Geometry;
-using garvotor_Gauss;
 using zendeRa;
-using TallaZo.formulas;
-using garvotor_profileConditions;
-using garvotor_validator;
-using garvotor_variableManager;
-using TallaZo.Properties;
-using garvotor_Tracking;
 using DevExpress.XtraGrid.Views.Grid;
-using GARVOTOR_SurfaceMove;
-using garvotor_EntwurfsManager_DataClasses;
+using TallaZo.Properties;
 
 namespace TallaZo
 {
@@ -97,8 +88,8 @@ namespace TallaZo
                     }
                     // The type, side, unit1 and unit2 columns must hold boxed values of the enum's
                     // underlying type. Unboxing a value of a different integral type throws.
-                    newConstruction._ConstructionType = (zendeRa.GARVOTOR_profilePointConstrType)ds.Tables["constructions"].Rows[n]["type"];
-                    newConstruction._Side = (zendeRa.GARVOTOR_profileSide)ds.Tables["constructions"].Rows[n]["side"];
+                    newConstruction._ConstructionType = (TallaZo.GARVOTOR_profilePointConstrType)ds.Tables["constructions"].Rows[n]["type"];
+                    newConstruction._Side = (TallaZo.GARVOTOR_profileSide)ds.Tables["constructions"].Rows[n]["side"];
                     newConstruction._Y = (double)ds.Tables["constructions"].Rows[n]["y"];
                     newConstruction._Z = (double)ds.Tables["constructions"].Rows[n]["z"];
                     newConstruction._Value1 = ds.Tables["constructions"].Rows[n]["value1"].ToString();
@@ -179,7 +170,7 @@ namespace TallaZo
                     _SlopeVal = double.Parse(drCondition["Slope"].ToString()),
                     _HorizonKZ = int.Parse(drCondition["horizon"].ToString()),
                     _Type = (conditionType)drCondition["CType"],
-                    _Unit = (zendeRa.GARVOTOR_profileUnit)drCondition["unit1"],
+                    _Unit = (TallaZo.GARVOTOR_profileUnit)drCondition["unit1"],
                     _Variable1 = drCondition["Variable1"].ToString(),
                     _Variable2 = drCondition["Variable2"].ToString(),
                     _Value1 = double.Parse(drCondition["Value"].ToString())

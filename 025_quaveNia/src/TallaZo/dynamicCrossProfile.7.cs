@@ -1,26 +1,8 @@
 namespace TallaZo
 {
-    using GARVOTOR_PluginSupport;
-    using GARVOTOR_PluginSupport.classes;
-    using civilFunctions;
-    using civilFunctions.profile3D;
     using talneRa;
     using braleMex;
-    using braleMexWPF;
-    using garvotor_modulesCorridor;
-    using garvotor_modulesProfile;
-    using garvotor_modulesProfileWPF;
     using fennoNor;
-    using fennoNor.symbolPath;
-    using GARVOTOR_UI.datagridAddons;
-    using GARVOTOR_UI.dialogs;
-    using GARVOTOR_UI.helpers;
-    using GARVOTOR_UI.resources;
-    using cores;
-    using callbacks;
-    using functionBlocks;
-    using network;
-    using resources;
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors;
     using DevExpress.XtraEditors.Controls;

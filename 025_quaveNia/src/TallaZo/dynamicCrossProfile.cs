@@ -399,7 +399,7 @@ namespace TallaZo
         {
             foreach (GARVOTOR_Horizon item in listOfActiveHorizons.Values)
             {
-                if (horizonTools._Instance.getHorizonTypeByKZ(item._HorizonKZ) == zendeRa.lineSegment.GARVOTOR_horizonType.planum)
+                if (horizonTools._Instance.getHorizonTypeByKZ(item._HorizonKZ) == zendeRa.lineSegment.GARVOTOR_horizonType.Planum)
                 {
                     return true;
                 }
@@ -615,7 +615,7 @@ namespace TallaZo
             gic.AddSelectionByType(typeof(GARVOTOR_HorizonPoint));
             gic.DisplayText("Punkt wählen");
             GARVOTOR_HorizonPoint p = null;
-            if (lorlaZa.InputKind.SelectObject == gic.SelectObject())
+            if (lorlaZa.InputKind.InputSelect == gic.SelectObject())
             {
                 try
                 {
@@ -647,7 +647,7 @@ namespace TallaZo
             gic.AddSelectionByType(typeof(GARVOTOR_Horizon));
             gic.DisplayText("Horizont wählen");
             GARVOTOR_Horizon h = null;
-            if (lorlaZa.InputKind.SelectObject == gic.SelectObject())
+            if (lorlaZa.InputKind.InputSelect == gic.SelectObject())
             {
                 try
                 {

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using zendeRa.lineSegment;
+using static zendeRa.lineSegment;
 using GeometrieManager;
 using solsaBex;
 
@@ -45,7 +45,7 @@ namespace TallaZo
                 hor = dynamicCrossProfile._Instance.ukMuboTotalHorizon;
             }
 
-            GARVOTOR_Horizon hor_ck = dynamicCrossProfile._Instance.getHorizonByType(GARVOTOR_horizonType.planum);
+            GARVOTOR_Horizon hor_ck = dynamicCrossProfile._Instance.getHorizonByType(GARVOTOR_horizonType.Planum);
             if (hor_ck == null) { mssg = "Der Horizont für den Planum-Vergleich wurde nicht gefunden!"; return false; }
             if (hor == null)
             {
@@ -91,7 +91,7 @@ namespace TallaZo
             GeoPoint retP = new GeoPoint();
             y = 0;
             z = 0;
-            if(geo.GetMeetPoint(p1, p2, gpSlope, verticalMuboPoint, ref retP) == GeoTool.MeetPointDef.Ok)
+            if(geo.GetMeetPoint(p1, p2, gpSlope, verticalMuboPoint, ref retP) == GeoTool.MeetPointDef.MeetAbsolute)
             {
                 y = retP.X;
                 z = retP.Y;
@@ -113,16 +113,16 @@ namespace TallaZo
             GeoPoint plP1 = null;
             GeoPoint plP2 = null;
 
-            GARVOTOR_Horizon planumHorizon = dynamicCrossProfile._Instance.getHorizonByType(GARVOTOR_horizonType.planum);
+            GARVOTOR_Horizon planumHorizon = dynamicCrossProfile._Instance.getHorizonByType(GARVOTOR_horizonType.Planum);
             if (planumHorizon == null)
             {
-                dynamicCrossProfile._Instance.addError("\'PLANUM\' wurde nicht gefunden!");
+                dynamicCrossProfile._Instance.addError("\'PLANUM\' wurde nicht gefunden!", "", "");
                 return false;
             }
 
             if (planumHorizon._DictOfHorizonPoints.Values.Count < 2)
             {
-                dynamicCrossProfile._Instance.addError("Der \'PLANUM\' besitzt weniger als zwei Punkte!");
+                dynamicCrossProfile._Instance.addError("Der \'PLANUM\' besitzt weniger als zwei Punkte!", "", "");
                 return false;
             }
 
@@ -152,7 +152,7 @@ namespace TallaZo
             }
             catch
             {
-                dynamicCrossProfile._Instance.addError("Fehler beim Berechnen des Planumspunktes!");
+                dynamicCrossProfile._Instance.addError("Fehler beim Berechnen des Planumspunktes!", "", "");
                 return false;
             }
             return true;
@@ -481,7 +481,7 @@ namespace TallaZo
             bool retBoolArcBuild = roundArc.Create(endSlope.X, endSlope.Y, prevDist);
 
             GeometrieManager.GeoToolIntersection iSection = new GeoToolIntersection();
-            iSection.CurrentPerformMode = GeometrieManager.GeoToolIntersection.PerformMode.CUTS_ONLY;
+            iSection.CurrentPerformMode = GeometrieManager.GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
             iSection.DoSortPoints = true;
             iSection.SetData(retLine, roundArc);
 
@@ -700,7 +700,7 @@ namespace TallaZo
             z = 0;
             if (Math.Abs(distance) < 0.001)
             {
-                dynamicCrossProfile._Instance._ActiveObject.addError(dynamicCrossProfile._Instance._Error_Mssg_.divByZero);
+                dynamicCrossProfile._Instance._ActiveObject.addError("Division durch Null.");
                 return false;
             }
             GeoPoint p1 = new GeoPoint();
@@ -885,7 +885,7 @@ namespace TallaZo
             }
             else
             {
-                dynamicCrossProfile._Instance.addError("Achsparallele konnte nicht erzeugt werden!");
+                dynamicCrossProfile._Instance.addError("Achsparallele konnte nicht erzeugt werden!", "", "");
                 return horParallel;
             }
         }
@@ -1051,7 +1051,7 @@ namespace TallaZo
                 {
                     p3 = new GeoPoint(locHor._ListOfHorizonPointsSortet[i - 1].y, locHor._ListOfHorizonPointsSortet[i - 1].z);
                     p4 = new GeoPoint(locHor._ListOfHorizonPointsSortet[i].y, locHor._ListOfHorizonPointsSortet[i].z);
-                    if (geo.GetMeetPoint(p1, p2, p3, p4, ref cutPoint) == GeoTool.MeetPointDef.Ok)
+                    if (geo.GetMeetPoint(p1, p2, p3, p4, ref cutPoint) == GeoTool.MeetPointDef.MeetAbsolute)
                     {
                         // The distance is measured from P1 minus the original P1-P2 length. Cuts
                         // behind or at the original P2 come out at zero or below and are dropped,
@@ -1067,7 +1067,7 @@ namespace TallaZo
                 {
                     // Any other findType falls through and returns false, even when cuts were
                     // found.
-                    if (findType == GARVOTOR_CutLocation.frist)
+                    if (findType == GARVOTOR_CutLocation.first)
                     {
                         pNY = (float)pointList[0].Y;
                         pNZ = (float)pointList[0].Z;
@@ -1165,7 +1165,7 @@ namespace TallaZo
             //Ziehe Horizontzeile sehr viel in die Länge:
             var retBoolExtra = GeometrieManager.GeoTool.Get().LineChangeLength(ref horStart, ref horEnd, 0.0, 100.0);
 
-            if (geo.GetMeetPoint(p1, p2, horStart, horEnd, ref cutPoint) == GeoTool.MeetPointDef.Ok)
+            if (geo.GetMeetPoint(p1, p2, horStart, horEnd, ref cutPoint) == GeoTool.MeetPointDef.MeetAbsolute)
             {
                 return true;
             }
@@ -1204,7 +1204,7 @@ namespace TallaZo
                 p4.X = p3.X;
                 p4.Y = p3.Y - 1000;
                 GeoTool.MeetPointDef resultPoint = geo.GetMeetPoint(p1, p2, p3, p4, ref meetPoint);
-                if (resultPoint == GeoTool.MeetPointDef.Ok || resultPoint == GeoTool.MeetPointDef.AfterPoint1 )
+                if (resultPoint == GeoTool.MeetPointDef.MeetAbsolute || resultPoint == GeoTool.MeetPointDef.MeetRelative )
                 {
                     pNY = meetPoint.X;
                     pNZ = meetPoint.Y;

@@ -2,14 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.IO;
-using AchsManager.Data;
+using static AchsManager.Data;
 using DevExpress.Utils.Extensions;
 using DevExpress.XtraNavBar;
 using TallaZo.Properties;
-using GARVOTOR_FunctionBase;
-using GARVOTOR_FunctionBase.Profiles;
-using GARVOTOR_FunctionBase.UI;
-using FennoNor;
 namespace TallaZo
 {
   public sealed partial class dynamicCrossProfile

@@ -3,13 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using GARVOTOR_Export;
-using ZALROLIA_Report;
 using RalleVia;
-using garvotor_Civil;
 using DevExpress.Data;
 using System.Data;
-using GARVOTOR_NA83_Export;
 using WelvaNix;
 
 

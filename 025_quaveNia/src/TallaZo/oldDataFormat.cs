@@ -1,7 +1,7 @@
 using DevExpress.XtraNavBar;
 using torvaRel;
 using solvino;
-using zendeRa.lineSegment;
+using static zendeRa.lineSegment;
 using veltaNia;
 using caltaBex;
 using WelvaNix;

@@ -1,19 +1,6 @@
 using DevExpress.Data;
 using DevExpress.Utils;
 using DevExpress.XtraVerticalGrid.Rows;
-using GARVOTOR.Civil.BaseClasses;
-using GARVOTOR.Civil.BaseFunctions;
-using GARVOTOR.Civil.BaseObjects;
-using GARVOTOR.Civil.BaseObjects.Varianten;
-using GARVOTOR.Civil.Functions.Cross;
-using GARVOTOR.SystemTray;
-using GARVOTOR.SystemTray.SystemBaseFunctions;
-using GARVOTOR.SystemTray.SystemBaseObjects.DataObjects;
-using GARVOTOR.UI.Modules.DevExtensions;
-using GARVOTOR.UI.Modules.Formulas;
-using garvotor_ModulesProjektfelder;
-using TallaZo.Forms;
-using TallaZo.Inhalt;
 using RalleVia;
 using Root;
 using Root.Reports;
@@ -24,24 +11,18 @@ using System.Data;
 using System.Linq;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using static GARVOTOR.Civil.BaseClasses.clsDesignSpezPlanumKeil;
-using static GARVOTOR.Civil.BaseFunctions.clsXlsWork;
-using GARVOTOR.Civil.Functions;
-using static GARVOTOR.Civil.BaseClasses.clsDesignProfil;
 using DevExpress.XtraEditors.Repository;
-using garvotor_PluginProjektfelder;
 using System.Security.Cryptography;
 using DevExpress.XtraGrid;
-using garvotor_systemPluginEssentials;
-using GARVOTOR.SystemTray.Data.UnitBase;
-using GARVOTOR.UI.Modules.Formulas.Editor;
-using GARVOTOR.UI.Modules.Annotations;
-using GARVOTOR.CivilUI.Modules.DesignLine;
+using TallaZo.Properties;
 
 namespace TallaZo
 {
     public class GARVOTOR_Pavement
     {
+        /// <summary>Type tag of the main pavement in a saved cross section.</summary>
+        public const string typeMainPavement = "mainPavement";
+
         private GARVOTOR_PavementLayer activeLayer;
         private List<GARVOTOR_PavementLayer> layerList = new List<GARVOTOR_PavementLayer>();
         private List<GARVOTOR_errorMessage> listOfErrors = new List<GARVOTOR_errorMessage>();
@@ -733,7 +714,7 @@ namespace TallaZo
 
             int TotalRows = 0;
             string errortext = "";
-            if (pdfTools._Instance.readTemplateFromFile(this, fd, garvotor_templateType.A4_Projektblatt_Querprofil, ref firstRowY, ref lastRowY, ref errortext) == 2)
+            if ((int)pdfTools._Instance.readTemplateFromFile(this, fd, garvotor_templateType.A4_Projektblatt_Querprofil, out firstRowY, out lastRowY, out errortext) == 2)
             {
                 System.Windows.Forms.MessageBox.Show(errortext);
                 return;

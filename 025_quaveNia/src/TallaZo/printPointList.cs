@@ -1,6 +1,5 @@
 using RalleVia;
 using Root.Reports;
-using braleMex.Forms;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
@@ -42,7 +41,7 @@ namespace TallaZo
             string errMsg = "";
             // A return code of 2 from the template reader means failure: the message is shown and
             // Create ends before any page exists, so the report has no pages.
-            if ((int)pdfTools._Instance.readTemplateFromFile(this, this.fd, garvotor_templateType.LaengsschnittPflaster, ref this.firstRowY, ref this.lastRowY, ref errMsg) == 2)
+            if ((int)pdfTools._Instance.readTemplateFromFile(this, this.fd, garvotor_templateType.LaengsschnittPflaster, out this.firstRowY, out this.lastRowY, out errMsg) == 2)
             {
                 DialogResult dialogResult = MessageBox.Show(errMsg);
                 return;

@@ -7,7 +7,6 @@ namespace ellaLio
     /// assigned across them without a cast.
     /// </summary>
     public enum sideDefs { left, right };
-    public enum pavementDrawModeDef { symbols, Lines3D, horizon };
     public enum MainPavementSlopeTypes { leftUpper, rightUpper, roof }
     public enum trackTypes { main, secondary }
     public enum kinkSideDef { left, right }

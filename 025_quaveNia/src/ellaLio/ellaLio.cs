@@ -9,7 +9,7 @@ using res = AchsManager.Properties.Resources;
 using GeometrieManager;
 using lorlaZa;
 using ixderen.LayerFunctions;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using talneRa;
 using caltaBex;
 using BralaVel;
@@ -26,9 +26,6 @@ namespace ellaLio
         Symbols, Lines3D, Volumes
     }
 
-    public enum sideDefs { left, right }
-    internal enum slopeStateDef { constant, leftToRight, rightToLeft, roof }
-    internal enum kinkSideDef { left, right }
     #endregion
     public class ellaLio : garvotor_interface_drawable, garvotor_interface_bufferedDrawable, SerializationInterface
     {
@@ -1502,7 +1499,7 @@ namespace ellaLio
 
             // A parse failure returns false with pickedValue set to -99. Otherwise the result is
             // true only when the input was not blank.
-            if (!IF.getDoubleFromText(locCommandStr, ref pickedValue))
+            if (!IF.getDoubleFromText(locCommandStr, out pickedValue))
             {
                 pickedValue = -99;
                 return false;
@@ -1537,12 +1534,12 @@ namespace ellaLio
 
                 InputKind locInputKind = locInteractiveContex.InputCoordAndSelect();
 
-                if (locInputKind == InputKind.inputSelectedPoint)
+                if (locInputKind == InputKind.InputSelect)
                 {
                     solsaBex.InterfacePointBase loc3DPoint = (solsaBex.InterfacePointBase)locInteractiveContex.SelectedObject;
                     graphicSelectedPoint = new GeoPoint(loc3DPoint.X, loc3DPoint.Y);
                 }
-                else if (locInputKind == InputKind.inputCoordinates)
+                else if (locInputKind == InputKind.InputCoord)
                 {
                     // Typed coordinates are rounded to 3 decimals before the station lookup.
                     graphicSelectedPoint = new GeoPoint(Math.Round(locInteractiveContex.SelectedCoordX, 3), Math.Round(locInteractiveContex.SelectedCoordY, 3));
@@ -1555,7 +1552,7 @@ namespace ellaLio
                 {
                     // If neither a point nor coordinates were given, graphicSelectedPoint stays
                     // null when it is passed here.
-                    bool locresult = internalAxis.GetStationByPoint(graphicSelectedPoint, ref retVal, false);
+                    bool locresult = internalAxis.GetStationByPoint(graphicSelectedPoint, out retVal, false);
                 }
             }
             catch (Exception e)
@@ -1629,7 +1626,7 @@ namespace ellaLio
             {
                 // The two main tracks cannot be deleted, because calculateStations and the symbols
                 // read them directly.
-                if (trackDict[trackName].TrackType == trackTypes.mainTrack)
+                if (trackDict[trackName].TrackType == trackTypes.main)
                 {
                     DialogResult locResult = garvotorMessageBox.ShowMessage(
                         "Man cannot delete one of the two Default-pavem-Tracks.",

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using solsaBex;
 using lorlaZa;
-using valtenia_dataStructures;
 using GeometrieManager;
 using caltaBex;
 using torvaRel;
@@ -37,7 +36,7 @@ namespace ellaLio
 
             // The start is met against the segment from the first right point to the first left
             // point; the end uses the last left and last right points.
-            GeoTool.Get().GetMeetPoint(plRight.PL.First(), plLeft.PL.First(), midLine.PL[0], midLine.PL[1], out sP);
+            GeoTool.Get().GetMeetPoint(plRight.PL.First(), plLeft.PL.First(), midLine.PL[0], midLine.PL[1], ref sP);
             midLine.PL[0].X = sP.X;
             midLine.PL[0].Y = sP.Y;
             // Z is interpolated along the first mid segment, so the moved start point keeps the
@@ -46,7 +45,7 @@ namespace ellaLio
 
 
             int lastelemnum = midLine.PL.Count;
-            GeoTool.Get().GetMeetPoint(plLeft.PL.Last(), plRight.PL.Last(), midLine.PL[lastelemnum - 2], midLine.PL[lastelemnum - 1], out sP);
+            GeoTool.Get().GetMeetPoint(plLeft.PL.Last(), plRight.PL.Last(), midLine.PL[lastelemnum - 2], midLine.PL[lastelemnum - 1], ref sP);
             midLine.PL.Last().X = sP.X;
             midLine.PL.Last().Y = sP.Y;
             midLine.PL.Last().Z = interPolZ(midLine.PL[lastelemnum - 2], midLine.PL[lastelemnum - 1], sP);
@@ -123,7 +122,7 @@ namespace ellaLio
 
                 // FSS layers still raise cnt, so if they come first, insPolyline is never built
                 // from the edge lines.
-                if (item.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.FSS)
+                if (item.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Frostschutz)
                 {
                     //Frisches Schwarzleiger wird in der Volumenrechnung nicht berücksichtigt
                     cnt++;
@@ -285,9 +284,9 @@ namespace ellaLio
         private static void addPropertys(ref VolumeObject3D vO, garvotor_interface_oberbauten3D_schicht lastlayer)
 
         {
-            vO.Properties.AddProperty(new PropertyString("Material", lastlayer.IF_GetMaterial()._Bezeichnung, "", true, true, PropertySources.CONFIG));
-            vO.Properties.AddProperty(new PropertyString("Gewerk", lastlayer.IF_GetInternalTyp().ToString(), "", true, true, PropertySources.CONFIG));
-            vO.Properties.AddProperty(new PropertyString("Werkzeichnung", lastlayer.IF_GetGewerk(), "", true, true, PropertySources.CONFIG));
+            vO.Properties.AddProperty(new PropertyString("Material", lastlayer.IF_GetMaterial()._Bezeichnung, "", true, true, PropertySources.Default));
+            vO.Properties.AddProperty(new PropertyString("Gewerk", lastlayer.IF_GetInternalTyp().ToString(), "", true, true, PropertySources.Default));
+            vO.Properties.AddProperty(new PropertyString("Werkzeichnung", lastlayer.IF_GetGewerk(), "", true, true, PropertySources.Default));
 
         }
 

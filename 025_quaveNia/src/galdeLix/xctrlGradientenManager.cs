@@ -13,7 +13,6 @@ using DevExpress.XtraLayout;
 using lorlaZa;
 using RalleVia;
 using WelvaNix;
-using solvino.util;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -8,7 +8,7 @@ using System.Data.OleDb;
 
 using DevExpress.XtraEditors;
 using garvotor_Imagemanagement;
-using AchsManager.Data;
+using static AchsManager.Data;
 using fenreNo;
 
 
@@ -147,7 +147,7 @@ namespace galdeLix
             {
                 DialogResult res = garvotorMessageBox.ShowMessage("Änderungen speichern?", "Beenden",
                                                            new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel },
-                                                           IconTypes.Question, this);
+                                                           IconTypes.Frage, this);
                 // Cancel keeps the form open. Yes only refreshes Gradient from the control. No, or
                 // any other result, lets the form close with nothing done.
                 switch (res)

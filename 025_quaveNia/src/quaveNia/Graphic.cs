@@ -1,7 +1,6 @@
 using System.CodeDom;
 using System.Windows.Forms;
 using System.Xml.Serialization;
-using valtenia.MathClasses;
 using lorlaZa;
 
 using solsaBex;

@@ -1,14 +1,11 @@
-using AchsManager.Data;
+using static AchsManager.Data;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraNavBar;
-using DisplayData;
 using TallaZo;
-using Graphic;
 using WelvaNix;
 using solsaBex;
 using solvino;
-using garvotor_help;
 using garvotor_Imagemanagement;
 using fennoNor;
 using fenreNo;
@@ -18,7 +15,8 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Windows.Forms;
-using garvotor_modulesDialogs;
+using static quaveNia.DisplayData;
+using static quaveNia.Graphic;
 
 namespace quaveNia
 {
@@ -348,7 +346,7 @@ namespace quaveNia
         {
             try
             {
-                Functions._Instance.LoadGraphic(xctrlGraphic2D._Instance.GetWindow2D());
+                Graphic.Functions._Instance.LoadGraphic(xctrlGraphic2D._Instance.GetWindow2D());
 
                 // The new-project assistant runs before the navigation controls exist, so they
                 // bind to the data it has just created.
@@ -367,7 +365,7 @@ namespace quaveNia
                 this.setDataSources();
                 // Assumes the profile has at least one station after loading or after the
                 // assistant.
-                Functions._Instance.aktualisiereStation(dynamicCrossProfile._Instance.getFirstStation()._Station, false);
+                Graphic.Functions._Instance.aktualisiereStation(dynamicCrossProfile._Instance.getFirstStation()._Station, false);
                 Components._Instance.GI.ZoomAll();
 
                 // The 3D calculation buttons are hidden by the designer and shown only when the
@@ -543,7 +541,7 @@ namespace quaveNia
                 {
                     // Starting a new profile discards all existing construction objects first.
                     TallaZo.dynamicCrossProfile._Instance._ListConstructionObjects.Clear();
-                    if (xfrmStarter._SelectedRQType == DynamicCrossProfile.RQTYPE.RQDEFAULT)
+                    if (xfrmStarter._SelectedRQType != xfrmStartAssistent.RQType.freierRQ)
                     {
                         // A default profile gets one station at 0, which becomes the active
                         // station and is calculated before the pavement is added.
@@ -551,7 +549,7 @@ namespace quaveNia
                         dynamicCrossProfile._Instance.setActiveStationAndCalculate(RQ._Instance._ActiveStationenList[0]._Station);
                     }
 
-                    if (xfrmStarter._SelectedRQType == DynamicCrossProfile.RQTYPE.RQDEFAULT)
+                    if (xfrmStarter._SelectedRQType != xfrmStartAssistent.RQType.freierRQ)
                     {
                         if (xfrmStarter._PropertyGridDefinedPavement != null)
                         {
@@ -589,7 +587,7 @@ namespace quaveNia
             DialogResult result = fd.ShowDialog();
             // The station is recalculated after the options dialog whether it was confirmed or
             // cancelled.
-            Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
+            Graphic.Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
         }
 
         private void navBarControlMain_ActiveGroupChanged(object sender, NavBarGroupEventArgs e)
@@ -667,7 +665,7 @@ namespace quaveNia
 
         private void but_StationAktualisieren_ItemClick(object sender, ItemClickEventArgs e)
         {
-            Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
+            Graphic.Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
 
         }
 
@@ -755,7 +753,7 @@ namespace quaveNia
                 // The macro is listed even when attaching it failed.
                 appendMacroToMacroList(newMacroConnector);
 
-                Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
+                Graphic.Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
             }
         }
 
@@ -786,7 +784,7 @@ namespace quaveNia
                 this.setDataSources();
             }
             // Runs even after a cancelled dialog, so the view always returns to the first station.
-            Functions._Instance.aktualisiereStation(RQ._Instance._ErsteStation._Station, false);
+            Graphic.Functions._Instance.aktualisiereStation(RQ._Instance._ErsteStation._Station, false);
         }
 
         private void but_PunktLöschen_ItemClick(object sender, ItemClickEventArgs e)
@@ -828,7 +826,7 @@ namespace quaveNia
                         }
                     }
                 }
-                Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
+                Graphic.Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
                 // The recalculation may reset the focused object. If it is null, the point
                 // selection is cleared and the point buttons are disabled.
                 if (_Instance.currentControlRQObjekte.focusedObject == null)
@@ -1010,7 +1008,7 @@ namespace quaveNia
         private void MainForm_FormClosing_1(object sender, FormClosingEventArgs e)
         {
             DialogResult result = garvotorMessageBox.ShowMessage(R.strCloseWithOrWithoutSave, R.strCloseProject,
-            new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }, IconTypes.Question, null);
+            new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }, IconTypes.Frage, null);
             if (DialogResult.Yes == result)
             {
                 try
@@ -1114,7 +1112,7 @@ namespace quaveNia
             }
             if (redraw)
             {
-                Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
+                Graphic.Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
             }
         }
 
@@ -1130,7 +1128,7 @@ namespace quaveNia
                 {
                     barButtonItemUndo.Enabled = false;
                 }
-                Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
+                Graphic.Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
             }
             catch (Exception)
             {
@@ -1362,7 +1360,7 @@ namespace quaveNia
         {
             Cursor.Current = Cursors.WaitCursor;
             reCalcAllStations();
-            Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
+            Graphic.Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
             Cursor.Current = Cursors.Default;
         }
 

@@ -1,7 +1,6 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 using TallaZo;
-using GARVOTOR_Wpf.RQ.modelSpaceProfile3D;
 
 namespace quaveNia
 {

@@ -1,6 +1,4 @@
 using System;
-using garvotor_modulAchsen;
-using garvotor_featureToolsAchsen;
 
 using fennoNor;
 

@@ -6,8 +6,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using garvotor_modulAchsen;
-using garvotor_featureToolsAchsen;
 
 using fennoNor;
 using quaveNia;

@@ -1,5 +1,4 @@
 using DevExpress.XtraGrid.Columns;
-using GARVOTOR_Arcmap;
 using TallaZo;
 using garvotor_Imagemanagement;
 using System;

@@ -6,15 +6,13 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.Utils;
-using garvotor_Winform_Form;
-using Graphic;
 using lorlaZa;
-using GarvotorDBUtils;
 using System.ComponentModel.DataAnnotations;
 using System.Drawing;
 using System.Windows.Forms.VisualStyles;
 using TallaZo;
 using fennoNor;
+using static quaveNia.Graphic;
 
 namespace quaveNia {
 	/// <summary> 

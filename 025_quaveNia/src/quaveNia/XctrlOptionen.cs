@@ -5,7 +5,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using TallaZo;
 using solsaBex;
 using zendeRa;
-using zendeRa.lineSegment;
+using static zendeRa.lineSegment;
 using fennoNor;
 using System;
 using System.Collections.Generic;

@@ -35,7 +35,7 @@ namespace quaveNia
 
         private void comboBoxEditPolarHorizont_SelectedIndexChanged(object sender, EventArgs e)
         {
-            int ii = pointControl.setPointsComboboxFromHorizonCombobox(comboBoxEditPolarHorizont, comboBoxEditPolarPunkt);
+            pointControl.setPointsComboboxFromHorizonCombobox(comboBoxEditPolarHorizont, comboBoxEditPolarPunkt);
         }
 
         private void comboBoxEditPolarStrecke_SelectedIndexChanged(object sender, EventArgs e)
@@ -160,7 +160,7 @@ namespace quaveNia
                     string nei = "";
 
                     GARVOTOR_profilePointConstrType konstr = GARVOTOR_profilePointConstrType.None;
-                    GARVOTOR_profileSide side = GARVOTOR_profileSide.L;
+                    GARVOTOR_profileSide side = GARVOTOR_profileSide.links;
                     GARVOTOR_profileUnit unit;
 
                     bool ok = pointControl.currentConstruction.getPolarDistanceConstruction(out konstr, out side, out bezugsPunkt, out strecke, out nei, out unit);

@@ -564,15 +564,15 @@ namespace quaveNia
 
 		public void setImages()
         {
-			this.simpleButtonPolarLinieHorizontPunkt.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("16_49_90. iso_234", pixw: 24, pixh: 24);
-			this.simpleButtonPolarLinieHorizontpunkt1.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("16_49_90. iso_234", pixw: 24, pixh: 24);
-			this.simpleButtonPolarLinieHorizontPunkt2.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("16_49_90. iso_234", pixw: 24, pixh: 24);
+			this.simpleButtonPolarLinieHorizontPunkt.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("16_49_90. iso_234", 24, 24);
+			this.simpleButtonPolarLinieHorizontpunkt1.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("16_49_90. iso_234", 24, 24);
+			this.simpleButtonPolarLinieHorizontPunkt2.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage("16_49_90. iso_234", 24, 24);
 
-			this.simpleButtonPolarLiniePunkt.Image = garvotor_Imagemanagement.Management._Instance.GetImage("13_26_03. iso_339", pixw: 24, pixh: 24);
-			this.simpleButtonPolarLiniePunkt1.Image = garvotor_Imagemanagement.Management._Instance.GetImage("13_26_03. iso_339", pixw: 24, pixh: 24);
-			this.simpleButtonPolarLiniePunkt2.Image = garvotor_Imagemanagement.Management._Instance.GetImage("13_26_03. iso_339", pixw: 24, pixh: 24);
+			this.simpleButtonPolarLiniePunkt.Image = garvotor_Imagemanagement.Management._Instance.GetImage("13_26_03. iso_339", 24, 24);
+			this.simpleButtonPolarLiniePunkt1.Image = garvotor_Imagemanagement.Management._Instance.GetImage("13_26_03. iso_339", 24, 24);
+			this.simpleButtonPolarLiniePunkt2.Image = garvotor_Imagemanagement.Management._Instance.GetImage("13_26_03. iso_339", 24, 24);
 
-			this.layoutControlGroupPolarLinie.CaptionImage = garvotor_Imagemanagement.Management._Instance.GetImage("16_39_12. iso_162", pixw: 48, pixh: 48);
+			this.layoutControlGroupPolarLinie.CaptionImage = garvotor_Imagemanagement.Management._Instance.GetImage("16_39_12. iso_162", 48, 48);
 		}
 
 		/// <summary>

@@ -12,7 +12,6 @@ using DevExpress.XtraGrid.Views.Layout;
 using DevExpress.XtraLayout;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraVerticalGrid.Rows;
-using quaveNia.garvotor_Structure;
 using System;
 using System.Collections.Generic;
 using System.Data;

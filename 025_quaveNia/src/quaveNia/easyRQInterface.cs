@@ -11,9 +11,7 @@ namespace quaveNia {
    using TallaZo;
    using AchsManager;
    using solvino;
-   using If = GARVOTOR_TrafoFunctions.MitaViaFuncCore;
-   using Functions;
-   using GeophysicsBase;
+   using static Functions;
    
    public sealed class easyRQInterface {
       private static easyRQInterface CallbackIF;
@@ -112,7 +110,7 @@ namespace quaveNia {
          MainForm._Instance.LocalAxis = localAxis;
          MainForm._Instance.IsNewProject = false;
          MainForm._Instance.CurrentRQName = existingRQName;
-        ((GARVOTOR_UserInterfaceWin.winMain)MainForm._Instance).Text = existingRQName;
+        MainForm._Instance.Text = existingRQName;
          ((Form)MainForm._Instance).ShowDialog();
          return true;
 
@@ -164,7 +162,7 @@ namespace quaveNia {
          bool initDgmOK = dynamicCrossProfile._Instance.iniDGM_Horizons(out message);
          
          MainForm._Instance.CurrentRQName = newRQName;
-        ((GARVOTOR_UserInterfaceWin.winMain)MainForm._Instance).Text = newRQName;
+        MainForm._Instance.Text = newRQName;
          MainForm._Instance.LocalAxis = localAxis;
          MainForm._Instance.IsNewProject = true;
          ((Form)MainForm._Instance).ShowDialog();

@@ -13,14 +13,11 @@ using System.Windows.Forms;
 using TallaZo;
 using solsaBex;
 using lorlaZa;
-using Graphic;  
 using AchsManager;
-using AchsManager.Data;
+using static AchsManager.Data;
 using garvotor_Imagemanagement;
-using garvotor_restitutionModule;
 using DevExpress.XtraNavBar;
-using GARVOTOR_PVI;
-using garvotor_uiControls;
+using static quaveNia.Graphic;
 
 namespace quaveNia
 {

@@ -11,8 +11,8 @@ using garvotor_Imagemanagement;
 using System.IO;
 using System.Windows.Forms;
 using DevExpress.XtraSplashScreen;
-using Graphic;
 using DevExpress.XtraBars;
+using static quaveNia.Graphic;
 
 namespace quaveNia
 {
@@ -302,7 +302,7 @@ namespace quaveNia
             }
             // Recalculation runs before setDataSource, and the tree rebuild makes a new wrapper
             // for every object.
-            Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
+            Graphic.Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
             setDataSource();
         }
         private GARVOTOR_PavementLayer currentLayer;
@@ -314,7 +314,7 @@ namespace quaveNia
             bool resultataddConstruktionObject = dynamicCrossProfile._Instance.addConstruktionObject(_ProfileMacro);
             MainForm._Instance.currentControlRQObjekte.focusedObject = _ProfileMacro;
             setDataSource();
-            Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
+            Graphic.Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
         }
 
         private void barButtonItemDeleteMacro_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -324,7 +324,7 @@ namespace quaveNia
                 bool resultataddConstruktionObject = dynamicCrossProfile._Instance.deleteProfileObjectByName(_SelectedMakro._Name);
                 MainForm._Instance.currentControlRQObjekte.focusedObject = null;
                 setDataSource();
-                Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
+                Graphic.Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
                 enableToolBar(0);
             }
         }
@@ -363,14 +363,14 @@ namespace quaveNia
                 {
                     bool resultat = dynamicCrossProfile._Instance._Pavements.Remove(dynamicCrossProfile._Instance._ActivePavement);
                     setDataSource();
-                    Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
+                    Graphic.Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
                 }
             }
         }
 
         private void barButtonItemCreateLayer_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            XctrlDeckenmakroSchichtHinzufuegen xCtrlDeckenmakroHinzufuegen = new XctrlDeckenmakroSchichtHinzufuegen();
+            XctrlDeckenmakroHinzufuegen xCtrlDeckenmakroHinzufuegen = new XctrlDeckenmakroHinzufuegen();
             xCtrlDeckenmakroHinzufuegen.Dock = DockStyle.Fill;
 
             frmDialog frm = new frmDialog("Schicht hinzufügen", false);
@@ -381,7 +381,7 @@ namespace quaveNia
                 {
                     // The layer is added by pavement name, so pavements with duplicate names
                     // resolve to whichever one the model finds by that name.
-                    bool resultat = dynamicCrossProfile._Instance.addLayerToPavementByName(MainForm._Instance.currentControlDeckenmakro._SelectedDeckenmakro._Name, xCtrlDeckenmakroHinzufuegen._Name, xCtrlDeckenmakroHinzufuegen._Dicke, xCtrlDeckenmakroHinzufuegen._KZ);
+                    bool resultat = dynamicCrossProfile._Instance.addLayerToPavementByName(MainForm._Instance.currentControlDeckenmakro._SelectedDeckenmakro._Name, xCtrlDeckenmakroHinzufuegen._NameSchicht1, xCtrlDeckenmakroHinzufuegen._DickeSchicht1, xCtrlDeckenmakroHinzufuegen._KZSchicht1);
                     MainForm._Instance.currentControlDeckenmakro.setDataSource();
                     return;
                 }
@@ -408,7 +408,7 @@ namespace quaveNia
                     DialogResult resultat = MessageBox.Show("Makro konnte nicht an Bezugspunkt gesetzt werden!");
                 }
                 MainForm._Instance.appendMacroToMacroList(loadedObject);
-                Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
+                Graphic.Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
             }
             setDataSource();
         }
@@ -430,7 +430,7 @@ namespace quaveNia
                     return;
                 }
                 setDataSource();
-                Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
+                Graphic.Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
             }
         }
 
@@ -454,7 +454,7 @@ namespace quaveNia
                 bool resultataddConstruktionObject = dynamicCrossProfile._Instance.addConstruktionObject(_ProfileMacro);
                 MainForm._Instance.currentControlRQObjekte.focusedObject = _ProfileMacro;
                 setDataSource();
-                Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
+                Graphic.Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
             }
         }
 
@@ -494,7 +494,7 @@ namespace quaveNia
                     }
                 }
                 setDataSource();
-                Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
+                Graphic.Functions._Instance.aktualisiereStation(RQ._Instance._AktiveStation, false);
             }
             catch  { }
         }

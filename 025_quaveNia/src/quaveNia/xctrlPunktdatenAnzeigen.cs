@@ -8,7 +8,6 @@ namespace quaveNia
     using DevExpress.XtraTreeList.Nodes;
     using TallaZo;
     using garvotor_Imagemanagement;
-    using garvotor_modulesBase;
     using System;
     using System.Collections.Generic;
     using System.ComponentModel;

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using TallaZo;
 using solsaBex;
-using garvotor_interfaces;
 using talneRa;
 
 namespace quaveNia

@@ -216,7 +216,7 @@ namespace zalnoLor
                 // The placement combo leaves out BOTTOMLEFT, so every combo index from
                 // BOTTOMLEFT's value onward sits one below its enum value. For example, if
                 // BOTTOMLEFT were 2, index 2 would map to enum value 3.
-                int x = (int)renriRel.PlotOptions.Place.BOTTOMLEFT;
+                int x = (int)renriRel.PlotOptions.Place.unten_links;
                 int r = comboBoxEditStempelfeldPlatzierung.SelectedIndex;
                 if (r >= x)
                 {
@@ -229,7 +229,7 @@ namespace zalnoLor
             {
                 // This reverses the getter's shift. An enum value above BOTTOMLEFT moves down one
                 // to find its combo index.
-                int x = (int)renriRel.PlotOptions.Place.BOTTOMLEFT;
+                int x = (int)renriRel.PlotOptions.Place.unten_links;
                 int s = (int)value;
                 if (s >= x)
                 {
@@ -565,7 +565,7 @@ namespace zalnoLor
             comboBoxEditStempelfeldPlatzierung.Properties.Items.Clear();
             foreach (renriRel.PlotOptions.Place c in typeof(renriRel.PlotOptions.Place).GetEnumValues())
             {
-                if (c != renriRel.PlotOptions.Place.BOTTOMLEFT)
+                if (c != renriRel.PlotOptions.Place.unten_links)
                 {
                     int r = comboBoxEditStempelfeldPlatzierung.Properties.Items.Add(c.ToString().Replace("_", " "));
                 }
@@ -577,7 +577,7 @@ namespace zalnoLor
             foreach (renriRel.PlotOptions.Place c in typeof(renriRel.PlotOptions.Place).GetEnumValues())
             {
                 // The legend combo leaves out NONE and TOPLEFT.
-                if (c != renriRel.PlotOptions.Place.NONE && c != renriRel.PlotOptions.Place.TOPLEFT)
+                if (c != renriRel.PlotOptions.Place.NONE && c != renriRel.PlotOptions.Place.oben_links)
                 {
                     int r = comboBoxEditLegendePlatzierung.Properties.Items.Add(c.ToString().Replace("_", " "));
                 }
@@ -702,7 +702,7 @@ namespace zalnoLor
             // never hidden here.
             if (renriRel.PlotOptions._Instance._DrawSheet)
             {
-                if (renriRel.PlotOptions._Instance._ProfileSpread == renriRel.PlotOptions.printMode.Roll)
+                if (renriRel.PlotOptions._Instance._ProfileSpread == renriRel.PlotOptions.printMode.Aufteilung_auf_Rolle)
                 {
                     xfrmMain._Instance.barButtonItemMoveSheet.Visibility = DevExpress.XtraBars.BarItemVisibility.Always;
                 }

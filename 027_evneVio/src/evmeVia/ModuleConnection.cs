@@ -1,5 +1,5 @@
 using DevExpress.XtraEditors;
-using solsaBex.garvotor_interface_oberbauten3D_Definition;
+using static solsaBex.garvotor_interface_oberbauten3D_Definition;
 using evneVio;
 using System.Windows.Forms;
 
@@ -88,7 +88,7 @@ namespace evmeVia
         public override bool InputHeight(ref double newZValue)
         {
 
-            var input = new ixdeRen.garvotorInputValue("Geben Sie eine sPunkt ein ", System.Windows.Forms.Cursor.Position.X, System.Windows.Forms.Cursor.Position.Y);
+            var input = new global::garvotorInputValue("Geben Sie eine sPunkt ein ", System.Windows.Forms.Cursor.Position.X, System.Windows.Forms.Cursor.Position.Y);
             input.SetValue(newZValue);
             DialogResult res = input.ShowDialog();
             // This is read before the cancel check on purpose, so the ref value reflects the
@@ -372,7 +372,7 @@ namespace evmeVia
         public override void OpenPlanausschnittAuswahl()
         {
             var ctrl = new lanvaRel.xctrlPlanausschnitteAuswahl();
-            var result = new ixdeRen.garvotorForm("OpenPlanausschnittAuswahl", false, true, ctrl).ShowDialog();
+            var result = new global::garvotorForm("OpenPlanausschnittAuswahl", false, true, ctrl).ShowDialog();
         }
 
 

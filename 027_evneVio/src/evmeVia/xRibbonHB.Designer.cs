@@ -4,8 +4,6 @@ using System.Linq;
 
 namespace evmeVia
 {
-    using garvotorControlExtensions = veltaNia.garvotorControlExtensions;
-    using garvotorMessageBox = fennoNor.fenreNo.garvotorMessageBox;
     using fenreNo = fennoNor.fenreNo;
     public sealed partial class xRibbonHB : DevExpress.XtraEditors.XtraForm, IRibbonCloneable
     { 
@@ -143,6 +141,8 @@ namespace evmeVia
         private xRibbonHB()
         {
             this.InitializeComponent();
+            // The ribbon's commands run through the module's Windows Forms connection.
+            evneVio.Fachkonzept._Instance = new ModuleConnection();
             this.enableBetaFunctions();
             if (WelvaNix.Projekt._Instance._Projektinformationen._ProjectBRZNr.Trim() == "")
             {
@@ -222,7 +222,7 @@ namespace evmeVia
                         enableButtons.AddRange(new DevExpress.XtraBars.BarItem[] { this.iBodenAufbauAnlegen,
                                                                               this.iInnenputz});
                     }
-                    if (g._MyEbene == evneVio.HB_Geschoss.Ebene.EG || g._MyEbene == evneVio.HB_Geschoss.Ebene.DG)
+                    if (g._MyEbene == evneVio.HB_Geschoss.Ebene.EG || g._MyEbene == evneVio.HB_Geschoss.Ebene.Dachgeschoss)
                     {
                         enableButtons.Add(this.iDachAnlegen);
                     }
@@ -295,7 +295,7 @@ namespace evmeVia
             }
             else
             {
-                System.Windows.Forms.DialogResult result = garvotorMessageBox.ShowMessage("Im aktuellen Geschoss ist keine Bodenfläche vorhanden.", "Hinweis", fenreNo.IconTypes.Information, null);
+                System.Windows.Forms.DialogResult result = garvotorMessageBox.ShowMessage("Im aktuellen Geschoss ist keine Bodenfläche vorhanden.", "Hinweis", global::fenreNo.IconTypes.Information, null);
             }
         }
 
@@ -357,7 +357,7 @@ namespace evmeVia
             }
             else
             {
-                System.Windows.Forms.DialogResult result = garvotorMessageBox.ShowMessage("Es ist kein Urgelände vorhanden.", "Hinweis", fenreNo.IconTypes.Information, null);
+                System.Windows.Forms.DialogResult result = garvotorMessageBox.ShowMessage("Es ist kein Urgelände vorhanden.", "Hinweis", global::fenreNo.IconTypes.Information, null);
             }
         }
         private void iFenster_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
@@ -399,12 +399,12 @@ namespace evmeVia
                 }
                 else
                 {
-                    System.Windows.Forms.DialogResult result = garvotorMessageBox.ShowMessage("Im untersten Geschoss fehlt die Bodenplatte.", "Hinweis", fenreNo.IconTypes.Information, null);
+                    System.Windows.Forms.DialogResult result = garvotorMessageBox.ShowMessage("Im untersten Geschoss fehlt die Bodenplatte.", "Hinweis", global::fenreNo.IconTypes.Information, null);
                 }
             }
             else
             {
-                System.Windows.Forms.DialogResult result = garvotorMessageBox.ShowMessage("Es ist kein Erdgeschoss vorhanden.", "Hinweis", fenreNo.IconTypes.Information, null);
+                System.Windows.Forms.DialogResult result = garvotorMessageBox.ShowMessage("Es ist kein Erdgeschoss vorhanden.", "Hinweis", global::fenreNo.IconTypes.Information, null);
             }
         }
         private void iAendernWerte_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -46,7 +46,7 @@ namespace evmeVia
             currentGround = new HB_Bauteil();
             currentGeoGround = null;
             textEditName.Text = Fachkonzept._Instance.getNextBauteilName();
-            xctrlLayerSelectionBodenaufbau.loadLayerData(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.BODENAUFBAU);
+            xctrlLayerSelectionBodenaufbau.loadLayerData(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Bodenaufbau);
         }
 
         private void textEditName_EditValueChanged(object sender, EventArgs e)

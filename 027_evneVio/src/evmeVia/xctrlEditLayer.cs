@@ -3,7 +3,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 
-using solsaBex.garvotor_interface_oberbauten3D_Definition;
+using static solsaBex.garvotor_interface_oberbauten3D_Definition;
 using garvotor_Imagemanagement;
 
 

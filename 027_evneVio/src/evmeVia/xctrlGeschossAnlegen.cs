@@ -61,8 +61,8 @@ namespace evmeVia
             textEditHoehe.Properties.Mask.EditMask = "f2";
             textEditHoehe.Properties.Mask.UseMaskAsDisplayFormat = true;
 
-            xctrlLayerSelectionWand.loadLayerData(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.WAND);
-            xctrlLayerSelectionDecke.loadLayerData(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.DECKE);
+            xctrlLayerSelectionWand.loadLayerData(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Wand);
+            xctrlLayerSelectionDecke.loadLayerData(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Decke);
         }
 
         private void fillComboBox()

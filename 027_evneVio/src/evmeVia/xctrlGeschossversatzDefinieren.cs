@@ -10,7 +10,7 @@ using System.Linq;
 using System.Windows.Forms;
 using evneVio;
 using zendaZa;
-using solsaBex.garvotor_interface_oberbauten3D_Definition;
+using static solsaBex.garvotor_interface_oberbauten3D_Definition;
 using DevExpress.XtraLayout.Utils;
 using solsaBex;
 using DevExpress.XtraLayout;
@@ -80,8 +80,8 @@ namespace evmeVia
             textEditBodenstaerke.Properties.Mask.EditMask = "f2";
             textEditBodenstaerke.Properties.Mask.UseMaskAsDisplayFormat = true;
 
-            xctrlLayerSelectionMauerwerk.loadLayerData(HB_ObjectType.Mauerwerk);
-            HB_ObjectType oType = HB_ObjectType.Boden;
+            xctrlLayerSelectionMauerwerk.loadLayerData(HB_ObjectType.Wand);
+            HB_ObjectType oType = HB_ObjectType.Bodenbelag;
             List<HB_ObjectType> someObjectTypes = new List<HB_ObjectType>();
             List<HB_GeoPlatte> gPlatten = Fachkonzept._Instance._HBData._ActGeschoss.GetGroundList();
 
@@ -90,7 +90,7 @@ namespace evmeVia
             foreach (HB_GeoPlatte hbGp in gPlatten)
             {
                 if (hbGp is HB_GeoBoden)
-                    oType = HB_ObjectType.Boden;
+                    oType = HB_ObjectType.Bodenbelag;
                 else
                     oType = HB_ObjectType.Decke;
 

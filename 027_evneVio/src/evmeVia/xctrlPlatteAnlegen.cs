@@ -1,10 +1,8 @@
-using garvotor;
 using solsaBex;
 using evneVio;
 using fenreNo;
 using System;
 using System.Windows.Forms;
-using garvotorManagedAddin;
 
 namespace evmeVia
 {
@@ -119,7 +117,7 @@ namespace evmeVia
             }
             else
             {
-                xctrlLayerSelectionPlatte.loadLayerData(solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Deckenplatte);
+                xctrlLayerSelectionPlatte.loadLayerData(solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Decke);
             }
         }
         #endregion
@@ -253,11 +251,11 @@ namespace evmeVia
                     // gets the generic message.
                     if (state.HasFlag(ConstructionStates.NotEnoughPoints))
                     {
-                        garvotorMessageBox.ShowMessage("Es wurden nicht genügend Punkte zum Erstellen einer " + type + " angegeben." + "\n" + "Die " + type + " wurde nicht erstellt.", "Funktion gescheiteret: " + type, IconTypes.Hand, this);
+                        garvotorMessageBox.ShowMessage("Es wurden nicht genügend Punkte zum Erstellen einer " + type + " angegeben." + "\n" + "Die " + type + " wurde nicht erstellt.", "Funktion gescheiteret: " + type, IconTypes.Error, this);
                     }
                     else
                     {
-                        DialogResult dlgRes = garvotorMessageBox.ShowMessage("Es wurde keine " + type + " angelegt" + "\n" + "Wiederholen Sie den Vorgang.", "Funktion gescheiteret", IconTypes.Hand, this);
+                        DialogResult dlgRes = garvotorMessageBox.ShowMessage("Es wurde keine " + type + " angelegt" + "\n" + "Wiederholen Sie den Vorgang.", "Funktion gescheiteret", IconTypes.Error, this);
                     }
                 }
 

@@ -11,7 +11,7 @@ using solsaBex;
 using caltaBex;
 using lorlaZa;
 using torvaRel;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 
 namespace evneVio
 {

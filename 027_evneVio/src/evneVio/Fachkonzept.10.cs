@@ -2,12 +2,10 @@ using GeometrieManager;
 using torvaRel;
 using solsaBex;
 using solvino;
-using GarvotorDataAccess;
 using System;
 using System.Collections.Generic;
 using System.Text.RegularExpressions;
 using static GeometrieManager.GeoTool;
-using static torvaRel.CommonDataController;
 namespace evneVio
 {
     public partial class Fachkonzept
@@ -75,7 +73,7 @@ namespace evneVio
 
                 // The side result is overwritten by each of the four projections and is never read
                 // afterwards.
-                SideDef myside = GeoTool.SideDef.left;
+                SideDef myside = GeoTool.SideDef.SideLeft;
 
                 // Each endpoint of one line is projected onto the axis of the other. A small
                 // distance between an endpoint and its projection means that the endpoint lies on

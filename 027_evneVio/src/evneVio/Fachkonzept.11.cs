@@ -1,42 +1,20 @@
 using DevExpress.XtraEditors.Controls;
-using hbDataModule.IfcHBDataObject;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using garvotorConverterModule;
-using static zendaZa.cf_projectDMSclasses.DMSclass;
-using garvotor_interface_GID;
 using fennoNor;
-using static hbDataModule.hb_newData.hb_halbzeug;
 using DevExpress.XtraReports;
 using DevExpress.XtraReports.UI;
 using callator;
 using DevExpress.Utils;
 using solvino;
-using zendaZa.cf_projectDMSclasses;
 using WelvaNix;
 using DevExpress.XtraEditors;
-using static evneVio.bibDAClass;
-using static zendaZa.cf_Werkstoffe.GlobaleWerkstoffDaten;
 using DevExpress.XtraBars;
-using zendaZa.cf_Bauteile.cf_Profil.cf_Profilfunktionen;
-using zendaZa.cf_Bauteile;
-using garvotor_civilGIS;
 using zendaZa;
-using garvotor.garvotorErrors;
 using solsaBex;
 using System.IO;
-using zendaZa_base.cf_List;
-using zendaZa_base.cf_Mathematics;
-using zendaZa_base.cf_Win32;
-using zendaZa_base.cf_DataClasses;
-using zendaZa_base.cf_Linestrings;
-using zendaZa_base.cf_MessageBox;
-using zendaZa_base.cf_Debug;
 using torvaRel;
-using zendaZa_base.cf_System;
-using zendaZa_base.cf_projectDMSclasses;
-using zendaZa_base.cf_xml;
 
 namespace evneVio
 {

@@ -4,7 +4,6 @@ using solvino;
 using gardeZo;
 using valtenia.VectorGeometry;
 using GeometrieManager;
-using StringTools = GeometrieManager.StringTools;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

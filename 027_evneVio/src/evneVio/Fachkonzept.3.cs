@@ -450,7 +450,7 @@ namespace evneVio
                                     // The terrain value overwrites the vertex in
                                     // sockelputzHullLine itself, so the base plaster lower edge
                                     // follows the terrain.
-                                    if (horizon.IF_GetZCoordOnPoint(el, ref height))
+                                    if (horizon.IF_GetZCoordOnPoint(el, out height))
                                     {
                                         el.Z = height;
                                     }

@@ -102,7 +102,7 @@ namespace evneVio
 					ground._EndPoint3D = GeoToolHB.transformPointToPasspoint(ground._EndPoint, actGeschoss._PassPoint, actGeschoss._DirectionPoint);
                 }
                 HB_GeoRaum geoRaum = (HB_GeoRaum)myRoom.GetGeoObject();
-                geoGround._HullcurveMain = GeoToolHB.CreateNamedLineCopy(geoRaum._HullcurveGround);
+                geoGround._HullcurveMain = GeoToolHB.CreateNamedLineCopy(geoRaum._HullcurveGround, true);
                 ground._GeoLink = new HB_GuidGeoObject(geoGround._MyID);
                 // Counts the link from the component to its geometry object.
                 geoGround._Verlinkungen++;
@@ -116,7 +116,7 @@ namespace evneVio
             actGeschoss._BauteilList.AddGuid(ground._MyID);
             _HBData._BauteilList.Add(ground._MyID, ground);
             _HBData._GeoBaseList.Add(geoGround._MyID, geoGround);
-            ground.CalculateMe(geoGround);
+            ground.CalculateMe(geoGround, true);
             setActObject(true, _HBData._ActGebaeude, _HBData._ActGeschoss, _HBData._ActAbteilung, HB_Geschoss.ListType.Bauteil, null, ground, null);
         }
 
@@ -221,7 +221,7 @@ namespace evneVio
             // last so it includes both.
             fenster.CalculateMe(geoFenster);
             createSturz(sturzhoehe, auflagerbreite, myWall, fenster, zulage);
-            myWall.CalculateMe(geoWall);
+            myWall.CalculateMe(geoWall, true);
             setActObject(true, _HBData._ActGebaeude, _HBData._ActGeschoss, _HBData._ActAbteilung, HB_Geschoss.ListType.Aussparung, null, myWall, fenster);
         }
 
@@ -273,7 +273,7 @@ namespace evneVio
                 geoWall.GetAussparungList().Add(tuer);
                 _HBData._GeoBaseList.Add(geoTuer._MyID, geoTuer);
 
-                geoTuer._InternalPositionLayer = solsaBex.InterfaceModuleOBERBAUTEN3D._Instance.IF_CreateExternalVirtualRohbauLayer(tuer.ToString(), solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Tuer);
+                geoTuer._InternalPositionLayer = solsaBex.InterfaceModuleOBERBAUTEN3D._Instance.IF_CreateExternalVirtualRohbauLayer(tuer.ToString(), solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Tür);
 
                 // On cancel, the door is removed from the wall and the global list before
                 // returning.
@@ -292,7 +292,7 @@ namespace evneVio
             // recalculated afterwards.
             tuer.CalculateMe(geoTuer);
             createSturz(sturzhoehe, auflagerbreite, myWall, tuer, zulage);
-            myWall.CalculateMe(geoWall);
+            myWall.CalculateMe(geoWall, true);
             setActObject(true, _HBData._ActGebaeude, _HBData._ActGeschoss, _HBData._ActAbteilung, HB_Geschoss.ListType.Aussparung, null, myWall, tuer);
         }
 
@@ -464,7 +464,7 @@ namespace evneVio
             {
                 createSturz(sturzhoehe, auflagerbreite, myBorderWall, durchbruch, zulage);
             }
-            myBorderWall.CalculateMe(geoBorderWall);
+            myBorderWall.CalculateMe(geoBorderWall, true);
             setActObject(true, _HBData._ActGebaeude, _HBData._ActGeschoss, _HBData._ActAbteilung, HB_Geschoss.ListType.Aussparung, null, myBorderWall, durchbruch);
         }
 
@@ -633,7 +633,7 @@ namespace evneVio
             {
                 GC.DisplayText("Editierbares Objekt wählen:");
                 GC.AddSelectionByType(typeof(HB_interface_editValues));
-                if (GC.SelectObject() != InputKind.Object)
+                if (GC.SelectObject() != InputKind.InputSelect)
                 {
                     GC.CloseContextOnly();
                     return;
@@ -671,7 +671,7 @@ namespace evneVio
                     break;
                 }
                 // Grip closing only runs if the grip step reports success.
-                if (activeEdit._EditMode == EditMode.Normalgrip || activeEdit._EditMode == EditMode.SizeEdit)
+                if (activeEdit._EditMode == EditMode.GripEdit || activeEdit._EditMode == EditMode.SizeEdit)
                 {
                     if (activeEdit.PerformGripOnly())
                     {

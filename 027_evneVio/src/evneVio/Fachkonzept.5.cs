@@ -7,13 +7,9 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraTreeList.Nodes;
 using GeometrieManager;
-using garvotor_BooleanOperation;
 using zendaZa;
 using torvaRel;
 using solsaBex;
-using garvotor_Datenverwaltung;
-using garvotor_ef_CommonTools;
-using garvotor_ef_TreeModulManager;
 using solvino;
 using lorlaZa;
 using gardeZo;
@@ -71,7 +67,7 @@ namespace evneVio
                 GeometrieManager.GeoPoint tempNewPoint = null;
 
                 InputKind inputKind = GC.InputCoordAndSelect();
-                if (inputKind == InputKind.Selection)
+                if (inputKind == InputKind.InputSelect)
                 {
                     torvaRel.CommonDataLineVertex point = GC.SelectedObject as torvaRel.CommonDataLineVertex;
                     if (point != null)
@@ -79,7 +75,7 @@ namespace evneVio
                         tempNewPoint = new GeometrieManager.GeoPoint(point.X, point.Y);
                     }
                 }
-                else if (inputKind == InputKind.Coord)
+                else if (inputKind == InputKind.InputCoord)
                 {
                     tempNewPoint = new GeometrieManager.GeoPoint(GC.SelectedCoordX, GC.SelectedCoordY);
                 }
@@ -107,7 +103,7 @@ namespace evneVio
             GC = GeoToolHB.CreateInteractiveContext();
             GC.DisplayText("editLayerModel");
             GC.AddSelectionByType(typeof(HB_interface_editLayer));
-            if (GC.SelectObject() == InputKind.Selection)
+            if (GC.SelectObject() == InputKind.InputSelect)
             {
                 ((HB_interface_editLayer)GC.SelectedObject).PerformEditLayerModel();
             }
@@ -128,7 +124,7 @@ namespace evneVio
                 GC.DisplayText("editLayerModel");
                 GC.AddSelectionByType(typeof(HB_WandLinkObject));
 
-                if (GC.SelectObject() != InputKind.Selection) break;
+                if (GC.SelectObject() != InputKind.InputSelect) break;
 
                 ((HB_WandLinkObject)GC.SelectedObject).ChangeOverlappingOrder();
                 refreshAll();
@@ -398,7 +394,7 @@ namespace evneVio
             {
                 GC.DisplayText("editLayerModel");
                 GC.AddSelectionByType(typeof(HB_interface_deleteObject));
-                if (GC.SelectObject() != InputKind.Selection) break;
+                if (GC.SelectObject() != InputKind.InputSelect) break;
                 if (GC.SelectedObject is HB_GeoWand)
                 {
                     if (((HB_GeoWand)GC.SelectedObject).IsFloorOffsetWall())

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using lorlaZa;
-using lorlaZa.graphicInteractiveGripTool;
+using static lorlaZa.graphicInteractiveGripTool;
 using solsaBex;
 using GeometrieManager;
 
@@ -77,7 +77,7 @@ namespace evneVio
             HB_Schicht nextSchicht = null;
 
             object tmp = null;
-            if (schicht._Typ == HB_Schicht.Type.Putz)
+            if (schicht._Typ == HB_Schicht.Type.Innenputz)
             {
                 if (parentRaum != null)
                 {
@@ -109,7 +109,7 @@ namespace evneVio
 
             ///Remove dings from geoBase, is now automatic with geobase lists
 
-            if (schicht._Typ == HB_Schicht.Type.Putz)
+            if (schicht._Typ == HB_Schicht.Type.Innenputz)
             {
                 parentRaum._PutzList.RemoveGuid(selectedSchichtID);
             }
@@ -162,7 +162,7 @@ namespace evneVio
                         List<HB_PutzLink> removeLinkList = new List<HB_PutzLink>();
                         List<HB_Schicht> putzRecalcList = new List<HB_Schicht>();
                         Dictionary<Guid, HB_PutzLink.Side> putzSide = new Dictionary<Guid, HB_PutzLink.Side>();
-                        if (schicht._Typ == HB_Schicht.Type.Putz)
+                        if (schicht._Typ == HB_Schicht.Type.Innenputz)
                         {
                             List<HB_Raum> lst = getAllRoomsAtFloor(parentGeschoss);
                             foreach (HB_Raum raum in lst)
@@ -808,7 +808,7 @@ namespace evneVio
             // The loop keeps going while selections come back as INPUT_NONE; any other input ends
             // picking. After each removed point the wall is recalculated and the temporary points
             // are drawn again, so the next pick shows the current shape.
-            while (GC.SelectObject() == InputKind.INPUT_NONE)
+            while (GC.SelectObject() == InputKind.InputNothing)
             {
                 GripPoint selectedGripPoint = GC.SelectedObject as GripPoint;
                 if (selectedGripPoint != null)

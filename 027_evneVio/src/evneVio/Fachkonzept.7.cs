@@ -6,17 +6,10 @@ using GeometrieManager;
 using ixderen.LineDataFunctions;
 using torvaRel;
 using solsaBex;
-using evneVio.DatenBasis;
-using evneVio.Datenbasis;
-using evneVio.DatenbasisDachkonstruktion;
-using evneVio.easyHB_UI;
-using evneVio.UI_Elemente;
-using evneVio.UI_Elemente.Dachkonstruktion;
 using solvino;
 using lorlaZa;
 using fenreNo;
 using zendaZa;
-using zendaZa.ChainFunctionHelpClasses;
 using DachLineType = solsaBex.isl_interface_HB_Definition.DachLineType;
 
 
@@ -29,7 +22,7 @@ namespace evneVio
 
     public void PerformDachlineCreation()
     {
-      baseModuleLineEdit._Instance.SetLineCreationMode(baseModuleLineEdit.CreationMode.CM_CHAIN);
+      baseModuleLineEdit._Instance.SetLineCreationMode(baseModuleLineEdit.CreationMode.Line);
       bool finished = false;
 
       do
@@ -76,7 +69,7 @@ namespace evneVio
         {
           if (_HBData._TempDachData.GeoDach._DachLineContainer.FindDachline(dachline => dachline._LineType == DachLineType.Traufe) == null)
           {
-            DialogResult res = garvotorMessageBox.ShowMessage("Ein Gebäude muss mindestens eine Traufenlinie enthalten!\n\nMöchten Sie das Editieren der Dachlinien beenden?\n", "Dachgeschoss erstellen", new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question, null);
+            DialogResult res = garvotorMessageBox.ShowMessage("Ein Gebäude muss mindestens eine Traufenlinie enthalten!\n\nMöchten Sie das Editieren der Dachlinien beenden?\n", "Dachgeschoss erstellen", new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage, null);
 
             if (res == DialogResult.No)
             {
@@ -103,7 +96,7 @@ namespace evneVio
               msg = "Ein Gebäude muss mindestens eine Drempellinie enthalten!\n";
             }
 
-            DialogResult res = garvotorMessageBox.ShowMessage(msg + "\nMöchten Sie das Editieren der Dachlinien beenden?\n", "Dachgeschoss erstellen", new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question, null);
+            DialogResult res = garvotorMessageBox.ShowMessage(msg + "\nMöchten Sie das Editieren der Dachlinien beenden?\n", "Dachgeschoss erstellen", new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage, null);
 
             if (res == DialogResult.Yes)
             {
@@ -730,7 +723,7 @@ namespace evneVio
         GC.AddSelectionByType(typeof(InterfacePointBase));
         InputKind inputType = GC.InputCoordAndSelect();
 
-        if (inputType == InputKind.InpSelect)
+        if (inputType == InputKind.InputSelect)
         {
           InterfacePointBase _point = (InterfacePointBase)GC.SelectedObject;
 
@@ -748,7 +741,7 @@ namespace evneVio
             break;
           }
         }
-        else if (inputType == InputKind.InpCoord)
+        else if (inputType == InputKind.InputCoord)
         {
           double valX = GC.SelectedCoordX;
           double valY = GC.SelectedCoordY;
@@ -829,7 +822,7 @@ namespace evneVio
         GC.AddSelectionByType(typeof(InterfacePointBase));
         InputKind inputType = GC.InputCoordAndSelect();
 
-        if (inputType == InputKind.InpSelect)
+        if (inputType == InputKind.InputSelect)
         {
           InterfacePointBase _point = (InterfacePointBase)GC.SelectedObject;
 
@@ -858,7 +851,7 @@ namespace evneVio
             }
           }
         }
-        else if (inputType == InputKind.InpCoord)
+        else if (inputType == InputKind.InputCoord)
         {
           double valX = GC.SelectedCoordX;
           double valY = GC.SelectedCoordY;

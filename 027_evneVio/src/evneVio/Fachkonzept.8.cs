@@ -94,7 +94,7 @@ namespace evneVio
             GC = GeoToolHB.CreateInteractiveContext();
             GC.DisplayText("Wählen Sie jetzt die Mauer aus, von welcher Sie eine neue Mauer (Verlängerung oder Parallele) herauskonstruieren wollen!");
             GC.AddSelectionByType(typeof(HB_Segment));
-            if (GC.SelectObject() == InputKind.Selection)
+            if (GC.SelectObject() == InputKind.InputSelect)
             {
                 pickedWandSegment = (HB_Segment)GC.SelectedObject;
             }
@@ -133,7 +133,7 @@ namespace evneVio
                 }
                  
                 GC.AddSelectionByType(typeof(HB_Segment));
-                if (GC.SelectObject() == InputKind.Selection)
+                if (GC.SelectObject() == InputKind.InputSelect)
                 {
                     if(firstWallSegment == null)
                     {                        
@@ -175,7 +175,7 @@ namespace evneVio
                                     // The thickness is the distance from the first wall's start
                                     // point to the line of the second wall, e.g. parallel walls
                                     // 0.30 apart give dicke = 0.30.
-                                    GeoTool.MeetPointDef result = GeoTool.Get().CheckPointOnLineDistance(secondWallSegment._StartPoint, secondWallSegment._EndPoint, firstWallSegment._StartPoint, ref nearestPoint, ref distance);
+                                    GeoTool.MeetPointDef result = GeoTool.Get().CheckPointOnLineDistance(secondWallSegment._StartPoint, secondWallSegment._EndPoint, firstWallSegment._StartPoint, ref nearestPoint, out distance);
                                     dicke = distance;
                                     double minWandDicke = InterfaceModuleOBERBAUTEN3D._Instance.IF_GetOberbauByGuid(layerID).IF_GetNonVariableDicke();
 
@@ -250,7 +250,7 @@ namespace evneVio
                     GC.DisplayText("Wählen Sie jetzt das erste Segment der Wand mit der Maus durch Klicken aus. (Bei Auswahl eines eingefügten Punktes wird die Richtung umgekehrt!)");
                     GC.AddSelectionByType(typeof(InterfacePointBase));
                     InputKind result = GC.InputCoordAndSelect();
-                    if (result == InputKind.Input_Double)
+                    if (result == InputKind.InputCoord)
                     {
                         double selectedCoordX = GC.SelectedCoordX;
                         double selectedCoordY = GC.SelectedCoordY;
@@ -260,7 +260,7 @@ namespace evneVio
 
                         // A click right of the axis reverses the vertex order, so the walls are
                         // built on the side the user chose.
-                        if (sideDef == GeoTool.SideDef.Right)
+                        if (sideDef == GeoTool.SideDef.SideRight)
                         {
                             CommonDataNamedLine tempCDNL = new CommonDataNamedLine();
                             for (int i = HB_DraggingMethods._CurrentLine.VertexList.Count - 1; i >= 0; i--)
@@ -311,7 +311,7 @@ namespace evneVio
             {
                 GC.DisplayText("Wählen Sie jetzt die Wand aus, der das Objekt zugerechnet werden soll!");
                 GC.AddSelectionByType(typeof(HB_GeoWand));
-                if (GC.SelectObject() == InputKind.Selection)
+                if (GC.SelectObject() == InputKind.InputSelect)
                 {
                     existingHB_GeoWand = (HB_GeoWand)GC.SelectedObject;
                     if (existingHB_GeoWand._WallType == HB_GeoWand.Typ.Fundament || existingHB_GeoWand._WallType == HB_GeoWand.Typ.Unterzug)
@@ -351,7 +351,7 @@ namespace evneVio
             GC = GeoToolHB.CreateInteractiveContext();
             GC.DisplayText("Wählen Sie jetzt die Decke aus, der das Objekt zugerechnet werden soll!");
             GC.AddSelectionByType(typeof(HB_GeoDecke));
-            if (GC.SelectObject() == InputKind.Selection)
+            if (GC.SelectObject() == InputKind.InputSelect)
             {
                 HB_GeoDecke existingHB_GeoDecke = (HB_GeoDecke)GC.SelectedObject;
                 pickedBauteil = (HB_Bauteil)existingHB_GeoDecke.GetObjectBase();
@@ -374,7 +374,7 @@ namespace evneVio
             {                
                 GC.DisplayText("Wählen Sie jetzt die Tür oder das Fenster aus, welche(s) bearbeitet werden soll!");
                 GC.AddSelectionByTypes(new Type[] { typeof(HB_GeoFenster), typeof(HB_GeoTuer) });
-                if (GC.SelectObject() == InputKind.Selection)
+                if (GC.SelectObject() == InputKind.InputSelect)
                 {
                     object result = GC.SelectedObject;
 
@@ -443,7 +443,7 @@ namespace evneVio
                     selectedWidth = HB_DraggingMethods._TempGeoStuetze._Diameter / 2;
                 }
 
-                if (result == InputKind.Input_Double)
+                if (result == InputKind.InputCoord)
                 {
                     double selectedCoordX = GC.SelectedCoordX;
                     double selectedCoordY = GC.SelectedCoordY;
@@ -518,7 +518,7 @@ namespace evneVio
                     continue;
                 }
 
-                if (result == InputKind.Selection)
+                if (result == InputKind.InputSelect)
                 {
                     InterfacePointBase selectedObject = (InterfacePointBase)GC.SelectedObject;
                     if (HB_DraggingMethods._ActionCount == 0)
@@ -628,7 +628,7 @@ namespace evneVio
             GC = GeoToolHB.CreateInteractiveContext();
             GC.DisplayText("Wählen Sie jetzt die Dachlinie aus, der die neue Windrichtung bzw. das Bauteil zugewiesen werden soll!");
             GC.AddSelectionByType(typeof(HB_DachLine));
-            if (GC.SelectObject() == InputKind.Selection)
+            if (GC.SelectObject() == InputKind.InputSelect)
             {
                 pickedDachLine = (HB_DachLine)GC.SelectedObject;
             }
@@ -644,7 +644,7 @@ namespace evneVio
             GC = GeoToolHB.CreateInteractiveContext();
             GC.DisplayText("Wählen Sie jetzt den zu veränderten Raum aus!");
             GC.AddSelectionByType(typeof(HB_Raum));
-            if (GC.SelectObject() == InputKind.Selection)
+            if (GC.SelectObject() == InputKind.InputSelect)
             {
                 pickedRaum = (HB_Raum)GC.SelectedObject;
             }
@@ -725,7 +725,7 @@ namespace evneVio
                 GC.DisplayText("Öffnung platzieren: " + prompt + " (" + obj + ") Evtl. Höhe korrigieren (z) und mit (n) bestätigen.");
                 GC.AddSelectionByType(typeof(InterfacePointBase));
                 result = GC.InputCoordAndSelect();
-                if (result == InputKind.Selection)
+                if (result == InputKind.InputSelect)
                 {
                     if (HB_DraggingMethods._ActionCount == 0)
                     {
@@ -747,7 +747,7 @@ namespace evneVio
                 }
 
                 // Any input other than a coordinate or selection ends placement without success.
-                if (result != InputKind.Input_Double)
+                if (result != InputKind.InputCoord)
                 {
                     break;
                 }
@@ -768,7 +768,7 @@ namespace evneVio
                     retBool = true;
                     break;
                 }
-            } while (result != InputKind.Abort);
+            } while (result != InputKind.InputCanceled);
 
             GC.CloseContextOnly();
 
@@ -791,7 +791,7 @@ namespace evneVio
             GC.SetSelectionDelegate(HB_DraggingMethods.CheckGMCoupleObjectSelection);
             do
             {
-                if (GC.SelectObject() == InputKind.Selection)
+                if (GC.SelectObject() == InputKind.InputSelect)
                 {
                     object result = GC.SelectedObject;
 

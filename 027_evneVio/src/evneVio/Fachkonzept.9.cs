@@ -1,12 +1,10 @@
 using System.Collections.Generic;
 using System.Windows.Forms;
 
-using valtenia.PointsAndLines;
 using valtenia.VectorGeometry;
 
 using GeometrieManager;
 
-using GeometrieConverter;
 
 using torvaRel;
 using solsaBex;
@@ -182,7 +180,7 @@ namespace evneVio
                     directionAbweichungEnde = wallKompass - directionEnd;
                     if (directionEnd > wallKompass) { directionAbweichungEnde = directionEnd - wallKompass; }
 
-                    GeoTool.SideDef side = GeoTool.SideDef.left;
+                    GeoTool.SideDef side = GeoTool.SideDef.SideLeft;
                     // The side output is overwritten and never read. Only the projected point is
                     // used.
                     GeoPoint intsectStart = GeoToolHB.getPointOnAxis(wallCDNL, oldSegment._StartPoint.X, oldSegment._StartPoint.Y, out side);
@@ -437,7 +435,7 @@ namespace evneVio
                 directionAbweichungEnde = wallKompass - directionEnd;
                 if (directionEnd > wallKompass) { directionAbweichungEnde = directionEnd - wallKompass; }
 
-                GeoTool.SideDef side = GeoTool.SideDef.left;
+                GeoTool.SideDef side = GeoTool.SideDef.SideLeft;
                 GeoPoint intsectStart = GeoToolHB.getPointOnAxis(wallCDNL, segment._StartPoint.X, segment._StartPoint.Y, out side);
                 GeoPoint intsectEnd = GeoToolHB.getPointOnAxis(wallCDNL, segment._EndPoint.X, segment._EndPoint.Y, out side);
 

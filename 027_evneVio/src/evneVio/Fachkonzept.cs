@@ -967,14 +967,14 @@ namespace evneVio
             typeList.Add(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.UMRISS_DACH);
             typeList.Add(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.RAUM);
             typeList.Add(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.BAUGRUBE);
-            typeList.Add(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.DURCHBRUCH);
-            typeList.Add(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.FENSTER);
+            typeList.Add(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Durchbruch);
+            typeList.Add(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Fenster);
             // Data is loaded before the assignment dialog and saved afterwards. The status of both
             // calls is not checked, so the dialog also opens after a failed load.
             string messages = "";
             Boolean status = solsaBex.InterfaceModuleOBERBAUTEN3D._Instance.IF_LoadData(out messages);
             solsaBex.InterfaceModuleOBERBAUTEN3D._Instance.IF_OpenLVZuordnung(typeList);
-            status = solsaBex.InterfaceModuleOBERBAUTEN3D._Instance.IF_SaveData(ref messages);
+            status = solsaBex.InterfaceModuleOBERBAUTEN3D._Instance.IF_SaveData(out messages);
         }
 
         /// <summary>

@@ -3,14 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using valtenia;
 using valtenia.VectorGeometry;
-using dalnoRix.EQPAxisTool;
-using ixderen.DisplayFunctions.BaseModuleGraphList;
+using static dalnoRix.EQPAxisTool;
 using ixderen.LineDataFunctions;
-using zendaZa.CivilFunctions.Tool;
 using torvaRel;
 using solsaBex;
 using lorlaZa;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using GeometrieManager;
 using zalroRia;
 using static GeometrieManager.GeoTool;
@@ -20,6 +18,14 @@ namespace evneVio
     public static class GeoToolHB
     {
         #region publicFunctions
+        /// <summary>
+        /// the shared GeoTool instance
+        /// </summary>
+        public static GeoTool Get()
+        {
+            return GeoTool.Get();
+        }
+
         /// <summary>
         /// creates interactiveContext (wand.Geometrie field has to be calculated before !)
         /// </summary>
@@ -434,7 +440,7 @@ namespace evneVio
         /// </summary>
         public static GeoPoint3D getPointOnAxis(double paX, double paY, double peX, double peY, double pointX, double pointY, out GeoTool.SideDef sideOnAxis)
         {
-            sideOnAxis = GeoTool.SideDef.Equal;
+            sideOnAxis = GeoTool.SideDef.SideMiddle;
             GeoLine axisLine = new GeoLine(paX, paY, peX, peY);
             CommonDataNamedLine line = new CommonDataNamedLine();
             line.AddPoint(axisLine.SP.X, axisLine.SP.Y, 0, 0);
@@ -447,13 +453,13 @@ namespace evneVio
         /// </summary>
         public static GeoPoint3D getPointOnAxis(CommonDataNamedLine line, double x, double y, out GeoTool.SideDef sideOnAxis)
         {
-            sideOnAxis = GeoTool.SideDef.Equal;
+            sideOnAxis = GeoTool.SideDef.SideMiddle;
             GeoPoint3D point = new GeoPoint3D(x, y, 0);
             GeoPoint3D result = new GeoPoint3D();
             EQPTAxisDef axis = new EQPTAxisDef();
             line.AddLineDataToAxis(axis);
             double station = 0;
-            if (axis.GetStationByPoint(point, ref station, ref sideOnAxis))
+            if (axis.GetStationByPoint(point, out station, out sideOnAxis))
             {
                 bool rv = axis.GetPoint3D(station, 0, 0, ref result);
             }
@@ -509,7 +515,7 @@ namespace evneVio
         /// </summary>
         public static double getStationOnAxis(CommonDataNamedLine line, double pointX, double pointY, bool extendLine = false)
         {
-            GeoTool.SideDef side = GeoTool.SideDef.Equal;
+            GeoTool.SideDef side = GeoTool.SideDef.SideMiddle;
             GeoPoint3D point = new GeoPoint3D(pointX, pointY, 0);
             GeoObjectPolyline polyline = ConvertNamedLineToPolyline(line);
             if (extendLine)
@@ -520,7 +526,7 @@ namespace evneVio
             EQPTAxisDef axis = new EQPTAxisDef();
             axisLine.AddLineDataToAxis(axis);
             double station = 0;
-            bool rv = axis.GetStationByPoint(point, ref station, ref side);
+            bool rv = axis.GetStationByPoint(point, out station, out side);
             return station;
         }
 
@@ -567,7 +573,7 @@ namespace evneVio
             List<GeoPoint> cutList = new List<GeoPoint>();
             GeoToolIntersection intersectionTool = new GeoToolIntersection();
             intersectionTool.SetData(line1, line2);
-            intersectionTool.CurrentPerformMode = GeoToolIntersection.PerformMode.Intersection;
+            intersectionTool.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
             if (intersectionTool.Perform())
             {
                 for (int i = 0; i < intersectionTool.GetCutCount(); i++)
@@ -1261,14 +1267,14 @@ namespace evneVio
 
                         GeoPoint midPoint = new GeoPoint();
                         bool rv = GeoTool.Get().CalculateMidPoint(anglePoint1, anglePoint2, ref midPoint);
-                        GeoTool.SideDef side1 = GeoTool.SideDef.Equal;
+                        GeoTool.SideDef side1 = GeoTool.SideDef.SideMiddle;
                         getPointOnAxis(axisLine1, midPoint.X, midPoint.Y, out side1);
-                        GeoTool.SideDef side2 = GeoTool.SideDef.Equal;
+                        GeoTool.SideDef side2 = GeoTool.SideDef.SideMiddle;
                         getPointOnAxis(axisLine2, midPoint.X, midPoint.Y, out side2);
                         // calcInnerAngle always gives the smaller angle. If the midpoint of the
                         // two legs lies to the right of either axis, the joint opens the other
                         // way, and the reflex angle is used instead; for example, 90 becomes 270.
-                        if (side1 == GeoTool.SideDef.Right || side2 == GeoTool.SideDef.Right)
+                        if (side1 == GeoTool.SideDef.SideRight || side2 == GeoTool.SideDef.SideRight)
                         {
                             innerAngle = 360 - innerAngle;
                         }
@@ -1600,7 +1606,7 @@ namespace evneVio
                                 }
                                 else
                                 {
-                                    GeoTool.SideDef side = GeoTool.SideDef.Equal;
+                                    GeoTool.SideDef side = GeoTool.SideDef.SideMiddle;
                                     GeoPoint? point = getPointOnAxis(ConvertPolylineToNamedLine(polyline1_left), linkObject._LinkSegmentList[j]._PrimarySidePoint.X, linkObject._LinkSegmentList[j]._PrimarySidePoint.Y, out side);
                                     GeoPoint? point2 = getPointOnAxis(ConvertPolylineToNamedLine(polyline2_right), linkSegment1._SecondarySidePoint.X, linkSegment1._SecondarySidePoint.Y, out side);
                                     if (point != null) start1_1 = GeoTool.Get().PointDistance(point, linkObject._LinkSegmentList[j]._PrimarySidePoint);
@@ -1632,7 +1638,7 @@ namespace evneVio
                                 }
                                 else
                                 {
-                                    GeoTool.SideDef side = GeoTool.SideDef.Equal;
+                                    GeoTool.SideDef side = GeoTool.SideDef.SideMiddle;
                                     GeoPoint? point = getPointOnAxis(ConvertPolylineToNamedLine(polyline1_right), linkObject._LinkSegmentList[j]._SecondarySidePoint.X, linkObject._LinkSegmentList[j]._SecondarySidePoint.Y, out side);
                                     GeoPoint? point2 = getPointOnAxis(ConvertPolylineToNamedLine(polyline2_left), linkSegment1._PrimarySidePoint.X, linkSegment1._PrimarySidePoint.Y, out side);
                                     if (point != null) start1_1 = GeoTool.Get().PointDistance(point, linkObject._LinkSegmentList[j]._SecondarySidePoint);
@@ -1659,7 +1665,7 @@ namespace evneVio
 
                             if (dist2_1 <= 0.01 && dist2_2 > 0.01)
                             {
-                                GeoTool.SideDef side = GeoTool.SideDef.Equal;
+                                GeoTool.SideDef side = GeoTool.SideDef.SideMiddle;
                                 GeoPoint? point = getPointOnAxis(ConvertPolylineToNamedLine(polyline1_right), linkObject._LinkSegmentList[j]._PrimarySidePoint.X, linkObject._LinkSegmentList[j]._PrimarySidePoint.Y, out side);
                                 GeoPoint? point2 = getPointOnAxis(ConvertPolylineToNamedLine(polyline2_right), linkSegment1._PrimarySidePoint.X, linkSegment1._PrimarySidePoint.Y, out side);
                                 if (point != null) start1_1 = GeoTool.Get().PointDistance(point, linkObject._LinkSegmentList[j]._PrimarySidePoint);
@@ -1735,7 +1741,7 @@ namespace evneVio
 
                                 if (dist1_1 <= 0.01)
                                 {
-                                    GeoTool.SideDef side = GeoTool.SideDef.Equal;
+                                    GeoTool.SideDef side = GeoTool.SideDef.SideMiddle;
                                     GeoPoint? point = getPointOnAxis(ConvertPolylineToNamedLine(polyLeft), linkObject._LinkSegmentList[j]._PrimarySidePoint.X, linkObject._LinkSegmentList[j]._PrimarySidePoint.Y, out side);
                                     if (point != null) start1_1 = GeoTool.Get().PointDistance(point, linkObject._LinkSegmentList[j]._PrimarySidePoint);
 
@@ -1757,7 +1763,7 @@ namespace evneVio
                                 }
                                 else if (dist1_2 <= 0.01)
                                 {
-                                    GeoTool.SideDef side = GeoTool.SideDef.Equal;
+                                    GeoTool.SideDef side = GeoTool.SideDef.SideMiddle;
                                     GeoPoint? point = getPointOnAxis(ConvertPolylineToNamedLine(polyRight), linkObject._LinkSegmentList[j]._SecondarySidePoint.X, linkObject._LinkSegmentList[j]._SecondarySidePoint.Y, out side);
                                     if (point != null) start1_1 = GeoTool.Get().PointDistance(point, linkObject._LinkSegmentList[j]._SecondarySidePoint);
 
@@ -1779,7 +1785,7 @@ namespace evneVio
                                 }
                                 else if (dist2_1 <= 0.01)
                                 {
-                                    GeoTool.SideDef side = GeoTool.SideDef.Equal;
+                                    GeoTool.SideDef side = GeoTool.SideDef.SideMiddle;
                                     GeoPoint? point = getPointOnAxis(ConvertPolylineToNamedLine(polyRight), linkObject._LinkSegmentList[j]._PrimarySidePoint.X, linkObject._LinkSegmentList[j]._PrimarySidePoint.Y, out side);
                                     if (point != null) start1_1 = GeoTool.Get().PointDistance(point, linkObject._LinkSegmentList[j]._PrimarySidePoint);
 
@@ -1860,10 +1866,10 @@ namespace evneVio
                     GeoPoint? newPoint = new GeoPoint();
                     bool res = GeoTool.Get().CalculateMidPoint(putz._EndPoint, linkingPutzTmp._StartPoint, ref newPoint);
 
-                    GeoTool.SideDef res3 = GeoTool.SideDef.Equal;
+                    GeoTool.SideDef res3 = GeoTool.SideDef.SideMiddle;
                     GeoPoint3D? result = getPointOnAxis(polyline, newPoint.X, newPoint.Y, out res3);
 
-                    if (res3 == GeoTool.SideDef.Right)
+                    if (res3 == GeoTool.SideDef.SideRight)
                     {
                         winkelGrad1 = 360 - winkelGrad1;
                     }
@@ -1904,10 +1910,10 @@ namespace evneVio
                     GeoPoint? newPoint = new GeoPoint();
                     bool res = GeoTool.Get().CalculateMidPoint(putz._StartPoint, linkingPutzTmp._EndPoint, ref newPoint);
 
-                    GeoTool.SideDef res3 = GeoTool.SideDef.Equal;
+                    GeoTool.SideDef res3 = GeoTool.SideDef.SideMiddle;
                     GeoPoint3D? result = getPointOnAxis(polyline, newPoint.X, newPoint.Y, out res3);
 
-                    if (res3 == GeoTool.SideDef.Right)
+                    if (res3 == GeoTool.SideDef.SideRight)
                     {
                         winkelGrad1 = 360 - winkelGrad1;
                     }
@@ -2623,7 +2629,7 @@ namespace evneVio
             List<GeoPoint> intersectionPoints = new List<GeoPoint>();
             GeoToolIntersection intersectionTool = new GeoToolIntersection();
             intersectionTool.SetData(ConvertNamedLineToPolyline(cuttingNamedLine), ConvertNamedLineToPolyline(mainNamedLine));
-            intersectionTool.CurrentPerformMode = GeoToolIntersection.PerformMode.Intersection;
+            intersectionTool.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
             if (intersectionTool.Perform())
             {
                 for (int i = 0; i < intersectionTool.GetCutCount(); i++)
@@ -2703,19 +2709,19 @@ namespace evneVio
                     // Each crossing is stored twice: once with its segment index and station on
                     // the main line, and once on the cutting line. The walk then switches between
                     // the two lists by matching coordinates.
-                    bool resu = axisLine1.GetStationByPoint(cutPoint, ref station, false);
+                    bool resu = axisLine1.GetStationByPoint(cutPoint, out station, false);
                     if (resu)
                     {
-                        if (mainNamedLine.GetClosestSegment(station, ref cutPointStation, ref startIndex, ref endIndex))
+                        if (mainNamedLine.GetClosestSegment(station, ref cutPointStation, out startIndex, out endIndex))
                         {
                             newCutPoint = new HB_CutPoint(cutPointTmp, startIndex, endIndex, station);
                             calculatedMainCutPointList.Add(newCutPoint);
                         }
                     }
-                    resu = axisLine2.GetStationByPoint(cutPoint, ref station, true);
+                    resu = axisLine2.GetStationByPoint(cutPoint, out station, true);
                     if (resu)
                     {
-                        if (cuttingNamedLine.GetClosestSegment(station, ref cutPointStation, ref startIndex, ref endIndex))
+                        if (cuttingNamedLine.GetClosestSegment(station, ref cutPointStation, out startIndex, out endIndex))
                         {
                             newCutPoint = new HB_CutPoint(cutPointTmp, startIndex, endIndex, station);
                             calculatedSecondCutPointList.Add(newCutPoint);
@@ -3450,7 +3456,7 @@ namespace evneVio
             List<GeoPoint> cutPointList = new List<GeoPoint>();
             GeoToolIntersection intersectionTool = new GeoToolIntersection();
             intersectionTool.SetData(localWallLine, ConvertNamedLineToPolyline(localGeschossversatzHullcurve));
-            intersectionTool.CurrentPerformMode = GeoToolIntersection.PerformMode.Intersection;
+            intersectionTool.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
             if (intersectionTool.Perform())
             {
                 for (int i = 0; i < intersectionTool.GetCutCount(); i++)
@@ -3663,14 +3669,14 @@ namespace evneVio
         /// <param name="point"></param>
         public static bool isPointInsideOrOnPolyline(CommonDataNamedLine line, GeoPoint point, double toleranceRange = 0)
         {
-            GeoTool.SideDef side = GeoTool.SideDef.Equal;
+            GeoTool.SideDef side = GeoTool.SideDef.SideMiddle;
             // The side is read from the closest position on the outline: inside is left of a
             // clockwise outline and right of a counter-clockwise one. If that test says no, the
             // point may still lie on an edge within the tolerance, or exactly on a vertex.
             if (isNamedLineClockwise(line))
             {
                 GeoPoint3D? result = getPointOnAxis(line, point.X, point.Y, out side);
-                if (side == GeoTool.SideDef.Left)
+                if (side == GeoTool.SideDef.SideLeft)
                 {
                     return true;
                 }
@@ -3678,7 +3684,7 @@ namespace evneVio
             else
             {
                 GeoPoint3D? result = getPointOnAxis(line, point.X, point.Y, out side);
-                if (side == GeoTool.SideDef.Right)
+                if (side == GeoTool.SideDef.SideRight)
                 {
                     return true;
                 }
@@ -3692,7 +3698,7 @@ namespace evneVio
 
                 GeoPoint res = new GeoPoint();
                 double diff = 0.0;
-                MeetPointDef sol = GeoTool.Get().CheckPointOnLineDistance(vtx1, vtx2, point, ref res, ref diff);
+                MeetPointDef sol = GeoTool.Get().CheckPointOnLineDistance(vtx1, vtx2, point, ref res, out diff);
                 if (diff <= toleranceRange)
                 {
                     CommonDataNamedLine axisLineTMP = new CommonDataNamedLine();
@@ -3733,11 +3739,11 @@ namespace evneVio
         /// <param name="point"></param>
         public static bool isPointOutsideOrOnPolyline(CommonDataNamedLine line, GeoPoint point)
         {
-            GeoTool.SideDef side = GeoTool.SideDef.Equal;
+            GeoTool.SideDef side = GeoTool.SideDef.SideMiddle;
             if (isNamedLineClockwise(line))
             {
                 GeoPoint3D? result = getPointOnAxis(line, point.X, point.Y, out side);
-                if (side == GeoTool.SideDef.Right)
+                if (side == GeoTool.SideDef.SideRight)
                 {
                     return true;
                 }
@@ -3745,7 +3751,7 @@ namespace evneVio
             else
             {
                 GeoPoint3D? result = getPointOnAxis(line, point.X, point.Y, out side);
-                if (side == GeoTool.SideDef.Left)
+                if (side == GeoTool.SideDef.SideLeft)
                 {
                     return true;
                 }

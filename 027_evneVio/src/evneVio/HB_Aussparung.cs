@@ -1,13 +1,12 @@
 using valtenia.VectorGeometry;
 using GeometrieManager;
-using garvotor_client;
 using torvaRel;
 using solsaBex;
 using lorlaZa;
 using dalbetia;
-using garvotor_printing;
 using caldero;
 using galnono;
+using static galnono.CoordinateSystemTool;
 using System;
 using System.ComponentModel;
 using System.Drawing;

@@ -17,7 +17,7 @@ namespace evneVio
 
     using solsaBex;
 
-    using talbeNia.filterFramework;
+    using static talbeNia.filterFramework;
 
     using solvino;
 
@@ -27,11 +27,11 @@ namespace evneVio
 
     using valneDor;
 
-    using sytaTec.Kostentraeger;
+    using static sytaTec.Kostentraeger;
 
     using caldero;
 
-    using galnono.CoordinateSystemTool;
+    using static galnono.CoordinateSystemTool;
 
     #endregion
 
@@ -106,6 +106,12 @@ namespace evneVio
         ///     Datum vom Abrechnungszeitraum
         /// </summary>
         private string az_Datum = "";
+        /// <summary>
+        /// DA11 header data and global DA11 data of the component, stored as they are read.
+        /// </summary>
+        private SerializationInterface QM;
+        private SerializationInterface A1;
+        private SerializationInterface IDA_Globals;
 
         /// <summary>
         ///     Hilfsvariable, um die Darstellung der Dreiecksvermaschung zu unterdrücken
@@ -1001,7 +1007,7 @@ namespace evneVio
                 this.textBlock.UseExternalData = false;
                 // UseExternalData is set to false before SetData, so the block shows the values
                 // passed here.
-                this.textBlock.SetData(this.linePosition, this.textPosition, this.BuildingModuleInterface._Instance._InternalOptions.TextSize, this.textAngle, text, 0.001, System.Drawing.Color.Black);
+                this.textBlock.SetData(this.linePosition, this.textPosition, BuildingModuleInterface._Instance._InternalOptions.TextSize, this.textAngle, text, 0.001, System.Drawing.Color.Black);
                 this.textBlock.GetDrawDataBuffer().Redraw();
             }
         }
@@ -1095,8 +1101,8 @@ namespace evneVio
                 cb.AddString(ref this.triangulationPrefix);
 
                 // DA11
-                this.BuildingModuleInterface.QM = cb.AddObject(this.BuildingModuleInterface.QM);
-                this.BuildingModuleInterface.A1 = cb.AddObject(this.BuildingModuleInterface.A1);
+                this.QM = cb.AddObject(this.QM);
+                this.A1 = cb.AddObject(this.A1);
 
                 // DA11-Globale Daten
                 this.IDA_Globals = cb.AddObjectNullable(this.IDA_Globals);
@@ -1128,8 +1134,8 @@ namespace evneVio
                 cb.AddInt(ref this.internalOrder);
 
                 // DA11
-                this.BuildingModuleInterface.QM = cb.AddObject(this.BuildingModuleInterface.QM);
-                this.BuildingModuleInterface.A1 = cb.AddObject(this.BuildingModuleInterface.A1);
+                this.QM = cb.AddObject(this.QM);
+                this.A1 = cb.AddObject(this.A1);
 
                 // DA11-Globale Daten
                 this.IDA_Globals = cb.AddObjectNullable(this.IDA_Globals);
@@ -1161,8 +1167,8 @@ namespace evneVio
                 cb.AddBool(ref this.aussparungenAreVisible);
 
                 // DA11
-                this.BuildingModuleInterface.QM = cb.AddObject(this.BuildingModuleInterface.QM);
-                this.BuildingModuleInterface.A1 = cb.AddObject(this.BuildingModuleInterface.A1);
+                this.QM = cb.AddObject(this.QM);
+                this.A1 = cb.AddObject(this.A1);
 
                 // DA11-Globale Daten
                 this.IDA_Globals = cb.AddObjectNullable(this.IDA_Globals);
@@ -1205,8 +1211,8 @@ namespace evneVio
                 // base.DefineSerializationData. Later versions leave those fields to the base
                 // class.
                 cb.AddString(ref this.name);
-                this.BuildingModuleInterface.QM = cb.AddObject(this.BuildingModuleInterface.QM);
-                this.BuildingModuleInterface.A1 = cb.AddObject(this.BuildingModuleInterface.A1);
+                this.QM = cb.AddObject(this.QM);
+                this.A1 = cb.AddObject(this.A1);
 
                 #endregion
 

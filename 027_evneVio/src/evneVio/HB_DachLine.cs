@@ -7,11 +7,11 @@ using GeometrieManager;
 using ixderen.LineDataFunctions;
 using torvaRel;
 using solsaBex;
-using solsaBex.isl_interface_HB_Definition;
+using static solsaBex.isl_interface_HB_Definition;
 using evneVio;
 using lorlaZa;
 using caldero;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 
 using Point = valtenia.VectorGeometry.Point;
 
@@ -513,7 +513,7 @@ namespace evneVio
             int insertIndex = -1;
             double station = GeoToolHB.getStationOnAxis(this.internalLine, cutPoint.X, cutPoint.Y);
 
-            if (this.internalLine.GetClosestSegment(station, ref footpoint, ref segment, ref insertIndex))
+            if (this.internalLine.GetClosestSegment(station, ref footpoint, out segment, out insertIndex))
             {
                 InsertCutPoint(insertIndex, cutPoint);
             }

@@ -249,7 +249,7 @@ namespace evneVio
                         if (lineList[i]._InternalLine.VertexList.Count > 1)
                         {
                             cutPointNearby = new GeoPoint();
-                            GeoToolHB.ConvertNamedLineToPolyline(lineList[i]._InternalLine).GetClosestSegment(currentPoint, ref cutPointNearby, ref distance);
+                            GeoToolHB.ConvertNamedLineToPolyline(lineList[i]._InternalLine).GetClosestSegment(currentPoint, ref cutPointNearby, out distance);
 
                             if (distance <= tolerance)
                             {
@@ -318,7 +318,7 @@ namespace evneVio
                 cutPoint = new GeoPoint3D(cutList[0].CutPoint);
                 double station = GeoToolHB.getStationOnAxis(cutList[0].CutDachline._InternalLine, cutPoint.X, cutPoint.Y);
 
-                if (cutList[0].CutDachline._InternalLine.GetClosestSegment(station, ref cutGeo, ref startIndex, ref endIndex))
+                if (cutList[0].CutDachline._InternalLine.GetClosestSegment(station, ref cutGeo, out startIndex, out endIndex))
                 {
                     // Height is interpolated on the other line. If no closest segment is found, z
                     // stays 0 and startIndex/endIndex stay 0.
@@ -352,14 +352,14 @@ namespace evneVio
 
                     if (container != null)
                     {
-                        zChanged = container.GetZCoordOnPoint(cutPoint, ref z);
+                        zChanged = container.GetZCoordOnPoint(cutPoint, out z);
                     }
 
                     // If the surface gives no height, the fixed height of the first Traufkante is
                     // used. If there is no Traufkante, z stays 0.
                     if (!zChanged)
                     {
-                        HB_DachLine line = FindDachline(candidate => candidate._LineType == isl_interface_HB_Definition.DachLineType.Traufkante);
+                        HB_DachLine line = FindDachline(candidate => candidate._LineType == isl_interface_HB_Definition.DachLineType.Traufe);
 
                         if (line != null)
                         {
@@ -429,7 +429,7 @@ namespace evneVio
                 {
                     for (int j = 0; j < lineList[i]._InternalLine.VertexList.Count; j++)
                     {
-                        if (lineList[i]._InternalLine.VertexList[j]._Code.Contains(CommonDataMemberString.CutPointCode))
+                        if (lineList[i]._InternalLine.VertexList[j].Code.Contains(CommonDataMemberString.CutPointCode))
                         {
                             if (GeoTool.Get().PointDistance(lineList[i]._InternalLine.VertexList[j], dachline._InternalLine.VertexList[baseIndex]) <= 0.00001)
                             {
@@ -490,11 +490,11 @@ namespace evneVio
                             {
                                 line = lineList[j];
                             }
-                            else if (lineList[i]._LineType == isl_interface_HB_Definition.DachLineType.Traufkante)
+                            else if (lineList[i]._LineType == isl_interface_HB_Definition.DachLineType.Traufe)
                             {
                                 line = lineList[i];
                             }
-                            else if (lineList[j]._LineType == isl_interface_HB_Definition.DachLineType.Traufkante)
+                            else if (lineList[j]._LineType == isl_interface_HB_Definition.DachLineType.Traufe)
                             {
                                 line = lineList[j];
                             }
@@ -516,7 +516,7 @@ namespace evneVio
                                 int endIndex = 0;
                                 double station = GeoToolHB.getStationOnAxis(line._InternalLine, point.X, point.Y);
 
-                                if (line._InternalLine.GetClosestSegment(station, ref closestPoint, ref startIndex, ref endIndex))
+                                if (line._InternalLine.GetClosestSegment(station, ref closestPoint, out startIndex, out endIndex))
                                 {
                                     cutHeight = new baseModuleLineInterpolationTool().GetInterpolatedHeight(line._InternalLine, point, startIndex, endIndex);
                                 }

@@ -4,15 +4,14 @@ using System.Linq;
 using solsaBex;
 using zendaZa;
 using torvaRel;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using GeometrieManager;
 using caltaBex;
 using solvino;
 using evneVio;
-using isl_modulesBib;
 using valtenia.VectorGeometry;
-using lorlaZa.graphicInteractiveContext;
-using lorlaZa.graphicInteractiveGripTool;
+using static lorlaZa.graphicInteractiveContext;
+using static lorlaZa.graphicInteractiveGripTool;
 using lorlaZa;
 
 namespace evneVio
@@ -86,7 +85,7 @@ namespace evneVio
                 {
                     CommonDataLineVertex v1 = new CommonDataLineVertex();
                     CommonDataLineVertex v2 = new CommonDataLineVertex();
-                    if (_CurrentLine.GetClosestSegment(dragging.World, ref v1, ref v2))
+                    if (_CurrentLine.GetClosestSegment(dragging.World, out v1, out v2))
                     {
                         GeoPoint p1 = new GeoPoint();
                         GeoPoint p2 = new GeoPoint();
@@ -174,7 +173,7 @@ namespace evneVio
                 {
                     if (ccObject.DA11CoupleLink != null)
                     {
-                        DA11.DA11CoupleObjectItem coupleItem = ccObject.DA11CoupleLink;
+                        garvotor_interface_DA11_parentCoupleLink coupleItem = ccObject.DA11CoupleLink;
                         isl_interface_DA11_parentCoupleObject parentCoupleObject = coupleItem.IF_GetOriginal();
                         if (parentCoupleObject != null && parentCoupleObject is HB_ObjectBase)
                         {
@@ -303,7 +302,7 @@ namespace evneVio
                                 GeoPoint3D pOnAxis = GeoToolHB.getPointOnAxis(innerAxisExent, dragging.World.X, dragging.World.Y, out side);
                                 // The mouse side relative to the extended axis selects the outer
                                 // or inner door side.
-                                if (side == GeoTool.SideDef.left)
+                                if (side == GeoTool.SideDef.SideLeft)
                                 {
                                     tuer._Wandseite = HB_GeoTuer.Side.Aussen;
                                 }
@@ -407,7 +406,7 @@ namespace evneVio
                                 _CurrentAussparung._EndPoint.X = Ae;
                                 HB_GeoTuer tuer = (HB_GeoTuer)geo;
                                 GeoPoint3D pOnAxis = GeoToolHB.getPointOnAxis(innerAxisExent, dragging.World.X, dragging.World.Y, out side);
-                                if (side == GeoTool.SideDef.left)
+                                if (side == GeoTool.SideDef.SideLeft)
                                 {
                                     tuer._Wandseite = HB_GeoTuer.Side.Aussen;
                                 }
@@ -447,16 +446,16 @@ namespace evneVio
                     dragging.DGL.AddColorDef(System.Drawing.Color.Black, System.Drawing.Color.LightGray);
                     dragging.DGL.AddPolyline2D(innerAxis);
 
-                    GeoTool.SideDef side = GeoTool.SideDef.undefined;
+                    GeoTool.SideDef side = GeoTool.SideDef.SideUndefined;
                     GeoPoint3D p = GeoToolHB.getPointOnAxis(_CurrentLine, dragging.World.X, dragging.World.Y, out side);
 
                     // When the side is undefined, pol2 stays empty and only the two axis ends are
                     // joined.
-                    if (side == GeoTool.SideDef.left)
+                    if (side == GeoTool.SideDef.SideLeft)
                     {
                         pol2 = innerAxis.CreateParallel(_Wandstaerke);
                     }
-                    else if (side == GeoTool.SideDef.right)
+                    else if (side == GeoTool.SideDef.SideRight)
                     {
                         pol2 = innerAxis.CreateParallel(-_Wandstaerke);
                     }
@@ -576,8 +575,8 @@ namespace evneVio
 
             if (_ActionCount == 0)
             {
-                _TempStuetze._StartPoint = new GeoPoint3D(dragging.World.X, dragging.World.Y);
-                _TempStuetze._EndPoint = new GeoPoint3D(dragging.World.X + _TempGeoStuetze._Width, dragging.World.Y);
+                _TempStuetze._StartPoint = new GeoPoint3D(dragging.World.X, dragging.World.Y, 0);
+                _TempStuetze._EndPoint = new GeoPoint3D(dragging.World.X + _TempGeoStuetze._Width, dragging.World.Y, 0);
             }
             else if (_ActionCount == 1)
             {
@@ -597,14 +596,14 @@ namespace evneVio
                 }
                 else
                 {
-                    _TempStuetze._EndPoint = new GeoPoint3D(dragging.World.X, dragging.World.Y);
+                    _TempStuetze._EndPoint = new GeoPoint3D(dragging.World.X, dragging.World.Y, 0);
                     double length = GeoTool.Get().PointDistance(_TempStuetze._StartPoint, _TempStuetze._EndPoint);
                     // A zero drag would give a degenerate coordinate system, so the end is nudged
                     // by 0.0001 along X.
                     if (length == 0.0)
                     {
                         length = 0.0001;
-                        _TempStuetze._EndPoint = new GeoPoint3D(dragging.World.X + length, dragging.World.Y);
+                        _TempStuetze._EndPoint = new GeoPoint3D(dragging.World.X + length, dragging.World.Y, 0);
                     }
                     _TempGeoStuetze._Width = length;
                     if (_TempGeoStuetze._Typ == HB_GeoStuetze.Stuetzentyp.rund)
@@ -625,7 +624,7 @@ namespace evneVio
                     {
                         GeoPoint pResult = new GeoPoint();
                         double distance = 0.0;
-                        GeoTool.Get().CheckPointOnLineDistance(_TempStuetze._StartPoint, _TempStuetze._EndPoint, dragging.World, ref pResult, ref distance);
+                        GeoTool.Get().CheckPointOnLineDistance(_TempStuetze._StartPoint, _TempStuetze._EndPoint, dragging.World, ref pResult, out distance);
                         _TempGeoStuetze._Length = distance;
                     }
                 }

@@ -5,16 +5,13 @@ using solvino;
 using lorlaZa;
 using isl_messageBuilding;
 using gardeZo;
-using gardeZo._2D;
 using caltaBex;
 using fennoNor;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using static solsaBex.isl_interface_HB_constants;
 using static lorlaZa.graphicInteractiveContext;
 using static lorlaZa.graphicInteractiveGripTool;
-using static fennoNor.constDefinitions;
 using static System.Windows.Forms.AxHost;
 
 namespace evneVio
@@ -26,6 +23,24 @@ namespace evneVio
     public class HB_EditTool : graphicInteractiveGripTool
     {
         public EditMode _EditMode;
+
+        /// <summary>
+        /// Changed asks for a redraw of all grip objects; the redraw itself runs through
+        /// CallRedrawByObject.
+        /// </summary>
+        private static class CurrentGeoContainerList
+        {
+            public static bool Changed;
+        }
+
+        /// <summary>
+        /// Prompt text number id. The table of these texts is not part of the project, so the
+        /// prompt stays empty.
+        /// </summary>
+        private static string LS(int id)
+        {
+            return string.Empty;
+        }
 
         public HB_EditTool()
             : base()
@@ -56,7 +71,7 @@ namespace evneVio
                 GC.AddSelectionByType(typeof(HB_interface_editHullcurve));
             }
 
-            while (GC.SelectObject() == InputKind.mbLeft)
+            while (GC.SelectObject() == InputKind.InputSelect)
             {
                 bool selectionOk = true;
 
@@ -123,14 +138,14 @@ namespace evneVio
             if (selectedObjectList.Count < 1)
                 return (false);
 
-            LoadAndCalculateInternalData();
+            LoadAndCalculateInternalData(true);
 
             // With no usable grip points only a message is shown and the loop is skipped.
             if (UsedGripPointCount > 0)
             {
                 CallDrawGrippointData();
 
-                currentFunction = CurrentFunctionDef.EDIT_GRIP;
+                currentFunction = CurrentFunctionDef.GetObjectGripData;
 
                 do
                 {
@@ -140,7 +155,7 @@ namespace evneVio
                     GC.SelectWithTemporaryGrafic(); // -> selection of a grippoint -> selected grippoint represents a 3D point but grip is moved in 2D
 
                     InputKind Input = GC.SelectObject();
-                    if (Input == InputKind.mbLeft)
+                    if (Input == InputKind.InputSelect)
                     {
                         CurrentGripPoint = (GripPoint)GC.SelectedObject;
                         // Original position kept so a cancel can put the grip back when
@@ -162,17 +177,17 @@ namespace evneVio
                         GC.SetPerformSelectionWithSubObjects();
                         // Reset so an input mode other than the two handled falls through to the
                         // final else and leaves the loop.
-                        Input = InputKind.nothing;
-                        if (currentInputMode == CurrentInputModeDef.SELECT_AND_COORD)
+                        Input = InputKind.InputNothing;
+                        if (currentInputMode == CurrentInputModeDef.InputModeFree)
                         {
                             Input = GC.InputCoordAndSelect();
                         }
-                        else if (currentInputMode == CurrentInputModeDef.ONLY_SELECT)
+                        else if (currentInputMode == CurrentInputModeDef.InputModeSelection)
                         {
                             Input = GC.InputCoord(false);
                         }
 
-                        if (Input == InputKind.mbRight || Input == InputKind.mbESC)
+                        if (Input == InputKind.InputCanceled || Input == InputKind.InputCanceled)
                         {
                             GC.RemoveDraggingFunction(); // draging function not needed any more
 
@@ -190,13 +205,13 @@ namespace evneVio
                             PerformGripCancel();
                             PerformGripClosing();
 
-                            LoadAndCalculateInternalData();
-                            currentFunction = CurrentFunctionDef.EDIT_GRIP;
+                            LoadAndCalculateInternalData(false);
+                            currentFunction = CurrentFunctionDef.GetObjectGripData;
                             CalculateAndDrawHBData();
 
                             CallDrawGrippointData();
                         }
-                        else if (Input == InputKind.mbLeft || Input == InputKind.mbOnlySelect)
+                        else if (Input == InputKind.InputCoord || Input == InputKind.InputSelect)
                         {
                             GC.RemoveDraggingFunction(); // draging function not needed any more
 
@@ -207,8 +222,8 @@ namespace evneVio
 
                             // Grip points are rebuilt after each move because the moved grip can
                             // change the positions of the others.
-                            LoadAndCalculateInternalData();
-                            currentFunction = CurrentFunctionDef.EDIT_GRIP;
+                            LoadAndCalculateInternalData(false);
+                            currentFunction = CurrentFunctionDef.GetObjectGripData;
                             CalculateAndDrawHBData();
 
                             CallDrawGrippointData();
@@ -218,7 +233,7 @@ namespace evneVio
                             break;
                         }
                     }
-                    else if (Input == InputKind.mbRight) // break input with right
+                    else if (Input == InputKind.InputCanceled) // break input with right
                     {
                         PerformGripCancel();
                         break;

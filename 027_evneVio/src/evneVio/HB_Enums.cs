@@ -31,5 +31,6 @@ namespace evneVio
         GripEdit = 0,
         SizeEdit = 1,
         LineEdit = 2,
+        MoveEdit = 3,
     }
 }

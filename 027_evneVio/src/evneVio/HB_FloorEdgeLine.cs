@@ -155,7 +155,7 @@ namespace evneVio {
                 intersectionTool.SetData(edgeline1, edgeline2);
                 // The offset lines are extended so corners are found even when the shortened or
                 // lengthened segments no longer touch.
-                intersectionTool.CurrentPerformMode = GeoToolIntersection.PerformMode.SingleCurves_ExtendExistingLines;
+                intersectionTool.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
                 if (intersectionTool.Perform()) {
                     for (int ip = 0; ip < intersectionTool.GetCutCount(); ip++) {
                         intersectionPoints.Add(intersectionTool.GetCutPoint(ip));
@@ -300,17 +300,17 @@ namespace evneVio {
                 outside = false;
                 GeoPoint spHP = new GeoPoint(hullcurve.VertexList[ik - 1]);
                 GeoPoint epHP = new GeoPoint(hullcurve.VertexList[ik]);
-                GeoTool.Get().CheckPointOnLineDistance(spHP, epHP, this.SP, ref inters, ref dist);
+                GeoTool.Get().CheckPointOnLineDistance(spHP, epHP, this.SP, ref inters, out dist);
                 if (dist > 0.00001) {
                     outside = true;
                 }
 
-                GeoTool.MeetPointDef newMeet = GeoTool.Get().CheckPointOnLineDistance(spHP, epHP, this.EP, ref inters, ref dist);
+                GeoTool.MeetPointDef newMeet = GeoTool.Get().CheckPointOnLineDistance(spHP, epHP, this.EP, ref inters, out dist);
                 if (dist > 0.00001) {
                     outside = true;
                 }
 
-                GeoTool.MeetPointDef newMeet2 = GeoTool.Get().CheckPointOnLineDistance(spHP, epHP, this.MP, ref inters, ref dist);
+                GeoTool.MeetPointDef newMeet2 = GeoTool.Get().CheckPointOnLineDistance(spHP, epHP, this.MP, ref inters, out dist);
                 if (dist > 0.00001) {
                     outside = true;
                 }

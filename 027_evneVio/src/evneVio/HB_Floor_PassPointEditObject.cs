@@ -31,7 +31,7 @@ namespace evneVio {
         public void GripFunction(graphicInteractiveGripTool.GripDataObject grip) {
             // Grip index 0 is the pass point and index 1 is the direction point; the move branch
             // relies on these indices.
-            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetGrips) {
+            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData) {
                 GeoPoint basePoint = new GeoPoint(internalFloor._PassPoint.X, internalFloor._PassPoint.Y);
                 grip.AddGripPoint(basePoint, 0, HB_Options._PassPointSize);
                 if (internalFloor._DirectionPoint != null) {
@@ -42,7 +42,7 @@ namespace evneVio {
                     // distance 5.0 from the pass point.
                     grip.AddGripPointRotationAngle(basePoint, 0, 5.0, 1, HB_Options._PassPointSize, HB_Options._PassPointLineSize);
                 }
-            } else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GripMove) {
+            } else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip) {
                 foreach (graphicInteractiveGripTool.GripPoint item in grip.ChangedGrippoints) {
                     if (item.index == 0) {
                     //setzt Durchstosspunkt auf neue Positions

@@ -4,7 +4,7 @@ using System.ComponentModel;
 using System.Linq;
 using prirozo;
 using solsaBex;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using solvino;
 using lorlaZa;
 using caldero;

@@ -4,15 +4,15 @@ using System.Windows.Forms;
 using lorlaZa;
 using GL = lorlaZa.localDisplayList;
 using valtenia.VectorGeometry;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using torvaRel;
 using solsaBex;
-using OpenTK.Graphics.OpenGL;
 using utils = A.cd10fb48a1c5f7c531fc7542c542d8740;
 using solvino;
 using caldero;
 using GeometrieManager;
 using selneVo;
+using galnono;
 using DevExpress.XtraTreeList.Nodes;
 
 namespace evneVio
@@ -453,6 +453,11 @@ namespace evneVio
 			return "";
 		}
 
+
+		public virtual string GetCPIType()
+		{
+			return string.Empty;
+		}
 
 		public virtual string GetDRAROTIXType()
 		{
@@ -1334,7 +1339,7 @@ namespace evneVio
 			List<GeoPoint> intersectionPoints = new List<GeoPoint>();
 			GeoToolIntersection geoToolIntersection = new GeoToolIntersection();
 			geoToolIntersection.SetData(GeoToolHB.ConvertNamedLineToPolyline(adoptedAussparungsline), GeoToolHB.ConvertNamedLineToPolyline(hullcurveWithAussparungen));
-			geoToolIntersection.CurrentPerformMode = GeoToolIntersection.PerformMode.DEG_3D;
+			geoToolIntersection.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
 			if (geoToolIntersection.Perform())
 			{
 				for (int i = 0; i < geoToolIntersection.GetCutCount(); i++)
@@ -1379,7 +1384,7 @@ namespace evneVio
 					closestPoint.X = intersectionPoint.X;
 					closestPoint.Y = intersectionPoint.Y;
 					foundPoint = new GeoPoint();
-					if (polyline.GetClosestSegment(closestPoint, ref foundPoint, ref length, ref height, ref sideDef, ref startIndex, ref endIndex, false))
+					if (polyline.GetClosestSegment(closestPoint, ref foundPoint, out length, out height, out sideDef, out startIndex, out endIndex, false))
 					{
 						HB_CutPoint cutPoint = new HB_CutPoint(intersectionPoint, startIndex, endIndex);
 						cutPointList.Add(cutPoint);
@@ -1481,7 +1486,7 @@ namespace evneVio
 					closestPoint.X = intersectionPoint.X;
 					closestPoint.Y = intersectionPoint.Y;
 					foundPoint = new GeoPoint();
-					if (polyline.GetClosestSegment(closestPoint, ref foundPoint, ref length, ref height, ref sideDef, ref startIndex, ref endIndex, false))
+					if (polyline.GetClosestSegment(closestPoint, ref foundPoint, out length, out height, out sideDef, out startIndex, out endIndex, false))
 					{
 						HB_CutPoint cutPoint = new HB_CutPoint(intersectionPoint, startIndex, endIndex);
 						cutPointList2.Add(cutPoint);
@@ -1734,7 +1739,7 @@ namespace evneVio
 			List<GeoPoint> intersectionPoints = new List<GeoPoint>();
 			GeoToolIntersection geoToolIntersection = new GeoToolIntersection();
 			geoToolIntersection.SetData(GeoToolHB.ConvertNamedLineToPolyline(clippingLineKreis), GeoToolHB.ConvertNamedLineToPolyline(hullcurveKreis));
-			geoToolIntersection.CurrentPerformMode = GeoToolIntersection.PerformMode.DEG_3D;
+			geoToolIntersection.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
 			if (geoToolIntersection.Perform())
 			{
 				for (int i = 0; i < geoToolIntersection.GetCutCount(); i++)
@@ -1790,12 +1795,12 @@ namespace evneVio
 					closestPoint.X = intersectionPoint.X;
 					closestPoint.Y = intersectionPoint.Y;
 					foundPoint = new GeoPoint();
-					if (polyline.GetClosestSegment(closestPoint, ref foundPoint, ref length, ref height, ref sideDef, ref startIndex, ref endIndex, false))
+					if (polyline.GetClosestSegment(closestPoint, ref foundPoint, out length, out height, out sideDef, out startIndex, out endIndex, false))
 					{
 						HB_CutPoint cutPoint = new HB_CutPoint(intersectionPoint, startIndex, endIndex);
 						cutPointList.Add(cutPoint);
 					}
-					if (polyline2.GetClosestSegment(closestPoint, ref foundPoint, ref length, ref height, ref sideDef, ref startIndex, ref endIndex, false))
+					if (polyline2.GetClosestSegment(closestPoint, ref foundPoint, out length, out height, out sideDef, out startIndex, out endIndex, false))
 					{
 						HB_CutPoint cutPoint = new HB_CutPoint(intersectionPoint, startIndex, endIndex);
 						cutPointList2.Add(cutPoint);

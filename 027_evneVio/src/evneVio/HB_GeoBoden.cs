@@ -1,4 +1,3 @@
-using garvotor_civil.garvotor_handleIndex;
 using solsaBex;
 using solvino;
 using System.Collections.Generic;

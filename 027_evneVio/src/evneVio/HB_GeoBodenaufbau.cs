@@ -1,4 +1,3 @@
-using garvotor_civil.garvotor_handleIndex;
 using solsaBex;
 using solvino;
 using System.Collections.Generic;
@@ -69,7 +68,7 @@ namespace evneVio
         /// </summary>
         public override solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType GetLayerHBType()
         {
-            return solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Bodenplatte_Aufbau;
+            return solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Bodenaufbau;
         }
 
         /// <summary>
@@ -210,7 +209,7 @@ namespace evneVio
         public override void PerformEditLayerModel()
         {
             HB_Bauteil bauteil = (HB_Bauteil)GetObjectBase();
-            solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType objType = solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Bodenplatte_Aufbau;
+            solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType objType = solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Bodenaufbau;
             Fachkonzept._Instance.OpenEditLayer(bauteil, objType);
         }
 

@@ -5,17 +5,16 @@ namespace evneVio
 	using System.Drawing;
 	using GeometrieManager;
 	using valtenia.VectorGeometry;
-	using galnono.CoordinateSystemTool;
+	using static galnono.CoordinateSystemTool;
 	using lorlaZa;
 	using solsaBex;
 	using fennoNor;
 	using solvino;
 	using caldero;
-	using garvotor_displayList;
-	using garvotor_displayList.LocalDisplayListShader;
 	using galnono;
 	using torvaRel;
 	using zalroRia;
+	using static solsaBex.isl_interface_HB_Definition;
 
 	/// <summary>
 	/// Roof geometry kept in one line container (eave, ridge and hip lines); it yields the 3D
@@ -399,7 +398,7 @@ namespace evneVio
                     foreach (var gratLine in grateLineList)
                     {
                         var dachLineGrat = new HB_DachLine(gratLine);
-                        dachLineGrat._LineType = DachLineType.Grat;
+                        dachLineGrat._LineType = DachLineType.Grate;
                         dachLineContainer.AddDachline(dachLineGrat);
                     }
                 }

@@ -1,4 +1,3 @@
-using garvotor_civil.garvotor_handleIndex;
 using solsaBex;
 using solvino;
 using System.Collections.Generic;
@@ -98,7 +97,7 @@ namespace evneVio
         /// </summary>
         public override solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType GetLayerHBType()
         {
-            return solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Deckenplatte;
+            return solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Decke;
         }
 
         /// <summary>
@@ -186,7 +185,7 @@ namespace evneVio
         public override void PerformEditLayerModel()
         {
             HB_Bauteil bauteil = (HB_Bauteil)GetObjectBase();
-            solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType objType = solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Deckenplatte;
+            solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType objType = solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Decke;
             Fachkonzept._Instance.OpenEditLayer(bauteil, objType);
         }
 

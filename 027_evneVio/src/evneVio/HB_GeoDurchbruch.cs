@@ -16,12 +16,10 @@ using galnono;
 using valtenia.VectorGeometry;
 using GeometrieManager;
 using ixderen.LineDataFunctions;
-using valtenia.Geometry;
 using zendaZa;
 using System.Windows.Forms;
 using dalbetia;
 using caldero;
-using garvotor_exceptions;
 
 namespace evneVio
 {
@@ -454,7 +452,7 @@ namespace evneVio
                 currentEditMode = ((HB_EditTool)grip.gripTool)._EditMode;
             }
 
-            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.showing)
+            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
             {
                 if (verticalHullcurveMode)
                 {
@@ -476,7 +474,7 @@ namespace evneVio
                     }
                 }
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.change)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 foreach (graphicInteractiveGripTool.GripPoint changepoint in grip.ChangedGrippoints)
                 {
@@ -484,7 +482,7 @@ namespace evneVio
                     GeoPoint newPoint = new GeoPoint();
                     GeoPoint BaseCheckPoint = new GeoPoint();
                     double lineDir = 0;
-                    GeoTool.SideDef side = GeoTool.SideDef.left;
+                    GeoTool.SideDef side = GeoTool.SideDef.SideLeft;
                     double originalLength = 0;
                     CommonDataNamedLine newMainLine = null;
 
@@ -495,7 +493,7 @@ namespace evneVio
                         // Projects the dragged grip onto the wall axis; BaseCheckPoint receives
                         // the foot point used for the station calculation below.
                         GeoTool.MeetPointDef checkMode1 = GeoTool.Get().CheckPointOnLineDistance(
-                            wall._StartPoint, wall._EndPoint, changepoint, ref BaseCheckPoint, ref originalLength);
+                            wall._StartPoint, wall._EndPoint, changepoint, ref BaseCheckPoint, out originalLength);
                     }
                     else
                     {
@@ -549,7 +547,7 @@ namespace evneVio
                                 GeoObjectPolyline3D pol3d = GeoToolHB.ConvertNamedLineToPolyline3D(pointCheckVertikal);
                                 // A point on the right side gives a negative offset, so the
                                 // parallel is built toward the side the grip was dragged to.
-                                if (side == GeoTool.SideDef.right) originalLength *= -1;
+                                if (side == GeoTool.SideDef.SideRight) originalLength *= -1;
                                 newMainLine = GeoToolHB.ConvertPolylineToNamedLine(pol3d.CreateParallel(originalLength, true));
                                 // The offset is rejected when the parallel no longer has the same
                                 // vertex structure as the current outline, for example when a

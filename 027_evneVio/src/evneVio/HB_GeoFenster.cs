@@ -5,10 +5,10 @@ namespace evneVio
     using torvaRel;
     using solsaBex;
     using lorlaZa;
-    using lorlaZa.graphicInteractiveGripTool;
+    using static lorlaZa.graphicInteractiveGripTool;
     using dalbetia;
     using caldero;
-    using galnono.CoordinateSystemTool;
+    using static galnono.CoordinateSystemTool;
     using GeometrieManager;
 
     using System.Drawing;
@@ -521,7 +521,7 @@ namespace evneVio
 
             wall._CoordSys.TransformOut(rt);
 
-            EditFensterStyle editStyle = EditFensterStyle.FreeExpansion;
+            EditMode editStyle = EditMode.GripEdit;
             if (grip.gripTool is HB_EditTool)
             {
                 editStyle = ((HB_EditTool)grip.gripTool)._EditMode;
@@ -529,7 +529,7 @@ namespace evneVio
 
             // Add registers grip 0 at the start and grip 1 at the end, both in wall plan
             // coordinates.
-            if (grip.gripTool.currentFunction == CurrentFunctionDef.Add)
+            if (grip.gripTool.currentFunction == CurrentFunctionDef.GetObjectGripData)
             {
                 grip.AddGripPoint(new GeoPoint(lb.X, lb.Y), 0);
                 if (rt != null)
@@ -537,7 +537,7 @@ namespace evneVio
                     grip.AddGripPoint(new GeoPoint(rt.X, rt.Y), 1);
                 }
             }
-            else if (grip.gripTool.currentFunction == CurrentFunctionDef.Change)
+            else if (grip.gripTool.currentFunction == CurrentFunctionDef.ChangeObjectByGrip)
             {
                 foreach (GripPoint tmp2 in grip.ChangedGrippoints)
                 {
@@ -548,7 +548,7 @@ namespace evneVio
                     double lenMeetPt = 0;
                     // The dragged grip is projected onto the wall axis. Only meet is used from
                     // this call; lenMeetPt is overwritten in both branches.
-                    GeometrieManager.GeoTool.MeetPointDef meets = GeometrieManager.GeoTool.Get().CheckPointOnLineDistance(bt._StartPoint, bt._EndPoint, tmp2, ref meet, ref lenMeetPt);
+                    GeometrieManager.GeoTool.MeetPointDef meets = GeometrieManager.GeoTool.Get().CheckPointOnLineDistance(bt._StartPoint, bt._EndPoint, tmp2, ref meet, out lenMeetPt);
                     bool ok = true;
 
                     // The start grip is placed by measuring back from the wall end point against

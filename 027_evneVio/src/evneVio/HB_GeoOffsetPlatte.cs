@@ -5,7 +5,6 @@ using galnono;
 using GeometrieManager;
 using solvino;
 using caldero;
-using garvotor_civil.garvotor_handleIndex;
 using zalroRia;
 
 

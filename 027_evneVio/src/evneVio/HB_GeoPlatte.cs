@@ -1,22 +1,15 @@
 using valtenia.VectorGeometry;
 using GeometrieManager;
 using ixderen.LineDataFunctions;
-using garvotor_civil;
 using torvaRel;
 using callator;
 using solsaBex;
-using solvino.BasePropertyFunctions;
 using lorlaZa;
-using lorlaZa.graphicInteractiveGripTool;
-using lorlaZa.interactiveGripTool.Data;
-using garvotor_manager;
-using gardeZo.mainTasks;
-using garvotor_rebjoint;
+using static lorlaZa.graphicInteractiveGripTool;
 using caldero;
 using fennoNor;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using zalroRia;
-using null_interface;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -244,7 +237,7 @@ namespace evneVio
       {
          // Throws if the module or the object entry for the layer type is not registered in the
          // property manager.
-         return propertyManager.ListOfModules[torviVik._modulStr].ListOfObjects[Erweiterungsmethoden.GetDescription(GetLayerHBType())].PropertyDefinitionList;
+         return propertyManager.ListOfModules[torviVik.Properties._modulStr].ListOfObjects[Erweiterungsmethoden.GetDescription(GetLayerHBType())].PropertyDefinitionList;
       }
 
 
@@ -254,7 +247,7 @@ namespace evneVio
       /// <param name="propertylist"></param>
       public override void SetPropertyList(selneVo.PropertyList propertylist)
       {
-         propertyManager.ListOfModules[torviVik._modulStr].ListOfObjects[Erweiterungsmethoden.GetDescription(GetLayerHBType())].PropertyDefinitionList = propertylist;
+         propertyManager.ListOfModules[torviVik.Properties._modulStr].ListOfObjects[Erweiterungsmethoden.GetDescription(GetLayerHBType())].PropertyDefinitionList = propertylist;
       }
 
 
@@ -860,13 +853,13 @@ namespace evneVio
          }
 
          //wenn das Tool im Rotationszustand ist
-         if (grip.gripTool.currentFunction == CurrentFunctionDef.rotation)
+         if (grip.gripTool.currentFunction == CurrentFunctionDef.GetObjectGripData)
          {
             //Platte
             HB_Bauteil platte = (HB_Bauteil)GetObjectBase();
 
             //Gripppoint einfügen
-            grip.AddGripPoint(new GeoPoint(platte._StartPoint.X, platte._StartPoint.Y));
+            grip.AddGripPoint(new GeoPoint(platte._StartPoint.X, platte._StartPoint.Y), 0);
 
             //wenn der EditMode im Punktbearbeitungszustand ist
             if (editMode == EditMode.GripEdit)
@@ -882,7 +875,7 @@ namespace evneVio
             }
          }
          //sonst wenn das Tool Skalliert wird
-         else if (grip.gripTool.currentFunction == CurrentFunctionDef.scale)
+         else if (grip.gripTool.currentFunction == CurrentFunctionDef.ChangeObjectByGrip)
          {
             //Grippunkte durchgehen
             foreach (GripPoint gripPt in grip.ChangedGrippoints)
@@ -900,7 +893,7 @@ namespace evneVio
                GeoPoint startPoint = new GeoPoint();
 
                //Vertexwerte lokal
-               GeoTool.SideDef startPointSide = GeoTool.SideDef.None;
+               GeoTool.SideDef startPointSide = GeoTool.SideDef.SideUndefined;
                double startPointDistance = 0;
                CommonDataNamedLine namedLine = null;
 
@@ -923,7 +916,7 @@ namespace evneVio
                      GeometrieManager.GeoObjectPolyline3D plinePlatte3D = GeoToolHB.ConvertNamedLineToPolyline3D(line);
 
                      //Abstandswert mit -1 multiplizieren
-                     if (startPointSide == GeoTool.SideDef.Left)
+                     if (startPointSide == GeoTool.SideDef.SideLeft)
                      {
                         // Points on the left side of the axis move the parallel in the negative
                         // direction.
@@ -1035,7 +1028,7 @@ namespace evneVio
             }
          }
          //sonst wenn das Tool im letzten Grip-Element ist
-         else if (grip.gripTool.currentFunction == CurrentFunctionDef.last)
+         else if (grip.gripTool.currentFunction == CurrentFunctionDef.CloseGripFunctionCurrentObject)
          {
             //Aussparungsliste im Shell löschen
             Fachkonzept._Instance._HBData._TempActualAussparungsSegmentList.Clear();
@@ -1234,7 +1227,7 @@ namespace evneVio
                   double height = versatz._Hoehenversatz;
 
                   //wenn der Geschossversatz oben ist
-                  if (versatz._Versatzrichtung == Geschossversatzrichtung.Oben)
+                  if (versatz._Versatzrichtung == HB_HeightOffset.OffsetDirection.up)
                   {
                      //Höhe vom Geschossversatzbereich mit Versatz von z=0 aus bis zur Höhe der Platte
                      height += versatz.GetThickness() - versatz.GetGroundThickness();

@@ -5,8 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using solsaBex;
 using GeometrieManager;
-using solvino.Data.DataGeometryExtensions;
-using rOOM.VectorGeometryTools;
+using fennoNor;
 
 namespace evneVio
 {
@@ -61,9 +60,9 @@ namespace evneVio
 
             if (torviVik.Properties
                 .PerformPropertyDefinition(ref propertyManager,
-                solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.CPI_Putz,
+                solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Putz,
                 oList,
-                fennoNor.Enums.Modules.Oberbauten.GetDescription()))
+                torviVik.Properties._modulStr))
             {
                 return true;
             }
@@ -71,15 +70,15 @@ namespace evneVio
         }
         public override selneVo.PropertyList GetPropertyList()
         {
-            return propertyManager.ListOfModules[fennoNor.Enums.Modules.Oberbauten.GetDescription()]
-                .ListOfObjects[solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.CPI_Putz.GetDescription()]
+            return propertyManager.ListOfModules[torviVik.Properties._modulStr]
+                .ListOfObjects[solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Putz.GetDescription()]
                 .PropertyDefinitionList;
         }
 
         public override void SetPropertyList(selneVo.PropertyList propertylist)
         {
-            propertyManager.ListOfModules[fennoNor.Enums.Modules.Oberbauten.GetDescription()]
-                .ListOfObjects[solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.CPI_Putz.GetDescription()]
+            propertyManager.ListOfModules[torviVik.Properties._modulStr]
+                .ListOfObjects[solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Putz.GetDescription()]
                 .PropertyDefinitionList = propertylist;
         }
         #endregion
@@ -636,7 +635,7 @@ namespace evneVio
         public void PerformEditLayerModel()
         {
             HB_ObjectBase oSchicht = this.GetObjectBase();
-            Fachkonzept._Instance.OpenEditLayer(oSchicht, garvotor_interface_oberbauten3D_Definition.HB_ObjectType.CPI_Putz);
+            Fachkonzept._Instance.OpenEditLayer(oSchicht, garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Putz);
         }
         #endregion
 
@@ -819,7 +818,7 @@ namespace evneVio
             // Cut points of the segment line with the rectangle outline are collected. When the
             // segment leaves the rectangle, the nearest of these points stands in for the end that
             // lies outside.
-            intersector.CurrentPerformMode = GeoToolIntersection.PerformMode.onlyFirstModeCut;
+            intersector.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
             if (intersector.Perform())
             {
                 for (int j = 0; j < intersector.GetCutCount(); j++)
@@ -860,7 +859,7 @@ namespace evneVio
 
                     parentPoint = new GeoPoint();
                     if (GeoToolHB.ConvertNamedLineToPolyline(defaultLine).GetClosestSegment(
-                        lastPoint, ref parentPoint, ref distance, ref slopeRes, ref sideResult, ref partRes, ref pointRes, false))
+                        lastPoint, ref parentPoint, out distance, out slopeRes, out sideResult, out partRes, out pointRes, false))
                     {
                         // This records the rectangle part where the lower segment starts. The
                         // final walk at line 1273 stops there.
@@ -880,7 +879,7 @@ namespace evneVio
 
                         parentPoint = new GeoPoint();
                         if (GeoToolHB.ConvertNamedLineToPolyline(defaultLine).GetClosestSegment(
-                            lastPoint, ref parentPoint, ref distance, ref slopeRes, ref sideResult, ref partRes, ref pointRes, false))
+                            lastPoint, ref parentPoint, out distance, out slopeRes, out sideResult, out partRes, out pointRes, false))
                         {
                             // The walk along the rectangle resumes from the point nearest the
                             // lower segment's end.
@@ -918,7 +917,7 @@ namespace evneVio
 
                             parentPoint = new GeoPoint();
                             if (GeoToolHB.ConvertNamedLineToPolyline(defaultLine).GetClosestSegment(
-                                lastPoint, ref parentPoint, ref distance, ref slopeRes, ref sideResult, ref partRes, ref pointRes, false))
+                                lastPoint, ref parentPoint, out distance, out slopeRes, out sideResult, out partRes, out pointRes, false))
                             {
                                 lowerStartIndex = pointRes;
                             }
@@ -957,7 +956,7 @@ namespace evneVio
 
                             parentPoint = new GeoPoint();
                             if (GeoToolHB.ConvertNamedLineToPolyline(defaultLine).GetClosestSegment(
-                                lastPoint, ref parentPoint, ref distance, ref slopeRes, ref sideResult, ref partRes, ref pointRes, false))
+                                lastPoint, ref parentPoint, out distance, out slopeRes, out sideResult, out partRes, out pointRes, false))
                             {
                                 upperStartIndex = partRes;
                             }
@@ -977,7 +976,7 @@ namespace evneVio
 
                             parentPoint = new GeoPoint();
                             if (GeoToolHB.ConvertNamedLineToPolyline(defaultLine).GetClosestSegment(
-                                lastPoint, ref parentPoint, ref distance, ref slopeRes, ref sideResult, ref partRes, ref pointRes, false))
+                                lastPoint, ref parentPoint, out distance, out slopeRes, out sideResult, out partRes, out pointRes, false))
                             {
                                 lowerStartIndex = pointRes;
                             }
@@ -1009,7 +1008,7 @@ namespace evneVio
 
                                 parentPoint = new GeoPoint();
                                 if (GeoToolHB.ConvertNamedLineToPolyline(defaultLine).GetClosestSegment(
-                                    lastPoint, ref parentPoint, ref distance, ref slopeRes, ref sideResult, ref partRes, ref pointRes, false))
+                                    lastPoint, ref parentPoint, out distance, out slopeRes, out sideResult, out partRes, out pointRes, false))
                                 {
                                     lowerStartIndex = pointRes;
                                 }
@@ -1029,7 +1028,7 @@ namespace evneVio
                 intersector = new GeoToolIntersection();
                 intersector.SetData(currentPolyline2,
                     GeoToolHB.ConvertNamedLineToPolyline(defaultLine));
-                intersector.CurrentPerformMode = GeoToolIntersection.PerformMode.onlyFirstModeCut;
+                intersector.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
                 if (intersector.Perform())
                 {
                     for (int j = 0; j < intersector.GetCutCount(); j++)
@@ -1061,7 +1060,7 @@ namespace evneVio
 
                             parentPoint = new GeoPoint();
                             if (GeoToolHB.ConvertNamedLineToPolyline(defaultLine).GetClosestSegment(
-                                lastPoint, ref parentPoint, ref distance, ref slopeRes, ref sideResult, ref partRes, ref pointRes, false))
+                                lastPoint, ref parentPoint, out distance, out slopeRes, out sideResult, out partRes, out pointRes, false))
                             {
                                 // This walks the rectangle from the lower segment's end to the
                                 // upper segment's end, wrapping at the last index. It stops at
@@ -1104,7 +1103,7 @@ namespace evneVio
 
                                 parentPoint = new GeoPoint();
                                 if (GeoToolHB.ConvertNamedLineToPolyline(defaultLine).GetClosestSegment(
-                                    lastPoint, ref parentPoint, ref distance, ref slopeRes, ref sideResult, ref partRes, ref pointRes, false))
+                                    lastPoint, ref parentPoint, out distance, out slopeRes, out sideResult, out partRes, out pointRes, false))
                                 {
                                     lowerStartIndex = pointRes;
                                 }
@@ -1137,7 +1136,7 @@ namespace evneVio
 
                                     parentPoint = new GeoPoint();
                                     if (GeoToolHB.ConvertNamedLineToPolyline(defaultLine).GetClosestSegment(
-                                        lastPoint, ref parentPoint, ref distance, ref slopeRes, ref sideResult, ref partRes, ref pointRes, false))
+                                        lastPoint, ref parentPoint, out distance, out slopeRes, out sideResult, out partRes, out pointRes, false))
                                     {
                                         lowerStartIndex = pointRes;
                                     }
@@ -1171,7 +1170,7 @@ namespace evneVio
 
                                     parentPoint = new GeoPoint();
                                     if (GeoToolHB.ConvertNamedLineToPolyline(defaultLine).GetClosestSegment(
-                                        lastPoint, ref parentPoint, ref distance, ref slopeRes, ref sideResult, ref partRes, ref pointRes, false))
+                                        lastPoint, ref parentPoint, out distance, out slopeRes, out sideResult, out partRes, out pointRes, false))
                                     {
                                         for (int i = lowerStartIndex; i < defaultLine.VertexList.Count;)
                                         {
@@ -1209,7 +1208,7 @@ namespace evneVio
 
                                     parentPoint = new GeoPoint();
                                     if (GeoToolHB.ConvertNamedLineToPolyline(defaultLine).GetClosestSegment(
-                                        lastPoint, ref parentPoint, ref distance, ref slopeRes, ref sideResult, ref partRes, ref pointRes, false))
+                                        lastPoint, ref parentPoint, out distance, out slopeRes, out sideResult, out partRes, out pointRes, false))
                                     {
                                         lowerStartIndex = pointRes;
                                     }
@@ -1242,7 +1241,7 @@ namespace evneVio
 
                                         parentPoint = new GeoPoint();
                                         if (GeoToolHB.ConvertNamedLineToPolyline(defaultLine).GetClosestSegment(
-                                            lastPoint, ref parentPoint, ref distance, ref slopeRes, ref sideResult, ref partRes, ref pointRes, false))
+                                            lastPoint, ref parentPoint, out distance, out slopeRes, out sideResult, out partRes, out pointRes, false))
                                         {
                                             lowerStartIndex = pointRes;
                                         }
@@ -1269,7 +1268,7 @@ namespace evneVio
 
                             parentPoint = new GeoPoint();
                             if (GeoToolHB.ConvertNamedLineToPolyline(defaultLine).GetClosestSegment(
-                                lastPoint, ref parentPoint, ref distance, ref slopeRes, ref sideResult, ref partRes, ref pointRes, false))
+                                lastPoint, ref parentPoint, out distance, out slopeRes, out sideResult, out partRes, out pointRes, false))
                             {
                                 lowerStartIndex = pointRes;
                             }
@@ -1302,7 +1301,7 @@ namespace evneVio
 
                                 parentPoint = new GeoPoint();
                                 if (GeoToolHB.ConvertNamedLineToPolyline(defaultLine).GetClosestSegment(
-                                    lastPoint, ref parentPoint, ref distance, ref slopeRes, ref sideResult, ref partRes, ref pointRes, false))
+                                    lastPoint, ref parentPoint, out distance, out slopeRes, out sideResult, out partRes, out pointRes, false))
                                 {
                                     lowerStartIndex = pointRes;
                                 }
@@ -1317,7 +1316,7 @@ namespace evneVio
 
                             parentPoint = new GeoPoint();
                             if (GeoToolHB.ConvertNamedLineToPolyline(defaultLine).GetClosestSegment(
-                                lastPoint, ref parentPoint, ref distance, ref slopeRes, ref sideResult, ref partRes, ref pointRes, false))
+                                lastPoint, ref parentPoint, out distance, out slopeRes, out sideResult, out partRes, out pointRes, false))
                             {
                                 for (int i = lowerStartIndex; i < defaultLine.VertexList.Count;)
                                 {
@@ -1366,7 +1365,7 @@ namespace evneVio
 
                                 parentPoint = new GeoPoint();
                                 if (GeoToolHB.ConvertNamedLineToPolyline(defaultLine).GetClosestSegment(
-                                    lastPoint, ref parentPoint, ref distance, ref slopeRes, ref sideResult, ref partRes, ref pointRes, false))
+                                    lastPoint, ref parentPoint, out distance, out slopeRes, out sideResult, out partRes, out pointRes, false))
                                 {
                                     for (int i = lowerStartIndex; i < defaultLine.VertexList.Count;)
                                     {

@@ -7,7 +7,6 @@ namespace evneVio
 	using solsaBex;
 	using lorlaZa;
 	using caldero;
-	using obreDex;
 	using torvaRel;
 
 	/// <summary>

@@ -9,7 +9,7 @@ using solsaBex;
 using lorlaZa;
 using dalbetia;
 using caldero;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using zalroRia;
 
 namespace evneVio {
@@ -18,7 +18,7 @@ namespace evneVio {
     /// of _Diameter, and each layer volume is built from that outline.
     /// </summary>
     public class HB_GeoStuetze : HB_GeoBase, garvotor_interface_drawable, SerializationInterface {
-        public enum Stuetzentyp { rechteckig, rund }
+        public enum Stuetzentyp { rechteckig, rund, rechteck_hochkant }
 
         private Stuetzentyp typ;
         private double diameter;

@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using GeometrieManager;
 using valtenia.VectorGeometry;
 using zalroRia;
-using garvotor_modelDefs;
 using solsaBex;
 using torvaRel;
 using System.Drawing;

@@ -280,6 +280,11 @@ namespace evneVio
       return objectBase;
     }
 
+    /// <summary>
+    /// Number of the door in its name convention.
+    /// </summary>
+    public int NameIndex { get; set; }
+
     public override string GetNameConvention()
     {
       return GetCPIType() + "_" + NameIndex;
@@ -440,10 +445,10 @@ namespace evneVio
 
       if (grip.gripTool is HB_EditTool)
       {
-        bool isEditMode = ((HB_EditTool)grip.gripTool)._EditMode;
+        EditMode isEditMode = ((HB_EditTool)grip.gripTool)._EditMode;
       }
 
-      if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.gripmove)
+      if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
       {
         grip.AddGripPoint(new GeoPoint(left.X, left.Y), 0);
         if (right != null)
@@ -451,7 +456,7 @@ namespace evneVio
           grip.AddGripPoint(new GeoPoint(right.X, right.Y), 1);
         }
       }
-      else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.gripmove_end)
+      else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
       {
         foreach (graphicInteractiveGripTool.GripPoint gp in grip.ChangedGrippoints)
         {
@@ -462,7 +467,7 @@ namespace evneVio
           GeoPoint meetPoint = new GeoPoint();
           double calcStation = 0;
 
-          GeoTool.MeetPointDef onLine = GeoTool.Get().CheckPointOnLineDistance(bauteil._StartPoint, bauteil._EndPoint, gp, ref meetPoint, ref calcStation);
+          GeoTool.MeetPointDef onLine = GeoTool.Get().CheckPointOnLineDistance(bauteil._StartPoint, bauteil._EndPoint, gp, ref meetPoint, out calcStation);
           bool doCommit = true;
 
           if (gp.index == 0)
@@ -472,7 +477,7 @@ namespace evneVio
             // station minus the station of the dragged point, which puts the dragged point back on
             // the axis.
             calcStation = standortRechteWand - newStation;
-            bool erg = GeoTool.Get().CalculatePointVector(bauteil._EndPoint, calcStation, GeoToolHB.angleRad180 + direction, ref calcPoint);
+            bool erg = GeoTool.Get().CalculatePointVector(bauteil._EndPoint, calcStation, GeoTool.M_PI + direction, ref calcPoint);
             gp.X = calcPoint.X;
             gp.Y = calcPoint.Y;
             double h_dir = GeoTool.Get().PointDirection(left, right);

@@ -9,17 +9,14 @@ using valtenia.VectorGeometry;
 using galnono;
 using callator;
 using DevExpress.XtraEditors;
-using garvotor_8119;
-using garvotor_tools;
 using caldero;
 using selneVo;
-using garvotor_3DViewInterop;
-using garvotor_2DViewInteropObject;
 using zalroRia;
 using ixderen.LineDataFunctions;
 using torvaRel;
 using dalbetia;
 using fennoNor;
+using static solsaBex.garvotor_interface_oberbauten3D_Definition;
 using Color = System.Drawing.Color;
 
 namespace evneVio {
@@ -32,9 +29,9 @@ namespace evneVio {
 
       public const Double maxWallHeight = 999999999.0;
 
-      public enum Konstruktion { über_Wandseite, über_zwei_Wandseiten, frei_picken };
+      public enum Konstruktion { über_Wandseite, über_zwei_Wandseiten, frei_picken, entlang_existierender_Wand };
 
-      public enum Typ { Wand, Unterzug, Fundament };
+      public enum Typ { Wand, Unterzug, Fundament, Stütze };
 
       private HB_GeoWand.Typ wallType = HB_GeoWand.Typ.Wand;
       private CommonDataNamedLine hullcurveMain = new CommonDataNamedLine();
@@ -97,19 +94,19 @@ namespace evneVio {
 
       public override bool PerformPropertyDefinition() {
          PropertyList addInfoList = torviVik.Properties.CreatePropertyListByValues(_Length, _Width, _Thickness, CalculateArea(), CalculateArea() * _Thickness);
-         if (torviVik.Properties.PerformPropertyDefinition(ref propertyManager, HB_ObjectType.Wand, addInfoList, HB_Module.ModuleName.ToString()))
+         if (torviVik.Properties.PerformPropertyDefinition(ref propertyManager, HB_ObjectType.Wand, addInfoList, torviVik.Properties._modulStr))
             return true;
          return false;
       }
 
       public override PropertyList GetPropertyList() {
-         PropertyList propList = propertyManager.ListOfModules[HB_Module.ModuleName.ToString()].ListOfObjects[HB_ObjectType.Wand.GetDescription()].PropertyDefinitionList;
+         PropertyList propList = propertyManager.ListOfModules[torviVik.Properties._modulStr].ListOfObjects[HB_ObjectType.Wand.GetDescription()].PropertyDefinitionList;
          // Hier nichts ändern !
          return propList;
       }
 
       public override void SetPropertyList(PropertyList propertylist) {
-         propertyManager.ListOfModules[HB_Module.ModuleName.ToString()].ListOfObjects[HB_ObjectType.Wand.GetDescription()].PropertyDefinitionList = propertylist;
+         propertyManager.ListOfModules[torviVik.Properties._modulStr].ListOfObjects[HB_ObjectType.Wand.GetDescription()].PropertyDefinitionList = propertylist;
       }
 
       public override double CalculateArea() {
@@ -169,28 +166,28 @@ namespace evneVio {
       protected override CommonDataNamedLine createDefaultHullcurve() {
          hullcurveMain.VertexList.Clear();
          CommonDataLineVertex newPoint = new CommonDataLineVertex();
-         newPoint._X = _StartOffsetX;
-         newPoint._Y = 0;
+         newPoint.X = _StartOffsetX;
+         newPoint.Y = 0;
          newPoint.Code = CommonDataLineVertex.UntereOSberKante;
          hullcurveMain.VertexList.Add(newPoint);
          newPoint = new CommonDataLineVertex();
-         newPoint._X = _EndOffsetXInclusiveWidth;
-         newPoint._Y = 0;
+         newPoint.X = _EndOffsetXInclusiveWidth;
+         newPoint.Y = 0;
          newPoint.Code = CommonDataLineVertex.UntereOSberKante;
          hullcurveMain.VertexList.Add(newPoint);
          newPoint = new CommonDataLineVertex();
-         newPoint._X = _EndOffsetXInclusiveWidth;
-         newPoint._Y = _Length;
+         newPoint.X = _EndOffsetXInclusiveWidth;
+         newPoint.Y = _Length;
          newPoint.Code = CommonDataLineVertex.ObereOSberKante;
          hullcurveMain.VertexList.Add(newPoint);
          newPoint = new CommonDataLineVertex();
-         newPoint._X = _StartOffsetX;
-         newPoint._Y = _Length;
+         newPoint.X = _StartOffsetX;
+         newPoint.Y = _Length;
          newPoint.Code = CommonDataLineVertex.ObereOSberKante;
          hullcurveMain.VertexList.Add(newPoint);
          newPoint = new CommonDataLineVertex();
-         newPoint._X = _StartOffsetX;
-         newPoint._Y = 0;
+         newPoint.X = _StartOffsetX;
+         newPoint.Y = 0;
          newPoint.Code = CommonDataLineVertex.UntereOSberKante;
          hullcurveMain.VertexList.Add(newPoint);
          // nicht auf Uhrzeigersinn drehen, die gleichseitigen Punkte untereinander müssen immer gleich bleiben., weil sonst bei Aussparungen an der falschen Vergleichsachse gemessen wird.
@@ -213,24 +210,24 @@ namespace evneVio {
          for (int i = 0; i < hullcurveMain.VertexList.Count - 1; i++) {
             CommonDataLineVertex vertex = hullcurveMain.VertexList[i];
             CommonDataLineVertex nextVertex = hullcurveMain.VertexList[i + 1];
-            if (vertex._X > leftTop.X) {
-               if (vertex._Y <= leftTop.Y) {
+            if (vertex.X > leftTop.X) {
+               if (vertex.Y <= leftTop.Y) {
                   leftTop = new GeoPoint(vertex);
                   leftBottom = new GeoPoint(nextVertex);
                }
-            } else if (vertex._X == leftTop.X) {
-               if (vertex._Y < leftTop.Y) {
+            } else if (vertex.X == leftTop.X) {
+               if (vertex.Y < leftTop.Y) {
                   leftTop = new GeoPoint(vertex);
                   leftBottom = new GeoPoint(nextVertex);
                }
             }
-            if (vertex._X < rightTop.X) {
-               if (vertex._Y >= rightTop.Y) {
+            if (vertex.X < rightTop.X) {
+               if (vertex.Y >= rightTop.Y) {
                   rightTop = new GeoPoint(vertex);
                   rightBottom = new GeoPoint(nextVertex);
                }
-            } else if (vertex._X == rightTop.X) {
-               if (vertex._Y > rightTop.Y) {
+            } else if (vertex.X == rightTop.X) {
+               if (vertex.Y > rightTop.Y) {
                   rightTop = new GeoPoint(vertex);
                   rightBottom = new GeoPoint(nextVertex);
                }
@@ -275,7 +272,7 @@ namespace evneVio {
                // Angles are stored in degrees and the tool takes radians. For example, 45° becomes
                // about 0.785.
                angleValue = angleValue * Math.PI / 180.0;
-               sourceTool.AddLinePoint(namedLine.VertexList[i]._X, namedLine.VertexList[i]._Y, 0.0, angleValue);
+               sourceTool.AddLinePoint(namedLine.VertexList[i].X, namedLine.VertexList[i].Y, 0.0, angleValue);
             }
             // Aussparungen zum Ring hinzugfügen
             for (Int32 i = 0; i < ausschnittObjectList.Count; i++) {
@@ -295,7 +292,7 @@ namespace evneVio {
                if (GeoToolHB.isPointInsidePolyline(GeoToolHB.ConvertNamedLineToPolyline(namedLine), new GeoPoint(aussparungsLine.VertexList[0]))) {
                   sourceTool.StartNewHoleLine();
                   for (Int32 j = 0; j < aussparungsLine.VertexList.Count - 1; j++) {
-                     sourceTool.AddHoleLinePoint(aussparungsLine.VertexList[j]._X, aussparungsLine.VertexList[j]._Y, aussparungsLine.VertexList[j]._Z);
+                     sourceTool.AddHoleLinePoint(aussparungsLine.VertexList[j].X, aussparungsLine.VertexList[j].Y, aussparungsLine.VertexList[j].Z);
                   }
                }
             }
@@ -501,11 +498,11 @@ namespace evneVio {
          foreach (CommonDataNamedLine namedLine in GetCurrentHullcurveList()) {
             foreach (CommonDataLineVertex vertex in namedLine.VertexList) {
                if (vertex.Code.Contains(CommonDataLineVertex.ObereOSberKante)) {
-                  if (vertex._Y < planeCutHeight)
-                     planeCutHeight = vertex._Y;
+                  if (vertex.Y < planeCutHeight)
+                     planeCutHeight = vertex.Y;
                } else if (vertex.Code.Contains(CommonDataLineVertex.UntereOSberKante)) {
-                  if (vertex._Y > planeCutHeight)
-                     planeCutHeight = vertex._Y;
+                  if (vertex.Y > planeCutHeight)
+                     planeCutHeight = vertex.Y;
                }
             }
          }
@@ -592,7 +589,7 @@ namespace evneVio {
          EditMode gripMode = EditMode.GripEdit;
          if (grip.gripTool is HB_EditTool)
             gripMode = (grip.gripTool as HB_EditTool)._EditMode;
-         if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.Grip_ExplicitValue_modePick) {
+         if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData) {
             HB_Bauteil parentWall = (HB_Bauteil)GetObjectBase();
             grip.AddGripPoint(new GeoPoint(parentWall._StartPoint.X, parentWall._StartPoint.Y), 0);
             if (gripMode == EditMode.SizeEdit) {
@@ -627,7 +624,7 @@ namespace evneVio {
                }
                Fachkonzept._Instance._HBData._TempActualAussparungsSegmentList.Add(aussparung._MyID, gripPointSegment);
             }
-         } else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.Grip_ExplicitValue_modeChange) {
+         } else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip) {
             foreach (graphicInteractiveGripTool.GripPoint point in grip.ChangedGrippoints) {
                HB_Bauteil parentWall = (HB_Bauteil)GetObjectBase();
 
@@ -643,7 +640,7 @@ namespace evneVio {
                GeoPoint newPoint = new GeoPoint();
                GeoPoint cuttingPoint = new GeoPoint();
                Double distance = 0;
-               GeoTool.Get().CheckPointOnLineDistance(parentWall._StartPoint, parentWall._EndPoint, point, ref cuttingPoint, ref distance);
+               GeoTool.Get().CheckPointOnLineDistance(parentWall._StartPoint, parentWall._EndPoint, point, ref cuttingPoint, out distance);
                Boolean changePermitted = true;
                if (point.index == 0) {
                   // GripPoint ist der Startpunkt der Wand
@@ -708,7 +705,7 @@ namespace evneVio {
                   }
                }
             }
-         } else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.Grip_ExplicitValue_modeCancel) {
+         } else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.CancelGripFunction) {
             Fachkonzept._Instance._HBData._TempActualAussparungsSegmentList.Clear();
          }
       }
@@ -815,7 +812,7 @@ namespace evneVio {
          foreach (CommonDataNamedLine actualLine in GetCurrentHullcurveList()) {
             CommonDataNamedLine copyLine = new CommonDataNamedLine();
             foreach (CommonDataLineVertex vertex in actualLine.VertexList) {
-               CommonDataLineVertex copyVertex = copyLine.AddPoint(vertex._X, vertex._Y, vertex._Z, vertex.Radius);
+               CommonDataLineVertex copyVertex = copyLine.AddPoint(vertex.X, vertex.Y, vertex.Z, vertex.Radius);
             }
             currentBackupList.Add(copyLine);
          }
@@ -835,10 +832,10 @@ namespace evneVio {
          Boolean hasChanged = false;
          foreach (CommonDataNamedLine namedLine in hullcurveList) {
             for (Int32 i = 0; i < namedLine.VertexList.Count; i++) {
-               GeoLine rayToTop = new GeoLine(namedLine.VertexList[i]._X, namedLine.VertexList[i]._Y, namedLine.VertexList[i]._X, namedLine.VertexList[i]._Y + Double.MaxValue);
+               GeoLine rayToTop = new GeoLine(namedLine.VertexList[i].X, namedLine.VertexList[i].Y, namedLine.VertexList[i].X, namedLine.VertexList[i].Y + Double.MaxValue);
                GeoToolIntersection tool = new GeoToolIntersection();
                tool.SetData(GeoToolHB.ConvertNamedLineToPolyline(namedLine), rayToTop);
-               tool.CurrentPerformMode = GeoToolIntersection.PerformMode.ExtendCutPointsToCurves;
+               tool.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
                if (tool.Perform()) {
                   if (tool.GetCutCount() < 2) {
                      namedLine.VertexList[i].Code = CommonDataLineVertex.ObereOSberKante;
@@ -866,7 +863,7 @@ namespace evneVio {
                      for (Int32 j = 0; j < currentLine.VertexList.Count; j++) {
                         CommonDataLineVertex currentVertex = currentLine.VertexList[j];
                         CommonDataLineVertex backupVertex = backupLine.VertexList[j];
-                        if (currentVertex._X != backupVertex._X || currentVertex._Y != backupVertex._Y || currentVertex._Z != backupVertex._Z || currentVertex.Radius != backupVertex.Radius) {
+                        if (currentVertex.X != backupVertex.X || currentVertex.Y != backupVertex.Y || currentVertex.Z != backupVertex.Z || currentVertex.Radius != backupVertex.Radius) {
                            return true;
                         }
                      }
@@ -894,7 +891,7 @@ namespace evneVio {
             foreach (CommonDataNamedLine actualLine in GetCurrentHullcurveList()) {
                for (Int32 i = 0; i < actualLine.VertexList.Count; i++) {
                   if (actualLine.VertexList[i].Code == CommonDataLineVertex.ObereOSberKante)
-                     actualLine.VertexList[i]._Y += heightDifferenz;
+                     actualLine.VertexList[i].Y += heightDifferenz;
                }
             }
             return true;
@@ -932,7 +929,7 @@ namespace evneVio {
                      CommonDataNamedLine namedLineRoof = namedLine.CreateCopy();
                      for(Int32 i = 0; i < namedLineRoof.VertexList.Count; i++) {
                         CommonDataLineVertex vertexRoof = namedLineRoof.VertexList[i];
-                        vertexRoof._Z = vertexRoof._Z - _Thickness;
+                        vertexRoof.Z = vertexRoof.Z - _Thickness;
                      }
                      CommonDataNamedLine namedLineCopyRoof = namedLine.CreateCopy();
                      CommonDataNamedLine namedLineRoofTransformed = namedLineRoof.CreateCopy();
@@ -983,7 +980,7 @@ namespace evneVio {
                            GeoObjectPolyline polyline = new GeoObjectPolyline(edge.StartPoint, edge.EndPoint);
                            GeoToolIntersection toolIntersectRoofPoints = new GeoToolIntersection();
                            toolIntersectRoofPoints.SetData(polyline, GeoToolHB.ConvertNamedLineToPolyline(namedLineRoofTransformed));
-                           toolIntersectRoofPoints.CurrentPerformMode = GeoToolIntersection.PerformMode.ExtendCutPointsToCurves;
+                           toolIntersectRoofPoints.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
                            List<GeoPoint3D> topRoofPoints = new List<GeoPoint3D>();
                            if (toolIntersectRoofPoints.Perform()) {
                               for (Int32 i = 0; i < toolIntersectRoofPoints.GetCutCount(); i++) {
@@ -993,7 +990,7 @@ namespace evneVio {
                                  // only when a roof Z was found.
                                  Double height = parentFloor._OKBodenplatte + parentFloor._Geschosshoehe;
                                  // Z = Dach den Z-Koordinate
-                                 if (roof._VolumeList[0]._VolumeObject._Container.GetZCoordOnPoint(vectorPoint1, ref height)) {
+                                 if (roof._VolumeList[0]._VolumeObject._Container.GetZCoordOnPoint(vectorPoint1, out height)) {
                                     height = height - roof._Thickness;
                                  }
                                  topRoofPoints.Add(new GeoPoint3D(vectorPoint1.X, vectorPoint1.Y, height));
@@ -1001,13 +998,13 @@ namespace evneVio {
                            }
                            toolIntersectRoofPoints = new GeoToolIntersection();
                            toolIntersectRoofPoints.SetData(polyline, GeoToolHB.ConvertNamedLineToPolyline(namedLineCopyRoof));
-                           toolIntersectRoofPoints.CurrentPerformMode = GeoToolIntersection.PerformMode.ExtendCutPointsToCurves;
+                           toolIntersectRoofPoints.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
                            List<GeoPoint3D> bottomRoofPoints = new List<GeoPoint3D>();
                            if (toolIntersectRoofPoints.Perform()) {
                               for (Int32 i = 0; i < toolIntersectRoofPoints.GetCutCount(); i++) {
                                  GeoPoint cutPoint = toolIntersectRoofPoints.GetCutPoint(i);
                                  Double newHeight = parentFloor._OKBodenplatte + parentFloor._Geschosshoehe;
-                                 if (roof._VolumeList[0]._VolumeObject._Container.GetZCoordOnPoint(cutPoint, ref newHeight)) {
+                                 if (roof._VolumeList[0]._VolumeObject._Container.GetZCoordOnPoint(cutPoint, out newHeight)) {
                                     newHeight = newHeight - roof._Thickness;
                                  }
                                  // Cut points of the two faces are paired by index. The top-face
@@ -1058,18 +1055,18 @@ namespace evneVio {
                         if (actualVertex.Code == CommonDataLineVertex.ObereOSberKante) {
                            CommonDataLineVertex origHullcurveLineStart = namedLineCopyRoof.VertexList[j];
                            CommonDataLineVertex origHullcurveLineEnd = namedLineRoof.VertexList[j];
-                           Double zLow1 = origHullcurveLineStart._Z;
-                           Double zLow2 = origHullcurveLineEnd._Z;
+                           Double zLow1 = origHullcurveLineStart.Z;
+                           Double zLow2 = origHullcurveLineEnd.Z;
                            Boolean hoehe1 = false;
                            Boolean hoehe2 = false;
                            // Each upper-edge vertex takes the lowest roof height found on either
                            // wall face, minus the roof thickness. If neither face hits the roof,
                            // the vertex is copied unchanged.
-                           if (roof._VolumeList[0]._VolumeObject._Container.GetZCoordOnPoint(origHullcurveLineStart, ref zLow1, 0.001)) {
+                           if (roof._VolumeList[0]._VolumeObject._Container.GetZCoordOnPoint(origHullcurveLineStart, out zLow1, 0.001)) {
                               zLow1 = zLow1 - roof._Thickness;
                               hoehe1 = true;
                            }
-                           if (roof._VolumeList[0]._VolumeObject._Container.GetZCoordOnPoint(origHullcurveLineEnd, ref zLow2, 0.001)) {
+                           if (roof._VolumeList[0]._VolumeObject._Container.GetZCoordOnPoint(origHullcurveLineEnd, out zLow2, 0.001)) {
                               zLow2 = zLow2 - roof._Thickness;
                               hoehe2 = true;
                            }
@@ -1090,11 +1087,11 @@ namespace evneVio {
                               wasRoofChanged = true;
                            }
                            if (wasRoofChanged) {
-                              origHullcurveLineStart._Z = newHeight;
+                              origHullcurveLineStart.Z = newHeight;
                               parentFloor._CoordSys.TransformIn(origHullcurveLineStart);
                               _CoordSys3D.TransformIn(origHullcurveLineStart);
                               // Anfangspunkt
-                              newNLine.AddVertex(origHullcurveLineStart._X, origHullcurveLineStart._Y, origHullcurveLineStart._Z);
+                              newNLine.AddVertex(origHullcurveLineStart.X, origHullcurveLineStart.Y, origHullcurveLineStart.Z);
                               newNLine.VertexList[newNLine.VertexList.Count - 1].Code = CommonDataLineVertex.ObereOSberKante;
 
                               // laufen
@@ -1108,8 +1105,8 @@ namespace evneVio {
                                     nextNumber = 0;
                                  CommonDataLineVertex lastNLinepoint = newNLine.VertexList[newNLine.VertexList.Count - 1];
                                  CommonDataLineVertex nextNLinepoint = namedLine.VertexList[nextNumber];
-                                 if (GeoToolHB.isNamedLineClockwise(namedLine) && point.X >= lastNLinepoint._X && point.X < nextNLinepoint._X
-                                    || !GeoToolHB.isNamedLineClockwise(namedLine) && point.X <= lastNLinepoint._X && point.X > nextNLinepoint._X) {
+                                 if (GeoToolHB.isNamedLineClockwise(namedLine) && point.X >= lastNLinepoint.X && point.X < nextNLinepoint.X
+                                    || !GeoToolHB.isNamedLineClockwise(namedLine) && point.X <= lastNLinepoint.X && point.X > nextNLinepoint.X) {
                                     newNLine.AddVertex(point.X, point.Y, point.Z);
                                     newNLine.VertexList[newNLine.VertexList.Count - 1].Code = CommonDataLineVertex.ObereOSberKante;
                                  }
@@ -1117,7 +1114,7 @@ namespace evneVio {
                            }
                         }
                         if (!wasRoofChanged) {
-                           newNLine.AddVertex(actualVertex._X, actualVertex._Y, actualVertex._Z);
+                           newNLine.AddVertex(actualVertex.X, actualVertex.Y, actualVertex.Z);
                         }
                      }
                      roof._VolumeList[0]._VolumeObject._Container.TransformIN(parentFloor._CoordSys);
@@ -1187,10 +1184,10 @@ namespace evneVio {
                         currentHullcurveList.Insert(index, line);
                         foreach (CommonDataLineVertex vertex in line.VertexList) {
                            if (vertex.Code == CommonDataLineVertex.ObereOSberKante) {
-                              if (vertex._Y < minPoint)
-                                 minPoint = vertex._Y;
-                              if (vertex._Y > maxPoint)
-                                 maxPoint = vertex._Y;
+                              if (vertex.Y < minPoint)
+                                 minPoint = vertex.Y;
+                              if (vertex.Y > maxPoint)
+                                 maxPoint = vertex.Y;
                            }
                         }
                         index = index + 1;
@@ -1303,7 +1300,7 @@ namespace evneVio {
             hullcurveMain.VertexList.Add(x);
          }
          hullcurveMain.Close();
-         ToolDividePolygon.SmoothStraight(hullcurveMain, SmoothingOptions.PointsInLinearFault);
+         ToolDividePolygon.SmoothStraight(hullcurveMain, SmoothingOptions.RemoveStraightPoints);
       }
 
       private CommonDataNamedLine getEdge(Boolean doUK) {
@@ -1480,8 +1477,8 @@ namespace evneVio {
       /// offset of 4.7 or 5.3, and a start offset of 0.3 or -0.3.
       /// </summary>
       public void SetWallLength(HB_WandLinkSegment.WallLengthType type, HB_WandLinkSegment.Side side, HB_GeoWand linkedGeoWand) {
-         if (side == HB_WandLinkSegment.Side.start) {
-            if (type == HB_WandLinkSegment.WallLengthType.none) {
+         if (side == HB_WandLinkSegment.Side.links) {
+            if (type == HB_WandLinkSegment.WallLengthType.normal) {
                _StartOffsetX = 0;
             } else if (type == HB_WandLinkSegment.WallLengthType.shorten) {
                _StartOffsetX = linkedGeoWand._Thickness;
@@ -1489,7 +1486,7 @@ namespace evneVio {
                _StartOffsetX = -linkedGeoWand._Thickness;
             }
          } else {
-            if (type == HB_WandLinkSegment.WallLengthType.none) {
+            if (type == HB_WandLinkSegment.WallLengthType.normal) {
                _EndOffsetXInclusiveWidth = 0;
             } else if (type == HB_WandLinkSegment.WallLengthType.shorten) {
                _EndOffsetXInclusiveWidth = _Width - linkedGeoWand._Thickness;

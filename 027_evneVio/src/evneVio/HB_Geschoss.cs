@@ -8,7 +8,7 @@ using galnono;
 using GeometrieManager;
 using prirozo;
 using caldero;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using valneDor;
 using solsaBex;
 using ixderen;
@@ -128,7 +128,7 @@ namespace evneVio
         [ReadOnly(true)]
         [Description("Geschosstyp")]
         [Category("Objektdaten")]
-        public Ebene _MyEbene
+        public virtual Ebene _MyEbene
         {
             get { return myEbene; }
             set { myEbene = value; }
@@ -495,7 +495,7 @@ namespace evneVio
                                         if (tempbauteil._IsVisible)
                                         {
                                             tempbauteil._IsActive = true;
-                                            Boolean result = tempbauteil.drawMe(GL, wand);
+                                            Boolean result = tempbauteil.drawMe(GL, wand, false);
                                         }
                                     }
                                 } 
@@ -517,7 +517,7 @@ namespace evneVio
                                     if (tempbauteil._IsVisible)
                                     {
                                         tempbauteil._IsActive = true;
-                                        Boolean result = tempbauteil.drawMe(GL, geoBase);
+                                        Boolean result = tempbauteil.drawMe(GL, geoBase, false);
                                     }
                                 }
                             }
@@ -535,7 +535,7 @@ namespace evneVio
                                 if (tempofs._IsVisible)
                                 {
                                      tempofs._IsActive = true;
-                                     tempofs.drawMe(GL);
+                                     tempofs.drawMe(GL, false);
                                 }
                             }
                         }
@@ -555,7 +555,7 @@ namespace evneVio
                                     if (tempbauteil._IsVisible)
                                     {
                                         tempbauteil._IsActive = true;
-                                        Boolean result = tempbauteil.drawMe(GL, geoBase);
+                                        Boolean result = tempbauteil.drawMe(GL, geoBase, false);
                                     }
                                 }
                             }
@@ -573,7 +573,7 @@ namespace evneVio
                                 if (tempraum._IsVisible)
                                 {
                                     tempraum._IsActive = true;
-                                    Boolean result = tempraum.drawMe(GL);
+                                    Boolean result = tempraum.drawMe(GL, false);
 
                                     foreach (HB_GuidSchicht hbGUID in tempraum._PutzList._InternalList)
                                     {
@@ -601,7 +601,7 @@ namespace evneVio
                                                     if (tempschicht._IsVisible)
                                                     {
                                                         tempschicht._IsActive = true;
-                                                        Boolean resultsupp = tempschicht.drawMe(GL);
+                                                        Boolean resultsupp = tempschicht.drawMe(GL, false);
                                                     }
                                                 }
                                             }
@@ -610,7 +610,7 @@ namespace evneVio
                                                 if (tempschicht._IsVisible)
                                                 {
                                                     tempschicht._IsActive = true;
-                                                    Boolean resultsupp = tempschicht.drawMe(GL);
+                                                    Boolean resultsupp = tempschicht.drawMe(GL, false);
                                                 }
                                             }
                                         }
@@ -640,7 +640,7 @@ namespace evneVio
                                         if (tempbauteil._IsVisible)
                                         {
                                             tempbauteil._IsActive = true;
-                                            Boolean result = tempbauteil.drawMe(GL, wand);
+                                            Boolean result = tempbauteil.drawMe(GL, wand, false);
                                         }
                                     } 
                                 }
@@ -659,7 +659,7 @@ namespace evneVio
                                     if (tempbauteil._IsVisible)
                                     {
                                         tempbauteil._IsActive = true;
-                                        Boolean result = tempbauteil.drawMe(GL, geoBase);
+                                        Boolean result = tempbauteil.drawMe(GL, geoBase, false);
                                     }
                                 }
                             }
@@ -692,7 +692,7 @@ namespace evneVio
                                         if (tempschicht._IsVisible)
                                         {
                                             tempschicht._IsActive = true;
-                                            Boolean resultsupp = tempschicht.drawMe(GL);
+                                            Boolean resultsupp = tempschicht.drawMe(GL, false);
                                         }
                                     }
                                 }
@@ -701,7 +701,7 @@ namespace evneVio
                                     if (tempschicht._IsVisible)
                                     {
                                         tempschicht._IsActive = true;
-                                        tempschicht.drawMe(GL);
+                                        tempschicht.drawMe(GL, false);
                                     }
                                 }
                             }
@@ -735,7 +735,7 @@ namespace evneVio
                                         if (tempschicht._IsVisible)
                                         {
                                             tempschicht._IsActive = true;
-                                            Boolean resultsupp = tempschicht.drawMe(GL);
+                                            Boolean resultsupp = tempschicht.drawMe(GL, false);
                                         }
                                     }
                                 }
@@ -744,7 +744,7 @@ namespace evneVio
                                     if (tempschicht._IsVisible)
                                     {
                                         tempschicht._IsActive = true;
-                                        Boolean resultsupp = tempschicht.drawMe(GL);
+                                        Boolean resultsupp = tempschicht.drawMe(GL, false);
                                     }
 
                                 }
@@ -768,7 +768,7 @@ namespace evneVio
                                     if (tempbauteil._IsVisible)
                                     {
                                         tempbauteil._IsActive = true;
-                                        tempbauteil.drawMe(GL, geoBase);
+                                        tempbauteil.drawMe(GL, geoBase, false);
                                     }
                                 }
                             }
@@ -789,7 +789,7 @@ namespace evneVio
                                     if (tempbauteil._IsVisible)
                                     {
                                         tempbauteil._IsActive = true;
-                                        tempbauteil.drawMe(GL, geoBase);
+                                        tempbauteil.drawMe(GL, geoBase, false);
                                     }
                                 }
                             }
@@ -1166,7 +1166,7 @@ namespace evneVio
 
                 for (int i = 0; i < this._BauteilList._InternalList.Count; i++)
                 {
-                    bt = this._BauteilList._InternalList[i].GetBauteil();
+                    bt = ((HB_GuidBauteil)this._BauteilList._InternalList[i]).GetBauteil();
                     if (bt != null)
                     {
                         HB_GeoBase geo = bt.GetGeoObject();

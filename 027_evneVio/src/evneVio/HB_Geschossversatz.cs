@@ -1,10 +1,8 @@
 using System;
-using solvino.Tools;
-using garvotor_types.DesignDefinition.UrBase.Basisdefinition;
 using System.Collections.Generic;
 using System.Linq;
 using GeometrieManager;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using solsaBex;
 using caldero;
 using lorlaZa;
@@ -13,12 +11,7 @@ using prirozo;
 using System.ComponentModel;
 using System.Windows.Forms;
 using DevExpress.XtraBars.Docking;
-using garvotor_architectureView;
 using solvino;
-using garvotor_geometrieManager;
-using priroZo;
-using garvotor_utilities;
-using garvotor_testXml;
 using System.Drawing;
 using DevExpress.XtraEditors;
 
@@ -942,7 +935,7 @@ namespace evneVio
                     GeoObjectPolyline leftPeelPL = pl.CreateParallel(geschossWallGeo._Thickness);
                     GeoPoint cutPointCheck = new GeoPoint();
                     double distance = 1;
-                    GeoTool.MeetPointDef check = GeoTool.Get().CheckPointOnLineDistance(pl.PL[0], pl.PL[1], cutPoint, ref cutPointCheck, ref distance);
+                    GeoTool.MeetPointDef check = GeoTool.Get().CheckPointOnLineDistance(pl.PL[0], pl.PL[1], cutPoint, ref cutPointCheck, out distance);
                     // A cut point within 0.01 of either face of a floor wall takes that wall's
                     // thickness; the first match wins. If nothing matches, the thickness stays 0
                     // and the point is shown only when it coincides with the cut point.
@@ -952,7 +945,7 @@ namespace evneVio
                         break;
                     }
 
-                    GeoTool.MeetPointDef check2 = GeoTool.Get().CheckPointOnLineDistance(leftPeelPL.PL[0], leftPeelPL.PL[1], cutPoint, ref cutPointCheck, ref distance);
+                    GeoTool.MeetPointDef check2 = GeoTool.Get().CheckPointOnLineDistance(leftPeelPL.PL[0], leftPeelPL.PL[1], cutPoint, ref cutPointCheck, out distance);
                     if (distance <= 0.01)
                     {
                         wallThick = geschossWallGeo._Thickness;

@@ -9,7 +9,7 @@ using solsaBex;
 using solvino;
 using caldero;
 using fennoNor;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 
 namespace evneVio
 {

@@ -34,7 +34,7 @@ namespace evneVio
                     // A top floor sorts first against any other level kind.
                     return -1;
                 }
-                else if (geschoss0._MyEbene == HB_Geschoss.Ebene.Stockwerk)
+                else if (geschoss0._MyEbene == HB_Geschoss.Ebene.OG)
                 {
                     if (geschoss1._MyEbene == HB_Geschoss.Ebene.Dachgeschoss)
                     {
@@ -47,7 +47,7 @@ namespace evneVio
                 }
                 else if (geschoss0._MyEbene == HB_Geschoss.Ebene.EG)
                 {
-                    if (geschoss1._MyEbene == HB_Geschoss.Ebene.Stockwerk || geschoss1._MyEbene == HB_Geschoss.Ebene.Dachgeschoss)
+                    if (geschoss1._MyEbene == HB_Geschoss.Ebene.OG || geschoss1._MyEbene == HB_Geschoss.Ebene.Dachgeschoss)
                     {
                         return 1;
                     }
@@ -75,7 +75,7 @@ namespace evneVio
             }
             else
             {
-                if (geschoss0._MyEbene == HB_Geschoss.Ebene.Stockwerk && geschoss1._MyEbene == HB_Geschoss.Ebene.Stockwerk)
+                if (geschoss0._MyEbene == HB_Geschoss.Ebene.OG && geschoss1._MyEbene == HB_Geschoss.Ebene.OG)
                 {
                     int compareValue = geschoss0._Ebenennummer;
                     // Upper floors with a higher number come first: numbers 3, 1, 2 sort as 3, 2,
@@ -449,13 +449,13 @@ namespace evneVio
             // Line kind order: eaves, ridge, hip, zirkel, then valley and any other kind last.
             if (cut0.CutDachline._LineType != cut1.CutDachline._LineType)  // sorting geometiric data
             {
-                if (cut0.CutDachline._LineType == isl_interface_HB_Definition.DachLineType.eaves)
+                if (cut0.CutDachline._LineType == isl_interface_HB_Definition.DachLineType.Traufe)
                 {
                     return -1;
                 }
-                else if (cut0.CutDachline._LineType == isl_interface_HB_Definition.DachLineType.ridge)
+                else if (cut0.CutDachline._LineType == isl_interface_HB_Definition.DachLineType.First)
                 {
-                    if (cut1.CutDachline._LineType == isl_interface_HB_Definition.DachLineType.eaves)
+                    if (cut1.CutDachline._LineType == isl_interface_HB_Definition.DachLineType.Traufe)
                     {
                         return 1;
                     }
@@ -465,9 +465,9 @@ namespace evneVio
 
                     }
                 }
-                else if (cut0.CutDachline._LineType == isl_interface_HB_Definition.DachLineType.hip)
+                else if (cut0.CutDachline._LineType == isl_interface_HB_Definition.DachLineType.Grate)
                 {
-                    if (cut1.CutDachline._LineType == isl_interface_HB_Definition.DachLineType.ridge || cut1.CutDachline._LineType == isl_interface_HB_Definition.DachLineType.eaves)
+                    if (cut1.CutDachline._LineType == isl_interface_HB_Definition.DachLineType.First || cut1.CutDachline._LineType == isl_interface_HB_Definition.DachLineType.Traufe)
                     {
                         return 1;
                     }
@@ -478,7 +478,7 @@ namespace evneVio
                 }
                 else if (cut0.CutDachline._LineType == isl_interface_HB_Definition.DachLineType.zirkel)
                 {
-                    if (cut1.CutDachline._LineType == isl_interface_HB_Definition.DachLineType.valley)
+                    if (cut1.CutDachline._LineType == isl_interface_HB_Definition.DachLineType.Kehle)
                     {
                         return -1;
                     }

@@ -1,6 +1,6 @@
 using System;
 using System.Collections.Generic;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using lorlaZa;
 
 namespace evneVio
@@ -39,6 +39,13 @@ namespace evneVio
     public interface HB_interface_editLayer
     {
         void PerformEditLayerModel();
+    }
+
+    /// <summary>
+    /// Objects whose size is edited by grips in EditMode.SizeEdit.
+    /// </summary>
+    public interface HB_interface_editSize
+    {
     }
 
     public interface HB_interface_editValues

@@ -6,17 +6,16 @@ using System.Windows.Forms;
 using GeometrieManager;
 using torvaRel;
 using solsaBex;
-using selbeLor.objectIdentityFramework;
-using talbeNia.filterFramework;
+using static selbeLor.objectIdentityFramework;
+using static talbeNia.filterFramework;
 using selneVo;
 using telsaLor;
 using caldero;
-using galnono.ObjectTransformationInterface;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using solvino;
 using fennoNor;
 using valneDor;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using callator;
 using dalbetia;
 using zalroRia;
@@ -127,7 +126,7 @@ namespace evneVio
 
                     // Textkorrekturen
                     // Textfarbe
-                    if (BuildingModuleInterface._Instance._InternalOptions?.UseMaterialColorForText == InterfaceOptionsGlobal.YesNoDef.Yes)
+                    if (BuildingModuleInterface._Instance._InternalOptions?.UseMaterialColorForText == InterfaceOptionsGlobal.YesNoDef.ja)
                     {
                         HB_GeoBase geoObject = GetGeoObject();
                         if (geoObject != null)
@@ -142,7 +141,7 @@ namespace evneVio
                     }
 
                     // Hintergrundfarbe
-                    if (BuildingModuleInterface._Instance._InternalOptions?.UseBackgroundColorForText == DisplayOption.Use)
+                    if (BuildingModuleInterface._Instance._InternalOptions?.UseBackgroundColorForText == DisplayOption.Yes)
                     {
                         textBlock.SetBackgroundColor(BuildingModuleInterface._Instance._InternalOptions.TextBackgroundColor);
                     }
@@ -470,29 +469,29 @@ namespace evneVio
             {
                 pCont.AddProperty(item);
 
-                if (item.Name == garvotor_interface_oberbauten3D_Definition.UserDefinedFormulaVariable.length.GetDescription())
+                if (item.Name == garvotor_interface_oberbauten3D_Definition.UserDefinedFormulaVariable.Laenge.GetDescription())
                 {
                     // Format then parse rounds the value to the precision of the export format, so
                     // formulas use the same numbers that are exported.
                     double tmp = double.Parse(string.Format(exportD11.d11Format, (double)innerArea.Length));
                     pCont.Get().SetProperty(item.Name, tmp);
                 }
-                else if (item.Name == garvotor_interface_oberbauten3D_Definition.UserDefinedFormulaVariable.width.GetDescription())
+                else if (item.Name == garvotor_interface_oberbauten3D_Definition.UserDefinedFormulaVariable.Breite.GetDescription())
                 {
                     double tmp = double.Parse(string.Format(exportD11.d11Format, (double)innerArea.Width));
                     pCont.Get().SetProperty(item.Name, tmp);
                 }
-                else if (item.Name == garvotor_interface_oberbauten3D_Definition.UserDefinedFormulaVariable.thickness.GetDescription())
+                else if (item.Name == garvotor_interface_oberbauten3D_Definition.UserDefinedFormulaVariable.Dicke.GetDescription())
                 {
                     double tmp = double.Parse(string.Format(exportD11.d11Format, (double)innerArea.Thickness));
                     pCont.Get().SetProperty(item.Name, tmp);
                 }
-                else if (item.Name == garvotor_interface_oberbauten3D_Definition.UserDefinedFormulaVariable.sqm.GetDescription())
+                else if (item.Name == garvotor_interface_oberbauten3D_Definition.UserDefinedFormulaVariable.Flaeche.GetDescription())
                 {
                     double tmp = double.Parse(string.Format(exportD11.d11Format, (double)innerArea.ersatzflaeche));
                     pCont.Get().SetProperty(item.Name, tmp);
                 }
-                else if (item.Name == garvotor_interface_oberbauten3D_Definition.UserDefinedFormulaVariable.cbm.GetDescription())
+                else if (item.Name == garvotor_interface_oberbauten3D_Definition.UserDefinedFormulaVariable.Volumen.GetDescription())
                 {
                     double tmp = double.Parse(string.Format(exportD11.d11Format, (double)(innerArea.ersatzflaeche * innerArea.Thickness)));
                     pCont.Get().SetProperty(item.Name, tmp);
@@ -636,26 +635,26 @@ namespace evneVio
 
                         if (geoAussparung is HB_GeoTuer)
                         {
-                            neueFlaeche.recessType = recessTypeList.Tuer;
+                            neueFlaeche.recessType = recessTypeList.door;
 
-                            neueFlaeche.myType = vobTyp.Subtrakt;
+                            neueFlaeche.myType = vobTyp.hole;
                         }
                         else if (geoAussparung is HB_GeoFenster)
                         {
-                            neueFlaeche.recessType = recessTypeList.Fenster;
+                            neueFlaeche.recessType = recessTypeList.window;
 
-                            neueFlaeche.myType = vobTyp.Subtrakt;
+                            neueFlaeche.myType = vobTyp.hole;
                         }
                         else if (geoAussparung is HB_GeoSturz)
                         {
-                            neueFlaeche.recessType = recessTypeList.Sturz;
+                            neueFlaeche.recessType = recessTypeList.lintel;
 
                             // A lintel marked as surcharge (Zulage) keeps its default type and is
                             // not subtracted.
                             neueFlaeche.isZulage = aussparung._IsZulage;
 
                             if (!neueFlaeche.isZulage)
-                                neueFlaeche.myType = vobTyp.Subtrakt;
+                                neueFlaeche.myType = vobTyp.hole;
                         }
                         else if (geoAussparung is HB_GeoDurchbruch)
                         {
@@ -670,9 +669,9 @@ namespace evneVio
                                     neueFlaeche.cCurve = geoDurchbruch.GetInsideHullcurve().CreateArcPolyline3D(5.0, 0.02).CreateConnectedCurve();
                                 }
 
-                                neueFlaeche.recessType = recessTypeList.Durchbruch;
+                                neueFlaeche.recessType = recessTypeList.standard;
 
-                                neueFlaeche.myType = vobTyp.Subtrakt;
+                                neueFlaeche.myType = vobTyp.hole;
                             }
                         }
                     }
@@ -682,8 +681,8 @@ namespace evneVio
                         if (aussparungsHullcurve != null)
                         {
                             neueFlaeche.cCurve = aussparungsHullcurve._HullcurveMain.CreateArcPolyline3D(5.0, 0.02).CreateConnectedCurve();
-                            neueFlaeche.recessType = recessTypeList.Default;
-                            neueFlaeche.myType = vobTyp.Subtrakt;
+                            neueFlaeche.recessType = recessTypeList.standard;
+                            neueFlaeche.myType = vobTyp.hole;
                         }
                         else
                         {
@@ -694,8 +693,8 @@ namespace evneVio
                                 // apart from ordinary recesses in the export.
                                 neueFlaeche.Name = "GV: " + geschossVersatz._Name;
                                 neueFlaeche.cCurve = geschossVersatz._EdgeLine.GetNormalLine().CreateArcPolyline3D(5.0, 0.02).CreateConnectedCurve();
-                                neueFlaeche.recessType = recessTypeList.Default;
-                                neueFlaeche.myType = vobTyp.Subtrakt;
+                                neueFlaeche.recessType = recessTypeList.standard;
+                                neueFlaeche.myType = vobTyp.hole;
                             }
                         }
                     }
@@ -826,7 +825,7 @@ namespace evneVio
                         bool isPartAreaValue = false;
                         if (isAreaCalculationDone)
                         {
-                            if (item2.getPartAreaValues(ref tmpWidth, ref tmpWidth2, ref tmpLength))
+                            if (item2.getPartAreaValues(out tmpWidth, out tmpWidth2, out tmpLength))
                             {
                                 // Trapezoid area: widths 4 and 2 with length 3 give (4 + 2) / 2 *
                                 // 3 = 9. A second width of 0 gives a triangle, 4 / 2 * 3 = 6.
@@ -918,7 +917,7 @@ namespace evneVio
 
                                 // A formula that is only the cbm variable is exported as a volume
                                 // element, not evaluated as a formula.
-                                if (formelText.Trim() == garvotor_interface_oberbauten3D_Definition.UserDefinedFormulaVariable.cbm.GetDescription())
+                                if (formelText.Trim() == garvotor_interface_oberbauten3D_Definition.UserDefinedFormulaVariable.Volumen.GetDescription())
                                 {
                                     exportD11._Instance.addVolumeElement(item2Flaeche, null, itemName, plotFrameName, innenPlatteList, subtractAreaList);
                                 }
@@ -926,7 +925,7 @@ namespace evneVio
                                 {
                                     clsUserFormula finalFormel = CreateUserFormula(formelText, geoBase, item2Flaeche);
                                     string errorMsg = "";
-                                    if (finalFormel.CalculateFormula(ref errorMsg))
+                                    if (finalFormel.CalculateFormula(out errorMsg))
                                     {
                                         exportD11._Instance.addFormula(finalFormel.ValueText, formelName, itemName, plotFrameName, pos, item2Flaeche.cLink);
                                     }
@@ -1040,7 +1039,7 @@ namespace evneVio
                         // The cubic-metre unit sign is removed so the parser sees a plain
                         // expression; the result is rounded to 3 decimals. On failure the quantity
                         // stays 0.
-                        if (Parser.TryEvaluate(fkFormula.Replace("m³", ""), out result, Parser.Mode.Double))
+                        if (Parser.TryEvaluate(fkFormula.Replace("m³", ""), out result, Parser.Mode.Normal))
                         {
                             fkQuantity = Math.Round(result, 3);
                         }

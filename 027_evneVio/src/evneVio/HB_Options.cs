@@ -1,5 +1,4 @@
-using galnono.CoordinateSystemTool;
-using isl_modulesBib;
+using static galnono.CoordinateSystemTool;
 using caltaBex;
 
 namespace evneVio

@@ -10,7 +10,7 @@ using lorlaZa;
 using caldero;
 using fennoNor;
 using galnono;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 
 namespace evneVio
 {
@@ -379,7 +379,7 @@ namespace evneVio
 					Fachkonzept._Instance._HBData._SchichtList.Add(putz._MyID, putz);
 					HB_Schicht upwardsPlaster = null;
 					HB_Schicht downwardsPlaster = null;
-					Fachkonzept._Instance.LinkingPlaster(putztmp, out upwardsPlaster, out downwardsPlaster);
+					Fachkonzept._Instance.LinkingPlaster(putztmp, ref upwardsPlaster, ref downwardsPlaster);
 				}
 			}
 			var geo = GetGeoObject().CreateCopy(addData);

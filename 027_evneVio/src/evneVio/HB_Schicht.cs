@@ -1,11 +1,11 @@
 using torvaRel;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using lorlaZa;
 using caldero;
 using System;
 using System.ComponentModel;
 using GeometrieManager;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using fennoNor;
 using solsaBex;
 

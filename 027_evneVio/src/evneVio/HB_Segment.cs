@@ -7,7 +7,7 @@ using solsaBex;
 using lorlaZa;
 using caldero;
 using fennoNor;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 
 namespace evneVio
 {

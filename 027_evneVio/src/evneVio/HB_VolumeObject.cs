@@ -227,10 +227,10 @@ namespace evneVio
                     volumeObject._Container.TransformIN(coordSys3D);
                     volumeObject._Container.TransformOUT(coordSys);
 
-                    zalroRia.VolumeObject3D.ViewingOption2D viewingOption = VolumeObject3D.ViewingOption2D.ViewEdges;
+                    zalroRia.VolumeObject3D.ViewingOption2D viewingOption = VolumeObject3D.ViewingOption2D.additionalEdges;
                     if (view2D._ShowTriangulation)
                     {
-                        viewingOption = VolumeObject3D.ViewingOption2D.ViewEdgesAndTriangulation;
+                        viewingOption = VolumeObject3D.ViewingOption2D.additionalEdges | VolumeObject3D.ViewingOption2D.triangulation;
                     }
 
                     if (view2D._FillColor)

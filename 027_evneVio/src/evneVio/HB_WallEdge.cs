@@ -352,7 +352,7 @@ namespace evneVio {
                             intersections = new List<GeoPoint>();
                             intsTool = new GeoToolIntersection();
                             intsTool.SetData(gl, gl2);
-                            intsTool.CurrentPerformMode = GeoToolIntersection.PerformMode.SingleCurves;
+                            intsTool.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
                             if (intsTool.Perform()) {
                                 for (int k = 0; k < intsTool.GetCutCount(); k++) {
                                     intersections.Add(intsTool.GetCutPoint(k));
@@ -381,7 +381,7 @@ namespace evneVio {
                     intersections = new List<GeoPoint>();
                     intsTool = new GeoToolIntersection();
                     intsTool.SetData(gl, wallEdgeLine);
-                    intsTool.CurrentPerformMode = GeoToolIntersection.PerformMode.SingleCurves;
+                    intsTool.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
                     if (intsTool.Perform()) {
                         for (int k = 0; k < intsTool.GetCutCount(); k++) {
                             intersections.Add(intsTool.GetCutPoint(k));

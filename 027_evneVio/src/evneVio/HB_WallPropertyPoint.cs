@@ -7,7 +7,6 @@ using System.ComponentModel;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraEditors.Repository;
 using lorlaZa;
-using isl_Formulas;
 using GeometrieManager;
 
 namespace evneVio
@@ -64,9 +63,9 @@ namespace evneVio
             get 
             {
                 // "oben" is checked before "unten", so a code containing both reports Oberkante.
-                if (originalVertex._Code.Contains("oben"))
+                if (originalVertex.Code.Contains("oben"))
                     return EdgeType.Oberkante;
-                else if (originalVertex._Code.Contains("unten"))
+                else if (originalVertex.Code.Contains("unten"))
                     return EdgeType.Unterkante;
                 else
                     return EdgeType.Undefiniert;
@@ -84,7 +83,7 @@ namespace evneVio
         {
             get 
             {
-                if (originalVertex._Code.Contains(CommonDataMemberString.PunktFixCode))
+                if (originalVertex.Code.Contains(CommonDataMemberString.PunktFixCode))
                     return FixBool.ja;
                 else
                     return FixBool.nein;
@@ -182,9 +181,9 @@ namespace evneVio
 
             if (wall != null)
             {
-                if(!originalVertex._Code.Contains(CommonDataMemberString.PunktFixCode))
+                if(!originalVertex.Code.Contains(CommonDataMemberString.PunktFixCode))
                 {
-                    if (!originalVertex._Code.Contains("unten"))
+                    if (!originalVertex.Code.Contains("unten"))
                     {
                         if (wall.GetGeoObject() is HB_GeoWand)
                         {

@@ -70,8 +70,8 @@ namespace evneVio
                 // from the centre, and the circles get diameters 0.40 and 0.50.
                 double kleineKreuzgröße = 0.20;
                 double grosseKreuzgröße = 0.25;
-                lorlaZa.displayObjectPoint p = GL.AddPoint2D(linkPoint, grosseKreuzgröße * 2, HB_Options._LineWidth);
-                lorlaZa.displayObjectPoint p1 = GL.AddPoint2D(linkPoint, kleineKreuzgröße * 2, HB_Options._LineWidth);
+                GL.AddPoint2D(linkPoint, grosseKreuzgröße * 2, HB_Options._LineWidth);
+                GL.AddPoint2D(linkPoint, kleineKreuzgröße * 2, HB_Options._LineWidth);
 
                 lorlaZa.displayObjectLine3D horizontal1 = GL.AddLine2D(linkPoint.X - grosseKreuzgröße, linkPoint.Y, linkPoint.X - kleineKreuzgröße, linkPoint.Y);
                 lorlaZa.displayObjectLine3D horizontal2 = GL.AddLine2D(linkPoint.X + grosseKreuzgröße, linkPoint.Y, linkPoint.X + kleineKreuzgröße, linkPoint.Y);
@@ -82,7 +82,7 @@ namespace evneVio
             else
             {
                 GL.AddColorDef(System.Drawing.Color.Transparent);
-                lorlaZa.displayObjectPoint p = GL.AddPoint2D(linkPoint, 0.0001, 0.0001);
+                GL.AddPoint2D(linkPoint, 0.0001, 0.0001);
             }
 
             GL.StopGroup();
@@ -429,7 +429,7 @@ namespace evneVio
                 // First the two axes are intersected; the parallel tests below run only if that
                 // call succeeds.
                 tool.SetData(gp1, gp2);
-                tool.CurrentPerformMode = GeometrieManager.GeoToolIntersection.PerformMode.continueWithIntersectionPoints;
+                tool.CurrentPerformMode = GeometrieManager.GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
                 if (tool.Perform() == true)
                 {//Q.1 regular schneiden
                     if (tool.GetCutCount() > 0)

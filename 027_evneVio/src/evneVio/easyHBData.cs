@@ -111,7 +111,7 @@ namespace evneVio
             // In Reading mode the keyed dictionaries are copied into plain lists, because the
             // callback only handles object lists. In Writing mode, further below, the dictionaries
             // are rebuilt from those lists.
-            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Reading)
+            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
             {
                 tempRaumList.Clear();
                 foreach (HB_Raum raum in raumList.Values)
@@ -184,7 +184,7 @@ namespace evneVio
                 cb.AddGenericObjectList(this.putzLinkList);
             }
 
-            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.Writing)
+            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
             {
                 raumList.Clear();
                 foreach (HB_Raum raum in tempRaumList)
@@ -461,15 +461,15 @@ namespace evneVio
                 {
                     if (geoB is HB_GeoFenster)
                     {
-                        geoB._InternalPositionLayer = InterfaceModuleOBERBAUTEN3D._Instance.IF_CreateExternalVirtualRohbauLayer(geoB.ToString(), (garvotor_interface_oberbauten3D_Definition.HB_ObjectType)(HB_ObjectType.Rohbau_Fenster));
+                        geoB._InternalPositionLayer = InterfaceModuleOBERBAUTEN3D._Instance.IF_CreateExternalVirtualRohbauLayer(geoB.ToString(), (garvotor_interface_oberbauten3D_Definition.HB_ObjectType)(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Fenster));
                     }
                     else if (geoB is HB_GeoTuer)
                     {
-                        geoB._InternalPositionLayer = InterfaceModuleOBERBAUTEN3D._Instance.IF_CreateExternalVirtualRohbauLayer(geoB.ToString(), (garvotor_interface_oberbauten3D_Definition.HB_ObjectType)(HB_ObjectType.Rohbau_Tuer));
+                        geoB._InternalPositionLayer = InterfaceModuleOBERBAUTEN3D._Instance.IF_CreateExternalVirtualRohbauLayer(geoB.ToString(), (garvotor_interface_oberbauten3D_Definition.HB_ObjectType)(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Tür));
                     }
                     else if (geoB is HB_GeoDurchbruch)
                     {
-                        geoB._InternalPositionLayer = InterfaceModuleOBERBAUTEN3D._Instance.IF_CreateExternalVirtualRohbauLayer(geoB.ToString(), (garvotor_interface_oberbauten3D_Definition.HB_ObjectType)(HB_ObjectType.Rohbau_Durchbruch));
+                        geoB._InternalPositionLayer = InterfaceModuleOBERBAUTEN3D._Instance.IF_CreateExternalVirtualRohbauLayer(geoB.ToString(), (garvotor_interface_oberbauten3D_Definition.HB_ObjectType)(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Durchbruch));
                     }
                 }
             }

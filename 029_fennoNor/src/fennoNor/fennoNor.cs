@@ -72,6 +72,22 @@ namespace fennoNor
 		}
 
 
+		/// <summary>
+		/// Format pattern with the given number of decimals, e.g. 2 gives "{0:0.00}".
+		/// </summary>
+		public static string format(int precision)
+		{
+			return precision == 0 ? "{0:0}" : "{0:0." + new string('0', precision) + "}";
+		}
+
+		/// <summary>
+		/// The value with three decimals, as heights and stations are written.
+		/// </summary>
+		public static string format(this double val)
+		{
+			return format(val, 3);
+		}
+
 		public static string format(this double val, int precision)
 		{
 			string formatstring = "{0:0.";

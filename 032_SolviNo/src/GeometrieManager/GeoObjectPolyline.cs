@@ -1870,6 +1870,39 @@ namespace GeometrieManager
     }
 
     /// <summary>
+    /// The polyline as the base geometry of the cut and position tests below.
+    /// </summary>
+    public GeoObjectPolyline basisGeom => this;
+
+    /// <summary>
+    /// The cut points of a line with this polyline, each with its distance s from the line's
+    /// start point.
+    /// </summary>
+    public List<IntersectPointsClass> intersectionPoints(GeoLine line)
+    {
+      List<IntersectPointsClass> result = new List<IntersectPointsClass>();
+      GeoToolIntersection cutTool = new GeoToolIntersection();
+      cutTool.SetData(this, line);
+      cutTool.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
+      if (!cutTool.Perform())
+        return result;
+      for (int i = 0; i < cutTool.GetCutCount(); i++)
+      {
+        GeoPoint cut = new GeoPoint(cutTool.GetCutPoint(i).X, cutTool.GetCutPoint(i).Y);
+        result.Add(new IntersectPointsClass(cut, GeoTool.Get().PointDistance(line.SP, cut)));
+      }
+      return result;
+    }
+
+    /// <summary>
+    /// True when the point lies on the polyline, on a vertex or a segment (within 1 mm).
+    /// </summary>
+    public bool withinGeoLine(InterfacePointBase point)
+    {
+      return PL.Any(v => GeoTool.Get().PointDistance(v, point) <= 0.001) || (GetMinimalDistance(point, 0.001, out double distance) && distance <= 0.001);
+    }
+
+    /// <summary>
     /// Prüft, ob diese Polyline andere schneidet als bloße berührende Punkte
     /// </summary>
     /// <param name="other"></param>

@@ -73,6 +73,10 @@ namespace GeometrieManager
 
         public static double MAX_VALUE = 100000000;
         public static double MIN_VALUE = -100000000;
+        /// <summary>
+        /// Smallest distance (1 mm) at which two points count as different; named by 027.
+        /// </summary>
+        public static double minimalDifference = 0.001;
 
         /// <summary>
         /// A single shared instance serves all static helpers via Get(). The class has no state, so

@@ -49,7 +49,27 @@ namespace RalleVia
     // Named by 021's own lists (volume count, cost estimation, QTO by OZ); they read the default (ml) template.
     countVolumeObject3D,
     QTO_OZ,
-    printQTO
+    printQTO,
+    // Named by 025 (quaveNia): cross section sheet and pavement longitudinal section.
+    A4_Projektblatt_Querprofil,
+    LaengsschnittPflaster,
+    Langform,
+    projekt,
+    // Named by 023 (briraVik): DGM report and soil model print; they read the default (ml) template.
+    eReport,
+    bodenmodell,
+    // Named by 006 (WeldeLin): the sewer module's lists and sketches; they read the default (ml) template.
+    GARVOTOR_PARTLIST,
+    A4_quer,
+    A4Page,
+    GARVOTOR,
+    Buchung,
+    AttributList,
+    GarvotorOrPage,
+    Kanal,
+    maßnahmeLagePlan,
+    KKR,
+    _A4Template
   }
 
   /// <summary>

@@ -53,6 +53,14 @@ namespace solvino
         /// the templates and the rounding inside the delegates depend on it; changing precision
         /// without calling this would leave the old text templates.
         /// </summary>
+        // Labels of the formula values (named by 006), after what they measure.
+        public const string LaengeBOE = "Länge";
+        public const string laengeBrz = "Länge";
+        public const string Breite = "Breite";
+        public const string Tiefe = "Tiefe";
+        public const string TiefeOben = "Tiefe oben";
+        public const string TiefeUnten = "Tiefe unten";
+
         public static void IniFormulas(int newPrecision)
         {
             // Must be set before any FormatString call below, since FormatString pads to 5 +

@@ -904,7 +904,7 @@ namespace solvino
                 sideDef = GeometrieManager.GeoTool.SideDef.SideRight
             };
 
-            IHorizonPairContainer resultObjects = (IHorizonPairContainer)InterfaceModuleDGM._Instance.IF_CreateHorionsWithEmbankment(this.h1_in, this.h2_in, hcd);
+            IHorizonPairContainer resultObjects = (IHorizonPairContainer)InterfaceModuleDGM._Instance.IF_CreateHorionContainerWithEmbankment(this.h1_in, this.h2_in, hcd);
             // A null container counts as failure, and the outputs stay cleared by
             // prepareCalculation.
             if (resultObjects == null)

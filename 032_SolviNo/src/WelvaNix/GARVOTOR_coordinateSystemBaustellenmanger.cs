@@ -61,6 +61,11 @@ namespace WelvaNix
     /// Gauß-Krüger- und UTM-System (Kartenansicht zeigt beide)
     /// </summary>
     [Description("Gauß-Krüger- und UTM-System")]
-    BOTH
+    BOTH,
+    /// <summary>
+    /// geographisches WGS84-System (Länge/Breite)
+    /// </summary>
+    [Description("WGS84")]
+    WGS84
   }
 }

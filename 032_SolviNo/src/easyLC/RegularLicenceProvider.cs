@@ -21,8 +21,13 @@ namespace easyLC
             List<LicenseData> result = new List<LicenseData>();
             // Reads every .license file in the configuration directory; a file that fails to load
             // with InvalidOperationException is skipped silently, so a bad file simply does not
-            // show up in the list.
-            foreach (string file in Directory.GetFiles(WelvaNix.Pfade._Instance._Konfigurationspfad, "*.license"))
+            // show up in the list. Without a configuration directory there is no licence file.
+            string folder = WelvaNix.Pfade._Instance._Konfigurationspfad;
+            if (string.IsNullOrEmpty(folder) || !Directory.Exists(folder))
+            {
+                return result;
+            }
+            foreach (string file in Directory.GetFiles(folder, "*.license"))
             {
                 try
                 {

@@ -48,6 +48,7 @@ namespace lorlaZa
             ColorSchemeBlue,
             ColorSchemeBlueLight,
             ColorSchemeCyan,
+            YellowOnBlack,
         }
         /// <summary>
         /// An unknown value leaves the current colours unchanged.
@@ -77,6 +78,10 @@ namespace lorlaZa
             else if (def == ColorSchemeDefinition.ColorSchemeCyan)
             {
                 SetColorSchemeCyan();
+            }
+            else if (def == ColorSchemeDefinition.YellowOnBlack)
+            {
+                SetColorSchemeYellowOnBlack();
             }
         }
         public void SetColorSchemeGreen()
@@ -120,6 +125,13 @@ namespace lorlaZa
             FillColor = Color.Cyan;
             ShadowColor = Color.Black;
             TextColor = Color.Black;
+        }
+        public void SetColorSchemeYellowOnBlack()
+        {
+            BorderColor = Color.Yellow;
+            FillColor = Color.Black;
+            ShadowColor = Color.Black;
+            TextColor = Color.Yellow;
         }
         //------------------------------------------------
         public void SetShadowOff()

@@ -1923,6 +1923,7 @@ namespace lorlaZa
             {
                 Undefined,
                 MouseLeave,
+                ObjectSelected
             };
             public EventTypeDef EventType = EventTypeDef.Undefined;
             public LocalMouseEventInterface()

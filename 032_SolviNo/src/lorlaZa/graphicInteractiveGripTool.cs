@@ -53,7 +53,11 @@ namespace lorlaZa
         /// currentFunction to decide what to do. It must be set before every GripFunction call.
         /// </summary>
         public enum CurrentFunctionDef{Undefined,InitGripFunction,StartGripFunction,ObjectSelection,GetObjectGripData,GripPointSelected,
-            ChangeObjectByGrip,ResetRotation,CancelGripFunction,CloseGripFunctionCurrentObject,RemoveGripFunction};
+            ChangeObjectByGrip,ResetRotation,CancelGripFunction,CloseGripFunctionCurrentObject,RemoveGripFunction,
+            GrippMove,
+            GripMoveDelta,
+            GripMoveTo
+        };
         public CurrentFunctionDef currentFunction = CurrentFunctionDef.Undefined;
         public object SelectedGripTargetObject = null;
 

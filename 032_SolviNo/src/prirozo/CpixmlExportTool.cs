@@ -725,11 +725,11 @@ namespace prirozo
                 var prop = this.PropertySet.Add(new PropertyBoolCpixml(name, value, prefix));
             }
 
-            public void AddPropertyString(string name, string value, string prefix, string unit)
+            public void AddPropertyString(string name, string value, string prefix, string unit = null)
             {
                 var prop = this.PropertySet.Add(new PropertyStringCpixml(name, value, prefix, unit));
             }
-            public void AddPropertyDouble(string name, double value, string prefix, string unit)
+            public void AddPropertyDouble(string name, double value, string prefix, string unit = null)
             {
                 this.PropertySet.Add(new PropertyDoubleCpixml(name, value, prefix, unit));
             }

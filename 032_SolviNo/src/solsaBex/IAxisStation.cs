@@ -62,6 +62,25 @@ namespace solsaBex
             EQP = 14,
             [Description("Randlinie")]
             EdgeLine = 15,
+            // Named by 025 (quaveNia): stations of input and measurement groups, shown with their own text.
+            [Description("Eingabegruppe")]
+            InputGroup = 16,
+            [Description("Eingabegruppe Beschriftung")]
+            InputGroupLabel = 17,
+            [Description("Messgruppe")]
+            MeasurementGroup = 18,
+            Custom = 19,
+            Serialization = 20,
+            auto = 21,
+            displayedStation = 22,
+            distanceToAxis = 23,
+            fromLine = 24,
+            toLine = 25,
+            manualOrigin = 26,
+            orgin = 27,
+            pipeCulvertCurve = 28,
+            pipeCurve = 29,
+            station = 30
         }
     }
 }

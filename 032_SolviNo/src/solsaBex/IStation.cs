@@ -13,6 +13,9 @@ namespace solsaBex
             left = 0,
             right = 1,
             notApplicable = 2,
+            // Named by 025 (quaveNia), read from the saved direction text.
+            front = 3,
+            back = 4,
         }
     }
 }

@@ -143,7 +143,9 @@ namespace solsaBex
         /// declaration order, adding new members anywhere but at the end changes the numeric values
         /// of the ones after it.
         /// </summary>
-        public enum PitPolylineTypeDef { Undefined, BottomLine,OuterHull,SideLine,BuildingLine, BuildingLineTemp, BottomLineTemp, OuterHullTemp }
+        public enum PitPolylineTypeDef { Undefined, BottomLine,OuterHull,SideLine,BuildingLine, BuildingLineTemp, BottomLineTemp, OuterHullTemp,
+            // named by 006: the front pit line and the connecting line of a manhole pit
+            VorderPit, Verbindung }
 
         public garvotor_interface_dgmFunctionPit_Polyline3D IF_CreateFunctionPitPolyline3D()
         {
@@ -156,6 +158,31 @@ namespace solsaBex
         }
 
         public isl_interface_dgmFunctionPit_HorizonData IF_CreateFunctionPitHorizonData()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void IF_CreateFunctionPitInterface_Start()
+        {
+            throw new NotImplementedException();
+        }
+
+        public void IF_CreatePitInterface_AddCuttingHorizon(isl_interface_dgmFunctionPit_HorizonData horizonData)
+        {
+            throw new NotImplementedException();
+        }
+
+        public void IF_CreatePitInterfaceUnion(List<isl_interface_dgmFunctionPit_HorizonData> horizonData)
+        {
+            throw new NotImplementedException();
+        }
+
+        public bool IF_CreatePitInterface_UnionResultExists()
+        {
+            throw new NotImplementedException();
+        }
+
+        public isl_interface_dgmHorizon IF_CreatePitInterface_GetUnionResultHorizon()
         {
             throw new NotImplementedException();
         }

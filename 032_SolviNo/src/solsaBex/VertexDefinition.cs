@@ -18,6 +18,7 @@ namespace solsaBex
             Fix = 2,
             [Description("Schnittpunkt")]
             Cut = 4,
+            kink = 8
         }
 
         [TypeConverter(typeof(fennoNor.SelroRo))]
@@ -38,6 +39,8 @@ namespace solsaBex
         {
             Complete = 0,
             WithoutFrostProtection = 1,
+            ChangeAngle2Half = 2,
+            Connect = 3,
         }
     }
 }

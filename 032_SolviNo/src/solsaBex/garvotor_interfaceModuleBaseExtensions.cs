@@ -217,6 +217,19 @@ namespace solsaBex
         isl_interface_dgmFunctionPit_HorizonData IF_CreateFunctionPitHorizonData();
 
         /// <summary>
+        /// Pit union of several cutting horizons (named by 006): start, add each horizon, unite, then read the result.
+        /// </summary>
+        void IF_CreateFunctionPitInterface_Start();
+
+        void IF_CreatePitInterface_AddCuttingHorizon(isl_interface_dgmFunctionPit_HorizonData horizonData);
+
+        void IF_CreatePitInterfaceUnion(List<isl_interface_dgmFunctionPit_HorizonData> horizonData);
+
+        bool IF_CreatePitInterface_UnionResultExists();
+
+        isl_interface_dgmHorizon IF_CreatePitInterface_GetUnionResultHorizon();
+
+        /// <summary>
         /// Imports one or more horizons from a REB file. The name of the imported file comes back
         /// through filename.
         /// </summary>

@@ -47,7 +47,15 @@ namespace solsaBex
             Schotteroberbau = 22,
             Sonderschicht_Linie = 23,
             Standard = 24,
-            Trapez = 25
+            Trapez = 25,
+            // Members named by 027 (evneVio).
+            Bodenaufbau = 26,
+            Dachdecke = 27,
+            WandBekleidung = 28,
+            GEBAEUDE = 29,
+            RAUM = 30,
+            UMRISS_DACH = 31,
+            BAUGRUBE = 32
         }
 
         /// <summary>
@@ -104,7 +112,14 @@ namespace solsaBex
             NetUndefined = 28,
             Oberflaeche = 29,
             ObjektFlaeche = 30,
-            Strassenkoerper = 31
+            Strassenkoerper = 31,
+            // Named by 025 (quaveNia).
+            Planum = 32,
+            Abteufpacklage = 33,
+            Raute = 34,
+            SelektiverAushub = 35,
+            Untergrund = 36,
+            vRKS = 37
         }
 
         public enum SchichtConstruction
@@ -114,7 +129,9 @@ namespace solsaBex
             // Members named by 015 (caldeTec); appended, so saved values keep their meaning.
             Variabel = 2,
             Flaeche = 3,
-            UNKNOWN = 4
+            UNKNOWN = 4,
+            // Named by 027 (evneVio): a layer taken from the bill of quantities.
+            Leistungsverzeichnis = 5
         }
 
         /// <summary>

@@ -649,7 +649,11 @@ namespace solsaBex
             massstab ,
             Zeichnungsnummer ,
             Layout ,
-            Projektnummer
+            Projektnummer ,
+            // Named by 023 (briraTo takeoff sheet): text size, rotation and initials of the title block.
+            Size ,
+            Rotation ,
+            Handzeichen
         }
 
         //--------------------------------------

@@ -105,7 +105,16 @@ namespace solsaBex
             Drempel,
             First,
             Grate,
-            Kehle
+            Kehle,
+            // Members named by 027 (evneVio); appended, so saved values keep their meaning.
+            Ortgang,
+            Mittelkante,
+            Hochpunkt,
+            Tiefpunkt,
+            Kniesparren,
+            zirkel,
+            EMPTY,
+            UNDEFINED
         }
     }
 
@@ -526,7 +535,10 @@ namespace solsaBex
             soil,
 
             /* Messart Rohr(leitung) */
-            pipe
+            pipe,
+            /* Standard: the drawn height is the ground (0, as soil) */
+            standard = soil,
+            Ende = 2
         }
     }
 }

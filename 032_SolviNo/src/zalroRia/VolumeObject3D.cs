@@ -198,6 +198,7 @@ namespace zalroRia
             additionalEdges = 0b0000_0001,
             triangulation = 0b0000_0010,
             triangulationLabeling = 0b0000_0100,
+            DisplayBorder = 0b0000_1000
         }
         #endregion
         public enum closeStatus

@@ -227,7 +227,7 @@ namespace zalroRia
         #region Cross sections
 
 
-        public int CreateCrossSectionCreationByPolyline(GeoObjectPolyline polyline, GeoPoint origin, string name, double factor)
+        public int CreateCrossSectionCreationByPolyline(GeoObjectPolyline polyline, GeoPoint origin, string name = "", double factor = 1.0)
         {
             OriginalCrossSection TmpCS = new OriginalCrossSection();
             TmpCS.Name = name;
@@ -251,7 +251,7 @@ namespace zalroRia
             return CrossSectionList.Count - 1;
         }
 
-        public int CreateCrossSectionCreationByPolylineAndHoles(List<GeoObjectPolyline> polylines, GeoPoint origin, string name, double factor)
+        public int CreateCrossSectionCreationByPolylineAndHoles(List<GeoObjectPolyline> polylines, GeoPoint origin, string name, double factor = 1.0)
         {
             OriginalCrossSection TmpCS = new OriginalCrossSection();
             TmpCS.Name = name;
@@ -1890,7 +1890,7 @@ namespace zalroRia
             #endregion Functionality
         }
 
-        public enum crossSectionType { inner, profileChange, axispoint }
+        public enum crossSectionType { inner, profileChange, axispoint, CS_TYPE_ALWAYS_OPEN }
 
         public class CrossSectionOnAxis : IComparable<CrossSectionOnAxis>
         {

@@ -74,7 +74,7 @@ namespace WeldeLin.BuzzWordTools
         /// Matches the enum description against KeyWord exactly and case-sensitively; returns null
         /// when nothing matches.
         /// </summary>
-        public static BuzzWordContainer GetContainerByType(garvotor_mengenTypen qtoType)
+        public static BuzzWordContainer GetContainerByType(isl_mengenTypen qtoType)
         {
             foreach (var k in pool.Containers)
             {
@@ -93,14 +93,14 @@ namespace WeldeLin.BuzzWordTools
         private const string JSON_CONTAINER = "Schlagwortsammlung";
 
         /// <summary>
-        /// With true, one quantity-type container is created per garvotor_mengenTypen value, plus
+        /// With true, one quantity-type container is created per isl_mengenTypen value, plus
         /// fixed attribute and object-type containers.
         /// </summary>
         public BuzzWordContainers(bool createFromType)
         {
             if (createFromType)
             {
-                foreach (var mengenType in (garvotor_mengenTypen[])Enum.GetValues(typeof(garvotor_mengenTypen)))
+                foreach (var mengenType in (isl_mengenTypen[])Enum.GetValues(typeof(isl_mengenTypen)))
                 {
                     containers.Add(new BuzzWordContainer(mengenType));
                 }
@@ -170,7 +170,7 @@ namespace WeldeLin.BuzzWordTools
         private const string JSON_WORDLIST = "Schlagwortliste";
         private const string JSON_PROPERTY_TYPE = "Eigenschaftstyp";
 
-        public BuzzWordContainer(garvotor_mengenTypen type)
+        public BuzzWordContainer(isl_mengenTypen type)
         {
             Category = BuzzWordManager.BASE_CATEGORIE1;
             KeyWord = type.GetDescription();
@@ -181,7 +181,7 @@ namespace WeldeLin.BuzzWordTools
         {
             Category = category;
             KeyWord = keyWord;
-            words.AddRange(entries);
+            words.UnionWith(entries);
             PropertyType = propertyType;
         }
 

@@ -1,7 +1,7 @@
 namespace WeldeLin.FbsManholeOrder
 {
     using Newtonsoft.Json;
-    using WeldeLin.EnunAttributes;
+    using global::WeldeLin.EnunAttributes;
     using fennoNor;
 
     /// <summary>

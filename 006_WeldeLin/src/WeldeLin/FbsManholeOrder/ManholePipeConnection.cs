@@ -1,6 +1,5 @@
 using solsaBex;
 using solvino.drareTra;
-using braleVex.Shared;
 using fennoNor;
 using Newtonsoft.Json;
 using System;

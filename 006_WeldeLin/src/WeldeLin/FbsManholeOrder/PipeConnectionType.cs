@@ -1,4 +1,3 @@
-using WeldeLin.FbsManholeOrder.Resources;
 using Newtonsoft.Json;
 
 namespace WeldeLin.FbsManholeOrder

@@ -1,4 +1,3 @@
-using WeldeLin.FbsManholeOrder.FBS_Exchange.ExportWS;
 using solvino;
 using fennoNor.garvotor_Extensions.Generic;
 using System.Collections.Generic;

@@ -1,5 +1,4 @@
 using CaldeDex;
-using garvotor_FBS.serwerOrders.DataConvert;
 using solvino;
 using GeometrieManager;
 using WeldeLin.EnunAttributes;
@@ -79,16 +78,16 @@ namespace WeldeLin.FbsManholeOrder
             // and any other type stays Undefined.
             switch (sewerObj.EntwaesserungsTyp)
             {
-                case WeldeLin.entwTypeList.SW:
+                case global::WeldeLin.entwTypeList.Schmutzwasser:
                     nummer = SewerSystems.Mixed;
                     break;
-                case WeldeLin.entwTypeList.SWR:
+                case global::WeldeLin.entwTypeList.SWR:
                     nummer = SewerSystems.Seperated;
                     break;
-                case WeldeLin.entwTypeList.SWS:
+                case global::WeldeLin.entwTypeList.SWS:
                     nummer = SewerSystems.Seperated;
                     break;
-                case WeldeLin.entwTypeList.RW:
+                case global::WeldeLin.entwTypeList.Regenwasser:
                     nummer = SewerSystems.Seperated;
                     break;
                 default:
@@ -258,10 +257,10 @@ namespace WeldeLin.FbsManholeOrder
             // Cover-level rings are placed on the cover centre and every other part type on the
             // shaft centre.
             GeoPoint3D pNull = manhole.Schachtmitte;
-            if (partType == IslSchachtbauteilTyp.Ausgleichsring_Abdeckung ||
-                partType == IslSchachtbauteilTyp.Gelaendeausgleichsring ||
-                partType == IslSchachtbauteilTyp.Auflagering_Abdeckung ||
-                partType == IslSchachtbauteilTyp.Gelaendeauflagering)
+            if (partType == IslSchachtbauteilTyp.Ausgleichsring ||
+                partType == IslSchachtbauteilTyp.Ausgleichsring ||
+                partType == IslSchachtbauteilTyp.Ausgleichsring ||
+                partType == IslSchachtbauteilTyp.Ausgleichsring)
             {
                 pNull = manhole.Deckelmitte;
             }
@@ -274,7 +273,7 @@ namespace WeldeLin.FbsManholeOrder
 
             // A vertical manhole exports only its standard shaft. Other types also export their
             // extra entry shafts.
-            if (manhole.ManholeType == GarvotorSchacht.schachtTypeList.senkrecht)
+            if (manhole.ManholeType == GarvotorSchacht.schachtTypeList.rund)
             {
                 entryShafts.Add(
                     new EntryShaft(1,
@@ -319,7 +318,7 @@ namespace WeldeLin.FbsManholeOrder
 
             // Exactly one of the two base shapes is set: round for vertical manholes, a polygon
             // structure for all others.
-            if (manhole.ManholeType == GarvotorSchacht.schachtTypeList.senkrecht)
+            if (manhole.ManholeType == GarvotorSchacht.schachtTypeList.rund)
             {
                 manholeBaseRound = new ManholeBaseRound(manhole.BasisDurchmesser);
             }
@@ -381,7 +380,7 @@ namespace WeldeLin.FbsManholeOrder
                      new ExposureClass(0, "", ""), //wird beim Import raus geschnitten aber sie ist ein
                                                                   // Pflichtfeld wird mit undefined gefuellt
                      GetStrength(manhole.ConcreteQualitiy),
-                     manhole.GetBasePartHeight(out var depthOflastMainPipe),
+                     manhole.GetBasePartHeight(out double depthOflastMainPipe),
                      manhole.Schachtmitte.X,
                      manhole.Schachtmitte.Y,
                      sohle,
@@ -799,7 +798,7 @@ namespace WeldeLin.FbsManholeOrder
 
             // EPSG 32632 is the default when the project has no EPSG entry. epsgNum stays 0 if the
             // entry is not a plain number.
-            var coordSys = zendaZa.EPSG_Codes.EPSG_32632;
+            var coordSys = zendaZa.EPSG_Codes.Zone_32_ohneKZ;
             int epsgNum = 0;
             if (!string.IsNullOrWhiteSpace(_Instance._Projektinformationen._ProjektBaustelleInformationen.EPSG))
             {
@@ -864,7 +863,7 @@ namespace WeldeLin.FbsManholeOrder
             double lon = 0;
             // If the site coordinates cannot be found, a message is shown and latitude and
             // longitude stay 0.
-            if (!zendaZa.Garvotor_coordSysAssistent.TryGetSiteCoordinatesLatLon(false, ref lat, ref lon, ref mssg))
+            if (!zendaZa.Garvotor_coordSysAssistent.TryGetSiteCoordinatesLatLon(false, out lat, out lon, out mssg))
             {
                 garvotorMessageBox.ShowMessage(mssg, "Error");
             }

@@ -66,7 +66,7 @@ namespace WeldeLin.PitProfiles
       this.polyline.PL.Clear();
       GeoPoint ptBottomLeft = new GeoPoint(this.widthPairBottom.leftWidth * -1, pitBottom);
       GeoPoint ptBottomRight = new GeoPoint(this.widthPairBottom.rightWidth, pitBottom);
-      if (type == PitType.Straigth)
+      if (type == PitType.Vertical)
       {
         this.polyline.PL.Add(new GeoPoint(this.widthPairBottom.leftWidth * -1, pitTop));
         this.polyline.PL.Add(ptBottomLeft);
@@ -90,7 +90,7 @@ namespace WeldeLin.PitProfiles
     /// and the trench width at its top as its upper width. Returns that top width so the next layer
     /// can stack on it.
     /// </summary>
-    private WidthPair CreateSingleLayer(garvotor_mengenTypen type, double bottomElevation, double thickness, WidthPair widthPairBase, Color layerCol, bool isCut)
+    private WidthPair CreateSingleLayer(isl_mengenTypen type, double bottomElevation, double thickness, WidthPair widthPairBase, Color layerCol, bool isCut)
     {
       //Get WidthPair for top elevation
       WidthPair newWidthPair = GetPitWidthAtElevation(bottomElevation + thickness);
@@ -137,7 +137,7 @@ namespace WeldeLin.PitProfiles
       WidthPair newBaseWidthPair = widthPairBottom.createCopy();
       if (parameter.SoilExchange > 0)
       {
-        newBaseWidthPair = this.CreateSingleLayer(garvotor_mengenTypen.Einbau_Bodenaustausch, pitBottom - parameter.SoilExchange, parameter.SoilExchange, newBaseWidthPair, Color.Brown, true);
+        newBaseWidthPair = this.CreateSingleLayer(isl_mengenTypen.Einbau_Bodenaustausch, pitBottom - parameter.SoilExchange, parameter.SoilExchange, newBaseWidthPair, Color.Brown, true);
       }
 
 
@@ -147,11 +147,11 @@ namespace WeldeLin.PitProfiles
       // The main cut fills up to the pavement underside. If pavement is thicker than the remaining
       // depth, the thickness goes negative and is still added.
       double thicknessVerfuellung = this.pitTop - bottomEleVerfuellung - parameter.PavementThickness;
-      newBaseWidthPair = this.CreateSingleLayer(garvotor_mengenTypen.Aushub, bottomEleVerfuellung, thicknessVerfuellung, newBaseWidthPair, Color.Gray, true);
+      newBaseWidthPair = this.CreateSingleLayer(isl_mengenTypen.Aushub, bottomEleVerfuellung, thicknessVerfuellung, newBaseWidthPair, Color.Gray, true);
 
       if (parameter.PavementThickness > 0)
       {
-        WidthPair newWidthPair = this.CreateSingleLayer(garvotor_mengenTypen.Asphalt_Oberbau, GetLastTopElevationCut(), parameter.PavementThickness, newBaseWidthPair, Color.Yellow, true);
+        WidthPair newWidthPair = this.CreateSingleLayer(isl_mengenTypen.Asphalt_Oberbau, GetLastTopElevationCut(), parameter.PavementThickness, newBaseWidthPair, Color.Yellow, true);
 
       }
     }
@@ -172,40 +172,40 @@ namespace WeldeLin.PitProfiles
       {
         // Soil exchange sits below pitBottom, so its top lands exactly on pitBottom, where the
         // bedding starts.
-        newBaseWidthPair = this.CreateSingleLayer(garvotor_mengenTypen.Einbau_Bodenaustausch, pitBottom - parameter.SoilExchange, parameter.SoilExchange, newBaseWidthPair, Color.Brown, false);
+        newBaseWidthPair = this.CreateSingleLayer(isl_mengenTypen.Einbau_Bodenaustausch, pitBottom - parameter.SoilExchange, parameter.SoilExchange, newBaseWidthPair, Color.Brown, false);
       }
 
       if (parameter.PipeSupportA > 0)
       {
         // Bedding A starts at pitBottom directly rather than at the last top. This gives the same
         // elevation whether or not soil exchange exists.
-        newBaseWidthPair = this.CreateSingleLayer(garvotor_mengenTypen.Auflager, pitBottom, parameter.PipeSupportA, newBaseWidthPair, Color.DarkRed, false);
+        newBaseWidthPair = this.CreateSingleLayer(isl_mengenTypen.Auflager, pitBottom, parameter.PipeSupportA, newBaseWidthPair, Color.DarkRed, false);
       }
 
       if (parameter.PipeSupportB > 0)
       {
-        newBaseWidthPair = this.CreateSingleLayer(garvotor_mengenTypen.Auflager_Teil_B, GetLastTopElevationFill(), parameter.PipeSupportB, newBaseWidthPair, Color.Red, false);
+        newBaseWidthPair = this.CreateSingleLayer(isl_mengenTypen.Auflager_Teil_B, GetLastTopElevationFill(), parameter.PipeSupportB, newBaseWidthPair, Color.Red, false);
       }
 
       if (parameter.PipeSide > 0)
       {
-        newBaseWidthPair = this.CreateSingleLayer(garvotor_mengenTypen.Seitenverfuellung, GetLastTopElevationFill(), parameter.PipeSide, newBaseWidthPair, Color.DarkBlue, false);
+        newBaseWidthPair = this.CreateSingleLayer(isl_mengenTypen.Seitenverfuellung, GetLastTopElevationFill(), parameter.PipeSide, newBaseWidthPair, Color.DarkBlue, false);
       }
 
       if (parameter.PipeCover > 0)
       {
-        newBaseWidthPair = this.CreateSingleLayer(garvotor_mengenTypen.Ummantelung, GetLastTopElevationFill(), parameter.PipeCover, newBaseWidthPair, Color.Blue, false);
+        newBaseWidthPair = this.CreateSingleLayer(isl_mengenTypen.Ummantelung, GetLastTopElevationFill(), parameter.PipeCover, newBaseWidthPair, Color.Blue, false);
       }
 
       // Backfill runs from the last bedding or encasement top up to the pavement underside. With
       // no optional layers it starts at pitBottom.
       double bottomEleVerfuellung = GetLastTopElevationFill();
       double thicknessVerfuellung = this.pitTop - bottomEleVerfuellung - parameter.PavementThickness;
-      newBaseWidthPair = this.CreateSingleLayer(garvotor_mengenTypen.Verfuellung, bottomEleVerfuellung, thicknessVerfuellung, newBaseWidthPair, Color.Green, false);
+      newBaseWidthPair = this.CreateSingleLayer(isl_mengenTypen.Verfuellung, bottomEleVerfuellung, thicknessVerfuellung, newBaseWidthPair, Color.Green, false);
 
       if (parameter.PavementThickness > 0)
       {
-        this.CreateSingleLayer(garvotor_mengenTypen.Asphalt_Oberbau, this.fillLayers.Last().TopElevation, parameter.PavementThickness, newBaseWidthPair, Color.GreenYellow, false);
+        this.CreateSingleLayer(isl_mengenTypen.Asphalt_Oberbau, this.fillLayers.Last().TopElevation, parameter.PavementThickness, newBaseWidthPair, Color.GreenYellow, false);
 
       }
 
@@ -234,7 +234,7 @@ namespace WeldeLin.PitProfiles
 
     private WidthPair GetPitWidthAtElevation(double elevation)
     {
-      if (type == PitType.Straigth)
+      if (type == PitType.Vertical)
       {
         // Vertical walls keep the bottom width at every elevation. The shared instance is
         // returned, not a copy, so a caller that changes it changes widthPairBottom.
@@ -268,7 +268,7 @@ namespace WeldeLin.PitProfiles
 
     public void DrawSoilSurface(localDisplayList GL, OkNewType soilType)
     {
-      if (soilType == OkNewType.OK)
+      if (soilType == OkNewType.Urgelaende)
       {
         // The ground line reaches 1 unit past each top corner. It is taken at the left corner's
         // height, PL[0], so the polyline must already hold points.
@@ -329,13 +329,13 @@ namespace WeldeLin.PitProfiles
 
   public class PitLayer : garvotor_interface_drawable
   {
-    private garvotor_mengenTypen qtoType = garvotor_mengenTypen.unknown;
+    private isl_mengenTypen qtoType = isl_mengenTypen.unknown;
     private double startElevation;
     private double thickness;
     private Color areaColor = Color.Black;
     private GeoObjectPolyline polyline;
 
-    public PitLayer(garvotor_mengenTypen qtoType, double startElevation, double thickness, WidthPair widthPairBase, WidthPair widthPairTop, Color areaColor)
+    public PitLayer(isl_mengenTypen qtoType, double startElevation, double thickness, WidthPair widthPairBase, WidthPair widthPairTop, Color areaColor)
     {
       this.qtoType = qtoType;
       this.thickness = thickness;
@@ -355,7 +355,7 @@ namespace WeldeLin.PitProfiles
       get { return startElevation + thickness; }
     }
 
-    public garvotor_mengenTypen QtoType
+    public isl_mengenTypen QtoType
     {
       get { return qtoType; }
     }
@@ -388,7 +388,7 @@ namespace WeldeLin.PitProfiles
     {
       switch (this.QtoType)
       {
-        case garvotor_mengenTypen.Aushub:
+        case isl_mengenTypen.Aushub:
           if (step == AssistSteps.ContainerCut)
           {
             WeldeLin.Get().AddSoilPosition(currentPosition.ValueOZ, "", "", toDepth, currentPosition.Kurztext, false);

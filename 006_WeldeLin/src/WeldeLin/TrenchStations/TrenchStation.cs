@@ -609,5 +609,16 @@ namespace WeldeLin.TrenchStations
 
 
         }
+
+        /// <summary>
+        /// True when this station lies between the two stations (in either order); inclusive counts the
+        /// two stations themselves.
+        /// </summary>
+        public bool IsStationBetweenStations(double station1, double station2, bool inclusive)
+        {
+            double low = Math.Min(station1, station2);
+            double high = Math.Max(station1, station2);
+            return inclusive ? StationValue >= low && StationValue <= high : StationValue > low && StationValue < high;
+        }
     }
 }

@@ -1,4 +1,3 @@
-using braleVex.WeldeLin.ToolClasses;
 
 namespace WeldeLin.toolClasses
 {

@@ -1,12 +1,9 @@
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using DevExpress.XtraTreeList.Editors;
 using GeometrieManager;
 using solsaBex;
 using solvino;
 using lorlaZa;
-using WeldeLin.subForm;
-using WeldeLin.subForm._rohrAuswahl;
 using Newtonsoft.Json.Linq;
 using System;
 using System.Collections.Generic;
@@ -558,7 +555,7 @@ namespace WeldeLin.toolClasses //WeldeLin
         /// </summary>
         /// <param name="type">Schacht, Haltung, Anschluß StraßenkappenAnschluß</param>
         /// <param name="filterList"></param>
-        public void SelectByMultibleFilter(WeldeLin.toolClasses.FilterObjectTypes type, List<(IFilter<IFilterObject> filterAttribute, bool continueAfterMatch)> filterList)
+        public void SelectByMultibleFilter(FilterObjectTypes type, List<(IFilter<IFilterObject> filterAttribute, bool continueAfterMatch)> filterList)
         {
             // An unknown type leaves this empty list in place, so nothing is selected or
             // deselected.
@@ -566,16 +563,16 @@ namespace WeldeLin.toolClasses //WeldeLin
 
             switch (type)
             {
-                case toolClasses.FilterObjectTypes.Schacht:
+                case FilterObjectTypes.Schacht:
                     filterObjects = WeldeLin.Get().dictManholes.Values;
                     break;
-                case toolClasses.FilterObjectTypes.Haltung:
+                case FilterObjectTypes.Haltung:
                     filterObjects = WeldeLin.Get().dictPipes.Values;
                     break;
-                case toolClasses.FilterObjectTypes.Anschluß:
+                case FilterObjectTypes.Anschluß:
                     filterObjects = WeldeLin.Get().dictConnectors.Values;
                     break;
-                case toolClasses.FilterObjectTypes.SchachtAnAnschluß:
+                case FilterObjectTypes.SchachtAnAnschluß:
                     filterObjects = WeldeLin.Get().getManholesAtConnectors();
                     break;
                 default:
@@ -1140,7 +1137,7 @@ namespace WeldeLin.toolClasses //WeldeLin
 
             switch (InputGet)
             {
-                case InputKind.ik_Element:
+                case InputKind.InputSelect:
                     // Clicking an element takes only its X and Y. Z stays at the default value of
                     // a new GeoPoint.
                     InterfacePointBase p2 = (InterfacePointBase)interactiveContext.SelectedObject;
@@ -1148,7 +1145,7 @@ namespace WeldeLin.toolClasses //WeldeLin
                     p.Y = p2.Y;
                     break;
 
-                case InputKind.ik_Position:
+                case InputKind.InputCoord:
                     // A free click is rounded to 3 decimals, for example 12.34567 becomes 12.346.
                     p.X = Math.Round(interactiveContext.SelectedCoordX, 3);
                     p.Y = Math.Round(interactiveContext.SelectedCoordY, 3);
@@ -1157,7 +1154,7 @@ namespace WeldeLin.toolClasses //WeldeLin
 
                 // Reject returns null without closing the context. Any other input kind returns
                 // the default point, also without closing it.
-                case InputKind.ik_Reject:
+                case InputKind.InputNothing:
                     return null;
 
                 default:

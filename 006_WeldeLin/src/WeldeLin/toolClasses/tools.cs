@@ -4,7 +4,6 @@ using GeometrieManager;
 using zendaZa;
 using solsaBex;
 using solvino;
-using solvino.GARVOTOR_classes;
 using solvino.drareTra;
 using zalroRia;
 using talneRa;
@@ -14,6 +13,7 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using Math = System.Math;
+using Point = valtenia.VectorGeometry.Point;
 
 namespace WeldeLin.toolClasses
 {

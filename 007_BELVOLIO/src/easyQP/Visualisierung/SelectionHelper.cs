@@ -5,6 +5,9 @@ namespace easyQP.Visualisierung
 {
     public class SelectionHelper
     {
+        // First field of a selected line or point record.
+        public const string LINE_TOKEN = "LINE";
+        public const string POINT_TOKEN = "POINT";
         static graphicInteractiveContext CurrentGI = null;
         static string selectionString = String.Empty;
 

@@ -5,7 +5,6 @@ using GeometrieManager;
 using ixderen.LineDataFunctions;
 using torvaRel;
 using solvino;
-using renreTra.DataObjects;
 using renreTra.DataStructures;
 using renreTra.UserInterface;
 

@@ -1,6 +1,6 @@
 using DevExpress.XtraEditors.Controls;
 using solvino.drareTra;
-using solvino.zalroRia.BMMacros.BmMacro;
+using static solvino.zalroRia.BMMacros.BmMacro;
 namespace lorsaTra.Basis.BMMacros
 {
     public static class ExpressionOverrides

@@ -10,7 +10,7 @@ using ixderen.Koerper3DFunctions;
 using zendaZa.Extensions.BmMacro;
 using solvino.zalroRia;
 using solvino.zalroRia.BMMacros;
-using solvino.zalroRia.BMMacros.BmMacro;
+using static solvino.zalroRia.BMMacros.BmMacro;
 using zendeRa;
 using gardeZo.Interactive;
 using fennoNor;

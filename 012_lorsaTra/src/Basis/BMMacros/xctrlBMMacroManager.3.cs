@@ -9,7 +9,7 @@ using DevExpress.XtraVerticalGrid.Rows;
 using solvino.drareTra;
 using solvino.zalroRia.BMMacros;
 using static solvino.zalroRia.BMMacros.BmMacro;
-using lorlaZa.graphicInteractiveContext;
+using static lorlaZa.graphicInteractiveContext;
 using fennoNor.Extensions.Generic;
 using System;
 using System.Collections.Generic;
@@ -361,7 +361,7 @@ namespace lorsaTra.Basis.BMMacros
             var source = e.Source;
         }
 
-        void propertyGridControl_CellValueChanging(object sender, CellValueChangedEventArgs e)
+        void propertyGridControl_CellValueChanging(object sender, DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs e)
         {
             // The undo entry is keyed by field name, so repeated edits of the same cell can stack
             // into one undo step.
@@ -374,7 +374,7 @@ namespace lorsaTra.Basis.BMMacros
             return propertyGridControl.Rows.TraverseTreeStructure<VGridRows, BaseRow, BaseRow>(n => n, n => n, n => n.ChildRows).Select(r => r.Properties.Value);
         }
 
-        void propertyGridControl_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        void propertyGridControl_CellValueChanged(object sender, DevExpress.XtraVerticalGrid.Events.CellValueChangedEventArgs e)
         {
             var obj = propertyGridControl.SelectedObject;
             var fieldName = e.Row.Properties.FieldName;

@@ -5,13 +5,6 @@ using System.Windows.Forms;
 using solvino.zalroRia.BMMacros;
 using solvino.drareTra;
 using static solvino.zalroRia.BMMacros.BmMacro.PointConstruction;
-using lorlaZa.controls.view3d.renderingAbstract.parameterObjects;
-using renreTra.Alignment.PointCloudObjects;
-using renreTra.elements;
-using Oklabi.NET;
-using garvotor_structuringElements;
-using Oklabi.NET.BIMCollab.Helper;
-using fennoNor.extensions;
 using BmMacro = solvino.zalroRia.BMMacros.BmMacro;
 
 namespace lorsaTra.Basis.BMMacros;
@@ -408,7 +401,7 @@ public partial class xctrlBMMacroManager : DevExpress.XtraEditors.XtraUserContro
 
     private void barButtonItemRemoveUnused_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
-        var res = garvotorMessageBox.ShowMessage($"Soll das Macro aufgeräumt werden? Schrittweise Referenzen, die nicht referenziert werden, werden entfernt.", "Achtung", new[] { DialogResult.Yes, DialogResult.No }, localizer: new fenreNo.DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
+        var res = garvotorMessageBox.ShowMessage($"Soll das Macro aufgeräumt werden? Schrittweise Referenzen, die nicht referenziert werden, werden entfernt.", "Achtung", new[] { DialogResult.Yes, DialogResult.No }, localizer: new global::DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
         {
             [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxYesButtonText] = "Ja:Aufräumen!",
             [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxNoButtonText] = "Nein:Lieber nicht"

@@ -7,12 +7,10 @@ namespace lorsaTra.Basis.BMMacros
     using solvino;
     using solvino.drareTra;
     using solvino.zalroRia.BMMacros;
-    using solvino.zalroRia.BMMacros.BmMacro;
+    using static solvino.zalroRia.BMMacros.BmMacro;
     using lorlaZa;
-    using lorlaZa.graphicInteractiveContext;
-    using fennoNor.Extensions.CharSequence;
+    using static lorlaZa.graphicInteractiveContext;
     using fennoNor.Extensions.Generic;
-    using garvotor_ui;
     using System;
     using System.ComponentModel;
     using System.Drawing;

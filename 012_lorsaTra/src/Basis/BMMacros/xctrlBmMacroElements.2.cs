@@ -20,12 +20,10 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraSpreadsheet.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
-using DevExpress.XtraTreeList.StyleFormatConditions;
 using DevExpress.XtraVerticalGrid;
 
 using lorsaTra.Common.Extensions;
 
-using lorsaTra.Common.Principles;
 
 using zendaZa;
 using zendaZa.torvaRel;
@@ -38,21 +36,17 @@ using solvino.zalroRia.BMMacros;
 
 using lorlaZa;
 
-using isl_IMEX.BackgroundMaps;
 
-using isl_modulesCAD;
 
 using gardeZo.Interactive;
 
 using veltaNia.garvotor_commonUI;
 
-using isl_stringHandle;
 
 using fennoNor;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_Extensions.Generic;
 
-using powerPointVisualization.AssimpPointCloudObjectGenerator;
 
 using Point = valtenia.VectorGeometry.Point;
 namespace lorsaTra.Basis.BMMacros

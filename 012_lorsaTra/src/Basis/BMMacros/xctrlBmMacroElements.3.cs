@@ -12,12 +12,12 @@ using torvaRel;
 using solsaBex;
 using solvino.zalroRia.BMMacros;
 using lorlaZa;
-using lorlaZa.UndoRedo;
 using gardeZo.Interactive;
 using veltaNia.garvotor_commonUI.Editors.Extensions;
 using fennoNor.Extensions.Generic;
 using zalroRia;
 using static solvino.zalroRia.BMMacros.BmMacro;
+using zendaZa;
 using BmMacroLine = solvino.zalroRia.BMMacros.BmMacroLine;
 
 namespace lorsaTra.Basis.BMMacros

@@ -4,7 +4,6 @@ namespace lorsaTra.Basis.BMMacros
 
     using System.Collections.Generic;
     using System.Windows.Forms;
-    using lorsaTra.Basis.BMSystemClasses;
     using DevExpress.XtraBars;
     using DevExpress.XtraEditors.Controls;
     using DevExpress.XtraEditors.Repository;
@@ -15,11 +14,7 @@ namespace lorsaTra.Basis.BMMacros
     using System.Drawing;
     using System.ComponentModel;
 
-    using lorsaTra.XPlan_V9_Modules.Kanal.Tools;
     using System.Linq.Expressions;
-    using lorsaTra.Basis.BMLinePoints;
-    using lorsaTra.Basis.BMVisualization;
-    using lorsaTra.Basis.helper;
     using static lorsaTra.Basis.donCBase;
     using DevExpress.XtraSplash;
 

@@ -15,19 +15,13 @@ using DevExpress.XtraTreeList.Menu;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraVerticalGrid.Events;
 using bridaVik.DataStructures;
-using lorsaTra.BasisModell;
 using GeometrieManager;
 using zendaZa;
-using solvino.isl_CAD_Conector.ProcessModels;
 using solvino.zalroRia.BMMacros;
 using gardeZo.Interactive;
-using veltaNia.garvotor_commonUI.DevExpress_CustomEditors;
 using veltaNia.garvotor_commonUI.Editors.CollectionEditor;
 using fennoNor.garvotor_common;
-using fennoNor.not_essential_extensions;
-using fennoNor.not_essential_extensions.PropertyGridExtensions;
 using zalroRia;
-using zalroRia.Macros;
 
 namespace lorsaTra.Basis.BMMacros
 {

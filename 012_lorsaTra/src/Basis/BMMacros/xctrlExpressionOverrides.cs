@@ -2,7 +2,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using solvino.drareTra;
 using solvino.zalroRia.BMMacros;
-using solvino.zalroRia.BMMacros.BmMacro;
+using static solvino.zalroRia.BMMacros.BmMacro;
 using fennoNor.Extensions.Generic;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -418,10 +418,10 @@ namespace lorsaTra.Basis.BMMacros
         private IEnumerable<Point> GetCurrentPoly()
         {
             Edge edge = default;
-            yield return _baseLineSlider.Slide(_lineSegments.First().StartDistance, ref edge);
+            yield return _baseLineSlider.Slide(_lineSegments.First().StartDistance, out edge);
 
             foreach (var s in _lineSegments)
-                yield return _baseLineSlider.Slide(s.EndDistance, ref edge);
+                yield return _baseLineSlider.Slide(s.EndDistance, out edge);
         }
 
         private void Redraw()
@@ -455,10 +455,10 @@ namespace lorsaTra.Basis.BMMacros
 
             Edge edge = default;
             gl.AddColorDef(Color.Green);
-            gl.AddPoint2D(_baseLineSlider.Slide(Current.StartDistance, ref edge), 8, 3);
+            gl.AddPoint2D(_baseLineSlider.Slide(Current.StartDistance, out edge), 8, 3);
 
             gl.AddColorDef(Color.Red);
-            gl.AddPoint2D(_baseLineSlider.Slide(Current.EndDistance, ref edge), 8, 3);
+            gl.AddPoint2D(_baseLineSlider.Slide(Current.EndDistance, out edge), 8, 3);
         }
         #endregion
 

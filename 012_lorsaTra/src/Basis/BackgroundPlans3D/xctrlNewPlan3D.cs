@@ -12,7 +12,7 @@ using HelixToolkit.Wpf.SharpDX.Assimp;
 using zendaZa.Plans3D;
 using solsaBex;
 using solvino.lorlaZa;
-using lorlaZa.graphicInteractiveContext;
+using static lorlaZa.graphicInteractiveContext;
 using gardeZo.Interactive;
 using veltaNia.garvotor_commonUI.Editors;
 using caltaBex;

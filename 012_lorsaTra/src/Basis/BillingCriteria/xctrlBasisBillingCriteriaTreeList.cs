@@ -83,19 +83,19 @@ namespace lorsaTra.Basis.BillingCriteria
                 return;
             }
 
-            var costBearerProperties = container.GetBillingCriteriaProperties(BillingCriteriaType.CostBearer);
-            var locationProperties = container.GetBillingCriteriaProperties(BillingCriteriaType.Location);
+            var costBearerProperties = container.GetBillingCriteriaProperties(BillingCriteriaType.Kostentraeger);
+            var locationProperties = container.GetBillingCriteriaProperties(BillingCriteriaType.Ort);
             var invisibleProperties = container.GetInvisibleProperties();
 
             // Any other criteria type leaves the cost-bearer and location columns as they were.
             // Only the hidden properties are still applied.
             switch (criteriaType)
             {
-                case BillingCriteriaType.CostBearer:
+                case BillingCriteriaType.Kostentraeger:
                     SetColumnsVisibility(costBearerProperties, true);
                     SetColumnsVisibility(locationProperties, false);
                     break;
-                case BillingCriteriaType.Location:
+                case BillingCriteriaType.Ort:
                     SetColumnsVisibility(costBearerProperties, false);
                     SetColumnsVisibility(locationProperties, true);
                     break;
@@ -144,10 +144,10 @@ namespace lorsaTra.Basis.BillingCriteria
 
                     switch (criteriaType)
                     {
-                        case BillingCriteriaType.CostBearer:
+                        case BillingCriteriaType.Kostentraeger:
                             id = entry.KostentraegerID;
                             break;
-                        case BillingCriteriaType.Location:
+                        case BillingCriteriaType.Ort:
                             id = entry.OrtID;
                             break;
                         default:

@@ -6,7 +6,7 @@ using System.Windows.Forms;
 using sytaTec;
 using ixderen.AssignmentFunctions;
 using solsaBex;
-using solsaBex.BillingCriteriaExtensions;
+using static solsaBex.BillingCriteriaExtensions;
 using fennoNor;
 
 
@@ -24,7 +24,7 @@ namespace lorsaTra.Basis.BillingCriteria
         protected bool _hasChanges;
 
         //---------------------------------------------------------------
-        protected xctrlBasisKostentraegerOrtZuordnung() : this(null, BillingCriteriaType.CostBearer)
+        protected xctrlBasisKostentraegerOrtZuordnung() : this(null, BillingCriteriaType.Kostentraeger)
         {
 
         }
@@ -47,9 +47,9 @@ namespace lorsaTra.Basis.BillingCriteria
             {
                 switch (_selectedCriteriaType)
                 {
-                    case BillingCriteriaType.CostBearer:
+                    case BillingCriteriaType.Kostentraeger:
                         return SelectedBearer;
-                    case BillingCriteriaType.Location:
+                    case BillingCriteriaType.Ort:
                         return SelectedLocation;
                 }
 
@@ -138,10 +138,10 @@ namespace lorsaTra.Basis.BillingCriteria
             lci_comboBoxEditEntry.Text = _selectedCriteriaType.GetDescription();
             switch (_selectedCriteriaType)
             {
-                case BillingCriteriaType.CostBearer:
+                case BillingCriteriaType.Kostentraeger:
                     LoadCostBearers();
                     break;
-                case BillingCriteriaType.Location:
+                case BillingCriteriaType.Ort:
                     LoadLocations();
                     break;
             }
@@ -289,7 +289,7 @@ namespace lorsaTra.Basis.BillingCriteria
             // reference is passed back so the tool can see the previous pick.
             while (_assignmentTool != null)
             {
-                if(!_assignmentTool.SelectObject(ref selectedObject))
+                if(!_assignmentTool.SelectObject(out selectedObject))
                 {
                     break;
                 }

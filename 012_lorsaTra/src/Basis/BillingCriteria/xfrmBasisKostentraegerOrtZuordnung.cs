@@ -93,8 +93,8 @@ namespace lorsaTra.Basis.BillingCriteria
         protected void InitializeTabControls(ixderen.AssignmentFunctions.baseModuleBillingCriteriaAssignment assignmentTool)
         {
             // Both controls fill the same panel; SwitchMode keeps exactly one of them visible.
-            InitializeTabControl(ref _controlCostBearer, panelControl1, assignmentTool, BillingCriteriaExtensions.BillingCriteriaType.CostCenter);
-            InitializeTabControl(ref _controlLocation, panelControl1, assignmentTool, BillingCriteriaExtensions.BillingCriteriaType.Location);
+            InitializeTabControl(ref _controlCostBearer, panelControl1, assignmentTool, BillingCriteriaExtensions.BillingCriteriaType.Kostentraeger);
+            InitializeTabControl(ref _controlLocation, panelControl1, assignmentTool, BillingCriteriaExtensions.BillingCriteriaType.Ort);
         }
 
         protected virtual void InitializeTabControl(ref xctrlBasisKostentraegerOrtZuordnung assignmentControl, PanelControl panel, ixderen.AssignmentFunctions.baseModuleBillingCriteriaAssignment assignmentTool, BillingCriteriaExtensions.BillingCriteriaType criteriaType)
@@ -131,7 +131,7 @@ namespace lorsaTra.Basis.BillingCriteria
             switch (Convert.ToInt32(checkEditModus.Checked))
             {
                 default:
-                case (int)BillingCriteriaExtensions.BillingCriteriaType.CostCenter:
+                case (int)BillingCriteriaExtensions.BillingCriteriaType.Kostentraeger:
 
                     // The active label takes the toggle's color for that state; Color.Empty resets
                     // the other label to its default color.
@@ -139,7 +139,7 @@ namespace lorsaTra.Basis.BillingCriteria
                     _controlLocation.Hide();
                     _controlCostBearer.Visible = true;
                     break;
-                case (int)BillingCriteriaExtensions.BillingCriteriaType.Location:
+                case (int)BillingCriteriaExtensions.BillingCriteriaType.Ort:
 
                     SetModeColor(Color.Empty, checkEditModus.Properties.CheckBoxOptions.SvgColorChecked);
                     _controlCostBearer.Hide();
@@ -167,14 +167,14 @@ namespace lorsaTra.Basis.BillingCriteria
         {
             // Convert.ToBoolean turns any non-zero int into true, so the toggle state depends on
             // the enum value of CostCenter.
-            checkEditModus.Checked = Convert.ToBoolean((int)BillingCriteriaExtensions.BillingCriteriaType.CostCenter);
+            checkEditModus.Checked = Convert.ToBoolean((int)BillingCriteriaExtensions.BillingCriteriaType.Kostentraeger);
         }
 
         private void labelControlOrt_Click(object sender, EventArgs e)
         {
             // As with the cost bearer label, the state is derived from the enum value of Location.
             // Setting Checked raises CheckedChanged and so SwitchMode.
-            checkEditModus.Checked = Convert.ToBoolean((int)BillingCriteriaExtensions.BillingCriteriaType.Location);
+            checkEditModus.Checked = Convert.ToBoolean((int)BillingCriteriaExtensions.BillingCriteriaType.Ort);
         }
 
         private void simpleButtonSave_Click(object sender, EventArgs e)

@@ -1,34 +1,19 @@
 using DevExpress.Utils;
 using DevExpress.XtraTreeList;
-using garvotor_Basis.GarvotorScript;
 using zendaZa.garvotor_IFC;
 using solvino;
 using sytaTec;
-using garvotor_ObjectTreeCore;
 using selneVo;
-using garvotor_STLIB;
-using garvotor_STLIB.garvotor_DataTypes.garvotor_PropertyData;
-using garvotor_STLIB.garvotor_Utilities;
-using garvotor_Texterkennung;
 using zalroRia;
 using elleRix.IFC;
-using elleRix.SDAI;
-using elleRix.sdaiInterfaces.IFCObjects;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Windows.Forms;
-using selneVo.PropertyType;
 using System.Drawing;
-using garvotor_shapeLibrary;
-using garvotor_ObjectTreeCore.GarvotorInterfaces;
 using System.IO;
 using DevExpress.XtraEditors;
 using lorsaTra;
-using selneVo.CustomFunctions;
-using zalroRia.CADExportExtension;
-using solsaBex.Model;
-using garvotor_codingLibrary.GarvotorCodinglibrary;
 
 
 

@@ -3,7 +3,6 @@ using DevExpress.XtraEditors;
 using GeometrieManager;
 using ixderen.LineDataFunctions;
 using torvaRel;
-using isl_controlModules.OfficeControlls;
 using caltaBex;
 using System.ComponentModel;
 using System.Drawing;
@@ -93,7 +92,7 @@ namespace lorsaTra.Basis.Linienspeicher
             {
                 zcoord = baseModuleLineEdit._Instance.getHeightByTextSelection();
             }
-            else if (xctrlHeightMode.ZModeDialog == baseModuleLineEdit.ZModeDef.INTER_POINT_HEIGHT)
+            else if (xctrlHeightMode.ZModeDialog == baseModuleLineEdit.ZModeDef.ByNeighborpoints)
             {
                 // The vertex uses the incoming zcoord, so a height typed in before feeds the
                 // interpolation along the current line.

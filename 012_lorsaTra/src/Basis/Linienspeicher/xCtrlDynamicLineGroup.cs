@@ -6,18 +6,14 @@ using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraLayout;
 using ixderen;
-using ixderen.ControlsInterfaces;
 using ixderen.LineDataFunctions;
 using torvaRel;
 using telneDor;
 using lorlaZa;
-using garvotor_manager;
 using gardeZo;
-using garvotor_projectData.Basis.Linienspeicher;
 using caltaBex;
 using caldero;
 using fennoNor;
-using fennoNor.Tools;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -231,7 +227,7 @@ namespace lorsaTra.Basis.Linienspeicher
 
             // The type combo stands at the None entry after every add, so comparing its text with
             // the None description rejects an unchosen type.
-            if (comboLineType.SelectedItem == null || comboLineType.Text == EnumTools.GetDescriptionFromEnumVal(dynamicRegionTypes.None))
+            if (comboLineType.SelectedItem == null || comboLineType.Text == EnumTools.GetDescriptionFromEnumVal(dynamicRegionTypes.unDefined))
             {
                 comboLineType.ErrorText = baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600255, 196, (string[])null);
                 return;
@@ -255,7 +251,7 @@ namespace lorsaTra.Basis.Linienspeicher
             // Events are off while the combo is reset to None; otherwise the type handler would
             // run on the cleared selection.
             fireEvents = false;
-            comboLineType.SelectedItem = (object)enumList.getOwnEnumValue((Enum)dynamicRegionTypes.None);
+            comboLineType.SelectedItem = (object)enumList.getOwnEnumValue((Enum)dynamicRegionTypes.unDefined);
             fireEvents = true;
             DrawRegions();
         }
@@ -264,7 +260,7 @@ namespace lorsaTra.Basis.Linienspeicher
         {
             if (!TestPolygon())
                 return;
-            if (comboLineType.SelectedItem == null || comboLineType.Text == EnumTools.GetDescriptionFromEnumVal(dynamicRegionTypes.None))
+            if (comboLineType.SelectedItem == null || comboLineType.Text == EnumTools.GetDescriptionFromEnumVal(dynamicRegionTypes.unDefined))
             {
                 comboLineType.ErrorText = baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600255, 196, (string[])null);
             }

@@ -25,8 +25,8 @@ namespace lorsaTra.Basis.Linienspeicher
         private static List<dgmHorizon> dgmList = new List<dgmHorizon>();
         private List<CheckButton> checkButtonListe = new List<CheckButton>();
         public bool _isDialog = false;
-        public static ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef ZModeMainControl = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.NONE;
-        public static ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef ZModeDialog = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.NONE;
+        public static ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef ZModeMainControl = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.IsNull;
+        public static ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef ZModeDialog = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.IsNull;
         public bool _isEditMode = false;
         public static double dialogInputValue = 0;
 
@@ -154,7 +154,7 @@ namespace lorsaTra.Basis.Linienspeicher
             layoutControlItemPointSource.Visibility = LayoutVisibility.Never;
             lcPointSource.Visibility = LayoutVisibility.Never;
             layoutControlItemInput.Visibility = LayoutVisibility.Always;
-            ZModeMainControl = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.FIXED_HEIGHT;
+            ZModeMainControl = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.IsFix;
             ixderen.LineDataFunctions.baseModuleLineEdit._Instance.setHeightStatus(ZModeMainControl);
         }
 
@@ -211,7 +211,7 @@ namespace lorsaTra.Basis.Linienspeicher
 
         public void ResetZModeDialog()
         {
-            ZModeDialog = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.NONE;
+            ZModeDialog = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.IsNull;
         }
 
         public void enableDGMButton(bool isActive)
@@ -304,14 +304,14 @@ namespace lorsaTra.Basis.Linienspeicher
                     pictureBox1.Location = p;
                     layoutControlItemInput.Visibility = LayoutVisibility.Always;
                     setFocusOnFixHeightInputField();
-                    ixderen.LineDataFunctions.baseModuleLineEdit._Instance.HeightMode = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.FIXED_HEIGHT;
+                    ixderen.LineDataFunctions.baseModuleLineEdit._Instance.HeightMode = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.IsFix;
                     enableFromPointSequence(true);
                 }
                 else if (button == checkButtonTextwahl)
                 {
                     var p = new System.Drawing.Point(layoutControlItemText.Location.X, pictureBox1.Location.Y);
                     pictureBox1.Location = p;
-                    ixderen.LineDataFunctions.baseModuleLineEdit._Instance.HeightMode = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.TEXT_HEIGHT;
+                    ixderen.LineDataFunctions.baseModuleLineEdit._Instance.HeightMode = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.ByText;
                     enableFromPointSequence(false);
                 }
                 else if (button.Name == "checkButtonDGM")
@@ -323,7 +323,7 @@ namespace lorsaTra.Basis.Linienspeicher
 
                     layoutControlItemHorizon.Visibility = LayoutVisibility.Always;
                     comboBoxEditHorizons.SelectedIndex = 0;
-                    ixderen.LineDataFunctions.baseModuleLineEdit._Instance.HeightMode = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.DGM_HEIGHT;
+                    ixderen.LineDataFunctions.baseModuleLineEdit._Instance.HeightMode = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.ByHorizon;
                     ixderen.LineDataFunctions.baseModuleLineEdit._Instance.Horizon = (dgmHorizon)comboBoxEditHorizons.SelectedItem;
 
                     enableFromPointSequence(true);
@@ -331,7 +331,7 @@ namespace lorsaTra.Basis.Linienspeicher
                 // The embedded panel owns the main mode. Clearing ZModeDialog here keeps a dialog
                 // choice from a previous run from being read as current.
                 ZModeMainControl = ixderen.LineDataFunctions.baseModuleLineEdit._Instance.HeightMode;
-                ZModeDialog = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.NONE;
+                ZModeDialog = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.IsNull;
                 ixderen.LineDataFunctions.baseModuleLineEdit._Instance.setHeightStatus(ZModeMainControl);
             }
             else
@@ -345,14 +345,14 @@ namespace lorsaTra.Basis.Linienspeicher
                     pictureBox1.Location = p;
                     setFocusOnFixHeightInputField();
 
-                    ZModeDialog = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.FIXED_HEIGHT;
+                    ZModeDialog = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.IsFix;
                 }
                 else if (button == checkButtonTextwahl)
                 {
                     var p = new System.Drawing.Point(layoutControlItemText.Location.X, pictureBox1.Location.Y);
                     pictureBox1.Location = p;
 
-                    ZModeDialog = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.TEXT_HEIGHT;
+                    ZModeDialog = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.ByText;
                 }
                 else if (button == checkButtonDGM)
                 {
@@ -363,7 +363,7 @@ namespace lorsaTra.Basis.Linienspeicher
                     layoutControlItemHorizon.Visibility = LayoutVisibility.Always;
                     comboBoxEditHorizons.SelectedIndex = 0;
 
-                    ZModeDialog = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.DGM_HEIGHT;
+                    ZModeDialog = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.ByHorizon;
                     ixderen.LineDataFunctions.baseModuleLineEdit._Instance.Horizon = (dgmHorizon)comboBoxEditHorizons.SelectedItem;
                 }
                 else if (button == checkButtonPunkte)
@@ -371,7 +371,7 @@ namespace lorsaTra.Basis.Linienspeicher
                     var p = new System.Drawing.Point(layoutControlItemPunkte.Location.X, pictureBox1.Location.Y);
                     pictureBox1.Location = p;
 
-                    ZModeDialog = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.POINT_HEIGHT_DIALOG;
+                    ZModeDialog = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.ByInput;
                 }
                 else if (button == checkButtonPseudoDGM)
                 {

@@ -125,7 +125,7 @@ namespace lorsaTra.Basis.LvUpdate
                 // A position is shown on the same row level as its lower title, so its part joins
                 // the parent's step value and its own. For example, lower title "01" and position
                 // "2" give "01.2". Only one level of that prefix is taken.
-                OzPart = Position.Type == StepType.GAEBPos ? Position.Parent.ValueStufe + "." + Position.ValueStufe : Position.ValueStufe;
+                OzPart = Position.Type == StepType.Position ? Position.Parent.ValueStufe + "." + Position.ValueStufe : Position.ValueStufe;
                 ReadOnly = source == NodeSources.PositionsLeft;
                 Level = level;
                 Source = source;
@@ -147,10 +147,10 @@ namespace lorsaTra.Basis.LvUpdate
                 switch (position.Type)
                 {
                     case StepType.GAEBLowerTitle:
-                    case StepType.GAEBPos:
+                    case StepType.Position:
                         DragDropPolicy = source == NodeSources.Main ? NodeDragDropPolicies.Draggable | NodeDragDropPolicies.DroppableFromSecondary : NodeDragDropPolicies.DroppableFromSecondary;
                         break;
-                    case StepType.GAEBStufe:
+                    case StepType.Gruppenstufe:
                         if (source == NodeSources.Main)
                             DragDropPolicy = NodeDragDropPolicies.Draggable | NodeDragDropPolicies.DroppableFromMain;
                         else
@@ -314,7 +314,7 @@ namespace lorsaTra.Basis.LvUpdate
             _secondary = positionsLeft;
             // Index of the deepest non-position step in the main mask. For a mask with steps
             // Stufe, Stufe, LowerTitle, Pos this is 3 - 1 = 2, the level of the lower title.
-            _mainDeepestLevel = _main.OZMask.GAEBSteps.Count(s => s.Type != StepType.GAEBPos) - 1;
+            _mainDeepestLevel = _main.OZMask.GAEBSteps.Count(s => s.Type != StepType.Position) - 1;
             
             _mainColumns.AddRange(InitTreeColumns(treeListMain, true));
             _positionsLeftColumns.AddRange(InitTreeColumns(treeListPositionsLeft, false));
@@ -387,14 +387,14 @@ namespace lorsaTra.Basis.LvUpdate
             for (int i = 0; i < mask.GAEBSteps.Count; i++)
             {
                 var step = mask.GAEBSteps[i];
-                if(step.Type == StepType.GAEBPos)
+                if(step.Type == StepType.Position)
                     break;
                 var steps = new List<Leistungsverzeichnis.GAEBOZMask.GAEBStep>{step};
                 if (step.Type == StepType.GAEBLowerTitle)
-                    if (mask.GAEBSteps.Last().Type == StepType.GAEBPos)
+                    if (mask.GAEBSteps.Last().Type == StepType.Position)
                         steps.Add(mask.GAEBSteps.Last());
 
-                bool isLastStep = step.Type == StepType.GAEBStufe;
+                bool isLastStep = step.Type == StepType.Gruppenstufe;
 
                 var repo = new RepositoryItemButtonEdit();
                 repo.Assign(template);
@@ -449,7 +449,7 @@ namespace lorsaTra.Basis.LvUpdate
         {
             // A position is placed beside its lower title under the grandparent row, not under the
             // lower title itself. This matches the combined "title.pos" OzPart.
-            TreeListNode parentNode = current.Type == StepType.GAEBPos ? parent?.TreeNode?.ParentNode : parent?.TreeNode ;
+            TreeListNode parentNode = current.Type == StepType.Position ? parent?.TreeNode?.ParentNode : parent?.TreeNode ;
             if (parentNode != null)
             {
                 if (treeList != parentNode.TreeList)
@@ -466,7 +466,7 @@ namespace lorsaTra.Basis.LvUpdate
                 INode node;
                 // Only main-list non-Stufe nodes can hold a match. Several casts elsewhere rely on
                 // this, such as Cast<IMatchableNode> in AutoMatch.
-                if (isMainTree && current.Type != StepType.GAEBStufe)
+                if (isMainTree && current.Type != StepType.Gruppenstufe)
                 {
                     node = new MatchableNode(this, currentLevel, source, current, treeNode);
                 }
@@ -522,11 +522,11 @@ namespace lorsaTra.Basis.LvUpdate
                 var (val, stepType) = values[i];
                 switch (stepType)
                 {
-                    case StepType.GAEBStufe:
+                    case StepType.Gruppenstufe:
                     case StepType.GAEBLowerTitle:
                         parts.Add(val);
                         break;
-                    case StepType.GAEBPos:
+                    case StepType.Position:
                         parts[parts.Count - 1] += "." + val;
                         break;
                 }
@@ -738,7 +738,7 @@ namespace lorsaTra.Basis.LvUpdate
                     
                     break;
                 case FIELDNAME_UNIT:
-                    if(node != null && node.Position.Type != StepType.GAEBStufe)
+                    if(node != null && node.Position.Type != StepType.Gruppenstufe)
                         e.RepositoryItem = repositoryItemComboBoxUnit;
                     break;
             }
@@ -752,7 +752,7 @@ namespace lorsaTra.Basis.LvUpdate
                 if (node == null) throw new NotSupportedException("neinei!");
                 // In the second list only the Oz cell of a Stufe row stays enabled. Every other
                 // cell of a Stufe is disabled.
-                e.Disabled = node.Position.Type == StepType.GAEBStufe && e.FieldName != FIELDNAME_OZ;
+                e.Disabled = node.Position.Type == StepType.Gruppenstufe && e.FieldName != FIELDNAME_OZ;
             }
             else
                 throw new NotSupportedException("nein!");
@@ -782,7 +782,7 @@ namespace lorsaTra.Basis.LvUpdate
         /// </summary>
         private void dragDropEventsPositionsLeft_BeginDragDrop(object sender, BeginDragDropEventArgs e)
         {
-            if (!(((IEnumerable<TreeListNode>)e.Data).Single().Tag is INode node) || node.Position.Type == StepType.GAEBStufe)
+            if (!(((IEnumerable<TreeListNode>)e.Data).Single().Tag is INode node) || node.Position.Type == StepType.Gruppenstufe)
             {
                 e.Cancel = true;
                 return;
@@ -873,7 +873,7 @@ namespace lorsaTra.Basis.LvUpdate
             treeListMain.BeginUpdate();
             foreach (INode secondaryNode in GetNodes(treeListPositionsLeft))
             {
-                if(secondaryNode.Position.Type == StepType.GAEBStufe)
+                if(secondaryNode.Position.Type == StepType.Gruppenstufe)
                     continue;
                 if (secondaryNode.Matched) 
                     continue;
@@ -922,10 +922,10 @@ namespace lorsaTra.Basis.LvUpdate
         int AutoMatch<TKey>(Func<INode, TKey> keySelector, IReadOnlyList<INode> mainNodes, IReadOnlyList<INode> nodesLeft)
         {
             var mainPositions = mainNodes
-                .Where(n => n.Position.Type != StepType.GAEBStufe).Cast<IMatchableNode>()
+                .Where(n => n.Position.Type != StepType.Gruppenstufe).Cast<IMatchableNode>()
                 .ToLookup(n => keySelector(n), n=> n);
             var secondaryPositions = nodesLeft
-                .Where(n => n.Position.Type != StepType.GAEBStufe)
+                .Where(n => n.Position.Type != StepType.Gruppenstufe)
                 .ToLookup(keySelector, n => n);
             treeListMain.BeginUpdate();
             var unmatchedCount = 0;
@@ -1178,7 +1178,7 @@ namespace lorsaTra.Basis.LvUpdate
         /// </summary>
         private void simpleButton1_Click(object sender, EventArgs e)
         {
-            INode firstUnmatched = GetNodes(treeListPositionsLeft).Where(n => n.Position.Type != StepType.GAEBStufe)
+            INode firstUnmatched = GetNodes(treeListPositionsLeft).Where(n => n.Position.Type != StepType.Gruppenstufe)
                 .FirstOrDefault(n => !n.Matched);
             if (firstUnmatched != null)
             {
@@ -1225,7 +1225,7 @@ namespace lorsaTra.Basis.LvUpdate
                     restLhs.Style = styleLhs;
                 if (restLhs.Color == PositionStufe.DefaultColor)
                     restLhs.Color = lhsColor;
-                if (restLhs.Einheit._GARVOTOR_Einheit == solvino.Einheiten.Einheit.Keine)
+                if (restLhs.Einheit._GARVOTOR_Einheit == solvino.Einheiten.Einheit.keine)
                     restLhs.Einheit = lhsUnit;
                 
                 
@@ -1414,7 +1414,7 @@ namespace lorsaTra.Basis.LvUpdate
             bool isLowestLevel = node.Level == _mainDeepestLevel - 1;
             var newNode = new PositionStufe(node.Position, node.Position.OZMask)
             {
-                Type = isLowestLevel ? StepType.GAEBLowerTitle : StepType.GAEBStufe,
+                Type = isLowestLevel ? StepType.GAEBLowerTitle : StepType.Gruppenstufe,
                 ValueStufe = string.Empty,
             };
 
@@ -1437,7 +1437,7 @@ namespace lorsaTra.Basis.LvUpdate
             };
 
             var newTreeNode = treeListMain.AppendNode(null, null);
-            INode newINode = newPosition.Type == StepType.GAEBStufe 
+            INode newINode = newPosition.Type == StepType.Gruppenstufe 
                 ? new Node(this, 0, NodeSources.Main, newPosition, newTreeNode) 
                 : new MatchableNode(this, 0, NodeSources.Main, newPosition, newTreeNode); 
             newTreeNode.Tag = newINode;
@@ -1480,7 +1480,7 @@ namespace lorsaTra.Basis.LvUpdate
                     return;
             }
 
-            var lengths = _main.OZMask.GAEBSteps.Where(s => s.Type != StepType.GAEBPos).Select(s => s.Length).AsReadOnly();
+            var lengths = _main.OZMask.GAEBSteps.Where(s => s.Type != StepType.Position).Select(s => s.Length).AsReadOnly();
             var maxValues = lengths.Select(l => (int)Math.Pow(10, l) - 1).AsReadOnly();
             Applyy(roots.AsReadOnly());
             void Applyy(IReadOnlyList<INode> nodes)
@@ -1547,7 +1547,7 @@ namespace lorsaTra.Basis.LvUpdate
             };
 
             var newTreeNode = treeListMain.AppendNode(null, null);
-            INode newINode = newPosition.Type == StepType.GAEBStufe
+            INode newINode = newPosition.Type == StepType.Gruppenstufe
                 ? new Node(this, 0, NodeSources.Main, newPosition, newTreeNode)
                 : new MatchableNode(this, 0, NodeSources.Main, newPosition, newTreeNode);
             newTreeNode.Tag = newINode;

@@ -5,7 +5,6 @@ using lorlaZa;
 using gardeZo;
 using briraVik;
 using fennoNor;
-using fennoNor.capabilities.TreeListToolManager;
 using fennoNor.garvotor_fileManager;
 using System;
 using System.Collections.Generic;

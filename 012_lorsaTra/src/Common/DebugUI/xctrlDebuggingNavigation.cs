@@ -59,7 +59,7 @@ namespace lorsaTra.Common.DebugUI
 				// other tagged nodes leave the current display unchanged.
 				if (e.Node.Tag != null)
 				{
-					if (e.Node.Tag is lorsaTra.Common.DebuggingToolImplementation.DebugStepEntry)
+					if (e.Node.Tag is lorsaTra.Common.DebugUI.DebuggingToolImplementation.DebugStepEntry)
 					{
                         pelvaRio.DBT.SetCurrentDisplayedDebugEntry((pelvaRio.IDebugStepEntry)e.Node.Tag);
 						ConnectedEntryControl.DisplayEntryData((DebuggingToolImplementation.DebugStepEntry)e.Node.Tag);

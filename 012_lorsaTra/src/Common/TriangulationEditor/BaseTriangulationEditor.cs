@@ -13,7 +13,7 @@ using solvino;
 using solvino.drareTra;
 using solvino.lorlaZa;
 using solvino.zalroRia;
-using solvino.zalroRia.LineOffsetTriangulator;
+using static solvino.zalroRia.LineOffsetTriangulator;
 
 using lorlaZa;
 
@@ -21,8 +21,6 @@ using braleMex;
 
 using zenvoVio;
 
-using fennoNor.Basis;
-using fennoNor.Extensions.Drawing;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_common;
 using fennoNor.garvotor_Extensions.Generic;
@@ -1675,14 +1673,14 @@ namespace lorsaTra.Common.TriangulationEditor
                 // translation. Vertex floats then stay small even at large world coordinates.
                 Transform3D t = Transforms3D.Group(Transforms3D.Translate(_baseOffset));
                 GL.AddModelPrefab(t, _geometry, _col,
-                    postEffects: effect, cull: CullMode.None, drawIndex: -100);
+                    postEffects: effect, CullMode.None, drawIndex: -100);
                 if (!_doubleSided)
                 {
                     return true;
                 }
 
                 GL.AddModelPrefab(t, _invertedGeometry, _backColor, postEffects: effect,
-                    cull: CullMode.None, drawIndex: -100);
+                    CullMode.None, drawIndex: -100);
                 return true;
             }
 
@@ -1775,14 +1773,14 @@ namespace lorsaTra.Common.TriangulationEditor
                 {
                     // Single-sided meshes use draw index -99, double-sided ones -100.
                     GL.AddModelPrefab(Transforms3D.Group(Transforms3D.Translate(_baseOffset)), _geometry,
-                 _col, postEffects: _postEffects, cull: CullMode.None, drawIndex: -99);
+                 _col, postEffects: _postEffects, CullMode.None, drawIndex: -99);
                     return true;
                 }
 
                 GL.AddModelPrefab(Transforms3D.Group(Transforms3D.Translate(_baseOffset)), _geometry,
-                    _col, postEffects: _postEffects, cull: CullMode.None, drawIndex: -100);
+                    _col, postEffects: _postEffects, CullMode.None, drawIndex: -100);
                 GL.AddModelPrefab(Transforms3D.Group(Transforms3D.Translate(_baseOffset)), _invertedGeometry,
-                    _col, postEffects: _postEffects, cull: CullMode.None, drawIndex: -100);
+                    _col, postEffects: _postEffects, CullMode.None, drawIndex: -100);
                 return true;
             }
 
@@ -2043,7 +2041,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 {
                     GL.AddEdgeCollection3D((_points.Last().ToMediaPoint(), _previewPoint.ToMediaPoint()).Yield(),
                         _previewCol, _scaleMultiplier * Scale, Selectable ? this : null,
-                        new TopMostGroupSpace(TopMost), DashStyle.Solid, ArrowTips.None, 0.04, allowFollowingRebuild:true,basePlate: BasePlateRelevant);
+                        new TopMostGroupSpace(TopMost), DashStyle.Solid, ArrowTips.None, 0.04, true,basePlate: BasePlateRelevant);
                 }
 
                 return true;

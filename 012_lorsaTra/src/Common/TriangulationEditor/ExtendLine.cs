@@ -2,7 +2,7 @@ using valtenia.VectorGeometry;
 using DevExpress.XtraEditors.Mask;
 using lorlaZa;
 using gardeZo.Interactive;
-using alveRo.Control3D;
+using static alveRo.Control3D;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -37,7 +37,7 @@ public partial class TriangulationEditor
 
             public override IEditorModeOptions EditorOptions => _options;
 
-            public override IReadOnlyList<(garvotor_interface_drawable drawable, string key)> DisplayItems => new List<(garvotor_interface_drawable, string)>
+            public override IReadOnlyList<(garvotor_interface_drawable Item, string DisplayName)> DisplayItems => new List<(garvotor_interface_drawable, string)>
             {
                 ( _startPointIndicator, "Start Point" ), ( _arrowIndicator, "Offset Indicator" )
             }.AsReadOnly();

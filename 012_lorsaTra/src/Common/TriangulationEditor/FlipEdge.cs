@@ -1,8 +1,7 @@
 using valtenia.VectorGeometry;
-using solvino.garvotor_CommonToolsExtension;
 using solvino.drareTra;
 using drareTra;
-using alveRo.Control3D;
+using static alveRo.Control3D;
 using solvino;
 using System;
 using System.Collections.Generic;
@@ -43,7 +42,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 
                 // The old pair is removed first so that adding the new pair does not meet the
                 // triangles it replaces.
-                editable.RemoveTriangles(triangles, scale: false, saveUndo: true);
+                editable.RemoveTriangles(triangles, false, saveUndo: true);
 
                 var t1 = triangles[0];
                 var t2 = triangles[1];

@@ -6,15 +6,13 @@ using valtenia.VectorGeometry;
 using solvino.drareTra;
 using drareTra;
 using fennoNor.garvotor_common;
-using alveRo.Control3D;
+using static alveRo.Control3D;
 using Control = System.Windows.Forms.Control;
 using Keys = System.Windows.Forms.Keys;
 using MouseEventArgs = System.Windows.Input.MouseEventArgs;
 using System.Linq;
 using DevExpress.Utils;
-using lorsaTra.Common.Images;
 using solvino;
-using solvino.garvotor_CommonToolsExtension;
 
 namespace lorsaTra.Common.TriangulationEditor
 {
@@ -60,7 +58,7 @@ namespace lorsaTra.Common.TriangulationEditor
             public override IEditorModeOptions EditorOptions => _options;
             public override ModeCategories EditorCategory => ModeCategories.Remove;
 
-            public override IReadOnlyList<(lorlaZa.garvotor_interface_drawable Object, string Text)> DisplayItems =>
+            public override IReadOnlyList<(lorlaZa.garvotor_interface_drawable Item, string DisplayName)> DisplayItems =>
                 new List<(lorlaZa.garvotor_interface_drawable Object, string Text)>
                 {
                     (_triangleIndicator, "Selektiertes Dreieck"),
@@ -250,7 +248,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 }
                 else
                 {
-                    hitEditableItem.RemoveTriangles(floodResult, scale: true, saveUndo: true);
+                    hitEditableItem.RemoveTriangles(floodResult, true, saveUndo: true);
 
                 }
                 hitEditableItem.SignalRedraw3D();

@@ -47,7 +47,7 @@ namespace lorsaTra.Common.TriangulationEditor
 			// Every applied change recalculates all volumes passed in, not only the edited ones.
 			edit.ChangesApplied += () => volumes.ForEach(s => s.CalculateAndSetVolume(true));
 
-			var form = new garvotorForm("ShowMesh", formCustomizingMode: true, showProgressPanel: true, edit)
+			var form = new garvotorForm("ShowMesh", true, true, edit)
 			{
 				TopMost = owner == null,
 				StartPosition = FormStartPosition.CenterScreen,

@@ -4,7 +4,7 @@ using solvino.drareTra;
 using solvino.zalroRia;
 using lorlaZa;
 using zalroRia;
-using alveRo.Control3D;
+using static alveRo.Control3D;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -47,7 +47,7 @@ public partial class TriangulationEditor
         /// This mode shows no helper drawables; the picks are marked by swapping the model material
         /// instead.
         /// </summary>
-        public override IReadOnlyList<(garvotor_interface_drawable drawable, string key)> DisplayItems => new List<(garvotor_interface_drawable, string)>().AsReadOnly();
+        public override IReadOnlyList<(garvotor_interface_drawable Item, string DisplayName)> DisplayItems => new List<(garvotor_interface_drawable, string)>().AsReadOnly();
 
         public override string ToolTip => "Intersect possible the two selected items";
 

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
-using alveRo.Control3D;
+using static alveRo.Control3D;
 using valtenia.VectorGeometry;
 using solvino.drareTra;
 using Point = valtenia.VectorGeometry.Point;
@@ -28,7 +28,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 _triangleIndicator2 = new TriangleIndicator(Color.Blue, _editor.UI3DScale);
             }
 
-            public override IReadOnlyList<(lorlaZa.garvotor_interface_drawable Object, string Text)> DisplayItems =>
+            public override IReadOnlyList<(lorlaZa.garvotor_interface_drawable Item, string DisplayName)> DisplayItems =>
                 new List<(lorlaZa.garvotor_interface_drawable Object, string Text)>
                 {
                     (_triangleIndicator1, "Selektiertes Dreieck"),
@@ -187,7 +187,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 }
 
                 var p1 = _editor.AddPoints(_editor.DisplayRootId, limits, description: "Schnittpunkte von 2 Dreiecken");
-                var p2= _editor.AddEdges(_editor.DisplayRootId, lines, description: "Schnittlinie von 2 Dreiecken", scale: false, log: false);
+                var p2= _editor.AddEdges(_editor.DisplayRootId, lines, "Schnittlinie von 2 Dreiecken", false, log: false);
                 
                 _editor.RedrawTriangulation();;
                 _editor.RefreshDataSource();

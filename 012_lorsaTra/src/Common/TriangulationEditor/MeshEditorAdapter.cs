@@ -101,7 +101,7 @@ namespace lorsaTra.Common.TriangulationEditor
         /// </summary>
         public void ShowDialog(IWin32Window owner)
         {
-            var form = new garvotorForm("ShowMesh", formCustomizingMode: true, showProgressPanel: true, _editor)
+            var form = new garvotorForm("ShowMesh", true, true, _editor)
             {
                 TopMost = false,
                 StartPosition = FormStartPosition.CenterParent,

@@ -51,7 +51,7 @@ namespace lorsaTra.Common.TriangulationEditor
 
             public bool IsGrabbing => this._grabbedPoint != null;
 
-            public override IReadOnlyList<(garvotor_interface_drawable Drawable, string Description)> DisplayItems => new List<(garvotor_interface_drawable, string)>()
+            public override IReadOnlyList<(garvotor_interface_drawable Item, string DisplayName)> DisplayItems => new List<(garvotor_interface_drawable, string)>()
       {
         ((garvotor_interface_drawable) this._grabbedIndicator, "Motiv: Gegriffener Punkt (GrabPoint).\r\nFärbt den Punkt unter dem Mauszeiger bzw. Fadenkreuz lila.\r\nDieser Punkt wird als möglicher Startpunkt für einen Ziehen-Vorgang in der Triangulierung markiert."),
         ((garvotor_interface_drawable) this._projectionIndicator, "Motiv: Richtungs-Indikator (Zielvektor).\r\nZeichnet einen orangefarbenen Pfeil von Startpunkt nach Endpunkt.\r\nVerdeutlicht die Richtung des geplanten Verschiebe-Vorgangs (Drag-Operation) während des GrabPoint-Ziehens."),
@@ -272,7 +272,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 this._selectedItem = null;
             }
 
-            public override IReadOnlyList<(garvotor_interface_drawable Drawable, string Description)> DisplayItems => new List<(garvotor_interface_drawable, string)>()
+            public override IReadOnlyList<(garvotor_interface_drawable Item, string DisplayName)> DisplayItems => new List<(garvotor_interface_drawable, string)>()
       {
         ((garvotor_interface_drawable) this._indicator, "Motiv: Transformations-Controller" + Environment.NewLine + "Zeichnet den Transformationssteuerkasten (Transformations-Indikator) und erzeugt den Kontext des Kontroll-Punkt Ankers.  " + Environment.NewLine + "Anker wird umgeschaltet mittels Klick auf ein Traingulationslement" + Environment.NewLine + "Kontroll-Punkt um Anker bewegen, um geplante Transformation zu steuern"),
         ((garvotor_interface_drawable) this._previewPointIndicator, "Motiv: Vorschau-Fangpunkt" + Environment.NewLine + "Zeichnet den Umring für ein Element im Cursor-Bereich.(kein Verschieben an Mausposition und keine Indikation)" + Environment.NewLine + "Zeigt vor der Auswahl den Mauscursor an; verdeutlicht der Punkt auf welchems Element bzw. an welcher Geometrie ein Klick auf ein Element erfolgt.")

@@ -5,26 +5,13 @@ using System.Linq;
 using System.Windows.Forms;
 using valtenia.VectorGeometry;
 using drareTra;
-using solvino.Base;
-using solvino.FOT;
-using solvino.garvotor_GraphicalSchnittbereich;
-using solvino.garvotor_GraphicalSchnittbereich.Geometrie_Schnittbereich;
-using solvino.garvotor_oGEO;
-using solvino.garvotor_tachy;
 using solvino.zalroRia;
-using solvino.zalroRia.MeshFilling;
-using solvino.zalroRia.MeshMedic;
-using solvino.zalroRia.TriangleGrowing;
-using garvotor_meshingDll;
-using garvotor_networkTopology;
-using solvino.HelperStructures;
+using static solvino.zalroRia.MeshMedic;
 using System.Drawing;
 using DevExpress.XtraLayout;
 using DevExpress.XtraEditors.TableLayout;
-using ixderenForms;
 using lorlaZa;
 using DevExpress.XtraEditors.Controls;
-using garvotor_interfaces;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraEditors.ViewInfo;
 using LayoutItemData = System.ValueTuple<DevExpress.XtraLayout.BaseLayoutItem, string>;
@@ -32,51 +19,32 @@ using EditableItem = lorsaTra.Common.TriangulationEditor.BaseTriangulationEditor
 using EditableObject = System.ValueTuple<string, garvotor_interfaces.IisSelectTriangle>;
 using System.Collections.Concurrent;
 using DevExpress.XtraRichEdit.Model;
-using solvino.zalroRia.TinFragmentation;
 using DevExpress.Charts.Model;
 using DevExpress.XtraPrinting.Export.Pdf;
 using solvino.drareTra;
-using OpenMcdf.Extensions.OLEProperties;
 using DevExpress.Utils.Svg;
-using OpenMcdf;
 using System.ComponentModel;
 using System.Windows.Input;
-using lorsaTra.Dialog;
-using alveRo.Control3D;
+using static alveRo.Control3D;
 using DevExpress.XtraVerticalGrid.Rows;
-using ixderenForms.Dialog;
 using lorsaTra.Basis.Filter.Util;
-using solvino.TunnelModelling;
-using solvino.ProfileTableFunctions;
-using solvino.zalroRia.MeshRepairing;
 using DevExpress.XtraVerticalGrid.Events;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.DXErrorProvider;
 using System.Collections;
 using DevExpress.XtraEditors.Popup;
-using valtenia.DotSpatial.NTS;
 using DevExpress.Utils;
 using System.ComponentModel.DataAnnotations;
 using NetTopologySuite.Precision;
 using NetTopologySuite.Operation.Union;
 using NetTopologySuite.Geometries;
-using valtenia.NTS;
 using LinearRing = valtenia.NTS.LinearRing;
 using MultiPolygon = solvino.drareTra.MultiPolygon;
-using valtenia.Conversion;
-using geoidNET;
-using ixderen3Dextensions;
 using DevExpress.Utils.Menu;
 using TriangleTuple = System.ValueTuple<valtenia.VectorGeometry.Triangle, valtenia.VectorGeometry.Triangle>;
-using solvino.drareTra.Clipper;
-using garvotor_interfaces.Extension;
-using braleVex.KanalArbeit;
-using lorsaTra.Dialog.TriangulationEditor;
 using static APS.Geometry.IntegerGeometry.TriangulationEditor.MultiPolygon2D;
-using DevExpress.XtraGantt.Editors;
-using lorsaTra.Common.TriangulationEditor.Dialog;
-using lorsaTra.Common.TriangulationEditor.Mode;
 using fennoNor.garvotor_Extensions.Generic;
+using Triangle = valtenia.VectorGeometry.Triangle;
 #endregion
 
 namespace lorsaTra.Common.TriangulationEditor
@@ -111,7 +79,7 @@ namespace lorsaTra.Common.TriangulationEditor
                             additionalRowLayout[0].Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.OnlyInCustomization;
                         }
                         var editable = new BaseTriangulationEditor.EditableItem(group, layout, this, c.ImageKey, c.ToolTip);
-                        editable.editor = c;
+                        editable.Editor = c;
                         editable.additionalLayout = additionalRowLayout;
                         var rowGroup = CreateRowGroup(editable);
                         var additionalControlLayout = CreateLayoutGroup(string.Empty, GroupItemDirection.Vertical, FlowDirection.LeftToRight);
@@ -137,9 +105,6 @@ namespace lorsaTra.Common.TriangulationEditor
             }
         }
 
-        public TriangulationEditor()
-        {
-        }
 
         protected override ButtonPressedEventHandler GetEditDropdownClickHandler(EditableItem editable)
         {
@@ -327,47 +292,6 @@ namespace lorsaTra.Common.TriangulationEditor
                 var t = new Triangle(original[item[0]], original[item[1]], original[item[2]], true);
                 yield return t;
             }
-        }
-        #endregion
-        #region ReducePoints
-        private void ReducePoints(EditableItem editable)
-        {
-            // Stays null if the dialog is closed without confirming. That null is still passed on
-            // to the reduction overload.
-            var reductionParams = null as PointReductionParams;
-            garvotorForm frm = new garvotorForm()
-            { Height = 150, Width = 200, ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent, Text = "Punktreduktion" };
-            var pgz = new PointReductionDisplayControl((p) => { reductionParams = p; frm.Close(); });
-            frm.Controls.Add(pgz);
-            // Blocks until the control's callback closes the form after storing the chosen
-            // parameters.
-            frm.ShowDialog();
-            ReducePoints(editable, reductionParams);
-        }
-        #endregion
-        #region Medic
-        private void RepairEditableItem(EditableItem editable)
-        {
-            // Keeps the pre-repair triangles so each result can be paired with its source.
-            // Triangles that are new or changed get a null original.
-            var original = new HashSet<Triangle>(editable.instances.SelectMany(kv => kv.Value));
-            // FixOrientation is the default if the dialog is closed without a choice. The repair
-            // then still runs in that mode.
-            var mode = MedicModes.FixOrientation;
-            garvotorForm frm = new garvotorForm()
-            { Height = 130, Width = 400, Text = "Reparieren", ShowInTaskbar = false, StartPosition = FormStartPosition.CenterParent };
-            var med = new AdvancedMedicControl(o => o.Mode = mode, p => { mode = p; frm.Close(); });
-            frm.Controls.Add(med);
-            frm.ShowDialog();
-            // The instances are enumerated again here rather than reusing the set, so duplicate
-            // triangles across instances reach the repair step.
-            var result = garvotor_meshingDll.zalroRia.MeshMedic.Medic.ProcessMesh(editable.instances.SelectMany(kv => kv.Value), mode).Select(r =>
-            {
-                // Pairing uses the HashSet's equality for Triangle, and the stored original
-                // instance is the one returned.
-                return (edited: r, original: original.TryGetValue(r, out var o) ? o : null);
-            });
-            editable.NewValues(result);
         }
         #endregion
     }

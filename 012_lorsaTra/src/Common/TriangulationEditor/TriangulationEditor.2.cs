@@ -11,15 +11,8 @@ using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using drareTra;
-using garvotor_civilExtension;
 using solsaBex;
 using solvino.zalroRia;
-using garvotor_geocom.Advanced;
-using garvotor_geocom.Civil.Base;
-using garvotor_geocom.GarvotorDataContracts;
-using garvotor_iCad3DExtension.Triangulation;
-using garvotor_iCad3DExtension.Yarra;
-using garvotor_interfaceExtensions;
 using gardeZo.Interactive;
 using fennoNor;
 using fennoNor.Extensions.Generic;
@@ -27,18 +20,10 @@ using fennoNor.garvotor_Extensions.Generic;
 using Point = valtenia.VectorGeometry.Point;
 using Triangle = valtenia.VectorGeometry.Triangle;
 using zalroRia;
-using valtenia.VectorGeometry.Intersections;
 using Newtonsoft.Json;
 using DevExpress.XtraEditors.DXErrorProvider;
-using garvotor_geocom3DSurface.Interfaces;
-using zalroRia.License;
 using static solvino.zalroRia.MeshMedic;
-using garvotor_InterfaceProject;
-using lorsaTra.Common.Forms.EditContour;
-using garvotor_DataProvider;
-using garvotor_surfaceDocumentExtensions;
 using telneDor.Client;
-using telneDor.Client.Entities.Vertragsbuilder;
 using ExtendedEnum = fennoNor.Extensions.Generic.ExtendedEnum;
 using static prileRex.BasicSurface.DerivatorFunctions;
 using static prileRex.BasicSurface.DerivatorFunctions.Kernels;
@@ -301,7 +286,7 @@ public partial class TriangulationEditor : BaseTriangulationEditor
     {
         // Per vertex: running sum of adjacent face normals, the averaged direction, and the offset
         // point; keyed by Point equality, so shared vertices collapse into one entry.
-        var inflatedPoints = new Dictionary<Point, (Vector3D normalSum, Vector3D averageNormal, Point inlfatedPoint)>();
+        var inflatedPoints = new Dictionary<Point, (Vector3d normalSum, Vector3d averageNormal, Point inlfatedPoint)>();
         foreach (var tri in triangles)
         {
             var planeNormal = tri.NormalVectorR;
@@ -309,10 +294,10 @@ public partial class TriangulationEditor : BaseTriangulationEditor
             {
                 if (!inflatedPoints.TryGetValue(pt, out var normal))
                 {
-                    normal = (new Vector3D(), new Vector3D(), new Point());
+                    normal = (new Vector3d(), new Vector3d(), new Point());
                 }
 
-                inflatedPoints[pt] = (normalSum: normal.normalSum + planeNormal, averageNormal: Vector3D.Zero, normal.inlfatedPoint);
+                inflatedPoints[pt] = (normalSum: normal.normalSum + planeNormal, averageNormal: Vector3d.Zero, normal.inlfatedPoint);
             }
         }
 

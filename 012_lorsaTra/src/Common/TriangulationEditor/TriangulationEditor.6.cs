@@ -13,19 +13,13 @@ using valtenia.VectorGeometry;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using lorsaTra.Common.TriangulationEditor;
-using lorsaTra.GraphicInterface;
 using drareTra;
 using solsaBex;
-using garvotor_dataStructures;
-using garvotor_DataStructures.Collections.Generic;
 using lorlaZa;
-using lorlaZa.garvotor_controls;
-using lorlaZa.alveRoStuff;
 using fennoNor;
 using fennoNor.Extensions.Generic;
-using fennoNor.Extensions.IO;
 using alveRo;
-using alveRo.Control3D;
+using static alveRo.Control3D;
 using Color = System.Drawing.Color;
 using Control = System.Windows.Forms.Control;
 using Keys = System.Windows.Forms.Keys;
@@ -261,7 +255,7 @@ public partial class TriangulationEditor : BaseTriangulationEditor
 
         public override IEditorModeOptions EditorOptions => _options;
         public override ModeCategories EditorCategory => ModeCategories.Edit;
-        public override IReadOnlyList<(garvotor_interface_drawable Drawable, String DisplayName)> DisplayItems => new List<(garvotor_interface_drawable, String)>
+        public override IReadOnlyList<(garvotor_interface_drawable Item, String DisplayName)> DisplayItems => new List<(garvotor_interface_drawable, String)>
         {
             (_srcPointIndicator, "Ausgewählter Punkt"),
             (_targetIndicator, "Ausgewählter Zielpunkt"),
@@ -512,7 +506,7 @@ public partial class TriangulationEditor : BaseTriangulationEditor
 
         #region Public
 
-        public override IReadOnlyList<(garvotor_interface_drawable Drawable, String DisplayName)> DisplayItems => new List<(garvotor_interface_drawable, String)>
+        public override IReadOnlyList<(garvotor_interface_drawable Item, String DisplayName)> DisplayItems => new List<(garvotor_interface_drawable, String)>
         {
             (_pointIndicator, "Einzufügender Punkt"),
             (_edgesIndicator, "Zu ersetzende Dreieckskanten")

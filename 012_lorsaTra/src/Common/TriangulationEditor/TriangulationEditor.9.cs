@@ -8,19 +8,15 @@ using fennoNor;
 // You access additional functions over fennoNor...
 
 // can be used from all island projects  
-using garvotorAPP;
 using fennoNor.Extensions.Generic; // for C<string> = Generic<string>
 
 using lorlaZa;
-using alveRo.Control3D;
+using static alveRo.Control3D;
 using valtenia.VectorGeometry;
 using DevExpress.XtraBars;
 using DevExpress.Utils;
 using System.Windows.Forms;
 using solvino;
-using garvotor_valtenia;
-using garvotor_modulesMenuParser;
-using garvotorAPP.Commands;
 using System.Drawing;
 using HelixToolkit.Wpf.SharpDX;
 using Material = HelixToolkit.Wpf.SharpDX.Material;
@@ -29,18 +25,11 @@ using lorsaTra.Common;
 using solvino.drareTra;
 using lorsaTra.Common.TriangulationEditor;
 using System.Collections.ObjectModel;
-using garvotor_Axism.Spatialverfahren.Operations3D;
 using System.Windows.Input;
-using garvotorExceptions;
 using Matrix = valtenia.VectorGeometry.Matrix;
 using CG = valtenia.VectorGeometry.CoordinateCalculator;
 using solvino.zalroRia;
-using drareTra.VectorGraphics;
-using garvotor_modulesBasicSurface.DataLayer.DTM;
-using garvotor_model.Points;
 using Line = valtenia.VectorGeometry.Line;
-using garvotor_modulesCivilPartIntegration.IngenieurBuero;
-using garvotor_memoryConverter;
 using Plane = valtenia.VectorGeometry.Plane;
 using TriangulatedPolygon = garvotor_memoryConverter.TriangulatedPolygon;
 using Point = valtenia.VectorGeometry.Point;

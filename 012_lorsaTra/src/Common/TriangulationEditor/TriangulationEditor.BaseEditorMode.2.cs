@@ -3,12 +3,9 @@ using drareTra;
 using solvino;
 using valtenia.VectorGeometry;
 using DevExpress.Utils;
-using isl_calc;
 using lorlaZa;
 using fennoNor.Extensions.Generic;
-using alveRo.Control3D;
-using alveRo.Meshing;
-using alveRo.Tools;
+using static alveRo.Control3D;
 
 namespace lorsaTra.Common.TriangulationEditor
 {

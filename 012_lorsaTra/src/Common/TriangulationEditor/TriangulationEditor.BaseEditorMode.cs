@@ -14,7 +14,7 @@ using solvino.zalroRia;
 using HelixToolkit.Wpf.SharpDX;
 
 using fennoNor.garvotor_Extensions.Generic;
-using alveRo.Control3D;
+using static alveRo.Control3D;
 
 using Color = SharpDX.Color;
 using Point = valtenia.VectorGeometry.Point;
@@ -80,7 +80,7 @@ namespace lorsaTra.Common.TriangulationEditor
 
             protected Triangle[] Triangulate(IReadOnlyList<Edge> edges, HashSet<IEdge> borders, bool isCorrectlyOriented = true, Plane triangulationPlane = null)
             {
-                var triangles = LineOffsetTriangulator.Triangulate(edges, triangulationPlane: triangulationPlane, useAdvancedAI: false);
+                var triangles = LineOffsetTriangulator.Triangulate(edges, triangulationPlane, useAdvancedAI: false);
 
                 // An empty result is reported to the user and turned into null, so callers must
                 // handle null rather than an empty array.

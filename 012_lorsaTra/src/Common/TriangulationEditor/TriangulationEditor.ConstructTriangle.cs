@@ -4,11 +4,9 @@ using System.Linq;
 using System.Windows.Forms;
 using valtenia.VectorGeometry;
 using DevExpress.Utils;
-using isl_calc;
 using solvino;
 using lorlaZa;
-using alveRo.Control3D;
-using alveRo.Meshing;
+using static alveRo.Control3D;
 using drareTra;
 using fennoNor.Extensions.Generic;
 

@@ -4,10 +4,8 @@ using System.Windows.Forms;
 using System.Windows.Media;
 using valtenia.VectorGeometry;
 using DevExpress.Utils;
-using isl_calc;
 using lorlaZa;
-using alveRo.Control3D;
-using alveRo.Meshing;
+using static alveRo.Control3D;
 using drareTra;
 using DevExpress.Utils.Extensions;
 using System.ComponentModel;
@@ -32,7 +30,7 @@ namespace lorsaTra.Common.TriangulationEditor
 
             public DeletePoint(TriangulationEditor editor) : base(editor)
             {
-                _pointIndicator = new PointIndicator(System.Drawing.Color.Red, _editor.UI3DScale, pointSize: 4f, pickable: true);
+                _pointIndicator = new PointIndicator(System.Drawing.Color.Red, _editor.UI3DScale, 4f, pickable: true);
                 // Half-transparent red preview; the post effect is swapped to green while Shift is
                 // held.
                 _affectedTrianglesIndicator = new TriangulationIndicator(System.Drawing.Color.FromArgb(128, System.Drawing.Color.Red), _editor.UI3DScale, GetXRayGridPostEffects(Colors.Red), addToGeometryDisplay:true);
@@ -79,7 +77,7 @@ namespace lorsaTra.Common.TriangulationEditor
 
 
                 // all sources adjacent to targeted point
-                var targets = GetAdjacentTriangles(point, restore: undoMode, triangleFilter).ToList();
+                var targets = GetAdjacentTriangles(point, undoMode, triangleFilter).ToList();
 
                 // The point indicator is left as it was here, so only the hint is cleared when
                 // nothing would change.
@@ -114,8 +112,8 @@ namespace lorsaTra.Common.TriangulationEditor
                 // triangles shown in the preview.
                 var tDeletionTarget = _options.IsLocalDeletion ? GetTriangle(rayHit) : null;
 
-                if (ModifierKeys.HasFlag(Keys.Shift)) return RestorePoint(GetAdjacentTriangles(point, restore: true, tDeletionTarget));
-                else return RemovePoint(GetAdjacentTriangles(point, restore: false, tDeletionTarget));
+                if (ModifierKeys.HasFlag(Keys.Shift)) return RestorePoint(GetAdjacentTriangles(point, true, tDeletionTarget));
+                else return RemovePoint(GetAdjacentTriangles(point, false, tDeletionTarget));
             }
 
             /// <summary>

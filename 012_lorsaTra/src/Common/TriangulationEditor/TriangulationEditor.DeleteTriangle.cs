@@ -7,8 +7,7 @@ using valtenia.VectorGeometry;
 using DevExpress.Utils;
 using solvino;
 using lorlaZa;
-using alveRo.Control3D;
-using alveRo.Meshing;
+using static alveRo.Control3D;
 using drareTra;
 
 namespace lorsaTra.Common.TriangulationEditor

@@ -9,11 +9,10 @@ using System.Collections.Immutable;
 using DevExpress.Utils;
 
 using drareTra;
-using solvino.zalroRia.MeshMedic;
-using solvino.zalroRia.JAMG;
+using static solvino.zalroRia.MeshMedic;
 using solvino;
 using lorlaZa;
-using alveRo.Control3D;
+using static alveRo.Control3D;
 
 
 
@@ -36,6 +35,9 @@ using _ToolStripMenuItems = System.Collections.ObjectModel.ReadOnlyCollection<Sy
 
 using _Position = System.ValueTuple<double, double>;
 using DevExpress.XtraEditors.Repository;
+using solvino.zalroRia;
+using valtenia.VectorGeometry;
+using Point = valtenia.VectorGeometry.Point;
 
 namespace lorsaTra.Common.TriangulationEditor
 {

@@ -10,12 +10,13 @@ using System.Collections.Immutable;
 using DevExpress.Utils;
 
 using drareTra;
-using solvino.zalroRia.MeshMedic;
-using solvino.zalroRia.JAMG;
+using static solvino.zalroRia.MeshMedic;
 using solvino;
 using lorlaZa;
-using alveRo.Control3D;
+using static alveRo.Control3D;
 using DevExpress.XtraVerticalGrid.Rows;
+using solvino.zalroRia;
+using valtenia.VectorGeometry;
 
 
 using toolStripCheckboxItems = System.ValueTuple<System.Windows.Forms.ToolStripMenuItem, System.Windows.Forms.ToolStripMenuItem>;
@@ -36,6 +37,7 @@ using _Edges = System.Collections.Generic.IReadOnlyList<valtenia.VectorGeometry.
 using _ToolStripMenuItems = System.Collections.ObjectModel.ReadOnlyCollection<System.Windows.Forms.ToolStripMenuItem>;
 
 using _Position = System.ValueTuple<double, double>;
+using Point = valtenia.VectorGeometry.Point;
 
 namespace lorsaTra.Common.TriangulationEditor
 {

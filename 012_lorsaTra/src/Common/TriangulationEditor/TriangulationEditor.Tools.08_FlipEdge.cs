@@ -8,11 +8,11 @@ using System.Collections.Immutable;
 using DevExpress.Utils;
 
 using drareTra;
-using solvino.zalroRia.MeshMedic;
-using solvino.zalroRia.JAMG;
+using static solvino.zalroRia.MeshMedic;
 using solvino;
 using lorlaZa;
-using alveRo.Control3D;
+using static alveRo.Control3D;
+using valtenia.VectorGeometry;
 
 
 
@@ -34,6 +34,7 @@ using _Edges = System.Collections.Generic.IReadOnlyList<valtenia.VectorGeometry.
 using _ToolStripMenuItems = System.Collections.ObjectModel.ReadOnlyCollection<System.Windows.Forms.ToolStripMenuItem>;
 
 using _Position = System.ValueTuple<double, double>;
+using Point = valtenia.VectorGeometry.Point;
 
 namespace lorsaTra.Common.TriangulationEditor
 {

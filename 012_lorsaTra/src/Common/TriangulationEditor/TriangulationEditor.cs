@@ -15,24 +15,18 @@ using valtenia.VectorGeometry;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout.Utils;
 using HelixToolkit.Wpf.SharpDX;
-using zendaZa.DataStructures;
-using garvotor_controls.TriangulationEditor;
-using garvotor_controls.TriangulationEditor.EditorModes;
-using garvotor_controls.TriangulationEditor.EditorModes.Modes;
-using garvotor_controls.TriangulationEditor.Tree;
-using garvotor_controls.TriangulationEditor.Utils;
 using solsaBex;
 using bridaVik.DataStructures;
 using solvino;
-using solvino.garvotor_civil.garvotor_konzeption;
 using solvino.drareTra;
 using solvino.lorlaZa;
 using solvino.zalroRia;
-using solvino.zalroRia.MeshMedic;
-using garvotor_manipulationSystem;
+using static solvino.zalroRia.MeshMedic;
 using fennoNor.garvotor_system;
-using alveRo.Control3D;
+using static alveRo.Control3D;
 using Newtonsoft.Json;
+using torvaRel;
+using zalroRia;
 using Point = valtenia.VectorGeometry.Point;
 
 namespace lorsaTra.Common.TriangulationEditor

@@ -1,27 +1,14 @@
 using valtenia.VectorGeometry;
-using zendaZa.lorsaTra.TriangulationEditor;
-using zendaZa.lorsaTra.TriangulationEditor.Integration;
 using solvino.zalroRia;
-using solvino.zalroRia.BasicTriangulation;
-using solvino.zalroRia.MeshMedic;
-using solvino.zalroRia.VolumeObjectStorage;
+using static solvino.zalroRia.MeshMedic;
 using lorlaZa;
-using garvotor_system;
 using fennoNor.garvotor_Extensions.Generic;
-using garvotor_versions;
-using garvotor_versions.lorsaTra;
-using garvotor_versions.lorsaTra.garvotor_triangulationEditor;
-using garvotor_versions.garvotor_OdaNativeExtractor;
-using garvotor_versions.zalroRia;
-using garvotor_versions.zalroRia.Data;
-using garvotor_versions.zalroRia.MeshMedic;
-using garvotor_volXMLData;
-using garvotor_wpfGraphicControls.Extensions;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
 using System.Windows.Forms;
+using zalroRia;
 using TriangulationEditor = lorsaTra.Common.TriangulationEditor.TriangulationEditor;
 
 
@@ -59,41 +46,6 @@ namespace lorsaTra.Common.TriangulationEditor
         private int _cachedErrorCount;
 
         private System.ComponentModel.IContainer components;
-        private DevExpress.XtraEditors.SimpleButton simpleButtonApply;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditMainTriangulation;
-        private DevExpress.XtraEditors.SimpleButton simpleButtonExportAsOne;
-        private DevExpress.XtraEditors.SimpleButton simpleButtonRedo;
-        private DevExpress.XtraEditors.SimpleButton simpleButtonUndo;
-        private DevExpress.XtraEditors.GroupControl groupControlEditorModes;
-        private DevExpress.Utils.SvgImageCollection svgImageCollection;
-        private DevExpress.XtraEditors.SpinEdit spinEditScale;
-        private DevExpress.XtraEditors.SimpleButton simpleButtonErrorForward;
-        private DevExpress.XtraEditors.SimpleButton simpleButtonErrorBackwards;
-        private DevExpress.XtraEditors.ComboBoxEdit comboBoxEditErrorSearch;
-        private DevExpress.XtraEditors.SimpleButton simpleButtonExternalData;
-        private DevExpress.XtraVerticalGrid.PropertyGridControl propertyGridControlEditorModeProperties;
-        private DevExpress.XtraEditors.Repository.RepositoryItemCheckEdit repositoryItemCheckEdit1;
-        private DevExpress.XtraLayout.LayoutControl layoutControlEditorModes;
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup1;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemEditorMode;
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroupData;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemImportExternal;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemApplyChanges;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemExportVisible;
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroupEditorControls;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemmainTriangulation;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemUndo;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemRedo;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemScale;
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroupErrorNavigator;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemErrorNavigatorPrev;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemErrorNavigatorMode;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemErrorNavigatorNext;
-        private DevExpress.XtraLayout.LayoutControlItem layoutControlItemEditorModeProperties;
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup2;
-        private DevExpress.XtraLayout.SplitterItem splitterItem2;
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroupOptionsControls;
-        private DevExpress.XtraLayout.LayoutControlGroup layoutControlGroup3;
 
 
         /// <summary>
@@ -195,44 +147,6 @@ namespace lorsaTra.Common.TriangulationEditor
             _export = DefaultTriangulationExports.DefaultVolumeObjectExport;
             // Every MedicModes value is allowed for repair by default.
             _allowedRepairOptions = Enum.GetValues(typeof(MedicModes)).Cast<MedicModes>().ToList();
-        }
-        /// <summary>
-        /// Modes of the error search.
-        /// </summary>
-        public enum ErrorSearchModes
-        {
-            /// <summary>
-            /// All errors found.
-            /// </summary>
-            All,
-            /// <summary> 
-            /// Just errors where three or more points are colinear.
-            /// </summary>
-            ColinearTriangles,
-            /// <summary> 
-            /// Just holes.
-            /// </summary>
-            Holes,
-            /// <summary>
-            /// Just errors where three or more triangles share an edge
-            /// </summary>
-            ComplexEdges,
-            /// <summary>
-            /// All errors grouped.
-            /// </summary>
-            AllGrouped,
-            /// <summary> 
-            /// Just errors where three or more points are colinear.
-            /// </summary>
-            ColinearTrianglesGrouped,
-            /// <summary> 
-            /// Just holes, grouped.
-            /// </summary>
-            HolesGrouped,
-            /// <summary>
-            /// Just errors where three or more triangles share an edge
-            /// </summary>
-            ComplexEdgesGrouped
         }
 
         /// <summary>

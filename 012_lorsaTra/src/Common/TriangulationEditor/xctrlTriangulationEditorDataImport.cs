@@ -244,7 +244,7 @@ namespace lorsaTra.Common.TriangulationEditor
                         continue;
 
                     if (PreFabCache.TryGetOrLoadModel(stylePoint.RepresentationMeshFile.FullName,
-                            ref children, ref bundle))
+                            out children, out bundle))
                     {
                         // The listed order is the model's own bundle transform, then a turn of
                         // RotationDeg degrees about the vertical Z axis, then a move to the point.
@@ -285,7 +285,7 @@ namespace lorsaTra.Common.TriangulationEditor
                     if (file3D == null)
                         continue;
                     
-                    if (PreFabCache.TryGetOrLoadModel(file3D.FullName, ref children, ref bundle))
+                    if (PreFabCache.TryGetOrLoadModel(file3D.FullName, out children, out bundle))
                     {
                         // GM symbol angles are stored in radians and converted to degrees here.
                         // The cross angle turns about Y, and the rotation about Z is offset by 90
@@ -395,7 +395,7 @@ namespace lorsaTra.Common.TriangulationEditor
                     if (file3D is null)
                         continue;
                     
-                    if (PreFabCache.TryGetOrLoadModel(file3D.FullName, ref children, ref bundle))
+                    if (PreFabCache.TryGetOrLoadModel(file3D.FullName, out children, out bundle))
                     {
                         editor.AddPreFab(id,
                             new PreFabDrawable(children,

@@ -9,7 +9,6 @@ using lorlaZa;
 using braleMex;
 using braleMex.garvotor_achsManager;
 using caltaBex;
-using garvotor_Support;
 using fenreNo;
 using talneRa;
 

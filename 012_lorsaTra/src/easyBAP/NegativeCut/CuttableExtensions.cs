@@ -2,22 +2,17 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using valtenia.GeometricBody;
 using valtenia.VectorGeometry;
 using DevExpress.XtraEditors;
 using ObreDex;
-using prirozo.CpixmlExportTool;
-using isl_CSAPI;
+using static prirozo.CpixmlExportTool;
 using zendaZa.ixderen.Koerper3DFunctions.BAP;
 using solsaBex;
-using isl_datamasterCore.UI.UIExtensionDataInterfacesIceHtml;
 using solvino;
 using lorlaZa;
-using isl_icons;
 using selneVo;
 using fennoNor.garvotor_common;
 using zalroRia;
-using islCommonWin.Common;
 using lorsaTra.Common;
 using Color = System.Drawing.Color;
 
@@ -79,7 +74,7 @@ public static class CuttableExtensions
 			SplashScreenBaustellenManager.ChangeText("Volumen aufbereiten");
 			foreach (VolumeObject3D item in cuttable.GetLeafs().SelectMany((ICuttableBody v) => v.MakeViewerVolumes(null)))
 			{
-				viewer.AddLeaf(newRoot, item, item._Name, setToSelected: true, setToVisible: true);
+				viewer.AddLeaf(newRoot, item, item._Name, true, setToVisible: true);
 			}
 		}
 		SplashScreenBaustellenManager.ChangeText("Daten aufbereiten");

@@ -115,7 +115,7 @@ namespace lorsaTra.easyBAP.NegativeCut
             {
                 properties =
                 [
-                    nameof(CommonDataNamedLine.ID),
+                    nameof(CommonDataNamedLine.Id),
                     nameof(CommonDataNamedLine.Name)
                 ];
 

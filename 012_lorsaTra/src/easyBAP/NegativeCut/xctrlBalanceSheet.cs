@@ -13,7 +13,6 @@ using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using callator;
 using sytaTec;
 using caldero;
-using fennoNor.garvotor_Extensions.Basic;
 using fennoNor.garvotor_Extensions.Generic;
 using System;
 using System.Collections.Generic;
@@ -120,7 +119,7 @@ namespace lorsaTra.easyBAP.NegativeCut
 				this.OZ = pos.NormalizedValueOZ;
 				this.CurrentQty = value;
 				this.Count = count;
-				this.Unit = pos.Einheit._ISL_Einheit.ToString();
+				this.Unit = pos.Einheit._GARVOTOR_Einheit.ToString();
 				this.PredictedQty = pos.Menge;
 				this.SinglePrice = pos.Einzelpreis;
 				this.ShortText = pos.Kurztext;
@@ -549,7 +548,7 @@ namespace lorsaTra.easyBAP.NegativeCut
 				_currentDataSource.Select(p => new RefQty(p.OZ, p.CurrentQty))
 			);
 
-			var container = new SerializationContainer();
+			var container = new caldero.SerializationContainer();
 			container.AddObject(refQtys);
 			bool success = container.WriteToFile(targetFile);
 		}
@@ -568,7 +567,7 @@ namespace lorsaTra.easyBAP.NegativeCut
 				sourceFile = dialog.FileName;
 			}
 
-			var container = new SerializationContainer();
+			var container = new caldero.SerializationContainer();
 			try
 			{
 				container.ReadFromFile(sourceFile);

@@ -260,7 +260,7 @@ namespace lorsaTra.easyBAP.NegativeCut
             {
                 // The traversal fills cutted by ref with the remaining negative. The results are
                 // grouped by date so that each day gets its own viewer root.
-                paritioned = CurrentModel.TraverseCutOrder(subleafs, (DateTime)dateEditStart.EditValue, (DateTime)dateEditEnd.EditValue, ref cutted, (tag, invoice, area, date) => SplashScreenBaustellenManager.ChangeText($"Computing {date.ToShortDateString()}, invoice {invoice}, area {area} for {tag}...")).GroupBy(t => t.Item1).ToList().AsReadOnly();
+                paritioned = CurrentModel.TraverseCutOrder(subleafs, (DateTime)dateEditStart.EditValue, (DateTime)dateEditEnd.EditValue, out cutted, (tag, invoice, area, date) => SplashScreenBaustellenManager.ChangeText($"Computing {date.ToShortDateString()}, invoice {invoice}, area {area} for {tag}...")).GroupBy(t => t.Item1).ToList().AsReadOnly();
             }
 
             var viewer = new TriangulationViewer<garvotor_interface_drawable>();

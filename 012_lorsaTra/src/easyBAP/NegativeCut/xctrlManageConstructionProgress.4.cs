@@ -2,17 +2,13 @@ using zendaZa.ixderen.Koerper3DFunctions;
 using selneVo;
 using System;
 using System.Linq;
-using garvotorProgressWindow;
 using System.Collections.Generic;
 using fennoNor.garvotor_customComparer;
 using gardeZo.Interactive;
 
 using DevExpress.XtraCharts;
 using zendaZa.ixderen.Koerper3DFunctions.BAP;
-using garvotor_simpleData;
-using garvotor_pars;
 using DevExpress.XtraTreeList.Columns;
-using zendaZa.ixderen.Republik.BAP.BVT;
 
 using System.Windows.Forms;
 using DevExpress.XtraEditors;

@@ -8,7 +8,6 @@ using DevExpress.Utils;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraTreeList.Nodes;
 using zendaZa.ixderen.Koerper3DFunctions.BAP;
-using zendaZa.ixderen.Koerper3DFunctions.GenericGraphicProperties.PropertyLibrary;
 using lorlaZa;
 using selneVo;
 using caldero;

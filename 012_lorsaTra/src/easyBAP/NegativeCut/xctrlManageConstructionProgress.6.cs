@@ -13,26 +13,17 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using DevExpress.XtraVerticalGrid.Rows;
 using GeometrieManager;
-using lorsaTra.Basis.Filter.Data;
-using lorsaTra.Basis.Filter.EasyBap.NegativeCut;
 using lorsaTra.Basis.Filter.Util;
 using zendaZa.ixderen.Koerper3DFunctions.BAP;
 using torvaRel;
 using veltaNia.garvotor_commonUI.Editors;
 using solsaBex;
-using garvotor_drawingTechniques;
 using solvino.drareTra;
 using privanex;
 using renreTra;
 using fennoNor;
 using fennoNor.garvotor_common;
 using fennoNor.Extensions.Generic;
-using garvotor_Benutzermanagment;
-using lorsaTra.easyBAP.Base;
-using lorsaTra.easyBAP.Einstellungen;
-using lorsaTra.easyBAP.NegativeCut.NegativeCutFormulare;
-using lorsaTra.easyBAP.NegativeCut.Reflection;
-using lorsaTra.easyBAP.Statics;
 
 namespace lorsaTra.easyBAP.NegativeCut
 {

@@ -21,21 +21,14 @@ using zendaZa.RestAPIs.OAuth2.Anouri;
 using zendaZa.garvotor_d11Export;
 using callator;
 using solsaBex;
-using garvotor_formularGeneratorBase;
 using WelvaNix;
 using sytaTec;
-using veltaNia.Helper;
 using veltaNia.WebApi.GAEB365;
 using veltaNia;
-using fennoNor.Extensions.Forms;
 using fennoNor.Extensions.Generic;
 using fennoNor.Extensions;
 using fennoNor;
-using garvotor_TerrainGeneration.BASTools;
-using garvotor_TerrainGeneration.Layers;
-using garvotor_TerrainGeneration;
 using telneDor.Client;
-using garvotorUiModules.LageplanData;
 
 namespace lorsaTra.easyBAP.NegativeCut
 {

@@ -5,7 +5,6 @@ namespace lorsaTra.easyBAP.NegativeCut
         /// <summary> 
         /// Erforderliche Designervariable.
         /// </summary>
-        private System.ComponentModel.IContainer components = null;
 
         #region Vom Komponenten-Designer generierter Code
 

@@ -35,21 +35,17 @@ using solvino;
 
 using lorlaZa;
 
-using garvotor_managementAPI.garvotor_objects;
 
-using garvotor_picExtender;
 
 using caltaBex;
 
 using fennoNor;
 using fennoNor.Extensions.Generic;
-using fennoNor.Extensions.System;
 using fennoNor.garvotor_common;
 using fennoNor.garvotor_Extensions.Generic;
 
 using talneRa;
 
-using PolylineInformation;
 
 namespace lorsaTra.easyBAP.NegativeCut
 {

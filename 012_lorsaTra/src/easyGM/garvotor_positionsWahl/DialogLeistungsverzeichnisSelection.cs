@@ -2,7 +2,7 @@ using DevExpress.XtraEditors;
 using solvino.drareTra;
 using calvaTec;
 using calvaTec.DataStructures;
-using calvaTec.DataStructures.gmLayerConnectionLocal;
+using static calvaTec.DataStructures.gmLayerConnectionLocal;
 using sytaTec;
 using zendeRa;
 using torvaRel;
@@ -78,7 +78,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
             lvAuswahl.prepareControlForPositionEdit(gmobj, currentPositions);
 
             lvAuswahl.ShowForm(formCaption, MainForm._Instance,
-                formIcon: formIcon,
+                formIcon,
                 initializeForm: InitializeForm);
 
             if (!lvAuswahl.Accepted)

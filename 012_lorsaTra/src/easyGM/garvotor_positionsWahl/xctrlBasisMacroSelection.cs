@@ -9,7 +9,7 @@ using garvotor_Imagemanagement;
 using zendeRa;
 using dalbetia;
 using lorlaZa;
-using zendaZa.torvaRel.VolumeObjectMakroStationContainer;
+using static zendaZa.torvaRel.VolumeObjectMakroStationContainer;
 using DevExpress.XtraEditors;
 using ixderen.Koerper3DFunctions;
 using System.Data;
@@ -246,7 +246,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
                 // Only macro points can be selected. The first picked object ends the loop and is
                 // returned. If the cast fails, the label is reset and the loop ends, so null is
                 // returned.
-                while (_interactiveContext.SelectObject() == lorlaZa.InputKind.Object)
+                while (_interactiveContext.SelectObject() == lorlaZa.InputKind.InputSelect)
                 {
                     try
                     {
@@ -400,7 +400,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
                     //get first macro and settings
                     object macro = null;
                     System.Guid macroGuid = default;
-                    if (line.InternalVolumeConstruction.GetFirstMacro(ref macro, ref macroGuid))
+                    if (line.InternalVolumeConstruction.GetFirstMacro(out macro, out macroGuid))
                     {
                         // orginal macro
                         _originalEditProfileMacro = (garvotorProfileMacro) macro;
@@ -409,7 +409,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
                     }
 
                     object? settings = null;
-                    if (line.InternalVolumeConstruction.GetFirstMacroSettings(ref settings))
+                    if (line.InternalVolumeConstruction.GetFirstMacroSettings(out settings))
                     {
                         // orginal
                         _originalEditMacroSetting = (macroUserSetting)settings;

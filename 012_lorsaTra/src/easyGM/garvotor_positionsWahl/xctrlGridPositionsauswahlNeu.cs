@@ -215,17 +215,17 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
                         // passes.
                         case gmObjectArea _ when
                             (pos.Einheit._GARVOTOR_Einheit != solvino.Einheiten.Einheit.m2 &&
-                             pos.Einheit._GARVOTOR_Einheit != solvino.Einheiten.Einheit.Stk &&
+                             pos.Einheit._GARVOTOR_Einheit != solvino.Einheiten.Einheit.Stck &&
                              pos.Einheit._GARVOTOR_Einheit != solvino.Einheiten.Einheit.m3 &&
                              pos.Einheit._GARVOTOR_Einheit != solvino.Einheiten.Einheit.l &&
-                             pos.Einheit._GARVOTOR_Einheit != solvino.Einheiten.Einheit.None):
+                             pos.Einheit._GARVOTOR_Einheit != solvino.Einheiten.Einheit.keine):
                             addRow(newRow);
                             break;
                         // Line objects hide the same units except None, so positions without a
                         // unit stay visible for lines.
                         case gmObjectLine _ when
                             (pos.Einheit._GARVOTOR_Einheit != solvino.Einheiten.Einheit.m2 &&
-                             pos.Einheit._GARVOTOR_Einheit != solvino.Einheiten.Einheit.Stk &&
+                             pos.Einheit._GARVOTOR_Einheit != solvino.Einheiten.Einheit.Stck &&
                              pos.Einheit._GARVOTOR_Einheit != solvino.Einheiten.Einheit.m3 &&
                              pos.Einheit._GARVOTOR_Einheit != solvino.Einheiten.Einheit.l):
                             addRow(newRow);

@@ -4,13 +4,10 @@ using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using DevExpress.XtraBars.Navigation;
 using DevExpress.XtraEditors;
-using calvaTecContainer.DataStructures;
-using garvotor_macroDefElements;
 using zendeRa;
-using garvotor_types;
 using sytaTec;
 using fennoNor;
 using System.Reflection;
@@ -27,9 +24,6 @@ using static solvino.Einheiten.UnitsHelper;
 using torvaRel;
 using DevExpress.XtraEditors.DXErrorProvider;
 using solvino.drareTra;
-using torviVik.gmBasisMacro;
-using calvaTecContainer;
-using calvaTecContainer.dataStructures.macroControlls;
 
 namespace lorsaTra.easyGM.garvotor_positionsWahl
 {
@@ -650,7 +644,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
             }
             else
             {
-                if (position.Einheit.ToString() == Einheit.m.ToString() || position.Einheit.ToString() == Einheit.St.ToString())
+                if (position.Einheit.ToString() == Einheit.m.ToString() || position.Einheit.ToString() == Einheit.Stck.ToString())
                 {
                     enableTextEdits(false, false, false);
                 }
@@ -798,11 +792,11 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
             // "Breite" or "Dicke" depending on the object kind, yet it always maps to Width.
             if (comboBoxEditAreaCalculationType.SelectedIndex == 0)
             {
-                currentPosition.AreaCalculationTypeDef = CommonDataPosition.AreaCalculationTypeDef.Width;
+                currentPosition.AreaCalculationTypeDef = CommonDataPosition.AreaCalculationTypeDef.ByWidth;
             }
             else
             {
-                currentPosition.AreaCalculationTypeDef = CommonDataPosition.AreaCalculationTypeDef.Thickness;
+                currentPosition.AreaCalculationTypeDef = CommonDataPosition.AreaCalculationTypeDef.ByThickness;
             }
             // Re-runs validation for Dicke because switching to Thickness makes a stored 0
             // thickness invalid. Passing null as EventArgs is fine since the handler ignores it.

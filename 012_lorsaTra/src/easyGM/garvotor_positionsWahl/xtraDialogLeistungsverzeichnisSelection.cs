@@ -22,6 +22,16 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
 {
     public class xtraDialogLeistungsverzeichnisSelection
     {
+        /// <summary>
+        /// Pages of tabPaneSelection: position list, layers, macros.
+        /// </summary>
+        private enum enumPageSelected
+        {
+            ePositionList,
+            eLayer,
+            eMacro
+        }
+
         public static bool isPositionChangeAborted = true;
         private XtraDialogForm form = new XtraDialogForm();
         private SimpleButton button = new SimpleButton();

@@ -50,6 +50,14 @@ namespace ixderen.LineDataFunctions
     rectangle,
     innerRect
   }
+  /// <summary>
+  /// Result of ToolDividePolygon.isPolygonRectangle.
+  /// </summary>
+  public enum isPolygonRectangle
+  {
+    isRectangle,
+    noRectangle
+  }
   public enum polyType
   {
     poly,

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 
 using GeometrieManager;
+using torvaRel;
 
 namespace ixderen.LineDataFunctions
 {
@@ -115,6 +116,63 @@ namespace ixderen.LineDataFunctions
 
             polygonArea = Math.Abs(local.Select((p, i) => p.X * local[(i + 1) % local.Count].Y - local[(i + 1) % local.Count].X * p.Y).Sum()) / 2;
             return ResultRectList.Count > 0;
+        }
+
+        /// <summary>
+        /// Rectangles of a hull curve (027): the curve as a polyline, joined to its first point.
+        /// </summary>
+        public static bool createRectangles(CommonDataNamedLine line, out string mssg)
+        {
+            return createRectanglesByPolyline(line.CreateArcPolyline3D(), out mssg, true);
+        }
+
+        /// <summary>
+        /// Part areas of a wall or plaster face (027): a face whose edges meet at right angles is
+        /// split into rectangles; any other face gives false.
+        /// </summary>
+        public static bool createPartAreas(CommonDataNamedLine line, out string mssg)
+        {
+            return createRectangles(line, out mssg);
+        }
+
+        /// <summary>
+        /// isRectangle for a polygon of four corners at right angles, repeated and collinear points
+        /// left aside.
+        /// </summary>
+        public static isPolygonRectangle isPolygonRectangle(GeoObjectPolyline polyline)
+        {
+            var points = RemoveRedundantPoints(polyline.PL.Select(p => new GeoPoint(p.X, p.Y)).ToList());
+            if (points.Count != 4)
+                return LineDataFunctions.isPolygonRectangle.noRectangle;
+            for (int i = 0; i < 4; i++)
+            {
+                GeoPoint a = points[(i + 3) % 4], b = points[i], c = points[(i + 1) % 4];
+                double dot = (b.X - a.X) * (c.X - b.X) + (b.Y - a.Y) * (c.Y - b.Y);
+                if (Math.Abs(dot) > Tolerance)
+                    return LineDataFunctions.isPolygonRectangle.noRectangle;
+            }
+            return LineDataFunctions.isPolygonRectangle.isRectangle;
+        }
+
+        /// <summary>
+        /// With RemoveStraightPoints, removes the vertices that lie on a straight line between their
+        /// neighbours (GetSmoothingIndices); a closed line stays closed.
+        /// </summary>
+        public static void SmoothStraight(CommonDataNamedLine line, SmoothingOptions options)
+        {
+            if (!options.HasFlag(SmoothingOptions.RemoveStraightPoints))
+                return;
+            bool closed = line.IsClosed();
+            List<int> indices = line.GetSmoothingIndices();
+            if (indices == null)
+                return;
+            foreach (int i in indices.OrderByDescending(i => i))
+                line.VertexList.RemoveAt(i);
+            if (closed && indices.Contains(0))
+            {
+                line.VertexList.RemoveAt(line.VertexList.Count - 1);
+                line.Close();
+            }
         }
 
         /// <summary>

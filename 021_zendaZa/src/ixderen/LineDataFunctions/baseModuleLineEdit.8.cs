@@ -302,7 +302,8 @@ namespace ixderen.LineDataFunctions
             [Description("Interpolation der Nachbarpunkte")]
             ByNeighborpoints,
             [Description("aus Pseudo-DGM")]
-            ByPseudoHorizon
+            ByPseudoHorizon,
+            allNodesSameHeight
         }
         public delegate GeoPoint3D Delegate_GetNearbyCutPointOnRBDachline(CommonDataNamedLine currentLine, GeoPoint nextPoint);
         public delegate void Delegate_DrawRBDachlines();

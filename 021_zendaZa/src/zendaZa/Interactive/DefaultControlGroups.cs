@@ -85,5 +85,6 @@ namespace zendaZa.Interactive
     Misc = 0x40,
     [Description("Alle")]
     _All = EasyGM | EasyBmMacro | LineSource | CAD | EasyKM | EasyVL | Misc,
+    Alignment = 0x80
   }
 }

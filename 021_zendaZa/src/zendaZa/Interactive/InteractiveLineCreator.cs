@@ -80,7 +80,7 @@ namespace zendaZa.Interactive
 
     public sealed class GuidingLine : garvotor_interface_drawable
     {
-        public GuidingLine(CommonDataNamedLine line, bool linkable)
+        public GuidingLine(CommonDataNamedLine line, bool linkable = false)
         {
             Line = line ?? throw new System.ArgumentNullException("line");
             Linkable = linkable;

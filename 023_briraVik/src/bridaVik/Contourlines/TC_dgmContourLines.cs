@@ -1,4 +1,4 @@
-using valtenia;
+﻿using valtenia;
 using valtenia.VectorGeometry;
 using GeometrieManager;
 using BralaVel;
@@ -8,7 +8,6 @@ using torvaRel;
 using solsaBex;
 using solvino;
 using lorlaZa;
-using garvotor_languageManager;
 using fennoNor;
 using bridaVik.DataStructures;
 using System;
@@ -16,9 +15,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using ixderen.LayerFunctions;
-using caltaBex1;
 using caltaBex;
-using solbeNia.Models;
 using System.Xml.Linq;
 using Point = valtenia.VectorGeometry.Point;
 using Polyline = valtenia.ComputationalGeometry.Polyline;
@@ -679,7 +676,7 @@ namespace bridaVik.Contourlines
                         cut.Clear();
                         cut.SetData(p, perpCont);
                         cut.SetSortPoint(mitte);
-                        cut.CurrentPerformMode = GeoToolIntersection.PerformMode.isPlane;
+                        cut.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
                         bool res = cut.Perform();
                         if (cut.GetCutCount() > 0)
                             plist.AddRange(cut.CPL);
@@ -691,25 +688,23 @@ namespace bridaVik.Contourlines
                         // the same reading direction.
                         if (firstContour == true)
                         {
-                            if (sd == GeoTool.SideDef.Left)
-                                sd = GeoTool.SideDef.Right;
-                            else if (sd == GeoTool.SideDef.Right)
-                                sd = GeoTool.SideDef.Left;
+                            if (sd == GeoTool.SideDef.SideLeft)
+                                sd = GeoTool.SideDef.SideRight;
+                            else if (sd == GeoTool.SideDef.SideRight)
+                                sd = GeoTool.SideDef.SideLeft;
                         }
                         switch (sd)
                         {
-                            case (GeoTool.SideDef.Left):
+                            case (GeoTool.SideDef.SideLeft):
                                 // Copies are made before swapping, so the vertices of the polyline
                                 // are left unchanged.
                                 srt = new GeoPoint(srt);
                                 end = new GeoPoint(end);
                                 srt.Swap(end);
                                 break;
-                            case (GeoTool.SideDef.In):
+                            case (GeoTool.SideDef.SideMiddle):
                                 break;
-                            case (GeoTool.SideDef.Out):
-                                break;
-                            case (GeoTool.SideDef.Right):
+                            case (GeoTool.SideDef.SideRight):
                                 break;
                         }
                     }

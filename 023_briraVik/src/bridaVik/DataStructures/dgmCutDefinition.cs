@@ -850,20 +850,20 @@ namespace bridaVik.DataStructures
                 {
                     dArrow = new drawDirectToCanvasDirectionArrow();
                     dArrow.SetData(pa.X, pa.Y, lengthOfArrow, angle);
-                    dArrow.ArrowMode = drawDirectToCanvasDirectionArrow.ArrowModeDef.eCenteredLRLine2;
+                    dArrow.ArrowMode = drawDirectToCanvasDirectionArrow.ArrowModeDef.MidPoint;
                     GL.AddDrawDirectToCanvas(dArrow);
                 }
 
                 dArrow = new drawDirectToCanvasDirectionArrow();
                 dArrow.SetData(mp.X, mp.Y, lengthOfArrow, angle);
-                dArrow.ArrowMode = drawDirectToCanvasDirectionArrow.ArrowModeDef.eCenteredLRLine2;
+                dArrow.ArrowMode = drawDirectToCanvasDirectionArrow.ArrowModeDef.MidPoint;
                 GL.AddDrawDirectToCanvas(dArrow);
 
                 if (i == this.cutLine.PL.Count - 1)
                 {
                     dArrow = new drawDirectToCanvasDirectionArrow();
                     dArrow.SetData(pe.X, pe.Y, lengthOfArrow, angle);
-                    dArrow.ArrowMode = drawDirectToCanvasDirectionArrow.ArrowModeDef.eCenteredLRLine2;
+                    dArrow.ArrowMode = drawDirectToCanvasDirectionArrow.ArrowModeDef.MidPoint;
                     GL.AddDrawDirectToCanvas(dArrow);
                 }
             }
@@ -875,7 +875,7 @@ namespace bridaVik.DataStructures
         // Interface-Dokumentation : Das Objekt mit Griffen versehen und verwalten
         public virtual void GripFunction(graphicInteractiveGripTool.GripDataObject grip)
         {
-            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.CIGFInitGrip) // Gripfunktionen definieren  
+            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData) // Gripfunktionen definieren  
             {
                 // A two-point line gets a third grip, index 1, that moves the whole line by an
                 // offset; longer lines get one grip per vertex, whose index is the vertex index.
@@ -893,7 +893,7 @@ namespace bridaVik.DataStructures
                     }
                 }
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.CIGFDoGrip) // Gripfunktionen bearbeiten
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip) // Gripfunktionen bearbeiten
             {
                 foreach (graphicInteractiveGripTool.GripPoint gp in grip.ChangedGrippoints)
                 {
@@ -910,7 +910,7 @@ namespace bridaVik.DataStructures
                         {
                             // Verschieben des Gerade: obere gripPosition um den Anderungsdelta verschieben (Offset bestimmen)
                             double offsetX = 0.0, offsetY = 0.0;
-                            gp.GetOffsetValues(ref offsetX, ref offsetY);
+                            gp.GetOffsetValues(out offsetX, out offsetY);
                             this.cutLine.PL[0].AddOffsets(offsetX, offsetY);
                             this.cutLine.PL[1].AddOffsets(offsetX, offsetY);
                             // The offset is reset after use so the next grip event does not add
@@ -930,7 +930,7 @@ namespace bridaVik.DataStructures
                 }
 
                 // Die Geometrie hat sich geändert -> Benachrichtigung an andere Objekte
-                if (grip.CurrentMouseMode == graphicInteractiveGripTool.GripDataObject.MouseModeDefinition.MMGripMouseUpLeft)
+                if (grip.CurrentMouseMode == graphicInteractiveGripTool.GripDataObject.MouseModeDefinition.MouseClicked)
                 {
                     if (this.CallOnChange != null)
                     {

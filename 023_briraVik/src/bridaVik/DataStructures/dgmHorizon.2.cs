@@ -1349,9 +1349,9 @@ namespace bridaVik.DataStructures
         {
             if (doTypeCheck)
             {
-                if (originalEdge.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.Hull ||
-                    originalEdge.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.HullLine ||
-                    originalEdge.EdgeOrigin == constrainedTriangulationEdge.EdgeOriginDefinition.ReplacedInternal)
+                if (originalEdge.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.ClosedHull ||
+                    originalEdge.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.ClosedHullSegment ||
+                    originalEdge.EdgeOrigin == constrainedTriangulationEdge.EdgeOriginDefinition.InternalCalculation)
                 {
                     return false;
                 }
@@ -1766,7 +1766,7 @@ namespace bridaVik.DataStructures
                 }
 
                 // 3. punkt hinzufügem
-                constrainedTriangulationVertex ctv = this.AddPointDirectToVertexlist(original, solsaBex.isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.imported);
+                constrainedTriangulationVertex ctv = this.AddPointDirectToVertexlist(original, solsaBex.isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.SurveyImport);
                 ret = true;
             }
             return ret;
@@ -1871,7 +1871,7 @@ namespace bridaVik.DataStructures
 
             foreach (constrainedTriangulationEdge edge in this.InternalTriangulation.InternalEdgeData.internalEdgeList)
             {
-                if (edge.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.Edge)
+                if (edge.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.SimpleEdge)
                 {
                     ge(internalPropertyData.EdgeColor);
                 }
@@ -1894,7 +1894,7 @@ namespace bridaVik.DataStructures
 
         public void drawObjectPoints(lorlaZa.localDisplayList GL)
         {
-            if (dgmProjectData._Instance.GlobalModuleOptions._displayHorizonPoints == dgmGlobalModuleOptions.DisplayHorizonPointsDef.DispAll)
+            if (dgmProjectData._Instance.GlobalModuleOptions._displayHorizonPoints == dgmProjectData.moduleOptions._DisplayHorizonPointsDef.Yes)
             {
                 foreach (constrainedTriangulationVertex ctv in this.InternalTriangulation.InternalPointData.internalPointList)
                 {
@@ -1918,7 +1918,7 @@ namespace bridaVik.DataStructures
 
         private void local_drawContourLines(lorlaZa.localDisplayList GL)
         {
-            if (InternalPropertyData.ShowContourlines == solsaBex.InterfaceOptionsGlobal.YesNoDef.Yes)
+            if (InternalPropertyData.ShowContourlines == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja)
             {
                 GL.AddBorderFillModes(true, false);
                 GL.AddColorDef(internalPropertyData.ContourLineColor);
@@ -1991,7 +1991,7 @@ namespace bridaVik.DataStructures
                 foreach (constrainedTriangulationHull hull in this.InternalTriangulation.InternalHullData.ListOfHulls)
                 {
                     GeometrieManager.GeoObjectPolyline pl = hull.CreatePolyline2D();
-                    if (lorlaZa.graphicDataSource.HighlightDrawingMode == lorlaZa.graphicDataSource.HighlightDrawingModeDef.PathClosed)
+                    if (lorlaZa.graphicDataSource.HighlightDrawingMode == lorlaZa.graphicDataSource.HighlightDrawingModeDef.Standard)
                     {
                         GL.AddBorderFillModes(false, true);
                         GL.AddPolyline2D(pl, 1, 70);
@@ -2008,7 +2008,7 @@ namespace bridaVik.DataStructures
                 return true;
             }
 
-            if (dgmProjectData._Instance.GlobalModuleOptions.TriangleDataDisplayShadow == solsaBex.InterfaceOptionsGlobal.YesNoDef.Yes)
+            if (dgmProjectData._Instance.GlobalModuleOptions.TriangleDataDisplayShadow == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja)
             {
                 if (InternalPropertyData.HorizonDisplayMode == dgmHorizonProperty.HorizonDisplayModeType.Schattiert ||
                     InternalPropertyData.HorizonDisplayMode == dgmHorizonProperty.HorizonDisplayModeType.SchattiertMitKanten)
@@ -2099,7 +2099,7 @@ namespace bridaVik.DataStructures
                 return true;
             }
 
-            if (InternalPropertyData.HorizonDisplayMode != dgmHorizonProperty.HorizonDisplayModeType.Normal)
+            if (InternalPropertyData.HorizonDisplayMode != dgmHorizonProperty.HorizonDisplayModeType.Komplett)
             {
 
                 if (InternalPropertyData.HorizonDisplayMode == dgmHorizonProperty.HorizonDisplayModeType.Einfaerben)
@@ -2113,7 +2113,7 @@ namespace bridaVik.DataStructures
                     GL.AddTriangulationAllways();
                     GL.AddBorderFillModes(false, true);
 
-                    drawTriangleText = this.internalPropertyData.TriangleDataTextName == solsaBex.InterfaceOptionsGlobal.YesNoDef.Yes;
+                    drawTriangleText = this.internalPropertyData.TriangleDataTextName == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja;
                     triangleTextSize = this.internalPropertyData.TriangleDataTextSize;
 
                     // The container is drawn when there is no calculation data or no drawing data
@@ -2212,7 +2212,7 @@ namespace bridaVik.DataStructures
                 GL.AddBorderFillModes(true, true);
                 GL.AddColorDef(Color.Black, internalPropertyData.TriangleColor);
 
-                drawTriangleText = this.internalPropertyData.TriangleDataTextName == solsaBex.InterfaceOptionsGlobal.YesNoDef.Yes;
+                drawTriangleText = this.internalPropertyData.TriangleDataTextName == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja;
                 triangleTextSize = this.internalPropertyData.TriangleDataTextSize;
 
                 bool triangledataOK = false;
@@ -2241,7 +2241,7 @@ namespace bridaVik.DataStructures
                 GL.AddBorderFillModes(true, true);
                 this.drawObjectEdgesAndHulls(GL);
 
-                if (dgmProjectData._Instance.GlobalModuleOptions._displayHorizonPoints == dgmGlobalModuleOptions.DisplayHorizonPointsDef.DispAll)
+                if (dgmProjectData._Instance.GlobalModuleOptions._displayHorizonPoints == dgmProjectData.moduleOptions._DisplayHorizonPointsDef.Yes)
                 {
                     foreach (constrainedTriangulationVertex ctv in this.InternalTriangulation.InternalPointData.internalPointList)
                     {
@@ -2340,7 +2340,7 @@ namespace bridaVik.DataStructures
         private void AddTriangleText(lorlaZa.localDisplayList GL,
                                      valtenia.VectorGeometry.Triangle triangle, int triangleNumber, double textSize)
         {
-            if (internalPropertyData.TriangleDataTextName == solsaBex.InterfaceOptionsGlobal.YesNoDef.Yes)
+            if (internalPropertyData.TriangleDataTextName == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja)
             {
                 valtenia.VectorGeometry.Point insp = triangle.Center;
                 GL.AddColorDef(Color.Black);
@@ -2360,18 +2360,18 @@ namespace bridaVik.DataStructures
 
             var gdo = GL.StartGroup(point);
 
-            solsaBex.InterfaceOptionsGlobal.YesNoDef PointDataTextName = solsaBex.InterfaceOptionsGlobal.YesNoDef.Yes;
-            solsaBex.InterfaceOptionsGlobal.YesNoDef PointDataTextHoehe = solsaBex.InterfaceOptionsGlobal.YesNoDef.No;
-            solsaBex.InterfaceOptionsGlobal.YesNoDef PointDataTextCode = solsaBex.InterfaceOptionsGlobal.YesNoDef.No;
-            solsaBex.InterfaceOptionsGlobal.YesNoDef PointDataTextPointCoord = solsaBex.InterfaceOptionsGlobal.YesNoDef.No;
+            solsaBex.InterfaceOptionsGlobal.YesNoDef PointDataTextName = solsaBex.InterfaceOptionsGlobal.YesNoDef.ja;
+            solsaBex.InterfaceOptionsGlobal.YesNoDef PointDataTextHoehe = solsaBex.InterfaceOptionsGlobal.YesNoDef.nein;
+            solsaBex.InterfaceOptionsGlobal.YesNoDef PointDataTextCode = solsaBex.InterfaceOptionsGlobal.YesNoDef.nein;
+            solsaBex.InterfaceOptionsGlobal.YesNoDef PointDataTextPointCoord = solsaBex.InterfaceOptionsGlobal.YesNoDef.nein;
             try
             {
                 Diameter = options.PointDataDiameter;
                 TextSize = options.PointDataTextSize;
-                PointDataTextName = options.PointDataTextName;
-                PointDataTextHoehe = options.PointDataTextHoehe;
-                PointDataTextCode = options.PointDataTextCode;
-                PointDataTextPointCoord = options.PointDataTextPointCoord;
+                PointDataTextName = (solsaBex.InterfaceOptionsGlobal.YesNoDef)options.PointDataTextName;
+                PointDataTextHoehe = (solsaBex.InterfaceOptionsGlobal.YesNoDef)options.PointDataTextHoehe;
+                PointDataTextCode = (solsaBex.InterfaceOptionsGlobal.YesNoDef)options.PointDataTextCode;
+                PointDataTextPointCoord = (solsaBex.InterfaceOptionsGlobal.YesNoDef)options.PointDataTextPointCoord;
             }
             catch
             {
@@ -2401,14 +2401,14 @@ namespace bridaVik.DataStructures
 
             if (GL.PerformingHighlight == true)
             {
-                PointDataTextName = solsaBex.InterfaceOptionsGlobal.YesNoDef.Yes;
-                PointDataTextHoehe = solsaBex.InterfaceOptionsGlobal.YesNoDef.No;
-                PointDataTextCode = solsaBex.InterfaceOptionsGlobal.YesNoDef.Yes;
-                PointDataTextPointCoord = solsaBex.InterfaceOptionsGlobal.YesNoDef.Yes;
+                PointDataTextName = solsaBex.InterfaceOptionsGlobal.YesNoDef.ja;
+                PointDataTextHoehe = solsaBex.InterfaceOptionsGlobal.YesNoDef.nein;
+                PointDataTextCode = solsaBex.InterfaceOptionsGlobal.YesNoDef.ja;
+                PointDataTextPointCoord = solsaBex.InterfaceOptionsGlobal.YesNoDef.ja;
             }
 
             StringBuilder sb = new StringBuilder();
-            if (PointDataTextName == solsaBex.InterfaceOptionsGlobal.YesNoDef.Yes)
+            if (PointDataTextName == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja)
             {
                 if (point.Name.Length > 0)
                 {
@@ -2416,7 +2416,7 @@ namespace bridaVik.DataStructures
                 }
             }
 
-            if (PointDataTextHoehe == solsaBex.InterfaceOptionsGlobal.YesNoDef.Yes)
+            if (PointDataTextHoehe == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja)
             {
                 if (sb.Length > 0)
                 {
@@ -2424,7 +2424,7 @@ namespace bridaVik.DataStructures
                 }
                 sb.Append(string.Format("{0:0.000}", point.Z));
             }
-            if (PointDataTextCode == solsaBex.InterfaceOptionsGlobal.YesNoDef.Yes)
+            if (PointDataTextCode == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja)
             {
                 if (point.Code.Length > 0)
                 {
@@ -2435,7 +2435,7 @@ namespace bridaVik.DataStructures
                     sb.Append(point.Code);
                 }
             }
-            if (PointDataTextPointCoord == solsaBex.InterfaceOptionsGlobal.YesNoDef.Yes)
+            if (PointDataTextPointCoord == solsaBex.InterfaceOptionsGlobal.YesNoDef.ja)
             {
                 if (sb.Length > 0)
                 {
@@ -3285,7 +3285,7 @@ namespace bridaVik.DataStructures
 
             foreach (constrainedTriangulationHull hull in InternalTriangulation.InternalHullData.ListOfHulls)
             {
-                if (hull.HullKind == solsaBex.isl_interface_dgmHorizonHullDefinition.HullKindDef.Outer)
+                if (hull.HullKind == solsaBex.isl_interface_dgmHorizonHullDefinition.HullKindDef.Filled)
                 {
                     cntr++;
                 }
@@ -3632,9 +3632,9 @@ namespace bridaVik.DataStructures
             constrainedTriangulationEdge edge = new constrainedTriangulationEdge();
             if (addAsInnerHull)
             {
-                edge.EdgeKind = constrainedTriangulationEdge.EdgeKindDefinition.Hull;
+                edge.EdgeKind = constrainedTriangulationEdge.EdgeKindDefinition.ClosedHull;
                 edge.ClosedHullKind = constrainedTriangulationEdge.ClosedHullKindDefinition.InnerHull;
-                edge.EdgeOrigin = constrainedTriangulationEdge.EdgeOriginDefinition.ReplacedInternal;
+                edge.EdgeOrigin = constrainedTriangulationEdge.EdgeOriginDefinition.InternalCalculation;
             }
             foreach (GeometrieManager.GeoPoint pt in polyline.PL)
             {
@@ -3829,11 +3829,11 @@ namespace bridaVik.DataStructures
             this.InternalTriangulation.InternalEdgeData.AddEdge(edge);
             if (addFirstPoint)
             {
-                constrainedTriangulationVertex ctv2 = AddPointDirectToVertexlist((solsaBex.InterfacePointBase)edge.VertexList[0], solsaBex.isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.imported);
+                constrainedTriangulationVertex ctv2 = AddPointDirectToVertexlist((solsaBex.InterfacePointBase)edge.VertexList[0], solsaBex.isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.SurveyImport);
             }
             if (addSecondPoint)
             {
-                constrainedTriangulationVertex ctv2 = AddPointDirectToVertexlist((solsaBex.InterfacePointBase)edge.VertexList[1], solsaBex.isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.imported);
+                constrainedTriangulationVertex ctv2 = AddPointDirectToVertexlist((solsaBex.InterfacePointBase)edge.VertexList[1], solsaBex.isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.SurveyImport);
             }
         }
 
@@ -4047,9 +4047,9 @@ namespace bridaVik.DataStructures
         {
             switch (action)
             {
-                case solsaBex.UndoAction.UndoAdded: return "Anzeigekennziffer in Arbeitsbereich eingefügt";
-                case solsaBex.UndoAction.UndoRemoved: return "Anzeigeskennziffer aus Arbeitsbereich entfernt";
-                case solsaBex.UndoAction.UndoChanged: return "Anzeigeskennziffer geändert";
+                case solsaBex.UndoAction.created: return "Anzeigekennziffer in Arbeitsbereich eingefügt";
+                case solsaBex.UndoAction.removed: return "Anzeigeskennziffer aus Arbeitsbereich entfernt";
+                case solsaBex.UndoAction.edited: return "Anzeigeskennziffer geändert";
             }
 
             return "";
@@ -4079,7 +4079,7 @@ namespace bridaVik.DataStructures
             return true;
         }
 
-        public solsaBex.garvotor_interface_BaseUndoItem IF_CreateUndoItem(string comment, solsaBex.UndoAction action = solsaBex.UndoAction.UndoNothing)
+        public solsaBex.garvotor_interface_BaseUndoItem IF_CreateUndoItem(string comment, solsaBex.UndoAction action = solsaBex.UndoAction.unknown)
         {
             var retitem = new HorizonUndoItem(this, comment, action);
             CommonDataObjectNode ObjectNode = dgmModuleInterface._Instance.GetHorizonNode(this);

@@ -47,7 +47,7 @@ namespace bridaVik.DataStructures
             // Name, Code, then groups, edge lists and the internal point, edge and hull data.
             switch (cb.CurrentTool.CurrentMode)
             {
-                case SerializationTool.SerializationModeDef.LOAD:
+                case SerializationTool.SerializationModeDef.SerializationModeRead:
                     {
                         long cnt = cb.AddLong(0);
                         for (int i = 0; i < cnt; i++)
@@ -67,7 +67,7 @@ namespace bridaVik.DataStructures
                         }
                     }
                     break;
-                case SerializationTool.SerializationModeDef.SAVE:
+                case SerializationTool.SerializationModeDef.SerializationModeWrite:
                     {
                         long cnt = cb.AddLong(PointList.Count);
                         foreach (constrainedTriangulationVertex vert in PointList)
@@ -108,7 +108,7 @@ namespace bridaVik.DataStructures
         #region private members
         private string name = string.Empty;
         private string code = string.Empty;
-        public isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition VertexOrigin = isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.original;
+        public isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition VertexOrigin = isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.SurveyImport;
         /// <summary>
         /// Null when the vertex belongs to no horizon; layer name and redraw then fall back or do
         /// nothing.
@@ -166,7 +166,7 @@ namespace bridaVik.DataStructures
         /// </summary>
         public bool CheckIsGripFunctionEnabled()
         {
-            if (dgmProjectData._Instance.GlobalModuleOptions.AllowVertexMove == InterfaceOptionsGlobal.YesNoDef.YES)
+            if (dgmProjectData._Instance.GlobalModuleOptions.AllowVertexMove == InterfaceOptionsGlobal.YesNoDef.ja)
             {
                 return true;
             }
@@ -189,11 +189,11 @@ namespace bridaVik.DataStructures
         {
             switch (grip.gripTool.currentFunction)
             {
-                case graphicInteractiveGripTool.CurrentFunctionDef.DRAW:
+                case graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData:
                     // The grip is placed at height 0; only X and Y can be changed with grips.
                     grip.AddGripPoint(X, Y, 0);
                     break;
-                case graphicInteractiveGripTool.CurrentFunctionDef.ADJUST:
+                case graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip:
                     // When several grip points changed, the last one decides the position; Z is
                     // left as it was.
                     foreach (graphicInteractiveGripTool.GripPoint gp in grip.ChangedGrippoints)
@@ -202,7 +202,7 @@ namespace bridaVik.DataStructures
                         Y = gp.Y;
                     }
                     break;
-                case graphicInteractiveGripTool.CurrentFunctionDef.REDRAW:
+                case graphicInteractiveGripTool.CurrentFunctionDef.CloseGripFunctionCurrentObject:
                     if (ParentHorizon != null)
                     {
                         ParentHorizon.GetDrawDataBuffer().Redraw();

@@ -8,7 +8,7 @@ using solsaBex;
 using fennoNor;
 using torvaRel;
 using zalroRia;
-using lorlaZa.displayListTriangleModeHeight;
+using static lorlaZa.displayListTriangleModeHeight;
 
 namespace bridaVik.DataStructures
 {
@@ -303,7 +303,7 @@ namespace bridaVik.DataStructures
         private string originalHorizonKennziffer = string.Empty;
         private string originalHorizonName = string.Empty;
 
-        private InterfaceOptionsGlobal.YesNoDef showContourlines = InterfaceOptionsGlobal.YesNoDef.Yes;
+        private InterfaceOptionsGlobal.YesNoDef showContourlines = InterfaceOptionsGlobal.YesNoDef.ja;
         /// <summary>
         /// contourLineColor and contourLineTextSize are not part of any serialized version. They
         /// always start from these defaults after loading into a new object.

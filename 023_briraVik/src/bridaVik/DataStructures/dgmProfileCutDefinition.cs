@@ -252,7 +252,7 @@ namespace bridaVik.DataStructures
             this.CreateAxisDefinition();
             double station = 0.0;
             GeoTool.SideDef side = default(GeoTool.SideDef);
-            if (this.axisdef.GetStationByPoint(basepoint, ref station, ref side) == true)
+            if (this.axisdef.GetStationByPoint(basepoint, out station, out side) == true)
             {
                 GeoPoint3D p = new GeoPoint3D();
                 if (this.axisdef.GetPoint3D(station, 0.0, 0.0, ref p) == true)

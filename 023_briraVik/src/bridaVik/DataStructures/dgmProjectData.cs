@@ -250,8 +250,8 @@ namespace bridaVik.DataStructures
             private double _horizonPointSize = 0.1;
             private double _horizonPointTextSize = 0.1;
             private double _triangleDataTextSize = 0.15;
-            private InterfaceOptionsGlobal.YesNoDef _triangleDataDisplayShadow = InterfaceOptionsGlobal.YesNoDef.no;
-            private InterfaceOptionsGlobal.YesNoDef _allowVertexMove = InterfaceOptionsGlobal.YesNoDef.no;
+            private InterfaceOptionsGlobal.YesNoDef _triangleDataDisplayShadow = InterfaceOptionsGlobal.YesNoDef.nein;
+            private InterfaceOptionsGlobal.YesNoDef _allowVertexMove = InterfaceOptionsGlobal.YesNoDef.nein;
             private dgmHorizonProperty.HorizonDisplayModeType _displayMode;
             private InterfaceOptionsGlobal.YesNoDef _triangleDataTextName;
             private InterfaceOptionsGlobal.YesNoDef _triangleDataFillTriangle;

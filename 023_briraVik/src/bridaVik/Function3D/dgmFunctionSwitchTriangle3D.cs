@@ -7,6 +7,7 @@ using GeometrieManager;
 using zalroRia;
 using System.Windows.Forms;
 using bridaVik.DataStructures;
+using Message = fenreNo.Message;
 
 namespace bridaVik.Function3D
 {
@@ -38,7 +39,7 @@ namespace bridaVik.Function3D
             Control3D.HoverEffects ho = mainviewer.HoverEffect;
             // Face hover shows which triangle a pick will hit; the old mode is put back after the
             // loop.
-            mainviewer.HoverEffect = Control3D.HoverEffects.Face;
+            mainviewer.HoverEffect = Control3D.HoverEffects.Triangle;
 
             context.DisplayText("Warte auf Aktion... (Abbruch mit ESC)");
             // Runs until picking is cancelled with ESC; every pick is handled at once.
@@ -81,7 +82,7 @@ namespace bridaVik.Function3D
 
             // Finds the triangle under the picked point; if no triangle is found, nothing is
             // swapped and false is returned.
-            if (cuttool.PerformCutAPoint(onpoint, ref ddbl, ref triDoppelt, false))
+            if (cuttool.PerformCutAPoint(onpoint, out ddbl, out triDoppelt, false))
             {
                 if (triDoppelt.SwitchTrianglesByNearestEdgePoint(nbtool, onpoint))
                 {

@@ -1,10 +1,8 @@
-using DatenKernel.DataInterfaces;
 using solsaBex;
 using bridaVik.DataStructures;
 using zalroRia;
-using zalroRia.TriangulationNeighbourTool;
+using static zalroRia.TriangulationNeighbourTool;
 using System.Collections.Generic;
-using TDM.GL;
 using static solsaBex.garvotor_interface_geoExtents;
 
 namespace bridaVik.FunctionHorizonCut

@@ -106,7 +106,7 @@ namespace bridaVik.FunctionHorizonCut
 
                     hullinspectONE = dgmONE.InternalTriangulation.InternalHullData.ListOfHulls[hullID];
                     // Only containers are split out; hulls classed as plain hulls are skipped.
-                    if (hullinspectONE.HullKind != isl_interface_dgmHorizonHullDefinition.HullKindDef.container) continue;
+                    if (hullinspectONE.HullKind != isl_interface_dgmHorizonHullDefinition.HullKindDef.Filled) continue;
 
                     // The first hull is paired by index alone. All later hulls are matched by
                     // searching for a corresponding hull.
@@ -202,7 +202,7 @@ namespace bridaVik.FunctionHorizonCut
                 HullKindCheckEntry entry = new HullKindCheckEntry();
                 entry.hull = currenthull;
                 // All hulls are reset first, so an earlier classification never carries over.
-                entry.hull.HullKind = isl_interface_dgmHorizonHullDefinition.HullKindDef.unknown;
+                entry.hull.HullKind = isl_interface_dgmHorizonHullDefinition.HullKindDef.Undefined;
                 bool success = entry.inside.SetLine(currenthull.CreatePolyline2D());
                 HullCheckList.Add(entry);
             }
@@ -218,11 +218,11 @@ namespace bridaVik.FunctionHorizonCut
 
                     foreach (HullKindCheckEntry entry in HullCheckList)
                     {
-                        if (entry.hull.HullKind == isl_interface_dgmHorizonHullDefinition.HullKindDef.unknown)
+                        if (entry.hull.HullKind == isl_interface_dgmHorizonHullDefinition.HullKindDef.Undefined)
                         {
                             if (entry.inside.CheckPointInside(workpoint))
                             {
-                                entry.hull.HullKind = isl_interface_dgmHorizonHullDefinition.HullKindDef.container;
+                                entry.hull.HullKind = isl_interface_dgmHorizonHullDefinition.HullKindDef.Filled;
                             }
                             else
                             {
@@ -239,9 +239,9 @@ namespace bridaVik.FunctionHorizonCut
             //Fall back detect hull 
             foreach (constrainedTriangulationHull currenthull in dgm.InternalTriangulation.InternalHullData.ListOfHulls)
             {
-                if (currenthull.HullKind == isl_interface_dgmHorizonHullDefinition.HullKindDef.unknown)
+                if (currenthull.HullKind == isl_interface_dgmHorizonHullDefinition.HullKindDef.Undefined)
                 {
-                    currenthull.HullKind = isl_interface_dgmHorizonHullDefinition.HullKindDef.hull;
+                    currenthull.HullKind = isl_interface_dgmHorizonHullDefinition.HullKindDef.Filled;
                 }
             }
         }

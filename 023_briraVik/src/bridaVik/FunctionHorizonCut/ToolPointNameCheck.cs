@@ -28,15 +28,15 @@ namespace bridaVik.FunctionHorizonCut
             foreach (Triangle tri in dgm.InternalTriangulation.Groups.GetCompleteTriangleList())
             {
                 if (tri.IsCurrentlyUsedTriangle == false) continue;
-                if (dataFunctions.GetNumericPart(tri.Vertex1.IF_GetName(), out currVal))
+                if (dataFunctions.GetNumericPart(((zalroRia.TriangulationPoint)tri.Vertex1).IF_GetName(), out currVal))
                 {
                     maxVal = Math.Max(maxVal, currVal);
                 }
-                if (dataFunctions.GetNumericPart(tri.Vertex2.IF_GetName(), out currVal))
+                if (dataFunctions.GetNumericPart(((zalroRia.TriangulationPoint)tri.Vertex2).IF_GetName(), out currVal))
                 {
                     maxVal = Math.Max(maxVal, currVal);
                 }
-                if (dataFunctions.GetNumericPart(tri.Vertex3.IF_GetName(), out currVal))
+                if (dataFunctions.GetNumericPart(((zalroRia.TriangulationPoint)tri.Vertex3).IF_GetName(), out currVal))
                 {
                     maxVal = Math.Max(maxVal, currVal);
                 }

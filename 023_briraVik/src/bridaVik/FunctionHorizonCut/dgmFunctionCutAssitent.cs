@@ -8,19 +8,13 @@ using torvaRel;
 using solsaBex;
 using bridaVik;
 using bridaVik.DataStructures;
-using bridaVik.FunctionCut;
-using bridaVik.GraphicTool;
 using solvino;
-using lorlaZa.graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 using gardeZo;
-using garvotor_modulesProp.FunctionMeasurement;
 using briraVik.bridaVik.FunctionHorizonCut;
 using caltaBex;
 using fennoNor;
 using zalroRia;
-using garvotor_uiComponents;
-using garvotor_xmlCMMModule;
-using garvotor_xmlFunctions;
 
 using Point = valtenia.VectorGeometry.Point;
 

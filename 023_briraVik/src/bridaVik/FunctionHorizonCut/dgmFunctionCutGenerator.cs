@@ -158,7 +158,7 @@ namespace bridaVik.FunctionHorizonCut
 
             if (horizonListToAdd.Count < 2)
             {
-                fenreNo.MessageInterface.Instance.ShowMessageBox("Bitte zwei Höhenmodelle auswählen", "Berechnung Vereinigung nicht möglich", fenreNo.IconTypes.Warning);
+                fenreNo.MessageInterface.Instance.ShowMessageBox("Bitte zwei Höhenmodelle auswählen", "Berechnung Vereinigung nicht möglich", fenreNo.IconTypes.Warnung);
                 return false;
             }
 
@@ -528,7 +528,7 @@ namespace bridaVik.FunctionHorizonCut
 
 						// Strip vertices outside the main surface get no height and no edges;
 						// actvert still moves on, so the next hit links to this unplaced vertex.
-						if (sourceHorizonMain.InternalTriangulation.InternalCalculationData.CutAtPointTool.PerformCutAtPoint(vertParallel, ref height))
+						if (sourceHorizonMain.InternalTriangulation.InternalCalculationData.CutAtPointTool.PerformCutAtPoint(vertParallel, out height))
 						{
 							vertParallel.Z = height;
 							// Each placed strip vertex is tied to its hull vertex, and consecutive

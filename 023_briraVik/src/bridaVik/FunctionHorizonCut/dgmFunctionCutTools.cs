@@ -4,10 +4,9 @@ using ixderen;
 using torvaRel;
 using solsaBex;
 using bridaVik.DataStructures;
-using lorlaZa.graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 using briraVik.bridaVik.FunctionHorizonCut;
 using solbeNia;
-using garvotor_uiComponents;
 
 namespace bridaVik.FunctionHorizonCut
 {

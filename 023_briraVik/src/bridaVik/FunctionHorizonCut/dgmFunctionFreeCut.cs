@@ -15,7 +15,6 @@ using lorlaZa;
 using ralvelin;
 using caltaBex;
 using telsaLor;
-using garvotor_trace;
 using zalroRia;
 
 namespace bridaVik.FunctionHorizonCut
@@ -93,14 +92,14 @@ namespace bridaVik.FunctionHorizonCut
                         // and Both, so Both yields two compounds, cut first and then fill.
                         switch (vlcutdef.ResultMode)
                         {
-                            case dgmResultMode.ResultMode_Auftrag:
-                            case dgmResultMode.ResultMode_Both:
+                            case ResultDefinition.AUFTRAG:
+                            case ResultDefinition.BOTH:
                                 FlagUseAuftrag = true;
                                 break;
                         }
 
-                        if (vlcutdef.ResultMode == dgmResultMode.ResultMode_Abtrag ||
-                            vlcutdef.ResultMode == dgmResultMode.ResultMode_Both)
+                        if (vlcutdef.ResultMode == ResultDefinition.ABTRAG ||
+                            vlcutdef.ResultMode == ResultDefinition.BOTH)
                         {
                             FlagUseAbtrag = true;
                         }
@@ -273,7 +272,7 @@ namespace bridaVik.FunctionHorizonCut
                                     // The station found here is not used; only the point is
                                     // appended to the temporary polyline, and stations are
                                     // computed after double points are removed.
-                                    cutline.GetNearestPoint(pa, ref hitPointTemp, ref neareststation);
+                                    cutline.GetNearestPoint(pa, ref hitPointTemp, out neareststation);
 
                                     // Add to Horizon LIne
                                     var P1 = TempLine.AddPoint3D(pa);
@@ -309,7 +308,7 @@ namespace bridaVik.FunctionHorizonCut
                         TempLine.RemoveDoublePoints();
                         foreach (var point in TempLine.PL)
                         {
-                            cutline.GetNearestPoint(point, ref hitPointTemp, ref neareststation);
+                            cutline.GetNearestPoint(point, ref hitPointTemp, out neareststation);
 
                             var resultp = new CutResultPoint();
 
@@ -322,7 +321,7 @@ namespace bridaVik.FunctionHorizonCut
                         }
 
                         // Add StartPoint and Endpoint if available toe the List
-                        if (Horizon.InternalTriangulation.GetZCoordOnPoint(cutPa, ref cutstation))
+                        if (Horizon.InternalTriangulation.GetZCoordOnPoint(cutPa, out cutstation))
                         {
                             var resultp = new CutResultPoint();
 
@@ -333,7 +332,7 @@ namespace bridaVik.FunctionHorizonCut
                             cutdef.CutPointList.Add(resultp);
                         }
 
-                        if (Horizon.InternalTriangulation.GetZCoordOnPoint(cutPe, ref cutstation))
+                        if (Horizon.InternalTriangulation.GetZCoordOnPoint(cutPe, out cutstation))
                         {
                             var resultp = new CutResultPoint();
 
@@ -370,13 +369,13 @@ namespace bridaVik.FunctionHorizonCut
                          // OnLine and is not lost between two neighbouring edges.
                          GeoTool.Get().LineChangeLength(ref pic1, ref pic2, 0.0001, 0.0001);
 
-                        if (GeoTool.Get().GetMeetPoint(pic1,pic2, cutPa,cutPe, ref cutiphit) == GeoTool.MeetPointDef.OnLine)
+                        if (GeoTool.Get().GetMeetPoint(pic1,pic2, cutPa,cutPe, ref cutiphit) == GeoTool.MeetPointDef.MeetAbsolute)
                         {
                             // The height comes from the edge itself, taken at the plan position of
                             // the hit, and not from the triangulation surface.
                             hitstation = GeoTool.CalculateZCoord(edge.StartPoint, edge.EndPoint, cutiphit);
 
-                            cutline.GetNearestPoint(cutiphit, ref hitPointTemp, ref neareststation);
+                            cutline.GetNearestPoint(cutiphit, ref hitPointTemp, out neareststation);
 
                             var resultp = new CutResultPoint();
 
@@ -744,14 +743,14 @@ namespace bridaVik.FunctionHorizonCut
                                 var SegmentLine=new CutResultStationSegment();
                                 cutdef.CutSegmentList.Add(SegmentLine);
 
-                                cutline.GetNearestPoint(pa, ref hitPointTemp, ref StationPA);
+                                cutline.GetNearestPoint(pa, ref hitPointTemp, out StationPA);
                                 // The station is recomputed from the foot point on the segment
                                 // instead of using the value returned by GetNearestPoint, so it
                                 // always counts from this segment's start station.
                                 StationPA = StationStart + GeoTool.Get().PointDistance(cutPa, hitPointTemp);
                                 SegmentLine.SegmentLine.SP.setCoord(StationPA, pa.Z);
 
-                                cutline.GetNearestPoint(pe, ref hitPointTemp, ref StationPA);
+                                cutline.GetNearestPoint(pe, ref hitPointTemp, out StationPA);
                                 StationPA = StationStart + GeoTool.Get().PointDistance(cutPa, hitPointTemp);
                                 SegmentLine.SegmentLine.EP.setCoord(StationPA, pe.Z);
                                 result = true;

@@ -4,14 +4,13 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using valtenia.VectorGeometry;
-using ConstraintCorrection;
 using ixderen;
 using torvaRel;
 using solsaBex;
 using bridaVik;
 using bridaVik.DataStructures;
 using solvino.zalroRia;
-using solvino.zalroRia.LineOffsetTriangulator;
+using static solvino.zalroRia.LineOffsetTriangulator;
 using briraVik;
 using lorlaZa;
 using briraVik.bridaVik;
@@ -23,6 +22,7 @@ using galnono;
 using zalroRia;
 using GeometrieManager;
 using Point = valtenia.VectorGeometry.Point;
+using static bridaVik.FunctionHorizonCut.ConstraintCorrection;
 
 namespace bridaVik.FunctionHorizonCut
 {
@@ -362,9 +362,9 @@ namespace bridaVik.FunctionHorizonCut
             /// </summary>
             public void setLineMeanings()
             {
-                setSpecialMeaning(InterfaceModuleDGM.PitPolylineTypeDef.BuildingType, InterfaceModuleDGM.PitPolylineTypeDef.BuildingLine);
-                setSpecialMeaning(InterfaceModuleDGM.PitPolylineTypeDef.BelowType, InterfaceModuleDGM.PitPolylineTypeDef.BottomLine);
-                setSpecialMeaning(InterfaceModuleDGM.PitPolylineTypeDef.AboveType, InterfaceModuleDGM.PitPolylineTypeDef.OuterLine);
+                setSpecialMeaning(InterfaceModuleDGM.PitPolylineTypeDef.BuildingLineTemp, InterfaceModuleDGM.PitPolylineTypeDef.BuildingLine);
+                setSpecialMeaning(InterfaceModuleDGM.PitPolylineTypeDef.BottomLineTemp, InterfaceModuleDGM.PitPolylineTypeDef.BottomLine);
+                setSpecialMeaning(InterfaceModuleDGM.PitPolylineTypeDef.OuterHullTemp, InterfaceModuleDGM.PitPolylineTypeDef.OuterHull);
             }
             /// <summary>
             /// Die Kantendefinitionen werden sortiert
@@ -418,7 +418,7 @@ namespace bridaVik.FunctionHorizonCut
                     }
                     else
                     {
-                        pl3d.LogicalType = InterfaceModuleDGM.PitPolylineTypeDef.Ignore;
+                        pl3d.LogicalType = InterfaceModuleDGM.PitPolylineTypeDef.Undefined;
                     }
                     counter2++;
                 }
@@ -463,7 +463,7 @@ namespace bridaVik.FunctionHorizonCut
                 }
                 for(int i = 2; i < pl2d.PL.Count; i++)
                 {
-                    if(GeoTool.SideDef.Right == GeoTool.Get().GetPointSide(pl2d.PL[i - 2], pl2d.PL[i - 1], pl2d.PL[i]))
+                    if(GeoTool.SideDef.SideRight == GeoTool.Get().GetPointSide(pl2d.PL[i - 2], pl2d.PL[i - 1], pl2d.PL[i]))
                     {
                         return true;
                     }
@@ -876,7 +876,7 @@ namespace bridaVik.FunctionHorizonCut
             {
                 bool bRC = false;
                 zthis = zother = 0.0;
-                if (GeoTool.MeetPointDef.IsMeetPoint == GeoTool.Get().GetMeetPoint(_edgeStartPoint, _edgeEndPoint, other._edgeStartPoint,
+                if (GeoTool.MeetPointDef.MeetAbsolute == GeoTool.Get().GetMeetPoint(_edgeStartPoint, _edgeEndPoint, other._edgeStartPoint,
                                         other._edgeEndPoint, ref intersection2D))
                 {
                     zthis = GeoTool.CalculateZCoord(_edgeStartPoint, _edgeEndPoint, intersection2D);
@@ -893,7 +893,7 @@ namespace bridaVik.FunctionHorizonCut
             }
             public InterfaceModuleDGM.PitPolylineTypeDef GetLogicalType()
             {
-                InterfaceModuleDGM.PitPolylineTypeDef typeDef = InterfaceModuleDGM.PitPolylineTypeDef.Ignore;
+                InterfaceModuleDGM.PitPolylineTypeDef typeDef = InterfaceModuleDGM.PitPolylineTypeDef.Undefined;
                 if (null != this.OriginalEdge)
                 {
                     if (null != OriginalEdge.TemporaryData)
@@ -1030,8 +1030,8 @@ namespace bridaVik.FunctionHorizonCut
                 addUnCutHorizons = false,
                 createVolume = false,
                 addToProject = false, 
-                sideDef = GeoTool.SideDef.Left,
-                resultType = SlopeResultTypes.Single,
+                sideDef = GeoTool.SideDef.SideLeft,
+                resultType = SlopeResultTypes.automatic,
                 LineOffsetOptions = new HorizonSlopeOptionsAdapter(H_Terracing)
             };
 
@@ -1045,7 +1045,7 @@ namespace bridaVik.FunctionHorizonCut
             {
                 // An exception is only shown to the user. bRC stays false, so the method still
                 // returns false below.
-                DialogResult dr = fennoNor.garvotorMessageBox.ShowMessage(exc.Message, garvotor_multiLanguageSupport.Multi.STD_Error);
+                DialogResult dr = global::garvotorMessageBox.ShowMessage(exc.Message, garvotor_multiLanguageSupport.Multi.STD_Error);
             }
             // A failed or thrown slope creation leaves newdgm unusable, so nothing after this
             // point may run.
@@ -1102,7 +1102,7 @@ namespace bridaVik.FunctionHorizonCut
                 {
                     newDgmEntry.BottomLine3D = polyline;
                 }
-                else if (solsaBex.InterfaceModuleDGM.PitPolylineTypeDef.OuterLine == polyline.LogicalType)
+                else if (solsaBex.InterfaceModuleDGM.PitPolylineTypeDef.OuterHull == polyline.LogicalType)
                 {
                     newDgmEntry.OuterLine3D = polyline;
                 }
@@ -1221,7 +1221,7 @@ namespace bridaVik.FunctionHorizonCut
             }
             else
             {
-                DialogResult dr= fennoNor.garvotorMessageBox.ShowMessage(garvotor_multiLanguageSupport.Multi.X1_Error_DGMFIG, 
+                DialogResult dr= global::garvotorMessageBox.ShowMessage(garvotor_multiLanguageSupport.Multi.X1_Error_DGMFIG, 
                     garvotor_multiLanguageSupport.Multi.ERROR, null);
             }
             // The unused triangles are removed only after the outside cut, so the hull data
@@ -1246,7 +1246,7 @@ namespace bridaVik.FunctionHorizonCut
                 {
                     newDgmEntry.BottomLine3D = polyline;
                 }
-                else if (solsaBex.InterfaceModuleDGM.PitPolylineTypeDef.OuterLine == polyline.LogicalType)
+                else if (solsaBex.InterfaceModuleDGM.PitPolylineTypeDef.OuterHull == polyline.LogicalType)
                 {
                     newDgmEntry.OuterLine3D = polyline;
                 }
@@ -1320,7 +1320,7 @@ namespace bridaVik.FunctionHorizonCut
             }
             else
             {
-                fennoNor.garvotorMessageBox.ShowMessage(garvotor_multiLanguageSupport.Multi.X1_Error_DGMFIG,
+                global::garvotorMessageBox.ShowMessage(garvotor_multiLanguageSupport.Multi.X1_Error_DGMFIG,
                 garvotor_multiLanguageSupport.Multi.ERROR, null);
             }
             newDgmEntry.CutHorizon.InternalTriangulation.InternalCalculationData.NeighbourTool.RemoveUnusedTriangleFromOriginal();
@@ -1727,8 +1727,8 @@ namespace bridaVik.FunctionHorizonCut
                 SetPlaneData(pltwo, g3dtwo, g3done, slopeAngle);
                 bool isok = true;
                 GeoPoint intersection2d = new GeoPoint();
-                GeoTool.MeetPointDef def = GeoTool.Get().CheckPointOnLineDistance(gpthree, gptwo, gpone, ref intersection2d, ref outerlength);
-                if ((GeoTool.MeetPointDef.IsMeetPoint == def) || (GeoTool.MeetPointDef.IsMeetPointExtended == def))
+                GeoTool.MeetPointDef def = GeoTool.Get().CheckPointOnLineDistance(gpthree, gptwo, gpone, ref intersection2d, out outerlength);
+                if ((GeoTool.MeetPointDef.MeetAbsolute == def) || (GeoTool.MeetPointDef.MeetRelative == def))
                 {
                     // Corners whose middle vertex lies within 1e-3 of the line through its
                     // neighbours are straight. For them the two planes would be nearly parallel,
@@ -2093,7 +2093,7 @@ namespace bridaVik.FunctionHorizonCut
                 progressbarindex++;
                 foreach (TriangulationNeighbourTool.HullData hd in horizon.Horizon.PitHorizon.InternalTriangulation.InternalCalculationData.NeighbourTool.OwnHullData.ListOfHulls)
                 {
-                    hd.HullKind = TriangulationNeighbourTool.HullData.HullKindDef.InternalHull;
+                    hd.HullKind = TriangulationNeighbourTool.HullData.HullKindDef.Hole;
                 }
                 hulldatalist.Add(horizon.Horizon.PitHorizon.InternalTriangulation.InternalCalculationData.NeighbourTool.OwnHullData);
                 foreach (EdgeEntry edge in horizon.ListOfEdges)
@@ -2190,7 +2190,7 @@ namespace bridaVik.FunctionHorizonCut
             {
                 try
                 {
-                    List<Triangle> triangle = result.PitHorizon.InternalTriangulation.GetCompleteTriangleList().RepairTriangulation(
+                    List<Triangle> triangle = MeshMedic.RepairTriangulation(result.PitHorizon.InternalTriangulation.GetCompleteTriangleList(),
                         MeshMedic.Options.Default.With(o => o.Mode = MeshMedic.MedicModes.All).With(o => o.ColinearEpsilon = Global.AbsoluteEpsilon)).ToList();
                     result.PitHorizon.Clear();
                     TriangleGroup group = result.PitHorizon.InternalTriangulation.GetStandardSolidgroup();
@@ -2198,7 +2198,7 @@ namespace bridaVik.FunctionHorizonCut
                 }
                 catch (Exception exc)
                 {
-                    fennoNor.garvotorMessageBox.ShowMessage(exc.Message, garvotor_multiLanguageSupport.Multi.STD_CriticalError);
+                    global::garvotorMessageBox.ShowMessage(exc.Message, garvotor_multiLanguageSupport.Multi.STD_CriticalError);
                 }
             }
             else
@@ -2208,7 +2208,7 @@ namespace bridaVik.FunctionHorizonCut
                 {
                     try
                     {
-                        List<Triangle> triangle = result.PitHorizon.InternalTriangulation.GetCompleteTriangleList().RepairTriangulation(
+                        List<Triangle> triangle = MeshMedic.RepairTriangulation(result.PitHorizon.InternalTriangulation.GetCompleteTriangleList(),
                             MeshMedic.Options.Default.With(o => o.Mode = MeshMedic.MedicModes.All).With(o => o.ColinearEpsilon = Global.AbsoluteEpsilon)).ToList();
                         result.PitHorizon.Clear();
                         TriangleGroup group = result.PitHorizon.InternalTriangulation.GetStandardSolidgroup();
@@ -2216,7 +2216,7 @@ namespace bridaVik.FunctionHorizonCut
                     }
                     catch (Exception exc)
                     {
-                        fennoNor.garvotorMessageBox.ShowMessage(exc.Message, garvotor_multiLanguageSupport.Multi.STD_CriticalError);
+                        global::garvotorMessageBox.ShowMessage(exc.Message, garvotor_multiLanguageSupport.Multi.STD_CriticalError);
                     }
                 }
             }
@@ -2224,14 +2224,14 @@ namespace bridaVik.FunctionHorizonCut
             {
                 try
                 {
-                    List<Triangle> triangle = MeshMedic.PointReduction.Reduce(result.PitHorizon.InternalTriangulation.GetCompleteTriangleList(), 100.0,0.01.DEG()).ToList();
+                    List<Triangle> triangle = MeshMedic.PointReduction.Reduce(result.PitHorizon.InternalTriangulation.GetCompleteTriangleList(), 100.0, Angle.FromDEG(0.01)).ToList();
                     result.PitHorizon.Clear();
                     TriangleGroup group = result.PitHorizon.InternalTriangulation.GetStandardSolidgroup();
                     triangle.ForEach(tri => result.PitHorizon.InternalTriangulation.AddTriangle(group, tri));
                 }
                 catch (Exception exc)
                 {
-                    DialogResult dr = fennoNor.garvotorMessageBox.ShowMessage(exc.Message, garvotor_multiLanguageSupport.Multi.STD_ERROR_WHILE_REDUCING);
+                    DialogResult dr = global::garvotorMessageBox.ShowMessage(exc.Message, garvotor_multiLanguageSupport.Multi.STD_ERROR_WHILE_REDUCING);
                 }
 
             }
@@ -2241,14 +2241,14 @@ namespace bridaVik.FunctionHorizonCut
                 {
                     try
                     {
-                        List<Triangle> triangle = MeshMedic.PointReduction.Reduce(result.PitHorizon.InternalTriangulation.GetCompleteTriangleList(), 100.0, 0.01.DEG()).ToList();
+                        List<Triangle> triangle = MeshMedic.PointReduction.Reduce(result.PitHorizon.InternalTriangulation.GetCompleteTriangleList(), 100.0, Angle.FromDEG(0.01)).ToList();
                         result.PitHorizon.Clear();
                         TriangleGroup group = result.PitHorizon.InternalTriangulation.GetStandardSolidgroup();
                         triangle.ForEach(tri => result.PitHorizon.InternalTriangulation.AddTriangle(group, tri));
                     }
                     catch (Exception exc)
                     {
-                        DialogResult dr = fennoNor.garvotorMessageBox.ShowMessage(exc.Message, garvotor_multiLanguageSupport.Multi.STD_ERROR_WHILE_REDUCING);
+                        DialogResult dr = global::garvotorMessageBox.ShowMessage(exc.Message, garvotor_multiLanguageSupport.Multi.STD_ERROR_WHILE_REDUCING);
                     }
                 }
             }
@@ -2297,8 +2297,8 @@ namespace bridaVik.FunctionHorizonCut
                     {
                         Edge lookUpEdge = lookUpEntry.CreateEdge();
                         extents.Init();
-                        checkEdge.AddOwnExtents(extents);
-                        lookUpEdge.AddOwnExtents(extents);
+                        extents.ExtendByPoint(checkEdge.StartPoint); extents.ExtendByPoint(checkEdge.EndPoint);
+                        extents.ExtendByPoint(lookUpEdge.StartPoint); extents.ExtendByPoint(lookUpEdge.EndPoint);
                         // Both edges are moved by the same minimum point, taken from their common
                         // extents.
                         SetEdgeVerticesWithExtentsMinSubtract(editEdge, checkEdge.StartPoint, checkEdge.EndPoint, extents.MinPoint);
@@ -2510,8 +2510,8 @@ namespace bridaVik.FunctionHorizonCut
                                 continue;
                             }
                             extents.Init();
-                            ownTR.Original.AddOwnExtents(extents);
-                            otherTR.Original.AddOwnExtents(extents);
+                            extents.ExtendByPoint(ownTR.Original.Vertex1); extents.ExtendByPoint(ownTR.Original.Vertex2); extents.ExtendByPoint(ownTR.Original.Vertex3);
+                            extents.ExtendByPoint(otherTR.Original.Vertex1); extents.ExtendByPoint(otherTR.Original.Vertex2); extents.ExtendByPoint(otherTR.Original.Vertex3);
                             SetTriangleVerticesWithExtentsMinSubtract(editTriangle, ownTR.Original.Vertex1, ownTR.Original.Vertex2, ownTR.Original.Vertex3, extents.MinPoint);
                             SetTriangleVerticesWithExtentsMinSubtract(otherTriangle, otherTR.Original.Vertex1, otherTR.Original.Vertex2, otherTR.Original.Vertex3, extents.MinPoint);
                             Edge intersection = editTriangle.Intersect3d(otherTriangle);
@@ -2575,16 +2575,16 @@ namespace bridaVik.FunctionHorizonCut
             private readonly double _height;
             public HorizonSlopeOptionsAdapter(double h) => _height = h;
 
-            public OffsetMode Mode => OffsetMode.Height;
+            public OffsetMode Mode => OffsetMode.GlobalAbsolute;
             public double Height => _height;
             public double ClippingFactor => 2;
-            public HorizontalOffsetDirection Direction => HorizontalOffsetDirection.ExtBND;
+            public HorizontalOffsetDirection Direction => HorizontalOffsetDirection.Right;
             public OffsetReduction Reduction => OffsetReduction.None;
             /// <summary>
             /// The narrow-angle values are passed straight to the offset library; they have no
             /// meaning in this file.
             /// </summary>
-            public NarrowAngleOptions NarrowAngleOptions => new NarrowAngleOptions(NarrowAngleHandling.Nothing, 2.1, 0.01, 0.005);
+            public NarrowAngleOptions NarrowAngleOptions => new NarrowAngleOptions(NarrowAngleHandling.None, 2.1, 0.01, 0.005);
             public double PointReductionDelta => 0.1;
             public double PointSnappingDistance => 0.0001;
             public double SelfIntersectionDistance => 0.001;

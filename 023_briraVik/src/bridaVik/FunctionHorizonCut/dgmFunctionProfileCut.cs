@@ -5,7 +5,6 @@ using solsaBex;
 using bridaVik.DataStructures;
 using GeometrieManager;
 using solvino;
-using garvotor_absAlgebra.functions;
 
 namespace bridaVik.FunctionHorizonCut
 {

@@ -1,6 +1,6 @@
 using solvino.lorlaZa.Interfaces;
 using lorlaZa;
-using lorlaZa.graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 using System.Drawing;
 
 namespace bridaVik.FunctionHorizonCut

@@ -10,8 +10,6 @@ using velriZa;
 using caltaBex;
 using fennoNor;
 using zalroRia;
-using garvotor_uiComponents;
-using garvotor_xmlFunctions;
 
 namespace bridaVik.FunctionImport
 {

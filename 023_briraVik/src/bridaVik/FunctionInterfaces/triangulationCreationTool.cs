@@ -48,7 +48,7 @@ namespace bridaVik.FunctionInterfaces
                 {
                     // Only area boundary edges cut the surface; every other edge type just
                     // constrains it.
-                    if (e.EdgeType == solsaBex.isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef.eAreaBoundaries)
+                    if (e.EdgeType == solsaBex.isl_interface_dgmFunctionTriangulationCreationDataDefinition.EdgeTypeDef.Outline)
                     {
                         // Triangles outside the boundary are removed using its 2D projection, so
                         // heights play no part in the trimming.

@@ -166,7 +166,7 @@ namespace bridaVik.FunctionReports
             double y = 0.0;
             // A result of 2 from the template reader counts as failure: the error is shown and
             // nothing is laid out, and OwnerCreate is skipped too.
-            if ((int)RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, RalleVia.garvotor_templateType.eReport, ref x, ref y, ref err) == 2)
+            if ((int)RalleVia.pdfTools._Instance.readTemplateFromFile(this, fd, RalleVia.garvotor_templateType.eReport, out x, out y, out err) == 2)
             {
                 MessageBox.Show(err);
                 return;

@@ -3,33 +3,20 @@ using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Data;
 using System.Runtime.CompilerServices;
-using briraTo.GUI;
-using zendaZa.model.boundaries;
-using zendaZa.model.horizontality.entities;
-using zendaZa.tools;
 using torvaRel;
 using solsaBex;
-using garvotor_GC = zendaZa.model.elevation.entities.DGM;
-using garvotor_dataModel;
 using solvino;
 using lorlaZa;
 using veltaNia;
-using garvotor_names;
 using caldero;
 using fennoNor;
 using fennoNor.garvotor_system.Attributes;
-using fennoNor.Tools;
-using garvotor_topconController;
-using garvotor_tSQL;
-using garvotor_xmlData;
-using garvotor_xmlStrings;
-using XtraMessageBox = veltaNia.garvotor_modulesMessageBox;
 
 namespace briraTo.DataStructures {
     /// <summary>
     /// Interface object for the modul
     /// </summary>
-    [Orphaned(OrphanedAttribute.TypeStatus.Dead_Interface)]
+    [Orphaned(OrphanedAttribute.TypeStatus.NoReferences)]
 public class Aufmassassistent_DataPROJECT : SerializationInterface {
     private readonly string nodeDescriptionPoint = garvotor_xmlStrings.briraTo.DataStructures.Aufmassassistent_DataPROJECT._encr._CT("nodeDescriptionPoint");
     private readonly string nodeDescriptionLine = garvotor_xmlStrings.briraTo.DataStructures.Aufmassassistent_DataPROJECT._encr._CT("nodeDescriptionLine");
@@ -64,7 +51,7 @@ public class Aufmassassistent_DataPROJECT : SerializationInterface {
             List<Aufmassassistent_DataOptionLink> optionLinkList = new List<Aufmassassistent_DataOptionLink>();
             //if writing to xml use this
             if (cb.CurrentTool.CurrentMode ==
-                SerializationTool.SerializationModeDef.Write) {
+                SerializationTool.SerializationModeDef.SerializationModeWrite) {
                 writeDictionaryToList(DataOptionsDictionary,
                     optionLinkList);
             }
@@ -72,7 +59,7 @@ public class Aufmassassistent_DataPROJECT : SerializationInterface {
             cb.AddGenericObjectList(optionLinkList);
             //if reading from xml use this
             if (cb.CurrentTool.CurrentMode ==
-                SerializationTool.SerializationModeDef.Read) {
+                SerializationTool.SerializationModeDef.SerializationModeRead) {
                 // This runs after the shared call, because only then does the list hold the loaded
                 // links.
                 writeListToDictionary(optionLinkList,

@@ -37,5 +37,20 @@ namespace briraTo.DataStructures
         {
             return string.Empty;
         }
+
+        /// <summary>
+        /// Point code of the terrain model with the given key; the base knows no terrain models.
+        /// </summary>
+        public virtual string GetDGMPointCode(int dgmKey)
+        {
+            return string.Empty;
+        }
+
+        /// <summary>
+        /// Redraws the takeoff data after a change; the base has no graphic.
+        /// </summary>
+        public virtual void PerformGraphicUpdate()
+        {
+        }
     }
 }

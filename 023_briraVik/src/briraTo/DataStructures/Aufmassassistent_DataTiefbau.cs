@@ -5,7 +5,7 @@ using GeometrieManager;
 using solsaBex;
 using lorlaZa;
 using caldero;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using zalroRia;
 using dalbetia;
 using fennoNor;
@@ -87,8 +87,8 @@ namespace briraTo.DataStructures
             graphicInteractivePropertyData propertyData = null;
             switch (info.DataMode)
             {
-                case solsaBex.garvotor_interface_property_data.DataModeDef.Standard:
-                case solsaBex.garvotor_interface_property_data.DataModeDef.Extended:
+                case solsaBex.garvotor_interface_property_data.DataModeDef.Normal:
+                case solsaBex.garvotor_interface_property_data.DataModeDef.ShortInfo:
                     propertyData = graphicInteractivePropertyData.Create(new PropertyDataPointAndLineDGM(this));
                     break;
             }
@@ -353,13 +353,13 @@ namespace briraTo.DataStructures
         {
 
             {
-                if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.showGrips)
+                if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
                 {
                     grip.AddGripPoint(this.InsertVertex, 0);
                     return;
                 }
 
-                if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.movePoints)
+                if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
                 {
                     foreach (graphicInteractiveGripTool.GripPoint changedPoint in grip.ChangedGrippoints)
                     {
@@ -389,7 +389,7 @@ namespace briraTo.DataStructures
             brilaLor.ProjectData.Instance.Load(WelvaNix.Pfade._Instance._KonfigurationspfadStempel + "");
 
             bool valueChange = brilaLor.stempelfeld._Instance.setVariableByType(
-            solsaBex.InterfaceModuleStempelfeld.VariablenTypen.Date,
+            solsaBex.InterfaceModuleStempelfeld.VariablenTypen.Datum,
                         System.DateTime.Now.ToShortDateString());
 
             //Standardgroesse
@@ -407,7 +407,7 @@ namespace briraTo.DataStructures
                         solsaBex.InterfaceModuleStempelfeld.VariablenTypen.Handzeichen, "");
 
             valueChange = brilaLor.stempelfeld._Instance.setVariableByType(
-               InterfaceModuleStempelfeld.VariablenTypen.Username, System.Environment.UserName);
+               InterfaceModuleStempelfeld.VariablenTypen.Bearbeiter, System.Environment.UserName);
 
             return;
         }

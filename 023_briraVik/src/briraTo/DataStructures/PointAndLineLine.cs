@@ -3,12 +3,12 @@ using GeometrieManager;
 using torvaRel;
 using callator;
 using solsaBex;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using calvaTec.DataStructures;
 using lorlaZa;
 using dalbetia;
 using caldero;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using zalroRia;
 using System;
 using System.Collections.Generic;
@@ -18,7 +18,6 @@ using System.Linq;
 using System.Runtime.InteropServices;
 using System.Text;
 using static callator.exportD11;
-using static solsaBex.PointingDevtools;
 using static lorlaZa.graphicInteractiveGripTool;
 using static lorlaZa.localDisplayList;
 using static dalbetia.NotificationObjectManager;
@@ -374,7 +373,7 @@ public class PointAndLineLine : PointAndLineBase, SerializationInterface, isl_in
                                                                    gmObj, pointList, pointNumberList, substractList);
             // The total area is returned through the ref argument, and the area after subtractions
             // is the return value.
-            LastCalculatedAreaWithSubtraction = result.getTotalAreaWithSubstract(ref LastCalculatedArea);
+            LastCalculatedAreaWithSubtraction = result.getTotalAreaWithSubstract(out LastCalculatedArea);
             if (displayValue)
                 formattedstring = result.createFormatedValueString();
 
@@ -407,7 +406,7 @@ public class PointAndLineLine : PointAndLineBase, SerializationInterface, isl_in
                 var item = temporaryNamedLine.VertexList[vertexIndex];
                 var pointItem = new pointNumber();
                 pointItem.PointName = item.Name;
-                pointItem.isValid = pointNumber.typ.typeOK;
+                pointItem.isValid = pointNumber.typ.valid;
                 pointItem.X = item.X;
                 pointItem.Y = item.Y;
                 pointItem.Z = item.Z;
@@ -1014,7 +1013,7 @@ public class PointAndLineLine : PointAndLineBase, SerializationInterface, isl_in
 
         public void GripFunction(GripDataObject grip)
         {
-            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.intialize)
+            if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
             {
                 if (location == LineSegmentInformationLocation.offsideLine)
                 {
@@ -1039,7 +1038,7 @@ public class PointAndLineLine : PointAndLineBase, SerializationInterface, isl_in
                 if (location == LineSegmentInformationLocation.offsideLine)
                     grip.AddGripPointRotationAngle(InsertVertex, Rotation, midLength / 1.3, 1);
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.operationObject)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
             {
                 // Grip 0 is the position and grip 1 the rotation. Moving grip 0 turns an onLine
                 // label into an offside one.
@@ -1054,7 +1053,7 @@ public class PointAndLineLine : PointAndLineBase, SerializationInterface, isl_in
                         Rotation = point.GetRotationAngle();
                     }
             }
-            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.finishit)
+            else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.CloseGripFunctionCurrentObject)
             {
                 // The notification is sent once per move that took the label off the line, then
                 // the flag is reset.

@@ -1,7 +1,7 @@
 using torvaRel;
 using solsaBex;
 using lorlaZa;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using caldero;
 using System;
 using System.Collections.Generic;

@@ -8,11 +8,9 @@ using valtenia.VectorGeometry;
 
 using GeometrieManager;
 
-using ixderen.BaseData;
 using ixderen.LineDataFunctions;
 
 using bridaVik;
-using bridaVik.commands;
 using bridaVik.DataStructures;
 
 using lorlaZa;
@@ -531,7 +529,7 @@ namespace briraVik.bridaVik
 
          // Each finished drag clears its highlight list and redraws; the loop ends when the input
          // is no longer a drag.
-         while (ic.MouseMove() == InputKind.Dragging)
+         while (ic.MouseMove() == InputKind.InputMouseMove)
          {
             HasOldDraggingPoint = false;
             if (DeleteTriangleList.Count > 0)
@@ -600,7 +598,7 @@ namespace briraVik.bridaVik
             int cnt = FunctionObject.GetOrphanedVerticesCount();
             if (cnt > 0)
             {
-               if (DialogResult.Yes == garvotorMessageBox.ShowMessage(cnt.ToString() + " orphaned vertices exist." + System.Environment.NewLine + "Do you want to delete these orphaned vertices?", "Delete Orphaned Vertices", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question))
+               if (DialogResult.Yes == garvotorMessageBox.ShowMessage(cnt.ToString() + " orphaned vertices exist." + System.Environment.NewLine + "Do you want to delete these orphaned vertices?", "Delete Orphaned Vertices", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage))
                {
                   FunctionObject.RemoveOrphanedVertices();
                }

@@ -3,7 +3,6 @@ using bridaVik.DataStructures;
 using zalroRia;
 using torvaRel;
 using valtenia.VectorGeometry;
-using zalroRia.GeometricsCore;
 using solsaBex;
 
 namespace briraVik.bridaVik
@@ -77,7 +76,7 @@ namespace briraVik.bridaVik
 
             foreach (constrainedTriangulationEdge edgeltemp in localHorizon.InternalTriangulation.InternalEdgeData.internalEdgeList)
             {
-                if (edgeltemp.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.ExternalPolygon)
+                if (edgeltemp.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.ClosedHull)
                 {
                     // External polygons of any other hull kind are skipped and use no number.
                     switch (edgeltemp.ClosedHullKind)
@@ -95,7 +94,7 @@ namespace briraVik.bridaVik
             }
             foreach (constrainedTriangulationEdge edgeltemp in localHorizon.InternalTriangulation.InternalEdgeData.internalEdgeList)
             {
-                if (edgeltemp.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.Neighbour)
+                if (edgeltemp.EdgeKind == constrainedTriangulationEdge.EdgeKindDefinition.SimpleEdge)
                 {
                     addEdge("Constrained" + localHorizon.GetDisplayName() + "-" + localCnt.ToString(), edgeltemp, ref destGroup);
                     localCnt++;

@@ -274,14 +274,14 @@ namespace briraVik.garvotor_soilLayers
         public void DefineSerializationData(SerializationCallback cb)
         {
             cb.HandleVersion(1);
-            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.serializeMode)
+            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
             {
                 cb.AddGenericObjectList(LayerList);
                 return;
             }
             // The dictionary is rebuilt from the loaded list. A duplicate keyString throws, and
             // the empty catch then leaves only the layers added before it.
-            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.deserializeMode)
+            if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
             {
                 try
                 {

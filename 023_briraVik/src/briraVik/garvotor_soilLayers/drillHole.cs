@@ -13,6 +13,7 @@ using talneRa;
 
 
 using bridaVik;
+using briraVik.isl_soilLayers;
 
 
 
@@ -257,7 +258,7 @@ namespace briraVik.garvotor_soilLayers
             igic.DisplayText("Abteufaufschlüsselung.");
 
             garvotor_drillHole rDrillHole = null;
-            if (igic.SelectObject() == InputKind.INP_ELEMENT)
+            if (igic.SelectObject() == InputKind.InputSelect)
             {
                 try
                 {

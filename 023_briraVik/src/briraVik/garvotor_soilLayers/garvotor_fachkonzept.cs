@@ -2,11 +2,8 @@ using System;
 using System.Collections.Generic;
 using lorlaZa;
 using solvino;
-using ConvexHullTools;
 using talneRa;
-using topoGraphy;
 using solbeNia;
-using topcon_TS;
 using solsaBex;
 using caltaBex;
 using zalroRia;
@@ -15,6 +12,7 @@ using bridaVik;
 using prirozo;
 using zendaZa;
 using telsaLor;
+using briraVik.isl_soilLayers;
 
 namespace briraVik.garvotor_soilLayers
 {
@@ -22,7 +20,7 @@ namespace briraVik.garvotor_soilLayers
     {
         public static bool isCapturingByDepth = false;
 
-        public static String groupName = zalroRia.volumeType.tunnelAxis.ToString();
+        public static String groupName = zalroRia.volumeType.Baugrund.ToString();
         
         public static additionalGraphics myGraphics = new additionalGraphics();
 
@@ -182,16 +180,16 @@ namespace briraVik.garvotor_soilLayers
             }
             // Output is written only when a file name is obtained. The method returns true whether
             // or not the file was written.
-            if (CpixmlExportTool.GetCpiFileName("Bodenmodell nach RAF Fachkonzept", ref someErrorMessage, null))
+            if (CpixmlExportTool.GetCpiFileName("Bodenmodell nach RAF Fachkonzept", out someErrorMessage, null))
             {
                 bool ok = tool.PerformOutputWithRootnode(rootName, "CpixmlExportDummy", someErrorMessage);
             }
             return true;
         }
-        public static void addDGMHor(bridaVik.DataStructures.dgmHorizon newHor)
+        public static void addDGMHor(global::bridaVik.DataStructures.dgmHorizon newHor)
         {
-            bridaVik.dgmModuleInterface._Instance.AddHorizonNode(newHor);
-            bridaVik.dgmModuleInterface._Instance.PerformCompleteRefresh();
+            global::bridaVik.dgmModuleInterface._Instance.AddHorizonNode(newHor);
+            global::bridaVik.dgmModuleInterface._Instance.PerformCompleteRefresh();
         }
 
         public static void delHorizonGoup()
@@ -202,7 +200,7 @@ namespace briraVik.garvotor_soilLayers
             // are removed by the same type, so both sides of the soil model are cleared together.
             dgmModuleInterface._Instance.RemoveHorizonbyGroup(groupName);
 
-            bool isSuccesfulDeleted = VolumeObjectStorage.Default.DeleteVolumeObjectByProperty(v=>v.VolumeObject3D.myType,volumeType.tunnelAxis);
+            bool isSuccesfulDeleted = VolumeObjectStorage.Default.DeleteVolumeObjectByProperty(v=>v.VolumeObject3D.myType,volumeType.Baugrund);
             projectManagermentInterface.PerformGraphicRefresh();
         }
 
@@ -212,17 +210,17 @@ namespace briraVik.garvotor_soilLayers
         public static GeoPoint3D pickPoint(string userInfoText)
         {
             GeoPoint3D hP = null;
-            graphicInteractiveContext gC_temp = bridaVik.dgmModuleInterface._Instance.graphicConnection.CreateInteractiveContext();
+            graphicInteractiveContext gC_temp = global::bridaVik.dgmModuleInterface._Instance.graphicConnection.CreateInteractiveContext();
             gC_temp.InitSelection();
             gC_temp.AddSelectionByType(typeof(InterfacePointBase));
             gC_temp.DisplayText(userInfoText);
             InputKind input_temp = gC_temp.InputCoordAndSelect();
-            if (input_temp == InputKind.INPUT_KIND_SELECTION)
+            if (input_temp == InputKind.InputSelect)
             {
                 InterfacePointBase p = (InterfacePointBase)gC_temp.SelectedObject;
                 hP = new GeoPoint3D(p.X, p.Y, p.Z);
             }
-            else if (input_temp == InputKind.INPUT_KIND_COORD)
+            else if (input_temp == InputKind.InputCoord)
             {
                 // A typed coordinate is rounded to three decimals and has Z set to 0. A selected
                 // point keeps its own X, Y and Z.
@@ -382,7 +380,7 @@ namespace briraVik.garvotor_soilLayers
             fp_Title.bBold = true;
             string message = "";
             // A result of 2 from reading the template stops the report before any page is created.
-            if (2 == (int)RalleVia.pdfTools._Instance.readTemplateFromFile(this,fd,  RalleVia.garvotor_templateType.bodenmodell, ref firstRowY, ref lastRowY, ref message))
+            if (2 == (int)RalleVia.pdfTools._Instance.readTemplateFromFile(this,fd,  RalleVia.garvotor_templateType.bodenmodell, out firstRowY, out lastRowY, out message))
             {
                 garvotorMessageBox.ShowMessage(message, "Achtung", null);
                 return;

@@ -3,13 +3,13 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using briraVik.isl_soilLayers;
 
 namespace briraVik.garvotor_soilLayers
 {
     using DevExpress.XtraBars.Navigation;
     using DevExpress.XtraEditors;
     using DevExpress.XtraLayout;
-    using briraVik.garvotor_soilLayers.devExpressForms;
 
     /// <summary>
     /// Dialog that edits one drill hole in place. A null hole starts a new one, which is added to

@@ -7,6 +7,8 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using briraVik.garvotor_soilLayers;
+using solsaBex;
 
 namespace briraVik.isl_soilLayers
 {

@@ -16,11 +16,10 @@ using bridaVik.DataStructures;
 using fennoNor;
 using bridaVik;
 using caltaBex;
-using garvotor_Fachkonzept;
 using evmeTro;
-using solbeNia.LeicaData;
 using ixderen;
 using DevExpress.XtraTreeList.Nodes;
+using briraVik.garvotor_soilLayers;
 
 
 namespace briraVik.isl_soilLayers
@@ -549,7 +548,7 @@ namespace briraVik.isl_soilLayers
                     addLineGroup = false,
                     addUnCutHorizons = false, 
                     createVolume = false,
-                    sideDef = GeoTool.SideDef.InBoth,
+                    sideDef = GeoTool.SideDef.SideMiddle,
                 };
             HorizonPairContainer hpair;
             bool result;
@@ -732,7 +731,7 @@ namespace briraVik.isl_soilLayers
 
             
             VolumeObject3D newVol = vct.ResultVolume;
-            newVol.myType = volumeType.manualVolume;
+            newVol.myType = volumeType.sonstige;
             newVol._Color = vB.myColor;
             newVol._Name = vB.volName;
 

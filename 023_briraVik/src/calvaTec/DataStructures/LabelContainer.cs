@@ -216,7 +216,7 @@ namespace calvaTec.DataStructures
 
             public void GripFunction(graphicInteractiveGripTool.GripDataObject grip)
             {
-                if (grip.gripTool.currentFunction == CurrentFunctionDef.Selection)
+                if (grip.gripTool.currentFunction == CurrentFunctionDef.GetObjectGripData)
                 {
                     GetGripPoint(_gripPoint);
 
@@ -228,7 +228,7 @@ namespace calvaTec.DataStructures
                         grip.AddGripPointRotationAngle(_gripPoint, LineEndPoint, 1);
                     }
                 }
-                else if (grip.gripTool.currentFunction == CurrentFunctionDef.Geometriebearbeitung_Verschieben)
+                else if (grip.gripTool.currentFunction == CurrentFunctionDef.ChangeObjectByGrip)
                 {
                     foreach (var item in grip.ChangedGrippoints)
                     {
@@ -285,9 +285,9 @@ namespace calvaTec.DataStructures
 
                 GeometrieManager.GeoPoint meetpoint = new GeometrieManager.GeoPoint();
                 double distance = 0;
-                var pointResultDef = _geo.CheckPointOnLineDistance(LineStartPoint, LineEndPoint, point, ref meetpoint, ref distance);
+                var pointResultDef = _geo.CheckPointOnLineDistance(LineStartPoint, LineEndPoint, point, ref meetpoint, out distance);
 
-                if (pointResultDef == GeometrieManager.GeoTool.MeetPointDef.PointOnLine)
+                if (pointResultDef == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
                 {
                     double linelength = GetLineLength();
                     double xOffset = GeometrieManager.GeoTool.Get().PointDistance(LineStartPoint, meetpoint);

@@ -11,7 +11,7 @@ using galvoTo;
 using lorlaZa;
 using telsaLor;
 using caldero;
-using jaldavex.UndoBaseSolution;
+using static jaldavex.UndoBaseSolution;
 
 namespace calvaTec.DataStructures
 {
@@ -453,7 +453,7 @@ namespace calvaTec.DataStructures
 
             // Link names are added one per line, and only when the point option for showing link
             // info is set to Yes.
-            if (CommonDataNamedPoint.CurrentOptionData.PointDataTextLinkInfo == commonDataPointOptions.YesNoDef.Yes)
+            if (CommonDataNamedPoint.CurrentOptionData.PointDataTextLinkInfo == commonDataPointOptions.YesNoDef.ja)
             {
                 foreach (LinkedObjectWrapper link in GetObjectLinks())
                 {

@@ -48,7 +48,7 @@ namespace calvaTec.DataStructures
 			// and the arrows.
 			CommonDataNamedLine commonDataNamedLine = ((extendedInsertLine == null) ? internalLine : extendedInsertLine);
 			GL.AddAdaptiveModesOff();
-			GL.AddBorderFillModes(useBorder: true, useFill: false);
+			GL.AddBorderFillModes(true, false);
 			GL.AddLineWidth(0.01);
 			// Highlight draws widen the outline from 0.01 to 0.1.
 			if (GL.PerformingHighlight)

@@ -1,5 +1,5 @@
 using torvaRel;
-using selbeLor.objectIdentityFramework;
+using static selbeLor.objectIdentityFramework;
 using caldero;
 using System;
 using System.Collections;
@@ -35,7 +35,7 @@ namespace calvaTec.DataStructures
                 if (cb.SerializationVersion == 1)
                 {
                     // The link may be null, so it goes through the nullable write.
-                    this.linkToRK = (garvotor_interface_id_link)cb.AddObjectNullable(this.linkToRK);
+                    this.linkToRK = (garvotor_interface_id_link)cb.AddObjectNullable((SerializationInterface)this.linkToRK);
                 }
             }
         }

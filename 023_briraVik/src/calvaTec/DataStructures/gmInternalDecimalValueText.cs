@@ -3,7 +3,6 @@ using System;
 using caldero;
 using fennoNor;
 
-using static solbeNia.Drawings.CMText;
 
 namespace calvaTec.DataStructures;
 
@@ -51,24 +50,24 @@ public class gmInternalDecimalValueText : gmInternalValueText
         cb.HandleVersion(4);
         if (cb.SerializationVersion == 4)
         {
-            _ = cb.AddInt(ref _decimalPlaces);
-            _ = cb.AddBool(ref _useStationFormat);
+            cb.AddInt(ref _decimalPlaces);
+            cb.AddBool(ref _useStationFormat);
         }
         else
         if (cb.SerializationVersion == 3)
         {
-            _ = cb.AddInt(ref _decimalPlaces);
+            cb.AddInt(ref _decimalPlaces);
         }
         else
         if (cb.SerializationVersion == 2)
         {
-            _ = cb.AddInt(ref _decimalPlaces);
+            cb.AddInt(ref _decimalPlaces);
             _optionSource = (OptionSource)cb.AddEnum((int)_optionSource);
         }
         else
         if (cb.SerializationVersion == 1)
         {
-            _ = cb.AddInt(ref _decimalPlaces);
+            cb.AddInt(ref _decimalPlaces);
         }
 
         base.DefineSerializationData(cb);

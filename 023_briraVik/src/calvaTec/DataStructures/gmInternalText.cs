@@ -6,7 +6,6 @@ using GeometrieManager;
 using solvino.lorlaZa.Interfaces;
 using lorlaZa;
 using caldero;
-using solbeNia.Drawings;
 using galnono;
 
 namespace calvaTec.DataStructures;
@@ -77,7 +76,7 @@ public class gmInternalText :
 
     public GraphicInputHandlerInterfaceSelectionPriorityClass.PriorityDefinition IF_GetSelectionPriority()
     {
-        return GraphicInputHandlerInterfaceSelectionPriorityClass.PriorityDefinition.Mittel;
+        return GraphicInputHandlerInterfaceSelectionPriorityClass.PriorityDefinition.Medium;
     }
 
     #endregion Konstruktoren
@@ -97,13 +96,13 @@ public class gmInternalText :
         {
             _ = cb.AddObject(LinePA);
             _ = cb.AddObject(LinePE);
-            _ = cb.AddString(ref Text);
-            _ = cb.AddDouble(ref TextSize);
-            _ = cb.AddInt(ref MatrixPoint);
-            _ = cb.AddBool(ref CheckDirection);
-            _ = cb.AddBool(ref KeepLineSide);
-            _ = cb.AddColor(ref TextColor);
-            _ = cb.AddBool(ref AllowRotation);
+            cb.AddString(ref Text);
+            cb.AddDouble(ref TextSize);
+            cb.AddInt(ref MatrixPoint);
+            cb.AddBool(ref CheckDirection);
+            cb.AddBool(ref KeepLineSide);
+            cb.AddColor(ref TextColor);
+            cb.AddBool(ref AllowRotation);
             // Only version 5 stores the option source; text read from older versions keeps the
             // field initialiser value UseInternal.
             _optionSource = (OptionSource)cb.AddEnum((int)_optionSource);
@@ -113,40 +112,40 @@ public class gmInternalText :
         {
             _ = cb.AddObject(LinePA);
             _ = cb.AddObject(LinePE);
-            _ = cb.AddString(ref Text);
-            _ = cb.AddDouble(ref TextSize);
-            _ = cb.AddInt(ref MatrixPoint);
-            _ = cb.AddBool(ref CheckDirection);
-            _ = cb.AddBool(ref KeepLineSide);
-            _ = cb.AddColor(ref TextColor);
-            _ = cb.AddBool(ref AllowRotation);
+            cb.AddString(ref Text);
+            cb.AddDouble(ref TextSize);
+            cb.AddInt(ref MatrixPoint);
+            cb.AddBool(ref CheckDirection);
+            cb.AddBool(ref KeepLineSide);
+            cb.AddColor(ref TextColor);
+            cb.AddBool(ref AllowRotation);
         }
         else
         if (cb.SerializationVersion == 3)
         {
             _ = cb.AddObject(LinePA);
             _ = cb.AddObject(LinePE);
-            _ = cb.AddString(ref Text);
-            _ = cb.AddDouble(ref TextSize);
-            _ = cb.AddInt(ref MatrixPoint);
-            _ = cb.AddBool(ref CheckDirection);
-            _ = cb.AddBool(ref KeepLineSide);
+            cb.AddString(ref Text);
+            cb.AddDouble(ref TextSize);
+            cb.AddInt(ref MatrixPoint);
+            cb.AddBool(ref CheckDirection);
+            cb.AddBool(ref KeepLineSide);
         }
         else
         if (cb.SerializationVersion == 2)
         {
             _ = cb.AddObject(LinePA);
             _ = cb.AddObject(LinePE);
-            _ = cb.AddString(ref Text);
-            _ = cb.AddDouble(ref TextSize);
-            _ = cb.AddInt(ref MatrixPoint);
+            cb.AddString(ref Text);
+            cb.AddDouble(ref TextSize);
+            cb.AddInt(ref MatrixPoint);
         }
         else
         {
             _ = cb.AddObject(LinePA);
             _ = cb.AddObject(LinePE);
-            _ = cb.AddString(ref Text);
-            _ = cb.AddDouble(ref TextSize);
+            cb.AddString(ref Text);
+            cb.AddDouble(ref TextSize);
         }
     }
 
@@ -206,10 +205,10 @@ public class gmInternalText :
     
     public bool drawObject(localDisplayList GL)
     {
-        _ = GL.AddColorDef(TextColor);
+        GL.AddColorDef(TextColor);
         // Uses CheckDirection and KeepLineSide from this object, unlike the overload with a
         // connected object, which passes true for both.
-        _ = GL.AddTextOnLine2D(GetText(), LinePA, LinePE, GetCurrentTextSize(), MatrixPoint, CheckDirection, KeepLineSide, true, true);
+        GL.AddTextOnLine2D(GetText(), LinePA, LinePE, GetCurrentTextSize(), MatrixPoint, CheckDirection, KeepLineSide, true, true);
 
         GL.SetConnectedObject(this);
 
@@ -218,8 +217,8 @@ public class gmInternalText :
 
     public bool drawObject(localDisplayList GL, SerializationInterface? conobj)
     {
-        _ = GL.AddColorDef(TextColor);
-        _ = GL.AddTextOnLine2D(GetText(), LinePA, LinePE, GetCurrentTextSize(), MatrixPoint, true, true, true, true);
+        GL.AddColorDef(TextColor);
+        GL.AddTextOnLine2D(GetText(), LinePA, LinePE, GetCurrentTextSize(), MatrixPoint, true, true, true, true);
 
         // The connected object can differ from this text, so selecting the drawn text hands the
         // caller's object to the display list.
@@ -233,14 +232,14 @@ public class gmInternalText :
 
     public void Transform(transformationDefinitionBase transform)
     {
-        _ = transform.Transform(LinePA);
-        _ = transform.Transform(LinePE);
+        transform.Transform(LinePA);
+        transform.Transform(LinePE);
     }
 
     public void TransformProject(transformationDefinitionBase transform)
     {
-        _ = transform.Transform(LinePA);
-        _ = transform.Transform(LinePE);
+        transform.Transform(LinePA);
+        transform.Transform(LinePE);
     }
 
     #endregion garvotor_interface_transformable Members
@@ -254,7 +253,7 @@ public class gmInternalText :
     /// </summary>
     public void GripFunction(graphicInteractiveGripTool.GripDataObject grip)
     {
-        if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.Move)
+        if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
         {
             _ = GeometrieManager.GeoTool.Get().CalculateMidPoint(LinePA, LinePE, ref GripPoint);
             grip.AddGripPoint(GripPoint, 0);
@@ -265,7 +264,7 @@ public class gmInternalText :
             }
         }
         else
-        if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.Changing)
+        if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
         {
             foreach (var gp in grip.ChangedGrippoints)
             {

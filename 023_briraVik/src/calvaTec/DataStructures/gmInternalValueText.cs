@@ -42,9 +42,9 @@ public class gmInternalValueText : gmInternalText
         cb.HandleVersion(1);
         if (cb.SerializationVersion == 1)
         {
-            _ = cb.AddString(ref Prefix);
-            _ = cb.AddDouble(ref Value);
-            _ = cb.AddString(ref Suffix);
+            cb.AddString(ref Prefix);
+            cb.AddDouble(ref Value);
+            cb.AddString(ref Suffix);
         }
 
         base.DefineSerializationData(cb);

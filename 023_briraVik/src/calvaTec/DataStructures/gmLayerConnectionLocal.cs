@@ -4,18 +4,13 @@ using zendaZa;
 using torvaRel;
 using solsaBex;
 using solvino;
-using garvotor_generalInterfaces;
-using garvotor_interfaces;
 using gardeZo;
-using garvotor_printing;
 using telsaLor;
 using caldero;
 using fennoNor;
 using solbeNia;
-using solbeNia.Data;
 using zalroRia;
 using fenreNo;
-using Oklabi.NET;
 using SharpDX.Direct3D11;
 using System;
 using System.Collections.Generic;
@@ -27,18 +22,13 @@ using System.Windows;
 using System.Windows.Forms;
 using System.Windows.Forms.VisualStyles;
 using static DevExpress.Utils.Drawing.BackgroundPainter;
-using static solsaBex.InterfaceModuleCombinedStringData;
 using static calvaTec.DataStructures.gmLayerConnectionLocal;
-using static calvaTec.gmObjectBase;
-using static calvaTec.gmObjectBase.gmObjectGeomData;
-using static garvotor_interfaces.InterfaceStaticAccess;
-using static zalroRia.DiscretizionData;
 using static zalroRia.TriangulationContainer;
 using static zalroRia.VolumeLayerTool;
 using static zalroRia.VolumeLayerTool.VolumeLayerToolData;
 using static zalroRia.VolumeLayerTool.VolumeLayerToolData.LayerSource;
-using static fenreNo.CustomCharts;
 using static System.Windows.Forms.VisualStyles.VisualStyleElement;
+using static calvaTec.DataStructures.gmObjectBase;
 
 namespace calvaTec.DataStructures
 {
@@ -95,7 +85,7 @@ namespace calvaTec.DataStructures
                 var tool = new LocalVolumeLayerTool();
                 // The calculation mode is a static setting shared by every tool instance, so it is
                 // set again before each layer definition.
-                VolumeLayerTool.CalculationMode = VolumeLayerTool.CalculationModeDef.None;
+                VolumeLayerTool.CalculationMode = VolumeLayerTool.CalculationModeDef.Extrusion;
                 // A definition that cannot be resolved gives an empty layer list, and the tool
                 // then runs with no layers.
                 foreach (var schicht in cp.InternalLayerDef?.IF_GetSchichten() ?? new List<garvotor_interface_oberbauten3D_schicht>())

@@ -1,8 +1,5 @@
 using GeometrieManager;
-using ixderen.structureSelection;
-using ixderen.treeViewCreation;
 using torvaRel;
-using calvaTec.UserInterfaces;
 using caltaBex;
 using caldero;
 

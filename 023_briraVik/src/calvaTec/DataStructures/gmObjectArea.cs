@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Diagnostics.CodeAnalysis;
@@ -18,15 +18,13 @@ using talneRa;
 
 using solsaBex;
 
-using solvino.Einheiten;
+using static solvino.Einheiten;
 using solvino.CalleVia;
 using solvino.drareTra;
 
 using lorlaZa;
 
-using garvotor_graphicProjectDefinition;
 
-using garvotor_menuLinks;
 
 using briraVik.calvaTec.DataStructures;
 
@@ -49,6 +47,7 @@ using solbeNia;
 using zalroRia;
 
 using fenreNo;
+using static torvaRel.CommonDataPosition;
 
 namespace calvaTec.DataStructures;
 
@@ -190,9 +189,9 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 	{
 		return action switch
 		{
-			solsaBex.UndoAction.InsertInto => "Fläche angefügt.", 
-			solsaBex.UndoAction.DeleteFromContainer => "Fläche gelöscht.", 
-			solsaBex.UndoAction.ParameterChange => "Parameter Fläche geändert.", 
+			solsaBex.UndoAction.created => "Fläche angefügt.", 
+			solsaBex.UndoAction.removed => "Fläche gelöscht.", 
+			solsaBex.UndoAction.edited => "Parameter Fläche geändert.", 
 			_ => "", 
 		};
 	}
@@ -228,7 +227,7 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 		}
 		IndexedGeometryType hullMesh = new IndexedGeometryType(Name, "Mantel")
 		{
-			Type = IndexedGeometriesEnum.Line,
+			Type = IndexedGeometriesEnum.PolyLine,
 			UId = IF_GetGuid().ToString(),
 			Vertices = new List<BaseVertexType>(),
 			Indices = new IndexArrayType(),
@@ -253,7 +252,7 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 		// critical log entry.
 		if ((mesh = entity as IndexedGeometryType) == null)
 		{
-			errors = [new LogEntry(LogSeverities.Critical, "Fehler beim Import neuer Verbindungslinienobjekt " + GetDisplayName(), entity)];
+			errors = [new LogEntry(LogSeverities.Error, "Fehler beim Import neuer Verbindungslinienobjekt " + GetDisplayName(), entity)];
 			return false;
 		}
 		List<CommonDataLineVertex> newVertices = internalLine.CommonLineObject.VertexList;
@@ -283,7 +282,7 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 			// returns true, with the remaining vertices.
 			if (!vertices.InBounds(valueIndex))
 			{
-				warnings.Add(new LogEntry(LogSeverities.Critical, "Fehler beim Mappen der Punkte für " + GetDisplayName(), entity));
+				warnings.Add(new LogEntry(LogSeverities.Error, "Fehler beim Mappen der Punkte für " + GetDisplayName(), entity));
 				continue;
 			}
 			VertexType item = context.GetVertex(vertices[valueIndex]);
@@ -407,31 +406,31 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 		{
 			if (GL.PerformingHighlightStandardMode)
 			{
-				GL.AddBorderFillModes();
+				GL.AddBorderFillModes(true, true);
 				GL.AddAdaptiveModesOn();
 				internalLine.CommonLineObject.drawObject(GL);
 			}
 			else
 			{
-				if (graphicDataSource.HighlightDrawingMode == graphicDataSource.HighlightDrawingModeDef.BorderOnly)
+				if (graphicDataSource.HighlightDrawingMode == graphicDataSource.HighlightDrawingModeDef.Standard)
 				{
-					GL.AddBorderFillModes(usePen: false);
+					GL.AddBorderFillModes(false, true);
 				}
 				else
 				{
-					GL.AddBorderFillModes();
+					GL.AddBorderFillModes(true, true);
 				}
 				// The first highlight uses magenta and every later highlight index uses green.
 				if (GL.PerformingHighlightIndex == 0)
 				{
-					GL.AddColorDef(Color.DarkMagenta, Color.Magenta, useFillColors: true);
+					GL.AddColorDef(Color.DarkMagenta, Color.Magenta, useInHighlightMode: true);
 				}
 				else
 				{
-					GL.AddColorDef(Color.Green, Color.LightGreen, useFillColors: true);
+					GL.AddColorDef(Color.Green, Color.LightGreen, useInHighlightMode: true);
 				}
 				GL.AddAdaptiveModesOn();
-				internalLine.CommonLineObject.drawObjectHighlight(GL, addFillModes: true, useFillColors: true, useTransparence: true);
+				internalLine.CommonLineObject.drawObjectHighlight(GL, closecurve: true);
 			}
 			return true;
 		}
@@ -454,7 +453,7 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 		// must parse as an integer, or int.Parse throws here.
 		int decimalPlaces = int.Parse(Erweiterungsmethoden.GetDescription(gmModuleInterface._Instance._InternalOptions.TriangulationDecimalPlaces));
 		int drawMode = 0;
-		GL.AddBorderFillModes();
+		GL.AddBorderFillModes(true, true);
 		GL.AddColorDef(Color.Green, Color.Blue);
 		GL.AddLineWidth(penWidthMM);
 		GL.AddTriangulationOnly3D();
@@ -467,12 +466,12 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 			if (isSubOverlayMode)
 			{
 				GL.AddColorDef(Color.White);
-				GL.AddBorderFillModes();
+				GL.AddBorderFillModes(true, true);
 				internalLine.CommonLineObject.drawObjectAsClosedLine(GL);
 				GL.SetConnectedObject(this);
 				return true;
 			}
-			GL.AddBorderFillModes();
+			GL.AddBorderFillModes(true, true);
 			internalLine.CommonLineObject.drawObjectAsClosedLine(GL);
 			GL.SetConnectedObject(this);
 			drawSubtractObjects = true;
@@ -496,7 +495,7 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 			{
 				GL.AddTriangulationOnly2D();
 				GL.AddLineWidth(triangulationLineWidth);
-				GL.AddBorderFillModes(txt: false);
+				GL.AddBorderFillModes(true, false);
 				GL.AddColorDef(Color.Black);
 				GL.AddTriangulationContainer3D(CalculationTriangulation);
 				GL.SetConnectedObject(this);
@@ -513,7 +512,7 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 				}
 			}
 		}
-		else if (AreaCalculationMode == AreaCalculationModeDef.Standard)
+		else if (AreaCalculationMode == AreaCalculationModeDef.Elling)
 		{
 			// In standard mode, arcs are drawn as dashed chords from start point to end point,
 			// together with the arch-rise texts.
@@ -597,7 +596,7 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 		if (localinside == null)
 		{
 			localinside = new GeoToolInside();
-			localinside.AddLine(GetInternalLine().CommonLineObject.CreateGeoConnectedCurve().CreatePolyline(closeFigures: false));
+			localinside.AddLine(GetInternalLine().CommonLineObject.CreateGeoConnectedCurve().CreatePolyline());
 		}
 		GeoExtents extents = GetExtents();
 		// The flag sits at the extents centre when that point lies inside the area. Otherwise it
@@ -727,21 +726,21 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 		}
 		PosFlagOptionsGM posFlagOptionsGM = internalPosFlagOptions;
 		string text = string.Empty;
-		if (posFlagOptionsGM.DisplayPosFlagSurface == DisplayOption.Enabled)
+		if (posFlagOptionsGM.DisplayPosFlagSurface == DisplayOption.Yes)
 		{
 			text += "Baube";
 		}
-		if (posFlagOptionsGM.DisplayPosFlagName == DisplayOption.Enabled)
+		if (posFlagOptionsGM.DisplayPosFlagName == DisplayOption.Yes)
 		{
 			addSpaceIfNeeded(ref text);
 			text = text + " " + base.calculatedFullName + " ";
 		}
-		if (posFlagOptionsGM.DisplayPosFlagSecondName == DisplayOption.Enabled)
+		if (posFlagOptionsGM.DisplayPosFlagSecondName == DisplayOption.Yes)
 		{
 			addSpaceIfNeeded(ref text);
 			text = text + " " + base.calculatedFullName + " ";
 		}
-		if (posFlagOptionsGM.DisplayPosFlagArea == DisplayOption.Enabled)
+		if (posFlagOptionsGM.DisplayPosFlagArea == DisplayOption.Yes)
 		{
 			addLineIfNeeded(ref text);
 			formattedValueString = dataFunctions.NumberToSuperscript(formattedValueString);
@@ -761,7 +760,7 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 		disableTimeUnits(list);
 		disablePau(list);
 		disableStck(list);
-		list.Add(Einheit.PAU);
+		list.Add(Einheit.pau);
 		return list;
 	}
 
@@ -784,7 +783,7 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 					{
 						Name = internalVolume._Name + "_Top"
 					};
-					topGroup.AddTriangles(internalVolume.getTrianglesFromTop(onlyTopLayer: true));
+					topGroup.AddTriangles(internalVolume.getTrianglesFromTop(onlyExactPlane: true));
 					list.Add(topGroup);
 				}
 				if (schicht.IF_GetPositionlistUnterseite().IF_GetPositionCount() != 0)
@@ -793,7 +792,7 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 					{
 						Name = internalVolume._Name + "_Bottom"
 					};
-					bottomGroup.AddTriangles(internalVolume.getTrianglesFromBottom(onlyTopLayer: true));
+					bottomGroup.AddTriangles(internalVolume.getTrianglesFromBottom(onlyExactPlane: true));
 					list.Add(bottomGroup);
 				}
 				if (schicht.IF_GetPositionlistVolumen().IF_GetPositionCount() != 0)
@@ -804,12 +803,12 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 					};
 					// The walls group takes all triangles from the top. The total group takes the
 					// top layer of the bottom triangles.
-					wallsGroup.AddTriangles(internalVolume.getTrianglesFromTop(onlyTopLayer: false));
+					wallsGroup.AddTriangles(internalVolume.getTrianglesFromTop(onlyExactPlane: false));
 					TriangleGroup totalGroup = new TriangleGroup
 					{
 						Name = internalVolume._Name + "_Total"
 					};
-					totalGroup.AddTriangles(internalVolume.getTrianglesFromBottom(onlyTopLayer: true));
+					totalGroup.AddTriangles(internalVolume.getTrianglesFromBottom(onlyExactPlane: true));
 					list.Add(wallsGroup);
 					list.Add(totalGroup);
 				}

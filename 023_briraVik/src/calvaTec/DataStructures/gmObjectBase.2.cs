@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using torvaRel;
@@ -9,10 +9,10 @@ using galnono;
 using callator;
 using sytaTec;
 using solvino;
-using prirozo.CpixmlExportTool;
+using static prirozo.CpixmlExportTool;
 using zalroRia;
 using System.Runtime.CompilerServices;
-using briraVik.calvaTec.FunctionsAxis.AxisStationConnectionTool;
+using static briraVik.calvaTec.FunctionsAxis.AxisStationConnectionTool;
 
 namespace calvaTec.DataStructures
 {
@@ -44,31 +44,31 @@ namespace calvaTec.DataStructures
 
             if (HasAxisStations())
             {
-                properties.Add(new PropertyStringCpixml(name: "AchsanfangBeginn", text: AxisStartStationText, prefix: "", undefinedValueText: null));
-                properties.Add(new PropertyDoubleCpixml(name: "AchsanfangZahl", value: AxisStations.AxisStartStationRounded, prefix: "", unit: "m"));
-                properties.Add(new PropertyStringCpixml(name: "AchsanfangEnde", text: AxisEndStationText, prefix: "", undefinedValueText: null));
+                properties.Add(new PropertyStringCpixml(name: "AchsanfangBeginn", val: AxisStartStationText, prefix: ""));
+                properties.Add(new PropertyDoubleCpixml(name: "AchsanfangZahl", val: AxisStations.AxisStartStationRounded, prefix: "", unit: "m"));
+                properties.Add(new PropertyStringCpixml(name: "AchsanfangEnde", val: AxisEndStationText, prefix: ""));
                 // The end station is exported under the same property name as the start station,
                 // so a consumer reading by name sees "AchsanfangZahl" twice.
-                properties.Add(new PropertyDoubleCpixml(name: "AchsanfangZahl", value: AxisStations.AxisEndStationRounded, prefix: "", unit: "m"));
+                properties.Add(new PropertyDoubleCpixml(name: "AchsanfangZahl", val: AxisStations.AxisEndStationRounded, prefix: "", unit: "m"));
                 // The span is taken from the already rounded stations and rounded again to
                 // TextDigits, so it matches the difference of the two exported numbers rather than
                 // the raw axis length.
                 double diff = Math.Round(AxisStations.AxisEndStationRounded - AxisStations.AxisStartStationRounded, AxisStations.TextDigits);
-                properties.Add(new PropertyDoubleCpixml(name: "Gesamtlänge", value: diff, prefix: "", unit: "m"));
+                properties.Add(new PropertyDoubleCpixml(name: "Gesamtlänge", val: diff, prefix: "", unit: "m"));
             }
             if (!string.IsNullOrEmpty(FreeComment))
             {
-                properties.Add(new PropertyStringCpixml(name: "Freier Kommentar für Objekt", text: FreeComment, prefix: "", undefinedValueText: null));
+                properties.Add(new PropertyStringCpixml(name: "Freier Kommentar für Objekt", val: FreeComment, prefix: ""));
             }
 
             if (!string.IsNullOrEmpty(SecondName))
             {
-                properties.Add(new PropertyStringCpixml(name: "Zweites Kennzeichen", text: SecondName, prefix: "", undefinedValueText: null));
+                properties.Add(new PropertyStringCpixml(name: "Zweites Kennzeichen", val: SecondName, prefix: ""));
             }
 
             if (!string.IsNullOrEmpty(this.PlotFrameName))
             {
-                properties.Add(new PropertyStringCpixml(name: "Zerlegeklasse", text: this.PlotFrameName, prefix: "", undefinedValueText: null));
+                properties.Add(new PropertyStringCpixml(name: "Zerlegeklasse", val: this.PlotFrameName, prefix: ""));
             }
 
             return properties;
@@ -159,7 +159,7 @@ namespace calvaTec.DataStructures
             AttribData attribData = CreateBasicAttribData();
             // The billing result and the layer dimensions are exported only when quantity export
             // is enabled; the basic attributes are added in either case.
-            if (options.QtoMode != QtoExportModes.NONE)
+            if (options.QtoMode != QtoExportModes.None)
             {
 
                 attribData.AddRebResult("", da11Result.ToString(), da11Result, iPosition.Einheit._GARVOTOR_Einheit, Leistungsverzeichnis.GetCPI_OZ(iPosition.ValueOZ), iPosition.Kurztext);
@@ -188,7 +188,7 @@ namespace calvaTec.DataStructures
             if (position == null)
                 throw new ArgumentNullException("Position cannot be empty, wieso wurde dann das Element da11 zugeordnet?");
 
-            return new RebResult(value_der_Str: "", da11Result.ToString(), da11Result,
+            return new RebResult(formulaNum: "", da11Result.ToString(), da11Result,
                 (solvino.Einheiten.Einheit)Enum.Parse(typeof(solvino.Einheiten.Einheit), position.unit, true),
                 Leistungsverzeichnis.GetCPI_OZ(position.OZ), position.ShortText);
         }
@@ -204,7 +204,7 @@ namespace calvaTec.DataStructures
             volume.Material = layer.IF_GetMaterial();
             volume.Name += " - " + layer.IF_GetName();
 
-            if (options.QtoMode != QtoExportModes.NONE)
+            if (options.QtoMode != QtoExportModes.None)
             {
                 if (mainPositionLayers.TryGetValue(layer, out List<mengenObj> mengenobj))
                 {
@@ -231,7 +231,7 @@ namespace calvaTec.DataStructures
             }
 
             // Quantity results are flagged in the attributes only when quantity export is enabled.
-            volume.AddAttributes(attribData, false, options, options.QtoMode == QtoExportModes.NONE ? false : true);
+            volume.AddAttributes(attribData, false, options, options.QtoMode == QtoExportModes.None ? false : true);
 
             AddExtraProperties(volume);
         }

@@ -370,7 +370,7 @@ namespace calvaTec.DataStructures
                 {
                     DialogResult.OK
                 },
-                IconTypes.Warning);
+                IconTypes.Warnung);
         }
 
         // The result is keyed by an int from the export calculation. An empty dictionary means
@@ -397,7 +397,7 @@ namespace calvaTec.DataStructures
                         "Subtract object list");
                 commonDataObjectNode.NodeDataType
                     = torvaRel.CommonDataNodeBase
-                    .NodeDataTypeDef.extern_node;
+                    .NodeDataTypeDef.External;
                 commonDataObjectNode.DisplayName
                     = "Subtract object list";
                 commonDataObjectNode.HasCheckBox
@@ -422,7 +422,7 @@ namespace calvaTec.DataStructures
                                 = gmObjectBase2.GetDisplayName(true);
                             commonDataObjectNode2.NodeDataType
                                 = torvaRel.CommonDataNodeBase
-                                .NodeDataTypeDef.extern_node;
+                                .NodeDataTypeDef.External;
                             commonDataObjectNode2.HasCheckBox
                                 = false;
                             commonDataObjectNode.AddSubNode(
@@ -457,7 +457,7 @@ namespace calvaTec.DataStructures
                             "Layer Functional Object");
                         commonDataObjectNode3.NodeDataType
                             = torvaRel.CommonDataNodeBase
-                            .NodeDataTypeDef.extern_node;
+                            .NodeDataTypeDef.External;
                         commonDataObjectNode3.DisplayName
                             = "Layer Functional Object";
                         commonDataObjectNode3.InternalObject
@@ -471,7 +471,7 @@ namespace calvaTec.DataStructures
                         Dictionary<Guid, (bool isVisible, bool IsVisibleByNode)> dictionary =
                             commonDataObjectNode3
                             .GetSubObjectList().ToDictionary(
-                                n => n.InternalObject.GetID().GetGUID(),
+                                n => ((telsaLor.InterfaceReferenceGUID)n.InternalObject).GetID().GetGUID(),
                                 n =>
                                 (
                                 isVisible: n.IsVisible,
@@ -504,7 +504,7 @@ namespace calvaTec.DataStructures
                                         .IF_GetName();
                                     commonDataObjectNode4.NodeDataType
                                         = torvaRel.CommonDataNodeBase
-                                        .NodeDataTypeDef.extern_node;
+                                        .NodeDataTypeDef.External;
                                     commonDataObjectNode4.InternalObject
                                         = (SerializationInterface)(object)
                                         garvotor_interface_oberbauten3D_schicht;
@@ -840,7 +840,7 @@ namespace calvaTec.DataStructures
         public virtual Bauabschnitt_OriginalTyp
             IF_GetBauabschnittTyp()
         {
-            return Bauabschnitt_OriginalTyp.None;
+            return Bauabschnitt_OriginalTyp.nichtdefiniert;
         }
 
         public virtual
@@ -1294,11 +1294,11 @@ namespace calvaTec.DataStructures
         {
             switch (action)
             {
-                case UndoAction.REMOVE:
+                case UndoAction.removed:
                     return "Das Objekt wurde gelöscht.";
-                case UndoAction.APPEAR:
+                case UndoAction.created:
                     return "Das Objekt wurde wiederhergestellt.";
-                case UndoAction.CHANGE:
+                case UndoAction.edited:
                     return "Das Objekt wurde geändert.";
                 default:
                     return "";
@@ -1325,7 +1325,7 @@ namespace calvaTec.DataStructures
         public garvotor_interface_BaseUndoItem
             IF_CreateUndoItem(
                 string comment,
-                UndoAction action = UndoAction.NONE)
+                UndoAction action = UndoAction.unknown)
         {
             gmUndoItem gmUndoItem = new gmUndoItem(
                 this,

@@ -1,15 +1,14 @@
 namespace calvaTec.DataStructures
 {
-	using Contracts;
 	using torvaRel;
 	using callator;
 	using solsaBex;
 	using bridaVik.DataStructures;
 	using talbeNia;
-	using talbeNia.filterFramework;
+	using static talbeNia.filterFramework;
 	using galvoTo;
 	using solvino;
-	using solvino.Einheiten;
+	using static solvino.Einheiten;
 	using solvino.garvotor_taskManager;
 	using lorlaZa;
 	using norviRo;
@@ -21,14 +20,13 @@ namespace calvaTec.DataStructures
 	using solbeNia;
 	using galnono;
 	using zalroRia;
-	using jaldavex.UndoBaseSolution;
+	using static jaldavex.UndoBaseSolution;
 	using System;
 	using System.Collections.Generic;
 	using System.ComponentModel;
 	using System.ComponentModel.DataAnnotations;
 	using System.Drawing;
 	using System.Linq;
-	using TS_TSD_Tools;
 	using static solsaBex.BillingCriteriaExtensions;
 
 	public partial class gmObjectBase : telsaLor.BaseClassReferenceGUID, SerializationInterface, garvotor_interface_drawable, garvotor_interface_bufferedDrawable,
@@ -102,7 +100,7 @@ namespace calvaTec.DataStructures
 					if (posflagData.IsSetDisplayPosFlag)
 					{
 						// Hide maps to No and any other display option maps to Yes.
-						displayPosFlag = posflagData.DisplayPosFlag == DisplayOption.Hide ? gmObjectBase.DisplayPosflagDef.No : gmObjectBase.DisplayPosflagDef.Yes;
+						displayPosFlag = posflagData.DisplayPosFlag == DisplayOption.No ? gmObjectBase.DisplayPosflagDef.No : gmObjectBase.DisplayPosflagDef.Yes;
 
 						bool visibilityResult = CommonDataTextTool.SetPosFlagVisibility(OwnObjectNode, displayPosFlag == gmObjectBase.DisplayPosflagDef.Yes);
 					}
@@ -141,14 +139,14 @@ namespace calvaTec.DataStructures
 
 		protected void disableTimeUnits(List<Einheit> disabledUnits)
 		{
-			disabledUnits.Add(Einheit.Tag);
-			disabledUnits.Add(Einheit.Std);
-			disabledUnits.Add(Einheit.Wo);
+			disabledUnits.Add(Einheit.d);
+			disabledUnits.Add(Einheit.h);
+			disabledUnits.Add(Einheit.wo);
 		}
 
 		protected void disablePau(List<Einheit> disabledUnits)
 		{
-			disabledUnits.Add(Einheit.Pau);
+			disabledUnits.Add(Einheit.pau);
 		}
 
 		protected void disableStck(List<Einheit> disabledUnits)
@@ -194,9 +192,9 @@ namespace calvaTec.DataStructures
 
 			protected DisplayOption _displayPosFlagArea;
 
-			protected DisplayOption _displayPosFlagPositionAmount = DisplayOption.Show;
+			protected DisplayOption _displayPosFlagPositionAmount = DisplayOption.Yes;
 
-			protected DisplayOption _displayPosFlagCalculationData = DisplayOption.Show;
+			protected DisplayOption _displayPosFlagCalculationData = DisplayOption.Yes;
 
 			protected Color _posFlagColor = System.Drawing.Color.Black;
 
@@ -767,12 +765,12 @@ namespace calvaTec.DataStructures
 
 					if (_kostentraeger is not null)
 					{
-						internalBaseObject.AssignBillingCriteria(_kostentraeger.ID, BillingCriteriaType.Billing);
+						internalBaseObject.AssignBillingCriteria(_kostentraeger.ID, BillingCriteriaType.Kostentraeger);
 					}
 
 					if (_ort is not null)
 					{
-						internalBaseObject.AssignBillingCriteria(_ort.ID, BillingCriteriaType.Location);
+						internalBaseObject.AssignBillingCriteria(_ort.ID, BillingCriteriaType.Ort);
 					}
 
 					// Axis stations are only edited, never created here. An empty axis name
@@ -1016,18 +1014,7 @@ namespace calvaTec.DataStructures
 
 		#endregion IUndoConnection
 
-		#region IInteractiveObjectStateAccess
 
-#nullable enable
-
-		public IEnumerable<IInteractiveObjectState?> GetInteractiveObjectState()
-		{
-			yield return new RadiusObjectState(this, 0, new gmObjectbaseGetRadiusStateObjectInfo(this));
-		}
-
-#nullable disable
-
-		#endregion IInteractiveObjectStateAccess
 
 		/// <summary>
 		/// Only ever shows the position flag; a false isVisible returns without hiding anything.
@@ -1078,54 +1065,7 @@ namespace calvaTec.DataStructures
 			}
 		}
 
-		#region ILinkedObjects
 
-		/// <summary>
-		/// Enumerates the Linked base objects of the selected type.
-		/// </summary>
-		/// <param name="linkedObjectsType">Type of the linked objects.</param>
-		/// <returns>IEnumerable&lt;System.Object&gt;.</returns>
-		public virtual IEnumerable<Object> GetLinkedObjects(telsaLor.LinkedObjectsType linkedObjectsType)
-		{
-			foreach (telsaLor.LinkedObjectWrapper wrapper in GetObjectLinks())
-			{
-				switch (linkedObjectsType)
-				{
-					case telsaLor.LinkedObjectsType.CommonnodeObjects:
-
-						if (wrapper.internalLinkedObject is CommonDataObjectNode)
-						{
-							yield return ((CommonDataObjectNode)wrapper.internalLinkedObject).InternalObject;
-						}
-						break;
-
-					case telsaLor.LinkedObjectsType.GeometricObjects:
-						if (wrapper.internalLinkedObject is IFGeometricBase)
-						{
-							yield return wrapper.internalLinkedObject;
-						}
-						break;
-				}
-			}
-		}
-
-		/// <summary>
-		/// Always yields exactly one read-only link, to the object's own named line as part of this
-		/// object. A constructed object is never null, so the check always passes.
-		/// </summary>
-		public virtual IEnumerable<telsaLor.LinkedObjectWrapper> GetObjectLinks()
-		{
-			telsaLor.LinkedObjectWrapper connect = new(GetCommonDataNamedLine(), telsaLor.linkedObjectRelation.PartOfObject, this);
-
-			if (connect is not null)
-			{
-				connect.isReadOnly = true;
-
-				yield return connect;
-			}
-		}
-
-		#endregion ILinkedObjects
 
 		#region Is_Interface_UndoObject
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.ComponentModel;
 using talbeNia;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using lorlaZa;
 
 using galnono;
@@ -166,7 +166,6 @@ namespace calvaTec.DataStructures
             for (int i = 0; i < volObjs.volumeObjectList.Count; i++)
             {
                 gmVolumeObject oVol = volObjs.volumeObjectList[i];
-                double dFLaeche = oVol.InternalVolume;
 
                 // ---------- Mengen aus Positionen ----------
                 if (lPosList.Count > 0)
@@ -208,7 +207,7 @@ namespace calvaTec.DataStructures
                     // The return value of TryEvaluate is ignored. When evaluation fails, the
                     // amount is whatever the parser leaves in a, which is then rounded to three
                     // decimals, e.g. 12.34567 becomes 12.346.
-                    Parser.TryEvaluate(drFormel.Replace(" #", ""), out var a, Parser.Mode.SimzMode);
+                    Parser.TryEvaluate(drFormel.Replace(" #", ""), out var a, Parser.Mode.Normal);
                     dArea = Math.Round(a, 3);
                     // -------------------------------------------------------------------
 

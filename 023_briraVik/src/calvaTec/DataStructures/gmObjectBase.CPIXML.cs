@@ -6,7 +6,7 @@ using prirozo;
 using callator;
 using solsaBex;
 using talbeNia;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using galvoTo;
 using solvino;
 using lorlaZa;
@@ -19,7 +19,7 @@ using fennoNor.Extensions.Generic;
 using fennoNor.selbeLor;
 using galnono;
 using zalroRia;
-using jaldavex.UndoBaseSolution;
+using static jaldavex.UndoBaseSolution;
 
 namespace calvaTec.DataStructures;
 
@@ -146,7 +146,7 @@ public partial class gmObjectBase : BaseClassReferenceGUID,
             for (var volumeObjectIndex = 0; volumeObjectIndex < container.volumeObjectList.Count; volumeObjectIndex++)
             {
                 var volumeObject = container.volumeObjectList[volumeObjectIndex];
-                var item = new VolumeObject3DStorageItem(volumeObject.InternalVolume, isExportable: false){Group = group};
+                var item = new VolumeObject3DStorageItem(volumeObject.InternalVolume, isVisible: false){Group = group};
                 List<prirozo.CpixmlExportTool.PropertyBaseCpixml> savedProperties = new List<prirozo.CpixmlExportTool.PropertyBaseCpixml>();
                 var export = new CpixmlExportTool((solvino.solsaBex.IOzMask)sytaTec.Leistungsverzeichnis.Instance.OZMask)
                     .NewRoot("RootSystem")
@@ -186,14 +186,14 @@ public partial class gmObjectBase : BaseClassReferenceGUID,
                         }
                         else
                         {
-                            formelText = position.getDA11Formula91(profileWidth, closeProfile, bAbsolute: false);
+                            formelText = position.getDA11Formula91(profileWidth, closeProfile, createComment: false);
                         }
 
                         double quantity = 0;
                         // The unit marker is stripped before evaluation because the parser only
                         // sees the numeric formula; if evaluation fails the quantity stays 0
                         // rather than aborting the export.
-                        if (Parser.TryEvaluate(formelText.Replace("\".1m\"", ""), out var formelQuantity, Parser.Mode.RTL3))
+                        if (Parser.TryEvaluate(formelText.Replace("\".1m\"", ""), out var formelQuantity, Parser.Mode.Normal))
                         {
                             // Quantities are rounded to three decimals, e.g. 12.34567 becomes
                             // 12.346.
@@ -248,7 +248,7 @@ public partial class gmObjectBase : BaseClassReferenceGUID,
         yield break;
     }
 
-    public IEnumerable<IInteractiveObjectState> GetInteractiveObjectState()
+    public virtual IEnumerable<IInteractiveObjectState> GetInteractiveObjectState()
     {
         // Objects without an internal line have no interactive states, so the result is empty
         // rather than null.
@@ -261,7 +261,7 @@ public partial class gmObjectBase : BaseClassReferenceGUID,
         }
     }
 
-    public IEnumerable<object> GetLinkedObjects(LinkedObjectsType linkedObjectsType)
+    public virtual IEnumerable<object> GetLinkedObjects(LinkedObjectsType linkedObjectsType)
     {
         // Without an internal line there are no linked objects; the sequence is then empty.
         var internalLine = GetInternalLine();
@@ -273,7 +273,7 @@ public partial class gmObjectBase : BaseClassReferenceGUID,
         }
     }
 
-    public IEnumerable<LinkedObjectWrapper> GetObjectLinks()
+    public virtual IEnumerable<LinkedObjectWrapper> GetObjectLinks()
     {
         // Without an internal line there are no object links; the sequence is then empty.
         var internalLine = GetInternalLine();

@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.Linq;
 using torvaRel;
@@ -22,8 +22,8 @@ using galnono;
 using dalbetia;
 using ObreDex;
 using talbeNia;
-using talbeNia.filterFramework;
-using jaldavex.UndoBaseSolution;
+using static talbeNia.filterFramework;
+using static jaldavex.UndoBaseSolution;
 using selneVo;
 using prirozo;
 
@@ -202,7 +202,7 @@ namespace calvaTec.DataStructures
 
 		public void IFUpdateData(InteractiveObjectData objdata)
 		{
-			RebuildAndRedraw(createundo: true);
+			RebuildAndRedraw();
 		}
 
 		public string GetStationInfo()
@@ -222,7 +222,7 @@ namespace calvaTec.DataStructures
 		public void CallCommonNodeEvent(CommonDataNodeEvent nodeevent)
 		{
 			// Only "changed" events trigger a rebuild, and no undo step is recorded for it.
-			if (nodeevent.EventType == CommonDataNodeEvent.EventTypeDef.changed)
+			if (nodeevent.EventType == CommonDataNodeEvent.EventTypeDef.PropertyChange)
 			{
 				if (this is gmObjectLine)
 				{
@@ -236,7 +236,7 @@ namespace calvaTec.DataStructures
 						if (positionListInfo.Count > 0) gmObjectLine.LineWidth = positionListInfo[0].Position.Width;
 					}
 				}
-				RebuildAndRedraw(createundo: false);
+				RebuildAndRedraw();
 			}
 		}
 
@@ -433,7 +433,7 @@ namespace calvaTec.DataStructures
 			zalroRia.TriangulatedExtrusion triangulatedExtrusion = new zalroRia.TriangulatedExtrusion();
 			gmVolumeObject gmVolumeObject = new gmVolumeObject(new zalroRia.VolumeObject3D());
 			triangulatedExtrusion.CS.CreateByOriginAndDirection(pStart, pEnd);
-			triangulatedExtrusion.CreatePipe(0.25, 0.0, 0.5, closed: true, 10);
+			triangulatedExtrusion.CreatePipe(0.25, 0.0, 0.5, closeCaps: true, 10);
 			try
 			{
 				// A failed extrusion is ignored, so the returned volume object may hold no
@@ -541,7 +541,7 @@ namespace calvaTec.DataStructures
 			// work object is saved, which fills gmExportDA11.PositionDictionary and returns one
 			// quantity object per layer. The lookups further down depend on the dictionary being
 			// filled for this object before they run.
-			exportD11._Instance.iniExportLocal(onlyresults: true);
+			exportD11._Instance.iniExportLocal(clearData: true);
 			exportD11._Instance._OnlyResults = true;
 			List<mengenObj> list = gmExportDA11.saveSingleWorkObject(workObject, "");
 			exportD11._Instance.createGM_DA11Lines();
@@ -551,7 +551,7 @@ namespace calvaTec.DataStructures
 			AddExtraProperties(part);
 			List<garvotor_interface_oberbauten3D_schicht> list2 = new List<garvotor_interface_oberbauten3D_schicht>();
 			Dictionary<garvotor_interface_oberbauten3D_schicht, List<mengenObj>> dictionary = new Dictionary<garvotor_interface_oberbauten3D_schicht, List<mengenObj>>();
-			bool qto = options.QtoMode != QtoModeDefinition.NoQTO;
+			bool qto = options.QtoMode != QtoExportModes.None;
 			foreach (gmLayerConnectionLocal.LayerDefinition layer in layerMacroObject.LayerList)
 			{
 				if (layer.InternalLayerDef != null)
@@ -595,7 +595,7 @@ namespace calvaTec.DataStructures
 						volume.AddTriangles(gmVolumeObject.InternalVolume._Container);
 						if (this is gmObjectLine gmObjectLine)
 						{
-							volume.LengthRepresentation = gmObjectLine.InternalLine.CommonLineObject.CreateCopyWithoutArcs(2.0, onlyPolyline: false).ToGeoLine3D();
+							volume.LengthRepresentation = gmObjectLine.InternalLine.CommonLineObject.CreateCopyWithoutArcs(2.0, fullCopy: false).ToGeoLine3D();
 						}
 						lvPosition lvPosition = gmExportDA11.PositionDictionary[commonDataPosition];
 						GetD11Parameters(positionListComplete, j, gmVolumeObject, out var errorInValue, out var volumeup);
@@ -613,7 +613,7 @@ namespace calvaTec.DataStructures
 						}
 						else
 						{
-							formula = lvPosition.getDA11Formula91(volumeup, errorInValue, not_calc_rowresults: false);
+							formula = lvPosition.getDA11Formula91(volumeup, errorInValue, createComment: false);
 						}
 						// If the formula cannot be evaluated, the amount stays 0. Otherwise it is
 						// rounded to 3 decimals, so 12.34567 becomes 12.346.
@@ -638,7 +638,7 @@ namespace calvaTec.DataStructures
 						volume2.AddTriangles(gmVolumeObject.InternalVolume._Container);
 						if (this is gmObjectLine gmObjectLine2)
 						{
-							volume2.LengthRepresentation = gmObjectLine2.InternalLine.CommonLineObject.CreateCopyWithoutArcs(2.0, onlyPolyline: false).ToGeoLine3D();
+							volume2.LengthRepresentation = gmObjectLine2.InternalLine.CommonLineObject.CreateCopyWithoutArcs(2.0, fullCopy: false).ToGeoLine3D();
 						}
 						garvotor_interface_oberbauten3D_schicht iNF_SCHICHT = list2[j];
 						SetVolumeAttributesForCPI(volume2, iNF_SCHICHT, options, dictionary);

@@ -17,7 +17,7 @@ using galnono;
 using zalroRia;
 using norviRo;
 using talbeNia;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using callator;
 using galvoTo;
 using dalbetia;
@@ -372,7 +372,7 @@ namespace calvaTec.DataStructures
 
                 // A full rebuild and redraw happens only for a move grip; other grip functions
                 // only update the line.
-                if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GripMove)
+                if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
                 {
                     RebuildAndRedraw(true);
                 }
@@ -1005,7 +1005,7 @@ namespace calvaTec.DataStructures
 									double tempStich = 0;
 									double tempSehne = 0;
 
-									success = geoArc.GetSehneUndStich(ref tempStich, ref tempSehne);
+									success = geoArc.GetSehneUndStich(out tempStich, out tempSehne);
 
 									gmInternalDecimalValueText decTextSehne = new gmInternalDecimalValueText() 
 									{

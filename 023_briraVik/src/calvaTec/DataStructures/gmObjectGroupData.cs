@@ -52,7 +52,7 @@ namespace calvaTec.DataStructures
             // stored as separate sections rather than inline.
             foreach (var node in GroupListNode.SubObjectList)
             {
-                node.NodeDataType = CommonDataNodeBase.NodeDataTypeDef.NodeDataType_IndirectDataSection;
+                node.NodeDataType = CommonDataNodeBase.NodeDataTypeDef.UserHandled;
             }
             cb.HandleVersion(1);
             SerializationInterface s = cb.AddObject(GroupListNode);

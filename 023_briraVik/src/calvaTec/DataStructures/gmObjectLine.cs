@@ -20,7 +20,6 @@ using solvino.drareTra;
 using solvino.lorlaZa.Interfaces;
 using solvino.CalleVia;
 using lorlaZa;
-using lorlaZa.Displaying;
 using zendeRa;
 using briraVik.calvaTec.DataStructures;
 using dalbetia;
@@ -31,7 +30,6 @@ using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_common;
 using fennoNor.garvotor_customComparer;
 using fennoNor.garvotor_Extensions.Generic;
-using garvotor_triangulation;
 using zalroRia;
 using CalleVia;
 using Point = valtenia.VectorGeometry.Point;
@@ -789,7 +787,7 @@ namespace calvaTec.DataStructures
 			{
 				retobjs = new List<mengenObj>();
 				if (volumeObject == null) return false;
-				return volumeObject.ExportD11Data(ref retobjs, d11DataMacroVolume, parentData);
+				return volumeObject.ExportD11Data(out retobjs, d11DataMacroVolume, parentData);
 			}
 
 			internal Dictionary<VolumeObject3D, List<mengenObj>> ExportCPIXML(VolumeObjectConstructionContainer.VolumeConstructionD11ParentData parentData = null)
@@ -1364,7 +1362,7 @@ namespace calvaTec.DataStructures
 
 			var geom = new IndexedGeometryType(Name, @"GM-Linie")
 			{
-				Type = IndexedGeometriesEnum.LineArray,
+				Type = IndexedGeometriesEnum.PolyLine,
 				UId = this.IF_GetGuid().ToString(),
 				Vertices = new List<BaseVertexType>(),
 				Indices = new (),
@@ -1416,7 +1414,7 @@ namespace calvaTec.DataStructures
 			return CuttableGMLineConstructionGroup.SplitMacro(this);
         }
 
-		public override IEnumerable<(lvPosition lvPos, double count, object source)> GetPositionOverview()
+		public override IEnumerable<(lvPosition position, double result, object itemCollection)> GetPositionOverview()
         {
 			if (!IsVolumeConstruction())
             {
@@ -1491,30 +1489,30 @@ namespace calvaTec.DataStructures
 				var posflagOptions = this.internalPosFlagOptions;
 				string retvalue = string.Empty;
 
-				if (posflagOptions.DisplayPosFlagSurface == DisplayOption.Display)
+				if (posflagOptions.DisplayPosFlagSurface == DisplayOption.Yes)
 				{
 					retvalue += "Geländemodell-Linie";
 				}
 
-				if (posflagOptions.DisplayPosFlagName == DisplayOption.Display)
+				if (posflagOptions.DisplayPosFlagName == DisplayOption.Yes)
 				{
 					this.addSpaceIfNeeded(ref retvalue);
 
 					retvalue = retvalue + ": " + this.calculatedFullName + ": ";
 				}
 
-				if (posflagOptions.DisplayPosFlagSecondName == DisplayOption.Display)
+				if (posflagOptions.DisplayPosFlagSecondName == DisplayOption.Yes)
 				{
 					this.addSpaceIfNeeded(ref retvalue);
 					retvalue = retvalue + "[" + this.calculatedFullName + "] ";
 				}
 
-				if (posflagOptions.DisplayPosFlagArea == DisplayOption.Display)
+				if (posflagOptions.DisplayPosFlagArea == DisplayOption.Yes)
 				{
 					bool retval = this.addLineIfNeeded(ref retvalue);
 					// This call overwrites the stored formatted value with its superscript form,
 					// as a side effect of building the name.
-					this.formattedValueString = formattedValueString.NumberToSuperscript();
+					this.formattedValueString = talneRa.dataFunctions.NumberToSuperscript(formattedValueString);
 
 					retvalue += this.FormattedValueString;
 				}
@@ -1708,7 +1706,7 @@ namespace calvaTec.DataStructures
 					{
 						GL.AddBorderFillModes(true, false, true);
 						GL.AddColorDef(Color.LightGreen, Color.LightGreen, true);
-						var retval = this.internalLine.CommonLineObject.drawObject(GL);
+						this.internalLine.CommonLineObject.drawObject(GL);
 					}
 				}
 
@@ -1758,11 +1756,11 @@ namespace calvaTec.DataStructures
 
 			var localCommonLine = LocalInternalLine.CommonLineObject;
 
-			if (colorSource == ColorSourceDef.Undefined)
+			if (colorSource == ColorSourceDef.ByPosition)
 			{
 				// When the colour source is Undefined, a copy without the style link is drawn, so
 				// the line style does not override the colour. The stored line is left unchanged.
-				localCommonLine = LocalInternalLine.CommonLineObject.CreateCopy(true);
+				localCommonLine = (gmGeometricLine)LocalInternalLine.CommonLineObject.CreateCopy(true);
 				localCommonLine.RemoveLineStyleLink();
 			}
 
@@ -1771,7 +1769,7 @@ namespace calvaTec.DataStructures
 			GL.SetConnectedObject(this);
 			NotificationObjectManager.AddConnection(LocalInternalLine.CommonLineObject, this);
 
-			if (segmentLabeling != SegmentLabelState.NoSegment)
+			if (segmentLabeling != SegmentLabelState.Disable)
 			{
 				foreach (gmInternalText field in this.InternalTextList)
 				{
@@ -1827,7 +1825,7 @@ namespace calvaTec.DataStructures
 					GL.AddColorDef(Color.DarkGray, Color.Blue);
 					GL.AddLineWidth(0.001);
 
-					if (colorSource == ColorSourceDef.Undefined ||
+					if (colorSource == ColorSourceDef.ByPosition ||
 						(colorSource == ColorSourceDef.ByUser && (localCommonLine.LineStyle == null || localCommonLine.LineStyle == ObreDex.StyleManagement.NoneLinestyle)))
 					{
 						bool drawnumbers = true;
@@ -2125,7 +2123,7 @@ namespace calvaTec.DataStructures
 				yield return baseItem;
 			}
 
-			if (linkedObjectsType == LinkedObjectsType.Triangles || linkedObjectsType == LinkedObjectsType.Points)
+			if (linkedObjectsType == LinkedObjectsType.LinkToOriginal)
 			{
 				var linetmp = this.internalLine.CommonLineObject;
 
@@ -2160,7 +2158,7 @@ namespace calvaTec.DataStructures
                     foreach (var link in GlobalGUIDReferenceTool._Instance.GetLinksToOriginal(sub.IF_GetGuid()))
 					{
 						yield return new LinkedObjectWrapper(
-							LinkedObjectsType.Points,
+							LinkedObjectsType.LinkToOriginal,
 							link,
 							link.GetLink());
 					}
@@ -2252,7 +2250,7 @@ namespace calvaTec.DataStructures
 			if (LocalInternalLine == null)
 				return;
 
-			if (segmentLabeling == SegmentLabelState.NoSegment)
+			if (segmentLabeling == SegmentLabelState.Disable)
 			{
 				return;
 			}
@@ -2610,13 +2608,13 @@ namespace calvaTec.DataStructures
 			string beschriftung;
 			switch (action)
 			{
-				case UndoAction.Create:
+				case UndoAction.created:
 					beschriftung = "Erstellen";
 					break;
-				case UndoAction.Delete:
+				case UndoAction.removed:
 					beschriftung = "Löschen";
 					break;
-				case UndoAction.Change:
+				case UndoAction.edited:
 					beschriftung = "Ändern";
 					break;
 				default:

@@ -12,15 +12,13 @@ using solvino;
 using solvino.drareTra;
 using solvino.solsaBex;
 using static talbeNia.filterFramework;
-using solvino.garvotor_geometricTools;
 using solvino.CalleVia;
-using garvotor_semanticModel;
 using solvino.lorlaZa;
 using caldero;
 using galnono;
 using solvino.zalroRia;
 using solvino.alveRo;
-using talbeNia.filterFramework;
+using static talbeNia.filterFramework;
 using lorlaZa;
 using caltaBex;
 using telsaLor;
@@ -33,7 +31,6 @@ using veltaNia.garvotor_commonUI.Editors;
 using fennoNor;
 using fennoNor.garvotor_common;
 using fennoNor.garvotor_Extensions.Generic;
-using fennoNor.Extensions.Drawing;
 using fennoNor.Extensions.Generic;
 using selneVo;
 
@@ -55,6 +52,11 @@ namespace calvaTec.DataStructures
 {
   public class gmObjectPointsymbol : gmObjectBase, SerializationInterface, garvotor_interface_drawable, isl_interface_property, garvotor_interface_transformable, garvotor_interface_coordinatesystem, garvotor_interface_grip, garvotor_interface_gmObjektPointSymbol, garvotor_interface_PropertyRedirectProvider, ICalleViaImportUpdatable
   {
+    /// <summary>
+    /// Name of the throwaway export root under which volumes are built only for their properties.
+    /// </summary>
+    private const string TemporaryRootName = nameof(TemporaryRootName);
+
     CommonDataSymbolReference internalSymbol = new CommonDataSymbolReference();
     gmVertex insertPoint = new gmVertex();
     double rotation = 0;
@@ -104,7 +106,7 @@ namespace calvaTec.DataStructures
               else if (s.ToUpper() == "AX0017".ToUpper()) { s = "AX0019"; }
 
               isl_interface_cadDataBlockReference2D cadref = null;
-              bool foundOk = solsaBex.InterfaceModuleCAD.Instance.IF_PerformAddSymbolToDrawing("", s, insertPoint, rotation, ref cadref);
+              bool foundOk = solsaBex.InterfaceModuleCAD.Instance.IF_PerformAddSymbolToDrawing("", s, insertPoint, rotation, out cadref);
               // The reference is stored even when the lookup fails, so it may be null afterwards.
               internalSymbol.InternalCadReference = cadref;
               if (foundOk)
@@ -332,7 +334,7 @@ namespace calvaTec.DataStructures
       PosFlagOptionsGM posFlagOptions = internalPosFlagOptions;
       var result = string.Empty;
 
-      if (posFlagOptions.DisplayPosFlagSurface == DisplayOption.VISIBLE)
+      if (posFlagOptions.DisplayPosFlagSurface == DisplayOption.Yes)
       {
         if (SecondName.Length == 0)
         {
@@ -347,7 +349,7 @@ namespace calvaTec.DataStructures
           result += SecondName;
       }
 
-      if (posFlagOptions.DisplayPosFlagName == DisplayOption.VISIBLE)
+      if (posFlagOptions.DisplayPosFlagName == DisplayOption.Yes)
       {
         addSpaceIfNeeded(ref result);
         result = result + " (Name: " + Name + ")";
@@ -412,7 +414,7 @@ namespace calvaTec.DataStructures
           else cpi_part = garvotorFormat.format((double)(tmp), 0);
           cpi_part += @"<*>";
           double len = 0;
-          if (Parser.TryEvaluate(cpi_part.Replace(@"<*>", ""), out var value1, Parser.Mode.Unspecified))
+          if (Parser.TryEvaluate(cpi_part.Replace(@"<*>", ""), out var value1, Parser.Mode.Normal))
             len = Math.Round(value1, 3);
           SetVolumeAttributesForCPI(vol, objpos, len, options);
           properties.AddRange(vol.PropertySet);
@@ -491,7 +493,7 @@ namespace calvaTec.DataStructures
 
         var finalTrans = Transforms3D.Group(trans3DCrossAngle, trans3DRotation, trans3DPos);
 
-        if (options.Symbol3DExportMode == Symbol3DExportModes.AsSingleVolumeWithAllPropertys)
+        if (options.Symbol3DExportMode == Symbol3DExportModes.AsVolumes)
         {
           this.CreateDefaultCpixmlVolumes(tool, options, volumeList, objposlist, part);
         }
@@ -502,7 +504,7 @@ namespace calvaTec.DataStructures
           // If no model can be loaded (no file, or a failed load), the object falls back to the
           // default cylinder volumes, and the VirtualVolumeObject properties are attached to the
           // first of them. There is always a first one, because volumeList is never empty.
-          if (!PreFabCache.TryGetOrLoadModel(this.Symbol3DFile?.FullName, ref meshes, ref trans) || meshes == null)
+          if (!PreFabCache.TryGetOrLoadModel(this.Symbol3DFile?.FullName, out meshes, out trans) || meshes == null)
           {
             this.CreateDefaultCpixmlVolumes(tool, options, volumeList, objposlist, part)[0].PropertySet
               .UnionWith(this.VirtualVolumeObject.Properties.Get().ListOfProperties
@@ -513,7 +515,7 @@ namespace calvaTec.DataStructures
 
           var group = part.NewInstancedMesh(this.GetCPIName(), this.VirtualVolumeObject.GetID().GetGUID(),
                                             meshes.Select(model => ((GeometryModel3D)model).Geometry as MeshGeometry3D).NotNull().AsReadOnly(),
-                                            trans.ToGroup().AppendTransform(finalTrans), ObreDex.StyleManagement.NoneMaterial);
+                                            trans.ToGroup().AppendTransform(finalTrans), ObreDex.StyleManagement.NoneMaterial, null, CpixmlExportTool.InstancingModes.Seperate);
           // The volumes are built under a throwaway root so that only their property sets are
           // merged into the instanced mesh group, and the cylinders themselves do not appear in
           // the output.
@@ -572,7 +574,7 @@ namespace calvaTec.DataStructures
 
           // The parser sees the text with the separators removed. If parsing fails, value is
           // passed on as whatever TryEvaluate left in it.
-          if (Parser.TryEvaluate(cpi_part.Replace("<*>", ""), out var value, Parser.Mode.Unspecified))
+          if (Parser.TryEvaluate(cpi_part.Replace("<*>", ""), out var value, Parser.Mode.Normal))
             value = Math.Round(value, 3);
 
           this.SetVolumeAttributesForCPI(newVol, objpos, value, options);
@@ -702,13 +704,13 @@ namespace calvaTec.DataStructures
     {
       switch (action)
       {
-        case UndoAction.CHANGED:
+        case UndoAction.edited:
           return "changed gmPointsymbol";
 
-        case UndoAction.DELETED:
+        case UndoAction.removed:
           return "deleted gmPointsymbol";
 
-        case UndoAction.INSERTED:
+        case UndoAction.created:
           return "inserted gmPointsymbol";
       }
       return "";
@@ -739,7 +741,7 @@ namespace calvaTec.DataStructures
     public override void Transform(transformationDefinitionBase transform)
     {
       // remove link of analogical point
-      if (baseModuleInterface._Instance._InternalOptions.PointDataMoveAllowed == InterfaceOptionsGlobal.YesNoDef.YES)
+      if (baseModuleInterface._Instance._InternalOptions.PointDataMoveAllowed == InterfaceOptionsGlobal.YesNoDef.ja)
         insertPoint.RemoveLink();
 
       transform.Transform(insertPoint);
@@ -767,7 +769,7 @@ namespace calvaTec.DataStructures
     public override void GripFunction(graphicInteractiveGripTool.GripDataObject grip)
     {
       // add the grippoints
-      if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.INFORMATION)
+      if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GetObjectGripData)
       {
         grip.AddGripPoint(insertPoint, 0);
         // Grip index 0 moves the point and index 1 sets the rotation; GRIP_EVALUATE below depends
@@ -775,7 +777,7 @@ namespace calvaTec.DataStructures
         grip.AddGripPointRotationAngle(insertPoint.X, insertPoint.Y, rotation, 0.5, 1);
       }
       // evaluate the changed grippoints
-      else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.GRIP_EVALUATE)
+      else if (grip.gripTool.currentFunction == graphicInteractiveGripTool.CurrentFunctionDef.ChangeObjectByGrip)
       {
         foreach (graphicInteractiveGripTool.GripPoint gp in grip.ChangedGrippoints)
         {
@@ -1384,7 +1386,7 @@ namespace calvaTec.DataStructures
       // The vertex is registered under the insert point's GUID, so TryUpdateEntity can match it
       // again on re-import.
       var p = root.GetPoint(this.insertPoint, this.insertPoint.IF_GetGuid(), this.insertPoint.Name);
-      var point = new PointGeometryType(this.GetDisplayName(), PointGeometryType.GeometrieType)
+      var point = new PointGeometryType(this.GetDisplayName(), "Punkte")
       {
         UId = this.IF_GetGuid().ToString(),
         Vertices = new List<BaseVertexType> { p },

@@ -6,17 +6,16 @@ using GeometrieManager;
 using torvaRel;
 using solsaBex;
 using calvaTec;
-using calvaTecCommon.CommonData;
 
 using lorlaZa;
 
-using pelsaBex.Mengenerfassung;
+using static pelsaBex.Mengenerfassung;
 
 using caldero;
 
 using galnono;
 
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 
 namespace calvaTec.DataStructures;
 
@@ -81,9 +80,9 @@ public class gmObjectTeilmenge :
 
         _ = cb.AddObject(insertPoint);
 
-        _ = cb.AddDouble(ref rotation);
-        _ = cb.AddDouble(ref hoeheNN);
-        _ = cb.AddColor(ref colorVolume);
+        cb.AddDouble(ref rotation);
+        cb.AddDouble(ref hoeheNN);
+        cb.AddColor(ref colorVolume);
 
         dickenTyp = (DickenTypDef)cb.AddEnum((int)dickenTyp);
         hoehenTyp = (HoehenTypDef)cb.AddEnum((int)hoehenTyp);
@@ -156,24 +155,24 @@ public class gmObjectTeilmenge :
             {
                 var posFlagOptions = internalPosFlagOptions;
 
-                if (posFlagOptions.DisplayPosFlagSurface == DisplayOption.ON)
+                if (posFlagOptions.DisplayPosFlagSurface == DisplayOption.Yes)
                 {
                     name += "EMessage";
                 }
 
-                if (posFlagOptions.DisplayPosFlagName == DisplayOption.ON)
+                if (posFlagOptions.DisplayPosFlagName == DisplayOption.Yes)
                 {
                     addSpaceIfNeeded(ref name);
                     name += "]" + this.GetTeilmenge().teilMengenName + "]";
                 }
 
-                if (posFlagOptions.DisplayPosFlagSecondName == DisplayOption.ON)
+                if (posFlagOptions.DisplayPosFlagSecondName == DisplayOption.Yes)
                 {
                     addSpaceIfNeeded(ref name);
                     name += "]" + this.SecondName + "]";
                 }
 
-                if (posFlagOptions.DisplayPosFlagArea == DisplayOption.ON)
+                if (posFlagOptions.DisplayPosFlagArea == DisplayOption.Yes)
                 {    
                     var prepend = addLineIfNeeded(ref name);
 
@@ -219,13 +218,13 @@ public class gmObjectTeilmenge :
     /// </summary>
     public override void Transform(transformationDefinitionBase transform)
     {
-        _ = transform.Transform(this.GetTeilmenge().InsertPoint);
+        transform.Transform(this.GetTeilmenge().InsertPoint);
         transform.TransformRotation(ref this.GetTeilmenge().RotationAngle);
     }
 
     public override void TransformProject(transformationDefinitionBase transform)
     {
-        _ = transform.Transform(this.GetTeilmenge().InsertPoint);
+        transform.Transform(this.GetTeilmenge().InsertPoint);
         transform.TransformRotation(ref this.GetTeilmenge().RotationAngle);
     }
 

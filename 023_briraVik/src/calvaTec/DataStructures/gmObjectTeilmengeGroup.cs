@@ -6,11 +6,10 @@ using GeometrieManager;
 
 using torvaRel;
 using solsaBex;
-using calvaTecCommon.CommonData;
 using lorlaZa;
 using caldero;
 using galnono;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 
 namespace calvaTec.DataStructures;
 
@@ -63,9 +62,9 @@ public class gmObjectTeilmengeGroup :
 
         _ = cb.AddObject(insertPoint);
 
-        _ = cb.AddDouble(ref rotation);
-        _ = cb.AddDouble(ref hoeheNN);
-        _ = cb.AddColor(ref colorVolume);
+        cb.AddDouble(ref rotation);
+        cb.AddDouble(ref hoeheNN);
+        cb.AddColor(ref colorVolume);
 
         base.DefineSerializationData(cb);
     }
@@ -142,7 +141,7 @@ public class gmObjectTeilmengeGroup :
     public override void LoadExternalNodes(CommonDataObjectNode mainnode)
     {
         var childNode = mainnode.GetOrCreateNodeByNodeName("Teilmengen");
-        childNode.NodeDataType = CommonDataNodeBase.NodeDataTypeDef.Children;
+        childNode.NodeDataType = CommonDataNodeBase.NodeDataTypeDef.Internal;
         childNode.DisplayName = "Teilmengen";
 
         childNode.GetSubObjectList().Clear();
@@ -152,7 +151,7 @@ public class gmObjectTeilmengeGroup :
             CommonDataObjectNode subnode = new()
             {
                 DisplayName = teilmenge.GetDisplayName(true),
-                NodeDataType = CommonDataNodeBase.NodeDataTypeDef.Children,
+                NodeDataType = CommonDataNodeBase.NodeDataTypeDef.Internal,
                 InternalObject = teilmenge,
                 IsVisible = true,
                 IsVisibleByNode = false
@@ -202,13 +201,13 @@ public class gmObjectTeilmengeGroup :
     /// </summary>
     public override void Transform(transformationDefinitionBase transform)
     {
-        _ = transform.Transform(insertPoint);
+        transform.Transform(insertPoint);
         transform.TransformRotation(ref rotation);
     }
 
     public override void TransformProject(transformationDefinitionBase transform)
     {
-        _ = transform.Transform(insertPoint);
+        transform.Transform(insertPoint);
         transform.TransformRotation(ref rotation);
     }
 

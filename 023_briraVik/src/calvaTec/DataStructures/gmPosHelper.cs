@@ -5,6 +5,7 @@ using solvino;
 using fennoNor.Extensions.Generic;
 using System.Collections.Generic;
 using System.Linq;
+using static fennoNor.Extensions.Generic.DataSelectorExtensions;
 
 namespace calvaTec.DataStructures
 {
@@ -23,7 +24,7 @@ namespace calvaTec.DataStructures
             // position.
             return node.TraverseTreeStructure(n => n, //top down select 
                                                   n => n.SubObjectList,//will return all
-                                                  TreeTraversion.TopDown)
+                                                  TreeTraversion.PreOrder)
                        .Where(n => n.InternalObject is CommonDataPosition);
         }
 
@@ -40,7 +41,7 @@ namespace calvaTec.DataStructures
         {
             // Unlike the visible list, a missing work object throws here instead of returning an
             // empty list.
-            return gmModuleInterface._Instance.GetWorkObject(gmobj)?.GetPositionListComplete() ?? throw new System.ArgumentException("Invalid work object accessors: gmobj=" + gmobj.ID);
+            return gmModuleInterface._Instance.GetWorkObject(gmobj)?.GetPositionListComplete() ?? throw new System.ArgumentException("Invalid work object accessors: gmobj=" + gmobj.IF_GetGuid());
         }
         public static List<CommonDataPosition> GetPosListWithThickness(gmObjectBase gmobj)
         {

@@ -1,16 +1,16 @@
+using briraVik.Properties;
 using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;
 using GeometrieManager;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using ixderen.LineDataFunctions;
 using torvaRel;
 using solsaBex;
 using lorlaZa;
-using lorlaZa.graphicInteractiveGripTool;
-using briraVik.Properties;
+using static lorlaZa.graphicInteractiveGripTool;
 using telsaLor;
 using caldero;
 using fennoNor;
@@ -128,37 +128,37 @@ namespace calvaTec.DataStructures
             // directly as linked part lines.
             if (cb.SerializationVersion == 4)
             {
-                _axisLink = cb.AddObjectNullable<AxisLink>(_axisLink, new SerializationRuleEmpty());
-                _middleAxis = cb.AddObjectNullable<CommonDataNamedLine>(_middleAxis, new SerializationRuleEmpty());
-                _edgeLine1 = cb.AddObjectNullable<CommonDataLinkedPartLine>(_edgeLine1, new SerializationRuleEmpty());
-                _edgeLine2 = cb.AddObjectNullable<CommonDataLinkedPartLine>(_edgeLine2, new SerializationRuleEmpty());
+                _axisLink = cb.AddObjectNullable<AxisLink>(_axisLink);
+                _middleAxis = cb.AddObjectNullable<CommonDataNamedLine>(_middleAxis);
+                _edgeLine1 = cb.AddObjectNullable<CommonDataLinkedPartLine>(_edgeLine1);
+                _edgeLine2 = cb.AddObjectNullable<CommonDataLinkedPartLine>(_edgeLine2);
                 cb.AddBool(ref _useAxisLink);
                 cb.AddGenericObjectList(_axisStationList);
                 cb.AddBool(ref _showTotalLaneWidth);
             }
             else if (cb.SerializationVersion == 3)
             {
-                _axisLink = cb.AddObjectNullable<AxisLink>(_axisLink, new SerializationRuleEmpty());
-                _middleAxis = cb.AddObjectNullable<CommonDataNamedLine>(_middleAxis, new SerializationRuleEmpty());
-                _edgeLine1 = cb.AddObjectNullable<CommonDataLinkedPartLine>(_edgeLine1, new SerializationRuleEmpty());
-                _edgeLine2 = cb.AddObjectNullable<CommonDataLinkedPartLine>(_edgeLine2, new SerializationRuleEmpty());
+                _axisLink = cb.AddObjectNullable<AxisLink>(_axisLink);
+                _middleAxis = cb.AddObjectNullable<CommonDataNamedLine>(_middleAxis);
+                _edgeLine1 = cb.AddObjectNullable<CommonDataLinkedPartLine>(_edgeLine1);
+                _edgeLine2 = cb.AddObjectNullable<CommonDataLinkedPartLine>(_edgeLine2);
                 cb.AddBool(ref _useAxisLink);
                 cb.AddGenericObjectList(_axisStationList);
             }
             else if (cb.SerializationVersion == 2)
             {
-                _middleAxis = cb.AddObjectNullable<CommonDataNamedLine>(_middleAxis, new SerializationRuleEmpty());
-                _edgeLine1 = cb.AddObjectNullable<CommonDataLinkedPartLine>(_edgeLine1, new SerializationRuleEmpty());
-                _edgeLine2 = cb.AddObjectNullable<CommonDataLinkedPartLine>(_edgeLine2, new SerializationRuleEmpty());
+                _middleAxis = cb.AddObjectNullable<CommonDataNamedLine>(_middleAxis);
+                _edgeLine1 = cb.AddObjectNullable<CommonDataLinkedPartLine>(_edgeLine1);
+                _edgeLine2 = cb.AddObjectNullable<CommonDataLinkedPartLine>(_edgeLine2);
                 cb.AddGenericObjectList(_axisStationList);
             }
             else if(cb.SerializationVersion == 1)
             {
-                _middleAxis = cb.AddObjectNullable<CommonDataNamedLine>(_middleAxis, new SerializationRuleEmpty());
+                _middleAxis = cb.AddObjectNullable<CommonDataNamedLine>(_middleAxis);
                 // Version 1 edges are read into temporary copies and converted to linked part
                 // lines after reading.
-                edgeLine1Copy = cb.AddObjectNullable<CommonDataLinkedPartLine>(_edgeLine1, new SerializationRuleEmpty());
-                edgeLine2Copy = cb.AddObjectNullable<CommonDataLinkedPartLine>(_edgeLine2, new SerializationRuleEmpty());
+                edgeLine1Copy = cb.AddObjectNullable<CommonDataLinkedPartLine>(_edgeLine1);
+                edgeLine2Copy = cb.AddObjectNullable<CommonDataLinkedPartLine>(_edgeLine2);
                 cb.AddGenericObjectList(_axisStationList);
             }
 
@@ -290,7 +290,7 @@ namespace calvaTec.DataStructures
                 return true;
             }
             else
-                garvotorMessageBox.ShowMessage(Resources.briraVik_gmStationedArea_RemoveStation_Die_Station_, Resources.briraVik_gmStationedArea_RemoveStation_Achtung_, new[] { System.Windows.Forms.DialogResult.OK }, IconTypes.OK);
+                garvotorMessageBox.ShowMessage(Resources.briraVik_gmStationedArea_RemoveStation_Die_Station_, Resources.briraVik_gmStationedArea_RemoveStation_Achtung_, new[] { System.Windows.Forms.DialogResult.OK }, IconTypes.Information);
 
             return false;
         }
@@ -388,16 +388,16 @@ namespace calvaTec.DataStructures
             // lying on the right.
             if (p1 != null)
             {
-                if(axis.GetStationByPoint(p1, ref station, ref side))
-                    isLeftSideFine = side != GeoTool.SideDef.RIGHT;
+                if(axis.GetStationByPoint(p1, out station, out side))
+                    isLeftSideFine = side != GeoTool.SideDef.SideRight;
             }
 
             if (p2 != null)
             {
-                if(axis.GetStationByPoint(p2, ref station, ref side))
+                if(axis.GetStationByPoint(p2, out station, out side))
                 {
                     //sichergehen, das der rechte Punkt auf der rechten Seite ist (isleftsidefine), ansonsten könnte er den Namen wechseln
-                    bool second = side != GeoTool.SideDef.RIGHT;
+                    bool second = side != GeoTool.SideDef.SideRight;
                     // If both points report the same side, the farther point decides the naming.
                     // For example, if both are "left" and P2 is 5 m while P1 is 3 m, the sides are
                     // flipped so that SP and EP keep a stable left/right meaning.
@@ -569,7 +569,7 @@ namespace calvaTec.DataStructures
         public virtual void GripFunction(GripDataObject grip)
         {
             int cnt = 0;
-            if (grip.gripTool.currentFunction == CurrentFunctionDef.startMouseModeRelocateGripPoint)
+            if (grip.gripTool.currentFunction == CurrentFunctionDef.GetObjectGripData)
             {
                 _backupStationList.Clear();
 
@@ -585,7 +585,7 @@ namespace calvaTec.DataStructures
                     _backupStationList.Add(stationObjCopy);
                 }
             }
-            else if (grip.gripTool.currentFunction == CurrentFunctionDef.endMouseModeRelocateGripPoint)
+            else if (grip.gripTool.currentFunction == CurrentFunctionDef.ChangeObjectByGrip)
             {
                 EQPTAxisDef middleAxis = GetMiddleAxisLimitedByLongestEdgeLine();
 
@@ -634,7 +634,7 @@ namespace calvaTec.DataStructures
 
                         // After a successful recalculation, a station that now coincides with
                         // another station also reverts everything.
-                        if (!nextFunction && grip.CurrentMouseMode == GripDataObject.MouseModeDefinition.MouseOver)
+                        if (!nextFunction && grip.CurrentMouseMode == GripDataObject.MouseModeDefinition.MouseMove)
                         {
                             if (CheckStation(stationObj))
                                 RestoreBackupStations();
@@ -642,7 +642,7 @@ namespace calvaTec.DataStructures
                     }
                 }
             }
-            else if (grip.gripTool.currentFunction == CurrentFunctionDef.cancelMouseModeRelocateGripPoint)
+            else if (grip.gripTool.currentFunction == CurrentFunctionDef.CancelGripFunction)
             {
                 RestoreBackupStations();
             }
@@ -674,7 +674,7 @@ namespace calvaTec.DataStructures
                 return false;
 
             string sGap = Resources.briraVik_gmStationedArea_CheckStation_Mindestabstand_ + gmModuleInterface._Instance._InternalOptions.StationaryDecimalPlaces.GetDescription();
-            garvotorMessageBox.ShowMessage(Resources.briraVik_gmStationedArea_CheckStation_Die_Station_ + station.StationValue.ToString(sGap) + Resources.briraVik_gmStationedArea_CheckStation__ist_bereits_vorhanden_, Resources.S_Caption_Warning, IconTypes.Warning);
+            garvotorMessageBox.ShowMessage(Resources.briraVik_gmStationedArea_CheckStation_Die_Station_ + station.StationValue.ToString(sGap) + Resources.briraVik_gmStationedArea_CheckStation__ist_bereits_vorhanden_, Resources.S_Caption_Warning, IconTypes.Warnung);
             return true;
         }
 
@@ -743,10 +743,10 @@ namespace calvaTec.DataStructures
         public IEnumerable<IAxisStation> GetStationsInsideRange(IEnumerable<IAxisStation> stations)
         {
             var stationRange = GetStationRange();
-            return stations.Where(s => GetStationObjectInsideRange(s, stationRange.start, stationRange.end) != null);
+            return stations.Where(s => GetStationObjectInsideRange(s, stationRange.Item1, stationRange.Item2) != null);
         }
 
-        public (double start, double end) GetStationRange()
+        public (double, double) GetStationRange()
         {
             EQPTAxisDef limitedAxis = GetMiddleAxisLimitedByLongestEdgeLine();
             return GetStationRange(limitedAxis);
@@ -1094,7 +1094,7 @@ namespace calvaTec.DataStructures
             // stations are validated against.
             EQPTAxisDef extendedAxis = GetAxisLimitedByLongestEdgeLine(axis);
 
-            GL.AddConnectedCurve2D(extendedAxis.createDrawingConnectedCurve(), lineWidth);
+            GL.AddConnectedCurve2D(extendedAxis.createDrawingConnectedCurve(-1), lineWidth);
         }
 
         private void DrawStations(localDisplayList GL, bool drawTemp, Color lineColor)

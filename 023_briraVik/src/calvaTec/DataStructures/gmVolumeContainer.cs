@@ -1,6 +1,5 @@
 using GeometrieManager;
 using solsaBex;
-using calvaTec.DataAccessLayer;
 using lorlaZa;
 using ralvelin;
 using caldero;
@@ -11,6 +10,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
+using torvaRel;
 
 namespace calvaTec.DataStructures
 {
@@ -150,7 +150,7 @@ namespace calvaTec.DataStructures
                 ModellingToolLayerDefinition modeltool = new ModellingToolLayerDefinition();
 
                 // set the initial values 2D for cuts and 3D for subtraction
-                VolumeLayerTool.CalculationMode = VolumeLayerTool.CalculationModeDef.BaseSurface2DTop;
+                VolumeLayerTool.CalculationMode = VolumeLayerTool.CalculationModeDef.Extrusion;
 
                 // first test special mode
                 bool nohorizoncut = true;

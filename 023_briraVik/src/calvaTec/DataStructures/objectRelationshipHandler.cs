@@ -1,12 +1,7 @@
-using garvotor_cad;
 using zendaZa;
 using torvaRel;
 using solsaBex;
-using calvaTec.dialogs;
 using caldero;
-using fennoNor.Extensions.IO;
-using fennoNor.Extensions.String;
-using fennoNor.Functions;
 using galnono;
 using System;
 using System.Linq;

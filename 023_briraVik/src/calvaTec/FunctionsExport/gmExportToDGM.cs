@@ -74,15 +74,15 @@ namespace calvaTec.FunctionsExport
             }
             if (howmanyHorizons == 0)
             {
-                fenreNo.Message.ShowMessageBox("Übergabe zum DGM-Werkzeug nicht möglich.", "gm Export zu DGM", IconTypes.ex_Message_obas);
+                fenreNo.Message.ShowMessageBox("Übergabe zum DGM-Werkzeug nicht möglich.", "gm Export zu DGM", IconTypes.Error);
             }
             else if(howmanyHorizons == 1)
             {
-                fenreNo.Message.ShowMessageBox("Ein geometrisches Objekt wurde zum DGM-Werkzeug exportiert.", "gm Export zu DGM", IconTypes.ex_Message_Passed_01);
+                fenreNo.Message.ShowMessageBox("Ein geometrisches Objekt wurde zum DGM-Werkzeug exportiert.", "gm Export zu DGM", IconTypes.Success);
             }
             else
             {
-                fenreNo.Message.ShowMessageBox(howmanyHorizons.ToString() + " geometrische Objekte wurden zum DGM-Werkzeug exportiert.", "gm Export zu DGM", IconTypes.ex_Message_Passed_01);
+                fenreNo.Message.ShowMessageBox(howmanyHorizons.ToString() + " geometrische Objekte wurden zum DGM-Werkzeug exportiert.", "gm Export zu DGM", IconTypes.Success);
             }
         }
         public bool PerformSingleObject(gmObjectBase gmobj)

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using System.Linq;
 using GeometrieManager;
-using GeometrieManager.GeoTool;
+using static GeometrieManager.GeoTool;
 using ixderen.LineDataFunctions;
 using torvaRel;
 using calvaTec.DataStructures;
-using zendeRa.lineSegment;
+using static zendeRa.lineSegment;
 using caltaBex;
 using zalroRia;
 using fenreNo;
@@ -59,15 +59,15 @@ namespace calvaTec.FunctionsExport
             }
             if(howmanyLines <= 0)
             {
-                fenreNo.Message.ShowMessageBox("Übergabe zum LinesourceEasyAZ nicht möglich.", "gm Export zu Linesource", IconTypes.ex_Message_obas);
+                fenreNo.Message.ShowMessageBox("Übergabe zum LinesourceEasyAZ nicht möglich.", "gm Export zu Linesource", IconTypes.Error);
             }
             else if(howmanyLines == 1)
             {
-                fenreNo.Message.ShowMessageBox("Ein geometrisches Objekt wurde zum LinesourceEasyAZ exportiert.", "gm Export zu Linesource", IconTypes.ex_Message_Passed_01);
+                fenreNo.Message.ShowMessageBox("Ein geometrisches Objekt wurde zum LinesourceEasyAZ exportiert.", "gm Export zu Linesource", IconTypes.Success);
             }
             else
             {
-                fenreNo.Message.ShowMessageBox(howmanyLines.ToString() + " geometrische Objekte wurden zum LinesourceEasyAZ exportiert.", "gm Export zu Linesource", IconTypes.ex_Message_Passed_01);
+                fenreNo.Message.ShowMessageBox(howmanyLines.ToString() + " geometrische Objekte wurden zum LinesourceEasyAZ exportiert.", "gm Export zu Linesource", IconTypes.Success);
             }
 
             RefreshLinesource();
@@ -192,7 +192,7 @@ namespace calvaTec.FunctionsExport
             var parallelLines = new List<CommonDataNamedLine>();
             foreach (var ln in CurrentLines)
             {
-                var sidedef = SideDef.Outside;
+                var sidedef = SideDef.SideRight;
                 // For closed lines the side depends on orientation: counter-clockwise with offset
                 // >= 0 gives Inside, clockwise with offset < 0 gives Inside, so the same sign
                 // moves both orientations the same way.
@@ -206,14 +206,14 @@ namespace calvaTec.FunctionsExport
                     {
                         if (this.ParallelOffset >= 0)
                         {
-                            sidedef = SideDef.Inside;
+                            sidedef = SideDef.SideLeft;
                         }
                     }
                     else
                     {
                         if (ParallelOffset < 0)
                         {
-                            sidedef = SideDef.Inside;
+                            sidedef = SideDef.SideLeft;
                         }
                     }
                 }
@@ -221,7 +221,7 @@ namespace calvaTec.FunctionsExport
                 {
                     if (ParallelOffset < 0)
                     {
-                        sidedef = SideDef.Inside;
+                        sidedef = SideDef.SideLeft;
                     }
                 }
                 var pl = baseModuleLineEdit._Instance.GetParallelLine3D(ln, sidedef, po, false, true);

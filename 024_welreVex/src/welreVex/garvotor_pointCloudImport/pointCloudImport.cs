@@ -7,7 +7,7 @@ using valtenia.VectorGeometry;
 using ixderen;
 using ixderen.LineDataFunctions;
 using torvaRel;
-using lorlaZa.graphicDataSourceModule;
+using static lorlaZa.graphicDataSourceModule;
 using renreTra.DataStructures;
 using caltaBex;
 using fenreNo;
@@ -73,7 +73,7 @@ namespace welreVex.garvotor_pointCloudImport
                 stringBuilder1.Append(System.Environment.NewLine);
                 stringBuilder1.Append(System.Environment.NewLine).Append("StacktTrace: ");
                 stringBuilder1.Append(ex.StackTrace);
-                MessageInterface.Instance.ShowMessageBox(stringBuilder1.ToString(), "Fehler!", IconTypes.Exclamation);
+                MessageInterface.Instance.ShowMessageBox(stringBuilder1.ToString(), "Fehler!", IconTypes.Warnung);
 
             }
             finally
@@ -112,7 +112,7 @@ namespace welreVex.garvotor_pointCloudImport
             }
             catch (Exception ex)
             {
-                fenreNo.Message.ShowMessageBox(ex.Message, "Fehler", IconTypes.Exclamation);
+                fenreNo.Message.ShowMessageBox(ex.Message, "Fehler", IconTypes.Warnung);
             }
             finally
             {
@@ -136,7 +136,7 @@ namespace welreVex.garvotor_pointCloudImport
                         System.Text.StringBuilder stringBuilder3 = stringBuilder1.Append(error + System.Environment.NewLine);
                     }
                 }
-                MessageInterface.Instance.ShowMessageBox(stringBuilder1.ToString(), "Fehler!", IconTypes.Exclamation);
+                MessageInterface.Instance.ShowMessageBox(stringBuilder1.ToString(), "Fehler!", IconTypes.Warnung);
                 return false;
             }
 
@@ -188,14 +188,14 @@ namespace welreVex.garvotor_pointCloudImport
             {
                 switch (point.ImportStatus)
                 {
-                    case ImportState.ImportNew:
+                    case ImportState.IsNew:
                         // Naming happens before the point is added, so new and edited points both
                         // carry a name when they reach the group.
                         checkName(point, ref highestPointNumber);
                         handleNewPoint(commonDataNamedPointGroupInternal, point);
                         statistic.NewPointsCounter++;
                         break;
-                    case ImportState.ImportEdit:
+                    case ImportState.IsEdited:
                         checkName(point, ref highestPointNumber);
                         handleEditPoint(commonDataNamedPointGroupInternal, selectedGroupPointsDictionary, point);
                         statistic.EditPointsCounter++;
@@ -256,7 +256,7 @@ namespace welreVex.garvotor_pointCloudImport
                 CommonDataNamedPoint importPoint = editPoint.Point;
                 importGroup.AddNewPointWithPointnumberCheck(importPoint);
             }
-            editPoint.SetImportStatus(ImportState.NoChange);
+            editPoint.SetImportStatus(ImportState.Exist);
         }
 
         /// <summary>
@@ -303,7 +303,7 @@ namespace welreVex.garvotor_pointCloudImport
             {
                 importGroup.AddNewPointWithPointnumberCheck(importPoint.Point);
             }
-            importPoint.SetImportStatus(ImportState.NoChange);
+            importPoint.SetImportStatus(ImportState.Exist);
         }
 
         private void AddtoLineSource()
@@ -337,11 +337,11 @@ namespace welreVex.garvotor_pointCloudImport
             {
                 switch (line.ImportStatus)
                 {
-                    case ImportState.ImportNew:
+                    case ImportState.IsNew:
                         handleNewLine(existingGroup, line);
                         statistic.NewLinesCounter++;
                         break;
-                    case ImportState.ImportEdit:
+                    case ImportState.IsEdited:
                         handleEditLine(existingGroup, selectedGroupPointsDictionary, line);
                         statistic.EditLinesCounter++;
                         break;
@@ -377,7 +377,7 @@ namespace welreVex.garvotor_pointCloudImport
                 CommonDataNamedLine.CopyObjectDataFromTo(editLine.Line, existingLine);
             else
                 importGroup.LineList.Add(editLine.Line);
-            editLine.SetImportStatus(ImportState.NoChange);
+            editLine.SetImportStatus(ImportState.Exist);
         }
 
         private void createLineSourceLinesDictionary()
@@ -411,7 +411,7 @@ namespace welreVex.garvotor_pointCloudImport
             // A new line already in the line source by GUID is skipped but still counts as new.
             if (!_lineSourceLines.ContainsKey(importLine.Line.GetID().GetGUID()))
                 importGroup.LineList.Add(importLine.Line);
-            importLine.SetImportStatus(ImportState.NoChange);
+            importLine.SetImportStatus(ImportState.Exist);
         }
 
         private void UpdateNodes()

@@ -194,7 +194,7 @@ namespace welreVex.garvotor_pointCloudImport
             cppTask.sourcename = sourcename;
             cppTask.targetname = targetname;
             cppTask.StandardProgressBarMessage = "Die Punktwolkendateien im neuen Projektcontainer werden kopiert...";
-            cppTask.StopMethod = taskDescriptionBase.StopMethodUsage.ALLOWED;
+            cppTask.StopMethod = taskDescriptionBase.StopMethodUsage.Cancellation;
             cppTask.PerformAsBackgroundTaskAndWait();
 
             if (cppTask.IsTaskCancelled() == false)
@@ -249,7 +249,7 @@ namespace welreVex.garvotor_pointCloudImport
             {
                 successful = false;
                 filetool = new FileSystemTaskTool(this);
-                var project = renreTra.DataStructures.PointCloudFactory.CreateCloudProject();
+                var project = (renreTra.DataStructures.CloudProject)renreTra.DataStructures.PointCloudFactory.CreateCloudProject();
                 renreTra.DataStructures.PointCloudApplication.Instance.Project =project;
                 project.ReadFromSerializationFile(sourcename);
                 project.CompleteFilePath = targetname;

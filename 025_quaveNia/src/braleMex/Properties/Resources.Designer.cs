@@ -42,5 +42,32 @@ namespace braleMex.Properties {
                 resourceCulture = value;
             }
         }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Keine 3D-Linie für Spur .
+        /// </summary>
+        internal static string IDS_MISSING_LINE3D {
+            get {
+                return ResourceManager.GetString("IDS_MISSING_LINE3D", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to  an Station .
+        /// </summary>
+        internal static string IDS_TO_STATION {
+            get {
+                return ResourceManager.GetString("IDS_TO_STATION", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Kein Lot auf die Achse an Station .
+        /// </summary>
+        internal static string IDS_WRONG_PERPENDICULAR {
+            get {
+                return ResourceManager.GetString("IDS_WRONG_PERPENDICULAR", resourceCulture);
+            }
+        }
     }
 }

@@ -7,5 +7,5 @@ namespace braleMex.garvotor_achsManager
     /// <summary>
     /// fake is a separate calculation kind, alongside kink and line.
     /// </summary>
-    public enum calculationTypes { kink, line, fake }
+    public enum calculationTypes { kink, line, fake, dir }
 }

@@ -1,6 +1,5 @@
 #region Imports
 
-using braleMex.garvotor_structurePlugin.Data;
 using caldero;
 using System;
 using System.Collections.Generic;

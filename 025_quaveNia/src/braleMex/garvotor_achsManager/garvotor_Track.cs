@@ -5,7 +5,8 @@ using GeometrieManager;
 using torvaRel;
 using caldero;
 using fennoNor;
-using AchsManager.Data;
+using braleMex.Properties;
+using static AchsManager.Data;
 using solvino;
 
 namespace braleMex.garvotor_achsManager {
@@ -395,25 +396,25 @@ namespace braleMex.garvotor_achsManager {
       // tried first and the next one only when the foot point does not fall on the previous one.
       if (lastIndex == 0) {
         double actDist = 0.0;
-        sMeet = GeoTool.Get().CheckPointOnLineDistance(line3D[0], line3D[1], newPoint, ref lPt, ref actDist);
+        sMeet = GeoTool.Get().CheckPointOnLineDistance(line3D[0], line3D[1], newPoint, ref lPt, out actDist);
         retZ = interpolZ(line3D[0], line3D[1], lPt);
       } else if (lastIndex == line3D.Count - 1) {
         double actDist = 0.0;
-        sMeet = GeoTool.Get().CheckPointOnLineDistance(line3D[line3D.Count - 2], line3D[line3D.Count - 1], newPoint, ref lPt, ref actDist);
+        sMeet = GeoTool.Get().CheckPointOnLineDistance(line3D[line3D.Count - 2], line3D[line3D.Count - 1], newPoint, ref lPt, out actDist);
         retZ = interpolZ(line3D[line3D.Count - 2], line3D[line3D.Count - 1], lPt);
       } else {
         double actDist = 0.0;
-        sMeet = GeoTool.Get().CheckPointOnLineDistance(line3D[lastIndex - 1], line3D[lastIndex], newPoint, ref lPt, ref actDist);
-        if (sMeet == GeoTool.MeetPointDef.POINT_ON_LINK)
+        sMeet = GeoTool.Get().CheckPointOnLineDistance(line3D[lastIndex - 1], line3D[lastIndex], newPoint, ref lPt, out actDist);
+        if (sMeet == GeoTool.MeetPointDef.MeetAbsolute)
           retZ = interpolZ(line3D[lastIndex - 1], line3D[lastIndex], lPt);
         else {
-          sMeet = GeoTool.Get().CheckPointOnLineDistance(line3D[lastIndex], line3D[lastIndex + 1], newPoint, ref lPt, ref actDist);
+          sMeet = GeoTool.Get().CheckPointOnLineDistance(line3D[lastIndex], line3D[lastIndex + 1], newPoint, ref lPt, out actDist);
           retZ = interpolZ(line3D[lastIndex], line3D[lastIndex + 1], lPt);
         }
       }
       // A foot point outside both segments is still returned as an extrapolated height, but it is
       // recorded as an error.
-      if (sMeet != GeoTool.MeetPointDef.POINT_ON_LINK)
+      if (sMeet != GeoTool.MeetPointDef.MeetAbsolute)
         GARVOTOR_errorList._Instance.addError(Resources.IDS_WRONG_PERPENDICULAR + garvotorFormat.format(stationValue, 3));
 
       return retZ;
@@ -445,7 +446,7 @@ namespace braleMex.garvotor_achsManager {
       return Math.Round(distance * slopeVal / 100.0, 3);
     }
     private bool testLeft() {
-      if (trackWidth.TrackWidthSide == AxisTrackSlope.axisLeft)
+      if (trackWidth.TrackWidthSide == "Links")
         return true;
       return false;
     }

@@ -60,7 +60,7 @@ namespace DevExpress.XtraBars.Docking
 
     public class DockPanelImageOptions : ImageOptions
     {
-        public bool AllowCustomHeaderButtonsGlyphSkinning { get; set; }
+        public DevExpress.Utils.DefaultBoolean AllowCustomHeaderButtonsGlyphSkinning { get; set; }
     }
 
     /// <summary>The client area of a dock panel, where the panel's own controls go.</summary>
@@ -375,6 +375,7 @@ namespace DevExpress.XtraBars.Docking
             if (Parent != null && DockManager != null) DockManager.PlacePanel(this);
         }
         public void DockTo(DockingStyle style, int index) => DockTo(style);
+        public void DockTo(DockManager manager, DockingStyle style, int index) => DockTo(style);
         public void DockTo(DockPanel panel)
         {
             if (panel == null) return;

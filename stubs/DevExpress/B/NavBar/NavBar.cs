@@ -103,6 +103,9 @@ namespace DevExpress.XtraNavBar
     /// </summary>
     public class NavBarControl : Control, ISupportInitialize
     {
+        /// <summary>Height of the client area of the groups in the navigation pane view.</summary>
+        public int NavigationPaneGroupClientHeight { get; set; }
+
         NavBarGroup active;
         readonly Label header;
         readonly ToolStrip buttons;
@@ -147,7 +150,8 @@ namespace DevExpress.XtraNavBar
             RefreshButtons(); ShowActive();
         }
         public void BeginInit() { updateCount++; }
-        public void EndInit() { EndUpdate(); }
+        // The active group a designer sets while initializing is no change: no ActiveGroupChanged.
+        public void EndInit() { if (updateCount == 1) pendingChanged = false; EndUpdate(); }
 
         protected override void OnControlAdded(ControlEventArgs e)
         {

@@ -148,6 +148,7 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonPageCategoryCollection(RibbonControl ribbon) { this.ribbon = ribbon; }
         public void AddRange(RibbonPageCategory[] items) { foreach (var c in items) Add(c); }
         public RibbonPageCategory GetCategoryByName(string name) => this.FirstOrDefault(c => c.Name == name);
+        public RibbonPageCategory this[string text] => this.FirstOrDefault(c => c.Text == text);
         protected override void OnInserted(RibbonPageCategory c) { c.Ribbon = ribbon; }
     }
 }

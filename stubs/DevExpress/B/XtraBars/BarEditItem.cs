@@ -31,7 +31,7 @@ namespace DevExpress.XtraBars
         public int EditWidth { get; set; }
         public int EditHeight { get; set; }
         public DevExpress.Utils.HorzAlignment CaptionAlignment { get; set; }
-        public bool AutoFillWidthInMenu { get; set; }
+        public DevExpress.Utils.DefaultBoolean AutoFillWidthInMenu { get; set; }
 
         public object EditValue
         {

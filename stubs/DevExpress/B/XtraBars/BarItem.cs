@@ -408,6 +408,7 @@ namespace DevExpress.XtraBars
     public class BarStaticItem : BarItem
     {
         public BarStaticItem() { }
+        public AppearanceObject Appearance => ItemAppearance.Normal;
         public int Width { get; set; }
         public Size Size { get; set; }
         public BarStaticItemSize AutoSize { get; set; } = BarStaticItemSize.Content;

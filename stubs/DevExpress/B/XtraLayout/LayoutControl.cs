@@ -29,7 +29,11 @@ namespace DevExpress.XtraLayout
         public bool ShowLoadButton { get; set; } = true;
     }
     public class OptionsFocus { public bool EnableAutoTabOrder { get; set; } = true; public bool MoveFocusRightToLeft { get; set; } }
-    public class LayoutFocusHelper { public BaseLayoutItem FocusElement { get; set; } }
+    public class LayoutFocusHelper
+    {
+        /// <summary>Gives the focus to the control of a layout item, or to a control of the layout.</summary>
+        public bool FocusElement(object element, bool byMouse) => (element is LayoutControlItem item ? item.Control : element as Control)?.Focus() ?? false;
+    }
 
     /// <summary>
     /// Places its child controls by the item tree of <see cref="Root"/>. Items keep the designer's places and sizes; when the

@@ -179,10 +179,10 @@ namespace DevExpress.XtraLayout
         /// <summary>Sets the height of the item in designer units.</summary>
         public void SetHeight(int height) { Size = new Size(size.Width, height); }
 
-        /// <summary>Moves the item next to another item of the layout.</summary>
-        public void Move(BaseLayoutItem baseItem, InsertType insertType)
+        /// <summary>Moves the item next to another item of the layout; false when that item is not in a layout.</summary>
+        public bool Move(BaseLayoutItem baseItem, InsertType insertType)
         {
-            if (baseItem?.Parent == null) return;
+            if (baseItem?.Parent == null) return false;
             Parent?.Items.Remove(this);
             var g = baseItem.Parent;
             var r = baseItem.Bounds;
@@ -195,6 +195,7 @@ namespace DevExpress.XtraLayout
             }
             g.Items.Add(this);
             if (insertType == InsertType.Bottom) g.ShiftDown(r.Bottom, size.Height, this);
+            return true;
         }
 
         internal bool HasGeometry => !size.IsEmpty;

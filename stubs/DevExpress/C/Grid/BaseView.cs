@@ -126,7 +126,7 @@ namespace DevExpress.XtraGrid.Views.Base
         public bool ActiveFilterEnabled { get; set; } = true;
         public string FindFilterText { get; private set; } = string.Empty;
 
-        public IEnumerable<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+        public List<GridColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
 
         // ---- events -----------------------------------------------------------------
         public event FocusedRowChangedEventHandler FocusedRowChanged;

@@ -99,7 +99,12 @@ namespace DevExpress.XtraGrid.Columns
         public int Width { get => width; set { width = value; Changed(); } }
         public int MinWidth { get; set; } = 20;
         public int MaxWidth { get; set; }
-        public int AbsoluteIndex => OwnerView?.Columns.IndexOf(this) ?? -1;
+        /// <summary>Position in the view's column collection; setting it moves the column there.</summary>
+        public int AbsoluteIndex
+        {
+            get => OwnerView?.Columns.IndexOf(this) ?? -1;
+            set { var cols = OwnerView?.Columns; if (cols == null || value < 0 || value >= cols.Count || value == AbsoluteIndex) return; cols.Remove(this); cols.Insert(value, this); }
+        }
         public int ColumnHandle => AbsoluteIndex;
 
         public RepositoryItem ColumnEdit { get; set; }

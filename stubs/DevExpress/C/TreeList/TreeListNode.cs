@@ -126,6 +126,8 @@ namespace DevExpress.XtraTreeList.Nodes
 
         public void Expand() => Expanded = true;
         public void Collapse() => Expanded = false;
+        public void Expand(bool recursive) { if (recursive) ExpandAll(); else Expand(); }
+        public void Collapse(bool recursive) { if (recursive) CollapseAll(); else Collapse(); }
         public void ExpandAll() { TreeList?.BeginUpdate(); foreach (var n in Flatten()) n.Expanded = true; TreeList?.EndUpdate(); }
         public void CollapseAll() { TreeList?.BeginUpdate(); foreach (var n in Flatten()) n.Expanded = false; TreeList?.EndUpdate(); }
         public void CheckAll() { foreach (var n in Flatten()) n.CheckState = CheckState.Checked; }

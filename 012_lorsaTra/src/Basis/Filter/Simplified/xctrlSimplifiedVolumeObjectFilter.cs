@@ -143,7 +143,7 @@ namespace lorsaTra.Basis.Filter.Simplified
             // Confirmation is only asked when at least one row is selected; any answer other than
             // Cancel, including closing the box, counts as consent.
             var result = garvotorMessageBox.ShowMessage($"{items.Count} ausgewählte Teilkörper löschen?", "Löschen abbrechen?",
-                new[] { DialogResult.Yes, DialogResult.Cancel }, IconTypes.Delete,
+                new[] { DialogResult.Yes, DialogResult.Cancel }, IconTypes.Warnung,
                 new DynamicLocalizer(Localizer.Active)
                     { [StringId.XtraMessageBoxCancelButtonText] = "Abbrechen" }, this);
             if (result == DialogResult.Cancel)

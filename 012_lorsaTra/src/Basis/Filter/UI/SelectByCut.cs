@@ -1,5 +1,5 @@
 using zalroRia;
-using zalroRia.TriangulationToolCutCommonData;
+using static zalroRia.TriangulationToolCutCommonData;
 using bridaVik.DataStructures;
 using System;
 using System.Drawing;

@@ -26,9 +26,7 @@ using DevExpress.XtraTreeList.Data;
 using DevExpress.XtraTreeList.Localization;
 using DevExpress.XtraTreeList.Menu;
 using DevExpress.XtraTreeList.Nodes;
-using garvotor_Basic_Global;
 using zendaZa;
-using garvotor_dotnet_bootstrap;
 using solvino;
 using garvotor_Imagemanagement;
 using gardeZo.Interactive;
@@ -391,7 +389,7 @@ namespace lorsaTra.Basis.Filter.UI
             // only on Yes. On No they keep their group and the counts are still recalculated.
             if (faults.Count > 0 &&
                 DialogResult.Yes == garvotorMessageBox.ShowMessage(Localization._Instance.GroupFaultDetection, "Question",
-                    new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question))
+                    new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage))
             {
                 faults.ForEach(f => f.Group = GroupStorage.DefaultRoot);
             }
@@ -808,7 +806,7 @@ namespace lorsaTra.Basis.Filter.UI
         {
             var res = garvotorMessageBox.ShowMessage(Localization._Instance.GroupConvertingToParent,
                 Localization._Instance.GroupConvert,
-                new[] { DialogResult.Yes, DialogResult.No, DialogResult.Abort }, IconTypes.Question,
+                new[] { DialogResult.Yes, DialogResult.No, DialogResult.Abort }, IconTypes.Frage,
                 new DynamicLocalizer(Localizer.Active)
                 {
                     [StringId.XtraMessageBoxYesButtonText] = Localization._Instance.GroupConvertingToParentOption,
@@ -914,7 +912,7 @@ namespace lorsaTra.Basis.Filter.UI
                 {
                     if (DialogResult.Yes == garvotorMessageBox.ShowMessage(
                         $"You are about to convert {containers.Count} group{(containers.Count != 1 ? "s" : "")} to automatic groups which cannot contain elements from GIS event registration. Proceed?",
-                        Localization._Instance.GroupConvert, new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question))
+                        Localization._Instance.GroupConvert, new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage))
                     {
                         // Containers are deleted only after the user agrees. On No they are added
                         // to the list again so that they are counted in the info message.
@@ -943,7 +941,7 @@ namespace lorsaTra.Basis.Filter.UI
             var result =
                 garvotorMessageBox.ShowMessage(
                     $"Removing system-controlled group \"{container.Name}\" would orphan {items.Count} elements. Transfer them?",
-                    Localization._Instance.GroupConvert, new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Question,
+                    Localization._Instance.GroupConvert, new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage,
                     new DynamicLocalizer(Localizer.Active)
                     {
                         [StringId.XtraMessageBoxYesButtonText] = "Convert to manual group",
@@ -1019,7 +1017,7 @@ namespace lorsaTra.Basis.Filter.UI
                         : $"There are {countUnnecessary} selected elements which were already initialized in {conflictingGroups.Count} different groups. Do you want to transfer the initialization of the elements to the new group?";
 
                 var result = garvotorMessageBox.ShowMessage(message, Localization._Instance.GroupConvert,
-                    new[] { DialogResult.Yes, DialogResult.Ignore, DialogResult.Abort }, IconTypes.Question,
+                    new[] { DialogResult.Yes, DialogResult.Ignore, DialogResult.Abort }, IconTypes.Frage,
                     new DynamicLocalizer(Localizer.Active)
                     {
                         [StringId.XtraMessageBoxIgnoreButtonText] = "Ignore"

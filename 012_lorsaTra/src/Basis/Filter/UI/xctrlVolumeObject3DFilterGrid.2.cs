@@ -6,7 +6,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Extensions;
-using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using solvino;
 using briraVik;
@@ -43,7 +42,7 @@ namespace lorsaTra.Basis.Filter.UI
 			garvotorMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.DuplicateVolumeGUIDs + string.Format("({0} duplicates)", enumerable2.Sum((List<VolumeObject3DStorageItem> d) => d.Count<VolumeObject3DStorageItem>())) + "Duplicate entries will automatically be given new GUIDs.", "Warning", new DialogResult[]
 			{
 				DialogResult.OK
-			}, IconTypes.Warning, null);
+			}, IconTypes.Warnung, null);
 			// Every member of a duplicate group gets a new GUID, including the first one. A group
 			// of three therefore yields three fresh GUIDs, not two.
 			using (IEnumerator<VolumeObject3DStorageItem> enumerator2 = enumerable2.SelectMany((List<VolumeObject3DStorageItem> d) => d).GetEnumerator())
@@ -72,7 +71,7 @@ namespace lorsaTra.Basis.Filter.UI
 		/// </summary>
 		private xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult HandleCorruptedState(VolumeObjectStorageValidationState state)
 		{
-			if (state == VolumeObjectStorageValidationState.Empty || state == VolumeObjectStorageValidationState.Ok)
+			if (state == VolumeObjectStorageValidationState.None || state == VolumeObjectStorageValidationState.OK)
 			{
 				return xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult.Ok;
 			}
@@ -80,7 +79,7 @@ namespace lorsaTra.Basis.Filter.UI
 			// The state is treated as a flags enum. HasFlag picks out every individual value
 			// contained in it, and Ok is skipped.
 			using (IEnumerator<VolumeObjectStorageValidationState> enumerator = (from s in Enum.GetValues(typeof(VolumeObjectStorageValidationState)).Cast<VolumeObjectStorageValidationState>()
-			where s != VolumeObjectStorageValidationState.Ok
+			where s != VolumeObjectStorageValidationState.OK
 			where state.HasFlag(s)
 			select s).GetEnumerator())
 			{
@@ -90,10 +89,10 @@ namespace lorsaTra.Basis.Filter.UI
 					xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult corruptedStateHandlerResult2 = xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult.Undefined;
 					// Only values above Empty are acted upon. Values at or below Empty add nothing
 					// to the result.
-					if (volumeObjectStorageValidationState > VolumeObjectStorageValidationState.Empty)
+					if (volumeObjectStorageValidationState > VolumeObjectStorageValidationState.None)
 					{
 						VolumeObjectStorageValidationState volumeObjectStorageValidationState2 = volumeObjectStorageValidationState;
-						if (volumeObjectStorageValidationState2 == VolumeObjectStorageValidationState.GUIDDuplicates)
+						if (volumeObjectStorageValidationState2 == VolumeObjectStorageValidationState.VolumeGuidCollision)
 						{
 							corruptedStateHandlerResult2 = HandleVolumeGuidDuplicates();
 							if (corruptedStateHandlerResult2 != xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult.Ok)
@@ -131,7 +130,7 @@ namespace lorsaTra.Basis.Filter.UI
 			VolumeObjectStorageValidationState volumeObjectStorageValidationState = this._storage.VerfiyState();
 			// Empty and Ok both count as valid. Any other state shows a warning and runs the
 			// repair before the grid is filled.
-			if (volumeObjectStorageValidationState != VolumeObjectStorageValidationState.Empty && volumeObjectStorageValidationState != VolumeObjectStorageValidationState.Ok)
+			if (volumeObjectStorageValidationState != VolumeObjectStorageValidationState.None && volumeObjectStorageValidationState != VolumeObjectStorageValidationState.OK)
 			{
 				garvotorMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.StorageCorrupted + string.Join(", ", from d in volumeObjectStorageValidationState.GetFlagAttributes<DescriptionAttribute>()
 		select d.Description) + "." + Environment.NewLine + "Will try to fix.", "Warning", (IWin32Window)null);
@@ -143,14 +142,14 @@ namespace lorsaTra.Basis.Filter.UI
 						DialogResult dialogResult = garvotorMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.UnkownInconsistencyText, "Warning", new DialogResult[]
 						{
 							DialogResult.OK
-						}, IconTypes.Warning, null);
+						}, IconTypes.Warnung, null);
 					}
 					if (right.HasFlag(xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult.NonOperational))
 					{
 						garvotorMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.UnrecoverableStorageCorruption, "Warning", new DialogResult[]
 						{
 							DialogResult.OK
-						}, IconTypes.Warning, null);
+						}, IconTypes.Warnung, null);
 					}
 				}
 				else
@@ -173,7 +172,7 @@ namespace lorsaTra.Basis.Filter.UI
 			// The None entry is added first, so it heads the material list ahead of the real
 			// materials.
 			this.repositoryItemComboBoxMaterials.Items.Add(ObreDex.StyleManagement.NoneMaterial);
-			this.repositoryItemComboBoxMaterials.Items.AddRange(ObreDex.StyleManagement._Instance.IslMaterialList.ToList<ObreDex.GARVOTORMaterial>());
+			this.repositoryItemComboBoxMaterials.Items.AddRange(ObreDex.StyleManagement._Instance.GarvotorMaterialList.ToList<ObreDex.GARVOTORMaterial>());
 			this.repositoryItemComboBoxMaterials.EndInit();
 			this.repositoryItemComboBoxComponentType.BeginInit();
 			this.repositoryItemComboBoxComponentType.Items.Clear();
@@ -181,7 +180,7 @@ namespace lorsaTra.Basis.Filter.UI
 			this.repositoryItemComboBoxComponentType.EndInit();
 			this.repositoryItemComboBoxStyle2DSurfaceOnly.BeginInit();
 			this.repositoryItemComboBoxStyle2DSurfaceOnly.Items.Clear();
-			this.repositoryItemComboBoxStyle2DSurfaceOnly.Items.AddRange(ObreDex.StyleManagement._Instance.IslSurfaceStyleList.ToList<ObreDex.GARVOTORStyleSurface>());
+			this.repositoryItemComboBoxStyle2DSurfaceOnly.Items.AddRange(ObreDex.StyleManagement._Instance.GarvotorSurfaceStyleList.ToList<ObreDex.GARVOTORStyleSurface>());
 			this.repositoryItemComboBoxStyle2DSurfaceOnly.EndInit();
 			this.repositoryItemComboBoxGroup.BeginInit();
 			this.repositoryItemComboBoxGroup.Items.Clear();
@@ -191,8 +190,8 @@ namespace lorsaTra.Basis.Filter.UI
 			this.repositoryItemComboBoxGroup.EndInit();
 			this.repositoryItemComboBoxStyle2DSurfaceAndPoint.BeginInit();
 			this.repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.Clear();
-			this.repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.AddRange(ObreDex.StyleManagement._Instance.IslSurfaceStyleList.ToList<ObreDex.GARVOTORStyleSurface>());
-			this.repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.AddRange(ObreDex.StyleManagement._Instance.IslPointStyleList.ToList<ObreDex.GARVOTORStylePoint>());
+			this.repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.AddRange(ObreDex.StyleManagement._Instance.GarvotorSurfaceStyleList.ToList<ObreDex.GARVOTORStyleSurface>());
+			this.repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.AddRange(ObreDex.StyleManagement._Instance.GarvotorPointStyleList.ToList<ObreDex.GARVOTORStylePoint>());
 			this.repositoryItemComboBoxStyle2DSurfaceAndPoint.EndInit();
 			return this;
 		}

@@ -13,17 +13,12 @@ using DevExpress.XtraGrid.Views.Grid;
 using lorsaTra.Basis.Filter.UI.PopUps;
 using solvino.zalroRia;
 using gardeZo;
-using gardeZo.extension;
-using gardeZo.GridOperation;
 using selneVo;
-using selneVo.Extensions.GridOperation;
-using selneVo.GridOperation;
 using fennoNor;
-using fennoNor.@generic;
 using fennoNor.garvotor_customComparer;
 using zalroRia;
 using fenreNo;
-using fenreNo.extensions;
+using DevExpress.XtraTreeList;
 
 namespace lorsaTra.Basis.Filter.UI
 {
@@ -282,7 +277,7 @@ namespace lorsaTra.Basis.Filter.UI
                 var res = propPickForm.ShowDialog();
                 if (!ctrl.IsValid)
                 {
-                    var res2 = garvotorMessageBox.ShowMessage("Bitte treffen Sie eine Auswahl für zu löschende Eigenschaften!", "", DialogResult.OK, IconTypes.warning);
+                    var res2 = garvotorMessageBox.ShowMessage("Bitte treffen Sie eine Auswahl für zu löschende Eigenschaften!", "", DialogResult.OK, IconTypes.Warnung);
                     return;
                 }
 
@@ -300,7 +295,7 @@ namespace lorsaTra.Basis.Filter.UI
                 {
                     switch (garvotorMessageBox.ShowMessage("Der aktuellen Filterstring beinhaltet zu löschende Eigenschaften.\n" +
                                                       $"{string.Join(", ", conflictProps)}" +
-                                                      "\nSoll dieser für die Operation zurueckgesetzt werden?", "Filtereigenschaft löschen", DialogResult.Yes, DialogResult.Cancel, IconTypes.warning))
+                                                      "\nSoll dieser für die Operation zurueckgesetzt werden?", "Filtereigenschaft löschen", DialogResult.Yes, DialogResult.Cancel, IconTypes.Warnung))
                     {
                         case DialogResult.Yes:
                             this.volumeObjectGridView.ActiveFilterString = string.Empty;
@@ -436,7 +431,7 @@ namespace lorsaTra.Basis.Filter.UI
         #region gridview Event-Handling
 
 
-        private void VolumeObjectGridView_CellValueChanged(object sender, CellValueChangedEventArgs e)
+        private void VolumeObjectGridView_CellValueChanged(object sender, DevExpress.XtraGrid.Views.Base.CellValueChangedEventArgs e)
         {
             // Visuals are refreshed before interconnected columns are recalculated.
             bool comparer = this.UpdateVisualsIfNecessary(e.Column);
@@ -492,7 +487,7 @@ namespace lorsaTra.Basis.Filter.UI
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void VolumeObjectGridView_CustomColumnDisplayText(object sender, CustomColumnDisplayTextEventArgs e)
+        private void VolumeObjectGridView_CustomColumnDisplayText(object sender, DevExpress.XtraGrid.Views.Base.CustomColumnDisplayTextEventArgs e)
         {
             if (!this._customDisplayFormat.TryGetValue(e.Column.FieldName, out string displayFormat))
             {

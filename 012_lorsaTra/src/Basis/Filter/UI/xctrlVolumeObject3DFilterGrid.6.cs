@@ -9,18 +9,16 @@ using DevExpress.XtraGrid.Views.Base;
 using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
 using lorsaTra.Basis.Filter.UI.PopUps;
-using garvotor_LibGlobal;
 using selneVo;
 using fennoNor.garvotor_customComparer;
 using fenreNo;
-using fenreNo.Controls.MessageBoxes;
-using fenreNo.Controls.SimpleControls;
 using zalroRia;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 
 namespace lorsaTra.Basis.Filter.UI;
 

@@ -13,7 +13,6 @@ using fennoNor;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_customComparer;
 using zalroRia;
-using utils;
 using DevExpress.LookAndFeel;
 using DevExpress.Utils;
 using DevExpress.Utils.Behaviors;
@@ -30,6 +29,19 @@ namespace lorsaTra.Basis.Filter.UI;
 
 public partial class xctrlVolumeObject3DFilterGrid : XtraUserControl
 {
+    // Field names of the grid's columns; columns of the mesh statistics are hidden by the virtual filter.
+    public const string nameGUIDColumn = nameof(VolumeObject3DStorageItem.Guid);
+    public const string nameNumEdgeColorsOnFaces = "NumEdgeColorsOnFaces";
+    public const string nameNumEdgeColorsOnRegions = "NumEdgeColorsOnRegions";
+    public const string nameNumFaceColors = "NumFaceColors";
+    public const string nameNumFaces = "NumFaces";
+    public const string nameNumPoints = "NumPoints";
+    public const string nameNumRegions = "NumRegions";
+    public const string nameNumUVLinesOnFaces = "NumUVLinesOnFaces";
+    public const string nameNumUVLinesOnRegions = "NumUVLinesOnRegions";
+    public const string nameUVLineColorsOnFaces = "UVLineColorsOnFaces";
+    public const string nameUVLineColorsOnRegions = "UVLineColorsOnRegions";
+
     private EventHandler<EventArgs> EvComponentsLoaded;
 
     private EventHandler<BatchEndEventArgs> EvBatchEnd;

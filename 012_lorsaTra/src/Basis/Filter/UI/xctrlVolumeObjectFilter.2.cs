@@ -5,10 +5,7 @@ using DevExpress.XtraGrid.Columns;
 using ixderen;
 using lorsaTra.Basis.Filter.UI.PopUps;
 using lorsaTra.Basis.Filter.Util;
-using garvotor_globals.Util;
-using garvotor_GraphicsElementsExtensions;
 using lorlaZa;
-using gardeZo.Commands;
 using gardeZo.Interactive;
 using veltaNia;
 using caltaBex;
@@ -16,24 +13,14 @@ using selneVo;
 using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_customComparer;
 using zalroRia;
-using garvotor_trinagulationStorage;
-using garvotor_trinagulationStorage.BHiT;
-using garvotor_trinagulationStorage.Util;
-using garvotorGui;
-using garvotorTriangle_Functions;
-using garvotorToolTips;
-using garvotorXmlControl;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Linq;
 using System.Windows.Forms;
-using xtendedGarvotor;
 using DevExpress.XtraBars.Docking;
-using garvotor_modulesCollabTools;
 using Newtonsoft.Json;
-using garvotor_basisRegistry;
 
 namespace lorsaTra.Basis.Filter.UI
 {
@@ -451,9 +438,9 @@ namespace lorsaTra.Basis.Filter.UI
         {
             // The projection plane is built from the polygon's first and last points, with its
             // origin at the first point.
-            var filterPlane = new xplane(((valtenia.VectorGeometry.Point)polygon.PointList.First()).CalculateNormal((valtenia.VectorGeometry.Point)polygon.PointList.Last()).safeNormalize(), ((garvotor_basisRegistry.garvotor_psPoint.Point)polygon.PointList.First()).ToCGPoint());
+            var filterPlane = new xplane(((valtenia.VectorGeometry.Point)polygon.pointList.First()).CalculateNormal((valtenia.VectorGeometry.Point)polygon.pointList.Last()).safeNormalize(), ((garvotor_basisRegistry.garvotor_psPoint.Point)polygon.pointList.First()).ToCGPoint());
             var polygon2D = new Polygon2D();
-            var triangleList = polygon.PointList.ToList();
+            var triangleList = polygon.pointList.ToList();
             foreach (var item in triangleList)
             {
                 var point2D = filterPlane.transformFromBasisToPlane(((garvotor_basisRegistry.garvotor_psPoint.Point)item).ToCGPoint());

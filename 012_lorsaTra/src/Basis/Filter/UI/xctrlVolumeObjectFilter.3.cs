@@ -11,17 +11,10 @@ using zendaZa;
 using bridaVik;
 using bridaVik.DataStructures;
 using bridaVik.Tools;
-using isl_fastModulesInterface;
 using solvino;
 using lorlaZa;
 using caltaBex;
-using isl_projection;
-using isl_projection.Functions;
-using isl_projectionLib;
-using isl_pscInterPCloudCrossSections;
 using zalroRia;
-using isl_TriangulationLib;
-using islTools;
 using fenreNo;
 using System;
 using System.Collections.Generic;
@@ -95,7 +88,7 @@ namespace lorsaTra.Basis.Filter.UI
 					"Für die Längenkalkulation können immer nur maximal 100 Volumenkörper verwendet werden.\r\n" +
 					"Möchten Sie die Längenberechnung starten?",
 					"Längenberechnung starten?",
-					new DialogResult[] {DialogResult.Yes, DialogResult.No }, IconTypes.Question,
+					new DialogResult[] {DialogResult.Yes, DialogResult.No }, IconTypes.Frage,
 					new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
 					{
 						[DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxYesButtonText] = "Startet die Berechnung",
@@ -378,7 +371,7 @@ namespace lorsaTra.Basis.Filter.UI
 			var dialog = garvotorMessageBox.ShowMessage("Soll das Leistungsverzeichnis als Positions-Liste oder Ordnungszahl-Liste eines Angebotes eingetragen werden?\r\nLeistungsverzeichnis wird mit dem Volumenkörper übertragen.",
 				"Typauswahl für Leistungsverzeichnis",
 				new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel },
-				IconTypes.Question,
+				IconTypes.Frage,
 				new DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
 				{
 					[DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxYesButtonText] = "Titelnummer mit OZ",

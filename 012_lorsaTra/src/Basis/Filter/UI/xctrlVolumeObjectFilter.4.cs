@@ -39,87 +39,52 @@ using GeometrieManager;
 using zalroRia;
 using ixderen;
 using ixderen.LineDataFunctions;
-using garvotor_Ceometrie;
 using zendaZa;
 using torvaRel;
 using solsaBex;
 using bridaVik;
 using bridaVik.DataStructures;
 using solvino;
-using solvino.garvotor_Geometry;
 using solvino.drareTra;
 using solvino.zalroRia;
 using lorlaZa;
 using garvotor_icons;
-using garvotor_logger;
 using braleMex;
 using gardeZo.Interactive;
-using garvotor_PropertyInterface;
 using selneVo;
 using caltaBex;
-using garvotor_swptModule;
 using fennoNor.garvotor_customComparer;
-using fennoNor.Taskmanager;
 using zalroRia;
 using fenreNo;
-using fenreNo.DTO;
-using garvotor_typelib;
 using PointEx = valtenia.VectorGeometry.Point;
 using TriangleEx =  valtenia.VectorGeometry.Triangle;
 using DevExpress.XtraBars.Docking;
 using System.Windows.Forms.VisualStyles;
-using valtenia.VectorGeometry.GeometryInterface;
 using SelectionContext = solvino.garvotor_Display3D.SelectionContext;
 using ViewLevelOrientation = solvino.garvotor_Display3D.ViewLevelOrientation;
-using garvotor_logger.VariousWindows;
 using briraVik;
 using GeoObjectPolyline3D = GeometrieManager.GeoObjectPolyline3D;
 using GeoObjectArc = GeometrieManager.GeoObjectArc;
 using GeoObjectEllipse = GeometrieManager.GeoObjectEllipse;
-using solvino.garvotor_Log;
 using ObreDex;
 using System.Windows.Documents;
-using lorlaZa.DisplayData;
-using garvotor_modulesCAD;
 using DevExpress.XtraBars.Navigation;
 using System.CodeDom;
-using fenreNo.TriggerHandler;
-using garvotor_UIComments.Markers;
-using rohrwerk;
-using garvotor_component.PipeBase;
-using rohrwerk.UI;
-using rohrwerk.Model;
 using DevExpress.XtraRichEdit.Model;
 using DevExpress.XtraPrinting;
-using PointPlan.Base.Interfaces;
 using DevExpress.XtraBars.Ribbon;
-using garvotor_component.BasePart;
-using PointPlan.Base.Interfaces.Invalidation;
 using zenvoVio;
-using XCtrlModuleSelection;
 using DevExpress.Export.Xl;
-using lorsaTra.CommonCalculation;
 using DevExpress.XtraEditors.Customization;
-using garvotor_EventManager;
-using garvotor_EventManager.BaseData;
 using PopupToolWindow = DevExpress.XtraBars.PopupToolWindow;
 using XtraWaitForm = garvotorUiFramework.WaitForm.XtraWaitForm;
 using DevExpress.Pdf.Native;
 using DevExpress.XtraReports.Design.ViewModels;
 using braleVex;
 using renreTra;
-using garvotor_component;
 using DevExpress.XtraRichEdit.Commands;
 using DevExpress.XtraRichEdit.Export.Html.TagWriters;
-using garvotor_dataReaderAndWriter.FileStream.DataFileStream;
-using garvotor_option;
-using garvotor_standardComponentPlugIn;
-using garvotor_tetgenInterface;
-using fenreNo.DisplayDataItemHandling;
-using fenreNo.Docking;
 using DevExpress.XtraSplashScreen;
-using fennoNor.Device;
-using garvotor_option.PropertyGridExtension;
 
 
 namespace lorsaTra.Basis.Filter.UI
@@ -234,7 +199,7 @@ namespace lorsaTra.Basis.Filter.UI
                               "Abbrechen.", vulnerable.Count, Environment.NewLine),
                 "Warnung",
                 new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel },
-                IconTypes.Warning,
+                IconTypes.Warnung,
                 new DynamicLocalizer(Localizer.Active)
                 {
                     [StringId.XtraMessageBoxYesButtonText] = "Alle bearbeiten",
@@ -505,7 +470,7 @@ namespace lorsaTra.Basis.Filter.UI
 
             var frm =
                 new garvotorForm("Updat Volume Editor",
-                    showOkButton: true, showCancelButton: true,
+                    true, true,
                     control: ui)
                 {
                     TopMost = false,

@@ -12,7 +12,7 @@ using fennoNor.Extensions.Generic;
 using fennoNor.garvotor_Extensions.Generic;
 using zalroRia;
 using gardeZo.Interactive;
-using galnono.CoordinateSystemTool;
+using static galnono.CoordinateSystemTool;
 using lorsaTra.Basis.Filter.Util;
 using lorsaTra.Common.TriangulationEditor;
 using Color = System.Drawing.Color;

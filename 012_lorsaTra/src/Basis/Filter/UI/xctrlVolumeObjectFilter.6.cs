@@ -10,10 +10,7 @@ using DevExpress.XtraGrid.Views.Grid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.Data;
 using DevExpress.XtraBars;
-using DevExpress.XtraGrid.Views.Base.ViewInfo;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using DevExpress.XtraGrid.Inplace;
-using DevExpress.XtraGrid.Drawing;
 using DevExpress.XtraVerticalGrid;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraEditors.Mask;
@@ -23,7 +20,6 @@ using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Repository;
 using DevExpress.LookAndFeel;
 using DevExpress.XtraEditors.Controls;
-using DevExpress.XtraGrid.Menu;
 using DevExpress.Utils.Drawing;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.Utils.Paint;
@@ -74,7 +70,7 @@ namespace lorsaTra.Basis.Filter.UI
                 {
                     // Only an explicit No stops the recursion. Any other result, such as closing
                     // the dialog, also moves the dependent items.
-                    if (garvotorMessageBox.ShowMessage($"Dependent items to {vol.Name} where found: {dependent.Count}{Environment.NewLine}{Environment.NewLine}Should we also procede and transform {dependent.Count} items?", "Procede", new[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.Question, null) != DialogResult.No)
+                    if (garvotorMessageBox.ShowMessage($"Dependent items to {vol.Name} where found: {dependent.Count}{Environment.NewLine}{Environment.NewLine}Should we also procede and transform {dependent.Count} items?", "Procede", new[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.Frage, null) != DialogResult.No)
                         TransformDeltaZWithDependencies(dependent, processed, dZ);
                 }
             }

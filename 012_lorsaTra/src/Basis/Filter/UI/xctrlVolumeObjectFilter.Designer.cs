@@ -1,14 +1,13 @@
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
-using lorsaTra.Appearance;
 using lorsaTra.Basis.Filter.Util;
 using lorsaTra.Basis.Filter.UI.PopUps;
 using zendaZa;
 using bridaVik.DataStructures;
-using solvino.zalroRia.MeshMedic;
+using static solvino.zalroRia.MeshMedic;
 using lorlaZa;
-using lorlaZa.graphicDataSource;
+using static lorlaZa.graphicDataSource;
 using gardeZo.Interactive;
 using selneVo;
 using zalroRia;
@@ -51,9 +50,9 @@ namespace lorsaTra.Basis.Filter.UI
 
             if (singleCell) { status |= CurrentSelectionStatus.SingleCell; }
             if (singleRow) { status |= CurrentSelectionStatus.SingleRow; }
-            if (manyCell) { status |= CurrentSelectionStatus.FilterCell; }
-            if (manyRow) { status |= CurrentSelectionStatus.FilterRow; }
-            if (filter) { status |= CurrentSelectionStatus.Filter; }
+            if (manyCell) { status |= CurrentSelectionStatus.SelectionCell; }
+            if (manyRow) { status |= CurrentSelectionStatus.SelectionRow; }
+            if (filter) { status |= CurrentSelectionStatus.Filtered; }
 
             this._currentSelectionStatus = status;
             return status;

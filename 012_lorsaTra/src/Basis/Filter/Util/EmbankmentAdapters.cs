@@ -32,7 +32,7 @@ namespace lorsaTra.Basis.Filter.Util
         /// Flag combinations that match no single field also fall back to ToString. Null gives an
         /// empty string.
         /// </summary>
-        private static string GetDisplayString(object o)
+        internal static string GetDisplayString(object o)
         {
 
             if (o == null)
@@ -176,7 +176,7 @@ namespace lorsaTra.Basis.Filter.Util
                     OffsetMode.VALUE_BASED,
                     3,
                     0.0001,
-                    OffsetReduction.NONE,
+                    OffsetReduction.None,
                     0.1,
                     2,
                     0.001,
@@ -356,7 +356,7 @@ namespace lorsaTra.Basis.Filter.Util
                 }
                 // The radius and section-length rules only matter when narrow angles are handled.
                 // With handling set to NONE, those values are not checked at all.
-                if (AngleHandling.Handling == NarrowAngleHandling.NONE) return true;
+                if (AngleHandling.Handling == NarrowAngleHandling.None) return true;
 
                 // Here equality fails, so the radius must be strictly greater. The defaults are a
                 // radius of 0.01 against a self-intersection distance of 0.001, which passes.
@@ -423,7 +423,7 @@ namespace lorsaTra.Basis.Filter.Util
                 public OptionsNarrowAngleAdapter()
                 {
 
-                    Handling = NarrowAngleHandling.NONE;
+                    Handling = NarrowAngleHandling.None;
                     AngleThresholdDeg = 120.0;
                     Radius = 0.01;
                     MinimalSectionLength = 0.005;

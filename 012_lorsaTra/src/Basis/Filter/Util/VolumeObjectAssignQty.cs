@@ -19,14 +19,11 @@ using fennoNor.garvotor_common;
 using fennoNor.garvotor_Extensions.Generic;
 using zalroRia;
 using drareTra;
-using lorsaTra.Basis.Alignment;
 using lorsaTra.Common;
 using lorsaTra.Common.TriangulationEditor;
 using gardeZo.Interactive;
-using garvotor_ui3DBase.Misc;
-using alveRo.Control3D;
+using static alveRo.Control3D;
 using torvaRel;
-using fennoNor.Extensions.XML;
 using System.Windows.Input;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
@@ -288,7 +285,7 @@ namespace lorsaTra.Basis.Filter.Util
                     QuantityType = type;
                     // Only the Auto partition follows the angle and auto-colour options, because
                     // only its colours are derived from the triangle slope.
-                    if (type == TriangleGroupQuantityTypes.Auto)
+                    if (type == TriangleGroupQuantityTypes.Automatic)
                     {
                         options.AutoColorChanged += val => AutoColor = val;
                         options.AngleThresholdChanged += () =>
@@ -315,7 +312,7 @@ namespace lorsaTra.Basis.Filter.Util
                     get => _autoColor;
                     set
                     {
-                        if (QuantityType != TriangleGroupQuantityTypes.Auto)
+                        if (QuantityType != TriangleGroupQuantityTypes.Automatic)
                             return;
 
                         if (_autoColor == value)
@@ -366,7 +363,7 @@ namespace lorsaTra.Basis.Filter.Util
                         case TriangleGroupQuantityTypes.Invert:
                         return Color.Cyan;
 
-                        case TriangleGroupQuantityTypes.Auto:
+                        case TriangleGroupQuantityTypes.Automatic:
                         return Color.Violet;
 
                         default:
@@ -380,7 +377,7 @@ namespace lorsaTra.Basis.Filter.Util
                 /// </summary>
                 private Color GetColor(Triangle t)
                 {
-                    if (QuantityType == TriangleGroupQuantityTypes.Auto && AutoColor)
+                    if (QuantityType == TriangleGroupQuantityTypes.Automatic && AutoColor)
                         return GetColor(t.GetAutoQtyType(_options.AngleTopToShell, _options.AngleShellToBottom));
                     else
                         return GetColor(QuantityType);
@@ -388,7 +385,7 @@ namespace lorsaTra.Basis.Filter.Util
 
                 public void AddTriangles(IEnumerable<Triangle> triangles)
                 {
-                    if (QuantityType == TriangleGroupQuantityTypes.Auto && AutoColor)
+                    if (QuantityType == TriangleGroupQuantityTypes.Automatic && AutoColor)
                     {                       
                         foreach (var t in triangles)
                         {
@@ -445,7 +442,7 @@ namespace lorsaTra.Basis.Filter.Util
                 {
                     var g = new TriangleGroup
                     {
-                        Name = QuantityType != TriangleGroupQuantityTypes.Auto ? QuantityType.GetAttribute<DescriptionAttribute>().Description : "Automatisch",
+                        Name = QuantityType != TriangleGroupQuantityTypes.Automatic ? QuantityType.GetAttribute<DescriptionAttribute>().Description : "Automatisch",
                         QuantityType = QuantityType
                     };
                     g.AddTriangles(_triangles);
@@ -462,9 +459,9 @@ namespace lorsaTra.Basis.Filter.Util
             public override TriangulationEditor.IEditorModeOptions EditorOptions => _options;
             public override IReadOnlyList<Control> AdditionalControls => CreateControls();
 
-            public override IReadOnlyList<(garvotor_interface_drawable drawable, string name)> DisplayItems => new (garvotor_interface_drawable drawable, string name)[]
+            public override IReadOnlyList<(garvotor_interface_drawable Item, string DisplayName)> DisplayItems => new (garvotor_interface_drawable drawable, string name)[]
             {
-                (_qtyTriangulations[TriangleGroupQuantityTypes.Auto],"Gerechnete Flächen"),
+                (_qtyTriangulations[TriangleGroupQuantityTypes.Automatic],"Gerechnete Flächen"),
                 (_qtyTriangulations[TriangleGroupQuantityTypes.Wall],"Wand"),
                 (_qtyTriangulations[TriangleGroupQuantityTypes.PlaneUp],"Plane"),
                 (_qtyTriangulations[TriangleGroupQuantityTypes.PlaneDown],"Sohle"),
@@ -508,10 +505,10 @@ namespace lorsaTra.Basis.Filter.Util
 
             private void AutoBtn_Click(object sender, EventArgs e)
             {
-                var auto = _qtyTriangulations[TriangleGroupQuantityTypes.Auto];
+                var auto = _qtyTriangulations[TriangleGroupQuantityTypes.Automatic];
 
                 //Automatisch einsortieren
-                foreach (var o in _qtyTriangulations.Where(kv => kv.Key != TriangleGroupQuantityTypes.Auto))
+                foreach (var o in _qtyTriangulations.Where(kv => kv.Key != TriangleGroupQuantityTypes.Automatic))
                     o.Value.MoveTriangles(auto);
             }
 
@@ -704,7 +701,7 @@ namespace lorsaTra.Basis.Filter.Util
 
             public IReadOnlyList<valtenia.VectorGeometry.Point> Points => _setLineIndicator.Points;
 
-            public override IReadOnlyList<(garvotor_interface_drawable drawable, string name)> DisplayItems => new (garvotor_interface_drawable drawable, string name)[]
+            public override IReadOnlyList<(garvotor_interface_drawable Item, string DisplayName)> DisplayItems => new (garvotor_interface_drawable drawable, string name)[]
             {
                 (_currentCursorIndicator,"Aktuelle Cursorposition"),
                 (_setLineIndicator,"Linearrepräsentation"),

@@ -30,6 +30,7 @@ using caltaBex;
 using caldero;
 using fennoNor.Extensions.Generic;
 using fenreNo;
+using Point = valtenia.VectorGeometry.Point;
 
 namespace lorsaTra.Basis.Filter.Util {
     public static class VolumeObjectFilterUIUtilities {
@@ -282,7 +283,7 @@ namespace lorsaTra.Basis.Filter.Util {
             GARVOTORMaterial material = default;
             garvotor_ComponentType comp = default;
             // If the user cancels the name and colour dialog, nothing is created or stored.
-            if (!dgmModuleUI._Instance.CallSetNameAndColor(ref newCatObj._Name, ref material, ref comp)) {
+            if (!dgmModuleUI._Instance.CallSetNameAndColor(ref newCatObj._Name, out material, out comp)) {
                 return;
             }
 
@@ -418,7 +419,7 @@ namespace lorsaTra.Basis.Filter.Util {
                         "Sie müssen ein Polygon zeichnen, um die Selektion zu erstellen. Drücken Sie danach die Taste F4.",
                         "Hinweis",
                         new[] { DialogResult.OK },
-                        IconTypes.Warning);
+                        IconTypes.Warnung);
                     return false;
                 }
 
@@ -693,7 +694,7 @@ namespace lorsaTra.Basis.Filter.Util {
                 _activeGIC.AddSelectionByType(typeof(garvotor_interface_CAD_complexCurve));
                 while (true) {
                     // Any input other than a selection closes the context and ends the sequence.
-                    if (_activeGIC.SelectObject() != InputKind.Selected) {
+                    if (_activeGIC.SelectObject() != InputKind.InputSelect) {
                         _activeGIC.CloseContextOnly();
                         yield break;
                     }

@@ -2,7 +2,6 @@ using zalroRia;
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using solsaBex.Model;
 
 namespace lorsaTra.Basis.Filter.Virtual
 {
@@ -54,7 +53,7 @@ namespace lorsaTra.Basis.Filter.Virtual
 		public VolumeObjectStorageValidationState VerfiyState()
 		{
 			// Always reports Good.
-			return VolumeObjectStorageValidationState.Good;
+			return VolumeObjectStorageValidationState.OK;
 		}
 	}
 }

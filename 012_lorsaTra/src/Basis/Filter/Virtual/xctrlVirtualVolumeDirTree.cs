@@ -1,7 +1,6 @@
 using DevExpress.Utils.Menu;
 using DevExpress.XtraTreeList.Menu;
 using zalroRia;
-using lorsaTra.Basis.Filter.Interception;
 using lorsaTra.Basis.Filter.UI;
 using System;
 using System.Collections.Generic;
@@ -11,7 +10,6 @@ using System.Windows.Forms;
 using fennoNor.Extensions.Generic;
 using fenreNo;
 using DevExpress.XtraTreeList.Nodes;
-using fenreNo.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Localization;
 using garvotor_Imagemanagement;
@@ -272,7 +270,7 @@ namespace lorsaTra.Basis.Filter.Virtual
             List<VolumeObject3DStorageItem> faultItems = GroupStorage.GetFaults().ToList();
             if (faultItems.Count > 0)
             {
-                var mb = garvotorMessageBox.ShowMessage("Fehler in Hierarchiedaten vorhanden. Sollen reparable Fehler behoben werden? (Elemente ohne Einordungshinweise und ohne Eltern-/Kindinformation können alle in den Standardordner verschoben werden.)", "GARVOTOR", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes._Question);
+                var mb = garvotorMessageBox.ShowMessage("Fehler in Hierarchiedaten vorhanden. Sollen reparable Fehler behoben werden? (Elemente ohne Einordungshinweise und ohne Eltern-/Kindinformation können alle in den Standardordner verschoben werden.)", "GARVOTOR", new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage);
 
                 if (mb == DialogResult.Yes)
                     faultItems.ForEach(f => f.Group = GroupStorage.DefaultRoot);

@@ -4,8 +4,6 @@ using drareTra;
 using lorlaZa;
 using caldero;
 using zalroRia;
-using zalroRia.Classic;
-using zalroRia.Delaunay;
 using System.Collections.Generic;
 using System.Diagnostics.CodeAnalysis;
 using System.Drawing;

@@ -27,16 +27,16 @@ namespace briraVik.bridaVik.Function3D
 			{
 				double num = 0;
 				inputContext.DisplayText(global::garvotor_L10N.Ln.Text(77944, "kein"));
-				global::briraVik.zalroRia.TriangulationNeighbourTool.NeighbourTriangle neighbourTriangle = null;
+				global::zalroRia.TriangulationNeighbourTool.NeighbourTriangle neighbourTriangle = null;
 				// A pick that hits no triangle, finds no vertex at the picked height, or whose
 				// vertex cannot be unlinked just resets the prompt and waits for the next pick.
-				if (!dgm.InternalTriangulation.InternalCalculationData.CutAtPointTool.PerformCutAPoint(geoPoint3D, ref num, out neighbourTriangle, false))
+				if (!dgm.InternalTriangulation.InternalCalculationData.CutAtPointTool.PerformCutAPoint(geoPoint3D, out num, out neighbourTriangle, false))
 				{
 					inputContext.DisplayText(global::garvotor_L10N.Ln.Text(98926, "kein"));
 				}
 				else
 				{
-					global::briraVik.zalroRia.constrainedTriangulationVertex vertexWithIsolatedZ = neighbourTriangle.GetVertexWithIsolatedZ(geoPoint3D.Z) as global::briraVik.zalroRia.constrainedTriangulationVertex;
+					global::zalroRia.constrainedTriangulationVertex vertexWithIsolatedZ = neighbourTriangle.GetVertexWithIsolatedZ(geoPoint3D.Z) as global::zalroRia.constrainedTriangulationVertex;
 					if (vertexWithIsolatedZ == null)
 					{
 						inputContext.DisplayText(global::garvotor_L10N.Ln.Text(98926, "kein"));
@@ -74,9 +74,9 @@ namespace briraVik.bridaVik.Function3D
 		/// Single pick; returns the vertex at the picked point's height, or null if the pick is
 		/// cancelled, misses the surface, or has no matching vertex.
 		/// </summary>
-		public static global::briraVik.zalroRia.constrainedTriangulationVertex InteractiveSelectPoint3D(global::bridaVik.DataStructures.dgmHorizon dgm)
+		public static global::zalroRia.constrainedTriangulationVertex InteractiveSelectPoint3D(global::bridaVik.DataStructures.dgmHorizon dgm)
 		{
-			global::briraVik.zalroRia.constrainedTriangulationVertex vertexWithIsolatedZ = null;
+			global::zalroRia.constrainedTriangulationVertex vertexWithIsolatedZ = null;
 			GeometrieManager.GeoPoint3D geoPoint3D = new GeometrieManager.GeoPoint3D();
 			lorlaZa.graphicInteractiveContext inputContext = global::bridaVik.dgmModuleInterface._Instance.CreateInteractiveContext();
 			inputContext.DisplayText(global::garvotor_L10N.Ln.Text(77701, "kein"));
@@ -86,10 +86,10 @@ namespace briraVik.bridaVik.Function3D
 			if (inputContext.PickPoint3D(geoPoint3D))
 			{
 				double num = 0;
-				global::briraVik.zalroRia.TriangulationNeighbourTool.NeighbourTriangle neighbourTriangle = null;
-				if (dgm.InternalTriangulation.InternalCalculationData.CutAtPointTool.PerformCutAPoint(geoPoint3D, ref num, out neighbourTriangle, false))
+				global::zalroRia.TriangulationNeighbourTool.NeighbourTriangle neighbourTriangle = null;
+				if (dgm.InternalTriangulation.InternalCalculationData.CutAtPointTool.PerformCutAPoint(geoPoint3D, out num, out neighbourTriangle, false))
 				{
-					global::briraVik.zalroRia.constrainedTriangulationVertex constrainedTriangulationVertex = neighbourTriangle.GetVertexWithIsolatedZ(geoPoint3D.Z) as global::briraVik.zalroRia.constrainedTriangulationVertex;
+					global::zalroRia.constrainedTriangulationVertex constrainedTriangulationVertex = neighbourTriangle.GetVertexWithIsolatedZ(geoPoint3D.Z) as global::zalroRia.constrainedTriangulationVertex;
 					if (constrainedTriangulationVertex != null)
 					{
 						vertexWithIsolatedZ = constrainedTriangulationVertex;

@@ -26,15 +26,15 @@ namespace briraVik.bridaVik.FunctionCheckGlobal
 				// reads them.
 				this.CurrentHorizon.InternalTriangulation.InternalPointData.CreateSearchData(2000);
 				var currentHorizon = this.CurrentHorizon;
-				global::briraVik.zalroRia.TriangulationToolConnectObjectsNEWSOLUTION triangulationToolConnectObjectsNEWSOLUTION1 = new global::briraVik.zalroRia.TriangulationToolConnectObjectsNEWSOLUTION();
+				global::zalroRia.TriangulationToolConnectObjectsNEWSOLUTION triangulationToolConnectObjectsNEWSOLUTION1 = new global::zalroRia.TriangulationToolConnectObjectsNEWSOLUTION();
 				triangulationToolConnectObjectsNEWSOLUTION1.StartForCorrectionREB(currentHorizon);
 				resultHorizonONE = (global::bridaVik.DataStructures.dgmHorizon)triangulationToolConnectObjectsNEWSOLUTION1.resultHorizonONE;
 				// Each pass gets a fresh tool and takes the previous pass's result as its input;
 				// three passes in total.
-				triangulationToolConnectObjectsNEWSOLUTION = new global::briraVik.zalroRia.TriangulationToolConnectObjectsNEWSOLUTION();
+				triangulationToolConnectObjectsNEWSOLUTION = new global::zalroRia.TriangulationToolConnectObjectsNEWSOLUTION();
 				triangulationToolConnectObjectsNEWSOLUTION.StartForCorrectionREB(resultHorizonONE);
 				resultHorizonONE = (global::bridaVik.DataStructures.dgmHorizon)triangulationToolConnectObjectsNEWSOLUTION.resultHorizonONE;
-				triangulationToolConnectObjectsNEWSOLUTION = new global::briraVik.zalroRia.TriangulationToolConnectObjectsNEWSOLUTION();
+				triangulationToolConnectObjectsNEWSOLUTION = new global::zalroRia.TriangulationToolConnectObjectsNEWSOLUTION();
 				triangulationToolConnectObjectsNEWSOLUTION.StartForCorrectionREB(resultHorizonONE);
 				this.ResultHorizon = (global::bridaVik.DataStructures.dgmHorizon)triangulationToolConnectObjectsNEWSOLUTION.resultHorizonONE;
 				// Without a copy the original surface is cleared and refilled from the third-pass

@@ -213,7 +213,7 @@ namespace briraVik.bridaVik.FunctionHorizonCut
             // Without a picked start point the function skips straight to closing the context and
             // the summary.
             var uebergabe = GC.InputCoord(false);
-            if(uebergabe == InputKind.CurrentPoint)
+            if(uebergabe == InputKind.InputCoord)
             {
                 searchtool.SetLineStartPoint(new GeoPoint(GC.SelectedCoordX, GC.SelectedCoordY));
 

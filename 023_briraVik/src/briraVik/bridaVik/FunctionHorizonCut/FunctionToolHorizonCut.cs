@@ -9,6 +9,8 @@ using bridaVik;
 using bridaVik.DataStructures;
 using lorlaZa;
 using zalroRia;
+using static zalroRia.TriangulationNeighbourTool;
+using Point = valtenia.VectorGeometry.Point;
 
 namespace briraVik.bridaVik.FunctionHorizonCut
 {
@@ -631,6 +633,10 @@ namespace briraVik.bridaVik.FunctionHorizonCut
                 }
                 public EdgeKindDefinition EdgeKind;
                 public int LocalID;
+                /// <summary>
+                /// Set for edges that lie on the outline of the cut area.
+                /// </summary>
+                public bool IsOutlineEdge;
                 public LocalEdgeContainer InternalEdgeContainer = new LocalEdgeContainer();
 
                 public LocalNeighbourEdge(TriangulationNeighbourTool nbtool) : base(nbtool)
@@ -751,7 +757,7 @@ namespace briraVik.bridaVik.FunctionHorizonCut
                     GeoObjectPolyline3D poly = new GeoObjectPolyline3D();
                     foreach (IntersectionPoint vertex in this.IntersectionPointList)
                     {
-                        var newgeopoint = poly.AddPoint(vertex);
+                        poly.AddPoint(vertex);
                     }
                     return poly;
                 }
@@ -1212,7 +1218,7 @@ namespace briraVik.bridaVik.FunctionHorizonCut
                             {
                                 LocalTriangulationNeighbourTool.LocalNeighbourEdge checkedge = (LocalTriangulationNeighbourTool.LocalNeighbourEdge)checktri.GetNeighbourEdgeByIndex(edgeindex);
                                 GeoPoint pointonline = new GeoPoint();
-                                if (GeoTool.Get().CheckPointOnLineDistance(checkedge.StartPoint, checkedge.EndPoint, vertex, ref pointonline, ref distance) == GeoTool.MeetPointDef.OnLine && distance < epsilonmax)
+                                if (GeoTool.Get().CheckPointOnLineDistance(checkedge.StartPoint, checkedge.EndPoint, vertex, ref pointonline, out distance) == GeoTool.MeetPointDef.MeetAbsolute && distance < epsilonmax)
                                 {
                                     LocalTriangulationNeighbourTool.LocalEdgeContainer.LocalVertex edgevertex = checkedge.InternalEdgeContainer.AddVertex(pointonline.X, pointonline.Y, vertex.Z);
                                     vertex.ConnectedVertexOnEdge = edgevertex;
@@ -1431,7 +1437,7 @@ namespace briraVik.bridaVik.FunctionHorizonCut
                 // their previous values.
                 if (cutOn.NeighbourTool.CheckPointInsideHulls(ptscon.Original))
                 {
-                    if (cutOn.CutAtPointTool.PerformCutAtPoint(ptscon.Original, ref addheight))
+                    if (cutOn.CutAtPointTool.PerformCutAtPoint(ptscon.Original, out addheight))
                     {
                         ptscon.OppositePointCut = true;
                         ptscon.OppositeHorizonZ = addheight;

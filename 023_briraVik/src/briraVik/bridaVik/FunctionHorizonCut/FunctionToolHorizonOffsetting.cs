@@ -63,12 +63,12 @@ namespace briraVik.bridaVik.FunctionHorizonCut
                 actGL.AddLine2D(hull.OriginalHullData.HullPoints[i - 1], hull.OriginalHullData.HullPoints[i], 5);
             }
             actGL.ModuleGraphic.RedrawTemp();
-            if (hull.OriginalHullData.HullKind == TriangulationNeighbourTool.HullData.HullKindDef.Singlepoint_Container)
+            if (hull.OriginalHullData.HullKind == TriangulationNeighbourTool.HullData.HullKindDef.Filled)
             {
                 System.Windows.Forms.MessageBox.Show("Test create single point calculation of hull group");
                 return;
             }
-            if (hull.OriginalHullData.HullKind == TriangulationNeighbourTool.HullData.HullKindDef.NonClosed_Line)
+            if (hull.OriginalHullData.HullKind == TriangulationNeighbourTool.HullData.HullKindDef.Undefined)
             {
                 System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("Test create non closed line calculation of hull group");
                 return;

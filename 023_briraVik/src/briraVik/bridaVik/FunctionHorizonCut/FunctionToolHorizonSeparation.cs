@@ -263,7 +263,7 @@ namespace briraVik.bridaVik.FunctionHorizonCut
                     valtenia.VectorGeometry.Point triaTest = new valtenia.VectorGeometry.Point(cutpoint.X, cutpoint.Y, 0);
                     if (valtenia.ComputationalGeometry.Predicate.InTriangle2dArbitraryExact(tri.Vertex1, tri.Vertex2, tri.Vertex3, triaTest) >= 0)
                      {
-                        drareTra.TriangleExtension.CutCoordOnTriangle(tri, cutpoint.X, cutpoint.Y, ref zvalue);
+                        drareTra.TriangleExtension.CutCoordOnTriangle(tri, cutpoint.X, cutpoint.Y, out zvalue);
                         return true;
                     }
                 }

@@ -3,7 +3,6 @@ using System.IO;
 
 using System.Windows.Forms;
 
-using garvotor_topCon_OBJ;
 using solbeNia;
 using solsaBex;
 
@@ -11,10 +10,8 @@ using zalroRia;
 
 using torvaRel;
 
-using torvaRelUI;
 
 using talneRa;
-using bridaVik.CommonTools;
 using bridaVik.DataStructures;
 using caltaBex;
 

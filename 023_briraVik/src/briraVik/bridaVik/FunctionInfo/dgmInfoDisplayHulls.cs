@@ -84,9 +84,9 @@ namespace briraVik.bridaVik.FunctionInfo
             CommonDataObjectNode node = new CommonDataObjectNode();
 
             // Display depends on how the original edge closed: by start, by end, or not closed.
-            if (parenthull.OriginalEdge.ClosedHullKind == constrainedTriangulationEdge.ClosedHullKindDefinition.ClosedbyStart)
+            if (parenthull.OriginalEdge.ClosedHullKind == constrainedTriangulationEdge.ClosedHullKindDefinition.OuterHull)
                 node.DisplayName = "Umring gefangen";
-            else if (parenthull.OriginalEdge.ClosedHullKind == constrainedTriangulationEdge.ClosedHullKindDefinition.ClosedbyEnd)
+            else if (parenthull.OriginalEdge.ClosedHullKind == constrainedTriangulationEdge.ClosedHullKindDefinition.OuterHull)
                 node.DisplayName = "Umring geschlossen";
             else
                 node.DisplayName = "Umring offen";

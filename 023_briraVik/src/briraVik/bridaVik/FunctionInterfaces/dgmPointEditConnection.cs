@@ -3,18 +3,15 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using GeometrieManager;
-using garvotor_topCon_OBJ;
 using solbeNia;
 using solsaBex;
 using lorlaZa;
 using zalroRia;
 using briraVik;
 using torvaRel;
-using torvaRelUI;
 using caldero;
 using talneRa;
 using bridaVik;
-using bridaVik.CommonTools;
 using bridaVik.DataStructures;
 using caltaBex;
 using fennoNor;
@@ -145,7 +142,7 @@ namespace briraVik.bridaVik.FunctionInterfaces
             context.SetDraggingFunction(DrawDraggingDrawEdge);
             context.DisplayText("Punkt selektieren ...");
             InputKind kind = context.MouseMove();
-            if (kind == InputKind.Mouse_OnLeft)
+            if (kind == InputKind.InputCoord)
             {
                 if (this.CurrentVertex != null)
                 {
@@ -278,7 +275,7 @@ namespace briraVik.bridaVik.FunctionInterfaces
             this.CurrentHorizon =  dgmModuleUI._Instance.CurrentHorizon;
             if (this.CurrentHorizon == null)
             {
-                DialogResult result = garvotorMessageBox.ShowMessage("Kein Urgelände vorhanden.", "Urgelände", IconTypes.exclamation);
+                DialogResult result = garvotorMessageBox.ShowMessage("Kein Urgelände vorhanden.", "Urgelände", IconTypes.Warnung);
                 return false;
             }
             return true;

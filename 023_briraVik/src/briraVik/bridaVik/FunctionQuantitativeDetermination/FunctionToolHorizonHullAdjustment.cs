@@ -1,7 +1,7 @@
 using A;
 using valtenia.VectorGeometry;
 using GeometrieManager;
-using GeometrieManager.GeoTool;
+using static GeometrieManager.GeoTool;
 using bridaVik.DataStructures;
 using zalroRia;
 using static zalroRia.TriangulationNeighbourTool;

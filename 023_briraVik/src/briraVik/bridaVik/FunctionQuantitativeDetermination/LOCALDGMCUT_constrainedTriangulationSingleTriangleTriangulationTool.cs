@@ -5,15 +5,15 @@ using System.Windows.Forms;
 using zalroRia;
 using valtenia.VectorGeometry;
 using valtenia.ComputationalGeometry;
-using lorlaZa.graphicDataSource;
+using static lorlaZa.graphicDataSource;
 using GeometrieManager;
-using briraVik.bridaVik.FunctionHorizonCut.FunctionToolHorizonCut;
+using static briraVik.bridaVik.FunctionHorizonCut.FunctionToolHorizonCut;
 using ralvelin;
-using garvotor_dataModuleProvider;
 
 using solsaBex;
-using briraVik.bridaVik.FunctionHorizonCut.FunctionToolHorizonCut.LocalTriangulationNeighbourTool;
+using static briraVik.bridaVik.FunctionHorizonCut.FunctionToolHorizonCut.LocalTriangulationNeighbourTool;
 using lorlaZa;
+using Point = valtenia.VectorGeometry.Point;
 
 
 namespace briraVik.bridaVik.FunctionQuantitativeDetermination
@@ -385,7 +385,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
                     {
                         GeoPoint newpointondistance = new GeoPoint();
                         double distpoint = 0.0;
-                        if (GeoTool.MeetPointDef.POINT == LOCAL_CheckPointOnLineDistance(((Edge)actedge).StartPoint, ((Edge)actedge).EndPoint, checkpoint, ref newpointondistance, out distpoint))
+                        if (GeoTool.MeetPointDef.MeetAbsolute == LOCAL_CheckPointOnLineDistance(((Edge)actedge).StartPoint, ((Edge)actedge).EndPoint, checkpoint, ref newpointondistance, out distpoint))
                         {
                             SetCalculationStandardTolerance();
                             // A point lies on the segment when it is within 5 × 1e-9 = 5e-9 of the
@@ -605,7 +605,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
             out double distance)
         {
             GeoTool.MeetPointDef result =
-                GeoTool.MeetPointDef.OUTSIDE;
+                GeoTool.MeetPointDef.MeetNot;
 
             distance = double.MaxValue;
             double epsilon =
@@ -654,7 +654,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
                             distance = resultdisstance;
 
                             nearestpoint.set(resultpoint);
-                            result = GeoTool.MeetPointDef.POINT;
+                            result = GeoTool.MeetPointDef.MeetAbsolute;
                         }
                     }
                 }
@@ -998,7 +998,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
                             double amind;
                             GeoPoint nearestpointondistance = new GeoPoint();
 
-                            if (GeoTool.MeetPointDef.POINT ==
+                            if (GeoTool.MeetPointDef.MeetAbsolute ==
                                 LOCAL_CheckPointOnLineDistance(
                                     ((Edge)goedge).StartPoint,
                                     ((Edge)goedge).EndPoint,

@@ -259,7 +259,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
 
                     bool Nachbesserung = false;
                     // The extra refinement pass runs only in exact mode.
-                    if (CutDefinition.CutPerformMode == dgmCutDefinition.CutPerformModeDef.CutPerformModeExact)
+                    if (CutDefinition.CutPerformMode == dgmCutDefinition.CutPerformModeDef.CutPerformModeComplete)
                         Nachbesserung = true;
 
                     CalculationTool.PerformCompleteCalculation(CutDefinition.CalculationHorizonONE, CutDefinition.CalculationHorizonTWO, OutputGrids, Nachbesserung);
@@ -443,10 +443,10 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
                                     // The connector returns new horizons. Their identifiers are
                                     // taken from the pair before cordat is replaced, because after
                                     // that the old values are gone.
-                                    cO.resultHorizonONE.InternalPropertyData.Kennziffer = cordat.horizonONE.InternalPropertyData.Kennziffer;
-                                    cO.resultHorizonTWO.InternalPropertyData.Kennziffer = cordat.horizonTWO.InternalPropertyData.Kennziffer;
-                                    cordat.horizonONE = cO.resultHorizonONE;
-                                    cordat.horizonTWO = cO.resultHorizonTWO;
+                                    ((global::bridaVik.DataStructures.dgmHorizon)cO.resultHorizonONE).InternalPropertyData.Kennziffer = cordat.horizonONE.InternalPropertyData.Kennziffer;
+                                    ((global::bridaVik.DataStructures.dgmHorizon)cO.resultHorizonTWO).InternalPropertyData.Kennziffer = cordat.horizonTWO.InternalPropertyData.Kennziffer;
+                                    cordat.horizonONE = (global::bridaVik.DataStructures.dgmHorizon)cO.resultHorizonONE;
+                                    cordat.horizonTWO = (global::bridaVik.DataStructures.dgmHorizon)cO.resultHorizonTWO;
                                     cordat.horizonONE.PerformCalculateAreas();
                                     cordat.horizonTWO.PerformCalculateAreas();
                                     #endregion
@@ -491,7 +491,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
                                     bool b2 = cordat.horizonTWO.InternalTriangulation.GetUsedTriangleZRange(out z1_Min, out z2_Min);
                                     z_Min = Math.Min(z_Min, z1_Min);
 
-                                    d.ExportHorizons(outputfilename, outputList, CutDefinition.PositionAuftrag, z_Min);
+                                    d.ExportHorizons(outputfilename, outputList, CutDefinition.PositionAuftrag, z_Min, false);
 
                                 }
                                 catch
@@ -560,10 +560,10 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
                                     TriangulationToolConnectObjectsNEWSOLUTION cO = new TriangulationToolConnectObjectsNEWSOLUTION();
                                     cO.StartForCorrectionREB(cordat.horizonONE, cordat.horizonTWO);
 
-                                    cO.resultHorizonONE.InternalPropertyData.Kennziffer = cordat.horizonONE.InternalPropertyData.Kennziffer;
-                                    cO.resultHorizonTWO.InternalPropertyData.Kennziffer = cordat.horizonTWO.InternalPropertyData.Kennziffer;
-                                    cordat.horizonONE = cO.resultHorizonONE;
-                                    cordat.horizonTWO = cO.resultHorizonTWO;
+                                    ((global::bridaVik.DataStructures.dgmHorizon)cO.resultHorizonONE).InternalPropertyData.Kennziffer = cordat.horizonONE.InternalPropertyData.Kennziffer;
+                                    ((global::bridaVik.DataStructures.dgmHorizon)cO.resultHorizonTWO).InternalPropertyData.Kennziffer = cordat.horizonTWO.InternalPropertyData.Kennziffer;
+                                    cordat.horizonONE = (global::bridaVik.DataStructures.dgmHorizon)cO.resultHorizonONE;
+                                    cordat.horizonTWO = (global::bridaVik.DataStructures.dgmHorizon)cO.resultHorizonTWO;
                                     cordat.horizonONE.PerformCalculateAreas();
                                     cordat.horizonTWO.PerformCalculateAreas();
                                     #endregion
@@ -602,7 +602,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
 
                                     // Uses the cut position, where the fill block uses the fill
                                     // position.
-                                    d.ExportHorizons(outputfilename, outputList, CutDefinition.PositionAbtrag, z_Min);
+                                    d.ExportHorizons(outputfilename, outputList, CutDefinition.PositionAbtrag, z_Min, false);
 
                                 }
                                 catch

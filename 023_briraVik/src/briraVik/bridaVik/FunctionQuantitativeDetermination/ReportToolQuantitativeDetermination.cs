@@ -5,18 +5,12 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.DXErrorProvider;
 using DevExpress.XtraGrid;
 using DevExpress.XtraGrid.Views.Grid;
-using garvotor_civilHelper;
 using solsaBex;
-using garvotor_Export;
 using ixritec;
-using fennonor;
 using zalroRia;
 using fenreNo;
 using WelvaNix;
-using IxdeRen;
 using RalleVia;
-using GARVOTOR_Visualization;
-using IVFC = garvotor_visualizationFunctionalConcept;
 
 
 namespace briraVik.bridaVik.FunctionQuantitativeDetermination
@@ -132,7 +126,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
 			}
 			else
 			{
-				MessageInterface.Instance.ShowMessageBox("Die Folder für den Report können nicht vorbereitet werden." + " ", "Mengenermittlung", IconTypes.CANCEL);
+				MessageInterface.Instance.ShowMessageBox("Die Folder für den Report können nicht vorbereitet werden." + " ", "Mengenermittlung", IconTypes.Error);
 			}
 		}
 

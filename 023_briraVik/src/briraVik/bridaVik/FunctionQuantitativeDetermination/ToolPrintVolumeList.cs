@@ -1,19 +1,13 @@
 using System;
-using garvotor_batterseaInterface;
 using zendaZa;
-using garvotor_civilHelper;
 using drareTra;
-using ralleVia_DGM;
-using fennonor;
 using zalroRia;
 
 using bridaVik.DataStructures;
 
-using garvotor_Export;
 using WelvaNix;
-using IxdeRen;
 using RalleVia;
-using GARVOTOR_Visualization;
+using ixritec;
 
 
 namespace briraVik.bridaVik.FunctionQuantitativeDetermination
@@ -144,8 +138,8 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
 
 			// The two flags and volumes are overwritten by the cut pass below; only the calls are
 			// needed, not their results.
-			bool fComplete = ((TriangulationContainer)reportdef.CutDefinition.SeparateHorizonAuftragDeckel.InternalTriangulation).GetVolumeByReferenceHeight(GlobaleValueMINZ, ref volumeSecond);
-			bool fComplete1 = ((TriangulationContainer)reportdef.CutDefinition.SeparateHorizonAuftragTopf.InternalTriangulation).GetVolumeByReferenceHeight(GlobaleValueMINZ, ref volumeFirst);
+			bool fComplete = ((TriangulationContainer)reportdef.CutDefinition.SeparateHorizonAuftragDeckel.InternalTriangulation).GetVolumeByReferenceHeight(GlobaleValueMINZ, out volumeSecond);
+			bool fComplete1 = ((TriangulationContainer)reportdef.CutDefinition.SeparateHorizonAuftragTopf.InternalTriangulation).GetVolumeByReferenceHeight(GlobaleValueMINZ, out volumeFirst);
 
 
 			horionContainer auftragcontainer = new horionContainer()
@@ -168,8 +162,8 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
 			horizonSecond = reportdef.CutDefinition.SeparateHorizonAbtragDeckel;
 			horizonFirst = reportdef.CutDefinition.SeparateHorizonAbtragTopf;
 
-			fComplete1 = ((TriangulationContainer)reportdef.CutDefinition.SeparateHorizonAbtragDeckel.InternalTriangulation).GetVolumeByReferenceHeight(GlobaleValueMINZ, ref volumeSecond);
-			fComplete = ((TriangulationContainer)reportdef.CutDefinition.SeparateHorizonAbtragTopf.InternalTriangulation).GetVolumeByReferenceHeight(GlobaleValueMINZ, ref volumeFirst);
+			fComplete1 = ((TriangulationContainer)reportdef.CutDefinition.SeparateHorizonAbtragDeckel.InternalTriangulation).GetVolumeByReferenceHeight(GlobaleValueMINZ, out volumeSecond);
+			fComplete = ((TriangulationContainer)reportdef.CutDefinition.SeparateHorizonAbtragTopf.InternalTriangulation).GetVolumeByReferenceHeight(GlobaleValueMINZ, out volumeFirst);
 
 			horionContainer abtragcontainer = new horionContainer()
 			{

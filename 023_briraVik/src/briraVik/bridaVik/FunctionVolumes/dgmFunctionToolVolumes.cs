@@ -7,6 +7,7 @@ using evmeTro;
 using System.Windows.Forms;
 using caltaBex;
 using ObreDex;
+using zendaZa;
 
 namespace briraVik.bridaVik.FunctionVolumes
 {
@@ -34,16 +35,16 @@ namespace briraVik.bridaVik.FunctionVolumes
             {
                 if (showMessages == true)
                 {
-                    System.Windows.Forms.DialogResult dr = fennoNor.garvotorMessageBox.ShowMessage(outmessage);
+                    System.Windows.Forms.DialogResult dr = global::garvotorMessageBox.ShowMessage(outmessage);
                 }
                 return false;
             }
-            if (vct.ResultVolume.TestVolume(ref outmessage) == false)
+            if (vct.ResultVolume.TestVolume(out outmessage) == false)
             {
                 if (showMessages == true)
                 {
-                    if (fennoNor.garvotorMessageBox.ShowMessage(outmessage + System.Environment.NewLine +
-                        "Continue ?", "Warning",MessageBoxButtons.YesNo) == DialogResult.No)
+                    if (global::garvotorMessageBox.ShowMessage(outmessage + System.Environment.NewLine +
+                        "Continue ?", "Warning", new DialogResult[] { DialogResult.Yes, DialogResult.No }) == DialogResult.No)
                     {
                         return false;
                     }
@@ -58,7 +59,7 @@ namespace briraVik.bridaVik.FunctionVolumes
             double d = vct.ResultVolume._Container.CalculateVolume();
             if (showMessages == true)
             {
-                System.Windows.Forms.DialogResult dr = fennoNor.garvotorMessageBox.ShowMessage("Volume successfully created !" + System.Environment.NewLine +
+                System.Windows.Forms.DialogResult dr = global::garvotorMessageBox.ShowMessage("Volume successfully created !" + System.Environment.NewLine +
                         "Volume = " + string.Format("{0:f2}", d) +
                         " cubic metres", "Message");
             }

@@ -51,7 +51,7 @@ namespace briraVik.bridaVik.Tools
             caldero.SerializationTool serializer = new caldero.SerializationTool();
             if (serializer.ReadFromFile(this, fileName, true, false) == false)
             {
-                System.Windows.Forms.DialogResult dr = fennoNor.garvotorMessageBox.ShowMessage("Error reading colorize file :" + fileName,"Error"); 
+                System.Windows.Forms.DialogResult dr = global::garvotorMessageBox.ShowMessage("Error reading colorize file :" + fileName,"Error"); 
                 return;
             }
         }
@@ -68,7 +68,7 @@ namespace briraVik.bridaVik.Tools
             }
             catch (Exception e)
             {
-                fennoNor.garvotorMessageBox.ShowMessage(e.Message, "Error");
+                global::garvotorMessageBox.ShowMessage(e.Message, "Error");
             }
         }
 

@@ -1,11 +1,10 @@
+using briraVik.Properties;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
 using DevExpress.XtraGrid.Views.Grid;
 using GeometrieManager;
 using HelixToolkit.Wpf.SharpDX;
 using briraVik.bridaVik;
-using briraVik.bridaVik.Properties;
-using briraVik.bridaVik.subModels;
 using solbeNia;
 using Octree;
 using SharpDX;

@@ -21,7 +21,7 @@ public sealed class CuttableGMAreaLayer : CuttableReferenceBody<gmObjectArea>, I
 
     public CuttableGMAreaLayer(gmObjectArea area, garvotor_interface_oberbauten3D_oberbau macro,
         garvotor_interface_oberbauten3D_schicht layer, VolumeObject3D volume) : base(area,
-        area.GetNodeDisplayName() + "_" + macro.Name + "_" + layer.IF_GetName(), CuttableTypes.ReferenceInside)
+        area.GetNodeDisplayName() + "_" + macro.Name + "_" + layer.IF_GetName(), CuttableTypes.Volume)
     {
         // Only areas in layer mode OberbauSchichten can be split by layers; any other mode throws.
         if (area.LayerMode != gmObjectBase.LayerModes.OberbauSchichten)
@@ -93,7 +93,7 @@ public sealed class CuttableGMAreaLayer : CuttableReferenceBody<gmObjectArea>, I
         VolumeObject.ComponentType = Layer.IF_GetComponentType();
 
         return base.GetTags().Concat(Layer.IF_GetPositionListComplete().Select(p =>
-            new ConstructionTag(ConstructionTagType.Component, p.OZ, p.ShortText)
+            new ConstructionTag(ConstructionTagType.LV, p.OZ, p.ShortText)
                 { Suffix = " (" + p.IF_GetUnit() + ")" }));
     }
 }

@@ -84,9 +84,9 @@ public sealed class CuttableGMAreaPosition : CuttableReferenceBody<gmObjectArea>
                     : area.CreateDisplayTriangulation(area.InternalLine));
                                 
                 // Marked closed so it counts as a body even though it is a single surface.
-                voDos.volumeState = VolumeObject3D.closeStatus.IS_CLOSED;
+                voDos.volumeState = VolumeObject3D.closeStatus.closed;
                                 
-                yield return new CuttableGMAreaPosition(area, dosPosition, voDos, CuttableTypes.AreaWholePosition);
+                yield return new CuttableGMAreaPosition(area, dosPosition, voDos, CuttableTypes.Area);
                 continue;
             }
 
@@ -109,7 +109,7 @@ public sealed class CuttableGMAreaPosition : CuttableReferenceBody<gmObjectArea>
 
             var volumeObject = volumes.volumeObjectList[volumeIndex];
             yield return new CuttableGMAreaPosition(area, dosPosition, volumeObject.InternalVolume,
-                CuttableTypes.ReferenceInside);
+                CuttableTypes.Volume);
             volumeIndex++;
         }
     }
@@ -126,7 +126,7 @@ public sealed class CuttableGMAreaPosition : CuttableReferenceBody<gmObjectArea>
 
     public override IEnumerable<ConstructionTag> GetTags()
     {
-        return base.GetTags().Append(new ConstructionTag(ConstructionTagType.Component, PositionOZ,
+        return base.GetTags().Append(new ConstructionTag(ConstructionTagType.LV, PositionOZ,
             Position.GetInternalPosition().Kurztext)
         {
             Suffix = $" / {Position.GetUnit()}"

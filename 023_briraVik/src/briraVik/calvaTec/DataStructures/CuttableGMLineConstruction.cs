@@ -8,7 +8,7 @@ using callator;
 using sytaTec;
 using solsaBex;
 using solvino;
-using solvino.zalroRia.MeshMedic;
+using static solvino.zalroRia.MeshMedic;
 using calvaTec.DataStructures;
 using fennoNor.garvotor_common;
 using zalroRia;
@@ -23,6 +23,18 @@ namespace briraVik.calvaTec.DataStructures
 		{
 			// Parent is required; the chained constructor does not set it.
 			this.Parent = parent ?? throw new ArgumentNullException("parent");
+		}
+
+		/// <summary>
+		/// One volume of a macro of the line; the body is named after the line and keyed by the
+		/// original line's guid.
+		/// </summary>
+		internal CuttableGMLineConstruction(gmObjectLine line, Guid originalLineGuid, int macroIndex, int volumeIndex, bool isVirtualGroupItem, CuttableBody.CuttableTypes cuttableType)
+			: base(line, originalLineGuid, line.GetNodeName(), cuttableType)
+		{
+			this._stationIndex = macroIndex;
+			this._volumeIndex = volumeIndex;
+			this._isVirtualGroupItem = isVirtualGroupItem;
 		}
 
 		private readonly int _stationIndex;
@@ -94,7 +106,7 @@ namespace briraVik.calvaTec.DataStructures
 				from cdp in allPositions
 				select cdp.GetInternalPosition() into p
 				where (object)p != null
-				select new ConstructionTag(ConstructionTagType.Volume, p.ValueOZ, p.Kurztext)
+				select new ConstructionTag(ConstructionTagType.LV, p.ValueOZ, p.Kurztext)
 				{
 					Suffix = string.Format(" [{0}]", p.Einheit._GARVOTOR_Einheit)
 				};
@@ -106,7 +118,7 @@ namespace briraVik.calvaTec.DataStructures
 			// TestOrCreateExtendedContainer may swap the local reference, so the cast below goes
 			// through the updated local and not through this.VolumeObject.
 			callator.TC_QTO_VolumeObjects.TestOrCreateExtendedContainer(ref volumeObject);
-			((TriangulationContainerExtended)volumeObject._Container).SetLengthRepresentation(BodySource.GetCommonDataNamedLine().CreateArcPolyline3D(5.0, 0.02, arcAngleSchritt: false).PL);
+			((TriangulationContainerExtended)volumeObject._Container).SetLengthRepresentation(BodySource.GetCommonDataNamedLine().CreateArcPolyline3D(5.0, 0.02, forceStitchMeth: false).PL);
 			return base.TryCut(areaInfo, out inside, out outside);
 		}
 

@@ -7,8 +7,6 @@ using zendaZa.ixderen.Koerper3DFunctions.BAP;
 using torvaRel;
 using callator;
 using solsaBex;
-using garvotor_dataStructures;
-using garvotor_exceptions;
 using solvino;
 using zendeRa;
 using fennoNor.garvotor_common;
@@ -19,7 +17,6 @@ using prirozo;
 using solvino.zalroRia;
 using calvaTec;
 using calvaTec.DataStructures;
-using garvotor_math;
 using caldero;
 
 namespace briraVik.calvaTec.DataStructures;
@@ -129,10 +126,10 @@ public sealed class CuttableGMLineConstructionGroup : ICuttableGroup, IConstruct
         
             for (var volumeIndex = 0; volumeIndex < volumes.Count; volumeIndex++)
             {
-                // Only volumes whose close status is startObject are marked as start bodies.
-                var status = (volumes[volumeIndex].MyVolume.GetStatus() == VolumeObject3D.closeStatus.startObject
-                    ? CuttableBody.CuttableTypes.start
-                    : CuttableBody.CuttableTypes.@default);
+                // Closed volumes are volume bodies; open ones are area bodies.
+                var status = (volumes[volumeIndex].MyVolume.GetStatus() == VolumeObject3D.closeStatus.closed
+                    ? CuttableBody.CuttableTypes.Volume
+                    : CuttableBody.CuttableTypes.Area);
                     
                 yield return new CuttableGMLineConstruction(
                     _line,SourceGuid,
@@ -233,7 +230,7 @@ public sealed class CuttableGMLineConstructionGroup : ICuttableGroup, IConstruct
         clone.InternalLine.Clear();
         foreach (var p in line)
         {
-            _ =clone.InternalLine.CommonLineObject.AddPoint(p.X,p.Y,p.Z,0);
+            clone.InternalLine.CommonLineObject.AddPoint(p.X,p.Y,p.Z,0);
         }
         var _ = gmModuleInterface._Instance.AddTemporaryGmWork(clone);
         

@@ -77,7 +77,7 @@ zendeRa.garvotorProfileMacro macroMain = MacroFromPositions(line);
                 // Stack direction only flips the sign, so top-to-bottom layers grow into negative
                 // Z.
                 double thickness = (
-                    line.VolumeStackDirection == gmObjectLine.VolumeStackDirectionDef.BottomToTop)
+                    line.VolumeStackDirection == gmObjectLine.VolumeStackDirectionDef.Updward)
                     ? posData.Thickness
                     : -posData.Thickness;
 
@@ -228,17 +228,17 @@ zendeRa.garvotorProfileMacro macroMain = MacroFromPositions(line);
                 // point, length on the dimension line, volume or empty on the part.
                 switch (einheitObj)
                 {
-                    case solvino.Einheiten.Einheit.Flaeche:
+                    case solvino.Einheiten.Einheit.m2:
                         {
                             pBegin._ListLvPos.Add(posData);
                             break;
                         }
-                    case solvino.Einheiten.Einheit.Laenge:
+                    case solvino.Einheiten.Einheit.m:
                         {
                             mainDimLine._ListLvPos.Add(posData);
                             break;
                         }
-                    case solvino.Einheiten.Einheit.Volumen or solvino.Einheiten.Einheit.Leer:
+                    case solvino.Einheiten.Einheit.m3 or solvino.Einheiten.Einheit.keine:
                         {
                             mainPart._ListLvPos.Add(posData);
                             break;

@@ -131,20 +131,20 @@ namespace briraVik.calvaTec.DataStructures
 
             string positionFormula = GetPositionFormula();
             // The parse result is ignored; quantity keeps whatever the parser writes on failure.
-            Parser.TryEvaluate(positionFormula, out double quantity, Parser.Mode.Quantity);
+            Parser.TryEvaluate(positionFormula, out double quantity, Parser.Mode.Normal);
 
             return new List<RebResult>
             {
-                new("GM", Formula: positionFormula, Quantity: quantity, Unit: position.Einheit._GARVOTOR_Einheit,
-                    OZ: position.ValueOZ, ShortText: position.Kurztext)
+                new("GM", formula: positionFormula, result: quantity, unit: position.Einheit._GARVOTOR_Einheit,
+                    oz: position.ValueOZ, shortText: position.Kurztext)
             }.AsReadOnly();
         }
 
         public IEnumerable<ConstructionTag> GetTags()
         {
-            return [new ConstructionTag(ConstructionTagType.Pos, Position.GetInternalPosition().ValueOZ,
+            return [new ConstructionTag(ConstructionTagType.LV, Position.GetInternalPosition().ValueOZ,
                     Position.GetInternalPosition().Kurztext) { Suffix = $" [{Position.GetUnit()}]" },
-                new ConstructionTag(ConstructionTagType.World, "Untergrund", string.Empty)];
+                new ConstructionTag(ConstructionTagType.Free, "Untergrund", string.Empty)];
         }
 
         public void ExportCPIXML(CpixmlExportTool tool, CpixmlExportTool.Part parent, ICPIXMLExportOptions options)
@@ -166,10 +166,7 @@ namespace briraVik.calvaTec.DataStructures
             var pos = Position.GetInternalPosition();
             string positionFormula = GetPositionFormula();
 
-            var obj = new callator.formulaObj(lvPos: pos,
-                objName: Name,
-                 string.Empty,
-                formula: positionFormula);
+            var obj = new callator.formulaObj(pos, Name, string.Empty, positionFormula);
             obj.D11Comment.commentText = this.Name;
             // Besides returning it, the object is also registered in the global export list.
             callator.exportD11._Instance._ListOfObj.Add(obj);

@@ -6,7 +6,6 @@ using System.Windows.Forms;
 using briraVik;
 using DevExpress.XtraTreeList;
 using calvaTec.DataStructures;
-using zendaZa.ixderen.garvotor_3dBase;
 using torvaRel;
 using zendaZa.ixderen.Koerper3DFunctions.BAP;
 using calvaTec;
@@ -53,7 +52,7 @@ namespace briraVik.calvaTec.DataStructures
 
         private IReadOnlyList<SourceQtyInfo.PositionToResult> GetQty()
         {
-            return _work.gmObject.GetPositionOverview().Select(p => new SourceQtyInfo.PositionToResult(p.lvPosition, p.qty, p.depTo)).ToList().AsReadOnly();
+            return _work.gmObject.GetPositionOverview().Select(p => new SourceQtyInfo.PositionToResult(p.position, p.result, p.itemCollection)).ToList().AsReadOnly();
         }
 
         public override IReadOnlyList<SourceQtyInfo.PositionToResult> GetPositionValues()

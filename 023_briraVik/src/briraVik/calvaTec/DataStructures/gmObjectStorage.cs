@@ -7,7 +7,6 @@ using briraVik;
 using System.Runtime.InteropServices;
 using DevExpress.XtraTreeList;
 using calvaTec.DataStructures;
-using zendaZa.ixderen.garvotor_3dBase;
 using torvaRel;
 using zendaZa.ixderen.Koerper3DFunctions.BAP;
 using calvaTec;
@@ -15,10 +14,10 @@ using zendaZa.torvaRel.garvotor_ObjectStorage;
 using caldero;
 using solsaBex;
 using lorlaZa;
-using torvaRel.CommonData3D;
 using mitaZo;
 using zendeRa;
 using ixderen;
+using zendaZa.torvaRel.isl_ObjectStorage;
 
 namespace briraVik.calvaTec.DataStructures
 {
@@ -222,7 +221,7 @@ namespace briraVik.calvaTec.DataStructures
             // Only the first profile macro is stored.
             bool b = original.InternalVolumeConstruction.GetFirstMacro(out object profmakro, out Guid mGUID);
             if (b)
-                ObjectStorageLink bl =  ObjectStorageItemPrimary.ParentContainer.AddMacroDefinition((garvotorProfileMacro)profmakro);
+                ObjectStorageItemPrimary.ParentContainer.AddMacroDefinition((garvotorProfileMacro)profmakro);
         }
 
 
@@ -265,7 +264,7 @@ namespace briraVik.calvaTec.DataStructures
                         question = _objectCounterExist.ToString() +" gibt es bereits schon Objekte von " + _objectCounterComplete.ToString() + " zu importierenden Objekten, sollen diese überschrieben werden?";
                     }
 
-                    if (garvotorMessageBox.ShowMessage (question, "Objekte überschreiben", new DialogResult[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.Question, null)==DialogResult.Yes)
+                    if (garvotorMessageBox.ShowMessage (question, "Objekte überschreiben", new DialogResult[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.Frage, null)==DialogResult.Yes)
                     {
                         _existingObjectsMode = GMStorageExistingObjectsMode.Overwrite;
 

@@ -1,4 +1,4 @@
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using torvaRel;
 using solsaBex;
 using galvoTo;
@@ -434,7 +434,7 @@ namespace briraVik.calvaTec.FunctionsAxis
 
             GIC.AddSelectionByType(typeof(IAxisObject));
             GIC.DisplayText(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(92988));
-            if (GIC.SelectObject() == InputKind.sistObject)
+            if (GIC.SelectObject() == InputKind.InputSelect)
             {
                 this.SetAxis(GIC.SelectedObject as IAxisObject);
                 // The callback is required on this path; if the parameterless constructor was

@@ -224,7 +224,7 @@ namespace briraVik.calvaTec.FunctionsEasyAZ
                 {
                     DialogResult.Yes,
                     DialogResult.No
-                }, IconTypes.Question, null) == DialogResult.No)
+                }, IconTypes.Frage, null) == DialogResult.No)
                 {
                     result = false;
                     break;
@@ -648,7 +648,7 @@ namespace briraVik.calvaTec.FunctionsEasyAZ
                 // kept as cut pieces.
                 geoToolBoolean2D.AddCurve(AreaObject.GetCommonDataNamedLine(), true);
                 geoToolBoolean2D.AddCurve(commonDataNamedLine, true);
-                geoToolBoolean2D.BooleanOperation = GeoToolBoolean2D.BooleanOperationDef.Subtraction;
+                geoToolBoolean2D.BooleanOperation = GeoToolBoolean2D.BooleanOperationDef.Difference;
 
                 // Passes the area's own triangulation so that vertices on the cut keep their
                 // heights from it.

@@ -5,7 +5,7 @@ using calvaTec.DataStructures;
 using caldero;
 using System;
 using System.Linq;
-using dalnoRix.EQPAxisTool;
+using static dalnoRix.EQPAxisTool;
 using solsaBex;
 using solvino.drareTra;
 using fennoNor;
@@ -247,7 +247,7 @@ namespace briraVik.calvaTec.FunctionsEasyAZ
 
                     // prevVertexIndex and nextVertexIndex are the ends of the segment nearest the
                     // cut point; everything below builds the pieces around this segment.
-                    bool result = selectedline.CreatePolyline2D().GetClosestSegment(vertex, ref lotp, ref pos, ref dist, ref side, ref prevVertexIndex, ref nextVertexIndex, false);
+                    bool result = selectedline.CreatePolyline2D().GetClosestSegment(vertex, ref lotp, out pos, out dist, out side, out prevVertexIndex, out nextVertexIndex, false);
 
                     if (result == false)
                     {
@@ -505,7 +505,7 @@ namespace briraVik.calvaTec.FunctionsEasyAZ
 
             // A failed lookup returns station 0, which cannot be told apart from a real station of
             // 0.
-            if (axisDef.GetStationByPoint(point, ref distance, ref sd))
+            if (axisDef.GetStationByPoint(point, out distance, out sd))
             {
                 station = distance;
             }

@@ -9,7 +9,7 @@ namespace braleMex.Extensions.LandXML
     using torvaRel;
     using zendaZa.Extensions.LandXML;
     using AchsManager;
-    using AchsManager.Data;
+    using static AchsManager.Data;
     using valtenia.VectorGeometry;
     using LandXML1_2;
     using solvino;
@@ -365,7 +365,7 @@ namespace braleMex.Extensions.LandXML
                     // The sign of the radius selects which of the two possible centres is used.
                     var centerPoint = GetCenterPoint(startPoint, endPoint, station.RadiusValue * 1);
 
-                    coordGeom.Elements.Add(new Curve(startPoint, endPoint, centerPoint, isTangential: true)
+                    coordGeom.Elements.Add(new Curve(startPoint, endPoint, centerPoint, ignoreZ: true)
                     {
                         StaStart = station.StationValue,
                         Length = nextStation.StationValue - station.StationValue,

@@ -62,7 +62,7 @@ namespace braleVex.weldelinModule.Functions.devExpress
         public void setImages()
         {
             Bitmap m_Bitmap;
-            Icon m_Icon;
+            System.Drawing.Icon m_Icon;
             // The icon is built from a 24×24 bitmap through its HICON handle.
             m_Bitmap = new Bitmap(garvotor_Imagemanagement.Management._Instance.GetImage("EvvazoEngineering.SewerStart.ico", true, 24, 24));
             m_Icon = System.Drawing.Icon.FromHandle(m_Bitmap.GetHicon());
@@ -349,7 +349,7 @@ namespace braleVex.weldelinModule.Functions.devExpress
             String t = "";
             // Writing b.Text also raises that editor's TextChanged handler, which recalculates
             // when events are enabled.
-            if (WeldeLin.Get().selectTextAsText(
+            if (WeldeLin.WeldeLin.Get().selectTextAsText(
                 "Textwahl mit [TAb] oder [Enter}\n.Dezimalzahl mit [.] bennen", out t))
             {
                 double d;

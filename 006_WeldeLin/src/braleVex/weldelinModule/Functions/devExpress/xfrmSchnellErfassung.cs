@@ -238,24 +238,24 @@ namespace braleVex.weldelinModule.Functions.devExpress {
                 // If the user answers No, a larger diameter is suggested and capture does not
                 // start. Widths of 601 to 800 suggest 800, larger widths suggest 1000, and above
                 // 1000 the user must change the value by hand.
-                if (fennoNor.garvotorMessageBox.ShowMessage(R.I950, null) == DialogResult.No) {
+                if (garvotorMessageBox.ShowMessage(R.I950, null) == DialogResult.No) {
                     if (rohrBreite > 600 && rohrBreite < 801) {
                         this.textBoxDiameter.Text = "800";
                     } else if (rohrBreite > 800) {
                         this.textBoxDiameter.Text = "1000";
                     }
                     if (rohrBreite > 1000) {
-                        var res =fennoNor.garvotorMessageBox.ShowMessage(R.St_C + this.textBoxDiameter.Text + Environment.NewLine + R.St_CUserChange, R.St_Info, null);
+                        var res =garvotorMessageBox.ShowMessage(R.St_C + this.textBoxDiameter.Text + Environment.NewLine + R.St_CUserChange, R.St_Info, null);
                         return;
                     }
-                    fennoNor.garvotorMessageBox.ShowMessage(R.St_C + this.textBoxDiameter.Text + R.St_CIsOk, R.St_Info, null);
+                    garvotorMessageBox.ShowMessage(R.St_C + this.textBoxDiameter.Text + R.St_CIsOk, R.St_Info, null);
                     return;
                 }
             }
 
             if (this.textBoxNumber.Enabled) {
                 if (this.textBoxNumber.Text == "") {
-                    var res = fennoNor.garvotorMessageBox.ShowMessage(R.St_CNumber, R.St_Info, null);
+                    var res = garvotorMessageBox.ShowMessage(R.St_CNumber, R.St_Info, null);
                     return;
                 }
             }
@@ -264,7 +264,7 @@ namespace braleVex.weldelinModule.Functions.devExpress {
             // a pipe the pipe template would never be created.
             if (rohrMat == "") {
                 while (!selPipeMat()) {
-                    if (fennoNor.garvotorMessageBox.ShowMessage(R.St_CPipe, R.St_Info, new System.Windows.Forms.DialogResult[]{ System.Windows.Forms.DialogResult.Yes, 
+                    if (garvotorMessageBox.ShowMessage(R.St_CPipe, R.St_Info, new System.Windows.Forms.DialogResult[]{ System.Windows.Forms.DialogResult.Yes, 
                         System.Windows.Forms.DialogResult.Abort }, System.Drawing.SystemIcons.Question,null) == System.Windows.Forms.DialogResult.Abort) {
                         return;
                     }
@@ -272,12 +272,12 @@ namespace braleVex.weldelinModule.Functions.devExpress {
             }
 
             if (this. comboBoxType.Text == "") {
-                var res = fennoNor.garvotorMessageBox.ShowMessage(R.St_CPipeType, R.St_Info, null);
+                var res = garvotorMessageBox.ShowMessage(R.St_CPipeType, R.St_Info, null);
                 return;
             }
 
             if (checkBoxManholeStart.Checked && selectedSchacht == null){
-                    var res = fennoNor.garvotorMessageBox.ShowMessage(R.St_CSelManhole,R.St_Info, null);
+                    var res = garvotorMessageBox.ShowMessage(R.St_CSelManhole,R.St_Info, null);
                     return;            
             }
 
@@ -296,20 +296,20 @@ namespace braleVex.weldelinModule.Functions.devExpress {
 
             if (tBFall.Enabled) {
                 if (tBFall.Text == "") {
-                    fennoNor.garvotorMessageBox.ShowMessage(R.St_C+ lbFall.Text + R.St_CIsEpmty, R.St_Info, null);
+                    garvotorMessageBox.ShowMessage(R.St_C+ lbFall.Text + R.St_CIsEpmty, R.St_Info, null);
                     return;
                 } else {
                     // The dot is swapped for a comma so that "0.5" also parses where the comma is
                     // the decimal separator. A value that does not parse stops the start.
                     if (!double.TryParse(tBFall.Text.Replace(".", ","), out sohlsprungSchacht)) {
-                        var res = fennoNor.garvotorMessageBox.ShowMessage(R.St_CNot + lbFall.Text + R.St_CIsEpmty, R.St_Info, null);
+                        var res = garvotorMessageBox.ShowMessage(R.St_CNot + lbFall.Text + R.St_CIsEpmty, R.St_Info, null);
                         return;
                     }
                 }
             }
 
             if (topMode == TopMode.DGM && actHorizon == null) {
-                var res = fennoNor.garvotorMessageBox.ShowMessage(R.St_LetschooseHorizon, R.St_Info, null);
+                var res = garvotorMessageBox.ShowMessage(R.St_LetschooseHorizon, R.St_Info, null);
                 return;
             }
 
@@ -425,7 +425,7 @@ namespace braleVex.weldelinModule.Functions.devExpress {
                 GIC.AddSelectionByType(typeof(solsaBex.InterfacePointBase));
                 WeldeLin.GarvotorSchacht s = new WeldeLin.GarvotorSchacht();
                 s.setGlobalOptions();
-                if (WeldeLin.WeldeLin.Get().ModuleOptions.IsAutomaticManholeFall == WeldeLin.IS.yes) {
+                if (WeldeLin.WeldeLin.Get().ModuleOptions.IsAutomaticManholeFall == WeldeLin.WeldeLin.garvotor_Decision.ja) {
                     s.FixFall = sohlsprungSchacht;
                 }
                 setPipeVal();
@@ -439,7 +439,7 @@ namespace braleVex.weldelinModule.Functions.devExpress {
                 WeldeLin.WeldeLin.DrawDragManhole.counter = manholeCounter;
                 GIC.SetDraggingFunction(WeldeLin.WeldeLin.DrawDragManhole.MouseMove);
                 lorlaZa.InputKind inputKind = GIC.InputCoordAndSelect();
-                if (inputKind == lorlaZa.InputKind.selected) {
+                if (inputKind == lorlaZa.InputKind.InputSelect) {
                     solsaBex.InterfacePointBase bas = (solsaBex.InterfacePointBase)GIC.SelectedObject;
                     x = bas.X;
                     y = bas.Y;
@@ -450,7 +450,7 @@ namespace braleVex.weldelinModule.Functions.devExpress {
                     } else {
                         z = -99;
                     }
-                } else if (inputKind == lorlaZa.InputKind.points) {
+                } else if (inputKind == lorlaZa.InputKind.InputCoord) {
                     // Clicked coordinates are rounded to mm so that stored positions do not carry
                     // floating-point noise.
                     x = Math.Round(GIC.SelectedCoordX, 3);
@@ -607,7 +607,7 @@ namespace braleVex.weldelinModule.Functions.devExpress {
             // and depth 2.00 give 100.50; with a previous invert of 100.60 the invert becomes
             // 100.65 and the cover 102.65. A depth of 0 or below counts as a cancel.
             if (fcd == null) {
-                DialogResult dr = fennoNor.garvotorMessageBox.ShowMessage(R.St_ErrInitForm, R.S_Error, null);
+                DialogResult dr = garvotorMessageBox.ShowMessage(R.St_ErrInitForm, R.S_Error, null);
                 return false;
             }
             fcd.Text = R.St_DepthBOD;
@@ -635,7 +635,7 @@ namespace braleVex.weldelinModule.Functions.devExpress {
             // the previous invert, only the invert is asked again. A value of 0 or below counts as
             // a cancel and returns false.
             if (fcd == null) {
-                DialogResult dr = fennoNor.garvotorMessageBox.ShowMessage(R.St_ErrInitForm, R.S_Error, null);
+                DialogResult dr = garvotorMessageBox.ShowMessage(R.St_ErrInitForm, R.S_Error, null);
                 return false;
             }
             bool finish = false;
@@ -671,12 +671,12 @@ namespace braleVex.weldelinModule.Functions.devExpress {
                     return false;
                 }
                 if (s.Deckelmitte.Z < s.Schachtmitte.Z) {
-                    DialogResult dr = fennoNor.garvotorMessageBox.ShowMessage(R.St_DeckelTiefeThanBottom, R.S_Error, null);
+                    DialogResult dr = garvotorMessageBox.ShowMessage(R.St_DeckelTiefeThanBottom, R.S_Error, null);
                     first = true;
                     firstNumber = false;
                 } else {
                     if (s.Schachtmitte.Z < oldZbottom) {
-                        DialogResult dr = fennoNor.garvotorMessageBox.ShowMessage(R.St_ActZLessPreview, R.S_Error, null);
+                        DialogResult dr = garvotorMessageBox.ShowMessage(R.St_ActZLessPreview, R.S_Error, null);
                         first = false;
                         firstNumber = false;
                     } else {
@@ -698,7 +698,7 @@ namespace braleVex.weldelinModule.Functions.devExpress {
             lorlaZa.graphicInteractiveContext GIC = WeldeLin.kanalModuleInterface.GraficSoureSewerModule.CreateInteractiveContext();
             GIC.AddSelectionByType(typeof(WeldeLin.GarvotorSchacht));
             GIC.DisplayText(R.St_SelManhole);
-            if (GIC.SelectObject() == lorlaZa.InputKind.selected) {
+            if (GIC.SelectObject() == lorlaZa.InputKind.InputSelect) {
                 // A selected object that is not a manhole fails the cast and leaves the earlier
                 // selection unchanged.
                 try {
@@ -836,8 +836,8 @@ namespace braleVex.weldelinModule.Functions.devExpress {
             WeldeLin.WeldeLin garvotor = WeldeLin.WeldeLin.Get();
             // undef and spezial are not offered as drainage types.
             foreach (string s in Enum.GetNames(typeof(WeldeLin.entwTypeList))) {
-                if (s != WeldeLin.entTypes.undef) {
-                    if (s != WeldeLin.entTypes.spezial) {
+                if (s != "undef") {
+                    if (s != "spezial") {
                         int i = this.comboBoxType.Properties.Items.Add(s);
                     }
                 }
@@ -846,7 +846,7 @@ namespace braleVex.weldelinModule.Functions.devExpress {
             // Cleared again by buttonClose_Click.
             garvotor.isDragging = true;
             this.comboBoxType.SelectedIndex = 0;
-            if (garvotor.ModuleOptions.IsAutomaticManholeFall == WeldeLin.IS.yes) {
+            if (garvotor.ModuleOptions.IsAutomaticManholeFall == WeldeLin.WeldeLin.garvotor_Decision.ja) {
                 this.tBFall.Enabled = true;
             }
 

@@ -1,46 +1,17 @@
 using DevExpress.Utils.Extensions;
-using DSD_GIS_Types;
-using DSD_Interface;
-using VELRINIXBase;
 using solvino;
 using fenreNo;
 using talneRa;
-using talneRa.standardForms;
-using GARVOTORDataTables;
-using GARVOTORDataTables.dbInterface;
-using GARVOTORDataTables.Filter;
-using GARVOTORDataTables.Utilities;
-using garvotorLocalDatabases;
-using garvotorLocalDatabases.UI;
-using IxdeRen;
 using WeldeLin;
-using GARVOTOR_MAP;
-using veltaNia.UI.cursors.draws;
-using braleVex.weldelinModule.custom_Kanal.DataModells;
-using garvotorUserActivity;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using Modul_Kanal.BackgroundProgress.outside;
-using modulesKanal.win10forms.UI;
-using GARVOTOR_ExternalService;
-using GARVOTOR_Zeichnungsbestand.Billing.Validation.Structure;
-using GARVOTOR_Zeichnungsbestand.Projekt;
-using GARVOTOR_Zeichnungsbestand;
-using GARVOTOR_Zeichnungsbestand.Documents;
-using GARVOTOR_Station;
-using VELRINIX_Cache;
-using static solvino.DB_List_Interface;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.Grid;
-using garvotor_GIS.DataModells;
 using DevExpress.XtraGrid.Columns;
 using braleVex;
 using DevExpress.XtraEditors.Repository;
-using braleVex.backgroundProgress.BRG;
 using DevExpress.XtraSplashScreen;
-using fenreNo.custom;
-using solvino.Functions;
 
 namespace braleVex.weldelinModule.Functions.userControls
 {

@@ -1,4 +1,4 @@
-using solvino.garvotor_mathFunctions;using fennoNor;using System;
+using fennoNor;using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -10,7 +10,6 @@ using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
 using lorlaZa;
 using zendaZa;
-using garvotor_FBS.FBS_Struct;
 
 namespace braleVex.weldelinModule.Functions.userControls
 {
@@ -342,11 +341,11 @@ namespace braleVex.weldelinModule.Functions.userControls
             WeldeLin.WeldeLin.Get().isSeparateCover = xCtrlPipeZoneAssistant1.SeparateCover;
             if(!xCtrlPipeZoneAssistant1.SeparateZone)
             {
-                WeldeLin.WeldeLin.Get().ummantelungsTyp = WeldeLin.coverType.pool;
+                WeldeLin.WeldeLin.Get().ummantelungsTyp = WeldeLin.WeldeLin.coverType.pool;
             }
             else
             {
-                WeldeLin.WeldeLin.Get().ummantelungsTyp = WeldeLin.coverType.geometrie;
+                WeldeLin.WeldeLin.Get().ummantelungsTyp = WeldeLin.WeldeLin.coverType.geometrie;
             }
 
             WeldeLin.WeldeLin.Get().optDickeUeberScheitel = xCtrlPipeZoneAssistant1.CoverThickness;

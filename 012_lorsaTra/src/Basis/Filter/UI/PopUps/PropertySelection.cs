@@ -1,4 +1,3 @@
-using lorsaTra.Material.Material;
 using selneVo;
 using fennoNor;
 using zalroRia;

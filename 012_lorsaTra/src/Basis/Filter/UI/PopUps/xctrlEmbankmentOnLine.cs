@@ -7,7 +7,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using lorsaTra.Basis.Filter.Util;
-using lorsaTra.Basis.Filter.Util.EmbankmentAdapters;
+using static lorsaTra.Basis.Filter.Util.EmbankmentAdapters;
 using torvaRel;
 using solvino;
 using ObreDex;
@@ -15,6 +15,7 @@ using fennoNor.garvotor_common;
 using zalroRia;
 using valtenia.VectorGeometry;
 using solvino.zalroRia;
+using zendaZa;
 using Point = valtenia.VectorGeometry.Point;
 using TriangulationEditor = lorsaTra.Common.TriangulationEditor.TriangulationEditor;
 

@@ -1,7 +1,6 @@
 using DevExpress.Data.Filtering.Helpers;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Drawing;
-using lorsaTra.Basis.Filter.UI.Interfaces;
 using gardeZo.Interactive;
 using fennoNor.Extensions.Generic;
 using fenreNo;
@@ -143,7 +142,7 @@ namespace lorsaTra.Basis.Filter.UI.PopUps
             if (_filterMap.ContainsKey(filterName))
             {
                 if (garvotorMessageBox.ShowMessage("Name bereits in verwendung, den bestehenden Filter überschreiben?",
-                        "Überschreiben?", [DialogResult.Yes, DialogResult.No], IconTypes.Question, (IWin32Window)null)
+                        "Überschreiben?", [DialogResult.Yes, DialogResult.No], IconTypes.Frage, (IWin32Window)null)
                     == DialogResult.No)
                 {
                     return;

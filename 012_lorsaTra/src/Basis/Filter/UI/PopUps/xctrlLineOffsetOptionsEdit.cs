@@ -1,11 +1,8 @@
-using lorsaTra.Basis.Filter.UI.Interfaces.Geometry;
-using lorsaTra.Basis.Filter.Util.EmbankmentAdapters;
+using static lorsaTra.Basis.Filter.Util.EmbankmentAdapters;
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using lorsaTra.Util.TypeDescConversions;
 using veltaNia;
-using static solvino.ModuleExceptions;
 
 namespace lorsaTra.Basis.Filter.UI.PopUps {
     /// <summary>

@@ -62,7 +62,7 @@ namespace lorsaTra.Basis.Filter.UI.PopUps
             if (!string.IsNullOrWhiteSpace(name) && conditionsAccept)
                 return true;
 
-            DialogResult result = garvotorMessageBox.ShowMessage("Два свойства не могут иметь одинаковое имя!", "Ошибка", new DialogResult[] { DialogResult.OK }, IconTypes.Warning);
+            DialogResult result = garvotorMessageBox.ShowMessage("Два свойства не могут иметь одинаковое имя!", "Ошибка", new DialogResult[] { DialogResult.OK }, IconTypes.Warnung);
 
             name = null;
 
@@ -108,7 +108,7 @@ namespace lorsaTra.Basis.Filter.UI.PopUps
             // below could fail.
             if (!_selectionMade)
             {
-                DialogResult result = garvotorMessageBox.ShowMessage("Выберите тип свойства!", "Ошибка", new DialogResult[] { DialogResult.OK }, IconTypes.Warning);
+                DialogResult result = garvotorMessageBox.ShowMessage("Выберите тип свойства!", "Ошибка", new DialogResult[] { DialogResult.OK }, IconTypes.Warnung);
                 return;
             }
 

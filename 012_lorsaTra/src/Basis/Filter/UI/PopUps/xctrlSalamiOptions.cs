@@ -4,10 +4,6 @@ using System.ComponentModel;
 using System.ComponentModel.DataAnnotations;
 using System.Windows.Forms;
 using valtenia.VectorGeometry;
-using lorsaTra.Basis.Enums;
-using lorsaTra.Salami;
-using lorsaTra.Surfaces;
-using lorsaTra.Tin;
 
 namespace lorsaTra.Basis.Filter.UI.PopUps
 {

@@ -100,8 +100,8 @@ public static class LandXMLExtensions
 						
 					constrainedTriangulationEdge breakEdge = new constrainedTriangulationEdge
 					{
-						EdgeKind = constrainedTriangulationEdge.EdgeKindDefinition.border,
-						EdgeOrigin = constrainedTriangulationEdge.EdgeOriginDefinition.explicitInput,
+						EdgeKind = constrainedTriangulationEdge.EdgeKindDefinition.ClosedHullSegment,
+						EdgeOrigin = constrainedTriangulationEdge.EdgeOriginDefinition.UserDefined,
 					};
 					breakEdge.VertexList.AddRange(vertices);
 					yield return breakEdge;
@@ -125,12 +125,12 @@ public static class LandXMLExtensions
 					// A Void boundary maps to outerHullClockwise. Any other boundary type maps to
 					// surfceOuterHullCW.
 					constrainedTriangulationEdge.ClosedHullKindDefinition clockWise =
-						boundary.BndType == SurfBndType.Void ? constrainedTriangulationEdge.ClosedHullKindDefinition.outerHullClockwise : constrainedTriangulationEdge.ClosedHullKindDefinition.surfceOuterHullCW;
+						boundary.BndType == SurfBndType.Void ? constrainedTriangulationEdge.ClosedHullKindDefinition.OuterHull : constrainedTriangulationEdge.ClosedHullKindDefinition.OuterHull;
 						
 					constrainedTriangulationEdge breakEdge = new constrainedTriangulationEdge
 					{
-						EdgeKind = constrainedTriangulationEdge.EdgeKindDefinition.outerHull,
-						EdgeOrigin = constrainedTriangulationEdge.EdgeOriginDefinition.explicitInput,
+						EdgeKind = constrainedTriangulationEdge.EdgeKindDefinition.ClosedHull,
+						EdgeOrigin = constrainedTriangulationEdge.EdgeOriginDefinition.UserDefined,
 						ClosedHullKind = clockWise,
 					};
 					breakEdge.VertexList.AddRange(vertices);
@@ -262,7 +262,7 @@ public static class LandXMLExtensions
 		if (string.IsNullOrWhiteSpace(id) || id.Contains(' ')) throw new ArgumentException($"'{nameof(id)}' contains spaces");
 
 		P p = new P();
-		p.Value = point.FormatCoordinates();
+		p.Value = point.FormatCoordinates(false);
 		p.Id = id;
 		return p;
 	}
@@ -278,7 +278,7 @@ public static class LandXMLExtensions
 		{
 			BrkType = BreakLineType.Standard
 		};
-		breakline.PntList3D.Add(string.Join(" ", vertices.Select(v => v.FormatCoordinates())));
+		breakline.PntList3D.Add(string.Join(" ", vertices.Select(v => v.FormatCoordinates(false))));
 		breaklines.Breakline.Add(breakline);
 	}
 	
@@ -290,7 +290,7 @@ public static class LandXMLExtensions
 		Boundaries boundaries = sourceData.Boundaries[0];
 		// Edges that belong to exactly one triangle form the hull. TwoWayEquality treats A-B and
 		// B-A as the same edge, so the lookup below finds it in either direction.
-		HashSet<IEdge> edgeMap = horizon.InternalTriangulation.EnumerateAllTriangles().GetEdgesByConnectionCount(c => c == 1, Edge.TwoWayEquality).ToHashSet(Edge.TwoWayEquality);
+		var edgeMap = horizon.InternalTriangulation.EnumerateAllTriangles().GetEdgesByConnectionCount(c => c == 1, Edge.TwoWayEquality).ToHashSet(Edge.TwoWayEquality);
 		// Each connected set of hull edges is split into separate loops. The ToList materialises
 		// them before any boundary is written.
 		foreach (EdgeGraph graph in edgeMap.ToGraphs().SelectMany(g=>g.ResolveAdjacentLoops()).ToList())
@@ -327,7 +327,7 @@ public static class LandXMLExtensions
 				BndType = clockwise,
 				EdgeTrim = false
 			};
-			boundary.PntList3D.Add(string.Join(" ", vertices.Select(v => v.FormatCoordinates())));
+			boundary.PntList3D.Add(string.Join(" ", vertices.Select(v => v.FormatCoordinates(false))));
 			boundaries.Boundary.Add(boundary);
 		}
 	}

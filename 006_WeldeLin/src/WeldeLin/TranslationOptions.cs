@@ -1,0 +1,11 @@
+namespace WeldeLin
+{
+    /// <summary>
+    /// How Translations gives its text.
+    /// </summary>
+    public enum TranslationOptions
+    {
+        Formatting,
+        NoFormatting
+    }
+}

@@ -1,0 +1,17 @@
+namespace WeldeLin
+{
+    /// <summary>
+    /// Names of columns, keys and images the code reads; each value is the member's own name.
+    /// </summary>
+    public static class clsIKTDef
+    {
+        public const string Einheit_headerName = "Einheit_headerName";
+        public const string Info_OZ_Single = "Info_OZ_Single";
+        public const string Info_OZ_Used = "Info_OZ_Used";
+        public const string Kurztext_headerName = "Kurztext_headerName";
+        public const string OZ_name = "OZ_name";
+        public const string OZ_name2 = "OZ_name2";
+        public const string OZ_name3 = "OZ_name3";
+        public const string OZ_name_OLD = "OZ_name_OLD";
+    }
+}

@@ -1,0 +1,14 @@
+namespace BELVOLIO.Datenhaltung
+{
+    /// <summary>
+    /// Names of tables, columns and keys that the program's code reads through this class. No
+    /// schema is part of the project; each value is the name the constant stands for, and texts
+    /// that are messages stay empty.
+    /// </summary>
+    internal static class DatasetConst
+    {
+        internal const string ACHSE = "ACHSE";
+        internal const string ACHSENNR = "ACHSENNR";
+        internal const string OBERER_BANDSATZ = "OBERER_BANDSATZ";
+    }
+}

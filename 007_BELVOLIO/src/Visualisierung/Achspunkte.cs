@@ -1,0 +1,13 @@
+namespace BELVOLIO.Visualisierung
+{
+    /// <summary>
+    /// Names of tables, columns and keys that the program's code reads through this class. No
+    /// schema is part of the project; each value is the name the constant stands for, and texts
+    /// that are messages stay empty.
+    /// </summary>
+    internal static class Achspunkte
+    {
+        internal const string ACHSE_ID = "ACHSE_ID";
+        internal const string NAME = "NAME";
+    }
+}

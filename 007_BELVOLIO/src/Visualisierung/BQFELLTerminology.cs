@@ -1,0 +1,18 @@
+namespace BELVOLIO.Visualisierung
+{
+    /// <summary>
+    /// Names of tables, columns and keys that the program's code reads through this class. No
+    /// schema is part of the project; each value is the name the constant stands for, and texts
+    /// that are messages stay empty.
+    /// </summary>
+    internal static class BQFELLTerminology
+    {
+        internal static class FBPositionen
+        {
+            internal const string ColumnAchsenID = "ColumnAchsenID";
+            internal const string ColumnNummer = "ColumnNummer";
+            internal const string ColumnOZ = "ColumnOZ";
+            internal const string TableName = "TableName";
+        }
+    }
+}

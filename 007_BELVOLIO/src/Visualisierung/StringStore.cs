@@ -1,0 +1,14 @@
+namespace BELVOLIO.Visualisierung
+{
+    /// <summary>
+    /// String store of the obfuscator: gives a text by its number. The string table is not part of
+    /// the project, so every lookup gives an empty string.
+    /// </summary>
+    internal static class StringStore
+    {
+        internal static string Get(int id)
+        {
+            return string.Empty;
+        }
+    }
+}

@@ -1,0 +1,15 @@
+namespace BELVOLIO.Visualisierung
+{
+    /// <summary>
+    /// Names of tables, columns and keys that the program's code reads through this class. No
+    /// schema is part of the project; each value is the name the constant stands for, and texts
+    /// that are messages stay empty.
+    /// </summary>
+    internal static class Tables
+    {
+        internal const string ACHSPKTE = "ACHSPKTE";
+        internal const string HorizontInfos = "HorizontInfos";
+        internal const string Pkte = "Pkte";
+        internal const string Stuetzpunkte = "Stuetzpunkte";
+    }
+}

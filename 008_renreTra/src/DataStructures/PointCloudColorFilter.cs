@@ -1,0 +1,10 @@
+namespace renreTra.DataStructures
+{
+    /// <summary>
+    /// Kinds of objects that the cut and volume tools group alike.
+    /// </summary>
+    public enum PointCloudColorFilter
+    {
+        Mesh
+    }
+}

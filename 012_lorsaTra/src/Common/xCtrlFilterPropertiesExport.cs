@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+
+namespace lorsaTra.Common
+{
+    public class xCtrlFilterPropertiesExport : DevExpress.XtraEditors.XtraUserControl
+    {
+        public xCtrlFilterPropertiesExport(System.Collections.Generic.HashSet<prirozo.CpixmlExportTool.PropertyBaseCpixml> hashSet1)
+        {
+            Name = "xCtrlFilterPropertiesExport";
+        }
+
+        public object Result { get; set; }
+    }
+}

@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace lorsaTra.easyDGM
+{
+    public class xCtrlRemoveSmallBorderTris : DevExpress.XtraEditors.XtraUserControl
+    {
+        public xCtrlRemoveSmallBorderTris()
+        {
+            Name = "xCtrlRemoveSmallBorderTris";
+        }
+
+        public bool IsOr { get; set; }
+
+        public object maxAngleGRAD { get; set; }
+
+        public double minArea { get; set; }
+
+        public double minGauge { get; set; }
+    }
+}

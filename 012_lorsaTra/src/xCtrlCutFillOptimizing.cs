@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace lorsaTra
+{
+    public class xCtrlCutFillOptimizing : DevExpress.XtraEditors.XtraUserControl
+    {
+        public xCtrlCutFillOptimizing()
+        {
+            Name = "xCtrlCutFillOptimizing";
+        }
+    }
+}

@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+
+namespace lorsaTra.Basis
+{
+    public class xCtrlDivideRange : DevExpress.XtraEditors.XtraUserControl
+    {
+        public xCtrlDivideRange(string string1, int int2, int int3)
+        {
+            Name = "xCtrlDivideRange";
+        }
+
+        public object DivideNumber { get; set; }
+
+        public bool IsCanceled { get; set; }
+
+        public object selectedPos { get; set; }
+    }
+}

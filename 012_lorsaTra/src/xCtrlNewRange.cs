@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+
+namespace lorsaTra
+{
+    public class xCtrlNewRange : DevExpress.XtraEditors.XtraUserControl
+    {
+        public xCtrlNewRange()
+        {
+            Name = "xCtrlNewRange";
+        }
+
+        public object end { get; set; }
+
+        public bool isCanceled { get; set; }
+
+        public object start { get; set; }
+    }
+}

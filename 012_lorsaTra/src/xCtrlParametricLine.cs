@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace lorsaTra
+{
+    public class xCtrlParametricLine : DevExpress.XtraEditors.XtraUserControl
+    {
+        public xCtrlParametricLine()
+        {
+            Name = "xCtrlParametricLine";
+        }
+    }
+}

@@ -1,0 +1,15 @@
+using System;
+using System.Windows.Forms;
+
+namespace lorsaTra
+{
+    public class xCtrlQTO_Qick : DevExpress.XtraEditors.XtraUserControl
+    {
+        public xCtrlQTO_Qick(bool bool1)
+        {
+            Name = "xCtrlQTO_Qick";
+        }
+
+        public object QTO_Parameter { get; set; }
+    }
+}

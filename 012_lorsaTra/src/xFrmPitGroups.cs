@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace lorsaTra
+{
+    public class xFrmPitGroups : DevExpress.XtraEditors.XtraForm
+    {
+        public xFrmPitGroups(System.Collections.Generic.List<GeometrieManager.poylgonDataGroup> list1)
+        {
+            Name = "xFrmPitGroups";
+        }
+    }
+}

@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace lorsaTra
+{
+    public class xctrlExportDGMHorizons : DevExpress.XtraEditors.XtraUserControl
+    {
+        public xctrlExportDGMHorizons()
+        {
+            Name = "xctrlExportDGMHorizons";
+        }
+    }
+}

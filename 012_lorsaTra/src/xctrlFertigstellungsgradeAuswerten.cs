@@ -1,0 +1,13 @@
+using System;
+using System.Windows.Forms;
+
+namespace lorsaTra.easyKM
+{
+    public class xctrlFertigstellungsgradeAuswerten : DevExpress.XtraEditors.XtraUserControl
+    {
+        public xctrlFertigstellungsgradeAuswerten()
+        {
+            Name = "xctrlFertigstellungsgradeAuswerten";
+        }
+    }
+}

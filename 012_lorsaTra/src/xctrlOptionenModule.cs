@@ -1,0 +1,21 @@
+using System;
+using System.Windows.Forms;
+
+namespace lorsaTra
+{
+    public class xctrlOptionenModule : DevExpress.XtraEditors.XtraUserControl
+    {
+        public xctrlOptionenModule()
+        {
+            Name = "xctrlOptionenModule";
+        }
+
+        public static void CallDialog()
+        {
+        }
+
+        public void CallDialogWithModule(calvaTec.gmModuleInterface gmModuleInterface1)
+        {
+        }
+    }
+}

@@ -1,0 +1,10 @@
+namespace evmeVia
+{
+    /// <summary>
+    /// Names of icons given to the icon service (Management.GetImage).
+    /// </summary>
+    public static class IconName
+    {
+        public const string SpecificGeometry = "SpecificGeometry";
+    }
+}

@@ -1,0 +1,136 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using WeldeLin;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// Jobs of 006 WeldeLin (easyKM), run through the module's own classes as the ribbon calls them.
+    /// </summary>
+    [Collection("WeldeLin")]
+    public class WeldeLinTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "weldelin_" + Guid.NewGuid().ToString("N"));
+        private readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+
+        public WeldeLinTests()
+        {
+            Directory.CreateDirectory(dir);
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            // As the main window starts: message service, styles, project manager, base and CAD module,
+            // then the sewer module in a new project.
+            if (fennoNor.fenreNo.ImplementationContainer<global::fenreNo.MessageInterface>.Instance.Implementation == null)
+                fennoNor.fenreNo.ImplementationContainer<global::fenreNo.MessageInterface>.Instance.SetImplementationInstance(new global::fenreNo.MessageInterface());
+            ObreDex.StyleManagement.SetInstance(new ObreDex.StyleManagement());
+            if (caltaBex.projectManagermentInterface._Instance == null) caltaBex.projectManagermentInterface.EstablishConnection();
+            if (ixderen.baseModuleInterface._Instance == null) ixderen.baseModuleInterface._Instance = new ixderen.baseModuleInterface();
+            lorlaVex.cadModuleInterface._Instance.IF_CallDummyFunction();
+            solsaBex.InterfaceModuleCAD.Instance.IF_RegisterModule();
+            caltaBex.projectManagermentInterface._Instance.CreateNewMasterproject().CompleteProjectPath = Path.Combine(dir, "Plan.xml");
+            callator.exportD11 da11 = callator.exportD11._Instance;
+            if (kanalModuleInterface._Instance == null) new kanalModuleInterface();
+            global::WeldeLin.WeldeLin.Get().clearAllData(true);
+        }
+
+        public void Dispose()
+        {
+            Thread.CurrentThread.CurrentCulture = culture;
+            global::WeldeLin.WeldeLin.Get().clearAllData(true);
+            Directory.Delete(dir, true);
+        }
+
+        private static GarvotorSchacht Manhole(string number, double x, double bottom)
+        {
+            GarvotorSchacht manhole = new GarvotorSchacht();
+            manhole.setGlobalOptions();
+            manhole.Nummer = number;
+            manhole.Schachtmitte.X = x;
+            manhole.Schachtmitte.Y = 0;
+            manhole.Schachtmitte.Z = bottom;
+            manhole.GroundLevelOld = bottom + 2.5;
+            Assert.True(global::WeldeLin.WeldeLin.Get().AddManhole(manhole, true));
+            return manhole;
+        }
+
+        private static GarvotorHaltung Pipe(GarvotorSchacht m1, GarvotorSchacht m2)
+        {
+            GarvotorHaltung pipe = new GarvotorHaltung { Manhole1 = m1, Manhole2 = m2, Nummer = m1.Nummer + "-" + m2.Nummer };
+            pipe.Haltungsanfang.Z = m1.Schachtmitte.Z;
+            pipe.Haltungsende.Z = m2.Schachtmitte.Z;
+            Assert.True(global::WeldeLin.WeldeLin.Get().addPipe(pipe));
+            return pipe;
+        }
+
+        /// <summary>
+        /// Jobs 1 and 10: a net of three manholes and two pipes has the lengths and gradients of its
+        /// coordinates; saved with the project file and read back, the same net stands again.
+        /// </summary>
+        [Fact]
+        public void SewerNet_SaveAndLoad_SameNet()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            net.ModuleOptions.InternalProjectTitle = "Kanal Süd";
+            GarvotorSchacht s1 = Manhole("S1", 0, 100);
+            GarvotorSchacht s2 = Manhole("S2", 50, 99.5);
+            GarvotorSchacht s3 = Manhole("S3", 90, 99.3);
+            GarvotorHaltung p1 = Pipe(s1, s2);
+            GarvotorHaltung p2 = Pipe(s2, s3);
+            Assert.Equal(50, p1.Haltungslaenge, 3);
+            Assert.Equal(40, p2.Haltungslaenge, 3);
+            Assert.Equal(10, p1.HaltungsGefaellePromille, 3);
+            Assert.Equal(5, p2.HaltungsGefaellePromille, 3);
+
+            string file = Path.Combine(dir, "netz.kdb");
+            sewerDataTools.SaveProject(file);
+            net.clearAllData(true);
+            net.ModuleOptions.InternalProjectTitle = "";
+            Assert.Empty(net.dictPipes);
+
+            net.loadAllData(file);
+            Assert.Equal("Kanal Süd", net.ModuleOptions.InternalProjectTitle);
+            Assert.Equal(new[] { "S1", "S2", "S3" }, net.dictManholes.Keys.OrderBy(k => k));
+            Assert.Equal(s2._ObjectID, net.dictManholes["S2"]._ObjectID);
+            GarvotorHaltung loaded = net.dictPipes["S2-S3"];
+            Assert.Same(net.dictManholes["S2"], loaded.Manhole1);
+            Assert.Same(net.dictManholes["S3"], loaded.Manhole2);
+            Assert.Equal(40, loaded.Haltungslaenge, 3);
+            Assert.Equal(5, loaded.HaltungsGefaellePromille, 3);
+        }
+
+        /// <summary>
+        /// Job 5: the quantity export writes the chosen reports of the net to PDF files.
+        /// </summary>
+        [Fact]
+        public void QuantityExport_PipeLists_WrittenAsPdf()
+        {
+            global::WeldeLin.WeldeLin.Get().iniData(true);
+            Pipe(Manhole("A1", 0, 100), Manhole("A2", 30, 99.7));
+            kanalUserInterface ui = kanalUserInterface._Instance;
+            ui.OpenViewer = false;
+            var files = ui.startPDF_Print(false, false, false, true, false, false, false, false, false, false, false, true, false, false, true, false,
+                "14.12.2026", 1);
+            Assert.Equal(2, files.Count);
+            foreach (string file in files)
+            {
+                Assert.True(new FileInfo(file).Length > 0, file);
+                File.Delete(file);
+            }
+        }
+
+        /// <summary>
+        /// A sewer file that is no data set is refused when it is opened.
+        /// </summary>
+        [Fact]
+        public void OpenProject_BrokenFile_Throws()
+        {
+            string file = Path.Combine(dir, "kaputt.kdb");
+            File.WriteAllText(file, "<NewDataSet><WeldeLin>");
+            Assert.ThrowsAny<Exception>(() => global::WeldeLin.WeldeLin.Get().openProject(file));
+        }
+    }
+}

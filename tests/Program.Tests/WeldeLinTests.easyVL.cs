@@ -1,0 +1,96 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using brisaVia;
+using torvaRel;
+using Xunit;
+
+namespace Program.Tests
+{
+    public partial class WeldeLinTests
+    {
+        /// <summary>
+        /// Jobs of 006 brisaVia (easyVL, supply pipes), run through the module's Fachkonzept as the
+        /// ribbon xRibbonVersorgungsleitungen_Funktionen calls it. The ribbon's own module connection
+        /// (012) is not part of 006; the module's Fachkonzept stands in as its implementation.
+        /// </summary>
+        [Collection("WeldeLin")]
+        public class easyVL : IDisposable
+        {
+            private readonly string dir = Path.Combine(Path.GetTempPath(), "easyvl_" + Guid.NewGuid().ToString("N"));
+            private readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+
+            public easyVL()
+            {
+                Directory.CreateDirectory(dir);
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                if (fennoNor.fenreNo.ImplementationContainer<global::fenreNo.MessageInterface>.Instance.Implementation == null)
+                    fennoNor.fenreNo.ImplementationContainer<global::fenreNo.MessageInterface>.Instance.SetImplementationInstance(new global::fenreNo.MessageInterface());
+                ObreDex.StyleManagement.SetInstance(new ObreDex.StyleManagement());
+                if (caltaBex.projectManagermentInterface._Instance == null) caltaBex.projectManagermentInterface.EstablishConnection();
+                if (ixderen.baseModuleInterface._Instance == null) ixderen.baseModuleInterface._Instance = new ixderen.baseModuleInterface();
+                lorlaVex.cadModuleInterface._Instance.IF_CallDummyFunction();
+                solsaBex.InterfaceModuleCAD.Instance.IF_RegisterModule();
+                if (caltaBex.projectManagermentInterface._Instance.GraphicConnection.CurrentActiveDataView == null)
+                    new lorlaZa.graphicControl2D().InitLocalGraphicModule(caltaBex.projectManagermentInterface._Instance.GraphicConnection);
+                caltaBex.projectManagermentInterface._Instance.CreateNewMasterproject().CompleteProjectPath = Path.Combine(dir, "Plan.xml");
+                if (SupplyPipeModuleInterface._Instance == null)
+                {
+                    new SupplyPipeModuleInterface();
+                    SupplyPipeModuleInterface._Instance.IF_RegisterModule();
+                }
+                if (fennoNor.fenreNo.ImplementationContainer<Fachkonzept>.Instance.Implementation == null)
+                    fennoNor.fenreNo.ImplementationContainer<Fachkonzept>.Instance.SetImplementationInstance(new Fachkonzept());
+            }
+
+            public void Dispose()
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+                Directory.Delete(dir, true);
+            }
+
+            private static SupplyPipe NewPipe(string name)
+            {
+                List<CommonDataNamedPoint> points = new List<CommonDataNamedPoint>
+                {
+                    new CommonDataNamedPoint(0, 0, 100),
+                    new CommonDataNamedPoint(30, 0, 100),
+                    new CommonDataNamedPoint(30, 40, 100)
+                };
+                SupplyPipes._Instance.myMeasureType = solsaBex.isl_interface_VL_Definition.MeasureType.pipe;
+                Fachkonzept._Instance.CreatePipe(name, "", 1.2, "<Keine>", points);
+                return SupplyPipes._Instance.GetPipeByName(name);
+            }
+
+            /// <summary>
+            /// Job 9: a supply pipe drawn through three points (measured on the pipe) gets its 2D
+            /// length and, 1.20 m above it, its ground elevation.
+            /// </summary>
+            [Fact]
+            public void SupplyPipe_CreatedFromPoints_LengthAndGround()
+            {
+                SupplyPipe pipe = NewPipe("VL 1");
+                Assert.NotNull(pipe);
+                Assert.Equal(70.0, pipe.CalculateLength2D(), 3);
+                Assert.All(pipe.VertexList.Cast<pipeKink>(), k => Assert.Equal(101.2, k._SoilElevation, 3));
+            }
+
+            /// <summary>
+            /// Job 9, weld points: a station on the pipe is accepted, a station beyond its end
+            /// is refused.
+            /// </summary>
+            [Fact]
+            public void WeldPoint_OnlyOnThePipe()
+            {
+                SupplyPipe pipe = NewPipe("VL 2");
+                Assert.True(pipe.WeldingPoints.testPipeStation(new SupplyPipe.Station(pipe, 10)));
+                Assert.False(pipe.WeldingPoints.testPipeStation(new SupplyPipe.Station(pipe, 75)));
+                pipe.WeldingPoints.addWeldingPoint(new weldingPoint(new SupplyPipe.Station(pipe, 10), new DateTime(2026, 5, 4), "1", "Schweißer"));
+                Assert.Equal(10.0, pipe.WeldingPoints.WeldingPointsReadOnly.Single().Station.StationValue, 6);
+            }
+        }
+    }
+}

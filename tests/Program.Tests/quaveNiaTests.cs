@@ -1,0 +1,192 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using AchsManager;
+using fennoNor.fenreNo;
+using Xunit;
+using static AchsManager.Data;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// Jobs of 025 quaveNia (axes easyAM), run through the module's own Fachkonzept as the axis
+    /// ribbons call it. Without the main program the module's base Fachkonzept serves the
+    /// container (the main program puts its dialog-showing subclass there).
+    /// </summary>
+    public class quaveNiaTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), "quaveNiaTests_" + Guid.NewGuid().ToString("N"));
+        private readonly CultureInfo oldCulture = Thread.CurrentThread.CurrentCulture;
+
+        // A straight of 100 m northwards (LandXML writes north before east), then a right-hand curve of radius 200 m over 50 m; the
+        // gradient rises 2 % to station 100 and falls 1 % after it, rounded with R = 2000 m.
+        private const string LandXml = @"<?xml version=""1.0"" encoding=""utf-8""?>
+<LandXML xmlns=""http://www.landxml.org/schema/LandXML-1.2"" version=""1.2"">
+  <Alignments name=""Test"">
+    <Alignment name=""Hauptachse"" staStart=""0"" length=""150"">
+      <CoordGeom>
+        <Line length=""100"" dir=""0""><Start>5000 1000</Start><End>5100 1000</End></Line>
+        <Curve rot=""cw"" radius=""200"" length=""50"" dirStart=""0""><Start>5100 1000</Start><Center>5100 1200</Center><End>5149.4808 1006.2175</End></Curve>
+      </CoordGeom>
+      <Profile name=""Gradiente"">
+        <ProfAlign name=""Gradiente"">
+          <ProfTan>0 100</ProfTan>
+          <ProfCircVert radius=""2000"">100 102</ProfCircVert>
+          <ProfTan>150 101.5</ProfTan>
+        </ProfAlign>
+      </Profile>
+    </Alignment>
+  </Alignments>
+</LandXML>";
+
+        public quaveNiaTests()
+        {
+            Directory.CreateDirectory(folder);
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            if (ImplementationContainer<Fachkonzept>.Instance.Implementation == null)
+            {
+                ImplementationContainer<Fachkonzept>.Instance.SetImplementationInstance(new Fachkonzept());
+            }
+            Data._Instance.listOfAxes.Clear();
+        }
+
+        public void Dispose()
+        {
+            Data._Instance.listOfAxes.Clear();
+            Thread.CurrentThread.CurrentCulture = oldCulture;
+            try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+
+        private AxisObject ImportTestAxis()
+        {
+            string file = Path.Combine(folder, "achse.xml");
+            File.WriteAllText(file, LandXml);
+            Fachkonzept._Instance.importXMLAxisData(file);
+            return Data._Instance.listOfAxes.Single();
+        }
+
+        /// <summary>
+        /// Jobs 1 and 2: a LandXML alignment with a rounded gradient is imported; the axis has
+        /// its straight and curve, and the gradient gives the heights of the tangents and of the
+        /// vertical curve (T = 30 m, f = 0.225 m at the crest).
+        /// </summary>
+        [Fact]
+        public void ImportLandXml_AxisAndGradient_HeightsAtStations()
+        {
+            AxisObject axis = ImportTestAxis();
+
+            Assert.Equal("Hauptachse", axis.AxisName);
+            Assert.Equal(3, axis.AxisStations.Count);
+            Assert.Equal(100.0, axis.AxisStations[1].StationValue, 3);
+            AxisGradient gradient = axis.axisGradients.Single();
+            double height;
+            Assert.True(gradient.getHeightAtStation(50, out height));
+            Assert.Equal(101.0, height, 3);
+            Assert.True(gradient.getHeightAtStation(100, out height));
+            Assert.Equal(101.775, height, 3);
+            Assert.True(gradient.getHeightAtStation(140, out height));
+            Assert.Equal(101.6, height, 3);
+        }
+        /// <summary>
+        /// Job 1: a parallel axis 5 m beside the axis follows it (straight moved by 5 m, curve
+        /// radius changed by 5 m), and stake-out points 3 m beside the axis are placed on the
+        /// perpendicular of each axis station and of each 10 m station.
+        /// </summary>
+        [Fact]
+        public void ParallelAxisAndStakePoints_FollowTheAxis()
+        {
+            AxisObject axis = ImportTestAxis();
+
+            AxisObject parallel = Fachkonzept._Instance.calculateAxisParallel(axis, "2", "Parallele", 5.0);
+            Assert.NotNull(parallel);
+            Assert.Equal(1005.0, parallel.AxisStations[0].RechtsValue, 3);
+            Assert.Equal(5000.0, parallel.AxisStations[0].HochValue, 3);
+            Assert.Equal(195.0, Math.Abs(parallel.AxisStations[1].RadiusValue), 3);
+
+            Fachkonzept._Instance.calculateStakePoints(axis, 3.0, null, 10.0, 0.0, 150.0, true, false, false, 0.0, 0.0, 100, "AP");
+            // One point at each of the 3 axis stations and one every 10 m from 0 to 150.
+            Assert.Equal(3 + 16, axis.axisStakePoints.Count);
+            StakePoint first = axis.axisStakePoints[0];
+            Assert.Equal(0.0, first.PointStation, 3);
+            Assert.Equal(1003.0, first.X, 3);
+            Assert.Equal(5000.0, first.Y, 3);
+        }
+
+        /// <summary>
+        /// Job 1: an axis is created from a 3D line (one station at each vertex, stationed along
+        /// the line), and cutting the imported axis with its 5 m parallel gives a distance of
+        /// 5 m on the straight.
+        /// </summary>
+        [Fact]
+        public void AxisFrom3DLine_AndCutWithParallel()
+        {
+            torvaRel.CommonDataNamedLine line = new torvaRel.CommonDataNamedLine();
+            line.AddNewPoint(2000, 6000, 100);
+            line.AddNewPoint(2000, 6060, 101.2);
+            line.AddNewPoint(2030, 6100, 102);
+            AxisObject fromLine = Fachkonzept._Instance.createAxisBy3DLine("Linie", "7", line);
+            Assert.NotNull(fromLine);
+            Assert.Equal(new[] { 0.0, 60.0, 110.0 }, fromLine.AxisStations.Select(st => Math.Round(st.StationValue, 3)));
+            Assert.Equal(2000.0, fromLine.AxisStations[0].RechtsValue, 3);
+
+            AxisObject axis = ImportTestAxis();
+            AxisObject parallel = Fachkonzept._Instance.calculateAxisParallel(axis, "2", "Parallele", 5.0);
+            System.Data.DataTable cut = Fachkonzept._Instance.calculateAxisCut("Vorgabe", axis, parallel, 0.0, 0.0);
+            Assert.NotEmpty(cut.Rows);
+            System.Data.DataRow atStart = cut.Rows.Cast<System.Data.DataRow>().First(r => Math.Abs((double)r["axis_station"]) < 0.001);
+            Assert.Equal(5.0, Math.Abs((double)atStart["cut_dist"]), 3);
+        }
+
+        /// <summary>
+        /// Job 4 (axis print): the station list of an axis ("ganzeAchse", as the axis ribbon prints
+        /// it) is written as a PDF file.
+        /// </summary>
+        [Fact]
+        public void AxisPrint_WritesPdf()
+        {
+            AxisObject axis = ImportTestAxis();
+            string pdf = RalleVia.pdfTools.createPDF(new PDFPrint("ganzeAchse", axis, "Testprojekt"), Path.Combine(folder, "Achse"), false, false);
+
+            Assert.True(File.Exists(pdf));
+            byte[] head = File.ReadAllBytes(pdf).Take(5).ToArray();
+            Assert.Equal("%PDF-", System.Text.Encoding.ASCII.GetString(head));
+        }
+
+        /// <summary>
+        /// Job 4 (track widths): a linear track width from 3 m at station 0 to 4.5 m at station
+        /// 150 gives 3.5 m at station 50, and a second width of the same name is refused.
+        /// </summary>
+        [Fact]
+        public void TrackWidth_LinearValues_InterpolatedAlongAxis()
+        {
+            AxisObject axis = ImportTestAxis();
+            AxisTrackWidth width = new AxisTrackWidth() { TrackWidthName = "Fahrbahn links", TrackWidthSide = "Links" };
+            Assert.True(width.addTrackWidthItem(new AxisTrackWidthItem() { StartStation = 0, EndStation = -1, Value = "3", IsLinearItem = true, MyItemType = AxisTrackWidthItem.ItemType.isValue }));
+            Assert.True(width.addTrackWidthItem(new AxisTrackWidthItem() { StartStation = 150, EndStation = -1, Value = "4,5", IsLinearItem = true, MyItemType = AxisTrackWidthItem.ItemType.isValue }));
+            string message;
+            Assert.True(axis.addAxisTrackWidth(width, out message));
+            Assert.False(axis.addAxisTrackWidth(new AxisTrackWidth() { TrackWidthName = "Fahrbahn links" }, out message));
+
+            double distance, height;
+            AxisTrackWidthItem.ItemType type = AxisTrackWidthItem.ItemType.isValue;
+            Assert.True(width.getDistanceAndHeightAtStation(axis.ID, 50, out distance, out height, ref type, axis));
+            Assert.Equal(3.5, distance, 3);
+        }
+
+        /// <summary>
+        /// Error paths: a parallel on the inner side of the curve farther away than its radius
+        /// does not exist, and a REB axis file that cannot be read adds no axis.
+        /// </summary>
+        [Fact]
+        public void ParallelInsideRadius_AndMissingRebFile_GiveNothing()
+        {
+            AxisObject axis = ImportTestAxis();
+            Assert.Null(Fachkonzept._Instance.calculateAxisParallel(axis, "3", "Innen", -250.0));
+
+            Fachkonzept._Instance.importAxisData(Path.Combine(folder, "fehlt.d58"));
+            Assert.Single(Data._Instance.listOfAxes);
+        }
+    }
+}

@@ -1,0 +1,309 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using renreTra.DataStructures;
+using renreTra.Export;
+using renreTra.Functions;
+using renreTra.Import;
+using renreTra.MemoryFile;
+using renreTra.UserInterface;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// Jobs of 008 renreTra: the point cloud project, its imports and LAS export, the renderer, and
+    /// the cut and triangulation tools, run through PointCloudApplication as the viewer joins them.
+    /// </summary>
+    [Collection("renreTra")]
+    public class renreTraTests : IDisposable
+    {
+        private readonly string dir = Path.Combine(Path.GetTempPath(), "renreTra_" + Guid.NewGuid().ToString("N"));
+        private readonly Form form;
+        private readonly GraphicControlSkiaPointCloud control;
+
+        /// <summary>
+        /// The viewer's window with the point cloud control, and a new project.
+        /// </summary>
+        public renreTraTests()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Directory.CreateDirectory(dir);
+            PointCloudApplication.Instance.ConnectionUI = new RecordingUI();
+            InputHandlerInteractive.ConnectionUI = new RecordingUI();
+            form = new Form { Width = 320, Height = 260 };
+            control = new GraphicControlSkiaPointCloud { Dock = DockStyle.Fill };
+            form.Controls.Add(control);
+            PointCloudApplication.Instance.SetSkiaControl(control);
+            form.Show();
+            Application.DoEvents();
+            PointCloudApplication.Instance.CreateNewProjectFile(Path.Combine(dir, "Projekt.pcp"));
+        }
+
+        public void Dispose()
+        {
+            PointCloudApplication.Instance.StopAllDrawingActions();
+            PointCloudApplication.Instance.CloseProject();
+            form.Dispose();
+            try { Directory.Delete(dir, true); } catch (IOException) { }
+        }
+
+        /// <summary>Two header lines, then rows of X Y Z R G B with German decimals.</summary>
+        private string WriteTxt(string name, IEnumerable<double[]> points)
+        {
+            var sb = new StringBuilder("Punktwolke\nX Y Z R G B\n");
+            foreach (var p in points)
+            {
+                sb.AppendLine(string.Join(" ", p.Select(v => v.ToString(CultureInfo.GetCultureInfo("de-DE")))));
+            }
+            string path = Path.Combine(dir, name);
+            File.WriteAllText(path, sb.ToString());
+            return path;
+        }
+
+        /// <summary>A LAS 1.2 file of point format 2, written byte by byte as the format lays it out.</summary>
+        private string WriteLas(string name, double[][] points)
+        {
+            string path = Path.Combine(dir, name);
+            using (var w = new BinaryWriter(File.Create(path)))
+            {
+                w.Write(Encoding.ASCII.GetBytes("LASF"));
+                w.Write(new byte[20]);
+                w.Write((byte)1); w.Write((byte)2);
+                w.Write(new byte[64]);
+                w.Write((ushort)1); w.Write((ushort)2026);
+                w.Write((ushort)227); w.Write((uint)227); w.Write((uint)0);
+                w.Write((byte)2); w.Write((ushort)26); w.Write((uint)points.Length);
+                w.Write(new byte[20]);
+                foreach (double s in new[] { 0.001, 0.001, 0.001, 1000.0, 2000.0, 0.0 }) w.Write(s);
+                foreach (int i in new[] { 0, 1, 2 })
+                {
+                    w.Write(points.Max(p => p[i])); w.Write(points.Min(p => p[i]));
+                }
+                foreach (var p in points)
+                {
+                    w.Write((int)Math.Round((p[0] - 1000) / 0.001));
+                    w.Write((int)Math.Round((p[1] - 2000) / 0.001));
+                    w.Write((int)Math.Round(p[2] / 0.001));
+                    w.Write((ushort)p[3]);
+                    w.Write(new byte[8]);
+                    w.Write((ushort)(p[4] * 256)); w.Write((ushort)(p[5] * 256)); w.Write((ushort)(p[6] * 256));
+                }
+            }
+            return path;
+        }
+
+        private static List<double[]> CloudPoints(ISinglePointCloud cloud)
+        {
+            var result = new List<double[]>();
+            IteratorCloudPointBase it = cloud.CreateCloudPointIterator();
+            while (!it.IsEndOfIteration())
+            {
+                result.Add(new[] { it.X, it.Y, it.Z, it.OriginalColorR, it.OriginalColorG, it.OriginalColorB, (double)it.Intensity });
+                it.StepNext(1);
+            }
+            return result.OrderBy(p => p[0]).ThenBy(p => p[1]).ToList();
+        }
+
+        private static readonly double[][] LasPoints =
+        {
+            new[] { 1010.5, 2020.25, 5.0, 100, 255, 0, 0 },
+            new[] { 1012.0, 2021.75, 7.5, 200, 0, 255, 0 },
+            new[] { 1011.25, 2023.5, 9.125, 300, 0, 0, 255 },
+        };
+
+        [Fact]
+        public void Project_CreateSaveLoad_KeepsNamedPoints()
+        {
+            string file = Path.Combine(dir, "Projekt.pcp");
+            var point = PointCloudFactory.CreateCloudPointNamed();
+            point.Name = "P1";
+            point.SetCoord(12.5f, 7.25f, 3.0f);
+            PointCloudApplication.Instance.Project.AddPointNamed(point);
+
+            Assert.True(PointCloudApplication.Instance.SaveProjectFile());
+            Assert.True(PointCloudApplication.Instance.LoadProjectFile(file));
+
+            var loaded = PointCloudApplication.Instance.Project.CloudPoints.Single();
+            Assert.Equal("P1", loaded.Name);
+            Assert.Equal(12.5, loaded.X, 6);
+            Assert.Equal(7.25, loaded.Y, 6);
+            Assert.Equal(file, PointCloudApplication.Instance.Project.CompleteFilePath);
+        }
+
+        [Fact]
+        public void ImportTxt_GermanDecimals_OnePointPerRow()
+        {
+            string txt = WriteTxt("scan.txt", new[]
+            {
+                new[] { 1.5, 2.5, 3.5, 255, 0, 0 },
+                new[] { 4.25, 5.0, 6.75, 0, 255, 0 },
+            });
+
+            Assert.True(new ImportTool_TXT().ImportFile(txt));
+
+            var cloud = PointCloudApplication.Instance.Project.PointClouds.Single();
+            var points = CloudPoints(cloud);
+            Assert.Equal(2, points.Count);
+            Assert.Equal(4.25, points[1][0], 3);
+            Assert.Equal(6.75, points[1][2], 3);
+        }
+
+        [Fact]
+        public void ImportLas_ExportLas_ReadBackEqual()
+        {
+            string las = WriteLas("scan.las", LasPoints);
+            new ImportTool_ALL().ImportFiles(new List<string> { las });
+            var imported = CloudPoints(PointCloudApplication.Instance.Project.PointClouds.Single());
+            Assert.Equal(3, imported.Count);
+            Assert.Equal(1010.5, imported[0][0], 3);
+            Assert.Equal(2023.5, imported[1][1], 3);
+            Assert.Equal(255, imported[2][5]);
+
+            string exported = Path.Combine(dir, "export.las");
+            Assert.True(ExportTool_LAS.ExportWithFilePath(exported));
+
+            PointCloudApplication.Instance.CreateNewProjectFile(Path.Combine(dir, "Zweit.pcp"));
+            new ImportTool_ALL().ImportFiles(new List<string> { exported });
+            var readBack = CloudPoints(PointCloudApplication.Instance.Project.PointClouds.Single());
+            Assert.Equal(imported.Count, readBack.Count);
+            for (int i = 0; i < imported.Count; i++)
+            {
+                for (int k = 0; k < 7; k++)
+                {
+                    Assert.Equal(imported[i][k], readBack[i][k], 3);
+                }
+            }
+        }
+
+        [Fact]
+        public void ImportLaz_Compressed_NoCloud()
+        {
+            string las = WriteLas("scan.laz", LasPoints);
+            byte[] bytes = File.ReadAllBytes(las);
+            bytes[104] |= 0x80;
+            File.WriteAllBytes(las, bytes);
+
+            var shown = CloseMessageBoxes(() => new ImportTool_ALL().ImportFiles(new List<string> { las }));
+
+            Assert.Single(shown);
+            Assert.Empty(PointCloudApplication.Instance.Project.PointClouds);
+        }
+
+        /// <summary>Runs the action and closes each message box it shows, returning their texts.</summary>
+        private static List<string> CloseMessageBoxes(Action action)
+        {
+            var shown = new List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in Application.OpenForms.OfType<DevExpress.XtraEditors.XtraMessageBoxForm>().Where(f => f.Visible).ToList())
+                    {
+                        shown.Add(box.Args.Text);
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return shown;
+        }
+
+        [Fact]
+        public void Render_SmallCloud_ColouredByHeight()
+        {
+            var rows = new List<double[]>();
+            for (int i = 0; i < 40; i++)
+            {
+                for (int j = 0; j < 40; j++)
+                {
+                    rows.Add(new[] { i * 0.25, j * 0.25, i < 20 ? 1.0 : 9.0, 128, 128, 128 });
+                }
+            }
+            Assert.True(new ImportTool_TXT().ImportFile(WriteTxt("hang.txt", rows)));
+            PointCloudApplication.Instance.SetColorToHeightMode();
+
+            control.ZoomAll();
+            control.StartRedrawComplete();
+            var sk = control.Controls.OfType<SkiaSharp.Views.Desktop.SKControl>().Single();
+            var colours = new HashSet<int>();
+            var until = DateTime.Now.AddSeconds(20);
+            while (DateTime.Now < until && colours.Count < 3)
+            {
+                Application.DoEvents();
+                Thread.Sleep(100);
+                using (var bmp = new System.Drawing.Bitmap(sk.Width, sk.Height))
+                {
+                    sk.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, sk.Width, sk.Height));
+                    colours = new HashSet<int>(Enumerable.Range(0, sk.Width / 4).SelectMany(x => Enumerable.Range(0, sk.Height / 4).Select(y => bmp.GetPixel(x * 4, y * 4).ToArgb())));
+                }
+            }
+            // Background and at least the two heights, each in its own colour.
+            Assert.True(colours.Count >= 3, "colours drawn: " + colours.Count);
+        }
+
+        [Fact]
+        public void CutAtPlane_Triangulate_PointsOnCutAndTriangles()
+        {
+            var rows = new List<double[]>();
+            for (int i = 0; i <= 10; i++)
+            {
+                for (int j = 0; j <= 10; j++)
+                {
+                    rows.Add(new[] { (double)i, (double)j, 2.0 + 0.1 * i, 200, 200, 200 });
+                }
+            }
+            Assert.True(new ImportTool_TXT().ImportFile(WriteTxt("feld.txt", rows)));
+            var cloud = PointCloudApplication.Instance.Project.PointClouds.Single();
+
+            // The viewer's control cut: a vertical plane along x = 5 from y = 0 to y = 10.
+            var cut = new PointCloudToolCutAtPlane3D();
+            cut.CutDepth = 0.2;
+            cut.AddNewGroup("Punktwolken");
+            cut.CreateVerticalCutByLine3D(new GeometrieManager.GeoPoint3D(5, 0, 0), new GeometrieManager.GeoPoint3D(5, 10, 0));
+            cut.AddCutObject(cloud);
+            cut.LoadVolumeData();
+            cut.LoadLineData();
+            cut.PerformCut();
+            var cutPoints = cut.GroupList.SelectMany(g => g.CutObjectList).SelectMany(c => c.CutPoints).ToList();
+            Assert.Equal(11, cutPoints.Count);
+
+            var tool = new ToolTriangulatePointcloud();
+            tool.SetPointCloud(cloud);
+            var shown = CloseMessageBoxes(() => tool.PerformToolFunction());
+            Assert.Single(shown);
+            // 11 x 11 grid points: 10 x 10 cells of two triangles each.
+            Assert.Equal(200, tool.TC.TriangleList.Count);
+        }
+
+        private class RecordingUI : InputHandlerConnectionUI
+        {
+            public readonly List<string> Messages = new List<string>();
+            public void DisplayMessage(string text) { Messages.Add(text); }
+            public void ClearMessage() { }
+            public void ReduceAreaFillCombobox() { }
+            public void ReduceAreaSetCurrent(CloudReduceBase area) { }
+            public void AxisFillCombobox() { }
+            public void AxisSetCurrent(ICloudAxis axis) { }
+            public void ControlCutFillCombobox() { }
+            public void ControlCutSetCurrent(ICloudControlCut controlCut) { }
+            public void BringMainWindowToFront() { }
+            public void ShowPointDataEdit(ICloudPointNamed currentPoint, ICloudPointNamed previousPoint = null) { }
+            public void ShowLineDataEdit(ICloudLine currentLine, ICloudLine previousLine = null) { }
+            public void ShowUserControlEdit(UserControl control, string headertext) { }
+            public void CloseEditData(bool abort) { }
+            public void SaveEditData(ICloudPointNamed currentPoint) { }
+            public void SaveEditData(ICloudLine currentLine) { }
+            public void ShowWaitForm() { }
+            public void CloseWaitForm() { }
+            public void SetWaitFormCaption(string caption) { }
+            public void SetWaitFormDescription(string description) { }
+        }
+    }
+}
