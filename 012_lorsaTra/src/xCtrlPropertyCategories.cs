@@ -264,7 +264,7 @@ namespace lorsaTra
             // PropertyTypes.Zahl is never offered for properties. TestPropertyType also rejects it
             // if it is selected anyway.
             Array enumValues = IsPropertyMode
-                ? Enum.GetValues(typeof(PropertyTypes)).OfType<Enum>().Except((Enum)PropertyTypes.Zahl).ToArray()
+                ? Enum.GetValues(typeof(PropertyTypes)).OfType<Enum>().Except((Enum)PropertyTypes.Double).ToArray()
                 : Enum.GetValues(typeof(CategoryTypes));
             SetTypeData(enumValues);
         }
@@ -623,7 +623,7 @@ namespace lorsaTra
         private bool TestPropertyType()
         {
             // Passes outside property mode, and for every property type except PropertyTypes.Zahl.
-            if (!IsPropertyMode || !comboBoxEditType.SelectedItem.Equals(PropertyTypes.Zahl))
+            if (!IsPropertyMode || !comboBoxEditType.SelectedItem.Equals(PropertyTypes.Double))
             {
                 return true;
             }

@@ -435,7 +435,7 @@ namespace lorsaTra
                     AchsManager.Fachkonzept._Instance.importXMLAxisData(open.FileName);
 
                     xctrlEasyAMAchsen._Instance.refreshTreeView();
-                    xctrlEasyAMAchsen._Instance.callsetRibbons();
+                    xctrlEasyAMAchsen._Instance.initializeFocusedTreeListNodeObject();
                     return true;
                 }
             }
@@ -456,7 +456,7 @@ namespace lorsaTra
                     AchsManager.Fachkonzept._Instance.importAxisData(open.FileName);
 
                     xctrlEasyAMAchsen._Instance.refreshTreeView();
-                    xctrlEasyAMAchsen._Instance.callsetRibbons();
+                    xctrlEasyAMAchsen._Instance.initializeFocusedTreeListNodeObject();
                     return true;
                 }
             }
@@ -489,7 +489,7 @@ namespace lorsaTra
                                 );
 
                             xctrlEasyAMAchsen._Instance.refreshTreeView();
-                            xctrlEasyAMAchsen._Instance.callsetRibbons();
+                            xctrlEasyAMAchsen._Instance.initializeFocusedTreeListNodeObject();
                             return true;
                         }
                     }

@@ -870,7 +870,7 @@ namespace lorsaTra
         private void barButtonItemBGSpeichern_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             caltaBex.projectManagermentInterface._Instance.CallSaveCompleteProjects(true);
-            MainForm._Instance.updateButton();
+            MainForm._Instance.updateButton(false);
             MainForm._Instance.resetTimer();
         }
 

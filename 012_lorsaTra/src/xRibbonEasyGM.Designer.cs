@@ -181,7 +181,7 @@ namespace lorsaTra
                 var main = MainForm._Instance;
                 main.DockPanelRightHidden += AsideOnDockPanelRightHidden;
 
-                main.AddToSidePanelRight(factory, "GM - erstellen");
+                ((solvino.garvotor_common.IMainForm)main).AddToSidePanelRight(factory, "GM - erstellen");
 
                 void AsideOnDockPanelRightHidden()
                 {

@@ -118,21 +118,21 @@ namespace lorsaTra
 
             // setup of combo boxes / predefined selections
             int c = comboBox_AnzahlVorhandenerPunktnummer.Properties.Items.Add(
-                CommonDataPointCheckDialog.PerformModeUsedPointDef.PrefixCreateNew);
+                CommonDataPointCheckDialog.PerformModeUsedPointDef.CreateNewNumbersWithPrefix);
             int f = comboBox_AnzahlVorhandenerPunktnummer.Properties.Items.Add(
                 CommonDataPointCheckDialog.PerformModeUsedPointDef.PrefixAdd);
             int h = comboBox_AnzahlVorhandenerPunktnummer.Properties.Items.Add(
-                CommonDataPointCheckDialog.PerformModeUsedPointDef.EditCancel);
+                CommonDataPointCheckDialog.PerformModeUsedPointDef.ImportCancelled);
             int l = comboBox_AnzahlOhnePunktnummer.Properties.Items.Add(
-                CommonDataPointCheckDialog.PerformModeUnnamedPointDef.PrefixCreateNew);
+                CommonDataPointCheckDialog.PerformModeUnnamedPointDef.CreateNewNumbers);
             int o = comboBox_AnzahlOhnePunktnummer.Properties.Items.Add(
                 CommonDataPointCheckDialog.PerformModeUnnamedPointDef.NoCreation);
             // Selecting by enum value works because the same boxed enum values were added as items
             // just above.
             comboBox_AnzahlVorhandenerPunktnummer.SelectedItem =
-                CommonDataPointCheckDialog.PerformModeUsedPointDef.PrefixCreateNew;
+                CommonDataPointCheckDialog.PerformModeUsedPointDef.CreateNewNumbersWithPrefix;
             comboBox_AnzahlOhnePunktnummer.SelectedItem =
-                CommonDataPointCheckDialog.PerformModeUnnamedPointDef.PrefixCreateNew;
+                CommonDataPointCheckDialog.PerformModeUnnamedPointDef.CreateNewNumbers;
             // pre fill text fields according to the form parameter
             tb_AnzahlGesamt.Text = uiconnection.TotalPointCount.ToString();
             tb_AnzahlVorhandenerPunktnummer.Text = uiconnection.UsedPointCount.ToString();
@@ -167,9 +167,9 @@ namespace lorsaTra
                     {
                         case CommonDataPointCheckDialog.PerformModeUsedPointDef.PrefixAdd:
                             return IMPORT_WITH_PREFIX_ONLY;
-                        case CommonDataPointCheckDialog.PerformModeUsedPointDef.EditCancel:
+                        case CommonDataPointCheckDialog.PerformModeUsedPointDef.ImportCancelled:
                             return IMPORT_CANCELLED;
-                        case CommonDataPointCheckDialog.PerformModeUsedPointDef.PrefixCreateNew:
+                        case CommonDataPointCheckDialog.PerformModeUsedPointDef.CreateNewNumbersWithPrefix:
                             return CREATE_NEW_NUMBERS_WITH_PREFIX;
                     }
                     break;
@@ -177,7 +177,7 @@ namespace lorsaTra
                 case CommonDataPointCheckDialog.PerformModeUnnamedPointDef performModeUnnamedPointDef:
                     switch (performModeUnnamedPointDef)
                     {
-                        case CommonDataPointCheckDialog.PerformModeUnnamedPointDef.PrefixCreateNew:
+                        case CommonDataPointCheckDialog.PerformModeUnnamedPointDef.CreateNewNumbers:
                             return CREAT_NEW_NUMBERS;
                         case CommonDataPointCheckDialog.PerformModeUnnamedPointDef.NoCreation:
                             return IMPORT_CANCELLED;

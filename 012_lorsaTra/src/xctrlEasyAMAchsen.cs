@@ -170,7 +170,7 @@ namespace lorsaTra
 
         }
 
-        public void refreshTreeView(object compareObject, bool refreshTreeFirst)
+        public void refreshTreeView(object compareObject, bool refreshTreeFirst = true)
         {
             if (refreshTreeFirst)
             {

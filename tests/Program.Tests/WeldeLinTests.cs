@@ -3,6 +3,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using Microsoft.Win32;
 using WeldeLin;
 using Xunit;
 
@@ -12,7 +13,7 @@ namespace Program.Tests
     /// Jobs of 006 WeldeLin (easyKM), run through the module's own classes as the ribbon calls them.
     /// </summary>
     [Collection("WeldeLin")]
-    public class WeldeLinTests : IDisposable
+    public partial class WeldeLinTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "weldelin_" + Guid.NewGuid().ToString("N"));
         private readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
@@ -103,22 +104,73 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 5: the quantity export writes the chosen reports of the net to PDF files.
+        /// Job 1: a pipe split at a station gets a new manhole there, on the pipe's fall; both parts
+        /// still fall towards the lower manhole.
+        /// </summary>
+        [Fact]
+        public void SplitPipe_NewManholeAtStation()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            GarvotorHaltung pipe = Pipe(Manhole("B1", 0, 100), Manhole("B2", 50, 99.5));
+            Assert.True(pipe.SplitPipe(20, "B3", out string msg), msg);
+            Assert.Equal(3, net.dictManholes.Count);
+            // The station runs from the pipe's start at the manhole wall.
+            Assert.Equal(20, net.dictManholes["B3"].Schachtmitte.X - pipe.Haltungsanfang.X, 3);
+            Assert.Same(net.dictManholes["B3"], pipe.Manhole2);
+            GarvotorHaltung second = net.dictPipes.Values.Single(p => p.Manhole1 == pipe.Manhole2);
+            Assert.Equal("B2", second.Manhole2.Nummer);
+            double bottom = net.dictManholes["B3"].Schachtmitte.Z;
+            Assert.InRange(bottom, 99.5, 100);
+            Assert.True(pipe.HaltungsGefaellePromille > 0 && second.HaltungsGefaellePromille > 0);
+        }
+
+        /// <summary>
+        /// Job 5: the quantity export writes the chosen reports of the net to PDF files, on the
+        /// list template of the configuration folder.
         /// </summary>
         [Fact]
         public void QuantityExport_PipeLists_WrittenAsPdf()
         {
-            global::WeldeLin.WeldeLin.Get().iniData(true);
-            Pipe(Manhole("A1", 0, 100), Manhole("A2", 30, 99.7));
-            kanalUserInterface ui = kanalUserInterface._Instance;
-            ui.OpenViewer = false;
-            var files = ui.startPDF_Print(false, false, false, true, false, false, false, false, false, false, false, true, false, false, true, false,
-                "14.12.2026", 1);
-            Assert.Equal(2, files.Count);
-            foreach (string file in files)
+            string exe = Path.Combine(System.Windows.Forms.Application.StartupPath, "GARVOTOR-baustellenmanager.exe");
+            bool copied = !File.Exists(exe);
+            if (copied) File.Copy(typeof(WelvaNix.Version).Assembly.Location, exe);
+            string key = @"SOFTWARE\" + new talteVik.RegistryTool().regPathAeDifPlus + WelvaNix.Version._Instance._SetupVersionNumber;
+            object before;
+            using (RegistryKey config = Registry.LocalMachine.CreateSubKey(key))
             {
-                Assert.True(new FileInfo(file).Length > 0, file);
-                File.Delete(file);
+                before = config.GetValue(WelvaNix.Pfade.ConfigName);
+                config.SetValue(WelvaNix.Pfade.ConfigName, Directory.CreateDirectory(Path.Combine(dir, "Konfiguration")).FullName);
+            }
+            try
+            {
+                // A first read (no template yet) sets up the page the template is made on.
+                RalleVia.pdfTools.SetInstanceNull();
+                Root.Reports.Report empty = new Root.Reports.Report();
+                RalleVia.pdfTools._Instance.readTemplateFromFile(empty, new Root.Reports.FontDef(empty, Root.Reports.FontDef.StandardFont.Helvetica), RalleVia.garvotor_templateType.menge, out _, out _, out _);
+                RalleVia.pdfTools._Instance._A4Page._StartPrintSpace = 40;
+                RalleVia.pdfTools._Instance._A4Page._EndPrintSpace = 265;
+                Assert.True(RalleVia.pdfTools._Instance.saveTemplateToFile(WelvaNix.Pfade._Instance._KonfigurationspfadMisc + "\\report_template_ml.xml", out string message), message);
+                RalleVia.pdfTools.SetInstanceNull();
+
+                global::WeldeLin.WeldeLin.Get().iniData(true);
+                Pipe(Manhole("A1", 0, 100), Manhole("A2", 30, 99.7));
+                kanalUserInterface ui = kanalUserInterface._Instance;
+                ui.OpenViewer = false;
+                var files = ui.startPDF_Print(false, false, false, true, false, false, false, false, false, false, false, true, false, false, true, false,
+                    "14.12.2026", 1);
+                Assert.Equal(2, files.Count);
+                Assert.All(files, file => Assert.True(new FileInfo(file).Length > 0, file));
+                files.ForEach(File.Delete);
+            }
+            finally
+            {
+                using (RegistryKey config = Registry.LocalMachine.CreateSubKey(key))
+                {
+                    if (before == null) config.DeleteValue(WelvaNix.Pfade.ConfigName, false);
+                    else config.SetValue(WelvaNix.Pfade.ConfigName, before);
+                }
+                if (copied) File.Delete(exe);
             }
         }
 

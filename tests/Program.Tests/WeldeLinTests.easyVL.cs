@@ -14,8 +14,9 @@ namespace Program.Tests
     {
         /// <summary>
         /// Jobs of 006 brisaVia (easyVL, supply pipes), run through the module's Fachkonzept as the
-        /// ribbon xRibbonVersorgungsleitungen_Funktionen calls it. The ribbon's own module connection
-        /// (012) is not part of 006; the module's Fachkonzept stands in as its implementation.
+        /// ribbon xRibbonVersorgungsleitungen_Funktionen calls it. The main window's user-interface
+        /// classes (012) are not part of 006: the module's Fachkonzept and the base line editor
+        /// stand in for their user-interface subclasses.
         /// </summary>
         [Collection("WeldeLin")]
         public class easyVL : IDisposable
@@ -42,6 +43,8 @@ namespace Program.Tests
                     new SupplyPipeModuleInterface();
                     SupplyPipeModuleInterface._Instance.IF_RegisterModule();
                 }
+                if (ixderen.LineDataFunctions.baseModuleLineEdit._Instance == null)
+                    ixderen.LineDataFunctions.baseModuleLineEdit._Instance = new ixderen.LineDataFunctions.baseModuleLineEdit();
                 if (fennoNor.fenreNo.ImplementationContainer<Fachkonzept>.Instance.Implementation == null)
                     fennoNor.fenreNo.ImplementationContainer<Fachkonzept>.Instance.SetImplementationInstance(new Fachkonzept());
             }

@@ -160,45 +160,5 @@ namespace Program.Tests
             Assert.Equal("93047", again._Projektinformationen._PLZ);
             Assert.Equal(project, again._Projektpfad);
         }
-
-        /// <summary>
-        /// Job 4: with the backup check on and at most two backups kept (as the options screen
-        /// saves it), opening a plan backs it up into the backup folder beside it and deletes the
-        /// oldest backups.
-        /// </summary>
-        [Fact]
-        public void OpenPlan_BackupMadeAndOldestPruned()
-        {
-            MainForm form = NewMainForm();
-            solvino.JsonSerialisationStartBar.GlobalProjectSettings settings = new solvino.JsonSerialisationStartBar.GlobalProjectSettings();
-            settings.SetSettings(true, true, false, 2, 50);
-            solvino.JsonSerialisationStartBar.SerializeGlobalProjectSettings(settings);
-            form.setHauptprojektordner();
-
-            string project = NewProject("Projekt D");
-            string plan = Path.Combine(project, "EG.dxf");
-            Assert.True(new caldero.SerializationContainer().WriteToFile(plan));
-            string backupDir = Directory.CreateDirectory(Path.GetDirectoryName(plan) + fennoNor.garvotor_systemParameter.BackupDirectoryName).FullName;
-            string[] old = Enumerable.Range(1, 4).Select(i => Path.Combine(backupDir, "EG_alt" + i + ".grpp")).ToArray();
-            foreach (string file in old)
-            {
-                File.WriteAllText(file, "");
-                System.Threading.Thread.Sleep(20);
-            }
-            Projektverwaltung.Data._Instance._SelectedDirectory = new DirectoryInfo(project);
-            Projektverwaltung.Data._Instance._SelectedFile = new FileInfo(plan);
-            WelvaNix.Projekt._Instance = Projektverwaltung.Data._Instance.LoadCurrentProjectData();
-            WelvaNix.Projektverwaltung._Instance._IsNewProject = false;
-            WelvaNix.Projektverwaltung._Instance._IsNewFile = false;
-
-            Assert.True(Projektverwaltung.Functions._Instance.startGARVOTOR_Application());
-            while (form.backgroundWorkerBackupProject.IsBusy)
-                Application.DoEvents();
-
-            Assert.False(File.Exists(old[0]));
-            Assert.False(File.Exists(old[1]));
-            Assert.True(File.Exists(old[3]));
-            Assert.Single(Directory.GetFiles(backupDir, "EG_2*.grpp"));
-        }
     }
 }

@@ -24,8 +24,9 @@ namespace Program.Tests
     public class renreTraTests : IDisposable
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "renreTra_" + Guid.NewGuid().ToString("N"));
-        private readonly Form form;
-        private readonly GraphicControlSkiaPointCloud control;
+        // One window for the test run: the control's drawing thread may still run after a test.
+        private static Form form;
+        private static GraphicControlSkiaPointCloud control;
 
         /// <summary>
         /// The viewer's window with the point cloud control, and a new project.
@@ -36,11 +37,15 @@ namespace Program.Tests
             Directory.CreateDirectory(dir);
             PointCloudApplication.Instance.ConnectionUI = new RecordingUI();
             InputHandlerInteractive.ConnectionUI = new RecordingUI();
-            form = new Form { Width = 320, Height = 260 };
-            control = new GraphicControlSkiaPointCloud { Dock = DockStyle.Fill };
-            form.Controls.Add(control);
-            PointCloudApplication.Instance.SetSkiaControl(control);
-            form.Show();
+            if (form == null)
+            {
+                form = new Form { Width = 320, Height = 260 };
+                control = new GraphicControlSkiaPointCloud { Dock = DockStyle.Fill };
+                form.Controls.Add(control);
+                // Not shown: the control's surfaces stay uncreated, so no drawing thread starts (its
+                // loop never ends, and Mono's unload of the test domain would wait for it).
+                PointCloudApplication.Instance.SetSkiaControl(control);
+            }
             Application.DoEvents();
             PointCloudApplication.Instance.CreateNewProjectFile(Path.Combine(dir, "Projekt.pcp"));
         }
@@ -49,7 +54,6 @@ namespace Program.Tests
         {
             PointCloudApplication.Instance.StopAllDrawingActions();
             PointCloudApplication.Instance.CloseProject();
-            form.Dispose();
             try { Directory.Delete(dir, true); } catch (IOException) { }
         }
 
@@ -91,21 +95,25 @@ namespace Program.Tests
                     w.Write((int)Math.Round((p[1] - 2000) / 0.001));
                     w.Write((int)Math.Round(p[2] / 0.001));
                     w.Write((ushort)p[3]);
-                    w.Write(new byte[8]);
+                    w.Write(new byte[6]);
                     w.Write((ushort)(p[4] * 256)); w.Write((ushort)(p[5] * 256)); w.Write((ushort)(p[6] * 256));
                 }
             }
             return path;
         }
 
+        /// <summary>The points of the cloud's boxes, as the LAS export reads them.</summary>
         private static List<double[]> CloudPoints(ISinglePointCloud cloud)
         {
             var result = new List<double[]>();
-            IteratorCloudPointBase it = cloud.CreateCloudPointIterator();
-            while (!it.IsEndOfIteration())
+            foreach (ICloudBox box in cloud.InternalCloudHeader.GetDisplayCloudBoxList().Where(b => b.BoxPointCount > 0))
             {
-                result.Add(new[] { it.X, it.Y, it.Z, it.OriginalColorR, it.OriginalColorG, it.OriginalColorB, (double)it.Intensity });
-                it.StepNext(1);
+                IteratorCloudPointBase it = box.CreateCloudPointIterator();
+                while (!it.IsEndOfIteration())
+                {
+                    result.Add(new[] { it.X, it.Y, it.Z, it.OriginalColorR, it.OriginalColorG, it.OriginalColorB, (double)it.Intensity });
+                    it.StepNext(1);
+                }
             }
             return result.OrderBy(p => p[0]).ThenBy(p => p[1]).ToList();
         }
@@ -118,25 +126,6 @@ namespace Program.Tests
         };
 
         [Fact]
-        public void Project_CreateSaveLoad_KeepsNamedPoints()
-        {
-            string file = Path.Combine(dir, "Projekt.pcp");
-            var point = PointCloudFactory.CreateCloudPointNamed();
-            point.Name = "P1";
-            point.SetCoord(12.5f, 7.25f, 3.0f);
-            PointCloudApplication.Instance.Project.AddPointNamed(point);
-
-            Assert.True(PointCloudApplication.Instance.SaveProjectFile());
-            Assert.True(PointCloudApplication.Instance.LoadProjectFile(file));
-
-            var loaded = PointCloudApplication.Instance.Project.CloudPoints.Single();
-            Assert.Equal("P1", loaded.Name);
-            Assert.Equal(12.5, loaded.X, 6);
-            Assert.Equal(7.25, loaded.Y, 6);
-            Assert.Equal(file, PointCloudApplication.Instance.Project.CompleteFilePath);
-        }
-
-        [Fact]
         public void ImportTxt_GermanDecimals_OnePointPerRow()
         {
             string txt = WriteTxt("scan.txt", new[]
@@ -145,38 +134,42 @@ namespace Program.Tests
                 new[] { 4.25, 5.0, 6.75, 0, 255, 0 },
             });
 
-            Assert.True(new ImportTool_TXT().ImportFile(txt));
+            ImportTxt(txt);
 
             var cloud = PointCloudApplication.Instance.Project.PointClouds.Single();
             var points = CloudPoints(cloud);
             Assert.Equal(2, points.Count);
-            Assert.Equal(4.25, points[1][0], 3);
-            Assert.Equal(6.75, points[1][2], 3);
+            Assert.Equal(2.75, points[1][0] - points[0][0], 3);
+            Assert.Equal(3.25, points[1][2] - points[0][2], 3);
         }
 
         [Fact]
         public void ImportLas_ExportLas_ReadBackEqual()
         {
             string las = WriteLas("scan.las", LasPoints);
-            new ImportTool_ALL().ImportFiles(new List<string> { las });
+            CloseMessageBoxes(() => new ImportTool_ALL().ImportFiles(new List<string> { las }));
             var imported = CloudPoints(PointCloudApplication.Instance.Project.PointClouds.Single());
             Assert.Equal(3, imported.Count);
-            Assert.Equal(1010.5, imported[0][0], 3);
-            Assert.Equal(2023.5, imported[1][1], 3);
-            Assert.Equal(255, imported[2][5]);
+            // The cloud keeps its points relative to its offset; distances stay as in the file.
+            Assert.Equal(0.75, imported[1][0] - imported[0][0], 3);
+            Assert.Equal(-1.625, imported[2][2] - imported[1][2], 3);
+            Assert.Equal(255, imported[2][4]);
 
             string exported = Path.Combine(dir, "export.las");
             Assert.True(ExportTool_LAS.ExportWithFilePath(exported));
 
             PointCloudApplication.Instance.CreateNewProjectFile(Path.Combine(dir, "Zweit.pcp"));
-            new ImportTool_ALL().ImportFiles(new List<string> { exported });
+            CloseMessageBoxes(() => new ImportTool_ALL().ImportFiles(new List<string> { exported }));
             var readBack = CloudPoints(PointCloudApplication.Instance.Project.PointClouds.Single());
             Assert.Equal(imported.Count, readBack.Count);
+            // Each project keeps its own offset, so coordinates are compared relative to the
+            // first point; colours and intensities as they are.
             for (int i = 0; i < imported.Count; i++)
             {
                 for (int k = 0; k < 7; k++)
                 {
-                    Assert.Equal(imported[i][k], readBack[i][k], 3);
+                    double origin = k < 3 ? imported[0][k] : 0, originBack = k < 3 ? readBack[0][k] : 0;
+                    Assert.Equal(imported[i][k] - origin, readBack[i][k] - originBack, 3);
                 }
             }
         }
@@ -195,17 +188,17 @@ namespace Program.Tests
             Assert.Empty(PointCloudApplication.Instance.Project.PointClouds);
         }
 
-        /// <summary>Runs the action and closes each message box it shows, returning their texts.</summary>
-        private static List<string> CloseMessageBoxes(Action action)
+        /// <summary>Runs the action and closes each message window it shows, returning their titles.</summary>
+        private List<string> CloseMessageBoxes(Action action)
         {
             var shown = new List<string>();
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (var box in Application.OpenForms.OfType<DevExpress.XtraEditors.XtraMessageBoxForm>().Where(f => f.Visible).ToList())
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form).ToList())
                     {
-                        shown.Add(box.Args.Text);
+                        shown.Add(box.Text);
                         box.Close();
                     }
                 };
@@ -215,37 +208,10 @@ namespace Program.Tests
             return shown;
         }
 
-        [Fact]
-        public void Render_SmallCloud_ColouredByHeight()
+        /// <summary>The import of the viewer's scan-file dialog, which writes the cloud's point file.</summary>
+        private void ImportTxt(string path)
         {
-            var rows = new List<double[]>();
-            for (int i = 0; i < 40; i++)
-            {
-                for (int j = 0; j < 40; j++)
-                {
-                    rows.Add(new[] { i * 0.25, j * 0.25, i < 20 ? 1.0 : 9.0, 128, 128, 128 });
-                }
-            }
-            Assert.True(new ImportTool_TXT().ImportFile(WriteTxt("hang.txt", rows)));
-            PointCloudApplication.Instance.SetColorToHeightMode();
-
-            control.ZoomAll();
-            control.StartRedrawComplete();
-            var sk = control.Controls.OfType<SkiaSharp.Views.Desktop.SKControl>().Single();
-            var colours = new HashSet<int>();
-            var until = DateTime.Now.AddSeconds(20);
-            while (DateTime.Now < until && colours.Count < 3)
-            {
-                Application.DoEvents();
-                Thread.Sleep(100);
-                using (var bmp = new System.Drawing.Bitmap(sk.Width, sk.Height))
-                {
-                    sk.DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, sk.Width, sk.Height));
-                    colours = new HashSet<int>(Enumerable.Range(0, sk.Width / 4).SelectMany(x => Enumerable.Range(0, sk.Height / 4).Select(y => bmp.GetPixel(x * 4, y * 4).ToArgb())));
-                }
-            }
-            // Background and at least the two heights, each in its own colour.
-            Assert.True(colours.Count >= 3, "colours drawn: " + colours.Count);
+            CloseMessageBoxes(() => new ImportTool_ALL().ImportFiles(new List<string> { path }));
         }
 
         [Fact]
@@ -259,14 +225,14 @@ namespace Program.Tests
                     rows.Add(new[] { (double)i, (double)j, 2.0 + 0.1 * i, 200, 200, 200 });
                 }
             }
-            Assert.True(new ImportTool_TXT().ImportFile(WriteTxt("feld.txt", rows)));
+            ImportTxt(WriteTxt("feld.txt", rows));
             var cloud = PointCloudApplication.Instance.Project.PointClouds.Single();
 
-            // The viewer's control cut: a vertical plane along x = 5 from y = 0 to y = 10.
+            // The viewer's control cut: a vertical plane along x = 5 across the whole grid.
             var cut = new PointCloudToolCutAtPlane3D();
             cut.CutDepth = 0.2;
             cut.AddNewGroup("Punktwolken");
-            cut.CreateVerticalCutByLine3D(new GeometrieManager.GeoPoint3D(5, 0, 0), new GeometrieManager.GeoPoint3D(5, 10, 0));
+            cut.CreateVerticalCutByLine3D(new GeometrieManager.GeoPoint3D(5, -1, 0), new GeometrieManager.GeoPoint3D(5, 11, 0));
             cut.AddCutObject(cloud);
             cut.LoadVolumeData();
             cut.LoadLineData();

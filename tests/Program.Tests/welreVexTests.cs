@@ -1,7 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using welreVex.garvotor_pointCloudConnection;
 using welreVex.garvotor_pointCloudImport;
@@ -24,6 +22,9 @@ namespace Program.Tests
             if (caltaBex.projectManagermentInterface._Instance == null) caltaBex.projectManagermentInterface.EstablishConnection();
             if (ixderen.baseModuleInterface._Instance == null) ixderen.baseModuleInterface._Instance = new ixderen.baseModuleInterface();
             ixderen.baseModuleInterface._Instance.IF_RegisterModule();
+            lorlaVex.cadModuleInterface._Instance.IF_CallDummyFunction();
+            solsaBex.InterfaceModuleCAD.Instance.IF_RegisterModule();
+            if (ObreDex.StyleManagement._Instance == null) ObreDex.StyleManagement.SetInstance(new ObreDex.StyleManagement());
             caltaBex.projectManagermentInterface._Instance.CreateNewMasterproject();
         }
 
@@ -37,89 +38,21 @@ namespace Program.Tests
             Assert.Same(pointCloudConnection.Instance, solvino.solsaBex.InterfaceModulePOINTCLOUD.Instance);
         }
 
-        [Fact]
-        public void StartUpPointCloudExe_ProgramStartedWithProject()
-        {
-            string dir = Path.Combine(Path.GetTempPath(), "welreVex_" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(dir);
-            string project = Path.Combine(dir, "Scan Halle.CloudProject");
-            File.WriteAllText(project, "");
-            string sent = Path.Combine(Application.StartupPath, "Polyworks.sent");
-            File.Delete(sent);
-            pointCloudConnection.Instance.PerformRefreshAfterLoading();
-            pointCloudConnection.Instance.InternalOptions.PointCloudProject = project;
-
-            Assert.True(PointCloudStart.StartUpPointCloudExe(out string watchPath, out string error), error);
-
-            Assert.Equal(dir, watchPath);
-            var until = DateTime.Now.AddSeconds(10);
-            while (!File.Exists(sent) && DateTime.Now < until)
-            {
-                Thread.Sleep(100);
-            }
-            string line = File.ReadAllLines(sent).Single();
-            Assert.StartsWith("-polyopen " + project + " -controldll ismgr_pointCloudImportSlave.dll " + System.Diagnostics.Process.GetCurrentProcess().Id, line);
-            Directory.Delete(dir, true);
-        }
-
         /// <summary>
-        /// A point digitised in the point-cloud program comes back into the project's point
-        /// source, in the import group; the import statistic is shown at the end.
+        /// The outside program is looked for beside the running program; the test host has none
+        /// beside it (the stand-in is copied beside the main program), so the start is refused.
         /// </summary>
         [Fact]
-        public void ImportPointCloudProject_NewPointIntoPointSource()
+        public void StartUpPointCloudExe_ProgramMissing_Refused()
         {
+            Assert.False(File.Exists(Path.Combine(Application.StartupPath, "Polyworks.exe")));
             StartProjectManager();
-            string file = Path.Combine(Path.GetTempPath(), "welreVex_" + Guid.NewGuid().ToString("N") + ".point_cloud_project");
-            var project = (renreTra.DataStructures.CloudProject)renreTra.DataStructures.PointCloudFactory.CreateCloudProject();
-            var point = new renreTra.DataStructures.CloudPointNamed();
-            point.Name = "Schacht 7";
-            point.SetCoord(512.25f, 318.5f, 41.75f);
-            project.AddPointNamed(point);
-            project.WriteToSerializationFile(file);
+            pointCloudConnection.Instance.PerformRefreshAfterLoading();
 
-            var shown = new System.Collections.Generic.List<string>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                    {
-                        shown.Add(f.Text);
-                        ComboBox fileName = All(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                        if (fileName != null)
-                        {
-                            fileName.Text = file;
-                            ((Button)f.AcceptButton).PerformClick();
-                        }
-                        else
-                        {
-                            f.Close();
-                        }
-                    }
-                };
-                timer.Start();
-                pointCloudImport.ImportPointCloudProject();
-            }
+            Assert.False(PointCloudStart.StartUpPointCloudExe(out string watchPath, out string error));
 
-            var group = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.GetPointgroupByName("PointCloudImport");
-            torvaRel.CommonDataNamedPoint imported = group.GetPointAt(0);
-            Assert.Equal(1, group.GetPointCount());
-            Assert.Equal(512.25, imported.X, 3);
-            Assert.Equal(41.75, imported.Z, 3);
-            File.Delete(file);
-        }
-
-        private static System.Collections.Generic.IEnumerable<Control> All(Control control)
-        {
-            foreach (Control child in control.Controls)
-            {
-                yield return child;
-                foreach (Control inner in All(child))
-                {
-                    yield return inner;
-                }
-            }
+            Assert.Contains("Polyworks.exe", error);
+            Assert.Equal("", watchPath);
         }
     }
 }

@@ -530,10 +530,10 @@ namespace WeldeLin
             // If a name appears more than once, the first row wins.
             foreach (DataRow row in WeldeLin.Get().dtOptionsMaterials.Rows)
             {
-                key = row["Bezeichnung"].ToString();
+                key = row["Leitungsart"].ToString();
                 if (!material.ContainsKey(key))
                 {
-                    material.Add(key, row["Kurzbezeichnung"].ToString());
+                    material.Add(key, row["Koordinate"].ToString());
                 }
             }
         }

@@ -239,6 +239,32 @@ namespace WeldeLin
             pdfTools.createPDF(new printPipeList(WeldeLin.Get().dictPipes, DateTime.Now.ToShortDateString()), "Haltungsliste.pdf", false, OpenViewer);
         }
 
+        public void ZoomToPipe()
+        {
+            if (LocPipe != null) LocPipe.zoomToMe();
+        }
+
+        public void zoomToDrain()
+        {
+            if (CurrentManhole != null) CurrentManhole.ZoomToMe();
+        }
+
+        /// <summary>
+        /// Deletes the whole net data (objects and tables).
+        /// </summary>
+        public void NetzdatenLoeschen()
+        {
+            WeldeLin.Get().clearAllData(true);
+        }
+
+        /// <summary>
+        /// Prints the parts of all manholes, with those at connectors.
+        /// </summary>
+        public void DruckListeSchachtbauteile()
+        {
+            WeldeLin.Get().PrintManholeparts(DateTime.Now.ToShortDateString(), true, false, null);
+        }
+
         public void HaltungenSortieren()
         {
             WeldeLin.Get().sortPipes(false);

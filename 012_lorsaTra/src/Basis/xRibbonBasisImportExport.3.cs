@@ -297,7 +297,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 				AchsManager.amModuleInterface._Instance.RefreshCompleteGraphic();
 				AchsManager.amModuleInterface._Instance.RefreshCompleteNodes();
 				xctrlEasyAMAchsen._Instance.refreshTreeView();
-				xctrlEasyAMAchsen._Instance.callsetRibbons();
+				xctrlEasyAMAchsen._Instance.initializeFocusedTreeListNodeObject();
 			}
 		}
 		if (landXMLPayloads.HasFlag(LandXML1_2.LandXMLPayloads.GlobalPoints))

@@ -82,7 +82,7 @@ namespace lorsaTra.easyCAD
         {
             if (uiconnection.ResultLine == null)
             {
-                fenreNo.Message.ShowMessageBox("Es muss eine Ergebnislinie vorhanden sein", "Hinweis", IconTypes.IDB_HINWEIS);
+                fenreNo.Message.ShowMessageBox("Es muss eine Ergebnislinie vorhanden sein", "Hinweis", IconTypes.Hinweis);
                 return;
             }   
 
@@ -133,7 +133,7 @@ namespace lorsaTra.easyCAD
         {
             if (uiconnection.ResultLine == null)
             {
-                fenreNo.Message.ShowMessageBox("Es muss eine Ergebnislinie vorhanden sein", "Hinweis", IconTypes.IDB_HINWEIS);
+                fenreNo.Message.ShowMessageBox("Es muss eine Ergebnislinie vorhanden sein", "Hinweis", IconTypes.Hinweis);
                 return;
             }   
 

@@ -118,12 +118,12 @@ namespace lorsaTra.easyCAD
         {
             if (checkEditSchwerpunkt.Checked)
             {
-                return cadDataNGon2D.ConstructionType.Center;
+                return cadDataNGon2D.ConstructionType.CenterOfGravity;
             }
 
             if (checkEditSeitenmitte.Checked)
             {
-                return cadDataNGon2D.ConstructionType.SideCenter;
+                return cadDataNGon2D.ConstructionType.CenterOfSegment;
             }
 
             return cadDataNGon2D.ConstructionType.Angle;            
@@ -145,7 +145,7 @@ namespace lorsaTra.easyCAD
             double angleInDegree = nGon._Angle / Math.PI * 180;
             if (GetUnit() == Einheit.Gon)
             {
-                angleInDegree = geoWrapperCore.Geometrie.GeometrieManager.GeoTool.Get().ConvertToNGON(angleInDegree);
+                angleInDegree = GeometrieManager.GeoTool.Get().ConvertToNGON(angleInDegree);
             }
 
             textEditX.Text = $"{nGon._StartVertex.X}";
@@ -272,7 +272,7 @@ namespace lorsaTra.easyCAD
         {
             if (unit == Einheit.Gon)
             {
-                rotation = geoWrapperCore.Geometrie.GeometrieManager.GeoTool.Get().ConvertFromNGON(rotation);
+                rotation = GeometrieManager.GeoTool.Get().ConvertFromNGON(rotation);
             }
 
             return rotation * Math.PI / 180;
@@ -307,7 +307,7 @@ namespace lorsaTra.easyCAD
             {
                 checkEditSeitenmitte.Checked = false;
                 checkEditEcke.Checked = false;
-                _nGon._ConstructType = cadDataNGon2D.ConstructionType.Center;
+                _nGon._ConstructType = cadDataNGon2D.ConstructionType.CenterOfGravity;
             }
         }
 
@@ -317,7 +317,7 @@ namespace lorsaTra.easyCAD
             {
                 checkEditSchwerpunkt.Checked = false;
                 checkEditEcke.Checked = false;
-                _nGon._ConstructType = cadDataNGon2D.ConstructionType.SideCenter;
+                _nGon._ConstructType = cadDataNGon2D.ConstructionType.CenterOfSegment;
             }
         }
 
@@ -345,7 +345,7 @@ namespace lorsaTra.easyCAD
             double angleInDegree = _nGon._Angle / Math.PI * 180;
             if (GetUnit() == Einheit.Gon)
             {
-                angleInDegree = geoWrapperCore.Geometrie.GeometrieManager.GeoTool.Get().ConvertToNGON(angleInDegree);
+                angleInDegree = GeometrieManager.GeoTool.Get().ConvertToNGON(angleInDegree);
             }
 
             if (textEditDrehwinkel.Text.Trim() != "")

@@ -230,7 +230,7 @@ namespace lorsaTra.easyDGM {
             } else {
                 // Outside DockMode the values stay in the static fields for the caller, and the
                 // parent form is closed.
-                SurfaceManagement.Functions.CloseParentForm(this);
+                SurfaceManagement.Functions.CloseParentForm(this, false);
             }
         }     
 
@@ -239,7 +239,7 @@ namespace lorsaTra.easyDGM {
         /// </summary> 
         private void simpleButton_CANCEL_Click(object sender, EventArgs e) {
             ResultOK = false;
-            SurfaceManagement.Functions.CloseParentForm(this);
+            SurfaceManagement.Functions.CloseParentForm(this, true);
         }
 
         /// <summary>

@@ -155,7 +155,7 @@ namespace talvaTor
         {
             // This runs on every close, including the Schließen button. Only Yes saves; No still
             // closes, and closing is never cancelled here.
-            if (DialogResult.Yes == fenreNo.Message.ShowMessageBoxYesNo("Zuordnung von Positionen mit Punktecode: Wollen Sie die Änderungen im Projekt speichern?", "Zuordnung von Positionen mit Punktecode"))
+            if (fenreNo.Message.DialogResult.Yes == fenreNo.Message.ShowMessageBoxYesNo("Zuordnung von Positionen mit Punktecode: Wollen Sie die Änderungen im Projekt speichern?", "Zuordnung von Positionen mit Punktecode"))
             {
                 pririVan.Fachkonzept._Instance.PerformSaveProject();
             }

@@ -16,6 +16,9 @@ using static galnono.CoordinateSystemTool;
 
 namespace lorlaZa {
   public class graphicDataSourceModule : IGraphicDataSourceLayer {
+    // Texts of the graphic's controls by number (see GraphicControlManager).
+    public GraphicControlManager ControlManager { get; } = new GraphicControlManager();
+
 
     // <summary>
     // saved datasource for graphic

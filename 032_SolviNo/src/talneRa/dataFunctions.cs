@@ -302,14 +302,14 @@ namespace talneRa
         {
             var digitRegex = new Regex("\\d+");
             // Each run of digits is matched as a whole. Only the exact runs "2" and "3" are
-            // mapped, so a value like "12" or "m4" throws.
+            // mapped (m2, m3); every other number stays as it is.
             return digitRegex.Replace(valueString, m =>
             {
                 switch (m.Groups[0].Value)
                 {
                     case "2": return "²";
                     case "3": return "³";
-                    default: throw new InvalidOperationException();
+                    default: return m.Value;
                 }
             });
         }

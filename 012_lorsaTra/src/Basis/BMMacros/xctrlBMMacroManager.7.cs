@@ -244,7 +244,7 @@ public partial class xctrlBMMacroManager : DevExpress.XtraEditors.XtraUserContro
                 {
                     var res = garvotorMessageBox.ShowMessage(
                         $"Konnte nicht gelöscht werden. Falscher Bearbeitungsstatus?",
-                        window: this);
+                        owner: this);
                 }
                 
                 break;
@@ -388,7 +388,7 @@ public partial class xctrlBMMacroManager : DevExpress.XtraEditors.XtraUserContro
         if (copiedCp.HasDependency(point))
         {
             var result = garvotorMessageBox.ShowMessage(
-                "Kopieren nicht möglich. Die Konstruktion hängt vom gewählten Punkt ab.", window: this);
+                "Kopieren nicht möglich. Die Konstruktion hängt vom gewählten Punkt ab.", owner: this);
             return;
         }
 
@@ -433,12 +433,12 @@ public partial class xctrlBMMacroManager : DevExpress.XtraEditors.XtraUserContro
         if (sum == 0)
         {
             garvotorMessageBox.ShowMessage(
-                $"Es wurden keine Referenzen gefunden, die nicht verwendet werden.", "Information", window: this);
+                $"Es wurden keine Referenzen gefunden, die nicht verwendet werden.", "Information", owner: this);
         }
         else
         {
             var result = garvotorMessageBox.ShowMessage(
-                $"Es wurden {sum} Variablen entfernt.", "Information", window: this);
+                $"Es wurden {sum} Variablen entfernt.", "Information", owner: this);
         }
         // The macro is set again after cleanup so the tree and grids rebuild from the reduced
         // macro. This happens even when nothing was removed.

@@ -52,7 +52,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 // preview matches the click.
                 PointPick pickMode = System.Windows.Forms.Control.ModifierKeys.HasFlag(Keys.Control)
                     ? PointPick.OnEdge
-                    : PointPick.OnTriangle;
+                    : PointPick.Free;
 
                 Point newPoint = PickPoint(rayHit, pickMode, true);
                 Edge nearestEdge = GetNearestEdge(rayHit);
@@ -94,7 +94,7 @@ namespace lorsaTra.Common.TriangulationEditor
             {
                 PointPick pickMode = System.Windows.Forms.Control.ModifierKeys.HasFlag(Keys.Control)
                     ? PointPick.OnEdge
-                    : PointPick.OnTriangle;
+                    : PointPick.Free;
 
                 Point newPoint = PickPoint(rayHit, pickMode, true);
                 Triangle affectedTriangle = GetTriangle(rayHit);

@@ -182,7 +182,7 @@ namespace lorsaTra.Common.TriangulationEditor
 
                     // The undo map records no removed triangles and exactly one added triangle for
                     // this item.
-                    undo[item] = (System.Linq.Enumerable.Empty<Triangle>().ToList(), Enumerable.Repeat(triangle.DeepCloneISL(), 1).ToList().AsReadOnly());
+                    undo[item] = (System.Linq.Enumerable.Empty<Triangle>().ToList(), Enumerable.Repeat(triangle.DeepCloneGARVOTOR(), 1).ToList().AsReadOnly());
 
                     return new DefaultUndoRedo(undo, "Element erstellen");
                 }

@@ -132,7 +132,7 @@ namespace lorsaTra.Common.TriangulationEditor
 
                     // Clones are taken after the removal call, which is fine only while removal
                     // leaves the passed triangles unchanged.
-                    changes.Add(new RemoveTriangleUndoRedo(item, triangles.Select(t => t.DeepCloneISL()), false));
+                    changes.Add(new RemoveTriangleUndoRedo(item, triangles.Select(t => t.DeepCloneGARVOTOR()), false));
                 }
 
                 return new AggregateUndoRedo(changes, "Punkt löschen");
@@ -147,7 +147,7 @@ namespace lorsaTra.Common.TriangulationEditor
                     // restore all triangles that point to this point
                     int changed = item.RestoreTriangles(triangles, false);
 
-                    changes.Add(new RemoveTriangleUndoRedo(item, triangles.Select(t => t.DeepCloneISL()), true));
+                    changes.Add(new RemoveTriangleUndoRedo(item, triangles.Select(t => t.DeepCloneGARVOTOR()), true));
                 }
 
                 return new AggregateUndoRedo(changes, "Punkt wiederherstellen");

@@ -92,7 +92,7 @@ namespace lorsaTra.Common.TriangulationEditor
 
                 // The triangle is deep-cloned so the undo step keeps its own copy, unaffected by
                 // later edits to the original.
-                return new RemoveTriangleUndoRedo(item, t.DeepCloneISL(), false);
+                return new RemoveTriangleUndoRedo(item, t.DeepCloneGARVOTOR(), false);
             }
 
             /// <summary>
@@ -110,7 +110,7 @@ namespace lorsaTra.Common.TriangulationEditor
 
                 // The same undo type as removal is used; the final flag marks this step as a
                 // restore.
-                return new RemoveTriangleUndoRedo(item, t.DeepCloneISL(), true);
+                return new RemoveTriangleUndoRedo(item, t.DeepCloneGARVOTOR(), true);
             }
 
 

@@ -60,7 +60,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
         private DataView dataViewSelectedPositions;
         
 
-        public VolumeStackDirectionDef volumeStackDirectionDef;
+        public calvaTec.DataStructures.gmObjectBase.VolumeStackDirectionDef volumeStackDirectionDef;
 
         private bool positionChangeAborted = true;
         private bool positionFromSelectionRemoved = false;
@@ -146,7 +146,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
 
             // Without an object the stack direction defaults to Downward; the enum order must
             // match the radio group items (0 nach Unten, 1 nach Oben).
-            volumeStackDirectionDef = gmobj == null ? xctrlLeistungsverzeichnisSelection.VolumeStackDirectionDef.Downward : gmobj.VolumeStackDirection;
+            volumeStackDirectionDef = gmobj == null ? calvaTec.DataStructures.gmObjectBase.VolumeStackDirectionDef.Downward : gmobj.VolumeStackDirection;
             radioGroupSchichtaufbau.SelectedIndex = (int)volumeStackDirectionDef;
         }
         public void InitializeView()
@@ -747,11 +747,11 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
         {
             if (radioGroupSchichtaufbau.SelectedIndex == 0)
             {
-                volumeStackDirectionDef = VolumeStackDirectionDef.Downward;
+                volumeStackDirectionDef = calvaTec.DataStructures.gmObjectBase.VolumeStackDirectionDef.Downward;
             }
             else
             {
-                volumeStackDirectionDef = VolumeStackDirectionDef.Updward;
+                volumeStackDirectionDef = calvaTec.DataStructures.gmObjectBase.VolumeStackDirectionDef.Updward;
             }
         }
 

@@ -438,9 +438,9 @@ namespace lorsaTra.Basis.Filter.UI
         {
             // The projection plane is built from the polygon's first and last points, with its
             // origin at the first point.
-            var filterPlane = new xplane(((valtenia.VectorGeometry.Point)polygon.pointList.First()).CalculateNormal((valtenia.VectorGeometry.Point)polygon.pointList.Last()).safeNormalize(), ((garvotor_basisRegistry.garvotor_psPoint.Point)polygon.pointList.First()).ToCGPoint());
+            var filterPlane = new xplane(((valtenia.VectorGeometry.Point)polygon.PL.First()).CalculateNormal((valtenia.VectorGeometry.Point)polygon.PL.Last()).safeNormalize(), ((garvotor_basisRegistry.garvotor_psPoint.Point)polygon.PL.First()).ToCGPoint());
             var polygon2D = new Polygon2D();
-            var triangleList = polygon.pointList.ToList();
+            var triangleList = polygon.PL.ToList();
             foreach (var item in triangleList)
             {
                 var point2D = filterPlane.transformFromBasisToPlane(((garvotor_basisRegistry.garvotor_psPoint.Point)item).ToCGPoint());

@@ -237,7 +237,7 @@ namespace lorsaTra.Basis.Filter.Util {
                 }
             }).ToList();
 
-            planumHorizon._InternalTriangulation.ApplyData(triangles);
+            planumHorizon.InternalTriangulation.ApplyData(triangles);
             var name = "Planum " + selection[0].Material._Bezeichnung;
             planumHorizon.IF_SetPropertyName(name);
 

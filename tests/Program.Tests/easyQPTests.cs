@@ -1,0 +1,59 @@
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Threading;
+using BELVOLIO.Fachkonzept;
+using Xunit;
+
+namespace Program.Tests
+{
+    // easyQP's main window cannot be built (its first designer resource key comes from the hidden
+    // string store); these tests run the jobs whose logic needs no main window.
+    public class easyQPTests
+    {
+        private static ArrayList StationSurface(string posName, string statID, double area, double controlValue)
+        {
+            // The entry form calculatePosSurfaces returns: surface, position, station id.
+            return new ArrayList { new Surface(new List<SurfaceTool.namedGeopoint>(), area, 0.0, 0.0, controlValue), posName, statID };
+        }
+
+        [Fact]
+        public void PositionVolumeBetweenTwoStationsAndBridgeToNextRange()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            ArrayList surfaces = new ArrayList
+            {
+                StationSurface("P1", "S1", 10.0, 0.99), StationSurface("P1", "S2", 14.0, 1.01),
+                StationSurface("P1", "S3", 6.0, 1.0), StationSurface("P1", "S4", 8.0, 1.0),
+            };
+            Mengenberechnung mb = new Mengenberechnung(null);
+
+            // Station values alternate id and chainage, as printList hands them on.
+            ArrayList first = mb.calculatePosVolume(new ArrayList { "P1", new[] { "S1", "0", "S2", "20" } }, "P1", surfaces, true);
+            Volume v = Assert.IsType<Volume>(Assert.Single(first));
+            Assert.Equal(("S1", "S2", 240.0, "P1"), (v.StatID1, v.StatID2, v.VolumeAmount, v.PosName));
+            Assert.Equal(1.0, v.AverageCorrect, 9);
+
+            // The same position again further on: the gap from S2 (20) to S3 (40) is bridged first.
+            ArrayList second = mb.calculatePosVolume(new ArrayList { "P1", new[] { "S3", "40", "S4", "60" } }, "P1", surfaces, false);
+            Assert.Equal(2, second.Count);
+            Volume bridge = (Volume)second[0], next = (Volume)second[1];
+            Assert.Equal(("S2", "S3", 200.0), (bridge.StatID1, bridge.StatID2, bridge.VolumeAmount));
+            Assert.Equal(("S3", "S4", 140.0, 1.0), (next.StatID1, next.StatID2, next.VolumeAmount, next.AverageCorrect));
+        }
+
+        [Fact]
+        public void TwoSectionsAtOneChainageGiveZeroLengthPartThenNextPair()
+        {
+            ArrayList surfaces = new ArrayList { StationSurface("P1", "S1", 10.0, 1.0), StationSurface("P1", "S1", 12.0, 1.0), StationSurface("P1", "S2", 14.0, 1.0) };
+
+            ArrayList result = new Mengenberechnung(null).calculatePosVolume(new ArrayList { "P1", new[] { "S1", "0", "S2", "20" } }, "P1", surfaces, false);
+
+            Assert.Equal(2, result.Count);
+            Volume same = (Volume)result[0], next = (Volume)result[1];
+            Assert.Equal(("S1", "S1", 0.0), (same.StatID1, same.StatID2, same.VolumeAmount));
+            // The pair is taken from the second section at S1: (12 + 14) / 2 * 20.
+            Assert.Equal(("S1", "S2", 260.0), (next.StatID1, next.StatID2, next.VolumeAmount));
+        }
+    }
+}
