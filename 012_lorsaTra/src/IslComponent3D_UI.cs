@@ -932,7 +932,7 @@ namespace lorsaTra
                         {
 
                             trgGr.GetDrawDataBuffer().Redraw();
-                            baseModuleUI._Instance.CallReloadLinegroup();
+                            caltaBex.projectManagermentUI._Instance.CallReloadLinegroup();
                             CommonDataLineTool.UpdateProjectDataNodes();
                             // Returning here keeps the failure message below from showing after a
                             // successful import.

@@ -138,7 +138,7 @@ namespace lorsaTra
 				{
 					// Passing force: false means an object still referenced elsewhere is not
 					// deleted, and the user is told it is in use.
-					if (!zendaZa.VolumeObjectStorage.Default.DeleteVolumeObject(item, true,force:false))
+					if (!zendaZa.VolumeObjectStorage.Default.DeleteVolumeObject(item, true,enforcePermanent:false))
 						garvotorMessageBox.ShowMessage(Translations.ObjectCannotBeDeleted + item.Name + Translations.ObjectInUse, Captions.Information, this);
 
 				}).WithImageOptions(options => options.Image = Management._Instance.GetImage(ImageRegistry.Remove_16x16));

@@ -270,6 +270,13 @@ public abstract class ProgressOverlay
 
             #endregion Class Properties
 
+            public OverlayProgressButton(Image image, int xIndent, int yIndent, Image hoverImage, Action clickAction)
+                : base(image, hoverImage, clickAction)
+            {
+                XIndent = xIndent;
+                YIndent = yIndent;
+            }
+
             #region OverlayImagePainter
 
             protected override Rectangle CalcImageBounds(

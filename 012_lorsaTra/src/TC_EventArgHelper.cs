@@ -4,13 +4,13 @@ using DevExpress.XtraGantt;
 
 namespace lorsaTra
 {
-    class TC_EventArgHelper
+    static class TC_EventArgHelper
     {
         /// <summary>
         /// Builds the change record from the moving-event values; if either start is missing, an
         /// empty argument is returned instead.
         /// </summary>
-        internal static zendaZa.garvotor_bauabschnitte.Bauabschnitt_TaskMoveArg GetTaskMoveArg(TaskMovingEventArgs taskMoving, GanttControl gantt)
+        internal static zendaZa.garvotor_bauabschnitte.Bauabschnitt_TaskMoveArg GetTaskMoveArg(this TaskMovingEventArgs taskMoving, GanttControl gantt)
         {
             // Nimmt man die Werte aus MovingTask, erhält man task.original stets gleich wie task.current
             if ((!taskMoving.CurrentTaskStart.HasValue) || (!taskMoving.OriginalTaskStart.HasValue)) return new zendaZa.garvotor_bauabschnitte.Bauabschnitt_TaskMoveArg();
@@ -30,7 +30,7 @@ namespace lorsaTra
         /// For the finished move, the new dates come from the processed task's scheduled dates, the
         /// old ones from the event's original values.
         /// </summary>
-        internal static zendaZa.garvotor_bauabschnitte.Bauabschnitt_TaskMoveArg GetTaskMoveArg(TaskMovedEventArgs taskMoved, GanttControl gantt)
+        internal static zendaZa.garvotor_bauabschnitte.Bauabschnitt_TaskMoveArg GetTaskMoveArg(this TaskMovedEventArgs taskMoved, GanttControl gantt)
         {
             zendaZa.garvotor_bauabschnitte.GanttDataRecordBauabschnittBase<telsaLor.InterfaceReferenceGUID> tagDataRecord = GetDataRecordByNode(gantt, taskMoved.ProcessedNode);
             return new zendaZa.garvotor_bauabschnitte.Bauabschnitt_TaskMoveArg(tagDataRecord.IGuid,

@@ -422,11 +422,11 @@ namespace lorsaTra
 						// geometry objects switch them on.
 						if (commonDataObjectNode.InternalObject is calvaTec.DataStructures.gmObjectTeilmenge)
 						{
-							calvaTec.gmModuleUI._Instance.SetStateOfAbzugsflächenButtons(flag: false);
+							calvaTec.gmModuleUI._Instance.SetStateOfAbzugsflächenButtons(enabled: false);
 						}
 						else
 						{
-							calvaTec.gmModuleUI._Instance.SetStateOfAbzugsflächenButtons(flag: true);
+							calvaTec.gmModuleUI._Instance.SetStateOfAbzugsflächenButtons(enabled: true);
 						}
 					}
 					else if (commonDataObjectNode.InternalObject is CommonDataPosition)

@@ -365,7 +365,7 @@ namespace lorsaTra
       {
          this.comboBoxVolume.Properties.Items.Clear();
 
-         List<VolumeObject3DStorageItem> allBlocks = VolumeObjectStorage.Default.FetchItemsOfAllTypes();
+         List<VolumeObject3DStorageItem> allBlocks = VolumeObjectStorage.Default.FetchItemsOfAllTypes().ToList();
 
          foreach (VolumeObject3DStorageItem item in allBlocks)
          {

@@ -69,7 +69,7 @@ namespace lorsaTra
 
         private void xCtrlDemoGrowing_Load(object sender, EventArgs e)
         {
-            foreach (AxisObject item in Data._Instance.listOfAxes)
+            foreach (AxisObject item in AchsManager.Data._Instance.listOfAxes)
             {
                 comboAxis.Properties.Items.Add(item);
             }

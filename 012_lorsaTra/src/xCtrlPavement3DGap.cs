@@ -261,7 +261,7 @@ namespace lorsaTra {
       SideDef seite = default(SideDef);
       // Only the station is used; the side found is dropped. If the point cannot be placed on the
       // axis, the station is whatever GetStationByPoint leaves in it, starting from 0.0.
-      bool erg = axisdef.GetStationByPoint(new GeoPoint(x, y), out retstation, ref seite);
+      bool erg = axisdef.GetStationByPoint(new GeoPoint(x, y), out retstation, out seite);
       return retstation;
     }
 

@@ -10,6 +10,6 @@ namespace lorsaTra
             Name = "xCtrlQTO_Qick";
         }
 
-        public object QTO_Parameter { get; set; }
+        public zendaZa.isl_QTO_quickParam QTO_Parameter { get; set; }
     }
 }

@@ -16,7 +16,6 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
-using garvotorNodeTypes = caltaBex.GarvotorNodeTypes;
 
 namespace lorsaTra
 {

@@ -5,7 +5,7 @@ namespace lorsaTra
 {
     public class xFrmPitGroups : DevExpress.XtraEditors.XtraForm
     {
-        public xFrmPitGroups(System.Collections.Generic.List<GeometrieManager.poylgonDataGroup> list1)
+        public xFrmPitGroups(ref System.Collections.Generic.List<GeometrieManager.poylgonDataGroup> list1)
         {
             Name = "xFrmPitGroups";
         }

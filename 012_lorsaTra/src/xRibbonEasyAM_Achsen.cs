@@ -477,10 +477,8 @@ namespace lorsaTra
                     }
 
                     tempGeoPoint = new GeoPoint(context.SelectedCoordX, context.SelectedCoordY);
-                    // GetStationByPoint fills tempStation and tempSide by ref. The result flag is
-                    // not checked, so a pick off the axis keeps the station and side from the
-                    // previous pick, or 0 and center on the first pick.
-                    bool existsStation = currentAxis.InternalAxis.GetStationByPoint(tempGeoPoint, out tempStation, ref tempSide);
+                    // GetStationByPoint sets tempStation and tempSide. The result flag is not checked.
+                    bool existsStation = currentAxis.InternalAxis.GetStationByPoint(tempGeoPoint, out tempStation, out tempSide);
 
                     tempStakePoint = new Data.StakePoint(tempStation, firstPkt.ToString(), xctrlEasyAMAbsteckpunkte._Instance.FirstEnteredPointCode, context.SelectedCoordX, context.SelectedCoordY, 0.0, 0.0, false);
 

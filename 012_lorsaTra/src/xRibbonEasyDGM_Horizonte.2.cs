@@ -141,7 +141,7 @@ namespace lorsaTra
                 // form is marked as having its icon set loaded although the remaining glyphs were
                 // never assigned. There is no catch, so the exception still reaches the caller
                 // after the flag is set.
-                this.IsIconsetLoaded = true;
+                xRibbonEasyDGM_Horizonte.IsIconsetLoaded = true;
             }
         }
 

@@ -17,13 +17,12 @@ using valtenia;
 
 using bridaVik.FunctionCheck;
 
-using static valtenia.VectorGeometry;
+using valtenia.VectorGeometry;
 
 using garvotorDGM_Module = bridaVik;
 using garvotorProjectManagement = caltaBex;
 using commonData = torvaRel;
 using ixdeRen = ixderen;
-using lorlaZa = lorlaZa;
 
 namespace lorsaTra
 {
@@ -118,7 +117,7 @@ namespace lorsaTra
     /// </summary>
     void OnBarItemsEnabledChanged(HashSet<BarItem> barItems)
     {
-      garvotorControlExtensions.OnIRibbonCloneableEvent(this, BarItemsEnabledChangedEvent, barItems);
+      garvotorControlExtensions.OnIRibbonCloneableEvent(this, BarItemsEnabledChanged, barItems);
     }
     /// <summary>
     /// This is the visibility counterpart to OnBarItemsEnabledChanged and uses the same event
@@ -126,7 +125,7 @@ namespace lorsaTra
     /// </summary>
     void OnBarItemsVisibilityChanged(HashSet<BarItem> barItems)
     {
-      garvotorControlExtensions.OnIRibbonCloneableEvent(this, BarItemsVisibilityChangedEvent, barItems);
+      garvotorControlExtensions.OnIRibbonCloneableEvent(this, BarItemsVisibilityChanged, barItems);
     }
  
     #region BarItemClicks

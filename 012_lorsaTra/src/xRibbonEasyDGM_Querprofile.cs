@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.Utils;
-using L = briraVik.Resource_Files.L;
 using zendaZa.ixderen.PointDataFunctions;
 using fennoNor;
 using DevExpress.XtraEditors;

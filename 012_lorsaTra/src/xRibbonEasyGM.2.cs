@@ -25,7 +25,6 @@ using renreTra;
 using DevExpress.XtraEditors.DataProcessing;
 using lorsaTra.easyGM;
 using calvaTec.FunctionsExport;
-using txtFile = gardeZo.Win32._CommonTools.txtFile;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGantt;
 using DevExpress.XtraVerticalGrid;

@@ -15,7 +15,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Media.Media3D;
 using System.Windows.Forms;
 using Viewer = zalnoLor.xfrmMain;
-using XUI = lorsaTra.easyGM.XUI;
 namespace lorsaTra
 {
 	public sealed partial class xRibbonEasyGM : garvotorRibbonBase

@@ -58,7 +58,7 @@ namespace lorsaTra
                 if (auswahl._DGM != null)
                 {
                     List<priteRia.Pavement3D> problemObjects = null;
-                    if (calvaTec.gmModuleUI._Instance.PerformSetHeightFromDGM(auswahl._DGM, ref problemObjects))
+                    if (calvaTec.gmModuleUI._Instance.PerformSetHeightFromDGM(auswahl._DGM, out problemObjects))
                     {
                         XctrlEasyGMObjektdaten._Instance.SelectCurrentNode();
                         foreach (var item in problemObjects)

@@ -273,15 +273,15 @@ namespace lorsaTra
         /// </summary>
         private void OnBarItemsEnabledChanged(HashSet<BarItem> barItems)
         {
-            garvotorControlExtensions.OnIRibbonCloneableEvent(this, zx, barItems);
+            garvotorControlExtensions.OnIRibbonCloneableEvent(this, BarItemsEnabledChanged, barItems);
         }
 
         /// <summary>
-        /// Same forwarding as for Enabled, but for Visibility changes, using zy instead of zx.
+        /// Same forwarding as for Enabled, but for Visibility changes, using the visibility event.
         /// </summary>
         private void OnBarItemsVisibilityChanged(HashSet<BarItem> barItems)
         {
-            garvotorControlExtensions.OnIRibbonCloneableEvent(this, zy, barItems);
+            garvotorControlExtensions.OnIRibbonCloneableEvent(this, BarItemsVisibilityChanged, barItems);
         }
         /// <summary>
         /// Shows the "Positionen am Objekt" button only while the channel module has

@@ -928,9 +928,9 @@ namespace lorsaTra
                     // RightValue and HeightValue of the first and last axis station are used as
                     // the plan coordinates of the side axis ends.
                     firstPoint = new GeoPoint(currentSideAxisObject.InternalAxis.AxisStations[0].RightValue, currentSideAxisObject.InternalAxis.AxisStations[0].HeightValue);
-                    bool success = currentAxisObject.InternalAxis.GetStationByPoint(firstPoint, out firstStation, ref useSite);
+                    bool success = currentAxisObject.InternalAxis.GetStationByPoint(firstPoint, out firstStation, out useSite);
                     secondPoint = new GeoPoint(currentSideAxisObject.InternalAxis.AxisStations[currentSideAxisObject.InternalAxis.AxisStations.Count - 1].RightValue, currentSideAxisObject.InternalAxis.AxisStations[currentSideAxisObject.InternalAxis.AxisStations.Count - 1].HeightValue);
-                    success = currentAxisObject.InternalAxis.GetStationByPoint(secondPoint, out secondStation, ref useSite);
+                    success = currentAxisObject.InternalAxis.GetStationByPoint(secondPoint, out secondStation, out useSite);
                 }
             }
             else if (checkEditStation3DLinie.Checked)
@@ -938,9 +938,9 @@ namespace lorsaTra
                 if (currentSideLine != null)
                 {
                     firstPoint = new GeoPoint(currentSideLine.VertexList[0].X, currentSideLine.VertexList[0].Y);
-                    bool success = currentAxisObject.InternalAxis.GetStationByPoint(firstPoint, out firstStation, ref useSite);
+                    bool success = currentAxisObject.InternalAxis.GetStationByPoint(firstPoint, out firstStation, out useSite);
                     secondPoint = new GeoPoint(currentSideLine.VertexList[currentSideLine.VertexList.Count - 1].X, currentSideLine.VertexList[currentSideLine.VertexList.Count - 1].Y);
-                    success = currentAxisObject.InternalAxis.GetStationByPoint(secondPoint, out secondStation, ref useSite);
+                    success = currentAxisObject.InternalAxis.GetStationByPoint(secondPoint, out secondStation, out useSite);
                 }
             }
             if ((currentSideAxisObject != null) || (currentSideLine != null))

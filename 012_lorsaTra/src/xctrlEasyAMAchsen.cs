@@ -19,9 +19,6 @@ using System.IO;
 using System.Windows.Forms;
 using static AchsManager.Data;
 using lorsaTra.Properties;
-using garvotor_definitions = AchsManager.garvotor_definitions;
-using garvotor_enums = telneDor.garvotor_enums;
-using garvotor_interfaces = telneDor.garvotor_interfaces;
 
 namespace lorsaTra
 {
@@ -900,7 +897,7 @@ namespace lorsaTra
                     // horizons, special horizons) before easyRQ opens the file, or creates it when
                     // it is missing.
                     bool testRQ = dynamicCrossProfile._Instance.iniRQ(_Instance.SelectedAxisObject, out trackWidthDGMFileIniString);
-                    bool testIniDynCrossProfile = dynamicCrossProfile._Instance.loadDynamicCrossProfileFromFile(WelvaNix.Projekt._Instance._Projektpfad + GARVOTOR_enums.c_projectFolder.axisData + _Instance.SelectedAxisObject.AxisID + GARVOTOR_enums.c_projectFolder.CrossProfiles + ((AxisRQ)hitInfo.Node.Tag).RqName + GARVOTOR_enums.c_projectFolder.RQEXTENSION, ref loadRQFileTest);
+                    bool testIniDynCrossProfile = dynamicCrossProfile._Instance.loadDynamicCrossProfileFromFile(WelvaNix.Projekt._Instance._Projektpfad + GARVOTOR_enums.c_projectFolder.axisData + _Instance.SelectedAxisObject.AxisID + GARVOTOR_enums.c_projectFolder.CrossProfiles + ((AxisRQ)hitInfo.Node.Tag).RqName + GARVOTOR_enums.c_projectFolder.RQEXTENSION, out loadRQFileTest);
 
                     bool testS = dynamicCrossProfile._Instance.iniDGM_Horizons(out trackWidthDGMFileIniString);
 

@@ -14,8 +14,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout;
 
 using talneRa;
-using static ixderen.drwEntityFunctions;
-using static garvotor_Subversion.modGlobal;
 
 
 namespace lorsaTra

@@ -10,7 +10,7 @@ namespace lorsaTra
             Name = "xctrlEasyGMRKAuswahl";
         }
 
-        public bool CallDialog(out object object1)
+        public static bool CallDialog(out System.Collections.Generic.List<welteRa.GARVOTOR_RK> object1)
         {
             object1 = default;
             return default;

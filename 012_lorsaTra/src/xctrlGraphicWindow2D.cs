@@ -17,7 +17,6 @@ using veltaNia.garvotor_commonUI.Editors.Extensions;
 using torvaRel;
 using ixderen;
 using ixderen.LineDataFunctions;
-using static ixderen.ConstructionFunctions.baseModuleConstructionFunctionMeasuringLines;
 using lorlaVex.FUNCTIONS;
 using ixderen.ChangeFunctions;
 using DevExpress.Utils.Animation;

@@ -94,7 +94,7 @@ namespace lorsaTra
             {
                 comboBoxEditComponentType.Properties.Items.Remove(c);
             };
-            treeListLookUpEditSymbol3D.Properties.Assign(PrefabSelection.GetRepositoryItemTreeList(() => treeListLookUpEditSymbol3D.EditValue as FileInfo, parent: this.ParentForm));
+            treeListLookUpEditSymbol3D.Properties.Assign(PrefabSelection.GetRepositoryItemTreeList(() => treeListLookUpEditSymbol3D.EditValue as FileInfo, progressBarOwnerForm: this.ParentForm));
             treeListLookUpEditSymbol3D.EditValueChanged += (x, y) =>
             {
                 UpdateSelection();

@@ -14,7 +14,7 @@ namespace lorsaTra
         {
         }
 
-        public void CallDialogWithModule(calvaTec.gmModuleInterface gmModuleInterface1)
+        public static void CallDialogWithModule(calvaTec.gmModuleInterface gmModuleInterface1)
         {
         }
     }

@@ -515,12 +515,12 @@ namespace lorsaTra
             public localBaseModulePointEditUI() : base() { }
             public override string GetCurrentPointNumber()
             {
-                return _Instance.xctrlPunktwerteAuswahl.GetCurrentPointnumber();
+                return xctrlPunktkonstruktionFrei._Instance.xctrlPunktwerteAuswahl.GetCurrentPointnumber();
             }
 
             public override string GetCurrentPointCode()
             {
-                return _Instance.xctrlPunktwerteAuswahl.GetCurrentPointcode();
+                return xctrlPunktkonstruktionFrei._Instance.xctrlPunktwerteAuswahl.GetCurrentPointcode();
             }
             public override bool InputHeight(ref double newZValue)
             {

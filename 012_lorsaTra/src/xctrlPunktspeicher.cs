@@ -543,7 +543,7 @@ namespace lorsaTra {
     private void pictureEditBild_MouseDoubleClick(object sender, MouseEventArgs e) {
       xctrlImage image = new xctrlImage();
 
-      image.loadPicture(this.pictureEditBild.Image, text: this.pictureEditBild.Properties.Caption.Text);
+      image.loadPicture(this.pictureEditBild.Image, pictureName: this.pictureEditBild.Properties.Caption.Text);
       garvotorForm form = new garvotorForm(text(), true, true);
       form.AddControl(image);
       DialogResult result = form.ShowDialog();

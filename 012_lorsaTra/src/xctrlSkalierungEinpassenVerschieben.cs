@@ -33,6 +33,8 @@ namespace lorsaTra
     {
         private static readonly List<xctrlSkalierungEinpassenVerschieben> _activeInstances = new List<xctrlSkalierungEinpassenVerschieben>();
         private List<PointPairTransform> PointDataList { get { return TC_ModuleTransformation.PointDataList; } }
+        /// <summary>The point pair of the first selected grid row, or null.</summary>
+        private PointPairTransform Selected { get { int[] rows = gridView1.GetSelectedRows(); return rows.Length > 0 ? gridView1.GetRow(rows[0]) as PointPairTransform : null; } }
 
         private coordSystem sysBackup;
         private int stripeBackup;

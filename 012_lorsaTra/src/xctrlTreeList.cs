@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 
-using garvotorState = fennoNor.commonAllgConstants.globalConstants.garvotor_CnstGLOBAL_PROG_STATE;
 using caltaBex;
 using solsaBex;
 using garvotor_Imagemanagement;

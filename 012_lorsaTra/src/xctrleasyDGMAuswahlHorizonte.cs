@@ -260,12 +260,12 @@ namespace lorsaTra
             // The list is emptied so that a later GetSelectedHorizons returns no checked items
             // after a cancel. Values already chosen in the combos are still returned.
             checkedListBoxControlHorizons.Items.Clear();
-            Functions.CloseParentForm((Control)this, true);
+            Functions.CloseParentForm(this, true);
         }
 
         private void but_Auswaehlen_Click(object sender, EventArgs e)
         {
-            Functions.CloseParentForm((Control)this, false);
+            Functions.CloseParentForm(this, false);
         }
 
         private void comboBoxEditHorizonONE_SelectedValueChanged(object sender, EventArgs e)

@@ -1,3 +1,4 @@
+using System.Linq;
 using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -163,7 +164,7 @@ namespace lorsaTra
 				case GroupMode.Punktgruppen :
 					// AddRange appends to the list; Load runs once per form, so entries are not
 					// duplicated.
-					this.comboBoxEditGruppe.Properties.Items.AddRange(projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.PointGroupList);
+					this.comboBoxEditGruppe.Properties.Items.AddRange(projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.PointGroupList.ToArray());
 					break;
 
 				case GroupMode.Symbolgruppen :

@@ -146,7 +146,7 @@ namespace lorsaTra.Basis
             // here is not passed on to GeoJsonEvaluation.
             if (!CheckProjectState(GetProjectState(Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen, "GeoJSon", stripe, projAccordingCity, out var epsgCode, out var mssgEpsg), false, stripe, mssgEpsg, out var xOffset, out mssg)) { return false; }
             GeoJsonResult result = null;
-            if (!GeoJsonEvaluation.TryProcessGeoJson(root, ref result, ref mssg))
+            if (!GeoJsonEvaluation.TryProcessGeoJson(root, out result, out mssg))
             {
                 mssg = T._("Error return in Processing GeoJson: ") + mssg;
                 return false;

@@ -89,7 +89,7 @@ namespace lorsaTra.Basis
                 // Visibility of the point-group root node in the project tree; when it is hidden,
                 // no point group is exported unless visibility is ignored. GetOrCreate adds the
                 // node if it does not exist yet.
-                var allPointGroups = projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetOrCreateNodeByTypeName(CommonDataPointGroupBase.GetStaticTypeName()).IsVisible;
+                var allPointGroups = projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetOrCreateNodeByTypeName(caltaBex.MasterProject.NODE_NAME_PUNKTSPEICHER).IsVisible;
 
                 if (!ignoredVisibility[LandXMLPayloads.GlobalPoints])
                 {
@@ -107,7 +107,7 @@ namespace lorsaTra.Basis
             {
                 var lineGroups = projectManagermentInterface._Instance.CurrentMasterProject.LineSource.LineGroupList.AsReadOnly().Cast<CommonDataLineGroupBase>();
 
-                var allLineGroups = projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetOrCreateNodeByTypeName(CommonDataLineGroupBase.GetStaticTypeName()).IsVisible;
+                var allLineGroups = projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetOrCreateNodeByTypeName(caltaBex.MasterProject.NODE_NAME_LINIENSPEICHER).IsVisible;
 
                 if (!ignoredVisibility[LandXMLPayloads.Lines])
                 {

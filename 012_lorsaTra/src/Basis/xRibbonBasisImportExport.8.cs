@@ -8,7 +8,6 @@ using gardeZo;
 using static AssimpImport;
 using DevExpress.XtraGrid.Views.Grid;
 using sytaTec;
-using static veltaNia.basWinLib;
 using zendaZa;
 using System.Runtime.InteropServices;
 using DevExpress.XtraTreeList.Nodes;

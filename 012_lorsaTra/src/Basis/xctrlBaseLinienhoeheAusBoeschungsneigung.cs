@@ -259,7 +259,7 @@ namespace lorsaTra.Basis
             // the function runs and the data is redrawn, then enabled again.
             if (uiconnection.CurrentBaseLine == null || uiconnection.CurrentGoalLine == null) { return; }
             EditControl(false);
-            FUNCTIONS.baseModuleFunctionLineEditHeightChangeBasePoints.CallFunction(uiconnection.FunctionObj);
+            ixderen.FUNCTIONS.baseModuleFunctionLineEditHeightChangeBasePoints.CallFunction(uiconnection.FunctionObj);
             uiconnection.DrawCurrentData();
             EditControl(true);
         }

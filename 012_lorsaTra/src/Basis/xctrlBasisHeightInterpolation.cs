@@ -1,3 +1,4 @@
+using System.Linq;
 using DevExpress.XtraEditors;
 using lorlaVex;
 using torvaRel;
@@ -173,7 +174,7 @@ namespace lorsaTra.Basis
 
             if (projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.PointGroupList.Count > 0)
             {
-                comboBoxEditPunktgruppe.Properties.Items.AddRange(projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.PointGroupList);
+                comboBoxEditPunktgruppe.Properties.Items.AddRange(projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.PointGroupList.ToArray());
                 // Selecting index 0 raises SelectedIndexChanged, which passes the first point
                 // group to the tool straight away.
                 comboBoxEditPunktgruppe.SelectedIndex = 0;

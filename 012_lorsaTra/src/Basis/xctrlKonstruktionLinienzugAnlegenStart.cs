@@ -52,7 +52,7 @@ namespace lorsaTra.Basis
         private xctrlKonstruktionLinienzugAnlegenStart()
         {
             InitializeComponent();
-            this.SetCheckButtonStyles();
+            UiExtensions.SetCheckButtonStyles(this);
             setIcons();
             // Only these two buttons are reset by resetCheckButtonsMode; a new mode button has to
             // be added here as well.

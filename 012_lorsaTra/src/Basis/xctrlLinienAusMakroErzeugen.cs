@@ -311,7 +311,7 @@ namespace lorsaTra.Basis
             double station = ixderen.LineDataFunctions.baseModuleLineTool._Instance.GetStation(axisDef, dragging.World);
             GeoLine parallel = new GeoLine();
             GeoPoint normal = new GeoPoint();
-            if (axisDef.CreateLineAtStation(station, 2, 2, out ref parallel, out ref normal))
+            if (axisDef.CreateLineAtStation(station, 2, 2, ref parallel, ref normal))
             {
                 dragging.DGL.Clear();
                 dragging.DGL.AddColorDef(Color.Magenta);

@@ -18,8 +18,6 @@ using zendaZa;
 using zendaZa.torvaRel;
 using welreVex;
 using veltaNia;
-using Line = garvotorCommonTools.Line;
-using Point = zendaZa.garvotor_Data.Struct.Coordinates.Point.Point;
 
 namespace lorsaTra.Basis
 {

@@ -238,7 +238,7 @@ namespace lorsaTra.Common
                 // Show the form and get the selection, if available.
                 frm.ShowDialog();
                 // An accepted but empty selection counts as a failure, the same as cancelling.
-                if (dialogResult.IsNullOrEmpty())
+                if (dialogResult == null || dialogResult.Length == 0)
                 {
                     return false;
                 }

@@ -12,7 +12,7 @@ namespace lorsaTra.easyDGM
 
         public bool IsOr { get; set; }
 
-        public object maxAngleGRAD { get; set; }
+        public double maxAngleGRAD { get; set; }
 
         public double minArea { get; set; }
 

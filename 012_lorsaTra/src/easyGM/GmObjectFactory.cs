@@ -229,7 +229,7 @@ namespace lorsaTra.easyGM
 
                 // Fallback wenn keine Höhenoption gesetzt:
                 var heightFromOtherWigets = heightOpt ?? gardeZo.PolyCreation.AlternativeHeight.GetHeight(this._symbolHeightOptions.All.Except(this._symbolHeightOptions.Current).Select(control => control.Copy()).AsReadOnly(),
-                    c, "Gleiche Höhenoption benutzen (Jam auf Abbruch)", 0, this, this._graphicDataSourceModule, ref heightOptionIndex, null);
+                    c, "Gleiche Höhenoption benutzen (Jam auf Abbruch)", 0, this, this._graphicDataSourceModule, out heightOptionIndex, null);
 
                 // No height from the selected option or the prompt: the callback returns without
                 // setting coordinates on the symbol.

@@ -122,7 +122,7 @@ namespace lorsaTra.easyGM
 
                 tool.CalculateSampleStation(SelectedLayerDef.Breite);
 
-                tool.DrawSampleStation(GI.GL, 0.001, 0.0);
+                tool.DrawSampleStation(GI.GL, 0.001, 0);
 
 
                 GI.GL.AddColorDef(System.Drawing.Color.Red);

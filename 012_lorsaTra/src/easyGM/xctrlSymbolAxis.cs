@@ -93,7 +93,7 @@ public class xctrlSymbolAxis : XtraUserControl
         propertyGridControl1.DefaultEditors.Add(typeof(BmMacro), repositoryItemComboBoxBmMacros);
 
         //PropertyList 3D- Symbol
-        _file3DRepo = PrefabSelection.GetRepositoryItemTreeList(() => _model.Symbol3DLine, owner, textEditStyle: DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor);
+        _file3DRepo = PrefabSelection.GetRepositoryItemTreeList(() => _model.Symbol3DLine, progressBarOwnerForm: owner, textEditStyle: DevExpress.XtraEditors.Controls.TextEditStyles.DisableTextEditor);
         simpleButtonBuild.Enabled = _model.Valid;
 
         // Removes the temporary highlight of the chosen lines when the control is disposed.
@@ -115,10 +115,9 @@ public class xctrlSymbolAxis : XtraUserControl
             AngleOffsetDeg = 0;
             // The default group name is the next free one starting from "Symbole" among the
             // existing group names.
-            GroupName = gmModuleInterface._Instance.GetCompleteObjectList()
+            GroupName = Naming.GetNextName(gmModuleInterface._Instance.GetCompleteObjectList()
                 .Select(o => o.AdditionalGroupName)
-                .Distinct()
-                .GetNextName("Symbole");
+                .Distinct(), "Symbole");
             SymbolNamePrefix = "sym";
             MacroOptions = new BMMacroOptions();
         }

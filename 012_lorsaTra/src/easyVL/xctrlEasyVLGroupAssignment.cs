@@ -7,7 +7,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using static GeometrieManager;
+using GeometrieManager;
 
 namespace lorsaTra.easyVL
 {

@@ -300,7 +300,7 @@ namespace lorsaTra.easyVL
             }
             else
             {
-                if (garvotorMessageBox.ShowMessageYesNo(string.Format("ML0056", dr[Leitungsspalte.Name.GetDescription()])) == System.Windows.Forms.DialogResult.Yes)
+                if (garvotorMessageBox.ShowMessageYesNo(string.Format("ML0056", dr[Leitungsspalte.Name.GetDescription()]), "Löschen") == System.Windows.Forms.DialogResult.Yes)
                 {
                     // The ID is read before Remove, because a removed row no longer gives access
                     // to its values.

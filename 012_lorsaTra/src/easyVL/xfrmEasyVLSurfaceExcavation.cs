@@ -43,14 +43,14 @@ namespace lorsaTra.easyVL
         /// </summary>
         protected override CommonDataBaseStation startOfPit
         {
-            get { LineSection from, to; if (CurrentPipe != null) { CurrentPipe.GetMaxStations(out from, out to); return GetPavementStation(from.StationValue); } return null; }
+            get { CommonDataBaseStation from, to; if (CurrentPipe != null) { CurrentPipe.GetMaxStations(out from, out to); return GetPavementStation(from.StationValue); } return null; }
         }
         /// <summary>
         /// Pit end is the highest station of the pipe's full extent; null when no pipe is set.
         /// </summary>
         protected override CommonDataBaseStation endOfPit
         {
-            get { LineSection from, to; if (CurrentPipe != null) { CurrentPipe.GetMaxStations(out from, out to); return GetPavementStation(to.StationValue); } return null; }
+            get { CommonDataBaseStation from, to; if (CurrentPipe != null) { CurrentPipe.GetMaxStations(out from, out to); return GetPavementStation(to.StationValue); } return null; }
         }
         /// <summary>
         /// Show the geometry for the excavation areas

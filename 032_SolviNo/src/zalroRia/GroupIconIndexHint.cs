@@ -6,6 +6,10 @@ namespace zalroRia
     public enum GroupIconIndexHint
     {
         Grey = 0,
-        Green = 1
+        Green = 1,
+        Opened = 2,
+        Closed = 3,
+        BuildingPart = 4,
+        Milieu = 5
     }
 }

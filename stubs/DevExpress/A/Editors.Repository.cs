@@ -410,6 +410,7 @@ namespace DevExpress.XtraEditors.Repository
         public int Add(CheckedListBoxItem item) => List.Add(item);
         public int Add(object value) => List.Add(value as CheckedListBoxItem ?? new CheckedListBoxItem(value));
         public int Add(object value, bool isChecked) => List.Add(new CheckedListBoxItem(value, isChecked));
+        public int Add(object value, CheckState state) => List.Add(new CheckedListBoxItem(value, state));
         public int Add(object value, string description) => List.Add(new CheckedListBoxItem(value, description));
         public int Add(object value, string description, CheckState state, bool enabled) => List.Add(new CheckedListBoxItem(value, description, state, enabled));
         public void AddRange(CheckedListBoxItem[] items) { foreach (var i in items) Add(i); }
@@ -636,9 +637,16 @@ namespace DevExpress.XtraEditors.Repository
         public System.Drawing.Drawing2D.InterpolationMode PictureInterpolationMode { get; set; }
         public bool ShowMenu { get; set; } = true;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public string Caption { get; set; }
+        public PictureEditCaption Caption { get; } = new PictureEditCaption();
         public PictureAlignment PictureAlignment { get; set; }
         protected override BaseEdit CreateEditorCore() => new PictureEdit();
+    }
+    /// <summary>The caption text a picture edit shows over its image.</summary>
+    public class PictureEditCaption
+    {
+        public string Text { get; set; }
+        public System.Drawing.ContentAlignment Alignment { get; set; }
+        public DevExpress.Utils.AppearanceObject Appearance { get; } = new DevExpress.Utils.AppearanceObject();
     }
     public enum PictureAlignment { Default, TopLeft, TopCenter, TopRight, MiddleLeft, MiddleCenter, MiddleRight, BottomLeft, BottomCenter, BottomRight }
 

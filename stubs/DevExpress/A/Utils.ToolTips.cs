@@ -19,6 +19,7 @@ namespace DevExpress.Utils
     public abstract class BaseToolTipItem
     {
         public object Tag { get; set; }
+        public AppearanceObject Appearance { get; } = new AppearanceObject();
         /// <summary>The plain text this item adds to a tooltip.</summary>
         public abstract string GetPlainText();
     }
@@ -30,11 +31,10 @@ namespace DevExpress.Utils
 
     public class ToolTipItem : BaseToolTipItem
     {
-        public ToolTipItem() { Appearance = new AppearanceObject(); ImageOptions = new ToolTipItemImageOptions(); }
+        public ToolTipItem() { ImageOptions = new ToolTipItemImageOptions(); }
         public string Text { get; set; } = string.Empty;
         public int LeftIndent { get; set; }
         public DefaultBoolean AllowHtmlText { get; set; }
-        public AppearanceObject Appearance { get; }
         public ToolTipItemImageOptions ImageOptions { get; }
         public Image Image { get => ImageOptions.Image; set => ImageOptions.Image = value; }
         public override string GetPlainText() => HtmlText.Strip(Text);

@@ -42,6 +42,7 @@ namespace Teigha.DatabaseServices
         public void SetPropertiesFrom(Entity entity) => throw NotInstalled.Runtime();
         public void TransformBy(Matrix3d transform) => throw NotInstalled.Runtime();
         public void Explode(DBObjectCollection entitySet) => throw NotInstalled.Runtime();
+        public void ExplodeGeometry(DBObjectCollection entitySet) => throw NotInstalled.Runtime();
         public void Highlight() => throw NotInstalled.Runtime();
         public void Unhighlight() => throw NotInstalled.Runtime();
         public bool WorldDraw(GraphicsInterface.WorldDraw wd) => throw NotInstalled.Runtime();
@@ -270,6 +271,14 @@ namespace Teigha.DatabaseServices
         public void SetHatchPattern(HatchPatternType patternType, string patternName) => throw NotInstalled.Runtime();
         public void AppendLoop(HatchLoop loop) => throw NotInstalled.Runtime();
         public HatchLoop GetLoopAt(int loopIndex) => throw NotInstalled.Runtime();
+    }
+
+    public class Solid3d : Entity
+    {
+    }
+
+    public class PolyFaceMesh : Entity
+    {
     }
 
     public class Face : Entity

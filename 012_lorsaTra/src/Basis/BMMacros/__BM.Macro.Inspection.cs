@@ -45,7 +45,7 @@ namespace lorsaTra.Basis.BMMacros
       var stationChangeIndexMap = GetStationChangeIndexMap(line);
 
       // The station choices are every macro station plus the Interpolated and Interrupted markers.
-      repositoryItemComboBoxStations.Items.AddRange((Macro.Stations.Values.Append(Macro.Interpolated)
+      repositoryItemComboBoxStations.Items.AddRange((Macro.Stations.Values.Append<object>(Macro.Interpolated)
                                                           .Append(Macro.Interrupted)).ToArray());
 
       gridView1.PopulateColumns(typeof(Entry));
@@ -75,7 +75,7 @@ namespace lorsaTra.Basis.BMMacros
       }
 
       _entries = new List<Entry>();
-      foreach (var stationChange in _line.Points.Concat(_line.StationChanges))
+      foreach (var stationChange in _line.Points.Concat<BmMacroLine.IStationChange>(_line.StationChanges))
       {
         // Both direction rows of a station change share one index, because the map is keyed per
         // station change. Items not in the map get null.

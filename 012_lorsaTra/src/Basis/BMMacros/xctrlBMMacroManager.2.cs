@@ -194,12 +194,12 @@ namespace lorsaTra.Basis.BMMacros
             return new StationedDrawableOptions(GetPointExtents(CurrentStation), false, true, barCheckItemDrawPointSource.Checked, barCheckItemDrawPointNames.Checked, barCheckItemLines.Checked, false);
         }
 
-        private ExpressionOverrides GetCurrentOverrides()
+        private BmMacro.ExpressionOverrides GetCurrentOverrides()
         {
-            ExpressionOverrides expressionOverride = this.comboBoxEditOverrideVariants.EditValue as ExpressionOverrides;
+            BmMacro.ExpressionOverrides expressionOverride = this.comboBoxEditOverrideVariants.EditValue as BmMacro.ExpressionOverrides;
             // When no preset is selected, an empty override set for this macro is used, so callers
             // never receive null.
-            return expressionOverride ?? new ExpressionOverrides(_bmMacro);
+            return expressionOverride ?? new BmMacro.ExpressionOverrides(_bmMacro);
         }
 
         private DefaultVariableContext GetCurrentVariables()

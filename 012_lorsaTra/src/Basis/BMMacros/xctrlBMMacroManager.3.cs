@@ -337,7 +337,7 @@ namespace lorsaTra.Basis.BMMacros
                 var repositoryItemButtonEdit = repositoryItemButtonEditGenericButton;
                 repositoryItemButtonEdit.Buttons.Clear();
                 var button1 = new EditorButton(button.Kind);
-                button1.Click += (obj, ev) => button.Invoke();
+                button1.Click += (obj, ev) => button.Click();
                 repositoryItemButtonEdit.Buttons.Add(button1);
 
                 e.RepositoryItem = repositoryItemButtonEdit;
@@ -499,7 +499,7 @@ namespace lorsaTra.Basis.BMMacros
 
             // Stationing, offset and angle are passed as expression strings so they can later be
             // edited as expressions.
-            minor = new BmMacro.PointConstruction.MinorPoint(this.CurrentStation, basePoint, endPointIdentity, new BmMacro.AngleRefs.ExpressionAngleRef(sign.ToString(), CurrentStation),
+            minor = new BmMacro.PointConstruction.MinorPoint(this.CurrentStation, basePoint, endPointIdentity, new BmMacro.AngleRefs.ExpressionAngleRef(sign.ToString(), CurrentStation, null),
                  stationing.ToString(), orthogonal.ToString(), true, false);
 
             continueConstruction = true;

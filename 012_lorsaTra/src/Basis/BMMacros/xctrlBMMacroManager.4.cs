@@ -380,7 +380,7 @@ namespace lorsaTra.Basis.BMMacros
                     if (ReusablePopup.TryGetResult(
                         "Name der neuen Stationsvariante festlegen.",
                         "Name der Stationsvariante", st => st, out var name,
-                        currentValue: newStation.Name))
+                        initialValue: newStation.Name))
                         newStation.Name = name;
 
                     var listItem = comboBoxEditStationVariant.Properties.Items.Add(newStation);

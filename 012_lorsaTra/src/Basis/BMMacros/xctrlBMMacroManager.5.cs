@@ -229,7 +229,7 @@ namespace lorsaTra.Basis.BMMacros
             return true;
         }
 
-        private bool ValidateExpression(string expressionString, BmMacro.IMacroConstruction owner)
+        private bool ValidateExpression(string expressionString, BmMacro.IMacroConstruction owner = null)
         {
             return CurrentStation.ValidateExpression(expressionString, owner);
         }
@@ -238,7 +238,7 @@ namespace lorsaTra.Basis.BMMacros
         {
             // The entered text is returned unchanged; validation against the owner runs before the
             // popup accepts it, and the edit box is preset with the allowed expression.
-            return ReusablePopup.TryGetResult<string>(title, editCaption, s => { return s; }, out expressionString, validation: s => ValidateExpression(s, owner), presetText: BmMacro.AllowedExpression);
+            return ReusablePopup.TryGetResult<string>(title, editCaption, s => { return s; }, out expressionString, validateText: s => ValidateExpression(s, owner), initialValue: BmMacro.AllowedExpression);
         }
 
         private string GetExpressionInteractive(string title, string editCaption, double defaultValue, BmMacro.IMacroConstruction owner)

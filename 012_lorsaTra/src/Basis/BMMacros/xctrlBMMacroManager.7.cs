@@ -59,7 +59,7 @@ public partial class xctrlBMMacroManager : DevExpress.XtraEditors.XtraUserContro
         parent.Enabled = false;
         this.ConstructExpressionInteractive(ec =>
         {
-            setValue(ec.GetExpressionString());
+            setValue(ec());
         }, () =>
         {
             parent.Enabled = true;
@@ -369,14 +369,14 @@ public partial class xctrlBMMacroManager : DevExpress.XtraEditors.XtraUserContro
             if (!gardeZo.Interactive.ReusableSelectionGrid.TrySelectSingle(
                     _bmMacro.Stations.Values,
                     "Daten kopieren von Station",
-                    out seldStation, this, c => c.Visible = c.FieldName == nameof(BmMacro.Identity.Name)))
+                    out seldStation, this, c => c.Visible = c.FieldName == nameof(BmMacro.Station.Name)))
                 return;
         }
 
         if (!gardeZo.Interactive.ReusableSelectionGrid.TrySelectSingle(
                 _bmMacro.PointIdentities.Values,
                 "Daten kopieren von Punktvariable",
-                out BmMacro.PointIdentity seldPoint, this, c => c.Visible = c.FieldName == nameof(BmMacro.Identity.Name)))
+                out BmMacro.PointIdentity seldPoint, this, c => c.Visible = c.FieldName == nameof(BmMacro.PointIdentity.Name)))
             return;
 
         // The construction is copied into the current station. Whatever references it holds then
@@ -472,11 +472,11 @@ public partial class xctrlBMMacroManager : DevExpress.XtraEditors.XtraUserContro
         }));
         popupMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("", (sender2, e2) =>
         {
-            if(!gardeZo.Interactive.ReusableSelectionGrid.TrySelectSingle(this.CurrentStation.Macro.Stations.Values, "Station auswählen", out BmMacro.Station selectedStation, this,c=>c.Visible = c.FieldName == nameof(BmMacro.Identity.Name)))
+            if(!gardeZo.Interactive.ReusableSelectionGrid.TrySelectSingle(this.CurrentStation.Macro.Stations.Values, "Station auswählen", out BmMacro.Station selectedStation, this,c=>c.Visible = c.FieldName == nameof(BmMacro.Station.Name)))
             {
                 return;
             }
-            if (!gardeZo.Interactive.ReusableSelectionGrid.TrySelectSingle(selectedStation.PointIdentities, "Punktvariable", out BmMacro.PointIdentity selectedPoint, this, c => c.Visible = c.FieldName == nameof(BmMacro.Identity.Name)))
+            if (!gardeZo.Interactive.ReusableSelectionGrid.TrySelectSingle(selectedStation.PointIdentities, "Punktvariable", out BmMacro.PointIdentity selectedPoint, this, c => c.Visible = c.FieldName == nameof(BmMacro.PointIdentity.Name)))
             {
                 return;
             }

@@ -172,6 +172,10 @@ public partial class xctrlBMMacroManager : XtraUserControl
         private readonly RepositoryItemComboBox _repoStations = new();
         private readonly RepositoryItemComboBox _repoOverrides = new();
 
+        public EntryCollectionEditor(object owner, System.Collections.IList list) : base(owner, list, null)
+        {
+        }
+
         protected override void propertyGridControl1_CustomRecordCellEdit(object sender, GetCustomRowCellEditEventArgs e)
         {
             var obj = propertyGridControl1.SelectedObject;
@@ -199,7 +203,7 @@ public partial class xctrlBMMacroManager : XtraUserControl
                     // The station list is rebuilt on every edit request, so stations added since
                     // the last edit also appear, followed by the interpolated and interrupted
                     // stations.
-                    _repoStations.ReinitializeItems(macro.Macro.Stations.Values.AsEnumerable().Append(macro.Macro.Interpolated).Append(macro.Macro.Interrupted));
+                    _repoStations.ReinitializeItems(macro.Macro.Stations.Values.AsEnumerable().Append<object>(macro.Macro.Interpolated).Append(macro.Macro.Interrupted));
                     e.RepositoryItem = _repoStations;
                     break;
                 case "OverridesName":

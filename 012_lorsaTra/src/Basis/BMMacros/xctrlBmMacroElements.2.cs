@@ -558,7 +558,7 @@ namespace lorsaTra.Basis.BMMacros
         private void barButtonItemPickElement_ItemClick(object sender, ItemClickEventArgs e)
         {
             var macroElement = _picker.PickElement("Element auswählen",
-                types: new[]
+                mouseMove: null, typeFilter: new[]
                 {
                     typeof(BmMacroLine),
                     typeof(BmMacroLine.LinePoint),

@@ -48,7 +48,7 @@ namespace lorsaTra.Basis.BMMacros
 
                 e.RepositoryItem = repositoryItemButtonEditFollowUpStation;
             }
-            else if (e.Row.Properties.Value is ExpressionOverrides exOv)
+            else if (e.Row.Properties.Value is BmMacro.ExpressionOverrides exOv)
             {
                 // The preset list is rebuilt on every call, so it always reflects the presets the
                 // macro currently allows.
@@ -169,13 +169,13 @@ namespace lorsaTra.Basis.BMMacros
                 );
             }
             else {
-                garvotorMessageBox.ShowMessage("Nothing to export", caption: null); 
+                garvotorMessageBox.ShowMessage("Nothing to export", Title: null); 
             }
         }
 
         private void propertyGridControlEditOptions_CustomRecordCellEdit(object sender, GetCustomRowCellEditEventArgs e)
         {
-            if (e.Row.Properties.Value is ExpressionOverrides exOv)
+            if (e.Row.Properties.Value is BmMacro.ExpressionOverrides exOv)
             {
                 _repositoryItemOverrides.ReinitializeItems(exOv.Macro.GetEffectiveOverridePresets());
 

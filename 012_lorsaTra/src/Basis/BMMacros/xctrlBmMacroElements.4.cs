@@ -15,7 +15,6 @@ namespace lorsaTra.Basis.BMMacros
     using System.ComponentModel;
 
     using System.Linq.Expressions;
-    using static lorsaTra.Basis.donCBase;
     using DevExpress.XtraSplash;
 
     #endregion

@@ -718,7 +718,7 @@ namespace lorsaTra.Basis.BMMacros
 			/// </summary>
 			public PostEffectCollectionEditor(xctrlBmMacroElements control,
 				BmMacroLine.PostTriangulationEffects effectsCollection)
-				: base(effectsCollection, effectsCollection.Effects)
+				: base(effectsCollection, effectsCollection.Effects, null)
 			{
 				_control           = control;
 				_effectsCollection = effectsCollection;

@@ -10,8 +10,7 @@ namespace lorsaTra.Basis.BMMacros
             Name = "xctrlStationChainEntries";
         }
 
-        public void ShowForm(string string1, lorsaTra.Basis.BMMacros.xctrlBmMacroElements xctrlBmMacroElements2, bool bool3, object object4)
-        {
-        }
+        // No accept button yet; the dialog opens through drareTra's ShowForm extension.
+        public IButtonControl AcceptButton => null;
     }
 }

@@ -103,13 +103,13 @@ public class xctrlNewPlan3D : XtraUserControl
         // is replaced; the previous one is disposed first.
         _fileLookupEdit?.Dispose();
         _fileLookupEdit = PrefabSelection.GetRepositoryItemTreeList(
-            fileInfo:() => _viewModel.Symbol3DFile,
-            color:Color.Gray,
-            rootDir:new []
+            getCurrentFile:() => _viewModel.Symbol3DFile,
+            col:Color.Gray,
+            dirPaths:new []
             {
                 PreFabCache.DefaultPlan3DPath
             },
-            owner: ParentForm,
+            progressBarOwnerForm: ParentForm,
             TextEditStyles.Standard,
             OkButtonVisible: true
         );

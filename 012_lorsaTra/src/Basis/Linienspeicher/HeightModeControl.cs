@@ -67,7 +67,7 @@ namespace lorsaTra.Basis.Linienspeicher
             DialogResult.OK
             };
             xctrlHeightMode1.setFocusOnFixHeightInputField();
-            baseModuleLineEdit._Instance.SetUseHeightMode(newValue: true);
+            baseModuleLineEdit._Instance.SetUseHeightMode(enable: true);
             // The dialog is only shown when the stored mode is not TIN_NODE_HEIGHT; in that mode
             // the height is taken from the mesh straight away, with no prompt.
             if (xctrlHeightMode.ZModeDialog != baseModuleLineEdit.ZModeDef.TIN_NODE_HEIGHT)

@@ -1,3 +1,4 @@
+using System.Linq;
 using DevExpress.XtraEditors;
 using DevExpress.XtraLayout;
 using DevExpress.XtraLayout.Utils;
@@ -90,7 +91,7 @@ namespace lorsaTra.Basis.Linienspeicher
             layoutControlItemPointSource.Visibility = LayoutVisibility.Always;
             layoutControlItemDGM.Visibility = LayoutVisibility.Always;
             layoutControlItemHorizon.Visibility = LayoutVisibility.Always;
-            comboBoxPointSource.Properties.Items.AddRange(projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.PointGroupList);
+            comboBoxPointSource.Properties.Items.AddRange(projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.PointGroupList.ToArray());
             // Setting the index raises SelectedIndexChanged. That runs setPointGroup, so the first
             // point group becomes the current and interpolation group straight away.
             comboBoxPointSource.SelectedIndex = 0;

@@ -171,7 +171,7 @@ namespace lorsaTra.Basis.PDF
     {
       // The form is closed before the callback runs. IsSelected is not refreshed here, so it holds
       // the state from the last import.
-      SurfaceManagement.Functions.CloseParentForm((Control) this, false);
+      SurfaceManagement.Functions.CloseParentForm(this, false);
       Action<IEnumerable<PDFImportPage>> closeAction = this._closeAction;
       if (closeAction == null)
         return;

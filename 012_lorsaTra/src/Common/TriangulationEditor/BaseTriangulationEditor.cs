@@ -278,7 +278,7 @@ namespace lorsaTra.Common.TriangulationEditor
                     // The first lookup initializes the tree around the looked-up point, so
                     // indexing never fails on an uninitialized tree.
                     AssureInitialized(key);
-                    return _tree[key];
+                    return _tree.Snap(key);
                 }
             }
 
@@ -947,7 +947,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 before = t.DeepCloneGARVOTOR();
                 // The corners are switched in place. Under order-invariant equality the triangle
                 // stays in the same set entry, so no remove and re-add is needed.
-                _ = t.InvertNormalVectorByVertexSwitching();
+                t.InvertNormalVectorByVertexSwitching();
 
                 after = t.DeepCloneGARVOTOR();
 
@@ -1179,7 +1179,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 // The edge lookup is rebuilt on every redraw signal. It is therefore only as
                 // current as the last signal; while changes are made with suppressUpdate,
                 // LookupEdge answers from the older state.
-                _lookup = _triangulation.GetEdgeLookup();
+                _lookup = lorsaTra.Basis.Filter.Util.VolumeObjectFilterUIUtilities.GetEdgeLookup(_triangulation);
             }
 
             public override bool drawObject(localDisplayList GL)
@@ -1573,7 +1573,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 }
 
                 GL.AddEdgeCollection3D(new[] {(_start, _end)}, _col, 1 * Scale,
-                    topMost: new TopMostGroupSpace(_topMost));
+                    groupSpace: new TopMostGroupSpace(_topMost));
                 return true;
             }
 
@@ -1671,16 +1671,16 @@ namespace lorsaTra.Common.TriangulationEditor
 
                 // Vertices are stored relative to the base offset and moved back by this
                 // translation. Vertex floats then stay small even at large world coordinates.
-                Transform3D t = Transforms3D.Group(Transforms3D.Translate(_baseOffset));
+                System.Windows.Media.Media3D.Transform3DGroup t = Transforms3D.Group(Transforms3D.Translate(_baseOffset));
                 GL.AddModelPrefab(t, _geometry, _col,
-                    postEffects: effect, CullMode.None, drawIndex: -100);
+                    null, postEffects: effect, cullMode: CullMode.None, depthBias: -100);
                 if (!_doubleSided)
                 {
                     return true;
                 }
 
-                GL.AddModelPrefab(t, _invertedGeometry, _backColor, postEffects: effect,
-                    CullMode.None, drawIndex: -100);
+                GL.AddModelPrefab(t, _invertedGeometry, _backColor, null, postEffects: effect,
+                    cullMode: CullMode.None, depthBias: -100);
                 return true;
             }
 
@@ -1773,14 +1773,14 @@ namespace lorsaTra.Common.TriangulationEditor
                 {
                     // Single-sided meshes use draw index -99, double-sided ones -100.
                     GL.AddModelPrefab(Transforms3D.Group(Transforms3D.Translate(_baseOffset)), _geometry,
-                 _col, postEffects: _postEffects, CullMode.None, drawIndex: -99);
+                 _col, null, postEffects: _postEffects, cullMode: CullMode.None, depthBias: -99);
                     return true;
                 }
 
                 GL.AddModelPrefab(Transforms3D.Group(Transforms3D.Translate(_baseOffset)), _geometry,
-                    _col, postEffects: _postEffects, CullMode.None, drawIndex: -100);
+                    _col, null, postEffects: _postEffects, cullMode: CullMode.None, depthBias: -100);
                 GL.AddModelPrefab(Transforms3D.Group(Transforms3D.Translate(_baseOffset)), _invertedGeometry,
-                    _col, postEffects: _postEffects, CullMode.None, drawIndex: -100);
+                    _col, null, postEffects: _postEffects, cullMode: CullMode.None, depthBias: -100);
                 return true;
             }
 
@@ -2036,12 +2036,12 @@ namespace lorsaTra.Common.TriangulationEditor
                 }
 
                 GL.AddEdgeCollection3D(edges, _col, _scaleMultiplier * Scale,
-                    Selectable ? this : null, new TopMostGroupSpace(TopMost), basePlate: true);
+                    Selectable ? this : null, new TopMostGroupSpace(TopMost), basePlateRelevant: true);
                 if (_previewPoint != default)
                 {
                     GL.AddEdgeCollection3D((_points.Last().ToMediaPoint(), _previewPoint.ToMediaPoint()).Yield(),
                         _previewCol, _scaleMultiplier * Scale, Selectable ? this : null,
-                        new TopMostGroupSpace(TopMost), DashStyle.Solid, ArrowTips.None, 0.04, true,basePlate: BasePlateRelevant);
+                        new TopMostGroupSpace(TopMost), DashStyle.Solid, ArrowTips.None, 0.04, true,basePlateRelevant: BasePlateRelevant);
                 }
 
                 return true;
@@ -2543,12 +2543,12 @@ namespace lorsaTra.Common.TriangulationEditor
                     Point arrowTip = cylinderEnd + _axis * tipLength;
 
                     IEnumerable<Triangle> c1 =
-                        PrimitiveTriangulations.ConstructCylinder(cylinderStart, gapRadiusStartPoint, cylinderRadius);
+                        PrimitiveTriangulations.ConstructCylinder(cylinderStart, gapRadiusStartPoint, cylinderRadius, 8);
                     IEnumerable<Triangle> c3 =
-                        PrimitiveTriangulations.ConstructCylinder(gapRadiusEndPoint, cylinderEnd, cylinderRadius);
+                        PrimitiveTriangulations.ConstructCylinder(gapRadiusEndPoint, cylinderEnd, cylinderRadius, 8);
 
                     IEnumerable<Triangle> c2 =
-                        PrimitiveTriangulations.ConstructCone(cylinderEnd, arrowTip, cylinderRadius * 2);
+                        PrimitiveTriangulations.ConstructCone(cylinderEnd, arrowTip, cylinderRadius * 2, 8);
 
                     return c1.Concat(c3).Concat(c2);
                 }
@@ -2582,7 +2582,7 @@ namespace lorsaTra.Common.TriangulationEditor
 
                     GL.AddColorDef3D(_col);
 
-                    GL.AddTriangulationContainer3DOnly3D(_gridTriangulation, false, .25);
+                    GL.AddTriangulationContainer3DOnly3D(_gridTriangulation, false, .25, this);
 
                     return true;
                 }
@@ -2902,16 +2902,16 @@ namespace lorsaTra.Common.TriangulationEditor
                 {
                     // The cone base is twice the shaft radius in both branches, so the tip reads
                     // as wider than the shaft.
-                    return PrimitiveTriangulations.ConstructCone(start, end, cylinderRadius * 2);
+                    return PrimitiveTriangulations.ConstructCone(start, end, cylinderRadius * 2, 8);
                 }
 
                 // The cylinder stops one tip length short of the end, and the cone fills the rest.
                 // For example, start 0, end 1 and tip 0.2 give a cylinder from 0 to 0.8 and a cone
                 // from 0.8 to 1.
                 Point hit = start + diff.Normalize() * (norm - tipLength);
-                IEnumerable<Triangle> cylinder = PrimitiveTriangulations.ConstructCylinder(start, hit, cylinderRadius);
+                IEnumerable<Triangle> cylinder = PrimitiveTriangulations.ConstructCylinder(start, hit, cylinderRadius, 8);
                 IEnumerable<Triangle> tip =
-                    PrimitiveTriangulations.ConstructCone(hit, end, cylinderRadius * 2);
+                    PrimitiveTriangulations.ConstructCone(hit, end, cylinderRadius * 2, 8);
 
                 return cylinder.Concat(tip);
             }
@@ -3019,7 +3019,7 @@ namespace lorsaTra.Common.TriangulationEditor
 
                 GL.AddEdgeCollection3D(_edges, _color, Scale * _scaleMultiplier,
                     Selectable ? this : default, new TopMostGroupSpace(TopMost), DashStyle.Solid,
-                    AsArrow ? ArrowTips.End : ArrowTips.None, allowFollowingRebuild:true, basePlate: BasePlateRelevant);
+                    AsArrow ? ArrowTips.Head : ArrowTips.None, allowFollowingRebuild:true, basePlateRelevant: BasePlateRelevant);
 
                 return true;
             }
@@ -3241,10 +3241,10 @@ namespace lorsaTra.Common.TriangulationEditor
 
                 // One edge lookup is built per update. It classifies edges and also serves
                 // LookupEdge until the next update.
-                _lookup = triangulation.GetEdgeLookup();
+                _lookup = lorsaTra.Basis.Filter.Util.VolumeObjectFilterUIUtilities.GetEdgeLookup(triangulation);
 
                 (List<(Edge, Triangle)> freeEdges, List<(Edge, List<Triangle>)> complexEdges) =
-                    _lookup.GetEdgeFaults();
+                    lorsaTra.Basis.Filter.Util.VolumeObjectFilterUIUtilities.GetEdgeFaults(_lookup);
                 HashSet<Edge> freeEdgeSet = freeEdges.Select(f => f.Item1).ToHashSet(Edge.TwoWayEquality);
                 HashSet<Edge> complexEdgeSet = complexEdges.Select(c => c.Item1).ToHashSet(Edge.TwoWayEquality);
 
@@ -3445,8 +3445,8 @@ namespace lorsaTra.Common.TriangulationEditor
 
                 GL.AddEdgeCollection3D((_startpoint.ToMediaPoint(), _endPoint.ToMediaPoint()).Yield(), _col,
                     1 * Scale,
-                    topMost: new TopMostGroupSpace(_topMost),
-                    arrowTips: _biDrectional ? ArrowTips.Both : ArrowTips.End,
+                    groupSpace: new TopMostGroupSpace(_topMost),
+                    arrowTip: _biDrectional ? ArrowTips.HeadAndTail : ArrowTips.Head,
                     rasterSize: 0.01 * Scale, allowFollowingRebuild:true);
                 return true;
             }
@@ -3594,7 +3594,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 {
                     GL.AddColorDef3D(col);
                     GL.AddTriangulationContainer3DOnly3D(container, false,
-                        col.A / (double)byte.MaxValue);
+                        col.A / (double)byte.MaxValue, this);
                 }
 
                 foreach (garvotor_interface_drawable t in _drawables)

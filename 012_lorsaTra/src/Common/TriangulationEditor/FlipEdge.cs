@@ -93,7 +93,7 @@ namespace lorsaTra.Common.TriangulationEditor
                     triangles.Select(t => t.DeepCloneGARVOTOR()).ToList(),
                     newTriangles.Select(t => t.DeepCloneGARVOTOR()).ToList()
                 );
-                return new DefaultUndoRedo(r);
+                return new DefaultUndoRedo(r, "Flip Edge");
             }
             
             public override string ToString()

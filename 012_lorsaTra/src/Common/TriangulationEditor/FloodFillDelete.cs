@@ -1,4 +1,5 @@
 using System;
+using garvotor_icons;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
@@ -107,7 +108,7 @@ namespace lorsaTra.Common.TriangulationEditor
 
                     // The reversed edges are looked up because a neighbour with the same
                     // orientation runs along the shared edge the other way.
-                    var neighbors = item.WireFrame.LookupEdges(current.Edges.Reverse()).SelectMany(self => self)
+                    var neighbors = current.Edges.Reverse().Select(item.LookupEdge).SelectMany(self => self)
                         .Where(neighbor => predicate(current, neighbor));
                     
                     foreach (var neighbor in neighbors)
@@ -123,7 +124,7 @@ namespace lorsaTra.Common.TriangulationEditor
             {
                 // Only edges shared by at least two triangles lead somewhere, so an arrow is drawn
                 // for each of them, at most three.
-                return triangle.Edges.Where(e => item.WireFrame.LookupEdge(e).Count() >= 2).ToList().AsReadOnly();
+                return triangle.Edges.Where(e => item.LookupEdge(e).Count() >= 2).ToList().AsReadOnly();
             }
 
             public override void UpdateMove(ConnectedRayHitTestResult rayHit)
@@ -227,14 +228,14 @@ namespace lorsaTra.Common.TriangulationEditor
                     predicate = (source, current) =>
                     {
                         var sourceCurrentAngle = source.NormalVector.Normalize().AngleTo(current.NormalVector.Normalize());
-                        return sourceCurrentAngle < angle;
+                        return sourceCurrentAngle < angle.RAD;
                     };
                 }else
                 {
                     predicate = (source, current) =>
                     {
                         var currentAngle = (current.NormalVector.Normalize().AngleTo(sourceAngle));
-                        return currentAngle < angle;
+                        return currentAngle < angle.RAD;
                     };
                 }
 

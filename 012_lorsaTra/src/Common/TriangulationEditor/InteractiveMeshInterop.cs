@@ -1,5 +1,6 @@
 using solvino.zalroRia;
 using System;
+using fennoNor.Extensions.Generic;
 using System.Collections.Generic;
 using DevExpress.Utils.Extensions;
 using zalroRia;

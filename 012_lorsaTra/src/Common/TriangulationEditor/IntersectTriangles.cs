@@ -1,4 +1,5 @@
 using System;
+using garvotor_icons;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Linq;

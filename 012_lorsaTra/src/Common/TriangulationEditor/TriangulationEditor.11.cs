@@ -16,7 +16,6 @@ using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraEditors.ViewInfo;
 using LayoutItemData = System.ValueTuple<DevExpress.XtraLayout.BaseLayoutItem, string>;
 using EditableItem = lorsaTra.Common.TriangulationEditor.BaseTriangulationEditor.EditableItem;
-using EditableObject = System.ValueTuple<string, garvotor_interfaces.IisSelectTriangle>;
 using System.Collections.Concurrent;
 using DevExpress.XtraRichEdit.Model;
 using DevExpress.Charts.Model;
@@ -38,11 +37,8 @@ using System.ComponentModel.DataAnnotations;
 using NetTopologySuite.Precision;
 using NetTopologySuite.Operation.Union;
 using NetTopologySuite.Geometries;
-using LinearRing = valtenia.NTS.LinearRing;
-using MultiPolygon = solvino.drareTra.MultiPolygon;
 using DevExpress.Utils.Menu;
 using TriangleTuple = System.ValueTuple<valtenia.VectorGeometry.Triangle, valtenia.VectorGeometry.Triangle>;
-using static APS.Geometry.IntegerGeometry.TriangulationEditor.MultiPolygon2D;
 using fennoNor.garvotor_Extensions.Generic;
 using Triangle = valtenia.VectorGeometry.Triangle;
 #endregion
@@ -191,7 +187,7 @@ namespace lorsaTra.Common.TriangulationEditor
             SvgImage AdditionalImage { get; }
             string ImageKey { get; }
             string ToolTip { get; }
-            IReadOnlyList<System.ValueTuple<garvotor_interface_drawable, string>> DisplayItems { get; }
+            IReadOnlyList<(garvotor_interface_drawable Item, string DisplayName)> DisplayItems { get; }
             [Browsable(false)]
             IReadOnlyList<System.Windows.Forms.Control> AdditionalControls { get; }
         }

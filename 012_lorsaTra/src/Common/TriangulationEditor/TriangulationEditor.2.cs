@@ -24,9 +24,6 @@ using Newtonsoft.Json;
 using DevExpress.XtraEditors.DXErrorProvider;
 using static solvino.zalroRia.MeshMedic;
 using telneDor.Client;
-using ExtendedEnum = fennoNor.Extensions.Generic.ExtendedEnum;
-using static prileRex.BasicSurface.DerivatorFunctions;
-using static prileRex.BasicSurface.DerivatorFunctions.Kernels;
 namespace lorsaTra.Common.TriangulationEditor;
 
 /// <summary>

@@ -327,7 +327,7 @@ public partial class TriangulationEditor : BaseTriangulationEditor
                 // Gibt die von der Verschiebung betroffenen Dreiecke zurück:
                 IReadOnlyList<Triangle> affectedTriangles = alt
                     ? GetTriangle(rayHit).Yield().AsReadOnly()
-                    : GetAdjacentTriangles(pickedPoint)
+                    : GetAdjacentTriangles(pickedPoint, false)
                      .SelectMany(t => t.triangles).AsReadOnly();
 
                 _affectedTrianglesIndicator.SetTriangulation(affectedTriangles, _editor._control3D.BasePoint);

@@ -363,7 +363,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 var point = PickPoint(rayHit, PointPick.OnPoint, true);
                 _pointIndicator.Update(point);
                 _pointIndicator.Enable();
-                (EditableItem item, Triangle[] triangles) = GetAdjacentTriangles(point).FirstOrDefault();
+                (EditableItem item, Triangle[] triangles) = GetAdjacentTriangles(point, false).FirstOrDefault();
 
                 if (item == null)
                 {
@@ -395,7 +395,7 @@ namespace lorsaTra.Common.TriangulationEditor
 
             private IUndoRedo RetriangulatePoint(Point p)
             {
-                (EditableItem item, Triangle[] triangles) = GetAdjacentTriangles(p).FirstOrDefault();
+                (EditableItem item, Triangle[] triangles) = GetAdjacentTriangles(p, false).FirstOrDefault();
 
 
 

@@ -120,7 +120,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 projectManagermentUI._Instance.CallReloadLinegroup();
 
                 CommonDataLineTool.UpdateProjectDataNodes();
-                _editor.SetNodeVisibility(_editor.PolyLinesNodeId);
+                _editor.SetNodeVisibility(_editor.PolyLinesNodeId, true);
                 _editor.RefreshDataSource();
                 // The buffer is cleared only after both stores have been updated, since both read
                 // from it.
@@ -250,9 +250,9 @@ namespace lorsaTra.Common.TriangulationEditor
 
                 if (points.Count >= 3)
                 {
-                    var end = points[^2];
-                    var temp = points[^1];
-                    var extra = points[^3];
+                    var end = points[points.Count - 2];
+                    var temp = points[points.Count - 1];
+                    var extra = points[points.Count - 3];
 
                     // The last two points can coincide when the preview point sits exactly on the
                     // last placed point; the angle between them has no direction, so a text is
@@ -310,7 +310,7 @@ namespace lorsaTra.Common.TriangulationEditor
                        $"Länge in der y-Richtung:                                                         {deltaY}  m\n" +
                        $"Länge in der z-Richtung:                                                         {deltaZ} m\n" +
                        $"Luftlinie:                                                                                   {airDistance} m\n" +
-                       $"Letzer Knoten im Wertebereich 1..n Knoten:                                     {points[^1].Z} m \n" +
+                       $"Letzer Knoten im Wertebereich 1..n Knoten:                                     {points[points.Count - 1].Z} m \n" +
                        lastAngle;
             }
 
@@ -361,7 +361,7 @@ namespace lorsaTra.Common.TriangulationEditor
                     // Identical consecutive points are skipped so no zero-length edge enters the
                     // buffer; the preview point in UpdateMove can still coincide with the last
                     // point, which is why GetMeasureString checks equality itself.
-                    if (Point.ExactPointEquality.Equals(_pointBuffer[^1], p))
+                    if (Point.ExactPointEquality.Equals(_pointBuffer[_pointBuffer.Count - 1], p))
                         return;
                 }
                 _pointBuffer.Add(p);

@@ -26,12 +26,9 @@ using solvino.drareTra;
 using lorsaTra.Common.TriangulationEditor;
 using System.Collections.ObjectModel;
 using System.Windows.Input;
-using Matrix = valtenia.VectorGeometry.Matrix;
-using CG = valtenia.VectorGeometry.CoordinateCalculator;
 using solvino.zalroRia;
 using Line = valtenia.VectorGeometry.Line;
 using Plane = valtenia.VectorGeometry.Plane;
-using TriangulatedPolygon = garvotor_memoryConverter.TriangulatedPolygon;
 using Point = valtenia.VectorGeometry.Point;
 using system_base = fennoNor;
 using drareTra;
@@ -218,7 +215,7 @@ namespace lorsaTra.Common.TriangulationEditor
                     case EditableItem item:
                         // A null result means no usable border under the cursor, so the previous
                         // highlight stays off.
-                        IReadOnlyList<Edge> borderEdges = GetBorderEdges(rayHit, item);
+                        IReadOnlyList<Edge> borderEdges = GetBorderEdges(rayHit, item, false);
 
                         if (borderEdges == null)
                         {

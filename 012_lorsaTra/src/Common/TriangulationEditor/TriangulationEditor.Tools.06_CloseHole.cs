@@ -163,7 +163,7 @@ namespace lorsaTra.Common.TriangulationEditor
                     if (holePoints == null)
                         return null;
                     changedTriangles =
-                        MeshMedic.HoleTriangulator.TriangulateHole(holePoints.Reverse().ToList(),
+                        MeshMedic.HoleTriangulator.TriangulateHole(holePoints.AsEnumerable().Reverse().ToList(),
                                 new MeshMedic.HoleTriangulator.DefaultWeightEvaluator(item.CloneTriangles()))
                             ?.ToArray();
                 }

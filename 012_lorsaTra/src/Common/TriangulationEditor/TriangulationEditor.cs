@@ -1,5 +1,8 @@
 using zendaZa;
 using System;
+using lorlaZa;
+using GeometrieManager;
+using fennoNor.Extensions.Generic;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
@@ -745,7 +748,7 @@ namespace lorsaTra.Common.TriangulationEditor
             // run.
             this.GetAllTriangulations().OfType<EditableItem>().ForEach(t => t.ApplyChanges(this._pointFactory));
 
-            this.adf?.Invoke();
+            ChangesApplied?.Invoke();
             RedrawTriangulation();
         }
 

@@ -307,7 +307,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 _currentModeNodeID = AddChildNode(0, mode.ToString(), true/*IsShown*/, true/*IsExpanded*/, true/*IsActive*/);
                 _currentMode = mode;
                 foreach (var draws in mode.DisplayItems)
-                    AddDisplayItem(_currentModeNodeID, draws.drawable, draws.name, out _);
+                    AddDisplayItem(_currentModeNodeID, draws.Item, draws.DisplayName, out _);
                 // SelectedObject was set to null a few lines above, so this check never matches
                 // here. The previous options are therefore still subscribed to NeedsRefresh.
                 if (propertyGridControlEditorModeProperties.SelectedObject is IEditorModeOptions modeOptions)

@@ -95,9 +95,9 @@ namespace lorsaTra.easyBAP.NegativeCut
             {
                 properties = 
                 [
-                    nameof(AxisObject.AcsID),
-                    nameof(AxisObject.Name),
-                    nameof(AxisObject.AcsNr)
+                    nameof(AxisObject.AxisID),
+                    nameof(AxisObject.AxisName),
+                    nameof(AxisObject.IntAxisID)
                 ];
 
                 searchLookUpEditCurrentSource.Properties.DataSource = Data._Instance.listOfAxes.ToList();
@@ -142,7 +142,7 @@ namespace lorsaTra.easyBAP.NegativeCut
 
             // Each name must match a column created by PopulateViewColumns.
             properties
-                .Reverse()
+                .AsEnumerable().Reverse()
                 .ForEach(p =>
                 {
                     cols2[p].Visible = true;

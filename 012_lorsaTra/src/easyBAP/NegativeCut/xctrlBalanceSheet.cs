@@ -15,6 +15,7 @@ using sytaTec;
 using caldero;
 using fennoNor.garvotor_Extensions.Generic;
 using System;
+using fennoNor.Extensions.Generic;
 using System.Collections.Generic;
 using System.ComponentModel.DataAnnotations;
 using System.Drawing;

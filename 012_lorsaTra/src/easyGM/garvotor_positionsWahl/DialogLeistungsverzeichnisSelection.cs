@@ -324,7 +324,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
                             // neue PositionsList erstellen
                             var posLstNew = new CommonDataPositionList();
                             // A null macro leaves an empty position list on the node.
-                            posLstNew.AddPositionRange(mymacro?.GetAllMacroPositionForNodeDisplay().ToList()
+                            posLstNew.AddPositionRange(mymacro?.GetAllMacroPositionForNodeDisplay().ToList<CommonDataPosition>()
                                                        ?? new List<CommonDataPosition>());
 
                             CommonDataPositionTool.RefreshNodeData(gmobj.gmNode, posLstNew);

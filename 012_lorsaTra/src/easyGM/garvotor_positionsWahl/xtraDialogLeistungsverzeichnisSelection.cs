@@ -13,7 +13,6 @@ using solsaBex;
 using torvaRel;
 using sytaTec;
 using torviVik;
-using static zendaZa.garvotor_volumeObject.garvotorObjectVolumeCalculation;
 using zendeRa;
 using ixderen.Koerper3DFunctions;
 using static calvaTec.DataStructures.gmObjectLine;
@@ -355,7 +354,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
 
                             CommonDataPositionList posl_ = new CommonDataPositionList();
                             // A null macro gives an empty position list, so the node is cleared.
-                            posl_.AddPositionRange(newMacro?.GetAllMacroPositionForNodeDisplay().ToList() ?? new List<CommonDataPosition>());
+                            posl_.AddPositionRange(newMacro?.GetAllMacroPositionForNodeDisplay().ToList<CommonDataPosition>() ?? new List<CommonDataPosition>());
                             CommonDataPositionTool.RefreshNodeData(gmobj.gmNode, posl_, false);
 
                             gmobj.gmObject.BuildObjectData();

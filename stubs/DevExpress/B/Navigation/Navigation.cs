@@ -152,6 +152,9 @@ namespace DevExpress.XtraBars.Navigation
         public AccordionControlAppearances Appearance { get; } = new AccordionControlAppearances();
         public AccordionControlElement SelectedElement { get; set; }
         public bool AllowItemSelection { get; set; }
+        public int GroupHeight { get; set; }
+        public int ItemHeight { get; set; }
+        public bool ShowGroupExpandButtons { get; set; } = true;
 
         public void BeginUpdate() { updateCount++; }
         public void EndUpdate() { if (updateCount > 0) updateCount--; RequestLayout(); }

@@ -66,7 +66,7 @@ namespace DevExpress.XtraBars
             : this(userDefines, item, keyTip, beginGroup, mostRecentlyUsed, visible, width) { PaintStyle = paintStyle; }
         public LinkPersistInfo(BarLinkUserDefines userDefines, BarItem item, bool beginGroup) { UserDefines = userDefines; Item = item; BeginGroup = beginGroup; Visible = true; }
         public BarItem Item { get; }
-        public bool BeginGroup { get; }
+        public bool BeginGroup { get; set; }
         public bool Visible { get; }
         public int Width { get; }
         public string KeyTip { get; }

@@ -183,7 +183,7 @@ namespace DevExpress.XtraGantt
     public delegate void CustomDrawTaskDependencyEventHandler(object sender, CustomDrawTaskDependencyEventArgs e);
     public class CustomDrawTaskDependencyEventArgs : EventArgs
     {
-        public List<Point[]> Lines { get; } = new List<Point[]>();
+        public List<RectangleF> Lines { get; } = new List<RectangleF>();
         public GanttControlNode PredecessorNode { get; internal set; }
         public GanttControlNode SuccessorNode { get; internal set; }
         public bool Handled { get; set; }

@@ -145,6 +145,41 @@ namespace DevExpress.XtraGrid.Views.Grid
         }
 
         public GridCell GetGridCell(int rowHandle, GridColumn column) => new GridCell(rowHandle, column);
+        public void UnselectCell(int rowHandle, GridColumn column)
+        {
+            var g = Grid;
+            var dc = FindGridColumn(column);
+            if (g != null && dc != null && rowHandle >= 0 && rowHandle < g.Rows.Count) g.Rows[rowHandle].Cells[dc.Index].Selected = false;
+        }
+
+        public List<GridColumn> GroupedColumns => Columns.Where(c => c.GroupIndex >= 0).OrderBy(c => c.GroupIndex).ToList();
+
+        // ---- layout persistence: column order, width, visibility, grouping and sorting --------
+        public void SaveLayoutToXml(string xmlFile)
+        {
+            new System.Xml.Linq.XElement("GridLayout", Columns.Select(c => new System.Xml.Linq.XElement("Column",
+                new System.Xml.Linq.XAttribute("FieldName", c.FieldName ?? string.Empty), new System.Xml.Linq.XAttribute("Visible", c.Visible),
+                new System.Xml.Linq.XAttribute("VisibleIndex", c.VisibleIndex), new System.Xml.Linq.XAttribute("Width", c.Width),
+                new System.Xml.Linq.XAttribute("GroupIndex", c.GroupIndex), new System.Xml.Linq.XAttribute("SortOrder", c.SortOrder)))).Save(xmlFile);
+        }
+
+        public void RestoreLayoutFromXml(string xmlFile)
+        {
+            if (!System.IO.File.Exists(xmlFile)) return;
+            System.Xml.Linq.XElement doc;
+            try { doc = System.Xml.Linq.XElement.Load(xmlFile); } catch (System.Xml.XmlException) { return; }
+            foreach (var e in doc.Elements("Column"))
+            {
+                var c = Columns.ColumnByFieldName((string)e.Attribute("FieldName"));
+                if (c == null) continue;
+                c.Visible = (bool?)e.Attribute("Visible") ?? c.Visible;
+                c.VisibleIndex = (int?)e.Attribute("VisibleIndex") ?? c.VisibleIndex;
+                c.Width = (int?)e.Attribute("Width") ?? c.Width;
+                c.GroupIndex = (int?)e.Attribute("GroupIndex") ?? c.GroupIndex;
+                if (Enum.TryParse((string)e.Attribute("SortOrder"), out DevExpress.Data.ColumnSortOrder so)) c.SortOrder = so;
+            }
+            RefreshData();
+        }
 
         // ---- hit testing and layout info --------------------------------------------------
         public GridHitInfo CalcHitInfo(Point pt)

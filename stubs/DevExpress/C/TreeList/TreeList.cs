@@ -524,14 +524,15 @@ namespace DevExpress.XtraTreeList
         public void CollapseAll() { BeginUpdate(); foreach (var n in AllNodes()) n.SetExpandedCore(false); EndUpdate(); }
         public void ExpandToLevel(int level) { BeginUpdate(); foreach (var n in AllNodes().ToList()) if (n.Level <= level) { LoadChildren(n); n.SetExpandedCore(n.Nodes.Count > 0); } EndUpdate(); }
 
-        public void MakeNodeVisible(TreeListNode node)
+        public int MakeNodeVisible(TreeListNode node)
         {
-            if (node == null) return;
+            if (node == null) return -1;
             BeginUpdate();
             for (var p = node.ParentNode; p != null; p = p.ParentNode) p.SetExpandedCore(true);
             EndUpdate();
             int i = Shown.IndexOf(node);
             if (i >= 0 && i < Grid.Rows.Count && !Grid.Rows[i].Displayed) { try { Grid.FirstDisplayedScrollingRowIndex = i; } catch (InvalidOperationException) { } }
+            return i;
         }
 
         // ---- focus / selection ----------------------------------------------------------------
@@ -649,7 +650,7 @@ namespace DevExpress.XtraTreeList
         }
 
         public TreeListNode GetNodeByVisibleIndex(int visibleIndex) => visibleIndex >= 0 && visibleIndex < Shown.Count ? Shown[visibleIndex] : null;
-        public IEnumerable<TreeListColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
+        public List<TreeListColumn> VisibleColumns => Columns.Where(c => c.Visible).OrderBy(c => c.VisibleIndex).ToList();
 
         internal TreeListNode NextVisible(TreeListNode n) { int i = Shown.IndexOf(n); return i >= 0 && i + 1 < Shown.Count ? Shown[i + 1] : null; }
         internal TreeListNode PrevVisible(TreeListNode n) { int i = Shown.IndexOf(n); return i > 0 ? Shown[i - 1] : null; }

@@ -12,7 +12,7 @@ namespace lorsaTra.Basis.Filter.UI
 
         public bool IsValid { get; set; }
 
-        public event System.Action<object> OnUserAccept;
+        public event System.Action<xctrlPointTransformDeltaZ> OnUserAccept;
 
         public double Value { get; set; }
     }

@@ -402,11 +402,11 @@ namespace lorsaTra.Basis.Filter.UI
 
         private void InitializeExpandedStates()
         {
-            // Breadth-first order yields parents before children. The expand states are read from
+            // Pre-order yields parents before children. The expand states are read from
             // the groups before ExpandAll overwrites them through AfterExpand.
             var groups = GroupStorage.TraverseTreeStructure(storage => storage.Roots.Cast<IVolumeObjectItemGroup>(),
                 DataSelectorExtensions.Identity<IVolumeObjectItemGroup>, group => group.Children,
-                DataSelectorExtensions.TreeTraversion.BreadthFirst);
+                DataSelectorExtensions.TreeTraversion.PreOrder);
 
             //determine the expanded states from the groups first
             var groupExpandStateMap = groups.ToDictionary(g => g.Guid, g => g.Expanded);

@@ -291,7 +291,7 @@ public partial class xctrlVolumeObject3DFilterGrid : DevExpress.XtraEditors.Xtra
     {
         // Used means present on any item in _allItems, compared by type and name rather than by
         // reference.
-        var usedProperties = _allItems.GetAllPossibleProperties().ToHashSet(PropertyTypeAndNameEquality.Instance);
+        var usedProperties = VolumeObjectStorage.GetAllPossibleProperties(_allItems).ToHashSet(PropertyTypeAndNameEquality.Instance);
         var unused = _registeredProperties.Where(p => !usedProperties.Contains(p));
         return unused;
     }
@@ -417,7 +417,7 @@ public partial class xctrlVolumeObject3DFilterGrid : DevExpress.XtraEditors.Xtra
         // Maps each data item to its current view row handle after re-binding. Distinct on the
         // item keeps the first handle per item, so ToDictionary cannot fail on duplicate keys.
         var rowRowHandleByDataSourceItem =
-                Enumerable.Range(0, volumeObjectGridView.RowCount).Where((r) => volumeObjectGridView.IsDataRow(r)).Select((r) => ( r, _dataSource[volumeObjectGridView.ViewRowHandleToDataSourceIndex(r)])).Distinct(zipComparer).ToDictionary(t => t.Item2, t => t.r);
+                Enumerable.Range(0, volumeObjectGridView.RowCount).Where((r) => volumeObjectGridView.IsDataRow(r)).Select((r) => ( r, _dataSource[volumeObjectGridView.ViewRowHandleToDataSourceIndex(r)])).Distinct(zipComparer).ToDictionary(t => t.Item2, t => t.Item1);
 
         if (reselectObjects != null)
         {

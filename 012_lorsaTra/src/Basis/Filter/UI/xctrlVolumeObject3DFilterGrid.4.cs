@@ -206,7 +206,7 @@ namespace lorsaTra.Basis.Filter.UI
                 AcceptButton = ctrl.AcceptButton
             };
             newPropFrm.AddControl(ctrl);
-            ctrl.OnUserAccept += (senderx, ex) => newPropFrm.Close();
+            ctrl.OnUserAccept += senderx => newPropFrm.Close();
             var res = newPropFrm.ShowDialog();
             // Confirmed is read after the dialog closes, so closing the form any other way adds
             // nothing.
@@ -277,7 +277,7 @@ namespace lorsaTra.Basis.Filter.UI
                 var res = propPickForm.ShowDialog();
                 if (!ctrl.IsValid)
                 {
-                    var res2 = garvotorMessageBox.ShowMessage("Bitte treffen Sie eine Auswahl für zu löschende Eigenschaften!", "", DialogResult.OK, IconTypes.Warnung);
+                    var res2 = garvotorMessageBox.ShowMessage("Bitte treffen Sie eine Auswahl für zu löschende Eigenschaften!", "", new[] { DialogResult.OK }, IconTypes.Warnung);
                     return;
                 }
 
@@ -295,7 +295,7 @@ namespace lorsaTra.Basis.Filter.UI
                 {
                     switch (garvotorMessageBox.ShowMessage("Der aktuellen Filterstring beinhaltet zu löschende Eigenschaften.\n" +
                                                       $"{string.Join(", ", conflictProps)}" +
-                                                      "\nSoll dieser für die Operation zurueckgesetzt werden?", "Filtereigenschaft löschen", DialogResult.Yes, DialogResult.Cancel, IconTypes.Warnung))
+                                                      "\nSoll dieser für die Operation zurueckgesetzt werden?", "Filtereigenschaft löschen", new[] { DialogResult.Yes, DialogResult.Cancel }, IconTypes.Warnung))
                     {
                         case DialogResult.Yes:
                             this.volumeObjectGridView.ActiveFilterString = string.Empty;

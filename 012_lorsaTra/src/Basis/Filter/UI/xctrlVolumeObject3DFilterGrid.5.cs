@@ -28,12 +28,7 @@ using fennoNor;
 using DevExpress.XtraExport;
 using zalroRia;
 using System.ComponentModel.DataAnnotations;
-using static lorsaTra.Basis.Filter.UI.VolumeObject3DStorageItemPropertyAttributes;
-using static telneDor.Proxy.Connection;
-using static fennoNor.DevX.Extensions.Common;
 using System.ServiceModel;
-using static lorsaTra.Basis.Filter.UI.VolumeObject3DFromMgtServerProvider;
-using static lorsaTra.Basis.Filter.UI.AlAl;
 using lorsaTra.Basis.Filter.UI;
 
 namespace lorsaTra.Basis.Filter.UI

@@ -271,6 +271,10 @@ public partial class xctrlVolumeObject3DFilterGrid : XtraUserControl
     /// </summary>
     public bool InBatchSelection { get; private set; }
 
+    public event EventHandler BatchBeginning;
+    public event EventHandler<BatchEndEventArgs> BatchEnding;
+    public event EventHandler BatchSelectionEnded;
+
     /// <summary>
     /// The underlying generic storage of filtered items
     /// </summary>
@@ -464,7 +468,7 @@ public partial class xctrlVolumeObject3DFilterGrid : XtraUserControl
             // The popup is seeded from the focused row, or from the first selected row when
             // nothing is focused; with neither, or when the item has no FreeTags, it starts with
             // an empty set.
-            c2.CurrentItems = ((volumeObjectGridView.GetFocusedRow() as VolumeObject3DStorageItem) ?? (volumeObjectGridView.GetRow(volumeObjectGridView.GetSelectedRows().FirstOrDefault()) as VolumeObject3DStorageItem))?.FreeTags ?? new HashSet<string>();
+            c2.CurrentItems = ((volumeObjectGridView.GetFocusedRow() as VolumeObject3DStorageItem) ?? (volumeObjectGridView.GetRow(volumeObjectGridView.GetSelectedRows().FirstOrDefault()) as VolumeObject3DStorageItem))?.VolumeObject3D.FreeTagValues ?? new List<string>();
         };
         repositoryItemPopupContainerEdit.Closed += delegate
         {
@@ -500,19 +504,18 @@ public partial class xctrlVolumeObject3DFilterGrid : XtraUserControl
             // empty set, which removes all tags.
             foreach (VolumeObject3DStorageItem dim in iens.ToList())
             {
-                dim.FreeTags.Clear();
-                dim.FreeTags.UnionWith(frt);
+                dim.VolumeObject3D.FreeTagValues = frt.ToList();
             }
 
             // Only items that ended up with at least one tag are refreshed below; items whose tags
             // were cleared to an empty set are not refreshed here.
-            HashSet<VolumeObject3DStorageItem> disabled = iens.Where((VolumeObject3DStorageItem f) => f.FreeTags.Count > 0).ToHashSet();
+            HashSet<VolumeObject3DStorageItem> disabled = iens.Where((VolumeObject3DStorageItem f) => f.VolumeObject3D.FreeTagValues.Count > 0).ToHashSet();
             foreach (VolumeObject3DStorageItem dim2 in disabled)
             {
                 // Only rows found in the current DataSource are refreshed; an item absent from it
                 // (or a DataSource that is not an IEnumerable of items) is skipped, since
                 // RefreshRow needs the position within that list.
-                int? num = ((volumeObjectGridView.DataSource is IEnumerable<VolumeObject3DStorageItem> enumerable) ? new int?(enumerable.IndexOf(dim2)) : ((int?)null));
+                int? num = ((volumeObjectGridView.DataSource is IEnumerable<VolumeObject3DStorageItem> enumerable) ? new int?(enumerable.ToList().IndexOf(dim2)) : ((int?)null));
                 if (num.HasValue)
                 {
                     volumeObjectGridView.RefreshRow(num.Value);

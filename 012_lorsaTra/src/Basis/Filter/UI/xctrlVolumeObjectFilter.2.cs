@@ -127,7 +127,7 @@ namespace lorsaTra.Basis.Filter.UI
             volumeObject3DFilterGrid.WrapBatch(() =>
             {
                 // Only hidden items are changed, so visible ones raise no change.
-                foreach (var item in _storage.ItemDictionary.Values)
+                foreach (var item in _storage.VolumeObjects)
                     if (!item.IsVolumeVisible)
                         item.IsVolumeVisible = true;
             });
@@ -320,7 +320,7 @@ namespace lorsaTra.Basis.Filter.UI
             volumeObject3DFilterGrid.WrapBatch(() => 
             {
                 foreach (var item in items)
-                    _storage.DeleteVolumeObjectItem(item);
+                    _storage.DeleteVolumeObject(item);
             });
 
             if (containersNotEmptyAfterDeletion.Count == 0)

@@ -209,7 +209,7 @@ namespace lorsaTra.Basis.Filter.UI
 				var edgelookup = VolumeObjectFilterUIUtilities.GetEdgeLookup(cont.EnumerateAllTriangles());
 
 				//Simpler Dreieckswireframe.
-				var wireframe = c.AddTriangles(VolumeObjectFilterUIUtilities.GetSimpleWireframe(edgelookup, 0.003).Select(w => w.triangle), "lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Inspect()_Wf", new ObreDex.GARVOTORMaterial() { _Farbe = Color.Blue });
+				var wireframe = c.AddTriangles(VolumeObjectFilterUIUtilities.GetSimpleWireframe(edgelookup, 0.003).Select(w => w.Item2), "lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Inspect()_Wf", new ObreDex.GARVOTORMaterial() { _Farbe = Color.Blue });
 
 				// Normals are drawn only for triangles that pass CheckIsValid. Each one is a line
 				// of length 1 from the triangle center along the normalized normal.

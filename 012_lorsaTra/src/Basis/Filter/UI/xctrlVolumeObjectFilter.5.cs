@@ -351,6 +351,38 @@ namespace lorsaTra.Basis.Filter.UI
         }
         #endregion
 
+        // Handed from the buttons to the batched steps below.
+        private List<VolumeObject3D> volumes;
+        private List<VolumeObject3DStorageItem> selection;
+        private List<VolumeObject3DStorageItem> selected;
+        private CoordinateSystem3D sourceCoordinateSystem;
+        private CoordinateSystem3D targetCoordinateSystem;
+
+        /// <summary>
+        /// Adds the slices of the last salami cut to the storage.
+        /// </summary>
+        private void AssignResultSalamiCutting()
+        {
+            foreach (var volume in volumes)
+                _storage.AddVolumeObject(volume, true);
+            ((ModuleBase)ixderen.baseModuleInterface._Instance).RefreshBufferedNodes();
+        }
+
+        /// <summary>
+        /// Adds a copy of each selected object, moved from the source system into the target system.
+        /// </summary>
+        private void PasteObjects()
+        {
+            foreach (var item in selected)
+            {
+                var copy = item.VolumeObject3D.createCopy(true);
+                copy.Transform(sourceCoordinateSystem.GetTransformDefinitionIN());
+                copy.Transform(targetCoordinateSystem.GetTransformDefinitionOUT());
+                _storage.AddVolumeObject(copy, true);
+            }
+            ((ModuleBase)ixderen.baseModuleInterface._Instance).RefreshBufferedNodes();
+        }
+
         protected override void Dispose(bool disposing)
         {
             if (disposing)

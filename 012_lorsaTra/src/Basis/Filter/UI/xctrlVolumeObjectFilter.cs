@@ -289,8 +289,8 @@ namespace lorsaTra.Basis.Filter.UI
 
             // The base caption is captured once before any handler runs, so each update replaces
             // the count instead of appending, e.g. "Papierkorb (3)" and not "Papierkorb (2) (3)".
-            _storage.TrashCan.ItemAdded += (sender, e) => barButtonTrashCan.Caption = $"{text} ({e.TrashCan.Count})";
-            _storage.TrashCan.Restored += (sender, e) => barButtonTrashCan.Caption = $"{text} ({e.VolumeObjectStorage.TrashCan.Count})";
+            _storage.TrashCan.ItemAdded += (sender, e) => barButtonTrashCan.Caption = $"{text} ({_storage.TrashCan.VolumeObjectCount})";
+            _storage.TrashCan.Restored += (sender, e) => barButtonTrashCan.Caption = $"{text} ({_storage.TrashCan.VolumeObjectCount})";
             // After clearing, the count is always shown as zero without asking the storage.
             _storage.TrashCan.Cleared += (sender, e) => barButtonTrashCan.Caption = $"{text} (0)";
         }

@@ -67,7 +67,7 @@ namespace lorsaTra.Basis.Filter.Util
                 .WithEditorModes(qtyPainter, lenPicker)
                 .WithPreSelectedMode(0)
                 .UpdateEditor()
-                .ShowForm("Einmessung", owner);
+                .ShowForm("Einmessung", owner, true);
 
             // Changes are kept only when the user confirms after closing the editor; any other
             // answer discards them.

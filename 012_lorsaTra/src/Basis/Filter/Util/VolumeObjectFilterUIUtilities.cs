@@ -207,7 +207,7 @@ namespace lorsaTra.Basis.Filter.Util {
             foreach (var obj in selection) {
                 // Volumes for which no horizon can be extracted are skipped silently; the rest
                 // still contribute triangles.
-                var horizon = dgmHorizon.ExtractDGMHorizon(obj, 1, false, true);
+                var horizon = dgmHorizon.ExtractDGMHorizon(obj, 1, false, true, false);
                 if (horizon != null) {
                     triangles.AddRange(horizon.InternalTriangulation.EnumerateAllTriangles().Select(t => t.DeepCloneGARVOTOR()));
                 }
@@ -221,7 +221,7 @@ namespace lorsaTra.Basis.Filter.Util {
 
             triangles = MeshMedic.AssurePointOfType(
                             MeshMedic.InsertMissingPointsOnBorders(triangles.Where(t => t.CheckIsValid()).ToList(), 0.001),
-                            () => new constrainedTriangulationVertex())
+                            new valtenia.VectorGeometry.DynamicPointFactory<constrainedTriangulationVertex>(() => new constrainedTriangulationVertex()))
                         .YieldForEach(t => {
                 // Degenerate triangles with a zero normal are left as they are, since they have no
                 // orientation to correct.
@@ -310,7 +310,7 @@ namespace lorsaTra.Basis.Filter.Util {
             // 6. Finale Bereinigung der Dreiecke
             var finalTriangles = MeshMedic.AssurePointOfType(
                                                MeshMedic.InsertMissingBorderPoints(groups, 0.001),
-                                               () => new constrainedTriangulationVertex()
+                                               new valtenia.VectorGeometry.DynamicPointFactory<constrainedTriangulationVertex>(() => new constrainedTriangulationVertex())
                                            )
                                           .ToList();
 
@@ -330,8 +330,8 @@ namespace lorsaTra.Basis.Filter.Util {
            
             if (extractTop) {
                 // Dreiecksgruppe erzeugen
-                var bottomGrp = obj.VolumeObject3D.getBottomOrTopSurface();
-                // Uses the default side of getBottomOrTopSurface, while the base branch passes
+                var bottomGrp = obj.VolumeObject3D.getBottomOrTopSurface(false);
+                // Passes false (the top side) to getBottomOrTopSurface, while the base branch passes
                 // true; an empty surface creates no horizon.
                 if (bottomGrp.Count > 0) {
                     // Erzeugt eine Unterseite in der Geometryübersicht
@@ -435,7 +435,7 @@ namespace lorsaTra.Basis.Filter.Util {
         public static bool TrySaveVolumeInCatalog(VolumeObject3D newCatObj) {
             // Names that fail IsValidFilename are rejected before any path is built, because the
             // name becomes the file name.
-            if (newCatObj._Name.IsValidFilename() == false) {
+            if (talneRa.IF.IsValidFilename(newCatObj._Name) == false) {
                 var result = garvotorMessageBox.ShowMessage(
                     "Der Name darf keine Sonderzeichen und muss unter 200 Zeichen lang sein. Bitte einen Namen wählen und nochmal versuchen.",
                     "Information");
