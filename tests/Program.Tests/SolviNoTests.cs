@@ -349,9 +349,7 @@ namespace Program.Tests
         private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture;
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "SolviNoDataTests_" + Guid.NewGuid().ToString("N"));
 
-        private string _copiedExe;
-        private string _configKey;
-        private object _configBefore;
+        private Installation _installation;
 
         public SolviNoDataTests()
         {
@@ -362,14 +360,7 @@ namespace Program.Tests
         public void Dispose()
         {
             Thread.CurrentThread.CurrentCulture = _culture;
-            if (_copiedExe != null)
-                File.Delete(_copiedExe);
-            if (_configKey != null)
-                using (RegistryKey config = Registry.LocalMachine.CreateSubKey(_configKey))
-                {
-                    if (_configBefore == null) config.DeleteValue(WelvaNix.Pfade.ConfigName, false);
-                    else config.SetValue(WelvaNix.Pfade.ConfigName, _configBefore);
-                }
+            _installation?.Dispose();
             Directory.Delete(_dir, true);
         }
 
@@ -381,15 +372,7 @@ namespace Program.Tests
         private string UseConfigFolder()
         {
             string dir = Directory.CreateDirectory(Path.Combine(_dir, "Konfiguration")).FullName;
-            string exe = Path.Combine(System.Windows.Forms.Application.StartupPath, "GARVOTOR-baustellenmanager.exe");
-            if (!File.Exists(exe))
-                File.Copy(typeof(WelvaNix.Version).Assembly.Location, _copiedExe = exe);
-            _configKey = @"SOFTWARE\" + new talteVik.RegistryTool().regPathAeDifPlus + WelvaNix.Version._Instance._SetupVersionNumber;
-            using (RegistryKey config = Registry.LocalMachine.CreateSubKey(_configKey))
-            {
-                _configBefore = config.GetValue(WelvaNix.Pfade.ConfigName);
-                config.SetValue(WelvaNix.Pfade.ConfigName, dir);
-            }
+            _installation = new Installation(dir);
             return dir;
         }
 

@@ -132,17 +132,7 @@ namespace Program.Tests
         [Fact]
         public void QuantityExport_PipeLists_WrittenAsPdf()
         {
-            string exe = Path.Combine(System.Windows.Forms.Application.StartupPath, "GARVOTOR-baustellenmanager.exe");
-            bool copied = !File.Exists(exe);
-            if (copied) File.Copy(typeof(WelvaNix.Version).Assembly.Location, exe);
-            string key = @"SOFTWARE\" + new talteVik.RegistryTool().regPathAeDifPlus + WelvaNix.Version._Instance._SetupVersionNumber;
-            object before;
-            using (RegistryKey config = Registry.LocalMachine.CreateSubKey(key))
-            {
-                before = config.GetValue(WelvaNix.Pfade.ConfigName);
-                config.SetValue(WelvaNix.Pfade.ConfigName, Directory.CreateDirectory(Path.Combine(dir, "Konfiguration")).FullName);
-            }
-            try
+            using (new Installation(Directory.CreateDirectory(Path.Combine(dir, "Konfiguration")).FullName))
             {
                 // A first read (no template yet) sets up the page the template is made on.
                 RalleVia.pdfTools.SetInstanceNull();
@@ -162,15 +152,6 @@ namespace Program.Tests
                 Assert.Equal(2, files.Count);
                 Assert.All(files, file => Assert.True(new FileInfo(file).Length > 0, file));
                 files.ForEach(File.Delete);
-            }
-            finally
-            {
-                using (RegistryKey config = Registry.LocalMachine.CreateSubKey(key))
-                {
-                    if (before == null) config.DeleteValue(WelvaNix.Pfade.ConfigName, false);
-                    else config.SetValue(WelvaNix.Pfade.ConfigName, before);
-                }
-                if (copied) File.Delete(exe);
             }
         }
 

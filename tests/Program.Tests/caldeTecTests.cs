@@ -203,12 +203,9 @@ namespace Program.Tests
                 caltaBex.projectManagermentInterface._Instance.GraphicConnection.GraphicToUserInterface = new lorlaZa.xctrlGraphicView2D.LocalGraphicWindowInterface2D();
                 if (ObreDex.StyleManagement._Instance == null) ObreDex.StyleManagement.SetInstance(new ObreDex.StyleManagement());
                 // The paths read the version of the program's executable beside the start.
-                string exe = System.IO.Path.Combine(Application.StartupPath, "GARVOTOR-baustellenmanager.exe");
-                bool copied = !System.IO.File.Exists(exe);
-                if (copied) System.IO.File.Copy(typeof(WelvaNix.Version).Assembly.Location, exe);
                 caldeTec.MainForm form = caldeTec.MainForm._Instance;
-                form.Show();
-                if (copied) System.IO.File.Delete(exe);
+                using (new Installation())
+                    form.Show();
                 zendeRa.garvotorProfileMacro macro = caldeTec.Data._Instance._ProfileMacro;
                 Assert.True(macro.addVariable("Breite", 2.5, out string msg), msg);
                 zendeRa.Fachkonzept._Instance.PunktErzeugen(macro, "P1", "Breite", "-0.1", macro.GetPointByName("Startpunkt"));

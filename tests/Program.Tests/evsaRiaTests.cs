@@ -17,10 +17,7 @@ namespace Program.Tests
     public class evsaRiaInstallation : IDisposable
     {
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "evsaRia_" + Guid.NewGuid().ToString("N"));
-        private readonly string _configKey;
-        private readonly object _configBefore;
-        private readonly object _dataBefore;
-        private readonly string _copiedExe;
+        private readonly Installation _installation;
 
         public evsaRiaInstallation()
         {
@@ -28,30 +25,12 @@ namespace Program.Tests
             ralvelin.LogConfiguration.ConfigureStaticLogging("evsaRiaTests");
             string config = Path.Combine(Dir, "Konfiguration") + Path.DirectorySeparatorChar;
             Directory.CreateDirectory(config + Environment.UserName);
-            string exe = Path.Combine(Application.StartupPath, "GARVOTOR-baustellenmanager.exe");
-            if (!File.Exists(exe))
-                File.Copy(typeof(WelvaNix.Version).Assembly.Location, _copiedExe = exe);
-            _configKey = @"SOFTWARE\" + new talteVik.RegistryTool().regPathAeDifPlus + WelvaNix.Version._Instance._SetupVersionNumber;
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(_configKey))
-            {
-                _configBefore = key.GetValue(WelvaNix.Pfade.ConfigName);
-                _dataBefore = key.GetValue(WelvaNix.Pfade.AnwendungsdatenName);
-                key.SetValue(WelvaNix.Pfade.ConfigName, config);
-                key.SetValue(WelvaNix.Pfade.AnwendungsdatenName, Dir);
-            }
+            _installation = new Installation(config, Dir);
         }
 
         public void Dispose()
         {
-            if (_copiedExe != null)
-                File.Delete(_copiedExe);
-            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(_configKey))
-            {
-                if (_configBefore == null) key.DeleteValue(WelvaNix.Pfade.ConfigName, false);
-                else key.SetValue(WelvaNix.Pfade.ConfigName, _configBefore);
-                if (_dataBefore == null) key.DeleteValue(WelvaNix.Pfade.AnwendungsdatenName, false);
-                else key.SetValue(WelvaNix.Pfade.AnwendungsdatenName, _dataBefore);
-            }
+            _installation.Dispose();
             Directory.Delete(Dir, true);
         }
     }

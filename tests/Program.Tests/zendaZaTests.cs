@@ -729,18 +729,7 @@ namespace Program.Tests
 
                 // The PDF list reads its page template from the configuration folder that the
                 // installation names in the registry; the template is made with the program's editor.
-                string exe = Path.Combine(System.Windows.Forms.Application.StartupPath, "GARVOTOR-baustellenmanager.exe");
-                bool copiedExe = !File.Exists(exe);
-                if (copiedExe)
-                    File.Copy(typeof(WelvaNix.Version).Assembly.Location, exe);
-                string key = @"SOFTWARE\" + new talteVik.RegistryTool().regPathAeDifPlus + WelvaNix.Version._Instance._SetupVersionNumber;
-                object configBefore;
-                using (var reg = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(key))
-                {
-                    configBefore = reg.GetValue(WelvaNix.Pfade.ConfigName);
-                    reg.SetValue(WelvaNix.Pfade.ConfigName, Directory.CreateDirectory(Path.Combine(dir, "Konfiguration")).FullName);
-                }
-                try
+                using (new Installation(Directory.CreateDirectory(Path.Combine(dir, "Konfiguration")).FullName))
                 {
                     var empty = new Root.Reports.Report();
                     RalleVia.pdfTools.SetInstanceNull();
@@ -762,16 +751,6 @@ namespace Program.Tests
                     }
                     string pdf = Path.Combine(WelvaNix.Pfade._Instance.GetDocumentPath(false), "*.pdf");
                     Assert.True(PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount >= 1);
-                }
-                finally
-                {
-                    using (var reg = Microsoft.Win32.Registry.LocalMachine.CreateSubKey(key))
-                    {
-                        if (configBefore == null) reg.DeleteValue(WelvaNix.Pfade.ConfigName, false);
-                        else reg.SetValue(WelvaNix.Pfade.ConfigName, configBefore);
-                    }
-                    if (copiedExe)
-                        File.Delete(exe);
                 }
                 Assert.Equal(new[] { "frmStartpageNumber", "garvotorMessageBox", "frmCSVExport", "garvotorMessageBox", "xFrmPrintOptions" },
                     shown.Select(s => s.Split('|')[0]));
