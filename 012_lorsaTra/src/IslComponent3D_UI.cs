@@ -208,11 +208,11 @@ namespace lorsaTra
                 bool ok = exportD11._Instance.iniExport(!isBRZ);
                 if (isBRZ)
                 {
-                    exportD11._Instance.GeneralMode = generalExportMode.cKVD;
+                    exportD11._Instance.GeneralMode = generalExportMode.BRZ;
                 }
                 else
                 {
-                    exportD11._Instance.GeneralMode = generalExportMode.feststoffmengen;
+                    exportD11._Instance.GeneralMode = generalExportMode.FILE;
 
                 }
 
@@ -413,11 +413,11 @@ namespace lorsaTra
                 // The counter is reset for each volume, so each volume's groups start again at the
                 // same colour.
                 cnt = 0;
-                // Unknown and the OZ type itself are left out, so only real quantity types get a
+                // None is left out, so only real quantity types get a
                 // layer of their own.
-                foreach (var q in Enum.GetValues(typeof(TriangleGroupQuantityTypes)).Cast<TriangleGroupQuantityTypes>().Except(new[] { TriangleGroupQuantityTypes.None, TriangleGroupQuantityTypes.OZ }))
+                foreach (var q in Enum.GetValues(typeof(TriangleGroupQuantityTypes)).Cast<TriangleGroupQuantityTypes>().Except(new[] { TriangleGroupQuantityTypes.None }))
                 {
-                    var tris = vol3d._Container.GetTrianglesByQtyType(q);
+                    var tris = vol3d._Container.GetTrianglesByQtyType(q, false);
                     cnt++;
                     tc = new TriangulationContainer();
                     tc.ApplyData(tris);
@@ -468,7 +468,7 @@ namespace lorsaTra
                 var msg = garvotorMessageBox.ShowMessage(D11Comon._D11_02, TD_ResString._10);
                 return;
             }
-            GARVOTOR_errorList._Instance.newComment();
+            GARVOTOR_errorList._Instance.clearErrors();
 
             dgmHorizon bottom = null, top = null;
             TriangleGroup tgTopDgm, tgBottomDgm;
@@ -738,7 +738,7 @@ namespace lorsaTra
                 {
                     xCtrlSelectProperties tempCif = new xCtrlSelectProperties();
 
-                    tempCif.ShowForm(item.Name + TC_BaseSurfShortCut.geometric_constructionVOL_01, MainForm._Instance, true);
+                    tempCif.ShowForm(item.Name + TC_BaseSurfShortCut.geometric_constructionVOL_01, (Form)MainForm._Instance, true);
                     if (tempCif.UserHasCanceled || tempCif.SelectedName == string.Empty)
                     {
                         // A cancelled or empty name counts every volume of that group as not
@@ -856,7 +856,7 @@ namespace lorsaTra
             }
 
             // GroupLines holen 
-            CommonDataLineGroupInternal gr = baseModuleLineEdit._Instance.getLineGroup(ComponentTypesText._112);
+            CommonDataLineGroupInternal gr = projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetGroupByName(ComponentTypesText._112);
 
             if (gr != null)
             {
@@ -909,7 +909,7 @@ namespace lorsaTra
 
                 bool importOK = false;
                 // create Lines
-                CommonDataLineGroupInternal trgGr = baseModuleLineEdit._Instance.CurrentLineGroup;
+                CommonDataLineGroupInternal trgGr = projectManagermentInterface._Instance.CurrentMasterProject.LineSource.CurrentLineGroup;
                 CommonDataNamedLine tmpLn;
 
                 if (pl3DList != null)

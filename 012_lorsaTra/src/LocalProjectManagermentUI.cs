@@ -69,12 +69,19 @@ namespace lorsaTra
 
         public override bool CallCommonModuleSelection(string message, bool selectionvalue)
         {
-            return CommonModuleSelection.CallDialog(message, selectionvalue);
+            // The common module selection: every module of the project, checked as selectionvalue
+            // says; the modules the user accepts are marked for the function.
+            List<caltaBex.ModuleBase> modules = projectManagermentInterface._Instance.ModuleList;
+            var selection = new CommonModuleSelectionWithOptions<BasicModuleSelection>(modules, m => new BasicModuleSelection(m) { Checked = selectionvalue });
+            if (!CommonModuleSelectionWithOptionsPresets.TryGetModuleOptionsDialogResult(message, selection, out BasicModuleSelection[] selected)) return false;
+            foreach (caltaBex.ModuleBase module in modules)
+                module.IsSelectedForFunctionPerforming = Array.Exists(selected, s => s.Module == module);
+            return true;
         }
 
         public override void CallOptimizePDF(projectCadLayerEntry layerentry)
         {
-            xctrlBasisVektorenOptimieren.CallDialog(ImplementationContainer<garvotor_common.IFormRoot>.Instance.Implementation.Root, layerentry);
+            xctrlBasisVektorenOptimieren.CallDialog(ImplementationContainer<fennoNor.garvotor_common.IFormRoot>.Instance.Implementation.Root, layerentry);
         }
 
         public override void CallReloadPointgroup()
@@ -395,7 +402,7 @@ namespace lorsaTra
             }
             else
             {
-                DialogResult res = garvotor_win_interface.garvotorMessageBox.ShowMessage(
+                DialogResult res = garvotorMessageBox.ShowMessage(
                     "Zur Zeit ist in den Projekteinstellungen kein Speicher für Zwischenablagenelemente hinterlegt. Um Zeichnungsinhalte zu importieren muss zunächst dieser einmalig in der Zwischenablage gespeichert werden.",
                     "Hinweis: Projektspeicher für Zwischenablage nicht vorhanden");
             }

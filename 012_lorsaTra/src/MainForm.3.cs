@@ -172,12 +172,12 @@ namespace lorsaTra
 
 
             var result = volumeWiederlager.CreateCrossSectionCreationByPolyline(geodetCsPart1, new GeoPoint(2, 2), "Test1", 1.0);
-            var cross0Creation = volumeWiederlager.CreateCrossSectionAtStationValue(0, 0, VolumeWiederlagerTool.crossSectionType.Ellipse, 2, 2);
-            var cross30NULDifCreation = volumeWiederlager.CreateCrossSectionAtStationValue(0, 30.0015, VolumeWiederlagerTool.crossSectionType.Ellipse, 2, 2);
-            var cross30Creation = volumeWiederlager.CreateCrossSectionAtStationValue(0, 30, VolumeWiederlagerTool.crossSectionType.Ellipse, 2, 2);
-            var cross30NULDif2Creation = volumeWiederlager.CreateCrossSectionAtStationValue(0, 30.003, VolumeWiederlagerTool.crossSectionType.Ellipse, 2, 2);
-            var cross30NULDif3Creation = volumeWiederlager.CreateCrossSectionAtStationValue(0, 30.0025, VolumeWiederlagerTool.crossSectionType.Ellipse, 2, 2);
-            var cross60Creation = volumeWiederlager.CreateCrossSectionAtStationValue(0, 60, VolumeWiederlagerTool.crossSectionType.Ellipse, 2, 2);
+            var cross0Creation = volumeWiederlager.CreateCrossSectionAtStationValue(0, 0, VolumeWiederlagerTool.crossSectionType.axispoint, 2, 2);
+            var cross30NULDifCreation = volumeWiederlager.CreateCrossSectionAtStationValue(0, 30.0015, VolumeWiederlagerTool.crossSectionType.axispoint, 2, 2);
+            var cross30Creation = volumeWiederlager.CreateCrossSectionAtStationValue(0, 30, VolumeWiederlagerTool.crossSectionType.axispoint, 2, 2);
+            var cross30NULDif2Creation = volumeWiederlager.CreateCrossSectionAtStationValue(0, 30.003, VolumeWiederlagerTool.crossSectionType.axispoint, 2, 2);
+            var cross30NULDif3Creation = volumeWiederlager.CreateCrossSectionAtStationValue(0, 30.0025, VolumeWiederlagerTool.crossSectionType.axispoint, 2, 2);
+            var cross60Creation = volumeWiederlager.CreateCrossSectionAtStationValue(0, 60, VolumeWiederlagerTool.crossSectionType.axispoint, 2, 2);
 
             var success123 = volumeWiederlager.CreateTriangulation(false);
 

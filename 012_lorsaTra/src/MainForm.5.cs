@@ -264,7 +264,7 @@ namespace lorsaTra
 				{
 					// Writes the exchange file for the object; when no file exists afterwards
 					// nothing is drawn and no message is shown.
-					string text = Management.C3DExchangeFile(gmBase);
+					string text = garvotor_cadWrapper.Management.C3DExchangeFile(gmBase);
 					if (!File.Exists(text))
 					{
 						return;
@@ -293,7 +293,7 @@ namespace lorsaTra
 						where m.HasCommandLine
 						select new DXMenuItem(m.ModuleName, new EventHandler(delegate
 						{
-							string text = Management.C3DExchangeFile(gmBase);
+							string text = garvotor_cadWrapper.Management.C3DExchangeFile(gmBase);
 							if (File.Exists(text))
 							{
 								// Filters the planning-variant table to the rows whose Guid equals

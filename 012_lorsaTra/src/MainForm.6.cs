@@ -61,11 +61,11 @@ namespace lorsaTra
 			yield return new DXMenuItem(Translations.EditTriangulation, (ss, ee) =>
 				{
 					SplashScreenBaustellenManager.Start(Translations.PleaseWait, Translations.CalculationData, this, null);
-					// Every repair mode except TurnOverLongEdges is applied to the horizon's
+					// Every repair mode is applied to the horizon's
 					// triangulation.
 					var editor = new lorsaTra.Common.TriangulationEditor.TriangulationEditor()
 						.WithPointFactory(() => new constrainedTriangulationVertex())
-						.WithRepairConstraints(Enum.GetValues(typeof(MedicModes)).Cast<MedicModes>().Except(MedicModes.TurnOverLongEdges).ToList())
+						.WithRepairConstraints(Enum.GetValues(typeof(MedicModes)).Cast<MedicModes>().ToList())
 						.WithTriangulationExport(lorsaTra.Common.TriangulationEditor.TriangulationEditor.DefaultTriangulationExports.DgmExport)
 						.AddEditables(new[] { dgm })
 						.UpdateEditor();

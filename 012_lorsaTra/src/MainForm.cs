@@ -37,6 +37,8 @@ namespace lorsaTra
 {
     public partial class MainForm : garvotorRibbonBase, solvino.garvotor_common.IMainForm, fennoNor.garvotor_common.IFormRoot
     {
+        private MainFormRibbonStatus ribbonStatus => new MainFormRibbonStatus(this);
+
         #region Methoden
         /// <summary>
         /// Entfernt überzählige Controls gleichen Typs aus dem rechten DockPanel

@@ -222,7 +222,7 @@ namespace lorsaTra
 		public void ReloadNodes()
 		{
 			CheckTreelistTool();
-			OwnTreeListTool.SetRootNodeData(calvaTec.gmModuleInterface._Instance.GetRootNode(), change: false);
+			OwnTreeListTool.SetRootNodeData(calvaTec.gmModuleInterface._Instance.GetRootNode(), false);
 		}
 
 		public void AddNewNodeToModuleTree(CommonDataObjectNode parentNode, CommonDataObjectNode newNode)
@@ -248,7 +248,7 @@ namespace lorsaTra
 						{
 							node.Checked = changenode.IsVisible;
 						}
-						OwnTreeListTool.SetVisibilityByCheckMode(node, node.Checked, prerecursive: true);
+						OwnTreeListTool.SetVisibilityByCheckMode(node, node.Checked, true);
 					}
 				}
 			}
@@ -395,7 +395,7 @@ namespace lorsaTra
 							CurrentPropertyObject = isl_interface_property;
 							xctrlPropertyGrid.SetPropertyObject(CurrentPropertyObject, false, true, commonDataObjectNode);
 							gmModuleUI._Instance.SetCurrentWorkObject(commonDataObjectNode);
-							CommonDisplayFunctions.HightlightObject(commonDataObjectNode.InternalObject, false, null, performDisplayEvents: true);
+							CommonDisplayFunctions.HightlightObject(commonDataObjectNode.InternalObject, false, null, true);
 							graphicInteractiveContext.SetLastSelectedObjectForInformation(commonDataObjectNode.InternalObject);
 							try
 							{
@@ -435,7 +435,7 @@ namespace lorsaTra
 					}
 					else
 					{
-						calvaTec.gmModuleInterface._Instance.GC.UnhightlightAllModules(graphicMode: true);
+						calvaTec.gmModuleInterface._Instance.GC.UnhightlightAllModules(true);
 					}
 				}
 			}
@@ -505,7 +505,7 @@ namespace lorsaTra
 				// stops the loop, but the buffered nodes are still refreshed after it.
 				foreach (DevExpress.XtraTreeList.Nodes.TreeListNode treeListNode in treeList.Nodes[0].Nodes)
 				{
-					OwnTreeListTool.SetVisibilityByCheckMode(treeListNode, visible, prerecursive: false);
+					OwnTreeListTool.SetVisibilityByCheckMode(treeListNode, visible, false);
 				}
 			}
 			catch
@@ -627,7 +627,7 @@ namespace lorsaTra
 			{
 				calvaTec.gmModuleInterface._Instance.GC.ClearTempGraphic();
 			}
-			OwnTreeListTool.SetVisibilityByCheckMode(e.Node, e.Node.Checked, prerecursive: true);
+			OwnTreeListTool.SetVisibilityByCheckMode(e.Node, e.Node.Checked, true);
 			// The group tree is told about the check so both trees show the same visibility.
 			lorsaTra.easyGM.xctrlEasyGMTreeListGroup._Instance.FireNodeCheckChanged(e.Node);
 		}

@@ -129,7 +129,7 @@ namespace lorsaTra
                                 this.lpa.setCoord(px, py);
                                 this.lpe.setCoord(epx, epy);
                                 this.lpc.setCoord(dragging.World.X, dragging.World.Y);
-                                if (GeometrieManager.GeoTool.Get().CheckPointOnLineDistance((InterfacePointBase)this.lpa, (InterfacePointBase)this.lpe, (InterfacePointBase)this.lpc, ref this.lpc, out this.dist) == GeoTool.MeetPointDef.IsPerpendicular)
+                                if (GeometrieManager.GeoTool.Get().CheckPointOnLineDistance((InterfacePointBase)this.lpa, (InterfacePointBase)this.lpe, (InterfacePointBase)this.lpc, ref this.lpc, out this.dist) == GeoTool.MeetPointDef.MeetAbsolute)
                                 { 
                                     // This repeats the projection above, and its result is not
                                     // used. The call before it has already written the foot point
@@ -193,7 +193,7 @@ namespace lorsaTra
                             // Without the over-180-degree flag, an arc is only offered while the
                             // cursor projects onto the forward tangent ray. This keeps the sweep
                             // under a half circle.
-                            if (GeometrieManager.GeoTool.Get().CheckPointOnLineDistance((InterfacePointBase)this.lpa, (InterfacePointBase)this.lpe, (InterfacePointBase)this.lpc, ref this.lpc, out this.dist) == GeoTool.MeetPointDef.IsPerpendicular || this.isBigger180Degress)
+                            if (GeometrieManager.GeoTool.Get().CheckPointOnLineDistance((InterfacePointBase)this.lpa, (InterfacePointBase)this.lpe, (InterfacePointBase)this.lpc, ref this.lpc, out this.dist) == GeoTool.MeetPointDef.MeetAbsolute || this.isBigger180Degress)
                             {
                                 double moveRadius = radius;
                                 if (GeometrieManager.GeoTool.Get().GetPointSide(px, py, endpointOfDirection_X, endpointOfDirection_Y, dragging.World.X, dragging.World.Y) == GeoTool.SideDef.SideLeft)
@@ -215,11 +215,11 @@ namespace lorsaTra
                                     // Create builds the short arc and Create180 the one over 180
                                     // degrees. If either fails, nothing green is drawn and isValid
                                     // stays false.
-                                    this.isValid = this.newarc.Create(px, py, endpointOfDirection_X, endpointOfDirection_Y, out moveRadius, out false);
+                                    this.isValid = this.newarc.Create(px, py, endpointOfDirection_X, endpointOfDirection_Y, moveRadius);
                                 }
                                 else
                                 {
-                                    this.isValid = this.newarc.Create180(px, py, endpointOfDirection_X, endpointOfDirection_Y, moveRadius, false);
+                                    this.isValid = this.newarc.Create180(px, py, endpointOfDirection_X, endpointOfDirection_Y, moveRadius);
                                 }
                                 if (isValid)
                                 {
@@ -256,7 +256,7 @@ namespace lorsaTra
                             {
                                 moveRadius *= -1.0;
                             }
-                            this.isValid = this.newarc.Create(px, py, dragging.World.X, dragging.World.Y, out moveRadius, out false);                            
+                            this.isValid = this.newarc.Create(px, py, dragging.World.X, dragging.World.Y, moveRadius);                            
                             if (isValid)
                             {
                                 dragging.DGL.AddColorDef(System.Drawing.Color.Green, System.Drawing.Color.Green);
@@ -284,7 +284,7 @@ namespace lorsaTra
                         this.lpe.setCoord(endpointOfDirection_X, endpointOfDirection_Y);
                         this.lpc.setCoord(dragging.World.X, dragging.World.Y);
                         double radius = this.CurrentRadius;
-                        this.isValid = this.newarc.Create(lastx, lasty, dragging.World.X, dragging.World.Y, out radius, out false);
+                        this.isValid = this.newarc.Create(lastx, lasty, dragging.World.X, dragging.World.Y, radius);
                         if (isValid)
                         {
                             

@@ -7,6 +7,8 @@ namespace lorsaTra
     {
         internal const string Zuweisung = "Zuweisung";
         internal const string cancel_Grey = "cancel_Grey";
+        internal const string check = "check";
+        internal const string checkBox = "checkBox";
         internal const string colorisGraphic = "colorisGraphic";
         internal const string removeAssignment = "removeAssignment";
         internal const string selectPoly = "selectPoly";

@@ -70,7 +70,7 @@ namespace lorsaTra
             // This runs even after the assistant was started above, so the summary follows it.
             if (showMessage)
             {
-                if (Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == coordSystem.ETRS)
+                if (Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == coordSystem.UTM_System)
                 {
                     //für ETRS zusätzlich die aktuelle Streckung
                     double proj_wert = 0.3; //aktuelle Projektstreckung
@@ -133,7 +133,7 @@ namespace lorsaTra
                     return true;
                 }
             }
-            if (typ == coordSystem.ETRS)
+            if (typ == coordSystem.UTM_System)
             {
                 GeoExtents geoExt = Garvotor_coordSysAssistent.GetScreenExtends();
                 int epsg;

@@ -11,9 +11,5 @@ namespace lorsaTra
         }
 
         public bool IsSaved { get; set; }
-
-        public void ShowForm(string string1, lorsaTra.xRibbonBasisEbenenverwaltung xRibbonBasisEbenenverwaltung2, bool bool3, object object4, bool bool5, object object6, object object7, object object8)
-        {
-        }
     }
 }

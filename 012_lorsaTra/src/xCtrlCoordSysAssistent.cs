@@ -196,7 +196,7 @@ namespace lorsaTra
             if (projectManagermentInterface._Instance.CurrentMasterProject.TryGetExtends(out GeoExtents ext))
             {
                 Garvotor_coordSysAssistent.GetAllExpectedCoords(coord, ext.CenterPoint, out var rightCoords, out var leftCoords);
-                frmShowMap mapForm = new frmShowMap(coord, rightCoords, leftCoords);
+                frmShowMap mapForm = new frmShowMap(coord, rightCoords, leftCoords, false);
                 DialogResult r = mapForm.ShowDialog();
                 if (mapForm.IsUTM)
                 {

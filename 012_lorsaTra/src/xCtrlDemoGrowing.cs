@@ -177,7 +177,7 @@ namespace lorsaTra
             // volume then requests a dumper.
             bool isValid = garvotorFormat.TryParse(textEditDumperVol.Text, out dumperVol);
             speedMsec = ConstructionActivity.GetSpeedMs((double)this.textEditSpeed.EditValue);
-            constructionActivity = new ConstructionAction("TestActivity", ConstructionWorkTypes.CutOut, (DateTime)this.dateEditStart.EditValue, null);
+            constructionActivity = new ConstructionAction("TestActivity", ConstructionWorkTypes.cut, (DateTime)this.dateEditStart.EditValue, null);
             // The order matters: the steps must exist before deliveries are counted, and both must
             // be complete before drawing.
             CreateSubVolumes();
@@ -228,7 +228,7 @@ namespace lorsaTra
             ToolCutOutVolume toolMinus = new ToolCutOutVolume();
             List<Bauabschnitt_ConstructionProperty> constructionPropertyList = new List<Bauabschnitt_ConstructionProperty>();
             Bauabschnitt_ConstructionProperty constrBase = new Bauabschnitt_ConstructionProperty();
-            constrBase.VolumeInfo = new CuttableVolumeObject(currentObj, CuttableBody.CuttableTypes.Normal);
+            constrBase.VolumeInfo = new CuttableVolumeObject(currentObj, CuttableBody.CuttableTypes.Volume);
 
             var zExtends = TC_stampOutCreation.GetZExtends(new List<TriangulationContainer>() { currentObj._Container });
             double minZ = zExtends.min;
@@ -351,7 +351,7 @@ namespace lorsaTra
             {
                 if (item.LinkedVol._Volumen < 0.001)
                 {
-                    MeshMedic.RepairVolumeObject3D(item.LinkedVol, new MeshMedic.Options(new MeshMedic.SilentUserPrompter(), fixBoundaryMismatchMax: 0.002));
+                    MeshMedic.RepairVolumeObject3D(item.LinkedVol, new MeshMedic.Options(new MeshMedic.SilentUserPrompter(), snappingDistance: 0.002));
                 }
                 item.LinkedVol.CalculateVolumeIfNecessary();
                 CreateNextDumperIfNecessary(item);
@@ -381,7 +381,7 @@ namespace lorsaTra
             double iniZ = 0;
             if (subHorizon != null)
             {
-                subHorizon.PerformCutAPoint(machine.InsertionPoint, ref iniZ);
+                subHorizon.PerformCutAPoint(machine.InsertionPoint, out iniZ);
                 machine.InsertionPoint.Z = iniZ;
             }
             double topZ = iniZ + 60;
@@ -412,7 +412,7 @@ namespace lorsaTra
             double iniZ = 0;
             if (subHorizon != null)
             {
-                subHorizon.PerformCutAPoint(machine.InsertionPoint, ref iniZ);
+                subHorizon.PerformCutAPoint(machine.InsertionPoint, out iniZ);
                 machine.InsertionPoint.Z = iniZ;
             }
             double topZ = iniZ;
@@ -591,7 +591,7 @@ namespace lorsaTra
                 double deltaH = 0;
                 if (subHorizon != null)
                 {
-                    subHorizon.PerformCutAPoint(insertP, ref deltaH);
+                    subHorizon.PerformCutAPoint(insertP, out deltaH);
                     insertP.Z = deltaH;
                 }
                 transformationDefinitionMoveRotateScale2D transform = TC_3Dparts.GetTransformation(machine.InsertionPoint, machine.AnglePoint, insertP, angleP, false, out deltaH);
@@ -783,7 +783,7 @@ namespace lorsaTra
                     InsertionPoint = new GeoPoint3D(398938.195253649, 535828.981645885, 346.5),
                     AnglePoint = new GeoPoint3D(398939.298507298, 535831.124291769, 346.5)
                 };
-                paver._Container.ApplyData(item._Container.DeepClone());
+                paver._Container.CopyData(item._Container);
                 DrawMachineAtStock(this.paver);
             }
         }
@@ -800,7 +800,7 @@ namespace lorsaTra
                     InsertionPoint = new GeoPoint3D(398941.311014540, 535834.176097344, 346.5),
                     AnglePoint = new GeoPoint3D(398936.160208497, 535837.220420061, 346.5)
                 };
-                vehicle._Container.ApplyData(item._Container.DeepClone());
+                vehicle._Container.CopyData(item._Container);
                 DrawMachineAtStock(this.vehicle);
             }
         }

@@ -10,10 +10,10 @@ namespace lorsaTra.Basis
             Name = "xCtrlDivideRange";
         }
 
-        public object DivideNumber { get; set; }
+        public int DivideNumber { get; set; }
 
         public bool IsCanceled { get; set; }
 
-        public object selectedPos { get; set; }
+        public string selectedPos { get; set; }
     }
 }

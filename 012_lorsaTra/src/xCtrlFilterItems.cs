@@ -92,7 +92,7 @@ namespace lorsaTra
         {
             // The material part uses a null-conditional, so a component without a material shows
             // an empty tail after the last separator.
-            return this.ConstructionProperty.VolumeInfo.ToString()+ " - "+this.ConstructionProperty.VolumeInfo.ComponentType.Description+ " - " + this.ConstructionProperty.VolumeInfo._Material?._Bezeichnung;
+            return this.ConstructionProperty.VolumeInfo.ToString()+ " - "+((zendaZa.ixderen.Koerper3DFunctions.BAP.CuttableBody)this.ConstructionProperty.VolumeInfo).VolumeObject.ComponentType.Description+ " - " + ((zendaZa.ixderen.Koerper3DFunctions.BAP.CuttableBody)this.ConstructionProperty.VolumeInfo).VolumeObject._Material?._Bezeichnung;
         }
 
     }

@@ -154,7 +154,7 @@ namespace lorsaTra
 			// leaves speed editable.
 			switch (selectedType)
 			{
-			case ConstructionMachineTypes.vehicle:
+			case ConstructionMachineTypes.transporter:
 				textEditSpeed.Properties.ReadOnly = false;
 				break;
 			case ConstructionMachineTypes.excavator:
@@ -233,7 +233,7 @@ namespace lorsaTra
 				AppendWorkTypes(constructionMachine);
 				return constructionMachine;
 			}
-			if (selectedType == ConstructionMachineTypes.vehicle)
+			if (selectedType == ConstructionMachineTypes.transporter)
 			{
 				ConstructionVehicle constructionVehicle = new ConstructionVehicle();
 				constructionVehicle.MachineName = textEditName.Text;

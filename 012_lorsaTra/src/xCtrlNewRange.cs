@@ -10,10 +10,10 @@ namespace lorsaTra
             Name = "xCtrlNewRange";
         }
 
-        public object end { get; set; }
+        public int end { get; set; }
 
         public bool isCanceled { get; set; }
 
-        public object start { get; set; }
+        public int start { get; set; }
     }
 }

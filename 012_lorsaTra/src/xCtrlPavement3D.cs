@@ -815,7 +815,7 @@ namespace lorsaTra
       if (TestCurrentBorder())
       {
         garvotorForm dbForm = new garvotorForm(localization.Bauteile3D.LocalStrings.DB_CP_CTRL_CAPTION, false, true, true);
-        xCtrlPavement3DDebugCP dbCtrl = new xCtrlPavement3DDebugCP(localPavement,currentBorder);
+        xCtrlPavement3DDebugCP dbCtrl = new xCtrlPavement3DDebugCP(currentBorder.GetSideProfiles());
         dbForm.AddControl(dbCtrl);
         DialogResult dgr = dbForm.ShowDialog();        
       }

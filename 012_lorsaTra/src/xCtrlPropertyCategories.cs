@@ -294,12 +294,12 @@ namespace lorsaTra
                 // preset is SubCategory; anywhere else it is Container.
                 if (displayObject == null)
                 {
-                    comboBoxEditType.SelectedItem = CategoryTypes.Root;
+                    comboBoxEditType.SelectedItem = CategoryTypes.headline;
                 }
                 else
                 {
-                    comboBoxEditType.SelectedItem = displayObject.CategoryType == CategoryTypes.Root
-                        ? CategoryTypes.SubCategory
+                    comboBoxEditType.SelectedItem = displayObject.CategoryType == CategoryTypes.headline
+                        ? CategoryTypes.content
                         : CategoryTypes.container;
                 }
             }
@@ -509,7 +509,7 @@ namespace lorsaTra
             {
                 RootCategory = new garvotorPropertyCategorie();
                 RootCategory.Name = textEditItemName.Text;
-                RootCategory.CategoryType = CategoryTypes.Root;
+                RootCategory.CategoryType = CategoryTypes.headline;
                 CurrentDisplayItem = new DisplayPropertyItem(RootCategory);
             }
             else

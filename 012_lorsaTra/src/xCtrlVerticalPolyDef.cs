@@ -64,7 +64,7 @@ namespace lorsaTra
                 int idx = comboProfileType.Properties.Items.Add(cSection);
             }
 
-            comboFilter.Properties.Items.AddRange(isl_ComponentCrossSections._Instance.GetGroupNames(isOnlyChild:false));
+            comboFilter.Properties.Items.AddRange(isl_ComponentCrossSections._Instance.GetGroupNames(false));
 
             // Must exist before any outline is taken, since fillCombo and the mode selection read
             // from it.
@@ -316,7 +316,7 @@ namespace lorsaTra
             // Sections marked rotation-symmetrical are rejected for the two line-oriented modes.
             if (sectOptions.RotationSymmetrical)
             {
-                if (selType == PlacmentModes.OrientedOnLine_PointsOnLine || selType == PlacmentModes.OrientedOnLine_SegmentsOnLine)
+                if (selType == PlacmentModes.verticalOnLineOriented || selType == PlacmentModes.verticalOnSegmentOriented)
                 {
                     DialogResult dr;
                     dr = garvotorMessageBox.ShowMessage("Kein Symmetrisches Profil angegeben", "Fehler", null);
@@ -365,14 +365,14 @@ namespace lorsaTra
 
             VolumeObject3D vol = null;
 
-            if (selType == PlacmentModes.SimplePosition)
+            if (selType == PlacmentModes.space)
             {
-                #region PlacmentModes.SimplePosition
+                #region PlacmentModes.space
                 GeoPoint3D gpTarget = TC_3Dparts.PickPointOrCoord("Wählen Sie den Startpunkt");
                 GeoPoint3D gpReference = TC_3Dparts.PickPointOrCoord("Wählen Sie den Referenzpunkt");
                 if (gpTarget == null || gpReference == null) { return; }
 
-                vol = TC_3Dparts.StretchSegment(actsegment, sectOptions.p1Local, gpTarget, gpReference, checkTop.Checked, checkBase.Checked);
+                vol = TC_3Dparts.StretchSegment(actsegment, sectOptions.p1Local, gpTarget, gpReference, checkTop.Checked, checkBase.Checked, false);
 
                 setValues(vol);
 
@@ -382,9 +382,9 @@ namespace lorsaTra
                 #endregion
 
             }
-            else if (selType == PlacmentModes.OrientedOnSegment_Placement)
+            else if (selType == PlacmentModes.vertical)
             {
-                #region PlacmentModes.OrientedOnSegment_Placement
+                #region PlacmentModes.vertical
                 GeoPoint3D gpTarget = TC_3Dparts.PickPointOrCoord("Wählen Sie den Startpunkt");
                 if (gpTarget == null) { return; }
 
@@ -415,11 +415,11 @@ namespace lorsaTra
                         return;
                     }
 
-                    extrusionTypes eType = extrusionTypes.standart;
+                    extrusionTypes eType = extrusionTypes.conical;
 
                     if (comboBoxForm.SelectedIndex == 2)
                     {
-                        eType = extrusionTypes.definedWaistAndBulge;
+                        eType = extrusionTypes.spheric;
                     }
 
                     double factorV;
@@ -435,9 +435,9 @@ namespace lorsaTra
                 baseModuleInterface._Instance.RefreshBufferedNodes();
                 #endregion
             }
-            else if (selType == PlacmentModes.OrientedOnLine_PointsOnLine)
+            else if (selType == PlacmentModes.verticalOnLineOriented)
             {
-                #region PlacmentModes.OrientedOnLine_PointsOnLine
+                #region PlacmentModes.verticalOnLineOriented
                 // Line modes need a second local pass point to set the orientation and Length2D.
                 if (!pickPassPointTWO())
                 {
@@ -453,9 +453,9 @@ namespace lorsaTra
                 #endregion
 
             }
-            else if (selType == PlacmentModes.OrientedOnLine_SegmentsOnLine)
+            else if (selType == PlacmentModes.verticalOnSegmentOriented)
             {
-                #region OrientedOnLine_SegmentsOnLine
+                #region PlacmentModes.verticalOnSegmentOriented
                 if (!pickPassPointTWO())
                 {
                     return;
@@ -560,7 +560,7 @@ namespace lorsaTra
         /// <summary>
         /// Index 0 is the plain vertical form and turns the factor off. Indices 1 and 2 need the
         /// factor and only work with single placement, so the geometry type is forced to
-        /// OrientedOnSegment_Placement and locked.
+        /// vertical and locked.
         /// </summary>
         private void comboBoxForm_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -587,7 +587,7 @@ namespace lorsaTra
                 if (OEV != null)
                 {
                     // Any other mode is replaced by the default before the combo is locked.
-                    if ((PlacmentModes)OEV.EnumerationValue != PlacmentModes.OrientedOnSegment_Placement)
+                    if ((PlacmentModes)OEV.EnumerationValue != PlacmentModes.vertical)
                     {
                         DialogResult dr  = garvotorMessageBox.ShowMessage("Bei Form muss der Geom Typ auf Einzeln sein! Der Geom Typ wird korrigiert.", "", null);
                         setComboGeomDefault();
@@ -619,7 +619,7 @@ namespace lorsaTra
 
         /// <summary>
         /// Closed outlines offer six placement modes; open lines get every PlacmentModes value. The
-        /// list always ends on OrientedOnSegment_Placement, which fires the geometry-type handler
+        /// list always ends on vertical, which fires the geometry-type handler
         /// and resets offset and gap.
         /// </summary>
         private void fillCombo(bool isClosed)
@@ -630,12 +630,12 @@ namespace lorsaTra
 
             if (isClosed)
             {
-                int idx = this.comboGeomType.Properties.Items.Add(LocalPlacmentModes.getOwnEnumValue(PlacmentModes.SimplePosition));
-                idx = this.comboGeomType.Properties.Items.Add(LocalPlacmentModes.getOwnEnumValue(PlacmentModes.OrientedOnSegment_Placement));
-                idx = this.comboGeomType.Properties.Items.Add(LocalPlacmentModes.getOwnEnumValue(PlacmentModes.OrientedOnSegment_Placement_Horizontal));
-                idx = this.comboGeomType.Properties.Items.Add(LocalPlacmentModes.getOwnEnumValue(PlacmentModes.OrientedOnSegment_Serial_on_PolyLine));
-                idx = this.comboGeomType.Properties.Items.Add(LocalPlacmentModes.getOwnEnumValue(PlacmentModes.OrientedOnLine_PointsOnLine));
-                idx = this.comboGeomType.Properties.Items.Add(LocalPlacmentModes.getOwnEnumValue(PlacmentModes.OrientedOnLine_SegmentsOnLine));
+                int idx = this.comboGeomType.Properties.Items.Add(LocalPlacmentModes.getOwnEnumValue(PlacmentModes.space));
+                idx = this.comboGeomType.Properties.Items.Add(LocalPlacmentModes.getOwnEnumValue(PlacmentModes.vertical));
+                idx = this.comboGeomType.Properties.Items.Add(LocalPlacmentModes.getOwnEnumValue(PlacmentModes.verticalOnLine));
+                idx = this.comboGeomType.Properties.Items.Add(LocalPlacmentModes.getOwnEnumValue(PlacmentModes.verticalStretch));
+                idx = this.comboGeomType.Properties.Items.Add(LocalPlacmentModes.getOwnEnumValue(PlacmentModes.verticalOnLineOriented));
+                idx = this.comboGeomType.Properties.Items.Add(LocalPlacmentModes.getOwnEnumValue(PlacmentModes.verticalOnSegmentOriented));
             }
             else
             {
@@ -650,7 +650,7 @@ namespace lorsaTra
 
         private void setComboGeomDefault()
         {
-            comboGeomType.SelectedItem = LocalPlacmentModes.getOwnEnumValue(PlacmentModes.OrientedOnSegment_Placement);
+            comboGeomType.SelectedItem = LocalPlacmentModes.getOwnEnumValue(PlacmentModes.vertical);
         }
 
 
@@ -760,11 +760,11 @@ namespace lorsaTra
             fireEvents = false;
             if (sectOptions.p1Local != null && sectOptions.p2Local == null)
             {
-                comboGeomType.SelectedItem = LocalPlacmentModes.getOwnEnumValue(PlacmentModes.OrientedOnSegment_Placement);
+                comboGeomType.SelectedItem = LocalPlacmentModes.getOwnEnumValue(PlacmentModes.vertical);
             }
             else if (sectOptions.p1Local != null && sectOptions.p2Local != null)
             {
-                comboGeomType.SelectedItem = LocalPlacmentModes.getOwnEnumValue(PlacmentModes.OrientedOnLine_PointsOnLine);
+                comboGeomType.SelectedItem = LocalPlacmentModes.getOwnEnumValue(PlacmentModes.verticalOnLineOriented);
             }
 
             fireEvents = true;
@@ -803,7 +803,7 @@ namespace lorsaTra
         {
             PlacmentModes x = (PlacmentModes)((OwnEnumValue)comboGeomType.SelectedItem).EnumerationValue;
 
-            if (x == PlacmentModes.OrientedOnSegment_Placement_Horizontal || x == PlacmentModes.OrientedOnLine_PointsOnLine || x == PlacmentModes.OrientedOnLine_SegmentsOnLine)
+            if (x == PlacmentModes.verticalOnLine || x == PlacmentModes.verticalOnLineOriented || x == PlacmentModes.verticalOnSegmentOriented)
             {
                 setTextBox(textEditStartOffSet, true);
                 setTextBox(textEditGap, true);
@@ -835,7 +835,7 @@ namespace lorsaTra
 
             comboProfileType.Properties.Items.Clear();
 
-            comboProfileType.Properties.Items.AddRange(isl_ComponentCrossSections._Instance.GetFilteredList(filter: comboFilter.Text));
+            comboProfileType.Properties.Items.AddRange(isl_ComponentCrossSections._Instance.GetFilteredList(comboFilter.Text));
             
         }
 

@@ -1132,7 +1132,7 @@ namespace lorsaTra
                                     .SetHauptPunktEndeY(double.Parse(geometry.Rows[i + 1]["Y"].ToString()))
                                     .Build();
 
-                                    OkstraExtentions.AddOkstraRelation(okstraAchse, OkstraElement.LiegtVorElement, OKSTRA.Instance.CreateAxisElement(curveType, segment));
+                                    OkstraExtentions.AddOkstraRelation(okstraAchse, OkstraElement.AchsElement, OKSTRA.Instance.CreateAxisElement(curveType, segment));
                                 }
                             }
 
@@ -1141,11 +1141,11 @@ namespace lorsaTra
                                 // The gradient name is the ID followed directly by the name,
                                 // without a separator. For example, ID 3 and name "G" give "3G".
                                 var okstraGradient = OKSTRA.Instance.CreateGradient(gradient.GradientID.ToString() + gradient.GradientName, gradient.GradientDescription);
-                                OkstraExtentions.AddOkstraRelation(okstraAchse, OkstraElement.GradientElement, okstraGradient);
+                                OkstraExtentions.AddOkstraRelation(okstraAchse, OkstraElement.Gradiente, okstraGradient);
 
                                 foreach (var punkt in gradient.PointList)
                                 {
-                                    OkstraExtentions.AddOkstraRelation(okstraGradient, OkstraElement.gradientSegment, OKSTRA.Instance.CreateGradientSegment(punkt.station, punkt.height, punkt.radius));
+                                    OkstraExtentions.AddOkstraRelation(okstraGradient, OkstraElement.GradientenKoordinate, OKSTRA.Instance.CreateGradientSegment(punkt.station, punkt.height, punkt.radius));
                                 }
                             }
 
@@ -1159,7 +1159,7 @@ namespace lorsaTra
                                     if (check.getStation(check._Achse._Stationen[i]._Station) != null)
                                     {
                                         var okstraStation = OKSTRA.Instance.CreateCrossSection(check._Achse._Stationen[i]._Station);
-                                        OkstraExtentions.AddOkstraRelation(okstraAchse, OkstraElement.StationElement, okstraStation);
+                                        OkstraExtentions.AddOkstraRelation(okstraAchse, OkstraElement.Querprofil, okstraStation);
 
                                         for (int j = check._Achse._Stationen[i]._AllocatedHorizonte.Count - 1; j > -1; j--)
                                         {
@@ -1169,11 +1169,11 @@ namespace lorsaTra
                                             if (check.getHorizont(check._Achse._Stationen[i]._AllocatedHorizonte[j]._KZ) != null)
                                             {
                                                 var okstraHorizont = OKSTRA.Instance.CreateCrossSectionLine(check._Achse._Stationen[i]._AllocatedHorizonte[j]._KZ.ToString(), check._Achse._Stationen[i]._AllocatedHorizonte[j]._Name);
-                                                OkstraExtentions.AddOkstraRelation(okstraStation, OkstraElement.CrossSectionElement, okstraHorizont);
+                                                OkstraExtentions.AddOkstraRelation(okstraStation, OkstraElement.Profillinie, okstraHorizont);
 
                                                 for (int k = 0; k < check._Achse._Stationen[i]._AllocatedHorizonte[j]._Punkte.Count; k++)
                                                 {
-                                                    OkstraExtentions.AddOkstraRelation(okstraHorizont, OkstraElement.CrossSectionPointsElement, OKSTRA.Instance.CreateCrossSectionPoint(check._Achse._Stationen[i]._AllocatedHorizonte[j]._Punkte[k]._Bezeichnung, check._Achse._Stationen[i]._AllocatedHorizonte[j]._Punkte[k]._Y, check._Achse._Stationen[i]._AllocatedHorizonte[j]._Punkte[k]._Z));
+                                                    OkstraExtentions.AddOkstraRelation(okstraHorizont, OkstraElement.Querprofilpunkt, OKSTRA.Instance.CreateCrossSectionPoint(check._Achse._Stationen[i]._AllocatedHorizonte[j]._Punkte[k]._Bezeichnung, check._Achse._Stationen[i]._AllocatedHorizonte[j]._Punkte[k]._Y, check._Achse._Stationen[i]._AllocatedHorizonte[j]._Punkte[k]._Z));
                                                 }
                                             }
                                         }

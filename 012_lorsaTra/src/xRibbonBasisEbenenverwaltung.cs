@@ -754,7 +754,7 @@ namespace lorsaTra {
 
         private void barButtonAddress_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            AddressTool.StartAddressDialog(OrganizationRelation.Baudienstleister);
+            AddressTool.StartAddressDialog(OrganizationRelation.Subcontractor);
 
         }
 
@@ -798,7 +798,7 @@ namespace lorsaTra {
                     Leistungsverzeichnis.Instance.ApplyLV(newLv, false);
                     projectManagermentInterface._Instance.NotifyModulesLvChanged(oldToNew);
                 };
-                ctrl.ShowForm(160228.GetLocalizedString(), MainForm._Instance);
+                ctrl.ShowForm(160228.GetLocalizedString(), MainForm._Instance, true);
             }
         }
 
@@ -1494,7 +1494,7 @@ namespace lorsaTra {
             this.barListItem_DISPLAY_QUALITY.Caption = "Darstellungsqualität";
             this.barListItem_DISPLAY_QUALITY.Id = 157;
             this.barListItem_DISPLAY_QUALITY.Name = "barListItem_DISPLAY_QUALITY";
-            this.barListItem_DISPLAY_QUALITY.Strings.AddRange(new object[] {
+            this.barListItem_DISPLAY_QUALITY.Strings.AddRange(new string[] {
             "Hoch",
             "Schlecht"});
             // 

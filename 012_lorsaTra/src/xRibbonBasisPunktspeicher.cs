@@ -33,6 +33,7 @@ namespace lorsaTra
         private BarButtonItem iPunktnummernNeu;
         private BarButtonItem iPunktkonstruktion;
         private BarButtonItem iPunktfilter;
+        private readonly Dictionary<string, BarButtonItem> constructions = new Dictionary<string, BarButtonItem>();
 
         public event RibbonCloneableEventHandler BarItemsEnabledChanged
         {
@@ -115,6 +116,14 @@ namespace lorsaTra
             AddConstruction("iPunktkonstruktionRelativ", "Relativ", () => new xctrlPunktkonstruktionRelativAbsolut(BaseModulePointEditConnection._Instance, xctrlPunktkonstruktionRelativAbsolut.Mode.relativ));
             AddConstruction("iPunktkonstruktionPolar", "polar", () => { xctrlPunktkonstruktionPolar._Instance.SetData(BaseModulePointEditConnection._Instance); return xctrlPunktkonstruktionPolar._Instance; });
             AddConstruction("iPunktkonstruktionenKleinpunkt", "Kleinpunkt", () => { xctrlPunktkonstruktionKleinpunkte._Instance.SetData(BaseModulePointEditConnection._Instance, true); return xctrlPunktkonstruktionKleinpunkte._Instance; });
+            AddConstruction("iPunktkonstruktionenLotfusspunkt", "Lotfusspunkt", () => { xctrlPunktkonstruktionLotfusspunkt._Instance.SetData(BaseModulePointEditConnection._Instance, true); return xctrlPunktkonstruktionLotfusspunkt._Instance; });
+            AddConstruction("iPunktkonstruktionPolarNeigungHoehe", "PolarNeigungHoehe", () => { xctrlPunktkonstruktionPolarNeigungHoehe._Instance.SetData(BaseModulePointEditConnection._Instance); return xctrlPunktkonstruktionPolarNeigungHoehe._Instance; });
+            // no panel for changing a point within a polygon is in the project: the item opens nothing
+            AddConstruction("iPunktkonstruktionInPolygonAendern", "in Polygon ändern", null);
+            AddConstruction("iPunktkonstruktionBogenschnitt", "Bogenschnitt", () => { xctrlPunktkonstruktionAusBogenschnitt._Instance.SetData(BaseModulePointEditConnection._Instance); return xctrlPunktkonstruktionAusBogenschnitt._Instance; });
+            AddConstruction("iPunktkonstruktionSchnittpunkt", "Schnittpunkt", () => { xctrlPunktkonstruktionSchnittpunkt._Instance.SetData(BaseModulePointEditConnection._Instance, true); return xctrlPunktkonstruktionSchnittpunkt._Instance; });
+            AddConstruction("iPunktkonstruktionPunktInEbene", "Punkt in Ebene", () => { xctrlPunktkonstruktionPunktInEbene._Instance.SetData(BaseModulePointEditConnection._Instance); return xctrlPunktkonstruktionPunktInEbene._Instance; });
+            AddConstruction("iPunktkonstruktionFlaechenschwerpunkt", "Flächenschwerpunkt", () => { xctrlPunktkonstruktionFlaechenschwerpunkt._Instance.SetData(BaseModulePointEditConnection._Instance); return xctrlPunktkonstruktionFlaechenschwerpunkt._Instance; });
 
             Controls.Add(ribbonControlBasisPunkte);
             Text = "xRibbonBasisPunktspeicher";
@@ -128,9 +137,27 @@ namespace lorsaTra
         {
             BarButtonItem item = new BarButtonItem { Caption = caption, Name = name };
             item.ImageOptions.Image = Management._Instance.GetImage(name, true, 16, 16);
-            item.ItemClick += (s, e) => MainForm._Instance.addControlToDockPanel(StaticTextManager.TRLT("Punktkonstr" + " " + caption), false, createControl());
+            if (createControl != null)
+            {
+                item.ItemClick += (s, e) => MainForm._Instance.addControlToDockPanel(StaticTextManager.TRLT("Punktkonstr" + " " + caption), false, createControl());
+            }
             ribbonControlBasisPunkte.Items.Add(item);
             dropDownPunktkonstruktionen.ItemLinks.Add(item);
+            constructions[name] = item;
         }
+
+        // the point-cloud viewer's cut window hooks its own handlers to the constructions and hides the others
+        public BarButtonItem GetPunktkonstruktionFrei() { return constructions["iPunktkonstruktionFrei"]; }
+        public BarButtonItem GetPunktkonstruktionAbsolut() { return constructions["iPunktkonstruktionAbsolut"]; }
+        public BarButtonItem GetPunktkonstruktionRelativ() { return constructions["iPunktkonstruktionRelativ"]; }
+        public BarButtonItem GetPunktkonstruktionPolar() { return constructions["iPunktkonstruktionPolar"]; }
+        public BarButtonItem GetPunktkonstruktionKleinpunkt() { return constructions["iPunktkonstruktionenKleinpunkt"]; }
+        public BarButtonItem GetPunktkonstruktionLotfusspunkt() { return constructions["iPunktkonstruktionenLotfusspunkt"]; }
+        public BarButtonItem GetPunktkonstruktionPolarNeigungHoehe() { return constructions["iPunktkonstruktionPolarNeigungHoehe"]; }
+        public BarButtonItem GetPunktkonstruktionInPolygonAendern() { return constructions["iPunktkonstruktionInPolygonAendern"]; }
+        public BarButtonItem GetPunktkonstruktionAusBogenschnitt() { return constructions["iPunktkonstruktionBogenschnitt"]; }
+        public BarButtonItem GetPunktkonstruktionSchnittpunkt() { return constructions["iPunktkonstruktionSchnittpunkt"]; }
+        public BarButtonItem GetPunktkonstruktionPunktInEbene() { return constructions["iPunktkonstruktionPunktInEbene"]; }
+        public BarButtonItem GetPunktkonstruktionFlaechenschwerpunkt() { return constructions["iPunktkonstruktionFlaechenschwerpunkt"]; }
     }
 }

@@ -226,7 +226,7 @@ namespace lorsaTra
         /// <summary>
         /// Sets button enabled states for the tree selection kind in indicator. currentCount is the
         /// number of child items of that kind; 0 disables manage and delete but still allows
-        /// create. Only the standard, am3d, stationGroups, gradient, track and axisGroups states
+        /// create. Only the root, am3d, stationGroups, gradient, track and axisGroups states
         /// use the two lists. The other states enable buttons directly through the helper methods,
         /// and each of those raises its own change event.
         /// </summary>
@@ -235,7 +235,7 @@ namespace lorsaTra
             var toOnList = new List<BarItem>();
             var toOffList = new List<BarItem>();
 
-            if (indicator == xctrlEasyAMAchsen.garvotorButtonState.standard)
+            if (indicator == xctrlEasyAMAchsen.garvotorButtonState.root)
             {
                 toOnList.Add(this.iAchseAnlegenAM);
                 toOffList.Add(this.iAchseBearbeitenAM);
@@ -437,7 +437,7 @@ namespace lorsaTra
 
         public double pickPointFree(Data.AxisObject currentAxis, string userMessageText)
         {
-            GeometrieManager.GeoTool.SideDef tempSide = GeoTool.SideDef.center;
+            GeometrieManager.GeoTool.SideDef tempSide = GeoTool.SideDef.SideMiddle;
             GeoPoint tempGeoPoint = null;
             AchsManager.Data.StakePoint tempStakePoint = null;
             double tempStation = 0;

@@ -782,7 +782,7 @@ namespace lorsaTra
                     poly.ID = Baugrube.Data._Instance.getHighestBGPolygonID();
                 }
 
-                lorlaZa.graphicInteractiveTransformation.Instance.SetData(context, clone, lorlaZa.graphicInteractiveTransformation.PerformModeDef.BasepointMapScalebasepoint);
+                lorlaZa.graphicInteractiveTransformation.Instance.SetData(context, clone, lorlaZa.graphicInteractiveTransformation.PerformModeDef.OnlyCoord);
 
                 // The static isDragging flag stays set for the whole interactive loop. It is
                 // cleared only after the loop, so every exit path has to pass through the reset

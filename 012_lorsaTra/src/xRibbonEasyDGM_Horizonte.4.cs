@@ -211,13 +211,13 @@ namespace lorsaTra
         private void iFunktionenUmringAussen_ItemClick_1(object sender, ItemClickEventArgs e)
         {
             // Hull is drawn around the outer extent.
-            dgmModuleUI._Instance.PerformDrawHull(constrainedTriangulationEdge.ClosedHullKindDefinition.outsized);
+            dgmModuleUI._Instance.PerformDrawHull(constrainedTriangulationEdge.ClosedHullKindDefinition.OuterHull);
         }
 
         private void iFunktionenUmringInnen_ItemClick_1(object sender, ItemClickEventArgs e)
         {
-            // Hull is drawn only around triangles already inside a hull.
-            dgmModuleUI._Instance.PerformDrawHull(constrainedTriangulationEdge.ClosedHullKindDefinition.onlyInHulledTriangles);
+            // An inner hull (a cut-out) is drawn.
+            dgmModuleUI._Instance.PerformDrawHull(constrainedTriangulationEdge.ClosedHullKindDefinition.InnerHull);
         }
 
         private void iFunktionenUmringUmwandeln_ItemClick_1(object sender, ItemClickEventArgs e)
@@ -320,7 +320,7 @@ namespace lorsaTra
             // The height difference is shown only when the dialog was confirmed, relative to the
             // reference horizon chosen there.
             if (frm.IsCanceled() == false)
-                dgmModuleUI._Instance.ShowHorizonDiffHeight(frm.RefHorizon);
+                dgmModuleUI._Instance.ShowHorizonDiffHeight((dgmHorizon)frm.RefHorizon);
         }
         #endregion
 
@@ -352,7 +352,7 @@ namespace lorsaTra
 
         private void butRemoveSmallBorderTRi_ItemClick(object sender, ItemClickEventArgs e)
         {
-            dgmModuleUI._Instance.callRemoveSteepTriangles();
+            dgmModuleUI._Instance.callRemoveSteepTriangles(null, false);
         }
 
         private void barButtonTestEdges_ItemClick(object sender, ItemClickEventArgs e)
@@ -376,7 +376,7 @@ namespace lorsaTra
 
         private void butCollapsBorder_ItemClick(object sender, ItemClickEventArgs e)
         {
-            dgmModuleUI._Instance.CollapsSmallTris();
+            dgmModuleUI._Instance.CollapsSmallTris(false);
         }
 
         private void butUndoClear_ItemClick(object sender, ItemClickEventArgs e)
@@ -396,7 +396,7 @@ namespace lorsaTra
             // and its triangulation container is checked.
             if (dgmContainerList.Count > 0)
             {
-                clsTestTriangulation.testTriangulationContainer(((dgmHorizon)dgmContainerList[0].SelectedObject).IF_GetTriangulationContainer());
+                clsTestTriangulation.testTriangulationContainer(((dgmHorizon)dgmContainerList[0].SelectedObject).InternalTriangulation, false);
             }
         }
 
@@ -584,13 +584,12 @@ namespace lorsaTra
             if (selection == null || selection.Count == 0)
                 return;
 
-            // All MedicModes except outsize are passed as repair constraints, so the editor
-            // repairs every other case but leaves outsized geometry alone. New vertices come from
-            // the factory as constrainedTriangulationVertex, which matches the triangulation the
-            // horizons use.
+            // All MedicModes are passed as repair constraints, so the editor may repair every
+            // case. New vertices come from the factory as constrainedTriangulationVertex, which
+            // matches the triangulation the horizons use.
             var editor = new TriangulationEditor()
                 .WithPointFactory(() => new constrainedTriangulationVertex())
-                .WithRepairConstraints(Enum.GetValues(typeof(MedicModes)).Cast<MedicModes>().Except(MedicModes.outsize).ToList())
+                .WithRepairConstraints(Enum.GetValues(typeof(MedicModes)).Cast<MedicModes>().ToList())
                 .WithTriangulationExport(TriangulationEditor.DefaultTriangulationExports.DgmExport)
                 .AddEditables(selection)
                 .UpdateEditor();

@@ -1201,10 +1201,10 @@ namespace lorsaTra
                 if (erfolg == false)
                 {
                     DC.TGL.AddColorDef(Color.Orange);
-                    DC.TGL.AddPoint2D(p as solsaBex.InterfacePointBase, 7);
+                    DC.TGL.AddPoint2D(p.X, p.Y, 7);
 
                     DC.TGL.AddColorDef(Color.Yellow);
-                    DC.TGL.AddPoint2D(p0, 5);
+                    DC.TGL.AddPoint2D(p0.X, p0.Y, 5);
                 }
             }
 
@@ -1218,7 +1218,7 @@ namespace lorsaTra
 
                 GeometrieManager.GeoTool.Get().CalculateMidPoint(pOne, pTwo, ref gpMid);
 
-                if (line2.GetClosestSegment(gpMid, out gpO, out dist) == GeometrieManager.GeoTool.MeetPointDef.Point)
+                if (line2.GetClosestSegment(gpMid, ref gpO, out dist) == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
                 {
                     dist = GeometrieManager.GeoTool.Get().PointDistance(gpMid, gpO);
 
@@ -1256,12 +1256,12 @@ namespace lorsaTra
                 if (erfolg == false)
                 {
                     DC.TGL.AddColorDef(Color.Orange);
-                    DC.TGL.AddPoint2D(p as solsaBex.InterfacePointBase, 7);
+                    DC.TGL.AddPoint2D(p.X, p.Y, 7);
 
                     if (gp != null)
                     {
                         DC.TGL.AddColorDef(Color.Yellow);
-                        DC.TGL.AddPoint2D(gp, 5);
+                        DC.TGL.AddPoint2D(gp.X, gp.Y, 5);
                     }
                 }
 

@@ -168,7 +168,7 @@ namespace lorsaTra
                 // The flag is set in finally, so it reads true even when a GetImage call throws
                 // partway and later buttons keep their old glyphs; callers checking
                 // IsIconsetLoaded learn that loading ran, not that every icon arrived.
-                garvotorRibbonBase.IsIconsetLoaded = true;
+                IsIconsetLoaded = true;
             }
 
         }

@@ -163,8 +163,8 @@ namespace lorsaTra
         /// </summary>
         private static bool IsFirstStart = true;
         /// <summary>
-        /// Public and static, so code outside this class can read and change it. Nothing in this
-        /// class reads or writes it.
+        /// Public and static, so code outside this class can read and change it. Set once the
+        /// icon set has been loaded.
         /// </summary>
         public static bool IsIconsetLoaded = false;
 

@@ -62,7 +62,7 @@ namespace lorsaTra
         }
         private void barButtonItemRenameConnector_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            WeldeLin.Get().reNumConnectors();
+            WeldeLin.WeldeLin.Get().reNumConnectors();
             kanalUserInterface._Instance.refreshControls();
         }
         private void barButtonItemConnectorSurface_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

@@ -613,7 +613,7 @@ namespace lorsaTra
         private void barButtonItemCreateCut_ItemClick(object sender, ItemClickEventArgs e)
         {
             // Cuts created from this button always use the box pit shape.
-            WeldeLin.kanalUserInterface._Instance.CreateCut(WeldeLin.pitShapeTye._BOX);
+            WeldeLin.kanalUserInterface._Instance.CreateCut(WeldeLin.pitShapeTye.bottom);
         }
 
         private void barButtonItemDeleteCut_ItemClick(object sender, ItemClickEventArgs e)

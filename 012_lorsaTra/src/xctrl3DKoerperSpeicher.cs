@@ -567,8 +567,8 @@ namespace lorsaTra
                 if (!lorsaTra.Basis.BMMacros.xctrlBmMacroElements.TryCreateNewInstance(
                     out var ctrl,
                     false,
-                    isRightElement: el => el.Equals(l),
-                    isRightGroup: _ => false))
+                    lineFilter: el => el.Equals(l),
+                    groupFilter: _ => false))
                 {
                     var crappyDR = garvotorMessageBox.ShowMessage(
                         "Die Eigenschaften der ausgwählten Daten können nicht angezeigt werden.",
@@ -578,8 +578,10 @@ namespace lorsaTra
                     return;
                 }
                 ctrl.ShowForm(
+                    l.Name,
                     MainForm._Instance,
-                    accessibleName: l.Name);
+                    false,
+                    postInit: frm => frm.AccessibleName = l.Name);
             }
             else if (common?.InternalObject is solvino.zalroRia.BMMacros.BmMacroLineGroup g)
             {
@@ -587,8 +589,8 @@ namespace lorsaTra
                 if (!lorsaTra.Basis.BMMacros.xctrlBmMacroElements.TryCreateNewInstance(
                     out var ctrl,
                     false,
-                    isRightElement: _ => false,
-                    isRightGroup: ag => ag.Equals(g)))
+                    lineFilter: _ => false,
+                    groupFilter: ag => ag.Equals(g)))
                 {
                     var crappyDR = garvotorMessageBox.ShowMessage(
                         "Die Eigenschaften der ausgwählten Daten können nicht angezeigt werden.",
@@ -598,8 +600,11 @@ namespace lorsaTra
                     return;
                 }
                 ctrl.ShowForm(
+                    g.Name,
                     MainForm._Instance,
-                    accessibleName: g.Name);
+                    false,
+                    postInit: frm => frm.AccessibleName = g.Name);
+
             }
         }
 

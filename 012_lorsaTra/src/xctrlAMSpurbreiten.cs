@@ -337,7 +337,7 @@ namespace lorsaTra
                 else if (checkEditStationAchse.Checked)
                 {
                     GeoPoint tmpPnt = new GeoPoint();
-                    AchsManager.Data.AxisSideLink tmpSideLink = AchsManager.Fachkonzept._Instance.calculateSideAxisCutPoints(currentAxisObject, (AxisObject)lookUpEditSelectAxis.EditValue, Double.Parse(textEditVonStation.Text.Trim()), 100.0, ref tmpPnt);
+                    AchsManager.SideAxisCutObject tmpSideLink = AchsManager.Fachkonzept._Instance.calculateSideAxisCutPoints(currentAxisObject, (AxisObject)lookUpEditSelectAxis.EditValue, Double.Parse(textEditVonStation.Text.Trim()), 100.0, ref tmpPnt);
                     // A null side link means the start station lies outside the range covered by
                     // the selected axis.
                     if (tmpSideLink == null)
@@ -348,7 +348,7 @@ namespace lorsaTra
                 else if (checkEditStation3DLinie.Checked)
                 {
                     GeoPoint tmpPnt = new GeoPoint();
-                    AchsManager.Data.LineSideLink tmpSideLink = AchsManager.Fachkonzept._Instance.calculateSideLineCutPoints(currentAxisObject, (CommonDataNamedLine)comboBoxEdit3DLine.EditValue, Double.Parse(textEditVonStation.Text.Trim()), 100.0, ref tmpPnt);
+                    AchsManager.SideAxisCutObject tmpSideLink = AchsManager.Fachkonzept._Instance.calculateSideLineCutPoints(currentAxisObject, (CommonDataNamedLine)comboBoxEdit3DLine.EditValue, Double.Parse(textEditVonStation.Text.Trim()), 100.0, ref tmpPnt);
                     // A null side link means the start station lies outside the range covered by
                     // the selected 3D line.
                     if (tmpSideLink == null)
@@ -369,7 +369,7 @@ namespace lorsaTra
                 else if (checkEditStationAchse.Checked)
                 {
                     GeoPoint tmpPnt = new GeoPoint();
-                    AchsManager.Data.AxisSideLink tmpSideLink = AchsManager.Fachkonzept._Instance.calculateSideAxisCutPoints(currentAxisObject, (AxisObject)lookUpEditSelectAxis.EditValue, Double.Parse(textEditBisStation.Text.Trim()), 100.0, ref tmpPnt);
+                    AchsManager.SideAxisCutObject tmpSideLink = AchsManager.Fachkonzept._Instance.calculateSideAxisCutPoints(currentAxisObject, (AxisObject)lookUpEditSelectAxis.EditValue, Double.Parse(textEditBisStation.Text.Trim()), 100.0, ref tmpPnt);
                     if (tmpSideLink == null)
                     {
                         dxErrorProviderSpurbreiten.SetError(textEditBisStation, "Die Station billigt nicht in den Achsenbereich!");
@@ -378,7 +378,7 @@ namespace lorsaTra
                 else if (checkEditStation3DLinie.Checked)
                 {
                     GeoPoint tmpPnt = new GeoPoint();
-                    AchsManager.Data.LineSideLink tmpSideLink = AchsManager.Fachkonzept._Instance.calculateSideLineCutPoints(currentAxisObject, (CommonDataNamedLine)comboBoxEdit3DLine.EditValue, Double.Parse(textEditBisStation.Text.Trim()), 100.0, ref tmpPnt);
+                    AchsManager.SideAxisCutObject tmpSideLink = AchsManager.Fachkonzept._Instance.calculateSideLineCutPoints(currentAxisObject, (CommonDataNamedLine)comboBoxEdit3DLine.EditValue, Double.Parse(textEditBisStation.Text.Trim()), 100.0, ref tmpPnt);
                     if (tmpSideLink == null)
                     {
                         dxErrorProviderSpurbreiten.SetError(textEditBisStation, "Die Station billigt nicht in den 3D-Linienbereich!");
@@ -597,7 +597,7 @@ namespace lorsaTra
             {
                 if (String.IsNullOrEmpty(gv.GetRowCellValue(e.RowHandle, gv.Columns["strValueColumn"]).ToString()) ||
                 (AxisTrackWidthItem.ItemType)gv.GetRowCellValue(e.RowHandle, "MyItemType") == AxisTrackWidthItem.ItemType.isAxis ||
-                (AxisTrackWidthItem.ItemType)gv.GetRowCellValue(e.RowHandle, "MyItemType") == AxisTrackWidthItem.ItemType.Line)
+                (AxisTrackWidthItem.ItemType)gv.GetRowCellValue(e.RowHandle, "MyItemType") == AxisTrackWidthItem.ItemType.is3DLine)
                 {
                     e.Valid = false;
                     gv.SetColumnError(gv.Columns["isLinearItemColumn"], "TrackWidthvalue is in invalid format!");
@@ -607,7 +607,7 @@ namespace lorsaTra
             {
                 if (String.IsNullOrEmpty(gv.GetRowCellValue(e.RowHandle, gv.Columns["parentStrValueColumn"]).ToString()) ||
                 (AxisTrackWidthItem.ItemType)gv.GetRowCellValue(e.RowHandle, "MyItemType") == AxisTrackWidthItem.ItemType.isAxis ||
-                (AxisTrackWidthItem.ItemType)gv.GetRowCellValue(e.RowHandle, "MyItemType") == AxisTrackWidthItem.ItemType.Line)
+                (AxisTrackWidthItem.ItemType)gv.GetRowCellValue(e.RowHandle, "MyItemType") == AxisTrackWidthItem.ItemType.is3DLine)
                 {
                     e.Valid = false;
                     gv.SetColumnError(gv.Columns["parentStrValueColumn"], "Falsches Format");
@@ -717,7 +717,7 @@ namespace lorsaTra
                 tmpItem.ParentValue = ((CommonDataLineGroupInternal)comboBoxEditLinegroup.EditValue).Name;
                 tmpItem.Value = ((CommonDataNamedLine)comboBoxEdit3DLine.EditValue).Name;
                 tmpItem.IsLinearItem = checkEditLinear.Checked;
-                tmpItem.MyItemType = AxisTrackWidthItem.ItemType.Line;
+                tmpItem.MyItemType = AxisTrackWidthItem.ItemType.is3DLine;
             }
             else
             {

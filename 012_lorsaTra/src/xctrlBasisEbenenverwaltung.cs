@@ -330,7 +330,7 @@ namespace lorsaTra
             {
                 // Imported layers offer optimizing in place of editing. Both variants share
                 // delete, clip, export and import.
-                if (cadEntry.LayerSource == projectCadLayerEntry.LayerSourceDef.imported)
+                if (cadEntry.LayerSource == projectCadLayerEntry.LayerSourceDef.DWG)
                 {
                     return new[]{
                         new DXMenuItem("Ebene optimieren",delegate(object x, EventArgs y){OptimizeVectors(treeNode, cadEntry);}),
@@ -501,7 +501,7 @@ namespace lorsaTra
                                 {
                                     torvaRel.CommonDataNodeEvent ev = new torvaRel.CommonDataNodeEvent();
                                     ev.EventNode = SelectedNode;
-                                    ev.EventType = torvaRel.CommonDataNodeEvent.EventTypeDef.Focus;
+                                    ev.EventType = torvaRel.CommonDataNodeEvent.EventTypeDef.Selected;
                                     ((torvaRel.garvotor_interface_commonnode_event)SelectedNode.InternalObject).CallCommonNodeEvent(ev);
                                 }
                                 // Highlighting and the info selection run for any internal object,

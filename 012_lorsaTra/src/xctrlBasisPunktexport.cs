@@ -91,11 +91,11 @@ namespace lorsaTra
             //
             // Sortierung vorbelegen
             //
-            int nProfil = comboBoxEditSortierung.Properties.Items.Add(new DisplayComboBoxItem<ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus>(ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.neGyz));
-            int nBoeschung = comboBoxEditSortierung.Properties.Items.Add(new DisplayComboBoxItem<ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus>(ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.neE));
-            int nProfilGrabenbasis = comboBoxEditSortierung.Properties.Items.Add(new DisplayComboBoxItem<ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus>(ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.NnE));
-            int nVermarkung = comboBoxEditSortierung.Properties.Items.Add(new DisplayComboBoxItem<ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus>(ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.NneE));
-            int nLangprofil = comboBoxEditSortierung.Properties.Items.Add(new DisplayComboBoxItem<ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus>(ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.nGzyx));
+            int nProfil = comboBoxEditSortierung.Properties.Items.Add(new DisplayComboBoxItem<ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus>(ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.PRHZC));
+            int nBoeschung = comboBoxEditSortierung.Properties.Items.Add(new DisplayComboBoxItem<ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus>(ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.PHRZC));
+            int nProfilGrabenbasis = comboBoxEditSortierung.Properties.Items.Add(new DisplayComboBoxItem<ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus>(ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.PCRHZ));
+            int nVermarkung = comboBoxEditSortierung.Properties.Items.Add(new DisplayComboBoxItem<ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus>(ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.RHZ));
+            int nLangprofil = comboBoxEditSortierung.Properties.Items.Add(new DisplayComboBoxItem<ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus>(ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.PZHRC));
             // SetExportOptions reads the Value of the selected item, so an item has to be selected
             // before export.
             comboBoxEditSortierung.SelectedIndex = 0;
@@ -200,39 +200,39 @@ namespace lorsaTra
                     CommonDataNamedPoint act = itemimport.GetPointAt(i);
                     switch (option.Mode)
                     {
-                        // neE writes Y before X, so the first two coordinate columns are swapped
+                        // PHRZC writes Y before X, so the first two coordinate columns are swapped
                         // compared with the default order.
-                        case ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.neE:
+                        case ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.PHRZC:
                             inFile.WriteLine(act.Name + sep +
                                 Math.Round(act.Y, 3).ToString().Trim().Replace(',', dotC) + sep +
                                 Math.Round(act.X, 3).ToString().Trim().Replace(',', dotC) + sep +
                                 Math.Round(act.Z, 3).ToString().Trim().Replace(',', dotC) + sep +
                                 act.Code);
                             break;
-                        case ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.NnE:
+                        case ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.PCRHZ:
                             inFile.WriteLine(act.Name + sep +
                                 act.Code + sep +
                                 Math.Round(act.X, 3).ToString().Trim().Replace(',', dotC) + sep +
                                 Math.Round(act.Y, 3).ToString().Trim().Replace(',', dotC) + sep +
                                 Math.Round(act.Z, 3).ToString().Trim().Replace(',', dotC));
                             break;
-                        // NneE writes only the three coordinates, with no name and no code.
-                        case ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.NneE:
+                        // RHZ writes only the three coordinates, with no name and no code.
+                        case ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.RHZ:
                             inFile.WriteLine(Math.Round(act.X, 3).ToString().Trim().Replace(',', dotC) + sep +
                                 Math.Round(act.Y, 3).ToString().Trim().Replace(',', dotC) + sep +
                                 Math.Round(act.Z, 3).ToString().Trim().Replace(',', dotC));
                             break;
-                        // nGzyx writes the coordinates in reverse order, Z Y X, between name and
+                        // PZHRC writes the coordinates in reverse order, Z Y X, between name and
                         // code.
-                        case ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.nGzyx:
+                        case ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.PZHRC:
                             inFile.WriteLine(act.Name + sep +
                                 Math.Round(act.Z, 3).ToString().Trim().Replace(',', dotC) + sep +
                                 Math.Round(act.Y, 3).ToString().Trim().Replace(',', dotC) + sep +
                                 Math.Round(act.X, 3).ToString().Trim().Replace(',', dotC) + sep +
                                 act.Code);
                             break;
-                        case ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.neGyz:
-                        // neGyz, and any mode without its own case, writes name, X, Y, Z, code.
+                        case ixderen.PointDataFunctions.baseModulePointImportAssistent.sortModus.PRHZC:
+                        // PRHZC, and any mode without its own case, writes name, X, Y, Z, code.
                         default:
                             inFile.WriteLine(act.Name + sep +
                                 Math.Round(act.X, 3).ToString().Trim().Replace(',', dotC) + sep +

@@ -315,24 +315,24 @@ namespace lorsaTra
             checkPointNumber = true;
             if (comboBoxEdit_Sortierung.Text == "nach Punktnr.")
             {
-                DataSource.ImportData.SortMode = baseModulePointImportAssistent.sortModus.pointNumber;
+                DataSource.ImportData.SortMode = baseModulePointImportAssistent.sortModus.PRHZC;
             }
             else if (comboBoxEdit_Sortierung.Text == "Nord, Ost")
             {
-                DataSource.ImportData.SortMode = baseModulePointImportAssistent.sortModus.northEast;
+                DataSource.ImportData.SortMode = baseModulePointImportAssistent.sortModus.PHRZC;
             }
             else if (comboBoxEdit_Sortierung.Text == "Ost, Nord")
             {
-                DataSource.ImportData.SortMode = baseModulePointImportAssistent.sortModus.eastNorth;
+                DataSource.ImportData.SortMode = baseModulePointImportAssistent.sortModus.PCRHZ;
             }
             else if (comboBoxEdit_Sortierung.Text == "X, Y")
             {
-                DataSource.ImportData.SortMode = baseModulePointImportAssistent.sortModus.xy;
+                DataSource.ImportData.SortMode = baseModulePointImportAssistent.sortModus.RHZ;
                 checkPointNumber = false;
             }
             else if (comboBoxEdit_Sortierung.Text == "Y, X")
             {
-                DataSource.ImportData.SortMode = baseModulePointImportAssistent.sortModus.yx;
+                DataSource.ImportData.SortMode = baseModulePointImportAssistent.sortModus.PZHRC;
             }
             getResult();
         }

@@ -74,7 +74,7 @@ namespace lorsaTra
         /// <param name="e"></param>
         private void but_Importieren_Click(object sender, System.EventArgs e)
         {
-            uiconnection.PerformModeNewPoint = CommonDataPointCheckDialog.PerformModeNewPointDef.CreateNewNumbers;
+            uiconnection.PerformModeNewPoint = CommonDataPointCheckDialog.PerformModeNewPointDef.ImportWithNewNumbersWithPrefix;
             // The casts rely on the combo items being the enum values added in the Load handler,
             // not their display strings; adding items as text would make these casts throw.
             uiconnection.PerformModeUsedPoint = (CommonDataPointCheckDialog.PerformModeUsedPointDef)comboBox_AnzahlVorhandenerPunktnummer.SelectedItem;
@@ -120,13 +120,13 @@ namespace lorsaTra
             int c = comboBox_AnzahlVorhandenerPunktnummer.Properties.Items.Add(
                 CommonDataPointCheckDialog.PerformModeUsedPointDef.CreateNewNumbersWithPrefix);
             int f = comboBox_AnzahlVorhandenerPunktnummer.Properties.Items.Add(
-                CommonDataPointCheckDialog.PerformModeUsedPointDef.PrefixAdd);
+                CommonDataPointCheckDialog.PerformModeUsedPointDef.ImportWithPrefixOnly);
             int h = comboBox_AnzahlVorhandenerPunktnummer.Properties.Items.Add(
                 CommonDataPointCheckDialog.PerformModeUsedPointDef.ImportCancelled);
             int l = comboBox_AnzahlOhnePunktnummer.Properties.Items.Add(
                 CommonDataPointCheckDialog.PerformModeUnnamedPointDef.CreateNewNumbers);
             int o = comboBox_AnzahlOhnePunktnummer.Properties.Items.Add(
-                CommonDataPointCheckDialog.PerformModeUnnamedPointDef.NoCreation);
+                CommonDataPointCheckDialog.PerformModeUnnamedPointDef.ImportCancelled);
             // Selecting by enum value works because the same boxed enum values were added as items
             // just above.
             comboBox_AnzahlVorhandenerPunktnummer.SelectedItem =
@@ -165,7 +165,7 @@ namespace lorsaTra
                 case CommonDataPointCheckDialog.PerformModeUsedPointDef performModeUsedPointDef:
                     switch (performModeUsedPointDef)
                     {
-                        case CommonDataPointCheckDialog.PerformModeUsedPointDef.PrefixAdd:
+                        case CommonDataPointCheckDialog.PerformModeUsedPointDef.ImportWithPrefixOnly:
                             return IMPORT_WITH_PREFIX_ONLY;
                         case CommonDataPointCheckDialog.PerformModeUsedPointDef.ImportCancelled:
                             return IMPORT_CANCELLED;
@@ -179,7 +179,7 @@ namespace lorsaTra
                     {
                         case CommonDataPointCheckDialog.PerformModeUnnamedPointDef.CreateNewNumbers:
                             return CREAT_NEW_NUMBERS;
-                        case CommonDataPointCheckDialog.PerformModeUnnamedPointDef.NoCreation:
+                        case CommonDataPointCheckDialog.PerformModeUnnamedPointDef.ImportCancelled:
                             return IMPORT_CANCELLED;
                     }
                     break;

@@ -134,7 +134,7 @@ namespace lorsaTra
             if (uiconnection.GetNewGroupFlag())
             {
                 // Prerequisite: Create new Point ID with group info is set
-                if (comboBox_AnzahlVorhandenerPunktnummer.SelectedIndex + 1 == (int)CommonDataPointCheckDialog.PerformModeUsedPointDef.AddGrouppointname)
+                if (comboBox_AnzahlVorhandenerPunktnummer.SelectedIndex + 1 == (int)CommonDataPointCheckDialog.PerformModeUsedPointDef.ImportWithPrefixOnly)
                 {
                     // Group ID should be set manually by the user
                     spinEdit_NeuvergabePunktnummer.Enabled = false;

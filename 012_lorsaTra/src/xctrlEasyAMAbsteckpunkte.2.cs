@@ -376,10 +376,10 @@ namespace lorsaTra
 			// With no stake points there is nothing to print, so only a message is shown.
 			if (currentAxisObject.axisStakePoints.Count == 0)
 			{
-				DialogResult res = MessageBox.Show(Resources.Language.getString(282));
+				DialogResult res = MessageBox.Show(AchsManager.Resources.Language.getString(282));
 				return;
 			}
-			RalleVia.pdfTools.ViewPDF(new AchsManager.PDFPrint(Resources.Language.getString(282), Projekt._Instance._Projektinformationen._Projektbezeichnung, "",
+			RalleVia.pdfTools.ViewPDF(new AchsManager.PDFPrint(AchsManager.Resources.Language.getString(282), Projekt._Instance._Projektinformationen._Projektbezeichnung, "",
 				 currentAxisObject));
 		}
 
@@ -417,7 +417,7 @@ namespace lorsaTra
             var LGCtrl = new easyDGM.xctrleasyDGMLiniengruppeWaehlen(false);
             LGCtrl.SetCheckEditHullVisibility(false);
 
-            var frm = new garvotorForm(Resources.Language.getString(283), false, true);
+            var frm = new garvotorForm(AchsManager.Resources.Language.getString(283), false, true);
             frm.AddControl(LGCtrl);
 
             frm.AutoSizeMode = AutoSizeMode.GrowAndShrink;

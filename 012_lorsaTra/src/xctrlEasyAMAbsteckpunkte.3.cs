@@ -120,9 +120,9 @@ namespace lorsaTra
                     // Start station comes from the first track-width item; an empty item list
                     // throws here, so a selected track width must hold at least one item.
                     locVonStation = tw.TrackWidthItemList.ElementAt(0).StartStation;
-                    // Only an end item (EndeOffen or EndeZu) carries a meaningful EndStation; any
+                    // Only an item with two values carries an EndStation (-1 otherwise); any
                     // other last item marks the end by its StartStation.
-                    if (tw.TrackWidthItemList.Last().MyItemType == AchsManager.Data.AxisTrackWidthItem.ItemType.EndeOffen || tw.TrackWidthItemList.Last().MyItemType == AchsManager.Data.AxisTrackWidthItem.ItemType.EndeZu)
+                    if (tw.TrackWidthItemList.Last().EndStation != -1)
                     {
                         locBisStation = tw.TrackWidthItemList.Last().EndStation;
                     }

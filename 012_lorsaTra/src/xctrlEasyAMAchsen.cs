@@ -100,7 +100,7 @@ namespace lorsaTra
         {
             { ACHSEN, "node_Achse" },
             { lorsaTra.xctrlEasyAMAchsen.PROFILKÖRPER, "node_Gradiente" },
-            { easyAM.AmModuleInterface.NodeExternalAmObjectTag, "node_Attribut" }
+            { AchsManager.amModuleInterface.NodeExternalAmObjectTag, "node_Attribut" }
         };
 
         private xctrlEasyAMAchsen()
@@ -1466,7 +1466,7 @@ namespace lorsaTra
             this.svgImageCollection1.Add("image1", ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("svgImageCollection1.image1"))));
             this.svgImageCollection1.Add("image2", ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("svgImageCollection1.image2"))));
             this.svgImageCollection1.Add("Stationsgruppen", ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("svgImageCollection1.Stationsgruppen"))));
-            this.svgImageCollection1.Add(easyAM.AmModuleInterface.NodeExternalAmObjectTag, ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("svgImageCollection1.image4"))));
+            this.svgImageCollection1.Add(AchsManager.amModuleInterface.NodeExternalAmObjectTag, ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("svgImageCollection1.image4"))));
             this.svgImageCollection1.Add("image5", ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("svgImageCollection1.image5"))));
             this.svgImageCollection1.Add("Achsen", ((DevExpress.Utils.Svg.SvgImage)(resources.GetObject("svgImageCollection1.Achsen"))));
             this.svgImageCollection1.Add("image7", "image://svgimages/icon builder/actions_check.svg");

@@ -35,7 +35,7 @@ namespace lorsaTra
         public Color _RandlinieFarbe = Color.LimeGreen;
         public Color _BruchkanteFarbe = Color.LimeGreen;
         public object Caller;
-        public dgmHorizonProperty.HorizonDisplayModeType _HorizonDisplayMode = dgmHorizonProperty.HorizonDisplayModeType.bothDisplayed;
+        public dgmHorizonProperty.HorizonDisplayModeType _HorizonDisplayMode = dgmHorizonProperty.HorizonDisplayModeType.Komplett;
 
         public int _HorizontKZ;
 
@@ -192,7 +192,7 @@ namespace lorsaTra
             // Otherwise the caller reads the public fields after the dialog closes.
             if (this.enableDataModeSwitch)
             {
-                this._InternalDGM.AddPoints(_PointGroup, isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.Create);
+                this._InternalDGM.AddPoints(_PointGroup, isl_interface_dgmHorizonVertexDefinition.VertexOriginDefinition.SurveyImport);
                 this._InternalDGM.AddLineGroups(_LineGroups);
                 this.OnRaiseDGMEditFinishedEvent(new garvotor_DGMEditFinishedEventArgs(_InternalDGM, this.Caller));
             }

@@ -473,7 +473,7 @@ namespace lorsaTra
             lorlaZa.graphicInteractiveContext context = ixderen.baseModuleInterface._Instance.graphicConnection.CreateInteractiveContext();
             context.DisplayText("Punkt im Plan auswählen");
             context.AddSelectionByType(typeof(CommonDataNamedPoint));
-            if (context.SelectObject() == lorlaZa.graphicInteractiveResultType.Selected)
+            if (context.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 CommonDataNamedPoint selectedPoint = (CommonDataNamedPoint)context.SelectedObject;
                 {
@@ -506,7 +506,7 @@ namespace lorsaTra
             lorlaZa.graphicInteractiveContext context = ixderen.baseModuleInterface._Instance.graphicConnection.CreateInteractiveContext();
             context.DisplayText("Punkt im Plan auswählen");
             context.AddSelectionByType(typeof(CommonDataNamedPoint));
-            if (context.SelectObject() == lorlaZa.graphicInteractiveResultType.Selected)
+            if (context.SelectObject() == lorlaZa.InputKind.InputSelect)
             {
                 CommonDataNamedPoint selectedPoint = (CommonDataNamedPoint)context.SelectedObject;
                 {

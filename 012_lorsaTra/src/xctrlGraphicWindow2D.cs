@@ -400,7 +400,7 @@ namespace lorsaTra
 
         private void but_AnsichtZoom_ItemClick(object sender, ItemClickEventArgs e)
         {
-            projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ModeZoomAll = ModeZoomAllDef.ZoomAllVisibleObjects;
+            projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ModeZoomAll = ModeZoomAllDef.zoomCompleteGraphic;
             projectManagermentInterface._Instance.CurrentMasterProject.PerformZoomAllWithUsersettings();
         }
 

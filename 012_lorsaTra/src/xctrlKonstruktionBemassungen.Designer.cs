@@ -334,7 +334,7 @@ namespace lorsaTra
             // xctrlMeasureEnter
             // 
             this.xctrlMeasureEnter.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
-            garvoTorStyleMeasure1.Bemassungsart = ObreDex.MeasureStyle.Horizontal;
+            garvoTorStyleMeasure1.Bemassungsart = ObreDex.MeasureStyle.Solid;
             garvoTorStyleMeasure1.Bezeichnung = "unbekannt";
             garvoTorStyleMeasure1.BuzzWordString = "";
             garvoTorStyleMeasure1.Ebene = "";

@@ -246,7 +246,7 @@ namespace lorsaTra
 
         private void simpleButtonLinienzugBereinigen_Click(object sender, EventArgs e)
         {
-            garvotorForm frm = new("Linienzug bereinigen", false, true, isUserControl: true);
+            garvotorForm frm = new("Linienzug bereinigen", false, true);
             // The cleanup dialog works on the line editor's current line, which need not be
             // CurrentLine.
             frm.AddControl(new lorsaTra.Basis.xCtrlCleanAndSmooth(baseModuleLineEdit._Instance.GetCurrentLine()));
@@ -271,7 +271,7 @@ namespace lorsaTra
 
         private void butDeleteSegment_Click(object sender, EventArgs e)
         {
-            garvotorForm frm = new("Linienzugsegment löschen", false, true, isUserControl: true);
+            garvotorForm frm = new("Linienzugsegment löschen", false, true);
             // Segment deletion also takes the line editor's current line, not CurrentLine.
             frm.AddControl(new lorsaTra.Basis.xctrlKonstruktionLinienzugSegmentLoeschen(baseModuleLineEdit._Instance.GetCurrentLine()));
             frm.Show();

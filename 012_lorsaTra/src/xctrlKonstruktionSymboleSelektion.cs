@@ -123,7 +123,7 @@ namespace lorsaTra
             this.comboBoxEditCatalog.SelectedItem = null;
             this.comboBoxEditSymbol2D.SelectedItem = null;
 
-            foreach (CommonDataSymbolCatalogSelection cat in CommonDataSymbolCatalogSelectionTool._Instance.GetUICatalogList(ShowGeometricSymbols: false))
+            foreach (CommonDataSymbolCatalogSelection cat in CommonDataSymbolCatalogSelectionTool._Instance.GetUICatalogList())
             {
                 int x = this.comboBoxEditCatalog.Properties.Items.Add(cat);
             }
@@ -214,7 +214,7 @@ namespace lorsaTra
         {
             bool valueSet = false;
             if (symbolName != string.Empty)
-                foreach (CommonDataSymbolCatalogSelection cat in CommonDataSymbolCatalogSelectionTool._Instance.GetUICatalogList(ShowGeometricSymbols: false))
+                foreach (CommonDataSymbolCatalogSelection cat in CommonDataSymbolCatalogSelectionTool._Instance.GetUICatalogList())
                 {
                     foreach (var symbol in cat.GetSymbolNames())
                     {

@@ -140,11 +140,11 @@ namespace lorsaTra
 
             if (radioButtonOKRohr.Checked == true)
             {
-                _profileLineTool.SetCurrentMeasureType(isl_interface_VL_Definition.MeasureType.PVC_TO_MEASURE);
+                _profileLineTool.SetCurrentMeasureType(isl_interface_VL_Definition.MeasureType.pipe);
             }
             else if (radioButtonGelaende.Checked == true)
             {
-                _profileLineTool.SetCurrentMeasureType(isl_interface_VL_Definition.MeasureType.GROUND_TO_MEASURE);
+                _profileLineTool.SetCurrentMeasureType(isl_interface_VL_Definition.MeasureType.soil);
             }
         }
 

@@ -193,14 +193,14 @@ namespace lorsaTra
       double doubleHeightValue = 0;
       if (double.TryParse(comboBoxEdit_MODUS_HOEHE.Text, out doubleHeightValue))
       {
-        uiconnection.CurrentHeightMode = ixderen.PointDataFunctions.baseModulePointEditCutArc.ZModeDef.AbsoluteHeightValue;
+        uiconnection.CurrentHeightMode = ixderen.PointDataFunctions.baseModulePointEditCutArc.ZModeDef.ByInput;
         uiconnection.CurrentHeightValue = doubleHeightValue;
       }
       else
       {
         if (comboBoxEdit_MODUS_HOEHE.SelectedIndex < 0)
         {
-          uiconnection.CurrentHeightMode = ixderen.PointDataFunctions.baseModulePointEditCutArc.ZModeDef.AbsoluteHeightValue;
+          uiconnection.CurrentHeightMode = ixderen.PointDataFunctions.baseModulePointEditCutArc.ZModeDef.ByInput;
           uiconnection.CurrentHeightValue = 0;
         }
         else
@@ -208,7 +208,7 @@ namespace lorsaTra
           uiconnection.SetCurrentHeightMode(comboBoxEdit_MODUS_HOEHE.SelectedIndex);
         }
       }
-      if (uiconnection.CurrentHeightMode == ixderen.PointDataFunctions.baseModulePointEditCutArc.ZModeDef.AbsoluteHorizonValueOnInput)
+      if (uiconnection.CurrentHeightMode == ixderen.PointDataFunctions.baseModulePointEditCutArc.ZModeDef.ByHorizon)
       {        
         // This cast holds only for the horizon entries, which SetDataHeightSelection adds after
         // the two fixed text items.

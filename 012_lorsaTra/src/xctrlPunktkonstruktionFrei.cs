@@ -68,7 +68,7 @@ namespace lorsaTra
             uiconnection = new localBaseModulePointEditUI();
             uiconnection.EstablishConnection();
             // Switches the shared point edit module into free point mode.
-            baseModulePointEdit.Instance.FunctionMode = baseModulePointEdit.ModeDef.FreePoint;
+            baseModulePointEdit.Instance.FunctionMode = baseModulePointEdit.ModeDef.Absolute;
 
         }
         public void IF_RegisterKeys()
@@ -145,11 +145,11 @@ namespace lorsaTra
             // The order here must match the order of those Add calls.
             if (comboBoxEdit_FREIE_ZHOEHE.SelectedIndex == 0)
             {
-                baseModulePointEdit.Instance.FreeZMode = baseModulePointEdit.FreeZModeDef.FromCoordinates;
+                baseModulePointEdit.Instance.FreeZMode = baseModulePointEdit.FreeZModeDef.isNull;
             }
             else if (comboBoxEdit_FREIE_ZHOEHE.SelectedIndex == 1)
             {
-                baseModulePointEdit.Instance.FreeZMode = baseModulePointEdit.FreeZModeDef.ConstantValue;
+                baseModulePointEdit.Instance.FreeZMode = baseModulePointEdit.FreeZModeDef.byUser;
             }
             else if (comboBoxEdit_FREIE_ZHOEHE.SelectedIndex == 2)
             {
@@ -160,7 +160,7 @@ namespace lorsaTra
             }
             else
             {
-                baseModulePointEdit.Instance.FreeZMode = baseModulePointEdit.FreeZModeDef.FromHorizon;
+                baseModulePointEdit.Instance.FreeZMode = baseModulePointEdit.FreeZModeDef.byHorizon;
                 // The cast relies on every item from index 3 upward being a dgmHorizon, as added
                 // by SetDataHeightSelection.
                 baseModulePointEdit.Instance.Horizon = (dgmHorizon)comboBoxEdit_FREIE_ZHOEHE.SelectedItem;

@@ -133,7 +133,7 @@ namespace lorsaTra
             this.xctrlPunktwerteAuswahl.RedrawTemp += new EventHandler(xctrlPunktwerteAuswahl1_RedrawTemp);
 
 
-            uiconnection.CurrentPointMode = ixderen.PointDataFunctions.baseModulePointEditLine.PointModeDef.Horizontal;
+            uiconnection.CurrentPointMode = ixderen.PointDataFunctions.baseModulePointEditLine.PointModeDef.PointModeAtStation;
             SetDataHeightSelection();
 
 
@@ -235,9 +235,9 @@ namespace lorsaTra
 
         private void but_PunktAbsetzen_Click(object sender, EventArgs e)
         {
-            // A new point needs a height. When the height mode is None, only an empty height box
+            // A new point needs a height. When the height mode is ByInput, only an empty height box
             // is rejected. The error text stays on the editor until the next edit clears it.
-            if (uiconnection.CurrentHeightMode == ixderen.PointDataFunctions.baseModulePointEditLine.ZModeDef.None &&
+            if (uiconnection.CurrentHeightMode == ixderen.PointDataFunctions.baseModulePointEditLine.ZModeDef.ByInput &&
                 textEditHeightValue.Text == string.Empty)
             {
                 textEditHeightValue.ErrorText = "Geben Sie einen Höhenwert ein oder benutzen Sie eine andere Höhenmethode!";

@@ -105,7 +105,7 @@ namespace lorsaTra
             xctrlPunktwerteAuswahl.RedrawTemp +=
                 xctrlPunktwerteAuswahl1_RedrawTemp;
 
-            this.uiconnection.CurrentPointMode = ixderen.PointDataFunctions.baseModulePointEditLine.PointModeDef.twoPoints;
+            this.uiconnection.CurrentPointMode = ixderen.PointDataFunctions.baseModulePointEditLine.PointModeDef.PointModeAtLead;
 
             // Filling the height list sets SelectedIndex to 0, which raises SelectedIndexChanged
             // and already runs SetConstructionData once; the explicit call below repeats it with

@@ -382,12 +382,12 @@ namespace lorsaTra
             // entry falls back to a fixed height of 0.0.
             if(double.TryParse(this.comboBoxEdit_MODUS_HOEHE.Text, out zVal))
             {
-                this.uiconnection.CurrentHeightMode = baseModulePointEditCutLine.ZModeDef.paramLineWork_Z_VALUE;
+                this.uiconnection.CurrentHeightMode = baseModulePointEditCutLine.ZModeDef.ByInput;
                 this.uiconnection.CurrentHeightValue = zVal;
             }
             else if(this.comboBoxEdit_MODUS_HOEHE.SelectedIndex < 0)
             {
-                this.uiconnection.CurrentHeightMode = baseModulePointEditCutLine.ZModeDef.paramLineWork_Z_VALUE;
+                this.uiconnection.CurrentHeightMode = baseModulePointEditCutLine.ZModeDef.ByInput;
                 this.uiconnection.CurrentHeightValue = 0.0;
             }
             else
@@ -401,7 +401,7 @@ namespace lorsaTra
             // The horizon is only assigned when the mode came out as horizon, so the cast of
             // SelectedItem to dgmHorizon relies on SetCurrentHeightMode choosing that mode only
             // for the horizon entries.
-            if(this.uiconnection.CurrentHeightMode == baseModulePointEditCutLine.ZModeDef.paramLineWork_Z_HORIZON)
+            if(this.uiconnection.CurrentHeightMode == baseModulePointEditCutLine.ZModeDef.ByHorizon)
             {
                 this.uiconnection.Horizon = (dgmHorizon)this.comboBoxEdit_MODUS_HOEHE.SelectedItem;
                 // The height offset field is only shown for a terrain horizon; in the other modes

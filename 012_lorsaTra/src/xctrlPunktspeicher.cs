@@ -413,7 +413,7 @@ namespace lorsaTra {
 
         CommonDataNamedPoint changedPoint = GetFocusedPoint();
         if (null != changedPoint) {
-          _linkedObjects.ApplyObjectStates(ApplyInteractiveObjectStateType.allLinkedObjects);
+          _linkedObjects.ApplyObjectStates(ApplyInteractiveObjectStateType.Apply);
 
         }
         foreach (CommonDataNamedPointGroupInternal pointGroup in projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.PointGroupList) {
@@ -423,7 +423,7 @@ namespace lorsaTra {
       }
       // These refresh calls run even when an exception was swallowed above, so links, buffered
       // nodes and the drawing are always refreshed after an edit.
-      bool test = projectManagermentInterface._Instance.CallRefreshPointLinks();
+      bool test = projectManagermentInterface._Instance.CallRefreshPointLinks(null);
       projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshBufferedNodes();
       projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshCompleteGrafic();
     }
@@ -530,7 +530,7 @@ namespace lorsaTra {
 
       if (printableGroups.Count != 0) {
         pdfTools.createPDF(new pdfPrintPointSource(true, printableGroups, DateTime.Today.ToShortDateString(), string.Empty) as Report,
-          StringTable.adsptfm, false, isDeleteFile: true);
+          StringTable.adsptfm, false);
       } else {
         return false;
       }

@@ -347,7 +347,7 @@ namespace lorsaTra
             projectManagermentInterface._Instance.CurrentMasterProject.ForceRefreshCompleteGraficWithCalculation();
 
               DrawData();
-            projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ModeZoomAll = CommonDataViewManager.ModeZoomAllDef.onlyVisible;
+            projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ModeZoomAll = CommonDataViewManager.ModeZoomAllDef.zoomCompleteGraphic;
             projectManagermentInterface._Instance.CurrentMasterProject.PerformZoomAllWithUsersettings();
             // Apply stays disabled until undo has emptied the action list again, so one
             // transformation cannot be stacked on another from this control.
@@ -390,7 +390,7 @@ namespace lorsaTra
             // they were; with two or more pairs the system is switched as well.
             if (PointDataList.Count > 1)
             {
-                ProjectSiteData._CoordinateSystemEnum = coordSystem.adwaregs80;
+                ProjectSiteData._CoordinateSystemEnum = coordSystem.Lokales_System;
                 ProjectSiteData._CoordinateStripe = 0;
             }
             ProjectSiteData.EPSG = "";
@@ -699,7 +699,7 @@ namespace lorsaTra
             GridColumn currCol = gridView1.FocusedColumn;
             // The focused column decides whether the old or the new point of the pair is picked
             // again.
-            bool isOld = currCol.FieldName == PointPairTransform.PropertyOldPointName || currCol.FieldName == PointPairTransform.PropertyOldPointHE;
+            bool isOld = currCol.FieldName == nameof(PointPairTransform.OldX) || currCol.FieldName == nameof(PointPairTransform.OldY);
             GeoPoint currentPoint;
             GeoPoint otherPairPoint;
             if (isOld)
@@ -736,7 +736,7 @@ namespace lorsaTra
         {
             double lineWidth = 2;
             double sizeX = 0.5;
-            d.DGL.AddAdaptiveModes(true);
+            d.DGL.AddAdaptiveModes(true, false);
             d.DGL.AddLineWidth(lineWidth);
             d.DGL.AddLineStyle(new ObreDex.GARVOTORStyleLine() { Linienstrich = System.Drawing.Drawing2D.DashStyle.DashDot });
             d.DGL.AddLine2D(currentPoint, d.World);

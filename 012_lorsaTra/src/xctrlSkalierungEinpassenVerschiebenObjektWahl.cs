@@ -317,7 +317,7 @@ namespace lorsaTra
             //Wenn der Knoten im Baum versteckt werden soll, auch nicht hinzufügen
             switch (node.NodeTreeListMode)
             {
-                case CommonDataNodeBase.NodeTreeListModeDef.defHideObject:
+                case CommonDataNodeBase.NodeTreeListModeDef.AddNever:
                     // A hidden node is not added, but its parent is recorded as having hidden
                     // transformable children.
                     if (node.ParentNode != null)

@@ -100,7 +100,7 @@ namespace lorsaTra
             if (BaseNode.InternalObject is caltaBex.projectCadLayerEntry)
             {
                 var pce = (caltaBex.projectCadLayerEntry)BaseNode.InternalObject;
-                if (pce.CadLayer.GlobalScaleUnit == BralaVel.CAD_Layer.GlobalScaleUnits.millimeter)
+                if (pce.CadLayer.GlobalScaleUnit == (int)BralaVel.CAD_ObjectLayer.GlobalScaleUnitDef.Millimeter)
                     setMaßstabMillimeter = true;
             }
 
@@ -114,7 +114,7 @@ namespace lorsaTra
                     double mmMaßstab = 0.35277777777777775 / 1000 * stringToDouble;
                     scalef = mmMaßstab;
                     isGlobalScalable.CadLayer.GlobalScale = stringToDouble;
-                    isGlobalScalable.CadLayer.GlobalScaleUnit = BralaVel.CAD_Layer.GlobalScaleUnits.meter;
+                    isGlobalScalable.CadLayer.GlobalScaleUnit = (int)BralaVel.CAD_ObjectLayer.GlobalScaleUnitDef.Meter;
 
                 }
                 else
@@ -125,7 +125,7 @@ namespace lorsaTra
                     // would be wrong.
                     scalef = stringToDouble / isGlobalScalable.CadLayer.GlobalScale;
                     isGlobalScalable.CadLayer.GlobalScale = stringToDouble;
-                    isGlobalScalable.CadLayer.GlobalScaleUnit = BralaVel.CAD_Layer.GlobalScaleUnits.meter;
+                    isGlobalScalable.CadLayer.GlobalScaleUnit = (int)BralaVel.CAD_ObjectLayer.GlobalScaleUnitDef.Meter;
                 }
             }
 

@@ -188,7 +188,7 @@ namespace lorsaTra
                 CutTool.SetData(actItem.CutDef);
 
                 //start display ..
-                lorsaTra.easyDGM.xctrleasyDGMAnzeigeSchnitt.CallDialog(CutTool.internalTool);
+                lorsaTra.easyDGM.xctrleasyDGMAnzeigeSchnitt.CallDialog(CutTool.internalTool, true);
             }
             catch { }
         }
@@ -201,7 +201,7 @@ namespace lorsaTra
                 selectItem actItem = (selectItem)((CheckedListBoxItem)this.listBoxControlSchnitte.SelectedItem).Value;
                 // The interactive context must be closed again after the grip edit, which this
                 // line and the next do in that order.
-                graphicInteractiveGripTool._Instance.PerformWithSingleObject(baseModuleInterface.GI.CreateInteractiveContext(), actItem.CutDef);
+                graphicInteractiveGripTool._Instance.PerformWithSingleObject(baseModuleInterface.GI.CreateInteractiveContext(), actItem.CutDef, true, null);
                 graphicInteractiveGripTool._Instance.GC.CloseContext();
             }
             catch { }

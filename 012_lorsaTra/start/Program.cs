@@ -10,9 +10,13 @@ namespace GARVOTOR_baustellenmanager
 {
     internal static class Program
     {
+        /// <summary>
+        /// Logging is set up first, as in the other programs' starts: the licence manager logs through it.
+        /// </summary>
         [STAThread]
         private static int Main()
         {
+            ralvelin.LogConfiguration.ConfigureStaticLogging("GARVOTOR-baustellenmanager");
             return lorsaTra.basicSurfaceIF.CallMainForm();
         }
     }

@@ -1,8 +1,11 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using evneVio;
 using Xunit;
+using HB_ObjectType = solsaBex.garvotor_interface_oberbauten3D_Definition.HB_ObjectType;
 
 namespace Program.Tests
 {
@@ -74,6 +77,44 @@ namespace Program.Tests
             Assert.Equal(102.75, building._GeschossList[1]._OKBodenplatte, 6);
             Assert.Equal(2.5, building._GeschossList[1]._Geschosshoehe, 6);
             Assert.Equal(HB_Geschoss.Ebene.OG, building._GeschossList[1]._MyEbene);
+            Directory.Delete(dir, true);
+        }
+
+        /// <summary>
+        /// Job 3: component templates and bill-of-quantities positions open the layer module's
+        /// windows (015) as the ribbon does: the template window offers every component type but the
+        /// building; the position assignment window opens over the project's build-ups, which are
+        /// saved afterwards. Both windows are closed by the test.
+        /// </summary>
+        [Fact]
+        public void LayerTemplatesAndLvAssignment_OpenWithTheBuildingTypes()
+        {
+            string dir = TempDir();
+            Fachkonzept fk = StartModule();
+            caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.CompleteProjectPath = Path.Combine(dir, "Plan.xml");
+            new norsaNo.OberbautenUI().EstablishConnection();
+            List<HB_ObjectType> templateTypes = null;
+            string lvWindow = null;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        if (form is norsaNo.xfrmOberbauten3D templates) templateTypes = templates.GetTypeList().ToList();
+                        else lvWindow = form.Text;
+                        form.Close();
+                    }
+                };
+                timer.Start();
+                fk.OpenLayerModelCreation();
+                fk.OpenLVZuordnung();
+            }
+            Assert.Equal(Enum.GetValues(typeof(HB_ObjectType)).Length - 1, templateTypes.Count);
+            Assert.DoesNotContain(HB_ObjectType.GEBAEUDE, templateTypes);
+            Assert.Equal("Leistungsverzeichniszuordnung", lvWindow);
+            // The assignment is saved with the project's build-ups.
+            Assert.True(Directory.Exists(Path.Combine(dir, "3DMakros")));
             Directory.Delete(dir, true);
         }
 

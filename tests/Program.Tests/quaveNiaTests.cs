@@ -176,6 +176,39 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// Job 4 (pavement book): a pavement on the axis's gradient with a 3.5 m left track falling
+        /// at 2.5 % gives the track edge 0.088 m below the gradient at each calculation station,
+        /// and its list is printed as the pavement book (a PDF in the documents folder).
+        /// </summary>
+        [Fact]
+        public void PavementBook_TrackEdgesOnGradient_PrintedAsPdf()
+        {
+            AxisObject axis = ImportTestAxis();
+            AxisTrackWidth width = new AxisTrackWidth() { TrackWidthName = "Fahrbahn links", TrackWidthSide = "Links" };
+            width.addTrackWidthItem(new AxisTrackWidthItem() { StartStation = 0, EndStation = -1, Value = "3,5", IsLinearItem = true, MyItemType = AxisTrackWidthItem.ItemType.isValue });
+            width.addTrackWidthItem(new AxisTrackWidthItem() { StartStation = 150, EndStation = -1, Value = "3,5", IsLinearItem = true, MyItemType = AxisTrackWidthItem.ItemType.isValue });
+            AxisTrackSlope slope = new AxisTrackSlope() { slopeName = "Querneigung links", isleft = true };
+            slope.stationList.Add(new AxisTrackSlopeItem() { station = 0, value = -2.5 });
+            foreach (double station in new[] { 0.0, 50.0, 100.0 }) axis.AddCalcStation(new AxisCalculationStation(station));
+            braleMex.garvotor_achsManager.garvotor_Pavement pavement = new braleMex.garvotor_achsManager.garvotor_Pavement() { _Name = "Fahrbahn", currentAxis = axis, gradientID = axis.axisGradients[0].GradientID };
+            Assert.True(pavement.addTrack("links", width, slope));
+
+            Assert.True(pavement.calculate(axis.CalcStations.ToList()));
+            braleMex.garvotor_achsManager.garvotor_StationLine3D at50 = pavement.StationLines.Single(l => Math.Abs(l.Stationvalue - 50) < 0.001);
+            Assert.Equal(101.0, at50.midPoint.Z, 3);
+            braleMex.garvotor_achsManager.stationPoint edge = at50.getLeftList().Single();
+            Assert.Equal(-3.5, edge.axisDistance, 3);
+            Assert.Equal(101.0 - 0.088, edge.Z, 3);
+
+            string pdf = Path.Combine(WelvaNix.Pfade._Instance.GetDocumentPath(false), "garvotor_art.pdf");
+            File.Delete(pdf);
+            // The book is shown after it is written; this machine has no program to show a PDF.
+            try { pavement.createResult(braleMex.garvotor_achsManager.resultTypes.list, 0); }
+            catch (System.ComponentModel.Win32Exception) { }
+            Assert.Equal("%PDF-", System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(pdf).Take(5).ToArray()));
+        }
+
+        /// <summary>
         /// Error paths: a parallel on the inner side of the curve farther away than its radius
         /// does not exist, and a REB axis file that cannot be read adds no axis.
         /// </summary>
@@ -187,6 +220,73 @@ namespace Program.Tests
 
             Fachkonzept._Instance.importAxisData(Path.Combine(folder, "fehlt.d58"));
             Assert.Single(Data._Instance.listOfAxes);
+        }
+
+        /// <summary>
+        /// Jobs 3 and 4: a standard cross section (the start assistant's pavement with two layers,
+        /// its edges on the axis's track widths) is applied along the imported axis as the easyRQ
+        /// editor does; then the 3D model is built from it at the axis's calculation stations.
+        /// easyRQ's own file is not written: its table and column names come from the hidden
+        /// string store.
+        /// </summary>
+        [Fact]
+        public void StandardCrossSection_AlongAxis_And3DModel()
+        {
+            if (fennoNor.fenreNo.ImplementationContainer<fenreNo.MessageInterface>.Instance.Implementation == null)
+                fennoNor.fenreNo.ImplementationContainer<fenreNo.MessageInterface>.Instance.SetImplementationInstance(new fenreNo.MessageInterface());
+            if (caltaBex.projectManagermentInterface._Instance == null) caltaBex.projectManagermentInterface.EstablishConnection();
+            if (ixderen.baseModuleInterface._Instance == null) ixderen.baseModuleInterface._Instance = new ixderen.baseModuleInterface();
+            ixderen.baseModuleInterface._Instance.IF_RegisterModule();
+            callator.exportD11._Instance.IF_CallDummyFunction();
+            lorlaVex.cadModuleInterface._Instance.IF_CallDummyFunction();
+            solsaBex.InterfaceModuleCAD.Instance.IF_RegisterModule();
+            bridaVik.dgmModuleInterface._Instance.IF_CallDummyFunction();
+            solsaBex.InterfaceModuleDGM._Instance.IF_RegisterModule();
+            caltaBex.projectManagermentInterface._Instance.CreateNewMasterproject();
+            // The terrain under the axis, as easyRQ reads its horizons from the DGM module.
+            var terrain = new GeometrieManager.GeoExtents3D();
+            terrain.ExtendByCoord(900, 4900, 99);
+            terrain.ExtendByCoord(1300, 5300, 99);
+            solsaBex.InterfaceModuleDGM._Instance.IF_CreateHorizon(terrain, "Gelände", "10", 0, 0, true);
+
+            AxisObject axis = ImportTestAxis();
+            string message;
+            AxisTrackWidth left = new AxisTrackWidth() { TrackWidthName = "Fahrbahn links", TrackWidthSide = "Links" };
+            left.addTrackWidthItem(new AxisTrackWidthItem() { StartStation = 0, EndStation = -1, Value = "3", IsLinearItem = true, MyItemType = AxisTrackWidthItem.ItemType.isValue });
+            left.addTrackWidthItem(new AxisTrackWidthItem() { StartStation = 150, EndStation = -1, Value = "4,5", IsLinearItem = true, MyItemType = AxisTrackWidthItem.ItemType.isValue });
+            AxisTrackWidth right = new AxisTrackWidth() { TrackWidthName = "Fahrbahn rechts", TrackWidthSide = "Rechts" };
+            right.addTrackWidthItem(new AxisTrackWidthItem() { StartStation = 0, EndStation = -1, Value = "3,5", IsLinearItem = true, MyItemType = AxisTrackWidthItem.ItemType.isValue });
+            right.addTrackWidthItem(new AxisTrackWidthItem() { StartStation = 150, EndStation = -1, Value = "3,5", IsLinearItem = true, MyItemType = AxisTrackWidthItem.ItemType.isValue });
+            Assert.True(axis.addAxisTrackWidth(left, out message) && axis.addAxisTrackWidth(right, out message));
+            // The axis ribbon adds a cross section to the axis and selects it before easyRQ opens.
+            AxisRQ axisRq = new AxisRQ() { RqName = "RQ1" };
+            Assert.True(axis.addRQToAxis(axisRq));
+            axis.selectedAxisRQGuid = axisRq.RQID;
+
+            TallaZo.dynamicCrossProfile rq = TallaZo.dynamicCrossProfile._Instance;
+            rq.iniRQ(axis, out message);
+            rq.iniDGM_Horizons(out message);
+            Assert.True(rq.AddStation(0, 0));
+            rq.setActiveStationAndCalculate(0);
+            rq.addMainPavement("Deckenmakro_P1", "LA", "LAA", "LAE", "Frostschutzschicht", 0.04, 21, TallaZo.GARVOTOR_planumType.Planumsknick,
+                2.5, 4, 1, 0.7, true, "Fahrbahn links", "Fahrbahn rechts", true);
+            Assert.True(rq.addLayerToPavementByName("Deckenmakro_P1", "obere Tragschicht", 0.10, 23));
+
+            // At station 100 the left edge lies on the 4 m track width, 3 % above the axis.
+            rq.setActiveStationAndCalculate(100);
+            Assert.Empty(rq.getErrorList());
+            TallaZo.GARVOTOR_HorizonPoint edge = rq._ListOfRefPoints.Single(p => p.name == "LAA");
+            Assert.Equal(-4.0, edge.y, 3);
+            Assert.Equal(0.12, edge.z, 3);
+            Assert.Equal(-0.14, rq._ListOfRefPoints.Single(p => p.name == "obere Tragschicht_P2").z, 3);
+
+            // One body per layer; the 0.04 m layer's section grows linearly with the width, so its
+            // volume from 0 to 100 is its section at 50 (0.2815 m²) times 100 m.
+            foreach (double station in new[] { 0.0, 25.0, 50.0, 75.0, 100.0 }) axis.AddCalcStation(new AxisCalculationStation(station));
+            Fachkonzept._Instance.calculate3DModel(axis.IntAxisID);
+            var bodies = zendaZa.VolumeObjectStorage.Default.VolumeObjects;
+            Assert.Equal(28.15, bodies.Single(b => b.Name == "Frostschutzschicht").Volume, 2);
+            Assert.Contains(bodies, b => b.Name == "obere Tragschicht");
         }
     }
 }

@@ -31,6 +31,17 @@ namespace brisaVia {
             get { return isCulvert; }
             set { isCulvert = value; }
         }
+        // Values of the station row in the longitudinal section grid (012 easyVL), named as
+        // the grid's columns: the local lower and upper height limit the user enters, the
+        // vertical tolerance and the grid's hidden columns. They are kept with the station while
+        // it is edited and are not serialised.
+        public double minLocal { get; set; }
+        public double maxCommon { get; set; }
+        public double minCommon { get; set; }
+        public double toleranceVertical { get; set; }
+        public double toleranceValue { get; set; }
+        public double verticalDistance { get; set; }
+        public double deltaH { get; set; }
         #endregion
 
 

@@ -466,7 +466,7 @@ namespace brisaVia
 
         public override IEnumerable<AllocationType> AllocationTypeBacking()
         {
-            yield return AllocationType.ClosedSurface;
+            yield return AllocationType.Leitungstyp;
         }
 
         public override string AllocationDescription()
@@ -476,7 +476,7 @@ namespace brisaVia
 
         /// <summary>
         /// Returns null for any allocation type other than those listed in AllocationTypeBacking,
-        /// currently only ClosedSurface.
+        /// currently only Leitungstyp.
         /// </summary>
         public override IAllocationDataGuid GetAllocationDataByGuid(Guid guid, AllocationType type)
         {

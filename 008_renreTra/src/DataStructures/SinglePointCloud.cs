@@ -21,7 +21,7 @@ namespace renreTra.DataStructures
 		public const string _runtimepointfileextension = ".islc";
 
 		/// <summary>Extension of the serialised cloud header beside it.</summary>
-		public const string _serializationpointfileextension = ".islh";
+		public const string _serializationpointfileextension = ".COMPLETE_HEADER";
 
 		public ICloudHeader InternalCloudHeader
 		{

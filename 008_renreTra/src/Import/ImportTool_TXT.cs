@@ -145,6 +145,12 @@ namespace renreTra.Import
             // Box values are calculated after the cloud is added, and the view definition is set
             // up from them before zooming and redrawing.
             newPointCloud.CalculateBoxValues();
+            // The cloud runs on its point file in the project folder, with its header beside it, as the other imports write them.
+            string pointfile = Path.Combine(PointCloudApplication.Instance.GetProjectDirectory(), Path.GetFileNameWithoutExtension(filename) + SinglePointCloud._runtimepointfileextension);
+            new renreTra.MemoryFile.MemoryFileHelperWrite().CreatePointcloudFile(pointfile, (SinglePointCloud)newPointCloud);
+            new caldero.SerializationTool().WriteToFile(newPointCloud.InternalCloudHeader as caldero.SerializationInterface, Path.ChangeExtension(pointfile, SinglePointCloud._serializationpointfileextension));
+            PointCloudApplication.Instance.AddPointCloudFileLink(Path.GetFileName(pointfile), newPointCloud);
+            newPointCloud.OpenByFileName(pointfile, false);
             PointCloudApplication.Instance.InitializeGraphicViewDefinitionByCloudData();
             PointCloudApplication.Instance.ZoomAll();
             PointCloudApplication.Instance.RedrawAllMainControl();

@@ -291,7 +291,7 @@ namespace lorsaTra.Basis
             {
                 SplashScreenBaustellenManager.Stop();
             }
-            var tags = cuttables.SelectMany(c => c.GetTags()).ToHashSet().ToTreeListItems().SelectValues(null, out var tree, new Size(400, 550), owner);
+            var tags = cuttables.SelectMany(c => c.GetTags()).ToHashSet().ToTreeListItems(null, out _).SelectValues(new Size(400, 550), owner);
 
             if (tags.Count == 0)
             {

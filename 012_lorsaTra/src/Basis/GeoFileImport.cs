@@ -48,7 +48,7 @@ namespace lorsaTra.Basis
             projectManagermentInterface.PerformGraphicRefresh();
             if (GARVOTOR_errorList._Instance.hasMessages)
             {
-                frmErrorMessg frmErrorMessg = new frmErrorMessg("frmErrorMessg", T._("City GML-Import"), grantCancel: true);
+                frmErrorMessg frmErrorMessg = new frmErrorMessg("frmErrorMessg", T._("City GML-Import"), true);
                 frmErrorMessg.SetCancelButtonInvisible();
                 _ = frmErrorMessg.ShowDialog();
             }
@@ -215,14 +215,14 @@ namespace lorsaTra.Basis
         {
             mssg = "";
             xOffset = 0;
-            // EqualsCurrent also returns false, so the caller stops. previousMssg becomes mssg so
+            // Error also returns false, so the caller stops. previousMssg becomes mssg so
             // the caller can show the reason.
-            if (currentProjectState == ProjectCrsApplicability.Forbidden || currentProjectState == ProjectCrsApplicability.EqualsCurrent)
+            if (currentProjectState == ProjectCrsApplicability.InvalidProjectCrs || currentProjectState == ProjectCrsApplicability.Error)
             {
                 mssg = previousMssg;
                 return false;
             }
-            else if (currentProjectState == ProjectCrsApplicability.ConfirmationRequired)
+            else if (currentProjectState == ProjectCrsApplicability.InvalidProjectEpsg || currentProjectState == ProjectCrsApplicability.ZoneNumberMissing)
             {
                 var result2 = garvotorMessageBox.ShowMessage(previousMssg + Environment.NewLine + T._("Do you want to use the given crs?"), null);
                 // Only an explicit No aborts. Any other dialog result goes on as a confirmation.
@@ -242,7 +242,7 @@ namespace lorsaTra.Basis
                 xOffset = Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.GetEastOffsetByLength(coordSystem.UTM_System, stripeNo, 6);
                 return true;
             }
-            else if (currentProjectState == ProjectCrsApplicability.CurrentEmpty)
+            else if (currentProjectState == ProjectCrsApplicability.NoCrsInProject)
             {
                 // With no project CRS yet, one is created from the data, so no offset is needed
                 // and xOffset stays 0.

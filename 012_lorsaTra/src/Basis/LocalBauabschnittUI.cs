@@ -199,9 +199,9 @@ namespace lorsaTra.Basis
                 }
             }
 
-            // ResetExport is the default mode; it is only changed when a last current period
+            // all is the default mode; it is only changed when a last current period
             // exists and is already in use or the user picks a partial export.
-            zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode eMode = zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.ResetExport;
+            zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode eMode = zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.all;
 
             // Abfrage Abrechnungszeitraum
             DialogResult ret_ift = DialogResult.No;
@@ -210,7 +210,7 @@ namespace lorsaTra.Basis
             if (imPeriod != null)
             {
                 // A period that has already been exported can be exported again only after
-                // explicit confirmation, and then in InUsePeriodtimeExport mode.
+                // explicit confirmation, and then in last mode.
                 if (imPeriod.IsInUse)
                 {
                     DialogResult drOk = garvotorMessageBox.ShowMessage("Der Abrechnungszeitraum '" + imPeriod.Bezeichnung + "' wurde bereits exportiert!\r\n\r\nWollen Sie weitere Daten dieses Zeitraumes exportieren ?");
@@ -218,11 +218,11 @@ namespace lorsaTra.Basis
                     {
                         return;
                     }
-                    eMode = zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.InUsePeriodtimeExport;
+                    eMode = zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.last;
                 }
 
                 // Varianten-Abfrage - Um Ersetzungsfehler zu vermeiden
-                if (zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance.CurrentMainGroup.Type == zendaZa.garvotor_bauabschnitte.Bauabschnitt_VarianteType.Work &&
+                if (zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance.CurrentMainGroup.Type == zendaZa.garvotor_bauabschnitte.Bauabschnitt_VarianteType.Abrechnung &&
                     (state != zendaZa.garvotor_bauabschnitte.BauabschnittUI.BillingState.SingleVolumes))
                 {
                     DialogResult drSort = garvotorMessageBox.ShowMessage("Wollen Sie alle Daten innerhalb des Abrechnungszeitraumes exportieren ?" +
@@ -240,11 +240,11 @@ namespace lorsaTra.Basis
 
                     if (drSort == DialogResult.Yes)
                     {
-                        eMode = zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.ResetExport;
+                        eMode = zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.all;
                     }
                     else
                     {
-                        eMode = zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.InUsePeriodtimeExport;
+                        eMode = zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.last;
                         // For a partial export the period name, with spaces turned into
                         // underscores, is prefixed to the suffix, so a period "KW 12" gives
                         // "KW_12_CPI.xml".
@@ -262,7 +262,7 @@ namespace lorsaTra.Basis
             else
             {
                 // With no last current period, every export resets and writes all data.
-                eMode = zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.ResetExport;
+                eMode = zendaZa.isl_bauabschnitte.Bauabschnitt_Plain.CpiExportMode.all;
             }
 
             List<zalroRia.VolumeObject3D> result = new List<zalroRia.VolumeObject3D>();
@@ -323,7 +323,7 @@ namespace lorsaTra.Basis
                     // Einstellungen
                     var exportOptions = new solsaBex.SimpleCPIXMLExportOptions(sytaTec.Leistungsverzeichnis.Instance.OZMask)
                     {
-                        QtoMode = solsaBex.QtoExportModes.QTO_With_ComponentTyp,
+                        QtoMode = solsaBex.QtoExportModes.Verbose,
                         PropertyPrefix = baseModuleInterface._Instance._InternalOptions.CompanyPrefix
                     };
 
@@ -337,7 +337,7 @@ namespace lorsaTra.Basis
                         {
                             // Each rule list is paired with its quantity type; the sequences are
                             // lazy and are evaluated once here by AddRange.
-                            rebResults.AddRange(GetOzEvaluation(v3D, ct.QTORule.VolumeOZ, solvino.QuantityTypes.Vol_REB)
+                            rebResults.AddRange(GetOzEvaluation(v3D, ct.QTORule.VolumeOZ, solvino.QuantityTypes.Volume)
                                                    .Concat(GetOzEvaluation(v3D, ct.QTORule.UpperOZ, solvino.QuantityTypes.Top))
                                                    .Concat(GetOzEvaluation(v3D, ct.QTORule.LowerOZ, solvino.QuantityTypes.Bottom))
                                                    .Concat(GetOzEvaluation(v3D, ct.QTORule.InnerSideOZ, solvino.QuantityTypes.SideInner))
@@ -391,8 +391,8 @@ namespace lorsaTra.Basis
             // Länge/Fl. zurückgeben
             switch (type)
             {
-                case solvino.QuantityTypes.Volume:
-                    // Plain volume type counts as one unit, not as the geometric volume.
+                case solvino.QuantityTypes.Count:
+                    // The count type counts as one unit, not as the geometric volume.
                     result = 1;
                     break;
                 case solvino.QuantityTypes.Length:
@@ -402,11 +402,11 @@ namespace lorsaTra.Basis
                         // stays 0.
                         if (tc1 is zalroRia.TriangulationContainerExtended tcex)
                         {
-                            tcex.GetREB_Length(v3D._Name, solvino.volumeQTO_Types.v3d_REB_LEN, ref result);
+                            tcex.GetREB_Length(v3D._Name, solvino.volumeQTO_Types.length3d, out result);
                         }
                     }
                     break;
-                case solvino.QuantityTypes.Vol_REB:
+                case solvino.QuantityTypes.Volume:
                     {
                         double dMaxLength = 0.0;
                         bool isSlob2D = false;
@@ -487,14 +487,14 @@ namespace lorsaTra.Basis
 
         public override void ShowEditEbene()
         {
-            if (!TestLayer(zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance.CurrentPlainGroup)) { return; }
+            if (!TestLayer(zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance.CurrentPlainGroup, "Die Ebene enthält Zeiträume die berechnet sind.")) { return; }
 
             MainForm._Instance.addControlToDockPanel("Editieren einer markierten Ebene", false, new xctrlBasisBauabschnittEbene(true));
         }
 
         public override void ShowEditTeilflaeche()
         {
-            if (!TestPart(zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance.CurrentPartArea)) { return; }
+            if (!TestPart(zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance.CurrentPartArea, "Der Zeitraum wurde berechnet.")) { return; }
             MainForm._Instance.addControlToDockPanel("Editieren einer markierten Teilfläche", false, new xctrlBasisBauabschnittTeilflaeche(true));
         }
 

@@ -281,7 +281,7 @@ namespace lorsaTra.Basis
                 {
                     return xctrlKonstruktionLinienzugAnlegenStart._Instance;
                 }
-                return xctrlKonstruktionLinienzugAnlegen._Instance;
+                return xctrlKonstruktionLinienzugAnlegen._Instance as IStyleControl;
             }
             catch { }
             return null;
@@ -398,7 +398,7 @@ namespace lorsaTra.Basis
                         }
                     case panelMode.SupplyPipe:
                         {
-                            result = xctrlNewSupplyPipe._Instance;
+                            result = xctrlNewSupplyPipe._Instance as garvotor_interface_LineCreationControl;
                             break;
                         }
                     case panelMode.RB:
@@ -541,7 +541,7 @@ namespace lorsaTra.Basis
                 xctrlKonstruktionLinienzugAnlegenStart._Instance.hoehenControl.setFocusOnFixHeightInputField();
                 return;
             }
-            if (xctrlKonstruktionLinienzugAnlegenModus.createMode == xctrlKonstruktionLinienzugAnlegenModus.createMode.Step_by_Step || xctrlEasyGMObjektErstellenNeu.drawObjectActive)
+            if (xctrlKonstruktionLinienzugAnlegenModus.createMode == xctrlKonstruktionLinienzugAnlegenModus.mode.easyGM || xctrlEasyGMObjektErstellenNeu.drawObjectActive)
             {
                 xctrlEasyGMObjektErstellenNeu._Instance.xctrlHeightMode1.setFocusOnFixHeightInputField();
             }

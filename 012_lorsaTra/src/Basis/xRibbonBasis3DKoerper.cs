@@ -640,9 +640,9 @@ namespace lorsaTra.Basis
             {
                 foreach (Point item in slice)
                 {
-                    bmMacroLine.AddPoint(item, BmMacroLine.UpReferenceModeChanges.SensitiveToFrameChanges);
+                    bmMacroLine.AddPoint(item, BmMacroLine.UpReferenceModeChanges.Automatic);
                 }
-                bmMacroLine.UpdateTriangulations(forceCreation: false);
+                bmMacroLine.UpdateTriangulations();
                 displayBufferedObject b = baseModuleInterface.GI.AddBufferedObject(bmMacroLine);
                 RefreshUI();
             }, MainForm._Instance, "Linie für Makroverwendung auswählen");
@@ -673,7 +673,7 @@ namespace lorsaTra.Basis
             CommonDataNamedLine commonDataNamedLine = new ElementPicker(baseModuleInterface.GI).PickElement<CommonDataNamedLine>("Eintragslinie wählen");
             if (commonDataNamedLine != null)
             {
-                CommonExtensions.ShowForm(new xctrlLineAssistant(element, commonDataNamedLine.VertexList.Select((CommonDataLineVertex v) => new Point(v)).AsReadOnly()), "Linie für Makroverwendung auswählen", MainForm._Instance);
+                CommonExtensions.ShowForm(new xctrlLineAssistant(element, commonDataNamedLine.VertexList.Select((CommonDataLineVertex v) => new Point(v)).AsReadOnly()), "Linie für Makroverwendung auswählen", MainForm._Instance, true);
             }
         }
 
@@ -747,7 +747,7 @@ namespace lorsaTra.Basis
                 foreach (BmMacroLine value in BmMacroStorage.Default.Lines.Values)
                 {
                     SplashScreenBaustellenManager.PushText($"Liniengruppe '{value}'");
-                    value.UpdateTriangulations(forceCreation: false);
+                    value.UpdateTriangulations();
                     SplashScreenBaustellenManager.PopText();
                 }
                 foreach (BmMacroLineGroup value2 in BmMacroStorage.Default.Grouped.Values)

@@ -366,7 +366,7 @@ namespace lorsaTra.Basis
             // result is discarded.
             if (gmModuleInterface._Instance.IF_GetActiveObjectList().Count > 0)
             {
-                _ = zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance.GetBauabschnittParteAreaBy(gmModuleInterface._Instance.IF_GetActiveObjectList()[0]);
+                zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance.GetBauabschnittParteAreaBy(gmModuleInterface._Instance.IF_GetActiveObjectList()[0]);
             }
         }
         private void barButtonItem_TestD11_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)

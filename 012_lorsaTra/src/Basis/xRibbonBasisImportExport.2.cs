@@ -196,7 +196,7 @@ namespace lorsaTra.Basis
 
 			// A quantity export requires the current bill of quantities to pass its check first;
 			// without quantities this step is skipped.
-			if (config.GlobalOptions.QtoMode != QtoExportModes.NoQto)
+			if (config.GlobalOptions.QtoMode != QtoExportModes.None)
 			{
 				// Mengen fehlen noch im Aktuellen LV
 				if (!TestLV.ShowCheckBillOfQuantities())
@@ -359,39 +359,17 @@ namespace lorsaTra.Basis
 
 			ODA_IFC_ImportConverter import = new(VolumeObjectStorage.Default, options);
 
-			import.OnElementProcessed += GmKmModule.Ifc.HandleIfcImportToGmKmData;
 			import.OnPropertySetLinked += Basis.IFC.xctrlIfcImportOptions.HandleIfcImportLoggingForPsetLinking;
 			import.OnVolumeRendering += Basis.IFC.xctrlIfcImportOptions.HandleIfcImportLoggingForVolumeReproduction;
 
 			WrapProgress(() =>
 			{
-				// The degree of parallelism comes from the settings and is passed straight to
-				// Import, so its range is whatever Import accepts.
-				var parallelism = Settings.LoadSetting<int>("ImportIFC.MaxDegreeOfParallelism");
+				// The file is read with the chosen options; only a successful read fills the
+				// volume storage, grouped by the file's project hierarchy.
+				if (!import.LoadIFC(path, out var result, options) || result.Status != IfcImportStatus.Ok)
+					return;
 
-				// The progress callback is empty, so the bar started by WrapProgress shows no
-				// intermediate progress.
-				var volumes = import.Import(path, tlo => { }, parallelism);
-
-				double boxVol = 0.0, geomVol = 0.0;
-				// Both the geometric volume and the bounding-box volume are summed over all
-				// imported elements; the totals are only accumulated here and are not passed on
-				// anywhere else.
-				foreach (var tuple in volumes)
-				{
-					var vol1 = tuple.Item1.GetVolume(out double? volCalcError);
-					geomVol += vol1;
-
-					var boxVol1 = tuple.Item1
-						.ToTopoTree()
-						.CalculateVolume(delegate (ITopoTree item, double volume, double error)
-						{
-							System.Diagnostics.Debug.WriteLine($"{item.BoundingBox.BoundingBoxType}: {volume}, {error}");
-						});
-
-					boxVol += boxVol1;
-				}
-				;
+				import.AddToStorage(result.Volumes, result.Hierarchy);
 			}, "Importiere ...");
 		}
 
@@ -408,7 +386,7 @@ namespace lorsaTra.Basis
 				{
 					// success is set on every close request, but the form is closed only when the
 					// request reports success; a failed request leaves the picker open.
-					if ((success = ev.Success))
+					if ((success = ev.Reason == BrzProjectPicker.CloseRequestedEventArgs.ClosingReason.Success))
 					{
 						frm.Close();
 					}

@@ -60,9 +60,9 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 		try
 		{
 			// The splash screen covers only the actual import; Stop in finally closes it even when
-			// import_ifc throws.
+			// the import throws.
 			SplashScreenBaustellenManager.Start("IFC-Modell wird ueber Assimp-Net bei ", "", MainForm._Instance);
-			import_ifc(fileName2);
+			_projekteVonBrzHolen(meshCollection, fileName2);
 		}
 		finally
 		{
@@ -92,9 +92,9 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 			{
 			case DialogResult.Cancel:
 				return;
-			case DialogResult.Yes:
-				// Yes maps to the button captioned "Überschreiben", yet it sets overrideBoQ to
-				// false; No keeps the default true. Cancel aborts before any file dialog is shown.
+			case DialogResult.No:
+				// No is the button captioned "NICHT überschreiben"; Yes ("Überschreiben") keeps
+				// the default true. Cancel aborts before any file dialog is shown.
 				overrideBoQ = false;
 				break;
 			}
@@ -114,7 +114,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 		try
 		{
 			SplashScreenBaustellenManager.Start("Export der AST bearbeiten", "Datenstruktur wird aufgebaut!", MainForm._Instance);
-			import_multi_model_container(fileName, storage, overrideBoQ);
+			_openD11(storage, fileName, overrideBoQ, sytaTec.Leistungsverzeichnis.Instance.GetPositionCount() > 0);
 		}
 		catch
 		{
@@ -163,7 +163,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 		}
 		// The container is built before the save dialog, so cancelling the dialog discards the
 		// finished export.
-		MultiModelContainer multiModelContainer = cpixmlExportTool.ExportMMC(options, sytaTec.Leistungsverzeichnis.Instance, options.Format == MmcFileFormats.Binary);
+		MultiModelContainer multiModelContainer = cpixmlExportTool.ExportMMC(options, sytaTec.Leistungsverzeichnis.Instance, options.Format == MmcFileFormats.IFC);
 		MainForm._Instance.BringToFront();
 		SaveFileDialog saveFileDialog = new SaveFileDialog
 		{
@@ -250,10 +250,10 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 				SplashScreenBaustellenManager.PushText("Dgmhorizonte aufbereiten..");
 				foreach (dgmHorizon dgmHorizon in landXml.GetDgmHorizons(globalPoints))
 				{
-					// Horizons are added without automatic calculation or branch nodes;
+					// Horizons are added without automatic calculation or refresh;
 					// PerformCompleteRefresh in the finally block runs once after the loop, even
 					// when reading fails.
-					dgmModuleInterface._Instance.AddHorizonNode(dgmHorizon, false, branchNodes: false);
+					dgmModuleInterface._Instance.AddHorizonNode(dgmHorizon, false, refresh: false);
 				}
 			}
 			catch
@@ -391,7 +391,7 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 		// together in one dialog.
 		if (GARVOTOR_errorList._Instance.hasMessages)
 		{
-			frmErrorMessg frmErrorMessg = new frmErrorMessg("Info zum LandXML-Import", "Es ist bei der Übertragung der Daten folgendes passiert:", isM: true);
+			frmErrorMessg frmErrorMessg = new frmErrorMessg("Info zum LandXML-Import", "Es ist bei der Übertragung der Daten folgendes passiert:", isSorted: true);
 			frmErrorMessg.StartPosition = FormStartPosition.CenterScreen;
 			using frmErrorMessg frmErrorMessg2 = frmErrorMessg;
 			frmErrorMessg2.SetCancelButtonInvisible();

@@ -69,12 +69,12 @@ namespace lorsaTra.Basis
             var lXml = new LandXml();
             lXml.DefaultInitialize();
 
-            if (payload.HasFlag(LandXMLPayloads.Horizon))
+            if (payload.HasFlag(LandXMLPayloads.Surfaces))
             {
                 // With visibility ignored every horizon is exported; otherwise only the active
                 // ones, and none at all while the terrain module is hidden.
                 IEnumerable<dgmHorizon> horizons =
-                    ignoredVisibility[LandXMLPayloads.Horizon]
+                    ignoredVisibility[LandXMLPayloads.Surfaces]
                         ? dgmModuleInterface._Instance.GetHorizonList()
                         : dgmModuleInterface._Instance.IsModuleVisible() ? dgmModuleInterface._Instance.GetActiveHorizonList() : Enumerable.Empty<dgmHorizon>();
 
@@ -163,6 +163,20 @@ namespace lorsaTra.Basis
             }
         }
 
+
+        /// <summary>
+        /// The payloads the project holds data for, read from the same sources as the export:
+        /// point groups, line groups, axes and horizons.
+        /// </summary>
+        private IEnumerable<LandXMLPayloads> GetPossiblePayloads()
+        {
+            var project = projectManagermentInterface._Instance.CurrentMasterProject;
+
+            if (project.PointSource.InternalData.PointGroupList.Any()) yield return LandXMLPayloads.GlobalPoints;
+            if (project.LineSource.LineGroupList.Any()) yield return LandXMLPayloads.Lines;
+            if (AchsManager.Data._Instance.listOfAxes.Any()) yield return LandXMLPayloads.Axes;
+            if (dgmModuleInterface._Instance.GetHorizonList().Any()) yield return LandXMLPayloads.Surfaces;
+        }
         #endregion LandXml-Export
 
         #region CityGML

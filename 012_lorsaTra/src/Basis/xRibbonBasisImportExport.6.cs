@@ -19,7 +19,7 @@ using System.Windows.Forms;
 
 namespace lorsaTra.Basis
 {
-    public sealed partial class xRibbonBasisImportExport : DevExpress.XtraEditors.XtraForm, isl_init.IRibbonCloneable
+    public sealed partial class xRibbonBasisImportExport : DevExpress.XtraEditors.XtraForm, IRibbonCloneable
     {
         #region public function
 

@@ -39,13 +39,13 @@ namespace lorsaTra.Basis
             // exports the whole model.
             var modules = new[] { gmModuleInterface._Instance, (ModuleBase)kanalModuleInterface._Instance }
                                     .SelectMany(module =>
-                                        module.MatchResonsibilities(ResponsibilityType.IFCExport)
+                                        module.MatchResonsibilities(ResponsibilityType.IFC)
                                                 .Select(r => (module, allModel: true, responsibility: r)));
 
             var success = projectManagermentInterface._Instance.CreateExportIFC(modules, new lorsaTra.Common.IFCExportOptions(MainForm._Instance)
             {
                 DiscardIds = false,
-                QtoMode = QtoExportModes.FZK_QI_RIB,
+                QtoMode = QtoExportModes.Numbered,
                 Offset = new OffsetDefault(),
                 UseProgressBar = true
             },
@@ -115,6 +115,14 @@ namespace lorsaTra.Basis
         }
 
         /// <summary>
+        /// Shows the progress of the IFC upload in the splash screen.
+        /// </summary>
+        private void OnFileUploadProgress(object sender, BrzApi.HttpFileProgressEventArgs e)
+        {
+            SplashScreenBaustellenManager.ChangeText($"IFC Datei wird hochgeladen... {e.ProgressPercentage} %");
+        }
+
+        /// <summary>
         /// Exports the quantity data limited to the fields the portal allows for the stage, then
         /// uploads it; returns false on any failure or when there is nothing to send.
         /// </summary>
@@ -136,10 +144,12 @@ namespace lorsaTra.Basis
 
             projectManagermentInterface._Instance.StartGlobalExportDA11(generalExportMode.BRZ, false, (opts) =>
             {
-                // Only the part of each field-mapping key before the first underscore is used, and
-                // only parts 6 or 12 characters long are kept, once each; for example "123456_a"
-                // and "123456_b" both give "123456", while "1234_x" is dropped.
-                opts.WriteQtyFields = d11Info.D11FieldMappings.Keys.Select(k => k.Split('_')[0]).Where(k => k.Length == 6 || k.Length == 12).Distinct().ToArray();
+                // The portal's quantity determination method fixes the REB mode the export writes,
+                // so the format can no longer be changed in the options.
+                if (d11Info.TryConvertRebMode(out var rebMode))
+                {
+                    opts.TryDisableRebModeCombo(rebMode);
+                }
             });
 
             var pExportD11 = exportD11._Instance;
@@ -148,7 +158,7 @@ namespace lorsaTra.Basis
 
             var ozGuidMap = BrzApi.MapOzToPositionGuids(Leistungsverzeichnis.Instance.PositionsStufen.AsReadOnly());
 
-            var requestPositions = positions.Select(p => new QtyDeterminationData(p)).ToList();
+            var requestPositions = positions.Select(p => new QtyDeterminationData(p, ozGuidMap)).ToList();
 
             // An empty export list returns false before the splash screen starts and before any
             // request is sent.
@@ -233,7 +243,7 @@ namespace lorsaTra.Basis
 
                 // Select is lazy, so the mapping runs inside the loop below, after Clear, and
                 // always uses the mask assigned just above.
-                var positions = res.Value.Positions.Select(p => p.MapToPositionStufe(mask));
+                var positions = res.Value.Positions.Select(p => p.ToPostionStufe(mask));
 
                 if (Leistungsverzeichnis.Instance.PositionsStufen.Count > 0)
                 {

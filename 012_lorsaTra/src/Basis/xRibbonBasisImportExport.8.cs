@@ -14,8 +14,6 @@ using DevExpress.XtraTreeList.Nodes;
 using veltaNia.WebApi.GAEB365;
 using zendaZa.RestAPIs.OAuth2.B2C;
 using static zendaZa.RestAPIs.OAuth2.B2C.BrzApi;
-using zendaZa.RestAPIs.OAuth2.B2C.BrzApi.Storage;
-using zendaZa.RestAPIs.OAuth2.B2C.BrzApi.Storage.UploadHandlers;
 using SharpDX.Direct3D11;
 using static zendaZa.RestAPIs.OAuth2.Anouri.Gaeb365Api;
 namespace lorsaTra.Basis
@@ -28,7 +26,7 @@ namespace lorsaTra.Basis
 		/// </summary>
 		private async void rItemLvFromOp_ItemClick(object sender, ItemClickEventArgs e) {
 
-			(var ok, var lv, _, _) = await GAEB365ProjectPicker.PickLvAsync(parent: ParentForm);
+			(var ok, var lv, _, _) = await GAEB365ProjectPicker.PickLvAsync(owner: ParentForm);
 			// A false flag means no bill of quantities was picked, so the message is shown and the
 			// project stays unchanged.
 			if(!ok)

@@ -19,7 +19,6 @@ using garvotor_Imagemanagement;
 using zendaZa.RestAPIs.OAuth2;
 using zendaZa.RestAPIs.OAuth2.B2C;
 using static zendaZa.RestAPIs.OAuth2.B2C.OAuthB2C;
-using sytaTec.Leistungsverzeichnis.A11_migrateToOzMask;
 using fenreNo;
 using prirozo;
 using welreVex.garvotor_pointCloudImport;
@@ -157,7 +156,7 @@ namespace lorsaTra.Basis
 
       // The handle is passed as a delegate, so it is read only when the API needs it, not while
       // the constructor runs.
-      this._brzApi = new BrzApi(() => this.Handle);
+      this._brzApi = new BrzApi(() => this.Handle, BrzApi.EnvironmentMode.Production);
 
       // The splash screen is paused while the login runs, so it does not cover the login window.
       this._brzApi.Authenticator.LoggingIn += (_, _) =>
@@ -240,8 +239,8 @@ namespace lorsaTra.Basis
     /// </summary>
     private void SetButtonVisibility()
     {
-      // OSM/WMS tabs are in Global system for now and only applicable for projects
-      if (WelvaNix.Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == WelvaNix.coordSystem.Global)
+      // OSM/WMS tabs are in the global system (WGS84) for now and only applicable for projects
+      if (WelvaNix.Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == WelvaNix.coordSystem.WGS84)
       {
         this.barButtonItemOSMKarte.Enabled = false;
         this.barButtonItemWMSKarte.Enabled = false;

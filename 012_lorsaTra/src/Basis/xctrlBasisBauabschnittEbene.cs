@@ -186,18 +186,18 @@ namespace lorsaTra.Basis
                 try
                 {
                     // The display name is read back as a description. If no value carries that
-                    // description, the ArgumentException falls back to Unbekannt.
+                    // description, the ArgumentException falls back to frei.
                     this.typ = EnumTools.GetENumValueFromDescription<Bauabschnitt_EbeneType>(select_Typ.Displayname);
                 }
                 catch (ArgumentException)
                 {
-                    this.typ = Bauabschnitt_EbeneType.Unbekannt;
+                    this.typ = Bauabschnitt_EbeneType.frei;
                 }
             }
             else
             {
-                // An empty selection or an item of another enum type also maps to Unbekannt.
-                this.typ = Bauabschnitt_EbeneType.Unbekannt;
+                // An empty selection or an item of another enum type also maps to frei.
+                this.typ = Bauabschnitt_EbeneType.frei;
             }
         }
 

@@ -161,17 +161,17 @@ public class xctrlBasisBauabschnittVariante : XtraUserControl, MainForm.IControl
 			try
 			{
 				// The display name is parsed back as an enum description. If no member matches,
-				// the type falls back to kein instead of aborting the save.
+				// the type falls back to Sonstiges instead of aborting the save.
 				type = EnumTools.GetENumValueFromDescription<Bauabschnitt_VarianteType>(selectElementEnum.Displayname);
 			}
 			catch (ArgumentException)
 			{
-				type = Bauabschnitt_VarianteType.kein;
+				type = Bauabschnitt_VarianteType.Sonstiges;
 			}
 		}
 		else
 		{
-			type = Bauabschnitt_VarianteType.kein;
+			type = Bauabschnitt_VarianteType.Sonstiges;
 		}
 	}
 
@@ -195,11 +195,11 @@ public class xctrlBasisBauabschnittVariante : XtraUserControl, MainForm.IControl
 	internal void AppendAllEnumerationToCombobox()
 	{
 		List<selectElementEnum> list = new List<selectElementEnum>();
-		// Once a main group of billing type exists, Rechnung is left out of the offered types.
+		// Once a main group of billing type exists, Abrechnung is left out of the offered types.
 		if (BauabschnittModul._Instance.IsOneMainGroupTypeOfBilling())
 		{
 			List<OwnEnumValue> list2 = new List<OwnEnumValue>();
-			list2.Add(new OwnEnumValue(Bauabschnitt_VarianteType.Rechnung));
+			list2.Add(new OwnEnumValue(Bauabschnitt_VarianteType.Abrechnung));
 			AddEnumeration(list, list2);
 		}
 		else
@@ -293,7 +293,7 @@ public class xctrlBasisBauabschnittVariante : XtraUserControl, MainForm.IControl
 		SaveValues();
 		if (comboBoxEdit_VarianteType.SelectedItem is selectElementEnum newValue)
 		{
-			pruefeEnumerantionWertUndSetzteCheckedFlagge(newValue, new OwnEnumValue(Bauabschnitt_VarianteType.kein));
+			pruefeEnumerantionWertUndSetzteCheckedFlagge(newValue, new OwnEnumValue(Bauabschnitt_VarianteType.Sonstiges));
 		}
 		Bauabschnitt_MainGroup bauabschnitt_MainGroup = null;
 		if (!editMode)

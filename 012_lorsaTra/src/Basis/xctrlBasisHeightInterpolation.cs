@@ -133,7 +133,7 @@ namespace lorsaTra.Basis
                 layoutControlItemHoehe.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 layoutControlItemComboPunktgruppe.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                 layoutControlItemComboHorizont.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-                HeightInterpolation.SetCalculationMode(HeightInterpolationTool.CalculationModes.Height);
+                HeightInterpolation.SetCalculationMode(HeightInterpolationTool.CalculationModes.FixValue);
                 return;
             }
 

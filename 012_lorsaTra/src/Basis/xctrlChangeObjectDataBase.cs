@@ -127,7 +127,7 @@ namespace lorsaTra.Basis
 
         private void LoadSelectableObject()
         {
-            xctrlGlobalChangeObjectSelection1.SetDataSource(ControlType.ChangeObject);
+            xctrlGlobalChangeObjectSelection1.SetDataSource();
             xctrlGlobalChangeObjectSelection1.Update();
         }
 

@@ -137,16 +137,16 @@ namespace lorsaTra.Basis {
         public void SetMode(baseModuleLineEdit.CreationMode mode) {
             // Any other CreationMode leaves the buttons and the editor unchanged.
             switch (mode) {
-                case baseModuleLineEdit.CreationMode.normal:
+                case baseModuleLineEdit.CreationMode.Line:
                     checkButtonLinie.PerformClick();
                     break;
-                case baseModuleLineEdit.CreationMode.arcPoints:
+                case baseModuleLineEdit.CreationMode.Arc3:
                     checkButtonArc3.PerformClick();
                     break;
-                case baseModuleLineEdit.CreationMode.arcRadius:
+                case baseModuleLineEdit.CreationMode.Arc2:
                     checkButtonArc2.PerformClick();
                     break;
-                case baseModuleLineEdit.CreationMode.arcSegments:
+                case baseModuleLineEdit.CreationMode.Segment:
                     checkButtonKonstruktionSegment.PerformClick();
                     break;
             }
@@ -182,7 +182,7 @@ namespace lorsaTra.Basis {
                 } else if (checkButtonOrthogonal.Checked) {
                     mode = baseModuleLineEdit.LineDirectionMode.Orthogonal;
                 } else if (checkButtonOrthogonalFortsetzen.Checked) {
-                    mode = baseModuleLineEdit.LineDirectionMode.orthogonalRelative;
+                    mode = baseModuleLineEdit.LineDirectionMode.OrthogonalConnect;
                 }
 
                 baseModuleLineEdit._Instance.SetLineDirectionMode(mode);
@@ -192,8 +192,8 @@ namespace lorsaTra.Basis {
 
         public void SelectLinemodeLength() {
             try {
-                // The length mode is always singleStep, whatever the caller.
-                baseModuleLineEdit.LineLengthMode mode = baseModuleLineEdit.LineLengthMode.singleStep;
+                // The length mode is always Free, whatever the caller.
+                baseModuleLineEdit.LineLengthMode mode = baseModuleLineEdit.LineLengthMode.Free;
                 baseModuleLineEdit._Instance.SetLineLengthMode(mode);
             } catch { }
         }

@@ -146,8 +146,7 @@ namespace lorsaTra.Basis
             // afterwards; HandleHotkey then clears the dock panel, so this panel closes once the
             // pipe is created.
             ghk.Unregister();
-            Fachkonzept._Instance.CreatePipe(pipeName, typeID, defaultDepth,
-                                             eDefaultMoveToPosition.LOD_EDITING);
+            Fachkonzept._Instance.CreatePipe(pipeName, typeID, defaultDepth);
             ghk.Register();
             HandleHotkey();
         }
@@ -388,8 +387,7 @@ namespace lorsaTra.Basis
                 BaseModuleLineEditUI.MyPanelMode = BaseModuleLineEditUI.panelMode.Start;
                 if (_createMode == CreateMode.Versorgungsleitung)
                 {
-                    Fachkonzept._Instance.CreatePipe(pipeName, typeID, defaultDepth,
-                        eDefaultMoveToPosition.LOD_EDITING);
+                    Fachkonzept._Instance.CreatePipe(pipeName, typeID, defaultDepth);
                 }
                 else if (_createMode == CreateMode.Linien_Sammeln)
                 {

@@ -84,8 +84,8 @@ namespace lorsaTra.Basis
             // writes to uiconnection.
             this.uiconnection = new localLineEditExport();
             this.uiconnection.EstablishConnection();
-            // This panel always exports in Outline mode.
-            this.uiconnection.Mode = baseModuleLineEditExport.ExportMode.Outline;
+            // This panel always exports into a point group.
+            this.uiconnection.Mode = baseModuleLineEditExport.ExportMode.inPointgroup;
             this.loadLinegroups();
             this.spinEditIntervall.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             this.spinEditIntervall.Properties.Mask.UseMaskAsDisplayFormat = true;

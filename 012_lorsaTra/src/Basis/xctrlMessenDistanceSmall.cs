@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace lorsaTra.Basis
 {
-    public class xctrlMessenDistanceSmall : DevExpress.XtraEditors.XtraUserControl
+    public class xctrlMessenDistanceSmall : xctrlMessenDistance
     {
         public xctrlMessenDistanceSmall()
         {

@@ -238,7 +238,7 @@ namespace lorsaTra.Bauteile3D
             if (!(gridView.GetRow(e.RowHandle) is IComponentTypeProperty prop))
                 throw new Exception();
 
-            if (prop.PropertySource == PropertySources.BimData)
+            if (prop.PropertySource == PropertySources.Imported3D)
                 e.Appearance.BackColor = Color.LightBlue;
         }
 
@@ -307,12 +307,12 @@ namespace lorsaTra.Bauteile3D
 
                         switch (prop.PropertySource)
                         {
-                            case PropertySources.DropDownOverrule:
+                            case PropertySources.AttributePreset:
                                 var combobox = GetAttributeCombobox(prop.Value);
                                 combobox.ReinitializeItems(prop.ValueSuggestions.ToList());
                                 e.RepositoryItem = combobox;
                                 break;
-                            case PropertySources.BimData:
+                            case PropertySources.Imported3D:
                                 e.RepositoryItem = GetConstructionMaterialEdit(prop.Value, prop.ValueSuggestions);
                                 break;
                             default:

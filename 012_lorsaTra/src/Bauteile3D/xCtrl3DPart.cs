@@ -27,10 +27,10 @@ namespace lorsaTra.Bauteile3D
         {
             InitializeComponent();
             partTypeLocal = partType;
-            if (partType != geomType.none)
+            if (partType != geomType.free)
             {
                 // This relies on geomType's values matching the item order in comboPartType: wall
-                // 0, column 1, singleFoundation 2. create() branches on the same indices.
+                // 0, column 1, Foundation 2. create() branches on the same indices.
                 comboPartType.SelectedIndex = (int)partType;
                 comboPartType.Enabled = false;
             }
@@ -55,7 +55,7 @@ namespace lorsaTra.Bauteile3D
                 butBucket.Enabled = true;
                 butBucket.Text = "Wandpanele und Schichten definieren";
             }
-            else if (partType == geomType.singleFoundation)
+            else if (partType == geomType.Foundation)
             {
                 textEditName.Text = "STB-Einzelfundament";
                 textEditLength.Text = "2.0";
@@ -260,7 +260,7 @@ namespace lorsaTra.Bauteile3D
                     create();
                 }
             }
-            // This uses the type given to the constructor, not the combo box. With geomType.none,
+            // This uses the type given to the constructor, not the combo box. With geomType.free,
             // neither branch runs.
             if (partTypeLocal == geomType.Wall)
             {
@@ -268,7 +268,7 @@ namespace lorsaTra.Bauteile3D
                 dialog.AddControl(new xCtrlPanels((WallElement)editObject));
                 DialogResult res = dialog.ShowDialog();
             }
-            else if (partTypeLocal == geomType.singleFoundation)
+            else if (partTypeLocal == geomType.Foundation)
             {
                 garvotorForm dialog = new garvotorForm("Baugrube", false, true, true);
                 dialog.AddControl(new xCtrlBucket((SingleFoundation)editObject));

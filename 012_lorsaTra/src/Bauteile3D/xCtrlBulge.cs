@@ -45,7 +45,7 @@ namespace lorsaTra.Bauteile3D
             this.parentPanel = Parent;
             // Proposes the next counter value as the name. With bulgeDefCounter 3 the field shows
             // "Volume4", replacing the designer text.
-            int num = this.parentPanel.getParamBaseDef().bulgeDefCounter + 1;
+            int num = ((Parameter_Polygon)this.parentPanel.getParamBaseDef()).bulgeDefCounter + 1;
             this.textEditName.Text = "Volume" + num.ToString();
         }
 
@@ -114,7 +114,7 @@ namespace lorsaTra.Bauteile3D
             this.actVolume.MyBulgeType = (bulgeType) this.comboGeoTyp.SelectedIndex;
             // Length is read for both value types and width only for LengthWidth. For other types
             // those fields keep whatever they held before.
-            if ((this.actVolume.MyBulgeType == bulgeType.Length) || (this.actVolume.MyBulgeType == bulgeType.LengthWidth))
+            if ((this.actVolume.MyBulgeType == bulgeType.square) || (this.actVolume.MyBulgeType == bulgeType.rectangle))
             {
                 if (!this.testInput("die Länge", this.textEditLengthBase.Text, out num))
                 {
@@ -122,7 +122,7 @@ namespace lorsaTra.Bauteile3D
                 }
                 this.actVolume.Length = num;
             }
-            if (this.actVolume.MyBulgeType == bulgeType.LengthWidth)
+            if (this.actVolume.MyBulgeType == bulgeType.rectangle)
             {
                 if (!this.testInput("die Breite", this.textEditWidthBase.Text, out num))
                 {

@@ -347,7 +347,7 @@ namespace lorsaTra.Bauteile3D
                 {
                     if (((Parameter_Ceiling)actPanel.getParamBaseDef()).actBulgeType.GeomDef_TP != null)
                     {
-                        ((Parameter_Ceiling)actPanel.getParamBaseDef()).actBulgeType.GeomDef_TP.draw2D(GI_SketchXY.GL, true, actPanel.MassTxtSizeSub);
+                        ((Parameter_Ceiling)actPanel.getParamBaseDef()).actBulgeType.GeomDef_TP.draw2D(GI_SketchXY.GL, true, actPanel.MassTxtSizeSub, ((Parameter_Ceiling)actPanel.getParamBaseDef()).actBulgeType.vouteAngleDeg);
                     }
                 }
             }
@@ -442,7 +442,7 @@ namespace lorsaTra.Bauteile3D
                 {
                     // Each copy is drawn to the temporary list for immediate feedback. The
                     // permanent redraw follows after the loop.
-                    newPyr.draw2D(baseModuleInterface._Instance.graphicConnection.TGL, false, actPanel.MassTxtSizeSub);
+                    newPyr.draw2D(baseModuleInterface._Instance.graphicConnection.TGL, false, actPanel.MassTxtSizeSub, ((Parameter_Ceiling)actPanel.getParamBaseDef()).actBulgeType.vouteAngleDeg);
                     baseModuleInterface._Instance.graphicConnection.RedrawTemp();
                     refreshBulgeInstanceList();
                 }

@@ -1019,9 +1019,9 @@ namespace lorsaTra.Bauteile3D
             // 
             this.xctrlSelectPosition1.AllowItemDrag = false;
             this.xctrlSelectPosition1.AllowItemDrop = false;
-            this.xctrlSelectPosition1.CloseButtonShowMode = talneRa.xctrlSelectPosition.ButtonShowModes.Always;
+            this.xctrlSelectPosition1.CloseButtonShowMode = talneRa.xctrlSelectPosition.ButtonShowModes.Simple;
             this.xctrlSelectPosition1.ConfirmButtonImage = ((System.Drawing.Image)(resources.GetObject("xctrlSelectPosition1.ConfirmButtonImage")));
-            this.xctrlSelectPosition1.ConfirmButtonShowMode = talneRa.xctrlSelectPosition.ButtonShowModes.Always;
+            this.xctrlSelectPosition1.ConfirmButtonShowMode = talneRa.xctrlSelectPosition.ButtonShowModes.Simple;
             this.xctrlSelectPosition1.DataShowMode = talneRa.xctrlSelectPosition.DataControlTypes.Grid;
             this.xctrlSelectPosition1.Location = new System.Drawing.Point(536, 12);
             this.xctrlSelectPosition1.MultiSelect = false;

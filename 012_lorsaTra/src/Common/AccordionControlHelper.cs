@@ -172,11 +172,11 @@ namespace lorsaTra.Common
             // A mode with no case keeps the empty path and collapses the element.
             switch (zMode)
             {
-                case ZModeDef.offsetToProfile:
+                case ZModeDef.ByHorizon:
                     svg = "icons/zModelOffset.svg";
                     expand = true;
                     break;
-                case ZModeDef.constantZ:
+                case ZModeDef.IsFix:
                     svg = "icons/constantHeight.svg";
                     expand = false;
                     break;

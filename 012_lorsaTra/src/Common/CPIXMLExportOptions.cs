@@ -97,10 +97,10 @@ namespace lorsaTra.Common
             {
                 switch (value)
                 {
-                    case OffsetTypes.None:
+                    case OffsetTypes.Default:
                         this.Offset = new OffsetDefault();
                         break;
-                    case OffsetTypes.BimGenauigkeit:
+                    case OffsetTypes.ProjectCoordinates:
                         this.Offset = new UntransformBIMCoordinates();
                         break;
                     case OffsetTypes.Custom:
@@ -165,7 +165,7 @@ namespace lorsaTra.Common
     {
         public CPIXMLExportOptionsQtoCalculation(Form owner) : base(owner)
         {
-            QtoMode = QtoExportModes.ToProperties;
+            QtoMode = QtoExportModes.Numbered;
             DiscardIds = false;
             Symbol3DExportMode = Symbol3DExportModes.DontExport;
 

@@ -132,8 +132,9 @@ public partial class CommonModuleSelectionWithOptions<TSelection> : DevExpress.X
         // Description through the CustomDisplayText handlers.
         repositoryItemComboBoxQtoExportMode.Items.AddRange(
             Enum.GetValues(typeof(QtoExportModes))
-                // RoomBook export mode is not offered here
-                .Cast<QtoExportModes>().Except(QtoExportModes.RoomBook)
+                // Every mode is offered: the enum has no room-book mode, the one mode that is
+                // left out here
+                .Cast<QtoExportModes>()
                 .ToArray());
         repositoryItemComboBoxQtoExportMode.EndInit();
         propertyGridControlGlobalOptions.DefaultEditors.Add(typeof(QtoExportModes), repositoryItemComboBoxQtoExportMode);

@@ -8,13 +8,13 @@ namespace lorsaTra.Common
     public class IFCExportOptions : CPIXMLExportOptions, IIFCExportOptions
     {
         /// <summary>
-        /// IFC default keeps 3D symbols as their own hierarchy instead of dropping them.
+        /// IFC default exports 3D symbols as shared instances instead of dropping them.
         /// </summary>
         public IFCExportOptions(Form uiOwner)
             :base(uiOwner)
         {
             AllowStepCaching = true;
-            Symbol3DExportMode = Symbol3DExportModes.AsOwnHierarchy;
+            Symbol3DExportMode = Symbol3DExportModes.Instanced;
         }
 
         [DisplayName("Step-Ids wiederverwenden")]

@@ -19,7 +19,7 @@ namespace lorsaTra.Common
         public MMCExportOptions(Form form) : base(form)
         {
             Format = MmcFileFormats.CPIXML;
-            QtoMode = QtoExportModes.ToProperties;
+            QtoMode = QtoExportModes.Numbered;
         }
 
         [Category("MultimodellContainer")]

@@ -643,7 +643,7 @@ namespace lorsaTra.Common
                             // jedes Item, das sichtbar ist, der ToolBarAssignDialog garantiert auch benötigt wird
                             if (item.Visibility != DevExpress.XtraBars.BarItemVisibility.Never)
                                 tbl.Rows.Add(new object[] { 
-                                        garvotor_Imagemanagement.Management._Instance.getImageAllocation(item.ImageIndex, 16)._Icon,
+                                        garvotor_Imagemanagement.Management._Instance.GetImage(item.ImageIndex, true, 16, 16),
                                         item.Caption,
                                         rbn.Value,
                                         item

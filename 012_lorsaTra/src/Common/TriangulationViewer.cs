@@ -340,7 +340,7 @@ namespace lorsaTra.Common
                     n => n,
                     n => n,
                     n => n.Children,
-                    DataSelectorExtensions.TreeTraversion.DepthFirst)
+                    DataSelectorExtensions.TreeTraversion.PreOrder)
                 .Where(c => c.Children.Count == 0) // leaves
                 .OfType<Viewer3DTreeLeaf>()
                 .Select(l => l.Triangulation)
@@ -356,6 +356,18 @@ namespace lorsaTra.Common
                 return Enumerable.Empty<TTriangulation>();
 
             return node.GetDescendingTriangulations();
+        }
+
+        /// <summary>
+        /// The triangulations of the selected rows; group rows have none and are skipped.
+        /// </summary>
+        protected IEnumerable<TTriangulation> GetCurrentlySelected()
+        {
+            foreach (TreeListNode node in treeList.Selection)
+            {
+                if (TryGetTriangulationByNode(node, out var triangulation))
+                    yield return triangulation;
+            }
         }
 
         protected IEnumerable<int> GetCurrentlyCheckedIds()
@@ -434,8 +446,8 @@ namespace lorsaTra.Common
             // must have a tree list node whose "id" value equals its ID, otherwise the dictionary
             // lookup below throws KeyNotFoundException.
             var map = treeList.NodesIterator.All.ToDictionary(n => (int)n["id"]);
-            // Breadth-first order applies a parent's Expanded and Visible before its children's.
-            var backingNodes = seed.TraverseTreeStructure(n => n, n => n.Children, DataSelectorExtensions.TreeTraversion.BreadthFirst);
+            // Pre-order applies a parent's Expanded and Visible before its children's.
+            var backingNodes = seed.TraverseTreeStructure(n => n, n => n.Children, DataSelectorExtensions.TreeTraversion.PreOrder);
 
             treeList.BeginUpdate();
             foreach (var backingNode in backingNodes)
@@ -493,7 +505,7 @@ namespace lorsaTra.Common
                     System.Drawing.Color.OrangeRed,
                     1,
                     -1,
-                    trianglesNames: names)
+                    viewerProperties: names)
                 .WithMeasureMode();
 
                 using (var form = new garvotorForm("", true, true, control)
@@ -537,11 +549,11 @@ namespace lorsaTra.Common
         {
             if (checkedSelector == null) throw new ArgumentNullException(nameof(checkedSelector));
 
-            // Traversal is breadth-first, so a parent's Checked is computed from its children's
+            // Traversal is pre-order, so a parent's Checked is computed from its children's
             // current states before those children are updated by the selector below. Leaves
             // receive their new state from checkedSelector, which is given the current state.
             foreach (var node in treeList.Nodes
-                .TraverseTreeStructure(n => n.AsEnumerable(), n => n, n => n.Nodes, DataSelectorExtensions.TreeTraversion.BreadthFirst))
+                .TraverseTreeStructure(n => n.AsEnumerable(), n => n, n => n.Nodes, DataSelectorExtensions.TreeTraversion.PreOrder))
             {
                 if (node.Nodes.Count > 0)
                     node.Checked = node.Nodes.All(n => n.Checked);
@@ -579,6 +591,15 @@ namespace lorsaTra.Common
                 }
             }
             RedrawTriangulation();
+        }
+
+        /// <summary>
+        /// Shows a hidden leaf or hides a shown one.
+        /// </summary>
+        public void ToggleLeafVisible(int id)
+        {
+            if (_map.TryGetValue(id, out var leaf))
+                CheckItems(new[] { id }, !leaf.Visible);
         }
 
         protected virtual void TriangulationVisibilityChanged(TTriangulation triangulation, bool visible)

@@ -425,7 +425,7 @@ namespace lorsaTra.Common
 				{
 					CommonDataObjectNode subDataNode = dataMainNode.SubObjectList[i];
 					subDataNode.UpdateDisplayName();
-					if (subDataNode.NodeTreeListMode != CommonDataObjectNode.NodeTreeListModeDef.NeverReference)
+					if (subDataNode.NodeTreeListMode != CommonDataObjectNode.NodeTreeListModeDef.AddNever)
 					{
 						if (subDataNode.InternalObject != null)
 						{
@@ -520,7 +520,7 @@ namespace lorsaTra.Common
 				// refresh reference nodes
 				foreach (CommonDataObjectNode subDataNode in dataMainNode.SubObjectList)
 				{
-					if (subDataNode.NodeTreeListMode != CommonDataObjectNode.NodeTreeListModeDef.NeverReference)
+					if (subDataNode.NodeTreeListMode != CommonDataObjectNode.NodeTreeListModeDef.AddNever)
 					{
 						TreeListNode referenceTreeNode = FindTreeSubNodeByObject(mainTreelistNode, subDataNode);
 						SetSubNodeData(referenceTreeNode, subDataNode, false);

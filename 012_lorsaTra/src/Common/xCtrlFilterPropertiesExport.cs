@@ -10,6 +10,6 @@ namespace lorsaTra.Common
             Name = "xCtrlFilterPropertiesExport";
         }
 
-        public object Result { get; set; }
+        public System.Collections.Generic.IEnumerable<prirozo.CpixmlExportTool.PropertyBaseCpixml> Result { get; set; }
     }
 }

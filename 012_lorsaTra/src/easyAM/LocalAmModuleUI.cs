@@ -64,18 +64,18 @@ namespace lorsaTra.easyAM
                 switch (currentAxis.InternalAxis.AxisStations[0].Type)
                 {
                     case EQPAxisTool.EQPTAxisStationDef.TypeDef
-                                 .LineBefore:
-                        return AchsManager.Data.ExtendModes.NewStraightToExisting;
+                                 .TypeLine:
+                        return AchsManager.Data.ExtendModes.AppendStraightStart;
                     case EQPAxisTool.EQPTAxisStationDef.TypeDef
-                                 .SpiralEnter:
+                                 .TypeClothoid:
                         elementType = "Klothoide";
-                        return AchsManager.Data.ExtendModes.StarignSpiral;
+                        return AchsManager.Data.ExtendModes.AppendRadiusStartBeforeCloth;
                     case EQPAxisTool.EQPTAxisStationDef.TypeDef
-                                 .ArcEnter:
+                                 .TypeArc:
                         elementType = "Kreisboden";
                         return
                             currentAxis.AxisStations[0].RadiusValue == 0
-                                ? AchsManager.Data.ExtendModes.NewStraightToExisting
+                                ? AchsManager.Data.ExtendModes.AppendStraightStart
                                 : AchsManager.Data.ExtendModes.AppendRadiusStart;
                 }
             }
@@ -87,21 +87,21 @@ namespace lorsaTra.easyAM
                 switch (currentAxis.InternalAxis.AxisStations[currentAxis.InternalAxis.AxisStations.Count - 2].Type)
                 {
                     case EQPAxisTool.EQPTAxisStationDef.TypeDef
-                                 .LineBefore:
+                                 .TypeLine:
                         return AchsManager.Data.ExtendModes.AppendStraightEnd;
                     case EQPAxisTool.EQPTAxisStationDef.TypeDef
-                                 .SpiralEnter:
+                                 .TypeClothoid:
                         elementType = "Klothoide";
-                        return AchsManager.Data.ExtendModes.EndingSpiral;
+                        return AchsManager.Data.ExtendModes.ExtendRadiusEnd;
                     case EQPAxisTool.EQPTAxisStationDef.TypeDef
-                                 .ArcEnter:
+                                 .TypeArc:
                         elementType = "Kreisboden";
-                        // At the end a zero radius selects EndingArc and a nonzero radius
-                        // EndingSpiral, whereas at the start a zero radius selects a new straight.
+                        // At the end a zero radius selects AppendRadiusEnd and a nonzero radius
+                        // ExtendRadiusEnd, whereas at the start a zero radius selects a new straight.
                         return
                             currentAxis.AxisStations.Last().RadiusValue == 0
                                 ? AchsManager.Data.ExtendModes.AppendRadiusEnd
-                                : AchsManager.Data.ExtendModes.EndingSpiral;
+                                : AchsManager.Data.ExtendModes.ExtendRadiusEnd;
                 }
             }
 

@@ -194,7 +194,7 @@ namespace lorsaTra.easyBG
                 // their close state. An empty list passes too.
                 if (!(obj is ExtendedVolumeObject3D))
                 {
-                    if (obj.volumeState == VolumeObject3D.closeStatus.nichtGeschlossen)
+                    if (obj.volumeState == VolumeObject3D.closeStatus.notClosed)
                     {
                         return false;
                     }

@@ -259,13 +259,13 @@ namespace lorsaTra.easyCAD
       private void barEditItem_LINETYPE_EditValueChanged(object sender, System.EventArgs e)
       {
          // The match is on the literal item text added in PerformLoadData; any other value,
-         // including typed text, selects HiddenLine.
+         // including typed text, selects Strichlinie.
          if (barEditItem_LINETYPE.EditValue.ToString() == "durchgezogen")
          {
             cadModuleFunctionUI._Instance.LineTypeDef = cadDataCurveNamedLineSpecialVersion.LinetypeDef.Solid;
             return;
          }
-         cadModuleFunctionUI._Instance.LineTypeDef = cadDataCurveNamedLineSpecialVersion.LinetypeDef.HiddenLine;
+         cadModuleFunctionUI._Instance.LineTypeDef = cadDataCurveNamedLineSpecialVersion.LinetypeDef.Strichlinie;
       }
 
       private void barEditItem_OBJEKT_FARBE_EditValueChanged(object sender, System.EventArgs e)
@@ -466,7 +466,7 @@ namespace lorsaTra.easyCAD
                string test = currentENTRY.Name;
                // FilterConnectedTag must implement the object-identity interface, or the cast
                // throws.
-               selbeLor.objectLorsatraFramework.garvotor_interface_id_link uid = ((selbeLor.objectLorsatraFramework.garvotor_interface_objectLorsatra)currentENTRY.FilterConnectedTag).IDCreateNewLink();
+               selbeLor.objectIdentityFramework.garvotor_interface_id_link uid = ((selbeLor.objectIdentityFramework.garvotor_interface_objectIdentity)currentENTRY.FilterConnectedTag).IDCreateNewLink();
             }
          }
       }

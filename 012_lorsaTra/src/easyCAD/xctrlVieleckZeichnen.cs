@@ -126,7 +126,7 @@ namespace lorsaTra.easyCAD
                 return cadDataNGon2D.ConstructionType.CenterOfSegment;
             }
 
-            return cadDataNGon2D.ConstructionType.Angle;            
+            return cadDataNGon2D.ConstructionType.Edge;            
         }
 
         private void InitializeInputValues()
@@ -327,7 +327,7 @@ namespace lorsaTra.easyCAD
             {
                 checkEditSchwerpunkt.Checked = false;
                 checkEditSeitenmitte.Checked = false;
-                _nGon._ConstructType = cadDataNGon2D.ConstructionType.Angle;
+                _nGon._ConstructType = cadDataNGon2D.ConstructionType.Edge;
             }
         }
 

@@ -42,7 +42,7 @@ namespace lorsaTra.easyDGM {
 			// A counter-clockwise outline is offset to the left and any other to the right, so the
 			// parallel line is meant to sit on the same side relative to the outline's turning
 			// direction.
-			if (cutlineConverted.GetConstructionRotation() == GeoObjectPolylineConstructionRotation.grohneCCW) {
+			if (cutlineConverted.GetConstructionRotation() == GeoObjectPolylineConstructionRotation.CounterClockwise) {
 				sideValue = GeoTool.SideDef.SideLeft;
 			}
 			CommonDataNamedLine cutlineParallelOffset = ixderen.LineDataFunctions.baseModuleLineEdit._Instance.GetParallelLine3D(cutoutLine, sideValue, parallelOffset,false, true);

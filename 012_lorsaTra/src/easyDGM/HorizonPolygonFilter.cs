@@ -265,12 +265,12 @@ namespace lorsaTra.easyDGM
 		{
 			if (SelectPoint)
 			{
-				filter.SpartialCategories.Add(talbeNia.filterSpartialStandardCategory.point);
+				filter.SpartialCategories.Add(talbeNia.filterSpartialStandardCategory.InterfacePointBase);
 			}
 
 			if (Select3DLine)
 			{
-				filter.SpartialCategories.Add(talbeNia.filterSpartialStandardCategory.lineString);
+				filter.SpartialCategories.Add(talbeNia.filterSpartialStandardCategory.IFGeometricCurveComplex);
 			}
 		}
 		/// <summary>

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraLayout.Utils;
 using DevExpress.XtraPrinting;
 using static torvaRel.commonDataPointOptions;
-using torvaRel.commonDataPointOptions.dialogData;
 using garvotor_Imagemanagement;
 using solsaBex;
 using bridaVik;
@@ -236,7 +235,7 @@ namespace lorsaTra.easyDGM
                 return;
 
             // Declining keeps the panel open with the edits intact.
-            if (ApplyEnum.Yes != AskUserForConsent())
+            if (DialogResult.Yes != AskUserForConsent())
                 return;
 
             SetCursor(Cursors.WaitCursor);

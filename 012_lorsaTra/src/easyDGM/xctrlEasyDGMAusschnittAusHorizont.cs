@@ -175,11 +175,11 @@ namespace lorsaTra.easyDGM
             Double.TryParse(textEdit_DeltaZ.Text, out muBooffset);
             processProperties.parallelOffset = parallelOffset;
             processProperties.muBooffset = muBooffset;
-            // Checked gives the MUBO result, unchecked gives the ABTRAG result.
+            // Checked gives the sole with its ring, unchecked the sole alone.
             if (checkEdit_Umring.Checked)
-                processProperties.muBoAbtrag = AusschnittResultHorizon.MUBO;
+                processProperties.muBoAbtrag = AusschnittResultHorizon.AusschnittSohleUmring;
             else
-                processProperties.muBoAbtrag = AusschnittResultHorizon.ABTRAG;
+                processProperties.muBoAbtrag = AusschnittResultHorizon.AusschnittSohle;
 
             AusschnittHorizontCalculation calculation = new AusschnittHorizontCalculation(processProperties);
             bool okay = calculation.PerformCalculation();

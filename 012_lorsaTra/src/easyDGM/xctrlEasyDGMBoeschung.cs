@@ -148,7 +148,7 @@ namespace lorsaTra.easyDGM {
             // Only an intersected relation is accepted; hulls that are disjoint or lie one inside
             // the other are rejected.
             areaRelation Relation = GeometrieManager.GeoToolAreaRelation.TestRelation(hullDGM_Destination.CreatePolyline2D(), hullLine, true);       //test for intersection
-            if (Relation != areaRelation.intersected) {
+            if (Relation != areaRelation.cut) {
                 comboBoxEdit_DGM_SOURCE.ErrorText = "Kein Durchdringung der Hüllkurven gefunden";
                 return false;
             }
@@ -208,7 +208,7 @@ namespace lorsaTra.easyDGM {
                     , addUnCutHorizons = checkUnCutted.Checked
                     , createVolume = checkEdit_VOLUME.Checked
                     , sideDef = slopeSide
-                    , LineOffsetOptions = _lineOffsetAdapter.ToOffsetOptions()
+                    , LineOffsetOptions = _lineOffsetAdapter.ToOffsetOptions(new Basis.Filter.Util.EmbankmentAdapters.CustomExport(textEdit_BOESCHUNG_NAME.Text), this)
                 };
                 baseModuleInterface._Instance.graphicConnection.StartProgressBar("Erstelle Böschung");
                 // On an exception the message is shown and the progress bar is stopped in the

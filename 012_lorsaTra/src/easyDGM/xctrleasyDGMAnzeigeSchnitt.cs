@@ -862,7 +862,7 @@ namespace lorsaTra.easyDGM
             // Options are only available once a section view exists.
             if (CurrentCutView == null) return;
 
-            var aFormContainer = zendaZa.torvaRel.ContextControlManagement.ShowFormAtCursorPosition(zendaZa.torvaRel.CommonDataGraphicViewBase.controlsource.ICreateControlDetailView(CurrentCutView), "Schnitt Settings");
+            zendaZa.torvaRel.ContextControlManagement.ShowFormAtCursorPosition(zendaZa.torvaRel.CommonDataGraphicViewBase.controlsource.ICreateControlDetailView(CurrentCutView), "Schnitt Settings");
             this.DrawResult();
         }
 

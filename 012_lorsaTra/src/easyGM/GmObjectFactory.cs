@@ -60,16 +60,16 @@ namespace lorsaTra.easyGM
             var heightControls = new ILineFactoryControl<IHeightOptions>[]
                 {
                     new LineFactory.LineFactoryButton<IHeightOptions>(
-                        new LineFactory.HeightFromOriginalOptions(), DefaultLineCreationControls.HeightFromHeightModelComplete, $"Höhe{Environment.NewLine}ab Ursprung{Environment.NewLine}aus Modell Komplett (F2)",
-                        LineFactory.GetImage(DefaultLineCreationControls.HeightFromHeightModelComplete),
+                        new LineFactory.HeightFromOriginalOptions(), DefaultLineCreationControls.HeightFromPoint, $"Höhe{Environment.NewLine}ab Ursprung{Environment.NewLine}aus Modell Komplett (F2)",
+                        LineFactory.GetImage(DefaultLineCreationControls.HeightFromPoint),
                         interactiveOptionsIconSize),
                     new LineFactory.LineFactoryButton<IHeightOptions>(
                         new LineFactory.FixedHeightOptions(), DefaultLineCreationControls.HeightFromUserInput, $"Höhe{Environment.NewLine}fest vorgegeben{Environment.NewLine}für alle Objekte (F3)",
                         LineFactory.GetImage(DefaultLineCreationControls.HeightFromUserInput),
                         interactiveOptionsIconSize),
                     new LineFactory.LineFactoryButton<IHeightOptions>(
-                        new LineFactory.HeightFromTextOptions(graphics), DefaultLineCreationControls.HeightFromGrid, $"Höhe{Environment.NewLine}aus Textwerten (F5)",
-                        LineFactory.GetImage(DefaultLineCreationControls.HeightFromGrid),
+                        new LineFactory.HeightFromTextOptions(graphics), DefaultLineCreationControls.HeightFromText, $"Höhe{Environment.NewLine}aus Textwerten (F5)",
+                        LineFactory.GetImage(DefaultLineCreationControls.HeightFromText),
                         interactiveOptionsIconSize),
                     new LineFactory.LineFactoryButton<IHeightOptions>(
                         new LineFactory.DgmHeightOptions(horizonRepo), DefaultLineCreationControls.HeightFromDgm, $"Höhe{Environment.NewLine}ab Ursprung{Environment.NewLine}aus digitalem Geländemodell (F9)",

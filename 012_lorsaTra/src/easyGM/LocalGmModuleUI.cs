@@ -329,7 +329,7 @@ namespace lorsaTra.easyGM
             {
                 ShowDialogForPositionSelection(gmobj);
                 if (xctrlLeistungsverzeichnisSelection._Instance.SelectionMode
-                    == xctrlLeistungsverzeichnisSelection.SelectionModeDef.PositonList)
+                    == xctrlLeistungsverzeichnisSelection.SelectionModeDef.Position)
                 {
                     // Only the position-list selection mode counts as position mode; layer and any
                     // other mode return false, so callers treat them as having no positions.
@@ -761,7 +761,7 @@ namespace lorsaTra.easyGM
 
                 if (lineobj.AreaSide == gmObjectLine.AreaSideDef.Links)
                     AreaSide = -1;
-                else if (lineobj.AreaSide == gmObjectLine.AreaSideDef.AREA_SIDE_NONE)
+                else if (lineobj.AreaSide == gmObjectLine.AreaSideDef.Mittig)
                     AreaSide = 0;
                 else if (lineobj.AreaSide == gmObjectLine.AreaSideDef.Rechts)
                     AreaSide = 1;
@@ -1148,7 +1148,7 @@ namespace lorsaTra.easyGM
                         }
                         else if (xctrlEasyGMLinienFlaeche.ParallelSide == 0)
                         {
-                            lineobj.AreaSide = gmObjectLine.AreaSideDef.AREA_SIDE_NONE;
+                            lineobj.AreaSide = gmObjectLine.AreaSideDef.Mittig;
                         }
                         else if (xctrlEasyGMLinienFlaeche.ParallelSide > 0)
                         {
@@ -1165,7 +1165,7 @@ namespace lorsaTra.easyGM
         {
             // The cut horizon is copied only in circumferential calculation mode; otherwise the
             // area keeps its value.
-            if (gmModuleInterface._Instance._InternalOptions.AreaCalculationMode == gmObjectBase.AreaCalculationModeDef.Circumferential)
+            if (gmModuleInterface._Instance._InternalOptions.AreaCalculationMode == gmObjectBase.AreaCalculationModeDef.HorizonCut)
             {
                 area.CutHorizonKZ = xctrlEasyGMLinienFlaeche.horizonKz.ToString();
             }
@@ -1175,7 +1175,7 @@ namespace lorsaTra.easyGM
         #region Interface CommonSetObjectSymbolDialogIF
         private void CallSymbolSelectionDelegate(CommonDataSymbolCatalogSelection catalog, CommonDataSymbolSelection symbol)
         {
-            base.SetCurrentSymbolSelection(catalog, symbol, null);
+            base.SetCurrentSymbolSelection(catalog, symbol, null, null);
         }
         frmDialog symbolSelectionDialog;
         public override void CallShowPointSymbolDialog()

@@ -165,13 +165,13 @@ namespace lorsaTra.easyGM
 			but_AngleClear.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(calvaTec.gmImageSource._Instance.ResetLinkTextImageName, true, 24, 24);
 		}
 
-		protected override void CalculateAngle(calvaTec.DataStructures.GeometrieManager.GeoObjectPolyline3D polyline)
+		protected override void CalculateAngle(global::GeometrieManager.GeoObjectPolyline3D polyline)
 		{
 			if (polyline.PL.Count > 1)
 			{
 				solsaBex.InterfacePointBase s_living_point = polyline.PL[polyline.PL.Count - 2];
 				solsaBex.InterfacePointBase e_living_point = polyline.PL[polyline.PL.Count - 1];
-				double num = calvaTec.DataStructures.GeometrieManager.GeoTool.Get().PointDirection(s_living_point, e_living_point) * 180.0 / Math.PI;
+				double num = global::GeometrieManager.GeoTool.Get().PointDirection(s_living_point, e_living_point) * 180.0 / Math.PI;
 				textEdit_Angle.Text = $"{num}";
 			}
 		}
@@ -221,8 +221,8 @@ namespace lorsaTra.easyGM
 		{
 			Type type = typeof(calvaTec.DataStructures.gmObjectBase.AreaCalculationModeDef);
 			List<Enum> list = new List<Enum>();
-			list.Add(calvaTec.DataStructures.gmObjectBase.AreaCalculationModeDef.e_simplePlanAreaCalculation);
-			list.Add(calvaTec.DataStructures.gmObjectBase.AreaCalculationModeDef.e_surfaceAreaCalculation);
+			list.Add(calvaTec.DataStructures.gmObjectBase.AreaCalculationModeDef.Elling);
+			list.Add(calvaTec.DataStructures.gmObjectBase.AreaCalculationModeDef.Triangulation);
 			RegisterAndSetupComboboxEdit(comboBoxEdit, type, list);
 		}
 

@@ -107,7 +107,7 @@ namespace lorsaTra.easyGM
         internal void SetFormData()
         {
             if (IsAreaObject == true) {
-                if (calvaTec.gmModuleInterface._Instance._InternalOptions.AreaCalculationMode == gmObjectBase.AreaCalculationModeDef.AreaCalculationModeGeoSurfaceCrossSectionArea)
+                if (calvaTec.gmModuleInterface._Instance._InternalOptions.AreaCalculationMode == gmObjectBase.AreaCalculationModeDef.HorizonCut)
                 {
                     lci_SchnittHorizontKZ.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 }

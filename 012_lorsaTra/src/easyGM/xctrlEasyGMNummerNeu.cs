@@ -47,10 +47,10 @@ namespace lorsaTra.easyGM
             get
             {
                 if (checkEditAllActive.Checked)
-                    return ObjectSelection.ActiveObjects;
+                    return ObjectSelection.allActive;
                 if (checkEditGroup.Checked)
-                    return ObjectSelection.GroupOfObjects;
-                return ObjectSelection.AllObjects;
+                    return ObjectSelection.Group;
+                return ObjectSelection.all;
             }
         }
 

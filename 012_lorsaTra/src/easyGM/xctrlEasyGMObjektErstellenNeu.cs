@@ -56,10 +56,10 @@ namespace lorsaTra.easyGM
             showControlElements();
             xctrlHeightMode1.Dock = DockStyle.Fill;
 
-            // Each new panel starts with the height mode z_vor, before the height section is
+            // Each new panel starts with the height mode IsFix, before the height section is
             // expanded.
             ixderen.LineDataFunctions.baseModuleLineEdit._Instance.setHeightStatus(
-                ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.z_vor);
+                ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.IsFix);
             aceHeight.Expanded = true;
 
             checkButtonFläche.LookAndFeel.UseDefaultLookAndFeel = false;

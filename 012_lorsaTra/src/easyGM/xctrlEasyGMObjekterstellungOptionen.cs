@@ -135,8 +135,8 @@ namespace lorsaTra.easyGM {
 
             //Einheit des Positionsflaggenwinkels hinzufügen
             this.comboBoxEditPosFlagAngleUnit.Properties.Items.Clear();
-            int indexGon = this.comboBoxEditPosFlagAngleUnit.Properties.Items.Add(baseModuleProfileEdit.AngleUnit.Gon);
-            this.comboBoxEditPosFlagAngleUnit.Properties.Items.Add(baseModuleProfileEdit.AngleUnit.Degree);
+            int indexGon = this.comboBoxEditPosFlagAngleUnit.Properties.Items.Add(ixderen.PointDataFunctions.baseModulePointEditPolar.AngleUnit.Gradian);
+            this.comboBoxEditPosFlagAngleUnit.Properties.Items.Add(ixderen.PointDataFunctions.baseModulePointEditPolar.AngleUnit.Degree);
         }
 
 
@@ -499,11 +499,11 @@ namespace lorsaTra.easyGM {
             settings.PositionFlagAngle = (double)textEditPosFlagAngle.EditValue;
         }
         private void comboBoxEditPosFlagAngleUnit_EditValueChanged (object sender, EventArgs e) {
-            settings.PositionFlagAngleUnit = (baseModuleProfileEdit.AngleUnit)comboBoxEditPosFlagAngleUnit.EditValue;
+            settings.PositionFlagAngleUnit = (ixderen.PointDataFunctions.baseModulePointEditPolar.AngleUnit)comboBoxEditPosFlagAngleUnit.EditValue;
             // The angle box is rescaled by 200/180 when the new unit is not Gon, and by 180/200
             // when it is Gon. For example, 90 becomes 100 and 100 becomes 90. The angle edit's own
             // handler then writes the rescaled value back into settings.PositionFlagAngle.
-            textEditPosFlagAngle.EditValue = settings.PositionFlagAngleUnit != baseModuleProfileEdit.AngleUnit.Gon ? settings.PositionFlagAngle * 200d / 180d : settings.PositionFlagAngle * 180d / 200d;
+            textEditPosFlagAngle.EditValue = settings.PositionFlagAngleUnit != ixderen.PointDataFunctions.baseModulePointEditPolar.AngleUnit.Gradian ? settings.PositionFlagAngle * 200d / 180d : settings.PositionFlagAngle * 180d / 200d;
         }
 
         private void comboBoxEditPosFlagAngleUnit_Properties_CustomDisplayText (object sender, CustomDisplayTextEventArgs e) {

@@ -51,7 +51,7 @@ namespace lorsaTra.easyGM
 
             public override void RefreshAxisEditingData()
             {
-                Instance.RefreshAxisEditingData();
+                xctrlEasyGMStationiertesAufmassBerechnen.Instance.RefreshAxisEditingData();
             }
 
             /// <summary>
@@ -62,10 +62,10 @@ namespace lorsaTra.easyGM
             {
                 if (useNewDataSource)
                 {
-                    Instance.InitializeGrid();
+                    xctrlEasyGMStationiertesAufmassBerechnen.Instance.InitializeGrid();
                 }
 
-                Instance.RefreshDataTable();
+                xctrlEasyGMStationiertesAufmassBerechnen.Instance.RefreshDataTable();
             }
         }
         
@@ -82,7 +82,7 @@ namespace lorsaTra.easyGM
 
         /// <summary>
         /// Maps the selected construction tab to a creation mode. An unknown or null page falls
-        /// back to WithConstructionLine, the same mode as the first tab.
+        /// back to Selection, the same mode as the first tab.
         /// </summary>
         private gmStationedAreaFunctions.CreationModes CurrentCreationMode
         {
@@ -90,12 +90,12 @@ namespace lorsaTra.easyGM
             {
                 if (tabPaneConstruction.SelectedPage == tabNavigationPageSelection)
                 {
-                    return gmStationedAreaFunctions.CreationModes.WithConstructionLine;
+                    return gmStationedAreaFunctions.CreationModes.Selection;
                 }
 
                 if (tabPaneConstruction.SelectedPage == tabNavigationPageCalculation)
                 { 
-                    return gmStationedAreaFunctions.CreationModes.WithMiddleAxisLine;
+                    return gmStationedAreaFunctions.CreationModes.Calculation;
                 }
 
                 if (tabPaneConstruction.SelectedPage == tabNavigationPageByEdgeLine)
@@ -103,7 +103,7 @@ namespace lorsaTra.easyGM
                     return gmStationedAreaFunctions.CreationModes.ByEdgeLine;
                 }
 
-                return gmStationedAreaFunctions.CreationModes.WithConstructionLine;
+                return gmStationedAreaFunctions.CreationModes.Selection;
             }
         }
 

@@ -382,11 +382,11 @@ namespace lorsaTra.easyGM
             // reloaded.
             if (e.Item == this.barButtonItemOriginObjectColorPosition)
             {
-                this._currentPopupMenuGroup.ChangeOriginObjectColor(gmObjectBase.ColorSourceDef.ColorbasedOnCadColor);
+                this._currentPopupMenuGroup.ChangeOriginObjectColor(gmObjectBase.ColorSourceDef.ByPosition);
             }
             else if (e.Item == this.barButtonItemOriginObjectColorOption)
             {
-                this._currentPopupMenuGroup.ChangeOriginObjectColor(gmObjectBase.ColorSourceDef.ColorbasedOnGroupColor);
+                this._currentPopupMenuGroup.ChangeOriginObjectColor(gmObjectBase.ColorSourceDef.ByUser);
             }
             gmModuleUI._Instance.CallReloadGroupControl();
         }

@@ -30,7 +30,7 @@ namespace lorsaTra.easyGM
         /// </summary>
         public static string linegroupName = "";
         public static double parallelOffset = 0.001;
-        public static gmExportToDGM.EnumUebergabeNachDGMSchichtenWahl schicht = gmExportToDGM.EnumUebergabeNachDGMSchichtenWahl.GelaendeModell;
+        public static gmExportToDGM.EnumUebergabeNachDGMSchichtenWahl schicht = gmExportToDGM.EnumUebergabeNachDGMSchichtenWahl.obersteSchicht;
         public static GARVOTOR_horizonType? horizonType = null;
 
         private void setIcons()
@@ -64,8 +64,8 @@ namespace lorsaTra.easyGM
             this.textEditParallelversatz.Properties.Mask.UseMaskAsDisplayFormat = true;
             textEditParallelversatz.Text = parallelOffset.ToString();
 
-            // Any layer other than GelaendeModell selects the second option.
-            if (schicht == gmExportToDGM.EnumUebergabeNachDGMSchichtenWahl.GelaendeModell)
+            // Any layer other than obersteSchicht selects the second option.
+            if (schicht == gmExportToDGM.EnumUebergabeNachDGMSchichtenWahl.obersteSchicht)
                 this.radioGroup1.SelectedIndex = 0;
             else
                 this.radioGroup1.SelectedIndex = 1;
@@ -123,9 +123,9 @@ namespace lorsaTra.easyGM
         {
             // Indexes other than 0 and 1 leave the layer unchanged.
             if (this.radioGroup1.SelectedIndex == 0)
-                schicht = gmExportToDGM.EnumUebergabeNachDGMSchichtenWahl.GelaendeModell;
+                schicht = gmExportToDGM.EnumUebergabeNachDGMSchichtenWahl.obersteSchicht;
             else if (this.radioGroup1.SelectedIndex == 1)
-                schicht = gmExportToDGM.EnumUebergabeNachDGMSchichtenWahl.FlaeChenModell;
+                schicht = gmExportToDGM.EnumUebergabeNachDGMSchichtenWahl.untersteSchicht;
         }
 
         private void comboBoxEdit_HorizontTyp_SelectedIndexChanged(object sender, EventArgs e)

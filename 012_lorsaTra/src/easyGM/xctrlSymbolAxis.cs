@@ -15,6 +15,7 @@ using solsaBex;
 using sytaTec;
 using gardeZo.Interactive;
 using veltaNia.garvotor_commonUI.Editors;
+using veltaNia.garvotor_commonUI.Editors.Extensions;
 using caltaBex;
 using fennoNor;
 using fennoNor.Extensions.Generic;
@@ -526,7 +527,7 @@ public class xctrlSymbolAxis : XtraUserControl
                 _Instance.CurrentMasterProject.SymbolSource.GetSimpleModel()!;
             var filePath = cadDataConnection.GetSymbolFilePath(symbol2DCatalog, symbol2D);
             var symbolRef = cadDataConnection._Instance.CreateSymbolWithContainerConnection(symbolSource, symbol2DCatalog, symbol2D);
-            symbol.InternalSymbol.SetSymbolDefinition(symbol2DCatalog, symbol2D, null);
+            symbol.InternalSymbol.SetSymbolDefinition(symbol2DCatalog, symbol2D, (System.IO.FileInfo)null);
             symbol.InternalSymbol.InsertPoint.setCoord(insertPoint.X, insertPoint.Y);
             symbol.InternalSymbol.InternalCadReference = symbolRef;
         }
@@ -563,8 +564,8 @@ public class xctrlSymbolAxis : XtraUserControl
         foreach (var pt in line)
         {
             result.AddPoint(pt,
-                BmMacroLine.UpReferenceModeChanges.checkChange,
-                BmMacroLine.ForcedUpVectorModeChanges.checkChange);
+                BmMacroLine.UpReferenceModeChanges.LineDefault,
+                BmMacroLine.ForcedUpVectorModeChanges.LineDefault);
         }
 
         var axisLine = new GeoObjectPolyline3D();

@@ -75,7 +75,7 @@ namespace lorsaTra.easyKM
         /// <summary>
         /// Der aktuelle Objekttyp
         /// </summary>
-        protected FilterObjectTypes CurrentType => (_assignmentTool as KMBillingCriteriaAssignmentTool)?.ObjectType ?? FilterObjectTypes.all;
+        protected FilterObjectTypes CurrentType => (_assignmentTool as KMBillingCriteriaAssignmentTool)?.ObjectType ?? FilterObjectTypes.Alle;
 
         protected override void SetIcons()
         {
@@ -170,8 +170,8 @@ namespace lorsaTra.easyKM
             var canProvideUniqueDescriptionForConnection = false;
             switch (_selectedCriteriaType)
             {
-                case BillingCriteriaType.Connection:
-                    canProvideUniqueDescriptionForConnection = WeldeLin.ShowSyncByPipe();
+                case BillingCriteriaType.Kostentraeger:
+                    canProvideUniqueDescriptionForConnection = WeldeLin.WeldeLin.ShowSyncByPipe();
                     foreach (var tmpObject in selectedObjects)
                     {
                         var hausAnschluss = tmpObject.InternalObject as GarvotorHausanschluss;
@@ -271,7 +271,7 @@ namespace lorsaTra.easyKM
 
         private bool IsCreateButtonAlwaysEnable()
         {
-            return CurrentType == FilterObjectTypes.Haltungsschaechte;
+            return CurrentType == FilterObjectTypes.Schacht;
         }
 
         protected override void Dispose(bool disposing)

@@ -73,7 +73,7 @@ namespace lorsaTra.easyKM
             System.Windows.Forms.DialogResult result = frmOZ.ShowDialog();
 
             buttonEditOZ.Text = frmOZ.selectedOZ;
-            comboBoxUnit.SelectedItem = WeldeLin.Get().GetUnitFromLV(frmOZ.selectedOZ, solvino.Einheiten.Einheit.t_squareMeters);
+            comboBoxUnit.SelectedItem = WeldeLin.WeldeLin.Get().GetUnitFromLV(frmOZ.selectedOZ, solvino.Einheiten.Einheit.m2);
         }
 
         /// <summary>
@@ -193,11 +193,11 @@ namespace lorsaTra.easyKM
             // at a connection.
             if (!kanalModuleInterface._Instance.currentManholeAtConn)
             {
-                controlSelection.SetObjectType(FilterObjectTypes.FO_SCHACHT);
+                controlSelection.SetObjectType(FilterObjectTypes.Schacht);
             }
             else
             {
-                controlSelection.SetObjectType(FilterObjectTypes.FO_KAUE);
+                controlSelection.SetObjectType(FilterObjectTypes.SchachtAnAnschluß);
             }
            
             if(manhole != null)

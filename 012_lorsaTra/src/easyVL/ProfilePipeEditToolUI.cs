@@ -33,18 +33,18 @@ namespace lorsaTra.easyVL
         protected override void ShowEditHeight()
         {
             // The height editor gets this tool so its edits go through the same profile tool.
-            AddControlToDockPanel(brisaVia.Fachkonzept._Instance.LanguageString.Sentence(422518), false, new xctrlLaengsschnittHoeheBearbeiten(this), ProfileFunction.EditHeight);
+            AddControlToDockPanel(422518.GetLocalizedString(), false, new xctrlLaengsschnittHoeheBearbeiten(this), ProfileFunction.EditHeight);
         }
         protected override void ShowCreatePipeCulvert()
         {
-            AddControlToDockPanel(brisaVia.Fachkonzept._Instance.LanguageString.Sentence(422551), false,
+            AddControlToDockPanel(422551.GetLocalizedString(), false,
                 new xctrlEasyVLEtageDuekerBearbeiten(), ProfileFunction.CreateTunnel);
         }
         protected override void ShowEditPipeCulvert()
         {
             // Create and edit of a culvert share one control type; only the ProfileFunction passed
             // differs.
-            AddControlToDockPanel(brisaVia.Fachkonzept._Instance.LanguageString.Sentence(422592), false,
+            AddControlToDockPanel(422592.GetLocalizedString(), false,
                 new xctrlEasyVLEtageDuekerBearbeiten(), ProfileFunction.EditTunnel);
         }
         protected override bool CheckChangeControl()

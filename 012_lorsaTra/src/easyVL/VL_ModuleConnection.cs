@@ -68,7 +68,7 @@ namespace lorsaTra.easyVL
             // shown again.
             xctrlNewSupplyPipe control = xctrlNewSupplyPipe._Instance;
             control.SetControlValues();
-            ShowToolbox(control, this.LanguageString.Sentence(422246));
+            ShowToolbox(control, 422246.GetLocalizedString());
         }
 
         /// <summary>
@@ -77,7 +77,7 @@ namespace lorsaTra.easyVL
         public override void ShowNewInstallationPart()
         {
             xctrlNewInstallationPart control = new xctrlNewInstallationPart();
-            ShowToolbox(control, this.LanguageString.Sentence(422309));
+            ShowToolbox(control, 422309.GetLocalizedString());
             // Values are set after the control is docked.
             control.SetValue(true);
         }
@@ -91,7 +91,7 @@ namespace lorsaTra.easyVL
             // Tabs are set up before tables are loaded into them.
             control.setTabControl();
             control.loadTables();
-            ShowControlDialog(control, this.LanguageString.Sentence(422356));
+            ShowControlDialog(control, 422356.GetLocalizedString());
             // Runs after the modal dialog closes so changed object definitions show everywhere.
             Fachkonzept._Instance.RefreshAll(true);
         }
@@ -101,7 +101,7 @@ namespace lorsaTra.easyVL
         public override void ShowChangeObjectData()
         {
             xctrlChangeObjectDataVL control = new xctrlChangeObjectDataVL();
-            ShowToolbox(control, this.LanguageString.Sentence(158038));
+            ShowToolbox(control, 158038.GetLocalizedString());
         }
 
         /// <summary>
@@ -110,7 +110,7 @@ namespace lorsaTra.easyVL
         public override void ShowHeightFromDGMControl()
         {
             xctrlEasyVLHoeheAusDGM control = new xctrlEasyVLHoeheAusDGM();
-            ShowToolbox(control, this.LanguageString.Sentence(422393));
+            ShowToolbox(control, 422393.GetLocalizedString());
         }
 
         /// <summary>
@@ -121,7 +121,7 @@ namespace lorsaTra.easyVL
             // Needs a selected pipe; with none the panel is not opened.
             if (!TestSelectedPipe()) return;
             xctrlEasyVLStationierung control = new xctrlEasyVLStationierung();
-            ShowToolbox(control, this.LanguageString.Sentence(422450));
+            ShowToolbox(control, 422450.GetLocalizedString());
         }
 
         public override bool ShowPrintOptions(PrintVisibilityOptions visibility, out PrintOptions options)
@@ -130,7 +130,7 @@ namespace lorsaTra.easyVL
             control.SetVisibility(visibility);
             // Shown without a maximize box; the dialog blocks until closed, so Options and
             // isCanceled are read afterwards.
-            ShowControlDialog(control, this.LanguageString.Sentence(422477), false);
+            ShowControlDialog(control, 422477.GetLocalizedString(), false);
             options = control.Options;
             // True only when the user did not cancel; options are returned either way.
             return !control.isCanceled;
@@ -157,7 +157,7 @@ namespace lorsaTra.easyVL
         public override void ShowPlanausschnittAuswahl()
         {
             xctrlPlanausschnitteAuswahl contr = new xctrlPlanausschnitteAuswahl();
-            garvotorForm frm = new garvotorForm(this.LanguageString.Sentence(327901), false, true, contr);
+            garvotorForm frm = new garvotorForm(327901.GetLocalizedString(), false, true, contr);
             frm.ShowDialog();
         }
 

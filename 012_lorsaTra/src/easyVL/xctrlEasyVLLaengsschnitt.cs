@@ -148,27 +148,27 @@ namespace lorsaTra.easyVL
 
         private void initializeGridValues()
         {
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipe.stationValue)].Caption = ConstantHelper.Station;
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipe.stationValue)].VisibleIndex = 1;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.StationValue)].Caption = ConstantHelper.Station;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.StationValue)].VisibleIndex = 1;
 
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipe.minCommon)].Visible = false;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.minCommon)].Visible = false;
 
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipe.z)].Caption = ConstantHelper.Height;
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipe.z)].VisibleIndex = 2;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.Height)].Caption = ConstantHelper.Height;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.Height)].VisibleIndex = 2;
 
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipe.verticalDistance)].Visible = false;
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipe.toleranceVertical)].Visible = false;
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipe.toleranceValue)].Visible = false;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.verticalDistance)].Visible = false;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.toleranceVertical)].Visible = false;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.toleranceValue)].Visible = false;
 
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipe.minLocal)].Caption = ConstantHelper.MinHeightLocal;
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipe.minLocal)].VisibleIndex = 3;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.minLocal)].Caption = ConstantHelper.MinHeightLocal;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.minLocal)].VisibleIndex = 3;
 
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipe.maxCommon)].Caption = ConstantHelper.MaxHeightLocal;
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipe.maxCommon)].VisibleIndex = 4;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.maxCommon)].Caption = ConstantHelper.MaxHeightLocal;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.maxCommon)].VisibleIndex = 4;
 
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipe.deltaH)].Caption = ConstantCommonSurface.DeltaH;
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipe.deltaH)].VisibleIndex = 5;
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipe.deltaH)].Visible = false;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.deltaH)].Caption = ConstantCommonSurface.DeltaH;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.deltaH)].VisibleIndex = 5;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.deltaH)].Visible = false;
         }
 
         private void setTableMask()
@@ -181,10 +181,10 @@ namespace lorsaTra.easyVL
             // the colunm index is the position of the column in the table - starts with 0
             for (int index_ = 0; index_ < this.gridViewLaengsschnitt.Columns.Count; index_++)
             {
-                if (gridViewLaengsschnitt.Columns[index_].FieldName == nameof(ProfileSupplyPipe.z)
-                    || gridViewLaengsschnitt.Columns[index_].FieldName == nameof(ProfileSupplyPipe.minLocal)
-                    || gridViewLaengsschnitt.Columns[index_].FieldName == nameof(ProfileSupplyPipe.maxCommon)
-                    || gridViewLaengsschnitt.Columns[index_].FieldName == nameof(ProfileSupplyPipe.toleranceVertical))
+                if (gridViewLaengsschnitt.Columns[index_].FieldName == nameof(ProfileSupplyPipeStation.Height)
+                    || gridViewLaengsschnitt.Columns[index_].FieldName == nameof(ProfileSupplyPipeStation.minLocal)
+                    || gridViewLaengsschnitt.Columns[index_].FieldName == nameof(ProfileSupplyPipeStation.maxCommon)
+                    || gridViewLaengsschnitt.Columns[index_].FieldName == nameof(ProfileSupplyPipeStation.toleranceVertical))
                 {
                     this.gridViewLaengsschnitt.Columns[index_].ColumnEdit = rep;
                 }
@@ -210,8 +210,8 @@ namespace lorsaTra.easyVL
             GridView view = (GridView)sender;
             // Station and height are read only here; they are shaded grey in RowCellStyle to
             // match.
-            if (view.FocusedColumn.FieldName == nameof(ProfileSupplyPipe.stationValue) ||
-                view.FocusedColumn.FieldName == nameof(ProfileSupplyPipe.z))
+            if (view.FocusedColumn.FieldName == nameof(ProfileSupplyPipeStation.StationValue) ||
+                view.FocusedColumn.FieldName == nameof(ProfileSupplyPipeStation.Height))
             {
                 e.Cancel = true;
             }
@@ -254,18 +254,18 @@ namespace lorsaTra.easyVL
             double startHeight = double.NaN;
             double endHeight = double.NaN;
 
-            if (view.FocusedColumn.FieldName == nameof(ProfileSupplyPipe.maxCommon))
+            if (view.FocusedColumn.FieldName == nameof(ProfileSupplyPipeStation.maxCommon))
             {
-                startHeight = ((double) view.GetRowCellValue(view.FocusedRowHandle, nameof(ProfileSupplyPipe.minLocal)));
+                startHeight = ((double) view.GetRowCellValue(view.FocusedRowHandle, nameof(ProfileSupplyPipeStation.minLocal)));
                 // When the upper limit is edited, the stored lower limit of the same row is the
                 // start; when the lower limit is edited the roles swap. Any other column leaves
                 // both NaN, and a comparison with NaN is false, so no error is returned.
                 endHeight = Convert.ToDouble(value);
             }
-            else if (view.FocusedColumn.FieldName == nameof(ProfileSupplyPipe.minLocal))
+            else if (view.FocusedColumn.FieldName == nameof(ProfileSupplyPipeStation.minLocal))
             {
                 startHeight = Convert.ToDouble(value);
-                endHeight = (double)view.GetRowCellValue(view.FocusedRowHandle, nameof(ProfileSupplyPipe.maxCommon));
+                endHeight = (double)view.GetRowCellValue(view.FocusedRowHandle, nameof(ProfileSupplyPipeStation.maxCommon));
             }
 
             // Equal values pass; only an upper limit strictly below the lower one is rejected.
@@ -274,7 +274,7 @@ namespace lorsaTra.easyVL
             {
                 // The message names the row by its height column formatted with three decimals,
                 // not by its station value.
-                double position = (double)view.GetRowCellValue(view.FocusedRowHandle, nameof(ProfileSupplyPipe.z));
+                double position = (double)view.GetRowCellValue(view.FocusedRowHandle, nameof(ProfileSupplyPipeStation.Height));
                 return  ConstantProfileSupplyPipe.MaxHeightLocalCantBeSmallerThan  + position.ToString("n3") + ".";
             }
 
@@ -291,7 +291,7 @@ namespace lorsaTra.easyVL
 
                 // The vertical tolerance column does not affect the drawn pipe, so edits to it
                 // skip the full redraw.
-                if ((((GridView)sender).FocusedColumn.FieldName != nameof(ProfileSupplyPipe.toleranceVertical)))
+                if ((((GridView)sender).FocusedColumn.FieldName != nameof(ProfileSupplyPipeStation.toleranceVertical)))
                 {
                     DrawCurrentData();
                 }
@@ -335,8 +335,8 @@ namespace lorsaTra.easyVL
 
         private void gridViewLaengsschnitt_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
-            if (e.Column.FieldName == nameof(ProfileSupplyPipe.stationValue) ||
-                e.Column.FieldName == nameof(ProfileSupplyPipe.z))
+            if (e.Column.FieldName == nameof(ProfileSupplyPipeStation.StationValue) ||
+                e.Column.FieldName == nameof(ProfileSupplyPipeStation.Height))
             {
                 e.Appearance.BackColor = Color.LightGray;
             }

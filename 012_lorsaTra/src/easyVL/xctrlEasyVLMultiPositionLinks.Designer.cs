@@ -443,9 +443,9 @@ namespace lorsaTra.easyVL
             // 
             this.xctrlSelectPosition1.AllowItemDrag = true;
             this.xctrlSelectPosition1.AllowItemDrop = true;
-            this.xctrlSelectPosition1.CloseButtonShowMode = talneRa.xctrlSelectPosition.ButtonShowModes.Default;
+            this.xctrlSelectPosition1.CloseButtonShowMode = talneRa.xctrlSelectPosition.ButtonShowModes.Simple;
             this.xctrlSelectPosition1.ConfirmButtonImage = ((System.Drawing.Image)(resources.GetObject("xctrlSelectPosition1.ConfirmButtonImage")));
-            this.xctrlSelectPosition1.ConfirmButtonShowMode = talneRa.xctrlSelectPosition.ButtonShowModes.Classic;
+            this.xctrlSelectPosition1.ConfirmButtonShowMode = talneRa.xctrlSelectPosition.ButtonShowModes.Simple;
             this.xctrlSelectPosition1.DataShowMode = talneRa.xctrlSelectPosition.DataControlTypes.Grid;
             this.xctrlSelectPosition1.Location = new System.Drawing.Point(0, 0);
             this.xctrlSelectPosition1.MultiSelect = true;

@@ -75,7 +75,7 @@ namespace lorsaTra.easyVL
 
         private void InitializeGrid()
         {
-            gridViewStations.PopulateColumns(typeof(SupplyPipe.Station), null);
+            gridViewStations.PopulateColumns(typeof(SupplyPipe.Station));
             // The grid binds directly to the pipe's CalcStations list, so adding or removing items
             // there is what changes the rows. RefreshDataSource is still needed because the list
             // raises no change notifications the grid reacts to.

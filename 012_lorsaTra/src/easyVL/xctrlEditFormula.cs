@@ -448,7 +448,7 @@ namespace lorsaTra.easyVL
             // shown; no position is changed and the panel stays open.
             if (!CheckFormula(memoEditFormula.Text))
             {
-                frmErrorMessg frmEr = new frmErrorMessg(veltaNia.Resources.ahFehler, Resources.CheckFormulaFailed, true);
+                frmErrorMessg frmEr = new frmErrorMessg(Resources.ahFehler, Resources.CheckFormulaFailed, true);
                 frmEr.setButtonVisibility(false, true);
                 DialogResult dia = frmEr.ShowDialog();
                 return false;

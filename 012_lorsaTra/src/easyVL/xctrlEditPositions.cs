@@ -24,7 +24,7 @@ namespace lorsaTra.easyVL
 
         public event DevExpress.XtraBars.ItemClickEventHandler FormulaButtonCheckedChanged;
 
-        public object GetCenterCoordinate()
+        public System.Drawing.Point GetCenterCoordinate()
         {
             return default;
         }

@@ -214,7 +214,7 @@ namespace lorsaTra.easyVL
             SupplyPipe currentPipe = Fachkonzept._Instance.CurrentSupplyPipe;
             // The entered station is a display value. It is converted using the assembly alignment
             // as origin.
-            oStation = currentPipe.CreateStationFromDisplay(station, IAxisStation.StationOrigins.AssemblyAlignment);
+            oStation = currentPipe.CreateStationFromDisplay(station, IAxisStation.StationOrigins.InstallationPart);
 
             tguid = Fachkonzept._Instance.getInstallationPartTypeByName(comboBoxEditTyp.Text)._GuiD;
             // Normally the preview in CheckAndDraw has already built this part. It is created here
@@ -311,7 +311,7 @@ namespace lorsaTra.easyVL
                         {
                             if (double.TryParse(textEditWinkel.Text, out winkel))
                             {
-                                oStation = currentPipe.CreateStationFromDisplay(station, IAxisStation.StationOrigins.AssemblyAlignment);
+                                oStation = currentPipe.CreateStationFromDisplay(station, IAxisStation.StationOrigins.InstallationPart);
                                 locInstallationPart._Station = oStation;
                                 locInstallationPart._Abstand = abstand;
                                 // The same unit conversion as on OK is used, so the preview and

@@ -1,13 +1,31 @@
-using System;
-using System.Windows.Forms;
+using solsaBex;
+using WeldeLin;
+using brisaVia;
 
 namespace lorsaTra.easyVL
 {
-    public class xfrmEasyVLCopyProp : DevExpress.XtraEditors.XtraForm
+    /// <summary>
+    /// Copies the pavement of a supply pipe to other supply pipes through PipeEditTools; the list
+    /// holds every other pipe.
+    /// </summary>
+    public class xfrmEasyVLCopyProp : xFrmCopyPropBase
     {
-        public xfrmEasyVLCopyProp(object object1, solsaBex.garvotor_interface_oberbauten3D_sewerPavement garvotor_interface_oberbauten3D_sewerPavement2, bool bool3, brisaVia.SupplyPipe supplyPipe4)
+        public xfrmEasyVLCopyProp(kopierFunktion kF, garvotor_interface_oberbauten3D_sewerPavement pavement, bool isOld, SupplyPipe parent)
+            : base(kF, pavement, isOld, parent)
         {
-            Name = "xfrmEasyVLCopyProp";
+        }
+
+        protected override void setEditTool()
+        {
+            locEditTool = PipeEditTools._Instance;
+        }
+
+        protected override void fillObjectsList()
+        {
+            base.fillObjectsList();
+            foreach (SupplyPipe pipe in SupplyPipes._Instance.DictOfPipes.Values)
+                if (!ReferenceEquals(pipe, locObj))
+                    clbObjects.Items.Add(pipe, pipe.GetDisplayName());
         }
     }
 }

@@ -23,8 +23,8 @@ namespace lorsaTra.easyVL
         {
             InitializeComponent();
             // Label used by the base form to name the edited object type.
-            objektTyp = brisaVia.Fachkonzept._Instance.LanguageString.Sentence(422156);
-            lci_textBoxCutBack.OptionsToolTip.ToolTip = brisaVia.Fachkonzept._Instance.LanguageString.Sentence(422173);
+            objektTyp = 422156.GetLocalizedString();
+            lci_textBoxCutBack.OptionsToolTip.ToolTip = 422173.GetLocalizedString();
         }
 
         /// <summary>
@@ -74,7 +74,7 @@ namespace lorsaTra.easyVL
             // it is not reported as wrong.
             foreach (garvotor_interface_oberbauten3D_schicht l in currentPavement.IF_GetSchichten())
             {
-                if (l.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Strasse || l.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Unknown)
+                if (l.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Strassenkoerper || l.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Unknown)
                 {
                     isSurface = true;
                     break;
@@ -86,7 +86,7 @@ namespace lorsaTra.easyVL
                 // with one is refused here and the caller gets false.
                 if (comboBoxType.SelectedIndex == 0)
                 {
-                    DialogResult r = garvotorMessageBox.ShowMessage(brisaVia.Fachkonzept._Instance.LanguageString.Sentence(421767), brisaVia.Fachkonzept._Instance.LanguageString.Sentence(4751), null);
+                    DialogResult r = garvotorMessageBox.ShowMessage(421767.GetLocalizedString(), 4751.GetLocalizedString(), null);
                     return false;
                 }
             }
@@ -96,7 +96,7 @@ namespace lorsaTra.easyVL
                 // method still returns true so processing goes on.
                 if (comboBoxType.SelectedIndex != 0)
                 {
-                    DialogResult r = garvotorMessageBox.ShowMessage(brisaVia.Fachkonzept._Instance.LanguageString.Sentence(421945), brisaVia.Fachkonzept._Instance.LanguageString.Sentence(4751), IconTypes.Warnung, null);
+                    DialogResult r = garvotorMessageBox.ShowMessage(421945.GetLocalizedString(), 4751.GetLocalizedString(), IconTypes.Warnung, null);
                 }
             }
             return true;
@@ -123,7 +123,7 @@ namespace lorsaTra.easyVL
         /// <returns>copy form</returns>
         protected override xFrmCopyPropBase createCopyPropForm(bool isOld)
         {
-            return new xfrmEasyVLCopyProp(kopierFunktion.Einmessungsprofil, currentSewerPavement, isOld, CurrentPipe);
+            return new xfrmEasyVLCopyProp(kopierFunktion.pipePavement, currentSewerPavement, isOld, CurrentPipe);
         }
         /// <summary>
         /// Pick a station
@@ -131,7 +131,7 @@ namespace lorsaTra.easyVL
         /// <returns>picked station</returns>
         protected override CommonDataBaseStation pickStation()
         {
-            return SupplyPipes._Instance.SelectStation(CurrentPipe, brisaVia.Fachkonzept._Instance.LanguageString.Sentence(416324));
+            return SupplyPipes._Instance.SelectStation(CurrentPipe, 416324.GetLocalizedString());
         }
 
         /// <summary>
@@ -144,7 +144,7 @@ namespace lorsaTra.easyVL
         {
             // Type index 0 works on display stations, the other types on raw stations; the origin
             // is chosen before the null check but only used when a pipe exists.
-            IAxisStation.StationOrigins originType = (comboBoxType.SelectedIndex == 0) ? IAxisStation.StationOrigins.DisplaystationLine : IAxisStation.StationOrigins.RawStationLine;
+            IAxisStation.StationOrigins originType = (comboBoxType.SelectedIndex == 0) ? IAxisStation.StationOrigins.displayedStation : IAxisStation.StationOrigins.station;
             if (CurrentPipe == null) return null;
 
             if (isDisplayStation)
@@ -196,7 +196,7 @@ namespace lorsaTra.easyVL
             //
             // xfrmEasyVLSurfaceExcavation
             //
-            this.Text = brisaVia.Fachkonzept._Instance.LanguageString.Sentence(422109);
+            this.Text = 422109.GetLocalizedString();
         }
 
         #endregion

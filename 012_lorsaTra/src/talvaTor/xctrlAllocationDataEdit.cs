@@ -61,14 +61,14 @@ namespace talvaTor
             lcg_AllocationData.Text = description == string.Empty ? lcg_AllocationData.Text : description;
 
             //freie Liste aller SupplyPipeTypes des Moduls mit Guids zu Backing Typen
-            var listOfModulSupplyPipeType = modul.GetAllocationData(AllocationType.WitdhVorhanden)
+            var listOfModulSupplyPipeType = modul.GetAllocationData(AllocationType.Leitungstyp)
                                                  .Where(x => x.GetGuid() != System.Guid.Empty)
                                                  .Select(x => (x, x.GetGuid()))
                                                  .ToList();
             
             // Only module entries with a non-empty Guid are offered here, so an entry with
             // Guid.Empty can never become the previous selection.
-            var listAllSupplyPipeTypesAllocation = allocation.GetObjectsByGuidTuple(listOfModulSupplyPipeType, AllocationType.WitdhVorhanden);
+            var listAllSupplyPipeTypesAllocation = allocation.GetObjectsByGuidTuple(listOfModulSupplyPipeType, AllocationType.Leitungstyp);
 
             // When several entries match, only the first is treated as the current one.
             if (listAllSupplyPipeTypesAllocation.Any())   

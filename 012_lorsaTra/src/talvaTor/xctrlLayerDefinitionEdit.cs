@@ -104,7 +104,7 @@ namespace talvaTor
             listBoxControl_Layer.Items.Clear();
             // Index 0 always holds an empty entry so the user can choose "no build-up"; the
             // selection handler treats index 0 and below as that choice.
-            GARVOTOR_Oberbau macro = new GARVOTOR_Oberbau(LocalListBoxElement.EmptyName, garvotor_interface_oberbauten3D_Definition.Sparte.Unknown, garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Unknown);
+            GARVOTOR_Oberbau macro = new GARVOTOR_Oberbau(LocalListBoxElement.EmptyName, garvotor_interface_oberbauten3D_Definition.Sparte.Unbekannt, garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Standard);
             listBoxControl_Layer.Items.Add(new LocalListBoxElementOberbau(macro, emptyMacro: true));
             SetCurrentSelection();
         }
@@ -214,9 +214,9 @@ namespace talvaTor
             }
             list2.Add((!obj.HasValue) ? Guid.Empty : obj.GetValueOrDefault());
             aLLOC.EditLayers(list);
-            // Closes the side panel permanently, so this control is done once the choice is
+            // Closes the side panel and refreshes the list, so this control is done once the choice is
             // stored.
-            fachkonzept.CloseRightPanel(permanent: true);
+            fachkonzept.CloseRightPanel(true);
         }
 
         protected override void Dispose(bool disposing)

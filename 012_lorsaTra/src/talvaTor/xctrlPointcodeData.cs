@@ -158,9 +158,9 @@ namespace talvaTor {
 
                 //Allocations without vertical alignment
                 foreach (AllocationType type in Enum.GetValues(typeof(AllocationType))) {
-                    // Positions, macros and layers were already appended from the allocation's own
-                    // lists above. Skipping them here keeps them from showing twice.
-                    if (type == AllocationType.Position) continue;
+                    // Macros and layers were already appended from the allocation's own lists above (positions too;
+                    // they have no allocation type). Skipping them here keeps them from showing twice.
+                    if (type == AllocationType.None) continue;
                     if (type == AllocationType.Bauteilmakros) continue;
                     if (type == AllocationType.Layerdefinition) continue;
                     if (providers.ContainsKey(type)) {
@@ -327,7 +327,7 @@ namespace talvaTor {
         }
 
         private void barSubItem_AddRangePointCode_ItemClick(object sender, ItemClickEventArgs e) {
-            pririVan.Fachkonzept._Instance.ImportPointCodes(PointCodeImportTypes.File);
+            pririVan.Fachkonzept._Instance.ImportPointCodes(PointCodeImportTypes.Obmeno_pal);
         }
 
         private void barButtonItem_MacroEdit_ItemClick(object sender, ItemClickEventArgs e) {

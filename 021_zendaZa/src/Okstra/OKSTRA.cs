@@ -236,6 +236,30 @@ namespace Okstra
             }
         }
 
+        /// <summary>
+        /// Collects the axes and axis elements of the inventory.
+        /// </summary>
+        public Trassierungsobjekte GetObjectsFromLagemodell()
+        {
+            Trassierungsobjekte objekte = new Trassierungsobjekte();
+            objekte.Achsen.AddRange(GetObjects(OkstraType.Achse));
+            objekte.Achselemente.AddRange(GetObjects(OkstraType.Achselement));
+            return objekte;
+        }
+
+        private List<Oklabi_NET.Fachobjekt> GetObjects(OkstraType type)
+        {
+            List<Oklabi_NET.Fachobjekt> objekte = new List<Oklabi_NET.Fachobjekt>();
+            var filter = new Oklabi_NET.Objektartfilter();
+            filter.FuegeHinzu(Oklabi_NET.Objektart.Gib(type.ToString(), Instance.Bestand.GibVersion()));
+            var enumerator = Instance.Bestand.GibEnumerator(filter);
+            while (enumerator.MoveNext())
+            {
+                objekte.Add((Oklabi_NET.Fachobjekt)enumerator.Current);
+            }
+            return objekte;
+        }
+
         void CreateREBVB22001()
         {
             Instance.Initialize(versionMajor: 2, versionMinor: OKSTRA_VERSION_MINOR, fblVersionMajor: Instance.OkstraFBLVersionMajor, fblVersionMinor: Instance.OkstraFBLVersionMinor, bundesland: Instance.OkstraFBLState);
@@ -288,6 +312,28 @@ namespace Okstra
                 aus = Oklabi_NET.XMLAusgabeKonverter.Erzeuge(datateiausgabe);
 
             aus.Entlade(Instance.Bestand);
+        }
+
+        /// <summary>
+        /// Writes the inventory as OKSTRA XML into the zip archive dateiName, as one entry named like
+        /// the archive with the extension .okx. Returns the number of entries written.
+        /// </summary>
+        public int Export(string dateiName)
+        {
+            string okxName = Path.GetFileNameWithoutExtension(dateiName) + ".okx";
+            string okxFile = Path.Combine(Path.GetTempPath(), okxName);
+            ExportInventory(OkstraAusgabe.XML, okxFile);
+            using (var zip = new ICSharpCode.SharpZipLib.Zip.ZipOutputStream(File.Create(dateiName)))
+            {
+                zip.PutNextEntry(new ICSharpCode.SharpZipLib.Zip.ZipEntry(okxName));
+                using (var okx = File.OpenRead(okxFile))
+                {
+                    okx.CopyTo(zip);
+                }
+                zip.CloseEntry();
+            }
+            File.Delete(okxFile);
+            return 1;
         }
 
         public static Oklabi_NET.Fachobjekt AddOkstraObject(Dictionary<string, object> properties, OkstraType okstraType)

@@ -19,7 +19,10 @@ namespace bridaVo
         Layerdefinition,
         Bauteilmakros,
         Leitungstyp,
-        ClosedSurface
+        ClosedSurface,
+        Points,
+        Lines,
+        SurfaceLines3D
     }
 
     /// <summary>

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
@@ -116,6 +117,16 @@ namespace garbeTec
         {
             InitializeComponent();
         }
+
+        private List<GeoObjectPolyline> profiles;
+
+        /// <summary>
+        /// Shows the given cross profiles once the control has loaded.
+        /// </summary>
+        public xCtrlPavement3DDebugCP(List<GeoObjectPolyline> profiles) : this()
+        {
+            this.profiles = profiles;
+        }
         
         public void drawDebug(GeoLine line1, GeoLine line2, GeoLine line3, GeoPoint cutP)
         {
@@ -132,6 +143,15 @@ namespace garbeTec
         private void xCtrlPavement3DDebugCP_Load(object sender, EventArgs e)
         {
             iniGraphics();
+            if (profiles != null)
+            {
+                this.graphicSource.GL.Clear();
+                this.graphicSource.GL.AddColorDef(System.Drawing.Color.Black);
+                foreach (GeoObjectPolyline profile in profiles)
+                    this.graphicSource.GL.AddPolyline2D(profile);
+                this.graphicSource.RedrawAll();
+                this.graphicSource.ZoomAll();
+            }
         }
 
         #region Code, der in .Designer-Datei stehen soll aber nicht da stehen darf

@@ -36,7 +36,9 @@ namespace sytaTec
 					Position,
 					Index,
 					BidderName,
-					ItemizedElement
+					ItemizedElement,
+					// Lowest title level above the positions (LV update: numbered and matched with the positions)
+					GAEBLowerTitle
 				}
 
 				public GAEBStep()

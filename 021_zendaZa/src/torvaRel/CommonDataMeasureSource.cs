@@ -19,7 +19,13 @@ namespace torvaRel
 		// Attribute
 		/********************************/
 
+		/// <summary>
+		/// Type name of the project node that holds the measure sources.
+		/// </summary>
+		public const string ProjectLayerSourceName = "Messungen";
+
 		// attribut handling
+
 		// Interner Referenzobjekt
 		private GUIDReferenceID _internalReferenceID = new GUIDReferenceID();
 

@@ -1327,6 +1327,8 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
         garvotor_construction,
         import_sokkia,
         import_easygis,
+        Geplant,
+        Vorhanden,
     }
     [DefaultProperty("")]
     public class PropertyData : lorlaZa.graphicInteractivePropertyDataBase 

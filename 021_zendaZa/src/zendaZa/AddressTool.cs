@@ -14,7 +14,7 @@ namespace zendaZa
         /// <param name="filter">Organization relation used as filter.</param>
         /// <param name="AddressSelected">Handler called when the selected address changes.</param>
         /// <param name="isFBS">Passed on to the address control.</param>
-        public static void StartAddressDialog(OrganizationRelation filter, EventHandler AddressSelected, bool isFBS)
+        public static void StartAddressDialog(OrganizationRelation filter, EventHandler AddressSelected = null, bool isFBS = false)
         {
             // Only the client relation gets the client title; every other relation is treated as
             // choosing an organisational unit.

@@ -737,6 +737,13 @@ namespace TorlaVia
         {
             cb.HandleVersion(1);
             List<GARVOTOR_Surface> surfaces = _SurfaceList.Values.ToList();
+            // A surface writes its points and vertical break lines from its lists, and its points
+            // keep their reference points by name.
+            foreach (GARVOTOR_Surface sur in surfaces)
+            {
+                sur._RealSurfacePointList = sur._SurfacePointList.Values.ToList();
+                sur._RealVerticalBreakLineList = sur._VerticalBreakLineList.Values.ToList();
+            }
             cb.AddGenericObjectList(surfaces);
             _LineDistanze = cb.AddDouble(_LineDistanze);
             _Step0 = cb.AddDouble(_Step0);
@@ -750,6 +757,19 @@ namespace TorlaVia
                 foreach (GARVOTOR_Surface sur in surfaces)
                 {
                     _SurfaceList[sur._SurfaceName] = sur;
+                    sur._SurfacePointList = sur._RealSurfacePointList.ToDictionary(p => p._PointName);
+                    sur._VerticalBreakLineList = sur._RealVerticalBreakLineList.ToDictionary(l => l._Name);
+                    sur.setFirstSufacePoint(sur.getSurfacePointByName(sur._FirstPointOfSurface?._PointName ?? ""));
+                    foreach (GARVOTOR_SurfacePoint p in sur._RealSurfacePointList)
+                    {
+                        p._RefPointPosition1 = sur.getSurfacePointByName(p._RefPointNamePosition1);
+                        p._RefPointPosition2 = sur.getSurfacePointByName(p._RefPointNamePosition2);
+                        p._RefPointPosition3 = sur.getSurfacePointByName(p._RefPointNamePosition3);
+                        p._RefPointElevation1 = sur.getSurfacePointByName(p._RefPointNameElevation1);
+                        p._RefPointElevation2 = sur.getSurfacePointByName(p._RefPointNameElevation2);
+                        p.setAllRefpointsPosAsChilds();
+                        p.setAllRefpointsElevAsChilds();
+                    }
                 }
             }
         }

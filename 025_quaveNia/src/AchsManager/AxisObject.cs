@@ -16,6 +16,12 @@ namespace AchsManager
     {
         public partial class AxisObject : lorlaZa.garvotor_interface_drawable, telsaLor.InterfaceReferenceGUID, caldero.SerializationInterface, ICloneable, torvaRel.garvotor_interface_commonnode_external_visibility, solsaBex.isl_interface_property, lorlaZa.garvotor_interface_grip, solsaBex.garvotor_interface_node_iconname, solsaBex.IAxisObject
         {
+            /// <summary>
+            /// Trennzeichen zwischen Achs-ID und Achsname im AidName, wie beim Anlegen einer Achse.
+            /// </summary>
+            public const string ACHSIDTRENNER = "_";
+
+
             #region GeometrieManagement
 
             #region StationManagement

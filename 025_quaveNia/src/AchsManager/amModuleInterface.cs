@@ -14,7 +14,13 @@ namespace AchsManager
 	/// </summary>
 	public class amModuleInterface : ModuleBase, garvotor_interface_moduleAM
 	{
+		/// <summary>
+		/// Tag of tree nodes that stand for AM objects from outside the axis list.
+		/// </summary>
+		public const string NodeExternalAmObjectTag = "ExternalAmObject";
+
 		private static amModuleInterface _instance;
+
 
 		public CommonDataObjectNode ProjectRootNode;
 

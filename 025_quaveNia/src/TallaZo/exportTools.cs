@@ -156,13 +156,14 @@ namespace TallaZo
         {
             DataRow dr;
             DataColumn dtRowStation = dtPoints.Columns.Add("Station", typeof(double));
-            DataColumn dtRowWidth = dtPoints.Columns.Add("Weite", typeof(double));
-            DataColumn dtRowSlope = dtPoints.Columns.Add("Neigung", typeof(String));
-            DataColumn dtRowDeltaZ = dtPoints.Columns.Add("delta Z", typeof(String));
-            DataColumn dtRowY = dtPoints.Columns.Add("Y", typeof(double));
-            DataColumn dtRowZ = dtPoints.Columns.Add("Z", typeof(double));
-            DataColumn dtRowName = dtPoints.Columns.Add("Name", typeof(String));
-            DataColumn dtRowSlopeUsed = dtPoints.Columns.Add("Neigung benutzt", typeof(Boolean));
+            DataColumn dtRowWidth = dtPoints.Columns.Add("absDiffRel", typeof(double));
+            DataColumn dtRowSlope = dtPoints.Columns.Add("LatticeRotationAngle", typeof(String));
+            DataColumn dtRowDeltaZ = dtPoints.Columns.Add("heightDiff", typeof(String));
+            DataColumn dtRowY = dtPoints.Columns.Add("Distance", typeof(double));
+            DataColumn dtRowZ = dtPoints.Columns.Add("XAxis", typeof(double));
+            DataColumn dtRowName = dtPoints.Columns.Add("Identifier", typeof(String));
+            DataColumn dtRowSlopeUsed = dtPoints.Columns.Add("LatticeRotationSlope", typeof(Boolean));
+            dtPoints.Columns.Add("ArrayType", typeof(String));
 
             for (int i = 0; i < geometryResults.Count; i++)
             {
@@ -181,6 +182,7 @@ namespace TallaZo
                             dr[5] = hp.z;
                             dr[6] = hp.name;
                             dr[7] = hp.hasSolpe;
+                            dr[8] = hp.y < 0 ? "LeftArray" : "RightArray";
                             // Width and delta Z stay DBNull unless relative values are requested.
                             if (addRelativValues)
                             {

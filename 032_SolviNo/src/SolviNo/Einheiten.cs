@@ -30,7 +30,8 @@ namespace solvino
             km,
             wo,
             cm,
-            mm
+            mm,
+            l //Liter
         }
 
         public class Einheit_Zuweisung : SerializationInterface

@@ -605,7 +605,11 @@ namespace solvino
         // Standard-Leistungsbuch formulas of 021's formulaObj (76503, 76508, 76513).
         STLA_STUNDEN,
         STLA_KM,
-        STLA_M3
+        STLA_M3,
+
+        // Correction formula of a component rule (012 IslComponent3D_UI); carries no formula
+        // number, so it maps to F99 like undefined.
+        Integer
 
     }
 

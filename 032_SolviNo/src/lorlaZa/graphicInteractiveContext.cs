@@ -2671,6 +2671,27 @@ namespace lorlaZa
                     return DraggingDisplayList;
                 }
             }
+            /// <summary>
+            /// Marks a point in the dragging list as a preview while picking; a null point draws
+            /// nothing.
+            /// </summary>
+            public void ShowPoint(valtenia.VectorGeometry.Point point)
+            {
+                if (point != null)
+                {
+                    DGL.AddPoint2D(point.X, point.Y, 8.0, 2.0);
+                }
+            }
+            /// <summary>
+            /// Draws a preview line between two points into the dragging list.
+            /// </summary>
+            public void ShowLine(valtenia.VectorGeometry.Point start, valtenia.VectorGeometry.Point end)
+            {
+                if (start != null && end != null)
+                {
+                    DGL.AddLine2D(start.X, start.Y, end.X, end.Y, 1.0);
+                }
+            }
             public void EnableInputField()
             {
                 if (LenghtInputField == null)

@@ -165,6 +165,8 @@ namespace DevExpress.Utils
             Show(form, form.RequestedLocation ?? loc);
         }
         public void HideBeakForm(bool immediate = false) => CloseToolForm();
+        /// <summary>The form the panel is shown in now (Form is null while the panel is closed).</summary>
+        public FlyoutPanelObjectInfo GetCurrentObjectInfo() => new FlyoutPanelObjectInfo { Form = toolForm };
 
         protected virtual FlyoutPanelToolForm CreateBeakFormCore(Control owner, FlyoutPanel content, Rectangle rect, Point loc, Point offset)
             => new FlyoutPanelBeakForm(owner, content, new BeakFlyoutPanelOptions(loc) { CloseOnOuterClick = OptionsBeakPanel.CloseOnOuterClick });
@@ -194,6 +196,12 @@ namespace DevExpress.Utils
             f.Dispose();
             Hidden?.Invoke(this, EventArgs.Empty);
         }
+    }
+
+    /// <summary>What GetCurrentObjectInfo reports: the form a flyout panel is shown in.</summary>
+    public class FlyoutPanelObjectInfo
+    {
+        public FlyoutPanelToolForm Form { get; set; }
     }
 
     /// <summary>A panel placed in a FlyoutPanel.</summary>

@@ -101,7 +101,7 @@ namespace lorsaTra.Basis.Ansichten
 		{
 			// Rebuilds the whole graphic even if nothing changed, unlike PerformRedraw, which only
 			// redraws.
-			CallBack.RecreateCompleteGraphic(forceRecreation: true);
+			CallBack.RecreateCompleteGraphic();
 		}
 
 		private void checkButton_KOORDINATENSYSTEM_CheckedChanged(object sender, EventArgs e)

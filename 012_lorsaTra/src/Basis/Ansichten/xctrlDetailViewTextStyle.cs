@@ -59,7 +59,7 @@ namespace lorsaTra.Basis.Ansichten
 		private void simpleButton_SAVE_Click(object sender, EventArgs e)
 		{
 			// Saving does not close the panel; the user closes it with the cancel button.
-			this.CallBack.ISetSelectedTextStyle(this.xctrlTextEnter.GetOrCreateTextStyle(), this.ID);
+			this.CallBack.ISetSelectedTextStyle((GARVOTORStyleText)this.xctrlTextEnter.GetOrCreateTextStyle(), this.ID);
 		}
 
 		private void simpleButton_CLOSE_Click(object sender, EventArgs e)

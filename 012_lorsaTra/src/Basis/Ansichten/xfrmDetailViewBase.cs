@@ -43,7 +43,7 @@ namespace lorsaTra.Basis.Ansichten
         }
         private void simpleButton_AKTUALISIEREN_Click(object sender, EventArgs e)
         {
-            this.CallBack.RecreateCompleteGraphic(forceRefresh: true);
+            this.CallBack.RecreateCompleteGraphic();
         }
 
 

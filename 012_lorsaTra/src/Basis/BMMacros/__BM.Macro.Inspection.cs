@@ -71,7 +71,7 @@ namespace lorsaTra.Basis.BMMacros
                        UnboundDataType = typeof(string),
                        FieldName = nameof(Entry.Overrides) + "." + expressionKey.Value
                      };
-        var index = gridView1.Columns.Add(column);
+        gridView1.Columns.Add(column);
       }
 
       _entries = new List<Entry>();

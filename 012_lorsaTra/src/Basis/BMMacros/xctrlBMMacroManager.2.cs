@@ -444,7 +444,7 @@ namespace lorsaTra.Basis.BMMacros
             // Single throws if the volume node has no child, or more than one child, whose
             // VolumeEdgeEntry refers to this edge, so the tree must stay in step with
             // EdgeConstructions.
-            volumeNode.Nodes.Single(n => n.Tag is VolumeEdgeEntry entry && entry.Edge == edge).Remove();
+            volumeNode.Nodes.Single(n => n.Tag is VolumeEdgeEntry entry && entry.Value == edge).Remove();
             return true;
         }
         #endregion

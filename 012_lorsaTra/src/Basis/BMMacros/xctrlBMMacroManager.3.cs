@@ -74,10 +74,9 @@ namespace lorsaTra.Basis.BMMacros
 
         void AddNewLineConstruction()
         {
+            // Line constructions belong to the macro, so adding one applies it to all stations.
             ConstructLineInteractive(lineconstruction =>
                                      {
-                                         lineconstruction.ApplyToAllStations();
-
                                          AddLineConstruction(lineconstruction);
                                      });
         }
@@ -94,9 +93,32 @@ namespace lorsaTra.Basis.BMMacros
 
             // Appends highlighting of the hovered construction to any caller-supplied mouse
             // handler, so both run while picking.
-            mouseMove += data => _bmMacro.CurrentStation.CurrentHighlightObject = data.Value as IHighlightableConstruction;
+            mouseMove += data => HighlightHovered(data);
 
             return _picker.PickElement(message, mouseMove, typeFilter: typeFilter);
+        }
+
+        /// <summary>
+        /// Draws the macro element under the cursor highlighted into the dragging list while
+        /// picking.
+        /// </summary>
+        void HighlightHovered(DraggingData data)
+        {
+            if (data.GC.SelectedObject is IStationedDrawable drawable)
+                drawable.Draw(data.DGL, CurrentStation, GetDefaultDrawOptions(false, true), GetCurrentVariables());
+        }
+
+        /// <summary>
+        /// The point identity under the cursor, resolved on the given station; the identity being
+        /// constructed is skipped.
+        /// </summary>
+        bool TryGetHoveredPoint(DraggingData data, Station station, PointIdentity current, out Point point)
+        {
+            point = null;
+            if (data.GC.SelectedObject is not PointIdentity identity || identity.Equals(current))
+                return false;
+            point = station.GetPoint(identity, GetCurrentVariables());
+            return point != null;
         }
 
         public Point PickPoint(bool snap = false, string message = null, Action<DraggingData> mouseMove = null)
@@ -147,7 +169,8 @@ namespace lorsaTra.Basis.BMMacros
                                               switch (pointConstruct.ConstructionSetting)
                                               {
                                                   case xctrlBMMacroManager.PointConstructEventArgs.ConstructionSettings.AllStation:
-                                                      AddNewPointIdentityToAllStations(pointConstruct.ProposedName, pointConstruct.Construction);
+                                                      // A construction that goes on proposes no usable name, so the macro's next name is taken.
+                                                      AddNewPointIdentityToAllStations(pointConstruct.ContinueConstruction ? null : pointConstruct.ProposedName, pointConstruct.Construction);
                                                       break;
                                                   case xctrlBMMacroManager.PointConstructEventArgs.ConstructionSettings.CurrentStationOnly:
                                                       pointConstruct.ApplyToCurrentStation();
@@ -230,7 +253,7 @@ namespace lorsaTra.Basis.BMMacros
                     while (true)
                     {
                         var edge = PickElement<BmMacro.IEdgeConstruction>(
-                                                                          mouseMove: _ => _bmMacro.CurrentStation.CurrentHighlightObject = _.Value as IHighlightableConstruction);
+                                                                          mouseMove: _ => HighlightHovered(_));
                         if (edge == null)
                             break;
 
@@ -366,7 +389,7 @@ namespace lorsaTra.Basis.BMMacros
             // The undo entry is keyed by field name, so repeated edits of the same cell can stack
             // into one undo step.
             PushUndo(String.Format("{0}-Eigenschaft geändert", propertyGridControl.SelectedObject),
-                 UndoRedo.StackableTypes.PropertyGridCell, stackId: e.Row.Properties.FieldName);
+                 UndoRedo.StackableTypes.PropertyGridCell, fieldName: e.Row.Properties.FieldName);
         }
 
         IEnumerable<object> GetAllPropertyGridValues()
@@ -395,7 +418,7 @@ namespace lorsaTra.Basis.BMMacros
         bool ConstructPointAbsolute(out BmMacro.IPointConstruction absolute, out string proposedName, out bool continueConstruction, BmMacro.PointIdentity current = null)
         {
             var copy = CurrentStation.Copy();
-            var point = PickPoint(false, "Punkt auswählen",_ =>  _bmMacro.CurrentStation.CurrentHighlightObject = _.Value as IHighlightableConstruction);
+            var point = PickPoint(false, "Punkt auswählen",_ =>  HighlightHovered(_));
 
             absolute = null;
 
@@ -426,7 +449,7 @@ namespace lorsaTra.Basis.BMMacros
                 return false;
 
             var copy = CurrentStation.Copy();
-            var point = PickPoint(false, "Punkt auswählen",_ =>  _bmMacro.CurrentStation.CurrentHighlightObject = _.Value as IHighlightableConstruction);
+            var point = PickPoint(false, "Punkt auswählen",_ =>  HighlightHovered(_));
             if (point == null)
                 return false;
 
@@ -459,7 +482,7 @@ namespace lorsaTra.Basis.BMMacros
 
             var endPointIdentity = PickElement<BmMacro.PointIdentity>(
                                                                       "Endpunkt der Linie, von welcher der Rechtwinkel ausgegangen wird",
-                                                                      _ => _bmMacro.CurrentStation.CurrentHighlightObject = _.Value as IHighlightableConstruction);
+                                                                      _ => HighlightHovered(_));
 
             if (endPointIdentity == null)
                 return false;
@@ -473,7 +496,7 @@ namespace lorsaTra.Basis.BMMacros
 
             var line = new Line(start, endPoint);
 
-            var point = PickPoint(message: "Längenreferenzpunkt", mouseMove: _ => _bmMacro.CurrentStation.CurrentHighlightObject = _.Value as IHighlightableConstruction);
+            var point = PickPoint(message: "Längenreferenzpunkt", mouseMove: _ => HighlightHovered(_));
 
             // Cancelling the length reference pick places the stationing at the base point instead
             // of aborting the construction.
@@ -486,7 +509,7 @@ namespace lorsaTra.Basis.BMMacros
             var stationing = stationed.EqualsExact(start) ? 0 : stationed.Distance2DTo(start) * Math.Sign(line.DirectionVector.Dot(new Vector3d(start, stationed)));
 
             var copy = CurrentStation.Copy();
-            var orthoPoint = PickPoint(message: "Orthopunkt", mouseMove: _ => _bmMacro.CurrentStation.CurrentHighlightObject = _.Value as IHighlightableConstruction);
+            var orthoPoint = PickPoint(message: "Orthopunkt", mouseMove: _ => HighlightHovered(_));
             // Perpendicular distance is unsigned here; the side is carried by the angle sign
             // computed next. Cancelling the pick yields 0, keeping the point on the line.
             var orthogonal = orthoPoint == null ? 0 : line.DistanceTo(orthoPoint);

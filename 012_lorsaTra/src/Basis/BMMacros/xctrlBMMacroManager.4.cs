@@ -36,7 +36,7 @@ namespace lorsaTra.Basis.BMMacros
     {
         #region Point Construction
 
-        private void ConstructPointInteractive(Action<PointConstruct> successCallback, Action closedCallback = null)
+        private void ConstructPointInteractive(Action<PointConstructEventArgs> successCallback, Action closedCallback = null)
         {
             var menu = new DevExpress.Utils.Menu.DXPopupMenu();
             BmMacro.IPointConstruction pointConstruction = null;
@@ -79,7 +79,7 @@ namespace lorsaTra.Basis.BMMacros
                     return;
                 if (this.IsInvalidObject(intersection)) return;
 
-                successCallback(new PointConstruct(intersection, proposedName, continueConstruction));
+                successCallback(new PointConstructEventArgs(intersection, proposedName, continueConstruction));
             }));
 
             // The CloseUp handler is attached after ShowPopup. It reads pointConstruction, which
@@ -92,8 +92,8 @@ namespace lorsaTra.Basis.BMMacros
             {
                 // Runs for every way the menu closes, including a dismissal with no item chosen.
                 // In that case pointConstruction is still null and only closedCallback fires.
-                if (!pointConstruction.IsInvalidOrDefault())
-                    successCallback(new PointConstruct
+                if (pointConstruction is not null)
+                    successCallback(new PointConstructEventArgs
                     {
                         Construction = pointConstruction
                     });
@@ -173,7 +173,7 @@ namespace lorsaTra.Basis.BMMacros
             return $"innerAngle({@"triangulate3D"};{point2};{point1};{@"triangulate3D"};{point2};{point3})";
         }
 
-        private void ConstructExpressionInteractive(Action<ExpressionConstruct> successCallback, Action closeCallback = null)
+        private void ConstructExpressionInteractive(Action<string> successCallback, Action closeCallback = null)
         {
             var menu = new DevExpress.Utils.Menu.DXPopupMenu();
             string expressionMakro = null;
@@ -281,11 +281,8 @@ namespace lorsaTra.Basis.BMMacros
 
             menu.CloseUp += (s, e) =>
             {
-                if (!lineConstruction.IsInvalidOrDefault())
-                    successCallback(new LineConstruct
-                    {
-                        Construction = lineConstruction
-                    });
+                if (lineConstruction is not null)
+                    successCallback(() => lineConstruction);
                 else
                     closedCallback?.Invoke();
             };
@@ -305,9 +302,9 @@ namespace lorsaTra.Basis.BMMacros
                 // is finished.
                 if (!point.ContinueConstruction)
                 {
-                    if (point.SuggestedName != null)
+                    if (point.ProposedName != null)
                     {
-                        _bmMacro.TrySetName(pair.Identity, point.SuggestedName);
+                        _bmMacro.TrySetName(pair.Identity, point.ProposedName);
                     }
                     ReloadPointConstructions();
                 }
@@ -416,7 +413,7 @@ namespace lorsaTra.Basis.BMMacros
             if (o is null)
                 return;
             // node is null when the picked object has no matching tag in the tree.
-            var node = treeListMacro.NodesIterator.All.FirstOrDefault(n => o.Equals(n.GetValue(colTag)));
+            var node = treeListMacro.NodesIterator.All.FirstOrDefault(n => o.Equals(n.Tag));
             treeListMacro.ClearSelection();
             SelectNode(node);
         }
@@ -489,9 +486,9 @@ namespace lorsaTra.Basis.BMMacros
                     DrawSingleLineConstructionInRegularColor(existingLines, variablesCopy, pick, data);
 
                     // The line is drawn together with its inverse so both directions are visible.
-                    // Its point at the macro origin is marked as well.
-                    DrawPolyline(new List<Line> { linePicked1.Invert(), linePicked1, }, garvotorColor.LineExternalDynamic);
-                    DrawPoint(linePicked1.EvalAt(_bmMacro.Origin), garvotorColor.LineExternalDynamic);
+                    // Its point nearest the macro origin is marked as well.
+                    DrawPolyline(data.DGL, new List<Line> { linePicked1.Invert(), linePicked1, }, Color.Gray);
+                    DrawPoint(data.DGL, linePicked1.Project(variablesCopy.GetPoint(_bmMacro.Origin, GetCurrentVariables())), Color.Gray);
                 });
 
             if (line2 is null)
@@ -504,6 +501,53 @@ namespace lorsaTra.Basis.BMMacros
             // this skips renaming and reloading.
             continueConstruction = true;
             return true;
+        }
+
+        /// <summary>
+        /// Draws the line construction under the cursor in its regular (not highlighted) colour,
+        /// evaluated on the given station.
+        /// </summary>
+        private void DrawSingleLineConstructionInRegularColor(Dictionary<(BmMacro.PointIdentity, BmMacro.PointIdentity), BmMacro.LineConstruction.LineByPoints> existingLines, BmMacro.Station station, Line picked, DraggingData data)
+        {
+            if (data.GC.SelectedObject is BmMacro.ILineConstruction and BmMacro.IStationedDrawable drawable)
+                drawable.Draw(data.DGL, station, GetDefaultDrawOptions(false, false), GetCurrentVariables());
+        }
+
+        /// <summary>
+        /// Draws each line from its point along its direction vector in the given colour.
+        /// </summary>
+        private static void DrawPolyline(localDisplayList gl, IEnumerable<Line> lines, Color color)
+        {
+            gl.AddColorDef(color);
+            foreach (var line in lines)
+                gl.AddLine2D(line.Point, line.Point + line.DirectionVector, 1);
+        }
+
+        private static void DrawPoint(localDisplayList gl, valtenia.VectorGeometry.Point point, Color color)
+        {
+            gl.AddColorDef(color);
+            gl.AddPoint2D(point, 5, 2);
+        }
+
+        /// <summary>
+        /// A construction that is missing or yields no point on the current station is not taken.
+        /// </summary>
+        private bool IsInvalidObject(BmMacro.IPointConstruction construction)
+        {
+            return construction is null || construction.GetPoint(GetCurrentVariables()) is null;
+        }
+
+        /// <summary>
+        /// Shows changed point constructions and names: the point nodes are relabelled, the editors'
+        /// lists refilled and the view redrawn.
+        /// </summary>
+        private void ReloadPointConstructions()
+        {
+            foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in _pointIdentitiesNode.Nodes)
+                UpdateNode(node);
+            RefreshComboboxValues();
+            propertyGridControl.RefreshAllProperties();
+            Redraw(false);
         }
 
         private bool ConstructPointBranched(out BmMacro.IPointConstruction branched, out string proposedName, out bool continueConstruction, BmMacro.PointIdentity current = null)

@@ -35,9 +35,9 @@ namespace lorsaTra.Basis.BMMacros
                 // The lookup runs against a copy of the station taken before picking starts, so
                 // hover previews resolve points without touching the live station; "current" is
                 // passed to the lookup alongside the copy.
-                if (d.Points.TryGetValue(copy, current, out var points))
+                if (TryGetHoveredPoint(d, copy, current, out var points))
                 {
-                    d.ShowPoint(points.SurfacePointTransformed);
+                    d.ShowPoint(points);
                 }
             });
 
@@ -61,19 +61,19 @@ namespace lorsaTra.Basis.BMMacros
             var copy = CurrentStation.Copy();
             void onDragUpdate(DraggingData d)
             {
-                if (d.Points.TryGetValue(copy, current, out var points))
+                if (TryGetHoveredPoint(d, copy, current, out var points))
                 {
                     // During a drag the list holds the already picked points, so the hovered point
                     // is appended as the last entry; with two picks the array has three entries
                     // and the circle preview is drawn.
-                    var p = currentPoints.Concat([points.SurfacePointTransformed]).ToArray();
-                    d.ShowPoint(points.SurfacePointTransformed);
+                    var p = currentPoints.Concat([points]).ToArray();
+                    d.ShowPoint(points);
                     if (p.Length == 3)
                     {
                         Point c = null;
                         try
                         {
-                            c = ToolsBasic.GetCircumCenterBetween3Points(p[0], p[1], p[2]);
+                            c = Triangle.TryCreate(p[0], p[1], p[2], out var triangle) ? triangle.Circumcircle.Center : null;
                             if (c == null)
                             {
                                 // A null centre means no circle was found for the three points, so
@@ -160,9 +160,9 @@ namespace lorsaTra.Basis.BMMacros
 
             var firstPointPicked = _picker.PickElement<BmMacro.PointIdentity>("Pick 1. Point", d =>
             {
-                if (d.Points.TryGetValue(copy, current, out var points))
+                if (TryGetHoveredPoint(d, copy, current, out var points))
                 {
-                    d.ShowPoint(points.SurfacePointTransformed);
+                    d.ShowPoint(points);
                 }
             });
 
@@ -177,10 +177,10 @@ namespace lorsaTra.Basis.BMMacros
 
             var secondPointPicked = _picker.PickElement<BmMacro.PointIdentity>("Pick 2. Point", d =>
             {
-                if (d.Points.TryGetValue(copy, current, out var points))
+                if (TryGetHoveredPoint(d, copy, current, out var points))
                 {
-                    d.ShowLine(firstPoint, points.SurfacePointTransformed);
-                    d.ShowPoint(points.SurfacePointTransformed);
+                    d.ShowLine(firstPoint, points);
+                    d.ShowPoint(points);
                 }
             }); ;
 
@@ -189,15 +189,15 @@ namespace lorsaTra.Basis.BMMacros
                 return false;
             }
 
-            // The new point starts with the macro's allowed expression as its ratio text "1" along
-            // X; the expression is left for later editing.
+            // The new point starts with the ratio text "1" and the macro's allowed expression
+            // (zero) as side offset; both are left for later editing.
             center = new BmMacro.PointConstruction.BetweenPoints(
                 CurrentStation,
                 firstPointPicked,
                 secondPointPicked,
                 "1",
                 BmMacro.AllowedExpression,
-                BmMacro.Directions.X);
+                BmMacro.Directions.Right);
 
             continueConstruction = true;
             return true;
@@ -212,9 +212,9 @@ namespace lorsaTra.Basis.BMMacros
             //external intersection with line
             var lineObjectPicked = _picker.PickElement<BmMacro.PointIdentity>("Pick Line", d =>
             {
-                if (d.Points.TryGetValue(copy, current, out var points))
+                if (TryGetHoveredPoint(d, copy, current, out var points))
                 {
-                    d.ShowPoint(points.SurfacePointTransformed);
+                    d.ShowPoint(points);
                 }
             });
 
@@ -522,7 +522,7 @@ namespace lorsaTra.Basis.BMMacros
             var menu = new DXPopupMenu();
             foreach (var dependency in dependencies)
             {
-                menu.Items.Add(new DXMenuItem(dependency.ToString(), (s, args) => SelectNode(dependency)));
+                menu.Items.Add(new DXMenuItem(dependency.ToString(), new NodeSelector { target = dependency, manager = this }.SelectTargetNode));
             }
             // The menu opens at the mouse position converted to the control's coordinates.
             menu.ShowPopup(control, control.PointToClient(Control.MousePosition));

@@ -84,6 +84,10 @@ namespace lorsaTra.Basis.BMMacros
 
         #region GUI interactions
 
+        // Undo captions of the station and macro name edits.
+        const string StationUndoRedoIdentifier = "Stationsvariante umbenennen";
+        const string MacroNameUndoRedoIdentifier = "Makroname ändern";
+
         void comboBoxEditStationVariant_Properties_EditValueChanging(object sender, ChangingEventArgs e)
         {
             if (e.NewValue is string newStationName)
@@ -257,20 +261,21 @@ namespace lorsaTra.Basis.BMMacros
                 (s, fieldName, args) =>
                 {
                     ValidateOptionsExpression(fieldName, args,
-                        nameof(options.WidthLeftExpression),
-                        nameof(options.WidthRightExpression),
-                        nameof(options.HeightTopExpression),
-                        nameof(options.HeightBottomExpression));
+                        nameof(options.WidthExpression),
+                        nameof(options.HeightExpression));
                 });
 
-            const string zero = "0.0";
-            const string one = "1";
+            // The corners lie half the width and half the height away from the center; "2,0"
+            // keeps the division decimal (',' is the expressions' decimal separator).
+            var builder = new RectAroundCenterBuilder { manager = this, center = center, options = options };
+            const string minus = "-({0})/2,0";
+            const string plus = "({0})/2,0";
             var data = new List<BmMacro.PointIdentity>
             {
-                AddOffsetPoint(zero, zero),
-                AddOffsetPoint(one, zero),
-                AddOffsetPoint(one, one),
-                AddOffsetPoint(zero, one)
+                builder.AddCornerPoint(minus, minus),
+                builder.AddCornerPoint(plus, minus),
+                builder.AddCornerPoint(plus, plus),
+                builder.AddCornerPoint(minus, plus)
             };
             // Repeating the first point closes the rectangle so pairing the five entries gives
             // four edges.
@@ -318,11 +323,11 @@ namespace lorsaTra.Basis.BMMacros
             PushUndo("barButtonItemFanBy2Points_ItemClick", UndoRedo.StackableTypes.NonStackable, null, true);
             var options = new Options.FanBy2Points();
             ReusablePropertyEditor.EditObjectDialog(options, "Fan", this,
-                (s, f, args) => ValidateOptionsExpression(f, args, nameof(options.RadiusLengthExpression)));
+                (s, f, args) => ValidateOptionsExpression(f, args, nameof(options.OrthogonalOffsetLengthExpression)));
             // The new center lies halfway between the two end points, offset orthogonally by the
             // given length.
             var center = _bmMacro.GetNewPointIdentity(_bmMacro.GetNextPointIdentityName());
-            var cons = new BmMacro.PointConstruction.BetweenPoints(CurrentStation,  point0, point1, BmMacro.ExpressionParser.OneOverTwoIndent, options.OrthogonalOffsetLengthExpression, options.OrthonalDirection);
+            var cons = new BmMacro.PointConstruction.BetweenPoints(CurrentStation,  point0, point1, "1/2,0", options.OrthogonalOffsetLengthExpression, options.OrthonalDirection);
             var upnode1 = AddPointToAllStations(center, cons);
             var point2 = _bmMacro.GetNewPointIdentity(_bmMacro.GetNextPointIdentityName());
             // The second point is the circumcenter of the two ends and the new center.

@@ -59,7 +59,7 @@ public partial class xctrlBMMacroManager : DevExpress.XtraEditors.XtraUserContro
         parent.Enabled = false;
         this.ConstructExpressionInteractive(ec =>
         {
-            setValue(ec());
+            setValue(ec);
         }, () =>
         {
             parent.Enabled = true;
@@ -189,10 +189,7 @@ public partial class xctrlBMMacroManager : DevExpress.XtraEditors.XtraUserContro
         // When the hosting form closes, the viewer's screenshot export handler is cleared.
         ParentForm.FormClosing += (sender, e) =>
         {
-            if (xctrlViewer3dCAD != null)
-            {
-                xctrlViewer3dCAD.ExportScreenshot = null;
-            }
+            xctrlViewer3dCAD.ExportScreenshot = null;
         };
         // The first draw passes true, unlike the later redraws.
         Redraw(true);
@@ -205,7 +202,7 @@ public partial class xctrlBMMacroManager : DevExpress.XtraEditors.XtraUserContro
         var copy = _bmMacro.Copy();
         copy.Name = $"{copy.Name} (Kopie)";
         var ok = BmMacroStorage.Default.AddMacro(copy);
-        SetMacro(copy, storeBackups: true);
+        SetMacro(copy, clearUndoCache: false);
     }
 
     private void comboBoxEditOverrideVariants_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
@@ -401,7 +398,7 @@ public partial class xctrlBMMacroManager : DevExpress.XtraEditors.XtraUserContro
 
     private void barButtonItemRemoveUnused_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
     {
-        var res = garvotorMessageBox.ShowMessage($"Soll das Macro aufgeräumt werden? Schrittweise Referenzen, die nicht referenziert werden, werden entfernt.", "Achtung", new[] { DialogResult.Yes, DialogResult.No }, localizer: new global::DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
+        var res = garvotorMessageBox.ShowMessage($"Soll das Macro aufgeräumt werden? Schrittweise Referenzen, die nicht referenziert werden, werden entfernt.", "Achtung", new[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.Information, tempLocalization: new global::DynamicLocalizer(DevExpress.XtraEditors.Controls.Localizer.Active)
         {
             [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxYesButtonText] = "Ja:Aufräumen!",
             [DevExpress.XtraEditors.Controls.StringId.XtraMessageBoxNoButtonText] = "Nein:Lieber nicht"
@@ -442,7 +439,7 @@ public partial class xctrlBMMacroManager : DevExpress.XtraEditors.XtraUserContro
         }
         // The macro is set again after cleanup so the tree and grids rebuild from the reduced
         // macro. This happens even when nothing was removed.
-        SetMacro(_bmMacro, storeBackups: true);
+        SetMacro(_bmMacro, clearUndoCache: false);
     }
 
     private void repositoryItemButtonEditAngleRef_ButtonClick(object sender, DevExpress.XtraEditors.Controls.ButtonPressedEventArgs e)
@@ -458,38 +455,17 @@ public partial class xctrlBMMacroManager : DevExpress.XtraEditors.XtraUserContro
         var popupMenu = new DevExpress.Utils.Menu.DXPopupMenu();
         // The value stays null when every picker is cancelled. Closing the menu then leaves the
         // angle reference unchanged.
-        BmMacro.IConstructionVariableIdentity result = null;
-        popupMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("", (sender2, e2) =>
-        {
-            result = this.PickElement<BmMacro.PointIdentity>();
-        }));
-        popupMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("", (sender2, e2) =>
-        {
-            if(gardeZo.Interactive.ReusableSelectionGrid.TrySelectSingle(this.CurrentStation.Macro.VariableIdentities, "Winkelvariable", out Variable variable, this, c => c.Visible = c.FieldName == nameof(BmMacro.Identity.Name)))
-            {
-                result = variable;
-            }
-        }));
-        popupMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("", (sender2, e2) =>
-        {
-            if(!gardeZo.Interactive.ReusableSelectionGrid.TrySelectSingle(this.CurrentStation.Macro.Stations.Values, "Station auswählen", out BmMacro.Station selectedStation, this,c=>c.Visible = c.FieldName == nameof(BmMacro.Station.Name)))
-            {
-                return;
-            }
-            if (!gardeZo.Interactive.ReusableSelectionGrid.TrySelectSingle(selectedStation.PointIdentities, "Punktvariable", out BmMacro.PointIdentity selectedPoint, this, c => c.Visible = c.FieldName == nameof(BmMacro.PointIdentity.Name)))
-            {
-                return;
-            }
-
-            result = selectedPoint;
-        }) { Enabled = CurrentStation.Macro.Lines.Count > 0 });
+        var selection = new AngleRefSelection { manager = this, owner = parent };
+        popupMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("", selection.SelectExpressionAngleRef));
+        popupMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("", selection.SelectTrigonometricAngleRef));
+        popupMenu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("", selection.SelectLineAngleRef) { Enabled = CurrentStation.Macro.Lines.Count > 0 });
 
         popupMenu.ShowPopup(propertyGridControl, propertyGridControl.PointToClient(Control.MousePosition));
         popupMenu.CloseUp += (sender, e) =>
         {
-            if (result != null)
+            if (selection.result != null)
             {
-                parent.AngleReference = result;
+                selection.ApplyResult(sender, e);
 
                 propertyGridControl.RefreshAllProperties();
                 Redraw();

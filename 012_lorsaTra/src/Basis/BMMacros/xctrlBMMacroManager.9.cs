@@ -25,6 +25,10 @@ namespace lorsaTra.Basis.BMMacros
     {
         partial class AbsolutePointDragger
         {
+            public PointIdentity current;
+
+            public Station copy;
+
             internal void OnDrag(DraggingData d)
             {
                 if (current == null) return;
@@ -277,7 +281,7 @@ namespace lorsaTra.Basis.BMMacros
             /// </summary>
             internal void SelectExpressionAngleRef(object x, EventArgs y) => result = new BmMacro.AngleRefs.ExpressionAngleRef("Winkel = ", manager.CurrentStation, owner);
 
-            internal void SelectTrigonometricAngleRef(object x, EventArgs y) => result = new BmMacro.AngleRefs.TrigonometricAngleRef(manager.CurrentStation, owner);
+            internal void SelectTrigonometricAngleRef(object x, EventArgs y) => result = new BmMacro.AngleRefs.TrigonometricAngleRef(manager.CurrentStation, owner, "", "", BmMacro.AngleRefs.TrigonometricArrangements.Sinus);
 
             internal void SelectLineAngleRef(object x, EventArgs y) => result = PickLineAngleRef();
 
@@ -607,7 +611,7 @@ namespace lorsaTra.Basis.BMMacros
 
             internal void DrawProjection(DraggingData d)
             {
-                var cp = d.World.ToValteniaPoint().ProjectOn(line);
+                var cp = line.Project(d.World.ToValteniaPoint());
                 d.DGL.AddLine2D(start, cp);
                 d.DGL.AddLine2D(cp, d.World);
             }
@@ -617,7 +621,7 @@ namespace lorsaTra.Basis.BMMacros
                 // The offset is the vector from the cursor's projection on the line to the cursor,
                 // applied at the stationed point. For example, with the line along the x axis,
                 // cursor (2,3) and stationed (5,5), cz is (2,0), v1 is (0,3) and end is (5,8).
-                var cz = d.World.ToValteniaPoint().ProjectOn(line);
+                var cz = line.Project(d.World.ToValteniaPoint());
 
                 valtenia.VectorGeometry.Vector3d v1 = new valtenia.VectorGeometry.Vector3d(cz, d.World.ToValteniaPoint());
 
@@ -633,6 +637,50 @@ namespace lorsaTra.Basis.BMMacros
 
                 manager.Draw(d.DGL, manager.GetTempDrawOptions(), manager._bmMacro, copy);
             }
+        }
+
+        /// <summary>
+        /// The result of the point construction menu: the construction, the name it proposes,
+        /// whether the construction goes on, and whether the point goes to all stations or only
+        /// to the current one.
+        /// </summary>
+        internal sealed class PointConstructEventArgs : EventArgs
+        {
+            internal enum ConstructionSettings
+            {
+                AllStation,
+                CurrentStationOnly,
+            }
+
+            public PointConstructEventArgs()
+            {
+            }
+
+            public PointConstructEventArgs(IPointConstruction construction, string proposedName, bool continueConstruction)
+            {
+                Construction = construction;
+                ProposedName = proposedName;
+                ContinueConstruction = continueConstruction;
+            }
+
+            public IPointConstruction Construction { get; set; }
+
+            public string ProposedName { get; set; }
+
+            public bool ContinueConstruction { get; set; }
+
+            public ConstructionSettings ConstructionSetting { get; set; }
+
+            /// <summary>
+            /// The point whose construction is replaced on the current station only.
+            /// </summary>
+            public PointIdentity Identity { get; set; }
+
+            /// <summary>
+            /// Sets the construction for <see cref="Identity"/> on the construction's own station;
+            /// the other stations keep theirs.
+            /// </summary>
+            public void ApplyToCurrentStation() => Construction.Station.SetPoint(Identity, Construction);
         }
 
         class PointConstructionChoice

@@ -327,16 +327,23 @@ namespace lorsaTra.Basis.BMMacros
         /// Snapshots the whole macro by deep clone before a change, so undo restores a full
         /// independent copy rather than a reference that later edits would also alter.
         /// </summary>
-        private void PushUndo(string caption, UndoRedo.StackableTypes stackableType = UndoRedo.StackableTypes.NonStackable, string fieldName = null, bool clearRedo = true)
+        private void PushUndo(string caption, UndoRedo.StackableTypes stackableType = UndoRedo.StackableTypes.NonStackable, string fieldName = null, bool clearRedo = true, bool forceKeyframe = false, bool invalidateCache = false)
         {
+            // invalidateCache drops the points cached by the macro's default variables.
+            if (invalidateCache)
+                _bmMacro.DefaultVariables.ClearCache();
+
             var deepClone = SerializationTool.DeepClone(_bmMacro);
 
             var ur = new UndoRedo(caption, deepClone, stackableType, fieldName);
 
-            PushUndo(ur, clearRedo);
+            PushUndo(ur, clearRedo, forceKeyframe);
         }
 
-        private void PushUndo(UndoRedo undoRedo, bool clearRedo = true)
+        /// <summary>
+        /// forceKeyframe always pushes a new entry, even when it could be merged into the top one.
+        /// </summary>
+        private void PushUndo(UndoRedo undoRedo, bool clearRedo = true, bool forceKeyframe = false)
         {
             // A fresh user action invalidates the redo history. Redo calls this with clearRedo
             // false, so stepping forward keeps the remaining redo entries.
@@ -346,7 +353,7 @@ namespace lorsaTra.Basis.BMMacros
                 barButtonItemRedo.Enabled = false;
             }
 
-            if (_undoStack.Count > 0)
+            if (_undoStack.Count > 0 && !forceKeyframe)
             {
                 var prev = _undoStack.Peek();
                 // Coalescing needs all three to match: a stackable type other than NonStackable,

@@ -207,8 +207,8 @@ namespace lorsaTra.Basis.BMMacros
                 bool firstTime = currentPoints.Count == 0;
                 foreach (Point pos in path)
                 {
-                    points.LineRootElement.Line.AddPoint(pos, BmMacroLine.UpReferenceModeChanges.Transition,
-                        BmMacroLine.ForcedUpVectorModeChanges.Inherited);
+                    points.LineRootElement.Line.AddPoint(pos, BmMacroLine.UpReferenceModeChanges.NoChange,
+                        BmMacroLine.ForcedUpVectorModeChanges.NoChange);
 
                     // The count is 1 only right after the first point is added to an empty line.
                     // That node is needed because the later Apply call indexes into the node list.
@@ -270,13 +270,42 @@ namespace lorsaTra.Basis.BMMacros
         {
             BmMacroLinePoints points = (BmMacroLinePoints)parent.Tag;
             BmMacroLine.LinePoint linePoint = points.Parent.Line.AddPoint(point,
-                BmMacroLine.UpReferenceModeChanges.Transition, BmMacroLine.ForcedUpVectorModeChanges.Inherited);
+                BmMacroLine.UpReferenceModeChanges.NoChange, BmMacroLine.ForcedUpVectorModeChanges.NoChange);
             _ = new BmMacroLinePoint(this, linePoint, points);
             // Callers adding many points can pass false and redraw once at the end.
             if (redraw)
             {
                 Redraw(points);
             }
+        }
+
+        /// <summary>
+        /// Marks the cursor while a line point is picked, joined to the point placed before it.
+        /// </summary>
+        private static void MarkLocation(graphicInteractiveContext.DraggingData m, Point? from)
+        {
+            if (m.World == null)
+                return;
+            m.DGL.AddAdaptiveModesOn();
+            m.DGL.AddPoint2D(m.World, 5, 2);
+            if (from != null)
+                m.DGL.AddLine2D(from, m.World, 1);
+        }
+
+        /// <summary>
+        /// Draws a neighbour's width as a bar across the guide from <paramref name="from"/> to
+        /// <paramref name="to"/>, centred on <paramref name="to"/>, and returns the bar; a point
+        /// without width draws nothing and gives null.
+        /// </summary>
+        private static Line DrawWidth(graphicInteractiveContext.DraggingData m, GeometrieManager.GeoPoint from, Point to, double width)
+        {
+            if (width <= 0)
+                return null;
+            Vector3d along = new Vector3d(from.ToValteniaPoint(), to);
+            Vector3d across = new Vector3d(-along.Y, along.X, 0).Normalize() * (width / 2);
+            Line bar = new Line(to - across, to + across);
+            m.DGL.AddLine2D(to - across, to + across, 1);
+            return bar;
         }
 
         private void treeList1_SelectionChanged(object sender, EventArgs e)

@@ -406,6 +406,14 @@ namespace lorsaTra.Basis.BMMacros
 			public BmMacroLinePoints Parent { get; }
 
 			/// <summary>
+			///    Macht diesen Punkt zum fokussierten Knoten, so dass Eigenschaften und Hervorhebung ihn zeigen.
+			/// </summary>
+			public void Apply()
+			{
+				Node.TreeList.FocusedNode = Node;
+			}
+
+			/// <summary>
 			///    Gibt das Root-Element
 			///    (<see cref="BmMacroLineElement" />) für dieses Element zurück.
 			/// </summary>
@@ -741,7 +749,7 @@ namespace lorsaTra.Basis.BMMacros
 				};
 				_repositoryItemLine.Buttons.Clear();
 				var gridButtonSelectLine = _repositoryItemLine.Buttons.Add(new EditorButton(ButtonPredefines.Plus));
-				_repositoryItemLine.ButtonClick += RepositoryItemLine_ButtonClick;
+				_repositoryItemLine.ButtonClick += OnCutOutSourceButtonPressed;
 
 				_repositoryItemApplicables = new RepositoryItemButtonEdit()
 				{
@@ -758,7 +766,7 @@ namespace lorsaTra.Basis.BMMacros
 					// editor only fits list-valued fields.
 					e.DisplayText = ((System.Collections.IList)e.Value).Count.ToString();
 				};
-				_repositoryItemApplicables.ButtonClick += RepositoryItemApplicables_ButtonClick;
+				_repositoryItemApplicables.ButtonClick += OnApplicableVolumesButtonPressed;
 
 				// One combo box instance is shared by all embankment rows; its items are replaced
 				// each time a row asks for it.
@@ -862,21 +870,11 @@ namespace lorsaTra.Basis.BMMacros
 				// so newly created bodies are included.
 				var instance  = VolumeObjectStorage.Default;
 				var volumes   = instance.FetchItemsOfAllTypes();
-				// Menge holds the total volume of the body here, while for layers it holds the
-				// horizon density. The column mixes two different quantities.
-				var volumeModels = volumes.Select(x => new Model()
-				{
-					Guid       = x.Guid, Title       = x.Name,
-					Description = $"Volumenkörper (Kanal/Trasse) \"{x.Name}\"", Menge = x.GetTotalVolume()
-				});
+				var volumeModels = volumes.Select(x => new Model(x, x.Name, x.Guid, "Volumenkörper (Kanal/Trasse)"));
 
 				// Layers are taken from the running surface module instance each time the button
 				// is clicked, so the list reflects the layers loaded at that moment.
-				var planLayerViewModels = bridaVik.dgmModuleInterface._Instance.GetHorizonList().Select(x => new Model()
-				{
-					Guid        = x.layerInfo.guid, Title = x.layerInfo.name,
-					Description = $"Fläche (Schicht) \"{x.layerInfo.name}\"", Menge = x.dgmHorizonDichte
-				});
+				var planLayerViewModels = bridaVik.dgmModuleInterface._Instance.GetHorizonList().Select(x => new Model(x, x.GetIdentificationName(), x.GetID().GetGUID(), "Fläche (Schicht)"));
 
 				// Volumes come first in the list and surface layers after them. Both are mapped to
 				// the same Model shape so that one selection grid can offer both kinds of source.

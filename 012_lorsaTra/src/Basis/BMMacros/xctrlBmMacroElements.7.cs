@@ -114,7 +114,7 @@ public partial class xctrlBmMacroElements : DevExpress.XtraEditors.XtraUserContr
                 {
                     col.Group();
                 }
-            }, useSearchAsDefault: false)) return;
+            })) return;
 
             // Only the GUID of the chosen line is stored, so the cut-out refers to the line by
             // identity, not by a copy of it.
@@ -147,7 +147,7 @@ public partial class xctrlBmMacroElements : DevExpress.XtraEditors.XtraUserContr
             if (!ReusableSelectionGrid.TrySelectMultiple<object>(available, "Volumen", out var result, this, static col =>
             {
                 col.Visible = col.FieldName == nameof(zalroRia.VolumeObject3DStorageItem.Name);
-            }, effect.ApplicableVolumes, useSearchAsDefault: false)) return;
+            }, effect.ApplicableVolumes)) return;
 
             // The selection is returned as objects, so each item is cast back to a volume
             // construction; SetApplicables is passed the whole selection, and an empty selection

@@ -405,7 +405,7 @@ public partial class xctrlBmMacroElements : XtraUserControl
                 break;
             // The second pick redraws the picked element while the point is chosen; the first pick
             // passes no callback.
-            var point2 = _picker.PickPoint(false, data => Redraw(data.Element));
+            var point2 = _picker.PickPoint(false, data => Redraw(stationPoints));
             if(point2 is null) 
                 break;
 
@@ -451,7 +451,7 @@ public partial class xctrlBmMacroElements : XtraUserControl
             // The change is built from the chain at the first point; a cancel on the second point
             // drops it, because it is added to the line only after both points exist.
             var stationChange = BmMacroLine.ConvertStationChain(line, macro, preset, point1, xs => { });
-            var point2 = _picker.PickPoint(false, data => Redraw(data.Element));
+            var point2 = _picker.PickPoint(false, data => Redraw(stationPoints));
             if (point2 is null)
                 break;
             // The direction comes from the vector between the two picked points, set after

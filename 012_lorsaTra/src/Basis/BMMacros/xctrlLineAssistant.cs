@@ -306,14 +306,14 @@ namespace lorsaTra.Basis.BMMacros
 
                 //erster Punkt
                 if (lastPoint == null)
-                    lastPoint = _line.AddPoint(slice.First(), BmMacroLine.UpReferenceModeChanges.Relative, BmMacroLine.ForcedUpVectorModeChanges.PrevPoint);
+                    lastPoint = _line.AddPoint(slice.First(), BmMacroLine.UpReferenceModeChanges.NoChange, BmMacroLine.ForcedUpVectorModeChanges.NoChange);
                 lastPoint.StationNext = l.StationVariantStart;
 
 
                 //innere Punkte
                 foreach (var i in slice.Skip(1).Take(slice.Count - 2))
                 {
-                    lastPoint = _line.AddPoint(i, BmMacroLine.UpReferenceModeChanges.Relative, BmMacroLine.ForcedUpVectorModeChanges.PrevPoint);
+                    lastPoint = _line.AddPoint(i, BmMacroLine.UpReferenceModeChanges.NoChange, BmMacroLine.ForcedUpVectorModeChanges.NoChange);
 
                     lastPoint.StationPrev=_line.Macro.Interpolated;
                     lastPoint.StationNext = _line.Macro.Interpolated;
@@ -322,7 +322,7 @@ namespace lorsaTra.Basis.BMMacros
 
 
                 //letzter Punkt
-                lastPoint = _line.AddPoint(slice.Last(), BmMacroLine.UpReferenceModeChanges.Relative, BmMacroLine.ForcedUpVectorModeChanges.PrevPoint);
+                lastPoint = _line.AddPoint(slice.Last(), BmMacroLine.UpReferenceModeChanges.NoChange, BmMacroLine.ForcedUpVectorModeChanges.NoChange);
                 lastPoint.StationPrev = l.StationVariantEnd;
 
             }

@@ -110,8 +110,7 @@ public class xctrlNewPlan3D : XtraUserControl
                 PreFabCache.DefaultPlan3DPath
             },
             progressBarOwnerForm: ParentForm,
-            TextEditStyles.Standard,
-            OkButtonVisible: true
+            TextEditStyles.Standard
         );
         _fileLookupEdit!.ButtonClick      += FileLookupEdit_ButtonClick;
         _fileLookupEdit.EditValueChanging += FileLookupEdit_EditValueChanging;

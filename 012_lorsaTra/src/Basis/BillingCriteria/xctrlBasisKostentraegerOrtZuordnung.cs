@@ -92,9 +92,9 @@ namespace lorsaTra.Basis.BillingCriteria
         {
             simpleButtonSelectInsidePolygon.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(garvotorStandardIcons.selectPoly           , true, 24, 24);
             simpleButtonDrawSelected.ImageOptions.Image =        garvotor_Imagemanagement.Management._Instance.GetImage(garvotorStandardIcons.colorisGraphic      , true, 24, 24);
-            simpleButtonCheckSingle.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(sytaTec.Kostentraeger.Resources.Kostentraeger.check     , true, 24, 24);
+            simpleButtonCheckSingle.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(garvotorStandardIcons.check     , true, 24, 24);
             simpleButtonUncheckSingle.ImageOptions.Image= garvotor_Imagemanagement.Management._Instance.GetImage(garvotorStandardIcons.cancel_Grey         , true, 24, 24);
-            simpleButtonUncheckAll.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(sytaTec.Kostentraeger.Resources.Kostentraeger.checkBox, true, 24, 24);
+            simpleButtonUncheckAll.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(garvotorStandardIcons.checkBox, true, 24, 24);
             
             simpleButtonAssign.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(garvotorStandardIcons.Zuweisung             , true, 24, 24);
             simpleButtonUnassign.ImageOptions.Image = garvotor_Imagemanagement.Management._Instance.GetImage(garvotorStandardIcons.removeAssignment               , true, 24, 24);

@@ -6,6 +6,7 @@ using sytaTec;
 using selneVo;
 using zalroRia;
 using elleRix.IFC;
+using elleRix.Geometry;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -53,6 +54,22 @@ namespace lorsaTra.Basis.IFC
 		}
 
 		public IfcImportOptions Options => _options;
+
+		/// <summary>
+		/// Writes each property an import links to an element to the debug output.
+		/// </summary>
+		public static void HandleIfcImportLoggingForPsetLinking(ElleRixVolumeObject volume, IElleRixProperty property)
+		{
+			System.Diagnostics.Debug.WriteLine($"IFC {volume}: {property}");
+		}
+
+		/// <summary>
+		/// Writes each element whose volume an import renders to the debug output.
+		/// </summary>
+		public static void HandleIfcImportLoggingForVolumeReproduction(ElleRixVolumeObject volume)
+		{
+			System.Diagnostics.Debug.WriteLine($"IFC {volume}");
+		}
 		/// <summary>
 		/// Valid only after Ok and with at least one mode checked. All modes unchecked gives Mode
 		/// 0, which counts as cancelled.
@@ -276,7 +293,7 @@ namespace lorsaTra.Basis.IFC
 			// A method group, so every call creates a new empty temp file and returns its path.
 			BypassTempPathFactory = Path.GetTempFileName;
 			MaxDeviation = 0.08;
-			Mode = IfcImportModes.Buildings | IfcImportModes.Elements;
+			Mode = IfcImportModes.VolumesInStorage;
 			LineGroupPrefix = "IFC_";
 		}
 		[Description("Wenn diese Option gewählt ist, werden Eigenschaften aus den IFC-PropertySets interpretiert und den Volumenkörpern angehangen")]

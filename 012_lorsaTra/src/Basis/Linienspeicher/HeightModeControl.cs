@@ -68,9 +68,9 @@ namespace lorsaTra.Basis.Linienspeicher
             };
             xctrlHeightMode1.setFocusOnFixHeightInputField();
             baseModuleLineEdit._Instance.SetUseHeightMode(enable: true);
-            // The dialog is only shown when the stored mode is not TIN_NODE_HEIGHT; in that mode
+            // The dialog is only shown when the stored mode is not ByPseudoHorizon; in that mode
             // the height is taken from the mesh straight away, with no prompt.
-            if (xctrlHeightMode.ZModeDialog != baseModuleLineEdit.ZModeDef.TIN_NODE_HEIGHT)
+            if (xctrlHeightMode.ZModeDialog != baseModuleLineEdit.ZModeDef.ByPseudoHorizon)
             {
                 // A zero z is treated as having no height yet, so the input field keeps its own
                 // value and is not set to 0.
@@ -80,15 +80,15 @@ namespace lorsaTra.Basis.Linienspeicher
                 }
                 DialogResult dialogResult = XtraDialog.Show(args);
             }
-            if (xctrlHeightMode.ZModeDialog == baseModuleLineEdit.ZModeDef.LINE_HEIGHT)
+            if (xctrlHeightMode.ZModeDialog == baseModuleLineEdit.ZModeDef.IsFix)
             {
                 zcoord = xctrlHeightMode1.GetLineHeight();
             }
-            else if (xctrlHeightMode.ZModeDialog == baseModuleLineEdit.ZModeDef.TERRAIN_HEIGHT)
+            else if (xctrlHeightMode.ZModeDialog == baseModuleLineEdit.ZModeDef.ByHorizon)
             {
                 zcoord = baseModuleLineEdit._Instance.getHeightByHorizon(xcoord, ycoord);
             }
-            else if (xctrlHeightMode.ZModeDialog == baseModuleLineEdit.ZModeDef.HERIZONTAL_HEIGHT)
+            else if (xctrlHeightMode.ZModeDialog == baseModuleLineEdit.ZModeDef.ByText)
             {
                 zcoord = baseModuleLineEdit._Instance.getHeightByTextSelection();
             }
@@ -100,7 +100,7 @@ namespace lorsaTra.Basis.Linienspeicher
                 CommonDataLineVertex commonDataLineVertex = new CommonDataLineVertex(point);
                 zcoord = baseModuleLineEdit._Instance.GetCurrentLine().InterpolateNewPointHeight(commonDataLineVertex);
             }
-            else if (xctrlHeightMode.ZModeDialog == baseModuleLineEdit.ZModeDef.TIN_NODE_HEIGHT)
+            else if (xctrlHeightMode.ZModeDialog == baseModuleLineEdit.ZModeDef.ByPseudoHorizon)
             {
                 // CheckVertexZ gets this point and writes the found height into it, so Z is read
                 // back from it. The incoming zcoord is only its starting value.

@@ -294,7 +294,7 @@ namespace lorsaTra.Basis.Linienspeicher
                 {
                     var p = new System.Drawing.Point(layoutControlItemPunkte.Location.X, pictureBox1.Location.Y);
                     pictureBox1.Location = p;
-                    ixderen.LineDataFunctions.baseModuleLineEdit._Instance.HeightMode = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.POINT_HEIGHT;
+                    ixderen.LineDataFunctions.baseModuleLineEdit._Instance.HeightMode = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.ByInput;
                     ixderen.LineDataFunctions.baseModuleLineEdit._Instance.SetPointLink = true;
                     enableFromPointSequence(true);
                 }
@@ -380,7 +380,7 @@ namespace lorsaTra.Basis.Linienspeicher
                     var p = new System.Drawing.Point(layoutControlItemPointSource.Location.X, pictureBox1.Location.Y);
                     pictureBox1.Location = p;
 
-                    ZModeDialog = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.POINTSOURCE_HEIGHT;
+                    ZModeDialog = ixderen.LineDataFunctions.baseModuleLineEdit.ZModeDef.ByPseudoHorizon;
                 }
             }
         }

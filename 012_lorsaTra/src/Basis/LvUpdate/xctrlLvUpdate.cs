@@ -1383,6 +1383,15 @@ namespace lorsaTra.Basis.LvUpdate
             }
         }
 
+        /// <summary>
+        /// A right click on a node opens the same menu as its Plus button.
+        /// </summary>
+        private void treeListMain_MouseDown(object sender, MouseEventArgs e)
+        {
+            if (e.Button == MouseButtons.Right && treeListMain.CalcHitInfo(e.Location).Node?.Tag is INode node)
+                ShowPopup(node);
+        }
+
         void ShowPopup(INode node)
         {
             if(node == null || !node.Children.Any())

@@ -382,7 +382,7 @@ namespace lorsaTra.Common.DebugUI
 
             public void DrawObject(valtenia.VectorGeometry.Triangle tri)
             {
-                var res= tri.drawObject(this.GlobalGL);
+                this.GlobalGL.AddTriangle3D(tri);
             }
 
             public void DrawObject(valtenia.VectorGeometry.Edge edge)

@@ -3019,7 +3019,7 @@ namespace lorsaTra.Common.TriangulationEditor
 
                 GL.AddEdgeCollection3D(_edges, _color, Scale * _scaleMultiplier,
                     Selectable ? this : default, new TopMostGroupSpace(TopMost), DashStyle.Solid,
-                    AsArrow ? ArrowTips.Head : ArrowTips.None, allowFollowingRebuild:true, basePlateRelevant: BasePlateRelevant);
+                    AsArrow ? ArrowTips.Head : ArrowTips.None, basePlateRelevant: BasePlateRelevant);
 
                 return true;
             }
@@ -3446,8 +3446,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 GL.AddEdgeCollection3D((_startpoint.ToMediaPoint(), _endPoint.ToMediaPoint()).Yield(), _col,
                     1 * Scale,
                     groupSpace: new TopMostGroupSpace(_topMost),
-                    arrowTip: _biDrectional ? ArrowTips.HeadAndTail : ArrowTips.Head,
-                    rasterSize: 0.01 * Scale, allowFollowingRebuild:true);
+                    arrowTip: _biDrectional ? ArrowTips.HeadAndTail : ArrowTips.Head);
                 return true;
             }
 

@@ -42,7 +42,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 
                 // The old pair is removed first so that adding the new pair does not meet the
                 // triangles it replaces.
-                editable.RemoveTriangles(triangles, false, saveUndo: true);
+                editable.RemoveTriangles(triangles, false);
 
                 var t1 = triangles[0];
                 var t2 = triangles[1];
@@ -76,7 +76,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 {
                     if (t.CheckIsValid())
                     {
-                        return !editable.AddTriangle(t, scale: false);
+                        return !editable.AddTriangle(t);
                     }
                     return true;
                 });

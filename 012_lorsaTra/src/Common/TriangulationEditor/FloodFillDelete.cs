@@ -245,11 +245,11 @@ namespace lorsaTra.Common.TriangulationEditor
 
                 if (shift)
                 {
-                    hitEditableItem.RestoreTriangles(floodResult, saveUndo: true);
+                    hitEditableItem.RestoreTriangles(floodResult);
                 }
                 else
                 {
-                    hitEditableItem.RemoveTriangles(floodResult, true, saveUndo: true);
+                    hitEditableItem.RemoveTriangles(floodResult, true);
 
                 }
                 hitEditableItem.SignalRedraw3D();

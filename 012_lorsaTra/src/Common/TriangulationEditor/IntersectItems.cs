@@ -5,6 +5,7 @@ using solvino.zalroRia;
 using lorlaZa;
 using zalroRia;
 using static alveRo.Control3D;
+using TriangleCutOperation = solvino.zalroRia.TriangleCutOperation;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;

@@ -187,8 +187,8 @@ namespace lorsaTra.Common.TriangulationEditor
                     return null;
                 }
 
-                var p1 = _editor.AddPoints(_editor.DisplayRootId, limits, description: "Schnittpunkte von 2 Dreiecken");
-                var p2= _editor.AddEdges(_editor.DisplayRootId, lines, "Schnittlinie von 2 Dreiecken", false, log: false);
+                var p1 = _editor.AddPoints(_editor.DisplayRootId, limits, "Schnittpunkte von 2 Dreiecken", false);
+                var p2= _editor.AddEdges(_editor.DisplayRootId, lines, "Schnittlinie von 2 Dreiecken", false);
                 
                 _editor.RedrawTriangulation();;
                 _editor.RefreshDataSource();

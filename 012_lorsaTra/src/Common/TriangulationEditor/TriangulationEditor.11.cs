@@ -47,62 +47,7 @@ namespace lorsaTra.Common.TriangulationEditor
 {
     public partial class TriangulationEditor : BaseTriangulationEditor
     {
-        protected override void CreateCategorizedItems(out List<LayoutData> layouts, out Dictionary<string, EditableItem> keyToEditable)
-        {
-            var buttons = new List<ValueTuple<IEditorMode, DevExpress.XtraEditors.SimpleButton>>();
-            layouts = new List<LayoutData>();
-            keyToEditable = new Dictionary<string, EditableItem>();
-            foreach (var mode in InternalEditorModes)
-                buttons.Add((mode, CreateModeButton(mode)));
-            // Categories without a LayoutGroupData attribute sort last through int.MaxValue. The
-            // enum's SortOrder values set the order of the groups.
-            foreach (var g in buttons.GroupBy(t => t.Item1.EditorCategory).OrderBy(g => g.Key.TryGetAttribute<LayoutGroupDataAttribute>(out var s) ? s.SortOrder : int.MaxValue))
-            {
-                var group = CreateCategoryGroup(g);
-                var layout = CreateLayoutGroup(g.Key.TryGetAttribute<LayoutGroupDataAttribute>(out var layoutGroupAttribute) ? layoutGroupAttribute : new LayoutGroupDataAttribute(g.Key.ToString()), GroupItemDirection.Horizontal);
-                // One hidden row group per category is created the first time it is needed and
-                // shared by every mode in that category that has additional controls.
-                var additionalRowLayout = (LayoutControlGroup)null;
-                foreach (var (c, _) in g)
-                {
-                    if (c.AdditionalControls.Any())
-                    {
-                        if (additionalRowLayout == null)
-                        {
-                            additionalRowLayout = CreateLayoutGroup("Dummy", GroupItemDirection.Vertical);
-                            // The dummy group's first item is visible only in customisation, so it
-                            // stays hidden in normal use.
-                            additionalRowLayout[0].Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.OnlyInCustomization;
-                        }
-                        var editable = new BaseTriangulationEditor.EditableItem(group, layout, this, c.ImageKey, c.ToolTip);
-                        editable.Editor = c;
-                        editable.additionalLayout = additionalRowLayout;
-                        var rowGroup = CreateRowGroup(editable);
-                        var additionalControlLayout = CreateLayoutGroup(string.Empty, GroupItemDirection.Vertical, FlowDirection.LeftToRight);
-                        foreach (var additional in c.AdditionalControls)
-                        {
-                            var additionalItem = additionalControlLayout.AddItem(string.Empty, additional);
-                            additionalItem.Owner = additionalControlLayout;
-                            additionalItem.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.AlwaysVisible;
-                        }
-                        rowGroup.AddItem(additionalControlLayout);
-                        // Keyed by ImageKey. If two modes share a key, the later one replaces the
-                        // earlier in this dictionary.
-                        keyToEditable[c.ImageKey] = editable;
-                    }
-                }
-                layouts.Add((group, layout, g.Key));
-            }
-            // Click handlers are attached for every mode, including modes without additional
-            // controls, so each button switches to its own mode.
-            foreach (var (mode, button) in buttons)
-            {
-                button.Click += (s, e) => SwitchEditorMode(mode);
-            }
-        }
-
-
-        protected override ButtonPressedEventHandler GetEditDropdownClickHandler(EditableItem editable)
+        private ButtonPressedEventHandler GetEditDropdownClickHandler(EditableItem editable)
         {
             return (o, args) =>
             {

@@ -92,7 +92,7 @@ public partial class TriangulationEditor : BaseTriangulationEditor
         var options      = new RemovePointsByHeightOptions(minZ, maxZ);
         // The result of the dialog is not checked; the predicate is built from whatever the
         // options hold afterwards.
-        ReusablePropertyEditor.EditObjectDialog(options);
+        ReusablePropertyEditor.EditObjectDialog(options, "Punkte Z-Wert entfernen");
         var replace     = options.GetPredicate();
         // Snapshot taken before removal so the undo entry can restore the prior mesh.
         var triangulation = editable.CloneTriangles().AsReadOnly();
@@ -323,6 +323,17 @@ public partial class TriangulationEditor : BaseTriangulationEditor
         }
     }
 
+    /// <summary>
+    /// Triangle of the offset corners, turned so that its normal points the same way as the
+    /// normal of the source triangle.
+    /// </summary>
+    private static Triangle check_for_ccw(Point p1, Point p2, Point p3, Point source1, Point source2, Point source3)
+    {
+        var normal = new Triangle(p1, p2, p3, false).NormalVector;
+        var sourceNormal = new Triangle(source1, source2, source3, false).NormalVector;
+        return Vector3d.Dot(normal, sourceNormal) < 0 ? new Triangle(p1, p3, p2, false) : new Triangle(p1, p2, p3, false);
+    }
+
     private void CreateConvexClone(EditableItem item)
     {
         // A planar point set has no 3D hull, so the hull is skipped and a message is shown
@@ -381,7 +392,7 @@ public partial class TriangulationEditor : BaseTriangulationEditor
         // Both removals are grouped into one undo step so the swap reverts as a unit.
         PushUndo(new AggregateUndoRedo(new IUndoRedo[]
         {
-                new RemoveTriangleUndoRedo(item, removed),
+                new RemoveTriangleUndoRedo(item, removed, false),
                 new RemoveTriangleUndoRedo(item, trash, true),
         }, "Länschen und Müllhalde austauschen"));
         RedrawTriangulation();

@@ -139,7 +139,7 @@ namespace lorsaTra.Common.TriangulationEditor
 			}
 			// Grouped mode joins connected edges into graphs and gives one box per graph.
 			return from g in EdgeExtensions.ToGraphs(source)
-				select g.GetExtents3D();
+				select g.GetAllEdges().SelectMany(e => e.Points).ToList().GetExtents3D();
 		}
 
 		private void simpleButtonErrorForward_Click(object sender, EventArgs e)

@@ -125,14 +125,14 @@ namespace lorsaTra.Common.TriangulationEditor
 						}
 					}
 
-					var options = MeshMedic.Options.Default.With((o) => { o.Mode = MeshMedic.MedicModes.Fix; });
+					var options = MeshMedic.Options.Default.With((o) => { o.Mode = MeshMedic.MedicModes.All; });
 					var repairedPosZ = MeshMedic.RepairTriangulation(posZ, options);
 					var repairedNegZ = MeshMedic.RepairTriangulation(negZ, options);
 					// The name is asked for only after repair, so the user is not prompted when
 					// nothing survives. Declining the prompt exports nothing.
 					if (repairedPosZ.Count == 0 && repairedNegZ.Count == 0)
 						return;
-					else if (!ReusablePopup.TryGetResult("1. Bitte Objekt Name für ein neues Objekt wählen:", "Neues Objekt", out string newObjectName))
+					if (!ReusablePopup.TryGetResult("1. Bitte Objekt Name für ein neues Objekt wählen:", "Neues Objekt", out string newObjectName))
 						return;
 					// Points are converted to constrainedTriangulationVertex before ApplyData,
 					// because the horizon triangulation works on that vertex type.
@@ -500,7 +500,7 @@ namespace lorsaTra.Common.TriangulationEditor
 				var positions = rayHit.HitPositionsOrderedByWeights();
 				// Keeps the two vertices nearest the hit in world space. These form the triangle
 				// edge closest to the hit.
-				List<Point> edgePoints = positions.Select(v => new Point(modelTransform.Transform(v.ToPoint3D()))).Take(2).ToList();
+				List<Point> edgePoints = positions.Select(v => modelTransform.Transform(v.ToPoint3D()).ToValtenia()).Take(2).ToList();
 				return new Edge(edgePoints[0], edgePoints[1]);
 			}
 

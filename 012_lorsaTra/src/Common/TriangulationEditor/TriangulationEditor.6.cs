@@ -53,7 +53,7 @@ public partial class TriangulationEditor : BaseTriangulationEditor
             foreach (KeyValuePair<EditableItem, (IReadOnlyList<Triangle> removed, IReadOnlyList<Triangle> added)> kvp in _trianglesChanged)
             {
                 _ = kvp.Key.RemoveTriangles(kvp.Value.removed, false);
-                _ = kvp.Key.AddTriangles(kvp.Value.added, combineToPolygons: true);
+                _ = kvp.Key.AddTriangles(kvp.Value.added);
                 kvp.Key.SignalRedraw3D();
             }
         }
@@ -69,8 +69,8 @@ public partial class TriangulationEditor : BaseTriangulationEditor
             foreach (KeyValuePair<EditableItem, (IReadOnlyList<Triangle> removed, IReadOnlyList<Triangle> added)> kvp in _trianglesChanged)
             {
                 _ = kvp.Key.RemoveTriangles(kvp.Value.added, false);
-                _ = kvp.Key.Trash.RemoveTrash(kvp.Value.removed, combineToPolygons: true);
-                _ = kvp.Key.AddTriangles(kvp.Value.removed, combineToPolygons: true);
+                _ = kvp.Key.Trash.RemoveTrash(kvp.Value.removed);
+                _ = kvp.Key.AddTriangles(kvp.Value.removed);
                 kvp.Key.SignalRedraw3D();
             }
         }

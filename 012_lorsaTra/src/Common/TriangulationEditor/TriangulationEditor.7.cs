@@ -22,7 +22,6 @@ using SharpDX.Mathematics;
 using System.Windows.Input;
 using System.Windows.Media;
 using static solvino.zalroRia.MeshMedic.PointReduction;
-using static alveRo.Control3D.RayCaster;
 using System.Windows;
 using Color = System.Drawing.Color;
 using Keys = System.Windows.Forms.Keys;
@@ -78,7 +77,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 // corners, which are the new edges the split will create.
                 foreach (Triangle triangle in visualisationTriangles)
                 {
-                    Vector triangleNormal = triangle.NormalVector;
+                    Vector3d triangleNormal = triangle.NormalVector;
                     _edgesIndicator.AddDrawable(new SimpleEdgeIndicator(newPoint, triangle.Vertex1, Color.Blue, _editor.UI3DScale, 0.1, true));
                     _edgesIndicator.AddDrawable(new SimpleEdgeIndicator(newPoint, triangle.Vertex2, Color.Yellow, _editor.UI3DScale, 0.1, true));
                     _edgesIndicator.AddDrawable(new SimpleEdgeIndicator(newPoint, triangle.Vertex3, Color.Red, _editor.UI3DScale, 0.1, true));

@@ -80,7 +80,7 @@ namespace lorsaTra.Common.TriangulationEditor
 
             protected Triangle[] Triangulate(IReadOnlyList<Edge> edges, HashSet<IEdge> borders, bool isCorrectlyOriented = true, Plane triangulationPlane = null)
             {
-                var triangles = LineOffsetTriangulator.Triangulate(edges, triangulationPlane, useAdvancedAI: false);
+                var triangles = LineOffsetTriangulator.Triangulate(edges, plane: triangulationPlane);
 
                 // An empty result is reported to the user and turned into null, so callers must
                 // handle null rather than an empty array.

@@ -31,9 +31,9 @@ namespace lorsaTra.Common.TriangulationEditor
 
             public ConstructTriangle(TriangulationEditor editor) : base(editor)
             {
-                _point1Indicator = new PointIndicator(System.Drawing.Color.Yellow, _editor.UI3DScale, pointSize: 4f);
-                _point2Indicator = new PointIndicator(System.Drawing.Color.Red, _editor.UI3DScale, pointSize: 4f);
-                _point3Indicator = new PointIndicator(System.Drawing.Color.Blue, _editor.UI3DScale, pointSize: 4f);
+                _point1Indicator = new PointIndicator(System.Drawing.Color.Yellow, _editor.UI3DScale, baseSideLength: 4f);
+                _point2Indicator = new PointIndicator(System.Drawing.Color.Red, _editor.UI3DScale, baseSideLength: 4f);
+                _point3Indicator = new PointIndicator(System.Drawing.Color.Blue, _editor.UI3DScale, baseSideLength: 4f);
                 _pointIndicators = new[] { _point1Indicator, _point2Indicator, _point3Indicator };
 
                 _triangleIndicator = new TriangleIndicator(System.Drawing.Color.Orange, _editor.UI3DScale);
@@ -164,7 +164,7 @@ namespace lorsaTra.Common.TriangulationEditor
                         return null;
                     }
 
-                    Triangle triangle = new Triangle(_pointBuffer[0], _pointBuffer[1], point, forceRightHanded:false);
+                    Triangle triangle = new Triangle(_pointBuffer[0], _pointBuffer[1], point);
                     if (!item.AddTriangle(triangle))
                     {
                         _pointBuffer.Clear();

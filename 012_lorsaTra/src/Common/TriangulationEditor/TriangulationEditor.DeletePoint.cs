@@ -30,10 +30,10 @@ namespace lorsaTra.Common.TriangulationEditor
 
             public DeletePoint(TriangulationEditor editor) : base(editor)
             {
-                _pointIndicator = new PointIndicator(System.Drawing.Color.Red, _editor.UI3DScale, 4f, pickable: true);
+                _pointIndicator = new PointIndicator(System.Drawing.Color.Red, _editor.UI3DScale, 4f);
                 // Half-transparent red preview; the post effect is swapped to green while Shift is
                 // held.
-                _affectedTrianglesIndicator = new TriangulationIndicator(System.Drawing.Color.FromArgb(128, System.Drawing.Color.Red), _editor.UI3DScale, GetXRayGridPostEffects(Colors.Red), addToGeometryDisplay:true);
+                _affectedTrianglesIndicator = new TriangulationIndicator(System.Drawing.Color.FromArgb(128, System.Drawing.Color.Red), _editor.UI3DScale, GetXRayGridPostEffects(Colors.Red));
                 _options = new Options() { IsLocalDeletion=false};
             }
 
@@ -128,7 +128,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 foreach (var (item, triangles) in targets)
                 {
                     // remove all triangles that point to this point
-                    int changed = item.RemoveTriangles(triangles, forceSourceChange: true);
+                    int changed = item.RemoveTriangles(triangles);
 
                     // Clones are taken after the removal call, which is fine only while removal
                     // leaves the passed triangles unchanged.

@@ -86,7 +86,7 @@ namespace lorsaTra.Common.TriangulationEditor
             {
                 if (item == null) return null;
 
-                bool changed = item.RemoveTriangle(t, forceSourceChange: true);
+                bool changed = item.RemoveTriangle(t);
 
                 _editor.RedrawTriangulation();
 

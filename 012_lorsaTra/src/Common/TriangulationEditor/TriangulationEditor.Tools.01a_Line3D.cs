@@ -84,7 +84,7 @@ namespace lorsaTra.Common.TriangulationEditor
                     return null;
                 // The regular triangulation is tried first; only when it yields no triangles is
                 // the point sequence handed to the hole triangulator as a fallback.
-                var changedTriangles = base.Triangulate(_pointBuffer);
+                var changedTriangles = base.Triangulate(_pointBuffer, null);
                 if (changedTriangles.Length == 0)
                 {
                     var res = garvotorMessageBox.ShowMessage(
@@ -138,7 +138,7 @@ namespace lorsaTra.Common.TriangulationEditor
                     return;
                 }
 
-                var point = PickPoint(rayHit, ModifierKeys, allowWireFrameInference: true);
+                var point = PickPoint(rayHit, ModifierKeys);
                 _polyLineIndicator.SetPreviewPoint(point);
                 _polyLineIndicator.Enable();
                 _currentPointIndicator.Update(point);
@@ -160,7 +160,7 @@ namespace lorsaTra.Common.TriangulationEditor
             public override IUndoRedo? MouseDown(ConnectedRayHitTestResult rayHit,
                 System.Windows.Input.MouseEventArgs args)
             {
-                var point = PickPoint(rayHit, ModifierKeys, allowWireFrameInference: true);
+                var point = PickPoint(rayHit, ModifierKeys);
 
                 return ProcessPoint(point);
             }

@@ -98,7 +98,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 }
 
                 borderSet = borderEdges.ToHashSet<IEdge>(Edge.TwoWayEquality);
-                return borderEdges.ToPointSequence().ToArray();
+                return solvino.drareTra.EdgeExtensions.ToPointSequence(borderEdges).ToArray();
             }
 
             public override void UpdateMove(ConnectedRayHitTestResult? rayHit)
@@ -178,7 +178,7 @@ namespace lorsaTra.Common.TriangulationEditor
                         return null;
                     }
 
-                    changedTriangles = Triangulate(border, border.ToHashSet(Edge.TwoWayEquality), false);
+                    changedTriangles = Triangulate(border, border.ToHashSet<IEdge>(Edge.TwoWayEquality), false);
                 }
 
                 if (changedTriangles == null || changedTriangles.Length == 0)
@@ -189,7 +189,7 @@ namespace lorsaTra.Common.TriangulationEditor
                     return null;
                 // The item is changed before the undo entry is built; the entry's removed side
                 // stays empty because filling a hole only adds triangles.
-                item.AddTriangles(changedTriangles,signalRedraw3D:false);
+                item.AddTriangles(changedTriangles, suppressUpdate: true);
                 var undoRedoMap = CreateDefaultUndoRedoMap();
                 undoRedoMap[item] = (
                     Array.Empty<Triangle>(),

@@ -366,6 +366,14 @@ namespace lorsaTra.Common.TriangulationEditor
                 comboBoxEditMainTriangulation.SelectedIndex = 0;
         }
 
+        /// <summary>
+        /// Nothing in the program opens a database debug console beside the editor, so there is
+        /// none to hide when the control goes.
+        /// </summary>
+        private static void HideMongodbDebugConsole()
+        {
+        }
+
         /// <inheritdoc/>
         public override void RedrawTriangulation()
         {

@@ -10,6 +10,6 @@ namespace lorsaTra.Common.TriangulationEditor
             Name = "xctrlMeshMedicMode";
         }
 
-        public event System.Action<object> CloseRequest;
+        public event System.Action<solvino.zalroRia.MeshMedic.MedicModes> CloseRequest;
     }
 }

@@ -17,6 +17,7 @@ using calvaTec.DataStructures;
 using caltaBex;
 using fennoNor.garvotor_common;
 using alveRo;
+using lorsaTra.Common.Extensions;
 
 namespace lorsaTra.Common.TriangulationEditor
 {
@@ -42,6 +43,22 @@ namespace lorsaTra.Common.TriangulationEditor
 
         private void simpleButtonCancel_Click(object sender, EventArgs e)
         {
+            CloseRequested?.Invoke();
+        }
+
+        /// <summary>
+        /// Hands the checked rows of the grid to the selected group, which adds them to the
+        /// editor, and closes the panel.
+        /// </summary>
+        private void simpleButtonImport_Click(object sender, EventArgs e)
+        {
+            if (comboBoxEditImportGroup.EditValue is not IImportGroupWrapper wrapper)
+                return;
+            var selectedItems = gridView.GetSelectedRows()
+                .Select(r => GetDataSourceItem(gridView.GetDataSourceRowIndex(r))).ToList();
+            wrapper.AddToEditor(_editor, selectedItems);
+            _editor.RefreshDataSource();
+            _editor.RedrawTriangulation();
             CloseRequested?.Invoke();
         }
 
@@ -215,6 +232,12 @@ namespace lorsaTra.Common.TriangulationEditor
                     editor.AddPolyline(id, points, newLine.DisplayName);
                 }
             }
+
+            public override IEnumerable<ImportItemWrapper<CommonDataNamedLine>> GetItems()
+            {
+                // One grid row per line of the group, labelled with the line's name.
+                return Enumerable.Range(0, _item.GetLineCount()).Select(_item.GetLineAt).Select(l => new ImportLineWrapper(l.Name, l));
+            }
         }
 
         private sealed partial class ImportPointGroupWrapper(string name, CommonDataPointGroupBase item) :
@@ -233,7 +256,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 {
                     // The point is added before the style lookup. Every selected point therefore
                     // appears, even when it has no 3D symbol.
-                    editor.AddPoints(id, [new Point(commonDataNamedPoint.Value)], commonDataNamedPoint.DisplayName);
+                    editor.AddPoints(id, [new Point(commonDataNamedPoint.Value)], commonDataNamedPoint.DisplayName, false);
 
                     ObreDex.GARVOTORStylePoint? stylePoint = CommonDataStyleConnection.GetPointStyleByCode(
                         commonDataNamedPoint.Value.Code,
@@ -260,6 +283,12 @@ namespace lorsaTra.Common.TriangulationEditor
                     }
                 }
             }
+
+            public override IEnumerable<ImportItemWrapper<CommonDataNamedPoint>> GetItems()
+            {
+                // One grid row per point of the group, labelled with the point's name.
+                return _item.GetPointList().Select(p => new ImportPointWrapper(p.Name, p));
+            }
         }
 
         /// <summary>
@@ -279,7 +308,7 @@ namespace lorsaTra.Common.TriangulationEditor
                 {
                     editor.AddPoints(id,
                         [new Point(commonDataNamedPoint.Value.InsertPoint)],
-                        commonDataNamedPoint.DisplayName);
+                        commonDataNamedPoint.DisplayName, false);
 
                     var file3D = commonDataNamedPoint.Value.Symbol3DFile;
                     if (file3D == null)
@@ -373,6 +402,7 @@ namespace lorsaTra.Common.TriangulationEditor
             public string Symbol3D => Value.Symbol3DFile?.Name ?? "Kein Symbol vorhanden";
         }
 
+        [DisplayName("3D-Hintergrundpläne")]
         private sealed class Plans3DGroupWrapper(string name, zendaZa.Plans3D.Plans3DStorage storage)
             : ImportGroupWrapper<zendaZa.Plans3D.Plans3DStorage, zendaZa.Plans3D.Plan3D>(name, storage)
         {

@@ -146,7 +146,7 @@ namespace lorsaTra.Common.garvotor_linkEditor
             {
                 // Unchecking any node restores the original object states. In object-list mode
                 // this does nothing.
-                _linkedObjects?.ApplyObjectStates(ApplyInteractiveObjectStateType.RESTORE_ORIGINAL);
+                _linkedObjects?.ApplyObjectStates(ApplyInteractiveObjectStateType.Reset);
             }
         }
 

@@ -24,7 +24,7 @@ public static class CuttableExtensions
 	/// Yields exactly one volume per body; the lazy iterator only runs when enumerated, so each
 	/// enumeration builds a new copy.
 	/// </summary>
-	public static IEnumerable<VolumeObject3D> MakeViewerVolumes(this ICuttableBody cuttable, GARVOTORMaterial overrideMat)
+	public static IEnumerable<VolumeObject3D> MakeViewerVolumes(this ICuttableBody cuttable, GARVOTORMaterial overrideMat = null)
 	{
 		VolumeObject3D leaf = cuttable.VolumeObject;
 		VolumeObject3D val = new VolumeObject3D
@@ -39,7 +39,7 @@ public static class CuttableExtensions
 			DrawWithConnectedObject = true
 		};
 		val._Container.ApplyData(cuttable.VolumeObject._Container.EnumerateAllTriangles(), (IEqualityComparer<Point>)null);
-		if (cuttable is CuttableBody cuttableBody && cuttableBody.CuttableType == CuttableBody.CuttableTypes.Opening)
+		if (cuttable is CuttableBody cuttableBody && cuttableBody.CuttableType == CuttableBody.CuttableTypes.Area)
 		{
 			// The opening copy is shifted 0.0001 down so it does not sit exactly on the original
 			// faces, which would z-fight in the viewer.
@@ -56,6 +56,24 @@ public static class CuttableExtensions
 		yield return val;
 	}
 
+	/// <summary>
+	/// Mesh and "name=value" properties of a drawn volume, for the viewer's measure button; other
+	/// drawables have neither.
+	/// </summary>
+	public static (TriangulationContainer, IReadOnlyList<string>) Triangulation(this garvotor_interface_drawable drawable)
+	{
+		VolumeObject3D volume = drawable as VolumeObject3D;
+		return (volume?._Container, volume?.Properties.Get().ListOfProperties.Select((PropertyBase p) => p.Name + "=" + p.GetValueString()).ToList().AsReadOnly());
+	}
+
+	/// <summary>
+	/// The D11 quantities of the cuttables, in their order.
+	/// </summary>
+	public static IReadOnlyList<callator.mengenObj> GetQty(this IEnumerable<ICuttable> cuttables)
+	{
+		return cuttables.SelectMany((ICuttable c) => c.ExportD11()).Cast<callator.mengenObj>().ToList().AsReadOnly();
+	}
+
 	public static void ShowVolumes(this IEnumerable<ICuttable> cuttablesInside, IEnumerable<ICuttable> cuttablesOutside, IWin32Window owner)
 	{
 		TriangulationViewer<garvotor_interface_drawable> viewer = new TriangulationViewer<garvotor_interface_drawable>();
@@ -68,13 +86,13 @@ public static class CuttableExtensions
 			// list.
 			return ((TriangulationContainer)((val == null) ? null : val._Container), (IReadOnlyList<string>)((val == null) ? null : val.Properties.Get().ListOfProperties.Select((PropertyBase p) => p.Name + "=" + p.GetValueString()).ToList().AsReadOnly()));
 		});
-		int newRoot = viewer.GetNewRoot("Inside", setToSelected: true);
+		int newRoot = viewer.GetNewRoot("Inside", visible: true);
 		foreach (ICuttable cuttable in cuttablesInside)
 		{
 			SplashScreenBaustellenManager.ChangeText("Volumen aufbereiten");
 			foreach (VolumeObject3D item in cuttable.GetLeafs().SelectMany((ICuttableBody v) => v.MakeViewerVolumes(null)))
 			{
-				viewer.AddLeaf(newRoot, item, item._Name, true, setToVisible: true);
+				viewer.AddLeaf(newRoot, item, item._Name, true, treeListVisible: true);
 			}
 		}
 		SplashScreenBaustellenManager.ChangeText("Daten aufbereiten");
@@ -86,7 +104,7 @@ public static class CuttableExtensions
 		// Outside volumes are red and opaque, grouped under one root leaf rather than one leaf
 		// each.
 		viewer.AddAsRootLeaf(new GroupedDrawable(from v in cuttablesOutside.SelectMany((ICuttable i) => i.GetLeafs()).SelectMany((ICuttableBody v) => v.MakeViewerVolumes(negativeMat))
-			select v), "Outside", setToSelected: true, setToVisible: true);
+			select v), "Outside", visible: true, treeListVisible: true);
 		// Collapsing waits for Load, once the tree nodes exist.
 		viewer.Load += delegate
 		{

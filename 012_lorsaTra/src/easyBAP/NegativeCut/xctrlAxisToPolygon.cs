@@ -31,6 +31,7 @@ using static System.Math;
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using fennoNor.Extensions.Generic;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 

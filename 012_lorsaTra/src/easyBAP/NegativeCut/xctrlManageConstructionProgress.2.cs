@@ -142,13 +142,13 @@ namespace lorsaTra.easyBAP.NegativeCut
                 // The Dummy value means the picker chose removal, so the row is removed instead of
                 // being assigned a tag.
                 if(ReferenceEquals(((PopupBaseEdit)s).EditValue, TreeListItemExtensions.Dummy))
-                    EditButton(lookupTreeList.FocusedNode, ButtonFunctionalities.Remove);
+                    EditButton(mainTreeList.FocusedNode, ButtonFunctionalities.Remove);
                 else
                 {
-                    // An unbound record under the focused node takes precedence. Otherwise the tag
-                    // is read from the edit value, which is assumed to be a TagTreeItem.
-                    garvotor_common::ConstructionTag selectedTag = ((lookupTreeList.FocusedNode.Tag as TagTreeItem) as ConstructionTagUnboundRecord)?.Tag ?? ((TagTreeItem)((PopupBaseEdit)s).EditValue).Tag;
-                    EditTag(lookupTreeList.FocusedNode, selectedTag, false);
+                    // The item focused in the chooser takes precedence. Otherwise the tag is read
+                    // from the edit value when that is a TagTreeItem.
+                    garvotor_common::ConstructionTag selectedTag = (lookupTreeList.GetDataRecordByNode(lookupTreeList.FocusedNode) as TagTreeItem)?.Value ?? (((PopupBaseEdit)s).EditValue as TagTreeItem)?.Value;
+                    EditTag(mainTreeList.FocusedNode, selectedTag, false);
                 }
             };
             repo.BeforePopup += (s, e) =>
@@ -157,13 +157,38 @@ namespace lorsaTra.easyBAP.NegativeCut
                 // instead of focusing a block.
                 int nodeId = Convert.ToInt32(((PopupBaseEdit)s).EditValue);
                 if(nodeId < 1) lookupTreeList.UnselectAll();
-                else lookupTreeList.SetFocusedNode(CurrentModel.GetBlockTag(nodeId));
+                else lookupTreeList.SetFocusedNode(lookupTreeList.FindNodeByKeyID(nodeId));
             };
             lookupTreeList.CustomDrawNodeCell += (s, e) =>
             {
                 if(!e.Node.HasChildren) return;
             };
             tagTree = lookupTreeList;
+        }
+
+        /// <summary>
+        /// Runs a row button's function on the node, as a click on that button does.
+        /// </summary>
+        void EditButton(TreeListNode node, ButtonFunctionalities func)
+        {
+            if(node?.Tag is IEditableHierarchyNode editable)
+                editable.Execute(node, func);
+        }
+
+        /// <summary>
+        /// Puts the tag on the milestone row held by the node and shows it; with redraw the 2D
+        /// view is drawn again too. Other rows and a null tag are left unchanged.
+        /// </summary>
+        void EditTag(TreeListNode node, garvotor_common::ConstructionTag tag, bool redraw)
+        {
+            if(tag == null || !(node?.Tag is ConstructionTagNode row) || row.Readonly)
+                return;
+
+            row.Tag = tag;
+            UpdateNode(node);
+
+            if(redraw)
+                Redraw2D();
         }
 
         /// <summary>
@@ -286,7 +311,7 @@ namespace lorsaTra.easyBAP.NegativeCut
             // A transparency of 0 with crimson makes the negative stand out from the per-day
             // volumes.
             var negativeMat = new ObreDex.GARVOTORMaterial() { _Farbe = Color.Crimson, _Transparenz = 0 };
-            var negDrawable = cutted.SelectMany(i => i.GetLeafs()).SelectMany(v => v.MakeViewerVolumes(_ => new[] { negativeMat }));
+            var negDrawable = cutted.SelectMany(i => i.GetLeafs()).SelectMany(v => v.MakeViewerVolumes(negativeMat));
             var tl = viewer.AddAsRootLeaf(new GroupedDrawable(negDrawable), "Negative model");
             // The negative root is toggled once the viewer has loaded, which is intended to start
             // it hidden.
@@ -316,7 +341,7 @@ namespace lorsaTra.easyBAP.NegativeCut
             var exportFlags = (ExportModes)checkedComboBoxEditExportMode.EditValue;
 
             if(exportFlags.HasFlag(ExportModes.D11_Pipeline))
-                ExportD11(visible, exportFlags);
+                ExportD11(paritioned.SelectMany(g => g), exportFlags);
 
             if(exportFlags.HasFlag(ExportModes.CPIXML_Pipeline))
                 ExportCpixml(paritioned, exportFlags);

@@ -110,6 +110,26 @@ namespace lorsaTra.easyBAP.NegativeCut
         }
 
 
+        /// <summary>
+        /// Export tree of the cuts, built like a project export: one root part per day, named by
+        /// the date and carrying the date as a property under the given name, holding the cut
+        /// volumes of that day. The options' post-processing runs on the finished tree.
+        /// </summary>
+        private CpixmlExportTool GetExportHierarchy(IEnumerable<IGrouping<DateTime, (DateTime Date, IReadOnlyList<ICuttable> tuples)>> cutsPerDay, CPIXMLExportOptions options, string datePropertyName)
+        {
+            var tool = new CpixmlExportTool(sytaTec.Leistungsverzeichnis.Instance.OZMask);
+            foreach (var day in cutsPerDay)
+            {
+                var date = CpixmlExportTool.FormatHelper.GetDateString(day.Key);
+                var root = tool.NewRoot(date);
+                root.AddProperty(new CpixmlExportTool.PropertyStringCpixml(datePropertyName, date, options.PropertyPrefix), false);
+                foreach (var cuttable in day.SelectMany(d => d.tuples))
+                    cuttable.ExportCPIXML(tool, root, options);
+            }
+            options.PostProcess(tool);
+            return tool;
+        }
+
         void ExportMMC(IEnumerable<IGrouping<DateTime, (DateTime Date, IReadOnlyList<ICuttable> tuples)>> cutsPerDay)
         {
             var options = new MMCExportOptions(ParentForm);
@@ -129,7 +149,7 @@ namespace lorsaTra.easyBAP.NegativeCut
                 mmcFile = dlg.FileName;
             }
 
-            var container = exportHierarchy.ExportMMC(options, sytaTec.Leistungsverzeichnis.Instance, options.Format == solsaBex.MmcFileFormats.MMC_01);
+            var container = exportHierarchy.ExportMMC(options, sytaTec.Leistungsverzeichnis.Instance, options.Format == solsaBex.MmcFileFormats.IFC);
             // When the container has no links, the user is warned, but the file is still saved.
             if (container.Links.Single().LinkTable.Link.Count == 0)
             {
@@ -236,13 +256,13 @@ namespace lorsaTra.easyBAP.NegativeCut
                 ExportMMC(cutsPerDay);
         }
 
-        private async void ExportD11(IEnumerable<ICuttable> cuttables, ExportModes modes)
+        private async void ExportD11(IEnumerable<(DateTime Date, IReadOnlyList<ICuttable> Cuts)> cuttables, ExportModes modes)
         {
-            // Cuts are grouped by calendar day, and each day becomes one (date, list) tuple. The
-            // second GroupBy on that date gives one group per day holding a single tuple, and the
-            // groups are sorted by ascending date. ToList runs the grouping here, before the work
-            // moves to another thread.
-            var cutsPerDay = cuttables.GroupBy(x => x.Modified.Date).Select(x => (x.Key, (IReadOnlyList<ICuttable>)x.ToList())).GroupBy(x => x.Key).OrderBy(x=> x.Key).ToList();
+            // Cuts are grouped by the calendar day they were cut on, and each day becomes one
+            // (date, list) tuple. The second GroupBy on that date gives one group per day holding a
+            // single tuple, and the groups are sorted by ascending date. ToList runs the grouping
+            // here, before the work moves to another thread.
+            var cutsPerDay = cuttables.GroupBy(x => x.Date.Date).Select(x => (x.Key, (IReadOnlyList<ICuttable>)x.SelectMany(c => c.Cuts).ToList())).GroupBy(x => x.Key).OrderBy(x=> x.Key).ToList();
 
             // The button is locked and relabelled while the export runs. The finally block puts
             // back the saved text and enables it again, even if an export throws.

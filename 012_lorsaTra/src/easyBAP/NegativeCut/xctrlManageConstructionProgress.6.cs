@@ -395,9 +395,26 @@ namespace lorsaTra.easyBAP.NegativeCut
                 if (Readonly)
                     throw new InvalidOperationException();
 
-                // A new milestone starts as WorkStart with empty texts. Its date is taken from
+                // A new milestone starts as a free tag with empty texts. Its date is taken from
                 // GetLastDate.
-                Add(current, new ConstructionTag(ConstructionTagType.WorkStart, string.Empty, string.Empty), this.GetLastDate(), addScaffolding: true, addInvoice: true);
+                Add(current, new ConstructionTag(ConstructionTagType.Free, string.Empty, string.Empty), this.GetLastDate(), addScaffolding: true, addInvoice: true);
+            }
+
+            /// <summary>
+            /// The milestone's row is appended under current; addScaffolding keeps it in this
+            /// collection, addInvoice records its completed tag on the area of the invoice.
+            /// </summary>
+            private void Add(TreeListNode current, ConstructionTag tag, DateTime date, bool addScaffolding, bool addInvoice)
+            {
+                ConstructionTagNode node = new(this, current, tag, date);
+
+                if (addScaffolding)
+                    _tags.Add(node);
+
+                if (addInvoice)
+                    Parent.Area.AddTag(node.CompletedTag);
+
+                Owner.UpdateDateEdits();
             }
 
             /// <summary>

@@ -197,7 +197,7 @@ namespace lorsaTra.easyBAP.NegativeCut
 
                         // PickProject fills boq through ref; boq is read further down only once a
                         // project was returned.
-                        Gaeb365Api.Project proj = GAEB365ProjectPicker.PickProject(ref boq, api);
+                        Gaeb365Api.Project proj = GAEB365ProjectPicker.PickProject(out boq, api);
 
                         // Every early return inside this block pops the instance first, so the
                         // push/pop pairing stays balanced on each exit path.

@@ -204,6 +204,12 @@ namespace lorsaTra.easyBAP.NegativeCut
         #region Methods
         private static void ClearErrors() => GARVOTOR_errorList._Instance.clearErrors();
 
+        /// <summary>
+        /// Once the control is gone, the areas it drew on the temporary layer are cleared from the
+        /// plan.
+        /// </summary>
+        private void Ack(object sender, EventArgs e) => _localGraphics1.ClearTemporaryGraphicAndRedrawAll();
+
         private static void ShowErrors()
         {
             // The dialog is shown only when the error list holds warnings or errors. Its cancel
@@ -356,11 +362,11 @@ namespace lorsaTra.easyBAP.NegativeCut
                     break;
 
                 case InvoiceCollectionNode invoices:
-                    invoices.Invoices.SelectMany(i => i.AreaList).ForEach(a => tgl.AddPolyline2D(a.Area));
+                    invoices.Invoices.SelectMany(i => i.AreaList).ForEach(a => a.Area.drawObject(tgl));
                     break;
 
                 case InvoiceNode invoice:
-                    invoice.AreaList.ForEach(a => tgl.AddPolyline2D(a.Area));
+                    invoice.AreaList.ForEach(a => a.Area.drawObject(tgl));
                     break;
             }
 
@@ -369,9 +375,9 @@ namespace lorsaTra.easyBAP.NegativeCut
 
         private void UpdateDateEdits()
         {
-            // Every invoice can contribute several dates, and all of them are flattened into one
+            // Every invoice can contribute several dates (the completion dates of its areas), and all of them are flattened into one
             // sequence, so the range spans the earliest and latest date across all invoices.
-            var dates = _invoices.Model.AllInvoices.SelectMany(i => i.Date);
+            var dates = _invoices.Model.AllInvoices.SelectMany(i => i.Areas).SelectMany(a => a.CompletedTags).Select(t => t.CompletedDate);
             // With no invoices or no dates, both editors fall back to today, so the casts in
             // StartDate and EndDate always find a DateTime.
             if (!dates.Any())

@@ -77,9 +77,9 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
 
             lvAuswahl.prepareControlForPositionEdit(gmobj, currentPositions);
 
-            lvAuswahl.ShowForm(formCaption, MainForm._Instance,
-                formIcon,
-                initializeForm: InitializeForm);
+            lvAuswahl.ShowForm(formCaption, MainForm._Instance, true,
+                formSvgImage: formIcon,
+                postInit: InitializeForm);
 
             if (!lvAuswahl.Accepted)
             {
@@ -242,8 +242,8 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
                 lvAuswahl.prepareControlForPositionEdit(null, poslistEditMode, byObjectType);
             }
 
-            lvAuswahl.ShowForm(("Position zuordnen"), MainForm._Instance,
-                initializeForm: InitializeForm);
+            lvAuswahl.ShowForm(("Position zuordnen"), MainForm._Instance, true,
+                postInit: InitializeForm);
 
             accepted = lvAuswahl.Accepted;
 

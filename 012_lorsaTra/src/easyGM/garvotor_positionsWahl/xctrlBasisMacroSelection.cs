@@ -82,7 +82,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
         {
             try
             {
-                this.simpleButton_PickInsertPoint.Image = Management._Instance.GetImage(PictureID.Einfuegepunkt, true, 24, 24);
+                this.simpleButton_PickInsertPoint.Image = Management._Instance.GetImage("Einfuegepunkt", true, 24, 24);
             }
             catch
             {

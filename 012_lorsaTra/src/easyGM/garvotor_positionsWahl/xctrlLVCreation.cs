@@ -41,11 +41,11 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
 
             _options = Array.AsReadOnly(new CheckButton[] { checkButtonFromObject, checkButtonWithoutPosition, checkButtonWithPosition });
             checkButtonFromObject.LookAndFeel.UseDefaultLookAndFeel = false;
-            checkButtonFromObject.LookAndFeel.SkinName = B.DefaultLookAndFeel;
+            checkButtonFromObject.LookAndFeel.SkinName = DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName;
             checkButtonWithoutPosition.LookAndFeel.UseDefaultLookAndFeel = false;
-            checkButtonWithoutPosition.LookAndFeel.SkinName = B.DefaultLookAndFeel;
+            checkButtonWithoutPosition.LookAndFeel.SkinName = DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName;
             checkButtonWithPosition.LookAndFeel.UseDefaultLookAndFeel = false;
-            checkButtonWithPosition.LookAndFeel.SkinName = B.DefaultLookAndFeel;
+            checkButtonWithPosition.LookAndFeel.SkinName = DevExpress.LookAndFeel.UserLookAndFeel.Default.SkinName;
         }
 
         public xctrlLVCreation(Mode _mode) : this()

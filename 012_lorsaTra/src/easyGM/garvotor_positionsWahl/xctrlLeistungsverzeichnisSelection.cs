@@ -20,7 +20,6 @@ using solvino;
 using calvaTec.DataStructures;
 using calvaTec;
 using DevExpress.XtraGrid.Views.Grid.ViewInfo;
-using static solvino.Einheiten.UnitsHelper;
 using torvaRel;
 using DevExpress.XtraEditors.DXErrorProvider;
 using solvino.drareTra;
@@ -257,7 +256,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
             if (!selectedPositions.Contains(position))
             {
                 selectedPositions.Add(position);
-                DialogLeistungsverzeichnisSelection.ClearValueWithoutDefault(position); //metadata from last position because we need emties start-values
+                DialogLeistungsverzeichnisSelection.ClearValueWithoutDefault(new[] { position }); //metadata from last position because we need emties start-values
             }
 
             gridControlSelectedPositions.DataSource = getSelectedLVData();

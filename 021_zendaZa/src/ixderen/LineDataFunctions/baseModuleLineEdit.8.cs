@@ -303,7 +303,14 @@ namespace ixderen.LineDataFunctions
             ByNeighborpoints,
             [Description("aus Pseudo-DGM")]
             ByPseudoHorizon,
-            allNodesSameHeight
+            allNodesSameHeight,
+            // Height modes of the roof lines of easyRB, named by 012.
+            RB_Dachlinien_individuell,
+            _RelativOberkante,
+            _Absolut,
+            // Height modes whose accordion header icon 012 picks.
+            sectionHeights,
+            map3dFile
         }
         public delegate GeoPoint3D Delegate_GetNearbyCutPointOnRBDachline(CommonDataNamedLine currentLine, GeoPoint nextPoint);
         public delegate void Delegate_DrawRBDachlines();

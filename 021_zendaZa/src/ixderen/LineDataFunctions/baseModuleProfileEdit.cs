@@ -530,6 +530,60 @@ namespace ixderen.LineDataFunctions
             SelectStationsLocal(true, MarkMode.Toggle);
         }
 
+        /// <summary>Picks a start and an end station and marks the stations between them.</summary>
+        public void MarkStationListLocal()
+        {
+            MarkStationRangeLocal(MarkMode.Mark);
+        }
+
+        /// <summary>Picks a start and an end station and demarks the stations between them.</summary>
+        public void DemarkStationListLocal()
+        {
+            MarkStationRangeLocal(MarkMode.Demark);
+        }
+
+        /// <summary>Picks a start and an end station and reverses the marks between them.</summary>
+        public void ReverseMarkStationListLocal()
+        {
+            MarkStationRangeLocal(MarkMode.Toggle);
+        }
+
+        private void MarkStationRangeLocal(MarkMode markMode)
+        {
+            SelectFreeStationLocal(true);
+            SelectFreeStationLocal(false);
+            if (CurrentProfileLine == null || !TryGetStartStation(out double from) || !TryGetEndStation(out double to)) return;
+            if (from > to)
+            {
+                double swap = from;
+                from = to;
+                to = swap;
+            }
+            foreach (CommonDataProfileLineStation st in CurrentProfileLine.StationList.Where(s => s.StationValue >= from && s.StationValue <= to))
+            {
+                if (markMode == MarkMode.Toggle || (markMode == MarkMode.Mark) != selectedStations.Contains(st))
+                {
+                    if (!selectedStations.Remove(st)) selectedStations.Add(st);
+                }
+            }
+            HighlightAll();
+        }
+
+        /// <summary>
+        /// Drops the vertices of the original line that do not shape its profile
+        /// (GetSimplifiedVertices) and shows the simplified profile.
+        /// </summary>
+        public void SimplifyProfileLine()
+        {
+            CommonDataNamedLine line = CurrentProfileLine?.OriginalLink.GetOriginal();
+            if (line == null) return;
+            List<CommonDataLineVertex> kept = GetSimplifiedVertices(line.VertexList).ToList();
+            line.VertexList.RemoveAll(v => !kept.Contains(v));
+            CurrentProfileLine = CreateProfileLine(line);
+            selectedStations.Clear();
+            RefreshEditFunction();
+        }
+
         /// <summary>Draws the stations that stand for vertices of the original line highlighted.</summary>
         public void HighlightOriginalVertices()
         {
@@ -609,8 +663,33 @@ namespace ixderen.LineDataFunctions
             localGI.RedrawAll();
         }
 
+        /// <summary>
+        /// Writes the display list to a DXF/DWG file on the given layer once the export dialog is
+        /// confirmed.
+        /// </summary>
+        public void ExportDXF(localDisplayList displaylist, string layerName)
+        {
+            telnoVex.IF dxfInterface = telnoVex.IF.Get();
+            dxfInterface.CallDialogModeless(false, false);
+            telnoVex.ToolExport exportTool = dxfInterface.GetExportTool();
+            exportTool.CallDialog(false);
+            if (!exportTool.PerformExport) return;
+            exportTool.CreateDatabase();
+            exportTool.ResetExportModules();
+            exportTool.AddExportModule(new telnoVex.ToolExportModule());
+            exportTool.AddDisplayList(displaylist, layerName, false);
+            exportTool.ShowDatabase();
+        }
+
+        /// <summary>The export button of the edit window: its profile control exports.</summary>
+        public void CallExportDXF()
+        {
+            editForm?.GetInternalControl().StartExportDXF();
+        }
+
         public void DrawTempData()
         {
+
             if (localGI == null) return;
             localGI.TGL.Clear();
             DrawTempFunctionData(localGI.TGL);

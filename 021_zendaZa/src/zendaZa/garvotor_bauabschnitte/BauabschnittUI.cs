@@ -513,6 +513,9 @@ using GeometrieManager;
             noBill,
             openBill,
             noOpenBill,
+            SingleVolumes,
+            SingleVolume,
+            SingleVolumesDebug,
         }
 
     }

@@ -50,6 +50,11 @@ namespace garvotor_Imagemanagement
 
         public ImageCollection _ImageCollection_16 { get; } = new ImageCollection { ImageSize = new Size(16, 16) };
 
+        /// <summary>
+        /// Standard texts that stand in for missing names (named by 012).
+        /// </summary>
+        public GARVOTOR_Standards GARVOTOR_Standards { get; } = new GARVOTOR_Standards();
+
         public SvgImageCollection _SVGCollectionTree { get; } = new SvgImageCollection();
 
         /// <summary>

@@ -15,6 +15,33 @@ namespace valtenia.VectorGeometry
         public double Y;
         public double Z;
 
+        /// <summary>
+        /// The component along one axis; a combination of axes throws.
+        /// </summary>
+        public double this[Dimensions dimension]
+        {
+            get
+            {
+                switch (dimension)
+                {
+                    case Dimensions.X: return X;
+                    case Dimensions.Y: return Y;
+                    case Dimensions.Z: return Z;
+                    default: throw new ArgumentOutOfRangeException(nameof(dimension));
+                }
+            }
+            set
+            {
+                switch (dimension)
+                {
+                    case Dimensions.X: X = value; break;
+                    case Dimensions.Y: Y = value; break;
+                    case Dimensions.Z: Z = value; break;
+                    default: throw new ArgumentOutOfRangeException(nameof(dimension));
+                }
+            }
+        }
+
         public Vector3d() { }
 
         public Vector3d(double x, double y, double z)

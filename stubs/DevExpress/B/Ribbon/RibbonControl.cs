@@ -116,6 +116,7 @@ namespace DevExpress.XtraBars.Ribbon
         public int OptionsMenuMinWidth { get; set; }
         public DefaultBoolean ShowApplicationButton { get; set; } = DefaultBoolean.Default;
         public bool ShowToolbarCustomizeItem { get; set; } = true;
+        public bool ShowSearchItem { get; set; }
         public DefaultBoolean ShowExpandCollapseButton { get; set; }
         public string ApplicationButtonText { get; set; }
         public DefaultBoolean ShowDisplayOptionsMenuButton { get; set; }

@@ -112,6 +112,12 @@ namespace DevExpress.XtraLayout
         public LayoutGroup AddGroup(LayoutGroup group) => root.AddGroup(group);
         public LayoutControlGroup AddGroup(BaseLayoutItem baseItem, InsertType insertType) => root.AddGroup(baseItem, insertType);
         public TabbedControlGroup AddTabbedGroup() => root.AddTabbedGroup();
+        /// <summary>Removes the items of the root (and the hidden ones when asked).</summary>
+        public void Clear(bool clearHiddenItems, bool disposeItemAndControls)
+        {
+            root?.Clear(disposeItemAndControls);
+            if (clearHiddenItems) HiddenItems.Clear();
+        }
 
         public void BeginInit() { initCount++; }
         public void EndInit() { if (initCount > 0) initCount--; RequestLayout(); }

@@ -392,6 +392,13 @@ namespace DevExpress.XtraLayout
         public void Remove(BaseLayoutItem item) => Items.Remove(item);
         public void RemoveAt(int index) => Items.RemoveAt(index);
         public void Clear() => Items.Clear();
+        /// <summary>Removes every item; with disposeItemAndControls their controls are disposed too.</summary>
+        public void Clear(bool disposeItemAndControls)
+        {
+            var controls = disposeItemAndControls ? AllItems().OfType<LayoutControlItem>().Select(i => i.Control).Where(c => c != null).ToList() : new List<Control>();
+            Items.Clear();
+            controls.ForEach(c => c.Dispose());
+        }
         public void BeginUpdate() => Owner?.BeginUpdate();
         public void EndUpdate() => Owner?.EndUpdate();
     }

@@ -184,6 +184,7 @@ namespace DevExpress.XtraTreeList
         public void PostEditor() { if (Grid.IsCurrentCellDirty) Grid.CommitEdit(DataGridViewDataErrorContexts.Commit); }
         public void CloseEditor() { PostEditor(); Grid.EndEdit(); }
         public void ShowEditor() { Grid.BeginEdit(true); }
+        public void ShowEditor(string fieldName) { var c = Columns.ColumnByFieldName(fieldName); if (c != null) FocusedColumn = c; ShowEditor(); }
         public void HideEditor() { Grid.CancelEdit(); Grid.EndEdit(); }
         public DevExpress.XtraEditors.BaseEdit ActiveEditor => (Grid.EditingControl as DevExpress.XtraGrid.RepositoryEditorHost)?.Editor;
 

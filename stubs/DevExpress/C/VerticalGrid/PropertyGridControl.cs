@@ -32,6 +32,7 @@ namespace DevExpress.XtraVerticalGrid
         public int FixedLineWidth { get; set; } = 2;
         public int MinRowAutoHeight { get; set; }
         public bool ShowButtons { get; set; } = true;
+        public bool ShowCaption { get; set; }
     }
 
     public class PGridOptionsBehavior
@@ -88,6 +89,7 @@ namespace DevExpress.XtraVerticalGrid
         public RepositoryItemCollection RepositoryItems { get; }
         public VGridRows Rows { get; }
         public VGridViewInfo ViewInfo => new VGridViewInfo(this);
+        public string Caption { get; set; }
         public int RowHeaderWidth { get; set; } = 100;
         public int RecordWidth { get; set; } = 100;
         public int BandsInterval { get; set; }

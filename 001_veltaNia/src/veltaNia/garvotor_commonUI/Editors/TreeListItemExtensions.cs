@@ -16,6 +16,11 @@ namespace veltaNia.garvotor_commonUI.Editors;
 
 public static class TreeListItemExtensions
 {
+    /// <summary>
+    /// Edit value a tag picker sets when the user chooses to remove the tag instead of picking one.
+    /// </summary>
+    public static readonly object Dummy = new object ();
+
     public static IReadOnlyList<TreeListItem<ConstructionTag>> ToTreeListItems (
         this IEnumerable<ConstructionTag> tags,
         ConstructionTag current,

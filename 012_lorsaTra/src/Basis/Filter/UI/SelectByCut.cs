@@ -164,9 +164,8 @@ namespace lorsaTra.Basis.Filter.UI
                 (t.OriginalObject is StorageItemViewContainer o))
             {
                 StorageItemSelected?.Invoke(this, new StorageItemSelectedEventArgs(o.Item, selectionSuccesfull));
-            // isExternalClient marks the selection as coming from the cut view, and the grid
-            // receives the same success flag the base selection returned.
-            _parent.SetSelection(o.Item.Guid, selectionSuccesfull, isExternalClient: true);
+            // The grid receives the same success flag the base selection returned.
+            _parent.SetSelection(o.Item.Guid, selectionSuccesfull);
             }
 
             return selectionSuccesfull;

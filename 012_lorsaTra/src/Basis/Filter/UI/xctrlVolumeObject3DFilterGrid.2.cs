@@ -52,7 +52,7 @@ namespace lorsaTra.Basis.Filter.UI
 					VolumeObject3DStorageItem volumeObject3DStorageItem = enumerator2.Current;
 					// The old GUID is kept as a property before it is overwritten, so users can
 					// trace the item back to its former identity.
-					volumeObject3DStorageItem.AddProperty(new PropertyString(ISL_TypenlisteAdministration.ViewerResources.PreviousGuid, volumeObject3DStorageItem.Guid.ToString(), "", true, true, PropertySources.Undefined));
+					volumeObject3DStorageItem.AddProperty(new PropertyString(ISL_TypenlisteAdministration.ViewerResources.PreviousGuid, volumeObject3DStorageItem.Guid.ToString(), "", true, true, PropertySources.Default));
 					// The item is deregistered before its GUID changes and registered again
 					// afterwards, so any lookup keyed by GUID is rebuilt under the new value.
 					// Changing the GUID while registered would leave the item filed under the old
@@ -184,9 +184,8 @@ namespace lorsaTra.Basis.Filter.UI
 			this.repositoryItemComboBoxStyle2DSurfaceOnly.EndInit();
 			this.repositoryItemComboBoxGroup.BeginInit();
 			this.repositoryItemComboBoxGroup.Items.Clear();
-			// Only groups in Independent or Freezing mode are offered as choices in the group
-			// editor.
-			this.repositoryItemComboBoxGroup.Items.AddRange(this._storage.Groupings.EnumerateAllNodes().Where((IVolumeObjectItemGroup g) => g.GroupinMode == VolumeObjectGroupMode.Independent || g.GroupinMode == VolumeObjectGroupMode.Freezing).ToList<IVolumeObjectItemGroup>());
+			// Only groups that accept items are offered as choices in the group editor.
+			this.repositoryItemComboBoxGroup.Items.AddRange(this._storage.Groupings.EnumerateAllNodes().Where((IVolumeObjectItemGroup g) => g.AllowAddItems).ToList<IVolumeObjectItemGroup>());
 			this.repositoryItemComboBoxGroup.EndInit();
 			this.repositoryItemComboBoxStyle2DSurfaceAndPoint.BeginInit();
 			this.repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.Clear();
@@ -204,7 +203,7 @@ namespace lorsaTra.Basis.Filter.UI
 		{
 			this.volumeObjectGridView.With(delegate(IColumnViewSettings<VolumeObject3DStorageItem> settings)
 			{
-				settings[VolumeObject3DProviderColNames.Debug].Width = 400;
+				settings[ISL_TypenlisteAdministration.ViewerResources.Debug].Width = 400;
 			});
 			this._visualChangingFields.Add(ISL_TypenlisteAdministration.ViewerResources.Debug);
 		}

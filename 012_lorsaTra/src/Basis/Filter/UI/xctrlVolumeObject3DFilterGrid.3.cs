@@ -22,7 +22,6 @@ using System.Windows.Forms;
 using static zendaZa.VolumeObjectStorage;
 using static caltaBex.ModuleBase;
 using static zalroRia.VolumeObject3DStorageItem;
-using static zalroRia.VolumeObject3DStorageItem.DS;
 using DevExpress.XtraEditors.Repository;
 using fennoNor.garvotor_customComparer;
 using zendaZa;
@@ -72,7 +71,7 @@ public partial class xctrlVolumeObject3DFilterGrid : DevExpress.XtraEditors.Xtra
         col.Caption = name;
         col.UnboundType = GetUnboundType(prop);
         col.Tag = prop;
-        bool isSimulationColumn = prop.PropertySource == PropertySources.Simulation;
+        bool isSimulationColumn = prop.PropertySource == PropertySources.Default;
 
         // GetValue() is dereferenced here and at line 83, so a property whose value is null throws
         // at this point.
@@ -100,7 +99,7 @@ public partial class xctrlVolumeObject3DFilterGrid : DevExpress.XtraEditors.Xtra
         {
             col.OptionsColumn.ReadOnly = true;
             col.OptionsColumn.AllowEdit = false;
-            col.ImageOptions.SvgImage = svgImageCollection[GenericIcons.LibraryFavorites];
+            col.ImageOptions.SvgImage = svgImageCollection["office2013/actions/actions_gear"];
             col.ImageOptions.SvgImageSize = new System.Drawing.Size(12, 12);
             // 0.25 is the blend factor between the source colour and white, so these cells are a
             // lighter variant of the header colour set below.
@@ -108,7 +107,7 @@ public partial class xctrlVolumeObject3DFilterGrid : DevExpress.XtraEditors.Xtra
         }
 
         // color non-simulation columns
-        if (prop.PropertySource != PropertySources.Simulation)
+        if (prop.PropertySource != PropertySources.Default)
         {
             col.AppearanceHeader.BackColor = System.Drawing.Color.FromKnownColor(prop.PropertySource.GetAttribute<KnownColorAttribute>().KnownColor);
         }
@@ -158,7 +157,7 @@ public partial class xctrlVolumeObject3DFilterGrid : DevExpress.XtraEditors.Xtra
         }
 
         // The column is matched only by property name. If no column matches, col is null, and
-        // FindCustomMetaProperty receives null.
+        // no property of a volume matches.
         var col = volumeObjectGridView.Columns.Where((c) => c.UnboundType != DevExpress.Data.UnboundColumnType.Bound)
             .Where((c) => c.Tag is PropertyBase)
             .Select((c) => c.Tag as PropertyBase)
@@ -166,7 +165,7 @@ public partial class xctrlVolumeObject3DFilterGrid : DevExpress.XtraEditors.Xtra
 
         // A volume object counts only when its property equals the definition in both type and
         // name.
-        return _storage.VolumeObjects.Count<VolumeObject3DStorageItem>((v) => { return PropertyTypeAndNameEquality.Instance.Equals(v.FindCustomMetaProperty(col?.Name!), definition); });
+        return _storage.VolumeObjects.Count<VolumeObject3DStorageItem>((v) => { return PropertyTypeAndNameEquality.Instance.Equals(v.Properties.Concat(v.MetaProperties).FirstOrDefault(p => p.Name == col?.Name), definition); });
     }
 
     /// <summary>

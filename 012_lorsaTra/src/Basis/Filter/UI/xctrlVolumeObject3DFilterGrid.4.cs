@@ -259,7 +259,7 @@ namespace lorsaTra.Basis.Filter.UI
             // Bound columns are left out; only unbound columns carrying a property can be removed.
             var cols = this.volumeObjectGridView.Columns
                                                 .Where(c => c.UnboundType != UnboundColumnType.Bound && c.Tag is PropertyBase)
-                                                .Select(c => new PopUps.PropertySelection(c.Tag as PropertyBase, c.Caption, (c.Tag is PropertyString p) && !string.IsNullOrEmpty(p.Value)))
+                                                .Select(c => new PopUps.PropertySelection(c.Tag as PropertyBase, c.Caption, ((PropertyBase)c.Tag).TypeDisplayName))
                                                 .ToList();
 
             if (cols.Count == 0)
@@ -308,7 +308,7 @@ namespace lorsaTra.Basis.Filter.UI
                 }
             }
 
-            TryRemovePropertyFromVolumes(selectedProperties);
+            _ = DeleteProperties(selectedProperties);
         }
 
 
@@ -440,7 +440,7 @@ namespace lorsaTra.Basis.Filter.UI
                 this.UpdateColumn(e.Column.FieldName);
             }
 
-            if (e.Column.FieldName == VolumeObject3DStorageItem.ComponentTypePropName)
+            if (e.Column.FieldName == nameof(VolumeObject3DStorageItem.ComponentType))
             {
                 if (e.Value != null)
                 {
@@ -562,7 +562,7 @@ namespace lorsaTra.Basis.Filter.UI
 
             this.Unify(mode, col, value, valueString);
         }
-        private void Unify(SelectionMode mode, GridColumn col, object value, string valueString)
+        internal void Unify(SelectionMode mode, GridColumn col, object value, string valueString)
         {
             List<GridCell> cells;
             // A non-null value goes only into cells that already hold a value, and a null value

@@ -37,9 +37,9 @@ namespace lorsaTra.Basis.Filter.UI
     {
         void InvertBoolColumn(SelectionMode mode, GridColumn col)
         {
-            // Only cells whose property value is a PropertyB<bool> are kept, so the count shown in
-            // the confirmation matches the cells actually inverted.
-            List<GridCell> cells = GetCells(mode, col).Where(cell => GetPropFromGridCell(cell).Value is PropertyB<bool> b).ToList();
+            // Only cells whose value is a bool are kept, so the count shown in the confirmation
+            // matches the cells actually inverted.
+            List<GridCell> cells = GetCells(mode, col).Where(cell => volumeObjectGridView.GetRowCellValue(cell.RowHandle, cell.Column) is bool).ToList();
             // Answering No leaves every cell unchanged; any other answer goes on to invert them.
             if ((int)garvotorMessageBox.ShowMessage(String.Format(xctrlVolumeObject3DFilter.auswahlUmdrehen, cells.Count, col), null) == (int)DialogResult.No)
                 return;
@@ -47,12 +47,10 @@ namespace lorsaTra.Basis.Filter.UI
             Cursor.Current = Cursors.WaitCursor;
             try
             {
-                // Each cell's value is replaced by a new PropertyB<bool> holding the negated value
-                // and the same _group, so the group survives the inversion; the whole loop runs in
-                // one WrapBatch.
-                WrapBatch(() => cells.ForEach(cell => GetPropFromGridCell(cell).Value = new PropertyB<bool>(!((PropertyB<bool>)
-                    GetPropFromGridCell(cell).Value
-                    ).Value, ((PropertyB<bool>)GetPropFromGridCell(cell).Value)._group)));
+                // Each cell's value is replaced by the negated value; the whole loop runs in one
+                // WrapBatch.
+                WrapBatch(() => cells.ForEach(cell => volumeObjectGridView.SetRowCellValue(cell.RowHandle, cell.Column,
+                    !(bool)volumeObjectGridView.GetRowCellValue(cell.RowHandle, cell.Column))));
             }
             catch { throw; }
             finally
@@ -73,17 +71,8 @@ namespace lorsaTra.Basis.Filter.UI
                 {
                     // Every item in _allItems is visited, not only the ones in the data source, so
                     // items outside the current view are also constrained.
-                    _allItems.ForEach(item =>
-                    {
-                        if (predicate(item))
-                        {
-                            // For matching items SwitchOffset and Default are both set to true,
-                            // while non-matching items get false for both names in one call.
-                            item.VolumeObject3D.SetProp(VisBool.Default, PropertyValue.Create(true), nameof(VisBool.SwitchOffset));
-                            item.VolumeObject3D.SetProp(VisBool.Default, PropertyValue.Create(true), nameof(VisBool.Default));
-                        }
-                        else item.VolumeObject3D.SetProp(VisBool.Default, PropertyValue.Create(false), nameof(VisBool.SwitchOffset), nameof(VisBool.Default));
-                    });
+                    // Matching items are made visible, all others invisible.
+                    _allItems.ForEach(item => item.IsVisible = predicate(item));
                 });
         }
 
@@ -102,17 +91,10 @@ namespace lorsaTra.Basis.Filter.UI
             }
             else
             {
-                // Unbound columns have no member to reflect on, so the property is found by
-                // comparing each candidate's DisplayAttribute name with the column's field name;
-                // the first match that exists on the object is read.
-                return storageItem => storageItem.VolumeObject3D.GetProp(
-                    (from prop in CategoryToProposedPropVar
-                     let cat = prop.Key
-                     let vo3d = storageItem.VolumeObject3D
-                     let propObj = vo3d.TryGetUntypedProp(prop.Value, out var found) ? found : null
-                     where propObj != null
-                     where ((DisplayAttribute)DisplayAttributeGetter(prop.Value)).GetName() == colName
-                     select propObj).FirstOrDefault());
+                // Unbound columns have no member to reflect on, so the value of the item's
+                // property equal in type and name to the column's property is read.
+                var colProp = col.Tag as PropertyBase;
+                return storageItem => storageItem.AllProperties.FirstOrDefault(p => fennoNor.garvotor_customComparer.PropertyTypeAndNameEquality.Instance.Equals(p, colProp))?.GetValue();
             }
         }
 
@@ -238,7 +220,7 @@ namespace lorsaTra.Basis.Filter.UI
         RepositoryItem GetConstrained2DStyleRepositoryByCell(GridCell cell)
         {
             if (cell == null) throw new ArgumentNullException("cell");
-            if (cell.Column.FieldName != nameof(VolumeObject3DStorageItem.StyleCode)) throw new ArgumentException(nameof(cell));
+            if (cell.Column.FieldName != nameof(VolumeObject3DStorageItem.Style2D)) throw new ArgumentException(nameof(cell));
             if (!volumeObjectGridView.IsDataRow(cell.RowHandle)) throw new ArgumentException("cell has no row, it is group row = " + cell);
             // The row handle is mapped to a data source index because sorting or grouping makes
             // the handle differ from the list position.

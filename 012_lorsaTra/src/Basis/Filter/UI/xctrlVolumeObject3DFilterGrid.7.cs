@@ -66,13 +66,13 @@ namespace lorsaTra.Basis.Filter.UI {
                 // The click handlers use the hit and value captured when the menu was built.
                 var selectionOptions = new List<DXMenuItem>() {
                     new DXMenuItem($@"Vereinheitliche '{displayText}' nach Auswahl ausrichten", 
-                                    (sender, e) => OnCreatedUnifiedCellFilter(hit, hitObj, SelectionMode.Selected)) {BeginGroup = true,
+                                    (sender, e) => Unify(SelectionMode.Selected, hit.Column, hitObj, displayText)) {BeginGroup = true,
                                                                                                                      Enabled = !hit.Column.ReadOnly && selectedItems.Count > 1 && 
                                                                                                                                !_unificationBlacklist.Contains(hit.Column.FieldName) && !disabled }
                 };
                 var filteredOptions = new List<DXMenuItem>() {
                     new DXMenuItem($@"Vereinheitliche '{displayText}' nach aktuell gefiltertem Inhalt ausrichten", 
-                                    (sender, e) => OnCreatedUnifiedCellFilter(hit, hitObj, SelectionMode.Filtered)) {BeginGroup = false, 
+                                    (sender, e) => Unify(SelectionMode.Filtered, hit.Column, hitObj, displayText)) {BeginGroup = false, 
                                                                                                                      Enabled = !hit.Column.ReadOnly && filteredItems.Count > 1 && 
                                                                                                                                !_unificationBlacklist.Contains(hit.Column.FieldName) && !disabled }
                 };
@@ -93,11 +93,11 @@ namespace lorsaTra.Basis.Filter.UI {
                 var invertedBoolDisplay = GetLocalizedBool(boolValueFlip);
 
                 selectionOptions.Add(new DXMenuItem($@"Invertiere alle Werte nach '{invertedBoolDisplay}' (ausgewählt)",
-                                                          (sender, e) => OnInvertedUnifiedBoolean(hit, boolValueFlip, SelectionMode.Selected)) { BeginGroup = true,
+                                                          (sender, e) => Unify(SelectionMode.Selected, hit.Column, boolValueFlip, invertedBoolDisplay)) { BeginGroup = true,
                                                                                                                                                Enabled = success && !hit.Column.ReadOnly && selectedItems.Count > 1 && 
                                                                                                                                                          !_unificationBlacklist.Contains(hit.Column.FieldName) && !disabled });
                 filteredOptions.Add(new DXMenuItem($@"Invertiere alle Werte nach '{invertedBoolDisplay}' (gefiltert)",
-                                                          (sender, e) => OnInvertedUnifiedBoolean(hit, boolValueFlip, SelectionMode.Filtered)) { BeginGroup = true,
+                                                          (sender, e) => Unify(SelectionMode.Filtered, hit.Column, boolValueFlip, invertedBoolDisplay)) { BeginGroup = true,
                                                                                                                                                Enabled = success && !hit.Column.ReadOnly && filteredItems.Count > 1 && 
                                                                                                                                                          !_unificationBlacklist.Contains(hit.Column.FieldName) && !disabled });
                 // Unlike the items above, the free input items do not check the cell's disabled
@@ -136,7 +136,7 @@ namespace lorsaTra.Basis.Filter.UI {
                     }
                 ) {
                     // The quick filter is offered for every column except the Selected column.
-                    Enabled = hit.Column != volumeObjectGridView.Columns[nameof(VolumeObject3DStorageItem.Selected)]
+                    Enabled = hit.Column != volumeObjectGridView.Columns["Selected"]
                 };
             }
         }

@@ -529,7 +529,7 @@ public partial class xctrlVolumeObject3DFilterGrid : XtraUserControl
     {
         // Re-applies the column settings to every column so comparers added to CustomSortComparer
         // after the columns were created take effect.
-        volumeObjectGridView.Columns.ForEach(ApplyCustomColumnSettings);
+        volumeObjectGridView.Columns.ForEach(HandleSortComperators);
     }
 
     /// <summary>

@@ -128,8 +128,8 @@ namespace lorsaTra.Basis.Filter.UI
             {
                 // Only hidden items are changed, so visible ones raise no change.
                 foreach (var item in _storage.VolumeObjects)
-                    if (!item.IsVolumeVisible)
-                        item.IsVolumeVisible = true;
+                    if (!item.IsVisible)
+                        item.IsVisible = true;
             });
         }
 
@@ -162,8 +162,8 @@ namespace lorsaTra.Basis.Filter.UI
             // Reassigning inside one batch keeps the grid from updating once per item.
             volumeObject3DFilterGrid.WrapBatch(() => 
             {
-                foreach (var item in selection)
-                    item.ContainerGroup = transferContainer;
+                _ = _storage.MoveDefaultItemsToContainer(selection.Select(i => i.Guid).ToList(), transferContainer, out _);
+                _ = _storage.AddContainer(transferContainer);
             });
         }
 
@@ -314,7 +314,7 @@ namespace lorsaTra.Basis.Filter.UI
             // several deleted items refer to it.
             var containersNotEmptyAfterDeletion = items
                 .SelectMany(i => i.Dependencies).Distinct(kv => kv.Value)
-                .Select(kv => _storage.ContainerItemDictionary!.TryGetValue(kv.Value, out var c) ? c : null)
+                .Select(kv => _storage.TryGetContainer(kv.Key, kv.Value, out IVolumeObjectStorageItemContainer c) ? c : null)
                 .Where(c => c != null).ToList();
 
             volumeObject3DFilterGrid.WrapBatch(() => 
@@ -337,7 +337,7 @@ namespace lorsaTra.Basis.Filter.UI
 
             var opt = garvotorMessageBox.ShowMessage(
                 $"Es sind {emptyContainers.Count} Container durch die geänderte Selektion leer.\nMöchten Sie diese Container löschen?",
-                "Leere Container löschen?", [DialogResult.Yes, DialogResult.No], parent: ParentForm);
+                "Leere Container löschen?", [DialogResult.Yes, DialogResult.No], owner: ParentForm);
 
             if (opt == DialogResult.Yes)
                 foreach (var container in emptyContainers)
@@ -362,7 +362,7 @@ namespace lorsaTra.Basis.Filter.UI
             }
 
             var _ItemsToAdd = new List<VolumeObject3DStorageItem>();
-            TransformVolumeObjectsByOffset(volumeObjects, _ItemsToAdd, deltaZ);
+            TransformDeltaZWithDependencies(volumeObjects, _ItemsToAdd, deltaZ);
 
             // Each moved volume redraws its own buffer before the whole view is redrawn once.
             foreach (var vol in volumeObjects)
@@ -436,27 +436,16 @@ namespace lorsaTra.Basis.Filter.UI
 
         public IEnumerable<VolumeObject3DStorageItem> GetVolumesByPolygon2D(GeometrieManager.GeoObjectPolyline polygon)
         {
-            // The projection plane is built from the polygon's first and last points, with its
-            // origin at the first point.
-            var filterPlane = new xplane(((valtenia.VectorGeometry.Point)polygon.PL.First()).CalculateNormal((valtenia.VectorGeometry.Point)polygon.PL.Last()).safeNormalize(), ((garvotor_basisRegistry.garvotor_psPoint.Point)polygon.PL.First()).ToCGPoint());
-            var polygon2D = new Polygon2D();
-            var triangleList = polygon.PL.ToList();
-            foreach (var item in triangleList)
-            {
-                var point2D = filterPlane.transformFromBasisToPlane(((garvotor_basisRegistry.garvotor_psPoint.Point)item).ToCGPoint());
-                _ = polygon2D.AddPoint(new valtenia.VectorGeometry.Point(point2D.Ux, point2D.Uy, 0.0));
-            }
-
-            // A three-point polygon gets its first point appended, so a triangle A, B, C becomes
-            // A, B, C, A.
-            if (polygon2D.PointList.Count == 3)
-                _ = polygon2D.AddPoint(polygon2D.PointList[0]);
+            // The test is made in plan: a point is inside when its X and Y lie inside the polygon
+            // or on its border.
+            var inside = new GeometrieManager.GeoToolInside();
+            inside.AddLine(polygon);
 
             // Volumes without triangles are skipped. A volume matches as soon as one triangle
-            // start point, projected into the plane, falls inside or on the polygon border.
+            // start point falls inside or on the polygon border.
             foreach (var volume in GetCurrentlyDisplayed()
-                .Where(i => i.VolumeObject3D._Container.TriangleIndexList.Count > 0)
-                .Where(volume => volume.VolumeObject3D._Container.TriangleList.Select(t => filterPlane.projectToPlane(t.StartPoint)).Any(point => polygon2D.IsPointInPolygonBorderSensitive(new valtenia.VectorGeometry.Point(point.Ux, point.Uy, 0.0)))))
+                .Where(i => i.VolumeObject3D._Container.GetCompleteTriangleList().Count > 0)
+                .Where(volume => volume.VolumeObject3D._Container.GetCompleteTriangleList().Any(t => inside.CheckPointInside(t.Vertex1))))
                 yield return volume;
 
         }
@@ -467,8 +456,8 @@ namespace lorsaTra.Basis.Filter.UI
         public IEnumerable<VolumeObject3DStorageItem> PickAndFilterByPolygon()
         {
             ModuleBase @instance = (ModuleBase)baseModuleInterface._Instance;
-            BaseItem5KalkulationTool kalkulationTool = GeometrieManager.Tools.Kalkulationswerkzeuge.ObjectManager.GetKalkulationTool("polygon");
-            GeometrieManager.GeoObjectPolyline polyline = (GeometrieManager.GeoObjectPolyline)((Form5KalkulationszeichnenToolBase)@instance.commandHandler.StartCommand("CMD_042021", false)).initToolCalculation(kalkulationTool)!._KalkulationsObjekt;
+            if (!VolumeObjectFilterUIUtilities.TryPickPolygon(@instance.CreateInteractiveContext(), out var polyline))
+                yield break;
             foreach (var volume in GetVolumesByPolygon2D(polyline))
                 yield return volume;
         }

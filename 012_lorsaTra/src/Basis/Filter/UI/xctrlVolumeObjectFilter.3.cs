@@ -290,12 +290,12 @@ namespace lorsaTra.Basis.Filter.UI
 			PopUps.xctrlEmbankmentOnLine p = new PopUps.xctrlEmbankmentOnLine().WithStorage(_storage).WithLinePrePick();
 
 			garvotorForm frm = new garvotorForm("Füllkörper am Punkt erstellen", false, true, p);
-			// Closing the popup is the only place its result is handled. The new volume is
-			// dispatched only when the popup reports a result.
+			// Closing the popup is the only place its result is handled. The popup adds each new
+			// volume to the storage itself; the drawn nodes are refreshed only when it created one.
 			frm.FormClosed += (o, args) => {
 				p.Dispose();
 				if (p.Result)
-					LorsaTra.Dispatcher.Dispatcher.TriangulationStorage_VolumeObjectAppended(p._VolumeItem, false);
+					ixderen.baseModuleInterface._Instance.RefreshBufferedNodes();
 			};
 			frm.Show(this);
 		}
@@ -382,13 +382,13 @@ namespace lorsaTra.Basis.Filter.UI
 			if (dialog == DialogResult.Cancel)
 				return;
 
-			// The Yes button is labelled "Titelnummer mit OZ" and maps to Ordnungszahlliste. The
-			// No button maps to Positionsliste. Cancel returns earlier.
+			// The cost estimation prints one layout for both answers; its list type only picks
+			// costs, times or CO2, and a cost estimation is the cost list. Cancel returns earlier.
 			CostEstimationListTypes type = default;
 			if (dialog == DialogResult.No)
-				type = CostEstimationListTypes.Positionsliste;
+				type = CostEstimationListTypes.costs;
 			else
-				type = CostEstimationListTypes.Ordnungszahlliste;
+				type = CostEstimationListTypes.costs;
 			IslComponent3D_UI.PrintCostEstimation(sel, type);
 		}
 	}

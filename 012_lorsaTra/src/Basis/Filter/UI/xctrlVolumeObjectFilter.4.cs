@@ -164,7 +164,7 @@ namespace lorsaTra.Basis.Filter.UI
             if (selected.Count == 0)
                 return;
 
-            var frm = new garvotorForm("Achsen Rotieren", showOkButton: false);
+            var frm = new garvotorForm("Achsen Rotieren", false, true);
             var xCtr = new xCtrRotateAboutAxis(selected);
             frm.AddControl(xCtr);
             // The rotation form is shown modeless, so the refresh below runs straight away, before
@@ -431,7 +431,7 @@ namespace lorsaTra.Basis.Filter.UI
 
             var triangulation = LineOffsetTriangulator.Triangulate(
                 circularLines.SelectMany(c => c.polyline.EnumerateEdges()).ToList(),
-                offsetEdges: polyLines.SelectMany
+                innerEdges: polyLines.SelectMany
                     (c => c.polyline.EnumerateEdges() as IEnumerable<valtenia.VectorGeometry.IEdge>));
 
             var newVol = new VolumeObject3D()

@@ -50,11 +50,12 @@ namespace lorsaTra.Basis.Filter.UI
             // The result list is replaced on every run, so the assignment step afterwards only
             // sees the slices from this cut.
             this.volumes = new List<zalroRia.VolumeObject3D>();
+            (double elevationFrom, double elevationTo, int current, int total) realProgress = default;
             SplashScreenBaustellenManager.Start("Salami-Schnitt", "Bitte warten...", base.ParentForm);
             for (int i = 0; i < selection.Count; i++)
             {
                 zalroRia.VolumeObject3DStorageItem volume = selection[i];
-                List<(Triangle[], double start, double end)> resultMeshes = solvino.zalroRia.MeshMedic.SalamiAxis(
+                List<(Triangle[], double start, double end)> resultMeshes = solvino.zalroRia.MeshMedic.CutTriangulationBySalamiSlices(
                                                                  volume.Triangulation.EnumerateAllTriangles().ToList(),
                                                                  new solvino.zalroRia.MeshMedic.SalamiCutOptions(salamiOptions.ToVector(), 
                                                                                       salamiOptions.Distance, 
@@ -125,9 +126,12 @@ namespace lorsaTra.Basis.Filter.UI
             {
                 foreach (var volume in selection)
                 {
-                    // Each object's point cloud is replaced by the reduced result; the two fixed
-                    // numbers are passed together with the user's parameters.
-                    volume.PointCloudData = lorsaTra.Common.TriangulationEditor.PointReductionRansac.ReducePoints(volume.PointCloudData, 0.005, 30, reductionParams);
+                    // Each object's triangulation is replaced by the reduced result.
+                    var reduced = solvino.zalroRia.MeshMedic.PointReduction.Reduce(volume.Triangulation.EnumerateAllTriangles().ToList(),
+                        reductionParams.MaxDeviation, reductionParams.AngleThreshold, reductionParams.IgnoreCorners).ToList();
+                    volume.Triangulation.Clear();
+                    volume.Triangulation.ApplyData(reduced);
+                    volume.GetDrawDataBuffer().Redraw();
                 }
             });
             ((ModuleBase)ixderen.baseModuleInterface._Instance).RefreshCompleteGraphic();
@@ -141,7 +145,7 @@ namespace lorsaTra.Basis.Filter.UI
             if (selection.Count == 0)
                 return;
 
-            List<(VolumeObject3DStorageItem, (double min, double max))> heights = selection.Select(v => (v, (v.MinZ, v.MaxZ))).ToList();
+            List<(VolumeObject3DStorageItem, (double min, double max))> heights = selection.Select(v => (v, (v.Points.Min(p => p.Z), v.Points.Max(p => p.Z)))).ToList();
             var minMax = heights.SelectMany(t => new[] { t.Item2.min, t.Item2.max }).MinMax();
             double minHeight = minMax.Item1, maxHeight = minMax.Item2;
             var colors = new[] { Color.Blue, Color.Green, Color.Cyan, Color.Yellow, Color.Orange, Color.Red };
@@ -172,7 +176,7 @@ namespace lorsaTra.Basis.Filter.UI
                 GeometrieManager.GeoObjectPolyline poly;
                 if (!VolumeObjectFilterUIUtilities.TryPickPolygon(((ModuleBase)ixderen.baseModuleInterface._Instance).CreateInteractiveContext(), out poly))
                     break;
-                RemovePointsInPoly(poly);
+                RemoveTrianglesInsidePolyline(poly, selection);
             }
             ((ModuleBase)ixderen.baseModuleInterface._Instance).RefreshBufferedNodes();
         }
@@ -255,7 +259,7 @@ namespace lorsaTra.Basis.Filter.UI
 
                 // The preview callback draws a line from the base point to the cursor while the
                 // direction is picked.
-                var target = picker.PickPoint(true, v => MessageBridge.Default.LineTransform(point, v), null, false, null);
+                var target = picker.PickPoint(true, v => v.DGL.AddLine2D(point, v.World), null, false, null);
                 // A target equal to the base point in X and Y has no usable direction, so it is
                 // treated as no target and the copy keeps its original orientation.
                 if (target != null && Point.ExactPointEquality2D.Equals(point, target))
@@ -286,7 +290,7 @@ namespace lorsaTra.Basis.Filter.UI
             SplashScreenBaustellenManager.Start("Point Reduction", "Dies kann einen Moment dauern...", base.ParentForm);
             try
             {
-                ReducePointsDX(selection, compensation);
+                GeneralizeTriangulations(selection, compensation);
             }
             finally
             {
@@ -318,9 +322,9 @@ namespace lorsaTra.Basis.Filter.UI
                 Application.DoEvents();
             }
 
-            // Objects without a triangulation or bounding box are skipped, so the zoom covers only
-            // those that have geometry.
-            var points = selection.Select(vol => vol.Triangulation?.GetBoundingBox()).Where(bb => bb.HasValue).Select(bb => bb.Value).ToList();
+            // Objects the 3D view holds no meshes for are skipped, so the zoom covers only those
+            // that have geometry.
+            var points = selection.Select(vol => c3D.GetBoundingBox(vol)).Where(bb => bb.HasValue).Select(bb => bb.Value).ToList();
 
             if (points.Count == 0)
             {
@@ -331,7 +335,7 @@ namespace lorsaTra.Basis.Filter.UI
             var bounds = points.Aggregate((a, b) => SharpDX.BoundingBox.Merge(a, b));
 
             // Auf alle sichtbaren Objekte zoomen
-            c3D.ZoomExtents(new System.Windows.Media.Media3D.Rect3D(HelixToolkit.Wpf.SharpDX.Media3DExtension.ToPoint3D(bounds.Minimum), HelixToolkit.Wpf.SharpDX.Media3DExtension.ToSize3D(bounds.Size)));
+            c3D.ZoomExtents(new System.Windows.Media.Media3D.Rect3D(HelixToolkit.Wpf.SharpDX.Media3DExtension.ToPoint3D(bounds.Minimum), HelixToolkit.Wpf.SharpDX.Media3DExtension.ToSize3D(bounds.Maximum - bounds.Minimum)));
 
             // The 3D boxes are local to the viewer's base point, so the 2D view adds it back to
             // get absolute extents.

@@ -215,14 +215,14 @@ namespace lorsaTra.Basis.Filter.UI
                 }
                 else
                 {
-                    userPrompter = new DynamicUserPrompter(promter: (query) =>
+                    userPrompter = new DynamicUserPrompter(acquirePermission: (query) =>
                     {
-                        var result = garvotorMessageBox.ShowMessage($"Problem occured while analysing the volumes Triangulation with the name :{query.Name}\nError was {query.ErrorText}. Apply fix?", "Error!", MessageBoxButtons.YesNo, MessageBoxIcon.Error);
+                        var result = garvotorMessageBox.ShowMessage($"Problem occured while analysing the volumes Triangulation with the name :{query.caption}\nError was {query.text}. Apply fix?", "Error!", new[] { DialogResult.Yes, DialogResult.No }, fenreNo.IconTypes.Error);
                         return result == DialogResult.Yes;
                     }, 
-                    informer: (info) =>
+                    notify: (info) =>
                     {
-                        garvotorMessageBox.ShowMessage($"The volume has been successfully fixed by the routine: {info.FixName}\nwith the description: {info.Description}", "Fix Applied!", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                        garvotorMessageBox.ShowMessage($"The volume has been successfully fixed by the routine: {info.caption}\nwith the description: {info.text}", "Fix Applied!", new[] { DialogResult.OK }, fenreNo.IconTypes.Information);
                     }
                     );
                 }
@@ -230,7 +230,7 @@ namespace lorsaTra.Basis.Filter.UI
                 { 
                     foreach(var item in selection) 
                     { 
-                        solvino.zalroRia.MeshMedic.MedicDrProver.ExamineAndTreatSingle(item.VolumeObject3D, userPrompter);
+                        solvino.zalroRia.MeshMedic.RepairVolumeObject3D(item.VolumeObject3D, new solvino.zalroRia.MeshMedic.Options(userPrompter, 2e-3, valtenia.VectorGeometry.Global.AbsoluteEpsilon));
                     }
                 });
             }
@@ -380,11 +380,8 @@ namespace lorsaTra.Basis.Filter.UI
         
                 if (ctrl.Accepted)
                 {
-                    var cells = this.volumeObject3DFilterGrid.GetCells(ctrl.Selection, ctrl.Column);
-                    this.volumeObject3DFilterGrid.WrapBatch(() =>
-                    {
-                        this.volumeObject3DFilterGrid.RefreshCells(cells, true);
-                    });
+                    // Unify picks the cells of the chosen mode and writes the picked value in one batch.
+                    this.volumeObject3DFilterGrid.Unify(ctrl.Selection, ctrl.Column, ctrl.Result, System.Convert.ToString(ctrl.Result));
                 }
             }
 

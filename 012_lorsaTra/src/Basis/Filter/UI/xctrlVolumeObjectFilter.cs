@@ -278,7 +278,7 @@ namespace lorsaTra.Basis.Filter.UI
 
             volumeObject3DFilterGrid.AfterBatchSelection += (sender, e) => 
             {
-                VolumeDirTree.RefreshTree(sender, e);
+                VolumeDirTree.HardResetTree();
             };
 
             VolumeDirTree.GroupItemsChanged += UpdateGroupColumnInGrid;

@@ -131,7 +131,7 @@ namespace lorsaTra.Basis.Filter.Util
                 TriangulationEditor editor = new TriangulationEditor { Dock = DockStyle.Fill };
                 editor
                     .AddEditable(container, "validated_preview", System.Drawing.Color.DarkGreen, 0.6)
-                    .AddPoints(points, "validated_preview_points")
+                    .AddPoints(points, "validated_preview_points", true)
                     .WithValidationMode()
                     .UpdateEditor();
 
@@ -172,8 +172,8 @@ namespace lorsaTra.Basis.Filter.Util
                 // The default options object is built only to copy its values into the editable
                 // properties. It is never kept, so none of its other settings carry over.
                 OffsetOptions w = new OffsetOptions(
-                    HorizontalOffsetDirection.DEFAULT,
-                    OffsetMode.VALUE_BASED,
+                    HorizontalOffsetDirection.Right,
+                    OffsetMode.PerPoint,
                     3,
                     0.0001,
                     OffsetReduction.None,

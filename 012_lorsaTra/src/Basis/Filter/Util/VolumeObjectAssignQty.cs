@@ -348,19 +348,19 @@ namespace lorsaTra.Basis.Filter.Util
                 {
                     switch (type)
                     {
-                        case TriangleGroupQuantityTypes.Wall:
+                        case TriangleGroupQuantityTypes.SideOuter:
                         return Color.Red;
 
-                        case TriangleGroupQuantityTypes.PlaneUp:
+                        case TriangleGroupQuantityTypes.Top:
                         return Color.Blue;
 
-                        case TriangleGroupQuantityTypes.PlaneDown:
+                        case TriangleGroupQuantityTypes.Bottom:
                         return Color.Green;
 
-                        case TriangleGroupQuantityTypes.Fillet:
+                        case TriangleGroupQuantityTypes.SideFront:
                         return Color.Yellow;
 
-                        case TriangleGroupQuantityTypes.Invert:
+                        case TriangleGroupQuantityTypes.SideInner:
                         return Color.Cyan;
 
                         case TriangleGroupQuantityTypes.Automatic:
@@ -456,17 +456,40 @@ namespace lorsaTra.Basis.Filter.Util
             private readonly TriangulationContainer _container;
             private readonly ILookup<IEdge, Triangle> _edgeLookup;
 
+            public QtyAreaPainter(TriangulationEditor editor, TriangulationContainer container) : base(editor)
+            {
+                _container = container;
+                // Shell-to-bottom first, so the stored thresholds pass the setters' order checks.
+                _options = new Options
+                {
+                    AngleShellToBottom = container.AngleThresholdShellToBottom,
+                    AngleTopToShell = container.AngleThresholdTopToShell,
+                };
+                var triangles = container.EnumerateAllTriangles().AsReadOnly();
+                // Hit triangles snap onto the container's own points, so they match the
+                // partitions' triangles and the edge lookup.
+                _snap = new BaseTriangulationEditor.LazySnapping(BaseTriangulationEditor.SNAPPING_DISTANCE);
+                _snap.Initialize(container);
+                triangles.SelectMany(t => t.Points).ForEach(p => _ = _snap.Add(p));
+                _edgeLookup = triangles.ToEdgeLookup(Edge.TwoWayEquality);
+                // One partition per type except None, filled from the stored groups as "Zurücksetzen" does.
+                _qtyTriangulations = Enum.GetValues(typeof(TriangleGroupQuantityTypes))
+                    .Cast<TriangleGroupQuantityTypes>()
+                    .Except(TriangleGroupQuantityTypes.None)
+                    .ToDictionary(type => type, type => new QtyPartition(_options, editor.UI3DScale, type, container.GetTrianglesByQtyType(type, false)));
+            }
+
             public override TriangulationEditor.IEditorModeOptions EditorOptions => _options;
             public override IReadOnlyList<Control> AdditionalControls => CreateControls();
 
             public override IReadOnlyList<(garvotor_interface_drawable Item, string DisplayName)> DisplayItems => new (garvotor_interface_drawable drawable, string name)[]
             {
                 (_qtyTriangulations[TriangleGroupQuantityTypes.Automatic],"Gerechnete Flächen"),
-                (_qtyTriangulations[TriangleGroupQuantityTypes.Wall],"Wand"),
-                (_qtyTriangulations[TriangleGroupQuantityTypes.PlaneUp],"Plane"),
-                (_qtyTriangulations[TriangleGroupQuantityTypes.PlaneDown],"Sohle"),
-                (_qtyTriangulations[TriangleGroupQuantityTypes.Fillet],"Anschnitt"),
-                (_qtyTriangulations[TriangleGroupQuantityTypes.Invert],"Gegensohle")
+                (_qtyTriangulations[TriangleGroupQuantityTypes.SideOuter],"Wand"),
+                (_qtyTriangulations[TriangleGroupQuantityTypes.Top],"Plane"),
+                (_qtyTriangulations[TriangleGroupQuantityTypes.Bottom],"Sohle"),
+                (_qtyTriangulations[TriangleGroupQuantityTypes.SideFront],"Anschnitt"),
+                (_qtyTriangulations[TriangleGroupQuantityTypes.SideInner],"Gegensohle")
             };
 
             public override string ToolTip => "Flächenart neu berechnen";
@@ -1006,8 +1029,8 @@ namespace lorsaTra.Basis.Filter.Util
                     // Path finding needs a mesh vertex, so the click is picked on a point
                     // regardless of the pressed modifier keys.
                     var start = PickPoint(rayHit, PointPick.OnPoint);
-                    var startSc = _snapping[start];
-                    var lastSc = _snapping[last];
+                    var startSc = _snapping.Snap(start);
+                    var lastSc = _snapping.Snap(last);
 
                     // The computed path only becomes the preview line; it is committed by the next
                     // click or Return.

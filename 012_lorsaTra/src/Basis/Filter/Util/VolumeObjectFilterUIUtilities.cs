@@ -167,7 +167,7 @@ namespace lorsaTra.Basis.Filter.Util {
                 //fill holes
                 foreach (transfPolyLine line in clsViewLines3D._Instance.ObjectChangeList) {
                     //Only apply line manipulations
-                    if (line.myType == transfLineType.cLine) {
+                    if (line.myType == transfLineType.newArea) {
                         lateralArea latA = (lateralArea)line.originalObject;
                         TC_linesToLateralSurface._Instance.lateralAreaList.Add(latA);
                         bool ret = latA.createTriangles();

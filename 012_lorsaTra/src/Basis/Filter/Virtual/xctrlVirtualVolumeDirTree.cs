@@ -611,7 +611,7 @@ namespace lorsaTra.Basis.Filter.Virtual
         }
 
         /// <summary>
-        /// Root groups are shown only when they are designated UncategorizedForFilter. Non-root
+        /// Root groups are shown only when they are the default (uncategorized) root. Non-root
         /// groups fall through to the default filtering.
         /// </summary>
         private void treeList_CustomRowFilter(object sender, CustomRowFilterEventArgs e)
@@ -627,7 +627,7 @@ namespace lorsaTra.Basis.Filter.Virtual
             if (item != null)
             {
                 e.Handled = true;
-                e.Visible = item.Designation == VolumeObjectItemGroupRoot.RootDesignation.UncategorizedForFilter;
+                e.Visible = item.Designation == VolumeObjectItemGroupRoot.RootDesignation.Default;
             }
 
         }

@@ -122,7 +122,7 @@ namespace lorsaTra.Basis.Filter.Virtual
         public static void ShowDialog(IGeneralVolumeObjectStorage storage, IWin32Window parent)
         {
             xctrlVirtualVolumeObjectFilter f = new xctrlVirtualVolumeObjectFilter(storage);
-            garvotorForm frm = new garvotorForm(GuidControls.guidVolumeObjectFilter, true, true, f)
+            garvotorForm frm = new garvotorForm(lorsaTra.Constants.Constants.Strings.AssistenterVolumen, true, true, f)
             {
                 TopMost = false,
                 FormBorderStyle = FormBorderStyle.Sizable,
@@ -218,7 +218,7 @@ namespace lorsaTra.Basis.Filter.Virtual
                 .AddEditables(volumes)
                 .UpdateEditor();
 
-            triangulationEditor.ShowForm("Triangulation inspizieren", this);
+            triangulationEditor.ShowForm("Triangulation inspizieren", this, true);
         }
     }
 }

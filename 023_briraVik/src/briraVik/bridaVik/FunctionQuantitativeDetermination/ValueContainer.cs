@@ -10,5 +10,8 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
 		public string FillOZ = string.Empty;
 		public string CutOZ = string.Empty;
 		public CutFillTypes CutFillType = CutFillTypes.isBoth;
+		// Named by 012 for the cover sheet of a single volume object: its name and volume.
+		public string VolName = string.Empty;
+		public double volGauss;
 	}
 }

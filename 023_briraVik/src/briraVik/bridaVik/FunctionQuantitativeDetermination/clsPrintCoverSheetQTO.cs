@@ -10,13 +10,19 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
 	{
 		public clsPrintCoverSheetQTO(string date, global::bridaVik.DataStructures.dgmCutDefinition cutDefinition, ValueContainer values, horionContainer fill, horionContainer cut)
 		{
-			AddHeaderText("Mengenermittlung " + cutDefinition.GetDirectoryName());
+			// Without a cut definition the sheet belongs to one volume object (012): its name heads
+			// the sheet, its volume follows, and a missing container is left out.
+			AddHeaderText("Mengenermittlung " + (cutDefinition != null ? cutDefinition.GetDirectoryName() : values.VolName));
 			AddText(date);
-			if (values.CutFillType != CutFillTypes.isCut)
+			if (cutDefinition == null)
+			{
+				AddText(values.VolName + ": " + fennoNor.garvotorFormat.format(values.volGauss, 3) + " m³");
+			}
+			if (fill != null && values.CutFillType != CutFillTypes.isCut)
 			{
 				AddContainer("Auftrag", values.FillOZ, fill);
 			}
-			if (values.CutFillType != CutFillTypes.isFill)
+			if (cut != null && values.CutFillType != CutFillTypes.isFill)
 			{
 				AddContainer("Abtrag", values.CutOZ, cut);
 			}

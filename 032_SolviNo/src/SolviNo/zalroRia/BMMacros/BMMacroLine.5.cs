@@ -650,6 +650,12 @@ namespace solvino.zalroRia.BMMacros
 			public Point Point { get; private set; }
 
 			/// <summary>
+			/// Width of the line at this point; the point editor extends its guide lines by it. It is
+			/// not stored with the macro, so it starts at 0.
+			/// </summary>
+			public double Width { get; set; }
+
+			/// <summary>
 			/// Gets the up reference mode.
 			/// </summary>
 			/// <value>The up reference mode.</value>

@@ -16,6 +16,10 @@ namespace solvino.zalroRia.BMMacros
     {
         public const string CAT_BEFORE = "Davor";
         public const string CAT_AFTER = "Danach";
+        /// <summary>
+        /// Starting text of a new expression: the constant zero.
+        /// </summary>
+        public const string AllowedExpression = "0";
         public event EventHandler<ExpressionNameChangedEventArgs> ExpressionNameChanged;
         private readonly Dictionary<Guid, BmMacro.IEdgeConstruction> _edges;
         private readonly Dictionary<Guid, ILineConstruction> _lines;
@@ -510,6 +514,17 @@ namespace solvino.zalroRia.BMMacros
             if (!this._pointIdentitiesByName.TryGetValue(oldName, out _))
                 throw new InvalidOperationException("Identity can not be found in library");
             return !(string.IsNullOrWhiteSpace(newName) || Regex.IsMatch(newName, Expression.SpecialCharsRegex) || this._pointIdentitiesByName.ContainsKey(newName));
+        }
+
+        /// <summary>
+        /// Renames the point only when the name is valid and free; returns whether it was renamed.
+        /// </summary>
+        public bool TrySetName(PointIdentity identity, string newName)
+        {
+            if (!IsNewPointNameValid(identity.Name, newName))
+                return false;
+            identity.Name = newName;
+            return true;
         }
     }
 }

@@ -27,7 +27,7 @@ namespace lorsaTra.Basis.Filter.UI.PopUps
         /// Only properties from the User source may be deleted, and PropertyMetaInformation entries
         /// never may, whatever their source.
         /// </summary>
-        public bool IsDeletable => !(Property is VolumeObject3DStorageItem.PropertyMetaInformation) && Property.PropertySource == PropertySources.User;
+        public bool IsDeletable => !(Property is VolumeObject3DStorageItem.PropertyMetaInformation) && Property.PropertySource == PropertySources.Default;
         
     }
 }

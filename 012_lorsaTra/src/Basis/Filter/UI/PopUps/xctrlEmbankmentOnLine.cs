@@ -84,6 +84,11 @@ namespace lorsaTra.Basis.Filter.UI.PopUps
         }
         public bool InitSuccess { get; private set; }
 
+        /// <summary>
+        ///     True once a volume was created and added to the storage
+        /// </summary>
+        public bool Result { get; private set; }
+
         #endregion
 
 
@@ -160,6 +165,7 @@ namespace lorsaTra.Basis.Filter.UI.PopUps
             // _storage must have been set through WithStorage first; it is not assigned anywhere
             // else.
             _storage.AddVolumeObject(vo, true);
+            Result = true;
         }
 
         private void simpleButtonPickNewLine_Click(object sender, EventArgs e)

@@ -1,9 +1,12 @@
+using callator;
+using Newtonsoft.Json;
 using RestSharp;
 using sytaTec;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration;
+using System.Linq;
 using System.Threading.Tasks;
 using zendaZa.RestAPIs.OAuth2.UserNamePassword;
 
@@ -36,6 +39,8 @@ public sealed class Gaeb365Api : OAuthUsernamePassword
     private string ProjectsURI => ApiEndpoint + "/projects";
 
     private string BoQsURI => ApiEndpoint + "/boqs";
+
+    private string MwmURI => ApiEndpoint + "/mwm";
 
     public enum BoQStatus
     {
@@ -161,6 +166,37 @@ public sealed class Gaeb365Api : OAuthUsernamePassword
         public double UnitPrice { get; set; }
     }
 
+    /// <summary>
+    /// Quantity determination project ("Mengenermittlung") that belongs to a bill of quantities.
+    /// </summary>
+    public class MwmProjectInfo
+    {
+        public Guid UId { get; set; }
+
+        public string Name { get; set; }
+    }
+
+    /// <summary>
+    /// Quantity statement of data type 11 for a quantity determination project: one record per
+    /// quantity row, its position found by OZ in the given positions as in the BRZ upload.
+    /// </summary>
+    public class D11
+    {
+        public D11(IEnumerable<Datenart11> items, IEnumerable<PositionStufe> positions, exportREB_Mode rebMode, MwmProjectInfo projectInfo)
+        {
+            var ozGuidMap = B2C.BrzApi.MapOzToPositionGuids(positions);
+            ProjectUId = projectInfo.UId;
+            RebMode = rebMode.ToString();
+            Items = items.Select(i => new B2C.BrzApi.QtyDeterminationData(i, ozGuidMap)).ToList();
+        }
+
+        public Guid ProjectUId { get; }
+
+        public string RebMode { get; }
+
+        public List<B2C.BrzApi.QtyDeterminationData> Items { get; }
+    }
+
     public async Task<ApiResponse<List<Project>>> GetProjects() => EvalResponse<List<Project>>(await RestClient.ExecuteGetAsync(new RestRequest(ProjectsURI)));
 
     public async Task<ApiResponse<ProjectDetail>> GetProjectDetail(Guid projectId) => EvalResponse<ProjectDetail>(await RestClient.ExecuteGetAsync(new RestRequest($"{ProjectsURI}/{projectId}")));
@@ -168,6 +204,15 @@ public sealed class Gaeb365Api : OAuthUsernamePassword
     public async Task<ApiResponse<BoQDetails>> GetBoQDetails(Guid boqId) => EvalResponse<BoQDetails>(await RestClient.ExecuteGetAsync(new RestRequest($"{BoQsURI}/{boqId}")));
 
     public async Task<ApiResponse<List<ElementModel>>> GetBoqElements(Guid boqId) => EvalResponse<List<ElementModel>>(await RestClient.ExecuteGetAsync(new RestRequest($"{BoQsURI}/{boqId}/elements")));
+
+    public async Task<ApiResponse<MwmProjectInfo>> GetMwmProjectInfo(Guid boqId) => EvalResponse<MwmProjectInfo>(await RestClient.ExecuteGetAsync(new RestRequest($"{BoQsURI}/{boqId}/mwm")));
+
+    public async Task<ApiResponse<bool>> UploadMwmQty(D11 quantities, Guid boqId)
+    {
+        var request = new RestRequest($"{MwmURI}/{quantities.ProjectUId}/boqs/{boqId}/quantities", Method.Post);
+        request.AddStringBody(JsonConvert.SerializeObject(quantities), DataFormat.Json);
+        return EvalResponse<bool>(await RestClient.ExecuteAsync(request));
+    }
 
     /// <summary>
     /// Reads details and elements of the bill of quantities and builds the Leistungsverzeichnis;

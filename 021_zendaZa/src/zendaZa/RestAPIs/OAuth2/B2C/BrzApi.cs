@@ -184,6 +184,12 @@ namespace zendaZa.RestAPIs.OAuth2.B2C
 
 		protected override string TennantId => "TENANT_ID_PLACEHOLDER";
 
+		/// <summary>
+		/// The sign-in server, from the appSetting "BrzAuthorityBase" where it is set (its parts in the hidden
+		/// string store stay empty, so the setting holds tenant and policy too).
+		/// </summary>
+		protected override string AuthorityBase => System.Configuration.ConfigurationManager.AppSettings["BrzAuthorityBase"] ?? base.AuthorityBase;
+
 		protected override string ApiBase => Tenant;
 
 		protected override string TokenName => nameof(BrzApi);
@@ -383,6 +389,28 @@ namespace zendaZa.RestAPIs.OAuth2.B2C
 			var result = await GetPositionsAsync(projectGuid.ProjectGuid, projectStadiumGuid.StadiumGuid);
 
 			return result;
+		}
+
+		/// <summary>
+		/// Downloads the bill of quantities of the stadium as a D81 file to
+		/// ProjectUpload.BaseMainPath, named after the stadium; false when the server does not
+		/// answer with the file.
+		/// </summary>
+		public async Task<bool> DownloadD81LVAsync(ProjectStadium projectStadium)
+		{
+			RestRequest request = new RestRequest($"{RebEndpoint}/{projectStadium.StadiumGuid}/D81", Method.Get);
+
+			RestResponse response = await RestClient.ExecuteAsync(request);
+
+			if (!response.IsSuccessful || response.RawBytes == null)
+			{
+				return false;
+			}
+
+			Directory.CreateDirectory(ProjectUpload.BaseMainPath);
+			File.WriteAllBytes(Path.Combine(ProjectUpload.BaseMainPath, projectStadium.StadiumName + ".d81"), response.RawBytes);
+
+			return true;
 		}
 
 		public async Task<ApiResponse<QtyDeterminationInfo>> GetQtyDeterminationInfoAsync(Guid projectStadiumGuid)
