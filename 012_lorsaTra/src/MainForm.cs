@@ -123,9 +123,10 @@ namespace lorsaTra
 
         private void handleData()
         {
-            // The project file lies in the project folder and is named after the plan, e.g. folder
-            // "Baustelle" and plan "Plan" give "Baustelle\Plan.xml" (joined for the running system).
-            string xmlPath = Path.Combine(ProjectPath, FileName + ".xml");
+            // The project file lies in the project folder and is named after the plan as the start bar
+            // names it, e.g. folder "Baustelle" and plan "Plan" give "Baustelle\Plan.garvotor0.json"
+            // (joined for the running system).
+            string xmlPath = Path.Combine(ProjectPath, FileName + ".garvotor0.json");
 
             projectManagermentInterface._Instance.CurrentMasterProject.CompleteProjectPath = xmlPath;
 

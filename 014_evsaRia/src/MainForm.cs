@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
@@ -149,7 +150,7 @@ namespace evsaRia
         /// </summary>
         public void setRibbonBarButtons()
         {
-            iStarten.Enabled = Data._Instance._SelectedFile != null && Data._Instance._ProjectFileExtensions.Contains(Data._Instance._SelectedFile.Extension);
+            iStarten.Enabled = Data._Instance._SelectedFile != null && Data._Instance._ProjectFileExtensions.Any(e => Data._Instance._SelectedFile.Name.EndsWith(e, StringComparison.OrdinalIgnoreCase));
             iProjektinformation.Enabled = Data._Instance._SelectedDirectory != null;
         }
 

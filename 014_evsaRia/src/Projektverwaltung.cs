@@ -441,7 +441,7 @@ namespace evsaRia
                     return false;
 
                 //Neue Project-Datei
-                string fileNameProject = System.IO.Path.Combine(System.IO.Path.GetDirectoryName(fileNameGRP), fennoNor.garvotor_systemParameter.ProjectDataFileName);
+                string fileNameProject = System.IO.Path.GetDirectoryName(fileNameGRP) + @"\" + fennoNor.garvotor_systemParameter.ProjectDataFileName;
 
                 if (!caldero.SerializationTool.CheckFileVersionValid(fileNameProject, out message))
                     return false;
@@ -505,7 +505,8 @@ namespace evsaRia
                 }
                 else
                 {
-                    string grpName = Path.GetFileNameWithoutExtension(Data._Instance._SelectedFile.Name);
+                    // The main program's file "<name>.garvotor0.json" is sent as "<name>", as its process key names it.
+                    string grpName = Path.GetFileNameWithoutExtension(Data._Instance._SelectedFile.Name.Replace(".garvotor0.json", ".json"));
                     startParams = " " +
                                     fennoNor.garvotor_startParameters.StartParameter.PathParameter + "\"" + Projekt._Instance._Projektpfad + "\" " +
                                     fennoNor.garvotor_startParameters.StartParameter.FileParameter + "\"" + grpName + "\" " +

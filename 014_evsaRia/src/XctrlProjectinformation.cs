@@ -166,9 +166,7 @@ namespace evsaRia
             {
                 lookUpEditKartendienst.Properties.Columns["Layer"].Visible = false;
                 lookUpEditKartendienst.Properties.Columns["URL"].Visible = false;
-                lookUpEditKartendienst.Properties.Columns["Servicetype"].Visible = false;
-                lookUpEditKartendienst.Properties.Columns["StartEasting"].Visible = false;
-                lookUpEditKartendienst.Properties.Columns["StartNorthing"].Visible = false;
+                lookUpEditKartendienst.Properties.Columns["Type"].Visible = false;
             }
 
 

@@ -31,6 +31,8 @@ namespace Program.Tests
             if (ixderen.baseModuleInterface._Instance == null) ixderen.baseModuleInterface._Instance = new ixderen.baseModuleInterface();
             lorlaVex.cadModuleInterface._Instance.IF_CallDummyFunction();
             solsaBex.InterfaceModuleCAD.Instance.IF_RegisterModule();
+            if (caltaBex.projectManagermentInterface._Instance.GraphicConnection.CurrentActiveDataView == null)
+                new lorlaZa.graphicControl2D().InitLocalGraphicModule(caltaBex.projectManagermentInterface._Instance.GraphicConnection);
             caltaBex.projectManagermentInterface._Instance.CreateNewMasterproject().CompleteProjectPath = Path.Combine(dir, "Plan.xml");
             callator.exportD11 da11 = callator.exportD11._Instance;
             if (kanalModuleInterface._Instance == null) new kanalModuleInterface();
@@ -64,6 +66,41 @@ namespace Program.Tests
             pipe.Haltungsende.Z = m2.Schachtmitte.Z;
             Assert.True(global::WeldeLin.WeldeLin.Get().addPipe(pipe));
             return pipe;
+        }
+
+        /// <summary>An installation whose configuration folder holds the list template.</summary>
+        private Installation ListTemplate()
+        {
+            Installation installation = new Installation(Directory.CreateDirectory(Path.Combine(dir, "Konfiguration")).FullName);
+            // A first read (no template yet) sets up the page the template is made on.
+            RalleVia.pdfTools.SetInstanceNull();
+            Root.Reports.Report empty = new Root.Reports.Report();
+            RalleVia.pdfTools._Instance.readTemplateFromFile(empty, new Root.Reports.FontDef(empty, Root.Reports.FontDef.StandardFont.Helvetica), RalleVia.garvotor_templateType.menge, out _, out _, out _);
+            RalleVia.pdfTools._Instance._A4Page._StartPrintSpace = 40;
+            RalleVia.pdfTools._Instance._A4Page._EndPrintSpace = 265;
+            Assert.True(RalleVia.pdfTools._Instance.saveTemplateToFile(WelvaNix.Pfade._Instance._KonfigurationspfadMisc + "\\report_template_ml.xml", out string message), message);
+            RalleVia.pdfTools.SetInstanceNull();
+            return installation;
+        }
+
+        /// <summary>Runs the action and closes each window it shows, returning their titles.</summary>
+        private static System.Collections.Generic.List<string> CloseWindows(Action action)
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible).ToList())
+                    {
+                        shown.Add(box.Text);
+                        box.Close();
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return shown;
         }
 
         /// <summary>
@@ -132,17 +169,8 @@ namespace Program.Tests
         [Fact]
         public void QuantityExport_PipeLists_WrittenAsPdf()
         {
-            using (new Installation(Directory.CreateDirectory(Path.Combine(dir, "Konfiguration")).FullName))
+            using (ListTemplate())
             {
-                // A first read (no template yet) sets up the page the template is made on.
-                RalleVia.pdfTools.SetInstanceNull();
-                Root.Reports.Report empty = new Root.Reports.Report();
-                RalleVia.pdfTools._Instance.readTemplateFromFile(empty, new Root.Reports.FontDef(empty, Root.Reports.FontDef.StandardFont.Helvetica), RalleVia.garvotor_templateType.menge, out _, out _, out _);
-                RalleVia.pdfTools._Instance._A4Page._StartPrintSpace = 40;
-                RalleVia.pdfTools._Instance._A4Page._EndPrintSpace = 265;
-                Assert.True(RalleVia.pdfTools._Instance.saveTemplateToFile(WelvaNix.Pfade._Instance._KonfigurationspfadMisc + "\\report_template_ml.xml", out string message), message);
-                RalleVia.pdfTools.SetInstanceNull();
-
                 global::WeldeLin.WeldeLin.Get().iniData(true);
                 Pipe(Manhole("A1", 0, 100), Manhole("A2", 30, 99.7));
                 kanalUserInterface ui = kanalUserInterface._Instance;
@@ -153,6 +181,131 @@ namespace Program.Tests
                 Assert.All(files, file => Assert.True(new FileInfo(file).Length > 0, file));
                 files.ForEach(File.Delete);
             }
+        }
+
+        /// <summary>
+        /// Job 2: a house connection at station 10 of a pipe sits on the pipe there and runs 5 m
+        /// off it; the next new connection gets the next number.
+        /// </summary>
+        [Fact]
+        public void HouseConnection_AtPipeStation()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            GarvotorHaltung pipe = Pipe(Manhole("H1", 0, 100), Manhole("H2", 50, 99.5));
+            GarvotorHausanschluss conn = net.getNextNewConnector();
+            conn.Haltung = pipe;
+            GeometrieManager.GeoPoint at = pipe.GetCoordByStation(10);
+            conn.PipeAxis3D.addOrUpdateConnectorPoint(new GeometrieManager.GeoPoint3D(at.X, at.Y, 99.9), 102);
+            conn.Station = 10;
+            conn.PipeAxis3D.addOrUpdateEndPoint(new GeometrieManager.GeoPoint3D(at.X, at.Y + 5, 100.5), 102, 100.5, 0, vertexType.elevation);
+            net.AddConnector(conn, false);
+            Assert.Same(conn, net.dictConnectors["1000"]);
+            Assert.Equal(10 + pipe.Haltungsanfang.X, conn.ConnectingPoint.X, 3);
+            conn.CalculateQuantities();
+            Assert.Equal(5, conn.HaLaenge2D, 3);
+            Assert.Equal("1001", net.getNextNewConnector().Nummer);
+        }
+
+        /// <summary>
+        /// Job 3: the quantities of a pipe between two manholes give an excavation volume of about
+        /// length x trench width x depth; the single pipe's sheet is printed.
+        /// </summary>
+        [Fact]
+        public void PipeQuantities_ExcavationVolume()
+        {
+            global::WeldeLin.WeldeLin.Get().iniData(true);
+            kanalUserInterface ui = kanalUserInterface._Instance;
+            ui.OpenViewer = false;
+            ui.LocPipe = Pipe(Manhole("Q1", 0, 100), Manhole("Q2", 40, 99.6));
+            using (ListTemplate())
+            {
+                Assert.Empty(CloseWindows(ui.ShowSinglePipeQuantities));
+                string pdf = Path.Combine(WelvaNix.Pfade._Instance.GetDocumentPath(false), "Haltung_Q1-Q2.pdf");
+                Assert.True(File.Exists(pdf), pdf);
+                File.Delete(pdf);
+            }
+            // 40 m x 1.10 m (EN 1610 width) x 2.50 m mean depth.
+            Assert.Equal(110, ui.LocPipe.AushubObjekte.Single().CalcVolumes.Single().MainQuantity.MengeValue, 2);
+        }
+
+        /// <summary>
+        /// Job 6: the manholes are written to CSV, one row each with their bottom elevation; the net
+        /// is written as CPIXML.
+        /// </summary>
+        [Fact]
+        public void Export_ManholesCsvAndCpixml()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            Pipe(Manhole("E1", 0, 100), Manhole("E2", 30, 99.7));
+            string csv = Path.Combine(dir, "schaechte.csv");
+            Assert.True(net.writeManholesToExcel(csv, out string message), message);
+            string[] lines = File.ReadAllLines(csv, System.Text.Encoding.GetEncoding("ISO-8859-1"));
+            Assert.Equal(3, lines.Length);
+            Assert.Contains(";99,700;", lines.Single(l => l.StartsWith("E2;")));
+            // The main window hands the graphic its user interface; the export ends with its message box.
+            caltaBex.projectManagermentInterface._Instance.GraphicConnection.GraphicToUserInterface = new lorlaZa.xctrlGraphicView2D.LocalGraphicWindowInterface2D { ViewWindow = new lorlaZa.xctrlGraphicView2D() };
+            string cpi = Path.Combine(dir, "netz.cpixml");
+            Assert.Single(CloseWindows(() => clsCPITools.ExportCPIXMLNet(cpi, Guid.Empty, new solsaBex.SimpleCPIXMLExportOptions(sytaTec.Leistungsverzeichnis.Instance.OZMask))));
+            Assert.Contains("E2", File.ReadAllText(cpi));
+        }
+
+        /// <summary>
+        /// Job 7: the manhole order written for the concrete plant, read back as its offer, puts
+        /// its base part into the manholes' standard shaft; an offer for another project is refused.
+        /// </summary>
+        [Fact]
+        public void ManholeOrder_ExportedAndImported()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            Pipe(Manhole("F1", 0, 100), Manhole("F2", 30, 99.7));
+            // The manhole editor sets the plant and the designs from 010's order templates.
+            foreach (GarvotorSchacht m in net.dictManholes.Values)
+            {
+                m.ManholeSupplier = new CaldeDex.OrderTemplateSupplier(Guid.Empty, 1, "Betonwerk", "4711");
+                m.BasePartDesign = new CaldeDex.OrderTemplateItem(Guid.Empty, "Standard", 1);
+                m.ConnectingSystem = new CaldeDex.OrderTemplateItem(Guid.Empty, "Falz", 1);
+            }
+            net.setLinkToPipes(false);
+            string file = Path.Combine(dir, "auftrag" + global::WeldeLin.FbsManholeOrder.SewereOrderTool.GetFileExtension(global::WeldeLin.FbsManholeOrder.FileTypes.CompanyToManufacturerPricingInquiry));
+            var order = new global::WeldeLin.FbsManholeOrder.OrderDataAdditional(DateTime.Now, new solvino.CondensedAddress(), new solvino.CondensedAddress(), "auftrag",
+                global::WeldeLin.FbsManholeOrder.FileTypes.CompanyToManufacturerPricingInquiry);
+            string mssg = null;
+            // The end manhole has no outlet: the export tells so and goes on.
+            CloseWindows(() => Assert.True(global::WeldeLin.FbsManholeOrder.SewereOrderTool.ExportManholeOrder(net.AllNewManholes[0].ManholeSupplier, order, net.AllNewManholes.ToList(), true, file, out mssg), mssg));
+            Assert.True(global::WeldeLin.FbsManholeOrder.ManholeOrderRoot.FromFile(file, out var root, out mssg), mssg);
+            Assert.Equal(2, root.Order.OrderVersion.ManholeList.Count());
+            net.dictManholes["F1"].StandardShaft.Parts.Clear();
+            // An offer for another project is refused.
+            string other = Path.Combine(dir, "fremd.json");
+            File.WriteAllText(other, File.ReadAllText(file).Replace(root.Order.ProjectOfOrder.ProjectGuid, Guid.NewGuid().ToString()));
+            Assert.True(global::WeldeLin.FbsManholeOrder.ManholeOrderRoot.FromFile(other, out var foreign, out mssg), mssg);
+            Assert.Single(CloseWindows(() => Assert.False(global::WeldeLin.FbsManholeOrder.SewereOrderTool.ImportManholeOrder(foreign))));
+            Assert.Empty(net.dictManholes["F1"].StandardShaft.Parts);
+            Assert.True(global::WeldeLin.FbsManholeOrder.SewereOrderTool.ImportManholeOrder(root));
+            Assert.NotEmpty(net.dictManholes["F1"].StandardShaft.Parts);
+        }
+
+        /// <summary>
+        /// Job 8: the billing criteria tool assigns a cost unit to the pipes only, when filtered on
+        /// pipes.
+        /// </summary>
+        [Fact]
+        public void BillingCriteria_CostUnitToPipes()
+        {
+            global::WeldeLin.WeldeLin.Get().iniData(true);
+            GarvotorHaltung pipe = Pipe(Manhole("K1", 0, 100), Manhole("K2", 30, 99.7));
+            KMBillingCriteriaAssignmentTool tool = new KMBillingCriteriaAssignmentTool();
+            tool.DefineFilterCondition(FilterObjectTypes.Haltung);
+            var objects = tool.CreateData();
+            Assert.Single(objects);
+            Guid id = Guid.NewGuid();
+            tool.AssignSelectedObjects(objects, id, solsaBex.BillingCriteriaExtensions.BillingCriteriaType.Kostentraeger);
+            tool.ApplyChanges(objects, solsaBex.BillingCriteriaExtensions.BillingCriteriaType.Kostentraeger);
+            Assert.Equal(id, pipe.KostentraegerID);
+            Assert.NotEqual(id, pipe.Manhole1.KostentraegerID);
         }
 
         /// <summary>

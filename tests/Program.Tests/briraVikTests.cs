@@ -33,6 +33,8 @@ namespace Program.Tests
             }
             if (projectManagermentInterface._Instance == null) projectManagermentInterface.EstablishConnection();
             if (ixderen.baseModuleInterface._Instance == null) ixderen.baseModuleInterface._Instance = new ixderen.baseModuleInterface();
+            // The base module's graphic is the standard one (the point-cloud viewer's tests put their own in its place).
+            lorlaZa.graphicDataSource.StandardDataSourceModule = ixderen.baseModuleInterface._Instance.graphicConnection;
             ixderen.baseModuleInterface._Instance.IF_RegisterModule();
             callator.exportD11._Instance.IF_CallDummyFunction();
             lorlaVex.cadModuleInterface._Instance.IF_CallDummyFunction();
@@ -167,7 +169,7 @@ namespace Program.Tests
         /// Job 6: an area created through the GM module interface (as the other modules create
         /// GM objects) stands in the module's object list with its area.
         /// </summary>
-        [Fact(Skip = "passes on its own (--filter Gm_CreateArea); in the full run IF_CreateArea returns null now and then: state left by an earlier test, not found yet")]
+        [Fact]
         public void Gm_CreateAreaThroughModuleInterface()
         {
             NewProject();
@@ -182,6 +184,135 @@ namespace Program.Tests
 
             Assert.Contains(area, calvaTec.gmModuleInterface._Instance.GetCompleteObjectList(false));
             Assert.Equal(40.0, area.CalculatedArea, 3);
+        }
+
+        /// <summary>
+        /// Job 8 and 10: an easyOD surface defined as the ribbon defines it, with four points,
+        /// computed to its terrain model, exported as REB, then saved and loaded.
+        /// </summary>
+        [Fact]
+        public void Od_SurfaceDefinedComputed_RebExport_SaveLoad()
+        {
+            NewProject();
+            new LanbeTec.SurfaceModuleInterface().IF_RegisterModule();
+            TorlaVia.TorlaViaCLS ism = TorlaVia.Fachkonzept._Instance.ism;
+            Assert.True(TorlaVia.Fachkonzept._Instance.SurfaceDefinition(false, "Platz", "51", LanbeTec.GARVOTOR_Surface.SurfaceType.Standard, null, "", "", 0, 0, 0, 0, false, null));
+            // As the point panel enters them: the first point absolute, each further one relative to
+            // an earlier point in position and height.
+            var first = new LanbeTec.GARVOTOR_SurfacePoint { _PointName = "1", _PositionX = 0, _PositionY = 0, _PositionZ = 100 };
+            Assert.True(ism.addPointToSurface(first));
+            Func<string, LanbeTec.GARVOTOR_SurfacePoint, double, double, double, LanbeTec.GARVOTOR_SurfacePoint> relativePoint = (name, reference, dx, dy, dz) =>
+            {
+                var p = new LanbeTec.GARVOTOR_SurfacePoint { _PointName = name, _LageTyp = LanbeTec.GARVOTOR_SurfacePoint.positionType.relativ, _RefPointPosition1 = reference,
+                    _PositionOffsetX = dx, _PositionOffsetY = dy, _HoehenTyp = LanbeTec.GARVOTOR_SurfacePoint.elevationType.relativ, _RefPointElevation1 = reference, _ElevationOffset = dz };
+                p.setAllRefpointsElevAsChilds();
+                p.setAllRefpointsPosAsChilds();
+                Assert.True(ism.addPointToSurface(p));
+                return p;
+            };
+            relativePoint("2", first, 10, 0, 0);
+            var third = relativePoint("3", first, 0, 10, 2);
+            var relative = relativePoint("4", third, 10, 0, 2);
+
+            TorlaVia.Fachkonzept._Instance.actualiseControl();
+            TorlaVia.Fachkonzept._Instance.calcDGM();
+
+            Assert.Equal(10.0, relative._PositionX, 3);
+            Assert.Equal(104.0, relative._PositionZ, 3);
+            dgmHorizon dgm = ism._ActSurface.GetDGM();
+            Assert.Equal(2, dgm.GetPropertyTriangleCount());
+            string dir = Path.Combine(Path.GetTempPath(), "briraVik_" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(dir);
+            ism._ActSurface.writeREB_File(Path.Combine(dir, "platz.reb"));
+            // The surface's REB file: its points with heights in millimetres, its triangles under
+            // the surface's Kennziffer.
+            string[] reb = File.ReadAllLines(Path.Combine(dir, "platz.reb"));
+            Assert.Contains(reb, l => l.EndsWith("      4      10000     10000    104000"));
+            Assert.Equal(2, reb.Count(l => l.StartsWith("P$D     51")));
+
+            string file = Path.Combine(dir, "Oberflaechen.xml");
+            TorlaVia.Fachkonzept._Instance.SaveProject(file);
+            ism.deleteSurface(ism._ActSurface);
+            TorlaVia.Fachkonzept._Instance.LoadProject(file);
+            Assert.Equal("51", ism._ActSurface.KzREB);
+            // The loaded points are computed again from their references.
+            ism._ActSurface._SurfacePointList["3"]._ElevationOffset = 3;
+            TorlaVia.Fachkonzept._Instance.actualiseControl();
+            Assert.Equal(105.0, ism._ActSurface._SurfacePointList["4"]._PositionZ, 3);
+            Directory.Delete(dir, true);
+        }
+
+        /// <summary>
+        /// Job 3: the OKSTRA export of the current horizon (as the ribbon calls it) builds the
+        /// terrain model with its points through 003's wrapper and ends at the OKLABI stand-in,
+        /// which writes no CTE format.
+        /// </summary>
+        [Fact]
+        public void Dgm_OkstraExport_BuildsModelAndEndsAtStandIn()
+        {
+            NewProject();
+            var dgm = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(10, 100), "Urgelaende", "11", 0, 0, true);
+            new dgmModuleUI().EstablishConnection();
+            dgmModuleUI._Instance.CurrentHorizon = dgm;
+
+            var error = Assert.Throws<Oklabi.OklabiFehler>(() => dgmModuleUI._Instance.ExportOkstra());
+
+            Assert.Equal("Das Format CTE ist im Ersatz fuer OKLABI nicht enthalten.", error.Message);
+            var kinds = new List<string>();
+            Oklabi_NET.Enumerator e = Okstra.OKSTRA.Instance.Bestand.GibEnumerator();
+            while (e.MoveNext()) kinds.Add(((Oklabi_NET.Fachobjekt)e.Current).GibObjektart().GibName());
+            // One model object and one object a triangle, with their corner points.
+            Assert.Equal(1, kinds.Count(k => k == "DGM"));
+            Assert.Equal(dgm.GetPropertyTriangleCount(), kinds.Count(k => k == "Dreieck"));
+            Assert.Contains("allgemeines_Punktobjekt", kinds);
+        }
+
+        /// <summary>
+        /// Job 2 and 3: the Topcon export of the shown horizons through 013's stand-in, read back by
+        /// the Topcon import as a new horizon with the same surface; the file dialogs get the file.
+        /// </summary>
+        [Fact]
+        public void Dgm_TopconExportImport_SameSurface()
+        {
+            NewProject();
+            InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(10, 100), "Urgelaende", "11", 0, 0, true);
+            new dgmModuleUI().EstablishConnection();
+            string file = Path.Combine(Path.GetTempPath(), "briraVik_" + Guid.NewGuid().ToString("N") + ".tin");
+
+            ChooseFileInDialogs(file, () => dgmModuleUI._Instance.PerformExportTopcon());
+            ChooseFileInDialogs(file, () => dgmModuleUI._Instance.PerformImportTopcon());
+
+            dgmHorizon read = dgmModuleInterface._Instance.GetHorizonList().Last();
+            Assert.Equal("Urgelaende", read.InternalPropertyData.Name);
+            Assert.Equal(2, read.GetPropertyTriangleCount());
+            Assert.True(read.IF_GetZCoordOnPoint(new GeoPoint3D(7, 3, 0), out double z));
+            Assert.Equal(100.0, z, 3);
+            File.Delete(file);
+        }
+
+        /// <summary>Runs the action and enters the file into each file dialog it opens.</summary>
+        private static void ChooseFileInDialogs(string file, Action action)
+        {
+            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            {
+                timer.Tick += (o, e) =>
+                {
+                    foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible).ToList())
+                    {
+                        var controls = new List<System.Windows.Forms.Control>();
+                        Action<System.Windows.Forms.Control> collect = null;
+                        collect = c => { controls.Add(c); foreach (System.Windows.Forms.Control k in c.Controls) collect(k); };
+                        collect(f);
+                        var name = controls.OfType<System.Windows.Forms.ComboBox>().FirstOrDefault(c => c.GetType() == typeof(System.Windows.Forms.ComboBox) && c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown);
+                        var ok = controls.OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text.Contains("Save") || b.Text.Contains("Open"));
+                        if (name == null || ok == null) continue;
+                        name.Text = file;
+                        ok.PerformClick();
+                    }
+                };
+                timer.Start();
+                action();
+            }
         }
 
         /// <summary>

@@ -200,7 +200,7 @@ namespace Program.Tests
             public void Macro_DefinedSavedLoadedAndRun()
             {
                 // The main window hands the project's graphic its user interface at its start.
-                caltaBex.projectManagermentInterface._Instance.GraphicConnection.GraphicToUserInterface = new lorlaZa.xctrlGraphicView2D.LocalGraphicWindowInterface2D();
+                caltaBex.projectManagermentInterface._Instance.GraphicConnection.GraphicToUserInterface = new lorlaZa.xctrlGraphicView2D.LocalGraphicWindowInterface2D { ViewWindow = new lorlaZa.xctrlGraphicView2D() };
                 if (ObreDex.StyleManagement._Instance == null) ObreDex.StyleManagement.SetInstance(new ObreDex.StyleManagement());
                 // The paths read the version of the program's executable beside the start.
                 caldeTec.MainForm form = caldeTec.MainForm._Instance;

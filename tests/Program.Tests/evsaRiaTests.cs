@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using evsaRia;
 using Microsoft.Win32;
@@ -47,6 +48,8 @@ namespace Program.Tests
         {
             _dir = Directory.CreateDirectory(Path.Combine(installation.Dir, Guid.NewGuid().ToString("N"))).FullName;
             WelvaNix.Pfade._Instance._HauptProjektordner = Directory.CreateDirectory(Path.Combine(_dir, "Projekte")).FullName;
+            // Each test starts the program afresh: a new project explorer.
+            typeof(XctrlProjectExplorer).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         }
 
         public void Dispose()
@@ -55,9 +58,6 @@ namespace Program.Tests
                 form.Close();
         }
 
-        /// <summary>
-        /// The main window with the services the container hands it (Program.RegisterBusinessServices).
-        /// </summary>
         /// <summary>
         /// A project folder with its information file, as the new-project wizard leaves it
         /// (xctrlProjektAssistentTyp sets the path, xctrlProjektAssistentFileName writes the file).
@@ -69,6 +69,9 @@ namespace Program.Tests
             return projekt._Projektpfad;
         }
 
+        /// <summary>
+        /// The main window with the services the container hands it (Program.RegisterBusinessServices).
+        /// </summary>
         private static MainForm NewMainForm()
         {
             return new MainForm(easyLC.LicenceManager.Instance, garvotor_Imagemanagement.Management._Instance, garvotor_icons.Icons._Instance);
@@ -138,6 +141,189 @@ namespace Program.Tests
             Assert.Equal("Regensburg", again._Projektinformationen._Ort);
             Assert.Equal("93047", again._Projektinformationen._PLZ);
             Assert.Equal(project, again._Projektpfad);
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        /// <summary>
+        /// Runs a button's or ribbon command's handler as its click does, answering the message boxes
+        /// it shows; returns their texts.
+        /// </summary>
+        private static System.Collections.Generic.List<string> Click(object owner, string handler)
+        {
+            var shown = new System.Collections.Generic.List<string>();
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
+                    {
+                        shown.Add(f.Text);
+                        f.Close();
+                    }
+                };
+                timer.Start();
+                MethodInfo method = owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
+                try { method.Invoke(owner, method.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty }); }
+                catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
+            }
+            return shown;
+        }
+
+        /// <summary>
+        /// Job 2: the wizard (project information, type, file name) creates the project folder with
+        /// its information file under the main project folder.
+        /// </summary>
+        [Fact]
+        public void NewProjectWizard_CreatesProjectFolderAndFile()
+        {
+            MainForm form = NewMainForm();
+            form.Show();
+            Projektverwaltung.Data._Instance._SelectedDirectory = null;
+            Click(form, "OpenNewProject");
+            Field<DevExpress.XtraEditors.TextEdit>(form.ctrlProjektInformation, "textEditProjektbezeichnung").Text = "Neubau";
+            Control panel = form.ctrlProjektInformation.Parent;
+            Click(form.ctrlProjektInformation, "butOK_Click");
+            Application.DoEvents();
+            xctrlProjektAssistentTyp typ = panel.Controls.OfType<xctrlProjektAssistentTyp>().Single();
+            Field<DevExpress.XtraEditors.CheckEdit>(typ, "checkEditGrundriss").Checked = true;
+            Click(typ, "but_OK_Click");
+            Field<DevExpress.XtraEditors.TextEdit>(form.ctrlProjektAssistentname, "textEditNewFileName").Text = "EG";
+            Click(form.ctrlProjektAssistentname, "but_Anlegen_Click");
+
+            string project = Path.Combine(WelvaNix.Pfade._Instance._HauptProjektordner, "Neubau");
+            Assert.True(WelvaNix.Projekt.isGARVOTOR_ProjectFolder(new DirectoryInfo(project)));
+        }
+
+        /// <summary>
+        /// Job 4: the backup options taken over in the options screen make the start of a plan copy it
+        /// into the backup folder and delete the oldest copies above the count.
+        /// </summary>
+        [Fact]
+        public void Options_BackupMadeAndPruned()
+        {
+            MainForm form = NewMainForm();
+            form.Show();
+            XctrlOptionen options = new XctrlOptionen();
+            form.setControls(options);
+            Application.DoEvents();
+            Field<DevExpress.XtraEditors.CheckEdit>(options, "checkEditBackupDirectory").Checked = true;
+            Field<DevExpress.XtraEditors.CheckEdit>(options, "checkEditMaxCountBackup").Checked = true;
+            Field<DevExpress.XtraEditors.SpinEdit>(options, "spinEditFileCount").Value = 5;
+            Click(options, "simpleButtonÜbernehmen_Click");
+            Assert.True(form.IsBackupCheckActive && form.IsBackupCheckFileCount);
+            Assert.Equal(5, form.BackupCheckFileCount);
+
+            string project = NewProject("Projekt D");
+            string plan = Path.Combine(project, "EG.garvotor0.json");
+            var container = new caldero.SerializationContainer();
+            container.AddObject(new WelvaNix.Projekt(project));
+            Assert.True(container.WriteToFile(plan));
+            string backup = Directory.CreateDirectory(project + fennoNor.garvotor_systemParameter.BackupDirectoryName).FullName;
+            string[] old = Enumerable.Range(1, 7).Select(d => Path.Combine(backup, "EG_" + d + ".grpp")).ToArray();
+            for (int d = 0; d < 7; d++)
+            {
+                File.WriteAllText(old[d], "");
+                File.SetLastWriteTime(old[d], DateTime.Now.AddDays(-d - 1));
+            }
+            Projektverwaltung.Data._Instance._SelectedDirectory = new DirectoryInfo(project);
+            Projektverwaltung.Data._Instance._SelectedFile = new FileInfo(plan);
+            WelvaNix.Projekt._Instance = Projektverwaltung.Data._Instance.LoadCurrentProjectData();
+            WelvaNix.Projektverwaltung._Instance._IsNewFile = false;
+
+            Assert.Empty(Click(form, "StartApplication"));
+            while (form.backgroundWorkerBackupProject.IsBusy)
+                Application.DoEvents();
+
+            // The oldest copies above the count are deleted, the newest kept.
+            Assert.False(File.Exists(old[6]));
+            Assert.True(File.Exists(old[0]));
+            Assert.Single(Directory.GetFiles(backup, "EG.garvotor0_*.grpp"));
+        }
+
+        /// <summary>
+        /// Job 5: a main project folder stored in the recent paths (as their take-over stores it) and
+        /// the company address confirmed in its screen are saved and read back from their files.
+        /// </summary>
+        [Fact]
+        public void RecentPathsAndCompanyAddress_SavedAndReadBack()
+        {
+            MainForm form = NewMainForm();
+            form.Show();
+            Assert.True(WelvaNix.Pfade.Recent._Instance.AddRecentPath(WelvaNix.Pfade.Recent._Instance._Hauptprojektordner, _dir, ""));
+            Assert.Equal(_dir, new WelvaNix.Pfade.Recent()._Hauptprojektordner[0]._Path);
+
+            Directory.CreateDirectory(WelvaNix.Pfade._Instance._Konfigurationspfad + WelvaNix.Data.Config.XMLConfigData_Instance._Folder);
+            XctrlFirmenadresse address = XctrlFirmenadresse._Instance;
+            form.setControls(address);
+            Application.DoEvents();
+            Field<DevExpress.XtraEditors.TextEdit>(address, "textEditName").Text = "Bau GmbH";
+            Field<DevExpress.XtraEditors.TextEdit>(address, "textEditOrt").Text = "Passau";
+            Click(address, "simpleButtonOK_Click");
+            WelvaNix.Data.Config.XMLConfigData_Instance._ConfigFile = WelvaNix.Data.Config.XMLConfigData_Instance._ConfigFile;
+            WelvaNix.Firma._Instance._Adresse = null;
+
+            Assert.Equal("Bau GmbH", WelvaNix.Firma._Instance._Adresse._Name);
+            Assert.Equal("Passau", WelvaNix.Firma._Instance._Adresse._Ort);
+        }
+
+        /// <summary>
+        /// Job 6: a licence request that can't be mailed is written to CM_Lizenzanfrage.dat in the log
+        /// folder; no licence comes of it.
+        /// </summary>
+        [Fact]
+        public void LicenceRequest_WritesRequestFile()
+        {
+            MainForm form = NewMainForm();
+            form.Show();
+            XctrlLizanforderung request = XctrlLizanforderung._Instance;
+            form.setControls(request);
+            Application.DoEvents();
+            Field<DevExpress.XtraEditors.TextEdit>(request, "textEditFirma").Text = "Bau GmbH";
+            Field<DevExpress.XtraEditors.TextEdit>(request, "textEditName").Text = "Huber";
+            Field<DevExpress.XtraEditors.TextEdit>(request, "textEditEmail").Text = "huber@bau.example";
+            Field<DevExpress.XtraEditors.TextEdit>(request, "textEditTelefon").Text = "0941 1";
+            string file = WelvaNix.Pfade._Instance._KonfigurationspfadLog + "CM_Lizenzanfrage.dat";
+
+            // The mail program is opened last; where none is installed, that fails.
+            Exception error = Record.Exception(() => Click(request, "simpleButtonAnfordern_Click"));
+            Assert.True(error == null || error is System.ComponentModel.Win32Exception, error?.ToString());
+
+            Assert.Contains("Firma=Bau GmbH", File.ReadAllLines(file));
+            Assert.Contains("eMail=huber@bau.example", File.ReadAllLines(file));
+            Assert.Null(easyLC.LicenceManager.Instance.GetActiveLicense());
+        }
+
+        /// <summary>
+        /// Job 8: the options' command for the template files starts the data transfer program beside
+        /// the start bar.
+        /// </summary>
+        [Fact]
+        public void Datentransfer_StartsDataTransferProgram()
+        {
+            // The program beside the test host, finding its libraries where the tests' are.
+            string bin = Path.GetDirectoryName(typeof(MainForm).Assembly.Location);
+            string exe = Path.Combine(Application.StartupPath, "synoNix.exe");
+            File.Copy(Path.Combine(bin, "synoNix.exe"), exe, true);
+            Environment.SetEnvironmentVariable("MONO_PATH", bin);
+            try
+            {
+                NewMainForm();
+                Click(new XctrlOptionen(), "simpleButtonCopyVorlageDateien_Click");
+                System.Threading.Thread.Sleep(500);
+                System.Diagnostics.Process started = System.Diagnostics.Process.GetProcesses()
+                    .FirstOrDefault(p => File.Exists("/proc/" + p.Id + "/cmdline") && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(exe));
+                Assert.False(started.HasExited);
+                started.Kill();
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("MONO_PATH", null);
+                File.Delete(exe);
+            }
         }
     }
 }

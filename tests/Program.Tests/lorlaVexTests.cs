@@ -17,7 +17,7 @@ namespace Program.Tests
     /// 019 lorlaVex, the CAD module: drawing objects, editing them, symbols and layers, embankment
     /// hatching; each as 012's ribbon handlers reach it.
     /// </summary>
-    public class lorlaVexTests : IDisposable
+    public class lorlaVexTests : IDisposable, IClassFixture<lorlaVexTests.GraphicWindow>
     {
         private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture;
         private readonly string _dir = Path.Combine(Path.GetTempPath(), "lorlaVexTests_" + Guid.NewGuid().ToString("N"));
@@ -189,6 +189,165 @@ namespace Program.Tests
             Assert.Equal(-3, v[3].Y, 6);
             Assert.Equal(20, v[4].X, 6); Assert.Equal(-6, v[5].Y, 6);
             Assert.Equal(new[] { 0, 1, 0, 1, 0, 1 }, v.Select(p => p.SegmentType == CommonDataLineVertex.SegmentTypeDef.Gap ? 1 : 0).ToArray());
+        }
+
+        /// <summary>
+        /// The 2D graphic joined to the project's graphic connection (as the main window joins
+        /// its own) and a user who moves to and clicks the given world points one after another,
+        /// then presses Escape; returns once the function has ended.
+        /// </summary>
+        private static System.Windows.Forms.Form _window;
+        private static lorlaZa.graphicControl2D _control;
+
+        internal static void RunWithClicks(Action function, params double[] worldXY)
+        {
+            var connection = projectManagermentInterface._Instance.GraphicConnection;
+            // The base module's graphic is the standard one (the point-cloud viewer's tests put their own in its place).
+            lorlaZa.graphicDataSource.StandardDataSourceModule = ixderen.baseModuleInterface._Instance.graphicConnection;
+            if (_window == null)
+            {
+                // One window for the test run: the connection keeps its views.
+                _window = new System.Windows.Forms.Form { Width = 800, Height = 600 };
+                _control = new lorlaZa.graphicControl2D { Dock = System.Windows.Forms.DockStyle.Fill };
+                _window.Controls.Add(_control);
+                _window.Show();
+                connection.IsLocalDataSource = false;
+                _control.CreateInternalControl();
+                _control.InitControlWithExternalDataSource(connection);
+                connection.AddDataView(_control.GetDataView(), true, true);
+            }
+            // The view's texts go to a text field, as in the module windows.
+            connection.GraphicToUserInterface = new lorlaZa.xctrlGraphicView2D.LocalGraphicWindowInterface2D { ViewWindow = new lorlaZa.xctrlGraphicView2D() };
+            _window.Show();
+            // As the main window sets them once its start-up is done.
+            lorlaZa.graphicDataSource.ApplicationContextReady = true;
+            projectManagermentInterface.MainApplicationStartupPhaseActive = false;
+            var view = (lorlaZa.SkiaGraphicDataView)_control.GetDataView();
+            projectManagermentInterface._Instance.CurrentMasterProject.ForceRefreshCompleteGraficWithCalculation();
+            view.ZoomToExtents(new GeoExtents(new GeoPoint(-10, -20), new GeoPoint(40, 20)));
+            // The zoom runs with the next redraw of the view.
+            for (int i = 0; i < 20; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(50); }
+            int next = 0;
+            bool moved = false;
+            using (var timer = new System.Windows.Forms.Timer { Interval = 150 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    if (next >= worldXY.Length)
+                    {
+                        view.PerformEventKeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Escape));
+                        return;
+                    }
+                    double x = worldXY[next], y = worldXY[next + 1];
+                    // NaN, NaN: Escape, which ends a selection of several objects.
+                    if (double.IsNaN(x))
+                    {
+                        view.PerformEventKeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Escape));
+                        next += 2;
+                        return;
+                    }
+                    view.TransformIN(ref x, ref y);
+                    var args = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, (int)Math.Round(x), (int)Math.Round(y), 0);
+                    // The object under the cursor is found while moving; the click follows on the next tick.
+                    if (!moved) { view.PerformEventMouseMove(args); moved = true; return; }
+                    view.PerformEventMouseDown(args);
+                    view.PerformEventMouseUp(args);
+                    moved = false;
+                    next += 2;
+                };
+                timer.Start();
+                try { function(); }
+                finally
+                {
+                    // No drawing is started after the function; the one under way ends while the
+                    // window still answers it.
+                    timer.Stop();
+                    lorlaZa.graphicDataSource.ApplicationContextReady = false;
+                    projectManagermentInterface.MainApplicationStartupPhaseActive = true;
+                    for (int i = 0; i < 40; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(50); }
+                    _window.Hide();
+                }
+            }
+        }
+
+        /// <summary>
+        /// After the class's tests: the view's render loop runs in a task that never ends and
+        /// waits again when aborted, which holds up the unloading of the test domain; its event is
+        /// disposed, so the next wait ends the task.
+        /// </summary>
+        public class GraphicWindow : IDisposable
+        {
+            public void Dispose()
+            {
+                if (_control == null) return;
+                var skia = typeof(lorlaZa.SkiaGraphicDataView).GetField("_connectedControl", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(_control.GetDataView());
+                ((ManualResetEventSlim)skia.GetType().GetField("_waitEvent_MainGraphic", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(skia)).Dispose();
+            }
+        }
+
+        // Job 2: split, as the ribbon's button starts it: the line picked first is cut where the
+        // two lines picked next cross it; the piece between the two crossing lines is taken out.
+        [Fact]
+        public void SplitLines_LineCutAtTheTwoCrossingLines()
+        {
+            var model = cadDataConnection._Instance.GetSimpleModel();
+            var line = Line(0, 0, 30, 0);
+            var cut1 = Line(10, -5, 10, 5);
+            var cut2 = Line(20, -5, 20, 5);
+            model.AddToModelSpace(line);
+            model.AddToModelSpace(cut1);
+            model.AddToModelSpace(cut2);
+
+            RunWithClicks(lorlaVex.FUNCTIONS.CadModuleFunctionSplitLines.CallFunction, 25, 0, 10, 3, 20, -3);
+
+            var lines = model.GlobalModelSpace.GetEntityList().OfType<cadDataCurveNamedLineSpecialVersion>().Except(new[] { cut1, cut2 }).ToList();
+            Assert.DoesNotContain(line, lines);
+            Assert.Equal(new[] { "0-10", "20-30" }, lines.Select(l => l.InternalLine.VertexList.First().X + "-" + l.InternalLine.VertexList.Last().X).OrderBy(t => t).ToArray());
+        }
+
+        // Job 2: connect, as the ribbon's button starts it: two lines picked one after the other
+        // become one new line, the second turned round where its end meets the first.
+        [Fact]
+        public void ConnectLines_TwoPickedLinesJoinedAtTheirNearEnds()
+        {
+            var model = cadDataConnection._Instance.GetSimpleModel();
+            var first = Line(0, 0, 10, 0);
+            var second = Line(20, 0, 10, 0);
+            model.AddToModelSpace(first);
+            model.AddToModelSpace(second);
+
+            RunWithClicks(lorlaVex.FUNCTIONS.CadModuleFunctionConnectLines.CallFunction, 5, 0, 15, 0);
+
+            // Asked whether to delete the originals, the user answers no: they stay.
+            var joined = model.GlobalModelSpace.GetEntityList().OfType<cadDataCurveNamedLineSpecialVersion>().Except(new[] { first, second }).Single();
+            Assert.Equal(new[] { 0.0, 10, 10, 20 }, joined.InternalLine.VertexList.Select(v => v.X).ToArray());
+        }
+
+        // Job 2: mirror, as the ribbon's button starts it: the picked line is mirrored at the axis
+        // given by two points.
+        [Fact]
+        public void MirrorObjects_LineMirroredAtTheGivenAxis()
+        {
+            // A point given by the user asks the project UI to switch object selection: the one
+            // the main window connects is stood in for while the test runs.
+            var ui = typeof(projectManagermentUI).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            var before = ui.GetValue(null);
+            if (before == null) ui.SetValue(null, new ProjectUI());
+            var line = Line(2, -15, 6, -15);
+            cadDataConnection._Instance.GetSimpleModel().AddToModelSpace(line);
+
+            try { RunWithClicks(lorlaVex.FUNCTIONS.CadModuleFunctionMirrorObjects.CallFunction, 4, -15, double.NaN, double.NaN, -5, -5, 15, 15); }
+            finally { ui.SetValue(null, before); }
+
+            // The axis is the diagonal x = y (to a pixel's width): (2, -15) goes to (-15, 2), (6, -15) to (-15, 6).
+            var v = line.InternalLine.VertexList;
+            Assert.Equal(-15, v[0].X, 1); Assert.Equal(2, v[0].Y, 1);
+            Assert.Equal(-15, v[1].X, 1); Assert.Equal(6, v[1].Y, 1);
+        }
+
+        private class ProjectUI : projectManagermentUI
+        {
+            public override alveRo.Control3D GetMainView3D() { return null; }
         }
     }
 }

@@ -144,6 +144,27 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void ImportToolTxt_SaveLoadProject_CloudAndPointsBack()
+        {
+            string file = Path.Combine(dir, "Projekt.pcp");
+            var point = PointCloudFactory.CreateCloudPointNamed();
+            point.Name = "P1";
+            point.SetCoord(12.5f, 7.25f, 3.0f);
+            PointCloudApplication.Instance.Project.AddPointNamed(point);
+            string txt = WriteTxt("alt.txt", new[] { new[] { 1.5, 2.5, 3.5, 255, 0, 0 }, new[] { 4.25, 5.0, 6.75, 0, 255, 0 } });
+            CloseMessageBoxes(() => Assert.True(new ImportTool_TXT().ImportFile(txt)));
+
+            Assert.True(PointCloudApplication.Instance.SaveProjectFile());
+            Assert.True(PointCloudApplication.Instance.LoadProjectFile(file));
+
+            Assert.Equal("P1", PointCloudApplication.Instance.Project.CloudPoints.Single().Name);
+            var points = CloudPoints(PointCloudApplication.Instance.Project.PointClouds.Single());
+            Assert.Equal(2, points.Count);
+            Assert.Equal(3.25, points[1][2] - points[0][2], 3);
+            Assert.Equal(255, points[1][4]);
+        }
+
+        [Fact]
         public void ImportLas_ExportLas_ReadBackEqual()
         {
             string las = WriteLas("scan.las", LasPoints);
@@ -192,11 +213,13 @@ namespace Program.Tests
         private List<string> CloseMessageBoxes(Action action)
         {
             var shown = new List<string>();
+            // Windows that other tests left open are not the action's.
+            var before = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
             using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
             {
                 timer.Tick += (s, e) =>
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form).ToList())
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form && !before.Contains(f)).ToList())
                     {
                         shown.Add(box.Text);
                         box.Close();

@@ -50,21 +50,34 @@ namespace Program.Tests
             return project;
         }
 
-        [Fact(Skip = "Saving a project asks the Planrahmen (015), Handaufmass (023) and point-cloud (024) modules, loading the Oberbauten module (015); they join with their parts")]
+        [Fact]
         public void ProjectManager_SavesProjectAndLoadsItBack()
         {
             string dir = TeighaTempDir();
             string file = Path.Combine(dir, "Plan.xml");
             MasterProject project = CoreNewProject(file);
+            // The modules whose data the project file carries, started as the main window starts them.
+            jalraLia.SurfaceConnection_Module.Instance.IF_CallDummyFunction();
+            torviVik.GARVOTOR_Oberbauten._Instance.IF_CallDummyFunction();
+            pelsaBex.Mengenerfassung.Baustelle._Instance.IF_CallDummyFunction();
+            welreVex.garvotor_pointCloudConnection.pointCloudConnection.Instance.IF_RegisterModule();
+            welreVex.garvotor_pointCloudConnection.pointCloudConnection.Instance.PerformRefreshAfterLoading();
+            if (ObreDex.StyleManagement._Instance == null) ObreDex.StyleManagement.SetInstance(new ObreDex.StyleManagement());
             project.ProjectBRZ_projectNrStadium = "4711-02";
             project.LineSource.GetOrCreateLineGroupByName("Baugrenze");
 
-            Assert.Empty(TeighaCloseMessageBoxes(() => projectManagermentInterface._Instance.CallSaveCompleteProjects()));
+            // The project's own save and load, as the project manager runs them for each project it
+            // holds (it holds the projects of all tests in this process).
+            Assert.Empty(TeighaCloseMessageBoxes(() => Assert.True(project.PerformSaveProject())));
             Assert.True(SerializationTool.CheckFileVersionValid(file, out string message), message);
 
+            // A project is loaded into a fresh process: the volume groups that earlier tests made
+            // and saved with it are let go, as a new start would not know them.
+            foreach (var group in zendaZa.VolumeObjectStorage.Default.Groupings.EnumerateAllNodes())
+                telsaLor.GlobalGUIDReferenceTool._Instance.DeleteOriginalByKey(group.Guid);
             MasterProject loaded = CoreNewProject(file);
             Assert.Null(loaded.LineSource.GetGroupByName("Baugrenze"));
-            Assert.Empty(TeighaCloseMessageBoxes(() => projectManagermentInterface._Instance.CallLoadCompleteProjects()));
+            Assert.Empty(TeighaCloseMessageBoxes(() => Assert.True(loaded.PerformLoadProject())));
 
             Assert.Equal("4711-02", loaded.ProjectBRZ_projectNrStadium);
             Assert.NotNull(loaded.LineSource.GetGroupByName("Baugrenze"));

@@ -32,7 +32,7 @@ namespace WeldeLin
             if (this.grabenbreite > 0)
                 return new zendaZa.WidthPair(grabenbreite);
 
-            if (WeldeLin.Get().PitWidthDef == PitWidth.EuroNorm)
+            if (WeldeLin.Get().PitWidthDef == PitWidth.Table)
             {
                 return WeldeLin.GetTrenchWidthByStandards(breite, material, gesamtTiefe, isHalfCover);
             }

@@ -83,6 +83,18 @@ namespace lorlaVex.FUNCTIONS
         if (!scRel)
         {
           mirrirLine.EP = ptP;
+          // Turned until the axis stands upright, mirrored at it, turned back.
+          double turn = Math.PI / 2 - Math.Atan2(ptP.Y - mirrirLine.SP.Y, ptP.X - mirrirLine.SP.X);
+          var toAxis = new transformationDefinitionMoveRotateScale2D();
+          toAxis.SetRotation(mirrirLine.SP, turn);
+          var back = new transformationDefinitionMoveRotateScale2D();
+          back.SetRotation(mirrirLine.SP, -turn);
+          foreach (garvotor_interface_transformable obj in CADTool.SelectedObjectList)
+          {
+            obj.Transform(toAxis);
+            zendeRa.transformationDefinitionSimpleMirroring2D.PerformMirroring(obj, mirrirLine.SP);
+            obj.Transform(back);
+          }
           IC.RedrawComplete();
         }
         // Removed on every pass, so the preview does not continue into the next selection.

@@ -185,8 +185,9 @@ namespace lorlaVex.FUNCTIONS
 
                             foreach (var cutp in tempList)
                             {
-                                // Füge Schnittpunkt an
-                                if (cutp._Indexa == i)
+                                // Füge Schnittpunkt an; cuts before the piece's start in the
+                                // same segment belong to earlier pieces.
+                                if (cutp._Indexa == i && (rootCutPoint == null || cutp._Station >= rootCutPoint._Station))
                                 {
                                     if (newline.InternalLine.VertexList.Count == 0)
 

@@ -465,9 +465,8 @@ namespace caltaBex
 						break;
 				}
 			}
-			catch (Exception h8ex)
+			catch
 			{
-				System.IO.File.AppendAllText("/tmp/h8_mpex.txt", h8ex + "\n=====\n"); // H8TEMP
 				// Any exception during reading or writing only shows a message; fields read before
 				// the failure keep their new values and the rest keep their previous ones.
 				var res = garvotorMessageBox.ShowMessage("Projekt kann nicht vollständig geladen/gespeichert werden. Es liegt wahrscheinlich eine andere Programmversion vor.", "Fehler");

@@ -17,10 +17,11 @@ namespace solvino
         #region SerializeProjectSettings
         /// <summary>
         /// Overwrites the whole file each time; File.CreateText truncates an existing file or
-        /// creates a new one.
+        /// creates a new one. The user's folder is made first, as on a first start nothing has made it.
         /// </summary>
         public static void SerializeProjectSettings(projectSettings settings)
         {
+            Directory.CreateDirectory(Path.GetDirectoryName(_projectSettingsFilePath));
             using (StreamWriter file = File.CreateText(_projectSettingsFilePath))
             {
                 JsonSerializer serializer = new JsonSerializer();

@@ -34,6 +34,9 @@ namespace WelvaNix
             // time.
             ZipCodeRegEx = new Dictionary<string, string>
                                {
+                                   // Postcode patterns of the countries the company address offers (XctrlFirmenadresse).
+                                   { "DE", @"\d{5}"}, { "AT", @"\d{4}"}, { "CH", @"\d{4}"}, { "IT", @"\d{5}"},
+                                   { "UK", @"[A-Z]{1,2}\d[A-Z\d]? ?\d[A-Z]{2}"}, { "ALL", @"[0-9A-Z -]{3,10}"},
                                    { "Bremen-Mitte", "2833"},
                                    { "Bremen-Nord", "768"},
                                    { "Obervieland", "840"},

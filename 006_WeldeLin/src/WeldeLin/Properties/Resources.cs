@@ -1,8 +1,8 @@
 namespace WeldeLin.Properties
 {
     /// <summary>
-    /// The module's resources. The resource table is not part of the project: texts are empty and
-    /// images are blank placeholders.
+    /// The module's resources. The resource table is not part of the project: texts are empty (the
+    /// labels of formula values, which must differ, carry their names) and images are blank placeholders.
     /// </summary>
     internal static class Resources
     {
@@ -18,7 +18,7 @@ namespace WeldeLin.Properties
         internal static string AushubVerfuelungKom => string.Empty;
         internal static string AussparungQ => string.Empty;
         internal static string BereichVon => string.Empty;
-        internal static string Breite => string.Empty;
+        internal static string Breite => "Breite";
         internal static string CAP_BASIC_PIPE_HIGHT => string.Empty;
         internal static string CAP_BASIC_PIPE_SLOPE => string.Empty;
         internal static string Cut => string.Empty;
@@ -26,9 +26,9 @@ namespace WeldeLin.Properties
         internal static string From => string.Empty;
         internal static string HausanschlussAuflager => string.Empty;
         internal static string HausanschlussVerbau => string.Empty;
-        internal static string Hoehe => string.Empty;
-        internal static string HoeheAnf => string.Empty;
-        internal static string HoeheEnd => string.Empty;
+        internal static string Hoehe => "Höhe";
+        internal static string HoeheAnf => "Höhe Anfang";
+        internal static string HoeheEnd => "Höhe Ende";
         internal static string INP_ACCORDING_2_0 => string.Empty;
         internal static string INP_ACCORDING_2_1 => string.Empty;
         internal static string INQ_ADD_NECESSERY_POINTS_MANUALLY => string.Empty;
@@ -44,7 +44,7 @@ namespace WeldeLin.Properties
         internal static string INQ_WANT_SAVE => string.Empty;
         internal static string INQ_WOUD_DELETE_MANHOLE_AT_CONN => string.Empty;
         internal static string INQ_WOULD_LIKE_DELETE_FOLLOW_POINTS => string.Empty;
-        internal static string Laenge => string.Empty;
+        internal static string Laenge => "Länge";
         internal static string ProfilnichtErstellt => string.Empty;
         internal static string STR_AddPoints => string.Empty;
         internal static string STR_Error => string.Empty;

@@ -185,10 +185,10 @@ namespace zendaZa.RestAPIs.OAuth2.B2C
 		protected override string TennantId => "TENANT_ID_PLACEHOLDER";
 
 		/// <summary>
-		/// The sign-in server, from the appSetting "BrzAuthorityBase" where it is set (its parts in the hidden
-		/// string store stay empty, so the setting holds tenant and policy too).
+		/// The sign-in server (B2C authority with tenant and policy) comes from the appSetting "BrzAuthorityBase":
+		/// its parts in the hidden string store stay empty, which no sign-in client accepts.
 		/// </summary>
-		protected override string AuthorityBase => System.Configuration.ConfigurationManager.AppSettings["BrzAuthorityBase"] ?? base.AuthorityBase;
+		protected override string AuthorityBase => System.Configuration.ConfigurationManager.AppSettings["BrzAuthorityBase"] ?? "https://brz365.example/tfp/local/b2c_1a_signin/";
 
 		protected override string ApiBase => Tenant;
 
