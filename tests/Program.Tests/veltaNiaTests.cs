@@ -438,7 +438,7 @@ namespace Program.Tests
                 ctx.Response.Close();
             }
 
-            [Fact(Skip = "Mono 6.8 crashes (SIGSEGV) when a second AppDomain loads the REST client in one test process (021's LocalExpert24 test has one); passes when run on its own with --filter")]
+            [Fact]
             public void PicksProjectAndBoQ_AtConfiguredServer_AndReadsTheLv()
             {
                 string config = Path.Combine(Path.GetTempPath(), "veltaNiaTests-" + Guid.NewGuid().ToString("N") + ".config");
