@@ -309,13 +309,21 @@ namespace Program.Tests
             string exe = Path.Combine(Application.StartupPath, "synoNix.exe");
             File.Copy(Path.Combine(bin, "synoNix.exe"), exe, true);
             Environment.SetEnvironmentVariable("MONO_PATH", bin);
+            // The data transfer reads the configuration folder of the version before this one too.
+            string previous = @"SOFTWARE\" + new talteVik.RegistryTool().regPathAeDifPlus + (WelvaNix.Version._Instance._SetupVersionNumber - 1);
+            using (RegistryKey key = Registry.LocalMachine.CreateSubKey(previous))
+                key.SetValue(WelvaNix.Pfade.ConfigName, Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "evsaRiaPrevious")).FullName + Path.DirectorySeparatorChar);
             try
             {
                 NewMainForm();
                 Click(new XctrlOptionen(), "simpleButtonCopyVorlageDateien_Click");
-                System.Threading.Thread.Sleep(500);
-                System.Diagnostics.Process started = System.Diagnostics.Process.GetProcesses()
-                    .FirstOrDefault(p => File.Exists("/proc/" + p.Id + "/cmdline") && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(exe));
+                System.Diagnostics.Process started = null;
+                for (int i = 0; i < 50 && started == null; i++)
+                {
+                    System.Threading.Thread.Sleep(100);
+                    started = System.Diagnostics.Process.GetProcesses()
+                        .FirstOrDefault(p => File.Exists("/proc/" + p.Id + "/cmdline") && File.ReadAllText("/proc/" + p.Id + "/cmdline").Contains(exe));
+                }
                 Assert.False(started.HasExited);
                 started.Kill();
             }
@@ -323,6 +331,8 @@ namespace Program.Tests
             {
                 Environment.SetEnvironmentVariable("MONO_PATH", null);
                 File.Delete(exe);
+                using (RegistryKey key = Registry.LocalMachine.CreateSubKey(previous))
+                    key.DeleteValue(WelvaNix.Pfade.ConfigName, false);
             }
         }
     }
