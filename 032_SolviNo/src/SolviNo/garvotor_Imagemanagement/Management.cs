@@ -75,7 +75,10 @@ namespace garvotor_Imagemanagement
         /// </summary>
         public Image GetImage(string name, bool allowscaling = true, int width = 0, int height = 0)
         {
-            return new Bitmap(width > 0 ? width : DefaultSize, height > 0 ? height : (width > 0 ? width : DefaultSize));
+            var image = new Bitmap(width > 0 ? width : DefaultSize, height > 0 ? height : (width > 0 ? width : DefaultSize));
+            // Under Mono a new bitmap has no resolution, which the image resizing copies.
+            image.SetResolution(96, 96);
+            return image;
         }
 
         /// <summary>
