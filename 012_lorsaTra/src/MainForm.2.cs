@@ -629,9 +629,9 @@ namespace lorsaTra
             {
                 // The new path is built from the current project folder, the entered name and the
                 // ".kls" extension. For example, the folder "C:\P" and the name "Neu" give
-                // "C:\P\Neu.kls". The path is set before saving, so the save writes to the new
-                // file, and the window title then shows that path.
-                String newPath = projectManagermentInterface._Instance.CurrentMasterProject.ProjectPath + @"\" + frm._ProjectName + ".kls";
+                // "C:\P\Neu.kls" (joined for the running system). The path is set before saving,
+                // so the save writes to the new file, and the window title then shows that path.
+                String newPath = Path.Combine(projectManagermentInterface._Instance.CurrentMasterProject.ProjectPath, frm._ProjectName + ".kls");
                 projectManagermentInterface._Instance.CurrentMasterProject.CompleteProjectPath = newPath;
                 projectManagermentInterface._Instance.CallSaveCompleteProjects(true);
 

@@ -42,10 +42,10 @@ namespace lorsaTra
 
             // Stored before the check, so it holds the typed text even when the dialog stays open.
             _ProjectName = textEditProjectName.Text;
-            // Path is ProjectPath + "\" + name + ".posky", e.g. "C:\P" and "A" give
-            // "C:\P\A.posky"; an empty name checks for "C:\P\.posky".
-            if (System.IO.File.Exists( projectManagermentInterface._Instance.CurrentMasterProject.ProjectPath +
-                @"\" + _ProjectName + ".posky"))
+            // The file the save writes: ProjectPath + "\" + name + ".kls", e.g. "C:\P" and "A" give
+            // "C:\P\A.kls"; an empty name checks for "C:\P\.kls".
+            if (System.IO.File.Exists(Path.Combine(projectManagermentInterface._Instance.CurrentMasterProject.ProjectPath,
+                _ProjectName + ".kls")))
             {
 
                 var result = System.Windows.Forms.MessageBox.Show("Ein Projekt mit diesem Namen ist bereits vorhanden. Bitte wählen Sie einen anderen Namen.", "Fehler",

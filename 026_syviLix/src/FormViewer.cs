@@ -350,12 +350,12 @@ namespace syviLix
         }
 
         /// <summary>
-        /// Disposes every open alert. The loop runs over the control's own list, so if disposing
-        /// removes entries while it runs, enumeration could break.
+        /// Disposes every open alert. Disposing removes the alert from the control's own list, so
+        /// the loop runs over a copy of it.
         /// </summary>
         public void ClearText()
         {
-            foreach (DevExpress.XtraBars.Alerter.AlertForm alert in this.customAlertControl1.AlertFormList)
+            foreach (DevExpress.XtraBars.Alerter.AlertForm alert in this.customAlertControl1.AlertFormList.ToArray())
             {
                 alert.Dispose();
             }

@@ -83,25 +83,8 @@ namespace Program.Tests
             return installation;
         }
 
-        /// <summary>Runs the action and closes each window it shows, returning their titles.</summary>
-        private static System.Collections.Generic.List<string> CloseWindows(Action action)
-        {
-            var shown = new System.Collections.Generic.List<string>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var box in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible).ToList())
-                    {
-                        shown.Add(box.Text);
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return shown;
-        }
+        /// <summary>Runs the action and closes each window it shows; "caption|text" of each.</summary>
+        private static System.Collections.Generic.List<string> CloseWindows(Action action) => Dialogs.Answer(action, modalOnly: false);
 
         /// <summary>
         /// Jobs 1 and 10: a net of three manholes and two pipes has the lengths and gradients of its
@@ -227,6 +210,8 @@ namespace Program.Tests
             }
             // 40 m x 1.10 m (EN 1610 width) x 2.50 m mean depth.
             Assert.Equal(110, ui.LocPipe.AushubObjekte.Single().CalcVolumes.Single().MainQuantity.MengeValue, 2);
+            // The pipe's sum reads the same volume back from its value line.
+            Assert.Equal(110, ui.LocPipe.RealExcavationVolume(QtoTypes.Aushub), 2);
         }
 
         /// <summary>
@@ -289,6 +274,25 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// Job 5: the sketches of the new manholes are printed to one PDF.
+        /// </summary>
+        [Fact]
+        public void ManholeSketch_PrintedAsPdf()
+        {
+            global::WeldeLin.WeldeLin.Get().iniData(true);
+            Pipe(Manhole("M1", 0, 100), Manhole("M2", 30, 99.7));
+            kanalUserInterface ui = kanalUserInterface._Instance;
+            ui.OpenViewer = false;
+            using (ListTemplate())
+            {
+                Assert.Empty(CloseWindows(() => ui.StartManholeSketch(false)));
+                string pdf = Path.Combine(WelvaNix.Pfade._Instance.GetDocumentPath(false), "Schachtskizzen.pdf");
+                Assert.True(new FileInfo(pdf).Length > 0, pdf);
+                File.Delete(pdf);
+            }
+        }
+
+        /// <summary>
         /// Job 8: the billing criteria tool assigns a cost unit to the pipes only, when filtered on
         /// pipes.
         /// </summary>
@@ -306,6 +310,74 @@ namespace Program.Tests
             tool.ApplyChanges(objects, solsaBex.BillingCriteriaExtensions.BillingCriteriaType.Kostentraeger);
             Assert.Equal(id, pipe.KostentraegerID);
             Assert.NotEqual(id, pipe.Manhole1.KostentraegerID);
+        }
+
+        /// <summary>
+        /// Job 6, DA11 check (TestPosOZ): a position row without OZ is reported under its name,
+        /// one with an OZ is not. A soil row is found for the depths above its own.
+        /// </summary>
+        [Fact]
+        public void DA11Check_PositionsWithoutOz_Reported()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            net.dtPositions.Rows[0]["OZ"] = "01.01.0010";
+            net.sumErrorList.Clear();
+            net.TestPosOZ();
+            Assert.DoesNotContain(net.dtPositions.Rows[0][0].ToString(), net.sumErrorList.Keys);
+            Assert.Contains(net.dtPositions.Rows[1][0].ToString(), net.sumErrorList.Keys);
+            net.AddSoilPosition("01.02.0010", "", "01.02.0020", 2.0, "Boden");
+            Assert.Equal("01.02.0020", net.GetSoilOZbyLevel(1.5, true, entwTypeList.Schmutzwasser, 0));
+        }
+
+        /// <summary>
+        /// Job 6: the ribbon's house connection DA11 export writes one DA11 file per connection
+        /// (through 021's exportD11) in the project folder.
+        /// </summary>
+        [Fact]
+        public void DA11Export_HouseConnection_FileWritten()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            GarvotorHaltung pipe = Pipe(Manhole("H1", 0, 100), Manhole("H2", 50, 99.5));
+            GarvotorHausanschluss conn = net.getNextNewConnector();
+            conn.Haltung = pipe;
+            conn.PipeAxis3D.addOrUpdateConnectorPoint(new GeometrieManager.GeoPoint3D(10, 0, 99.9), 102);
+            conn.Station = 10;
+            conn.PipeAxis3D.addOrUpdateEndPoint(new GeometrieManager.GeoPoint3D(10, 5, 100.5), 102, 100.5, 0, vertexType.elevation);
+            net.AddConnector(conn, false);
+            net.ModuleOptions.ProjectPath = Path.Combine(dir, "netz.kdb");
+            sytaTec.Leistungsverzeichnis.Instance.OZMask.Mask = "11PPPP";
+            // The filter dialog is confirmed; the folder and start page dialogs keep their presets.
+            var shown = Dialogs.Answer(() => kanalUserInterface._Instance.AusgabeD11Hausanschl(), f =>
+            {
+                if (f is xFrmDa11Filter) ((DevExpress.XtraEditors.SimpleButton)typeof(xFrmDa11Filter).GetField("simpleButtonOK", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(f)).PerformClick();
+                else f.Close();
+            }, false);
+            sytaTec.Leistungsverzeichnis.Instance.OZMask.Mask = "";
+            Assert.Contains(shown, t => t.StartsWith("Export DA11|In 1 "));
+            // The code joins folder and name with a backslash.
+            string file = dir + "\\1000.11l";
+            string[] lines = File.ReadAllLines(file);
+            File.Delete(file);
+            Assert.StartsWith("DA00", lines.First());
+            Assert.StartsWith("DA99", lines.Last());
+        }
+
+        /// <summary>
+        /// Job 4: an ISYBAU file that is no XML is reported and creates no net.
+        /// </summary>
+        [Fact]
+        public void IsybauImport_BrokenFile_Reported()
+        {
+            global::WeldeLin.WeldeLin.Get().iniData(true);
+            string file = Path.Combine(dir, "kaputt.xml");
+            File.WriteAllText(file, "<Identifikation><Bauwerksdaten>");
+            bool ok = true;
+            var shown = CloseWindows(() => ok = clsIsybauXML._Instance.TryCreateSewerFromIsybau(file, "", entwTypeList.Mischwasser, "", out _, out _, out _, out _, out _));
+            Assert.False(ok);
+            Assert.Equal(new[] { "Fehler|Fehler beim Laden des XML Dokuments." }, shown);
+            Assert.Empty(global::WeldeLin.WeldeLin.Get().dictManholes);
         }
 
         /// <summary>

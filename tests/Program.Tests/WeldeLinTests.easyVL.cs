@@ -68,6 +68,13 @@ namespace Program.Tests
                 return SupplyPipes._Instance.GetPipeByName(name);
             }
 
+            /// <summary>The pipe gets a pipe type DN 200 with a 10 mm wall.</summary>
+            private static void WithTypePE200(SupplyPipe pipe)
+            {
+                Fachkonzept._Instance._SPT.SupplyPipeTypeList["PE200"] = new SupplyPipeType("PE200", "PE 200", "", 200, 10, System.Drawing.Color.Blue, Guid.Empty);
+                pipe.TypeKey = "PE200";
+            }
+
             /// <summary>
             /// Job 9: a supply pipe drawn through three points (measured on the pipe) gets its 2D
             /// length and, 1.20 m above it, its ground elevation.
@@ -79,6 +86,61 @@ namespace Program.Tests
                 Assert.NotNull(pipe);
                 Assert.Equal(70.0, pipe.CalculateLength2D(), 3);
                 Assert.All(pipe.VertexList.Cast<pipeKink>(), k => Assert.Equal(101.2, k._SoilElevation, 3));
+            }
+
+            /// <summary>
+            /// Job 10: a supply pipe is saved with the project file and read back with it into a
+            /// new project.
+            /// </summary>
+            [Fact]
+            public void SupplyPipes_SaveAndLoadWithProject()
+            {
+                caltaBex.MasterProject project = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject;
+                // The modules whose data the project file carries beside it, as the main window starts them.
+                jalraLia.SurfaceConnection_Module.Instance.IF_CallDummyFunction();
+                torviVik.GARVOTOR_Oberbauten._Instance.IF_CallDummyFunction();
+                pelsaBex.Mengenerfassung.Baustelle._Instance.IF_CallDummyFunction();
+                welreVex.garvotor_pointCloudConnection.pointCloudConnection.Instance.IF_RegisterModule();
+                SupplyPipeModuleInterface._Instance.ProjectRootNode = null;
+                NewPipe("VL 3");
+                Assert.Empty(Dialogs.Answer(() => Assert.True(project.PerformSaveProject())));
+
+                caltaBex.MasterProject loaded = caltaBex.projectManagermentInterface._Instance.CreateNewMasterproject();
+                loaded.CompleteProjectPath = project.CompleteProjectPath;
+                SupplyPipeModuleInterface._Instance.ProjectRootNode = null;
+                Assert.Null(SupplyPipes._Instance.GetPipeByName("VL 3"));
+                Assert.Empty(Dialogs.Answer(() => Assert.True(loaded.PerformLoadProject())));
+                SupplyPipeModuleInterface._Instance.ProjectRootNode = null;
+                Assert.Equal(70.0, SupplyPipes._Instance.GetPipeByName("VL 3").CalculateLength2D(), 3);
+            }
+
+            /// <summary>
+            /// Job 9, CPI export: the supply pipe is written as a CPIXML pipe volume under its name.
+            /// </summary>
+            [Fact]
+            public void SupplyPipe_CpiExport()
+            {
+                SupplyPipe pipe = NewPipe("VL 4");
+                string file = Path.Combine(dir, "vl.cpixml");
+                // The pipe type gives the pipe its 3D body.
+                WithTypePE200(pipe);
+                pipe.create3D();
+                Assert.True(SupplyPipes._Instance.SaveCPI(file));
+                Assert.Contains("Rohr" + pipe, File.ReadAllText(file));
+            }
+
+            /// <summary>
+            /// Job 9, trench: the trench bottom lies below the pipe line by the pipe's diameter and
+            /// wall (200 + 10 mm) and its bedding (0.10 m).
+            /// </summary>
+            [Fact]
+            public void SupplyPipe_TrenchBottom_BelowPipeAndBedding()
+            {
+                SupplyPipe pipe = NewPipe("VL 5");
+                WithTypePE200(pipe);
+                pipe.AuflagerDicke = 0.1;
+                GeometrieManager.pitBreakLineContainer pit = pipe.createPitPlanum(false, 0);
+                Assert.All(pit.leftLine.PL.Concat(pit.rightLine.PL), p => Assert.Equal(99.69, p.Z, 3));
             }
 
             /// <summary>

@@ -166,8 +166,8 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 6: an area created through the GM module interface (as the other modules create
-        /// GM objects) stands in the module's object list with its area.
+        /// Job 6: an area, a line and a point symbol created through the GM module interface (as
+        /// the other modules create GM objects) stand in the module's object list with their sizes.
         /// </summary>
         [Fact]
         public void Gm_CreateAreaThroughModuleInterface()
@@ -181,9 +181,15 @@ namespace Program.Tests
             outline.AddPoint(0, 0, 100); outline.AddPoint(8, 0, 100); outline.AddPoint(8, 5, 100); outline.AddPoint(0, 5, 100);
 
             calvaTec.DataStructures.gmObjectArea area = calvaTec.gmModuleInterface._Instance.IF_CreateArea(outline, "Pflaster", "");
+            var kerb = new GeoObjectPolyline3D();
+            kerb.AddPoint(0, 0, 100); kerb.AddPoint(8, 0, 100); kerb.AddPoint(8, 5, 100);
+            calvaTec.DataStructures.gmObjectLine line = calvaTec.gmModuleInterface._Instance.IF_CreateLine(kerb, "Bord", "");
+            calvaTec.DataStructures.gmObjectPointsymbol symbol = calvaTec.gmModuleInterface._Instance.IF_CreatePointSymbol(4, 2, 100, "Baum", "", "Standard", "Baum");
 
-            Assert.Contains(area, calvaTec.gmModuleInterface._Instance.GetCompleteObjectList(false));
+            Assert.Equal(new object[] { area, line, symbol }, calvaTec.gmModuleInterface._Instance.GetCompleteObjectList(false));
             Assert.Equal(40.0, area.CalculatedArea, 3);
+            Assert.Equal(13.0, line.CalculatedLength, 3);
+            Assert.Equal(4.0, symbol.InsertPoint.X, 3);
         }
 
         /// <summary>
@@ -223,12 +229,18 @@ namespace Program.Tests
             Assert.Equal(2, dgm.GetPropertyTriangleCount());
             string dir = Path.Combine(Path.GetTempPath(), "briraVik_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
+            // The main program runs in en-US.
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             ism._ActSurface.writeREB_File(Path.Combine(dir, "platz.reb"));
-            // The surface's REB file: its points with heights in millimetres, its triangles under
-            // the surface's Kennziffer.
-            string[] reb = File.ReadAllLines(Path.Combine(dir, "platz.reb"));
-            Assert.Contains(reb, l => l.EndsWith("      4      10000     10000    104000"));
-            Assert.Equal(2, reb.Count(l => l.StartsWith("P$D     51")));
+            // The surface's REB file, read back by the REB import: its triangles under the
+            // surface's Kennziffer, with the points' heights.
+            var import = new dgmImportREB();
+            Assert.True(import.PerformWithFile(Path.Combine(dir, "platz.reb")));
+            dgmHorizon read = import.ListOfImportedHorizons.Single();
+            Assert.Equal("51", read.InternalPropertyData.Kennziffer);
+            Assert.Equal(2, read.GetPropertyTriangleCount());
+            Assert.True(read.IF_GetZCoordOnPoint(new GeoPoint3D(10, 10, 0), out double z));
+            Assert.Equal(104.0, z, 3);
 
             string file = Path.Combine(dir, "Oberflaechen.xml");
             TorlaVia.Fachkonzept._Instance.SaveProject(file);
@@ -290,29 +302,193 @@ namespace Program.Tests
             File.Delete(file);
         }
 
-        /// <summary>Runs the action and enters the file into each file dialog it opens.</summary>
-        private static void ChooseFileInDialogs(string file, Action action)
+        /// <summary>
+        /// Runs the action with the graphic user interface that the main window hands the project's
+        /// graphic (where progress is shown).
+        /// </summary>
+        private static void WithGraphicWindow(Action action)
         {
-            using (var timer = new System.Windows.Forms.Timer { Interval = 100 })
+            var graphic = projectManagermentInterface._Instance.GraphicConnection;
+            graphic.GraphicToUserInterface = new lorlaZa.xctrlGraphicView2D.LocalGraphicWindowInterface2D { ViewWindow = new lorlaZa.xctrlGraphicView2D() };
+            try { action(); }
+            finally { graphic.GraphicToUserInterface = null; }
+        }
+
+        /// <summary>Runs the action and enters the file into each file dialog it opens.</summary>
+        private static void ChooseFileInDialogs(string file, Action action) => Dialogs.Answer(action, Dialogs.EnterFile(file));
+
+        /// <summary>
+        /// Job 3: the REB export of the current horizon as the ribbon calls it (file dialog, the
+        /// questions after it answered no) is read back by the REB import with the same surface.
+        /// </summary>
+        [Fact]
+        public void Dgm_RebExportWithFileDialog_ReadBackByImport()
+        {
+            NewProject();
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            var dgm = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(10, 100), "Hang", "31", 10, 0, true);
+            new dgmModuleUI().EstablishConnection();
+            dgmModuleUI._Instance.CurrentHorizon = dgm;
+            string file = Path.Combine(Path.GetTempPath(), "briraVik_" + Guid.NewGuid().ToString("N") + ".REB");
+
+            ChooseFileInDialogs(file, () => dgmModuleUI._Instance.PerformExportREB());
+
+            var import = new dgmImportREB();
+            Assert.True(import.PerformWithFile(file));
+            dgmHorizon read = import.ListOfImportedHorizons.Single();
+            Assert.Equal("31", read.InternalPropertyData.Kennziffer);
+            Assert.True(read.IF_GetZCoordOnPoint(new GeoPoint3D(8, 5, 0), out double z));
+            Assert.True(dgm.IF_GetZCoordOnPoint(new GeoPoint3D(8, 5, 0), out double expected));
+            Assert.Equal(expected, z, 3);
+            File.Delete(file);
+        }
+
+        /// <summary>
+        /// Job 2 and 3: the LandXML export of the current horizon, read back by the LandXML import
+        /// (both through their file dialogs) as a new horizon with the same surface.
+        /// </summary>
+        [Fact]
+        public void Dgm_LandXmlExportImport_SameSurface()
+        {
+            NewProject();
+            var dgm = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(10, 100), "Hang", "31", 10, 0, true);
+            new dgmModuleUI().EstablishConnection();
+            dgmModuleUI._Instance.CurrentHorizon = dgm;
+            string file = Path.Combine(Path.GetTempPath(), "briraVik_" + Guid.NewGuid().ToString("N") + ".xml");
+
+            ChooseFileInDialogs(file, () => dgmModuleUI._Instance.PerformExportLandXML(false));
+            WithGraphicWindow(() => ChooseFileInDialogs(file, () => dgmModuleUI._Instance.PerformImportLandXML()));
+
+            dgmHorizon read = dgmModuleInterface._Instance.GetHorizonList().Last();
+            Assert.NotSame(dgm, read);
+            Assert.Equal("31", read.InternalPropertyData.Kennziffer);
+            Assert.Equal(dgm.GetPropertyTriangleCount(), read.GetPropertyTriangleCount());
+            Assert.True(read.IF_GetZCoordOnPoint(new GeoPoint3D(8, 5, 0), out double z));
+            Assert.True(dgm.IF_GetZCoordOnPoint(new GeoPoint3D(8, 5, 0), out double expected));
+            Assert.Equal(expected, z, 3);
+            File.Delete(file);
+        }
+
+        /// <summary>
+        /// Job 3: the DWG export of the current horizon runs through the export dialog (answered
+        /// "export directly") into the export tool, whose new drawing ends at the Teigha stand-in.
+        /// </summary>
+        [Fact]
+        public void Dgm_DwgExport_ThroughDialog_EndsAtTeighaStandIn()
+        {
+            NewProject();
+            var dgm = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(10, 100), "Urgelaende", "11", 0, 0, true);
+            new dgmModuleUI().EstablishConnection();
+            dgmModuleUI._Instance.CurrentHorizon = dgm;
+            Teigha.Runtime.Exception error = null;
+
+            List<string> shown = Dialogs.Answer(() => error = Assert.Throws<Teigha.Runtime.Exception>(() => dgmModuleUI._Instance.ExportSingleHorizonToDWG()),
+                f => { if (f.AcceptButton != null) f.AcceptButton.PerformClick(); else f.Close(); });
+
+            Assert.Equal(new[] { "DWG/DXF Export|" }, shown);
+            Assert.True(telnoVex.ToolExport.Get().PerformExport);
+            Assert.Equal("The ODA Teigha SDK is not installed.", error.Message);
+            Assert.False(telnoVex.FormMain.IsRunning);
+        }
+
+        /// <summary>
+        /// Job 2: the direct DWG/DXF import of a CAD drawing as the ribbon calls it (file dialog)
+        /// ends where the Teigha stand-in's runtime services start; no horizon is made.
+        /// </summary>
+        [Fact]
+        public void Dgm_CadImport_EndsAtTeighaStandIn()
+        {
+            NewProject();
+            new dgmModuleUI().EstablishConnection();
+            string file = Path.Combine(Path.GetTempPath(), "briraVik_" + Guid.NewGuid().ToString("N") + ".dxf");
+            File.WriteAllText(file, "0\nSECTION\n2\nENTITIES\n0\n3DFACE\n8\nDGM\n10\n0\n20\n0\n30\n100\n11\n10\n21\n0\n31\n100\n12\n0\n22\n10\n32\n100\n13\n0\n23\n10\n33\n100\n0\nENDSEC\n0\nEOF\n");
+
+            var error = Assert.Throws<Teigha.Runtime.Exception>(() => WithGraphicWindow(() => ChooseFileInDialogs(file, () => dgmModuleUI._Instance.PerformImportDirectDWGDXF())));
+
+            Assert.Equal("The ODA Teigha SDK is not installed.", error.Message);
+            Assert.Empty(dgmModuleInterface._Instance.GetHorizonList());
+            File.Delete(file);
+        }
+
+        /// <summary>
+        /// Job 4: the report of a cut (as the cut ends with it) prints the volume list
+        /// (ToolPrintVolumeList) to a PDF in the report folder beside the project.
+        /// </summary>
+        [Fact]
+        public void Dgm_CutReport_VolumeListPrintedToPdf()
+        {
+            NewProject();
+            var ground = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(10, 100), "Gelaende", "11", 0, 0, true);
+            var planum = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(10, 102), "Planum", "12", 0, 0, true);
+            // The cut's result: the fill lies between planum (lid) and ground (pot), nothing is cut.
+            var cut = new dgmCutDefinition { HorizonOne = ground, HorizonTwo = planum, SeparateHorizonAuftragDeckel = planum, SeparateHorizonAuftragTopf = ground,
+                SeparateHorizonAbtragDeckel = new dgmHorizon(), SeparateHorizonAbtragTopf = new dgmHorizon() };
+            var report = new briraVik.bridaVik.FunctionQuantitativeDetermination.ReportToolQuantitativeDetermination();
+            report.SetData(cut.GetDirectoryName(), cut);
+            string dir = Path.Combine(Path.GetTempPath(), "briraVik_" + Guid.NewGuid().ToString("N"));
+            List<string> shown;
+            string pdf;
+            // The page template lies in the installation's configuration folder (made with the
+            // program's template editor).
+            using (new Installation(Directory.CreateDirectory(dir).FullName))
             {
-                timer.Tick += (o, e) =>
-                {
-                    foreach (var f in System.Windows.Forms.Application.OpenForms.Cast<System.Windows.Forms.Form>().Where(f => f.Visible).ToList())
-                    {
-                        var controls = new List<System.Windows.Forms.Control>();
-                        Action<System.Windows.Forms.Control> collect = null;
-                        collect = c => { controls.Add(c); foreach (System.Windows.Forms.Control k in c.Controls) collect(k); };
-                        collect(f);
-                        var name = controls.OfType<System.Windows.Forms.ComboBox>().FirstOrDefault(c => c.GetType() == typeof(System.Windows.Forms.ComboBox) && c.DropDownStyle == System.Windows.Forms.ComboBoxStyle.DropDown);
-                        var ok = controls.OfType<System.Windows.Forms.Button>().FirstOrDefault(b => b.Text.Contains("Save") || b.Text.Contains("Open"));
-                        if (name == null || ok == null) continue;
-                        name.Text = file;
-                        ok.PerformClick();
-                    }
-                };
-                timer.Start();
-                action();
+                var empty = new Root.Reports.Report();
+                RalleVia.pdfTools.SetInstanceNull();
+                RalleVia.pdfTools._Instance.readTemplateFromFile(empty, new Root.Reports.FontDef(empty, Root.Reports.FontDef.StandardFont.Helvetica), RalleVia.garvotor_templateType.menge, out _, out _, out _);
+                Assert.True(RalleVia.pdfTools._Instance.saveTemplateToFile(WelvaNix.Pfade._Instance._KonfigurationspfadMisc + "\\report_template_ml.xml", out _));
+                RalleVia.pdfTools.SetInstanceNull();
+                // The finished PDF is then opened with the system's viewer (none on a test machine).
+                shown = Dialogs.Answer(() => { try { report.PerformReportCreation(); } catch (System.ComponentModel.Win32Exception) { } });
+                // The new project has no folder yet: the report's relative path goes into the documents folder.
+                pdf = Path.Combine(WelvaNix.Pfade._Instance.GetDocumentPath(false), ixritec.ReportManagementTool._Instance.GetCompleteDocumentPath("Mengenermittlung"));
             }
+
+            Assert.Empty(shown);
+            // The volumes are counted from the lowest height of the cut's horizons.
+            Assert.Equal(100.0, briraVik.bridaVik.FunctionQuantitativeDetermination.ToolPrintVolumeList.GlobaleValueMINZ, 3);
+            Assert.Equal(1, PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);
+            File.Delete(pdf);
+            Directory.Delete(dir, true);
+        }
+
+        /// <summary>
+        /// Job 9: an excavation pit created from another module (as the building module calls it):
+        /// the outline in the terrain gets its slopes and the pit's terrain models.
+        /// </summary>
+        [Fact]
+        public void Ba_PitCreatedByExternalCall()
+        {
+            NewProject();
+            GeoExtents3D wide = Square(25, 100);
+            wide.ExtendByCoord(-5, -5, 100);
+            var ground = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(wide, "Gelaende", "11", 0, 0, true);
+            new dgmModuleUI().EstablishConnection();
+            new Baugrube.bgModuleInterface().IF_RegisterModule();
+            // As the main window and the easyBA ribbon connect them.
+            ixderen.LineDataFunctions.baseModuleLineEdit._Instance = new lorsaTra.Basis.BaseModuleLineEditUI();
+            Baugrube.bgModuleInterface._Instance.LoadRootNode();
+            var outline = new torvaRel.CommonDataNamedLine();
+            outline.AddPoint(6, 6, 98, 0); outline.AddPoint(14, 6, 98, 0); outline.AddPoint(14, 14, 98, 0); outline.AddPoint(6, 14, 98, 0);
+            outline.Close();
+            // The project's graphic has a view (the line tools draw into it); its window is not shown.
+            var view = new lorlaZa.graphicControl2D();
+            view.CreateInternalControl();
+            view.InitControlWithExternalDataSource(projectManagermentInterface._Instance.GraphicConnection);
+            projectManagermentInterface._Instance.GraphicConnection.AddDataView(view.GetDataView(), true, true);
+
+            List<string> shown = null;
+            WithGraphicWindow(() => shown = Dialogs.Answer(() => InterfaceModuleBG._Instance.IF_CreateBGObjektExternalCall("21", outline, ground, 98, "Grube", standardneigung: 45, breiteArbeitsbereich: 0.5)));
+
+            Assert.Empty(shown);
+            Baugrube.Data.BG pit = Baugrube.Data._Instance.listOfBG.Single();
+            Assert.Equal("Grube", pit.Name);
+            // One polygon of four sides, with its working area and its slope around it.
+            Assert.Equal(new[] { "Polygon 1:4:2" }, pit.PolygonList.Select(p => p.Name + ":" + p.SegmentList.Count + ":" + p.ExtendedPolyLinesList.Count));
+            // The pit's terrain model follows the pit's Kennziffer, with the pit's bottom inside the outline.
+            dgmHorizon cut = dgmModuleInterface._Instance.GetHorizonList().Last();
+            Assert.Equal("Baugrube:22:Abtrag", cut.InternalPropertyData.Name + ":" + cut.InternalPropertyData.Kennziffer + ":" + cut.InternalPropertyData.HorizonCalculationType);
+            Assert.True(cut.IF_GetZCoordOnPoint(new GeoPoint3D(10, 10, 0), out double bottom));
+            Assert.Equal(98.0, bottom, 3);
         }
 
         /// <summary>
@@ -329,22 +505,9 @@ namespace Program.Tests
             string record = "45      1     abcdef         0    100000";
             File.WriteAllLines(file, new[] { record });
             var import = new dgmImportREB();
-            var shown = new List<string>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (o, e) =>
-                {
-                    foreach (var box in System.Windows.Forms.Application.OpenForms.OfType<DevExpress.XtraEditors.XtraMessageBoxForm>().Where(f => f.Visible).ToList())
-                    {
-                        shown.Add(box.Args.Text);
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                Assert.False(import.PerformWithFile(file));
-            }
+            var shown = Dialogs.Answer(() => Assert.False(import.PerformWithFile(file)));
 
-            Assert.Equal(new[] { "Fehler im String: " + record }, shown);
+            Assert.EndsWith("|Fehler im String: " + record, Assert.Single(shown));
             Assert.Empty(import.ListOfImportedHorizons);
             Directory.Delete(dir, true);
         }

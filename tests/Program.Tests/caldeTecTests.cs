@@ -12,7 +12,7 @@ namespace Program.Tests
     /// <summary>
     /// Jobs of 015 caldeTec, run through the modules' own controller classes.
     /// </summary>
-    public class caldeTecTests
+    public class caldeTecTests : IClassFixture<lorlaVexTests.GraphicWindow>
     {
         /// <summary>
         /// Job 1: a site with two dated construction phases and an activity in each; moving the
@@ -161,6 +161,102 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// Job 4: with the line factory's 3-point arc, three points clicked on empty space give an
+        /// arc through them; Return ends the line (Escape then ends the construction).
+        /// </summary>
+        [Fact]
+        public void LineFactory_ArcThroughThreeClickedPoints()
+        {
+            using (new lorlaVexTests())
+            using (Form form = new Form())
+            using (LineFactory factory = new LineFactory(ixderen.baseModuleInterface._Instance.graphicConnection, null, null, zendaZa.Interactive.DefaultLineCreationControls.ConstructionCirc3))
+            {
+                form.Controls.Add(factory);
+                form.Show();
+                CommonDataNamedLine created = null;
+                factory.LineCreated += (s, e) => created = e.Line;
+                lorlaVexTests.RunWithClicks(() => factory.ConstructLineInteractive(), 0, 0, 10, 10, 20, 0, double.PositiveInfinity, 0);
+                form.Close();
+
+                // The circle through (0,0), (10,10), (20,0) has its centre at (10,0) and radius 10
+                // (to a pixel's width): the arc starts at (0,0), ends at (20,0), bends through (10,10).
+                Assert.NotNull(created);
+                var v = created.VertexList;
+                Assert.True(v.Count >= 3);
+                Assert.All(new[] { v[0].X, v[0].Y, v.Last().X - 20, v.Last().Y }, d => Assert.InRange(d, -0.1, 0.1));
+                Assert.All(v, p => Assert.InRange(GeometrieManager.GeoTool.Get().CoordDistance2D(10, 0, p.X, p.Y), 9.9, 10.1));
+                Assert.Contains(v, p => p.Y > 9.9);
+            }
+        }
+
+        /// <summary>
+        /// Job 4: parallels of a base line, one per chosen macro point, as the lines-from-macro
+        /// panel makes them: offset to the side and raised by the point's place against the
+        /// macro's insert point.
+        /// </summary>
+        [Fact]
+        public void LinesFromMacro_OneParallelPerMacroPoint()
+        {
+            if (ixderen.LineDataFunctions.baseModuleLineEdit._Instance == null)
+                ixderen.LineDataFunctions.baseModuleLineEdit._Instance = new ixderen.LineDataFunctions.baseModuleLineEdit();
+            var axis = new CommonDataNamedLine { Name = "Achse" };
+            axis.AddPoint(0, 0, 100, 0);
+            axis.AddPoint(100, 0, 100, 0);
+            var insert = new zendeRa.macroPoint { _Y = 0, _Z = 0 };
+            var points = new[] { new zendeRa.macroPoint { _PointName = "P1", _Y = -2.5, _Z = -0.1 }, new zendeRa.macroPoint { _PointName = "P2", _Y = 3, _Z = 0.2 } };
+
+            var lines = new gardeZo.TC_LinesFromMacro { SelectedOrigin = axis, MacroInsertPoint = insert, SelectedMacroPoints = new System.Collections.Generic.HashSet<zendeRa.macroPoint>(points) }.CreateLines(false);
+
+            // Offsets 2.5 and 3 on the two sides of the axis, heights 100 - 0.1 and 100 + 0.2.
+            var parallels = lines.CreatedParallels.OrderBy(l => l.Name).ToList();
+            Assert.Equal(new[] { "Achse_P1", "Achse_P2" }, parallels.Select(l => l.Name));
+            Assert.All(parallels[0].VertexList, v => { Assert.Equal(2.5, Math.Abs(v.Y), 6); Assert.Equal(99.9, v.Z, 6); });
+            Assert.All(parallels[1].VertexList, v => { Assert.Equal(3, Math.Abs(v.Y), 6); Assert.Equal(100.2, v.Z, 6); });
+            Assert.True(parallels[0].VertexList[0].Y * parallels[1].VertexList[1].Y < 0);
+            Assert.Equal(new[] { 0.0, 100 }, parallels[1].VertexList.Select(v => Math.Round(v.X, 6)));
+        }
+
+        /// <summary>
+        /// Job 6: the map view as the project information opens it: a point clicked on the map
+        /// lies in UTM zone 32, which the window reports once it is closed.
+        /// </summary>
+        [Fact]
+        public void MapView_ClickedPointGivesItsUtmZone()
+        {
+            using (new lorlaVexTests())
+            {
+                var connection = caltaBex.projectManagermentInterface._Instance.GraphicConnection;
+                var map = new gardeZo.frmShowMap(WelvaNix.coordSystem.UTM_System, new System.Collections.Generic.List<zendaZa.PickedNeedle>(), new System.Collections.Generic.List<zendaZa.PickedNeedle>(), true);
+                lorlaZa.SkiaGraphicDataView view = null;
+                int ticks = 0;
+                // Once the map's graphic is set up, it is zoomed to the zones (no base map here).
+                Func<lorlaZa.SkiaGraphicDataView> mapView = () =>
+                {
+                    if (view == null && Field<object>(map, "graphicSource") != null)
+                    {
+                        view = (lorlaZa.SkiaGraphicDataView)Field<lorlaZa.graphicControl2D>(map, "graphicControl2D1").GetDataView();
+                        view.ZoomToExtents(new GeometrieManager.GeoExtents(new GeometrieManager.GeoPoint(200000, 5200000), new GeometrieManager.GeoPoint(1000000, 6100000)));
+                    }
+                    return view != null && ++ticks > 5 ? view : null;
+                };
+                // The user closes the map once a zone is shown; other windows are closed.
+                try
+                {
+                    using (map)
+                        Dialogs.Answer(() => lorlaVexTests.Clicks(mapView, () => map.ShowDialog(), 500000, 5600000), f =>
+                        {
+                            if (f != map) f.Close();
+                            else if (map.ZoneNumber > 0) Field<DevExpress.XtraEditors.SimpleButton>(map, "butClose").PerformClick();
+                        });
+                }
+                finally { caltaBex.projectManagermentInterface._Instance.GraphicConnection = connection; }
+
+                Assert.Equal(32, map.ZoneNumber);
+                Assert.True(map.IsUTM);
+            }
+        }
+
+        /// <summary>
         /// Jobs 2 and 5 of 015: the macro manager and the plot frames, with the project started as
         /// the main window starts it.
         /// </summary>
@@ -213,16 +309,7 @@ namespace Program.Tests
                 Assert.True(zendeRa.Fachkonzept._Instance.FlaecheErzeugen(macro, "Schicht",
                     new[] { "Startpunkt", "P1", "P2" }.Select(macro.GetPointByName).ToList(), System.Drawing.Color.Gray, null, null));
                 // Closing asks whether the macro is saved and the window may close: no (it is saved below).
-                using (var timer = new Timer { Interval = 100 })
-                {
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (var box in Application.OpenForms.OfType<DevExpress.XtraEditors.XtraMessageBoxForm>().Where(f => f.Visible).ToList())
-                            box.DialogResult = DialogResult.No;
-                    };
-                    timer.Start();
-                    form.Close();
-                }
+                Dialogs.Answer(form.Close, box => box.DialogResult = DialogResult.No);
                 caldeTec.MainForm.ResetInstance();
                 macro.SetSaveFileNameBevorSerialization("Mulde");
                 Assert.True(zendaZa.garvotorProfileMacroTools.SaveMacro(macro, zendaZa.garvotorProfileMacroTools.getProjectMacroDirectoryPath()));

@@ -11,10 +11,9 @@ namespace Program.Tests
 {
     /// <summary>
     /// Jobs of 027 evneVio (building shell easyRB/HB), run through the module's Fachkonzept as the
-    /// ribbon xRibbonHB calls it. Picking outlines, walls and openings needs the main window's
-    /// graphic input (012).
+    /// ribbon xRibbonHB calls it; outlines are clicked in a 2D graphic (lorlaVexTests.RunWithClicks).
     /// </summary>
-    public class evneVioTests
+    public class evneVioTests : IClassFixture<lorlaVexTests.GraphicWindow>
     {
         /// <summary>
         /// Starts the project manager and the base module, registers the building module as the
@@ -30,6 +29,9 @@ namespace Program.Tests
             if (ixderen.baseModuleInterface._Instance == null) ixderen.baseModuleInterface._Instance = new ixderen.baseModuleInterface();
             ixderen.baseModuleInterface._Instance.IF_RegisterModule();
             lorlaVex.cadModuleInterface._Instance.IF_CallDummyFunction();
+            bridaVik.dgmModuleInterface._Instance.IF_CallDummyFunction();
+            Assert.NotNull(callator.exportD11._Instance);
+            Assert.NotNull(torvaRel.CommonDataInterface._Instance);
             solsaBex.InterfaceModuleCAD.Instance.IF_RegisterModule();
             if (BuildingModuleInterface._Instance == null)
             {
@@ -95,21 +97,12 @@ namespace Program.Tests
             new norsaNo.OberbautenUI().EstablishConnection();
             List<HB_ObjectType> templateTypes = null;
             string lvWindow = null;
-            using (var timer = new Timer { Interval = 100 })
+            Dialogs.Answer(() => { fk.OpenLayerModelCreation(); fk.OpenLVZuordnung(); }, form =>
             {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-                    {
-                        if (form is norsaNo.xfrmOberbauten3D templates) templateTypes = templates.GetTypeList().ToList();
-                        else lvWindow = form.Text;
-                        form.Close();
-                    }
-                };
-                timer.Start();
-                fk.OpenLayerModelCreation();
-                fk.OpenLVZuordnung();
-            }
+                if (form is norsaNo.xfrmOberbauten3D templates) templateTypes = templates.GetTypeList().ToList();
+                else lvWindow = form.Text;
+                form.Close();
+            });
             Assert.Equal(Enum.GetValues(typeof(HB_ObjectType)).Length - 1, templateTypes.Count);
             Assert.DoesNotContain(HB_ObjectType.GEBAEUDE, templateTypes);
             Assert.Equal("Leistungsverzeichniszuordnung", lvWindow);
@@ -129,6 +122,62 @@ namespace Program.Tests
             Assert.False(data.loadData(file, out string message));
             Assert.Equal("# Datei konnte nicht geöffnet werden: " + file, message);
             Assert.Empty(data._GebaeudeList);
+        }
+
+        /// <summary>
+        /// Job 1 (and 4, DA11): a storey drawn as the ribbon's storey panel starts it (outline
+        /// clicked, Escape, then corner and x direction clicked) with a 0.30 m masonry and a 0.20 m slab template:
+        /// four outer walls of storey height less the slab, corners taken in turn, and the slab over
+        /// the outline widened by the wall thickness.
+        /// </summary>
+        [Fact]
+        public void Storey_DrawnOutline_WallAndSlabVolumes_ExportedToDA11()
+        {
+            string dir = TempDir();
+            Fachkonzept fk = StartModule();
+            caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.CompleteProjectPath = Path.Combine(dir, "Plan.xml");
+            new norsaNo.OberbautenUI().EstablishConnection();
+            var layers = solsaBex.InterfaceModuleOBERBAUTEN3D._Instance;
+            Guid wall = layers.IF_CreateAndSaveMacro("Mauerwerk", new List<solsaBex.garvotor_interface_oberbauten3D_schicht> { new torviVik.GARVOTOR_Schicht("KS", "KS", 0.3) }).ID;
+            Guid slab = layers.IF_CreateAndSaveMacro("Decke", new List<solsaBex.garvotor_interface_oberbauten3D_schicht> { new torviVik.GARVOTOR_Schicht("Beton", "B", 0.2) }).ID;
+            fk.createGebaeude("Haus");
+            // The line tool as 021 runs it (the main window's panel for it stays out); the project
+            // UI, which the main window connects, is stood in for.
+            new ixderen.LineDataFunctions.baseModuleLineEdit().EstablishConnection();
+            var ui = typeof(caltaBex.projectManagermentUI).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object before = ui.GetValue(null);
+            ui.SetValue(null, new ProjectUI());
+            try { lorlaVexTests.RunWithClicks(() => fk.createGeschoss("EG", 100, 2.75, wall, slab, HB_Geschoss.Ebene.EG, 0), 0, 0, 10, 0, 10, 8, 0, 8, 0, 0, double.NaN, double.NaN, 0, 0, 10, 0); }
+            finally { ui.SetValue(null, before); }
+
+            // The clicked points land within a pixel: sides a, b as stored.
+            var hull = fk._HBData._ActGebaeude._GeschossList.Single()._Hullcurve.VertexList;
+            double a = hull.Max(v => v.X) - hull.Min(v => v.X), b = hull.Max(v => v.Y) - hull.Min(v => v.Y);
+            Assert.Equal(10, a, 1);
+            var parts = fk._HBData._BauteilList.Values.ToList();
+            var walls = parts.Where(p => p.GetGeoObject() is HB_GeoWand).ToList();
+            Assert.Equal(4, walls.Count);
+            // The storey's corner and direction points are clicked too: volumes to the litre.
+            var volumes = walls.Select(w => w._Volumen).OrderBy(v => v).ToList();
+            var expected = new[] { b, b, a, a }.Select(l => (l - 0.3) * 0.3 * 2.55).ToList();
+            for (int i = 0; i < 4; i++) Assert.Equal(expected[i], volumes[i], 2);
+            HB_Bauteil ceiling = parts.Single(p => p.GetGeoObject() is HB_GeoDecke);
+            Assert.Equal((a + 0.6) * (b + 0.6) * 0.2, ceiling._Volumen, 2);
+            Assert.Equal(102.75, ceiling._StartPoint.Z, 6);
+
+            // Job 4: the DA11 export (as the quantity export calls each module) takes one volume
+            // record per part, named with its template's layer.
+            Assert.True(BuildingModuleInterface._Instance.PerformHasDataForExportDA11());
+            Assert.True(BuildingModuleInterface._Instance.PerformDA11_Export());
+            var records = callator.exportD11._Instance._ListOfObj;
+            Assert.All(records, r => Assert.IsType<callator.volumeObjectRectAngle>(r));
+            Assert.Equal(new[] { "Beton", "KS", "KS", "KS", "KS" }, records.Select(r => r.ObjectName.Split('_').Last()).OrderBy(n => n));
+            Directory.Delete(dir, true);
+        }
+
+        private class ProjectUI : caltaBex.projectManagermentUI
+        {
+            public override alveRo.Control3D GetMainView3D() { return null; }
         }
     }
 }

@@ -154,23 +154,12 @@ namespace Program.Tests
         /// </summary>
         private static System.Collections.Generic.List<string> Click(object owner, string handler)
         {
-            var shown = new System.Collections.Generic.List<string>();
-            using (var timer = new Timer { Interval = 50 })
+            return Dialogs.Answer(() =>
             {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-                    {
-                        shown.Add(f.Text);
-                        f.Close();
-                    }
-                };
-                timer.Start();
                 MethodInfo method = owner.GetType().GetMethod(handler, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public);
                 try { method.Invoke(owner, method.GetParameters().Length == 0 ? null : new object[] { null, EventArgs.Empty }); }
                 catch (TargetInvocationException ex) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(ex.InnerException).Throw(); }
-            }
-            return shown;
+            });
         }
 
         /// <summary>

@@ -48,45 +48,15 @@ namespace Program.Tests
         {
             string mdb = Path.Combine(Path.GetTempPath(), "nav_" + Guid.NewGuid().ToString("N") + ".mdb");
             File.WriteAllBytes(mdb, new byte[2048]);
-            var shown = new List<string>();
             try
             {
-                using (var timer = new Timer { Interval = 100 })
-                {
-                    timer.Tick += (s, e) =>
-                    {
-                        foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                        {
-                            shown.Add(f.Text);
-                            ComboBox fileName = All(f).OfType<ComboBox>().FirstOrDefault(c => c.DropDownStyle == ComboBoxStyle.DropDown);
-                            if (fileName != null)
-                            {
-                                fileName.Text = mdb;
-                            }
-                            ((Button)f.AcceptButton).PerformClick();
-                        }
-                    };
-                    timer.Start();
-                    Assert.Null(new Fachkonzept().importDB());
-                }
-                Assert.Equal("Error", shown.Last());
+                var shown = Dialogs.Answer(() => Assert.Null(new Fachkonzept().importDB()), Dialogs.EnterFile(mdb), modalOnly: false);
+                Assert.StartsWith("Error|", shown.Last());
                 Assert.Empty(DataAccess._Instance.Data.Tables);
             }
             finally
             {
                 File.Delete(mdb);
-            }
-        }
-
-        private static IEnumerable<Control> All(Control control)
-        {
-            foreach (Control child in control.Controls)
-            {
-                yield return child;
-                foreach (Control inner in All(child))
-                {
-                    yield return inner;
-                }
             }
         }
     }

@@ -227,22 +227,42 @@ namespace Program.Tests
             view.ZoomToExtents(new GeoExtents(new GeoPoint(-10, -20), new GeoPoint(40, 20)));
             // The zoom runs with the next redraw of the view.
             for (int i = 0; i < 20; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(50); }
+            try { Clicks(() => view, function, worldXY); }
+            finally
+            {
+                // No drawing is started after the function; the one under way ends while the
+                // window still answers it.
+                lorlaZa.graphicDataSource.ApplicationContextReady = false;
+                projectManagermentInterface.MainApplicationStartupPhaseActive = true;
+                for (int i = 0; i < 40; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(50); }
+                _window.Hide();
+            }
+        }
+
+        /// <summary>
+        /// The user of a graphic view (once the getter gives one): moves to and clicks the given
+        /// world points one after another while the function runs, then presses Escape.
+        /// </summary>
+        internal static void Clicks(Func<lorlaZa.SkiaGraphicDataView> getView, Action function, params double[] worldXY)
+        {
             int next = 0;
             bool moved = false;
             using (var timer = new System.Windows.Forms.Timer { Interval = 150 })
             {
                 timer.Tick += (s, e) =>
                 {
+                    var view = getView();
+                    if (view == null) return;
                     if (next >= worldXY.Length)
                     {
                         view.PerformEventKeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Escape));
                         return;
                     }
                     double x = worldXY[next], y = worldXY[next + 1];
-                    // NaN, NaN: Escape, which ends a selection of several objects.
-                    if (double.IsNaN(x))
+                    // NaN, NaN: Escape, which ends a selection of several objects; infinity: Return.
+                    if (double.IsNaN(x) || double.IsInfinity(x))
                     {
-                        view.PerformEventKeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Escape));
+                        view.PerformEventKeyDown(new System.Windows.Forms.KeyEventArgs(double.IsNaN(x) ? System.Windows.Forms.Keys.Escape : System.Windows.Forms.Keys.Return));
                         next += 2;
                         return;
                     }
@@ -256,17 +276,7 @@ namespace Program.Tests
                     next += 2;
                 };
                 timer.Start();
-                try { function(); }
-                finally
-                {
-                    // No drawing is started after the function; the one under way ends while the
-                    // window still answers it.
-                    timer.Stop();
-                    lorlaZa.graphicDataSource.ApplicationContextReady = false;
-                    projectManagermentInterface.MainApplicationStartupPhaseActive = true;
-                    for (int i = 0; i < 40; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(50); }
-                    _window.Hide();
-                }
+                function();
             }
         }
 
@@ -343,6 +353,39 @@ namespace Program.Tests
             var v = line.InternalLine.VertexList;
             Assert.Equal(-15, v[0].X, 1); Assert.Equal(2, v[0].Y, 1);
             Assert.Equal(-15, v[1].X, 1); Assert.Equal(6, v[1].Y, 1);
+        }
+
+        // Job 2: trim, as the ribbon's button starts it: the project line picked first loses the
+        // end chosen next up to the line picked as cutting element; the cut offset then asked for
+        // (2 entered) is added at that end.
+        [Fact]
+        public void TrimLine_EndCutBackToCuttingLinePlusOffset()
+        {
+            var group = projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetOrCreateLineGroupByName("Achsen");
+            var line = new CommonDataNamedLine();
+            line.AddPoint(0, 0); line.AddPoint(30, 0);
+            var cutter = new CommonDataNamedLine();
+            cutter.AddPoint(20, -5); cutter.AddPoint(20, 5);
+            group.LineList.Add(line);
+            group.LineList.Add(cutter);
+            ixderen.LineDataFunctions.baseModuleLineTool._Instance.RefreshNodeData();
+            // The main window's line edit UI asks for the offset.
+            var edit = ixderen.LineDataFunctions.baseModuleLineEdit._Instance;
+            ixderen.LineDataFunctions.baseModuleLineEdit._Instance = new lorsaTra.Basis.BaseModuleLineEditUI();
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            try
+            {
+                var asked = Dialogs.Answer(() => RunWithClicks(CadModuleFunctionTrimming.PerformTrimFunction, 5, 0, 28, 0, 20, 3), f =>
+                {
+                    var box = (System.Windows.Forms.Control)typeof(talneRa.xctrlText).GetField("textBoxCtrl", flags).GetValue(f.Controls[0]);
+                    box.Text = "2";
+                    typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", flags).Invoke(box, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+                });
+                Assert.Equal(new[] { "Schnittoffset eingeben|" }, asked);
+            }
+            finally { ixderen.LineDataFunctions.baseModuleLineEdit._Instance = edit; }
+
+            Assert.Equal(new[] { "0/0", "22/0" }, line.VertexList.Select(v => Math.Round(v.X, 3) + "/" + Math.Round(v.Y, 3)).ToArray());
         }
 
         private class ProjectUI : projectManagermentUI

@@ -63,6 +63,7 @@ namespace Program.Tests
             Set<brisaVia.Fachkonzept>(() => new lorsaTra.easyVL.VL_ModuleConnection());
             evneVio.BuildingModuleInterface._Instance.IF_RegisterModule();
             ((dynamic)Create("lorsaTra.Basis.LocalOberbautenUI")).EstablishConnection();
+            welreVex.garvotor_pointCloudConnection.pointCloudConnection.Instance.IF_RegisterModule();
             zendaZa.garvotor_bauabschnitte.BauabschnittModuleInterface._Instance.IF_RegisterModule();
             WeldeLin.WeldeLin.Get().iniData(true);
         }
@@ -124,7 +125,7 @@ namespace Program.Tests
         }
     }
 
-    public class lorsaTraTests : IClassFixture<lorsaTraStart>
+    public partial class lorsaTraTests : IClassFixture<lorsaTraStart>
     {
         private readonly lorsaTraStart _start;
 
@@ -136,22 +137,7 @@ namespace Program.Tests
         /// <summary>
         /// Runs the action and closes every message box it shows, noting "caption|text" of each.
         /// </summary>
-        internal static void CloseBoxes(List<string> shown, Action action)
-        {
-            using (var timer = new Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f.Modal).ToList())
-                    {
-                        shown.Add(box.Text + "|" + (box as DevExpress.XtraEditors.XtraMessageBoxForm)?.Args.Text);
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                action();
-            }
-        }
+        internal static void CloseBoxes(List<string> shown, Action action) => shown.AddRange(Dialogs.Answer(action));
 
         /// <summary>
         /// Job 1: the start ends at the licence message, and the window's own closing lets it go.
@@ -198,7 +184,9 @@ namespace Program.Tests
         [Fact]
         public void Project_NewSavedUnderStartBarName_OpenedAgainFromIt()
         {
+            int shown = _start.Messages.Count;
             string file = _start.Open("Baustelle", true);
+            Assert.DoesNotContain(_start.Messages.Skip(shown), m => m.StartsWith("Fehler|Projekt kann nicht"));
             Assert.Equal(Path.Combine(_start.Dir, "Baustelle", "Plan.garvotor0.json"), file);
             Assert.True(caldero.SerializationTool.CheckFileVersionValid(file, out string message), message);
 
@@ -232,6 +220,131 @@ namespace Program.Tests
             Assert.Same(points.GetPointList().Last(), row["Point"]);
             Assert.Equal("Aufnahme", row["PunktGruppe"]);
             search.Hide();
+        }
+
+        /// <summary>
+        /// Job 3: "Speichern unter" of the main ribbon writes the project under the entered name
+        /// (.kls) beside the plan; the same name again is refused and the dialog cancelled.
+        /// </summary>
+        [Fact]
+        public void SaveAs_WritesKlsFile_SameNameRefused()
+        {
+            string plan = _start.Open("Kopie", true);
+            var saveAs = _start.Field<BarButtonItem>("iProjektSpeichernUnter");
+            Dialogs.Answer(saveAs.PerformClick, SaveAsName("Stand 2"));
+            string kls = Path.Combine(Path.GetDirectoryName(plan), "Stand 2.kls");
+            Assert.True(caldero.SerializationTool.CheckFileVersionValid(kls, out string message), message);
+            Assert.Equal(kls, _start.Form.Text);
+
+            File.Delete(kls);
+            File.WriteAllText(kls, "");
+            Assert.Contains("Fehler|", Dialogs.Answer(saveAs.PerformClick, SaveAsName("Stand 2")));
+            Assert.Equal(0, new FileInfo(kls).Length);
+        }
+
+        /// <summary>The user of the save-as dialog: types the name and clicks OK, then cancels; other boxes are closed.</summary>
+        private static Action<Form> SaveAsName(string name)
+        {
+            int answered = 0;
+            return f =>
+            {
+                var text = f.Controls.Find("textEditProjectName", true).FirstOrDefault();
+                if (text == null) { f.Close(); return; }
+                text.Text = name;
+                // Clicked from the dialog's own loop: a box shown within the answering timer's tick brings Mono down.
+                var button = (DevExpress.XtraEditors.SimpleButton)f.Controls.Find(answered++ == 0 ? "simpleButtonSpeichern" : "but_Abbrechen", true)[0];
+                f.BeginInvoke((Action)button.PerformClick);
+            };
+        }
+
+        /// <summary>
+        /// Job 3: the project check of the main ribbon, confirmed in its warning, keeps one of two
+        /// base module nodes in the project tree.
+        /// </summary>
+        [Fact]
+        public void ProjectCheckAndRepair_DuplicateBaseModuleNodeRemoved()
+        {
+            _start.Open("Bereinigung", true);
+            var root = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode;
+            root.AddSubNodeByObject(new ixderen.baseModuleOptions());
+            root.AddSubNodeByObject(new ixderen.baseModuleOptions());
+            var shown = Dialogs.Answer(_start.Field<BarButtonItem>("barButtonItem_PROJEKTBEREINIGUNG").PerformClick,
+                f => { if (f.Text == "Achtung!") f.DialogResult = DialogResult.Yes; else f.Close(); });
+            Assert.Contains("Achtung!|", shown);
+            Assert.Single(root.SubObjectList, n => n.InternalObject is ixderen.baseModuleOptions);
+        }
+
+        /// <summary>
+        /// Job 6: a CAD line removed goes into the main window's undo list (LocalUndoUI); its
+        /// entry undoes the removal.
+        /// </summary>
+        [Fact]
+        public void Undo_RemovalListedAndUndone()
+        {
+            var model = lorlaVex.cadDataConnection._Instance.GetSimpleModel();
+            var line = new lorlaVex.cadDataCurveNamedLineSpecialVersion();
+            line.InternalLine.AddPoint(0, 0, 0, 0);
+            line.InternalLine.AddPoint(10, 0, 0, 0);
+            model.AddToModelSpace(line);
+            model.drawCadObject(new lorlaVex.cadDataModelContainerDrawContext { InternalGL = lorlaVex.cadDataConnection._Instance.GetDrawDataBuffer().OwnGL2D });
+            var undo = _start.Form.GetItemUNDO();
+            int entries = undo.Strings.Count;
+
+            line.RemoveObject(null);
+            Assert.DoesNotContain(line, model.GlobalModelSpace.GetEntityList());
+            Assert.True(undo.Enabled);
+            Assert.Equal(entries + 1, undo.Strings.Count);
+
+            _start.Call("barListItem_UNDO_ListItemClick", undo, new ListItemClickEventArgs(undo, 0));
+            Assert.Contains(line, model.GlobalModelSpace.GetEntityList());
+            Assert.Equal(entries, undo.Strings.Count);
+        }
+
+        /// <summary>
+        /// Job 6: the options of the main window show the base module's settings; one changed and
+        /// saved as default is what a new start reads.
+        /// </summary>
+        [Fact]
+        public void Options_BaseModuleSettingSavedAsDefault()
+        {
+            _start.Open("Optionen", true);
+            Directory.CreateDirectory(WelvaNix.Pfade._Instance._Benutzerkonfigurationspfad);
+            var shown = Dialogs.Answer(_start.Field<BarButtonItem>("barButtonItemOptionen").PerformClick, f =>
+            {
+                var modules = f.Controls.Find("xctrlOptionenModule", true).FirstOrDefault()?.Controls.OfType<DevExpress.XtraEditors.ComboBoxEdit>().Single();
+                if (modules == null) { f.Close(); return; }
+                modules.SelectedIndex = modules.Properties.Items.IndexOf("Grafik-Daten");
+                ixderen.baseModuleInterface._Instance._InternalOptions.ShowSaveWarningDelay = 7;
+                f.Controls.Find("xctrlOptionenModule", true)[0].Controls.OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Als Standard speichern").PerformClick();
+            });
+            Assert.Equal("Optionen|", shown.First());
+            var saved = new ixderen.baseModuleOptions();
+            saved.LoadFromDefault();
+            Assert.Equal(7, saved.ShowSaveWarningDelay);
+        }
+
+        /// <summary>
+        /// Job 6: closing the main window asks whether to save; Yes saves the project, and the
+        /// toolbar layout is written to the configuration folder; the window closes after its fade.
+        /// </summary>
+        [Fact]
+        public void Close_AsksToSave_ProjectAndLayoutSaved()
+        {
+            string plan = _start.Open("Schliessen", true);
+            File.Delete(plan);
+            string layout = WelvaNix.Pfade._Instance._Konfigurationspfad + "valviviaBSP.xml";
+            typeof(lorsaTra.MainForm).GetField("IsLastClosing", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(_start.Form, false);
+            _start.CloseAllowed = true;
+            var shown = Dialogs.Answer(_start.Form.Close, f => { if (f.Text == "Bestätigung") f.DialogResult = DialogResult.Yes; else f.Close(); });
+            Assert.StartsWith("Bestätigung|Projekt in einem Schritt vor dem Speichern sichern", shown.First());
+            Assert.False(_start.CloseAllowed);
+            Assert.True(File.Exists(plan));
+            Assert.True(File.Exists(layout));
+
+            var fade = System.Diagnostics.Stopwatch.StartNew();
+            while (!_start.CloseAllowed && fade.ElapsedMilliseconds < 5000) Application.DoEvents();
+            _start.Form.Opacity = 1;
+            Assert.True(_start.CloseAllowed);
         }
     }
 }

@@ -11,6 +11,7 @@ using renreTra.Export;
 using renreTra.Functions;
 using renreTra.Import;
 using renreTra.MemoryFile;
+using renreTra.ReduceTools;
 using renreTra.UserInterface;
 using Xunit;
 
@@ -71,9 +72,8 @@ namespace Program.Tests
         }
 
         /// <summary>A LAS 1.2 file of point format 2, written byte by byte as the format lays it out.</summary>
-        private string WriteLas(string name, double[][] points)
+        internal static string WriteLas(string path, double[][] points)
         {
-            string path = Path.Combine(dir, name);
             using (var w = new BinaryWriter(File.Create(path)))
             {
                 w.Write(Encoding.ASCII.GetBytes("LASF"));
@@ -118,7 +118,7 @@ namespace Program.Tests
             return result.OrderBy(p => p[0]).ThenBy(p => p[1]).ToList();
         }
 
-        private static readonly double[][] LasPoints =
+        internal static readonly double[][] LasPoints =
         {
             new[] { 1010.5, 2020.25, 5.0, 100, 255, 0, 0 },
             new[] { 1012.0, 2021.75, 7.5, 200, 0, 255, 0 },
@@ -167,7 +167,7 @@ namespace Program.Tests
         [Fact]
         public void ImportLas_ExportLas_ReadBackEqual()
         {
-            string las = WriteLas("scan.las", LasPoints);
+            string las = WriteLas(Path.Combine(dir, "scan.las"), LasPoints);
             CloseMessageBoxes(() => new ImportTool_ALL().ImportFiles(new List<string> { las }));
             var imported = CloudPoints(PointCloudApplication.Instance.Project.PointClouds.Single());
             Assert.Equal(3, imported.Count);
@@ -198,7 +198,7 @@ namespace Program.Tests
         [Fact]
         public void ImportLaz_Compressed_NoCloud()
         {
-            string las = WriteLas("scan.laz", LasPoints);
+            string las = WriteLas(Path.Combine(dir, "scan.laz"), LasPoints);
             byte[] bytes = File.ReadAllBytes(las);
             bytes[104] |= 0x80;
             File.WriteAllBytes(las, bytes);
@@ -209,27 +209,8 @@ namespace Program.Tests
             Assert.Empty(PointCloudApplication.Instance.Project.PointClouds);
         }
 
-        /// <summary>Runs the action and closes each message window it shows, returning their titles.</summary>
-        private List<string> CloseMessageBoxes(Action action)
-        {
-            var shown = new List<string>();
-            // Windows that other tests left open are not the action's.
-            var before = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.Visible && f != form && !before.Contains(f)).ToList())
-                    {
-                        shown.Add(box.Text);
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return shown;
-        }
+        /// <summary>Runs the action and closes each window it shows but the viewer; "caption|text" of each.</summary>
+        private List<string> CloseMessageBoxes(Action action) => Dialogs.Answer(action, f => { if (f != form) f.Close(); }, modalOnly: false);
 
         /// <summary>The import of the viewer's scan-file dialog, which writes the cloud's point file.</summary>
         private void ImportTxt(string path)
@@ -269,6 +250,86 @@ namespace Program.Tests
             Assert.Single(shown);
             // 11 x 11 grid points: 10 x 10 cells of two triangles each.
             Assert.Equal(200, tool.TC.TriangleList.Count);
+        }
+
+        /// <summary>
+        /// The viewer's height colouring: a strip whose height rises with X, drawn from the top, shows
+        /// the standard gradient on the screen: blue at the low end, green in the middle, red at the top.
+        /// </summary>
+        [Fact]
+        public void Render_HeightMode_ColoursFollowHeights()
+        {
+            var rows = new List<double[]>();
+            for (int i = 0; i <= 40; i++)
+            {
+                for (int j = 0; j <= 10; j++)
+                {
+                    rows.Add(new[] { i * 0.25, j * 0.25, i * 0.25, 128, 128, 128 });
+                }
+            }
+            ImportTxt(WriteTxt("hang.txt", rows));
+            // A shown window, so the control draws; the test's own control comes back afterwards.
+            using (var window = new Form { Width = 320, Height = 260 })
+            {
+                var view = new GraphicControlSkiaPointCloud { Dock = DockStyle.Fill };
+                window.Controls.Add(view);
+                PointCloudApplication.Instance.SetSkiaControl(view);
+                window.Show();
+                var bmp = new System.Drawing.Bitmap(view.Width, view.Height);
+                PointCloudApplication.Instance.SetViewOnTOP();
+                PointCloudApplication.Instance.ZoomAll();
+                PointCloudApplication.Instance.SetColorToHeightMode();
+
+                // (column, red - blue) of each pixel of the gradient (one channel 0, one at least 128;
+                // red differs from blue) on the screen, once the strip is drawn.
+                var drawn = new List<int[]>();
+                for (var until = DateTime.Now.AddSeconds(20); drawn.Count < 400 && DateTime.Now < until; Thread.Sleep(100))
+                {
+                    Application.DoEvents();
+                    view.Controls[0].DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height));
+                    drawn.Clear();
+                    for (int x = 0; x < bmp.Width; x++)
+                        for (int y = 0; y < bmp.Height; y++)
+                        {
+                            var c = bmp.GetPixel(x, y);
+                            if (c.R != c.B && Math.Min(c.R, Math.Min(c.G, c.B)) == 0 && Math.Max(c.R, Math.Max(c.G, c.B)) >= 128) drawn.Add(new[] { x, c.R - c.B });
+                        }
+                }
+                PointCloudApplication.Instance.SetSkiaControl(control);
+
+                Assert.True(drawn.Count >= 400, drawn.Count + " Pixel");
+                int left = drawn.Min(d => d[0]), width = drawn.Max(d => d[0]) - left + 1;
+                double[] third = Enumerable.Range(0, 3).Select(k => drawn.Where(d => (d[0] - left) * 3 / width == k).Average(d => d[1])).ToArray();
+                Assert.True(third[0] < -100 && Math.Abs(third[1]) < 100 && third[2] > 100, string.Join(" ", third));
+            }
+        }
+
+        /// <summary>
+        /// Thinning over the whole cloud (a narrow strip: one row of boxes, each thinned on its own):
+        /// of a roof only the points on its ridge stay, and "move points" makes them the project's points.
+        /// </summary>
+        [Fact]
+        public void ReduceOverAll_RidgeKept_PointsTransferred()
+        {
+            var rows = new List<double[]>();
+            for (int i = 0; i <= 1000; i++)
+                for (int j = 0; j <= 15; j++)
+                    rows.Add(new[] { i * 0.01, j * 0.01, 4.5 - 0.005 * Math.Abs(i - 505), 200, 200, 200 });
+            ImportTxt(WriteTxt("dach.txt", rows));
+            var area = new CloudReduceArea { Name = "Alles", CloudReduceAreaType = CloudReduceArea.CloudReduceAreaTypeDef.OverAll };
+            PointCloudApplication.Instance.Project.AddReduceData(area);
+            PointCloudApplication.Instance.Project.CurrentReduceData = area;
+
+            var reduce = new ReducePointsInArea { UsedTask = new TaskDescriptionPointcloud() };
+            reduce.PerformReduction(area, 1.0);
+            PointCloudApplication.Instance.ReducePointsTransferToPointlist();
+
+            var points = PointCloudApplication.Instance.Project.CloudPoints;
+            Assert.InRange(points.Count, 10, 16);
+            Assert.Equal(reduce.PointCountAfter, points.Count);
+            Assert.All(points, p => Assert.Equal(5.05, p.X, 3));
+            Assert.Single(points.Select(p => Math.Round(p.Z, 3)).Distinct());
+            Assert.Empty(area.ReducedPointList);
         }
 
         private class RecordingUI : InputHandlerConnectionUI

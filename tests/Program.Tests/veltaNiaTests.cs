@@ -262,31 +262,19 @@ namespace Program.Tests
         private static List<string> AnswerDialogs(string openFile, Action action)
         {
             var shown = new List<string>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            Dialogs.Answer(action, f =>
             {
-                timer.Tick += (s, e) =>
+                var edit = f.Controls.OfType<pelveNo.xctrlEditLeistungsverzeichnis>().FirstOrDefault();
+                if (f.GetType().FullName.EndsWith("CommonDialog+DialogForm"))
+                    Dialogs.EnterFile(openFile)(f);
+                else if (edit != null)
+                    Field<DevExpress.XtraEditors.SimpleButton>(edit, "but_OK").PerformClick();
+                else if (f is DevExpress.XtraEditors.XtraMessageBoxForm box)
                 {
-                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
-                    {
-                        var edit = f.Controls.OfType<pelveNo.xctrlEditLeistungsverzeichnis>().FirstOrDefault();
-                        if (f.GetType().FullName.EndsWith("CommonDialog+DialogForm"))
-                        {
-                            // Mono's file dialog: the path goes into the file name box, then Open.
-                            f.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle != ComboBoxStyle.DropDownList).Text = openFile;
-                            f.Controls.OfType<Button>().First(b => b.Text.Contains("Open") || b.Text.Contains("ffnen")).PerformClick();
-                        }
-                        else if (edit != null)
-                            Field<DevExpress.XtraEditors.SimpleButton>(edit, "but_OK").PerformClick();
-                        else if (f is DevExpress.XtraEditors.XtraMessageBoxForm box)
-                        {
-                            shown.Add(box.Text + "|" + box.Args.Text);
-                            box.Close();
-                        }
-                    }
-                };
-                timer.Start();
-                action();
-            }
+                    shown.Add(box.Text + "|" + box.Args.Text);
+                    box.Close();
+                }
+            }, modalOnly: false);
             return shown;
         }
 

@@ -118,24 +118,7 @@ namespace Program.Tests
         /// <summary>
         /// Runs the action and closes every message box it shows, returning "caption|text" of each.
         /// </summary>
-        private static List<string> TeighaCloseMessageBoxes(Action action)
-        {
-            var shown = new List<string>();
-            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
-            {
-                timer.Tick += (s, e) =>
-                {
-                    foreach (var box in Application.OpenForms.OfType<DevExpress.XtraEditors.XtraMessageBoxForm>().Where(f => f.Visible && !f.InvokeRequired).ToList())
-                    {
-                        shown.Add(box.Text + "|" + box.Args.Text);
-                        box.Close();
-                    }
-                };
-                timer.Start();
-                action();
-            }
-            return shown;
-        }
+        private static List<string> TeighaCloseMessageBoxes(Action action) => Dialogs.Answer(action);
 
         [Fact]
         public void Teigha_DwgDxfImport_EndsAtSdkStartUp_FileNeitherOpenedNorDeleted()

@@ -3,7 +3,8 @@ namespace WeldeLin
     /// <summary>
     /// Names of tables and columns the code reads and writes. The project row goes to table
     /// WeldeLinProjekt, whose columns SaveProject numbers Projekt01..Projekt64 (39 is Laenge) in
-    /// the order saveProjectData fills them; the other names are the member's own name.
+    /// the order saveProjectData fills them. The c_ columns are those of the soil position tables
+    /// as the take-off reads them (ID, Tiefe, StandardOZ by drainage type, Beschreibung).
     /// </summary>
     public static class KMNames
     {
@@ -14,16 +15,16 @@ namespace WeldeLin
         public const string allowNegativeHeight = "Projekt31";
         public const string arrowLength = "Projekt12";
         public const string backupCounterLimit = "Projekt54";
-        public const string c_ID = "c_ID";
-        public const string c_OZMw = "c_OZMw";
-        public const string c_OZRw = "c_OZRw";
-        public const string c_OZSa = "c_OZSa";
-        public const string c_OZSw = "c_OZSw";
+        public const string c_ID = "ID";
+        public const string c_OZMw = "StandardOZ";
+        public const string c_OZRw = "StandardOZ_RW";
+        public const string c_OZSa = "StandardOZ_SA";
+        public const string c_OZSw = "StandardOZ_SW";
         public const string c_Title = "Projekt01";
         public const string c_VzrKanal = "Projekt02";
         public const string c_kdbVersion = "Projekt03";
-        public const string c_kurztext = "c_kurztext";
-        public const string c_toDepth = "c_toDepth";
+        public const string c_kurztext = "Beschreibung";
+        public const string c_toDepth = "Tiefe";
         public const string coverLength = "Projekt62";
         public const string crossingLineColor = "Projekt27";
         public const string crossingLineWidth = "Projekt26";

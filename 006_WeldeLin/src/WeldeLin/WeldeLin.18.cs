@@ -34,9 +34,9 @@ namespace WeldeLin
         public void TestPosOZ()
         {
             string mssg = "weldelin_Planung.datasystem.Projekt.WeldeLin.TestPosOZ";
-            testTable(dtPositions, "npID", mssg);
-            testTable(dtSoilPositions, "gtID", mssg);
-            testTable(dtSoilPositionsManhole, "gtID", mssg);
+            testTable(dtPositions, resources.QtyTyp, mssg);
+            testTable(dtSoilPositions, KMNames.c_kurztext, mssg);
+            testTable(dtSoilPositionsManhole, KMNames.c_kurztext, mssg);
 
             mssg = "Siehe file GUID getPosition()";
             foreach (GarvotorHaltung val in dictPipes.Values)

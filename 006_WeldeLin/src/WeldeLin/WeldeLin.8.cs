@@ -242,6 +242,9 @@ namespace WeldeLin
                 dc = this.dtPositions.Columns.Add("Art", typeof(string));
                 dc = this.dtPositions.Columns.Add("Beschreibung", typeof(string));
                 dc = this.dtPositions.Columns.Add("Typ", typeof(string));
+                // The position numbers (OZ) the position checks, the take-off and the DA11 export read.
+                foreach (string oz in new[] { "OZ", resources.OZ_RW, resources.OZ_SW, "OZ_Einbau", "OZ_Ausbau", Constants.jobColumn, Constants.jobObjectColumn, Constants.jobPositionColumn })
+                    dtPositions.Columns.Add(oz, typeof(string));
                 dtPositions.TableName = "dtHaltungenObjectDefinition";
             }
             FillEmptyTableBillOfQuantities();
@@ -269,11 +272,18 @@ namespace WeldeLin
             newExt = dtSoilPositions.Columns.Add("Typ", typeof(string));
             newExt = dtSoilPositions.Columns.Add("Beschreibung", typeof(string));
             newExt = dtSoilPositions.Columns.Add("Abstand", typeof(string));
-            newExt = dtSoilPositions.Columns.Add("TiefeStart", typeof(double));
+            newExt = dtSoilPositions.Columns.Add("Tiefe", typeof(double));
             newExt = dtSoilPositions.Columns.Add("deckelBreit", typeof(double));
             newExt = dtSoilPositions.Columns.Add("FaktorMitte", typeof(double));
             newExt = dtSoilPositions.Columns.Add("isBodenart", typeof(bool));
             newExt = dtSoilPositions.Columns.Add("agsSoilGuid", typeof(Guid));
+            // The row's ID, its position numbers by drainage type and its bounds, as the soil
+            // positions are written (AddSoilPosition) and read (take-off, checks, DA11 export).
+            newExt = dtSoilPositions.Columns.Add(KMNames.c_ID, typeof(Guid));
+            foreach (string oz in new[] { KMNames.c_OZMw, KMNames.c_OZRw, KMNames.c_OZSw, "OZ", "OZ_Einbau", "OZ_Ausbau" })
+                dtSoilPositions.Columns.Add(oz, typeof(string));
+            newExt = dtSoilPositions.Columns.Add("NurZulage", typeof(bool));
+            newExt = dtSoilPositions.Columns.Add("DN", typeof(double));
             dtSoilPositions.TableName = "dtHaltungenObjectqProfilBodenarten";
             
             dtSoilPositionsManhole.Columns.Clear();

@@ -2,6 +2,8 @@ namespace WeldeLin
 {
     /// <summary>
     /// Text store the code reads its texts from; the table is not part of the project, so every text is empty.
+    /// OZ_RW/OZ_SW are the position tables' OZ columns by drainage type (named as in the soil tables),
+    /// QtyTyp their name column.
     /// </summary>
     public static class resources
     {
@@ -10,8 +12,8 @@ namespace WeldeLin
         public static string GetString(params object[] args) { return string.Empty; }
         public static readonly string ManholeSupport = string.Empty;
         public static readonly string Manhole_ClayPacking_Shaft = string.Empty;
-        public const string OZ_RW = "OZ_RW";
-        public const string OZ_SW = "OZ_SW";
+        public const string OZ_RW = "StandardOZ_RW";
+        public const string OZ_SW = "StandardOZ_SW";
         public const string QtyTyp = "keyWord";
         public static readonly string Warning = string.Empty;
         public static readonly string _Error = string.Empty;

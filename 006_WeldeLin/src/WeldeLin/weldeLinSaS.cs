@@ -303,7 +303,7 @@ namespace WeldeLin
             GARVOTOR_SchachtUnterteil retSchachtBauteiltyp = null;
             MessgText = "";
             string s = "STYPE='Schachtunterteil' and durchmesser=" + manHoleDiamater.ToString().Replace(",", ".") +
-                " and STYP like '%" + pipeDiameter.ToString().Replace(",", ".");
+                " and STYP like '%" + pipeDiameter.ToString().Replace(",", ".") + "'";
 
             DataRow[] foundRows = dtSchachtbauteile.Select(s);
 

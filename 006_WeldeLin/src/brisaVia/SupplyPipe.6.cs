@@ -59,14 +59,12 @@ namespace brisaVia {
       onlyPitLine.RemoveDoublePoints(0.005);
 
 
-      // Operator precedence makes this InnerDiameter ?? (0 + WallThickness ?? 0): when
-      // InnerDiameter has a value, the wall thickness is not added; it is used only when
-      // InnerDiameter is null, and the result is 0 when both are null.
-      double wanddicke = InnerDiameter ?? 0 + WallThickness ?? 0;
+      // Inner diameter plus wall thickness; a missing value counts as 0.
+      double wanddicke = (InnerDiameter ?? 0) + (WallThickness ?? 0);
 
       // Converts the millimetre value to metres and adds the bedding thickness, giving the drop
-      // from the route line to the trench bottom; for example 200 mm with 0.1 bedding gives 0.2 +
-      // 0.1 = 0.3.
+      // from the route line to the trench bottom; for example 200 + 10 mm with 0.1 bedding gives
+      // 0.21 + 0.1 = 0.31.
       var deltaToBottom = (wanddicke) / 1000 + this.auflagerDicke;
 
       var calcStateList = new List<PointPairStation>();

@@ -554,10 +554,7 @@ namespace renreTra.DataStructures
             if (dlg.ShowDialog() == DialogResult.OK)
             {
                 string dataPathAndFileName = dlg.FileName;
-                // This overload does not rebuild the ID counter or the display name, unlike
-                // CreateNewProjectFile(string).
-                this.Project = CloudProject.CreateNewProjectFile(dataPathAndFileName);
-                return true;
+                return CreateNewProjectFile(dataPathAndFileName);
             }
 
             return false;

@@ -605,18 +605,19 @@ namespace renreTra.UserInterface
                     }
 
 
-                    // Reset before Wait so the loop sleeps until the next refresh request; any
-                    // request made after this point wakes it for another pass.
-                    _refreshWaitEvent.Reset();
-                    _refreshWaitEvent.Wait();
                 }
                 catch
                 {
                     // Any exception in a pass parks the loop until the next refresh request
-                    // instead of ending the thread, so drawing resumes on the next change.
-                    _refreshWaitEvent.Reset();
-                    _refreshWaitEvent.Wait();
+                    // instead of ending the thread, so drawing resumes on the next change. The wait
+                    // stands after the handler: a thread abort (an AppDomain unload) is not
+                    // swallowed by a wait inside it.
                 }
+
+                // Reset before Wait so the loop sleeps until the next refresh request; any
+                // request made after this point wakes it for another pass.
+                _refreshWaitEvent.Reset();
+                _refreshWaitEvent.Wait();
             }
         }
 

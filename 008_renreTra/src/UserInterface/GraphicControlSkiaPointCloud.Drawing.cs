@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Threading;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using SkiaSharp;
@@ -28,6 +29,8 @@ namespace renreTra.UserInterface
         {
             return _CanvasLocked;
         }
+
+        private readonly object drawingPassLock = new object();
 
         private void InitBackgroundThreadAndDispatcher()
         {
@@ -87,40 +90,56 @@ namespace renreTra.UserInterface
         /// </summary>
         private unsafe void DrawPointCloud(PointcloudSkiaCanvas canvas)
         {
-            if (mainBitmap == null || !PointCloudApplication.Instance.HasProjectData())
+            // A pass holds the surfaces: a locked control (its surfaces being replaced) is not drawn.
+            lock (drawingPassLock)
             {
-                return;
-            }
-            workloadInitialized = false;
-            OnPaintSurfaceSkia(canvas);
-            byte* pixels = (byte*)mainBitmap.GetPixels().ToPointer();
-            drawingLoopIndex++;
-            foreach (var workload in cloudWorkloads)
-            {
-                if (workload.Ranges.Count == 0 && workload.BoxList.Count > 0)
+                if (_CanvasLocked || mainBitmap == null || !PointCloudApplication.Instance.HasProjectData())
                 {
-                    workload.Ranges.Add(new PointRange() { IndexFrom = 0, IndexTo = workload.BoxList.Count - 1 });
+                    return;
                 }
-                workload.TaskPcPointRangeInternal(this, 0, Environment.ProcessorCount, 1, 0, pixels, 0);
+                workloadInitialized = false;
+                OnPaintSurfaceSkia(canvas);
+                byte* pixels = (byte*)mainBitmap.GetPixels().ToPointer();
+                drawingLoopIndex++;
+                foreach (var workload in cloudWorkloads)
+                {
+                    if (workload.Ranges.Count == 0 && workload.BoxList.Count > 0)
+                    {
+                        workload.Ranges.Add(new PointRange() { IndexFrom = 0, IndexTo = workload.BoxList.Count - 1 });
+                    }
+                    workload.TaskPcPointRangeInternal(this, 0, Environment.ProcessorCount, 1, 0, pixels, 0);
+                }
+                fastDrawMode = false;
             }
-            fastDrawMode = false;
         }
 
         /// <summary>
-        /// Composes the point bitmap and the additional graphic into the shown bitmap.
+        /// Ends the pass's drawing into the point bitmap and the additional graphic; the surface's
+        /// paint composes them into the shown bitmap on the UI thread.
         /// </summary>
         private void CompleteDrawing(bool additionalOnly)
         {
-            _graphicBitmapCanvas.CurrentCanvas.Clear(SKColors.Black);
-            _graphicBitmapCanvas.CurrentCanvas.DrawBitmap(_bitmap, 0, 0);
-            _graphicBitmapCanvas.CurrentCanvas.DrawBitmap(_overlayBitmap, 0, 0);
-            _graphicBitmapCanvas.CurrentCanvas.Flush();
+            lock (drawingPassLock)
+            {
+                if (!_CanvasLocked)
+                {
+                    _pointCloudCanvas.CurrentCanvas.Flush();
+                    additionalCanvas.CurrentCanvas.Flush();
+                }
+            }
         }
 
+        /// <summary>
+        /// Cancels the running pass and waits (at most 10 s) until it has left the surfaces.
+        /// </summary>
         private bool CancelDrawingTasks()
         {
             GraphicsDrawingCancelated = true;
-            _refreshWaitEvent.Set();
+            if (!Monitor.TryEnter(drawingPassLock, 10000))
+            {
+                return false;
+            }
+            Monitor.Exit(drawingPassLock);
             return true;
         }
 

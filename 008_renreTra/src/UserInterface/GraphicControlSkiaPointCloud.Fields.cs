@@ -148,7 +148,9 @@ namespace renreTra.UserInterface
         private bool skipBoxDrawing;
         private bool restartRequested { get => GraphicIsDrawingRestartRequested; set => GraphicIsDrawingRestartRequested = value; }
         private bool m_drawingRestartNeeded;
-        private bool m_drawingRestartCancelNeeded;
+        // A redraw requested while a pass runs (StartDrawingThread) makes the loop start over
+        // instead of waiting.
+        private bool m_drawingRestartCancelNeeded { get => GraphicIsDrawingRestartRequested; set => GraphicIsDrawingRestartRequested = value; }
         private bool _drawingUserAborted;
         private bool _userAborted => _drawingUserAborted;
         private bool _stopRedraw { get => _drawingUserAborted; set => _drawingUserAborted = value; }

@@ -509,13 +509,14 @@ namespace renreTra.UserInterface
         }
 
         /// <summary>
-        /// Closing the parent form is the point where the global mouse hooks are detached.
+        /// The global mouse hooks are attached here and detached when the parent form closes.
         /// ParentForm must already exist when the control is created.
         /// </summary>
         protected override void OnCreateControl()
         {
             base.OnCreateControl();
             this.ParentForm.FormClosed += new FormClosedEventHandler(ParentForm_FormClosed);
+            SubscribeGlobalMouseHooks();
         }
 
         /// <summary>

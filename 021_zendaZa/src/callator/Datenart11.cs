@@ -1588,8 +1588,9 @@ namespace callator
                             }
                         }
                         break;
-                    //string formula
+                    //string formula; a plain value line (ZEILE) holds its formula text too
                     case "91":
+                    case AKTIVEFORMEL.ZEILE:
                         {
                             //calculate the result without the addet elements
                             if (strValue.Contains(";(") == true)

@@ -329,6 +329,7 @@ namespace Baugrube
 
                             calculateExtendedPolygons(phd.ParentCreationBG, phd.ParentCreationPL, phd.ParentCreationPL.ID);
                             this.CreateConstraintsByPolygon(phd.ParentCreationPL);
+                            phd.setLineMeanings();
                             slopeHeight -= 0.2;
 
                             // Clamping keeps the last try at the exact original height and ends
@@ -340,6 +341,7 @@ namespace Baugrube
                         phd.ParentCreationPL.ExtendedPolyLinesList.Last().setSlopeHeightTotal(slopeHeightOri);
                         calculateExtendedPolygons(phd.ParentCreationBG, phd.ParentCreationPL, phd.ParentCreationPL.ID);
                         this.CreateConstraintsByPolygon(phd.ParentCreationPL);
+                        phd.setLineMeanings();
 
                         bool flag = baugrubeCut.CreatePitHorizon(phd);
 

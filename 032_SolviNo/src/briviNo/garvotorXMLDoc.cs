@@ -24,7 +24,14 @@ namespace briviNo
         public void SetAttributeValue(string attribName, string attribValue)
         {   
             // Unlike the element overload, this stores the value exactly as given, with no
-            // comma-to-dot replacement.
+            // comma-to-dot replacement. A name already set gets the new value (a root tag may
+            // not hold an attribute twice).
+            garvotorXMLAttribute existing = attributes.Find(a => a.AName == attribName);
+            if (existing != null)
+            {
+                existing.AValue = attribValue;
+                return;
+            }
             garvotorXMLAttribute myAttribute = new garvotorXMLAttribute(attribName, attribValue);
             attributes.Add(myAttribute);
         }

@@ -604,18 +604,17 @@ namespace lorlaZa
                     {
                         continue;
                     }
-
-                    // Wait if the work not restarted
-
-                    _waitEvent_MainGraphic.Reset();
-                    _waitEvent_MainGraphic.Wait();
                 }
                 catch (Exception)
                 {
-                    _waitEvent_MainGraphic.Reset();
-                    _waitEvent_MainGraphic.Wait();
-                    continue;
+                    // A failed pass waits like a finished one. The wait stands after the handler:
+                    // a thread abort (an AppDomain unload) is not swallowed by a wait inside it.
                 }
+
+                // Wait if the work not restarted
+
+                _waitEvent_MainGraphic.Reset();
+                _waitEvent_MainGraphic.Wait();
             }
         }
 

@@ -363,7 +363,7 @@ public class ElementPicker : IElementPicker
             // coordinates first, then coordinates typed in, then the cursor position. The frozen
             // point is deep-copied so that the caller's result is separate from the context's
             // stored value.
-            case InputKind.InputCoord:
+            case InputKind.InputNothing:
                 isOriginal = false;
                 if (!interactiveContext.LocalInputHandler.GetLastMouseButtonLeft())
                 {

@@ -60,6 +60,8 @@ namespace ixderen.LineDataFunctions
 
             GIC.SetDraggingFunction(CallDraggingMouseMove);
             GIC.SetKeyEventDelegate(CallOnKeyEvent);
+            // The typed-length field, which each added point resets, keeps the line's key handling.
+            GIC.CurrentDraggingConnection.EnableInputField();
 
             // All further steps mutate withline directly through CurrentLine, so vertices already
             // present in withline stay at the start of the result.

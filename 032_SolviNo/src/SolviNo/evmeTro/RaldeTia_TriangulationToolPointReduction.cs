@@ -168,8 +168,9 @@ namespace solvino.evmeTro
             // second time without setTolerance would convert it again.
             angleTol = angleTol * Math.PI / 180.0;
             // Triangles on the border, and their neighbours, are marked as unused, so edges near
-            // the hull never produce significant points.
-            foreach (TriangulationNeighbourTool.NeighbourTriangle nb in nbTool.NeighbourTriangleList)
+            // the hull never produce significant points. The border is taken before marking: a
+            // marked neighbour reads as missing and would make the next ring border as well.
+            foreach (TriangulationNeighbourTool.NeighbourTriangle nb in nbTool.NeighbourTriangleList.FindAll(t => t.GetBorderEdgeCount() > 0))
             {
                 if (nb.GetBorderEdgeCount() > 0)
                 {

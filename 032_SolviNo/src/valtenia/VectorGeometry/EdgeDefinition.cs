@@ -68,7 +68,14 @@ namespace valtenia.VectorGeometry
         private Point _endPoint;
         private EdgeStatus _status = EdgeStatus.NotDefined;
 
-        public Edge() { }
+        /// <summary>
+        /// A new edge holds two points at the origin, which callers move with SetCoord or X/Y/Z.
+        /// </summary>
+        public Edge()
+        {
+            _startPoint = new Point();
+            _endPoint = new Point();
+        }
 
         public Edge(Point startPoint, Point endPoint)
         {

@@ -1,0 +1,56 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The user who answers the windows that a program action shows: on a timer of the calling
+    /// thread, each window that opens while the action runs (visible, of this thread, not open
+    /// before it; only modal ones unless told otherwise) is answered, by default closed.
+    /// </summary>
+    internal static class Dialogs
+    {
+        /// <summary>Runs the action; returns "caption|text" of each window shown (the text of a message box).</summary>
+        public static List<string> Answer(Action action, Action<Form> answer = null, bool modalOnly = true)
+        {
+            var shown = new List<string>();
+            var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
+            var before = new HashSet<Form>(seen);
+            using (var timer = new Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.Visible && !f.InvokeRequired && !before.Contains(f) && (f.Modal || !modalOnly)).ToList())
+                    {
+                        if (seen.Add(f))
+                            shown.Add(f.Text + "|" + (f as DevExpress.XtraEditors.XtraMessageBoxForm)?.Args.Text);
+                        (answer ?? (w => w.Close()))(f);
+                    }
+                };
+                timer.Start();
+                action();
+            }
+            return shown;
+        }
+
+        /// <summary>The answer to a file dialog (Mono's): the path in its file name box, then Open or Save; other windows are closed.</summary>
+        public static Action<Form> EnterFile(string path)
+        {
+            return f =>
+            {
+                var name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
+                var ok = f.AcceptButton as Button ?? All(f).OfType<Button>().FirstOrDefault(b => b.Text.Contains("Open") || b.Text.Contains("Save"));
+                if (name == null || ok == null) { f.Close(); return; }
+                name.Text = path;
+                ok.PerformClick();
+            };
+        }
+
+        private static IEnumerable<Control> All(Control control)
+        {
+            return new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(All));
+        }
+    }
+}
