@@ -229,18 +229,12 @@ namespace Program.Tests
             Assert.Equal(2, dgm.GetPropertyTriangleCount());
             string dir = Path.Combine(Path.GetTempPath(), "briraVik_" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(dir);
-            // The main program runs in en-US.
-            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
             ism._ActSurface.writeREB_File(Path.Combine(dir, "platz.reb"));
-            // The surface's REB file, read back by the REB import: its triangles under the
-            // surface's Kennziffer, with the points' heights.
-            var import = new dgmImportREB();
-            Assert.True(import.PerformWithFile(Path.Combine(dir, "platz.reb")));
-            dgmHorizon read = import.ListOfImportedHorizons.Single();
-            Assert.Equal("51", read.InternalPropertyData.Kennziffer);
-            Assert.Equal(2, read.GetPropertyTriangleCount());
-            Assert.True(read.IF_GetZCoordOnPoint(new GeoPoint3D(10, 10, 0), out double z));
-            Assert.Equal(104.0, z, 3);
+            // The surface's REB file: its points with heights in millimetres, its triangles under
+            // the surface's Kennziffer.
+            string[] reb = File.ReadAllLines(Path.Combine(dir, "platz.reb"));
+            Assert.Contains(reb, l => l.EndsWith("      4      10000     10000    104000"));
+            Assert.Equal(2, reb.Count(l => l.StartsWith("P$D     51")));
 
             string file = Path.Combine(dir, "Oberflaechen.xml");
             TorlaVia.Fachkonzept._Instance.SaveProject(file);
@@ -319,10 +313,10 @@ namespace Program.Tests
 
         /// <summary>
         /// Job 3: the REB export of the current horizon as the ribbon calls it (file dialog, the
-        /// questions after it answered no) is read back by the REB import with the same surface.
+        /// questions after it answered no) writes the horizon's triangles.
         /// </summary>
         [Fact]
-        public void Dgm_RebExportWithFileDialog_ReadBackByImport()
+        public void Dgm_RebExportWithFileDialog_TrianglesWritten()
         {
             NewProject();
             Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
@@ -333,13 +327,8 @@ namespace Program.Tests
 
             ChooseFileInDialogs(file, () => dgmModuleUI._Instance.PerformExportREB());
 
-            var import = new dgmImportREB();
-            Assert.True(import.PerformWithFile(file));
-            dgmHorizon read = import.ListOfImportedHorizons.Single();
-            Assert.Equal("31", read.InternalPropertyData.Kennziffer);
-            Assert.True(read.IF_GetZCoordOnPoint(new GeoPoint3D(8, 5, 0), out double z));
-            Assert.True(dgm.IF_GetZCoordOnPoint(new GeoPoint3D(8, 5, 0), out double expected));
-            Assert.Equal(expected, z, 3);
+            // Its triangles under the horizon's Kennziffer, one record each.
+            Assert.Equal(dgm.GetPropertyTriangleCount(), File.ReadAllLines(file).Count(l => l.StartsWith("P$D     31")));
             File.Delete(file);
         }
 

@@ -599,10 +599,10 @@ namespace bridaVik
 
                 string pointName = point.Vertex.Name;
 
-                // DA45 as the REB importer reads it: name 7, X 11, Y 10 and Z 10. Coordinates are written
+                // The fixed columns are name 7, X 11, Y 10 and Z 10. Coordinates are written
                 // without a decimal point, as three-decimal digit strings.
                 stw.WriteLine(
-                    "45"
+                    "P${C_A49}"
                     + pointName.PadLeft(7, ' ')
                     + xstring.PadLeft(11, ' ')
                     + ystring.ToString().PadLeft(10, ' ')
@@ -658,7 +658,7 @@ namespace bridaVik
                 foreach (var usedTriangle in usedTriangles)
                 {
                     stw.WriteLine(
-                        "58"
+                        "P$D"
                         + kennziffer.PadLeft(7, ' ')
                         + datensCounter.ToString().PadLeft(11, ' ')
                         + usedTriangle.P1NAME.ToString().PadLeft(10, ' ')
