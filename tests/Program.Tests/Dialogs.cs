@@ -35,13 +35,17 @@ namespace Program.Tests
             return shown;
         }
 
-        /// <summary>The answer to a file dialog (Mono's): the path in its file name box, then Open or Save; other windows are closed.</summary>
+        /// <summary>
+        /// The answer to a file dialog (Mono's): the path in its file name box, then Open or Save
+        /// (a dialog whose box is not there yet is answered on a later tick); other windows are closed.
+        /// </summary>
         public static Action<Form> EnterFile(string path)
         {
             return f =>
             {
                 var name = All(f).OfType<ComboBox>().FirstOrDefault(c => c.GetType() == typeof(ComboBox) && c.DropDownStyle == ComboBoxStyle.DropDown);
                 var ok = f.AcceptButton as Button ?? All(f).OfType<Button>().FirstOrDefault(b => b.Text.Contains("Open") || b.Text.Contains("Save"));
+                if (f.GetType().FullName.EndsWith("CommonDialog+DialogForm") && (name == null || ok == null)) return;
                 if (name == null || ok == null) { f.Close(); return; }
                 name.Text = path;
                 ok.PerformClick();

@@ -323,8 +323,15 @@ namespace Program.Tests
             Click("barButtonItem_vonOben_ItemClick");
             Click("barButtonItem_zoomAll_ItemClick");
             var control = Field<renreTra.UserInterface.GraphicPanel3D>("graphicPanel_PointCloud").GraphicControl;
-            for (int i = 0; i < 300 && control.SearchNearestPointAtZBuffer(control.Width / 2, control.Height / 2, out _, out _) == null; i++) { Application.DoEvents(); Thread.Sleep(50); }
+            for (int i = 0; i < 300 && !Drawn(control); i++) { Application.DoEvents(); Thread.Sleep(50); }
             return control;
+        }
+
+        /// <summary>The drawing loop waits for the next request (its pass done) and the z-buffer holds the cloud's points.</summary>
+        private static bool Drawn(renreTra.UserInterface.GraphicControlSkiaPointCloud control)
+        {
+            var wait = (ManualResetEventSlim)typeof(renreTra.UserInterface.GraphicControlSkiaPointCloud).GetField("_refreshWaitEvent", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(control);
+            return wait != null && !wait.IsSet && control.GetZBufferArrayPointCount() > 0;
         }
 
         /// <summary>
@@ -347,7 +354,9 @@ namespace Program.Tests
                     if (!input.IsSubfunctionRunnig) return;
                     if (next >= xy.Length) { input.EventKeyDown(new KeyEventArgs(Keys.Escape)); return; }
                     control.CoordTransformIN(xy[next] - ox, xy[next + 1] - oy, 0, out float x, out float y);
-                    if (!moved) { input.EventMouseMove((int)x, (int)y, 0, 0, 0); moved = true; waited = 0; return; }
+                    // The move waits until a redraw (after the last pick) has filled the z-buffer again.
+                    if (!moved && (Drawn(control) || waited++ > 40)) { input.EventMouseMove((int)x, (int)y, 0, 0, 0); moved = true; waited = 0; return; }
+                    if (!moved) return;
                     // The point or object under the cursor is found in the background; the click
                     // waits for it (at most 3 s).
                     if (!input.HasSelectedPoint && input.SelectedObject == null && waited++ < 20) return;

@@ -373,11 +373,11 @@ namespace renreTra.UserInterface
                     new System.Threading.Tasks.ParallelOptions() { MaxDegreeOfParallelism = parallelDegree },
                     (workload, workloadLoopState) =>
                     {
-                        // Workers wait while a restart is pending, so they do not draw into a
-                        // buffer that is being reset.
-                        while (HasDrawingRestart())
+                        // A pending restart ends the worker, so it does not draw into a buffer
+                        // that is being reset; the next step's check resets it and the pass repeats.
+                        if (HasDrawingRestart())
                         {
-                            Thread.Sleep(100);
+                            return;
                         }
 
                         if (HasDrawingCancelled())
