@@ -52,7 +52,8 @@ namespace Program.Tests
             };
         }
 
-        private static IEnumerable<Control> All(Control control)
+        /// <summary>The control and every control inside it.</summary>
+        internal static IEnumerable<Control> All(Control control)
         {
             return new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(All));
         }

@@ -44,14 +44,9 @@ namespace Program.Tests
                     Dialogs.EnterFile(paths[f])(f);
                     return;
                 }
-                var ok = f is DevExpress.XtraEditors.XtraMessageBoxForm ? null : Controls(f).OfType<IButtonControl>().FirstOrDefault(b => ((Control)b).Visible && string.Equals(((Control)b).Text, "OK", StringComparison.OrdinalIgnoreCase));
+                var ok = f is DevExpress.XtraEditors.XtraMessageBoxForm ? null : Dialogs.All(f).OfType<IButtonControl>().FirstOrDefault(b => ((Control)b).Visible && string.Equals(((Control)b).Text, "OK", StringComparison.OrdinalIgnoreCase));
                 if (ok != null) ok.PerformClick(); else f.Close();
             };
-        }
-
-        private static IEnumerable<Control> Controls(Control control)
-        {
-            return new[] { control }.Concat(control.Controls.Cast<Control>().SelectMany(Controls));
         }
 
         private string PointFile(string name)
