@@ -17,11 +17,14 @@ namespace Program.Tests
     {
         private readonly string dir = Path.Combine(Path.GetTempPath(), "weldelin_" + Guid.NewGuid().ToString("N"));
         private readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+        private readonly lorlaZa.graphicDataSourceModule currentModuleGraphic = lorlaZa.graphicDataSourceModule.CurrentGraphicDataSourceModule;
 
         public WeldeLinTests()
         {
             Directory.CreateDirectory(dir);
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            // The program's version (read once) comes from its executable beside the start.
+            using (new Installation()) _ = WelvaNix.Version._Instance;
             // As the main window starts: message service, styles, project manager, base and CAD module,
             // then the sewer module in a new project.
             if (fennoNor.fenreNo.ImplementationContainer<global::fenreNo.MessageInterface>.Instance.Implementation == null)
@@ -35,13 +38,20 @@ namespace Program.Tests
                 new lorlaZa.graphicControl2D().InitLocalGraphicModule(caltaBex.projectManagermentInterface._Instance.GraphicConnection);
             caltaBex.projectManagermentInterface._Instance.CreateNewMasterproject().CompleteProjectPath = Path.Combine(dir, "Plan.xml");
             callator.exportD11 da11 = callator.exportD11._Instance;
-            if (kanalModuleInterface._Instance == null) new kanalModuleInterface();
+            if (kanalModuleInterface._Instance == null)
+            {
+                new kanalModuleInterface();
+                kanalModuleInterface._Instance.IF_RegisterModule();
+            }
+            // The main window makes the started module current; the graphic's input goes to its views.
+            caltaBex.projectManagermentInterface._Instance.UpdateModuleRuntimeState(kanalModuleInterface._Instance);
             global::WeldeLin.WeldeLin.Get().clearAllData(true);
         }
 
         public void Dispose()
         {
             Thread.CurrentThread.CurrentCulture = culture;
+            lorlaZa.graphicDataSourceModule.CurrentGraphicDataSourceModule = currentModuleGraphic;
             global::WeldeLin.WeldeLin.Get().clearAllData(true);
             Directory.Delete(dir, true);
         }

@@ -4,6 +4,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using System.Windows.Forms;
 using brisaVia;
 using torvaRel;
 using Xunit;
@@ -19,7 +20,7 @@ namespace Program.Tests
         /// stand in for their user-interface subclasses.
         /// </summary>
         [Collection("WeldeLin")]
-        public class easyVL : IDisposable
+        public partial class easyVL : IDisposable
         {
             private readonly string dir = Path.Combine(Path.GetTempPath(), "easyvl_" + Guid.NewGuid().ToString("N"));
             private readonly CultureInfo culture = Thread.CurrentThread.CurrentCulture;
@@ -28,6 +29,8 @@ namespace Program.Tests
             {
                 Directory.CreateDirectory(dir);
                 Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+                // The program's version (read once) comes from its executable beside the start.
+                using (new Installation()) _ = WelvaNix.Version._Instance;
                 if (fennoNor.fenreNo.ImplementationContainer<global::fenreNo.MessageInterface>.Instance.Implementation == null)
                     fennoNor.fenreNo.ImplementationContainer<global::fenreNo.MessageInterface>.Instance.SetImplementationInstance(new global::fenreNo.MessageInterface());
                 ObreDex.StyleManagement.SetInstance(new ObreDex.StyleManagement());
@@ -155,6 +158,31 @@ namespace Program.Tests
                 Assert.False(pipe.WeldingPoints.testPipeStation(new SupplyPipe.Station(pipe, 75)));
                 pipe.WeldingPoints.addWeldingPoint(new weldingPoint(new SupplyPipe.Station(pipe, 10), new DateTime(2026, 5, 4), "1", "Schweißer"));
                 Assert.Equal(10.0, pipe.WeldingPoints.WeldingPointsReadOnly.Single().Station.StationValue, 6);
+            }
+
+            /// <summary>
+            /// Job 9, access pits: a pit entered in the access pit window at station 10 of the pipe
+            /// gets its outline there, its length along the pipe and its width across.
+            /// </summary>
+            [Fact]
+            public void AccessPit_EnteredAtStation()
+            {
+                SupplyPipe pipe = NewPipe("VL 6");
+                Fachkonzept._Instance.SetCurrentObject(pipe, refreshAll: false);
+                Assert.Empty(Dialogs.Answer(() =>
+                {
+                    Fachkonzept._Instance.ShowCreateAccessPitForm();
+                    Form form = Application.OpenForms.OfType<frmAccessPit>().Single();
+                    string[] input = { "textBoxName", "Grube 1", "textBoxStation", "10", "textBoxLength", "2", "textBoxWidth", "1,5", "textBoxDepth", "1,8" };
+                    for (int i = 0; i < input.Length; i += 2) Dialogs.All(form).First(c => c.Name == input[i]).Text = input[i + 1];
+                    ((DevExpress.XtraEditors.SimpleButton)Dialogs.All(form).First(c => c.Name == "buttonAdd")).PerformClick();
+                    form.Close();
+                }));
+                accessPit pit = pipe.PitContainer.PitList.Single();
+                Assert.Equal(1.8, pit.myDepth, 6);
+                // The pipe runs along x from (0, 0): the outline spans 9..11 along it, +-0.75 across.
+                GeometrieManager.GeoExtents outline = pit.GetExtents();
+                Assert.Equal(new[] { 9, -0.75, 11, 0.75 }, new[] { outline.MinPoint.X, outline.MinPoint.Y, outline.MaxPoint.X, outline.MaxPoint.Y }.Select(v => Math.Round(v, 3)));
             }
         }
     }

@@ -18,7 +18,7 @@ namespace Program.Tests
     /// Jobs of 023 briraVik (easyDGM, easyGM, easyOD, easyBA), run through the module classes as
     /// the other parts and 012's ribbons call them.
     /// </summary>
-    public class briraVikTests
+    public partial class briraVikTests
     {
         /// <summary>
         /// Starts the project manager and the DGM module as the main window does (the module class
@@ -168,11 +168,16 @@ namespace Program.Tests
         /// <summary>
         /// Job 6: an area, a line and a point symbol created through the GM module interface (as
         /// the other modules create GM objects) stand in the module's object list with their sizes.
+        /// Job 7: the module's DA11 export (as the quantity export calls each module) takes the
+        /// area with its size, which its display text shows.
         /// </summary>
         [Fact]
-        public void Gm_CreateAreaThroughModuleInterface()
+        public void Gm_CreateAreaThroughModuleInterface_Da11Export()
         {
             NewProject();
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "briraVik_" + Guid.NewGuid().ToString("N"))).FullName;
+            // The module reads its options from the installation's configuration folder.
+            using var installation = new Installation(dir);
             calvaTec.gmModuleInterface._Instance.IF_CallDummyFunction();
             InterfaceModuleGM._Instance.IF_RegisterModule();
             // The module's own UI class, without 012's dialogs (no position is asked for).
@@ -190,6 +195,13 @@ namespace Program.Tests
             Assert.Equal(40.0, area.CalculatedArea, 3);
             Assert.Equal(13.0, line.CalculatedLength, 3);
             Assert.Equal(4.0, symbol.InsertPoint.X, 3);
+
+            Assert.True(calvaTec.gmModuleInterface._Instance.PerformHasDataForExportDA11());
+            Assert.True(calvaTec.gmModuleInterface._Instance.PerformDA11_Export());
+            var record = callator.exportD11._Instance._ListOfObj.OfType<callator.areaOrLine>().Single();
+            Assert.Equal(40.0, record.getTotalAreaWithSubstract(), 3);
+            Assert.Equal("fl≈40,000 m² ", record.createFormatedValueString());
+            Directory.Delete(dir, true);
         }
 
         /// <summary>
@@ -414,11 +426,24 @@ namespace Program.Tests
                 SeparateHorizonAbtragDeckel = new dgmHorizon(), SeparateHorizonAbtragTopf = new dgmHorizon() };
             var report = new briraVik.bridaVik.FunctionQuantitativeDetermination.ReportToolQuantitativeDetermination();
             report.SetData(cut.GetDirectoryName(), cut);
+            string pdf = WithVolumeListTemplate(report.PerformReportCreation, out List<string> shown);
+
+            Assert.Empty(shown);
+            // The volumes are counted from the lowest height of the cut's horizons.
+            Assert.Equal(100.0, briraVik.bridaVik.FunctionQuantitativeDetermination.ToolPrintVolumeList.GlobaleValueMINZ, 3);
+            Assert.Equal(1, PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);
+            File.Delete(pdf);
+        }
+
+        /// <summary>
+        /// Runs the action with the volume list's page template in the installation's configuration
+        /// folder (made with the program's template editor), answering the windows it shows, and
+        /// returns the volume list's PDF.
+        /// </summary>
+        private static string WithVolumeListTemplate(Action action, out List<string> shown)
+        {
             string dir = Path.Combine(Path.GetTempPath(), "briraVik_" + Guid.NewGuid().ToString("N"));
-            List<string> shown;
             string pdf;
-            // The page template lies in the installation's configuration folder (made with the
-            // program's template editor).
             using (new Installation(Directory.CreateDirectory(dir).FullName))
             {
                 var empty = new Root.Reports.Report();
@@ -427,17 +452,12 @@ namespace Program.Tests
                 Assert.True(RalleVia.pdfTools._Instance.saveTemplateToFile(WelvaNix.Pfade._Instance._KonfigurationspfadMisc + "\\report_template_ml.xml", out _));
                 RalleVia.pdfTools.SetInstanceNull();
                 // The finished PDF is then opened with the system's viewer (none on a test machine).
-                shown = Dialogs.Answer(() => { try { report.PerformReportCreation(); } catch (System.ComponentModel.Win32Exception) { } });
+                shown = Dialogs.Answer(() => { try { action(); } catch (System.ComponentModel.Win32Exception) { } });
                 // The new project has no folder yet: the report's relative path goes into the documents folder.
                 pdf = Path.Combine(WelvaNix.Pfade._Instance.GetDocumentPath(false), ixritec.ReportManagementTool._Instance.GetCompleteDocumentPath("Mengenermittlung"));
             }
-
-            Assert.Empty(shown);
-            // The volumes are counted from the lowest height of the cut's horizons.
-            Assert.Equal(100.0, briraVik.bridaVik.FunctionQuantitativeDetermination.ToolPrintVolumeList.GlobaleValueMINZ, 3);
-            Assert.Equal(1, PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);
-            File.Delete(pdf);
             Directory.Delete(dir, true);
+            return pdf;
         }
 
         /// <summary>
@@ -478,6 +498,9 @@ namespace Program.Tests
             Assert.Equal("Baugrube:22:Abtrag", cut.InternalPropertyData.Name + ":" + cut.InternalPropertyData.Kennziffer + ":" + cut.InternalPropertyData.HorizonCalculationType);
             Assert.True(cut.IF_GetZCoordOnPoint(new GeoPoint3D(10, 10, 0), out double bottom));
             Assert.Equal(98.0, bottom, 3);
+            // Beyond the working area (0.5 m) the slope of 45° rises to the terrain.
+            Assert.True(cut.IF_GetZCoordOnPoint(new GeoPoint3D(4, 10, 0), out double slope));
+            Assert.Equal(99.5, slope, 3);
         }
 
         /// <summary>

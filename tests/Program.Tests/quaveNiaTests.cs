@@ -12,8 +12,7 @@ namespace Program.Tests
 {
     /// <summary>
     /// Jobs of 025 quaveNia (axes easyAM), run through the module's own Fachkonzept as the axis
-    /// ribbons call it. Without the main program the module's base Fachkonzept serves the
-    /// container (the main program puts its dialog-showing subclass there).
+    /// ribbons call it, with the dialog-showing subclass (012) that the main window registers.
     /// </summary>
     public class quaveNiaTests : IDisposable
     {
@@ -45,9 +44,13 @@ namespace Program.Tests
         {
             Directory.CreateDirectory(folder);
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            // The program's version (read once) comes from its executable beside the start.
+            using (new Installation()) _ = WelvaNix.Version._Instance;
+            // The axis module's Fachkonzept as the main window registers it (its dialogs ask the user).
             if (ImplementationContainer<Fachkonzept>.Instance.Implementation == null)
             {
-                ImplementationContainer<Fachkonzept>.Instance.SetImplementationInstance(new Fachkonzept());
+                ImplementationContainer<Fachkonzept>.Instance.SetImplementationInstance((Fachkonzept)Activator.CreateInstance(
+                    typeof(lorsaTra.MainForm).Assembly.GetType("lorsaTra.garvotor_ModuleConnectionAchsmanager"), true));
             }
             Data._Instance.listOfAxes.Clear();
         }
@@ -57,6 +60,22 @@ namespace Program.Tests
             Data._Instance.listOfAxes.Clear();
             Thread.CurrentThread.CurrentCulture = oldCulture;
             try { Directory.Delete(folder, true); } catch (IOException) { }
+        }
+
+        /// <summary>The project manager with the modules the main window registers first.</summary>
+        private static void StartProjectModules()
+        {
+            if (fennoNor.fenreNo.ImplementationContainer<fenreNo.MessageInterface>.Instance.Implementation == null)
+                fennoNor.fenreNo.ImplementationContainer<fenreNo.MessageInterface>.Instance.SetImplementationInstance(new fenreNo.MessageInterface());
+            ObreDex.StyleManagement.SetInstance(new ObreDex.StyleManagement());
+            if (caltaBex.projectManagermentInterface._Instance == null) caltaBex.projectManagermentInterface.EstablishConnection();
+            if (ixderen.baseModuleInterface._Instance == null) ixderen.baseModuleInterface._Instance = new ixderen.baseModuleInterface();
+            ixderen.baseModuleInterface._Instance.IF_RegisterModule();
+            callator.exportD11._Instance.IF_CallDummyFunction();
+            lorlaVex.cadModuleInterface._Instance.IF_CallDummyFunction();
+            solsaBex.InterfaceModuleCAD.Instance.IF_RegisterModule();
+            if (caltaBex.projectManagermentInterface._Instance.GraphicConnection.CurrentActiveDataView == null)
+                new lorlaZa.graphicControl2D().InitLocalGraphicModule(caltaBex.projectManagermentInterface._Instance.GraphicConnection);
         }
 
         private AxisObject ImportTestAxis()
@@ -209,6 +228,81 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// Job 5: the imported axis with its gradient is saved with the project (the axes' file
+        /// AM_axes.amd beside the project file) and loaded back with it: same stations and the
+        /// same heights on the vertical curve.
+        /// </summary>
+        [Fact]
+        public void AxisWithGradient_SavedAndLoadedBackWithProject()
+        {
+            StartProjectModules();
+            caltaBex.projectManagermentInterface manager = caltaBex.projectManagermentInterface._Instance;
+            manager.CreateNewMasterproject().CompleteProjectPath = Path.Combine(folder, "Plan.xml");
+            WelvaNix.Projekt._Instance._Projektpfad = folder;
+            // The modules whose data the project file carries, started as the main window starts them.
+            jalraLia.SurfaceConnection_Module.Instance.IF_CallDummyFunction();
+            torviVik.GARVOTOR_Oberbauten._Instance.IF_CallDummyFunction();
+            pelsaBex.Mengenerfassung.Baustelle._Instance.IF_CallDummyFunction();
+            welreVex.garvotor_pointCloudConnection.pointCloudConnection.Instance.IF_RegisterModule();
+            new amModuleInterface().IF_RegisterModule();
+            amModuleInterface._Instance.LoadRootNode();
+            AxisObject axis = ImportTestAxis();
+            Assert.Empty(Dialogs.Answer(() => manager.CallSaveCompleteProjects(false)));
+            Assert.True(File.Exists(Path.Combine(folder, "AM_axes.amd")));
+
+            // Loaded as into a fresh process: the axes and the volume groups of earlier tests are let go.
+            Data._Instance.listOfAxes.Clear();
+            AMProject.isProjectNodeInitialized = false;
+            foreach (var group in zendaZa.VolumeObjectStorage.Default.Groupings.EnumerateAllNodes())
+                telsaLor.GlobalGUIDReferenceTool._Instance.DeleteOriginalByKey(group.Guid);
+            // The loading shows its progress in the graphic window the main window hands over.
+            manager.GraphicConnection.GraphicToUserInterface = new lorlaZa.xctrlGraphicView2D.LocalGraphicWindowInterface2D { ViewWindow = new lorlaZa.xctrlGraphicView2D() };
+            try { Assert.Empty(Dialogs.Answer(() => manager.CallLoadCompleteProjects())); }
+            finally { manager.GraphicConnection.GraphicToUserInterface = null; }
+            AxisObject loaded = Data._Instance.listOfAxes.Single();
+            Assert.Equal(axis.ID, loaded.ID);
+            Assert.Equal("Hauptachse", loaded.AxisName);
+            Assert.Equal(axis.AxisStations.Select(st => new { st.StationValue, st.RechtsValue, st.HochValue, st.RadiusValue }),
+                loaded.AxisStations.Select(st => new { st.StationValue, st.RechtsValue, st.HochValue, st.RadiusValue }));
+            double height;
+            Assert.True(loaded.axisGradients.Single().getHeightAtStation(100, out height));
+            Assert.Equal(101.775, height, 3);
+        }
+
+        /// <summary>
+        /// Job 1: a REB axis file (records AAE: station, radius, parameter, direction, east, north
+        /// in fixed columns with implied decimals) is imported; the user ticks its axis in the
+        /// selection window, and the axis gets the file's stations with their values.
+        /// </summary>
+        [Fact]
+        public void ImportRebAxis_AxisWithStationsAsInFile()
+        {
+            string file = Path.Combine(folder, "achse.d40");
+            File.WriteAllLines(file, new[]
+            {
+                "AAE 1         0                   0        0           0     1000000     5000000",
+                "AAE 1    100000             2000000        0           0     1000000     5100000",
+                "AAE 1    150000                   0        0           0     1006218     5149481",
+            });
+            string[] offered = null;
+            Dialogs.Answer(() => Fachkonzept._Instance.importAxisData(file), form =>
+            {
+                var list = Dialogs.All(form).OfType<DevExpress.XtraEditors.CheckedListBoxControl>().Single();
+                offered = list.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().Select(i => i.ToString()).ToArray();
+                list.CheckAll();
+                form.AcceptButton.PerformClick();
+            });
+
+            Assert.Equal(new[] { "1 - AA1" }, offered);
+            AxisObject axis = Data._Instance.listOfAxes.Single();
+            Assert.Equal("1", axis.AxisID);
+            Assert.Equal(new[] { 0.0, 100.0, 150.0 }, axis.AxisStations.Select(st => st.StationValue));
+            Assert.Equal(200.0, axis.AxisStations[1].RadiusValue, 4);
+            Assert.Equal(1006.218, axis.AxisStations[2].RechtsValue, 3);
+            Assert.Equal(5149.481, axis.AxisStations[2].HochValue, 3);
+        }
+
+        /// <summary>
         /// Error paths: a parallel on the inner side of the curve farther away than its radius
         /// does not exist, and a REB axis file that cannot be read adds no axis.
         /// </summary>
@@ -218,7 +312,8 @@ namespace Program.Tests
             AxisObject axis = ImportTestAxis();
             Assert.Null(Fachkonzept._Instance.calculateAxisParallel(axis, "3", "Innen", -250.0));
 
-            Fachkonzept._Instance.importAxisData(Path.Combine(folder, "fehlt.d58"));
+            // As axes exist, the import first asks for the axis constant; that window is closed.
+            Dialogs.Answer(() => Fachkonzept._Instance.importAxisData(Path.Combine(folder, "fehlt.d58")));
             Assert.Single(Data._Instance.listOfAxes);
         }
 
@@ -232,14 +327,7 @@ namespace Program.Tests
         [Fact]
         public void StandardCrossSection_AlongAxis_And3DModel()
         {
-            if (fennoNor.fenreNo.ImplementationContainer<fenreNo.MessageInterface>.Instance.Implementation == null)
-                fennoNor.fenreNo.ImplementationContainer<fenreNo.MessageInterface>.Instance.SetImplementationInstance(new fenreNo.MessageInterface());
-            if (caltaBex.projectManagermentInterface._Instance == null) caltaBex.projectManagermentInterface.EstablishConnection();
-            if (ixderen.baseModuleInterface._Instance == null) ixderen.baseModuleInterface._Instance = new ixderen.baseModuleInterface();
-            ixderen.baseModuleInterface._Instance.IF_RegisterModule();
-            callator.exportD11._Instance.IF_CallDummyFunction();
-            lorlaVex.cadModuleInterface._Instance.IF_CallDummyFunction();
-            solsaBex.InterfaceModuleCAD.Instance.IF_RegisterModule();
+            StartProjectModules();
             bridaVik.dgmModuleInterface._Instance.IF_CallDummyFunction();
             solsaBex.InterfaceModuleDGM._Instance.IF_RegisterModule();
             caltaBex.projectManagermentInterface._Instance.CreateNewMasterproject();

@@ -237,9 +237,9 @@ namespace WeldeLin
                 return false;
             }
 
-            // Commas are turned into points before parsing, so "98,50" and "98.50" are both read
-            // as a height.
-            if (!double.TryParse(textBoxHeight1.Text.Replace(",", "."), out d))
+            // The heights are read as garvotorFormat writes them, so "98,50" and "98.50" are both
+            // read as a height.
+            if (!garvotorFormat.TryParse(textBoxHeight1.Text, out d))
             {
                 garvotorMessageBox.ShowMessage("Haltungssoll muss eine gültige Höhe enthalten.", null);
                 return false;
@@ -264,7 +264,7 @@ namespace WeldeLin
                 return false;
             }
 
-            if (!double.TryParse(textBoxHeight2.Text.Replace(",", "."), out d))
+            if (!garvotorFormat.TryParse(textBoxHeight2.Text, out d))
             {
                 var d1 = garvotorMessageBox.ShowMessage("Haltungssoh muss eine gültige Höhe enthalten.", "Hinweis",
                     null);
@@ -336,10 +336,10 @@ namespace WeldeLin
             // The material abbreviation is always looked up for ISYBAU 2013.
             currentPipe.MatKuezel = WeldeLin.Get().getMatBezISYBAU(currentPipe.Material, IsybauVersions.ISYBAU_2013);
 
-            double.TryParse(textBoxHeight1.Text.Replace(",", "."), out d);
+            garvotorFormat.TryParse(textBoxHeight1.Text, out d);
             currentPipe.Haltungsanfang.Z = d;
 
-            var b3 = double.TryParse(textBoxHeight2.Text.Replace(",", "."), out d);
+            var b3 = garvotorFormat.TryParse(textBoxHeight2.Text, out d);
             currentPipe.Haltungsende.Z = d;
             currentPipe.GrabenverlaengerungEndeFormel = textBoxGrabenVerl.Text;
 

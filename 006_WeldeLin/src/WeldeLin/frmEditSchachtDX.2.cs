@@ -134,7 +134,7 @@ namespace WeldeLin
         /// </summary>
         bool TestWallThicknesss(out double wallThickness)
         {
-            bool bTest = double.TryParse(this.textBoxWandstaerke.Text.Replace(",", "."), out wallThickness);
+            bool bTest = garvotorFormat.TryParse(this.textBoxWandstaerke.Text, out wallThickness);
             if (wallThickness < 0.001)
             {
                 textBoxWandstaerke.ErrorText = "Die Wandstärke muß eine positive Zahl sein...";

@@ -99,7 +99,10 @@ namespace WeldeLin
         /// </summary>
         public void EditCurrentManhole()
         {
-            frmEditSchachtDX.Get().EditManhole(CurrentManhole);
+            frmEditSchachtDX frm = frmEditSchachtDX.Get();
+            frm.EditManhole(CurrentManhole);
+            // The editor is reused: its fields are filled for this manhole, not only at its first load.
+            if (frm.Visible && frm.LocSchacht == CurrentManhole) frm.InitialiseForm();
         }
 
         /// <summary>
@@ -550,6 +553,7 @@ namespace WeldeLin
             frmEditSchachtDX frm = frmEditSchachtDX.Get();
             frm.IsNew = true;
             frm.LocSchacht = new GarvotorSchacht();
+            frm.InitialiseForm();
             frm.Show();
         }
 

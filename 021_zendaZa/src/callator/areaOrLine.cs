@@ -27,7 +27,7 @@ namespace callator
         {
             if (isArea)
             {
-                return string.Format("fl≈" + exportD11._Instance.printFormat + " m²", getTotalAreaWithSubstract()) + " ";
+                return string.Format("fl≈{0:" + exportD11._Instance.printFormat + "} m²", getTotalAreaWithSubstract()) + " ";
             }
             else
             {
@@ -37,11 +37,11 @@ namespace callator
                 {
                     if (lvPosListDirect[0].unit == "m²")
                     {
-                        return string.Format("fl≈" + exportD11._Instance.printFormat + " m²", getConnCurveArea()) + " ";
+                        return string.Format("fl≈{0:" + exportD11._Instance.printFormat + "} m²", getConnCurveArea()) + " ";
                     }
                 }
             }
-            return String.Format("fl≈" + exportD11._Instance.printFormat + " m²", getConnectedCurveLength()) + " ";
+            return String.Format("fl≈{0:" + exportD11._Instance.printFormat + "} m²", getConnectedCurveLength()) + " ";
         }
         /// <summary>
         /// For an area, the arc segment contributions are added to the base area of the outline; an

@@ -1,3 +1,4 @@
+using System.Linq;
 using torvaRel;
 using caldero;
 
@@ -42,11 +43,12 @@ namespace caltaBex
 
         /// <summary>
         /// Only direct children of the root are checked; external nodes deeper in the tree are not
-        /// reloaded here.
+        /// reloaded here. A node's reload may add nodes to the root (the symbol, dimension and point
+        /// sources make their own nodes), so the children are taken as they are before.
         /// </summary>
         public void ReloadExternalNodes()
         {
-            foreach (var item in projectRootNode.SubObjectList)
+            foreach (var item in projectRootNode.SubObjectList.ToList())
             {
                 // Children that are null, have no inner object, or whose object does not implement
                 // the external interface are skipped silently.

@@ -305,6 +305,8 @@ namespace Baugrube
 
             switch (stringEinheit)
             {
+                // The module interfaces hand the standard slope's unit on as "grad".
+                case "grad":
                 case "Grad":
                     gradSteigung = Double.Parse(stringSteigung);
                     break;

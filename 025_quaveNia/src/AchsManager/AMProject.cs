@@ -142,7 +142,7 @@ namespace AchsManager
 
 		public void SetAmProjectPath()
 		{
-			this.amProjectFileLocation = projectManagermentInterface._Instance.CurrentMasterProject.ProjectPath + "AM_axes.amd";
+			this.amProjectFileLocation = Path.Combine(projectManagermentInterface._Instance.CurrentMasterProject.ProjectPath, "AM_axes.amd");
 		}
 
         private string amProjectFileLocation = "";

@@ -166,27 +166,27 @@ namespace AchsManager
             // Maps each group's stored integer id to its group, so that axes saved without a group
             // GUID can still be linked to a group through their own "id" column.
             Dictionary<int, AxisGroup> dictGroupIDs = new Dictionary<int, AxisGroup>();
-            if (saveDataSet.Tables.Contains("tblAxisGroups"))
+            if (saveDataSet.Tables.Contains("ThAxisGrp"))
             {
-                for (int i = 0; i < saveDataSet.Tables["tblAxisGroups"].Rows.Count; i++)
+                for (int i = 0; i < saveDataSet.Tables["ThAxisGrp"].Rows.Count; i++)
                 {
                     axisGroup = new AxisGroup();
                     // Groups without an id column are still listed, but axes cannot reach them
                     // through dictGroupIDs.
-                    if (saveDataSet.Tables["tblAxisGroups"].Columns.Contains("id"))
+                    if (saveDataSet.Tables["ThAxisGrp"].Columns.Contains("id"))
                     {
-                        int idval = int.Parse(saveDataSet.Tables["tblAxisGroups"].Rows[i]["id"].ToString());
+                        int idval = int.Parse(saveDataSet.Tables["ThAxisGrp"].Rows[i]["id"].ToString());
                         // Dictionary.Add throws when two groups share the same id.
                         dictGroupIDs.Add(idval, axisGroup);
                     }
-                    axisGroup.GroupName = saveDataSet.Tables["tblAxisGroups"].Rows[i]["groupName"].ToString();
-                    if (saveDataSet.Tables["tblAxisGroups"].Columns.Contains("isVisible"))
+                    axisGroup.GroupName = saveDataSet.Tables["ThAxisGrp"].Rows[i]["GroupName"].ToString();
+                    if (saveDataSet.Tables["ThAxisGrp"].Columns.Contains("ndPntScl"))
                     {
-                        axisGroup.IsVisible = bool.Parse(saveDataSet.Tables["tblAxisGroups"].Rows[i]["isVisible"].ToString());
+                        axisGroup.IsVisible = bool.Parse(saveDataSet.Tables["ThAxisGrp"].Rows[i]["ndPntScl"].ToString());
                     }
-                    if (saveDataSet.Tables["tblAxisGroups"].Columns.Contains("axisGroupGUID"))
+                    if (saveDataSet.Tables["ThAxisGrp"].Columns.Contains("GroupGUID"))
                     {
-                        axisGroup.AxisGroupGUID = Guid.Parse(saveDataSet.Tables["tblAxisGroups"].Rows[i]["axisGroupGUID"].ToString());
+                        axisGroup.AxisGroupGUID = Guid.Parse(saveDataSet.Tables["ThAxisGrp"].Rows[i]["GroupGUID"].ToString());
                     }
                     // listOfAxisGroups is not cleared here, so the loaded groups are appended to
                     // any groups already in it.
@@ -194,32 +194,34 @@ namespace AchsManager
                 }
             }
 
-            for (int i = 0; i < saveDataSet.Tables["tblAxis"].Rows.Count; i++)
+            for (int i = 0; i < saveDataSet.Tables["ThHauptachsen"].Rows.Count; i++)
             {
                 axisObject = new AxisObject();
-                axisObject.AxisID = saveDataSet.Tables["tblAxis"].Rows[i]["Index"].ToString();
-                if (!saveDataSet.Tables["tblAxis"].Columns.Contains("axisGUID"))
+                axisObject.AxisID = saveDataSet.Tables["ThHauptachsen"].Rows[i]["ThaCodeLeft"].ToString();
+                if (!saveDataSet.Tables["ThHauptachsen"].Columns.Contains("ID"))
                 {
                     axisObject.ID = Guid.NewGuid();
                 }
                 else
                 {
-                    axisObject.ID = Guid.Parse(saveDataSet.Tables["tblAxis"].Rows[i]["axisGUID"].ToString());
+                    axisObject.ID = Guid.Parse(saveDataSet.Tables["ThHauptachsen"].Rows[i]["ID"].ToString());
                 }
                 axisObject.IntAxisID = int.Parse(axisObject.AxisID);
-                axisObject.AxisName = saveDataSet.Tables["tblAxis"].Rows[i]["axisName"].ToString();
-                axisObject.AidName = saveDataSet.Tables["tblAxis"].Rows[i]["aid"].ToString();
+                axisObject.AxisName = saveDataSet.Tables["ThHauptachsen"].Rows[i]["agAName"].ToString();
+                axisObject.AidName = saveDataSet.Tables["ThHauptachsen"].Rows[i]["Attrib3"].ToString();
                 int groupID = -1;
 
-                if (saveDataSet.Tables["tblAxis"].Columns.Contains("id"))
+                // Column names match without regard to case, so "id" would also find the axis
+                // GUID column "ID"; the integer id is only needed where no group GUID is stored.
+                if (saveDataSet.Tables["ThHauptachsen"].Columns.Contains("id") && !saveDataSet.Tables["ThHauptachsen"].Columns.Contains("GroupGUID"))
                 {
-                    groupID = int.Parse(saveDataSet.Tables["tblAxis"].Rows[i]["id"].ToString());
+                    groupID = int.Parse(saveDataSet.Tables["ThHauptachsen"].Rows[i]["id"].ToString());
                 }
                 // A stored group GUID takes precedence; the integer id is used only when that
                 // column is absent.
-                if (saveDataSet.Tables["tblAxis"].Columns.Contains("axisGroupGUID"))
+                if (saveDataSet.Tables["ThHauptachsen"].Columns.Contains("GroupGUID"))
                 {
-                    axisObject.AxisGroupGUID = Guid.Parse(saveDataSet.Tables["tblAxis"].Rows[i]["axisGroupGUID"].ToString());
+                    axisObject.AxisGroupGUID = Guid.Parse(saveDataSet.Tables["ThHauptachsen"].Rows[i]["GroupGUID"].ToString());
                 }
                 else if (groupID != -1)
                 {
@@ -238,81 +240,81 @@ namespace AchsManager
                 }
 
                 // Files without axisColor load as black. Stored colors are ARGB integers.
-                if (!saveDataSet.Tables["tblAxis"].Columns.Contains("axisColor"))
+                if (!saveDataSet.Tables["ThHauptachsen"].Columns.Contains("scL"))
                 {
                     axisObject.AxisColor = System.Drawing.Color.Black;
                 }
                 else
                 {
-                    axisObject.AxisColor = System.Drawing.Color.FromArgb(int.Parse(saveDataSet.Tables["tblAxis"].Rows[i]["axisColor"].ToString()));
+                    axisObject.AxisColor = System.Drawing.Color.FromArgb(int.Parse(saveDataSet.Tables["ThHauptachsen"].Rows[i]["scL"].ToString()));
                 }
 
-                if (saveDataSet.Tables["tblAxis"].Columns.Contains("drawLabels"))
+                if (saveDataSet.Tables["ThHauptachsen"].Columns.Contains("ndStaaa"))
                 {
-                    axisObject.DrawAxisLabels = bool.Parse(saveDataSet.Tables["tblAxis"].Rows[i]["drawLabels"].ToString());
+                    axisObject.DrawAxisLabels = bool.Parse(saveDataSet.Tables["ThHauptachsen"].Rows[i]["ndStaaa"].ToString());
                 }
-                if (saveDataSet.Tables["tblAxis"].Columns.Contains("defaultAxisDistance"))
+                if (saveDataSet.Tables["ThHauptachsen"].Columns.Contains("strBL"))
                 {
-                    axisObject.DefaultAxisDistance = double.Parse(saveDataSet.Tables["tblAxis"].Rows[i]["defaultAxisDistance"].ToString().Replace(".", ","));
+                    axisObject.DefaultAxisDistance = double.Parse(saveDataSet.Tables["ThHauptachsen"].Rows[i]["strBL"].ToString().Replace(".", ","));
                 }
-                if (saveDataSet.Tables["tblAxis"].Columns.Contains("drawCalcLabels"))
+                if (saveDataSet.Tables["ThHauptachsen"].Columns.Contains("ekBLeft"))
                 {
-                    axisObject.DrawAxisCalcLabels = bool.Parse(saveDataSet.Tables["tblAxis"].Rows[i]["drawCalcLabels"].ToString());
+                    axisObject.DrawAxisCalcLabels = bool.Parse(saveDataSet.Tables["ThHauptachsen"].Rows[i]["ekBLeft"].ToString());
                 }
-                if (saveDataSet.Tables["tblAxis"].Columns.Contains("defaultCalcAxisDistance"))
+                if (saveDataSet.Tables["ThHauptachsen"].Columns.Contains("ekBRight"))
                 {
-                    axisObject.DefaultCalcAxisDistance = double.Parse(saveDataSet.Tables["tblAxis"].Rows[i]["defaultCalcAxisDistance"].ToString().Replace(".", ","));
-                }
-
-                if (saveDataSet.Tables["tblAxis"].Columns.Contains("isVisible"))
-                {
-                    axisObject.IsVisible = bool.Parse(saveDataSet.Tables["tblAxis"].Rows[i]["isVisible"].ToString());
+                    axisObject.DefaultCalcAxisDistance = double.Parse(saveDataSet.Tables["ThHauptachsen"].Rows[i]["ekBRight"].ToString().Replace(".", ","));
                 }
 
-                // The filter compares the axisGUI column with AxisID, which holds the value from
-                // the "Index" column and not the axis GUID. Rows whose axisGUI holds anything else
+                if (saveDataSet.Tables["ThHauptachsen"].Columns.Contains("ndPntScl"))
+                {
+                    axisObject.IsVisible = bool.Parse(saveDataSet.Tables["ThHauptachsen"].Rows[i]["ndPntScl"].ToString());
+                }
+
+                // The filter compares the ThaCodeLeft column with AxisID, which holds the value from
+                // the axis's "ThaCodeLeft" column and not the axis GUID. Rows whose ThaCodeLeft holds anything else
                 // are not attached to this axis.
-                System.Data.DataTable filteredTable = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "tblAxisStations", "axisGUI = '" + axisObject.AxisID + "'", "", "", null);
+                System.Data.DataTable filteredTable = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "ThHachStation", "ThaCodeLeft = '" + axisObject.AxisID + "'", "", "", null);
                 for (int x = 0; x < filteredTable.Rows.Count; x++)
                 {
                     axisStation = new AxisStation();
-                    axisStation.StationValue = double.Parse(filteredTable.Rows[x]["station"].ToString().Replace(".", ","));
-                    axisStation.RadiusValue = double.Parse(filteredTable.Rows[x]["radius"].ToString().Replace(".", ","));
-                    axisStation.ParameterValue = double.Parse(filteredTable.Rows[x]["parameter"].ToString().Replace(".", ","));
-                    axisStation.RechtsValue = double.Parse(filteredTable.Rows[x]["rechtsWert"].ToString().Replace(".", ","));
-                    axisStation.HochValue = double.Parse(filteredTable.Rows[x]["hochWert"].ToString().Replace(".", ","));
-                    if (filteredTable.Columns.Contains("winkel"))
+                    axisStation.StationValue = double.Parse(filteredTable.Rows[x]["ThaCodeRight"].ToString().Replace(".", ","));
+                    axisStation.RadiusValue = double.Parse(filteredTable.Rows[x]["SWinkel"].ToString().Replace(".", ","));
+                    axisStation.ParameterValue = double.Parse(filteredTable.Rows[x]["NordWert"].ToString().Replace(".", ","));
+                    axisStation.RechtsValue = double.Parse(filteredTable.Rows[x]["ThsInY"].ToString().Replace(".", ","));
+                    axisStation.HochValue = double.Parse(filteredTable.Rows[x]["ThsInX"].ToString().Replace(".", ","));
+                    if (filteredTable.Columns.Contains("UserN0v"))
                     {
-                        axisStation.WinkelValue = double.Parse(filteredTable.Rows[x]["winkel"].ToString().Replace(".", ","));
+                        axisStation.WinkelValue = double.Parse(filteredTable.Rows[x]["UserN0v"].ToString().Replace(".", ","));
                     }
-                    if (filteredTable.Columns.Contains("stationType"))
+                    if (filteredTable.Columns.Contains("StdwD"))
                     {
-                        axisStation.StationType = filteredTable.Rows[x]["stationType"].ToString();
+                        axisStation.StationType = filteredTable.Rows[x]["StdwD"].ToString();
                     }
                     else
                     {
                         axisStation.StationType = "";
                     }
-                    if (filteredTable.Columns.Contains("textDistanceX"))
+                    if (filteredTable.Columns.Contains("strsCode"))
                     {
-                        if (filteredTable.Columns.Contains("textDistanceY"))
+                        if (filteredTable.Columns.Contains("BG"))
                         {
-                            axisStation.TextDistancePoint = new GeometrieManager.GeoPoint(double.Parse(filteredTable.Rows[x]["textDistanceX"].ToString().Replace(".", ",")), double.Parse(filteredTable.Rows[x]["textDistanceY"].ToString().Replace(".", ",")));
+                            axisStation.TextDistancePoint = new GeometrieManager.GeoPoint(double.Parse(filteredTable.Rows[x]["strsCode"].ToString().Replace(".", ",")), double.Parse(filteredTable.Rows[x]["BG"].ToString().Replace(".", ",")));
                         }
                     }
 
-                    if (filteredTable.Columns.Contains("direction"))
+                    if (filteredTable.Columns.Contains("agRCode"))
                     {
-                        axisStation.Direction = ConvertTextToDirection(filteredTable.Rows[x]["direction"].ToString());
+                        axisStation.Direction = ConvertTextToDirection(filteredTable.Rows[x]["agRCode"].ToString());
                     }
-                    if (filteredTable.Columns.Contains("directionChanged"))
+                    if (filteredTable.Columns.Contains("cBigC"))
                     {
-                        axisStation.DirectionChanged = bool.Parse(filteredTable.Rows[x]["directionChanged"].ToString());
+                        axisStation.DirectionChanged = bool.Parse(filteredTable.Rows[x]["cBigC"].ToString());
                     }
 
-                    if (filteredTable.Columns.Contains("actualAngle"))
+                    if (filteredTable.Columns.Contains("AngSIDLeft"))
                     {
-                        axisStation.ActualAngleValue = double.Parse(filteredTable.Rows[x]["actualAngle"].ToString().Replace(".", ","));
+                        axisStation.ActualAngleValue = double.Parse(filteredTable.Rows[x]["AngSIDLeft"].ToString().Replace(".", ","));
                     }
 
                     axisObject.AddStation(axisStation);
@@ -321,38 +323,38 @@ namespace AchsManager
                 // after all of them have been added.
                 axisObject.SortStations();
 
-                filteredTable = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "tblAxisCalcStations", "axisGUI = '" + axisObject.AxisID + "'", "", "", null);
+                filteredTable = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "ThHachBil", "ThaCodeLeft = '" + axisObject.AxisID + "'", "", "", null);
                 for (int x = 0; x < filteredTable.Rows.Count; x++)
                 {
                     // In this layout stationOrigin and calcStationValue are required; a
                     // calculation-station table without them throws.
-                    solsaBex.IAxisStation.StationOrigins stOrigins = ConvertTextToOrigin(filteredTable.Rows[x]["stationOrigin"].ToString());
+                    solsaBex.IAxisStation.StationOrigins stOrigins = ConvertTextToOrigin(filteredTable.Rows[x]["refBL"].ToString());
 
-                    axisCalcStation = new AxisCalculationStation(double.Parse(filteredTable.Rows[x]["calcStationValue"].ToString().Replace(".", ",")), stOrigins);
-                    if (filteredTable.Columns.Contains("originText"))
+                    axisCalcStation = new AxisCalculationStation(double.Parse(filteredTable.Rows[x]["ThsStat"].ToString().Replace(".", ",")), stOrigins);
+                    if (filteredTable.Columns.Contains("hhsStuetz"))
                     {
-                        axisCalcStation.OriginText = filteredTable.Rows[x]["originText"].ToString();
+                        axisCalcStation.OriginText = filteredTable.Rows[x]["hhsStuetz"].ToString();
                     }
-                    if (filteredTable.Columns.Contains("textDistanceX"))
+                    if (filteredTable.Columns.Contains("strsCode"))
                     {
-                        if (filteredTable.Columns.Contains("textDistanceY"))
+                        if (filteredTable.Columns.Contains("BG"))
                         {
-                            axisCalcStation.TextDistancePoint = new GeometrieManager.GeoPoint(double.Parse(filteredTable.Rows[x]["textDistanceX"].ToString().Replace(".", ",")), double.Parse(filteredTable.Rows[x]["textDistanceY"].ToString().Replace(".", ",")));
+                            axisCalcStation.TextDistancePoint = new GeometrieManager.GeoPoint(double.Parse(filteredTable.Rows[x]["strsCode"].ToString().Replace(".", ",")), double.Parse(filteredTable.Rows[x]["BG"].ToString().Replace(".", ",")));
                         }
                     }
 
-                    if (filteredTable.Columns.Contains("direction"))
+                    if (filteredTable.Columns.Contains("agRCode"))
                     {
-                        axisCalcStation.Direction = ConvertTextToDirection(filteredTable.Rows[x]["direction"].ToString());
+                        axisCalcStation.Direction = ConvertTextToDirection(filteredTable.Rows[x]["agRCode"].ToString());
                     }
-                    if (filteredTable.Columns.Contains("directionChanged"))
+                    if (filteredTable.Columns.Contains("cBigC"))
                     {
-                        axisCalcStation.DirectionChanged = bool.Parse(filteredTable.Rows[x]["directionChanged"].ToString());
+                        axisCalcStation.DirectionChanged = bool.Parse(filteredTable.Rows[x]["cBigC"].ToString());
                     }
 
-                    if (filteredTable.Columns.Contains("actualAngle"))
+                    if (filteredTable.Columns.Contains("AngSIDLeft"))
                     {
-                        axisCalcStation.ActualAngleValue = double.Parse(filteredTable.Rows[x]["actualAngle"].ToString().Replace(".", ","));
+                        axisCalcStation.ActualAngleValue = double.Parse(filteredTable.Rows[x]["AngSIDLeft"].ToString().Replace(".", ","));
                     }
                     axisObject.AddAndLinkCalcStation(axisCalcStation);
                 }
@@ -371,46 +373,46 @@ namespace AchsManager
                     convertOldSlopes(axisObject, "profileListings", false, filteredTable);
                 }
 
-                System.Data.DataTable tableAxisRQs = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "tblAxisRQs", "axisGUI = '" + axisObject.AxisID + "'", "", "", null);
+                System.Data.DataTable tableAxisRQs = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "ThHachVor", "ThaCodeLeft = '" + axisObject.AxisID + "'", "", "", null);
                 for (int rqs = 0; rqs < tableAxisRQs.Rows.Count; rqs++)
                 {
                     axisRQ = new AxisRQ();
-                    axisRQ.RqName = tableAxisRQs.Rows[rqs]["RQName"].ToString();
-                    if (!tableAxisRQs.Columns.Contains("RQID"))
+                    axisRQ.RqName = tableAxisRQs.Rows[rqs]["AchsVorName"].ToString();
+                    if (!tableAxisRQs.Columns.Contains("AchsVorID"))
                     {
                         axisRQ.RQID = Guid.NewGuid();
                     }
                     else
                     {
-                        axisRQ.RQID = Guid.Parse(tableAxisRQs.Rows[rqs]["RQID"].ToString());
+                        axisRQ.RQID = Guid.Parse(tableAxisRQs.Rows[rqs]["AchsVorID"].ToString());
                     }
-                    axisRQ.StartStation = double.Parse(tableAxisRQs.Rows[rqs]["startStation"].ToString().Replace(".", ","));
-                    axisRQ.EndStation = double.Parse(tableAxisRQs.Rows[rqs]["endStation"].ToString().Replace(".", ","));
+                    axisRQ.StartStation = double.Parse(tableAxisRQs.Rows[rqs]["strsCode"].ToString().Replace(".", ","));
+                    axisRQ.EndStation = double.Parse(tableAxisRQs.Rows[rqs]["BG"].ToString().Replace(".", ","));
                     // Items are matched to their cross-section by RqName, not by RQID, even though
                     // the column is named axisRqGUID. Single quotes are doubled so that a name
                     // such as O'Neil stays a valid filter literal. Two cross-sections with the
                     // same name, on any axis, each receive the other's items.
-                    System.Data.DataTable tableAxisRQItems = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "tblAxisRQItems", "axisRqGUID = '" + axisRQ.RqName.Replace("'", "''") + "'", "", "", null);
+                    System.Data.DataTable tableAxisRQItems = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "ThHachNeb", "AchsVorName = '" + axisRQ.RqName.Replace("'", "''") + "'", "", "", null);
                     for (int item = 0; item < tableAxisRQItems.Rows.Count; item++)
                     {
                         axisRQItem = new AxisRQItem();
-                        if (!tableAxisRQItems.Columns.Contains("rqItemGUI"))
+                        if (!tableAxisRQItems.Columns.Contains("ItemGUID"))
                         {
                             axisRQItem.RqItemGuid = Guid.NewGuid();
                         }
                         else
                         {
-                            axisRQItem.RqItemGuid = Guid.Parse(tableAxisRQItems.Rows[item]["rqItemGUI"].ToString());
+                            axisRQItem.RqItemGuid = Guid.Parse(tableAxisRQItems.Rows[item]["ItemGUID"].ToString());
                         }
-                        axisRQItem.SideAxisName = tableAxisRQItems.Rows[item]["sideAxisName"].ToString();
-                        axisRQItem.SideAxisVonStation = double.Parse(tableAxisRQItems.Rows[item]["startStation"].ToString().Replace(".", ","));
-                        axisRQItem.SideAxisBisStation = double.Parse(tableAxisRQItems.Rows[item]["endStation"].ToString().Replace(".", ","));
+                        axisRQItem.SideAxisName = tableAxisRQItems.Rows[item]["NebAName"].ToString();
+                        axisRQItem.SideAxisVonStation = double.Parse(tableAxisRQItems.Rows[item]["strsCode"].ToString().Replace(".", ","));
+                        axisRQItem.SideAxisBisStation = double.Parse(tableAxisRQItems.Rows[item]["BG"].ToString().Replace(".", ","));
                         axisRQ.AxisRqItemsList.Add(axisRQItem);
                     }
                     axisObject.axisRQs.Add(axisRQ);
                 }
 
-                System.Data.DataTable tableAxisStationGroups = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "tblAxisStationGroups", "axisGUI = '" + axisObject.AxisID + "'", "", "", null);
+                System.Data.DataTable tableAxisStationGroups = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "ThHachStaGrp", "ThaCodeLeft = '" + axisObject.AxisID + "'", "", "", null);
                 for (int statGrp = 0; statGrp < tableAxisStationGroups.Rows.Count; statGrp++)
                 {
                     axisStationGroup = new AxisStationGroup();
@@ -418,12 +420,12 @@ namespace AchsManager
                     axisObject.axisStationGroups.Add(axisStationGroup);
                 }
 
-                System.Data.DataTable tableAxisGradients = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "tblAxisGradients", "axisGUI = '" + axisObject.AxisID + "'", "", "", null);
+                System.Data.DataTable tableAxisGradients = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "ThHachLngNgng", "ThaCodeLeft = '" + axisObject.AxisID + "'", "", "", null);
                 for (int gd = 0; gd < tableAxisGradients.Rows.Count; gd++)
                 {
                     // If axisGradientGuid is missing or malformed, TryParse leaves guid as
                     // Guid.Empty and the gradient is still created; isGuid is never read.
-                    bool isGuid = Guid.TryParse(tableAxisGradients.Rows[gd]["axisGradientGuid"].ToString(), out Guid guid);
+                    bool isGuid = Guid.TryParse(tableAxisGradients.Rows[gd]["GradientID"].ToString(), out Guid guid);
 
                     axisGradient = new AxisGradient(guid);
                     axisGradient.GradientName = tableAxisGradients.Rows[gd]["gradientName"].ToString();
@@ -431,7 +433,7 @@ namespace AchsManager
                     // Gradient points are matched by gradient name across all axes, so gradients
                     // that share a name also share points. Quotes are doubled for the filter
                     // expression.
-                    System.Data.DataTable tableAxisGradientPoints = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "tblGradientPoints", "gradientName = '" + axisGradient.GradientName.Replace("'", "''") + "'", "", "", null);
+                    System.Data.DataTable tableAxisGradientPoints = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "ThHachLngNgPt", "GradientName = '" + axisGradient.GradientName.Replace("'", "''") + "'", "", "", null);
                     for (int p = 0; p < tableAxisGradientPoints.Rows.Count; p++)
                     {
                         axisGradiantPoint = new AxisGradiantPoint();
@@ -450,7 +452,7 @@ namespace AchsManager
                     axisObject.axisGradients.Add(axisGradient);
                 }
 
-                System.Data.DataTable tableAxisTrackWidths = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "tblAxisTrackWidth", "axisGUI = '" + axisObject.AxisID + "'", "", "", null);
+                System.Data.DataTable tableAxisTrackWidths = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "ThHachBr", "ThaCodeLeft = '" + axisObject.AxisID + "'", "", "", null);
                 for (int tw = 0; tw < tableAxisTrackWidths.Rows.Count; tw++)
                 {
                     axisTrackWidth = new AxisTrackWidth();
@@ -475,26 +477,26 @@ namespace AchsManager
                     {
                         axisTrackWidth.TrackWidthSide = tableAxisTrackWidths.Rows[tw]["trackWidthSide"].ToString();
                     }
-                    if (!tableAxisTrackWidths.Columns.Contains("trackWidthGUID"))
+                    if (!tableAxisTrackWidths.Columns.Contains("TrackWidthID"))
                     {
                         axisTrackWidth.TrackWidthID = Guid.NewGuid();
                     }
                     else
                     {
-                        axisTrackWidth.TrackWidthID = Guid.Parse(tableAxisTrackWidths.Rows[tw]["trackWidthGUID"].ToString());
+                        axisTrackWidth.TrackWidthID = Guid.Parse(tableAxisTrackWidths.Rows[tw]["TrackWidthID"].ToString());
                     }
                     // Only set when the column exists; otherwise TrackRelativID keeps its default.
-                    if (tableAxisTrackWidths.Columns.Contains("trackRelativGUID"))
+                    if (tableAxisTrackWidths.Columns.Contains("TrackRelativID"))
                     {
-                        axisTrackWidth.TrackRelativID = Guid.Parse(tableAxisTrackWidths.Rows[tw]["trackRelativGUID"].ToString());
+                        axisTrackWidth.TrackRelativID = Guid.Parse(tableAxisTrackWidths.Rows[tw]["TrackRelativID"].ToString());
                     }
-                    if (tableAxisTrackWidths.Columns.Contains("lineColor"))
+                    if (tableAxisTrackWidths.Columns.Contains("scL"))
                     {
-                        axisTrackWidth.TrackWidthColor = System.Drawing.Color.FromArgb(int.Parse(tableAxisTrackWidths.Rows[tw]["lineColor"].ToString()));
+                        axisTrackWidth.TrackWidthColor = System.Drawing.Color.FromArgb(int.Parse(tableAxisTrackWidths.Rows[tw]["scL"].ToString()));
                     }
-                    if (tableAxisTrackWidths.Columns.Contains("isVisible"))
+                    if (tableAxisTrackWidths.Columns.Contains("ndPntScl"))
                     {
-                        axisTrackWidth.IsVisible = bool.Parse(tableAxisTrackWidths.Rows[tw]["isVisible"].ToString());
+                        axisTrackWidth.IsVisible = bool.Parse(tableAxisTrackWidths.Rows[tw]["ndPntScl"].ToString());
                     }
                     else
                     {
@@ -503,36 +505,36 @@ namespace AchsManager
                     }
                     // Track width items are matched by track width name across all axes, in the
                     // same way as gradient points.
-                    System.Data.DataTable tableAxisTrackWidthItems = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "tblAxisTrackWidthItem", "trackWidthName = '" + axisTrackWidth.TrackWidthName.Replace("'", "''") + "'", "", "", null);
+                    System.Data.DataTable tableAxisTrackWidthItems = Fachkonzept._Instance.createFilteredSortedDataTable(saveDataSet, "ThHachBrPt", "TrackWidthName = '" + axisTrackWidth.TrackWidthName.Replace("'", "''") + "'", "", "", null);
                     for (int item = 0; item < tableAxisTrackWidthItems.Rows.Count; item++)
                     {
                         axisTrackWidthItem = new AxisTrackWidthItem();
                         axisTrackWidthItem.Value = tableAxisTrackWidthItems.Rows[item]["value"].ToString();
-                        if (!tableAxisTrackWidthItems.Columns.Contains("itemGUID"))
+                        if (!tableAxisTrackWidthItems.Columns.Contains("TrackWidthItemGUID"))
                         {
                             axisTrackWidthItem.TrackWidthItemGuid = Guid.NewGuid();
                         }
                         else
                         {
-                            axisTrackWidthItem.TrackWidthItemGuid = Guid.Parse(tableAxisTrackWidthItems.Rows[item]["itemGUID"].ToString());
+                            axisTrackWidthItem.TrackWidthItemGuid = Guid.Parse(tableAxisTrackWidthItems.Rows[item]["TrackWidthItemGUID"].ToString());
                         }
-                        axisTrackWidthItem.StartStation = double.Parse(tableAxisTrackWidthItems.Rows[item]["startStation"].ToString().Replace(".", ","));
-                        axisTrackWidthItem.EndStation = double.Parse(tableAxisTrackWidthItems.Rows[item]["endStation"].ToString().Replace(".", ","));
-                        axisTrackWidthItem.IsLinearItem = bool.Parse(tableAxisTrackWidthItems.Rows[item]["isLinearItem"].ToString());
+                        axisTrackWidthItem.StartStation = double.Parse(tableAxisTrackWidthItems.Rows[item]["strsCode"].ToString().Replace(".", ","));
+                        axisTrackWidthItem.EndStation = double.Parse(tableAxisTrackWidthItems.Rows[item]["BG"].ToString().Replace(".", ","));
+                        axisTrackWidthItem.IsLinearItem = bool.Parse(tableAxisTrackWidthItems.Rows[item]["LBreit"].ToString());
                         if (tableAxisTrackWidthItems.Columns.Contains("isDirectValue"))
                         {
                             // The older boolean flag maps true to item type 1 and false to 0. When
-                            // both "isDirectValue" and "itemType" exist, the itemType check runs
+                            // both "isDirectValue" and "BreitType" exist, the BreitType check runs
                             // second and wins.
                             axisTrackWidthItem.MyItemType = (AxisTrackWidthItem.ItemType)(bool.Parse(tableAxisTrackWidthItems.Rows[item]["isDirectValue"].ToString()) ? 1 : 0);
                         }
-                        if (tableAxisTrackWidthItems.Columns.Contains("itemType"))
+                        if (tableAxisTrackWidthItems.Columns.Contains("BreitType"))
                         {
-                            axisTrackWidthItem.MyItemType = (AxisTrackWidthItem.ItemType)int.Parse(tableAxisTrackWidthItems.Rows[item]["itemType"].ToString());
+                            axisTrackWidthItem.MyItemType = (AxisTrackWidthItem.ItemType)int.Parse(tableAxisTrackWidthItems.Rows[item]["BreitType"].ToString());
                         }
-                        if (tableAxisTrackWidthItems.Columns.Contains("itemParentValue"))
+                        if (tableAxisTrackWidthItems.Columns.Contains("RelValue"))
                         {
-                            axisTrackWidthItem.ParentValue = tableAxisTrackWidthItems.Rows[item]["itemParentValue"].ToString();
+                            axisTrackWidthItem.ParentValue = tableAxisTrackWidthItems.Rows[item]["RelValue"].ToString();
                         }
                         axisTrackWidth.TrackWidthItemList.Add(axisTrackWidthItem);
                     }

@@ -75,9 +75,9 @@ namespace AchsManager
 		{
 			if ( buffer != null )
 			{
-				foreach (DataRow slopeRow in saveDataSet.Tables["TrackSlope"].Rows)
+				foreach (DataRow slopeRow in saveDataSet.Tables["ThHachBrNgn"].Rows)
 				{
-					if ( slopeRow["AxisID"].ToString() == tempAxis.AxisID)
+					if ( slopeRow["ThaCodeLeft"].ToString() == tempAxis.AxisID)
 					{
                         AxisTrackSlope tempSlope = new AxisTrackSlope();
                         
@@ -103,7 +103,7 @@ namespace AchsManager
 
 		private void loadTrackSlopeItems(DataSet saveDataSet)
 		{
-			if ( saveDataSet.Tables.IndexOf("TrackSlope") > -1 )
+			if ( saveDataSet.Tables.IndexOf("ThHachBrNgn") > -1 )
 			{
 				buffer = new Dictionary<Guid, LoadBuffer>();
 
@@ -111,7 +111,7 @@ namespace AchsManager
 				Guid slopeID;
 				LoadBuffer tempBuffer;
 
-				foreach (DataRow slopeRow in saveDataSet.Tables["TrackSlopeItems"].Rows)
+				foreach (DataRow slopeRow in saveDataSet.Tables["ThHachBrNgnPt"].Rows)
 				{
 					tempItem = new AxisTrackSlopeItem();
 					if ( Guid.TryParse(slopeRow["SlopeID"].ToString(), out slopeID) )

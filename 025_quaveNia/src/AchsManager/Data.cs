@@ -204,6 +204,40 @@ namespace AchsManager
             DataColumn column18Height = table18.Columns.Add("Height", typeof(double));
             this.saveDataSet.Tables.Add(table18);
 
+            // The tables of the axes' project file, as exportSaveDataSet fills them and
+            // importSavedDataSet reads them back.
+            addSaveTable("ThAxisGrp", "GroupGUID", typeof(Guid), "GroupName", typeof(string), "ndPntScl", typeof(bool));
+            addSaveTable("ThHauptachsen", "ThaCodeLeft", typeof(string), "ID", typeof(Guid), "agAName", typeof(string), "GroupGUID", typeof(Guid), "Attrib3", typeof(string),
+                "scL", typeof(int), "ndStaaa", typeof(bool), "strBL", typeof(double), "ekBLeft", typeof(bool), "ekBRight", typeof(double), "ndPntScl", typeof(bool));
+            addSaveTable("ThHachStation", "ThaCodeLeft", typeof(string), "ThaCodeRight", typeof(double), "SWinkel", typeof(double), "NordWert", typeof(double), "ThsInX", typeof(double),
+                "ThsInY", typeof(double), "UserN0v", typeof(double), "StdwD", typeof(string), "strsCode", typeof(double), "BG", typeof(double), "cBigC", typeof(bool),
+                "agRCode", typeof(string), "AngSIDLeft", typeof(double));
+            addSaveTable("ThHachBil", "ThaCodeLeft", typeof(string), "ThsStat", typeof(double), "refBL", typeof(string), "hhsStuetz", typeof(string), "strsCode", typeof(double),
+                "BG", typeof(double), "cBigC", typeof(bool), "agRCode", typeof(string), "AngSIDLeft", typeof(double));
+            addSaveTable("ThHachVor", "ThaCodeLeft", typeof(string), "AchsVorID", typeof(Guid), "AchsVorName", typeof(string), "strsCode", typeof(double), "BG", typeof(double));
+            addSaveTable("ThHachNeb", "AchsVorName", typeof(string), "ItemGUID", typeof(Guid), "NebAName", typeof(string), "strsCode", typeof(double), "BG", typeof(double));
+            addSaveTable("ThHachStaGrp", "ThaCodeLeft", typeof(string), "StationGroupName", typeof(string), "FirstSideAxis", typeof(string), "SecondSideAxis", typeof(string));
+            addSaveTable("ThHachLngNgng", "ThaCodeLeft", typeof(string), "GradientID", typeof(Guid), "GradientName", typeof(string), "GradientDescription", typeof(string));
+            addSaveTable("ThHachLngNgPt", "GradientName", typeof(string), "Station", typeof(double), "Height", typeof(double), "Radius", typeof(double), "Description", typeof(string));
+            addSaveTable("ThHachBr", "ThaCodeLeft", typeof(string), "TrackWidthID", typeof(Guid), "TrackID", typeof(Guid), "TrackWidthName", typeof(string),
+                "TrackRelativID", typeof(Guid), "TrackWidthSide", typeof(string), "scL", typeof(int), "ndPntScl", typeof(bool));
+            addSaveTable("ThHachBrPt", "TrackWidthName", typeof(string), "TrackWidthItemGUID", typeof(Guid), "Value", typeof(string), "strsCode", typeof(double),
+                "BG", typeof(double), "LBreit", typeof(bool), "BreitType", typeof(int), "RelValue", typeof(string));
+            addSaveTable("ThHachBrNgn", "ThaCodeLeft", typeof(string), "slopeID", typeof(Guid), "slopeName", typeof(string), "slopeType", typeof(int), "isMain", typeof(bool), "isleft", typeof(bool));
+            addSaveTable("ThHachBrNgnPt", "slopeID", typeof(Guid), "Value", typeof(double), "Station", typeof(double));
+        }
+
+        /// <summary>
+        /// Adds a table to saveDataSet; its columns are given as pairs of name and type.
+        /// </summary>
+        private void addSaveTable(string tableName, params object[] columns)
+        {
+            DataTable table = new DataTable(tableName);
+            for (int i = 0; i < columns.Length; i += 2)
+            {
+                table.Columns.Add((string)columns[i], (Type)columns[i + 1]);
+            }
+            this.saveDataSet.Tables.Add(table);
         }
         #endregion
 

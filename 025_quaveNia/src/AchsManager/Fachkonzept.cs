@@ -85,10 +85,11 @@ namespace AchsManager
         }
 
         /// <summary>
-        /// Cuts a fixed-width field out of inVal and returns it as "whole.fraction". With no dot in
-        /// inVal, the last decLen digits become the fraction. For example, "12345" with decLen 3
-        /// gives "12.345", and "45" gives "0.045". When inVal contains a dot, the field is split at
-        /// its last dot. A blank field gives "???".
+        /// Cuts a fixed-width field out of inVal and returns it as "whole,fraction", with the comma
+        /// of the German culture that the callers parse it in. With no dot in inVal, the last
+        /// decLen digits become the fraction. For example, "12345" with decLen 3 gives "12,345",
+        /// and "45" gives "0,045". When inVal contains a dot, the field is split at its last dot.
+        /// A blank field gives "???".
         /// </summary>
         public String getValFromString(String inVal, int start, int lenVal, int decLen)
         {
@@ -116,7 +117,7 @@ namespace AchsManager
                 if (decLen >= valS.Length)
                 {
                     // The fraction is padded to three digits, whatever decLen is.
-                    outVal = "0." + valS.PadLeft(3, '0');
+                    outVal = "0," + valS.PadLeft(3, '0');
                     return outVal;
                 }
                 sep = valS.Length - decLen;
@@ -125,7 +126,7 @@ namespace AchsManager
             }
             if (post.Trim() == "")
                 post = "000";
-            outVal = pre + "." + post;
+            outVal = pre + "," + post;
             outVal = outVal.Trim();
             return outVal;
         }

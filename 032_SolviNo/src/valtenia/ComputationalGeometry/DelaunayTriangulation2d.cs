@@ -86,18 +86,21 @@ namespace valtenia.ComputationalGeometry
         }
 
         /// <summary>
-        /// Triangles of the triangulation without the symbolic points, counterclockwise.
+        /// Triangles of the triangulation without the symbolic points, counterclockwise. The exact
+        /// orientation tests decide what is a triangle: a sliver whose floating-point cross product
+        /// comes out zero (a cut point a rounding error off the line through two others) is kept.
         /// </summary>
         public List<Triangle> GetTriangles()
         {
             List<Triangle> result = new List<Triangle>();
             foreach (Node node in leafList)
             {
-                if (!node.IsLeaf || IsSuper(node.Triangle.Vertex1) || IsSuper(node.Triangle.Vertex2) || IsSuper(node.Triangle.Vertex3))
+                FastTriangle t = node.Triangle;
+                if (!node.IsLeaf || IsSuper(t.Vertex1) || IsSuper(t.Vertex2) || IsSuper(t.Vertex3))
                 {
                     continue;
                 }
-                result.Add(node.Triangle.ToVectorGeometryTriangle());
+                result.Add(new Triangle(t.Vertex1, t.Vertex2, t.Vertex3, false));
             }
             return result;
         }

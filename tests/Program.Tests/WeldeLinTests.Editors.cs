@@ -1,0 +1,100 @@
+using System.Linq;
+using System.Windows.Forms;
+using WeldeLin;
+using Xunit;
+
+namespace Program.Tests
+{
+    public partial class WeldeLinTests
+    {
+        private static Control Field(Form form, string name) => Dialogs.All(form).First(c => c.Name == name);
+
+        private static void Enter(Form form, params string[] nameValue)
+        {
+            for (int i = 0; i < nameValue.Length; i += 2) Field(form, nameValue[i]).Text = nameValue[i + 1];
+        }
+
+        /// <summary>
+        /// Job 1: manholes entered in the manhole editor (new manhole) stand at the typed cover and
+        /// bottom with the shown wall thickness; the editor opened on one of them (edit manhole)
+        /// shows it and saves its new bottom.
+        /// </summary>
+        [Fact]
+        public void ManholeEditor_NewAndEdited()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            kanalUserInterface ui = kanalUserInterface._Instance;
+            Assert.Empty(Dialogs.Answer(() =>
+            {
+                ui.createNewDrain();
+                Form form = Application.OpenForms.OfType<frmEditSchachtDX>().Single();
+                Enter(form, "textBoxNumber", "N1", "textBoxDX", "10", "textBoxDY", "5", "textBoxDZ", "102,5", "textBoxSX", "10", "textBoxSY", "5", "textBoxSZ", "100", "textBoxSoilHeigth", "102,5");
+                ((DevExpress.XtraEditors.SimpleButton)Field(form, "buttonSave")).PerformClick();
+                // The editor stays open for the next manhole, whose fall is set to automatic.
+                ((DevExpress.XtraEditors.CheckEdit)Field(form, "cBisAutomaticFall")).Checked = true;
+                Enter(form, "textBoxNumber", "N2", "textBoxDX", "30", "textBoxDY", "5", "textBoxDZ", "102,5", "textBoxSX", "30", "textBoxSY", "5", "textBoxSZ", "100,2", "textBoxSoilHeigth", "102,5");
+                ((DevExpress.XtraEditors.SimpleButton)Field(form, "buttonSave")).PerformClick();
+                form.Close();
+
+                GarvotorSchacht n2 = net.dictManholes["N2"];
+                Assert.Equal(new[] { 10.0, 5, 100 }, new[] { net.dictManholes["N1"].Schachtmitte.X, net.dictManholes["N1"].Schachtmitte.Y, net.dictManholes["N1"].Schachtmitte.Z });
+                Assert.Equal(102.5, n2.Deckelmitte.Z, 3);
+                Assert.Equal(0.1, n2.Wandstaerke, 3);
+
+                ui.CurrentManhole = n2;
+                ui.EditCurrentManhole();
+                Assert.Equal("N2", Field(form, "textBoxNumber").Text);
+                Enter(form, "textBoxSZ", "100,4");
+                ((DevExpress.XtraEditors.SimpleButton)Field(form, "buttonSave")).PerformClick();
+                Assert.False(form.Visible);
+            }));
+            Assert.Equal(100.4, net.dictManholes["N2"].Schachtmitte.Z, 3);
+            Assert.Equal(30, net.dictManholes["N2"].Schachtmitte.X, 3);
+        }
+
+        /// <summary>
+        /// Job 1: a pipe entered in the pipe editor between two manholes picked in the 2D graphic
+        /// runs from manhole centre to centre with the gradient of their bottoms, without a warning.
+        /// </summary>
+        [Fact]
+        public void PipeEditor_NewPipeBetweenPickedManholes()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            Manhole("P1", 0, 100);
+            Manhole("P2", 20, 100.2);
+            Assert.Empty(Dialogs.Answer(() =>
+            {
+                kanalUserInterface._Instance.createPipe();
+                Form form = Application.OpenForms.OfType<frmEditPipeDX>().Single();
+                lorlaVexTests.RunWithClicks(((DevExpress.XtraEditors.SimpleButton)Field(form, "buttonSearchFrom")).PerformClick, 0, 0);
+                lorlaVexTests.RunWithClicks(((DevExpress.XtraEditors.SimpleButton)Field(form, "buttonSearchTo")).PerformClick, 20, 0);
+                Assert.Equal("P1@P2", Field(form, "textBoxPipeNumber").Text);
+                Enter(form, "textBoxMaterial", "PVC", "textBoxWidth", "300", "textBoxHigth", "300", "textBoxThickness", "10");
+                ((DevExpress.XtraEditors.SimpleButton)Field(form, "buttonSave")).PerformClick();
+                ((DevExpress.XtraEditors.SimpleButton)Field(form, "buttonClose")).PerformClick();
+            }));
+            GarvotorHaltung pipe = net.dictPipes["P1@P2"];
+            Assert.Equal(20, pipe.Haltungslaenge, 3);
+            // Drawn against the flow (the default), the pipe rises from its first manhole.
+            Assert.Equal(-10, pipe.HaltungsGefaellePromille, 3);
+            Assert.Equal(300, pipe.Breite);
+            Assert.Equal("PVC", pipe.Material);
+        }
+
+        /// <summary>
+        /// Job 8: a user formula on a pipe is resolved with the pipe's own values, named by their
+        /// variable names (here its length), through the module's formula manager.
+        /// </summary>
+        [Fact]
+        public void UserFormula_ResolvedWithPipeLength()
+        {
+            global::WeldeLin.WeldeLin.Get().iniData(true);
+            GarvotorHaltung pipe = Pipe(Manhole("U1", 0, 100), Manhole("U2", 40, 99.6));
+            var formula = (GARVOTOR_UserFormula)pipe.FormulaManager.CreateUserFormula("haltungslaenge*2");
+            Assert.True(pipe.FormulaManager.TestFormula(formula, out string message), message);
+            Assert.Equal("40*2", formula.GetDissolvedFormulaText());
+        }
+    }
+}
