@@ -41,6 +41,9 @@ namespace Program.Tests
             if (caltaBex.projectManagermentInterface._Instance.GraphicConnection.CurrentActiveDataView == null)
                 new lorlaZa.graphicControl2D().InitLocalGraphicModule(caltaBex.projectManagermentInterface._Instance.GraphicConnection);
             caltaBex.projectManagermentInterface._Instance.CreateNewMasterproject();
+            // The graphic draws the new project's modules, which loads the module's node and its
+            // options from the user configuration (found through the installation).
+            using (new Installation()) BuildingModuleInterface._Instance.PerformRefreshLocalGraphic();
             Assert.NotNull(evmeVia.xRibbonHB._Instance);
             Fachkonzept fk = Fachkonzept._Instance;
             Assert.IsType<evmeVia.ModuleConnection>(fk);
@@ -135,20 +138,7 @@ namespace Program.Tests
         {
             string dir = TempDir();
             Fachkonzept fk = StartModule();
-            caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.CompleteProjectPath = Path.Combine(dir, "Plan.xml");
-            new norsaNo.OberbautenUI().EstablishConnection();
-            var layers = solsaBex.InterfaceModuleOBERBAUTEN3D._Instance;
-            Guid wall = layers.IF_CreateAndSaveMacro("Mauerwerk", new List<solsaBex.garvotor_interface_oberbauten3D_schicht> { new torviVik.GARVOTOR_Schicht("KS", "KS", 0.3) }).ID;
-            Guid slab = layers.IF_CreateAndSaveMacro("Decke", new List<solsaBex.garvotor_interface_oberbauten3D_schicht> { new torviVik.GARVOTOR_Schicht("Beton", "B", 0.2) }).ID;
-            fk.createGebaeude("Haus");
-            // The line tool as 021 runs it (the main window's panel for it stays out); the project
-            // UI, which the main window connects, is stood in for.
-            new ixderen.LineDataFunctions.baseModuleLineEdit().EstablishConnection();
-            var ui = typeof(caltaBex.projectManagermentUI).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
-            object before = ui.GetValue(null);
-            ui.SetValue(null, new ProjectUI());
-            try { lorlaVexTests.RunWithClicks(() => fk.createGeschoss("EG", 100, 2.75, wall, slab, HB_Geschoss.Ebene.EG, 0), 0, 0, 10, 0, 10, 8, 0, 8, 0, 0, double.NaN, double.NaN, 0, 0, 10, 0); }
-            finally { ui.SetValue(null, before); }
+            DrawStorey(fk, dir);
 
             // The clicked points land within a pixel: sides a, b as stored.
             var hull = fk._HBData._ActGebaeude._GeschossList.Single()._Hullcurve.VertexList;
@@ -175,9 +165,78 @@ namespace Program.Tests
             Directory.Delete(dir, true);
         }
 
+        /// <summary>
+        /// Job 1: a room clicked inside the storey through the ribbon's room panel (its outline
+        /// clicked, then Escape) keeps its outline from its first corner and takes the walls
+        /// along it.
+        /// </summary>
+        [Fact]
+        public void Room_ClickedInStorey_OutlineAndWalls()
+        {
+            string dir = TempDir();
+            Fachkonzept fk = StartModule();
+            DrawStorey(fk, dir);
+            // No message (an outline outside the storey is refused with one).
+            Assert.Empty(Dialogs.Answer(() => AsUser(() =>
+            {
+                fk.OpenRaumAnlegen();
+                Dialogs.All(_ui.Panel).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "Raum picken").PerformClick();
+            }, 10, 8, 0, 8, 0, 0, 10, 0, 10, 8)));
+
+            HB_Raum room = fk._HBData._RaumList.Values.Single();
+            Assert.Equal("Raum", room._Name);
+            var outline = ((HB_GeoRaum)room.GetGeoObject())._HullcurveGround.VertexList;
+            Assert.Equal(10, outline.Max(v => v.X) - outline.Min(v => v.X), 1);
+            Assert.Equal(4, room._WandList._InternalList.Count);
+            Directory.Delete(dir, true);
+        }
+
+        /// <summary>
+        /// The storey of the storey test: a 0.30 m masonry and a 0.20 m slab template, the outline
+        /// 10 x 8 m clicked, Escape, then corner and x direction clicked.
+        /// </summary>
+        private static void DrawStorey(Fachkonzept fk, string dir)
+        {
+            caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.CompleteProjectPath = Path.Combine(dir, "Plan.xml");
+            new norsaNo.OberbautenUI().EstablishConnection();
+            var layers = solsaBex.InterfaceModuleOBERBAUTEN3D._Instance;
+            Guid wall = layers.IF_CreateAndSaveMacro("Mauerwerk", new List<solsaBex.garvotor_interface_oberbauten3D_schicht> { new torviVik.GARVOTOR_Schicht("KS", "KS", 0.3) }).ID;
+            Guid slab = layers.IF_CreateAndSaveMacro("Decke", new List<solsaBex.garvotor_interface_oberbauten3D_schicht> { new torviVik.GARVOTOR_Schicht("Beton", "B", 0.2) }).ID;
+            fk.createGebaeude("Haus");
+            // The line tool as 021 runs it (the main window's panel for it stays out).
+            new ixderen.LineDataFunctions.baseModuleLineEdit().EstablishConnection();
+            AsUser(() => fk.createGeschoss("EG", 100, 2.75, wall, slab, HB_Geschoss.Ebene.EG, 0), 0, 0, 10, 0, 10, 8, 0, 8, 0, 0, double.NaN, double.NaN, 0, 0, 10, 0);
+        }
+
+        private static ProjectUI _ui;
+
+        /// <summary>
+        /// The user's clicks in the 2D graphic while the action runs; the project UI, which the
+        /// main window connects, is stood in for.
+        /// </summary>
+        private static void AsUser(Action action, params double[] clicks)
+        {
+            var field = typeof(caltaBex.projectManagermentUI).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            object before = field.GetValue(null);
+            field.SetValue(null, _ui = new ProjectUI());
+            try { lorlaVexTests.RunWithClicks(action, clicks); }
+            finally { field.SetValue(null, before); _ui.Window.Close(); }
+        }
+
+        /// <summary>The main window's right dock panel: a window that shows the module's panel.</summary>
         private class ProjectUI : caltaBex.projectManagermentUI
         {
+            public readonly Form Window = new Form { Width = 300, Height = 500, StartPosition = FormStartPosition.Manual, Left = 900 };
+            public Control Panel;
             public override alveRo.Control3D GetMainView3D() { return null; }
+            public override void AddControlToRightDockpanel(object control, string caption)
+            {
+                Window.Controls.Clear();
+                Window.Controls.Add(Panel = (Control)control);
+                Panel.Dock = DockStyle.Fill;
+                Window.Text = caption;
+                Window.Show();
+            }
         }
     }
 }

@@ -246,7 +246,7 @@ namespace Program.Tests
         internal static void Clicks(Func<lorlaZa.SkiaGraphicDataView> getView, Action function, params double[] worldXY)
         {
             int next = 0;
-            bool moved = false;
+            int moved = 0;
             using (var timer = new System.Windows.Forms.Timer { Interval = 150 })
             {
                 timer.Tick += (s, e) =>
@@ -268,11 +268,14 @@ namespace Program.Tests
                     }
                     view.TransformIN(ref x, ref y);
                     var args = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, (int)Math.Round(x), (int)Math.Round(y), 0);
-                    // The object under the cursor is found while moving; the click follows on the next tick.
-                    if (!moved) { view.PerformEventMouseMove(args); moved = true; return; }
+                    // The object under the cursor is found in the background after the move; the
+                    // click follows three ticks later, once that pass has answered (on a busy machine
+                    // it takes more than one tick).
+                    if (moved == 0) view.PerformEventMouseMove(args);
+                    if (++moved < 4) return;
                     view.PerformEventMouseDown(args);
                     view.PerformEventMouseUp(args);
-                    moved = false;
+                    moved = 0;
                     next += 2;
                 };
                 timer.Start();

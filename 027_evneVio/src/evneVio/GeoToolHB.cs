@@ -3670,13 +3670,13 @@ namespace evneVio
         public static bool isPointInsideOrOnPolyline(CommonDataNamedLine line, GeoPoint point, double toleranceRange = 0)
         {
             GeoTool.SideDef side = GeoTool.SideDef.SideMiddle;
-            // The side is read from the closest position on the outline: inside is left of a
-            // clockwise outline and right of a counter-clockwise one. If that test says no, the
+            // The side is read from the closest position on the outline: inside is right of a
+            // clockwise outline and left of a counter-clockwise one. If that test says no, the
             // point may still lie on an edge within the tolerance, or exactly on a vertex.
             if (isNamedLineClockwise(line))
             {
                 GeoPoint3D? result = getPointOnAxis(line, point.X, point.Y, out side);
-                if (side == GeoTool.SideDef.SideLeft)
+                if (side == GeoTool.SideDef.SideRight)
                 {
                     return true;
                 }
@@ -3684,7 +3684,7 @@ namespace evneVio
             else
             {
                 GeoPoint3D? result = getPointOnAxis(line, point.X, point.Y, out side);
-                if (side == GeoTool.SideDef.SideRight)
+                if (side == GeoTool.SideDef.SideLeft)
                 {
                     return true;
                 }
