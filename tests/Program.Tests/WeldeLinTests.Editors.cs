@@ -85,7 +85,7 @@ namespace Program.Tests
 
         /// <summary>
         /// Job 8: a user formula on a pipe is resolved with the pipe's own values, named by their
-        /// variable names (here its length), through the module's formula manager.
+        /// variable names (here its length), through the module's formula manager, and evaluated.
         /// </summary>
         [Fact]
         public void UserFormula_ResolvedWithPipeLength()
@@ -95,6 +95,44 @@ namespace Program.Tests
             var formula = (GARVOTOR_UserFormula)pipe.FormulaManager.CreateUserFormula("haltungslaenge*2");
             Assert.True(pipe.FormulaManager.TestFormula(formula, out string message), message);
             Assert.Equal("40*2", formula.GetDissolvedFormulaText());
+            Assert.Equal(80, formula.Result);
+        }
+
+        /// <summary>
+        /// Job 1: a pipe of the net opened in the pipe editor (edit pipe) takes its new profile and
+        /// is entered in the pipe catalogue; its manhole edited afterwards (a manhole with pipes)
+        /// carries the pipe's gradient with it.
+        /// </summary>
+        [Fact]
+        public void PipeEditor_EditedPipeAndItsManhole()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            GarvotorSchacht e1 = Manhole("E1", 0, 100), e2 = Manhole("E2", 30, 100.3);
+            e1.Schachtmitte.Y = e2.Schachtmitte.Y = 5;
+            GarvotorHaltung pipe = Pipe(e1, e2);
+            Assert.Empty(Dialogs.Answer(() =>
+            {
+                kanalUserInterface._Instance.LocPipe = pipe;
+                kanalUserInterface._Instance.editPipe();
+                Form form = Application.OpenForms.OfType<frmEditPipeDX>().Single();
+                Enter(form, "textBoxMaterial", "PVC", "textBoxWidth", "400", "textBoxHigth", "400");
+                ((DevExpress.XtraEditors.SimpleButton)Field(form, "buttonSave")).PerformClick();
+                Assert.False(form.Visible);
+                System.Data.DataRow row = clsPipeTools.getPipeValuesByID(pipe.PipeID);
+                Assert.Equal(new object[] { "PVC", 400.0, 400.0 }, new[] { row["Material"], row["Breite"], row["Hoehe"] });
+
+                kanalUserInterface._Instance.CurrentManhole = e2;
+                kanalUserInterface._Instance.EditCurrentManhole();
+                Form manholeForm = Application.OpenForms.OfType<frmEditSchachtDX>().Single();
+                // The test's manholes have no cover yet: it is entered with the new bottom.
+                ((DevExpress.XtraEditors.CheckEdit)Field(manholeForm, "cBisAutomaticFall")).Checked = true;
+                Enter(manholeForm, "textBoxDX", "30", "textBoxDY", "5", "textBoxDZ", "102,8", "textBoxSZ", "100,6");
+                ((DevExpress.XtraEditors.SimpleButton)Field(manholeForm, "buttonSave")).PerformClick();
+            }));
+            Assert.Equal(400, pipe.Breite);
+            Assert.Equal(100.6, e2.Schachtmitte.Z, 3);
+            Assert.Equal(-20, pipe.HaltungsGefaellePromille, 3);
         }
     }
 }

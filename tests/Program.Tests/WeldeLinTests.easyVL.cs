@@ -15,9 +15,9 @@ namespace Program.Tests
     {
         /// <summary>
         /// Jobs of 006 brisaVia (easyVL, supply pipes), run through the module's Fachkonzept as the
-        /// ribbon xRibbonVersorgungsleitungen_Funktionen calls it. The main window's user-interface
-        /// classes (012) are not part of 006: the module's Fachkonzept and the base line editor
-        /// stand in for their user-interface subclasses.
+        /// ribbon xRibbonVersorgungsleitungen_Funktionen calls it: the main window's module connection
+        /// (012's VL_ModuleConnection, registered as the main window does); the base line editor
+        /// stands in for its user-interface subclass.
         /// </summary>
         [Collection("WeldeLin")]
         public partial class easyVL : IDisposable
@@ -49,7 +49,7 @@ namespace Program.Tests
                 if (ixderen.LineDataFunctions.baseModuleLineEdit._Instance == null)
                     ixderen.LineDataFunctions.baseModuleLineEdit._Instance = new ixderen.LineDataFunctions.baseModuleLineEdit();
                 if (fennoNor.fenreNo.ImplementationContainer<Fachkonzept>.Instance.Implementation == null)
-                    fennoNor.fenreNo.ImplementationContainer<Fachkonzept>.Instance.SetImplementationInstance(new Fachkonzept());
+                    fennoNor.fenreNo.ImplementationContainer<Fachkonzept>.Instance.SetImplementationInstance(new lorsaTra.easyVL.VL_ModuleConnection());
             }
 
             public void Dispose()
@@ -183,6 +183,30 @@ namespace Program.Tests
                 // The pipe runs along x from (0, 0): the outline spans 9..11 along it, +-0.75 across.
                 GeometrieManager.GeoExtents outline = pit.GetExtents();
                 Assert.Equal(new[] { 9, -0.75, 11, 0.75 }, new[] { outline.MinPoint.X, outline.MinPoint.Y, outline.MaxPoint.X, outline.MaxPoint.Y }.Select(v => Math.Round(v, 3)));
+            }
+
+            /// <summary>
+            /// Job 9, DA11 export: the ribbon's DA11 export (the global export of all modules) hands
+            /// the supply pipe module its part: its filter window (the main window's module
+            /// connection) opens within the export options, and the export goes on to its
+            /// quantities. No position is linked here, so no quantity line is written.
+            /// </summary>
+            [Fact]
+            public void SupplyPipe_DA11Export_ModuleFilterShown()
+            {
+                WithTypePE200(NewPipe("VL 7"));
+                var confirmed = new HashSet<Form>();
+                bool filterShown = false;
+                var shown = Dialogs.Answer(() => caltaBex.projectManagermentInterface._Instance.StartGlobalExportDA11(false, false), f =>
+                {
+                    filterShown |= Dialogs.All(f).Any(c => c is lorsaTra.easyVL.xctrlEasyVLPrintOptions);
+                    // The export options and the module's filter are confirmed, once each; the questions closed.
+                    var ok = Dialogs.All(f).FirstOrDefault(c => c.Name == "butOK" || c.Name == "simpleButtonOK");
+                    if (ok == null) f.Close();
+                    else if (confirmed.Add(f)) f.BeginInvoke((Action)(() => ((DevExpress.XtraEditors.SimpleButton)ok).PerformClick()));
+                }, false);
+                Assert.True(filterShown);
+                Assert.Contains(shown, t => t.StartsWith("Information|Es wurden keine Mensendaten erzeugt."));
             }
         }
     }

@@ -331,6 +331,16 @@ namespace WeldeLin
             id = dtOptionsPipeList.Columns.Add("isHaus", typeof(bool));
             id = dtOptionsPipeList.Columns.Add("MaxStepForm", typeof(Double));
             id = dtOptionsPipeList.Columns.Add("Art", typeof(String));
+            // The catalogue columns that AddPipeToList writes and clsPipeTools selects on.
+            id = dtOptionsPipeList.Columns.Add("ID", typeof(System.Int32));
+            id = dtOptionsPipeList.Columns.Add("Material", typeof(System.String));
+            id = dtOptionsPipeList.Columns.Add("Typ", typeof(System.String));
+            id = dtOptionsPipeList.Columns.Add("Breite", typeof(Double));
+            id = dtOptionsPipeList.Columns.Add("Hoehe", typeof(Double));
+            id = dtOptionsPipeList.Columns.Add("wstKaempf", typeof(Double));
+            id = dtOptionsPipeList.Columns.Add("wstSo", typeof(Double));
+            id = dtOptionsPipeList.Columns.Add("wstSch", typeof(Double));
+            id = dtOptionsPipeList.Columns.Add("pipeType", typeof(String));
             dtOptionsPipeList.TableName = "dtPipelists";
             // A handler is added each time this code runs; the guard at the top keeps that to one
             // for each instance.

@@ -1588,9 +1588,10 @@ namespace callator
                             }
                         }
                         break;
-                    //string formula; a plain value line (ZEILE) holds its formula text too
+                    //string formula; a plain value line (ZEILE) and a user formula ("06", its text closed by "=") hold their formula text too
                     case "91":
                     case AKTIVEFORMEL.ZEILE:
+                    case "06":
                         {
                             //calculate the result without the addet elements
                             if (strValue.Contains(";(") == true)
@@ -1598,7 +1599,7 @@ namespace callator
                                 return false;
                             }
                             else
-                                if (Parser.TryEvaluate(strValue.Replace(";", ""), out double dResult))
+                                if (Parser.TryEvaluate(strValue.Replace(";", "").TrimEnd('='), out double dResult))
                             {
                                 firstResult = dResult;
                             }

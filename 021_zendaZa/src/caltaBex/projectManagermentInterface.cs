@@ -562,18 +562,28 @@ namespace caltaBex
                 {
                     return false;
                 }
+                // Each module with data prepares its part of the export (its filter options).
+                foreach (var module in ModuleList.Where(m => m.PerformHasDataForExportDA11()).ToList())
+                {
+                    if (!module.PrepareDA11_Export()) return false;
+                }
             }
 
             return true;
         }
 
         /// <summary>
-        /// The DA11 lines are built first, the locations are exported only in onlyOrte mode, and
+        /// The modules with data add their quantities, the DA11 lines are built, the locations are exported only in onlyOrte mode, and
         /// then the billing period is closed. All projects are saved afterwards, so this method
         /// always returns true whatever the step results are.
         /// </summary>
         public bool PerformPartExportDA11(bool onlyOrte)
         {
+            // The modules with data hand their quantities to the export first.
+            foreach (var module in ModuleList.Where(m => !onlyOrte && m.PerformHasDataForExportDA11()).ToList())
+            {
+                module.PerformDA11_Export();
+            }
             exportD11._Instance.createGM_DA11Lines();
             
             if (onlyOrte)
