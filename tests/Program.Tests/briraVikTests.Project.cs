@@ -4,6 +4,7 @@ using System.Linq;
 using bridaVik;
 using bridaVik.DataStructures;
 using caltaBex;
+using GeometrieManager;
 using solsaBex;
 using Xunit;
 
@@ -32,9 +33,11 @@ namespace Program.Tests
                 torviVik.GARVOTOR_Oberbauten._Instance.IF_CallDummyFunction();
                 pelsaBex.Mengenerfassung.Baustelle._Instance.IF_CallDummyFunction();
                 welreVex.garvotor_pointCloudConnection.pointCloudConnection.Instance.IF_RegisterModule();
-                welreVex.garvotor_pointCloudConnection.pointCloudConnection.Instance.PerformRefreshAfterLoading();
+                // As the main window starts a new project: each module makes its root node.
+                project.PerformCreateNewProject();
                 InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(10, 100), "Gelaende", "11", 10, 0, true);
                 Assert.Empty(Dialogs.Answer(() => Assert.True(project.PerformSaveProject())));
+                LetGoOfVolumeGroups();
 
                 MasterProject loaded = projectManagermentInterface._Instance.CreateNewMasterproject();
                 loaded.CompleteProjectPath = project.CompleteProjectPath;
@@ -52,6 +55,16 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// Before a project is loaded as into a fresh process: the volume groups that the project
+        /// file carries (those of earlier tests too) let go of their IDs.
+        /// </summary>
+        private static void LetGoOfVolumeGroups()
+        {
+            foreach (var group in zendaZa.VolumeObjectStorage.Default.Groupings.EnumerateAllNodes())
+                telsaLor.GlobalGUIDReferenceTool._Instance.DeleteOriginalByKey(group.Guid);
+        }
+
+        /// <summary>
         /// The first refresh of a new project's tree (as a module's complete refresh starts it
         /// after the program's start-up): the symbol, dimension and point sources add their own
         /// nodes to the root while it is walked.
@@ -65,6 +78,49 @@ namespace Program.Tests
 
             Assert.Contains(project.ProjectNodeData.ProjectRootNode.SubObjectList, n => n.Typename == "Symbole" && n.InternalObject == project.SymbolSource);
             Assert.Contains(project.ProjectNodeData.ProjectRootNode.SubObjectList, n => n.Typename == "Messungen" && n.InternalObject == project.MeasureSource);
+        }
+
+        /// <summary>
+        /// Job 10: a GM area saved with the project and loaded back into a new project, as the
+        /// project manager saves and loads.
+        /// </summary>
+        [Fact]
+        public void Gm_AreaSavedAndLoadedWithProject()
+        {
+            MasterProject project = NewProject();
+            string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "briraVik_" + Guid.NewGuid().ToString("N"))).FullName;
+            project.CompleteProjectPath = Path.Combine(dir, "Plan.xml");
+            using (new Installation(dir))
+            {
+                if (ObreDex.StyleManagement._Instance == null) ObreDex.StyleManagement.SetInstance(new ObreDex.StyleManagement());
+                jalraLia.SurfaceConnection_Module.Instance.IF_CallDummyFunction();
+                torviVik.GARVOTOR_Oberbauten._Instance.IF_CallDummyFunction();
+                pelsaBex.Mengenerfassung.Baustelle._Instance.IF_CallDummyFunction();
+                welreVex.garvotor_pointCloudConnection.pointCloudConnection.Instance.IF_RegisterModule();
+                calvaTec.gmModuleInterface._Instance.IF_CallDummyFunction();
+                InterfaceModuleGM._Instance.IF_RegisterModule();
+                new calvaTec.gmModuleUI().EstablishConnection();
+                // As the main window starts a new project: each module makes its root node.
+                project.PerformCreateNewProject();
+                var outline = new GeoObjectPolyline3D();
+                outline.AddPoint(0, 0, 100); outline.AddPoint(8, 0, 100); outline.AddPoint(8, 5, 100); outline.AddPoint(0, 5, 100);
+                var area = calvaTec.gmModuleInterface._Instance.IF_CreateArea(outline, "Pflaster", "");
+                Assert.Empty(Dialogs.Answer(() => Assert.True(project.PerformSaveProject())));
+                // Loaded as into a fresh process: the saved area's ID is let go.
+                telsaLor.GlobalGUIDReferenceTool._Instance.DeleteOriginalByKey(area.GetID().GetGUID());
+                LetGoOfVolumeGroups();
+
+                MasterProject loaded = projectManagermentInterface._Instance.CreateNewMasterproject();
+                loaded.CompleteProjectPath = project.CompleteProjectPath;
+                calvaTec.gmModuleInterface._Instance.PerformRefreshAfterLoading();
+                Assert.Empty(calvaTec.gmModuleInterface._Instance.GetCompleteObjectList(false));
+                Assert.Empty(Dialogs.Answer(() => Assert.True(loaded.PerformLoadProject())));
+                calvaTec.gmModuleInterface._Instance.PerformRefreshAfterLoading();
+            }
+
+            var read = (calvaTec.DataStructures.gmObjectArea)calvaTec.gmModuleInterface._Instance.GetCompleteObjectList(false).Single();
+            Assert.Equal(40.0, read.CalculatedArea, 3);
+            Directory.Delete(dir, true);
         }
     }
 }

@@ -174,14 +174,10 @@ namespace Program.Tests
         [Fact]
         public void Gm_CreateAreaThroughModuleInterface_Da11Export()
         {
-            NewProject();
             string dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "briraVik_" + Guid.NewGuid().ToString("N"))).FullName;
-            // The module reads its options from the installation's configuration folder.
             using var installation = new Installation(dir);
-            calvaTec.gmModuleInterface._Instance.IF_CallDummyFunction();
-            InterfaceModuleGM._Instance.IF_RegisterModule();
             // The module's own UI class, without 012's dialogs (no position is asked for).
-            new calvaTec.gmModuleUI().EstablishConnection();
+            NewGmProject();
             var outline = new GeoObjectPolyline3D();
             outline.AddPoint(0, 0, 100); outline.AddPoint(8, 0, 100); outline.AddPoint(8, 5, 100); outline.AddPoint(0, 5, 100);
 
@@ -206,7 +202,7 @@ namespace Program.Tests
 
         /// <summary>
         /// Job 8 and 10: an easyOD surface defined as the ribbon defines it, with four points,
-        /// computed to its terrain model, exported as REB, then saved and loaded.
+        /// computed to its terrain model, exported as REB and CSV, then saved and loaded.
         /// </summary>
         [Fact]
         public void Od_SurfaceDefinedComputed_RebExport_SaveLoad()
@@ -247,6 +243,9 @@ namespace Program.Tests
             string[] reb = File.ReadAllLines(Path.Combine(dir, "platz.reb"));
             Assert.Contains(reb, l => l.EndsWith("      4      10000     10000    104000"));
             Assert.Equal(2, reb.Count(l => l.StartsWith("P$D     51")));
+            // The CSV export as the ribbon calls it: name;x;y;z per point, in the program's numbers.
+            ChooseFileInDialogs(Path.Combine(dir, "platz.csv"), TorlaVia.Fachkonzept._Instance.exportCSV);
+            Assert.Contains("3;0;10;102", File.ReadAllLines(Path.Combine(dir, "platz.csv")));
 
             string file = Path.Combine(dir, "Oberflaechen.xml");
             TorlaVia.Fachkonzept._Instance.SaveProject(file);

@@ -1437,7 +1437,7 @@ namespace LanbeTec
                 string strX, strY, strZ;
                 // Values are written with the current culture's number format and separated by
                 // semicolons.
-                System.IO.StreamWriter sw = new System.IO.StreamWriter(filePath, false, System.Text.Encoding.GetEncoding("iso8859-9"));
+                System.IO.StreamWriter sw = new System.IO.StreamWriter(filePath, false, System.Text.Encoding.GetEncoding("iso-8859-9"));
                 foreach (GARVOTOR_SurfacePoint P in this._SurfacePointList.Values)
                 {
                     strX = string.Format("{0}", P._PositionX);

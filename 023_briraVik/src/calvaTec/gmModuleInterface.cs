@@ -1093,7 +1093,7 @@ namespace calvaTec
 
         public override void PerformRefreshAfterLoading()
         {
-            LoadRootNode();
+            ClearAllData();
             callator.exportD11._Instance.setPrecision(_Instance._InternalOptions.getDA11DecimalPlaces());
 
             if (PerformReassignmentOfSubtractObjects)
