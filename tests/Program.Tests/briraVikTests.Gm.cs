@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using calvaTec;
 using calvaTec.DataStructures;
 using GeometrieManager;
@@ -35,7 +36,7 @@ namespace Program.Tests
 
         /// <summary>
         /// Job 6, undo: a deleted area lies in the module's recycle bin and is restored from it
-        /// into the module's list.
+        /// into the module's list, in the recycle-bin window of the ribbon's "Papierkorb".
         /// </summary>
         [Fact]
         public void Gm_DeletedAreaRestoredFromRecycleBin()
@@ -48,7 +49,15 @@ namespace Program.Tests
             // functions, the base ones, answer no question).
             gmModuleUI._Instance.RemoveWorkObject(gmModuleInterface._Instance.GetWorkObject(area));
             Assert.Empty(gmModuleInterface._Instance.GetCompleteObjectList());
-            Assert.True(garvotor_gmUndoTool.Instance.RestoreLastItemByID(area.IF_GetGuid()));
+            Dialogs.Answer(() => new lorsaTra.easyGM.LocalGmModuleUI().ShowUndoDialog(), form =>
+            {
+                var list = Dialogs.All(form).OfType<System.Windows.Forms.ListBox>().Single();
+                Assert.Equal(1, list.Items.Count);
+                list.SelectedIndex = 0;
+                Dialogs.All(form).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Name == "buttonRestore").PerformClick();
+                Assert.Equal(0, list.Items.Count);
+                form.Close();
+            });
 
             var restored = (gmObjectArea)Assert.Single(gmModuleInterface._Instance.GetCompleteObjectList());
             Assert.Equal(40.0, restored.CalculatedArea, 3);
