@@ -13,7 +13,7 @@ namespace Program.Tests
     /// Jobs of 027 evneVio (building shell easyRB/HB), run through the module's Fachkonzept as the
     /// ribbon xRibbonHB calls it; outlines are clicked in a 2D graphic (lorlaVexTests.RunWithClicks).
     /// </summary>
-    public class evneVioTests : IClassFixture<lorlaVexTests.GraphicWindow>
+    public partial class evneVioTests : IClassFixture<lorlaVexTests.GraphicWindow>
     {
         /// <summary>
         /// Starts the project manager and the base module, registers the building module as the

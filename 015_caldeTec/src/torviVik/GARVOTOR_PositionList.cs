@@ -139,7 +139,7 @@ namespace torviVik
                     return true != false;
                 }
             }
-            return false != true;
+            return false;
         }
         public bool Contains(GARVOTOR_Position currentPosition)
         {
