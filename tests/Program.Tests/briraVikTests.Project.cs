@@ -16,6 +16,20 @@ namespace Program.Tests
     public partial class briraVikTests
     {
         /// <summary>
+        /// The modules whose data every project file carries, started as the main window starts
+        /// them, then a new project as the main window starts it (each module makes its root node).
+        /// </summary>
+        private static void StartProjectFileModules(MasterProject project)
+        {
+            if (ObreDex.StyleManagement._Instance == null) ObreDex.StyleManagement.SetInstance(new ObreDex.StyleManagement());
+            jalraLia.SurfaceConnection_Module.Instance.IF_CallDummyFunction();
+            torviVik.GARVOTOR_Oberbauten._Instance.IF_CallDummyFunction();
+            pelsaBex.Mengenerfassung.Baustelle._Instance.IF_CallDummyFunction();
+            welreVex.garvotor_pointCloudConnection.pointCloudConnection.Instance.IF_RegisterModule();
+            project.PerformCreateNewProject();
+        }
+
+        /// <summary>
         /// Job 10: a horizon saved with the project and loaded back into a new project, as the
         /// project manager saves and loads (with the modules whose data every project file carries,
         /// started as the main window starts them).
@@ -28,13 +42,7 @@ namespace Program.Tests
             project.CompleteProjectPath = Path.Combine(dir, "Plan.xml");
             using (new Installation(dir))
             {
-                if (ObreDex.StyleManagement._Instance == null) ObreDex.StyleManagement.SetInstance(new ObreDex.StyleManagement());
-                jalraLia.SurfaceConnection_Module.Instance.IF_CallDummyFunction();
-                torviVik.GARVOTOR_Oberbauten._Instance.IF_CallDummyFunction();
-                pelsaBex.Mengenerfassung.Baustelle._Instance.IF_CallDummyFunction();
-                welreVex.garvotor_pointCloudConnection.pointCloudConnection.Instance.IF_RegisterModule();
-                // As the main window starts a new project: each module makes its root node.
-                project.PerformCreateNewProject();
+                StartProjectFileModules(project);
                 InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(10, 100), "Gelaende", "11", 10, 0, true);
                 Assert.Empty(Dialogs.Answer(() => Assert.True(project.PerformSaveProject())));
                 LetGoOfVolumeGroups();
@@ -92,16 +100,10 @@ namespace Program.Tests
             project.CompleteProjectPath = Path.Combine(dir, "Plan.xml");
             using (new Installation(dir))
             {
-                if (ObreDex.StyleManagement._Instance == null) ObreDex.StyleManagement.SetInstance(new ObreDex.StyleManagement());
-                jalraLia.SurfaceConnection_Module.Instance.IF_CallDummyFunction();
-                torviVik.GARVOTOR_Oberbauten._Instance.IF_CallDummyFunction();
-                pelsaBex.Mengenerfassung.Baustelle._Instance.IF_CallDummyFunction();
-                welreVex.garvotor_pointCloudConnection.pointCloudConnection.Instance.IF_RegisterModule();
                 calvaTec.gmModuleInterface._Instance.IF_CallDummyFunction();
                 InterfaceModuleGM._Instance.IF_RegisterModule();
                 new calvaTec.gmModuleUI().EstablishConnection();
-                // As the main window starts a new project: each module makes its root node.
-                project.PerformCreateNewProject();
+                StartProjectFileModules(project);
                 var outline = new GeoObjectPolyline3D();
                 outline.AddPoint(0, 0, 100); outline.AddPoint(8, 0, 100); outline.AddPoint(8, 5, 100); outline.AddPoint(0, 5, 100);
                 var area = calvaTec.gmModuleInterface._Instance.IF_CreateArea(outline, "Pflaster", "");
