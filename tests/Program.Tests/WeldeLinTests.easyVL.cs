@@ -48,6 +48,9 @@ namespace Program.Tests
                 }
                 if (ixderen.LineDataFunctions.baseModuleLineEdit._Instance == null)
                     ixderen.LineDataFunctions.baseModuleLineEdit._Instance = new ixderen.LineDataFunctions.baseModuleLineEdit();
+                // The main window binds the long-section tool to its window before the module starts.
+                if (fennoNor.fenreNo.ImplementationContainer<ProfilePipeEditTool>.Instance.Implementation == null)
+                    fennoNor.fenreNo.ImplementationContainer<ProfilePipeEditTool>.Instance.SetImplementationInstance(new lorsaTra.easyVL.ProfilePipeEditToolUI());
                 if (fennoNor.fenreNo.ImplementationContainer<Fachkonzept>.Instance.Implementation == null)
                     fennoNor.fenreNo.ImplementationContainer<Fachkonzept>.Instance.SetImplementationInstance(new lorsaTra.easyVL.VL_ModuleConnection());
             }

@@ -148,8 +148,8 @@ namespace lorsaTra.easyVL
 
         private void initializeGridValues()
         {
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.StationValue)].Caption = ConstantHelper.Station;
-            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.StationValue)].VisibleIndex = 1;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.DisplayStationValue)].Caption = ConstantHelper.Station;
+            this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.DisplayStationValue)].VisibleIndex = 1;
 
             this.gridViewLaengsschnitt.Columns[nameof(ProfileSupplyPipeStation.minCommon)].Visible = false;
 
@@ -210,7 +210,7 @@ namespace lorsaTra.easyVL
             GridView view = (GridView)sender;
             // Station and height are read only here; they are shaded grey in RowCellStyle to
             // match.
-            if (view.FocusedColumn.FieldName == nameof(ProfileSupplyPipeStation.StationValue) ||
+            if (view.FocusedColumn.FieldName == nameof(ProfileSupplyPipeStation.DisplayStationValue) ||
                 view.FocusedColumn.FieldName == nameof(ProfileSupplyPipeStation.Height))
             {
                 e.Cancel = true;
@@ -335,7 +335,7 @@ namespace lorsaTra.easyVL
 
         private void gridViewLaengsschnitt_RowCellStyle(object sender, RowCellStyleEventArgs e)
         {
-            if (e.Column.FieldName == nameof(ProfileSupplyPipeStation.StationValue) ||
+            if (e.Column.FieldName == nameof(ProfileSupplyPipeStation.DisplayStationValue) ||
                 e.Column.FieldName == nameof(ProfileSupplyPipeStation.Height))
             {
                 e.Appearance.BackColor = Color.LightGray;
