@@ -12,12 +12,20 @@ namespace Program.Tests
         {
             /// <summary>
             /// Job 9, multi-utility trench: a range entered in the multi-utility window (stations 5
-            /// to 15 of the pipe) is stored on the pipe, its trench as wide as the pipe's own.
+            /// to 15 of the pipe) is stored on the pipe, its trench as wide as the pipe's own; a
+            /// second pipe 3 m beside it, picked in the graphic, is laid in that range.
             /// </summary>
             [Fact]
             public void MultiUtilityTrench_RangeEntered()
             {
                 SupplyPipe pipe = NewPipe("VL 7");
+                Fachkonzept._Instance.CreatePipe("VL 12", "", 1.2, "<Keine>", new System.Collections.Generic.List<torvaRel.CommonDataNamedPoint> { new torvaRel.CommonDataNamedPoint(0, 3, 100), new torvaRel.CommonDataNamedPoint(30, 3, 100) });
+                SupplyPipe second = SupplyPipes._Instance.GetPipeByName("VL 12");
+                // Pipes are drawn, and so can be picked, once they have a pipe type.
+                WithTypePE200(pipe);
+                WithTypePE200(second);
+                SupplyPipeModuleInterface._Instance.PerformRefreshLocalGraphic();
+                caltaBex.projectManagermentInterface._Instance.UpdateModuleRuntimeState(SupplyPipeModuleInterface._Instance);
                 Fachkonzept._Instance.SetCurrentObject(pipe, refreshAll: false);
                 Assert.Empty(Dialogs.Answer(() =>
                 {
@@ -32,11 +40,17 @@ namespace Program.Tests
                     stations[0].Text = "5";
                     stations[1].Text = "15";
                     Dialogs.All(range).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Text == "OK").PerformClick();
+                    lorlaVexTests.RunWithClicks(((DevExpress.XtraEditors.SimpleButton)Field(form, "bPickSecondary")).PerformClick, 10, 3);
+                    Enter(form, "tBdistHor", "3", "tBDistVert", "0");
+                    ((DevExpress.XtraBars.BarButtonItem)typeof(frmMehrsparten).GetField("barButtonItemLeitungAnlegen", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form)).PerformClick();
                     form.Close();
                 }));
                 multiPitRangeDef stored = pipe.RangeListContainer.mehrspartenListe.Single();
                 Assert.Equal(new[] { 5.0, 15 }, new[] { stored.StartStationMain.StationValue, stored.EndStationMain.StationValue });
                 Assert.Equal(pipe._GrabenbreiteM / 2, stored.getWidth().leftWidth, 6);
+                pipeLink link = stored.LinkList.Single();
+                Assert.Same(second, link.SecondaryPipe);
+                Assert.Equal(new[] { 3.0, 5, 15 }, new[] { link.DistHorizontal, link.StartStatSecond.StationValue, link.EndStatSecond.StationValue }.Select(v => System.Math.Round(v, 3)));
             }
         }
     }

@@ -247,7 +247,7 @@ namespace brisaVia {
 
             // Diameter values are divided by 1000 into drawing units, with the wall counted on
             // both sides. For example, inner 100 and wall 5 give (100 + 10) / 1000 = 0.11.
-            return (spoOriginal.InnerDiameter.Value + (spoOriginal.WallThickness.Value * 2)) / 1000;
+            return (spoOriginal.InnerDiameter.Value + (spoOriginal.WallThickness.Value * 2)) / 1000.0;
         }
 
         public CommonDataNamedLine CreateSoilLine() {

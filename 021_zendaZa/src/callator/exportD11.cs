@@ -119,7 +119,7 @@ private int lineCounter3D = 0;
 
         private static exportD11 _instance = null;
 
-        public static string d11Format = "0.000";
+        public static string d11Format = "{0:0.000}";
 
         // Formula column of 3D line and point lines, and the separator inside their comments
         public const string PLACEHOLDER_FOR_PAGENUMBER = "00";
@@ -873,15 +873,15 @@ private int lineCounter3D = 0;
         }
         /// <summary>
         /// The D11 format has intD11Precision fixed decimals followed by four optional ones. For
-        /// precision 3 this gives "0.000####", so 1.5 prints as 1.500 and 1.23456 as 1.23456.
+        /// precision 3 this gives "{0:0.000####}", so 1.5 prints as 1.500 and 1.23456 as 1.23456.
         /// </summary>
         public void setD11Precision()
         {
-            d11Format = "0.";
+            d11Format = "{0:0.";
             d11Format = d11Format.PadRight(d11Format.Length + intD11Precision, '0');
 
 
-            d11Format += "####";
+            d11Format += "####}";
         }
 
 

@@ -339,7 +339,7 @@ namespace callator
         /// </summary>
         public string getDA11Formula91(double totalValue, bool isArea, string name, bool createComment = false)
         {
-            string specDigits = "{0:" + exportD11.d11Format + "}";
+            string specDigits = exportD11.d11Format;
             // Values are rounded to three places before formatting, e.g. 12.34567 becomes 12.346.
             totalValue = IF.CommercialRound(totalValue, 3);
 

@@ -1,0 +1,59 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using brisaVia;
+using Xunit;
+
+namespace Program.Tests
+{
+    public partial class WeldeLinTests
+    {
+        public partial class easyVL
+        {
+            /// <summary>
+            /// Job 9, fittings: the ribbon's new-fitting panel (the main window docks it on the
+            /// right) places a fitting of a type made for the pipe's type at station 10, 0.5 m
+            /// beside the pipe, turned 100 gon.
+            /// </summary>
+            [Fact]
+            public void Fitting_PlacedOnPipeAtStation()
+            {
+                SupplyPipe pipe = NewPipe("VL 9");
+                WithTypePE200(pipe);
+                Fachkonzept._Instance._IPT.InstallationPartTypeList["S1"] = new InstallationPartType("S1", "Schieber", "PE200", "", "");
+                Fachkonzept._Instance.SetCurrentObject(pipe, refreshAll: false);
+                FieldInfo ui = typeof(caltaBex.projectManagermentUI).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static);
+                object before = ui.GetValue(null);
+                var dock = new DockUI();
+                ui.SetValue(null, dock);
+                try
+                {
+                    Assert.Empty(Dialogs.Answer(() =>
+                    {
+                        Fachkonzept._Instance.ShowNewInstallationPart();
+                        Enter(dock.Host, "comboBoxEditTyp", "Schieber", "textEditStation", "10", "textEditAbstand", "0,5", "textEditWinkel", "100");
+                        ((DevExpress.XtraEditors.SimpleButton)Field(dock.Host, "simpleButtonOK")).PerformClick();
+                    }));
+                }
+                finally
+                {
+                    ui.SetValue(null, before);
+                    dock.Host.Close();
+                }
+                InstallationPart part = pipe.DictOfInstallationParts.Values.Single();
+                Assert.Equal(Math.PI / 2, part._Rotation, 6);
+                GeometrieManager.GeoPoint3D p = part.GetCenterPointAndStationPoint(pipe, out GeometrieManager.GeoPoint3D onAxis);
+                Assert.Equal(new[] { 10, 0, 10, 0.5 }, new[] { onAxis.X, onAxis.Y, p.X, Math.Abs(p.Y) }.Select(v => Math.Round(v, 3)));
+            }
+
+            /// <summary>The main window's right dock panel: the panel shown in a window of its own.</summary>
+            private class DockUI : caltaBex.projectManagermentUI
+            {
+                public readonly Form Host = new Form();
+                public override void AddControlToRightDockpanel(object control, string caption) { Host.Controls.Add((Control)control); Host.Show(); }
+                public override alveRo.Control3D GetMainView3D() { return null; }
+            }
+        }
+    }
+}
