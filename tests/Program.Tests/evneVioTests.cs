@@ -17,9 +17,10 @@ namespace Program.Tests
     {
         /// <summary>
         /// Starts the project manager and the base module, registers the building module as the
-        /// main window does (MainForm.7), gives the global graphic a view as the main window's
-        /// graphic control does, and makes a new project; the ribbon installs the module's Windows
-        /// Forms connection.
+        /// main window does (MainForm.7), makes a new project and gives the global graphic one
+        /// view, the clicking tests' window, as the main window's graphic control does (each view
+        /// redraws the modules on its own render task: two would fill the module's display list at
+        /// once and mix up its walls); the ribbon installs the module's Windows Forms connection.
         /// </summary>
         private static Fachkonzept StartModule()
         {
@@ -38,9 +39,9 @@ namespace Program.Tests
                 new BuildingModuleInterface();
                 BuildingModuleInterface._Instance.IF_RegisterModule();
             }
-            if (caltaBex.projectManagermentInterface._Instance.GraphicConnection.CurrentActiveDataView == null)
-                new lorlaZa.graphicControl2D().InitLocalGraphicModule(caltaBex.projectManagermentInterface._Instance.GraphicConnection);
             caltaBex.projectManagermentInterface._Instance.CreateNewMasterproject();
+            if (caltaBex.projectManagermentInterface._Instance.GraphicConnection.CurrentActiveDataView == null)
+                lorlaVexTests.RunWithClicks(() => { });
             // The graphic draws the new project's modules, which loads the module's node and its
             // options from the user configuration (found through the installation).
             using (new Installation()) BuildingModuleInterface._Instance.PerformRefreshLocalGraphic();

@@ -145,7 +145,7 @@ namespace evneVio
             {
                 CallDrawGrippointData();
 
-                currentFunction = CurrentFunctionDef.GetObjectGripData;
+                currentFunction = CurrentFunctionDef.ChangeObjectByGrip;
 
                 do
                 {
@@ -206,7 +206,7 @@ namespace evneVio
                             PerformGripClosing();
 
                             LoadAndCalculateInternalData(false);
-                            currentFunction = CurrentFunctionDef.GetObjectGripData;
+                            currentFunction = CurrentFunctionDef.ChangeObjectByGrip;
                             CalculateAndDrawHBData();
 
                             CallDrawGrippointData();
@@ -223,7 +223,7 @@ namespace evneVio
                             // Grip points are rebuilt after each move because the moved grip can
                             // change the positions of the others.
                             LoadAndCalculateInternalData(false);
-                            currentFunction = CurrentFunctionDef.GetObjectGripData;
+                            currentFunction = CurrentFunctionDef.ChangeObjectByGrip;
                             CalculateAndDrawHBData();
 
                             CallDrawGrippointData();
@@ -233,7 +233,7 @@ namespace evneVio
                             break;
                         }
                     }
-                    else if (Input == InputKind.InputCanceled) // break input with right
+                    else if (Input == InputKind.InputNothing || Input == InputKind.InputCanceled) // break input with right
                     {
                         PerformGripCancel();
                         break;

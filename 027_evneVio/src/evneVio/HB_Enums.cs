@@ -31,6 +31,7 @@ namespace evneVio
         GripEdit = 0,
         SizeEdit = 1,
         LineEdit = 2,
-        MoveEdit = 3,
+        // The walls' name for the ribbon's move/rotate edit.
+        MoveEdit = GripEdit,
     }
 }
