@@ -81,7 +81,8 @@ namespace lorsaTra
         public bool Register()
         {
             registered = true;
-            return RegisterHotKey(hWnd, id, 0, key);
+            // Mono's user32 (its support library) has no hotkeys: there the key is refused as taken.
+            try { return RegisterHotKey(hWnd, id, 0, key); } catch (EntryPointNotFoundException) { return false; }
         }
 
         /// <summary>
@@ -90,7 +91,7 @@ namespace lorsaTra
         public bool Unregister()
         {
             registered = false;
-            return UnregisterHotKey(hWnd, id);
+            try { return UnregisterHotKey(hWnd, id); } catch (EntryPointNotFoundException) { return false; }
         }
 
         public IntPtr WinFromPoint(Point pt)

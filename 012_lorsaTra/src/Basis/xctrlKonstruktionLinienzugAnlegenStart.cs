@@ -51,6 +51,8 @@ namespace lorsaTra.Basis
         /// </summary>
         private xctrlKonstruktionLinienzugAnlegenStart()
         {
+            // Under Mono reading Handle (RegisterKeyHandler) raises Load, which asks for _Instance.
+            _instance = this;
             InitializeComponent();
             UiExtensions.SetCheckButtonStyles(this);
             setIcons();

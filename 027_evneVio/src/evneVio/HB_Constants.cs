@@ -3,8 +3,9 @@ using System.IO;
 namespace evneVio
 {
     /// <summary>
-    /// Constants of the building module: vertex codes of the wall top edge and the folder of the
-    /// .hb files inside the project folder.
+    /// Constants of the building module: vertex codes of the wall top edge and where the .hb file
+    /// lies: in the project folder (the project path has no closing separator; nothing creates a
+    /// folder of its own for it).
     /// </summary>
     public static class HB_Constants
     {
@@ -16,6 +17,6 @@ namespace evneVio
         /// Code of a free top-edge vertex that may be moved alone.
         /// </summary>
         public const string vertexTypTopJust = torvaRel.CommonDataLineVertex.ObereOSberKante + "J";
-        public static readonly string HBPath = "HB" + Path.DirectorySeparatorChar;
+        public static readonly string HBPath = Path.DirectorySeparatorChar.ToString();
     }
 }

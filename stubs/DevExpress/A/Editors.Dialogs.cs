@@ -111,8 +111,13 @@ namespace DevExpress.XtraEditors
             {
                 content.Dock = DockStyle.Fill;
                 var host = new Panel { Dock = DockStyle.Fill, Padding = new Padding(8) };
+                // Mono raises VisibleChanged (as visible) when a control leaves its old parent, where
+                // .NET raises nothing: the content moves hidden and shows with the form.
+                bool move = content.Parent != null && content.Visible;
+                if (move) content.Visible = false;
                 host.Controls.Add(content);
                 Controls.Add(host);
+                if (move) content.Visible = true;
                 Controls.Add(bar);
                 ClientSize = new Size(Math.Max(content.Width + 16, 240), content.Height + 16 + bar.PreferredSize.Height);
                 FormBorderStyle = FormBorderStyle.Sizable;

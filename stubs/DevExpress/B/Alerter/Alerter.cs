@@ -184,6 +184,8 @@ namespace DevExpress.XtraBars.Alerter
             var wargs = new AlertFormWidthEventArgs(300);
             GetDesiredAlertFormWidth?.Invoke(this, wargs);
             int width = Math.Max(150, wargs.Width), height = 90;
+            // Disposed forms leave the list here, not in their Disposed event: callers dispose them while enumerating it.
+            AlertFormList.RemoveAll(f => f.IsDisposed);
             int stacked = 0;
             foreach (var f in AlertFormList) if (!f.IsDisposed) stacked += f.Height + 4;
             int x = FormLocation == AlertFormLocation.BottomLeft || FormLocation == AlertFormLocation.TopLeft ? wa.Left + 8 : wa.Right - width - 8;
@@ -195,7 +197,6 @@ namespace DevExpress.XtraBars.Alerter
             for (int guard = 0; FormMaxCount > 0 && AlertFormList.Count >= FormMaxCount && guard < 20; guard++) CloseForm(AlertFormList[0], AlertFormCloseReason.None);
             BeforeFormShow?.Invoke(this, new AlertFormEventArgs(form));
             AlertFormList.Add(form);
-            form.Disposed += (s, e) => AlertFormList.Remove(form);
             form.FormClosed += (s, e) => AlertFormList.Remove(form);
             FormLoad?.Invoke(this, new AlertFormLoadEventArgs(form));
             if (form.IsDisposed) return;
