@@ -367,6 +367,8 @@ namespace lorsaTra
                             var wObject = calvaTec.gmModuleInterface._Instance.GetWorkObject(objectBase);
                             var workNewObject = new calvaTec.gmWorkObject();
                             caldero.SerializationTool.DeepCopyInsideFromTo(wObject, workNewObject);
+                            // The copy lets go of the source's ID: a new one is made when it is added (as the module's own boolean does).
+                            workNewObject.gmObject.GetID().Clear();
 
                             workNewObject.gmObject.GetInternalLine().Clear();
                             workNewObject.gmObject.GetInternalLine().AddPointsByBooleanVertices(workNewObject.gmObject, newResult.ResultVertices);

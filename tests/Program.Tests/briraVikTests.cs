@@ -29,7 +29,7 @@ namespace Program.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             if (fennoNor.fenreNo.ImplementationContainer<fenreNo.MessageInterface>.Instance.Implementation == null)
             {
-                fennoNor.fenreNo.ImplementationContainer<fenreNo.MessageInterface>.Instance.SetImplementationInstance(new fenreNo.MessageInterface());
+                fennoNor.fenreNo.ImplementationContainer<fenreNo.MessageInterface>.Instance.SetImplementationInstance(new TestMessages());
             }
             if (projectManagermentInterface._Instance == null) projectManagermentInterface.EstablishConnection();
             if (ixderen.baseModuleInterface._Instance == null) ixderen.baseModuleInterface._Instance = new ixderen.baseModuleInterface();

@@ -1418,11 +1418,18 @@ namespace LanbeTec
             }
 
             errMsg = "";
+            // Only this surface is written, as the terrain model's export starts.
+            LandXML._Instance.Clear();
             // Convert.ToInt32 throws if the REB code is not an integer.
             DGM.Horizont newHorizont = DGM._Instance.AddHorizont(Convert.ToInt32(this.kzREB), this.surfaceName);
             foreach (GARVOTOR_SurfacePoint point in this._SurfacePointList.Values)
             {
                 DGM._Instance._Horizonte[0].AddPunkt(point._PointName, point.X, point.Y, point.Z);
+            }
+            // A surface is written with its triangles (by point name); without them it is left out.
+            foreach (Triangle t in this.dgm.InternalTriangulation.Groups.GetCompleteTriangleList().Where(t => t.IsCurrentlyUsedTriangle))
+            {
+                newHorizont.AddDreieck(((constrainedTriangulationVertex)t.Vertex1).Name, ((constrainedTriangulationVertex)t.Vertex2).Name, ((constrainedTriangulationVertex)t.Vertex3).Name);
             }
 
             LandXML._Instance.SaveXMLDocument(filePath, false);

@@ -291,13 +291,15 @@ namespace TorlaVia
         }
 
         /// <summary>
-        /// Slope break lines are rebuilt from the vertical break lines of the surface.
+        /// Slope break lines are rebuilt from the vertical break lines of the surface; their second
+        /// heights follow the current heights of their points.
         /// </summary>
         public void createSlopeBreakLines(GARVOTOR_Surface sur)
         {
             sur._SlopeBreakLineList.Clear();
             foreach (GARVOTOR_VerticalBreakLine line in sur._VerticalBreakLineList.Values.Where(l => l._DeltaZ != 0))
             {
+                line.setStandardDeltaZ();
                 sur._SlopeBreakLineList.Add(line);
             }
         }

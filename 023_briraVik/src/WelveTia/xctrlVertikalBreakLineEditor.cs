@@ -1,3 +1,5 @@
+using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using LanbeTec;
@@ -7,12 +9,13 @@ namespace WelveTia
 {
     /// <summary>
     /// Edits the height change lines (vertical break lines) of the active surface: list, add with
-    /// side and height difference, delete.
+    /// side, height difference and its points (names of surface points in line order), delete.
     /// </summary>
     public class xctrlVertikalBreakLineEditor : DevExpress.XtraEditors.XtraUserControl
     {
         private readonly ListBox listLines = new ListBox { Dock = DockStyle.Fill };
         private readonly TextBox textName = new TextBox();
+        private readonly TextBox textPoints = new TextBox();
         private readonly NumericUpDown spinDeltaZ = new NumericUpDown { DecimalPlaces = 3, Minimum = -1000, Maximum = 1000 };
         private readonly CheckBox checkRight = new CheckBox { Text = "rechts" };
         private readonly Button buttonAdd = new Button { Text = "Hinzufügen" };
@@ -20,8 +23,10 @@ namespace WelveTia
 
         public xctrlVertikalBreakLineEditor()
         {
-            FlowLayoutPanel panel = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 90 };
-            panel.Controls.AddRange(new Control[] { new Label { Text = "Name" }, textName, new Label { Text = "Höhendifferenz" }, spinDeltaZ, checkRight, buttonAdd, buttonDelete });
+            // Label and input side by side, one row each; the buttons in the last row.
+            TableLayoutPanel panel = new TableLayoutPanel { Dock = DockStyle.Bottom, ColumnCount = 2, AutoSize = true };
+            panel.Controls.AddRange(new Control[] { new Label { Text = "Name", AutoSize = true }, textName, new Label { Text = "Punkte", AutoSize = true }, textPoints,
+                new Label { Text = "Höhendifferenz", AutoSize = true }, spinDeltaZ, new Label(), checkRight, buttonAdd, buttonDelete });
             Controls.Add(listLines);
             Controls.Add(panel);
             buttonAdd.Click += (s, e) =>
@@ -31,7 +36,14 @@ namespace WelveTia
                 {
                     return;
                 }
+                // The line runs through the named surface points in the order given; it needs two.
+                List<GARVOTOR_SurfacePoint> points = textPoints.Text.Split(new[] { ',', ';', ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(sur.getSurfacePointByName).ToList();
+                if (points.Count < 2 || points.Contains(null))
+                {
+                    return;
+                }
                 sur.addVerticalBreakLine(textName.Text, checkRight.Checked, (double)spinDeltaZ.Value);
+                points.ForEach(p => sur._ActVerticalBreakLine.addPoint(p, p._PositionZ + sur._ActVerticalBreakLine._DeltaZ));
                 RefreshList();
                 Fachkonzept._Instance.refreshElevation();
             };
