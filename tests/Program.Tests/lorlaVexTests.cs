@@ -246,13 +246,19 @@ namespace Program.Tests
         internal static void Clicks(Func<lorlaZa.SkiaGraphicDataView> getView, Action function, params double[] worldXY)
         {
             int next = 0;
-            int moved = 0;
+            int moved = 0, waited = 0;
+            var passEvent = typeof(solvino.lorlaZa.InputHandler.InputHandlerInteractive)
+                .GetField("_waitEventThread", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
             using (var timer = new System.Windows.Forms.Timer { Interval = 150 })
             {
                 timer.Tick += (s, e) =>
                 {
                     var view = getView();
                     if (view == null) return;
+                    // Each input waits (up to three seconds) until the function waits for it.
+                    var handler = solvino.lorlaZa.InputHandler.InputHandlerInteractive._Instance;
+                    if (moved == 0 && waited++ < 20 && (handler == null || !handler.CurrentState.IsSubfunctionRunnig)) return;
+                    waited = 0;
                     if (next >= worldXY.Length)
                     {
                         view.PerformEventKeyDown(new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Escape));
@@ -269,10 +275,10 @@ namespace Program.Tests
                     view.TransformIN(ref x, ref y);
                     var args = new System.Windows.Forms.MouseEventArgs(System.Windows.Forms.MouseButtons.Left, 1, (int)Math.Round(x), (int)Math.Round(y), 0);
                     // The object under the cursor is found in the background after the move; the
-                    // click follows three ticks later, once that pass has answered (on a busy machine
-                    // it takes more than one tick).
+                    // click follows three ticks later at the least, once that pass has answered
+                    // (on a busy machine it takes more than one tick; it waits on its event then).
                     if (moved == 0) view.PerformEventMouseMove(args);
-                    if (++moved < 4) return;
+                    if (++moved < 4 || (moved < 40 && ((System.Threading.ManualResetEventSlim)passEvent.GetValue(handler)).IsSet)) return;
                     view.PerformEventMouseDown(args);
                     view.PerformEventMouseUp(args);
                     moved = 0;
