@@ -408,9 +408,9 @@ namespace callator
 
         public override string createFormatedValueString()
         {
-            // The value is left-aligned in a field whose width is printFormat, with group
-            // separators and three decimals, and includes the deductions.
-            return (String.Format("{0,-" + exportD11._Instance.printFormat + ":#,#0.000}",
+            // The value with group separators and three decimals, including the deductions
+            // (printFormat is a number format such as "0.00", no field width).
+            return (String.Format("{0:#,#0.000}",
                 this.getTotalAreaWithSubstract()) + ";{0}3");
         }
 

@@ -187,7 +187,8 @@ namespace TorlaVia
 
         /// <summary>
         /// Calculates the point positions in construction order (each point after the points it
-        /// refers to). Points that no order reaches, e.g. by a cyclic reference, give an error.
+        /// refers to). Points with a reference that no order reaches, e.g. by a cyclic reference, give
+        /// an error; a point without one (a ramp's station points) keeps its own position.
         /// </summary>
         public bool calcSurfacePointsPosition(out string e)
         {
@@ -198,7 +199,7 @@ namespace TorlaVia
                 return true;
             }
             sur.createConstructionOrderPosition();
-            foreach (GARVOTOR_SurfacePoint p in sur._SurfacePointList.Values.Where(p => p._SortIndexPosition < 0))
+            foreach (GARVOTOR_SurfacePoint p in sur._SurfacePointList.Values.Where(p => p._SortIndexPosition < 0 && p._RefPointPosition1 != null))
             {
                 e += "Lage von Punkt " + p._PointName + " kann nicht bestimmt werden." + Environment.NewLine;
             }
@@ -225,7 +226,7 @@ namespace TorlaVia
                 return true;
             }
             sur.createConstructionOrderElevation();
-            foreach (GARVOTOR_SurfacePoint p in sur._SurfacePointList.Values.Where(p => p._SortIndexElevation < 0))
+            foreach (GARVOTOR_SurfacePoint p in sur._SurfacePointList.Values.Where(p => p._SortIndexElevation < 0 && p._RefPointElevation1 != null))
             {
                 e += "Höhe von Punkt " + p._PointName + " kann nicht bestimmt werden." + Environment.NewLine;
             }
@@ -257,34 +258,82 @@ namespace TorlaVia
         }
 
         /// <summary>
-        /// Heights of the ramp axis between its first and last point follow the straight grade.
+        /// The points of the ramp's stations and cross sections take the height of the axis'
+        /// longitudinal section at their station (between its vertices interpolated), tilted by the
+        /// cross fall there: the side the water drains to lies lower.
         /// </summary>
         public void interpolateStationPoints(GARVOTOR_Surface sur)
         {
-            sur.interpolateAxisPointsElevation();
+            sur.transformAxisToLaengsschnitt();
+            List<torvaRel.CommonDataLineVertex> section = sur._MyLaengsschnitt.VertexList;
+            foreach (GARVOTOR_RampStation station in sur._StationList.Concat(sur._ProfileList).ToList())
+            {
+                int i = Math.Min(Math.Max(1, section.FindIndex(v => v.X >= station._Station)), section.Count - 1);
+                double height = getInterpolatedHeight(new GeoPoint3D(0, 0, section[i - 1].Z), new GeoPoint3D(0, 0, section[i].Z), section[i].X - section[i - 1].X, station._Station - section[i - 1].X);
+                getProfileAtStation(sur, station._Station, out double width, out double fall);
+                foreach (GARVOTOR_SurfacePoint p in station._PointNameList.Select(sur.getSurfacePointByName).Where(p => p != null))
+                {
+                    bool left = sur.getPointSideOnAxis(p._SurfacePoint3D, station._Station) == GeoTool.SideDef.SideLeft;
+                    p._PositionZ = height + (left ? -fall : fall) / 100.0 * width / 2.0;
+                }
+            }
         }
 
         /// <summary>
-        /// Points of a ramp profile: one point at each end of the profile line at the profile's
-        /// station.
+        /// Width and cross fall (per cent, falling to the left) of the ramp at a station: a cross
+        /// section's own, between two cross sections interpolated, beyond them the nearest one's;
+        /// without cross sections the station width and no fall.
+        /// </summary>
+        private void getProfileAtStation(GARVOTOR_Surface sur, double station, out double width, out double fall)
+        {
+            List<GARVOTOR_RampProfile> profiles = sur._ProfileList;
+            width = _StationWidth;
+            fall = 0;
+            if (profiles.Count == 0)
+            {
+                return;
+            }
+            GARVOTOR_RampProfile before = profiles.LastOrDefault(p => p._Station <= station) ?? profiles[0];
+            GARVOTOR_RampProfile after = profiles.FirstOrDefault(p => p._Station >= station) ?? profiles[profiles.Count - 1];
+            double t = after._Station > before._Station ? (station - before._Station) / (after._Station - before._Station) : 0;
+            Func<GARVOTOR_RampProfile, double> widthOf = p => p._Width > 0 ? p._Width : _ProfileWidth;
+            Func<GARVOTOR_RampProfile, double> fallOf = p => p._Drainage == GARVOTOR_RampProfile.Drainage.links ? p._Slope : -p._Slope;
+            width = widthOf(before) + (widthOf(after) - widthOf(before)) * t;
+            fall = fallOf(before) + (fallOf(after) - fallOf(before)) * t;
+        }
+
+        /// <summary>
+        /// Points of the ramp's stations and cross sections: each has a point at either end of its
+        /// line across the axis, as wide as the ramp there.
         /// </summary>
         public void createProfilePoints(GARVOTOR_Surface sur)
         {
-            foreach (GARVOTOR_RampProfile profile in sur._ProfileList)
+            dalnoRix.EQPAxisTool.EQPTAxisDef axis = new dalnoRix.EQPAxisTool.EQPTAxisDef();
+            sur._MyAchse.AddLineDataToAxis(axis);
+            axis.CreateGeomByDef();
+            foreach (GARVOTOR_RampStation station in sur._StationList.Concat(sur._ProfileList).ToList())
             {
-                GeoLine line = sur.getLineAtStation(profile._Station);
-                if (line == null)
+                getProfileAtStation(sur, station._Station, out double width, out _);
+                GeoLine line = new GeoLine();
+                GeoPoint onAxis = new GeoPoint();
+                if (!axis.CreateLineAtStation(station._Station, width / 2.0, width / 2.0, ref line, ref onAxis))
                 {
                     continue;
                 }
-                foreach (GeoPoint end in new[] { line.SP, line.EP })
+                while (station._PointNameList.Count < 2)
                 {
-                    if (sur.getSurfacePointByPointCoord(new GeoPoint3D(end.X, end.Y, 0)) == null)
+                    GARVOTOR_SurfacePoint sP = new GARVOTOR_SurfacePoint { _PointName = getNextNewPointName(sur), _SurfaceName = sur._SurfaceName };
+                    sur.addSurfacePoint(sP);
+                    station._PointNameList.Add(sP._PointName);
+                }
+                GeoPoint[] ends = { line.SP, line.EP };
+                for (int i = 0; i < 2; i++)
+                {
+                    GARVOTOR_SurfacePoint sP = sur.getSurfacePointByName(station._PointNameList[i]);
+                    if (sP != null)
                     {
-                        GARVOTOR_SurfacePoint sP = new GARVOTOR_SurfacePoint { _PositionX = end.X, _PositionY = end.Y };
-                        sP._PointName = getNextNewPointName(sur);
-                        sP._SurfaceName = sur._SurfaceName;
-                        sur.addSurfacePoint(sP);
+                        sP._PositionX = ends[i].X;
+                        sP._PositionY = ends[i].Y;
                     }
                 }
             }

@@ -166,12 +166,16 @@ namespace bridaVik
 			{
 				dgm.GetDrawDataBuffer().Redraw();
 			}
-			RefreshModuleGraphic();
 		}
 
+		/// <summary>
+		/// The horizons drawn again and the project's graphic refreshed. The override above runs
+		/// inside that refresh and so asks for none (it would repeat for ever).
+		/// </summary>
 		public void PerformLocalGraphicRefresh()
 		{
 			PerformRefreshLocalGraphic();
+			RefreshModuleGraphic();
 		}
 
 		public void PerformCompleteRefresh()

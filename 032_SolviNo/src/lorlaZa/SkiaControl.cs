@@ -634,7 +634,10 @@ namespace lorlaZa
         public void InvalidateForDrawTemp()
         {
             _drawTemp = true;
-            InternalControl.Invalidate();
+            // A module's refresh runs on the render task and may redraw its temporary graphic: the
+            // control is invalidated on its own thread, as the task's own invalidation is.
+            if (InternalControl.InvokeRequired) InternalControl.Invoke(new CallInvalidationByTask(InternalControl.Invalidate));
+            else InternalControl.Invalidate();
         }
 
         public void InvalidateWithTaskControl(bool cancelAlways)

@@ -134,6 +134,8 @@ namespace solvino.garvotor_taskManager
                 }
                 _internalThread = new System.Threading.Thread(THREAD_PerformerFunction);
                 _internalThread.IsBackground = true;
+                // Reset before the start, so the end of a short task is not lost to the wait.
+                waitEvent.Reset();
                 _internalThread.Start();
 
                 // Without waiting, the after-event is raised on the main form by the worker
@@ -178,9 +180,6 @@ namespace solvino.garvotor_taskManager
 
         private void WaitingMethod()
         {
-            // The event is reset before waiting, so an EndWaiting that arrives before this point
-            // is lost and the wait only ends on a later Set.
-            bool dummy = waitEvent.Reset();
             bool res = waitEvent.WaitOne();
         }
 
