@@ -294,8 +294,9 @@ public class CommonDataNamedPointGroupInternal : CommonDataPointGroupBase, Seria
         {
             List<object> erglist = [];
 
+            // A cursor away from the group's points finds none (thrown, it ended the whole selection pass).
             if (_searchData.GetObjectsByPoint(searchtool.GetCursorPosition().X, searchtool.GetCursorPosition().Y,
-                    searchtool.GetSearchRadius(), ref erglist))
+                    searchtool.GetSearchRadius(), ref erglist, false))
             {
                 // The result list is cast to displayObjectPointGroupPoint. The index only ever
                 // holds that type, because CreateSearchData adds nothing else.

@@ -1,0 +1,79 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using calvaTec;
+using calvaTec.DataStructures;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// easyGM jobs in the main window: the stationed area.
+    /// </summary>
+    public partial class lorsaTraTests
+    {
+        /// <summary>
+        /// Job 6: an area selected in the GM tree; the ribbon's "Stationiertes Aufmaß / Anlegen"
+        /// docks its panel. There the two long sides of the area are clicked as edge lines (each
+        /// from near one corner along the outline to near the next), the middle axis is calculated
+        /// between them (the picked side gives its direction), stations every 4 m from 2 to 18 are
+        /// entered and added, and OK gives the area its stationed measure: 16 m along the axis,
+        /// 5 m wide at each station.
+        /// </summary>
+        [Fact]
+        public void Gm_StationedArea_EdgeLinesClickedStationsEntered()
+        {
+            _start.Open("Stationiert", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyGM);
+            var outline = new GeometrieManager.GeoObjectPolyline3D();
+            outline.AddPoint(0, 0, 100); outline.AddPoint(20, 0, 100); outline.AddPoint(20, 5, 100); outline.AddPoint(0, 5, 100);
+            // The position window the main window's GM module shows for a new object: closed.
+            gmObjectArea area = null;
+            Dialogs.Answer(() => area = gmModuleInterface._Instance.IF_CreateArea(outline, "Pflaster", ""));
+            gmModuleUI._Instance.SetCurrentWorkObject(area.OwnObjectNode);
+            try
+            {
+                lorsaTra.xRibbonEasyGM ribbon = null;
+                Dialogs.Answer(() => ribbon = lorsaTra.xRibbonEasyGM._Instance);
+                var create = (DevExpress.XtraBars.BarButtonItem)typeof(lorsaTra.xRibbonEasyGM).GetField("barButtonItem_SA_ANLEGEN", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(ribbon);
+                Assert.Empty(Dialogs.Answer(create.PerformClick));
+                var panel = lorsaTra.easyGM.xctrlEasyGMStationiertesAufmassBerechnen.Instance;
+                Assert.Contains(panel, _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.Cast<Control>());
+                T Named<T>(string name) where T : Control => Dialogs.All(panel).OfType<T>().First(c => c.Name == name);
+
+                var tabs = Named<DevExpress.XtraBars.Navigation.TabPane>("tabPaneConstruction");
+                tabs.SelectedPage = Named<DevExpress.XtraBars.Navigation.TabNavigationPage>("tabNavigationPageCalculation");
+                var shown = Dialogs.Answer(() =>
+                {
+                    // The view's "Neu zeichnen" first (the area was made before the graphic drew), drawn before the pick.
+                    ClickInMainView(() =>
+                    {
+                        caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+                        for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                        Named<DevExpress.XtraEditors.SimpleButton>("simpleButtonSelectEdgeLine1Page2").PerformClick(); }, 3, 0, 17, 0, double.NaN, double.NaN);
+                    ClickInMainView(Named<DevExpress.XtraEditors.SimpleButton>("simpleButtonSelectEdgeLine2Page2").PerformClick, 3, 5, 17, 5, double.NaN, double.NaN);
+                    ClickInMainView(Named<DevExpress.XtraEditors.SimpleButton>("simpleButtonCreateAxisPage2").PerformClick, 10, 0);
+                });
+                Assert.Empty(shown);
+                var stationed = panel.CurrentStationedArea;
+                Assert.Equal(new[] { 0.0, 20.0 }, stationed.EdgeLine1.VertexList.Select(p => Math.Round(p.X, 2)));
+                Assert.NotNull(stationed.InternalAxis);
+
+                var operations = Named<talneRa.xctrlStationOperations>("xctrlStationOperations1");
+                Dialogs.All(operations).OfType<DevExpress.XtraTab.XtraTabControl>().Single().SelectedIndex = 1;
+                Named<DevExpress.XtraEditors.TextEdit>("textEditStartStation").EditValue = 2.0;
+                Named<DevExpress.XtraEditors.TextEdit>("textEditEndStation").EditValue = 18.0;
+                Named<DevExpress.XtraEditors.TextEdit>("textEditInterval").EditValue = 4.0;
+                Assert.Empty(Dialogs.Answer(Named<DevExpress.XtraEditors.SimpleButton>("simpleButtonAdd").PerformClick));
+                Assert.Equal(new[] { 2.0, 6.0, 10.0, 14.0, 18.0 }, stationed.AxisStationList.Select(s => Math.Round(s.StationValue, 3)));
+                Assert.All(stationed.AxisStationList, s => Assert.Equal(5.0, s.DistanceLeft + s.DistanceRight, 2));
+
+                Assert.Empty(Dialogs.Answer(Named<DevExpress.XtraEditors.SimpleButton>("simpleButtonOK").PerformClick));
+                Assert.Same(stationed, area.InternalStationedArea);
+                Assert.Equal(gmObjectBase.AreaCalculationModeDef.Stationary, area.AreaCalculationMode);
+                Assert.Equal(80.0, area.CalculatedArea, 2);
+            }
+            finally { _start.Form.clearControlsDockPanel(false); }
+        }
+    }
+}
