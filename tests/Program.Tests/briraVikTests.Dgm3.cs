@@ -71,7 +71,7 @@ namespace Program.Tests
             var ui = typeof(caltaBex.projectManagermentUI).GetField("_instance", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
             object before = ui.GetValue(null);
             ixderen.LineDataFunctions.baseModuleLineEdit._Instance = new ixderen.LineDataFunctions.baseModuleLineEdit();
-            ui.SetValue(null, new BareProjectUI());
+            ui.SetValue(null, new lorlaVexTests.ProjectUI());
             OnlyTheClickingView();
             try { lorlaVexTests.RunWithClicks(((System.Windows.Forms.Button)named(overview, "buttonPickBorder")).PerformClick, -2, -2, 18, -2, 18, 18, -2, 18); }
             finally { ixderen.LineDataFunctions.baseModuleLineEdit._Instance = edit; ui.SetValue(null, before); }
@@ -124,12 +124,6 @@ namespace Program.Tests
             var graphic = projectManagermentInterface._Instance.GraphicConnection;
             graphic.DataViewList.RemoveAll(v => v.GetGraphicControl()?.FindForm() == null);
             if (graphic.DataViewList.Count > 0) graphic.CurrentActiveDataView = graphic.DataViewList[0];
-        }
-
-        /// <summary>The project UI without the main window's panels and 3D view.</summary>
-        private class BareProjectUI : caltaBex.projectManagermentUI
-        {
-            public override alveRo.Control3D GetMainView3D() { return null; }
         }
     }
 }

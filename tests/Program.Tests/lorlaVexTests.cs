@@ -397,7 +397,8 @@ namespace Program.Tests
             Assert.Equal(new[] { "0/0", "22/0" }, line.VertexList.Select(v => Math.Round(v.X, 3) + "/" + Math.Round(v.Y, 3)).ToArray());
         }
 
-        private class ProjectUI : projectManagermentUI
+        /// <summary>The project UI without the main window's panels and 3D view.</summary>
+        internal class ProjectUI : projectManagermentUI
         {
             public override alveRo.Control3D GetMainView3D() { return null; }
         }

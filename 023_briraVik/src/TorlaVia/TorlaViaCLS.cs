@@ -258,18 +258,15 @@ namespace TorlaVia
         }
 
         /// <summary>
-        /// The points of the ramp's stations and cross sections take the height of the axis'
-        /// longitudinal section at their station (between its vertices interpolated), tilted by the
-        /// cross fall there: the side the water drains to lies lower.
+        /// The points of the ramp's stations and cross sections take the height of the axis at
+        /// their station (between its vertices interpolated), tilted by the cross fall there: the
+        /// side the water drains to lies lower.
         /// </summary>
         public void interpolateStationPoints(GARVOTOR_Surface sur)
         {
-            sur.transformAxisToLaengsschnitt();
-            List<torvaRel.CommonDataLineVertex> section = sur._MyLaengsschnitt.VertexList;
             foreach (GARVOTOR_RampStation station in sur._StationList.Concat(sur._ProfileList).ToList())
             {
-                int i = Math.Min(Math.Max(1, section.FindIndex(v => v.X >= station._Station)), section.Count - 1);
-                double height = getInterpolatedHeight(new GeoPoint3D(0, 0, section[i - 1].Z), new GeoPoint3D(0, 0, section[i].Z), section[i].X - section[i - 1].X, station._Station - section[i - 1].X);
+                double height = sur._MyAchse.GetHeightAtStation(new torvaRel.CommonDataBaseStation(station._Station));
                 getProfileAtStation(sur, station._Station, out double width, out double fall);
                 foreach (GARVOTOR_SurfacePoint p in station._PointNameList.Select(sur.getSurfacePointByName).Where(p => p != null))
                 {

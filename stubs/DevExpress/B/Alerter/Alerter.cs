@@ -187,7 +187,7 @@ namespace DevExpress.XtraBars.Alerter
             // Disposed forms leave the list here, not in their Disposed event: callers dispose them while enumerating it.
             AlertFormList.RemoveAll(f => f.IsDisposed);
             int stacked = 0;
-            foreach (var f in AlertFormList) if (!f.IsDisposed) stacked += f.Height + 4;
+            foreach (var f in AlertFormList) stacked += f.Height + 4;
             int x = FormLocation == AlertFormLocation.BottomLeft || FormLocation == AlertFormLocation.TopLeft ? wa.Left + 8 : wa.Right - width - 8;
             int y = FormLocation == AlertFormLocation.TopLeft || FormLocation == AlertFormLocation.TopRight ? wa.Top + 8 + stacked : wa.Bottom - height - 8 - stacked;
             var form = CreateAlertForm(new Point(x, y), this, info);
