@@ -160,7 +160,7 @@ namespace lorsaTra
                     isRibbonControlPlanausschnittActive = true;                    
                 }
 
-                else if (ribbonControl.SelectedPage.Category.Text.Contains("Höhen"))
+                else if (ribbonControl.SelectedPage.Category.Text.Contains("DGM"))
                 {
                     if (ribbonControl.SelectedPage.Text.ToUpper() == "ERWEITERT")
                     {
@@ -176,7 +176,7 @@ namespace lorsaTra
                         addControlToDockPanel("Basis", true, xctrlEasyDGMHorizonte._Instance);
                     }                                        
                 }
-                else if (ribbonControl.SelectedPage.Category.Text.Contains("Objekte"))
+                else if (ribbonControl.SelectedPage.Category.Text.Contains("GIS"))
                 {
                     addControlToDockPanel(ribbonControl.SelectedPage.Category.Text, true, XctrlEasyGMObjektdaten._Instance);
                 }
@@ -184,23 +184,23 @@ namespace lorsaTra
                 {
                     addControlToDockPanel(ribbonControl.SelectedPage.Category.Text, true, xctrlEasyAMAchsen._Instance);
                 }
-                else if (ribbonControl.SelectedPage.Category.Text.Contains("Bauen im End-LOD"))
+                else if (ribbonControl.SelectedPage.Category.Text.Contains("Baugruben"))
                 {
                     addControlToDockPanel(ribbonControl.SelectedPage.Category.Text, true, __ctrleasyBG);
                 }
-                else if (ribbonControl.SelectedPage.Category.Text.Contains("Kanal-Modul"))
+                else if (ribbonControl.SelectedPage.Category.Text.Contains("Kanal"))
                 {
                     addControlToDockPanel(ribbonControl.SelectedPage.Category.Text, true, __ctrleasyKM);
                 }
-                else if (ribbonControl.SelectedPage.Category.Text.Contains("Surface-Manager"))
+                else if (ribbonControl.SelectedPage.Category.Text.Contains("Oberfläche"))
                 {
                     addControlToDockPanel(ribbonControl.SelectedPage.Category.Text, true, WelveTia.xctrlSurfaceManager._Instance);
                 }                        
-                else if (ribbonControl.SelectedPage.Category.Text.Contains("Versorgungsleitungen"))
+                else if (ribbonControl.SelectedPage.Category.Text.Contains("Entwässerung"))
                 {
                     addControlToDockPanel(ribbonControl.SelectedPage.Category.Text, true, lorsaTra.easyVL.xctrlEasyVLObjektdaten._Instance);
                 }
-                else if (ribbonControl.SelectedPage.Category.Text.Contains("Hausbau"))
+                else if (ribbonControl.SelectedPage.Category.Text.Contains("Hochbau"))
                 {                    
                     addControlToDockPanel(ribbonControl.SelectedPage.Category.Text, true, evmeVia.xctrlEasyHBObjektdaten._Instance);
                     evneVio.Fachkonzept._Instance.RefreshButtons();                    

@@ -28,6 +28,7 @@ namespace Program.Tests
         /// </summary>
         public lorlaVexTests()
         {
+            using (new Installation()) _ = WelvaNix.Version._Instance;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
             Directory.CreateDirectory(_dir);
             if (fennoNor.fenreNo.ImplementationContainer<fenreNo.MessageInterface>.Instance.Implementation == null)

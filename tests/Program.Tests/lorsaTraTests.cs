@@ -177,6 +177,34 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// Job 2: selecting a page of a module's category docks that module's object panel on the left.
+        /// </summary>
+        [Fact]
+        public void Ribbon_ModulePageSelected_DocksModulePanel()
+        {
+            var ribbon = _start.Field<RibbonControl>("ribbonControl");
+            var r = easyLC.ModuleRegistry.easyGR;
+            _start.Activate(r, easyLC.ModuleRegistry.easyDGM, easyLC.ModuleRegistry.easyGM, easyLC.ModuleRegistry.easyBA, easyLC.ModuleRegistry.easyKM,
+                easyLC.ModuleRegistry.easyOD, easyLC.ModuleRegistry.easyVL, easyLC.ModuleRegistry.easyRB);
+            var panels = new Dictionary<string, Control>
+            {
+                ["easyDGM"] = lorsaTra.xctrlEasyDGMHorizonte._Instance,
+                ["easyGM"] = lorsaTra.XctrlEasyGMObjektdaten._Instance,
+                ["easyBA"] = _start.Field<lorsaTra.xctrlEasyBGBaugruben>("__ctrleasyBG"),
+                ["easyKM"] = _start.Form.__ctrleasyKM,
+                ["easyOD"] = WelveTia.xctrlSurfaceManager._Instance,
+                ["easyVL"] = lorsaTra.easyVL.xctrlEasyVLObjektdaten._Instance,
+                ["easyRB"] = evmeVia.xctrlEasyHBObjektdaten._Instance,
+            };
+            foreach (var panel in panels)
+            {
+                ribbon.SelectedPage = ribbon.PageCategories.GetCategoryByName(panel.Key).Pages[0];
+                Assert.Same(panel.Value, _start.Form._LeftUserControl);
+            }
+            _start.Activate(r);
+        }
+
+        /// <summary>
         /// Job 3: the project chosen in the start bar arrives as 014 sends it (folder and name
         /// without extension): a new one is created and saved under that name, and the same
         /// arguments open that file again.

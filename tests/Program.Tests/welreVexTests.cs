@@ -17,6 +17,7 @@ namespace Program.Tests
         /// <summary>The project manager with the base module and a project, as the main window starts them.</summary>
         private static void StartProjectManager()
         {
+            using (new Installation()) _ = WelvaNix.Version._Instance;
             if (fennoNor.fenreNo.ImplementationContainer<fenreNo.MessageInterface>.Instance.Implementation == null)
                 fennoNor.fenreNo.ImplementationContainer<fenreNo.MessageInterface>.Instance.SetImplementationInstance(new fenreNo.MessageInterface());
             if (caltaBex.projectManagermentInterface._Instance == null) caltaBex.projectManagermentInterface.EstablishConnection();

@@ -36,6 +36,7 @@ namespace Program.Tests
         /// </summary>
         private static MasterProject CoreNewProject(string file)
         {
+            using (new Installation()) _ = WelvaNix.Version._Instance;
             if (fennoNor.fenreNo.ImplementationContainer<fenreNo.MessageInterface>.Instance.Implementation == null)
             {
                 fennoNor.fenreNo.ImplementationContainer<fenreNo.MessageInterface>.Instance.SetImplementationInstance(new fenreNo.MessageInterface());

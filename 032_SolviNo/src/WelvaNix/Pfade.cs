@@ -81,7 +81,7 @@ namespace WelvaNix
                 get
                 {
                     // Example: configuration path C:\Cfg\ and user "mm" give C:\Cfg\mm\recent.ist.
-                    return Pfade._Instance._Benutzerkonfigurationspfad + "\\" + _RecentFileName;
+                    return Pfade._Instance._Benutzerkonfigurationspfad + System.IO.Path.DirectorySeparatorChar + _RecentFileName;
                 }
             }
 
@@ -312,6 +312,7 @@ namespace WelvaNix
 
             public void Speichern()
             {
+                Pfade._Instance.createBenutzerkonfigurationspfad();
                 bool suc = new SerializationTool().WriteToFile(this, _RecentFilePath);
             }
             #endregion
@@ -569,8 +570,8 @@ namespace WelvaNix
 
         /// <summary>
         /// Cached after the first read. When the cache is empty, it falls back first to the most
-        /// recent main folder, then to DatenPfad\Projekte. If DatenPfad is empty, the result is
-        /// "\Projekte", which GetFullPath resolves against the current drive.
+        /// recent main folder, then to DatenPfad\Projekte (joined with the platform's separator). If
+        /// DatenPfad is empty, the result is "\Projekte", which GetFullPath resolves against the current drive.
         /// </summary>
         public string _HauptProjektordner
         {
@@ -584,7 +585,7 @@ namespace WelvaNix
                     }
                     else
                     {
-                        hauptprojektordner = _DatenPfad + "\\Projekte";
+                        hauptprojektordner = _DatenPfad + Path.DirectorySeparatorChar + "Projekte";
                     }
                 }
                 return Path.GetFullPath(hauptprojektordner);
