@@ -105,6 +105,17 @@ namespace GeometrieManager
 
         public bool PerformOperation()
         {
+            // The walks go forward from where the first outline enters the other: around both
+            // outlines turned round that gives the union, with the second one turned the difference.
+            if (BooleanOperation == BooleanOperationDef.Union)
+            {
+                CutObjectList.ForEach(cont => cont.Reverse());
+            }
+            else if (BooleanOperation == BooleanOperationDef.Difference)
+            {
+                CutObjectList[1].Reverse();
+            }
+
             CreateObjectRelations();
 
             if (BooleanOperation == BooleanOperationDef.Union)
@@ -1531,12 +1542,23 @@ namespace GeometrieManager
                 EndVertex.ConnectedVertex = dummy;
             }
 
+            private double GetSortValue(ConnectionBase con)
+            {
+                CurveConnectionBetweenCurves pair = con as CurveConnectionBetweenCurves;
+                if (pair != null)
+                {
+                    return (pair.ConnectionONE.ThisCurve == this ? pair.ConnectionONE : pair.ConnectionTWO).CurveParameter;
+                }
+
+                return con.GetSortValue();
+            }
+
             public override void SortConnections()
             {
                 ConnectionList.Sort((conONE, conTWO) =>
                 {
-                    double value1 = conONE.GetSortValue();
-                    double value2 = conTWO.GetSortValue();
+                    double value1 = GetSortValue(conONE);
+                    double value2 = GetSortValue(conTWO);
                     return value1.CompareTo(value2);
                 });
             }
@@ -1636,14 +1658,16 @@ namespace GeometrieManager
                 // lies on. Left means OutsideToInside and right means InsideToOutside, which
                 // assumes the counter-clockwise orientation that CheckDirection enforces.
                 ConnectionONE.CurveDirection = curveONE.GetCurveDirection(curveTWO);
-                curveONE.AddConnection(ConnectionONE, containerONE);
+                // The pair is listed on both curves, where the walks look for it; each curve sorts
+                // it by its own half's parameter.
+                curveONE.AddConnection(this, containerONE);
 
                 ConnectionTWO = new CurveConnectionToCurve(curveTWO, curveONE, CurveConnectionToCurve.ConnectionTypeDef.Intersection, cutpoint);
                 ConnectionTWO.ConnectionID = GlobalConnectionCounter;
                 ConnectionTWO.ParentContainer = containerTWO;
                 ConnectionTWO.CurveParameter = curveTWO.CalculateParameter(cutpoint);
                 ConnectionTWO.CurveDirection = curveTWO.GetCurveDirection(curveONE);
-                curveTWO.AddConnection(ConnectionTWO, containerTWO);
+                curveTWO.AddConnection(this, containerTWO);
             }
 
             public override void GetLinkCoord(InterfacePointBase point)
@@ -1804,6 +1828,7 @@ namespace GeometrieManager
             public override void Reverse()
             {
                 SwapVertices();
+                SetAxisData();
             }
 
             public override GeoTool.SideDef GetCurveEndpointSide(CurveBase other)
