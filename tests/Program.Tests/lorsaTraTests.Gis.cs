@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.IO;
 using System.Linq;
 using calvaTec;
 using calvaTec.DataStructures;
@@ -60,6 +62,41 @@ namespace Program.Tests
             var made = gmModuleInterface._Instance.GetCompleteObjectList(false).OfType<gmObjectArea>().Except(before.Concat(new[] { first, second })).ToList();
             Assert.Equal(new[] { expected }, made.Select(a => Math.Round(a.CalculatedArea, 2)));
             Assert.Equal(60.0, first.CalculatedArea, 2);
+        }
+
+        /// <summary>
+        /// An easyOD surface of four points (two triangles), its panel docked by the easyOD page;
+        /// the ribbon's "DXF-Export" writes the file chosen in its dialog, whose 3DFACE entities,
+        /// read back, lie on the surface's layer with the triangles' corners.
+        /// </summary>
+        [Fact]
+        public void Od_DxfExport_TrianglesReadBackAs3DFaces()
+        {
+            _start.Open("Dxf", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyOD);
+            var ribbon = _start.Field<DevExpress.XtraBars.Ribbon.RibbonControl>("ribbonControl");
+            ribbon.SelectedPage = ribbon.PageCategories.GetCategoryByName("easyOD").Pages[0];
+            var od = TorlaVia.Fachkonzept._Instance;
+            Assert.True(od.SurfaceDefinition(false, "Platz", "51", LanbeTec.GARVOTOR_Surface.SurfaceType.Standard, null, "", "", 0, 0, 0, 0, false, null));
+            foreach (var (name, x, y, z) in new[] { ("1", 0.0, 0.0, 100.0), ("2", 10.0, 0.0, 100.0), ("3", 0.0, 10.0, 102.0), ("4", 12.0, 10.0, 104.0) })
+                Assert.True(od.ism.addPointToSurface(new LanbeTec.GARVOTOR_SurfacePoint { _PointName = name, _PositionX = x, _PositionY = y, _PositionZ = z }));
+            od.actualiseControl();
+            od.calcDGM();
+            string file = Path.Combine(_start.Dir, "Platz.dxf");
+            var button = (DevExpress.XtraBars.BarButtonItem)typeof(WelveTia.xRibbonSurfaceManager_Funktionen).GetField("iDXFExport", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(WelveTia.xRibbonSurfaceManager_Funktionen._Instance);
+
+            Assert.Equal(new[] { "Export: Dreiecksvermaschung als DXF|" }, Dialogs.Answer(button.PerformClick, Dialogs.EnterFile(file)));
+
+            // Group code and value lines; each face: layer (8), then x/y/z of its four corners.
+            string[] lines = File.ReadAllLines(file).Select(l => l.Trim()).ToArray();
+            var faces = Enumerable.Range(0, lines.Length / 2).Where(i => lines[2 * i] == "0" && lines[2 * i + 1] == "3DFACE")
+                .Select(i => lines.Skip(2 * i + 2).Take(26).ToArray()).ToList();
+            Assert.Equal(2, faces.Count);
+            Assert.All(faces, f => Assert.Equal(new[] { "8", "Platz" }, f.Take(2)));
+            var corners = faces.Select(f => Enumerable.Range(0, 3).Select(c => string.Join(" ", Enumerable.Range(0, 3)
+                .Select(k => double.Parse(f[3 + 2 * (3 * c + k)], CultureInfo.InvariantCulture).ToString("0.##", CultureInfo.InvariantCulture)))).OrderBy(c => c).ToArray()).ToList();
+            Assert.Contains(new[] { "0 0 100", "0 10 102", "10 0 100" }, corners);
+            Assert.Contains(new[] { "0 10 102", "10 0 100", "12 10 104" }, corners);
         }
     }
 }

@@ -1407,6 +1407,23 @@ namespace LanbeTec
 
         public void writeDGM_DXF(string filePath)
         {
+            // An ASCII DXF with the surface's triangles as 3DFACE entities (the fourth corner
+            // repeats the third) on a layer named after the surface, numbers with a point.
+            System.Globalization.CultureInfo inv = System.Globalization.CultureInfo.InvariantCulture;
+            using (StreamWriter sw = new StreamWriter(filePath, false, Encoding.ASCII))
+            {
+                sw.Write("0\nSECTION\n2\nENTITIES\n");
+                foreach (Triangle t in this.dgm.InternalTriangulation.Groups.GetCompleteTriangleList().Where(t => t.IsCurrentlyUsedTriangle))
+                {
+                    sw.Write("0\n3DFACE\n8\n" + this.surfaceName + "\n");
+                    Point[] corners = { t.Vertex1, t.Vertex2, t.Vertex3, t.Vertex3 };
+                    for (int i = 0; i < 4; i++)
+                    {
+                        sw.Write(string.Format(inv, "{0}\n{1}\n{2}\n{3}\n{4}\n{5}\n", 10 + i, corners[i].X, 20 + i, corners[i].Y, 30 + i, corners[i].Z));
+                    }
+                }
+                sw.Write("0\nENDSEC\n0\nEOF\n");
+            }
         }
 
         public bool writeLandXML(string filePath, out string errMsg)
