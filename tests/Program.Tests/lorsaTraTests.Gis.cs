@@ -65,6 +65,25 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// A GM line of 8 + 5 m made in the main window's GM module: its name, as the module
+        /// shows it, gives its length in the export's number format.
+        /// </summary>
+        [Fact]
+        public void Gm_LineLength_ShownInItsName()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            _start.Open("Laenge", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyGM);
+            var kerb = new GeometrieManager.GeoObjectPolyline3D();
+            kerb.AddPoint(300, 0, 100); kerb.AddPoint(308, 0, 100); kerb.AddPoint(308, 5, 100);
+            gmObjectLine line = null;
+            Dialogs.Answer(() => line = gmModuleInterface._Instance.IF_CreateLine(kerb, "Bord", ""));
+
+            Assert.Equal(13.0, line.CalculatedLength, 3);
+            Assert.EndsWith(" LÄNGE:13,000 m m)", line.GetDisplayName());
+        }
+
+        /// <summary>
         /// An easyOD surface of four points (two triangles), its panel docked by the easyOD page;
         /// the ribbon's "DXF-Export" writes the file chosen in its dialog, whose 3DFACE entities,
         /// read back, lie on the surface's layer with the triangles' corners.

@@ -27,11 +27,11 @@ namespace callator {
         public override string createFormatedValueString() {
             if (lvPosListDirect.Count > 0) {
                 if (lvPosListDirect[0].unit == "m²") {
-                    return string.Format("LÄNGE:" + exportD11._Instance.printFormat + " m", getConnCurveArea()) + " m²)";
+                    return string.Format("LÄNGE:{0:" + exportD11._Instance.printFormat + "} m", getConnCurveArea()) + " m²)";
                 }
             }
 
-            return string.Format("LÄNGE:" + exportD11._Instance.printFormat + " m", getTotalLength()) + " m)";
+            return string.Format("LÄNGE:{0:" + exportD11._Instance.printFormat + "} m", getTotalLength()) + " m)";
         }
 
         /// <summary>

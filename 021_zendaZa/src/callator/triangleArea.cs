@@ -53,7 +53,7 @@ namespace callator
         {
             // Shows the net area, meaning triangles plus arc segments minus the arc segments of
             // every cut-out that has a curve, in the export print format.
-            return "[" + string.Format("{0" + exportD11._Instance.printFormat + "}", getTotalAreaWithSubstract()) + "  m2]";
+            return "[" + string.Format("{0:" + exportD11._Instance.printFormat + "}", getTotalAreaWithSubstract()) + "  m2]";
         }
 
         /// <summary>
