@@ -15,6 +15,9 @@ namespace Program.Tests
         /// <summary>Runs the action; returns "caption|text" of each window shown (the text of a message box).</summary>
         public static List<string> Answer(Action action, Action<Form> answer = null, bool modalOnly = true)
         {
+            // Mono's file dialog opens in its last folder, kept per user; where an earlier run deleted that folder
+            // it opens on the desktop, and a missing desktop stops it with a message box no answer reaches.
+            System.IO.Directory.CreateDirectory(Environment.GetFolderPath(Environment.SpecialFolder.DesktopDirectory, Environment.SpecialFolderOption.DoNotVerify));
             var shown = new List<string>();
             var seen = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             var before = new HashSet<Form>(seen);
