@@ -1,0 +1,93 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using brisaVia;
+using DevExpress.XtraBars;
+using DevExpress.XtraBars.Ribbon;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// Supply pipes (easyVL, 006 brisaVia) from the easyVL ribbon of the main window.
+    /// </summary>
+    public class lorsaTraSupplyPipeTests : IClassFixture<lorsaTraStart>, IDisposable
+    {
+        private readonly lorsaTraStart _start;
+        private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture;
+
+        public lorsaTraSupplyPipeTests(lorsaTraStart start)
+        {
+            _start = start;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        }
+
+        public void Dispose()
+        {
+            _start.Form.clearControlsDockPanel(false);
+            Thread.CurrentThread.CurrentCulture = _culture;
+        }
+
+        /// <summary>Clicks the easyVL ribbon's button of that name in the main window.</summary>
+        private void ClickRibbon(string name)
+        {
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyVL);
+            var item = _start.Field<RibbonControl>("ribbonControl").PageCategories.GetCategoryByName("easyVL").Pages.Cast<RibbonPage>()
+                .SelectMany(p => p.Groups.Cast<RibbonPageGroup>()).SelectMany(g => g.ItemLinks.Cast<BarItemLink>())
+                .Select(l => l.Item).OfType<BarButtonItem>().First(i => i.Name == name);
+            item.PerformClick();
+        }
+
+        /// <summary>A pipe type of the test: DN 110 with a 10 mm wall.</summary>
+        private static SupplyPipeType PipeType()
+        {
+            var type = new SupplyPipeType("PE110-" + Guid.NewGuid().ToString("N"), "PE 110", "", 110, 10, System.Drawing.Color.Blue, Guid.Empty);
+            Fachkonzept._Instance._SPT.SupplyPipeTypeList[type._GuiD] = type;
+            return type;
+        }
+
+        private static T Find<T>(Control parent, string name) where T : Control => (T)Dialogs.All(parent).First(c => c.Name == name);
+
+        /// <summary>
+        /// The ribbon's new supply pipe docks its panel; a type and depth chosen, its point
+        /// sequence from the first to the last imported point (measured on the ground) becomes a
+        /// pipe of that type, its depth below the points.
+        /// </summary>
+        [Fact]
+        public void NewSupplyPipe_RibbonPanel_PointSequenceBecomesPipe()
+        {
+            _start.Open("Versorgung", true);
+            string file = Path.Combine(_start.Dir, "Trasse.kap");
+            File.WriteAllText(file, "T1,10.0,20.0,100.0\nT2,40.0,20.0,101.0\nT3,40.0,60.0,102.0\n");
+            Dialogs.Answer(() => caltaBex.projectManagermentUI._Instance.PerformPointImport(file));
+            SupplyPipeType type = PipeType();
+
+            ClickRibbon("iVersorgungsleitungAnlegen");
+            var panel = lorsaTra.xctrlNewSupplyPipe._Instance;
+            Assert.Contains(panel, _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.Cast<Control>());
+            string name = Find<TextEdit>(panel, "textEditName").Text;
+            Find<ComboBoxEdit>(panel, "comboBoxEditTyp").Text = "PE 110";
+            Find<SpinEdit>(panel, "spinEditDepth").Value = 1.5m;
+            Find<CheckButton>(panel, "checkButtonPunktfolge").PerformClick();
+            var group = Find<ComboBoxEdit>(panel, "comboBoxEditPunktgruppe");
+            group.SelectedItem = group.Properties.Items.Cast<torvaRel.CommonDataPointGroupBase>().Single(g => g.GroupName == "Trasse");
+            Find<ComboBoxEdit>(panel, "comboBoxEditVonPunkt").Text = "T1";
+            Find<ComboBoxEdit>(panel, "comboBoxEditBisPunkt").Text = "T3";
+            Dialogs.Answer(Find<SimpleButton>(panel, "simpleButton_LinienzugErzeugen").PerformClick);
+
+            SupplyPipe pipe = SupplyPipes._Instance.GetPipeByName(name);
+            Assert.NotNull(pipe);
+            Assert.Equal(type._GuiD, pipe.TypeKey);
+            Assert.Equal(70.0, pipe.CalculateLength2D(), 3);
+            var kinks = pipe.VertexList.Cast<pipeKink>().ToList();
+            Assert.Equal(new[] { 100.0, 101.0, 102.0 }, kinks.Select(k => Math.Round(k._SoilElevation, 3)));
+            Assert.Equal(new[] { 98.5, 99.5, 100.5 }, kinks.Select(k => Math.Round(k.Z, 3)));
+            // The next pipe is proposed under the next name.
+            Assert.NotEqual(name, Find<TextEdit>(panel, "textEditName").Text);
+        }
+    }
+}
