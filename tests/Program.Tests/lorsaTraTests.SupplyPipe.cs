@@ -15,7 +15,7 @@ namespace Program.Tests
     /// <summary>
     /// Supply pipes (easyVL, 006 brisaVia) from the easyVL ribbon of the main window.
     /// </summary>
-    public class lorsaTraSupplyPipeTests : IClassFixture<lorsaTraStart>, IDisposable
+    public partial class lorsaTraSupplyPipeTests : IClassFixture<lorsaTraStart>, IDisposable
     {
         private readonly lorsaTraStart _start;
         private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture;
@@ -42,10 +42,10 @@ namespace Program.Tests
             item.PerformClick();
         }
 
-        /// <summary>A pipe type of the test: DN 110 with a 10 mm wall.</summary>
-        private static SupplyPipeType PipeType()
+        /// <summary>A pipe type of the test (types outlive a project): DN 110 with a 10 mm wall.</summary>
+        private static SupplyPipeType PipeType(string name)
         {
-            var type = new SupplyPipeType("PE110-" + Guid.NewGuid().ToString("N"), "PE 110", "", 110, 10, System.Drawing.Color.Blue, Guid.Empty);
+            var type = new SupplyPipeType(Guid.NewGuid().ToString(), name, "", 110, 10, System.Drawing.Color.Blue, Guid.Empty);
             Fachkonzept._Instance._SPT.SupplyPipeTypeList[type._GuiD] = type;
             return type;
         }
@@ -64,7 +64,7 @@ namespace Program.Tests
             string file = Path.Combine(_start.Dir, "Trasse.kap");
             File.WriteAllText(file, "T1,10.0,20.0,100.0\nT2,40.0,20.0,101.0\nT3,40.0,60.0,102.0\n");
             Dialogs.Answer(() => caltaBex.projectManagermentUI._Instance.PerformPointImport(file));
-            SupplyPipeType type = PipeType();
+            SupplyPipeType type = PipeType("PE 110");
 
             ClickRibbon("iVersorgungsleitungAnlegen");
             var panel = lorsaTra.xctrlNewSupplyPipe._Instance;

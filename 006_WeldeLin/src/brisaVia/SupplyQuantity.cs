@@ -447,7 +447,7 @@ namespace brisaVia
 
             Datenart11 da11Object = new Datenart11(cLink);
             da11Object.objectName = this.objectName;
-            da11Object.flag = Datenart11.Kennzeichen.leer;
+            da11Object.flag = Datenart11.Kennzeichen.Stern;
             da11Object.position = internalQuantity.position;
 
             // The link ids are copied back into internalQuantity before the copy below, so the
@@ -466,7 +466,7 @@ namespace brisaVia
             {
                 da11Object = new Datenart11(cLink);
                 da11Object.objectName = this.objectName;
-                da11Object.flag = Datenart11.Kennzeichen.leer;
+                da11Object.flag = Datenart11.Kennzeichen.Stern;
                 da11Object.position = internalQuantity.position;
 
                 strSpecWeight = internalQuantity.description;
@@ -492,7 +492,7 @@ namespace brisaVia
             {
                 da11Object = new Datenart11(cLink);
                 da11Object.objectName = this.objectName;
-                da11Object.flag = Datenart11.Kennzeichen.leer;
+                da11Object.flag = Datenart11.Kennzeichen.Stern;
                 da11Object.position = internalQuantity.position;
 
                 strSpecWeight = internalQuantity.description;
@@ -522,7 +522,7 @@ namespace brisaVia
                 {
                     da11Object = new Datenart11(cLink);
                     da11Object.objectName = this.objectName;
-                    da11Object.flag = Datenart11.Kennzeichen.leer;
+                    da11Object.flag = Datenart11.Kennzeichen.Stern;
                     da11Object.position = internalQuantity.position;
                     da11Object.commentText = exportTools._Instance.getMaxStringLength(altText, 50); //kürzt den String bei max. 50 Zeichen
                     comOut = da11Object.createDA11LineVL(false, out formelWeight);
@@ -530,7 +530,7 @@ namespace brisaVia
 
                 da11Object = new Datenart11(cLink);
                 da11Object.objectName = this.objectName;
-                da11Object.flag = Datenart11.Kennzeichen.leer;
+                da11Object.flag = Datenart11.Kennzeichen.Stern;
                 da11Object.position = internalQuantity.position;
 
                 strDescription = GetCommentText(true);
@@ -558,7 +558,7 @@ namespace brisaVia
                 {
                     da11Object = new Datenart11(cLink);
                     da11Object.objectName = this.objectName;
-                    da11Object.flag = Datenart11.Kennzeichen.leer;
+                    da11Object.flag = Datenart11.Kennzeichen.Stern;
                     da11Object.position = internalQuantity.position;
                     da11Object.commentText = exportTools._Instance.getMaxStringLength(altText, 50); //kürzt den String bei max. 50 Zeichen
                     comOut = da11Object.createDA11LineVL(false, out formelWeight);
@@ -593,7 +593,7 @@ namespace brisaVia
             {
                 da11Object = new Datenart11(cLink);
                 da11Object.objectName = this.objectName;
-                da11Object.flag = Datenart11.Kennzeichen.leer;
+                da11Object.flag = Datenart11.Kennzeichen.Stern;
                 da11Object.position = internalQuantity.position;
 
                 strSpecWeight = exportTools._Instance.formatDefaultStr(internalQuantity.position.specificWeight);
