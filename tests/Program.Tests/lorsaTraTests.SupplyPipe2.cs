@@ -21,6 +21,8 @@ namespace Program.Tests
         public void Da11Export_PipeWithLinkedPosition_WritesItsLines()
         {
             _start.Open("Abrechnung", true);
+            // The project's folder, as the main window's start takes it over (the export's file dialog opens there).
+            _start.Call("loadProjectData");
             SupplyPipeType type = PipeType("PE 110 Gas");
             var points = new List<torvaRel.CommonDataNamedPoint> { new torvaRel.CommonDataNamedPoint(0, 0, 100), new torvaRel.CommonDataNamedPoint(30, 0, 100), new torvaRel.CommonDataNamedPoint(30, 40, 100) };
             Fachkonzept._Instance.CreatePipe("V7", type._GuiD, 1.2, "<Keine>", points);
