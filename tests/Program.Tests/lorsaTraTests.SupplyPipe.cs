@@ -89,5 +89,28 @@ namespace Program.Tests
             // The next pipe is proposed under the next name.
             Assert.NotEqual(name, Find<TextEdit>(panel, "textEditName").Text);
         }
+
+        /// <summary>
+        /// The panel's free pipe: the points clicked in the main window's graphic (each asks for
+        /// its height through the panel's height mode, here closed) become a pipe of the chosen
+        /// type once Escape ends it.
+        /// </summary>
+        [Fact]
+        public void NewSupplyPipe_FreePipeClickedInGraphic()
+        {
+            _start.Open("Freie Leitung", true);
+            SupplyPipeType type = PipeType("PE 160");
+            ClickRibbon("iVersorgungsleitungAnlegen");
+            var panel = lorsaTra.xctrlNewSupplyPipe._Instance;
+            string name = Find<TextEdit>(panel, "textEditName").Text;
+            Find<ComboBoxEdit>(panel, "comboBoxEditTyp").Text = "PE 160";
+            var shown = Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, Find<CheckButton>(panel, "checkButtonFrei").PerformClick, 0, 0, 6, 0, 6, 3));
+
+            Assert.Equal(new[] { "Heights|", "Heights|", "Heights|" }, shown);
+            SupplyPipe pipe = SupplyPipes._Instance.GetPipeByName(name);
+            Assert.Equal(type._GuiD, pipe.TypeKey);
+            var de = new CultureInfo("de-DE");
+            Assert.Equal(new[] { "0,00 0,00", "6,00 0,00", "6,00 3,00" }, pipe.VertexList.Select(v => v.X.ToString("F2", de) + " " + v.Y.ToString("F2", de)));
+        }
     }
 }
