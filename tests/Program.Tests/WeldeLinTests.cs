@@ -56,7 +56,7 @@ namespace Program.Tests
             Directory.Delete(dir, true);
         }
 
-        private static GarvotorSchacht Manhole(string number, double x, double bottom)
+        internal static GarvotorSchacht Manhole(string number, double x, double bottom)
         {
             GarvotorSchacht manhole = new GarvotorSchacht();
             manhole.setGlobalOptions();
@@ -69,7 +69,7 @@ namespace Program.Tests
             return manhole;
         }
 
-        private static GarvotorHaltung Pipe(GarvotorSchacht m1, GarvotorSchacht m2)
+        internal static GarvotorHaltung Pipe(GarvotorSchacht m1, GarvotorSchacht m2)
         {
             GarvotorHaltung pipe = new GarvotorHaltung { Manhole1 = m1, Manhole2 = m2, Nummer = m1.Nummer + "-" + m2.Nummer };
             pipe.Haltungsanfang.Z = m1.Schachtmitte.Z;

@@ -116,5 +116,51 @@ namespace Program.Tests
                 Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        /// <summary>
+        /// The sewer ribbon's cost unit assignment of pipes: its "Filter setzen" opens the sewer
+        /// module's filter window; a pipe number entered there leaves only that pipe in the list.
+        /// </summary>
+        [Fact]
+        public void CostUnitAssignment_FilterByPipeNumber_ListsThatPipe()
+        {
+            _start.Open("Kanalfilter", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyKM);
+            var sewer = global::WeldeLin.WeldeLin.Get();
+            sewer.iniData(true);
+            var m2 = WeldeLinTests.Manhole("F2", 30, 99.7);
+            var pipe = WeldeLinTests.Pipe(WeldeLinTests.Manhole("F1", 0, 100), m2);
+            WeldeLinTests.Pipe(m2, WeldeLinTests.Manhole("F3", 60, 99.4));
+            var button = (BarButtonItem)typeof(lorsaTra.xRibbonEasyKM_Kanal).GetField("barButtonItemPipeKT", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(lorsaTra.xRibbonEasyKM_Kanal._Instance);
+            button.PerformClick();
+            Form window = Application.OpenForms["xfrmKostentraegerOrtZuordnung"];
+            try
+            {
+                // The cost unit page (the location page beside it is built the same way).
+                var assignment = Dialogs.All(window).OfType<lorsaTra.easyKM.xctrlKostentraegerOrtZuordnung>().First();
+                var tree = (lorsaTra.Basis.BillingCriteria.xctrlBasisBillingCriteriaTreeList)typeof(lorsaTra.Basis.BillingCriteria.xctrlBasisKostentraegerOrtZuordnung)
+                    .GetField("xctrlTreeList", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(assignment);
+                Assert.Equal(2, tree.GetVisibleObjects().Count);
+                bool answered = false;
+                var shown = Dialogs.Answer(((DevExpress.XtraEditors.SimpleButton)Dialogs.All(assignment).Single(c => c.Name == "simpleButtonFilter")).PerformClick, f =>
+                {
+                    if (!(f is global::WeldeLin.xFrmGlobalMultipleFilter)) { f.Close(); return; }
+                    if (answered) return;
+                    answered = true;
+                    ((DevExpress.XtraEditors.CheckEdit)Dialogs.All(f).Single(c => c.Name == "checkNum")).Checked = true;
+                    Dialogs.All(f).Single(c => c.Name == "textEditNum").Text = "F1-F2";
+                    // Clicked from the dialog's own loop.
+                    f.BeginInvoke((Action)((DevExpress.XtraEditors.SimpleButton)Dialogs.All(f).Single(c => c.Name == "butOK")).PerformClick);
+                });
+                Assert.True(answered, string.Join(", ", shown));
+                Assert.Same(pipe, tree.GetVisibleObjects().Single().InternalObject);
+            }
+            finally
+            {
+                window?.Close();
+                global::WeldeLin.toolClasses.clsEditTools._Instance.deSelectAll();
+                sewer.clearAllData(true);
+            }
+        }
     }
 }

@@ -120,9 +120,10 @@ namespace lorsaTra.easyKM
         /// </summary>
         protected void SetFilter()
         {
-            var frm = new xFrmGlobalFilter(CurrentType);
+            var frm = xFrmGlobalMultipleFilter.Instance;
+            frm.setType(CurrentType);
             var result = frm.ShowDialog();
-            if (frm.IsCanceled)
+            if (!frm.isSelected)
             {
                 return;
             }
