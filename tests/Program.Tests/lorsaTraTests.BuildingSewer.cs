@@ -73,6 +73,8 @@ namespace Program.Tests
                 Assert.Empty(Dialogs.Answer(RibbonButton(ribbon, "easyRB", "Geschoß überdachen ").PerformClick));
                 var roofPanel = RightPanel<evmeVia.xctrlDachAnlegen>();
                 var templates = (DevExpress.XtraEditors.ListBoxControl)Dialogs.All(roofPanel).Single(c => c.Name == "listBoxControl_LAYER");
+                // Chosen by the user (the list may show its first entry selected already).
+                templates.SelectedIndex = -1;
                 templates.SelectedIndex = templates.Items.Cast<object>().ToList().FindIndex(t => ((solsaBex.garvotor_interface_oberbauten3D_oberbau)t).ID == roofTemplate.ID);
                 Assert.Equal("103,25", Dialogs.All(roofPanel).Single(c => c.Name == "textEditTraufenhoehe").Text);
                 Dialogs.All(roofPanel).Single(c => c.Name == "textEditFirsthoehe").Text = "105,25";
@@ -158,6 +160,8 @@ namespace Program.Tests
             finally
             {
                 window?.Close();
+                // Mono leaves the other windows disabled when a dialog ends by hiding itself.
+                _start.Form.Enabled = true;
                 global::WeldeLin.toolClasses.clsEditTools._Instance.deSelectAll();
                 sewer.clearAllData(true);
             }
