@@ -166,5 +166,56 @@ namespace Program.Tests
                 sewer.clearAllData(true);
             }
         }
+
+        /// <summary>
+        /// The sewer ribbon's user formulas of pipes open "Zuordnung der Kanalattribute": the
+        /// pipe formulas beside the pipes; a pipe ticked and confirmed carries the chosen formula,
+        /// the other not, and opened again the list shows the linked pipe ticked.
+        /// </summary>
+        [Fact]
+        public void UserFormulaLink_TickedPipeCarriesFormula_ShownTickedAgain()
+        {
+            _start.Open("Formeln", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyKM);
+            var sewer = global::WeldeLin.WeldeLin.Get();
+            sewer.iniData(true);
+            var m2 = WeldeLinTests.Manhole("L2", 30, 99.7);
+            var pipe = WeldeLinTests.Pipe(WeldeLinTests.Manhole("L1", 0, 100), m2);
+            var other = WeldeLinTests.Pipe(m2, WeldeLinTests.Manhole("L3", 60, 99.4));
+            var formula = new global::WeldeLin.GARVOTOR_UserFormula { Name = "Doppelte Länge", FormulaText = "haltungslaenge*2", ObjectType = global::WeldeLin.FilterObjectTypes.Haltung };
+            sewer.addFormula(formula);
+            var button = (BarButtonItem)typeof(lorsaTra.xRibbonEasyKM_Kanal).GetField("barButtonItemPipeEditUserFormula", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(lorsaTra.xRibbonEasyKM_Kanal._Instance);
+            try
+            {
+                // The user ticks the pipe L1-L2 and confirms; the list shows the ticks it found.
+                List<bool> Link()
+                {
+                    List<bool> found = null;
+                    var shown = Dialogs.Answer(button.PerformClick, f =>
+                    {
+                        if (f.Text != "Zuordnung der Kanalattribute") { f.Close(); return; }
+                        if (found != null) return;
+                        var objects = (DevExpress.XtraEditors.CheckedListBoxControl)Dialogs.All(f).Single(c => c.Name == "checkedListBoxControlObj");
+                        var pipes = Enumerable.Range(0, objects.ItemCount).Select(i => objects.Items[i].Value).ToList();
+                        found = new[] { pipe, other }.Select(o => objects.GetItemChecked(pipes.IndexOf(o))).ToList();
+                        // Ticked as a click ticks it (the list's own box).
+                        Dialogs.All(objects).OfType<CheckedListBox>().Single().SetItemChecked(pipes.IndexOf(pipe), true);
+                        ((DevExpress.XtraEditors.SimpleButton)Dialogs.All(f).Single(c => c.Name == "simpleButtonOK")).PerformClick();
+                        f.BeginInvoke((Action)f.Close);
+                    });
+                    Assert.True(found != null, string.Join(", ", shown));
+                    return found;
+                }
+                Assert.Equal(new[] { false, false }, Link());
+                Assert.True(pipe.hasFormula(formula));
+                Assert.False(other.hasFormula(formula));
+                Assert.Equal(new[] { true, false }, Link());
+            }
+            finally
+            {
+                _start.Form.Enabled = true;
+                sewer.clearAllData(true);
+            }
+        }
     }
 }

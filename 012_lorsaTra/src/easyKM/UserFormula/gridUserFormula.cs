@@ -97,7 +97,8 @@ namespace lorsaTra.easyKM.UserFormula
 
         private void getCurrentRow()
         {
-            currentUserFormula = (GARVOTOR_UserFormula)gridView1.GetRow(gridView1.FocusedRowHandle);
+            // The grid's rows are the table gridControlHelper builds, in the order of userFormulas.
+            currentUserFormula = userFormulas[gridView1.GetDataSourceRowIndex(gridView1.FocusedRowHandle)];
         }
 
 
