@@ -213,7 +213,6 @@ namespace Program.Tests
             }
             finally
             {
-                _start.Form.Enabled = true;
                 sewer.clearAllData(true);
             }
         }
