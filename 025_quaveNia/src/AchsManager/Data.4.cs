@@ -457,7 +457,7 @@ namespace AchsManager
 					{
 						try
 						{
-							if ( line.Substring(0,2) == "  PT")
+							if ( line.Substring(0,4) == "  PT")
 							{
 								// D50 coordinates are fixed-width columns in thousandths. "
 								// 1234567" at columns 50 to 59 becomes 1234.567.
@@ -512,7 +512,7 @@ namespace AchsManager
 					{
 						try
 						{
-							if (line.Substring(0,2) == "  PT")
+							if (line.Substring(0,4) == "  PT")
 							{
 								AxisStation axisCenterLineStation = new AxisStation();
 								axisCenterLineStation.StationValue = double.Parse(line.Substring(9,9).Trim()) / 1000;

@@ -1,0 +1,130 @@
+using System;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using AchsManager;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// easyAM axis jobs in the main window: the axis ribbons' panels and forms.
+    /// </summary>
+    public partial class lorsaTraAxisTests : IClassFixture<lorsaTraStart>, IDisposable
+    {
+        private readonly lorsaTraStart _start;
+        private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture;
+
+        public lorsaTraAxisTests(lorsaTraStart start)
+        {
+            _start = start;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Data._Instance.listOfAxes.Clear();
+        }
+
+        public void Dispose()
+        {
+            _start.Form.clearControlsDockPanel(false);
+            Data._Instance.listOfAxes.Clear();
+            Thread.CurrentThread.CurrentCulture = _culture;
+        }
+
+        /// <summary>Clicks the ribbon's command held in the given field.</summary>
+        private static void Click(object ribbon, string field)
+        {
+            ((BarItem)ribbon.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(ribbon)).PerformClick();
+        }
+
+        private static T Named<T>(Control parent, string name) where T : Control => Dialogs.All(parent).OfType<T>().First(c => c.Name == name);
+
+        private T Docked<T>() where T : Control => _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<T>().Single();
+
+        /// <summary>
+        /// An axis of 100 m northwards from (1000, 5000), then a right-hand curve of radius 200 m
+        /// over 50 m, imported from LandXML and selected in the axis list.
+        /// </summary>
+        private Data.AxisObject ImportSelectedAxis()
+        {
+            string file = Path.Combine(_start.Dir, "achse.xml");
+            File.WriteAllText(file, @"<?xml version=""1.0"" encoding=""utf-8""?>
+<LandXML xmlns=""http://www.landxml.org/schema/LandXML-1.2"" version=""1.2""><Alignments name=""Test"">
+<Alignment name=""Hauptachse"" staStart=""0"" length=""150""><CoordGeom>
+<Line length=""100"" dir=""0""><Start>5000 1000</Start><End>5100 1000</End></Line>
+<Curve rot=""cw"" radius=""200"" length=""50"" dirStart=""0""><Start>5100 1000</Start><Center>5100 1200</Center><End>5149.4808 1006.2175</End></Curve>
+</CoordGeom></Alignment></Alignments></LandXML>");
+            Fachkonzept._Instance.importXMLAxisData(file);
+            Data.AxisObject axis = Data._Instance.listOfAxes.Single();
+            lorsaTra.xctrlEasyAMAchsen._Instance.refreshTreeView(axis);
+            lorsaTra.xctrlEasyAMAchsen._Instance.SelectedAxisObject = axis;
+            return axis;
+        }
+
+        /// <summary>
+        /// The main ribbon's DA50 import: the file chosen, the axis ID and name entered in the
+        /// name window (an ID in use is refused there); the axis gets the file's stations.
+        /// </summary>
+        [Fact]
+        public void ImportDA50_AxisNamedInNameWindow_HasFileStations()
+        {
+            _start.Open("DA50", true);
+            Data.AxisObject existing = ImportSelectedAxis();
+            string file = Path.Combine(_start.Dir, "achse.A_NEU");
+            // "  PT", station in columns 9-17, radius 30-39, parameter 40-49, east 50-59 and north
+            // 60-69, all in thousandths.
+            Func<int, int, int, int, string> pt = (st, r, y, x) => "  PT     " + st.ToString().PadLeft(9) + new string(' ', 12) + r.ToString().PadLeft(10) + new string(' ', 10) + y.ToString().PadLeft(10) + x.ToString().PadLeft(10);
+            File.WriteAllLines(file, new[] { pt(0, 0, 1000000, 5000000), pt(100000, 200000, 1000000, 5100000), pt(150000, 0, 1006218, 5149481) });
+
+            int named = 0;
+            var answer = Dialogs.EnterFile(file);
+            Dialogs.Answer(() => Click(lorsaTra.xRibbonEasyAM_Main._Instance, "barButtonItemImportDA50"), f =>
+            {
+                if (!(f is lorsaTra.easyAM.xFormAxisName)) { answer(f); return; }
+                // First the ID of the existing axis (refused, the window stays), then a new one.
+                Named<TextEdit>(f, "textEditAchseID").Text = named++ == 0 ? existing.AxisID : "5";
+                Named<TextEdit>(f, "textEditAchsename").Text = "Zufahrt";
+                Named<SimpleButton>(f, "simpleButtonOK").PerformClick();
+            });
+
+            Assert.Equal(2, named);
+            Data.AxisObject axis = Data._Instance.listOfAxes.Last();
+            Assert.Equal("5_Zufahrt", axis.AidName);
+            Assert.Equal(new[] { 0.0, 100.0, 150.0 }, axis.AxisStations.Select(st => st.StationValue));
+            Assert.Equal(200.0, axis.AxisStations[1].RadiusValue, 3);
+            Assert.Equal(5149.481, axis.AxisStations[2].HochValue, 3);
+        }
+
+        /// <summary>
+        /// The axis ribbon's "Achse parallel erstellen" docks its panel for the selected axis; an
+        /// ID in use is refused, a new ID with 5 m gives a parallel axis in the axis list that
+        /// starts 5 m to the right and whose curve radius is 5 m smaller.
+        /// </summary>
+        [Fact]
+        public void ParallelAxis_PanelCreatesParallelOfSelectedAxis()
+        {
+            _start.Open("Parallele", true);
+            Data.AxisObject axis = ImportSelectedAxis();
+            Click(lorsaTra.xRibbonEasyAM_Achsen._Instance, "iAchsParalleleAM");
+            var panel = Docked<lorsaTra.xctrlEasyAMCreateAchsParallele>();
+            Assert.Equal(axis.AidName, Named<TextEdit>(panel, "textEditActualAxis").Text);
+
+            Named<TextEdit>(panel, "textEditAchseID").Text = axis.AxisID;
+            Named<TextEdit>(panel, "textEditAchsename").Text = "Rand";
+            Named<TextEdit>(panel, "textEditAbstand").Text = "5";
+            Click(panel, "barButtonItemParalleleErstellen");
+            Assert.Single(Data._Instance.listOfAxes);
+
+            Named<TextEdit>(panel, "textEditAchseID").Text = "8";
+            Click(panel, "barButtonItemParalleleErstellen");
+            Data.AxisObject parallel = Data._Instance.listOfAxes.Last();
+            Assert.Equal("8 Rand", parallel.AidName);
+            Assert.Equal(1005.0, parallel.AxisStations[0].RechtsValue, 3);
+            Assert.Equal(5000.0, parallel.AxisStations[0].HochValue, 3);
+            Assert.Equal(195.0, Math.Abs(parallel.AxisStations[1].RadiusValue), 3);
+        }
+    }
+}
