@@ -65,6 +65,13 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// A D50 station line: "  PT", station in columns 9-17, radius 30-39, parameter 40-49, east
+        /// 50-59 and north 60-69, all in thousandths.
+        /// </summary>
+        private static string Pt(int station, int radius, int east, int north) => "  PT     " + station.ToString().PadLeft(9) + new string(' ', 12) +
+            radius.ToString().PadLeft(10) + new string(' ', 10) + east.ToString().PadLeft(10) + north.ToString().PadLeft(10);
+
+        /// <summary>
         /// The main ribbon's DA50 import: the file chosen, the axis ID and name entered in the
         /// name window (an ID in use is refused there); the axis gets the file's stations.
         /// </summary>
@@ -74,10 +81,7 @@ namespace Program.Tests
             _start.Open("DA50", true);
             Data.AxisObject existing = ImportSelectedAxis();
             string file = Path.Combine(_start.Dir, "achse.A_NEU");
-            // "  PT", station in columns 9-17, radius 30-39, parameter 40-49, east 50-59 and north
-            // 60-69, all in thousandths.
-            Func<int, int, int, int, string> pt = (st, r, y, x) => "  PT     " + st.ToString().PadLeft(9) + new string(' ', 12) + r.ToString().PadLeft(10) + new string(' ', 10) + y.ToString().PadLeft(10) + x.ToString().PadLeft(10);
-            File.WriteAllLines(file, new[] { pt(0, 0, 1000000, 5000000), pt(100000, 200000, 1000000, 5100000), pt(150000, 0, 1006218, 5149481) });
+            File.WriteAllLines(file, new[] { Pt(0, 0, 1000000, 5000000), Pt(100000, 200000, 1000000, 5100000), Pt(150000, 0, 1006218, 5149481) });
 
             int named = 0;
             var answer = Dialogs.EnterFile(file);
@@ -125,6 +129,45 @@ namespace Program.Tests
             Assert.Equal(1005.0, parallel.AxisStations[0].RechtsValue, 3);
             Assert.Equal(5000.0, parallel.AxisStations[0].HochValue, 3);
             Assert.Equal(195.0, Math.Abs(parallel.AxisStations[1].RadiusValue), 3);
+        }
+
+        /// <summary>
+        /// The axis ribbon's "Verlängern" at the end of the selected axis (its 50 m curve of
+        /// radius 200 m): the prolongation window refuses 600 m (the curve may reach half a
+        /// circle, 578.319 m more) and lengthens the curve by 10 m.
+        /// </summary>
+        [Fact]
+        public void Prolongation_CurveAtAxisEndLengthened_HalfCircleLimit()
+        {
+            _start.Open("Verlaengern", true);
+            // The same axis with the curve's radius also at its end station.
+            string file = Path.Combine(_start.Dir, "bogen.A_NEU");
+            File.WriteAllLines(file, new[] { Pt(0, 0, 1000000, 5000000), Pt(100000, 200000, 1000000, 5100000), Pt(150000, 200000, 1006218, 5149481) });
+            Data._Instance.importD50AxisData(file, "4", "Bogen");
+            Data.AxisObject axis = Data._Instance.listOfAxes.Single();
+            lorsaTra.xctrlEasyAMAchsen._Instance.refreshTreeView(axis);
+            lorsaTra.xctrlEasyAMAchsen._Instance.SelectedAxisObject = axis;
+            int step = 0;
+            var shown = Dialogs.Answer(() => Click(lorsaTra.xRibbonEasyAM_Achsen._Instance, "barButtonItemProlongation"), f =>
+            {
+                if (f is XtraMessageBoxForm box)
+                {
+                    // First which end (No: the end), then the refusal of 600 m.
+                    if (step == 1) step = 2;
+                    f.DialogResult = DialogResult.No;
+                    return;
+                }
+                var panel = Dialogs.All(f).OfType<lorsaTra.easyAM.xCtrlAxisProlongation>().Single();
+                if (step == 1 || step == 3) return;
+                Named<TextEdit>(panel, "textEditProlongation").Text = step == 0 ? "600" : "10";
+                step++;
+                // Clicked from the window's own loop: a box shown within the answering timer's tick brings Mono down.
+                f.BeginInvoke((Action)Named<SimpleButton>(panel, "simpleButtonOK").PerformClick);
+            });
+
+            Assert.Equal(3, shown.Count);
+            Assert.StartsWith("Fehler|Verlängerung nicht möglich", shown[2]);
+            Assert.Equal(160.0, axis.AxisStations.Last().StationValue, 3);
         }
     }
 }
