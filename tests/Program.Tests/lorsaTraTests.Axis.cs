@@ -46,7 +46,8 @@ namespace Program.Tests
 
         /// <summary>
         /// An axis of 100 m northwards from (1000, 5000), then a right-hand curve of radius 200 m
-        /// over 50 m, imported from LandXML and selected in the axis list.
+        /// over 50 m, with a gradient rising 2 % to station 100 and falling 1 % after it, imported
+        /// from LandXML and selected in the axis list.
         /// </summary>
         private Data.AxisObject ImportSelectedAxis()
         {
@@ -56,7 +57,8 @@ namespace Program.Tests
 <Alignment name=""Hauptachse"" staStart=""0"" length=""150""><CoordGeom>
 <Line length=""100"" dir=""0""><Start>5000 1000</Start><End>5100 1000</End></Line>
 <Curve rot=""cw"" radius=""200"" length=""50"" dirStart=""0""><Start>5100 1000</Start><Center>5100 1200</Center><End>5149.4808 1006.2175</End></Curve>
-</CoordGeom></Alignment></Alignments></LandXML>");
+</CoordGeom><Profile name=""Gradiente""><ProfAlign name=""Gradiente""><ProfTan>0 100</ProfTan><ProfCircVert radius=""2000"">100 102</ProfCircVert><ProfTan>150 101.5</ProfTan></ProfAlign></Profile>
+</Alignment></Alignments></LandXML>");
             Fachkonzept._Instance.importXMLAxisData(file);
             Data.AxisObject axis = Data._Instance.listOfAxes.Single();
             lorsaTra.xctrlEasyAMAchsen._Instance.refreshTreeView(axis);
@@ -168,6 +170,30 @@ namespace Program.Tests
             Assert.Equal(3, shown.Count);
             Assert.StartsWith("Fehler|Verlängerung nicht möglich", shown[2]);
             Assert.Equal(160.0, axis.AxisStations.Last().StationValue, 3);
+        }
+
+        /// <summary>
+        /// The axis ribbon's 3D flag: with calculation stations on the axis its panel docks; the
+        /// gradient, 2 m width and 1.5 m height entered, it places a flag at each calculation
+        /// station as a body of the project, standing on the gradient.
+        /// </summary>
+        [Fact]
+        public void Flag3D_PanelCreatesFlagsOnGradient()
+        {
+            _start.Open("Fahnen", true);
+            Data.AxisObject axis = ImportSelectedAxis();
+            foreach (double station in new[] { 0.0, 50.0, 100.0 }) axis.AddCalcStation(new Data.AxisCalculationStation(station));
+            Click(lorsaTra.xRibbonEasyAM_Achsen._Instance, "But3DFlag");
+            var panel = Docked<lorsaTra.easyAM.xCtrl_easyAM_Flag3d>();
+            Assert.Same(axis.axisGradients[0], Named<LookUpEdit>(panel, "lookUpEditGradienten").EditValue);
+            Named<TextEdit>(panel, "textEditBreite").Text = "2";
+            Named<TextEdit>(panel, "textEditHoehe").Text = "1,5";
+            var shown = Dialogs.Answer(Named<SimpleButton>(panel, "simpleButtonErstellen").PerformClick);
+
+            var flags = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Where(v => v.Name.StartsWith("Fahne_Hauptachse")).ToList();
+            Assert.Equal(new[] { "Meldung|" + flags.Count + " Fahnen wurden erfolgreich erstellt" }, shown);
+            Assert.Equal(3, flags.Count);
+            Assert.Equal(101.0, axis.axisStakePoints.First(p => Math.Abs(p.PointStation - 50) < 0.001).Z, 3);
         }
     }
 }
