@@ -195,5 +195,48 @@ namespace Program.Tests
             Assert.Equal(3, flags.Count);
             Assert.Equal(101.0, axis.axisStakePoints.First(p => Math.Abs(p.PointStation - 50) < 0.001).Z, 3);
         }
+
+        /// <summary>
+        /// The axis ribbon's "Achse aus 3D-Linie" docks its panel; a 3D line of the project picked
+        /// in the main window's graphic, ID, name and start station 1000 entered, it gives an axis
+        /// with a station at each vertex and a gradient through the line's heights.
+        /// </summary>
+        [Fact]
+        public void AxisFrom3DLine_PickedLineGivesAxisAndGradient()
+        {
+            _start.Open("Linie3D", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyAM);
+            var line = new torvaRel.CommonDataNamedLine { Name = "Trasse" };
+            line.AddNewPoint(0, 0, 100);
+            line.AddNewPoint(60, 0, 101.2);
+            line.AddNewPoint(60, 40, 102);
+            caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetStandardLinegroup().LineList.Add(line);
+            // As the program's line imports end.
+            caltaBex.projectManagermentUI._Instance.CallReloadLinegroup();
+            torvaRel.CommonDataLineTool.UpdateProjectDataNodes();
+            Click(lorsaTra.xRibbonEasyAM_Achsen._Instance, "iAchseAus3DLinie");
+            var panel = Docked<lorsaTra.xctrlEasyAMAchseAus3DLinie>();
+
+            var shown = Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, () =>
+            {
+                caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+                for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Named<SimpleButton>(panel, "simpleButton3DLinie").PerformClick();
+            }, 30, 0));
+            Assert.Empty(shown);
+            Assert.Equal("Trasse", Named<TextEdit>(panel, "textEdit3DLinie").Text);
+
+            Named<TextEdit>(panel, "textEditAchseID").Text = "7";
+            Named<TextEdit>(panel, "textEditAchsename").Text = "Trasse";
+            Named<TextEdit>(panel, "textEditStartStation").Text = "1000";
+            Named<TextEdit>(panel, "textEditGradientenname").Text = "Linie";
+            Click(panel, "barButtonItemAchseErstellen");
+            Data.AxisObject axis = Data._Instance.listOfAxes.Single();
+            Assert.Equal("7 Trasse", axis.AidName);
+            Assert.Equal(new[] { 1000.0, 1060.0, 1100.0 }, axis.AxisStations.Select(st => Math.Round(st.StationValue, 3)));
+            double height;
+            Assert.True(axis.axisGradients.Single(g => g.GradientName == "Linie").getHeightAtStation(1080, out height));
+            Assert.Equal(101.6, height, 3);
+        }
     }
 }

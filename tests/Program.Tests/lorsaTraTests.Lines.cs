@@ -17,9 +17,11 @@ namespace Program.Tests
         /// (a NaN pair: Escape, an infinity pair: Return) while the action runs, with the graphic
         /// as the main window's start-up leaves it, then presses Escape.
         /// </summary>
-        private void ClickInMainView(Action action, params double[] worldXY)
+        private void ClickInMainView(Action action, params double[] worldXY) => ClickInMainView(_start, action, worldXY);
+
+        internal static void ClickInMainView(lorsaTraStart start, Action action, params double[] worldXY)
         {
-            var view = (lorlaZa.SkiaGraphicDataView)_start.Field<lorsaTra.Basis.xctrlMainView>("xctrlMainView").GetWindow2D().GetDataView();
+            var view = (lorlaZa.SkiaGraphicDataView)start.Field<lorsaTra.Basis.xctrlMainView>("xctrlMainView").GetWindow2D().GetDataView();
             lorlaZa.graphicDataSource.ApplicationContextReady = true;
             caltaBex.projectManagermentInterface.MainApplicationStartupPhaseActive = false;
             // Zoomed to the clicked points, so that a pixel is at most a few millimetres.
