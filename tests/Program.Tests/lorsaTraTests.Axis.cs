@@ -238,5 +238,54 @@ namespace Program.Tests
             Assert.True(axis.axisGradients.Single(g => g.GradientName == "Linie").getHeightAtStation(1080, out height));
             Assert.Equal(101.6, height, 3);
         }
+
+        /// <summary>
+        /// The axis ribbon's pavement book: in its window a new pavement on the axis, then "add"
+        /// opens the lane definition; without a crossfall it stays open, with name, the axis's
+        /// width and crossfall chosen the pavement has that lane.
+        /// </summary>
+        [Fact]
+        public void PavementLane_DefinedInLaneWindow()
+        {
+            _start.Open("Fahrbahn", true);
+            Data.AxisObject axis = ImportSelectedAxis();
+            var width = new Data.AxisTrackWidth() { TrackWidthName = "Fahrbahn links", TrackWidthSide = "Links" };
+            width.addTrackWidthItem(new Data.AxisTrackWidthItem() { StartStation = 0, EndStation = -1, Value = "3,5", IsLinearItem = true, MyItemType = Data.AxisTrackWidthItem.ItemType.isValue });
+            string message;
+            Assert.True(axis.addAxisTrackWidth(width, out message));
+            var slope = new Data.AxisTrackSlope() { slopeName = "Querneigung links", isleft = true };
+            axis.axisTrackSlopes.Add(slope);
+
+            braleMex.garvotor_achsManager.garvotor_Pavement pavement = null;
+            int lane = 0;
+            Dialogs.Answer(() => Click(lorsaTra.xRibbonEasyAM_Achsen._Instance, "barButtonItemDeckenbuch"), f =>
+            {
+                var def = Dialogs.All(f).OfType<lorsaTra.easyAM.Pavement3D_Controls.xCtrlTrackDef>().SingleOrDefault();
+                if (def != null)
+                {
+                    // First without a crossfall (refused, the window stays), then complete.
+                    Named<TextEdit>(def, "textEditTrackname").Text = "links";
+                    Named<ComboBoxEdit>(def, "comboTrackWidth").SelectedItem = width;
+                    if (lane++ > 0) Named<ComboBoxEdit>(def, "comboTrackSlope").SelectedItem = slope;
+                    Named<SimpleButton>(def, "butOK").PerformClick();
+                    return;
+                }
+                var book = Dialogs.All(f).OfType<lorsaTra.easyAM.Pavement3D_Controls.xCtrlPavement>().SingleOrDefault();
+                if (book == null || pavement != null) { f.Close(); return; }
+                Named<TextEdit>(book, "textEditNewName").Text = "Fahrbahn";
+                Named<SimpleButton>(book, "butAddPavment").PerformClick();
+                pavement = braleMex.garvotor_achsManager.garvotor_PavementTools._Instance.PavementList.Last();
+                Named<ComboBoxEdit>(book, "comboAxis").SelectedItem = axis;
+                // Clicked from the window's own loop: a window shown within the answering timer's tick brings Mono down.
+                f.BeginInvoke((Action)(() => { Named<SimpleButton>(book, "butAdd").PerformClick(); f.Close(); }));
+            });
+
+            Assert.Equal(2, lane);
+            Assert.Same(axis, pavement.currentAxis);
+            braleMex.garvotor_achsManager.garvotor_Track track = pavement.TrackList.Single();
+            Assert.Equal("links", track.TrackName);
+            Assert.Same(width, track.TrackWidth);
+            Assert.Same(slope, track.TrackSlope);
+        }
     }
 }
