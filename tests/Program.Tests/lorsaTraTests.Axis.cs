@@ -287,5 +287,35 @@ namespace Program.Tests
             Assert.Same(width, track.TrackWidth);
             Assert.Same(slope, track.TrackSlope);
         }
+
+        /// <summary>
+        /// The axis ribbon's new crossfall docks the ramp band panel; name, side and the values
+        /// -2.5 at station 0 and -4 at station 100 entered, the axis has that crossfall, -3.25 at
+        /// station 50.
+        /// </summary>
+        [Fact]
+        public void Crossfall_RampBandPanelAddsSlopeToAxis()
+        {
+            _start.Open("Querneigung", true);
+            Data.AxisObject axis = ImportSelectedAxis();
+            Click(lorsaTra.xRibbonEasyAM_Achsen._Instance, "barButtonNewSlope");
+            var panel = Docked<lorsaTra.easyAM.xCtrlEasyAMRampenband>();
+            Named<TextEdit>(panel, "textEditSlopeName").Text = "Querneigung rechts";
+            Named<CheckEdit>(panel, "checkEditRechts").Checked = true;
+            foreach (var value in new[] { new[] { "0", "-2,5" }, new[] { "100", "-4" } })
+            {
+                Named<TextEdit>(panel, "textEditStation").Text = value[0];
+                Named<TextEdit>(panel, "textEditWert").Text = value[1];
+                Named<SimpleButton>(panel, "simpleButtonAdd").PerformClick();
+            }
+            Click(panel, "barButtonItemUebernehmen");
+
+            Data.AxisTrackSlope slope = axis.axisTrackSlopes.Single();
+            Assert.Equal("Querneigung rechts", slope.slopeName);
+            Assert.False(slope.isleft);
+            double value50;
+            Assert.True(slope.getValueAtStation(50, out value50));
+            Assert.Equal(-3.25, value50, 3);
+        }
     }
 }
