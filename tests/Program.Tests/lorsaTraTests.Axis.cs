@@ -317,5 +317,33 @@ namespace Program.Tests
             Assert.True(slope.getValueAtStation(50, out value50));
             Assert.Equal(-3.25, value50, 3);
         }
+
+        /// <summary>
+        /// The axis ribbon's calculation stations ("3D Daten") dock their panel for the selected
+        /// axis: stations every 25 m from 0 to 150 added as an interval, then the one at 50
+        /// selected in the list and removed.
+        /// </summary>
+        [Fact]
+        public void CalculationStations_IntervalAddedAndOneRemoved()
+        {
+            _start.Open("Berechnungsstationen", true);
+            // The project folder as the start parameters give it (the special stations read its bridge file).
+            WelvaNix.Projekt._Instance._Projektpfad = lorsaTra.MainForm.ProjectPath;
+            Data.AxisObject axis = ImportSelectedAxis();
+            Click(lorsaTra.xRibbonEasyAM_Achsen._Instance, "iFunktionenBerechnungsstationenAM");
+            var panel = Docked<lorsaTra.xctrlEasyAMBerechnungsStationen>();
+            Dialogs.All(panel).OfType<DevExpress.XtraTab.XtraTabControl>().Single().SelectedIndex = 1;
+            Named<TextEdit>(panel, "textEditStartStation").EditValue = 0.0;
+            Named<TextEdit>(panel, "textEditEndStation").EditValue = 150.0;
+            Named<TextEdit>(panel, "textEditInterval").EditValue = 25.0;
+            Assert.Empty(Dialogs.Answer(Named<SimpleButton>(panel, "simpleButtonAdd").PerformClick));
+            Assert.Equal(new[] { 0.0, 25.0, 50.0, 75.0, 100.0, 125.0, 150.0 }, axis.CalcStations.Select(st => Math.Round(st.StationValue, 3)));
+
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)Named<DevExpress.XtraGrid.GridControl>(panel, "gridControlCalcStations").MainView;
+            view.FocusedRowHandle = 2;
+            Named<SimpleButton>(panel, "simpleButtonRemove").PerformClick();
+            Assert.Equal(new[] { 0.0, 25.0, 75.0, 100.0, 125.0, 150.0 }, axis.CalcStations.Select(st => Math.Round(st.StationValue, 3)));
+            Assert.Equal(6, view.RowCount);
+        }
     }
 }

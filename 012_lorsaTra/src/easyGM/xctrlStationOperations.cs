@@ -86,6 +86,11 @@ namespace talneRa
             SetData((IAxisObject)supplyPipe1, stationSelectionSettings2);
         }
 
+        public void SetData(AchsManager.Data.AxisObject axisObject1, talneRa.StationSelectionSettings stationSelectionSettings2)
+        {
+            SetData((IAxisObject)axisObject1, stationSelectionSettings2);
+        }
+
         private void SetData(IAxisObject axis, StationSelectionSettings settings)
         {
             _settings = settings;

@@ -143,7 +143,7 @@ namespace AchsManager
             /// </summary>
             internal System.Collections.Generic.IEnumerable<solsaBex.IAxisStation> EnumerateAxisStations()
             {
-                foreach (solsaBex.IAxisStation axisStationList in _axisStations)
+                foreach (AxisStation axisStationList in _axisStations)
                 {
                     AxisCalculationStation _axisCalcSta = new AxisCalculationStation(axisStationList.StationValue, solsaBex.IAxisStation.StationOrigins.Interval);
                     _axisCalcSta.SetAxisLink(this);
