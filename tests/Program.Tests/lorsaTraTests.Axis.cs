@@ -345,5 +345,33 @@ namespace Program.Tests
             Assert.Equal(new[] { 0.0, 25.0, 75.0, 100.0, 125.0, 150.0 }, axis.CalcStations.Select(st => Math.Round(st.StationValue, 3)));
             Assert.Equal(6, view.RowCount);
         }
+
+        /// <summary>
+        /// The axis ribbon's dynamic axis input docks its panel; ID, name and start station 100
+        /// entered, three points clicked in the main window's graphic draw two straights (the
+        /// panel shows the station reached), and Escape stores the axis with stations 100, 130
+        /// and 170.
+        /// </summary>
+        [Fact]
+        public void DynamicAxisInput_ClickedStraightsBecomeAxis()
+        {
+            _start.Open("Dynamisch", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyAM);
+            Click(lorsaTra.xRibbonEasyAM_Achsen._Instance, "iFunktionenDynamischeAchseingabeAM");
+            var panel = Docked<lorsaTra.xctrlEasyAMDynamischeAchseingabe>();
+            Named<TextEdit>(panel, "textEditAchseID").Text = "9";
+            Named<TextEdit>(panel, "textEditAchsename").Text = "Skizze";
+            Named<TextEdit>(panel, "textEditStartStation").Text = "100";
+
+            var shown = Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, Named<SimpleButton>(panel, "btnStart").PerformClick, 10, 10, 40, 10, 40, 50));
+            Assert.Empty(shown);
+            Data.AxisObject axis = Data._Instance.listOfAxes.Single();
+            Assert.Equal("9 Skizze", axis.AidName);
+            // A click lands within a pixel of its point (about 0.1 m at this zoom).
+            Assert.Equal(new[] { 100.0, 130.0, 170.0 }, axis.AxisStations.Select(st => Math.Round(st.StationValue)));
+            Assert.Equal(40.0, Math.Round(axis.AxisStations[2].RechtsValue));
+            Assert.Equal(50.0, Math.Round(axis.AxisStations[2].HochValue));
+            Assert.Equal(axis.AxisStations[2].StationValue, double.Parse(Named<TextEdit>(panel, "textEditStartStation").Text), 6);
+        }
     }
 }
