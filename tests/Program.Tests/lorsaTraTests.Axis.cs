@@ -373,5 +373,36 @@ namespace Program.Tests
             Assert.Equal(50.0, Math.Round(axis.AxisStations[2].HochValue));
             Assert.Equal(axis.AxisStations[2].StationValue, double.Parse(Named<TextEdit>(panel, "textEditStartStation").Text), 6);
         }
+
+        /// <summary>
+        /// The axis ribbon's cross-section template: the template file chosen, the profile body
+        /// named in the name window (a name the axis already has is refused); the template is
+        /// copied under the axis ID and that name into the project folder and the axis gets the
+        /// cross section; easyRQ then opens it.
+        /// </summary>
+        [Fact]
+        public void CrossSectionTemplate_NamedInProfileBodyWindow_CopiedAndAdded()
+        {
+            _start.Open("Vorlage", true);
+            WelvaNix.Projekt._Instance._Projektpfad = lorsaTra.MainForm.ProjectPath;
+            Data.AxisObject axis = ImportSelectedAxis();
+            axis.addRQToAxis(new Data.AxisRQ() { RqName = "RQ1" });
+            string template = Path.Combine(_start.Dir, "Vorlage-RQ.xml");
+            File.WriteAllText(template, "<NewDataSet />");
+
+            int named = 0;
+            var answer = Dialogs.EnterFile(template);
+            // easyRQ's window, opened last, cannot be built here: its navigation bar reads the hidden string store.
+            Assert.Throws<IndexOutOfRangeException>(() => Dialogs.Answer(() => Click(lorsaTra.xRibbonEasyAM_Achsen._Instance, "barButtonItemVorlageLaden"), f =>
+            {
+                if (!(f is lorsaTra.xFormProfilKoerperName)) { answer(f); return; }
+                Named<TextEdit>(f, "textEditName").Text = named++ == 0 ? "RQ1" : "RQ2";
+                Named<SimpleButton>(f, "simpleButtonOK").PerformClick();
+            }));
+
+            Assert.Equal(2, named);
+            Assert.Equal(new[] { "RQ1", "RQ2" }, axis.axisRQs.Select(rq => rq.RqName));
+            Assert.Equal("<NewDataSet />", File.ReadAllText(WelvaNix.Projekt._Instance._Projektpfad + "\\" + axis.AxisID + "-RQ2.xml"));
+        }
     }
 }
