@@ -1,0 +1,118 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using bridaVik;
+using bridaVik.DataStructures;
+using DevExpress.XtraBars;
+using GeometrieManager;
+using solsaBex;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// Terrain model (easyDGM), pit (easyBA) and surface panels of the main window, opened from
+    /// their ribbon commands behind the licence check.
+    /// </summary>
+    public partial class lorsaTraTerrainTests : IClassFixture<lorsaTraStart>
+    {
+        private readonly lorsaTraStart _start;
+
+        public lorsaTraTerrainTests(lorsaTraStart start)
+        {
+            _start = start;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        }
+
+        /// <summary>A command of the easyDGM ribbon, by its field name.</summary>
+        private static BarButtonItem DgmButton(string name)
+        {
+            return (BarButtonItem)typeof(lorsaTra.xRibbonEasyDGM_Horizonte).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(lorsaTra.xRibbonEasyDGM_Horizonte._Instance);
+        }
+
+        /// <summary>
+        /// A new project with the terrain module active and one horizon from a 10 m square border
+        /// at height 100 and a 3D polyline inside, made the current horizon.
+        /// </summary>
+        private dgmHorizon NewHorizon(string project, params double[] line)
+        {
+            _start.Open(project, true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM);
+            var border = new GeoObjectPolyline3D();
+            border.AddPoint(0, 0, 100); border.AddPoint(10, 0, 100); border.AddPoint(10, 10, 100); border.AddPoint(0, 10, 100);
+            border.Close();
+            var inner = new GeoObjectPolyline3D();
+            for (int i = 0; i < line.Length; i += 3) inner.AddPoint(line[i], line[i + 1], line[i + 2]);
+            dgmHorizon dgm = null;
+            Dialogs.Answer(() => dgm = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateNewDgmByPolylines3D("Gelände", new List<GeoObjectPolyline3D> { border, inner }, true, true));
+            dgmModuleUI._Instance.CurrentHorizon = dgm;
+            // As the horizon panel tells the ribbon when a horizon is selected and shown.
+            var active = dgmModuleInterface._Instance.GetActiveHorizonList();
+            lorsaTra.xRibbonEasyDGM_Horizonte._Instance.toggleAccessibilityHorizonFunctions(true, active.Contains(dgm), active.Count);
+            Assert.True(DgmButton("barButtonLandXMLExport").Enabled);
+            return dgm;
+        }
+
+        /// <summary>The control and the controls inside it of the given type and name.</summary>
+        private static T Named<T>(Control parent, string name) where T : Control => Dialogs.All(parent).OfType<T>().First(c => c.Name == name);
+
+        /// <summary>
+        /// "Kanten testen": the angles entered in the "Winkelwerte" window (break lines 5°, edges
+        /// 45°) reach the test; a break line lying flat in the plane is reported once, at its
+        /// middle point, and the flat edges are not.
+        /// </summary>
+        [Fact]
+        public void TestEdges_AnglesEntered_FlatBreaklineReported()
+        {
+            NewHorizon("Kantentest", 2, 5, 100, 5, 5, 100, 8, 5, 100);
+            var shown = Dialogs.Answer(DgmButton("barButtonTestEdges").PerformClick, f =>
+            {
+                var panel = Dialogs.All(f).OfType<lorsaTra.xCtrlTestBreakLines>().FirstOrDefault();
+                if (panel == null) { f.Close(); return; }
+                Named<DevExpress.XtraEditors.SpinEdit>(panel, "spinEditBreakLineAngle").Value = 5;
+                Named<DevExpress.XtraEditors.SpinEdit>(panel, "spinEditEdgeAngle").Value = 45;
+                f.BeginInvoke((Action)Named<DevExpress.XtraEditors.SimpleButton>(panel, "simpleButtonOK").PerformClick);
+            });
+            Assert.Equal("Winkelwerte|", shown.First());
+            var error = (solvino.GARVOTOR_error2D)solvino.GARVOTOR_errorList._Instance._Errors.Single();
+            Assert.Equal(5.0, error.gP.X, 3);
+            Assert.Equal(5.0, error.gP.Y, 3);
+            foreach (Form f in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "frmErrorMessg").ToList()) f.Close();
+        }
+
+        /// <summary>
+        /// LandXML export of a horizon whose points have no numbers: the options window is shown;
+        /// with "original point numbers" cleared the points are numbered anew (1, 2, ...), else the
+        /// unnamed points get generated names with an underscore.
+        /// </summary>
+        [Fact]
+        public void LandXmlExport_OptionsChoosePointNames()
+        {
+            NewHorizon("LandXmlOptionen", 2, 5, 101, 8, 5, 101);
+            foreach (bool original in new[] { false, true })
+            {
+                string file = Path.Combine(_start.Dir, "Gelaende" + original + ".xml");
+                bool answered = false;
+                var shown = Dialogs.Answer(DgmButton("barButtonLandXMLExport").PerformClick, f =>
+                {
+                    if (f is lorsaTra.xFrmLandXML_Options options)
+                    {
+                        Named<DevExpress.XtraEditors.CheckEdit>(options, "checkEditOriginalPointNumber").Checked = original;
+                        answered = true;
+                        f.BeginInvoke((Action)Named<DevExpress.XtraEditors.SimpleButton>(options, "simpleButtonOK").PerformClick);
+                    }
+                    else Dialogs.EnterFile(file)(f);
+                });
+                Assert.True(answered);
+                var names = System.Xml.Linq.XDocument.Load(file).Descendants().Where(e => e.Name.LocalName == "P").Select(e => (string)e.Attribute("id") ?? (string)e.Attribute("name")).ToList();
+                Assert.Equal(6, names.Count);
+                Assert.All(names, n => Assert.Equal(original, n.StartsWith("_")));
+            }
+        }
+    }
+}
