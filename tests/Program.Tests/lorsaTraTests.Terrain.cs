@@ -114,5 +114,48 @@ namespace Program.Tests
                 Assert.All(names, n => Assert.Equal(original, n.StartsWith("_")));
             }
         }
-    }
+    
+        /// <summary>
+        /// easyBA "Baugrube DGM speichern (komplett)": a pit made in the terrain (as another module
+        /// makes one) and selected in the pit tree; in the options window only the pit cut is
+        /// chosen, into the group "Grube A": the calculation adds that one cut horizon to the group.
+        /// </summary>
+        [Fact]
+        public void PitCompleteDgm_OptionsChooseCutAndGroup()
+        {
+            _start.Open("Baugrube", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM, easyLC.ModuleRegistry.easyBA);
+            var wide = new GeoExtents3D();
+            wide.ExtendByCoord(-5, -5, 100); wide.ExtendByCoord(25, 25, 100);
+            dgmHorizon ground = null;
+            Dialogs.Answer(() => ground = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(wide, "Gelaende", "11", 0, 0, true));
+            var outline = new torvaRel.CommonDataNamedLine();
+            outline.AddPoint(6, 6, 98, 0); outline.AddPoint(14, 6, 98, 0); outline.AddPoint(14, 14, 98, 0); outline.AddPoint(6, 14, 98, 0);
+            outline.Close();
+            Dialogs.Answer(() => InterfaceModuleBG._Instance.IF_CreateBGObjektExternalCall("21", outline, ground, 98, "Grube", standardneigung: 45, breiteArbeitsbereich: 0.5));
+            var pit = Baugrube.Data._Instance.listOfBG.Last();
+            var pits = lorsaTra.xctrlEasyBGBaugruben._Instance;
+            pits.refreshTreeView(pit);
+            var tree = Dialogs.All(pits).OfType<DevExpress.XtraTreeList.TreeList>().First();
+            IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes(DevExpress.XtraTreeList.Nodes.TreeListNodes nodes) => nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
+            pits.callsetRibbons(Nodes(tree.Nodes).First(n => n.Tag == pit));
+            int before = dgmModuleInterface._Instance.GetHorizonList().Count;
+
+            var button = (BarButtonItem)typeof(lorsaTra.xRibbonEasyBG_Baugrube).GetField("barButtonItemBaugrubeDGMSpeichernKOMPLETT", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lorsaTra.xRibbonEasyBG_Baugrube._Instance);
+            var shown = Dialogs.Answer(button.PerformClick, f =>
+            {
+                if (!(f is lorsaTra.xFrmPitCreateOptions options)) { f.Close(); return; }
+                Named<DevExpress.XtraEditors.CheckEdit>(options, "checkEditPitAbtrag").Checked = true;
+                Named<DevExpress.XtraEditors.TextEdit>(options, "textEditGroupName").Text = "Grube A";
+                f.BeginInvoke((Action)Named<DevExpress.XtraEditors.SimpleButton>(options, "simpleButtonOK").PerformClick);
+            });
+            Assert.Equal("Baugrube|", shown.First());
+            var added = dgmModuleInterface._Instance.GetHorizonList().Skip(before).ToList();
+            var cut = Assert.Single(added);
+            Assert.Equal("Grube A", cut.InternalPropertyData.GruppenName);
+            Assert.Equal(dgmHorizonProperty.HorizonCalculationTypeDef.Abtrag, cut.InternalPropertyData.HorizonCalculationType);
+            Assert.True(cut.IF_GetZCoordOnPoint(new GeoPoint3D(10, 10, 0), out double bottom));
+            Assert.Equal(98.0, bottom, 3);
+        }
+}
 }
