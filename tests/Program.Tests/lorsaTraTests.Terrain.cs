@@ -157,5 +157,39 @@ namespace Program.Tests
             Assert.True(cut.IF_GetZCoordOnPoint(new GeoPoint3D(10, 10, 0), out double bottom));
             Assert.Equal(98.0, bottom, 3);
         }
+
+        /// <summary>
+        /// easyDGM "Einfärben" docks its panel; two height steps entered there (from 100 green,
+        /// from 102 red) colour each triangle of the current horizon, drawn in the temporary
+        /// graphic, by the height of its centre.
+        /// </summary>
+        [Fact]
+        public void Colorize_HeightSteps_TrianglesColouredByCentreHeight()
+        {
+            NewHorizon("Einfaerben", 2, 5, 104, 8, 5, 104);
+            DgmButton("butColorize").PerformClick();
+            try
+            {
+                var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.xCtrlColorizeHorizon>().Single();
+                foreach (var step in new[] { Tuple.Create(100m, System.Drawing.Color.Green), Tuple.Create(102m, System.Drawing.Color.Red) })
+                {
+                    Named<DevExpress.XtraEditors.SpinEdit>(panel, "spinEditValue").Value = step.Item1;
+                    Named<DevExpress.XtraEditors.ColorPickEdit>(panel, "colorPickEditColor").Color = step.Item2;
+                    Named<DevExpress.XtraEditors.SimpleButton>(panel, "simpleButtonAdd").PerformClick();
+                }
+                Named<DevExpress.XtraEditors.SimpleButton>(panel, "simpleButtonColorize").PerformClick();
+
+                var triangles = dgmModuleInterface._Instance.graphicConnection.TGL.listOfObjects.OfType<lorlaZa.displayObjectColoredTriangle3D>().ToList();
+                Assert.Equal(dgmModuleUI._Instance.CurrentHorizon.GetTriangleList().Count(t => t.IsCurrentlyUsedTriangle), triangles.Count);
+                foreach (var t in triangles)
+                {
+                    double z = (t.Vertex1.Z + t.Vertex2.Z + t.Vertex3.Z) / 3;
+                    Assert.Equal((z < 102 ? System.Drawing.Color.Green : System.Drawing.Color.Red).ToArgb(), t.FillColor.ToArgb());
+                }
+                Assert.Contains(triangles, t => t.FillColor.ToArgb() == System.Drawing.Color.Green.ToArgb());
+                Assert.Contains(triangles, t => t.FillColor.ToArgb() == System.Drawing.Color.Red.ToArgb());
+            }
+            finally { _start.Form.clearControlsDockPanel(false); }
+        }
 }
 }
