@@ -191,5 +191,39 @@ namespace Program.Tests
             }
             finally { _start.Form.clearControlsDockPanel(false); }
         }
+
+        /// <summary>
+        /// easyGM "Höhe aus DGM": the terrain model chosen in the window gives the heights of the
+        /// GM area's outline (made at height 0 on the horizon with the ridge at 104).
+        /// </summary>
+        [Fact]
+        public void GmHeightFromDgm_ChosenHorizonGivesOutlineHeights()
+        {
+            var dgm = NewHorizon("HoeheAusDgm", 2, 5, 104, 8, 5, 104);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM, easyLC.ModuleRegistry.easyGM);
+            var outline = new GeoObjectPolyline3D();
+            outline.AddPoint(1, 1, 0); outline.AddPoint(5, 5, 0); outline.AddPoint(1, 9, 0);
+            calvaTec.DataStructures.gmObjectArea area = null;
+            Dialogs.Answer(() => area = calvaTec.gmModuleInterface._Instance.IF_CreateArea(outline, "Pflaster", ""));
+            lorsaTra.xRibbonEasyGM ribbon = null;
+            Dialogs.Answer(() => ribbon = lorsaTra.xRibbonEasyGM._Instance);
+            var button = (BarButtonItem)typeof(lorsaTra.xRibbonEasyGM).GetField("easyGMHoeheAusDGM", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ribbon);
+
+            var shown = Dialogs.Answer(button.PerformClick, f =>
+            {
+                var panel = Dialogs.All(f).OfType<lorsaTra.xctrlDGMAuswahl>().FirstOrDefault();
+                if (panel == null) { f.Close(); return; }
+                Named<DevExpress.XtraEditors.ComboBoxEdit>(panel, "comboBoxEditDGM").SelectedItem = dgm;
+                f.BeginInvoke((Action)Named<DevExpress.XtraEditors.SimpleButton>(panel, "simpleButtonOK").PerformClick);
+            });
+            Assert.Equal("Höhenänderung nach DGM|", shown.First());
+            var vertices = area.GetInternalLine().CommonLineObject.VertexList;
+            Assert.Equal(104.0, vertices[1].Z, 3);
+            foreach (var v in vertices)
+            {
+                Assert.True(dgm.IF_GetZCoordOnPoint(new GeoPoint3D(v.X, v.Y, 0), out double z));
+                Assert.Equal(z, v.Z, 3);
+            }
+        }
 }
 }
