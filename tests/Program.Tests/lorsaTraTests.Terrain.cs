@@ -225,5 +225,43 @@ namespace Program.Tests
                 Assert.Equal(z, v.Z, 3);
             }
         }
+
+        /// <summary>
+        /// The horizon definition in its interactive form (where its data mode switch shows):
+        /// switched to "Punkte auswählen", its selection window opens; there only points are
+        /// chosen, all at once, and OK of the definition gives the new horizon the project's
+        /// survey points.
+        /// </summary>
+        [Fact]
+        public void HorizonDefinition_PointsChosenInPolygonFilter()
+        {
+            _start.Open("Punktauswahl", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM);
+            // "Alle auswählen" takes what lies inside the extent of the module's graphic: the points are put inside it.
+            var ext = new GeometrieManager.GeoExtents();
+            dgmModuleInterface._Instance.GC.MainDataSource.CalculateGeomBorder(ext);
+            double x = (ext.MinPoint.X + ext.MaxPoint.X) / 2, y = (ext.MinPoint.Y + ext.MaxPoint.Y) / 2;
+            var points = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.GetOrCreatePointgroupByName("Aufnahme", "", "");
+            points.AddNewPointWithPointnumberCheck("P1", x - 1, y - 1, 100, "");
+            points.AddNewPointWithPointnumberCheck("P2", x + 1, y - 1, 101, "");
+            points.AddNewPointWithPointnumberCheck("P3", x, y + 1, 102, "");
+            var dgm = new dgmHorizon();
+            var shown = Dialogs.Answer(() =>
+            {
+                Assert.True(dgmModuleUI._Instance.EditHorizonData(dgm, new HorizonDataEditProperties { interactivForm = true, caller = this }));
+                var definitionForm = Application.OpenForms.Cast<Form>().Last(f => Dialogs.All(f).OfType<lorsaTra.xctrlEasyDGMHorizontAnlegen>().Any());
+                var definition = Dialogs.All(definitionForm).OfType<lorsaTra.xctrlEasyDGMHorizontAnlegen>().Single();
+                Named<DevExpress.XtraEditors.ToggleSwitch>(definition, "toggleSwitch_DataMode").IsOn = true;
+                var filter = Application.OpenForms.Cast<Form>().SelectMany(f => Dialogs.All(f)).OfType<lorsaTra.easyDGM.xctrlEasyDGMPolygonFilter>().Single();
+                Named<DevExpress.XtraEditors.CheckEdit>(filter, "checkEdit3DLines").Checked = false;
+                Named<DevExpress.XtraEditors.SimpleButton>(filter, "simpleButtonSelectAll").PerformClick();
+                Named<DevExpress.XtraEditors.SimpleButton>(filter, "simpleButtonOK").PerformClick();
+                Named<DevExpress.XtraEditors.TextEdit>(definition, "tb_HorizontName").Text = "Auswahl";
+                Named<DevExpress.XtraEditors.SimpleButton>(definition, "but_OK").PerformClick();
+            });
+            Assert.Empty(shown);
+            Assert.Equal("Auswahl", dgm.InternalPropertyData.Name);
+            Assert.Equal(new[] { 100.0, 101.0, 102.0 }, dgm.InternalTriangulation.InternalPointData.internalPointList.Select(p => p.Z).OrderBy(z => z));
+        }
 }
 }
