@@ -263,5 +263,37 @@ namespace Program.Tests
             Assert.Equal("Auswahl", dgm.InternalPropertyData.Name);
             Assert.Equal(new[] { 100.0, 101.0, 102.0 }, dgm.InternalTriangulation.InternalPointData.internalPointList.Select(p => p.Z).OrderBy(z => z));
         }
+
+        /// <summary>
+        /// easyGM "Kriterien in Gruppen aufteilen": of the project's two spatial criteria only the
+        /// one checked in the choice window goes into the calculation.
+        /// </summary>
+        [Fact]
+        public void GmCriteriaToGroups_CheckedCriterionCalculated()
+        {
+            _start.Open("Kriterien", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyGM);
+            var zones = welteRa.GARVOTOR_RKs._Instance.RKList;
+            var a = new welteRa.GARVOTOR_RK("Zone A", welteRa.GARVOTOR_RK.Kriterientyp.frei);
+            var b = new welteRa.GARVOTOR_RK("Zone B", welteRa.GARVOTOR_RK.Kriterientyp.frei);
+            zones.Add(a); zones.Add(b);
+            try
+            {
+                lorsaTra.xRibbonEasyGM ribbon = null;
+                Dialogs.Answer(() => ribbon = lorsaTra.xRibbonEasyGM._Instance);
+                var button = (BarButtonItem)typeof(lorsaTra.xRibbonEasyGM).GetField("easyGMKriterienInGruppenAufteilen", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ribbon);
+                var shown = Dialogs.Answer(button.PerformClick, f =>
+                {
+                    var panel = Dialogs.All(f).OfType<lorsaTra.xctrlEasyGMRKAuswahl>().FirstOrDefault();
+                    if (panel == null) { f.Close(); return; }
+                    var list = Named<DevExpress.XtraEditors.CheckedListBoxControl>(panel, "checkedListBoxControlRK");
+                    list.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().Single(item => item.Value == b).CheckState = CheckState.Checked;
+                    f.BeginInvoke((Action)Named<DevExpress.XtraEditors.SimpleButton>(panel, "simpleButtonOK").PerformClick);
+                });
+                Assert.Equal("Räumliche Kriterien|", shown.First());
+                Assert.Same(b, briraVik.calvaTec.FunctionsEasyAZ.GMToolEasyAZ._Instance.RKForCalculation.Single());
+            }
+            finally { zones.Remove(a); zones.Remove(b); }
+        }
 }
 }
