@@ -295,5 +295,31 @@ namespace Program.Tests
             }
             finally { zones.Remove(a); zones.Remove(b); }
         }
+
+        /// <summary>
+        /// easyDGM "Trimble Export": the horizon, folder, file name and type entered in the export
+        /// window; the horizon is written as LandXML beside the project under that name, its
+        /// triangles in it, and handed to the export tool, which is not installed here (its
+        /// error message follows).
+        /// </summary>
+        [Fact]
+        public void TrimbleExport_HorizonWrittenAsLandXmlForTheTool()
+        {
+            var dgm = NewHorizon("Trimble", 2, 5, 101, 8, 5, 101);
+            var shown = Dialogs.Answer(DgmButton("barButtonTrimpleExport").PerformClick, f =>
+            {
+                if (!(f is lorsaTra.xFrmTrimbleExport export)) { f.Close(); return; }
+                Named<DevExpress.XtraEditors.ComboBoxEdit>(export, "comboBoxEditDGM").SelectedItem = dgm;
+                Named<DevExpress.XtraEditors.ButtonEdit>(export, "buttonEditDestPath").Text = _start.Dir;
+                Named<DevExpress.XtraEditors.TextEdit>(export, "textEditFileName").Text = "Gelaende";
+                Named<DevExpress.XtraEditors.TextEdit>(export, "textEditTrimbleType").Text = "TTM";
+                f.BeginInvoke((Action)Named<DevExpress.XtraEditors.SimpleButton>(export, "simpleButtonOK").PerformClick);
+            });
+            Assert.Equal(2, shown.Count);
+            Assert.Equal("Trimble|", shown[0]);
+            string file = Path.Combine(caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.ProjectPath, "Gelaende.xml");
+            var faces = System.Xml.Linq.XDocument.Load(file).Descendants().Where(e => e.Name.LocalName == "F");
+            Assert.Equal(dgm.GetPropertyTriangleCount(), faces.Count());
+        }
 }
 }

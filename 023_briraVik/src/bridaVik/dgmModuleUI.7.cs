@@ -391,7 +391,7 @@ namespace bridaVik
         {
             // The LandXML file is written into the project base path and given to the external
             // tool, which is started without waiting for it to finish.
-            string penTemp = InterfaceProjectManagement.Instance.IF_GetProjectBasePath() + @"\" + fileName + ".xml";
+            string penTemp = System.IO.Path.Combine(InterfaceProjectManagement.Instance.IF_GetProjectBasePath(), fileName + ".xml");
             ExportLandXML(selectedDgm, penTemp, false);
 
             System.Diagnostics.Process pp = new Process();

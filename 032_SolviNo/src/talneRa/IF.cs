@@ -537,10 +537,11 @@ namespace talneRa
         public static bool processExists(string processName)
         {
             // This is a substring match that also counts the current process, so "calc" matches
-            // any process whose name contains it.
+            // any process whose name contains it. A process that has ended since the list was
+            // taken has no name any more and is passed over.
             foreach (Process p in Process.GetProcesses())
-                if (p.ProcessName.Contains(processName))
-                    return true;
+                try { if (p.ProcessName.Contains(processName)) return true; }
+                catch (InvalidOperationException) { }
 
             return false;
         }
