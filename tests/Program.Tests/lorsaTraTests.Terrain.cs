@@ -321,5 +321,47 @@ namespace Program.Tests
             var faces = System.Xml.Linq.XDocument.Load(file).Descendants().Where(e => e.Name.LocalName == "F");
             Assert.Equal(dgm.GetPropertyTriangleCount(), faces.Count());
         }
+
+        /// <summary>
+        /// Volume management "DGM Horizon Extraction": for the volume between a terrain at 100 and
+        /// a plane at 102, selected in the management window, top and base are chosen in the
+        /// extraction window: two terrain models at 102 and 100 are added.
+        /// </summary>
+        [Fact]
+        public void VolumeExtractHorizons_TopAndBaseChosen()
+        {
+            _start.Open("Volumen", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM);
+            GeoExtents3D Square(double z) { var e = new GeoExtents3D(); e.ExtendByCoord(0, 0, z); e.ExtendByCoord(10, 10, z); return e; }
+            var ground = InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(100), "Urgelände", "11", 0, 0, true);
+            var planum = InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(102), "Planum", "12", 0, 0, true);
+            var volume = InterfaceModuleDGM._Instance.IF_createVolume(ground, planum, "Auftrag", true);
+            var item = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Single(v => v.VolumeObject3D == volume);
+            Dialogs.Answer(() => lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.ShowVolumeManagement(new[] { item }));
+            var management = lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Current;
+            try
+            {
+                int before = dgmModuleInterface._Instance.GetHorizonList().Count;
+                var button = (BarButtonItem)typeof(lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter).GetField("barButtonExtractDGM", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(management);
+                var shown = Dialogs.Answer(button.PerformClick, f =>
+                {
+                    var panel = Dialogs.All(f).OfType<lorsaTra.Basis.Filter.UI.xCtrlExtractHorizon>().FirstOrDefault();
+                    if (panel == null) { f.Close(); return; }
+                    Named<DevExpress.XtraEditors.CheckEdit>(panel, "checkEditExtractTop").Checked = true;
+                    Named<DevExpress.XtraEditors.CheckEdit>(panel, "checkEditExtractBase").Checked = true;
+                    f.BeginInvoke((Action)Named<DevExpress.XtraEditors.SimpleButton>(panel, "simpleButtonOK").PerformClick);
+                });
+                Assert.Equal("DGM Horizon Extraction|", shown.First());
+                var added = dgmModuleInterface._Instance.GetHorizonList().Skip(before).ToList();
+                Assert.Equal(2, added.Count);
+                Assert.EndsWith("/Oberkannte", added[0].InternalPropertyData.Name);
+                Assert.True(added[0].IF_GetZCoordOnPoint(new GeoPoint3D(5, 5, 0), out double top));
+                Assert.Equal(102.0, top, 3);
+                Assert.True(added[1].IF_GetZCoordOnPoint(new GeoPoint3D(5, 5, 0), out double bottom));
+                Assert.Equal(100.0, bottom, 3);
+                Assert.Contains(item, zendaZa.VolumeObjectStorage.Default.VolumeObjects);
+            }
+            finally { management.ParentForm.Close(); }
+        }
 }
 }
