@@ -363,5 +363,40 @@ namespace Program.Tests
             }
             finally { management.ParentForm.Close(); }
         }
+
+        /// <summary>
+        /// easyBA pits from volume bodies: for a body 8 x 8 m down to 98 in a terrain at 100, a
+        /// single pit is chosen in the options window with the terrain's Kennziffer, name, slope
+        /// and working space: the pit stands in the pit list with the body's outline.
+        /// </summary>
+        [Fact]
+        public void PitsByVolumes_OptionsMakeSinglePit()
+        {
+            _start.Open("CpiBaugrube", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM, easyLC.ModuleRegistry.easyBA);
+            GeoExtents3D Square(double min, double max, double z) { var e = new GeoExtents3D(); e.ExtendByCoord(min, min, z); e.ExtendByCoord(max, max, z); return e; }
+            InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(-5, 25, 100), "Gelaende", "11", 0, 0, true);
+            var top = InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(6, 14, 100), "Oben", "12", 0, 0, false);
+            var bottom = InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(6, 14, 98), "Sohle", "13", 0, 0, false);
+            var body = (zalroRia.VolumeObject3D)InterfaceModuleDGM._Instance.IF_createVolume(top, bottom, "Grube", false);
+            int pits = Baugrube.Data._Instance.listOfBG.Count;
+
+            var shown = Dialogs.Answer(() => lorsaTra.talneRa_BS.CreatePitsByVolumes(new List<zalroRia.VolumeObject3D> { body }), f =>
+            {
+                if (!(f is lorsaTra.xFrmCpi_BG_Options options)) { f.Close(); return; }
+                Named<DevExpress.XtraEditors.CheckEdit>(options, "checkEditCreatePit").Checked = true;
+                Named<DevExpress.XtraEditors.ComboBoxEdit>(options, "comboBoxEditKennziffer").Text = "11";
+                Named<DevExpress.XtraEditors.TextEdit>(options, "textEditName").Text = "Grube CPI";
+                foreach (var value in new[] { "textEditSlope=45", "textEditWorkSpace=0,5", "textEditDeltaZ=0", "textEditIndentationMaxWidth=0", "textEditAuftragNeigung=1,5" })
+                    Named<DevExpress.XtraEditors.TextEdit>(options, value.Split('=')[0]).Text = value.Split('=')[1];
+                Named<DevExpress.XtraEditors.ComboBoxEdit>(options, "comboBoxEditAuftragEinheit").Text = "1:";
+                f.BeginInvoke((Action)Named<DevExpress.XtraEditors.SimpleButton>(options, "simpleButtonOK").PerformClick);
+            });
+            Assert.Equal("Baugrube|", shown.First());
+            var pit = Baugrube.Data._Instance.listOfBG.Skip(pits).Single();
+            Assert.Equal("Grube CPI", pit.Name);
+            Assert.Equal("11", pit.HZDGM);
+            Assert.Equal(4, pit.PolygonList.First().SegmentList.Count);
+        }
 }
 }
