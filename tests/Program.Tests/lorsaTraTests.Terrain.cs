@@ -114,7 +114,7 @@ namespace Program.Tests
                 Assert.All(names, n => Assert.Equal(original, n.StartsWith("_")));
             }
         }
-    
+
         /// <summary>
         /// easyBA "Baugrube DGM speichern (komplett)": a pit made in the terrain (as another module
         /// makes one) and selected in the pit tree; in the options window only the pit cut is
@@ -398,5 +398,5 @@ namespace Program.Tests
             Assert.Equal("11", pit.HZDGM);
             Assert.Equal(4, pit.PolygonList.First().SegmentList.Count);
         }
-}
+    }
 }
