@@ -116,15 +116,16 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// easyBA "Baugrube DGM speichern (komplett)": a pit made in the terrain (as another module
-        /// makes one) and selected in the pit tree; in the options window only the pit cut is
-        /// chosen, into the group "Grube A": the calculation adds that one cut horizon to the group.
+        /// A new project with the terrain and pit modules active, a terrain at 100 and a pit
+        /// (8 x 8 m down to 98, slope 45°, working space 0.5 m) made in it as another module makes one.
         /// </summary>
-        [Fact]
-        public void PitCompleteDgm_OptionsChooseCutAndGroup()
+        private Baugrube.Data.BG NewPit(string project)
         {
-            _start.Open("Baugrube", true);
+            _start.Open(project, true);
             _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM, easyLC.ModuleRegistry.easyBA);
+            // The pit module's list outlives a project: pits of an earlier test's project (numbered
+            // like the new one) would break the pit tree.
+            Baugrube.Data._Instance.listOfBG.Clear();
             var wide = new GeoExtents3D();
             wide.ExtendByCoord(-5, -5, 100); wide.ExtendByCoord(25, 25, 100);
             dgmHorizon ground = null;
@@ -134,11 +135,29 @@ namespace Program.Tests
             outline.Close();
             Dialogs.Answer(() => InterfaceModuleBG._Instance.IF_CreateBGObjektExternalCall("21", outline, ground, 98, "Grube", standardneigung: 45, breiteArbeitsbereich: 0.5));
             var pit = Baugrube.Data._Instance.listOfBG.Last();
+            lorsaTra.xctrlEasyBGBaugruben._Instance.refreshTreeView(pit);
+            return pit;
+        }
+
+        /// <summary>Selects the node of the object in the pit tree, as a click on it does.</summary>
+        private static void SelectInPitTree(object item)
+        {
             var pits = lorsaTra.xctrlEasyBGBaugruben._Instance;
-            pits.refreshTreeView(pit);
             var tree = Dialogs.All(pits).OfType<DevExpress.XtraTreeList.TreeList>().First();
             IEnumerable<DevExpress.XtraTreeList.Nodes.TreeListNode> Nodes(DevExpress.XtraTreeList.Nodes.TreeListNodes nodes) => nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().SelectMany(n => new[] { n }.Concat(Nodes(n.Nodes)));
-            pits.callsetRibbons(Nodes(tree.Nodes).First(n => n.Tag == pit));
+            pits.callsetRibbons(Nodes(tree.Nodes).First(n => n.Tag == item));
+        }
+
+        /// <summary>
+        /// easyBA "Baugrube DGM speichern (komplett)": a pit made in the terrain (as another module
+        /// makes one) and selected in the pit tree; in the options window only the pit cut is
+        /// chosen, into the group "Grube A": the calculation adds that one cut horizon to the group.
+        /// </summary>
+        [Fact]
+        public void PitCompleteDgm_OptionsChooseCutAndGroup()
+        {
+            var pit = NewPit("Baugrube");
+            SelectInPitTree(pit);
             int before = dgmModuleInterface._Instance.GetHorizonList().Count;
 
             var button = (BarButtonItem)typeof(lorsaTra.xRibbonEasyBG_Baugrube).GetField("barButtonItemBaugrubeDGMSpeichernKOMPLETT", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lorsaTra.xRibbonEasyBG_Baugrube._Instance);

@@ -59,5 +59,34 @@ namespace Program.Tests
                 WelvaNix.Projekt._Instance._Projektpfad = "";
             }
         }
+
+        /// <summary>
+        /// easyBA "Böschung anlegen" for the pit polygon selected in the pit tree: the panel's
+        /// slope (45°) and height (1 m) add a slope ring around the polygon's outermost ring.
+        /// </summary>
+        [Fact]
+        public void PitSlope_RingAddedAroundSelectedPolygon()
+        {
+            var pit = NewPit("Boeschung");
+            var polygon = pit.PolygonList.Single();
+            SelectInPitTree(polygon);
+            int rings = polygon.ExtendedPolyLinesList.Count;
+            var button = (DevExpress.XtraBars.BarButtonItem)typeof(lorsaTra.xRibbonEasyBG_Baugrube).GetField("iFunktionenBoeschungAnlegenBG", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(lorsaTra.xRibbonEasyBG_Baugrube._Instance);
+            button.PerformClick();
+            try
+            {
+                var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.xctrlEasyBGBoeschung>().Single();
+                Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditStandardneigung").Text = "45";
+                Named<DevExpress.XtraEditors.ComboBoxEdit>(panel, "comboBoxEditUnit").Text = "°";
+                Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditBoeschungshoehe").Text = "1";
+                Assert.Empty(Dialogs.Answer(Named<DevExpress.XtraEditors.SimpleButton>(panel, "simpleButtonCreate").PerformClick));
+                Assert.Equal(rings + 1, polygon.ExtendedPolyLinesList.Count);
+                var ring = polygon.ExtendedPolyLinesList.Last();
+                Assert.Equal("boeschung", ring.Type);
+                Assert.Equal(45.0, ring.Slope);
+                Assert.Equal(1.0, ring.SlopeHeight);
+            }
+            finally { _start.Form.clearControlsDockPanel(false); }
+        }
     }
 }
