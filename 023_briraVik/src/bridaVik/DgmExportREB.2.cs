@@ -76,7 +76,7 @@ namespace bridaVik
                 // The chosen extension is dropped. Each corresponding pair is written to its own
                 // numbered file, e.g. "C:\d\a.REB" becomes "C:\d\a_1.REB", "C:\d\a_2.REB" and so
                 // on.
-                string folderPath = Path.GetDirectoryName(sfdg.FileName) + "\\" + Path.GetFileNameWithoutExtension(sfdg.FileName);
+                string folderPath = Path.Combine(Path.GetDirectoryName(sfdg.FileName), Path.GetFileNameWithoutExtension(sfdg.FileName));
                 int fileNameCounter = 1;
                 foreach (var item in this.HullTool.CorrespondingHorizonList)
                 {
