@@ -36,6 +36,19 @@ namespace Program.Tests
             _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM);
         }
 
+        /// <summary>
+        /// The horizon made current with the module's horizon panel docked (the easyDGM page
+        /// selected): the panel hands the selection on to the ribbon, which enables its commands.
+        /// </summary>
+        private void Select(dgmHorizon dgm)
+        {
+            var ribbon = _start.Field<DevExpress.XtraBars.Ribbon.RibbonControl>("ribbonControl");
+            ribbon.SelectedPage = ribbon.PageCategories.GetCategoryByName("easyDGM").Pages[0];
+            dgmModuleUI._Instance.ReloadHorizonData(true);
+            Assert.Same(lorsaTra.xctrlEasyDGMHorizonte._Instance, _start.Form._LeftUserControl);
+            dgmModuleUI._Instance.CurrentHorizon = dgm;
+        }
+
         /// <summary>A plane horizon over the square 0..size at height z.</summary>
         private static dgmHorizon Horizon(double size, double z, string name, string kz)
         {
@@ -59,6 +72,13 @@ namespace Program.Tests
 
         /// <summary>Clicked from the dialog's own loop: a box shown within the answering timer's tick brings Mono down.</summary>
         private static void Click(Control control, string button) => control.BeginInvoke((Action)Named<SimpleButton>(control, button).PerformClick);
+
+        /// <summary>Lets the window's loop run until the condition holds (at most 5 s) for a modeless panel.</summary>
+        private static void Until(Func<bool> done)
+        {
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (!done() && watch.ElapsedMilliseconds < 5000) { Application.DoEvents(); Thread.Sleep(20); }
+        }
 
         /// <summary>
         /// The ribbon's "Löcher im REB schließen": in its panel two horizons are chosen and OK
@@ -91,6 +111,66 @@ namespace Program.Tests
             var lines = File.ReadAllLines(written);
             Assert.Equal(ground.GetPropertyTriangleCount(), lines.Count(l => l.StartsWith("P$D     11")));
             Assert.Equal(planum.GetPropertyTriangleCount(), lines.Count(l => l.StartsWith("P$D     12")));
+        }
+
+        /// <summary>
+        /// The ribbon's "Verschieben" of the current horizon: offsets entered in its panel, OK
+        /// moves every point of the horizon by them.
+        /// </summary>
+        [Fact]
+        public void MoveHorizon_OffsetsEntered_PointsMoved()
+        {
+            NewProject("Verschieben");
+            var dgm = Horizon(10, 100, "Gelaende", "11");
+            Select(dgm);
+            Dialogs.Answer(() =>
+            {
+                Ribbon("iHorizontVerschieben")();
+                Until(() => !Application.OpenForms.Cast<Form>().Any(f => f.Text == "aktuellen Horizont verschieben"));
+            }, f =>
+            {
+                Named<TextEdit>(f, "textEditX").Text = "2,5";
+                Named<TextEdit>(f, "textEditY").Text = "-1";
+                Named<TextEdit>(f, "textEditZ").Text = "0,75";
+                Named<SimpleButton>(f, "simpleButtonOK").PerformClick();
+            }, false);
+            Assert.True(dgm.IF_GetZCoordOnPoint(new GeoPoint3D(12, 8.5, 0), out double z));
+            Assert.Equal(100.75, z, 3);
+            Assert.False(dgm.IF_GetZCoordOnPoint(new GeoPoint3D(1, 1, 0), out z));
+        }
+
+        /// <summary>
+        /// The ribbon's "Kleine Randdreiecke entfernen": limits entered in its panel (the angle in
+        /// degrees). A kite of two triangles on a plane inclined by 60° (their shared diagonal is
+        /// the shortest edge, so neither is kept as the shortest border) keeps its triangles at a
+        /// limit of 70° and loses them at 50°; the results list is shown and closed each time.
+        /// </summary>
+        [Fact]
+        public void RemoveSmallBorderTris_AngleInDegrees_SteepBorderTrianglesRemoved()
+        {
+            NewProject("Randdreiecke");
+            var dgm = Horizon(10, 100, "Hang", "21");
+            var points = dgm.InternalTriangulation.InternalPointData.internalPointList;
+            var pair = dgm.InternalTriangulation.Groups.GetCompleteTriangleList();
+            var diagonal = new[] { pair[0].Vertex1, pair[0].Vertex2, pair[0].Vertex3 }.Intersect(new[] { pair[1].Vertex1, pair[1].Vertex2, pair[1].Vertex3 }).ToList();
+            foreach (zalroRia.constrainedTriangulationVertex v in points)
+            {
+                if (diagonal.Contains(v)) { v.X = 5 + (v.X - 5) / 20; v.Y = 5 + (v.Y - 5) / 20; }
+                v.Z = 100 + Math.Tan(Math.PI / 3) * v.X;
+            }
+            Select(dgm);
+            Func<string, List<string>> remove = angle => Dialogs.Answer(Ribbon("butRemoveSmallBorderTRi"), f =>
+            {
+                if (f.Text != "Kleine Randdreiecke entfernen") { f.Close(); return; }
+                Named<TextEdit>(f, "textEditMinArea").Text = "1000";
+                Named<TextEdit>(f, "textEditMaxAngle").Text = angle;
+                Named<SimpleButton>(f, "simpleButtonOK").PerformClick();
+            });
+
+            Assert.Equal(new[] { "Kleine Randdreiecke entfernen|", "Triangle removal results|" }, remove("70"));
+            Assert.Equal(2, dgm.GetPropertyTriangleCount());
+            Assert.Equal(new[] { "Kleine Randdreiecke entfernen|", "Triangle removal results|" }, remove("50"));
+            Assert.Equal(0, dgm.GetPropertyTriangleCount());
         }
     }
 }
