@@ -172,5 +172,38 @@ namespace Program.Tests
             Assert.Equal(new[] { "Kleine Randdreiecke entfernen|", "Triangle removal results|" }, remove("50"));
             Assert.Equal(0, dgm.GetPropertyTriangleCount());
         }
+
+        /// <summary>
+        /// The ribbon's multiple horizon cut: in its form the pit horizon (a planum rising from 99
+        /// to 101 m) and the layer it cuts (the ground at 100 m) are chosen; the cut assistant the
+        /// main window registers adds the layer's cut lid and pot as horizons.
+        /// </summary>
+        [Fact]
+        public void MultiCut_PitAndLayerChosen_ResultHorizonsAdded()
+        {
+            NewProject("Mehrfachschnitt");
+            // As the main window's start registers it.
+            if (InterfaceTriangulationCutAssistant._Instance == null) InterfaceTriangulationCutAssistant._Instance = new bridaVik.FunctionHorizonCut.dgmFunctionCutAssistent();
+            var ground = Horizon(10, 100, "Gelaende", "11");
+            var ext = new GeoExtents3D();
+            ext.ExtendByCoord(0, 0, 100);
+            ext.ExtendByCoord(10, 10, 100);
+            var planum = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(ext, "Planum", "12", Math.Atan(0.2) * 180 / Math.PI, 0, true);
+            var answered = new HashSet<Form>();
+            var shown = Dialogs.Answer(Ribbon("barButtonItemMultiCut"), f =>
+            {
+                if (!(f is lorsaTra.easyDGM.xFrmHorizonMultiCut)) { f.Close(); return; }
+                var pit = Named<ComboBoxEdit>(f, "comboBoxEditHorizonONE");
+                if (pit.Properties.Items.Count == 0 || !answered.Add(f)) return;
+                pit.EditValue = pit.Properties.Items.Cast<dgmSelectionBase>().Single(h => h.GetHorizon() == planum);
+                var layers = Named<CheckedListBoxControl>(f, "checkedListBoxControlHorizons");
+                layers.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().Single(i => ((dgmSelectionBase)i.Value).GetHorizon() == ground).CheckState = CheckState.Checked;
+                Click(f, "but_Select");
+            });
+            Assert.Single(shown);
+            var names = dgmModuleInterface._Instance.GetHorizonList().Select(h => h.InternalPropertyData.Name).ToList();
+            Assert.Contains("Gelaende_Abtragdeckel", names);
+            Assert.Contains("Gelaende_Abtragtopf", names);
+        }
     }
 }
