@@ -205,5 +205,38 @@ namespace Program.Tests
             Assert.Contains("Gelaende_Abtragdeckel", names);
             Assert.Contains("Gelaende_Abtragtopf", names);
         }
+
+        /// <summary>
+        /// easyGM's "Punktzuordnung": the point groups to search are chosen in the point group
+        /// selection; a corner of a GM area without a point (a broken link) is linked to the
+        /// chosen group's point at its position.
+        /// </summary>
+        [Fact]
+        public void Gm_CheckPointLinks_ChosenPointGroupLinked()
+        {
+            _start.Open("Zuordnung", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyGM);
+            var group = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.GetOrCreatePointgroupByName("Aufnahme", "", "");
+            var point = group.AddNewPointWithPointnumberCheck("1", 20, 5, 100);
+            var outline = new GeoObjectPolyline3D();
+            outline.AddPoint(0, 0, 100); outline.AddPoint(20, 0, 100); outline.AddPoint(20, 5, 100); outline.AddPoint(0, 5, 100);
+            calvaTec.DataStructures.gmObjectArea area = null;
+            Dialogs.Answer(() => area = calvaTec.gmModuleInterface._Instance.IF_CreateArea(outline, "Pflaster", ""));
+            lorsaTra.xRibbonEasyGM ribbon = null;
+            Dialogs.Answer(() => ribbon = lorsaTra.xRibbonEasyGM._Instance);
+            var check = (DevExpress.XtraBars.BarButtonItem)typeof(lorsaTra.xRibbonEasyGM).GetField("easyGMPunktverknuepfungenPruefen", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ribbon);
+
+            var shown = Dialogs.Answer(check.PerformClick, f =>
+            {
+                var list = Dialogs.All(f).OfType<lorsaTra.easyGM.xctrlEasyGRPunktspeichergruppenAuswahl>().FirstOrDefault();
+                if (list == null) { f.Close(); return; }
+                var view = Dialogs.All(list).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView as DevExpress.XtraGrid.Views.Grid.GridView;
+                if (view.RowCount == 0) return;
+                view.SelectRow(Enumerable.Range(0, view.RowCount).Single(r => view.GetRow(r) == group));
+                f.Close();
+            });
+            Assert.Equal("@B1Einfügen im Punktegruppen|", shown[0]);
+            Assert.Contains("von denen 1 neue Punkte", shown[1]);
+        }
     }
 }
