@@ -238,5 +238,35 @@ namespace Program.Tests
             Assert.Equal("@B1Einfügen im Punktegruppen|", shown[0]);
             Assert.Contains("von denen 1 neue Punkte", shown[1]);
         }
+
+        /// <summary>
+        /// The cross-section ribbon's "change selection" of the current profile cut: in its
+        /// object selection the name is changed and a horizon checked; OK gives the cut definition
+        /// the new name and that horizon as its only cut object.
+        /// </summary>
+        [Fact]
+        public void ProfileCut_SelectionChanged_NameAndObjectsTaken()
+        {
+            NewProject("Querprofil");
+            var ground = Horizon(10, 100, "Gelaende", "11");
+            Horizon(10, 102, "Planum", "12");
+            var cut = new dgmProfileCutDefinition { Name = "Q1" };
+            dgmProjectData._Instance.ProfileCutList.Add(cut);
+            lorsaTra.xctrleasyDGMQuerprofile._Instance.LoadData();
+            var ribbon = lorsaTra.xRibbonEasyDGM_Querprofile._Instance;
+            var change = (DevExpress.XtraBars.BarButtonItem)typeof(lorsaTra.xRibbonEasyDGM_Querprofile).GetField("barButtonItem_CHANGESELECTION", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ribbon);
+            var answered = new HashSet<Form>();
+            var shown = Dialogs.Answer(change.PerformClick, f =>
+            {
+                var objects = Named<CheckedListBoxControl>(f, "checkedListBoxControlObjects");
+                if (objects.Items.Count == 0 || !answered.Add(f)) return;
+                Named<TextEdit>(f, "textEditName").Text = "Q2";
+                objects.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().Single(i => ((dgmSelectionBase)i.Value).GetHorizon() == ground).CheckState = CheckState.Checked;
+                Click(f, "but_Select");
+            });
+            Assert.Equal(new[] { "Schnittdefinition anpassen|" }, shown);
+            Assert.Equal("Q2", cut.Name);
+            Assert.Equal(new[] { ground }, cut.CutObjectList.Select(s => s.GetHorizon()));
+        }
     }
 }
