@@ -268,5 +268,38 @@ namespace Program.Tests
             Assert.Equal("Q2", cut.Name);
             Assert.Equal(new[] { ground }, cut.CutObjectList.Select(s => s.GetHorizon()));
         }
+
+        /// <summary>
+        /// The ribbon's "Verlaufsfarbe einstellen" of the current horizon: a range from 99 to 101 m
+        /// in steps of 1 m from blue to red is entered; the horizon is shown coloured by height
+        /// with the colour manager that holds these steps.
+        /// </summary>
+        [Fact]
+        public void ColorGradient_RangeEntered_HorizonColouredByHeight()
+        {
+            NewProject("Verlaufsfarbe");
+            var ext = new GeoExtents3D();
+            ext.ExtendByCoord(0, 0, 100);
+            ext.ExtendByCoord(10, 10, 100);
+            var dgm = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(ext, "Hang", "21", Math.Atan(0.2) * 180 / Math.PI, 0, true);
+            Select(dgm);
+            var shown = Dialogs.Answer(Ribbon("barButtonColorOptions"), f =>
+            {
+                Named<TextEdit>(f, "textEditStartZ").Text = "99";
+                Named<TextEdit>(f, "textEditEndZ").Text = "101";
+                Named<TextEdit>(f, "textEditStep").Text = "1";
+                Named<ColorEdit>(f, "colorEditStart").Color = System.Drawing.Color.Blue;
+                Named<ColorEdit>(f, "colorEditEnd").Color = System.Drawing.Color.Red;
+                Named<SimpleButton>(f, "simpleButtonOK").PerformClick();
+            });
+            Assert.Equal(new[] { "Verlaufsfarbe einstellen|" }, shown);
+            var manager = solvino.lorlaZa.HorizonColorHandling.CurrentHorizonColorManager;
+            Assert.Equal(dgm.IF_GetGuid(), manager.horizonID);
+            Assert.Equal(new[] { 99.0, 100.0, 101.0 }, manager.ColorList.Select(c => c.Elevation));
+            Assert.Equal(System.Drawing.Color.Blue.ToArgb(), manager.GetColorByHeight(99.5).ToArgb());
+            Assert.Equal(System.Drawing.Color.Red.ToArgb(), manager.GetColorByHeight(101.5).ToArgb());
+            Assert.Equal(dgmHorizonProperty.HorizonDisplayModeType.NachhHoehe, dgm.InternalPropertyData.HorizonDisplayMode);
+            Assert.Equal(lorlaZa.displayListTriangleModeHeight.DisplayModeHeightType.FarbverlaufExtern, dgm.InternalPropertyData.HorizonDisplayModeHeight);
+        }
     }
 }

@@ -19,6 +19,7 @@ namespace lorsaTra.easyDGM
         public xctrleasyDGMExportREB()
         {
             Name = "xctrleasyDGMExportREB";
+            Size = new System.Drawing.Size(300, 130);
             Controls.Add(checkEditCorrection);
             Controls.Add(comboBoxEditHorizonTWO);
             Controls.Add(comboBoxEditHorizonONE);
