@@ -301,5 +301,36 @@ namespace Program.Tests
             Assert.Equal(dgmHorizonProperty.HorizonDisplayModeType.NachhHoehe, dgm.InternalPropertyData.HorizonDisplayMode);
             Assert.Equal(lorlaZa.displayListTriangleModeHeight.DisplayModeHeightType.FarbverlaufExtern, dgm.InternalPropertyData.HorizonDisplayModeHeight);
         }
+
+        /// <summary>
+        /// The ribbon's "Höhenlinien dauerhaft sichern" of the current horizon (a plane rising from
+        /// 99 to 101 m): contour lines every 0,5 m go onto the horizon's contour layer and into the
+        /// line group named in the panel, each at its height.
+        /// </summary>
+        [Fact]
+        public void SaveContour_DistanceAndLineGroupEntered_ContoursSaved()
+        {
+            NewProject("Hoehenlinien");
+            var ext = new GeoExtents3D();
+            ext.ExtendByCoord(0, 0, 100);
+            ext.ExtendByCoord(10, 10, 100);
+            var dgm = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(ext, "Hang", "21", Math.Atan(0.2) * 180 / Math.PI, 0, true);
+            Select(dgm);
+            Dialogs.Answer(() =>
+            {
+                Ribbon("ButtonItem_DauerhaftSpeichern")();
+                Until(() => !Application.OpenForms.Cast<Form>().Any(f => f.Text == "Höhenlinien dauerhaft sichern"));
+            }, f =>
+            {
+                Named<TextEdit>(f, "textEditDistance").Text = "0,5";
+                Named<ComboBoxEdit>(f, "comboBoxEditLinegroup").Text = "Höhenlinien";
+                Named<SimpleButton>(f, "simpleButtonOK").PerformClick();
+            }, false);
+            var group = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetGroupByName("Höhenlinien");
+            var heights = group.LineList.Select(l => Math.Round(l.VertexList.First().Z, 3)).ToList();
+            Assert.Subset(new HashSet<double>(heights), new HashSet<double> { 99.5, 100.0, 100.5 });
+            var layer = caltaBex.projectCadLayerTool._Instance.GetOrCreateTextLayer(" " + dgm.GetDisplayName() + " (DGM)", false);
+            Assert.Equal(group.LineList.Count, layer.CadLayer.CADObjectList.OfType<BralaVel.CAD_Polyline>().Count());
+        }
     }
 }
