@@ -332,5 +332,47 @@ namespace Program.Tests
             var layer = caltaBex.projectCadLayerTool._Instance.GetOrCreateTextLayer(" " + dgm.GetDisplayName() + " (DGM)", false);
             Assert.Equal(group.LineList.Count, layer.CadLayer.CADObjectList.OfType<BralaVel.CAD_Polyline>().Count());
         }
+
+        /// <summary>
+        /// The 3D ribbon's surface reconstruction from the current line group (the twelve edges of
+        /// a 2 m cube): the new volume's form is answered with a name; the reconstructed volume is
+        /// stored under it with the chosen material.
+        /// </summary>
+        [Fact]
+        public void NewVolume_ReconstructedSurface_StoredUnderEnteredName()
+        {
+            _start.Open("Rekonstruktion", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM);
+            var lines = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource;
+            var group = lines.GetOrCreateLineGroupByName("Wuerfel");
+            lines.CurrentLineGroup = group;
+            var corners = new[] { new[] { 0.0, 0, 100 }, new[] { 2.0, 0, 100 }, new[] { 2.0, 2, 100 }, new[] { 0.0, 2, 100 } };
+            void Edge(double[] a, double[] b)
+            {
+                var edge = new torvaRel.CommonDataNamedLine();
+                edge.AddPoint(a[0], a[1], a[2], 0); edge.AddPoint(b[0], b[1], b[2], 0);
+                group.LineList.Add(edge);
+            }
+            for (int i = 0; i < 4; i++)
+            {
+                double[] a = corners[i], b = corners[(i + 1) % 4];
+                Edge(a, b);
+                Edge(new[] { a[0], a[1], 102 }, new[] { b[0], b[1], 102 });
+                Edge(a, new[] { a[0], a[1], 102 });
+            }
+            var reconstruct = (DevExpress.XtraBars.BarButtonItem)typeof(lorsaTra.Basis.xRibbonBasis3DKoerper).GetField("butSurfReconstr", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance);
+            int volumes = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Count;
+
+            var shown = Dialogs.Answer(reconstruct.PerformClick, f =>
+            {
+                if (!(f is lorsaTra.easyDGM.xFrmNewVolume)) { f.Close(); return; }
+                Named<TextEdit>(f, "textEditName").Text = "Wuerfel";
+                Named<SimpleButton>(f, "simpleButtonOK").PerformClick();
+            });
+            Assert.Contains("|", shown);
+            var volume = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Skip(volumes).Single().VolumeObject3D;
+            Assert.Equal("Wuerfel", volume._Name);
+            Assert.Same(ObreDex.StyleManagement.NoneMaterial, volume._Material);
+        }
     }
 }
