@@ -374,5 +374,57 @@ namespace Program.Tests
             Assert.Equal("Wuerfel", volume._Name);
             Assert.Same(ObreDex.StyleManagement.NoneMaterial, volume._Material);
         }
+
+        /// <summary>
+        /// The ribbon's cut generator: the ground (0..10 m at 100 m) and an inner horizon (2..6 m
+        /// at 101 m) chosen, its 3D view shows the generator's panel; "Zusammenfügen" there merges
+        /// the inner horizon into the ground as a new horizon of the project (its data confirmed),
+        /// at the inner horizon's height inside it.
+        /// </summary>
+        [Fact]
+        public void CutGenerator_MergeInPanel_MergedHorizonAdded()
+        {
+            NewProject("Generator");
+            var ground = Horizon(10, 100, "Gelaende", "11");
+            var ext = new GeoExtents3D();
+            ext.ExtendByCoord(2, 2, 101);
+            ext.ExtendByCoord(6, 6, 101);
+            var inner = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(ext, "Innen", "12", 0, 0, true);
+            int horizons = dgmModuleInterface._Instance.GetHorizonList().Count;
+            var answered = new HashSet<Form>();
+            var shown = Dialogs.Answer(() =>
+            {
+                Ribbon("barButtonItem_CREATE_DGM_BY_CUT")();
+                Until(() => dgmModuleInterface._Instance.GetHorizonList().Count > horizons);
+            }, f =>
+            {
+                if (f is lorsaTra.Common.xfrmViewer3D)
+                {
+                    if (answered.Add(f)) Click(f, "simpleButtonMerge");
+                    return;
+                }
+                var one = Dialogs.All(f).OfType<ComboBoxEdit>().FirstOrDefault(c => c.Name == "comboBoxEditHorizonONE");
+                if (one != null)
+                {
+                    if (one.Properties.Items.Count == 0 || !answered.Add(f)) return;
+                    one.EditValue = one.Properties.Items.Cast<dgmSelectionBase>().Single(h => h.GetHorizon() == ground);
+                    var two = Named<ComboBoxEdit>(f, "comboBoxEditHorizonTWO");
+                    two.EditValue = two.Properties.Items.Cast<dgmSelectionBase>().Single(h => h.GetHorizon() == inner);
+                    Click(f, "but_Select");
+                    return;
+                }
+                // The merged horizon's data: named, confirmed.
+                var name = Dialogs.All(f).OfType<TextEdit>().FirstOrDefault(t => t.Name == "tb_HorizontName");
+                if (name == null) { f.Close(); return; }
+                if (!answered.Add(f)) return;
+                name.Text = "Zusammen";
+                Click(f, "but_OK");
+            }, false);
+            Application.OpenForms.OfType<lorsaTra.Common.xfrmViewer3D>().Single().Close();
+            var merged = dgmModuleInterface._Instance.GetHorizonList().Skip(horizons).Single();
+            Assert.Equal("Zusammen", merged.InternalPropertyData.Name);
+            Assert.True(merged.IF_GetZCoordOnPoint(new GeoPoint3D(4, 4, 0), out double z));
+            Assert.Equal(101.0, z, 3);
+        }
     }
 }

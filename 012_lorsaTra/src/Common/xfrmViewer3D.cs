@@ -20,6 +20,12 @@ namespace lorsaTra.Common
             Size = new System.Drawing.Size(1000, 700);
             StartPosition = FormStartPosition.CenterParent;
             Controls.Add(viewer);
+            // The panel a function gives its view (the cut generator's) stands beside it.
+            if (data.UserControlInstance != null)
+            {
+                data.UserControlInstance.Dock = DockStyle.Right;
+                Controls.Add(data.UserControlInstance);
+            }
             foreach (ViewerDataContainerEntryBase entry in data.ObjectList)
             {
                 viewer.AddAsRootLeaf(entry, entry.ObjectName, entry.IsChecked);
