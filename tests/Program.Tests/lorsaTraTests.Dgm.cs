@@ -49,13 +49,13 @@ namespace Program.Tests
             dgmModuleUI._Instance.CurrentHorizon = dgm;
         }
 
-        /// <summary>A plane horizon over the square 0..size at height z.</summary>
-        private static dgmHorizon Horizon(double size, double z, string name, string kz)
+        /// <summary>A plane horizon over the square 0..size at height z in its middle, inclined by the slope (rise per metre) along x.</summary>
+        private static dgmHorizon Horizon(double size, double z, string name, string kz, double slope = 0)
         {
             var ext = new GeoExtents3D();
             ext.ExtendByCoord(0, 0, z);
             ext.ExtendByCoord(size, size, z);
-            return (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(ext, name, kz, 0, 0, true);
+            return (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(ext, name, kz, Math.Atan(slope) * 180 / Math.PI, 0, true);
         }
 
         /// <summary>Clicks the button of that field of the easyDGM horizon ribbon.</summary>
@@ -185,10 +185,7 @@ namespace Program.Tests
             // As the main window's start registers it.
             if (InterfaceTriangulationCutAssistant._Instance == null) InterfaceTriangulationCutAssistant._Instance = new bridaVik.FunctionHorizonCut.dgmFunctionCutAssistent();
             var ground = Horizon(10, 100, "Gelaende", "11");
-            var ext = new GeoExtents3D();
-            ext.ExtendByCoord(0, 0, 100);
-            ext.ExtendByCoord(10, 10, 100);
-            var planum = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(ext, "Planum", "12", Math.Atan(0.2) * 180 / Math.PI, 0, true);
+            var planum = Horizon(10, 100, "Planum", "12", 0.2);
             var answered = new HashSet<Form>();
             var shown = Dialogs.Answer(Ribbon("barButtonItemMultiCut"), f =>
             {
@@ -278,10 +275,7 @@ namespace Program.Tests
         public void ColorGradient_RangeEntered_HorizonColouredByHeight()
         {
             NewProject("Verlaufsfarbe");
-            var ext = new GeoExtents3D();
-            ext.ExtendByCoord(0, 0, 100);
-            ext.ExtendByCoord(10, 10, 100);
-            var dgm = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(ext, "Hang", "21", Math.Atan(0.2) * 180 / Math.PI, 0, true);
+            var dgm = Horizon(10, 100, "Hang", "21", 0.2);
             Select(dgm);
             var shown = Dialogs.Answer(Ribbon("barButtonColorOptions"), f =>
             {
@@ -311,10 +305,7 @@ namespace Program.Tests
         public void SaveContour_DistanceAndLineGroupEntered_ContoursSaved()
         {
             NewProject("Hoehenlinien");
-            var ext = new GeoExtents3D();
-            ext.ExtendByCoord(0, 0, 100);
-            ext.ExtendByCoord(10, 10, 100);
-            var dgm = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(ext, "Hang", "21", Math.Atan(0.2) * 180 / Math.PI, 0, true);
+            var dgm = Horizon(10, 100, "Hang", "21", 0.2);
             Select(dgm);
             Dialogs.Answer(() =>
             {
