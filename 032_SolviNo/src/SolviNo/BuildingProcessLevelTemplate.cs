@@ -136,9 +136,9 @@ namespace solvino
         /// <returns></returns>
         public static bool loadDataByName(string TemplateName)
         {
-            // Adds the extension and a backslash separator here. saveData adds no extension, so
-            // callers have to pass the full file name.
-            string filepath = WelvaNix.Pfade._Instance._KonfigurationspfadMisc + @"\" + TemplateName + ".blt";
+            // Adds the extension here. saveData adds no extension, so callers have to pass the
+            // full file name.
+            string filepath = Path.Combine(WelvaNix.Pfade._Instance._KonfigurationspfadMisc, TemplateName + ".blt");
             return loadData(filepath);
            
         }
@@ -171,7 +171,7 @@ namespace solvino
         /// <returns></returns>
         public static bool saveData(string fileName)
         {
-            string filepath = WelvaNix.Pfade._Instance._KonfigurationspfadMisc + @"\" + fileName;
+            string filepath = Path.Combine(WelvaNix.Pfade._Instance._KonfigurationspfadMisc, fileName);
 
             SerializationTool Serializer = new SerializationTool();
             // The result of WriteToFile is ignored and true is always returned.

@@ -1,0 +1,81 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// Base module panels of the main window (construction stages, 3D bodies) that were empty
+    /// placeholders, run from their ribbon commands behind the licence check.
+    /// </summary>
+    public partial class lorsaTraBaseTests : IClassFixture<lorsaTraStart>
+    {
+        private readonly lorsaTraStart _start;
+
+        public lorsaTraBaseTests(lorsaTraStart start)
+        {
+            _start = start;
+        }
+
+        private static T Field<T>(object owner, string name)
+        {
+            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
+        }
+
+        private static T Named<T>(Control parent, string name) where T : Control => Dialogs.All(parent).OfType<T>().First(c => c.Name == name);
+
+        /// <summary>
+        /// The construction-stage ribbon's "Varianten-Vorlagen": a template named and given two
+        /// categories (the same one twice is refused with the template's message) is saved in the
+        /// configuration folder; a variant made from it gets one plain per category, and the
+        /// panel opened again lists the template and loads its categories.
+        /// </summary>
+        [Fact]
+        public void StageTemplate_SavedFromPanel_VariantGetsItsPlains()
+        {
+            _start.Open("Vorlagen", true);
+            var button = Field<DevExpress.XtraBars.BarButtonItem>(lorsaTra.Basis.xRibbonBasisBauabschnitt._Instance, "butBase");
+            bool filled = false;
+            var shown = Dialogs.Answer(button.PerformClick, f =>
+            {
+                if (f.Text != "Varianten-Vorlagen") { f.Close(); return; }
+                if (filled) return;
+                filled = true;
+                var panel = Dialogs.All(f).OfType<lorsaTra.Basis.xctrlBasisBauabschnittVorlage>().Single();
+                Named<ComboBoxEdit>(panel, "comboTemplate").Text = "Straße";
+                var category = Named<ComboBoxEdit>(panel, "comboCategory");
+                var add = Named<SimpleButton>(panel, "buttonAdd");
+                category.EditValue = solvino.ComponentTypeCategories.Erdbau; add.PerformClick();
+                category.EditValue = solvino.ComponentTypeCategories.Frostschutz; add.PerformClick();
+                f.BeginInvoke((Action)(() =>
+                {
+                    category.EditValue = solvino.ComponentTypeCategories.Erdbau;
+                    add.PerformClick();
+                    Named<SimpleButton>(panel, "buttonSave").PerformClick();
+                    f.Close();
+                }));
+            });
+            Assert.Equal(new[] { "Varianten-Vorlagen|", "GARVOTOR Baustellenmanager|Can not add Type. an equipment type with the name already exists. Please change the name." }, shown);
+
+            var variant = zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance.GetOrCreateMainGroup("Ausbau");
+            variant.AddLevels("Straße");
+            Assert.Equal(new[] { "Erdbau", "Frostschutz" }, variant.Plains.Select(p => p.Name));
+
+            List<object> listed = null;
+            Dialogs.Answer(button.PerformClick, f =>
+            {
+                if (f.Text != "Varianten-Vorlagen") { f.Close(); return; }
+                var panel = Dialogs.All(f).OfType<lorsaTra.Basis.xctrlBasisBauabschnittVorlage>().Single();
+                var templates = Named<ComboBoxEdit>(panel, "comboTemplate");
+                templates.SelectedIndex = templates.Properties.Items.IndexOf("Straße");
+                listed = Named<ListBoxControl>(panel, "listCategories").Items.ToList();
+                f.Close();
+            });
+            Assert.Equal(new object[] { solvino.ComponentTypeCategories.Erdbau, solvino.ComponentTypeCategories.Frostschutz }, listed);
+        }
+    }
+}
