@@ -77,5 +77,49 @@ namespace Program.Tests
             });
             Assert.Equal(new object[] { solvino.ComponentTypeCategories.Erdbau, solvino.ComponentTypeCategories.Frostschutz }, listed);
         }
+        /// <summary>
+        /// The construction-stage ribbon's "Controlling": the planning variant against the
+        /// controlling variant at a cut-off date, per plain. Planned: a 10 m³ body built from the
+        /// 1st to the 11th, so 40 % by the 5th; actual: a 2 m³ body finished on the 3rd.
+        /// </summary>
+        [Fact]
+        public void StageControlling_PlannedAgainstActualAtCutOff()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            _start.Open("Controlling", true);
+            var modul = zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance;
+            void Part(string variant, zendaZa.garvotor_bauabschnitte.Bauabschnitt_VarianteType type, double height, DateTime start, DateTime finish)
+            {
+                var group = modul.GetOrCreateMainGroup(variant);
+                group.Type = type;
+                var part = modul.AddPartAreaDirectly(modul.AddPlainDirectly(group, "Erdbau"), "1");
+                part.IStartDate = start;
+                part.IFinishDate = finish;
+                // A body of 2 x 5 m base and the given height.
+                var outline = new GeometrieManager.GeoObjectPolyline();
+                outline.AddPoint(0, 0); outline.AddPoint(2, 0); outline.AddPoint(2, 5); outline.AddPoint(0, 5); outline.AddPoint(0, 0);
+                var brep = new zendaZa.Brep_VerticalSegment();
+                brep.setByPassPointConical(outline, height, new GeometrieManager.GeoPoint3D(1, 2.5, 0), 1);
+                brep.createTesselation(true, true, out _);
+                var body = new zendaZa.garvotor_bauabschnitte.VolumeDescription();
+                body.SetVolumeByHeap(brep.MyVol);
+                part.CreatedVolumes.Add(body);
+            }
+            Part("Plan", zendaZa.garvotor_bauabschnitte.Bauabschnitt_VarianteType.Planung, 1, new DateTime(2026, 3, 1), new DateTime(2026, 3, 11));
+            Part("Ist", zendaZa.garvotor_bauabschnitte.Bauabschnitt_VarianteType.Controlling, 0.2, new DateTime(2026, 3, 1), new DateTime(2026, 3, 3));
+
+            var button = Field<DevExpress.XtraBars.BarButtonItem>(lorsaTra.Basis.xRibbonBasisBauabschnitt._Instance, "BauabschnitteControllingButtonItem");
+            List<string> result = null;
+            Dialogs.Answer(button.PerformClick, f =>
+            {
+                if (f.Text != "Controllingfunktion") { f.Close(); return; }
+                var panel = Dialogs.All(f).OfType<lorsaTra.Basis.xctrlBasisBauabschnitteControlling>().Single();
+                Named<DateEdit>(panel, "dateEditDeadLine").DateTime = new DateTime(2026, 3, 5);
+                Named<SimpleButton>(panel, "buttonCalculate").PerformClick();
+                result = Named<ListBoxControl>(panel, "listResult").Items.Select(i => i.ToString()).ToList();
+                f.Close();
+            });
+            Assert.Equal(new[] { "Erdbau Soll:4,000 Ist:2,000" }, result);
+        }
     }
 }
