@@ -121,5 +121,51 @@ namespace Program.Tests
             });
             Assert.Equal(new[] { "Erdbau Soll:4,000 Ist:2,000" }, result);
         }
+        /// <summary>
+        /// Moving a line vertex in the line edit panel ("Linie ändern") onto a point of the
+        /// project asks how the vertex takes its height; "take the point's height" gives the
+        /// vertex the point's height as well as its position.
+        /// </summary>
+        [Fact]
+        public void VertexMovedOntoPoint_HeightModeAsked_PointHeightTaken()
+        {
+            _start.Open("Stuetzpunkt", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR);
+            string file = System.IO.Path.Combine(_start.Dir, "Hoehe.kap");
+            System.IO.File.WriteAllText(file, "P1,6.0,1.0,12.5\n");
+            Dialogs.Answer(() => caltaBex.projectManagermentUI._Instance.PerformPointImport(file));
+            var line = new torvaRel.CommonDataNamedLine { Name = "Kante" };
+            line.AddPoint(0, 0, 10, 0); line.AddPoint(4, 0, 10, 0); line.AddPoint(8, 0, 10, 0);
+            var source = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource;
+            var lines = source.CurrentLineGroup = source.GetStandardLinegroup();
+            lines.LineList.Add(line);
+            ixderen.LineDataFunctions.baseModuleLineTool._Instance.RefreshNodeData();
+            var edit = ixderen.LineDataFunctions.baseModuleLineEdit._Instance;
+            edit._VertexChangeHeightMode = ixderen.LineDataFunctions.baseModuleLineEdit.VertexChangeHeightMode.Keep;
+            edit.EditLineWithoutStyle(line);
+            var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.xctrlKonstruktionLinienzugAendern>().Single();
+            try
+            {
+                bool answered = false;
+                var shown = Dialogs.Answer(() => new lorsaTraTests(_start).ClickInMainView(() =>
+                {
+                    caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+                    for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    Named<SimpleButton>(panel, "but_PunktVerschieben").PerformClick();
+                }, 4, 0, 6, 1), f =>
+                {
+                    if (!(f is lorsaTra.Basis.xFrmSetMovedVertexHeight)) { f.Close(); return; }
+                    if (answered) return;
+                    answered = true;
+                    Named<RadioGroup>(f, "radioGroupMode").EditValue = ixderen.LineDataFunctions.baseModuleLineEdit.VertexChangeHeightMode.FromPoint;
+                    f.BeginInvoke((Action)Named<SimpleButton>(f, "simpleButtonOK").PerformClick);
+                });
+                Assert.True(answered, string.Join(";", shown));
+                Assert.Equal(ixderen.LineDataFunctions.baseModuleLineEdit.VertexChangeHeightMode.FromPoint, edit._VertexChangeHeightMode);
+                var moved = line.VertexList[1];
+                Assert.Equal("6,000 1,000 12,500", string.Join(" ", new[] { moved.X, moved.Y, moved.Z }.Select(v => v.ToString("F3", new System.Globalization.CultureInfo("de-DE")))));
+            }
+            finally { _start.Form.clearControlsDockPanel(false); }
+        }
     }
 }

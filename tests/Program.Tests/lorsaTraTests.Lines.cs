@@ -17,7 +17,7 @@ namespace Program.Tests
         /// (a NaN pair: Escape, an infinity pair: Return) while the action runs, with the graphic
         /// as the main window's start-up leaves it, then presses Escape.
         /// </summary>
-        private void ClickInMainView(Action action, params double[] worldXY)
+        internal void ClickInMainView(Action action, params double[] worldXY)
         {
             var view = (lorlaZa.SkiaGraphicDataView)_start.Field<lorsaTra.Basis.xctrlMainView>("xctrlMainView").GetWindow2D().GetDataView();
             lorlaZa.graphicDataSource.ApplicationContextReady = true;
