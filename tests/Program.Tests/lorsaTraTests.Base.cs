@@ -167,5 +167,37 @@ namespace Program.Tests
             }
             finally { _start.Form.clearControlsDockPanel(false); }
         }
+        /// <summary>
+        /// The line edit panel ("Linie ändern") with its style editor, as the line edit opens it
+        /// for the current line: a colour and width entered there become the line's style (one
+        /// of the style catalogue's).
+        /// </summary>
+        [Fact]
+        public void LineEdit_StyleEntered_BecomesLineStyle()
+        {
+            _start.Open("Linienstil", true);
+            var line = new torvaRel.CommonDataNamedLine { Name = "Bord" };
+            line.AddPoint(0, 0, 10, 0); line.AddPoint(4, 0, 10, 0);
+            var source = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource;
+            var lines = source.CurrentLineGroup = source.GetStandardLinegroup();
+            lines.LineList.Add(line);
+            var edit = ixderen.LineDataFunctions.baseModuleLineEdit._Instance;
+            edit.SetCurrentLine(line);
+            edit.EditLineLocal();
+            var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.xctrlKonstruktionLinienzugAendern>().Single();
+            try
+            {
+                Application.DoEvents();
+                var style = Dialogs.All(panel).OfType<MelreRen.xctrlLineEnter>().Single();
+                Assert.True(style.Visible);
+                Named<ColorPickEdit>(style, "colorPickEditLine").Color = System.Drawing.Color.Red;
+                Named<SpinEdit>(style, "spinEditLine").Value = 0.5m;
+
+                Assert.Equal(System.Drawing.Color.Red.ToArgb(), line.LineStyle.Linienfarbe.ToArgb());
+                Assert.Equal(0.5, line.LineStyle.Linienbreite, 3);
+                Assert.Contains(line.LineStyle, ObreDex.StyleManagement._Instance.GarvotorLineStyleList);
+            }
+            finally { _start.Form.clearControlsDockPanel(false); }
+        }
     }
 }

@@ -595,7 +595,7 @@ namespace DevExpress.XtraEditors
         public new int SelectedIndex
         {
             get { for (int i = 0; i < Properties.Items.Count; i++) if (Equals(Properties.Items[i].Value, EditValue)) return i; return -1; }
-            set => EditValue = value < 0 ? null : Properties.Items[value].Value;
+            set { if (value >= Properties.Items.Count) return; EditValue = value < 0 ? null : Properties.Items[value].Value; }
         }
         public new ImageComboBoxItem SelectedItem
         {
