@@ -199,5 +199,47 @@ namespace Program.Tests
             }
             finally { _start.Form.clearControlsDockPanel(false); }
         }
+        /// <summary>
+        /// The construction-stage ribbon's revenue of the current billing period: a 10 m³ body of
+        /// a part of the period, whose component type bills its volume under one position, is
+        /// listed with that position and its quantity.
+        /// </summary>
+        [Fact]
+        public void BillingPeriodRevenue_BodyVolumeListedUnderItsPosition()
+        {
+            _start.Open("Erloes", true);
+            var modul = zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance;
+            var billing = modul.GetOrCreateMainGroupInvoice();
+            var part = modul.AddPartAreaDirectly(modul.AddPlainDirectly(billing, "Erdbau"), "Erdbau-01");
+            part.CalculationLink.Azid = "01";
+            var outline = new GeometrieManager.GeoObjectPolyline();
+            outline.AddPoint(0, 0); outline.AddPoint(2, 0); outline.AddPoint(2, 5); outline.AddPoint(0, 5); outline.AddPoint(0, 0);
+            var brep = new zendaZa.Brep_VerticalSegment();
+            brep.setByPassPointConical(outline, 1, new GeometrieManager.GeoPoint3D(1, 2.5, 0), 1);
+            brep.createTesselation(true, true, out _);
+            brep.MyVol._Name = "Aushub";
+            var rule = new solvino.ComponentQtoRule { Name = "Boden" };
+            rule.CreateOzAndAddToList(solvino.QuantityTypes.Volume, "01.0010", "Boden lösen", "m³");
+            brep.MyVol.ComponentType = new solvino.zalroRia.garvotor_ComponentType { QTORule = rule };
+            var body = new zendaZa.garvotor_bauabschnitte.VolumeDescription();
+            body.SetVolumeByHeap(brep.MyVol);
+            part.CreatedVolumes.Add(body);
+            modul.SetCurrentObject(zendaZa.garvotor_bauabschnitte.BillingPeriod.CreateStructure(billing).Single(p => p.AzID == "01"));
+
+            var button = Field<DevExpress.XtraBars.BarButtonItem>(lorsaTra.Basis.xRibbonBasisBauabschnitt._Instance, "barButtonRevenues");
+            List<string> rows = null;
+            var shown = Dialogs.Answer(button.PerformClick, f =>
+            {
+                var grid = Dialogs.All(f).OfType<DevExpress.XtraGrid.GridControl>().FirstOrDefault(g => g.Name == "gridControlRevenue");
+                if (grid != null)
+                {
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)grid.MainView;
+                    rows = Enumerable.Range(0, view.RowCount).Select(r => view.GetRowCellValue(r, "Objekte") + "|" + view.GetRowCellValue(r, "OZ") + "|" + view.GetRowCellValue(r, "Einheit") + "|" + view.GetRowCellValue(r, "Abrechnungs_Menge")).ToList();
+                }
+                f.Close();
+            });
+            Assert.Equal("Erlösberechnung von 01|", shown.First());
+            Assert.Equal(new[] { "Aushub|01.0010|m³|10" }, rows);
+        }
     }
 }
