@@ -18,6 +18,7 @@ namespace lorsaTra.Basis
         public xCrtlShowRevenue(System.Collections.Generic.List<zendaZa.garvotor_bauabschnitte.BillingPeriod.RevenueItem> list1)
         {
             Name = "xCrtlShowRevenue";
+            Size = new System.Drawing.Size(800, 300);
             gridControlRevenue.MainView = gridViewRevenue;
             gridViewRevenue.GridControl = gridControlRevenue;
             gridViewRevenue.OptionsBehavior.Editable = false;

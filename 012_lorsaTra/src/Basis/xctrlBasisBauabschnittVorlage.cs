@@ -22,6 +22,7 @@ namespace lorsaTra.Basis
         public xctrlBasisBauabschnittVorlage()
         {
             Name = "xctrlBasisBauabschnittVorlage";
+            Size = new System.Drawing.Size(300, 350);
             Controls.Add(listCategories);
             Controls.Add(comboTemplate);
             Controls.Add(comboCategory);

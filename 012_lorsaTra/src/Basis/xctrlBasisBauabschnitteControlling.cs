@@ -22,6 +22,7 @@ namespace lorsaTra.Basis
         public xctrlBasisBauabschnitteControlling()
         {
             Name = "xctrlBasisBauabschnitteControlling";
+            Size = new System.Drawing.Size(400, 300);
             Controls.Add(listResult);
             Controls.Add(buttonCalculate);
             Controls.Add(dateEditDeadLine);
