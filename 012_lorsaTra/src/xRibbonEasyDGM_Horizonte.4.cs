@@ -485,7 +485,7 @@ namespace lorsaTra
 
         private void barButtonItemAddLineToDGM_ItemClick(object sender, ItemClickEventArgs e)
         {
-            MainForm._Instance.addControlToDockPanel(StaticTextManager.TRLT("Kanten ins DGM einfügen"), false, new xctrlEasyDGMLinieInDGM());
+            MainForm._Instance.addControlToDockPanel(StaticTextManager.TRLT("Kanten ins DGM einfügen"), false, new Basis.xctrlLinienhoeheAusDGM(true));
         }
 
         private void barButtonCutFillOptimzing_ItemClick(object sender, ItemClickEventArgs e)
