@@ -677,7 +677,7 @@ namespace lorsaTra
 
                 // The QP data file is found by naming convention: project folder, "AM_", project
                 // name, then "_0.xml". If loading fails, the project has to be saved first.
-                bool QP_LoadSuccess = Fachkonzept._Instance.loadDataToEasyQPDataSet(SpDataSet, WelvaNix.Projekt._Instance._Projektpfad + "\\AM_" + WelvaNix.Projekt._Instance._Projektinformationen._Projektbezeichnung + "_0.xml");
+                bool QP_LoadSuccess = Fachkonzept._Instance.loadDataToEasyQPDataSet(SpDataSet, System.IO.Path.Combine(WelvaNix.Projekt._Instance._Projektpfad, "AM_" + WelvaNix.Projekt._Instance._Projektinformationen._Projektbezeichnung + "_0.xml"));
                 if (!QP_LoadSuccess)
                 {
                     garvotorMessageBox.ShowMessage("Projekt muss zuerst gespeichert werden \nRechtsklick - \"QP-Datenbank löschen\" \n in der Achslistensicht", "Fehler", null);

@@ -93,5 +93,68 @@ namespace Program.Tests
             }
             finally { _start.Form.clearControlsDockPanel(false); }
         }
+
+        /// <summary>
+        /// easyAM "Breiten aus easyQP" on the selected axis: the axis's cross-section data file in
+        /// the project folder holds two horizons (1 named "Oberboden", 2 unnamed); in the horizon
+        /// window the first is chosen, so the widths come from the other horizon's profile rows:
+        /// one cross line per station, 3 m left and 4 m right of the axis, on the axis's layer.
+        /// </summary>
+        [Fact]
+        public void SoilHorizonWidths_ChosenHorizonLeftOut()
+        {
+            _start.Open("BreitenQP", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyAM);
+            File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "eqp_data_recipient.xsd"), Path.Combine(_start.Dir, "eqp_data_recipient.xsd"), true);
+            AchsManager.Data._Instance.listOfAxes.Clear();
+            string landXml = Path.Combine(_start.Dir, "achseQP.xml");
+            File.WriteAllText(landXml, @"<?xml version=""1.0"" encoding=""utf-8""?>
+<LandXML xmlns=""http://www.landxml.org/schema/LandXML-1.2"" version=""1.2""><Alignments name=""Test"">
+<Alignment name=""Hauptachse"" staStart=""0"" length=""100""><CoordGeom>
+<Line length=""100"" dir=""0""><Start>5000 1000</Start><End>5100 1000</End></Line>
+</CoordGeom></Alignment></Alignments></LandXML>");
+            AchsManager.Fachkonzept._Instance.importXMLAxisData(landXml);
+            var axis = AchsManager.Data._Instance.listOfAxes.Single();
+            lorsaTra.xctrlEasyAMAchsen._Instance.refreshTreeView(axis);
+            lorsaTra.xctrlEasyAMAchsen._Instance.SelectedAxisObject = axis;
+            try
+            {
+                string rows = "<PUNKTE><HORIZONT_KZ>1</HORIZONT_KZ></PUNKTE><PUNKTE><HORIZONT_KZ>2</HORIZONT_KZ></PUNKTE>"
+                    + "<FST_DS><HORIZONT_NR>1</HORIZONT_NR><KU_NAME>Oberboden</KU_NAME></FST_DS>"
+                    + "<utbl302><achse>" + System.Security.SecurityElement.Escape(axis.AidName) + "</achse><KOP_ROTKY_ID>5</KOP_ROTKY_ID></utbl302>";
+                foreach (int station in new[] { 10, 20 })
+                {
+                    rows += "<utblkoprotky><KOP_ROTKY_ID>5</KOP_ROTKY_ID><station>" + station + "</station></utblkoprotky>";
+                    foreach (int horizon in new[] { 1, 2 })
+                    {
+                        int kop = station * 10 + horizon;
+                        rows += "<utblkop><KOP_ID>" + kop + "</KOP_ID><KOP_ROTKY_ID>5</KOP_ROTKY_ID><RUBRIK_NR>" + horizon + "</RUBRIK_NR></utblkop>";
+                        foreach (string offset in horizon == 1 ? new[] { "-9", "9" } : new[] { "-3", "4" })
+                            rows += "<utblkartgrenzen><KOP_ID>" + kop + "</KOP_ID><OFFSET_ACHSE>" + offset + "</OFFSET_ACHSE></utblkartgrenzen>";
+                    }
+                }
+                // As the main window's start after a granted licence takes over the opened project.
+                _start.Call("loadProjectData");
+                var project = WelvaNix.Projekt._Instance;
+                File.WriteAllText(Path.Combine(project._Projektpfad, "AM_" + project._Projektinformationen._Projektbezeichnung + "_0.xml"), "<eqp_data_recipient>" + rows + "</eqp_data_recipient>");
+
+                List<string> offered = null;
+                var shown = Dialogs.Answer(Button(lorsaTra.xRibbonEasyAM_Achsen._Instance, "iBreitenEasyQPAM").PerformClick, f =>
+                {
+                    if (!(f is lorsaTra.xFormEasyAMSelectSoilHorizon)) { f.Close(); return; }
+                    var combo = Named<ComboBoxEdit>(f, "comboBoxEditHorizont");
+                    offered = combo.Properties.Items.Cast<object>().Select(o => o.ToString()).ToList();
+                    combo.SelectedIndex = 0;
+                    f.BeginInvoke((Action)Named<SimpleButton>(f, "simpleButtonOK").PerformClick);
+                });
+                Assert.Single(shown);
+                Assert.Equal(new[] { "1 # Oberboden", "2" }, offered);
+                var layer = caltaBex.projectCadLayerTool._Instance.GetOrCreateTextLayer("EQP_horizon_" + axis.AxisID + "_", false);
+                var lines = layer.CadLayer.CADObjectList.OfType<BralaVel.CAD_Line>().ToList();
+                Assert.Equal(2, lines.Count);
+                Assert.All(lines, l => Assert.Equal(7.0, Math.Sqrt(Math.Pow(l.EndVertex.X - l.StartVertex.X, 2) + Math.Pow(l.EndVertex.Y - l.StartVertex.Y, 2)), 3));
+            }
+            finally { AchsManager.Data._Instance.listOfAxes.Clear(); }
+        }
     }
 }
