@@ -1,0 +1,76 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using GeometrieManager;
+using solsaBex;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// Base module: the volume management (filter grid) and 3D body screens of the main window,
+    /// opened from their commands behind the licence check.
+    /// </summary>
+    public class lorsaTraBaseFilterTests : IClassFixture<lorsaTraStart>
+    {
+        private readonly lorsaTraStart _start;
+
+        public lorsaTraBaseFilterTests(lorsaTraStart start)
+        {
+            _start = start;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        }
+
+        private static T Named<T>(Control parent, string name) where T : Control => Dialogs.All(parent).OfType<T>().First(c => c.Name == name);
+
+        /// <summary>A volume between a terrain at 100 and a plane at 102, as a stored volume item.</summary>
+        private zalroRia.VolumeObject3DStorageItem NewVolume(string project)
+        {
+            _start.Open(project, true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM);
+            GeoExtents3D Square(double z) { var e = new GeoExtents3D(); e.ExtendByCoord(0, 0, z); e.ExtendByCoord(10, 10, z); return e; }
+            var ground = InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(100), "Urgelände", "11", 0, 0, true);
+            var planum = InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(102), "Planum", "12", 0, 0, true);
+            var volume = InterfaceModuleDGM._Instance.IF_createVolume(ground, planum, "Auftrag", true);
+            return zendaZa.VolumeObjectStorage.Default.VolumeObjects.Single(v => v.VolumeObject3D == volume);
+        }
+
+        private static BarButtonItem ManagementButton(lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter management, string name)
+        {
+            return (BarButtonItem)typeof(lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(management);
+        }
+
+        /// <summary>
+        /// Volume management "remove columns": of a volume carrying a user property "Menge", the
+        /// property is checked in the picker and OK pressed: the volume no longer carries it.
+        /// </summary>
+        [Fact]
+        public void RemoveColumns_PickedPropertyRemoved()
+        {
+            var item = NewVolume("VolumenSpalten");
+            var menge = new selneVo.PropertyInteger("Menge", 3, "", true);
+            Assert.True(item.AddProperty(menge));
+            Dialogs.Answer(() => lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.ShowVolumeManagement(new[] { item }));
+            var management = lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Current;
+            try
+            {
+                var shown = Dialogs.Answer(ManagementButton(management, "barButtonDelCols").PerformClick, f =>
+                {
+                    var picker = Dialogs.All(f).OfType<lorsaTra.Basis.Filter.UI.PopUps.xctrlPropertyPicker>().FirstOrDefault();
+                    if (picker == null) { f.Close(); return; }
+                    var list = Named<DevExpress.XtraEditors.CheckedListBoxControl>(picker, "checkedListBoxControlProperties");
+                    int index = Enumerable.Range(0, list.Items.Count).Single(i => ((lorsaTra.Basis.Filter.UI.PopUps.PropertySelection)list.Items[i].Value).PropertyName == "Menge");
+                    list.SetItemChecked(index, true);
+                    f.BeginInvoke((Action)Named<DevExpress.XtraEditors.SimpleButton>(picker, "simpleButtonOK").PerformClick);
+                });
+                Assert.Equal("Eigenschaften auswählen|", shown.Single());
+                Assert.False(item.TryGetProperty(menge, out _));
+            }
+            finally { management.ParentForm.Close(); }
+        }
+    }
+}
