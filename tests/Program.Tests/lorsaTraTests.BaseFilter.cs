@@ -72,5 +72,41 @@ namespace Program.Tests
             }
             finally { management.ParentForm.Close(); }
         }
+            /// <summary>
+        /// Volume management "catalogue property": with a catalogue category "Bauteil" holding
+        /// "Wand", the selected volume is given "Wand" in the tree and OK pressed: the volume carries
+        /// the property Bauteil = Wand.
+        /// </summary>
+        [Fact]
+        public void AddCatalogueProperty_ChosenNodeWritten()
+        {
+            var item = NewVolume("VolumenKatalog");
+            var root = new fennoNor.garvotorPropertyCategorie { Name = "Root", CategoryType = fennoNor.CategoryTypes.headline };
+            var bauteil = root.GetOrAddCategory("Bauteil", root, fennoNor.CategoryTypes.headline);
+            var wand = bauteil.GetOrAddCategory("Wand", bauteil, fennoNor.CategoryTypes.content);
+            solvino.garvotorPropertyCategoriesTool.RootCategory = root;
+            Dialogs.Answer(() => lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.ShowVolumeManagement(new[] { item }));
+            var management = lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Current;
+            try
+            {
+                var grid = Dialogs.All(management).OfType<lorsaTra.Basis.Filter.UI.xctrlVolumeObject3DFilterGrid>().Single();
+                grid.SelectVolumeObjectItems(new[] { item });
+                ManagementButton(management, "barButtonAddPropCategory").PerformClick();
+                var form = Application.OpenForms.Cast<Form>().Single(f => Dialogs.All(f).OfType<lorsaTra.xctrlAddPropertyCategory>().Any());
+                Application.DoEvents();
+                var panel = Dialogs.All(form).OfType<lorsaTra.xctrlAddPropertyCategory>().Single();
+                var tree = Named<DevExpress.XtraTreeList.TreeList>(panel, "treeList");
+                tree.SetFocusedNode(tree.NodesIterator.All.Single(n => ((talneRa.DisplayPropertyItem)n.Tag).InternalProperty == wand));
+                Named<DevExpress.XtraEditors.SimpleButton>(panel, "simpleButtonOK").PerformClick();
+                Assert.False(form.Visible);
+                var prop = item.VolumeObject3D.Properties.Get().ListOfProperties.OfType<selneVo.PropertyString>().Single(p => p.Name == "Bauteil");
+                Assert.Equal("Wand", prop.GetValue());
+            }
+            finally
+            {
+                solvino.garvotorPropertyCategoriesTool.RootCategory = null;
+                management.ParentForm.Close();
+            }
+        }
     }
 }
