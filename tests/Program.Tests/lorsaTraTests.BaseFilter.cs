@@ -108,5 +108,46 @@ namespace Program.Tests
                 management.ParentForm.Close();
             }
         }
+            /// <summary>
+        /// 3D bodies "Wand zusammensetzen": a footing 2 x 2 x 0,5 and then a wall 1 x 0,3 x 2 are
+        /// made in the part window from the panel's buttons: the compound holds both, the wall set
+        /// on top of the footing and centred on it.
+        /// </summary>
+        [Fact]
+        public void CompoundVolumes_WallStackedOnFooting()
+        {
+            _start.Open("Wandteile", true);
+            var ribbonButton = (BarButtonItem)typeof(lorsaTra.Basis.xRibbonBasis3DKoerper).GetField("butWallByElements", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance);
+            ribbonButton.PerformClick();
+            var form = Application.OpenForms.Cast<Form>().Single(f => Dialogs.All(f).OfType<lorsaTra.Basis.xCtrlCompoundVolumes>().Any());
+            try
+            {
+                var panel = Dialogs.All(form).OfType<lorsaTra.Basis.xCtrlCompoundVolumes>().Single();
+                void AddPart(string button, string length, string width, string height)
+                {
+                    Dialogs.Answer(Named<DevExpress.XtraEditors.SimpleButton>(panel, button).PerformClick, f =>
+                    {
+                        if (f is DevExpress.XtraEditors.XtraMessageBoxForm) { f.DialogResult = DialogResult.Yes; return; }
+                        var part = Dialogs.All(f).OfType<lorsaTra.Bauteile3D.xCtrl3DPart>().FirstOrDefault();
+                        if (part == null) { f.Close(); return; }
+                        Named<DevExpress.XtraEditors.TextEdit>(part, "textEditLength").Text = length;
+                        Named<DevExpress.XtraEditors.TextEdit>(part, "textEditWidth").Text = width;
+                        Named<DevExpress.XtraEditors.TextEdit>(part, "textEditHeight").Text = height;
+                        f.BeginInvoke((Action)Named<DevExpress.XtraEditors.SimpleButton>(part, "butCreate").PerformClick);
+                    });
+                }
+                AddPart("butFoundation", "2", "2", "0,5");
+                AddPart("butWall", "1", "0,3", "2");
+                var parts = zendaZa.TC_3Dparts.ActCompound.ListOfObjects;
+                Assert.Equal(2, parts.Count);
+                Assert.IsType<zendaZa.SingleFoundation>(parts[0]);
+                var offset = parts[1].getParamBaseDef().TranslationPointOffset;
+                Assert.Equal(0.5, offset.dZ, 3);
+                Assert.Equal(0.5, offset.dX, 3);
+                Assert.Equal(0.85, offset.dY, 3);
+                Assert.Equal(2, Named<DevExpress.XtraEditors.ListBoxControl>(panel, "listBoxControlParts").ItemCount);
+            }
+            finally { form.Close(); }
+        }
     }
 }
