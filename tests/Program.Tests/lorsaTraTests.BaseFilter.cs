@@ -149,5 +149,48 @@ namespace Program.Tests
             }
             finally { form.Close(); }
         }
+            /// <summary>
+        /// 3D bodies "Tunnel": along a 20 m line at height 100, picked in the main view, stations 0
+        /// and 20 with radius 3 are entered and Create pressed: a volume stands in the storage
+        /// whose crown stands at the radius above the default
+        /// 1 m vertical part, 4 m above the line.
+        /// </summary>
+        [Fact]
+        public void Tunnel_AlongPickedLine_VolumeStored()
+        {
+            _start.Open("Tunnel", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR);
+            var line = new torvaRel.CommonDataNamedLine { Name = "Achse" };
+            line.AddPoint(0, 0, 100, 0); line.AddPoint(20, 0, 100, 0);
+            var source = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource;
+            var lines = source.CurrentLineGroup = source.GetStandardLinegroup();
+            lines.LineList.Add(line);
+            ixderen.LineDataFunctions.baseModuleLineTool._Instance.RefreshNodeData();
+            var ribbonButton = (BarButtonItem)typeof(lorsaTra.Basis.xRibbonBasis3DKoerper).GetField("butTunnel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance);
+            ribbonButton.PerformClick();
+            var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.Basis.xCtrlTunnel>().Single();
+            try
+            {
+                lorsaTraTests.ClickInMainView(_start, () =>
+                {
+                    caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+                    for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    Named<DevExpress.XtraEditors.SimpleButton>(panel, "butPickLine").PerformClick();
+                }, 10, 0);
+                foreach (var station in new[] { "0", "20" })
+                {
+                    Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditStation").Text = station;
+                    Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditRadius").Text = "3";
+                    Named<DevExpress.XtraEditors.SimpleButton>(panel, "butAddStation").PerformClick();
+                }
+                int before = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Count;
+                Dialogs.Answer(Named<DevExpress.XtraEditors.SimpleButton>(panel, "butCreate").PerformClick);
+                Assert.Equal(before + 1, zendaZa.VolumeObjectStorage.Default.VolumeObjects.Count);
+                var volume = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Last().VolumeObject3D;
+                Assert.NotEmpty(volume._Container.EnumerateAllTriangles());
+                Assert.Equal(104.0, volume._Container.PointList.Max(p => p.Z), 2);
+            }
+            finally { _start.Form.clearControlsDockPanel(false); }
+        }
     }
 }
