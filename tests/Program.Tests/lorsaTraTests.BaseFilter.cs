@@ -1,0 +1,196 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using GeometrieManager;
+using solsaBex;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// Base module: the volume management (filter grid) and 3D body screens of the main window,
+    /// opened from their commands behind the licence check.
+    /// </summary>
+    public class lorsaTraBaseFilterTests : IClassFixture<lorsaTraStart>
+    {
+        private readonly lorsaTraStart _start;
+
+        public lorsaTraBaseFilterTests(lorsaTraStart start)
+        {
+            _start = start;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        }
+
+        private static T Named<T>(Control parent, string name) where T : Control => Dialogs.All(parent).OfType<T>().First(c => c.Name == name);
+
+        /// <summary>A volume between a terrain at 100 and a plane at 102, as a stored volume item.</summary>
+        private zalroRia.VolumeObject3DStorageItem NewVolume(string project)
+        {
+            _start.Open(project, true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM);
+            GeoExtents3D Square(double z) { var e = new GeoExtents3D(); e.ExtendByCoord(0, 0, z); e.ExtendByCoord(10, 10, z); return e; }
+            var ground = InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(100), "Urgelände", "11", 0, 0, true);
+            var planum = InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(102), "Planum", "12", 0, 0, true);
+            var volume = InterfaceModuleDGM._Instance.IF_createVolume(ground, planum, "Auftrag", true);
+            return zendaZa.VolumeObjectStorage.Default.VolumeObjects.Single(v => v.VolumeObject3D == volume);
+        }
+
+        private static BarButtonItem ManagementButton(lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter management, string name)
+        {
+            return (BarButtonItem)typeof(lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(management);
+        }
+
+        /// <summary>
+        /// Volume management "remove columns": of a volume carrying a user property "Menge", the
+        /// property is checked in the picker and OK pressed: the volume no longer carries it.
+        /// </summary>
+        [Fact]
+        public void RemoveColumns_PickedPropertyRemoved()
+        {
+            var item = NewVolume("VolumenSpalten");
+            var menge = new selneVo.PropertyInteger("Menge", 3, "", true);
+            Assert.True(item.AddProperty(menge));
+            Dialogs.Answer(() => lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.ShowVolumeManagement(new[] { item }));
+            var management = lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Current;
+            try
+            {
+                var shown = Dialogs.Answer(ManagementButton(management, "barButtonDelCols").PerformClick, f =>
+                {
+                    var picker = Dialogs.All(f).OfType<lorsaTra.Basis.Filter.UI.PopUps.xctrlPropertyPicker>().FirstOrDefault();
+                    if (picker == null) { f.Close(); return; }
+                    var list = Named<DevExpress.XtraEditors.CheckedListBoxControl>(picker, "checkedListBoxControlProperties");
+                    int index = Enumerable.Range(0, list.Items.Count).Single(i => ((lorsaTra.Basis.Filter.UI.PopUps.PropertySelection)list.Items[i].Value).PropertyName == "Menge");
+                    list.SetItemChecked(index, true);
+                    f.BeginInvoke((Action)Named<DevExpress.XtraEditors.SimpleButton>(picker, "simpleButtonOK").PerformClick);
+                });
+                Assert.Equal("Eigenschaften auswählen|", shown.Single());
+                Assert.False(item.TryGetProperty(menge, out _));
+            }
+            finally { management.ParentForm.Close(); }
+        }
+            /// <summary>
+        /// Volume management "catalogue property": with a catalogue category "Bauteil" holding
+        /// "Wand", the selected volume is given "Wand" in the tree and OK pressed: the volume carries
+        /// the property Bauteil = Wand.
+        /// </summary>
+        [Fact]
+        public void AddCatalogueProperty_ChosenNodeWritten()
+        {
+            var item = NewVolume("VolumenKatalog");
+            var root = new fennoNor.garvotorPropertyCategorie { Name = "Root", CategoryType = fennoNor.CategoryTypes.headline };
+            var bauteil = root.GetOrAddCategory("Bauteil", root, fennoNor.CategoryTypes.headline);
+            var wand = bauteil.GetOrAddCategory("Wand", bauteil, fennoNor.CategoryTypes.content);
+            solvino.garvotorPropertyCategoriesTool.RootCategory = root;
+            Dialogs.Answer(() => lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.ShowVolumeManagement(new[] { item }));
+            var management = lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Current;
+            try
+            {
+                var grid = Dialogs.All(management).OfType<lorsaTra.Basis.Filter.UI.xctrlVolumeObject3DFilterGrid>().Single();
+                grid.SelectVolumeObjectItems(new[] { item });
+                ManagementButton(management, "barButtonAddPropCategory").PerformClick();
+                var form = Application.OpenForms.Cast<Form>().Single(f => Dialogs.All(f).OfType<lorsaTra.xctrlAddPropertyCategory>().Any());
+                Application.DoEvents();
+                var panel = Dialogs.All(form).OfType<lorsaTra.xctrlAddPropertyCategory>().Single();
+                var tree = Named<DevExpress.XtraTreeList.TreeList>(panel, "treeList");
+                tree.SetFocusedNode(tree.NodesIterator.All.Single(n => ((talneRa.DisplayPropertyItem)n.Tag).InternalProperty == wand));
+                Named<DevExpress.XtraEditors.SimpleButton>(panel, "simpleButtonOK").PerformClick();
+                Assert.False(form.Visible);
+                var prop = item.VolumeObject3D.Properties.Get().ListOfProperties.OfType<selneVo.PropertyString>().Single(p => p.Name == "Bauteil");
+                Assert.Equal("Wand", prop.GetValue());
+            }
+            finally
+            {
+                solvino.garvotorPropertyCategoriesTool.RootCategory = null;
+                management.ParentForm.Close();
+            }
+        }
+            /// <summary>
+        /// 3D bodies "Wand zusammensetzen": a footing 2 x 2 x 0,5 and then a wall 1 x 0,3 x 2 are
+        /// made in the part window from the panel's buttons: the compound holds both, the wall set
+        /// on top of the footing and centred on it.
+        /// </summary>
+        [Fact]
+        public void CompoundVolumes_WallStackedOnFooting()
+        {
+            _start.Open("Wandteile", true);
+            var ribbonButton = (BarButtonItem)typeof(lorsaTra.Basis.xRibbonBasis3DKoerper).GetField("butWallByElements", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance);
+            ribbonButton.PerformClick();
+            var form = Application.OpenForms.Cast<Form>().Single(f => Dialogs.All(f).OfType<lorsaTra.Basis.xCtrlCompoundVolumes>().Any());
+            try
+            {
+                var panel = Dialogs.All(form).OfType<lorsaTra.Basis.xCtrlCompoundVolumes>().Single();
+                void AddPart(string button, string length, string width, string height)
+                {
+                    Dialogs.Answer(Named<DevExpress.XtraEditors.SimpleButton>(panel, button).PerformClick, f =>
+                    {
+                        if (f is DevExpress.XtraEditors.XtraMessageBoxForm) { f.DialogResult = DialogResult.Yes; return; }
+                        var part = Dialogs.All(f).OfType<lorsaTra.Bauteile3D.xCtrl3DPart>().FirstOrDefault();
+                        if (part == null) { f.Close(); return; }
+                        Named<DevExpress.XtraEditors.TextEdit>(part, "textEditLength").Text = length;
+                        Named<DevExpress.XtraEditors.TextEdit>(part, "textEditWidth").Text = width;
+                        Named<DevExpress.XtraEditors.TextEdit>(part, "textEditHeight").Text = height;
+                        f.BeginInvoke((Action)Named<DevExpress.XtraEditors.SimpleButton>(part, "butCreate").PerformClick);
+                    });
+                }
+                AddPart("butFoundation", "2", "2", "0,5");
+                AddPart("butWall", "1", "0,3", "2");
+                var parts = zendaZa.TC_3Dparts.ActCompound.ListOfObjects;
+                Assert.Equal(2, parts.Count);
+                Assert.IsType<zendaZa.SingleFoundation>(parts[0]);
+                var offset = parts[1].getParamBaseDef().TranslationPointOffset;
+                Assert.Equal(0.5, offset.dZ, 3);
+                Assert.Equal(0.5, offset.dX, 3);
+                Assert.Equal(0.85, offset.dY, 3);
+                Assert.Equal(2, Named<DevExpress.XtraEditors.ListBoxControl>(panel, "listBoxControlParts").ItemCount);
+            }
+            finally { form.Close(); }
+        }
+            /// <summary>
+        /// 3D bodies "Tunnel": along a 20 m line at height 100, picked in the main view, stations 0
+        /// and 20 with radius 3 are entered and Create pressed: a volume stands in the storage
+        /// whose crown stands at the radius above the default
+        /// 1 m vertical part, 4 m above the line.
+        /// </summary>
+        [Fact]
+        public void Tunnel_AlongPickedLine_VolumeStored()
+        {
+            _start.Open("Tunnel", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR);
+            var line = new torvaRel.CommonDataNamedLine { Name = "Achse" };
+            line.AddPoint(0, 0, 100, 0); line.AddPoint(20, 0, 100, 0);
+            var source = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource;
+            var lines = source.CurrentLineGroup = source.GetStandardLinegroup();
+            lines.LineList.Add(line);
+            ixderen.LineDataFunctions.baseModuleLineTool._Instance.RefreshNodeData();
+            var ribbonButton = (BarButtonItem)typeof(lorsaTra.Basis.xRibbonBasis3DKoerper).GetField("butTunnel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance);
+            ribbonButton.PerformClick();
+            var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.Basis.xCtrlTunnel>().Single();
+            try
+            {
+                lorsaTraTests.ClickInMainView(_start, () =>
+                {
+                    caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+                    for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    Named<DevExpress.XtraEditors.SimpleButton>(panel, "butPickLine").PerformClick();
+                }, 10, 0);
+                foreach (var station in new[] { "0", "20" })
+                {
+                    Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditStation").Text = station;
+                    Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditRadius").Text = "3";
+                    Named<DevExpress.XtraEditors.SimpleButton>(panel, "butAddStation").PerformClick();
+                }
+                int before = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Count;
+                Dialogs.Answer(Named<DevExpress.XtraEditors.SimpleButton>(panel, "butCreate").PerformClick);
+                Assert.Equal(before + 1, zendaZa.VolumeObjectStorage.Default.VolumeObjects.Count);
+                var volume = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Last().VolumeObject3D;
+                Assert.NotEmpty(volume._Container.EnumerateAllTriangles());
+                Assert.Equal(104.0, volume._Container.PointList.Max(p => p.Z), 2);
+            }
+            finally { _start.Form.clearControlsDockPanel(false); }
+        }
+    }
+}
