@@ -65,5 +65,38 @@ namespace Program.Tests
             }
             finally { form.Close(); }
         }
+
+        /// <summary>
+        /// The module's choice of horizons and a polyline: in its panel one of two horizons is
+        /// checked and chosen, then the polyline is clicked in the main window's graphic (Escape
+        /// ends it); the chosen horizon and the clicked polyline are handed back.
+        /// </summary>
+        [Fact]
+        public void SelectHorizonAndLine_OneChecked_HorizonAndClickedLine()
+        {
+            NewProjectWithHorizon("HorizontUndLinie");
+            var ext = new GeoExtents3D();
+            ext.ExtendByCoord(0, 0, 102);
+            ext.ExtendByCoord(10, 10, 102);
+            var planum = (dgmHorizon)solsaBex.InterfaceModuleDGM._Instance.IF_CreateHorizon(ext, "Planum", "12", 0, 0, true);
+            var chosen = new System.Collections.Generic.List<dgmHorizon>();
+            var line = new GeoObjectPolyline();
+            bool picked = false;
+            var shown = Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, () => picked = dgmModuleUI._Instance.CallSelectHorizonAndLine(2, ref chosen, ref line), 1, 1, 4, 1, 4, 3), f =>
+            {
+                var list = Dialogs.All(f).OfType<CheckedListBoxControl>().Single(c => c.Name == "checkedListBoxControlHorizons");
+                if (list.Items.Count == 0) return;
+                list.Items.Cast<DevExpress.XtraEditors.Controls.CheckedListBoxItem>().Single(i => ((dgmSelectionBase)i.Value).GetHorizon() == planum).CheckState = CheckState.Checked;
+                f.BeginInvoke((Action)Dialogs.All(f).OfType<SimpleButton>().Single(b => b.Name == "but_Select").PerformClick);
+            });
+            Assert.Equal("Horizonte und Linienzug auswählen|", shown.Single());
+            Assert.True(picked);
+            Assert.Same(planum, chosen.Single());
+            var de = new CultureInfo("de-DE");
+            Assert.Equal(2, line.GetSegCount());
+            GeoPoint a = new GeoPoint(), b = new GeoPoint(), c = new GeoPoint();
+            Assert.True(line.GetSegPoints(0, ref a, ref b) && line.GetSegPoints(1, ref b, ref c));
+            Assert.Equal(new[] { "1,0 1,0", "4,0 1,0", "4,0 3,0" }, new[] { a, b, c }.Select(v => v.X.ToString("F1", de) + " " + v.Y.ToString("F1", de)));
+        }
     }
 }

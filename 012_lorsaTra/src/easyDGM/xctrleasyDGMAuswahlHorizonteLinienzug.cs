@@ -1,20 +1,23 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace lorsaTra.easyDGM
 {
-    public class xctrleasyDGMAuswahlHorizonteLinienzug : DevExpress.XtraEditors.XtraUserControl
+    /// <summary>
+    /// Horizon choice before a polyline is picked: the module's horizon selection (up to
+    /// SelectHorizonteCount horizons), handing on the chosen horizons themselves.
+    /// </summary>
+    public class xctrleasyDGMAuswahlHorizonteLinienzug : lorsaTra.xctrleasyDGMAuswahlHorizonte
     {
         public xctrleasyDGMAuswahlHorizonteLinienzug()
         {
             Name = "xctrleasyDGMAuswahlHorizonteLinienzug";
         }
 
-        public System.Collections.Generic.List<bridaVik.DataStructures.dgmHorizon> GetSelectedHorizons()
+        public new System.Collections.Generic.List<bridaVik.DataStructures.dgmHorizon> GetSelectedHorizons()
         {
-            return default;
+            return base.GetSelectedHorizons().Select(s => s.GetHorizon()).ToList();
         }
-
-        public int SelectHorizonteCount { get; set; }
     }
 }
