@@ -74,5 +74,36 @@ namespace Program.Tests
                 File.Delete(b);
             }
         }
+
+        /// <summary>
+        /// The CPIXML export options of the main window offer the properties of the exported
+        /// volumes; one unchecked is taken off every volume, the others stay.
+        /// </summary>
+        [Fact]
+        public void CpixmlExport_PropertyUnchecked_RemovedFromVolumes()
+        {
+            var tool = new prirozo.CpixmlExportTool(null);
+            var root = tool.NewRoot("Baugrube");
+            var wall = root.NewVolume("Wand");
+            wall.AddPropertyString("Material", "Beton", null);
+            wall.AddPropertyDouble("Länge", 4.5, null, "m");
+            var slab = root.NewVolume("Decke");
+            slab.AddPropertyString("Material", "Holz", null);
+            string[] offered = null;
+
+            Dialogs.Answer(() => new lorsaTra.Common.CPIXMLExportOptions(_start.Form).PostProcess(tool), f =>
+            {
+                var filter = Dialogs.All(f).OfType<lorsaTra.Common.xCtrlFilterPropertiesExport>().SingleOrDefault();
+                if (filter == null || offered != null) return;
+                var list = Dialogs.All(filter).OfType<DevExpress.XtraEditors.CheckedListBoxControl>().Single();
+                offered = Enumerable.Range(0, list.ItemCount).Select(i => list.GetItemText(i) + (list.GetItemChecked(i) ? "+" : "")).ToArray();
+                list.SetItemChecked(Array.IndexOf(offered, "Länge+"), false);
+                Dialogs.All(filter).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Name == "butOK").PerformClick();
+            });
+
+            Assert.Equal(new[] { "Länge+", "Material+" }, offered);
+            Assert.Equal(new[] { "Material" }, wall.PropertySet.Select(p => p.Name));
+            Assert.Equal(new[] { "Material" }, slab.PropertySet.Select(p => p.Name));
+        }
     }
 }
