@@ -12,13 +12,21 @@ namespace Program.Tests
     /// Dialogs of the main window's base module (3D bodies, templates, filters) run from the
     /// first-commit handlers that open them.
     /// </summary>
-    public partial class lorsaTraBase3DTests : IClassFixture<lorsaTraStart>
+    public partial class lorsaTraBase3DTests : IClassFixture<lorsaTraStart>, IDisposable
     {
         private readonly lorsaTraStart _start;
+        private readonly Installation _installation;
 
         public lorsaTraBase3DTests(lorsaTraStart start)
         {
             _start = start;
+            // The application data folder of the installation (the property category files).
+            _installation = new Installation(start.Dir + Path.DirectorySeparatorChar, Directory.CreateDirectory(Path.Combine(start.Dir, "Daten")).FullName);
+        }
+
+        public void Dispose()
+        {
+            _installation.Dispose();
         }
 
         private static object Invoke(object target, string method, params object[] args)
@@ -104,6 +112,102 @@ namespace Program.Tests
             Assert.Equal(new[] { "Länge+", "Material+" }, offered);
             Assert.Equal(new[] { "Material" }, wall.PropertySet.Select(p => p.Name));
             Assert.Equal(new[] { "Material" }, slab.PropertySet.Select(p => p.Name));
+        }
+
+        /// <summary>
+        /// The property categories window (base ribbon "Attributvorlagen"), shown as the ribbon
+        /// shows it.
+        /// </summary>
+        private static void WithPropertyCategories(Action<lorsaTra.xCtrlPropertyCategories> action)
+        {
+            // The tree lists' icons come from the updater that the main window's object panels register.
+            if (solsaBex.InterfaceToolTreeListUpdate._Instance == null)
+                new lorsaTra.Common.UIToolTreeListUpdate();
+            var ctrl = new lorsaTra.xCtrlPropertyCategories();
+            using (var form = new garvotorForm("Attributvorlagen", false, true, ctrl))
+            {
+                form.Show();
+                try { action(ctrl); }
+                finally { form.Hide(); }
+            }
+        }
+
+        /// <summary>
+        /// The categories' default file of the application data folder: its reading and the CSV
+        /// import look for it.
+        /// </summary>
+        private static void DefaultCategoriesFile()
+        {
+            var tool = typeof(solvino.garvotorPropertyCategoriesTool);
+            if (!File.Exists((string)tool.GetField("filePathDefault", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)))
+            {
+                var root = solvino.garvotorPropertyCategoriesTool.RootCategory;
+                solvino.garvotorPropertyCategoriesTool.saveCategories();
+            }
+        }
+
+        /// <summary>
+        /// The CSV import of the property categories previews the file; read in the encoding
+        /// chosen there, its German names arrive whole in the category tree.
+        /// </summary>
+        [Fact]
+        public void PropertyCategories_CsvImport_ReadInPreviewedEncoding()
+        {
+            DefaultCategoriesFile();
+            string csv = Path.Combine(_start.Dir, "Kategorien.csv");
+            File.WriteAllText(csv, "Kategorien;Kategorien;Eigenschaft;Typ;Wert1\r\nBauteile;Wände;Größe;;2,5\r\n", System.Text.Encoding.GetEncoding(1252));
+            string preview = null;
+
+            WithPropertyCategories(ctrl => Dialogs.Answer(() => Invoke(ctrl, "barButtonItemCSVImport_ItemClick", null, null), f =>
+            {
+                var view = Dialogs.All(f).OfType<lorsaTra.xCtrlFilePreView>().SingleOrDefault();
+                if (view == null) { Dialogs.EnterFile(csv)(f); return; }
+                if (preview != null) return;
+                var encoding = Dialogs.All(view).OfType<DevExpress.XtraEditors.ComboBoxEdit>().Single();
+                encoding.SelectedIndex = encoding.Properties.Items.Cast<string>().ToList().FindIndex(e => e.Equals("windows-1252", StringComparison.OrdinalIgnoreCase));
+                preview = Dialogs.All(view).OfType<DevExpress.XtraEditors.MemoEdit>().Single().Text;
+                Dialogs.All(view).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Name == "butOK").PerformClick();
+            }));
+
+            Assert.Equal("Bauteile;Wände;Größe;;2,5", preview.Split(new[] { "\r\n" }, StringSplitOptions.None)[1]);
+            var category = solvino.garvotorPropertyCategoriesTool.RootCategory.Childs.OfType<fennoNor.garvotorPropertyCategorie>().Single(c => c.Name == "Bauteile");
+            var walls = category.Childs.OfType<fennoNor.garvotorPropertyCategorie>().Single();
+            Assert.Equal("Wände", walls.Name);
+            Assert.Equal(new[] { "Größe" }, walls.Childs.Select(c => c.Name));
+        }
+
+        /// <summary>
+        /// "Save copy" of the property categories writes the tree under the name entered in its
+        /// dialog, beside the user's other category files.
+        /// </summary>
+        [Fact]
+        public void PropertyCategories_SaveCopy_WrittenUnderEnteredName()
+        {
+            string name = "Kopie" + Guid.NewGuid().ToString("N");
+            string path = null;
+            DefaultCategoriesFile();
+            var root = solvino.garvotorPropertyCategoriesTool.RootCategory;
+            root.GetOrAddCategory("Erdbau", root, fennoNor.CategoryTypes.headline);
+            WithPropertyCategories(ctrl =>
+            {
+                Dialogs.Answer(() => Invoke(ctrl, "barButtonItemSaveCopy_ItemClick", null, null), f =>
+                {
+                    var entry = Dialogs.All(f).OfType<lorsaTra.xCrtlGetFileName>().SingleOrDefault();
+                    if (entry == null) { f.Close(); return; }
+                    var text = Dialogs.All(entry).OfType<DevExpress.XtraEditors.TextEdit>().Single();
+                    if (text.Text == name) return;
+                    text.Text = name;
+                    Dialogs.All(entry).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Name == "butOK").PerformClick();
+                });
+                path = solvino.garvotorPropertyCategoriesTool.GetTotalPath(name);
+            });
+            try
+            {
+                Assert.True(File.Exists(path));
+                var saved = solvino.garvotorPropertyCategoriesTool.LoadCategories(path);
+                Assert.Contains("Erdbau", saved.Childs.Select(c => c.Name));
+            }
+            finally { File.Delete(path); }
         }
     }
 }
