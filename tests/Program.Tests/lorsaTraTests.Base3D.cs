@@ -209,5 +209,47 @@ namespace Program.Tests
             }
             finally { File.Delete(path); }
         }
+
+        /// <summary>
+        /// A closed box from (x0, y0, z0) to (x1, y1, z1), its faces turned outwards.
+        /// </summary>
+        private static zalroRia.VolumeObject3D Box(string name, double x0, double y0, double z0, double x1, double y1, double z1)
+        {
+            Func<double, double, double, zalroRia.TriangulationPoint> p = (x, y, z) => new zalroRia.TriangulationPoint(x, y, z);
+            var c = new[] { p(x0, y0, z0), p(x1, y0, z0), p(x1, y1, z0), p(x0, y1, z0), p(x0, y0, z1), p(x1, y0, z1), p(x1, y1, z1), p(x0, y1, z1) };
+            int[][] faces = { new[] { 0, 3, 2 }, new[] { 0, 2, 1 }, new[] { 4, 5, 6 }, new[] { 4, 6, 7 }, new[] { 0, 1, 5 }, new[] { 0, 5, 4 },
+                new[] { 3, 7, 6 }, new[] { 3, 6, 2 }, new[] { 0, 4, 7 }, new[] { 0, 7, 3 }, new[] { 1, 2, 6 }, new[] { 1, 6, 5 } };
+            var volume = new zalroRia.VolumeObject3D { _Name = name };
+            volume._Container.ApplyData(faces.Select(f => new valtenia.VectorGeometry.Triangle(c[f[0]], c[f[1]], c[f[2]])).ToList());
+            return volume;
+        }
+
+        /// <summary>
+        /// "Linien aus Volumenkörpern": the width and group name asked in the dialog give each
+        /// body of the project its middle axis as a line of that group.
+        /// </summary>
+        [Fact]
+        public void LinesFromVolumes_AskedWidthAndGroup_MiddleAxisLine()
+        {
+            _start.Open("Achsen", true);
+            zendaZa.VolumeObjectStorage.Default.AddVolumeObject(Box("Streifen", 0, 0, 0, 10, 2, 1));
+            var de = new System.Globalization.CultureInfo("de-DE");
+
+            var shown = Dialogs.Answer(lorsaTra.IslComponent3D_UI.createLinesFromVolumes, f =>
+            {
+                var ask = Dialogs.All(f).OfType<lorsaTra.xCtrlAskWidth>().SingleOrDefault();
+                if (ask == null) { f.Close(); return; }
+                var width = Dialogs.All(ask).OfType<DevExpress.XtraEditors.SpinEdit>().Single();
+                if (width.Value == 2m) return;
+                width.Value = 2m;
+                Dialogs.All(ask).OfType<DevExpress.XtraEditors.TextEdit>().Single(t => t.Name == "textEditGroupName").Text = "Achsen";
+                Dialogs.All(ask).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Name == "butOK").PerformClick();
+            });
+
+            var group = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetGroupByName("Achsen");
+            var line = Assert.Single(group.LineList);
+            Assert.Equal("Streifen", line.Name);
+            Assert.Equal(new[] { "0,00 1,00", "10,00 1,00" }, line.VertexList.Select(v => v.X.ToString("F2", de) + " " + v.Y.ToString("F2", de)).OrderBy(t => t.Length).ThenBy(t => t));
+        }
     }
 }
