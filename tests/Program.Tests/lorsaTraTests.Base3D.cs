@@ -251,5 +251,44 @@ namespace Program.Tests
             Assert.Equal("Streifen", line.Name);
             Assert.Equal(new[] { "0,00 1,00", "10,00 1,00" }, line.VertexList.Select(v => v.X.ToString("F2", de) + " " + v.Y.ToString("F2", de)).OrderBy(t => t.Length).ThenBy(t => t));
         }
+
+        /// <summary>
+        /// The single footing's "Baugrube" button: the footing is made, and the pocket entered in
+        /// its dialog is cut into the footing's body (2 x 2 x 2.5 m less a frustum 1 x 1 m at the
+        /// top, 0.8 x 0.8 m at the base, 1 m deep).
+        /// </summary>
+        [Fact]
+        public void SingleFooting_PocketEntered_CutIntoBody()
+        {
+            _start.Open("Fundament", true);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            var part = new lorsaTra.Bauteile3D.xCtrl3DPart(zendaZa.geomType.Foundation);
+            using (var form = new garvotorForm("Einzelfundament", false, true, part))
+            {
+                form.Show();
+                foreach (var entry in new[] { ("textEditLength", "2"), ("textEditWidth", "2"), ("textEditHeight", "2,5") })
+                    ((Control)typeof(lorsaTra.Bauteile3D.xCtrl3DPart).GetField(entry.Item1, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(part)).Text = entry.Item2;
+                Dialogs.Answer(() => Invoke(part, "butBucket_Click", null, EventArgs.Empty), f =>
+                {
+                    var pocket = Dialogs.All(f).OfType<lorsaTra.Bauteile3D.xCtrlBucket>().SingleOrDefault();
+                    if (pocket == null) { f.Close(); return; }
+                    var spins = Dialogs.All(pocket).OfType<DevExpress.XtraEditors.SpinEdit>().ToDictionary(e => e.Name);
+                    if (spins["spinEditDepth"].Value == 1m) return;
+                    spins["spinEditLengthTop"].Value = 1m;
+                    spins["spinEditWidthTop"].Value = 1m;
+                    spins["spinEditLengthBase"].Value = 0.8m;
+                    spins["spinEditWidthBase"].Value = 0.8m;
+                    spins["spinEditDepth"].Value = 1m;
+                    Dialogs.All(pocket).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Name == "butOK").PerformClick();
+                });
+                form.Hide();
+            }
+            System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+
+            var footing = (zendaZa.SingleFoundation)typeof(lorsaTra.Bauteile3D.xCtrl3DPart).GetField("editObject", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(part);
+            Assert.Equal(1.0, footing.VolCubeDef.myBucket.depth);
+            Assert.Equal(10 - (1 + 0.64 + 0.8) / 3, footing.getParamBaseDef().getVolumeObj().CalculateAndSetVolume(true), 3);
+        }
     }
 }
