@@ -290,5 +290,37 @@ namespace Program.Tests
             Assert.Equal(1.0, footing.VolCubeDef.myBucket.depth);
             Assert.Equal(10 - (1 + 0.64 + 0.8) / 3, footing.getParamBaseDef().getVolumeObj().CalculateAndSetVolume(true), 3);
         }
+
+        /// <summary>
+        /// The quantity rules window's overview lists each bill-of-quantities link of every rule.
+        /// </summary>
+        [Fact]
+        public void QtoRules_Overview_ListsEachRulesLinks()
+        {
+            var rule = new solvino.ComponentQtoRule { Name = "Wand" };
+            ((List<solvino.ozLinkQTO>)typeof(solvino.ComponentQtoRule).GetField("_upperOZ", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(rule))
+                .Add(new solvino.ozLinkQTO("01.02", "Schalung", "m2", ""));
+            solvino.ComponentQtoRules._Instance.AddRule(rule);
+            string[] lines = null;
+            try
+            {
+                var rules = new lorsaTra.Bauteile3D.xCtrlQtoRules(rule);
+                using (var form = new garvotorForm("Mengenregeln", false, true, rules))
+                {
+                    form.Show();
+                    Dialogs.Answer(() => Invoke(rules, "butOverView_Click", null, EventArgs.Empty), f =>
+                    {
+                        var overview = Dialogs.All(f).OfType<lorsaTra.Bauteile3D.xCtrlQTO_RulesOverview>().SingleOrDefault();
+                        if (overview != null)
+                            lines = Dialogs.All(overview).OfType<DevExpress.XtraEditors.ListBoxControl>().Single().Items.Cast<string>().ToArray();
+                        f.Close();
+                    });
+                    form.Hide();
+                }
+            }
+            finally { solvino.ComponentQtoRules._Instance.DeleteRule(rule); }
+
+            Assert.Contains("Wand:Top:01.02", lines);
+        }
     }
 }
