@@ -1,0 +1,94 @@
+using System;
+using System.Globalization;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The 3D pavement editor of the main window ("Verkehrsfläche bearbeiten") and its tabs.
+    /// </summary>
+    public class lorsaTraPavementTests : IClassFixture<lorsaTraStart>, IDisposable
+    {
+        private readonly lorsaTraStart _start;
+        private readonly CultureInfo _culture = Thread.CurrentThread.CurrentCulture;
+        private readonly torviVik.GARVOTOR_Oberbau _layers = new torviVik.GARVOTOR_Oberbau("Fahrbahn");
+        private Form _editor;
+
+        public lorsaTraPavementTests(lorsaTraStart start)
+        {
+            _start = start;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        }
+
+        public void Dispose()
+        {
+            _editor?.Dispose();
+            torviVik.GARVOTOR_Oberbauten._Instance.Data.OberbauDictionary.Remove(_layers.ID);
+            Thread.CurrentThread.CurrentCulture = _culture;
+        }
+
+        /// <summary>A line of the project's standard line group through the given plan points.</summary>
+        private static torvaRel.CommonDataNamedLine Line(string name, params double[] xy)
+        {
+            var line = new torvaRel.CommonDataNamedLine { Name = name };
+            for (int i = 0; i < xy.Length; i += 2)
+                line.AddNewPoint(xy[i], xy[i + 1], 100);
+            caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetStandardLinegroup().LineList.Add(line);
+            return line;
+        }
+
+        /// <summary>
+        /// A new pavement bordered by a 20 m square, opened as the 3D-body ribbon opens it, with a
+        /// layer definition present; returns the editor.
+        /// </summary>
+        private lorsaTra.xCtrlPavement3D OpenPavement(string project, out priteRia.Pavement3D pavement)
+        {
+            _start.Open(project, true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR);
+            torviVik.GARVOTOR_Oberbauten._Instance.Data.OberbauDictionary.Add(_layers.ID, _layers);
+            pavement = new priteRia.Pavement3D();
+            pavement.PavementSideDescription.AddBorderLine(pavement, Line("Rand", 0, 0, 20, 0, 20, 20, 0, 20, 0, 0));
+            var ribbon = lorsaTra.Basis.xRibbonBasis3DKoerper._Instance;
+            ribbon.GetType().GetMethod("OpenPavemtCtrl", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(ribbon, new object[] { pavement, true });
+            var editor = Application.OpenForms.Cast<Form>().SelectMany(f => Dialogs.All(f)).OfType<lorsaTra.xCtrlPavement3D>().Last();
+            _editor = editor.ParentForm;
+            return editor;
+        }
+
+        private static T Named<T>(Control parent, string name) where T : Control => Dialogs.All(parent).OfType<T>().First(c => c.Name == name);
+
+        /// <summary>
+        /// The holes tab: a closed line inside the border, picked in the main window's graphic,
+        /// becomes an inner border of the pavement and is listed; deleting it empties the list.
+        /// </summary>
+        [Fact]
+        public void Holes_PickedClosedLineInsideBorderBecomesHole_DeleteRemovesIt()
+        {
+            var editor = OpenPavement("Aussparung", out var pavement);
+            var hole = Line("Loch", 5, 5, 10, 5, 10, 10, 5, 10, 5, 5);
+            caltaBex.projectManagermentUI._Instance.CallReloadLinegroup();
+            torvaRel.CommonDataLineTool.UpdateProjectDataNodes();
+            var tab = Named<lorsaTra.Bauteile3D.xCtrlPAvement3DHoles>(editor, "xCtrlPAvement3DHoles1");
+
+            var shown = Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, () =>
+            {
+                caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+                for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Named<SimpleButton>(tab, "butAdd").PerformClick();
+            }, 7.5, 5));
+            Assert.Empty(shown);
+            Assert.Same(hole, pavement.InnerBoderList.Single().OriginalLine);
+            var list = Named<ListBoxControl>(tab, "listBoxHoles");
+            Assert.Equal(1, list.ItemCount);
+
+            list.SelectedIndex = 0;
+            Named<SimpleButton>(tab, "butDel").PerformClick();
+            Assert.Empty(pavement.InnerBoderList);
+            Assert.Equal(0, list.ItemCount);
+        }
+    }
+}
