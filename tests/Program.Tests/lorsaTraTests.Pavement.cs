@@ -90,5 +90,37 @@ namespace Program.Tests
             Assert.Empty(pavement.InnerBoderList);
             Assert.Equal(0, list.ItemCount);
         }
+
+        /// <summary>
+        /// The routes tab lists the routes the pavement holds when the editor opens; deleting the
+        /// selected one removes it from the pavement and the list.
+        /// </summary>
+        [Fact]
+        public void Routes_ListedOnOpen_DeleteRemovesSelected()
+        {
+            _start.Open("Routen", true);
+            torviVik.GARVOTOR_Oberbauten._Instance.Data.OberbauDictionary.Add(_layers.ID, _layers);
+            var pavement = new priteRia.Pavement3D();
+            pavement.PavementSideDescription.AddBorderLine(pavement, Line("Rand", 0, 0, 20, 0, 20, 20, 0, 20, 0, 0));
+            foreach (string name in new[] { "Spur 1", "Spur 2" })
+            {
+                var route = new priteRia.Pavement3D_Route(pavement) { Name = name };
+                route.SetAxis(Line(name, 2, 10, 18, 10));
+                pavement.AddRoute(route);
+            }
+            var ribbon = lorsaTra.Basis.xRibbonBasis3DKoerper._Instance;
+            ribbon.GetType().GetMethod("OpenPavemtCtrl", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(ribbon, new object[] { pavement, false });
+            var editor = Application.OpenForms.Cast<Form>().SelectMany(f => Dialogs.All(f)).OfType<lorsaTra.xCtrlPavement3D>().Last();
+            _editor = editor.ParentForm;
+            Application.DoEvents();
+            var tab = Named<lorsaTra.xCtrlPavement3DRoutes>(editor, "xCtrlPavement3DTracks1");
+            var list = Named<ListBoxControl>(tab, "listBoxRoutes");
+            Assert.Equal(2, list.ItemCount);
+
+            list.SelectedIndex = 1;
+            Named<SimpleButton>(tab, "butDel").PerformClick();
+            Assert.Equal(new[] { "Spur 1" }, pavement.RoutesList.Select(r => r.Name));
+            Assert.Equal(1, list.ItemCount);
+        }
     }
 }
