@@ -84,5 +84,56 @@ namespace Program.Tests
                 filter.ParentForm.Close();
             }
         }
+
+        /// <summary>
+        /// "Kreis auflösen" docks its panel; the line clicked in the main window's graphic (a
+        /// straight piece, then a half circle of radius 5) has its arc replaced by straight pieces
+        /// within the stitch entered.
+        /// </summary>
+        [Fact]
+        public void LineCircleResolve_PickedLineArcBecomesStraightPieces()
+        {
+            _start.Open("KreisAufloesen", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR);
+            var source = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource;
+            var lines = source.CurrentLineGroup = source.GetStandardLinegroup();
+            var line = new torvaRel.CommonDataNamedLine { Name = "Bogen" };
+            foreach (var (x, r) in new[] { (0.0, 0.0), (10.0, 5.0), (20.0, 0.0) })
+                line.VertexList.Add(new torvaRel.CommonDataLineVertex(new GeometrieManager.GeoPoint3D(x, 0, 100)) { Radius = r });
+            lines.LineList.Add(line);
+            ixderen.LineDataFunctions.baseModuleLineTool._Instance.RefreshNodeData();
+            try
+            {
+                ixderen.LineDataFunctions.baseModuleLineEdit._Instance.DisplayCreateControlToReplaceCircles();
+                var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.Basis.xctrlKonstruktionLinienzugKreisAufloesen>().Single();
+                T Named<T>(string name) where T : Control => Dialogs.All(panel).OfType<T>().Single(c => c.Name == name);
+
+                Assert.Empty(Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, () =>
+                {
+                    // The view's "Neu zeichnen" first (the line was made before the graphic drew).
+                    caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+                    for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    Named<DevExpress.XtraEditors.SimpleButton>("simpleButtonLinie").PerformClick();
+                }, 5, 0)));
+                Assert.Equal("Bogen", Named<DevExpress.XtraEditors.TextEdit>("textEditLinie").Text);
+                Named<DevExpress.XtraEditors.SpinEdit>("spinEditStich").Value = 0.05m;
+                Named<DevExpress.XtraEditors.SimpleButton>("simpleButtonBerechnen").PerformClick();
+
+                Assert.True(line.VertexList.Count > 5);
+                Assert.DoesNotContain(line.VertexList, v => v.IsArc());
+                Assert.Equal((0.0, 0.0), (line.VertexList[0].X, line.VertexList[0].Y));
+                Assert.Equal((20.0, 0.0), (Math.Round(line.VertexList.Last().X, 6), Math.Round(line.VertexList.Last().Y, 6)));
+                // The arc's points lie on the circle round (15, 0), its chords within the stitch.
+                var arc = line.VertexList.Skip(1).ToList();
+                Assert.All(arc, v => Assert.Equal(5.0, Math.Sqrt((v.X - 15) * (v.X - 15) + v.Y * v.Y), 6));
+                Assert.All(arc.Zip(arc.Skip(1), (a, b) => Math.Sqrt((a.X - b.X) * (a.X - b.X) + (a.Y - b.Y) * (a.Y - b.Y))),
+                    chord => Assert.True(5 - Math.Sqrt(25 - chord * chord / 4) <= 0.05 + 1e-9));
+            }
+            finally
+            {
+                lines.LineList.Remove(line);
+                _start.Form.clearControlsDockPanel(false);
+            }
+        }
     }
 }
