@@ -129,5 +129,34 @@ namespace Program.Tests
                 _start.Form.clearControlsDockPanel(false);
             }
         }
+
+        /// <summary>
+        /// A vertex moved onto a point asks how its height follows the point; the choice made in
+        /// the dialog becomes the line edit's mode, which the move then applies.
+        /// </summary>
+        [Fact]
+        public void MovedVertexHeight_DialogChoiceBecomesLineEditMode()
+        {
+            var edit = ixderen.LineDataFunctions.baseModuleLineEdit._Instance;
+            var before = edit._VertexChangeHeightMode;
+            edit.GIC = ((caltaBex.ModuleBase)ixderen.baseModuleInterface._Instance).graphicConnection.CreateInteractiveContext();
+            try
+            {
+                var shown = Dialogs.Answer(edit.ShowChangeHeightModeDialog, f =>
+                {
+                    var modes = Dialogs.All(f).OfType<DevExpress.XtraEditors.RadioGroup>().Single();
+                    Assert.Equal(new[] { "Höhe beibehalten", "Höhe vom Punkt übernehmen", "Punktverlinkung aufbauen" }, modes.Properties.Items.Cast<DevExpress.XtraEditors.Controls.RadioGroupItem>().Select(i => i.Description));
+                    modes.SelectedIndex = 2;
+                    Dialogs.All(f).OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+                });
+                Assert.Single(shown);
+                Assert.Equal(ixderen.LineDataFunctions.baseModuleLineEdit.VertexChangeHeightMode.Link, edit._VertexChangeHeightMode);
+            }
+            finally
+            {
+                edit._VertexChangeHeightMode = before;
+                edit.GIC.CloseContext();
+            }
+        }
     }
 }
