@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Reflection;
@@ -156,6 +157,43 @@ namespace Program.Tests
             {
                 edit._VertexChangeHeightMode = before;
                 edit.GIC.CloseContext();
+            }
+        }
+
+        /// <summary>
+        /// The free tags cell of the volume management's grid opens its list editor, seeded with
+        /// the focused body's tags; the lines accepted there become the selected body's tags.
+        /// </summary>
+        [Fact]
+        public void VolumeManagement_FreeTagsEdited_SetOnSelectedBody()
+        {
+            _start.Open("Merkmale", true);
+            var item = AddBody("Wand", 0);
+            item.VolumeObject3D.FreeTagValues = new List<string> { "Alt" };
+            var filter = OpenManagement(item);
+            try
+            {
+                var grid = Field<xctrlVolumeObject3DFilterGrid>(filter, "volumeObject3DFilterGrid");
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(grid, "volumeObjectGridView");
+                Assert.Equal(new[] { item }, grid.GetCurrentlySelectedItems());
+                view.FocusedRowHandle = view.GetSelectedRows().Single();
+                view.FocusedColumn = Field<DevExpress.XtraGrid.Columns.GridColumn>(grid, "gridColumnFreeTags");
+                view.ShowEditor();
+                Application.DoEvents();
+                var cell = Assert.IsType<DevExpress.XtraEditors.PopupContainerEdit>(view.ActiveEditor);
+                cell.ShowPopup();
+                Application.DoEvents();
+                var editor = Dialogs.All(cell.Properties.PopupControl).OfType<xctrlStringCollectionEditor>().Single();
+                var memo = Dialogs.All(editor).OfType<DevExpress.XtraEditors.MemoEdit>().Single();
+                Assert.Equal("Alt", memo.Text);
+
+                memo.Text = "Nord" + Environment.NewLine + Environment.NewLine + " Keller ";
+                Dialogs.All(editor).OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+                Assert.Equal(new[] { "Nord", "Keller" }, item.VolumeObject3D.FreeTagValues);
+            }
+            finally
+            {
+                filter.ParentForm.Close();
             }
         }
     }

@@ -643,7 +643,8 @@ namespace DevExpress.XtraEditors
                 dd.Items.Remove(host);
                 content.Parent?.Controls.Remove(content);
                 closed?.Invoke(owner, EventArgs.Empty);
-                owner.BeginInvoke((Action)dd.Dispose);
+                // the closed handler may have closed the owner (a grid's in-place editor)
+                if (owner.IsHandleCreated) owner.BeginInvoke((Action)dd.Dispose); else dd.Dispose();
             };
             dd.Show(owner, new Point(0, owner.Height));
             return dd;

@@ -660,6 +660,11 @@ namespace DevExpress.XtraEditors.Repository
     {
         public PopupContainerControl PopupControl { get; set; }
         protected override BaseEdit CreateEditorCore() => new PopupContainerEdit();
+        public override void Assign(RepositoryItem item)
+        {
+            base.Assign(item);
+            if (item is RepositoryItemPopupContainerEdit p) PopupControl = p.PopupControl;
+        }
     }
 
     public class RepositoryItemProgressBar : RepositoryItem

@@ -459,6 +459,7 @@ public partial class xctrlVolumeObject3DFilterGrid : XtraUserControl
             Dock = DockStyle.Fill
         };
         control.Controls.Add(c2);
+        repositoryItemPopupContainerEdit.PopupControl = control;
         repositoryItemPopupContainerEdit.PopupFormSize = new System.Drawing.Size(300, 400);
         repositoryItemPopupContainerEdit.BeforePopup += delegate
         {
