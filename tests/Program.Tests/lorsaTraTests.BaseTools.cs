@@ -196,5 +196,41 @@ namespace Program.Tests
                 filter.ParentForm.Close();
             }
         }
+
+        /// <summary>
+        /// "Spalten entfernen" of the volume management lists the property columns; the property
+        /// checked there is removed from the body, and checking none removes nothing.
+        /// </summary>
+        [Fact]
+        public void VolumeManagement_RemoveColumns_PickedPropertyRemovedFromBody()
+        {
+            _start.Open("Eigenschaften", true);
+            var item = AddBody("Decke", 0);
+            Assert.True(item.AddProperty(new selneVo.PropertyString("Belag", "Beton")));
+            Assert.True(item.AddProperty(new selneVo.PropertyString("Lage", "Nord")));
+            var filter = OpenManagement(item);
+            try
+            {
+                var remove = Field<DevExpress.XtraBars.BarButtonItem>(filter, "barButtonDelCols");
+                Action<Form> pick(string caption) => f =>
+                {
+                    var picker = Dialogs.All(f).OfType<lorsaTra.Basis.Filter.UI.PopUps.xctrlPropertyPicker>().FirstOrDefault();
+                    if (picker == null) { f.Close(); return; }
+                    var list = Dialogs.All(picker).OfType<DevExpress.XtraEditors.CheckedListBoxControl>().Single();
+                    foreach (var i in list.Items.Where(i => i.Description.Contains(caption)))
+                        i.CheckState = CheckState.Checked;
+                    Dialogs.All(picker).OfType<DevExpress.XtraEditors.SimpleButton>().Single().PerformClick();
+                };
+                Assert.Equal(2, Dialogs.Answer(remove.PerformClick, pick("keine")).Count);
+                Assert.Equal(new[] { "Belag", "Lage" }, item.Properties.Select(p => p.Name).OrderBy(n => n));
+
+                Dialogs.Answer(remove.PerformClick, pick("Belag"));
+                Assert.Equal(new[] { "Lage" }, item.Properties.Select(p => p.Name));
+            }
+            finally
+            {
+                filter.ParentForm.Close();
+            }
+        }
     }
 }
