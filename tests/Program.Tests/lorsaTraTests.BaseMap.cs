@@ -9,7 +9,7 @@ namespace Program.Tests
 {
     /// <summary>
     /// Jobs of the main window's base module that ended in empty shells: the object storage
-    /// (clipboard elements), ...
+    /// (clipboard elements).
     /// </summary>
     public partial class lorsaTraBaseMapTests : IClassFixture<lorsaTraStart>
     {
