@@ -55,6 +55,9 @@ namespace Program.Tests
             };
         }
 
+        /// <summary>The first control of the type with the name, inside the parent.</summary>
+        internal static T Named<T>(Control parent, string name) where T : Control => All(parent).OfType<T>().First(c => c.Name == name);
+
         /// <summary>The control and every control inside it.</summary>
         internal static IEnumerable<Control> All(Control control)
         {

@@ -9,6 +9,7 @@ using AchsManager;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Xunit;
+using static Program.Tests.Dialogs;
 
 namespace Program.Tests
 {
@@ -39,8 +40,6 @@ namespace Program.Tests
         {
             ((BarItem)ribbon.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(ribbon)).PerformClick();
         }
-
-        private static T Named<T>(Control parent, string name) where T : Control => Dialogs.All(parent).OfType<T>().First(c => c.Name == name);
 
         private T Docked<T>() where T : Control => _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<T>().Single();
 

@@ -8,6 +8,7 @@ using DevExpress.XtraBars;
 using GeometrieManager;
 using solsaBex;
 using Xunit;
+using static Program.Tests.Dialogs;
 
 namespace Program.Tests
 {
@@ -24,8 +25,6 @@ namespace Program.Tests
             _start = start;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
         }
-
-        private static T Named<T>(Control parent, string name) where T : Control => Dialogs.All(parent).OfType<T>().First(c => c.Name == name);
 
         /// <summary>A volume between a terrain at 100 and a plane at 102, as a stored volume item.</summary>
         private zalroRia.VolumeObject3DStorageItem NewVolume(string project)

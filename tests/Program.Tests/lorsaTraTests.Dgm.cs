@@ -12,6 +12,7 @@ using DevExpress.XtraEditors;
 using GeometrieManager;
 using solsaBex;
 using Xunit;
+using static Program.Tests.Dialogs;
 
 namespace Program.Tests
 {
@@ -67,8 +68,6 @@ namespace Program.Tests
                 ((DevExpress.XtraBars.BarButtonItem)typeof(lorsaTra.xRibbonEasyDGM_Horizonte).GetField(button, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ribbon)).PerformClick();
             };
         }
-
-        private static T Named<T>(Control control, string name) where T : Control => Dialogs.All(control).OfType<T>().First(c => c.Name == name);
 
         /// <summary>Clicked from the dialog's own loop: a box shown within the answering timer's tick brings Mono down.</summary>
         private static void Click(Control control, string button) => control.BeginInvoke((Action)Named<SimpleButton>(control, button).PerformClick);

@@ -5,6 +5,7 @@ using System.Threading;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using Xunit;
+using static Program.Tests.Dialogs;
 
 namespace Program.Tests
 {
@@ -58,8 +59,6 @@ namespace Program.Tests
             _editor = editor.ParentForm;
             return editor;
         }
-
-        private static T Named<T>(Control parent, string name) where T : Control => Dialogs.All(parent).OfType<T>().First(c => c.Name == name);
 
         /// <summary>
         /// The holes tab: a closed line inside the border, picked in the main window's graphic,

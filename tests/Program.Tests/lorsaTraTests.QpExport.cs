@@ -13,6 +13,7 @@ using DevExpress.XtraEditors;
 using GeometrieManager;
 using solsaBex;
 using Xunit;
+using static Program.Tests.Dialogs;
 
 namespace Program.Tests
 {
@@ -29,8 +30,6 @@ namespace Program.Tests
             _start = start;
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
         }
-
-        private static T Named<T>(Control parent, string name) where T : Control => Dialogs.All(parent).OfType<T>().First(c => c.Name == name);
 
         private static BarButtonItem Button(object ribbon, string name)
         {

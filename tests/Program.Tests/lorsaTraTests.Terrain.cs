@@ -12,6 +12,7 @@ using DevExpress.XtraBars;
 using GeometrieManager;
 using solsaBex;
 using Xunit;
+using static Program.Tests.Dialogs;
 
 namespace Program.Tests
 {
@@ -57,9 +58,6 @@ namespace Program.Tests
             Assert.True(DgmButton("barButtonLandXMLExport").Enabled);
             return dgm;
         }
-
-        /// <summary>The control and the controls inside it of the given type and name.</summary>
-        private static T Named<T>(Control parent, string name) where T : Control => Dialogs.All(parent).OfType<T>().First(c => c.Name == name);
 
         /// <summary>
         /// "Kanten testen": the angles entered in the "Winkelwerte" window (break lines 5°, edges

@@ -7,6 +7,7 @@ using bridaVik.DataStructures;
 using GeometrieManager;
 using solsaBex;
 using Xunit;
+using static Program.Tests.Dialogs;
 
 namespace Program.Tests
 {
