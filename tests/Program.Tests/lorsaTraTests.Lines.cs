@@ -33,6 +33,11 @@ namespace Program.Tests
             // each other's enumeration.
             bool threads = view.DisableMultiThreading;
             view.DisableMultiThreading = true;
+            // The cursor comes into the view from the panel, over its corner: the view drops a move
+            // to the pixel before its current one, and a single point is zoomed to the view's
+            // centre, where another test's pick may have left the cursor.
+            view.PerformEventMouseMove(new MouseEventArgs(MouseButtons.None, 0, 0, 0, 0));
+            view.PerformEventMouseMove(new MouseEventArgs(MouseButtons.None, 0, 1, 1, 0));
             try { lorlaVexTests.Clicks(() => view, action, worldXY); }
             finally
             {
