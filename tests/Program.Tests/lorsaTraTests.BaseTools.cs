@@ -132,6 +132,44 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// "Segmentierung Kreis" docks its panel; the centre clicked in the main window's graphic
+        /// gets a circle of the entered radius as a closed line of the entered number of vertices,
+        /// the first at the entered start angle, in the current line group.
+        /// </summary>
+        [Fact]
+        public void SegmentedCircle_PickedCentreGivesClosedLine()
+        {
+            _start.Open("Kreis", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR);
+            var source = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource;
+            var lines = source.CurrentLineGroup = source.GetStandardLinegroup();
+            int count = lines.GetLineCount();
+            try
+            {
+                ixderen.LineDataFunctions.baseModuleLineEdit._Instance.CreateCircle();
+                var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.Basis.xCtrlSegmentedCircle>().Single();
+                T Named<T>(string name) where T : Control => Dialogs.All(panel).OfType<T>().Single(c => c.Name == name);
+                Named<DevExpress.XtraEditors.SpinEdit>("spinEditRadius").Value = 3m;
+                Named<DevExpress.XtraEditors.SpinEdit>("spinEditSegmente").Value = 8m;
+                Named<DevExpress.XtraEditors.SpinEdit>("spinEditStartwinkel").Value = 90m;
+
+                Assert.Empty(Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, Named<DevExpress.XtraEditors.SimpleButton>("simpleButtonMittelpunkt").PerformClick, 10, 20)));
+
+                Assert.Equal(count + 1, lines.GetLineCount());
+                var circle = lines.GetLineAt(count);
+                Assert.True(circle.IsClosed());
+                Assert.Equal(8, circle.VertexList.Select(v => (Math.Round(v.X, 3), Math.Round(v.Y, 3))).Distinct().Count());
+                Assert.Equal(10, circle.VertexList[0].X, 1);
+                Assert.Equal(23, circle.VertexList[0].Y, 1);
+                Assert.All(circle.VertexList, v => Assert.Equal(3, Math.Sqrt((v.X - 10) * (v.X - 10) + (v.Y - 20) * (v.Y - 20)), 1));
+            }
+            finally
+            {
+                _start.Form.clearControlsDockPanel(false);
+            }
+        }
+
+        /// <summary>
         /// The free tags cell of the volume management's grid opens its list editor, seeded with
         /// the focused body's tags; the lines accepted there become the selected body's tags.
         /// </summary>
