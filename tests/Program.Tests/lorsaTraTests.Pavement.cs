@@ -91,6 +91,37 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// The breakline tab: a line of the project picked in the main window's graphic becomes a
+        /// contour line of the pavement and is listed; deleting it empties the list. Beside the
+        /// holes tab's pick, it is the second graphic pick of the class's process.
+        /// </summary>
+        [Fact]
+        public void Breaklines_PickedLineBecomesContour_DeleteRemovesIt()
+        {
+            var editor = OpenPavement("Bruchkante", out var pavement);
+            var contour = Line("Kante", 2, 15, 18, 15);
+            caltaBex.projectManagermentUI._Instance.CallReloadLinegroup();
+            torvaRel.CommonDataLineTool.UpdateProjectDataNodes();
+            var tab = Named<lorsaTra.Bauteile3D.xCtrlPavement3DBreaklines>(editor, "xCtrlPavement3DBreaklines1");
+
+            var shown = Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, () =>
+            {
+                caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+                for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                Named<SimpleButton>(tab, "butAdd").PerformClick();
+            }, 10, 15));
+            Assert.Empty(shown);
+            Assert.Same(contour, pavement.ContourList.Single().InternalLine);
+            var list = Named<ListBoxControl>(tab, "listBoxContours");
+            Assert.Equal(1, list.ItemCount);
+
+            list.SelectedIndex = 0;
+            Named<SimpleButton>(tab, "butDel").PerformClick();
+            Assert.Empty(pavement.ContourList);
+            Assert.Equal(0, list.ItemCount);
+        }
+
+        /// <summary>
         /// The routes tab lists the routes the pavement holds when the editor opens; deleting the
         /// selected one removes it from the pavement and the list.
         /// </summary>
