@@ -213,7 +213,7 @@ namespace Program.Tests
         /// <summary>
         /// A closed box from (x0, y0, z0) to (x1, y1, z1), its faces turned outwards.
         /// </summary>
-        private static zalroRia.VolumeObject3D Box(string name, double x0, double y0, double z0, double x1, double y1, double z1)
+        internal static zalroRia.VolumeObject3D Box(string name, double x0, double y0, double z0, double x1, double y1, double z1)
         {
             Func<double, double, double, zalroRia.TriangulationPoint> p = (x, y, z) => new zalroRia.TriangulationPoint(x, y, z);
             var c = new[] { p(x0, y0, z0), p(x1, y0, z0), p(x1, y1, z0), p(x0, y1, z0), p(x0, y0, z1), p(x1, y0, z1), p(x1, y1, z1), p(x0, y1, z1) };

@@ -122,6 +122,33 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// The editor's creation from volumes (a button of beta builds): the volume group chosen in
+        /// its filter window gives a new pavement bordered by the outline of the group's tops.
+        /// </summary>
+        [Fact]
+        public void CreateFromVolumes_ChosenGroupGivesPavementOnItsOutline()
+        {
+            var editor = OpenPavement("AusVolumen", out var old);
+            zendaZa.VolumeObjectStorage.Default.AddVolumeObject(lorsaTraBase3DTests.Box("Platte", 0, 0, 0, 10, 2, 1));
+            Named<ComboBoxEdit>(editor, "comboLayerDef").SelectedItem = _layers;
+            var shown = Dialogs.Answer(Named<SimpleButton>(editor, "butCreate").PerformClick, f =>
+            {
+                var filter = All(f).OfType<lorsaTra.xCtrlPavement3DFilter>().Single();
+                var list = Named<ListBoxControl>(filter, "listBoxGroups");
+                Assert.Equal(1, list.ItemCount);
+                list.SelectedIndex = 0;
+                Named<SimpleButton>(filter, "butOK").PerformClick();
+            });
+            Assert.Single(shown);
+
+            var pavement = (priteRia.Pavement3D)typeof(lorsaTra.xCtrlPavement3D).GetField("localPavement", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(editor);
+            Assert.NotSame(old, pavement);
+            var border = pavement.PavementSideDescription.GetLineList().SelectMany(l => l.VertexList).ToList();
+            Assert.Equal((0.0, 10.0, 0.0, 2.0), (border.Min(v => v.X), border.Max(v => v.X), border.Min(v => v.Y), border.Max(v => v.Y)));
+            Assert.All(border, v => Assert.True(v.X == 0 || v.X == 10 || v.Y == 0 || v.Y == 2));
+        }
+
+        /// <summary>
         /// The routes tab lists the routes the pavement holds when the editor opens; deleting the
         /// selected one removes it from the pavement and the list.
         /// </summary>
