@@ -123,7 +123,7 @@ namespace solvino.zalroRia
                         _ = tris.RemoveWhere(t => t.GetOtherPointOnSegment(curCandidate.Point, c.Point) != null);
                         // Only proper three-point triangles are added; degenerate results of the
                         // re-triangulation are left out.
-                        tris.UnionWith(newTriangles.Where(t => t.PointCount == 3));
+                        tris.UnionWith(newTriangles.Where(t => t.PointCount == 3 && t.Points.Contains(c.Point)));
 
                         // Re-evauluate error and edge types based on new triangles
                         c.ReEvaluate(lookup, significantAngle);

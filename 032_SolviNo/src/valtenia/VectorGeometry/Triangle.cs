@@ -340,13 +340,12 @@ namespace valtenia.VectorGeometry
         }
 
         /// <summary>
-        /// A vertex other than start and end (exact comparison) that lies on the segment between them
-        /// within the tolerances; null when there is none.
+        /// The third vertex when start and end are both vertices of this triangle (exact comparison),
+        /// so the segment is one of its edges; null otherwise.
         /// </summary>
         public Point GetOtherPointOnSegment(Point start, Point end)
         {
-            Edge segment = new Edge(start, end);
-            return Points.FirstOrDefault(p => p != start && p != end && segment.Contains(p));
+            return Points.Contains(start) && Points.Contains(end) ? Points.FirstOrDefault(p => p != start && p != end) : null;
         }
 
         /// <summary>

@@ -1,0 +1,132 @@
+using System;
+using System.Collections;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using DevExpress.XtraBars;
+using GeometrieManager;
+using solsaBex;
+using Xunit;
+using static Program.Tests.Dialogs;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The popups of the volume management and of the triangulation editor, the construction
+    /// progress and the 3D line view, opened from their commands in the main window behind the
+    /// licence check.
+    /// </summary>
+    public class lorsaTraFilterPopupTests : IClassFixture<lorsaTraStart>
+    {
+        private readonly lorsaTraStart _start;
+
+        public lorsaTraFilterPopupTests(lorsaTraStart start)
+        {
+            _start = start;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        }
+
+        /// <summary>Volumes between a terrain at 100 and planes at the given heights, as stored volume items.</summary>
+        private zalroRia.VolumeObject3DStorageItem[] NewVolumes(string project, params double[] tops)
+        {
+            _start.Open(project, true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM);
+            GeoExtents3D Square(double z) { var e = new GeoExtents3D(); e.ExtendByCoord(0, 0, z); e.ExtendByCoord(10, 10, z); return e; }
+            var ground = InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(100), "Urgelände", "11", 0, 0, true);
+            return tops.Select((top, i) =>
+            {
+                var planum = InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(top), "Planum" + i, "1" + (i + 2), 0, 0, true);
+                var volume = InterfaceModuleDGM._Instance.IF_createVolume(ground, planum, "Auftrag" + i, true);
+                return zendaZa.VolumeObjectStorage.Default.VolumeObjects.Single(v => v.VolumeObject3D == volume);
+            }).ToArray();
+        }
+
+        private static BarButtonItem ManagementButton(lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter management, string name)
+        {
+            return (BarButtonItem)typeof(lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(management);
+        }
+
+        /// <summary>
+        /// Volume management "reduce points": a closed box 10 x 10 x 2 whose top is meshed on a 5 x 5
+        /// point grid (54 triangles) is reduced with the parameter popup's defaults (its Ok): the
+        /// box keeps its 8 corners in 12 triangles, its surface unchanged.
+        /// </summary>
+        [Fact]
+        public void ReducePoints_ParamsOk_BoxReducedToCorners()
+        {
+            _start.Open("VolumenReduzieren", true);
+            valtenia.VectorGeometry.Point P(double x, double y, double z) => new zalroRia.TriangulationPoint(x, y, z);
+            var t = new valtenia.VectorGeometry.Point[5, 5];
+            for (int i = 0; i < 5; i++)
+                for (int j = 0; j < 5; j++)
+                    t[i, j] = P(2.5 * i, 2.5 * j, 102);
+            var b = new[] { P(0, 0, 100), P(10, 0, 100), P(10, 10, 100), P(0, 10, 100) };
+            var tris = Enumerable.Range(0, 16).SelectMany(k => new[]
+            {
+                new valtenia.VectorGeometry.Triangle(t[k / 4, k % 4], t[k / 4 + 1, k % 4], t[k / 4 + 1, k % 4 + 1]),
+                new valtenia.VectorGeometry.Triangle(t[k / 4, k % 4], t[k / 4 + 1, k % 4 + 1], t[k / 4, k % 4 + 1]),
+            }).ToList();
+            tris.Add(new valtenia.VectorGeometry.Triangle(b[0], b[1], b[2]));
+            tris.Add(new valtenia.VectorGeometry.Triangle(b[0], b[2], b[3]));
+            var rims = new[] { Enumerable.Range(0, 5).Select(i => t[i, 0]), Enumerable.Range(0, 5).Select(j => t[4, j]), Enumerable.Range(0, 5).Select(i => t[4 - i, 4]), Enumerable.Range(0, 5).Select(j => t[0, 4 - j]) };
+            for (int s = 0; s < 4; s++)
+            {
+                var r = rims[s].ToList();
+                for (int k = 0; k < 4; k++)
+                    tris.Add(new valtenia.VectorGeometry.Triangle(b[s], r[k], r[k + 1]));
+                tris.Add(new valtenia.VectorGeometry.Triangle(b[s], r[4], b[(s + 1) % 4]));
+            }
+            // Each face turned outwards from the box centre.
+            foreach (var tr in tris)
+                if (tr.NormalVector.Dot(new valtenia.VectorGeometry.Vector3d(tr.Center.X - 5, tr.Center.Y - 5, tr.Center.Z - 101)) < 0)
+                    tr.SetVertices(tr.Vertex1, tr.Vertex3, tr.Vertex2);
+            var box = new zalroRia.VolumeObject3D { _Name = "Kasten" };
+            box._Container.ApplyData(tris);
+            zendaZa.VolumeObjectStorage.Default.AddVolumeObject(box);
+            var item = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Single(v => v.VolumeObject3D == box);
+            Dialogs.Answer(() => lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.ShowVolumeManagement(new[] { item }));
+            var management = lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Current;
+            try
+            {
+                var grid = Dialogs.All(management).OfType<lorsaTra.Basis.Filter.UI.xctrlVolumeObject3DFilterGrid>().Single();
+                grid.SelectVolumeObjectItems(new[] { item });
+                var shown = Dialogs.Answer(ManagementButton(management, "barButtonItemReducePoints").PerformClick, f =>
+                {
+                    var panel = Dialogs.All(f).OfType<lorsaTra.Common.TriangulationEditor.xctrlPointReductionParams>().FirstOrDefault();
+                    if (panel == null) { f.Close(); return; }
+                    f.BeginInvoke((Action)Named<DevExpress.XtraEditors.SimpleButton>(panel, "simpleButtonOk").PerformClick);
+                });
+                Assert.Equal("Params|", shown.Single());
+                var reduced = item.Triangulation.EnumerateAllTriangles().ToList();
+                Assert.Equal(12, reduced.Count);
+                Assert.Equal(8, reduced.SelectMany(r => r.Points).Distinct().Count());
+                Assert.Equal(280, reduced.Sum(r => r.Area), 6);
+            }
+            finally { management.ParentForm.Close(); }
+        }
+
+        /// <summary>
+        /// Volume management "visibility to selection": of three volumes the second is selected:
+        /// the grid then lists only it.
+        /// </summary>
+        [Fact]
+        public void VisibilityToSelection_OnlySelectedRowStays()
+        {
+            var items = NewVolumes("VolumenSichtbarkeit", 101, 102, 103);
+            Dialogs.Answer(() => lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.ShowVolumeManagement(items));
+            var management = lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Current;
+            try
+            {
+                var grid = Dialogs.All(management).OfType<lorsaTra.Basis.Filter.UI.xctrlVolumeObject3DFilterGrid>().Single();
+                var view = Named<DevExpress.XtraGrid.GridControl>(grid, "volumeObjectGridControl");
+                Assert.Subset(((IList)view.DataSource).Cast<zalroRia.VolumeObject3DStorageItem>().ToHashSet(), items.ToHashSet());
+                grid.SelectVolumeObjectItems(new[] { items[1] });
+                ManagementButton(management, "barButtonVisibilityToSelection").PerformClick();
+                Assert.Equal(new[] { items[1] }, ((IList)view.DataSource).Cast<zalroRia.VolumeObject3DStorageItem>());
+            }
+            finally { management.ParentForm.Close(); }
+        }
+    }
+}
