@@ -128,5 +128,53 @@ namespace Program.Tests
             }
             finally { management.ParentForm.Close(); }
         }
+
+        /// <summary>
+        /// Construction progress (the construction-stage ribbon's command): the properties cell of
+        /// an area holding "Abschnitt" opens the property editor, which also offers "Los" of another
+        /// area; "Los" checked, "Abschnitt" unchecked and OK pressed: the area holds a copy of "Los" only.
+        /// </summary>
+        [Fact]
+        public void ConstructionProgress_AreaProperties_EditedInPopup()
+        {
+            _start.Open("Baufortschritt", true);
+            var model = zendaZa.ixderen.Koerper3DFunctions.BAP.NegativeModels.Default.Models.FirstOrDefault() ?? zendaZa.ixderen.Koerper3DFunctions.BAP.NegativeModels.Default.GetNew();
+            var area = new zendaZa.ixderen.Koerper3DFunctions.BAP.ConstructionArea { Name = "Feld A" };
+            var other = new zendaZa.ixderen.Koerper3DFunctions.BAP.ConstructionArea { Name = "Feld B" };
+            area.Properties.Add(new selneVo.PropertyString("Abschnitt", "1", "", true));
+            var los = new selneVo.PropertyString("Los", "2", "", true);
+            other.Properties.Add(los);
+            model.CurrentInvoice.Add(area);
+            model.CurrentInvoice.Add(other);
+            var button = (BarButtonItem)typeof(lorsaTra.Basis.xRibbonBasisBauabschnitt).GetField("barButtonItemDMM", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lorsaTra.Basis.xRibbonBasisBauabschnitt._Instance);
+            Dialogs.Answer(button.PerformClick);
+            var form = Application.OpenForms.Cast<Form>().Single(f => Dialogs.All(f).OfType<lorsaTra.easyBAP.NegativeCut.xctrlManageConstructionProgress>().Any());
+            try
+            {
+                var panel = Dialogs.All(form).OfType<lorsaTra.easyBAP.NegativeCut.xctrlManageConstructionProgress>().Single();
+                var tree = Named<DevExpress.XtraTreeList.TreeList>(panel, "mainTreeList");
+                var node = tree.NodesIterator.All.Single(n => n.GetDisplayText(tree.Columns[0]) == "Feld A");
+                tree.FocusedNode = node;
+                tree.FocusedColumn = (DevExpress.XtraTreeList.Columns.TreeListColumn)typeof(lorsaTra.easyBAP.NegativeCut.xctrlManageConstructionProgress).GetField("treeListColumnQutaternary", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+                tree.ShowEditor();
+                var cell = (DevExpress.XtraEditors.ButtonEdit)tree.ActiveEditor;
+                var shown = Dialogs.Answer(() => cell.PerformClick(cell.Properties.Buttons[0]), f =>
+                {
+                    var editor = Dialogs.All(f).OfType<lorsaTra.easyBAP.NegativeCut.xctrlPropertyCollectionEditor>().FirstOrDefault();
+                    if (editor == null) { f.Close(); return; }
+                    var list = Named<DevExpress.XtraEditors.CheckedListBoxControl>(editor, "checkedListBoxControlProperties");
+                    Assert.Equal(2, list.Items.Count);
+                    for (int i = 0; i < list.Items.Count; i++)
+                        list.SetItemChecked(i, ((selneVo.PropertyBase)list.Items[i].Value).Name == "Los");
+                    f.BeginInvoke((Action)Named<DevExpress.XtraEditors.SimpleButton>(editor, "simpleButtonOK").PerformClick);
+                });
+                Assert.Equal("Eigenschaften|", shown.Single());
+                var kept = area.Properties.Single();
+                Assert.Equal("Los", kept.Name);
+                Assert.NotSame(los, kept);
+                Assert.Same(los, other.Properties.Single());
+            }
+            finally { form.Close(); }
+        }
     }
 }
