@@ -176,5 +176,43 @@ namespace Program.Tests
             }
             finally { form.Close(); }
         }
+
+        /// <summary>
+        /// Volume management "edge view" of a volume between a terrain at 100 and a plane at 102:
+        /// the view window draws the volume's significant edges in its own graphic, projected for
+        /// the angles of its bars (from 45° above); the vertical bar set to 90° redraws them seen from
+        /// straight above, the square plan no longer foreshortened.
+        /// </summary>
+        [Fact]
+        public void EdgeView_VolumeEdgesDrawnAndTurned()
+        {
+            var item = NewVolumes("Kantenansicht", 102).Single();
+            Dialogs.Answer(() => lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.ShowVolumeManagement(new[] { item }));
+            var management = lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Current;
+            try
+            {
+                var grid = Dialogs.All(management).OfType<lorsaTra.Basis.Filter.UI.xctrlVolumeObject3DFilterGrid>().Single();
+                grid.SelectVolumeObjectItems(new[] { item });
+                GeometrieManager.GeoExtents before = null, turned = null;
+                int drawn = 0;
+                var shown = Dialogs.Answer(ManagementButton(management, "barButtonEdgeView").PerformClick, f =>
+                {
+                    var view = Dialogs.All(f).OfType<lorsaTra.xCtrlView3DLine>().FirstOrDefault();
+                    if (view == null) { f.Close(); return; }
+                    var list = zendaZa.clsViewLines3D._Instance;
+                    var gl = (lorlaZa.localDisplayList)typeof(zendaZa.clsViewLines3D).GetField("localGL", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(list);
+                    if (gl == null) return;
+                    drawn = gl.listOfObjects.Count;
+                    before = new GeometrieManager.GeoExtents(); before.Init(); gl.CalculateExtents(before);
+                    Named<DevExpress.XtraEditors.TrackBarControl>(view, "trackBarVertical").Value = 90;
+                    turned = new GeometrieManager.GeoExtents(); turned.Init(); gl.CalculateExtents(turned);
+                    f.Close();
+                });
+                Assert.Equal("Wandhöhe manipulieren|", shown.First());
+                Assert.True(drawn > 0);
+                Assert.True(turned.GetHeight() > before.GetHeight() + 1, $"{before.GetWidth()} x {before.GetHeight()} -> {turned.GetWidth()} x {turned.GetHeight()}");
+            }
+            finally { management.ParentForm.Close(); }
+        }
     }
 }
