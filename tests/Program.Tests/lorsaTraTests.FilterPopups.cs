@@ -214,5 +214,56 @@ namespace Program.Tests
             }
             finally { management.ParentForm.Close(); }
         }
+
+        /// <summary>
+        /// The construction-stage ribbon's "Simulation": of a main group with one part finished on
+        /// the 5th and another from the 6th to the 11th, the first date (the 5th) shows the first
+        /// part in work; one step forward, the 11th shows it finished and the second in work.
+        /// </summary>
+        [Fact]
+        public void Simulation_StepsThroughFinishDates()
+        {
+            _start.Open("Simulation", true);
+            var modul = zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance;
+            var group = modul.GetOrCreateMainGroup("Bauablauf");
+            var plain = modul.AddPlainDirectly(group, "Erdbau");
+            void Part(string name, double x, DateTime start, DateTime finish)
+            {
+                var part = modul.AddPartAreaDirectly(plain, name);
+                part.IStartDate = start;
+                part.IFinishDate = finish;
+                var outline = new GeometrieManager.GeoObjectPolyline();
+                outline.AddPoint(x, 0); outline.AddPoint(x + 2, 0); outline.AddPoint(x + 2, 5); outline.AddPoint(x, 5); outline.AddPoint(x, 0);
+                var brep = new zendaZa.Brep_VerticalSegment();
+                brep.setByPassPointConical(outline, 1, new GeometrieManager.GeoPoint3D(x + 1, 2.5, 0), 1);
+                brep.createTesselation(true, true, out _);
+                var body = new zendaZa.garvotor_bauabschnitte.VolumeDescription { ComponentType = new solvino.zalroRia.garvotor_ComponentType { IsDemolition = false } };
+                body.SetVolumeByHeap(brep.MyVol);
+                part.CreatedVolumes.Add(body);
+            }
+            Part("1", 0, new DateTime(2026, 3, 1), new DateTime(2026, 3, 5));
+            Part("2", 10, new DateTime(2026, 3, 6), new DateTime(2026, 3, 11));
+            var button = (BarButtonItem)typeof(lorsaTra.Basis.xRibbonBasisBauabschnitt).GetField("BauabschnitteSimulationButtonItem", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lorsaTra.Basis.xRibbonBasisBauabschnitt._Instance);
+            string firstDate = null, nextDate = null;
+            string[] firstDrawn = null, nextDrawn = null;
+            Dialogs.Answer(button.PerformClick, f =>
+            {
+                var panel = Dialogs.All(f).OfType<lorsaTra.Basis.xCtrlConstrProcessSimulation>().FirstOrDefault();
+                if (panel == null) { f.Close(); return; }
+                zendaZa.garvotor_bauabschnitte.BauabschnittConstructionSimulation Simulation() => (zendaZa.garvotor_bauabschnitte.BauabschnittConstructionSimulation)typeof(lorsaTra.Basis.xCtrlConstrProcessSimulation).GetField("_simulation", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+                var combo = Named<DevExpress.XtraEditors.ComboBoxEdit>(panel, "comboMainGroup");
+                combo.SelectedItem = group;
+                firstDate = Named<DevExpress.XtraEditors.LabelControl>(panel, "labelDate").Text;
+                firstDrawn = Simulation().partListDone.ToArray();
+                Named<DevExpress.XtraEditors.SimpleButton>(panel, "butForward").PerformClick();
+                nextDate = Named<DevExpress.XtraEditors.LabelControl>(panel, "labelDate").Text;
+                nextDrawn = Simulation().partListDone.ToArray();
+                f.Close();
+            });
+            Assert.Equal("at date: " + new DateTime(2026, 3, 5).ToShortDateString(), firstDate);
+            Assert.Equal("at date: " + new DateTime(2026, 3, 11).ToShortDateString(), nextDate);
+            Assert.Equal(new[] { "1_inBau" }, firstDrawn);
+            Assert.Equal(new[] { "1:" + new DateTime(2026, 3, 5).ToShortDateString(), "2_inBau" }, nextDrawn);
+        }
     }
 }
