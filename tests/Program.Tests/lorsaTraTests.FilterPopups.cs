@@ -108,6 +108,44 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// easyDGM slope panel (two horizons made, as its command needs), "advanced": the line
+        /// offset options popup shows the panel's options in its grid; a reduction distance of
+        /// 0,5 m set there and applied reaches the panel as new options carrying it.
+        /// </summary>
+        [Fact]
+        public void SlopeAdvancedOptions_EditedAndApplied()
+        {
+            NewVolumes("Boeschung", 102);
+            var active = bridaVik.dgmModuleInterface._Instance.GetActiveHorizonList();
+            bridaVik.dgmModuleUI._Instance.CurrentHorizon = active.Last();
+            lorsaTra.xRibbonEasyDGM_Horizonte._Instance.toggleAccessibilityHorizonFunctions(true, true, active.Count);
+            var ribbon = lorsaTra.xRibbonEasyDGM_Horizonte._Instance;
+            ((BarButtonItem)typeof(lorsaTra.xRibbonEasyDGM_Horizonte).GetField("barButtonItem_SLOPE_PIT", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(ribbon)).PerformClick();
+            var panel = Application.OpenForms.Cast<Form>().SelectMany(Dialogs.All).OfType<lorsaTra.easyDGM.xctrlEasyDGMBoeschung>().Single();
+            try
+            {
+                var options = typeof(lorsaTra.easyDGM.xctrlEasyDGMBoeschung).GetField("_lineOffsetAdapter", BindingFlags.Instance | BindingFlags.NonPublic);
+                var before = (lorsaTra.Basis.Filter.Util.EmbankmentAdapters.DgmOffsetOptions)options.GetValue(panel);
+                object shownInGrid = null;
+                var shown = Dialogs.Answer(Named<DevExpress.XtraEditors.SimpleButton>(panel, "simpleButtonAdvanced").PerformClick, f =>
+                {
+                    var editor = Dialogs.All(f).OfType<lorsaTra.Basis.Filter.UI.PopUps.xctrlLineOffsetOptions>().FirstOrDefault();
+                    if (editor == null) { f.Close(); return; }
+                    var grid = Dialogs.All(editor).OfType<DevExpress.XtraVerticalGrid.PropertyGridControl>().Single();
+                    shownInGrid = grid.SelectedObject;
+                    ((lorsaTra.Basis.Filter.Util.EmbankmentAdapters.DgmOffsetOptions)grid.SelectedObject).PointReductionDelta = 0.5;
+                    f.BeginInvoke((Action)Named<DevExpress.XtraEditors.SimpleButton>(editor, "simpleButtonApply").PerformClick);
+                });
+                Assert.Equal("Grundriss: Linienmodifikation|", shown.Single());
+                Assert.Same(before, shownInGrid);
+                var after = (lorsaTra.Basis.Filter.Util.EmbankmentAdapters.DgmOffsetOptions)options.GetValue(panel);
+                Assert.NotSame(before, after);
+                Assert.Equal(0.5, after.PointReductionDelta);
+            }
+            finally { _start.Form.clearControlsDockPanel(false); }
+        }
+
+        /// <summary>
         /// Volume management "visibility to selection": of three volumes the second is selected:
         /// the grid then lists only it.
         /// </summary>
