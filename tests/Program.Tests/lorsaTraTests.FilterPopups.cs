@@ -146,6 +146,50 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// Volume management "embankment on line": a 20 m line at height 100 is picked in the main
+        /// view; the popup's create button (its options left as they are: 3 m at 45°) stores a new
+        /// volume, the slope body along the line.
+        /// </summary>
+        [Fact]
+        public void EmbankmentOnLine_PickedLine_VolumeStored()
+        {
+            var item = NewVolumes("Boeschungskoerper", 102).Single();
+            var line = new torvaRel.CommonDataNamedLine { Name = "Kante" };
+            line.AddPoint(0, 0, 100, 0); line.AddPoint(20, 0, 100, 0);
+            var source = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource;
+            var lines = source.CurrentLineGroup = source.GetStandardLinegroup();
+            lines.LineList.Add(line);
+            ixderen.LineDataFunctions.baseModuleLineTool._Instance.RefreshNodeData();
+            Dialogs.Answer(() => lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.ShowVolumeManagement(new[] { item }));
+            var management = lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Current;
+            Form popup = null;
+            try
+            {
+                lorsaTraTests.ClickInMainView(_start, () =>
+                {
+                    caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+                    for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    ManagementButton(management, "barButtonItemEmbankmentOnLine").PerformClick();
+                }, 10, 0);
+                popup = Application.OpenForms.Cast<Form>().Single(f => Dialogs.All(f).OfType<lorsaTra.Basis.Filter.UI.PopUps.xctrlEmbankmentOnLine>().Any());
+                var panel = Dialogs.All(popup).OfType<lorsaTra.Basis.Filter.UI.PopUps.xctrlEmbankmentOnLine>().Single();
+                Assert.True(panel.InitSuccess);
+                int before = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Count;
+                Dialogs.Answer(Named<DevExpress.XtraEditors.SimpleButton>(panel, "simpleButtonCreateEmbankment").PerformClick);
+                Assert.True(panel.Result);
+                Assert.Equal(before + 1, zendaZa.VolumeObjectStorage.Default.VolumeObjects.Count);
+                var body = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Last().VolumeObject3D;
+                Assert.NotEmpty(body._Container.EnumerateAllTriangles());
+                Assert.Equal(103.0, body._Container.PointList.Max(p => p.Z), 2);
+            }
+            finally
+            {
+                popup?.Close();
+                management.ParentForm.Close();
+            }
+        }
+
+        /// <summary>
         /// Volume management "visibility to selection": of three volumes the second is selected:
         /// the grid then lists only it.
         /// </summary>
