@@ -14,9 +14,9 @@ using static Program.Tests.Dialogs;
 namespace Program.Tests
 {
     /// <summary>
-    /// The popups of the volume management and of the triangulation editor, the construction
-    /// progress and the 3D line view, opened from their commands in the main window behind the
-    /// licence check.
+    /// The popups of the volume management, the easyDGM slope panel and the construction progress,
+    /// the 3D line view and the construction simulation, opened from their commands in the main
+    /// window behind the licence check.
     /// </summary>
     public class lorsaTraFilterPopupTests : IClassFixture<lorsaTraStart>
     {
