@@ -48,5 +48,112 @@ namespace Program.Tests
             Assert.Equal(5432100.25, offset.Y);
             Assert.Equal(12.5, offset.AngleGon);
         }
+        /// <summary>
+        /// Serves a 1x1 PNG for every request on a free port of this machine; the URLs asked
+        /// for are collected.
+        /// </summary>
+        private static System.Net.HttpListener MapServer(System.Collections.Generic.List<string> requests, out string url)
+        {
+            var probe = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            probe.Start();
+            url = "http://localhost:" + ((System.Net.IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var listener = new System.Net.HttpListener();
+            listener.Prefixes.Add(url + "/");
+            listener.Start();
+            var png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==");
+            new System.Threading.Thread(() =>
+            {
+                while (listener.IsListening)
+                {
+                    try
+                    {
+                        var context = listener.GetContext();
+                        lock (requests) requests.Add(context.Request.Url.ToString());
+                        context.Response.ContentType = "image/png";
+                        context.Response.OutputStream.Write(png, 0, png.Length);
+                        context.Response.Close();
+                    }
+                    catch (Exception) { }
+                }
+            }) { IsBackground = true }.Start();
+            return listener;
+        }
+
+        /// <summary>The map window answered: the layer name entered and OK clicked once.</summary>
+        private static System.Collections.Generic.List<string> LoadMap(BarButtonItem button, string layerName)
+        {
+            return Dialogs.Answer(button.PerformClick, form =>
+            {
+                var ok = Dialogs.All(form).OfType<SimpleButton>().FirstOrDefault(b => b.Name == "butOK");
+                if (ok == null) { form.Close(); return; }
+                if (!ok.Enabled) return;
+                Dialogs.Named<TextEdit>(form, "textEditName").Text = layerName;
+                ok.PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// The ribbon's "WMS-Karte" with the project's WMS service on this machine: the map of
+        /// the screen area is asked for with the service's layers and the project's EPSG code,
+        /// saved in the project folder and added as a bitmap layer of the entered name.
+        /// </summary>
+        [Fact]
+        public void WmsMap_Loaded_IsBitmapLayerOfProject()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            _start.Open("WMS", true);
+            var requests = new System.Collections.Generic.List<string>();
+            using (var server = MapServer(requests, out string url))
+            {
+                var info = WelvaNix.Projekt._Instance._Projektinformationen;
+                info._ProjektBaustelleInformationen.EPSG = "25832";
+                info._MapServiceWMS = new zendaZa.garvotor_wms.MapService { URL = url, Land = "Bayern", Layer = "by_dop20c" };
+                var shown = LoadMap(Button(lorsaTra.Basis.xRibbonBasisImportExport._Instance, "barButtonItemWMSKarte"), "Luftbild");
+
+                Assert.Equal(new[] { "WMS-Hintergrundkarte: Bayern|" }, shown);
+                var request = Assert.Single(requests);
+                Assert.StartsWith(url + "/Bay/wms?service=WMS&version=1.3.0&layers=by_dop20c&format=image/png", request);
+                Assert.Contains("&CRS=EPSG:25832&bbox=", request);
+            }
+            var layer = caltaBex.projectCadLayerTool._Instance.GetLayerEntryList().Last(l => l.Name == "WMS-Karte:Luftbild");
+            Assert.Equal(caltaBex.projectCadLayerEntry.LayerSourceDef.BITMAP, layer.LayerSource);
+            Assert.False(layer.IsSelectable);
+            var image = (BralaVel.CAD_ImageContainer_Position)Assert.Single(layer.CadLayer.CADObjectList.Cast<object>());
+            Assert.Equal(System.IO.Path.Combine(WelvaNix.Projekt._Instance._Projektpfad, "Luftbild_WMSServer.garvotor"), image.FilePath);
+            Assert.Equal(70, new System.IO.FileInfo(image.FilePath).Length);
+        }
+        /// <summary>
+        /// The ribbon's "OSM-Karte" with an OSM service of the configured map services on this
+        /// machine: the map of the screen area is asked for by its WGS84 corners (UTM zone 32
+        /// project), saved in the project folder and added as a bitmap layer of the entered name.
+        /// </summary>
+        [Fact]
+        public void OsmMap_Loaded_IsBitmapLayerOfProject()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            _start.Open("OSM", true);
+            var requests = new System.Collections.Generic.List<string>();
+            string services = WelvaNix.Pfade._Instance._KonfigurationspfadMisc + "WMSServices.json";
+            using (var server = MapServer(requests, out string url))
+            {
+                System.IO.File.WriteAllText(services, "[{\"URL\":\"" + url + "/wms\",\"Type\":0},{\"URL\":\"" + url + "/osm\",\"Type\":2}]");
+                var site = WelvaNix.Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen;
+                site._CoordinateSystemEnum = WelvaNix.coordSystem.UTM_System;
+                site._CoordinateStripe = 32;
+                site.PredecimalNorth = 7;
+                var shown = LoadMap(Button(lorsaTra.Basis.xRibbonBasisImportExport._Instance, "barButtonItemOSMKarte"), "Stadtplan");
+                System.IO.File.Delete(services);
+
+                Assert.Equal(new[] { "OSM-Karte|" }, shown);
+                Assert.Matches("^" + url + @"/osm\?bbox=-?\d+\.\d{7},-?\d+\.\d{7},-?\d+\.\d{7},-?\d+\.\d{7}&width=1000&height=\d+&format=jpg$", Assert.Single(requests));
+            }
+            var layer = caltaBex.projectCadLayerTool._Instance.GetLayerEntryList().Last(l => l.Name == "OSM-Karte:Stadtplan");
+            Assert.Equal(caltaBex.projectCadLayerEntry.LayerSourceDef.BITMAP, layer.LayerSource);
+            var image = (BralaVel.CAD_ImageContainer_Position)Assert.Single(layer.CadLayer.CADObjectList.Cast<object>());
+            Assert.Equal(System.IO.Path.Combine(WelvaNix.Projekt._Instance._Projektpfad, "Stadtplan_OSMServer.garvotor"), image.FilePath);
+            Assert.True(System.IO.File.Exists(image.FilePath));
+        }
     }
 }
+
