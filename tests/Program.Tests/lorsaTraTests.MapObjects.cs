@@ -154,6 +154,43 @@ namespace Program.Tests
             Assert.Equal(System.IO.Path.Combine(WelvaNix.Projekt._Instance._Projektpfad, "Stadtplan_OSMServer.garvotor"), image.FilePath);
             Assert.True(System.IO.File.Exists(image.FilePath));
         }
+        /// <summary>
+        /// The ribbon's "Styles und Codes verbinden": the editor lists the positions of the bill
+        /// of quantities by OZ; the GM style chosen in a row (as the row's style editor writes
+        /// it) is the position's style, so the position is among those with assigned styles.
+        /// </summary>
+        [Fact]
+        public void BoqCodeStyles_StyleChosenForCode_IsPositionStyle()
+        {
+            _start.Open("Codes", true);
+            var lv = sytaTec.Leistungsverzeichnis.Instance;
+            try
+            {
+                lv.OZMask.Mask = "1122PPPP";
+                var stufe = new sytaTec.PositionStufe { ValueOZ = "01.02.0010", Kurztext = "Pflaster", Type = sytaTec.Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.Position, Einheit = solvino.Einheiten.Parse("m2") };
+                Assert.Empty(lv.AddPosition(stufe));
+                var style = ObreDex.StyleManagement._Instance.AddNewSurfaceStyle(ObreDex.FlaecheFuellung.Farbe, System.Drawing.Color.Gray, System.Drawing.Drawing2D.HatchStyle.Cross, "Pflaster grau");
+
+                string[] rows = null;
+                Dialogs.Answer(Button(lorsaTra.xRibbonBasisEbenenverwaltung._Instance, "ButBoqStyleCode").PerformClick, form =>
+                {
+                    var editor = Dialogs.All(form).OfType<lorsaTra.xCtrlBoqCodeStyleConnection>().FirstOrDefault();
+                    if (editor == null) { form.Close(); return; }
+                    if (rows != null) return;
+                    var grid = Dialogs.Named<DevExpress.XtraGrid.GridControl>(editor, "gridControlStyles");
+                    var source = ((System.Collections.IEnumerable)grid.DataSource).Cast<veltaNia.garvotor_styleManagement.UserInterface.xctrlStyleAssigningGrid.StyleGridDataFormat>().ToList();
+                    rows = source.Select(r => r.OZ + " " + r.ShortDescription).ToArray();
+                    source.Single(r => r.OZ == "01.02.0010").Style = style;
+                    // Clicked after this answer: the closing question it asks is answered on a later tick.
+                    editor.BeginInvoke(new Action(Dialogs.Named<SimpleButton>(editor, "simpleButtonClose").PerformClick));
+                });
+
+                Assert.Equal(new[] { "01.02.0010 Pflaster" }, rows);
+                Assert.Same(style, stufe.StyleLink.GetStyle());
+                Assert.Equal(new[] { stufe }, lv.GetPositionsWithAssignedStyles());
+            }
+            finally { lv.Clear(); }
+        }
     }
 }
 
