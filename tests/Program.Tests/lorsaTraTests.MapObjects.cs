@@ -62,21 +62,21 @@ namespace Program.Tests
             listener.Prefixes.Add(url + "/");
             listener.Start();
             var png = Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mP8z8BQDwAEhQGAhKmMIQAAAABJRU5ErkJggg==");
-            new System.Threading.Thread(() =>
+            AsyncCallback answer = null;
+            answer = result =>
             {
-                while (listener.IsListening)
+                try
                 {
-                    try
-                    {
-                        var context = listener.GetContext();
-                        lock (requests) requests.Add(context.Request.Url.ToString());
-                        context.Response.ContentType = "image/png";
-                        context.Response.OutputStream.Write(png, 0, png.Length);
-                        context.Response.Close();
-                    }
-                    catch (Exception) { }
+                    var context = listener.EndGetContext(result);
+                    listener.BeginGetContext(answer, null);
+                    lock (requests) requests.Add(context.Request.Url.ToString());
+                    context.Response.ContentType = "image/png";
+                    context.Response.OutputStream.Write(png, 0, png.Length);
+                    context.Response.Close();
                 }
-            }) { IsBackground = true }.Start();
+                catch (Exception) { }
+            };
+            listener.BeginGetContext(answer, null);
             return listener;
         }
 
