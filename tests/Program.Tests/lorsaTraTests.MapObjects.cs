@@ -103,6 +103,7 @@ namespace Program.Tests
         {
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
             _start.Open("WMS", true);
+            _start.Call("loadProjectData");
             var requests = new System.Collections.Generic.List<string>();
             using (var server = MapServer(requests, out string url))
             {
@@ -120,7 +121,7 @@ namespace Program.Tests
             Assert.Equal(caltaBex.projectCadLayerEntry.LayerSourceDef.BITMAP, layer.LayerSource);
             Assert.False(layer.IsSelectable);
             var image = (BralaVel.CAD_ImageContainer_Position)Assert.Single(layer.CadLayer.CADObjectList.Cast<object>());
-            Assert.Equal(System.IO.Path.Combine(WelvaNix.Projekt._Instance._Projektpfad, "Luftbild_WMSServer.garvotor"), image.FilePath);
+            Assert.Equal(System.IO.Path.Combine(_start.Dir, "WMS", "Luftbild_WMSServer.garvotor"), image.FilePath);
             Assert.Equal(70, new System.IO.FileInfo(image.FilePath).Length);
         }
         /// <summary>
@@ -133,6 +134,7 @@ namespace Program.Tests
         {
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
             _start.Open("OSM", true);
+            _start.Call("loadProjectData");
             var requests = new System.Collections.Generic.List<string>();
             string services = WelvaNix.Pfade._Instance._KonfigurationspfadMisc + "WMSServices.json";
             using (var server = MapServer(requests, out string url))
@@ -151,7 +153,7 @@ namespace Program.Tests
             var layer = caltaBex.projectCadLayerTool._Instance.GetLayerEntryList().Last(l => l.Name == "OSM-Karte:Stadtplan");
             Assert.Equal(caltaBex.projectCadLayerEntry.LayerSourceDef.BITMAP, layer.LayerSource);
             var image = (BralaVel.CAD_ImageContainer_Position)Assert.Single(layer.CadLayer.CADObjectList.Cast<object>());
-            Assert.Equal(System.IO.Path.Combine(WelvaNix.Projekt._Instance._Projektpfad, "Stadtplan_OSMServer.garvotor"), image.FilePath);
+            Assert.Equal(System.IO.Path.Combine(_start.Dir, "OSM", "Stadtplan_OSMServer.garvotor"), image.FilePath);
             Assert.True(System.IO.File.Exists(image.FilePath));
         }
         /// <summary>
