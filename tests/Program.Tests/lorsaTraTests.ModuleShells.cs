@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
@@ -54,6 +55,45 @@ namespace Program.Tests
             {
                 choice.EditValue = global::WeldeLin.draw3DTypes.parts;
                 sewer.clearAllData(true);
+            }
+        }
+
+        /// <summary>
+        /// The base ribbon's OBMENO import: a point of the chosen file imported into the point
+        /// store; the store's messages of the import stand under its name in "Fehler und Warnungen".
+        /// </summary>
+        [Fact]
+        public void SurveyImport_PointStoreMessagesReported()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                _start.Open("Vermessung", true);
+                string file = Path.Combine(_start.Dir, "Aufmass.xml");
+                File.WriteAllText(file, "<PointPointList><Point><PointMax>1</PointMax><Attributes><Element><AttributesPoint><WGS84>"
+                    + "<East>512</East><North>2040</North><Elevation>101</Elevation></WGS84></AttributesPoint></Element></Attributes></Point></PointPointList>");
+                var button = (BarButtonItem)typeof(lorsaTra.Basis.xRibbonBasisImportExport).GetField("BasisImexItemMTSPAL", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lorsaTra.Basis.xRibbonBasisImportExport._Instance);
+                Dialogs.Answer(button.PerformClick, Dialogs.EnterFile(file));
+                Form import = Application.OpenForms.OfType<lorsaTra.frmDialog>().Single(f => Dialogs.All(f).OfType<lorsaTra.Basis.xctrlVermessungsDatenImport>().Any());
+                var targets = Dialogs.Named<CheckedListBoxControl>(import, "checkedListBoxControl_ImportNach");
+                // Both stores, which the import takes without asking.
+                targets.SetItemChecked(0, true);
+                targets.SetItemChecked(1, true);
+                List<string> report = new List<string>();
+                Dialogs.Answer(Dialogs.Named<SimpleButton>(import, "button_Okay").PerformClick, f =>
+                {
+                    if (f.Text == "Fehler und Warnungen")
+                        report.AddRange(Dialogs.All(f).OfType<GroupControl>().Select(g => g.Text + "|" + string.Join("|", Dialogs.All(g).OfType<ListBoxControl>().Single().Items.Cast<object>())));
+                    f.Close();
+                });
+                Assert.Equal(new[] { "Punktspeicher|Info: 1 Punkte aus der Import-Datei wurden importiert|Info:      '' ist in den Punktspeicher eingefügt worden." }, report);
+                var point = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.CurrentPointGroup.GetPointList().Single();
+                Assert.Equal(2040, point.Y);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
             }
         }
     }
