@@ -96,5 +96,57 @@ namespace Program.Tests
                 Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        /// <summary>
+        /// The sewer ribbon's evaluation of completion grades: a pipe driven to station 12.5 by
+        /// March, evaluated at a deadline in April, earns its price per metre for that length
+        /// (from the first manhole's wall).
+        /// </summary>
+        [Fact]
+        public void SewerCompletionGrades_RevenueAtDeadline()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            _start.Open("Fertigstellung", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyKM);
+            var sewer = global::WeldeLin.WeldeLin.Get();
+            sewer.iniData(true);
+            var manhole = WeldeLinTests.Manhole("E1", 0, 100);
+            var pipe = WeldeLinTests.Pipe(manhole, WeldeLinTests.Manhole("E2", 30, 99.7));
+            Assert.True(pipe.AddFinalPeriod(new global::WeldeLin.GARVOTOR_Finalization { toStat = 12.5, toDate = new DateTime(2026, 3, 20) }, global::WeldeLin.FinalType.planed, out string message), message);
+            pipe.setIndividualOZByType(pipe.Nummer, global::WeldeLin.isl_mengenTypen.Rohr, "01.02.0040");
+            var lv = sytaTec.Leistungsverzeichnis.Instance;
+            try
+            {
+                lv.OZMask.Mask = "1122PPPP";
+                Assert.Empty(lv.AddPosition(new sytaTec.PositionStufe { ValueOZ = "01.02.0040", Kurztext = "Rohr", Einzelpreis = 40, Type = sytaTec.Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.Position, Einheit = solvino.Einheiten.Parse("m") }));
+                var button = (BarButtonItem)typeof(lorsaTra.xRibbonEasyKM_Kanal).GetField("barButtonItemFertigstellungsgradeAuswerten", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lorsaTra.xRibbonEasyKM_Kanal._Instance);
+                string revenue = null;
+                bool entered = false;
+                Dialogs.Answer(button.PerformClick, f =>
+                {
+                    var evaluation = Dialogs.All(f).OfType<lorsaTra.easyKM.xctrlFertigstellungsgradeAuswerten>().FirstOrDefault();
+                    // Other boxes (the evaluation's list of positions without price) are closed.
+                    if (evaluation == null) { f.Close(); return; }
+                    if (entered) return;
+                    entered = true;
+                    // Entered from the dialog's own loop, as a box shown within the answering timer's tick brings Mono down.
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        Dialogs.Named<DateEdit>(evaluation, "dateEditStichtag").EditValue = new DateTime(2026, 4, 1);
+                        revenue = Dialogs.Named<TextEdit>(evaluation, "textEditErloes").Text;
+                        f.Close();
+                    }));
+                });
+                Assert.Equal(((12.5 - manhole.BasisDurchmesser / 2) * 40).ToString("0.00"), revenue);
+            }
+            finally
+            {
+                lv.Clear();
+                lv.OZMask.Mask = "";
+                sewer.clearAllData(true);
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
