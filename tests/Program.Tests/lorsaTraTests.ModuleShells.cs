@@ -148,5 +148,58 @@ namespace Program.Tests
                 Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        /// <summary>
+        /// The CAD ribbon's layer manager lists the drawing's layers with their visibility; a
+        /// layer unchecked there is hidden, and its line is no longer drawn.
+        /// </summary>
+        [Fact]
+        public void CadLayerView_LayerUnchecked_LineNotDrawn()
+        {
+            _start.Open("Layer", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyCAD);
+            var model = lorlaVex.cadDataConnection._Instance.GetSimpleModel();
+            model.CheckStandardLayer();
+            var layer = new lorlaVex.cadDataLayerDefinition("Böschung");
+            model.GlobalLayerCollection.AddLayer(layer);
+            model.SetCurrentLayer(layer);
+            var line = new lorlaVex.cadDataCurveNamedLineSpecialVersion();
+            line.InternalLine.AddPoint(0, 0, 0, 0);
+            line.InternalLine.AddPoint(10, 0, 0, 0);
+            model.AddToModelSpace(line);
+            var gl = lorlaVex.cadDataConnection._Instance.GetDrawDataBuffer().OwnGL2D;
+            int Drawn()
+            {
+                gl.Clear();
+                model.drawCadObject(new lorlaVex.cadDataModelContainerDrawContext { InternalGL = gl });
+                return gl.listOfObjects.Count;
+            }
+            int shown = Drawn();
+            var button = (BarButtonItem)typeof(lorsaTra.easyCAD.xRibbonEasyCAD).GetField("barButtonItem_LAYERMANAGER", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lorsaTra.easyCAD.xRibbonEasyCAD._Instance);
+            List<string> listed = null;
+            try
+            {
+                Dialogs.Answer(button.PerformClick, f =>
+                {
+                    var view = Dialogs.All(f).OfType<lorsaTra.easyCAD.xctrlEasyCADLayeransicht>().FirstOrDefault();
+                    if (view == null) { f.Close(); return; }
+                    if (listed != null) return;
+                    var layers = Dialogs.Named<CheckedListBoxControl>(view, "checkedListBoxControlLayer");
+                    listed = Enumerable.Range(0, layers.ItemCount).Select(i => layers.GetItemText(i) + "|" + layers.GetItemChecked(i)).ToList();
+                    // Clicked from the dialog's own loop; the list reports the check after it shows.
+                    f.BeginInvoke((Action)(() => { layers.SetItemChecked(1, false); f.BeginInvoke((Action)f.Close); }));
+                });
+                Assert.Equal(new[] { "0|True", "Böschung|True" }, listed);
+                Assert.False(layer.IsVisible);
+                Assert.True(model.GlobalLayerCollection.GetLayerByName("0").IsVisible);
+                Assert.True(Drawn() < shown);
+            }
+            finally
+            {
+                model.GlobalModelSpace.GetEntityList().Remove(line);
+                model.GlobalLayerCollection.RemoveLayer(layer);
+                model.SetCurrentLayerToFirst();
+            }
+        }
     }
 }
