@@ -58,5 +58,141 @@ namespace Program.Tests
             }
             finally { _start.Form.clearControlsDockPanel(false); }
         }
+
+        /// <summary>
+        /// Positions of the bill of quantities, each given to a GM area of the project (the OZ
+        /// in use); a line space of the given start and end line where one is given.
+        /// </summary>
+        private List<sytaTec.PositionStufe> PositionsInUse(string project, params (string oz, int start, int end)[] positions)
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            _start.Open(project, true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyGM, easyLC.ModuleRegistry.easyKM);
+            var lv = sytaTec.Leistungsverzeichnis.Instance;
+            lv.OZMask.Mask = "1122PPPP";
+            var result = new List<sytaTec.PositionStufe>();
+            int x = 0;
+            foreach (var (oz, start, end) in positions)
+            {
+                var stufe = new sytaTec.PositionStufe { ValueOZ = oz, Kurztext = "Pflaster", Type = sytaTec.Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.Position, Einheit = solvino.Einheiten.Parse("m2") };
+                Assert.Empty(lv.AddPosition(stufe));
+                if (start > 0) stufe.RowSpace = new callator.garvotor_RowCounterSpace(start, end);
+                var outline = new GeometrieManager.GeoObjectPolyline3D();
+                outline.AddPoint(x, 0, 100); outline.AddPoint(x + 5, 0, 100); outline.AddPoint(x + 5, 5, 100); outline.AddPoint(x, 5, 100);
+                x += 10;
+                calvaTec.DataStructures.gmObjectArea area = null;
+                Dialogs.Answer(() => area = calvaTec.gmModuleInterface._Instance.IF_CreateArea(outline, "Pflaster", oz));
+                torvaRel.CommonDataPositionTool.RefreshNodeData(area.OwnObjectNode, new List<sytaTec.PositionStufe> { stufe });
+                result.Add(stufe);
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// The sewer ribbon's "Zeilenbereiche" dialog: the row of the OZ focused, then the given
+        /// steps run on it (each may open its own window, answered by <paramref name="answer"/>).
+        /// </summary>
+        private List<string> LineSpacesDialog(string oz, Action<lorsaTra.xFrmLineSpacesOZ> steps, Action<Form> answer)
+        {
+            var button = (DevExpress.XtraBars.BarButtonItem)typeof(lorsaTra.xRibbonEasyKM_Kanal).GetField("but_LineSpaces", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(lorsaTra.xRibbonEasyKM_Kanal._Instance);
+            bool started = false;
+            return Dialogs.Answer(button.PerformClick, f =>
+            {
+                if (f is lorsaTra.xFrmLineSpacesOZ dialog)
+                {
+                    // Its load reads the OZ in use from every module, whose error messages it shows
+                    // (the sewer module's); the steps start once it has loaded.
+                    if (started || Application.OpenForms.Cast<Form>().Any(o => o.Visible && o is XtraMessageBoxForm)) return;
+                    started = true;
+                    f.BeginInvoke((Action)(() =>
+                    {
+                        if (oz != null)
+                        {
+                            var view = (DevExpress.XtraGrid.Views.Grid.GridView)dialog.Controls.Find("gridOZ", true).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+                            view.FocusedRowHandle = Enumerable.Range(0, view.RowCount).Single(i => (string)view.GetRowCellValue(i, view.Columns[0]) == oz);
+                        }
+                        steps(dialog);
+                        Named<SimpleButton>(dialog, "butClose").PerformClick();
+                    }));
+                }
+                else answer(f);
+            });
+        }
+
+        /// <summary>
+        /// "Zeilenbereiche" of two OZ in use without a line space: its fill asks first line 1000
+        /// and 50 lines a block; the two OZ get the blocks 1000-1049 and 1050-1099 in their order.
+        /// </summary>
+        [Fact]
+        public void LineSpaces_Fill_BlocksOneAfterAnother()
+        {
+            var positions = PositionsInUse("Zeilen", ("01.02.0010", 0, 0), ("01.02.0020", 0, 0));
+            try
+            {
+                LineSpacesDialog(null, d => Named<SimpleButton>(d, "but_Fill").PerformClick(), f =>
+                {
+                    if (!(f is lorsaTra.xFrmLineSpaceIni)) { f.Close(); return; }
+                    Named<SpinEdit>(f, "spinEditStart").Value = 1000;
+                    Named<SpinEdit>(f, "spinEditSteps").Value = 50;
+                    f.BeginInvoke((Action)Named<SimpleButton>(f, "butOK").PerformClick);
+                });
+                Assert.Equal(new[] { "1000-1049", "1050-1099" }, positions.Select(p => p.RowSpace.StartRowindex + "-" + p.RowSpace.EndRowindex));
+            }
+            finally { sytaTec.Leistungsverzeichnis.Instance.Clear(); }
+        }
+
+        /// <summary>
+        /// "Zeilenbereiche", "Neuer Zeilenbereich" for the focused OZ: start 2000 and end 2099
+        /// entered become its line space once accepted.
+        /// </summary>
+        [Fact]
+        public void LineSpaces_NewRange_GivenToFocusedOz()
+        {
+            var positions = PositionsInUse("NeuerBereich", ("01.03.0010", 1000, 1099), ("01.03.0020", 1100, 1199));
+            try
+            {
+                LineSpacesDialog("01.03.0020", d =>
+                {
+                    Named<SimpleButton>(d, "butDefineNew").PerformClick();
+                    Named<SimpleButton>(d, "butOK").PerformClick();
+                }, f =>
+                {
+                    var ctrl = All(f).OfType<lorsaTra.xCtrlNewRange>().FirstOrDefault();
+                    if (ctrl == null) { f.Close(); return; }
+                    Named<SpinEdit>(ctrl, "spinEditStart").Value = 2000;
+                    Named<SpinEdit>(ctrl, "spinEditEnd").Value = 2099;
+                    f.BeginInvoke((Action)Named<SimpleButton>(ctrl, "butOK").PerformClick);
+                });
+                Assert.Equal(new[] { "1000-1099", "2000-2099" }, positions.Select(p => p.RowSpace.StartRowindex + "-" + p.RowSpace.EndRowindex));
+            }
+            finally { sytaTec.Leistungsverzeichnis.Instance.Clear(); }
+        }
+
+        /// <summary>
+        /// "Zeilenbereiche", "Zeilenbereich teilen" of the focused OZ's block 1000-1099 at line
+        /// 1059: the OZ keeps 1000-1059, the OZ chosen in the window gets 1060-1099.
+        /// </summary>
+        [Fact]
+        public void LineSpaces_Divide_SecondPartToChosenOz()
+        {
+            var positions = PositionsInUse("Teilen", ("01.04.0010", 1000, 1099), ("01.04.0020", 0, 0));
+            try
+            {
+                LineSpacesDialog("01.04.0010", d =>
+                {
+                    Named<SimpleButton>(d, "butDivide").PerformClick();
+                    Named<SimpleButton>(d, "butOK").PerformClick();
+                }, f =>
+                {
+                    var ctrl = All(f).OfType<lorsaTra.Basis.xCtrlDivideRange>().FirstOrDefault();
+                    if (ctrl == null) { f.Close(); return; }
+                    Named<SpinEdit>(ctrl, "spinEditDivide").Value = 1059;
+                    Named<ComboBoxEdit>(ctrl, "comboBoxEditPos").SelectedItem = "01.04.0020";
+                    f.BeginInvoke((Action)Named<SimpleButton>(ctrl, "butOK").PerformClick);
+                });
+                Assert.Equal(new[] { "1000-1059", "1060-1099" }, positions.Select(p => p.RowSpace.StartRowindex + "-" + p.RowSpace.EndRowindex));
+            }
+            finally { sytaTec.Leistungsverzeichnis.Instance.Clear(); }
+        }
     }
 }

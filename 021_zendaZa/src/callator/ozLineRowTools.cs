@@ -24,7 +24,7 @@ namespace zendaZa
         }
 
         /// <summary>
-        /// The line spaces of the given OZ that have one.
+        /// The line spaces of the given OZ of the bill of quantities; an OZ without one has start line 0.
         /// </summary>
         public static List<ozLineRows> getLineList(List<string> ozList)
         {
@@ -32,8 +32,13 @@ namespace zendaZa
             foreach (string oz in ozList)
             {
                 PositionStufe stufe;
-                if (!Leistungsverzeichnis.Instance.TryGetStufe(oz, out stufe) || stufe.RowSpace == null)
+                if (!Leistungsverzeichnis.Instance.TryGetStufe(oz, out stufe))
                     continue;
+                if (stufe.RowSpace == null)
+                {
+                    list.Add(new ozLineRows { OZ = oz });
+                    continue;
+                }
                 callator.garvotor_RowCounterSpace space = stufe.RowSpace;
                 list.Add(new ozLineRows
                 {
@@ -149,15 +154,13 @@ namespace zendaZa
         }
 
         /// <summary>
-        /// Gives the OZ the block from startLine to endLine, new or in place of its old one.
+        /// Gives the OZ the new block from startLine to endLine, in place of its old one: its
+        /// next export line is the block's first line.
         /// </summary>
         public static void setPageLineData(string oz, int startLine, int endLine)
         {
             if (!Leistungsverzeichnis.Instance.TryGetStufe(oz, out PositionStufe stufe)) return;
-            if (stufe.RowSpace == null)
-                stufe.RowSpace = new callator.garvotor_RowCounterSpace(startLine, endLine);
-            else
-                stufe.RowSpace.setSpaceData(startLine, endLine);
+            stufe.RowSpace = new callator.garvotor_RowCounterSpace(startLine, endLine);
         }
     }
 }
