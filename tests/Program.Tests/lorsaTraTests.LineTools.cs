@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Globalization;
+using System.Threading;
 using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
@@ -193,6 +194,55 @@ namespace Program.Tests
                 Assert.Equal(new[] { "1000-1059", "1060-1099" }, positions.Select(p => p.RowSpace.StartRowindex + "-" + p.RowSpace.EndRowindex));
             }
             finally { sytaTec.Leistungsverzeichnis.Instance.Clear(); }
+        }
+
+        /// <summary>
+        /// easyBA pits from volume bodies, not only single pits: below the main body (8 x 8 m down
+        /// to 98) a smaller body down to 96 forms a group, which the groups window lists; the
+        /// slope and working space entered there are those of its pit polygon.
+        /// </summary>
+        [Fact]
+        public void PitsByVolumes_GroupValuesEntered_GiveInnerPit()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            _start.Open("Baugrubengruppen", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM, easyLC.ModuleRegistry.easyBA);
+            GeometrieManager.GeoExtents3D Square(double min, double max, double z) { var e = new GeometrieManager.GeoExtents3D(); e.ExtendByCoord(min, min, z); e.ExtendByCoord(max, max, z); return e; }
+            var dgm = solsaBex.InterfaceModuleDGM._Instance;
+            dgm.IF_CreateHorizon(Square(-5, 25, 100), "Gelaende", "11", 0, 0, true);
+            var main = (zalroRia.VolumeObject3D)dgm.IF_createVolume(dgm.IF_CreateHorizon(Square(6, 14, 100), "Oben", "12", 0, 0, false), dgm.IF_CreateHorizon(Square(6, 14, 98), "Sohle", "13", 0, 0, false), "Grube", false);
+            var inner = (zalroRia.VolumeObject3D)dgm.IF_createVolume(dgm.IF_CreateHorizon(Square(8, 12, 98), "Oben2", "14", 0, 0, false), dgm.IF_CreateHorizon(Square(8, 12, 96), "Sohle2", "15", 0, 0, false), "Schacht", false);
+            int pits = Baugrube.Data._Instance.listOfBG.Count;
+
+            var groups = new List<string>();
+            Dialogs.Answer(() => lorsaTra.talneRa_BS.CreatePitsByVolumes(new List<zalroRia.VolumeObject3D> { main, inner }), f =>
+            {
+                if (f is lorsaTra.xFrmCpi_BG_Options options)
+                {
+                    Named<CheckEdit>(options, "checkEditCreatePit").Checked = true;
+                    Named<CheckEdit>(options, "checkEditOnlySinglePits").Checked = false;
+                    Named<ComboBoxEdit>(options, "comboBoxEditKennziffer").Text = "11";
+                    Named<TextEdit>(options, "textEditName").Text = "Grube Gruppen";
+                    foreach (var value in new[] { "textEditSlope=60", "textEditWorkSpace=0,5", "textEditDeltaZ=0", "textEditIndentationMaxWidth=0", "textEditAuftragNeigung=1,5" })
+                        Named<TextEdit>(options, value.Split('=')[0]).Text = value.Split('=')[1];
+                    Named<ComboBoxEdit>(options, "comboBoxEditAuftragEinheit").Text = "1:";
+                    f.BeginInvoke((Action)Named<SimpleButton>(options, "simpleButtonOK").PerformClick);
+                }
+                else if (f is lorsaTra.xFrmPitGroups && groups.Count == 0)
+                {
+                    var list = Named<ListBoxControl>(f, "listBoxControlGroups");
+                    groups.AddRange(list.Items.Cast<object>().Select(i => i.ToString()));
+                    Named<SpinEdit>(f, "spinEditSlope").Value = 45;
+                    Named<SpinEdit>(f, "spinEditWorkspace").Value = 1.2m;
+                    f.BeginInvoke((Action)Named<SimpleButton>(f, "simpleButtonOK").PerformClick);
+                }
+                else if (!(f is lorsaTra.xFrmPitGroups)) f.Close();
+            });
+            Assert.Single(groups);
+            var pit = Baugrube.Data._Instance.listOfBG.Skip(pits).Single();
+            var polygon = pit.PolygonList.Single(p => Math.Abs(p.NNHoehe - 96) < 0.001);
+            Assert.Equal(45, polygon.Slope, 3);
+            Assert.Equal(1.2, polygon.Width, 3);
         }
     }
 }
