@@ -244,5 +244,32 @@ namespace Program.Tests
             Assert.Equal(45, polygon.Slope, 3);
             Assert.Equal(1.2, polygon.Width, 3);
         }
+
+        /// <summary>
+        /// The 3D body ribbon's "Profilmakro zu 3D" opens the panel that makes lines from a profile
+        /// template along a base line, in its own window: the project's line group and its line
+        /// are offered as base line.
+        /// </summary>
+        [Fact]
+        public void ProfileMacroToLine_OpensTemplateLinePanel_WithProjectLines()
+        {
+            _start.Open("Profilmakro", true);
+            var line = new torvaRel.CommonDataNamedLine { Name = "Achse" };
+            line.AddPoint(0, 0, 10, 0); line.AddPoint(20, 0, 10, 0);
+            var source = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource;
+            var lines = source.CurrentLineGroup = source.GetStandardLinegroup();
+            lines.LineList.Add(line);
+            var button = (DevExpress.XtraBars.BarButtonItem)typeof(lorsaTra.Basis.xRibbonBasis3DKoerper).GetField("butMacroToLine", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance);
+            button.PerformClick();
+            Form form = Application.OpenForms.Cast<Form>().Last(f => All(f).Any(c => c is lorsaTra.Basis.xctrlLinienAusMakroErzeugen));
+            try
+            {
+                for (int i = 0; i < 10; i++) { Application.DoEvents(); Thread.Sleep(20); }
+                Assert.Equal("Profilmakro zu 3D", form.Text);
+                Assert.Equal(lines.Name, Named<ComboBoxEdit>(form, "comboBoxEdit_LineGroup").Text);
+                Assert.Equal("Achse", Named<ComboBoxEdit>(form, "comboBoxEdit_BaseLine").Text);
+            }
+            finally { form.Close(); }
+        }
     }
 }

@@ -342,7 +342,7 @@ namespace lorsaTra.Basis
 
         private void butMacroToLine_ItemClick(object sender, ItemClickEventArgs e)
         {
-            xCtrProfileMacroToLine xCtrProfileMacroToLine = new xCtrProfileMacroToLine();
+            xctrlLinienAusMakroErzeugen xCtrProfileMacroToLine = new xctrlLinienAusMakroErzeugen();
             garvotorForm garvotorForm = new garvotorForm("Profilmakro zu 3D", false, true, true);
             garvotorForm.AddControl(xCtrProfileMacroToLine);
             garvotorForm.Show();
