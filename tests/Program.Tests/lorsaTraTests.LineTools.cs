@@ -271,5 +271,41 @@ namespace Program.Tests
             }
             finally { form.Close(); }
         }
+
+        /// <summary>
+        /// The easyVL ribbon's "Längsschnitt" of the current supply pipe: its height calculation
+        /// docks the height editor in the window's right panel; closing that panel ends the
+        /// function and takes the editor out of it.
+        /// </summary>
+        [Fact]
+        public void LongSection_HeightEditorPanelClosed_FunctionEnded()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            _start.Open("Laengsschnitt", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyVL);
+            var type = new brisaVia.SupplyPipeType(Guid.NewGuid().ToString(), "PE 110 LS", "", 110, 10, System.Drawing.Color.Blue, Guid.Empty);
+            brisaVia.Fachkonzept._Instance._SPT.SupplyPipeTypeList[type._GuiD] = type;
+            var points = new List<torvaRel.CommonDataNamedPoint> { new torvaRel.CommonDataNamedPoint(0, 0, 100), new torvaRel.CommonDataNamedPoint(30, 0, 100.3), new torvaRel.CommonDataNamedPoint(30, 40, 99.9) };
+            brisaVia.Fachkonzept._Instance.CreatePipe("VL LS", type._GuiD, 1.2, "<Keine>", points);
+            brisaVia.Fachkonzept._Instance.SetCurrentObject(brisaVia.SupplyPipes._Instance.GetPipeByName("VL LS"), refreshAll: false);
+            var item = _start.Field<DevExpress.XtraBars.Ribbon.RibbonControl>("ribbonControl").PageCategories.GetCategoryByName("easyVL").Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>()
+                .SelectMany(p => p.Groups.Cast<DevExpress.XtraBars.Ribbon.RibbonPageGroup>()).SelectMany(g => g.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>())
+                .Select(l => l.Item).OfType<DevExpress.XtraBars.BarButtonItem>().First(i => i.Name == "barButtonItemLängsschnitt");
+            Dialogs.Answer(() =>
+            {
+                item.PerformClick();
+                var form = Application.OpenForms.OfType<lorsaTra.easyVL.xfrmEasyVLLaengsschnitt>().Single();
+                try
+                {
+                    var heights = (DevExpress.XtraBars.BarButtonItem)typeof(lorsaTra.easyVL.xfrmEasyVLLaengsschnitt).GetField("iCalculateHeights", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                    var right = (DevExpress.XtraBars.Docking.DockPanel)typeof(lorsaTra.easyVL.xfrmEasyVLLaengsschnitt).GetField("dockPanelRight", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+                    heights.PerformClick();
+                    Assert.Single(right.ControlContainer.Controls.OfType<lorsaTra.xctrlLaengsschnittHoeheBearbeiten>());
+                    right.Close();
+                    Assert.Empty(right.ControlContainer.Controls);
+                }
+                finally { form.Close(); }
+            });
+        }
     }
 }

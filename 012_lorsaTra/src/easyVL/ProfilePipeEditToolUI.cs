@@ -55,6 +55,17 @@ namespace lorsaTra.easyVL
             return isLaengsControl;
         }
 
+        protected override void UpdateUITable()
+        {
+            // The edit window's table is built again from the profile's stations.
+            editForm?.GetInternalControl()?.UpdateTable();
+        }
+
+        protected override void ClearControlsDockPanelRight()
+        {
+            editForm?.ClearControlsDockPanel(false);
+        }
+
         protected override void SetFunctionsEnabled(bool enabled)
         {
             // Main form, ribbon and object-data panel are switched together so no entry point

@@ -439,7 +439,11 @@ namespace ixderen.LineDataFunctions
                 applied = ApplyEditPipeCulvert();
             else
                 applied = SetMarkedStationHeights() && ApplyEditStationHeights();
-            if (applied) RefreshEditFunction();
+            if (applied)
+            {
+                RefreshEditFunction();
+                UpdateUITable();
+            }
         }
 
         /// <summary>
@@ -593,12 +597,14 @@ namespace ixderen.LineDataFunctions
             localGI.RedrawTemp();
         }
 
-        /// <summary>Redraws the profile and the running function.</summary>
+        /// <summary>
+        /// Redraws the profile and the running function. The table is not built again here: the
+        /// edit window calls this when its focused row changes, and a new table moves the focus.
+        /// </summary>
         public void RefreshEditFunction()
         {
             DrawCurrentData();
             DrawTempData();
-            UpdateUITable();
         }
 
         public void SetFreeStartStationLocal()
