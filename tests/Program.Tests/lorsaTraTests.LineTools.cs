@@ -307,5 +307,54 @@ namespace Program.Tests
                 finally { form.Close(); }
             });
         }
+
+        /// <summary>
+        /// easyBA pits from two overlapping volume bodies down to the same height (98): their
+        /// outlines are joined in the "Verbinden von Polylinien" window into one outline at that
+        /// height around both bodies (16 x 16 m and 20 x 12 m, 400 m² together), which the pit
+        /// creation takes in their place.
+        /// </summary>
+        [Fact]
+        public void PitsByVolumes_EqualHeights_OutlinesJoined()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            _start.Open("Baugrubenverbinden", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM, easyLC.ModuleRegistry.easyBA);
+            GeometrieManager.GeoExtents3D Rect(double minX, double maxX, double min, double max, double z) { var e = new GeometrieManager.GeoExtents3D(); e.ExtendByCoord(minX, min, z); e.ExtendByCoord(maxX, max, z); return e; }
+            var dgm = solsaBex.InterfaceModuleDGM._Instance;
+            dgm.IF_CreateHorizon(Rect(-10, 40, -10, 40, 100), "Gelaende", "11", 0, 0, true);
+            var first = (zalroRia.VolumeObject3D)dgm.IF_createVolume(dgm.IF_CreateHorizon(Rect(0, 16, 0, 16, 100), "Oben", "12", 0, 0, false), dgm.IF_CreateHorizon(Rect(0, 16, 0, 16, 98), "Sohle", "13", 0, 0, false), "Grube", false);
+            var second = (zalroRia.VolumeObject3D)dgm.IF_createVolume(dgm.IF_CreateHorizon(Rect(8, 28, 2, 14, 100), "Oben2", "14", 0, 0, false), dgm.IF_CreateHorizon(Rect(8, 28, 2, 14, 98), "Sohle2", "15", 0, 0, false), "Anbau", false);
+
+            lorsaTra.xCtrlMergePolylines merge = null;
+            Dialogs.Answer(() => lorsaTra.talneRa_BS.CreatePitsByVolumes(new List<zalroRia.VolumeObject3D> { first, second }), f =>
+            {
+                if (f is lorsaTra.xFrmCpi_BG_Options options)
+                {
+                    Named<CheckEdit>(options, "checkEditCreatePit").Checked = true;
+                    Named<CheckEdit>(options, "checkEditOnlySinglePits").Checked = false;
+                    Named<ComboBoxEdit>(options, "comboBoxEditKennziffer").Text = "11";
+                    Named<TextEdit>(options, "textEditName").Text = "Grube verbunden";
+                    foreach (var value in new[] { "textEditSlope=60", "textEditWorkSpace=0,5", "textEditDeltaZ=0", "textEditIndentationMaxWidth=0", "textEditAuftragNeigung=1,5" })
+                        Named<TextEdit>(options, value.Split('=')[0]).Text = value.Split('=')[1];
+                    Named<ComboBoxEdit>(options, "comboBoxEditAuftragEinheit").Text = "1:";
+                    f.BeginInvoke((Action)Named<SimpleButton>(options, "simpleButtonOK").PerformClick);
+                }
+                else if (All(f).OfType<lorsaTra.xCtrlMergePolylines>().Any())
+                {
+                    if (merge != null) return;
+                    merge = All(f).OfType<lorsaTra.xCtrlMergePolylines>().Single();
+                    Assert.Equal("Verbinden von Polylinien", f.Text);
+                    f.BeginInvoke((Action)Named<SimpleButton>(f, "simpleButtonOK").PerformClick);
+                }
+                else f.Close();
+            });
+            Assert.False(merge.isCanceled);
+            var outline = merge.ResultLine.myPolygon.Poly3D;
+            Assert.Equal(400, Math.Abs(outline.CalculateArea2D()), 3);
+            Assert.Equal(0, outline.PL.Min(p => p.X), 3);
+            Assert.Equal(28, outline.PL.Max(p => p.X), 3);
+            Assert.All(outline.PL, p => Assert.Equal(98, p.Z, 3));
+        }
     }
 }
