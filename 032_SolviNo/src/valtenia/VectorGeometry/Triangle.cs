@@ -23,7 +23,7 @@ namespace valtenia.VectorGeometry
         public Triangle() { }
 
         public Triangle(Point vertex1, Point vertex2, Point vertex3)
-            : this(vertex1, vertex2, vertex3, true)
+            : this(vertex1, vertex2, vertex3, false)
         {
         }
 
