@@ -42,18 +42,25 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// A line of the current line group through the given points, ready to be picked.
+        /// A line through the given points in the line group of that name, which becomes the
+        /// current one, ready to be picked.
         /// </summary>
-        private torvaRel.CommonDataNamedLine Line(string name, params double[] xy)
+        private torvaRel.CommonDataNamedLine Line(string group, string name, params double[] xy)
         {
             var line = new torvaRel.CommonDataNamedLine { Name = name };
             for (int i = 0; i < xy.Length; i += 2) line.AddPoint(xy[i], xy[i + 1], 0, 0);
             var source = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource;
-            (source.CurrentLineGroup = source.GetStandardLinegroup()).LineList.Add(line);
+            (source.CurrentLineGroup = source.GetOrCreateLineGroupByName(group)).LineList.Add(line);
             ixderen.LineDataFunctions.baseModuleLineTool._Instance.RefreshNodeData();
+            caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+            for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
             return line;
         }
 
+        static string Meshes(System.Collections.Generic.IReadOnlyList<valtenia.VectorGeometry.Triangle> q)
+        {
+            return string.Join(",", solvino.zalroRia.MeshMedic.SplitMeshes(q).Select(m => { var top = m.SelectMany(t => t.Points).Max(p => p.Z); var at = m.Where(t => t.Points.Any(p => p.Z == top)).ToList(); return m.Length + ":" + at.Count + ":" + at.Count(t => drareTra.TriangleExtension.CheckIsValid(t)); }));
+        }
         /// <summary>
         /// The construction-stage ribbon's new billing period: of two earth bodies 4 x 4 x 1 m, the
         /// one inside the border line picked in the graphic is offered and taken into the part
@@ -69,7 +76,7 @@ namespace Program.Tests
                 body.ComponentType = new solvino.zalroRia.garvotor_ComponentType { Category = solvino.ComponentTypeCategories.Erdbau };
                 zendaZa.VolumeObjectStorage.Default.AddVolumeObject(body);
             }
-            Line("Grenze", -1, -1, 5, -1, 5, 5, -1, 5, -1, -1);
+            Line("Abrechnung", "Grenze", -1, -1, 5, -1, 5, 5, -1, 5, -1, -1);
 
             Field<DevExpress.XtraBars.BarButtonItem>(lorsaTra.Basis.xRibbonBasisBauabschnitt._Instance, "barButtonAdd_AZ").PerformClick();
             var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.Basis.xCtrlBasisBauabschnitt_AZ>().Single();
@@ -90,6 +97,60 @@ namespace Program.Tests
             var billing = zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance.GetBillingMainGroup();
             var part = zendaZa.garvotor_bauabschnitte.BillingPeriod.CreateStructure(billing).Single(p => p.AzID == "01").Parts.Single();
             Assert.Equal(16, part.CreatedVolumes.Single().Volume, 3);
+        }
+
+        /// <summary>
+        /// The body list's "cut by another body": of the body 10 x 10 x 1 m chosen in the list, the
+        /// part inside the cutting body picked in the panel (from x = 5 on) is taken away; 50 m³
+        /// stay, from x = 0 to 5.
+        /// </summary>
+        [Fact]
+        public void CutOnOther_CuttingBodyChosen_PartInsideRemoved()
+        {
+            _start.Open("Verschnitt", true);
+            var body = Box("Platte", 0, 0, 0, 10, 10, 1);
+            zendaZa.VolumeObjectStorage.Default.AddVolumeObject(body);
+            zendaZa.VolumeObjectStorage.Default.AddVolumeObject(Box("Schnitt", 5, -1, -1, 15, 11, 2));
+            var items = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Where(v => v.VolumeObject3D == body).ToList();
+
+            lorsaTra.IslComponent3D_UI.CutOnOther(items);
+            var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.xCtrlCutOnOther>().Single();
+            var cutBody = Named<ComboBoxEdit>(panel, "comboBoxEditCutBody");
+            cutBody.SelectedItem = cutBody.Properties.Items.Cast<lorsaTra.Basis.selectElementBase>().Single(i => i.Displayname == "Schnitt");
+            Assert.Empty(Dialogs.Answer(Named<SimpleButton>(panel, "simpleButtonOK").PerformClick));
+
+            Assert.Equal(50, body.CalculateAndSetVolume(true), 6);
+            Assert.Equal(5, body._Container.EnumerateAllTriangles().SelectMany(t => t.Points).Max(p => p.X), 6);
+        }
+
+        /// <summary>
+        /// The body list's "cut by a line", with the lines of the current line group: the closed
+        /// line of the group cuts the chosen body 10 x 10 x 1 m (the open one is passed over); once
+        /// confirmed, the part inside the line, 50 m³, stands as a new body beside the original.
+        /// </summary>
+        [Fact]
+        public void StampOut_LineGroup_InnerPartNewBody()
+        {
+            _start.Open("Stempel", true);
+            var body = Box("Platte", 0, 0, 0, 10, 10, 1);
+            zendaZa.VolumeObjectStorage.Default.AddVolumeObject(body);
+            Line("Stempel", "Stempel", -1, -1, 5, -1, 5, 11, -1, 11, -1, -1);
+            Line("Stempel", "Offen", 0, 20, 10, 20);
+            var before = zendaZa.VolumeObjectStorage.Default.VolumeObjects.ToList();
+
+            lorsaTra.IslComponent3D_UI.CutVolumesByLine(zendaZa.VolumeObjectStorage.Default.VolumeObjects.Where(v => v.VolumeObject3D == body).ToList());
+            var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.xCtrlStampOut>().Single();
+            var shown = Dialogs.Answer(Named<SimpleButton>(panel, "butLineGroup").PerformClick, f =>
+            {
+                if (f.Text != "GARVOTOR Baustellenmanager") { f.Close(); return; }
+                Dialogs.All(f).OfType<SimpleButton>().First(b => b.DialogResult == DialogResult.Yes).PerformClick();
+            });
+
+            Assert.Equal("GARVOTOR Baustellenmanager|Änderungen jetzt übernehmen?", shown.Last());
+            Assert.Equal(100, body.CalculateAndSetVolume(true), 6);
+            var added = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Except(before).Single().VolumeObject3D;
+            Assert.Equal(50, added.CalculateAndSetVolume(true), 6);
+            Assert.EndsWith("_Stempel", added._Name);
         }
     }
 }

@@ -309,6 +309,14 @@ namespace solvino.zalroRia
 
         public static IEnumerable<Triangle[]> SplitMeshes(IReadOnlyList<Triangle> triangles, bool onlyAllowRegularConnections = false) {
             int nextMeshID = 0;
+            // meshIDs maps each ID to its parent. Root follows the chain until it reaches an ID
+            // that maps to itself.
+            var meshIDs = new List<int>();
+            int Root(int id) {
+                while (meshIDs[id] != id)
+                    id = meshIDs[id];
+                return id;
+            }
             Dictionary<Edge, TriangleMeshNode> currentEdges = new Dictionary<Edge, TriangleMeshNode>();
             List<TriangleMeshNode> nodes = new List<TriangleMeshNode>();
             for (int i = 0; i < triangles.Count; i++) {
@@ -325,37 +333,35 @@ namespace solvino.zalroRia
                         continue;
                     }
 
-                    if (!edge.TwoWayEquals(otherNode._Triangle.GetEdgeBy(j)))
-                        if (!edge.FirstConnectionEquals(otherNode._Triangle.GetEdgeBy(j))) {
+                    // The edge of the other triangle that this edge was found under.
+                    var otherEdge = otherNode._Triangle.Edges.First(edge.TwoWayEquals);
+                    if (!edge.TwoWayEquals(otherEdge))
+                        if (!edge.FirstConnectionEquals(otherEdge)) {
                             // With onlyAllowRegularConnections set, only the TwoWayEquals or
                             // FirstConnectionEquals cases join meshes.
                             if (onlyAllowRegularConnections)
                                 continue;
-                            else if (!edge.SecondConnectionEquals(otherNode._Triangle.GetEdgeBy(j))) {
+                            else if (!edge.SecondConnectionEquals(otherEdge)) {
                                 continue;
                             }
                         }
 
-                    node.MeshIDTag = otherNode.MeshIDTag;
+                    // A triangle that joins a second mesh merges the two.
+                    if (node.MeshIDTag == -1)
+                        node.MeshIDTag = otherNode.MeshIDTag;
+                    else
+                        meshIDs[Root(otherNode.MeshIDTag)] = Root(node.MeshIDTag);
                 }
 
                 // A triangle that no earlier triangle connects to starts a new mesh ID.
-                if (node.MeshIDTag == -1)
+                if (node.MeshIDTag == -1) {
                     node.MeshIDTag = nextMeshID++;
+                    meshIDs.Add(node.MeshIDTag);
+                }
             }
 
-            // meshIDs maps each ID to its parent. The loop follows the chain until it reaches an
-            // ID that maps to itself.
-            int[] meshIDs = Enumerable.Range(0, nextMeshID).ToArray();
             foreach (var node in nodes) {
-                if (node.MeshIDTag != node._OriginalIndex) {
-                    var newID = meshIDs[node.MeshIDTag];
-                    while (meshIDs[newID] != newID) {
-                        newID = meshIDs[newID];
-                    }
-
-                    node.MeshIDTag = newID;
-                }
+                node.MeshIDTag = Root(node.MeshIDTag);
             }
 
             return nodes
@@ -463,6 +469,9 @@ namespace solvino.zalroRia
                     }
                 }
             }
+
+            foreach (var tri in queue.SelectMany(t => t))
+                yield return tri;
         }
 
 
