@@ -152,5 +152,40 @@ namespace Program.Tests
             Assert.Equal(50, added.CalculateAndSetVolume(true), 6);
             Assert.EndsWith("_Stempel", added._Name);
         }
+
+        /// <summary>
+        /// The 3D bodies ribbon's tree: a tree "Linde" with a trunk 0.4 m wide and 2 m high and a
+        /// conical top 3 m wide and 4 m high is placed on the point clicked in the graphic; trunk
+        /// and top stand as bodies there, the top closed by the repair, 4 m of a 20-sided
+        /// polygon of radius 1.5 m (27.81 m³).
+        /// </summary>
+        [Fact]
+        public void Tree_PlacedOnClickedPoint_TrunkAndClosedTop()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            _start.Open("Baum", true);
+            var before = zendaZa.VolumeObjectStorage.Default.VolumeObjects.ToList();
+            Field<DevExpress.XtraBars.BarButtonItem>(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance, "barButtonTree").PerformClick();
+            var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.Basis.xCtrlDynamicTree>().Single();
+            Named<TextEdit>(panel, "textEditName").Text = "Linde";
+            Named<SpinEdit>(panel, "spinEditTrunkDiameter").Value = 0.4m;
+            Named<SpinEdit>(panel, "spinEditTrunkHeight").Value = 2m;
+            Named<SpinEdit>(panel, "spinEditTopDiameter").Value = 3m;
+            Named<SpinEdit>(panel, "spinEditTopHeight").Value = 4m;
+            Named<ComboBoxEdit>(panel, "comboBoxEditExtrusionType").SelectedItem = zendaZa.extrusionTypes.conical;
+            // The second pair is never clicked (the pick ends with the first click); it moves the
+            // point off the view's centre, where the border pick of the billing test clicked
+            // last: the view takes no move to the pixel it was last at.
+            Assert.Empty(Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, Named<SimpleButton>(panel, "butPlace").PerformClick, 20, 30, 21, 31)));
+
+            var added = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Except(before).Select(v => v.VolumeObject3D).ToList();
+            Assert.Equal(new[] { "Tree - top of Tree Linde", "Tree - trunk of Tree Linde" }, added.Select(v => v._Name).OrderBy(n => n));
+            var top = added.Single(v => v._Name.Contains("top"));
+            var points = top._Container.EnumerateAllTriangles().SelectMany(t => t.Points).ToList();
+            Assert.Equal(20, points.Average(p => p.X), 1);
+            Assert.Equal(30, points.Average(p => p.Y), 1);
+            Assert.True(solvino.zalroRia.MeshMedic.IsClosed(top._Container.EnumerateAllTriangles()));
+            Assert.Equal(27.81, top.CalculateAndSetVolume(true), 2);
+        }
     }
 }

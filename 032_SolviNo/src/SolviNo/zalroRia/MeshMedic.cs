@@ -279,7 +279,7 @@ namespace solvino.zalroRia
                 }
                 var sys = new galnono.CoordinateSystemTool.CoordinateSystem3D();
                 sys.Define3D(plane);
-                var transformedEdges2D = hole.Append(hole[0])
+                var transformedEdges2D = hole
                     .ToEdges()
                     .Select(e => sys.TransformIn(e).As2D());
                 // A hole with a projected edge shorter than the epsilon is skipped without being
@@ -287,7 +287,7 @@ namespace solvino.zalroRia
                 if (transformedEdges2D.Any(e => e.Length < Global.Epsilon)) {
                     continue;
                 }
-                var res = LineOffsetTriangulator.Triangulate(hole.Append(hole[0]).ToEdges().ToList());
+                var res = LineOffsetTriangulator.Triangulate(hole.ToEdges().ToList());
                 if (res.Length ==  0) {
                     failedHoles++;
                     continue;
