@@ -179,7 +179,7 @@ namespace AchsManager
             for (int x = 0; x < pointRows.Rows.Count; x++)
             {
                 selectRows = currentEQPDataSet.Tables[TABLE_KNOTEN].Select(
-                        "Tabelle_Sanning_ID" + "='" + pointRows.Rows[x][COLUMN_SANNING_SANNING_ID] + "' AND Nummer<4 AND "+COLUMN_KNOTEN_KNZ+"<>'U'", TABLE_KNOTEN_KNOTENID);
+                        COLUMN_SANNING_SANNING_ID + "='" + pointRows.Rows[x][COLUMN_SANNING_SANNING_ID] + "' AND Nummer<4 AND "+COLUMN_KNOTEN_KNZ+"<>'U'", TABLE_KNOTEN_KNOTENID);
                 for (int count = 0; count < selectRows.Length; count++)
                 {
                     if (count == 0)
@@ -197,7 +197,7 @@ namespace AchsManager
                 }
 
                 selectRows = currentEQPDataSet.Tables[TABLE_KNOTEN].Select(
-                        "Tabelle_Sanning_ID" + "='" + pointRows.Rows[x][COLUMN_SANNING_SANNING_ID] + "' AND Nummer>4 AND " + COLUMN_KNOTEN_KNZ + "<>'U'", TABLE_KNOTEN_KNOTENID);
+                        COLUMN_SANNING_SANNING_ID + "='" + pointRows.Rows[x][COLUMN_SANNING_SANNING_ID] + "' AND Nummer>4 AND " + COLUMN_KNOTEN_KNZ + "<>'U'", TABLE_KNOTEN_KNOTENID);
 
                 for (int count = 0; count < selectRows.Length; count++)
                 {
@@ -216,7 +216,7 @@ namespace AchsManager
 
                 // Kennung des Fusspunkt
                 selectRows = currentEQPDataSet.Tables[TABLE_KNOTEN].Select(
-                    "Tabelle_Sanning_ID" + "='" + pointRows.Rows[x][COLUMN_SANNING_SANNING_ID] + "' AND Nummer=4", TABLE_KNOTEN_KNOTENID);
+                    COLUMN_SANNING_SANNING_ID + "='" + pointRows.Rows[x][COLUMN_SANNING_SANNING_ID] + "' AND Nummer=4", TABLE_KNOTEN_KNOTENID);
                 // Only the first point with Nummer 4 is marked as the foot point F. Any further
                 // ones keep their names, and a horizon without such a point is left unchanged
                 // here.

@@ -53,13 +53,13 @@ public sealed partial class Data
                 {
                     fileLocked = true;
                 }
-                dsNew.ReadXmlSchema(WelvaNix.Pfade._Instance._Konfigurationspfad + "\\QuerprofilSchnittstelle.xsd");
+                dsNew.ReadXmlSchema(Path.Combine(WelvaNix.Pfade._Instance._Konfigurationspfad, "QuerprofilSchnittstelle.xsd"));
                 dsNew.ReadXml(files[0]);
             }
             else
             {
                 dsConfig.Clear();
-                dsConfig.ReadXmlSchema(WelvaNix.Pfade._Instance._Konfigurationspfad + "\\QPExportConfig.xsd");
+                dsConfig.ReadXmlSchema(Path.Combine(WelvaNix.Pfade._Instance._Konfigurationspfad, "QPExportConfig.xsd"));
 
                 // An empty row is added when the schema gives none, so the table has a row before
                 // the configuration XML is read.
@@ -68,9 +68,9 @@ public sealed partial class Data
                     var configRow = dsConfig.Tables["Eigenschaft"].NewRow();
                     dsConfig.Tables["Eigenschaft"].Rows.Add(configRow);
                 }
-                dsConfig.ReadXml(WelvaNix.Pfade._Instance._Konfigurationspfad + "\\QPExportConfig.xml");
+                dsConfig.ReadXml(Path.Combine(WelvaNix.Pfade._Instance._Konfigurationspfad, "QPExportConfig.xml"));
 
-                dsNew.ReadXmlSchema(WelvaNix.Pfade._Instance._Konfigurationspfad + "\\QuerprofilSchnittstelle.xsd");
+                dsNew.ReadXmlSchema(Path.Combine(WelvaNix.Pfade._Instance._Konfigurationspfad, "QuerprofilSchnittstelle.xsd"));
 
                 // The same guarantee applies to the new dataset's property table.
                 if (dsNew.Tables["Eigenschaft"].Rows.Count == 0)
@@ -328,7 +328,7 @@ public sealed partial class Data
             }   //Ende Stationen
 
             //Dateien schreiben
-            int index = Projekt._Instance._Projektpfad.LastIndexOf("\\");
+            int index = Projekt._Instance._Projektpfad.LastIndexOf(Path.DirectorySeparatorChar);
             String docName = "";
             if (index != -1)
             {
@@ -336,12 +336,12 @@ public sealed partial class Data
             }
             else
             {
-                // A path without a backslash ends the export without writing anything, and false
+                // A path without a separator ends the export without writing anything, and false
                 // is reported.
                 return false;
             }
             // The whole dataset is written, including data that was read from the existing file.
-            dsNew.WriteXml(Projekt._Instance._Projektpfad + "\\" + docName + "_QProfileExport.xml");
+            dsNew.WriteXml(Path.Combine(Projekt._Instance._Projektpfad, docName + "_QProfileExport.xml"));
             return fileLocked;
         }
     }

@@ -1,0 +1,122 @@
+using System;
+using System.Collections.Generic;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using bridaVik;
+using bridaVik.DataStructures;
+using DevExpress.XtraEditors.Controls;
+using solsaBex;
+using DevExpress.XtraBars;
+using DevExpress.XtraEditors;
+using GeometrieManager;
+using Xunit;
+using static Program.Tests.Dialogs;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// easyAM and easyDGM screens that hand terrain horizons on: the export of horizon cuts along
+    /// an axis into the cross-section exchange file, run from their ribbon commands behind the
+    /// licence check.
+    /// </summary>
+    public class lorsaTraDgmExportTests : IClassFixture<lorsaTraStart>
+    {
+        private readonly lorsaTraStart _start;
+
+        public lorsaTraDgmExportTests(lorsaTraStart start)
+        {
+            _start = start;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+        }
+
+        private static BarButtonItem Button(object ribbon, string name)
+        {
+            return (BarButtonItem)ribbon.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(ribbon);
+        }
+
+        /// <summary>
+        /// easyAM "DGM-Export" on the selected axis (20 m long, through a terrain with height
+        /// 100 + x + y): the terrain (Kennziffer 10) is checked, stations 5 to 10 every 5 m, 4 m
+        /// left and right; the project's cross-section exchange file then holds both stations,
+        /// horizon 10 at each with its points on the terrain (height 110 + station - offset) from
+        /// offset -4 to 4, the first renamed to the start point A, and the global horizon 10 in the
+        /// layout names.
+        /// </summary>
+        [Fact]
+        public void ExportDgmHorizons_CutsWrittenToCrossSectionFile()
+        {
+            _start.Open("DGMExport", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM, easyLC.ModuleRegistry.easyAM);
+            foreach (string file in new[] { "QuerprofilSchnittstelle.xsd", "QPExportConfig.xsd", "QPExportConfig.xml" })
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", file), Path.Combine(_start.Dir, file), true);
+            var border = new GeoObjectPolyline3D();
+            border.AddPoint(0, 0, 100); border.AddPoint(20, 0, 120); border.AddPoint(20, 20, 140); border.AddPoint(0, 20, 120);
+            border.Close();
+            var inner = new GeoObjectPolyline3D();
+            inner.AddPoint(3, 3, 106); inner.AddPoint(17, 17, 134);
+            dgmHorizon dgm = null;
+            Dialogs.Answer(() => dgm = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateNewDgmByPolylines3D("Gelände", new List<GeoObjectPolyline3D> { border, inner }, true, true));
+            dgm.IF_SetPropertyKennziffer("10");
+
+            AchsManager.Data._Instance.listOfAxes.Clear();
+            string landXml = Path.Combine(_start.Dir, "achseDGM.xml");
+            File.WriteAllText(landXml, @"<?xml version=""1.0"" encoding=""utf-8""?>
+<LandXML xmlns=""http://www.landxml.org/schema/LandXML-1.2"" version=""1.2""><Alignments name=""Test"">
+<Alignment name=""Hauptachse"" staStart=""0"" length=""20""><CoordGeom>
+<Line length=""20"" dir=""0""><Start>10 0</Start><End>10 20</End></Line>
+</CoordGeom></Alignment></Alignments></LandXML>");
+            AchsManager.Fachkonzept._Instance.importXMLAxisData(landXml);
+            var axis = AchsManager.Data._Instance.listOfAxes.Single();
+            lorsaTra.xctrlEasyAMAchsen._Instance.refreshTreeView(axis);
+            lorsaTra.xctrlEasyAMAchsen._Instance.SelectedAxisObject = axis;
+            try
+            {
+                // As the main window's start after a granted licence takes over the opened project.
+                _start.Call("loadProjectData");
+                Button(lorsaTra.xRibbonEasyAM_Achsen._Instance, "barButtonItemExportDGMToQP").PerformClick();
+                var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.xctrlExportDGMHorizons>().Single();
+                var horizons = Named<CheckedListBoxControl>(panel, "checkedListBoxControlHorizons");
+                horizons.SetItemChecked(horizons.Items.Cast<CheckedListBoxItem>().ToList().FindIndex(i => i.Value == dgm), true);
+                Named<DevExpress.XtraTab.XtraTabControl>(panel, "tabControlStations").SelectedIndex = 1;
+                Named<TextEdit>(panel, "textEditStartStation").EditValue = 5d;
+                Named<TextEdit>(panel, "textEditEndStation").EditValue = 10d;
+                Named<TextEdit>(panel, "textEditInterval").EditValue = 5d;
+                Named<TextEdit>(panel, "textEditLeftDistance").EditValue = "4";
+                Named<TextEdit>(panel, "textEditRightDistance").EditValue = "4";
+                Assert.Empty(Dialogs.Answer(Named<SimpleButton>(panel, "simpleButtonOK").PerformClick));
+
+                string written = Directory.GetFiles(WelvaNix.Projekt._Instance._Projektpfad, "*_QProfileExport.xml").Single();
+                var ds = new DataSet();
+                ds.ReadXmlSchema(Path.Combine(_start.Dir, "QuerprofilSchnittstelle.xsd"));
+                ds.ReadXml(written);
+                var stations = ds.Tables["Station"].Rows.Cast<DataRow>().ToDictionary(r => (int)r["Station_Id"], r => (double)r["Stationswert"]);
+                Assert.Equal(new[] { 5.0, 10.0 }, stations.Values.OrderBy(v => v));
+                var horizonRows = ds.Tables["Horizont"].Rows.Cast<DataRow>().ToList();
+                Assert.Equal(2, horizonRows.Count);
+                foreach (var horizon in horizonRows)
+                {
+                    Assert.Equal(10, (int)horizon["KZ"]);
+                    double station = stations[(int)horizon["Station_Id"]];
+                    var points = ds.Tables["Punkt"].Select("PunktMitHorizont_Id = " + horizon["PunktMitHorizont_Id"])
+                        .Select(p => new { Offset = double.Parse((string)p["Ostwert"]), Z = double.Parse((string)p["Nordwert"]), Name = (string)p["Punktbedeutung"] }).ToList();
+                    Assert.True(points.Count >= 2);
+                    Assert.Equal(-4.0, points.Min(p => p.Offset), 3);
+                    Assert.Equal(4.0, points.Max(p => p.Offset), 3);
+                    Assert.All(points, p => Assert.Equal(110 + station - p.Offset, p.Z, 3));
+                    Assert.Equal("A", points.OrderBy(p => p.Offset).First().Name);
+                }
+                Assert.Single(ds.Tables["CompLayoutNamenswert"].Select("Namenswert = '10'"));
+            }
+            finally
+            {
+                _start.Form.clearControlsDockPanel(false);
+                AchsManager.Data._Instance.listOfAxes.Clear();
+            }
+        }
+    }
+}
