@@ -118,5 +118,49 @@ namespace Program.Tests
                 AchsManager.Data._Instance.listOfAxes.Clear();
             }
         }
+
+        private static dgmHorizon NewDgm(string name, double from, double to, double z)
+        {
+            var border = new GeoObjectPolyline3D();
+            border.AddPoint(from, from, z); border.AddPoint(to, from, z); border.AddPoint(to, to, z); border.AddPoint(from, to, z);
+            border.Close();
+            dgmHorizon dgm = null;
+            Dialogs.Answer(() => dgm = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateNewDgmByPolylines3D(name, new List<GeoObjectPolyline3D> { border }, true, true));
+            return dgm;
+        }
+
+        /// <summary>
+        /// easyDGM "Workflow": a merge step of the terrain (height 100 on 0..10) and a platform
+        /// (height 102 on 2..8), both project horizons, listed once added; "Berechnen" adds the
+        /// named result to the project: the triangles of both together, the platform's height
+        /// inside, rising from the terrain's border to the platform's edge outside.
+        /// </summary>
+        [Fact]
+        public void Workflow_MergeStepAddsResultHorizon()
+        {
+            _start.Open("Workflow", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM);
+            var terrain = NewDgm("Gelände", 0, 10, 100);
+            var platform = NewDgm("Planum", 2, 8, 102);
+            Button(lorsaTra.xRibbonEasyDGM_Horizonte._Instance, "barButtonItemWorkflowErdbau").PerformClick();
+            var form = Application.OpenForms.Cast<Form>().Single(f => All(f).OfType<lorsaTra.easyDGM.xCtrlWorkFlow>().Any());
+            try
+            {
+                var editor = All(form).OfType<lorsaTra.easyDGM.xCtrlWorkFlow>().Single();
+                Named<ImageComboBoxEdit>(editor, "imageComboBoxEditAction").EditValue = solvino.actionType.merge;
+                Named<TextEdit>(editor, "textEditName").Text = "Gelände neu";
+                Named<ImageComboBoxEdit>(editor, "imageComboBoxEditInput1").EditValue = terrain;
+                Named<ImageComboBoxEdit>(editor, "imageComboBoxEditInput2").EditValue = platform;
+                Named<SimpleButton>(editor, "simpleButtonAdd").PerformClick();
+                Assert.Single(Named<ListBoxControl>(editor, "listBoxControlActions").Items);
+                Assert.Empty(Dialogs.Answer(Named<SimpleButton>(editor, "simpleButtonCalculate").PerformClick));
+            }
+            finally { form.Close(); }
+            var result = InterfaceModuleDGM._Instance.IF_GetHorizonList().Single(h => h.IF_GetPropertyName() == "Gelände neu");
+            Assert.True(result.IF_GetZCoordOnPoint(new GeoPoint3D(5, 5, 0), out double inside));
+            Assert.Equal(102.0, inside, 3);
+            Assert.True(result.IF_GetZCoordOnPoint(new GeoPoint3D(1, 1, 0), out double outside));
+            Assert.Equal(101.0, outside, 3);
+        }
     }
 }
