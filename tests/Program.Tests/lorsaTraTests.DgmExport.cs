@@ -53,7 +53,7 @@ namespace Program.Tests
             _start.Open("DGMExport", true);
             _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM, easyLC.ModuleRegistry.easyAM);
             foreach (string file in new[] { "QuerprofilSchnittstelle.xsd", "QPExportConfig.xsd", "QPExportConfig.xml" })
-                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", file), Path.Combine(_start.Dir, file), true);
+                File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", file), Path.Combine(WelvaNix.Pfade._Instance._Konfigurationspfad, file), true);
             var border = new GeoObjectPolyline3D();
             border.AddPoint(0, 0, 100); border.AddPoint(20, 0, 120); border.AddPoint(20, 20, 140); border.AddPoint(0, 20, 120);
             border.Close();
@@ -92,7 +92,7 @@ namespace Program.Tests
 
                 string written = Directory.GetFiles(WelvaNix.Projekt._Instance._Projektpfad, "*_QProfileExport.xml").Single();
                 var ds = new DataSet();
-                ds.ReadXmlSchema(Path.Combine(_start.Dir, "QuerprofilSchnittstelle.xsd"));
+                ds.ReadXmlSchema(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "QuerprofilSchnittstelle.xsd"));
                 ds.ReadXml(written);
                 var stations = ds.Tables["Station"].Rows.Cast<DataRow>().ToDictionary(r => (int)r["Station_Id"], r => (double)r["Stationswert"]);
                 Assert.Equal(new[] { 5.0, 10.0 }, stations.Values.OrderBy(v => v));
@@ -161,6 +161,86 @@ namespace Program.Tests
             Assert.Equal(102.0, inside, 3);
             Assert.True(result.IF_GetZCoordOnPoint(new GeoPoint3D(1, 1, 0), out double outside));
             Assert.Equal(101.0, outside, 3);
+        }
+
+        /// <summary>A closed body of four triangles (a tetrahedron of edge 4 at x0, 0, height 10) in the volume storage.</summary>
+        private static zalroRia.VolumeObject3DStorageItem AddBody(string name, double x0)
+        {
+            var body = new zalroRia.VolumeObject3D { _Name = name };
+            var c = body._Container;
+            var p = new[] { c.AddNewPoint(x0, 0, 10), c.AddNewPoint(x0 + 4, 0, 10), c.AddNewPoint(x0, 4, 10), c.AddNewPoint(x0, 0, 14) };
+            c.AddTriangle(p[0], p[2], p[1]); c.AddTriangle(p[0], p[1], p[3]); c.AddTriangle(p[1], p[2], p[3]); c.AddTriangle(p[2], p[0], p[3]);
+            zendaZa.VolumeObjectStorage.Default.AddVolumeObject(body);
+            return zendaZa.VolumeObjectStorage.Default.VolumeObjects.Single(v => v.VolumeObject3D == body);
+        }
+
+        /// <summary>
+        /// The volume management's "Zuordnung per Schnitt": a cut line picked in the main view
+        /// across one of two bodies opens the section window; the body's section (a 3 m
+        /// triangle) picked there with "Rohdaten selektieren" is listed by its name in the
+        /// selection panel and selected in the management's grid beside the body selected before
+        /// (with a module current, as in the program: the pick goes to the section's own view).
+        /// </summary>
+        [Fact]
+        public void SelectionCut_PickedSectionListedAndSelected()
+        {
+            _start.Open("SchnittSelektion", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR);
+            AddBody("Sockel", 0);
+            var other = AddBody("Fundament", 20);
+            Dialogs.Answer(() => lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.ShowVolumeManagement(new[] { other }));
+            var filter = lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Current;
+            var button = (BarButtonItem)filter.GetType().GetField("barButtonItemSelectByControlCut", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(filter);
+            var grid = Named<lorsaTra.Basis.Filter.UI.xctrlVolumeObject3DFilterGrid>(filter, "volumeObject3DFilterGrid");
+            var main = (lorlaZa.SkiaGraphicDataView)_start.Field<lorsaTra.Basis.xctrlMainView>("xctrlMainView").GetWindow2D().GetDataView();
+            lorlaZa.SkiaGraphicDataView section = null;
+            bool dialog = false;
+            List<string> listed = null;
+            lorlaZa.graphicDataSource.ApplicationContextReady = true;
+            caltaBex.projectManagermentInterface.MainApplicationStartupPhaseActive = false;
+            main.ZoomToExtents(new GeoExtents(new GeoPoint(-1.3, 0.7), new GeoPoint(5.3, 1.3)));
+            for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(50); }
+            bool threads = main.DisableMultiThreading;
+            main.DisableMultiThreading = true;
+            try
+            {
+                // The cut line's two points go to the main view, the pick in the section to the
+                // section window's view once its selection runs.
+                var shown = Dialogs.Answer(() => lorlaVexTests.Clicks(() => dialog ? section : listed == null ? main : null, button.PerformClick, -1, 1, 5, 1, 1.5, 0), f =>
+                {
+                    var cut = All(f).OfType<lorsaTra.Basis.Filter.UI.SelectByCut>().SingleOrDefault();
+                    if (cut == null || listed != null) { f.Close(); return; }
+                    listed = new List<string>();
+                    // Nothing draws the section when the window opens; switching its fill off and
+                    // on again does, as a user would.
+                    var fill = Named<CheckEdit>(cut, "checkBox_FILL");
+                    fill.Checked = !fill.Checked;
+                    fill.Checked = !fill.Checked;
+                    for (int k = 0; k < 60; k++) { Application.DoEvents(); Thread.Sleep(50); }
+                    section = (lorlaZa.SkiaGraphicDataView)Named<lorlaZa.graphicControl2D>(cut, "graphicControl2D").GetDataView();
+                    section.ZoomToExtents(new GeoExtents(new GeoPoint(-0.3, -0.3), new GeoPoint(3.3, 3.3)));
+                    for (int k = 0; k < 20; k++) { Application.DoEvents(); Thread.Sleep(50); }
+                    dialog = true;
+                    Named<SimpleButton>(cut, "simpleButton_SELECT").PerformClick();
+                    section = null;
+                    listed = Named<ListBoxControl>(cut, "listBoxControlSelection").Items.Cast<object>().Select(o => o.ToString()).ToList();
+                    f.Close();
+                });
+                Assert.Equal(new[] { "Auswahl per Schnitteingabe|" }, shown);
+            }
+            finally
+            {
+                main.DisableMultiThreading = threads;
+                lorlaZa.graphicDataSource.ApplicationContextReady = false;
+                caltaBex.projectManagermentInterface.MainApplicationStartupPhaseActive = true;
+                for (int i = 0; i < 40; i++) { Application.DoEvents(); Thread.Sleep(50); }
+            }
+            try
+            {
+                Assert.Equal(new[] { "Sockel" }, listed);
+                Assert.Equal(new[] { "Fundament", "Sockel" }, grid.GetCurrentlySelectedItems().Select(i => i.Name).OrderBy(n => n));
+            }
+            finally { filter.ParentForm.Close(); }
         }
     }
 }

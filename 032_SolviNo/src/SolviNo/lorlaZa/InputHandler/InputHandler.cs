@@ -6,8 +6,9 @@ namespace solvino.lorlaZa.InputHandler
     /// <summary>
     /// Main input handler of the graphic views: passes the view's mouse and keyboard events on to
     /// the input handler of the active view of the current graphic module (the one an interactive
-    /// function binds its context to), else to InputHandlerInteractive._Instance. Without a
-    /// handler, no event is handled.
+    /// function binds its context to), else to InputHandlerInteractive._Instance (the handler of
+    /// the view made last), which also gets them while only its function waits for input.
+    /// Without a handler, no event is handled.
     /// </summary>
     public static class InputHandler
     {
@@ -15,8 +16,13 @@ namespace solvino.lorlaZa.InputHandler
         {
             get
             {
-                return global::lorlaZa.graphicDataSourceModule.CurrentGraphicDataSourceModule?.MainDataSource?.CurrentActiveDataView?.InputHandler
-                    ?? InputHandlerInteractive._Instance;
+                var module = global::lorlaZa.graphicDataSourceModule.CurrentGraphicDataSourceModule?.MainDataSource?.CurrentActiveDataView?.InputHandler;
+                // A view opened later (a dialog's own graphic) whose function waits for input gets
+                // the events while the current module's view has no function running.
+                var last = InputHandlerInteractive._Instance;
+                if ((module as InputHandlerInteractive)?.CurrentContext?.IsContextActive != true && last?.CurrentContext?.IsContextActive == true)
+                    return last;
+                return module ?? last;
             }
         }
 
