@@ -41,8 +41,8 @@ namespace Program.Tests
 
         /// <summary>
         /// easyAM "DGM-Export" on the selected axis (20 m long, through a terrain with height
-        /// 100 + x + y): the terrain (Kennziffer 10) is checked, stations 5 to 10 every 5 m, 4 m
-        /// left and right; the project's cross-section exchange file then holds both stations,
+        /// 100 + x + y): the terrain (Kennziffer 10) is checked, stations 5 to 10 every 2,5 m, 4 m
+        /// left and right; the project's cross-section exchange file then holds the three stations,
         /// horizon 10 at each with its points on the terrain (height 110 + station - offset) from
         /// offset -4 to 4, the first renamed to the start point A, and the global horizon 10 in the
         /// layout names.
@@ -85,7 +85,7 @@ namespace Program.Tests
                 Named<DevExpress.XtraTab.XtraTabControl>(panel, "tabControlStations").SelectedIndex = 1;
                 Named<TextEdit>(panel, "textEditStartStation").EditValue = 5d;
                 Named<TextEdit>(panel, "textEditEndStation").EditValue = 10d;
-                Named<TextEdit>(panel, "textEditInterval").EditValue = 5d;
+                Named<TextEdit>(panel, "textEditInterval").EditValue = 2.5d;
                 Named<TextEdit>(panel, "textEditLeftDistance").EditValue = "4";
                 Named<TextEdit>(panel, "textEditRightDistance").EditValue = "4";
                 Assert.Empty(Dialogs.Answer(Named<SimpleButton>(panel, "simpleButtonOK").PerformClick));
@@ -95,9 +95,9 @@ namespace Program.Tests
                 ds.ReadXmlSchema(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "config", "QuerprofilSchnittstelle.xsd"));
                 ds.ReadXml(written);
                 var stations = ds.Tables["Station"].Rows.Cast<DataRow>().ToDictionary(r => (int)r["Station_Id"], r => (double)r["Stationswert"]);
-                Assert.Equal(new[] { 5.0, 10.0 }, stations.Values.OrderBy(v => v));
+                Assert.Equal(new[] { 5.0, 7.5, 10.0 }, stations.Values.OrderBy(v => v));
                 var horizonRows = ds.Tables["Horizont"].Rows.Cast<DataRow>().ToList();
-                Assert.Equal(2, horizonRows.Count);
+                Assert.Equal(3, horizonRows.Count);
                 foreach (var horizon in horizonRows)
                 {
                     Assert.Equal(10, (int)horizon["KZ"]);

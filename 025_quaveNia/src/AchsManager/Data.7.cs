@@ -268,7 +268,7 @@ public sealed partial class Data
             {
 
                 //Hilfsvariablen
-                var filteredRows = Fachkonzept._Instance.createFilteredSortedDataTable(dsNew, "Station", "Achse_Id = " + axisGUID + " AND Stationswert = " + item.StationValue.ToString() + "", "Stationswert", "", null);
+                var filteredRows = Fachkonzept._Instance.createFilteredSortedDataTable(dsNew, "Station", "Achse_Id = " + axisGUID + " AND Stationswert = " + item.StationValue.ToString(System.Globalization.CultureInfo.InvariantCulture) + "", "Stationswert", "", null);
 
                 // A station is matched by axis and station value. A station found again is reused,
                 // not duplicated.
