@@ -152,7 +152,7 @@ namespace Program.Tests
                 Named<ImageComboBoxEdit>(editor, "imageComboBoxEditInput1").EditValue = terrain;
                 Named<ImageComboBoxEdit>(editor, "imageComboBoxEditInput2").EditValue = platform;
                 Named<SimpleButton>(editor, "simpleButtonAdd").PerformClick();
-                Assert.Single(Named<ListBoxControl>(editor, "listBoxControlActions").Items);
+                Assert.Equal("1: Gelände neu | IN: Gelände->Planum", Named<ListBoxControl>(editor, "listBoxControlActions").Items.Cast<object>().Single().ToString());
                 Assert.Empty(Dialogs.Answer(Named<SimpleButton>(editor, "simpleButtonCalculate").PerformClick));
             }
             finally { form.Close(); }

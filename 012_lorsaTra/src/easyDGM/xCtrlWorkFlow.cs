@@ -72,18 +72,22 @@ namespace lorsaTra.easyDGM
                 default: action = new workflowMergeAction(); break;
             }
             action.ActionName = textEditName.Text;
-            // A result of an earlier step is taken over as its connector, so the step reads
-            // what that step calculates.
-            if (imageComboBoxEditInput1.EditValue is dataConnectorHorizons connector1)
-                action.InputConnctor1 = connector1;
-            else
-                action.creatInputConn((isl_interface_dgmHorizon)imageComboBoxEditInput1.EditValue, true);
-            if (imageComboBoxEditInput2.EditValue is dataConnectorHorizons connector2)
-                action.InputConnctor2 = connector2;
-            else
-                action.creatInputConn((isl_interface_dgmHorizon)imageComboBoxEditInput2.EditValue, false);
+            action.InputConnctor1 = InputConnector(imageComboBoxEditInput1.EditValue);
+            action.InputConnctor2 = InputConnector(imageComboBoxEditInput2.EditValue);
             workflowManager.addHorizonNode(action);
             RefreshData();
+        }
+
+        /// <summary>
+        /// A result of an earlier step is taken over as its connector, so the step reads what
+        /// that step calculates; a project horizon is linked by its GUID and name.
+        /// </summary>
+        private static dataConnectorHorizons InputConnector(object value)
+        {
+            if (value is dataConnectorHorizons connector)
+                return connector;
+            var horizon = (isl_interface_dgmHorizon)value;
+            return new dataConnectorHorizons(horizon) { myResultType = HorizonResultType.project, linkHorizonID = horizon.IF_GetGuid(), LinkHorizonnName = horizon.IF_GetPropertyName() };
         }
 
         private void simpleButtonDeleteLast_Click(object sender, EventArgs e)
