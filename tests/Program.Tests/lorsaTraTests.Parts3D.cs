@@ -1,0 +1,88 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The 3D parts' and component types' panels of the main window (012 Bauteile3D,
+    /// IslComponent3D_UI), run from the first-commit handlers that open them.
+    /// </summary>
+    public class lorsaTraParts3DTests : IClassFixture<lorsaTraStart>
+    {
+        private readonly lorsaTraStart _start;
+
+        public lorsaTraParts3DTests(lorsaTraStart start)
+        {
+            _start = start;
+        }
+
+        /// <summary>
+        /// A closed box from (x0, y0, z0) to (x1, y1, z1), its faces turned outwards.
+        /// </summary>
+        private static zalroRia.VolumeObject3D Box(string name, double x0, double y0, double z0, double x1, double y1, double z1)
+        {
+            Func<double, double, double, zalroRia.TriangulationPoint> p = (x, y, z) => new zalroRia.TriangulationPoint(x, y, z);
+            var c = new[] { p(x0, y0, z0), p(x1, y0, z0), p(x1, y1, z0), p(x0, y1, z0), p(x0, y0, z1), p(x1, y0, z1), p(x1, y1, z1), p(x0, y1, z1) };
+            int[][] faces = { new[] { 0, 3, 2 }, new[] { 0, 2, 1 }, new[] { 4, 5, 6 }, new[] { 4, 6, 7 }, new[] { 0, 1, 5 }, new[] { 0, 5, 4 },
+                new[] { 3, 7, 6 }, new[] { 3, 6, 2 }, new[] { 0, 4, 7 }, new[] { 0, 7, 3 }, new[] { 1, 2, 6 }, new[] { 1, 6, 5 } };
+            var volume = new zalroRia.VolumeObject3D { _Name = name };
+            volume._Container.ApplyData(faces.Select(f => new valtenia.VectorGeometry.Triangle(c[f[0]], c[f[1]], c[f[2]])).ToList());
+            return volume;
+        }
+
+        /// <summary>
+        /// The quick quantity list of the volume filter: the areas ticked in its options panel are
+        /// printed, each on a page of its own after the volumes.
+        /// </summary>
+        [Fact]
+        public void QuickQuantityList_TickedAreas_PrintedOnOwnPages()
+        {
+            _start.Open("Mengen", true);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                // The page template that the list reads, made with the program's template editor.
+                var empty = new Root.Reports.Report();
+                RalleVia.pdfTools.SetInstanceNull();
+                RalleVia.pdfTools._Instance.readTemplateFromFile(empty, new Root.Reports.FontDef(empty, Root.Reports.FontDef.StandardFont.Helvetica), RalleVia.garvotor_templateType.menge, out _, out _, out _);
+                var a4 = RalleVia.pdfTools._Instance._A4Page;
+                (a4._StartPrintSpace, a4._EndPrintSpace) = (40, 265.5);
+                a4._Template.addBox(0.5, 10, 10, 190, 277);
+                Directory.CreateDirectory(WelvaNix.Pfade._Instance._KonfigurationspfadMisc);
+                Assert.True(RalleVia.pdfTools._Instance.saveTemplateToFile(WelvaNix.Pfade._Instance._KonfigurationspfadMisc + "\\report_template_ml.xml", out _));
+                RalleVia.pdfTools.SetInstanceNull();
+
+                var type = new solvino.zalroRia.garvotor_ComponentType { Name = "Wand", Description = "Wand", QTORule = new solvino.ComponentQtoRule { Name = "Wand" } };
+                var item = new zalroRia.VolumeObject3DStorageItem(Box("Wand 1", 0, 0, 0, 10, 2, 1)) { ComponentType = type };
+                // The list's file name comes from the hidden string store, which is empty here:
+                // the document folder's path itself gets the extension.
+                string pdf = Path.ChangeExtension(Path.Combine(WelvaNix.Pfade._Instance.GetDocumentPath(false), ""), ".pdf");
+                File.Delete(pdf);
+
+                try
+                {
+                    Dialogs.Answer(() => lorsaTra.IslComponent3D_UI.printQTO(new[] { item }, false), f =>
+                    {
+                        var options = Dialogs.All(f).OfType<lorsaTra.xCtrlQTO_Qick>().SingleOrDefault();
+                        if (options == null) { f.Close(); return; }
+                        Dialogs.Named<DevExpress.XtraEditors.CheckEdit>(options, "checkEditTopArea").Checked = true;
+                        Dialogs.Named<DevExpress.XtraEditors.CheckEdit>(options, "checkEditBaseArea").Checked = true;
+                        Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(options, "butOK").PerformClick();
+                    });
+                }
+                catch (System.ComponentModel.Win32Exception)
+                {
+                    // The list is written first; this machine has no program to show PDFs.
+                }
+                Assert.Equal(3, PdfSharp.Pdf.IO.PdfReader.Open(pdf, PdfSharp.Pdf.IO.PdfDocumentOpenMode.Import).PageCount);
+            }
+            finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
+        }
+    }
+}
