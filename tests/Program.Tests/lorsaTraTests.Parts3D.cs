@@ -84,5 +84,49 @@ namespace Program.Tests
             }
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
+
+        /// <summary>
+        /// The component type management: a type entered with its trade and quantity rule is
+        /// added and kept on OK; opened again on it, its deletion is undone by Abbrechen.
+        /// </summary>
+        [Fact]
+        public void ComponentTypes_NewTypeKept_DeletionCancelled()
+        {
+            var rule = new solvino.ComponentQtoRule { Name = "Mauerwerk" };
+            solvino.ComponentQtoRules._Instance.AddRule(rule);
+            var types = solvino.garvotor_ComponentTypes._Instance;
+            try
+            {
+                Dialogs.Answer(() => lorsaTra.IslComponent3D_UI.manageComponentTypes(null), f =>
+                {
+                    var manager = Dialogs.All(f).OfType<lorsaTra.xCtrlComponentType>().SingleOrDefault();
+                    if (manager == null) { f.Close(); return; }
+                    Dialogs.Named<DevExpress.XtraEditors.TextEdit>(manager, "textEditName").Text = "Mauer";
+                    Dialogs.Named<DevExpress.XtraEditors.TextEdit>(manager, "textEditDescription").Text = "Mauer 24 cm";
+                    Dialogs.Named<DevExpress.XtraEditors.ComboBoxEdit>(manager, "comboGewerk").SelectedItem = solsaBex.garvotor_interface_oberbauten3D_Definition.GewerkTyp.Mauerarbeiten;
+                    Dialogs.Named<DevExpress.XtraEditors.ComboBoxEdit>(manager, "comboRule").SelectedItem = rule;
+                    Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(manager, "butNew").PerformClick();
+                    Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(manager, "butOK").PerformClick();
+                });
+                var type = Assert.Single(types.ComponentTypeList, t => t.Name == "Mauer");
+                Assert.Equal(("Mauer 24 cm", solsaBex.garvotor_interface_oberbauten3D_Definition.GewerkTyp.Mauerarbeiten, rule), (type.Description, type.Gewerk, type.QTORule));
+
+                Dialogs.Answer(() => lorsaTra.IslComponent3D_UI.manageComponentTypes(type), f =>
+                {
+                    var manager = Dialogs.All(f).OfType<lorsaTra.xCtrlComponentType>().SingleOrDefault();
+                    if (manager == null) { f.Close(); return; }
+                    Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(manager, "butDel").PerformClick();
+                    Assert.DoesNotContain(type, types.ComponentTypeList);
+                    Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(manager, "butCancel").PerformClick();
+                });
+                Assert.Contains(type, types.ComponentTypeList);
+            }
+            finally
+            {
+                foreach (var type in types.ComponentTypeList.Where(t => t.Name == "Mauer").ToList())
+                    types.DeleteComponentType(type, out _);
+                solvino.ComponentQtoRules._Instance.DeleteRule(rule);
+            }
+        }
     }
 }
