@@ -128,5 +128,64 @@ namespace Program.Tests
                 solvino.ComponentQtoRules._Instance.DeleteRule(rule);
             }
         }
+
+        /// <summary>
+        /// The base ribbon's polygon slab panel, shown as its ribbon command shows it.
+        /// </summary>
+        private (Form, lorsaTra.Bauteile3D.xCtrlCelingPanel) OpenCeilingPanel()
+        {
+            var button = (DevExpress.XtraBars.BarButtonItem)typeof(lorsaTra.Basis.xRibbonBasis3DKoerper).GetField("butCeiling", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance);
+            button.PerformClick();
+            var form = Application.OpenForms.Cast<Form>().Last(f => Dialogs.All(f).OfType<lorsaTra.Bauteile3D.xCtrlCelingPanel>().Any());
+            return (form, Dialogs.All(form).OfType<lorsaTra.Bauteile3D.xCtrlCelingPanel>().Single());
+        }
+
+        private static zendaZa.CeilingPanel Slab(lorsaTra.Bauteile3D.xCtrlCelingPanel panel)
+        {
+            return (zendaZa.CeilingPanel)typeof(lorsaTra.Bauteile3D.xCtrlCelingPanel).GetField("actPanel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(panel);
+        }
+
+        /// <summary>
+        /// The slab panel's "LV" button: a position of the bill of quantities chosen in the picker
+        /// for the slab's top area is linked to it, and removed again with "OZ entfernen".
+        /// </summary>
+        [Fact]
+        public void SlabPositions_ChosenInPicker_LinkedToTopArea()
+        {
+            _start.Open("Deckenpositionen", true);
+            var lv = sytaTec.Leistungsverzeichnis.Instance;
+            lv.OZMask.Mask = "1122PPPP";
+            var stufe = new sytaTec.PositionStufe { ValueOZ = "02.01.0010", Kurztext = "Deckenschalung", Type = sytaTec.Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.Position, Einheit = solvino.Einheiten.Parse("m2") };
+            Assert.Empty(lv.AddPosition(stufe));
+            var (form, panel) = OpenCeilingPanel();
+            try
+            {
+                Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(panel, "butLV").PerformClick();
+                var window = Application.OpenForms.Cast<Form>().Last(f => Dialogs.All(f).OfType<lorsaTra.Bauteile3D.xCtrlObj3D_LV>().Any());
+                for (int i = 0; i < 10; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(20); }
+                var positions = Dialogs.All(window).OfType<lorsaTra.Bauteile3D.xCtrlObj3D_LV>().Single();
+                var type = Dialogs.Named<DevExpress.XtraEditors.ComboBoxEdit>(positions, "comboPosType");
+                type.SelectedIndex = 1;
+                var select = Dialogs.Named<talneRa.xctrlSelectPosition>(positions, "xctrlSelectPosition1");
+                var grid = Dialogs.All(select).OfType<talneRa.xctrlItemGrid>().First();
+                grid.SelectItems(grid.GetFilteredItems().Where(p => p.ToString() == stufe.ValueOZ).ToList());
+                Assert.Empty(Dialogs.Answer(Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(select, "simpleButtonApply").PerformClick));
+
+                var slab = Slab(panel).getParamBaseDef();
+                Assert.Equal(stufe, Assert.Single(slab.UpperAreaPos));
+                Assert.Empty(slab.volumePos);
+
+                var list = Dialogs.Named<DevExpress.XtraEditors.ListBoxControl>(positions, "listBoxPositions");
+                list.SelectedIndex = 0;
+                Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(positions, "butDelPosition").PerformClick();
+                Assert.Empty(slab.UpperAreaPos);
+                window.Close();
+            }
+            finally
+            {
+                form.Close();
+                lv.Clear();
+            }
+        }
     }
 }
