@@ -187,5 +187,51 @@ namespace Program.Tests
                 lv.Clear();
             }
         }
+
+        /// <summary>
+        /// The slab panel's quantity button: a slab 10 x 5 m, 0.2 m thick, with a top-area and a
+        /// volume position shows each one's comment line and formula line in the quantity preview.
+        /// </summary>
+        [Fact]
+        public void SlabQuantities_ShownInPreview()
+        {
+            _start.Open("Deckenmengen", true);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            var (form, panel) = OpenCeilingPanel();
+            try
+            {
+                // What the panel's pick does: height and thickness read from its fields, then the
+                // picked outline taken over.
+                Dialogs.Named<Control>(panel, "buttonEditAbsolutZ").Text = "3";
+                Dialogs.Named<Control>(panel, "textPanelThickness").Text = "0,2";
+                var heights = new object[] { 0.0, 0.0 };
+                Assert.True((bool)typeof(lorsaTra.Bauteile3D.xCtrlCelingPanel).GetMethod("testBaseData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, heights));
+                var outline = new torvaRel.CommonDataNamedLine { Name = "Decke" };
+                outline.AddPoint(0, 0, 0, 0); outline.AddPoint(10, 0, 0, 0); outline.AddPoint(10, 5, 0, 0); outline.AddPoint(0, 5, 0, 0);
+                outline.Close();
+                var slab = Slab(panel);
+                slab.CreateBorders(outline, (double)heights[0], (double)heights[1]);
+                slab.getParamBaseDef().UpperAreaPos.Add(new sytaTec.PositionStufe { ValueOZ = "02.01.0010", Kurztext = "Schalung", Type = sytaTec.Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.Position, Einheit = solvino.Einheiten.Parse("m2") });
+                slab.getParamBaseDef().volumePos.Add(new sytaTec.PositionStufe { ValueOZ = "02.01.0020", Kurztext = "Beton", Type = sytaTec.Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.Position, Einheit = solvino.Einheiten.Parse("m3") });
+                Dialogs.Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditName").Text = "Decke EG";
+
+                Dialogs.Answer(Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(panel, "butQuantity").PerformClick, f => f.DialogResult = DialogResult.OK);
+                var window = Application.OpenForms.Cast<Form>().Last(f => Dialogs.All(f).OfType<lorsaTra.Bauteile3D.xCtrlQuantityPreView>().Any());
+                string[] lines = Dialogs.Named<DevExpress.XtraEditors.MemoEdit>(window, "memoEditQuantities").Lines;
+                window.Close();
+                // The formulas' text comes from the hidden string store (empty here), so only the
+                // comment lines and the units are checked.
+                Assert.Equal(4, lines.Length);
+                Assert.Equal(("Decke EG top area R1", "Decke EG Deckel"), (lines[0].Trim(), lines[2]));
+                Assert.EndsWith(" m2", lines[1]);
+                Assert.EndsWith(" m3", lines[3]);
+            }
+            finally
+            {
+                form.Close();
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
