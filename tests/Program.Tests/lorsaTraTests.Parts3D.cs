@@ -233,5 +233,66 @@ namespace Program.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        /// <summary>
+        /// A wall of the compound window ("Wand zusammensetzen"), its panel button pressed: the
+        /// fixed base panel and a panel entered in the panels dialog are handed to the wall, which
+        /// is divided into its panel segments.
+        /// </summary>
+        [Fact]
+        public void WallPanels_Entered_WallDividedIntoSegments()
+        {
+            _start.Open("Wandpaneele", true);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            var ribbonButton = (DevExpress.XtraBars.BarButtonItem)typeof(lorsaTra.Basis.xRibbonBasis3DKoerper).GetField("butWallByElements", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance);
+            ribbonButton.PerformClick();
+            var form = Application.OpenForms.Cast<Form>().Single(f => Dialogs.All(f).OfType<lorsaTra.Basis.xCtrlCompoundVolumes>().Any());
+            try
+            {
+                var compound = Dialogs.All(form).OfType<lorsaTra.Basis.xCtrlCompoundVolumes>().Single();
+                void AddPart(string button, string height, string partButton, Action<lorsaTra.Bauteile3D.xCtrlPanels> panels)
+                {
+                    var handled = new HashSet<Form>();
+                    Dialogs.Answer(Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(compound, button).PerformClick, f =>
+                    {
+                        if (f is DevExpress.XtraEditors.XtraMessageBoxForm) { f.DialogResult = DialogResult.Yes; return; }
+                        var wallPanels = Dialogs.All(f).OfType<lorsaTra.Bauteile3D.xCtrlPanels>().FirstOrDefault();
+                        if (wallPanels != null) { if (handled.Add(f)) panels(wallPanels); return; }
+                        var part = Dialogs.All(f).OfType<lorsaTra.Bauteile3D.xCtrl3DPart>().FirstOrDefault();
+                        if (part == null) { f.Close(); return; }
+                        if (!handled.Add(f)) return;
+                        Dialogs.Named<DevExpress.XtraEditors.TextEdit>(part, "textEditLength").Text = "4";
+                        Dialogs.Named<DevExpress.XtraEditors.TextEdit>(part, "textEditWidth").Text = "0,3";
+                        Dialogs.Named<DevExpress.XtraEditors.TextEdit>(part, "textEditHeight").Text = height;
+                        f.BeginInvoke((Action)Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(part, partButton).PerformClick);
+                    });
+                }
+                AddPart("butFoundation", "0,5", "butCreate", null);
+                AddPart("butWall", "2", "butBucket", panels =>
+                {
+                    void Enter(string name, string height, bool isFix)
+                    {
+                        Dialogs.Named<DevExpress.XtraEditors.TextEdit>(panels, "textEditName").Text = name;
+                        Dialogs.Named<DevExpress.XtraEditors.TextEdit>(panels, "textEditHeight").Text = height;
+                        Dialogs.Named<DevExpress.XtraEditors.CheckEdit>(panels, "checkEditFix").Checked = isFix;
+                        Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(panels, "butNew").PerformClick();
+                    }
+                    Enter("Sockel", "0,5", true);
+                    Enter("Paneel", "0,5", false);
+                    Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(panels, "butOK").PerformClick();
+                });
+
+                var wall = Assert.IsType<zendaZa.WallElement>(zendaZa.TC_3Dparts.ActCompound.ListOfObjects.Last());
+                Assert.Equal(new[] { "Sockel", "Paneel" }, wall.panels.Select(p => p.ObjectName));
+                // Two segments of 4 x 0.3 x 0.5 m instead of the one body of 4 x 0.3 x 2 m.
+                Assert.Equal(new[] { 0.6, 0.6 }, wall.getVolumes().Select(v => Math.Round(v.CalculateAndSetVolume(true), 3)));
+            }
+            finally
+            {
+                form.Close();
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
