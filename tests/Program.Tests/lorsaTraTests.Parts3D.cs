@@ -294,5 +294,51 @@ namespace Program.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        /// <summary>
+        /// The base ribbon's parametric line: a line picked in the main view, its second heights
+        /// set to an absolute level, becomes a parametric line of the current line group whose
+        /// vertices carry the height above the line.
+        /// </summary>
+        [Fact]
+        public void ParametricLine_PickedLineWithAbsoluteLevel_AddedToGroup()
+        {
+            _start.Open("Parametrisch", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            var line = new torvaRel.CommonDataNamedLine { Name = "Mauerkrone" };
+            line.AddPoint(0, 0, 100, 0); line.AddPoint(20, 0, 100, 0); line.AddPoint(20, 10, 101, 0);
+            var source = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource;
+            var lines = source.CurrentLineGroup = source.GetStandardLinegroup();
+            lines.LineList.Add(line);
+            ixderen.LineDataFunctions.baseModuleLineTool._Instance.RefreshNodeData();
+            var ribbonButton = (DevExpress.XtraBars.BarButtonItem)typeof(lorsaTra.Basis.xRibbonBasis3DKoerper).GetField("barButtonParametric", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance);
+            ribbonButton.PerformClick();
+            var form = Application.OpenForms.Cast<Form>().Last(f => Dialogs.All(f).OfType<lorsaTra.xCtrlParametricLine>().Any());
+            var panel = Dialogs.All(form).OfType<lorsaTra.xCtrlParametricLine>().Single();
+            try
+            {
+                lorsaTraTests.ClickInMainView(_start, () =>
+                {
+                    caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+                    for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(panel, "butPickLine").PerformClick();
+                }, 10, 0);
+                Dialogs.Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditValue").Text = "102,5";
+                Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(panel, "butAbsolut").PerformClick();
+                Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(panel, "butCreate").PerformClick();
+
+                var parametric = Assert.Single(lines.LineList.OfType<torvaRel.garvotorParametricLine>());
+                Assert.Equal("Mauerkrone", parametric.Name);
+                Assert.Equal(new[] { 2.5, 2.5, 1.5 }, parametric.VertexList.Cast<torvaRel.garvotorParametricLineVertex>().Select(v => Math.Round(v.getHight(), 3)));
+                Assert.Equal(new[] { 0.0, 20.0, 30.0 }, parametric.VertexList.Cast<torvaRel.garvotorParametricLineVertex>().Select(v => v.station));
+            }
+            finally
+            {
+                form.Close();
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
