@@ -146,6 +146,24 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// What the slab panel's pick does: height 3 and thickness 0.2 read from its fields, then a
+        /// picked outline 10 x 5 m taken over.
+        /// </summary>
+        private static zendaZa.CeilingPanel SlabOutline(lorsaTra.Bauteile3D.xCtrlCelingPanel panel)
+        {
+            Dialogs.Named<Control>(panel, "buttonEditAbsolutZ").Text = "3";
+            Dialogs.Named<Control>(panel, "textPanelThickness").Text = "0,2";
+            var heights = new object[] { 0.0, 0.0 };
+            Assert.True((bool)typeof(lorsaTra.Bauteile3D.xCtrlCelingPanel).GetMethod("testBaseData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, heights));
+            var outline = new torvaRel.CommonDataNamedLine { Name = "Decke" };
+            outline.AddPoint(0, 0, 0, 0); outline.AddPoint(10, 0, 0, 0); outline.AddPoint(10, 5, 0, 0); outline.AddPoint(0, 5, 0, 0);
+            outline.Close();
+            var slab = Slab(panel);
+            slab.CreateBorders(outline, (double)heights[0], (double)heights[1]);
+            return slab;
+        }
+
+        /// <summary>
         /// The slab panel's "LV" button: a position of the bill of quantities chosen in the picker
         /// for the slab's top area is linked to it, and removed again with "OZ entfernen".
         /// </summary>
@@ -201,17 +219,7 @@ namespace Program.Tests
             var (form, panel) = OpenCeilingPanel();
             try
             {
-                // What the panel's pick does: height and thickness read from its fields, then the
-                // picked outline taken over.
-                Dialogs.Named<Control>(panel, "buttonEditAbsolutZ").Text = "3";
-                Dialogs.Named<Control>(panel, "textPanelThickness").Text = "0,2";
-                var heights = new object[] { 0.0, 0.0 };
-                Assert.True((bool)typeof(lorsaTra.Bauteile3D.xCtrlCelingPanel).GetMethod("testBaseData", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(panel, heights));
-                var outline = new torvaRel.CommonDataNamedLine { Name = "Decke" };
-                outline.AddPoint(0, 0, 0, 0); outline.AddPoint(10, 0, 0, 0); outline.AddPoint(10, 5, 0, 0); outline.AddPoint(0, 5, 0, 0);
-                outline.Close();
-                var slab = Slab(panel);
-                slab.CreateBorders(outline, (double)heights[0], (double)heights[1]);
+                var slab = SlabOutline(panel);
                 slab.getParamBaseDef().UpperAreaPos.Add(new sytaTec.PositionStufe { ValueOZ = "02.01.0010", Kurztext = "Schalung", Type = sytaTec.Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.Position, Einheit = solvino.Einheiten.Parse("m2") });
                 slab.getParamBaseDef().volumePos.Add(new sytaTec.PositionStufe { ValueOZ = "02.01.0020", Kurztext = "Beton", Type = sytaTec.Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.Position, Einheit = solvino.Einheiten.Parse("m3") });
                 Dialogs.Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditName").Text = "Decke EG";
@@ -319,12 +327,12 @@ namespace Program.Tests
             var panel = Dialogs.All(form).OfType<lorsaTra.xCtrlParametricLine>().Single();
             try
             {
-                lorsaTraTests.ClickInMainView(_start, () =>
+                Assert.Empty(Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, () =>
                 {
                     caltaBex.projectManagermentInterface.PerformGraphicRefresh();
                     for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
                     Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(panel, "butPickLine").PerformClick();
-                }, 10, 0);
+                }, 10, 0)));
                 Dialogs.Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditValue").Text = "102,5";
                 Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(panel, "butAbsolut").PerformClick();
                 Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(panel, "butCreate").PerformClick();
@@ -333,6 +341,46 @@ namespace Program.Tests
                 Assert.Equal("Mauerkrone", parametric.Name);
                 Assert.Equal(new[] { 2.5, 2.5, 1.5 }, parametric.VertexList.Cast<torvaRel.garvotorParametricLineVertex>().Select(v => Math.Round(v.getHight(), 3)));
                 Assert.Equal(new[] { 0.0, 20.0, 30.0 }, parametric.VertexList.Cast<torvaRel.garvotorParametricLineVertex>().Select(v => v.station));
+            }
+            finally
+            {
+                form.Close();
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+
+        /// <summary>
+        /// The slab panel's side bulge: a line across the slab at x = 4 cuts off the base border's
+        /// part beyond it, which is lowered to the level entered.
+        /// </summary>
+        [Fact]
+        public void SideBulge_LineAcrossSlab_BaseLowered()
+        {
+            _start.Open("Aufbuchtung", true);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            var line = new torvaRel.CommonDataNamedLine { Name = "Kante" };
+            line.AddPoint(4, 0, 0, 0); line.AddPoint(4, 5, 0, 0);
+            var (form, panel) = OpenCeilingPanel();
+            try
+            {
+                var slab = SlabOutline(panel);
+                Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(panel, "butSideBulge").PerformClick();
+                var window = Application.OpenForms.Cast<Form>().Last(f => Dialogs.All(f).OfType<lorsaTra.Bauteile3D.xCtrlSideBulge>().Any());
+                var bulge = Dialogs.All(window).OfType<lorsaTra.Bauteile3D.xCtrlSideBulge>().Single();
+                Dialogs.Named<DevExpress.XtraEditors.TextEdit>(bulge, "textEditZ").Text = "2,5";
+                // The line as the panel's pick gives it: a second graphic selection in one test
+                // process takes no click (the parametric line test picks in the graphic).
+                typeof(lorsaTra.Bauteile3D.xCtrlSideBulge).GetField("line1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(bulge, line.CreateArcPolyline3D(5, 0.02, false));
+                Assert.Empty(Dialogs.Answer(Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(bulge, "butCreate").PerformClick));
+
+                var ceiling = (zendaZa.Parameter_Ceiling)slab.getParamBaseDef();
+                var sideBulge = Assert.Single(ceiling.SideBulgeList);
+                Assert.Equal(("Volume1", 30.0, 0.3), (sideBulge.SubObjectName, Math.Round(sideBulge.BaseArea(), 3), Math.Round(sideBulge.Height, 3)));
+                Assert.All(ceiling.BorderLineBase.PL.Where(p => p.X > 4.001), p => Assert.Equal(2.5, p.Z, 3));
+                Assert.All(ceiling.BorderLineBase.PL.Where(p => p.X < 3.999), p => Assert.Equal(2.8, p.Z, 3));
+                // The slab panel's list of side bulges is refreshed through the dialog's event.
+                Assert.Equal(sideBulge, Dialogs.Named<DevExpress.XtraEditors.ComboBoxEdit>(panel, "comboSideBulges").Properties.Items.Cast<object>().Single());
             }
             finally
             {
