@@ -28,7 +28,7 @@ namespace lorsaTra
         {
             Name = "xCtrlQTO_Qick";
             Width = 300;
-            Height = 290;
+            Height = 240;
             QTO_Parameter = new zendaZa.isl_QTO_quickParam();
             dateEditPrint.DateTime = QTO_Parameter.printDate;
             // The list of actions is printed in the list by OZ only.

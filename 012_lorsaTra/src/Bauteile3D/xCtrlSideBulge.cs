@@ -23,7 +23,7 @@ namespace lorsaTra.Bauteile3D
         private readonly SimpleButton butLine1 = new SimpleButton { Name = "butLine1", Text = "Linie 1", Dock = DockStyle.Left, Width = 110 };
         private readonly SimpleButton butLine2 = new SimpleButton { Name = "butLine2", Text = "Linie 2", Dock = DockStyle.Left, Width = 110 };
         private readonly PanelControl panelButtons = new PanelControl { Dock = DockStyle.Top, Height = 34, Name = "panelButtons" };
-        private readonly SimpleButton butCreate = new SimpleButton { Name = "butCreate", Text = "Körper erzeugen", Dock = DockStyle.Right, Width = 90 };
+        private readonly SimpleButton butCreate = new SimpleButton { Name = "butCreate", Text = "Körper erzeugen", Dock = DockStyle.Right, Width = 120 };
         private readonly SimpleButton butClose = new SimpleButton { Name = "butClose", Text = "OK", Dock = DockStyle.Right, Width = 90 };
 
         private readonly CeilingPanel parentPanel;
