@@ -369,9 +369,15 @@ namespace Program.Tests
                 var window = Application.OpenForms.Cast<Form>().Last(f => Dialogs.All(f).OfType<lorsaTra.Bauteile3D.xCtrlSideBulge>().Any());
                 var bulge = Dialogs.All(window).OfType<lorsaTra.Bauteile3D.xCtrlSideBulge>().Single();
                 Dialogs.Named<DevExpress.XtraEditors.TextEdit>(bulge, "textEditZ").Text = "2,5";
-                // The line as the panel's pick gives it: a second graphic selection in one test
-                // process takes no click (the parametric line test picks in the graphic).
-                typeof(lorsaTra.Bauteile3D.xCtrlSideBulge).GetField("line1", BindingFlags.NonPublic | BindingFlags.Instance).SetValue(bulge, line.CreateArcPolyline3D(5, 0.02, false));
+                var source = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource;
+                (source.CurrentLineGroup = source.GetStandardLinegroup()).LineList.Add(line);
+                ixderen.LineDataFunctions.baseModuleLineTool._Instance.RefreshNodeData();
+                Assert.Empty(Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, () =>
+                {
+                    caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+                    for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(bulge, "butLine1").PerformClick();
+                }, 4, 2.5)));
                 Assert.Empty(Dialogs.Answer(Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(bulge, "butCreate").PerformClick));
 
                 var ceiling = (zendaZa.Parameter_Ceiling)slab.getParamBaseDef();
