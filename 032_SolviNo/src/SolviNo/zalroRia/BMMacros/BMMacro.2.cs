@@ -670,7 +670,7 @@ namespace solvino.zalroRia.BMMacros
 				// Special characters in the name are replaced before it is used, so the name is
 				// safe to refer to inside formulas. The Guid is set before the macro is checked,
 				// so an invalid call still throws without a macro assigned.
-				this._name = System.Text.RegularExpressions.Regex.Replace(name, BmMacro.Expression.SpecialCharsRegex, "Replacement string");
+				this._name = System.Text.RegularExpressions.Regex.Replace(name, "[" + System.Text.RegularExpressions.Regex.Escape(BmMacro.Expression.SpecialChars) + "]", "Replacement string");
 				this.Guid = System.Guid.NewGuid();
 				bool result;
 				if (!(result = (macro != null)))
