@@ -1,0 +1,88 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The log list of the main window (012 ReusableLogList), shown by the macro manager when a
+    /// tool macro is imported.
+    /// </summary>
+    public class lorsaTraBaseLogTests : IClassFixture<lorsaTraStart>
+    {
+        private readonly lorsaTraStart _start;
+
+        public lorsaTraBaseLogTests(lorsaTraStart start)
+        {
+            _start = start;
+        }
+
+        private static T Get<T>(Type type, object target, string field) => (T)type.GetField(field, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(target);
+
+        /// <summary>
+        /// The macro manager, opened from the base module's ribbon, imports a tool macro file into
+        /// a new macro: its variable, points and area become an expression, points and a volume,
+        /// and the log of the formulas' conversion is listed.
+        /// </summary>
+        [Fact]
+        public void MacroManager_ToolMacroImported_ConversionLogListed()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                _start.Open("Makro", true);
+                var tool = new zendeRa.garvotorProfileMacro();
+                Assert.True(tool.addVariable("Breite", 2.5, out string msg), msg);
+                Assert.True(tool.addPointByName("P1", "Breite", "-1", tool.GetPointByName("Startpunkt")));
+                Assert.True(tool.addPointByName("P2", "0", "-1", tool.GetPointByName("P1")));
+                Assert.True(tool.addPart("Schicht", new[] { "Startpunkt", "P1", "P2" }.Select(tool.GetPointByName).ToList(), System.Drawing.Color.Gray));
+                string file = Path.Combine(_start.Dir, "Mulde.makro");
+                Assert.True(zendeRa.macroManager._Instance.SaveData(file, tool));
+
+                var button = Get<DevExpress.XtraBars.BarButtonItem>(typeof(lorsaTra.Basis.xRibbonBasis3DKoerper), lorsaTra.Basis.xRibbonBasis3DKoerper._Instance, "barButtonItemBMMakroVerwalten");
+                lorsaTra.Basis.BMMacros.xctrlBMMacroManager manager = null;
+                string[] listed = null;
+                Exception fault = null;
+                var shown = Dialogs.Answer(button.PerformClick, f =>
+                {
+                    if (f.GetType().FullName.EndsWith("CommonDialog+DialogForm")) { Dialogs.EnterFile(file)(f); return; }
+                    var log = Dialogs.All(f).OfType<DevExpress.XtraEditors.ListBoxControl>().SingleOrDefault();
+                    if (f.Text == "Protokoll" && log != null) listed = log.Items.Cast<string>().ToArray();
+                    var opened = Dialogs.All(f).OfType<lorsaTra.Basis.BMMacros.xctrlBMMacroManager>().SingleOrDefault();
+                    if (opened == null) { f.Close(); return; }
+                    if (manager != null) return;
+                    manager = opened;
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        // A fault of the import is raised after the manager is closed.
+                        try { Get<DevExpress.XtraBars.BarButtonItem>(opened.GetType(), opened, "barButtonItemImportBTM").PerformClick(); }
+                        catch (Exception ex) { fault = ex; }
+                        f.Close();
+                    }));
+                });
+
+                if (fault != null) throw new Exception("Import failed", fault);
+                Assert.Contains("Makroverwaltung|", shown);
+                Assert.Contains("Protokoll|", shown);
+                // The store of hidden texts is empty, so the pattern that finds a formula's names
+                // matches at every place, and each place of P1's and P2's formulas is listed.
+                Assert.Equal(new[] { "Error: P1", "Error: P2" }, listed.Distinct());
+
+                var macro = Get<solvino.zalroRia.BMMacros.BmMacro>(manager.GetType(), manager, "_bmMacro");
+                var station = macro.Stations.Values.Single();
+                Assert.Equal(new[] { "Schicht" }, macro.Volumes.Values.Select(v => v.Name));
+                Assert.Contains(station.Expressions.Keys, e => e.Name == "Breite");
+                var p2 = station.GetPoint(macro.PointIdentities.Values.Single(p => p.Name == "P2"), new solvino.zalroRia.BMMacros.BmMacro.DefaultVariableContext(macro));
+                Assert.Equal((2.5, -2.0), (Math.Round(p2.X, 6), Math.Round(p2.Y, 6)));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+    }
+}
