@@ -120,16 +120,15 @@ namespace solvino.zalroRia
             double stepHeight,
             int iteration)
         {
-            // Fixed options for stepped heaps: left offset, global mode from the lower edge, no
+            // Fixed options for stepped heaps: offset to the inside of the clockwise outline (right), global mode from the lower edge, no
             // reduction, and no custom export or mesh validator.
             var paras = new OffsetOptions(
-                 direction: HorizontalOffsetDirection.Left, 
+                 direction: HorizontalOffsetDirection.Right, 
                  mode: OffsetMode.Global, 
                  height: baseHeight, 
                  pointSnappingDistance: pointSnapping.SnappingDistance, 
                  reduction: OffsetReduction.None,
                  pointReductionDelta: 0.1,
-                 selfIntersectionDistance: 2,
                  clippingFactor: 0.001
                  );
             // The offset is materialised once because it is enumerated both for the top borders

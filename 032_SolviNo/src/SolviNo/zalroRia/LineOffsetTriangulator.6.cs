@@ -110,9 +110,9 @@ namespace solvino.zalroRia
                 }
             }
             /// <summary>
-            /// The segments after this one, up to the end.
+            /// The segments after this one, up to the end (on a closed line, up to this one).
             /// </summary>
-            public IEnumerable<Segment> EnumerateFront() => EnumerateToEnd().Skip(1);
+            public IEnumerable<Segment> EnumerateFront() => EnumerateToEnd().Skip(1).TakeWhile(s => s != this);
             public IEnumerable<Segment> EnumerateToStart()
             {
                 yield return this;

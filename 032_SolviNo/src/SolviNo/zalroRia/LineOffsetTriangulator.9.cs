@@ -117,9 +117,11 @@ public static partial class LineOffsetTriangulator
                                     tuple => tuple.s,                    // create groups of triangles that share one edge each
                                     Edge.TwoWayEquality);                // ignoring edge direction
         var hashedCuts2 = cuts.SelectMany(c => c.CutsWithOthers).Concat(cuts.SelectMany(c => c.Cuts)).ToHashSet(Edge.TwoWayEquality);  // all real cutting edges
-        // Only triangles that touch an edge of the source line are kept. Parts lying only across
-        // other pieces of the band are dropped.
-        var remainingStuff = usedEdges.SelectMany(e => lookup3[e]).ToList();                                                            // select triangles connected via edge
+        // Triangles reached from the source line through shared edges that are no real cut are
+        // kept. Parts lying beyond a cut, across other pieces of the band, are dropped.
+        var remainingStuff = new List<Triangle>();                                                                                      // select triangles connected via edge
+        var front = new Queue<Edge>(usedEdges);
+        while (front.Count > 0) foreach (var t in lookup3[front.Dequeue()].Where(t => !remainingStuff.Contains(t))) { remainingStuff.Add(t); foreach (var e in t.Edges.Where(e => !hashedCuts2.Contains(e))) front.Enqueue(e); }
         var hashedTriangles = remainingStuff.ToHashSet(Triangle.ExactTriangleEquality);                                                 // by most successfull filtering method by far ... remove triangles by unique attribute
 
         foreach (var c in cuts)
