@@ -26,7 +26,8 @@ namespace Program.Tests
 
         /// <summary>
         /// A closed clockwise rectangle 20 m x 10 m at height 100 is picked as the heap's foot,
-        /// slope 45°, layers 1 m: Create stores five layers, the heap rises to a ridge at 105,
+        /// slope 45°, layers 1 m: Create stores five layers of the heap component type, the heap
+        /// rises to a ridge at 105,
         /// and its first layer is the closed body between the rectangle and the 18 m x 8 m one
         /// at 101 (1/6·(200 + 4·171 + 144) = 171.33 m³).
         /// </summary>
@@ -55,6 +56,7 @@ namespace Program.Tests
                 Dialogs.Answer(Named<SimpleButton>(panel, "butCreate").PerformClick);
                 var added = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Except(before).Select(v => v.VolumeObject3D).ToList();
                 Assert.Equal(5, added.Count);
+                Assert.All(added, v => Assert.Equal("Humus (Erdreich)", v.ComponentType.Name));
                 Assert.Equal(105.0, added.Max(v => v._Container.PointList.Max(p => p.Z)), 3);
                 var first = added.Single(v => v._Name == "Halde_Iteration_1");
                 Assert.True(solvino.zalroRia.MeshMedic.IsClosed(first._Container.EnumerateAllTriangles()));

@@ -2,13 +2,17 @@ using System;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using zendaZa;
+using zendaZa.garvotor_bauabschnitte;
+using zendaZa.isl_bauabschnitte;
 
 namespace lorsaTra.Basis
 {
     /// <summary>
     /// Heap management (021 constructionHeap): a closed line picked in the graphic is the foot of
     /// the heap; with the entered slope angle and layer thickness Create builds the heap's layers
-    /// (LineOffsetTriangulator.TriangulateHeapsIterative) and stores them as volumes.
+    /// (LineOffsetTriangulator.TriangulateHeapsIterative) of the heap component type, stores them
+    /// as volumes and, as a heap part area (Bauabschnitt_Heap), in the current main group of the
+    /// construction stages, where the construction filter takes heaps as source and target.
     /// </summary>
     public class xCltrlCreateHeap : DevExpress.XtraEditors.XtraUserControl
     {
@@ -31,6 +35,7 @@ namespace lorsaTra.Basis
             var images = garvotor_Imagemanagement.Management._Instance;
             butPickLine.ImageOptions.Image = images.GetImage("Pick_Area", true, 24, 24);
             butCreate.ImageOptions.Image = images.GetImage("Check_All", true, 24, 24);
+            heap.ComponentType = solvino.zalroRia.garvotor_ComponentType.GetTypeHeap();
             textEditName.Text = heap.HeapName;
             spinEditSlopeAngle.Value = (decimal)heap.SlopeAngle;
             spinEditThickness.Value = (decimal)heap.Thickness;
@@ -52,7 +57,9 @@ namespace lorsaTra.Basis
             heap.HeapName = textEditName.Text;
             heap.SlopeAngle = (double)spinEditSlopeAngle.Value;
             heap.Thickness = (double)spinEditThickness.Value;
-            heap.CreateHeap();
+            var heapArea = new Bauabschnitt_Heap(heap);
+            heapArea.CreateVolumes();
+            BauabschnittModul._Instance.CurrentMainGroup?.AddHeap(heapArea);
             VolumeObjectStorage.Default.AddVolumeObjectRange(heap.Volumes, true, null);
             ixderen.baseModuleInterface._Instance.RefreshBufferedNodes();
         }
