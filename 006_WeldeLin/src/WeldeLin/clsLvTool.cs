@@ -147,9 +147,9 @@ namespace WeldeLin
                 }
             }
 
-            // The result has one entry per distinct number, because addOZ skips keys already in
-            // tempDict. The same list is written to usedOZ and returned.
-            usedOZ = tempDict.Values.ToList();
+            // One entry per distinct number, because addOZ skips keys already in tempDict. They are
+            // added to usedOZ, which holds the numbers of the modules asked before, and it is returned.
+            usedOZ.AddRange(tempDict.Values);
 
             return usedOZ;
         }

@@ -1,0 +1,79 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using System.Threading;
+using DevExpress.XtraBars;
+using Xunit;
+
+namespace Program.Tests
+{
+    /// <summary>
+    /// The sewer module's OZ in use (006 clsLvTool.getUsedOZ), as the sewer ribbon's line spaces
+    /// window lists them.
+    /// </summary>
+    public class lorsaTraSewerOzTests : IClassFixture<lorsaTraStart>
+    {
+        private readonly lorsaTraStart _start;
+
+        public lorsaTraSewerOzTests(lorsaTraStart start)
+        {
+            _start = start;
+        }
+
+        /// <summary>
+        /// A pipe given its own OZ: the sewer ribbon's "Zeilenbereiche" lists that OZ, and no
+        /// error box comes up while the sewer tables are read for their OZ.
+        /// </summary>
+        [Fact]
+        public void LineSpaces_ListPipeOz()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            _start.Open("KanalOZ", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyKM);
+            var sewer = global::WeldeLin.WeldeLin.Get();
+            sewer.iniData(true);
+            var pipe = WeldeLinTests.Pipe(WeldeLinTests.Manhole("S1", 0, 100), WeldeLinTests.Manhole("S2", 30, 99.7));
+            pipe.setIndividualOZByType(pipe.Nummer, global::WeldeLin.isl_mengenTypen.Rohr, "01.06.0010");
+            var lv = sytaTec.Leistungsverzeichnis.Instance;
+            try
+            {
+                lv.OZMask.Mask = "1122PPPP";
+                Assert.Empty(lv.AddPosition(new sytaTec.PositionStufe { ValueOZ = "01.06.0010", Kurztext = "Rohr", Type = sytaTec.Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.Position, Einheit = solvino.Einheiten.Parse("m") }));
+                var button = (BarButtonItem)typeof(lorsaTra.xRibbonEasyKM_Kanal).GetField("but_LineSpaces", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lorsaTra.xRibbonEasyKM_Kanal._Instance);
+                var listed = new List<string>();
+                var errors = new List<string>();
+                string title = null;
+                Dialogs.Answer(button.PerformClick, f =>
+                {
+                    if (!(f is lorsaTra.xFrmLineSpacesOZ dialog))
+                    {
+                        // The question whether to start without line spaces is answered Yes; any
+                        // other box (an error) is kept with its text and closed.
+                        var yes = Dialogs.All(f).OfType<DevExpress.XtraEditors.SimpleButton>().FirstOrDefault(b => b.Text == "Yes");
+                        if (yes != null) yes.PerformClick();
+                        else { errors.Add(string.Join("|", Dialogs.All(f).Select(c => c.Text))); f.Close(); }
+                        return;
+                    }
+                    if (title != null) return;
+                    title = f.Text;
+                    var view = (DevExpress.XtraGrid.Views.Grid.GridView)dialog.Controls.Find("gridOZ", true).OfType<DevExpress.XtraGrid.GridControl>().Single().MainView;
+                    listed.AddRange(Enumerable.Range(0, view.RowCount).Select(i => (string)view.GetRowCellValue(i, view.Columns[0])));
+                    f.BeginInvoke((Action)Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(dialog, "butClose").PerformClick);
+                });
+                Assert.NotNull(title);
+                Assert.Empty(errors);
+                Assert.Contains("01.06.0010", listed);
+            }
+            finally
+            {
+                lv.Clear();
+                lv.OZMask.Mask = "";
+                sewer.clearAllData(true);
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
+    }
+}
