@@ -75,5 +75,41 @@ namespace Program.Tests
                 Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        /// <summary>
+        /// The sewer ribbon's "delete LV positions" for those no longer in the bill: of a pipe
+        /// position row's OZ, the one in the bill stays and the one not in it is blanked, as is a
+        /// pipe's own OZ not in the bill.
+        /// </summary>
+        [Fact]
+        public void DeleteLvPositions_OnlyThoseNotInBill()
+        {
+            _start.Open("KanalOZLoeschen", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyKM);
+            var sewer = global::WeldeLin.WeldeLin.Get();
+            sewer.iniData(true);
+            var pipe = WeldeLinTests.Pipe(WeldeLinTests.Manhole("S1", 0, 100), WeldeLinTests.Manhole("S2", 30, 99.7));
+            pipe.setIndividualOZByType(pipe.Nummer, global::WeldeLin.isl_mengenTypen.Rohr, "01.07.0099");
+            var row = sewer.dtPositions.Rows[0];
+            row["OZ"] = "01.07.0010";
+            row["OZ_Einbau"] = "01.07.0098";
+            var lv = sytaTec.Leistungsverzeichnis.Instance;
+            try
+            {
+                lv.OZMask.Mask = "1122PPPP";
+                Assert.Empty(lv.AddPosition(new sytaTec.PositionStufe { ValueOZ = "01.07.0010", Kurztext = "Rohr", Type = sytaTec.Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.Position, Einheit = solvino.Einheiten.Parse("m") }));
+                var button = (BarButtonItem)typeof(lorsaTra.xRibbonEasyKM_Kanal).GetField("butDelLvPos", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lorsaTra.xRibbonEasyKM_Kanal._Instance);
+                Dialogs.Answer(button.PerformClick);
+                Assert.Equal("01.07.0010|", row["OZ"] + "|" + row["OZ_Einbau"]);
+                Assert.Equal("", pipe.OzList.Single().OZ);
+            }
+            finally
+            {
+                row["OZ"] = row["OZ_Einbau"] = "";
+                lv.Clear();
+                lv.OZMask.Mask = "";
+                sewer.clearAllData(true);
+            }
+        }
     }
 }
