@@ -101,8 +101,8 @@ namespace Program.Tests
             {
                 if (f is lorsaTra.xFrmLineSpacesOZ dialog)
                 {
-                    // Its load reads the OZ in use from every module, whose error messages it shows
-                    // (the sewer module's); the steps start once it has loaded.
+                    // Its load reads the OZ in use from every module and may show messages; the steps
+                    // start once it has loaded.
                     if (started || Application.OpenForms.Cast<Form>().Any(o => o.Visible && o is XtraMessageBoxForm)) return;
                     started = true;
                     f.BeginInvoke((Action)(() =>
