@@ -120,9 +120,20 @@ public static partial class LineOffsetTriangulator
         // Triangles reached from the source line through shared edges that are no real cut are
         // kept. Parts lying beyond a cut, across other pieces of the band, are dropped.
         var remainingStuff = new List<Triangle>();                                                                                      // select triangles connected via edge
-        var front = new Queue<Edge>(usedEdges);
         var reached = new HashSet<Triangle>();
-        while (front.Count > 0) foreach (var t in lookup3[front.Dequeue()].Where(reached.Add).ToList()) { remainingStuff.Add(t); foreach (var e in t.Edges.Where(e => !hashedCuts2.Contains(e))) front.Enqueue(e); }
+        var front = new Queue<Edge>(usedEdges);
+        while (front.Count > 0)
+        {
+            foreach (var t in lookup3[front.Dequeue()])
+            {
+                if (!reached.Add(t))
+                    continue;
+                remainingStuff.Add(t);
+                foreach (var e in t.Edges)
+                    if (!hashedCuts2.Contains(e))
+                        front.Enqueue(e);
+            }
+        }
         var hashedTriangles = remainingStuff.ToHashSet(Triangle.ExactTriangleEquality);                                                 // by most successfull filtering method by far ... remove triangles by unique attribute
 
         foreach (var c in cuts)
