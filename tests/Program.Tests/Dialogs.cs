@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 
 namespace Program.Tests
@@ -57,6 +58,9 @@ namespace Program.Tests
 
         /// <summary>The first control of the type with the name, inside the parent.</summary>
         internal static T Named<T>(Control parent, string name) where T : Control => All(parent).OfType<T>().First(c => c.Name == name);
+
+        /// <summary>The value of the owner's instance field of that name, public or not.</summary>
+        internal static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
 
         /// <summary>The control and every control inside it.</summary>
         internal static IEnumerable<Control> All(Control control)

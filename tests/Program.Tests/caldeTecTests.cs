@@ -6,6 +6,7 @@ using evlero;
 using LineConstructionProto;
 using torvaRel;
 using Xunit;
+using static Program.Tests.Dialogs;
 
 namespace Program.Tests
 {
@@ -112,10 +113,6 @@ namespace Program.Tests
             }
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
 
         /// <summary>
         /// Job 4: in the line factory's point-group mode a line is made through the points of the

@@ -6,6 +6,7 @@ using System.Windows.Forms;
 using evsaRia;
 using Microsoft.Win32;
 using Xunit;
+using static Program.Tests.Dialogs;
 
 namespace Program.Tests
 {
@@ -143,10 +144,6 @@ namespace Program.Tests
             Assert.Equal(project, again._Projektpfad);
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
 
         /// <summary>
         /// Runs a button's or ribbon command's handler as its click does, answering the message boxes

@@ -38,7 +38,7 @@ namespace Program.Tests
         /// <summary>Clicks the ribbon's command held in the given field.</summary>
         private static void Click(object ribbon, string field)
         {
-            ((BarItem)ribbon.GetType().GetField(field, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(ribbon)).PerformClick();
+            Field<BarItem>(ribbon, field).PerformClick();
         }
 
         private T Docked<T>() where T : Control => _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<T>().Single();

@@ -22,10 +22,6 @@ namespace Program.Tests
             _start = start;
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
 
         /// <summary>
         /// The construction-stage ribbon's "Varianten-Vorlagen": a template named and given two

@@ -38,11 +38,6 @@ namespace Program.Tests
             return zendaZa.VolumeObjectStorage.Default.VolumeObjects.Single(v => v.VolumeObject3D == volume);
         }
 
-        private static BarButtonItem ManagementButton(lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter management, string name)
-        {
-            return (BarButtonItem)typeof(lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(management);
-        }
-
         /// <summary>
         /// Volume management "remove columns": of a volume carrying a user property "Menge", the
         /// property is checked in the picker and OK pressed: the volume no longer carries it.
@@ -57,7 +52,7 @@ namespace Program.Tests
             var management = lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Current;
             try
             {
-                var shown = Dialogs.Answer(ManagementButton(management, "barButtonDelCols").PerformClick, f =>
+                var shown = Dialogs.Answer(Field<BarButtonItem>(management, "barButtonDelCols").PerformClick, f =>
                 {
                     var picker = Dialogs.All(f).OfType<lorsaTra.Basis.Filter.UI.PopUps.xctrlPropertyPicker>().FirstOrDefault();
                     if (picker == null) { f.Close(); return; }
@@ -90,7 +85,7 @@ namespace Program.Tests
             {
                 var grid = Dialogs.All(management).OfType<lorsaTra.Basis.Filter.UI.xctrlVolumeObject3DFilterGrid>().Single();
                 grid.SelectVolumeObjectItems(new[] { item });
-                ManagementButton(management, "barButtonAddPropCategory").PerformClick();
+                Field<BarButtonItem>(management, "barButtonAddPropCategory").PerformClick();
                 var form = Application.OpenForms.Cast<Form>().Single(f => Dialogs.All(f).OfType<lorsaTra.xctrlAddPropertyCategory>().Any());
                 Application.DoEvents();
                 var panel = Dialogs.All(form).OfType<lorsaTra.xctrlAddPropertyCategory>().Single();

@@ -7,6 +7,7 @@ using System.Threading;
 using System.Windows.Forms;
 using lorsaTra.Basis.Filter.UI;
 using Xunit;
+using static Program.Tests.Dialogs;
 
 namespace Program.Tests
 {
@@ -49,10 +50,6 @@ namespace Program.Tests
             return xctrlVolumeObjectFilter.Current;
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
 
         /// <summary>
         /// "Verschiebung in Z-Richtung" of the volume management: the shift typed into its dialog

@@ -22,24 +22,6 @@ namespace Program.Tests
             _start = start;
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
-
-        /// <summary>
-        /// A closed box from (x0, y0, z0) to (x1, y1, z1), its faces turned outwards.
-        /// </summary>
-        private static zalroRia.VolumeObject3D Box(string name, double x0, double y0, double z0, double x1, double y1, double z1)
-        {
-            Func<double, double, double, zalroRia.TriangulationPoint> p = (x, y, z) => new zalroRia.TriangulationPoint(x, y, z);
-            var c = new[] { p(x0, y0, z0), p(x1, y0, z0), p(x1, y1, z0), p(x0, y1, z0), p(x0, y0, z1), p(x1, y0, z1), p(x1, y1, z1), p(x0, y1, z1) };
-            int[][] faces = { new[] { 0, 3, 2 }, new[] { 0, 2, 1 }, new[] { 4, 5, 6 }, new[] { 4, 6, 7 }, new[] { 0, 1, 5 }, new[] { 0, 5, 4 },
-                new[] { 3, 7, 6 }, new[] { 3, 6, 2 }, new[] { 0, 4, 7 }, new[] { 0, 7, 3 }, new[] { 1, 2, 6 }, new[] { 1, 6, 5 } };
-            var volume = new zalroRia.VolumeObject3D { _Name = name };
-            volume._Container.ApplyData(faces.Select(f => new valtenia.VectorGeometry.Triangle(c[f[0]], c[f[1]], c[f[2]])).ToList());
-            return volume;
-        }
 
         /// <summary>
         /// A line through the given points in the line group of that name, which becomes the
@@ -71,7 +53,7 @@ namespace Program.Tests
         {
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
             _start.Open("Abrechnung", true);
-            foreach (var body in new[] { Box("Aushub", 0, 0, 0, 4, 4, 1), Box("Nachbar", 10, 0, 0, 14, 4, 1) })
+            foreach (var body in new[] { lorsaTraBase3DTests.Box("Aushub", 0, 0, 0, 4, 4, 1), lorsaTraBase3DTests.Box("Nachbar", 10, 0, 0, 14, 4, 1) })
             {
                 body.ComponentType = new solvino.zalroRia.garvotor_ComponentType { Category = solvino.ComponentTypeCategories.Erdbau };
                 zendaZa.VolumeObjectStorage.Default.AddVolumeObject(body);
@@ -108,9 +90,9 @@ namespace Program.Tests
         public void CutOnOther_CuttingBodyChosen_PartInsideRemoved()
         {
             _start.Open("Verschnitt", true);
-            var body = Box("Platte", 0, 0, 0, 10, 10, 1);
+            var body = lorsaTraBase3DTests.Box("Platte", 0, 0, 0, 10, 10, 1);
             zendaZa.VolumeObjectStorage.Default.AddVolumeObject(body);
-            zendaZa.VolumeObjectStorage.Default.AddVolumeObject(Box("Schnitt", 5, -1, -1, 15, 11, 2));
+            zendaZa.VolumeObjectStorage.Default.AddVolumeObject(lorsaTraBase3DTests.Box("Schnitt", 5, -1, -1, 15, 11, 2));
             var items = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Where(v => v.VolumeObject3D == body).ToList();
 
             lorsaTra.IslComponent3D_UI.CutOnOther(items);
@@ -132,7 +114,7 @@ namespace Program.Tests
         public void StampOut_LineGroup_InnerPartNewBody()
         {
             _start.Open("Stempel", true);
-            var body = Box("Platte", 0, 0, 0, 10, 10, 1);
+            var body = lorsaTraBase3DTests.Box("Platte", 0, 0, 0, 10, 10, 1);
             zendaZa.VolumeObjectStorage.Default.AddVolumeObject(body);
             Line("Stempel", "Stempel", -1, -1, 5, -1, 5, 11, -1, 11, -1, -1);
             Line("Stempel", "Offen", 0, 20, 10, 20);

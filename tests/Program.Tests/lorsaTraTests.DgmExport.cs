@@ -34,11 +34,6 @@ namespace Program.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
         }
 
-        private static BarButtonItem Button(object ribbon, string name)
-        {
-            return (BarButtonItem)ribbon.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(ribbon);
-        }
-
         /// <summary>
         /// easyAM "DGM-Export" on the selected axis (20 m long, through a terrain with height
         /// 100 + x + y): the terrain (Kennziffer 10) is checked, stations 5 to 10 every 2,5 m, 4 m
@@ -78,7 +73,7 @@ namespace Program.Tests
             {
                 // As the main window's start after a granted licence takes over the opened project.
                 _start.Call("loadProjectData");
-                Button(lorsaTra.xRibbonEasyAM_Achsen._Instance, "barButtonItemExportDGMToQP").PerformClick();
+                Field<BarButtonItem>(lorsaTra.xRibbonEasyAM_Achsen._Instance, "barButtonItemExportDGMToQP").PerformClick();
                 var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.xctrlExportDGMHorizons>().Single();
                 var horizons = Named<CheckedListBoxControl>(panel, "checkedListBoxControlHorizons");
                 horizons.SetItemChecked(horizons.Items.Cast<CheckedListBoxItem>().ToList().FindIndex(i => i.Value == dgm), true);
@@ -142,7 +137,7 @@ namespace Program.Tests
             _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM);
             var terrain = NewDgm("Gelände", 0, 10, 100);
             var platform = NewDgm("Planum", 2, 8, 102);
-            Button(lorsaTra.xRibbonEasyDGM_Horizonte._Instance, "barButtonItemWorkflowErdbau").PerformClick();
+            Field<BarButtonItem>(lorsaTra.xRibbonEasyDGM_Horizonte._Instance, "barButtonItemWorkflowErdbau").PerformClick();
             var form = Application.OpenForms.Cast<Form>().Single(f => All(f).OfType<lorsaTra.easyDGM.xCtrlWorkFlow>().Any());
             try
             {

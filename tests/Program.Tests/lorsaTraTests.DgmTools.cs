@@ -9,6 +9,7 @@ using bridaVik.DataStructures;
 using DevExpress.XtraEditors;
 using GeometrieManager;
 using Xunit;
+using static Program.Tests.Dialogs;
 
 namespace Program.Tests
 {
@@ -39,7 +40,6 @@ namespace Program.Tests
             return dgm;
         }
 
-        private static T Field<T>(object owner, string name) => (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
 
         /// <summary>
         /// The cut ribbon's billing-area report: its panel shows the billing areas of the current

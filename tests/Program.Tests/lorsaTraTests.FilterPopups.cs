@@ -43,11 +43,6 @@ namespace Program.Tests
             }).ToArray();
         }
 
-        private static BarButtonItem ManagementButton(lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter management, string name)
-        {
-            return (BarButtonItem)typeof(lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(management);
-        }
-
         /// <summary>
         /// Volume management "reduce points": a closed box 10 x 10 x 2 whose top is meshed on a 5 x 5
         /// point grid (54 triangles) is reduced with the parameter popup's defaults (its Ok): the
@@ -92,7 +87,7 @@ namespace Program.Tests
             {
                 var grid = Dialogs.All(management).OfType<lorsaTra.Basis.Filter.UI.xctrlVolumeObject3DFilterGrid>().Single();
                 grid.SelectVolumeObjectItems(new[] { item });
-                var shown = Dialogs.Answer(ManagementButton(management, "barButtonItemReducePoints").PerformClick, f =>
+                var shown = Dialogs.Answer(Field<BarButtonItem>(management, "barButtonItemReducePoints").PerformClick, f =>
                 {
                     var panel = Dialogs.All(f).OfType<lorsaTra.Common.TriangulationEditor.xctrlPointReductionParams>().FirstOrDefault();
                     if (panel == null) { f.Close(); return; }
@@ -169,7 +164,7 @@ namespace Program.Tests
                 {
                     caltaBex.projectManagermentInterface.PerformGraphicRefresh();
                     for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(50); }
-                    ManagementButton(management, "barButtonItemEmbankmentOnLine").PerformClick();
+                    Field<BarButtonItem>(management, "barButtonItemEmbankmentOnLine").PerformClick();
                 }, 10, 0);
                 popup = Application.OpenForms.Cast<Form>().Single(f => Dialogs.All(f).OfType<lorsaTra.Basis.Filter.UI.PopUps.xctrlEmbankmentOnLine>().Any());
                 var panel = Dialogs.All(popup).OfType<lorsaTra.Basis.Filter.UI.PopUps.xctrlEmbankmentOnLine>().Single();
@@ -205,7 +200,7 @@ namespace Program.Tests
                 var view = Named<DevExpress.XtraGrid.GridControl>(grid, "volumeObjectGridControl");
                 Assert.Subset(((IList)view.DataSource).Cast<zalroRia.VolumeObject3DStorageItem>().ToHashSet(), items.ToHashSet());
                 grid.SelectVolumeObjectItems(new[] { items[1] });
-                ManagementButton(management, "barButtonVisibilityToSelection").PerformClick();
+                Field<BarButtonItem>(management, "barButtonVisibilityToSelection").PerformClick();
                 Assert.Equal(new[] { items[1] }, ((IList)view.DataSource).Cast<zalroRia.VolumeObject3DStorageItem>());
             }
             finally { management.ParentForm.Close(); }
@@ -277,7 +272,7 @@ namespace Program.Tests
                 grid.SelectVolumeObjectItems(new[] { item });
                 GeometrieManager.GeoExtents before = null, turned = null;
                 int drawn = 0;
-                var shown = Dialogs.Answer(ManagementButton(management, "barButtonEdgeView").PerformClick, f =>
+                var shown = Dialogs.Answer(Field<BarButtonItem>(management, "barButtonEdgeView").PerformClick, f =>
                 {
                     var view = Dialogs.All(f).OfType<lorsaTra.xCtrlView3DLine>().FirstOrDefault();
                     if (view == null) { f.Close(); return; }

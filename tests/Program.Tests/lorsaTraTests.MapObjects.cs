@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using Xunit;
+using static Program.Tests.Dialogs;
 
 namespace Program.Tests
 {
@@ -21,11 +22,6 @@ namespace Program.Tests
             _start = start;
         }
 
-        private static BarButtonItem Button(object ribbon, string name)
-        {
-            return (BarButtonItem)ribbon.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(ribbon);
-        }
-
         /// <summary>
         /// The ribbon's "BIM-Koordinaten": the values entered in its window are, after OK, the
         /// project's BIM coordinate system, which the CPIXML export's BIM offset reads.
@@ -35,7 +31,7 @@ namespace Program.Tests
         {
             System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
             _start.Open("BIM", true);
-            Button(lorsaTra.xRibbonBasisEbenenverwaltung._Instance, "BasisEbenenBIMKoordinaten").PerformClick();
+            Field<BarButtonItem>(lorsaTra.xRibbonBasisEbenenverwaltung._Instance, "BasisEbenenBIMKoordinaten").PerformClick();
             var form = Application.OpenForms.OfType<garvotorForm>().Last(f => Dialogs.All(f).OfType<lorsaTra.xCtrlBimCoordSys>().Any());
             Dialogs.Named<SpinEdit>(form, "spinEditX").Value = 512345.5m;
             Dialogs.Named<SpinEdit>(form, "spinEditY").Value = 5432100.25m;
@@ -110,7 +106,7 @@ namespace Program.Tests
                 var info = WelvaNix.Projekt._Instance._Projektinformationen;
                 info._ProjektBaustelleInformationen.EPSG = "25832";
                 info._MapServiceWMS = new zendaZa.garvotor_wms.MapService { URL = url, Land = "Bayern", Layer = "by_dop20c" };
-                var shown = LoadMap(Button(lorsaTra.Basis.xRibbonBasisImportExport._Instance, "barButtonItemWMSKarte"), "Luftbild");
+                var shown = LoadMap(Field<BarButtonItem>(lorsaTra.Basis.xRibbonBasisImportExport._Instance, "barButtonItemWMSKarte"), "Luftbild");
 
                 Assert.Equal(new[] { "WMS-Hintergrundkarte: Bayern|" }, shown);
                 var request = Assert.Single(requests);
@@ -144,7 +140,7 @@ namespace Program.Tests
                 site._CoordinateSystemEnum = WelvaNix.coordSystem.UTM_System;
                 site._CoordinateStripe = 32;
                 site.PredecimalNorth = 7;
-                var shown = LoadMap(Button(lorsaTra.Basis.xRibbonBasisImportExport._Instance, "barButtonItemOSMKarte"), "Stadtplan");
+                var shown = LoadMap(Field<BarButtonItem>(lorsaTra.Basis.xRibbonBasisImportExport._Instance, "barButtonItemOSMKarte"), "Stadtplan");
                 System.IO.File.Delete(services);
 
                 Assert.Equal(new[] { "OSM-Karte|" }, shown);
@@ -174,7 +170,7 @@ namespace Program.Tests
                 var style = ObreDex.StyleManagement._Instance.AddNewSurfaceStyle(ObreDex.FlaecheFuellung.Farbe, System.Drawing.Color.Gray, System.Drawing.Drawing2D.HatchStyle.Cross, "Pflaster grau");
 
                 string[] rows = null;
-                Dialogs.Answer(Button(lorsaTra.xRibbonBasisEbenenverwaltung._Instance, "ButBoqStyleCode").PerformClick, form =>
+                Dialogs.Answer(Field<BarButtonItem>(lorsaTra.xRibbonBasisEbenenverwaltung._Instance, "ButBoqStyleCode").PerformClick, form =>
                 {
                     var editor = Dialogs.All(form).OfType<lorsaTra.xCtrlBoqCodeStyleConnection>().FirstOrDefault();
                     if (editor == null) { form.Close(); return; }

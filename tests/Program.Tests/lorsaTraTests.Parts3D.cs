@@ -22,20 +22,6 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// A closed box from (x0, y0, z0) to (x1, y1, z1), its faces turned outwards.
-        /// </summary>
-        private static zalroRia.VolumeObject3D Box(string name, double x0, double y0, double z0, double x1, double y1, double z1)
-        {
-            Func<double, double, double, zalroRia.TriangulationPoint> p = (x, y, z) => new zalroRia.TriangulationPoint(x, y, z);
-            var c = new[] { p(x0, y0, z0), p(x1, y0, z0), p(x1, y1, z0), p(x0, y1, z0), p(x0, y0, z1), p(x1, y0, z1), p(x1, y1, z1), p(x0, y1, z1) };
-            int[][] faces = { new[] { 0, 3, 2 }, new[] { 0, 2, 1 }, new[] { 4, 5, 6 }, new[] { 4, 6, 7 }, new[] { 0, 1, 5 }, new[] { 0, 5, 4 },
-                new[] { 3, 7, 6 }, new[] { 3, 6, 2 }, new[] { 0, 4, 7 }, new[] { 0, 7, 3 }, new[] { 1, 2, 6 }, new[] { 1, 6, 5 } };
-            var volume = new zalroRia.VolumeObject3D { _Name = name };
-            volume._Container.ApplyData(faces.Select(f => new valtenia.VectorGeometry.Triangle(c[f[0]], c[f[1]], c[f[2]])).ToList());
-            return volume;
-        }
-
-        /// <summary>
         /// The quick quantity list of the volume filter: the areas ticked in its options panel are
         /// printed, each on a page of its own after the volumes.
         /// </summary>
@@ -59,7 +45,7 @@ namespace Program.Tests
                 RalleVia.pdfTools.SetInstanceNull();
 
                 var type = new solvino.zalroRia.garvotor_ComponentType { Name = "Wand", Description = "Wand", QTORule = new solvino.ComponentQtoRule { Name = "Wand" } };
-                var item = new zalroRia.VolumeObject3DStorageItem(Box("Wand 1", 0, 0, 0, 10, 2, 1)) { ComponentType = type };
+                var item = new zalroRia.VolumeObject3DStorageItem(lorsaTraBase3DTests.Box("Wand 1", 0, 0, 0, 10, 2, 1)) { ComponentType = type };
                 // The list's file name comes from the hidden string store, which is empty here:
                 // the document folder's path itself gets the extension.
                 string pdf = Path.ChangeExtension(Path.Combine(WelvaNix.Pfade._Instance.GetDocumentPath(false), ""), ".pdf");

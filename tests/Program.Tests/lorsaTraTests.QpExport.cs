@@ -31,11 +31,6 @@ namespace Program.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
         }
 
-        private static BarButtonItem Button(object ribbon, string name)
-        {
-            return (BarButtonItem)ribbon.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(ribbon);
-        }
-
         /// <summary>A new project with the terrain module and a horizon over a 10 m square at height 100.</summary>
         private dgmHorizon NewHorizon(string project)
         {
@@ -72,7 +67,7 @@ namespace Program.Tests
             caltaBex.projectManagermentUI._Instance.CallReloadLinegroup();
             torvaRel.CommonDataLineTool.UpdateProjectDataNodes();
 
-            Button(lorsaTra.xRibbonEasyDGM_Horizonte._Instance, "barButtonItemAddLineToDGM").PerformClick();
+            Field<BarButtonItem>(lorsaTra.xRibbonEasyDGM_Horizonte._Instance, "barButtonItemAddLineToDGM").PerformClick();
             try
             {
                 var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.Basis.xctrlLinienhoeheAusDGM>().Single();
@@ -138,7 +133,7 @@ namespace Program.Tests
                 File.WriteAllText(Path.Combine(project._Projektpfad, "AM_" + project._Projektinformationen._Projektbezeichnung + "_0.xml"), "<eqp_data_recipient>" + rows + "</eqp_data_recipient>");
 
                 List<string> offered = null;
-                var shown = Dialogs.Answer(Button(lorsaTra.xRibbonEasyAM_Achsen._Instance, "iBreitenEasyQPAM").PerformClick, f =>
+                var shown = Dialogs.Answer(Field<BarButtonItem>(lorsaTra.xRibbonEasyAM_Achsen._Instance, "iBreitenEasyQPAM").PerformClick, f =>
                 {
                     if (!(f is lorsaTra.xFormEasyAMSelectSoilHorizon)) { f.Close(); return; }
                     var combo = Named<ComboBoxEdit>(f, "comboBoxEditHorizont");

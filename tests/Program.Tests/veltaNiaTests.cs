@@ -12,6 +12,7 @@ using System.Threading;
 using System.Windows.Forms;
 using ObreDex;
 using Xunit;
+using static Program.Tests.Dialogs;
 
 namespace Program.Tests
 {
@@ -27,10 +28,6 @@ namespace Program.Tests
             return dir;
         }
 
-        private static T Field<T>(object owner, string name)
-        {
-            return (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public).GetValue(owner);
-        }
 
         /// <summary>
         /// Job 1: in the style manager a line and a surface style are made with its New button,
