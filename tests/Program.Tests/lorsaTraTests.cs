@@ -177,6 +177,18 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// Job 2: the main graphic view fills the window between the ribbon and the status bar, so the
+        /// ribbon's page tabs stay free for the mouse.
+        /// </summary>
+        [Fact]
+        public void MainView_FillsSpaceBetweenRibbonAndStatusBar()
+        {
+            var view = _start.Field<Control>("xctrlMainView");
+            Assert.Equal(_start.Field<RibbonControl>("ribbonControl").Bottom, view.Top);
+            Assert.Equal(_start.Field<RibbonStatusBar>("ribbonStatusBar").Top, view.Bottom);
+        }
+
+        /// <summary>
         /// Job 2: selecting a page of a module's category docks that module's object panel on the left.
         /// </summary>
         [Fact]

@@ -260,6 +260,10 @@ namespace DevExpress.XtraBars.Ribbon
                 if (l?.Item == null) continue;
                 var v = l.Item.CreateView(l, ViewKind.Bar);
                 v.Alignment = ToolStripItemAlignment.Right;
+                // They stay on the strip (the pages overflow first) and show their caption: the program's icons
+                // are blank placeholders.
+                v.Overflow = ToolStripItemOverflow.Never;
+                v.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
                 header.Items.Add(v);
             }
             header.Visible = headersMode != ShowPageHeadersMode.Hide || header.Items.Count > pages.Count;
