@@ -26,10 +26,10 @@ namespace Program.Tests
             Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
         }
 
-        /// <summary>A volume between a terrain at 100 and a plane at 102, as a stored volume item.</summary>
+        /// <summary>A volume between a terrain at 100 and a plane at 102, as a stored volume item (in the open project where none is named).</summary>
         private zalroRia.VolumeObject3DStorageItem NewVolume(string project)
         {
-            _start.Open(project, true);
+            if (project != null) _start.Open(project, true);
             _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM);
             GeoExtents3D Square(double z) { var e = new GeoExtents3D(); e.ExtendByCoord(0, 0, z); e.ExtendByCoord(10, 10, z); return e; }
             var ground = InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(100), "Urgelände", "11", 0, 0, true);
@@ -63,6 +63,36 @@ namespace Program.Tests
                 });
                 Assert.Equal("Eigenschaften auswählen|", shown.Single());
                 Assert.False(item.TryGetProperty(menge, out _));
+            }
+            finally { management.ParentForm.Close(); }
+        }
+        /// <summary>
+        /// Volume management "Werte invertieren (ausgewählt)": two volumes are selected, the menu
+        /// item is chosen from the grid's context menu on a "Draw 2D" cell and the question
+        /// answered Yes: both volumes' values are flipped.
+        /// </summary>
+        [Fact]
+        public void InvertSelectedBoolValues_BothFlipped()
+        {
+            var items = new[] { NewVolume("VolumenInvertieren"), NewVolume(null) };
+            items[1].Draw2D = !items[0].Draw2D;
+            Dialogs.Answer(Field<BarButtonItem>(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance, "barButtonItemVerwalten").PerformClick);
+            var management = lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Current;
+            try
+            {
+                var grid = Dialogs.All(management).OfType<lorsaTra.Basis.Filter.UI.xctrlVolumeObject3DFilterGrid>().Single();
+                grid.SelectVolumeObjectItems(items);
+                var view = Field<DevExpress.XtraGrid.Views.Grid.GridView>(grid, "volumeObjectGridView");
+                DevExpress.Utils.Menu.DXPopupMenu menu = null;
+                view.PopupMenuShowing += (s, e) => menu = e.Menu;
+                var table = Dialogs.All(grid).OfType<DataGridView>().Single();
+                var cell = table.GetCellDisplayRectangle(table.Columns.Cast<DataGridViewColumn>().Single(c => c.HeaderText == "Draw 2D").Index, view.GetSelectedRows()[0], false);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(table, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.X + cell.Width / 2, cell.Y + cell.Height / 2, 0) });
+                var before = items.Select(i => i.Draw2D).ToArray();
+                var shown = Dialogs.Answer(menu.Items["Werte invertieren (ausgewählt)"].PerformClick, f => f.DialogResult = DialogResult.Yes);
+                menu.Hide();
+                Assert.Equal("GARVOTOR Baustellenmanager|2 Eigenschaftswerte der Spalte 'Draw 2D' werden umgedreht.\nSollen diese Aenderungen vorgenommen werden?", shown.Single());
+                Assert.Equal(before.Select(v => !v), items.Select(i => i.Draw2D));
             }
             finally { management.ParentForm.Close(); }
         }

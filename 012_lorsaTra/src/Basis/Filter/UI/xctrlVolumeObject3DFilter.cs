@@ -10,6 +10,6 @@ namespace lorsaTra.Basis.Filter.UI
             Name = "xctrlVolumeObject3DFilter";
         }
 
-        public static string auswahlUmdrehen { get; set; }
+        public static string auswahlUmdrehen => "{0} Eigenschaftswerte der Spalte '{1}' werden umgedreht.\nSollen diese Aenderungen vorgenommen werden?";
     }
 }
