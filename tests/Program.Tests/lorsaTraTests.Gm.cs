@@ -8,7 +8,7 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// easyGM jobs in the main window: the stationed area.
+    /// easyGM jobs in the main window: the stationed area, the area from its triangles.
     /// </summary>
     public partial class lorsaTraTests
     {
@@ -74,6 +74,39 @@ namespace Program.Tests
                 Assert.Equal(80.0, area.CalculatedArea, 2);
             }
             finally { _start.Form.clearControlsDockPanel(false); }
+        }
+
+        /// <summary>
+        /// A GM area of 10 x 6 m picked in the GM panel's tree; its "Flächenberechnung" set to
+        /// "aus Dreiecksvermaschung" in the panel's property grid gives it the area of its two
+        /// triangles, 60 m².
+        /// </summary>
+        [Fact]
+        public void Gm_AreaCalculatedFromTriangles()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            _start.Open("Dreiecke", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyGM);
+            var outline = new GeometrieManager.GeoObjectPolyline3D();
+            outline.AddPoint(0, 0, 100); outline.AddPoint(10, 0, 100); outline.AddPoint(10, 6, 100); outline.AddPoint(0, 6, 100);
+            gmObjectArea area = null;
+            Dialogs.Answer(() => area = gmModuleInterface._Instance.IF_CreateArea(outline, "Pflaster", ""));
+            var ribbon = _start.Field<DevExpress.XtraBars.Ribbon.RibbonControl>("ribbonControl");
+            ribbon.SelectedPage = ribbon.PageCategories.GetCategoryByName("easyGM").Pages[0];
+            var panel = lorsaTra.XctrlEasyGMObjektdaten._Instance;
+            Assert.Same(panel, _start.Form._LeftUserControl);
+
+            var tree = Dialogs.Field<DevExpress.XtraTreeList.TreeList>(panel, "treeList");
+            // The panel's tree as the module reloads it; the area's node clicked there.
+            gmModuleUI._Instance.ReloadNodes();
+            tree.FocusedNode = tree.NodesIterator.All.Single(n => n.Tag == area.OwnObjectNode);
+            var grid = Dialogs.All(panel).OfType<DevExpress.XtraVerticalGrid.PropertyGridControl>().Single();
+            var shown = Dialogs.Answer(() => grid.SetCellValue("AreaCalculationMode", 0, gmObjectBase.AreaCalculationModeDef.Triangulation));
+            // The save tells that the area's default name prefixes are longer than 3 characters.
+            Assert.All(shown, s => Assert.StartsWith("Namensvorsilben-Übernahme|", s));
+            Assert.Equal(gmObjectBase.AreaCalculationModeDef.Triangulation, area.AreaCalculationMode);
+            Assert.Equal(2, area.CalculationTriangulation.Groups.GetCompleteTriangleList().Count);
+            Assert.Equal(60.0, area.CalculatedArea, 3);
         }
     }
 }

@@ -134,7 +134,7 @@ namespace callator
             {
                 tmpD11.position = this.LvPosListDirect[0];
             }
-            tmpD11.formula = "D";
+            tmpD11.formula = "83";
             tmpD11.valueList.Add(this.TriangleList[triangleIndex]._len1);
             tmpD11.valueList.Add(this.TriangleList[triangleIndex]._len2);
             tmpD11.valueList.Add(this.TriangleList[triangleIndex]._len3);
@@ -425,7 +425,7 @@ namespace callator
                     lastObj.position = mainPos;
                     lastObj.objectName = fullName;
                     lastObj.description = praeFix + " " + triangleList[i]._triangleName;
-                    lastObj.formula = "D";
+                    lastObj.formula = "83";
                     lastObj.valueList.Add(triangleList[i]._len1);
                     lastObj.valueList.Add(triangleList[i]._len2);
                     lastObj.valueList.Add(triangleList[i]._len3);
@@ -670,7 +670,7 @@ namespace callator
                     objectName = this.fullName
                 };
                 lastObj.description = praeFix + " " + triangleList[i]._triangleName;
-                lastObj.formula = "D";
+                lastObj.formula = "R1";
                 lastObj.valueList.Add(triangleList[i]._len1);
                 lastObj.valueList.Add(triangleList[i]._len2);
                 lastObj.valueList.Add(triangleList[i]._len3);
