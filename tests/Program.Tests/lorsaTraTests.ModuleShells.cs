@@ -15,8 +15,8 @@ namespace Program.Tests
 {
     /// <summary>
     /// Panels of the main window's modules that the ribbons and navigations open: the sewer
-    /// navigation's 3D objects page, the sewer completion grades, the CAD layer view and the
-    /// survey data import's report.
+    /// navigation's 3D objects page, the sewer completion grades, the CAD layer view, the layer
+    /// manager's layer editor and the survey data import's report.
     /// </summary>
     public class lorsaTraModuleShellTests : IClassFixture<lorsaTraStart>
     {
@@ -199,6 +199,53 @@ namespace Program.Tests
                 model.GlobalModelSpace.GetEntityList().Remove(line);
                 model.GlobalLayerCollection.RemoveLayer(layer);
                 model.SetCurrentLayerToFirst();
+            }
+        }
+
+        /// <summary>
+        /// The layer manager (docked as the ribbon's page switch docks it; no page bears the name
+        /// that switch asks for) lists the project's CAD layer; its context menu's "Ändern" shows
+        /// the layer's properties in a dialog, and the selectability set there to false is the
+        /// layer's.
+        /// </summary>
+        [Fact]
+        public void LayerManagerChange_SelectableSetInGrid_SetOnLayer()
+        {
+            _start.Open("Ebenen", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR);
+            var entry = caltaBex.projectCadLayerTool._Instance.GetOrCreateLayer("Bestand", 0);
+            var manager = lorsaTra.xctrlBasisEbenenverwaltung.Instance;
+            _start.Form.addControlToDockPanel("Layer-Objekte", true, manager);
+            var tree = manager.GetMainTreeList();
+            DevExpress.Utils.Menu.DXPopupMenu menu = null;
+            DevExpress.XtraTreeList.PopupMenuShowingEventHandler shows = (s, e) => menu = e.Menu;
+            tree.PopupMenuShowing += shows;
+            try
+            {
+                // The tree is filled as at the end of the start-up after a granted licence.
+                caltaBex.projectManagermentInterface.MainApplicationStartupPhaseActive = false;
+                caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshCompleteNodes();
+                tree.FocusedNode = tree.FindNode(n => (n.Tag as torvaRel.CommonDataObjectNode)?.InternalObject == entry);
+                // Right-clicked on the layer's row, through the rows' own mouse handling.
+                var rows = Dialogs.All(tree).OfType<DataGridView>().Single();
+                var cell = rows.GetCellDisplayRectangle(0, rows.CurrentCell.RowIndex, false);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rows, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.Left + 60, cell.Top + cell.Height / 2, 0) });
+                var shown = Dialogs.Answer(menu.Items.Single(i => i.Caption == "Ändern").PerformClick, f =>
+                {
+                    var grid = Dialogs.All(f).OfType<PropertyGrid>().Single();
+                    var item = grid.SelectedGridItem.Parent.GridItems.Cast<GridItem>().Single(i => i.Label == "IsSelectable");
+                    item.Select();
+                    item.PropertyDescriptor.SetValue(grid.SelectedObject, false);
+                    f.Close();
+                });
+                menu.HidePopup();
+                Assert.Equal(new[] { "Bestand|" }, shown);
+                Assert.False(entry.IsSelectable);
+            }
+            finally
+            {
+                tree.PopupMenuShowing -= shows;
+                caltaBex.projectManagermentInterface.MainApplicationStartupPhaseActive = true;
             }
         }
     }

@@ -734,18 +734,23 @@ namespace DevExpress.XtraTreeList
             {
                 foreach (var n in list)
                 {
-                    if (FilterNode != null) { var fe = new FilterNodeEventArgs(n); FilterNode(this, fe); }
+                    bool filtered = false;
+                    if (FilterNode != null) { var fe = new FilterNodeEventArgs(n); FilterNode(this, fe); filtered = fe.Handled; }
                     if (CustomRowFilter != null)
                     {
                         var ce = new CustomRowFilterEventArgs(n);
                         CustomRowFilter(this, ce);
                         if (ce.Handled && !ce.Visible) continue;
                     }
-                    if (!n.Visible) continue;
+                    // Extended (ParentBranch) mode shows a node that the filter hides as the parent of shown nodes.
+                    bool parentOnly = filtered && !n.Visible && (OptionsFilter.FilterMode == FilterMode.Extended || OptionsFilter.FilterMode == FilterMode.ParentBranch);
+                    if (!n.Visible && !parentOnly) continue;
                     if (ActiveFilterEnabled && filterActive && !keep.Contains(n)) continue;
+                    int at = result.Count;
                     result.Add(n);
                     bool open = n.Expanded || (ActiveFilterEnabled && filterActive && OptionsFilter.ExpandNodesOnFiltering);
                     if (open) Walk(n.Nodes);
+                    if (parentOnly && result.Count == at + 1) result.RemoveAt(at);
                 }
             }
             Walk(nodes);
