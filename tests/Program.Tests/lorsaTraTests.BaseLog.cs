@@ -84,5 +84,59 @@ namespace Program.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        /// <summary>
+        /// The macro manager, opened from the base module's ribbon: its new macro's start point,
+        /// selected in the tree, is renamed in the property grid's row "Idendität"/"Name" (the
+        /// name typed, then Return). A free name is kept; a name with ';' is refused and the name
+        /// stays (Mono's grid drops a refused value without a message).
+        /// </summary>
+        [Fact]
+        public void MacroManager_PointRenamedInGrid_FreeNameKeptSemicolonRefused()
+        {
+            _start.Open("MakroPunkt", true);
+            var button = Dialogs.Field<DevExpress.XtraBars.BarButtonItem>(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance, "barButtonItemBMMakroVerwalten");
+            var names = new System.Collections.Generic.List<string>();
+            bool renaming = false;
+            Exception fault = null;
+            var shown = Dialogs.Answer(button.PerformClick, f =>
+            {
+                var manager = Dialogs.All(f).OfType<lorsaTra.Basis.BMMacros.xctrlBMMacroManager>().SingleOrDefault();
+                if (manager == null) { f.Close(); return; }
+                if (renaming) return;
+                renaming = true;
+                f.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        var macro = Dialogs.Field<solvino.zalroRia.BMMacros.BmMacro>(manager, "_bmMacro");
+                        var tree = Dialogs.Field<DevExpress.XtraTreeList.TreeList>(manager, "treeListMacro");
+                        tree.FocusedNode = tree.NodesIterator.All.Single(n => (n.Tag as solvino.zalroRia.BMMacros.BmMacro.IdentityConstructionPair)?.Identity == macro.Origin);
+                        var grid = Dialogs.All(manager).OfType<PropertyGrid>().Single(g => g.SelectedObject is solvino.zalroRia.BMMacros.BmMacro.IdentityConstructionPair);
+                        foreach (var name in new[] { "Achsmitte", "Achs;mitte" })
+                        {
+                            GridItem root = grid.SelectedGridItem;
+                            while (root.Parent != null) root = root.Parent;
+                            Func<GridItem, System.Collections.Generic.IEnumerable<GridItem>> items = null;
+                            items = g => new[] { g }.Concat(g.GridItems.Cast<GridItem>().SelectMany(items));
+                            var row = items(root).Single(i => i.Label == "Name" && i.Parent.Label == "Idendität");
+                            // The row above, then the name's row is clicked: its editor opens.
+                            row.Parent.Select();
+                            row.Select();
+                            var box = Dialogs.All(grid).OfType<TextBox>().Single();
+                            box.Text = name;
+                            typeof(Control).GetMethod("ProcessDialogKey", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(box, new object[] { Keys.Enter });
+                            names.Add(macro.Origin.Name);
+                        }
+                    }
+                    catch (Exception ex) { fault = ex; }
+                    f.Close();
+                }));
+            });
+
+            if (fault != null) throw new Exception("Rename failed", fault);
+            Assert.Equal(new[] { "Makroverwaltung|" }, shown);
+            Assert.Equal(new[] { "Achsmitte", "Achsmitte" }, names);
+        }
     }
 }

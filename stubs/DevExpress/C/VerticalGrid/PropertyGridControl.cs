@@ -256,7 +256,9 @@ namespace DevExpress.XtraVerticalGrid
         void OnPropertyValueChanged(object s, PropertyValueChangedEventArgs e)
         {
             string name = e.ChangedItem?.PropertyDescriptor?.Name;
-            BaseRow row = name == null ? null : AllRows().FirstOrDefault(r => r.Properties.FieldName == name);
+            // A property of an expanded value is a row of its own, named by the path of field names.
+            for (var p = e.ChangedItem?.Parent; name != null && p?.PropertyDescriptor != null; p = p.Parent) name = p.PropertyDescriptor.Name + "." + name;
+            BaseRow row = name == null ? null : AllRows().FirstOrDefault(r => r.Properties.FieldName == name) ?? new PGridEditorRow(e.ChangedItem.PropertyDescriptor) { Properties = { FieldName = name } };
             object value = e.ChangedItem?.Value;
             if (ValidatingEditor != null)
             {
@@ -454,6 +456,8 @@ namespace DevExpress.XtraVerticalGrid
                 }
                 return inner.ConvertFrom(context, culture, value);
             }
+            public override bool GetPropertiesSupported(ITypeDescriptorContext context) => inner.GetPropertiesSupported(context);
+            public override PropertyDescriptorCollection GetProperties(ITypeDescriptorContext context, object value, Attribute[] attributes) => inner.GetProperties(context, value, attributes);
             public override bool CanConvertTo(ITypeDescriptorContext context, Type destinationType) => inner.CanConvertTo(context, destinationType);
             public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType)
             {

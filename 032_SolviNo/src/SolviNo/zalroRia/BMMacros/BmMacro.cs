@@ -506,14 +506,14 @@ namespace solvino.zalroRia.BMMacros
 
         /// <summary>
         /// Throws when oldName is unknown. The new name is rejected if it is blank or whitespace,
-        /// contains characters matched by Expression.SpecialCharsRegex, or is already used
+        /// contains one of Expression.SpecialChars, or is already used
         /// (case-sensitive).
         /// </summary>
         public bool IsNewPointNameValid(string oldName, string newName)
         {
             if (!this._pointIdentitiesByName.TryGetValue(oldName, out _))
                 throw new InvalidOperationException("Identity can not be found in library");
-            return !(string.IsNullOrWhiteSpace(newName) || Regex.IsMatch(newName, Expression.SpecialCharsRegex) || this._pointIdentitiesByName.ContainsKey(newName));
+            return !(string.IsNullOrWhiteSpace(newName) || Regex.IsMatch(newName, "[" + Regex.Escape(Expression.SpecialChars) + "]") || this._pointIdentitiesByName.ContainsKey(newName));
         }
 
         /// <summary>
