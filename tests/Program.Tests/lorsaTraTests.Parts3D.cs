@@ -380,5 +380,57 @@ namespace Program.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        /// <summary>
+        /// The 3D bodies ribbon's vertical segment, placed singly ("vertical") from a section with
+        /// its pass point at a project point of height 100 picked in the main view: the height
+        /// reference dialog starts on the picked height as the foot, and the part stands there.
+        /// </summary>
+        [Fact]
+        public void VerticalSegment_PlacedAtPickedPoint_StandsAtItsHeight()
+        {
+            _start.Open("Hoehenbezug", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.GetOrCreatePointgroupByName("Aufnahme", "", "").AddNewPointWithPointnumberCheck("1", 10, 20, 100);
+            torvaRel.PointImportTool._Instance.RefreshNodeData();
+            var outline = new GeometrieManager.GeoObjectPolyline();
+            outline.AddPoint(0, 0); outline.AddPoint(0, 1); outline.AddPoint(1, 1); outline.AddPoint(1, 0); outline.AddPoint(0, 0);
+            var section = new zendaZa.isl_ComponentCrossSection { SectionName = "Stuetze", PassPointOne = new GeometrieManager.GeoPoint(0, 0) };
+            section.InnerLineList.Add(outline);
+            // A new configuration folder has no section file: its first reading shows a message.
+            Dialogs.Answer(() => zendaZa.isl_ComponentCrossSections._Instance.AddSection(section));
+            var before = zendaZa.VolumeObjectStorage.Default.VolumeObjects.ToList();
+            ((DevExpress.XtraBars.BarButtonItem)typeof(lorsaTra.Basis.xRibbonBasis3DKoerper).GetField("butVertSeg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance)).PerformClick();
+            var form = Application.OpenForms.Cast<Form>().Last(f => Dialogs.All(f).OfType<lorsaTra.xCtrlVerticalPolyDef>().Any());
+            var panel = Dialogs.All(form).OfType<lorsaTra.xCtrlVerticalPolyDef>().Single();
+            try
+            {
+                Dialogs.Named<DevExpress.XtraEditors.ComboBoxEdit>(panel, "comboProfileType").SelectedItem = section;
+                var shown = Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, () =>
+                {
+                    caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+                    for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(panel, "butSet").PerformClick();
+                }, 10, 20), f =>
+                {
+                    var heights = Dialogs.All(f).OfType<lorsaTra.xCtrlDiffheights>().SingleOrDefault();
+                    if (heights == null) { f.Close(); return; }
+                    f.BeginInvoke((Action)Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(heights, "butOK").PerformClick);
+                });
+                Assert.Equal("Höhenbezug auswählen|", Assert.Single(shown));
+
+                var part = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Except(before).Single().VolumeObject3D;
+                var points = part._Container.PointList;
+                Assert.Equal((10.0, 20.0, 100.0, 105.0), (points.Min(p => p.X), points.Min(p => p.Y), points.Min(p => p.Z), points.Max(p => p.Z)));
+            }
+            finally
+            {
+                form.Close();
+                zendaZa.isl_ComponentCrossSections._Instance.DelSection(section);
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
