@@ -5,7 +5,14 @@ using Xunit;
 
 namespace Program.Tests
 {
-    public partial class WeldeLinTests : IClassFixture<lorlaVexTests.GraphicWindow>
+    /// <summary>
+    /// The sewer and supply-pipe classes pick in the same graphic window: its render loop is ended
+    /// after both.
+    /// </summary>
+    [CollectionDefinition("WeldeLin")]
+    public class WeldeLinCollection : ICollectionFixture<lorlaVexTests.GraphicWindow> { }
+
+    public partial class WeldeLinTests
     {
         /// <summary>
         /// Job 5: the long section between two manholes picked in the 2D graphic opens with the

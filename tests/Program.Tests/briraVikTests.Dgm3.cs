@@ -33,7 +33,6 @@ namespace Program.Tests
             torvaRel.PointImportTool._Instance.RefreshNodeData();
             // The main window makes the ribbon's module current; the graphic's input goes to its views.
             projectManagermentInterface._Instance.UpdateModuleRuntimeState(dgmModuleInterface._Instance);
-            OnlyTheClickingView();
 
             lorlaVexTests.RunWithClicks(dgmModuleUI._Instance.PerformInsertPointInHorizon, 3, 6);
 
@@ -72,7 +71,6 @@ namespace Program.Tests
             object before = ui.GetValue(null);
             ixderen.LineDataFunctions.baseModuleLineEdit._Instance = new ixderen.LineDataFunctions.baseModuleLineEdit();
             ui.SetValue(null, new lorlaVexTests.ProjectUI());
-            OnlyTheClickingView();
             try { lorlaVexTests.RunWithClicks(((System.Windows.Forms.Button)named(overview, "buttonPickBorder")).PerformClick, -2, -2, 18, -2, 18, 18, -2, 18); }
             finally { ixderen.LineDataFunctions.baseModuleLineEdit._Instance = edit; ui.SetValue(null, before); }
             // Opened again for the holes (Mono's WinForms ends all windows after a failed paint, at times while the graphic draws).
@@ -112,18 +110,6 @@ namespace Program.Tests
             Assert.InRange(terrain.InternalPropertyData.Area2D, 399, 401);
             Assert.True(terrain.IF_GetZCoordOnPoint(new GeoPoint3D(8, 8, 0), out double height));
             Assert.Equal(102.0, height, 3);
-        }
-
-        /// <summary>
-        /// The project's graphic keeps the clicking window's view alone: each view refreshes the
-        /// project on its own render task, and two fill a horizon's display list at once (the pit
-        /// test leaves a view without a window).
-        /// </summary>
-        private static void OnlyTheClickingView()
-        {
-            var graphic = projectManagermentInterface._Instance.GraphicConnection;
-            graphic.DataViewList.RemoveAll(v => v.GetGraphicControl()?.FindForm() == null);
-            if (graphic.DataViewList.Count > 0) graphic.CurrentActiveDataView = graphic.DataViewList[0];
         }
     }
 }

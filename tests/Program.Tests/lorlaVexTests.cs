@@ -220,14 +220,18 @@ namespace Program.Tests
             // The view's texts go to a text field, as in the module windows.
             connection.GraphicToUserInterface = new lorlaZa.xctrlGraphicView2D.LocalGraphicWindowInterface2D { ViewWindow = new lorlaZa.xctrlGraphicView2D() };
             _window.Show();
+            // The project's graphic keeps this window's view alone: each view refreshes the project on
+            // its own render task and empties the lists that a pick searches while the other fills
+            // them (a test may leave a view without a window).
+            connection.DataViewList.RemoveAll(v => v.GetGraphicControl()?.FindForm() == null);
+            connection.CurrentActiveDataView = _control.GetDataView();
             // As the main window sets them once its start-up is done.
             lorlaZa.graphicDataSource.ApplicationContextReady = true;
             projectManagermentInterface.MainApplicationStartupPhaseActive = false;
             var view = (lorlaZa.SkiaGraphicDataView)_control.GetDataView();
             projectManagermentInterface._Instance.CurrentMasterProject.ForceRefreshCompleteGraficWithCalculation();
             view.ZoomToExtents(new GeoExtents(new GeoPoint(-10, -20), new GeoPoint(40, 20)));
-            // The zoom runs with the next redraw of the view.
-            for (int i = 0; i < 20; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(50); }
+            WaitDrawn(view);
             try { Clicks(() => view, function, worldXY); }
             finally
             {
@@ -237,6 +241,25 @@ namespace Program.Tests
                 projectManagermentInterface.MainApplicationStartupPhaseActive = true;
                 for (int i = 0; i < 40; i++) { System.Windows.Forms.Application.DoEvents(); Thread.Sleep(50); }
                 _window.Hide();
+            }
+        }
+
+        /// <summary>
+        /// Waits (at most 30 s) until the view's render task has taken the functions queued for its
+        /// next pass (a zoom, the project's refresh, which fills the lists that a pick searches) and
+        /// waits again.
+        /// </summary>
+        internal static void WaitDrawn(lorlaZa.SkiaGraphicDataView view)
+        {
+            const System.Reflection.BindingFlags flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            var skia = typeof(lorlaZa.SkiaGraphicDataView).GetField("_connectedControl", flags).GetValue(view);
+            var queued = (System.Collections.ICollection)skia.GetType().GetField("_functionStackBefore", flags).GetValue(skia);
+            var wait = (ManualResetEventSlim)skia.GetType().GetField("_waitEvent_MainGraphic", flags).GetValue(skia);
+            var waiters = typeof(ManualResetEventSlim).GetProperty("Waiters", flags);
+            for (int i = 0; i < 600 && (queued.Count > 0 || wait.IsSet || (int)waiters.GetValue(wait) == 0); i++)
+            {
+                System.Windows.Forms.Application.DoEvents();
+                Thread.Sleep(50);
             }
         }
 
@@ -256,8 +279,9 @@ namespace Program.Tests
                 {
                     var view = getView();
                     if (view == null) return;
-                    // Each input waits (up to three seconds) until the function waits for it.
-                    var handler = solvino.lorlaZa.InputHandler.InputHandlerInteractive._Instance;
+                    // Each input waits (up to three seconds) until the function waits for it, in the
+                    // handler of the view (a window opened later has a handler of its own).
+                    var handler = (solvino.lorlaZa.InputHandler.InputHandlerInteractive)view.InputHandler;
                     if (moved == 0 && waited++ < 20 && (handler == null || !handler.CurrentState.IsSubfunctionRunnig)) return;
                     waited = 0;
                     if (next >= worldXY.Length)

@@ -28,7 +28,7 @@ namespace Program.Tests
             var x = worldXY.Where((v, i) => i % 2 == 0 && !double.IsNaN(v) && !double.IsInfinity(v)).ToList();
             var y = worldXY.Where((v, i) => i % 2 == 1 && !double.IsNaN(v) && !double.IsInfinity(v)).ToList();
             view.ZoomToExtents(new GeometrieManager.GeoExtents(new GeometrieManager.GeoPoint(x.Min() - 0.3, y.Min() - 0.3), new GeometrieManager.GeoPoint(x.Max() + 0.3, y.Max() + 0.3)));
-            for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+            lorlaVexTests.WaitDrawn(view);
             // Drawn on the UI thread: the view's render task and a module's drawing at once break
             // each other's enumeration.
             bool threads = view.DisableMultiThreading;
