@@ -608,11 +608,14 @@ namespace renreTra.UserInterface
                 }
                 catch
                 {
-                    // Any exception in a pass parks the loop until the next refresh request
-                    // instead of ending the thread, so drawing resumes on the next change. The wait
-                    // stands after the handler: a thread abort (an AppDomain unload) is not
-                    // swallowed by a wait inside it.
+                    // Any exception in a pass ends it without ending the thread, so drawing
+                    // resumes on the next request. The wait stands after the handler: a thread
+                    // abort (an AppDomain unload) is not swallowed by a wait inside it.
                 }
+
+                // A request raised during a failed pass starts the next one, as after a finished pass.
+                if (m_drawingRestartCancelNeeded)
+                    continue;
 
                 // Reset before Wait so the loop sleeps until the next refresh request; any
                 // request made after this point wakes it for another pass.
