@@ -13,8 +13,9 @@ namespace Program.Tests
     public partial class briraVikTests
     {
         /// <summary>
-        /// Job 8: a ramp whose axis (0,0)-(10,0)-(30,0) is clicked as the surface definition starts
-        /// it, rising from 100 to 103; stations every 10 m from the ribbon's station panel get a
+        /// Job 8: a ramp whose axis (0,-10)-(10,-10)-(30,-10) is clicked as the surface definition
+        /// starts it (apart from the vertices that the class's earlier cases leave at the origin in
+        /// the GM and DGM modules, which a click takes), rising from 100 to 103; stations every 10 m from the ribbon's station panel get a
         /// point on either side at the axis height there; the elevation window sets the axis at
         /// station 10 to 102, and the stations and the triangulated ramp follow; a cross section
         /// gives the ramp its width and cross fall.
@@ -30,7 +31,7 @@ namespace Program.Tests
                 try
                 {
                     Assert.Empty(Dialogs.Answer(() => lorlaVexTests.RunWithClicks(() => Assert.True(Fachkonzept._Instance.SurfaceDefinition(false, "Rampe", "54",
-                        GARVOTOR_Surface.SurfaceType.Rampe, null, "", "", 0, 0, 100, 103, false, null)), 0, 0, 10, 0, 30, 0)));
+                        GARVOTOR_Surface.SurfaceType.Rampe, null, "", "", 0, 0, 100, 103, false, null)), 0, -10, 10, -10, 30, -10)));
                 }
                 finally { ixderen.LineDataFunctions.baseModuleLineEdit._Instance = edit; }
                 GARVOTOR_Surface ramp = Fachkonzept._Instance.ism._ActSurface;
@@ -53,7 +54,7 @@ namespace Program.Tests
                 Assert.Equal(new[] { 100.0, 100, 102, 102, 102.5, 102.5, 103, 103 }, Heights());
                 Fachkonzept._Instance.calcDGM();
                 Assert.Equal(6, ramp.GetDGM().GetPropertyTriangleCount());
-                Assert.Equal(102.25, HeightAt(ramp.GetDGM(), 15, 3), 2);
+                Assert.Equal(102.25, HeightAt(ramp.GetDGM(), 15, -7), 2);
 
                 // A cross section at station 15 from the ribbon's panel, 4 m wide, falling 5 % to the
                 // left: the ramp narrows to it and tilts about its axis.
@@ -64,9 +65,9 @@ namespace Program.Tests
                 ((DevExpress.XtraBars.BarButtonItem)profile.GetType().GetField("barButtonItemQuerschnittAnlegen", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(profile)).PerformClick();
                 Fachkonzept._Instance.calcDGM();
                 Assert.Equal(8, ramp.GetDGM().GetPropertyTriangleCount());
-                Assert.Equal(102.2, HeightAt(ramp.GetDGM(), 15, 1), 2);
-                Assert.Equal(102.3, HeightAt(ramp.GetDGM(), 15, -1), 2);
-                Assert.False(ramp.GetDGM().IF_GetZCoordOnPoint(new GeometrieManager.GeoPoint3D(15, 3, 0), out _));
+                Assert.Equal(102.2, HeightAt(ramp.GetDGM(), 15, -9), 2);
+                Assert.Equal(102.3, HeightAt(ramp.GetDGM(), 15, -11), 2);
+                Assert.False(ramp.GetDGM().IF_GetZCoordOnPoint(new GeometrieManager.GeoPoint3D(15, -7, 0), out _));
             });
         }
     }
