@@ -76,8 +76,8 @@ namespace DevExpress.XtraBars.Ribbon
             PageCategories = new RibbonPageCategoryCollection(this);
             PageCategories.CollectionChanged += (s, e) => RequestRebuild();
             Toolbar = new RibbonQuickAccessToolbar(this);
-            PageHeaderItemLinks = new BarItemLinkCollection();
-            CaptionBarItemLinks = new BarItemLinkCollection();
+            PageHeaderItemLinks = new BarItemLinkCollection { OnHeaderStrip = true };
+            CaptionBarItemLinks = new BarItemLinkCollection { OnHeaderStrip = true };
             ExpandCollapseItem = new RibbonExpandCollapseItem();
             Manager = new RibbonBarManager(this);
             Dock = DockStyle.Top;
@@ -260,10 +260,6 @@ namespace DevExpress.XtraBars.Ribbon
                 if (l?.Item == null) continue;
                 var v = l.Item.CreateView(l, ViewKind.Bar);
                 v.Alignment = ToolStripItemAlignment.Right;
-                // They stay on the strip (the pages overflow first) and show their caption: the program's icons
-                // are blank placeholders.
-                v.Overflow = ToolStripItemOverflow.Never;
-                v.DisplayStyle = ToolStripItemDisplayStyle.ImageAndText;
                 header.Items.Add(v);
             }
             header.Visible = headersMode != ShowPageHeadersMode.Hide || header.Items.Count > pages.Count;

@@ -166,12 +166,13 @@ namespace DevExpress.XtraBars
             }
             else if (kind == ViewKind.RibbonSmall && (RibbonStyle & RibbonItemStyles.SmallWithText) == 0 && (RibbonStyle & RibbonItemStyles.SmallWithoutText) != 0 && img != null)
                 v.DisplayStyle = ToolStripItemDisplayStyle.Image;
-            else if (kind == ViewKind.Bar && img != null && PaintStyle != BarItemPaintStyle.Caption && PaintStyle != BarItemPaintStyle.CaptionGlyph && !(this is BarStaticItem))
+            else if (kind == ViewKind.Bar && img != null && PaintStyle != BarItemPaintStyle.Caption && PaintStyle != BarItemPaintStyle.CaptionGlyph && !(this is BarStaticItem) && link?.Links?.OnHeaderStrip != true)
                 v.DisplayStyle = ToolStripItemDisplayStyle.Image;
             else
                 v.DisplayStyle = img != null ? ToolStripItemDisplayStyle.ImageAndText : ToolStripItemDisplayStyle.Text;
             if (v.DisplayStyle == ToolStripItemDisplayStyle.Image && string.IsNullOrEmpty(v.ToolTipText)) v.ToolTipText = Caption;
             if (Alignment == BarItemLinkAlignment.Right && !(v.Owner is ToolStripDropDown)) v.Alignment = ToolStripItemAlignment.Right;
+            if (link?.Links?.OnHeaderStrip == true) v.Overflow = ToolStripItemOverflow.Never;
             var app = ItemAppearance.Normal;
             if (app.Options.UseForeColor && !app.ForeColor.IsEmpty) v.ForeColor = app.ForeColor;
             if (app.Options.UseBackColor && !app.BackColor.IsEmpty) v.BackColor = app.BackColor;

@@ -52,6 +52,9 @@ namespace DevExpress.XtraBars
         public void Remove(BarItem item) { for (int i = Count - 1; i >= 0; i--) if (this[i].Item == item) RemoveAt(i); }
         public bool Contains(BarItem item) { foreach (var l in this) if (l.Item == item) return true; return false; }
         protected override void OnInserted(BarItemLink item) { item.Links = this; }
+        /// <summary>The links of a ribbon's page header and caption bar: they stay on the header strip (the pages overflow
+        /// first) and show their caption, as the program's icons are blank placeholders.</summary>
+        internal bool OnHeaderStrip { get; set; }
     }
 
     /// <summary>A link as the designer records it: the item, whether a group begins before it, and a width.</summary>
