@@ -10,8 +10,8 @@ namespace lorsaTra
     public static class CommonTreeListFunctions
     {
         /// <summary>
-        /// The node that shows the object, as its tag or as its data record; null when the tree
-        /// does not show it.
+        /// The node that shows the object, as its tag, as its data record or as the internal object of
+        /// the project's data node that it is tagged with; null when the tree does not show it.
         /// </summary>
         public static TreeListNode FindNodeByObject(TreeList treeList, object obj)
         {
@@ -19,7 +19,8 @@ namespace lorsaTra
             {
                 return null;
             }
-            return treeList.NodesIterator.All.FirstOrDefault(node => Equals(node.Tag, obj) || Equals(treeList.GetDataRecordByNode(node), obj));
+            return treeList.NodesIterator.All.FirstOrDefault(node => Equals(node.Tag, obj) || Equals(treeList.GetDataRecordByNode(node), obj)
+                || (node.Tag is torvaRel.CommonDataNodeBase dataNode && Equals(dataNode.GetInternalObject(), obj)));
         }
     }
 }
