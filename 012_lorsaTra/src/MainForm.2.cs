@@ -97,7 +97,7 @@ namespace lorsaTra
             projectManagermentInterface._Instance.CurrentModuleState = projectManagermentInterface.CurrentModuleStateDefinition.STATE_MOD_NORMAL;
             // The right dock panel is cleared only when the previous page was the plan-section
             // page, because only that page fills it. The flag is reset right after, and the
-            // PLANAUSSCHNITTE branch sets it again.
+            // PLANRAHMENERSTELLUNG branch sets it again.
             if (isRibbonControlPlanausschnittActive)
             {
                 projectManagermentUI._Instance.ClearRightDockpanel();
@@ -109,10 +109,10 @@ namespace lorsaTra
             try
             {
 
-                // Pages are matched by their upper-cased caption first. Only when no caption
-                // matches is the category caption tested with Contains, so the order of the
-                // branches decides which panel wins when both could match.
-                if (ribbonControl.SelectedPage.Text.ToUpper() == "BASISPLAN")
+                // Pages are matched by their upper-cased caption, or, for the 3D bodies, the
+                // construction stages and the modules, by their category caption with Contains;
+                // the order of the branches decides which panel wins when both could match.
+                if (ribbonControl.SelectedPage.Text.ToUpper() == "SACHDATEN")
                 { 
                     projectManagermentInterface._Instance.CurrentModuleState = projectManagermentInterface.CurrentModuleStateDefinition.STATE_MOD_BAUGRUBEN_ZOOM;
                     addControlToDockPanel("Layer-Objekte", true, lorsaTra.xctrlBasisEbenenverwaltung.Instance);
@@ -130,27 +130,27 @@ namespace lorsaTra
                     addControlToDockPanel("Linienspeicher", true, this.xctrlLinienspeicher1);                
                     //keine Funktionen, nur Liste    
                 }
-                else if (ribbonControl.SelectedPage.Text.ToUpper() == "L-DATEN")
+                else if (ribbonControl.SelectedPage.Category.Text.Contains("Bauwerk-Kanäle"))
                 {                    
                     projectManagermentInterface._Instance.CurrentModuleState = projectManagermentInterface.CurrentModuleStateDefinition.STATE_MOD_EASY_GRPKT;
                     addControlToDockPanel("3D-Speicher", true, this.xctrl3DKoerperSpeicher1);
                     //keine Funktionen, nur Liste    
                 }
-                else if (ribbonControl.SelectedPage.Text.ToUpper() == "K-DATEN")
+                else if (ribbonControl.SelectedPage.Category.Text.Contains("Bauabschnitt"))
                 {                    
                     projectManagermentInterface._Instance.CurrentModuleState = projectManagermentInterface.CurrentModuleStateDefinition.STATE_MOD_EASY_GRPKT;
                     addControlToDockPanel("Bauabschnittsspeicher", true, this.xctrl3Bauabschnitt1);
                     //keine Funktionen, nur Liste    
                 }
                 
-                else if (ribbonControl.SelectedPage.Text.ToUpper() == "REFERENZKOORDINATEN")
+                else if (ribbonControl.SelectedPage.Text.ToUpper() == "BASIS")
                 {                        
                     projectManagermentInterface._Instance.CurrentModuleState = projectManagermentInterface.CurrentModuleStateDefinition.STATE_MOD_EASY_GRPKT;
                     addControlToDockPanel("Referenzkoordinaten", true, this.xctrlRK1);
                     //keine Funktionen, nur Liste    
                 }
 
-                else if(ribbonControl.SelectedPage.Text.ToUpper() == "PLANAUSSCHNITTE")
+                else if(ribbonControl.SelectedPage.Text.ToUpper() == "PLANRAHMENERSTELLUNG")
                 {
                     projectManagermentInterface._Instance.CurrentModuleState = projectManagermentInterface.CurrentModuleStateDefinition.STATE_MOD_EASY_GRPKT;
                     addControlToDockPanel("Basis-Ebenenverwaltung", true, lorsaTra.xctrlBasisEbenenverwaltung.Instance);
@@ -162,7 +162,7 @@ namespace lorsaTra
 
                 else if (ribbonControl.SelectedPage.Category.Text.Contains("DGM"))
                 {
-                    if (ribbonControl.SelectedPage.Text.ToUpper() == "ERWEITERT")
+                    if (ribbonControl.SelectedPage.Text.ToUpper() == "SETUP")
                     {
                         addControlToDockPanel("Verschneidung", true, xctrlEasyDGMVerschneidungen._Instance);
                     }

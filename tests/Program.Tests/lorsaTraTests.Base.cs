@@ -24,6 +24,36 @@ namespace Program.Tests
 
 
         /// <summary>
+        /// "Basis" selected, as a click on its tab does, docks the spatial criteria; its
+        /// "Raumkategorie anlegen" docks the new criterion's panel on the right, where a name is
+        /// typed and "Anlegen" clicked, the first polygon's corners clicked in the main view: the
+        /// criterion and its polygon are listed in the criteria's tree.
+        /// </summary>
+        [Fact]
+        public void SpatialCriterion_CreatedFromBasisPage_ListedInTree()
+        {
+            _start.Open("Raumkategorie", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR);
+            var ribbon = _start.Field<DevExpress.XtraBars.Ribbon.RibbonControl>("ribbonControl");
+            ribbon.SelectedPage = ribbon.PageCategories.GetCategoryByName("easyGR").Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>().Single(p => p.Text == "Basis");
+            var criteria = _start.Field<lorsaTra.xctrlRK>("xctrlRK1");
+            Assert.Same(criteria, _start.Form._LeftUserControl);
+            try
+            {
+                Assert.Empty(Dialogs.Answer(Field<DevExpress.XtraBars.BarButtonItem>(lorsaTra.xRibbonBasisRK._Instance, "iRK_anlegen").PerformClick));
+                var panel = lorsaTra.xctrlRK_Anlegen._Instance;
+                Assert.Contains(panel, _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.Cast<Control>());
+                Field<TextEdit>(panel, "textEditName").Text = "Wald";
+                Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, Field<DevExpress.XtraBars.BarButtonItem>(panel, "barButtonItemAnlegen").PerformClick, 600, 50, 610, 50, 610, 56));
+
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(criteria, "treeList");
+                var node = tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Single(n => (string)n.GetValue(0) == "RK: Wald - St");
+                Assert.Equal(new object[] { "Polygon 0" }, node.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => n.GetValue(0)));
+            }
+            finally { _start.Form.clearControlsDockPanel(false); }
+        }
+
+        /// <summary>
         /// The construction-stage ribbon's "Varianten-Vorlagen": a template named and given two
         /// categories (the same one twice is refused with the template's message) is saved in the
         /// configuration folder; a variant made from it gets one plain per category, and the

@@ -203,8 +203,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// The layer manager (docked as the ribbon's page switch docks it; no page bears the name
-        /// that switch asks for) lists the project's CAD layer; its context menu's "Ändern" shows
+        /// The layer manager (docked by the ribbon's "Sachdaten" page) lists the project's CAD layer; its context menu's "Ändern" shows
         /// the layer's properties in a dialog, and the selectability set there to false is the
         /// layer's.
         /// </summary>
@@ -215,7 +214,8 @@ namespace Program.Tests
             _start.Activate(easyLC.ModuleRegistry.easyGR);
             var entry = caltaBex.projectCadLayerTool._Instance.GetOrCreateLayer("Bestand", 0);
             var manager = lorsaTra.xctrlBasisEbenenverwaltung.Instance;
-            _start.Form.addControlToDockPanel("Layer-Objekte", true, manager);
+            var ribbon = _start.Field<DevExpress.XtraBars.Ribbon.RibbonControl>("ribbonControl");
+            ribbon.SelectedPage = ribbon.PageCategories.GetCategoryByName("easyGR").Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>().Single(p => p.Text == "Sachdaten");
             var tree = manager.GetMainTreeList();
             DevExpress.Utils.Menu.DXPopupMenu menu = null;
             DevExpress.XtraTreeList.PopupMenuShowingEventHandler shows = (s, e) => menu = e.Menu;

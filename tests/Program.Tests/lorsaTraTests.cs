@@ -217,6 +217,46 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// Job 2: the pages whose commands work on a base panel dock it when selected: "Sachdaten"
+        /// the layer manager, "Planrahmenerstellung" the layer manager and the plan frames on the
+        /// right, "Basis" the spatial criteria, the 3D bodies' and the construction stages' pages
+        /// their stores, the DGM's "Setup" the intersections.
+        /// </summary>
+        [Fact]
+        public void Ribbon_BasePageSelected_DocksItsPanel()
+        {
+            var ribbon = _start.Field<RibbonControl>("ribbonControl");
+            var r = easyLC.ModuleRegistry.easyGR;
+            _start.Activate(r, easyLC.ModuleRegistry.easyDGM, easyLC.ModuleRegistry.easyBM, easyLC.ModuleRegistry.easyBAP);
+            RibbonPage Page(easyLC.ModuleInfo module, string text) => ribbon.PageCategories.GetCategoryByName(module.ModuleName).Pages.Cast<RibbonPage>().First(p => p.Visible && p.Text == text);
+            var right = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight");
+            try
+            {
+                ribbon.SelectedPage = Page(r, "Planrahmenerstellung");
+                Assert.Same(lorsaTra.xctrlBasisEbenenverwaltung.Instance, _start.Form._LeftUserControl);
+                Assert.Contains(_start.Form.__ctrlPlanausschnitte, right.ControlContainer.Controls.Cast<Control>());
+                var cases = new (RibbonPage Page, Control Panel)[]
+                {
+                    (Page(r, "Basis"), _start.Field<Control>("xctrlRK1")),
+                    (Page(r, "Sachdaten"), lorsaTra.xctrlBasisEbenenverwaltung.Instance),
+                    (Page(easyLC.ModuleRegistry.easyBM, ""), _start.Field<Control>("xctrl3DKoerperSpeicher1")),
+                    (Page(easyLC.ModuleRegistry.easyBAP, "Home"), _start.Field<Control>("xctrl3Bauabschnitt1")),
+                    (Page(easyLC.ModuleRegistry.easyDGM, "Setup"), lorsaTra.xctrlEasyDGMVerschneidungen._Instance),
+                };
+                foreach (var c in cases)
+                {
+                    ribbon.SelectedPage = c.Page;
+                    Assert.Same(c.Panel, _start.Form._LeftUserControl);
+                }
+            }
+            finally
+            {
+                _start.Form.clearControlsDockPanel(false);
+                _start.Activate(r);
+            }
+        }
+
+        /// <summary>
         /// Job 3: the project chosen in the start bar arrives as 014 sends it (folder and name
         /// without extension): a new one is created and saved under that name, and the same
         /// arguments open that file again.
