@@ -10,7 +10,8 @@ namespace Program.Tests
 {
     /// <summary>
     /// easyGM and easyOD jobs of the main window that ended in named gaps: the areas' union,
-    /// difference and intersection, the value texts of GM areas and lines, the surface's DXF export.
+    /// difference and intersection, the GM panel's object pick, the value texts of GM areas and
+    /// lines, the surface's DXF export.
     /// </summary>
     public partial class lorsaTraGisTests : IClassFixture<lorsaTraStart>
     {
@@ -62,6 +63,36 @@ namespace Program.Tests
             var made = gmModuleInterface._Instance.GetCompleteObjectList(false).OfType<gmObjectArea>().Except(before.Concat(new[] { first, second })).ToList();
             Assert.Equal(new[] { expected }, made.Select(a => Math.Round(a.CalculatedArea, 2)));
             Assert.Equal(60.0, first.CalculatedArea, 2);
+        }
+
+        /// <summary>
+        /// Two GM areas in the GM panel's tree; the panel's "Objekt wählen" clicked and the second
+        /// area picked on its outline in the main view: the tree's focus moves to its node (the
+        /// nodes are tagged with the project's data nodes that hold the areas). Apart from the
+        /// other cases' areas.
+        /// </summary>
+        [Fact]
+        public void Gm_SelectObjectButton_FocusesPickedObjectsNode()
+        {
+            _start.Open("Objektwahl", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyGM);
+            gmObjectArea first = Area(500, 50, 510, 56), second = Area(520, 50, 530, 56);
+            var ribbon = _start.Field<DevExpress.XtraBars.Ribbon.RibbonControl>("ribbonControl");
+            ribbon.SelectedPage = ribbon.PageCategories.GetCategoryByName("easyGM").Pages[0];
+            var panel = lorsaTra.XctrlEasyGMObjektdaten._Instance;
+            var tree = Dialogs.Field<DevExpress.XtraTreeList.TreeList>(panel, "treeList");
+            gmModuleUI._Instance.ReloadNodes();
+            tree.FocusedNode = tree.NodesIterator.All.Single(n => n.Tag == first.OwnObjectNode);
+            var button = Dialogs.Field<DevExpress.XtraBars.BarButtonItem>(panel, "ts_butSelectObject");
+
+            Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, () =>
+            {
+                // The view's "Neu zeichnen" first (the areas were made before the graphic drew).
+                caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+                for (int i = 0; i < 20; i++) { System.Windows.Forms.Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                button.PerformClick();
+            }, 524, 50));
+            Assert.Same(second.OwnObjectNode, tree.FocusedNode.Tag);
         }
 
         /// <summary>

@@ -108,43 +108,5 @@ namespace Program.Tests
             Assert.Equal(2, area.CalculationTriangulation.Groups.GetCompleteTriangleList().Count);
             Assert.Equal(60.0, area.CalculatedArea, 3);
         }
-
-        /// <summary>
-        /// Two GM areas in the GM panel's tree; the panel's "Objekt wählen" clicked and the second
-        /// area picked on its outline in the main view: the tree's focus moves to its node (the
-        /// nodes are tagged with the project's data nodes that hold the areas). Apart from the
-        /// origin, where the class's other areas lie.
-        /// </summary>
-        [Fact]
-        public void Gm_SelectObjectButton_FocusesPickedObjectsNode()
-        {
-            _start.Open("Objektwahl", true);
-            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyGM);
-            gmObjectArea Area(double x0)
-            {
-                var outline = new GeometrieManager.GeoObjectPolyline3D();
-                outline.AddPoint(x0, 50, 100); outline.AddPoint(x0 + 10, 50, 100); outline.AddPoint(x0 + 10, 56, 100); outline.AddPoint(x0, 56, 100);
-                gmObjectArea area = null;
-                Dialogs.Answer(() => area = gmModuleInterface._Instance.IF_CreateArea(outline, "Pflaster", ""));
-                return area;
-            }
-            gmObjectArea first = Area(500), second = Area(520);
-            var ribbon = _start.Field<DevExpress.XtraBars.Ribbon.RibbonControl>("ribbonControl");
-            ribbon.SelectedPage = ribbon.PageCategories.GetCategoryByName("easyGM").Pages[0];
-            var panel = lorsaTra.XctrlEasyGMObjektdaten._Instance;
-            var tree = Dialogs.Field<DevExpress.XtraTreeList.TreeList>(panel, "treeList");
-            gmModuleUI._Instance.ReloadNodes();
-            tree.FocusedNode = tree.NodesIterator.All.Single(n => n.Tag == first.OwnObjectNode);
-            var button = Dialogs.Field<DevExpress.XtraBars.BarButtonItem>(panel, "ts_butSelectObject");
-
-            Dialogs.Answer(() => ClickInMainView(() =>
-            {
-                // The view's "Neu zeichnen" first (the areas were made before the graphic drew).
-                caltaBex.projectManagermentInterface.PerformGraphicRefresh();
-                for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
-                button.PerformClick();
-            }, 524, 50));
-            Assert.Same(second.OwnObjectNode, tree.FocusedNode.Tag);
-        }
     }
 }
