@@ -203,9 +203,9 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// The layer manager (docked by the ribbon's "Sachdaten" page) lists the project's CAD layer; its context menu's "Ändern" shows
-        /// the layer's properties in a dialog, and the selectability set there to false is the
-        /// layer's.
+        /// The layer manager (docked by the ribbon's "Sachdaten" page) lists the project's CAD
+        /// layer; its context menu's "Ändern" shows the layer's properties in a dialog, and the
+        /// selectability set there to false is the layer's.
         /// </summary>
         [Fact]
         public void LayerManagerChange_SelectableSetInGrid_SetOnLayer()
