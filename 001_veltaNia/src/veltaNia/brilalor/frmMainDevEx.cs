@@ -558,8 +558,8 @@ namespace veltaNia.brilalor
                                 }
 
                                 // A selected GeoPoint is checked after the line test and replaces
-                                // the whole start point. This assigns the point object itself, so
-                                // later changes through newLine.SP also act on that object.
+                                // both start coordinates. The SP setter copies X and Y, so later
+                                // changes through newLine.SP do not act on that object.
                                 if (stempelfeld._Instance.garvotorObject is GeoPoint)
                                 {
                                     newLine.SP = ((GeoPoint)stempelfeld._Instance.garvotorObject);
@@ -591,9 +591,10 @@ namespace veltaNia.brilalor
 
                                 if (stempelfeld._Instance.garvotorObject is GeoPoint)
                                 {
-                                    // A snapped end point is also assigned by reference. It is
-                                    // then aligned to SP, which moves the selected point object
-                                    // itself onto the start's row or column.
+                                    // A snapped end point's coordinates are copied (the EP setter
+                                    // copies X and Y). They are then aligned to SP, which moves the
+                                    // end onto the start's row or column without changing the
+                                    // selected point object.
                                     newLine.EP = ((GeoPoint)stempelfeld._Instance.garvotorObject);
                                     if (stempelfeld._Instance._AktiverKonstruktionsmodus._IsHorionztalLineMode)
                                     {
