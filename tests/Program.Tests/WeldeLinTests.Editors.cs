@@ -134,5 +134,41 @@ namespace Program.Tests
             Assert.Equal(100.6, e2.Schachtmitte.Z, 3);
             Assert.Equal(-20, pipe.HaltungsGefaellePromille, 3);
         }
+
+        /// <summary>
+        /// The pipe filter dialog reopened in the criterion mode it was closed in checks, by a
+        /// date range, exactly the pipes finalized in that range.
+        /// </summary>
+        [Fact]
+        public void PipeFilter_CriterionDate_ChecksPipesFinalizedInRange()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            GarvotorHaltung done = Pipe(Manhole("F1", 0, 100), Manhole("F2", 30, 99.7));
+            Pipe(net.dictManholes["F2"], Manhole("F3", 60, 99.4));
+            done.IsFinalizedReal = true;
+            done.TotalFinalizationReal = new System.DateTime(2024, 5, 10);
+            kanalModuleInterface._Instance.clearFilters();
+            // As the dialog's close leaves it after a filter in criterion mode.
+            net.ObjectFilterType = ObjectFilterTypes.ctriterium;
+            var form = new frmPipeFilterDevEx();
+            T F<T>(string name) => (T)typeof(frmPipeFilterDevEx).GetField(name, System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(form);
+            form.Show();
+            try
+            {
+                F<DevExpress.XtraEditors.CheckEdit>("checkBoxDate").Checked = true;
+                F<DevExpress.XtraEditors.DateEdit>("datePickerStart").DateTime = new System.DateTime(2024, 5, 1);
+                F<DevExpress.XtraEditors.DateEdit>("datePickerEnd").DateTime = new System.DateTime(2024, 5, 31);
+                F<DevExpress.XtraEditors.SimpleButton>("buttonSetFilter").PerformClick();
+                var pipes = F<DevExpress.XtraEditors.CheckedListBoxControl>("checkedListBoxPipes");
+                Assert.Equal(new[] { true, false }, Enumerable.Range(0, pipes.Items.Count).Select(pipes.GetItemChecked));
+            }
+            finally
+            {
+                Dialogs.Answer(form.Close);
+                net.ObjectFilterType = ObjectFilterTypes.all;
+                kanalModuleInterface._Instance.clearFilters();
+            }
+        }
     }
 }

@@ -229,6 +229,7 @@ namespace WeldeLin
 			else
 			{
 				checkEditCriterium.Checked = true;
+				WeldeLin.Get().ObjectFilterType = ObjectFilterTypes.ctriterium;
 				checkEditCriterium.Enabled = false;
 				checkEditManuell.Enabled = false;
 				EnableCtrls(resetCostUnit: false);
@@ -663,11 +664,12 @@ namespace WeldeLin
 			var      selMsg   = "Auswahl: ";
 			if (WeldeLin.Get().ObjectFilterType == ObjectFilterTypes.ctriterium)
 			{
+				WeldeLin.Get().isQT_FilterKT = false;
 				if (WeldeLin.Get().SelectedKTID != Guid.Empty)
 				{
 					selMsg                                                                                           += "Kostenträger";
-					// isQT_FilterKT is set here but never cleared in this method, so it stays true
-					// on later calls even after the cost bearer is reset.
+					// isQT_FilterKT is cleared above and set here only while a cost bearer is
+					// selected.
 					WeldeLin.Get().isQT_FilterKT                                                                     =  true;
 				}
 
@@ -902,8 +904,8 @@ namespace WeldeLin
 				}
 				checkedListBoxPipes.SetItemChecked(i, setCheck);
 				// filterAll is lowered only around the checkBoxAll change and restored right
-				// after. Clearing checkBoxAll also unchecks every pipe through its handler, which
-				// runs after the SetItemChecked call above.
+				// after, so clearing checkBoxAll here does not uncheck the pipes through its
+				// handler.
 				filterAll = false;
 				checkBoxAll.Checked = false;
 				filterAll = true;
@@ -1003,7 +1005,10 @@ namespace WeldeLin
 
 		private void checkBoxAll_CheckedChanged(object sender, EventArgs e)
 		{
-			checkAllPipeItems(checkBoxAll.Checked);
+			if (filterAll)
+			{
+				checkAllPipeItems(checkBoxAll.Checked);
+			}
 		}
 
 		/// <summary>
@@ -1083,13 +1088,16 @@ namespace WeldeLin
 		}
 
 		/// <summary>
-		/// Fires on uncheck too, so ObjectFilterType is set to manuell before another mode's
-		/// handler overwrites it.
+		/// Fires on uncheck too; ObjectFilterType is set to manuell only when this box is
+		/// checked.
 		/// </summary>
 		private void checkEditManuell_CheckedChanged(object sender, EventArgs e)
 		{
 			buttonSetDepending.Enabled = true;
-			WeldeLin.Get().ObjectFilterType = ObjectFilterTypes.manuell;
+			if (checkEditManuell.Checked)
+			{
+				WeldeLin.Get().ObjectFilterType = ObjectFilterTypes.manuell;
+			}
 		}
 
 		private void checkBoxDate_CheckedChanged(object sender, EventArgs e)
