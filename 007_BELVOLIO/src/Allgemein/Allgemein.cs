@@ -45,11 +45,11 @@ namespace BELVOLIO.Allgemein
         internal const string QP_SQL_DATA_ARCID = "ArcID = ";
         internal const string QP_SQL_DATA_AXISID = "AxisID = ";
         internal const string QP_SQL_DATA_AXISMRK = "AxisID = ";
-        internal const string QP_SQL_DATA_BAND = "Band = ";
+        internal const string QP_SQL_DATA_BAND = " AND Band = ";
         internal const string QP_SQL_DATA_COMMA = " AND ";
         internal const string QP_SQL_DATA_FIXPTID = "FixPtID = ";
         internal const string QP_SQL_DATA_ID = "ID = ";
-        internal const string QP_SQL_DATA_STATION = "Station = ";
+        internal const string QP_SQL_DATA_STATION = " AND Station = ";
         internal const string QP_SQL_EQUAL = " = ";
         internal const string QP_SQL_TABLE_ARC = "Arc";
         internal const string QP_SQL_TABLE_DEFINITION_POINT = "DefinitionPoint";

@@ -70,10 +70,10 @@ namespace BELVOLIO.Datenhaltung
 
             DataTable mDT = new DataTable();
             // mDT holds the fixed-point numbers of one arc row. dv gives a view of it sorted by
-            // QP_ORD.
+            // fixed-point number.
             DataColumn msCol = mDT.Columns.Add(BELVOLIO.Allgemein.Allgemein.QP_FIXPUNKT, typeof(int));
             DataView dv = new DataView(mDT);
-            dv.Sort = BELVOLIO.Allgemein.Allgemein.QP_ORD;
+            dv.Sort = BELVOLIO.Allgemein.Allgemein.QP_FIXPUNKT;
 
             // REB-Projekt
             // Projektkopf
@@ -112,15 +112,15 @@ namespace BELVOLIO.Datenhaltung
             for (int i = 0; i < tmpFluchts.Rows.Count; i++)
             {
                 swREB.Write("1");
-                // float.Parse uses the current culture, so the stored text must match its decimal
+                // double.Parse uses the current culture, so the stored text must match its decimal
                 // separator.
-                if (tmpFluchts.Rows[i][BELVOLIO.Allgemein.Allgemein.QP_X].ToString() != "") swREB.Write(str_format((float.Parse(tmpFluchts.Rows[i][BELVOLIO.Allgemein.Allgemein.QP_X].ToString()) * 1000), 16));
+                if (tmpFluchts.Rows[i][BELVOLIO.Allgemein.Allgemein.QP_X].ToString() != "") swREB.Write(str_format((double.Parse(tmpFluchts.Rows[i][BELVOLIO.Allgemein.Allgemein.QP_X].ToString()) * 1000), 16));
                 else swREB.Write(str_format(0, 16));
-                if (tmpFluchts.Rows[i][BELVOLIO.Allgemein.Allgemein.QPD_Y].ToString() != "") swREB.Write(str_format((float.Parse(tmpFluchts.Rows[i][BELVOLIO.Allgemein.Allgemein.QPD_Y].ToString()) * 1000), 12));
+                if (tmpFluchts.Rows[i][BELVOLIO.Allgemein.Allgemein.QPD_Y].ToString() != "") swREB.Write(str_format((double.Parse(tmpFluchts.Rows[i][BELVOLIO.Allgemein.Allgemein.QPD_Y].ToString()) * 1000), 12));
                 else swREB.Write(str_format(0, 12));
-                if (tmpFluchts.Rows[i][BELVOLIO.Allgemein.Allgemein.QP_BKS].ToString() != "") swREB.Write(str_format((float.Parse(tmpFluchts.Rows[i][BELVOLIO.Allgemein.Allgemein.QP_BKS].ToString()) * 1000), 10));
+                if (tmpFluchts.Rows[i][BELVOLIO.Allgemein.Allgemein.QP_BKS].ToString() != "") swREB.Write(str_format((double.Parse(tmpFluchts.Rows[i][BELVOLIO.Allgemein.Allgemein.QP_BKS].ToString()) * 1000), 10));
                 else swREB.Write(str_format(0, 10));
-                if (tmpFluchts.Rows[i][BELVOLIO.Allgemein.Allgemein.QP_BKZ].ToString() != "") swREB.Write(str_format((float.Parse(tmpFluchts.Rows[i][BELVOLIO.Allgemein.Allgemein.QP_BKZ].ToString()) * 1000), 10));
+                if (tmpFluchts.Rows[i][BELVOLIO.Allgemein.Allgemein.QP_BKZ].ToString() != "") swREB.Write(str_format((double.Parse(tmpFluchts.Rows[i][BELVOLIO.Allgemein.Allgemein.QP_BKZ].ToString()) * 1000), 10));
                 else swREB.Write(str_format(0, 10));
 
                 swREB.WriteLine();
@@ -153,10 +153,8 @@ namespace BELVOLIO.Datenhaltung
                 else
                 {
                     substEx = "";
-                    // With no QP_MINUS, indxSubst is still the QP_TAB index from above and is
-                    // applied to the already shortened string. If no QP_TAB was found, it is -1
-                    // and Substring throws.
-                    subst = station.Substring(0, indxSubst).Trim();
+                    // With no QP_MINUS, the whole already shortened string is the station.
+                    subst = station.Trim();
                 }
 
                 // Anschlussgeradenparameter in der Datenbank bestimmen
@@ -232,7 +230,7 @@ namespace BELVOLIO.Datenhaltung
                         mDT.Clear();
 
                         // Collects the non-empty fixed-point numbers of this arc row in mDT. dv
-                        // then enumerates them sorted by QP_ORD. int.Parse throws on any text that
+                        // then enumerates them sorted by number. int.Parse throws on any text that
                         // is not an integer.
                         if (orgArcDataTable.Rows[k][BELVOLIO.Allgemein.Allgemein.QP_PKARCOFY].ToString().Trim() != "")
                         {
@@ -281,7 +279,7 @@ namespace BELVOLIO.Datenhaltung
                         // ascending.
                         qpitemDT = BELVOLIO.Visualisierung.easyQP.Get().createFilteredSortedDataTable(BELVOLIO.Allgemein.Allgemein.QP_SQL_TABLE_POINT,
                                                                                                 BELVOLIO.Allgemein.Allgemein.QP_SQL_DATA_AXISID + BELVOLIO.Visualisierung.easyQP.Get().ActSelectedAxisID +
-                                                                                                BELVOLIO.Allgemein.Allgemein.QP_SQL_DATA_STATION + orgArcDataTable.Rows[k][BELVOLIO.Allgemein.Allgemein.QP_STATION].ToString() + BELVOLIO.Allgemein.Allgemein.QP_SQL_EQUAL + orgArcDataTable.Rows[k][BELVOLIO.Allgemein.Allgemein.QP_SUBSTATION].ToString() +
+                                                                                                BELVOLIO.Allgemein.Allgemein.QP_SQL_DATA_STATION + orgArcDataTable.Rows[k][BELVOLIO.Allgemein.Allgemein.QP_STATION].ToString() + BELVOLIO.Allgemein.Allgemein.QP_SQL_DATA_AND + BELVOLIO.Allgemein.Allgemein.QP_SUBSTATION + BELVOLIO.Allgemein.Allgemein.QP_SQL_EQUAL + orgArcDataTable.Rows[k][BELVOLIO.Allgemein.Allgemein.QP_SUBSTATION].ToString() +
                                                                                                 BELVOLIO.Allgemein.Allgemein.QP_SQL_DATA,
                                                                                                 BELVOLIO.Allgemein.Allgemein.QP_ID + BELVOLIO.Allgemein.Allgemein.QP_SORT_ASC, "", null);
 
@@ -407,16 +405,16 @@ namespace BELVOLIO.Datenhaltung
                                         swREB.Write(str_format((double.Parse(mekvp.Value) * 1000), 9));
                                         swREB.Write((sdta).ToString().PadLeft(2, ' '));
 
-                                        // In QP_BX, '.' is replaced by ',' before parsing, which
-                                        // assumes the culture uses a decimal comma. QP_BY is
+                                        // In QP_BX, '.' is replaced by the current culture's
+                                        // decimal separator before parsing. QP_BY is
                                         // parsed unchanged.
-                                        swREB.Write(str_format((double.Parse(dtOrgArcItems.Rows[i][BELVOLIO.Allgemein.Allgemein.QP_BX].ToString().Replace('.', ',')) * 1000), 8));
+                                        swREB.Write(str_format((double.Parse(dtOrgArcItems.Rows[i][BELVOLIO.Allgemein.Allgemein.QP_BX].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)) * 1000), 8));
                                         swREB.Write(str_format((double.Parse(dtOrgArcItems.Rows[i][BELVOLIO.Allgemein.Allgemein.QP_BY].ToString()) * 1000), 7));
-                                        swREB.Write(str_format((double.Parse(dtOrgArcItems.Rows[i + 1][BELVOLIO.Allgemein.Allgemein.QP_BX].ToString().Replace('.', ',')) * 1000), 8));
+                                        swREB.Write(str_format((double.Parse(dtOrgArcItems.Rows[i + 1][BELVOLIO.Allgemein.Allgemein.QP_BX].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)) * 1000), 8));
                                         swREB.Write(str_format((double.Parse(dtOrgArcItems.Rows[i + 1][BELVOLIO.Allgemein.Allgemein.QP_BY].ToString()) * 1000), 7));
-                                        swREB.Write(str_format((double.Parse(dtOrgArcItems.Rows[i + 2][BELVOLIO.Allgemein.Allgemein.QP_BX].ToString().Replace('.', ',')) * 1000), 8));
+                                        swREB.Write(str_format((double.Parse(dtOrgArcItems.Rows[i + 2][BELVOLIO.Allgemein.Allgemein.QP_BX].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)) * 1000), 8));
                                         swREB.Write(str_format((double.Parse(dtOrgArcItems.Rows[i + 2][BELVOLIO.Allgemein.Allgemein.QP_BY].ToString()) * 1000), 7));
-                                        swREB.Write(str_format((double.Parse(dtOrgArcItems.Rows[i + 3][BELVOLIO.Allgemein.Allgemein.QP_BX].ToString().Replace('.', ',')) * 1000), 8));
+                                        swREB.Write(str_format((double.Parse(dtOrgArcItems.Rows[i + 3][BELVOLIO.Allgemein.Allgemein.QP_BX].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)) * 1000), 8));
                                         swREB.Write(str_format((double.Parse(dtOrgArcItems.Rows[i + 3][BELVOLIO.Allgemein.Allgemein.QP_BY].ToString()) * 1000), 7));
                                         swREB.WriteLine();
 
@@ -432,7 +430,7 @@ namespace BELVOLIO.Datenhaltung
 
                                         for (int sqc = 0; sqc < sqpfc; sqc++)
                                         {
-                                            swLine += str_format((double.Parse(dtOrgArcItems.Rows[i + sqc][BELVOLIO.Allgemein.Allgemein.QP_BX].ToString().Replace('.', ',')) * 1000), 8);
+                                            swLine += str_format((double.Parse(dtOrgArcItems.Rows[i + sqc][BELVOLIO.Allgemein.Allgemein.QP_BX].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)) * 1000), 8);
                                             swLine += str_format((double.Parse(dtOrgArcItems.Rows[i + sqc][BELVOLIO.Allgemein.Allgemein.QP_BY].ToString()) * 1000), 7);
                                         }
 
