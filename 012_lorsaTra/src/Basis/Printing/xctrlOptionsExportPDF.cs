@@ -113,9 +113,11 @@ namespace lorsaTra.Basis.Printing
 
         private void textEditFileSizeTarget_EditValueChanged(object sender, EventArgs e)
         {
-            // Unboxing cast. It relies on the numeric mask giving a boxed double, and any other
-            // value, including null, makes it throw.
-            PreviewExport.SetTargetFileSize((Double)textEditFileSizeTarget.EditValue);
+            // The numeric mask may give any numeric type, or text while a number is begun, so the
+            // value is parsed. An empty or unfinished entry sets no target.
+            double value;
+            if (double.TryParse(Convert.ToString(textEditFileSizeTarget.EditValue), out value))
+                PreviewExport.SetTargetFileSize(value);
         }
 
         private void treeListImages_AfterCheckNode(object sender, NodeEventArgs e)
