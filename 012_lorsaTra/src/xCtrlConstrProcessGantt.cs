@@ -638,8 +638,8 @@ namespace lorsaTra
 				throw new ArgumentNullException(nameof(secondRecord));
 			}
 
-			// Both records must allow grouping, otherwise an exception is thrown. Callers in the
-			// drop path don't catch it.
+			// Both records must allow grouping, otherwise an exception is thrown. The drop
+			// handler checks CanGroup before calling.
 			if (!firstRecord.CanGroup || !secondRecord.CanGroup)
 			{
 				throw new InvalidCastException();
@@ -823,11 +823,13 @@ namespace lorsaTra
 					if (firstRecord is GanttDataRecordBauabschnittBase<InterfaceReferenceGUID> record1 &&
 						secondRecord is GanttDataRecordBauabschnittBase<InterfaceReferenceGUID> record2)
 					{
-						// The arguments are swapped on purpose. The dragged node's record
-						// (record1) is passed as the target, and the drop target's record
-						// (record2) is passed as the item being placed. Keep this order in mind
-						// when changing CustomDropNode.
-						this.CustomDropNode(record2, record1);
+						// The dragged node's record (record1) is passed as the item being
+						// placed, and the drop target's record (record2) is passed as the
+						// target. Keep this order in mind when changing CustomDropNode.
+						if (record1.CanGroup && record2.CanGroup)
+						{
+							this.CustomDropNode(record1, record2);
+						}
 
 						this.RefreshDataSource();
 					}

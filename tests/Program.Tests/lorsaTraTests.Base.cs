@@ -225,6 +225,47 @@ namespace Program.Tests
             finally { _start.Form.clearControlsDockPanel(false); }
         }
         /// <summary>
+        /// The construction-stage ribbon's Gantt: of three tasks, the first two grouped, task "9"
+        /// (the 9th to the 13th) dropped as a child onto the group joins it without a name prompt,
+        /// and the group's bar then ends with it.
+        /// </summary>
+        [Fact]
+        public void Gantt_TaskDroppedOntoGroup_JoinsGroup()
+        {
+            _start.Open("Gantt", true);
+            var modul = zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance;
+            var variant = modul.GetOrCreateMainGroup("Ablauf");
+            var plain = modul.AddPlainDirectly(variant, "Erdbau");
+            foreach (var day in new[] { 2, 3, 9 })
+            {
+                var part = modul.AddPartAreaDirectly(plain, day.ToString());
+                part.IStartDate = new DateTime(2026, 3, day);
+                part.IFinishDate = new DateTime(2026, 3, day + 4);
+                part.SetConnectedObjects(new[] { new zendaZa.garvotor_bauabschnitte.Bauabschnitt_ConstructionProperty() });
+            }
+            Field<DevExpress.XtraBars.BarButtonItem>(lorsaTra.Basis.xRibbonBasisBauabschnitt._Instance, "barButtonGantt").PerformClick();
+            var gantt = lorsaTra.xCtrlConstrProcessGantt.Current;
+            try
+            {
+                Named<ComboBoxEdit>(gantt, "comboBoxVar").SelectedItem = variant;
+                var records = modul.GetOrCreateTimeManagement(variant);
+                records.AddGroup(records.DataSource.Where(r => r.IText != "9").ToList(), "Gruppe");
+                var chart = Named<DevExpress.XtraGantt.GanttControl>(gantt, "ganttControl1");
+                chart.RefreshDataSource();
+                DevExpress.XtraTreeList.Nodes.TreeListNode Node(string text) => chart.FindNode(n => ((zendaZa.garvotor_bauabschnitte.GanttDataRecordBauabschnittBase<telsaLor.InterfaceReferenceGUID>)chart.GetDataRecordByNode(n)).IText == text);
+                // Task 9 dropped on the group's row, through the rows' own drop handling.
+                chart.FocusedNode = Node("Gruppe");
+                var rows = Dialogs.All(chart).OfType<DataGridView>().Single();
+                var cell = rows.GetCellDisplayRectangle(0, rows.CurrentCell.RowIndex, false);
+                var at = rows.PointToScreen(new System.Drawing.Point(cell.Left + 60, cell.Top + cell.Height / 2));
+                var drop = new DragEventArgs(new DataObject(typeof(DevExpress.XtraTreeList.Nodes.TreeListNode).FullName, Node("9")), 0, at.X, at.Y, DragDropEffects.Move, DragDropEffects.Move);
+                Assert.Empty(Dialogs.Answer(() => typeof(Control).GetMethod("OnDragDrop", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rows, new object[] { drop })));
+
+                Assert.Equal(new DateTime(2026, 3, 13), records.DataSource.Single(r => r.IsGroup).IFinishDate);
+            }
+            finally { gantt.ParentForm.Close(); }
+        }
+        /// <summary>
         /// The construction-stage ribbon's revenue of the current billing period: a 10 m³ body of
         /// a part of the period, whose component type bills its volume under one position, is
         /// listed with that position and its quantity.
