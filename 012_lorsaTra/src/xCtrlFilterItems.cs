@@ -40,9 +40,9 @@ namespace lorsaTra
                 }
             }
             this.checkedListBoxControl1.DataSource = filterList;
-            // This selects rows. It does not check them, so Selected stays empty until the user
-            // ticks items.
+            // Select and check every row, so Selected returns all items until the user unticks some.
             this.checkedListBoxControl1.SelectAll();
+            this.checkedListBoxControl1.CheckAll();
         }
         private void simpleButton1_Click(object sender, EventArgs e)
         {

@@ -71,7 +71,6 @@ namespace Program.Tests
                 var list = Dialogs.All(f).OfType<CheckedListBoxControl>().SingleOrDefault();
                 if (list == null) { f.Close(); return; }
                 Assert.Equal(1, list.ItemCount);
-                list.CheckAll();
                 f.Close();
             });
 
