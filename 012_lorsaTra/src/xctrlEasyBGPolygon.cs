@@ -493,11 +493,14 @@ namespace lorsaTra
 
                     string calcFromSlopeUnit = comboBoxEditUnit.Text;
 
-                    // The slope text is parsed without TryParse. Empty fields are skipped by the
-                    // checks above.
+                    // Empty fields are skipped by the checks above. Text that does not parse is
+                    // skipped here.
+                    double slopeValue, slopeHeightValue;
+                    if (!double.TryParse(textEditStandardneigung.Text, out slopeValue) || !double.TryParse(textEditBoeschungshoehe.Text, out slopeHeightValue))
+                        return;
                     double retValue = Math.Round(Baugrube.Data._Instance.calcValidSlopeValue(
-                        double.Parse(textEditStandardneigung.Text),
-                        double.Parse(textEditBoeschungshoehe.Text),
+                        slopeValue,
+                        slopeHeightValue,
                         comboBoxEditUnit.Text), 3);
 
                     // A result of -999 means the slope fits the height and nothing changes. Any
@@ -527,9 +530,12 @@ namespace lorsaTra
 
                     string calcFromSlopeUnit = comboBoxEditUnit.Text;
 
+                    double slopeValue, slopeHeightValue;
+                    if (!double.TryParse(textEditStandardneigung.Text, out slopeValue) || !double.TryParse(textEditBoeschungshoehe.Text, out slopeHeightValue))
+                        return;
                     double retValue = Math.Round(Baugrube.Data._Instance.calcValidSlopeValue(
-                        double.Parse(textEditStandardneigung.Text),
-                        double.Parse(textEditBoeschungshoehe.Text),
+                        slopeValue,
+                        slopeHeightValue,
                         comboBoxEditUnit.Text), 3);
 
                     if (retValue != -999)

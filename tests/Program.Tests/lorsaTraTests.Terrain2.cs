@@ -62,6 +62,29 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// easyBA "Polygon anlegen": a slope typed as "1:1,5" (not a number) with a height of 2 m,
+        /// then the unit changed to degrees, is left as typed instead of stopping the panel.
+        /// </summary>
+        [Fact]
+        public void PitPolygon_SlopeNotANumber_UnitChangeLeavesIt()
+        {
+            var pit = NewPit("Neigung");
+            SelectInPitTree(pit);
+            var button = (DevExpress.XtraBars.BarButtonItem)typeof(lorsaTra.xRibbonEasyBG_Baugrube).GetField("iFunktionenPolygonAnlegenBG", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(lorsaTra.xRibbonEasyBG_Baugrube._Instance);
+            button.PerformClick();
+            try
+            {
+                var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.xctrlEasyBGPolygon>().Single();
+                Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditBoeschungshoehe").Text = "2";
+                var slope = Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditStandardneigung");
+                slope.Text = "1:1,5";
+                Assert.Empty(Dialogs.Answer(() => Named<DevExpress.XtraEditors.ComboBoxEdit>(panel, "comboBoxEditUnit").Text = "°"));
+                Assert.Equal("1:1,5", slope.Text);
+            }
+            finally { _start.Form.clearControlsDockPanel(false); }
+        }
+
+        /// <summary>
         /// easyBA "Böschung anlegen" for the pit polygon selected in the pit tree: the panel's
         /// slope (45°) and height (1 m) add a slope ring around the polygon's outermost ring.
         /// </summary>
