@@ -286,12 +286,12 @@ namespace caltaBex
         {
             if (isExternalSaved == false)
             {
-                // The flag is set before the write, so a failed write still leaves the layer
-                // marked as saved.
-                isExternalSaved = true;
+                // The flag is set only after the write, so a failed write leaves the layer
+                // marked as not saved.
                 LocationExternalFileBase eFile = ExternalFileName;
                 SerializationTool saveTool = new SerializationTool();
                 saveTool.WriteToFile(cadLayer, eFile.GetFileNameComplete());
+                isExternalSaved = true;
             }
         }
         public void LoadFromExternalFile(bool doRedraw=true)
