@@ -86,6 +86,32 @@ namespace Program.Tests
             Directory.Delete(dir, true);
         }
 
+        /// <summary>
+        /// The project's point file, shared by two users: a group that only the other user changed
+        /// in the file is taken over into this project's points by its next save, in its place.
+        /// </summary>
+        [Fact]
+        public void PointSource_SaveTakesOverGroupChangedOnlyInFile()
+        {
+            string dir = TeighaTempDir();
+            torvaRel.CommonDataPointSource points = CoreNewProject(Path.Combine(dir, "Plan.xml")).PointSource;
+            points.ExternalFilePath.SetFileNameComplete(Path.Combine(dir, "Punkte.txt"));
+            points.InternalData.GetOrCreatePointgroupByName("Aufnahme", "", "").AddNewPointWithPointnumberCheck("1", 3, 6, 103);
+            points.InternalData.GetOrCreatePointgroupByName("Bestand", "", "");
+            points.SaveToExternalFile();
+            var other = new torvaRel.CommonDataPointSource();
+            other.ExternalFilePath.SetFileNameComplete(points.ExternalFilePath.GetFileNameComplete());
+            other.LoadFromExternalFile();
+            other.InternalData.GetOrCreatePointgroupByName("Aufnahme", "", "").AddNewPointWithPointnumberCheck("2", 4, 7, 104);
+            other.SaveToExternalFile();
+
+            points.SaveToExternalFile();
+
+            Assert.Equal(new[] { "Aufnahme", "Bestand" }, points.InternalData.PointGroupList.Select(g => g.GroupName));
+            Assert.Equal(2, points.InternalData.PointGroupList[0].GetPointCount());
+            Directory.Delete(dir, true);
+        }
+
         [Fact]
         public void ProjectManager_RefusesFileOfNewerVersion()
         {

@@ -148,6 +148,13 @@ namespace zendaZa.torvaRel
                 {
                     GARVOTOR_errorList._Instance.addWarning("The stored known point group: " + loadedModifiedGroup.GroupName + " could not be found by its uuid and was skipped");
                 }
+                else
+                {
+                    List<CommonDataPointGroupBase> groups = _edited.PointGroupList.ToList();
+                    groups[editedIndex] = loadedModifiedGroup;
+                    _edited.Clear();
+                    _edited.AddPointGroups(groups);
+                }
             }
         }
 
