@@ -124,6 +124,25 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// In the panel of "Punkthöhen festlegen" for point 3 (relative to point 1) the pick
+        /// of a new reference is cancelled with Escape, then OK: point 3 keeps its reference.
+        /// </summary>
+        [Fact]
+        public void Od_PointHeight_ReferencePickCancelled_ReferenceKept()
+        {
+            WithOdPanels(docked =>
+            {
+                GARVOTOR_Surface sur = OdSurface("Hof", "52");
+                Fachkonzept._Instance.setActObject(sur, GARVOTOR_Surface.NodeType.Punkte, null, null, null, sur._SurfacePointList["3"]);
+                Fachkonzept._Instance.PointElevation();
+                Control heights = (Control)docked.Last();
+                lorlaVexTests.RunWithClicks(((DevExpress.XtraEditors.SimpleButton)Dialogs.All(heights).Single(c => c.Name == "simpleButtonRefPoint1")).PerformClick);
+                Assert.Empty(Dialogs.Answer(((DevExpress.XtraEditors.SimpleButton)Dialogs.All(heights).Single(c => c.Name == "simpleButtonOK")).PerformClick));
+                Assert.Same(sur._SurfacePointList["1"], sur._SurfacePointList["3"]._RefPointElevation1);
+            });
+        }
+
+        /// <summary>
         /// Job 8: the LandXML export as the ribbon calls it (file dialog, then its message), read
         /// back by easyDGM's LandXML import as the same surface; the surface saved as DGM is a
         /// horizon of easyDGM with its name and heights.

@@ -386,8 +386,8 @@ namespace WelveTia
         }
 
         /// <summary>
-        /// Only the second reference box is cleared when it is absent. With no first reference,
-        /// textEditRefPoint1 and refPoint1 keep what the previous point left there.
+        /// A reference box is cleared when its reference is absent. With no first reference,
+        /// textEditRefPoint1 and refPoint1 are cleared as well.
         /// </summary>
         private void setBoxes()
         {
@@ -396,6 +396,11 @@ namespace WelveTia
             {
                 this.textEditRefPoint1.Text = this.locPoint._RefPointElevation1._PointName;
                 this.refPoint1 = this.locPoint._RefPointElevation1;
+            }
+            else
+            {
+                this.textEditRefPoint1.Text = "";
+                this.refPoint1 = null;
             }
             if (this.locPoint._RefPointElevation2 != null)
             {
@@ -444,25 +449,27 @@ namespace WelveTia
         }
 
         /// <summary>
-        /// A cancelled pick (null) leaves the old box text while refPoint1 becomes null.
+        /// A cancelled pick (null) keeps the previous pick and its box text.
         /// </summary>
         private void simpleButtonRefPoint1_Click(object sender, EventArgs e)
         {
-            this.refPoint1 = Fachkonzept._Instance.pickRefPoint(this.locPoint);
-            if (this.refPoint1 == null)
+            GARVOTOR_SurfacePoint picked = Fachkonzept._Instance.pickRefPoint(this.locPoint);
+            if (picked == null)
             {
                 return;
             }
+            this.refPoint1 = picked;
             this.textEditRefPoint1.Text = this.refPoint1._PointName;
         }
 
         private void simpleButtonRefPoint2_Click(object sender, EventArgs e)
         {
-            this.refPoint2 = Fachkonzept._Instance.pickRefPoint(this.locPoint);
-            if (this.refPoint2 == null)
+            GARVOTOR_SurfacePoint picked = Fachkonzept._Instance.pickRefPoint(this.locPoint);
+            if (picked == null)
             {
                 return;
             }
+            this.refPoint2 = picked;
             this.textEditRefPoint2.Text = this.refPoint2._PointName;
         }
 
