@@ -55,8 +55,8 @@ namespace briraVik.bridaVik.Tools
 
             foreach (solsaBex.isl_interface_dgmHorizonVertex vertexT in hTwo.IF_GetVertexList())
             {
-                // The returned flag is ignored. A vertex with no height found is still lowered by
-                // whatever localResult holds, which may be the value from the previous vertex.
+                // The returned flag is ignored: with no height found the lookup gives 0, so the
+                // vertex keeps its own Z.
                 // Example: Z 105.2 over a height of 103.0 gives 2.2.
                 bool hasNeighbour = hOne.IF_GetZCoordOnPoint(vertexT, out localResult);
                 vertexT.Z = vertexT.Z - localResult;
