@@ -193,6 +193,25 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// The ribbon's column panel with its diameter (the initial type is round) cleared:
+        /// OK marks the field and creates no part.
+        /// </summary>
+        [Fact]
+        public void Column_DiameterCleared_FieldError()
+        {
+            Fachkonzept fk = StartModule();
+            AsUser(() =>
+            {
+                fk.OpenStuetzeAnlegen();
+                var diameter = Dialogs.All(_ui.Panel).OfType<DevExpress.XtraEditors.TextEdit>().Single(c => c.Name == "textEditDurchmesser");
+                diameter.Text = "";
+                Dialogs.All(_ui.Panel).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Name == "simpleButtonOK").PerformClick();
+                Assert.Equal("kein Durchmesser angegeben.", diameter.ErrorText);
+            });
+            Assert.Empty(fk._HBData._BauteilList);
+        }
+
+        /// <summary>
         /// The storey of the storey test: a 0.30 m masonry and a 0.20 m slab template, the outline
         /// 10 x 8 m clicked, Escape, then corner and x direction clicked.
         /// </summary>

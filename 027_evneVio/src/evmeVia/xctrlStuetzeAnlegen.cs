@@ -30,7 +30,7 @@ namespace evmeVia
 
         /// <summary>
         /// setValues runs first, so the masks are in place before the 0.5 defaults are written. The
-        /// defaults use ToString in the current culture, which matches the Double.Parse calls that
+        /// defaults use ToString in the current culture, which matches the parse calls that
         /// read them back.
         /// </summary>
         private void xctrlStuetzeAnlegen_Load(object sender, EventArgs e)
@@ -132,7 +132,7 @@ namespace evmeVia
         {
             // The raw values go through unchanged, so a zero in a field the selected type needs is
             // rejected by createStuetze.
-            this.createStuetze(Double.Parse(this.textEditBreite.Text), Double.Parse(this.textEditLaenge.Text), Double.Parse(this.textEditDurchmesser.Text), true);
+            this.createStuetze(this.parseValue(this.textEditBreite.Text), this.parseValue(this.textEditLaenge.Text), this.parseValue(this.textEditDurchmesser.Text), true);
         }
 
         /// <summary>
@@ -141,24 +141,34 @@ namespace evmeVia
         /// </summary>
         private void simpleButtonPickStuetze_Click(object sender, EventArgs e)
         {
-            // Double.Parse throws on text it cannot read in the current culture, such as an empty
-            // field. Nothing in this method catches it.
-            double breite = Double.Parse(this.textEditBreite.Text);
+            // Text that cannot be read in the current culture, such as an empty field, counts as
+            // zero.
+            double breite = this.parseValue(this.textEditBreite.Text);
             if (breite == 0)
             {
                 breite = 1;
             }
-            double laenge = Double.Parse(this.textEditLaenge.Text);
+            double laenge = this.parseValue(this.textEditLaenge.Text);
             if (laenge == 0)
             {
                 laenge = 1;
             }
-            double durchmesser = Double.Parse(this.textEditDurchmesser.Text);
+            double durchmesser = this.parseValue(this.textEditDurchmesser.Text);
             if (durchmesser == 0)
             {
                 durchmesser = 1;
             }
             this.createStuetze(breite, laenge, durchmesser, false);
+        }
+
+        private double parseValue(string text)
+        {
+            double value;
+            if (!Double.TryParse(text, out value))
+            {
+                value = 0;
+            }
+            return value;
         }
 
         /// <summary>
