@@ -40,7 +40,7 @@ namespace selneVo
         }
         public override string XMLGetTypeString()
         {
-            return "color";
+            return "object";
         }
         public override void SetValue(Object obj)
         {
