@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Text.RegularExpressions;
 using drareTra;
 using talneRa;
 using ralvelin;
@@ -290,6 +291,8 @@ namespace solvino
                 if (!double.TryParse(cOperant, out val))
                 {
                     operant = cOperant.Trim();
+                    if (operant == "")
+                        continue;
 
                     if (object3D != null)
                     {
@@ -319,9 +322,11 @@ namespace solvino
                         return false;
                     }
                     
-                    // Replace works on plain text, so an operand that is also part of a longer
-                    // operand name changes that name too.
-                    valueStr = valueStr.Replace(operant, value);
+                    // Only whole operands, bounded by operators or the ends of the text (spaces
+                    // aside), are replaced.
+                    valueStr = Regex.Replace(valueStr,
+                        @"(?<=(^|[+\-*/()=])\s*)" + Regex.Escape(operant) + @"(?=\s*($|[+\-*/()=]))",
+                        m => value);
                 }
 
             }
