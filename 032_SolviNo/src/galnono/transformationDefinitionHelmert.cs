@@ -100,18 +100,18 @@ namespace galnono
         }
 
         /// <summary>
-        /// Scale is treated additively, e.g. a value of 0.5 with scale 2 becomes 2.5 forward,
-        /// unlike TransformLength, which multiplies.
+        /// Scale is treated multiplicatively, e.g. a value of 0.5 with scale 2 becomes 1.0 forward,
+        /// like TransformLength.
         /// </summary>
         public override void TransformScale(ref double value)
         {
             if (forwardParam.IsReverse == false)
             {
-                value = value + forwardParam.scale;
+                value = value * forwardParam.scale;
             }
             else
             {
-                value = value - forwardParam.scale;
+                value = value / forwardParam.scale;
             }
         }
 
