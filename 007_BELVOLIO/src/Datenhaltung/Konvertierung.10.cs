@@ -276,16 +276,16 @@ namespace BELVOLIO.Datenhaltung
 										sWriter.Write(dv_usedReihen[reihe_nr]["Reihenummer"].ToString().PadLeft(7, ' '));
 										sWriter.Write(str_format((System.Double.Parse(koy_st)) * 1000, 9));
 										sWriter.Write(reihe_anz.ToString().PadLeft(2, ' '));
-										// Only PX has its '.' replaced by ',' before parsing,
-										// while PY is parsed as it is. Both are then scaled by
-										// 1000.
-										sWriter.Write(str_format((System.Double.Parse(Koordinaten.Rows[iteratorStahlreihe2]["PX"].ToString().Replace('.', ','))) * 1000, 8));
+										// Only PX has its '.' replaced by the current culture's
+										// decimal separator before parsing, while PY is parsed
+										// as it is. Both are then scaled by 1000.
+										sWriter.Write(str_format((System.Double.Parse(Koordinaten.Rows[iteratorStahlreihe2]["PX"].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))) * 1000, 8));
 										sWriter.Write(str_format((System.Double.Parse(Koordinaten.Rows[iteratorStahlreihe2]["PY"].ToString())) * 1000, 7));
-										sWriter.Write(str_format((System.Double.Parse(Koordinaten.Rows[iteratorStahlreihe2 + 1]["PX"].ToString().Replace('.', ','))) * 1000, 8));
+										sWriter.Write(str_format((System.Double.Parse(Koordinaten.Rows[iteratorStahlreihe2 + 1]["PX"].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))) * 1000, 8));
 										sWriter.Write(str_format((System.Double.Parse(Koordinaten.Rows[iteratorStahlreihe2 + 1]["PY"].ToString())) * 1000, 7));
-										sWriter.Write(str_format((System.Double.Parse(Koordinaten.Rows[iteratorStahlreihe2 + 2]["PX"].ToString().Replace('.', ','))) * 1000, 8));
+										sWriter.Write(str_format((System.Double.Parse(Koordinaten.Rows[iteratorStahlreihe2 + 2]["PX"].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))) * 1000, 8));
 										sWriter.Write(str_format((System.Double.Parse(Koordinaten.Rows[iteratorStahlreihe2 + 2]["PY"].ToString())) * 1000, 7));
-										sWriter.Write(str_format((System.Double.Parse(Koordinaten.Rows[iteratorStahlreihe2 + 3]["PX"].ToString().Replace('.', ','))) * 1000, 8));
+										sWriter.Write(str_format((System.Double.Parse(Koordinaten.Rows[iteratorStahlreihe2 + 3]["PX"].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))) * 1000, 8));
 										sWriter.Write(str_format((System.Double.Parse(Koordinaten.Rows[iteratorStahlreihe2 + 3]["PY"].ToString())) * 1000, 7));
 										sWriter.WriteLine();
 										modpart -= 4;
@@ -301,7 +301,7 @@ namespace BELVOLIO.Datenhaltung
 
 										for (int i = 0; i < modpart; i++)
 										{
-											ed_string += str_format((System.Double.Parse(Koordinaten.Rows[iteratorStahlreihe2 + i]["PX"].ToString().Replace('.', ','))) * 1000, 8);
+											ed_string += str_format((System.Double.Parse(Koordinaten.Rows[iteratorStahlreihe2 + i]["PX"].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))) * 1000, 8);
 											ed_string += str_format((System.Double.Parse(Koordinaten.Rows[iteratorStahlreihe2 + i]["PY"].ToString())) * 1000, 7);
 										}
 										sWriter.Write(ed_string.PadRight(80, ' '));

@@ -120,18 +120,18 @@ namespace BELVOLIO.Datenhaltung
 								// For example, 0.125 becomes "      125".
 								rebWriter.Write(str_format((double.Parse(statKm)) * 1000, 9));
 								rebWriter.Write((currentPointNumber.ToString()).PadLeft(2, ' '));
-								// The offset's '.' is swapped for ',' before parsing, so this
-								// parse reads it with the current culture's comma decimal
-								// separator. The elevation is parsed unchanged. For example,
-								// 12,345 m × 1000 gives 12345, right-aligned in 8 columns.
-								rebWriter.Write(str_format((double.Parse(pointTable.Rows[i]["Station"].ToString().Replace('.', ','))) * 1000, 8));
+								// The offset's '.' is swapped for the current culture's
+								// decimal separator before parsing. The elevation is parsed
+								// unchanged. For example, 12,345 m × 1000 gives 12345,
+								// right-aligned in 8 columns.
+								rebWriter.Write(str_format((double.Parse(pointTable.Rows[i]["Station"].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))) * 1000, 8));
 								rebWriter.Write(str_format((double.Parse(pointTable.Rows[i]["Elevation"].ToString())) * 1000, 7));
 
-								rebWriter.Write(str_format((double.Parse(pointTable.Rows[i + 1]["Station"].ToString().Replace('.', ','))) * 1000, 8));
+								rebWriter.Write(str_format((double.Parse(pointTable.Rows[i + 1]["Station"].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))) * 1000, 8));
 								rebWriter.Write(str_format((double.Parse(pointTable.Rows[i + 1]["Elevation"].ToString())) * 1000, 7));
-								rebWriter.Write(str_format((double.Parse(pointTable.Rows[i + 2]["Station"].ToString().Replace('.', ','))) * 1000, 8));
+								rebWriter.Write(str_format((double.Parse(pointTable.Rows[i + 2]["Station"].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))) * 1000, 8));
 								rebWriter.Write(str_format((double.Parse(pointTable.Rows[i + 2]["Elevation"].ToString())) * 1000, 7));
-								rebWriter.Write(str_format((double.Parse(pointTable.Rows[i + 3]["Station"].ToString().Replace('.', ','))) * 1000, 8));
+								rebWriter.Write(str_format((double.Parse(pointTable.Rows[i + 3]["Station"].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))) * 1000, 8));
 								rebWriter.Write(str_format((double.Parse(pointTable.Rows[i + 3]["Elevation"].ToString())) * 1000, 7));
 								rebWriter.WriteLine();
 								pointsLeft = pointsLeft - 4;
@@ -145,7 +145,7 @@ namespace BELVOLIO.Datenhaltung
 								stringToWrite = stringToWrite + (currentPointNumber.ToString()).PadLeft(2, ' ');
 								for (int j = 0; j < pointsLeft; j++)
 								{
-									stringToWrite = stringToWrite + str_format((double.Parse(pointTable.Rows[i + j]["Station"].ToString().Replace('.', ','))) * 1000, 8);
+									stringToWrite = stringToWrite + str_format((double.Parse(pointTable.Rows[i + j]["Station"].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator))) * 1000, 8);
 									stringToWrite = stringToWrite + str_format((double.Parse(pointTable.Rows[i + j]["Elevation"].ToString())) * 1000, 7);
 								}
 								rebWriter.Write(stringToWrite.PadRight(80, ' '));

@@ -95,7 +95,7 @@ namespace BELVOLIO.Datenhaltung
 
                 if (!(mkDaten.Rows[i]["X"].ToString() == ""))
                 {
-                    sw.Write(str_format((float.Parse(mkDaten.Rows[i]["X"].ToString()) * 1000), 16)); //write X_Mast with Pad
+                    sw.Write(str_format((Double.Parse(mkDaten.Rows[i]["X"].ToString()) * 1000), 16)); //write X_Mast with Pad
                 }
                 else
                 {
@@ -104,7 +104,7 @@ namespace BELVOLIO.Datenhaltung
 
                 if (!(mkDaten.Rows[i]["Y"].ToString() == ""))
                 {
-                    sw.Write(str_format((float.Parse(mkDaten.Rows[i]["Y"].ToString()) * 1000), 12)); //write Y_Mast with Pad
+                    sw.Write(str_format((Double.Parse(mkDaten.Rows[i]["Y"].ToString()) * 1000), 12)); //write Y_Mast with Pad
                 }
                 else
                 {
@@ -113,7 +113,7 @@ namespace BELVOLIO.Datenhaltung
 
                 if (!(mkDaten.Rows[i]["BRUECKENLAENGE_AXIS"].ToString() == ""))
                 {
-                    sw.Write(str_format((float.Parse(mkDaten.Rows[i]["BRUECKENLAENGE_AXIS"].ToString()) * 1000), 10)); //write BRL with Pad
+                    sw.Write(str_format((Double.Parse(mkDaten.Rows[i]["BRUECKENLAENGE_AXIS"].ToString()) * 1000), 10)); //write BRL with Pad
                 }
                 else
                 {
@@ -122,7 +122,7 @@ namespace BELVOLIO.Datenhaltung
 
                 if (!(mkDaten.Rows[i]["BRUECKENLAENGE"].ToString() == ""))
                 {
-                    sw.Write(str_format((float.Parse(mkDaten.Rows[i]["BRUECKENLAENGE"].ToString()) * 1000), 10)); //write BRLround with Pad
+                    sw.Write(str_format((Double.Parse(mkDaten.Rows[i]["BRUECKENLAENGE"].ToString()) * 1000), 10)); //write BRLround with Pad
                 }
                 else
                 {

@@ -292,9 +292,9 @@ namespace BELVOLIO.Datenhaltung
             }
 
             DataView dv = new DataView(dtHoriColl);
-            // The view sorts by this column, so dtHoriColl must have a column of that name. The
-            // sorted rows are then copied into dtPoints as strings, in that order.
-            dv.Sort = mainForm.strdhz;
+            // The view sorts by the rht column. The sorted rows are then copied into dtPoints as
+            // strings, in that order.
+            dv.Sort = mainForm.strrht;
 
 
             for (int i = 0; i < dv.Count; i++)
@@ -322,16 +322,16 @@ namespace BELVOLIO.Datenhaltung
                 // Each horizontal line holds up to four directions, so i steps by 4 in total (the
                 // loop's own i++ plus the i += 3 below). Rows i+1 to i+3 are read only while more
                 // than four remain, so they always exist here.
-                sw.Write(str_format(double.Parse(dtPoints.Rows[i][mainForm.strrht].ToString().Replace('.', ',')) * 1000.0d, 8));
+                sw.Write(str_format(double.Parse(dtPoints.Rows[i][mainForm.strrht].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)) * 1000.0d, 8));
                 sw.Write(str_format(double.Parse(dtPoints.Rows[i][mainForm.strrhh].ToString()) * 1000.0d, 7));
 
-                sw.Write(str_format(double.Parse(dtPoints.Rows[i + 1][mainForm.strrht].ToString().Replace('.', ',')) * 1000.0d, 8));
+                sw.Write(str_format(double.Parse(dtPoints.Rows[i + 1][mainForm.strrht].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)) * 1000.0d, 8));
                 sw.Write(str_format((double.Parse(dtPoints.Rows[i + 1][mainForm.strrhh].ToString())) * 1000.0d, 7));
 
-                sw.Write(str_format(double.Parse(dtPoints.Rows[i + 2][mainForm.strrht].ToString().Replace('.', ',')) * 1000.0d, 8));
+                sw.Write(str_format(double.Parse(dtPoints.Rows[i + 2][mainForm.strrht].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)) * 1000.0d, 8));
                 sw.Write(str_format((double.Parse(dtPoints.Rows[i + 2][mainForm.strrhh].ToString())) * 1000.0d, 7));
 
-                sw.Write(str_format(double.Parse(dtPoints.Rows[i + 3][mainForm.strrht].ToString().Replace('.', ',')) * 1000.0d, 8));
+                sw.Write(str_format(double.Parse(dtPoints.Rows[i + 3][mainForm.strrht].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)) * 1000.0d, 8));
                 sw.Write(str_format((double.Parse(dtPoints.Rows[i + 3][mainForm.strrhh].ToString())) * 1000.0d, 7));
 
                 sw.WriteLine();
@@ -349,7 +349,7 @@ namespace BELVOLIO.Datenhaltung
                 dX += SA.ToString().PadLeft(2, ' ');
                 for (int j = 0; j < SE; j++)
                 {
-                  dX += str_format(double.Parse(dtPoints.Rows[i + j][mainForm.strrht].ToString().Replace('.', ',')) * 1000.0d, 8);
+                  dX += str_format(double.Parse(dtPoints.Rows[i + j][mainForm.strrht].ToString().Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator)) * 1000.0d, 8);
                   dX += str_format(double.Parse(dtPoints.Rows[i + j][mainForm.strrhh].ToString()) * 1000.0d, 7);
                 }
                 sw.Write(dX.PadRight(80, ' '));
