@@ -17,7 +17,7 @@ namespace Program.Tests
     {
         /// <summary>
         /// Starts the project manager and the base module, registers the building module as the
-        /// main window does (MainForm.7), makes a new project and gives the global graphic one
+        /// main window does (MainForm.AsyncStartup), makes a new project and gives the global graphic one
         /// view, the clicking tests' window, as the main window's graphic control does (each view
         /// redraws the modules on its own render task: two would fill the module's display list at
         /// once and mix up its walls); the ribbon installs the module's Windows Forms connection.
