@@ -109,6 +109,10 @@ namespace zendaZa.torvaRel
                     GARVOTOR_errorList._Instance.addWarning(
                             $"Die zu modifizierenden Punkte konnten aufgrund Listenfehler nicht gefunden werden P: mit den Daten: '{found.Name}' {found.X:0.0#},{found.Y:0.0#},{found.Z:0.0#}");
                 }
+                else
+                {
+                    _edited.originalPointList[found_idx] = p;
+                }
             }            
         }
 
