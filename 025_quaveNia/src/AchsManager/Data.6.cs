@@ -792,7 +792,7 @@ namespace AchsManager
             public IEnumerable<IAxisStation> GetSpecialStations(bool getGraphicStations = false)
             {
                 // Builds the list lazily from the main stations, the gradient, track width, main
-                // cross slope and bridge stations (AxisObject.3.cs). Since it is lazy, the sources
+                // cross slope and bridge stations (AxisObject.StationSources.cs). Since it is lazy, the sources
                 // are read when the result is enumerated, not when this method is called.
                 // Duplicate values are not removed.
                 return EnumerateAxisStations().Concat(
