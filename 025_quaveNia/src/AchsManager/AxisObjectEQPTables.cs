@@ -5,7 +5,7 @@ namespace AchsManager
         public partial class AxisObject
         {
             // Table and column names of the cross section exchange data set (EQP) that
-            // insertAxisToDataSet and its helpers fill; the names read back in Data.7.cs.
+            // insertAxisToDataSet and its helpers fill; the names read back in Data.QpExport.cs.
             private const string TABLE_AXIS = "Achse";
             private const string TABLE_AXID = "Achse";
             private const string TABLE_AXIS_ID = "Achse_Id";
