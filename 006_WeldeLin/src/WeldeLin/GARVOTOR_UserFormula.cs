@@ -343,9 +343,9 @@ namespace WeldeLin {
                         _valueText = ""; 
                         return false;
                     }
-                    // Every occurrence of the name in the text is replaced, not only the token
-                    // currently being checked.
-                    _valueText = _valueText.Replace(elemName, erg);
+                    // Every occurrence of the name as a whole operand is replaced, not only the
+                    // token currently being checked.
+                    _valueText = System.Text.RegularExpressions.Regex.Replace(_valueText, @"(?<=(^|[+\-*/()=])\s*)" + System.Text.RegularExpressions.Regex.Escape(elemName) + @"(?=\s*($|[+\-*/()=]))", m => erg);
                     // A position property that evaluates to 0 is rejected. This happens after the
                     // replacement, so ValueText still holds the partly substituted text.
                     if (erg == "0" && UserFormulaManager.IsPositionProperty(elemName))

@@ -1055,7 +1055,7 @@ namespace callator
                     tmpStr = item;
                     setRefPage(ref tmpStr);
 
-                    formulaStr = formulaStr.Replace(item, tmpStr);
+                    formulaStr = System.Text.RegularExpressions.Regex.Replace(formulaStr, @"(?<=^|[+\-*/()=])" + System.Text.RegularExpressions.Regex.Escape(item) + @"(?=$|[+\-*/()=])", m => tmpStr);
                 }
             }
         }

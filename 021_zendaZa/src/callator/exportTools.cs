@@ -731,9 +731,8 @@ namespace callator
                             _valueText = "";
                             return false;
                         }
-                        // Replacement is a plain substring replace over the whole expression,
-                        // applied once for each occurrence found in the token list.
-                        _valueText = _valueText.Replace(varName, testVal);
+                        // Every occurrence of the name as a whole operand is replaced.
+                        _valueText = System.Text.RegularExpressions.Regex.Replace(_valueText, @"(?<=(^|[+\-*/()=])\s*)" + System.Text.RegularExpressions.Regex.Escape(varName) + @"(?=\s*($|[+\-*/()=]))", m => testVal);
                     }
                 }
 

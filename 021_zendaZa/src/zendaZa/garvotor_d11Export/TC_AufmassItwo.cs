@@ -141,9 +141,8 @@ namespace zendaZa.garvotor_d11Export
         /// <summary>
         /// Replaces each letter token in strValue with the referenced line's value, recursing while
         /// that value still holds letters. A token missing from searchDict throws
-        /// KeyNotFoundException; circular references recurse without end. Replace acts on every
-        /// occurrence, so a token that is a substring of another token is replaced inside it as
-        /// well. The line's strValue is changed in place.
+        /// KeyNotFoundException; circular references recurse without end. Only whole tokens are
+        /// replaced. The line's strValue is changed in place.
         /// </summary>
         public static string ReplaceReference(Dictionary<string, Datenart11> searchDict, Datenart11 da11Line)
         {
@@ -165,13 +164,13 @@ namespace zendaZa.garvotor_d11Export
 
                         if (dataFunctions.ContainsCharactersAtoZ(refLine.strValue))
                         {
-                            da11Line.strValue = da11Line.strValue.Replace(item, ReplaceReference(searchDict, refLine));
+                            da11Line.strValue = System.Text.RegularExpressions.Regex.Replace(da11Line.strValue, @"(?<=^|[+\-*/()=])" + System.Text.RegularExpressions.Regex.Escape(item) + @"(?=$|[+\-*/()=])", m => ReplaceReference(searchDict, refLine));
                         }
                         else
                         {
                             // Strips the DATA marker so only the numeric expression is inserted
                             // into the referring formula.
-                            da11Line.strValue = da11Line.strValue.Replace(item, refLine.strValue.Replace("DATA", ""));
+                            da11Line.strValue = System.Text.RegularExpressions.Regex.Replace(da11Line.strValue, @"(?<=^|[+\-*/()=])" + System.Text.RegularExpressions.Regex.Escape(item) + @"(?=$|[+\-*/()=])", m => refLine.strValue.Replace("DATA", ""));
                         }
                     }
                 }
