@@ -195,6 +195,30 @@ namespace Program.Tests
             Assert.Equal(32.0, vct.ResultVolume._Container.CalculateVolume(), 6);
         }
 
+        [Fact]
+        public void Triangulation_QtoFormulaWithSpaceBeforeOperatorTakesBodyValue()
+        {
+            var vct = new VolumeCreationTool();
+            string msg;
+            Assert.True(vct.PerformWithTriangulations(Grid((x, y) => 3.0, false), Grid((x, y) => 0.5 * x, false), "Aushub", Color.Brown, out msg), msg);
+            vct.ResultVolume.AssureExtendedTriangulation();
+            Assert.True(ComponentQTO_Tools.createFormula91("(Deckfläche) * 2", vct.ResultVolume, out string value, out msg), msg);
+            Assert.Equal("(16,000) * 2", value);
+        }
+
+        [Fact]
+        public void Transformation_HelmertFitScalesTextSizeAndUndoesIt()
+        {
+            // new points are the old ones doubled, so the fit has scale 2 and a text grows with its drawing
+            var pairs = new[] { (0.0, 0.0), (10.0, 0.0), (0.0, 10.0) }.Select(p => new zendaZa.PointPairTransform { OldX = p.Item1, OldY = p.Item2, NewX = 2 * p.Item1, NewY = 2 * p.Item2 }).ToList();
+            var helmert = new galnono.transformationDefinitionHelmert(zendaZa.HelmertTransformation.GetTransformationParameters(pairs, false, out _));
+            var text = new lorlaZa.displayObjectText2D { Size = 2.5 };
+            text.Transform(helmert);
+            Assert.Equal(5.0, text.Size, 6);
+            text.Transform(helmert.CreateReverseTransformation());
+            Assert.Equal(2.5, text.Size, 6);
+        }
+
         // ---------- 3. LandXML ----------
 
         private const string LandXmlText =
