@@ -601,7 +601,10 @@ namespace lorsaTra
 
                     // The rounded value is shown to the user. A result of -999 means no correction
                     // is made.
-                    double slopeWithSpecifiedUnit = Math.Round(Baugrube.Data._Instance.calcValidSlopeValue(double.Parse(textEditStandardneigung.Text), double.Parse(textEditBoeschungshoehe.Text), comboBoxEditUnit.Text), 3);
+                    double slopeValue, slopeHeightValue;
+                    if (!double.TryParse(textEditStandardneigung.Text, out slopeValue) || !double.TryParse(textEditBoeschungshoehe.Text, out slopeHeightValue))
+                        return;
+                    double slopeWithSpecifiedUnit = Math.Round(Baugrube.Data._Instance.calcValidSlopeValue(slopeValue, slopeHeightValue, comboBoxEditUnit.Text), 3);
 
                     //slopeUnit is 1
                     if (slopeWithSpecifiedUnit != -999)
@@ -626,7 +629,10 @@ namespace lorsaTra
 
                     // This applies the same correction as textEditStandardneigung_Leave, triggered
                     // by a change of unit.
-                    double slopeWithSpecifiedUnit = Math.Round(Baugrube.Data._Instance.calcValidSlopeValue(double.Parse(textEditStandardneigung.Text), double.Parse(textEditBoeschungshoehe.Text), comboBoxEditUnit.Text), 3);
+                    double slopeValue, slopeHeightValue;
+                    if (!double.TryParse(textEditStandardneigung.Text, out slopeValue) || !double.TryParse(textEditBoeschungshoehe.Text, out slopeHeightValue))
+                        return;
+                    double slopeWithSpecifiedUnit = Math.Round(Baugrube.Data._Instance.calcValidSlopeValue(slopeValue, slopeHeightValue, comboBoxEditUnit.Text), 3);
 
                     //slopeUnit is 1
                     if (slopeWithSpecifiedUnit != -999)
