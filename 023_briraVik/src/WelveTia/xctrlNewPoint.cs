@@ -306,13 +306,13 @@ namespace WelveTia
         private void simpleButtonPickPosRef_Click(object sender, EventArgs e)
         {
             // The current preview point is passed along, and a null result means the pick was
-            // cancelled. In that case refPointPos is left null, although the reference text fields
-            // keep the old names.
-            refPointPos = TorlaVia.Fachkonzept._Instance.pickRefPoint(locPoint);
-            if (refPointPos == null)
+            // cancelled. In that case the previous references and their names stay.
+            GARVOTOR_SurfacePoint picked = TorlaVia.Fachkonzept._Instance.pickRefPoint(locPoint);
+            if (picked == null)
             {
                 return;
             }
+            refPointPos = picked;
             // A new position reference also becomes the height reference. The height reference can
             // still be picked on its own afterwards.
             refPointElev = refPointPos;
@@ -323,11 +323,12 @@ namespace WelveTia
 
         private void simpleButtonPickElevRef_Click(object sender, EventArgs e)
         {
-            refPointElev = TorlaVia.Fachkonzept._Instance.pickRefPoint(locPoint);
-            if (refPointElev == null)
+            GARVOTOR_SurfacePoint picked = TorlaVia.Fachkonzept._Instance.pickRefPoint(locPoint);
+            if (picked == null)
             {
                 return;
             }
+            refPointElev = picked;
             textEditRefPointElev.Text = refPointElev._PointName;
             refreshPoint();
         }

@@ -526,9 +526,10 @@ namespace WelveTia
         private void simpleButtonRefPoint1_Click(object sender, EventArgs e)
         {
             // pickRefPoint gets the current point, and a null result means nothing was picked; the
-            // previous choice is then already overwritten with null.
-            refPoint1 = Fachkonzept._Instance.pickRefPoint(locPoint);
-            if (refPoint1 == null) return;
+            // previous choice then stays.
+            GARVOTOR_SurfacePoint picked = Fachkonzept._Instance.pickRefPoint(locPoint);
+            if (picked == null) return;
+            refPoint1 = picked;
             DisplayByValue();
             textEditRefPoint1.Text = refPoint1._PointName;
             refreshPoint();
@@ -536,16 +537,18 @@ namespace WelveTia
 
         private void simpleButtonRefPoint2_Click(object sender, EventArgs e)
         {
-            refPoint2 = Fachkonzept._Instance.pickRefPoint(locPoint);
-            if (refPoint2 == null) return;
+            GARVOTOR_SurfacePoint picked = Fachkonzept._Instance.pickRefPoint(locPoint);
+            if (picked == null) return;
+            refPoint2 = picked;
             textEditRefPoint2.Text = refPoint2._PointName;
             refreshPoint();
         }
 
         private void simpleButtonRefPoint3_Click(object sender, EventArgs e)
         {
-            refPoint3 = Fachkonzept._Instance.pickRefPoint(locPoint);
-            if (refPoint3 == null) return;
+            GARVOTOR_SurfacePoint picked = Fachkonzept._Instance.pickRefPoint(locPoint);
+            if (picked == null) return;
+            refPoint3 = picked;
             textEditRefPoint3.Text = refPoint3._PointName;
             refreshPoint();
         }
