@@ -400,7 +400,7 @@ namespace Program.Tests
             return dir;
         }
 
-        // Job 5: units of a bill of quantities, a take-off formula and a macro formula (Flee).
+        // Units of a bill of quantities, a take-off formula and a macro formula (Flee).
         [Fact]
         public void UnitsAndFormulas_MapUnitsAndEvaluate()
         {
@@ -476,7 +476,7 @@ namespace Program.Tests
             Assert.Throws<InvalidOperationException>(() => new BmMacro.Expression("a + 1", station));
         }
 
-        // Job 6: a style set with a material that links its surface style, saved and read back.
+        // A style set with a material that links its surface style, saved and read back.
         // (No point style: saving one loads lorlaZa.PreFabCache, whose field types need WPF.)
         [Fact]
         public void StyleSet_SavedAndReloaded()
@@ -548,7 +548,7 @@ namespace Program.Tests
             }
         }
 
-        // Job 7: an A4 template made and saved as the program's template editor does, then a
+        // An A4 template made and saved as the program's template editor does, then a
         // two-page report on it, written as PDF.
         [Fact]
         public void Report_WrittenAsPdfOnSavedTemplate()
@@ -623,7 +623,7 @@ namespace Program.Tests
             }
         }
 
-        // Job 8: no dongle, no licence file, the server refuses: no module is licensed.
+        // No dongle, no licence file, the server refuses: no module is licensed.
         [Fact]
         public void Licence_NoDongleNoFileServerRefuses_EveryModuleUnlicensed()
         {

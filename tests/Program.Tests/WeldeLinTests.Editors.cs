@@ -15,7 +15,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 1: manholes entered in the manhole editor (new manhole) stand at the typed cover and
+        /// Manholes entered in the manhole editor (new manhole) stand at the typed cover and
         /// bottom with the shown wall thickness; the editor opened on one of them (edit manhole)
         /// shows it and saves its new bottom.
         /// </summary>
@@ -54,7 +54,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 1: a pipe entered in the pipe editor between two manholes picked in the 2D graphic
+        /// A pipe entered in the pipe editor between two manholes picked in the 2D graphic
         /// runs from manhole centre to centre with the gradient of their bottoms, without a warning.
         /// </summary>
         [Fact]
@@ -84,7 +84,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 8: a user formula on a pipe is resolved with the pipe's own values, named by their
+        /// A user formula on a pipe is resolved with the pipe's own values, named by their
         /// variable names (here its length), through the module's formula manager, and evaluated.
         /// </summary>
         [Fact]
@@ -99,7 +99,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 1: a pipe of the net opened in the pipe editor (edit pipe) takes its new profile and
+        /// A pipe of the net opened in the pipe editor (edit pipe) takes its new profile and
         /// is entered in the pipe catalogue; its manhole edited afterwards (a manhole with pipes)
         /// carries the pipe's gradient with it.
         /// </summary>

@@ -15,7 +15,7 @@ namespace Program.Tests
     public partial class WeldeLinTests
     {
         /// <summary>
-        /// Job 5: the long section between two manholes picked in the 2D graphic opens with the
+        /// The long section between two manholes picked in the 2D graphic opens with the
         /// pipes between them and the invert levels at the manholes' stations.
         /// </summary>
         [Fact]

@@ -97,7 +97,7 @@ namespace Program.Tests
         private static System.Collections.Generic.List<string> CloseWindows(Action action) => Dialogs.Answer(action, modalOnly: false);
 
         /// <summary>
-        /// Jobs 1 and 10: a net of three manholes and two pipes has the lengths and gradients of its
+        /// A net of three manholes and two pipes has the lengths and gradients of its
         /// coordinates; saved with the project file and read back, the same net stands again.
         /// </summary>
         [Fact]
@@ -134,7 +134,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 1: a pipe split at a station gets a new manhole there, on the pipe's fall; both parts
+        /// A pipe split at a station gets a new manhole there, on the pipe's fall; both parts
         /// still fall towards the lower manhole.
         /// </summary>
         [Fact]
@@ -156,7 +156,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 5: the quantity export writes the chosen reports of the net to PDF files, on the
+        /// The quantity export writes the chosen reports of the net to PDF files, on the
         /// list template of the configuration folder.
         /// </summary>
         [Fact]
@@ -177,7 +177,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 2: a house connection at station 10 of a pipe sits on the pipe there and runs 5 m
+        /// A house connection at station 10 of a pipe sits on the pipe there and runs 5 m
         /// off it; the next new connection gets the next number.
         /// </summary>
         [Fact]
@@ -201,7 +201,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 3: the quantities of a pipe between two manholes give an excavation volume of about
+        /// The quantities of a pipe between two manholes give an excavation volume of about
         /// length x trench width x depth; the single pipe's sheet is printed.
         /// </summary>
         [Fact]
@@ -225,7 +225,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 6: the manholes are written to CSV, one row each with their bottom elevation; the net
+        /// The manholes are written to CSV, one row each with their bottom elevation; the net
         /// is written as CPIXML.
         /// </summary>
         [Fact]
@@ -247,7 +247,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 7: the manhole order written for the concrete plant, read back as its offer, puts
+        /// The manhole order written for the concrete plant, read back as its offer, puts
         /// its base part into the manholes' standard shaft; an offer for another project is refused.
         /// </summary>
         [Fact]
@@ -284,7 +284,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 5: the sketches of the new manholes are printed to one PDF.
+        /// The sketches of the new manholes are printed to one PDF.
         /// </summary>
         [Fact]
         public void ManholeSketch_PrintedAsPdf()
@@ -303,7 +303,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 8: the billing criteria tool assigns a cost unit to the pipes only, when filtered on
+        /// The billing criteria tool assigns a cost unit to the pipes only, when filtered on
         /// pipes.
         /// </summary>
         [Fact]
@@ -323,7 +323,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 6, DA11 check (TestPosOZ): a position row without OZ is reported under its name,
+        /// DA11 check (TestPosOZ): a position row without OZ is reported under its name,
         /// one with an OZ is not. A soil row is found for the depths above its own.
         /// </summary>
         [Fact]
@@ -341,7 +341,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 6: the ribbon's house connection DA11 export writes one DA11 file per connection
+        /// The ribbon's house connection DA11 export writes one DA11 file per connection
         /// (through 021's exportD11) in the project folder.
         /// </summary>
         [Fact]
@@ -375,7 +375,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 4: an ISYBAU file that is no XML is reported and creates no net.
+        /// An ISYBAU file that is no XML is reported and creates no net.
         /// </summary>
         [Fact]
         public void IsybauImport_BrokenFile_Reported()

@@ -12,7 +12,7 @@ namespace Program.Tests
         public partial class easyVL
         {
             /// <summary>
-            /// Job 9, fittings: the ribbon's new-fitting panel (the main window docks it on the
+            /// Fittings: the ribbon's new-fitting panel (the main window docks it on the
             /// right) places a fitting of a type made for the pipe's type at station 10, 0.5 m
             /// beside the pipe, turned 100 gon.
             /// </summary>

@@ -12,7 +12,7 @@ namespace Program.Tests
         public partial class easyVL
         {
             /// <summary>
-            /// Job 9, long section: the current supply pipe's section opens with a row per vertex,
+            /// Long section: the current supply pipe's section opens with a row per vertex,
             /// its 2D station, pipe height and ground 1.20 m above; its graphic draws the pipe.
             /// </summary>
             [Fact]

@@ -11,7 +11,7 @@ namespace Program.Tests
         public partial class easyVL
         {
             /// <summary>
-            /// Job 9, multi-utility trench: a range entered in the multi-utility window (stations 5
+            /// Multi-utility trench: a range entered in the multi-utility window (stations 5
             /// to 15 of the pipe) is stored on the pipe, its trench as wide as the pipe's own; a
             /// second pipe 3 m beside it, picked in the graphic, is laid in that range.
             /// </summary>

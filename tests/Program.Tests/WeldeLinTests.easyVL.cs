@@ -82,7 +82,7 @@ namespace Program.Tests
             }
 
             /// <summary>
-            /// Job 9: a supply pipe drawn through three points (measured on the pipe) gets its 2D
+            /// A supply pipe drawn through three points (measured on the pipe) gets its 2D
             /// length and, 1.20 m above it, its ground elevation.
             /// </summary>
             [Fact]
@@ -95,7 +95,7 @@ namespace Program.Tests
             }
 
             /// <summary>
-            /// Job 10: a supply pipe is saved with the project file and read back with it into a
+            /// A supply pipe is saved with the project file and read back with it into a
             /// new project.
             /// </summary>
             [Fact]
@@ -121,7 +121,7 @@ namespace Program.Tests
             }
 
             /// <summary>
-            /// Job 9, CPI export: the supply pipe is written as a CPIXML pipe volume under its name.
+            /// CPI export: the supply pipe is written as a CPIXML pipe volume under its name.
             /// </summary>
             [Fact]
             public void SupplyPipe_CpiExport()
@@ -136,7 +136,7 @@ namespace Program.Tests
             }
 
             /// <summary>
-            /// Job 9, trench: the trench bottom lies below the pipe line by the pipe's diameter and
+            /// Trench: the trench bottom lies below the pipe line by the pipe's diameter and
             /// wall (200 + 10 mm) and its bedding (0.10 m).
             /// </summary>
             [Fact]
@@ -150,7 +150,7 @@ namespace Program.Tests
             }
 
             /// <summary>
-            /// Job 9, weld points: a station on the pipe is accepted, a station beyond its end
+            /// Weld points: a station on the pipe is accepted, a station beyond its end
             /// is refused.
             /// </summary>
             [Fact]
@@ -164,7 +164,7 @@ namespace Program.Tests
             }
 
             /// <summary>
-            /// Job 9, access pits: a pit entered in the access pit window at station 10 of the pipe
+            /// Access pits: a pit entered in the access pit window at station 10 of the pipe
             /// gets its outline there, its length along the pipe and its width across.
             /// </summary>
             [Fact]
@@ -189,7 +189,7 @@ namespace Program.Tests
             }
 
             /// <summary>
-            /// Job 9, DA11 export: the ribbon's DA11 export (the global export of all modules) hands
+            /// DA11 export: the ribbon's DA11 export (the global export of all modules) hands
             /// the supply pipe module its part: its filter window (the main window's module
             /// connection) opens within the export options, and the export goes on to its
             /// quantities. No position is linked here, so no quantity line is written.

@@ -11,7 +11,7 @@ namespace Program.Tests
     public partial class briraVikTests
     {
         /// <summary>
-        /// Job 4: the cut of two horizons as 012's cut panel starts it (a cut definition through
+        /// The cut of two horizons as 012's cut panel starts it (a cut definition through
         /// dgmModuleUI.PerformHorizonCut, run as a task): a planum rising from 99 to 101 m across a
         /// ground at 100 m is split along x = 5 into fill and cut of 25 m³ each, and the volume
         /// list is written.
@@ -42,7 +42,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 4 and 9: the constrained triangulation that retriangulates the cut triangles, with a
+        /// The constrained triangulation that retriangulates the cut triangles, with a
         /// cut point a rounding error off the diagonal of its triangle (as the pit's cut gives it):
         /// whatever order the points go in, its triangles cover the triangle.
         /// </summary>

@@ -35,7 +35,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 5, point check (the ribbon's point density check), answered yes and then no copy: in
+        /// Point check (the ribbon's point density check), answered yes and then no copy: in
         /// the current horizon itself a border edge of half a millimetre is merged and the heights
         /// are rounded to millimetres.
         /// </summary>

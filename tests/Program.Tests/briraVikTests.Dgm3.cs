@@ -17,7 +17,7 @@ namespace Program.Tests
     public partial class briraVikTests : IClassFixture<lorlaVexTests.GraphicWindow>
     {
         /// <summary>
-        /// Job 1: a project point picked into the current horizon (the ribbon's "insert point")
+        /// A project point picked into the current horizon (the ribbon's "insert point")
         /// becomes a node with its height; that node picked with "remove point" is taken out again.
         /// </summary>
         [Fact]
@@ -50,7 +50,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 5, drill holes: in the overview of the ribbon's "Untersuchungsfeld bearbeiten" the
+        /// Drill holes: in the overview of the ribbon's "Untersuchungsfeld bearbeiten" the
         /// field's border drawn by clicks, four holes entered with their base data; the ribbon's
         /// "Homogenbereiche erzeugen" (terrain chosen) makes the terrain through the holes' tops.
         /// </summary>

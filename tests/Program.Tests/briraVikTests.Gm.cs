@@ -35,7 +35,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 6, undo: a deleted area lies in the module's recycle bin and is restored from it
+        /// Undo: a deleted area lies in the module's recycle bin and is restored from it
         /// into the module's list, in the recycle-bin window of the ribbon's "Papierkorb".
         /// </summary>
         [Fact]

@@ -36,7 +36,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 7: a position of the bill of quantities is given to an area in the ribbon's position
+        /// A position of the bill of quantities is given to an area in the ribbon's position
         /// window (chosen from the list as its double click chooses it, then accepted); the area
         /// shows it. A cost unit given to the area's group in the billing criteria tool (as the
         /// main window makes it) reaches the area.
@@ -78,7 +78,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 7: an area handed to the terrain model (each object its own horizon, its top layer,
+        /// An area handed to the terrain model (each object its own horizon, its top layer,
         /// as the handover window stores them) becomes a horizon of its size under its CPI name;
         /// the REB export of an area computed from its triangulation writes its triangles into the
         /// folder chosen.

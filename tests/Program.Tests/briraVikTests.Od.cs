@@ -88,7 +88,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 8: a height change line entered in the panel of the break line assistant and a
+        /// A height change line entered in the panel of the break line assistant and a
         /// point's height set in the panel of "Punkthöhen festlegen"; the triangulated surface and
         /// the line's second heights follow.
         /// </summary>
@@ -143,7 +143,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 8: the LandXML export as the ribbon calls it (file dialog, then its message), read
+        /// The LandXML export as the ribbon calls it (file dialog, then its message), read
         /// back by easyDGM's LandXML import as the same surface; the surface saved as DGM is a
         /// horizon of easyDGM with its name and heights.
         /// </summary>

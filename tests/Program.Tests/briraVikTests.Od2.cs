@@ -13,7 +13,7 @@ namespace Program.Tests
     public partial class briraVikTests
     {
         /// <summary>
-        /// Job 8: a ramp whose axis (0,-10)-(10,-10)-(30,-10) is clicked as the surface definition
+        /// A ramp whose axis (0,-10)-(10,-10)-(30,-10) is clicked as the surface definition
         /// starts it (apart from the vertices that the class's earlier cases leave at the origin in
         /// the GM and DGM modules, which a click takes), rising from 100 to 103; stations every 10 m from the ribbon's station panel get a
         /// point on either side at the axis height there; the elevation window sets the axis at

@@ -30,7 +30,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 10: a horizon saved with the project and loaded back into a new project, as the
+        /// A horizon saved with the project and loaded back into a new project, as the
         /// project manager saves and loads (with the modules whose data every project file carries,
         /// started as the main window starts them).
         /// </summary>
@@ -89,7 +89,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 10: a GM area saved with the project and loaded back into a new project, as the
+        /// A GM area saved with the project and loaded back into a new project, as the
         /// project manager saves and loads.
         /// </summary>
         [Fact]

@@ -55,7 +55,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 1 and 4: two plane horizons created through the module interface (as 027 creates its
+        /// Two plane horizons created through the module interface (as 027 creates its
         /// terrain) stand in the module's list; the volume between them is 10 x 10 x 2 m.
         /// </summary>
         [Fact]
@@ -77,7 +77,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 1: an inclined plane rises by tan(10°) per metre in its direction.
+        /// An inclined plane rises by tan(10°) per metre in its direction.
         /// </summary>
         [Fact]
         public void Dgm_InclinedHorizon_HeightFollowsSlope()
@@ -91,7 +91,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 2: a REB file with DA45 points and DA58 triangles becomes one horizon per Kennziffer
+        /// A REB file with DA45 points and DA58 triangles becomes one horizon per Kennziffer
         /// with the file's heights (the main program runs in en-US).
         /// </summary>
         [Fact]
@@ -122,7 +122,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 5: contour lines every 0.5 m on a plane rising 2 m over 10 m; the 101 m line runs
+        /// Contour lines every 0.5 m on a plane rising 2 m over 10 m; the 101 m line runs
         /// across the middle and goes into a line group.
         /// </summary>
         [Fact]
@@ -143,7 +143,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 1: a horizon from 3D polylines (as line groups and LandXML break lines become one):
+        /// A horizon from 3D polylines (as line groups and LandXML break lines become one):
         /// the first polyline is the border, a ridge inside is kept as break line.
         /// </summary>
         [Fact]
@@ -166,9 +166,9 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 6: an area, a line and a point symbol created through the GM module interface (as
+        /// An area, a line and a point symbol created through the GM module interface (as
         /// the other modules create GM objects) stand in the module's object list with their sizes.
-        /// Job 7: the module's DA11 export (as the quantity export calls each module) takes the
+        /// The module's DA11 export (as the quantity export calls each module) takes the
         /// area with its size, which its display text shows.
         /// </summary>
         [Fact]
@@ -201,7 +201,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 8 and 10: an easyOD surface defined as the ribbon defines it, with four points,
+        /// An easyOD surface defined as the ribbon defines it, with four points,
         /// computed to its terrain model, exported as REB and CSV, then saved and loaded.
         /// </summary>
         [Fact]
@@ -260,7 +260,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 3: the OKSTRA export of the current horizon (as the ribbon calls it) builds the
+        /// The OKSTRA export of the current horizon (as the ribbon calls it) builds the
         /// terrain model with its points through 003's wrapper and ends at the OKLABI stand-in,
         /// which writes no CTE format.
         /// </summary>
@@ -285,7 +285,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 2 and 3: the Topcon export of the shown horizons through 013's stand-in, read back by
+        /// The Topcon export of the shown horizons through 013's stand-in, read back by
         /// the Topcon import as a new horizon with the same surface; the file dialogs get the file.
         /// </summary>
         [Fact]
@@ -323,7 +323,7 @@ namespace Program.Tests
         private static void ChooseFileInDialogs(string file, Action action) => Dialogs.Answer(action, Dialogs.EnterFile(file));
 
         /// <summary>
-        /// Job 3: the REB export of the current horizon as the ribbon calls it (file dialog, the
+        /// The REB export of the current horizon as the ribbon calls it (file dialog, the
         /// questions after it answered no) writes the horizon's triangles.
         /// </summary>
         [Fact]
@@ -344,7 +344,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 2 and 3: the LandXML export of the current horizon, read back by the LandXML import
+        /// The LandXML export of the current horizon, read back by the LandXML import
         /// (both through their file dialogs) as a new horizon with the same surface.
         /// </summary>
         [Fact]
@@ -370,7 +370,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 3: the DWG export of the current horizon runs through the export dialog (answered
+        /// The DWG export of the current horizon runs through the export dialog (answered
         /// "export directly") into the export tool, whose new drawing ends at the Teigha stand-in.
         /// </summary>
         [Fact]
@@ -392,7 +392,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 2: the direct DWG/DXF import of a CAD drawing as the ribbon calls it (file dialog)
+        /// The direct DWG/DXF import of a CAD drawing as the ribbon calls it (file dialog)
         /// ends where the Teigha stand-in's runtime services start; no horizon is made.
         /// </summary>
         [Fact]
@@ -411,7 +411,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 4: the report of a cut (as the cut ends with it) prints the volume list
+        /// The report of a cut (as the cut ends with it) prints the volume list
         /// (ToolPrintVolumeList) to a PDF in the report folder beside the project.
         /// </summary>
         [Fact]
@@ -460,7 +460,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 9: an excavation pit created from another module (as the building module calls it):
+        /// An excavation pit created from another module (as the building module calls it):
         /// the outline in the terrain gets its slopes and the pit's terrain models.
         /// </summary>
         [Fact]
@@ -503,7 +503,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 2, error path: a DA45 record whose X field is no number stops the import with the
+        /// Error path: a DA45 record whose X field is no number stops the import with the
         /// reader's message, and no horizon is made.
         /// </summary>
         [Fact]

@@ -16,7 +16,7 @@ namespace Program.Tests
     public class caldeTecTests : IClassFixture<lorlaVexTests.GraphicWindow>
     {
         /// <summary>
-        /// Job 1: a site with two dated construction phases and an activity in each; moving the
+        /// A site with two dated construction phases and an activity in each; moving the
         /// site start and recalculating moves the first activity to the new work begin and
         /// recalculates the end dates from the work time.
         /// </summary>
@@ -74,7 +74,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 3: in a new project a pavement build-up of three layers is defined through the
+        /// In a new project a pavement build-up of three layers is defined through the
         /// module interface (as the modules that use it call it), saved to the project's folder and
         /// loaded back; its total, fixed and frost-protection-free thicknesses are computed.
         /// </summary>
@@ -115,7 +115,7 @@ namespace Program.Tests
 
 
         /// <summary>
-        /// Job 4: in the line factory's point-group mode a line is made through the points of the
+        /// In the line factory's point-group mode a line is made through the points of the
         /// group from the chosen start to the chosen end, leaving out points above the height bound.
         /// </summary>
         [Fact]
@@ -158,7 +158,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 4: with the line factory's 3-point arc, three points clicked on empty space give an
+        /// With the line factory's 3-point arc, three points clicked on empty space give an
         /// arc through them; Return ends the line (Escape then ends the construction).
         /// </summary>
         [Fact]
@@ -187,7 +187,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 4: parallels of a base line, one per chosen macro point, as the lines-from-macro
+        /// Parallels of a base line, one per chosen macro point, as the lines-from-macro
         /// panel makes them: offset to the side and raised by the point's place against the
         /// macro's insert point.
         /// </summary>
@@ -214,7 +214,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 6: the map view as the project information opens it: a point clicked on the map
+        /// The map view as the project information opens it: a point clicked on the map
         /// lies in UTM zone 32, which the window reports once it is closed.
         /// </summary>
         [Fact]
@@ -254,7 +254,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Jobs 2 and 5 of 015: the macro manager and the plot frames, with the project started as
+        /// The macro manager and the plot frames, with the project started as
         /// the main window starts it.
         /// </summary>
         public class MacroAndPlot : IDisposable
@@ -284,7 +284,7 @@ namespace Program.Tests
             }
 
             /// <summary>
-            /// Job 2: in the macro manager's window (its Load makes the connection and the macro) a
+            /// In the macro manager's window (its Load makes the connection and the macro) a
             /// variable, two points by formula and an area are defined, the save of the form's
             /// ribbon writes the macro to the project's macro folder, and the loaded copy runs: its
             /// points are computed from the formulas.
@@ -324,7 +324,7 @@ namespace Program.Tests
             }
 
             /// <summary>
-            /// Job 5: a plot frame of 420 x 297 mm at 1:500 placed by two points is sized from the
+            /// A plot frame of 420 x 297 mm at 1:500 placed by two points is sized from the
             /// paper less its margins, and the planrahmen module draws it as a closed outline.
             /// </summary>
             [Fact]
@@ -353,7 +353,7 @@ namespace Program.Tests
             }
 
             /// <summary>
-            /// Job 5: in the legend window (as the main window registers the legend module) a legend
+            /// In the legend window (as the main window registers the legend module) a legend
             /// of three columns gets four symbols, numbered per kind; drawn, it is a table of two rows
             /// under its caption row.
             /// </summary>

@@ -10,7 +10,7 @@ namespace Program.Tests
     public partial class evneVioTests
     {
         /// <summary>
-        /// Job 4, CPIXML export with bill-of-quantities positions: the masonry and slab templates
+        /// CPIXML export with bill-of-quantities positions: the masonry and slab templates
         /// of the storey carry a volume position of a bill with a position-number mask; each part
         /// is exported with its position and its volume as area times thickness.
         /// </summary>

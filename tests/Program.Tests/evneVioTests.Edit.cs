@@ -8,7 +8,7 @@ namespace Program.Tests
     public partial class evneVioTests
     {
         /// <summary>
-        /// Job 2: the ribbon's move/rotate edit (EditGeometry with GripEdit): the front wall picked,
+        /// The ribbon's move/rotate edit (EditGeometry with GripEdit): the front wall picked,
         /// its end grip picked and moved 2 m along the wall, then Escape at the next grip choice
         /// ends the edit. The wall's end follows, and its volume follows its new length.
         /// </summary>

@@ -9,7 +9,7 @@ namespace Program.Tests
     public partial class evneVioTests
     {
         /// <summary>
-        /// Job 1: a window (custom 1.50 x 1.25 m) and a door (the standard 0.885 x 2.005 m, its
+        /// A window (custom 1.50 x 1.25 m) and a door (the standard 0.885 x 2.005 m, its
         /// width snapped at the second click), both without lintel, placed in the storey's front
         /// wall through the ribbon's panels: the wall picked, then the opening's start and
         /// direction clicked on it. The wall loses the openings' volumes.

@@ -60,7 +60,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 5: a building with two storeys is saved to the module's file and read back into new
+        /// A building with two storeys is saved to the module's file and read back into new
         /// module data.
         /// </summary>
         [Fact]
@@ -87,7 +87,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 3: component templates and bill-of-quantities positions open the layer module's
+        /// Component templates and bill-of-quantities positions open the layer module's
         /// windows (015) as the ribbon does: the template window offers every component type but the
         /// building; the position assignment window opens over the project's build-ups, which are
         /// saved afterwards. Both windows are closed by the test.
@@ -129,7 +129,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 1 (and 4, DA11): a storey drawn as the ribbon's storey panel starts it (outline
+        /// A storey drawn as the ribbon's storey panel starts it (outline
         /// clicked, Escape, then corner and x direction clicked) with a 0.30 m masonry and a 0.20 m slab template:
         /// four outer walls of storey height less the slab, corners taken in turn, and the slab over
         /// the outline widened by the wall thickness.
@@ -156,7 +156,7 @@ namespace Program.Tests
             Assert.Equal((a + 0.6) * (b + 0.6) * 0.2, ceiling._Volumen, 2);
             Assert.Equal(102.75, ceiling._StartPoint.Z, 6);
 
-            // Job 4: the DA11 export (as the quantity export calls each module) takes one volume
+            // The DA11 export (as the quantity export calls each module) takes one volume
             // record per part, named with its template's layer.
             Assert.True(BuildingModuleInterface._Instance.PerformHasDataForExportDA11());
             Assert.True(BuildingModuleInterface._Instance.PerformDA11_Export());
@@ -167,7 +167,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 1: a room clicked inside the storey through the ribbon's room panel (its outline
+        /// A room clicked inside the storey through the ribbon's room panel (its outline
         /// clicked, then Escape) keeps its outline from its first corner and takes the walls
         /// along it.
         /// </summary>

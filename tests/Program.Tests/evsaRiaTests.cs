@@ -79,7 +79,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 1: the window opens with the project explorer of the main project folder, which
+        /// The window opens with the project explorer of the main project folder, which
         /// lists the project folder there.
         /// </summary>
         [Fact]
@@ -98,7 +98,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 7: the arguments for the main program name the project folder, the plan, the new
+        /// The arguments for the main program name the project folder, the plan, the new
         /// project and new file flags, the modules and the beta flag.
         /// </summary>
         [Fact]
@@ -122,7 +122,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 3: project information of the selected project folder is saved there and read back.
+        /// Project information of the selected project folder is saved there and read back.
         /// </summary>
         [Fact]
         public void ProjectInformation_SavedAndReadBack()
@@ -160,7 +160,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 2: the wizard (project information, type, file name) creates the project folder with
+        /// The wizard (project information, type, file name) creates the project folder with
         /// its information file under the main project folder.
         /// </summary>
         [Fact]
@@ -185,7 +185,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 4: the backup options taken over in the options screen make the start of a plan copy it
+        /// The backup options taken over in the options screen make the start of a plan copy it
         /// into the backup folder and delete the oldest copies above the count.
         /// </summary>
         [Fact]
@@ -231,7 +231,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 5: a main project folder stored in the recent paths (as their take-over stores it) and
+        /// A main project folder stored in the recent paths (as their take-over stores it) and
         /// the company address confirmed in its screen are saved and read back from their files.
         /// </summary>
         [Fact]
@@ -257,7 +257,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 6: a licence request that can't be mailed is written to CM_Lizenzanfrage.dat in the log
+        /// A licence request that can't be mailed is written to CM_Lizenzanfrage.dat in the log
         /// folder; no licence comes of it.
         /// </summary>
         [Fact]
@@ -284,7 +284,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 8: the options' command for the template files starts the data transfer program beside
+        /// The options' command for the template files starts the data transfer program beside
         /// the start bar.
         /// </summary>
         [Fact]

@@ -60,7 +60,7 @@ namespace Program.Tests
         {
         }
 
-        // Job 1: an object graph goes to a file and comes back equal.
+        // An object graph goes to a file and comes back equal.
         [Fact]
         public void SerializationTool_WritesAndReadsObjectGraph()
         {
@@ -84,7 +84,7 @@ namespace Program.Tests
             Assert.Equal(new[] { "c" }, child.Tags);
         }
 
-        // Job 1: type names of older program versions resolve to today's types.
+        // Type names of older program versions resolve to today's types.
         [Fact]
         public void TypeNames_OfOldAssembliesAreTranslated()
         {
@@ -110,7 +110,7 @@ namespace Program.Tests
             Assert.Equal(typeof(List<RenamedNode>), resolved);
         }
 
-        // Job 2: a property list survives a round trip, and CloneBase copies it.
+        // A property list survives a round trip, and CloneBase copies it.
         [Fact]
         public void PropertyList_RoundTripAndCloneBase()
         {
@@ -144,7 +144,7 @@ namespace Program.Tests
             Assert.Equal(1.75, list.GetValueByName("Tiefe"));
         }
 
-        // Job 3: a link resolves to its original; a GUID added twice gives the defined results.
+        // A link resolves to its original; a GUID added twice gives the defined results.
         [Fact]
         public void GuidRegistry_ResolvesLinkAndReportsDuplicates()
         {
@@ -171,7 +171,7 @@ namespace Program.Tests
             Assert.True(GlobalGUIDReferenceTool._Instance.DeleteOriginalByKey(guid));
         }
 
-        // Job 4: number formatting in the program's German style.
+        // Number formatting in the program's German style.
         [Fact]
         public void GarvotorFormat_FormatsAndParses()
         {
@@ -195,7 +195,7 @@ namespace Program.Tests
         {
         }
 
-        // Job 5: locking and releasing two resources.
+        // Locking and releasing two resources.
         [Fact]
         public void ResourceManager_LocksAndReleasesTwoResources()
         {
@@ -266,7 +266,7 @@ namespace Program.Tests
             }
         }
 
-        // Job 6: reports written through Root.Reports and merged into one file.
+        // Reports written through Root.Reports and merged into one file.
         [Fact]
         public void Report_TwoPagePdfsAreMerged()
         {

@@ -60,7 +60,7 @@ namespace Program.Tests
             return line;
         }
 
-        // Job 1: a circle by centre and radius gets its outline; the module keeps a standard layer.
+        // A circle by centre and radius gets its outline; the module keeps a standard layer.
         [Fact]
         public void Circle_ByCentreAndRadius_OutlineLiesOnCircle()
         {
@@ -81,7 +81,7 @@ namespace Program.Tests
             Assert.NotNull(cadDataConnection._Instance.GetSimpleModel().GlobalLayerCollection.GetLayerByName("0"));
         }
 
-        // Job 2: moving and rotating (the transformations the edit functions hand to the objects).
+        // Moving and rotating (the transformations the edit functions hand to the objects).
         [Fact]
         public void MoveAndRotate_LineAndCircleKeepTheirShape()
         {
@@ -114,7 +114,7 @@ namespace Program.Tests
             Assert.Equal(p1.Y, circle.GetMiddlePoint().Y, 6);
         }
 
-        // Job 3: a symbol built from parts (as the DWG symbol import does) is saved to the project
+        // A symbol built from parts (as the DWG symbol import does) is saved to the project
         // catalogue and placed in the drawing as a block.
         [Fact]
         public void Symbol_BuiltFromParts_IsSavedAndPlacedAsBlock()
@@ -148,7 +148,7 @@ namespace Program.Tests
             Assert.Same(block, cadDataConnection._Instance.CreateSymbolWithContainerConnection(model, file, "Schacht", "Deckel").GetInternalBlock());
         }
 
-        // Job 3: a symbol catalogue from image files, one symbol per image, as
+        // A symbol catalogue from image files, one symbol per image, as
         // PerformCreateSymbolCatalogByFiles converts each file of the chosen folder.
         [Fact]
         public void SymbolCatalogByFiles_ImageBecomesSymbolOfTheCatalogue()
@@ -167,7 +167,7 @@ namespace Program.Tests
             Assert.IsType<cadDataImageContainerInsertRotationSize>(symbol.EntityList.GetEntityList().Single());
         }
 
-        // Job 4: embankment hatching between a top and a bottom edge, as the ribbon's dialog makes it.
+        // Embankment hatching between a top and a bottom edge, as the ribbon's dialog makes it.
         [Fact]
         public void EmbankmentHatching_StrokesRunFromTopEdgeTowardsBottomEdge()
         {
@@ -329,7 +329,7 @@ namespace Program.Tests
             }
         }
 
-        // Job 2: split, as the ribbon's button starts it: the line picked first is cut where the
+        // Split, as the ribbon's button starts it: the line picked first is cut where the
         // two lines picked next cross it; the piece between the two crossing lines is taken out.
         [Fact]
         public void SplitLines_LineCutAtTheTwoCrossingLines()
@@ -349,7 +349,7 @@ namespace Program.Tests
             Assert.Equal(new[] { "0-10", "20-30" }, lines.Select(l => l.InternalLine.VertexList.First().X + "-" + l.InternalLine.VertexList.Last().X).OrderBy(t => t).ToArray());
         }
 
-        // Job 2: connect, as the ribbon's button starts it: two lines picked one after the other
+        // Connect, as the ribbon's button starts it: two lines picked one after the other
         // become one new line, the second turned round where its end meets the first.
         [Fact]
         public void ConnectLines_TwoPickedLinesJoinedAtTheirNearEnds()
@@ -367,7 +367,7 @@ namespace Program.Tests
             Assert.Equal(new[] { 0.0, 10, 10, 20 }, joined.InternalLine.VertexList.Select(v => v.X).ToArray());
         }
 
-        // Job 2: mirror, as the ribbon's button starts it: the picked line is mirrored at the axis
+        // Mirror, as the ribbon's button starts it: the picked line is mirrored at the axis
         // given by two points.
         [Fact]
         public void MirrorObjects_LineMirroredAtTheGivenAxis()
@@ -389,7 +389,7 @@ namespace Program.Tests
             Assert.Equal(-15, v[1].X, 1); Assert.Equal(6, v[1].Y, 1);
         }
 
-        // Job 2: trim, as the ribbon's button starts it: the project line picked first loses the
+        // Trim, as the ribbon's button starts it: the project line picked first loses the
         // end chosen next up to the line picked as cutting element; the cut offset then asked for
         // (2 entered) is added at that end.
         [Fact]

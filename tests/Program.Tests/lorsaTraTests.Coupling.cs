@@ -10,7 +10,7 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// 027 job 4: the easyGM coupling of a building part, in the main window.
+    /// The easyGM coupling of a building part, in the main window.
     /// </summary>
     public partial class lorsaTraTests
     {

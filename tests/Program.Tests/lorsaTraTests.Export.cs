@@ -10,7 +10,7 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// Jobs 4 and 5: import and export from the base ribbon's Import/Export page, a point file
+    /// Import and export from the base ribbon's Import/Export page, a point file
     /// dropped onto the main window, and the plan printed from the 2D window.
     /// </summary>
     public partial class lorsaTraTests
@@ -57,7 +57,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 4, LandXML: the project's points are exported (all contents chosen) and the file is
+        /// LandXML: the project's points are exported (all contents chosen) and the file is
         /// imported again into a new point group.
         /// </summary>
         [Fact]
@@ -76,7 +76,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 4, GeoJSON: a point in geographic coordinates comes into a point group named after
+        /// GeoJSON: a point in geographic coordinates comes into a point group named after
         /// the file, in the project's UTM zone.
         /// </summary>
         [Fact]
@@ -94,7 +94,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 4, IFC and DWG: the IFC import runs through its options and file into the SDK's
+        /// IFC and DWG: the IFC import runs through its options and file into the SDK's
         /// stand-in, which is not there, so nothing is added; so does the PDF to DWG conversion,
         /// which says so. DWG import and export stop at the module licence, which stays refused.
         /// </summary>
@@ -116,7 +116,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 4, drop: a point file dropped onto the main window is imported, and a terrain model
+        /// Drop: a point file dropped onto the main window is imported, and a terrain model
         /// of its points is offered (here declined).
         /// </summary>
         [Fact]
@@ -131,7 +131,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 5: the 2D window's print button writes the plan as a PDF in the plot folder (the
+        /// The 2D window's print button writes the plan as a PDF in the plot folder (the
         /// program then shows it; this machine has no program to show a PDF).
         /// </summary>
         [Fact]

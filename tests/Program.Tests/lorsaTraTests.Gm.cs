@@ -13,7 +13,7 @@ namespace Program.Tests
     public partial class lorsaTraTests
     {
         /// <summary>
-        /// Job 6: an area selected in the GM tree; the ribbon's "Stationiertes Aufmaß / Anlegen"
+        /// An area selected in the GM tree; the ribbon's "Stationiertes Aufmaß / Anlegen"
         /// docks its panel. There the two long sides of the area are clicked as edge lines (each
         /// from near one corner along the outline to near the next), the middle axis is calculated
         /// between them (the picked side gives its direction), stations every 4 m from 2 to 18 are

@@ -140,7 +140,7 @@ namespace Program.Tests
         internal static void CloseBoxes(List<string> shown, Action action) => shown.AddRange(Dialogs.Answer(action));
 
         /// <summary>
-        /// Job 1: the start ends at the licence message, and the window's own closing lets it go.
+        /// The start ends at the licence message, and the window's own closing lets it go.
         /// </summary>
         [Fact]
         public void Start_EndsAtLicenceMessage_AndCloses()
@@ -150,7 +150,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 2: behind the check, the base module's category shows its pages; the terrain
+        /// Behind the check, the base module's category shows its pages; the terrain
         /// module's pages merge in once it is active, and the base module's point filter button,
         /// clicked in the main ribbon, opens its panel on the right.
         /// </summary>
@@ -177,7 +177,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 2: the main graphic view fills the window between the ribbon and the status bar, so the
+        /// The main graphic view fills the window between the ribbon and the status bar, so the
         /// ribbon's page tabs stay free for the mouse.
         /// </summary>
         [Fact]
@@ -189,7 +189,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 2: selecting a page of a module's category docks that module's object panel on the left.
+        /// Selecting a page of a module's category docks that module's object panel on the left.
         /// </summary>
         [Fact]
         public void Ribbon_ModulePageSelected_DocksModulePanel()
@@ -217,7 +217,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 2: the pages whose commands work on a base panel dock it when selected: "Sachdaten"
+        /// The pages whose commands work on a base panel dock it when selected: "Sachdaten"
         /// the layer manager, "Planrahmenerstellung" the layer manager and the plan frames on the
         /// right, "Basis" the spatial criteria, the 3D bodies' and the construction stages' pages
         /// their stores, the DGM's "Setup" the intersections.
@@ -257,7 +257,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 3: the project chosen in the start bar arrives as 014 sends it (folder and name
+        /// The project chosen in the start bar arrives as 014 sends it (folder and name
         /// without extension): a new one is created and saved under that name, and the same
         /// arguments open that file again.
         /// </summary>
@@ -276,7 +276,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 4 and 6: a point file (as a .kap drop or the base ribbon's point import reads it) is
+        /// A point file (as a .kap drop or the base ribbon's point import reads it) is
         /// imported into the open project; the point search (Alt+F) then finds one of its points.
         /// </summary>
         [Fact]
@@ -303,7 +303,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 3: "Speichern unter" of the main ribbon writes the project under the entered name
+        /// "Speichern unter" of the main ribbon writes the project under the entered name
         /// (.kls) beside the plan; the same name again is refused and the dialog cancelled.
         /// </summary>
         [Fact]
@@ -338,7 +338,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 3: the project check of the main ribbon, confirmed in its warning, keeps one of two
+        /// The project check of the main ribbon, confirmed in its warning, keeps one of two
         /// base module nodes in the project tree.
         /// </summary>
         [Fact]
@@ -355,7 +355,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 6: a CAD line removed goes into the main window's undo list (LocalUndoUI); its
+        /// A CAD line removed goes into the main window's undo list (LocalUndoUI); its
         /// entry undoes the removal.
         /// </summary>
         [Fact]
@@ -381,7 +381,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 6: the options of the main window show the base module's settings; one changed and
+        /// The options of the main window show the base module's settings; one changed and
         /// saved as default is what a new start reads.
         /// </summary>
         [Fact]
@@ -404,7 +404,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 6: closing the main window asks whether to save; Yes saves the project, and the
+        /// Closing the main window asks whether to save; Yes saves the project, and the
         /// toolbar layout is written to the configuration folder; the window closes after its fade.
         /// </summary>
         [Fact]

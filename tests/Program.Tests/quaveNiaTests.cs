@@ -87,7 +87,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Jobs 1 and 2: a LandXML alignment with a rounded gradient is imported; the axis has
+        /// A LandXML alignment with a rounded gradient is imported; the axis has
         /// its straight and curve, and the gradient gives the heights of the tangents and of the
         /// vertical curve (T = 30 m, f = 0.225 m at the crest).
         /// </summary>
@@ -109,7 +109,7 @@ namespace Program.Tests
             Assert.Equal(101.6, height, 3);
         }
         /// <summary>
-        /// Job 1: a parallel axis 5 m beside the axis follows it (straight moved by 5 m, curve
+        /// A parallel axis 5 m beside the axis follows it (straight moved by 5 m, curve
         /// radius changed by 5 m), and stake-out points 3 m beside the axis are placed on the
         /// perpendicular of each axis station and of each 10 m station.
         /// </summary>
@@ -134,7 +134,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 1: an axis is created from a 3D line (one station at each vertex, stationed along
+        /// An axis is created from a 3D line (one station at each vertex, stationed along
         /// the line), and cutting the imported axis with its 5 m parallel gives a distance of
         /// 5 m on the straight.
         /// </summary>
@@ -159,7 +159,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 4 (axis print): the station list of an axis ("ganzeAchse", as the axis ribbon prints
+        /// Axis print: the station list of an axis ("ganzeAchse", as the axis ribbon prints
         /// it) is written as a PDF file.
         /// </summary>
         [Fact]
@@ -174,7 +174,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 4 (track widths): a linear track width from 3 m at station 0 to 4.5 m at station
+        /// Track widths: a linear track width from 3 m at station 0 to 4.5 m at station
         /// 150 gives 3.5 m at station 50, and a second width of the same name is refused.
         /// </summary>
         [Fact]
@@ -195,7 +195,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 4 (pavement book): a pavement on the axis's gradient with a 3.5 m left track falling
+        /// Pavement book: a pavement on the axis's gradient with a 3.5 m left track falling
         /// at 2.5 % gives the track edge 0.088 m below the gradient at each calculation station,
         /// and its list is printed as the pavement book (a PDF in the documents folder).
         /// </summary>
@@ -228,7 +228,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 5: the imported axis with its gradient is saved with the project (the axes' file
+        /// The imported axis with its gradient is saved with the project (the axes' file
         /// AM_axes.amd beside the project file) and loaded back with it: same stations and the
         /// same heights on the vertical curve.
         /// </summary>
@@ -270,7 +270,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 1: a REB axis file (records AAE: station, radius, parameter, direction, east, north
+        /// A REB axis file (records AAE: station, radius, parameter, direction, east, north
         /// in fixed columns with implied decimals) is imported; the user ticks its axis in the
         /// selection window, and the axis gets the file's stations with their values.
         /// </summary>
@@ -318,7 +318,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Jobs 3 and 4: a standard cross section (the start assistant's pavement with two layers,
+        /// A standard cross section (the start assistant's pavement with two layers,
         /// its edges on the axis's track widths) is applied along the imported axis as the easyRQ
         /// editor does; then the 3D model is built from it at the axis's calculation stations.
         /// easyRQ's own file is not written: its table and column names come from the hidden

@@ -30,7 +30,7 @@ namespace Program.Tests
 
 
         /// <summary>
-        /// Job 1: in the style manager a line and a surface style are made with its New button,
+        /// In the style manager a line and a surface style are made with its New button,
         /// exported to a file and imported back into an emptied work area.
         /// </summary>
         [Fact]
@@ -76,7 +76,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 2: two materials are entered in the material definition window, saved to a file and
+        /// Two materials are entered in the material definition window, saved to a file and
         /// read back after the work area was emptied.
         /// </summary>
         [Fact]
@@ -136,7 +136,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 6: modules are registered with their ribbon pages. Without a licence the
+        /// Modules are registered with their ribbon pages. Without a licence the
         /// activation is refused and the module's category stays hidden; the ribbon shows a
         /// module's pages once it is in the active list, as after a granted licence.
         /// </summary>
@@ -169,7 +169,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 3: a title block is filled in its editor (frame by the frame button; a text and two
+        /// A title block is filled in its editor (frame by the frame button; a text and two
         /// variables as the editor places them), a variable is set as the modules set it, the
         /// project is saved and loaded back, and the loaded block is drawn.
         /// </summary>
@@ -276,7 +276,7 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 4: the bill of quantities editor of a new project imports a GAEB file made for the
+        /// The bill of quantities editor of a new project imports a GAEB file made for the
         /// test (chosen in the file dialog; the import's LV dialog is confirmed), a position's short text is edited in the
         /// tree, the LV is saved and read back from the saved file.
         /// </summary>
@@ -335,7 +335,7 @@ namespace Program.Tests
     public partial class veltaNiaTests
     {
         /// <summary>
-        /// Job 5: the GAEB365 picker signs in at the server named in the app config (here a local
+        /// The GAEB365 picker signs in at the server named in the app config (here a local
         /// listener on 127.0.0.1), lists its projects and the bills of quantities of the chosen
         /// project, and the chosen bill of quantities is read as the program's LV.
         /// </summary>

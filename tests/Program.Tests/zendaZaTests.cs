@@ -24,7 +24,7 @@ using GraphicManager_TORBEDEX;
 namespace Program.Tests
 {
     /// <summary>
-    /// Job 1: the project manager creates a project, saves it and loads it back; a file of a newer
+    /// The project manager creates a project, saves it and loads it back; a file of a newer
     /// version is refused.
     /// </summary>
     public partial class zendaZaTests
@@ -130,7 +130,7 @@ namespace Program.Tests
     }
 
     /// <summary>
-    /// Job 4, CAD part: DWG/DXF import, PDF-to-DWG and 3D-PDF run into the Teigha stand-in, whose
+    /// CAD part: DWG/DXF import, PDF-to-DWG and 3D-PDF run into the Teigha stand-in, whose
     /// SDK is not installed, and end the way the code ends a failed load.
     /// </summary>
     public partial class zendaZaTests
@@ -216,7 +216,7 @@ namespace Program.Tests
     public partial class zendaZaTests
     {
         /// <summary>
-        /// Job 6: the LocalExpert24 REST client signs in with the password grant and reads its data
+        /// The LocalExpert24 REST client signs in with the password grant and reads its data
         /// from the server named in the app config, here a local listener on 127.0.0.1.
         /// </summary>
         // Mono's AppDomain.CreateDomain is not safe to run from two test classes at once.
@@ -317,7 +317,7 @@ namespace Program.Tests
     }
 
     /// <summary>
-    /// Importers of 021 (job 4), each on a small file made for the test and run through the
+    /// Importers of 021, each on a small file made for the test and run through the
     /// entry point the program calls.
     /// </summary>
     public partial class zendaZaTests
@@ -518,8 +518,8 @@ namespace Program.Tests
     }
 
     /// <summary>
-    /// Job 2: the quantity take-off (callator.exportD11) writes DA11/REB lines, the CSV list and the
-    /// PDF list. Job 3: GAEB XML and ÖNORM A2063 bills of quantities are read from files made here.
+    /// The quantity take-off (callator.exportD11) writes DA11/REB lines, the CSV list and the
+    /// PDF list. GAEB XML and ÖNORM A2063 bills of quantities are read from files made here.
     /// </summary>
     public partial class zendaZaTests
     {
@@ -561,7 +561,7 @@ namespace Program.Tests
             "</Itemlist></BoQBody></BoQCtgy></BoQBody></BoQ></Award></GAEB>";
 
         /// <summary>
-        /// Job 3. The ÖNORM reader shows a message box; windows are answered on the test's thread,
+        /// The ÖNORM reader shows a message box; windows are answered on the test's thread,
         /// and WinForms here runs one thread at a time, so this shares the collection of the other
         /// window tests.
         /// </summary>
@@ -569,7 +569,7 @@ namespace Program.Tests
         public class BillOfQuantities
         {
             /// <summary>
-            /// Job 3: a GAEB XML file (X83) is read through the bill of quantities import: the category,
+            /// A GAEB XML file (X83) is read through the bill of quantities import: the category,
             /// its positions with quantity, unit, prices and texts, and a message for the item that has
             /// no unit.
             /// </summary>
@@ -613,7 +613,7 @@ namespace Program.Tests
             }
 
             /// <summary>
-            /// Job 3: an ÖNORM A2063 bill of quantities (.onlv) is read through the same import: group
+            /// An ÖNORM A2063 bill of quantities (.onlv) is read through the same import: group
             /// and sub-group steps, a position with text, unit and quantity (German decimal comma) and
             /// its follow-up position. The reader's note on the unsupported format kind is shown and
             /// closed.
@@ -715,14 +715,14 @@ namespace Program.Tests
         }
 
         /// <summary>
-        /// Job 2. The program's DA11 module and its configuration folder are process-wide, as in
+        /// The program's DA11 module and its configuration folder are process-wide, as in
         /// the SolviNo tests, so these run in their collection.
         /// </summary>
         [Collection("LocalApiDomain")]
         public class QuantityTakeOff
         {
             /// <summary>
-            /// Job 2: the quantity take-off that the program installs as its DA11 module writes the REB
+            /// The quantity take-off that the program installs as its DA11 module writes the REB
             /// file (DA11 lines) of an area and a line, the CSV list with their results and the PDF list
             /// on the configured template.
             /// </summary>
@@ -802,8 +802,8 @@ namespace Program.Tests
     }
 
     /// <summary>
-    /// Job 5: the graphic manager draws a canvas to a bitmap, and the print preview pages an easyQP
-    /// plot (PlotEasyQP). Job 7: EasyQpLauncher opens the preview of an .eqp file.
+    /// The graphic manager draws a canvas to a bitmap, and the print preview pages an easyQP
+    /// plot (PlotEasyQP). EasyQpLauncher opens the preview of an .eqp file.
     /// </summary>
     public partial class zendaZaTests
     {
