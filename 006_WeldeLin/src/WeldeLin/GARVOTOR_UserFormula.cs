@@ -345,7 +345,7 @@ namespace WeldeLin {
                     }
                     // Every occurrence of the name as a whole operand is replaced, not only the
                     // token currently being checked.
-                    _valueText = System.Text.RegularExpressions.Regex.Replace(_valueText, @"(?<=(^|[+\-*/()=])\s*)" + System.Text.RegularExpressions.Regex.Escape(elemName) + @"(?=\s*($|[+\-*/()=]))", m => erg);
+                    _valueText = ComponentQTO_Tools.ReplaceOperand(_valueText, elemName, erg);
                     // A position property that evaluates to 0 is rejected. This happens after the
                     // replacement, so ValueText still holds the partly substituted text.
                     if (erg == "0" && UserFormulaManager.IsPositionProperty(elemName))

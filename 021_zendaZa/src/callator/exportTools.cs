@@ -732,7 +732,7 @@ namespace callator
                             return false;
                         }
                         // Every occurrence of the name as a whole operand is replaced.
-                        _valueText = System.Text.RegularExpressions.Regex.Replace(_valueText, @"(?<=(^|[+\-*/()=])\s*)" + System.Text.RegularExpressions.Regex.Escape(varName) + @"(?=\s*($|[+\-*/()=]))", m => testVal);
+                        _valueText = solvino.ComponentQTO_Tools.ReplaceOperand(_valueText, varName, testVal);
                     }
                 }
 

@@ -13,6 +13,16 @@ namespace solvino
     public static class ComponentQTO_Tools
     {
         /// <summary>
+        /// Replaces the operand where it stands whole in the formula, bounded by operators or the
+        /// ends of the text (spaces aside), so an operand that is part of a longer name leaves that
+        /// name as it is.
+        /// </summary>
+        public static string ReplaceOperand(string formula, string operand, string value)
+        {
+            return Regex.Replace(formula, @"(?<=(^|[+\-*/()=])\s*)" + Regex.Escape(operand) + @"(?=\s*($|[+\-*/()=]))", m => value);
+        }
+
+        /// <summary>
         /// Sorts a formula by shape: without the marker text it is free, otherwise it must hold 1
         /// to 3 semicolons, so 2 to 4 fields. No other content is checked here.
         /// </summary>
@@ -322,11 +332,7 @@ namespace solvino
                         return false;
                     }
                     
-                    // Only whole operands, bounded by operators or the ends of the text (spaces
-                    // aside), are replaced.
-                    valueStr = Regex.Replace(valueStr,
-                        @"(?<=(^|[+\-*/()=])\s*)" + Regex.Escape(operant) + @"(?=\s*($|[+\-*/()=]))",
-                        m => value);
+                    valueStr = ReplaceOperand(valueStr, operant, value);
                 }
 
             }
