@@ -163,11 +163,9 @@ namespace evmeVia
 
         private double parseValue(string text)
         {
+            // TryParse gives 0 for text it cannot read.
             double value;
-            if (!Double.TryParse(text, out value))
-            {
-                value = 0;
-            }
+            Double.TryParse(text, out value);
             return value;
         }
 
