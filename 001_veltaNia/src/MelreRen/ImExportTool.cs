@@ -217,6 +217,7 @@ namespace MelreRen
                 .SelectMany(layer => layer.CadLayer.CADObjectList
                 .OfType<CAD_Text>()
                 .NotNull())
+                .Where(t => t.StyleText != null)
                 .Select(t => ((BaseClassReferenceGUID)t.StyleText).GetID().GetGUID())
                 .ToHashSet();
         }
