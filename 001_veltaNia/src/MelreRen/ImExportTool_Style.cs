@@ -81,8 +81,8 @@ namespace MelreRen
 
         /// <summary>
         /// Reads into a separate StyleManagement and then appends its 2D styles to the live
-        /// instance, recording name clashes in dublicateInfo. The return value of ReadFromFile is
-        /// not checked; only an exception makes the result false.
+        /// instance, recording name clashes in dublicateInfo. A false return from ReadFromFile or
+        /// an exception makes the result false.
         /// </summary>
         public override bool DeserializeData(string filepath)
         {
@@ -92,9 +92,13 @@ namespace MelreRen
                 var oStyleManagement = new StyleManagement();
                 var b = new caldero.SerializationTool().ReadFromFile(oStyleManagement, filepath, true, false);
 
-                // Reset after reading, so a file that fails to read leaves the duplicate list from
-                // the previous import in place.
+                // Reset also when the file fails to read, so no duplicates of an earlier import
+                // are shown again.
                 dublicateInfo = new DublicateStyleInfo();
+                if (!b)
+                {
+                    return false;
+                }
                 StyleManagement._Instance.Append2DStyles(oStyleManagement, dublicateInfo);
             }
             catch
