@@ -57,8 +57,8 @@ namespace MelreRen
         private static MainForm instance;
         /// <summary>
         /// The form is created lazily on first access through _Instance, and the private
-        /// constructor forces every caller through this property. A closed, disposed form stays
-        /// referenced here, so callers get it back on the next access.
+        /// constructor forces every caller through this property. Every caller shows it with
+        /// ShowDialog, and closing a modal form only hides it, so the same form is reused.
         /// </summary>
         public static MainForm _Instance { get { if (instance == null) instance = new MainForm(); return MainForm.instance; } }
 
