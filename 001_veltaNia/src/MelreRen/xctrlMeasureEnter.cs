@@ -70,7 +70,7 @@ namespace MelreRen
         /// <summary>
         /// The Load defaults replace the designer values (0.1 text size and 0.01 line width). Load
         /// runs when the control is first shown, so a style assigned through CurrentMeasureStyle
-        /// before then is overwritten here.
+        /// before then (as the host's designer does) is overwritten here.
         /// </summary>
         private void xctrlMeasureEnter_Load(object sender, EventArgs e)
         {
@@ -170,7 +170,7 @@ namespace MelreRen
             if (currentMeasureStyle != null)
             {
                 colorPickEditMeasure.Color = currentMeasureStyle.Linienfarbe;
-                fontEditMeasure.Font = currentMeasureStyle.Textart;
+                fontEditMeasure.EditValue = currentMeasureStyle.Textart.Name;
 
                 // Values are rounded to 3 decimals before going into the spin editors.
                 spinEditMeasureFontSize.Value = (decimal)Math.Round(currentMeasureStyle.Textgroesse,3);
