@@ -62,8 +62,9 @@ namespace MelreRen
             // The style picker is a shared form, prepared for surface styles before each showing.
             MainForm._Instance.initializeTabControl(ObreDex.StyleTypes.Surface);
             DialogResult diares = MainForm._Instance.ShowDialog();
-            // Whatever style the picker holds on close replaces the current one. Pushing it into
-            // the editors marks the data as changed.
+            // Whatever style the picker holds on close replaces the current one; the picker has
+            // only a Close button, so it always ends with Cancel and the result is not checked.
+            // Pushing it into the editors marks the data as changed.
             this.currentSurfaceStyle = MainForm._Instance.CurrentSurfaceStyle;
             SetDataFromStyle();
         }
