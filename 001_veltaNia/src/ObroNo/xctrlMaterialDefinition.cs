@@ -77,10 +77,10 @@ namespace ObroNo {
             }
 
             DevExpress.XtraEditors.Repository.RepositoryItemTextEdit transpaText = new DevExpress.XtraEditors.Repository.RepositoryItemTextEdit();
-            transpaText.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
-            // The mask and the display format both add a percent sign; the stored cell value is
+            transpaText.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            // The display format adds a percent sign; the stored cell value is
             // the number.
-            transpaText.Mask.EditMask = "0 %";
+            transpaText.Mask.EditMask = "d";
             transpaText.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             transpaText.DisplayFormat.FormatString = "{0}%";
             DevExpress.XtraTreeList.Columns.TreeListColumn colKuerzel, colBezeichnung, colFarbe, colTransp, colStyle;
