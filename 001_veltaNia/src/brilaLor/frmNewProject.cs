@@ -55,8 +55,8 @@ namespace brilaLor
         {
             if (e.KeyCode == Keys.Enter)
             {
-                // Enter does not submit; it moves focus two stops along the TabIndex order.
-                SendKeys.Send("{TAB}{TAB}");
+                // Enter does not submit; it moves focus one stop along the TabIndex order.
+                SendKeys.Send("{TAB}");
             }
         }
 
