@@ -137,10 +137,11 @@ namespace pelveNo
 
             var styleList = torvaRel.CommonDataStyleConnection._Instance.GetGMStyles();
             {
+                cb_Stil.Properties.Items.Clear();
                 for (var i = 0; i < styleList.Count; i++)
                 {
-                    // cb_Stil.Properties.Items is never cleared, although SetDataSource runs after
-                    // every change. Each call adds the full style list once more.
+                    // cb_Stil.Properties.Items is cleared first, because SetDataSource runs after
+                    // every change.
                     var x = cb_Stil.Properties.Items.Add(styleList[i]);
                 }
             }
@@ -777,6 +778,7 @@ namespace pelveNo
                 if (GaebFormConnector.FileName.EndsWith(".x80") == false)
                 {
                     var errorAccured = false;
+                    Exception importException = null;
                     var errorMessages = new System.Collections.Generic.List<string>();
                     try
                     {
@@ -863,8 +865,8 @@ namespace pelveNo
                             _EditLVDialog.StartPosition = FormStartPosition.CenterScreen;
 
                             // ApplyLV runs both from Accepted and after the dialog when it did not
-                            // close with Cancel. An accepted dialog can therefore apply the same
-                            // LV twice.
+                            // close with Cancel. ApplyLV replaces the positions rather than adding
+                            // to them, so applying the same LV twice leaves one copy.
                             EditLv.Accepted += () =>
                             {
                                 var applyResult =
@@ -884,9 +886,10 @@ namespace pelveNo
                             }
                         }
                     }
-                    catch
+                    catch (Exception ex)
                     {
                         errorAccured = true;
+                        importException = ex;
                     }
 
                     if (GARVOTOR_errorList._Instance.hasErrors)
@@ -900,7 +903,11 @@ namespace pelveNo
                         var dr = a.ShowDialog();
                     }
 
-                    if (errorAccured == true)
+                    if (importException != null)
+                    {
+                        garvotorMessageBox.ShowMessage(importException.Message, importException.Source, SystemIcons.Error);
+                    }
+                    else if (errorAccured == true)
                     {
 
                         var dr = garvotorMessageBox.ShowMessage("Es konnte keine Verbindung zur Datei : " +
@@ -1774,8 +1781,9 @@ namespace pelveNo
                     var addedPositions =
                         Leistungsverzeichnis.Instance.AddPosition(_lastDeletedPositions[index]);
 
-                    // AddPosition returns the OZs it could not add. An entry stays in the cache
-                    // while its OZ still exists, so undo can be retried.
+                    // AddPosition returns messages for a position it could not add (its OZ
+                    // already exists or does not fit the mask). Such an entry stays in the cache,
+                    // so undo can be retried.
                     if (addedPositions.Count == 0)
                     {
                         _lastDeletedPositions.RemoveAt(index);
