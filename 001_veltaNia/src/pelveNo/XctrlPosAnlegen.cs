@@ -105,6 +105,7 @@ namespace pelveNo
                 if (Leistungsverzeichnis.Instance.ContainsStufe(tb_PosNr.Text))
                 {
                     dxErrorProviderPosAnlegen.SetError(tb_PosNr, GAEBEditorTypes.M_XctrlPosAnlegen004);
+                    value = false;
                 }
             }
             if (String.IsNullOrEmpty(cb_Einheit.Text))
