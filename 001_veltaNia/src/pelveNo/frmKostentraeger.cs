@@ -297,6 +297,8 @@ namespace pelveNo
       // ribbonPageGroup2
       // 
       ribbonPageGroup2.AllowTextClipping = false;
+      // Only the carrier buttons are linked. The group buttons stay unlinked, because
+      // xctrlKostentraeger hides the group tree they act on.
       ribbonPageGroup2.ItemLinks.Add(but_KostentraegerErstellen);
       ribbonPageGroup2.ItemLinks.Add(but_KostentraegerLoeschen);
       ribbonPageGroup2.Name = "ribbonPageGroup2";
