@@ -257,6 +257,16 @@ namespace pelveNo
             {
                 _DictUncheckedNodes.Add(e.Node.Tag as PositionStufe, e.Node.Checked);
             }
+            SetDescendantCheckState(e.Node.Tag as PositionStufe, e.Node.Checked);
+        }
+
+        private void SetDescendantCheckState(PositionStufe posStufe, bool isChecked)
+        {
+            for (int i = 0; i < posStufe.Children.Count; i++)
+            {
+                _DictUncheckedNodes[posStufe.Children[i]] = isChecked;
+                SetDescendantCheckState(posStufe.Children[i], isChecked);
+            }
         }
 
         private void treeListImportPositionen_BeforeExpand(object sender, DevExpress.XtraTreeList.BeforeExpandEventArgs e)
