@@ -105,8 +105,11 @@ namespace pelveNo
             #endregion
 
 
-            this.lbl_UnbekannteEinheiten.Text = "unbekannt: " + this._Einheit._UnknownEinheitZuweisungen.Count.ToString();
-            this.lbl_ZugeordneteEinheiten.Text = "Zuordnungen: " + this._Einheit._AllocatedEinheitZuweisungen.Count.ToString();
+            if (this._Einheit != null)
+            {
+                this.lbl_UnbekannteEinheiten.Text = "unbekannt: " + this._Einheit._UnknownEinheitZuweisungen.Count.ToString();
+                this.lbl_ZugeordneteEinheiten.Text = "Zuordnungen: " + this._Einheit._AllocatedEinheitZuweisungen.Count.ToString();
+            }
 
 
         }
