@@ -21,7 +21,15 @@ namespace pelveNo
         {
             // Reloads from the shared bill of quantities, using whichever tree or flat layout
             // _OrderPositions currently selects.
-            this.setTreeListData(sytaTec.Leistungsverzeichnis.Instance.PositionsStufen);
+            if (_OrderPositions)
+            {
+                _stufen = sytaTec.Leistungsverzeichnis.Instance.PositionsStufen.OrderBy(p => p.ValueOZ).ToList<PositionStufe>();
+            }
+            else
+            {
+                _stufen = sytaTec.Leistungsverzeichnis.GetAllPositions(sytaTec.Leistungsverzeichnis.Instance.PositionsStufen);
+            }
+            this.setTreeListData(_stufen);
         }
         #endregion
 
