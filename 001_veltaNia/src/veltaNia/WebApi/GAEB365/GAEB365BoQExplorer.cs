@@ -308,8 +308,14 @@ public class GAEB365BoQExplorer : XtraUserControl
 
             var elementResponse = await _api.GetBoqElements(boqId);
 
-            // A failed element request is not reported; the specification is then built from an
-            // empty element list.
+            if (!elementResponse.Successful)
+            {
+                // On failure the node stays childless, so the next click tries the request again.
+                garvotorMessageBox.ShowMessage($@"Response for BoQ elements was not successful. Please try again!{Environment.NewLine}", @"Error", this.ParentForm);
+                return;
+            }
+
+            // Only a successful element request reaches this point.
             var elementModels = elementResponse.Successful ? elementResponse.Value : new List<Gaeb365Api.ElementModel>();
 
             var boqdetails = boqresponse.Value;
