@@ -125,7 +125,7 @@ namespace veltaNia.WebApi.GAEB365
             // falling back to the first BoQ.
             if (anouriProject.CurrentLVGuid == Guid.Empty || !_requireBoQ)
             {
-                return true;
+                return !_requireBoQ;
             }
 
             var boq = boqs.FirstOrDefault(boq => boq.UId == anouriProject.CurrentLVGuid);
@@ -183,9 +183,15 @@ namespace veltaNia.WebApi.GAEB365
             var ctrl = new GAEB365ProjectPicker(requireBoQ, client);
             using var frm = new garvotorForm("Projekt auswählen", false, true, ctrl);
             // Closing the host form ends ShowDialog. The results are then read from the control.
-            ctrl.Accepted += (c, p) => ((GAEB365ProjectPicker)c).ParentForm.Close();
+            var accepted = false;
+            ctrl.Accepted += (c, p) => { accepted = true; ((GAEB365ProjectPicker)c).ParentForm.Close(); };
             ctrl.Cancelled += c => ((GAEB365ProjectPicker)c).ParentForm.Close();
             var dialogResult = frm.ShowDialog(owner);
+            if (!accepted)
+            {
+                boq = null;
+                return null;
+            }
             boq = ctrl.BoQ;
             return ctrl.Project;
         }
@@ -238,7 +244,7 @@ namespace veltaNia.WebApi.GAEB365
                 return;
             }
 
-            simpleButtonAccept.Enabled = true;
+            simpleButtonAccept.Enabled = !_requireBoQ;
             var response = await _api.GetProjectDetail(Project.UId);
             if (!response.Successful)
             {
@@ -256,8 +262,8 @@ namespace veltaNia.WebApi.GAEB365
             lookUpEditBoQ.Properties.DataSource = boqs;
             if (!_restoreFromProjectInfo || !TryRestoreBoqFromProjectInfo(Project, boqs))
             {
-                // With no BoQs this sets null. When a BoQ is required, that disables Accept
-                // through lookUpEditBoQ_EditValueChanged.
+                // With no BoQs this sets null. When a BoQ is required, Accept then stays disabled;
+                // otherwise lookUpEditBoQ_EditValueChanged enables it.
                 lookUpEditBoQ.EditValue = boqs.FirstOrDefault();
             }
             StopOverlay();
