@@ -334,7 +334,7 @@ namespace veltaNia.brilalor
             {
                 if (checkButtonText.Checked)
                 {
-                    stempelfeld._Instance._AktiverKonstruktionsmodus._Konstruktionsobjekt = Konstruktionsobjekt.Text;
+                    stempelfeld._Instance._AktiverKonstruktionsmodus._Konstruktionsobjekt = checkEditVariable.Checked ? Konstruktionsobjekt.Variable : Konstruktionsobjekt.Text;
                     layoutControlItemAbsolut.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                     layoutControlItemRelativ.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                     layoutControlItemParallele.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
