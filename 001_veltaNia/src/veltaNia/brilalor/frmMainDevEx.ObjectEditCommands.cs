@@ -82,9 +82,12 @@ namespace veltaNia.brilalor
             DrawFunctions._Instance._GI.RedrawAll();
             // Re-inserting the selected item at its own index and then removing the entry that has
             // moved down by one makes the list box repaint that entry with its new values. If
-            // nothing is selected, SelectedIndex is -1 and Insert throws.
-            listBoxObjects.Items.Insert(listBoxObjects.SelectedIndex, listBoxObjects.SelectedItem);
-            listBoxObjects.Items.RemoveAt(listBoxObjects.SelectedIndex);
+            // nothing is selected, the list is left as it is.
+            if (listBoxObjects.SelectedIndex >= 0)
+            {
+                listBoxObjects.Items.Insert(listBoxObjects.SelectedIndex, listBoxObjects.SelectedItem);
+                listBoxObjects.Items.RemoveAt(listBoxObjects.SelectedIndex);
+            }
             // This resets the construction mode even though this handler never set it, so the
             // editor is never left active after a value edit.
             stempelfeld._Instance._AktiverKonstruktionsmodus._AktiverModus = Konstruktion.Konstruktionsmodus.Inaktiv;
