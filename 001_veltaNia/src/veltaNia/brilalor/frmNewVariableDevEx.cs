@@ -12,7 +12,7 @@ namespace veltaNia.brilalor
   /// </summary>
   public class frmNewVariableDevEx : XtraForm
   {
-    private bool canceled;
+    private bool canceled = true;
     private string name = string.Empty;
     private double height;
     public Color _Color = Color.Black;
