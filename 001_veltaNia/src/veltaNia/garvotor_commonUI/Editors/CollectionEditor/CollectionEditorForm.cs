@@ -28,8 +28,11 @@ namespace veltaNia.garvotor_commonUI.Editors.CollectionEditor
                 if (sender is not DevExpress.XtraEditors.BaseEdit edit)
                     throw new InvalidOperationException();
 
-                // The edit value must already be a TEditValue. A null or mismatched value throws
-                // before the button kind is checked, so clicking any button on such a cell throws.
+                // A null edit value opens nothing. Otherwise the edit value must already be a
+                // TEditValue. A mismatched value throws before the button kind is checked, so
+                // clicking any button on such a cell throws.
+                if (edit.EditValue is null)
+                    return;
                 if (edit.EditValue is not TEditValue editValue)
                     throw new InvalidOperationException();
 
