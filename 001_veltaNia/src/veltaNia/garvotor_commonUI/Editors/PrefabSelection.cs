@@ -286,7 +286,7 @@ namespace veltaNia.garvotor_commonUI.Editors {
 			repoTreelist.CustomDisplayText      += (x, args) => { args.DisplayText = args.Value is FileInfo info ? info.Name : args.Value is null ? nullText : args.DisplayText; };
 			repoTreelist.EditValueChanging      += (x, args) => {
 				// Arrange
-				if (args.NewValue is FileInfo) {
+				if (args.NewValue is FileInfo or null) {
 					// Abort
 					return;
 				}
