@@ -137,7 +137,7 @@ public static class TreeListItemExtensions
         b.Click += (s, e) => {
             // Result is built only when OK is pressed. It comes from the selection, not the check
             // boxes.
-            result = tree.Selection.Select (n => n.GetValue<TreeListItem<T>> ()).Select (l => l.Value).ToList ().AsReadOnly ();
+            result = tree.Selection.Select (n => n.GetValue<TreeListItem<T>> ()).Select (l => l.Value).Where (v => v is not null).ToList ().AsReadOnly ();
             form.DialogResult = DialogResult.OK;
         };
 
