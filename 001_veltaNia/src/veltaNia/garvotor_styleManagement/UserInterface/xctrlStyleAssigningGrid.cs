@@ -76,7 +76,7 @@ namespace veltaNia.garvotor_styleManagement.UserInterface
             var comboBox = sender as DevExpress.XtraEditors.ComboBoxEdit;
             if(comboBox != null)
             {
-                var newStyleForPosition = comboBox.Properties.Items[comboBox.SelectedIndex] as GARVOTORStyle;
+                var newStyleForPosition = comboBox.SelectedItem as GARVOTORStyle;
                 if(newStyleForPosition != null)
                 {
                     // Row handles differ from list positions once the grid is sorted or filtered,
