@@ -633,6 +633,14 @@ namespace zalvovex
                     }                   
                     
                 }
+                ApplicationMenu mainAppMenu = mainRibbon.ApplicationButtonDropDownControl as ApplicationMenu;
+                if (mainAppMenu != null)
+                {
+                    for (Int32 i = mainAppMenu.ItemLinks.Count - 1; i >= 0; i--)
+                    {
+                        if (mainAppMenu.ItemLinks[i].Item.Tag == DelAllocation) mainAppMenu.ItemLinks.RemoveAt(i);
+                    }
+                }
                 for (Int32 i = mainRibbon.Pages.Count - 1;i >= 0;i--)
                 {
                     RibbonPage _page = mainRibbon.Pages[i];
