@@ -36,7 +36,16 @@ namespace SynchronizeData
             // first, then both schemas. The values are joined by single spaces, which is why line
             // 23 rejects spaces.
             p.StartInfo.Arguments = " " + sqliteTable + " " + sqlServerTable + " " + sqliteSchema + " " + sqlServerSchema;
-            File.WriteAllText("D:\\args.txt", Directory.GetCurrentDirectory() + "//convert.bat" + p.StartInfo.Arguments);
+            try
+            {
+                File.WriteAllText("D:\\args.txt", Directory.GetCurrentDirectory() + "//convert.bat" + p.StartInfo.Arguments);
+            }
+            catch (IOException)
+            {
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
             p.StartInfo.UseShellExecute = false;
             p.StartInfo.RedirectStandardOutput = true;
             p.Start();
