@@ -34,10 +34,9 @@ internal unsafe partial class Module1
         // counter header 16 bytes before the data pointer.
         long data = *(long*)source;
         *(long*)self = data;
-        // Only the pointer is copied and the counter of the shared header is decremented, never
-        // incremented, so the caller must already hold one surplus reference that this copy gives
-        // up.
-        DecrementRefCount((OdRefCounter*)(data - 16L));
+        // The pointer is copied and the counter of the shared header is incremented, so this copy
+        // holds its own reference.
+        System.Threading.Interlocked.Increment(ref *(int*)(OdRefCounter*)(data - 16L));
         return self;
     }
 
