@@ -215,11 +215,11 @@ internal partial class Module1
 		ulong* result;
 		if ((ulong)(*(long*)(_Right)) >= (ulong)(*(long*)(_Left)))
 		{
-			result = ((_Left));
+			result = ((_Right));
 		}
 		else
 		{
-			result = ((_Right));
+			result = ((_Left));
 		}
 		return result;
 	}
@@ -382,11 +382,11 @@ internal partial class Module1
 		ulong* result;
 		if ((ulong)(*(long*)(_Left))>=(ulong)(*(long*)(_Right)))
 		{
-			result = ((_Left));
+			result = ((_Right));
 		}
 		else
 		{
-			result = ((_Right));
+			result = ((_Left));
 		}
 		return result;
 	}
@@ -878,11 +878,12 @@ internal partial class Module1
 	{
 		long num;
 		num=*(long*)(source);
-		*(long*)a = num;
 		// The reference counter sits 16 bytes before the element data that the stored pointer
-		// points to. The new value is stored first, and then that header is reached by stepping
-		// back 16 bytes.
-		DecrementRefCount((OdRefCounter*)(num - 16L));
+		// points to. The new buffer's counter is raised and the old buffer's counter is dropped
+		// before the new value is stored.
+		System.Threading.Interlocked.Increment(ref *(int*)(num - 16L));
+		DecrementRefCount((OdRefCounter*)((*(long*)a) - 16L));
+		*(long*)a = num;
 		return a;
 	}
 
@@ -895,8 +896,9 @@ internal partial class Module1
 	{
 		long num;
 		num=*(long*)(source);
+		System.Threading.Interlocked.Increment(ref *(int*)(num - 16L));
+		DecrementRefCount((OdRefCounter*)((*(long*)a) - 16L));
 		*(long*)a=num;
-		DecrementRefCount((OdRefCounter*)(num - 16L));
 		return a;
 	}
 
@@ -915,8 +917,9 @@ internal partial class Module1
 	{
 		long num;
 		num=*(long*)source;
+		System.Threading.Interlocked.Increment(ref *(int*)(num - 16L));
+		DecrementRefCount((OdRefCounter*)((*(long*)a) - 16L));
 		*(long*)a=num;
-		DecrementRefCount((OdRefCounter*)(num - 16L));
 		return a;
 	}
 
@@ -925,8 +928,9 @@ internal partial class Module1
 	{
 		long num;
 		num=*(long*)(source);
+		System.Threading.Interlocked.Increment(ref *(int*)(num - 16L));
+		DecrementRefCount((OdRefCounter*)((*(long*)a) - 16L));
 		*(long*)a = num;
-		DecrementRefCount((OdRefCounter*)(num - 16L));
 		return a;
 	}
 
@@ -935,8 +939,9 @@ internal partial class Module1
 	{
 		long num;
 		num=*(long*)(source);
+		System.Threading.Interlocked.Increment(ref *(int*)(num - 16L));
+		DecrementRefCount((OdRefCounter*)((*(long*)(a)) - 16L));
 		*(long*)(a)=num;
-		DecrementRefCount((OdRefCounter*)(num - 16L));
 		return a;
 	}
 
@@ -945,8 +950,9 @@ internal partial class Module1
 	{
 		long num;
 		num=*(long*)(source);
+		System.Threading.Interlocked.Increment(ref *(int*)(num - 16L));
+		DecrementRefCount((OdRefCounter*)((*(long*)a) - 16L));
 		*(long*)a=num;
-		DecrementRefCount((OdRefCounter*)(num - 16L));
 		return a;
 	}
 	internal static unsafe void ReleaseWc(wc* a)
