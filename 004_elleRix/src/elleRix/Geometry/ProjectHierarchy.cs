@@ -38,7 +38,7 @@ namespace elleRix.Geometry
         /// <param name="parentStepId">Step id of the parent element already recorded</param>
         /// <param name="stepID">Step id of the new element.</param>
         /// <param name="name">Name of the container of the new element</param>
-        /// <returns>True if the parent is found and the new element isn't a duplicate under that parent.</returns>
+        /// <returns>True if the parent is found and the new element isn't already recorded.</returns>
         internal bool AddToChild(UInt64 parentStepId, UInt64 stepID, string name)
         {
             HierarchyNode node;
@@ -50,6 +50,11 @@ namespace elleRix.Geometry
                 GC.KeepAlive(this);
                 return false;
             }
+            if (_allNodes.ContainsKey(stepID))
+            {
+                GC.KeepAlive(this);
+                return false;
+            }
             node = parent.AddChild(stepID, name);
             // Null means the id already exists under this parent; nothing is added to the index.
             if (node == null)
@@ -57,8 +62,7 @@ namespace elleRix.Geometry
                 GC.KeepAlive(this);
                 return false;
             }
-            // Throws ArgumentException when the id already exists under a different parent, after
-            // the node was already attached to that parent, so the tree and index then disagree.
+            // An id already recorded under any parent was rejected above, so the tree and index agree.
             _allNodes.Add(stepID, node);
             GC.KeepAlive(this);
             return true;
