@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 
@@ -57,7 +58,7 @@ namespace GALVIRIO
 
             // Empty or unparsable text is an error, as are values below 0 or above 100; 0 and 100
             // themselves pass.
-            if (!double.TryParse(textEditSteigung.Text.Replace(",", "."), out dbltemp))
+            if (!double.TryParse(textEditSteigung.Text.Replace(",", "."), NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out dbltemp))
             {
                 textEditSteigung.ErrorText = "Der Wert für die Steigung muss eine positive Zahl sein.";
                 textEditSteigung.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
