@@ -97,7 +97,7 @@ namespace GALVIRIO
         {
             // The GARVOTOR_GRABEN object sits in the hidden second column; its _Id string is
             // parsed into the selected ID.
-            GARVOTOR_GRABEN g = (GARVOTOR_GRABEN)treeList.FocusedNode.GetValue(treeList.Columns.ColumnByFieldName("Graben"));
+            GARVOTOR_GRABEN g = (GARVOTOR_GRABEN)treeList.FocusedNode.GetValue(treeList.Columns[1]);
             selectedGrabenID = new Guid(g._Id);
         }
     }
