@@ -541,12 +541,12 @@ namespace GALVIRIO
             }
             // All error flags are collected first so every faulty field shows its icon before the
             // method returns.
-            if (error)
+            if (error || !setPoint())
             {
                 return;
             }
-            // The point added is the one from the last successful setPoint; the text fields are
-            // only validated here, not recalculated.
+            // The point added is recalculated from the text fields just above; a failed
+            // calculation adds nothing.
             if (objektType == typeof(GARVOTOR_GRABEN))
             {
                 if (Fachkonzept._Instance._ActGraben.testNewPoint(endPoint, out errText, GARVOTOR_GRABEN.Typ.Aushub))
