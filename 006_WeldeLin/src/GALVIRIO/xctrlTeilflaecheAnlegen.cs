@@ -88,6 +88,10 @@ namespace GALVIRIO
             // case matches and nothing is created.
             GARVOTOR_TEILFLAECHE.Flaechentyp flaechentype = (GARVOTOR_TEILFLAECHE.Flaechentyp)comboBoxEditFlaechentyp.SelectedIndex;
 
+            // Nothing is created either while no area kind is chosen.
+            if (comboBoxEditFlaechenart.SelectedIndex < 0)
+                return;
+
             switch (flaechentype)
             {
 
