@@ -471,6 +471,8 @@ namespace MELSANOR
             this.saveProcess = true;
             StreamWriter wrt = null;
             string usedExtension = "_saveCheck";
+            bool writeStarted = false;
+            List<string> movedFiles = new List<string>();
 
             try
             {
@@ -485,8 +487,10 @@ namespace MELSANOR
                     // Example: "Graben A.xml" becomes "Graben A_saveCheck.xml". Files without
                     // ".xml" in their name simply get the suffix appended.
                     File.Move(configPath + @"\" + pathFile.Name, configPath + @"\" + pathFile.Name.Replace(".xml", "") + usedExtension + ".xml");
+                    movedFiles.Add(pathFile.Name);
                 }
 
+                writeStarted = true;
                 foreach (GARVOTOR_GRABEN graben in GARVOTOR_GRAEBEN._Instance._GrabenListe)
                 {
                     XmlSerializer x = new XmlSerializer(graben.GetType());
@@ -524,18 +528,17 @@ namespace MELSANOR
                 {
                     // Everything without the suffix was written during this attempt and is
                     // discarded before the backups are restored.
-                    if (!pathFile.Name.Contains(usedExtension))
+                    if (writeStarted && !pathFile.Name.Contains(usedExtension))
                     {
                         File.Delete(configPath + @"\" + pathFile.Name);
                     }
                 }
 
-                foreach (FileInfo pathFile in folder.GetFiles())
+                foreach (string movedName in movedFiles)
                 {
-                    if (pathFile.Name.Contains(usedExtension))
-                    {
-                        File.Move(configPath + @"\" + pathFile.Name, configPath + @"\" + pathFile.Name.Replace(usedExtension, ""));
-                    }
+                    // A backup that the final clean-up had already deleted is not there to restore.
+                    if (File.Exists(configPath + @"\" + movedName.Replace(".xml", "") + usedExtension + ".xml"))
+                        File.Move(configPath + @"\" + movedName.Replace(".xml", "") + usedExtension + ".xml", configPath + @"\" + movedName);
                 }
 
                 this.saveProcess = false;
