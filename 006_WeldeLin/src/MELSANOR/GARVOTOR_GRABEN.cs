@@ -516,10 +516,9 @@ namespace MELSANOR
 
                 if (thisTyp == Typ.Einbau)                  // Rundrohr - nur im Einbaumodus
                 {
-                    // The circle centre is set one diameter above the invert, with the diameter
-                    // passed as the radius argument. Whether that argument is a radius or a
-                    // diameter depends on AddCircle2D.
-                    GL.AddCircle2D(achse.EP.X, insertPoint.Y + diff + rohrAussendurchmesser, rohrAussendurchmesser, linewidth);
+                    // The circle centre is set one radius above the invert, with half the
+                    // diameter passed as the radius argument, so the pipe rests on the invert.
+                    GL.AddCircle2D(achse.EP.X, insertPoint.Y + diff + rohrAussendurchmesser / 2, rohrAussendurchmesser / 2, linewidth);
                 }
                 if (finished)
                 {
