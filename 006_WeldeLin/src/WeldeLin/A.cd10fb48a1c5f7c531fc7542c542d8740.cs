@@ -469,7 +469,7 @@ namespace WeldeLin
             for (int i = 0; i < limitList.Count; i++)
             {
                 //OZ bestimmen
-                tmpDepth = currentPipe.GetPipeSignDepthAtStation(lastStat + ((limitList[i].stat - lastStat) / 2.0), topLine, baseLine);
+                tmpDepth = currentPipe.GetPipeSignDepthAtStation(currentPipe.RohrAnfangStation + lastStat + ((limitList[i].stat - lastStat) / 2.0), topLine, baseLine);
                 OZ = WeldeLin.Get().pipeOZTool.getOZ(ID, tmpDepth);
                 // The description carries the depth at the start of the section; after the first
                 // section this is the boundary depth of the previous limit.
