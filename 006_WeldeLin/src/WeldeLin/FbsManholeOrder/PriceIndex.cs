@@ -247,9 +247,6 @@ namespace WeldeLin.FbsManholeOrder
                         if (offeredPrice > 0 && partPrice > 0)
                         {
                             string id = "Anbieter " + supplier + ", Schacht " + manhole.ManholeNameCostumer + "\n";
-                            if (partPrice == offeredPrice)
-                                GARVOTOR_errorList._Instance.addError(id);
-
                             if (partPrice != offeredPrice)
                                 GARVOTOR_errorList._Instance.addError(id + " Preisabweichung Zeichnung zu Bauteilen");
                         }
