@@ -265,7 +265,7 @@ namespace WeldeLin
 					locSection._PipeSection.Add(pipe);
 				}
 
-				if (dtTextRowSection != null)
+				if (dtTextRowSection != null && dtTextRowSection.Columns.Contains("sectionID"))
 				{
 					foreach (DataRow r in dtTextRowSection.Select("sectionID = '" + locSection._Description.Replace("'", "''") + "'"))
 					{
