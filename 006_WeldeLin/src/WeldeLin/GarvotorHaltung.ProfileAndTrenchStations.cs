@@ -8,6 +8,7 @@ using WeldeLin.TrenchStations;
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using fennoNor;
 using GeometrieManager;
@@ -600,9 +601,9 @@ namespace WeldeLin
                 foreach (DataRow dataRow in dtCheck.Rows)
                 {
                     double d;
-                    // Decimal points are turned into commas before parsing, which assumes a
-                    // culture that uses a comma as its decimal separator.
-                    if (double.TryParse(dataRow["s_tiefe"].ToString().Replace(".", ","), out d))
+                    // Decimal commas are turned into points before parsing, and the value is
+                    // parsed independently of the current culture.
+                    if (double.TryParse(dataRow["s_tiefe"].ToString().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                     {
                         // Querungsstationen gleich Standard Aushubtiefe auslassen
                         if (Math.Abs(d - WeldeLin.Get().verbauAbTiefe) > 0.01)
