@@ -313,9 +313,9 @@ namespace WeldeLin
                         // nur wenn gleichmäßige Grabenverlängerung
                         double zInterpol = GetTopSoilHeightAtStation(haltungslaenge);
                         // For an even trench prolongation, this single point replaces the whole
-                        // top soil stretch to the run end, and the method returns. Here only
-                        // IF_GetDickeOberbau is subtracted, not the total thickness.
-                        GeoPoint pz = horizon.AddPoint(haltungslaenge + PitProlongation, zInterpol - list.Last().IF_GetDickeOberbau());
+                        // top soil stretch to the run end, and the method returns. Here the
+                        // total thickness of the last pavement is subtracted.
+                        GeoPoint pz = horizon.AddPoint(haltungslaenge + PitProlongation, zInterpol - list.Last().IF_GetDickeGesamt());
                         return;
                     }
                 }
@@ -518,9 +518,9 @@ namespace WeldeLin
         }
 
         /// <summary>
-        /// Returns the start station and gives the end station through statEnd. Both are taken from
-        /// the real pit when manhole 1's base diameter calls for a pit, otherwise from the
-        /// calculated pit.
+        /// Returns the start station and gives the end station through statEnd. The start is taken
+        /// from the real pit when manhole 1's base diameter calls for a pit, the end when manhole
+        /// 2's does, otherwise each from the calculated pit.
         /// </summary>
         private double GetStartEndStation(out double statEnd)
         {
@@ -530,7 +530,7 @@ namespace WeldeLin
             else
                 locStart = StartStatPitCalc;
 
-            if (WeldeLin.Get().HasManholePit(manhole1.BasisDurchmesser))
+            if (WeldeLin.Get().HasManholePit(manhole2.BasisDurchmesser))
                 statEnd = EndStatPit;
             else
                 statEnd = EndStatPitCalc;
