@@ -49,7 +49,7 @@ namespace WeldeLin
             bool erg = false;
             int found = 0;
             // With a single kink the two segments are compared directly and the result of
-            // getStationOfSegment is not checked. The pick point is never moved on this path, even
+            // getStationOfSegment is not checked. The pick point is moved onto the nearer segment
             // when movePickPoint is true.
             if (pipeAxis.VertexList.Count == 1)
             {
@@ -65,11 +65,15 @@ namespace WeldeLin
                     dBestDist = localStatDist;
                     pipeKink pk = (pipeKink)pipeAxis.VertexList[0];
                     totalStat = pk.StationRohrLaenge + localStat + rohrAnfangStation;
+                    if (movePickPoint)
+                        SetPointOnPipeSegment(start, haltungsende, ref pickPoint);
                 }
                 else
                 {
                     dBestDist = dDist;
                     totalStat = statFound + rohrAnfangStation;
+                    if (movePickPoint)
+                        SetPointOnPipeSegment(haltungsanfang, start, ref pickPoint);
                 }
             }
             else if (pipeAxis.VertexList.Count > 1)
@@ -169,6 +173,8 @@ namespace WeldeLin
             {
                 start = new GeoPoint3D(haltungsanfang.X, haltungsanfang.Y, haltungsanfang.Z);
                 end = new GeoPoint3D(haltungsende.X, haltungsende.Y, haltungsende.Z);
+                getStationOfSegment(start, end, pickPoint, out statFound, out dDist, out pCut);
+                totalStat = statFound + rohrAnfangStation;
                 SetPointOnPipeSegment(start, end, ref pickPoint);
             }
 
