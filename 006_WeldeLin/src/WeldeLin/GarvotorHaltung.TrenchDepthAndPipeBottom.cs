@@ -71,10 +71,10 @@ namespace WeldeLin
             if (listOfShoring == null || listOfShoring.UserStationList.Count == 0)
                 return WeldeLin.Get().optVerbaustaerke;
 
-            // The first entry whose station is at or below the requested one wins, so the result
-            // depends on list order. With an ascending list this is always the first entry once
-            // station >= its station.
-            foreach (var xStation in listOfShoring.UserStationList)
+            // The last entry whose station is at or below the requested one wins, so the result
+            // depends on list order. With an ascending list this is the entry of the interval
+            // holding the station.
+            foreach (var xStation in listOfShoring.UserStationList.AsEnumerable().Reverse())
             {
                 if (station >= xStation.Station)
                     return xStation.Thickness;
@@ -443,7 +443,7 @@ namespace WeldeLin
             if (haltungslaenge != 0)
             {
                 // HORIZONTALE Länge
-                if (station >= haltungslaenge) // nach dem ende
+                if (station >= haltungslaenge + STATION_DISTANCE_TOLERANCE) // nach dem ende
                 {
                     // Past the end with a fixed end height: with a pit the gradient continues,
                     // without one the end height is kept.
@@ -720,6 +720,7 @@ namespace WeldeLin
             GeoArc auxCirlceSupp = new GeoArc();
 
             bool asf = auxCirlceSupp.Create(manhole_x, manhole_y, manhole_r_supp);
+            auxIntersection.SetData(auxCirlceSupp, haltungsGer);
 
             intersection = new GeoToolIntersectionPoint();
 
