@@ -395,7 +395,7 @@ namespace WeldeLin
       {
         int vStart = 0;
         bool hit = false;
-        int vEnd = 0;
+        int vEnd = this.pipeAxis.VertexList.Count - 1;
         double stat = 0.0;                      // 3D-Länge
         int i = 0;
         solsaBex.InterfacePointBase p1 = this.haltungsanfang;
@@ -405,7 +405,7 @@ namespace WeldeLin
             p.X, p.Y, p.Z);
           p1 = p;
           // vStart is the first vertex whose cumulative 3D length exceeds startStat. vEnd is the
-          // first one exceeding endStat and stays 0 if none does.
+          // first one exceeding endStat and stays at the last vertex if none does.
           if (hit == false && stat > startStat)
           {
             vStart = i;
