@@ -305,6 +305,7 @@ namespace WeldeLin
 
                     if (GetPipeCoverFromList(out lengthPipeZone))
                     {
+                        pipeZone = CoverLength3DbyOptions;
                         cover.FromFormattableFunc(FormulaCollection.Rectangle, ("A", pipeZone),
                                                                                ("B", lengthPipeZone));
 
@@ -334,6 +335,7 @@ namespace WeldeLin
                             {
                                 QuantityContainer grubenVol;
                                 bool pipeVolCalced = CalcPipeDeduction(pipeArea, hoehe, topArea, weightPerM2, cover, lowerPartArea, out grubenVol);
+                                nextStation = trenchStationList.Last();
 
                                 AddFillMasses(grubenVol, (nextStation.StationValue - currentStation.StationValue) / 2, currentStation.StationValue, true);
                             }
