@@ -375,7 +375,7 @@ namespace WeldeLin
             bool res = false;
             // The first lookup needs an exact match on width and material. Single quotes in the
             // material are doubled so the DataTable filter expression stays valid.
-            DataRow[] sResult = WeldeLin.Get().dtOptionsTrenchWidth.Select("breite = " + breite + " and material = '" + (material ?? "").Replace("'", "''") + "'");
+            DataRow[] sResult = WeldeLin.Get().dtOptionsTrenchWidth.Select("breite = " + breite.ToString(System.Globalization.CultureInfo.InvariantCulture) + " and material = '" + (material ?? "").Replace("'", "''") + "'");
             if (sResult.Length == 0)
             {
                 // The fallback ignores material and compares the width as text with one decimal,
