@@ -470,7 +470,7 @@ namespace WeldeLin
                 SetPitProlongation(0);
                 return true;
             }
-            if (double.TryParse(GrabenverlaengerungEndeFormel.Replace(",", "."), out extension)) {
+            if (double.TryParse(GrabenverlaengerungEndeFormel.Replace(",", "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out extension)) {
                 SetPitProlongation(extension);
                 return true;
             }
@@ -802,12 +802,12 @@ namespace WeldeLin
         }
 
         /// <summary>
-        /// filterOZ is not passed on here. The sum always covers all OZ.
+        /// The sum covers only the positions matching filterOZ.
         /// </summary>
         private string NumericQuantityListAsStr(List<QuantityContainer> mList, string filterOZ)
         {
             double result = 0;
-            result += getMengenSummen(mList, "");
+            result += getMengenSummen(mList, filterOZ);
             return string.Format("{0:0.000}", result);
         }
 
