@@ -491,6 +491,7 @@ namespace WeldeLin
                     {
                         // If the selected object is missing or is not a point, the method returns
                         // false.
+                        context.CloseContext();
                         return false;
                     }
 
@@ -503,7 +504,11 @@ namespace WeldeLin
             }
 
 
-            if (tempPoint == null) return false;
+            if (tempPoint == null)
+            {
+                context.CloseContext();
+                return false;
+            }
 
             // The picked point is applied to the end of the pipe nearest to it. The distance is
             // measured in plan to each manhole centre, and a tie goes to the end.
