@@ -635,6 +635,7 @@ namespace WeldeLin
 					{
 						Station = y.stationGlobal,
 						Depth = y.realDepth,
+						DepthCut = y.realDepth,
 						PavementThicknessOld = y.pi,
 						PavementThicknessNew = y.pi
 					}
@@ -743,7 +744,7 @@ namespace WeldeLin
 				bool isMaxDepth = System.Math.Abs(vertex.X - (haltungslaenge - EndStatPit)) < 0.001;
 				// On the bedding or at the end station, a vertex is skipped when the two following
 				// vertices are level. The dimension is then left to the later vertex.
-				if ((isBottomOfPlanum || isMaxDepth) && i < plPlanum.PL.Count - 1)
+				if ((isBottomOfPlanum || isMaxDepth) && i < plPlanum.PL.Count - 2)
 				{
 					GeoPoint nextVertex = plPlanum.PL[i + 1];
 					double nextVertexVirtBedding = nextVertex.Y - thicknessUnderPipe;
@@ -780,8 +781,8 @@ namespace WeldeLin
 				double pavementThicknessOld = 0.0;
 				if (!isMenschenmaaß)
 				{
-					pavementThicknessNew = GetPavementThickness(EinbauOberbau, vertex.X) + offsetZ;
-					pavementThicknessOld = GetPavementThickness(AushubOberbau, vertex.X) + offsetZ;
+					pavementThicknessNew = GetPavementThickness(EinbauOberbau, vertex.X);
+					pavementThicknessOld = GetPavementThickness(AushubOberbau, vertex.X);
 				}
 				measureLineComputed.Add(vertex.X);
 				yield return new GarvotorDepthStation
