@@ -684,7 +684,7 @@ namespace WeldeLin
                 foreach (solsaBex.garvotor_interface_oberbauten3D_sewerPavement oberbau in AushubOberbau)
                 {
                     // AushubOberbau now contains references 
-                    adjusted = testPavementStatandChange(oberbau);
+                    adjusted |= testPavementStatandChange(oberbau);
                 }
 
                 // Only the last range is checked for being short, which assumes the list is
@@ -709,7 +709,7 @@ namespace WeldeLin
                 foreach (solsaBex.garvotor_interface_oberbauten3D_sewerPavement oberbau in EinbauOberbau)
                 {
                     // EinbauOberbau contains references 
-                    adjusted = testPavementStatandChange(oberbau);
+                    adjusted |= testPavementStatandChange(oberbau);
                 }
 
                 if (EinbauOberbau.Last().GetEndStationValue() < haltungslaenge)
