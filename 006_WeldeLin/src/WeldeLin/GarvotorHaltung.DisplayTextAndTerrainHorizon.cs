@@ -414,6 +414,10 @@ namespace WeldeLin
                     {
                         cutPoints.Add(cp);
                     }
+                    if (!isBottomPoint)
+                    {
+                        cutPoints.Add(cutEnd);
+                    }
                 }
                 locIsBottomPoint = isBottomPoint;
             }
