@@ -440,6 +440,11 @@ namespace WeldeLin
                             }
                         }
                     }
+                    int last = bodenAustausch.Count - 1;
+                    if (last >= 0 && bodenAustausch[last].Station >= garvoTor_Finalization2.fromStat && bodenAustausch[last].Station <= garvoTor_Finalization2.toStat)
+                    {
+                        extendedListOfSoilExchanges.Add(bodenAustausch[last]);
+                    }
                 } //ganz
                 else
                 {
