@@ -228,17 +228,16 @@ namespace WeldeLin
                 // afterwards.
                 while (checkThisHaltung == null && refConnector.parentConnector != null)
                 {
-                    // Only catches a direct self-reference and a two-step loop through the
-                    // starting parent; longer cycles are not detected here, so the loop relies on
-                    // the data being acyclic beyond that.
+                    // Catches a direct self-reference here; loops through the starting parent or
+                    // any connector already visited are caught by the next check.
                     if (refConnector == refConnector.parentConnector)
                     {
                         GARVOTOR_errorList._Instance.addInfo("ERROR imProgramm: " + refConnector.ToString() + " hat sich selbst als Parent angegeben");
                         break;
                     }
-                    // A parent pointing back to the first parent means a loop with no pipe
-                    // anywhere in it, so there is nothing to inherit.
-                    if (preConnector == refConnector.parentConnector)
+                    // A parent pointing back to the first parent or to a connector already visited
+                    // means a loop with no pipe anywhere in it, so there is nothing to inherit.
+                    if (preConnector == refConnector.parentConnector || checklist.Contains(refConnector.parentConnector))
                     {
                         GARVOTOR_errorList._Instance.addInfo(" ERROR in Daten: " + refConnector.ToString() + " hat noch keine Haltung in die es sich einhängen kann, prüfen ?!");
                         break;
