@@ -418,9 +418,9 @@ namespace WeldeLin
                 newQOs.Add(qO);
             }
 
-            // Only the local variable is reassigned here, and the field lists are not replaced by
-            // the filtered list.
-            qoLoc = newQOs;
+            // The field list is refilled in place with the filtered sections.
+            qoLoc.Clear();
+            qoLoc.AddRange(newQOs);
         }
 
         private void createQuantityStations(List<CalculationLimit> stationList, bool isOld)
@@ -636,7 +636,7 @@ namespace WeldeLin
                 {
                     // Fittings exactly on the cost boundary go to the private part, matching the
                     // boundary rule used for quantities.
-                    if (f.Station >= KostentraegerStation)
+                    if (KostentraegerStation > 0.0001 && f.Station >= KostentraegerStation)
                     {
                         addToList(ref boegen, f.OZ, f, expOption);
                     }
