@@ -78,9 +78,9 @@ namespace WeldeLin
             {
                 if (quantityStationListFill.Count > 0)
                 {
-                    // The end prolongation section is placed past the last list station, without
-                    // the start offset that the loop adds.
-                    tempStation = quantityStationListFill.Last().station + this.PitProlongation;
+                    // The end prolongation section is placed past the last list station, with
+                    // the same start offset that the loop adds.
+                    tempStation = quantityStationListFill.Last().station + GrabenverlaengerungAnfang + this.PitProlongation;
                     GeoObjectPolyline lastCrossSection = quantityStationListFill.Last().getCutAreaAsPoly(quantityStationListFill.Last().PitWidth);
                     bool csOk = locTool.CreateCrossSectionAtStationValue(locTool.CreateCrossSectionCreationByPolyline(
                         lastCrossSection, new GeoPoint(0, 0), tempStation.ToString(), 1)
@@ -157,7 +157,8 @@ namespace WeldeLin
                 // When the side fill would reach above the bottom of the material, the cover over
                 // the crown is reduced by the overlap. Example: optimum 0.30, overlap 0.05 gives
                 // 0.25.
-                qoS.coverThickness = dickeUeberScheitel - (topHeight - endOfMaterial);
+                dickeUeberScheitel -= (topHeight - endOfMaterial);
+                qoS.coverThickness = dickeUeberScheitel;
             }
             return isOverlapped;
         }
@@ -312,6 +313,8 @@ namespace WeldeLin
                 if (tempVol.MengeEinheit == Einheit.m)
                 {
                     tempVol.AddSingleQuantity("Länge", tempList[i].calcLength3D(tempList[i + 1]));
+                    tempVol.IsPrivate = IsPrivatePart(tempList[i].station);
+                    locVol.AddCalcVolume(locTool.CurrentVolumeObject, tempVol, "");
                 }
                 else
                 {// Wenn nicht
@@ -618,10 +621,9 @@ namespace WeldeLin
             foreach (garvotor_interface_oberbauten3D_sewerPavement sP in listToTest)
             {
                 actStat = sP.GetStartStationValue();
-                // found is overwritten by each layer's start station test and only set again by
-                // that layer's end station test, so the returned value reflects only the last
-                // pavement in the list. maxStat, however, still collects over all of them.
-                found = testSingleStation(actStat, ref maxStat,showError, mssg);
+                // found is set once any layer's start or end station test succeeds, so the
+                // returned value reflects every pavement in the list, as maxStat does.
+                found |= testSingleStation(actStat, ref maxStat,showError, mssg);
 
                 actStat = sP.GetEndStationValue();
                 bool foundHelp = testSingleStation(actStat, ref maxStat, showError, mssg);
