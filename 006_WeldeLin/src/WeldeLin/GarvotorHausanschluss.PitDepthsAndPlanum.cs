@@ -160,7 +160,7 @@ namespace WeldeLin
             List<quantityObjAtStation> filteredList = new List<quantityObjAtStation>();
             foreach (quantityObjAtStation qoStat in quantityStationListCut) {
                 if (qoStat.meaning != TrenchStations.TrenchStationMeanings.OtherChange) {
-                    filteredList.Add(qoStat);
+                    filteredList.Add(qoStat.createCopy());
                 }
             }
 
@@ -202,12 +202,12 @@ namespace WeldeLin
                     // thickness added, so the stations behind a layer change accumulate
                     // increments.
                     foreach (quantityObjAtStation qoStat in filteredList) {
-                        if ((qoStat.station < (exC.Station - 0.01))) { continue; }
+                        if ((qoStat.station < (exC.Station - 0.01))) { counter++; continue; }
                         if (Math.Abs(qoStat.station - exC.Station) < 0.01) {
                             found = true;
-                            // counter only counts stations from the layer station onward. A step
-                            // is added only when the match is not the first of these and not the
-                            // last station of the list.
+                            // counter is the index of the station in the list. A step is added
+                            // only when the match is not the first and not the last station of
+                            // the list.
                             if (counter > 0) {
                                 if (counter < filteredList.Count - 1) {
                                     addDepthStep(exCorrectionList, qoStat, oldThickness);
@@ -232,6 +232,7 @@ namespace WeldeLin
                         quantityObjAtStation HilfStat = interpolStat(exC.Station, filteredList);
                         addDepthStep(exCorrectionList, HilfStat, oldThickness);
                         HilfStat.incrDepths(exC.Dicke);
+                        exCorrectionList.Add(HilfStat);
                     }
                     oldThickness = exC.Dicke;
                 }
@@ -573,6 +574,11 @@ namespace WeldeLin
 
             if (usePlanum == null) {
                 usePlanum = new GeoObjectPolyline();
+                if (isOld) {
+                    planumCut = usePlanum;
+                } else {
+                    planumFill = usePlanum;
+                }
             } else {
                 usePlanum.PL.Clear();
             }
