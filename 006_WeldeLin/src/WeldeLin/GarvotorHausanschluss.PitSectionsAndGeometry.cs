@@ -220,7 +220,8 @@ namespace WeldeLin
                     }
                     // An existing section within tolerance is reused and gets the pavement values,
                     // so a pavement change does not add a second section at the same station.
-                    if (IsExistingPitSection(planum.PL[i].X, isOld, out newStationPoint))
+                    bool isExisting = IsExistingPitSection(planum.PL[i].X, isOld, out newStationPoint);
+                    if (isExisting)
                     {
 
                     }
@@ -245,12 +246,14 @@ namespace WeldeLin
                             // The planum elevation is the soil elevation minus the pavement
                             // thickness sampled at the midpoint station, not at the vertex itself.
                             newStationPoint.planumElevationCut = newStationPoint.soilElevation - GetPavementThicknesAtStation(stat, zSoilByPlanum, isOld);
-                            quantityStationListCut.Add(newStationPoint);
+                            if (!isExisting)
+                                quantityStationListCut.Add(newStationPoint);
                         }
                         else
                         {
                             newStationPoint.planumElevationFill = newStationPoint.soilElevation - GetPavementThicknesAtStation(stat, zSoilByPlanum, isOld);
-                            quantityStationListFill.Add(newStationPoint);
+                            if (!isExisting)
+                                quantityStationListFill.Add(newStationPoint);
                         }
                     }
                 }
@@ -359,6 +362,12 @@ namespace WeldeLin
                 bool success = GeoTool.Get().LineChangeLength3D(ref p1, ref p2, dist, 0);
             }
 
+            cV1.X = p1.X;
+            cV1.Y = p1.Y;
+            cV1.Z = p1.Z;
+            cV2.X = p2.X;
+            cV2.Y = p2.Y;
+            cV2.Z = p2.Z;
         }
 
         public List<connVertex> getPipeMiddleAxis()
