@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
 
 using lorlaZa;
 using solvino;
@@ -590,9 +591,9 @@ namespace WeldeLin
 			// branch looks the empty name up as a formula.
 			if (refStr == string.Empty) { newValue = 0; ret = true; }
 			// A comma decimal is turned into a point before parsing, so "0,5" and "0.5" both give
-			// 0.5. Parsing follows the current culture. Anything that is not a number is treated
+			// 0.5. Parsing uses the invariant culture. Anything that is not a number is treated
 			// as the name of a user formula.
-			if (double.TryParse(refStr.Replace(",", "."), out newValue)) ret = true;
+			if (double.TryParse(refStr.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out newValue)) ret = true;
 			else
 			{
 				GARVOTOR_UserFormula f = WeldeLin.Get().findFormulaByName(refStr);
