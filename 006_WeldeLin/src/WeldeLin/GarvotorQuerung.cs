@@ -6,6 +6,7 @@ using fennoNor;
 using System;
 using System.ComponentModel;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 
@@ -362,6 +363,7 @@ namespace WeldeLin
 
     public static class GarvotorQuerungTool
     {
+        private static readonly CultureInfo loadCulture = CultureInfo.GetCultureInfo("de-DE");
         /// <summary>
         /// Builds the QUERUNG table schema. The variable names do not match the columns they hold,
         /// so go by the column name strings. Calling this twice on the same DataSet throws, because
@@ -427,38 +429,39 @@ namespace WeldeLin
                     // The pipe number is taken from the pipe itself rather than from the row.
                     crossing.Haltung = locHaltung.Nummer;
                     crossing.Bezeichnung = dr["BEZEICHNUNG"].ToString();
-                    // Points are turned into commas, so the text only parses as intended where the
-                    // current culture uses a comma as its decimal separator. Under a culture that
-                    // uses a point, 1.5 becomes "1,5" and reads as 15. An empty cell throws a
+                    // Points are turned into commas and the text is parsed with a culture that
+                    // uses a comma as its decimal separator. An empty cell throws a
                     // FormatException.
-                    crossing.Rechts = double.Parse(dr["RECHTS"].ToString().Replace(".", ",")); //B28 03.07.2020
-                    crossing.Hoch = double.Parse(dr["HOCH"].ToString().Replace(".", ","));
-                    crossing.Hoehe = double.Parse(dr["HOEHE"].ToString().Replace(".", ","));
-                    crossing.Station = double.Parse(dr["STATION"].ToString().Replace(".", ","));
-                    crossing.Winkel = double.Parse(dr["WINKEL"].ToString().Replace(".", ","));
-                    crossing.Durchmesser = double.Parse(dr["DURCHMESSER"].ToString().Replace(".", ","));
+                    crossing.Rechts = double.Parse(dr["RECHTS"].ToString().Replace(".", ","), loadCulture); //B28 03.07.2020
+                    crossing.Hoch = double.Parse(dr["HOCH"].ToString().Replace(".", ","), loadCulture);
+                    crossing.Hoehe = double.Parse(dr["HOEHE"].ToString().Replace(".", ","), loadCulture);
+                    crossing.Station = double.Parse(dr["STATION"].ToString().Replace(".", ","), loadCulture);
+                    crossing.Winkel = double.Parse(dr["WINKEL"].ToString().Replace(".", ","), loadCulture);
+                    crossing.Durchmesser = double.Parse(dr["DURCHMESSER"].ToString().Replace(".", ","), loadCulture);
                     // TEXTPOINTX serves as the marker for the whole label block. TEXTPOINTY and
                     // TEXTANGLE are assumed to exist whenever it does.
                     if (coordPointsExist)
                     {
-                        crossing.TextPoint.X = double.Parse(dr["TEXTPOINTX"].ToString().Replace(".", ","));
-                        crossing.TextPoint.Y = double.Parse(dr["TEXTPOINTY"].ToString().Replace(".", ","));
-                        crossing.TextAngle = double.Parse(dr["TEXTANGLE"].ToString().Replace(".", ","));
+                        crossing.TextPoint.X = double.Parse(dr["TEXTPOINTX"].ToString().Replace(".", ","), loadCulture);
+                        crossing.TextPoint.Y = double.Parse(dr["TEXTPOINTY"].ToString().Replace(".", ","), loadCulture);
+                        crossing.TextAngle = double.Parse(dr["TEXTANGLE"].ToString().Replace(".", ","), loadCulture);
                     }
 
                     if (dsLoad.Tables["QUERUNG"].Columns.IndexOf("OZ") > -1)
                     {
                         crossing.Oz = dr["OZ"].ToString();
                     }
-                    // WIDTH, LENGTH and THICKNESS are read only when COMMENT exists. A file that
-                    // has COMMENT but not these three columns throws here.
+                    // WIDTH serves as the marker for WIDTH, LENGTH and THICKNESS, which were
+                    // added together.
                     if (dsLoad.Tables["QUERUNG"].Columns.IndexOf("COMMENT") > -1)
                     {
                         crossing.Comment = dr["COMMENT"].ToString();
-
-                        crossing.Width = double.Parse(dr["WIDTH"].ToString().Replace(".", ","));
-                        crossing.Length = double.Parse(dr["LENGTH"].ToString().Replace(".", ","));
-                        crossing.Thickness = double.Parse(dr["THICKNESS"].ToString().Replace(".", ","));
+                    }
+                    if (dsLoad.Tables["QUERUNG"].Columns.IndexOf("WIDTH") > -1)
+                    {
+                        crossing.Width = double.Parse(dr["WIDTH"].ToString().Replace(".", ","), loadCulture);
+                        crossing.Length = double.Parse(dr["LENGTH"].ToString().Replace(".", ","), loadCulture);
+                        crossing.Thickness = double.Parse(dr["THICKNESS"].ToString().Replace(".", ","), loadCulture);
 
                     }
 
