@@ -184,8 +184,8 @@ namespace WeldeLin
         depthType = DepthType.Center;
         return this.schachtmitte.Z;
       }
-      // The deepest pipe's end elevation is used, whichever manhole that pipe ends at.
-      return haltung.Haltungsende.Z;
+      // The deepest pipe's elevation at this manhole is used: its end when it ends here, else its start.
+      return haltung.Manhole2.Equals((object) this) ? haltung.Haltungsende.Z : ((GeoPoint) haltung.Haltungsanfang).Z;
     }
 
     public void UpdateLOrdinalNumbers(
@@ -419,10 +419,9 @@ namespace WeldeLin
           if (this.TryGetDeepestPipe(out haltung, out orientation, out elevationSystemType) && connectedPipe.Equals((object) haltung))
             flag2 = true;
         }
-        // isEndOfPipe is overwritten for each pipe with the deepest/lower-neighbour result, so the
-        // value set by GetPipeAngleAbsolut does not survive the loop, and after the call the ref
-        // holds the result for the last pipe.
-        isEndOfPipe = flag2;
+        // isEndOfPipe is set for each pipe from whether that pipe ends at this manhole, and after
+        // the call the ref holds the result for the last pipe.
+        isEndOfPipe = connectedPipe.Manhole2.Equals((object) this);
         // The connection angle is converted and normalised, then scaled by 1.1111111111111112
         // (10/9), the factor between degrees and gon, e.g. a 90 difference becomes 100; house
         // connections below get no such factor.
@@ -538,8 +537,8 @@ namespace WeldeLin
         mssg += String.Format(" ({0})", (object) LanguageTool.GetWord("ENDSHAFT"));
         return true;
       }
-      // Taking the quantities at this section overwrites both the stored pipe and the user choice
-      // before the question is shown; the dialog answer is not used.
+      // The quantities are taken at this section and stored as the user choice; the message
+      // only informs (it has just an OK button), so there is no answer to use.
       if (this.IsLastOfCostUnit(currentSewerSection))
       {
         belongsToCurrentSection = true;
