@@ -782,10 +782,13 @@ namespace WeldeLin
             {
                 if (this.manholeType == schachtTypeList.polygonal)
                 {
-                    // For polygonal manholes the selection is rejected whatever the answer to the
-                    // prompt.
-                    System.Windows.Forms.DialogResult answer = garvotorMessageBox.ShowMessage("Man will ein Polygonschacht löschen? Artikelzuordnung von Bauwerksgruppe wirklich aufheben?", "Änderung der Zuordnung?", null);
-                    grip.gripTool.RejectObjectSelection();
+                    // For polygonal manholes the selection is rejected unless the Yes/No prompt
+                    // is answered with Yes.
+                    System.Windows.Forms.DialogResult answer = garvotorMessageBox.ShowMessageYesNo("Man will ein Polygonschacht löschen? Artikelzuordnung von Bauwerksgruppe wirklich aufheben?", "Änderung der Zuordnung?", null);
+                    if (answer != System.Windows.Forms.DialogResult.Yes)
+                    {
+                        grip.gripTool.RejectObjectSelection();
+                    }
                 }
 
                 if (AllowMovement() == false)
