@@ -157,7 +157,7 @@ namespace WeldeLin {
                         lastIndex = tss.Count - 1;
                         toBeAdded = (SchachtGrubenBreite - tss[lastIndex].GetSignificantTrechWidth().TotalWidth) / 2;
                     } else {
-                        lastIndex = tss.Count - 1;
+                        lastIndex = 0;
                         toBeAdded = (SchachtGrubenBreite - tss[lastIndex].GetSignificantTrechWidth().TotalWidth) / 2;
                     }
                 } else {
