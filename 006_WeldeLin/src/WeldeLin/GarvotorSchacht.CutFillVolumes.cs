@@ -363,7 +363,7 @@ namespace WeldeLin
                         // Polygonal manholes deduct the main shaft and each entry shaft
                         // separately, each measured from its own cover elevation down to the
                         // building top.
-                        AddSoilDisplacmentShaft(fillInnerShaft, fillHorIndex, typ, Schachtmitte.Z, _BuildingTop, standardShaft.LowerDiameter);
+                        AddSoilDisplacmentShaft(fillInnerShaft, fillHorIndex, typ, standardShaft.CenterCover.Z, _BuildingTop, standardShaft.LowerDiameter);
                         foreach (EntryShaft item in entryShafts)
                         {
                             AddSoilDisplacmentShaft(fillInnerShaft, fillHorIndex, typ, item.CenterCover.Z, _BuildingTop, item.LowerDiameter);
