@@ -110,10 +110,9 @@ namespace WeldeLin
                         unterteilZ.partHeight = item.Bauhoehe;
                         unterteilZ.diameter = item.Durchmesser_unten;
                         unterteilZ.OZ = item.Ordnungszahl;
-                        // This cast assumes every Schachtunterteil entry is a
-                        // GARVOTOR_SchachtUnterteil instance; any other type here throws
-                        // InvalidCastException.
-                        unterteilZ.GerinneTyp = ((GARVOTOR_SchachtUnterteil)item).GerinneTyp;
+                        // The channel type is taken only when the entry is a
+                        // GARVOTOR_SchachtUnterteil instance; a plain part keeps the default.
+                        if (item is GARVOTOR_SchachtUnterteil unterteilItem) unterteilZ.GerinneTyp = unterteilItem.GerinneTyp;
                         parts3D.Add(unterteilZ);
 
                         break;
