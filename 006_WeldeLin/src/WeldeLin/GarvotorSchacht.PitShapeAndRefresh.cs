@@ -149,7 +149,7 @@ namespace WeldeLin
 
         /// <summary>
         /// Ermittelt die Mindesthöhe des Schachtunterteils.<para/>
-        /// Die kleinste Abwasserhöhe von den an den Schacht angeschlossenen Leitungen zuzüglich des optimalen Verschnitts.<para/>
+        /// Die größte Höhe der im Unterteil liegenden Leitungen zuzüglich des optimalen Verschnitts.<para/>
         /// Ist an den Schacht keine Leitung angeschlossen, so wird aus dem Haustanschluss die Höhe ermittelt.
         /// </summary>
         /// <returns>Mindesthöhe in m</returns>
@@ -164,10 +164,9 @@ namespace WeldeLin
                 //Die Leitung muss im Unterteil mindestens die Überdeckung und den optimalen Verschnitt einhalten
                 if (pipe.IsSewerInBasePart(this))
                 {
-                    // Each matching pipe overwrites minHeight, so the last pipe in the list that
-                    // lies in the base part wins and the largest is not taken. Pipe height is in
-                    // mm and is divided by 1000 to get metres.
-                    minHeight = Math.Round(sohleSchacht + pipe.Hoehe/1000 + WeldeLin.Get().optMinDistOK, 3);
+                    // The largest requirement of all pipes that lie in the base part is kept.
+                    // Pipe height is in mm and is divided by 1000 to get metres.
+                    minHeight = Math.Max(minHeight, Math.Round(sohleSchacht + pipe.Hoehe/1000 + WeldeLin.Get().optMinDistOK, 3));
                 }
             }
             return minHeight;
@@ -674,8 +673,8 @@ namespace WeldeLin
             {
                 foreach (GARVOTOR_Schachtbauteil p in this.standardShaft.Parts)
                 {
-                    if (p.Bauteil_Typ == IslSchachtbauteilTyp.Schachtunterteil)
-                        ((GARVOTOR_SchachtUnterteil)p).GerinneTyp = gerinneTyp;
+                    if (p.Bauteil_Typ == IslSchachtbauteilTyp.Schachtunterteil && p is GARVOTOR_SchachtUnterteil unterteil)
+                        unterteil.GerinneTyp = gerinneTyp;
                 }
             }
         }
