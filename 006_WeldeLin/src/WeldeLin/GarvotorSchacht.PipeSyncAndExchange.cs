@@ -155,10 +155,10 @@ namespace WeldeLin
                     }
                     else
                     {
-                        // A fixed start is shifted by its offset from the old manhole centre, so
-                        // the difference is added a second time rather than taken from the new
-                        // elevation. Example: start Z 101.0 and old centre Z 100.0 give 102.0.
-                        double lowering = pipeOnManhole.Haltungsanfang.Z - oldManholeCenterZ;
+                        // A fixed start is shifted by the change of the manhole centre elevation.
+                        // Example: start Z 101.0, old centre Z 100.0 and new centre Z 100.5 give
+                        // 101.5.
+                        double lowering = this.schachtmitte.Z - oldManholeCenterZ;
                         pipeOnManhole.Haltungsanfang.Z += lowering;
                     }
                     pipeOnManhole.createTopSoilAndPlanum();
@@ -182,7 +182,7 @@ namespace WeldeLin
                         {
                             // Same shift rule as for a fixed start, taken from the old centre
                             // elevation.
-                            double lowering = pipeOnManhole.Haltungsende.Z - oldManholeCenterZ;
+                            double lowering = this.schachtmitte.Z - oldManholeCenterZ;
                             pipeOnManhole.Haltungsende.Z += lowering;
                         }
                     }
@@ -546,11 +546,12 @@ namespace WeldeLin
                 return true; // no geometry at outer shape
             }
 
-            // A shape on a non-polygonal manhole is ignored and no dependencies are refreshed.
+            // A shape on a non-polygonal manhole is ignored, but the dependencies are refreshed.
             if (manholeType != schachtTypeList.polygonal)
             {
                 log.Add(new LogEntry(LogSeverities.Warning, "In der Zeichnung ist Geometrie gesondert für das polygonale Polygon hinterlegt, der Schachttyp ist aber nicht auf polygonal gestellt. Deshalb wird nur abgeglichen, aber die Typanpassung nicht vorgenommen. Objekt '" + GetDisplayName() + "'.", manHoleComposite));
                 errors = log.AsReadOnly();
+                RefrehsDependencies(ePosZ, eCoverZ, ePosition, eCoverPosition, false);
                 return true;
             }
 
