@@ -159,12 +159,12 @@ namespace WeldeLin
             double basebottom_h = base_h - tempDrain.Bodenstaerke * higthFactor;
 
             // All three paths end with the same manhole length and station except when isFirst is
-            // set and a previous pipe exists. That case is overwritten by the else branch below.
+            // set and a previous pipe exists. That case uses the length between both pipes.
             if (isFirst && lastPipe != null) {
                 manholeLength = tempDrain.getBuildinglength(lastPipe, actPipe);
                 tempDrain.station = stat + tempDrain.getBuildingLengthToMiddel(actPipe, isFirst);
             }
-            if (isFirst && lastPipe == null)
+            else if (isFirst && lastPipe == null)
             {
                 manholeLength = actPipe.getBuildingLentgh(isFirst);
                 tempDrain.station = stat + tempDrain.getBuildingLengthToMiddel(actPipe, isFirst);
@@ -231,9 +231,9 @@ namespace WeldeLin
                                             double stat, double diameter, double hBaseBoden, bool isFirst, WeldeLin.manholetexPos textPos) {
             if (textPos == WeldeLin.manholetexPos.horizontal) {
                 GL.AddText2D(string.Format("Ok {0:0.00}", tempDrain.Deckelmitte.Z), startStat + 0.5, hTop + 0.5, textSize);
-                // Prints the transformed drawing height hBase, not a terrain elevation, while the
-                // top label prints the real cover elevation.
-                GL.AddText2D(string.Format("Ok {0:0.00}", hBase), startStat + 0.5, hBase + 0.5, textSize);
+                // Prints the real base elevation at the drawing height hBase, as the top label
+                // prints the real cover elevation.
+                GL.AddText2D(string.Format("So {0:0.00}", tempDrain.Schachtmitte.Z), startStat + 0.5, hBase + 0.5, textSize);
                 GL.AddText2D("HH " + tempDrain.Nummer, startStat, hTop + 2, 1.1 * textSize);
             } else if (textPos == WeldeLin.manholetexPos.vertikal) {
                 // Vertical labels normally sit to the right of the structure. For the first
