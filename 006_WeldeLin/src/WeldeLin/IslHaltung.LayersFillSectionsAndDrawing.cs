@@ -322,7 +322,7 @@ namespace WeldeLin {
             // elevation passes, and nextElev stays -99.
             soilLayer upperLayer=getNextSoilLayerByID(ID);
             nextElev = -99;
-            if (upperLayer == null)
+            if (upperLayer == null || upperLayer.VertexList.Count == 0)
             {
                 return true;
             }
@@ -330,7 +330,7 @@ namespace WeldeLin {
             {
                 // The comparison only applies if the upper layer actually starts at the sewer
                 // start, within 2 mm. Otherwise the result is false with nextElev -99. An upper
-                // layer with no vertices would throw here.
+                // layer with no vertices counts as absent.
                 if (upperLayer.VertexList[0].Station < 0.002)
                 {
                     if (upperLayer.VertexList[0].Elevation >= elevation)
@@ -633,8 +633,7 @@ namespace WeldeLin {
                         return true;
                     }
                     // Strict comparisons catch the start or the end of s lying inside o. s fully
-                    // enclosing o with different ends is caught through o's start or end not
-                    // matching, by the checks above only.
+                    // enclosing o with different ends is caught by the last check.
                     if (s.StartStat > o.StartStat)
                     {
                         if (s.StartStat < o.EndStat)
@@ -650,6 +649,11 @@ namespace WeldeLin {
                             //overlapping detected
                             return true;
                         }
+                    }
+                    if (s.StartStat < o.StartStat && s.EndStat > o.EndStat)
+                    {
+                        //overlapping detected
+                        return true;
                     }
                 }
             }
