@@ -377,8 +377,8 @@ namespace WeldeLin
             if (abzweig == null) return;
             if (!abzweig.IsLocated) return;
             // Changes below 2 mm are ignored; moveConnectPoint applies its own 1 cm threshold, so
-            // a delta between 2 mm and 1 cm returns early in the move mode only after the outer
-            // points have been shifted.
+            // a delta between 2 mm and 1 cm changes nothing in the move mode either, and the outer
+            // points stay in place.
             if (Math.Abs(Station - abzweig.station) < 0.002) return;
 
 
@@ -420,6 +420,7 @@ namespace WeldeLin
         {
             // Delta Station
             double deltaS = abzweig.station - Station;
+            if (Math.Abs(deltaS) <= 0.01) return;
 
             moveConnectPoint(changeStation);
 
