@@ -189,8 +189,10 @@ namespace WeldeLin
               else
                 layerNew2.FromFormattableFunc<double, double, double, double>(FormulaCollection.QuaderWithDeduction, new ValueTuple<string, double>("l1", num3), new ValueTuple<string, double>("l2", num4), new ValueTuple<string, double>("thickness", schicht.IF_GetDicke()), new ValueTuple<string, double>("deduction", layerNew3.FirstResult));
             }
-            else
+            else if (layerNew2.MengeEinheit == Einheit.m2)
               layerNew2.FromFormattableFunc<double, double>(FormulaCollection.Minus, new ValueTuple<string, double>("value", this.pitShape.CalculateArea2D()), new ValueTuple<string, double>("deduction", layerNew3.FirstResult));
+            else
+              layerNew2.FromFormattableFunc<double, double>(FormulaCollection.Multiplicate, new ValueTuple<string, double>("Area", this.pitShape.CalculateArea2D() - layerNew3.FirstResult), new ValueTuple<string, double>("thickness", schicht.IF_GetDicke()));
             if (this.isExisting)
               layerNew2.AddHalfFactor();
             if (layerNew2.IsWeight())
