@@ -296,8 +296,9 @@ namespace WeldeLin
             #region BillingCriteriaStruct
 
             /// <summary>
-            /// Only an empty ID is handled here and it unassigns the private criterion; any other
-            /// ID is ignored and the base is not called.
+            /// Only an empty ID is handled here and it unassigns the private criterion. Any other
+            /// ID is already stored by AssignBillingCriteria before this hook runs, and the base
+            /// hook is empty, so nothing more is needed.
             /// </summary>
             public override void AssignSpecifiedCriteria(Guid id, BillingCriteriaType assignmentCriteria)
             {
