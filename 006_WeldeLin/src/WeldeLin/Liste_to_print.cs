@@ -183,10 +183,10 @@ namespace WeldeLin
 
 
 
-                    // The row value is unit price times the computed quantity, rounded to cents.
-                    // Example: 12.50 × 3.2 = 40.00. OZs missing from the bill get price 0 and
+                    // The row value is unit price times the difference to the listed quantity,
+                    // rounded to cents. Example: 12.50 × 3.2 = 40.00. OZs missing from the bill get price 0 and
                     // therefore value 0.
-                    locRowWert = Math.Round(lvPreis * printRow.Result, 2);
+                    locRowWert = Math.Round(lvPreis * (printRow.Result - lvMenge), 2);
                     locRow["Wert des Mehr/Minderung"] = locRowWert;
                     // When the total is zero or negative, no sum row is added.
                     locTotalWert += locRowWert;
