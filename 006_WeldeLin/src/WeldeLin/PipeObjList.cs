@@ -261,7 +261,7 @@ namespace WeldeLin
                 if (sortInd == pList.Count - 1)
                 {
                     pList[pList.Count - 1].SortIndex = pList.Count + 1;
-                    double newStation = st + (pList[pList.Count - 2].Length - branch.Length);
+                    double newStation = st - branch.Length;
                     branch.setStation(newStation);
                 }
                 else
