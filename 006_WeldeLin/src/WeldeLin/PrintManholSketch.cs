@@ -221,11 +221,12 @@ namespace WeldeLin
                         isEndOfPipe = false;
 
                         countMonoStorm = 0;
+                        pipe = null;
+                        baseAngle = 0;
                         List<GarvotorSewerPipeConnection> connectionList = new List<GarvotorSewerPipeConnection>();
 
                         // With several pipes, the deepest one sets the start angle. With exactly
-                        // one pipe, that pipe is used. With no pipes, pipe keeps the value from
-                        // the previous manhole.
+                        // one pipe, that pipe is used. With no pipes, pipe stays null.
                         if (manhole.ConnectedPipeList.Count > 1)
                         {
 
@@ -287,8 +288,7 @@ namespace WeldeLin
 
                             rStartAngle = manhole.GetPipeAngleAbsolut(pipe, ref isEndOfPipe);
                             // Rotates the sketch so the start pipe sits at startAngleSketch. When
-                            // no start pipe was found, rStartAngle stays 0 and baseAngle keeps its
-                            // value from the previous manhole.
+                            // no start pipe was found, rStartAngle and baseAngle stay 0.
                             baseAngle = GarvotorSchacht.startAngleSketch - rStartAngle;
 
                         }
@@ -380,10 +380,10 @@ namespace WeldeLin
                             else
                             {
                                 p = new GeometrieManager.GeoPoint(manhole.Schachtmitte.X, manhole.Schachtmitte.Y);
+                                fictive = false;
                             }
 
-                            // fictive keeps its last value across connections that have no
-                            // GarvotorHaltung, because only the branch above assigns it.
+                            // fictive is false for connections that have no GarvotorHaltung.
                             if (!fictive)
                             {
                                 // rX and rY are reused here as the page offset from the start
