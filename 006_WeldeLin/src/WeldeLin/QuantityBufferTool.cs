@@ -11,8 +11,8 @@ namespace WeldeLin
     public static class QuantityBufferTool
     {
         /// <summary>
-        /// One shared table for the whole process; rows from every FillDataTable call pile up here,
-        /// and nothing shown clears it.
+        /// One shared table for the whole process; FillDataTable replaces the rows of the pipe it
+        /// is given, and rows of IDs no pipe has in the current save stay.
         /// </summary>
         static DataTable? dT = null;
         public static void iniTable()
@@ -118,6 +118,11 @@ namespace WeldeLin
         {
             // Creates the table on first use.
             iniTable();
+            // Rows written earlier for this pipe are replaced by its current quantities.
+            foreach (DataRow oldRow in dT!.Select("ObjID = " + TC_ID_Mapping.GetIntFromGuid(pipe._ObjectID)))
+            {
+                dT.Rows.Remove(oldRow);
+            }
             // A null list writes no rows; an empty list also adds none.
             List<QuantityBuffer>? qTL = pipe.GetOldQuantitys ();
             if (qTL == null)
