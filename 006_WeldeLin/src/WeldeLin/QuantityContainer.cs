@@ -293,15 +293,15 @@ namespace WeldeLin
         }
         public void AddFactor(double factor) {
             // The text is wrapped so the factor applies to the whole existing formula. Example:
-            // "a+b" with factor 2 becomes "(a+b*(2))" in the form "({0}*({1}))".
-            D11valueRow.strValue = string.Format("({0}*({1}))", MengeFormula, factor);
+            // "a+b" with factor 2 becomes "((a+b)*(2))" in the form "(({0})*({1}))".
+            D11valueRow.strValue = string.Format("(({0})*({1}))", MengeFormula, factor);
             mengeProsa = string.Format("({0}*({1}))", mengeProsa, factor);
             firstResult = firstResult * factor;
             secondResult = secondResult * factor;
         }
 
         public void AddHalfFactor() {
-            D11valueRow.strValue = "0.5*" + MengeFormula + " ";
+            D11valueRow.strValue = "0.5*(" + MengeFormula + ") ";
             mengeProsa = "0.5*" + mengeProsa + " ";
             firstResult = firstResult / 2;
             secondResult = secondResult / 2;
@@ -318,9 +318,9 @@ namespace WeldeLin
         }
 
         public void AddNegativSign() {
-            // The text is appended after the formula, not wrapped around it, while both results
+            // The text is wrapped around the formula, and both results
             // are negated.
-            D11valueRow.strValue += " (-1)* ";
+            D11valueRow.strValue = "(-1)*(" + MengeFormula + ") ";
             firstResult = firstResult * (-1);
             secondResult = secondResult * (-1);
         }
