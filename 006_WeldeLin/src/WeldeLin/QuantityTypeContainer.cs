@@ -122,7 +122,7 @@ namespace WeldeLin
                 quantityType = QtoTypes.Verfuellung;
             }
 
-            foreach (quantityType locType in GetFilterList(false))
+            foreach (quantityType locType in getQuantityTypeList())
             {
                 if (locType is standardExportTypeQT)
                 {
@@ -132,7 +132,8 @@ namespace WeldeLin
                     }
                 }
             }
-            return false;
+            // types not offered in the filter list keep their default export flag
+            return System.Enum.IsDefined(typeof(QtoTypes), quantityType);
         }
 
         /// <summary>
