@@ -40,14 +40,14 @@ namespace WeldeLin
 
         /// <summary>
         /// With Meter the formula reads count x height, for example "3x1.50m". For any other unit
-        /// it prints only the count, still followed by "m".
+        /// it prints only the count, without a unit suffix.
         /// </summary>
         public string getFormula() {
             if(unit == Einheiten.Einheit.m) {
                 return formatTool.formatedStr(summe, 2) + "x" + formatTool.formatedStr(height, 2) + "m"; 
             }
             else {
-                return formatTool.formatedStr(summe, 2) + "m"; 
+                return formatTool.formatedStr(summe, 2); 
             }
         }
 
