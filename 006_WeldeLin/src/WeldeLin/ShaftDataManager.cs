@@ -88,6 +88,7 @@ namespace WeldeLin
 
 		public static void LoadData(DataTable dtEntryShafts, int kdbVersionFile)
 		{
+			entryShafts.Clear();
 			foreach (DataRow row in dtEntryShafts.Rows)
 			{
 				bool isStandard;
@@ -136,8 +137,8 @@ namespace WeldeLin
 				GeoPoint centerShaft = new GeoPoint(xCenterShaft, yCenterShaft);
 				EntryShaft entryShaft = new EntryShaft(parentId, shaftId, row[COLUMN_DESCRIPTION].ToString(), upperDiameter, lowerDiameter, centerCover, centerShaft);
 				entryShaft.IsStandard = isStandard;
-				// The list is never cleared here, so loading twice keeps the earlier shafts as
-				// well.
+				// The list is cleared at the start of each load, so only this table's shafts
+				// remain.
 				entryShafts.Add(entryShaft);
 			}
 		}
