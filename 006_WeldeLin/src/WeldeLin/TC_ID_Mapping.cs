@@ -19,7 +19,7 @@ namespace WeldeLin
 			if (intID > -1)
 				return "SELECT * FROM dtWerte WHERE OWNID = " + intID.ToString() + ";";
 			else
-				return "SELECT * FROM dtWerte WHERE OWNID = " + objID.ToString() + ";";
+				return "SELECT * FROM dtWerte WHERE OWNID = '" + objID.ToString() + "';";
 		}
 
 		public static int GetIntFromGuid(Guid objID)
