@@ -913,10 +913,9 @@ namespace WeldeLin
                         }
                         if (foundEntry == false)
                         {
-                            // The new column is named and captioned with the row ID. updateTable
-                            // later replaces the caption with depth text, since caption and name
-                            // then still agree only until the next refresh.
-                            addSpecialColumn(ref dt, linkOZ.rowID.ToString(), linkOZ.rowID.ToString());
+                            // The new column is named with the row ID and captioned with the depth
+                            // text, so updateTable keeps its caption current on each refresh.
+                            addSpecialColumn(ref dt, linkOZ.rowID.ToString(), tempColName);
                             returnValue = true;
                         }
                     }
@@ -995,9 +994,8 @@ namespace WeldeLin
                 {
                     cacheManholeConnPositions();
                     isManholeConnFilter = true;
-                    // false here still adds component rows for the connector manholes again,
-                    // without clearing that table first.
-                    addSchaechteAnschlToTable(false);
+                    // true keeps the shared component rows from being added again.
+                    addSchaechteAnschlToTable(true);
                     break;
                 }
                 default:
@@ -1043,7 +1041,7 @@ namespace WeldeLin
                         cacheManholeConnPositions();
                         isManholeConnFilter = false;
                         clsEditTools._Instance.deSelectByType(objType);
-                        addSchaechteAnschlToTable(false);
+                        addSchaechteAnschlToTable(true);
                         break;
                     }
                 default:
@@ -1215,21 +1213,30 @@ namespace WeldeLin
             filterCrit = "";
 
             string colName = replaceTypeString(col.Caption);
-            // "VFLG_OZ2" comes from replaceTypeString turning an "OZ2" caption into "VFLG_OZ2"; it
-            // is mapped back to the Verfuellung type here.
-            if (colName == "VFLG_OZ2")
+            // "VFLG_OZ2" comes from replaceTypeString turning an "OZ2" caption into "VFLG_OZ2", and
+            // "VFLG_verfuellung" is the backfill column named in addMengenTypenAsColumns; both are
+            // mapped back to the Verfuellung type here.
+            if (colName == "VFLG_OZ2" || colName == "VFLG_" + isl_mengenTypen.Verfuellung.ToString().ToLower())
             {
                 colName = "Verfuellung";
             }
             // Captions built by builtColumnCaption contain "VON OK DN <="; only those are treated
             // as depth columns and split further.
-            if (colName.Contains("VON OK DN <="))
+            if (colName.Contains("_VON_OK_DN_<=_"))
             {
-                string[] parts = colName.Replace(" von OK DN <= ", "").Split('_');
+                string[] parts = colName.Replace("_VON_OK_DN_<=_", "|").Split('|');
                 colName = parts[0];
+                while (!Enum.IsDefined(typeof(isl_mengenTypen), colName) && colName.Contains("_"))
+                {
+                    colName = colName.Substring(0, colName.LastIndexOf('_'));
+                }
+                if (colName == "Schacht")
+                {
+                    colName = isl_mengenTypen.Schacht_Tiefenstufe.ToString();
+                }
                 if (parts.Length > 1)
                 {
-                    double.TryParse(parts[parts.Length - 1], out bisTiefe);
+                    double.TryParse(parts[parts.Length - 1].Replace("_[m]", ""), out bisTiefe);
                 }
                 else
                 {
@@ -1253,6 +1260,18 @@ namespace WeldeLin
             }
             return typ;
         }
+        private static string getPipeKey(string rowText)
+        {
+            string found = rowText;
+            foreach (string key in cachePipeDict.Keys)
+            {
+                if (rowText.StartsWith(key + " ") && (found == rowText || key.Length > found.Length))
+                {
+                    found = key;
+                }
+            }
+            return found;
+        }
         private static void cachePipePositions()
         {
             int colStart = 4;
@@ -1265,7 +1284,7 @@ namespace WeldeLin
 
             for (int rowInx = 0; rowInx < ds.Tables["Haltungen"].Rows.Count; ++rowInx)
             {
-                keyValue = ds.Tables["Haltungen"].Rows[rowInx]["Nummer / Material (Ø)"].ToString().Split(',')[0];
+                keyValue = getPipeKey(ds.Tables["Haltungen"].Rows[rowInx]["Nummer / Material (Ø)"].ToString());
                 if (cachePipeDict.ContainsKey(keyValue))
                 {
                     for (int columnInx = colStart; columnInx < ds.Tables["Haltungen"].Columns.Count; columnInx++)
@@ -1381,9 +1400,9 @@ namespace WeldeLin
                         {
                             cacheManholeDict[keyValue].SetIndividualOZByType(keyValue, typ, bausteil, colValue);
                         }
-                        else if (cachePipeDict.ContainsKey(keyValue))
+                        else if (cachePipeDict.ContainsKey(getPipeKey(keyValue)))
                         {
-                            cachePipeDict[keyValue].SetIndividualOZByType(keyValue, typ, bausteil, colValue);
+                            cachePipeDict[getPipeKey(keyValue)].SetIndividualOZByType(getPipeKey(keyValue), typ, bausteil, colValue);
                         }
                     }
                 }
