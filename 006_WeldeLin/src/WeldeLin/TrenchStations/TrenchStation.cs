@@ -158,12 +158,12 @@ namespace WeldeLin.TrenchStations
         }
 
         /// <summary>
-        /// Overwrites widths and layer of this GeomBefore with other's GeomBehind. Guards only
-        /// this.GeomBehind, so a null GeomBefore or null other.GeomBehind still throws.
+        /// Overwrites widths and layer of this GeomBefore with other's GeomBehind. Logs and
+        /// returns when this GeomBefore or other.GeomBehind is missing.
         /// </summary>
         public void CopyWidthAndLayerFromBehind(TrenchStation other)
         {
-            if (this.GeomBehind == null)
+            if (this.GeomBefore == null || other.GeomBehind == null)
             {
                 GARVOTOR_errorList._Instance.addError($"Trench Geom Behind war nicht definiert für Station {other}");
                 return;
