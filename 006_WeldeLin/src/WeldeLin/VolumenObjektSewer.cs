@@ -55,9 +55,8 @@ namespace WeldeLin
         }
 
         /// <summary>
-        /// Exports one quantity as a CPI volume with attributes. cpiResult is read by replacing "."
-        /// with ",", which assumes a culture whose decimal separator is a comma. Elsewhere
-        /// double.Parse throws or misreads the value.
+        /// Exports one quantity as a CPI volume with attributes. cpiResult is read with the
+        /// invariant culture after replacing "," with ".", so either separator is accepted.
         /// </summary>
         public void setCPIPropertyAndTriangels(VolumenObjektSewer oS, CpixmlExportTool.Volume vol, string azID, string massType)
         {
@@ -79,7 +78,7 @@ namespace WeldeLin
                 Kostenträger = Kostentraeger._Instance.FindBasis(KtID).Name,
                 FinalizationData = oS.finalization
             }
-                .AddRebResult(d11.formula, d11.cpiFormula, double.Parse(d11.cpiResult.Replace(".", ",")), 
+                .AddRebResult(d11.formula, d11.cpiFormula, double.Parse(d11.cpiResult.Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture), 
                 WeldeLin.Get().GetUnitFromLV(d11.position.OZ, Einheit.m), 
                 Leistungsverzeichnis.GetCPI_OZ(d11.position.OZ), d11.position.ShortText);
 
@@ -155,9 +154,8 @@ namespace WeldeLin
         #endregion
 
         /// <summary>
-        /// Sums the entries that match filterOZ, whatever their QtoTyp. result is declared outside
-        /// the loop, so an entry whose FirstResult is non-zero adds the previous entry's result, or
-        /// 0 if it is the first.
+        /// Sums the entries that match filterOZ, whatever their QtoTyp. An entry whose FirstResult
+        /// is non-zero adds that FirstResult.
         /// </summary>
         public double getTotalvalue(string filterOZ)
         {
@@ -176,6 +174,10 @@ namespace WeldeLin
                             {
                                 item.MainQuantity.D11valueRow.getResult(out result);
                             }
+                            else
+                            {
+                                result = item.MainQuantity.FirstResult;
+                            }
 
                             vol += result;
                             break;
@@ -187,7 +189,7 @@ namespace WeldeLin
 
         /// <summary>
         /// Like the one-argument version, but also filters by QtoTyp. Both switch branches behave
-        /// the same, and result again carries over between entries.
+        /// the same.
         /// </summary>
         public double getTotalvalue(QtoTypes mTyp, string filterOZ)
         {
@@ -207,6 +209,10 @@ namespace WeldeLin
                                 {
                                     bool suceeded = item.MainQuantity.D11valueRow.getResult(out result);
                                 }
+                                else
+                                {
+                                    result = item.MainQuantity.FirstResult;
+                                }
 
                                 vol += result;
                             }
@@ -219,6 +225,10 @@ namespace WeldeLin
                                 if (item.MainQuantity.FirstResult == 0)
                                 {
                                     bool suceeded = item.MainQuantity.D11valueRow.getResult(out result);
+                                }
+                                else
+                                {
+                                    result = item.MainQuantity.FirstResult;
                                 }
 
                                 vol += result;
@@ -246,9 +256,8 @@ namespace WeldeLin
         /// </summary>
         public VolumeCalcObjects AddCalcVolume(VolumeObject3D volume, QuantityContainer quantity, string mainOZ = "")
         {
-            // Called before the null check below, so a null volume throws here instead of reaching
-            // the error-list branch.
-            volume.CalculateVolumeIfNecessary();
+            // Skipped for a null volume, which then reaches the error-list branch below.
+            volume?.CalculateVolumeIfNecessary();
             Color c = Color.Gray;
             if (quantity != null)
             {
