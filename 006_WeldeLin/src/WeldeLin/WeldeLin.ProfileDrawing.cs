@@ -370,12 +370,12 @@ namespace WeldeLin
             double thickness = 0;
             foreach (GeoPoint iP in baseLine.PL)
             {
-                posX = GetMovedStation(offSet, iP.X, out int key);
+                posX = GetMovedStation(offSet, iP.X - offSet, out int key);
                 // The first point for a given millimetre key wins, so pit bottom points are kept
                 // ahead of the exchange points added later.
                 if (!pointDict.ContainsKey(key))
                 {
-                    thickness = sewer.GetSoilExThickness(iP.X);
+                    thickness = sewer.GetSoilExThickness(iP.X - offSet);
                     pointDict.Add(key, new GeoPoint(posX, getZtransformed(iP.Y - thickness, hFactor, deepestlevel)));
                 }
             }
