@@ -429,9 +429,9 @@ namespace WeldeLin
                             // without formatedCoord cutting leading digits.
                             if (vhd[0].Length > 7)
                             {
-                                // Answering Yes closes the file and stops the export, leaving only
-                                // the header records written.
-                                if (garvotorMessageBox.ShowMessage("Warnung: Ihr Projekt liegt außerhalb der Isybau-Spezifikationen. Wollen Sie den Export trotzdem starten.", null) == DialogResult.Yes)
+                                // Any answer other than Yes closes the file and stops the export,
+                                // leaving only the header records written.
+                                if (garvotorMessageBox.ShowMessage("Warnung: Ihr Projekt liegt außerhalb der Isybau-Spezifikationen. Wollen Sie den Export trotzdem starten.", null) != DialogResult.Yes)
                                 {
                                     sw.Close();
                                     return;
