@@ -305,15 +305,15 @@ namespace WeldeLin
                             //Punkte, die in Richtung Startschacht schauen, löschen
                             int endOfBottom = posIndexIntersectionLeft;
                             // Removes the pit-shape points between the ground and left
-                            // intersections, which face back toward the start manhole. The loop
-                            // counter rises while each RemovePoint shifts the following points
-                            // down one slot. So this removes every second point in the range, not
-                            // a contiguous block.
+                            // intersections, which face back toward the start manhole. Each
+                            // RemovePoint shifts the following points down one slot, so the point
+                            // right after the ground intersection is removed each time and the
+                            // range goes as a contiguous block.
                             if (posIndexIntersectionGround < endOfBottom - 1)
                             {
                                 for (int j = posIndexIntersectionGround + 1; j < posIndexIntersectionLeft; j++)
                                 {
-                                    linkPipe.pitShape.RemovePoint(j);
+                                    linkPipe.pitShape.RemovePoint(posIndexIntersectionGround + 1);
                                     endOfBottom--;
                                 }
                             }
@@ -447,10 +447,10 @@ namespace WeldeLin
                         }
                         else
                         {
-                            // Deletes the last cut whose thread name matches the previous strand,
+                            // Deletes the last cut whose thread name matches the owner strand,
                             // because its outline goes on growing in hilf. The line is reused, not
                             // copied, so the merge keeps adding to the same polyline.
-                            deleteCutByThreadName(strangName);
+                            deleteCutByThreadName(strang.haltungsliste[0].Manhole1.otherThread);
                         }
                     }
                 }
