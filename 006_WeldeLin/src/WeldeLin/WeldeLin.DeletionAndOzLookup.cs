@@ -620,7 +620,7 @@ namespace WeldeLin
             // changes the result for every name that contains both letters.
             if (massName.Contains("a"))
             {
-                if (!massName.Contains("c"))
+                if (!massName.Contains("c") && !massName.Contains("Verbau") && !massName.Contains("Graben"))
                 {
 					return isl_mengenTypen.Aushub;
 
@@ -740,7 +740,7 @@ namespace WeldeLin
 			// used.
 			if (positionName.Contains("a"))
 			{
-				if (!positionName.Contains("c"))
+				if (!positionName.Contains("c") && !positionName.Contains("Verbau") && !positionName.Contains("haltung") && !positionName.Contains("Graben"))
 				{
 					return kO.GetIndividualOZByType(isl_mengenTypen.Aushub);
 				}
