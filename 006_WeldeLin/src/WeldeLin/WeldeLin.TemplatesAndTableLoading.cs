@@ -412,7 +412,7 @@ namespace WeldeLin
             catch
             {
                 // probably it is the old trench table
-                var readStatus = dtOptionsTrenchWidth.ReadXml(systemConfigPath + @"\ConfigFiles\" + frmSF._fileName);
+                var readStatus = dtOptionsTrenchWidth.ReadXml(frmSF._fileName);
             }
             // Runs on every path that reaches it, including after the fallback read in the catch.
             RefreshPartBonus();
