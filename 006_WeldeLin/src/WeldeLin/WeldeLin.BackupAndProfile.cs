@@ -121,8 +121,8 @@ namespace WeldeLin
                 GarvotorProfilStation profile = new GarvotorProfilStation();
                 // Values may be stored with a comma as decimal separator; the comma is replaced by
                 // a dot before parsing.
-                profile.Hoehe = double.Parse(dR["Hoehe"].ToString().Replace(",", "."));
-                profile.Station = double.Parse(dR["Station"].ToString().Replace(",", "."));
+                profile.Hoehe = double.Parse(dR["Hoehe"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                profile.Station = double.Parse(dR["Station"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 
                 // isNew decides whether the stations go into the new or the existing profile list.
                 // The rows are added in the order Select returns them.
