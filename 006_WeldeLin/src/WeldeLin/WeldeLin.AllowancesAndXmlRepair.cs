@@ -115,9 +115,9 @@ namespace WeldeLin
 
         public void testSoilLayers(ref DataTable soilLayers)
         {
-            if (soilLayers.Columns.IndexOf("InAnstand") < 0)
+            if (soilLayers.Columns.IndexOf("InAmstand") < 0)
             {
-                soilLayers.Columns.Add("InAnstand", typeof(bool));
+                soilLayers.Columns.Add("InAmstand", typeof(bool));
             }
         }
 
