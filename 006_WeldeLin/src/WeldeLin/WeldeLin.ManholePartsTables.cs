@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using GeometrieManager;
 
@@ -27,7 +28,7 @@ namespace WeldeLin
             {
                 // Commas become points before parsing; a value that still fails to parse leaves 0,
                 // which leads to the "no entry" warning below.
-                double.TryParse(drResult[0]["Aufschlag"].ToString().Replace(",", "."), out aufschlagAufRohrauflager);
+                double.TryParse(drResult[0]["Aufschlag"].ToString().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out aufschlagAufRohrauflager);
             }
             else if (drResult.Length > 1)
             {
