@@ -72,6 +72,8 @@ namespace WeldeLin
                         _moduleOptions.InternalProjectTitle = text.Substring(7 , 10);
                     }
                 }
+                if (text.Length < 2)
+                    continue;
                 // Knoten einlesen
                 if (text.Substring(1, 1).ToUpper() == "K")
                 {
@@ -80,11 +82,11 @@ namespace WeldeLin
                         newMH = new GarvotorSchacht();
                         newMH.setGlobalOptions();
                         newMH.Nummer = text.Substring(4, 10);
-                        // Fixed-width fields use a decimal point, which is swapped for a comma
-                        // before parsing. When parsing fails, TryParse leaves the value at 0.
-                        bool ok1 = double.TryParse(text.Substring(24, 11).Replace(".", ","), out xx);
-                        bool ok2 = double.TryParse(text.Substring(35, 11).Replace(".", ","), out yy);
-                        bool ok3 = double.TryParse(text.Substring(48, 8).Replace(".", ","), out zz);
+                        // Fixed-width fields use a decimal point and are parsed independently of
+                        // the system culture. When parsing fails, TryParse leaves the value at 0.
+                        bool ok1 = double.TryParse(text.Substring(24, 11), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out xx);
+                        bool ok2 = double.TryParse(text.Substring(35, 11), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out yy);
+                        bool ok3 = double.TryParse(text.Substring(48, 8), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out zz);
                         // The cover level is kept separately because zz is reused for the invert
                         // in the following K2 record. It is also stored as the fictive ground
                         // level there.
@@ -370,20 +372,20 @@ namespace WeldeLin
 
                                 strassenseite = text.Substring(49, 7);
 
-                                if (strassenseite.Substring(0, 3) == "321" || strassenseite.Substring(0, 2) == "53012")
+                                if (strassenseite.Substring(0, 3) == "321" || strassenseite.Substring(0, 5) == "53012")
                                 {
                                     onBegEnd = true;
                                     isOnBeg = true;
                                 }
-                                if (strassenseite.Substring(0, 2) == "53100")
+                                if (strassenseite.Substring(0, 5) == "53100")
                                 {
                                     vertexPosBeg = xPos;
                                 }
-                                else if (strassenseite.Substring(0, 2) == "53150")
+                                else if (strassenseite.Substring(0, 5) == "53150")
                                 {
                                     vertexPosEnd = xPos;
                                 }
-                                else if (strassenseite.Substring(0, 1) == "K" || strassenseite.Substring(0, 1) == "5212" || isOnBeg)
+                                else if (strassenseite.Substring(0, 1) == "K" || strassenseite.Substring(0, 4) == "5212" || isOnBeg)
                                 {
                                     GarvotorHausanschlussIsybauImport newCon = new GarvotorHausanschlussIsybauImport(curPipe);
                                     connectorCounter++;
@@ -467,6 +469,15 @@ namespace WeldeLin
                     
                 }
             }
+            foreach (GarvotorHausanschlussIsybauImport con in hausNummeren)
+            {
+                if (curPipe != null)
+                {
+                    con.lengthMeasured = vertexPosEnd;
+                    curPipe.createConnectorSnag(con, isReduction, ref newConnCounter);
+                }
+            }
+            hausNummeren.Clear();
             fileReader.Close();
             fileReader.Dispose();
         }
@@ -592,6 +603,15 @@ namespace WeldeLin
                     }
                 }
             }
+            foreach (GarvotorHausanschlussIsybauImport con in hausNummeren)
+            {
+                if (curPipe != null)
+                {
+                    con.lengthMeasured = vertexPosEnd;
+                    bool erg = curPipe.createConnectorSnag(con, isReduction, ref newConnCounter);
+                }
+            }
+            hausNummeren.Clear();
             fileReader.Close();
             fileReader.Dispose();
         }
