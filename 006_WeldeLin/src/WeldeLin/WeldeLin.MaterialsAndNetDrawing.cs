@@ -514,12 +514,14 @@ namespace WeldeLin
                     // viewer can tell objects apart.
                     viewerTemp.AddObject(vObject.GeoVolume, "Haltung_" + item.Nummer + @"_" + vObject.GeoVolume._Name,vObject.GeoVolume._Color,true);
                 }
+            }
 
-                // Only each pipe's first manhole is added, so a manhole shared by several pipes is
-                // added once per pipe, and a manhole that is only an end point is not added.
-                foreach (VolumenObjektSewer vObject in item.Manhole1.AushubObjekte)
+            foreach (GarvotorSchacht manhole in dictManholes.Values)
+            {
+                // Every manhole is added once, including manholes that are only end points.
+                foreach (VolumenObjektSewer vObject in manhole.AushubObjekte)
                 {                   
-                    viewerTemp.AddObject(vObject.GeoVolume, "Schacht_" + item.Manhole1.Nummer + @"_" + vObject.GeoVolume._Name, vObject.GeoVolume._Color, true);
+                    viewerTemp.AddObject(vObject.GeoVolume, "Schacht_" + manhole.Nummer + @"_" + vObject.GeoVolume._Name, vObject.GeoVolume._Color, true);
                 }
             } 
 
