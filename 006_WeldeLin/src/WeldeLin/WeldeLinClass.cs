@@ -36,7 +36,7 @@ namespace WeldeLin
 				addedObjects = true;
 				GeometrieManager.GeoObjectPolyline3D polyline = new GeometrieManager.GeoObjectPolyline3D();
 				// Kombi manholes add no centre point at either end; the pipe line then runs from
-				// pipe start to pipe end only. Both checks test Manhole1.
+				// pipe start to pipe end only. Each check tests its own manhole.
 				if (garvotorHaltung.Manhole1.entwaesserungsType != entwTypeList.Kombi)
 					polyline.AddPoint(garvotorHaltung.Manhole1.Schachtmitte.X, garvotorHaltung.Manhole1.Schachtmitte.Y, garvotorHaltung.Manhole1.Schachtmitte.Z);
 				polyline.AddPoint(garvotorHaltung.Haltungsanfang.X, garvotorHaltung.Haltungsanfang.Y, garvotorHaltung.Haltungsanfang.Z);
@@ -49,7 +49,7 @@ namespace WeldeLin
 
 				polyline.AddPoint(garvotorHaltung.Haltungsende.X, garvotorHaltung.Haltungsende.Y, garvotorHaltung.Haltungsende.Z);
 
-				if (garvotorHaltung.Manhole1.entwaesserungsType != entwTypeList.Kombi)
+				if (garvotorHaltung.Manhole2.entwaesserungsType != entwTypeList.Kombi)
 					polyline.AddPoint(garvotorHaltung.Manhole2.Schachtmitte.X, garvotorHaltung.Manhole2.Schachtmitte.Y, garvotorHaltung.Manhole2.Schachtmitte.Z);
 
 				AddPolyline(dictObjectLayerDefDic, garvotorHaltung.ToString(), polyline, garvotorHaltung.EntwaesserungsTyp);
@@ -156,14 +156,14 @@ namespace WeldeLin
 			newPit.Haltung2 = h2;
 			newPit.Haltung1._IsHalfCover = true;
 			newPit.Haltung2._IsHalfCover = true;
-			// Updating requires the new name to exist already; the old name is not used.
-			if (doublePitsList.ContainsKey(bezeichnung) == true)
+			// Updating requires the old name to exist; its entry is replaced under the new name.
+			if (doublePitsList.ContainsKey(alteBezeichnung) == true)
 			{
-				doublePitsList.Remove(bezeichnung);
+				doublePitsList.Remove(alteBezeichnung);
 				bool added = addDoublePit(bezeichnung, h1, h2, out messg);
 				return true;
 			}
-			messg = "Schlüssel " + bezeichnung + " ist noch nicht vorhanden!";
+			messg = "Schlüssel " + alteBezeichnung + " ist noch nicht vorhanden!";
 			return false;
 		}
 		public bool delDoublePitByPipe(GarvotorHaltung h)
