@@ -64,13 +64,15 @@ public partial class WeldeLin : graphicInteractivePropertyDataBase
         frmHorizon.ShowDialog();
         if (frmHorizon.isCanceled)
             return;
-        // The backup is saved only when the user answers Yes. The heights are adjusted either way.
+        // The backup is saved and the heights are adjusted only when the user answers Yes.
         if (garvotorMessageBox.ShowMessage("Alle Höhenlagen der Schächte an Gelände anpassen?" + Environment.NewLine +
             "Achtung: nicht bestehende Schächte werden überschrieben, bestehende nur auf Wunsch!!!"
             ) == System.Windows.Forms.DialogResult.Yes)
         {
             var ok = garvotorMessageBox.ShowMessage(saveBackUp(false), "Backup");
         }
+        else
+            return;
 
         GARVOTOR_errorList._Instance.clearErrors();
         foreach (GarvotorSchacht s in dictManholes.Values)
@@ -220,6 +222,7 @@ public partial class WeldeLin : graphicInteractivePropertyDataBase
             }
             if (frmCreatePoints._isPipePoints)
             {
+                pName = e.Nummer;
                 var newId2 =CreatePoint(newPointGroup, frmCreatePoints._isNewNumber, pNumber, pName, e.Haltungsanfang.X, e.Haltungsanfang.Y, e.Haltungsanfang.Z, "HALTUNGSA");
                 newId2 = CreatePoint(newPointGroup, frmCreatePoints._isNewNumber, pNumber, pName, e.Haltungsende.X, e.Haltungsende.Y, e.Haltungsende.Z, "HALTUNGSE");
             }
