@@ -507,8 +507,8 @@ namespace WeldeLin
         #region Interactions
         /// <summary>
         /// The profile is cleared first, so a cancelled pick leaves it empty. Each new pipe must
-        /// start at the end manhole of the last one; a gap aborts with false and leaves the context
-        /// open.
+        /// start at the end manhole of the last one; a gap closes the context and aborts with
+        /// false.
         /// </summary>
         public bool pickProfileByPipes()
         {
@@ -536,6 +536,7 @@ namespace WeldeLin
                         {
                             System.Windows.Forms.DialogResult result = garvotorMessageBox.ShowMessage(IMsg.warning_1, IMsg.Text_Information, null);
 
+                            pickContext.CloseContext();
                             return false;
                         }
                     }
