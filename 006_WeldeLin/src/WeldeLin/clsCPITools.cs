@@ -335,7 +335,7 @@ namespace WeldeLin
                     if (p.PipeList3D.Count == 0 && i == 1)
                     {
                         if (garvotorMessageBox.ShowMessage("Leitung konnte nicht korrekt berechnet werden." + Environment.NewLine +
-                                                      "Weiter mit dem Export?") == DialogResult.Yes)
+                                                      "Weiter mit dem Export?") != DialogResult.Yes)
                             return;
                     }
 
