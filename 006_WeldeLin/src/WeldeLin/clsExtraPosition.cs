@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Globalization;
 using solvino;
 using torvaRel;
 
@@ -70,9 +71,9 @@ namespace WeldeLin
                     isl_mengenExtra mengeTyp = WeldeLin.Get().getMassTypeExtrByString(row["MengenTyp"].ToString());
                     string ozString = row["OZ"].ToString();
                     double factor = 1d;
-                    // The "." is replaced by "," so the value parses under a comma-decimal
+                    // The "," is replaced by "." so the value parses under the invariant
                     // culture. If parsing fails, factor becomes 0 and no factor is applied.
-                    bool temp = double.TryParse(row["Faktor"].ToString().Replace(".", ","), out factor);
+                    bool temp = double.TryParse(row["Faktor"].ToString().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out factor);
                     string text = row["Text"].ToString();
                     this.addPipeExtraPosition(pipe, mengeTyp, ozString, text, factor);
                 }
