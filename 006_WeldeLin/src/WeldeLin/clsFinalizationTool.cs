@@ -92,12 +92,12 @@ namespace WeldeLin
 
 
             // The "change all" question is asked only once per run, after the first already-final
-            // object; answering No turns off further asking, so every later final object is
+            // object; answering Yes turns off further asking, so every later final object is
             // overwritten without a prompt.
             if (askForOverride == true && isAsked == false)
             {
                 isAsked = true;
-                if (garvotorMessageBox.ShowMessage("Sollen alle von Final geändert werden?") == System.Windows.Forms.DialogResult.No)
+                if (garvotorMessageBox.ShowMessage("Sollen alle von Final geändert werden?") == System.Windows.Forms.DialogResult.Yes)
                 {
                     askForOverride = false;
                 }
@@ -283,14 +283,15 @@ namespace WeldeLin
             double SchachtStrecke = 0.0;
             double percentOfStreach = 0.0;
             string locOZ = "";
+            var countedManholes = new System.Collections.Generic.HashSet<GarvotorSchacht>();
 
             foreach (var onePipe in WeldeLin.Get().dictPipes.Values)
             {
-                // Each pipe adds both of its manholes, so a manhole shared by several pipes is
-                // added once per pipe it touches.
+                // Each pipe adds both of its manholes; a manhole shared by several pipes is
+                // added only once, by the first pipe it touches.
                 if (onePipe.Manhole1.IsFinalizedReal)
                 {
-                    if (onePipe.Manhole1.TotalFinalizationReal <= WeldeLin.Get()._deadLine)
+                    if (onePipe.Manhole1.TotalFinalizationReal <= WeldeLin.Get()._deadLine && countedManholes.Add(onePipe.Manhole1))
                     {
                         getTotalRevenueDeadlineDrain(onePipe.Manhole1, onePipe.IsPitSlope);
                     }
@@ -298,7 +299,7 @@ namespace WeldeLin
 
                 if (onePipe.Manhole2.IsFinalizedReal)
                 {
-                    if (onePipe.Manhole2.TotalFinalizationReal <= WeldeLin.Get()._deadLine)
+                    if (onePipe.Manhole2.TotalFinalizationReal <= WeldeLin.Get()._deadLine && countedManholes.Add(onePipe.Manhole2))
                     {
                         getTotalRevenueDeadlineDrain(onePipe.Manhole2, onePipe.IsPitSlope);
                     }
@@ -319,8 +320,8 @@ namespace WeldeLin
 
                         totalStrecke = SchachtStrecke;
 
-                        // Fraction of the pipe done by the deadline; earthwork, bedding, casing,
-                        // backfill and soil exchange quantities are scaled by it. Example: 12.0 m
+                        // Fraction of the pipe done by the deadline; earthwork, shoring, bedding,
+                        // casing, backfill and soil exchange quantities are scaled by it. Example: 12.0 m
                         // of a 40.0 m pipe gives 0.3. A zero Rohrlaenge makes this infinite or
                         // NaN.
                         percentOfStreach = totalStrecke / onePipe.Rohrlaenge;
@@ -334,9 +335,9 @@ namespace WeldeLin
                         foreach (QuantityContainer oneQCVerbau in onePipe.VerbauMengen)
                         {
                             locOZ = WeldeLin.Get().getShoringOZbyLevel(oneQCVerbau.maxDepth, onePipe, LVText.VerbauText);
-                            // Shoring is added at its full quantity and is not scaled by
-                            // percentOfStreach, unlike the other pipe quantities.
-                            globalPrintContainer.AddTotalResult(locOZ, LVText.VerbauText, oneQCVerbau.MengeValue, QtoTypes.Verbau, oneQCVerbau.MengeEinheit);
+                            // Shoring is scaled by percentOfStreach like the other pipe
+                            // quantities.
+                            globalPrintContainer.AddTotalResult(locOZ, LVText.VerbauText, oneQCVerbau.MengeValue * percentOfStreach, QtoTypes.Verbau, oneQCVerbau.MengeEinheit);
                         }
 
                         foreach (QuantityContainer oneQCAuflager in onePipe.AuflagerMengen)
