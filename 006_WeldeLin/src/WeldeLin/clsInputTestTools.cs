@@ -390,8 +390,8 @@ namespace WeldeLin
                     "Warninformation zu Leitungen");
             }
 
-            // Cancel in the error form stops the export. When errors remain, a Yes answer to the
-            // following question also returns false, even though the question asks whether to
+            // Cancel in the error form stops the export. When errors remain, any answer other than
+            // Yes to the following question also returns false, since the question asks whether to
             // export anyway.
             if (GARVOTOR_errorList._Instance.hasMessages)
             {
@@ -407,7 +407,7 @@ namespace WeldeLin
                     {
                         DialogResult dr = garvotorMessageBox.ShowMessage("Vor einer weiteren Bearbeitung sollten die Fehlerhinweise behoben werden" + Environment.NewLine + Environment.NewLine +
                             "Soll der Export trotzdem gestartet werden?");
-                        if (dr == DialogResult.Yes)
+                        if (dr != DialogResult.Yes)
                         {
                             return false;
                         }
