@@ -188,6 +188,9 @@ namespace WeldeLin
                 sewerSection.CreateREB_Pipe3D();
             }
 
+            foreach (var leitung in connList)
+                leitung.MoveByOffset(offsetE, offsetN);
+
             if (relationships.Count > 0)
                 foreach (var leitung in connList)
                 {
@@ -196,8 +199,7 @@ namespace WeldeLin
                     if (relationships.ContainsKey(leitung))
                     {
                         // A connection whose connected manhole did not reach the model (existing
-                        // or private) loses that reference and is not linked to a pipe; it also
-                        // gets no offset here.
+                        // or private) loses that reference and is not linked to a pipe.
                         if (leitung.ConnectedManhole != null)
                             if (!WeldeLin.Get().dictManholes.ContainsKey(leitung.ConnectedManhole.Nummer))
                             {
@@ -205,7 +207,6 @@ namespace WeldeLin
                                 continue;
                             }
 
-                        leitung.MoveByOffset(offsetE, offsetN);
                         leitung.Haltung =
                             WeldeLin.Get().GetSewerSectionByName(relationships[leitung].Item1);
                         if (leitung.Haltung != null)
