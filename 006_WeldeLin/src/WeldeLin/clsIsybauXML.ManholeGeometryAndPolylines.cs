@@ -333,20 +333,20 @@ namespace WeldeLin
             }
             bool hasToSearch = false;
             // No recognised invert code was found, so the lowest Hoehe is chosen instead and a
-            // warning is raised below. A missing Hoehe reads as the default value and may win the
-            // comparison.
+            // warning is raised below. Points without a Hoehe take no part in the comparison.
             if (tmpPointList.Count > 0 && sohleElement == null)
             {
                 sohleElement = tmpPointList[0];
                 double tmpHoehe;
-                TryGetDoubleValue(sohleElement, "Hoehe", out tmpHoehe);
+                bool hatHoehe = TryGetDoubleValue(sohleElement, "Hoehe", out tmpHoehe);
                 hasToSearch = true;
                 for (int i = 1; i < tmpPointList.Count; i++)
                 {
                     bool hatWert = TryGetDoubleValue(tmpPointList[i], "Hoehe", out double teilhoehe);
-                    if(teilhoehe < tmpHoehe)
+                    if(hatWert && (!hatHoehe || teilhoehe < tmpHoehe))
                     {
                         tmpHoehe = teilhoehe;
+                        hatHoehe = true;
                         sohleElement = tmpPointList[i];
                     }
                 }
