@@ -292,7 +292,7 @@ namespace WeldeLin
             AddNode ( activeGroup, "<ArtGeorefKanton>", type.ToString ( ), false );
             AddNode ( activeGroup, "<ArtGeorefGemeinde>", "", false );
             AddNode ( activeGroup, "<BezugsflaecheLageGenauigk>", "<unbekannt>", false );
-            AddNode ( activeGroup, "<BezugsflaecheHoehenGenauigk>", "<unbekannt>s", false);
+            AddNode ( activeGroup, "<BezugsflaecheHoehenGenauigk>", "<unbekannt>", false);
         }
 
         void AddPointObject (XElement pointGroup, GeoPoint3D p3D, string pointAttribut )
