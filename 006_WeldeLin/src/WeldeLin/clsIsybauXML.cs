@@ -393,7 +393,7 @@ namespace WeldeLin
                                                     // It is added to the list only if a "Point" type
                                                     // came before it, so connections of any other
                                                     // geometry type are dropped.
-                                                    bool temp2 = Double.TryParse(item6.Value, out newConn.orientation);
+                                                    bool temp2 = Double.TryParse(item6.Value.Replace(".", ","), out newConn.orientation);
                                                     if (hatLänge)
                                                     {
                                                         newConn.lengthMeasured = gemlänge;
