@@ -25,8 +25,9 @@ namespace WeldeLin
         /// <returns></returns>
         public static List<string> getUsedOZ(ref List<string> usedOZ)
         {
-            // The numbers collect in the static tempDict, and nothing in this class clears it. A
-            // number found in an earlier call stays in the result of later calls.
+            // The numbers collect in the static tempDict, which is emptied at the start of each
+            // call, so only numbers found in this call are in the result.
+            tempDict.Clear();
             getThreeOZinTable(WeldeLin.Get().dtPositions);
             getThreeOZinTable(WeldeLin.Get().dtSchachtbauteile);
             getThreeOZinTable(WeldeLin.Get().dtLayers);
