@@ -73,8 +73,8 @@ namespace WeldeLin
                             solvino.GARVOTOR_errorList._Instance.addError("[Diameter] hat kein gltiges Format");
                         continue;
                     }
+                    addItem(_localDefList, res, newDepth, newDiam);
                 }
-                addItem(_localDefList, res, newDepth, newDiam);
             }
             // Sorting by depth makes the first row whose depth is at least the manhole depth win.
             // With rows at 2.0, 3.0 and 4.0, a depth of 2.5 gets the OZ of the 3.0 row.
@@ -84,7 +84,7 @@ namespace WeldeLin
                     return mawDef.OZ;
                 }
             }
-            return res;
+            return "";
         }
 
         /// <summary>
