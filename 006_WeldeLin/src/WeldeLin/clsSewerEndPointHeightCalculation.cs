@@ -187,6 +187,11 @@ namespace WeldeLin
                         this._sohlhoehe = this._gelaendehoehe - inputVal;
                     }
 
+                    if (this._gelaendehoehe < -990)
+                    {
+                        this._gelaendehoehe = this.pipeAxis3D.ConnectorPointSoilHeight;
+                    }
+
                     // Depth is recomputed from the final levels, so it matches them even if only
                     // one of them changed.
                     this._tiefe = System.Math.Round((this._gelaendehoehe - this._sohlhoehe), 3);
