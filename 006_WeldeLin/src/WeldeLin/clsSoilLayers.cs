@@ -473,7 +473,7 @@ namespace WeldeLin
                         if (Math.Abs(locLowerLayer.VertexList.Last().Elevation - nextLayer.getElevationAtStation(x)) > 0.001)
                         {
                             x += 0.001;
-                            _ = locLowerLayer.addVertex(x, nextLayer.getElevationAtStation(x));
+                            _ = newLayer.addVertex(x, nextLayer.getElevationAtStation(x));
                         }
                         foreach (layerVertex vertex in nextLayer.VertexList)
                         {
