@@ -24,9 +24,9 @@ namespace WeldeLin
 
         private void buttonOK_Click(object sender, EventArgs e)
         {
-            // -1 means no row has focus, for example when the filter leaves the list empty.
-            // Nothing is handed to the parent in that case.
-            if (dataGridView1.FocusedRowHandle == -1)
+            // -1 or the invalid row handle means no row has focus, for example when the filter
+            // leaves the list empty. Nothing is handed to the parent in that case.
+            if (dataGridView1.FocusedRowHandle == -1 || dataGridView1.FocusedRowHandle == DevExpress.XtraGrid.GridControl.InvalidRowHandle)
             {
                 DialogResult result = MessageBox.Show(ModulKanal.core.getTransString("Benutzerhinweis_Keine OZ gewählt"));
                 return;
@@ -62,7 +62,20 @@ namespace WeldeLin
         {
             // Doubling single quotes keeps an apostrophe in the filter text from ending the
             // RowFilter string literal. The text matches anywhere within the id column.
-            this.dv.RowFilter = "id like '%" + this.textBoxFilter.Text.Replace("'", "''") + "%'";
+            this.dv.RowFilter = "id like '%" + EscapeLikeValue(this.textBoxFilter.Text).Replace("'", "''") + "%'";
+        }
+
+        private static string EscapeLikeValue(string value)
+        {
+            var sb = new System.Text.StringBuilder(value.Length);
+            foreach (char c in value)
+            {
+                if (c == '[' || c == ']' || c == '*' || c == '%')
+                    sb.Append('[').Append(c).Append(']');
+                else
+                    sb.Append(c);
+            }
+            return sb.ToString();
         }
     }
 }
