@@ -149,7 +149,7 @@ namespace WeldeLin
             frmSingleOZDevEx frm = new frmSingleOZDevEx(false);
             DialogResult dlgRes = frm.ShowDialog();
 
-            textBoxOzIn.Text = frm.selectedOZ;
+            if (frm.selectedOZ != "") textBoxOzIn.Text = frm.selectedOZ;
 
         }
 
@@ -157,7 +157,7 @@ namespace WeldeLin
         {
             frmSingleOZDevEx frm = new frmSingleOZDevEx(false);
             DialogResult dlgRes = frm.ShowDialog();
-            textBoxOzOut.Text = frm.selectedOZ;
+            if (frm.selectedOZ != "") textBoxOzOut.Text = frm.selectedOZ;
 
         }
 
@@ -182,6 +182,12 @@ namespace WeldeLin
 
             frmSingleOZDevEx frm = new frmSingleOZDevEx(true);
             DialogResult dlgRes = frm.ShowDialog();
+            // The picker closes itself without an OK result; an empty choice means it was closed
+            // without confirming a position.
+            if (frm.selectedOZ == "")
+            {
+                return;
+            }
             // The same picker serves both item numbers. isOld decides whether the choice replaces
             // the removal number or the installation number of the selected object.
             if (frm.isOld)
@@ -325,6 +331,7 @@ namespace WeldeLin
             // from again.
             locConn.extraObjects.ObjectList.Clear();
             locConn.extraObjects = backUpList.createCopy();
+            listBoxObj.DataSource = locConn.extraObjects.ObjectList;
         }
 
         /// <summary>
