@@ -23,7 +23,7 @@ namespace WeldeLin
 
 		private double y;
 
-		private GeometrieManager.GeoPoint3D gpManhole = new GeometrieManager.GeoPoint3D();
+		private GeometrieManager.GeoPoint3D gpManhole;
 
 		private GeometrieManager.GeoPoint3D gpRef1 = new GeometrieManager.GeoPoint3D();
 
@@ -95,6 +95,10 @@ namespace WeldeLin
 			// x and y are shared by both pick handlers and hold only the latest pick, so they are
 			// copied into gpRef1 at once.
 			bool b = WeldeLin.Get().getRefpointCoord2d(out x, out y, "131395");
+			if (!b)
+			{
+				return;
+			}
 			gpRef1.X = x;
 			gpRef1.Y = y;
 			WeldeLin.Get().drawPointTemp(gpRef1);
@@ -110,6 +114,10 @@ namespace WeldeLin
 		private void buttonP2Waehlen_Click(object sender, EventArgs e)
 		{
 			bool b = WeldeLin.Get().getRefpointCoord2d(out x, out y, "131558");
+			if (!b)
+			{
+				return;
+			}
 			gpRef2.X = x;
 			gpRef2.Y = y;
 			WeldeLin.Get().drawPointTemp(gpRef2);
@@ -154,7 +162,7 @@ namespace WeldeLin
 
 		private void buttonOK_Click(object sender, EventArgs e)
 		{
-			// gpManhole starts as a new point, so it is null only when the last cut returned null.
+			// gpManhole starts as null, so it is null until a cut has run or when the last cut returned null.
 			if (gpManhole != null)
 			{
 				frmEditSchachtDX.Get().setManHoleCoord(gpManhole);
