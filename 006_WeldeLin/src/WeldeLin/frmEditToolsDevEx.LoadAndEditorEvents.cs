@@ -76,9 +76,11 @@ namespace WeldeLin
         {
             xFrmPipeList.showMe(true, null);
 
-            selectedRohrHaltungRow = xFrmPipeList.internaldialog.selRow;
+            System.Data.DataRow tmpHaltungRow = xFrmPipeList.internaldialog.selRow;
 
-            if (selectedRohrHaltungRow == null) return;
+            if (tmpHaltungRow == null) return;
+
+            selectedRohrHaltungRow = tmpHaltungRow;
 
             // Shows pipe type and description separated by a space.
             textEditHaltungRohrauswahl.Text = selectedRohrHaltungRow["Rohrtyp"].ToString() + " " + selectedRohrHaltungRow["Bezeichnung"].ToString();
