@@ -198,13 +198,14 @@ namespace WeldeLin
 
          // Runs only when one of the two lists is still empty. The manhole list already holds four
          // entries at this point, so in practice this depends on the pipe list. Every enum name is
-         // added except Rollkugelversuch for manholes and Unbestimmt for pipes.
+         // added except Rollkugelversuch for manholes and Unbestimmt for pipes; names already in
+         // the manhole list are not added again.
          if (comboBoxEditSchachtEntwässerungsart.Properties.Items.Count == 0
             || comboBoxEditHaltungEntwässerungsverfahren.Properties.Items.Count==0)
          {
             foreach (var name in Enum.GetNames(typeof(entwTypeList)))
             {
-               if(name != entwTypeList.Rollkugelversuch.ToString())comboBoxEditSchachtEntwässerungsart.Properties.Items.Add(name);
+               if(name != entwTypeList.Rollkugelversuch.ToString() && !comboBoxEditSchachtEntwässerungsart.Properties.Items.Contains(name))comboBoxEditSchachtEntwässerungsart.Properties.Items.Add(name);
                if (name != entwTypeList.Unbestimmt.ToString()) comboBoxEditHaltungEntwässerungsverfahren.Properties.Items.Add(name);
             }
          }
