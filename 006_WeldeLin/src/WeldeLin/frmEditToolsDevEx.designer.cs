@@ -157,7 +157,7 @@ namespace WeldeLin
                     }
                     if (this.comboBoxEditAnschlussGrabenbreite.Text.Trim() != "-bitte auswählen-")
                     {
-                        if (this.comboBoxEditAnschlussGrabenbreite.Text.Trim() != "Wert")
+                        if (this.comboBoxEditAnschlussGrabenbreite.Text.Trim() == "Wert")
                         {
                             if (double.TryParse(this.textEditAnschlussGrabenbreite.Text, out value))
                             {
