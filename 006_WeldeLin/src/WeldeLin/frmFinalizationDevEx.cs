@@ -423,9 +423,9 @@ public class frmFinalizationDevEx : XtraForm
 		string descriptionFromEnumVal = EnumTools.GetDescriptionFromEnumVal((Enum)(object)lastType);
 		if (locPipe != null)
 		{
-			// The message asks whether to undo, but the backup is restored on No. On Yes the
+			// The message asks whether to undo, and the backup is restored on Yes. On No the
 			// unsaved edits for the old type stay in place while the dialog moves on.
-			if (hasChanges && garvotorMessageBox.ShowMessage("Die Änderungen für " + descriptionFromEnumVal + " wurden nicht gespeichert!\nSollen die Änderungen rückgängig gemacht werden?", (IWin32Window)null) == DialogResult.No)
+			if (hasChanges && garvotorMessageBox.ShowMessage("Die Änderungen für " + descriptionFromEnumVal + " wurden nicht gespeichert!\nSollen die Änderungen rückgängig gemacht werden?", (IWin32Window)null) == DialogResult.Yes)
 			{
 				locPipe.RestoreBackup(backUpList, lastType);
 			}
