@@ -295,6 +295,14 @@ namespace WeldeLin
                 {
                     undoChanges();
                 }
+                else
+                {
+                    foreach (GarvotorHausanschluss conn in ((GarvotorHaltung)kLoc).linkedConnectors)
+                    {
+                        conn.actualiseGeomAfterEditBranch(true);
+                    }
+                    WeldeLin.Get().DrawNet();
+                }
             }
             // Local coordinates are cleared on every close that goes through, whether changes were
             // kept or undone.
@@ -386,6 +394,7 @@ namespace WeldeLin
         {
             // Makes sure a branch exists before Abzweig is dereferenced below.
             testBranch();
+            if (this.currentConnector.Abzweig == null) { return; }
             this.currentConnector.isMoveMode = this.checkEditMove.Checked;
 
             // An unlocated branch is inserted at its station. A located branch is moved one step
