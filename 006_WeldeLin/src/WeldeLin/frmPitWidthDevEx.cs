@@ -158,8 +158,9 @@ namespace WeldeLin
             {
                 currentStation = dummyStation;
                 this.textBoxStation.Text = String.Format("{0:F2}", dummyStation);
-                // In one-sided mode the opposite side keeps the standard width from the last
-                // setLabelEN call and its box is locked. Toggling the checkbox unlocks both boxes
+                this.setLabelEN();
+                // In one-sided mode the opposite side gets the standard width for the picked
+                // station and its box is locked. Toggling the checkbox unlocks both boxes
                 // again.
                 if (this.checkBoxEinseitigEN.Checked)
                 {
@@ -181,6 +182,7 @@ namespace WeldeLin
             {
                 currentStation = dummyStation;
                 this.textBoxStation.Text = String.Format("{0:F2}", dummyStation);
+                this.setLabelEN();
                 if (this.checkBoxEinseitigEN.Checked)
                 {
                     this.textBoxLeftWidth.Text = currentWidthPair.leftWidth.ToString();
