@@ -376,7 +376,8 @@ namespace WeldeLin
             isMStepsShown = false;
             if (tabControlPos.SelectedTab == tabPagePipe)
             {
-                dv.RowFilter = "Bez='" + comboBoxMaterial.Text.Replace("'", "''") + "'";
+                dv.RowFilter = comboBoxMaterial.Text == "<alle>" ? "" : "Bez='" + comboBoxMaterial.Text.Replace("'", "''") + "'";
+                dataGridViewPipeList.Columns["Bez"].Visible = comboBoxMaterial.Text == "<alle>";
                 buttonSave.Enabled = true;
                 buttonLoad.Enabled = true;
             }
