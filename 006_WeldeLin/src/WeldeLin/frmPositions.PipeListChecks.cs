@@ -137,7 +137,7 @@ namespace WeldeLin
 				// the warning is raised.
 				if (concreteArea > openingArea * 1.2)
 				{
-					messgText = "Die Betonfläche scheint zu hoch zu sein. Die Einbindungsöffnung ist " + string.Format("{0:6,0}", openingArea) + " (qm). Bitte prüfen!";
+					messgText = "Die Betonfläche scheint zu hoch zu sein. Die Einbindungsöffnung ist " + string.Format("{0:0.000}", openingArea) + " (qm). Bitte prüfen!";
 					isGlobalError = true;
 				}
 				break;
@@ -150,7 +150,7 @@ namespace WeldeLin
 				}
 				// This warning sets no isGlobalError, so testRowsComplete still treats the row as
 				// invalid because a message is set, while RowLeave does not block on it.
-				if (widthStart < 1.5 * widthObj)
+				if (widthStart > 1.5 * widthObj)
 				{
 					messgText = "Offensichtlicht ist die obere Rohrbreite mehr als 1,5 mle breiter als die unetere!";
 				}
@@ -162,7 +162,7 @@ namespace WeldeLin
 					isGlobalError = true;
 					return;
 				}
-				if (widthObj < 1.5 * widthStart)
+				if (widthObj > 1.5 * widthStart)
 				{
 					messgText = "Das Verhältnis der Rohrbreiten ist unplausibel. Bitte prüfen!";
 				}
@@ -232,8 +232,8 @@ namespace WeldeLin
 				DataRow[] matches = WeldeLin.Get().dtOptionsPipeList.Select("Bauteil_Art='" + rowShape.Replace("'", "''") + "' AND ProfHeight=" + profHeight.ToString(CultureInfo.InvariantCulture) + " AND Profwidth=" + profWidth.ToString(CultureInfo.InvariantCulture) + " AND Li<>'" + rowKey.Replace("'", "''") + "'");
 				if (matches != null)
 				{
-					// A single match is not treated as a duplicate.
-					if (matches.Length > 1)
+					// Any match is a candidate, because the row itself is already excluded.
+					if (matches.Length > 0)
 					{
 						foreach (DataRow dataRow in matches)
 						{
