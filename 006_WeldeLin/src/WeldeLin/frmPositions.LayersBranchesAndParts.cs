@@ -132,9 +132,9 @@ namespace WeldeLin
                 DialogResult r = MessageBox.Show("Bitte wählen Sie eine Schicht zum löschen aus!");
                 return;
             }
-            // This uses Rows, not DefaultView, so the index matches the grid only while the view
-            // is unsorted and unfiltered.
-            DataRow selectedRow = WeldeLin.Get().dtLayers.Rows[dataGridViewLayer.CurrentCell.RowIndex];
+            // The row is taken through DefaultView so the index matches the sorted or filtered
+            // order shown in the grid.
+            DataRow selectedRow = WeldeLin.Get().dtLayers.DefaultView[dataGridViewLayer.CurrentCell.RowIndex].Row;
             // delLayer returns false when the layer is still used by a remark text; the row then
             // stays.
             if (!clsSoilLayers._Instance.delLayer(selectedRow))
@@ -200,14 +200,14 @@ namespace WeldeLin
             if (dvBranches == null) return;
             // "*keine*" stands for no material selection and removes the filter, showing all
             // branches.
-            if (comboBoxMaterial.Text == "*keine*")
+            if (comboBoxMatBranches.Text == "*keine*")
             {
                 dvBranches.RowFilter = "";
                 return;
             }
             // Single quotes are doubled so a material name containing an apostrophe still forms a
             // valid filter expression.
-            dvBranches.RowFilter = "Material = '" + comboBoxMaterial.Text.Replace("'", "''") +"'";
+            dvBranches.RowFilter = "Material = '" + comboBoxMatBranches.Text.Replace("'", "''") +"'";
         }
 
         private void dataGridViewBranches_DefaultValuesNeeded(object sender, DataGridViewRowEventArgs e)
