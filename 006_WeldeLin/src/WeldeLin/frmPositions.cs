@@ -161,9 +161,8 @@ namespace WeldeLin
 
         /// <summary>
         /// Binds both material combo boxes to the project's material options, showing the column
-        /// named by sMaterialColumnName. Because both boxes are bound to the same table through the
-        /// form's BindingContext, they share one CurrencyManager, so a selection in one also moves
-        /// the current position of the other.
+        /// named by sMaterialColumnName. The branch box has its own BindingContext, so each box
+        /// keeps its own CurrencyManager and a selection in one does not move the other.
         /// </summary>
         public void iniMAterialCombo()
         {
@@ -179,6 +178,7 @@ namespace WeldeLin
             // This follows the same clear-then-assign order as the main material box, so the
             // branch material list is refreshed in the same way.
             comboBoxMatBranches.DataSource = null;
+            comboBoxMatBranches.BindingContext = new BindingContext();
             comboBoxMatBranches.DataSource = WeldeLin.Get().dtOptionsMaterials;
             comboBoxMatBranches.DisplayMember = WeldeLin.Get().sMaterialColumnName;
         }
