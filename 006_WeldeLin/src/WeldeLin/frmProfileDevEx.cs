@@ -131,12 +131,13 @@ namespace WeldeLin
         }
 
         /// <summary>
-        /// Leaves selectedPipe unchanged when nothing is picked, so callers that test it for null
-        /// see the previous selection after an earlier pick. actPipeIndex stays at its old value if
+        /// Sets selectedPipe to null when nothing is picked, so callers that test it for null
+        /// can tell that no pipe was chosen. actPipeIndex stays at its old value if
         /// the picked pipe is not in this section.
         /// </summary>
         private void selectPipe()
         {
+            selectedPipe = null;
             graphicInteractiveContext ctx = GraphicSource.CreateInteractiveContext();
 
             ctx.AddSelectionByType(typeof(GarvotorHaltungProfile));
@@ -197,8 +198,11 @@ namespace WeldeLin
                 braleVex.weldelinModule.Functions.userControls.sectionsMainGrid._Instance.refreshDataSource();
                 // After a successful save, user text rows become editable, matching the rule
                 // applied on load.
-                isSavedSection = true;
-                barButtonItemOwnRows.Enabled = isSavedSection;
+                if (success)
+                {
+                    isSavedSection = true;
+                    barButtonItemOwnRows.Enabled = isSavedSection;
+                }
             }
             else
             {
