@@ -209,6 +209,7 @@ namespace WeldeLin
             locCrossing.Thickness = thickness;
             // Coordinates are computed after Station is set, since set3DCoord reads and may clamp
             // it.
+            oldStation = locCrossing.Station;
             set3DCoord(locCrossing, highth);
             textBoxStat.ResetText();
             textBoxHoehe.ResetText();
@@ -246,7 +247,7 @@ namespace WeldeLin
             locCrossing.Hoch = depth;
 
             // A non-negative height is kept only while the station moved less than 0.01 from the
-            // value recorded on selection; otherwise it is reset to -0.1 with a notice. A negative
+            // recorded value; otherwise it is reset to -0.1 with a notice. A negative
             // height is an offset added to the slope height, e.g. slope 2.50 and height -0.30 give
             // 2.20.
             if (higth >= 0)
@@ -342,15 +343,16 @@ namespace WeldeLin
                 return;
             }
 
-            // An update writes the values straight to the selected crossing without recomputing
-            // its coordinates through set3DCoord.
+            // An update writes the values to the selected crossing and recomputes its coordinates
+            // through set3DCoord.
             if (!isNew)
             {
                 actCrossing.Bezeichnung = textBoxNewName.Text;
                 actCrossing.Oz = textBoxOZ.Text;
                 actCrossing.Durchmesser = diam;
                 actCrossing.Station = stat;
-                actCrossing.Hoehe = highth;
+                set3DCoord(actCrossing, highth);
+                oldStation = actCrossing.Station;
                 actCrossing.Length = this.length;
                 actCrossing.Thickness = this.thickness;
                 actCrossing.Width = this.width;
@@ -403,11 +405,11 @@ namespace WeldeLin
             if (garvotorMessageBox.ShowMessage(warnings.reallyDelete, (IWin32Window)null) == DialogResult.No) return;
 
 
-            // Matching is by name against ToString, searched from the end, and only the first
-            // match is removed, so with duplicate names the last entry of that name goes.
+            // Matching is by reference to the selected crossing, searched from the end, and only
+            // the first match is removed.
             for (int i = locPipe.ListeQuerungen.Count - 1; i > -1; i--)
             {
-                if (actCrossing.ToString() == locPipe.ListeQuerungen[i].Bezeichnung)
+                if (ReferenceEquals(actCrossing, locPipe.ListeQuerungen[i]))
                 {
                     locPipe.ListeQuerungen.RemoveAt(i);
                     break;
@@ -602,6 +604,7 @@ namespace WeldeLin
             // Clearing the selection makes a following update request ask for a crossing, while
             // adding still works.
             actCrossing = null;
+            propertyGridCrossings.SelectedObject = null;
             textBoxNewName.Text = "";
             textBoxOZ.Text = "";
             textBoxStat.Text = "0";
