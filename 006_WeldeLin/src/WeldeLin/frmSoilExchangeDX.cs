@@ -324,7 +324,7 @@ namespace WeldeLin
             // Edits in the grid are checked with isNew false, so only the range check applies and
             // the order against the last station is skipped. The list is redrawn only when the
             // station is in range.
-            double station = this.currentExchange.Station;
+            double station = ((GARVOTOR_soilExchange) this.propertyGridExchange.SelectedObject).Station;
             if (!this.testvalues(station, false))
                 return;
             this.refreshSource();
