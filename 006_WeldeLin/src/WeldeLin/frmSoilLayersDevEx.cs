@@ -267,7 +267,7 @@ namespace WeldeLin
             // An empty layer is seeded from the neighbouring pipes at both ends. Values of -99 or
             // below mean no neighbour has this layer. The reference pipes are kept for the sync
             // button.
-            if (currentLayer.VertexList.Count == 0)
+            if (currentLayer != null && currentLayer.VertexList.Count == 0)
             {
                 double start, end;
                 sewer.getStartEndElevation(id,out start, out end, out refPipeStart, out refPipeEnd);
@@ -313,7 +313,7 @@ namespace WeldeLin
         private void propertyGridlayers_PropertyValueChanged(object s, System.Windows.Forms.PropertyValueChangedEventArgs e)
         {
             // Re-sorts after a grid edit so the list and the profile follow the changed values.
-            currentLayer.VertexList.Sort();
+            currentLayer?.VertexList.Sort();
             refreshData();
         }
 
@@ -321,6 +321,8 @@ namespace WeldeLin
         {
             id = clsSoilLayers._Instance.getIdByName(comboBoxLayerType.SelectedItem.ToString());
             double elev = currentVertex.Elevation;
+            if (fennoNor.garvotorFormat.TryParse(textBoxHeigth.Text, out double enteredElev))
+                elev = enteredElev;
             double orgElev;
             // A station below 0.01 counts as the start manhole. One within 0.002 of the pipe
             // length counts as the end manhole. If the neighbouring pipe rejects the height, the
