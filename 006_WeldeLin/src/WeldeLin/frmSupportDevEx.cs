@@ -64,8 +64,8 @@ namespace WeldeLin
 
             foreach (GARVOTOR_pipeSupport pipeSupport in locPipe.PipeSupport)
             {
-                // Add throws if two supports already share a station.
-                testDict.Add(pipeSupport.Station, pipeSupport.Station);
+                // Two supports that already share a station are registered once.
+                testDict[pipeSupport.Station] = pipeSupport.Station;
             }
         }
         /// <summary>
