@@ -363,8 +363,11 @@ namespace WeldeLin
         private void dataGridViewTrench_InitNewRow(object sender,
             InitNewRowEventArgs e)
         {
-            // The new Id is the current row count plus one, e.g. 5 rows give Id 6.
-            dataGridViewTrench.SetRowCellValue(e.RowHandle, "Id", (WeldeLin.Get().dtOptionsTrenchWidth.Rows.Count + 1));
+            // The new Id is the highest existing Id plus one, e.g. Ids 1, 2 and 7 give Id 8.
+            int nextId = WeldeLin.Get().dtOptionsTrenchWidth.Rows.Cast<DataRow>()
+                .Where(r => r.RowState != DataRowState.Deleted && r["Id"] != DBNull.Value)
+                .Select(r => Convert.ToInt32(r["Id"])).DefaultIfEmpty(0).Max() + 1;
+            dataGridViewTrench.SetRowCellValue(e.RowHandle, "Id", nextId);
         }
     }
 }
