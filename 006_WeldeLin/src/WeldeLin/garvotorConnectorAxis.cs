@@ -517,11 +517,11 @@ namespace WeldeLin
                 if (pipePolygon[i].vSource.vType == vertexType.interpol)
                 {
                     // The search excludes the last vertex, so the end point is reached only
-                    // through the EndPoint fallback. endP is not reset between vertices, so a
-                    // later interpolated vertex may reuse an earlier target.
+                    // through the EndPoint fallback. endP is searched anew for each vertex.
+                    endP = null;
                     for (int l = i + 1; l < pipePolygon.Count - 1; l++)
                     {
-                        if (pipePolygon[l].vSource.vType != vertexType.interpol)
+                        if (pipePolygon[l].vSource != null && pipePolygon[l].vSource.vType != vertexType.interpol)
                         {
                             endP = pipePolygon[l];
                             break;
@@ -834,13 +834,12 @@ namespace WeldeLin
         /// <summary>
         /// 3D length from the start up to a station: whole segments before it plus a partial piece
         /// using the station difference as horizontal run and the interpolated height difference. A
-        /// station past all vertices leaves end at 0, so the partial piece is measured from the
-        /// first vertex again.
+        /// station past all vertices measures the partial piece from the last vertex.
         /// </summary>
         public double getLength3DUntilStat(double stat)
         {
             double d = 0;
-            int end = 0;
+            int end = pipePolygon.Count - 1;
             for (int i = 0; i < pipePolygon.Count - 1; i++)
             {
                 if (pipePolygon[i + 1].vStation > stat)
@@ -861,13 +860,12 @@ namespace WeldeLin
         }
 
         /// <summary>
-        /// 3D length from a station to the end. A station past all vertices leaves start at 0, so
-        /// the first segment is measured from the first vertex.
+        /// 3D length from a station to the end. A station at or past the last vertex gives 0.
         /// </summary>
         public double getLength3DFromStat(double stat)
         {
             double d = 0;
-            int start = 0;
+            int start = -1;
             for (int i = 0; i < pipePolygon.Count; i++)
             {
                 if (pipePolygon[i].vStation > stat)
@@ -875,6 +873,10 @@ namespace WeldeLin
                     start = i;
                     break;
                 }
+            }
+            if (start < 0)
+            {
+                return 0d;
             }
             double b = pipePolygon[start].vStation - stat;
             double p = pipePolygon[start].Z - this.getPipeElevationAtStation(stat);
