@@ -226,8 +226,8 @@ public bool calcMasses(List<quantityObjAtStation> mainListQT)
 
     bool retLiner = calcVlies(mainListQT);
     bool retSideFill = CalcSideFill(mainListQT, pipeRecessSupport);
-    // calcCover also fills wStationList, which GetWidthAtStation reads. That list is never cleared
-    // here, so a repeated calcMasses appends a second set of entries.
+    // calcCover also fills wStationList, which GetWidthAtStation reads. calcCover clears that list
+    // first, so a repeated calcMasses rebuilds it.
     calcCover(mainListQT, pipeRecessSupport);
     bool retExtraFill = CalcRectangle(mainListQT, rectMassType.extraFill, "45_Verfuellung", extraOZ, ref sumValues);
     calcSum(sumValues);
@@ -246,10 +246,10 @@ public double GetWidthAtStation(double station)
 {
     if (wStationList.Count == 0)
         return 0;
-    // The list is filled in ascending station order by calcCover, so the first entry at or below
-    // the station is the one at the list start. For any station at or beyond the first entry that
-    // entry always wins, e.g. entries (0.0, 1.2) and (5.0, 1.4) give 1.2 at station 7.0.
-    foreach (widthStat wStation in wStationList)
+    // The list is filled in ascending station order by calcCover, so the last entry at or below
+    // the station is found by searching from the list end, e.g. entries (0.0, 1.2) and (5.0, 1.4)
+    // give 1.4 at station 7.0.
+    foreach (widthStat wStation in Enumerable.Reverse(wStationList))
     {
         if (station >= wStation.station)
             return wStation.width;
@@ -374,9 +374,9 @@ private bool CalcRectangle(List<quantityObjAtStation> mainListQT, rectMassType m
                     myQT.AddSingleQuantity(solvino.FormulaCollection.laengeBrz, mainListQT[i].calcLength3D(mainListQT[i + 1]));
                 else
                 {
-                    // myQuantity is rebuilt for every segment. The sum buffer below stores only
-                    // the reference from the last segment that set it, not an accumulation.
-                    myQuantity = new QuantityContainer(OZ, Einheit.m3, positionText, qt, parentPipe.cLink);
+                    // myQuantity is rebuilt for every segment; for support it is the segment
+                    // container itself. The sum buffer below keeps one entry per segment.
+                    myQuantity = mType == rectMassType.support ? myQT : new QuantityContainer(OZ, Einheit.m3, positionText, qt, parentPipe.cLink);
 
                     if (mType == rectMassType.extraFill)
                     {
@@ -407,20 +407,20 @@ private bool CalcRectangle(List<quantityObjAtStation> mainListQT, rectMassType m
             {
                 sumBuffer myBuf = null;
                 double myStation = Math.Round(mainListQT[i].station, 3);
+                string bufKey = descr + "_" + myStation.ToString();
 
-                if (!valueList.ContainsKey(descr))
+                if (!valueList.ContainsKey(bufKey))
                 {
                     myBuf = new sumBuffer();
                     myBuf.type = descr;
 
-                    valueList.Add(descr, myBuf);
+                    valueList.Add(bufKey, myBuf);
                 }
                 else
-                    myBuf = valueList[descr];
+                    myBuf = valueList[bufKey];
 
-                // For the extra types, every segment overwrites quantityExtra for this
-                // description. calcSum later receives the container of the last qualifying segment
-                // only.
+                // For the extra types, each segment keeps its own buffer entry, so calcSum
+                // receives the containers of all qualifying segments.
                 if (myBuf != null)
                     myBuf.quantityExtra = myQuantity;
 
@@ -525,7 +525,8 @@ private bool calcSum(Dictionary<string, sumBuffer> bufferList)
 
     //eigenliche Verfüllung bzw. Zusatzmenge in Bereich Orgodat übergeben
     foreach (sumBuffer buf in bufferList.Values)
-        parentPipe.VerfuellungungsMengen.Add(buf.quantityExtra);
+        if (buf.quantityExtra != null)
+            parentPipe.VerfuellungungsMengen.Add(buf.quantityExtra);
 
     //einmalig Rohrabzug (am Ende für den gesamten Teil!
     double h, b, w;
@@ -679,6 +680,7 @@ private bool CalcSideFill(List<quantityObjAtStation> mainListQT, double pipeRece
 /// <returns></returns>
 private bool calcCover(List<quantityObjAtStation> mainListQT, double pipeRecessSupport)
 {
+    wStationList.Clear();
     VolumeWiederlagerTool myVwTool = new zalroRia.VolumeWiederlagerTool();
     if (parentPipe.middleAxis.PL.Count < 2) //ohne Weg doch kein Tool
         return false;
@@ -710,13 +712,12 @@ private bool calcCover(List<quantityObjAtStation> mainListQT, double pipeRecessS
     VolumenObjektSewer myVolumeObjectSewer = new VolumenObjektSewer(myVwTool.CurrentVolumeObject, Guid.NewGuid(), QtoTypes.Ummantelung, parentPipe.Nummer, sewerType.ToString(), parentPipe.TotalFinalizationReal);
     string calcVolumeDesc = "";
 
-    // A single container is shared by all segments. Each segment adds its own formula, and
-    // BrzOrtID ends up from the last segment.
-    QuantityContainer myQT = new QuantityContainer(coverOZ, Einheit.m3, "Ummantelung_" + ToString(), QtoTypes.unknown, parentPipe.cLink);
+    // Each segment gets its own container with its own formula and BrzOrtID.
     for (int i = 0; i < (mainListQT.Count) - 1; i++)
     {
         if (Math.Abs(mainListQT[i + 1].station - mainListQT[i].station) >= 0.002)
         { //diese Überprüfung um Einzelstationen auszuscheiden
+            QuantityContainer myQT = new QuantityContainer(coverOZ, Einheit.m3, "Ummantelung_" + ToString(), QtoTypes.unknown, parentPipe.cLink);
             myQT.BrzOrtID = this.parentPipe.getBrzOrtIDbrzFormat(mainListQT[i].station);
 
             seiko = mainListQT[i].GetMaxWidth(mainListQT[i + 1]);
