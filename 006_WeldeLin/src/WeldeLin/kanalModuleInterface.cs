@@ -651,13 +651,13 @@ namespace WeldeLin
             // an extension; an existing file is loaded, and otherwise a new project is created at
             // that path.
             string filepath = mainpath + A.Get(30134) + projectname + A.Get(345075);
-            WeldeLin.Get().ModuleOptions.ProjectPath = filepath;
             if (File.Exists(filepath))
             {
                 LoadDataFromXmlFile(filepath);
             }
             else
             {
+                WeldeLin.Get().ModuleOptions.ProjectPath = filepath;
                 WeldeLin.Get().iniData(true);
                 WeldeLin.Get().createNewProject(filepath);
                 WeldeLin.Get().isDataLoaded = true;
@@ -702,7 +702,8 @@ namespace WeldeLin
             {
                 SaveFileDialog sfD = new SaveFileDialog();
                 sfD.Filter = A.Get(345226);
-                sfD.InitialDirectory = Path.GetDirectoryName(WeldeLin.Get().ModuleOptions.ProjectPath);
+                if (WeldeLin.Get().ModuleOptions.ProjectPath != "")
+                    sfD.InitialDirectory = Path.GetDirectoryName(WeldeLin.Get().ModuleOptions.ProjectPath);
                 DialogResult dresult = sfD.ShowDialog();
                 if (sfD.FileName == "")
                 {
