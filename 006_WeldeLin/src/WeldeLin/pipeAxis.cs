@@ -124,7 +124,7 @@ namespace WeldeLin
             double prevStat = 0.0;
             double nextStat = 0.0;
             gpAxis = null;
-            if (stat < 0.001)
+            if (stat - (((pipeKink)VertexList[0]).StationRohrLaenge + rohrAnfStat) < 0.001)
             {
                 angle = GeoTool.Get().CoordDirection(VertexList[0].X, VertexList[0].Y, VertexList[1].X, VertexList[1].Y);
                 gpAxis = new GeoPoint(VertexList[0].X, VertexList[0].Y);
@@ -135,13 +135,20 @@ namespace WeldeLin
             {
                 nextStat = ((pipeKink)VertexList[i]).StationRohrLaenge + rohrAnfStat;
                 // The first vertex is skipped here because it has no incoming segment. A station
-                // near zero is handled above.
+                // at the start is handled above.
                 if (i > 0)
                     if (Math.Abs(nextStat - stat) < 0.001)
                     {
                         double a1 = GeoTool.Get().CoordDirection(VertexList[i - 1].X, VertexList[i - 1].Y, VertexList[i].X, VertexList[i].Y);
                         double a2 = GeoTool.Get().CoordDirection(VertexList[i].X, VertexList[i].Y, VertexList[i + 1].X, VertexList[i + 1].Y);
-                        angle = (a1 + a2) / 2.0;
+                        if (Math.Abs(a1 - a2) > Math.PI)
+                        {
+                            if (a1 < a2)
+                                a1 += Math.PI * 2;
+                            else
+                                a2 += Math.PI * 2;
+                        }
+                        angle = testAngle((a1 + a2) / 2.0);
                         gpAxis = new GeoPoint(VertexList[i].X, VertexList[i].Y);
                         break;
                     }
