@@ -88,8 +88,9 @@ namespace WeldeLin
                 rY += fp.rLineFeedMM* 1.5;
                 }
 
-            // The total rows are placed without a page-break test and can run below lastRowY when
+            // The total rows are tested for a page break first, so they move to a new page when
             // the list ends near the bottom of the page.
+            testPageBreak(fp, fp_Title, 0, 2);
             page.AddMM(rX, rY, new RepString(fp_Title, "Summe"));
             page.AddRightMM(rXTab2 + verstoss, rY, new RepString(fp_Title, getFormatedPrice(  clsConnSum._Instance.totalPublic)));
             page.AddRightMM(rXTab3 + verstoss, rY, new RepString(fp_Title, getFormatedPrice(  clsConnSum._Instance.totalPrivate)));
