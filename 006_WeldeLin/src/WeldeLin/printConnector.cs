@@ -177,9 +177,9 @@ namespace WeldeLin
 
         /// <summary>
         /// Prints one quantity line for the selected cost side. A change of item number first
-        /// closes the previous item with its subtotal (only when results are shown and the sum is
-        /// positive) and then prints the new item header. oldOZ, oldUnit and zSum carry the running
-        /// state across calls.
+        /// closes the previous item with its subtotal (only when results or prices are shown and
+        /// the sum is positive) and then prints the new item header. oldOZ, oldUnit and zSum carry
+        /// the running state across calls.
         /// </summary>
         private void writeQuantity(iPrintContainer pO, iPrintContainer NextPO, ref string oldOZ, ref string oldUnit, ref double zSum)
         {
@@ -188,7 +188,7 @@ namespace WeldeLin
                 {
                     if (oldOZ != pO.OZ)
                     {
-                        if (this.withResult)
+                        if (this.withResult || this.withPrices)
                         {
                             if (zSum > 0.0)
                             {
@@ -310,6 +310,10 @@ namespace WeldeLin
                     this.page.AddRightMM(this.rxTabPrice, this.rY, new RepString(this.fp, text));
                     zSum = zSum + p3d.Result;
                 }
+            }
+            else if (this.withPrices && !p3d.IsHelpValue)
+            {
+                zSum = zSum + p3d.Result;
             }
             // Written on the same row as the result, so rY only moves after both.
             this.page.AddMM(this.rXTab, this.rY, new RepString(this.fp, formelText));
