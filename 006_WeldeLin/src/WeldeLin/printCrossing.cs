@@ -66,10 +66,9 @@ namespace WeldeLin
                     {
                         crossingCount++;
                         Sum++;
-                        // Checks against the rows still left in this section rather than one row.
-                        // So a section that would run past lastRowY starts its first entry on a
-                        // fresh page.
-                        testPageBreak(hal.ListeQuerungen.Count - rowCounter, 0); 
+                        // Checks that the next crossing still fits before lastRowY, and starts a
+                        // fresh page when it does not.
+                        testPageBreak(1, 0); 
                         rowCounter++;
 
                         page.AddMM(rX, rY, new RepString(fp, "Bezeichnung"));
@@ -79,8 +78,8 @@ namespace WeldeLin
                         page.AddMM(rXTab, rY, new RepString(fp, quer.Station.ToString()));
                         page.AddMM(rXTab1, rY, new RepString(fp, "Durchmesser"));
                         page.AddMM(rXTab2, rY, new RepString(fp, quer.Durchmesser.ToString()));
-                        // Each crossing spans two lines, but the break check counts it as one
-                        // small-font row.
+                        // Each crossing spans two lines, and the break check reserves three
+                        // title-font line feeds for it.
                         rY += fp_Title.rLineFeedMM * 2;
                     }
 
@@ -115,10 +114,10 @@ namespace WeldeLin
 
         private void testPageBreak(int normalRows, int headerRows )
         {
-            // Estimates the height still needed in millimetres. Body rows use the small font's
-            // line feed and headers the title font's. For example, 3 rows at 2 mm plus 1 header at
-            // 3 mm needs 9 mm.
-            double rowsPerPage = normalRows * fp.rLineFeedMM + headerRows * fp_Title.rLineFeedMM;
+            // Estimates the height still needed in millimetres. Body rows take three title-font
+            // line feeds each and headers one. For example, 3 rows at 3 x 3 mm plus 1 header at
+            // 3 mm needs 30 mm.
+            double rowsPerPage = normalRows * 3 * fp_Title.rLineFeedMM + headerRows * fp_Title.rLineFeedMM;
             if (rY + rowsPerPage > lastRowY)
             {
                 newPage();
