@@ -368,8 +368,7 @@ namespace WeldeLin
             page.AddLT_MM(x + 90, rY, new RepString(boldFontProp, "DOWN"));
             page.AddLT_MM(x + 110, rY, new RepString(boldFontProp, "UP"));
             rY += boldFontProp.rLineFeedMM;
-            // The loop has no testRow, so a long pipe list runs past lastRowY instead of rolling
-            // over to a new page.
+            // Each row is followed by a page check, so a long pipe list rolls over to a new page.
             foreach (DataRow R in Get().dtOptionsPipeList.Rows)
             {
                 // Rows whose ID is empty or only whitespace are left out. A DBNull ID turns into
@@ -383,6 +382,7 @@ namespace WeldeLin
                     page.AddLT_MM(x + 95, rY, new RepString(fontPropHelve, R[DBOptions.OPPip_DOWN].ToString()));
                     page.AddLT_MM(x + 115, rY, new RepString(fontPropHelve, R[DBOptions.OPPip_UP].ToString()));
                     rY += boldFontProp.rLineFeedMM;
+                    testRow();
                 }
             }
             // This last line feed is followed by no more output.
