@@ -109,7 +109,7 @@ namespace WeldeLin
 
                     // Reserves room for all part rows of this block plus one title row, so a block
                     // starts on a fresh page rather than splitting after its heading.
-                    testPageBreak(sbd.partDict.Values.Count, 1, false);
+                    testPageBreak(0, sbd.partDict.Values.Count + 1, false);
                     // The date heading is used only for real dates; otherwise the manhole number
                     // and its depth form the heading.
                     if (sbd.datum > refDate)
@@ -128,9 +128,8 @@ namespace WeldeLin
                             {
                             page.AddMM(rXTab0, rY, new RepString(fp, bzaehler.partName));
                             page.AddMM(rXTab2, rY, new RepString(fp, string.Format("{0} Stk", bzaehler.summe)));
-                            // Rows advance by the title line feed, while testPageBreak budgets
-                            // them with the smaller body line feed, so a long block can still run
-                            // past lastRowY.
+                            // Rows advance by the title line feed, and testPageBreak budgets
+                            // them with the same line feed.
                             rY += fp_Title.rLineFeedMM;
                             }
                         catch
@@ -143,14 +142,12 @@ namespace WeldeLin
 
             // Montagepaket gesamt
             newPage(true);
-            // Counts down the rows still to print, so each page-break test asks whether all the
-            // remaining rows fit.
+            // Counts down the rows still to print.
             int anzahl = locListBT.Count;
             foreach (GARVOTOR_Schachtbauteilzaehler bzaehler in locListBT)
                 {
-                // With anzahl being the whole remainder, a list longer than one page breaks before
-                // every row until the rest fits; each of those breaks wastes a page.
-                testPageBreak(anzahl, 0, true);
+                // Each row is tested on its own, budgeted with the title line feed it advances by.
+                testPageBreak(0, 1, true);
 
                 try
                     {
