@@ -98,9 +98,9 @@ namespace WeldeLin
 
                 foreach (GARVOTOR_Schachtbauteilzaehler bzaehler in sumDict.Values)
                     {
-                    // Tests whether all the parts still left fit; pages after a break carry only
+                    // Tests whether the next part still fits; pages after a break carry only
                     // the template, with no repeated column titles.
-                    testPageBreak((sumDict.Values.Count - cnt), 0);
+                    testPageBreak(1, 0);
                     cnt++;
 
 
