@@ -86,6 +86,7 @@ namespace WeldeLin
       GIprofile.MainDataSource = source;
 
       this.printResults = true;
+      this.printQuantity = printWithQuantity;
       pipeList = listOfpipes;
     }
 
