@@ -351,8 +351,9 @@ namespace WeldeLin
                         double paintLevel=0 ;
                         double beforePaintLevel=0;
                         double dicke;
-                        // The loop stops one entry early, so the last soil-exchange entry is never
-                        // drawn as a segment. The else branch for actStat can therefore never run.
+                        // The last soil-exchange entry only ends the segment before it (a whole-pipe
+                        // exchange ends with an entry at the pipe length), so it is not drawn as a
+                        // segment of its own. The else branch for actStat therefore never runs.
                         for (int i = 0; i < lH.BodenAustausch.Count-1 ; i++)
                         {
                             // The soil-exchange level lies below the bedding. The bedding
