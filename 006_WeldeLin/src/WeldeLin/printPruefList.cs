@@ -477,6 +477,7 @@ namespace WeldeLin
             if (s.MepContainer.posList.Count == 0)
                 return;
 
+            testPageBreak(fp, fp_Title, s.MepContainer.posList.Count, 1);
             string user = "";
  
             printTextRowLF(fp_Title, header, 1.5);
