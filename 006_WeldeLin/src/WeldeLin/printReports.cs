@@ -551,10 +551,10 @@ namespace WeldeLin
                 string endString = "";
                 double startCD = 0;
                 double endCD = 0;
-                // The cut formulas are taken from the first and last station only when the old
-                // pavement is complete and no special layer definition exists; otherwise a note
-                // text is printed.
-                if (h.hasCompletePavemtOld() && !h.hasSpecialLayerDef())
+                // The cut formulas are taken from the first and last station only when the pipe
+                // has trench stations, the old pavement is complete and no special layer
+                // definition exists; otherwise a note text is printed.
+                if (h.TrenchStationList.Count > 0 && h.hasCompletePavemtOld() && !h.hasSpecialLayerDef())
                 {
                     starString = h.TrenchStationList[0].FirstCutFormula(h.cutHorIndex);
                     endString = h.TrenchStationList.Last().FirstCutFormula(h.cutHorIndex);
@@ -568,7 +568,7 @@ namespace WeldeLin
                 xyz = "";
                 // With cut from mid depth the first station's significant cut and the last
                 // station's cut before it are averaged: 1.80 and 2.20 give 2.00 m.
-                if (WeldeLin.Get().isCutFromMidDepth)
+                if (WeldeLin.Get().isCutFromMidDepth && h.TrenchStationList.Count > 0)
                 {
                     startCD = h.TrenchStationList[0].GetSignificantDepthCut();
                     endCD = h.TrenchStationList.Last().GeomBefore.DepthCut;
@@ -600,7 +600,7 @@ namespace WeldeLin
                 }
                 rY = rYTabNew;
                 xyz = "";
-                if (h.hasCompletePavemtNew())
+                if (h.TrenchStationList.Count > 0 && h.hasCompletePavemtNew())
                 {
 
                     starString = h.TrenchStationList[0].FirstFillFormula(h.fillHorIndex);
@@ -629,7 +629,7 @@ namespace WeldeLin
                 }
                 rY = rYTabNew;
 
-                if (WeldeLin.Get().isManholePit)
+                if (WeldeLin.Get().isManholePit && h.TrenchStationList.Count > 0)
                 {
                     xyz = "Grubensohle: " + WeldeLin.F(h.TrenchStationList[0].GeomBehind.GroundHeight) + " / " + WeldeLin.F(h.TrenchStationList[0].GeomBehind.BaseHeight) +
                         " -- " + WeldeLin.F(h.TrenchStationList.Last().GeomBefore.GroundHeight) + " / " + WeldeLin.F(h.TrenchStationList.Last().GeomBefore.BaseHeight);
