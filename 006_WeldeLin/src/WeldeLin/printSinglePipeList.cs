@@ -195,9 +195,9 @@ namespace WeldeLin
         int counter = dictPipes.Count;
         foreach(KeyValuePair<( int nummer, string , string ),GARVOTOR_Rohrzaehler> x in dictPipes)
         {
-          // counter is the number of summary rows still to print. A page break is made when they
-          // would not all fit, even if the current row would.
-          testPageBreak(counter,0,true);
+          // counter is the number of summary rows still to print. Each row is tested on its own,
+          // budgeted with the title line feed it advances by.
+          testPageBreak(0,1,true);
           try
           {
             page.AddMM(rX, rY, new RepString(fp, RalleVia.pdfTools._Instance.GetParagraph(garvotor_printPipeReport.StrPrefDin2) + x.Value.rohrBreite.ToString() + " " + x.Value.rohrmaterial + " " + x.Value.rohrProfil + " " + x.Value.rohrTyp));
@@ -227,9 +227,9 @@ namespace WeldeLin
       }
       else
       {
-        // The header is chosen from the first section in the list only. This throws when the list
-        // is empty, because Create calls newPage before it loops over the sections.
-        if (locListPipe[0].Manhole1.TotalFinalizationPlaned > refDate)
+        // The header is chosen from the first section in the list only. An empty list gets the
+        // header without planned finalization dates.
+        if (locListPipe.Count > 0 && locListPipe[0].Manhole1.TotalFinalizationPlaned > refDate)
         {
           page.AddMM(rX, rY, new RepString(fp_Title, RalleVia.pdfTools._Instance.GetParagraph(garvotor_printPipeReport.EndyearNames)));
           RalleVia.pdfTools._Instance._A4Page.printTemplate(page, pageCounter, datum, RalleVia.pdfTools._Instance.GetParagraph(garvotor_printPipeReport.PipeProfiles));
@@ -243,8 +243,9 @@ namespace WeldeLin
     }
 
     /// <summary>
-    /// Opens a new page when a block of normal and title rows would go below lastRowY. Nothing is
-    /// done if the block alone is taller than one page.
+    /// Opens a new page when a block of normal and title rows would go below lastRowY. A block
+    /// taller than one page still gets a fresh page and runs past lastRowY, because nothing
+    /// splits it.
     /// </summary>
     private void testPageBreak(int normalRows, int headerRows, bool isEndSum)
     {
