@@ -464,10 +464,6 @@ namespace WeldeLin
                     {
                         myValueAtStat5.addValue(myProfilePipe.Sewer.RohrAnfangStation, myProfilePipe.Sewer.Haltungsanfang.Z);
                     }
-                    if (Math.Abs(myProfilePipe.Sewer.Haltungsende.Z - myProfilePipe.Sewer.Manhole2.Schachtmitte.Z) > 0.01)
-                    {
-                        myValueAtStat5.addValue(myProfilePipe.Sewer.RohrEndeStation, myProfilePipe.Sewer.Haltungsende.Z);
-                    }
                     if (myProfilePipe.Sewer._PipeAxis.VertexList.Count > 0)
                     {
                         foreach (pipeKink myKnick in myProfilePipe.Sewer._PipeAxis.VertexList)
@@ -489,6 +485,8 @@ namespace WeldeLin
             }
             if (textRows.ContainsKey("bedHeightAtStation"))
             {
+                if (!isNewtrenchStationList)
+                { isNewtrenchStationList = RefreshTrenchStations(pipeList); }
                 ELRILIN.garvotor_textRowValueAtStat myValueAtStat6 =
                     (ELRILIN.garvotor_textRowValueAtStat)textRows["bedHeightAtStation"];
                 foreach (GarvotorHaltungProfile myProfilePipe in pipeList)
