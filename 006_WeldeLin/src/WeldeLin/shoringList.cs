@@ -137,11 +137,11 @@ namespace WeldeLin
 
 
         /// <summary>
-        /// Only "true" in any case gives ja; anything else, including empty, gives nein.
+        /// Only "true" or the name of ja, in any case, gives ja; anything else, including empty, gives nein.
         /// </summary>
         private WeldeLin.garvotor_Decision getDecision(string drtext)
         {
-            if (drtext.ToUpper() == "TRUE")
+            if (drtext.ToUpper() == "TRUE" || drtext.ToUpper() == WeldeLin.garvotor_Decision.ja.ToString().ToUpper())
             {
                 return WeldeLin.garvotor_Decision.ja;
             }
@@ -164,7 +164,7 @@ namespace WeldeLin
             }
             shoringList shrList = new shoringList(pipe);
             // Rows are selected by pipe ID and ordered by station.
-            DataRow[] dr = dt.Select(GarvotorAccessDatabaseColKeys.HaltungKey.ColumnName + "=" + pipe._ObjectID.ToString() + " ORDER BY " + GarvotorAccessDatabaseColKeys.StationColumn.ColumnName );
+            DataRow[] dr = dt.Select(GarvotorAccessDatabaseColKeys.HaltungKey.ColumnName + " = '" + pipe._ObjectID.ToString() + "'", GarvotorAccessDatabaseColKeys.StationColumn.ColumnName);
             if (dr.Length > 0)
             {
                 shoringObj statObj = null;
