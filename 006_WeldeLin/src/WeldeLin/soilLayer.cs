@@ -201,14 +201,13 @@ namespace WeldeLin
             }
         }
         /// <summary>
-        /// Restores type and order only; the layerID read here is local and the instance's layerID
-        /// is not assigned, and vertices come from loadVertices.
+        /// Restores type, order and layerID; vertices come from loadVertices.
         /// </summary>
         public void loadLayer(DataRow dr, DataTable dtVertex, GarvotorHaltung pipe)
         {
             this.typeID = (Guid)dr["TypeID"];
             this.sortIndex = (int)dr["SortIndex"];
-            Guid layerID = (Guid)dr["LayerID"];
+            this.layerID = (Guid)dr["LayerID"];
         }
         public void loadVertices(DataTable dt, Guid id)
         {
