@@ -76,8 +76,9 @@ namespace WeldeLin
             {
                 return false;
             }
-            // Each call replaces the item's private price but adds that price to totalPrivate
-            // again.
+            // Each call replaces the item's private price, and totalPrivate takes the old one out
+            // before adding the new one.
+            totalPrivate -= connectorDict[connId].pricePrivate;
             connectorDict[connId].pricePrivate = price;
             totalPrivate += price;    
             return true;
