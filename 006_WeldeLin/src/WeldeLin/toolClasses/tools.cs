@@ -66,9 +66,8 @@ namespace WeldeLin.toolClasses
             if (pipeAxisPoints.Count < 3)
                 throw new Exception("Fehler: Nicht genügend Punkte um einen geknickten Kanal zu erzeugen");
 
-            // Length is the first axis leg plus a straight line from the second point to the last,
-            // so with more than three axis points it undercounts the legs in between.
-            double length = pipeAxisPoints.First().DistanceTo(pipeAxisPoints[1]) + pipeAxisPoints[1].DistanceTo(pipeAxisPoints.Last());
+            // Length is the sum of all axis legs.
+            double length = pipeAxisPoints.Skip(1).Select((p, i) => pipeAxisPoints[i].DistanceTo(p)).Sum();
 
             SewerPipe3D pipe = new SewerPipe3D(sewerSection, color, length, Type);
 
@@ -165,10 +164,9 @@ namespace WeldeLin.toolClasses
             var vector1 = GetVector(previusDirection, centerPoint);
             var vector2 = GetVector(centerPoint, directionPoint);
 
-            // The sum of the two normalized-length-independent directions is not normalized first,
-            // so the cut plane bisects the kink only when both legs have equal length; a 180°
-            // reversal makes the sum zero.
-            var biSectVector = vector1 + vector2;
+            // Both leg directions are normalized before summing, so the cut plane bisects the kink
+            // whatever the leg lengths; a 180° reversal makes the sum zero.
+            var biSectVector = vector1.Normalize() + vector2.Normalize();
             biSectVector = biSectVector.Normalize();
 
             var plane = GetPlane(centerPoint, biSectVector);
