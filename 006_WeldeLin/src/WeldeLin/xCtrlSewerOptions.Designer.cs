@@ -8,6 +8,7 @@ namespace WeldeLin
         private bool setValues()
         {
             double workingSpace = 0d;
+            double fromDN, dickeAuflagerHausanschl, dickeAuflagerRohr, dickeAuflagerSchacht, dickeUeberScheitel, verbaustaerke, verbauUeberstand, pitSlope, cutBack, minDistOK;
             if (checkBoxMidDepth.Checked && cB_MeterSection.Checked)
             {
                 garvotorMessageBox.ShowMessage(
@@ -22,6 +23,56 @@ namespace WeldeLin
                 garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357698), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
                 return false;
             }
+            if (!double.TryParse(textBoxFromDN.Text, out fromDN))
+            {
+                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358010), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
+                return false;
+            }
+            if (!double.TryParse(textBoxAuflagerhausanschluss.Text, out dickeAuflagerHausanschl))
+            {
+                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358089), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
+                return false;
+            }
+            if (!double.TryParse(textBoxAuflagerRohr.Text, out dickeAuflagerRohr))
+            {
+                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358176), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
+                return false;
+            }
+            if (!double.TryParse(textBoxAuflagerSchacht.Text, out dickeAuflagerSchacht))
+            {
+                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358245), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
+                return false;
+            }
+            if (!double.TryParse(textBoxDickeScheitel.Text, out dickeUeberScheitel))
+            {
+                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358320), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
+                return false;
+            }
+            if (!double.TryParse(textBoxThicknessPitLining.Text, out verbaustaerke))
+            {
+                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358401), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
+                return false;
+            }
+            if (!double.TryParse(textBoxProtrusionPitLining.Text, out verbauUeberstand))
+            {
+                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358474), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
+                return false;
+            }
+            if (!double.TryParse(textBoxPitSlope.Text, out pitSlope))
+            {
+                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358553), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
+                return false;
+            }
+            if (!double.TryParse(textBoxCutback.Text, out cutBack))
+            {
+                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358630), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
+                return false;
+            }
+            if (!double.TryParse(textBoxMinHDiff.Text, out minDistOK))
+            {
+                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358731), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
+                return false;
+            }
             if (WeldeLin.Get().optArbeitsraumSchacht != workingSpace && WeldeLin.Get().Anzahl_Schaechte > 0)
             {
                 if (garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357840), null) == DialogResult.Yes)
@@ -32,56 +83,16 @@ namespace WeldeLin
             WeldeLin.Get().optArbeitsraumSchacht = workingSpace;
             WeldeLin.Get().optFromDiameter = (double)nUD_fromDiameter.Value;
             WeldeLin.Get().optVOBmode = (vobModus)((fennoNor.OwnEnumValue)cbVOB.SelectedItem).EnumerationValue;
-            if (!double.TryParse(textBoxFromDN.Text, out WeldeLin.Get().optFromDN))
-            {
-                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358010), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
-                return false;
-            }
-            if (!double.TryParse(textBoxAuflagerhausanschluss.Text, out WeldeLin.Get().optDickeAuflagerHausanschl))
-            {
-                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358089), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
-                return false;
-            }
-            if (!double.TryParse(textBoxAuflagerRohr.Text, out WeldeLin.Get().optDickeAuflagerRohr))
-            {
-                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358176), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
-                return false;
-            }
-            if (!double.TryParse(textBoxAuflagerSchacht.Text, out WeldeLin.Get().optDickeAuflagerSchacht))
-            {
-                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358245), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
-                return false;
-            }
-            if (!double.TryParse(textBoxDickeScheitel.Text, out WeldeLin.Get().optDickeUeberScheitel))
-            {
-                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358320), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
-                return false;
-            }
-            if (!double.TryParse(textBoxThicknessPitLining.Text, out WeldeLin.Get().optVerbaustaerke))
-            {
-                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358401), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
-                return false;
-            }
-            if (!double.TryParse(textBoxProtrusionPitLining.Text, out WeldeLin.Get().optVerbauUeberstand))
-            {
-                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358474), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
-                return false;
-            }
-            if (!double.TryParse(textBoxPitSlope.Text, out WeldeLin.Get().optPitSlope))
-            {
-                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358553), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
-                return false;
-            }
-            if (!double.TryParse(textBoxCutback.Text, out WeldeLin.Get().optCutBack))
-            {
-                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358630), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
-                return false;
-            }
-            if (!double.TryParse(textBoxMinHDiff.Text, out WeldeLin.Get().optMinDistOK))
-            {
-                garvotorMessageBox.ShowMessage(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(358731), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(357681), fenreNo.IconTypes.Error, null);
-                return false;
-            }
+            WeldeLin.Get().optFromDN = fromDN;
+            WeldeLin.Get().optDickeAuflagerHausanschl = dickeAuflagerHausanschl;
+            WeldeLin.Get().optDickeAuflagerRohr = dickeAuflagerRohr;
+            WeldeLin.Get().optDickeAuflagerSchacht = dickeAuflagerSchacht;
+            WeldeLin.Get().optDickeUeberScheitel = dickeUeberScheitel;
+            WeldeLin.Get().optVerbaustaerke = verbaustaerke;
+            WeldeLin.Get().optVerbauUeberstand = verbauUeberstand;
+            WeldeLin.Get().optPitSlope = pitSlope;
+            WeldeLin.Get().optCutBack = cutBack;
+            WeldeLin.Get().optMinDistOK = minDistOK;
             getRadioGroups();
             WeldeLin.Get().ModuleOptions.IsAutomaticManholeFall = cbAutoFall.Checked ? WeldeLin.garvotor_Decision.ja : WeldeLin.garvotor_Decision.nein;
             WeldeLin.Get().isShoringEN = checkBoxShoringEN.Checked;
@@ -151,7 +162,10 @@ namespace WeldeLin
 
         private void buttonPreview_Click(object sender, EventArgs e)
         {
-            setValues();
+            if (!setValues())
+            {
+                return;
+            }
             kanalModuleInterface._Instance.clearFilters(false);
             WeldeLin.Get().CreateAllQuantitiesWithProgress(true, true);
         }
