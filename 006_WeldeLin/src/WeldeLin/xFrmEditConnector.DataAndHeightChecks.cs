@@ -327,9 +327,9 @@ namespace WeldeLin
             {
                 return true;
             }
-            // Dots are turned into commas before parsing, so the parse expects a comma as the
-            // decimal separator.
-            if (!Double.TryParse(textBoxBottom.Text.Replace(".", ","), out bottomVal))
+            // Commas are turned into dots before parsing, so either separator is read as the
+            // decimal separator in any culture.
+            if (!Double.TryParse(textBoxBottom.Text.Replace(",", "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out bottomVal))
             {
                 System.Windows.Forms.DialogResult ret = garvotorMessageBox.ShowMessage(KanalLocalisation.invalidEdit, KanalLocalisation.error);
                 return false;
@@ -426,7 +426,7 @@ namespace WeldeLin
         {
             locStat = 0.0;
             // An unparsable station is replaced by 0 in the field, and the caller stops.
-            if (!Double.TryParse(textBoxStation.Text.Replace(".", ","), out locStat))
+            if (!Double.TryParse(textBoxStation.Text.Replace(",", "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out locStat))
             {
                 textBoxStation.ErrorText = "Null wird angewandt";
                 textBoxStation.EditValue = 0.0;
@@ -611,7 +611,7 @@ namespace WeldeLin
             if (texEditGelaendeHoehe.Text != string.Empty)
             {
                 double soilLoc;
-                if (!Double.TryParse(texEditGelaendeHoehe.Text.Replace(".", ","), out soilLoc))
+                if (!Double.TryParse(texEditGelaendeHoehe.Text.Replace(",", "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out soilLoc))
                 {
                     texEditGelaendeHoehe.ErrorText = KanalLocalisation.keepInputHeigth;
                     texEditGelaendeHoehe.EditValue = "";
