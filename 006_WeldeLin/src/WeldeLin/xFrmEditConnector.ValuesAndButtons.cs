@@ -617,7 +617,7 @@ namespace WeldeLin
         {
             if (LocConnEdit.PipeAxis3D.pointCounter > 1)
             {
-                if (LocConnEdit.PipeAxis3D.getlastVertex().vSource.vType == vertexType.interpol)
+                if (LocConnEdit.PipeAxis3D.getlastVertex().vSource != null && LocConnEdit.PipeAxis3D.getlastVertex().vSource.vType == vertexType.interpol)
                 {
                     garvotorMessageBox.ShowMessage("Der Vertex ist direkt an den Rand gelegt." + System.Environment.NewLine + "Bitte legen Sie den Vertex weiter in in die Leitung", "");
                     return;
@@ -633,7 +633,7 @@ namespace WeldeLin
                             // The last point is removed and added back as the end point, keeping
                             // its height, station, type and slope.
                             LocConnEdit.PipeAxis3D.deleteLastPoint();
-                            bool ret1 = LocConnEdit.PipeAxis3D.addOrUpdateEndPoint(lastVertex, LocConnEdit.PipeAxis3D.ConnectorPointSoilHeight, lastVertex.Z, vStat, lastVertex.vSource.vType, lastVertex.vSource.slopeVal);
+                            bool ret1 = LocConnEdit.PipeAxis3D.addOrUpdateEndPoint(lastVertex, LocConnEdit.PipeAxis3D.ConnectorPointSoilHeight, lastVertex.Z, vStat, lastVertex.vSource == null ? vertexType.elevation : lastVertex.vSource.vType, lastVertex.vSource == null ? 0 : lastVertex.vSource.slopeVal);
                             bool ret2 = LocConnEdit.PipeAxis3D.refrehsInnerPipeHeights();
                             setTextBoxZ(LocConnEdit.HoeheSohleEnde);
                             setSoilZ(getEndSoilHight());
