@@ -4,6 +4,7 @@ using DevExpress.XtraTreeList.Nodes;
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
+using System.Globalization;
 using DevExpress.XtraEditors;
 using fennoNor;
 using braleVex.weldelinModule.Functions.devExpress;
@@ -672,15 +673,15 @@ namespace WeldeLin
         {
             // parameters
             double stat;
-            // Dots are replaced with commas before parsing, which assumes the culture uses a comma
-            // as the decimal separator.
-            if (!double.TryParse(this.textBoxElevStat.Text.Replace(".", ","), out stat))
+            // Commas are replaced with dots before parsing, so either separator is read as the
+            // decimal separator in any culture.
+            if (!double.TryParse(this.textBoxElevStat.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out stat))
             {
                 garvotorMessageBox.ShowMessage(varLang.getString(73533), varLang.getString(117)); // error
                 return;
             }
             double height;
-            if (!double.TryParse(this.textBoxElevHeight.Text.Replace(".", ","), out height))
+            if (!double.TryParse(this.textBoxElevHeight.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out height))
             {
                 var result = garvotorMessageBox.ShowMessage(varLang.getString(73614), varLang.getString(117)); // error
                 return;
