@@ -421,9 +421,14 @@ public sealed partial class xFrmEditConnector : XtraForm
 			else if (gridView1.FocusedColumn.Name == "clmRohr")
 			{
 				double z;
-				// The parse result is ignored. If parsing fails, z keeps whatever TryParse writes
-				// on failure.
+				// If parsing fails, the edit is rejected and the vertex keeps its height.
 				bool num = garvotorFormat.TryParse(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, gridView1.FocusedColumn).ToString(), out z);
+				if (!num)
+				{
+					garvotorMessageBox.ShowMessage(Resources.INQ_NUMBER_EXPECTED, Resources.STR_Error, null);
+					gridView1.CancelUpdateCurrentRow();
+					return;
+				}
 				actVertex.Z = z;
 				// The end manhole centre follows the pipe end height. Its part list, 3D symbol and
 				// quantity objects are then rebuilt in that order.
