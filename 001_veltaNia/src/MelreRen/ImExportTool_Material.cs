@@ -78,6 +78,10 @@ namespace MelreRen
 
                 var oStyleManagement = new StyleManagement();
                 var b = new caldero.SerializationTool().ReadFromFile(oStyleManagement, filepath, true, false);
+                if (!b)
+                {
+                    return false;
+                }
                 StyleManagement._Instance.Append3DStyles(oStyleManagement, this.dublicateInfo);
             }
             catch
