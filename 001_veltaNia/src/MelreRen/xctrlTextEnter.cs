@@ -50,7 +50,7 @@ namespace MelreRen
             if (currentTextStyle != null)
             {
                 colorPickEditText.Color = currentTextStyle.Textfarbe;
-                fontEditText.Font = currentTextStyle.Textart;
+                fontEditText.EditValue = currentTextStyle.Textart.Name;
                 spinEditTextSize.Value = (decimal)currentTextStyle.textFont.Size;
 
             }
