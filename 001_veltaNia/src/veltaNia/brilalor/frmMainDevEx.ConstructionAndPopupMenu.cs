@@ -496,7 +496,9 @@ namespace veltaNia.brilalor
 
     private void barButtonItemLöschen_ItemClick(object sender, ItemClickEventArgs e)
     {
-      // SelectedItem is not checked for null, so this handler needs an item selected in the list.
+      // The context menu also opens with nothing selected in the list; then nothing is deleted.
+      if (this.listBoxObjects.SelectedItem == null)
+        return;
       if (this.listBoxObjects.SelectedItem.GetType().Equals(typeof(garvotorLine)))
       {
         if (stempelfeld._Instance._AktiverKonstruktionsmodus._AktiverModus == Konstruktionsmodus.Aktiv)
