@@ -52,7 +52,16 @@ namespace SynchronizeData
 
             // Reads all output before returning; Main never waits for the exit code.
             String strOutput = p.StandardOutput.ReadToEnd();
-            File.WriteAllText("D:\\args2.txt", strOutput);
+            try
+            {
+                File.WriteAllText("D:\\args2.txt", strOutput);
+            }
+            catch (IOException)
+            {
+            }
+            catch (UnauthorizedAccessException)
+            {
+            }
             
         }
     }
