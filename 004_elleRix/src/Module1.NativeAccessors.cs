@@ -45,8 +45,8 @@ internal unsafe partial class Module1
         long data = *(long*)source;
         *(long*)self = data;
         // Same pattern as the ait copy: the header sits 16 bytes before the data, and one
-        // reference is dropped rather than added.
-        DecrementRefCount((OdRefCounter*)(data - 16L));
+        // reference is added for this copy.
+        System.Threading.Interlocked.Increment(ref *(int*)(OdRefCounter*)(data - 16L));
         return self;
     }
 
@@ -55,8 +55,8 @@ internal unsafe partial class Module1
         long data = *(long*)source;
         *(long*)self = data;
         // The counter header sits 16 bytes before the data pointer, so the header of the shared
-        // buffer is found by subtracting 16; one reference is dropped here.
-        DecrementRefCount((OdRefCounter*)(data - 16L));
+        // buffer is found by subtracting 16; one reference is added here.
+        System.Threading.Interlocked.Increment(ref *(int*)(OdRefCounter*)(data - 16L));
         return self;
     }
 
@@ -228,9 +228,9 @@ internal unsafe partial class Module1
     {
         long data = *(long*)source;
         *(long*)self = data;
-        // The header sits 16 bytes before the payload; the copy transfers ownership, so one
-        // reference is released here.
-        DecrementRefCount((OdRefCounter*)(data - 16L));
+        // The header sits 16 bytes before the payload; the copy holds its own reference, so one
+        // reference is added here.
+        System.Threading.Interlocked.Increment(ref *(int*)(OdRefCounter*)(data - 16L));
         return self;
     }
 
@@ -807,9 +807,9 @@ internal unsafe partial class Module1
     {
         long data = *(long*)source;
         *(long*)self = data;
-        // Pointer copy that drops one reference on the shared header, found 16 bytes before the
+        // Pointer copy that adds one reference on the shared header, found 16 bytes before the
         // data pointer.
-        DecrementRefCount((OdRefCounter*)(data - 16L));
+        System.Threading.Interlocked.Increment(ref *(int*)(OdRefCounter*)(data - 16L));
         return self;
     }
 
