@@ -621,7 +621,7 @@ namespace WeldeLin
                     foreach (DataRow dataRow in WeldeLin.Get().dtSoilPositions.Rows)
                     {
                         double d;
-                        if (double.TryParse(dataRow["s_tiefe"].ToString().Replace(".", ","), out d))
+                        if (double.TryParse(dataRow["s_tiefe"].ToString().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out d))
                         {
                             // Bodenartenstationen gleich Standard Aushubtiefe auslassen
                             if (Math.Abs(d - WeldeLin.Get().verbauAbTiefe) > 0.01)
