@@ -385,9 +385,9 @@ namespace WeldeLin
             }
             if (sResult.Length == 1)
             {
-                // Dots are turned into commas before parsing, so the stored value parses under a
-                // comma-decimal culture.
-                if (!double.TryParse(sResult[0]["ueberdeckung"].ToString().Replace(".", ","), out coverVal))
+                // Commas are turned into dots before parsing, so the stored value parses
+                // independently of the current culture.
+                if (!double.TryParse(sResult[0]["ueberdeckung"].ToString().Replace(",", "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out coverVal))
                 {
                     DialogResult dg = garvotorMessageBox.ShowMessage("Eine Zusatzüberdeckung muss angegeben sein: Material: " + Material + " Durchmesser:" + Hoehe + "!", "Stop!");
                 }
@@ -408,21 +408,21 @@ namespace WeldeLin
             supportVal = 0;
             thickness = 0;
             bool res = false;
-            DataRow[] sResult = WeldeLin.Get().dtOptionsTrenchWidth.Select("breite = " + breite + " and material = '" + (material ?? "").Replace("'", "''") + "'");
+            DataRow[] sResult = WeldeLin.Get().dtOptionsTrenchWidth.Select("breite = " + breite.ToString(System.Globalization.CultureInfo.InvariantCulture) + " and material = '" + (material ?? "").Replace("'", "''") + "'");
             if (sResult.Length == 0)
             {
                 sResult = WeldeLin.Get().dtOptionsTrenchWidth.Select("breite = '" + string.Format("{0:#.0}", breite) + "'");
             }
             if (sResult.Length == 1)
             {
-                if (!double.TryParse(sResult[0]["auflager"].ToString().Replace(".", ","), out supportVal))
+                if (!double.TryParse(sResult[0]["auflager"].ToString().Replace(",", "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out supportVal))
                 {
                     DialogResult dg = garvotorMessageBox.ShowMessage("Eine Auflagerbreite muss angegeben sein: Haltung mit der nr " + nummer + " Breite:" + breite + " and material = '" + material + "'", "Stop!");
                     // A missing or unreadable support width aborts with false. A missing
                     // thickness, by contrast, just leaves thickness at 0.
                     return false;
                 }
-                double.TryParse(sResult[0]["auflagerstaerke"].ToString().Replace(".", ","), out thickness);
+                double.TryParse(sResult[0]["auflagerstaerke"].ToString().Replace(",", "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out thickness);
                 res = true;
             }
             else if (sResult.Length > 1)
@@ -435,7 +435,7 @@ namespace WeldeLin
         {
             areaVal = 0;
             bool res = false;
-            DataRow[] sResult = WeldeLin.Get().dtOptionsTrenchWidth.Select("breite = " + breite + " and material = '" + (material ?? "").Replace("'", "''") + "'");
+            DataRow[] sResult = WeldeLin.Get().dtOptionsTrenchWidth.Select("breite = " + breite.ToString(System.Globalization.CultureInfo.InvariantCulture) + " and material = '" + (material ?? "").Replace("'", "''") + "'");
             if (sResult.Length == 0)
             {
                 sResult = WeldeLin.Get().dtOptionsTrenchWidth.Select("breite = '" + string.Format("{0:#.0}", breite) + "'");
@@ -443,7 +443,7 @@ namespace WeldeLin
             if (sResult.Length == 1)
             {
                 // Unlike cover and support, an unreadable area gives false without any message.
-                if (double.TryParse(sResult[0]["flaeche"].ToString().Replace(".", ","), out areaVal))
+                if (double.TryParse(sResult[0]["flaeche"].ToString().Replace(",", "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out areaVal))
                 {
                     res = true;
                 }
