@@ -112,8 +112,8 @@ namespace WeldeLin
                         if (schachttyp == "2")
                             newMH.SetManholeType(GarvotorSchacht.schachtTypeList.fiktiv, false);
 
-                        double.TryParse(text.Substring(28, 5).Replace(".", ","), out ddEinschl);
-                        bool ok4 = double.TryParse(text.Substring(34, 5).Replace(".", ","), out ddAbschl);
+                        double.TryParse(text.Substring(28, 5), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out ddEinschl);
+                        bool ok4 = double.TryParse(text.Substring(34, 5), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out ddAbschl);
                         // The larger of the two diameters is used. A result below 1 mm, such as
                         // both fields empty, falls back to 1.
                         if (ddEinschl >= ddAbschl)
@@ -124,7 +124,7 @@ namespace WeldeLin
                             newMH.BasisDurchmesser = 1;
 
 
-                        bool ok5 = double.TryParse(text.Substring(55, 8).Replace(".", ","), out zz);
+                        bool ok5 = double.TryParse(text.Substring(55, 8), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out zz);
                         newMH.Schachtmitte.Z = zz;
                         newMH.GroundLevelNewFictive = Schachtdeckel;
                     }
@@ -176,18 +176,18 @@ namespace WeldeLin
                         // separator. Two pipes between the same manholes get the same name.
                         newPipe.Nummer = newPipe.Manhole1.Nummer.Trim() + GlobalsKanal.kennungHaltung + newPipe.Manhole2.Nummer.Trim();
 
-                        bool parseDouble = double.TryParse(text.Substring(44, 8).Replace(".", ","), out zz);
+                        bool parseDouble = double.TryParse(text.Substring(44, 8), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out zz);
                         newPipe.Haltungsanfang.Z = zz;
 
-                        parseDouble = double.TryParse(text.Substring(52, 8).Replace(".", ","), out zz);
+                        parseDouble = double.TryParse(text.Substring(52, 8), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out zz);
                         newPipe.Haltungsende.Z = zz;
 
                         bool parseInt = int.TryParse(text.Substring(63, 1), out typ);
                         newPipe.profilTyp = setProfilTypeByIsybau(typ);
 
-                        bool parseDouble1 = double.TryParse(text.Substring(64, 4).Replace(".", ","), out hh);
+                        bool parseDouble1 = double.TryParse(text.Substring(64, 4), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out hh);
                         newPipe.Hoehe = hh;
-                        bool parseDouble2 = double.TryParse(text.Substring(68, 4).Replace(".", ","), out bb);
+                        bool parseDouble2 = double.TryParse(text.Substring(68, 4), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out bb);
                         // A circular profile with no width given gets a width equal to its height.
                         if (bb == 0 && newPipe.profilTyp == ProfilePipeTypes.Kreis)
                             bb = hh;
@@ -367,7 +367,7 @@ namespace WeldeLin
 
                         if (curPipe != null)
                         {
-                            if (double.TryParse(text.Substring(14, 6).Replace(".", ","), out xPos))
+                            if (double.TryParse(text.Substring(14, 6), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out xPos))
                             {
 
                                 strassenseite = text.Substring(49, 7);
@@ -540,7 +540,7 @@ namespace WeldeLin
                             // including a failed parse giving 0, adds no suffix and leaves IsRight
                             // unchanged.
                             int.TryParse(text.Substring(76, 2), out strassenseite);
-                            if (double.TryParse(text.Substring(14, 6).Replace(".", ","), out xPos))
+                            if (double.TryParse(text.Substring(14, 6), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out xPos))
                             {
                                 if (text.Substring(49, 7).Substring(0, 4) == "8010")
                                 {
