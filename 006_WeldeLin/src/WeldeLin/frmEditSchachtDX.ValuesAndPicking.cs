@@ -302,7 +302,7 @@ namespace WeldeLin
         void SetBaseDiameter()
         {
             double diameterVal;
-            bool bParseD = double.TryParse(this.textBoxSD.Text.Replace(",", "."), out diameterVal);
+            bool bParseD = double.TryParse(this.textBoxSD.Text.Replace(",", "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out diameterVal);
             currentManhole.BasisDurchmesser = diameterVal;
             previousBaseDiameter = diameterVal;
             currentManhole.CheckShaftDiameter();
