@@ -119,8 +119,8 @@ namespace WeldeLin
             end = 0;
 
             // The boxes default to "0,00", so the comma is turned into a dot before parsing.
-            bool success = Double.TryParse(this.textBoxStart.Text.Replace(",", "."), out start);
-            success = Double.TryParse(this.textBoxEnd.Text.Replace(",", "."), out end);
+            bool success = Double.TryParse(this.textBoxStart.Text.Replace(",", "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out start);
+            success = Double.TryParse(this.textBoxEnd.Text.Replace(",", "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out end);
 
             if (end < start)
             {
