@@ -79,6 +79,7 @@ namespace GALVIRIO
             treeList.Columns[0].VisibleIndex = 0;
             treeList.Columns.Add();
             treeList.Columns[1].Caption = "ColumnTemp";
+            treeList.Columns[1].FieldName = "ColumnTemp";
             treeList.Columns[1].VisibleIndex = 1;
             treeList.Columns[1].Visible = false;
             treeList.EndUpdate();
