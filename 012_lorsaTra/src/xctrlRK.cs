@@ -61,6 +61,7 @@ namespace lorsaTra
             treeList.Columns[0].VisibleIndex = 0;
             treeList.Columns.Add();
             treeList.Columns[1].Caption = "Object";
+            treeList.Columns[1].FieldName = "Object";
             treeList.Columns[1].VisibleIndex = 1;
             // Column 1 carries the RK or polygon object for each node and is kept hidden.
             treeList.Columns[1].Visible = false;
