@@ -370,6 +370,7 @@ namespace WelveTia
 
             treeListSurfaces.Columns.Add();
             treeListSurfaces.Columns[1].Caption = "tag_nodeValue";
+            treeListSurfaces.Columns[1].FieldName = "tag_nodeValue";
             treeListSurfaces.Columns[1].VisibleIndex = 1;
             treeListSurfaces.Columns[1].Visible = false;
 
