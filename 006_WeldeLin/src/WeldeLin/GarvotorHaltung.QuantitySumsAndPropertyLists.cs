@@ -887,7 +887,7 @@ namespace WeldeLin
         [Browsable(false)]
         public double Rohrlaenge3DGraben {
             get {
-                return rohrLaenge3D(EndStatPit, StartStatPit);
+                return rohrLaenge3D(StartStatPit, EndStatPit);
             }
         }
 
