@@ -335,7 +335,7 @@ namespace WeldeLin
                 return;
             }
 
-            D11valueRow.strValue = "0.5*" + MengeFormula + " * " + WeldeLin.F(value);
+            D11valueRow.strValue = "0.5*(" + MengeFormula + ") * " + WeldeLin.F(value);
             mengeProsa = "0.5*" + mengeProsa + ".";
             // Only firstResult is scaled by the weight, and the text prefix 0.5 is not applied to
             // the number.
