@@ -223,12 +223,12 @@ namespace WeldeLin
 					}
 				}
 				// Extends the solid past the last station by PitProlongation, reusing the last
-				// profile.
+				// profile; like the loop, the station is shifted by the start extension.
 				if (PitProlongation > 0.0)
 				{
 					if (quantityStationListCut.Count > 0)
 					{
-						Beginn = (quantityStationListCut.Last().station + PitProlongation);
+						Beginn = (quantityStationListCut.Last().station + GrabenverlaengerungAnfang + PitProlongation);
 						bool ergb = wTool.CreateCrossSectionAtStationValue(wTool.CreateCrossSectionCreationByPolyline(quantityStationListCut.Last().getCutAreaAsPoly(quantityStationListCut.Last().PitWidth), new GeometrieManager.GeoPoint(0.0, 0.0), Beginn.ToString(), 1.0), Beginn, getCS_type(quantityStationListCut.Last()), quantityStationListCut.Last().PitWidth.leftWidth, quantityStationListCut.Last().PitWidth.rightWidth);
 					}
 					else
