@@ -753,7 +753,7 @@ namespace WeldeLin
                             else if (_NextPitWidth == -1.0)
 
                             {
-                                trenchShoring = GetThreeSides(shoringOZ, parentObject, quantityContainer.FirstResult, trenchShoringOverhang, true);
+                                trenchShoring = GetThreeSides(shoringOZ, parentObject, quantityContainer.FirstResult, trenchShoringOverhang, !isFirst);
                             }
                             else
 
@@ -796,7 +796,7 @@ namespace WeldeLin
                     else if (WeldeLin.Get().ManholeShoringType == ManholeShoringTypes.full)
 
                     {
-                        trenchShoring = GetThreeSides(shoringOZ, parentObject, quantityContainer.FirstResult, trenchShoringOverhang, false);
+                        trenchShoring = GetThreeSides(shoringOZ, parentObject, quantityContainer.FirstResult, trenchShoringOverhang, !isFirst);
                     }
                 }
                 else if (manholeType == schachtTypeList.polygonal)
