@@ -641,9 +641,9 @@ namespace WeldeLin
             }
             try
             {
-                // Any exception from RemoveAt is swallowed, so an out-of-range index deletes
+                // Any exception from the removal is swallowed, so an out-of-range index deletes
                 // nothing.
-                WeldeLin.Get().dtSoilPositions.Rows.RemoveAt(currentRowIndex);
+                WeldeLin.Get().dtSoilPositions.Rows.Remove(WeldeLin.Get().dtSoilPositions.DefaultView[currentRowIndex].Row);
             }
             catch { }
         }
@@ -660,7 +660,7 @@ namespace WeldeLin
             }
             try
             {
-                WeldeLin.Get().dtSoilPositionsManhole.Rows.RemoveAt(currentRowIndex);
+                WeldeLin.Get().dtSoilPositionsManhole.Rows.Remove(WeldeLin.Get().dtSoilPositionsManhole.DefaultView[currentRowIndex].Row);
             }
             catch { }
         }
