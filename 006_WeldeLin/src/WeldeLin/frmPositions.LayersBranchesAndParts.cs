@@ -168,7 +168,7 @@ namespace WeldeLin
          {
                 // A stale or out-of-range currentRowIndex throws here; the exception is swallowed
                 // and nothing is removed.
-                WeldeLin.Get().dtConnectorDepth.Rows.RemoveAt(currentRowIndex);
+                WeldeLin.Get().dtConnectorDepth.Rows.Remove(WeldeLin.Get().dtConnectorDepth.DefaultView[currentRowIndex].Row);
          }
             catch { }
         }
@@ -190,7 +190,7 @@ namespace WeldeLin
             if (MessageBox.Show("Potion(en) löschen?", "Abfrage", MessageBoxButtons.YesNo) == DialogResult.No) return;
               try
               {
-                  WeldeLin.Get().dtPositionsExtra.Rows.RemoveAt(currentRowIndex);
+                  WeldeLin.Get().dtPositionsExtra.Rows.Remove(WeldeLin.Get().dtPositionsExtra.DefaultView[currentRowIndex].Row);
               }
             catch { }
         }
