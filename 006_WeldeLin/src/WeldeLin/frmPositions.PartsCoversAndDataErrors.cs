@@ -223,10 +223,10 @@ namespace WeldeLin
 
 			try
 			{
-				// currentRowIndex is a grid row index and is used directly as the table index, so
-				// the two must match. An out-of-range index is swallowed and the delete does
-				// nothing.
-				WeldeLin.Get().dtCoverPositions.Rows.RemoveAt(currentRowIndex);
+				// currentRowIndex is a grid row index, so the row is taken through DefaultView,
+				// the sorted order the grid shows. An out-of-range index is swallowed and the
+				// delete does nothing.
+				WeldeLin.Get().dtCoverPositions.Rows.Remove(WeldeLin.Get().dtCoverPositions.DefaultView[currentRowIndex].Row);
 			}
 			catch { }
 		}
@@ -249,7 +249,7 @@ namespace WeldeLin
 
 			try
 			{
-				WeldeLin.Get().dtCoverPositionsManhole.Rows.RemoveAt(currentRowIndex);
+				WeldeLin.Get().dtCoverPositionsManhole.Rows.Remove(WeldeLin.Get().dtCoverPositionsManhole.DefaultView[currentRowIndex].Row);
 			}
 			catch { }
 		}
