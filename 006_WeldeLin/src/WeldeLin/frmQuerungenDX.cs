@@ -625,6 +625,7 @@ namespace WeldeLin
         {
             frmSingleOZDevEx frm = new frmSingleOZDevEx(false);
             frm.ShowDialog();
+            if (frm.selectedOZ == "") return;
             textBoxOZ.Text = frm.selectedOZ;
            
             // The unit shown is the one the save check will compare against, defaulting to m when
