@@ -71,6 +71,7 @@ namespace lorsaTra.easyKM
         {
             frmSingleOZDevEx frmOZ = new frmSingleOZDevEx(false); //aktuell nur das Einfügen von Honorartext wird hier unterstützt! (Nebenanlagen)
             System.Windows.Forms.DialogResult result = frmOZ.ShowDialog();
+            if (frmOZ.selectedOZ == "") return;
 
             buttonEditOZ.Text = frmOZ.selectedOZ;
             comboBoxUnit.SelectedItem = WeldeLin.WeldeLin.Get().GetUnitFromLV(frmOZ.selectedOZ, solvino.Einheiten.Einheit.m2);
