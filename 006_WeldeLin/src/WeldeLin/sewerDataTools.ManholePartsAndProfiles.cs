@@ -34,7 +34,7 @@ namespace WeldeLin
             drSaveBauteil["durchmesserUnten"] = sb.Durchmesser_unten;
             drSaveBauteil["durchmesserOben"] = sb.Durchmesser_oben;
             drSaveBauteil["ordnungszahl"] = sb.Ordnungszahl;
-            // The type is stored by name. On load, the exact text "SchachtUnterteil" decides
+            // The type is stored by name. On load, the same name "Schachtunterteil" decides
             // whether a bottom part with channel type is rebuilt.
             drSaveBauteil["bauteilTyp"] = sb.Bauteil_Typ.ToString();
             drSaveBauteil["isOrdered"] = sb.IsOrdered;
@@ -227,7 +227,7 @@ namespace WeldeLin
 
             string bauteilTyp = drP["bauteilTyp"].ToString();
             GARVOTOR_Schachtbauteil sb = null;
-            if (bauteilTyp == "SchachtUnterteil")
+            if (bauteilTyp == IslSchachtbauteilTyp.Schachtunterteil.ToString())
             {
                 sb = new GARVOTOR_SchachtUnterteil();
                 if (dtLoad.Columns.IndexOf("gerinneTyp") > -1)
