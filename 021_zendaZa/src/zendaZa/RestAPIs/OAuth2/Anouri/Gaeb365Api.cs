@@ -216,7 +216,7 @@ public sealed class Gaeb365Api : OAuthUsernamePassword
 
     /// <summary>
     /// Reads details and elements of the bill of quantities and builds the Leistungsverzeichnis;
-    /// null when the details cannot be read. Elements that cannot be read give an empty one.
+    /// null when the details or the elements cannot be read.
     /// </summary>
     public async Task<Leistungsverzeichnis> CreateLvAsync(Guid boqId)
     {
@@ -224,7 +224,9 @@ public sealed class Gaeb365Api : OAuthUsernamePassword
         if (!details.Successful)
             return null;
         var elements = await GetBoqElements(boqId);
-        return CreateLv(details.Value, elements.Successful ? elements.Value : new List<ElementModel>());
+        if (!elements.Successful)
+            return null;
+        return CreateLv(details.Value, elements.Value);
     }
 
     /// <summary>
