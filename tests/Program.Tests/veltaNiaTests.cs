@@ -76,6 +76,32 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// The measure panel shows a picked measure's style in its editors; the style it makes
+        /// from them keeps that style's font.
+        /// </summary>
+        [Fact]
+        public void MeasureStyleEditor_ShowsPickedStyle_MakesStyleWithItsFont()
+        {
+            if (StyleManagement._Instance == null) StyleManagement.SetInstance(new StyleManagement());
+            var editor = new MelreRen.xctrlMeasureEnter();
+            var form = new Form();
+            form.Controls.Add(editor);
+            form.Show();
+            try
+            {
+                var picked = new GARVOTORStyleMeasure { Textart = new Font(FontFamily.GenericMonospace, 12f) };
+                Assert.NotEqual(new Font("Arial", 12f).Name, picked.Textart.Name);
+                editor.CurrentMeasureStyle = picked;
+                var made = (GARVOTORStyleMeasure)editor.GetOrCreateMeasureStyle();
+                Assert.Equal(picked.Textart.Name, made.Textart.Name);
+            }
+            finally
+            {
+                form.Close();
+            }
+        }
+
+        /// <summary>
         /// Two materials are entered in the material definition window, saved to a file and
         /// read back after the work area was emptied.
         /// </summary>
@@ -273,6 +299,41 @@ namespace Program.Tests
                 }
             }, modalOnly: false);
             return shown;
+        }
+
+        /// <summary>
+        /// The flat position list of the position picker still lists the positions, not their
+        /// category, after the bill of quantities announces a change.
+        /// </summary>
+        [Fact]
+        public void PositionPicker_FlatList_KeepsPositionsAfterChangeNotice()
+        {
+            string dir = TempDir();
+            string gaeb = Path.Combine(dir, "Erdbau.X83");
+            File.WriteAllText(gaeb, GaebXml);
+            CultureInfo old = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            var form = new Form();
+            try
+            {
+                var lv = sytaTec.Leistungsverzeichnis.Import.ImportFromFile(gaeb, out _);
+                sytaTec.Leistungsverzeichnis.Instance.ApplyLV(lv, false);
+                var picker = new pelveNo.xctrlPositionsauswahl();
+                form.Controls.Add(picker);
+                form.Show();
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(picker, "treeListPosition");
+                Assert.Equal(new[] { "Aushub", "Verfüllen" }, tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => ((sytaTec.PositionStufe)n.Tag).Kurztext));
+
+                picker.NotifyResourceChanged();
+                Assert.Equal(new[] { "Aushub", "Verfüllen" }, tree.Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().Select(n => ((sytaTec.PositionStufe)n.Tag).Kurztext));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = old;
+                form.Close();
+                sytaTec.Leistungsverzeichnis.Instance.Clear();
+                Directory.Delete(dir, true);
+            }
         }
 
         /// <summary>
