@@ -77,6 +77,35 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// The sewer module's OZ in use are read afresh each time: once a pipe's own OZ is taken
+        /// away, the next reading no longer lists it.
+        /// </summary>
+        [Fact]
+        public void UsedOz_RemovedPipeOz_NoLongerListed()
+        {
+            _start.Open("KanalOZEntfernt", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyKM);
+            var sewer = global::WeldeLin.WeldeLin.Get();
+            sewer.iniData(true);
+            var pipe = WeldeLinTests.Pipe(WeldeLinTests.Manhole("S1", 0, 100), WeldeLinTests.Manhole("S2", 30, 99.7));
+            try
+            {
+                pipe.setIndividualOZByType(pipe.Nummer, global::WeldeLin.isl_mengenTypen.Rohr, "01.06.0020");
+                var used = new List<string>();
+                global::WeldeLin.kanalModuleInterface._Instance.getUsedOZ(ref used);
+                Assert.Contains("01.06.0020", used);
+                pipe.setIndividualOZByType(pipe.Nummer, global::WeldeLin.isl_mengenTypen.Rohr, "");
+                used = new List<string>();
+                global::WeldeLin.kanalModuleInterface._Instance.getUsedOZ(ref used);
+                Assert.DoesNotContain("01.06.0020", used);
+            }
+            finally
+            {
+                sewer.clearAllData(true);
+            }
+        }
+
+        /// <summary>
         /// The sewer ribbon's "delete LV positions" for those no longer in the bill: of a pipe
         /// position row's OZ, the one in the bill stays and the one not in it is blanked, as is a
         /// pipe's own OZ not in the bill.
