@@ -43,5 +43,29 @@ namespace Program.Tests
             }
             finally { form.Close(); }
         }
+
+        /// <summary>
+        /// A pipe that ends 5 cm above its end manhole's invert shows its end invert once in the
+        /// long section, beside the manholes' inverts.
+        /// </summary>
+        [Fact]
+        public void LongSection_PipeEndAboveManholeInvert_EndInvertOnce()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            GarvotorSchacht s1 = Manhole("E1", 0, 100), s2 = Manhole("E2", 15, 100.15);
+            Pipe(s1, s2).Haltungsende.Z = 100.2;
+            net.setLinkToPipes();
+            jalraLia.SurfaceConnection_Module.Instance.IF_CallDummyFunction();
+            bridaVik.dgmModuleInterface._Instance.IF_CallDummyFunction();
+            Assert.Empty(Dialogs.Answer(() => lorlaVexTests.RunWithClicks(kanalUserInterface._Instance.LaengsschnittErzeugen, 0, 0, 15, 0)));
+            frmProfileDevEx form = Application.OpenForms.OfType<frmProfileDevEx>().Single();
+            try
+            {
+                var inverts = ((ELRILIN.garvotor_textRowValueAtStat)profileParameters._Instance._TextRows["pipeHeightAtStation"])._ObjectList;
+                Assert.Equal(new[] { 100, 100.2, 100.15 }, inverts.Select(v => System.Math.Round(v.Val, 3)));
+            }
+            finally { form.Close(); }
+        }
     }
 }
