@@ -170,5 +170,39 @@ namespace Program.Tests
                 kanalModuleInterface._Instance.clearFilters();
             }
         }
+
+        /// <summary>
+        /// An OZ entered for a pipe in the table of positions at objects is on the pipe after
+        /// saving; the table's depth columns are read back without error.
+        /// </summary>
+        [Fact]
+        public void PositionsAtObjects_PipeOzSaved()
+        {
+            global::WeldeLin.WeldeLin.Get().iniData(true);
+            GarvotorHaltung pipe = Pipe(Manhole("T1", 0, 100), Manhole("T2", 30, 99.7));
+            TC_PositionAtObjects.clearTables(sewerObjectType.Haltung);
+            TC_PositionAtObjects.SetValues();
+            System.Data.DataTable pipes = TC_PositionAtObjects.GetDataSet().Tables["Haltungen"];
+            pipes.Rows[0]["Aushub"] = "01.02.0010";
+            TC_PositionAtObjects.SaveAllPositions();
+            Assert.Contains(pipe.OzList, link => link.typ == isl_mengenTypen.Aushub && link.OZ == "01.02.0010");
+        }
+
+        /// <summary>
+        /// A fill section edited so that it encloses another section of the pipe is refused as
+        /// an overlap.
+        /// </summary>
+        [Fact]
+        public void FillSections_EditedToEncloseAnother_Overlaps()
+        {
+            global::WeldeLin.WeldeLin.Get().iniData(true);
+            GarvotorHaltung pipe = Pipe(Manhole("V1", 0, 100), Manhole("V2", 30, 99.7));
+            garvotorFillSection first = new garvotorFillSection { StartStat = 0, EndStat = 5 };
+            Assert.True(pipe.addSection(first, out string msg), msg);
+            Assert.True(pipe.addSection(new garvotorFillSection { StartStat = 10, EndStat = 15 }, out msg), msg);
+            first.StartStat = 8;
+            first.EndStat = 20;
+            Assert.True(pipe.HasSectOverlappings(first, out msg));
+        }
     }
 }
