@@ -177,6 +177,24 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// The pipe list of a net without pipes is still written, with its header page.
+        /// </summary>
+        [Fact]
+        public void QuantityExport_PipeListOfEmptyNet_WrittenAsPdf()
+        {
+            using (ListTemplate())
+            {
+                global::WeldeLin.WeldeLin.Get().iniData(true);
+                kanalUserInterface ui = kanalUserInterface._Instance;
+                ui.OpenViewer = false;
+                var files = ui.startPDF_Print(false, false, false, false, false, false, false, false, false, false, false, true, false, false, true, false,
+                    "14.12.2026", 1);
+                Assert.True(new FileInfo(Assert.Single(files)).Length > 0);
+                files.ForEach(File.Delete);
+            }
+        }
+
+        /// <summary>
         /// A house connection at station 10 of a pipe sits on the pipe there and runs 5 m
         /// off it; the next new connection gets the next number.
         /// </summary>
@@ -198,6 +216,123 @@ namespace Program.Tests
             conn.CalculateQuantities();
             Assert.Equal(5, conn.HaLaenge2D, 3);
             Assert.Equal("1001", net.getNextNewConnector().Nummer);
+        }
+
+        /// <summary>
+        /// With positions at the objects, a road gully connection's water handling takes its own
+        /// position number, not the excavation's.
+        /// </summary>
+        [Fact]
+        public void HouseConnection_WaterHandlingOz_FromObject()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            bool atObjects = net.isPositionAtObjects;
+            try
+            {
+                net.isPositionAtObjects = true;
+                GarvotorHausanschluss conn = net.getNextNewConnector();
+                conn.anschlussType = GarvotorHausanschluss.haTypeList.Strassenablauf;
+                conn.setIndividualOZByType(conn.Nummer, isl_mengenTypen.Aushub, "01.01");
+                conn.setIndividualOZByType(conn.Nummer, isl_mengenTypen.Wasserhaltung, "01.07");
+                Assert.Equal("01.07", net.GetOZbyName("Wasserhaltung " + conn.anschlussType.ToString(), conn));
+            }
+            finally
+            {
+                net.isPositionAtObjects = atObjects;
+            }
+        }
+
+        /// <summary>
+        /// A trench extension typed with a decimal point counts as that many metres, also under
+        /// a culture whose decimal separator is a comma.
+        /// </summary>
+        [Fact]
+        public void HouseConnection_TrenchExtensionWithPoint()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            GarvotorHaltung pipe = Pipe(Manhole("V1", 0, 100), Manhole("V2", 50, 99.5));
+            GarvotorHausanschluss conn = net.getNextNewConnector();
+            conn.Haltung = pipe;
+            GeometrieManager.GeoPoint at = pipe.GetCoordByStation(10);
+            conn.PipeAxis3D.addOrUpdateConnectorPoint(new GeometrieManager.GeoPoint3D(at.X, at.Y, 99.9), 102);
+            conn.Station = 10;
+            conn.PipeAxis3D.addOrUpdateEndPoint(new GeometrieManager.GeoPoint3D(at.X, at.Y + 5, 100.5), 102, 100.5, 0, vertexType.elevation);
+            net.AddConnector(conn, false);
+            conn.GrabenverlaengerungAnfFormel = "0.5";
+            conn.CalculateQuantities();
+            Assert.Equal(0.5, conn.GrabenverlaengerungAnfang, 3);
+        }
+
+        /// <summary>
+        /// A manhole's depth runs from its cover down to its own outflow: the start of the pipe
+        /// that leaves it, not that pipe's lower end at the next manhole.
+        /// </summary>
+        [Fact]
+        public void ManholeDepth_ToOwnOutflow()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            GarvotorSchacht top = Manhole("T1", 0, 100);
+            Pipe(top, Manhole("T2", 30, 99.4));
+            net.setLinkToPipes(false);
+            top.StandardShaft.CenterCover.Z = 102.5;
+            Assert.True(top.TryGetTotalDepth_Cover2OutflowOfChannelMeter(top.StandardShaft, out double depth, out _));
+            Assert.Equal(2.5, depth, 3);
+        }
+
+        /// <summary>
+        /// Raising a manhole's bottom moves the fixed start of its pipe by the same amount.
+        /// </summary>
+        [Fact]
+        public void ManholeRaised_FixedPipeStartFollows()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            GarvotorSchacht top = Manhole("R1", 0, 100);
+            GarvotorHaltung pipe = Pipe(top, Manhole("R2", 40, 99.6));
+            net.setLinkToPipes(false);
+            pipe.IsStartElevFix = true;
+            pipe.Haltungsanfang.Z = 100.3;
+            top.Schachtmitte.Z = 100.5;
+            top.RefreshOwnGeomAndConnectedObjects(100, false, false);
+            Assert.Equal(100.8, pipe.Haltungsanfang.Z, 3);
+        }
+
+        /// <summary>
+        /// Shoring stations entered for a pipe (as its shoring table does) each hold from their
+        /// station on: a station behind the second entry reads the second entry's thickness.
+        /// </summary>
+        [Fact]
+        public void Shoring_ThicknessOfTheStationRangeHolding()
+        {
+            global::WeldeLin.WeldeLin.Get().iniData(true);
+            GarvotorHaltung pipe = Pipe(Manhole("V1", 0, 100), Manhole("V2", 50, 99.5));
+            pipe.ListOfShoring = new shoringList(pipe);
+            pipe.ListOfShoring.addStation(new shoringObj("Verbau") { Station = 0, Thickness = 0.1 });
+            pipe.ListOfShoring.addStation(new shoringObj("Verbau") { Station = 20, Thickness = 0.2 });
+            Assert.Equal(0.1, pipe.getShoringThicknessAtStation(10), 3);
+            Assert.Equal(0.2, pipe.getShoringThicknessAtStation(30), 3);
+        }
+
+        /// <summary>
+        /// A pipe laid level through two kinks off the straight line: its 3D length from start
+        /// to end runs over both kinks.
+        /// </summary>
+        [Fact]
+        public void KinkedPipe_Length3DOverAllKinks()
+        {
+            global::WeldeLin.WeldeLin.Get().iniData(true);
+            GarvotorHaltung pipe = Pipe(Manhole("K1", 0, 100), Manhole("K2", 50, 100));
+            pipe._PipeAxis.VertexList.Add(new pipeKink { X = 15, Y = 10, Z = 100 });
+            pipe._PipeAxis.VertexList.Add(new pipeKink { X = 35, Y = 10, Z = 100 });
+            Assert.True(pipe.CreatePipeGeom());
+            pipe.reCalcStationOfKinks();
+            GeometrieManager.GeoTool geo = GeometrieManager.GeoTool.Get();
+            double along = geo.CoordDistance2D(pipe.Haltungsanfang.X, pipe.Haltungsanfang.Y, 15, 10) + 20
+                + geo.CoordDistance2D(35, 10, pipe.Haltungsende.X, pipe.Haltungsende.Y);
+            Assert.Equal(along, pipe.rohrLaenge3D(0, along), 3);
         }
 
         /// <summary>
@@ -320,6 +455,28 @@ namespace Program.Tests
             tool.ApplyChanges(objects, solsaBex.BillingCriteriaExtensions.BillingCriteriaType.Kostentraeger);
             Assert.Equal(id, pipe.KostentraegerID);
             Assert.NotEqual(id, pipe.Manhole1.KostentraegerID);
+        }
+
+        /// <summary>
+        /// A quantity type switched off in the quantity filter is not taken off; the others
+        /// still are.
+        /// </summary>
+        [Fact]
+        public void QuantityFilter_SwitchedOffType_NotTakenOff()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            clsQuantityFilterTool.iniQuantityTypelist();
+            try
+            {
+                clsQuantityFilterTool.getQuantityTypeList().OfType<standardExportTypeQT>().Single(t => t.myType == QtoTypes.Aushub).isExport = false;
+                Assert.False(net.IsQuantityTakeOff("01.02.0010", QtoTypes.Aushub, Guid.Empty));
+                Assert.True(net.IsQuantityTakeOff("01.02.0010", QtoTypes.Rohr, Guid.Empty));
+            }
+            finally
+            {
+                clsQuantityFilterTool.iniQuantityTypelist();
+            }
         }
 
         /// <summary>
