@@ -266,6 +266,30 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// A house connection whose costs split at its very end is public all along: its whole
+        /// 3D length is public and none is private.
+        /// </summary>
+        [Fact]
+        public void HouseConnection_SplitAtEnd_AllLengthPublic()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            GarvotorHaltung pipe = Pipe(Manhole("E1", 0, 100), Manhole("E2", 50, 99.5));
+            GarvotorHausanschluss conn = net.getNextNewConnector();
+            conn.Haltung = pipe;
+            GeometrieManager.GeoPoint at = pipe.GetCoordByStation(10);
+            conn.PipeAxis3D.addOrUpdateConnectorPoint(new GeometrieManager.GeoPoint3D(at.X, at.Y, 99.9), 102);
+            conn.Station = 10;
+            conn.PipeAxis3D.addOrUpdateEndPoint(new GeometrieManager.GeoPoint3D(at.X, at.Y + 5, 100.5), 102, 100.5, 0, vertexType.elevation);
+            net.AddConnector(conn, false);
+            conn.KostentraegerStation = 5;
+            conn.CalculateQuantities();
+            // 5 m off the pipe and 0.6 m up.
+            Assert.Equal(Math.Sqrt(5 * 5 + 0.6 * 0.6), conn.Length3DPublic, 3);
+            Assert.Equal(0, conn.Length3DPrivat, 3);
+        }
+
+        /// <summary>
         /// A manhole's depth runs from its cover down to its own outflow: the start of the pipe
         /// that leaves it, not that pipe's lower end at the next manhole.
         /// </summary>
