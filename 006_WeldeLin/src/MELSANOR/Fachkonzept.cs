@@ -537,8 +537,9 @@ namespace MELSANOR
                 foreach (string movedName in movedFiles)
                 {
                     // A backup that the final clean-up had already deleted is not there to restore.
-                    if (File.Exists(configPath + @"\" + movedName.Replace(".xml", "") + usedExtension + ".xml"))
-                        File.Move(configPath + @"\" + movedName.Replace(".xml", "") + usedExtension + ".xml", configPath + @"\" + movedName);
+                    string backupPath = configPath + @"\" + movedName.Replace(".xml", "") + usedExtension + ".xml";
+                    if (File.Exists(backupPath))
+                        File.Move(backupPath, configPath + @"\" + movedName);
                 }
 
                 this.saveProcess = false;
