@@ -1380,6 +1380,7 @@ namespace WeldeLin
                 // Soil rows come from manholes (bare number) and pipes (combined key). The manhole
                 // cache is tried first, then the pipe cache.
                 keyValue = ds.Tables["Schichten"].Rows[rowInx]["Nummer"].ToString().Split(',')[0];
+                string pipeKey = getPipeKey(keyValue);
 
                 for (int columnInx = 2; columnInx < ds.Tables["Schichten"].Columns.Count; columnInx++)
                 {
@@ -1400,9 +1401,9 @@ namespace WeldeLin
                         {
                             cacheManholeDict[keyValue].SetIndividualOZByType(keyValue, typ, bausteil, colValue);
                         }
-                        else if (cachePipeDict.ContainsKey(getPipeKey(keyValue)))
+                        else if (cachePipeDict.ContainsKey(pipeKey))
                         {
-                            cachePipeDict[getPipeKey(keyValue)].SetIndividualOZByType(getPipeKey(keyValue), typ, bausteil, colValue);
+                            cachePipeDict[pipeKey].SetIndividualOZByType(pipeKey, typ, bausteil, colValue);
                         }
                     }
                 }
