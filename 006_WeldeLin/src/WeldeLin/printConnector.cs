@@ -302,17 +302,14 @@ namespace WeldeLin
                 }
             }
             string text = "";
-            if (this.withResult)
+            if (!p3d.IsHelpValue)
             {
-                if (!p3d.IsHelpValue)
+                if (this.withResult)
                 {
                     text = WeldeLin.F(p3d.Result) + " [ " + p3d.Unit.ToString() + " ]";
                     this.page.AddRightMM(this.rxTabPrice, this.rY, new RepString(this.fp, text));
-                    zSum = zSum + p3d.Result;
                 }
-            }
-            else if (this.withPrices && !p3d.IsHelpValue)
-            {
+                // Summed whatever is shown; the subtotal is only printed with results or prices.
                 zSum = zSum + p3d.Result;
             }
             // Written on the same row as the result, so rY only moves after both.
