@@ -296,6 +296,24 @@ namespace WeldeLin
         }
 
         /// <summary>
+        /// Creates the connectors collected for the current pipe on it and empties the collection.
+        /// Every connector gets the end station last read as its measured length. Without a pipe
+        /// nothing is created.
+        /// </summary>
+        private static void createCollectedConnectors(System.Collections.Generic.List<GarvotorHausanschlussIsybauImport> hausNummeren, GarvotorHaltung curPipe, double vertexPosEnd, bool isReduction, ref int newConnCounter)
+        {
+            if (curPipe != null)
+            {
+                foreach (GarvotorHausanschlussIsybauImport con in hausNummeren)
+                {
+                    con.lengthMeasured = vertexPosEnd;
+                    curPipe.createConnectorSnag(con, isReduction, ref newConnCounter);
+                }
+            }
+            hausNummeren.Clear();
+        }
+
+        /// <summary>
         /// Import connectors from a ISYBAU file (snag)
         /// </summary>
         /// <param name="fileName">path to KNA file</param>
@@ -337,17 +355,7 @@ namespace WeldeLin
                     // are never collected.
                     if (text.Substring(0, 4) == "kh01")
                     {
-                        foreach (GarvotorHausanschlussIsybauImport con in hausNummeren)
-                        {
-                            if (curPipe != null)
-                            {
-                                // Every connector gets the end station last read as its measured
-                                // length.
-                                con.lengthMeasured = vertexPosEnd;
-                                curPipe.createConnectorSnag(con, isReduction, ref newConnCounter);
-                            }
-                        }
-                        hausNummeren.Clear();
+                        createCollectedConnectors(hausNummeren, curPipe, vertexPosEnd, isReduction, ref newConnCounter);
 
                         nodeUp = text.Substring(14, 10).Trim();
                         nodeLow = text.Substring(24, 10).Trim();
@@ -469,15 +477,7 @@ namespace WeldeLin
                     
                 }
             }
-            foreach (GarvotorHausanschlussIsybauImport con in hausNummeren)
-            {
-                if (curPipe != null)
-                {
-                    con.lengthMeasured = vertexPosEnd;
-                    curPipe.createConnectorSnag(con, isReduction, ref newConnCounter);
-                }
-            }
-            hausNummeren.Clear();
+            createCollectedConnectors(hausNummeren, curPipe, vertexPosEnd, isReduction, ref newConnCounter);
             fileReader.Close();
             fileReader.Dispose();
         }
@@ -512,15 +512,7 @@ namespace WeldeLin
                 {
                     if (text.Substring(0, 4) == "kh01")
                     {
-                        foreach (GarvotorHausanschlussIsybauImport con in hausNummeren)
-                        {
-                            if (curPipe != null)
-                            {
-                                con.lengthMeasured = vertexPosEnd;
-                                bool erg = curPipe.createConnectorSnag(con, isReduction, ref newConnCounter);
-                            }
-                        }
-                        hausNummeren.Clear();
+                        createCollectedConnectors(hausNummeren, curPipe, vertexPosEnd, isReduction, ref newConnCounter);
 
                         nodeUp = text.Substring(14, 10).Trim();
                         nodeLow = text.Substring(24, 10).Trim();
@@ -603,15 +595,7 @@ namespace WeldeLin
                     }
                 }
             }
-            foreach (GarvotorHausanschlussIsybauImport con in hausNummeren)
-            {
-                if (curPipe != null)
-                {
-                    con.lengthMeasured = vertexPosEnd;
-                    bool erg = curPipe.createConnectorSnag(con, isReduction, ref newConnCounter);
-                }
-            }
-            hausNummeren.Clear();
+            createCollectedConnectors(hausNummeren, curPipe, vertexPosEnd, isReduction, ref newConnCounter);
             fileReader.Close();
             fileReader.Dispose();
         }
