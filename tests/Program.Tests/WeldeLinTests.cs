@@ -78,6 +78,22 @@ namespace Program.Tests
             return pipe;
         }
 
+        /// <summary>
+        /// A house connection added to the net at the pipe's station 10: from 99.9 at the pipe to
+        /// 100.5 at its end 5 m off the pipe.
+        /// </summary>
+        internal static GarvotorHausanschluss Connector(GarvotorHaltung pipe)
+        {
+            GarvotorHausanschluss conn = global::WeldeLin.WeldeLin.Get().getNextNewConnector();
+            conn.Haltung = pipe;
+            GeometrieManager.GeoPoint at = pipe.GetCoordByStation(10);
+            conn.PipeAxis3D.addOrUpdateConnectorPoint(new GeometrieManager.GeoPoint3D(at.X, at.Y, 99.9), 102);
+            conn.Station = 10;
+            conn.PipeAxis3D.addOrUpdateEndPoint(new GeometrieManager.GeoPoint3D(at.X, at.Y + 5, 100.5), 102, 100.5, 0, vertexType.elevation);
+            global::WeldeLin.WeldeLin.Get().AddConnector(conn, false);
+            return conn;
+        }
+
         /// <summary>An installation whose configuration folder holds the list template.</summary>
         private Installation ListTemplate()
         {
@@ -204,13 +220,7 @@ namespace Program.Tests
             global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
             net.iniData(true);
             GarvotorHaltung pipe = Pipe(Manhole("H1", 0, 100), Manhole("H2", 50, 99.5));
-            GarvotorHausanschluss conn = net.getNextNewConnector();
-            conn.Haltung = pipe;
-            GeometrieManager.GeoPoint at = pipe.GetCoordByStation(10);
-            conn.PipeAxis3D.addOrUpdateConnectorPoint(new GeometrieManager.GeoPoint3D(at.X, at.Y, 99.9), 102);
-            conn.Station = 10;
-            conn.PipeAxis3D.addOrUpdateEndPoint(new GeometrieManager.GeoPoint3D(at.X, at.Y + 5, 100.5), 102, 100.5, 0, vertexType.elevation);
-            net.AddConnector(conn, false);
+            GarvotorHausanschluss conn = Connector(pipe);
             Assert.Same(conn, net.dictConnectors["1000"]);
             Assert.Equal(10 + pipe.Haltungsanfang.X, conn.ConnectingPoint.X, 3);
             conn.CalculateQuantities();
@@ -253,13 +263,7 @@ namespace Program.Tests
             global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
             net.iniData(true);
             GarvotorHaltung pipe = Pipe(Manhole("V1", 0, 100), Manhole("V2", 50, 99.5));
-            GarvotorHausanschluss conn = net.getNextNewConnector();
-            conn.Haltung = pipe;
-            GeometrieManager.GeoPoint at = pipe.GetCoordByStation(10);
-            conn.PipeAxis3D.addOrUpdateConnectorPoint(new GeometrieManager.GeoPoint3D(at.X, at.Y, 99.9), 102);
-            conn.Station = 10;
-            conn.PipeAxis3D.addOrUpdateEndPoint(new GeometrieManager.GeoPoint3D(at.X, at.Y + 5, 100.5), 102, 100.5, 0, vertexType.elevation);
-            net.AddConnector(conn, false);
+            GarvotorHausanschluss conn = Connector(pipe);
             conn.GrabenverlaengerungAnfFormel = "0.5";
             conn.CalculateQuantities();
             Assert.Equal(0.5, conn.GrabenverlaengerungAnfang, 3);
@@ -275,13 +279,7 @@ namespace Program.Tests
             global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
             net.iniData(true);
             GarvotorHaltung pipe = Pipe(Manhole("E1", 0, 100), Manhole("E2", 50, 99.5));
-            GarvotorHausanschluss conn = net.getNextNewConnector();
-            conn.Haltung = pipe;
-            GeometrieManager.GeoPoint at = pipe.GetCoordByStation(10);
-            conn.PipeAxis3D.addOrUpdateConnectorPoint(new GeometrieManager.GeoPoint3D(at.X, at.Y, 99.9), 102);
-            conn.Station = 10;
-            conn.PipeAxis3D.addOrUpdateEndPoint(new GeometrieManager.GeoPoint3D(at.X, at.Y + 5, 100.5), 102, 100.5, 0, vertexType.elevation);
-            net.AddConnector(conn, false);
+            GarvotorHausanschluss conn = Connector(pipe);
             conn.KostentraegerStation = 5;
             conn.CalculateQuantities();
             // 5 m off the pipe and 0.6 m up.
