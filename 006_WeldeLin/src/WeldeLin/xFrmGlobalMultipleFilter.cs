@@ -84,11 +84,10 @@ namespace WeldeLin
             string material = this.textEditMat.Text;
             double durchmesser = 0;
             string bezeichnung = this.textEditDescr.Text;
-            // SelectedIndex is cast straight to entwTypeList, so the item positions in this combo
-            // must line up with the enum's numeric values. fillComboBoxes leaves out
-            // entwTypeList.vonSchacht when filling it, so changes to the enum or the fill order
-            // change which type gets filtered.
-            entwTypeList entwaesserungsTyp = (entwTypeList)this.comboBoxEditEntwaesserungsart.SelectedIndex;
+            // The combo items are the entwTypeList values themselves, so SelectedItem is read
+            // directly. fillComboBoxes leaves out entwTypeList.vonSchacht when filling it, so item
+            // positions do not line up with the enum's numeric values.
+            entwTypeList entwaesserungsTyp = (entwTypeList)this.comboBoxEditEntwaesserungsart.SelectedItem;
             bool isFromTiefe = false;
             double vonTiefe = 0;
             bool isToTiefe= false;
