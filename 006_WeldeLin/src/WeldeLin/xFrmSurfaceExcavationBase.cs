@@ -227,9 +227,9 @@ namespace WeldeLin
 
         /// <summary>
         /// Reports the first overlapping section. other1 is set when tempPavement's start lies
-        /// inside a section, other2 when its end does; at most one of them is non-null. Equals
-        /// skips tempPavement itself, so an edited section already in the list isn't compared with
-        /// itself.
+        /// inside a section, other2 when its end does or it covers a section; at most one of them
+        /// is non-null. Equals skips tempPavement itself, so an edited section already in the list
+        /// isn't compared with itself.
         /// </summary>
         protected bool IsOverlapping(solsaBex.garvotor_interface_oberbauten3D_sewerPavement tempPavement, out solsaBex.garvotor_interface_oberbauten3D_sewerPavement other1, out solsaBex.garvotor_interface_oberbauten3D_sewerPavement other2)
         {
@@ -263,7 +263,8 @@ namespace WeldeLin
                     // false), while 10.5 is caught.
                     if (tempPavement.GetEndStationValue() > pavement.GetStartStationValue() + 0.0001)
                     {
-                        if (tempPavement.GetEndStationValue() < pavement.GetEndStationValue() + 0.0001)
+                        if (tempPavement.GetEndStationValue() < pavement.GetEndStationValue() + 0.0001
+                            || tempPavement.GetStartStationValue() < pavement.GetStartStationValue())
                         {
                             other2 = pavement;
                             return true;
