@@ -323,10 +323,11 @@ namespace braleVex.weldelinModule.Functions.devExpress
             {
                 clsSewerEndPointHeightCalculation._Instance.LType = levelType.bottom;
             }
-            clsSewerEndPointHeightCalculation._Instance.Gelaendehoehe = Convert.ToDouble(buttonEditGelaende.Text);
-            clsSewerEndPointHeightCalculation._Instance.Sohlhoehe = Convert.ToDouble(buttonEditAbsolute.Text);
-            clsSewerEndPointHeightCalculation._Instance.Tiefe = Convert.ToDouble(buttonEditDepth.Text);
-            clsSewerEndPointHeightCalculation._Instance.Gefaelle = Convert.ToDouble(textEditSlope.Text);
+            double v;
+            if (garvotorFormat.TryParse(buttonEditGelaende.Text, out v)) clsSewerEndPointHeightCalculation._Instance.Gelaendehoehe = v;
+            if (garvotorFormat.TryParse(buttonEditAbsolute.Text, out v)) clsSewerEndPointHeightCalculation._Instance.Sohlhoehe = v;
+            if (garvotorFormat.TryParse(buttonEditDepth.Text, out v)) clsSewerEndPointHeightCalculation._Instance.Tiefe = v;
+            if (garvotorFormat.TryParse(textEditSlope.Text, out v)) clsSewerEndPointHeightCalculation._Instance.Gefaelle = v;
 
             if (checkEditBerechnungstypEingabe.Checked == true)
             {
