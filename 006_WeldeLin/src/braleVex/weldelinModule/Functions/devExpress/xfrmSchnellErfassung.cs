@@ -843,7 +843,7 @@ namespace braleVex.weldelinModule.Functions.devExpress {
                 }
             }
 
-            // Cleared again by buttonClose_Click.
+            // Cleared again when the form closes, however it is closed.
             garvotor.isDragging = true;
             this.comboBoxType.SelectedIndex = 0;
             if (garvotor.ModuleOptions.IsAutomaticManholeFall == WeldeLin.WeldeLin.garvotor_Decision.ja) {
@@ -918,6 +918,7 @@ namespace braleVex.weldelinModule.Functions.devExpress {
         }
 
         private void xFrmSchnellErfassung_FormClosed(object sender, FormClosedEventArgs e) {
+            WeldeLin.WeldeLin.Get().isDragging = false;
             localInstance = null;
         }
 
