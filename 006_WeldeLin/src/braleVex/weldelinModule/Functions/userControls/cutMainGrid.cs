@@ -74,10 +74,12 @@ namespace braleVex.weldelinModule.Functions.userControls
 
         /// <summary>
         /// Makes the first selected road opening the current one and highlights it. This reads
-        /// element [0] of the selection without checking whether anything is selected.
+        /// element [0] of the selection and does nothing when nothing is selected.
         /// </summary>
         private void showSelectedConnector()
         {
+            if (gridView1.GetSelectedRows().Length == 0)
+                return;
             kanalUserInterface._Instance.ActCut = WeldeLin.WeldeLin.Get().listeAufbrueche[gridView1.GetDataSourceRowIndex(gridView1.GetSelectedRows()[0])];
 
             // Drawing happens only when the list entry is not null.
