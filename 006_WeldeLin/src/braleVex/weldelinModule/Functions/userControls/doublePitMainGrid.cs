@@ -95,6 +95,8 @@ namespace braleVex.weldelinModule.Functions.userControls
         /// </summary>
         public override void handleRowClick()
         {
+            if (gridView1.GetSelectedRows().Length == 0)
+                return;
             kanalUserInterface._Instance.SelectedPit = _DoublePits[gridView1.GetDataSourceRowIndex(gridView1.GetSelectedRows()[0])];
         }
 
