@@ -85,8 +85,8 @@ namespace braleVex.weldelinModule.Functions.userControls
         }
 
         /// <summary>
-        /// Unlike the other panels, this uses the list index from PipeListe.IndexOf as the row
-        /// handle. That only matches while the grid is neither sorted nor filtered.
+        /// The list index from PipeListe.IndexOf is converted to the grid's row handle, so it
+        /// stays correct while the grid is sorted or filtered.
         /// </summary>
         public void SetCurrentPipe(GarvotorHaltung p)
         {
@@ -98,10 +98,11 @@ namespace braleVex.weldelinModule.Functions.userControls
                 if (p != null)
                 {
                     // IndexOf returns -1 for a pipe that is not in PipeListe, and -1 is then
-                    // passed on as the row handle.
+                    // passed on to the row handle lookup.
                     int index = WeldeLin.WeldeLin.Get().PipeListe.IndexOf(p);
-                    this.gridView1.FocusedRowHandle = index;
-                    this.gridView1.SelectRow(index);
+                    int rowHandle = this.gridView1.GetRowHandle(index);
+                    this.gridView1.FocusedRowHandle = rowHandle;
+                    this.gridView1.SelectRow(rowHandle);
                     this.gridView1.Focus();
                 }
             }
