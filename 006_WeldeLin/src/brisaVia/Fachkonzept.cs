@@ -505,7 +505,7 @@ namespace brisaVia
 
             // The default "<Keine>" fails validation, so such pipes stay ungrouped.
             var result = IsGroupNameValid(groupName, true);
-            if (result.Valid)
+            if (result.Valid || SupplyPipes._Instance.DictOfGroups.ContainsKey(groupName))
             {
                 var group = GetOrCreateGroup(groupName);
                 SupplyPipes._Instance.MovePipeToGroup(groupName, newPipe);
