@@ -896,6 +896,9 @@ namespace brisaVia
       installationPart.myAbstand = this.myAbstand;
       installationPart._isVisible = this._isVisible;
       installationPart.rotation = this.rotation;
+      installationPart.soilElevation = this.soilElevation;
+      installationPart._kostentraegerID = this._kostentraegerID;
+      installationPart._ortID = this._ortID;
       // Station and position container are copied for the given pipe. The symbol reference is
       // shared, not copied, so both parts point at the same symbol object until one is recreated.
       installationPart.myStation = (SupplyPipe.Station) this.myStation.CreateCopy((CommonDataNamedLine) parentPipe);
@@ -1377,10 +1380,10 @@ namespace brisaVia
         get
         {
           // A NaN elevation means none was imported, so the value shown comes from the 3D body.
-          // my3DParts must exist then.
+          // Without a 3D body, NaN is shown.
           if (!double.IsNaN(this.soilElevation))
             return this.soilElevation;
-          return this.internalObject.my3DParts.SoilElevation;
+          return this.internalObject.my3DParts?.SoilElevation ?? double.NaN;
         }
         set
         {
