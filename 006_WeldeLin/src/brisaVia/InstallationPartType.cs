@@ -135,10 +135,10 @@ namespace brisaVia
             // ID is not written, so it is not restored by this method.
             cb.HandleVersion(1);
 
-            string myAusbauStatusID = cb.AddString(myGuiD);
-            string myAusbauStatusName = cb.AddString(myName);
-            string mySymbolCatalog = cb.AddString(this.mySymbolCatalog);
-            string mySymbol = cb.AddString(this.mySymbol);
+            myGuiD = cb.AddString(myGuiD);
+            myName = cb.AddString(myName);
+            this.mySymbolCatalog = cb.AddString(this.mySymbolCatalog);
+            this.mySymbol = cb.AddString(this.mySymbol);
             cb.AddGenericObjectList(this.listOfPositions);
         }
 
