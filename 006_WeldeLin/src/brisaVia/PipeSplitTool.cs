@@ -90,21 +90,24 @@ namespace brisaVia
 
             // When both neighbouring kinks are culverts, an extra vertex is added at the split
             // station. Its height comes from interpolating over the widened range indexa-1 to
-            // indexe+1, so indexa must be at least 1 and indexe must be at most Count-2.
+            // indexe+1, with both ends kept inside the vertex list (a split in the first or last
+            // segment, or on a pipe of two kinks).
             if (((pipeKink)selectedLine.VertexList[indexa])._IsCulvert == true)
             {
                 if (((pipeKink)selectedLine.VertexList[indexe])._IsCulvert == true)
                 {
                     baseModuleLineInterpolationTool pipeInterpol = new baseModuleLineInterpolationTool(axisDef, selectedLine);
                     GeoPoint3D splitPoint = new GeoPoint3D();
-                    double soilHeight = pipeInterpol.GetInterpolatedHeight(selectedLine, splitStation, indexa - 1, indexe + 1);
+                    int lowIndex = indexa > 0 ? indexa - 1 : 0;
+                    int highIndex = indexe < selectedLine.VertexList.Count - 1 ? indexe + 1 : indexe;
+                    double soilHeight = pipeInterpol.GetInterpolatedHeight(selectedLine, splitStation, lowIndex, highIndex);
                     // The result is ignored. If no point is found, splitPoint stays at its
                     // default.
                     bool result = axisDef.GetPoint3D(splitStation, 0.0, soilHeight, ref splitPoint);
 
                     CommonDataLineVertex newVertex = partLine.AddNewPoint(splitPoint);
                     insertPointList.Add(newVertex);
-                    updateVertex(newVertex, splitStation, indexa - 1, indexe + 1);
+                    updateVertex(newVertex, splitStation, lowIndex, highIndex);
                 }
             }
 
