@@ -176,8 +176,9 @@ namespace brisaVia
                 _endStation = (Station)this._endStation?.CreateCopy(parentPipe),
             };
 
-            // LoadPosData appends the index suffix to _oz again; an OZ that already carries the
-            // suffix gets it a second time.
+            // An OZ that already carries the index suffix does not resolve in the catalogue (an
+            // index level's OZ is the position's OZ, a dot and one character), so LoadPosData
+            // leaves it as it is.
             returnVal.LoadPosData();
 
             return returnVal;
@@ -304,12 +305,12 @@ namespace brisaVia
             da11SupplyBase mgZeile = new da11SupplyBase();
             mgZeile.ParentPipe = supplyObj.GetParentPipe();
 
-            // Assumes the OZ resolves in the catalogue; a null level here throws.
+            // If the OZ does not resolve in the catalogue, the stored unit and short text are used.
             PositionStufe hv = Leistungsverzeichnis.Instance.GetStufe(_oz);
 
             mgZeile.position.oz = _oz;
-            mgZeile.position.unit = hv.Einheit.ToString();
-            mgZeile.position.ShortText = hv.Kurztext;
+            mgZeile.position.unit = hv?.Einheit.ToString() ?? _unit;
+            mgZeile.position.ShortText = hv?.Kurztext ?? _kurzText;
 
             if (this._formulaText != "")
             {
@@ -321,7 +322,7 @@ namespace brisaVia
 
                 // For tonnes the specific weight is appended so the line becomes a mass; if it is
                 // below 0.001 the user is asked to enter it first.
-                if (mgZeile.position.unit == "Tonnen")
+                if (mgZeile.position.unit == "Tonnen" && hv != null)
                 {
                     if (hv.SpezifischesGewicht < 0.001)
                     {
@@ -381,8 +382,8 @@ namespace brisaVia
 
         /// <summary>
         /// True if this formula names otherFormula's OZ directly, or names a position whose formula
-        /// in turn names it. There is no cycle guard, so formulas that refer to each other in a
-        /// circle recurse without end.
+        /// in turn names it. Each step leaves the position it descends into out of the list, so
+        /// formulas that refer to each other in a circle still terminate.
         /// </summary>
         public bool Contains(IPositionFormula otherFormula, List<IPositionFormula> referenceFormulaList)
         {
@@ -394,7 +395,7 @@ namespace brisaVia
             {
                 if (this._formulaText.Contains(
                     UserFormulaManager.GetPositionPropertyName(formula.OZ)))
-                    return formula.Contains(otherFormula, referenceFormulaList);
+                    return formula.Contains(otherFormula, referenceFormulaList.Where(f => f != formula).ToList());
 
                 return false;
             });
