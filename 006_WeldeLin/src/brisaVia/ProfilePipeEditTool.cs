@@ -276,7 +276,7 @@ namespace brisaVia
     {
       // Vertices mit der Geländehöhe als Z erzeugen, die Zuordnung zum Knick bleibt erhalten
       IEnumerable<(pipeKink Kink, CommonDataLineVertex Vertex)> soilPairs = originalVertices.OfType<pipeKink>()
-        .Select(v => (Kink: v, Vertex: new CommonDataLineVertex { X = v.X, Y = v.Y, Z = v._SoilElevation, ConstructionType = v.ConstructionType }));
+        .Select(v => (Kink: v, Vertex: new CommonDataLineVertex { X = v.X, Y = v.Y, Z = v._SoilElevation, ConstructionType = v.ConstructionType })).ToList();
 
       // The soil vertices are new objects, so the pairing with their kinks is kept to map the
       // simplified result back to the original kinks.
