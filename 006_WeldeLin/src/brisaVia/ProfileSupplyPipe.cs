@@ -205,8 +205,8 @@ namespace brisaVia {
                         currentCulvert.CulvertStartStation = nextStation;
                     } else {
                         // currentCulvert was set when the opening flag was seen. A closing flag
-                        // with no prior opening would leave it null here.
-                        if (station.IsCulvert) {
+                        // with no prior opening leaves it null, and then no culvert is recorded.
+                        if (station.IsCulvert && currentCulvert != null) {
                             currentCulvert.CulvertEndStation = station;
                             currentCulvert.EndStation = nextStation;
                             currentCulvert.SetParentProfilePipe(this);
