@@ -462,11 +462,9 @@ namespace brisaVia
 
                 for (int k = 1; k < pipeSection.Length - 1; k++)
                 {
-                    // The old pipe height is written into _SoilElevation before Z is replaced, so
-                    // with interpolateHeightDifference the new Z is that old height minus the
-                    // interpolated depth, and the soil value read from the end vertices is not the
-                    // one used here.
-                    pipeSection[k]._SoilElevation = pipeSection[k].Z;
+                    // The soil elevation of an inner kink is kept, so with
+                    // interpolateHeightDifference the new Z is that soil elevation minus the
+                    // interpolated depth.
                     double value = baseModuleLineInterpolationTool.GetInterpolatedValue(h1, h2, pipeSection[k]._Station.StationValue, pipeSection.First()._Station.StationValue, pipeSection.Last()._Station.StationValue);
                     pipeSection[k].Z = interpolateHeightDifference ? pipeSection[k]._SoilElevation - value : value;
                 }
