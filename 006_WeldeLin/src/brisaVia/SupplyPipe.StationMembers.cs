@@ -15,6 +15,7 @@ using Newtonsoft.Json.Schema;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using System.Xml.Linq;
@@ -358,14 +359,13 @@ namespace brisaVia
                 string wholeNumberString = "";
                 string decimalString = "";
 
-                // Splitting on "." relies on the current culture's decimal separator. Under a
-                // culture that uses ",", the index is -1 and the else branch runs on the full
-                // string.
-                pointIndex = stationValue.ToString().IndexOf(".");
+                // The value is formatted with the invariant culture, so the decimal separator is
+                // always ".", whatever the current culture.
+                pointIndex = stationValue.ToString(CultureInfo.InvariantCulture).IndexOf(".");
                 if (pointIndex != -1)
                 {
-                    wholeNumberString = stationValue.ToString().Substring(0, pointIndex);
-                    decimalString = stationValue.ToString().Substring(pointIndex + 1);
+                    wholeNumberString = stationValue.ToString(CultureInfo.InvariantCulture).Substring(0, pointIndex);
+                    decimalString = stationValue.ToString(CultureInfo.InvariantCulture).Substring(pointIndex + 1);
 
                     if (decimalString.Length > 3)
                     {
@@ -378,7 +378,7 @@ namespace brisaVia
                 }
                 else
                 {
-                    wholeNumberString = stationValue.ToString();
+                    wholeNumberString = stationValue.ToString(CultureInfo.InvariantCulture);
                     decimalString = "000";
 
                     stringValue = getFormatStationValue(wholeNumberString, decimalString);
