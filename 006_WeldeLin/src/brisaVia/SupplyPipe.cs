@@ -134,13 +134,13 @@ namespace brisaVia
         public override void Transform(transformationDefinitionBase transformation)
         {
             base.Transform(transformation);
-            // Only visible parts and pits are transformed here, while TransformProject below moves
-            // all of them.
-            foreach (InstallationPart part in DictOfInstallationParts.Values.Where(ip => ip.IsVisible))
+            // All parts and pits are transformed here, hidden ones included, as in
+            // TransformProject below.
+            foreach (InstallationPart part in DictOfInstallationParts.Values)
             {
                 part.Transform(transformation);
             }
-            foreach (accessPit pit in PitContainer.PitList.Where(p => p.IsVisible))
+            foreach (accessPit pit in PitContainer.PitList)
             {
                 pit.Transform(transformation);
             }
