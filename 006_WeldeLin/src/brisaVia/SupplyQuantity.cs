@@ -366,16 +366,24 @@ namespace brisaVia
                         otherStationEnd = other.endStation;
                     }
 
-                    // Start and end are tested separately, not as a pair. A quantity with equal
+                    // Start is compared first and end only breaks ties. A quantity with equal
                     // start and a larger end sorts later, but an earlier start always sorts first
                     // even if its end is larger.
                     if (thisStationStart < otherStationStart)
                     {
                         compareResultParts = -1;
                     }
+                    else if (thisStationStart > otherStationStart)
+                    {
+                        compareResultParts = 1;
+                    }
                     else if (thisStationEnd > otherStationEnd)
                     {
                         compareResultParts = 1;
+                    }
+                    else if (thisStationEnd < otherStationEnd)
+                    {
+                        compareResultParts = -1;
                     }
                 }
             }
