@@ -551,6 +551,7 @@ namespace brisaVia
                 {
                     foreach (var actLayer in actOberau.IF_GetSchichten())
                     {
+                        mainQuantity = null;
                         //Volumen
                         foreach (garvotor_interface_oberbauten3D_Position actPos in actLayer.IF_GetPositionlistVolumen().IF_GetPositionList())
                         {
