@@ -275,12 +275,14 @@ namespace brisaVia
                actRange.Range.end = end;            
             }
 
+            // Rebinding the range list selects its first entry and so resets actRange.
+            multiPitRangeDef editedRange = actRange;
             refrehsDataSourceRanges();
             refreshDataSourceLinks();
-            // After a change, the last range in the list becomes active; when the list is empty
-            // the previous actRange is kept.
-            actRange = mainPipe.RangeListContainer.mehrspartenListe.Any() ?
-                    mainPipe.RangeListContainer.mehrspartenListe.Last() : actRange;
+            // After adding a range, the last range in the list becomes active; when editing, or
+            // when the list is empty, the previous actRange is kept.
+            actRange = stationModeNew && mainPipe.RangeListContainer.mehrspartenListe.Any() ?
+                    mainPipe.RangeListContainer.mehrspartenListe.Last() : editedRange;
             // Depth is reapplied because a new or changed range may not carry the main pipe's
             // depth yet.
             actRange.Pit.setDepthByElevations(mainPipe.standardTiefe + mainPipe.AuflagerDicke);
@@ -343,7 +345,7 @@ namespace brisaVia
                 garvotorMessageBox.ShowMessage("Abstand der Leitung von der Hauptleitung im Grundriss ist fehlerhaft!", GlobalStrings.Error, null);
                 return false;
             }
-            if (!double.TryParse(tBDistVert.Text, out distY))
+            if (!string.IsNullOrWhiteSpace(tBDistVert.Text) && !double.TryParse(tBDistVert.Text, out distY))
             {
                 garvotorMessageBox.ShowMessage("Abstand der Leitung von der Hauptleitung im Aufriss ist fehlerhaft!", GlobalStrings.Error, null);
                 return false;
