@@ -358,10 +358,10 @@ namespace brisaVia
             widthPair widthPairResult = new widthPair();
             if (!this.relationsActual) calcRelations();
 
-            if (this.mainPipe != null)
+            if (this.MainPipe != null)
             {
-                widthPairResult.leftWidth = this.mainPipe._GrabenbreiteM / 2;
-                widthPairResult.rightWidth = this.mainPipe._GrabenbreiteM / 2;
+                widthPairResult.leftWidth = this.MainPipe._GrabenbreiteM / 2;
+                widthPairResult.rightWidth = this.MainPipe._GrabenbreiteM / 2;
             }
 
             foreach (pipeLink pL in linkList)
@@ -383,7 +383,7 @@ namespace brisaVia
         {
             foreach (pipeLink pL in linkList)
             {
-                if (pL.NeighbourPipe.Equals(mainPipe))
+                if (pL.NeighbourPipe.Equals(MainPipe))
                 {
                     pL.xRel = pL.xOffset;
                     pL.yRel = pL.DistVertikal;
