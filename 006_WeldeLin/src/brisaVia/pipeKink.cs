@@ -104,9 +104,8 @@ namespace brisaVia
                 this.soilElevation = org.soilElevation;
                 this.isCulvert = org.isCulvert;
 
-                // This copies this object's own station, not org.station, so the station is not
-                // taken over from the original.
-                station = (SupplyPipe.Station)station.CreateCopy();
+                // This copies the station of the original, so the station is taken over from it.
+                station = (SupplyPipe.Station)org.station.CreateCopy();
             }
         }
 
@@ -194,16 +193,15 @@ namespace brisaVia
             double tmp = 0.0;
             if(cb.SerializationVersion == 3)
             {
-                // The string result is not assigned to name, so the name is not restored when
-                // reading.
-                string tmp1 = cb.AddString(name);
+                // The string result is assigned to name, so the name is restored when reading.
+                name = cb.AddString(name);
                 cb.AddDouble(ref soilElevation);
                 station = cb.AddObjectNullable<brisaVia.SupplyPipe.Station>(station);
                 cb.AddBool(ref isCulvert);
             }
             else if(cb.SerializationVersion == 2)
             {
-                string tmp1 = cb.AddString(name);
+                name = cb.AddString(name);
                 cb.AddDouble(ref soilElevation);
 
                 cb.AddDouble(ref tmp);
@@ -211,7 +209,7 @@ namespace brisaVia
             }
             else if(cb.SerializationVersion == 1)
             {
-                cb.AddString(name);
+                name = cb.AddString(name);
                 cb.AddDouble(ref soilElevation);
 
                 cb.AddDouble(ref tmp);
