@@ -29,7 +29,7 @@ namespace brisaVia
         private siteDef mySide = siteDef.rechts;
 
         /// <summary>
-        /// Starts at 2 and is not set from the callback's version.
+        /// Starts at 2 and is set from the callback's version when older data is read.
         /// </summary>
         private int serializationVersion = 2;
 
@@ -172,6 +172,7 @@ namespace brisaVia
             {
                 this.secPipeLink = new SupplyPipeLink(actualSecondPipe);
                 this.neigPipeLink = new SupplyPipeLink(actualNeigPipe);
+                this.serializationVersion = oldVersion;
             }
         }
 
