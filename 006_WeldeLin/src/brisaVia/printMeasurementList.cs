@@ -126,7 +126,7 @@ namespace brisaVia
 
                     // A branch change always starts a new page headed by the branch; within the
                     // same branch the group title only needs room for two title rows.
-                    if (sp.Branch != branch)
+                    if (sp.Branch != branch || page == null)
                     {
                         newPage(sp.Branch);
                     }
@@ -144,6 +144,7 @@ namespace brisaVia
 
                     page.AddMM(rX, rY, new Root.Reports.RepString(fp_Title, sp.GetQuantityName()));
                     rY += fp_Title.rLineFeedMM;
+                    strPos = "";
 
 
 
@@ -234,6 +235,10 @@ namespace brisaVia
 
             }
 
+            if (page == null)
+            {
+                return;
+            }
             rY += fp.rLineFeedMM;
             // The grand summary is printed once, after every group subtotal has been added to
             // mengenSumme.
