@@ -186,7 +186,7 @@ namespace brisaVia
                                 {
                                     if(lastIstHilfswert)
                                     {
-                                        if(lastPos == d11.position.oz)
+                                        if(lastPos == d11.position?.oz)
                                         {
                                             isHilfswert = true;
                                         }
@@ -194,14 +194,18 @@ namespace brisaVia
                                     lastIstHilfswert = false;
                                 }
 
-                                // cPrec and dPrec are only reset when the value list has more than
-                                // one entry, so an entry with a shorter list reuses the previous
-                                // entry's a/b values.
+                                // cPrec and dPrec are read from the value list when it has more
+                                // than one entry and cleared otherwise.
                                 if(d11.valueList.Count > 1)
                                 {
                                     int digits = callator.exportD11._Instance.intD11Precision;
                                     cPrec = GetFormatedValueListElementAt(d11, 1, digits);
                                     dPrec = GetFormatedValueListElementAt(d11, 2, digits);
+                                }
+                                else
+                                {
+                                    cPrec = "";
+                                    dPrec = "";
                                 }
 
                                 if (d11.position != null)
@@ -247,7 +251,7 @@ namespace brisaVia
                                         addSum(d11.position.oz, d11.position.unit, d11.position.ShortText, result);
                                     }
                                 }
-                                lastPos = d11.position.oz;
+                                lastPos = d11.position?.oz;
                             }
                             rY += fp.rLineFeedMM;
                         }
@@ -323,6 +327,10 @@ namespace brisaVia
 
             // Reserves 1.5 rows per total position before the heading; with 3 positions (int)(3 *
             // 1.5) = 4 rows plus 2 title rows must fit.
+            if (page == null)
+            {
+                newPage();
+            }
             isNewPageForBlock((int)(mengenSumme.Count * 1.5), 2);
             page.AddMM(rX, rY, new RepString(fp_Title, "Zusammenstellung gesamt "));
             rY += fp_Title.rLineFeedMM * 1.5;
