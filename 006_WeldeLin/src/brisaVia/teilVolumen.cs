@@ -44,7 +44,8 @@ namespace brisaVia {
                 }
                 // This adds to stationAreaList itself, so a later call finds two entries and skips
                 // the copy; the copy carries no holes.
-                stationAreaList.Add(new StationArea(stationAreaList[0].Area, stationOffset));
+                stationAreaList.Insert(stationOffset > stationAreaList[0].Station ? 1 : 0,
+                                       new StationArea(stationAreaList[0].Area, stationOffset));
             }
             foreach (StationArea item in stationAreaList) {
                 // The outer outline must come first in the list, followed by its holes.
