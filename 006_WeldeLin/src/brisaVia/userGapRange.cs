@@ -144,7 +144,7 @@ namespace brisaVia
                 }
                 serializationVersion = 2;
             }
-            // Unlike the block above, this dereferences parentPipe without a null check.
+            // The only caller, the owning pipe, passes itself, so parentPipe is set here.
             if(serializationVersion < 3)
             {
                 myParentPipeLink = new SupplyPipeLink(parentPipe.ID);
