@@ -220,6 +220,9 @@ namespace brisaVia
             else
             {
                 number = getNextNumber();
+                int nextInt;
+                while (!testName(number) && int.TryParse(number, out nextInt))
+                    number = (nextInt + 1).ToString();
             }
             // Stations closer than 0.01 to an existing point are refused, which the message calls
             // 1 cm.
