@@ -151,7 +151,7 @@ namespace telviRo
                         "Schachtbauteile bearbeiten", null);
                     // A manhole that is not in the list is replaced by the first one, and the
                     // message tells the user about the switch.
-                    _currentManhole = _manholes.First();
+                    SetCurrent(_manholes.First());
                 }
             }
 
@@ -597,6 +597,11 @@ namespace telviRo
             // isCreate suppresses list selection events while the part list is rebuilt.
             isCreate = true;
             GI.CancelCurrentFunction();
+            if (!isEdit)
+            {
+                savePartsForUndo();
+                enableEditControls();
+            }
             GARVOTOR_errorList._Instance.clearErrors();
             _currentManhole.refreshBauteilliste(false, true);
             RefreshControls();
@@ -638,7 +643,12 @@ namespace telviRo
 
             propertyGridControl_Parts.SelectedObject = null;
 
-            // Removes every part of the manhole. Nothing is written to the undo snapshot here.
+            if (!isEdit)
+            {
+                savePartsForUndo();
+            }
+
+            // Removes every part of the manhole.
             _currentManhole.ClearAllManholeParts();
 
             enableEditControls();
@@ -722,7 +732,8 @@ namespace telviRo
                 _currentShaft = shafts[currentShaftIndex - 1];
             }
             // Returns true only when the shaft actually changed. At either end of the list the
-            // index stays the same, and the callers then skip the full reset.
+            // index stays the same, and the callers then skip the full reset unless edits were
+            // just saved or discarded.
             return currentShaftIndex != shafts.IndexOf(_currentShaft);
             
         }
@@ -984,7 +995,13 @@ namespace telviRo
 
         private void MinusShaft_Click(object sender, EventArgs e)
         {
-            if (SetNeighbourAsCurrentShaft(false))
+            if (!saveOrRestore())
+            {
+                return;
+            }
+
+            // After a save or a discard the form is also reset at the first or last shaft.
+            if (SetNeighbourAsCurrentShaft(false) || hasEdit)
             {
                 ResetPreperations();
             }
@@ -992,7 +1009,13 @@ namespace telviRo
 
         private void PlusShaft_Click(object sender, EventArgs e)
         {
-            if (SetNeighbourAsCurrentShaft(true))
+            if (!saveOrRestore())
+            {
+                return;
+            }
+
+            // After a save or a discard the form is also reset at the first or last shaft.
+            if (SetNeighbourAsCurrentShaft(true) || hasEdit)
             {
                 ResetPreperations();
             }
