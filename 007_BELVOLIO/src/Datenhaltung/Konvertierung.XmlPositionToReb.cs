@@ -203,9 +203,9 @@ namespace BELVOLIO.Datenhaltung
 					avUsedReihen.Rows.Add(newed_row);
 				}
 
-				// StahlreiheX is used here as the Stahlbetonposition filter value. Rows are sorted
+				// The steel row's Stahlbetonposition is used here as the filter value. Rows are sorted
 				// by Ordnungszahl so the output order is fixed.
-				tmp_Stahlreihe = Visualisierung.easyQP.Get().createFilteredSortedDataTable(Stahlreihen_Tabelle, "Achse = " + Visualisierung.easyQP.Get().ActSelectedAxisID + " AND Stahlbetonposition = " + dt_stab_texte.Rows[iteratorStabTexte]["StahlreiheX"].ToString() + " AND StahlreiheY = " + dt_stab_texte.Rows[iteratorStabTexte]["StahlreiheY"].ToString() + "", "Ordnungszahl ASC", "");
+				tmp_Stahlreihe = Visualisierung.easyQP.Get().createFilteredSortedDataTable(Stahlreihen_Tabelle, "Achse = " + Visualisierung.easyQP.Get().ActSelectedAxisID + " AND Stahlbetonposition = " + dt_stab_texte.Rows[iteratorStabTexte]["Stahlbetonposition"].ToString() + " AND StahlreiheY = " + dt_stab_texte.Rows[iteratorStabTexte]["StahlreiheY"].ToString() + "", "Ordnungszahl ASC", "");
 
 				int iteratorTmpStahlreihe = 0;
 				while (iteratorTmpStahlreihe < tmp_Stahlreihe.Rows.Count)
@@ -226,6 +226,8 @@ namespace BELVOLIO.Datenhaltung
 							int iteratorBewehrungsachsen = 0;
 							while (iteratorBewehrungsachsen < Bewehrungsachsen.Rows.Count)
 							{
+								Koordinaten.Clear();
+								xKoordValues.Clear();
 								Bewehrungseisen = mainForm.createFilteredSortedDataTable("Nr", "Bewehrungsachse_Nr = " + Bewehrungsachsen.Rows[iteratorBewehrungsachsen]["Nr"].ToString() + "", "Einfuegepos", "");
 
 								DataView dv_tmp;
@@ -258,8 +260,8 @@ namespace BELVOLIO.Datenhaltung
 								// reihe_anz numbers the ED lines of one reinforcement axis from 1
 								// and is reset for every axis.
 								reihe_anz = 1;
-								// Koordinaten is cleared once per used row number, not once per
-								// axis, so it keeps growing across the axes of one row. Its row
+								// Koordinaten is cleared once per axis, so it holds only this
+								// axis's coordinates. Its row
 								// count sets how many coordinates this axis writes.
 								modpart = Koordinaten.Rows.Count;
 								int iteratorStahlreihe2 = 0;
