@@ -79,18 +79,18 @@ namespace BELVOLIO.Datenhaltung
             if (verticalValues.Count > 0 || wrongTypeValues.Count > 0 || wrongOrderValues.Count > 0)
             {
                 //create logfile
-                if (File.Exists(mainForm.LogDir + SysCmn.Language.getMessage(9685) + DateTime.Now.ToShortDateString() + "easyQP.log"))
+                if (File.Exists(mainForm.LogDir + SysCmn.Language.getMessage(9685) + DateTime.Now.ToShortDateString().Replace("/", "-") + "easyQP.log"))
                 {
                     // A collection is forced before deleting the old log so that any handle on it
                     // that is waiting for finalization is released first.
                     System.GC.Collect();
-                    File.Delete(mainForm.LogDir + SysCmn.Language.getMessage(9685) + DateTime.Now.ToShortDateString() + "easyQP.log");
+                    File.Delete(mainForm.LogDir + SysCmn.Language.getMessage(9685) + DateTime.Now.ToShortDateString().Replace("/", "-") + "easyQP.log");
                 }
                 // The log name is built from the log directory, a localized prefix, today's short
                 // date and "easyQP.log". The same day therefore always reuses one name, and the
                 // existing file is removed first, so each run writes a fresh log even though the
                 // stream is opened in append mode.
-                FileStream logFile = new FileStream(mainForm.LogDir + SysCmn.Language.getMessage(9685) + DateTime.Now.ToShortDateString() + "easyQP.log", FileMode.Append, FileAccess.Write);
+                FileStream logFile = new FileStream(mainForm.LogDir + SysCmn.Language.getMessage(9685) + DateTime.Now.ToShortDateString().Replace("/", "-") + "easyQP.log", FileMode.Append, FileAccess.Write);
                 StreamWriter TextFile = new StreamWriter(logFile);
 
                 TextFile.WriteLine("easyQP-Log-File - " + mainForm.ActProjectName + SysCmn.Language.getMessage(9760));
@@ -674,12 +674,16 @@ namespace BELVOLIO.Datenhaltung
                                     else
                                     {
                                         tmpProgressBar.Dispose();
+                                        reader.Close();
                                         return false;
                                     }
                                     isFirstLine = true;
                                 }
                                 else
                                 {
+                                    tmpProgressBar.Close();
+                                    tmpProgressBar.Dispose();
+                                    reader.Close();
                                     return false;
                                 }
                             }
@@ -816,9 +820,8 @@ namespace BELVOLIO.Datenhaltung
                                         string existingHorizonID = mainForm.TabV.isItemExistingInParent(SysCmn.Language.getMessage(1615), SysCmn.Language.getMessage(2377), prevHorizonName, SysCmn.Language.getMessage(3550), stationID, SysCmn.Language.getMessage(1757));
 
                                         // When the data choice matches message 11246 and the
-                                        // horizon already exists, nothing is written in this
-                                        // branch. In the new-station branches, that same choice
-                                        // appends the points to the existing horizon instead.
+                                        // horizon already exists, the points are appended to the
+                                        // existing horizon, as in the new-station branches.
                                         if (handleDataStr != SysCmn.Language.getMessage(11246) || existingHorizonID == "")
                                         {
                                             if (handleDataStr == SysCmn.Language.getMessage(11259) && existingHorizonID != "")
@@ -831,6 +834,16 @@ namespace BELVOLIO.Datenhaltung
                                             {
                                                 newHorizonID = mainForm.TabV.insertHorizonToDataSet(prevHorizonName, stationID);
                                                 mainForm.TabV.insertPointsToNewHorizonDataset(newHorizonID, horizonPoints);
+                                            }
+                                        }
+                                        else
+                                        {
+                                            int pointIndex = 0;
+                                            string pointMessage = "";
+                                            newHorizonID = existingHorizonID;
+                                            foreach (PointF point in horizonPoints)
+                                            {
+                                                mainForm.TabV.insertPointToDataSet(newHorizonID, point.X.ToString(), point.Y.ToString(), out pointIndex, out pointMessage, "", mainForm);
                                             }
                                         }
 
@@ -956,10 +969,12 @@ namespace BELVOLIO.Datenhaltung
 
                                         PointF[] lastPoints = checkPointListForErrorsAndVertical(horizonKey, string.Format("{0:0.000}", double.Parse(stationValue.ToString())), true, true);
                                         string lastHorizonID = "";
+                                        bool lastPointsWritten = false;
 
                                         if (prevHorizonName == "")
                                         {
                                             prevHorizonName = curHorizonName;
+                                            lastPointsWritten = true;
                                             lastHorizonID = mainForm.TabV.isItemExistingInParent(SysCmn.Language.getMessage(1615), SysCmn.Language.getMessage(2377), prevHorizonName, SysCmn.Language.getMessage(3550), stationID, SysCmn.Language.getMessage(1757));
 
                                             if (handleDataStr == SysCmn.Language.getMessage(11246) && lastHorizonID != "")
@@ -986,11 +1001,11 @@ namespace BELVOLIO.Datenhaltung
                                         }
 
                                         // The last horizon is then written under its current name.
-                                        // This runs even when the branch above has already written
-                                        // the same points.
+                                        // In append mode, points that the branch above has already
+                                        // written are not appended again.
                                         lastHorizonID = mainForm.TabV.isItemExistingInParent(SysCmn.Language.getMessage(1615), SysCmn.Language.getMessage(2377), curHorizonName, SysCmn.Language.getMessage(3550), stationID, SysCmn.Language.getMessage(1757));
 
-                                        if (handleDataStr == SysCmn.Language.getMessage(11246) && lastHorizonID != "")
+                                        if (handleDataStr == SysCmn.Language.getMessage(11246) && lastHorizonID != "" && !lastPointsWritten)
                                         {
                                             newHorizonID = lastHorizonID;
                                             string lastPointMessage = "";
