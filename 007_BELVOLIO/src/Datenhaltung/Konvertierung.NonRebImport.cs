@@ -84,8 +84,8 @@ namespace BELVOLIO.Datenhaltung
                 DialogResult qdr = System.Windows.Forms.MessageBox.Show(MultiLanguage.ML.L(ConstValues.loestr_054));
                 return;
             }
-            // The chosen axis number is stored in id, but the second pass still walks all
-            // collected records regardless of axis.
+            // The chosen axis number is stored in id, and the second pass uses only the
+            // collected records of that axis.
             if (dt.Rows.Count > 1)
             {
                 frmChooseAxis autoForm = new frmChooseAxis(dt);
@@ -106,6 +106,10 @@ namespace BELVOLIO.Datenhaltung
                 for (int anz = 0; anz < alContent.Count; anz++)
                 {
                     line = alContent[anz].ToString();
+                    if (line.Substring(3, 2).Trim() != id)
+                    {
+                        continue;
+                    }
                     string nextStation = "";
                     counter++;
 
