@@ -538,9 +538,9 @@ namespace BELVOLIO.Datenhaltung
 								DA66LineCounter++;
 								stmpReflector = line.Substring(7,2);
 								// The station number is rounded to three decimals and then stored
-								// as a float. Comparisons against the discard list use this
+								// as a double. Comparisons against the discard list use this
 								// rounded value.
-								doubleTmpReflector = (float)Math.Round(double.Parse(line.Substring(9,9)) / 1000, 3);
+								doubleTmpReflector = Math.Round(double.Parse(line.Substring(9,9)) / 1000, 3);
 								stmpStation		= line.Substring(21,7).TrimStart(new char[] {}).Replace(".",",");
 								stmpIH			= line.Substring(28,7).TrimStart(new char[] {}).Replace(".",",");
 								stmpRH1			= line.Substring(36,7).TrimStart(new char[] {}).Replace(".",",");
@@ -615,6 +615,7 @@ namespace BELVOLIO.Datenhaltung
 								// finished group can be written under its own station and horizon.
 								if(newDA68TileNumber == stmpReflector)
 								{
+									oldDA68TileNumber = newDA68TileNumber;
 									isNewHorizon = false;
 								}
 								else
@@ -727,6 +728,14 @@ namespace BELVOLIO.Datenhaltung
 				return "";
 			}
 			
+			if (myWriter == null)
+			{
+				if (myReader != null)
+				{
+					myReader.Close();
+				}
+				return "";
+			}
 			if(!has99Node)
 			{
 				checkForEmptyNodes(myWriter);
