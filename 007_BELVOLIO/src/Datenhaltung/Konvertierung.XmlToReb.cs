@@ -49,7 +49,7 @@ namespace BELVOLIO.Datenhaltung
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show("Fehler beim Exportieren von " + xnl[0].Value.ToString().ToString() + " : " + ex.Message,
+                DialogResult result = MessageBox.Show("Fehler beim Exportieren von " + rebPath + " : " + ex.Message,
                                     Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
@@ -254,13 +254,13 @@ namespace BELVOLIO.Datenhaltung
                                 sw.Write(str_format(Double.Parse(al) * 1000, 9));
                                 sw.Write(nr.ToString().PadLeft(2, ' '));
                                 sw.Write(str_format(((Double.Parse(alpxyDaten.Rows[w]["X"].ToString().Replace('.', ',')) * 1000)), 8));
-                                sw.Write(str_format(((Double.Parse(alpxyDaten.Rows[w]["Y"].ToString())) * 1000), 7));
+                                sw.Write(str_format(((Double.Parse(alpxyDaten.Rows[w]["Y"].ToString().Replace('.', ','))) * 1000), 7));
                                 sw.Write(str_format(((Double.Parse(alpxyDaten.Rows[w + 1]["X"].ToString().Replace('.', ',')) * 1000)), 8));
-                                sw.Write(str_format(((Double.Parse(alpxyDaten.Rows[w + 1]["Y"].ToString())) * 1000), 7));
+                                sw.Write(str_format(((Double.Parse(alpxyDaten.Rows[w + 1]["Y"].ToString().Replace('.', ','))) * 1000), 7));
                                 sw.Write(str_format(((Double.Parse(alpxyDaten.Rows[w + 2]["X"].ToString().Replace('.', ',')) * 1000)), 8));
-                                sw.Write(str_format(((Double.Parse(alpxyDaten.Rows[w + 2]["Y"].ToString())) * 1000), 7));
+                                sw.Write(str_format(((Double.Parse(alpxyDaten.Rows[w + 2]["Y"].ToString().Replace('.', ','))) * 1000), 7));
                                 sw.Write(str_format((((Double.Parse(alpxyDaten.Rows[w + 3]["X"].ToString().Replace('.', ',')))) * 1000), 8));
-                                sw.Write(str_format(((Double.Parse(alpxyDaten.Rows[w + 3]["Y"].ToString())) * 1000), 7));
+                                sw.Write(str_format(((Double.Parse(alpxyDaten.Rows[w + 3]["Y"].ToString().Replace('.', ','))) * 1000), 7));
                                 sw.WriteLine();
                                 alpCountAnz -= 4;
                                 nr++;
@@ -274,7 +274,7 @@ namespace BELVOLIO.Datenhaltung
                                 for (int k = 0; k < alpCountAnz; k++)
                                 {
                                     zeileAL += str_format(((Double.Parse(alpxyDaten.Rows[w + k]["X"].ToString().Replace('.', ',')) * 1000)), 8);
-                                    zeileAL += str_format(((Double.Parse(alpxyDaten.Rows[w + k]["Y"].ToString())) * 1000), 7);
+                                    zeileAL += str_format(((Double.Parse(alpxyDaten.Rows[w + k]["Y"].ToString().Replace('.', ','))) * 1000), 7);
                                 }
 
                                 sw.Write(zeileAL.PadRight(80, ' '));
