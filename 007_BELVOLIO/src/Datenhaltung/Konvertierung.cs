@@ -542,6 +542,13 @@ namespace BELVOLIO.Datenhaltung
                 // decimals. Example: field "  12345", decLen 3 gives "12,345". Internal blanks are
                 // kept and end up inside sVal.
                 val = inVal.Substring(start, lenVal).Replace(",", "").Trim();
+                // A negative value with at most decLen digits keeps its sign in front of "0,".
+                if (val.StartsWith("-") && val.Length - 1 <= decLen)
+                {
+                    dVal = val.Substring(1).Trim().PadLeft(decLen, '0');
+                    retString = "-0," + dVal;
+                    return retString;
+                }
                 // With fewer significant characters than decLen, the decimal part is cut by
                 // position from the raw field and its leading blanks become zeros. Example: field
                 // "    45", lenVal 6, decLen 3 gives sVal "0" and dVal "045", so "0,045".
