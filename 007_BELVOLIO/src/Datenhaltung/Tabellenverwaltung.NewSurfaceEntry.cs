@@ -18,7 +18,7 @@ namespace BELVOLIO.Datenhaltung
             double pos = 0;
             double pos_ds = 0;
             string axisGUID = "";
-            DataTable axisIDs = mainForm.createFilteredSortedDataTable("station_ID", "station_ID IN (" + axisID, "station_A asc", "", null);
+            DataTable axisIDs = mainForm.createFilteredSortedDataTable("station_ID", "station_ID IN (" + axisID + ")", "station_A asc", "", null);
             ArrayList a_tbl_earthworks_index_roh = new ArrayList();
 
             // The first Overview row whose title and station_ID both match supplies the axis key.
