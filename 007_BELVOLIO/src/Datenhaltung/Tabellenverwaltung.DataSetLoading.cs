@@ -171,20 +171,18 @@ namespace BELVOLIO.Datenhaltung
             // station.
             min = Double.Parse(dtLocal.Rows[0]["KWX"].ToString());
             max = Double.Parse(dtLocal.Rows[dtLocal.Rows.Count - 1]["KWX"].ToString());
-            dtLocal.Dispose();
 
-            // The loop stops one row short of the end because it reads Rows[i + 1]; it walks the
-            // unfiltered, unsorted table, so the bounds come from the sorted filtered copy above
-            // while the neighbour rows come from table order.
-            for (int i = 0; i < ds.Tables["Punkte"].Rows.Count - 1; i++)
+            // The loop walks the filtered copy sorted by KWX, so neighbour rows are adjacent
+            // stations of this horizon; Rows[i + 1] is read only while it exists.
+            for (int i = 0; i < dtLocal.Rows.Count; i++)
             {
                 //wenn start = 0 bedeutet xpos ist kleiner als der kleinste Station des Projektes und horizonid in der For-Schleife passt
-                if (ds.Tables["Punkte"].Rows[i]["HorizontID"].ToString() == actSelectedHorizonID)
+                if (dtLocal.Rows[i]["HorizontID"].ToString() == actSelectedHorizonID)
                 {
                     if (min > Double.Parse(xPos))
                     {
                         Start = 0;
-                        End = int.Parse(ds.Tables["Punkte"].Rows[i]["PNR"].ToString());
+                        End = int.Parse(dtLocal.Rows[i]["PNR"].ToString());
                         // Halfway between 0 and the first point number found for this horizon,
                         // e.g. End = 10 gives 5; End = 1 gives 0.
                         newPointName = Start + (End - Start) / 2;
@@ -193,26 +191,28 @@ namespace BELVOLIO.Datenhaltung
                 }
                 //wenn startname 0 bedeutet, es wird der kleinste ptname genommen, enn möglich dazwischen dann bei startname mit ende ptname,
                 //sonst endname * 2
-                if (ds.Tables["Punkte"].Rows[i]["HorizontID"].ToString() == actSelectedHorizonID && max <= Double.Parse(xPos))
+                if (dtLocal.Rows[i]["HorizontID"].ToString() == actSelectedHorizonID && max <= Double.Parse(xPos))
                 {
-                    Start = int.Parse(ds.Tables["Punkte"].Rows[i]["PNR"].ToString());
-                    // A station at or beyond the largest KWX gets the point number of the first
-                    // matching row in table order plus one, not necessarily the largest number.
+                    Start = 0;
+                    foreach (DataRow row in dtLocal.Rows)
+                        Start = Math.Max(Start, int.Parse(row["PNR"].ToString()));
+                    // A station at or beyond the largest KWX gets the largest point number of
+                    // this horizon plus one.
                     newPointName = Start + 1;
                     break;
                 }
 
                 //Aktuellen zeilenindex ist gleich horizontid und entsprechende min/max station  grösser/kleiner der aktuell editierten station
-                if (ds.Tables["Punkte"].Rows[i]["HorizontID"].ToString() == actSelectedHorizonID)
+                if (i + 1 < dtLocal.Rows.Count && dtLocal.Rows[i]["HorizontID"].ToString() == actSelectedHorizonID)
                 {
-                    if (ds.Tables["Punkte"].Rows[i + 1]["HorizontID"].ToString() == actSelectedHorizonID)
+                    if (dtLocal.Rows[i + 1]["HorizontID"].ToString() == actSelectedHorizonID)
                     {
-                        if (Double.Parse(ds.Tables["Punkte"].Rows[i]["KWX"].ToString()) <= Double.Parse(xPos))
+                        if (Double.Parse(dtLocal.Rows[i]["KWX"].ToString()) <= Double.Parse(xPos))
                         {
-                            if (Double.Parse(ds.Tables["Punkte"].Rows[i + 1]["KWX"].ToString()) > Double.Parse(xPos))
+                            if (Double.Parse(dtLocal.Rows[i + 1]["KWX"].ToString()) > Double.Parse(xPos))
                             {
-                                Start = int.Parse(ds.Tables["Punkte"].Rows[i]["PNR"].ToString());
-                                End = int.Parse(ds.Tables["Punkte"].Rows[i + 1]["PNR"].ToString());
+                                Start = int.Parse(dtLocal.Rows[i]["PNR"].ToString());
+                                End = int.Parse(dtLocal.Rows[i + 1]["PNR"].ToString());
                                 // Integer midpoint between the two neighbour numbers, e.g. 10 and
                                 // 20 give 15; adjacent numbers such as 10 and 11 give 10 again,
                                 // which repeats Start.
@@ -223,8 +223,8 @@ namespace BELVOLIO.Datenhaltung
                     }
                 }
             }
-            // Stays "-1" when no branch matched, for instance when the station falls between
-            // points that are not adjacent in table order.
+            dtLocal.Dispose();
+            // Stays "-1" when no branch matched.
             return newPointName.ToString();
         }      
 
