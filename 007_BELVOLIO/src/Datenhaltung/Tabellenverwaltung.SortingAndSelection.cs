@@ -36,8 +36,7 @@ namespace BELVOLIO.Datenhaltung
                 }
                 else if (xArrList.Count == 1)
                 {
-                    // With one point in the list, a new x equal to the first x matches neither
-                    // branch and that row is dropped from the sorted lists.
+                    // With one point in the list, a new x equal to the first x is placed after it.
                     if (double.Parse(pointRows[i]["x"].ToString()) < ((PointF)xArrList[0]).X)//der neue Wert kommt vor den ersten
                     {
                         PointF point = new PointF();
@@ -45,7 +44,7 @@ namespace BELVOLIO.Datenhaltung
                         xArrList.Insert(0, point);
                         stationArrList.Insert(0, pointRows[i]["station"].ToString());
                     }
-                    else if (double.Parse(pointRows[i]["x"].ToString()) > ((PointF)xArrList[xArrList.Count - 1]).X)//der neue Wert kommt nach den letzten
+                    else if (double.Parse(pointRows[i]["x"].ToString()) >= ((PointF)xArrList[xArrList.Count - 1]).X)//der neue Wert kommt nach den letzten
                     {
                         PointF point = new PointF();
                         point = new PointF((float)Math.Round(double.Parse(pointRows[i]["x"].ToString()), 3), (float)(Math.Round(double.Parse(pointRows[i]["y"].ToString()), 3)));
@@ -55,12 +54,10 @@ namespace BELVOLIO.Datenhaltung
                 }
                 else
                 {
-                    // Insertion between neighbours uses strict comparisons, so a duplicate x is
-                    // never inserted; it is only placed if it is below the first or above the last
-                    // x.
+                    // A duplicate x is placed after the equal value already in the list.
                     for (int k = 0; k < xArrList.Count - 1; k++)
                     {
-                        if (double.Parse(pointRows[i]["x"].ToString()) > ((PointF)xArrList[k]).X && double.Parse(pointRows[i]["x"].ToString()) < ((PointF)xArrList[k+1]).X)
+                        if (float.Parse(pointRows[i]["x"].ToString()) >= ((PointF)xArrList[k]).X && float.Parse(pointRows[i]["x"].ToString()) < ((PointF)xArrList[k+1]).X)
                         {
                             PointF point = new PointF();
                             // From here the value is parsed as float instead of double before
@@ -79,7 +76,7 @@ namespace BELVOLIO.Datenhaltung
                             stationArrList.Insert(0, pointRows[i]["station"].ToString());
                             break;
                         }
-                        else if (float.Parse(pointRows[i]["x"].ToString()) > ((PointF)xArrList[xArrList.Count - 1]).X)
+                        else if (float.Parse(pointRows[i]["x"].ToString()) >= ((PointF)xArrList[xArrList.Count - 1]).X)
                         {
                             PointF point = new PointF();
                             point = new PointF((float)Math.Round(float.Parse(pointRows[i]["x"].ToString()), 3), (float)(Math.Round(float.Parse(pointRows[i]["y"].ToString()), 3)));
@@ -90,8 +87,7 @@ namespace BELVOLIO.Datenhaltung
                     }
                 }
             }
-            // Loops over the sorted list, not over pointRows; when points were dropped as
-            // duplicates, the trailing rows of pointRows keep their old values.
+            // Loops over the sorted list, which holds one entry for each row of pointRows.
             int j = 0;
             while (j < xArrList.Count)
             {
@@ -184,8 +180,8 @@ namespace BELVOLIO.Datenhaltung
 
         public void sortDataSetTableHorizon(DataSet ds)
         {
-            // Both sorted copies are made before the tables change. Only horizontGlobal is
-            // emptied; the copy of horizontPoint is added on top of its existing rows.
+            // Both sorted copies are made before the tables change. Both tables are emptied
+            // and refilled from their copies.
             DataTable dataTableEbene = mainForm.createFilteredSortedDataTable("horizontGlobal","","temp","",null);
             DataTable dataTableStation = mainForm.createFilteredSortedDataTable("horizontPoint","","station","",null);
 
@@ -219,6 +215,10 @@ namespace BELVOLIO.Datenhaltung
                     }
                 }
                 ds.Tables["horizontGlobal"].Rows.Add(newRow);
+            }
+            for (int k= ds.Tables["horizontPoint"].Rows.Count - 1; k > -1; k--)
+            {
+                ds.Tables["horizontPoint"].Rows.Remove(ds.Tables["horizontPoint"].Rows[k]);
             }
             for (int i=0; i<dataTableStation.Rows.Count; i++)
             {
