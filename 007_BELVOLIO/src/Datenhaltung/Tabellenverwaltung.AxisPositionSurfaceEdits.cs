@@ -233,9 +233,9 @@ namespace BELVOLIO.Datenhaltung
             {
                 if (ds.Tables["LPositionen"].Rows[actPositionenZaehler]["AGP_ID"].ToString() == axisID)
                 {
-                    if (positionNumber != "")
+                    if (positionREBOrdinal != "")
                     {
-                        if (positionNumber != "")
+                        if (positionREBOrdinal != "")
                         {
                             if (ds.Tables["LPositionen"].Rows[actPositionenZaehler]["PNG_NR"].ToString() == positionOrdinal)
                             {
@@ -257,10 +257,10 @@ namespace BELVOLIO.Datenhaltung
                             }
                         }
                     }
-                    else if (positionNumber != "")
+                    else if (positionREBOrdinal == "")
                     {
-                        // This branch needs positionNumber to be empty to be taken, yet its
-                        // condition tests it non-empty, so it is never reached as written.
+                        // This branch is taken when no REB number is given, so only the
+                        // ordinal is compared.
                         if (ds.Tables["LPositionen"].Rows[actPositionenZaehler]["PNG_NR"].ToString() == positionOrdinal)
                         {
                             if (MessageBox.Show("Position mit Ordnungs Nr. " + positionOrdinal + " und ohne REB Nr vorhanden, diese Position ersetzen?", "Information", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
