@@ -74,6 +74,16 @@ namespace BELVOLIO.Datenhaltung
                         nEndStation = (double)actRows[aktActRow + 1]["end_station"];
                     }
 
+                    if (next && tmpEndStation > nEndStation)
+                    {
+                        MessageBox.Show(ModulTABMessages.errorCurvebandOverlap_Text,
+                                                  ModulTABMessages.errorCurvebandOverlap_Head,
+                                                  MessageBoxButtons.OK,
+                                                  MessageBoxIcon.Error);
+                        deleteCurvebandPositionInDataSet(axisID, startStation);
+                        return;
+                    }
+
                     if (prev)
                     {
                         // The new arc lies wholly inside the previous section. The previous
@@ -83,6 +93,7 @@ namespace BELVOLIO.Datenhaltung
                         if (tmpStartStation < pEndStation && tmpEndStation < pEndStation)
                         {
                             actRows[aktActRow - 1]["end_station"] = tmpStartStation.ToString();
+                            next = false;
 
                             data = ds.Tables["arcData"].NewRow();
                             data["axisID"] = axisID;
@@ -96,7 +107,7 @@ namespace BELVOLIO.Datenhaltung
                         {
                             if (next)
                             {
-                                if (tmpStartStation > nEndStation)
+                                if (tmpEndStation > nEndStation)
                                 {
                                     MessageBox.Show(ModulTABMessages.errorCurvebandOverlap_Text,
                                                               ModulTABMessages.errorCurvebandOverlap_Head,
@@ -113,6 +124,7 @@ namespace BELVOLIO.Datenhaltung
                                     // The following section now starts where the new arc ends.
                                     // Clearing next stops the block below from adjusting that
                                     // neighbour a second time.
+                                    actRows[aktActRow - 1]["end_station"] = tmpStartStation.ToString();
                                     actRows[aktActRow + 1]["start_station"] = tmpEndStation.ToString();
                                     next = false;
                                 }
