@@ -52,7 +52,7 @@ namespace BELVOLIO.Datenhaltung
                 {
                     // The second point goes directly after the first row of this horizon whose y
                     // is smaller, with that row's label plus one. If no such row exists, the row
-                    // is never added.
+                    // is appended with the last table row's label plus one.
                     for (j = 0; j <= ds.Tables["tblraster"].Rows.Count - 1; j++)
                     {
                         if (ds.Tables["tblraster"].Rows[j]["FK_Horizont"].ToString() == actSelectedHorizonID)
@@ -73,6 +73,12 @@ namespace BELVOLIO.Datenhaltung
                                 break;
                             }
                         }
+                    }
+                    if (dr.RowState == DataRowState.Detached)
+                    {
+                        z = int.Parse(ds.Tables["tblraster"].Rows[ds.Tables["tblraster"].Rows.Count - 1]["Rasterpunkte_Bezeichner"].ToString()) + 1;
+                        dr["Rasterpunkte_Bezeichner"] = z.ToString();
+                        ds.Tables["tblraster"].Rows.Add(dr);
                     }
                 }
                 else
@@ -136,7 +142,7 @@ namespace BELVOLIO.Datenhaltung
         public string isItemExistingInParent(string sourceTable, string sourceColumnname, string sourceColumnValue, string parentColumnName, string parentColumnValue, string idColumnName)
         {
             // Both values are wrapped in single quotes inside the filter expression.
-            DataTable dt = mainForm.createFilteredSortedDataTable(sourceTable, parentColumnName + "='" + parentColumnValue + "' AND " + sourceColumnname + "='" + sourceColumnValue + "'", "", "", null);
+            DataTable dt = mainForm.createFilteredSortedDataTable(sourceTable, parentColumnName + "='" + parentColumnValue.Replace("'", "''") + "' AND " + sourceColumnname + "='" + sourceColumnValue.Replace("'", "''") + "'", "", "", null);
             if (dt.Rows.Count == 1)
             {
                 if (idColumnName != "")
@@ -155,8 +161,8 @@ namespace BELVOLIO.Datenhaltung
 
         #region private methods
         /// <summary>
-        /// Compares only the first two dot-separated parts. Any part where the stored LastVersion
-        /// is lower than the file version gives false.
+        /// Compares only the first two dot-separated parts, in order. A stored LastVersion
+        /// lower than the file version gives false.
         /// </summary>
         private static bool checkIfFrontViewerHasMatchingMsAccessVersion(DataSet ds, FileVersionInfo fv)
         {
@@ -168,10 +174,12 @@ namespace BELVOLIO.Datenhaltung
 
             string[] mainVersionstellen = fv.FileVersion.ToString().Split(new char[] { '.' });
 
-            // Each part is checked on its own, not lexically. With a stored 2.0 and a file version
-            // of 1.5, part 1 (0 < 5) still gives false.
+            // Parts are compared in order, not lexically. With a stored 2.0 and a file version
+            // of 1.5, the higher first part decides and part 1 is not checked.
             for (int i = 0; i < 2; i++)
             {
+                if (int.Parse(msAccessDbVersionStellen[i]) > int.Parse(mainVersionstellen[i]))
+                    break;
                 if (int.Parse(msAccessDbVersionStellen[i]) < int.Parse(mainVersionstellen[i]))
                 {
                     DialogResult dr = MessageBox.Show("msg_msAccessDbVServPlugInVMismatch", "msgtitle_ex_023_fehlerimdbaufbau", MessageBoxButtons.OK, MessageBoxIcon.Hand);
