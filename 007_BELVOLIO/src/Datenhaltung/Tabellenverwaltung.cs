@@ -207,7 +207,7 @@ public partial class Tabellenverwaltung(Visualisierung.easyQP mainForm)
                     break;
                 }
 
-        tbl = mainForm.createFilteredSortedDataTable(TABLE_PLANNING, FIELD_AXISNAME + " = " + axisName, "", "", null);
+        tbl = mainForm.createFilteredSortedDataTable(TABLE_PLANNING, FIELD_AXISNAME + " = '" + axisName + "'", "", "", null);
         var found = false;
 
         // The two stations read here are not used further. Only the non-empty case reaches the
