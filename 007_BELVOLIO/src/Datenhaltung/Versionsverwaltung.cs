@@ -46,7 +46,7 @@ namespace BELVOLIO.Datenhaltung
                         str = sr.ReadLine();
                         if (str.StartsWith("Projektdatei: ") == true)
                         {
-                            str1 = str.Substring(11).Trim();
+                            str1 = str.Substring(14).Trim();
                             // Assumes the Pfad line directly follows the Projektdatei line.
                             str = sr.ReadLine();
                             str2 = str.Substring(5).Trim();
@@ -95,7 +95,7 @@ namespace BELVOLIO.Datenhaltung
                         str = sr.ReadLine();
                         if (str.StartsWith("Projektdatei: ") == true)
                         {
-                            str = str.Substring(11).Trim();
+                            str = str.Substring(14).Trim();
 							if (str == fileName)
 							{
                                 switch (element)
@@ -152,7 +152,7 @@ namespace BELVOLIO.Datenhaltung
 							str = sr.ReadLine();
 							if (str.StartsWith("Projektdatei: ") == true)
 							{
-								str = str.Substring(11).Trim();
+								str = str.Substring(14).Trim();
 								if (str == fileName)
 								{
                                     switch (element)
@@ -166,7 +166,7 @@ namespace BELVOLIO.Datenhaltung
                                             str = sr.ReadLine();
                                             sww.WriteLine("Letztes Schreiben: " + DateTime.Now.ToLongDateString() + " | " + DateTime.Now.ToLongTimeString());
                                             str = sr.ReadLine();
-                                            str = str.Substring(8).Trim();
+                                            str = str.Substring(18).Trim();
                                             int nummer = int.Parse(str);
                                             nummer++;
                                             str1 = nummer.ToString();
@@ -210,6 +210,7 @@ namespace BELVOLIO.Datenhaltung
 								else
 								{
 									sww.WriteLine("Projektdatei: " + str);
+									str = "";
 								}
 							}
 							// After the matched entry, str is cleared in each case so the shared
@@ -317,7 +318,7 @@ namespace BELVOLIO.Datenhaltung
 							str = sr.ReadLine();
 							if (str.StartsWith("Projektdatei: ") == true)
 							{
-								if (str.Substring(11).Trim() == fileName)
+								if (str.Substring(14).Trim() == fileName)
 								{
 									for (int i = 0; i < 6; i++)
 									{
@@ -360,7 +361,7 @@ namespace BELVOLIO.Datenhaltung
                         str = sr.ReadLine();
                         if (str.StartsWith("Projektdatei: ") == true)
                         {
-                            str = str.Substring(11).Trim();
+                            str = str.Substring(14).Trim();
                             if (str == fileName)
                             {
                                 return_Value = false;
