@@ -59,14 +59,14 @@ public class XMLVerwaltung {
         try {
 
             xmldoc.Load(xmlPath);
-            // The trailing slash belongs to the path string that is passed to SelectNodes
+            // The path string is passed to SelectNodes
             // unchanged.
-            string xpath = "/dataroot/easyQP/";
+            string xpath = "/dataroot/easyQP";
 
             // The version attribute is read from the first easyQP element. Any failure, including
             // a missing node or attribute, leaves the result as "unknown".
             if (hasInvalidStartElement(xmlPath)) {
-                xpath = "/easyQP/";
+                xpath = "/easyQP";
             }
 
             retStr = xmldoc.SelectNodes(xpath)[0].Attributes["easyQPversion"].Value.ToString();
@@ -107,7 +107,7 @@ public class XMLVerwaltung {
             // entry without "##" gives pos -1, and Substring throws.
             int pos = strWhole.LastIndexOf("##");
             tableName = changeColumn[j].ToString().Substring(0, pos);
-            columName = changeColumn[j].ToString().Substring(pos + 1);
+            columName = changeColumn[j].ToString().Substring(pos + 2);
 
             if (ds.Tables.Contains(tableName)) {
 
@@ -587,13 +587,13 @@ public class XMLVerwaltung {
         }
                 
         //hole alte FBPosition des Axis - zum ersetzen vorher löschen
-        string selectXPath = "/dataroot/easyQP/Axis[@AxisName='" + this.mainForm.ActSelectedAxisName + "']/FBPosition[@FBPositionOrdinal='" + fbPositionOrdinal + "']";
+        string selectXPath = "/dataroot/easyQP/Axis[@AxisName='" + this.mainForm.ActSelectedAxisName + "']//FBPosition[@FBPositionOrdinal='" + fbPositionOrdinal + "']";
         string selectXPathOld = "/dataroot/easyQP/Axis[@AxisName='" + this.mainForm.ActSelectedAxisName + "']/FBPosition[@FBPositionOrdinal='" + fbPositionOrdinalOld + "']";
         string selectXPathAxisNode = "/dataroot/easyQP/Axis[@AxisName='" + this.mainForm.ActSelectedAxisName + "']";
         string selectXPathEasyQP = "/dataroot/easyQP/Axis[@AxisName='" + this.mainForm.ActSelectedAxisName + "']/easyQP";
 
         if (hasInvalidStartElement(xmlFileName)) {
-            selectXPath = "/easyQP/Axis[@AxisName='" + this.mainForm.ActSelectedAxisName + "']/FBPosition[@FBPositionOrdinal='" + fbPositionOrdinal + "']";
+            selectXPath = "/easyQP/Axis[@AxisName='" + this.mainForm.ActSelectedAxisName + "']//FBPosition[@FBPositionOrdinal='" + fbPositionOrdinal + "']";
             selectXPathOld = "/easyQP/Axis[@AxisName='" + this.mainForm.ActSelectedAxisName + "']/FBPosition[@FBPositionOrdinal='" + fbPositionOrdinalOld + "']";
             selectXPathAxisNode = "/easyQP/Axis[@AxisName='" + this.mainForm.ActSelectedAxisName + "']";
             selectXPathEasyQP = "/easyQP/Axis[@AxisName='" + this.mainForm.ActSelectedAxisName + "']/easyQP";
@@ -644,7 +644,7 @@ public class XMLVerwaltung {
                 xmlNodeList[0].RemoveAll();
 
                 //vorhandene FBPosition überschreiben
-                XmlNode node = xmlNodeListEasyQPNew[0].ReplaceChild(xmlNode, xmlNodeList[0]);
+                XmlNode node = xmlNodeList[0].ParentNode.ReplaceChild(xmlNode, xmlNodeList[0]);
             }
 
             else {
