@@ -478,6 +478,7 @@ namespace BELVOLIO.Datenhaltung
 							}
 							else
 							{
+								posErrorCheck = false;
 								for(int cx = 0 ; cx < posList.Count ; cx +=3)
 								{
 									if(posList[cx].ToString().Equals(tmpPos))
@@ -595,7 +596,7 @@ namespace BELVOLIO.Datenhaltung
 							{
 								cbvNo = tabellenName[cbvNo].ToString();
 								// read distance
-								double tempValue = double.Parse(dataLine.Substring(9,9))/1000;
+								double tempValue = double.Parse(dataLine.Substring(9,9).Replace(".",","))/1000;
 
 								// init variables Datensatzkennung 66
 								#region init variables 66
@@ -856,7 +857,8 @@ namespace BELVOLIO.Datenhaltung
 					System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Error);
 				progressDialog.Close();
 				progressDialog.Dispose();
-				streamReader.Close();
+				if (streamReader != null)
+					streamReader.Close();
 				return false;
 			}
 			#region open error message
