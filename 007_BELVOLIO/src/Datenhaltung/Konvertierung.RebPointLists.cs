@@ -138,7 +138,7 @@ namespace BELVOLIO.Datenhaltung
                                         // horizon yet, so the current ones are used for the flush.
                                         stationNameNew = stationName;
                                     }
-                                    if (strNew == "")
+                                    if (strNew == "" || !isNewHorizon)
                                     {
                                         strNew = lineStr;
                                     }
