@@ -88,13 +88,13 @@ namespace BELVOLIO.Fachkonzept
                         // written per run. Entries are not re-sorted, so the same name appearing
                         // in two separate runs prints two rows.
                         string posName = ((Volume)this.mainForm.AllVolumes[0]).PosName;
-                        // The first entry seeds the first group. If AllVolumes holds exactly one
-                        // entry, the loop below never runs, so no cover row is written.
-                        double volumeSum = ((Volume)this.mainForm.AllVolumes[0]).VolumeAmount * ((Volume)this.mainForm.AllVolumes[0]).AverageCorrect;
+                        // The first entry names the first group. The loop below starts at index 0,
+                        // so that entry adds its own corrected volume.
+                        double volumeSum = 0.0;
                         // Example with names A, A, B and corrected volumes 10, 5, 7. Index 1 adds
                         // to A (sum 15). At index 2 the name changes, so the A row is printed with
                         // 15, then index 2 is replayed as its own group B with 7.
-                        for (int volumeIndex = 1; volumeIndex < this.mainForm.AllVolumes.Count; ++volumeIndex)
+                        for (int volumeIndex = 0; volumeIndex < this.mainForm.AllVolumes.Count; ++volumeIndex)
                         {
                             // Only entries matching the current group add to the sum. A differing
                             // entry is left for the group it starts.
@@ -1118,9 +1118,9 @@ namespace BELVOLIO.Fachkonzept
                                     // that has the position key and the first station ID.
                                     if (rangeIndices.Count == 0)
                                     {
-                                        if (dataEntry[1].ToString() == posKey)
+                                        if (dataEntry[dataEntry.Count - 2].ToString() == posKey)
                                         {
-                                            if (dataEntry[2].ToString() == posValues[0].ToString())
+                                            if (dataEntry[dataEntry.Count - 1].ToString() == posValues[0].ToString())
                                             {
                                                 rangeIndices.Add((object)dataIndex);
                                                 // When the third element repeats the first station
@@ -1144,7 +1144,7 @@ namespace BELVOLIO.Fachkonzept
                                         // The end is the first later entry holding the last
                                         // station ID. The break moves on to the next posValuesList
                                         // pair.
-                                        if (dataEntry[1].ToString() == posKey && dataEntry[2].ToString() == posValues[posValues.Length - 2].ToString())
+                                        if (dataEntry[dataEntry.Count - 2].ToString() == posKey && dataEntry[dataEntry.Count - 1].ToString() == posValues[posValues.Length - 2].ToString())
                                         {
                                             rangeIndices.Add((object)dataIndex);
                                             break;
@@ -1152,13 +1152,13 @@ namespace BELVOLIO.Fachkonzept
                                     }
                                     else
                                     {
-                                        if (dataEntry[1].ToString() == posKey)
+                                        if (dataEntry[dataEntry.Count - 2].ToString() == posKey)
                                         {
                                             // After the first pair, an entry equal to the last
                                             // recorded index is not used again. This stops one
                                             // allData entry from being both the end of one range
                                             // and the start of the next.
-                                            if (dataEntry[2].ToString() == posValues[0].ToString() && dataIndex != (int)rangeIndices[rangeIndices.Count - 1])
+                                            if (dataEntry[dataEntry.Count - 1].ToString() == posValues[0].ToString() && dataIndex != (int)rangeIndices[rangeIndices.Count - 1])
                                             {
                                                 rangeIndices.Add((object)dataIndex);
                                                 if (posValues.Length > 2)
@@ -1182,7 +1182,7 @@ namespace BELVOLIO.Fachkonzept
                                                 continue;
                                             }
                                         }
-                                        if (dataEntry[1].ToString() == posKey && dataEntry[2].ToString() == posValues[posValues.Length - 2].ToString() && dataIndex != (int)rangeIndices[rangeIndices.Count - 1])
+                                        if (dataEntry[dataEntry.Count - 2].ToString() == posKey && dataEntry[dataEntry.Count - 1].ToString() == posValues[posValues.Length - 2].ToString() && dataIndex != (int)rangeIndices[rangeIndices.Count - 1])
                                         {
                                             rangeIndices.Add((object)dataIndex);
                                             break;
