@@ -1272,16 +1272,16 @@ public class Mengenberechnung
                     }
                     else if (startRadius != 0.0 && endRadius != 0.0)
                     {
-                        // Between two radii of equal sign, the clothoid is treated as continuing
-                        // from its virtual start, L0 = A^2 / |Rstart| back. Then R = A^2 / (s +
-                        // L0). For example, A^2 = 40000 and Rstart = 400 give L0 = 100; at s =
-                        // 100, R = 200.
+                        // Between two radii of equal sign, the clothoid is measured from its
+                        // virtual start, L0 = A^2 / |Rstart| away. Then R = A^2 / (s + L0), or
+                        // A^2 / (L0 - s) when the radius grows. For example, A^2 = 40000 and
+                        // Rstart = 400 give L0 = 100; at s = 100 with a shrinking radius, R = 200.
                         clothoidLength = Math.Abs(clothoidParam * clothoidParam / startRadius);
                         if (Math.Sign(startRadius) == Math.Sign(endRadius))
                         {
                             if (Math.Abs(startRadius) > 0.0001)
                             {
-                                double shiftedLength = distInRange + clothoidLength;
+                                double shiftedLength = (Math.Abs(endRadius) > Math.Abs(startRadius)) ? clothoidLength - distInRange : distInRange + clothoidLength;
                                 radius = clothoidParam * clothoidParam / shiftedLength;
                                 // The formula gives a positive value, so curves with negative
                                 // radii get their sign back here.
@@ -1586,14 +1586,14 @@ public class Mengenberechnung
                                     // This interpolation uses the smaller radius and a different
                                     // formula from calculateRadiusAndCorrection, so both can give
                                     // different radii for the same station.
-                                    clothoidLength = Math.Abs(clothoidParam * clothoidParam / Math.Min(endRadius, startRadius));
+                                    clothoidLength = Math.Abs(clothoidParam * clothoidParam / Math.Min(Math.Abs(endRadius), Math.Abs(startRadius)));
                                     if (Math.Abs(startRadius) < Math.Abs(endRadius))
                                     {
-                                        radius = clothoidParam * clothoidParam / (clothoidLength - distInRange);
+                                        radius = Math.Sign(startRadius) * clothoidParam * clothoidParam / (clothoidLength - distInRange);
                                     }
                                     else if (Math.Abs(endRadius) < Math.Abs(startRadius))
                                     {
-                                        radius = clothoidParam * clothoidParam / (clothoidLength - (rangeLength - distInRange));
+                                        radius = Math.Sign(startRadius) * clothoidParam * clothoidParam / (clothoidLength - (rangeLength - distInRange));
                                     }
                                 }
                                 else
@@ -1695,10 +1695,9 @@ public class Mengenberechnung
                     if (topHorID == "" || bottomHorID == "")
                     {
                         posName = fdValues[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1948)].ToString();
-                        // Find returns null for an unknown id. The next line reads from the row
-                        // before the later null check.
+                        // Find returns null for an unknown id. The name is then left empty.
                         DataRow stationRow = ds.Tables[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1510)].Rows.Find(statIDs[l].ToString());
-                        stationName = stationRow[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1590)].ToString();
+                        stationName = (stationRow != null) ? stationRow[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1590)].ToString() : string.Empty;
                         if (topHorID == "" && bottomHorID != "")
                         {
                             missingTopHor = fdValues[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1677)].ToString();
