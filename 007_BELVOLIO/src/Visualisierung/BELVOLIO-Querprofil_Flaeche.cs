@@ -295,13 +295,13 @@ namespace BELVOLIO.Visualisierung
                 DataTable positionTable = null;
                 // The NBpart condition is only added when a calculation number is set. Without it,
                 // every row with that ordinal on the axis matches.
-                if (currentPositionNumber != "")
+                if (currentPositionNumber != "" && text == currentPositionOrdinal)
                 {
-                    positionTable = mainForm.createFilteredSortedDataTable("LVtab", "OZpart='" + currentPositionOrdinal + "' AND NBpart='" + currentPositionNumber + "' AND AchsName='" + mainForm.ActSelectedAxisID + "'", "LVpos", "", null);
+                    positionTable = mainForm.createFilteredSortedDataTable("LVtab", "OZpart='" + text + "' AND NBpart='" + currentPositionNumber + "' AND AchsName='" + mainForm.ActSelectedAxisID + "'", "LVpos", "", null);
                 }
                 else
                 {
-                    positionTable = mainForm.createFilteredSortedDataTable("LVtab", "OZpart='" + currentPositionOrdinal + "' AND AchsName='" + mainForm.ActSelectedAxisID + "'", "LVpos", "", null);
+                    positionTable = mainForm.createFilteredSortedDataTable("LVtab", "OZpart='" + text + "' AND AchsName='" + mainForm.ActSelectedAxisID + "'", "LVpos", "", null);
                 }
                 // Only the first matching row, in LVpos order, is deleted.
                 if (positionTable.Rows.Count > 0)
@@ -327,7 +327,8 @@ namespace BELVOLIO.Visualisierung
                 {
                     dataGridViewNullStationen.Rows[e.RowIndex].ErrorText = "";
                     string stationText = String.Format("{0:0.000}", double.Parse(e.Value.ToString()));
-                    dataGridViewNullStationen["SortIndexTextColumn", e.RowIndex].Value = stationText;
+                    e.Value = stationText;
+                    e.FormattingApplied = true;
                 }
             }
         }
