@@ -235,12 +235,13 @@ namespace BELVOLIO.Visualisierung
 
 			for(int i=0; i<rectArr.Length; i++)
 			{
+				HatchBrush hb = new HatchBrush(hatchArr[i], Color.Black, Color.White);
 				if(rectIndex == i)
 				{	// Selektiertes Rechteck markieren
 					g.DrawRectangle(selPen, rectArr[i]);
 					// The fill is inset by one pixel so the hatch does not paint over the frame's
 					// left and top edges.
-					g.FillRectangle(new HatchBrush(hatchArr[i], Color.Black, Color.White), 
+					g.FillRectangle(hb, 
 									rectArr[i].X+1, 
 									rectArr[i].Y+1, 
 									rectArr[i].Width-1, 
@@ -249,20 +250,24 @@ namespace BELVOLIO.Visualisierung
 				else
 				{	// Nicht selektierte Rechtecke nur 'einrahmen'
 					g.DrawRectangle(borderPen, rectArr[i]);
-					g.FillRectangle(new HatchBrush(hatchArr[i], Color.Black, Color.White), 
+					g.FillRectangle(hb, 
 									rectArr[i].X+1, 
 									rectArr[i].Y+1, 
 									rectArr[i].Width-1, 
 									rectArr[i].Height-1);
 				}
+				hb.Dispose();
 			}
+			g.Dispose();
+			borderPen.Dispose();
+			selPen.Dispose();
 		}
 		#endregion
 
 		#region Ereignisroutinen
 		private void panel_painted(object sender, System.Windows.Forms.PaintEventArgs e)
 		{	// Wenn Panel paintet, zeichne Brushes nocheinmal
-			DrawBrushes(pBrushPicker, -1);
+			DrawBrushes(pBrushPicker, index);
 		}
 
 		private void panel_mouseclicked(object sender, System.Windows.Forms.MouseEventArgs e)
@@ -293,6 +298,7 @@ namespace BELVOLIO.Visualisierung
 			if(index > -1)
 			{	
 				selHatch = hatchName[index];
+				this.DialogResult = DialogResult.OK;
 			}
 			else
 			{
