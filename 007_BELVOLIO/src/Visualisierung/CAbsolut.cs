@@ -724,9 +724,8 @@ namespace BELVOLIO.Visualisierung
                 this.Close();
             }
 
-            // Enter calls the OK handler directly, so it bypasses the button's Enabled state and
-            // runs even with invalid input.
-            if (e.KeyCode == Keys.Enter)
+            // Enter calls the OK handler directly, but only while the button is enabled.
+            if (e.KeyCode == Keys.Enter && this.bCAbsOK.Enabled)
             {
                 System.EventArgs args = new System.EventArgs();
                 this.bCAbsOK_Click(this.bCAbsOK, args);
