@@ -869,6 +869,8 @@ namespace BELVOLIO.Visualisierung
 					if (!main.isMultiConstructionActive) { break; }
 				}
 			}
+			main.ActSelectedStationID = actStationID;
+			main.ActSelectedHorizonID = actHorizontID;
 			//Veränderungen in xml sichern
 			main.storeXMLFile();
 
@@ -1170,13 +1172,14 @@ namespace BELVOLIO.Visualisierung
 				// An invalid construction result is returned without saving anything.
 				if (constructionCoordinate.X == 8888 && constructionCoordinate.Y == 8888)
 				{
+					main.useGridEvents = true;
 					return constructionCoordinate;
 				}
 				//prüfe vertikalen Punkt-Anhang->automatisches Shiften der Punkte mit kleinem shift-Wert
 				if (checkForVertical(constructionCoordinate, main.ActSelectedHorizonID))
 				{
 					PointF shiftedConstructionCoordinate = checkVerticalShift(constructionCoordinate, "", -1);
-					if (shiftedConstructionCoordinate.X == constructionCoordinate.X && shiftedConstructionCoordinate.Y == constructionCoordinate.Y) { return constructionCoordinate; } //Abbruch, keine Verschiebung
+					if (shiftedConstructionCoordinate.X == constructionCoordinate.X && shiftedConstructionCoordinate.Y == constructionCoordinate.Y) { main.useGridEvents = true; return constructionCoordinate; } //Abbruch, keine Verschiebung
 					constructionCoordinate = shiftedConstructionCoordinate;
 				}
 				if (main.IsRecordingMacro)
@@ -1187,7 +1190,7 @@ namespace BELVOLIO.Visualisierung
 					if (shiftString != "")
 					{
 						stringValArray[1] = shiftString;//alter Command wird ausgetauscht gegen berechneten Shift
-						if (!main.XMLV.storeRecorderCommandToMacro(stringValArray, true, constructionCoordinate)) { return new PointF(999, 999); }
+						if (!main.XMLV.storeRecorderCommandToMacro(stringValArray, true, constructionCoordinate)) { main.useGridEvents = true; return new PointF(999, 999); }
 						main.addPointToMacroArray(constructionCoordinate);
 					}
 				}
@@ -1809,9 +1812,9 @@ namespace BELVOLIO.Visualisierung
 					try
 					{
 						setConstructionHashTableValues("", "", "", "", "", "", "", "");
-						// This name matches none of the branches in executeConstructionHash, so
-						// the coordinate stays (0, 0).
-						actualPoint = executeConstructionHash("Punkt am Liniensegment dyn.", ConstructionHash, false, false, actShiftStr);
+						// This name matches the recorded "Punkt am Liniensegment" branch in
+						// executeConstructionHash.
+						actualPoint = executeConstructionHash("Punkt am Liniensegment", ConstructionHash, false, false, actShiftStr);
 						//prüfe auf unsinniges Ergebnis
 						if (System.Math.Round((double)actualPoint.X, 1) == 8888 && System.Math.Round((double)actualPoint.Y, 1) == 8888)
 						{
