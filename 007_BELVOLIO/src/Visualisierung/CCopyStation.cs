@@ -64,6 +64,7 @@ namespace BELVOLIO.Visualisierung {
             }
 
             this.isLoaded = true;
+            this.comboBoxPunkt_SelectedIndexChanged(this.comboBoxPunkt, EventArgs.Empty);
         }
 
         private string newStationName = "";
@@ -175,8 +176,8 @@ namespace BELVOLIO.Visualisierung {
                                 if (this.comboBoxHorizont.Text != "") {
                                     if (this.comboBoxPunkt.Text != "") {
                                         // labelAbsoluterWert is filled only by
-                                        // comboBoxPunkt_SelectedIndexChanged; if no point was
-                                        // picked its text does not parse and this throws.
+                                        // comboBoxPunkt_SelectedIndexChanged; if no point is
+                                        // shown its text does not parse and this throws.
                                         deltaH = double.Parse(this.maskedTextBoxAbsoluteHöhe.Text.Trim()) - double.Parse(this.labelAbsoluterWert.Text.Trim());
                                     }
                                 }
@@ -191,7 +192,7 @@ namespace BELVOLIO.Visualisierung {
                         // feststellen, ob der zu kopierende Horizont in der Achse, in der die Station liegt, schon vorhanden ist;
                         // das ist dann der Fall, wenn beim kopieren die Achse mit den Stationen verwendet wurde, in die auch die 
                         // Stationen kopiert werden (Horizont wurde schon beim kopieren der Achse angelegt)
-                        dataTableNewHorizon = this.mainForm.createFilteredSortedDataTable("tabHorizont", "Horizont_strStationsID = \'" + rowStatOld["Station_strID"].ToString() + "\' AND Horizont_strName = \'" + actItemText, "Horizont_intSort", "", null);
+                        dataTableNewHorizon = this.mainForm.createFilteredSortedDataTable("tabHorizont", "Horizont_strStationsID = \'" + rowStatOld["Station_strID"].ToString() + "\' AND Horizont_strName = \'" + actItemText + "\'", "Horizont_intSort", "", null);
 
                         // If the horizon already exists under the station, its points are removed
                         // and the source points are written into it; otherwise a new horizon is
@@ -205,6 +206,9 @@ namespace BELVOLIO.Visualisierung {
                             // Rows are removed back to front so indices of the rows still to be
                             // visited do not shift.
                             for (int k = dataTablePoints.Rows.Count - 1; k > -1; k--) {
+                                foreach (DataRow rowOldPoint in this.ds.Tables["tabPunkt"].Select("Punkt_strID = \'" + dataTablePoints.Rows[k]["Punkt_strID"].ToString() + "\'")) {
+                                    this.ds.Tables["tabPunkt"].Rows.Remove(rowOldPoint);
+                                }
                                 dataTablePoints.Rows.RemoveAt(k);
                             }
 
