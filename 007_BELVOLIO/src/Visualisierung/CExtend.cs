@@ -72,14 +72,12 @@ namespace BELVOLIO.Visualisierung
 
             this.kon = new BELVOLIO.Fachkonzept.Konstruktion(this.main);
             DataTable allPoints = this.main.createFilteredSortedDataTable("point", "stationID = '" + this.main.ActSelectedStationID + "'", "pointName", "", null);
-            String[] horNames = new String[allPoints.Rows.Count - 1];
-            int m = 0;
+            List<String> horNames = new List<String>();
             for (int i = 0; i < allPoints.Rows.Count; i++)
             {
-                if (allPoints.Rows[i]["horizontID"].ToString() != this.main.ActSelectedHorizonID)
+                if (allPoints.Rows[i]["horizontID"].ToString() != this.main.ActSelectedHorizonID && !horNames.Contains(allPoints.Rows[i]["horizontName"].ToString()))
                 {
-                    horNames[m] = allPoints.Rows[i]["horizontName"].ToString();
-                    m++;
+                    horNames.Add(allPoints.Rows[i]["horizontName"].ToString());
                 }
             }
             this.cbCExtendTo.DataSource = horNames;
@@ -828,6 +826,8 @@ namespace BELVOLIO.Visualisierung
                             }
                             else
                             {
+                                Cursor = Cursors.Default;
+                                this.main.useGridEvents = true;
                                 return;
                             }
                             pm = new PointMeaningDialog(this.main, 2);
@@ -839,6 +839,8 @@ namespace BELVOLIO.Visualisierung
                             }
                             else
                             {
+                                Cursor = Cursors.Default;
+                                this.main.useGridEvents = true;
                                 return;
                             }
                         }
@@ -853,6 +855,8 @@ namespace BELVOLIO.Visualisierung
                             }
                             else
                             {
+                                Cursor = Cursors.Default;
+                                this.main.useGridEvents = true;
                                 return;
                             }
                         }
@@ -875,6 +879,8 @@ namespace BELVOLIO.Visualisierung
                     if (this.cbCExtendWhere.Text.Trim() == "")
                     {
                         DialogResult j = MessageBox.Show("Please insert extending direction!", "Construction Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        Cursor = Cursors.Default;
+                        this.main.useGridEvents = true;
                         return;
                     }
                     else if (this.rbCExtendValue.Checked == true)
@@ -882,6 +888,8 @@ namespace BELVOLIO.Visualisierung
                         if (double.TryParse(this.tbCExtendValue.Text, out extendValue) == false)
                         {
                             DialogResult j = MessageBox.Show("Please insert a valid length value!", "Construction Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            Cursor = Cursors.Default;
+                            this.main.useGridEvents = true;
                             return;
                         }
                         rbCheck = "val";
@@ -892,6 +900,8 @@ namespace BELVOLIO.Visualisierung
                         if (this.cbCExtendTo.Text.Trim() == "")
                         {
                             DialogResult j = MessageBox.Show("Please insert a destination horizon!", "Construction Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            Cursor = Cursors.Default;
+                            this.main.useGridEvents = true;
                             return;
                         }
                         rbCheck = "hor";
@@ -902,6 +912,8 @@ namespace BELVOLIO.Visualisierung
                         if (this.comboBoxPoint.Text.Trim() == "")
                         {
                             DialogResult j = MessageBox.Show("Please insert a point name!", "Construction Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                            Cursor = Cursors.Default;
+                            this.main.useGridEvents = true;
                             return;
                         }
                         rbCheck = "pt";
@@ -1725,8 +1737,8 @@ namespace BELVOLIO.Visualisierung
 			{
                 this.Close();
 			}
-			// Enter runs the same handler as the OK button even while OK is disabled.
-			if (e.KeyCode == Keys.Enter)
+			// Enter runs the same handler as the OK button while OK is enabled.
+			if (e.KeyCode == Keys.Enter && this.bCExtendOK.Enabled)
 			{
 				EventArgs ee = new EventArgs();
 				this.bCExtendOK_Click(this.bCExtendOK, ee);
@@ -1745,10 +1757,9 @@ namespace BELVOLIO.Visualisierung
 		{
 			if (this.isEventFired == true)
 			{
-                this.calculatePreviewAndShow();
-				// OK is enabled here after the preview, which overrides a disable done by a failed
-				// preview.
+				// OK is enabled before the preview, so a failed preview can disable it again.
 				this.bCExtendOK.Enabled = true;
+                this.calculatePreviewAndShow();
 			}
 		}
 
