@@ -959,9 +959,9 @@ namespace BELVOLIO.Visualisierung
                 Close();
             }
 
-            // Return acts as OK even when OK is disabled, so invalid input can still reach
+            // Return acts as OK only while OK is enabled, so invalid input cannot reach
             // bCNLinieOK_click.
-            if (e.KeyCode == Keys.Return)
+            if (e.KeyCode == Keys.Return && bCNLinieOK.Enabled)
             {
                 EventArgs ea = new EventArgs();
                 bCNLinieOK_click(bCNLinieOK, ea);
