@@ -1006,6 +1006,12 @@ namespace BELVOLIO.Visualisierung
 			else
 			{
 				this.horID = this.main.ActSelectedHorizonID;
+				if (this.newPoints.Count == 0)
+				{
+					this.bCParallelOK.Enabled = false;
+					this.Cursor = Cursors.Default;
+					return;
+				}
 				DataTable currentHorizont = this.main.createFilteredSortedDataTable("13_TRASSIER","AC_ID = '" + this.main.ActSelectedStationID + "' and BS_NAME = " + this.cbParName.Text.Substring(0, 2),"", "", null);
 				DataTable checkIfHorAlready_exists =	new DataTable();
 				// neuer Horizont flagge in Station ergänzen
@@ -1073,6 +1079,7 @@ namespace BELVOLIO.Visualisierung
 			}
 			
 			List<namedGeopoint> returnList = new List<namedGeopoint> ();
+			if (this.newPoints.Count == 0) return returnList;
 			List<namedGeopoint> firstPointList = new List<namedGeopoint> (); 
 			List<namedGeopoint> secondPointList = new List<namedGeopoint> (); 
 			List<namedGeopoint> aktHorizontPoints = new List<namedGeopoint> (); 
@@ -1337,6 +1344,8 @@ namespace BELVOLIO.Visualisierung
              	    string messageString;
              	    if(!this.createNewParallel(this.main.ActSelectedStationID, currentHorizont.Rows[0]["TRa_ID"].ToString(), out messageString))
              	    {
+             	         this.toolStripStatusLabelCParallel.Text = messageString;
+             	         this.bCParallelOK.Enabled = false;
              	         return;
              	    }			
            	        // The new points are sorted before the intersection check, because
@@ -1469,8 +1478,8 @@ namespace BELVOLIO.Visualisierung
 			{
 				this.Close();	
 			}
-            // Enter runs the same path as clicking OK, including when OK is disabled.
-            if (e.KeyCode == Keys.Return)
+            // Enter runs the same path as clicking OK, but only while OK is enabled.
+            if (e.KeyCode == Keys.Return && this.bCParallelOK.Enabled)
             {
             	EventArgs eA = new EventArgs();
             	this.bCParallelOK_click(this.bCParallelOK, eA);
