@@ -788,7 +788,7 @@ namespace BELVOLIO.Visualisierung
                 Close();
             }
             // Return runs the same handler as the OK button.
-            if (e.KeyCode == System.Windows.Forms.Keys.Return)
+            if (e.KeyCode == System.Windows.Forms.Keys.Return && bCRelOK.Enabled)
             {
                 System.EventArgs ev = new System.EventArgs();
                 bCRelOK_click(bCRelOK, ev);
