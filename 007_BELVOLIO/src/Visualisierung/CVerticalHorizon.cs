@@ -218,6 +218,7 @@ namespace BELVOLIO.Visualisierung {
 												// so the last row only serves as an end point. The
 												// first segment that meets the vertical wins, and
 												// the loop stops there.
+												bool meetPointFound = false;
 												for(int i = 0; i < distincHorTab.Rows.Count - 1; i++) {
 													from = new PointF(float.Parse(distincHorTab.Rows[i]["Station"].ToString()), float.Parse(distincHorTab.Rows[i]["Abstand"].ToString()));
 													to = new PointF(float.Parse(distincHorTab.Rows[i + 1]["Station"].ToString()), float.Parse(distincHorTab.Rows[i + 1]["Abstand"].ToString()));
@@ -228,8 +229,12 @@ namespace BELVOLIO.Visualisierung {
 													pointSecond = new GeoPoint(vLength, vInstrumentErrorNegativ);
 													if (myGeoTool.GetMeetPoint(first, second, pointFirst, pointSecond, ref res) == GeoTool.MeetPointDef.MeetAbsolute) {
 														newVPoint = new PointF(Convert.ToSingle(res.X), Convert.ToSingle(res.Y));
+														meetPointFound = true;
 														break;
 													}
+												}
+												if (!meetPointFound) {
+													continue;
 												}
 												// The intersection point is stored under the main
 												// point whose table produced the vertical.
