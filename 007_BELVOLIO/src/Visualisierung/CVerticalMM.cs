@@ -69,6 +69,11 @@ namespace BELVOLIO.Visualisierung
          if( referencePoint != null )
          {
             verticalForm = new CVerticalMM();
+            SurfaceTool.namedGeopoint np = (SurfaceTool.namedGeopoint)referencePoint;
+            runFunctionReferencePoint = new PointF((float)np.Y, (float)np.Z);
+            runFunctionReferencePointHorizonName = referenceHorizonName;
+            runFunctionReferencePointMeaning = np.Punktbezeichnung;
+            verticalForm.setReferencePoint(runFunctionReferencePoint, runFunctionReferencePointHorizonName, runFunctionReferencePointMeaning);
             verticalForm.Show();
             return;
          }
@@ -412,7 +417,7 @@ namespace BELVOLIO.Visualisierung
                      this.createVerticalPoint(new PointF(float.Parse(referencePointDT.Rows[0][ConstFuncData.getHorizontalCoordField(main.CfgDataSet)].ToString()), float.Parse(referencePointDT.Rows[0][ConstFuncData.getVerticalCoordField(main.CfgDataSet)].ToString())), tmpStationID, resultTableActHor.Rows[0][ConstFuncData.getIDHorizonField(main.CfgDataSet)].ToString(), resultTableRefHor.Rows[0][ConstFuncData.getIDHorizonField(main.CfgDataSet)].ToString());
 
                      // A station whose intersection fails gets an error entry. Stations that
-                     // succeed are not inserted in this branch.
+                     // succeed are inserted into their actual horizon.
                      if (newPoint.X == 8888)
                      {
                         if (newPoint.Y == 8888)
@@ -424,6 +429,18 @@ namespace BELVOLIO.Visualisierung
                            int lno83 = errorList.Add("");
                            int lno84 = errorList.Add("The calculation of the intersection point makes no sense. Please check the working horizonts or the station");
                         }
+                     }
+                     if ((newPoint.X != 8888) || (newPoint.Y != 8888))
+                     {
+                        string tmpActHorizonID = resultTableActHor.Rows[0][ConstFuncData.getIDHorizonField(main.CfgDataSet)].ToString();
+                        main.useGridEvents = false;
+                        main.TabV.insertPointToDataSet(tmpActHorizonID, newPoint.X.ToString(), newPoint.Y.ToString(),
+                           out newPointID, out newPointNr, newPointMeaningMultiConstruction, main);
+                        main.useGridEvents = true;
+
+                        main.addNewConstructedPointToStock(tmpActHorizonID,
+                           tmpStationName, runFunctionActualHorizonName,
+                           newPointID.ToString(), newPointNr, newPoint.X.ToString(), newPoint.Y.ToString(), "Vertical", false);
                      }
                   }
                }
@@ -815,7 +832,7 @@ namespace BELVOLIO.Visualisierung
          // Abbrechen mit Escape
          if (e.KeyCode == Keys.Escape)
          {
-            this.Close();
+            this.buttonCancel_Click(this.buttonCancel, EventArgs.Empty);
          }
          // OK mit Enter
          if (e.KeyCode == Keys.Return)
