@@ -98,6 +98,7 @@ namespace BELVOLIO.Visualisierung
                     {
                         if (!isMultiConstructionCancelled)
                         {
+                            actSelectedStationID = main.ActSelectedStationID.ToString();
                             main.disableControlsForExecution();
 
                             // This is a flat list of pairs. The even index holds the station label
@@ -142,7 +143,7 @@ namespace BELVOLIO.Visualisierung
                                         stationName = stationsI[i].ToString();
                                     }
                                     string actStationID = stationsI[i + 1].ToString();
-                                    DataTable tempTargetHorizonExistsDT = main.createFilteredSortedDataTable("Haupt", "ID = " + actStationID + " AND horizontID = '" + comboBoxZielhorizont.Text, "ID", "", null);
+                                    DataTable tempTargetHorizonExistsDT = main.createFilteredSortedDataTable("Haupt", "ID = " + actStationID + " AND horizontID = '" + comboBoxZielhorizont.Text.Substring(0, 2) + "'", "ID", "", null);
                                     if (tempTargetHorizonExistsDT.Rows.Count > 0) {
                                         pointMeaningList += stationName + ",\n";
                                         paramError = true;
@@ -312,7 +313,7 @@ namespace BELVOLIO.Visualisierung
                                             // inserted under its new ID.
                                             string newHorizonID = main.TabV.insertHorizonToDataSet(comboBoxZielhorizont.Text, actStationID);
                                             main.TabV.insertPointsToNewHorizonDataset(newHorizonID, pointList);
-                                            main.renameEmptyPointMeanings(main.ActSelectedStationID, comboBoxZielhorizont.Text, new string[0]);
+                                            main.renameEmptyPointMeanings(actStationID, comboBoxZielhorizont.Text, new string[0]);
 
                                             //Konstruktionsschritt in Tabelle aufnehmen
                                             TreeNode tnNew = main.addNodeToTreeView(main.ActSelectedAxisName + ", " + stationName, new string[] { main.ActSelectedAxisName, stationName, comboBoxZielhorizont.Text, newHorizonID }, "Haupt");
@@ -331,10 +332,15 @@ namespace BELVOLIO.Visualisierung
                                 pd.Dispose();
                                 main.ActSelectedStationID = actSelectedStationID;
                             }
-                            catch
+                            catch (Exception err)
                             {
                                 pd.Close();
                                 pd.Dispose();
+                                main.enableControlsForExecution();
+                                main.ActSelectedStationID = actSelectedStationID;
+                                this.Cursor = Cursors.Default;
+                                MessageBox.Show("Fehler bei der Konstruktion:\n\n" + err.Message, "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                return;
                             }
                         }
                     }
