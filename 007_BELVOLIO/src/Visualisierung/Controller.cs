@@ -428,11 +428,10 @@ namespace BELVOLIO.Visualisierung
                     }
                 }
 
-                // When the first character is a digit every character must be a digit, so a comma
-                // anywhere inside the value makes it fail.
+                // When the first character is a digit every character must be a digit or a comma.
                 if (char.IsNumber(tbox[0]))
                 {
-                    if (char.IsNumber(tbox[i]))
+                    if (char.IsNumber(tbox[i]) || tbox[i] == ',')
                     {
                     }
                     else
@@ -501,9 +500,11 @@ namespace BELVOLIO.Visualisierung
         /// <returns>true, oder false in Abhängigkeit der Prüfung</returns>
         public bool checkTBRound(String text)
         {
-            // With no comma IndexOf gives -1, so Substring(0) checks the whole text; e.g. "1234"
-            // has length 4 and returns false although it holds no decimals.
+            // With no comma IndexOf gives -1 and the text holds no decimals, so e.g. "1234"
+            // returns true.
             int sepPosition = text.IndexOf(',');
+            if (sepPosition < 0)
+                return true;
 
             // True when at most three characters follow the first comma, e.g. "3,142" returns true
             // and "3,1416" false.
@@ -527,8 +528,8 @@ namespace BELVOLIO.Visualisierung
             Double firstArgument = 0;
             Double secondArgument = 0;
 
-            // If either value fails to parse, the dialog is shown and the comparison still runs
-            // with the values parsed so far, the other staying 0.
+            // If either value fails to parse, the dialog is shown and error is returned true
+            // without comparing.
             try
             {
                 firstArgument = Double.Parse(firstVal);
@@ -538,6 +539,8 @@ namespace BELVOLIO.Visualisierung
             {
                 DialogResult result = MessageBox.Show("Die eingegebenen Werte konnten nicht als Zahlen gelesen werden.\nBitte überprüfen Sie die Eingaben.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 Console.WriteLine(ex.StackTrace + " -> " + ex.Message);
+                error = true;
+                return;
             }
 
             // Equal values count as valid; only a first value greater than the second sets error.
