@@ -600,11 +600,11 @@ namespace BELVOLIO.Visualisierung
                 // The overwrite check below uses this combined name.
                 TheName = this.tbNewAxisID.Text.Trim() + "_" + TheName;
             }
-            // With the station checkbox cleared, the filtered view is swapped for an empty one.
-            // Its stations are then never copied into stationNames.
-            if (!checkBoxCreateAxisStations.Checked)
+            if (this.tbVonStatCreateAxis.Text == "" || this.tbBisStatCreateAxis.Text == "")
             {
-                this.dvACSStations = new DataView(); 
+                MessageBox.Show("Bitte geben Sie 'Von Station' und 'Bis Station' ein.",
+                    "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
             }
             // The name is compared with ComponentID of every Calibration row. On a match the user
             // must agree to overwrite it. That row's MachineID is deleted, then the file is
@@ -637,6 +637,7 @@ namespace BELVOLIO.Visualisierung
 
             this.axisName = TheName;
 
+            stationNames.Clear();
             if (checkBoxCreateAxisStations.Checked)
             {
                 for (int i = 0; i < dvACSStations.Count; i++)
@@ -662,7 +663,7 @@ namespace BELVOLIO.Visualisierung
                 // if those errors were cleared another way.
                 if (this.tbVonStatCreateAxis.Text == this.tbBisStatCreateAxis.Text)
                 {
-                    if (!stationNames.Contains(string.Format("{0:0.000}", double.Parse(this.tbVonStatCreateAxis.Text.Replace(".", ",")))))
+                    if (!stationNames.Contains(string.Format("{0:0.000}", double.Parse(this.tbVonStatCreateAxis.Text))))
                     {
                         stationNames.Add(string.Format("{0:0.000}", double.Parse(string.Format("{0:0.000}", double.Parse(this.tbVonStatCreateAxis.Text)))));
                         this.VonStat = this.tbVonStatCreateAxis.Text;
@@ -670,9 +671,9 @@ namespace BELVOLIO.Visualisierung
                 }
                 else
                 {
-                    if (!stationNames.Contains(string.Format("{0:0.000}", double.Parse(this.tbVonStatCreateAxis.Text.Replace(".", ",")))))
+                    if (!stationNames.Contains(string.Format("{0:0.000}", double.Parse(this.tbVonStatCreateAxis.Text))))
                     {
-                        int id = stationNames.Add(string.Format("{0:0.000}", double.Parse(this.tbVonStatCreateAxis.Text.Replace(".", ","))));
+                        int id = stationNames.Add(string.Format("{0:0.000}", double.Parse(this.tbVonStatCreateAxis.Text)));
                     }
 
                     this.axisName = TheName;
@@ -713,6 +714,12 @@ namespace BELVOLIO.Visualisierung
                 return;
 			}
 
+            // With the station checkbox cleared, the filtered view is swapped for an empty one.
+            // Its stations are then never copied into stationNames.
+            if (!checkBoxCreateAxisStations.Checked)
+            {
+                this.dvACSStations = new DataView(); 
+            }
             // Callers read success from this flag through isCancelled. The name is inverted: true
             // means the user confirmed.
             this.isNotCancelled = true;
@@ -998,6 +1005,10 @@ namespace BELVOLIO.Visualisierung
                     this.ep.SetIconAlignment((Control)sender, ErrorIconAlignment.MiddleLeft);
                     this.ep.SetIconPadding((Control)sender, 5);
                     bool Focus = ((Control)sender).Focus();
+                }
+                else
+                {
+                    this.ep.SetError((Control)sender, "");
                 }
             }
             else
