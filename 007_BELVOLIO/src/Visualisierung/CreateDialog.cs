@@ -118,7 +118,7 @@ namespace BELVOLIO.Visualisierung
 		}
 
 		/// <summary>
-		/// Set to true only by the Cancel button and reset to false on a successful OK.
+		/// Set to true by the Cancel button or Escape and reset to false on a successful OK.
 		/// </summary>
 		public bool IsCancelled
 		{
@@ -214,6 +214,7 @@ namespace BELVOLIO.Visualisierung
 		private void CreateDialog_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
 		{
 			if(e.KeyCode==Keys.Escape){
+				this.isCancelled = true;
 				this.Close();
 			}
 			// Return goes through the same empty-input check as the OK button, so an empty value
