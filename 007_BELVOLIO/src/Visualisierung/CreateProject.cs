@@ -244,6 +244,8 @@ namespace BELVOLIO.Visualisierung
             else
             {
                 DialogResult dialogResult = MessageBox.Show("Bitte einen Projektnamen eingeben.", "Neues Projekt erstellen", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                isOKClicked = false;
+                return;
             }
             Close();
         }
@@ -284,6 +286,7 @@ namespace BELVOLIO.Visualisierung
                     // On failure the method returns before the version management is updated, so
                     // nothing gets registered.
                     MessageBox.Show("Die neue Projektdatei " + projectName + " ist nicht nutzbar !\nje Fehler wurde gefunden:" + ex.Message, "Projekt anlegen", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    isCancelled = true;
                     return;
                 }
                 streamWriter.Close();
@@ -299,6 +302,7 @@ namespace BELVOLIO.Visualisierung
                 catch (Exception ex)
                 {
                     DialogResult dialogResult = MessageBox.Show("Die neue Projektdatei " + projectName + " ist nicht nutzbar !\nje Fehler wurde gefunden:" + ex.Message, "Projekt anlegen", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    isCancelled = true;
                     return;
                 }
                 streamWriter.Close();
