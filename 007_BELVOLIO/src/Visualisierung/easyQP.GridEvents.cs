@@ -493,10 +493,13 @@ namespace BELVOLIO.Visualisierung
                                             {
                                                 // Before an inner row is removed, the previous row
                                                 // is extended to the next row's start, and its
-                                                // radius and parameter A are reset to 0.000. The
+                                                // radius and parameter A are reset to 0.000, when
+                                                // both neighbours belong to the same axis. The
                                                 // first and last rows are removed without adjusting
                                                 // any neighbour.
-                                                if (i != ds.Tables[BELVOLIOKonstanten.c_iTabCurveband].Rows.Count - 1)
+                                                if (i != ds.Tables[BELVOLIOKonstanten.c_iTabCurveband].Rows.Count - 1 &&
+                                                    ds.Tables[BELVOLIOKonstanten.c_iTabCurveband].Rows[i - 1][BELVOLIOKonstanten.c_iRaumrichtung].ToString() == actSelectedAxisID &&
+                                                    ds.Tables[BELVOLIOKonstanten.c_iTabCurveband].Rows[i + 1][BELVOLIOKonstanten.c_iRaumrichtung].ToString() == actSelectedAxisID)
                                                 {
                                                     ds.Tables[BELVOLIOKonstanten.c_iTabCurveband].Rows[i - 1][BELVOLIOKonstanten.c_iEndstation] = ds.Tables[BELVOLIOKonstanten.c_iTabCurveband].Rows[i + 1][BELVOLIOKonstanten.c_iAnfangsstation].ToString();
                                                     ds.Tables[BELVOLIOKonstanten.c_iTabCurveband].Rows[i - 1][BELVOLIOKonstanten.c_iRadius] = "0.000";
