@@ -808,6 +808,19 @@ namespace BELVOLIO.Visualisierung
                     }
 				}
 			}
+			else
+			{
+				for (int i = 0; i < this.sheetDataSet.Tables[this.comboBoxTabellen.Text.Trim()].Rows.Count; i++)
+				{
+					double stat = 0;
+					if (double.TryParse(this.sheetDataSet.Tables[this.comboBoxTabellen.Text.Trim()].Rows[i][this.statCol].ToString().Replace(".", ","), out stat))
+					{
+						DataRow statRow = this.ds1.Tables["HorPoints2"].NewRow();
+						statRow["Stat[m]"] = stat;
+						this.ds1.Tables["HorPoints2"].Rows.Add(statRow);
+					}
+				}
+			}
 			// SelectDistinct is given this table name, so any copy left by an earlier run is
 			// dropped first.
 			if (this.ds1.Tables.Contains("HorPointsDistinctHelper"))
@@ -831,7 +844,7 @@ namespace BELVOLIO.Visualisierung
 			{
                 MessageBox.Show("Es werden Stat[m] einzeln in die Datei übertragen!", "Import Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 				ArrayList distList = new ArrayList();
-				for (int j = 1; j < ds1.Tables["HorPointsDistinctHelper"].Rows.Count; j++)
+				for (int j = 0; j < ds1.Tables["HorPointsDistinctHelper"].Rows.Count; j++)
 				{
 					distList.Add(ds1.Tables["HorPointsDistinctHelper"].Rows[j][0].ToString());
 				}
@@ -857,9 +870,9 @@ namespace BELVOLIO.Visualisierung
 					if (ds1.Tables["HorPointsDistinctHelper"].Rows[i][0].ToString() != "")
 					{                        						
 						pl.Clear();
-						// Restricts the view to the rows of the current station. strHor uses the
-						// comma form made above.
-						dv.RowFilter = "Stat[m] = " + strHor;
+						// Restricts the view to the rows of the current station. The filter takes the
+						// point form of strHor and the column name escaped in brackets.
+						dv.RowFilter = "[Stat[m\\]] = " + strHor.Replace(",", ".");
 						rDist = 0.0;
 						rHeight = 0.0;
 						string s = ds1.Tables["HorPointsDistinctHelper"].Rows[i][0].ToString();
@@ -920,6 +933,7 @@ namespace BELVOLIO.Visualisierung
 			// The dialog counts as not cancelled only after the import has run to this point.
 			// Every earlier return leaves IsCancelled true.
 			this.isCancelled = false;
+			int stationCount = this.ds1.Tables.Contains("HorPointsDistinctHelper") ? this.ds1.Tables["HorPointsDistinctHelper"].Rows.Count : 0;
 			// These tables are removed from the main dataset before storeXMLFile. ds1 is that same
 			// dataset, so otherwise the temporary tables would be written into the project file.
 			if (this.mainForm.MainDataSet.Tables.Contains("HorPoints2"))
@@ -942,7 +956,7 @@ namespace BELVOLIO.Visualisierung
 			}
 			else
 			{
-				MessageBox.Show(this.ds1.Tables["HorPointsDistinctHelper"].Rows.Count.ToString() + " Profilstationen erfolgreich importiert!");
+				MessageBox.Show(stationCount.ToString() + " Profilstationen erfolgreich importiert!");
 			}
 			this.Close();
 		}
