@@ -256,6 +256,11 @@ namespace BELVOLIO.Visualisierung
             {
                 // In range mode both combos need a selected item whose text parses as a double.
                 // Re-reading them here covers values set before a later change.
+                if (this.cbfirstStat.SelectedItem == null || this.cblastStat.SelectedItem == null)
+                {
+                    MessageBox.Show("Bitte Start- und Endstation aus der Liste auswählen.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                    return;
+                }
                 this.startStation = double.Parse(this.cbfirstStat.SelectedItem.ToString());
                 this.endStation = double.Parse(this.cblastStat.SelectedItem.ToString());
             }
