@@ -261,12 +261,11 @@ namespace BELVOLIO.Visualisierung
       this.checkedListBoxStationen.DisplayMember = "Stationskennung";
       this.checkedListBoxStationen.ValueMember = "ID";
 
-      // Only the first half of the stations is checked on load, e.g. 7 items check indices 0 to 2,
-      // because integer division rounds down.
-      for (int i = 0; i < this.checkedListBoxStationen.ItemCount / 2; i++)
+      // All stations are checked on load.
+      for (int i = 0; i < this.checkedListBoxStationen.ItemCount; i++)
         this.checkedListBoxStationen.SetItemChecked(i, true);
 
-      // Horizons are read from the full station table, not from the checked half.
+      // Horizons are read from the full station table.
       DataTable horizons = this.mainForm.TabV.getHorizonsOfCurrentStationSelection(stations);
       this.checkedListBoxHorizonte.DataSource = horizons;
       this.checkedListBoxHorizonte.DisplayMember = "Horizont_filt";
@@ -639,8 +638,8 @@ namespace BELVOLIO.Visualisierung
 
       foreach (int index in this.checkedListBoxStationen.CheckedIndices)
       {
-        // Each checked station's ID value is used as Stationskennung in this filter.
-        x = mainForm.createFilteredSortedDataTable("Horizont_filt", "Stationskennung = '" + this.checkedListBoxStationen.GetItemValue(index).ToString() + "'", "Horizont_filt", "", null);
+        // Each checked station's displayed Stationskennung is used in this filter.
+        x = mainForm.createFilteredSortedDataTable("Horizont_filt", "Stationskennung = '" + this.checkedListBoxStationen.GetItemText(index).ToString() + "'", "Horizont_filt", "", null);
 
         if (x.Rows.Count > 0)
         {
