@@ -251,8 +251,9 @@ namespace BELVOLIO.Visualisierung
                 {
                     dtTmpBodies = easyQP.Get().createFilteredSortedDataTable(TableNames.Fachkonzept_Bahnkoerper,
                         FieldNamesPaket.ACHSBEZOGENE_BASISKOORDINATE + " = " +
-                        dataGridViewSelectedStations[FieldNamesPaket.NAME_STATION,
-                            dataGridViewSelectedStations.SelectedCells[i].RowIndex].Value.ToString() +
+                        double.Parse(dataGridViewSelectedStations[FieldNamesPaket.ACHSBEZOGENE_BASISKOORDINATE,
+                            dataGridViewSelectedStations.SelectedCells[i].RowIndex].Value.ToString())
+                            .ToString("R", System.Globalization.CultureInfo.InvariantCulture) +
                         " AND " + FieldNamesPaket.KUERZEL_HORIZONT + " = '" + strHorizon + "'",
                         "",
                         "", null);
