@@ -436,14 +436,14 @@ namespace BELVOLIO.Visualisierung
             // The zoom to selected points only runs with at least two points.
             if (selectedPointsList.Count > 1)
             {
-                DataTable tempPointsTable = mainForm.createFilteredSortedDataTable("segment", "fkStation='" + this.actualStationID, "datum", "", null);
+                DataTable tempPointsTable = mainForm.createFilteredSortedDataTable("segment", "fkStation='" + this.actualStationID + "'", "datum", "", null);
                 DataTable navPointsOfHorizontTable;
                 GeoPoint tempPoint;
                 GeoExtents extents = new GeoExtents();
                 bool pointFlag = false;
                 foreach (GaussEllingPoint gp in selectedPointsList)
                 {
-                    tempPointsTable = mainForm.createFilteredSortedDataTable("segment", "fkStation='" + this.actualStationID, "datum", "", null);
+                    tempPointsTable = mainForm.createFilteredSortedDataTable("segment", "fkStation='" + this.actualStationID + "'", "datum", "", null);
                     pointFlag = false;
                     for (int i = 0; i < tempPointsTable.Rows.Count; i++)
                     {
