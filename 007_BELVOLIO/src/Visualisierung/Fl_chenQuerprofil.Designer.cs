@@ -106,6 +106,8 @@ namespace BELVOLIO.Visualisierung
 		private void comboBoxFBHorizont_SelectedIndexChanged(object sender, global::System.EventArgs e)
 		{
 			this.stationsForActualHorizon.Clear();
+			this.buttonFBNext.Enabled = false;
+			this.buttonFBPrevious.Enabled = false;
 			if (!this.isFBPositionSelected)
 			{
 				this.toolStripButtonSave.Enabled = true;
@@ -141,6 +143,10 @@ namespace BELVOLIO.Visualisierung
 							for (int j = 0; j < dataTable3.Rows.Count; j++)
 							{
 								global::System.Data.DataTable dataTable4 = this.mainForm.createFilteredSortedDataTable(StringStore.Get(5454), StringStore.Get(179356) + dataTable3.Rows[j][StringStore.Get(179389)].ToString() + StringStore.Get(1554), "", "", null);
+								foreach (global::System.Data.DataRow row4 in this.ds.Tables[StringStore.Get(5454)].Select(StringStore.Get(179356) + dataTable3.Rows[j][StringStore.Get(179389)].ToString() + StringStore.Get(1554)))
+								{
+									row4.Delete();
+								}
 								for (int k = 0; k < dataTable4.Rows.Count; k++)
 								{
 									dataTable4.Rows.RemoveAt(k);
@@ -148,6 +154,10 @@ namespace BELVOLIO.Visualisierung
 								}
 								dataTable3.Rows.RemoveAt(j);
 								j--;
+							}
+							foreach (global::System.Data.DataRow row3 in this.ds.Tables[StringStore.Get(22965)].Select(StringStore.Get(179257) + dataTable2.Rows[0][StringStore.Get(179292)].ToString() + StringStore.Get(179319)))
+							{
+								row3.Delete();
 							}
 						}
 						this.actualFlächenSelected.Clear();
