@@ -181,8 +181,10 @@ namespace BELVOLIO.Visualisierung
                     return;
                 }
             }
-            // Close runs only when no check above returned early. Closing through the window frame
-            // skips all checks, and the flags then keep their last checkbox state.
+            // Close runs only when no check above returned early, with the result OK. Closing
+            // through the window frame skips all checks and returns Cancel, which the caller
+            // takes as a cancel.
+            this.DialogResult = DialogResult.OK;
             this.Close();
 		}
         #endregion

@@ -98,7 +98,12 @@ namespace BELVOLIO.Visualisierung
                             // order. It goes at the front, at the end, or between the first pair
                             // of neighbours that encloses it. A value equal to an existing station
                             // matches none of the three cases and is dropped without notice. An
-                            // empty nodesForCalculation makes index 0 throw.
+                            // empty nodesForCalculation simply receives the station.
+                            if (nodesForCalculation.Count == 0)
+                            {
+                                nodesForCalculation.Add(combinedStationValueTemp);
+                                continue;
+                            }
                             string[] firstTemp = ((string)nodesForCalculation[0]).Split('|');
                             string[] lastTemp = ((string)nodesForCalculation[nodesForCalculation.Count - 1]).Split('|');
                             //einordnen im Array an passender Stelle
@@ -251,7 +256,7 @@ namespace BELVOLIO.Visualisierung
                         berStationName = nodeText.Substring(index + 1);
                         // The "Fl." marker from zero-station nodes becomes an empty name. The code
                         // below uses the empty name to recognise a zero station.
-                        if (berStationName == "Fl.")
+                        if (berStationName == "Fl." || berStationName == "0|Fl.")
                         {
                             berStationName = "";
                         }
@@ -350,6 +355,11 @@ namespace BELVOLIO.Visualisierung
                     }
 
                     global::System.Windows.Forms.DialogResult diaResult = dialog.ShowDialog();
+                    if (diaResult == DialogResult.Cancel)
+                    {
+                        Cursor = System.Windows.Forms.Cursors.Default;
+                        return;
+                    }
                     if (dialog.HasSegmentListChecked)
                     {
                         kon.exportSegmentList(stationsForCalculation, "\\" + newPosValue.Replace("+", "") + ".ssk", newPosValue.Replace("+", ""), newPosName);
