@@ -1705,6 +1705,10 @@ namespace BELVOLIO.Visualisierung
                         }
 
                         //ist die NSS kleiner als die erste oder größer als die letzte Profilstation
+                        if (exportStationList.Count == 0)
+                        {
+                            continue;
+                        }
                         double tempStart = double.Parse(exportStationList[0].StationName.ToString());
                         double tempEnd = double.Parse(exportStationList[exportStationList.Count - 1].StationName.ToString());
                         if (double.Parse(this.dataGridViewNullStationen["NullStation", i].Value.ToString()) < tempStart)
@@ -1876,10 +1880,10 @@ namespace BELVOLIO.Visualisierung
                 savedlg.FileName = mainForm.AdjustPath(actFileName);
                 savedlg.Filter = "Statikdateien (*.in)|*.in";
                 savedlg.DefaultExt = "in";
-                savedlg.ShowDialog();
+                DialogResult saveResult = savedlg.ShowDialog();
 
                 //wenn der Dateiname nicht leer ist...
-                if (savedlg.FileName != "")
+                if (saveResult == DialogResult.OK && savedlg.FileName != "")
                 {
                     // An existing file is deleted before writing. DoEvents lets the UI process
                     // pending messages between the delete and the export.
@@ -1931,7 +1935,7 @@ namespace BELVOLIO.Visualisierung
 
                 DialogResult result = exportFileDialog.ShowDialog();
 
-                if (exportFileDialog.FileName != "")
+                if (result == DialogResult.OK && exportFileDialog.FileName != "")
                 {
                     DA54.openExportStream(exportFileDialog.FileName, mainForm.ActProjectName);
 
@@ -1980,6 +1984,10 @@ namespace BELVOLIO.Visualisierung
             //aufrufen des Parameterdialogs für 
             FlaechenEllingNewPosition positionCreationDialog = new FlaechenEllingNewPosition(ds, mainForm.ActProjectDirName, "", "", "", false);
             positionCreationDialog.ShowDialog();
+            if (positionCreationDialog.IsCancelled)
+            {
+                return;
+            }
             this.newPositionCreated = false;
             this.existingPositionSelected = false;
 
@@ -2047,8 +2055,8 @@ namespace BELVOLIO.Visualisierung
             FlaechenEllingNewPosition positionCreationDialog = new FlaechenEllingNewPosition(ds, mainForm.ActProjectDirName, this.currentPositionOrdinal, this.currentPositionMeaning, this.currentPositionNumber, true);
             positionCreationDialog.ShowDialog();
 
-            // The stored row is found by the old ordinal and number, then updated. The in-memory
-            // ordinal is not updated here.
+            // The stored row is found by the old ordinal and number, then updated together with
+            // the in-memory values.
             if (!positionCreationDialog.IsCancelled)
             {
                 //nun die jeweiligen Werte im pwx verändern..." (Position muss zwecks Eindeutigkeit per Ordinal und Nummer gesucht werden)
@@ -2064,6 +2072,7 @@ namespace BELVOLIO.Visualisierung
                             this.ds.Tables["ST_POSITIONS"].Rows[i]["posnr"] = positionCreationDialog.PositionNumber;
 
                             //Positionsdaten aktualisieren
+                            this.currentPositionOrdinal = positionCreationDialog.PositionOrdinal;
                             this.currentPositionMeaning = positionCreationDialog.PositionMeaning;
                             this.currentPositionNumber = positionCreationDialog.PositionNumber;
 
