@@ -148,6 +148,7 @@ namespace BELVOLIO.Visualisierung
             }
             this.maskedTextBoxFBNeuePosition.Text = zugeordnetePosition.ValueOZ.ToString();
             this.textBoxFBNeuePositionName.Text = zugeordnetePosition.Kurztext;
+            this.isEditted = true;
             // A position taken from the bill of quantities clears any earlier ordinal error.
             this.ordinalErrorProvider.Clear();
         }
@@ -170,8 +171,9 @@ namespace BELVOLIO.Visualisierung
             {
                 if (textBoxFBNeuePositionNummer.Text != "")
                 {
-                    // The duplicate check runs only after a key was typed in the ordinal box, so a
-                    // value set by the constructor or by the picker is accepted without it. With a
+                    // The duplicate check runs only after a key was typed in the ordinal box or a
+                    // position was taken from the picker, so a value set by the constructor is
+                    // accepted without it. With a
                     // number present, the match is on ordinal, number and the selected axis
                     // together.
                     if (easyQP.Get().createFilteredSortedDataTable(StringTable.Get(17847), StringTable.Get(49172) + this.maskedTextBoxFBNeuePosition.Text.Trim() + StringTable.Get(49185) + this.textBoxFBNeuePositionNummer.Text + StringTable.Get(49216) + easyQP.Get().ActSelectedAxisID + StringTable.Get(1554), StringTable.Get(49251), "", null).Rows.Count > 0)
