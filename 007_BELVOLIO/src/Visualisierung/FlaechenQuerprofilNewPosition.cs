@@ -122,6 +122,7 @@ namespace BELVOLIO.Visualisierung
 				return;
 			}
 			maskedTextBoxFBNeuePosition.Text = Position.ValueOZ;
+			this.isEditted = true;
 			textBoxFBNeuePositionName.Text = Position.Kurztext;
 			// A picked ordinal is taken as valid, so the format error is cleared without running
 			// the Leave check.
@@ -146,9 +147,9 @@ namespace BELVOLIO.Visualisierung
 				// as a duplicate. Without a number, the ordinal and axis alone decide.
 				if(this.textBoxFBNeuePositionNummer.Text != "")
 				{
-					// The filter is built by string concatenation. Text containing a quote, or a
-					// number that is not numeric, changes or breaks the filter expression.
-					if(easyQP.Get().createFilteredSortedDataTable(BQFELLTerminology.FBPositionen.TableName, BQFELLTerminology.FBPositionen.ColumnOZ + "='" + this.maskedTextBoxFBNeuePosition.Text.Trim() + "' AND " + BQFELLTerminology.FBPositionen.ColumnNummer + " = " + this.textBoxFBNeuePositionNummer.Text + " AND " + BQFELLTerminology.FBPositionen.ColumnAchsenID + "=" + easyQP.Get().ActSelectedAxisID + "", BQFELLTerminology.FBPositionen.ColumnOZ, "", null).Rows.Count > 0)
+					// The filter is built by string concatenation. The number goes in quoted, with
+					// its quotes doubled, so any text is compared as a value.
+					if(easyQP.Get().createFilteredSortedDataTable(BQFELLTerminology.FBPositionen.TableName, BQFELLTerminology.FBPositionen.ColumnOZ + "='" + this.maskedTextBoxFBNeuePosition.Text.Trim() + "' AND " + BQFELLTerminology.FBPositionen.ColumnNummer + " = '" + this.textBoxFBNeuePositionNummer.Text.Replace("'", "''") + "' AND " + BQFELLTerminology.FBPositionen.ColumnAchsenID + "=" + easyQP.Get().ActSelectedAxisID + "", BQFELLTerminology.FBPositionen.ColumnOZ, "", null).Rows.Count > 0)
 					{
 						string test3 = MessageBox.Show("Es existiert bereits ein Querprofil an dieser Achse mit dieser Ordnungszahl und Nummer!",@"Doppelte Position",MessageBoxButtons.OK,MessageBoxIcon.Stop).ToString();
 					return;}
