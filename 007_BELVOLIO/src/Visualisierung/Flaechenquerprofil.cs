@@ -312,10 +312,11 @@ namespace BELVOLIO.Visualisierung
                 buttonFBEdit.Enabled = true;
                 buttonFBCalculate.Enabled = true;
 
-                // The previous position's selections and table rows are cleared before the new one
-                // is loaded. Zero stations are added on top of whatever is already in the source.
+                // The previous position's selections, table rows and zero stations are cleared
+                // before the new one is loaded.
                 actualFlächenSelected.Clear();
                 fbFlächenTable.Rows.Clear();
+                nullStationenSource.Rows.Clear();
                 DataTable secResultsReduced = mainForm.createFilteredSortedDataTable("HeadlFlaechenRLPosResults", "Pos_Pkt_Serial_Id = " + actualPositionTable.Rows[0]["Pos_Pkt_Serial_Id"].ToString(), "", "");
 
                 for (int j = 0; j < secResultsReduced.Rows.Count; j++)
@@ -407,11 +408,8 @@ namespace BELVOLIO.Visualisierung
                                     {
                                         if (double.Parse(mvpvData.Rows[jkl]["Wert"].ToString()) <= double.Parse(comboBoxFBBisStation.Text))
                                         {
-                                            // Takes the horizon ID as the first two characters of
-                                            // the "ID name" text, so IDs with more or fewer digits
-                                            // do not match correctly. An empty horizon makes
-                                            // Substring throw.
-                                            pkDataReduced = mainForm.createFilteredSortedDataTable("Querprofil", "Stelle_Id = " + mvpvData.Rows[jkl]["Stelle_ID"].ToString() + " AND Hond_ID = " + actFBPositionHorizon.Substring(0, 2), "", "");
+                                            // Takes the horizon ID from the first result row.
+                                            pkDataReduced = mainForm.createFilteredSortedDataTable("Querprofil", "Stelle_Id = " + mvpvData.Rows[jkl]["Stelle_ID"].ToString() + " AND Hond_ID = " + secStationenData.Rows[i]["Hond_ID"].ToString(), "", "");
                                             if (pkDataReduced.Rows.Count == 0)
                                             {
                                                 // Each station in the range that has no
@@ -434,9 +432,8 @@ namespace BELVOLIO.Visualisierung
                         }
                     }
 
-                    // The station's value (StWert) is compared against Stelle_ID as a quoted
-                    // string.
-                    pkData = mainForm.createFilteredSortedDataTable("Station", "Achs_ID = " + actualAxisID + " AND Stelle_ID = '" + secStationenData.Rows[i]["StWert"].ToString() + "'", "Wert", "");
+                    // The station's value (StWert) is compared against the station's Wert.
+                    pkData = mainForm.createFilteredSortedDataTable("Station", "Achs_ID = " + actualAxisID + " AND Wert = " + secStationenData.Rows[i]["StWert"].ToString(), "Wert", "");
 
                     if (pkData.Rows.Count != 0)
                     {
@@ -470,10 +467,11 @@ namespace BELVOLIO.Visualisierung
                 }
 
                 secResultsReduced = mainForm.createFilteredSortedDataTable("HeadlFlaechenRLPosResults", "Pos_Pkt_Serial_Id = " + actualPositionTable.Rows[0]["Pos_Pkt_Serial_Id"].ToString(), "", "");
-                if (secResultsReduced.Rows.Count > 0)
+                if (secResultsReduced.Rows.Count > 0 && dataGridViewNullStationen.DataSource == null)
                 {
                     // The grid rows are added as a block and then filled with the zero-station
                     // values from the same query used earlier.
+                    dataGridViewNullStationen.Rows.Clear();
                     dataGridViewNullStationen.Rows.Add(secResultsReduced.Rows.Count);
 
                     for (int IT = 0; IT < secResultsReduced.Rows.Count; IT++)
