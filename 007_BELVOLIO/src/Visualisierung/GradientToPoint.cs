@@ -34,11 +34,11 @@ namespace BELVOLIO.Visualisierung
 
         private void setStationsForGradient()
         {
-            currentGradient = easyQP.Get().CurrentAxisObject.getAxisGradiantByGUID(((AchsManager.Data.AxisGradient)comboBoxGradienten.SelectedValue).GradientID);
+            currentGradient = easyQP.Get().CurrentAxisObject.getAxisGradiantByGUID(((AchsManager.Data.AxisGradient)comboBoxGradienten.SelectedItem).GradientID);
 
             // The station range runs from the first to the last entry of PointList, so the list
             // must be non-empty and ordered by station.
-            System.Data.DataTable dt = easyQP.Get().createFilteredSortedDataTable("POINTS", "POINT No in (select POINT from STATIONTAB where axisID = '" + easyQP.Get().ActSelectedAxisID + "' AND STATION >= " + currentGradient.PointList[0].station.ToString() + " AND STATION <= " + currentGradient.PointList[currentGradient.PointList.Count - 1].station.ToString() + ") ", "", "", null);
+            System.Data.DataTable dt = easyQP.Get().createFilteredSortedDataTable("POINTS", "POINT No in (select POINT from STATIONTAB where axisID = '" + easyQP.Get().ActSelectedAxisID + "' AND STATION >= " + currentGradient.PointList[0].station.ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND STATION <= " + currentGradient.PointList[currentGradient.PointList.Count - 1].station.ToString(System.Globalization.CultureInfo.InvariantCulture) + ") ", "", "", null);
 
             dataGridViewSelectedStations.DataSource = dt;
             dataGridViewSelectedStations.Columns["Station"].DefaultCellStyle.Format = "0.00";
@@ -70,6 +70,11 @@ namespace BELVOLIO.Visualisierung
             string NewModifID = "";
             string strNewIDException;
             int intOutKorrVerf;
+            if (comboBoxDestinationHorizon.Text.Length < 2)
+            {
+                MessageBox.Show("Bitte einen Zielhorizont wählen.");
+                return;
+            }
             // Full-row selection puts every cell of a row in SelectedCells; filtering on the
             // Station column handles each row once.
             for (int i = 0; i < dataGridViewSelectedStations.SelectedCells.Count; ++i)
@@ -82,13 +87,13 @@ namespace BELVOLIO.Visualisierung
                     currentGradient.getHeightAtStation(double.Parse(dataGridViewSelectedStations["Station", dataGridViewSelectedStations.SelectedCells[i].RowIndex].Value.ToString()), out dblSollHoeheStation);
 
                     //...für gegebenen Horizont die entsprechende PointID aus "POINTS" suchen
-                    dt = easyQP.Get().createFilteredSortedDataTable("POINTS", "(Station >= " + easyQP.Get().ActSelectedAxisID + ") AND (Station <= " + dataGridViewSelectedStations["Station", dataGridViewSelectedStations.SelectedCells[i].RowIndex].Value.ToString() + ")", "", "", null);
+                    dt = easyQP.Get().createFilteredSortedDataTable("POINTS", "(Station >= " + Convert.ToString(dataGridViewSelectedStations["Station", dataGridViewSelectedStations.SelectedCells[i].RowIndex].Value, System.Globalization.CultureInfo.InvariantCulture) + ") AND (Station <= " + Convert.ToString(dataGridViewSelectedStations["Station", dataGridViewSelectedStations.SelectedCells[i].RowIndex].Value, System.Globalization.CultureInfo.InvariantCulture) + ")", "", "", null);
                     if (dt.Rows.Count == 0)
                         pointID = easyQP.Get().TabV.insertStationToDataSet(dataGridViewSelectedStations["Station", dataGridViewSelectedStations.SelectedCells[i].RowIndex].Value.ToString(), "", "", easyQP.Get().ActSelectedAxisID);                                                                                        //Nein: --> punkt anlegen
                     else
                         pointID = dt.Rows[0]["PointID"].ToString(); //Ja: --> pid der punkttabelle auslesen        
 
-                    // A horizon text shorter than two characters makes Substring throw.
+                    // The horizon code is the first two characters of the chosen item.
                     ds = easyQP.Get().createFilteredSortedDataTable("HORIZONTAB", "(POINTID = " + pointID + ") and (Horizon = '" + comboBoxDestinationHorizon.Text.Substring(0, 2) + "')", "", "", null);
                     if (ds.Rows.Count == 0)
                         NewModifID = easyQP.Get().TabV.insertHorizonToDataSet(comboBoxDestinationHorizon.Text.Substring(0, 2), pointID); //HorizonTab anlegen, soweit nicht hinterlegt
