@@ -86,8 +86,10 @@ namespace BELVOLIO.Visualisierung
 			this.dataGridViewSelectedStations_SelectionChanged(this.dataGridViewSelectedStations, new EventArgs());  
 
 			// Setting CurrentCell needs a selected cell. Row 0 is then deselected, so only
-			// stations checked in the tree view stay selected. An empty station table makes this
-			// step throw.
+			// stations checked in the tree view stay selected. An empty station table skips this
+			// step.
+			if (this.dataGridViewSelectedStations.Rows.Count == 0)
+				return;
 			this.dataGridViewSelectedStations.Rows[0].Cells[0].Selected = true;
 			this.dataGridViewSelectedStations.CurrentCell = this.dataGridViewSelectedStations[0,0];
 			ArrayList selStations = easyQP.Get().getCheckedStationsTreeView();
@@ -247,7 +249,7 @@ namespace BELVOLIO.Visualisierung
 
 		/// <summary>
 		/// Validates input, opens the output file(s), loads the axis geometry, then writes one
-		/// block per station in ascending station order. Any exception is swallowed and the form
+		/// block per station in ascending station order. Any exception is reported and the form
 		/// closes either way.
 		/// </summary>
 		private void buttonExportToDGM_Click(object sender, EventArgs e)
@@ -310,6 +312,16 @@ namespace BELVOLIO.Visualisierung
 				if (this.comboBoxSelectHorizon.Text.Trim() == "" || this.checkedListBoxPoints.CheckedItems.Count == 0)
 				{
 					MessageBox.Show("Bitte geben Sie gültige Daten für 'Horizont' und 'Welche Punkte' ein!");
+					return;
+				}
+				if (!this.radioButtonCSV.Checked && !this.radioButtonPDF.Checked && !this.radioButtonASCII.Checked && !this.radioButtonYXZ.Checked && !this.radioButton1.Checked)
+				{
+					MessageBox.Show("Bitte wählen Sie ein Exportformat aus!");
+					return;
+				}
+				if (this.radioButton1.Checked && this.checkedListBoxPoints.CheckedItems.Count < 2)
+				{
+					MessageBox.Show("Bitte wählen Sie für die Kanten- und Flächen Datei zwei Punkte aus!");
 					return;
 				}
 				// TryParse also sets the running point number that starts the export.
@@ -673,6 +685,25 @@ namespace BELVOLIO.Visualisierung
 							}
 						}
 					}
+					if (this.radioButtonYXZ.Checked && pointsDT.Rows.Count == 0)
+					{
+						MessageBox.Show(
+							"Station "
+							+ string.Format("{0:0.00}", double.Parse(stationDV[i]["QPStation"].ToString()))
+							+ "  Es konnten nicht alle zu exportierenden Punkte ermittelt werden! Ermittelt "
+							+ wroteRows.ToString()
+							+ ", zu exportieren " + this.checkedListBoxPoints.CheckedItems.Count.ToString()
+							+ "!   Abbruch!!!", "Meldung",
+							MessageBoxButtons.OK,
+							MessageBoxIcon.Stop
+							);
+						sr.Close();
+						if (System.IO.File.Exists(saveFileDialog2.FileName))
+						{
+							System.IO.File.Delete(saveFileDialog2.FileName);
+						}
+						return;
+					}
 				}
 				if (this.radioButtonPDF.Checked)
 				{
@@ -693,10 +724,10 @@ namespace BELVOLIO.Visualisierung
 			}
 			catch (Exception ex)
 			{
-
+				MessageBox.Show(ex.Message, "Meldung", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 
-			// Runs even after a swallowed exception or an empty file name, so the dialog always
+			// Runs even after a reported exception or an empty file name, so the dialog always
 			// closes after an export attempt.
 			this.Close();
 		}
