@@ -52,13 +52,14 @@ namespace BELVOLIO.Visualisierung
             // The handler is attached after the data is bound, so it is called once by hand to
             // fill the source combo for the initial selection.
             dataGridViewSelectedStations_SelectionChanged(dataGridViewSelectedStations, new EventArgs());
-            // This assumes the filtered table has at least one row. Indexing [0, 0] on an empty
-            // grid throws.
-            dataGridViewSelectedStations.CurrentCell = dataGridViewSelectedStations[0, 0];
+            // Indexing [0, 0] needs at least one row, so an empty grid skips it.
+            if (dataGridViewSelectedStations.Rows.Count > 0)
+                dataGridViewSelectedStations.CurrentCell = dataGridViewSelectedStations[0, 0];
             ArrayList checkedStations = easyQP.Get().getCheckedStationsTreeView();
             // Setting CurrentCell selects row 0 under FullRowSelect. It is deselected here so that
             // only the checked stations stay selected.
-            dataGridViewSelectedStations.Rows[0].Selected = false;
+            if (dataGridViewSelectedStations.Rows.Count > 0)
+                dataGridViewSelectedStations.Rows[0].Selected = false;
             // Only every second entry of the checked list is compared as a station value, so the
             // list is read as pairs.
             for (int i = 0; i < checkedStations.Count; i += 2)
@@ -271,8 +272,8 @@ namespace BELVOLIO.Visualisierung
 
                 HorizonDifferences.Add(new HeightDifferenceStation(DV[i][Stuetzpunkte.Stationierung].ToString()));
 
-                DataTable DTStationReferenz = easyQP.Get().createFilteredSortedDataTable(Tables.Stuetzpunkte, "(Stationierung=" + DV[i][Stuetzpunkte.PointNumber].ToString() + " AND PicketID =" + horizonRef + ")", "", "", null);
-                DataTable DTStationNeu = easyQP.Get().createFilteredSortedDataTable(Tables.Stuetzpunkte, "(Stationierung=" + DV[i][Stuetzpunkte.PointNumber].ToString() + " AND PicketID =" + horizonRefNew + ")", "", "", null);
+                DataTable DTStationReferenz = easyQP.Get().createFilteredSortedDataTable(Tables.Stuetzpunkte, "(Stationierung=" + DV[i][Stuetzpunkte.Stationierung].ToString() + " AND PicketID =" + horizonRef + ")", "", "", null);
+                DataTable DTStationNeu = easyQP.Get().createFilteredSortedDataTable(Tables.Stuetzpunkte, "(Stationierung=" + DV[i][Stuetzpunkte.Stationierung].ToString() + " AND PicketID =" + horizonRefNew + ")", "", "", null);
                 if (DTStationReferenz.Rows.Count > 0)
                 {
                     if (DTStationNeu.Rows.Count > 0)
