@@ -402,14 +402,17 @@ namespace BELVOLIO.Visualisierung
             // title entries are passed to the error dialog, and the recorder closes.
             if (macroPointList.Count == 0 || macroPointList[0].ToString() == "Fehlerpunkt")
             {
-                macroPointList.RemoveAt(0);
                 ArrayList titlelist = new ArrayList();
-                int dafadfsf = titlelist.Add(macroPointList[0].ToString());
-                titlelist.Add(macroPointList[1].ToString());
-                int igpöain = titlelist.Add(macroPointList[2].ToString());
-                int espaom = titlelist.Add(macroPointList[3].ToString());
-                titlelist.Add(macroPointList[4].ToString());
-                int afnalfw = titlelist.Add(macroPointList[5].ToString());
+                if (macroPointList.Count > 0)
+                {
+                    macroPointList.RemoveAt(0);
+                    int dafadfsf = titlelist.Add(macroPointList[0].ToString());
+                    titlelist.Add(macroPointList[1].ToString());
+                    int igpöain = titlelist.Add(macroPointList[2].ToString());
+                    int espaom = titlelist.Add(macroPointList[3].ToString());
+                    titlelist.Add(macroPointList[4].ToString());
+                    int afnalfw = titlelist.Add(macroPointList[5].ToString());
+                }
                 if (titlelist.Count > 0)
                 {
                     mainForm.initializeConstructionErrorDialog(titlelist);
@@ -484,6 +487,10 @@ namespace BELVOLIO.Visualisierung
                         AbsolutPlaybackDialog absolutDialog = new AbsolutPlaybackDialog();
                         absolutDialog.setValues(promptValueDataView[0]["Bezeichnung"].ToString(), promptValueDataView[1]["Bezeichnung"].ToString());
                         DialogResult dialogResult = absolutDialog.ShowDialog();
+                        if (dialogResult == DialogResult.Cancel)
+                        {
+                            return;
+                        }
 
                         // The same AA value is passed for both of the first two arguments.
                         this.cconst.setConstructionHashTableValues(absolutDialog.AAValue.ToString(), absolutDialog.AAValue.ToString(), "", "", "", "", "", "");
@@ -1128,6 +1135,10 @@ namespace BELVOLIO.Visualisierung
             PointF referencePoint = istPoint;
             // The end of the covered span is the last point computed by the construction. The
             // start is the point entered or picked in the dialog.
+            if (macroPointList.Count == 0 || !(macroPointList[macroPointList.Count - 1] is PointF))
+            {
+                return;
+            }
             PointF endPoint = (PointF)macroPointList[macroPointList.Count - 1];
             for (int i = 0; i < pointDataTable.Rows.Count; i++)
             {
