@@ -7,6 +7,7 @@ using lorlaZa;
 using System.Collections.Generic;
 using System.Security;
 using System.Data;
+using System.Globalization;
 
 #pragma warning disable CS8618
 
@@ -259,11 +260,11 @@ namespace BELVOLIO.Visualisierung
             {
                 if (firstStationCombobox.Text != "")
                 {
-                    // The "von" text is placed straight into the filter. The same station can
+                    // The "von" station value is placed into the filter. The same station can
                     // therefore not be picked as both start and end.
                     this.dataTableSecStation = this.mainForm.createFilteredSortedDataTable("Koordinaten", 
                         "Stationswert >= 0 and Achsengruppe = "+mainForm.ActSelectedAxisID+" and Typ = 20 and Stationswert != "+
-                        firstStationCombobox.Text + "", "Stationswert", "", null);
+                        Convert.ToString(((DataRowView)firstStationCombobox.SelectedItem)["Stationswert"], CultureInfo.InvariantCulture) + "", "Stationswert", "", null);
                     secondStationCombobox.DataSource = dataTableSecStation;
                 }
             }
@@ -432,6 +433,8 @@ namespace BELVOLIO.Visualisierung
                     {
                         this.actStationsCounter = i;
                         bool isClosedActiveDialog = this.createMacroPreviewCurrentStation(false);
+                        if (isClosedActiveDialog) { return; }
+                        i = this.actStationsCounter;
                         string actPointName = "";
                         int newIndex = 0;
                         DataTable firstStationTable = this.mainForm.createFilteredSortedDataTable("Koordinaten", 
@@ -631,7 +634,7 @@ namespace BELVOLIO.Visualisierung
                 "Stationswert = " + this.stationCheckList[this.actStationsCounter] +" and " +
                 "Horizontname = '" + this.comboBoxRecRangeHorizont.Text.Trim() +"' ", "Horizontlage", "", null);
             // If the horizon name does not exist at this station, the station is skipped.
-            // Execution still continues below with isClosedActiveDialog set by the recursive call.
+            // The recursive call handles the next station and its result is returned.
             if (tempTable1.Rows.Count == 0)
             {
                 int index = this.errorList.Add(this.stationCheckList[this.actStationsCounter+1].ToString());
@@ -645,6 +648,7 @@ namespace BELVOLIO.Visualisierung
                 if (this.actStationsCounter < (int)this.stationCheckList.Count)
                 {
                     isClosedActiveDialog = this.createMacroPreviewCurrentStation(true);
+                    return isClosedActiveDialog;
                 }
                 else
                 {
@@ -675,6 +679,7 @@ namespace BELVOLIO.Visualisierung
                     if (this.actStationsCounter < (int)this.stationCheckList.Count)
                     {
                         isClosedActiveDialog = this.createMacroPreviewCurrentStation(true);
+                        return isClosedActiveDialog;
                     }
                     else
                     {
@@ -717,6 +722,7 @@ namespace BELVOLIO.Visualisierung
                         if (this.actStationsCounter < (int)this.stationCheckList.Count)
                         {
                             isClosedActiveDialog = this.createMacroPreviewCurrentStation(true);
+                            return isClosedActiveDialog;
                         }
                         else
                         {
