@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Windows.Forms;
 
 using GeometrieManager;
@@ -244,11 +245,11 @@ namespace BELVOLIO.Visualisierung
                         // shift of 0 yields an empty range, so no prompt is shown.
                         if (horDist<0)
                         {
-                            dtb = easyQP.Get().createFilteredSortedDataTable("ALL_POINTS", "HORIZONTID = " + easyQP.Get().ActSelectedHorizonID + " and " + "X > " + targetPointX.ToString() + " and " + "X < " + startPointX.ToString() + "", "", "", null); 
+                            dtb = easyQP.Get().createFilteredSortedDataTable("ALL_POINTS", "HORIZONTID = " + easyQP.Get().ActSelectedHorizonID + " and " + "X > " + targetPointX.ToString(CultureInfo.InvariantCulture) + " and " + "X < " + startPointX.ToString(CultureInfo.InvariantCulture) + "", "", "", null); 
                         }
                         else
                         {
-                            dtb = easyQP.Get().createFilteredSortedDataTable("ALL_POINTS", "HORIZONTID = " + easyQP.Get().ActSelectedHorizonID + " and " + "X < " + targetPointX.ToString() + " and " + "X > " + startPointX.ToString() + "", "", "", null);
+                            dtb = easyQP.Get().createFilteredSortedDataTable("ALL_POINTS", "HORIZONTID = " + easyQP.Get().ActSelectedHorizonID + " and " + "X < " + targetPointX.ToString(CultureInfo.InvariantCulture) + " and " + "X > " + startPointX.ToString(CultureInfo.InvariantCulture) + "", "", "", null);
                         }
                         
                         if (dtb.Rows.Count>0)
