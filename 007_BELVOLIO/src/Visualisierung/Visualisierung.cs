@@ -534,10 +534,10 @@ namespace BELVOLIO.Visualisierung
             svPdf.InitialDirectory = mainForm.ActProjectDirName;
             svPdf.SupportMultiDottedExtensions = false;
             svPdf.Title = "Datei wählen";
-            svPdf.ShowDialog();
+            DialogResult svResult = svPdf.ShowDialog();
 
-            // The PDF is only created when the dialog leaves a file name.
-            if (svPdf.FileName != "")
+            // The PDF is only created when the dialog is confirmed with a file name.
+            if (svResult == DialogResult.OK && svPdf.FileName != "")
             {
                 // The axis name comes from the first row of the project parameter table, so that
                 // table needs at least one row. The control, missing, position, data and volume
