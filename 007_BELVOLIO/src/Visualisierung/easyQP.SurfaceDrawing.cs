@@ -379,10 +379,10 @@ namespace BELVOLIO.Visualisierung
                         }
                     }
                 }
-                else
+                else if (helpStufe != "")
                 {
-                    // helpStufe is put straight into an IN list. If it is empty, this filter
-                    // expression is invalid and throws.
+                    // helpStufe is put straight into an IN list, so this branch runs only when it
+                    // is not empty.
                     dvCfg.RowFilter = "dKateg IN (" + helpStufe + ")";
                     if (dvCfg.Count > 0)
                     {
