@@ -78,6 +78,7 @@ using System.Collections;
 						Neigung_string = "Radius: " + string.Format("{0:0.000}", (Bogenradius_calc));
 					}
 					berechnet_Länge.Add(Länge_string);
+					berechnet_Neigung.Add(Neigung_string);
 					GeoLine line = new GeoLine(new GeoPoint(double.Parse(geometrieView[i]["X"].ToString()), double.Parse(geometrieView[i]["Chainage"].ToString())),
 						 new GeoPoint(double.Parse(geometrieView[i + 1]["X"].ToString()), double.Parse(geometrieView[i + 1]["Chainage"].ToString())));
 					// makroSegmentIndex is 1-based: segment i runs from point i to point i+1, so
@@ -117,7 +118,7 @@ using System.Collections;
 				propertySettings.Name = this.actMacroName;
 				propertySettings.AnzahlSegmente = geometrieView.Count - 1;
 				propertySettings.SegmentNummer = this.makroSegmentIndex;
-				propertySettings.Neigung = Neigung_string;
+				propertySettings.Neigung = berechnet_Neigung[makroSegmentIndex - 1].ToString();
 				// Lengths are stored per segment in drawing order, so segment k is at index k-1.
 				// The same index is used for the matching Attribut row.
 				propertySettings.Länge = berechnet_Länge[makroSegmentIndex - 1].ToString() + " m";
@@ -455,7 +456,7 @@ using System.Collections;
 			tvi.hItem=node.Handle;
 			tvi.mask = 8;
 			tvi.stateMask = TVIS_STATEIMAGEMASK;
-			tvi.state = 1; // to enable
+			tvi.state = 1 << 12; // to enable
 			IntPtr ptrvarTVITEM = System.Runtime.InteropServices.Marshal.AllocHGlobal(System.Runtime.InteropServices.Marshal.SizeOf(tvi));
 			System.Runtime.InteropServices.Marshal.StructureToPtr(tvi,ptrvarTVITEM,false);
 			IntPtr pstrResult = SendMessage(this.tvQuerprofil.Handle,0x1100 + 63,IntPtr.Zero,ptrvarTVITEM);
