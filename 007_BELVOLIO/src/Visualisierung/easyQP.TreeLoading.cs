@@ -151,6 +151,8 @@ namespace BELVOLIO.Visualisierung
             dtAxis = createFilteredSortedDataTable("AXIS_TABLE", "", "TEXT", "", null);
             for (int i = 0; i < dtAxis.Rows.Count; i++)
             {
+                strActStationNumber = "";
+                strLastSurfaceName = "";
                 axisNode = new TreeNode(dtAxis.Rows[i]["TEXT"].ToString());
                 axisNode.Name = axisNode.Text;
                 axisNode.Tag = "axisNode " + dtAxis.Rows[i]["ID"].ToString();
