@@ -55,7 +55,7 @@ namespace BELVOLIO.Visualisierung
                         // The Tag has a two-character type code and a third character before the
                         // ID. getNodeVal skips the first three characters, so the horizon ID
                         // starts at index 3.
-                        foundNode.Tag = "nn" + dt.Rows[i]["horizontID"].ToString();
+                        foundNode.Tag = "nn_" + dt.Rows[i]["horizontID"].ToString();
                         // Node names are "<parent>.<label>". The edit branches below find nodes by
                         // this same pattern.
                         foundNode.Name = parentName.ToString() + "." + foundNode.Text;
@@ -293,7 +293,7 @@ namespace BELVOLIO.Visualisierung
                                             // Horizons are matched by the first two characters of
                                             // their label, the same key used for sorting in
                                             // editNodeInTreeView.
-                                            if (rootNode.Nodes[i].Nodes[j].Nodes[k].Nodes[l].Text.Substring(0, 2) == horizonName)
+                                            if (rootNode.Nodes[i].Nodes[j].Nodes[k].Nodes[l].Text.Length >= 2 && rootNode.Nodes[i].Nodes[j].Nodes[k].Nodes[l].Text.Substring(0, 2) == horizonName)
                                             {
                                                 foundNode = rootNode.Nodes[i].Nodes[j].Nodes[k].Nodes[l];
                                                 break;
@@ -395,7 +395,7 @@ namespace BELVOLIO.Visualisierung
 
         private void clearRedoUndoListStationValues(string stationName)
         {
-            for (int i = 0; i < redoUndoList.Count; ++i)
+            for (int i = 0; i < redoUndoList.Count; )
             {
                 // redoUndoList holds three entries per horizon: a key "axis~station~horizon", then
                 // the undo list, then the redo list. The key runs up to its last "~", so this
@@ -480,7 +480,7 @@ namespace BELVOLIO.Visualisierung
                 if (theUndoPoint.pointName.IndexOf("del|", 0) != -1)
                 {
                     theUndoPoint.pointName = theUndoPoint.pointName.Replace("del|", "");
-                    tabV.deletePointFromDataSet(theUndoPoint.horID, theUndoPoint.pointMeaning, theUndoPoint.axisDist, theUndoPoint.height);
+                    tabV.deletePointFromDataSet(theUndoPoint.horID, theUndoPoint.pointName, theUndoPoint.axisDist, theUndoPoint.height);
                 }
                 //Add Point (Undo)
                 else if (theUndoPoint.pointName.IndexOf("add|", 0) != -1)
