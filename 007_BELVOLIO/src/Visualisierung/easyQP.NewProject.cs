@@ -289,9 +289,11 @@ namespace BELVOLIO.Visualisierung
             ds.Tables["var_bildtext"].Clear();
 
             // Clearing var_projektinfo here deletes the row that received Projektname,
-            // ProgrammName and ProgrammVersion above. Rows[0] on the next lines reads that table,
-            // so code placed after this block cannot rely on that row being present.
+            // ProgrammName and ProgrammVersion above. Its values are added back as a new row at
+            // once, so Rows[0] on the next lines still reads them.
+            object[] projektinfoValues = ds.Tables["var_projektinfo"].Rows[0].ItemArray;
             ds.Tables["var_projektinfo"].Clear();
+            ds.Tables["var_projektinfo"].Rows.Add(projektinfoValues);
             ds.Tables["var_quernummern"].Clear();
             ds.Tables["var_displayFeld"].Clear();
             ds.Tables["var_querraster"].Clear();
