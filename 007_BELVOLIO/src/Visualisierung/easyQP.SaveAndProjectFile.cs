@@ -40,23 +40,23 @@ namespace BELVOLIO.Visualisierung
                 // whatever station the outer loop is on.
                 if (stationID == "")
                 {
-                    dt2 = createFilteredSortedDataTable(GD.TB_HORIZONTE, GD.CN_STATIONNAME + "='" + dt.Rows[i][GD.CN_NAME].ToString(), GD.CN_ORDERNUMBER, "", null);
+                    dt2 = createFilteredSortedDataTable(GD.TB_HORIZONTE, GD.CN_STATIONNAME + "='" + dt.Rows[i][GD.CN_NAME].ToString() + "'", GD.CN_ORDERNUMBER, "", null);
                 }
                 else
                 {
-                    dt2 = createFilteredSortedDataTable(GD.TB_HORIZONTE, GD.CN_STATIONNAME + "='" + stationID, GD.CN_ORDERNUMBER, "", null);
+                    dt2 = createFilteredSortedDataTable(GD.TB_HORIZONTE, GD.CN_STATIONNAME + "='" + stationID + "'", GD.CN_ORDERNUMBER, "", null);
                 }
                 for (int k = 0; k < dt2.Rows.Count; k++)
                 {
                     if (horizonName == "")
                     {
-                        dtHor = createFilteredSortedDataTable(GD.TB_PUNKTE, GD.CN_HORIZONTNAME + "='" + dt2.Rows[k][GD.CN_HORIZONTNAME].ToString(), GD.CN_NAME, "", null);
+                        dtHor = createFilteredSortedDataTable(GD.TB_PUNKTE, GD.CN_HORIZONTNAME + "='" + dt2.Rows[k][GD.CN_HORIZONTNAME].ToString() + "'", GD.CN_NAME, "", null);
                     }
                     else
                     {
                         // The horizon key is built as stationID + "$" + horizonName, so a specific
                         // horizonName is only found when stationID is also given.
-                        dtHor = createFilteredSortedDataTable(GD.TB_PUNKTE, GD.CN_HORIZONTNAME + "='" + stationID + "$" + horizonName, GD.CN_NAME, "", null);
+                        dtHor = createFilteredSortedDataTable(GD.TB_PUNKTE, GD.CN_HORIZONTNAME + "='" + stationID + "$" + horizonName + "'", GD.CN_NAME, "", null);
                     }
                     for (int m = 0; m < dtHor.Rows.Count; m++)
                     {
@@ -167,14 +167,17 @@ namespace BELVOLIO.Visualisierung
                         }
 
                         // The third pass looks only at the first row by order number. In
-                        // full-rename mode it is always set to the center meaning, so with 5
-                        // points the final result is center, +2, +3, +4, center.
+                        // full-rename mode it gets the side-point meaning back when there is more
+                        // than one point, so with 5 points the final result is side, +2, +3, +4, center.
                         drPoints = ds.Tables[GD.TB_PUNKTE].Select(GD.CN_NAME + " = '" + dtHor.Rows[m][GD.CN_NAME].ToString() + "'", GD.CN_ORDERNUMBER + " asc");
                         if (drPoints.Length > 0)
                         {
                             if (isAllPointRename == true)
                             {
-                                drPoints[0][GD.CN_MEANING] = GD.CN_CENTERPOINTMEANING;
+                                if (drPoints.Length > 1)
+                                {
+                                    drPoints[0][GD.CN_MEANING] = GD.CN_SIDEPOINTLASTMEANING;
+                                }
                             }
                             else
                             {
@@ -224,21 +227,21 @@ namespace BELVOLIO.Visualisierung
             {
                 if (stationID == "")
                 {
-                    dt2 = createFilteredSortedDataTable(GD.TB_HORIZONTE, GD.CN_STATIONNAME + "='" + dt.Rows[i][GD.CN_NAME].ToString(), GD.CN_ORDERNUMBER, "", null);
+                    dt2 = createFilteredSortedDataTable(GD.TB_HORIZONTE, GD.CN_STATIONNAME + "='" + dt.Rows[i][GD.CN_NAME].ToString() + "'", GD.CN_ORDERNUMBER, "", null);
                 }
                 else
                 {
-                    dt2 = createFilteredSortedDataTable(GD.TB_HORIZONTE, GD.CN_STATIONNAME + "='" + stationID, GD.CN_ORDERNUMBER, "", null);
+                    dt2 = createFilteredSortedDataTable(GD.TB_HORIZONTE, GD.CN_STATIONNAME + "='" + stationID + "'", GD.CN_ORDERNUMBER, "", null);
                 }
                 for (int j = 0; j < dt2.Rows.Count; j++)
                 {
                     if (horizonName == "")
                     {
-                        dtHor = createFilteredSortedDataTable(GD.TB_PUNKTE, GD.CN_HORIZONTNAME + "='" + dt2.Rows[j][GD.CN_HORIZONTNAME].ToString(), GD.CN_NAME, "", null);
+                        dtHor = createFilteredSortedDataTable(GD.TB_PUNKTE, GD.CN_HORIZONTNAME + "='" + dt2.Rows[j][GD.CN_HORIZONTNAME].ToString() + "'", GD.CN_NAME, "", null);
                     }
                     else
                     {
-                        dtHor = createFilteredSortedDataTable(GD.TB_PUNKTE, GD.CN_HORIZONTNAME + "='" + stationID + "$" + horizonName, GD.CN_NAME, "", null);
+                        dtHor = createFilteredSortedDataTable(GD.TB_PUNKTE, GD.CN_HORIZONTNAME + "='" + stationID + "$" + horizonName + "'", GD.CN_NAME, "", null);
                     }
                     for (int k = 0; k < dtHor.Rows.Count; k++)
                     {
@@ -249,7 +252,7 @@ namespace BELVOLIO.Visualisierung
                         {
                             // This Select has no sort order, so existingHorMeanings[l] is matched
                             // to rows in the table's own order, not in order-number order.
-                            drPoints = ds.Tables[GD.TB_PUNKTE].Select(GD.CN_NAME + "='" + dtHor.Rows[k][GD.CN_NAME].ToString());
+                            drPoints = ds.Tables[GD.TB_PUNKTE].Select(GD.CN_NAME + "='" + dtHor.Rows[k][GD.CN_NAME].ToString() + "'");
                             // The given meanings are applied only when their count equals the
                             // number of matching rows. On any mismatch, this point set is left
                             // unchanged.
