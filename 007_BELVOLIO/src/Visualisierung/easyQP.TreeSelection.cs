@@ -165,7 +165,7 @@ namespace BELVOLIO.Visualisierung
                             int i2 = tmpNameList[n].ToString().IndexOf(" --- ", 0);
                             if (i2 != -1)
                             {
-                                _horstat = tmpNameList[n].ToString().Substring(0, (i2 - 1));
+                                _horstat = tmpNameList[n].ToString().Substring(0, i2);
                             }
                             else
                             {
@@ -238,10 +238,10 @@ namespace BELVOLIO.Visualisierung
                 actSelectedHorizonName = horName2;
                 // save actual stationname for redo/undo-list
                 DataRow rowAct = ds.Tables["CPROFILE"].Rows.Find(statID);
-                // The station name is reformatted to three decimals plus "+ " so it matches the
-                // key format used in the undo/redo list. For example, a BEZ of "12.5" becomes
-                // "12.500+ ". A BEZ that is not numeric throws here.
-                actSelectedStationName = string.Format("{0:f3}+ ", double.Parse(rowAct["BEZ"].ToString()));
+                // The station name stays the plain BEZ value, as in stationSelected, because the
+                // group title below and the construction, undo and point-logging code parse it as
+                // a number.
+                actSelectedStationName = rowAct["BEZ"].ToString();
 
 
 
@@ -474,7 +474,7 @@ namespace BELVOLIO.Visualisierung
                     int i2 = horListe[zz].ToString().IndexOf(" --- ", 0);
                     if (i2 != -1)
                     {
-                        _horstat = horListe[zz].ToString().Substring(0, (i2 - 1));
+                        _horstat = horListe[zz].ToString().Substring(0, i2);
                     }
                     else
                     {
