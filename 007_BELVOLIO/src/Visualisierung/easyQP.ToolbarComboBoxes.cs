@@ -62,16 +62,16 @@ namespace BELVOLIO.Visualisierung
                                     switch (sourcePoint)
                                     {
                                         // "AXISSRCP" takes the first point of the source layer and
-                                        // "AXISDESTP" the last, by the table's sort order; the
-                                        // point list must not be empty or Rows[0] throws.
+                                        // "AXISDESTP" the last, by the table's sort order; an
+                                        // empty point list leaves the node unchecked.
                                         case "AXISSRCP":
                                             filteredSrcHorTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredAchsenTable.Rows[0]["GUID"].ToString() + "'", "", "", null);
-                                            string str1 = filteredSrcHorTable.Rows[0]["HOR_GUID"].ToString();
+                                            string str1 = filteredSrcHorTable.Rows.Count == 0 ? "" : filteredSrcHorTable.Rows[0]["HOR_GUID"].ToString();
                                             filteredSrcHorTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredAchsenTable.Rows[0]["GUID"].ToString() + "' AND HOR_GUID = '" + str1 + "'", "", "", null);
                                             break;
                                         case "AXISDESTP":
                                             filteredSrcHorTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredAchsenTable.Rows[0]["GUID"].ToString() + "'", "", "", null);
-                                            string str2 = filteredSrcHorTable.Rows[filteredSrcHorTable.Rows.Count - 1]["HOR_GUID"].ToString();
+                                            string str2 = filteredSrcHorTable.Rows.Count == 0 ? "" : filteredSrcHorTable.Rows[filteredSrcHorTable.Rows.Count - 1]["HOR_GUID"].ToString();
                                             filteredSrcHorTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredAchsenTable.Rows[0]["GUID"].ToString() + "' AND HOR_GUID = '" + str2 + "'", "", "", null);
                                             break;
                                         default:
@@ -94,12 +94,12 @@ namespace BELVOLIO.Visualisierung
                                             {
                                                 case "AXISSRCP":
                                                     filteredDestPointTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredDestHorTable.Rows[0]["GUID"].ToString() + "'", "", "", null);
-                                                    string str3 = filteredDestPointTable.Rows[0]["HOR_GUID"].ToString();
+                                                    string str3 = filteredDestPointTable.Rows.Count == 0 ? "" : filteredDestPointTable.Rows[0]["HOR_GUID"].ToString();
                                                     filteredDestPointTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredDestHorTable.Rows[0]["GUID"].ToString() + "' AND HOR_GUID = '" + str3 + "'", "", "", null);
                                                     break;
                                                 case "AXISDESTP":
                                                     filteredDestPointTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredDestHorTable.Rows[0]["GUID"].ToString() + "'", "", "", null);
-                                                    string str4 = filteredDestPointTable.Rows[filteredDestPointTable.Rows.Count - 1]["HOR_GUID"].ToString();
+                                                    string str4 = filteredDestPointTable.Rows.Count == 0 ? "" : filteredDestPointTable.Rows[filteredDestPointTable.Rows.Count - 1]["HOR_GUID"].ToString();
                                                     filteredDestPointTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredDestHorTable.Rows[0]["GUID"].ToString() + "' AND HOR_GUID = '" + str4 + "'", "", "", null);
                                                     break;
                                                 default:
