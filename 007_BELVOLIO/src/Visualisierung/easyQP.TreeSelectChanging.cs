@@ -294,10 +294,9 @@ namespace BELVOLIO.Visualisierung
 
                 updatePosSettings(); // T20151221.0011
 
-                // The positions columns are configured only when dgSurface, not dgPositionen,
-                // already has a data source. So on the first visit, before any surface view was
-                // opened, the position columns are left as they are.
-                if(dgSurface.DataSource != null) // T20180228.0028
+                // The positions columns are configured only when dgPositionen already has a data
+                // source.
+                if(dgPositionen.DataSource != null) // T20180228.0028
                 {
                     positionsGAEBColumn.DataPropertyName = "EVkatNr";
                     positionsGAEBColumn.Name = "EVkatNr";
