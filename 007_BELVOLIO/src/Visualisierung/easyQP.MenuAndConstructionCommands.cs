@@ -260,6 +260,10 @@ namespace BELVOLIO.Visualisierung
 								// the active one. If the user answers No, the import stops here.
 								if (rEBImport.ActAxisSelected != "" && rEBImport.ActAxisSelected != actSelectedAxisName.Trim() && MessageBox.Show("Die Import-Datei bezieht sich auf eine andere Achse als die aktuell aktive Achse. Soll die Datei geöffnet werden?", "Hinweis", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
 								{
+									rEBImport.Dispose();
+									enableControlsForExecution();
+									base.Cursor = Cursors.Default;
+									setMessage(true, false, "", "", false);
 									return;
 								}
 								bool status = konv.ImportDataFromREBNew(openFileDialog.FileName, rEBImport.SelDATypeList, rEBImport.ActAxisSelected, ds);
