@@ -796,9 +796,9 @@ namespace BELVOLIO.Visualisierung
 				else
 				if (!Int32.TryParse(e.FormattedValue.ToString(), out result))
 				{
-					if (dgSettingsHorizonte.Columns[aktCell.ColumnIndex].Name == c_DGSETTING_HORIZONT_COLUMN_NAME_NAME)
+					if (dgSettingsHorizonte.Columns[aktCell.ColumnIndex].Name == c_DGSETTING_HORIZONT_COLUMN_NAME_INDEX)
 					{
-						aktCell.ErrorText		    = "Die Datenzelle in Spalte \"Name\" muss als Eingabe Text enthalten!";
+						aktCell.ErrorText		    = "Die Datenzelle in Spalte \"Index\" muss als Eingabe eine Zahl enthalten!";
 					}
 					else
 					{
