@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Windows.Forms;
 using BELVOLIO.Datenhaltung;
@@ -70,7 +71,7 @@ namespace BELVOLIO.Visualisierung
 			{
 				string arg = ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString();
 				dataTable = createFilteredSortedDataTable("KLASTFELDER", "AXIDREF ='" + arg + "'", "", "", null);
-				dataTable2 = createFilteredSortedDataTable("LAGE", "QPROFILIDREF='" + ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString(), "STATHA ASC", "", null);
+				dataTable2 = createFilteredSortedDataTable("LAGE", "QPROFILIDREF='" + ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString() + "'", "STATHA ASC", "", null);
 				for (int j = 0; j < dataTable.Rows.Count; j++)
 				{
 					string text = dataTable.Rows[j]["KLAIDREF"].ToString();
@@ -130,10 +131,10 @@ namespace BELVOLIO.Visualisierung
 					// survives.
 					if (double.Parse(surfaceVirtualStationList[m].ToString()) == double.Parse(surfaceVirtualStationList[n].ToString()) && surfaceVirtualStationList[m + 1].ToString().Trim() == surfaceVirtualStationList[n + 1].ToString().Trim())
 					{
-						// Removing at m shifts every later pair down by two; n is pulled back so
-						// the pair that slid into place is compared on the next pass.
+						// Removing at m shifts every later pair down by two; n is reset to m so
+						// the pair that slid into place is compared against every later pair.
 						surfaceVirtualStationList.RemoveRange(m, 2);
-						n -= 2;
+						n = m;
 					}
 				}
 			}
@@ -169,15 +170,14 @@ namespace BELVOLIO.Visualisierung
 							double num2;
 							if (double.TryParse(dataTable2.Rows[k]["YOKOORD"].ToString(), out num2))
 							{
-								// The station is appended through num.ToString(), which follows
-								// the current culture. A decimal comma changes the text of the
-								// filter expression.
-								if (createFilteredSortedDataTable("LAGE", "QPROFILIDREF='" + ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString() + "' AND STATHA=" + num.ToString() + "'", "STATHA ASC", "", null).Rows.Count == 0)
+								// The station is appended with the invariant culture, so the
+								// filter expression always uses a decimal point.
+								if (createFilteredSortedDataTable("LAGE", "QPROFILIDREF='" + ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString() + "' AND STATHA=" + num.ToString(CultureInfo.InvariantCulture), "STATHA ASC", "", null).Rows.Count == 0)
 								{
 									surfaceVirtualStationList.Add(string.Format("{0:0.000}", num));
 									surfaceVirtualStationList.Add(arg);
 								}
-								if (createFilteredSortedDataTable("LAGE", "QPROFILIDREF='" + ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString() + "' AND STATHA=" + num2.ToString() + "'", "STATHA ASC", "", null).Rows.Count == 0)
+								if (createFilteredSortedDataTable("LAGE", "QPROFILIDREF='" + ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString() + "' AND STATHA=" + num2.ToString(CultureInfo.InvariantCulture), "STATHA ASC", "", null).Rows.Count == 0)
 								{
 									surfaceVirtualStationList.Add(string.Format("{0:0.000}", num2));
 									surfaceVirtualStationList.Add(arg);
@@ -195,7 +195,7 @@ namespace BELVOLIO.Visualisierung
 					if (double.Parse(surfaceVirtualStationList[l].ToString()) == double.Parse(surfaceVirtualStationList[m].ToString()) && surfaceVirtualStationList[l + 1].ToString().Trim() == surfaceVirtualStationList[m + 1].ToString().Trim())
 					{
 						surfaceVirtualStationList.RemoveRange(l, 2);
-						m -= 2;
+						m = l;
 					}
 				}
 			}
