@@ -136,12 +136,17 @@ namespace BELVOLIO.Visualisierung
 				if(!ah.IsCancelled)
 				{
 					String selection = ah.AddHorizonSelection;
+					if(name.TextboxValue.Length < 2)
+					{
+						MessageBox.Show("Der angegebene Name ist zu kurz!", "Fehler beim Benamen des Horizontes", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						return;
+					}
 					if(selection == "Nur diesen Horizont bearbeiten")
 					{
 						
 						// The new horizon number is the first two characters of the entered name.
-						// A name shorter than two characters makes Substring throw.
-						dt = createFilteredSortedDataTable("TLHorizonte","StationID = '"+this.actSelectedStationID+"' AND HorizontNr = '"+name.TextboxValue.Substring(0,2)+"'","", "",null);
+						// A name shorter than two characters is rejected above.
+						dt = createFilteredSortedDataTable("TLHorizonte","StationID = '"+this.actSelectedStationID+"' AND HorizontNr = '"+name.TextboxValue.Substring(0,2).Replace("'","''")+"'","", "",null);
 						//überprüfen ob im aktuellen Station schon neuer Name vergeben
 						if(dt.Rows.Count == 1)
 						{
@@ -179,7 +184,7 @@ namespace BELVOLIO.Visualisierung
 						for(int i=0;i<stations.Count;i+=2)
 						{
 							//bereits existiert ein Horiz. mit der angegebenen Horiz.Nr. (z.B. ME5000) auf der akt. Station ?
-							dt = createFilteredSortedDataTable("TLHorizonte","StationID = '"+stations[i+1].ToString()+"' AND HorizontNr = '"+name.TextboxValue.Substring(0,2)+"'","", "",null);
+							dt = createFilteredSortedDataTable("TLHorizonte","StationID = '"+stations[i+1].ToString()+"' AND HorizontNr = '"+name.TextboxValue.Substring(0,2).Replace("'","''")+"'","", "",null);
 							//wenn ja, -> Paerchen fuer die Fehlermeldung bilden
 							if(dt.Rows.Count == 1)
 							{
