@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Data;
+using System.Globalization;
 using System.Windows.Forms;
 using BELVOLIO.Fachkonzept;
 
@@ -61,7 +62,7 @@ namespace BELVOLIO.Visualisierung
                 // A comma is replaced by a dot before parsing, and the parsed number is written
                 // back with a dot as the decimal separator. Empty or unparseable input is sent as
                 // an empty string, not as 0.
-                if (maskedTextBoxDeltaZFDHO.Text.Trim() != "" && double.TryParse(maskedTextBoxDeltaZFDHO.Text.Trim().Replace(",", "."), out deltaZUpper))
+                if (maskedTextBoxDeltaZFDHO.Text.Trim() != "" && double.TryParse(maskedTextBoxDeltaZFDHO.Text.Trim().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out deltaZUpper))
                     surfaceParams.Add((object)"ASDeltaZ", (object)deltaZUpper.ToString().Replace(",", "."));
                 else
                     surfaceParams.Add((object)"ASDeltaZ", (object)"");
@@ -81,7 +82,7 @@ namespace BELVOLIO.Visualisierung
                     surfaceParams.Add((object)"UFUengstelleBis", (object)comboBoxFDHU2Advanced.Text);
                 surfaceParams.Add((object)"UFKrzFTiefe", (object)comboBoxKFUAdvanced.Text);
                 double deltaZLower = 0.0;
-                if (maskedTextBoxDeltaZFDHU.Text.Trim() != "" && double.TryParse(maskedTextBoxDeltaZFDHU.Text.Trim().Replace(",", "."), out deltaZLower))
+                if (maskedTextBoxDeltaZFDHU.Text.Trim() != "" && double.TryParse(maskedTextBoxDeltaZFDHU.Text.Trim().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out deltaZLower))
                     surfaceParams.Add((object)"UASDeltaZ", (object)deltaZLower.ToString().Replace(",", "."));
                 else
                     surfaceParams.Add((object)"UASDeltaZ", (object)"");
@@ -93,7 +94,7 @@ namespace BELVOLIO.Visualisierung
                 else
                     surfaceParams.Add((object)"UAFengstelleVon", (object)comboBoxFDHLAdvanced.Text);
                 double widthLeft = 0.0;
-                if (textBoxFDHLmAdvanced.Text.Trim() != "" && double.TryParse(textBoxFDHLmAdvanced.Text.Trim().Replace(",", "."), out widthLeft))
+                if (textBoxFDHLmAdvanced.Text.Trim() != "" && double.TryParse(textBoxFDHLmAdvanced.Text.Trim().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out widthLeft))
                     surfaceParams.Add((object)"UABreite", (object)widthLeft.ToString().Replace(",", "."));
                 else
                     surfaceParams.Add((object)"UABreite", (object)"");
@@ -105,7 +106,7 @@ namespace BELVOLIO.Visualisierung
                 else
                     surfaceParams.Add((object)"UEAengstelleVon", (object)comboBoxFDHRAdvanced.Text);
                 double widthRight = 0.0;
-                if (textBoxFDHRmAdvanced.Text.Trim() != "" && double.TryParse(textBoxFDHRmAdvanced.Text.Trim().Replace(",", "."), out widthRight))
+                if (textBoxFDHRmAdvanced.Text.Trim() != "" && double.TryParse(textBoxFDHRmAdvanced.Text.Trim().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out widthRight))
                     surfaceParams.Add((object)"UEABreite", (object)widthRight.ToString().Replace(",", "."));
                 else
                     surfaceParams.Add((object)"UEABreite", (object)"");
