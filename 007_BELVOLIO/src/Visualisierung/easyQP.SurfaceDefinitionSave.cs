@@ -29,13 +29,26 @@ namespace BELVOLIO.Visualisierung
 			// from the errors set in this pass only.
 			errorProviderSurfaceDefinition.Clear();
 			// The duplicate and range checks need both stations, because they are parsed as
-			// numbers below. An empty station field is flagged further down instead.
+			// numbers here. An empty station field is flagged further down instead.
+			double vonStation = 0;
+			double bisStation = 0;
+			bool stationsValid = true;
+			if (comboBoxFDVonStation.Text.ToString() != "" && !double.TryParse(comboBoxFDVonStation.Text.ToString(), out vonStation))
+			{
+				errorProviderSurfaceDefinition.SetError(comboBoxFDVonStation, "Ungültige Stationsangabe!");
+				errorProviderSurfaceDefinition.SetIconAlignment(comboBoxFDVonStation, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
+				stationsValid = false;
+			}
+			if (comboBoxFDBisStation.Text.ToString() != "" && !double.TryParse(comboBoxFDBisStation.Text.ToString(), out bisStation))
+			{
+				errorProviderSurfaceDefinition.SetError(comboBoxFDBisStation, "Ungültige Stationsangabe!");
+				errorProviderSurfaceDefinition.SetIconAlignment(comboBoxFDBisStation, System.Windows.Forms.ErrorIconAlignment.MiddleLeft);
+				stationsValid = false;
+			}
 			if (comboBoxFDVonStation.Text.ToString() != "")
 			{
-				if (comboBoxFDBisStation.Text.ToString() != "")
+				if (comboBoxFDBisStation.Text.ToString() != "" && stationsValid)
 				{
-					double vonStation = double.Parse(comboBoxFDVonStation.Text.ToString());
-					double bisStation = double.Parse(comboBoxFDBisStation.Text.ToString());
 
 					if (FDCREATEOPTION == "advanced")
 					{
