@@ -1,6 +1,7 @@
 using System;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.Resources;
 using System.Windows.Forms;
 
@@ -111,7 +112,7 @@ namespace BELVOLIO.Visualisierung
             fdExecutionString = "Einfügen";
             // The selected row index is stored so the range check can skip this row during
             // Editieren.
-            fdDGSurfaceSelectedRowIndex = dgSurface.CurrentRow.Index;
+            fdDGSurfaceSelectedRowIndex = dgSurface.CurrentRow != null ? dgSurface.CurrentRow.Index : -1;
             
             if (FDCREATEOPTION == "ADVANCED")
             {
@@ -192,7 +193,7 @@ namespace BELVOLIO.Visualisierung
 
             // If the main horizon has no entry at or before the typed station, the upper layer is
             // preset to "-". An unparsable text is queried as station 0.
-            if (createFilteredSortedDataTable("tMAIN_HORIZON", "pg_id= " + ActSelectedAxisID + " and station_start<=" + station + " ", "", "", null).Rows.Count == 0)
+            if (createFilteredSortedDataTable("tMAIN_HORIZON", "pg_id= " + ActSelectedAxisID + " and station_start<=" + station.ToString(CultureInfo.InvariantCulture) + " ", "", "", null).Rows.Count == 0)
             {
                 if (FDCREATEOPTION == "ADVANCED")
                 {
