@@ -339,7 +339,7 @@ namespace BELVOLIO.Visualisierung
             }
 
             //Im Falle von Fehlern soll die Methode beendet werden.
-            if (errorProviderPosition.GetError(maskedTextBoxPosOZ) != "" || errorProviderPosition.GetError(maskedTextBoxPosREBOZ) != "")
+            if (errorProviderPosition.GetError(maskedTextBoxPosOZ) != "" || errorProviderPosition.GetError(maskedTextBoxPosREBOZ) != "" || errorProviderPosition.GetError(maskedTextBoxBerechnungsnummer) != "")
             {
                 return;
             }
@@ -357,14 +357,14 @@ namespace BELVOLIO.Visualisierung
                 dr["POS_COMMENT"] = maskedTextBoxPosComment.Text.Trim();
 
                 // A disabled OZ field means the position came from analysis data, so POS_SETTINGS
-                // is set to true. Otherwise it is set to false.
+                // is set to "analyse". Otherwise it is set to "meinung".
                 if (maskedTextBoxPosOZ.Enabled)
                 {
-                    dr["POS_SETTINGS"] = false;
+                    dr["POS_SETTINGS"] = "meinung";
                 }
                 else
                 {
-                    dr["POS_SETTINGS"] = true;
+                    dr["POS_SETTINGS"] = "analyse";
                 }
             }
             else //insert
