@@ -110,9 +110,9 @@ namespace BELVOLIO.Visualisierung
         #region Formulardatenbank
         private void toolStripButton4_Click(object sender, EventArgs e)
         {
-            // The lower bound is the current station, which is included, so the first row can be
-            // the current station itself and then the view would not move.
-            DataTable dtRelab = createFilteredSortedDataTable("Relab", "[IDAS] = " + ActSelectedAxisID + " AND [" + consZO + "] >=" + currentFBStation + " AND [" +
+            // The lower bound is the current station, which is excluded, so the first row is the
+            // next station after the current one.
+            DataTable dtRelab = createFilteredSortedDataTable("Relab", "[IDAS] = " + ActSelectedAxisID + " AND [" + consZO + "] >" + currentFBStation + " AND [" +
                 consZO + "] <=" + comboBoxFDBisStation.Text.ToString() + "", consZO + " ASC", "", null);
             if (dtRelab.Rows.Count > 0)
             {
@@ -276,7 +276,9 @@ namespace BELVOLIO.Visualisierung
         private void toolStripComboBoxStationsnamen_SelectedIndexChanged(object sender, EventArgs e)
         {
 
-            // SelectedItem is null when nothing is selected, and ToString would then throw.
+            // SelectedItem is null when nothing is selected, so there is no station to show.
+            if (toolStripComboBoxStationsnamen.SelectedItem == null)
+                return;
             currentFBStation = toolStripComboBoxStationsnamen.SelectedItem.ToString();
 
             toolStripComboBoxStationsnamen.Text = currentFBStation;
