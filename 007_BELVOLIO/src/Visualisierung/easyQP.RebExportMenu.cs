@@ -211,7 +211,7 @@ namespace BELVOLIO.Visualisierung
                 }
                 else
                 {
-                    berSum = this.maskedTextBoxBerechnungsnummer.Text.PadLeft(7, '0').Substring(lBerSum - 7);
+                    berSum = this.maskedTextBoxBerechnungsnummer.Text.Trim().Substring(this.maskedTextBoxBerechnungsnummer.Text.Trim().Length - 7);
                 }
 
                 // The hint is shown on the target field for 3000 ms on every text change while a
