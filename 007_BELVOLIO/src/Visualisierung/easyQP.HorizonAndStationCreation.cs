@@ -74,7 +74,7 @@ namespace BELVOLIO.Visualisierung
             constructionString = "constCopy";
 
             //Start normally, if there is no macro being recorded at the moment or if a new macro is recorded
-            if (!isRecordingMacro)
+            if (!isRecordingMacro || (isRecordingMacro && isFirstRecCommand))
             {
 
                 setMessage(false, true, "", "", false);
@@ -319,15 +319,14 @@ namespace BELVOLIO.Visualisierung
                         }
 
                         //fill up the arrays for points (if given from outside) at first position
-                        if (callingInstance >= 1)
+                        if (callingInstance >= 1 && newHorizonID != "")
                         {
                             for (int i = 0; i < nPoints.Length; i++)
                             {
                                 arrPoints.Add(new SurfaceTool.namedGeopoint("", nPoints[i].X, nPoints[i].Y, ""));
                             }
-                            // If the horizon already existed in this station, no new ID was
-                            // created, so newHorizonID is still empty and tn is the empty
-                            // placeholder node.
+                            // Points are only inserted when a new horizon ID was created in
+                            // this station.
                             TabV.insertPointsToNewHorizonDataset(newHorizonID, arrPoints);
 
                             renameEmptyPointMeanings(actSelectedStationID, addHorizonName);
@@ -364,11 +363,11 @@ namespace BELVOLIO.Visualisierung
                                 tn = addNodeToTreeView(ActSelectedAxisName + "|" + al[i].ToString(), new string[] { ActSelectedAxisName, al[i].ToString(), addHorizonName, newHorizonID }, "COORD");
 
 
-                                // arrPoints is never cleared inside this loop, so every further
-                                // station gets the points of all earlier stations again; with 2
-                                // points and 3 new stations, the third receives 6.
+                                // arrPoints is cleared for each station, so every station gets
+                                // only the preset points.
                                 if (callingInstance > 0)
                                 {
+                                    arrPoints.Clear();
                                     for (int j = 0; j < nPoints.Length; j++)
                                     {
                                         arrPoints.Add(new SurfaceTool.namedGeopoint("", nPoints[j].X, nPoints[j].Y, ""));
@@ -416,6 +415,7 @@ namespace BELVOLIO.Visualisierung
                                 tn = addNodeToTreeView(ActSelectedAxisName + "|" + actNodeAxis[0].Nodes[4].Nodes[i].Text, new string[] { ActSelectedAxisName, actNodeAxis[0].Nodes[4].Nodes[i].Text, addHorizonName, newHorizonID }, "COORD");
                                 if (callingInstance > 0)
                                 {
+                                    arrPoints.Clear();
                                     //fill up the arrays for coords (if given from outside) at first position
                                     for (int j = 0; j < nPoints.Length; j++)
                                     {
@@ -440,10 +440,10 @@ namespace BELVOLIO.Visualisierung
                     // where a horizon of that name exists.
                     setCheckedHorizonItems(new List<string>() { addHorizonName }, false);
                     bool bolPointFocus = tvQuerprofil.Focus();
-                    // actSelectedStationNew must parse as a number; for calling instance 3 it is
-                    // the stName argument, otherwise the CONTAINERNAME of the selected station. A
-                    // non-numeric name throws here after the horizon has already been stored.
-                    String formattedStation = String.Format("{0:0.000}", Double.Parse(actSelectedStationNew));
+                    // actSelectedStationNew is formatted to three decimals when it is numeric; for
+                    // calling instance 3 it is the stName argument, otherwise the CONTAINERNAME of
+                    // the selected station.
+                    String formattedStation = formatStationName(actSelectedStationNew);
                     String strMessage = formattedStation + " : " + addHorizonName;
 
                 }
@@ -545,6 +545,22 @@ namespace BELVOLIO.Visualisierung
             // becomes "Plan"; "Plan(12345)" and a counter not at the end stay unchanged.
             string pattern = "\\([0-9]{1,4}\\)$";
             return Regex.Replace(fileName, pattern, string.Empty);
+        }
+
+        private static string formatStationName(string stationName)
+        {
+            string name = stationName;
+            int posAdjusted = name.IndexOf("(adjusted)");
+            if (posAdjusted != -1)
+            {
+                name = name.Substring(0, posAdjusted);
+            }
+            double value;
+            if (double.TryParse(name, out value))
+            {
+                return String.Format("{0:0.000}", value);
+            }
+            return stationName;
         }
 
         private bool deleteSelPoint(PointF pDel, bool isSerialConstructionAllowed)
@@ -680,7 +696,7 @@ namespace BELVOLIO.Visualisierung
                                 tabV.deletePointFromDataSet(actSelectedHorizonID, actUID, pDel.X.ToString(), pDel.Y.ToString());
 
                                 drawGraphics(actSelectedHorizonID, false);
-                                addNewConstructedPointToStock(actSelectedHorizonID, String.Format("{0:0.000}", double.Parse(actSelectedStationName)), actSelectedHorizonName, actID, actUID, pDel.X.ToString(), pDel.Y.ToString(), "Point deleted!", false);
+                                addNewConstructedPointToStock(actSelectedHorizonID, formatStationName(actSelectedStationName), actSelectedHorizonName, actID, actUID, pDel.X.ToString(), pDel.Y.ToString(), "Point deleted!", false);
                             }
 
                             // Grid events are switched off while the file is stored so that grid
