@@ -468,6 +468,7 @@ namespace BELVOLIO.Visualisierung
                                     // coordinates.
                                     xVal = actCurrentPoint.X.ToString();
                                     yVal = actCurrentPoint.Y.ToString();
+                                    mustActionAccur = true;
 
                                     this.dgPoints[BELVOLIO.Util.Constants.ColXDGrPntColF, e.RowIndex].Value = xVal;
                                     this.dgPoints[BELVOLIO.Util.Constants.ColYDGrPntColF, e.RowIndex].Value = yVal;
@@ -517,6 +518,7 @@ namespace BELVOLIO.Visualisierung
                                 {
                                     xVal = actCurrentPoint.X.ToString();
                                     yVal = actCurrentPoint.Y.ToString();
+                                    mustActionAccur = true;
 
                                     this.dgPoints[BELVOLIO.Util.Constants.ColXDGrPntColF, e.RowIndex].Value = xVal;
                                     this.dgPoints[BELVOLIO.Util.Constants.ColYDGrPntColF, e.RowIndex].Value = yVal;
@@ -565,6 +567,7 @@ namespace BELVOLIO.Visualisierung
                             {
                                 xVal = actCurrentPoint.X.ToString();
                                 yVal = actCurrentPoint.Y.ToString();
+                                mustActionAccur = true;
 
                                 this.dgPoints[BELVOLIO.Util.Constants.ColXDGrPntColF, e.RowIndex].Value = xVal;
                                 this.dgPoints[BELVOLIO.Util.Constants.ColYDGrPntColF, e.RowIndex].Value = yVal;
