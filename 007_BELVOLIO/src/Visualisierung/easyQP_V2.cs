@@ -60,7 +60,7 @@ namespace BELVOLIO.Visualisierung
 				if (fileToLoad == "")
 				{
 					dlgOpenFile.Title = "Configure views";
-					dlgOpenFile.Filter = "Projects (*.xml)|*.xml";
+					dlgOpenFile.Filter = "Projects (*.xml)|*.xml|Exchange files (*.easyqp)|*.easyqp";
 
 					if (verV.getElementOfFile(czActiveDirectory, czElementOfFile) == "")
 						dlgOpenFile.InitialDirectory = projDir;
@@ -259,9 +259,9 @@ namespace BELVOLIO.Visualisierung
 						projDir = ActProjectDirName;
 						actProjFileName = tempStrNewProject.Substring(tempI2 + 1).Trim();
 
-						// FilterIndex 1 is the only filter defined above, so the REB branch below
-						// depends on the index the dialog returns.
-						if (dlgOpenFile.FilterIndex == 1)
+						// The branch follows the file type detected above, not the filter index
+						// the dialog returns.
+						if (!isREBFile)
 						{
 							strFileToLoad = tempStrNewProject;
 
@@ -304,7 +304,7 @@ namespace BELVOLIO.Visualisierung
 
 							isAnotherOpen = true;
 						}
-						else if (dlgOpenFile.FilterIndex == 2)
+						else if (isREBFile)
 						{
 							// REBToXML returns "error" on failure and the path of the written XML
 							// on success.
@@ -380,10 +380,9 @@ namespace BELVOLIO.Visualisierung
 
 									if (tempRecentSeparator != -1)
 									{
-										// The file is moved only when the target folder does not
-										// exist yet. If the folder already exists,
-										// tempRecentNewProject stays empty and the Substring below
-										// throws.
+										// The folder is created when it does not exist yet. An
+										// existing folder is reused, and the file is moved into it
+										// unless a project file is already there.
 										if (!Directory.Exists(tempRecentPathNoExt.Substring(0, tempRecentSeparator + 1) + tempRecentProjectName))
 										{
 											tempRecentProjectDir = tempRecentPathNoExt.Substring(0, tempRecentSeparator + 1) + tempRecentProjectName;
@@ -409,6 +408,13 @@ namespace BELVOLIO.Visualisierung
 											}
 											catch (Exception)
 											{ }
+										}
+										else
+										{
+											tempRecentProjectDir = tempRecentPathNoExt.Substring(0, tempRecentSeparator + 1) + tempRecentProjectName;
+											tempRecentNewProject = tempRecentProjectDir + @"\" + tempRecentProjectName + ".xml";
+											if (!File.Exists(tempRecentNewProject))
+												File.Move(fileToLoad, tempRecentNewProject);
 										}
 									}
 								}
@@ -483,11 +489,15 @@ namespace BELVOLIO.Visualisierung
 					{
 						isProjLoaded = false;
 						// A null result means the project could not be read. The method leaves
-						// with the wait cursor still shown.
-						ds = tabV.fillDataSet(strFileToLoad, false, hasInvalidProjectFile, isProjLoaded, false);
+						// with the default cursor restored.
+						var loadedDs = tabV.fillDataSet(strFileToLoad, false, hasInvalidProjectFile, isProjLoaded, false);
 
-						if (ds == null)
+						if (loadedDs == null)
+						{
+							this.Cursor = Cursors.Default;
 							return;
+						}
+						ds = loadedDs;
 
 						// Older projects lack the comment columns, so they are added before any
 						// binding relies on them.
