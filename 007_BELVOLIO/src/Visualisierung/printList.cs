@@ -808,7 +808,7 @@ namespace BELVOLIO.Visualisierung
 											// (MOmax) to the ordinate difference. Each hit adds a
 											// group of five: station value, horizon id, both point
 											// numbers, difference.
-											dtOrdinaten = mainForm.createFilteredSortedDataTable("tPunkt","Horizont_ID = " + horizontName,"Ordinate","",null);
+											dtOrdinaten = mainForm.createFilteredSortedDataTable("tPunkt","Horizont_ID = " + horizonts,"Ordinate","",null);
 											for(int tps = 0 ; tps < dtOrdinaten.Rows.Count-1 ; tps++)
 											{
 												ordinate1 = double.Parse(dtOrdinaten.Rows[tps+1]["Punktkennnummer"].ToString());
@@ -1091,6 +1091,12 @@ namespace BELVOLIO.Visualisierung
 			totalIntersectList.Clear();
 			totalIntersectListSelected.Clear();
 			missingSurfaceList.Clear();
+			missingList.Clear();
+			DAList.Clear();
+			posValuesList.Clear();
+			alStationsDA.Clear();
+			alPositions.Clear();
+			controlValList.Clear();
 
 			bool DAbeginner = true;
 
@@ -1714,15 +1720,13 @@ namespace BELVOLIO.Visualisierung
 															}
 														}
 													}
-													// In this branch a missing low end is appended, not
-													// inserted at the front. Its place in the array
-													// therefore depends on whether the high end was
-													// already found.
+													// A missing low end is inserted at the front, so it
+													// always stays before the high end.
 													if(!foundLow)
 													{
 														selectedindex --;
-														rangeStations.Add(selectedindex);
-														rangeStations.Add(rangeLow.ToString());
+														rangeStations.Insert(0,selectedindex);
+														rangeStations.Insert(1,rangeLow.ToString());
 													}
 													if(!foundHigh && rangeLow != rangeHigh)
 													{
@@ -1882,7 +1886,7 @@ namespace BELVOLIO.Visualisierung
 				string statID		= "";
 				string statname		= "";
 				ArrayList selectList = new ArrayList();
-				if(rbStatPart.Checked)
+				if(rbStatPart.Checked && posValuesList.Count > 1)
 				{
 					// This collects the station values (odd indices) of the first range array in
 					// posValuesList. The DA11 export later uses them to keep only the stations in
@@ -1892,7 +1896,7 @@ namespace BELVOLIO.Visualisierung
 					{
 						selectList.Add(lv[li]);
 						li++;
-						if(li+2 >= lv.Length)
+						if(li >= lv.Length)
 						{
 							break;
 						}
@@ -1910,6 +1914,7 @@ namespace BELVOLIO.Visualisierung
 						{
 							DialogResult res = MessageBox.Show("Sie müssen eine gültige\n Projekt-Schlüsselnummer eingeben!", "easyQP", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 							bool ok = maskedTextBox1.Focus();
+							this.Cursor = Cursors.Default;
 							return;
 						}
 						for(int i=0;i<mainForm.AllStations.Count;i++)
@@ -1996,8 +2001,8 @@ namespace BELVOLIO.Visualisierung
 							dlg.FileName = mainForm.AdjustPath(mainForm.ActProjectName + "." + mainForm.ActSelectedAxisName)
 								+ ".11";
 							dlg.Filter = "Restriktionenbezogen (*.11)|*.11";
-							dlg.ShowDialog();
-							if( dlg.FileName != "")
+							DialogResult dlgResult = dlg.ShowDialog();
+							if( dlgResult == DialogResult.OK && dlg.FileName != "")
 							{
 								bool bolDA11 = DA11.exportDA11(ret, dlg.FileName, "11b", ds.Tables["Projekt"].Rows[0]["ReferenzFlaecheAsString"].ToString(),
 									int.Parse(maskedTextBox1.Text.Trim()), 1, false, radioButtonREB1979.Checked, DAbeginner, mainForm.ActProjectName);
@@ -2162,9 +2167,9 @@ namespace BELVOLIO.Visualisierung
 										//Radius 0 => 1D-Wert setzen
 										if(s.Radius == 0)
 										{
-											// With a zero radius the other surface, not s,
-											// receives the control value 1.
-											s2.ControlValue = 1;
+											// With a zero radius s receives the control
+											// value 1.
+											s.ControlValue = 1;
 											break;
 										}
 
