@@ -24,6 +24,10 @@ namespace renreTra.DataStructures
 
 		public void drawObject(garvotor_drawingCanvas canvas)
 		{
+			if (!cdisplayDistance)
+			{
+				return;
+			}
 			valtenia.VectorGeometry.Point cstartPoint = new valtenia.VectorGeometry.Point();
 			valtenia.VectorGeometry.Point cendPoint = new valtenia.VectorGeometry.Point();
 
