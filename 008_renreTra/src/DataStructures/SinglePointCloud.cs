@@ -149,7 +149,7 @@ namespace renreTra.DataStructures
 			if (Path.GetExtension(filename).ToUpper().Contains(".PCD_CLOUD"))
 			{
 				new SerializationTool().ReadFromFile(this, PointCloudApplication.Instance.GetFullProjectFileName(filename), true, false);
-				string text = Path.Combine(PointCloudApplication.Instance.GetFullProjectFileName(filename), Path.GetFileNameWithoutExtension(filename) + ".islc");
+				string text = Path.Combine(Path.GetDirectoryName(PointCloudApplication.Instance.GetFullProjectFileName(filename)), Path.GetFileNameWithoutExtension(filename) + ".islc");
 				if (new MemoryFileHelperWrite().CreatePointcloudFile(text, this))
 				{
 					// The points now live in the memory file, so the in-memory list is dropped
@@ -266,7 +266,11 @@ namespace renreTra.DataStructures
 			// Points are cleared after writing and before serializing so the ".boundbox" header
 			// stays small.
 			m_internalCloudHeader.ClearCloudPointList();
-			bool flag2 = new SerializationTool().WriteToFile(m_internalCloudHeader, path);
+			bool flag2 = flag && new SerializationTool().WriteToFile(m_internalCloudHeader, path);
+			if (!flag)
+			{
+				garvotorMessageBox.ShowMessage("Punktwolke konnte nicht geschrieben werden: " + pointCloudFilehandle);
+			}
 			if (!m_internalCloudHeader.FileMapping.OpenMemoryFile(PointCloudApplication.Instance.GetFullProjectFileName(pointCloudFilehandle)))
 			{
 				garvotorMessageBox.ShowMessage("Datei konnte nicht geöffnet werden: " + pointCloudFilehandle);
@@ -324,17 +328,17 @@ namespace renreTra.DataStructures
 			double valueY = ext.GetSizeY();
 
 			// The longer horizontal side gets 100 boxes and the other is scaled by the aspect
-			// ratio, truncated; e.g. 200 by 50 gives 100 by 25 boxes. A very narrow cloud can
-			// yield 0 boxes on one axis, and equal sizes give 100 by 100.
+			// ratio, truncated; e.g. 200 by 50 gives 100 by 25 boxes. A very narrow cloud still
+			// gets at least 1 box on each axis, and equal sizes give 100 by 100.
 			if (valueX > valueY)
 			{
 				m_internalCloudHeader.BoxCountX = 100;
-				m_internalCloudHeader.BoxCountY = (int)((double)m_internalCloudHeader.BoxCountX / (valueX / valueY));
+				m_internalCloudHeader.BoxCountY = Math.Max(1, (int)((double)m_internalCloudHeader.BoxCountX / (valueX / valueY)));
 			}
 			else
 			{
 				m_internalCloudHeader.BoxCountY = 100;
-				m_internalCloudHeader.BoxCountX = (int)((double)m_internalCloudHeader.BoxCountY / (valueY / valueX));
+				m_internalCloudHeader.BoxCountX = Math.Max(1, (int)((double)m_internalCloudHeader.BoxCountY / (valueY / valueX)));
 			}
 			// The grid is flat: one layer in Z.
 			m_internalCloudHeader.BoxCountZ = 1;
@@ -358,9 +362,6 @@ namespace renreTra.DataStructures
 		/// </summary>
 		public void InitPointCloudByExtentsWithoutOffsets(IExtents ext, long pointcounter)
 		{
-			m_internalCloudHeader.BaseOffsetX = ext.MinX;
-			m_internalCloudHeader.BaseOffsetY = ext.MinY;
-			m_internalCloudHeader.BaseOffsetZ = ext.MinZ;
 			m_internalCloudHeader.PointCountComplete = 0L;
 			m_internalCloudHeader.PointCloudExtents.Clear();
 			//Extents anhand der internen Koordinaten ermitteln
@@ -373,12 +374,12 @@ namespace renreTra.DataStructures
 			if (valueX > valueY)
 			{
 				m_internalCloudHeader.BoxCountX = 100;
-				m_internalCloudHeader.BoxCountY = (int)((double)m_internalCloudHeader.BoxCountX / (valueX / valueY));
+				m_internalCloudHeader.BoxCountY = Math.Max(1, (int)((double)m_internalCloudHeader.BoxCountX / (valueX / valueY)));
 			}
 			else
 			{
 				m_internalCloudHeader.BoxCountY = 100;
-				m_internalCloudHeader.BoxCountX = (int)((double)m_internalCloudHeader.BoxCountY / (valueY / valueX));
+				m_internalCloudHeader.BoxCountX = Math.Max(1, (int)((double)m_internalCloudHeader.BoxCountY / (valueY / valueX)));
 			}
 			m_internalCloudHeader.BoxCountZ = 1;
 			m_internalCloudHeader.GetInternalCloudBoxList().Clear();
