@@ -25,8 +25,8 @@ namespace renreTra.DataTools
       {
         this.polygon = area.AreaPolygon.CreatePolyline2D();
         this.PolygonExtents = area.AreaPolygon.GetExtents();
-        // This reuses the existing inside tool, which is null after a non-polygon SetData, so a
-        // later polygon call would throw.
+        // This reuses the field's inside tool; only the constructor calls SetData, so it is
+        // never null here.
         bool changedLine = this.PolygonInside.SetLine(this.polygon);
       }
       else
