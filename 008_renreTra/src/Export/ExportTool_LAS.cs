@@ -71,9 +71,11 @@ namespace renreTra.Export
       // points as they are returned.
       bool offsetFlag = PointCloudApplication.Instance.Project.TryGetGlobalPointcloudOffset(out gox, out goy, out goz);
 
-      // Offset and scale are taken from the first cloud even if it is inactive. First throws when
-      // the project has no clouds.
-      var firstcloud = PointCloudApplication.Instance.Project.PointClouds.First();
+      // Offset and scale are taken from the first cloud even if it is inactive. The export fails
+      // when the project has no clouds.
+      var firstcloud = PointCloudApplication.Instance.Project.PointClouds.FirstOrDefault();
+      if (firstcloud == null)
+        return false;
 
       LasToolExport lte = new LasToolExport();
       using (lte)
@@ -107,7 +109,7 @@ namespace renreTra.Export
                     while (!cpit.IsEndOfIteration())
                     {
                       // 8-bit colour is widened to 16-bit, e.g. 0 gives 255 and 255 gives 65535;
-                      // the write result is not checked.
+                      // a failed write ends the export with false.
                       bool sreturn = lte.WritePoint(cpit.X + gox, cpit.Y + goy, cpit.Z + goz,
 
                           (UInt16)((cpit.OriginalColorR + 1) * 256 - 1),
@@ -115,6 +117,9 @@ namespace renreTra.Export
                           (UInt16)((cpit.OriginalColorB + 1) * 256 - 1),
 
                           cpit.Intensity);
+
+                      if (!sreturn)
+                        return false;
 
                       cpit.StepNext(1);
                     }
