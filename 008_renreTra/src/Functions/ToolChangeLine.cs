@@ -30,6 +30,8 @@ namespace renreTra.Functions
 
 		private eWorkingMode _mode = eWorkingMode.Insert;
 
+		private int _deleteIndex = -1;
+
 		public ToolChangeLine()
 		{
 		}
@@ -74,11 +76,13 @@ namespace renreTra.Functions
 						GetInputHandler().DisplayMessage("Linien-Endpunkt wählen (Rechtsklick:'Zurück' " + AbortButton + ":'Abbruch')");
 						break;
 					case eWorkingMode.Delete:
-						// In this mode the picked point is inserted relative to the vertex at
-						// index 1, not at the vertex nearest to the mouse. That vertex must exist.
+						// In this mode the vertex nearest to the mouse, as found by the dragging
+						// preview, is removed.
 						IList<CommonDataLineVertex> pointlist1 = _currentLine.GetVertexList();
-						int ind = 1;
-						_currentLine.InsertVertex(pointlist1[ind], pickedPoint.X, pickedPoint.Y, pickedPoint.Z);
+						int ind = _deleteIndex;
+						if (ind >= 0 && ind < pointlist1.Count)
+							_currentLine.DeletePoint(ind);
+						_deleteIndex = -1;
 						RedrawTemp();
 						GetInputHandler().DisplayMessage("Linien-Endpunkt wählen (Rechtsklick:'Zurück' " + AbortButton + ":'Abbruch')");
 						break;
@@ -157,6 +161,7 @@ namespace renreTra.Functions
 								out ptFound, out lastX, out lastY, out bool isLastPoint, out ind);
 							if (ptFound == true)
 							{
+								_deleteIndex = ind;
 								canvas.DrawLine(lastX, lastY, imageX, imageY, col, 1f);
 								// With a single vertex the nearest one is always the last, so ind
 								// + 1 is never read out of range.
