@@ -69,8 +69,10 @@ namespace renreTra.Functions
                 GeoPoint3D p = new GeoPoint3D(p0.X, p0.Y, p0.Z);
                 p0 = null;
                 double station;
-                // The found flag is ignored; station is used even when no station was found.
+                // A point that gives no station is skipped and a new station is picked.
                 bool foundStation = _axis.GetStationByPoint(p, out station);
+                if (!foundStation)
+                    continue;
                 GeoTool tool = GeoTool.Get();
                 // A 1000 by 1000 helper line is long enough to project the width pick onto.
                 double width = 1000;
