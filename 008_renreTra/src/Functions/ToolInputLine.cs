@@ -47,6 +47,7 @@ namespace renreTra.Functions
             AddLineToProject = false;
             RepeatFunction = false;
             UseMetaData = false;
+            OnlyTwoVertices = false;
 
             PerformToolFunction();
 
@@ -86,12 +87,14 @@ namespace renreTra.Functions
             AddLineToProject = true;
             RepeatFunction = true;
             UseMetaData = true;
+            OnlyTwoVertices = false;
             PerformToolFunction();
         }
 
         protected override void ToolFunction()
         {
             _currentLine = PointCloudFactory.CreateCloudLine();
+            CreatedLine = null;
 
             ICloudLine lastline = null;
 
@@ -181,6 +184,7 @@ namespace renreTra.Functions
                 else
                 {
                     GetInputHandler().DisplayMessage("Es wurde keine Polylinie erzeugt");
+                    _currentLine = PointCloudFactory.CreateCloudLine();
                 }
             }
 
