@@ -185,8 +185,8 @@ namespace BELVOLIO.Visualisierung
 
                                     // Only the first two characters of the selection are used,
                                     // which strips the " aus ..." suffix from the ID.
-                                    ht1DT = main.createFilteredSortedDataTable("Haupt", "ID = " + actStationID + " AND horizontID = '" + comboBoxFirstHorizont.Text.Substring(0, 2), "ID", "", null);
-                                    ht2DT = main.createFilteredSortedDataTable("Haupt", "ID = " + actStationID + " AND horizontID = '" + comboBoxSecondHorizont.Text.Substring(0, 2), "ID", "", null);
+                                    ht1DT = main.createFilteredSortedDataTable("Haupt", "ID = " + actStationID + " AND horizontID = '" + comboBoxFirstHorizont.Text.Substring(0, 2) + "'", "ID", "", null);
+                                    ht2DT = main.createFilteredSortedDataTable("Haupt", "ID = " + actStationID + " AND horizontID = '" + comboBoxSecondHorizont.Text.Substring(0, 2) + "'", "ID", "", null);
 
                                     if (ht1DT.Rows.Count == 0)
                                     {
@@ -348,15 +348,15 @@ namespace BELVOLIO.Visualisierung
                     {
                         List<namedGeopoint> pointList = new List<namedGeopoint>();
                         bool clockWise = false;
-                        DataTable ht1DT = main.createFilteredSortedDataTable("Haupt", "ID = " + main.ActSelectedStationID + " AND horizontID = '" + comboBoxFirstHorizont.Text.Substring(0,2), "ID", "", null);
-                        DataTable ht2DT = main.createFilteredSortedDataTable("Haupt", "ID = " + main.ActSelectedStationID + " AND horizontID = '" + comboBoxSecondHorizont.Text.Substring(0,2), "ID", "", null);
+                        DataTable ht1DT = main.createFilteredSortedDataTable("Haupt", "ID = " + main.ActSelectedStationID + " AND horizontID = '" + comboBoxFirstHorizont.Text.Substring(0,2) + "'", "ID", "", null);
+                        DataTable ht2DT = main.createFilteredSortedDataTable("Haupt", "ID = " + main.ActSelectedStationID + " AND horizontID = '" + comboBoxSecondHorizont.Text.Substring(0,2) + "'", "ID", "", null);
                         DataTable firstHorizonDT = main.createFilteredSortedDataTable("Punkte", "datasetID = '" + ht1DT.Rows[0]["datasetID"].ToString() + "'", "", "", null);
                         DataTable secondHorizonDT = main.createFilteredSortedDataTable("Punkte", "datasetID = '" + ht2DT.Rows[0]["datasetID"].ToString() + "'", "", "", null);
 
                         // Construction runs only when the target horizon does not yet exist at
                         // this station. Otherwise nothing is built, but saving, redrawing and
                         // closing still run below.
-                        if (main.createFilteredSortedDataTable("Haupt", "ID = " + main.ActSelectedStationID + " AND horizontID = '" + comboBoxZielhorizont.Text.Substring(0,2), "ID", "", null).Rows.Count <= 0)
+                        if (main.createFilteredSortedDataTable("Haupt", "ID = " + main.ActSelectedStationID + " AND horizontID = '" + comboBoxZielhorizont.Text.Substring(0,2) + "'", "ID", "", null).Rows.Count <= 0)
                         {
                             // An empty point list on either horizon stops the run before anything
                             // is written.
