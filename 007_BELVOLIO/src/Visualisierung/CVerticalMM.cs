@@ -364,11 +364,11 @@ namespace BELVOLIO.Visualisierung
 
                tmpStationID = checkedStationsArray[i + 1].ToString();
 
-               resultTableActHor = this.main.createFilteredSortedDataTable("A", "S_Sta_ID = '" + tmpStationID + "' AND S_HA_Bez = '" + runFunctionActualHorizonName, "", "", null);
+               resultTableActHor = this.main.createFilteredSortedDataTable("A", "S_Sta_ID = '" + tmpStationID + "' AND S_HA_Bez = '" + runFunctionActualHorizonName + "'", "", "", null);
 
-               resultTableRefHor = this.main.createFilteredSortedDataTable("A", "S_Sta_ID = '" + tmpStationID + "' AND S_HA_Bez = '" + runFunctionReferenceHorizonName, "", "", null);
+               resultTableRefHor = this.main.createFilteredSortedDataTable("A", "S_Sta_ID = '" + tmpStationID + "' AND S_HA_Bez = '" + runFunctionReferenceHorizonName + "'", "", "", null);
 
-               actHorizonDT = this.main.createFilteredSortedDataTable("A", "S_Sta_ID = '" + tmpStationID +  "' AND S_HA_Bez = '" + runFunctionReferencePointHorizonName, "", "", null);
+               actHorizonDT = this.main.createFilteredSortedDataTable("A", "S_Sta_ID = '" + tmpStationID +  "' AND S_HA_Bez = '" + runFunctionReferencePointHorizonName + "'", "", "", null);
 
                // The checks run in a fixed order: reference-point horizon, point meaning, actual
                // horizon, reference horizon. Only the first failing check is reported for a
@@ -468,7 +468,7 @@ namespace BELVOLIO.Visualisierung
             // In single mode the station is always the currently selected one. The message boxes
             // below end the method before any insert.
             actHorizonDT = this.main.createFilteredSortedDataTable("A",
-               "S_Sta_ID = '" + main.ActSelectedStationID + "' AND S_HA_Bez = '" + runFunctionReferencePointHorizonName, "", "", null);
+               "S_Sta_ID = '" + main.ActSelectedStationID + "' AND S_HA_Bez = '" + runFunctionReferencePointHorizonName + "'", "", "", null);
 
             //Test auf Fehleingabe beim Horizont des Referenzpunktes
             if (actHorizonDT.Rows.Count == 0)
@@ -491,7 +491,7 @@ namespace BELVOLIO.Visualisierung
             }
 
             resultTableActHor = this.main.createFilteredSortedDataTable("A",
-               "S_Sta_ID = '" + main.ActSelectedStationID + "' AND S_HA_Bez = '" + runFunctionActualHorizonName, "", "", null);
+               "S_Sta_ID = '" + main.ActSelectedStationID + "' AND S_HA_Bez = '" + runFunctionActualHorizonName + "'", "", "", null);
 
             //Test auf Fehleingabe beim aktuellen Horizont
             if (resultTableActHor.Rows.Count == 0)
@@ -503,7 +503,7 @@ namespace BELVOLIO.Visualisierung
 
             // up the resultTable with the selected Horizon.
             resultTableRefHor = this.main.createFilteredSortedDataTable("A",
-               "S_Sta_ID = '" + main.ActSelectedStationID + "' AND S_HA_Bez = '" + runFunctionReferenceHorizonName, "", "", null);
+               "S_Sta_ID = '" + main.ActSelectedStationID + "' AND S_HA_Bez = '" + runFunctionReferenceHorizonName + "'", "", "", null);
 
             //Test auf Fehleingabe beim gewählen Horizont
             if (resultTableRefHor.Rows.Count == 0)
