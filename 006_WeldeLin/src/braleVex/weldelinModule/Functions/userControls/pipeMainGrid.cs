@@ -112,11 +112,12 @@ namespace braleVex.weldelinModule.Functions.userControls
         }
         /// <summary>
         /// Makes the first selected row the current pipe and draws it as a temporary highlight.
-        /// Nothing checks for an empty selection.
+        /// Does nothing when nothing is selected.
         /// </summary>
         public override void handleRowClick()
         {
-
+            if (gridView1.GetSelectedRows().Length == 0)
+                return;
             kanalUserInterface._Instance.LocPipe = WeldeLin.WeldeLin.Get().PipeListe[gridView1.GetDataSourceRowIndex(gridView1.GetSelectedRows()[0])];
             WeldeLin.WeldeLin.Get().drawTempStandardPipe(kanalUserInterface._Instance.LocPipe);
         }
