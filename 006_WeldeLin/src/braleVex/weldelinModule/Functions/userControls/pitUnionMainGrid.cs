@@ -80,11 +80,13 @@ namespace braleVex.weldelinModule.Functions.userControls
         }
 
         /// <summary>
-        /// Makes the first selected row the current group, with no map drawing. The selection is
-        /// not checked for being empty.
+        /// Makes the first selected row the current group, with no map drawing. Does nothing when
+        /// nothing is selected.
         /// </summary>
         public override void handleRowClick()
         {
+            if (gridView1.GetSelectedRows().Length == 0)
+                return;
             kanalUserInterface._Instance.ActPit = WeldeLin.pitUnionListContainer.PitUnionList[gridView1.GetDataSourceRowIndex(gridView1.GetSelectedRows()[0])];
         }
 
