@@ -437,7 +437,7 @@ namespace WeldeLin {
                             {
                                 if (_formulaText.Contains(UserFormulaManager.GetPositionPropertyName(formula.OZ)))
                                 {
-                                    return formula.Contains(otherFormula, referenceFormulaList);
+                                    return formula.Contains(otherFormula, referenceFormulaList.Where(f => f != formula).ToList());
                                 }
                                 return false;
                             });
