@@ -579,5 +579,21 @@ namespace Program.Tests
             File.WriteAllText(file, "<NewDataSet><WeldeLin>");
             Assert.ThrowsAny<Exception>(() => global::WeldeLin.WeldeLin.Get().openProject(file));
         }
+
+        public partial class easyVL
+        {
+            /// <summary>
+            /// Pipes created into a group that already exists, as the import puts each of its pipes
+            /// into "EwgNormal", all land in that group.
+            /// </summary>
+            [Fact]
+            public void SupplyPipes_CreatedIntoExistingGroup()
+            {
+                foreach (string name in new[] { "VL G1", "VL G2" })
+                    brisaVia.Fachkonzept._Instance.CreatePipe(name, "", 1.2, "EwgNormal", new System.Collections.Generic.List<torvaRel.CommonDataNamedPoint> { new torvaRel.CommonDataNamedPoint(0, 0, 100), new torvaRel.CommonDataNamedPoint(30, 0, 100) });
+                Assert.Equal("EwgNormal", brisaVia.SupplyPipes._Instance.GetPipeByName("VL G1").GroupName);
+                Assert.Equal("EwgNormal", brisaVia.SupplyPipes._Instance.GetPipeByName("VL G2").GroupName);
+            }
+        }
     }
 }
