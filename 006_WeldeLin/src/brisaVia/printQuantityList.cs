@@ -132,10 +132,9 @@ namespace brisaVia
                     continue;  //wir drucken zwar ohne Daten einen Titel, wenn es sich um mehr als eine Sparte handelt; sonst keine Liste, wenn nur ein Profiltyp vorliegt
                 }
 
-                // The first pipe always starts a page because oldSparte starts empty; page stays
-                // null until newPage runs, so every AddMM below depends on this call having
-                // happened.
-                if (sp.Branch != oldSparte)
+                // A branch change, or the first printed pipe, starts a page; page stays null
+                // until newPage runs, so every AddMM below depends on this call having happened.
+                if (sp.Branch != oldSparte || page == null)
                 {
                     newPage(sp.Branch);
                 }
