@@ -204,5 +204,24 @@ namespace Program.Tests
             first.EndStat = 20;
             Assert.True(pipe.HasSectOverlappings(first, out msg));
         }
+
+        /// <summary>
+        /// A supply pipe's chainage label under the German culture: 1234.5 m reads 1.234.500,
+        /// kilometre, metres and millimetres split by points.
+        /// </summary>
+        [Fact]
+        public void SupplyPipeStation_LabelUnderGermanCulture()
+        {
+            System.Globalization.CultureInfo culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            try
+            {
+                Assert.Equal("1.234.500", new brisaVia.SupplyPipe.Station().GetFormatStationValue(1234.5));
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
