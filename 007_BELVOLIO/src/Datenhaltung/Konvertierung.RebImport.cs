@@ -66,12 +66,12 @@ namespace BELVOLIO.Datenhaltung
 			// deleted first, so each run leaves only its own entries in that file.
 			if (verticalValues.Count >0 || wrongTypeValues.Count >0 || wrongOrderValues.Count>0)
 			{
-				if (File.Exists(mainForm.LogDir + "\\error" + System.DateTime.Now.ToShortDateString() + ".DFQ"))
+				if (File.Exists(mainForm.LogDir + "\\error" + System.DateTime.Now.ToShortDateString().Replace("/", "-") + ".DFQ"))
 				{
 					System.GC.Collect();
-					File.Delete(mainForm.LogDir + "\\error" + System.DateTime.Now.ToShortDateString() + ".DFQ");
+					File.Delete(mainForm.LogDir + "\\error" + System.DateTime.Now.ToShortDateString().Replace("/", "-") + ".DFQ");
 				}
-				FileStream fs = new FileStream(mainForm.LogDir + "\\error" + System.DateTime.Now.ToShortDateString() + ".DFQ", FileMode.Append, FileAccess.Write);
+				FileStream fs = new FileStream(mainForm.LogDir + "\\error" + System.DateTime.Now.ToShortDateString().Replace("/", "-") + ".DFQ", FileMode.Append, FileAccess.Write);
 				StreamWriter streamWriter = new StreamWriter(fs);
 						
 				streamWriter.WriteLine("meine Qualität - Messdatenimport : Problembehafteter Messpunkt im Projekt " + mainForm.ActProjectName + ":");
