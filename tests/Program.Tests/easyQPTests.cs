@@ -1,7 +1,9 @@
 using System.Collections;
 using System.Collections.Generic;
+using System.Data;
 using System.Globalization;
 using System.Threading;
+using BELVOLIO.Datenhaltung;
 using BELVOLIO.Fachkonzept;
 using Xunit;
 
@@ -54,6 +56,29 @@ namespace Program.Tests
             Assert.Equal(("S1", "S1", 0.0), (same.StatID1, same.StatID2, same.VolumeAmount));
             // The pair is taken from the second section at S1: (12 + 14) / 2 * 20.
             Assert.Equal(("S1", "S2", 260.0), (next.StatID1, next.StatID2, next.VolumeAmount));
+        }
+
+        [Fact]
+        public void PointWithTheSameXAsAnotherIsKeptWhenAHorizonIsSorted()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            Tabellenverwaltung tabV = new Tabellenverwaltung(null);
+            DataTable points = tabV.ActualDataSet.Tables.Add("horizontPoint");
+            points.Columns.Add("horizont_id", typeof(int));
+            foreach (string column in new[] { "station", "x", "y", "rein" })
+                points.Columns.Add(column, typeof(string));
+            // A vertical edge: the third point repeats the x of the second.
+            points.Rows.Add(1, "1", "0,5", "6", "0");
+            points.Rows.Add(1, "2", "0,1", "5", "0");
+            points.Rows.Add(1, "3", "0,1", "7", "0");
+
+            // The returned place is that of the point with x 0,5, last in x order.
+            Assert.Equal(3, tabV.sortPointViewHorizon("1", "0,5"));
+
+            DataRow[] sorted = points.Select("", "rein");
+            Assert.Equal(new[] { "1", "2", "3" }, System.Array.ConvertAll(sorted, r => r["rein"].ToString()));
+            Assert.Equal(new[] { (0.1, 5.0), (0.1, 7.0), (0.5, 6.0) },
+                System.Array.ConvertAll(sorted, r => (System.Math.Round(double.Parse(r["x"].ToString()), 3), double.Parse(r["y"].ToString()))));
         }
     }
 }
