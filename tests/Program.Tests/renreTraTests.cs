@@ -332,6 +332,41 @@ namespace Program.Tests
             Assert.Empty(area.ReducedPointList);
         }
 
+        /// <summary>
+        /// A corridor scan, over 100 times longer than wide, keeps every point: the narrow side
+        /// still gets a row of boxes.
+        /// </summary>
+        [Fact]
+        public void ImportTxt_NarrowCorridor_AllPointsKept()
+        {
+            var rows = new List<double[]>();
+            for (int i = 0; i <= 20; i++)
+            {
+                rows.Add(new[] { i * 1.5, 0.0, 2.0, 200, 200, 200 });
+                rows.Add(new[] { i * 1.5, 0.1, 2.0, 200, 200, 200 });
+            }
+            ImportTxt(WriteTxt("flur.txt", rows));
+
+            Assert.Equal(42, CloudPoints(PointCloudApplication.Instance.Project.PointClouds.Single()).Count);
+        }
+
+        /// <summary>
+        /// Rebuilding a cloud's boxes, as the transformation does after moving its points, keeps the
+        /// cloud's base offset, so its points keep their original coordinates.
+        /// </summary>
+        [Fact]
+        public void ReCreatePointCloud_OriginalCoordinatesKept()
+        {
+            CloseMessageBoxes(() => new ImportTool_ALL().ImportFiles(new List<string> { WriteLas(Path.Combine(dir, "scan.las"), LasPoints) }));
+            var cloud = PointCloudApplication.Instance.Project.PointClouds.Single();
+            double[] offset = { cloud.InternalCloudHeader.BaseOffsetX, cloud.InternalCloudHeader.BaseOffsetY, cloud.InternalCloudHeader.BaseOffsetZ };
+
+            cloud.ReCreatePointCloud();
+
+            // The stored points stay relative to the same offset.
+            Assert.Equal(offset, new[] { cloud.InternalCloudHeader.BaseOffsetX, cloud.InternalCloudHeader.BaseOffsetY, cloud.InternalCloudHeader.BaseOffsetZ });
+        }
+
         private class RecordingUI : InputHandlerConnectionUI
         {
             public readonly List<string> Messages = new List<string>();
