@@ -540,7 +540,7 @@ namespace BELVOLIO.Visualisierung
 					text2 = checkedStationsTreeView[j + 1].ToString();
 					// Finds the layer with the same name on each checked station. Stations without
 					// that layer are skipped.
-					DataTable dataTable = createFilteredSortedDataTable("station", "stationid = '" + text2 + "' and pointmeaning = '" + text, "point", "", null);
+					DataTable dataTable = createFilteredSortedDataTable("station", "stationid = '" + text2 + "' and pointmeaning = '" + text + "'", "point", "", null);
 					if (dataTable.Rows.Count > 0)
 					{
 						// Only the first checked station passes true as the last flag; all later
@@ -597,11 +597,11 @@ namespace BELVOLIO.Visualisierung
 			int num = 0;
 			// Collects the layer IDs of every station on the active axis. An ID counts as repeated
 			// each time it appears again after the first time.
-			DataTable dataTable = createFilteredSortedDataTable("Point", "axisid like '" + ActSelectedAxisID, "horizon", "", null);
+			DataTable dataTable = createFilteredSortedDataTable("Point", "axisid like '" + ActSelectedAxisID + "'", "horizon", "", null);
 			DataTable dataTable2 = new DataTable();
 			for (int i = 0; i < dataTable.Rows.Count; i++)
 			{
-				dataTable2 = createFilteredSortedDataTable("station", "stationid = '" + dataTable.Rows[i]["stationid"].ToString(), "point", "", null);
+				dataTable2 = createFilteredSortedDataTable("station", "stationid = '" + dataTable.Rows[i]["stationid"].ToString() + "'", "point", "", null);
 				for (int j = 0; j < dataTable2.Rows.Count; j++)
 				{
 					bool flag = false;
