@@ -66,12 +66,13 @@ namespace BELVOLIO.Datenhaltung
 			// deleted first, so each run leaves only its own entries in that file.
 			if (verticalValues.Count >0 || wrongTypeValues.Count >0 || wrongOrderValues.Count>0)
 			{
-				if (File.Exists(mainForm.LogDir + "\\error" + System.DateTime.Now.ToShortDateString().Replace("/", "-") + ".DFQ"))
+				string logPath = mainForm.LogDir + "\\error" + System.DateTime.Now.ToShortDateString().Replace("/", "-") + ".DFQ";
+				if (File.Exists(logPath))
 				{
 					System.GC.Collect();
-					File.Delete(mainForm.LogDir + "\\error" + System.DateTime.Now.ToShortDateString().Replace("/", "-") + ".DFQ");
+					File.Delete(logPath);
 				}
-				FileStream fs = new FileStream(mainForm.LogDir + "\\error" + System.DateTime.Now.ToShortDateString().Replace("/", "-") + ".DFQ", FileMode.Append, FileAccess.Write);
+				FileStream fs = new FileStream(logPath, FileMode.Append, FileAccess.Write);
 				StreamWriter streamWriter = new StreamWriter(fs);
 						
 				streamWriter.WriteLine("meine Qualität - Messdatenimport : Problembehafteter Messpunkt im Projekt " + mainForm.ActProjectName + ":");

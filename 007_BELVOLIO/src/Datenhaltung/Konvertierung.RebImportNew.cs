@@ -79,18 +79,19 @@ namespace BELVOLIO.Datenhaltung
             if (verticalValues.Count > 0 || wrongTypeValues.Count > 0 || wrongOrderValues.Count > 0)
             {
                 //create logfile
-                if (File.Exists(mainForm.LogDir + SysCmn.Language.getMessage(9685) + DateTime.Now.ToShortDateString().Replace("/", "-") + "easyQP.log"))
+                string logPath = mainForm.LogDir + SysCmn.Language.getMessage(9685) + DateTime.Now.ToShortDateString().Replace("/", "-") + "easyQP.log";
+                if (File.Exists(logPath))
                 {
                     // A collection is forced before deleting the old log so that any handle on it
                     // that is waiting for finalization is released first.
                     System.GC.Collect();
-                    File.Delete(mainForm.LogDir + SysCmn.Language.getMessage(9685) + DateTime.Now.ToShortDateString().Replace("/", "-") + "easyQP.log");
+                    File.Delete(logPath);
                 }
                 // The log name is built from the log directory, a localized prefix, today's short
                 // date and "easyQP.log". The same day therefore always reuses one name, and the
                 // existing file is removed first, so each run writes a fresh log even though the
                 // stream is opened in append mode.
-                FileStream logFile = new FileStream(mainForm.LogDir + SysCmn.Language.getMessage(9685) + DateTime.Now.ToShortDateString().Replace("/", "-") + "easyQP.log", FileMode.Append, FileAccess.Write);
+                FileStream logFile = new FileStream(logPath, FileMode.Append, FileAccess.Write);
                 StreamWriter TextFile = new StreamWriter(logFile);
 
                 TextFile.WriteLine("easyQP-Log-File - " + mainForm.ActProjectName + SysCmn.Language.getMessage(9760));

@@ -67,12 +67,13 @@ namespace BELVOLIO.Datenhaltung
 			{
 				// The log is named after the current date. An existing log from the same day is
 				// removed, so the Append mode below always starts an empty file.
-				if(File.Exists(this.mainForm.LogDir + "/"+DateTime.Now.ToShortDateString().Replace("/", "-")+".txt"))
+				string logPath = this.mainForm.LogDir + "/"+DateTime.Now.ToShortDateString().Replace("/", "-")+".txt";
+				if(File.Exists(logPath))
 				{
 					GC.Collect();
-					File.Delete(this.mainForm.LogDir + "/"+DateTime.Now.ToShortDateString().Replace("/", "-")+".txt");
+					File.Delete(logPath);
 				}
-				FileStream fs = new FileStream(this.mainForm.LogDir + "/"+DateTime.Now.ToShortDateString().Replace("/", "-")+".txt", FileMode.Append, FileAccess.Write);
+				FileStream fs = new FileStream(logPath, FileMode.Append, FileAccess.Write);
 				StreamWriter logfile = new StreamWriter(fs); 
 				logfile.WriteLine("Logfile für Vertikalpunkte, Datenquelle : " + this.mainForm.ActProjectName + ".reb" );
 				if(wrongTypeValues.Count>0)
@@ -105,7 +106,7 @@ namespace BELVOLIO.Datenhaltung
 				}
 				logfile.Close();
 				fs.Close();
-				Process.Start("notepad.exe",this.mainForm.LogDir + "/"+DateTime.Now.ToShortDateString().Replace("/", "-")+".txt");
+				Process.Start("notepad.exe",logPath);
 
 				// The dialog's choice decides how vertical points and misplaced points are handled
 				// during the import below.
