@@ -14,6 +14,7 @@ using galnono;
 using fenreNo;
 using System.Windows.Forms;
 using System.Diagnostics;
+using System.Globalization;
 using torvaRel;
 
 namespace renreTra.Import
@@ -448,10 +449,10 @@ namespace renreTra.Import
                     // skipped without a second message if they still fail.
                     if (lasfile.OpenFile(importfilename))
                     {
-                        // Without the merge answer, only the first opened file starts a point
-                        // cloud and every later file is pushed into it. With the merge answer,
+                        // With the merge answer, only the first opened file starts a point
+                        // cloud and every later file is pushed into it. Without the merge answer,
                         // each file starts its own cloud.
-                        if (performImport || m_queryMessageBox)
+                        if (performImport || !m_queryMessageBox)
                         {
                             // Every cloud is sized by the combined extents and total point count
                             // of all files, and it takes the offset and scale of the first file
@@ -554,6 +555,7 @@ namespace renreTra.Import
 
                 PointCloudApplication.Instance.AddPointCloudFileLink(Path.GetFileName(runtimepointcloudfilename), pc.SinglePointCloud);
                 PointCloudApplication.Instance.AddPointCloud(pc.SinglePointCloud);
+                m_listImportedpointclouds.Add(pc.SinglePointCloud);
 
                 PointCloudApplication.Instance.Project.SetBaseOffset(pc.SinglePointCloud);
                 // The cloud is registered with the application and project before it is opened
@@ -647,6 +649,7 @@ namespace renreTra.Import
             byte b;
 
             ISinglePointCloud pointCloud = PointCloudFactory.CreateSinglePointCloud();
+            m_listImportedpointclouds.Add(pointCloud);
             Extents3D extents = new Extents3D();
             long count = 0;
             long linecount = 0;
@@ -673,14 +676,14 @@ namespace renreTra.Import
                                 string[] pointdata = line.Split(split, StringSplitOptions.RemoveEmptyEntries);
                                 if (pointdata.Length > 2)
                                 {
-                                    // A dot is replaced by a comma before parsing, so parsing
-                                    // relies on the current culture using a comma as the decimal
-                                    // separator.
-                                    if (double.TryParse(pointdata[0].Replace('.', ','), out x_))
+                                    // A comma is replaced by a dot before parsing, and parsing
+                                    // uses the invariant culture, so either separator is read as
+                                    // the decimal separator.
+                                    if (double.TryParse(pointdata[0].Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out x_))
                                     {
-                                        if (double.TryParse(pointdata[1].Replace('.', ','), out y_))
+                                        if (double.TryParse(pointdata[1].Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out y_))
                                         {
-                                            if (double.TryParse(pointdata[2].Replace('.', ','), out z_))
+                                            if (double.TryParse(pointdata[2].Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out z_))
                                             {
                                                 extents.ExtendByCoord(x_, y_, z_);
                                                 count++;
@@ -723,11 +726,11 @@ namespace renreTra.Import
                             // outside 0..255 or not an integer, the whole line is dropped.
                             if (pointdata.Length > 5)
                             {
-                                if (double.TryParse(pointdata[0].Replace('.', ','), out x_))
+                                if (double.TryParse(pointdata[0].Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out x_))
                                 {
-                                    if (double.TryParse(pointdata[1].Replace('.', ','), out y_))
+                                    if (double.TryParse(pointdata[1].Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out y_))
                                     {
-                                        if (double.TryParse(pointdata[2].Replace('.', ','), out z_))
+                                        if (double.TryParse(pointdata[2].Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out z_))
                                         {
                                             if (byte.TryParse(pointdata[3], out r) && byte.TryParse(pointdata[4], out g) && byte.TryParse(pointdata[5], out b))
                                             {
@@ -739,9 +742,9 @@ namespace renreTra.Import
                             }
                             else if (pointdata.Length > 2)
                             {
-                                if (double.TryParse(pointdata[0].Replace('.', ','), out x_))
+                                if (double.TryParse(pointdata[0].Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out x_))
                                 {
-                                    if (double.TryParse(pointdata[1].Replace('.', ','), out y_) && double.TryParse(pointdata[2].Replace('.', ','), out z_))
+                                    if (double.TryParse(pointdata[1].Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out y_) && double.TryParse(pointdata[2].Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out z_))
                                     {
                                         pointCloud.PushPointOriginalCoord(x_, y_, z_, 255, 255, 255, 0);
                                     }
