@@ -63,15 +63,15 @@ namespace renreTra.Import
                             // Columns beyond the sixth are ignored.
                             if (fields.Length > 5)
                             {
-                                // NumberStyles.AllowDecimalPoint alone rejects signs, thousands
-                                // separators and exponents, so a negative coordinate such as
-                                // "-1,5" fails and the row is skipped. With de-DE, "12,5" parses
+                                // NumberStyles.AllowDecimalPoint with AllowLeadingSign accepts a
+                                // leading sign such as "-1,5" but rejects thousands separators and
+                                // exponents, so such rows are skipped. With de-DE, "12,5" parses
                                 // as 12.5, while "12.5" fails.
-                                if (double.TryParse(fields[0], System.Globalization.NumberStyles.AllowDecimalPoint, cultureInfo, out x))
+                                if (double.TryParse(fields[0], System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowLeadingSign, cultureInfo, out x))
                                 {
-                                    if (double.TryParse(fields[1], System.Globalization.NumberStyles.AllowDecimalPoint, cultureInfo, out y))
+                                    if (double.TryParse(fields[1], System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowLeadingSign, cultureInfo, out y))
                                     {
-                                        if (double.TryParse(fields[2], System.Globalization.NumberStyles.AllowDecimalPoint, cultureInfo, out z))
+                                        if (double.TryParse(fields[2], System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowLeadingSign, cultureInfo, out z))
                                         {
                                             // Rows with bad colour fields still widen the extents
                                             // here, although the second pass drops them, so the
@@ -106,11 +106,11 @@ namespace renreTra.Import
                             if (fields.Length > 5)
                             {
                                 //3 x double:
-                                if (double.TryParse(fields[0], System.Globalization.NumberStyles.AllowDecimalPoint, cultureInfo, out x))
+                                if (double.TryParse(fields[0], System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowLeadingSign, cultureInfo, out x))
                                 {
-                                    if (double.TryParse(fields[1], System.Globalization.NumberStyles.AllowDecimalPoint, cultureInfo, out y))
+                                    if (double.TryParse(fields[1], System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowLeadingSign, cultureInfo, out y))
                                     {
-                                        if (double.TryParse(fields[2], System.Globalization.NumberStyles.AllowDecimalPoint, cultureInfo, out z))
+                                        if (double.TryParse(fields[2], System.Globalization.NumberStyles.AllowDecimalPoint | System.Globalization.NumberStyles.AllowLeadingSign, cultureInfo, out z))
                                         {
                                             //3 x byte:
                                             if (byte.TryParse(fields[3], System.Globalization.NumberStyles.None, cultureInfo, out r))
