@@ -52,6 +52,7 @@ namespace renreTra.Internal
 				_currentPoint.SetImportStatus(ImportState.IsEdited);
 				RedrawAll();
 				GetInputHandler().DisplayMessage(StringTable.Get(10753) + _currentPoint.Name + StringTable.Get(10829) + AbortButton + StringTable.Get(10304));
+				GetInputHandler().AddSelectionByType(typeof(renreTra.DataStructures.ICloudPointNamed));
 			}
 			GetInputHandler().DisplayMessage(StringTable.Get(10950));
 		}
