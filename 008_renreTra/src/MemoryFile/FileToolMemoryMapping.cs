@@ -137,7 +137,15 @@ namespace renreTra.MemoryFile
             fileName = filename;
 
             //Reading FileVersion
-            ReadFileVersion(fileName);
+            try
+            {
+                ReadFileVersion(fileName);
+            }
+            catch (Exception ex)
+            {
+                garvotorMessageBox.ShowMessage("Error Opening File: " + ex.Message);
+                return false;
+            }
 
             // Only main versions 1 and 2 choose a reader/writer; any other version leaves
             // _formatReaderWriter as it was, and the file is still mapped.
