@@ -144,22 +144,23 @@ namespace renreTra.MemoryFile
         {
             List<FileCloudBox> list = new List<FileCloudBox>();
             // For example, with a 4 by 3 grid per layer and CurrentIndex 17: layer = 17 / 12 = 1,
-            // row = 17 - 12 = 5, column = 5 - 5 * 4.
+            // row = (17 - 12) / 4 = 1, column = 17 - 12 - 1 * 4 = 1.
             int num = CurrentIndex / (CloudHeader.BoxCountX * CloudHeader.BoxCountY);
-            int num2 = CurrentIndex - (num * CloudHeader.BoxCountX * CloudHeader.BoxCountY);
+            int num2 = (CurrentIndex - (num * CloudHeader.BoxCountX * CloudHeader.BoxCountY)) / CloudHeader.BoxCountX;
             int num3 = CurrentIndex - (num * CloudHeader.BoxCountX * CloudHeader.BoxCountY) - (num2 * CloudHeader.BoxCountX);
             if (num3 > 0 && num3 < CloudHeader.BoxCountX - 1 && num2 > 0 && num2 < CloudHeader.BoxCountY - 1 && num > 0 && num < CloudHeader.BoxCountZ - 1)
             {
-                // These indices leave out the layer offset num * BoxCountX * BoxCountY, so they
-                // always point into the first layer, whatever layer the current box is in.
-                list.Add((FileCloudBox)CloudBoxList[(CloudHeader.BoxCountX * num2) + num3 - 1]); // left
-                list.Add((FileCloudBox)CloudBoxList[(CloudHeader.BoxCountX * (num2 + 1)) + num3 - 1]); // left back
-                list.Add((FileCloudBox)CloudBoxList[(CloudHeader.BoxCountX * (num2 - 1)) + num3 - 1]); // left front
-                list.Add((FileCloudBox)CloudBoxList[(CloudHeader.BoxCountX * (num2 + 1)) + num3]); // back
-                list.Add((FileCloudBox)CloudBoxList[(CloudHeader.BoxCountX * (num2 - 1)) + num3]); // front
-                list.Add((FileCloudBox)CloudBoxList[(CloudHeader.BoxCountX * num2) + num3 + 1]); // right
-                list.Add((FileCloudBox)CloudBoxList[(CloudHeader.BoxCountX * (num2 + 1)) + num3 + 1]); // right back
-                list.Add((FileCloudBox)CloudBoxList[(CloudHeader.BoxCountX * (num2 - 1)) + num3 + 1]); // right front
+                // These indices add the layer offset num * BoxCountX * BoxCountY, so they
+                // point into the same layer as the current box.
+                int num4 = num * CloudHeader.BoxCountX * CloudHeader.BoxCountY;
+                list.Add((FileCloudBox)CloudBoxList[num4 + (CloudHeader.BoxCountX * num2) + num3 - 1]); // left
+                list.Add((FileCloudBox)CloudBoxList[num4 + (CloudHeader.BoxCountX * (num2 + 1)) + num3 - 1]); // left back
+                list.Add((FileCloudBox)CloudBoxList[num4 + (CloudHeader.BoxCountX * (num2 - 1)) + num3 - 1]); // left front
+                list.Add((FileCloudBox)CloudBoxList[num4 + (CloudHeader.BoxCountX * (num2 + 1)) + num3]); // back
+                list.Add((FileCloudBox)CloudBoxList[num4 + (CloudHeader.BoxCountX * (num2 - 1)) + num3]); // front
+                list.Add((FileCloudBox)CloudBoxList[num4 + (CloudHeader.BoxCountX * num2) + num3 + 1]); // right
+                list.Add((FileCloudBox)CloudBoxList[num4 + (CloudHeader.BoxCountX * (num2 + 1)) + num3 + 1]); // right back
+                list.Add((FileCloudBox)CloudBoxList[num4 + (CloudHeader.BoxCountX * (num2 - 1)) + num3 + 1]); // right front
             }
             return list;
         }
