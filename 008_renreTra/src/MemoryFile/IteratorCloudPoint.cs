@@ -178,13 +178,12 @@ namespace renreTra.MemoryFile
         }
 
         /// <summary>
-        /// The check is against BoxPointCount - 1, so jumping to the last point does not load its
-        /// data.
+        /// The check is against BoxPointCount, so jumping to the last point loads its data too.
         /// </summary>
         public override int StartWithIndex(int index)
         {
             CurrentIndex = index;
-            if (CurrentIndex < CloudBox.BoxPointCount - 1)
+            if (CurrentIndex < CloudBox.BoxPointCount)
             {
                 ReadData();
             }
@@ -301,7 +300,7 @@ namespace renreTra.MemoryFile
         public override int StartWithIndex(int index)
         {
             m_CurrentIndex = index;
-            if (m_CurrentIndex < m_TotalCoords - 1)
+            if (m_CurrentIndex < m_TotalCoords)
             {
                 ReadData();
             }
@@ -310,9 +309,9 @@ namespace renreTra.MemoryFile
 
         public override void ReadData()
         {
-            // The product is computed in int before it is widened to long, so it overflows once
-            // m_CurrentIndex * 18 goes past int.MaxValue, which is at roughly 119 million points.
-            long readerPosition = m_CoordStartPointPosition + (m_CurrentIndex * _pointDataSize);
+            // The product is computed in long, so it does not overflow for clouds larger than
+            // roughly 119 million points.
+            long readerPosition = m_CoordStartPointPosition + ((long)m_CurrentIndex * _pointDataSize);
             X = m_FileHeader.FileMapping.ReadFloat(ref readerPosition);
             Y = m_FileHeader.FileMapping.ReadFloat(ref readerPosition);
             Z = m_FileHeader.FileMapping.ReadFloat(ref readerPosition);
