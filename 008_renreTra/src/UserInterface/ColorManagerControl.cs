@@ -623,9 +623,8 @@ namespace renreTra.UserInterface
 
 		private void simpleButton4_Click(object sender, EventArgs e)
 		{
-			// The in-memory table is replaced before the dialog opens, so cancelling still leaves
-			// an empty table on screen.
-			colorTable = new ColorTableDefinition();
+			// The in-memory table is replaced only after a file is chosen, so cancelling keeps
+			// the current table.
 			SaveFileDialog saveFileDialog = new SaveFileDialog();
 			saveFileDialog.Title = "Save File";
 			saveFileDialog.Filter = "Color Table (*.COLTAB)|*.COLTAB";
@@ -635,6 +634,7 @@ namespace renreTra.UserInterface
 			if (saveFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				this.openedFilePath = saveFileDialog.FileName;
+				colorTable = new ColorTableDefinition();
 				// The table name is taken from the chosen file name without its extension.
 				colorTable.TableName = Path.GetFileNameWithoutExtension(openedFilePath);
 				colorTable.WriteToSerializationFile(this.openedFilePath);
@@ -797,7 +797,10 @@ namespace renreTra.UserInterface
 		public void UpdateUI()
 		{
 			this.txtTableName.Text = this.colorTable.TableName;
+			this.selColorTableType = this.colorTable.ColorTableType;
+			this.cbxVisualProperty.SelectedIndexChanged -= this.OnCBVisualPropertyChange;
 			this.cbxVisualProperty.EditValue = this.colorTable.ColorTableType;
+			this.cbxVisualProperty.SelectedIndexChanged += this.OnCBVisualPropertyChange;
 			this.txtTableMinValue.Text = this.colorTable.RangeMinValue.ToString();
 			this.txtTableMaxValue.Text = this.colorTable.RangeMaxValue.ToString();
 
