@@ -70,7 +70,7 @@ namespace renreTra.UserInterface
                 {
                     Name = "only one color",
                     RangeMinValue = RangeMinValue,
-                    RangeMaxValue = RangeMaxValue
+                    RangeMaxValue = RangeMinValue + 0.001
                 };
                 colorRange.ColorStart.SetColor(Color.Gray);
                 colorRange.ColorEnd.SetColor(Color.Gray);
@@ -89,7 +89,7 @@ namespace renreTra.UserInterface
                 double workval = colorRange;
                 double startval = RangeMinValue;
                 double diff = (RangeMaxValue - RangeMinValue) / 255.0;
-                while (workval < 1.0)
+                while (workval < 1.0 + colorRange / 2.0)
                 {
                     Color color = ColorManager.getStandardColorByValue(
                       startval,
@@ -109,6 +109,9 @@ namespace renreTra.UserInterface
                     workval += colorRange;
                     startval += diff;
                 }
+                // The summed bounds can end just below the maximum, so the last range ends at it.
+                m_colorRanges[m_colorRanges.Count - 1].RangeMaxValue = RangeMaxValue;
+                m_colorRanges[m_colorRanges.Count - 1].CalculateSteps();
             }
         }
 
@@ -161,7 +164,7 @@ namespace renreTra.UserInterface
             // Maps value's fraction of rangemin..rangemax onto the width of this table. Example:
             // value 5 in 0..10 with a table spanning 0..200 gives ratio 2 and searchvalue 100.
             double ratio = (rangemax - rangemin) / (value - rangemin);
-            double searchvalue = (RangeMaxValue - RangeMinValue) / ratio;
+            double searchvalue = RangeMinValue + (RangeMaxValue - RangeMinValue) / ratio;
             // With rangemax equal to rangemin the ratio is 0 and the quotient infinite, so it
             // falls back to 0.
             if (double.IsInfinity(searchvalue))
