@@ -250,7 +250,7 @@ namespace renreTra.UserInterface
                                 double zvalue = Math.Round(_pointVerification.DisplayPointZBuffer.ViewPlaneZ, 3);
                             }
                             string infotext = string.Empty;
-                            if (_pointVerification.DisplayPointZBuffer.Counter > 1)
+                            if (_pointVerification.DisplayPointZBuffer != null && _pointVerification.DisplayPointZBuffer.Counter > 1)
                             {
                                 if (_pointVerification.DisplayPointIntensity == 0)
                                 {
