@@ -403,7 +403,7 @@ namespace renreTra.UserInterface
 
                             var boxState = workload.BoxList[shuffledIndices[boxIndex]];
 
-                            if (!boxState.IsVisible)
+                            if (!IsBoxOnScreen(boxState))
                             {
                                 continue;
                             }
