@@ -490,25 +490,29 @@ namespace renreTra.UserInterface
             if (keyData == Keys.Left)
             {
                 PanningLEFT();
+                return true;
             }
             else if (keyData == Keys.Right)
             {
                 PanningRIGHT();
+                return true;
             }
             else if (keyData == Keys.Up)
             {
                 PanningUP();
+                return true;
             }
             else if (keyData == Keys.Down)
             {
                 PanningDOWN();
+                return true;
             }
             else if (keyData == Keys.End)
             {
                 ZoomAll();
             }
 
-            // The base call still runs after panning, so the key keeps its normal command
+            // Arrow keys are consumed after panning; other keys keep their normal command
             // processing.
             return base.ProcessCmdKey(ref msg, keyData);
         }
