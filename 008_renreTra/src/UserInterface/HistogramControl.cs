@@ -641,7 +641,7 @@ namespace renreTra.UserInterface
       ControlCoordinates p2 = _diagram.DiagramToPoint(Convert.ToInt32(_constantLineMax.AxisValue), Convert.ToInt32(_diagram.AxisY.VisualRange.MaxValue));
 
       // The width is positive only when the minimum line lies left of the maximum line.
-      ce.Cache.FillRectangle(_solidBrushRangeAera, p1.Point.X, p1.Point.Y, p2.Point.X - p1.Point.X, p2.Point.Y);
+      ce.Cache.FillRectangle(_solidBrushRangeAera, p1.Point.X, p2.Point.Y, p2.Point.X - p1.Point.X, p1.Point.Y - p2.Point.Y);
     }
 
     /// <summary>
@@ -736,14 +736,16 @@ namespace renreTra.UserInterface
 
     private void ButtonResetRangeMin_Click(object sender, EventArgs e)
     {
-      // Only the text box is reset here. RangeValuesChanged reads the line positions, so the
-      // applied range follows the lines rather than this text.
+      // The line and the text box are reset here. RangeValuesChanged reads the line positions, so
+      // the applied range follows the lines.
+      _constantLineMin.AxisValue = _currentHistogram.Minimum;
       textEditRangeMin.Text = _currentHistogram.Minimum.ToString();
       RangeValuesChanged(false);
     }
 
     private void ButtonResetRangeMax_Click(object sender, EventArgs e)
     {
+      _constantLineMax.AxisValue = _currentHistogram.Maximum;
       textEditRangeMax.Text = _currentHistogram.Maximum.ToString();
       RangeValuesChanged(false);
     }
