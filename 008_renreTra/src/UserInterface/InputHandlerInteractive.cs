@@ -672,14 +672,15 @@ namespace renreTra.UserInterface
 
 
         /// <summary>
-        /// Clears selections and releases any wait so a blocked Perform call can return. It does
-        /// not mark the function cancelled.
+        /// Clears selections and releases any wait so a blocked Perform call can return. It also
+        /// marks the function cancelled.
         /// </summary>
         public void CloseApplication()
         {
             this.ClearSelectedPoint();
             this.ClearSelectedObject();
             this.ClearSelectedBox();
+            this.IsFunctionCancelled = true;
 
             this.EndWaiting();
         }
