@@ -69,6 +69,8 @@ namespace lorsaTra.Basis.Ansichten
         /// </summary>
         private void comboBoxEdit_MASSEINHEIT_EditValueChanged(object sender, EventArgs e)
         {
+            if (!(comboBoxEdit_MASSEINHEIT.EditValue is zendaZa.torvaRel.CommonDataGraphicViewBase.UnitDefinition))
+                return;
             zendaZa.torvaRel.CommonDataGraphicViewBase.UnitDefinition zselected = (zendaZa.torvaRel.CommonDataGraphicViewBase.UnitDefinition)comboBoxEdit_MASSEINHEIT.EditValue;
             CallBack.SetUnit(zselected);
             this.PerformRedraw();
