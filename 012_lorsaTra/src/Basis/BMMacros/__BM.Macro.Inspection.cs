@@ -123,7 +123,7 @@ namespace lorsaTra.Basis.BMMacros
                       ? expression.String
                       : null;
         else
-          entry.Overrides.SetOverrideValue(expressionKey.Value, e.Value.ToString());
+          entry.Overrides.SetOverrideValue(expressionKey.Value, e.Value?.ToString());
       }
     }
 
