@@ -180,10 +180,9 @@ namespace lorsaTra.Basis.BMMacros
 
             menu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("+", (s, e) =>
                 {
-                    // Seeds a template with two "{0}" slots. string.Format fills every "{0}" with
-                    // the same argument. Picking point P afterwards yields
-                    // "add(point(P),point(P))".
-                    successCallback(expressionMakro = $"{"add"}({"{0}"},{"{0}"})");
+                    // Seeds a template with two slots. The first pick fills the first slot and
+                    // turns the escaped second slot into "{0}" for the next pick.
+                    successCallback(expressionMakro = $"{"add"}({"{0}"},{"{{0}}"})");
                 }));
             var pointItem = menu.Items.Add(new DevExpress.Utils.Menu.DXMenuItem("Punkt", (s, e) =>
                 {
@@ -342,11 +341,12 @@ namespace lorsaTra.Basis.BMMacros
 
             menu.ShowPopup(propertyGridControl, propertyGridControl.PointToClient(MousePosition));
 
-            // Closing the menu without choosing an entry assigns null to the selected pair's
+            // Closing the menu without choosing an entry keeps the selected pair's
             // construction.
             menu.CloseUp += (s, args) =>
             {
-                ((BmMacro.IdentityConstructionPair)propertyGridControl.SelectedObject).Construction = result;
+                if (result != null)
+                    ((BmMacro.IdentityConstructionPair)propertyGridControl.SelectedObject).Construction = result;
             };
         }
 
