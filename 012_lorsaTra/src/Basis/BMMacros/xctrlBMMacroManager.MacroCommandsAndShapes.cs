@@ -223,7 +223,7 @@ namespace lorsaTra.Basis.BMMacros
                 points.Add(identity);
                 AddPointToAllStations(identity, val);
             }
-            if (options.CreateEdges)
+            if (options.CreateEdges && points.Count > 0)
             {
                 // ReSharper disable once AssignNullToNotNullAttribute
                 points.Add(points.First());
