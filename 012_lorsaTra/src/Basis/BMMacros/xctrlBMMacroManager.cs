@@ -228,22 +228,27 @@ namespace lorsaTra.Basis.BMMacros
             repositoryItemComboBoxComponentTypes.Items.AddRange(garvotor_ComponentTypes._Instance.ComponentTypeList);
 
             // These handlers keep the combo box items in step with the global component type list.
-            // They are never detached, so the global list keeps this control reachable after
-            // disposal.
-            garvotor_ComponentTypes._Instance.ComponentTypeAdded += ct => repositoryItemComboBoxComponentTypes.Items.Add(ct);
+            // They are detached when the control is disposed.
+            garvotor_ComponentTypes._Instance.ComponentTypeAdded += OnGlobalComponentTypeAdded;
 
-            garvotor_ComponentTypes._Instance.ComponentTypeRemoving += ct => repositoryItemComboBoxComponentTypes.Items.Remove(ct);
+            garvotor_ComponentTypes._Instance.ComponentTypeRemoving += OnGlobalComponentTypeRemoving;
 
             repositoryItemComboBoxMaterials.Items.AddRange(
                 StyleManagement._Instance.GarvotorMaterialList.ToArray());
 
-            // Material additions and removals are mirrored the same way, with the same lifetime
-            // consequence.
-            StyleManagement._Instance.MaterialAdded += m =>
-                repositoryItemComboBoxMaterials.Items.Add(m);
+            // Material additions and removals are mirrored the same way, and detached the same
+            // way.
+            StyleManagement._Instance.MaterialAdded += OnGlobalMaterialAdded;
 
-            StyleManagement._Instance.MaterialRemoving += m =>
-                repositoryItemComboBoxMaterials.Items.Remove(m);
+            StyleManagement._Instance.MaterialRemoving += OnGlobalMaterialRemoving;
+
+            Disposed += (s, e) =>
+            {
+                garvotor_ComponentTypes._Instance.ComponentTypeAdded -= OnGlobalComponentTypeAdded;
+                garvotor_ComponentTypes._Instance.ComponentTypeRemoving -= OnGlobalComponentTypeRemoving;
+                StyleManagement._Instance.MaterialAdded -= OnGlobalMaterialAdded;
+                StyleManagement._Instance.MaterialRemoving -= OnGlobalMaterialRemoving;
+            };
 
             //Make all pointconstructions, line constructions, comparisons and angleRefs available as row editor
             propertyGridControl.DefaultEditors.Add(typeof(BmMacro.PointIdentity), repositoryItemComboBoxPointDefinitions);
@@ -282,6 +287,14 @@ namespace lorsaTra.Basis.BMMacros
             ToolTipManager.AssignToolTipControllerRibbon(ribbonControlBMMakroManager);
             ToolTipManager.Instance.ApplySuperToolTips(ribbonControlBMMakroManager);
         }
+
+        private void OnGlobalComponentTypeAdded(object ct) => repositoryItemComboBoxComponentTypes.Items.Add(ct);
+
+        private void OnGlobalComponentTypeRemoving(object ct) => repositoryItemComboBoxComponentTypes.Items.Remove(ct);
+
+        private void OnGlobalMaterialAdded(object m) => repositoryItemComboBoxMaterials.Items.Add(m);
+
+        private void OnGlobalMaterialRemoving(object m) => repositoryItemComboBoxMaterials.Items.Remove(m);
 
         private static DevExpress.Utils.SuperToolTip ToSuperTip(string text)
         {
