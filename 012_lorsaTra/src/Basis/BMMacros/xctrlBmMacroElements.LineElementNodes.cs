@@ -294,7 +294,7 @@ namespace lorsaTra.Basis.BMMacros
             {
                 if (column == Columns.Visible)
                 {
-                    return GroupRootElement.Group.Visible;
+                    return GroupRootElement.Group.CommonVolumesVisible;
                 }
 
                 return base.GetValue(column);
@@ -457,12 +457,12 @@ namespace lorsaTra.Basis.BMMacros
 
                     // When the old key cannot be removed, the element keeps its old key and
                     // nothing is re-added.
+                    var external = LineRootElement.Line.ExternalLines[_key];
                     if (!LineRootElement.Line.RemoveExternalLine(_key))
                     {
                         return;
                     }
 
-                    var external = LineRootElement.Line.ExternalLines[_key];
                     _key = value;
 
                     LineRootElement.Line.AddExternalLine(_key, external);
@@ -518,7 +518,7 @@ namespace lorsaTra.Basis.BMMacros
             {
                 if (column == Columns.Main)
                 {
-                    Name = this.Name;
+                    Name = (string)value;
                     return;
                 }
             }
