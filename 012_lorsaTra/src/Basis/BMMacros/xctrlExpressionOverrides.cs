@@ -337,7 +337,7 @@ namespace lorsaTra.Basis.BMMacros
             {
                 get
                 {
-                    return _parent.CurrentStation.Expressions[_parent.CurrentStation.Macro.ExpressionIdentities[ExpressionName]].String;
+                    return _parent.CurrentStation?.Expressions[_parent.CurrentStation.Macro.ExpressionIdentities[ExpressionName]].String;
                 }
             }
 
