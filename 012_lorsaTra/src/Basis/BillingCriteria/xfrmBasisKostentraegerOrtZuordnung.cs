@@ -197,13 +197,14 @@ namespace lorsaTra.Basis.BillingCriteria
         private void xfrmBasisKostentraegerOrtZuordnung_FormClosing(object sender, FormClosingEventArgs e)
         {
             // Closing is cancelled only when either view has changes and the visible view's
-            // DiscardChanges returns false. Only the visible view is asked, even when the hidden
-            // one holds the changes.
+            // DiscardChanges returns false. One question covers both views: DiscardChanges asks
+            // the same thing whichever view it is called on.
             e.Cancel = (_controlLocation.HasChanges || _controlCostBearer.HasChanges) && !CurrentControl.DiscardChanges();
 
             if (e.Cancel) return;
 
-            // Runs only when the close goes ahead.
+            // Runs only when the close goes ahead. Both views share one assignment tool, so this
+            // clears the temporary graphic of both.
             CurrentControl.ClearTempGrafic();
         }
 
