@@ -246,7 +246,7 @@ namespace lorsaTra.Basis.Filter.CompactionProtocol
 
                     var areaItemVolumeObject = new VolumeObject3D()
                     {
-                        _Name = string.Format(garvotor.i18n(657125), activity.ActivityKey, areaCounter),
+                        _Name = string.Format(garvotor.i18n(657125), activity.ActivityKey, areaCounter++),
                         _Material = StyleManagement._Instance.getOrCreateMaterial(area.Color),
                     };
 
