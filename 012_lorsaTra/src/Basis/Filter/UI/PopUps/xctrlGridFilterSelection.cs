@@ -32,6 +32,8 @@ namespace lorsaTra.Basis.Filter.UI.PopUps
         public xctrlGridFilterSelection()
         {
             InitializeComponent();
+            _validMap = new Dictionary<string, bool>();
+            _existingColumnFieldNames = new HashSet<string>();
         }
 
         /// <summary>
@@ -224,10 +226,11 @@ namespace lorsaTra.Basis.Filter.UI.PopUps
         private void simpleButtonAccept_Click(object sender, EventArgs e)
         {
             // Accepting with no filter, for example after being built with a null currFilter,
-            // throws instead of raising the event.
+            // shows a notice instead of raising the event.
             if (_currFilter == null)
             {
-                throw new InvalidOperationException("Es ist kein Filter angegeben");
+                var _ = garvotorMessageBox.ShowMessage("Es ist kein Filter angegeben", "Hinweis", (IWin32Window)null);
+                return;
             }
             _valid = true;
             OnUserAccept?.Invoke(this);
