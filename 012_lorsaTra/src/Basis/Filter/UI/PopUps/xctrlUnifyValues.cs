@@ -67,7 +67,7 @@ namespace lorsaTra.Basis.Filter.UI.PopUps
 
 			// Items and _columns both come from the same dictionary's Keys, so the combo index is
 			// also the index into _columns. The two must keep the same order.
-			comboBoxEditColumns.SelectedValueChanged += (s, e) => SetGridColumn(_columns[comboBoxEditColumns.SelectedIndex]);
+			comboBoxEditColumns.SelectedValueChanged += (s, e) => { if (comboBoxEditColumns.SelectedIndex >= 0) SetGridColumn(_columns[comboBoxEditColumns.SelectedIndex]); };
 
 			// With no columns there are no values to list, and the value box stays empty.
 			if (_columns.Length > 0)
@@ -90,7 +90,7 @@ namespace lorsaTra.Basis.Filter.UI.PopUps
 			_accepted = true;
 			_result = comboBoxEditValue.SelectedItem;
 
-			_currentMode = (xctrlVolumeObject3DFilterGrid.SelectionMode)comboBoxEditSelection.SelectedItem;
+			_currentMode = (comboBoxEditSelection.SelectedItem as xctrlVolumeObject3DFilterGrid.SelectionMode?) ?? _modes[0];
 			_currentCol = comboBoxEditColumns.SelectedItem as GridColumn;
 			// All results are stored first, so listeners can read Accepted, Result, Selection and
 			// Column inside the callback.
