@@ -924,7 +924,7 @@ namespace lorsaTra.Basis.Filter.UI
 
                 if (containerGroups.Count > 0)
                     garvotorMessageBox.ShowMessage(
-                        $"{containerGroups.Count} groups could not be deleted because they are not selected for deletion and can still have elements. \nTheir Parents were cleared and they were marked as \"New Item\".\n\nFirst group is {containerGroups[0].Parent.Name}",
+                        $"{containerGroups.Count} groups could not be deleted because they are not selected for deletion and can still have elements. \nTheir Parents were cleared and they were marked as \"New Item\".\n\nFirst group is {containerGroups[0].Name}",
                         "Info");
             }
 
@@ -1621,7 +1621,7 @@ namespace lorsaTra.Basis.Filter.UI
             this.treeListColumnQto.FieldName = "QtoType";
             this.treeListColumnQto.FilterMode = DevExpress.XtraGrid.ColumnFilterMode.DisplayText;
             this.treeListColumnQto.Name = "treeListColumnQto";
-            this.treeListColumnQto.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.Bound;
+            this.treeListColumnQto.UnboundType = DevExpress.XtraTreeList.Data.UnboundColumnType.Object;
             this.treeListColumnQto.Visible = true;
             this.treeListColumnQto.VisibleIndex = 3;
             // 
