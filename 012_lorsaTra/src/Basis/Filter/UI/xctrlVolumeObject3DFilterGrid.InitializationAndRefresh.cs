@@ -395,7 +395,7 @@ namespace lorsaTra.Basis.Filter.UI
 			{
 				return this._customInPlaceEditorsByType.TryGetValue(propertyMetaInformation.ValueType, out editor);
 			}
-			return this._customInPlaceEditorsByType.TryGetValue(prop.GetValue().GetType(), out editor);
+			return prop.GetValue() != null && this._customInPlaceEditorsByType.TryGetValue(prop.GetValue().GetType(), out editor);
 		}
 	}
 }

@@ -73,9 +73,9 @@ public partial class xctrlVolumeObject3DFilterGrid : DevExpress.XtraEditors.Xtra
         col.Tag = prop;
         bool isSimulationColumn = prop.PropertySource == PropertySources.Default;
 
-        // GetValue() is dereferenced here and at line 83, so a property whose value is null throws
-        // at this point.
-        if (_customSortComparer.ContainsKey(prop.GetValue().GetType()))
+        // A property whose value is null has no value type, so it gets no custom sort or tooltip.
+        var valueType = prop.GetValue()?.GetType();
+        if (valueType != null && _customSortComparer.ContainsKey(valueType))
         {
             col.OptionsColumn.AllowSort = DefaultBoolean.True;
             col.OptionsColumn.AllowGroup = DefaultBoolean.True;
@@ -83,7 +83,7 @@ public partial class xctrlVolumeObject3DFilterGrid : DevExpress.XtraEditors.Xtra
         }
 
         // Handle custom tooltip
-        if (_colToolTips.TryGetValue(prop.GetValue().GetType(), out var tooltip))
+        if (valueType != null && _colToolTips.TryGetValue(valueType, out var tooltip))
         {
             col.ToolTip = tooltip;
             if (!isSimulationColumn)
@@ -545,10 +545,9 @@ public partial class xctrlVolumeObject3DFilterGrid : DevExpress.XtraEditors.Xtra
     /// </summary>
     public void ClearEmptyColumns()
     {
-        var unused = GetUnusedProperties();
-        // GetUnusedProperties is lazy and reads _registeredProperties. The loop below only touches
-        // _colNameMap, so enumerating it while removing columns does not modify the set being
-        // read.
+        var unused = GetUnusedProperties().ToList();
+        // GetUnusedProperties is lazy and reads _registeredProperties. It is copied to a list
+        // first, because the loop below removes from that set.
         if (!unused.Any())
         {
             return;
@@ -558,6 +557,7 @@ public partial class xctrlVolumeObject3DFilterGrid : DevExpress.XtraEditors.Xtra
         {
             volumeObjectGridView.Columns.Remove(volumeObjectGridView.Columns[_colNameMap[prop]]);
             _ = _colNameMap.Remove(prop);
+            _ = _registeredProperties.Remove(prop);
         }
     }
 
