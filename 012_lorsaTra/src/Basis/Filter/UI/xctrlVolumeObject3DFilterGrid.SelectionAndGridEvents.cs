@@ -70,9 +70,8 @@ namespace lorsaTra.Basis.Filter.UI
             {
                 throw new ArgumentNullException(nameof(volumes));
             }
-            // Lookup goes by GUID with throwOnNotFound passed as false, so volumes that are not in
-            // the grid are skipped.
-            this.SelectVolumeObjectsByGuid(volumes.Select(v => v.GetID().GetGUID()), false);
+            // Lookup goes by GUID with the caller's throwOnNotFound and clearSelection passed on.
+            this.SelectVolumeObjectsByGuid(volumes.Select(v => v.GetID().GetGUID()), throwOnNotFound, clearSelection);
         }
 
         /// <summary>
@@ -232,9 +231,8 @@ namespace lorsaTra.Basis.Filter.UI
             {
                 throw new ArgumentNullException(nameof(prop));
             }
-            // Only columns tagged with a PropertyInteger can match, so properties of other types
-            // always yield false.
-            col = this.volumeObjectGridView.Columns.Where(c => c.Tag is PropertyInteger && c.Tag as PropertyInteger == prop as PropertyInteger).FirstOrDefault();
+            // Any column tagged with a property equal to the given one can match.
+            col = this.volumeObjectGridView.Columns.Where(c => c.Tag is PropertyBase tagProp && tagProp.Equals(prop)).FirstOrDefault();
             return col is not null;
         }
         public void AddCataloguePropertyInteractive()
@@ -459,8 +457,8 @@ namespace lorsaTra.Basis.Filter.UI
         {
             if (sender is GridView view)
             {
-                var val1 = view.GetRowCellValue(e.ListSourceRowIndex1, e.Column);
-                var val2 = view.GetRowCellValue(e.ListSourceRowIndex2, e.Column);
+                var val1 = view.GetListSourceRowCellValue(e.ListSourceRowIndex1, e.Column);
+                var val2 = view.GetListSourceRowCellValue(e.ListSourceRowIndex2, e.Column);
                 // specific comparer
                 if (e.Column.Tag is VolumeObject3DStorageItem.PropertyMetaInformation { ObjectComparer: {} comparer })
                 {
