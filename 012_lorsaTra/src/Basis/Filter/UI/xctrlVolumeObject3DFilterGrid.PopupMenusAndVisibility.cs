@@ -114,7 +114,7 @@ namespace lorsaTra.Basis.Filter.UI
                 // never silently targets other rows.
                 if (hit.HitTest == GridHitTest.Column && !hit.Column.OptionsColumn.ReadOnly)
                 {
-                    if (!volumeObjectGridView.IsRowSelected(hit.RowHandle))
+                    if (volumeObjectGridView.IsDataRow(hit.RowHandle) && !volumeObjectGridView.IsRowSelected(hit.RowHandle))
                     {
                         volumeObjectGridView.ClearSelection();
                         volumeObjectGridView.SelectRow(hit.RowHandle);
