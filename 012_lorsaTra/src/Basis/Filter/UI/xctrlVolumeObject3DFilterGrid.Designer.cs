@@ -374,7 +374,7 @@ namespace lorsaTra.Basis.Filter.UI
             repositoryItemSpinEditInteger.AutoHeight = false;
             repositoryItemSpinEditInteger.Buttons.AddRange(new DevExpress.XtraEditors.Controls.EditorButton[] { new DevExpress.XtraEditors.Controls.EditorButton(DevExpress.XtraEditors.Controls.ButtonPredefines.Combo) });
             repositoryItemSpinEditInteger.Mask.EditMask = "n0";
-            repositoryItemSpinEditInteger.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            repositoryItemSpinEditInteger.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             repositoryItemSpinEditInteger.Mask.ShowPlaceHolders = false;
             repositoryItemSpinEditInteger.Name = "repositoryItemSpinEditInteger";
             repositoryItemSpinEditInteger.EditValueChanged += repository_EditValueChanged;
