@@ -336,8 +336,8 @@ public partial class xctrlVolumeObject3DFilterGrid : XtraUserControl
     public HashSet<string> InterconnectedFieldNames { get; private set; }
 
     /// <summary>
-    /// The maps and sets are filled before InitializeComponent, so the editors listed by type still
-    /// hold the repository fields as they were before the designer code ran.
+    /// The maps and sets are filled before InitializeComponent; the editors listed by type are set
+    /// again afterwards so they hold the designer-created repository items.
     /// InitializeCustomRepoItems must follow InitializeComponent because it uses designer-created
     /// controls.
     /// </summary>
@@ -443,6 +443,11 @@ public partial class xctrlVolumeObject3DFilterGrid : XtraUserControl
         CellDisabledFunctions = new Dictionary<string, Func<object, bool>> { { "material", (object target) => (target as VolumeObject3DStorageItem).Material == null } };
         InterconnectedFieldNames = new HashSet<string> { "material" };
         InitializeComponent();
+        _customInPlaceEditorsByType[typeof(Color)] = repositoryItemColorEdit;
+        _customInPlaceEditorsByType[typeof(bool)] = repositoryItemCheckEdit;
+        _customInPlaceEditorsByType[typeof(double)] = repositoryItemTextEditDouble;
+        _customInPlaceEditorsByType[typeof(int)] = repositoryItemTextEditInteger;
+        _customInPlaceEditorsByType[typeof(string)] = repositoryItemTextEditString;
         InitializeCustomRepoItems();
     }
 
@@ -482,7 +487,7 @@ public partial class xctrlVolumeObject3DFilterGrid : XtraUserControl
         {
             // The tag value is shown as a semicolon-joined list, e.g. tags "wall" and "north"
             // display as "wall;north"; a null value shows as empty text.
-            e.DisplayText = ((e.Value != null) ? (e.DisplayText = string.Join(";", (IReadOnlyList<string>)e.Value)) : string.Empty);
+            e.DisplayText = ((e.Value != null) ? (e.DisplayText = string.Join(";", (IEnumerable<string>)e.Value)) : string.Empty);
         };
         c2.Accepted += delegate (IReadOnlyList<string> data)
         {
