@@ -229,7 +229,9 @@ namespace lorsaTra.Basis.Filter.UI
 
             // The stored filter is applied only if every field it names exists in this grid.
             // Otherwise the current filter string stays as it is.
-            if (!string.IsNullOrEmpty(state.ActiveFilter))
+            if (string.IsNullOrEmpty(state.ActiveFilter))
+                volumeObject3DFilterGrid.VolumeGridView.ActiveFilterString = string.Empty;
+            else
                 if (!xctrlVolumeObject3DFilterGrid.GetUsedFieldNamesFromFilter(state.ActiveFilter)
                     .Where(name => volumeObject3DFilterGrid.VolumeGridView.Columns[name] == null)
                     .Any())
