@@ -80,8 +80,8 @@ namespace lorsaTra.Basis.Filter.UI
 			if (!TryGetSelectedItems(out List<VolumeObject3DStorageItem>? items))
 				return;
 
-			// Confirmation is asked only when more than one body is selected. Either way, only the
-			// first selected body is passed to MeasureLength.
+			// Confirmation is asked only when more than one body is selected. Either way, every
+			// selected body is passed to MeasureLength.
 			if(items.Count > 1)
 			{
 				var result = garvotorMessageBox.ShowMessage(
@@ -98,7 +98,8 @@ namespace lorsaTra.Basis.Filter.UI
 					return;
 			}
 
-			IslComponent3D_UI.MeasureLength(items[0].VolumeObject3D);
+			foreach (var item in items)
+				IslComponent3D_UI.MeasureLength(item.VolumeObject3D);
 		}
 
 		/// <summary>
