@@ -95,10 +95,11 @@ namespace lorsaTra.Basis.Filter.UI
             var minZAll = double.MaxValue;
 
 
-            // minZAll carries over from one selected object to the next, so each object is shifted
-            // by the lowest Z found so far across all processed objects, not only its own minimum.
+            // minZAll is reset for each selected object, so each object is shifted by its own
+            // minimum only.
             foreach (var s in selected)
             {
+                minZAll = double.MaxValue;
                 // Iterates a snapshot (ToList) of the point list while mutating X and Z in place;
                 // the swap exchanges the X and Z axes, e.g. (3, 7, 10) becomes (10, 7, 3).
                 foreach (var p in s.VolumeObject3D._Container.PointList.ToList())
