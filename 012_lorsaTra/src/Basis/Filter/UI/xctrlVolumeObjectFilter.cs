@@ -338,7 +338,11 @@ namespace lorsaTra.Basis.Filter.UI
                 {
                     // Settings that fail are listed one per line. Loading stops here, and whatever
                     // could already be applied stays in place.
-                    DialogResult result = garvotorMessageBox.ShowMessage("Die Einstellungen konnten nicht alle gesetzt werden: \n\n" + string.Join("\n", failLog) + "\n\nDie Datei Settings.xml ist möglicherweise veraltet. Soll sie gelöscht werden?", "Unvollständig geladene Einstellungen", null);
+                    DialogResult result = garvotorMessageBox.ShowMessageYesNo("Die Einstellungen konnten nicht alle gesetzt werden: \n\n" + string.Join("\n", failLog) + "\n\nDie Datei Settings.xml ist möglicherweise veraltet. Soll sie gelöscht werden?", "Unvollständig geladene Einstellungen", null);
+                    if (result == DialogResult.Yes)
+                    {
+                        try { File.Delete(VolumeObject3DFilterGridState.DefaultFilePath); } catch { }
+                    }
                     return;
                 }
             }
