@@ -207,13 +207,13 @@ namespace lorsaTra.Basis.Filter.Util
 
                 public override void CustomRecordCellEdit(GetCustomRowCellEditEventArgs e)
                 {
-                    if (e.Row.Properties.FieldName == "_groupTypeEdit")
+                    if (e.Row.Properties.FieldName == nameof(Current))
                         e.RepositoryItem = _groupTypeEdit;
                 }
 
                 public override void ValidatingEditor(string fieldName, BaseContainerValidateEditorEventArgs e, PropertyGridControl propertyGrid)
                 {
-                    if (fieldName == "_groupTypeEdit") //Aktuell gewählte Gruppe
+                    if (fieldName == nameof(Current)) //Aktuell gewählte Gruppe
                         e.Valid = e.Value is TriangleGroupQuantityTypes;
                 }
 
@@ -1169,6 +1169,7 @@ namespace lorsaTra.Basis.Filter.Util
                         if (value == _includeBorderAsSignificant)
                             return;
                         _includeBorderAsSignificant = value;
+                        RaiseSignificantEdgeParamsChanged();
                         PathFindingChanged?.Invoke();
                     }
                 }
