@@ -51,6 +51,12 @@ namespace lorsaTra.Basis.Filter.Util {
                 return false;
             }
 
+            var first = items.SelectMany(i => i.VolumeObject3D._Container.PointList.Cast<Point>()).FirstOrDefault();
+            if (first != null) {
+                min = new Point { X = first.X, Y = first.Y, Z = first.Z };
+                max = new Point { X = first.X, Y = first.Y, Z = first.Z };
+            }
+
             // Each point is compared against the running min and max on every axis, so points from
             // all items together form a single box.
             foreach (var p in items.SelectMany(i => i.VolumeObject3D._Container.PointList.Cast<Point>())) {
