@@ -246,8 +246,8 @@ namespace lorsaTra.Basis.Filter.Virtual
             if (UpdatesDisabled)
                 return;
 
-            // The root object itself is passed as the key to look up its node.
-            TreeListNode containernode = treeList.FindNodeByKeyID(GroupStorage.ContainerRoot);
+            // The root's Guid is passed as the key to look up its node.
+            TreeListNode containernode = treeList.FindNodeByKeyID(GroupStorage.ContainerRoot.Guid);
             if (containernode != null)
             {
                 GroupStorage.ContainerRoot.CalculateItemCounts(GroupStorage.GetInstanceCountMap());
