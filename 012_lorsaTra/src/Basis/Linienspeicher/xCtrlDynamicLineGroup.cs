@@ -232,6 +232,7 @@ namespace lorsaTra.Basis.Linienspeicher
                 comboLineType.ErrorText = baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600255, 196, (string[])null);
                 return;
             }
+            currentRegion.DynamicRegionType = (dynamicRegionTypes)((OwnEnumValue)comboLineType.SelectedItem).EnumerationValue;
             // Takes the name from the text box before the duplicate check, so ContainsRegion sees
             // the final name.
             SetDataRegion();
@@ -373,8 +374,10 @@ namespace lorsaTra.Basis.Linienspeicher
             {
                 int num3 = (int)garvotorMessageBox.ShowMessage(ixderen.baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600273, 213, (string[])null), "");
                 // A definition whose line group cannot be resolved is discarded, leaving no
-                // current definition.
+                // current definition or region.
                 this.currentGroupDefinition = (DynamicLineDefinition)null;
+                currentRegion = (DynamicLineRegion)null;
+                RefreshList();
             }
             else
             {
@@ -440,7 +443,8 @@ namespace lorsaTra.Basis.Linienspeicher
             baseModuleInterface._Instance.GC.TGL.AddColorDef(Color.Magenta);
             // Drawn in the temporary layer, so only the selected region is highlighted and the
             // previous highlight is removed.
-            baseModuleInterface._Instance.GC.TGL.AddPolyline2D(currentRegion.Border.CreatePolyline2D(), 0.01);
+            if (currentRegion.Border != null)
+                baseModuleInterface._Instance.GC.TGL.AddPolyline2D(currentRegion.Border.CreatePolyline2D(), 0.01);
             baseModuleInterface._Instance.GC.RedrawTemp();
         }
 
