@@ -275,7 +275,7 @@ namespace lorsaTra.Basis.Linienspeicher
 
             foreach (CheckButton item in checkButtonListe)
             {
-                AccordionControlHelper.ResetCheck(button);
+                AccordionControlHelper.ResetCheck(item);
             }
 
             //Default
