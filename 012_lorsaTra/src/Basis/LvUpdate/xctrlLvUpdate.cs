@@ -456,9 +456,9 @@ namespace lorsaTra.Basis.LvUpdate
                     throw new ArgumentException("Node gehört nicht zum angegebenen TreeList.");
             }
             
-            var found = (parent == null 
+            var found = (parentNode == null 
                 ? treeList.Nodes.Select(n => n.Tag).Cast<INode>() 
-                : parent.Children).FirstOrDefault(c => c.OzPart == PositionStufe.NormalizeOz(current.ValueStufe));
+                : parentNode.Nodes.Select(n => n.Tag).Cast<INode>()).FirstOrDefault(c => c.OzPart != null && PositionStufe.NormalizeOz(c.OzPart) == PositionStufe.NormalizeOz(current.Type == StepType.Position ? current.Parent.ValueStufe + "." + current.ValueStufe : current.ValueStufe));
             if (found == null)
             {
                 TreeListNode treeNode = treeList.AppendNode(null, parentNode);
@@ -1372,7 +1372,7 @@ namespace lorsaTra.Basis.LvUpdate
             var node = (INode) treeListMain.FocusedNode.Tag;
             switch (e.Button.Kind)
             {
-                case ButtonPredefines.Plus:
+                case ButtonPredefines.Ellipsis:
                     ShowPopup(node);
                     break;
                 case ButtonPredefines.Glyph:
@@ -1384,7 +1384,7 @@ namespace lorsaTra.Basis.LvUpdate
         }
 
         /// <summary>
-        /// A right click on a node opens the same menu as its Plus button.
+        /// A right click on a node opens the same menu as its ellipsis button.
         /// </summary>
         private void treeListMain_MouseDown(object sender, MouseEventArgs e)
         {
@@ -1500,11 +1500,24 @@ namespace lorsaTra.Basis.LvUpdate
                 // limit.
                 int wi = wid[lvl];
                 int current = Math.Min(maxValues[lvl],wi);
-                foreach (var node in nodes)
+                var renamed = new Dictionary<string, string>();
+                foreach (var node in nodes.Where(n => n.OzPart == null || n.OzPart.Split('.').Length != 2))
                 {
+                    string oldPart = node.OzPart;
                     node.OzPart = current.ToString().PadLeft(lengths[node.Level], '0');
+                    if (oldPart != null)
+                        renamed[PositionStufe.NormalizeOz(oldPart)] = node.OzPart;
                     current += wi;
                     current = Math.Min(maxValues[node.Level], current);
+                    UpdateTreeNode(node.TreeNode);
+                    Applyy(node.Children.ToList());
+                }
+                // Positions keep their own part and take over the new number of their lower title.
+                foreach (var node in nodes.Where(n => n.OzPart != null && n.OzPart.Split('.').Length == 2))
+                {
+                    string[] parts = node.OzPart.Split('.');
+                    if (renamed.TryGetValue(PositionStufe.NormalizeOz(parts[0]), out var title))
+                        node.OzPart = title + "." + parts[1];
                     UpdateTreeNode(node.TreeNode);
                     Applyy(node.Children.ToList());
                 }
