@@ -77,11 +77,10 @@ namespace lorsaTra.Basis
                     if (sortedDictionaryStations.ContainsKey(stationDetail.Station))// check, if a Volume station overview node exists. If true, merge all macros/variables
                     {
                         VolumeStationDetail detailAtChangedStation = sortedDictionaryStations[stationDetail.Station];
-                        // Macros are appended only when the target already has a macro, so a moved
-                        // macro does not land on a station that had only variables; the target can
+                        // Macros of the moved detail are appended to the target; the target can
                         // end up with several macros, of which GetFromDictionary exports just the
                         // first.
-                        if (detailAtChangedStation.Macros.Count > 0)
+                        if (stationDetail.Macros.Count > 0)
                         {
                             detailAtChangedStation.Macros.AddRange(stationDetail.Macros);
                         }
