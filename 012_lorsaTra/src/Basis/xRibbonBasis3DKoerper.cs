@@ -540,12 +540,12 @@ namespace lorsaTra.Basis
 
         /// <summary>
         /// Deletes only when the "Verkehrsfläche" group exists as a PavementGroup, a pavement is
-        /// selected, and the user does not answer No. Any answer other than No, such as Cancel,
-        /// counts as consent.
+        /// selected, and the user answers Yes. Any other answer, such as Cancel, keeps the
+        /// pavement.
         /// </summary>
         private void butDeletePavement_ItemClick(object sender, ItemClickEventArgs e)
         {
-            if (projectManagermentInterface._Instance.CurrentMasterProject.Koerper3DSource.GetGroupByName("Verkehrsfläche") is PavementGroup pavementGroup && TryGetCurrentPavement(out var pavement) && pavement != null && garvotorMessageBox.ShowMessage("Wollen sie die Verkehrsfläche '" + pavement.DisplayName + "' wirklich löschen?") != DialogResult.No)
+            if (projectManagermentInterface._Instance.CurrentMasterProject.Koerper3DSource.GetGroupByName("Verkehrsfläche") is PavementGroup pavementGroup && TryGetCurrentPavement(out var pavement) && pavement != null && garvotorMessageBox.ShowMessage("Wollen sie die Verkehrsfläche '" + pavement.DisplayName + "' wirklich löschen?") == DialogResult.Yes)
             {
                 pavementGroup.RemovePavement(pavement);
                 RefreshUI();
