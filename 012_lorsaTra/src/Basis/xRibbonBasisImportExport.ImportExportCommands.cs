@@ -345,7 +345,7 @@ namespace lorsaTra.Basis
 			// 2. Bestimmung einer Datei für den Import
 
 			string path = null;
-			using (var fileDlg = new OpenFileDialog() { Filter = "CoreFile Dateien (*.cpxml) |*.cpxml" })
+			using (var fileDlg = new OpenFileDialog() { Filter = "IFC Dateien (*.ifc) |*.ifc" })
 			{
 				if (fileDlg.ShowDialog(MainForm._Instance) != DialogResult.OK)
 				{
@@ -443,8 +443,9 @@ namespace lorsaTra.Basis
 				// Datei besteht danach nicht mehr
 				Task.Yield();
 
-				// File.Move throws if the target .olv already exists, so a second download for the
-				// same stadium fails here unless the old .olv is removed first.
+				// File.Move throws if the target .olv already exists, so the old .olv of the
+				// same stadium is removed first.
+				File.Delete(Path.Combine(ProjectUpload.BaseMainPath, stadium.StadiumName + ".olv"));
 				File.Move(
 					Path.Combine(ProjectUpload.BaseMainPath, stadium.StadiumName + ".d81"), 
 					Path.Combine(ProjectUpload.BaseMainPath, stadium.StadiumName + ".olv")
