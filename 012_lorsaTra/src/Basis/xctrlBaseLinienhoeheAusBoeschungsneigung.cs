@@ -206,7 +206,9 @@ namespace lorsaTra.Basis
 
         private void textEditNeigung_EditValueChanged(object sender, EventArgs e)
         {
-            uiconnection.CurrentSlope = Double.Parse(textEditNeigung.Text);
+            double slope;
+            if (!Double.TryParse(textEditNeigung.Text, out slope)) { return; }
+            uiconnection.CurrentSlope = slope;
             // A true result means the slope is not allowed for the current unit, so the error text
             // is shown. This check is rerun whenever either the value or the unit changes.
             if (uiconnection.ValidateSlopeByUnit)
