@@ -227,6 +227,9 @@ namespace lorsaTra.Basis {
 				if(comboBoxEdit_AusgewaehlterAusschnitt.SelectedItem == view) {
 					deleted = true;
 					projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ViewDefinitionList.Remove(view);
+					if(projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ViewDefinitionZoomAll == view && projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ViewDefinitionList.Count > 0) {
+						projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ViewDefinitionZoomAll = projectManagermentInterface._Instance.CurrentMasterProject.UserDefinedViews.ViewDefinitionList[0];
+					}
 					break;
 				}
 			}
