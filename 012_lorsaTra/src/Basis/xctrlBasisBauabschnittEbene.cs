@@ -136,10 +136,10 @@ namespace lorsaTra.Basis
                 if (select != null)
                 {
                     // An item matches only if both the enum type and the display text equal
-                    // enumValue.ToString(). With no match, the previous selection (index 0) stays.
+                    // the text its OwnEnumValue shows. With no match, the previous selection (index 0) stays.
                     if (select.EnumType == enumValue.GetType())
                     {
-                        if (select.Displayname == enumValue.ToString())
+                        if (select.Displayname == new OwnEnumValue((Enum)enumValue).ToString())
                         {
                             combo.SelectedItem = select;
                             break;
