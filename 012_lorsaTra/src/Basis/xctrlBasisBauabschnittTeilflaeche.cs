@@ -163,7 +163,7 @@ namespace lorsaTra.Basis
                 timespan = timeSpanEdit1.TimeSpan;
             }
 
-            DateTime endDate = this.dateEdit_EndDate.DateTime.Add(timespan);
+            dateEdit_EndDate.DateTime = this.dateEdit_EndDate.DateTime.Add(timespan);
         }
 
         private void LoadControlsFrom(Bauabschnitt_PartArea partAreaToEdit)
@@ -241,6 +241,8 @@ namespace lorsaTra.Basis
 
             // startDate is filled by SaveValues, so SaveValues must run before SaveTo.
             partArea.IStartDate = startDate;
+            partArea.IFinishDate = endDate;
+            partArea.IDuration = timeSpanEdit1.TimeSpan;
             partArea.PartColor = colorEditArea.Color;
         }
 
@@ -277,6 +279,7 @@ namespace lorsaTra.Basis
             }
 
             startDate = dateEdit_StartDate.DateTime;
+            endDate = dateEdit_EndDate.DateTime;
         }
 
         private void ValidateDateEdit()
@@ -332,8 +335,8 @@ namespace lorsaTra.Basis
 
                 SaveTo(partArea);
 
-                // This shifts the date fields to the next interval. For a new area, the cut and
-                // hour calculation below read the shifted dates.
+                // This shifts the date fields to the next interval. The cut and hour calculation
+                // below use the dates saved before the shift.
                 SetDataForNewArea();
             }
             else
@@ -352,14 +355,14 @@ namespace lorsaTra.Basis
                 return;
             }
 
-            if (!LocalBauabschnittUI.TryCutOutParts(string.Empty, dateEdit_StartDate.DateTime, partArea.Polyline.Polyline, objectList))
+            if (!LocalBauabschnittUI.TryCutOutParts(string.Empty, startDate, partArea.Polyline.Polyline, objectList))
             {
                 return;
             }
 
             // Any positive calculated time triggers the question. Declining keeps the current end
             // date.
-            int registeredWorkingHours = Bauabschnitt_PartArea.GetRegisteredWorkingHours(dateEdit_StartDate.DateTime, dateEdit_EndDate.DateTime);
+            int registeredWorkingHours = Bauabschnitt_PartArea.GetRegisteredWorkingHours(startDate, endDate);
             double calculatedHours = partArea.GetCalculatedExcecutionTime().TotalHours;
             // Haben sich Zeiten geändert?
             if (calculatedHours > 0)
