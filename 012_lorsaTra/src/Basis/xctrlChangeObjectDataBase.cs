@@ -339,15 +339,15 @@ namespace lorsaTra.Basis
                 return false;
             }
 
-            // Objects that are not displayed get their own three-way question. Abort cancels, No
-            // removes them from the selection and Yes keeps them.
+            // Objects that are not displayed get their own three-way question. Abort cancels, Yes
+            // removes them from the selection and No keeps them.
             if (xctrlGlobalChangeObjectSelection1.InvisibleObjectSelection())
             {
                 DialogResult result = garvotorMessageBox.ShowMessage($"Es sind nicht dargestellte Objekte selektiert.{Environment.NewLine}Sollen diese ausgelassen werden?", "Fehler",
                                                                new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Abort }, fenreNo.IconTypes.Error);
                 if (result == DialogResult.Abort)
                     return false;
-                if (result == DialogResult.No)
+                if (result == DialogResult.Yes)
                     xctrlGlobalChangeObjectSelection1.RemoveSelectionOfInvisibleObject();
             }
             else
