@@ -103,10 +103,10 @@ namespace lorsaTra.Basis
         {
             _activeInstances.RemoveAll(i => i.IsDisposed);
             // Counts every live instance whose current group has the same runtime type, including
-            // this one, so "> 1" means a second screen for that group type is already open. This
-            // throws if any counted instance still has a null _currentGroup, and InitializeFields
-            // clears that field, so this depends on the caller having set a group.
-            return _activeInstances.Where(i => i._currentGroup.GetType() == group.GetType()).Count() > 1;
+            // this one, so "> 1" means a second screen for that group type is already open.
+            // Instances with a null _currentGroup are skipped, and InitializeFields clears that
+            // field, so this depends on the caller having set a group.
+            return _activeInstances.Where(i => i._currentGroup != null && i._currentGroup.GetType() == group.GetType()).Count() > 1;
         }
 
         #endregion Additional Methods
