@@ -122,11 +122,10 @@ namespace lorsaTra.Basis {
 
         public void SetArcModeEnabled(bool enabled) {
             if (enabled == false) {
-                // Only the check state moves here, since setting Checked does not raise Click.
-                // checkButtons_Click and setConstructionType do not run, so the line editor is not
-                // switched to line mode.
+                // The line button is clicked, so checkButtons_Click and setConstructionType run and
+                // the line editor is switched to line mode.
                 if (checkButtonArc2.Checked) {
-                    checkButtonLinie.Checked = true;
+                    checkButtonLinie.PerformClick();
                 }
             }
 
