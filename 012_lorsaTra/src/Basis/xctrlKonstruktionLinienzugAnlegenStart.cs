@@ -32,6 +32,7 @@ namespace lorsaTra.Basis
         private List<CheckButton> checkButtonsMode = new List<CheckButton>();
         private double defaultDepth;
         private KeyHandler ghk;
+        private bool filterRemoved = false;
         public static bool isRunning = false;
 
         // Erweiterte 'normal Bereich' allgemeine Linienkonstruktion
@@ -518,8 +519,7 @@ namespace lorsaTra.Basis
 
         /// <summary>
         /// Removing the control from its parent is the only place the filter and hotkey are
-        /// released. Re-adding the same singleton later does not register them again, because the
-        /// constructor runs once.
+        /// released. Re-adding the same singleton later installs them again.
         /// </summary>
         private void xctrlKonstruktionLinienzugAnlegenStart_ParentChanged(object sender, EventArgs e)
         {
@@ -527,6 +527,13 @@ namespace lorsaTra.Basis
             {
                 ghk.Unregister();
                 Application.RemoveMessageFilter(this);
+                filterRemoved = true;
+            }
+            else if (filterRemoved)
+            {
+                Application.AddMessageFilter(this);
+                ghk.Register();
+                filterRemoved = false;
             }
         }
 
