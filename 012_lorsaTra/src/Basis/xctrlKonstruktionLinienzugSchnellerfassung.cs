@@ -103,7 +103,7 @@ namespace lorsaTra.Basis {
         }
 
         private void radioGroupCloseLine_EditValueChanged(object sender, EventArgs e) {
-            _creationTool.CloseLine = (radioGroupCloseLine.SelectedIndex == 0);
+            _creationTool.CloseLine = (radioGroupCloseLine.SelectedIndex == 1);
             UpdateData();
         }
         #endregion
