@@ -87,6 +87,7 @@ namespace lorsaTra.Basis
             var vert2 = ixderen.LineDataFunctions.baseModuleLineEdit.PickVertex();
             if (vert1 == null || vert2 == null)
             {
+                fireEvents = true;
                 return;
             }
 
@@ -94,12 +95,14 @@ namespace lorsaTra.Basis
             {
                 // The whole list is replaced by the pieces of currentLine only; other pieces are
                 // discarded.
-                restList = currentLine.DeleteSegment(vert1, vert2);
+                var pieces = currentLine.DeleteSegment(vert1, vert2);
 
-                if (restList.Count < 1)
+                if (pieces.Count < 1)
                 {
+                    fireEvents = true;
                     return;
                 }
+                restList = pieces;
                 RefreshList();
                 baseModuleInterface._Instance.GC.DGL.Clear();
                 baseModuleInterface._Instance.GC.RedrawAll();
@@ -169,12 +172,14 @@ namespace lorsaTra.Basis
                 }
 
                 fireEvents = false;
-                restList = currentLine.DeleteSegmentByAngle();
-                if (restList == null || restList.Count < 1)
+                var pieces = currentLine.DeleteSegmentByAngle();
+                if (pieces == null || pieces.Count < 1)
                 {
+                    fireEvents = true;
                     var resulti = garvotorMessageBox.ShowMessage("Linie nicht geändert", "Abbruch", null);
                     return;
                 }
+                restList = pieces;
                 RefreshList();
                 currentLine = restList[0];
                 fireEvents = true;
