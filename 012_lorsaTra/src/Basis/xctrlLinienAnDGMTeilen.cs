@@ -200,6 +200,11 @@ namespace lorsaTra.Basis
                 // Groups may have changed after a successful split, so both combos are refilled.
                 // This also resets the source group selection and the line list.
                 this.loadLinegroups();
+                // The same source group may stay selected without raising a change event, so the
+                // line list is rebuilt here from the current group.
+                this.uiconnection.CurrentLineList = new List<CommonDataNamedLine>();
+                if (this.comboBoxEditOriginalLiniengruppe.SelectedIndex >= 0)
+                    comboBoxEditOriginalLiniengruppe_SelectedIndexChanged(this.comboBoxEditOriginalLiniengruppe, EventArgs.Empty);
             }
             else
             {
