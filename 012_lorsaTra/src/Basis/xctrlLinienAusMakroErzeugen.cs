@@ -204,6 +204,7 @@ namespace lorsaTra.Basis
             baseLines.Clear();
             comboBoxEdit_BaseLine.Properties.Items.Clear();
             comboBoxEdit_BaseLine.Text = string.Empty;
+            currentBaseLine = null;
         }
 
         private void clearLineGroupData()
@@ -485,6 +486,14 @@ namespace lorsaTra.Basis
             double startStationValue = 0;
             double endStationValue = 0;
 
+            double parsedStation;
+            if ((txt_StartStation.Text != string.Empty && !double.TryParse(txt_StartStation.Text, out parsedStation)) ||
+                (txt_EndStation.Text != string.Empty && !double.TryParse(txt_EndStation.Text, out parsedStation)))
+            {
+                garvotorMessageBox.ShowMessage("Bitte geben sie gültige Stationswerte ein!", "Hinweis", null);
+                return false;
+            }
+
             if (txt_StartStation.Text != string.Empty)
             {
                 startStationValue = getStartStationValue();
@@ -571,15 +580,15 @@ namespace lorsaTra.Basis
 
         /// <summary>
         /// An empty field reads as 0 and negative input is clamped to 0, so a station below the
-        /// start of the line is treated as the start. double.Parse uses the current culture, so
-        /// text with the other decimal separator either throws or parses to a different number.
+        /// start of the line is treated as the start. double.TryParse uses the current culture, so
+        /// text with the other decimal separator either reads as 0 or parses to a different number.
         /// </summary>
         private double parseStationValue(TextEdit txt_Station)
         {
             double stationValue = 0;
             if (txt_Station.Text != string.Empty)
             {
-                stationValue = double.Parse(txt_Station.Text);
+                if (!double.TryParse(txt_Station.Text, out stationValue)) stationValue = 0;
                 if (stationValue < 0) stationValue = 0;
             }
             return stationValue;
