@@ -244,7 +244,12 @@ namespace lorsaTra.Basis
             DevExpress.XtraEditors.SpinEdit edit = (DevExpress.XtraEditors.SpinEdit)sender;
             // The spin edit text is parsed with the current culture. The numeric mask set on load
             // limits what can be typed here.
-            this.uiconnection.CurrentIntervall = double.Parse(edit.Text);
+            double intervall;
+            if (!double.TryParse(edit.Text, out intervall))
+            {
+                return;
+            }
+            this.uiconnection.CurrentIntervall = intervall;
 
             if (autoGraphicUpdate)
             {
