@@ -75,6 +75,7 @@ namespace lorsaTra.Basis {
         }
 
         public void SetData(GeometrieManager.GeoObjectPolyline3D polyline, bool isProfile) {
+            this.textEditArea.Text = string.Empty;
             // A segment needs two points. With fewer, the else branch blanks the fields instead of
             // indexing PL[Count - 2].
             if (polyline.PL.Count > 1) {
