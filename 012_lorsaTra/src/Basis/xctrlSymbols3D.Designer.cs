@@ -156,6 +156,9 @@ namespace lorsaTra.Basis
                 }
 
                 var valteniaPoint = PickPoint(rayHit, Control.ModifierKeys, false);
+                if (valteniaPoint is null)
+                    return null;
+
                 var pointIndicator = new PointIndicator(Color.Red, valteniaPoint, _editor.UI3DScale, 5f, true, false)
                 { Enabled = true };
 
@@ -707,9 +710,9 @@ namespace lorsaTra.Basis
             // repositoryItemTextEditDouble
             // 
             this.repositoryItemTextEditDouble.AutoHeight = false;
-            this.repositoryItemTextEditDouble.MaskSettings.Set("mask", typeof(DevExpress.Data.Mask.NumericMaskManager));
+            this.repositoryItemTextEditDouble.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.NumericMaskManager));
             this.repositoryItemTextEditDouble.MaskSettings.Set("MaskManagerSignature", "allowNull=Yes");
-            this.repositoryItemTextEditDouble.MaskSettings.Set("MaskManagerType", typeof(double));
+            this.repositoryItemTextEditDouble.MaskSettings.Set("mask", typeof(double));
             this.repositoryItemTextEditDouble.Name = "repositoryItemTextEditDouble";
             // 
             // repositoryItemButtonEditPrefab
