@@ -594,11 +594,13 @@ namespace lorsaTra.Basis
         }
         private void SetValue(ITransformNodeModel transformModel, Columns col, object value)
         {
+            if (value == null)
+                return;
             switch (col)
             {
                 case Columns.TranslationX:
                     // The cast assumes the editor delivers a boxed double; a null from the
-                    // nullable mask would throw here.
+                    // nullable mask is ignored above.
                     transformModel.TranslationX = (double)value;
                     break;
                 case Columns.TranslationY:
