@@ -345,6 +345,7 @@ namespace lorsaTra.Basis {
 				} else {
 					line.LineCode = importLine_.Name;
 					line.Name = importLine_.Id;
+					line.Id = importLine_.Id;
 
 					foreach(isl_interface_commonDataNamedLineVertex vertex in verticesinterface)
 					{
@@ -369,40 +370,35 @@ namespace lorsaTra.Basis {
 					if(importLine_.State != string.Empty) {
 						switch(importLine_.State.Substring(0, 1)) {
 							case "%":
-								// A state containing "_" names another group from its third
-								// character onward, for example "%_Wasser" gives "Bestand -
-								// Wasser". The line is removed from that group and its vertices
-								// are replaced in, or added to, the target group.
+								// The line's vertices are replaced in, or the line is added to, the
+								// target group. A state containing "_" names another group from its
+								// third character onward, for example "%_Wasser" gives "Bestand -
+								// Wasser"; the line is removed from that group.
+								existingLine = (CommonDataNamedLine)linienGruppe.GetLineByID(importLine_.Id);
+								if(existingLine != null) {
+									existingLine.VertexList.Clear();
+									foreach(isl_interface_commonDataNamedLineVertex vertex in verticesinterface)
+									{
+										IFGeometricCurveVertex vertexAdd = existingLine.
+											IFAddVertex(vertex.X, vertex.Y, vertex.Z, vertex.IF_GetRadius());
+									}
+								} else {
+									linienGruppe.LineList.Add(line);
+								}
 								if(importLine_.State.Contains("_")) {
 									otherLinienGruppe = projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetOrCreateLineGroupByName("Bestand - " + importLine_.State.Substring(2));
-									existingLine = (CommonDataNamedLine)linienGruppe.GetLineByID(importLine_.Id);
-									if(existingLine != null) {
-										existingLine.VertexList.Clear();
-										foreach(isl_interface_commonDataNamedLineVertex vertex in verticesinterface)
-										{
-											IFGeometricCurveVertex vertexAdd = existingLine.
-												IFAddVertex(vertex.X, vertex.Y, vertex.Z, vertex.IF_GetRadius());
-										}
-									} else {
-										linienGruppe.LineList.Add(line);
-									}
 									if(otherLinienGruppe != null) {
 										CommonDataNamedLine alteLine = otherLinienGruppe.GetLineByID(importLine_.Id);
 										if(alteLine != null) {
 											Boolean isRemoved = otherLinienGruppe.RemoveLine(alteLine);
 										}
 									}
-									// The state is set to "1" before the line is written back
-									// through easyGIS.
-									importLine_.State = "1";
-									bool neuIdentResultat = easyGIS.Instance.editiereObjekt(importLine_);
-									addedLines.Add(importLine_);
-								} else {
-									linienGruppe.LineList.Add(line);
-									importLine_.State = "1";
-									bool neuIdentResultat = easyGIS.Instance.editiereObjekt(importLine_);
-									addedLines.Add(importLine_);
 								}
+								// The state is set to "1" before the line is written back
+								// through easyGIS.
+								importLine_.State = "1";
+								bool neuIdentResultat = easyGIS.Instance.editiereObjekt(importLine_);
+								addedLines.Add(importLine_);
 								break;
 							case "*":
 								linienGruppe.LineList.Add(line);
@@ -411,7 +407,7 @@ namespace lorsaTra.Basis {
 								break;
 							case "-":
 								if(linienGruppe != null) {
-									existingLine = (CommonDataNamedLine)linienGruppe.GetLineByID(line.Id);
+									existingLine = (CommonDataNamedLine)linienGruppe.GetLineByID(importLine_.Id);
 									Boolean isRemoved = linienGruppe.RemoveLine(existingLine);
 								}
 								bool delResult = easyGIS.Instance.entferneObjekt(line.Name);
@@ -485,8 +481,8 @@ namespace lorsaTra.Basis {
 			bool groupExist = false;
 			IReadOnlyList<CommonDataLineGroupBase> lineGroupList = projectManagermentInterface._Instance.CurrentMasterProject.LineSource.LineGroupList;
 			// Names are compared exactly through the hash set. When a name is taken, the suffixed
-			// name is tried again by recursion until it is free, e.g. "Import", then "_000", then
-			// "_001".
+			// name is tried again by recursion until it is free, e.g. "Import", then "Import_000",
+			// then "Import_001".
 			if(lineGroupList.Select(g => g.Name).ToHashSet().TryGetValue(newGroup.Name, out string matchingName)) {
 				groupExist = true;
 				string newName = GetNewName(matchingName);
@@ -519,12 +515,12 @@ namespace lorsaTra.Basis {
 		}
 		private String GetNewName(String name) {
 			// Accepts only a name ending in "_" plus exactly three digits; "Import_007" yields
-			// "Import_008". A name without that suffix fails the match, so its Name group is empty
-			// and the result is just "_000", not "Import_000".
+			// "Import_008". A name without that suffix fails the match, and the result is the
+			// whole name plus "_000", e.g. "Import_000".
 			Regex r = new Regex(@"^(?<Name>.+)_(?<Index>\d{3})$");
 			Match m = r.Match(name);
 			if(!m.Groups["Index"].Success) {
-				return String.Format("{0}_000", m.Groups["Name"]);
+				return String.Format("{0}_000", name);
 			} else {
 				return String.Format("{0}_{1:000}", m.Groups["Name"], Int32.Parse(m.Groups["Index"].Value) + 1);
 			}
