@@ -417,7 +417,7 @@ namespace lorsaTra.Basis
             // The value is rounded by formatting it with "F2" and parsing it back in the current
             // culture. Example: 12.3456 gives "12.35" and then 12.35. On failure it returns false
             // and the out value stays 0.
-            if (double.TryParse(string.Format(formatString, value), out formatedValue))
+            if (double.TryParse(value.ToString(formatString), out formatedValue))
             {
                 return true;
             }
@@ -533,9 +533,8 @@ namespace lorsaTra.Basis
         {
             ClearVariables();
             List<garvotorProfileMacro> usedMakroToGatherVariables = new List<garvotorProfileMacro>();
-            // ContainsKey(null) throws when nothing is selected; this relies on the caller running
-            // only after a selection exists.
-            if (currentRangeMacro.ContainsKey(comboBoxEdit_VariableMacro.SelectedItem?.ToString()))
+            // When nothing is selected, no macro is used to gather variables.
+            if (comboBoxEdit_VariableMacro.SelectedItem != null && currentRangeMacro.ContainsKey(comboBoxEdit_VariableMacro.SelectedItem.ToString()))
             {
                 //***Wenn nur ein Makro ausgewaehlt wurde, kann man die Werte direkt uebernehmen***
                 usedMakroToGatherVariables.Add(currentRangeMacro[comboBoxEdit_VariableMacro.SelectedItem.ToString()]);
@@ -1075,7 +1074,7 @@ namespace lorsaTra.Basis
             double tillStation = 0;
             double fromStation = double.MaxValue;
             //***Methode wird auch aufgerufen, wenn die Makrocombobox noch keinen Wert hat***
-            if (currentRangeMacro.ContainsKey(comboBoxEdit_VariableMacro.SelectedItem?.ToString()))
+            if (comboBoxEdit_VariableMacro.SelectedItem != null && currentRangeMacro.ContainsKey(comboBoxEdit_VariableMacro.SelectedItem.ToString()))
             {
                 usedMakros.Add(currentRangeMacro[comboBoxEdit_VariableMacro.SelectedItem.ToString()]);
             }
@@ -1118,7 +1117,7 @@ namespace lorsaTra.Basis
             else
             {
                 //***Wenn das Makro nicht allgemein gueltig ist, kann man keine weiteren Variablen einfuegen***
-                if (currentRangeMacro.ContainsKey(comboBoxEdit_VariableMacro.SelectedItem?.ToString()))
+                if (comboBoxEdit_VariableMacro.SelectedItem != null && currentRangeMacro.ContainsKey(comboBoxEdit_VariableMacro.SelectedItem.ToString()))
                 {
                     but_AddStationVariable.Enabled = value;
                 }
