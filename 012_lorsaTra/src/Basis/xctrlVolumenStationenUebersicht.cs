@@ -25,6 +25,7 @@ namespace lorsaTra.Basis
     public partial class xctrlVolumenStationenUebersicht : DevExpress.XtraEditors.XtraUserControl
     {
         private RefreshHelper refreshHelperGridView_Stationen;
+        private GridView variablePopupView;
         public xctrlVolumenStationenUebersicht()
         {
             InitializeComponent();
@@ -141,6 +142,7 @@ namespace lorsaTra.Basis
 
         private void gridView_Variables_PopupMenuShowing(object sender, PopupMenuShowingEventArgs e)
         {
+            variablePopupView = sender as GridView;
             if (e.HitInfo.InRow)
             {
                 (sender as GridView).FocusedRowHandle = e.HitInfo.RowHandle;
@@ -152,8 +154,9 @@ namespace lorsaTra.Basis
         {
             // Data source indexes, not row handles, are used so the index matches
             // StationdetailList and the Variables list even when the view is sorted or filtered.
-            int indexStations  = gridView_Stationen.GetFocusedDataSourceRowIndex();
-            int indexVariables = gridView_Variables.GetFocusedDataSourceRowIndex();
+            GridView variablesView = variablePopupView ?? gridView_Variables;
+            int indexStations  = variablesView.IsDetailView ? gridView_Stationen.GetDataSourceRowIndex(variablesView.SourceRowHandle) : gridView_Stationen.GetFocusedDataSourceRowIndex();
+            int indexVariables = variablesView.GetFocusedDataSourceRowIndex();
 
             volumeStationOverview volumePositionOverview = volumeStationOverviewBindingSource.DataSource as volumeStationOverview;
             if (volumePositionOverview != null)

@@ -68,6 +68,7 @@ namespace DevExpress.XtraGrid.Views.Grid
 
         public override bool IsDetailView => ParentView != null;
         internal GridView ParentView { get; set; }
+        public int SourceRowHandle { get; internal set; } = GridControl.InvalidRowHandle;
 
         // ---- grid-specific events ------------------------------------------------------
         public event RowCellStyleEventHandler RowCellStyle;
