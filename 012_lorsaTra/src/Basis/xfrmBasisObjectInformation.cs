@@ -52,6 +52,11 @@ namespace lorsaTra.Basis;
 		{
 			if (CurrentDialog == null)
 				CurrentDialog = new xfrmBasisObjectInformation();
+			else
+			{
+				CurrentDialog.StartPropertyObject = propobj;
+				CurrentDialog.UpdatePropertyData();
+			}
 
 			// This is set before Show because Load, which runs only on the first Show, reads it.
 			CurrentDialog.StartPropertyObject = propobj;
