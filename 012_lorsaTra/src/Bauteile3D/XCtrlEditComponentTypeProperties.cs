@@ -218,6 +218,8 @@ namespace lorsaTra.Bauteile3D
             newMat.Name = r.IsMatch(newMat.Name) ? r.Replace(newMat.Name, m => $"{int.Parse(m.Value) + 1}") : newMat.Name + " (2)";
 
             var ex = solvino.ConstructionMaterials.Instance.AddMaterial(newMat);
+            if (!ex)
+                return;
             // The component type is switched to the copy only after the copy is registered. The
             // grid rows still hold the old instance, so the grid must be rebuilt afterwards.
             _componentType.ConstructionMaterial = newMat;
@@ -270,6 +272,7 @@ namespace lorsaTra.Bauteile3D
                 case double _:
                     return repositoryItemTextEditDouble;
                 case string _:
+                case null:
                     return repositoryItemTextEditString;
                 case bool _:
                     return repositoryItemCheckEdit;
