@@ -187,11 +187,11 @@ namespace lorsaTra.Bauteile3D
 
         /// <summary>
         /// Takes the focused row of the visible tab's grid as currentMat. When that grid has no
-        /// focused row (handle -1), currentMat keeps its earlier value, which may come from another
-        /// tab or a grid click.
+        /// focused row (handle -1), currentMat is null.
         /// </summary>
         private void SetCurrent()
         {
+            currentMat = null;
             switch (this.xtraTabControl1.SelectedTabPageIndex)
             {
                 case 0:
