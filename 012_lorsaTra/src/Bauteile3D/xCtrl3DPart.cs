@@ -101,7 +101,11 @@ namespace lorsaTra.Bauteile3D
             {
                 upDate();
             }
-            else if (!iscreated) create();
+            else if (!iscreated)
+            {
+                create();
+                if (!iscreated) return;
+            }
 
             this.ParentForm.Close();
         }
@@ -235,6 +239,7 @@ namespace lorsaTra.Bauteile3D
         {
             if (!testAllInputs()) return;
             if (!iscreated) create();
+            if (editObject == null) return;
             Color actColor = Color.Gray;
             if (comboBoxMaterial.SelectedItem != null) actColor = ((GARVOTORMaterial)comboBoxMaterial.SelectedItem)._Farbe;
             VolumeObject3D actObj = null;
@@ -258,6 +263,7 @@ namespace lorsaTra.Bauteile3D
                 {
                     if (!testAllInputs()) return;
                     create();
+                    if (!iscreated) return;
                 }
             }
             // This uses the type given to the constructor, not the combo box. With geomType.free,
