@@ -111,6 +111,11 @@ namespace lorsaTra.Bauteile3D
             }
             // The combo index is cast to bulgeType, so the order of the combo items must match the
             // enum values.
+            if (this.comboGeoTyp.SelectedIndex < 0)
+            {
+                garvotorMessageBox.ShowMessage("Bitte einen Geometrietyp wählen.", "Hinweis", null);
+                return false;
+            }
             this.actVolume.MyBulgeType = (bulgeType) this.comboGeoTyp.SelectedIndex;
             // Length is read for both value types and width only for LengthWidth. For other types
             // those fields keep whatever they held before.
