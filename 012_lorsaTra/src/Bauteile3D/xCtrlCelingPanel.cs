@@ -430,6 +430,7 @@ namespace lorsaTra.Bauteile3D
             GeoPoint3D refPoint1;
             bool ok = pickPassPoints(out refPoint0, out refPoint1);
             baseModuleInterface._Instance.graphicConnection.TGL.Clear();
+            if (!ok) return;
 
             isPickingStarted = true;
             while (true)
@@ -588,7 +589,7 @@ namespace lorsaTra.Bauteile3D
         /// </summary>
         private bool hasData()
         {
-            if (((Parameter_Ceiling)actPanel.getParamBaseDef()).BorderLineTop.PL.Count == 0)
+            if (((Parameter_Ceiling)actPanel.getParamBaseDef()).BorderLineTop == null || ((Parameter_Ceiling)actPanel.getParamBaseDef()).BorderLineTop.PL.Count == 0)
             {
                 DialogResult dia = garvotorMessageBox.ShowMessage("Es fehlen noch Geometriedaten!", "");
                 return false;
@@ -776,6 +777,7 @@ namespace lorsaTra.Bauteile3D
                 textEditMassTxtSub.Text = garvotorFormat.format(actPanel.MassTxtSizeSub, 1);
 
                 buttonEditAbsolutZ.Text = garvotorFormat.format(((Parameter_Polygon)actPanel.getParamBaseDef()).NormalZ_Top, 3);
+                textPanelThickness.Text = garvotorFormat.format(((Parameter_Polygon)actPanel.getParamBaseDef()).NormalZ_Top - ((Parameter_Polygon)actPanel.getParamBaseDef()).NormalZ_Base, 3);
 
                 changetext();
 
