@@ -757,7 +757,7 @@ namespace lorsaTra.Bauteile3D
             // formula; zero or two occurrences are rejected.
             if (inFormula.Contains("|"))
             {
-                if (inFormula.IndexOf('|') > 1)
+                if (inFormula.IndexOf('|') < inFormula.LastIndexOf(';'))
                 {
                     var result = garvotorMessageBox.ShowMessage("Der Rundungsoperator kann nur an letzter Stelle der Formel angehängt werden.", "Achtung");
                     return false;
