@@ -163,11 +163,11 @@ public partial class CommonModuleSelectionWithOptions<TSelection> : DevExpress.X
 
     private TSelection[] GetResult()
     {
-        // Only data rows count, and each visible row is mapped back to its data-source index, so
-        // group rows are skipped and sorting or grouping cannot return the wrong entries. The
+        // Only data rows count, and each data row handle, including rows in collapsed groups, is
+        // mapped back to its data-source index, so sorting or grouping cannot return the wrong entries. The
         // result comes from each entry's Checked flag, which the grid's checkbox selector writes
         // through the "Selected" field, and it follows grid row order.
-        var checkedSelection = Enumerable.Range(0, GridView.RowCount).Where(GridView.IsDataRow).Select(GridView.ViewRowHandleToDataSourceIndex).Select(i => _dataSource[i]).Where(m => m.Checked);
+        var checkedSelection = Enumerable.Range(0, GridView.DataRowCount).Where(GridView.IsDataRow).Select(GridView.ViewRowHandleToDataSourceIndex).Select(i => _dataSource[i]).Where(m => m.Checked);
 
         return checkedSelection.ToArray();
     }
