@@ -51,12 +51,12 @@ namespace lorsaTra.Common.DebugUI
         }
 
         /// <summary>
-        /// Creates the local 2D view on first call and docks it in the lower split panel; later
-        /// calls return the same module.
+        /// Creates the local 2D view on first call, or when the previous view was disposed, and docks
+        /// it in the lower split panel; later calls return the same module.
         /// </summary>
         public lorlaZa.graphicDataSourceModule GetGraphicDataView()
         {
-            if (localGraphicControl2D == null)
+            if (localGraphicControl2D == null || localGraphicControl2D.IsDisposed)
             {
                 localGraphicControl2D = new lorlaZa.graphicControl2D();
                 localGraphicControl2D.Dock = DockStyle.Fill;
