@@ -1050,9 +1050,11 @@ namespace lorsaTra.Common.TriangulationEditor
                     // c, d) and is dropped.
                     if (t.Points.Distinct(Point.ExactPointEquality).Count() == 3)
                     {
-                        bool added = _triangulation.Add(t);
-                        IncreasePointRefs(t);
-                        copiedPost.Add(t.DeepCloneGARVOTOR());
+                        if (_triangulation.Add(t))
+                        {
+                            IncreasePointRefs(t);
+                            copiedPost.Add(t.DeepCloneGARVOTOR());
+                        }
                     }
                 }
 
@@ -2254,6 +2256,11 @@ namespace lorsaTra.Common.TriangulationEditor
 
                 protected override void OnScaleIndicator(double scale, double prevScale)
                 {
+                    if (!Initialized)
+                    {
+                        return;
+                    }
+
                     Refresh();
                 }
 
@@ -2632,6 +2639,7 @@ namespace lorsaTra.Common.TriangulationEditor
                     // holds the drag start. SetPoint on the next line moves it.
                     Vector3d offsetVector = new Vector3d(_currentDraggingPoint - Parent._origin);
                     Parent.SetPoint(_currentDraggingPoint);
+                    _currentDraggingPoint = null;
                     return p => p.MoveSelf(offsetVector);
                 }
 
@@ -2702,8 +2710,13 @@ namespace lorsaTra.Common.TriangulationEditor
                     // This is the half length of the grid along the axis. With RoundingDigits 2,
                     // GridRadius 3 and cylinder radius 0.05, the interval is 2 * ((3 + 1) * 2 + 1)
                     // * 0.05 = 0.9. The step is 2 * 0.05 = 0.1, so 19 grid rings are drawn from
-                    // -0.9 to 0.9. If RoundingDigits is 0, the step is zero and the loop would not
-                    // advance.
+                    // -0.9 to 0.9. If RoundingDigits is 0, the step would be zero, so no grid is
+                    // drawn.
+                    if (options.RoundingDigits == 0)
+                    {
+                        yield break;
+                    }
+
                     double distInterval =
                         options.RoundingDigits * ((gridStepCount + 1) * 2 + 1) * _cylinderRadius;
                     for (double i = -distInterval; i <= distInterval; i += options.RoundingDigits * _cylinderRadius)
