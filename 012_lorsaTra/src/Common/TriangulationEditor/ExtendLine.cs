@@ -125,6 +125,8 @@ public partial class TriangulationEditor
             private IUndoRedo Extend(Point a, Point b, object hitObject)
             {
                 var forTransform = _options.ResultUsage == Options.ResultUsages.MoveTargetToNew;
+                if (Point.ExactPointEquality.Equals(a, b))
+                    return null;
                 if (!ReusablePopup.TryGetResult<double>(ToString(), "Distance",
                         double.Parse, out var distance, MaskType.Numeric, null, "ShowLastDirection"))
                     return null;
