@@ -98,6 +98,12 @@ public partial class TriangulationEditor
                 return;
             }
 
+            if (_currentPick != null)
+            {
+                _currentPick.ResetMaterials();
+                _currentPick = null;
+            }
+
             if (!(rayHit.ConnectedObject is EditableItem item))
                 return;
 
