@@ -206,10 +206,11 @@ namespace lorsaTra.Common.TriangulationEditor
                     str1 += "\r\n[ALT] halbiert (Z), Alt loslassen für volle Projektion";
                 }
                 // A zero-length offset, for example Ctrl held while the mouse moved only along X,
-                // leaves the arrow hidden. In that case _projectedPoint keeps the raw plane
-                // intersection rather than the constrained one.
+                // leaves the arrow hidden. In that case _projectedPoint is set to the constrained
+                // target, which stays at the grabbed point.
                 if (vector3d.Norm < double.Epsilon)
                 {
+                    this._projectedPoint = this._grabbedPoint + vector3d;
                     this._projectionIndicator.Disable();
                 }
                 else
