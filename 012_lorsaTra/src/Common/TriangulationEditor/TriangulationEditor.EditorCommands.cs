@@ -258,7 +258,7 @@ public partial class TriangulationEditor : BaseTriangulationEditor
 
         // Materialised once so that the container and the snapping loop below see the same Point
         // instances.
-        var inflated  = TriangulationEditor.Inflate(item.CloneTriangles().ToList(), distance);
+        var inflated  = TriangulationEditor.Inflate(item.CloneTriangles().ToList(), distance).ToList();
         var container = new TriangulationContainer();
         container.ApplyData(inflated);
 
