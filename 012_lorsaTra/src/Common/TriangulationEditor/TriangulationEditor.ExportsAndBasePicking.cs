@@ -119,9 +119,9 @@ namespace lorsaTra.Common.TriangulationEditor
 							// set, so vertical faces are not exported. Invalid triangles are
 							// skipped before their normal is read.
 							if (t.NormalVector.Z > 0)
-								negZ.Add(t);
-							else if (t.NormalVector.Z < 0)
 								posZ.Add(t);
+							else if (t.NormalVector.Z < 0)
+								negZ.Add(t);
 						}
 					}
 
@@ -181,7 +181,7 @@ namespace lorsaTra.Common.TriangulationEditor
 				{
 					if (value > _rangeMax)
 					{
-						_rangeMax = _rangeMin;
+						_rangeMax = value;
 					}
 					_rangeMin = value;
 				}
