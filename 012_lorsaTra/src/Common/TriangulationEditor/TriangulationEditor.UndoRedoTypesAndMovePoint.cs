@@ -318,7 +318,7 @@ public partial class TriangulationEditor : BaseTriangulationEditor
                 _srcPointIndicator.Update(pickedPoint);
                 _srcPointIndicator.Enable();
 
-                Boolean alt = Control.ModifierKeys.HasFlag(Keys.Alt);
+                Boolean alt = Control.ModifierKeys.HasFlag(Keys.Alt) || _options.MoveSourceTriangleOnly;
 
                 Hint(alt
                     ? "ALT gedrückt: einzelne Dreiecke verschieben"
@@ -392,9 +392,9 @@ public partial class TriangulationEditor : BaseTriangulationEditor
                 _srcPointIndicator.Update(pickedPoint);
                 _srcPointIndicator.Enable();
                 _srcTriangle = GetTriangle(rayHit);
-                // The mode is read from the options at the first click. Changing the option
-                // mid-move has no effect on that move.
-                _moveSingle = _options.MoveSourceTriangleOnly;
+                // The mode is read from the ALT key and the options at the first click. Changing
+                // either mid-move has no effect on that move.
+                _moveSingle = Control.ModifierKeys.HasFlag(Keys.Alt) || _options.MoveSourceTriangleOnly;
 
                 return null;
             }
