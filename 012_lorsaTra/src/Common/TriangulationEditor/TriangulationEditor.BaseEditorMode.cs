@@ -47,10 +47,10 @@ namespace lorsaTra.Common.TriangulationEditor
 
                 var transform = rayHit.Model.Transform;
 
-                // A line segment occupies two consecutive index entries starting at LineIndex, so
-                // LineIndex + 1 is the end point of the same segment.
-                var start = geo.Positions[geo.Indices[lineHit.LineIndex    ]].ToPoint3D();
-                var end   = geo.Positions[geo.Indices[lineHit.LineIndex + 1]].ToPoint3D();
+                // LineIndex counts segments; each segment occupies two consecutive index entries
+                // starting at LineIndex * 2, so the next entry is the end point of the same segment.
+                var start = geo.Positions[geo.Indices[lineHit.LineIndex * 2    ]].ToPoint3D();
+                var end   = geo.Positions[geo.Indices[lineHit.LineIndex * 2 + 1]].ToPoint3D();
 
                 // Points are moved into world space by the model transform, converted to UI
                 // coordinates and snapped, so the edge compares equal to edges stored in the
