@@ -90,7 +90,8 @@ namespace lorsaTra.Common.TriangulationEditor
             private Point[]? GetHole(EditableItem item, ConnectedRayHitTestResult rayHit,
                 out HashSet<IEdge>? borderSet)
             {
-                var borderEdges = GetBorderEdges(rayHit, item, _options.AllowNet);
+                var borderEdges = GetBorderEdges(rayHit, item,
+                    _options.AllowNet && !ModifierKeys.HasFlag(Keys.Shift));
                 if (borderEdges == null)
                 {
                     borderSet = null;
