@@ -128,10 +128,12 @@ namespace lorsaTra.Common.TriangulationEditor
 
             comboBoxEditImportGroup.Properties.Items.Clear();
             // With no groups the combo is made read-only and left empty. The grid and _dataSource
-            // are not touched on this path.
+            // are emptied on this path.
             if (groups.Count == 0)
             {
                 comboBoxEditImportGroup.ReadOnly = true;
+                _dataSource = null;
+                gridControl1.DataSource = null;
                 return;
             }
 
