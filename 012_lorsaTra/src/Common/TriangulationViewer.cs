@@ -212,6 +212,7 @@ namespace lorsaTra.Common
         {
             var node = CreateNode(name, GetNewId(), visible);
             AddEntry(node);
+            _superRoot.AddChild(node);
             return node.ID;
         }
 
@@ -219,6 +220,7 @@ namespace lorsaTra.Common
         {
             var leaf = CreateLeaf(triangulation, name, GetNewId(), visible, treeListVisible: treeListVisible);
             AddEntry(leaf);
+            _superRoot.AddChild(leaf);
             return leaf.ID;
         }
 
