@@ -81,6 +81,7 @@ namespace lorsaTra.Common
 			if (!_hasColumnsCreated)
 			{
 				OwnTreeList.Nodes.Clear();
+				_treeNodeAccess.Clear();
                 OwnTreeList.Columns.Clear();
 
                 CreateTreeListColumns();
