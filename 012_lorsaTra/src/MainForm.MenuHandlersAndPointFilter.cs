@@ -682,7 +682,7 @@ namespace lorsaTra
         /// <summary>
         /// F1–F3 only switch ribbon pages; a missing category or page is ignored. F4–F9 pick a
         /// module. Alt+F opens point search. Any other key returns before module activation. F1–F3
-        /// and Alt+F still fall through and reactivate easyGR, the default of itemToActivate.
+        /// and Alt+F also return before module activation.
         /// </summary>
         private void MainForm_KeyDown(object sender, KeyEventArgs e)
         {
@@ -694,6 +694,7 @@ namespace lorsaTra
                     this.ribbonControl.SelectedPage = this.ribbonControl.PageCategories["BAUPROTOKOLL"].Pages["VERMESSUNGSDATEIEN"];
                 }
                 catch (Exception) { }
+                return;
             }
             else if (e.KeyCode == Keys.F2)
             {
@@ -702,6 +703,7 @@ namespace lorsaTra
                     this.ribbonControl.SelectedPage = this.ribbonControl.PageCategories["BAUPROTOKOLL"].Pages["BASIS"];
                 }
                 catch (Exception) { }
+                return;
             }
             else if (e.KeyCode == Keys.F3)
             {
@@ -710,6 +712,7 @@ namespace lorsaTra
                     this.ribbonControl.SelectedPage = this.ribbonControl.PageCategories["BAUPROTOKOLL"].Pages["AUFMAßMANAGER"];
                 }
                 catch (Exception) { }
+                return;
             }
             else if (e.KeyCode == Keys.F4)
             {
@@ -738,6 +741,7 @@ namespace lorsaTra
             else if (e.KeyData == (Keys.Alt | Keys.F))
             {
                 xfrmPunktSuche._Instance.Show();
+                return;
             }
             else
             {
