@@ -413,7 +413,7 @@ namespace lorsaTra
         {
             // The layout is written as pairs of bar name and item name to System.xml in the
             // configuration folder; the file is overwritten on each save.
-            TextWriter _TextWriter = new StreamWriter(Pfade._Instance._Konfigurationspfad + @"\System.xml");
+            TextWriter _TextWriter = null;
             try
             {
                 List<Common.ToolBarXMLAssignment> _buttonAssignment = new List<Common.ToolBarXMLAssignment>();
@@ -429,12 +429,13 @@ namespace lorsaTra
                 }
 
                 var serializer = new XmlSerializer(typeof(List<Common.ToolBarXMLAssignment>));
+                _TextWriter = new StreamWriter(Pfade._Instance._Konfigurationspfad + @"\System.xml");
                 serializer.Serialize(_TextWriter, _buttonAssignment);
 
                 _TextWriter.Close();
 
             }
-            catch (Exception eee) { _TextWriter.Close(); }
+            catch (Exception eee) { _TextWriter?.Close(); }
         }
 
         private void deserializeData()
