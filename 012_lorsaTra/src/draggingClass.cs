@@ -322,6 +322,8 @@ namespace lorsaTra
                 // way and adds no curve either.
                 if (lastx != lasty || lastx != 0.0)
                 {
+                    if (!this.isValid)
+                        continue;
                     if (this.CurrentMode == draggingClass.GeomMode.LineMode)
                     {
                         // A copy is stored because newline and newarc are reused and overwritten
