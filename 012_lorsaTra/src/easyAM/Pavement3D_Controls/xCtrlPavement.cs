@@ -468,14 +468,16 @@ namespace lorsaTra.easyAM.Pavement3D_Controls
             }
             // The name is stored trimmed, for example "  B1 " becomes "B1".
             CurrentPavement = garvotor_PavementTools._Instance.addPavement(textEditNewName.Text.Trim());
+            garvotor_Pavement newPavement = CurrentPavement;
             refreshPavementCombo();
             refreshTrackList();
             refreshStationList();
             resetComboGradient();
             // Reselects the new pavement, because refreshPavementCombo has just selected the first
             // entry.
-            comboPavement.SelectedItem = CurrentPavement;
+            comboPavement.SelectedItem = newPavement;
             enableResultExport(false);
+            hasEdit = true;
         }
 
         private void butDelPavment_Click(object sender, EventArgs e)
@@ -493,11 +495,11 @@ namespace lorsaTra.easyAM.Pavement3D_Controls
                 // case.
                 garvotor_PavementTools._Instance.delPavement(CurrentPavement._Name);
                 CurrentPavement = null;
+                resetComboGradient();
                 refreshPavementCombo();
                 refreshTrackList();
                 refreshStationList();
                 enableResultExport(false);
-                resetComboGradient();
                 hasEdit = true;
             }
         }
