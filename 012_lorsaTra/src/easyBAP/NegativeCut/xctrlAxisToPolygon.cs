@@ -395,7 +395,7 @@ namespace lorsaTra.easyBAP.NegativeCut
                         .Single()
                         .VertexList
                         .Concat(baseModuleLineEdit._Instance
-                        .GetParallelLines3D(line, null, false, distLeft).Single()
+                        .GetParallelLines3D(line, null, false, distRight).Single()
                         .VertexList)
                         .Select(v => new GeoPoint(v))
                         .ToList();
@@ -436,6 +436,7 @@ namespace lorsaTra.easyBAP.NegativeCut
         private void toggleSwitch1_Toggled(object sender, EventArgs e)
         {
             _axisMode = toggleSwitchAxis_Polygon.IsOn;
+            searchLookUpEditCurrentSource.EditValue = null;
             ReInitialize(_axisMode);
         }
     }
