@@ -111,8 +111,8 @@ namespace lorsaTra.easyBAP.NegativeCut
 			[Display(Name = "%Referenz aus Modell")]
 			public double? CurrentToRefPercent => RefQtyValue is null ?
 				null :
-				PredictedQty == 0 ?
-					RefQty.Qty == 0 ? 100 : double.PositiveInfinity :
+				RefQty.Qty == 0 ?
+					CurrentQty == 0 ? 100 : double.PositiveInfinity :
 					CurrentQty / RefQty.Qty * 100;
 
 			public PositionBalance(PositionStufe pos, double value, int count)
