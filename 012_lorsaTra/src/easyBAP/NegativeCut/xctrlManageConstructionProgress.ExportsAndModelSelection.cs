@@ -271,9 +271,12 @@ namespace lorsaTra.easyBAP.NegativeCut
             simpleButtonTraverseAll.Text = "Exportieren";
             try
             {
-                // The exports run off the UI thread, so the form keeps responding while they work.
-                await Task.Run(
-                    () => ExportCpixml(cutsPerDay, modes)
+                // The exports run on the UI thread, because they open dialogs; they are queued so the button change is drawn first.
+                await Task.Factory.StartNew(
+                    () => ExportCpixml(cutsPerDay, modes),
+                    System.Threading.CancellationToken.None,
+                    TaskCreationOptions.None,
+                    TaskScheduler.FromCurrentSynchronizationContext()
                 );
             }
             finally
