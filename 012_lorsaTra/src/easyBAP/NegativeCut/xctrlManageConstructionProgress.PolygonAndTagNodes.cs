@@ -260,8 +260,8 @@ namespace lorsaTra.easyBAP.NegativeCut
             protected override Dictionary<ColumnTags, string> GetColumnMappings() => new()
             {
                 [ColumnTags.Main] = nameof(Description),
-                [ColumnTags.Secondary] = nameof(Date),
-                [ColumnTags.Tertiary] = nameof(Type),
+                [ColumnTags.Secondary] = nameof(Type),
+                [ColumnTags.Tertiary] = nameof(Date),
                 [ColumnTags.Quaternary] = nameof(Readonly)
             };
 
