@@ -341,9 +341,9 @@ namespace lorsaTra.easyBAP.NegativeCut
             tgl.AddLineWidth(5);
 
             // Only a single selection gets a highlight. With zero or several selected nodes,
-            // SingleOrDefault returns null, no case matches, and only the plain invoice areas stay
+            // the switch gets null, no case matches, and only the plain invoice areas stay
             // drawn.
-            switch (mainTreeList.Selection.SingleOrDefault()?.Tag)
+            switch (mainTreeList.Selection.Count() == 1 ? mainTreeList.Selection.First().Tag : null)
             {
                 case GeoObjectPolyline edge:
                     tgl.AddPolyline2D(edge);
