@@ -301,7 +301,7 @@ namespace lorsaTra.easyCAD
             this.barEditItem_LINETYPE.EditWidth = 90;
             this.barEditItem_LINETYPE.Id = 132;
             this.barEditItem_LINETYPE.Name = "barEditItem_LINETYPE";
-            this.barEditItem_LINETYPE.Visibility = DevExpress.XtraBars.BarItemVisibility.Large;
+            this.barEditItem_LINETYPE.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.barEditItem_LINETYPE.EditValueChanged += new System.EventHandler(this.barEditItem_LINETYPE_EditValueChanged);
             // 
             // repositoryItemComboBox3
@@ -375,7 +375,7 @@ namespace lorsaTra.easyCAD
             this.barEditItem_OBJEKT_FARBE.EditWidth = 90;
             this.barEditItem_OBJEKT_FARBE.Id = 139;
             this.barEditItem_OBJEKT_FARBE.Name = "barEditItem_OBJEKT_FARBE";
-            this.barEditItem_OBJEKT_FARBE.Visibility = DevExpress.XtraBars.BarItemVisibility.Large;
+            this.barEditItem_OBJEKT_FARBE.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.barEditItem_OBJEKT_FARBE.EditValueChanged += new System.EventHandler(this.barEditItem_OBJEKT_FARBE_EditValueChanged);
             this.barEditItem_OBJEKT_FARBE.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barEditItem_OBJEKT_FARBE_ItemClick);
             // 
@@ -399,7 +399,7 @@ namespace lorsaTra.easyCAD
             this.barButtonItem_OBJEKTDATEN_VON_OBJEKT.Caption = "Objektdaten";
             this.barButtonItem_OBJEKTDATEN_VON_OBJEKT.Id = 142;
             this.barButtonItem_OBJEKTDATEN_VON_OBJEKT.Name = "barButtonItem_OBJEKTDATEN_VON_OBJEKT";
-            this.barButtonItem_OBJEKTDATEN_VON_OBJEKT.Visibility = DevExpress.XtraBars.BarItemVisibility.Large;
+            this.barButtonItem_OBJEKTDATEN_VON_OBJEKT.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.barButtonItem_OBJEKTDATEN_VON_OBJEKT.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_OBJEKTDATEN_VON_OBJEKT_ItemClick);
             // 
             // barButtonItem_LINIENDATEN_VON_LINIE
@@ -458,7 +458,7 @@ namespace lorsaTra.easyCAD
             this.barButtonItem_TESTEST.Caption = "Test";
             this.barButtonItem_TESTEST.Id = 152;
             this.barButtonItem_TESTEST.Name = "barButtonItem_TESTEST";
-            this.barButtonItem_TESTEST.Visibility = DevExpress.XtraBars.BarItemVisibility.Large;
+            this.barButtonItem_TESTEST.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             // 
             // barButtonItem_BOESCHUNGSSCHRAFFUR_ANLEGEN
             // 
@@ -481,7 +481,7 @@ namespace lorsaTra.easyCAD
             this.barButtonItem_BOESCHUNGSSCHRAFFUR_LOESCHEN.Caption = "Löschen";
             this.barButtonItem_BOESCHUNGSSCHRAFFUR_LOESCHEN.Id = 155;
             this.barButtonItem_BOESCHUNGSSCHRAFFUR_LOESCHEN.Name = "barButtonItem_BOESCHUNGSSCHRAFFUR_LOESCHEN";
-            this.barButtonItem_BOESCHUNGSSCHRAFFUR_LOESCHEN.Visibility = DevExpress.XtraBars.BarItemVisibility.Large;
+            this.barButtonItem_BOESCHUNGSSCHRAFFUR_LOESCHEN.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.barButtonItem_BOESCHUNGSSCHRAFFUR_LOESCHEN.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem_BOESCHUNGSSCHRAFFUR_LOESCHEN_ItemClick);
             // 
             // barButtonItem_KEIS_ZEICHNEN
@@ -539,7 +539,7 @@ namespace lorsaTra.easyCAD
             this.barButtonItem1.Caption = "Kreis";
             this.barButtonItem1.Id = 159;
             this.barButtonItem1.Name = "barButtonItem1";
-            this.barButtonItem1.Visibility = DevExpress.XtraBars.BarItemVisibility.Large;
+            this.barButtonItem1.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             this.barButtonItem1.ItemClick += new DevExpress.XtraBars.ItemClickEventHandler(this.barButtonItem1_ItemClick);
             // 
             // barButtonItem_TEST_FILTER
@@ -598,7 +598,7 @@ namespace lorsaTra.easyCAD
             this.barEditItem1.Edit = this.repositoryItemComboBox7;
             this.barEditItem1.Id = 180;
             this.barEditItem1.Name = "barEditItem1";
-            this.barEditItem1.Visibility = DevExpress.XtraBars.BarItemVisibility.Large;
+            this.barEditItem1.Visibility = DevExpress.XtraBars.BarItemVisibility.Never;
             // 
             // barEditItem_OBJECTLAYER
             // 

@@ -12,7 +12,7 @@ namespace DevExpress.XtraBars
     public enum BarItemContentAlignment { Default, Near, Center, Far }
     public enum BarItemLinkAlignment { Default, Left, Right }
     public enum BarItemPaintStyle { Standard, Caption, CaptionInMenu, CaptionGlyph }
-    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime, Large }
+    public enum BarItemVisibility { Always, Never, OnlyInCustomizing, OnlyInRuntime }
     [Flags] public enum BarLinkUserDefines { None = 0, PaintStyle = 1, Width = 2, KeyTip = 4, Caption = 8, Glyph = 16 }
     public enum BarStaticItemSize { None, Content, Spring }
     public enum ButtonGroupsLayout { Default, Auto, ThreeRows, TwoRows }
