@@ -155,8 +155,9 @@ namespace lorsaTra.easyCAD
 
       private void barButtonItem_CREATE_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
       {
+         if (barEditItem_SYMBOL_KATALOG.EditValue == null || barEditItem_SYMBOL_NAME.EditValue == null) return;
          CommonDataSymbolCatalogSelection currentCATALOG = new CommonDataSymbolCatalogSelection();
-         // Both combos must hold a value here, because ToString is called on each EditValue. When
+         // Nothing is created unless both combos hold a value, because ToString is called on each EditValue. When
          // the value is plain text rather than a selection object, the catalogue and symbol are
          // built from that text.
          currentCATALOG.DisplayName = currentCATALOG.CatalogName = barEditItem_SYMBOL_KATALOG.EditValue.ToString();
