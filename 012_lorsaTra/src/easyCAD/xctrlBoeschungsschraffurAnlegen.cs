@@ -28,7 +28,7 @@ namespace lorsaTra.easyCAD
         private void xctrlBoeschungsschraffurAnlegen_Load(object sender, EventArgs e)
         {
             textEditAbstand.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-            textEditAbstand.Properties.Mask.EditMask = "D2" + "." + "M2" + "." + "yyyy" + " " + "hh" + ":" + "mm";
+            textEditAbstand.Properties.Mask.EditMask = "n";
             textEditAbstand.Properties.Mask.UseMaskAsDisplayFormat = true;
         }
 
@@ -53,7 +53,13 @@ namespace lorsaTra.easyCAD
             hatch._BottomLine = unterkante;
             // The text is parsed with the current culture. The designer's default text is "1",
             // which gives a spacing of 1 m (the unit shown by the label beside the field).
-            hatch._GapDistance = double.Parse(textEditAbstand.Text);
+            double gapDistance;
+            if (!double.TryParse(textEditAbstand.Text, out gapDistance))
+            {
+                MessageBox.Show("Geben Sie einen gültigen Abstand ein.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
+            hatch._GapDistance = gapDistance;
             hatch._LineColor = colorPickEditSchraffurfarbe.Color;
             // The hatch lines are worked out from the two edges, gap and colour set just above, so
             // this call must come after those assignments and before the block is added to the
