@@ -348,7 +348,7 @@ namespace lorsaTra.easyCAD
                 angleInDegree = GeometrieManager.GeoTool.Get().ConvertToNGON(angleInDegree);
             }
 
-            if (textEditDrehwinkel.Text.Trim() != "")
+            if (textEditDrehwinkel.Text.Trim() != "" && !checkEditDrehwinkel_FreiPicken.Checked)
             {
                 textEditDrehwinkel.Text = $"{angleInDegree}";
             }
