@@ -368,7 +368,9 @@ namespace lorsaTra.easyDGM {
       #region sonstiges
       public override void PerformAusschnittAusHorizont() {
          xctrlEasyDGMAusschnittAusHorizont dlg = new xctrlEasyDGMAusschnittAusHorizont();
-         bridaVik.dgmModuleUI._Instance.TestCurrentHorizon();
+         if (!bridaVik.dgmModuleUI._Instance.TestCurrentHorizon()) {
+            return;
+         }
          dlg.SetDGM(this.CurrentHorizon);
          MainForm._Instance.addControlToDockPanel("Ausschnitt aus Horiozont", false, dlg);
       }
