@@ -102,8 +102,12 @@ namespace lorsaTra.easyDGM
         private void pickPolygon()
         {
             bool retVal = baseModuleLineEdit._Instance.CreateNewLineLocal(false, false);
+            if (!retVal)
+                return;
 
             CommonDataNamedLine polygon = baseModuleLineEdit._Instance.GetCurrentLine();
+            if (polygon == null)
+                return;
             // The newly drawn line is closed so it always forms a boundary polygon, even if the
             // user left it open.
             polygon.Close();
