@@ -127,6 +127,8 @@ namespace lorsaTra.easyDGM
             {
                 ixderen.baseModuleInterface._Instance.graphicConnection.StopProgressOverlay();
                 var resu = garvotorMessageBox.ShowMessage(ee.Message, "Fehler bei Berechnung");
+                isTestet = false;
+                return;
             }
 
             checkedListBoxControlError.Items.Clear();
@@ -161,6 +163,8 @@ namespace lorsaTra.easyDGM
             // Runs on every call, so the dialog always works on the latest function object, even
             // when the form already existed.
             frmControl.FunctionConnection = functionobj;
+            frmControl.isTestet = false;
+            frmControl.checkedListBoxControlError.Items.Clear();
 
             // Show is non-modal. DoEvents lets the form paint before control returns to the
             // caller.
