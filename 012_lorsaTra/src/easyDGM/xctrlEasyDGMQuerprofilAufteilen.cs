@@ -31,13 +31,20 @@ namespace lorsaTra.easyDGM
 
         private void simpleButton_OK_Click(object sender, EventArgs e)
         {
+            // Each parse writes into a local first; the static fields change only when all four
+            // parses succeed.
+            double start, end, distance, offset;
+            bool check1 = talneRa.formatTool.TryParseValue(textEdit_STARTSTATION.Text, out start);
+            bool check2 = talneRa.formatTool.TryParseValue(textEdit_ENDSTATION.Text, out end);
+            bool check3 = talneRa.formatTool.TryParseValue(textEdit_DISTANCE.Text, out distance);
+            bool check4 = talneRa.formatTool.TryParseValue(textEdit_SIDEOFFSET.Text, out offset);
+            if (!(check1 && check2 && check3 && check4))
+                return;
+            StartStation = start;
+            EndStation = end;
+            Distance = distance;
+            SideOffset = offset;
             xctrlEasyDGMQuerprofilAufteilen.IsOK = true;
-            // Each parse writes straight into its static field through out, so the caller sees
-            // exactly what the parse yields.
-            bool check1 = talneRa.formatTool.TryParseValue(textEdit_STARTSTATION.Text, out StartStation);
-            bool check2 = talneRa.formatTool.TryParseValue(textEdit_ENDSTATION.Text, out EndStation);
-            bool check3 = talneRa.formatTool.TryParseValue(textEdit_DISTANCE.Text, out Distance);
-            bool check4 = talneRa.formatTool.TryParseValue(textEdit_SIDEOFFSET.Text, out SideOffset);
             frmDialog.CloseForm(this);
         }
         #endregion
