@@ -100,13 +100,18 @@ namespace lorsaTra.easyDGM
 		/// </remarks>
 		private void checkEditDeleteInside_CheckedChanged(object sender, EventArgs e)
 		{
-			// Inside and outside act as a radio pair. Checking one clears the other, but
-			// unchecking one never checks the other, so both can end up unchecked.
+			// Inside and outside act as a radio pair. Checking one clears the other, and
+			// unchecking the only checked box checks it again, so one side always stays checked.
 			if (checkEditDeleteInside.Checked)
 			{
 				// Clearing the other box raises its own CheckedChanged, which calls SetSelectModes
 				// once more before the call below.
 				checkEditDeleteOutside.Checked = false;
+			}
+			else if (!checkEditDeleteOutside.Checked)
+			{
+				checkEditDeleteInside.Checked = true;
+				return;
 			}
 			SetSelectModes();
 		}
@@ -121,6 +126,11 @@ namespace lorsaTra.easyDGM
 			if (checkEditDeleteOutside.Checked)
 			{
 				checkEditDeleteInside.Checked = false;
+			}
+			else if (!checkEditDeleteInside.Checked)
+			{
+				checkEditDeleteOutside.Checked = true;
+				return;
 			}
 			SetSelectModes();
 		}
@@ -219,8 +229,8 @@ namespace lorsaTra.easyDGM
 		private void SetSelectModes()
 		{
 			// Argument order is points, breaklines, triangles, inside. The outside box is not
-			// passed; the tool sees only the inside flag, so "both unchecked" sends the same flags
-			// as "outside checked".
+			// passed; the tool sees only the inside flag, which is false only when outside is
+			// checked.
 			RemoveTool.SetSelectionModes(checkEditPoints.Checked, checkEditBreaklines.Checked, checkEditTriangles.Checked, checkEditDeleteInside.Checked);
 
 		}
