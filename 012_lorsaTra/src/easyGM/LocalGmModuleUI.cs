@@ -634,7 +634,7 @@ namespace lorsaTra.easyGM
                     }
                     else if (cadobj is gmObjectLine)
                     {
-                        InitAndSaveStandardValues(pos, true, false, false, true);
+                        InitAndSaveStandardValues(pos, true, true, false, true);
                     }
                     else
                     {
