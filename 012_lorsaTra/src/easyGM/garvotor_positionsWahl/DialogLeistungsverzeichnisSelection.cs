@@ -50,12 +50,13 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
             var posisFromObj = gmModuleInterface._Instance?.GetWorkObject(gmobj)?.GetPositionList() ?? new List<PositionStufe>();
 
             // Positions already stored on the work object take priority and are removed from it
-            // before editing, so a cancelled dialog leaves the object without them. Otherwise the
+            // once the dialog is accepted, so a cancelled dialog keeps them. Otherwise the
             // last list remembered for that object kind is offered.
+            bool removeStoredPositions = false;
             if (posisFromObj.Count > 0)
             {
                 currentPositions = posisFromObj;
-                gmModuleInterface._Instance.GetWorkObject(gmobj).RemovePositionListComplete();
+                removeStoredPositions = true;
             }
             else
             {
@@ -84,6 +85,11 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
             if (!lvAuswahl.Accepted)
             {
                 return new List<PositionStufe>();
+            }
+
+            if (removeStoredPositions)
+            {
+                gmModuleInterface._Instance.GetWorkObject(gmobj).RemovePositionListComplete();
             }
 
             // An empty selection neither replaces the result nor overwrites the remembered list
