@@ -75,6 +75,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
             _moduleGraphic.ZoomAll();
 
             //Aktivieren!
+            listBoxControl_Macro.SelectedIndexChanged -= listBoxControl_Macro_SelectedIndexChanged;
             listBoxControl_Macro.SelectedIndexChanged += listBoxControl_Macro_SelectedIndexChanged;
         }
 
@@ -129,7 +130,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
             var loadedMacroGuids = macroGatherer.GetLoadedStandardPathMacros();
             var macroGuids = macroGatherer.GetAllInUseMacroGuids().ToHashSet();
             var loadedinUseGuids = loadedMacroGuids.Where(l => macroGuids.Contains(l.Macro.GetID().GetGUID()));
-            var macroNames = loadedinUseGuids.Select(l => l.FileName).ToHashSet();
+            var macroNames = loadedinUseGuids.Select(l => System.IO.Path.GetFileNameWithoutExtension(l.FileName)).ToHashSet();
 
             _inUseFiles.Clear();
             _unUsedFiles.Clear();
