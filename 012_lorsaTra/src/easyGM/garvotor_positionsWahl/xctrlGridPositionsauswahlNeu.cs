@@ -126,7 +126,9 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
 
             // The position is looked up by OZ in the first column. A row with no matching position
             // in the current list ends the click without assigning.
-            PositionStufe selectedPosition = this.positionen.FirstOrDefault(x => x.ValueOZ == gridViewPositionsauswahl.GetFocusedDataRow().ItemArray[0].ToString());
+            DataRow focusedRow = gridViewPositionsauswahl.GetFocusedDataRow();
+            if (focusedRow == null) return;
+            PositionStufe selectedPosition = this.positionen.FirstOrDefault(x => x.ValueOZ == focusedRow.ItemArray[0].ToString());
             if (selectedPosition == null) return;
             xctrlLeistungsverzeichnisSelection._Instance.fillGridControlWithSelectedPosition(selectedPosition, CurrentGMObject);
         }
@@ -138,11 +140,21 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
         {
             if (position != null)
             {
-                // The data table index is used as the row handle for selection and focus.
-                int index = getDataTableIndex(position);
+                // The row handle of the position in the current view is used for selection and focus.
+                int index = getRowHandle(position);
                 gridViewPositionsauswahl.SelectRow(index);
                 gridViewPositionsauswahl.FocusedRowHandle = index;
             }
+        }
+
+        private int getRowHandle(PositionStufe position)
+        {
+            for (int i = 0; i < dataViewPositions.Count; i++)
+            {
+                if (Convert.ToString(dataViewPositions[i]["OZ"]) == (position.ValueOZ ?? string.Empty))
+                    return gridViewPositionsauswahl.GetRowHandle(i);
+            }
+            return DevExpress.XtraGrid.GridControl.InvalidRowHandle;
         }
 
         /// <summary>
@@ -234,7 +246,8 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
 
                         // Other object types, and a null object, get no unit filter at all.
                         default:
-                            addRow(newRow);
+                            if (!(gmobj is gmObjectArea) && !(gmobj is gmObjectLine))
+                                addRow(newRow);
                             break;
                     }
                 }
@@ -346,11 +359,9 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
             {
                 foreach (PositionStufe position in this._SelectedPositions)
                 {
-                    // getDataTableIndex returns an index in the data table, and it is compared
-                    // with a grid row handle. Both only agree while the view shows rows in table
-                    // order.
-                    int positionRowhandle = this.getDataTableIndex(position);
-                    if (e.RowHandle == positionRowhandle)
+                    // The OZ of the row being drawn is compared with the position's OZ, so sorting
+                    // and filtering do not matter.
+                    if (Convert.ToString(gridViewPositionsauswahl.GetRowCellValue(e.RowHandle, "OZ")) == (position.ValueOZ ?? string.Empty))
                     {
                         isSelectedPosition = true;
                     }
