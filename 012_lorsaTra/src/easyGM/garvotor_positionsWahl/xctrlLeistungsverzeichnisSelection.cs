@@ -99,7 +99,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
                 comboBoxEditObjekttyp.Properties.Items.Clear();
                 this.layoutControlItemObjekttyp.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 comboBoxEditObjekttyp.Properties.Items.AddRange(gmModuleInterface._Instance.GetObjectTypes());
-                selectedPositions.Clear();
+                selectedPositions = new List<PositionStufe>();
                 // Raises SelectedIndexChanged on the combo; it throws if GetObjectTypes returned
                 // no items.
                 comboBoxEditObjekttyp.SelectedIndex = 0;
@@ -107,7 +107,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
             else
             {
                 this.layoutControlItemObjekttyp.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-                selectedPositions.Clear();
+                selectedPositions = new List<PositionStufe>();
                 // The grid then edits the caller's list directly; additions, removals and
                 // reordering change positionsFromNode itself.
                 selectedPositions = positionsFromNode;
@@ -719,13 +719,16 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
                 {
                     // The grid row is matched back to a position by the first column (ValueOZ), so
                     // two selected positions with the same ValueOZ always resolve to the first
-                    // one; any exception (no focused row, no match) is swallowed and
-                    // currentPosition keeps its previous value.
+                    // one; any exception (no focused row, no match) clears currentPosition and
+                    // skips loading values.
                     currentPosition = selectedPositions.First(x => x.ValueOZ == gridViewSelectedPositions.GetFocusedDataRow().ItemArray[0].ToString());
                     xctrlGridPositionsauswahlNeu1.selectPosition(currentPosition);
                 }
                 catch
                 {
+                    currentPosition = null;
+                    enableSelectionButtons();
+                    return;
                 }
 
                 enableTextEditsByCurrency(currentPosition, xctrlGridPositionsauswahlNeu1.CurrentGMObject);
