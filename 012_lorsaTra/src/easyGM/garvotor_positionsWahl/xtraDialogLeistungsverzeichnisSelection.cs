@@ -50,13 +50,13 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
             var posl = gmModuleInterface._Instance?.GetWorkObject(gmobj)?.GetPositionList();
             if (posl==null) posl = new List<PositionStufe>();
 
-            // An object that already owns positions hands them over as the starting selection, and
-            // its own list is removed at once, so the object stays without positions unless the
-            // dialog returns new ones.
+            // An object that already owns positions hands them over as the starting selection; its
+            // own list is removed only when the dialog is not aborted, so an abort keeps them.
+            bool removeStoredPositions = false;
             if (posl.Count > 0)
             {
                 currentPositions = posl;              
-                gmModuleInterface._Instance.GetWorkObject(gmobj).RemovePositionListComplete();
+                removeStoredPositions = true;
             }
             else
             {
@@ -82,10 +82,11 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
             var result = form.ShowMessageBoxDialog(args);
 
 
-            // If the dialog is aborted, an empty list is returned even though the object's own
-            // list was already removed above.
+            // If the dialog is aborted, an empty list is returned and the object keeps its own list.
             if (!isPositionChangeAborted)
             {
+                if (removeStoredPositions)
+                    gmModuleInterface._Instance.GetWorkObject(gmobj).RemovePositionListComplete();
                 if (result == DialogResult.OK)
                 {
                     // An empty selection on OK leaves positionsListe as before, so the last stored
@@ -323,7 +324,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
                         CommonDataPositionList posl_ = CommonDataPositionTool.RefreshNodeData(gmobj.gmNode, poslistEditMode, false);
                         gmobj.gmObject.BuildObjectData();
                     }
-                    else if (lvAuswahl.tabPaneSelection.SelectedPageIndex == 1)
+                    else if (lvAuswahl.tabPaneSelection.SelectedPageIndex == 1 && lvAuswahl.getSelectedLayerDefinition() != null)
                     {
                         gmobj.RemovePositionListComplete();
                         gmobj.gmObject.RemoveMacroData();
