@@ -93,14 +93,14 @@ namespace lorsaTra.easyGM
         /// </summary>
         private void SetMask()
         {
-            textEdit_WINKEL_WERT.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            textEdit_WINKEL_WERT.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             // Accepts either 100 or up to two integer digits, followed by a comma and up to five
             // decimals. "12,5" and "100,0" pass; "150" does not. The comma matches the designer
             // default "0,0".
             textEdit_WINKEL_WERT.Properties.Mask.EditMask = "(100)?[,](\\d){0,5}|\\d{0,2}[,](\\d){0,5}";
             textEdit_WINKEL_WERT.Properties.Mask.UseMaskAsDisplayFormat = true;
 
-            textEdit_UEBERSTAND_WERT.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            textEdit_UEBERSTAND_WERT.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             textEdit_UEBERSTAND_WERT.Properties.Mask.EditMask = "(100)?[,](\\d){0,5}|\\d{0,2}[,](\\d){0,5}";
             textEdit_UEBERSTAND_WERT.Properties.Mask.UseMaskAsDisplayFormat = true;
         }
@@ -416,31 +416,31 @@ namespace lorsaTra.easyGM
             switch (comboBoxEdit_WINKEL_EINHEIT.SelectedIndex)
             {
                 case 0:
-                    if (double.Parse(textEdit_WINKEL_WERT.Text) < 1)
+                    if (GetSlopeAngle() < 1)
                     {
                         errorText = "Der Winkel darf nicht kleiner als 1 Grad sein.";
                     }
                     break;
                 case 1:
-                    if (double.Parse(textEdit_WINKEL_WERT.Text) < 1)
+                    if (GetSlopeAngle() < 1)
                     {
                         errorText = "Der Winkel darf nicht kleiner als 1 % sein.";
                     }
                     break;
                 case 2:
-                    if (double.Parse(textEdit_WINKEL_WERT.Text) < 1)
+                    if (GetSlopeAngle() < 1)
                     {
                         errorText = "Der Winkel darf nicht kleiner als 1 ‰ sein.";
                     }
                     break;
                 case 3:
-                    if (double.Parse(textEdit_WINKEL_WERT.Text) < 0.1)
+                    if (GetSlopeAngle() < 0.1)
                     {
                         errorText = "Die Breite darf nicht kleiner als 0,1 m sein.";
                     }
                     break;
                 default:
-                    if (double.Parse(textEdit_WINKEL_WERT.Text) < 0)
+                    if (GetSlopeAngle() < 0)
                     {
                         errorText = "Der Winkel darf nicht kleiner als 0 sein.";
                     }
