@@ -135,12 +135,12 @@ namespace lorsaTra.easyGM
         }
         private void finishEdit()
         {
-            // Replacing '.' with ',' lets a value typed with a dot parse under a culture that uses
-            // the comma as decimal separator. If parsing fails, TryParse leaves the value at 0, so
+            // Replacing '.' with the current culture's decimal separator lets a value typed with a
+            // dot parse under any culture. If parsing fails, TryParse leaves the value at 0, so
             // an unreadable entry is passed on as zero width.
-            double.TryParse(txt_EingabeBreite.Text.Replace('.', ','), out ValueGeoWidth);
+            double.TryParse(txt_EingabeBreite.Text.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out ValueGeoWidth);
             // Same rule for the height offset: unparsable text becomes 0.
-            double.TryParse(textEdit_DeltaZ.Text.Replace('.', ','), out ValueDeltaZ);
+            double.TryParse(textEdit_DeltaZ.Text.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out ValueDeltaZ);
             // Both values are kept to three decimals, matching the rounding SetData applies to the
             // width it shows, e.g. 2.34567 becomes 2.346.
             ValueGeoWidth = Math.Round(ValueGeoWidth, 3);
