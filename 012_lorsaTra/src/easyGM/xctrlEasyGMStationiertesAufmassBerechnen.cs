@@ -409,7 +409,7 @@ namespace lorsaTra.easyGM
             var gridView = sender as GridView;
             // The selected rows are gathered fully before any station is removed. Rows that are
             // not gmStationaryObject are skipped.
-            foreach (var gmStationaryObject in gridView.GetSelectedRows().Select(i => gridView.GetRow(i)).OfType<gmStationaryObject>())
+            foreach (var gmStationaryObject in gridView.GetSelectedRows().Select(i => gridView.GetRow(i)).OfType<gmStationaryObject>().ToList())
             {
                 CurrentStationedArea.RemoveStation(gmStationaryObject);
             }
