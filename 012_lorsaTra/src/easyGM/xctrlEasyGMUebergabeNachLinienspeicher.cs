@@ -60,7 +60,7 @@ namespace lorsaTra.easyGM
                 comboBoxEditLiniengruppe.Text = linegroupName;
 
             this.textEditParallelversatz.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-            this.textEditParallelversatz.Properties.Mask.EditMask = "n";
+            this.textEditParallelversatz.Properties.Mask.EditMask = "#,##0.###############";
             this.textEditParallelversatz.Properties.Mask.UseMaskAsDisplayFormat = true;
             textEditParallelversatz.Text = parallelOffset.ToString();
 
