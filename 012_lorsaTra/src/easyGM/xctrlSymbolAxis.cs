@@ -544,8 +544,8 @@ public class xctrlSymbolAxis : XtraUserControl
     private void BuildBmMacros()
     {
         // Macro lines are built only if at least one macro is chosen. Both edge lines are then
-        // dereferenced, so left and right edge lines must both be set.
-        if (_model.MacroOptions.Empty) return;
+        // needed, so nothing is built unless left and right edge lines are both set.
+        if (_model.MacroOptions.Empty || _model.LineLeft == null || _model.LineRight == null) return;
         var lineLeft = _model.LineLeft!.CreateCopyWithoutArcs(1d).ToValteniaPoints().AsReadOnly();
         var lineRight = _model.LineRight!.CreateCopyWithoutArcs(1d).ToValteniaPoints().AsReadOnly();
         BuildBmMacro(lineLeft, lineRight, _model.MacroOptions.MacroLeft, _model.GroupName + "_L0");
@@ -650,15 +650,15 @@ public class xctrlSymbolAxis : XtraUserControl
 
     private void RepositoryItemComboBoxSymbol2dCatalougeLine_EditValueChanged(object sender, EventArgs e)
     {
-        var editVal = e as ChangingEventArgs;
-        Fill2DSymbols(editVal!.NewValue as CommonDataSymbolCatalogSelection, true);
+        var editVal = sender as BaseEdit;
+        Fill2DSymbols(editVal?.EditValue as CommonDataSymbolCatalogSelection, true);
         propertyGridControl1.PostEditor();
     }
 
     private void RepositoryItemComboBoxSymbol2dCatalougePoint_EditValueChanged(object sender, EventArgs e)
     {
-        var editVal = e as ChangingEventArgs;
-        Fill2DSymbols(editVal!.NewValue as CommonDataSymbolCatalogSelection, false);
+        var editVal = sender as BaseEdit;
+        Fill2DSymbols(editVal?.EditValue as CommonDataSymbolCatalogSelection, false);
         propertyGridControl1.PostEditor();
     }
 
