@@ -122,7 +122,10 @@ namespace lorsaTra.easyKM.EditFormStueck
                 refreshDataSource();
                 // Letzter Eintrag ist AKtiv
                 if (xFrmEditFormStueck._anschluss.FormstuckList.Count > 0)
+                {
                     SelectRow(xFrmEditFormStueck._anschluss.FormstuckList.Count - 1);
+                    currentFormstueck = xFrmEditFormStueck._anschluss.FormstuckList[xFrmEditFormStueck._anschluss.FormstuckList.Count - 1];
+                }
 
             }
         }
