@@ -89,8 +89,8 @@ namespace lorsaTra.easyVL
             BeginInvoke(new MethodInvoker(UpdateInputValues));
 
             // Pushes the raw, not yet clamped stations to the tool on every edit; the clamped text
-            // arrives later through the queued UpdateInputValues and then pushes again via its own
-            // change events.
+            // arrives later through the queued UpdateInputValues, which then pushes it to the tool
+            // itself.
             _profileLineTool.SetCurrentPipeCulvertValues(
                 getConvertedStation(textEditVonStation).StationValue,
                 getConvertedStation(textEditBisStation).StationValue,
@@ -108,6 +108,12 @@ namespace lorsaTra.easyVL
             UpdateStationValue(textEditBisStation);
 
             lockEvent = false;
+
+            _profileLineTool.SetCurrentPipeCulvertValues(
+                getConvertedStation(textEditVonStation).StationValue,
+                getConvertedStation(textEditBisStation).StationValue,
+                formatTool.ParseValue(textEditDeltaH.Text),
+                true);
         }
 
         private void UpdateStationValue(TextEdit textEditStation)
