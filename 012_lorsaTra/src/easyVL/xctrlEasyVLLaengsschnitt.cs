@@ -786,10 +786,9 @@ namespace lorsaTra.easyVL
         {
             GridHitInfo hitInfo = view.CalcHitInfo(new Point(x, y));
 
-            // The hit row handle is turned into an index in the full station list, so a drag
-            // across hidden culverts uses list positions. A miss yields -1 and SelectRows then
-            // does nothing.
-            return GetActualRowIndex(hitInfo.RowHandle);
+            // The hit row handle is returned as a grid row handle, matching the handles captured
+            // on mouse down. A miss yields a negative handle and SelectRows then does nothing.
+            return hitInfo.RowHandle;
         }
 
         private bool checkStation(ProfileSupplyPipeStation station)
