@@ -79,7 +79,7 @@ namespace lorsaTra.easyVL
             // The grid binds directly to the pipe's CalcStations list, so adding or removing items
             // there is what changes the rows. RefreshDataSource is still needed because the list
             // raises no change notifications the grid reacts to.
-            gridControlStations.DataSource = _currentPipe.CalcStations;
+            gridControlStations.DataSource = _currentPipe != null ? _currentPipe.CalcStations : null;
             gridControlStations.ForceInitialize();
             InitializeGridValues();
         }
@@ -87,9 +87,11 @@ namespace lorsaTra.easyVL
         private void InitializeGridValues()
         {
             // PopulateColumns creates a column per public property of Station, and DataObject is
-            // moved to the front. FirstOrDefault returns null if no such property exists, and
-            // setting VisibleIndex on it would then throw.
-            gridViewStations.Columns.FirstOrDefault(c => (c.FieldName == "DataObject")).VisibleIndex = 0;
+            // moved to the front. Station has no such property, so the column is looked up and
+            // moved only where it exists.
+            GridColumn dataObjectColumn = gridViewStations.Columns.FirstOrDefault(c => (c.FieldName == "DataObject"));
+            if (dataObjectColumn != null)
+                dataObjectColumn.VisibleIndex = 0;
         }
 
         #endregion
@@ -158,18 +160,17 @@ namespace lorsaTra.easyVL
             }
 
             int[] index = gridViewStations.GetSelectedRows();
+            object[] rows = index.Select(h => gridViewStations.GetRow(h)).ToArray();
 
-            // Rows are removed from the highest selected index down, so each removal leaves the
-            // lower indices still pointing at the same items. Going upward would shift later rows
-            // and delete the wrong stations.
+            // The selected rows are read before any removal, so each removal works on the
+            // station object itself and later removals are not affected by shifted positions.
             for (int i = index.Length - 1; i > -1; i--)
             {
-                if (gridViewStations.GetRow(index[i]) is SupplyPipe.Station)
+                if (rows[i] is SupplyPipe.Station)
                 {
-                    // This relies on the grid row handle matching the list position in
-                    // CalcStations, which holds only while the grid stays unsorted, unfiltered and
-                    // ungrouped.
-                    _currentPipe.CalcStations.RemoveAt(index[i]);
+                    // Removing by object keeps this correct when the grid is sorted, filtered or
+                    // grouped.
+                    _currentPipe.CalcStations.Remove((SupplyPipe.Station)rows[i]);
                 }
             }
 
