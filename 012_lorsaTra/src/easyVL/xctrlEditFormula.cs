@@ -101,10 +101,10 @@ namespace lorsaTra.easyVL
             var properties = _currentPositionDict.Keys.Select(i => i.FormulaManager.GetPropertyList().ListOfProperties.Select(p => new DisplayProperty(p)));
 
             //display only properties that are contained for every vlObject
-            HashSet<DisplayProperty> propertySet = new HashSet<DisplayProperty>(properties.FirstOrDefault());
+            HashSet<DisplayProperty> propertySet = new HashSet<DisplayProperty>(properties.FirstOrDefault() ?? Enumerable.Empty<DisplayProperty>());
             // Each key contributes its own property list, so after this loop only properties
             // present on every selected object remain; with no keys the set starts empty because
-            // FirstOrDefault yields null only for the outer sequence of lists.
+            // an empty sequence is used when there is no first property list.
             properties.ForEach(i => propertySet.IntersectWith(i));
 
             var sortedList = UserFormulaManager.SortProperties(propertySet.Select(dp => dp.InternalObject)).Select(p => new DisplayProperty(p)).ToList();
@@ -394,12 +394,13 @@ namespace lorsaTra.easyVL
             toolTipController1.ShowHint(args, control.Parent.PointToScreen(control.Location));
 
             _errorTimer = new System.Timers.Timer(time);
+            _errorTimer.SynchronizingObject = this;
             _errorTimer.Elapsed += new ElapsedEventHandler(errorTimer_Elapsed);
             _errorTimer.Start();
         }
 
         /// <summary>
-        /// System.Timers.Timer raises Elapsed on a thread-pool thread, not on the UI thread.
+        /// Elapsed is marshalled to the UI thread through the timer's SynchronizingObject.
         /// </summary>
         private void errorTimer_Elapsed(object source, ElapsedEventArgs e)
         {
