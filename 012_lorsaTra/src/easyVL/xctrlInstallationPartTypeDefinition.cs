@@ -265,6 +265,7 @@ namespace lorsaTra.easyVL
                 if (!Fachkonzept._Instance. saveInstallationPartType(row, editMode))
                 {
                     EnableControls();
+                    return;
                 }
             }
             else
@@ -303,6 +304,10 @@ namespace lorsaTra.easyVL
         private void barButtonItemDelete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             DataRow row = getCurrentRow();
+            if (row == null)
+            {
+                return;
+            }
 
             // Types still in use are refused before any confirmation is asked.
             if (!(Fachkonzept._Instance.IsInstallationPartDeletable(row[Bauteilspalte.GuiD.GetDescription()].ToString())))
