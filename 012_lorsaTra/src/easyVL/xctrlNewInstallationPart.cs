@@ -300,7 +300,12 @@ namespace lorsaTra.easyVL
                     double station = 0;
                     double abstand = 0;
                     double winkel = 0;
-                    string tguid = Fachkonzept._Instance.getInstallationPartTypeByName(comboBoxEditTyp.Text)._GuiD;
+                    InstallationPartType selectedType = Fachkonzept._Instance.getInstallationPartTypeByName(comboBoxEditTyp.Text);
+                    if (selectedType == null)
+                    {
+                        return;
+                    }
+                    string tguid = selectedType._GuiD;
 
                     SupplyPipe currentPipe = Fachkonzept._Instance.CurrentSupplyPipe;
                     locInstallationPart = new InstallationPart(textEditName.Text, currentPipe, tguid);
