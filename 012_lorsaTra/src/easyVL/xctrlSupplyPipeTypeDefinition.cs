@@ -246,6 +246,11 @@ namespace lorsaTra.easyVL
                 DisableControls();
 
                 dr = GetCurrentRow();
+                if (dr == null)
+                {
+                    this.editMode = false;
+                    return;
+                }
                 dr = EndEdit();
 
                 // editMode tells the save whether this is an existing type or a new one. If the
@@ -253,6 +258,7 @@ namespace lorsaTra.easyVL
                 if (!Fachkonzept._Instance.saveSupplyPipeType(dr, this.editMode))
                 {
                     EnableControls();
+                    return;
                 }
             }
             else
