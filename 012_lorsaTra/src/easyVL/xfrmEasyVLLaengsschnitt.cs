@@ -47,6 +47,7 @@ namespace lorsaTra.easyVL
         private PanelControl panelControl1;
         private DockManager dockManager1;
         private DockPanel dockPanelRight;
+        private DockPanel _dockPanelLeft;
         private ControlContainer dockPanelRight_Container;
         private BarButtonItem barButtonItemEtageDuekerEinbauen;
         private BarButtonItem iSelectStation;
@@ -261,7 +262,8 @@ namespace lorsaTra.easyVL
             }
             else
             {
-                DockPanel dockPanelLeft = new DockPanel();
+                if (_dockPanelLeft == null) _dockPanelLeft = dockManager1.AddPanel(DockingStyle.Left);
+                DockPanel dockPanelLeft = _dockPanelLeft;
                 _LeftUserControl = UserControl;
                 if (fillMode == true) _LeftUserControl.Dock = DockStyle.Fill;
                 dockPanelLeft.Text = title;
@@ -276,6 +278,7 @@ namespace lorsaTra.easyVL
                     dockPanelLeft.ControlContainer.Controls.Add(_LeftUserControl);
                 int index = dockPanelLeft.ControlContainer.Controls.IndexOf(_LeftUserControl);
                 dockPanelLeft.ControlContainer.Controls[index].Show();
+                dockPanelLeft.Show();
             }
         }
 

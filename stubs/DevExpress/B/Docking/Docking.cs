@@ -478,6 +478,15 @@ namespace DevExpress.XtraBars.Docking
             if (fillIndex >= 0) parent.Controls.SetChildIndex(p, Math.Min(fillIndex + 1, parent.Controls.Count - 1));
         }
 
+        /// <summary>Makes a new panel docked at the given side and shows it on the form.</summary>
+        public DockPanel AddPanel(DockingStyle dock)
+        {
+            var p = new DockPanel { Dock = dock };
+            RootPanels.Add(p);
+            if (form != null) { form.Controls.Add(p); PlacePanel(p); }
+            return p;
+        }
+
         public void SaveLayoutToXml(string path)
         {
             var doc = new XElement("DockLayout", Panels.Select(p => new XElement("Panel", new XAttribute("Name", p.Name ?? ""), new XAttribute("Visibility", p.Visibility),
