@@ -101,7 +101,12 @@ namespace lorsaTra
             {
                 areaBuffer newArea = new areaBuffer();
                 newArea.internalLine = ixderen.LineDataFunctions.BaseModuleLineEditHeight._Instance.CurrentBaseLine;
+                int countBefore = selectedLineList.Count;
                 addToList(newArea);
+                if (selectedLineList.Count == countBefore)
+                {
+                    return;
+                }
                 selectedLine = selectedLineList.Last();
                 // The display name defaults to the line's name and can be changed through
                 // textEditLine plus "Übernehmen".
