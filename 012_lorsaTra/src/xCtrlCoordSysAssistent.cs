@@ -198,6 +198,12 @@ namespace lorsaTra
                 Garvotor_coordSysAssistent.GetAllExpectedCoords(coord, ext.CenterPoint, out var rightCoords, out var leftCoords);
                 frmShowMap mapForm = new frmShowMap(coord, rightCoords, leftCoords, false);
                 DialogResult r = mapForm.ShowDialog();
+                // The map only closes through Close, so its result is always Cancel; a zone below
+                // 1 is what tells that nothing was chosen.
+                if (mapForm.ZoneNumber < 1)
+                {
+                    return;
+                }
                 if (mapForm.IsUTM)
                 {
                     coord = coordSystem.UTM_System;
