@@ -110,9 +110,9 @@ namespace lorsaTra
 
             DialogResult result = garvotorMessageBox.ShowMessage((linkList.Count).ToString() + " geometry profiles created", "information");
 
-            // Index 0 is "Linien"; any other index, including -1 when nothing is selected, takes
-            // the panel branch.
-            if (this.comboResultType.SelectedIndex == 0)
+            // Index 0 is "Linien", and -1 when nothing is selected matches the initial line-mode
+            // controls; any other index takes the panel branch.
+            if (this.comboResultType.SelectedIndex <= 0)
             {
                 // create lines in internal linegroup
                 CommonDataLineGroupInternal ldgInt = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetOrCreateLineGroupByName(this.textEditLineGroup.Text);
@@ -174,7 +174,7 @@ namespace lorsaTra
 
         private void comboResultType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (this.comboResultType.SelectedIndex == 0)
+            if (this.comboResultType.SelectedIndex <= 0)
             {
                 // lines
                 setEnabled(false);
