@@ -129,6 +129,7 @@ namespace lorsaTra
             if (currentAxis.AxisStations.Count > 1)
             {
                 this.textEditStation.EditValue = currentAxis.AxisStations[0].StationValue;
+                startStat = currentAxis.AxisStations[0].StationValue;
                 endStat = currentAxis.AxisStations.Last().StationValue;
             }
             else
@@ -164,8 +165,8 @@ namespace lorsaTra
                 error = true;
             }
 
-            // This cast throws if EditValue is null, so it relies on Load having set the date.
-            if ((DateTime)dateEditStart.EditValue == DateTime.MinValue)
+            // A cleared date field leaves EditValue null, which is rejected here as well.
+            if (dateEditStart.EditValue == null || (DateTime)dateEditStart.EditValue == DateTime.MinValue)
             {
                 dateEditStart.ErrorText = "Achse wurde nicht ausgewählt!";
                 error = true;
@@ -173,9 +174,13 @@ namespace lorsaTra
             if (error)
                 return;
 
-            // When parsing fails, dumperVol is left at 0 and every step with positive excess
-            // volume then requests a dumper.
+            // When parsing fails, the start is rejected instead of running with a zero load.
             bool isValid = garvotorFormat.TryParse(textEditDumperVol.Text, out dumperVol);
+            if (!isValid)
+            {
+                textEditDumperVol.ErrorText = "Dumpervolumen ist ungültig!";
+                return;
+            }
             speedMsec = ConstructionActivity.GetSpeedMs((double)this.textEditSpeed.EditValue);
             constructionActivity = new ConstructionAction("TestActivity", ConstructionWorkTypes.cut, (DateTime)this.dateEditStart.EditValue, null);
             // The order matters: the steps must exist before deliveries are counted, and both must
@@ -712,6 +717,8 @@ namespace lorsaTra
 
         private void butShow_Click(object sender, EventArgs e)
         {
+            if (constructionActivity == null)
+                return;
             ShowSimualtion();
         }
 
