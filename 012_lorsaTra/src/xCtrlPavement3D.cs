@@ -849,12 +849,17 @@ namespace lorsaTra
 
       Pavement3D newPav;
 
-      if (TC_Pavement3D.CreateByPersistentVolumes(ctrl.CurrentGroup,comboLayerDef.SelectedItem as GARVOTOR_Oberbau,out newPav))
+      if (TC_Pavement3D.CreateByPersistentVolumes(ctrl.CurrentGroup,(comboLayerDef.SelectedItem as GARVOTOR_Oberbau) ?? localPavement.LayerDef,out newPav))
       {
         // Events are off while localPavement is replaced, so the list rebinding does not trigger
         // selection handlers against a half-switched state.
         this.fireEvents = false;
         localPavement = newPav;
+        xCtrlPavement3DBreaklines1.LocalPavement = newPav;
+        xCtrlPAvement3DHoles1.LocalPavement = newPav;
+        xCtrlPavement3DTracks1.LocalPavement = newPav;
+        if (!isNewPavement)
+          CreateBackup();
         RefreshPrimaryList();
         RefreshCtrs();
         activateCtrls();
