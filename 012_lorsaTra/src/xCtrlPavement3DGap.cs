@@ -73,7 +73,7 @@ namespace lorsaTra {
 
       textEditEnd.Text = garvotorFormat.format(endStation, 3);
 
-      if (currentSideShape.BoderGaps.Count == 1) {
+      if (currentSideShape.BoderGaps.Count > 0) {
         currentGap = currentSideShape.BoderGaps[0];
         SetTextBoxes();
       }
