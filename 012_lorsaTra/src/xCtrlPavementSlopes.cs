@@ -259,7 +259,7 @@ namespace lorsaTra
                 else if (pavementVal < 0)
                 {
                     this.textEditPlanumSlopeLeft.Text = GetCorrespodingSlope(pavementVal);
-                    this.textEditPlanumSlopeRight.Text = garvotorFormat.format(pavementVal, 3);
+                    this.textEditPlanumSlopeRight.Text = garvotorFormat.format(pavementVal * -1, 3);
                 }
             }
         }
@@ -330,6 +330,7 @@ namespace lorsaTra
                     // After each refresh the last station becomes the current one. The current
                     // station is not restored by identity.
                     actStation = localDefinition.SlopeStations.Last();
+                    listBoxStations.SelectedItem = actStation;
                 }
             }
         }
