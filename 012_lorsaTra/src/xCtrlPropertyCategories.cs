@@ -451,6 +451,11 @@ namespace lorsaTra
             // The preview dialog supplies the encoding that LoadFromCSV reads the file with.
             form.ShowDialog();
 
+            if (form.DialogResult == DialogResult.Cancel)
+            {
+                return;
+            }
+
             // The import replaces the whole tree, not merges into it.
             RootCategory = garvotorPropertyCategoriesTool.LoadFromCSV(openFileDialog.FileName, preview.CurrentEncoding);
             _hasChanged = true;
@@ -536,6 +541,11 @@ namespace lorsaTra
         private void CreateContainer()
         {
             if (!TestName(CurrentDisplayItem))
+            {
+                return;
+            }
+
+            if (CurrentDisplayItem == null)
             {
                 return;
             }
