@@ -141,7 +141,7 @@ namespace lorsaTra {
             this.textEditDeltaZ.Enabled = false;
             this.textEditDeltaZ.Location = new System.Drawing.Point(114, 438);
             this.textEditDeltaZ.Name = "textEditDeltaZ";
-            this.textEditDeltaZ.Properties.MaskSettings.Set("mask", typeof(DevExpress.Data.Mask.NumericMaskManager));
+            this.textEditDeltaZ.Properties.MaskSettings.Set("MaskManagerType", typeof(DevExpress.Data.Mask.NumericMaskManager));
             this.textEditDeltaZ.Properties.MaskSettings.Set("MaskManagerSignature", "allowNull=False");
             this.textEditDeltaZ.Size = new System.Drawing.Size(126, 20);
             this.textEditDeltaZ.StyleController = this.layoutControl1;
