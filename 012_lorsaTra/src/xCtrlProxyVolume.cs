@@ -158,6 +158,7 @@ namespace lorsaTra
             // For model and catalog sources, retList holds exactly the one current volume. OBJ
             // import fills it with the file's parts.
             this.retList.Clear();
+            this.fileName = "";
             // The model list holds VolumeObject3D items, while the catalog list holds names that
             // are loaded by text.
             if (this.comboSource.SelectedIndex == 0)
@@ -303,7 +304,7 @@ namespace lorsaTra
                     {
                         stachel = false;
                     }
-                    else if (this.sourceTyp == sourceTyps.storage)
+                    else if (this.sourceTyp == sourceTyps.storage && this.tG != null)
                     {
                         string min = "Minimum = ";
                         double val = this.tG.GetMinimumZ();
