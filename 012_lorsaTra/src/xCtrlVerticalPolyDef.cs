@@ -264,7 +264,7 @@ namespace lorsaTra
             if (vx != null)
             {
                 ViewerDataContainer vdc = new ViewerDataContainer();
-                vdc.AddObject(vx, actsegment.ObjectName, actsegment.myMaterial._Farbe);
+                vdc.AddObject(vx, actsegment.ObjectName, actsegment.myMaterial != null ? actsegment.myMaterial._Farbe : vx._Color);
                 vdc.DisplayExternalViewer();
             }
         }
@@ -406,6 +406,7 @@ namespace lorsaTra
                 if (comboBoxForm.SelectedIndex == 0)
                 {
                     vol = TC_3Dparts.cloneSegmentVertical(actsegment, sectOptions.p1Local, gpTarget, checkTop.Checked, checkBase.Checked, false);
+                    setValues(vol);
                 }
                 else
                 {
@@ -665,6 +666,8 @@ namespace lorsaTra
                 return;
             }
 
+
+            testLineDirection();
 
             if (pickedLine.isClosed())
             {
