@@ -55,13 +55,14 @@ namespace lorsaTra
 		private void simpleButtonAxesConstant_Click(object sender, EventArgs e)
 		{
 			// Null, blank, unparsable or negative text keeps the dialog open and moves focus back
-			// to the editor. TryParse writes constantValue before the sign is checked.
-			if (textEditAxesConstant.EditValue == null || textEditAxesConstant.EditValue.ToString().Trim() == "" || !double.TryParse(textEditAxesConstant.EditValue.ToString().Trim(), out constantValue) || double.Parse(textEditAxesConstant.EditValue.ToString().Trim()) < 0.0)
+			// to the editor. constantValue is only written once the text is accepted.
+			if (textEditAxesConstant.EditValue == null || textEditAxesConstant.EditValue.ToString().Trim() == "" || !double.TryParse(textEditAxesConstant.EditValue.ToString().Trim(), out double parsedValue) || parsedValue < 0.0)
 			{
 				_ = textEditAxesConstant.Focus();
 			}
 			else
 			{
+				constantValue = parsedValue;
 				Close();
 			}
 		}
