@@ -398,6 +398,7 @@ namespace lorsaTra
                 // After deleting a row the remaining rows are recalculated and rebound, so
                 // dependent values such as lengths follow the deletion.
                 gridView.DeleteRow(gridView.FocusedRowHandle);
+                this.isSaved = false;
                 this.workTable = this.currentAxis.updateStationTableValues(this.workTable);
                 this.gridControlAxisStations.DataSource = (object)this.workTable;
                 // GI is null until Load has run InitLocalGraphicModule, so drawing is skipped
