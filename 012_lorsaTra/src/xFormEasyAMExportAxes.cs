@@ -195,13 +195,28 @@ namespace lorsaTra
                 // blocks the export.
                 if (row[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(225240)].ToString() == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(144707))
                 {
+                    int newId;
                     if (row[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(225268)].ToString().Trim() == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(86901))
                     {
                         row.SetColumnError(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(225268), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(225330));
                     }
-                    else if (int.Parse(row[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(225268)].ToString()) > 99)
+                    else if (!int.TryParse(row[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(225268)].ToString(), out newId) || newId > 99)
                     {
                         row.SetColumnError(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(225268), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(225439));
+                    }
+                    else
+                    {
+                        foreach (DataRow other in axesTable.Rows)
+                        {
+                            int otherId;
+                            if (other != row
+                                && other[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(225240)].ToString() == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(144707)
+                                && int.TryParse(other[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(225268)].ToString(), out otherId)
+                                && otherId == newId)
+                            {
+                                row.SetColumnError(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(225268), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(225582));
+                            }
+                        }
                     }
                 }
             }
