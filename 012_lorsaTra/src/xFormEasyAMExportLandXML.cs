@@ -1007,14 +1007,15 @@ namespace lorsaTra
                         {
                             CheckAchse check = row[ColumnNames.ObjectSelection.ToString()] as CheckAchse;
                             allCheckedAchsen.Add(check);
-                            // A checked row whose CheckAchse has no selected horizon throws here,
-                            // because _SelectedHorizont is dereferenced without a null test.
+                            // A checked row whose CheckAchse has no selected horizon adds no point
+                            // names and is exported without cross-section.
+                            if (check._SelectedHorizont != null)
                             foreach (CheckAchse.CheckPunkt point in check._SelectedHorizont._CheckPunkte)
                             {
                                 allPointNames.Add(point._Punkt._Bezeichnung);
                             }
 
-                            if (check._Achse != null)
+                            if (check._Achse != null && check._SelectedHorizont != null)
                             {
                                 // The LandXML export prunes check._Achse in place the same way, so
                                 // the loaded cross-section data is changed by the export. Reverse
@@ -1189,8 +1190,9 @@ namespace lorsaTra
             else
             {
                 // Only the horizon selected in the list box is used. If no horizon was ever
-                // selected, _SelectedHorizont is null and this line throws before the try block is
-                // entered.
+                // selected, _SelectedHorizont is null and nothing is created.
+                if (_checkedAchse._SelectedHorizont == null)
+                    return;
                 string maxKZ = _checkedAchse._SelectedHorizont._Horizont._KZ.ToString();
                 try
                 {
