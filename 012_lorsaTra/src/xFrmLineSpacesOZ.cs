@@ -357,7 +357,7 @@ namespace lorsaTra
                 }
                 else if (endLineStrBackUp == string.Empty)
                 {
-                    // With no last range yet, it is seeded as "<start> Start". The four-character
+                    // With no last range yet, it is seeded as "<start> Start". The leading-digit
                     // parse later reads the start line back from it, e.g. "1200 Start" gives 1200.
                     gridView.SetFocusedRowCellValue(gridView.Columns[3], e.Value.ToString() + " Start");
                 }
@@ -371,11 +371,11 @@ namespace lorsaTra
                 string endLineStr = gridView.GetFocusedRowCellValue(gridView.Columns[3]).ToString();
                 if (endLineStr != string.Empty)
                 {
-                    if (endLineStr.Length > 3)
+                    if (endLineStr.Length > 0)
                     {
-                        // Same four-character rule as in the focused-row handler. An empty, short
-                        // or non-numeric text leaves LastRow at 0, so that check never blocks.
-                        bool check = int.TryParse(endLineStr.Substring(0, 4), out LastRow);
+                        // The leading digits give the line of the last export. An empty or
+                        // non-numeric text leaves LastRow at 0, so that check never blocks.
+                        LastRow = leadingNumber(endLineStr);
                     }
                 }
 
@@ -409,11 +409,11 @@ namespace lorsaTra
                 string str = e.Value.ToString();
                 if (str != string.Empty)
                 {
-                    if (str.Length > 3)
+                    if (str.Length > 0)
                     {
                         int endVal = (int)gridView.GetFocusedRowCellValue(gridView.Columns[2]);
                         int number;
-                        bool check = int.TryParse(str.Substring(0, 4), out number);
+                        number = leadingNumber(str);
 
                         // The leading line number of the last-range text must not exceed the end
                         // line of the row.
@@ -433,6 +433,15 @@ namespace lorsaTra
             bool hasVal = int.TryParse(cellval.ToString(), out eingabeVal);
 
             return eingabeVal;
+        }
+
+        private static int leadingNumber(string text)
+        {
+            int i = 0;
+            while (i < text.Length && char.IsDigit(text[i])) { i++; }
+            int value;
+            int.TryParse(text.Substring(0, i), out value);
+            return value;
         }
 
         private void butRefresh_Click(object sender, EventArgs e)
