@@ -1244,7 +1244,7 @@ namespace lorsaTra
 
                 if (p1 != null)
                 {
-                    if (GeometrieManager.GeoTool.Get().PointDirection(p, p1) < diffMAXimum)
+                    if (GeometrieManager.GeoTool.Get().PointDistance(new GeometrieManager.GeoPoint(p.X, p.Y), new GeometrieManager.GeoPoint(p1)) < diffMAXimum)
                     {
                         gp = new GeometrieManager.GeoPoint(p1);
                         solvino.GARVOTOR_errorList._Instance.addError2D("Die Dreieckshülle auf Horizont " + nameOne + "hat gleiche Punkte", new GeometrieManager.GeoPoint(p.X, p.Y), solvino.ISL_ErrorTyp.Warnung);
