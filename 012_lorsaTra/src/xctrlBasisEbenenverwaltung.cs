@@ -364,8 +364,8 @@ namespace lorsaTra
                     };
             }
             return new[] { 
-                    new DXMenuItem("Alle auflisten",delegate(object x, EventArgs y){SetFirstNodeCategoryVisibility(false);})  ,
-                    new DXMenuItem("Alle ausblenden",delegate(object x, EventArgs y){SetFirstNodeCategoryVisibility(true);})                
+                    new DXMenuItem("Alle auflisten",delegate(object x, EventArgs y){SetFirstNodeCategoryVisibility(true);})  ,
+                    new DXMenuItem("Alle ausblenden",delegate(object x, EventArgs y){SetFirstNodeCategoryVisibility(false);})                
                 };
         }
 
