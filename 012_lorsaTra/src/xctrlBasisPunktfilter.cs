@@ -106,6 +106,11 @@ namespace lorsaTra
             // Filters are looked up by their displayed name, so the combo text must match a filter
             // name exactly. The selection is also pushed to the project as its current filter, so
             // other views follow it.
+            // The editor values go back into the filter being left before the new one is loaded.
+            if (CurrentFilter != null)
+            {
+                SaveData();
+            }
             CurrentFilter = projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.PointFilterData.GetByName(comboBoxEditFilter.Text);
             projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.PointFilterData.CurrentPointFilter = CurrentFilter;
             LoadData();
@@ -210,9 +215,21 @@ namespace lorsaTra
             // filter of that name instead of adding a duplicate.
             if (this.textEditFilterName.Text.Length > 0)
             {
+                // A previously shown filter keeps its editor values, and the editors then show the
+                // created filter. Without one, the editor values are kept for the created filter.
+                bool hadFilter = CurrentFilter != null;
+                if (hadFilter)
+                {
+                    SaveData();
+                }
                 CurrentFilter = projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.PointFilterData.GetOrCreateByName(textEditFilterName.Text);
+                if (hadFilter)
+                {
+                    LoadData();
+                }
                 // Refilling the list selects its last entry, which raises SelectedIndexChanged.
-                // That replaces CurrentFilter with the filter of that name and reloads the editors
+                // That stores the editor values in CurrentFilter, then replaces CurrentFilter with
+                // the filter of that name and reloads the editors
                 // from it. Any code after CreateFilter therefore works with that filter and with
                 // the editor values it holds.
                 FillComboBox();
@@ -244,6 +261,8 @@ namespace lorsaTra
                 if (projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.PointFilterData.PointFilterList.Count > 0)
                 {
                     bool removePointFilterRes = projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.PointFilterData.PointFilterList.Remove(CurrentFilter);
+                    CurrentFilter = null;
+                    projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.PointFilterData.CurrentPointFilter = null;
                     FillComboBox();
                 }
             }
