@@ -115,9 +115,9 @@ namespace lorsaTra
         /// <param name="e">The EventArgs, that contains the event data.</param>
         private void comboBox_AnzahlNeuerPunktnummer_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // The selected index is cast without the +1 offset used in SetPerformModi, so index 0
-            // is passed as mode value 0 here.
-            uiconnection.FindNextPointnumber((CommonDataPointCheckDialog.PerformModeNewPointDef)comboBox_AnzahlNeuerPunktnummer.SelectedIndex);
+            // The selected index is cast with the same +1 offset used in SetPerformModi, so index 0
+            // is passed as mode value 1 here.
+            uiconnection.FindNextPointnumber((CommonDataPointCheckDialog.PerformModeNewPointDef)(comboBox_AnzahlNeuerPunktnummer.SelectedIndex + 1));
             // Setting the text raises EditValueChanged on the spin edit, which reruns the
             // duplicate check.
             spinEdit_NeuvergabePunktnummer.Text = uiconnection.NextNewPointnumber.ToString();
