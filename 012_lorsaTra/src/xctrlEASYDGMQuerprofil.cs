@@ -216,10 +216,10 @@ namespace lorsaTra
                         SetData(CurrentCutDef);
 
                         CommonDisplayFunctions.HightlightObjectWithoutBlur(CurrentCutDef);
-
-                        // Reset only after a station has been added.
-                        SelectionMode = 0;
                     }
+
+                    // Reset after each offset pick, whether a station was added or not.
+                    SelectionMode = 0;
                 }
 
                 interaction.DisplayText("Neuen Achsenpunkt wählen!");
@@ -303,13 +303,28 @@ namespace lorsaTra
 
         private void gridView_InitNewRow(object sender, InitNewRowEventArgs e)
         {
-            // The station is added to the list as soon as the new row starts, at station 0 with
-            // width 100 on each side. The list is not re-sorted here.
+            // The station is created as soon as the new row starts, at station 0 with width 100 on
+            // each side, but joins the list only when the row is saved. The list is not re-sorted here.
             dgmProfileCutDefinition.StationData sdadd = CurrentCutDef.AddStation(0.0, 100.0, 100.0);
+            CurrentCutDef.StationList.Remove(sdadd);
 
             GridView view = sender as GridView;
             // Links the new row to its station so that the user's edits in this row reach it.
             view.SetRowCellValue(e.RowHandle, view.Columns["StationData"], sdadd);
+        }
+
+        private void gridView_RowUpdated(object sender, DevExpress.XtraGrid.Views.Base.RowObjectEventArgs e)
+        {
+            DataRowView drv = e.Row as DataRowView;
+            if (drv == null || CurrentCutDef == null)
+                return;
+
+            dgmProfileCutDefinition.StationData sdata = drv["StationData"] as dgmProfileCutDefinition.StationData;
+            if (sdata != null && !CurrentCutDef.StationList.Contains(sdata))
+            {
+                CurrentCutDef.StationList.Add(sdata);
+                CommonDisplayFunctions.HightlightObjectWithoutBlur(CurrentCutDef);
+            }
         }
 
         private void gridView_KeyPress(object sender, KeyPressEventArgs e)
@@ -523,6 +538,7 @@ namespace lorsaTra
             this.gridView.OptionsView.NewItemRowPosition = DevExpress.XtraGrid.Views.Grid.NewItemRowPosition.Bottom;
             this.gridView.OptionsView.ShowGroupPanel = false;
             this.gridView.InitNewRow += new DevExpress.XtraGrid.Views.Grid.InitNewRowEventHandler(this.gridView_InitNewRow);
+            this.gridView.RowUpdated += new DevExpress.XtraGrid.Views.Base.RowObjectEventHandler(this.gridView_RowUpdated);
             this.gridView.FocusedRowChanged += new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridView_FocusedRowChanged);
             this.gridView.CellValueChanged += new DevExpress.XtraGrid.Views.Base.CellValueChangedEventHandler(this.gridView_CellValueChanged);
             this.gridView.KeyDown += new System.Windows.Forms.KeyEventHandler(this.gridView_KeyDown);
