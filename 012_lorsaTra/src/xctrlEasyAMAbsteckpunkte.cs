@@ -351,7 +351,7 @@ public partial class xctrlEasyAMAbsteckpunkte : XtraUserControl
         }
         // Each height source has its own required fields. Only the fields of the chosen source are
         // checked.
-        if (comboBoxEditBerechnungsartHöhe.SelectedText == "RQ interpoliert")
+        if (comboBoxEditBerechnungsartHöhe.Text == "RQ interpoliert")
         {
             if (lookUpEditRQSelect.Text.Trim() == "")
             {
@@ -371,7 +371,7 @@ public partial class xctrlEasyAMAbsteckpunkte : XtraUserControl
 
 
 
-        if (comboBoxEditBerechnungsartHöhe.SelectedText == "Gradienten")
+        if (comboBoxEditBerechnungsartHöhe.Text == "Gradienten")
         {
             if (lookUpEditGradienten.Text.Trim() == "")
             {
@@ -384,7 +384,7 @@ public partial class xctrlEasyAMAbsteckpunkte : XtraUserControl
             }
         }
 
-        if (comboBoxEditBerechnungsartHöhe.SelectedText == "3D-Linie")
+        if (comboBoxEditBerechnungsartHöhe.Text == "3D-Linie")
         {
             if (comboBoxEdit3DLinie.Text.Trim() == "")
             {
