@@ -832,7 +832,7 @@ namespace lorsaTra
                         ((ModuleBase)amModuleInterface._Instance).RefreshModuleGraphic();
                     }
                 }
-                else
+                else if (e.Row.Name == "rowAxisName")
                 {
                     _Instance.SelectedAxisObject.AidName = _Instance.SelectedAxisObject.AxisID + AxisObject.ACHSIDTRENNER +
                         ((object)e.Value).ToString();
@@ -1052,15 +1052,17 @@ namespace lorsaTra
                     if (e.Value.ToString() == "") { return; }
                     if (!AchsManager.Data._Instance.checkForValidAxisID(e.Value.ToString()))
                     {
+                        this.propertyGridControl.HideEditor();
                         DialogResult res = MessageBox.Show("Es existiert bereits ein Achse mit dieser ID, bitte geben Sie eine andere ein?");
                         ((AchsManager.Data.AxisObject)selectedObject).AxisID = oldAxisID;
                         ((AchsManager.Data.AxisObject)selectedObject).AxisName = oldAxisName;
                         return;
                     }
-                    // int.Parse throws for a non-numeric ID; IDs below 1 are rejected and the old
+                    // Non-numeric IDs and IDs below 1 are rejected and the old
                     // values restored.
-                    if (int.Parse(e.Value.ToString()) < 1)
+                    if (!int.TryParse(e.Value.ToString(), out int newAxisID) || newAxisID < 1)
                     {
+                        this.propertyGridControl.HideEditor();
                         MessageBox.Show("keine 0 erlaubt");
                         ((AchsManager.Data.AxisObject)selectedObject).AxisID = oldAxisID;
                         ((AchsManager.Data.AxisObject)selectedObject).AxisName = oldAxisName;
