@@ -85,7 +85,7 @@ namespace lorsaTra
 		{
 			if (controlModus == 0)
 			{
-				if (xctrlEasyAMAchsen._Instance.SelectedObject.GetType() == typeof(AchsManager.Data.AxisStationGroup))
+				if (xctrlEasyAMAchsen._Instance.SelectedObject.GetType() == typeof(AchsManager.Data.AxisGradient))
 				{
 					currentAxisGradient = (AchsManager.Data.AxisGradient)xctrlEasyAMAchsen._Instance.SelectedObject;
 					textEditGradientName.Enabled = false;
