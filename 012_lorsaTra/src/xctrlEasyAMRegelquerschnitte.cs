@@ -114,7 +114,7 @@ namespace lorsaTra
             {
                 // Mode 0 only shows the selected section, with the name and every pick control
                 // locked. Any other selection closes the panel.
-                if (xctrlEasyAMAchsen._Instance.SelectedObject.GetType() == typeof(AchsManager.Data.AxisStationGroup))
+                if (xctrlEasyAMAchsen._Instance.SelectedObject.GetType() == typeof(AchsManager.Data.AxisRQ))
                 {
                     currentAxisRQ = (AchsManager.Data.AxisRQ)xctrlEasyAMAchsen._Instance.SelectedObject;
                     textEditRQName.Enabled = false;
