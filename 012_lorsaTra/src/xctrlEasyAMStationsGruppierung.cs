@@ -197,6 +197,8 @@ namespace lorsaTra
                 simpleButtonStationMittelachseUebernehmen.Enabled = true;
             }
             
+            gridControlStationGroup.DataSource = currentStationGroup.StationGroupItems;
+
             // Draws the group chosen above. In create mode this is the new, empty group.
             AchsManager.Graphics._Instance.drawStationGroupGraphicsTGL(currentStationGroup);
         }
@@ -345,7 +347,8 @@ namespace lorsaTra
                 }
                 catch (Exception ex)
                 {
-                    gi.CloseContext();
+                    MessageBox.Show(ex.Message);
+                    break;
                 }
             }
             gi.CloseContext();
