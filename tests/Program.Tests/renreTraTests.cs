@@ -367,6 +367,158 @@ namespace Program.Tests
             Assert.Equal(offset, new[] { cloud.InternalCloudHeader.BaseOffsetX, cloud.InternalCloudHeader.BaseOffsetY, cloud.InternalCloudHeader.BaseOffsetZ });
         }
 
+        /// <summary>
+        /// The XYZRGB import keeps the rows with negative coordinates, as a scan round its own
+        /// origin has them.
+        /// </summary>
+        [Fact]
+        public void ImportToolTxt_NegativeCoordinates_RowsKept()
+        {
+            string txt = WriteTxt("ursprung.txt", new[]
+            {
+                new[] { -1.5, 2.5, -0.25, 255, 0, 0 },
+                new[] { 1.0, 1.0, 1.0, 0, 0, 255 },
+                new[] { 4.25, -5.0, 6.75, 0, 255, 0 },
+            });
+            CloseMessageBoxes(() => Assert.True(new ImportTool_TXT().ImportFile(txt)));
+
+            var points = CloudPoints(PointCloudApplication.Instance.Project.PointClouds.Single());
+            Assert.Equal(3, points.Count);
+            Assert.Equal(5.75, points[2][0] - points[0][0], 3);
+            Assert.Equal(7.0, points[2][2] - points[0][2], 3);
+        }
+
+        /// <summary>
+        /// The scan-file import on a machine with English number settings reads the decimal points
+        /// of a text scan as decimal points.
+        /// </summary>
+        [Fact]
+        public void ImportTxt_EnglishNumberSettings_DecimalPointsRead()
+        {
+            string txt = Path.Combine(dir, "scan.xyz");
+            File.WriteAllText(txt, "Punktwolke\nX Y Z\n1.5 2.5 3.5\n4.25 5.0 6.75\n");
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                ImportTxt(txt);
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            }
+
+            var points = CloudPoints(PointCloudApplication.Instance.Project.PointClouds.Single());
+            Assert.Equal(2, points.Count);
+            Assert.Equal(2.75, points[1][0] - points[0][0], 3);
+            Assert.Equal(3.25, points[1][2] - points[0][2], 3);
+        }
+
+        /// <summary>
+        /// Two scan files chosen in the import dialog, answered "Yes" to joining them: one cloud
+        /// holds the points of both.
+        /// </summary>
+        [Fact]
+        public void ImportDialog_TwoFilesJoined_OneCloud()
+        {
+            string first = WriteLas(Path.Combine(dir, "nord.las"), LasPoints);
+            string second = WriteLas(Path.Combine(dir, "sued.las"), LasPoints.Select(p => new[] { p[0] + 5, p[1], p[2], p[3], p[4], p[5], p[6] }).ToArray());
+            var enter = Dialogs.EnterFile("\"" + first + "\" \"" + second + "\"");
+
+            Dialogs.Answer(() => new ImportTool_ALL().ImportFileWithDialog(false, false), f =>
+            {
+                if (f is DevExpress.XtraEditors.XtraMessageBoxForm && f.Text == "Import") f.DialogResult = DialogResult.Yes;
+                else if (f != form) enter(f);
+            }, modalOnly: false);
+
+            var cloud = PointCloudApplication.Instance.Project.PointClouds.Single();
+            Assert.Equal(6, CloudPoints(cloud).Count);
+        }
+
+        /// <summary>
+        /// Colouring by height with the standard gradient, as the height mode's task does it: the
+        /// highest point takes the gradient's top colour, and a level scan one gray; none is black.
+        /// </summary>
+        [Fact]
+        public void ColourByHeight_HighestAndLevelPoints_NotBlack()
+        {
+            Func<ISinglePointCloud, List<System.Drawing.Color>> colourByHeight = cloud =>
+            {
+                double min = double.MaxValue, max = double.MinValue;
+                cloud.GetMinMaxZ(ref min, ref max);
+                cloud.SetColorToHeightMode(ColorManager.GetColorTableByLink(PointCloudApplication.Instance.Project.ColorTableHeightMode, min, max));
+                var colours = new List<Tuple<float, System.Drawing.Color>>();
+                foreach (ICloudBox box in cloud.InternalCloudHeader.GetDisplayCloudBoxList().Where(b => b.BoxPointCount > 0))
+                {
+                    for (IteratorCloudPointBase it = box.CreateCloudPointIterator(); !it.IsEndOfIteration(); it.StepNext(1))
+                        colours.Add(Tuple.Create(it.Z, System.Drawing.Color.FromArgb(it.ColorR, it.ColorG, it.ColorB)));
+                }
+                return colours.OrderBy(c => c.Item1).Select(c => c.Item2).ToList();
+            };
+
+            ImportTxt(WriteTxt("hang.txt", new[] { new[] { 0.0, 0.0, 0.0, 128, 128, 128 }, new[] { 1.0, 0.0, 5.0, 128, 128, 128 }, new[] { 2.0, 0.0, 10.0, 128, 128, 128 } }));
+            var sloped = colourByHeight(PointCloudApplication.Instance.Project.PointClouds.Single());
+            Assert.True(sloped[2].R > 250 && sloped[2].G < 5 && sloped[2].B == 0, sloped[2].ToString());
+
+            PointCloudApplication.Instance.CreateNewProjectFile(Path.Combine(dir, "Eben.pcp"));
+            ImportTxt(WriteTxt("eben.txt", new[] { new[] { 0.0, 0.0, 2.5, 128, 128, 128 }, new[] { 1.0, 1.0, 2.5, 128, 128, 128 } }));
+            var level = colourByHeight(PointCloudApplication.Instance.Project.PointClouds.Single());
+            Assert.All(level, c => Assert.Equal(System.Drawing.Color.Gray.ToArgb(), c.ToArgb()));
+        }
+
+        /// <summary>
+        /// A project whose cloud has lost its point file opens with a message that names the
+        /// file, rather than breaking off with an error.
+        /// </summary>
+        [Fact]
+        public void LoadProject_PointFileMissing_MessageShown()
+        {
+            string file = Path.Combine(dir, "Projekt.pcp");
+            ImportTxt(WriteTxt("alt.txt", new[] { new[] { 1.5, 2.5, 3.5, 255, 0, 0 }, new[] { 4.25, 5.0, 6.75, 0, 255, 0 } }));
+            Assert.True(PointCloudApplication.Instance.SaveProjectFile());
+            PointCloudApplication.Instance.CloseProject();
+            File.Delete(Path.Combine(dir, "alt" + SinglePointCloud._runtimepointfileextension));
+
+            bool loaded = false;
+            var shown = CloseMessageBoxes(() => loaded = PointCloudApplication.Instance.LoadProjectFile(file));
+
+            Assert.True(loaded);
+            Assert.Contains(shown, s => s.Contains("Datei konnte nicht geöffnet werden") && s.Contains("alt" + SinglePointCloud._runtimepointfileextension));
+        }
+
+        /// <summary>
+        /// The colour table editor on an intensity table of the project's table folder: "new table"
+        /// cancelled in its file dialog, then "save": the file keeps its range and its limits.
+        /// </summary>
+        [Fact]
+        public void ColourTableEditor_NewCancelledThenSave_TableKept()
+        {
+            string tables = PointCloudApplication.Instance.GetColorTableDirectoryPath();
+            Directory.CreateDirectory(tables);
+            var table = new ColorTableDefinition { TableName = "Reflexion", ColorTableType = ColorTableDefinition.ColorTableTypeDef.Intensity, RangeMinValue = 10, RangeMaxValue = 500 };
+            var range = new ColorTableDefinition.ColorRange { Name = "alle", RangeMinValue = 10, RangeMaxValue = 500, ColorStepCount = 2 };
+            range.ColorStart.SetColor(System.Drawing.Color.Blue);
+            range.ColorEnd.SetColor(System.Drawing.Color.Red);
+            range.CalculateSteps();
+            table.AddColorRange(range);
+            string path = Path.Combine(tables, "Reflexion.COLTAB");
+            table.WriteToSerializationFile(path);
+
+            using (var window = new Form())
+            {
+                var editor = new ColorManagerControl();
+                window.Controls.Add(editor);
+                editor.InitData(window);
+                Action<string> click = handler => typeof(ColorManagerControl).GetMethod(handler, System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(editor, new object[] { null, EventArgs.Empty });
+                Assert.Single(Dialogs.Answer(() => click("simpleButton4_Click")));
+                click("simpleButton2_Click");
+            }
+
+            var saved = new ColorTableDefinition();
+            saved.ReadFromSerializationFile(path);
+            Assert.Equal("alle", saved.ColorRanges.Single().Name);
+            Assert.Equal(new[] { 10.0, 500.0 }, new[] { saved.RangeMinValue, saved.RangeMaxValue });
+        }
+
         private class RecordingUI : InputHandlerConnectionUI
         {
             public readonly List<string> Messages = new List<string>();
