@@ -411,7 +411,7 @@ namespace lorsaTra.Basis.Filter.UI
             repositoryItemTextEditDouble.DisplayFormat.FormatString = "n3";
             repositoryItemTextEditDouble.DisplayFormat.FormatType = DevExpress.Utils.FormatType.Custom;
             repositoryItemTextEditDouble.Mask.EditMask = "n3";
-            repositoryItemTextEditDouble.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            repositoryItemTextEditDouble.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             repositoryItemTextEditDouble.Mask.ShowPlaceHolders = false;
             repositoryItemTextEditDouble.Name = "repositoryItemTextEditDouble";
             repositoryItemTextEditDouble.BeforeShowMenu += RepositoryTextEdit_BeforeShowMenu;
@@ -420,7 +420,7 @@ namespace lorsaTra.Basis.Filter.UI
             // 
             repositoryItemTextEditInteger.AutoHeight = false;
             repositoryItemTextEditInteger.Mask.EditMask = "n0";
-            repositoryItemTextEditInteger.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            repositoryItemTextEditInteger.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
             repositoryItemTextEditInteger.Mask.ShowPlaceHolders = false;
             repositoryItemTextEditInteger.Name = "repositoryItemTextEditInteger";
             repositoryItemTextEditInteger.BeforeShowMenu += RepositoryTextEdit_BeforeShowMenu;
