@@ -216,5 +216,57 @@ namespace Program.Tests
             }
             finally { _start.Form.clearControlsDockPanel(false); }
         }
+        /// <summary>
+        /// Volume management directory tree: for a stored volume container, a rule is chosen in the
+        /// QTO cell of its group: the container carries the rule and the cell shows it.
+        /// </summary>
+        [Fact]
+        public void DirTree_ContainerGroupQto_RuleStoredAndShown()
+        {
+            NewVolume("VolumenQto");
+            var container = new zalroRia.BasicVolumeObjectStorageItemContainer("Baugrube", true);
+            Assert.True(zendaZa.VolumeObjectStorage.Default.AddContainer(container));
+            Dialogs.Answer(Field<BarButtonItem>(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance, "barButtonItemVerwalten").PerformClick);
+            var management = lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Current;
+            try
+            {
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(Field<lorsaTra.Basis.Filter.UI.xctrlVolumeDirTree>(management, "VolumeDirTree"), "treeList");
+                var node = tree.FindNode(n => (tree.GetDataRecordByNode(n) as zalroRia.IVolumeObjectItemGroupByContainer)?.Container == container);
+                var rule = new solvino.ComponentQtoRule { Name = "Boden" };
+                tree.SetRowCellValue(node, "QtoType", rule);
+                Assert.Same(rule, container.QtoRule);
+                Assert.Same(rule, tree.GetRowCellValue(node, "QtoType"));
+            }
+            finally { management.ParentForm.Close(); }
+        }
+        /// <summary>
+        /// Volume management opened with saved settings that group by a column the grid does not have:
+        /// the question whether the settings file is to be deleted is answered Yes: the file is gone.
+        /// </summary>
+        [Fact]
+        public void StaleSettings_DeleteAnsweredYes_FileDeleted()
+        {
+            NewVolume("VolumenEinstellungen");
+            var open = Field<BarButtonItem>(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance, "barButtonItemVerwalten");
+            Dialogs.Answer(open.PerformClick);
+            var saved = lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Current.CaptureCurrentState();
+            lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Current.ParentForm.Close();
+            // The saved settings group by a column that the grid does not have.
+            var stale = new lorsaTra.Basis.Filter.UI.VolumeObject3DFilterGridState(saved.Filters, saved.ActiveFilter, saved.FilterEnabled,
+                saved.ActiveColumns, new[] { "Unbekannt" }, DevExpress.XtraGrid.Views.Grid.GridMultiSelectMode.RowSelect, saved.DirectoryTreePinned);
+            Assert.True(stale.TrySaveToFile());
+            var shown = Dialogs.Answer(open.PerformClick, f => f.DialogResult = DialogResult.Yes);
+            var management = lorsaTra.Basis.Filter.UI.xctrlVolumeObjectFilter.Current;
+            try
+            {
+                Assert.StartsWith("Unvollständig geladene Einstellungen|", shown.Single());
+                Assert.False(System.IO.File.Exists(lorsaTra.Basis.Filter.UI.VolumeObject3DFilterGridState.DefaultFilePath));
+            }
+            finally
+            {
+                management.ParentForm.Close();
+                saved.TrySaveToFile();
+            }
+        }
     }
 }
