@@ -356,5 +356,36 @@ namespace Program.Tests
             Assert.Equal(28, outline.PL.Max(p => p.X), 3);
             Assert.All(outline.PL, p => Assert.Equal(98, p.Z, 3));
         }
+
+        /// <summary>
+        /// The line edit panel's "Segment löschen" for the current line: "Automatisch" on a line
+        /// without right-angled corners leaves it unchanged with its message, and "Speichern"
+        /// then keeps the line in its group.
+        /// </summary>
+        [Fact]
+        public void DeleteSegment_AutoFindsNoCorners_SaveKeepsLine()
+        {
+            _start.Open("Segmentloeschen", true);
+            var line = new torvaRel.CommonDataNamedLine { Name = "Bord" };
+            foreach (var p in new[] { (500, 0), (504, 0), (508, 1) })
+                line.AddPoint(p.Item1, p.Item2, 10, 0);
+            var source = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource;
+            var lines = source.CurrentLineGroup = source.GetStandardLinegroup();
+            lines.LineList.Add(line);
+            var edit = ixderen.LineDataFunctions.baseModuleLineEdit._Instance;
+            edit.SetCurrentLine(line);
+            edit.EditLineLocal();
+            var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.xctrlKonstruktionLinienzugAendern>().Single();
+            try
+            {
+                Named<SimpleButton>(panel, "butDeleteSegment").PerformClick();
+                Form form = Application.OpenForms.Cast<Form>().Last(f => All(f).Any(c => c is lorsaTra.Basis.xctrlKonstruktionLinienzugSegmentLoeschen));
+                Assert.Equal(new[] { "Abbruch|Linie nicht geändert" }, Dialogs.Answer(Named<SimpleButton>(form, "butAuto").PerformClick));
+                Named<SimpleButton>(form, "butSave").PerformClick();
+                Assert.False(form.Visible);
+                Assert.Contains(lines.LineList, l => l.Name == "Bord" && Coords(l) == "500,000;0,000 504,000;0,000 508,000;1,000");
+            }
+            finally { _start.Form.clearControlsDockPanel(false); }
+        }
     }
 }
