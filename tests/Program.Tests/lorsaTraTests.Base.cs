@@ -307,5 +307,40 @@ namespace Program.Tests
             Assert.Equal("Erlösberechnung von 01|", shown.First());
             Assert.Equal(new[] { "Aushub|01.0010|m³|10" }, rows);
         }
+
+        /// <summary>
+        /// The construction-stage ribbon's "Teilfläche neu" for the current plain: an area named
+        /// and given a spatial criterion's polygon and a category, with the panel's default
+        /// duration of one day, is stored with its end one day after its start.
+        /// </summary>
+        [Fact]
+        public void PartAreaNew_DefaultDuration_EndStoredOneDayAfterStart()
+        {
+            _start.Open("Teilflaeche", true);
+            var modul = zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance;
+            var plain = modul.AddPlainDirectly(modul.GetOrCreateMainGroup("Bau"), "Erdbau");
+            modul.SetCurrentObject(plain);
+            var polygon = new welteRa.GARVOTOR_RK_Polygon("Feld", Guid.Empty, System.Drawing.Color.Red);
+            foreach (var p in new[] { (0, 0), (10, 0), (10, 10), (0, 10), (0, 0) })
+                polygon._Umring.AddPoint(p.Item1, p.Item2, 0, 0);
+            var criterion = new welteRa.GARVOTOR_RK("Baufeld", welteRa.GARVOTOR_RK.Kriterientyp.frei);
+            criterion._PolygonList.Add(polygon);
+            welteRa.GARVOTOR_RKs._Instance.RKList.Add(criterion);
+
+            Field<DevExpress.XtraBars.BarButtonItem>(lorsaTra.Basis.xRibbonBasisBauabschnitt._Instance, "BauabschnitteTeilflaecheNewButtonItem").PerformClick();
+            var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.Basis.xctrlBasisBauabschnittTeilflaeche>().Single();
+            try
+            {
+                var polygons = Named<ComboBoxEdit>(panel, "comboBoxEdit_RKPolygon");
+                polygons.SelectedItem = polygons.Properties.Items.Cast<object>().Single(i => i.ToString() == "Feld  (Baufeld)");
+                Named<ComboBoxEdit>(panel, "comboCategories").SelectedIndex = 0;
+                Named<TextEdit>(panel, "textEdit_Name").Text = "1";
+                Dialogs.Answer(Named<SimpleButton>(panel, "simpleButton_Okay").PerformClick);
+
+                Assert.True(modul.IsExisting(plain, "1", out var part));
+                Assert.Equal(part.IStartDate.AddDays(1), part.IFinishDate);
+            }
+            finally { Named<SimpleButton>(panel, "simpleButton_Abort").PerformClick(); }
+        }
     }
 }
