@@ -352,7 +352,7 @@ namespace lorsaTra.Basis.Filter.UI
             if (UpdatesDisabled)
                 return;
 
-            TreeListNode containerRootNode = treeList.FindNodeByKeyID(GroupStorage.ContainerRoot);
+            TreeListNode containerRootNode = treeList.FindNodeByKeyID(GroupStorage.ContainerRoot.Guid);
             if (containerRootNode != null)
             {
                 int count = GroupStorage.ContainerRoot.CalculateItemCounts(GroupStorage.GetInstanceCountMap());
