@@ -61,8 +61,8 @@ namespace lorsaTra.Basis
         private double CurrentStation = double.MinValue;
 
         /// <summary>
-        /// This gives "F2". It is used for rounding stations to two decimals and is also passed to
-        /// the macro range overview for display.
+        /// This gives "F2". It is used for rounding stations to two decimals and is also passed, as
+        /// "{0:F2}", to the macro range overview for display.
         /// </summary>
         private string formatString = "F" + 2;
 
@@ -835,7 +835,7 @@ namespace lorsaTra.Basis
             xctrlVolumeMacroStationRange_MacroOverview.ClearStationRangeData();
             // The line is passed as an arc polyline with parameters 5 and 0.02 so the overview can
             // show the stations along it.
-            xctrlVolumeMacroStationRange_MacroOverview.SetPickedLine(currentLine.CreateArcPolyline3D(5, 0.02), formatString);
+            xctrlVolumeMacroStationRange_MacroOverview.SetPickedLine(currentLine.CreateArcPolyline3D(5, 0.02), "{0:" + formatString + "}");
             xctrlVolumeMacroStationRange_MacroOverview.SetDataSource();
             for (int i = 0; i < currentLeadingContainer.MakroStations.Count; i++)
             {
