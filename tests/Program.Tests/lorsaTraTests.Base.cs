@@ -342,5 +342,26 @@ namespace Program.Tests
             }
             finally { Named<SimpleButton>(panel, "simpleButton_Abort").PerformClick(); }
         }
+
+        /// <summary>
+        /// The measuring panel as the interactive measure fills it: three picked corners show the
+        /// triangle's area; after the picks are dropped (the polyline cleared and shown again)
+        /// the area is blank like every other field.
+        /// </summary>
+        [Fact]
+        public void MeasureDistance_PicksDropped_AreaBlanked()
+        {
+            var measure = new lorsaTra.Basis.xctrlMessenDistance();
+            var picks = new GeometrieManager.GeoObjectPolyline3D();
+            picks.AddPoint(0, 0, 100); picks.AddPoint(4, 0, 100); picks.AddPoint(4, 3, 100);
+            measure.SetData(picks, false);
+            var area = Field<TextEdit>(measure, "textEditArea");
+            Assert.Equal("6", area.Text);
+
+            picks.Clear();
+            measure.SetData(picks, false);
+            Assert.Equal("", Field<TextEdit>(measure, "textEdit_LINE_LENGTH_2D").Text);
+            Assert.Equal("", area.Text);
+        }
     }
 }
