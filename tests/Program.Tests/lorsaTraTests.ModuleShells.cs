@@ -248,5 +248,41 @@ namespace Program.Tests
                 caltaBex.projectManagermentInterface.MainApplicationStartupPhaseActive = true;
             }
         }
+
+        /// <summary>
+        /// The base ribbon's OBMENO import of the same file twice into both stores: the second
+        /// import's point group and line group, whose name "Import" is taken, are numbered
+        /// "Import_000".
+        /// </summary>
+        [Fact]
+        public void SurveyImport_Twice_SecondGroupsNumbered()
+        {
+            var culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                _start.Open("Vermessung2", true);
+                string file = Path.Combine(_start.Dir, "Aufmass2.xml");
+                File.WriteAllText(file, "<PointPointList><Point><PointMax>1</PointMax><Attributes><Element><AttributesPoint><WGS84>"
+                    + "<East>512</East><North>2040</North><Elevation>101</Elevation></WGS84></AttributesPoint></Element></Attributes></Point></PointPointList>");
+                var button = (BarButtonItem)typeof(lorsaTra.Basis.xRibbonBasisImportExport).GetField("BasisImexItemMTSPAL", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lorsaTra.Basis.xRibbonBasisImportExport._Instance);
+                for (int i = 0; i < 2; i++)
+                {
+                    Dialogs.Answer(button.PerformClick, Dialogs.EnterFile(file));
+                    Form import = Application.OpenForms.OfType<lorsaTra.frmDialog>().Single(f => Dialogs.All(f).OfType<lorsaTra.Basis.xctrlVermessungsDatenImport>().Any());
+                    var targets = Dialogs.Named<CheckedListBoxControl>(import, "checkedListBoxControl_ImportNach");
+                    targets.SetItemChecked(0, true);
+                    targets.SetItemChecked(1, true);
+                    Dialogs.Answer(Dialogs.Named<SimpleButton>(import, "button_Okay").PerformClick, f => f.Close());
+                }
+                var project = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject;
+                Assert.Contains("Import_000", project.PointSource.InternalData.PointGroupList.Select(g => g.GroupName));
+                Assert.Contains("Import_000", project.LineSource.LineGroupList.Select(g => g.Name));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
