@@ -168,5 +168,30 @@ namespace Program.Tests
             Assert.True(solvino.zalroRia.MeshMedic.IsClosed(top._Container.EnumerateAllTriangles()));
             Assert.Equal(27.81, top.CalculateAndSetVolume(true), 2);
         }
+
+        /// <summary>
+        /// The 3D bodies ribbon's body editor: a line 30 m along X chosen in the graphic, a new
+        /// macro station whose station is picked on the line at 12.3456 m shows it rounded to
+        /// two decimals in the station field.
+        /// </summary>
+        [Fact]
+        public void MacroStation_PickedOnLine_StationShownRounded()
+        {
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            _start.Open("Makrostation", true);
+            Line("Achsen", "Achse", 0, 0, 30, 0);
+            Field<DevExpress.XtraBars.BarButtonItem>(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance, "but_3DKoerperEdit").PerformClick();
+            var panel = Dialogs.All(_start.Form).OfType<lorsaTra.Basis.xctrlVolumenAusMakro>().Single();
+            try
+            {
+                Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, Named<SimpleButton>(panel, "but_LineSelection").PerformClick, 10, 0, 11, 1));
+                Assert.Equal("Achse", Named<TextEdit>(panel, "textEdit_SelectedLine").Text);
+                Named<SimpleButton>(panel, "but_AddStationMacro").PerformClick();
+                Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, Named<SimpleButton>(panel, "but_StationMacroStationPicker").PerformClick, 12.3456, 0, 13, 1));
+
+                Assert.Matches(@"^12,3\d$", Named<TextEdit>(panel, "txt_StationMacroStationValue").Text);
+            }
+            finally { _start.Form.clearControlsDockPanel(false); }
+        }
     }
 }
