@@ -280,7 +280,7 @@ namespace lorsaTra.easyGM.garvotor_positionsWahl
                     }
 
                     // Layer verändert
-                    else if (lvAuswahl.tabPaneSelection.SelectedPageIndex == 1)
+                    else if (lvAuswahl.tabPaneSelection.SelectedPageIndex == 1 && lvAuswahl.getSelectedLayerDefinition() != null)
                     {
                         // vorhandene Positionen löschen
                         gmobj.RemovePositionListComplete();
