@@ -188,9 +188,9 @@ namespace lorsaTra
         {
             // TryParse sets the out value to 0 when the text does not parse, so invalid or empty
             // input stores 0 rather than keeping the earlier value.
-            double.TryParse(textEditBreite.Text.Replace('.', ','), out ValueWidth);
-            double.TryParse(textEditDicke.Text.Replace('.', ','), out ValueThickness);
-            double.TryParse(textEditSpezGewicht.Text.Replace('.', ','), out ValueWeight);
+            double.TryParse(textEditBreite.Text.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out ValueWidth);
+            double.TryParse(textEditDicke.Text.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out ValueThickness);
+            double.TryParse(textEditSpezGewicht.Text.Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out ValueWeight);
 
             // Rounds to three decimals before storing, so 1.23456 becomes 1.235. The rounded value
             // is what is remembered and passed on.
