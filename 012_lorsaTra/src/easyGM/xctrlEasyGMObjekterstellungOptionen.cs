@@ -336,9 +336,9 @@ namespace lorsaTra.easyGM {
         private void textEditDeltaZ_EditValueChanged(object sender, EventArgs e) {
             double deltaZ;
 
-            // Dots are turned into commas before parsing with the current culture. If parsing
-            // fails, settings.ValueDeltaZ keeps its previous value.
-            if (double.TryParse(((String)this.textEditDeltaZ.EditValue).Replace('.', ','), out deltaZ)) {
+            // Dots are turned into the current culture's decimal separator before parsing. If
+            // parsing fails, settings.ValueDeltaZ keeps its previous value.
+            if (double.TryParse(((String)this.textEditDeltaZ.EditValue).Replace(".", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator), out deltaZ)) {
                 settings.ValueDeltaZ = deltaZ;
 
             }
