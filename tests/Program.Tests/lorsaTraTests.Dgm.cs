@@ -416,5 +416,31 @@ namespace Program.Tests
             Assert.True(merged.IF_GetZCoordOnPoint(new GeoPoint3D(4, 4, 0), out double z));
             Assert.Equal(101.0, z, 3);
         }
+
+        /// <summary>
+        /// The ribbon's "Löschen mit Polygon" of the current horizon docks its panel; there the
+        /// checked "innerhalb löschen" is clicked off. One side stays chosen: the tool deletes
+        /// inside the polygon, not outside it.
+        /// </summary>
+        [Fact]
+        public void DeleteWithPolygon_InsideClickedOff_ToolKeepsDeletingInside()
+        {
+            NewProject("LoeschenPolygon");
+            var dgm = Horizon(10, 100, "Gelaende", "11");
+            Select(dgm);
+            try
+            {
+                Assert.Empty(Dialogs.Answer(Ribbon("barButtonItem_DELETE_WITH_POLYGON")));
+                var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.easyDGM.xctrleasyDGMLoeschenMitPolygon>().Single();
+                var inside = Named<CheckEdit>(panel, "checkEditDeleteInside");
+                var outside = Named<CheckEdit>(panel, "checkEditDeleteOutside");
+                Assert.True(inside.Checked);
+                inside.Checked = false;
+                Assert.True(inside.Checked || outside.Checked);
+                var step = Dialogs.Field<object>(Dialogs.Field<briraVik.bridaVik.RemoveWithPolygonFunction>(panel, "RemoveTool"), "FunctionObject");
+                Assert.True(Dialogs.Field<bool>(step, "FlagDeleteInside"));
+            }
+            finally { _start.Form.clearControlsDockPanel(false); }
+        }
     }
 }
