@@ -108,5 +108,45 @@ namespace Program.Tests
             Assert.Equal(2, area.CalculationTriangulation.Groups.GetCompleteTriangleList().Count);
             Assert.Equal(60.0, area.CalculatedArea, 3);
         }
+
+        /// <summary>
+        /// The input of a metre position of a GM line (as the module's minimal interaction opens
+        /// it) in the culture the program starts with, en-US: OK on its width 2.5, then in its
+        /// follow-up window Delta Z 0.5 typed with a dot and the width "durch Eingabe", OK. The
+        /// line gets width 2.5 and Delta Z 0.5.
+        /// </summary>
+        [Fact]
+        public void Gm_LineWidthInput_DotDecimalsKeptInEnUs()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            // The dialog keeps its values in static fields, which later GM inputs of this process read.
+            var kept = typeof(lorsaTra.xctrlEasyGMLinienFlaeche).GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.Static)
+                .Where(f => !f.IsInitOnly && !f.IsLiteral).ToDictionary(f => f, f => f.GetValue(null));
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            try
+            {
+                lorsaTra.xctrlEasyGMLinienFlaeche.SetData("01.02.0020", "Bord", true, false, false, true, 2.5, 0, 0, false, 0);
+                var answered = new System.Collections.Generic.HashSet<Form>();
+                Dialogs.Answer(() => lorsaTra.xctrlEasyGMLinienFlaeche.CallInput(true, true), f =>
+                {
+                    if (!answered.Add(f)) return;
+                    var second = Dialogs.All(f).OfType<lorsaTra.easyGM.xctrlEasyGMLinienFlaeche2>().FirstOrDefault();
+                    if (second != null)
+                    {
+                        Dialogs.Named<DevExpress.XtraEditors.TextEdit>(second, "textEdit_DeltaZ").Text = "0.5";
+                        Dialogs.Named<DevExpress.XtraEditors.CheckEdit>(second, "checkEdit_DurchBreite").Checked = true;
+                    }
+                    f.BeginInvoke((Action)Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(f, "but_OK").PerformClick);
+                });
+                Assert.Equal(2.5, lorsaTra.xctrlEasyGMLinienFlaeche.ValueWidth);
+                Assert.Equal(2.5, lorsaTra.xctrlEasyGMLinienFlaeche.ValueWidthUserDefined);
+                Assert.Equal(0.5, lorsaTra.xctrlEasyGMLinienFlaeche.ValueDeltaZ);
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+                foreach (var field in kept) field.Key.SetValue(null, field.Value);
+            }
+        }
     }
 }
