@@ -114,5 +114,38 @@ namespace Program.Tests
             Assert.Equal(2, File.ReadAllLines(Path.Combine(dir, area.GetCPIName() + "-OKSTRA.xml")).Count(l => l.StartsWith("P$D")));
             Directory.Delete(dir, true);
         }
+
+        /// <summary>
+        /// An area given a position in the position window (as above) opened there again: its
+        /// layer page chosen without a layer build-up and accepted. The area keeps its position.
+        /// </summary>
+        [Fact]
+        public void Gm_AreaPosition_LayerPageAcceptedWithoutLayer_PositionKept()
+        {
+            using var installation = new Installation(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "briraVik_" + Guid.NewGuid().ToString("N"))).FullName);
+            var lv = sytaTec.Leistungsverzeichnis.Instance;
+            try
+            {
+                NewGmProject();
+                lv.OZMask.Mask = "1122PPPP";
+                var stufe = new sytaTec.PositionStufe { ValueOZ = "01.02.0010", Kurztext = "Pflaster", Type = sytaTec.Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.Position, Einheit = solvino.Einheiten.Parse("m2") };
+                Assert.Empty(lv.AddPosition(stufe));
+                gmObjectArea area = GmArea(0, 0, 8, 5, "Pflaster");
+                new lorsaTra.easyGM.LocalGmModuleUI().EstablishConnection();
+                AsAfterStartUp(() => Dialogs.Answer(() => gmModuleUI._Instance.PerformPositionChange(area), form =>
+                {
+                    Dialogs.All(form).OfType<lorsaTra.easyGM.garvotor_positionsWahl.xctrlLeistungsverzeichnisSelection>().Single().fillGridControlWithSelectedPosition(stufe, area);
+                    Dialogs.All(form).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Name == "simpleButtonAccept").PerformClick();
+                }));
+
+                AsAfterStartUp(() => Dialogs.Answer(() => gmModuleUI._Instance.PerformPositionChange(area), form =>
+                {
+                    Dialogs.All(form).OfType<lorsaTra.easyGM.garvotor_positionsWahl.xctrlLeistungsverzeichnisSelection>().Single().tabPaneSelection.SelectedPageIndex = 1;
+                    Dialogs.All(form).OfType<DevExpress.XtraEditors.SimpleButton>().Single(b => b.Name == "simpleButtonAccept").PerformClick();
+                }));
+                Assert.Equal("01.02.0010", Assert.Single(gmModuleInterface._Instance.GetWorkObject(area).GetPositionList()).ValueOZ);
+            }
+            finally { lv.Clear(); new gmModuleUI().EstablishConnection(); }
+        }
     }
 }
