@@ -112,5 +112,35 @@ namespace Program.Tests
             var de = new CultureInfo("de-DE");
             Assert.Equal(new[] { "0,00 0,00", "6,00 0,00", "6,00 3,00" }, pipe.VertexList.Select(v => v.X.ToString("F2", de) + " " + v.Y.ToString("F2", de)));
         }
+
+        /// <summary>
+        /// The ribbon's stationing docks its panel for the selected pipe; with its station table
+        /// sorted downwards, the first row (station 30) selected and Delete pressed, that station
+        /// leaves the pipe's calculation stations.
+        /// </summary>
+        [Fact]
+        public void Stationing_SortedTable_DeleteRemovesSelectedStation()
+        {
+            _start.Open("Stationierung", true);
+            var points = new System.Collections.Generic.List<torvaRel.CommonDataNamedPoint> { new torvaRel.CommonDataNamedPoint(0, 0, 100), new torvaRel.CommonDataNamedPoint(30, 0, 100), new torvaRel.CommonDataNamedPoint(30, 40, 100) };
+            Fachkonzept._Instance.CreatePipe("V9", PipeType("PE 110 St")._GuiD, 1.2, "<Keine>", points);
+            SupplyPipe pipe = SupplyPipes._Instance.GetPipeByName("V9");
+            foreach (double station in new[] { 10.0, 20.0, 30.0 })
+                pipe.CalcStations.Add((SupplyPipe.Station)pipe.CreateStation(station));
+            Fachkonzept._Instance.SetCurrentObject(pipe, refreshAll: false);
+
+            ClickRibbon("barButtonItemStationierung");
+            var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.easyVL.xctrlEasyVLStationierung>().Last();
+            var view = (DevExpress.XtraGrid.Views.Grid.GridView)typeof(lorsaTra.easyVL.xctrlEasyVLStationierung).GetField("gridViewStations", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(panel);
+            view.Columns.First(c => c.FieldName == "DisplayStationValue").SortOrder = DevExpress.Data.ColumnSortOrder.Descending;
+            view.RefreshData();
+            view.ClearSelection();
+            view.FocusedRowHandle = 0;
+            view.SelectRow(0);
+            typeof(lorsaTra.easyVL.xctrlEasyVLStationierung).GetMethod("gridViewStations_KeyDown", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Invoke(panel, new object[] { view, new KeyEventArgs(Keys.Delete) });
+
+            Assert.Equal(new[] { 10.0, 20.0 }, pipe.CalcStations.Select(st => Math.Round(st.StationValue, 3)));
+        }
     }
 }
