@@ -322,5 +322,26 @@ namespace Program.Tests
 
             Assert.Contains("Wand:Top:01.02", lines);
         }
+
+        /// <summary>
+        /// The CSV import's file preview closed without OK imports nothing: no category of the
+        /// file reaches the tree.
+        /// </summary>
+        [Fact]
+        public void PropertyCategories_CsvImport_PreviewClosed_NothingImported()
+        {
+            DefaultCategoriesFile();
+            string name = "Abbruch" + Guid.NewGuid().ToString("N");
+            string csv = Path.Combine(_start.Dir, name + ".csv");
+            File.WriteAllText(csv, "Kategorien;Kategorien;Eigenschaft;Typ;Wert1\r\n" + name + ";Wände;Größe;;2,5\r\n", System.Text.Encoding.GetEncoding(1252));
+
+            WithPropertyCategories(ctrl => Dialogs.Answer(() => Invoke(ctrl, "barButtonItemCSVImport_ItemClick", null, null), f =>
+            {
+                if (Dialogs.All(f).OfType<lorsaTra.xCtrlFilePreView>().Any()) f.Close();
+                else Dialogs.EnterFile(csv)(f);
+            }));
+
+            Assert.DoesNotContain(solvino.garvotorPropertyCategoriesTool.RootCategory.Childs, c => c.Name == name);
+        }
     }
 }
