@@ -62,9 +62,8 @@ namespace lorsaTra
 			if (textEditIntervall.Text.Trim() == "")
 				dxErrorProviderAbsteckpunkte.SetError(textEditIntervall, "Die Angabe des Stationsintervalls bei dem die Absteckpunkte erzeugt werden soll, fehlt");
 
-			// SelectedText is compared here, while calculatePointHeight compares SelectedItem, so
-			// the required fields are checked only when the two agree.
-			if (comboBoxEditBerechnungsartHöhe.SelectedText == "EasyRQ")
+			// The chosen method's text is compared, as calculatePointHeight compares SelectedItem.
+			if (comboBoxEditBerechnungsartHöhe.Text == "EasyRQ")
 			{
 				if (lookUpEditRQSelect.Text.Trim() == "")
 					dxErrorProviderAbsteckpunkte.SetError(lookUpEditRQSelect, "Wenn Sie die Berechnungsart 'EasyRQ Abfrage der Höhe' verwenden dann muss hier der Eintrag " +
@@ -77,7 +76,7 @@ namespace lorsaTra
 						"zur Festlegung des Offsetwertes für alle Absteckpunkte gemacht werden.");
 			}
 
-			if (comboBoxEditBerechnungsartHöhe.SelectedText == "Höhen-Gradienten")
+			if (comboBoxEditBerechnungsartHöhe.Text == "Höhen-Gradienten")
 			{
 				if (lookUpEditGradienten.Text.Trim() == "")
 					dxErrorProviderAbsteckpunkte.SetError(lookUpEditGradienten, "Wenn Sie die Berechnungsart 'Höhen-Gradienten' verwenden dann muss hier der Eintrag " +
@@ -88,7 +87,7 @@ namespace lorsaTra
 
 			}
 
-			if (comboBoxEditBerechnungsartHöhe.SelectedText == "3D Linien-Entfernung")
+			if (comboBoxEditBerechnungsartHöhe.Text == "3D Linien-Entfernung")
 			{
 				if (comboBoxEdit3DLinie.Text.Trim() == "")
 					dxErrorProviderAbsteckpunkte.SetError(comboBoxEdit3DLinie, "Wenn Sie die Berechnungsart '3D Linie' verwenden dann muss hier der Eintrag " +
