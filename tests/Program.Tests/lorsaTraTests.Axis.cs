@@ -403,5 +403,42 @@ namespace Program.Tests
             Assert.Equal(new[] { "RQ1", "RQ2" }, axis.axisRQs.Select(rq => rq.RqName));
             Assert.Equal("<NewDataSet />", File.ReadAllText(WelvaNix.Projekt._Instance._Projektpfad + "\\" + axis.AxisID + "-RQ2.xml"));
         }
+
+        /// <summary>
+        /// The axis panel's property grid on the selected axis: its main point labels switched
+        /// off there leave the axis name and its tree caption as they were.
+        /// </summary>
+        [Fact]
+        public void AxisProperties_LabelsSwitchedOff_NameKept()
+        {
+            _start.Open("Achseigenschaft", true);
+            Data.AxisObject axis = ImportSelectedAxis();
+            string name = axis.AxisName, aidName = axis.AidName;
+            var grid = Field<DevExpress.XtraVerticalGrid.PropertyGridControl>(lorsaTra.xctrlEasyAMAchsen._Instance, "propertyGridControl");
+            Assert.Same(axis, grid.SelectedObject);
+
+            grid.GetRowByFieldName("DrawAxisLabels").Properties.Value = false;
+
+            Assert.False(axis.DrawAxisLabels);
+            Assert.Equal((name, aidName), (axis.AxisName, axis.AidName));
+        }
+
+        /// <summary>
+        /// The axis ribbon's "Gradiente verwalten" with the axis's gradient selected in the axis
+        /// tree docks the gradient panel showing that gradient.
+        /// </summary>
+        [Fact]
+        public void ManageGradient_SelectedInTree_ShownInPanel()
+        {
+            _start.Open("GradienteVerwalten", true);
+            Data.AxisObject axis = ImportSelectedAxis();
+            lorsaTra.xctrlEasyAMAchsen._Instance.refreshTreeView(axis.axisGradients[0]);
+            Assert.Same(axis.axisGradients[0], lorsaTra.xctrlEasyAMAchsen._Instance.SelectedObject);
+
+            Click(lorsaTra.xRibbonEasyAM_Achsen._Instance, "iFunktionenGradienteVerwaltenAM");
+
+            var panel = Docked<lorsaTra.xctrlEasyAMGradienten>();
+            Assert.Equal(axis.axisGradients[0].GradientName, Named<TextEdit>(panel, "textEditGradientName").Text);
+        }
     }
 }
