@@ -363,5 +363,38 @@ namespace Program.Tests
             Assert.Equal("", Field<TextEdit>(measure, "textEdit_LINE_LENGTH_2D").Text);
             Assert.Equal("", area.Text);
         }
+
+        /// <summary>
+        /// The point filter panel, opened from its ribbon command, on a project with two
+        /// filters: codes typed for the first, then the second chosen in the list; the first
+        /// filter keeps the codes.
+        /// </summary>
+        [Fact]
+        public void PointFilter_EditedThenOtherChosen_EditKept()
+        {
+            _start.Open("Punktfilter", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR);
+            var filters = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.PointFilterData;
+            var first = filters.GetOrCreateByName("Bestand");
+            filters.GetOrCreateByName("Neu");
+            var ribbon = _start.Field<DevExpress.XtraBars.Ribbon.RibbonControl>("ribbonControl");
+            ribbon.PageCategories.GetCategoryByName("easyGR").Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>()
+                .SelectMany(p => p.Groups.Cast<DevExpress.XtraBars.Ribbon.RibbonPageGroup>()).SelectMany(g => g.ItemLinks.Cast<DevExpress.XtraBars.BarItemLink>())
+                .Select(l => l.Item).OfType<DevExpress.XtraBars.BarButtonItem>().First(i => i.Caption == "Punktfilter").PerformClick();
+            var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.xctrlBasisPunktfilter>().Single();
+            try
+            {
+                var list = Named<ComboBoxEdit>(panel, "comboBoxEditFilter");
+                list.SelectedIndex = 0;
+                Named<TextEdit>(panel, "textEdit_CODES").Text = "BA";
+                list.SelectedIndex = 1;
+
+                Assert.Equal("BA", first.FilterCodes);
+            }
+            finally
+            {
+                _start.Form.clearControlsDockPanel(false);
+            }
+        }
     }
 }
