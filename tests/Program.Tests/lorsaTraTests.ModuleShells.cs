@@ -284,5 +284,44 @@ namespace Program.Tests
                 Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        /// <summary>
+        /// The layer manager's context menu on a category row: "Alle ausblenden" unchecks the
+        /// project's top-level categories.
+        /// </summary>
+        [Fact]
+        public void LayerManagerHideAll_TopCategoriesUnchecked()
+        {
+            _start.Open("EbenenAlle", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR);
+            caltaBex.projectCadLayerTool._Instance.GetOrCreateLayer("Bestand", 0);
+            var manager = lorsaTra.xctrlBasisEbenenverwaltung.Instance;
+            var ribbon = _start.Field<DevExpress.XtraBars.Ribbon.RibbonControl>("ribbonControl");
+            ribbon.SelectedPage = ribbon.PageCategories.GetCategoryByName("easyGR").Pages.Cast<DevExpress.XtraBars.Ribbon.RibbonPage>().Single(p => p.Text == "Sachdaten");
+            var tree = manager.GetMainTreeList();
+            DevExpress.Utils.Menu.DXPopupMenu menu = null;
+            DevExpress.XtraTreeList.PopupMenuShowingEventHandler shows = (s, e) => menu = e.Menu;
+            tree.PopupMenuShowing += shows;
+            try
+            {
+                caltaBex.projectManagermentInterface.MainApplicationStartupPhaseActive = false;
+                caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshCompleteNodes();
+                var categories = tree.Nodes[0].Nodes.Cast<DevExpress.XtraTreeList.Nodes.TreeListNode>().ToList();
+                Assert.Contains(categories, n => n.Checked);
+                tree.FocusedNode = categories.First(n => n.Tag is torvaRel.CommonDataObjectNode);
+                var rows = Dialogs.All(tree).OfType<DataGridView>().Single();
+                var cell = rows.GetCellDisplayRectangle(0, rows.CurrentCell.RowIndex, false);
+                typeof(Control).GetMethod("OnMouseDown", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(rows, new object[] { new MouseEventArgs(MouseButtons.Right, 1, cell.Left + 60, cell.Top + cell.Height / 2, 0) });
+                menu.Items.Single(i => i.Caption == "Alle ausblenden").PerformClick();
+                menu.HidePopup();
+
+                Assert.All(categories, n => Assert.False(n.Checked));
+            }
+            finally
+            {
+                tree.PopupMenuShowing -= shows;
+                caltaBex.projectManagermentInterface.MainApplicationStartupPhaseActive = true;
+            }
+        }
     }
 }
