@@ -41,8 +41,8 @@ namespace alveRo
                 if (InnerHit is LineHitTestResult line)
                 {
                     var i = InnerHit.Geometry.Indices;
-                    var p0 = positions[i[line.LineIndex]];
-                    var p1 = positions[i[line.LineIndex + 1]];
+                    var p0 = positions[i[line.LineIndex * 2]];
+                    var p1 = positions[i[line.LineIndex * 2 + 1]];
                     // The scalar runs from 0 at p0 to 1 at p1. A value of exactly 0.5 puts p0
                     // first.
                     return line.LineHitPointScalar <= 0.5 ? new[] { p0, p1 } : new[] { p1, p0 };
