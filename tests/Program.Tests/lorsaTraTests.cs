@@ -426,5 +426,31 @@ namespace Program.Tests
             _start.Form.Opacity = 1;
             Assert.True(_start.CloseAllowed);
         }
+
+        /// <summary>
+        /// F1 to F3 only switch pages: with the terrain module active and the point filter docked
+        /// on the right, F2 leaves the panel docked and the terrain category shown.
+        /// </summary>
+        [Fact]
+        public void FunctionKeyPageSwitch_KeepsModulesAndDockedPanel()
+        {
+            var ribbon = _start.Field<RibbonControl>("ribbonControl");
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM);
+            var right = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight");
+            try
+            {
+                ribbon.PageCategories.GetCategoryByName("easyGR").Pages.Cast<RibbonPage>()
+                    .SelectMany(p => p.Groups.Cast<RibbonPageGroup>()).SelectMany(g => g.ItemLinks.Cast<BarItemLink>())
+                    .Select(l => l.Item).OfType<BarButtonItem>().First(i => i.Caption == "Punktfilter").PerformClick();
+                _start.Call("MainForm_KeyDown", _start.Form, new KeyEventArgs(Keys.F2));
+                Assert.Contains(right.ControlContainer.Controls.Cast<Control>(), c => c is lorsaTra.xctrlBasisPunktfilter);
+                Assert.True(ribbon.PageCategories.GetCategoryByName("easyDGM").Visible);
+            }
+            finally
+            {
+                _start.Form.clearControlsDockPanel(false);
+                _start.Activate(easyLC.ModuleRegistry.easyGR);
+            }
+        }
     }
 }
