@@ -440,5 +440,32 @@ namespace Program.Tests
             var panel = Docked<lorsaTra.xctrlEasyAMGradienten>();
             Assert.Equal(axis.axisGradients[0].GradientName, Named<TextEdit>(panel, "textEditGradientName").Text);
         }
+
+        /// <summary>
+        /// The axis ribbon's pavement book with a pavement "A" already there: "B" named and added
+        /// becomes the selected pavement, and "save and close" writes the pavement file to the
+        /// project.
+        /// </summary>
+        [Fact]
+        public void PavementBook_AddedPavementSelectedAndSavedOnLeave()
+        {
+            _start.Open("Deckenbuch", true);
+            braleMex.garvotor_achsManager.garvotor_PavementTools._Instance.addPavement("A");
+            string file = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.ProjectPath + braleMex.garvotor_achsManager.garvotor_PavementTools.pavmentFileName;
+            string selected = null;
+            var shown = Dialogs.Answer(() => Click(lorsaTra.xRibbonEasyAM_Achsen._Instance, "barButtonItemDeckenbuch"), f =>
+            {
+                var pavement = All(f).OfType<lorsaTra.easyAM.Pavement3D_Controls.xCtrlPavement>().FirstOrDefault();
+                if (pavement == null) { f.Close(); return; }
+                if (selected != null) return;
+                Named<TextEdit>(pavement, "textEditNewName").Text = "B";
+                Named<SimpleButton>(pavement, "butAddPavment").PerformClick();
+                selected = ((braleMex.garvotor_achsManager.garvotor_Pavement)Named<ComboBoxEdit>(pavement, "comboPavement").SelectedItem)._Name;
+                f.BeginInvoke((Action)Named<SimpleButton>(pavement, "butLeave").PerformClick);
+            });
+            Assert.Equal("B", selected);
+            Assert.Contains(shown, s => s.EndsWith("|Speicherung erfolgt!"));
+            Assert.True(File.Exists(file));
+        }
     }
 }
