@@ -309,6 +309,9 @@ namespace Program.Tests
                     moved = 0;
                     next += 2;
                 };
+                // The pointer is put off the window: a window that opens or closes under it makes
+                // the X server send the view a move to the pointer's own place.
+                System.Windows.Forms.Cursor.Position = System.Drawing.Point.Empty;
                 timer.Start();
                 function();
             }
