@@ -74,6 +74,9 @@ namespace BELVOLIO.Datenhaltung
                         nEndStation = (double)actRows[aktActRow + 1]["end_station"];
                     }
 
+                    // An arc that passes the following section's end is rejected before any section
+                    // is changed. This rolls back the row added above: it is looked up by axisID
+                    // and the caller's startStation, so no partial arc stays in the table.
                     if (next && tmpEndStation > nEndStation)
                     {
                         MessageBox.Show(ModulTABMessages.errorCurvebandOverlap_Text,
@@ -107,27 +110,12 @@ namespace BELVOLIO.Datenhaltung
                         {
                             if (next)
                             {
-                                if (tmpEndStation > nEndStation)
-                                {
-                                    MessageBox.Show(ModulTABMessages.errorCurvebandOverlap_Text,
-                                                              ModulTABMessages.errorCurvebandOverlap_Head,
-                                                              MessageBoxButtons.OK,
-                                                              MessageBoxIcon.Error);
-                                    // This rolls back the row added above. It looks the row up by
-                                    // axisID and the caller's startStation, so no partial arc
-                                    // stays in the table.
-                                    deleteCurvebandPositionInDataSet(axisID, startStation);
-                                    return;
-                                }
-                                else
-                                {
-                                    // The following section now starts where the new arc ends.
-                                    // Clearing next stops the block below from adjusting that
-                                    // neighbour a second time.
-                                    actRows[aktActRow - 1]["end_station"] = tmpStartStation.ToString();
-                                    actRows[aktActRow + 1]["start_station"] = tmpEndStation.ToString();
-                                    next = false;
-                                }
+                                // The following section now starts where the new arc ends.
+                                // Clearing next stops the block below from adjusting that
+                                // neighbour a second time.
+                                actRows[aktActRow - 1]["end_station"] = tmpStartStation.ToString();
+                                actRows[aktActRow + 1]["start_station"] = tmpEndStation.ToString();
+                                next = false;
                             }
                             else
                             {
@@ -160,28 +148,16 @@ namespace BELVOLIO.Datenhaltung
 
                     if (next)
                     {
-                        // The new arc runs into the following section. If it also passes that
-                        // section's end, it is rejected and removed, just as above.
+                        // The new arc runs into the following section (it cannot pass that
+                        // section's end: that was rejected above).
                         if (tmpEndStation > nStartStation)
                         {
-                            if (tmpEndStation > nEndStation)
-                            {
-                                MessageBox.Show(ModulTABMessages.errorCurvebandOverlap_Text,
-                                                          ModulTABMessages.errorCurvebandOverlap_Head,
-                                                          MessageBoxButtons.OK,
-                                                          MessageBoxIcon.Error);
-                                deleteCurvebandPositionInDataSet(axisID, startStation);
-                                return;
-                            }
-                            else
-                            {
-                                // The new arc is cut back to the next start, and the next section
-                                // is stretched to the new end. A straight then covers the old
-                                // remainder of the next section. Example: new 100–250 and next
-                                // 200–300 give 100–200, next 200–250 and straight 250–300.
-                                actRows[aktActRow]["end_station"] = nStartStation.ToString();
-                                actRows[aktActRow + 1]["end_station"] = tmpEndStation.ToString();
-                            }
+                            // The new arc is cut back to the next start, and the next section is
+                            // stretched to the new end. A straight then covers the old remainder
+                            // of the next section. Example: new 100–250 and next 200–300 give
+                            // 100–200, next 200–250 and straight 250–300.
+                            actRows[aktActRow]["end_station"] = nStartStation.ToString();
+                            actRows[aktActRow + 1]["end_station"] = tmpEndStation.ToString();
 
                             data = ds.Tables["arcData"].NewRow();
                             data["axisID"] = axisID;
