@@ -492,6 +492,31 @@ namespace BELVOLIO.Visualisierung
 					pointsDT = easyQP.Get().createFilteredSortedDataTable("w_dgm_measure_point", "CMPMEASURE_ID = '" + stationDV[i]["DGMMEASURE_ID"].ToString() +"' and HORIZONT_ID = '" + selectedHorizont + "'", "CMPMEASURE_ID", "");
 					string stationUID = stationDV[i]["QPStation"].ToString();
 
+					// A YXZ station that lacks a checked point stops the export: the file is
+					// closed and deleted.
+					void stopIncompleteYXZ()
+					{
+						DialogResult result = MessageBox.Show(
+							"Station "
+							+ string.Format("{0:0.00}", double.Parse(stationDV[i]["QPStation"].ToString()))
+							+ "  Es konnten nicht alle zu exportierenden Punkte ermittelt werden! Ermittelt "
+							+ wroteRows.ToString()
+							+ ", zu exportieren " + this.checkedListBoxPoints.CheckedItems.Count.ToString()
+							+ "!   Abbruch!!!", "Meldung",  
+							MessageBoxButtons.OK, 
+							MessageBoxIcon.Stop
+							);
+
+						sr.Close();
+						// Lets the UI process pending messages after the dialog and the close,
+						// before the file is deleted.
+						System.Windows.Forms.Application.DoEvents();
+						if (System.IO.File.Exists(saveFileDialog2.FileName))
+						{
+							System.IO.File.Delete(saveFileDialog2.FileName);
+						}
+					}
+
 					for (int j = 0; j < pointsDT.Rows.Count; j++)
 					{
 						// The slope/width export uses the first two checked points as the pair. A
@@ -657,29 +682,10 @@ namespace BELVOLIO.Visualisierung
 
 							if (this.radioButtonYXZ.Checked)
 							{
-								// Every station must yield every checked point. Otherwise the file
-								// is closed, deleted, and the export stops.
+								// Every station must yield every checked point.
 								if (wroteRows < this.checkedListBoxPoints.CheckedItems.Count)
 								{
-									DialogResult result = MessageBox.Show(
-										"Station "
-										+ string.Format("{0:0.00}", double.Parse(stationDV[i]["QPStation"].ToString()))
-										+ "  Es konnten nicht alle zu exportierenden Punkte ermittelt werden! Ermittelt "
-										+ wroteRows.ToString()
-										+ ", zu exportieren " + this.checkedListBoxPoints.CheckedItems.Count.ToString()
-										+ "!   Abbruch!!!", "Meldung",  
-										MessageBoxButtons.OK, 
-										MessageBoxIcon.Stop
-										);
-
-									sr.Close();
-									// Lets the UI process pending messages after the dialog and
-									// the close, before the file is deleted.
-									System.Windows.Forms.Application.DoEvents();
-									if (System.IO.File.Exists(saveFileDialog2.FileName))
-									{
-										System.IO.File.Delete(saveFileDialog2.FileName);
-									}
+									stopIncompleteYXZ();
 									return;
 								}
 							}
@@ -687,21 +693,7 @@ namespace BELVOLIO.Visualisierung
 					}
 					if (this.radioButtonYXZ.Checked && pointsDT.Rows.Count == 0)
 					{
-						MessageBox.Show(
-							"Station "
-							+ string.Format("{0:0.00}", double.Parse(stationDV[i]["QPStation"].ToString()))
-							+ "  Es konnten nicht alle zu exportierenden Punkte ermittelt werden! Ermittelt "
-							+ wroteRows.ToString()
-							+ ", zu exportieren " + this.checkedListBoxPoints.CheckedItems.Count.ToString()
-							+ "!   Abbruch!!!", "Meldung",
-							MessageBoxButtons.OK,
-							MessageBoxIcon.Stop
-							);
-						sr.Close();
-						if (System.IO.File.Exists(saveFileDialog2.FileName))
-						{
-							System.IO.File.Delete(saveFileDialog2.FileName);
-						}
+						stopIncompleteYXZ();
 						return;
 					}
 				}
