@@ -271,7 +271,8 @@ namespace lorsaTra
             }
 
             // Zero in either field is allowed once the user confirms it with Yes.
-            if (double.Parse(this.textEditHoeheNN.Text) == 0 || double.Parse(this.textEditBreiteAB.Text) == 0)
+            double checkHoeheNN, checkBreiteAB;
+            if ((double.TryParse(this.textEditHoeheNN.Text, out checkHoeheNN) && checkHoeheNN == 0) || (double.TryParse(this.textEditBreiteAB.Text, out checkBreiteAB) && checkBreiteAB == 0))
             {
                 DialogResult dr = MessageBox.Show("Ist Ihre Eingabe in dem NN-Höhenwert oder/und der AB-Breite korrekt?", "Information", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                 if (dr == DialogResult.No)
