@@ -236,6 +236,7 @@ namespace lorsaTra
         /// </summary>
         public void refreshTreeView()
         {
+            bool unboundLoadStarted = false;
             try
             {
                 TreeListNode compareNode = null;
@@ -261,6 +262,7 @@ namespace lorsaTra
 
                 // AppendNode FÜR DAS UNBOUND-MODE ERFORDERLICH!!!
                 this.treeListBaugruben.BeginUnboundLoad();
+                unboundLoadStarted = true;
 
                 this.treeListBaugruben.Nodes.Clear();
 
@@ -415,10 +417,14 @@ namespace lorsaTra
                 }
                 BGParentNode.Expanded = true;
                 // EndUnboundLoad - (AppendNode FÜR DAS UNBOUND-MODE ERFORDERLICH!!!)
+                unboundLoadStarted = false;
                 this.treeListBaugruben.EndUnboundLoad();
             }
             catch
             {
+                // A failed rebuild still ends the unbound load, so the tree is not left in it.
+                if (unboundLoadStarted)
+                    this.treeListBaugruben.EndUnboundLoad();
             }
 
             // These calls sit outside the try, so project nodes and graphics are refreshed even
@@ -1112,6 +1118,8 @@ namespace lorsaTra
             DevExpress.XtraTreeList.TreeListHitTest hit = treeListBaugruben.ViewInfo.GetHitTest(siblingpoint);
             // get the Target TreeListNode
             TreeListNode TargetNode = hit.Node;
+            if (TargetNode == null)
+                return;
 
             TreeListNode destinationNodeForIndexNode;
             Baugrube.Data.BG baugrubeZiel;
@@ -1166,7 +1174,7 @@ namespace lorsaTra
                 baugrubeZiel = (Baugrube.Data.BG)(TargetNode.ParentNode.Tag);
                 creatingBoundaryStructure(draggedNode, destinationNodeForIndexNode, baugrubeZiel, TargetNode);
             }
-            else if (TargetNode.Tag.GetType() == typeof(Baugrube.Data.BG))
+            else if (TargetNode.Tag.GetType() == typeof(Baugrube.Data.BG) && draggedNode.Tag is Baugrube.Data.BGPolygon)
             {
                 destinationNodeForIndexNode = TargetNode;
                 baugrubeZiel = (Baugrube.Data.BG)(TargetNode.Tag);
