@@ -132,7 +132,7 @@ namespace lorsaTra
             {
                 // Index 0 is always the dummy "no selection" entry added on Load. Choosing it
                 // leaves _PointGroup at whatever it held before.
-                if (this.comboBoxEdit_POINTGROUP.SelectedIndex != 0)
+                if (this.comboBoxEdit_POINTGROUP.SelectedIndex > 0)
                 {
                     this._PointGroup = (CommonDataPointGroupBase)this.comboBoxEdit_POINTGROUP.SelectedItem;
                 }
@@ -305,6 +305,10 @@ namespace lorsaTra
                     {
                         var w = item;
                         var curIndex = this.comboBoxEditLineGroup.Properties.Items.Add(w);
+                        if (this.CurrentLineGroup != null && (object)w == this.CurrentLineGroup)
+                        {
+                            this.comboBoxEditLineGroup.Properties.Items[curIndex].CheckState = CheckState.Checked;
+                        }
                         count++;
                     }
                 }
