@@ -148,8 +148,7 @@ namespace lorsaTra {
 				OwnTreeListTool.SetTreeList(this.xctrlTreeListHorizonte.GetMainTreeList());
 				OwnTreeListTool.CallCreateTreeListColumns();
 			}
-			// This list is cleared here and read by PerformEventVisibilityChange, but it is not
-			// filled anywhere in this class, so that loop may find nothing to update.
+			// This list is cleared here; it is not filled anywhere in this class.
 			this.treeListNodeList.Clear();
 
 			OwnTreeListTool.SetRootNodeData(dgmModuleInterface._Instance.GetRootNode(), true);
@@ -174,7 +173,7 @@ namespace lorsaTra {
 			// This way every tree node showing the same object gets the new visibility. The check
 			// state is only written when it differs, so AfterCheckNode is not raised without a
 			// real change.
-			foreach (TreeListNode tempNode in treeListNodeList) {
+			foreach (TreeListNode tempNode in this.GetMainTreeList().NodesIterator.All) {
 				if (tempNode.Tag != null) {
 					if (tempNode.Tag is CommonDataObjectNode) {
 						if (object.Equals(((CommonDataObjectNode)tempNode.Tag).InternalObject, changenode.InternalObject)) {
