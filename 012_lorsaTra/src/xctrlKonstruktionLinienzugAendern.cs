@@ -237,7 +237,7 @@ namespace lorsaTra
                     // the project nodes are refreshed.
                     CurrentLine.Close();
                     xctrlLinienspeicher._Instance.LoadLinegroupData();
-                    CurrentLine.ParentLinegroup.GetDrawDataBuffer().Redraw();
+                    CurrentLine.ParentLinegroup?.GetDrawDataBuffer().Redraw();
                     projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshBufferedNodes();
                     garvotorMessageBox.ShowMessage("Linienzug geschlossen", "infor");
                 }
