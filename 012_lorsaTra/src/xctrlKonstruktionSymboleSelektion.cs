@@ -86,19 +86,28 @@ namespace lorsaTra
             comboBoxEditComponentType.Properties.Items.AddRange(garvotor_ComponentTypes._Instance.ComponentTypeList);
             // Keeps the combo in step with types added to or removed from the shared component
             // type list after Load.
-            solvino.garvotor_ComponentTypes._Instance.ComponentTypeAdded += (c) =>
+            solvino.garvotor_ComponentTypes._Instance.ComponentTypeAdded += OnComponentTypeAdded;
+            solvino.garvotor_ComponentTypes._Instance.ComponentTypeRemoving += OnComponentTypeRemoving;
+            this.Disposed += (s, a) =>
             {
-                var index = comboBoxEditComponentType.Properties.Items.Add(c);
-            };
-            solvino.garvotor_ComponentTypes._Instance.ComponentTypeRemoving += (c) =>
-            {
-                comboBoxEditComponentType.Properties.Items.Remove(c);
+                solvino.garvotor_ComponentTypes._Instance.ComponentTypeAdded -= OnComponentTypeAdded;
+                solvino.garvotor_ComponentTypes._Instance.ComponentTypeRemoving -= OnComponentTypeRemoving;
             };
             treeListLookUpEditSymbol3D.Properties.Assign(PrefabSelection.GetRepositoryItemTreeList(() => treeListLookUpEditSymbol3D.EditValue as FileInfo, progressBarOwnerForm: this.ParentForm));
             treeListLookUpEditSymbol3D.EditValueChanged += (x, y) =>
             {
                 UpdateSelection();
             };
+        }
+
+        private void OnComponentTypeAdded(object c)
+        {
+            var index = comboBoxEditComponentType.Properties.Items.Add(c);
+        }
+
+        private void OnComponentTypeRemoving(object c)
+        {
+            comboBoxEditComponentType.Properties.Items.Remove(c);
         }
 
         public void showComboBoxPunktcode(bool show)
@@ -150,6 +159,7 @@ namespace lorsaTra
             // uninitialized module.
             if (!this.IsInitialized) return;
             this.comboBoxEditSymbol2D.Properties.Items.Clear();
+            if (this.comboBoxEditCatalog.SelectedItem == null) return;
             CommonDataSymbolSelection selectedItem = null;
             foreach (var symbol in ((CommonDataSymbolCatalogSelection)this.comboBoxEditCatalog.SelectedItem).GetSymbolNames())
             {
@@ -178,6 +188,8 @@ namespace lorsaTra
         {
             if (!this.IsInitialized) return;
             UpdateSelection();
+            // With no symbol chosen there is nothing to preview or match.
+            if (this.Symbol2D == null) return;
             // Runs after UpdateSelection, which refreshes Catalog and Symbol2D from the combos.
             this.Catalog?.DrawPreview(this.Symbol2D, baseModuleSymboleTool._Instance.GI.GL);
             baseModuleSymboleTool._Instance.GI.RedrawNew();
