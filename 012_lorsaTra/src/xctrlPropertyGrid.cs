@@ -293,7 +293,10 @@ namespace lorsaTra
             _currentPropertyObject = null;
 
             _currentPropertyData = propdata;
-            SetSelectedObject(_currentPropertyData.GetPropertyGroupList()[_currentGroupIndex].SelectedObject);
+            if (_currentPropertyData.GetPropertyGroupList().Count == 0)
+                SetSelectedObject(null);
+            else
+                SetSelectedObject(_currentPropertyData.GetPropertyGroupList()[_currentGroupIndex].SelectedObject);
 
             comboBoxList.Properties.Items.Clear();
             foreach (graphicInteractivePropertyGroup grp in _currentPropertyData.GetPropertyGroupList())
@@ -531,9 +534,9 @@ namespace lorsaTra
             }
             else
             {
-                if (_firstRowChange && !_secondRowChange)
+                if (_firstRowChange)
                     _firstRowChange = !_firstRowChange;
-                if (_secondRowChange && !_firstRowChange)
+                else if (_secondRowChange)
                     _secondRowChange = !_secondRowChange;
 
             }
