@@ -118,8 +118,8 @@ namespace lorsaTra
             var act_CommonDataNamedPointGroup = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.CurrentPointGroup;
             if (act_CommonDataNamedPointGroup != null)
             {
-                // In a restricted point group, changing points is hidden. This check runs only on
-                // first load, so relative mode still shows the button again.
+                // In a restricted point group, changing points is hidden. Relative mode applies the
+                // same check when it shows the button again.
                 if (act_CommonDataNamedPointGroup.IsRestricted)
                     this.lc_but_PunktAendern.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
 
@@ -423,6 +423,9 @@ namespace lorsaTra
                 // The height list is rebuilt because the set of modes differs between absolute and
                 // relative.
                 this.LoadHeightMode();
+                if (comboBoxEdit_MODUS_HOEHE.SelectedIndex < 0)
+                    this.comboBoxEdit_MODUS_HOEHE.SelectedIndex = 0;
+                SetConstructionData();
             }
         }
 
@@ -440,11 +443,27 @@ namespace lorsaTra
 
                 this.lc_Group_Richtungspunkt.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
                 this.lc_Group_Linienwerte.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
-                this.lc_but_PunktAendern.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+                setPunktAendernVisibility();
 
                 this.LoadHeightMode();
+                if (comboBoxEdit_MODUS_HOEHE.SelectedIndex < 0)
+                    this.comboBoxEdit_MODUS_HOEHE.SelectedIndex = 0;
+                SetConstructionData();
             }
 
+        }
+
+        /// <summary>
+        /// Changing an existing point is offered only in relative mode and not in a restricted
+        /// point group. It is applied again each time the shared panel is opened.
+        /// </summary>
+        private void setPunktAendernVisibility()
+        {
+            var act_PointGroup = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.CurrentPointGroup;
+            if (checkEdit_Relativ.Checked && (act_PointGroup == null || !act_PointGroup.IsRestricted))
+                this.lc_but_PunktAendern.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+            else
+                this.lc_but_PunktAendern.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
         }
 
         private void setPointMode()
@@ -577,6 +596,7 @@ namespace lorsaTra
             this.xctrlPunktwerteAuswahl.loadData();
             this.xctrlPunktwerteAuswahl.AllowToChangePointNumber = true;
             this.xctrlPunktwerteAuswahl.enablePointgroup(baseModulePointEditBaseClass.EnablePointgroupSelection());
+            this.setPunktAendernVisibility();
         }
 
         #endregion
