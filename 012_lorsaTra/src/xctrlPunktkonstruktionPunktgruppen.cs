@@ -76,17 +76,12 @@ namespace lorsaTra
         private void xctrlPunktkonstruktionPunktgruppen_Load(object sender, EventArgs e)
         {
             var igroup = projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.CurrentPointGroup;
-            if (igroup != null)
-            {
-                // When the current point group is restricted, the shift, code and delete actions
-                // are hidden.
-                if (igroup.IsRestricted)
-                {
-                    lc_simpleButton_PERFORM.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-                    lc_simpleButton_PERFORMCODE.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-                    lc_but_DelSelectedPoints.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
-                }
-            }
+            // When the current point group is restricted, the shift, code and delete actions
+            // are hidden.
+            var visibility = (igroup != null && igroup.IsRestricted) ? DevExpress.XtraLayout.Utils.LayoutVisibility.Never : DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+            lc_simpleButton_PERFORM.Visibility = visibility;
+            lc_simpleButton_PERFORMCODE.Visibility = visibility;
+            lc_but_DelSelectedPoints.Visibility = visibility;
         }
 
         internal void SetData(zendaZa.ixderen.PointDataFunctions.IBaseModulePointEditInterface pointedit)
@@ -349,6 +344,8 @@ namespace lorsaTra
         {
             // The copy-to-group button is shown only when point group selection is enabled.
             lc_but_CreatePointgroup.SetVisibility(baseModulePointEditBaseClass.EnablePointgroupSelection());
+
+            xctrlPunktkonstruktionPunktgruppen_Load(this, EventArgs.Empty);
         }
         #endregion
 
