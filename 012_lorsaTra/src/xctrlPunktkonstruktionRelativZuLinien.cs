@@ -80,6 +80,23 @@ namespace lorsaTra
             // calls DrawCurrentData, so the mode is pushed to the connection explicitly as well.
             comboBoxEdit_MODUS_HOEHE.SelectedIndex = 1;
             uiconnection.SetCurrentHeightMode(comboBoxEdit_MODUS_HOEHE.SelectedIndex);
+            // The fresh connection takes over the values the editors still show.
+            textEdit_VerlaengerungLinie_Um_EditValueChanged(null, EventArgs.Empty);
+            if (checkEdit_VerlaengerungLinie_WinkelAbsolut.Checked)
+            {
+                tb_VerlaengerungLinie_WinkelAbsolut_EditValueChanged(null, EventArgs.Empty);
+            }
+            else
+            {
+                tb_VerlaengerungLinie_WinkelRelativ_EditValueChanged(null, EventArgs.Empty);
+            }
+            checkEdit_VerlaengerungLinie_WinkelRelativ_CheckedChanged(null, EventArgs.Empty);
+            checkEdit_VerlaengerungLinie_WinkelAbsolut_CheckedChanged(null, EventArgs.Empty);
+            tb__LinieAnStation_Station_EditValueChanged(null, EventArgs.Empty);
+            tb_LinieAnStation_WinkelRelativ_EditValueChanged(null, EventArgs.Empty);
+            checkEdit_LinieAnStation_WinkelRelativ_EditValueChanged(null, EventArgs.Empty);
+            tb_LinieAnStation_SeitlicherAbstand_EditValueChanged(null, EventArgs.Empty);
+            textEdit_WERT_HOEHE_EditValueChanged(null, EventArgs.Empty);
             List<string> list = projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.GetPointCodes();
             lookUpEdit_PunktcodeAuswahl.Properties.DataSource = list;
             // Takes the first point code as the default. This throws if the project has no point
