@@ -327,9 +327,14 @@ namespace lorsaTra {
 
       //Wird das Bild direkt vom Dateipfad entnommen und gesetzt
       void SetImage(string directoryPath, string fileName, CommonDataNamedPoint tag) {
-        // new Bitmap(path) throws if the file is missing or not an image, and like FromFile it
+        string fullPath = Path.Combine(directoryPath, fileName);
+        if (!System.IO.File.Exists(fullPath)) {
+          ResetPictureBox();
+          return;
+        }
+        // new Bitmap(path) throws if the file is not an image, and like FromFile it
         // keeps the file locked while displayed.
-        this.pictureEditBild.Image = new System.Drawing.Bitmap(Path.Combine(directoryPath, fileName));
+        this.pictureEditBild.Image = new System.Drawing.Bitmap(fullPath);
         this.pictureEditBild.Properties.Caption.Text = fileName;
         // The point is kept in Tag so the double-click dialog can build its title from it.
         this.pictureEditBild.Tag = tag;
