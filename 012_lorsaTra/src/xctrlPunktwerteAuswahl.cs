@@ -11,6 +11,7 @@ namespace lorsaTra{
         }
         
         private EventHandler mEvent_RedrawTemp;
+        private bool mGroupVisible = true;
         public event EventHandler RedrawTemp{
             add{
                 mEvent_RedrawTemp += value;
@@ -34,12 +35,13 @@ namespace lorsaTra{
         }
         #region Events
         private void xctrlPunktwerteAuswahl_Load(object sender, EventArgs e){
-            // Resets group visibility on Load. A disableGroup or enablePointgroup(false) call made
-            // before Load is undone here.
-            this.lc_comboBoxEdit_PUNKTGRUPPE.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
+            // Applies group visibility on Load. A disableGroup or enablePointgroup(false) call made
+            // before Load is kept.
+            this.lc_comboBoxEdit_PUNKTGRUPPE.Visibility = mGroupVisible ? DevExpress.XtraLayout.Utils.LayoutVisibility.Always : DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
         }
         /// <param name="enabled">true = Auswahlelement "Punktgruppe" ist aktiviert</param>
         public void enablePointgroup(bool enabled) {
+            mGroupVisible = enabled;
             if(enabled) {
                 lc_comboBoxEdit_PUNKTGRUPPE.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
             }
@@ -191,6 +193,7 @@ namespace lorsaTra{
             return "";
         }
         public void disableGroup() {
+            mGroupVisible = false;
             lc_comboBoxEdit_PUNKTGRUPPE.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
         }
         public void disableNumber() {
