@@ -127,6 +127,7 @@ namespace lorsaTra
         {
             foreach (TreeListNode node in treeList.Nodes)
             {
+                node.ExpandAll();
                 foreach (TreeListNode childNode in node.Nodes)
                 {
                     childNode.ExpandAll();
