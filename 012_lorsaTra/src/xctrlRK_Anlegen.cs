@@ -229,7 +229,8 @@ namespace lorsaTra
             if (!JustPolygon)
             {
                 //new RK
-                Fachkonzept._Instance.createRK(textEditName.Text, (GARVOTOR_RK.Kriterientyp)comboBoxEditTyp.SelectedIndex - 1, kostentraegerID, polygonColor, polygonName);
+                // The blank entry (or no choice) gives "frei", the type no function treats specially.
+                Fachkonzept._Instance.createRK(textEditName.Text, comboBoxEditTyp.SelectedIndex < 1 ? GARVOTOR_RK.Kriterientyp.frei : (GARVOTOR_RK.Kriterientyp)comboBoxEditTyp.SelectedIndex - 1, kostentraegerID, polygonColor, polygonName);
             }
             else
             {
@@ -251,7 +252,7 @@ namespace lorsaTra
             if (!JustPolygon)
             {
                 // Same offset as on creation: the selected index minus one gives the enum value.
-                Fachkonzept._Instance.changeRK(textEditName.Text, (GARVOTOR_RK.Kriterientyp)comboBoxEditTyp.SelectedIndex - 1);
+                Fachkonzept._Instance.changeRK(textEditName.Text, comboBoxEditTyp.SelectedIndex < 1 ? GARVOTOR_RK.Kriterientyp.frei : (GARVOTOR_RK.Kriterientyp)comboBoxEditTyp.SelectedIndex - 1);
             }
             else
             {
