@@ -282,7 +282,7 @@ namespace lorsaTra
             {
                 // Removal happens after the iterator finishes, because removing nodes during
                 // DoOperation would change the collection being walked.
-                treeList.Nodes.Remove(item);
+                item.ParentNode.Nodes.Remove(item);
             }
         }
 
