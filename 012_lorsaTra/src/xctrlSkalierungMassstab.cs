@@ -95,6 +95,12 @@ namespace lorsaTra
                 return;
             }
 
+            if (stringToDouble == 0)
+            {
+                MessageBox.Show("Angabe des Maßstabes darf nicht 0 sein");
+                return;
+            }
+
             bool setMaßstabMillimeter = false;
             var isGlobalScalable = BaseNode.InternalObject as caltaBex.projectCadLayerEntry;
             if (BaseNode.InternalObject is caltaBex.projectCadLayerEntry)
