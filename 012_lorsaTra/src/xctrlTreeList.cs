@@ -668,6 +668,7 @@ namespace lorsaTra
 
             if (GetDragDropEffect != null)
             {
+                GetDragDropEffect_Standard(sender as TreeList, dragNode);
                 NodeDragDropEventArgs args = new NodeDragDropEventArgs(dragNode, _currentTargetNode, e.Effect);
                 GetDragDropEffect(sender, args);
                 e.Effect = args.Effect;
