@@ -197,6 +197,10 @@ namespace lorsaTra
         private void LoadSecondComboBox()
         {
             comboBoxEditHorizonTWO.Properties.Items.Clear();
+            if (comboBoxEditHorizonTWO.EditValue != null && comboBoxEditHorizonTWO.EditValue == comboBoxEditHorizonONE.EditValue)
+            {
+                comboBoxEditHorizonTWO.EditValue = null;
+            }
             if (IsSecondComboActive == false) return;
 
             foreach (bridaVik.DataStructures.dgmSelectionBase item in this.AllItems)
