@@ -70,7 +70,7 @@ namespace evsaRia
 
 			maskPLZ.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
 			
-			string seperator = @"|\x2E";
+			string seperator = @"|";
 
 			// Every key from ALL to UK must exist in ZipCodeRegEx, or the indexer throws in the
 			// constructor. The patterns are joined as alternatives, so any of them is accepted
