@@ -188,8 +188,8 @@ namespace evsaRia
 
         private void simpleButtonEasyGisRegistrierung_Click(object sender, EventArgs e)
         {
-            bool check = zendaZa.easyGIS.Basisfunktionen.Instance.registerUser(this.textEditEasyGisBenutzer.EditValue.ToString(), this.textEditEasyGisToken.EditValue.ToString(), this.textEditEasyGisID.EditValue.ToString(),
-                this.textEditMandant.EditValue.ToString().Trim());
+            bool check = zendaZa.easyGIS.Basisfunktionen.Instance.registerUser(Convert.ToString(this.textEditEasyGisBenutzer.EditValue), Convert.ToString(this.textEditEasyGisToken.EditValue), Convert.ToString(this.textEditEasyGisID.EditValue),
+                Convert.ToString(this.textEditMandant.EditValue).Trim());
             if (check == true)
             {
                 // Data.Instance is written to the settings file only after both registerUser and
