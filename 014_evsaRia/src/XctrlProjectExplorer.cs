@@ -170,14 +170,14 @@ namespace evsaRia
 
         /// <summary>
         /// The watcher raises its events on a worker thread, so node work is marshalled to the UI
-        /// thread with Invoke, which blocks until done. e.Name is relative to the watched folder
-        /// and is matched against the node's Tag text.
+        /// thread with Invoke, which blocks until done. e.FullPath is matched against the node's
+        /// Tag text.
         /// </summary>
         private void OnChanged(object sender, FileSystemEventArgs e)
         {
             if (e.FullPath.Contains(Projektverwaltung.Data._Instance._ProjectExtension))
             {
-                this.Invoke(new CallRefreshData(() => this.refreshNode(treeListMain.FindNode(x => x.Tag.ToString() == e.Name.ToString()))));
+                this.Invoke(new CallRefreshData(() => this.refreshNode(treeListMain.FindNode(x => x.Tag.ToString() == e.FullPath))));
             }
         }
 
@@ -398,6 +398,8 @@ namespace evsaRia
         {
             // All node appends are batched between BeginUnboundLoad and EndUnboundLoad.
             treeListMain.BeginUnboundLoad();
+            try
+            {
 
 
             DevExpress.XtraTreeList.Nodes.TreeListNode node;
@@ -441,8 +443,11 @@ namespace evsaRia
             }
             // testen ob unterhalb der Verzeichnisse auch Dateien Vorhanden sind
             bool fileok = setFilesToTreeNode(path, pNode, CheckState.Unchecked);
-
-            treeListMain.EndUnboundLoad();
+            }
+            finally
+            {
+                treeListMain.EndUnboundLoad();
+            }
         }
 
         /// <summary>
@@ -499,10 +504,10 @@ namespace evsaRia
 
                 files1_ = Directory.GetFiles(path, "*.png");
                 files1____.AddRange(files1_);
-                foreach (string filename in files1____)
+                foreach (string filename in files1____.Distinct())
                 {
                     fileInf = new FileInfo(filename);
-                    pNode.HasChildren = true;
+                    if (pNode != null) pNode.HasChildren = true;
 
                     node = treeListMain.AppendNode(new object[] {
                         fileInf.Name, (fileInf.Length/1024).ToString()+ " KB",
@@ -632,11 +637,12 @@ namespace evsaRia
                     Pfade.Recent._Instance.AddRecentPath(Pfade.Recent._Instance._Hauptprojektordner, Pfade._Instance._HauptProjektordner, "");
 
                     buttonEditMainProjectPath.Text = Pfade._Instance._HauptProjektordner;
-                    // DriveInfo takes the drive of the chosen folder, and the network flag follows
-                    // that drive's type.
-                    DriveInfo checkDrive = new DriveInfo(_dialog.SelectedPath);
+                    // A share path counts as network. Otherwise DriveInfo takes the drive of the
+                    // chosen folder, and the network flag follows that drive's type.
+                    bool isSharePath = _dialog.SelectedPath.StartsWith(@"\\");
+                    DriveInfo checkDrive = isSharePath ? null : new DriveInfo(_dialog.SelectedPath);
 
-                    if (checkDrive.DriveType == DriveType.Network)
+                    if (isSharePath || checkDrive.DriveType == DriveType.Network)
                     {
                         Pfade._Instance.IsHauptProjektOrdnerNetwork = true;
                     }
@@ -721,7 +727,14 @@ namespace evsaRia
         }
         public void buttonEditMainProjectPath_TextChanged(object sender, EventArgs e)
         {
-            mainProjectPathChanged();
+            try
+            {
+                mainProjectPathChanged();
+            }
+            catch (Exception ex)
+            {
+                garvotorMessageBox.ShowMessage(ex.Message, "Projektmanager", null);
+            }
         }
 
         public void treeListMain_FocusedNodeChanged(object sender, DevExpress.XtraTreeList.FocusedNodeChangedEventArgs e)
@@ -837,9 +850,9 @@ namespace evsaRia
 
 
 
-                            // The preview is a PNG with the same base name in the selected folder:
+                            // The preview is a PNG with the same base name in the file's folder:
                             // "Plan1.dxf" looks for "Plan1.png".
-                            string[] previewfile = Directory.GetFiles(Projektverwaltung.Data._Instance._SelectedDirectory.FullName, Path.GetFileNameWithoutExtension(Projektverwaltung.Data._Instance._SelectedFile.Name) + ".png");
+                            string[] previewfile = Directory.GetFiles(Projektverwaltung.Data._Instance._SelectedFile.DirectoryName, Path.GetFileNameWithoutExtension(Projektverwaltung.Data._Instance._SelectedFile.Name) + ".png");
 
                             // Without a preview PNG a stock plan image is shown instead.
                             if (previewfile.Length == 0)
@@ -855,7 +868,10 @@ namespace evsaRia
                                 // process still holds the file open for writing.
                                 using (System.IO.FileStream fs = new System.IO.FileStream(previewfile[0], System.IO.FileMode.Open, System.IO.FileAccess.Read, System.IO.FileShare.ReadWrite))
                                 {
-                                    pictureEditThumbnail.Image = Image.FromStream(fs);
+                                    using (Image streamImage = Image.FromStream(fs))
+                                    {
+                                        pictureEditThumbnail.Image = new Bitmap(streamImage);
+                                    }
                                 }
                             }
                         }
@@ -924,7 +940,7 @@ namespace evsaRia
                 DirectoryInfo _dropNode = dropNode.Tag as DirectoryInfo;
                 // The move is skipped when a folder is dropped on itself or on the folder it
                 // already lies in. Example: "D:\P\A" dropped on "D:\Q" becomes "D:\Q\A".
-                if (_sourceNode.FullName != _dropNode.FullName && _sourceNode.Parent.FullName != _dropNode.FullName)
+                if (_dropNode != null && _sourceNode.FullName != _dropNode.FullName && _sourceNode.Parent.FullName != _dropNode.FullName)
                 {
                     _sourceNode.MoveTo(_dropNode.FullName + @"\" + _sourceNode.Name);
 
@@ -938,7 +954,7 @@ namespace evsaRia
         /// </summary>
         private void treeListMain_AfterDragNode(object sender, NodeEventArgs e)
         {
-            setTreeList();
+            refreshtree();
 
         }
 
@@ -966,7 +982,7 @@ namespace evsaRia
 
                 // Only folder nodes get a move effect, and any other dragged node is refused on
                 // entry.
-                if (sourceNode.Tag is DirectoryInfo)
+                if (sourceNode != null && sourceNode.Tag is DirectoryInfo)
                 {
                     e.Effect = DragDropEffects.Move;
                 }
