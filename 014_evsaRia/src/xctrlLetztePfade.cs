@@ -105,7 +105,7 @@ namespace evsaRia
 
             // Spaltengruppe
             gridViewHauptprojektordner.Columns.AddRange(new GridColumn[] { _colName, _colPfad, _colGeoeffnetAm });
-            gridViewProjekte.Columns.AddRange(new GridColumn[] { _colName, _colPfad, _colGeoeffnetAm });
+            gridViewProjekte.Columns.AddRange(new GridColumn[] { copyColumn(_colName), copyColumn(_colPfad), copyColumn(_colGeoeffnetAm) });
 
             // Datasource
             gridControlHauptprojektordner.DataSource = null;
@@ -116,6 +116,21 @@ namespace evsaRia
 
             gridViewHauptprojektordner.OptionsBehavior.AutoPopulateColumns = false;
             gridViewProjekte.OptionsBehavior.AutoPopulateColumns = false;
+        }
+
+        private GridColumn copyColumn(GridColumn src)
+        {
+            GridColumn c = new GridColumn();
+            c.FieldName = src.FieldName;
+            c.Name = src.Name;
+            c.Caption = src.Caption;
+            c.OptionsColumn.AllowEdit = src.OptionsColumn.AllowEdit;
+            c.OptionsColumn.AllowGroup = src.OptionsColumn.AllowGroup;
+            c.Width = src.Width;
+            c.OptionsColumn.FixedWidth = src.OptionsColumn.FixedWidth;
+            c.VisibleIndex = src.VisibleIndex;
+            c.UnboundType = src.UnboundType;
+            return c;
         }
 
         /// <summary>
@@ -250,8 +265,7 @@ namespace evsaRia
                     }
 
                     // teste ob der pfad auf ein netzlaufwerk zeigt
-                    DriveInfo a = new DriveInfo(Pfade._Instance._HauptProjektordner);
-                    if (a.DriveType == DriveType.Network)
+                    if (Pfade._Instance._HauptProjektordner.StartsWith(@"\\") || new DriveInfo(Pfade._Instance._HauptProjektordner).DriveType == DriveType.Network)
                     {
                         Pfade._Instance.IsHauptProjektOrdnerNetwork = true;
                     }
@@ -288,7 +302,7 @@ namespace evsaRia
             {
                 if (gridViewProjekte.FocusedRowHandle >= 0)
                 {
-                    string tPath = gridViewProjekte.GetRowCellValue(gridViewProjekte.FocusedRowHandle, _colPfad).ToString();
+                    string tPath = gridViewProjekte.GetRowCellValue(gridViewProjekte.FocusedRowHandle, "Path").ToString();
                     if (tPath.Length > 0)
                     {
                         if (File.Exists(tPath))
