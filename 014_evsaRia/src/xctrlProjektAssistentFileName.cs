@@ -304,7 +304,7 @@ namespace evsaRia
 
         private void textEditProjectName_KeyDown(object sender, KeyEventArgs e)
         {
-            if(e.KeyData == Keys.Return)
+            if(e.KeyData == Keys.Return && but_Anlegen.Enabled)
             {
                 // Return runs the same creation path as the Anlegen button.
                 but_Anlegen_Click(sender, e);
