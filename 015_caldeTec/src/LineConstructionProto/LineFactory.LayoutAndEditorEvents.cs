@@ -531,8 +531,10 @@ namespace LineConstructionProto
 
         private void textEditQuickCorridorWidth_EditValueChanged(object sender, EventArgs e)
         {
-            // Direct cast: this throws if the editor value is null or not a double.
-            this._corridorLineFactory.SearchCorridorDistance = (double)this.textEditQuickCorridorWidth.EditValue;
+            // Typed text comes as a string; an empty or unreadable value leaves the stored width
+            // unchanged. Typed widths are made non-negative like the values set in code.
+            if (double.TryParse(Convert.ToString(this.textEditQuickCorridorWidth.EditValue), out double width))
+                this._corridorLineFactory.SearchCorridorDistance = Math.Abs(width);
         }
 
         private void radioCheckEditQuickClose_EditValueChanged(object sender, EventArgs e)
