@@ -179,8 +179,12 @@ namespace LineConstructionProto
                 // The last vertex is replaced, because the arc output starts with it again and now
                 // carries the radius.
                 var currentVector = vertexList.Last();
-                vertexList.RemoveAt(vertexList.Count - 1);
-                vertexList.AddRange(GetVerticesCirc2(args, currentVector, currentDir2D, current, centerPoint, radius));
+                var arcVertices = GetVerticesCirc2(args, currentVector, currentDir2D, current, centerPoint, radius).ToList();
+                if (arcVertices.Count > 0)
+                {
+                    vertexList.RemoveAt(vertexList.Count - 1);
+                    vertexList.AddRange(arcVertices);
+                }
                 return true;
             }
 
