@@ -52,9 +52,9 @@ namespace LineConstructionProto
                 // is assumed to finish evaluating the query before the epsilon is popped here, so
                 // the push and pop must keep wrapping it.
                 Global.PushEpsilon(0.001, Global.RelativeEpsilon);
-                // The octree query is a vertical ray from z = -1 with unlimited length. The exact
-                // triangle intersections below filter its candidates.
-                var heights = _tree.GetColliding(new(new OcVector(x, y, -1), new OcVector(0, 0, 1)), double.PositiveInfinity)
+                // The octree query is a vertical ray from the same start point with unlimited length.
+                // The exact triangle intersections below filter its candidates.
+                var heights = _tree.GetColliding(new(new OcVector(x, y, _minZ - 100), new OcVector(0, 0, 1)), double.PositiveInfinity)
                     .Select(t => t.Intersect3d(line))
                     .NotNull()
                     .Select(p => p.Z)
