@@ -54,10 +54,15 @@ namespace LineConstructionProto
             _lineGroupEdit.EditValue = lineSource.CurrentLineGroup?.Name;
             
             
-            // These handlers are not unsubscribed here, so the line source keeps this instance
-            // reachable for as long as the line source itself lives.
+            // These handlers are unsubscribed when the group editor is disposed, so the line
+            // source does not keep this instance reachable afterwards.
             lineSource.GroupAdded += AddToGroups;
             lineSource.GroupRemoving += RemoveGroup;
+            _lineGroupEdit.Disposed += (x, args) =>
+            {
+                lineSource.GroupAdded -= AddToGroups;
+                lineSource.GroupRemoving -= RemoveGroup;
+            };
             
             _lineCodeEdit = new ComboBoxEdit();
             // Collects each non-empty code once per group. A code used in two groups can still
