@@ -88,9 +88,9 @@ namespace SurfaceTool
                     {
                         for (int i = 0; i < (underHorizon.Count - 1); i++)
                         {
-                            if (overHorizon[overHorizon.Count - 1].Y > underHorizon[i].Y)
+                            if (overHorizon[overHorizon.Count - 1].Y >= underHorizon[i].Y)
                             {
-                                if (overHorizon[overHorizon.Count - 1].Y <= underHorizon[i + 1].Y)
+                                if (overHorizon[overHorizon.Count - 1].Y < underHorizon[i + 1].Y)
                                 {
                                     // getIntersection returns 9.99999999e+008 for both coordinates
                                     // when the lines do not meet, so a point is still stored here
@@ -270,13 +270,13 @@ namespace SurfaceTool
                             geoPointList.Add(intersections[i]);
 
                             // Vertices strictly between two neighbouring crossings are collected
-                            // per profile; vertices at the same height as a crossing are left out,
+                            // per profile; a vertex at the same position as a crossing is left out,
                             // so crossing points are not copied.
                             for (int j = 0; j < overHorizon.Count; j++)
                             {
-                                if (overHorizon[j].Y > tempFirstPoint.Y && overHorizon[j].Z != tempFirstPoint.Z)
+                                if (overHorizon[j].Y > tempFirstPoint.Y)
                                 {
-                                    if (overHorizon[j].Y <= tempSecondPoint.Y && overHorizon[j].Z != tempSecondPoint.Z)
+                                    if (overHorizon[j].Y < tempSecondPoint.Y || ((overHorizon[j].Y == tempSecondPoint.Y) && (overHorizon[j].Z != tempSecondPoint.Z)))
                                     {
                                         tempFirstHorizonList.Add(overHorizon[j]);
                                     }
@@ -285,9 +285,9 @@ namespace SurfaceTool
 
                             for (int k = 0; k < underHorizon.Count; k++)
                             {
-                                if (underHorizon[k].Y > tempFirstPoint.Y && underHorizon[k].Z != tempFirstPoint.Z)
+                                if (underHorizon[k].Y > tempFirstPoint.Y)
                                 {
-                                    if (underHorizon[k].Y <= tempSecondPoint.Y && underHorizon[k].Z != tempSecondPoint.Z)
+                                    if (underHorizon[k].Y < tempSecondPoint.Y || ((underHorizon[k].Y == tempSecondPoint.Y) && (underHorizon[k].Z != tempSecondPoint.Z)))
                                     {
                                         tempSecondHorizonList.Add(underHorizon[k]);
                                     }
@@ -386,8 +386,6 @@ namespace SurfaceTool
                 List<namedGeopoint> overHorizon;
                 List<namedGeopoint> underHorizon;
 
-                //calc intersections
-                List<namedGeopoint> intersections = getIntersections(firstHorizonList, secondHorizonList);
                 // falls ein dazugemesener deltaZ wert existiert dann wird dieser beim oberen Horizont angwendet.
                 if (deltaZ != 0)
                 {
@@ -396,6 +394,8 @@ namespace SurfaceTool
                         firstHorizonList[i].Z = firstHorizonList[i].Z + deltaZ;
                     }
                 }
+                //calc intersections
+                List<namedGeopoint> intersections = getIntersections(firstHorizonList, secondHorizonList);
 
 
 
@@ -418,9 +418,9 @@ namespace SurfaceTool
                 {
                     for (int i = 0; i < (underHorizon.Count - 1); i++)
                     {
-                        if (overHorizon[0].Y > underHorizon[i].Y)
+                        if (overHorizon[0].Y >= underHorizon[i].Y)
                         {
-                            if (overHorizon[0].Y <= underHorizon[i + 1].Y)
+                            if (overHorizon[0].Y < underHorizon[i + 1].Y)
                             {
                                 firstIntersectPoint = getIntersection(new GeometrieManager.GeoPoint(overHorizon[0].Y + 0.001, overHorizon[0].Z + 100), new GeometrieManager.GeoPoint(overHorizon[0].Y + 0.001, overHorizon[0].Z - 100), new GeometrieManager.GeoPoint(underHorizon[i].Y, underHorizon[i].Z), new GeometrieManager.GeoPoint(underHorizon[i + 1].Y, underHorizon[i + 1].Z));
                                 break;
@@ -432,9 +432,9 @@ namespace SurfaceTool
                 {
                     for (int i = 0; i < (underHorizon.Count - 1); i++)
                     {
-                        if (overHorizon[overHorizon.Count - 1].Y > underHorizon[i].Y)
+                        if (overHorizon[overHorizon.Count - 1].Y >= underHorizon[i].Y)
                         {
-                            if (overHorizon[overHorizon.Count - 1].Y <= underHorizon[i + 1].Y)
+                            if (overHorizon[overHorizon.Count - 1].Y < underHorizon[i + 1].Y)
                             {
                                 secondIntersectPoint = getIntersection(new GeometrieManager.GeoPoint(overHorizon[overHorizon.Count - 1].Y + 0.001, overHorizon[overHorizon.Count - 1].Z + 100), new GeometrieManager.GeoPoint(overHorizon[overHorizon.Count - 1].Y + 0.001, overHorizon[overHorizon.Count - 1].Z - 100), new GeometrieManager.GeoPoint(underHorizon[i].Y, underHorizon[i].Z), new GeometrieManager.GeoPoint(underHorizon[i + 1].Y, underHorizon[i + 1].Z));
                                 break;
@@ -500,8 +500,8 @@ namespace SurfaceTool
                 }
                 else if (intersections.Count > 0)
                 {
-                    // In the steep case both intermediate lists are read without a count check, so
-                    // an empty gap would throw here.
+                    // In the steep case the upper list is read only when it has points, so a gap
+                    // with no points in either list keeps just its crossing points.
                     List<namedGeopoint> tempOverHorizonList = new List<namedGeopoint>();
                     List<namedGeopoint> tempUnderHorizonList = new List<namedGeopoint>();
                     namedGeopoint tempFirstPoint = null;
@@ -592,7 +592,7 @@ namespace SurfaceTool
 
 
                         }
-                        else
+                        else if (tempOverHorizonList.Count > 0)
                         {
                             if (isPointOverHorizon(tempOverHorizonList[0], underHorizon) == "über")
                             {
