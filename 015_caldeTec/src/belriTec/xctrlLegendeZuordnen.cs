@@ -149,8 +149,8 @@ namespace belriTec
         {
             get
             {
-                // Reads the displayed text, not EditValue, so under the N0 mask the result is a
-                // whole number. Double.Parse uses the current culture, accepts its group
+                // Reads the displayed text, not EditValue, so the result is limited to the decimals
+                // the mask shows. Double.Parse uses the current culture, accepts its group
                 // separators and throws FormatException on empty text.
                 return Double.Parse(this.spinEditFaktor.Text);
             }
@@ -197,8 +197,8 @@ namespace belriTec
             // Skalierungsfaktor (Spin-Edit)
             this.spinEditFaktor.Properties.Mask.MaskType = MaskType.Numeric;
             // The designer default EditValue decimal(100,0,0,131072) has scale 2, which gives 100
-            // / 10^2 = 1.00. This mask shows it as "1".
-            this.spinEditFaktor.Properties.Mask.EditMask = "N0";
+            // / 10^2 = 1.00. This mask shows it with the culture's decimal digits.
+            this.spinEditFaktor.Properties.Mask.EditMask = "N";
             this.spinEditFaktor.Properties.Mask.UseMaskAsDisplayFormat = true;
         }
 
