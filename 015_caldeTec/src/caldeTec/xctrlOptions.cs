@@ -92,9 +92,11 @@ namespace caldeTec {
       if (textEdit.Text.Length > 0) {
         if (double.TryParse(textEdit.Text, out wert)) {
           dxErrorProvider.ClearErrors();
-          // Writes the parsed number back in the current culture's format, e.g. "2,50" becomes
-          // "2,5" where the comma is the decimal separator.
-          textEdit.Text = wert.ToString();
+          // When the editor is not being typed into, writes the parsed number back in the current
+          // culture's format, e.g. "2,50" becomes "2,5" where the comma is the decimal separator.
+          if (!textEdit.ContainsFocus) {
+            textEdit.Text = wert.ToString();
+          }
         }
         else {
           dxErrorProvider.SetError(textEdit, "Die Eingabe ist keine Zahl.");
