@@ -122,10 +122,6 @@ namespace caldeTec
                     }
                     this.checkEditEinfuegepunkt.Enabled = true;
                     this.checkEditVorgaenger.Enabled = true;
-                    // These two handlers are attached here and again below, so after this branch
-                    // runs they fire twice per change.
-                    this.checkEditVorgaenger.CheckedChanged += new System.EventHandler(this.checkEditPunkte_CheckedChanged);
-                    this.checkEditEinfuegepunkt.CheckedChanged += new System.EventHandler(this.checkEditPunkte_CheckedChanged);
                 }
             }
 
@@ -357,7 +353,9 @@ namespace caldeTec
             // unchanged.
             if ((pickedRefPoint = Graphic._Instance.pickMacroPoint()) == null)
             {
+                this.checkEditVorgaenger.CheckedChanged -= new System.EventHandler(this.checkEditPunkte_CheckedChanged);
                 this.checkEditVorgaenger.Checked = true;
+                this.checkEditVorgaenger.CheckedChanged += new System.EventHandler(this.checkEditPunkte_CheckedChanged);
                 return;
             }
             else
