@@ -222,6 +222,7 @@ namespace caldeTec
                         bool remove = _Punkte.Remove(item as macroPoint);
                     }
                 }
+                listBoxControlPunkte.DataSource = null;
                 listBoxControlPunkte.DataSource = _Punkte;
             }
 
