@@ -127,6 +127,12 @@ namespace calsaLix
         private void but_Anlegen_Click(object sender, EventArgs e)
         {
             // The fields are filled before closing so the caller can read them afterwards.
+            double bearbeitungsdauer;
+            if (!double.TryParse(textEditBearbeitungsdauer.Text, out bearbeitungsdauer))
+            {
+                textEditBearbeitungsdauer.Focus();
+                return;
+            }
             setValuesFromControls();
             _IsCancel = false;
             Functions.CloseParentForm(this, _IsCancel);
