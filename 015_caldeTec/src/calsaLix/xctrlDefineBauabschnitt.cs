@@ -16,6 +16,7 @@ namespace calsaLix
         //Konstruktor
         public xctrlDefineBauabschnitt()
         {
+            setIcons();
         }
 
         private void setIcons()
