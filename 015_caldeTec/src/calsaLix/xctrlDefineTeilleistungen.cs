@@ -69,9 +69,11 @@ namespace calsaLix
             _Name = tb_Name.Text;
             _Anfangsdatum = dateEditAnfangsdatum.DateTime;
             _Bearbeitungsdauer = dateEditAnfangsdatum.DateTime.AddMinutes(Convert.ToDouble(textEditBearbeitungsdauer.Text)).Subtract(dateEditAnfangsdatum.DateTime);
-            // Throws if no cost type is selected, because the cast of a null SelectedItem fails on
-            // member access.
+            // but_Anlegen_Click calls this only with a cost type selected and both numbers
+            // readable, so the cast and the conversions below do not throw.
             _Kostentyp = (costType)((comboBoxEditKostentyp.SelectedItem as OwnEnumValue).EnumerationValue);
+            if (comboBoxEditEinheit.SelectedItem is workUnits l_Einheit)
+                _Einheit = l_Einheit;
             // Only the branch for the chosen type writes its rate and repoints _Kosten; the other
             // two cost objects keep whatever they held before.
             if (_Kostentyp == costType.machine)
@@ -93,6 +95,8 @@ namespace calsaLix
 
         private void but_Anlegen_Click(object sender, EventArgs e)
         {
+            if (!Double.TryParse(textEditBearbeitungsdauer.Text, out _) || !Double.TryParse(textEditKosten.Text, out _) || !(comboBoxEditKostentyp.SelectedItem is OwnEnumValue))
+                return;
             setValuesFromControls();
 
             // Must be set before closing so the host sees a confirmed result; it starts as true,
