@@ -10,6 +10,7 @@ using DevExpress.XtraLayout;
 using gardeZo;
 using evlero;
 using System.Windows.Forms.VisualStyles;
+using System.Globalization;
 
 namespace calsaLix {
     /// <summary>
@@ -206,7 +207,7 @@ namespace calsaLix {
             if (e.Value != null) {
                 // Commas are turned into dots before parsing. The value is then shown with one
                 // decimal place in current-culture formatting, so 3 is shown as 3.0.
-                if(double.TryParse(e.Value.ToString().Replace(",", "."), out dResult)) {
+                if(double.TryParse(e.Value.ToString().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out dResult)) {
                     e.Value = string.Format("{0:n1}", dResult);
                 }
             }
