@@ -549,8 +549,11 @@ namespace evlero
             // first simultan or offset step adds its own length.
             TimeSpan dings = new TimeSpan();
             dings = TimeSpan.Zero;
-            // The loop adds to the current duration and does not reset it first, so calling this
-            // twice counts the steps twice. The order is the dictionary's enumeration order.
+            // The duration is rebuilt from the steps, so calling this again gives the same
+            // length; without steps the activity keeps its own duration. The order is the
+            // dictionary's enumeration order.
+            if (this._WorkStepDictionary.Count > 0)
+                this.duration = TimeSpan.Zero;
             foreach (var workstep in this._WorkStepDictionary.Values)
             {
                 if (workstep._StartType == startTypeWorkStep.newStart)
