@@ -1069,7 +1069,7 @@ namespace evlero
                 }
                 else //here are non sitemanagemnt elements
                 {
-                    vonBauteilKategorieAbhängigeBauZeiten = clsBRZ._Instance.getProcessTime(1, mainSiteManagementDictionary[id]._StartDatum);
+                    vonBauteilKategorieAbhängigeBauZeiten = clsBRZ._Instance.getProcessTime(1, newactivity._StartDatum);
                 }
                 
                 // An empty process-time table leaves prepareDataComplete false, so the activity is
@@ -1125,7 +1125,7 @@ namespace evlero
             catch (NullReferenceException)
             {
                 // A null reference anywhere in the preparation discards the new activity.
-                abortAddActivity(constructionPhaseID, newactivity._MyID);
+                prepareDataComplete = false;
             }
 
             if (prepareDataComplete)
@@ -1493,7 +1493,7 @@ namespace evlero
         /// <returns></returns>
         public bool isAppointmentDropAllowed(Guid dropedAppointmentId, DatacontainerAppointments newDropedAppointment)
         {
-            bool isAllowed = false;
+            bool isAllowed = true;
             garvotorAppointment ifDropedAppointment = this.mainSiteManagementDictionary[dropedAppointmentId];
 
             List<garvotorDependencies> modifiedAppointmentParentDependencies = new List<garvotorDependencies>();
