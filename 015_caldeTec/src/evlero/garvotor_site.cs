@@ -274,9 +274,10 @@ namespace evlero
         {
             try
             {
-                // Removal is only attempted in the before-and-while dictionary; the method returns
-                // true whether or not the ID was found.
+                // Removal is attempted in the before-and-while and the after-end dictionary; the
+                // method returns true whether or not the ID was found.
                 bool t = activitysBeforeAndWhileDictionary.Remove(a._MyID);
+                t = activitysAfterDictionary.Remove(a._MyID) || t;
                 return true;
             }
             catch (Exception e)
