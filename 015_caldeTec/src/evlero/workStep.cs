@@ -29,7 +29,7 @@ namespace evlero
         private List<partialWork> listOfWork = new List<partialWork>();
         /// <summary>
         /// Partial works keyed by their GUID. This is a separate collection from listOfWork, and
-        /// the two are filled and cleared independently.
+        /// the two are filled independently.
         /// </summary>
         private Dictionary<Guid, partialWork> partialWorkDictionary = new Dictionary<Guid, partialWork>();
         #endregion private variables
@@ -189,11 +189,11 @@ namespace evlero
         {
             try
             {
-                // This removes the entry only from _PartialWorkDictionary, keyed by _MyID;
-                // _ListOfWork keeps its item. Remove's own result is not used, so a missing key
-                // still gives true, and false comes only from an exception.
-                this._PartialWorkDictionary.Remove(delPartialWork._MyID);
-                return true;
+                // This removes the entry from _PartialWorkDictionary, keyed by _MyID, and from
+                // _ListOfWork. It gives true only if one of them held it, and false otherwise or on an exception.
+                bool removed = this._PartialWorkDictionary.Remove(delPartialWork._MyID);
+                removed |= this._ListOfWork.Remove(delPartialWork);
+                return removed;
             }
             catch (Exception)
             {
