@@ -45,7 +45,7 @@ namespace gardeZo.Extensions.BmMacro
             // This line lies at 6 gon plus the given angle; later intersection lines are cut
             // against it, so each cut point lands on one common line.
             var firstLine = new BmMacro.LineConstruction.LineAngle(bmMacro.GetNextLineConstructionName(), bmMacro,
-                insertPoint, "6gon+"+angleExpression+"gon", null);
+                insertPoint, string.IsNullOrEmpty(angleExpression) ? "6gon" : "6gon+"+angleExpression+"gon", null);
             // A null angle expression is passed on as an empty string.
             var differentDistanceLine = new BmMacro.LineConstruction.LineAngle(bmMacro.GetNextLineConstructionName(), bmMacro,
                 insertPoint, angleExpression ?? "", null);
