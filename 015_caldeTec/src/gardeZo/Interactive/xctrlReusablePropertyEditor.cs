@@ -23,12 +23,16 @@ namespace gardeZo.Interactive
             // this event subscription ensures updated properties are reflected in the
             // property grid.
             if (value is INotifyPropertyChanged INPC)
-                INPC.PropertyChanged += new PropertyChangedEventHandler((s, e) =>
+            {
+                PropertyChangedEventHandler handler = new PropertyChangedEventHandler((s, e) =>
                 {
                     this.propertyGridControl.BeginDataUpdate();
                     this.propertyGridControl.RefreshAllProperties();
                     this.propertyGridControl.EndDataUpdate();
                 });
+                INPC.PropertyChanged += handler;
+                this.Disposed += new EventHandler((s, e) => { INPC.PropertyChanged -= handler; });
+            }
 
             propertyGridControl.SelectedObject = value;
             // Builds the rows now so that PreferredSize below reflects the selected object.
