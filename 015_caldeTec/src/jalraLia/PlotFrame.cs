@@ -667,7 +667,7 @@ namespace jalraLia
 
                     ok = true;
                 }
-                else { repeat = true; }
+                else { ok = false; }
             }
             gIAC.CloseContext();
             return ok;
