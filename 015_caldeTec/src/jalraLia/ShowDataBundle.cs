@@ -95,13 +95,13 @@ namespace jalraLia
             x2World = minX + length * Math.Cos(angle);
             y2World = minY + length * Math.Sin(angle);
 
-            // sin(a+π/2) and cos(a+π/2) give cos a and -sin a, so with angle 0 the corners 3 and 4
+            // cos(a+π/2) and sin(a+π/2) give -sin a and cos a, so with angle 0 the corners 3 and 4
             // lie hight units above the base line.
-            x3World = x2World + hight * Math.Sin(angle + Math.PI / 2);
-            y3World = y2World + hight * Math.Cos(angle + Math.PI / 2);
+            x3World = x2World + hight * Math.Cos(angle + Math.PI / 2);
+            y3World = y2World + hight * Math.Sin(angle + Math.PI / 2);
 
-            x4World = x1World + hight * Math.Sin(angle + Math.PI / 2);
-            y4World = y1World + hight * Math.Cos(angle + Math.PI / 2);
+            x4World = x1World + hight * Math.Cos(angle + Math.PI / 2);
+            y4World = y1World + hight * Math.Sin(angle + Math.PI / 2);
 
             this.massStab = massStab;
         }
@@ -394,9 +394,11 @@ namespace jalraLia
         public bool addFrame()
         {
             PlotFrame mframe = new PlotFrame();
-            // The name comes from the count plus one. After a delete this can equal an existing
-            // name, and then Add throws.
-            mframe._Name = "Window" + (_ListOfWindows.Count + 1).ToString();
+            // The name comes from the count plus one, counted up past any name already in use.
+            int nr = _ListOfWindows.Count + 1;
+            while (listOfWindows.ContainsKey("Window" + nr.ToString()))
+                nr++;
+            mframe._Name = "Window" + nr.ToString();
             if (!mframe.CreateFrame())
             {
                 return false;
