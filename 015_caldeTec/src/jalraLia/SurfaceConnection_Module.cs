@@ -174,7 +174,7 @@ namespace jalraLia
                     // The current settings are kept only when the frame's order is activated; null
                     // tells PrintFrame that nothing needs restoring.
                     this._lastDrawOrderSettings = GI.MainDataSource.CustomDrawOrderSettings;
-                    GI.MainDataSource.ActivateCustomDrawOrder((IGraphicDrawEntryCollection)frameClone.DrawOrder);
+                    GI.MainDataSource.ActivateCustomDrawOrder((IGraphicDrawEntryCollection)newDrawOrder);
                 }
                 else
                     this._lastDrawOrderSettings = null;
