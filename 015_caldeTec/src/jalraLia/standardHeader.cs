@@ -98,9 +98,8 @@ namespace jalraLia
 
             double insertXText1 = insertX + toWorld(5);
             double insertXText2 = insertX + toWorld(80);
-            // Integer division: masstabL 250 gives 2, not 2.5, and any masstabL below 100 gives 0,
-            // so every text is drawn with height zero.
-            textFactor = masstabL / 100;
+            // Text heights scale with the length scale: masstabL 250 gives 2.5, masstabL 50 gives 0.5.
+            textFactor = masstabL / 100.0;
 
 
             ldl.AddLine2D(insertX, insertY, insertX + toWorld(170), insertY, 0.01);
