@@ -102,6 +102,13 @@ namespace lanvaRel
                     }
                 }
 
+                /* Liegt der "nächste" Node mehr als eine Ebene höher, nur eine Ebene hinaus direkt unter den Parent schieben */
+                if (nextNode.Level < node.Level - 1)
+                {
+                    nextNode = node.ParentNode;
+                    moveVal = 1;
+                }
+
                 // This is an index among nextNode's siblings. Leaving a group at index 2 downward
                 // gives 2 + 1 = 3, directly below the group. Leaving it upward gives the group's
                 // own index 2, directly above it.
