@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 
 
 namespace lanvaRel
@@ -17,10 +18,10 @@ namespace lanvaRel
         {
             // Input that cannot be parsed yields 0, which cannot be told apart from a real "0".
             double wert = 0;
-            // Points become commas before parsing with the current culture. Under a culture with a
-            // comma decimal separator, "2.5" becomes "2,5" and parses as 2.5. originaltext must
-            // not be null.
-            string neu = originaltext.Replace('.', ',');
+            // Points and commas become the decimal separator of the current culture before
+            // parsing. Under a culture with a comma decimal separator, "2.5" becomes "2,5" and
+            // parses as 2.5. originaltext must not be null.
+            string neu = originaltext.Replace('.', ',').Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
             double hValue;
             if (Double.TryParse(neu, out hValue))
                 wert = hValue;
@@ -45,7 +46,7 @@ namespace lanvaRel
             bool gefunden = false;
             // retvalue is 0 whenever false is returned.
             retvalue = 0;
-            string neu = originaltext.Replace('.', ',');
+            string neu = originaltext.Replace('.', ',').Replace(",", CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
             double hValue;
             if (Double.TryParse(neu, out hValue))
             {
