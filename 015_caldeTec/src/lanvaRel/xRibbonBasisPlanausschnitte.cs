@@ -1021,7 +1021,7 @@ namespace lanvaRel
             // 
             // barButtonItemFrameEdit
             // 
-            this.barButtonItemFrameEdit.Caption = "Zeichenreihenfolge";
+            this.barButtonItemFrameEdit.Caption = "Bearbeiten";
             this.barButtonItemFrameEdit.Id = 106;
             this.barButtonItemFrameEdit.Name = "barButtonItemFrameEdit";
             this.barButtonItemFrameEdit.RibbonStyle = DevExpress.XtraBars.Ribbon.RibbonItemStyles.Large;
