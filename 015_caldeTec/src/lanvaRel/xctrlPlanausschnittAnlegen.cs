@@ -252,8 +252,8 @@ namespace lanvaRel
         {
             var textEdit = sender as TextEdit;
             var value = textEdit.EditValue;
-            // A value that is not a double, such as an empty field, passes this check. Only an
-            // exact zero is rejected.
+            // A value that is not a double, such as an empty field, is rejected, and so is an
+            // exact zero.
             if (value is double result)
             {
                 if (result == 0)
@@ -262,6 +262,12 @@ namespace lanvaRel
                     e.Cancel = true;
                     return;
                 }
+            }
+            else
+            {
+                dxErrorProvider.SetError(textEdit, @"Wert muss eine Zahl sein.");
+                e.Cancel = true;
+                return;
             }
 
             dxErrorProvider.ClearErrors();
