@@ -313,13 +313,17 @@ namespace lanvaRel
         }
         else if (this.treeListPlanausschnitte.FocusedColumn == this.treeListColumnFormat)
         {
-          PlotFrames._Instance._SelectedPlotframe._PlotFormat = (solsaBex.garvotor_definition_planrahmen.PlotFormat) (e.Value as OwnEnumValue).EnumerationValue;
+          if (e.Value is OwnEnumValue)
+            PlotFrames._Instance._SelectedPlotframe._PlotFormat = (solsaBex.garvotor_definition_planrahmen.PlotFormat) (e.Value as OwnEnumValue).EnumerationValue;
           // The cell is filled from the frame's Height after the format is stored, so the row
           // shows the height the frame now holds rather than the value typed earlier.
           this.treeListPlanausschnitte.FocusedNode[(DevExpress.XtraTreeList.Columns.TreeListColumn) this.treeListColumnHoehe] = (object) PlotFrames._Instance._SelectedPlotframe.Height;
         }
         else if (this.treeListPlanausschnitte.FocusedColumn == this.treeListColumnRahmen)
-          PlotFrames._Instance._SelectedPlotframe._PlotRahmenFormat = (solsaBex.garvotor_definition_planrahmen.PlotRahmenFormat) (e.Value as OwnEnumValue).EnumerationValue;
+        {
+          if (e.Value is OwnEnumValue)
+            PlotFrames._Instance._SelectedPlotframe._PlotRahmenFormat = (solsaBex.garvotor_definition_planrahmen.PlotRahmenFormat) (e.Value as OwnEnumValue).EnumerationValue;
+        }
         else if (this.treeListPlanausschnitte.FocusedColumn == this.treeListColumnMaßstab)
         {
           double result = 0.0;
