@@ -15,10 +15,10 @@ namespace norsaNo {
         public String _MakroName { get => textEditName.Text; }
         public Sparte _Sparte { get => (Sparte)comboBoxEditSparte.SelectedIndex; }
         /// <summary>
-        /// The type is the sparte value plus the position in the type list. For example, sparte 10
-        /// and the third entry give 10 + 2 = 12.
+        /// The type is the entry selected in the type list. If none is selected, the sparte value
+        /// plus the selected index is used.
         /// </summary>
-        public HB_ObjectType _MakroTyp { get => (HB_ObjectType)((int)_Sparte + comboBoxEditTyp.SelectedIndex); }
+        public HB_ObjectType _MakroTyp { get => comboBoxEditTyp.SelectedItem is HB_ObjectType selectedTyp ? selectedTyp : (HB_ObjectType)((int)_Sparte + comboBoxEditTyp.SelectedIndex); }
 
         private void setIcons() {
             simpleButtonOK.Image = garvotor_Imagemanagement.Management._Instance.GetImage(garvotor_Resources.IconImages.Row_x32_green, true, 24, 24);
@@ -54,7 +54,7 @@ namespace norsaNo {
                 }
             }
 
-            // Choosing the first entry makes _MakroTyp equal the sparte value itself.
+            // Choosing the first entry makes _MakroTyp equal the lowest offered type.
             comboBoxEditTyp.SelectedIndex = 0;
         }
         private void RefreshUI() {
