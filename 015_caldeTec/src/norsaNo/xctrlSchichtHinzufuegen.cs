@@ -21,6 +21,8 @@ namespace norsaNo
 
         GARVOTOR_Schicht editableLayer;
 
+        Sparte? typSparte = null;
+
 
 
         #region open properties
@@ -71,14 +73,14 @@ namespace norsaNo
 
         public SchichtTyp _SchichtTyp
         {
-            // The combo holds only the types at or above the current Sparte value, so item index 0
+            // The combo holds only the types at or above the Sparte it was filled for, so item index 0
             // maps to the enum value equal to the Sparte; the type is recovered as Sparte plus the
             // selected index. Example: Sparte 10 and index 2 give type 12. Changing the filter in
             // fillTypCombo breaks this mapping.
-            get { return (SchichtTyp)((int)Fachkonzept._Instance._CurrentOberbau.Sparte + comboBoxEditTyp.SelectedIndex); }
+            get { return (SchichtTyp)((int)(typSparte ?? Fachkonzept._Instance._CurrentOberbau.Sparte) + comboBoxEditTyp.SelectedIndex); }
             // Inverse of the getter: the stored type minus the Sparte value gives the combo index,
             // so a type below the Sparte yields a negative index.
-            set { int sparteInt = (int)Fachkonzept._Instance._CurrentOberbau.Sparte; comboBoxEditTyp.SelectedIndex = (int)value - sparteInt; }
+            set { int sparteInt = (int)(typSparte ?? Fachkonzept._Instance._CurrentOberbau.Sparte); comboBoxEditTyp.SelectedIndex = (int)value - sparteInt; }
         }
 
         public GewerkTyp _Gewerk
@@ -148,6 +150,7 @@ namespace norsaNo
         public void fillTypCombo(Sparte sparte)
         {
             comboBoxEditTyp.Properties.Items.Clear();
+            typSparte = sparte;
             foreach (SchichtTyp typ in Enum.GetValues(typeof(SchichtTyp)))
             {
                 // Types below the Sparte value are skipped so that the index arithmetic in
@@ -222,7 +225,9 @@ namespace norsaNo
                 _KZ = editableLayer._Kennziffer;
                 // Set after fillTypCombo so the computed index points into the filled list.
                 _SchichtTyp = editableLayer._InternalTyp;
+                comboBoxEditComponentType.EditValue = editableLayer.ComponentType;
                 _Gewerk = editableLayer._Gewerk;
+                _Material = editableLayer._Material;
 
                 layoutControlGroupPosition.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never; // hide position selection
                 simpleButtonOK.Text = "Übernehmen";
@@ -291,8 +296,7 @@ namespace norsaNo
         private void simpleButtonOK_Click(object sender, EventArgs e)
         {
             double dickeVal = 0;
-            // dickeVal is the validated thickness; new layers use it, while edits read _Dicke
-            // again.
+            // dickeVal is the validated thickness; new layers and edits both store it.
             if (testData(out dickeVal))
             {
                 if (!editMode)  // New layer
@@ -306,7 +310,7 @@ namespace norsaNo
                     // The edit path writes straight to the existing layer object; no new layer or
                     // position link is created.
                     editableLayer._Name = _SchichtName;
-                    editableLayer._Dicke = _Dicke;
+                    editableLayer._Dicke = dickeVal;
                     editableLayer._IsDickeVariable = _DickeIsVariable;
                     editableLayer._Kennziffer = _KZ;
                     editableLayer._InternalTyp = _SchichtTyp;
