@@ -44,8 +44,8 @@ namespace norsaNo
             // Checking this fires checkEditVolumen_CheckedChanged, which shows the weight field.
             checkEditVolumen.Checked = true;
             // Mask Einstellungen
-            textEditSpezGewicht.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-            textEditSpezGewicht.Properties.Mask.EditMask = @"(0[.,]\d+|\d+)";
+            textEditSpezGewicht.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            textEditSpezGewicht.Properties.Mask.EditMask = @"(\d+[.,]\d+|\d+)";
             textEditSpezGewicht.Properties.Mask.UseMaskAsDisplayFormat = true;
         }
 
