@@ -12,6 +12,7 @@ namespace norsaNo {
         public xctrlMain mainControl;
 
         List<HB_ObjectType> typeList = new List<HB_ObjectType>();
+        bool lastSaveFailed;
 
         xfrmOberbauten3D() {
             InitializeComponent();
@@ -106,8 +107,10 @@ namespace norsaNo {
                 fenreNo.Message.DialogResult dlgRes = fenreNo.Message.ShowMessageBoxYesNo("Mögliche Änderungen in den Objektdaten oder der Liniendefinition wurden nicht gespeichert!\nWollen Sie die Änderungen jetzt speichern bevor Sie die Anwendung beenden?", "Hinweis zum Speichern von Änderungen!", fenreNo.IconTypes.Frage);
                 if (dlgRes == fenreNo.Message.DialogResult.Cancel)
                     e.Cancel = true;
-                else if (dlgRes == fenreNo.Message.DialogResult.Yes)
+                else if (dlgRes == fenreNo.Message.DialogResult.Yes) {
                     this.saveDeckenmakros();
+                    e.Cancel = this.lastSaveFailed;
+                }
             }
         }
 
@@ -117,8 +120,10 @@ namespace norsaNo {
             // Layer definition links are refreshed only after a successful save; on failure the
             // returned message is shown instead.
             if (Fachkonzept._Instance.SaveData(out resultMessage, false)) {
+                this.lastSaveFailed = false;
                 projectManagermentInterface._Instance.RefreshLayerDefinitionLinks();
             } else {
+                this.lastSaveFailed = true;
                 MessageBox.Show("Fehlermeldung in der Speicherroutine: " + resultMessage);
             }
         }
