@@ -274,6 +274,7 @@ namespace pririVan
             }
             catch (Exception ex)
             {
+                throw;
             }
         }
 
