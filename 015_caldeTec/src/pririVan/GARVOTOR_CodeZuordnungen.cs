@@ -136,10 +136,9 @@ namespace pririVan
 		public bool LoadData(string loadPath)
 		{
 			SerializationTool tool = new SerializationTool();
-			// The read result is not passed on, so the method reports true even when reading did
-			// not succeed.
+			// The read result is passed on to the caller.
 			bool result = tool.ReadFromFile(this, loadPath, true, false);
-			return true;
+			return result;
 			}
 
 		public string GetNodeIconName()
