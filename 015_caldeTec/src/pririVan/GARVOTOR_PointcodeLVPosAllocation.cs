@@ -167,9 +167,9 @@ namespace pririVan
 		/// <param name="positions"></param>
 		public void EditPosition(List<PositionStufe> positions)
 		{
-			// Replaces everything, not just positions: ClearData also drops all macro, layer and
-			// pipe type links held by this allocation.
-			this.ClearData();
+			// Replaces all positions; macro, layer and pipe type links held by this allocation
+			// are kept.
+			this.posDataList.Clear();
 			foreach (PositionStufe pos in positions)
 			{
 				this.posDataList.Add(new CommonDataPosition(pos));
@@ -227,10 +227,10 @@ namespace pririVan
 		}
 		public void EditIds(IList<Guid> newIds, AllocationType type)
 		{
-			// Every Edit call starts from a clean state: this clears all guid links and also the
-			// position list, so EditMacros followed by EditLayers leaves only the layers.
-			this.ClearData();
-			// Guid.Empty is skipped, so passing only empty ids yields an empty allocation.
+			// Every Edit call replaces only the links of the given type; links of other types and
+			// the position list are kept.
+			this.allocationById.RemoveAll(a => a.AllocationType == type);
+			// Guid.Empty is skipped, so passing only empty ids leaves no link of that type.
 			foreach (Guid id in newIds.Where(x => x != System.Guid.Empty))
 			{
 				this.allocationById.Add(new PositionAllocationGuidLink(id, type));
