@@ -549,19 +549,19 @@ namespace talreVio
         /// </summary>
         private bool saveChanges()
         {
-            // Returns false only when the user cancels. Every other path, including no open
-            // legend, allows the caller to continue.
+            // Returns false when the user cancels or a save asked for did not happen. Every other
+            // path, including no open legend, allows the caller to continue.
             if (CurrentData.CurrentLegend != null)
             {
                 // Without a snapshot the legend counts as unsaved even if it was never edited.
-                // Both Yes and No let the caller go on, and no Cancel is offered.
+                // No lets the caller go on, Yes only once the legend is saved; no Cancel is offered.
                 if (CurrentData.OldLegend == null)
                 {
                     // Neue Legende die noch nicht gespeichert wurde.
                     if (fenreNo.Message.ShowMessageBoxYesNo("Legende wurde bearbeitet aber noch nicht gespeichert!\nAktuelle Legende speichern?", "Speichern", IconTypes.Frage) == fenreNo.Message.DialogResult.Yes)
                     {
                         this.SaveLegend();
-                        return true;
+                        return this.CurrentData.IsLegendSaved;
                     }
                     else return true;
                 }
@@ -639,7 +639,7 @@ namespace talreVio
                         GARVOTORStyleLink oldLink = (GARVOTORStyleLink)oldObject1;
                         if (!tmp.GetInternalReferenceID().Equals(oldLink.GetInternalReferenceID())) return true;
                     }
-                    else if (!tempObject.Equals(oldObject1))
+                    else if (!object.Equals(tempObject, oldObject1))
                         return true;
                 }
             }
