@@ -109,12 +109,19 @@ namespace torviVik
             //Check oberbauten for changes
             if (folderInStructure != null)
             {
-                // Only entries present on disk are checked here. Both lookups must succeed, or the
-                // name comparison throws on null.
+                // Only entries present on disk are checked here. One deleted in memory or moved to
+                // another folder has its file removed.
                 foreach (var oberbauItem in folderInStructure.OberbauIdList._InternalList)
                 {
                     var vorlageData = vorlage.GetOberbauByGuid(oberbauItem._InternalGuid);
                     var dataObj = GetOberbauByGuid(oberbauItem._InternalGuid);
+
+                    if (dataObj == null || !folderInMainStructure.OberbauIdList._InternalList.Any(o => o._InternalGuid == oberbauItem._InternalGuid))
+                    {
+                        //Oberbau wurde gelöscht oder verschoben: alte Datei entfernen
+                        File.Delete(Path.Combine(currPath, dataFunctions.CleanFileName(vorlageData.Name) + UserConfiguration.EXPLORER_EXT));
+                        continue;
+                    }
 
                     var hasChanged = Fachkonzept._Instance.hasOberbauChanged(vorlageData, dataObj);
 
@@ -133,14 +140,14 @@ namespace torviVik
                 }
             }
 
-            // Entries missing from the loaded data are new and written unconditionally. The
-            // in-memory folder must exist here, or this throws.
+            // Entries missing from this folder on disk are new or moved here and written
+            // unconditionally. The in-memory folder must exist here, or this throws.
             foreach (var oberbauItem in folderInMainStructure.OberbauIdList._InternalList)
             {
                 var vorlageData = vorlage.GetOberbauByGuid(oberbauItem._InternalGuid);
 
                 //neuer Oberbau wurde im Rootverzeichnis erstellt
-                if (vorlageData == null)
+                if (vorlageData == null || folderInStructure == null || !folderInStructure.OberbauIdList._InternalList.Any(o => o._InternalGuid == oberbauItem._InternalGuid))
                 {
                     var dataObj = GetOberbauByGuid(oberbauItem._InternalGuid);
 
