@@ -1322,6 +1322,16 @@ namespace torviVik
                 {
                     foreach (GARVOTOR_Oberbau oberbau in subDir.OberbauDictionary.Values)
                     {
+                        // A Guid already loaded from an earlier sibling folder (a file copied on
+                        // disk) is renewed in the folder, at any depth, whose list holds it.
+                        if (returnValue.OberbauDictionary.ContainsKey(oberbau.ID))
+                        {
+                            OberbauDirectory folder = getFolderOfOberbau(subDir.MainDirectory, oberbau.ID);
+                            folder.OberbauIdList.RemoveGuid(oberbau.ID);
+                            oberbau.ID = Guid.NewGuid();
+                            folder.OberbauIdList.AddGuid(oberbau.ID);
+                            folder.AddToReplaceCopyDict(oberbau.Name, oberbau);
+                        }
                         returnValue.OberbauDictionary.Add(oberbau.ID, oberbau);
                     }
                     returnValue.MainDirectory.SubDirectories.Add(subDir.MainDirectory);
@@ -1343,6 +1353,23 @@ namespace torviVik
             }
 
             return returnValue;
+        }
+
+        /// <summary>
+        /// The folder in or below parentFolder whose own list holds the Guid; null when none does.
+        /// </summary>
+        private OberbauDirectory getFolderOfOberbau(OberbauDirectory parentFolder, Guid id)
+        {
+            if (parentFolder.OberbauIdList._InternalList.Any(g => g._InternalGuid == id))
+            {
+                return parentFolder;
+            }
+            foreach (OberbauDirectory subFolder in parentFolder.SubDirectories)
+            {
+                OberbauDirectory found = getFolderOfOberbau(subFolder, id);
+                if (found != null) { return found; }
+            }
+            return null;
         }
 
         private IEnumerable<GARVOTOR_Oberbau> LoadOberbauten(string path)
@@ -1886,8 +1913,8 @@ namespace torviVik
             foreach (string directory in Directory.GetDirectories(sDir))
             {
                 // The backup folder is skipped while recursing, so backups are not moved into
-                // themselves. The path is compared as a plain string concatenation.
-                if (directory != _LocalPath + BACKUP_DIRECTORY_NAME)
+                // themselves. The path is compared as a combined path.
+                if (directory != Path.Combine(_LocalPath, BACKUP_DIRECTORY_NAME))
                 {
                     backupData(directory, backupPath);
                 }
@@ -1902,7 +1929,7 @@ namespace torviVik
             }
             foreach (string directory in Directory.GetDirectories(sDir))
             {
-                if (directory != _LocalPath + BACKUP_DIRECTORY_NAME)
+                if (directory != Path.Combine(_LocalPath, BACKUP_DIRECTORY_NAME))
                 {
                     Directory.Delete(directory, true);
                 }
