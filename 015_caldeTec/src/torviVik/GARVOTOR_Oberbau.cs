@@ -369,6 +369,7 @@ namespace torviVik
                 internalObject.Name = _name;
                 internalObject.Sparte = _sparte;
                 internalObject.InternalType = _typ;
+                internalObject.sparte = _sparte;
                
             }
         }
@@ -499,11 +500,13 @@ namespace torviVik
             copy.ID = ID;
             copy.Name = Name;
             copy.Breite = Breite;
+            copy.Laenge = Laenge;
             // Sparte is set before InternalType, and the InternalType setter then overwrites
-            // sparte from the type. The layers are added afterwards, so the Sparte setter does not
-            // retype the copied layers.
+            // sparte from the type, so sparte is restored afterwards. The layers are added
+            // afterwards, so the Sparte setter does not retype the copied layers.
             copy.Sparte = Sparte;
             copy.InternalType = InternalType;
+            copy.sparte = sparte;
             
             foreach ( GARVOTOR_Schicht schicht in SchichtenList )
             {
