@@ -1024,6 +1024,7 @@ namespace torviVik
             // gets values rounded to 3 decimals.
             var result = CreateInstance(this._Name, this._Kennziffer, this._Dicke, this._IsDickeVariable, this._InternalTyp, this._Gewerk, ozVolume, this._WinkelLinks, this._WinkelRechts, this._UeberstandLinks, this._UeberstandRechts);
             result._Material = _Material;
+            result.fixeBreite = this.fixeBreite;
             result.myColor = this.myColor;
             result.construction = this.construction;
             // The formula container and property manager are shared by reference, not duplicated.
