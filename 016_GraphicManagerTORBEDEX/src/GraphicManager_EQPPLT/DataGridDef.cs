@@ -104,10 +104,9 @@ namespace GraphicManager_EQPPLT
         /// <returns></returns>
         public bool IsBottomLevel()
         {
-            // A node with children is never bottom level, and SetBottomLevel forces false even
-            // when the list is empty, so such a node is summed from no children and ends with
-            // Width and Height of 0.
-            if ((SubRectList.SubList.Count>0)||(SetBottomLevel))
+            // A node with children is not bottom level unless SetBottomLevel forces it, in which
+            // case the node keeps its own Width and Height.
+            if ((SubRectList.SubList.Count>0)&&(!SetBottomLevel))
                 return false;
             return true;
         }
