@@ -129,7 +129,6 @@ namespace GraphicManager_EQPPLT
                 GM.DC.GLAddPBModes(rectangle.PenType, rectangle.BrushType);
             }
             GM.DC.GLAddBFModes(rectangle.BorderMode, true);
-            GM.DC.GLAddBFModes(false, true);
             GM.DC.GLAddRectSize(vpx, vpy, rectangle.Width, rectangle.Height);
 
             // A cell is linked to its source only when ConnectedObject is set.
