@@ -666,7 +666,7 @@ namespace GraphicManager_EQPPLT {
 			}
 			else {
 				this.selectionIndex--;
-				if (this.selectionIndex < 0) {
+				if (this.selectionIndex < 0 || this.selectionIndex >= this.objectSelectionList.Count) {
 					this.selectionIndex = this.objectSelectionList.Count - 1;
 				}
 			}
