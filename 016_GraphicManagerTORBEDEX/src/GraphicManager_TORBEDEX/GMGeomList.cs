@@ -506,13 +506,12 @@ namespace GraphicManager_TORBEDEX
                 {
                     // alle Kindelemente durchlaufen
                     var baseiglobj = (GMGeomList)geomobj;
-                    // The same maxdist goes into the child list. A hit there replaces nearestobj
-                    // even when an earlier sibling was closer, and maxdist is not lowered by the
-                    // child's distance. The result therefore depends on list order, not only on
-                    // distance.
+                    // The current maxdist goes into the child list. A hit there is closer than
+                    // any earlier sibling, and maxdist is lowered to the child's distance.
                     found = baseiglobj.GetNearesObjectToPoint(xp, yp, maxdist);
                     if (found != null)
                     {
+                        maxdist = found.GetDistanceToPoint(xp, yp);
                         nearestobj = found;
                     }
                 }
