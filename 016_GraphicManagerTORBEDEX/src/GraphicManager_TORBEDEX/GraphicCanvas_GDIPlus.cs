@@ -641,13 +641,13 @@ namespace GraphicManager_TORBEDEX
             if (GraphicsControl.PageUnit == GraphicsUnit.Millimeter)
             {
                 size = size * 4.8;
+                currentFont = new Font("Microsoft Sans Serif", (float)size, FontStyle.Bold, GraphicsUnit.Millimeter, 0);
             }
 
             // Shrinks the font by 20% per pass until measured width / box width + 1 is at most box
             // height / measured height, or the size drops to minsize. Example: box height 10 and
             // text height 5 give a height ratio of 2, so the text may be at most as wide as the
-            // box. The first font in this loop is built before the 4.8 factor is applied; the
-            // later ones are built from the multiplied size.
+            // box. Every font in this loop is built from the multiplied size.
             if (checkSize == true)
             {
                 bool shrink = true;
