@@ -171,6 +171,7 @@ namespace GraphicManager_TORBEDEX
 			double MaxPaperWidth = 0;
 			double MaxHeight = 0;
 			bool IsFirst = false;
+			bool PageFull = false;
 			GraphicCanvas actcanvas = null;
 			GraphicCanvas actcanvas2 = null;
 			int I = 0;
@@ -220,10 +221,10 @@ namespace GraphicManager_TORBEDEX
 							actcanvas.BaseXCoord = CurrentOffsetX;
 							actcanvas.BaseYCoord = CurrentOffsetY;
 						}
-						if (LastCanvasIndex < LOf_DC.Count - 1)
-						{
-							e = true;
-						}
+					}
+					if (LastCanvasIndex < LOf_DC.Count - 1)
+					{
+						e = true;
 					}
 				}
 				// Advances even when the canvas is unused or has no border, so each call moves on
@@ -355,6 +356,7 @@ namespace GraphicManager_TORBEDEX
 						actcanvas.GL.DrawData = false;
 						actcanvas.IsPrintable = false;
 						FirstMaxPaperHeight += RowPaperHeight;
+						PageFull = true;
 						break;
 					}
 				}
@@ -388,7 +390,7 @@ namespace GraphicManager_TORBEDEX
 			
 			// True when canvases remain after the last one looked at, meaning at least one more
 			// page is needed.
-			if (LastCanvasIndex < LOf_DC.Count - 1)
+			if (LastCanvasIndex < LOf_DC.Count - 1 || PageFull)
 			{
 				e = true;
 			}
@@ -604,7 +606,7 @@ namespace GraphicManager_TORBEDEX
 					dc.DrawAllElements(drawgraph);
 				}
 				
-				if (bm != null)
+				if (bm != null && UseGraphicMode == GraphicMode.DisplayMode)
 				{
 					callgraph.DrawImage(bm,0,0);
 				}
