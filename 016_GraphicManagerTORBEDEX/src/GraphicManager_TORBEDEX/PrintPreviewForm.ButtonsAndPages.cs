@@ -53,7 +53,7 @@ namespace GraphicManager_TORBEDEX
 				// This runs even when parsing failed. In that case requestedLength stays 0 and the
 				// check below always passes.
 				System.Drawing.RectangleF mPgSize = hfofX7RSs1.DefaultPageSettings.PrintableArea;
-				double printableLength = mPgSize.Height / 10.0 * 2.54;
+				double printableLength = mPgSize.Height / 100.0 * 2.54;
 				if (requestedLength > printableLength)
 				{
 					MessageBox.Show("Seitenlänge wird von Drucker nicht unterstützt, bitte reduzieren!", "ISL Fehlermeldung", MessageBoxButtons.OK, MessageBoxIcon.Error);
