@@ -290,6 +290,7 @@ namespace GraphicManager_TORBEDEX
             // Without dragging no rubber-band line is installed, so RemoveDragging after the wait
             // is skipped as well.
             LineDragging dragDrawing = null;
+            INPUTOK = true;
             SetFocus();
             if (withselection)
             {
