@@ -163,8 +163,12 @@ namespace GraphicManager_TORBEDEX
 				{
 				}
 			}
-			// Cleared in every mode, so StartWithoutThread can accept a new inline run afterwards.
-			IsSubfunctionRunnig = false;
+			// An inline pause still waiting is released; Suspend clears the flag once its loop ends,
+			// so StartWithoutThread can then accept a new inline run.
+			if (IsSubfunctionRunnig)
+			{
+				EndWaiting();
+			}
 		}
 
 		[MethodImpl(MethodImplOptions.NoInlining)]
