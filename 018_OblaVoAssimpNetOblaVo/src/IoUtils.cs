@@ -23,7 +23,7 @@ namespace OblaVo.AssimpNet.OblaVo
             if (File.Exists(srcF))
             {
 
-                if (Directory.Exists(Path.GetDirectoryName(destF)) == false)
+                if (string.IsNullOrEmpty(Path.GetDirectoryName(destF)) == false && Directory.Exists(Path.GetDirectoryName(destF)) == false)
                 {
                     Directory.CreateDirectory(Path.GetDirectoryName(destF));
                 }
