@@ -291,10 +291,9 @@ namespace OblaVo.AssimpNet.OblaVo
                                     }
                                     if (File.Exists(dFilePath1))
                                     {
-                                        // The target subfolder is not created here, so a texture
-                                        // path with a subdirectory that does not yet exist makes
-                                        // File.Copy throw. The caller's catch then reports the
-                                        // whole model as failed.
+                                        // The target subfolder is created first when it does not
+                                        // exist yet.
+                                        Directory.CreateDirectory(Path.GetDirectoryName(dFilePath));
                                         File.Copy(dFilePath1, dFilePath, true);
                                         filePathPairs.Add(srcPath, srcPath);
                                     }
