@@ -250,6 +250,7 @@ namespace OblaVo.AssimpNet.OblaVo
             {
                 return false;
             }
+            clearNodeTransform(pScene);
             var trafoInfo = computeBoundingBox(pScene, out Vector3D bbMin, out Vector3D bbMax);
             return moveVertices(pScene, -trafoInfo);
         }
@@ -620,9 +621,9 @@ namespace OblaVo.AssimpNet.OblaVo
                 return;
             }
             Matrix4x4 mat = new Matrix4x4(node.Transform);
-            // The node transform is multiplied with its parent's, node first, matching the
-            // bounding-box code.
-            var t = mat * parentMat;
+            // The parent transform is multiplied by the node's, so the node's matrix is applied
+            // first, matching the bounding-box code.
+            var t = parentMat * mat;
             if (t != Matrix4x4.Identity)
             {
                 foreach (var index in node.MeshIndices)
