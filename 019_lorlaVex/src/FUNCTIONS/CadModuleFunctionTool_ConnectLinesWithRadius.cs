@@ -90,21 +90,19 @@ namespace lorlaVex.FUNCTIONS
             }
         }
         /// <summary>
-        /// cutpoint is only overwritten when exactly one intersection is found. Otherwise a value
-        /// from an earlier call stays in place.
+        /// cutpoint is set when exactly one intersection is found. Otherwise it is cleared, together
+        /// with any earlier result.
         /// </summary>
         private void calculateCutPoint()
         {
             var cutl = CadModuleFunctionLineCalculation.GetCutPoints(this.Segment1, this.Segment2, GeoTool.MeetPointDef.MeetAbsolute);
             var cut = CadModuleFunctionLineCalculation.GetSoloCutPoints(cutl);
 
-            if (cut.Count == 1)
-            {
-                this.cutpoint = cut[0];
-            }
+            this.cutpoint = cut.Count == 1 ? cut[0] : null;
 
             if(this.cutpoint == null)
             {
+                this.ResultLine = null;
                 // The message is shown on every call while no intersection has been found.
                 fenreNo.Message.ShowMessageBox(cTxt._(1690), cTxt._(1735), fenreNo.IconTypes.Information);
             }
