@@ -28,6 +28,10 @@ namespace lorlaVex.FUNCTIONS
 
                 // Needs at least two selections; with one, the new line has no vertices.
                 cadDataCurveNamedLineSpecialVersion _new = this.GetConnectedLine(_tool);
+                if (_new.InternalLine.VertexList.Count == 0)
+                {
+                    continue;
+                }
 
                 bool deleteline = false;
                 if (fenreNo.Message.ShowMessageBoxQuestion("Ursprünglichen Polylinien nach dem Erstellen der neuen Polylinie löschen?", "Nachfrage") == fenreNo.Message.DialogResult.Yes)
@@ -127,9 +131,9 @@ namespace lorlaVex.FUNCTIONS
                     {
                         for (int k = 0; k < cline1.InternalLine.VertexList.Count; k++)
                         {
-                            // The forward path adds the same vertex objects, not copies, so the
-                            // new line shares them with the source line.
-                            torvaRel.CommonDataLineVertex copied = cline1.InternalLine.VertexList[k];
+                            // The forward path adds copies, so the new line shares no vertex
+                            // objects with the source line.
+                            torvaRel.CommonDataLineVertex copied = cline1.InternalLine.VertexList[k].CreateCopy();
                             _new.InternalLine.VertexList.Add(copied);
                         }
                     }
@@ -138,7 +142,7 @@ namespace lorlaVex.FUNCTIONS
                     {
                         for (int k = start2; k < cline2.InternalLine.VertexList.Count; k++)
                         {
-                            torvaRel.CommonDataLineVertex copied = cline2.InternalLine.VertexList[k];
+                            torvaRel.CommonDataLineVertex copied = cline2.InternalLine.VertexList[k].CreateCopy();
                             _new.InternalLine.VertexList.Add(copied);
                         }
                     }
@@ -180,7 +184,7 @@ namespace lorlaVex.FUNCTIONS
                     {
                         for (int k = start2; k < cline2.InternalLine.VertexList.Count; k++)
                         {
-                            torvaRel.CommonDataLineVertex copied = cline2.InternalLine.VertexList[k];
+                            torvaRel.CommonDataLineVertex copied = cline2.InternalLine.VertexList[k].CreateCopy();
                             _new.InternalLine.VertexList.Add(copied);
                         }
                     }
