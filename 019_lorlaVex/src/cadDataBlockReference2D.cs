@@ -426,9 +426,13 @@ namespace lorlaVex
             descriptionGroup.SelectedObject = currentPropertyData;
 
             cadDataBlockDefinitionInternal blockDef = GetInternalBlock();
+            // Only the reference data is shown when the definition cannot be resolved.
+            if (blockDef == null)
+            {
+                return data;
+            }
 
-            // Throws when the definition cannot be resolved. Each entity that has properties gets
-            // its own group.
+            // Each entity that has properties gets its own group.
             foreach (cadDataEntityBase entity in blockDef.EntityList.GetEntityList())
             {
                 graphicInteractivePropertyDataBase entityProperty = entity.GetCadPropertyData();
