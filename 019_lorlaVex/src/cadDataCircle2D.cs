@@ -182,7 +182,8 @@ namespace lorlaVex
             // instead.
             if (this.drawSimpleGeometry && this.startPoint != null)
             {
-                internalGL.AddCircle2D(this.startPoint.X, this.startPoint.Y, this.radius);
+                GeoPoint middlePoint = this.GetMiddlePoint();
+                internalGL.AddCircle2D(middlePoint.X, middlePoint.Y, this.radius);
             }
             else
             {
@@ -309,6 +310,7 @@ namespace lorlaVex
                 }
                 // CancelGripFunction writes back the copy taken when the grips were created.
                 this.OverrideObject(this.tempBackupCircle);
+                this.calculatePolygon();
             }
             else
             {
