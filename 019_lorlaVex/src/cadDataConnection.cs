@@ -286,9 +286,8 @@ namespace lorlaVex
                     var DIR = new DirectoryInfo(dir);
                     if (DIR.GetFiles().Length > 0)
                     {
-                        // Path.GetFileNameWithoutExtension on a folder path drops anything after
-                        // the last dot, so a folder "A.B" is listed as "A".
-                        result.Add(new easyCADSymbolLib(Path.GetFileNameWithoutExtension(dir), isGlobalPath));
+                        // The full folder name is used, so a folder "A.B" is listed as "A.B".
+                        result.Add(new easyCADSymbolLib(Path.GetFileName(dir), isGlobalPath));
                     }
                 }
             }
