@@ -118,6 +118,7 @@ namespace lorlaVex
             /// </summary>
             public override void SaveChanges()
             {
+                CurrentObject.SymbolName = _name;
                 if (CurrentBitmap != null)
                 {
                     double w = 1.0;
@@ -125,7 +126,7 @@ namespace lorlaVex
                     {
                         CurrentObject.SizeFactor = _sizeFactor;
                     }
-                    else if (CurrentBitmap.BitmapWidth != _width)
+                    else if (Math.Round(CurrentBitmap.BitmapWidth, 3) != _width)
                     {
                         // Width and height are turned into a relative scale on the current factor;
                         // for example, width 2 changed to 3 with factor 1.5 gives 1.5 * 1.5 =
@@ -134,7 +135,7 @@ namespace lorlaVex
                         CurrentObject.SizeFactor = CurrentObject.SizeFactor * w;
 
                     }
-                    else if (CurrentBitmap.BitmapHeight != _height)
+                    else if (Math.Round(CurrentBitmap.BitmapHeight, 3) != _height)
                     {
                         w = _height / CurrentBitmap.BitmapHeight;
                         CurrentObject.SizeFactor = CurrentObject.SizeFactor * w;
