@@ -66,7 +66,7 @@ namespace DataPrinting
             geomList.LocalCoordSystem.DrawScaleY = FixedScaleY;
             geomList.UseMYFactor = false;
             geomList.SetParent(canvas.Root);
-            geomList.LocalCoordSystem.DrawScaleY = FixedScaleX;
+            geomList.LocalCoordSystem.DrawScaleY = FixedScaleY;
 
 
             foreach (HorizonGroupData group in plotData.HorizonGroups)
