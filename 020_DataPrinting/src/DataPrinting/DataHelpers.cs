@@ -233,7 +233,7 @@ namespace DataPrinting
                     }
                 }
 
-                if (stationIndex > PagedRows.Count)
+                if (stationIndex >= PagedRows.Count)
                 {
                     stationIndex = 0;
                 }
