@@ -21,7 +21,7 @@ namespace A2063 {
                 case "Formel82":
                         break;
                 case "Formel390":
-                    Formel380 = new Formel380();
+                    Formel390 = new Formel390();
                     break;
             }
             if (quantity.factor != 0) {
