@@ -74,11 +74,11 @@ public static class AssimpImport
         {
             var mesh = scene.Meshes[i];
 
-            if (mesh.PrimitiveType == PrimitiveType.Triangle)
+            if (IsFaceMesh(mesh.PrimitiveType))
             {
                 var container = ToTriangulation(mesh);
 
-                // The key is the mesh index in the scene. Non-triangle meshes leave gaps in the
+                // The key is the mesh index in the scene. Line and point meshes leave gaps in the
                 // keys, so callers must look up by index, not by position.
                 dict.Add(i, (container, mesh.MaterialIndex));
             }
@@ -186,7 +186,7 @@ public static class AssimpImport
         if (mesh == null)
             throw new ArgumentNullException(nameof(mesh));
 
-        if (mesh.PrimitiveType != PrimitiveType.Triangle)
+        if (!IsFaceMesh(mesh.PrimitiveType))
             throw new ArgumentException("Non conforming mesh given");
 
         var points = mesh.Vertices.Select(x => x.ToValteniaPoint()).ToList();
@@ -444,6 +444,11 @@ public static class AssimpImport
         return new Point(vec.X, vec.Y, vec.Z);
     }
 
+    private static bool IsFaceMesh(PrimitiveType type)
+    {
+        return type != 0 && (type & ~(PrimitiveType.Triangle | PrimitiveType.Polygon)) == 0;
+    }
+
     private static CommonDataLineVertex ToLineVertex(this Vector3D vec)
     {
         return new CommonDataLineVertex
@@ -606,13 +611,15 @@ public static class AssimpImport
             for (int i = 0; i < node.MeshCount; i++)
             {
                 // This indexes the dictionaries built in the constructor by the scene-wide mesh
-                // index. A mesh whose primitive type is not exactly Triangle, Line or Point has no
+                // index. A mesh whose primitive type matches no case below has no
                 // entry and is skipped by the switch.
                 var meshIndex = node.MeshIndices[i];
 
                 switch (garvotorScene.WrapperScene.Meshes[meshIndex].PrimitiveType)
                 {
                     case PrimitiveType.Triangle:
+                    case PrimitiveType.Polygon:
+                    case PrimitiveType.Triangle | PrimitiveType.Polygon:
                         var (volumeobject, matIndex) = garvotorScene.GetVolumeObject(node.Name, meshIndex, transform);
 
                         // The properties are cloned per volume, so volumes that share inherited
@@ -778,7 +785,7 @@ public static class AssimpImport
 
                 point.Transform(transform);
 
-                var namedPoint = new CommonDataNamedPoint { Name = name, ImportName = name };
+                var namedPoint = new CommonDataNamedPoint { Name = name, ImportName = name, X = point.X, Y = point.Y, Z = point.Z };
 
                 parsedPoints.Add(namedPoint);
             }
