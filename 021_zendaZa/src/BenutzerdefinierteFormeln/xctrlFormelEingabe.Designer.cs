@@ -111,7 +111,7 @@ namespace BenutzerdefinierteFormeln
             this.textEdit_SpezifischesGewicht.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.textEdit_SpezifischesGewicht.Name = "textEdit_SpezifischesGewicht";
             this.textEdit_SpezifischesGewicht.Properties.Mask.EditMask = "([0-9]*(\\,[0-9]+)?|\\,[0-9]+)";
-            this.textEdit_SpezifischesGewicht.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            this.textEdit_SpezifischesGewicht.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             this.textEdit_SpezifischesGewicht.Size = new System.Drawing.Size(499, 22);
             this.textEdit_SpezifischesGewicht.StyleController = this.layoutControl1;
             this.textEdit_SpezifischesGewicht.TabIndex = 22;
