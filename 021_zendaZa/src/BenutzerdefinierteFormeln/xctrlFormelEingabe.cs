@@ -90,7 +90,8 @@ namespace BenutzerdefinierteFormeln
         private void resetInputFields()
         {
             textEdit_FormelName.Text = string.Empty;
-            textEdit_Position.Text = string.Empty;
+            if (textEdit_Position.Enabled)
+                textEdit_Position.Text = string.Empty;
             comboBoxEdit_VariableHinzufuegen.SelectedIndex = -1;
             memoEdit_Formel.Text = string.Empty;
             memoEdit_Werte.Text = string.Empty;
@@ -304,7 +305,7 @@ namespace BenutzerdefinierteFormeln
                             text = input;
                         }
                         double val;
-                        bool success1 = Double.TryParse(string.Format("0,{0}", text), out val);
+                        bool success1 = Double.TryParse(text, out val);
                         // The handler is detached while the normalised value is written back into
                         // the field, so that setting Text does not raise EditValueChanged for it.
                         // It is attached again right after. Keep the three lines together.
