@@ -660,10 +660,14 @@ namespace BralaVel
                 entry = new CAD_ObjectLayer_LayerData_Entry();
                
                 entry.Name = name;
-                // The new ID is the list count plus one, for example 4 when three entries exist.
-                // This is unique only while no entry has been removed; after RemoveInvisibleLayer,
-                // a new ID can repeat one that is still in use.
-                entry.LayerID = this.LayerList.Count +1;
+                // The new ID is the highest existing ID plus one, for example 4 when the highest
+                // ID is 3, so it stays unique after entries have been removed.
+                int maxID = 0;
+                foreach (object ol in this.LayerList)
+                {
+                    maxID = System.Math.Max(maxID, ((CAD_ObjectLayer_LayerData_Entry)ol).LayerID);
+                }
+                entry.LayerID = maxID + 1;
                 this.LayerList.Add(entry);
             }
 
