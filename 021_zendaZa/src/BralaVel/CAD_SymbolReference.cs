@@ -99,13 +99,13 @@ namespace BralaVel {
         }
 
         public override void Transform(transformationDefinitionBase transform) {
-            if (internalSymbolReference.InternalCadReference != null) {
+            if (internalSymbolReference?.InternalCadReference != null) {
                 internalSymbolReference.InternalCadReference.Transform(transform);
             }
         }
 
         public override void TransformProject(transformationDefinitionBase transform) {
-            if (internalSymbolReference.InternalCadReference != null) {
+            if (internalSymbolReference?.InternalCadReference != null) {
                 internalSymbolReference.InternalCadReference.TransformProject(transform);
             }
         }
@@ -129,20 +129,20 @@ namespace BralaVel {
         }
 
         public override void GripFunction(graphicInteractiveGripTool.GripDataObject grip) {
-            if (internalSymbolReference.InternalCadReference != null) {
+            if (internalSymbolReference?.InternalCadReference != null) {
                 internalSymbolReference.InternalCadReference.GripFunction(grip);
             }
         }
 
         public virtual garvotor_interface_graphicInteractivePropertyData GetPropertyData(garvotor_interface_property_data info) {
-            if (internalSymbolReference.InternalCadReference != null) {
+            if (internalSymbolReference?.InternalCadReference != null) {
                 return (internalSymbolReference.InternalCadReference.GetPropertyData(info));
             }
             return (null);
         }
 
         public virtual garvotor_interface_cadDataObjectBase CADPerformCopy() {
-            if (internalSymbolReference.InternalCadReference != null) {
+            if (internalSymbolReference?.InternalCadReference != null) {
                 return (internalSymbolReference.InternalCadReference.CADPerformCopy());
             }
             return (null);
