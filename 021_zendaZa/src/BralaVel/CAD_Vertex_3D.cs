@@ -168,7 +168,7 @@ namespace BralaVel
 
         public override bool Equals(object obj)
         {
-            return this == (CAD_Vertex_3D)obj;
+            return this == (obj as CAD_Vertex_3D);
         }
 
         public static bool operator==(CAD_Vertex_3D left, CAD_Vertex_3D right)
