@@ -329,6 +329,7 @@ namespace ELRILIN
             bool extendendLayoutData = false;
             
             double maxOffsetTextSize = getStationTextMaxOffset();
+            startOfBox = 9999999;
 
             // Only runs while startLevel holds the sentinel. Start is one unit below the rounded
             // lowest row height, so it is kept across later calls until reset.
