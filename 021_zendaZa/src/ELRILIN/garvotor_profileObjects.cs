@@ -314,14 +314,17 @@ namespace ELRILIN
         }
 
         /// <summary>
-        /// The new point shares the same GeoPoint instance, so moving the clone's coordinate also
-        /// moves the original's. The base height, kink angle and label flag go back to their
+        /// The new point gets its own GeoPoint with the same X and Y values and the same base
+        /// station. The base height, kink angle and label flag go back to their
         /// defaults, and the id is new.
         /// </summary>
         public garvotor_profilePoint createDeepCopy() {
             garvotor_profilePoint cloneObject = new garvotor_profilePoint();
             cloneObject.name = name;
-            cloneObject.p = this.p;
+            cloneObject.p = new GeoPoint();
+            cloneObject.p.X = this.p.X;
+            cloneObject.p.Y = this.p.Y;
+            ((garvotor_ProfileBaseObject)cloneObject).station = base.station;
             return cloneObject;
         }
     }
