@@ -197,13 +197,13 @@ namespace ELRILIN
         }
 
         /// <summary>
-        /// Builds a numeric format with "precision" decimals, e.g. precision 2 gives "##0.00", so
+        /// Builds a numeric format with "precision" decimals, e.g. precision 2 gives "{0:##0.00}", so
         /// 3.14159 prints as "3.14".
         /// </summary>
         public string getPrintFormat()
         {
             string myformat = new string('0', precision);
-            return "##0." + myformat;
+            return "{0:##0." + myformat + "}";
         }
 
         /// <summary>
