@@ -274,6 +274,7 @@ namespace ELRILIN
                 GeoPoint p1 = null, p2 = null;
 
                 bool drawLineOfProfile = profileList[0]._DrawLabelLines;
+                double lastStation = oldStation;
                 foreach (garvotor_profilePoint p in pointList)
                 {
                     if (p._DrawLabel)
@@ -302,12 +303,12 @@ namespace ELRILIN
                             }
                         }
 
-                        drawStation(GL, p, p1, p2, higthFactor, oldStation, drawLineOfProfile, stationColor);
+                        drawStation(GL, p, p1, p2, higthFactor, lastStation, drawLineOfProfile, stationColor);
 
 
                         // Each drawn label becomes the reference for shifting the next one, so
                         // labels keep at least higthStationText apart.
-                        oldStation = p.StationToDraw;
+                        lastStation = p.StationToDraw;
                     }
                 }
             }
