@@ -244,9 +244,9 @@ namespace EQPPLT
                             StationRowsToPrint.Add(station);
                         }
                     }
-                    // An index equal to Count is not reset here, so single-page mode is left to
-                    // index one past the end.
-                    if (stationindex > StationRowsToPrint.Count)
+                    // The page index is a row of CompletePlotStationView; an index outside that
+                    // view is reset to the first row.
+                    if (stationindex >= CompletePlotStationView.Count)
                     {
                         stationindex = 0;
                     }
@@ -258,7 +258,7 @@ namespace EQPPLT
                 if (preview.GetPrintPaperMode() == 0 && preview.IsInPrintMode == false)
                 {
                     InitGraphics();
-                    PlotStation(stationindex);
+                    PlotStation(CompletePlotStationView[stationindex]);
                     retvalue = false;
 
                 }
@@ -1620,12 +1620,12 @@ namespace EQPPLT
 
 
             // A leading "C" marks a whole ARGB number; anything else is taken as a known colour
-            // name. An empty string makes Substring throw.
-            if (colorString.Substring(0, 1) == "C")
+            // name. An empty string keeps black.
+            if (colorString.StartsWith("C", StringComparison.Ordinal))
             {
                 retcol = Color.FromArgb(Int32.Parse(colorString.Substring(1, colorString.Length - 1)));
             }
-            else
+            else if (colorString.Length > 0)
             {
                 retcol = Color.FromName(colorString);
             }
