@@ -465,6 +465,7 @@ namespace GraphicManager_EQPPLT
 					if (retobj1 != null)
 					{
 						retobj = retobj1;
+						maxdist = retobj1.GetDistanceToPoint(xp, yp);
 					}
 				}
 				else
