@@ -691,15 +691,15 @@ namespace GraphicManager_EQPPLT
 		}
 		public void ZoomAll(Graphics gp, int offset)
 		{
-			// The cast applies before the multiplication, so a pixel width below 1 world unit
-			// truncates to 0 and the margin vanishes. Example: a pixel width of 0.4 gives an
-			// offset of 0 whatever offset is passed in.
-			offset = (int)CalculateOnePixelWidth(gp) * offset;
+			// The margin is kept in world units as a double, so a pixel width below 1 world unit
+			// still gives a non-zero margin. Example: a pixel width of 0.4 and an offset of 10
+			// give a margin of 4.
+			double margin = CalculateOnePixelWidth(gp) * offset;
 
-			double a1 = GL.GetMinX() - (double)offset;
-			double b1 = GL.GetMinY() - (double)offset;
-			double a2 = GL.GetMaxX() + (double)offset;
-			double b2 = GL.GetMaxY() + (double)offset;
+			double a1 = GL.GetMinX() - margin;
+			double b1 = GL.GetMinY() - margin;
+			double a2 = GL.GetMaxX() + margin;
+			double b2 = GL.GetMaxY() + margin;
 
 		 	TransformFromWorldToWindow(a1,b1,out a1,out b1,gp);
 			TransformFromWorldToWindow(a2,b2,out a2,out b2,gp);
