@@ -208,13 +208,12 @@ namespace GraphicManager_EQPPLT
                              dc.BaseYCoord = y;
                         }
 
-                        // No next page is reported when the last canvas has just been placed, or
-                        // when the current canvas is unused. An unused canvas in the middle of the
-                        // list therefore also ends the job here.
-                        if (lastCanvasIndex < (DCList.Count-1))
-                        {
-                            hasnextpage = true;
-                        }
+                    }
+
+                    // No next page is reported when the last canvas has just been placed.
+                    if (lastCanvasIndex < (DCList.Count-1))
+                    {
+                        hasnextpage = true;
                     }
                 }
 
@@ -432,7 +431,7 @@ namespace GraphicManager_EQPPLT
                     // The overflow drawing sits at lastCanvasIndex, so it is printed on the next
                     // call. A last drawing that fit also sits at the last index, so the result is
                     // false and the job ends.
-                    if (lastCanvasIndex < (DCList.Count-1))
+                    if (lastCanvasIndex < (DCList.Count-1) || stretchupperside == true)
                     {
                         hasnextpage = true;
                     }
@@ -593,6 +592,14 @@ namespace GraphicManager_EQPPLT
                     {
                         CurrentDrawingCanvas.DrawWindowWidth = (int)(callgraph.VisibleClipBounds.Left + callgraph.VisibleClipBounds.Width);
                         CurrentDrawingCanvas.DrawWindowHeight = (int)(callgraph.VisibleClipBounds.Top + callgraph.VisibleClipBounds.Height);
+                        if (pMemoryGraphics != null)
+                        {
+                            pMemoryGraphics.Dispose();
+                        }
+                        if (pMemoryBMap != null)
+                        {
+                            pMemoryBMap.Dispose();
+                        }
                         pMemoryBMap = new Bitmap(CurrentDrawingCanvas.DrawWindowWidth, CurrentDrawingCanvas.DrawWindowHeight);
 
                         pMemoryGraphics = Graphics.FromImage(pMemoryBMap);
@@ -624,9 +631,9 @@ namespace GraphicManager_EQPPLT
                         CurrentDrawingCanvas.DrawAllElements(drawgraph);
                     }
                 }
-                // In PrintMode the bitmap is blitted only if one was already made in display mode.
-                // That image is then drawn over the print output.
-                if (pMemoryBMap != null)
+                // The bitmap is blitted only in display mode; in PrintMode nothing is drawn over
+                // the print output.
+                if (UseGraphicMode == GraphicMode.DisplayMode && pMemoryBMap != null)
                 {
                     callgraph.DrawImage(pMemoryBMap, 0, 0);
                 }
