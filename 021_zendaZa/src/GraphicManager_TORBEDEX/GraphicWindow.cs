@@ -416,7 +416,7 @@ namespace GraphicManager_TORBEDEX
                         else
                         {
                             CurrentSelectionObjectIndex--;
-                            if (CurrentSelectionObjectIndex < 0)
+                            if (CurrentSelectionObjectIndex < 0 || CurrentSelectionObjectIndex >= objectSelectionList.Count)
                             {
                                 CurrentSelectionObjectIndex = objectSelectionList.Count - 1;
                             }
