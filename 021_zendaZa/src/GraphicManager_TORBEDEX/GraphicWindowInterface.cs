@@ -603,6 +603,8 @@ namespace GraphicManager_TORBEDEX
 				// this pumps messages until EndWaiting releases the waiting delegate.
 				IsSubfunctionRunnig = true;
 
+				waitEvent.Reset();
+
 				//Call the method asynchronously.
 				MethodDelegate waiter = new MethodDelegate(this.WaitingMethod);
 				// BeginInvoke on a delegate is supported on .NET Framework only; WaitingMethod
@@ -691,9 +693,8 @@ namespace GraphicManager_TORBEDEX
 
 		void WaitingMethod()
 		{
-			// Reset clears any earlier Set, so a Resume that arrives before the wait begins is
-			// lost.
-			Boolean res = waitEvent.Reset();
+			// Suspend clears any earlier Set before this starts, so a Resume that arrives before
+			// the wait begins is kept.
 			Boolean retok = waitEvent.WaitOne();
 		}
 
