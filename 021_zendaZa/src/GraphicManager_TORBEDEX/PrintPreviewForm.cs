@@ -487,8 +487,8 @@ namespace GraphicManager_TORBEDEX
 						// orientation of the printed page.
 						PaperWidth     = printDocument.DefaultPageSettings.PaperSize.Height / 10.0 * 2.54;
 						PaperHeight    = printDocument.DefaultPageSettings.PaperSize.Width  / 10.0 * 2.54;
-						PrintableWidth = printDocument.DefaultPageSettings.PrintableArea.Height    / 10.0 * 2.54;
-						PrintableHeight= printDocument.DefaultPageSettings.PrintableArea.Width     / 10.0 * 2.54;
+						PrintableWidth = printDocument.DefaultPageSettings.PrintableArea.Width     / 10.0 * 2.54;
+						PrintableHeight= printDocument.DefaultPageSettings.PrintableArea.Height    / 10.0 * 2.54;
 					}
 
 					BaseZoom = printPreviewControl.Zoom;
@@ -919,7 +919,7 @@ namespace GraphicManager_TORBEDEX
         this.radioButton_SizeFree.Checked = true;
 
         double value = 0.0;
-        if (double.TryParse(textBox_PrintSizeX.Text, out value) == true)
+        if (double.TryParse(textBox_PrintSizeY.Text, out value) == true)
         {
           GM.MasstabValueX = value;
           GM.MasstabValueY = value;
