@@ -404,7 +404,7 @@ namespace Okstra
 
             // Haupptunktanfang 
             var dict = new OkstraObjectBuilder()
-               .AddProperty("GeometrieObjekt", addGeoPointOkstra(seg.HauptPunktBeginX, seg.HauptPunktBeginY, 0))
+               .AddProperty("GeometrieObjekt", new valtenia.VectorGeometry.Point(seg.HauptPunktBeginX, seg.HauptPunktBeginY, 0))
                .Build();
 
             var Hauptpunkt1 = AddOkstraObject(dict, OkstraType.Achshauptpunkt);
@@ -413,7 +413,7 @@ namespace Okstra
 
             // Haupptunktende 
             dict = new OkstraObjectBuilder(dict)
-               .SetProperty("GeometrieObjekt", addGeoPointOkstra(seg.HauptPunktEndeX, seg.HauptPunktEndeY, 0))
+               .SetProperty("GeometrieObjekt", new valtenia.VectorGeometry.Point(seg.HauptPunktEndeX, seg.HauptPunktEndeY, 0))
                .Build();
 
             var Hauptpunkt2 = AddOkstraObject(dict, OkstraType.Achshauptpunkt);
