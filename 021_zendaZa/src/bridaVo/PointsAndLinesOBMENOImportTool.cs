@@ -87,6 +87,7 @@ namespace bridaVo
             // Errors are reset for every import, so the error list only holds problems from this
             // file.
             _errors.Clear();
+            _allCodeList.Clear();
             _ignoreErrors = ignoreErrors;
             // A null path is turned into an empty string, and loading that throws just as a
             // missing file does.
@@ -280,7 +281,7 @@ namespace bridaVo
             // point is imported at all.
             if (_allLPointQuery.Count() == 0 || maxKeyOfLines.Count() == 0)
             {
-
+                _allPointList.Clear();
                 return;
             }
             else
@@ -454,7 +455,7 @@ namespace bridaVo
             // Without line elements or a header max key, no line is imported.
             if (_allLineQuery.Count() == 0 || maxKeyOfLines.Count() == 0)
             {
-
+                _allLineList.Clear();
                 return;
             }
             else
