@@ -5,6 +5,7 @@ using System.Windows.Forms;
 using System.Xml.Linq;
 using System.Drawing;
 using System.Drawing.Text;
+using System.Globalization;
 
 using WelvaNix;
 
@@ -293,24 +294,24 @@ namespace bridaVo
                                                                     {
                                                                         // A decimal comma becomes a point before parsing.
                                                                         // For example "5432,1234" becomes 5432.1234 and
-                                                                        // rounds to 5432.123. The parse uses the current
+                                                                        // rounds to 5432.123. The parse uses the invariant
                                                                         // culture. Values that fail to parse keep the
                                                                         // default.
                                                                         string rawSecondPartNW = subItem2ii.Value.Replace(",", ".");
                                                                         // North maps to Y and east maps to X.
-                                                                        if (double.TryParse(rawSecondPartNW, out _double))
+                                                                        if (double.TryParse(rawSecondPartNW, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _double))
                                                                             lastSurveyPoint.Y = System.Math.Round(_double, 3);
                                                                     }
                                                                     if (subItem2ii.Name.LocalName == "Ostwert")
                                                                     {
                                                                         string rawSecondPartOST = subItem2ii.Value.Replace(",", ".");
-                                                                        if (double.TryParse(rawSecondPartOST, out _double))
+                                                                        if (double.TryParse(rawSecondPartOST, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _double))
                                                                             lastSurveyPoint.X = System.Math.Round(_double, 3);
                                                                     }
                                                                     if (subItem2ii.Name.LocalName == "Height")
                                                                     {
                                                                         string rawSecondPartQuote = subItem2ii.Value.Replace(",", ".");
-                                                                        if (double.TryParse(rawSecondPartQuote, out _double))
+                                                                        if (double.TryParse(rawSecondPartQuote, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out _double))
                                                                             lastSurveyPoint.Z = System.Math.Round(_double, 3);
                                                                     }
                                                                 }
@@ -345,7 +346,7 @@ namespace bridaVo
             DeleteLiniesWithLessThenTwoPoints();
 
             List<surveyPoint> notImportedPoints = new List<surveyPoint>();
-            // This height filter removes only points. Lines that still hold them are not touched.
+            // This height filter removes points and also takes them out of the lines that hold them.
             removePointHeightCheck(ref notImportedPoints);
 
             // hier mssg und return = false weil import von magnet weder eine File Import willkür noch ein mehr oder weniger abgeglichener import 
@@ -436,7 +437,7 @@ namespace bridaVo
             // ToList takes a snapshot, so the list can be changed while looping.
             foreach (var pkt in _data.PointList.InternalPointList.Where(x => x.Z <= minZ.Value || x.Z >= maxZ.Value).ToList())
             {
-                _data.PointList.RemovePoint(pkt);
+                removePointsAndLinesFromDataContainerLists(new List<surveyPoint> { pkt });
             }
         }
 
@@ -450,18 +451,26 @@ namespace bridaVo
             bool _isSetLog = surveyLog._Instance.HighestPointValueLog(ref highestValueLog);
 
             // Point IDs are compared by their first run of digits, so "P0042" gives 42. An ID with
-            // no digits makes int.Parse throw. The number must also fit in an int.
+            // no digits, or a number that does not fit in an int, is kept.
             if (highestValueLog.IF_IsSetLastImportNumber)
             {
                 Regex zahlwert = new Regex(@"\d+");
 
                 // Verwende LINQ, um zu prüfen, ob die Zahl im zahlwert kleiner oder gleich highestValueLog.IF_LastImportNumber ist
                 List<surveyPoint> _forDelPoints = _data.PointList.InternalPointList
-                    .Where(x => int.Parse(zahlwert.Match(x.ID).ToString()) <= highestValueLog.IF_LastImportNumber)
+                    .Where(x => getPointNumber(zahlwert, x.ID) <= highestValueLog.IF_LastImportNumber)
                     .ToList();
                 removePointsAndLinesFromDataContainerLists(_forDelPoints);
 
             }
+        }
+
+        private static int? getPointNumber(Regex zahlwert, string id)
+        {
+            int number;
+            if (int.TryParse(zahlwert.Match(id).Value, out number))
+                return number;
+            return null;
         }
 
         /// <summary>
@@ -501,8 +510,15 @@ namespace bridaVo
                 return;
             }
 
-            // This never changes here, so LastImportNumber is never set by this method.
+            // The highest number found in the point IDs becomes LastImportNumber.
             int highestPointValue = int.MinValue;
+            Regex zahlwert = new Regex(@"\d+");
+            foreach (var pkt in _data.PointList.InternalPointList)
+            {
+                int? number = getPointNumber(zahlwert, pkt.ID);
+                if (number.HasValue && number.Value > highestPointValue)
+                    highestPointValue = number.Value;
+            }
 
             string grid = projectInfo.gridName;
 
