@@ -554,7 +554,7 @@ namespace callator
                 Match match = Regex.Match(this.strValue, @"(?<ArithmeticSign>[\+\-\*\/])*\s*(?<value1>\d+[\.,]?)?\s*(?<ArithmeticSign2>[\+\-\*\/])?\s*(?<value2>\d+[\.,]?\d*);");
                 // For formula 76 only the second number and the first sign are kept. Group
                 // ArithmeticSign must have matched, otherwise Value[0] throws.
-                if (this._formula == "76" && match.Success)
+                if (this._formula == "76" && match.Success && match.Groups["ArithmeticSign"].Success)
                 {
                     var firstArithmeticSign = match.Groups["ArithmeticSign"].Value[0];
                     var secondValueString = match.Groups["value2"].Value;
@@ -623,7 +623,7 @@ namespace callator
             }
 
             //All mathematics chars, where the next mathematics char more than 38 lines
-            if (indexMulList[indexMulList.Count - 1] < 38)
+            if (indexMulList[indexMulList.Count - 1] < 38 && indexMulList.Count > 1)
             {
                 int lastMultiplierposition = indexMulList[indexMulList.Count - 2];
                 indexList2.Add(lastMultiplierposition);
@@ -836,9 +836,9 @@ namespace callator
             string flag = getFlagAsString();
             List<Datenart11> l4740 = null;
 
-            // The cast truncates, so a factor below 0.001 becomes 0 and leaves the factor column
-            // blank.
-            int multiplikatorTemp = (int)(workFactor * 1000);
+            // The value is rounded to whole thousandths, so a factor below 0.0005 becomes 0 and
+            // leaves the factor column blank.
+            int multiplikatorTemp = (int)Math.Round(workFactor * 1000);
             if (multiplikatorTemp != 0)
             {
                 outputFactor = multiplikatorTemp.ToString();
