@@ -1485,7 +1485,7 @@ namespace callator
                 // The deduction is rounded commercially to three places, while posSumValue
                 // subtracts the unrounded area. The two totals can differ by up to 0.0005 per
                 // deduction.
-                da11.strValue = lastRefPageNumber + " - (" + talneRa.IF.CommercialRound(SArea[i].area, 3).ToString();
+                da11.strValue = lastRefPageNumber + " - (" + talneRa.IF.CommercialRound(SArea[i].area, 3).ToString() + ")";
                 da11.isPageNumberRef = true;
 
                 bool z = da11.createDA11Line(true, out lastRefPageNumber, true);
