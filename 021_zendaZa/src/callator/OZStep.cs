@@ -177,9 +177,8 @@ namespace callator
                 for (int i = 0; i < QtLineList.Count; i++)
                 {
                     body = xmlOut._Instance.addGroup(quantityGroup, "Quantity");
-                    // This Quantity group is created apart from quantityGroup and is not attached
-                    // to body here.
-                    xmlGroup qtGroup = xmlOut._Instance.addGroup("Quantity", "Quantity");
+                    // The formula is written onto the Quantity group just added under quantityGroup.
+                    xmlGroup qtGroup = body;
                     qtGroup.addAttrib("Formula", getQTLine(QtLineList[i].formulaStr));
 
                     // Zeilenzaehler eins hochsetzen
