@@ -105,14 +105,14 @@ namespace callator
                     bool isNumericPage = int.TryParse(testPage, out testPageNumber);
                     testPageNumber -= 1;
 
-                    ret = testPageNumber.ToString().PadLeft(4, '0') + "F0"; // if oldnumber = 0001A ther new is 0000F
+                    ret = testPageNumber.ToString().PadLeft(4, '0') + "Z9"; // if oldnumber = 0001A0 ther new is 0000Z9
 
                 }
                 else
                 {
                     testRowNumber -= 1;
 
-                    ret = testPage + System.Convert.ToChar(testRowNumber).ToString() + "0";
+                    ret = testPage + System.Convert.ToChar(testRowNumber).ToString() + "9";
 
                 }
             }
