@@ -400,14 +400,18 @@ namespace callator
             var formulaGroup = formulaDict[key];
             if (formulaGroup.IsCalculated)
                 return;
+            // The flag is set before the group is summed, so a cycle back to this group ends here.
+            // It is also what ends the outer loop in PerformRecursiveCalculations, because a
+            // calculated group is never picked again.
+            formulaGroup.IsCalculated = true;
 
             double total = 0;
             foreach (var f in formulaGroup.Formulas)
             {
                 // Referenced positions are calculated before this formula is evaluated, so their
                 // quantity properties hold current values when it reads them. A position that
-                // refers back to itself or to an ancestor is not yet flagged as calculated, so the
-                // recursion does not stop for such a cycle.
+                // refers back to itself or to an ancestor is already flagged as calculated, so the
+                // recursion stops for such a cycle.
                 foreach (var p in f.ChildKeys) //recursively calculate positions in the formula
                 {
                     PerformSingleRecursiveCalculation(p, ref formulaDict);
@@ -415,9 +419,6 @@ namespace callator
                 total += f.CalculateFormula(_parentObject);     //calculate the mengen
             }
             SetPositionPropertyValue(key, total);
-            // The flag is set only after the whole group is summed. It is what ends the outer loop
-            // in PerformRecursiveCalculations, because a calculated group is never picked again.
-            formulaGroup.IsCalculated = true;
         }
         
 
@@ -446,11 +447,10 @@ namespace callator
             public Formula(IPositionFormula formula)
             {
                 _internalFormula = formula;
-                 // The lookahead rejects any match whose text from that point to the end of the
-                 // line contains "Menge", so position references like "[oz Menge]" do not become
-                 // child keys. An earlier bracket can be skipped too when "Menge" appears anywhere
-                 // after it on the same line.
-                 var m = Regex.Matches(_internalFormula.FormulaText, @"\[(?<oz>(?!.*Menge).+?)\]");
+                 // The lookahead rejects any match whose text inside the brackets contains
+                 // "Menge", so position references like "[oz Menge]" do not become
+                 // child keys. Other brackets on the same line are not affected.
+                 var m = Regex.Matches(_internalFormula.FormulaText, @"\[(?<oz>(?![^\]]*Menge)[^\]]+)\]");
                 _childKeys = m.Count == 0 ? new List<string>() :
                     m.Cast<Match>().Select(match => match.Groups["oz"].Value).ToList();
             }
