@@ -168,7 +168,7 @@ namespace callator
                 return;
             }
 
-            odbcComm.CommandText = "update LVAIGH " + "set IGNORIEREN=1 " + whereClauseCompProject + " and AZNUM=2";
+            odbcComm.CommandText = "update LVAIGH " + "set IGNORIEREN=1 " + whereClauseCompProject + " and AZNUM=" + brzAZnummer;
 
             try
             {
@@ -284,8 +284,8 @@ namespace callator
                         ",RECHENSCHRITT,VARART,BENENNUNG" +
                         ") values ('" +
                         escapeSqlText(companyNr) + "','" + escapeSqlText(projectNrStadium) + "','" + escapeSqlText(fomulaNr) +
-                        "','" + escapeSqlText(firmaNR) + "','" + escapeSqlText(flag) + "'," + projekt + "," + description +
-                        ")";
+                        "','" + escapeSqlText(firmaNR) + "','" + escapeSqlText(flag) + "','" + escapeSqlText(description) +
+                        "')";
 
                         bool retVal = writeLineToDB(dbString, "Parameter eintragen");
                     }
@@ -642,7 +642,7 @@ namespace callator
                 " and auftragsnr='" + escapeSqlText(AuftragsNr) +
                 "' and OZ='" + escapeSqlText(Oz) + "'";
 
-            return (int)odbcComm.ExecuteScalar() + 1;
+            return getNextFromScalar();
         }
 
         private int getNextLineOrt(string AbrNr, string AuftragsNr, string Oz, string ort)
@@ -656,7 +656,7 @@ namespace callator
 
             addOrt(ort);
 
-            return (int)odbcComm.ExecuteScalar() + 1;
+            return getNextFromScalar();
         }
 
         private int getNextLine2(string AbrNr, string AuftragsNr, string ort)
@@ -669,7 +669,7 @@ namespace callator
 
             addOrt(ort);
 
-            return (int)odbcComm.ExecuteScalar() + 1;
+            return getNextFromScalar();
         }
 
         private int getNextLineOZ(string AbrNr, string AuftragsNr, string Oz, string ort)
@@ -683,7 +683,17 @@ namespace callator
 
             addOrt(ort);
 
-            return (int)odbcComm.ExecuteScalar() + 1;
+            return getNextFromScalar();
+        }
+
+        private int getNextFromScalar()
+        {
+            object val = odbcComm.ExecuteScalar();
+            if (val == null || val == DBNull.Value)
+            {
+                return 1;
+            }
+            return Convert.ToInt32(val) + 1;
         }
 
         private void addOrt(string ort)
@@ -707,7 +717,7 @@ namespace callator
                 " and auftragsnr='" + escapeSqlText(AuftragsNr) +
                 "' and OZ='" + escapeSqlText(Oz) + "'";
 
-            return (int)odbcComm.ExecuteScalar() + 1;
+            return getNextFromScalar();
         }
 
         private void setLineNumbers(Datenart11 da11)
@@ -808,7 +818,7 @@ namespace callator
                 factor = mO.factor;
             }
 
-            string strSQL = strSQLstaticPart + "'";
+            string strSQL = strSQLstaticPart;
             string strTest = mO.flag.ToString();
 
             if (mO.flag == Datenart11.Kennzeichen.zero)
@@ -1422,7 +1432,7 @@ namespace callator
 
             if (items[items.Count - 1] < 38)
             {
-                int h = items[items.Count - 2];
+                int h = items[Math.Max(items.Count - 2, 0)];
                 indexList.Add(h);
             }
             else
@@ -1578,6 +1588,8 @@ namespace callator
                 }
             }
 
+            retVal = retVal.TrimEnd(',');
+
             if (createOrte)
             {
                 retVal += ",ARTIKELBEZEICHN) ";
@@ -1661,6 +1673,11 @@ namespace callator
                     items.Add(g);
                 }
 
+                if (items.Count < 3)
+                {
+                    return;
+                }
+
                 string strPart = strFormNew.Substring(0, items[0]);
 
                 locD11.strValue = @"ERG " + strPart + "o" + strPart + "-o" + strFormNew.Substring(items[2]);
@@ -1676,7 +1693,7 @@ namespace callator
                     bool est = establishDBConnection();
                 }
 
-                odbcComm.CommandText = "select count(*) from POS where POSNUM='" + escapeSqlText(OZ) + "' and " + whereClauseCompProject;
+                odbcComm.CommandText = "select count(*) from POS" + whereClauseCompProject + " and POSNUM='" + escapeSqlText(OZ) + "'";
 
                 if ((int)odbcComm.ExecuteScalar() > 0)
                 {
@@ -1701,7 +1718,7 @@ namespace callator
 
                 string tN = getTableName();
 
-                odbcComm.CommandText = "select count(*) from " + tN + " where FALL=" + number + " and " + whereClauseCompProject;
+                odbcComm.CommandText = "select count(*) from " + tN + whereClauseCompProject + " and FALL=" + number;
 
                 if ((int)odbcComm.ExecuteScalar() > 0)
                 {
@@ -1867,13 +1884,18 @@ namespace callator
             Dictionary<string, sollstunden> sollsDict = new Dictionary<string, sollstunden>();
             sollstunden sll = null;
 
+            if (dtblSource == null)
+            {
+                return getResultTable();
+            }
+
             foreach (DataRow rw0 in dtblSource.Rows)
             {
                 sll = new sollstunden();
 
                 sll.OrtNr = rw0["ortnr"].ToString();
                 sll.Bezeichnung = rw0["bez"].ToString();
-                sll.stunden = double.Parse(rw0["Menge"].ToString());
+                sll.stunden = double.Parse(rw0[2].ToString());
 
                 if (!sollsDict.ContainsKey(sll.OrtNr))
                 {
