@@ -597,6 +597,8 @@ namespace callator
         private List<lvPosition> LvPosListLower = new List<lvPosition>();
         private List<lvPosition> LvPosListLateral = new List<lvPosition>();
 
+        private bool allLinesWritten = true;
+
         /// <summary>
         /// Construktor with volume and upper Area only
         /// </summary>
@@ -684,6 +686,7 @@ namespace callator
         /// </summary>
         public override bool writeResult()
         {
+            allLinesWritten = true;
             //Write all volume position with values
             foreach (lvPosition outputPos in LvPosListVol)
             {
@@ -705,7 +708,7 @@ namespace callator
                 this.writeSinglePos(lateralArea, outputPos);
             }
 
-            return true;
+            return allLinesWritten;
         }
 
         private void writeSinglePos(double actValue, lvPosition pos)
@@ -729,6 +732,10 @@ namespace callator
             newLine.strValue = formatTool.formatedStr(pos.posSumValue,3) + " ";
 
             bool bOK = newLine.createDA11Line(false, out errMssg);
+            if (!bOK)
+            {
+                allLinesWritten = false;
+            }
         }
     }
     #endregion
@@ -832,8 +839,8 @@ namespace callator
         public bool createDA12Line(StreamWriter swrite, out string pageNumber)
         {
             string localPrefix = "12";
-            string formatFactor = factor.ToString();
             double factorAbs = Math.Abs(factor);
+            string formatFactor = factorAbs.ToString();
             string localSign = "+";
             if (Math.Sign(factor) == -1)
             {
@@ -879,8 +886,8 @@ namespace callator
                 }
                 else
                 {
-                    // Fixed fields: 12 for description, 1 for sign, 12 for the absolute-free
-                    // factor text, 3 for the formula.
+                    // Fixed fields: 12 for description, 1 for sign, 12 for the factor text
+                    // without its sign, 3 for the formula.
                     line += exportTools._Instance.formatString(description, descriptionLength)
                             + localSign.PadRight(1, ' ') + formatFactor.PadLeft(12, ' ')
                             + this._formula.PadLeft(3, ' ');
