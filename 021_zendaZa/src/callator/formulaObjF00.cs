@@ -71,8 +71,7 @@ namespace callator
         /// <returns></returns>
         public override bool writeFormula()
         {
-            // Items are added on every call, so calling writeFormula twice writes duplicates and
-            // changes totalResult.
+            // Items are added on every call, so calling writeFormula twice writes duplicates.
             foreach (var fi in formulaList)
             {
                 this.addFormulaItem(fi, this.lP);
@@ -101,23 +100,22 @@ namespace callator
             // Only the first operator counts. Example: items 3*2 and 5-1 give 6 + 4 = 10. Division
             // by 0 follows the double rules, and unknown operators add nothing.
             double retVal = 0;
-            // This uses d11formulas, which is empty until writeFormula has run, so before that the
-            // result is 0.
-            foreach (Datenart11 fA in this.d11formulas)
+            // This uses formulaList, so the result does not depend on writeFormula having run.
+            foreach (formula0Item fA in this.formulaList)
             {
-                switch (fA.RZList[0])
+                switch (fA.RZ1)
                 {
                     case '+':
-                        retVal = retVal + fA.valueList[0] + fA.valueList[1];
+                        retVal = retVal + fA.val1 + fA.val2;
                         break;
                     case '-':
-                        retVal = retVal + fA.valueList[0] - fA.valueList[1];
+                        retVal = retVal + fA.val1 - fA.val2;
                         break;
                     case '*':
-                        retVal = retVal + fA.valueList[0] * fA.valueList[1];
+                        retVal = retVal + fA.val1 * fA.val2;
                         break;
                     case '/':
-                        retVal = retVal + fA.valueList[0] / fA.valueList[1];
+                        retVal = retVal + fA.val1 / fA.val2;
                         break;
                     default:
                         break;
