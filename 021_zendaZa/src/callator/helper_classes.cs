@@ -350,15 +350,15 @@ namespace callator
                     da11Creation.flag = Datenart11.Kennzeichen.H;
                 }
 
-                // Openings without a curve are written as length by width (times thickness for
-                // square metre positions); curved ones use their approximated area as a literal
-                // value.
+                // Openings without a curve are written as length by width (times a set thickness
+                // for square metre positions); curved ones use their approximated area as a
+                // literal value.
                 if (SArea[i].cCurve.CurveList.Count == 0)
                 {
                     da11Creation.formula = Datenart11.formelFläche;
                     da11Creation.valueList.Add(SArea[i].length);
                     da11Creation.valueList.Add(SArea[i].width);
-                    if (mainPos.unit == Datenart11.tQuadratmeter)
+                    if (mainPos.unit == Datenart11.tQuadratmeter && thickness > 0)
                     {
                         da11Creation.valueList.Add(thickness / 1);
                     }
