@@ -101,7 +101,7 @@ namespace callator {
 
         /// <summary>
         /// One total row always, plus an extra length row when a width is given and the unit is not
-        /// "m", plus a net row for m³.
+        /// "m", plus a net row each for m³ and kN.
         /// </summary>
         public override int getSumPrintRows(lvPosition pos) {
             int sumRows = 1; // Gesamtergebnis
@@ -113,9 +113,7 @@ namespace callator {
             if (pos.unit.ToLower() == "m³") {
                 sumRows++; // Netto Gesamtergebnis
             }
-            // The unit is lowercased before comparing with "kN", which holds an upper case letter,
-            // so this branch and the kN branch in calcPosResult never match.
-            if (pos.unit.ToLower() == "kN") {
+            if (pos.unit.ToLower() == "kn") {
                 sumRows++; // Netto Gesamtergebnis
             }
 
@@ -127,8 +125,8 @@ namespace callator {
         }
 
         /// <summary>
-        /// Scales the length by unit: m keeps it, m² times width, m³ also times thickness; an
-        /// unknown unit yields 0.
+        /// Scales the length by unit: m keeps it, m² times width, m³ also times thickness, kN
+        /// also times specific weight; an unknown unit yields 0.
         /// </summary>
         public override double calcPosResult(lvPosition pos, double baseVal) {
             double posVal = 0;
@@ -138,7 +136,7 @@ namespace callator {
                 posVal = baseVal * pos.witdh;
             } else if (pos.unit.ToLower() == "m³") {
                 posVal = baseVal * pos.witdh * pos.thickness;
-            } else if (pos.unit.ToLower() == "kN") {
+            } else if (pos.unit.ToLower() == "kn") {
                 posVal = baseVal * pos.witdh * pos.thickness * pos.specificWeight;
             }
 
@@ -426,11 +424,11 @@ namespace callator {
                         } else if (pRList[pRCnt + 1].Z < 0 && pRef.Z >= 0) {
                             dObj.strValue = "(" + Math.Round(pRList[pRCnt + 1].Z, 3) + ")" + "-" + Math.Round(pRef.Z, 3) + "";
                         } else if (pRList[pRCnt + 1].Z < 0 && pRef.Z < 0) {
-                            dObj.strValue = "(" + Math.Round(pRList[pRCnt + 1].Z, 3) + ")-(" + Math.Round(pRef.Z, 3);
+                            dObj.strValue = "(" + Math.Round(pRList[pRCnt + 1].Z, 3) + ")-(" + Math.Round(pRef.Z, 3) + ")";
                         } else {
-                            // Here the next Z is negative while this Z is not, so the absolute
-                            // value is added.
-                            dObj.strValue = Math.Round(Math.Abs(pRList[pRCnt + 1].Z), 3) + "+" + Math.Round(pRef.Z, 3) + "";
+                            // Here this Z is negative while the next Z is not, so the absolute
+                            // value of this Z is added.
+                            dObj.strValue = Math.Round(pRList[pRCnt + 1].Z, 3) + "+" + Math.Round(Math.Abs(pRef.Z), 3) + "";
                         }
                         dObj.flag = Datenart11.Kennzeichen.H;
                         bool bHoldingZ = dObj.createDA11Line(true, out varRef, true);
