@@ -5,6 +5,7 @@ using caldero;
 using fennoNor;
 using System;
 using System.Data;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
@@ -108,8 +109,7 @@ namespace callator
         {
             get
             {
-                // Commas become dots so "1,5" parses as 1.5 under an invariant or English culture;
-                // under a German culture the dot may be read as grouping.
+                // Commas become dots so "1,5" parses as 1.5 under the invariant culture.
                 return userFactor.Replace(",", ".");
             }
         }
@@ -194,7 +194,7 @@ namespace callator
                 return 1.0;
             }
             double retVal;
-            if (Double.TryParse(this.formatedFaktor, out retVal))
+            if (Double.TryParse(this.formatedFaktor, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out retVal))
             {
                 return retVal;
             }
@@ -436,7 +436,7 @@ namespace callator
             {
                 if (unit.ToLower() == "t")
                 {
-                    if (specificWeight > 0 && thickness > 0)
+                    if (specificWeight > 0 && thickness > 0 && witdh > 0)
                     {
                         if (createComment)
                         {
@@ -455,14 +455,13 @@ namespace callator
                 }
                else  if (unit.ToLower() == "m3")
                 {
-                    if(thickness > 0)
+                    if(thickness > 0 && witdh > 0)
                     {
                         if (createComment)
                         {
                             commentString = "POS:\t" + value + "[ m2 ] * W " + widthStr + "[m] * D " + thickStr;
                         }
-                        // Width is not checked here; with width 0 widthStr is empty and the
-                        // formula holds "**".
+                        // Width and thickness are both required here.
                         retVal = value + "*" + widthStr + "*" + thickStr;
                         addUserFactor( ref retVal, ref commentString);
                         return retVal;
@@ -475,9 +474,9 @@ namespace callator
                 }
                 else if (unit.ToLower() == "m2")
                 {
-                    // With useThickness but no thickness, thickStr is empty and the formula ends
-                    // in "*".
-                    if (useThickness)
+                    // The dimension selected by useThickness must be set, otherwise an error is
+                    // logged.
+                    if (useThickness && thickness > 0)
                     {
                         if (createComment)
                         {
@@ -487,7 +486,7 @@ namespace callator
                         addUserFactor( ref retVal, ref commentString);
                         return retVal;
                     }
-                    else
+                    else if (!useThickness && witdh > 0)
                     {
                         if (createComment)
                         {
@@ -496,6 +495,11 @@ namespace callator
                         retVal = value + "*" + widthStr;
                         addUserFactor( ref retVal, ref commentString);
                         return retVal;
+                    }
+                    else
+                    {
+                        GARVOTOR_errorList._Instance.addError(name + ": Um eine Fläche nach Länge zu exportieren, wird eine Breite oder Dicke benötigt");
+                        return "ERROR";
                     }
                 }
                 else if (unit.ToLower() == "m")
