@@ -934,14 +934,14 @@ namespace callator
 
         /// <summary>
         /// Prints every object once, in list order, followed by all its item OZ lines. The page
-        /// check reserves space for all remaining objects, so a break happens as soon as they would
-        /// not all fit on the page.
+        /// check reserves space for the current object's rows, so a break happens as soon as that
+        /// object would not fit on the page.
         /// </summary>
         private void printObjSorted()
         {
             foreach (var mO in mList)
             {
-                bool res = NewPageNecessary(false, mList.Count - _objectCounter, 2);
+                bool res = NewPageNecessary(false, mO.GetPrintResultRowCount(), 2);
                 _objectCounter += 1;
                 printObjRow(mO, fp_Title, 0);
                 int index = 0;
