@@ -131,6 +131,8 @@ namespace callator
                     foreach (mengenObj mObj in lvP.listOfObj)
                     {
 
+                        // Each object prints two rows; move to a new page if they would not fit.
+                        testPageBreak(2, 0, true);
                         Type t = mObj.GetType();
                         // Thickness and width depend on the item's OZ, so the same object can
                         // print different values under different items.
@@ -179,6 +181,7 @@ namespace callator
                         totWeight = totWeight + area * thickness;
                     }
                 }
+                testPageBreak(3, 0, true);
                 rytabelle = rytabelle + fp.rLineFeedMM;
                 ((StaticContainer)page).AddMM(rX, rytabelle, new RepString(fp, "Volumen: "));
                 ((StaticContainer)page).AddRightMM(rXTabTri4Number, rytabelle, new RepString(fp, formatedStr(totWeight, 3) + " m²"));
