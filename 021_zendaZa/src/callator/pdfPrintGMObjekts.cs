@@ -547,6 +547,7 @@ namespace callator
                         // own row says they are paid under another OZ.
                         lP.posSumValue += totalValue;
                         objCountInPos++;
+                        totalValue = 0;
 
 
                     } // foreach mO
@@ -1768,7 +1769,7 @@ namespace callator
             double minY = 25;
             double maxY = 200;
             double mittel = 100;
-            rytabelle = 150;
+            rytabelle = Math.Max(rytabelle, 150);
             double minX = 0;
             double maxX = 0;
             double maxDeltaY = 0;
@@ -1846,13 +1847,13 @@ namespace callator
             int rowCount = 0;
             for (int i = 0; i < aObj.ObjectPolyLine.PL.Count; i++)
             {
-                ((StaticContainer)page).AddAlignedMM(rX, 0, rytabelle, 1, new RepString(fp, aObj.getPointNumber(i)));
-                ((StaticContainer)page).AddRightMM(rXTabTri1, rytabelle, new RepReal64(fp, aObj.ObjectPolyLine.PL[i].X, "0.00"));
-                ((StaticContainer)page).AddRightMM(rXTabTri2, rytabelle, new RepReal64(fp, aObj.ObjectPolyLine.PL[i].Y, "0.00"));
+                ((StaticContainer)page).AddAlignedMM(rXTabTri1Head, 0, rytabelle, 1, new RepString(fp, aObj.getPointNumber(i)));
+                ((StaticContainer)page).AddRightMM(rXTabTri2, rytabelle, new RepReal64(fp, aObj.ObjectPolyLine.PL[i].X, "0.00"));
+                ((StaticContainer)page).AddRightMM(rXTabTri3, rytabelle, new RepReal64(fp, aObj.ObjectPolyLine.PL[i].Y, "0.00"));
                 if (i > 0)
                 {
                     length = Math.Sqrt(Math.Pow((aObj.ObjectPolyLine.PL[i].X - aObj.ObjectPolyLine.PL[i - 1].X), 2) + Math.Pow((aObj.ObjectPolyLine.PL[i].Y - aObj.ObjectPolyLine.PL[i - 1].Y), 2));
-                    ((StaticContainer)page).AddRightMM(rXTabTri3, rytabelle, new RepReal64(fp, length, exportD11._Instance.printFormat));
+                    ((StaticContainer)page).AddRightMM(rXTabTri4Number, rytabelle, new RepReal64(fp, length, exportD11._Instance.printFormat));
                 }
                 rytabelle = rytabelle + fp.rLineFeedMM;    // Next row
                 TestPageBreak(aObj.ObjectPolyLine.PL.Count - rowCount, 0, false);
