@@ -46,9 +46,8 @@ namespace callator
             this.mList = mList;
 
             // The constructor reads the first entry of listPos, so an empty list throws
-            // ArgumentOutOfRangeException here. positionNumber is set only here, so every page
-            // header shows the number of the first position, even when a later position is
-            // printed.
+            // ArgumentOutOfRangeException here. positionNumber is set here and again for each
+            // position while printing.
             this.positionName = listPos[0].oz.ToString();
             this.positionMeaning = listPos[0].ShortText.ToString();
             this.positionNumber = listPos[0].PosNumber.ToString();
@@ -128,6 +127,7 @@ namespace callator
                     index = 0;
                     this.positionName = item.oz.ToString();
                     this.positionMeaning = item.ShortText.ToString();
+                    this.positionNumber = item.PosNumber.ToString();
                     // Closing and reopening the layout manager starts a fresh container for each
                     // position, which fires eNewContainer and starts a new page. positionName and
                     // positionMeaning must be assigned before this, because the header handler
@@ -157,7 +157,7 @@ namespace callator
 
                             // double.Parse uses the current culture, so the text form of
                             // StationName must match the machine's decimal separator.
-                            stationValue = string.Format("{0:00.30}", double.Parse(pl.StationName.ToString()));
+                            stationValue = string.Format("{0:00.00}", double.Parse(pl.StationName.ToString()));
                             tlmColumn0.cellDef.pp_LineBottom = null;
                             tlmColumn1.cellDef.pp_LineBottom = null;
                             tlmColumn2.cellDef.pp_LineBottom = null;
@@ -372,6 +372,7 @@ namespace callator
                     index = 1;
                     this.positionName = item.oz.ToString();
                     this.positionMeaning = item.ShortText.ToString();
+                    this.positionNumber = item.PosNumber.ToString();
                     tlm.Close();
                     tlm.Open();
 
@@ -405,7 +406,7 @@ namespace callator
                                 tlmColumnLast.cellDef.pp_LineTop = null;
                             }
                             pl = (GaussEllingPolyLine)station;
-                            stationValue = string.Format("{0:00.30}", double.Parse(pl.StationName.ToString()));
+                            stationValue = string.Format("{0:00.00}", double.Parse(pl.StationName.ToString()));
                             tlm.NewRow();
 
                             if (index == 1)
@@ -413,40 +414,40 @@ namespace callator
                                 // First row of a position: no volume can be formed yet, so the
                                 // volume columns are left empty and the total column shows "N/N".
                                 tlm.Add(0, new RepString(fpColumnCell, stationValue));//Station
-                                tlm.Add(1, new RepString(fpColumnCell, string.Format("{0:00.30}", pl.StationSurfaceArea)));//m²
+                                tlm.Add(1, new RepString(fpColumnCell, string.Format("{0:00.00}", pl.StationSurfaceArea)));//m²
                                 if (useCorrectionFactor)
                                 {
-                                    tlm.Add(3, new RepString(fpColumnCell, string.Format("{0:00.30}", pl.StationRadius)));
-                                    tlm.Add(4, new RepString(fpColumnCell, string.Format("{0:00.30}", pl.StationCenterDistance)));
-                                    tlm.Add(5, new RepString(fpColumnCell, string.Format("{0:00.30}", pl.StationCorrectionFactor)));//Correction Factor
+                                    tlm.Add(3, new RepString(fpColumnCell, string.Format("{0:00.00}", pl.StationRadius)));
+                                    tlm.Add(4, new RepString(fpColumnCell, string.Format("{0:00.00}", pl.StationCenterDistance)));
+                                    tlm.Add(5, new RepString(fpColumnCell, string.Format("{0:00.00}", pl.StationCorrectionFactor)));//Correction Factor
                                     tlm.Add(7, new RepString(fpColumnCell, "N/N"));
                                 }
                                 else
                                 {
-                                    tlm.Add(3, new RepString(fpColumnCell, string.Format("{0:00.30}", pl.StationCenterDistance)));
+                                    tlm.Add(3, new RepString(fpColumnCell, string.Format("{0:00.00}", pl.StationCenterDistance)));
                                     tlm.Add(5, new RepString(fpColumnCell, "N/N"));
                                 }
                             }
                             else
                             {
                                 tlm.Add(0, new RepString(fpColumnCell, stationValue));
-                                tlm.Add(1, new RepString(fpColumnCell, string.Format("{0:00.30}", pl.StationSurfaceArea)));
+                                tlm.Add(1, new RepString(fpColumnCell, string.Format("{0:00.00}", pl.StationSurfaceArea)));
                                 // Volume between two stations is the mean of the two areas times
                                 // the station distance. Example: areas 10 m² and 14 m² at stations
                                 // 100 and 120 give (10+14)/2*20 = 240 m³. Stations out of
                                 // ascending order give a negative distance and thus a negative
                                 // volume.
                                 thisVolume = (lastStation.StationSurfaceArea + pl.StationSurfaceArea) / 2 * (pl.StationName - lastStation.StationName);
-                                tlm.Add(2, new RepString(fpColumnCell, string.Format("{0:00.30}", thisVolume)));
+                                tlm.Add(2, new RepString(fpColumnCell, string.Format("{0:00.00}", thisVolume)));
                                 if (useCorrectionFactor)
                                 {
-                                    tlm.Add(3, new RepString(fpColumnCell, string.Format("{0:00.30}", pl.StationRadius)));
-                                    tlm.Add(4, new RepString(fpColumnCell, string.Format("{0:00.30}", pl.StationCenterDistance)));
-                                    tlm.Add(5, new RepString(fpColumnCell, string.Format("{0:00.30}", pl.StationCorrectionFactor)));
+                                    tlm.Add(3, new RepString(fpColumnCell, string.Format("{0:00.00}", pl.StationRadius)));
+                                    tlm.Add(4, new RepString(fpColumnCell, string.Format("{0:00.00}", pl.StationCenterDistance)));
+                                    tlm.Add(5, new RepString(fpColumnCell, string.Format("{0:00.00}", pl.StationCorrectionFactor)));
                                 }
                                 else
                                 {
-                                    tlm.Add(3, new RepString(fpColumnCell, string.Format("{0:00.30}", pl.StationCenterDistance)));
+                                    tlm.Add(3, new RepString(fpColumnCell, string.Format("{0:00.00}", pl.StationCenterDistance)));
                                 }
                                 // The correction is the mean of the two stations' factors.
                                 // Example: 1.02 and 0.98 give 1.00, so 240 m³ stays 240 m³. It is
@@ -456,13 +457,13 @@ namespace callator
                                 calculatedVolume = thisVolume * correctionValue;
                                 if (useCorrectionFactor)
                                 {
-                                    tlm.Add(6, new RepString(fpColumnCell, string.Format("{0:00.30}", calculatedVolume)));
+                                    tlm.Add(6, new RepString(fpColumnCell, string.Format("{0:00.00}", calculatedVolume)));
                                     // The running total adds the corrected volume in this mode. In
                                     // the other mode it adds the uncorrected thisVolume, so the
                                     // totals of the two modes differ whenever the factors are not
                                     // 1.
                                     newVolume = calculatedVolume + addedVolume;
-                                    tlm.Add(7, new RepString(fpColumnCell, string.Format("{0:00.30}", newVolume)));
+                                    tlm.Add(7, new RepString(fpColumnCell, string.Format("{0:00.00}", newVolume)));
                                     addedVolume = newVolume;
                                 }
                                 else
@@ -470,9 +471,9 @@ namespace callator
                                     // Without the correction factor the table has only six
                                     // columns, so the same values go into lower column indices
                                     // than in the eight-column layout.
-                                    tlm.Add(4, new RepString(fpColumnCell, string.Format("{0:00.30}", thisVolume)));
+                                    tlm.Add(4, new RepString(fpColumnCell, string.Format("{0:00.00}", thisVolume)));
                                     newVolume = thisVolume + addedVolume;
-                                    tlm.Add(5, new RepString(fpColumnCell, string.Format("{0:00.30}", newVolume)));
+                                    tlm.Add(5, new RepString(fpColumnCell, string.Format("{0:00.00}", newVolume)));
                                     addedVolume = newVolume;
                                 }
                             }
