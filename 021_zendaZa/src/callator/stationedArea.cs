@@ -125,11 +125,13 @@ namespace callator
         /// </summary>
         public override void addSumData()
         {
-            // The totals use the gross strip area without the SArea deductions, unlike addExeldata
+            // The totals use the strip area less the SArea deductions, like addExeldata
             // and createFormatedValueString.
             double baseVal = 0;
             //Damm- und Planumsbreite
             baseVal = this.getTotalArea();
+            foreach (subtractArea sArea in SArea)
+                baseVal = baseVal - sArea.area;
             foreach (lvPosition pos in base.lvPosListDirect)
             {
                 //Positionsnummer und Summenwert
@@ -142,8 +144,8 @@ namespace callator
         /// </summary>
         public override void addExeldata()
         {
-            // The deductions are applied here but not in addSumData, so the spreadsheet area and
-            // the summed totals differ whenever SArea is not empty.
+            // The deductions are applied here as in addSumData, so the spreadsheet area and
+            // the summed totals agree.
             double area = this.getTotalArea();
             foreach (subtractArea sArea in SArea)
                 area = area - sArea.area;
