@@ -220,7 +220,7 @@ namespace callator
 
             if (refPreviousPageNum == true)
             {
-                if (averageAreaPageNum != "")
+                if (!String.IsNullOrEmpty(averageAreaPageNum))
                 {
                     new_Da11Data.position   = lvPos;
                     new_Da11Data.objectName = fullName;
