@@ -104,6 +104,8 @@ namespace calriRo
 			_drawTriangles = drawTriangles;
 			_drawLabels = drawLabels;
 			_drawArea = drawArea;
+			_textSize = textSize;
+			_labelPrefix = labelPrefix;
 		}
 
 		public IReadOnlyList<Triangle> Triangles => _triangles.EnumerateAllTriangles().AsReadOnly();
