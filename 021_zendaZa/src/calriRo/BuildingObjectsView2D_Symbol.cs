@@ -38,11 +38,12 @@ namespace calriRo
         public BuildingObjectsView2D_Symbol(GARVOTORStylePoint pointStyle, GeoPoint3D insertionPoint, GeoPoint3D anglePoint, string description)
         {
             _insertionPoint = insertionPoint;
+            _anglePoint = anglePoint;
             style = new GARVOTORStyleLink();
             this._description = description;
 
             // The rotation is the direction from the insertion point to the angle point. The angle
-            // point itself is not stored here.
+            // point itself is stored as well.
             _rotation = GeoTool.Get().PointDirection(insertionPoint, anglePoint);
             style.SetLink(pointStyle);
             _symbol = InitializeSymbol(insertionPoint, _rotation, pointStyle);
