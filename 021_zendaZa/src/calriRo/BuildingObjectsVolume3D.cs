@@ -71,7 +71,7 @@ namespace calriRo
             }
 
 
-            bool erg = internalVolume.drawObject(GL);
+            bool erg = internalVolume != null && internalVolume.drawObject(GL);
 
             return true;
         }
