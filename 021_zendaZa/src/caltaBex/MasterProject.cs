@@ -559,13 +559,13 @@ namespace caltaBex
 		public bool PerformSaveProject()
 		{
 			bool returnValue = false;
-			// Without a project path nothing is saved. Once a path is set, true is returned even
-			// if writing the file fails.
+			// Without a project path nothing is saved. Once a path is set, the result of writing
+			// the file is returned.
 			if (completeProjectPath.Length > 0)
 			{
 				SerializationTool serTool = new SerializationTool();
 				bool successSave = serTool.WriteToFile(this, completeProjectPath);
-				returnValue = true;
+				returnValue = successSave;
 			}
 
 			return returnValue;
@@ -596,7 +596,7 @@ namespace caltaBex
 					// some of them; GetOrCreate keeps existing nodes instead of duplicating them.
 					CreateStandardNodes();
 					PerformAbgleichBRZ();
-					returnValue = true;
+					returnValue = successLoad;
 				}
 			}
 			return returnValue;
