@@ -57,7 +57,9 @@ namespace caltaBex
         }
 
         public GeometrieManager.GeoObjectPolyline CreateClippingPolyline() {
-            return ClippingPolyline;
+            GeometrieManager.GeoObjectPolyline pline = new GeometrieManager.GeoObjectPolyline();
+            pline.AddPolyline(ClippingPolyline);
+            return pline;
         }
 
 
