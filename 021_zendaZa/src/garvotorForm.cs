@@ -189,11 +189,11 @@ public class garvotorForm : XtraForm
 					if (current is XtraUserControl xtraUserControl)
 					{
 						Size size = CalculateOptimalSize(xtraUserControl);
-						// Compares against the outer size although CalculateOptimalSize measures
-						// content, so the frame is not included.
-						if (size != base.Size)
+						// Compares against the client size, since CalculateOptimalSize measures
+						// content and the frame is added by the form.
+						if (size != base.ClientSize)
 						{
-							base.Size = size;
+							base.ClientSize = size;
 						}
 					}
 				}
