@@ -47,11 +47,11 @@ public class garvotorNavbar : NavBarControl
 
 	public void navBarGroupsCollectionChanged(object sender, CollectionChangeEventArgs e)
 	{
-		// A newly added group is not yet active, so group 0 is hidden on every change to match the
-		// pane's initial state.
+		// A newly added group is not yet active, so the active group (or group 0 before any group is
+		// active) is hidden on every change to match the pane's state.
 		if (((CollectionBase)Groups).Count > 0)
 		{
-			Groups[0].NavigationPaneVisible = false;
+			(ActiveGroup ?? Groups[0]).NavigationPaneVisible = false;
 		}
 		if (e.Element is NavBarGroup)
 		{
