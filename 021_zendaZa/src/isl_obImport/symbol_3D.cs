@@ -6,6 +6,7 @@ using zalroRia;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -96,7 +97,7 @@ namespace isl_obImport
   {
     /// <summary>
     /// Start value for the lowest raw Y among all vertices; stays at 9999 when no vertex lies below
-    /// it. The field is never reset between files.
+    /// it. The field is reset at the start of each file.
     /// </summary>
     double lowestY = 9999;
     List<GeoPoint3D> pointList = new List<GeoPoint3D>();
@@ -154,6 +155,7 @@ namespace isl_obImport
       pointList.Clear();
       tempPointList.Clear();
       triGroupList.Clear();
+      lowestY = 9999;
 
       data3D = new mySymbol_3D();
 
@@ -212,11 +214,11 @@ namespace isl_obImport
 
             string[] lineElement = lines[i].Split(delimiterChars, StringSplitOptions.RemoveEmptyEntries);
 
-            // The decimal point is changed to a comma, so parsing assumes a culture that uses a
-            // comma as its decimal separator; a failed parse leaves 0.
-            bool parse1 = double.TryParse(lineElement[1].Replace(".", ","), out pointVarX);
-            bool parse2 = double.TryParse(lineElement[2].Replace(".", ","), out pointVarY);
-            bool parse3 = double.TryParse(lineElement[3].Replace(".", ","), out pointVarZ);
+            // Values are parsed with the invariant culture, so a point is the decimal separator;
+            // a failed parse leaves 0.
+            bool parse1 = double.TryParse(lineElement[1], NumberStyles.Float, CultureInfo.InvariantCulture, out pointVarX);
+            bool parse2 = double.TryParse(lineElement[2], NumberStyles.Float, CultureInfo.InvariantCulture, out pointVarY);
+            bool parse3 = double.TryParse(lineElement[3], NumberStyles.Float, CultureInfo.InvariantCulture, out pointVarZ);
 
             if (pointVarY < lowestY)
             {
@@ -397,7 +399,7 @@ namespace isl_obImport
                   for (int k = 0; k < cTXT.Length; k++)
                   {
                     // Each 0..1 component is scaled to 0..255, for example 0.5 → 128 once rounded.
-                    newColor[k] = Convert.ToInt32(Convert.ToDouble(cTXT[k].Replace('.', ',')) * 255);
+                    newColor[k] = Convert.ToInt32(Convert.ToDouble(cTXT[k], CultureInfo.InvariantCulture) * 255);
                   }
 
                   myColor[i] = Color.FromArgb(newColor[0], newColor[1], newColor[2]);
@@ -478,8 +480,8 @@ namespace isl_obImport
 
       tList[currentListNr].Add(tri);
 
-      // The extra vertices alternately replace P2 and P3, both joined to P1. For "f 1 2 3 4 5"
-      // this gives (1,2,3), (1,4,3) and (1,4,5).
+      // Each extra vertex forms a triangle with P1 and the previous vertex. For "f 1 2 3 4 5"
+      // this gives (1,2,3), (1,3,4) and (1,4,5).
       if (p.Length > 4)
       {
         int j = p.Length - 4;
@@ -490,11 +492,13 @@ namespace isl_obImport
 
           if (i == 2)
           {
-            bool parse3 = int.TryParse(p[x + 4], out P2);
+            P2 = P3;
+            bool parse3 = int.TryParse(p[x + 4], out P3);
             i = 3;
           }
           else if (i == 3)
           {
+            P2 = P3;
             bool parse3 = int.TryParse(p[x + 4], out P3);
             i = 2;
           }
@@ -624,6 +628,9 @@ namespace isl_obImport
           else if (line[i].Substring(0, 1) == "#")
           {
           }
+          else if (line[i].StartsWith("usemtl") || line[i].StartsWith("s "))
+          {
+          }
           else
           {
             hasPointsInGroup = false;
@@ -637,7 +644,7 @@ namespace isl_obImport
 
       newMTLCount = 0;
 
-      foreach (var d in listOfMTL)
+      foreach (var d in listOfMTL.Take(listOfMTL.Count - 1))
       {
         // Stops at the first empty slot, since slots are filled in order.
         if (d.Count == 0)
@@ -664,8 +671,7 @@ namespace isl_obImport
         output.Add(fList);
       }
 
-      // Adds one slot for the ungrouped faces. That last list is also counted in the loop above
-      // when every slot is full, so its faces can appear in the output twice.
+      // Adds one slot for the ungrouped faces, which the loop above leaves out.
       newMTLCount = newMTLCount + 1;
 
       return output;
@@ -710,6 +716,7 @@ namespace isl_obImport
 
     private void calcOffset(bool SwitchYZ)
     {
+      double lowestZ = tempPointList.Select(p => p.Z).DefaultIfEmpty(0).Min();
       foreach (var item in tempPointList)
       {
         var pList = new GeoPoint3D();
@@ -724,7 +731,7 @@ namespace isl_obImport
         else
         {
           pList.Y = item.Y;
-          pList.Z = item.Z - lowestY;
+          pList.Z = item.Z - lowestZ;
         }
 
         pointList.Add(pList);
