@@ -65,6 +65,7 @@ namespace ixderen.Koerper3DFunctions
         public void GatherAllContainer(IFGeometricCurveComplex geometricCurve)
         {
             this.internalContainerList.Clear();
+            this.InternalLeadingContainerList.Clear();
             // GetOrCreateNodeByTypeName adds the "Volume" node if it is absent. On a project
             // without volumes the loop then runs over an empty list and gathers nothing.
             List<CommonDataObjectNode> vNodeList = projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode.GetOrCreateNodeByTypeName("Volume").SubObjectList;
@@ -334,7 +335,7 @@ namespace ixderen.Koerper3DFunctions
         /// </summary>
         private List<string> getMacroFullFileNames()
         {
-            string[] extList = { "*.makro" };
+            string[] extList = { ".makro" };
             List<string> files = new List<string>();
 
             try
@@ -423,7 +424,7 @@ namespace ixderen.Koerper3DFunctions
                 return null;
             }
 
-            fileName = oDialog.SafeFileName.Remove(oDialog.SafeFileName.Length - 4, 4);
+            fileName = Path.GetFileNameWithoutExtension(oDialog.SafeFileName);
             return macro;
         }
 
