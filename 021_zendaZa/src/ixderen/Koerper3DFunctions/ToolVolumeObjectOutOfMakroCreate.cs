@@ -547,9 +547,10 @@ namespace ixderen.Koerper3DFunctions
             GeometrieManager.GeoObjectPolyline3D usedAxis = axis.CreateCopy();
             ToolClassVolumeObjectStation carryOverStations = stations != null ? stations.CreateCopy() : new ToolClassVolumeObjectStation();
             double tempDistance = 0, tempLength = 0;
-            // Only volumeList is cleared. The prepared container lists keep growing across
-            // repeated calls on the same instance.
+            // volumeList is cleared and the prepared container lists start fresh on every call.
             volumeList.Clear();
+            preparedSegmentContainers = new List<VolumeObjectPersistentVolumeContainer>();
+            preparedVolumeContainers = new List<VolumeObjectContainer>();
             VolumeWiederlagerTool volumeTool = new VolumeWiederlagerTool();
             volumeTool.CurrentVolumeObject = new VolumeObject3D();
 
