@@ -391,7 +391,7 @@ namespace ixderen.LineDataFunctions
 						}
 						// Anything but a selection or a coordinate ends the loop, unless a cancel
 						// arrived while the draw mode differs from Standard or was changed, in
-						// which case the cancel is reset and input continues.
+						// which case the cancel is reset and the loop goes round again.
 						bool noInput = inputKind != InputKind.InputSelect && inputKind != InputKind.InputCoord;
 						if (noInput)
 						{
@@ -482,6 +482,11 @@ namespace ixderen.LineDataFunctions
 								}
 							}
 						}
+					}
+					else
+					{
+						// This tool reads input only in the Standard draw mode; any other mode ends it.
+						break;
 					}
 				}
 			}
@@ -688,8 +693,18 @@ namespace ixderen.LineDataFunctions
 			}
 			GeoPoint endPoint = linePolyline.PL[endIndex];
 			double direction = GeoTool.Get().PointDirection(linePolyline.PL[neighbourIndex], endPoint);
-			// A ray of length double.MaxValue stands in for an unbounded extension in plan.
-			bool vectorCalculated = GeoTool.Get().CalculatePointVector(endPoint, double.MaxValue, direction, ref geoPoint);
+			// A ray twice as long as the distance to the farthest roof line point stands in for an
+			// unbounded extension in plan.
+			double rayLength = 0.0;
+			CommonDataNamedLine roofLineForLength = selectedRoofLine != null ? (CommonDataNamedLine)selectedRoofLine.IF_InternalLine : null;
+			if (roofLineForLength != null)
+			{
+				foreach (GeoPoint roofPoint in roofLineForLength.CreateArcPolyline3D(1.0, 0.02, false).PL)
+				{
+					rayLength = Math.Max(rayLength, GeoTool.Get().PointDistance(endPoint, roofPoint));
+				}
+			}
+			bool vectorCalculated = GeoTool.Get().CalculatePointVector(endPoint, rayLength * 2.0, direction, ref geoPoint);
 			GeoObjectPolyline pl = new GeoObjectPolyline(endPoint, geoPoint);
 			bool hasRoofLine = selectedRoofLine != null;
 			if (hasRoofLine)
