@@ -84,7 +84,7 @@ namespace ixderen.LineDataFunctions
                     // such a vertex, it goes too, so an arc is undone as a whole.
                     if (CurrentLine.VertexList.Count > 0)
                     {
-                        if (CurrentLine.VertexList[CurrentLine.VertexList.Count - 1].IsArc())
+                        if (CurrentLine.VertexList.Count > 1 && CurrentLine.VertexList[CurrentLine.VertexList.Count - 1].IsArc())
                         {
                             CurrentLine.VertexList.RemoveAt(CurrentLine.VertexList.Count - 1);
                         }
