@@ -196,7 +196,7 @@ namespace ixderen.LineDataFunctions
 
             // Floating-point summing can leave a small remainder. Remainders of 0.001 or less are
             // ignored and the last increment's pieces are returned unchanged.
-            double lastStep = dist - currentDist;
+            double lastStep = dist - (currentDist - step);
 
             if (lastStep > 0.001)
             {
@@ -281,12 +281,16 @@ namespace ixderen.LineDataFunctions
                     continue;
                 }
                 
-                segmentsToDelete.Add(list[at - 1]);
                 bool hasCut;
                 // Starts from the segment two places back and cuts forward against the outer
-                // segments, in parallel mode. Every segment passed over before a cut is found is
-                // also marked for deletion.
-                segmentsToDelete.AddRange(FindCutForeward(list, (GeoLine)list[at - 2].OuterSegment, at - 2, at, true, out hasCut));
+                // segments, in parallel mode. When a cut is found, the earlier segment and every
+                // segment passed over before the cut are marked for deletion.
+                var passedSegments = FindCutForeward(list, (GeoLine)list[at - 2].OuterSegment, at - 2, at, true, out hasCut);
+                if (hasCut)
+                {
+                    segmentsToDelete.Add(list[at - 1]);
+                    segmentsToDelete.AddRange(passedSegments);
+                }
             }
 
             // Remove finds objects by reference, so a segment queued twice is simply not found on
@@ -543,7 +547,7 @@ namespace ixderen.LineDataFunctions
             }
             // Arcs are turned into polyline points before the offset, so results come back as
             // straight segments only.
-            var lineList = ClipperInterop.Offset(CurrentLine.CreateArcPolyline3D(5, 0.02, false).Create2DPolyline(), dist, JoinType.Miter);
+            var lineList = ClipperInterop.Offset(sourceLine.CreateArcPolyline3D(5, 0.02, false).Create2DPolyline(), dist, JoinType.Miter);
             var retList = new List<CommonDataNamedLine>();
             retList.AddRange(lineList.Select(o => CommonDataNamedLine.FromGeoLine(o)));
             return retList;
@@ -700,13 +704,15 @@ namespace ixderen.LineDataFunctions
                         return ret;
                     }
                     var cutLine = centralSegment.GetCutLine(true);
-                    // hasCut is overwritten by the forward search, so it reports only that second
-                    // search.
-                    ret.AddRange(FindCutBackward(segmentList, cutLine, centralIndex, regionStartIndex - 1, out hasCut));
+                    // hasCut reports a cut only when both the backward and the forward search
+                    // found one.
+                    bool cutBackward;
+                    ret.AddRange(FindCutBackward(segmentList, cutLine, centralIndex, regionStartIndex - 1, out cutBackward));
 
                     cutLine = centralSegment.GetCutLine(false);
                     ret.AddRange(FindCutForeward(segmentList, cutLine, centralIndex, regionStartIndex + 3, false,
                         out hasCut));
+                    hasCut = hasCut && cutBackward;
 
                     ret.Add(hasChanged[0]);
                     ret.Add(hasChanged[2]);
@@ -733,13 +739,15 @@ namespace ixderen.LineDataFunctions
                     }
 
                     var cutLine = afterCentralSegment.GetCutLine(true);
+                    bool cutBackward;
                     ret.AddRange(FindCutBackward(segmentList, cutLine, afterCentralIndex, regionStartIndex - 1,
-                        out hasCut));
+                        out cutBackward));
 
                     cutLine = centralSegment.GetCutLine(false);
 
                     ret.AddRange(FindCutForeward(segmentList, cutLine, centralIndex, regionStartIndex + 4, false,
                         out hasCut));
+                    hasCut = hasCut && cutBackward;
 
                     ret.Add(hasChanged[0]);
                     ret.Add(hasChanged[3]);
@@ -867,8 +875,8 @@ namespace ixderen.LineDataFunctions
 
         /// <summary>
         /// Side and distance come from the mouse in free mode, or from the fixed value with only
-        /// the side taken from the mouse. The distance-limiting call gets the dist parameter, not
-        /// the local distance that is returned, so its limit does not reach the return value.
+        /// the side taken from the mouse. The distance-limiting call gets the local distance that
+        /// is returned, so its limit reaches the return value.
         /// </summary>
         private double GetDistance(CommonDataNamedLine sourceLine, GeoPoint mouseCoordPoint, bool freeMode, double dist,
             string mssg, out GeoTool.SideDef side)
@@ -891,7 +899,7 @@ namespace ixderen.LineDataFunctions
                     distance = dist;
                 }
 
-                baseModuleLineEditStationedArea._Instance.GetCalculatedMaxDistanceAndSideToBorderLine(ref dist, ref side);
+                baseModuleLineEditStationedArea._Instance.GetCalculatedMaxDistanceAndSideToBorderLine(ref distance, ref side);
             }
 
             baseModuleInterface._Instance.GC.TGL.Clear();
