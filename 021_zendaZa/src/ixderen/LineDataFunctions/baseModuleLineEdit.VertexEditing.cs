@@ -423,7 +423,11 @@ namespace ixderen.LineDataFunctions
       // The arc preview uses the three vertices around the closest segment and stores them in
       // helpv1 to helpv3 for AddArc to read.
       if (null == (CommonDataLineVertex) baseModuleLineEdit.CurrentLine.GetClosestVertex((InterfacePointBase) dragging.World, false, out indexClosestSegment) || !baseModuleLineEdit.CurrentLine.GetThreeVertices(indexClosestSegment, out this.helpv1, out this.helpv2, out this.helpv3))
+      {
+        this.helpv1 = null;
+        this.helpv2 = null;
         return;
+      }
       this.helparc.Create((InterfacePointBase) this.helpv1, (InterfacePointBase) this.helpv2, (InterfacePointBase) this.helpv3, false);
       dragging.DGL.AddAdaptiveModesOn();
       dragging.DGL.AddColorDef(Color.Magenta);
@@ -438,6 +442,8 @@ namespace ixderen.LineDataFunctions
         return;
       this.GIC = baseModuleInterface._Instance.graphicConnection.CreateInteractiveContext(!keepDrawingTgl);
       this.GIC.AddSelectionByTypesWithPriority(this._currentSelectionTypes);
+      this.helpv1 = null;
+      this.helpv2 = null;
       this.GIC.SetDraggingFunction(new lorlaZa.graphicInteractiveContext.CallDraggingMouseMove(this.CallDraggingAddArc));
       this.GIC.DisplayText("Select Segment");
       try
@@ -446,10 +452,13 @@ namespace ixderen.LineDataFunctions
         {
           // The radius comes from the last preview drawn while dragging. Both vertices of the
           // segment get it, so the arc spans them.
-          this.helpv1.Radius = this.helparc.RADIUS;
-          this.helpv2.Radius = this.helparc.RADIUS;
-          baseModuleLineEdit.CurrentLine.RemoveDoubleVertices();
-          this.CallRefreshWithCallback(keepDrawingTgl, redrawCADModule);
+          if (null != (CommonDataLineVertex) this.helpv1 && null != (CommonDataLineVertex) this.helpv2)
+          {
+            this.helpv1.Radius = this.helparc.RADIUS;
+            this.helpv2.Radius = this.helparc.RADIUS;
+            baseModuleLineEdit.CurrentLine.RemoveDoubleVertices();
+            this.CallRefreshWithCallback(keepDrawingTgl, redrawCADModule);
+          }
         }
       }
       catch (lorlaZa.InputFunctionCancelledException ex)
