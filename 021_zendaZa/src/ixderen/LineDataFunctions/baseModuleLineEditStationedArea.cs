@@ -427,7 +427,7 @@ namespace ixderen.LineDataFunctions
                     }
                 }
 
-                if (distance > this.parallelMaxDistance)
+                if (this.parallelMaxDistance != double.MinValue && distance > this.parallelMaxDistance)
                 {
                     distance = this.parallelMaxDistance;
                 }
