@@ -205,13 +205,14 @@ namespace ixderen.LineDataFunctions
         /// <summary>
         /// Linear interpolation by station that also extrapolates outside the pair. Example: values
         /// 10 and 20 at stations 0 and 100 give 15 at station 50. When both values are equal, the
-        /// ratio is infinite or NaN and prevValue is returned.
+        /// ratio is infinite or NaN, and when both stations are equal it is 0; either way prevValue
+        /// is returned.
         /// </summary>
         public static double GetInterpolatedValue(double prevValue, double nextValue, double interpolationStation, double previousStation, double nextStation)
         {
             double stationDiff = nextValue - prevValue;
             double interpolationPerUnitStation = (nextStation - previousStation) / stationDiff;
-            if (!Double.IsNaN(interpolationPerUnitStation))
+            if (!Double.IsNaN(interpolationPerUnitStation) && interpolationPerUnitStation != 0)
             {
                 if (interpolationStation >= previousStation) return prevValue + ((interpolationStation - previousStation) / interpolationPerUnitStation);
                 else return prevValue - ((previousStation - interpolationStation) / interpolationPerUnitStation);
