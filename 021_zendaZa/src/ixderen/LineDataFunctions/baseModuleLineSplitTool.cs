@@ -339,7 +339,7 @@ namespace ixderen.LineDataFunctions
 			{
 				var tmpLine = splitLines[i];
 
-				tmpLine.Name += A.Traduction.afareTextTrim(12839) + (i + 1).ToString();
+				tmpLine.Name = selectedLine.Name + A.Traduction.afareTextTrim(12839) + (i + 1).ToString();
 			}
 		}
 
