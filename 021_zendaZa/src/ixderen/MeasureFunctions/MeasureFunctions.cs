@@ -486,9 +486,9 @@ namespace ixderen.MeasureFunctions
                 }
             }
 
-            // Unlike the horizontal and vertical tools, this adds the dimension on any end that
-            // was not a system abort, whatever Mode was reached.
-            if (ok)
+            // Like the horizontal and vertical tools, this adds the dimension only once the line
+            // start and end points have been confirmed.
+            if (ok && Mode > 1)
                 this.AddNewMeasure(MeasureObject);
 
             this.StopFunction();
@@ -713,7 +713,7 @@ namespace ixderen.MeasureFunctions
                     if (distance > GeoTool.Get().PointDistance(MeasureObject.CenterPoint, MeasureObject.StartPoint) / 20.0)
                     {
                         // The side is fixed by the first move past the threshold and is not
-                        // checked again. It is only reset to None when Perform starts a new angle,
+                        // checked again. It is only reset when Perform starts a new angle,
                         // so moving back across the line later does not flip the direction.
                         Side = GeoTool.Get().GetPointSide(MeasureObject.CenterPoint, MeasureObject.StartPoint, MeasureObject.EndPoint);
                         // Left of the center-start line maps to counter-clockwise; any other side
@@ -743,6 +743,7 @@ namespace ixderen.MeasureFunctions
         public void Perform()
         {
             MeasureObject = new MeasureAngle();
+            LastSide = Side = GeoTool.SideDef.SideUndefined;
             this.SetMeasureData(MeasureObject);
 
             this.StartFunction();
