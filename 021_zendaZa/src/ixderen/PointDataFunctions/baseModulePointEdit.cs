@@ -394,7 +394,7 @@ namespace ixderen.PointDataFunctions
                     {
                         // A height taken from text replaces only the current Z. The base point
                         // copy keeps its own Z.
-                        zvalue = wert;
+                        zvalue = wert + DeltaZ;
                         GC.DisplayText("Neue Höhe: " + string.Format("{0:0.000}", zvalue) + " übernommen");
                     }
 
