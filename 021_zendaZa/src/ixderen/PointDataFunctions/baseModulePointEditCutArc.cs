@@ -275,14 +275,14 @@ namespace ixderen.PointDataFunctions
 
             /// <summary>
             /// Dragging preview. While the second point is being picked (selectCounter 1), the
-            /// first point is shown for orientation, so RefPoint1 must already be set.
+            /// first point is shown for orientation when RefPoint1 is set.
             /// </summary>
             private void CallDraggingMoveBasePoint(graphicInteractiveContext.DraggingData dragging)
             {
                 
                 dragging.DGL.AddHighlightColor();
                 dragging.DGL.AddAdaptiveModes(true, false);
-                if (selectCounter != 0)
+                if (selectCounter != 0 && RefPoint1 != null)
                 {
                     dragging.DGL.AddPoint2D(RefPoint1.X, RefPoint1.Y, 5);
                 }
