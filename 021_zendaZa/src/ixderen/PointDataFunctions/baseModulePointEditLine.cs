@@ -882,10 +882,9 @@ namespace ixderen.PointDataFunctions
         /// </summary>
         public void AddNewPoint()
         {
-            if (this.CurrentPointMode == PointModeDef.PointModeAtStation || this.CurrentPointMode == PointModeDef.PointModeAtLead)
+            if (this.CurrentPointMode == PointModeDef.PointModeOnLine || this.CurrentPointMode == PointModeDef.PointModeAtStation || this.CurrentPointMode == PointModeDef.PointModeAtLead)
             {
-                // In on-line mode there is no guard for a missing baseline, so the last calculated
-                // values are stored.
+                // Every mode needs a baseline before a point can be stored.
                 if (this.LinePA == null)
                 {
                     fenreNo.Message.ShowMessageBox(KeyValue.NoLinePointMessage, KeyValue.NoPointMessageTitle, IconTypes.Error);
