@@ -503,7 +503,7 @@ namespace ixderen.PointDataFunctions
             // A negative distance is applied as its absolute value with the direction reversed,
             // taking the baseline from end to start. Zero distance also takes this branch but
             // lands on lpa regardless.
-            if (Math.Abs(num) > 0.0)
+            if (num > 0.0)
             {
                 if (CurrentPointMode == PointModeDef.PointModeRelative)
                 {
@@ -553,7 +553,7 @@ namespace ixderen.PointDataFunctions
 
         /// <summary>
         /// Moves the picked end point to the previewed coordinates and code. The object is changed
-        /// before any check below, so a later cancel still leaves it moved.
+        /// only after the checks below pass, so a cancel leaves it untouched.
         /// </summary>
         public void ChangeBasePoint()
         {
@@ -567,13 +567,6 @@ namespace ixderen.PointDataFunctions
             if (constructionPointGroup == null)
             {
                 return;
-            }
-            OriginalBasePoint.X = NewValueX;
-            OriginalBasePoint.Y = NewValueY;
-            OriginalBasePoint.Z = NewValueZ;
-            if (OriginalBasePoint is CommonDataNamedPoint)
-            {
-                ((CommonDataNamedPoint)OriginalBasePoint).Code = CurrentPointCode;
             }
             CommonDataPointGroupBase aGroup = null;
             CommonDataNamedPoint existingPnt = null;
@@ -607,15 +600,22 @@ namespace ixderen.PointDataFunctions
                 {
                     aPointnumber = existingPnt.Name;
                 }
-                // existingPnt is never null here, so aPointnumber is its own name; this check
-                // passes only when the removed point's number is no longer counted as used.
-                if (projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.IsPointnumberUsed(aPointnumber))
+                // existingPnt is never null here, so aPointnumber is its own name, which its
+                // removal frees; only a newly assigned number is checked for use.
+                if (existingPnt == null && projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.IsPointnumberUsed(aPointnumber))
                 {
                     Message.ShowMessageBox("A point with the given pointnumber " + aPointnumber + " already exists! Cancel action.", "Edit custom point", IconTypes.Warnung);
                     return;
                 }
                 aGroup.RemovePoint(existingPnt);
-                CommonDataNamedPoint commonDataNamedPoint2 = constructionPointGroup.AddNewPointWithPointnumberCheck(aPointnumber, OriginalBasePoint.X, OriginalBasePoint.Y, OriginalBasePoint.Z, CurrentPointCode);
+                CommonDataNamedPoint commonDataNamedPoint2 = constructionPointGroup.AddNewPointWithPointnumberCheck(aPointnumber, NewValueX, NewValueY, NewValueZ, CurrentPointCode);
+            }
+            OriginalBasePoint.X = NewValueX;
+            OriginalBasePoint.Y = NewValueY;
+            OriginalBasePoint.Z = NewValueZ;
+            if (OriginalBasePoint is CommonDataNamedPoint)
+            {
+                ((CommonDataNamedPoint)OriginalBasePoint).Code = CurrentPointCode;
             }
             // Point links are refreshed before the redraw so the moved point's connections are
             // drawn at its new position.
