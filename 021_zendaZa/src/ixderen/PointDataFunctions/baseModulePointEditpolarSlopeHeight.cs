@@ -276,8 +276,8 @@ namespace ixderen.PointDataFunctions
 
         /// <summary>
         /// Returns the horizontal position reached from the base point along the given direction,
-        /// or null while no base point is picked. The slope turns the height difference into a
-        /// horizontal distance.
+        /// or null while no base point is picked or the distance is infinite. The slope turns the
+        /// height difference into a horizontal distance.
         /// </summary>
         private GeoPoint calcPosition(double angle)
         {
@@ -338,6 +338,11 @@ namespace ixderen.PointDataFunctions
             if (Double.IsNaN(rvS))
             {
                 rvS = 0;
+            }
+
+            if (Double.IsInfinity(rvS))
+            {
+                return null;
             }
 
             if (OriginalBasePoint != null)
