@@ -8,6 +8,7 @@ namespace ixderen.PointDataFunctions
     using System                    ;
     using System.Collections.Generic;
     using System.Data               ;
+    using System.Globalization      ;
     using System.IO                 ;
     using System.Windows.Forms      ;
 
@@ -32,6 +33,7 @@ namespace ixderen.PointDataFunctions
 
         private baseModulePointImportAssistent.sortModus sortMode;
         private int precision = 3;
+        private static readonly NumberFormatInfo commaDecimal = new NumberFormatInfo { NumberDecimalSeparator = "," };
 //------------------------------------------------
     
 
@@ -358,9 +360,9 @@ namespace ixderen.PointDataFunctions
                     }
 
 
-                    // Double.TryParse uses the current culture, so whether "." parses as a decimal
-                    // point depends on the system settings.
-                    if (Double.TryParse(strX, out xValue))
+                    // Double.TryParse uses the invariant culture, so "." always parses as the
+                    // decimal point.
+                    if (Double.TryParse(strX, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out xValue))
                     {
                         xValue = xValue + dx;
                         drResult["Ost"] = xValue;
@@ -395,7 +397,7 @@ namespace ixderen.PointDataFunctions
                     }
 
 
-                    if (Double.TryParse(strY, out yValue))
+                    if (Double.TryParse(strY, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out yValue))
                     {
                         yValue = yValue + dy;
                         drResult["Nord"] = yValue;
@@ -424,7 +426,7 @@ namespace ixderen.PointDataFunctions
                     }
 //---
 
-                    if (col.Length > 3 || (sortMode == sortModus.RHZ && (col.Length > 2 )))
+                    if ((col.Length > 3 || (sortMode == sortModus.RHZ && (col.Length > 2 ))) && col.Length > position3)
                     { // Hoehe nicht irgendwo im Text lesen
                         
                         strZ = col[position3].Replace(",", ".");
@@ -433,7 +435,7 @@ namespace ixderen.PointDataFunctions
                             strZ = setDecimalPoint(strZ, precision, "Import-PCHRZ");
                         }
 
-                        if (Double.TryParse(strZ, out zValue))
+                        if (Double.TryParse(strZ, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out zValue))
                         {
                             zValue = zValue + dz;
                             drResult["Hoehe"] = zValue;
@@ -653,10 +655,9 @@ public void getDAPreview(String type, double dx, double dy, double dz)
 //--
                 if (type == "Grundfunktion_se")   // Double Points in GrundFkt
                 {
-                    // For Grundfunktion a row longer than 40 characters carries a second point; it
-                    // uses the same row-index fallback number, and its height is parsed without a
-                    // length check, so it throws if the row is too short.
-                    if (rowInRework.Length > 40)
+                    // For Grundfunktion a row that reaches the end of the second height field
+                    // carries a second point; it uses the same row-index fallback number.
+                    if (rowInRework.Length > ptrTri2 + lenTri - 1)
                     {
                         pointnumber = i + 1;
                         drResult = dtResult.NewRow();
@@ -715,8 +716,15 @@ public void getDAPreview(String type, double dx, double dy, double dz)
                         // PHRZC has north before east, so the second and third fields are swapped.
                         if (sortMode == sortModus.PHRZC)
                         {
-                            String hlp = strY;
-                            strY = strZ;
+                            String hlp = strX;
+                            strX = strY;
+                            strY = hlp;
+                        }
+                        // PZHRC has the height first, so the height and east fields are swapped.
+                        else if (sortMode == sortModus.PZHRC)
+                        {
+                            String hlp = strX;
+                            strX = strZ;
                             strZ = hlp;
                         }
                         nr = i + 1;
@@ -959,7 +967,7 @@ private void getCoordValues(String pNr, String strX, String strY, String strZ, S
         }
         /// <summary>
         /// The points always go first into the new pointGroup object. group1 is set only when the
-        /// user answers No, and then passed as the existing target.
+        /// user answers Yes, and then passed as the existing target.
         /// </summary>
         public void PerformPointImport(Boolean checkExistingNumbers)
         {
@@ -971,7 +979,7 @@ private void getCoordValues(String pNr, String strX, String strY, String strZ, S
                 DialogResult res = MessageBox.Show(
                     "Sollen die Punkte in die aktuelle Gruppe importiert werden?",
                     "Punkte importieren", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
-                if (res == DialogResult.No)
+                if (res == DialogResult.Yes)
                 {
                     group1 = (CommonDataNamedPointGroupInternal)caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.CurrentPointGroup;
                     newGroupSelected = false;
@@ -993,17 +1001,17 @@ private void getCoordValues(String pNr, String strX, String strY, String strZ, S
             foreach (DataRow dr in dtResult.Rows)
             {
                 pnnr = dr["Punktnummer"].ToString();
-                // Points are swapped for commas before parsing, so this parse relies on a culture
-                // that uses a decimal comma.
-                x = double.Parse(dr["Ost"].ToString().Replace('.', ','));
-                y = double.Parse(dr["Nord"].ToString().Replace('.', ','));
+                // Points are swapped for commas before parsing, so this parse uses a format
+                // with a decimal comma.
+                x = double.Parse(dr["Ost"].ToString().Replace('.', ','), NumberStyles.Float, commaDecimal);
+                y = double.Parse(dr["Nord"].ToString().Replace('.', ','), NumberStyles.Float, commaDecimal);
                 pnstr = dr["Hoehe"].ToString();
                 // Points without a height are imported with z = 0.
                 z = 0;
                 if (pnstr != "")
                 {
                     pnstr = pnstr.Replace('.', ',');
-                    Boolean isdouble = Double.TryParse(pnstr, out z);
+                    Boolean isdouble = Double.TryParse(pnstr, NumberStyles.Float, commaDecimal, out z);
                 }
                 descr = dr["Beschreibung"].ToString();
                 CommonDataNamedPoint newPoint = pointGroup.AddNewPointWithPointnumberCheck(pnnr, x, y, z, descr);
@@ -1017,9 +1025,9 @@ private void getCoordValues(String pNr, String strX, String strY, String strZ, S
                     caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.PointSource
                         .InternalData.AddPointGroup(pointGroup);
                 }
-                // pointGroup becomes current even when newGroupSelected is false.
+                // The new pointGroup becomes current; otherwise the existing group1 stays current.
                 caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.PointSource
-                    .InternalData.CurrentPointGroup = pointGroup;
+                    .InternalData.CurrentPointGroup = newGroupSelected ? pointGroup : group1;
                 PointImportTool._Instance.RefreshNodeData();
                 caltaBex.projectManagermentInterface._Instance.CurrentMasterProject
                     .CallRefreshCompleteNodes();
