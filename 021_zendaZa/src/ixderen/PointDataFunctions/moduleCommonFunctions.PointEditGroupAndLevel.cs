@@ -712,8 +712,8 @@ namespace ixderen.PointDataFunctions
             dragging.DGL.AddAdaptiveModesOn();
             dragging.DGL.AddHighlightColor();
             dragging.DGL.AddBorderFillModes(true, false);
-            // Needs levelPolygon, so this callback must only be set after a slope polygon exists.
-            var b = levelPolygon.drawObject(dragging.DGL);
+            // Before a slope polygon exists only the cursor point and the last height are drawn.
+            var b = levelPolygon?.drawObject(dragging.DGL);
             dragging.DGL.AddPoint3D(dragging.World.X, dragging.World.Y, dragging.World.Z, 5);
             // Height is recomputed on every mouse move and shown next to the cursor as a live
             // preview.
@@ -860,7 +860,8 @@ namespace ixderen.PointDataFunctions
             // original base point must be updated here
             calcHeight(OriginalBasePoint);
             // The point is modified in place before any group handling below.
-            OriginalBasePoint.Z = NewValueZ;
+            if (levelPolygon != null && levelPolygon.VertexList.Count >= 4)
+                OriginalBasePoint.Z = NewValueZ;
 
             if (OriginalBasePoint is CommonDataNamedPoint)
                 ((CommonDataNamedPoint)OriginalBasePoint).Code = CurrentPointCode;
@@ -912,7 +913,7 @@ namespace ixderen.PointDataFunctions
 
 
                 // Checked before the found point is removed from its group.
-                if (projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.IsPointnumberUsed(
+                if (foundPointUpdate == null && projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.IsPointnumberUsed(
                     currentPoint))
                 {
                     // pointnumber already found
