@@ -60,6 +60,7 @@ namespace calsaLix
 
         public xctrlDefineBaustelle()
         {
+            setIcons();
         }
 
         /// <summary>
