@@ -97,9 +97,9 @@ namespace LineConstructionProto
                     // triangle.
                     bBox.Expand(0.1);
                     _tree.Add(triangle, bBox);
-                    // The minimum is only tracked in a local and never reaches _minZ.
                     minZ = Math.Min(minZ, triangle.MinimumZ);
                 }
+                _minZ = minZ;
             }
 
             public override void CalculateHeight(VertexHeightEventArgs args)
