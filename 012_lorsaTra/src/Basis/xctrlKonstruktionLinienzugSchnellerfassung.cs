@@ -88,10 +88,11 @@ namespace lorsaTra.Basis {
         }
 
         private void textEditLineWidth_EditValueChanged(object sender, EventArgs e) {
-            // The numeric mask is declared for double, which the unboxing cast relies on. A width
-            // change does not refresh the preview by itself; it takes effect on the next preview
-            // or save.
-            _creationTool.SearchCorridorDistance = (double)textEditLineWidth.EditValue;
+            // The numeric mask is declared for double; a cleared field leaves the width as it was. A
+            // width change does not refresh the preview by itself; it takes effect on the next
+            // preview or save.
+            if (textEditLineWidth.EditValue is double width)
+                _creationTool.SearchCorridorDistance = width;
             // A new width likewise drops any grip-edited outline.
             _creationTool.UseCorridorOutline = false;
         }
@@ -99,7 +100,7 @@ namespace lorsaTra.Basis {
         private void textEditLineWidth_Validating(object sender, CancelEventArgs e) {
             // A negative width cancels validation, so focus stays in the editor until the value is
             // zero or more. Zero is accepted.
-            e.Cancel = ((double)textEditLineWidth.EditValue) < 0.0;
+            e.Cancel = textEditLineWidth.EditValue is double width && width < 0.0;
         }
 
         private void radioGroupCloseLine_EditValueChanged(object sender, EventArgs e) {
