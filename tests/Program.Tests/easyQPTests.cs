@@ -80,5 +80,35 @@ namespace Program.Tests
             Assert.Equal(new[] { (0.1, 5.0), (0.1, 7.0), (0.5, 6.0) },
                 System.Array.ConvertAll(sorted, r => (System.Math.Round(double.Parse(r["x"].ToString()), 3), double.Parse(r["y"].ToString()))));
         }
+
+        /// <summary>
+        /// Two top horizons coupled where the upper one ends above a vertex of the lower one: the
+        /// coupled horizon drops from that end onto the lower one just past the vertex.
+        /// </summary>
+        [Fact]
+        public void CoupledHorizonDropsOntoTheLowerOneWhereTheUpperEndsAboveAVertex()
+        {
+            var upper = new List<SurfaceTool.namedGeopoint> { new SurfaceTool.namedGeopoint("1", 0, 10, ""), new SurfaceTool.namedGeopoint("2", 4, 10, "") };
+            var lower = new List<SurfaceTool.namedGeopoint> { new SurfaceTool.namedGeopoint("3", 2, 0, ""), new SurfaceTool.namedGeopoint("4", 4, 0, ""), new SurfaceTool.namedGeopoint("5", 8, 0, "") };
+
+            List<SurfaceTool.namedGeopoint> coupled = new SurfaceTool.Calc().createKoppelHor("flach", upper, lower, 0);
+
+            Assert.Equal(new[] { (0.0, 10.0), (4.0, 10.0), (4.001, 0.0), (8.0, 0.0) }, coupled.ConvertAll(p => (System.Math.Round(p.Y, 6), System.Math.Round(p.Z, 6))).ToArray());
+        }
+
+        /// <summary>
+        /// Steep case: the upper horizon runs along the lower one between two crossings, so no
+        /// vertex of either lies between them; the coupled horizon joins the two crossings.
+        /// </summary>
+        [Fact]
+        public void SteepCoupledHorizonJoinsCrossingsWithNoVertexBetween()
+        {
+            var upper = new List<SurfaceTool.namedGeopoint> { new SurfaceTool.namedGeopoint("1", 0, 2, ""), new SurfaceTool.namedGeopoint("2", 1, 0, ""), new SurfaceTool.namedGeopoint("3", 2, 0, ""), new SurfaceTool.namedGeopoint("4", 3, 2, "") };
+            var lower = new List<SurfaceTool.namedGeopoint> { new SurfaceTool.namedGeopoint("5", 0, 0, ""), new SurfaceTool.namedGeopoint("6", 3, 0, "") };
+
+            List<SurfaceTool.namedGeopoint> coupled = new SurfaceTool.Calc().createKoppelHor("steil", upper, lower, 0);
+
+            Assert.Equal(new[] { (0.0, 2.0), (1.0, 0.0), (2.0, 0.0), (3.0, 2.0) }, coupled.ConvertAll(p => (System.Math.Round(p.Y, 6), System.Math.Round(p.Z, 6))).ToArray());
+        }
     }
 }
