@@ -148,5 +148,26 @@ namespace Program.Tests
                 foreach (var field in kept) field.Key.SetValue(null, field.Value);
             }
         }
+
+        /// <summary>
+        /// The ribbon's "Objekt erstellen" docks the GM creation panel; a corridor width typed
+        /// into its line factory's quick corridor field becomes the corridor's search distance.
+        /// </summary>
+        [Fact]
+        public void Gm_ObjectCreation_TypedCorridorWidthTaken()
+        {
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyGM);
+            lorsaTra.xRibbonEasyGM ribbon = null;
+            Dialogs.Answer(() => ribbon = lorsaTra.xRibbonEasyGM._Instance);
+            var button = (DevExpress.XtraBars.BarButtonItem)typeof(lorsaTra.xRibbonEasyGM).GetField("barButtonItemObjektErstellen", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(ribbon);
+            try
+            {
+                Dialogs.Answer(button.PerformClick);
+                var factory = Dialogs.All(_start.Form).OfType<LineConstructionProto.LineFactory>().First();
+                Dialogs.Named<DevExpress.XtraEditors.TextEdit>(factory, "textEditQuickCorridorWidth").Text = 12.5.ToString();
+                Assert.Equal(12.5, Dialogs.Field<zendaZa.ixderen.LineDataFunctions.BaseModuleLineCreation>(factory, "_corridorLineFactory").SearchCorridorDistance);
+            }
+            finally { _start.Form.clearControlsDockPanel(false); }
+        }
     }
 }
