@@ -566,11 +566,12 @@ namespace GraphicManager_EQPPLT
 				{
 					GraphicsControl.ScaleTransform(1f, -1f, MatrixOrder.Prepend);
 				}
-				// Here size is scaled after textFont was created, so the multiplier only affects
-				// later shrink steps of the fitting loop, not the first font.
+				// In millimetre page mode the font is built again from the scaled size, so the
+				// first font and the shrink steps of the fitting loop use the same scale.
 				if (GraphicsControl.PageUnit == GraphicsUnit.Millimeter)
 				{
 					size *= 4.8;
+					textFont = new Font(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(29556), (float)size, FontStyle.Bold, GraphicsUnit.Millimeter, 0);
 				}
 				// Shrinks the font by 20% per step until its width ratio plus one no longer
 				// exceeds the number of text lines that fit in the box height. The loop stops once
