@@ -98,6 +98,7 @@ namespace GraphicManager_TORBEDEX
 			// itself until Resume or EndWaiting sets the event; the flag stays true for the whole
 			// pause.
 			IsSubfunctionRunnig = true;
+			ResetEvent(waitEvent);
 			WaitDelegate waitDelegate = WaitForEndWaiting;
 			// The wait runs through the delegate's BeginInvoke on a thread-pool thread, so the
 			// blocking WaitOne never stalls the UI thread.
@@ -174,9 +175,9 @@ namespace GraphicManager_TORBEDEX
 		[MethodImpl(MethodImplOptions.NoInlining)]
 		private void WaitForEndWaiting()
 		{
-			// The reset comes first so a Set left over from an earlier Resume cannot release this
-			// pause at once; a Resume that arrives before the reset runs is lost.
-			ResetEvent(waitEvent);
+			// Suspend resets the event before this starts, so a Set left over from an earlier
+			// Resume cannot release this pause at once, and a Resume that arrives before the wait
+			// begins is kept.
 			WaitForEvent(waitEvent);
 		}
 
