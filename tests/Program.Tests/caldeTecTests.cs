@@ -381,6 +381,53 @@ namespace Program.Tests
                     Assert.Equal(new[] { 0.0, 0.0, 90.0, 30.0 }, new[] { extents.ExtentsMinX, extents.ExtentsMinY, extents.ExtentsMaxX, extents.ExtentsMaxY }.Select(v => Math.Round(v, 6)).ToArray());
                 }
             }
+
+            /// <summary>
+            /// A layer build-up whose file was copied on disk into two sibling folders of the
+            /// project's build-ups loads as two build-ups, the copy under a new Guid.
+            /// </summary>
+            [Fact]
+            public void LayerBuildUp_CopiedIntoSiblingFolders_BothLoaded()
+            {
+                new norsaNo.OberbautenUI().EstablishConnection();
+                var module = solsaBex.InterfaceModuleOBERBAUTEN3D._Instance;
+                Assert.NotNull(module.IF_CreateAndSaveMacro("Fahrbahn", new System.Collections.Generic.List<solsaBex.garvotor_interface_oberbauten3D_schicht>
+                    { new torviVik.GARVOTOR_Schicht("Asphaltdeckschicht", "AD", 40, false, solsaBex.garvotor_interface_oberbauten3D_Definition.SchichtTyp.Asphaltschicht) }));
+                string root = torviVik.Fachkonzept._Instance._LocalPath, file = "Fahrbahn" + torviVik.Fachkonzept.FILE_EXTENSION;
+                foreach (string folder in new[] { "A", "B" })
+                    System.IO.File.Copy(System.IO.Path.Combine(root, file), System.IO.Path.Combine(System.IO.Directory.CreateDirectory(System.IO.Path.Combine(root, folder)).FullName, file));
+                System.IO.File.Delete(System.IO.Path.Combine(root, file));
+
+                try
+                {
+                    Assert.True(module.IF_LoadData(out string msg), msg);
+                    Assert.Equal(2, torviVik.GARVOTOR_Oberbauten._Instance.Data.OberbauDictionary.Values.Count(o => o.Name == "Fahrbahn"));
+                }
+                finally
+                {
+                    // The build-ups of later tests are loaded without these folders.
+                    foreach (string folder in new[] { "A", "B" })
+                        System.IO.Directory.Delete(System.IO.Path.Combine(root, folder), true);
+                    module.IF_LoadData(out _);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The panels of the point-code window store a macro, then a layer build-up, then the
+        /// positions for one code: each keeps what the others stored.
+        /// </summary>
+        [Fact]
+        public void PointCodeAllocation_MacroLayerAndPositionsKeptTogether()
+        {
+            var allocation = new pririVan.GARVOTOR_PointcodeLVPosAllocation();
+            Guid macro = Guid.NewGuid(), layer = Guid.NewGuid();
+            allocation.EditMacros(new System.Collections.Generic.List<Guid> { macro });
+            allocation.EditLayers(new System.Collections.Generic.List<Guid> { layer });
+            allocation.EditPosition(new System.Collections.Generic.List<sytaTec.PositionStufe>());
+
+            Assert.Equal(new[] { macro }, allocation.MacroIds);
+            Assert.Equal(new[] { layer }, allocation.LayerIDs);
         }
     }
 }
