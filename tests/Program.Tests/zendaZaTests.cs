@@ -991,5 +991,27 @@ namespace Program.Tests
                 Assert.Contains("FileNotFoundException", err + output.Result);
             }
         }
+
+        /// <summary>
+        /// Joined pages (paper mode 1): a second canvas that fits neither beside nor below the
+        /// first on a 150 x 150 page is asked for on a page of its own, which is the last.
+        /// </summary>
+        [Fact]
+        public void GraphicManager_JoinedPages_LastCanvasOnNextPage()
+        {
+            GraphicManagerClass.SpecialPaperPrintUsed = false;
+            using (Bitmap bmp = new Bitmap(10, 10))
+            using (Graphics g = Graphics.FromImage(bmp))
+            {
+                GraphicManagerClass gm = new GraphicManagerClass();
+                gm.Init(g);
+                gm.AddDC().GLAddLine(0, 0, 100, 100);
+                gm.AddDC().GLAddLine(0, 0, 100, 100);
+
+                Assert.True(gm.SetPaperData(150, 150, 0, 1));
+                Assert.False(gm.SetPaperData(150, 150, 1, 1));
+                Assert.True(gm.GetDCList()[1].IsPrintable);
+            }
+        }
     }
 }
