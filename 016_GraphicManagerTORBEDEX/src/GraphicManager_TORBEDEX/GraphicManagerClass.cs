@@ -583,6 +583,8 @@ namespace GraphicManager_TORBEDEX
 						
 						dc.DrawWindowHeight = (int) (callgraph.VisibleClipBounds.Top + callgraph.VisibleClipBounds.Height);
 						
+						gr?.Dispose();
+						bm?.Dispose();
 						bm = new Bitmap(dc.DrawWindowWidth, dc.DrawWindowHeight);
 						
 						gr = Graphics.FromImage(bm);
