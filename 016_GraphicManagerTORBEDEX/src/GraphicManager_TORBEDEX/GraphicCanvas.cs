@@ -1194,17 +1194,16 @@ namespace GraphicManager_TORBEDEX
         /// <param name="offset">offset in pixel</param>
         public void ZoomAll(Graphics gp,int offset)
         {
-            // The cast applies to the pixel width before multiplying. Any pixel width under one
-            // world unit becomes 0, so the offset becomes 0; e.g. 0.25 * 10 gives 0, while 2.7 *
-            // 10 gives 20.
-            offset = (int)CalculateOnePixelWidth(gp) * offset;
+            // The margin is kept in world units as a double, so a pixel width under one world
+            // unit still gives a margin; e.g. 0.25 * 10 gives 2.5.
+            Double margin = CalculateOnePixelWidth(gp) * offset;
 
-            // The offset is added in world units on every side before the transform into window
+            // The margin is added in world units on every side before the transform into window
             // coordinates.
-            Double min_x = GL.GetMinX()-offset;
-            Double min_y = GL.GetMinY()-offset;
-            Double max_x = GL.GetMaxX()+offset;
-            Double max_y = GL.GetMaxY()+offset;
+            Double min_x = GL.GetMinX()-margin;
+            Double min_y = GL.GetMinY()-margin;
+            Double max_x = GL.GetMaxX()+margin;
+            Double max_y = GL.GetMaxY()+margin;
 
             TransformFromWorldToWindow(min_x, min_y, out min_x, out min_y, gp);
 
