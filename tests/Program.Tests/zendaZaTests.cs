@@ -515,6 +515,22 @@ namespace Program.Tests
             Assert.Contains("LOD2", mssg);
             Assert.Equal(CityGml.GmlVersions.UnKnown, CityGml.CityGlmImportTool.GetVersion(XDocument.Parse("<CityModel xmlns=\"http://example.org\"/>")));
         }
+
+        // A model file whose faces have four corners (read without a triangulation step) gives
+        // a volume of two triangles, as a triangle mesh does.
+        [Fact]
+        public void AssimpImport_keeps_mesh_of_quads_as_volume()
+        {
+            TorvaWithFile("platte.obj", "v 0 0 0\nv 2 0 0\nv 2 1 0\nv 0 1 0\ng platte\nf 1 2 3 4\n", path =>
+            {
+                // Volumes register with the DA11 module the program installs.
+                _ = callator.exportD11._Instance;
+                Assert.Equal(AssimpImport.ErrorCode.None, AssimpImport.LoadVolumeObjects(path, out var collection));
+                var volume = collection.VolumeEntries.Single().VolumeObject3D;
+                Assert.Equal("platte", volume._Name);
+                Assert.Equal(2, volume._Container.GetCompleteTriangleList().Count());
+            });
+        }
     }
 
     /// <summary>
