@@ -430,5 +430,18 @@ namespace Program.Tests
         {
             public override alveRo.Control3D GetMainView3D() { return null; }
         }
+
+        // Connect with one line picked: there is nothing to join it to, so no line is added.
+        [Fact]
+        public void ConnectLines_OnePickedLineAddsNoLine()
+        {
+            var model = cadDataConnection._Instance.GetSimpleModel();
+            var line = Line(0, 10, 10, 10);
+            model.AddToModelSpace(line);
+
+            RunWithClicks(lorlaVex.FUNCTIONS.CadModuleFunctionConnectLines.CallFunction, 5, 10);
+
+            Assert.Equal(new[] { line }, model.GlobalModelSpace.GetEntityList().OfType<cadDataCurveNamedLineSpecialVersion>().ToArray());
+        }
     }
 }
