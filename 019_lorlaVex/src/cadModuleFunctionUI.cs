@@ -227,7 +227,7 @@ namespace lorlaVex
             if (result == DialogResult.OK)
             {
                 string selectedfolder = fbd.SelectedPath;
-                string foldername = Path.GetFileNameWithoutExtension(selectedfolder);
+                string foldername = Path.GetFileName(selectedfolder);
                 bool isglobal = true;
                 // The prompt text is user-facing German. Yes means the global catalog and No means
                 // the local one, so any other answer keeps the global root.
@@ -235,9 +235,7 @@ namespace lorlaVex
                 {
                     isglobal = false;
                 }
-                // GetFileNameWithoutExtension gives the last folder name. If that name contains a
-                // dot, the part from the last dot on is cut off; for example "Pumpen.alt" gives
-                // "Pumpen".
+                // The catalog takes the full folder name, so "Pumpen.alt" gives "Pumpen.alt".
                 string catalo247galpath = Path.Combine (cadDataConnection.GetCatalogpath(isglobal), foldername);
 
                 string[] files = System.IO.Directory.GetFiles(selectedfolder);
