@@ -27,6 +27,8 @@ namespace lorlaZa
         {
             IsSubfunctionRunnig = true;
 
+            waitEvent.Reset();
+
             MethodDelegate tWorkerMethod = new MethodDelegate(WaitingMethod);
             IAsyncResult tTestAsync = tWorkerMethod.BeginInvoke(null, null);
 
@@ -55,14 +57,13 @@ namespace lorlaZa
 
         private void WaitingMethod()
         {
-            // Reset drops any earlier Set, so only a signal given after the wait starts ends it.
-            bool flag = waitEvent.Reset();
+            // Suspend drops any earlier Set before this starts, so a signal given while it pumps
+            // messages ends the wait.
             bool result = waitEvent.WaitOne();
         }
 
         /// <summary>
-        /// If this is called before the wait resets the event, the signal is lost and the wait goes
-        /// on until the next one.
+        /// If this is called before the waiting thread starts, the signal stays set and ends its wait.
         /// </summary>
         public void EndWaiting()
         {

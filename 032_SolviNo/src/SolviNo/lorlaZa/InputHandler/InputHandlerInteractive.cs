@@ -1032,6 +1032,9 @@ namespace solvino.lorlaZa.InputHandler
             // enter a wait loop till an event action in InteractiveGraphicViewInput or SnapCalculationWorker happens
             CurrentDataView.SetFocusToControl();
 
+            // Any Set from before this wait, such as a click made between two inputs, is dropped.
+            waitEvent.Reset();
+
             MethodDelegate wt = new MethodDelegate(WaitingMethod);
             // Delegate BeginInvoke is only supported on .NET Framework, not on .NET Core.
             IAsyncResult waitResult = wt.BeginInvoke(null, null);
@@ -1088,20 +1091,15 @@ namespace solvino.lorlaZa.InputHandler
             _currentState.IsSubfunctionRunnig = false;
         }
 
-        /// <summary>
-        /// Resetting before the wait drops any Set that arrived before this wait started, such as a
-        /// click made between two inputs.
-        /// </summary>
         private void WaitingMethod()
         {
-            var success = waitEvent.Reset();
             bool retval = waitEvent.WaitOne();
         }
 
         /// <summary>
         /// Set stays signalled on an AutoResetEvent until one waiter consumes it, so a call made
-        /// while nobody is waiting releases the next wait right away, unless that wait resets the
-        /// event first.
+        /// while nobody is waiting releases the next wait right away, unless SuspendAndWait resets
+        /// the event first.
         /// </summary>
         public void EndWaiting()
         {
