@@ -1029,5 +1029,83 @@ namespace Program.Tests
                 Assert.True(gm.GetDCList()[1].IsPrintable);
             }
         }
+
+        /// <summary>
+        /// With S1 left out of the station selection, the preview's first page is row 1 of the
+        /// stations; "alle Seiten" draws from there, so S2 comes first.
+        /// </summary>
+        [Fact]
+        public void GraphicManager_PrintPreviewAllPagesBeginsAtFirstSelectedStation()
+        {
+            string dir = GmTempDir();
+            Directory.CreateDirectory(Path.Combine(dir, "Plan", "opt"));
+            EQPPLT.PlotDataIF pd = new EQPPLT.PlotDataIF();
+            pd.DataSetEQP = GmEasyQpData();
+            pd.DataSetEQP.Tables["tblStation"].Rows.Add("S3", "0+300");
+            pd.DataSetEQP.Tables["tblHorizont"].Rows.Add("S3", "GOK", "GOK", "Blue");
+            pd.UseStations.AddRange(new[] { "S2", "S3" });
+            pd.SurfaceData = new EQPPLT.EQPPLTData();
+            pd.OptionProjectPath = dir;
+            pd.PROPactProjectName = "Plan";
+            pd.PROPactSelectedAxisName = "Achse 1";
+
+            string title = null;
+            Exception error = null;
+            Thread ui = new Thread(() =>
+            {
+                System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 1500 };
+                timer.Tick += (s, e) =>
+                {
+                    timer.Stop();
+                    PrintPreviewForm preview = PrintPreviewForm._Instance;
+                    foreach (Form f in new System.Collections.ArrayList(Application.OpenForms))
+                        if (f != preview) f.Close();
+                    try
+                    {
+                        using (Graphics g = Graphics.FromImage(new Bitmap(800, 600)))
+                        {
+                            preview.GetGraphicManager().Init(g);
+                            // as the preview prints "alle Seiten": from the first page's index
+                            preview.CallDrawPage(1, 0, false);
+                        }
+                        title = preview.Text;
+                    }
+                    catch (Exception ex) { error = ex; }
+                    finally { preview.Close(); }
+                };
+                timer.Start();
+                pd.CallPlot();
+            });
+            ui.SetApartmentState(ApartmentState.STA);
+            ui.Start();
+            Assert.True(ui.Join(60000), "the preview did not close");
+
+            Assert.Null(error);
+            Assert.Equal("Vorschau Station 0+200", title);
+        }
+
+        /// <summary>
+        /// An axis element of the OKSTRA axis export (as the export form builds it) gets its
+        /// start and end main points with their geometry.
+        /// </summary>
+        [Fact]
+        public void Okstra_AxisElementGetsMainPointsWithGeometry()
+        {
+            Okstra.OKSTRA okstra = Okstra.OKSTRA.Instance;
+            okstra.Initialize(2, 22, 3, 3, "");
+            Okstra.AxisSegment segment = new Okstra.AxisSegmentBuilder().SetLaenge(10)
+                .SetHauptPunktBeginX(100).SetHauptPunktBeginY(200).SetHauptPunktEndeX(110).SetHauptPunktEndeY(200).Build();
+
+            okstra.CreateAxisElement(okstra.AchsElementTypGerade, segment);
+
+            var geometries = new List<Oklabi_NET.eTyp>();
+            Oklabi_NET.Enumerator e = okstra.Bestand.GibEnumerator();
+            while (e.MoveNext())
+            {
+                var o = (Oklabi_NET.Fachobjekt)e.Current;
+                if (o.GibObjektart().GibName() == "Achshauptpunkt") geometries.Add(o.Gib("GeometrieObjekt").GibTyp());
+            }
+            Assert.Equal(new List<Oklabi_NET.eTyp> { Oklabi_NET.eTyp.geometrie, Oklabi_NET.eTyp.geometrie }, geometries);
+        }
     }
 }
