@@ -193,9 +193,13 @@ namespace callator
 
         public override void addSumData()
         {
-            // Totals use the gross area without cut-outs, unlike the spreadsheet rows.
+            // Totals use the area less the cut-outs, like the spreadsheet rows.
             double bruttoSum = 0;
             bruttoSum = getTotalArea();
+            foreach (subtractArea sa in this.SArea)
+            {
+                bruttoSum -= sa.area;
+            }
 
             foreach (lvPosition actPos in this.lvPosListDirect)
             {
