@@ -193,15 +193,14 @@ namespace callator
             return res;
         }
         /// <summary>
-        /// Totals use the area before deductions, which differs from the net value shown in
-        /// createFormatedValueString.
+        /// Totals use the area after deductions, as shown in createFormatedValueString.
         /// </summary>
         public override void addSumData()
         {
             double val = 0;
             if (isArea)
             {
-                val = getTotalArea();
+                val = getTotalAreaWithSubstract();
             }
             else
             {
