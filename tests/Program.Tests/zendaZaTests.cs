@@ -531,6 +531,34 @@ namespace Program.Tests
                 Assert.Equal(2, volume._Container.GetCompleteTriangleList().Count());
             });
         }
+
+        /// <summary>
+        /// Read where a point is the decimal separator, a group keeps its faces after a usemtl
+        /// line and its colour from the material file, and a face outside any group is read once.
+        /// </summary>
+        [Fact]
+        public void ObjImport_in_point_decimal_culture_keeps_group_colour_and_ungrouped_face_once()
+        {
+            string obj = "v 0.5 0 0\nv 1.5 0 0\nv 0.5 1 0\nv 0.5 0 1\nf 1 2 4\n"
+                + "g teil1\nusemtl rot\nf 1 2 3 4\n";
+            TorvaWithFile("quad.obj", obj, path =>
+            {
+                string mtl = Directory.GetParent(path) + "\\" + "quad_Material.mtl";
+                File.WriteAllText(mtl, "newmtl teil1\nKd 1.0 0.5 0.0\n");
+                _ = callator.exportD11._Instance;
+                // The group's colour becomes a material of the project's styles.
+                if (ObreDex.StyleManagement._Instance == null) ObreDex.StyleManagement.SetInstance(new ObreDex.StyleManagement());
+                Thread.CurrentThread.CurrentCulture = CultureInfo.InvariantCulture;
+                var tool = new isl_obImport.importOBJ_Tool();
+                try { tool.ReadFromFile(path, true); } finally { File.Delete(mtl); }
+                var volumes = tool.getVolumeBaseObject(out _);
+
+                Assert.Equal(new[] { "teil1", "" }, volumes.Select(v => v._Name));
+                Assert.Equal(Color.FromArgb(255, 128, 0).ToArgb(), volumes[0]._Color.ToArgb());
+                Assert.Equal(new[] { 2, 1 }, volumes.Select(v => v._Container.GetCompleteTriangleList().Count()));
+                Assert.Equal(1.5, volumes[0]._Container.GetCompleteTriangleList().SelectMany(t => t.Points).Max(pt => pt.X), 6);
+            });
+        }
     }
 
     /// <summary>
