@@ -842,6 +842,27 @@ namespace Program.Tests
                 Assert.Contains(lines, l => l.StartsWith("11010020"));
                 Assert.DoesNotContain(lines, l => l.StartsWith("11") && l.Contains("Bordstein"));
             }
+
+            /// <summary>
+            /// The sum list takes an area's deductions off, as its DA11 lines do, and a factor typed
+            /// with a decimal comma counts as that number.
+            /// </summary>
+            [Fact]
+            public void QuantityTakeOff_SumListTakesDeductionOff_AndFactorKeepsDecimalComma()
+            {
+                string csv = Path.Combine(CallatorTempDir(), "Summen.csv");
+                callator.exportD11 export = callator.exportD11._Instance;
+                export.ClearAllData();
+                var opening = new callator.subtractArea { area = 2, Name = "Schacht" };
+                export.addConnectedCurve2DAreaOr3DLine(CallatorCurve(0, 0, 10, 0, 10, 4, 0, 4, 0, 0), "B", new callator.GmObjectInfo("Planum", "", "Plan 1", "", ""),
+                    true, CallatorPosition("01.0020", "m²", "Planum"), CallatorPoints(0, 0, 10, 0, 10, 4, 0, 4), new List<callator.subtractArea> { opening });
+
+                CallatorAnswerDialogs(new List<string>(), () => export.startSumExport(csv, ";"));
+                Assert.Contains("01.0020;38,00", File.ReadAllLines(csv, System.Text.Encoding.GetEncoding(1252)));
+
+                var factor = new callator.lvPosition { userFactor = "1,5" };
+                Assert.Equal(1.5, CallatorInGerman(() => factor.getUserFactorAsValue()), 6);
+            }
         }
     }
 
