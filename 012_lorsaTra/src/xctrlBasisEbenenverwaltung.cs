@@ -702,7 +702,7 @@ namespace lorsaTra
         {
             // Matching is by internal object, and a checkbox is written only when it differs,
             // which avoids redundant check events.
-            foreach (TreeListNode treenode in _treeListNodeList)
+            foreach (TreeListNode treenode in this.xctrlTreeListLayer.GetMainTreeList().NodesIterator.All)
             {
                 if (treenode.Tag != null)
                 {
