@@ -64,12 +64,9 @@ namespace lorsaTra
         private void xctrlPunktkonstruktionPunktInEbene_Load(object sender, EventArgs e)
         {
             CommonDataNamedPointGroupInternal act_pktgrp =projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.CurrentPointGroup;
-            if (act_pktgrp != null)
-            {
-                // In a restricted point group the coordinate-change button is hidden; if no group
-                // is current, it stays visible.
-                if (act_pktgrp.IsRestricted) lc_but_PunktAendernCoord.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;  
-            }
+            // In a restricted point group the coordinate-change button is hidden; if no group
+            // is current, it is visible.
+            lc_but_PunktAendernCoord.Visibility = (act_pktgrp != null && act_pktgrp.IsRestricted) ? DevExpress.XtraLayout.Utils.LayoutVisibility.Never : DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
         }
 
         internal void SetData(IBaseModulePointEditInterface pointedit)
@@ -239,6 +236,8 @@ namespace lorsaTra
             xctrlPunktwerteAuswahl.loadData();
             xctrlPunktwerteAuswahl.AllowToChangePointNumber = true;
             xctrlPunktwerteAuswahl.enablePointgroup(baseModulePointEditBaseClass.EnablePointgroupSelection());
+
+            xctrlPunktkonstruktionPunktInEbene_Load(this, EventArgs.Empty);
         }
 
         public void ICallControlEventFormClose()
