@@ -107,6 +107,11 @@ namespace lorsaTra {
       // Every call adds another handler, so after n calls to SetData one RedrawTemp runs
       // DrawCurrentData n times.
       this.xctrlPunktwerteAuswahl.RedrawTemp += this.xctrlPunktwerteAuswahl1_RedrawTemp;
+      // The fresh connection takes over the values the editors still show.
+      textEdit_Angle_EditValueChanged(null, EventArgs.Empty);
+      textEdit_Slope_Value_EditValueChanged(null, EventArgs.Empty);
+      textEdit_Height_EditValueChanged(null, EventArgs.Empty);
+      checkEdit_Z_Absolut_CheckedChanged(null, EventArgs.Empty);
       SetConstructionData();
       setButtonVisibility();
     }
