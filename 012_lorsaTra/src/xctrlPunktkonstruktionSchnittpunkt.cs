@@ -211,6 +211,8 @@ namespace lorsaTra
             }
 
             this.xctrlPunktwerteAuswahl.RedrawTemp += xctrlPunktwerteAuswahl1_RedrawTemp;
+            // The fresh connection takes over the offset the editor still shows.
+            this.textEdit_DELTAZ_EditValueChanged(null, EventArgs.Empty);
             this.SetDataHeightSelection();
             this.SetConstructionData();
         }
