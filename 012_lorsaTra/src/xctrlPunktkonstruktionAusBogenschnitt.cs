@@ -68,6 +68,8 @@ namespace lorsaTra
       IF_RegisterKeys();
 
       xctrlPunktwerteAuswahl.RedrawTemp += xctrlPunktwerteAuswahl1_RedrawTemp;
+      // The fresh connection takes over the offset the editor still shows.
+      textEdit_DELTAZ_EditValueChanged(null, EventArgs.Empty);
       SetDataHeightSelection();
       SetConstructionData();
     }
