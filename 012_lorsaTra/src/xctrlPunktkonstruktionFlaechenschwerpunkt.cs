@@ -91,6 +91,8 @@ namespace lorsaTra
             ixderen.PointDataFunctions.baseModulePointEditBaseClass.SetPointEditInterface(pointedit);
             this.IF_RegisterKeys();
             this.xctrlPunktwerteAuswahl.RedrawTemp += new EventHandler(xctrlPunktwerteAuswahl1_RedrawTemp);
+            // The fresh connection takes over the offset the editor still shows.
+            this.textEdit_DELTAZ_EditValueChanged(null, EventArgs.Empty);
             // The list is filled before SetConstructionData reads the selection, so the first call
             // always sees no horizon.
             this.SetDataHeightSelection();
