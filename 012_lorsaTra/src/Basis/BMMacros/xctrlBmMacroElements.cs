@@ -165,8 +165,13 @@ public partial class xctrlBmMacroElements : XtraUserControl
         repositoryItemComboBoxComponentTypes.Items.AddRange(garvotor_ComponentTypes._Instance.ComponentTypeList);
         // The combobox items follow later additions and removals of component types and materials
         // through these handlers.
-        garvotor_ComponentTypes._Instance.ComponentTypeAdded += c => { repositoryItemComboBoxComponentTypes.Items.Add(c); };
-        garvotor_ComponentTypes._Instance.ComponentTypeRemoving += c => { repositoryItemComboBoxComponentTypes.Items.Remove(c); };
+        garvotor_ComponentTypes._Instance.ComponentTypeAdded += OnComponentTypeAdded;
+        garvotor_ComponentTypes._Instance.ComponentTypeRemoving += OnComponentTypeRemoving;
+        Disposed += (s, e) =>
+        {
+            garvotor_ComponentTypes._Instance.ComponentTypeAdded -= OnComponentTypeAdded;
+            garvotor_ComponentTypes._Instance.ComponentTypeRemoving -= OnComponentTypeRemoving;
+        };
         repositoryItemComboBoxMaterials.Items.AddRange(ObreDex.StyleManagement._Instance.GarvotorMaterialList.ToList());
         ObreDex.StyleManagement._Instance.MaterialAdded += m => { repositoryItemComboBoxMaterials.Items.Add(m); };
         ObreDex.StyleManagement._Instance.MaterialRemoving += m => { repositoryItemComboBoxMaterials.Items.Remove(m); };
@@ -181,6 +186,10 @@ public partial class xctrlBmMacroElements : XtraUserControl
         
         BuildTree();
     }
+
+    private void OnComponentTypeAdded(object c) => repositoryItemComboBoxComponentTypes.Items.Add(c);
+
+    private void OnComponentTypeRemoving(object c) => repositoryItemComboBoxComponentTypes.Items.Remove(c);
 
     private T GetFocusedTag<T>() => GetFocusedTag<T>(out _);
 
