@@ -26,7 +26,7 @@ namespace fennoNor
 			bool result = false;
 			//DezZeichen ersetzen
 			retvalue = 0.0;
-			String text = originaltext.Trim().Replace('.', ',');
+			String text = originaltext.Trim().Replace('.', ',').Replace(",", System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator);
 
 			double retval = 0;
 			if (double.TryParse(text, out retval))
