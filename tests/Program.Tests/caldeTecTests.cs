@@ -411,6 +411,20 @@ namespace Program.Tests
                     module.IF_LoadData(out _);
                 }
             }
+
+            /// <summary>
+            /// The standard title block of a profile plot at 1:250 (as the sewer profile drawing
+            /// creates it) writes its texts at 2.5 times their base heights.
+            /// </summary>
+            [Fact]
+            public void StandardHeader_TextHeightsFollowTheScale()
+            {
+                var gl = new lorlaZa.localDisplayListImplementation();
+                jalraLia.SurfaceConnection_Module.Instance.IF_CreateStandardHeader("Firma", "Projekt", 250, 25, "02.03.2026", "Kanal 1").IF_DrawObject(gl, 0, 0);
+
+                Assert.Equal(new[] { 2.5, 2.0, 2.0, 1.25, 1.25, 1.25, 1.25 },
+                    gl.listOfObjects.OfType<lorlaZa.displayObjectText2D>().Select(t => t.Size).ToArray());
+            }
         }
 
         /// <summary>
