@@ -302,5 +302,16 @@ namespace Program.Tests
             Assert.False(Parser.TryEvaluate("2 +", out _));
             Assert.False(Parser.TryEvaluate("1 / 0", out _));
         }
+
+        // The main program runs in en-US; a decimal typed with a point or a comma keeps its value.
+        [Fact]
+        public void GarvotorFormat_ParsesDecimalsUnderEnglishCulture()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            Assert.True("12.5".TryParse(out double dot));
+            Assert.Equal(12.5, dot);
+            Assert.True("7,25".TryParse(out double comma));
+            Assert.Equal(7.25, comma);
+        }
 }
 }
