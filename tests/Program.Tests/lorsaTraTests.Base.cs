@@ -396,5 +396,23 @@ namespace Program.Tests
                 _start.Form.clearControlsDockPanel(false);
             }
         }
+
+        /// <summary>
+        /// The point memory's import assistant, given a blank-separated point file, imports its
+        /// point with the coordinates it shows, decimals included.
+        /// </summary>
+        [Fact]
+        public void PointImportAssistant_PointImportedWithItsDecimals()
+        {
+            _start.Open("Assistent", true);
+            string file = System.IO.Path.Combine(_start.Dir, "Messung.txt");
+            System.IO.File.WriteAllText(file, "B1 100.5 200.25 12.75\n");
+            Dialogs.Answer(caltaBex.projectManagermentUI._Instance.PerformPointImportWithAssistent, EnterFile(file));
+            // The coordinate system check after the import is answered without its assistant.
+            Dialogs.Answer(Field<SimpleButton>(lorsaTra.xctrlBasisPunktimportAssistent._Instance, "but_Importieren").PerformClick,
+                f => { if (f.Text == "Koordinatensystem") f.DialogResult = DialogResult.No; else f.Close(); });
+            var point = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.CurrentPointGroup.GetPointList().Single();
+            Assert.Equal(new[] { 100.5, 200.25, 12.75 }, new[] { point.X, point.Y, point.Z });
+        }
     }
 }
