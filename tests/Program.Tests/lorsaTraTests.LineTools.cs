@@ -387,5 +387,22 @@ namespace Program.Tests
             }
             finally { _start.Form.clearControlsDockPanel(false); }
         }
+
+        /// <summary>
+        /// Backspace while a line is drawn takes back its last vertex; where the only segment is
+        /// an arc, the start vertex stays, now as the start of a straight.
+        /// </summary>
+        [Fact]
+        public void LineDrawing_BackspaceAfterArc_StartVertexStays()
+        {
+            var line = new torvaRel.CommonDataNamedLine { Name = "Bogen" };
+            line.AddPoint(0, 0, 10, 5);
+            line.AddPoint(4, 0, 10, 0);
+            var edit = ixderen.LineDataFunctions.baseModuleLineEdit._Instance;
+            edit.SetCurrentLine(line);
+            edit.CallOnKeyEvent(null, new KeyEventArgs(Keys.Back));
+            Assert.Equal("0,000;0,000", Coords(line));
+            Assert.False(line.VertexList[0].IsArc());
+        }
     }
 }
