@@ -95,7 +95,6 @@ namespace lorsaTra
 
         private UIToolTreeListUpdateLayerData _treeListTool;
         private solsaBex.isl_interface_property _currentPropertyGridObject;
-        private readonly List<TreeListNode> _treeListNodeList;
 
         private readonly List<DrawingLayer> _sortedlistFree;
         private readonly List<DrawingLayer> _sortedlistSelected;
@@ -109,7 +108,6 @@ namespace lorsaTra
             this.IsOutsourced = false;
             SelectedNode = null;
             _currentPropertyGridObject = null;
-            _treeListNodeList = new List<TreeListNode>();
             _sortedlistFree = new List<DrawingLayer>();
             _sortedlistSelected = new List<DrawingLayer>();
             _treeListTool = null;
@@ -383,7 +381,6 @@ namespace lorsaTra
         public void LoadProjectNodes()
         {
             this.CheckTreelistTool();
-            _treeListNodeList.Clear();
             CommonDataObjectNode LayerNode = projectManagermentInterface._Instance.CurrentMasterProject.ProjectNodeData.ProjectRootNode;
             // The project root is hidden as a checkable node because visibility is managed per
             // category beneath it.

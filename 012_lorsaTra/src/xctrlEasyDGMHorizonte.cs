@@ -66,7 +66,6 @@ namespace lorsaTra {
 		private System.Windows.Forms.ToolStripMenuItem gruppeLeerenToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem abrechnungsflächenReportToolStripMenuItem;
 		private System.Windows.Forms.ToolStripMenuItem LiniengruppeToolStripMenuItem1;
-		private List<TreeListNode> treeListNodeList = new List<TreeListNode>();
 		public static xctrlEasyDGMHorizonte _Instance {
 			get {
 				if (_instance == null) {
@@ -148,9 +147,6 @@ namespace lorsaTra {
 				OwnTreeListTool.SetTreeList(this.xctrlTreeListHorizonte.GetMainTreeList());
 				OwnTreeListTool.CallCreateTreeListColumns();
 			}
-			// This list is cleared here; it is not filled anywhere in this class.
-			this.treeListNodeList.Clear();
-
 			OwnTreeListTool.SetRootNodeData(dgmModuleInterface._Instance.GetRootNode(), true);
 		}
 
