@@ -598,8 +598,6 @@ namespace GraphicManager_TORBEDEX
             if (outside == true)
                 return;
 
-            currentFont = new Font("Microsoft Sans Serif", (float)size, FontStyle.Bold, GraphicsUnit.Millimeter, 0);
-
             TransformToLocal(pxa, pya, ref startPoint);
             TransformToLocal(pxe, pye, ref endPoint);
 
@@ -641,8 +639,8 @@ namespace GraphicManager_TORBEDEX
             if (GraphicsControl.PageUnit == GraphicsUnit.Millimeter)
             {
                 size = size * 4.8;
-                currentFont = new Font("Microsoft Sans Serif", (float)size, FontStyle.Bold, GraphicsUnit.Millimeter, 0);
             }
+            currentFont = new Font("Microsoft Sans Serif", (float)size, FontStyle.Bold, GraphicsUnit.Millimeter, 0);
 
             // Shrinks the font by 20% per pass until measured width / box width + 1 is at most box
             // height / measured height, or the size drops to minsize. Example: box height 10 and

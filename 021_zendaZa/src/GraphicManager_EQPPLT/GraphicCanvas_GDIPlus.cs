@@ -539,7 +539,6 @@ namespace GraphicManager_EQPPLT
 			}
 			if (flag)
 			{
-				textFont = new Font(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(29556), (float)size, FontStyle.Bold, GraphicsUnit.Millimeter, 0);
 				CalcCoord(pxa, pya, ref dpa);
 				CalcCoord(pxe, pye, ref dpe);
 				RectangleF layoutRectangle = new RectangleF(0f, 0f, (float)Math.Abs(dpe.X - dpa.X), (float)Math.Abs(dpe.Y - dpa.Y));
@@ -566,13 +565,13 @@ namespace GraphicManager_EQPPLT
 				{
 					GraphicsControl.ScaleTransform(1f, -1f, MatrixOrder.Prepend);
 				}
-				// In millimetre page mode the font is built again from the scaled size, so the
+				// In millimetre page mode the size is scaled before the font is built, so the
 				// first font and the shrink steps of the fitting loop use the same scale.
 				if (GraphicsControl.PageUnit == GraphicsUnit.Millimeter)
 				{
 					size *= 4.8;
-					textFont = new Font(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(29556), (float)size, FontStyle.Bold, GraphicsUnit.Millimeter, 0);
 				}
+				textFont = new Font(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(29556), (float)size, FontStyle.Bold, GraphicsUnit.Millimeter, 0);
 				// Shrinks the font by 20% per step until its width ratio plus one no longer
 				// exceeds the number of text lines that fit in the box height. The loop stops once
 				// size reaches 1e-5, so it always ends.
