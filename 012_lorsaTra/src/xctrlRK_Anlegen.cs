@@ -229,8 +229,7 @@ namespace lorsaTra
             if (!JustPolygon)
             {
                 //new RK
-                // The blank entry (or no choice) gives "frei", the type no function treats specially.
-                Fachkonzept._Instance.createRK(textEditName.Text, comboBoxEditTyp.SelectedIndex < 1 ? GARVOTOR_RK.Kriterientyp.frei : (GARVOTOR_RK.Kriterientyp)comboBoxEditTyp.SelectedIndex - 1, kostentraegerID, polygonColor, polygonName);
+                Fachkonzept._Instance.createRK(textEditName.Text, SelectedTyp, kostentraegerID, polygonColor, polygonName);
             }
             else
             {
@@ -243,6 +242,15 @@ namespace lorsaTra
         }
 
         /// <summary>
+        /// The chosen type: the selected index minus one. The blank entry (or no choice) gives
+        /// "frei", the type no function treats specially.
+        /// </summary>
+        private GARVOTOR_RK.Kriterientyp SelectedTyp
+        {
+            get { return comboBoxEditTyp.SelectedIndex < 1 ? GARVOTOR_RK.Kriterientyp.frei : (GARVOTOR_RK.Kriterientyp)comboBoxEditTyp.SelectedIndex - 1; }
+        }
+
+        /// <summary>
         /// Änderungen an den RK, bzw Polygon Speichern.
         /// </summary>
         /// <param name="sender"></param>
@@ -252,7 +260,7 @@ namespace lorsaTra
             if (!JustPolygon)
             {
                 // Same offset as on creation: the selected index minus one gives the enum value.
-                Fachkonzept._Instance.changeRK(textEditName.Text, comboBoxEditTyp.SelectedIndex < 1 ? GARVOTOR_RK.Kriterientyp.frei : (GARVOTOR_RK.Kriterientyp)comboBoxEditTyp.SelectedIndex - 1);
+                Fachkonzept._Instance.changeRK(textEditName.Text, SelectedTyp);
             }
             else
             {
