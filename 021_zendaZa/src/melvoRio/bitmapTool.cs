@@ -366,11 +366,13 @@ namespace melvoRio
                 // name.
                 var targetpath = InterfaceProjectManagement.Instance.IF_GetProjectBasePath() + "\\images\\" +  Path.GetFileName(Path.GetFileName(filepath));
 
-                // An existing file with the same name is not copied again.
-                if (!File.Exists(targetpath))
+                // An existing file with the same name is replaced, unless it is the source file itself.
+                var copied = false;
+                if (!File.Exists(targetpath) || !string.Equals(Path.GetFullPath(filepath), Path.GetFullPath(targetpath), StringComparison.OrdinalIgnoreCase))
                 { 
                     var overwrite = true;
                     File.Copy(filepath, targetpath, overwrite);
+                    copied = true;
                 }
                 
         
@@ -467,7 +469,7 @@ namespace melvoRio
                     ret = false;
 
                     // On a failed load the copied file is removed again.
-                    if (File.Exists(targetpath))
+                    if (copied && File.Exists(targetpath))
                     {
                         File.Delete(targetpath);
                     }                  
