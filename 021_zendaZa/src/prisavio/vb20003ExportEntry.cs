@@ -164,7 +164,7 @@ namespace prisavio
           cdx = 1;
           }
         }
-      if (ol.Count > 0) writeDa48Line(stw, ol, l.KZ);
+      if (ol.Count > 1) writeDa48Line(stw, ol, l.KZ);
       }
 
     private void writeDa48Line(StreamWriter stw, List<string> points, string KZ)
