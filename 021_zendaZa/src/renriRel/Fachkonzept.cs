@@ -1044,9 +1044,8 @@ namespace renriRel
 				}
 			} else {
 				DataView tempView = new DataView(dsCfg.Tables["APOS_L"]);
-				// The meaning is put into the filter without quotes, so a meaning with spaces or
-				// an empty meaning makes the filter expression fail.
-				tempView.RowFilter = "APOSS_Bedeutung=" + posMeaning;
+				// The meaning is put into the filter as a quoted string literal.
+				tempView.RowFilter = "APOSS_Bedeutung='" + posMeaning.Replace("'", "''") + "'";
 
 				if (tempView.Count > 0) {
 					if (tempView[0]["APOSS_UseColor"].ToString().TrimEnd().TrimStart() == "-1") {
@@ -1307,7 +1306,7 @@ namespace renriRel
 			string stationFilter = "Pro_L.ProS_Station_Id = " + filterAxis._Stationen._Stationen_Id + "";
 			
 			for (int i = 0; i < ListOfStation_Id.Count; i++) {
-				stationFilter = stationFilter + " AND Pro_L.ProS_Station_Id <> " + ListOfStation_Id[i] + "";
+				stationFilter = stationFilter + (i == 0 ? " AND " : "") + "Pro_L.ProS_Station_Id <> " + ListOfStation_Id[i] + "";
 				if (i != ListOfStation_Id.Count - 1) {
 					stationFilter = stationFilter + " AND ";
 				}
@@ -1332,9 +1331,9 @@ namespace renriRel
 				string horizontFilter = "Pro_L.ProS_Station_Id = " + tmpStation._Station_Id + "";
 				foreach (GARVOTOR_HorizontGroup tempGroup in _HorizontGroupList) {
 					for (int i = 0; i < tempGroup._Horizontnames.Count; i++) {
-						horizontFilter = horizontFilter + " OR ProS_Horizont = '" + tempGroup._Horizontnames[i] + "'";
+						horizontFilter = horizontFilter + (horizontFilter.EndsWith(" OR ") ? "" : " OR ") + "ProS_Horizont = '" + tempGroup._Horizontnames[i] + "'";
 						if (tempGroup != _HorizontGroupList[_HorizontGroupList.Count - 1] || i != tempGroup._Horizontnames.Count - 1) {
-							horizontFilter = horizontFilter + " AND ";
+							horizontFilter = horizontFilter + " OR ";
 						}
 					}
 				}
@@ -1355,10 +1354,10 @@ namespace renriRel
 						aId = Convert.ToInt32(pTable.Rows[i]["PDat_Point_Id"]);
 						aName = pTable.Rows[i]["PDat_Punktbezeichnung"].ToString();
 						string aJSON = pTable.Rows[i]["PDat_JSON"].ToString();
-						// Decimal points become commas before parsing, so this works only where
-						// the current culture's decimal separator is a comma.
-						double aPosY = double.Parse(pTable.Rows[i]["PDat_Pos_Y"].ToString().Replace('.', ','));
-						double aPosZ = double.Parse(pTable.Rows[i]["PDat_Pos_Z"].ToString().Replace('.', ','));
+						// Decimal commas become points and the value is parsed with the invariant
+						// culture, independent of the current culture.
+						double aPosY = double.Parse(pTable.Rows[i]["PDat_Pos_Y"].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
+						double aPosZ = double.Parse(pTable.Rows[i]["PDat_Pos_Z"].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
 
 						tmpHorizont._PunktList.Add(new QP_Punkt(aId, aName, aJSON, aPosY, aPosZ));
 					}
@@ -1627,8 +1626,8 @@ namespace renriRel
 							int pointId = Convert.ToInt32(pTable.Rows[i]["PDat_Point_Id"]);
 							string pointName = pTable.Rows[i]["PDat_Punktbezeichnung"].ToString();
 							string pointJSON = pTable.Rows[i]["PDat_JSON"].ToString();
-							double posY = double.Parse(pTable.Rows[i]["PDat_Pos_Y"].ToString().Replace('.', ','));
-							double posZ = double.Parse(pTable.Rows[i]["PDat_Pos_Z"].ToString().Replace('.', ','));
+							double posY = double.Parse(pTable.Rows[i]["PDat_Pos_Y"].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
+							double posZ = double.Parse(pTable.Rows[i]["PDat_Pos_Z"].ToString().Replace(',', '.'), System.Globalization.CultureInfo.InvariantCulture);
 
 							tmpHorizont._PunktList.Add(new QP_Punkt(pointId, pointName, pointJSON, posY, posZ));
 						}
