@@ -42,7 +42,7 @@ namespace renriRel
 
             // PaperSize itself is not stored. It is looked up again by name on the named printer.
             // If no size matches, PaperSizeOriginal stays unset and the centimetre getters below
-            // depend on it.
+            // fall back to the sizes written in the comment.
             if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
             {
                 PrintDocument pD = new PrintDocument();
@@ -63,12 +63,26 @@ namespace renriRel
 
         public double getWidthInCentimeters()
         {
+            if (PaperSizeOriginal == null)
+                return getCentimetersFromComment("Width:");
             return Math.Round(PaperSizeOriginal.Width / 100.0 * 2.54, 2);
         }
 
         public double getHeightInCentimeters()
         {
+            if (PaperSizeOriginal == null)
+                return getCentimetersFromComment("Height:");
             return Math.Round(PaperSizeOriginal.Height / 100.0 * 2.54, 2);
+        }
+
+        private double getCentimetersFromComment(string label)
+        {
+            string[] parts = (comment ?? "").Split(' ');
+            int i = Array.IndexOf(parts, label);
+            double value;
+            if (i >= 0 && i + 1 < parts.Length && double.TryParse(parts[i + 1], out value))
+                return value;
+            return 0;
         }
 
         /// <summary>
