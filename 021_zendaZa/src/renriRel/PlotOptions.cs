@@ -752,8 +752,13 @@ namespace renriRel
                         horizonGroupList.Add(newGroup);
                     }
                 }
-                // The write result is not checked; only exceptions turn into a false return.
+                // A failed write also turns into a false return.
                 var ret = (new SerializationTool()).WriteToFile(this, savePath);
+                if (!ret)
+                {
+                    messgText = "Fehler beim Zugriff auf die Datei " + savePath;
+                    return false;
+                }
             }
             catch (Exception ex)
             {
