@@ -117,6 +117,8 @@ namespace renriRel
             {
                 double posX = BOT.SelectedCoordX;
                 double posY = BOT.SelectedCoordY;
+                double textX = posX;
+                double textY = posY;
                 bool stationFound = false;
                 foreach (GARVOTOR_LocalDisplayListContainer cont in Fachkonzept._Instance._lglContainerList.Values)
                 {
@@ -137,9 +139,9 @@ namespace renriRel
                                     if (PlotOptions._Instance._ProfileSpread == PlotOptions.printMode.Aufteilung_auf_Rolle)
                                     {
                                         double diffX = cont._MinLocationPoint.X - cont._MinX;
-                                        posX = posX - diffX;
+                                        textX = posX - diffX;
                                         double diffY = cont._MinLocationPoint.Y - cont._MinY;
-                                        posY = posY - diffY;
+                                        textY = posY - diffY;
 
                                     }
                                     else if (PlotOptions._Instance._ProfileSpread == PlotOptions.printMode.Aufteilung_auf_Rolle_90_Grad_gedreht)
@@ -148,8 +150,8 @@ namespace renriRel
                                         double xValue = (cont._MinLocationPoint.X + (posY - cont._MinLocationPoint.Y)) - xDiffValue;
                                         double yDiffValue = cont._MinLocationPoint.Y - cont._MaxY;
                                         double yValue = (cont._MinLocationPoint.Y - (posX - cont._MinLocationPoint.X)) - yDiffValue;
-                                        posX = xValue;
-                                        posY = yValue;
+                                        textX = xValue;
+                                        textY = yValue;
                                     }
 
                                     // When boxes overlap, the last matching container in the loop
@@ -162,8 +164,8 @@ namespace renriRel
                 }
                 if (stationFound)
                 {
-                    this.CurrentText._InternalText.InsertVertex.X = posX;
-                    this.CurrentText._InternalText.InsertVertex.Y = posY;
+                    this.CurrentText._InternalText.InsertVertex.X = textX;
+                    this.CurrentText._InternalText.InsertVertex.Y = textY;
                     PlotOptions._Instance._TextList.Add(this.CurrentText);
 
 
