@@ -31,7 +31,7 @@ namespace seltaLin
             // '%' and '_' are mapped back to '=' and '/'.
             s = s.Trim().Replace('%', '=').Replace('_', '/');
 
-            var isBase64GuidRegEx = new Regex("([26]~[09]~[AZ]~[az]~[=])[63]", RegexOptions.None);
+            var isBase64GuidRegEx = new Regex("^[A-Za-z0-9+/]{22}==$", RegexOptions.None);
 
             if (!isBase64GuidRegEx.IsMatch(s))
             {
