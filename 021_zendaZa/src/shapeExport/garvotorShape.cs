@@ -66,6 +66,7 @@ namespace shapeExport
             Feature myPointFeature;
             FeatureSet myPointFeatureSet;
             myPointFeatureSet = new FeatureSet(FeatureType.Point);
+            myPointFeatureSet.CoordinateType = CoordinateType.Z;
             // Every point feature carries its vertex name in a "cod" column ahead of the attribute
             // columns; an attribute also named "cod" would clash when the column is added.
             string nameField = "cod";
