@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 
@@ -300,10 +301,10 @@ namespace sytaTec
             XElement interestetItem = ParentItem.GetElement(childName);
             if (interestetItem != null)
             {
-                // Dots are turned into commas before parsing, so the number is read under the
-                // current culture; text that does not parse is read as 0, the same as a missing
+                // The number is read with a dot as decimal separator, whatever the current
+                // culture; text that does not parse is read as 0, the same as a missing
                 // tag.
-                if (double.TryParse(interestetItem.Value.Replace(".", ","), out double value))
+                if (double.TryParse(interestetItem.Value, NumberStyles.Float, CultureInfo.InvariantCulture, out double value))
                 {
                     return value;
                 }
@@ -332,9 +333,9 @@ namespace sytaTec
             solvino.Einheiten.Einheit_Zuweisung einheit = null;
 
 
-            try
+            foreach (XElement item in elements)
             {
-                foreach (XElement item in elements)
+                try
                 {
                     double qto = GetValueFromItem(item, QTO_IDENT);
                     double price = GetValueFromItem(item, PRICE_IDENT);
@@ -452,12 +453,12 @@ namespace sytaTec
                         }
                     }
                 }
-            }
-            catch (Exception e)
-            {
-                // Any exception ends the loop; the positions read so far are still returned and
-                // the message goes into the list of this object.
-                errors.Add("Keine Mengeneinheit am Element " + elem?.ValueOZ + " - " + e.Message);
+                catch (Exception e)
+                {
+                    // Any exception ends only the current item; the other items are still read and
+                    // the message goes into the list of this object.
+                    errors.Add("Keine Mengeneinheit am Element " + elem?.ValueOZ + " - " + e.Message);
+                }
             }
 
             // The returned order is the order of the dictionary values, one entry per distinct
@@ -496,9 +497,9 @@ namespace sytaTec
                 langtext = string.Join(" ", value);
             }
 
-            // detailTXT is null when CompleteText or DetailTxt is missing, so this line throws for
-            // such items.
-            XElement detail = detailTXT.GetElement(GARVOTOR_Resources.IGAEBText.Description);
+            // detailTXT is null when CompleteText or DetailTxt is missing; such items keep an
+            // empty short text.
+            XElement detail = detailTXT?.GetElement(GARVOTOR_Resources.IGAEBText.Description);
             if (detail != null)
             {
                 value = detail.GetElementsRecursive(SPAN_IDENT).Select(t => t.Value).ToList();
