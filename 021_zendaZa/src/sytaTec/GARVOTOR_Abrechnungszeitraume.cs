@@ -33,7 +33,7 @@ namespace sytaTec
         {
             cb.SetVersionHandled();
             cb.AddGenericObjectList(_AZList);
-            cb.AddInt(lineStep);
+            lineStep = cb.AddInt(lineStep);
         }
 
         /// <summary>
@@ -383,9 +383,9 @@ namespace sytaTec
                     vonBlattNr = 1;
             }
 
-            // This goes through the static singleton rather than this instance, so the period is
-            // numbered and dated from the singleton's list but added to this instance's list.
-            GARVOTOR_Abrechnungszeitraum oNew = _Instance.CreateNewPeriod(endDate, vonBlattNr, vonBlattNr + 1);
+            // This goes through this instance, so the period is numbered and dated from the same
+            // list it is added to.
+            GARVOTOR_Abrechnungszeitraum oNew = this.CreateNewPeriod(endDate, vonBlattNr, vonBlattNr + 1);
             _AZList.Add(oNew);
             return oNew;
         }
