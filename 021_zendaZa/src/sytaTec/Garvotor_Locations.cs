@@ -219,9 +219,11 @@ namespace sytaTec
         {
             if (!locationDict.ContainsKey(currentLocation.Name))
                 return false;
+            if (newName != currentLocation.Name && locationDict.ContainsKey(newName))
+                return false;
             // Removed under the old name before the rename, because the dictionary key is the
-            // name. If newName already belongs to another location, the re-add is skipped and
-            // currentLocation drops out of both indexes, although true is still returned.
+            // name. If newName already belongs to another location, nothing is changed and false
+            // is returned.
             DeleteLocation(currentLocation.Name);
             currentLocation.Name = newName;
             AddLocation(currentLocation);
