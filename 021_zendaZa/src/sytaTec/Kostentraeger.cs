@@ -349,7 +349,7 @@ namespace sytaTec
                     if (_isEmptyItem)
                        return Guid.Empty;
                     else
-                        return _id;
+                        return ID;
                 }
             }
 
@@ -369,8 +369,8 @@ namespace sytaTec
                 // The name, colour and id are written in this fixed order; changing it breaks
                 // reading of stored data.
                 cb.AddString(ref _name);
-                // The colour returned on load is not assigned back to the field.
-                var bla = cb.AddColor(_farbe);
+                // The colour returned on load is assigned back to the field.
+                _farbe = cb.AddColor(_farbe);
                 ID = cb.AddGUID(ID);
             }
 
