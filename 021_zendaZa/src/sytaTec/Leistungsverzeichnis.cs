@@ -15,6 +15,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
@@ -769,14 +770,15 @@ namespace sytaTec
 			{
 				return string.Empty;
 			}
+			string[] ozParts = OZ.Split('.');
 			if (type == GAEBOZMask.GAEBStep.StepType.Gruppenstufe)
 			{
-				return string.Concat(from s in ozMask.GAEBSteps.TakeWhile((GAEBOZMask.GAEBStep s) => s.Type == GAEBOZMask.GAEBStep.StepType.Gruppenstufe)
-					select s.ToString());
+				return string.Concat(ozParts.Take(ozMask.GAEBSteps.TakeWhile((GAEBOZMask.GAEBStep s) => s.Type == GAEBOZMask.GAEBStep.StepType.Gruppenstufe).Count()));
 			}
-			// Returns the step description, not the matching text of the ordinal number. If the
-			// mask has no step of that type, FirstOrDefault gives null and ToString throws.
-			return ozMask.GAEBSteps.FirstOrDefault((GAEBOZMask.GAEBStep s) => s.Type == type).ToString();
+			// Returns the part of the ordinal number at the place of the step. If the mask or the
+			// number has no such part, the result is empty.
+			int stepIndex = ozMask.GAEBSteps.Select((GAEBOZMask.GAEBStep s) => s.Type).ToList().IndexOf(type);
+			return (stepIndex >= 0 && stepIndex < ozParts.Length) ? ozParts[stepIndex] : string.Empty;
 		}
 
 		/// <summary>
@@ -1355,9 +1357,9 @@ namespace sytaTec
 			}
 			else
 			{
-				// A caller-given number is replaced by FirstOrDefault's formatted value. Only the
-				// Position part is incremented.
-				selectedOZ = FirstOZ;
+				// A caller-given number is brought into its dotted form. Only the Position part is
+				// incremented.
+				selectedOZ = FillWithSeperatorsAndChars(selectedOZ, mask);
 			}
 			// If the position part is not an integer, positionNumber stays 0 and the step width is
 			// not added.
@@ -1365,11 +1367,14 @@ namespace sytaTec
 			{
 				positionNumber += stepWidth;
 			}
-			int maskStartIndex = mask.GetMaskStartIndex(GAEBOZMask.GAEBStep.StepType.Position);
-			// Works on the undotted mask offset, so this assumes the number has no dots before the
-			// position.
-			selectedOZ = selectedOZ.Remove(maskStartIndex, mask.GetStepLength(GAEBOZMask.GAEBStep.StepType.Position));
-			selectedOZ = selectedOZ.Insert(maskStartIndex, positionNumber.ToString());
+			int positionStepIndex = mask.GAEBSteps.Select((GAEBOZMask.GAEBStep s) => s.Type).ToList().IndexOf(GAEBOZMask.GAEBStep.StepType.Position);
+			// The number is split at its dots, so the position part is found by its step index.
+			string[] ozParts = selectedOZ.Split('.');
+			if (positionStepIndex >= 0 && positionStepIndex < ozParts.Length)
+			{
+				ozParts[positionStepIndex] = positionNumber.ToString();
+				selectedOZ = string.Join(".", ozParts);
+			}
 			if (!TryFormatPositionNr(selectedOZ, mask, out var formattedString))
 			{
 				return "Fehler";
@@ -2054,8 +2059,8 @@ namespace sytaTec
 								menge = 0.0;
 							}
 							// The quantity is turned back into text with '.', which a later
-							// double.TryParse reads according to the current culture.
-							quantityText = menge.ToString();
+							// double.TryParse reads with the invariant culture.
+							quantityText = menge.ToString(CultureInfo.InvariantCulture);
 							quantityText = quantityText.Replace(",", ".");
 							awaitsShortText = true;
 							shortText = "";
@@ -2089,8 +2094,8 @@ namespace sytaTec
 							{
 								shortText = shortText + " " + line.Substring(2, textLength).Trim();
 							}
-							// The entry is created only from the first short-text record. Later 25
-							// records extend shortText but do not update the entry.
+							// The entry is created from the first short-text record. Later 25
+							// records extend shortText and update the entry's short text.
 							if (awaitsShortText)
 							{
 								position = new PositionStufe();
@@ -2099,7 +2104,7 @@ namespace sytaTec
 									position.ValueOZ = positionOz;
 									position.Kurztext = shortText;
 									position.Langtext = "";
-									if (double.TryParse(quantityText, out var quantity))
+									if (double.TryParse(quantityText, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out var quantity))
 									{
 										position.Menge = quantity;
 									}
@@ -2112,6 +2117,10 @@ namespace sytaTec
 								{
 								}
 								errors.AddRange(leistungsverzeichnis.AddPosition(position));
+							}
+							else if (position != null)
+							{
+								position.Kurztext = shortText;
 							}
 							awaitsShortText = false;
 							break;
