@@ -737,7 +737,8 @@ namespace sytaTec
                 throw new ArgumentNullException(nameof(stufe));
             }
 
-            if (_children.Any(s => s.NormalizedValueOZ == stufe.NormalizedValueOZ))
+            if (stufe.ValueStufe != null &&
+                _children.Any(s => NormalizeOz(s.ValueStufe) == NormalizeOz(stufe.ValueStufe)))
             {
                 return false;
             }
