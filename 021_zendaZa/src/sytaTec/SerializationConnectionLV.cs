@@ -30,10 +30,9 @@ namespace sytaTec
                     File.Delete(this.externalFilePath.GetFileNameComplete());
                 }
 
-                // The whole container is written, with true returned whatever the write result
-                // was.
+                // The whole container is written, and the write result is returned.
                 bool res = new SerializationTool().WriteToFile(SerializationContainer._Instance, this.externalFilePath.GetFileNameComplete());
-                return true;
+                return res;
             }
             catch
             {
