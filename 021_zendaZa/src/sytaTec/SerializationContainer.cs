@@ -212,8 +212,8 @@ namespace sytaTec
                     // Daten file
                     bool test = new SerializationTool().WriteToFile(_Instance, _FilePath);
                     
-                    // Returns true whatever WriteToFile reports. Only an exception gives false.
-                    return true;
+                    // Returns what WriteToFile reports. An exception also gives false.
+                    return test;
                 }
                 return false;
             }
