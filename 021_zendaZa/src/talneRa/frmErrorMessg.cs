@@ -298,6 +298,7 @@ namespace talneRa
                 DialogResult result = garvotorMessageBox.ShowMessage(hashes.garvotorStrAppData(1486), hashes.garvotorStrAppData(1549));
                 return;
             }
+            localErrList.Remove(listBoxErr.SelectedValue as GARVOTOR_Error);
             setErrList();
         }
 
