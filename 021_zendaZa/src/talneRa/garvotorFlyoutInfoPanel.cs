@@ -24,7 +24,7 @@ namespace talneRa
 			switch (this.Options.AnchorType)
 			{
 				case PopupToolWindowAnchor.Top:
-					pt.X = pt.X - OffsetX;
+					pt.X = pt.X + OffsetX;
 					// Example: an owner 40 high with OffsetY 5 moves the point up by 25.
 					pt.Y = pt.Y - (owner.Height / 2 + OffsetY);
 					this.OptionsBeakPanel.BeakLocation = BeakPanelBeakLocation.Bottom;
