@@ -112,6 +112,8 @@ namespace talneRa
 				}
 			}
 
+			if (_emptyItem != null)
+				listBoxControl_LoadedFiles.Items.Add(_emptyItem);
 			listBoxControl_LoadedFiles.Items.AddRange(_inUseFiles.ToArray());
 			listBoxControl_LoadedFiles.Items.AddRange(_unUsedFiles.ToArray());
 
@@ -131,6 +133,8 @@ namespace talneRa
 			_showOnlyUsedFiles = true;
 			var selectedItem = listBoxControl_LoadedFiles.SelectedItem;
 			listBoxControl_LoadedFiles.Items.Clear();
+			if (_emptyItem != null)
+				listBoxControl_LoadedFiles.Items.Add(_emptyItem);
 			listBoxControl_LoadedFiles.Items.AddRange(_inUseFiles.ToArray());
 			listBoxControl_LoadedFiles.SelectedItem = selectedItem;
 		}
@@ -140,6 +144,8 @@ namespace talneRa
 			_showOnlyUsedFiles = false;
 			var selectedItem = listBoxControl_LoadedFiles.SelectedItem;
 			listBoxControl_LoadedFiles.Items.Clear();
+			if (_emptyItem != null)
+				listBoxControl_LoadedFiles.Items.Add(_emptyItem);
 			listBoxControl_LoadedFiles.Items.AddRange(_inUseFiles.ToArray());
 			listBoxControl_LoadedFiles.Items.AddRange(_unUsedFiles.ToArray());
 			listBoxControl_LoadedFiles.SelectedItem = selectedItem;
