@@ -273,11 +273,11 @@ namespace talneRa
             xctrlItemGrid1.SetControlsEnabled(isEnabled);
             xctrlItemTreeList1.SetControlsEnabled(isEnabled);
 
-            // Enumerates the lazy selection; both buttons are enabled only when enabled and at
-            // least one valid position is selected.
+            // Enumerates the lazy selection; Apply is enabled only when enabled and at least one
+            // valid position is selected. Close follows isEnabled alone.
             var countSelectedItems = GetSelectedPositions().Count() > 0;
             SetApplyButtonEnabled(isEnabled && countSelectedItems);
-            SetCloseButtonEnabled(isEnabled && countSelectedItems);
+            SetCloseButtonEnabled(isEnabled);
         }
 
         private void SetApplyButtonEnabled(bool isEnabled)
