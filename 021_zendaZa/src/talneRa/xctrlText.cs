@@ -1,5 +1,6 @@
 using DevExpress.XtraEditors;
 using System;
+using System.Globalization;
 using System.Windows.Forms;
 using fenreNo;
 
@@ -24,10 +25,9 @@ namespace talneRa
         {
             if (e.KeyCode == Keys.Enter)
             {
-                // Commas become dots before parsing, so "1,5" reads as 1.5 under a dot-decimal
-                // culture; on failure Val is reset to 0 by TryParse even though the form stays
-                // open.
-                if (!double.TryParse(textBoxCtrl.Text.Replace(",", "."), out Val))
+                // Commas become dots before parsing, so "1,5" reads as 1.5 in every culture; on
+                // failure Val is reset to 0 by TryParse even though the form stays open.
+                if (!double.TryParse(textBoxCtrl.Text.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out Val))
                 {
                     System.Windows.Forms.DialogResult dialogResult = garvotorMessageBox.ShowMessage("Bitte geben Sie einen Wert ein!", "Hinweis!", IconTypes.Warnung);
                     return;
@@ -67,7 +67,7 @@ namespace talneRa
             {
                 Val = 0;
             }
-            textBoxCtrl.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
+            textBoxCtrl.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
             textBoxCtrl.Properties.Mask.EditMask = @"[+-]?[0-9]*[.,]?[0-9]+";
             textBoxCtrl.Properties.Mask.UseMaskAsDisplayFormat = true;
             this.textBoxCtrl.Text = Val.ToString();
