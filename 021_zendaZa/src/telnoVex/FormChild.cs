@@ -150,7 +150,10 @@ namespace telnoVex
                 }
             }
 
-            catch { }
+            catch (System.Exception Ex)
+            {
+                garvotorMessageBox.ShowMessage(Ex.Message, "Fehler", null);
+            }
         }
 
         private void FormChild_Load(object sender, EventArgs e)
@@ -599,6 +602,7 @@ namespace telnoVex
 
         private void ChildForm_MouseWheel(object sender, MouseEventArgs e)
         {
+            if (helperDevice == null) { return; }
             using (View UsedView = helperDevice.ActiveView)
             {
                 Point3d cp = UsedView.Position;
@@ -667,6 +671,7 @@ namespace telnoVex
 
         private void DrawingPanel_MouseDown(object sender, MouseEventArgs e)
         {
+            if (helperDevice == null) { return; }
             if (orbitState)
             {
                 // In orbit mode every button drives the tracker, and selection and zoom are not
@@ -706,6 +711,7 @@ namespace telnoVex
 
         private void DrawingPanel_MouseMove(object sender, MouseEventArgs e)
         {
+            if (helperDevice == null) { return; }
             if (orbitState)
             {
                 orbitTracker.setValue(toEyeToWorld(e.X, e.Y));
@@ -1968,7 +1974,9 @@ namespace telnoVex
                             }
                         }
                         catch
-                        { }
+                        {
+                            MatrixStack.Clear();
+                        }
                     }
 
                 }
@@ -2282,13 +2290,16 @@ namespace telnoVex
                     startPoint = line.EndPoint;
                     // Only the first segment reports its start point. Later segments begin at the
                     // previous end, so each step reports only its new end point.
-                    if (lineStack.Count == 0)
+                    if (!finished)
                     {
-                        p1.setCoord(line.StartPoint.X, line.StartPoint.Y, line.StartPoint.Z);
+                        if (lineStack.Count == 0)
+                        {
+                            p1.setCoord(line.StartPoint.X, line.StartPoint.Y, line.StartPoint.Z);
+                            projectManagermentUI._Instance.ODA_UpdateMeasureFunction(p1);
+                        }
+                        p1.setCoord(line.EndPoint.X, line.EndPoint.Y, line.EndPoint.Z);
                         projectManagermentUI._Instance.ODA_UpdateMeasureFunction(p1);
                     }
-                    p1.setCoord(line.EndPoint.X, line.EndPoint.Y, line.EndPoint.Z);
-                    projectManagermentUI._Instance.ODA_UpdateMeasureFunction(p1);
 
                     lineStack.Add(line);
                     DrawingPanel.Refresh();
@@ -2375,8 +2386,8 @@ namespace telnoVex
                 bool finished = false;
                 Point3d startPoint = new Point3d();
                 bool isStartPointPreset = false;
-                // The loop body always returns after the first jig. The result is true whether the
-                // jig ended by a second click or by cancel, and only X and Y reach pa and pe.
+                // The loop body always returns after the first jig. The result is true only when the
+                // jig ended by a second click, and only X and Y reach pa and pe.
                 while (!finished)
                 {
                     baseModuleInterface.GI.DisplayText("Bitte ziehen Sie den Massstab auf der Zeichnung auf.");
@@ -2390,7 +2401,7 @@ namespace telnoVex
                     bool erased = UsedView.Erase(line);
                     line.Dispose();
                     DrawingPanel.Refresh();
-                    return true;
+                    return !finished;
                 }
             }
             return false;
