@@ -502,55 +502,55 @@ namespace telnoVex
 
         private void barButtonItemMeasure_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            // These handlers assume a child drawing window is open; CurrentForm is not checked for
+            // These handlers do nothing when no child drawing window is open; CurrentForm may be
             // null.
-            FormChild.CurrentForm.PerformMeasure();
+            FormChild.CurrentForm?.PerformMeasure();
         }
 
         private void barButtonItemDelete_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormChild.CurrentForm.PerformDelete();
+            FormChild.CurrentForm?.PerformDelete();
         }
 
         private void barButtonItemExplode_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormChild.CurrentForm.PerformExplode();
+            FormChild.CurrentForm?.PerformExplode();
         }
 
         private void barButtonItemScale_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormChild.CurrentForm.PerformScale();
+            FormChild.CurrentForm?.PerformScale();
 
         }
 
         private void barButtonItemClearSelection_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormChild.CurrentForm.PerformClearSelection();
+            FormChild.CurrentForm?.PerformClearSelection();
         }
 
         private void barButtonItemGenateSelection_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormChild.CurrentForm.PerformNegateSelection();
+            FormChild.CurrentForm?.PerformNegateSelection();
         }
 
         private void barButtonItemRemoveAtZero_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormChild.CurrentForm.PerformRemoveAtZero();
+            FormChild.CurrentForm?.PerformRemoveAtZero();
         }
 
         private void barButtonItemRemoveOutside_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormChild.CurrentForm.PerformRemoveOutside();
+            FormChild.CurrentForm?.PerformRemoveOutside();
         }
 
         private void barButtonItemSaveOriginal_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormChild.CurrentForm.SaveFile();
+            FormChild.CurrentForm?.SaveFile();
         }
 
         private void barButtonItemUNDO_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
-            FormChild.CurrentForm.PerformUndo();
+            FormChild.CurrentForm?.PerformUndo();
 
         }
         #endregion EventHandler
