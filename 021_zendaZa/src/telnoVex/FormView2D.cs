@@ -731,10 +731,9 @@ namespace telnoVex {
                                                     mText = (MText)mText.Clone();
                                                     TransformEntityOut(mText);
                                                     DBObjectCollection objCol = new DBObjectCollection();
-                                                    // The original entity is exploded, not the
-                                                    // transformed clone, so the text positions do not go
-                                                    // through the block transforms.
-                                                    dbEntity.Explode(objCol);
+                                                    // The transformed clone is exploded, so the text
+                                                    // positions go through the block transforms.
+                                                    mText.Explode(objCol);
 
                                                     foreach (DBObject obj in objCol) {
                                                         DBText subText = obj as DBText;
@@ -957,11 +956,11 @@ namespace telnoVex {
                                                                                                             // Umrechung in CAD-Shape
                                                                                                             Point3d center = hatchArc.Center;
                                                                                                             TransformOut(ref center);
-                                                                                                            double dist = ca2d.Radius/2.0;
+                                                                                                            double dist = ca2d.Radius;
                                                                                                             if (!ca2d.IsClockWise) {
                                                                                                                 dist *= -1.0;
                                                                                                             }
-                                                                                                            // The half radius is scaled by the stacked block
+                                                                                                            // The radius is scaled by the stacked block
                                                                                                             // transforms, because the centre was transformed
                                                                                                             // too.
                                                                                                             TransformDistanceOut(ref dist);
@@ -1357,10 +1356,10 @@ namespace telnoVex {
         /// <param name="distance"></param>
         /// <remarks>written 28.09.2011</remarks>
         public void TransformDistanceOut(ref double distance) {
-            // Divides by the scale of each stacked block transform, innermost first. Example: one
-            // transform with scale 2 turns a distance of 10 into 5.
+            // Multiplies by the scale of each stacked block transform, innermost first. Example: one
+            // transform with scale 2 turns a distance of 10 into 20.
             for (int i = this._matrixStack.Count - 1; i >= 0; i--) {
-                distance = distance / this._matrixStack[i].GetScale();
+                distance = distance * this._matrixStack[i].GetScale();
             }
         }
 
@@ -1383,6 +1382,7 @@ namespace telnoVex {
             }
         }
         public void TransformOut(ref PolylineVertex3d vertex) {
+            vertex = (PolylineVertex3d)vertex.Clone();
             for (int i = this._matrixStack.Count - 1; i >= 0; i--) {
                 vertex.TransformBy(this._matrixStack[i]);
             }
