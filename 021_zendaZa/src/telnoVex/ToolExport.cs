@@ -259,8 +259,8 @@ namespace telnoVex
                     // match that has a non-empty CAD layer.
                     if (layer.Name.CompareTo(row["NAME"].ToString()) == 0)
                     {
-                        layername = row["DWGLAYER"].ToString();
-                        if (layername.Length > 0) break;
+                        string rowlayer = row["DWGLAYER"].ToString();
+                        if (rowlayer.Length > 0) { layername = rowlayer; break; }
                     }
                 }
             }
@@ -679,13 +679,19 @@ namespace telnoVex
                             bulgevalue = arc.GetBulge();
                         }
 
-                        Point2d newvertex = new Point2d(currentcurve.GetStartpoint().X, currentcurve.GetStartpoint().Y);
+                        double newx = currentcurve.GetStartpoint().X;
+                        double newy = currentcurve.GetStartpoint().Y;
+                        this.CalculateCoord(ref newx, ref newy);
+                        Point2d newvertex = new Point2d(newx, newy);
                         polyline.AddVertexAt(polyline.NumberOfVertices, newvertex, bulgevalue, -1, -1);
                     }
                     // The loop added only start points, so the last curve's endpoint is appended
                     // to finish the path.
                     currentcurve = geocurve.CurveList[geocurve.CurveList.Count - 1];
-                    Point2d newvertex2 = new Point2d(currentcurve.GetEndpoint().X, currentcurve.GetEndpoint().Y);
+                    double endx = currentcurve.GetEndpoint().X;
+                    double endy = currentcurve.GetEndpoint().Y;
+                    this.CalculateCoord(ref endx, ref endy);
+                    Point2d newvertex2 = new Point2d(endx, endy);
                     polyline.AddVertexAt(polyline.NumberOfVertices, newvertex2, 0, -1, -1);
 
                     if (geocurve.isClosed())
@@ -746,8 +752,8 @@ namespace telnoVex
                     }
                     newx = currentcurve.GetStartpoint().X;
                     newy = currentcurve.GetStartpoint().Y;
-                    // Hatch vertices go through the coordinate system stack. The matching outline
-                    // written by AddGeometryConnectedCurve does not.
+                    // Hatch vertices go through the coordinate system stack, like the matching
+                    // outline written by AddGeometryConnectedCurve.
                     this.CalculateCoord(ref newx, ref newy);
 
                     int firstindex = outer.Polyline.Add(new BulgeVertex(new Point2d(newx, newy), bulgevalue));
@@ -980,6 +986,7 @@ namespace telnoVex
             
             bool performObject = true;
             bool useStd = true;
+            ObjectId oldlayerId = this._currentLayerID;
 
             // With the visibility check on, the object must be both visible and drawn. Without it,
             // only layer visibility counts, so objects outside the visible window are still
@@ -1116,10 +1123,9 @@ namespace telnoVex
                 }
             }
 
-            // The layer that is current before this object is saved here and restored at the end
-            // of the method. A layer picked by an export module, the object itself or a drawing
+            // The layer that is current before this object is saved at the start of the method
+            // and restored at the end. A layer picked by an export module, the object itself or a drawing
             // layer therefore applies only to this object and its children.
-            ObjectId oldlayerId = this._currentLayerID;
             if (performObject)
             {
                 // State entries such as line style, scale, width, coordinate system, pen and fill
@@ -1371,6 +1377,8 @@ namespace telnoVex
             double newy = geomline.Vertex1.Y;
             this.CalculateCoord(ref newx, ref newy);
             line.StartPoint = new Point3d(newx, newy, 0);
+            double capx = newx;
+            double capy = newy;
             newx = geomline.Vertex2.X;
             newy = geomline.Vertex2.Y;
             this.CalculateCoord(ref newx, ref newy);
@@ -1381,7 +1389,7 @@ namespace telnoVex
             {
                 if (this._currentPenDefinition.CustomPenCap != null)
                 {
-                    this.AddEndCapOnLine(this._currentPenDefinition.CustomPenCap, geomline.Vertex1.X, geomline.Vertex1.Y, geomline.Vertex2.X, geomline.Vertex2.Y);
+                    this.AddEndCapOnLine(this._currentPenDefinition.CustomPenCap, capx, capy, newx, newy);
                 }
             }
         }
