@@ -102,6 +102,21 @@ namespace telnoVex
             solsaBex.InterfaceModuleCAD.Instance.IF_FinishAddingSymbol(isGlobal);
         }
 
+        private static double BulgeToRadius(Polyline poly, int vi)
+        {
+            int count = poly.NumberOfVertices;
+            double bulge = poly.GetBulgeAt(vi);
+            if (Math.Abs(bulge) <= 0.001 || (vi == count - 1 && !poly.Closed))
+            {
+                return 0.00;
+            }
+            var p1 = poly.GetPoint3dAt(vi);
+            var p2 = poly.GetPoint3dAt((vi + 1) % count);
+            var alpha = (Math.Atan(Math.Abs(bulge))) * 2;
+            double dist = GeoTool.Get().CoordDistance2D(p1.X, p1.Y, p2.X, p2.Y) / (2.0 * Math.Sin(alpha));
+            return dist * Math.Sign(bulge) * (-1);
+        }
+
         private void AddEntity(Entity dbEntity)
         {
             Color col = GetObjectColor(dbEntity);
@@ -143,13 +158,18 @@ namespace telnoVex
             else if (dbEntity is Polyline poly)
             {
                 int vertcount = poly.NumberOfVertices;
-                GeoObjectPolyline3D pol = new GeoObjectPolyline3D();
+                torvaRel.CommonDataNamedLine pol = new torvaRel.CommonDataNamedLine();
                 for (int vi = 0; vi < vertcount; vi++)
                 {
                     var point = poly.GetPoint3dAt(vi);
-                    var geopoint = pol.AddPoint(point.X, point.Y, point.Z);
+                    pol.AddVertex(point.X, point.Y, point.Z, BulgeToRadius(poly, vi));
                 }
-                InterfaceModuleCAD.Instance.IF_AddSymbolPolyline3D(pol, col);
+                if (poly.Closed && vertcount > 1)
+                {
+                    var first = poly.GetPoint3dAt(0);
+                    pol.AddVertex(first.X, first.Y, first.Z);
+                }
+                InterfaceModuleCAD.Instance.IF_AddSymbolPolyline2D(pol, false, col, col);
             }
             else if (dbEntity is Polyline2d)
             {
@@ -198,14 +218,14 @@ namespace telnoVex
             }
             else if (dbEntity is DBText dbText)
             {
-                InterfaceModuleCAD.Instance.IF_AddSymbolText(dbText.TextString, dbText.Height, new GeoPoint(dbText.Position.X, dbText.Position.Y), 0.00, col);
+                InterfaceModuleCAD.Instance.IF_AddSymbolText(dbText.TextString, dbText.Height, new GeoPoint(dbText.Position.X, dbText.Position.Y), dbText.Rotation * 180 / Math.PI, col);
             }
             else if (dbEntity is MText dbMText)
             {
                 Point3d insertionPoint = dbMText.Location;
                 string txt = dbMText.Text;
                 double txtWidth = dbMText.ActualWidth;
-                double txtheight = dbMText.ActualHeight;
+                double txtheight = dbMText.TextHeight;
                 double txtrotation = dbMText.Rotation;
 
                 // convert from attachment point to coordpositiontype
@@ -301,9 +321,9 @@ namespace telnoVex
             {
                 if (dbHatch.IsSolidFill)
                 {
-                    // Solid hatches use the hatch's own colour as the fill colour, even when the
-                    // entity colour came from the layer.
-                    col0 = dbHatch.Color.ColorValue;
+                    // Solid hatches use the hatch's own colour as the fill colour, or the layer
+                    // colour when the hatch colour is set by layer.
+                    col0 = dbHatch.Color.IsByLayer ? col : dbHatch.Color.ColorValue;
 
                     for (var i = 0; i < dbHatch.NumberOfLoops; i++)
                     {
