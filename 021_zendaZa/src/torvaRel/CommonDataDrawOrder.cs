@@ -163,7 +163,7 @@ namespace torvaRel
                 entry.ParentOrder = parentOrder;
                 EntryCompareKey entryCompareKey = entry.GetGroupKey() ;
                 //Add the entry directly, if it is not in a group
-                if (connectedObject == null || connectedObject.NodeDisplayType == 0 || parentOrder.ExistingGroups.Contains(entryCompareKey))
+                if (connectedObject == null || connectedObject.NodeDisplayType == 0 || connectedObject.DrawOrderGroupKey == 0 || parentOrder.ExistingGroups.Contains(entryCompareKey))
                 {
                     groupedSubEntries.Add(entry);
                 }
