@@ -114,7 +114,7 @@ namespace torvaRel
             // of adding a duplicate.
             _internalData.SelectedDrawOrder = _internalData.GetOrCreateDrawOrderByName(outName);
 
-            if (currentDrawOrder != null)
+            if (currentDrawOrder != null && !ReferenceEquals(_internalData.SelectedDrawOrder, currentDrawOrder))
             {
                 // Entries of the edited order replace the target's entries, so renaming copies the
                 // layout into the order with the new name.
