@@ -191,6 +191,7 @@ namespace torvaRel
             if (!DrawOrderHasChanged(CurrentDrawOrder, updatedOrder)) return false;
 
             SetCustomDrawOrder(updatedOrder, true, doRedraw);
+            CurrentDrawOrder = updatedOrder;
 
             return true;
         }
