@@ -236,7 +236,7 @@ namespace torvaRel
 
 		/// <summary>
 		/// Like RefreshNodeData, but only the first non-empty unnamed group is kept. Later unnamed
-		/// groups are dropped from the list along with their measures, not merged.
+		/// groups have their measures moved into it and are then dropped from the list.
 		/// </summary>
 		public void CleanUpNodeData()
 		{
@@ -288,6 +288,8 @@ namespace torvaRel
 						}
 						else if (msource.GetGroupName() == String.Empty && emptyGroupMeasure != null)
 						{
+							emptyGroupMeasure.MeasureList.AddRange(msource.MeasureList);
+							emptyGroupMeasure.GetDrawDataBuffer().Redraw();
 							removeMeasureSourceData.Add(msource);
 						}
 					}
