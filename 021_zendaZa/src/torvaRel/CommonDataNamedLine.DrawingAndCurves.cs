@@ -276,10 +276,13 @@ namespace torvaRel
                 GeoPoint b = new GeoPoint();
                 GL.AddColorDef(Color.Black);
                 // Each segment is built from the same vertex rules as CreateGeoConnectedCurve(),
-                // so curve index i maps to vertices i and i+1 only while no gap segment is
-                // skipped; after a gap, i and the curve list drift apart.
+                // so i is advanced past gap vertices to stay the start vertex of each curve.
                 foreach (GeoCurve curve in CreateGeoConnectedCurve().CurveList)
                 {
+                    while (VertexList[i].SegmentType != CommonDataLineVertex.SegmentTypeDef.Solid)
+                    {
+                        i++;
+                    }
                     length1 = curve.GetLength();
                     if (curve is GeoArc)
                     {
