@@ -465,9 +465,9 @@ namespace torvaRel
                 {
                     if (IsClosed())
                     {
-                        v1 = vertexList[vertexList.Count - 1];
-                        v2 = vertexList[1];
-                        v3 = vertexList[2];
+                        v1 = vertexList[vertexList.Count - 2];
+                        v2 = vertexList[0];
+                        v3 = vertexList[1];
                         retvalue = true;
                     }
                 }
