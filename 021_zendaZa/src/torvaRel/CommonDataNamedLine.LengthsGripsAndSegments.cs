@@ -664,8 +664,12 @@ namespace torvaRel
                 }
             }
 
-            // Whatever remains after the last cut becomes the final sub-line. This relies on at
-            // least one pair having been cut, since tmp starts empty.
+            // Whatever remains after the last cut becomes the final sub-line. Without any pair
+            // nothing was cut, and null is returned as for too few corners.
+            if (tmp.Count == 0)
+            {
+                return null;
+            }
             res.Add(tmp.Last());
 
             var num = 0;
