@@ -104,7 +104,7 @@ namespace torvaRel
       {
         if ( i == 0 )
         {
-          outputFlipped[outputFlipped.Count - 1].Radius = outputFlipped[0].Radius * -1;
+          outputFlipped[0].Radius = outputFlipped[1].Radius * -1;
         }
         else
         {
@@ -206,7 +206,7 @@ namespace torvaRel
       {
         if ( i == 0 )
         {
-          outputFlipped[outputFlipped.Count - 1].Radius = outputFlipped[0].Radius * -1;
+          outputFlipped[0].Radius = outputFlipped[1].Radius * -1;
         }
         else
         {
