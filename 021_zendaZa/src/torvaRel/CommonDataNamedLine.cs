@@ -240,20 +240,15 @@ namespace torvaRel
                     }
                     if (sSumm > endStation)
                     {
-                        // The end is interpolated only when it falls inside the first segment;
-                        // when it falls in a later segment the loop stops without adding an end
-                        // point.
-                        if (n == 1)
+                        // The end is interpolated inside the segment that contains the end
+                        // station; copying stops there.
+                        if (Math.Abs(endStation - sSumm) < 1.0 / 1000.0)
                         {
-                            if (Math.Abs(endStation - sSumm) < 1.0 / 1000.0)
-                            {
-                                e.VertexList.Add(sourceline.VertexList[1].CreateCopy());
-                                break;
-                            }
-                            var p = GeoTool.Get().interpolPoint3DInterface(sourceline.VertexList[0], sourceline.VertexList[1], sSumm);
-                            e.VertexList.Add(new CommonDataLineVertex(p));
+                            e.VertexList.Add(sourceline.VertexList[n].CreateCopy());
                             break;
                         }
+                        var p = GeoTool.Get().interpolPoint3DInterface(sourceline.VertexList[n - 1], sourceline.VertexList[n], endStation - lastSum);
+                        e.VertexList.Add(new CommonDataLineVertex(p));
                         break;
                     }
                 }
