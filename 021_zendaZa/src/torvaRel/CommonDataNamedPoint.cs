@@ -709,17 +709,23 @@ public class CommonDataNamedPoint : TriangulationPoint, SerializationInterface, 
                     if (File.Exists(easyGisImageName)) 
                     {
                         System.Drawing.Image image;
+                        bool ownsImage = true;
                         try 
                         {
                             image = Image.FromFile(easyGisImageName);
                         }
                         catch 
                         {
+                            ownsImage = false;
                             image = garvotor_Imagemanagement.Management._Instance.GetImage(@"GARVOTOR.Image.EasyGIS", 256, 256);
                         }
                         // The billboard is 1 unit high and as wide as the image's aspect ratio, so
                         // for example an 800 by 400 image gives a width of 2.
                         var w = (float)image.Width / (float)image.Height;
+                        if (ownsImage)
+                        {
+                            image.Dispose();
+                        }
                         var h = 1F;
                         displayList.AddBillboardImage3D(easyGisImageName, this.ToMediaPoint(), this, 0.7F, w, h,
                             HelixToolkit.Wpf.SharpDX.BillboardVerticalAlignment.Top, HelixToolkit.Wpf.SharpDX.BillboardHorizontalAlignment.Right);
