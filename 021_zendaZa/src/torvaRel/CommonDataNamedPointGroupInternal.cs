@@ -115,9 +115,16 @@ public class CommonDataNamedPointGroupInternal : CommonDataPointGroupBase, Seria
         }
 
         // An empty input returns early. Duplicate IDs are fine because they are collected into a
-        // set. The filtered list and the edit map are left as they are.
+        // set. The filtered list and the edit map drop the deleted points as well.
         var toDeleteIds =  deletedIds.ToHashSet();
         _ = originalPointList.RemoveAll(item => toDeleteIds.Contains(item.GetID().GetGUID()));
+        _ = filteredPointList.RemoveAll(item => toDeleteIds.Contains(item.GetID().GetGUID()));
+        var keptPairs = _changedToSourceMap.Where(pair => !toDeleteIds.Contains(pair.Key.GetID().GetGUID())).ToList();
+        _changedToSourceMap.Clear();
+        foreach (var pair in keptPairs)
+        {
+            _changedToSourceMap.Add(pair.Key, pair.Value);
+        }
     }
 
     /// <summary>
