@@ -325,10 +325,11 @@ namespace torvaRel
             // Point links are switched off while coordinates change and on again at the end; an
             // exception thrown inside leaves them off.
             InterfaceCommonData.PointLinkUsageDisabled();
-            // A hidden node returns with point links still disabled, and neither its object nor
+            // A hidden node enables point links again and returns, and neither its object nor
             // its children are transformed.
             if (this.IsVisible == false)
             {
+                InterfaceCommonData.PointLinkUsageEnabled();
                 return;
             }
 
@@ -798,7 +799,7 @@ namespace torvaRel
 
         /// <summary>
         /// Example: with [A,B,C], inserting C before A gives [C,A,B]; inserting A before C yields
-        /// [B,A,C], since the index is taken before A is removed. Nothing happens when existingnode
+        /// [B,A,C], since the index is taken after A is removed. Nothing happens when existingnode
         /// is missing.
         /// </summary>
         public void InsertNode(CommonDataObjectNode insertnode, CommonDataObjectNode existingnode)
@@ -809,6 +810,7 @@ namespace torvaRel
                 if (this.subObjectList.Contains(insertnode) == true)
                 {
                     this.subObjectList.Remove(insertnode);
+                    pos = this.subObjectList.IndexOf(existingnode);
                 }
                 this.subObjectList.Insert(pos, insertnode);
             }
@@ -1146,7 +1148,7 @@ namespace torvaRel
             {
                 foreach (CommonDataObjectNode node in this.subObjectList)
                 {
-                    node.PerformNodeEventByObject(nodeevent, searchobj, searchSubObjects, searchParentObjects);
+                    node.PerformNodeEventByObject(nodeevent, searchobj, searchSubObjects, false);
                 }
             }
             if (searchParentObjects == true)
