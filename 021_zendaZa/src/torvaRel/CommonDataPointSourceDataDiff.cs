@@ -136,9 +136,9 @@ namespace torvaRel
             {
                 _storedModifiedPointGroupsIDs = storedMod.ToList();
                 var hash = _storedModifiedPointGroupsIDs.ToHashSet();
-                // The groups here come from the edit dictionary, while the IDs come from the
+                // The groups here come from the stored dictionary, as do the IDs from the
                 // storage comparison.
-                _storedModifiedPointGroups = editPointGroups.Values.Where(p => hash.Contains(p.GetID().GetGUID())).ToList().AsReadOnly();
+                _storedModifiedPointGroups = storedPointGroups.Values.Where(p => hash.Contains(p.GetID().GetGUID())).ToList().AsReadOnly();
             }
 
             // A conflict is a group the edit changed that also changed in storage since it was
