@@ -52,10 +52,11 @@ namespace torvaRel
         public CommonDataPosition(CommonDataPosition pos)
         {
             // The link is set before reading the OZ, because GetInternalPosition on the source
-            // returns null if its link and OZ lookup both fail, and then this constructor throws.
+            // returns null if its link and OZ lookup both fail, and then the stored OZ text is copied.
             SetLink(pos.GetLink());
             copyDataFrom(pos);
-            reconstructionOZ = pos.GetInternalPosition().ValueOZ;
+            PositionStufe sourcePos = pos.GetInternalPosition();
+            reconstructionOZ = sourcePos != null ? sourcePos.ValueOZ : pos.reconstructionOZ;
         }
 
         public override void DefineSerializationData(SerializationCallback cb)
@@ -403,19 +404,20 @@ namespace torvaRel
                 // values back.
                 internalPos = pos;
                 var ipos = pos.GetInternalPosition();
+                LocalBreite = pos.Width;
+                LocalDicke = pos.Thickness;
+                LocalGewicht = pos.SpecificWeight;
+                LocalFactor = pos.UserFactor;
+                AreaCalculationType = pos.AreaCalculationType;
                 if (ipos == null)
                 {
-                    // When the position cannot be found, only internalPos is set and all shown
-                    // values stay at their defaults.
+                    // When the position cannot be found, only internalPos and the local values are
+                    // set and all other shown values stay at their defaults.
                     DialogResult res = garvotorMessageBox.ShowMessage("Interner Positions Fehler: " + "Die Position ist nicht auffindbar", "Fehler");
                     return;
                 }
                 ValueOZ = ipos.ValueOZ;
                 ValueStufe = ipos.ValueStufe;
-                LocalBreite = pos.Width;
-                LocalDicke = pos.Thickness;
-                LocalGewicht = pos.SpecificWeight;
-                LocalFactor = pos.UserFactor;
                 Langtext = ipos.Langtext;
                 Kurztext = ipos.Kurztext;
                 Einheit = ipos.Einheit;
@@ -429,7 +431,6 @@ namespace torvaRel
                 Material = ipos.Material;
                 Menge = ipos.Menge;
                 ObjectColor = ipos.Color;
-                AreaCalculationType = pos.AreaCalculationType;
             }
 
             /// <summary>
