@@ -490,7 +490,7 @@ namespace torvaRel
             if (stationList.Count == originalLine.VertexList.Count)
             {
                 return stationList.Any(s => s.OriginalLink == null ||
-                    !s.OriginalLink.GetOriginal().Equals(originalLine.VertexList[stationList.IndexOf(s)]) ||
+                    s.OriginalLink.GetOriginal() == null || !s.OriginalLink.GetOriginal().Equals(originalLine.VertexList[stationList.IndexOf(s)]) ||
                     s.Height!= originalLine.VertexList[stationList.IndexOf(s)].Z ||
                     s.Radius != originalLine.VertexList[stationList.IndexOf(s)].Radius ||
                     s.Description != originalLine.VertexList[stationList.IndexOf(s)].Description ||
