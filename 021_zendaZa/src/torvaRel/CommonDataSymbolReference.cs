@@ -287,6 +287,10 @@ namespace torvaRel
             transform.Transform(InsertPoint);
 
             transform.TransformRotation(ref Rotation);
+            if (internalCadReference != null)
+            {
+                internalCadReference.Transform(transform);
+            }
         }
 
         public void TransformProject(transformationDefinitionBase transform)
