@@ -239,7 +239,15 @@ namespace torvaRel
 
 			if (internalObject != null)
 			{
+				if (reference != null)
+				{
+					GL.AddCoordSys(reference.CoordSys);
+				}
 				internalObject.drawObject(GL);
+				if (reference != null)
+				{
+					GL.RemoveCoordSys();
+				}
 				return true;
 			}
 			else
