@@ -109,7 +109,7 @@ namespace torvaRel
             // 180°. It is drawn as two arcs whose angles are added.
             if (flipFlag)
             {
-                var a1 = this.drawArc(StartPoint, start_point, radius, true);
+                var a1 = this.drawArc(StartPoint, end_point, radius, true);
                 arcAngle = a1.GetArcAngle();
 
                 var a2 = this.drawArc(end_point, start_point, radius, true);
