@@ -40,7 +40,7 @@ namespace torvaRel
 			currentDisplayList = GL;
 			// A missing or non-measure style falls back to the eye-catching default, so after
 			// StartDrawing CurrentStyle is never null.
-			this.CurrentStyle = (GARVOTORStyleMeasure)StyleLink.GetStyle();
+			this.CurrentStyle = StyleLink.GetStyle() as GARVOTORStyleMeasure;
 			if (CurrentStyle == null)
 			{
 				CurrentStyle = GARVOTORStyleMeasure.EyeCatchingDefault;
