@@ -55,9 +55,9 @@ namespace torvaRel {
 		}
 		//
 		public bool IsValid(double tol = 0.00001) {
-			// A start and end with the same X count as invalid, even if their Y values differ. The
+			// A start and end with the same Y count as invalid, even if their X values differ. The
 			// tolerance is absolute, in drawing units.
-			if (Math.Abs(this.StartPoint.X - this.EndPoint.X) <= tol) {
+			if (Math.Abs(this.StartPoint.Y - this.EndPoint.Y) <= tol) {
 				return false;
 			}
 			return true;
