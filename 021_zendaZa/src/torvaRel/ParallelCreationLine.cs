@@ -328,8 +328,8 @@ namespace torvaRel
         }
 
         /// <summary>
-        /// Follows Succsessor links from the first segment until the next one leads back to it; a
-        /// null link throws, and more than count+10 steps raises the ordering error.
+        /// Follows Succsessor links from the first segment until the next one leads back to it or a
+        /// null link ends an open chain; more than count+10 steps raises the ordering error.
         /// </summary>
         private List<SegmentObject> OrderSegments(List<SegmentObject> segmentListDivided)
         {
@@ -349,6 +349,8 @@ namespace torvaRel
                 {
                     nextSegment = orderedSegments.Last().Succsessor;
                 }
+                if (nextSegment == null)
+                    break;
 
 
 
@@ -530,6 +532,8 @@ namespace torvaRel
                     {
                         CutPoint currentPoint = vertexIndexCutPoint[theIndizes[i]];
                         index = theIndizes[i] - 1;
+                        if (index < 0)
+                            continue;
                         int nrDeletedNodes = currentPoint.GetAllDeletedPoints();
                         if (nrDeletedNodes > 0)
                         {
