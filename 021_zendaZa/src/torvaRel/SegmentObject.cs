@@ -129,9 +129,9 @@ namespace torvaRel
                 DivideBetweenPoints(newSegments, this.cutPointsOnSegment[i - 1], this.cutPointsOnSegment[i - 1].innerCutP.CutCoordPoint, this.cutPointsOnSegment[i].innerCutP.CutCoordPoint, GetInterPolZ(this.cutPointsOnSegment[i]), newSegmentCounter);
                 newSegmentCounter++;
             }
-            // The last piece takes the elevation interpolated at the last cut, not this segment's
-            // own end elevation.
-            this.DivideBetweenPoints(newSegments, this.cutPointsOnSegment.Last(), this.cutPointsOnSegment.Last().innerCutP.CutCoordPoint, this.curve.GetEndpoint(), GetInterPolZ(this.cutPointsOnSegment.Last()), newSegmentCounter);
+            // The last piece ends at this segment's end point, so it takes this segment's own
+            // end elevation.
+            this.DivideBetweenPoints(newSegments, this.cutPointsOnSegment.Last(), this.cutPointsOnSegment.Last().innerCutP.CutCoordPoint, this.curve.GetEndpoint(), this.elevationEnd, newSegmentCounter);
 
             // The outer neighbours are pointed at the new first and last pieces, so this segment
             // drops out of the chain.
