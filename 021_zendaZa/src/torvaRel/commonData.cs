@@ -750,7 +750,7 @@ namespace torvaRel
         {
             if (segmentStart + 5 < endIndex)
             {
-                rest = endIndex - segmentStart + 5;
+                rest = endIndex - segmentStart - 5;
                 return segmentStart + 5;
             }
             else
