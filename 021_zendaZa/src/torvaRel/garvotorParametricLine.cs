@@ -201,16 +201,16 @@ namespace torvaRel
                 return false;
             }
 
-            // A run starts at the first vertex whose second Z is below its own Z and extends while
+            // A run starts at the first vertex whose second Z is -100 or below (unset) and extends while
             // that holds; it is filled once a later vertex with second Z above -100 closes it.
             for (int i = 0; i < VertexList.Count; i++) {
                 if (startInd < 0) {
                     // maybe startpoint of interpolation
-                    if (((garvotorParametricLineVertex)VertexList[i]).secondZ < VertexList[i].Z) startInd = i;
+                    if (((garvotorParametricLineVertex)VertexList[i]).secondZ <= -100) startInd = i;
                 }
                 if (startInd > -1) {
                     // maybe end point of interpolationg
-                    if (((garvotorParametricLineVertex)VertexList[i]).secondZ < VertexList[i].Z) endInd = i;
+                    if (((garvotorParametricLineVertex)VertexList[i]).secondZ <= -100) endInd = i;
                 }
 
                 if (((garvotorParametricLineVertex)VertexList[i]).secondZ > -100 && endInd > -1) {
