@@ -553,6 +553,7 @@ namespace torvaRel
 
                 // A partly read file is discarded again so no half-loaded data remains.
                 this._internalData.Clear();
+                baseModuleInterface._Instance.GC.PushTextProgressBar(CivilCAD.Langauge.GetByIndex(128172), System.Drawing.Color.Red, true);
             }
             
         }
