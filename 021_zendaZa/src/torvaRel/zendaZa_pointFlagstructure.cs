@@ -422,7 +422,12 @@ namespace torvaRel
                 posFlagOptionsGM.DisplayPosFlagCalculationData = this.DisplayPosFlagCalculationData;
             }
 
-            // Colour is handled apart from the display options; no reference-line or rotation
+            if (isSetDisplayReferenceLine)
+            {
+                posFlagOptionsGM.DisplayReferenceLine = this.DisplayReferenceLine;
+            }
+
+            // Colour is handled apart from the display options; no rotation
             // value is passed on here.
             if (isSetPosFlagColor)
             {
