@@ -77,9 +77,10 @@ namespace velriZa
             ele = new Element();
             // Parsing appends a closing element that only carries the last element's end station
             // and end point. It gives a final entry whose start marks the axis end, and its own
-            // end station stays 0. This line throws when CoordGeom yielded no elements, because
+            // end station equals its start. This line throws when CoordGeom yielded no elements, because
             // Last() on an empty list fails.
             ele._StartStation = _ListElemente.Last()._EndStation;
+            ele._EndStation = ele._StartStation;
             ele._Startpunkt = _ListElemente.Last()._Endpunkt;
             _ListElemente.Add(ele);
 
@@ -157,6 +158,8 @@ namespace velriZa
             // stay in the parent, and mssg carries the error.
             foreach (Element ele in _ListElemente)
             {
+                if (ele == _ListElemente.Last() && ele._Length == 0)
+                    continue;
                 if (!ele.addXMLAlignmElement(ref listElemente, out mssg))
                     return false;
             }
@@ -222,12 +225,10 @@ namespace velriZa
                 try
                 {
                     XAttribute att = xElementCrossSect.Attribute("staStart");
-                    // The parse has no decimal-comma replacement, unlike the other parsers, so the
-                    // result depends on the current culture.
-                    bool a = double.TryParse(att.Value.ToString(), out _Value);
+                    bool a = double.TryParse(att.Value.ToString(), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _Value);
 
-                    // The horizon is parsed into a local object and not stored in _Horizont.
-                    Horizont horizont = new Horizont();
+                    // The horizon is parsed into _Horizont.
+                    Horizont horizont = _Horizont;
 
                     if (xElementCrossSect.GetElementsRecursive("CrossSectElement").Count() > 0)
                     {
@@ -419,9 +420,9 @@ namespace velriZa
                             else if (Math.Abs(_EndRadius) < 0.0001)
                                 _Parameter = Math.Sqrt(Math.Abs(_StartRadius) * gesamtLaenge);
                             else if(Math.Abs(_StartRadius) > Math.Abs(_EndRadius))
-                                _Parameter = Math.Sqrt(gesamtLaenge / ((1 / _EndRadius) - (1 / _StartRadius)));
+                                _Parameter = Math.Sqrt(gesamtLaenge / Math.Abs((1 / _EndRadius) - (1 / _StartRadius)));
                             else
-                                _Parameter = Math.Sqrt(gesamtLaenge / ((1 / _StartRadius) - (1 / _EndRadius)));
+                                _Parameter = Math.Sqrt(gesamtLaenge / Math.Abs((1 / _StartRadius) - (1 / _EndRadius)));
 
                             // The parameter is rounded to millimetres, so exported "constant"
                             // values are limited to three decimals.
@@ -585,13 +586,16 @@ namespace velriZa
                     {
                         garvotorXMLElement profesElem = null;
                         // A rounding of 0 marks a tangent point. Any other value writes a vertical
-                        // curve carrying its length, but the radius is not written back.
+                        // curve carrying its length and radius.
                         if (_Ausrundung == 0)
                         {
                             profesElem = parent.addElement("ProfTan");
                         }
                         else
+                        {
                             profesElem = parent.addElement("ProfCircVert", "length", _Length);
+                            profesElem.SetAttributeValue("radius", _Ausrundung);
+                        }
 
                         // Station and height are written in that order, the same order the parser
                         // reads them from the text value.
