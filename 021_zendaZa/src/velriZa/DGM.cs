@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Xml.Linq;
 using solvino;
@@ -71,9 +72,9 @@ namespace velriZa
 						string[] array = xElementP.Value.Split(' ');
 						if (array.Length > 2)
 						{
-							double.TryParse(array[0].Replace(".", ","), out _X);
-							double.TryParse(array[1].Replace(".", ","), out _Y);
-							double.TryParse(array[2].Replace(".", ","), out _Z);
+							double.TryParse(array[0].Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out _X);
+							double.TryParse(array[1].Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out _Y);
+							double.TryParse(array[2].Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out _Z);
 						}
 						return true;
 					}
@@ -207,7 +208,7 @@ namespace velriZa
 						XElement element;
 						if ((element = xElementBoundaries.GetElement("PntList3D")) != null)
 						{
-							string[] array = element.Value.Split(' ');
+							string[] array = element.Value.Split(new char[] { ' ', '\r', '\n', '\t' }, StringSplitOptions.RemoveEmptyEntries);
 							// Values are taken in groups of three, and a trailing group of one or
 							// two values is dropped. The first value is passed as y and AddPunkt
 							// swaps it back. So "10 20 5" gives _X=10, _Y=20, _Z=5, the same order
@@ -224,15 +225,15 @@ namespace velriZa
 								num++;
 								if (num == 1)
 								{
-									double.TryParse(replaceDecimalsToGerman(val), out y);
+									double.TryParse(val.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out y);
 								}
 								else if (num == 2)
 								{
-									double.TryParse(replaceDecimalsToGerman(val), out x);
+									double.TryParse(val.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out x);
 								}
 								else if (num == 3)
 								{
-									double.TryParse(replaceDecimalsToGerman(val), out z);
+									double.TryParse(val.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out z);
 									AddPunkt(x, y, z);
 									num = 0;
 								}
@@ -245,11 +246,6 @@ namespace velriZa
 						GARVOTOR_errorList._Instance.addError("Fehler bei Randlinien in xml-Datei: " + ex3.Message);
 						return false;
 					}
-				}
-
-				private string replaceDecimalsToGerman(string val)
-				{
-					return val.Replace(".", ",");
 				}
 			}
 
@@ -355,7 +351,7 @@ namespace velriZa
 							{
 								element.Value = element.Value.Replace("\r\n", " ").Trim();
 							}
-							string[] array = element.Value.Split(' ');
+							string[] array = element.Value.Split(new char[] { ' ', '\r', '\n', '\t' }, StringSplitOptions.RemoveEmptyEntries);
 							// Same grouping of three as in Randlinie. A trailing group of one or
 							// two values is dropped.
 							int num = 0;
@@ -369,15 +365,15 @@ namespace velriZa
 								num++;
 								if (num == 1)
 								{
-									double.TryParse(replaceDecimalsToGerman(val), out y);
+									double.TryParse(val.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out y);
 								}
 								else if (num == 2)
 								{
-									double.TryParse(replaceDecimalsToGerman(val), out x);
+									double.TryParse(val.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out x);
 								}
 								else if (num == 3)
 								{
-									double.TryParse(replaceDecimalsToGerman(val), out z);
+									double.TryParse(val.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out z);
 									AddPunkt(x, y, z);
 									num = 0;
 								}
@@ -390,11 +386,6 @@ namespace velriZa
 						GARVOTOR_errorList._Instance.addError("Fehler bei Bruchlinien in xml-Datei: " + ex3.Message);
 						return false;
 					}
-				}
-
-				private string replaceDecimalsToGerman(string val)
-				{
-					return val.Replace(".", ",");
 				}
 			}
 
