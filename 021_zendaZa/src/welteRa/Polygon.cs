@@ -428,7 +428,8 @@ namespace welteRa
                         break;
                     }
                 }
-                // Throws if every point was found, since toRemove then stays null.
+                // Nothing is removed if every point was found, since toRemove then stays null.
+                if (toRemove == null) return;
                 pointList.Remove(toRemove._ID.ToString());
 
                 // aufgrund der vormals nicht geschlossenen Geometrie des Polygons ist das Polygon durch den removen seit altersher "offen"
