@@ -7,6 +7,7 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
@@ -278,7 +279,7 @@ namespace zalrolia
             _pdfNameOfFile = Path.GetFileNameWithoutExtension(PDFFilePath);
             // Each page image is expected to start with the PDF's file name. The same prefix
             // selects the PNGs below.
-            _pdfImageSourceFile = _pdfToolPath + "\\images" + _pdfNameOfFile + @"*.png";
+            _pdfImageSourceFile = _pdfToolPath + "\\images\\" + _pdfNameOfFile + @"*.png";
 
             //Create TempFolder
             if (!Directory.Exists(_pdfTempPath))
@@ -507,8 +508,8 @@ namespace zalrolia
                                                 string[] coords = value.Split(',');
                                                 if (coords.Length >= 2)
                                                 {
-                                                    CAD_Vertex_3D vert = new CAD_Vertex_3D(double.Parse(coords[0].Replace(".", ",")),
-                                                        double.Parse(coords[1].Replace(".", ",")),
+                                                    CAD_Vertex_3D vert = new CAD_Vertex_3D(double.Parse(coords[0], CultureInfo.InvariantCulture),
+                                                        double.Parse(coords[1], CultureInfo.InvariantCulture),
                                                         0);
                                                     verticesL.Add(vert);
                                                 }
@@ -519,8 +520,8 @@ namespace zalrolia
                                                 string[] coords = value.Split(',');
                                                 if (coords.Length >= 2)
                                                 {
-                                                    CAD_Vertex_3D vert = new CAD_Vertex_3D(double.Parse(coords[0].Replace(".", ",")),
-                                                        double.Parse(coords[1].Replace(".", ",")),
+                                                    CAD_Vertex_3D vert = new CAD_Vertex_3D(double.Parse(coords[0], CultureInfo.InvariantCulture),
+                                                        double.Parse(coords[1], CultureInfo.InvariantCulture),
                                                         0);
                                                     verticesL.Add(vert);
                                                 }
@@ -533,8 +534,8 @@ namespace zalrolia
                                                 // for this page. Lines added so far are kept.
                                                 for (int i = 0; i < coords.Length; i += 2)
                                                 {
-                                                    CAD_Vertex_3D vert = new CAD_Vertex_3D(double.Parse(coords[i].Replace(".", ",")),
-                                                        double.Parse(coords[i + 1].Replace(".", ",")),
+                                                    CAD_Vertex_3D vert = new CAD_Vertex_3D(double.Parse(coords[i], CultureInfo.InvariantCulture),
+                                                        double.Parse(coords[i + 1], CultureInfo.InvariantCulture),
                                                         0);
                                                     verticesL.Add(vert);
                                                 }
@@ -555,10 +556,10 @@ namespace zalrolia
                                                 // fractional input collapses to 0 or 1. For example,
                                                 // red 0 and opacity 0 give r = 255; red 1 gives r =
                                                 // 0.
-                                                double red = (int)double.Parse(rgbs[0].Replace(".", ","));
-                                                double green = (int)double.Parse(rgbs[1].Replace(".", ","));
-                                                double blue = (int)double.Parse(rgbs[2].Replace(".", ","));
-                                                double opacity = double.Parse(rgbs[3].Replace(".", ","));
+                                                double red = (int)double.Parse(rgbs[0], CultureInfo.InvariantCulture);
+                                                double green = (int)double.Parse(rgbs[1], CultureInfo.InvariantCulture);
+                                                double blue = (int)double.Parse(rgbs[2], CultureInfo.InvariantCulture);
+                                                double opacity = double.Parse(rgbs[3], CultureInfo.InvariantCulture);
 
                                                 int r = (int)((1.0 - red) * (1 - opacity) * 255.0);
                                                 int g = (int)((1.0 - green) * (1 - opacity) * 255.0);
