@@ -96,10 +96,10 @@ namespace zendaZa
         public void refreshGeom(string volName, ObreDex.GARVOTORMaterial mat,double length, double width, double height, double baseheight, double lengthOld, double widthOld)
         {   
             // The origin shift is half the change in size, so the shape stays centred: old length
-            // 10 and new length 6 give oOr = 2.
-            double oOr=(lengthOld-length)/2; double wOr=(widthOld-width)/2;
-            // The half-differences are passed as absolute OriginX and OriginY, not added to the
-            // current p1u position.
+            // 10 and new length 6 give a shift of 2.
+            double oOr=OriginX+(lengthOld-length)/2; double wOr=OriginY+(widthOld-width)/2;
+            // The half-differences are added to the current p1u position and passed as the new
+            // OriginX and OriginY.
             bool b = reSetPoints(length, width, height, baseheight, oOr, wOr);	
             string hs;
             bool bw = this.createCubeTesselation(volName, mat,out hs);
