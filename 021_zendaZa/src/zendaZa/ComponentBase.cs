@@ -57,7 +57,7 @@ namespace zendaZa
         /// SingleFoundation is classified by its bucket: none, hitting the bucket bottom, or
         /// outside it; unmatched types give "fabric".
         /// </summary>
-        public string islComponentType { get { if (this is WallElement) { return "Wall"; } if (this is Column3D) { return "Column"; } if (this is CeilingPanel) { return "Column"; } if (this is SingleFoundation) { Parameter_Foundation dummy = (Parameter_Foundation)this.getParamBaseDef(); if (dummy.myBucket == null) { return "NoBucket"; } if (dummy.hitsBucketBottom()) { return "ComponentInBucket"; } return "ComponentOutsideBucket"; } return "fabric"; } }
+        public string islComponentType { get { if (this is WallElement) { return "Wall"; } if (this is Column3D) { return "Column"; } if (this is CeilingPanel) { return "Ceiling"; } if (this is SingleFoundation) { Parameter_Foundation dummy = (Parameter_Foundation)this.getParamBaseDef(); if (dummy.myBucket == null) { return "NoBucket"; } if (dummy.hitsBucketBottom()) { return "ComponentInBucket"; } return "ComponentOutsideBucket"; } return "fabric"; } }
         public GARVOTORMaterial myMaterial
         {
             get
