@@ -47,21 +47,21 @@ namespace zendaZa
         public ReadOnlyCollection<ConstructionActivity> Activities { get { return activities.AsReadOnly(); } }
 
         /// <summary>
-        /// source.IStartDate is read before any null check, so source must not be null here.
+        /// The start date is read from source, or from dest when source is null.
         /// </summary>
         public ConstructionActivity AddActivity(string name, Bauabschnitt_PartArea source, Bauabschnitt_PartArea dest)
         {
             // An activity is normally an earth volume transport  between two subareas or from/tp outside.
             // Therefore source and destination are in main I do not allow the transport of earth from a bauabschitt to a heap or between heaps.
 
-            ConstructionActivity newActivity = new ConstructionActivity() { Name = name, PlanedStart = source.IStartDate };
+            ConstructionActivity newActivity = new ConstructionActivity() { Name = name, PlanedStart = (source ?? dest).IStartDate };
             ConstructionActivity secondaryActivity = newActivity.SetTypeByParameters(source, dest);
 
-            // Both activities are listed only when the type step returned a split activity.
+            // The split activity is listed only when the type step returned one.
             // CreateDefaultActions runs for each one before it is added.
+            this.AddActivityToList(newActivity);
             if (secondaryActivity != null)
             {
-                this.AddActivityToList(newActivity);
                 AddActivityToList(secondaryActivity);
             }
 
@@ -264,8 +264,9 @@ namespace zendaZa
         }
         /// <summary>
         /// Starts the quantity from the 3D volume of the main part. Returns null when no more fill
-        /// is needed. For soil to a heap the balance may reject the full quantity. The quantity is
-        /// then cut to mainQ, and a second activity carries secQ from the source to outside.
+        /// is needed. For soil to a heap the balance may reject the full quantity. Unless the user
+        /// answers Yes, the quantity is then cut to mainQ, and a second activity carries secQ from
+        /// the source to outside.
         /// </summary>
         ConstructionActivity SetEffectiveQuantity(Bauabschnitt_PartArea source, Bauabschnitt_PartArea destination)
         {
@@ -306,15 +307,18 @@ namespace zendaZa
                 {
                     System.Windows.Forms.DialogResult dr;
 
-                    dr = garvotorMessageBox.ShowMessage("Eigenlast der Baustelle noch nicht vollständig transportiert?" + Environment.NewLine + "Wollen Sie (Ja)" +
+                    dr = garvotorMessageBox.ShowMessageYesNo("Eigenlast der Baustelle noch nicht vollständig transportiert?" + Environment.NewLine + "Wollen Sie (Ja)" +
                         " die gesamt Ausbaumenge auf die Baustelle verschieben? " + "Oder (Nein)" +
                         " die Ausbaumenge aufteilen (es wird ein Auftrag für die kommende Massenbalance mit einer Menge von: " + garvotorFormat.format(mainQ, 3) + " erstellt )", "Ausbauvolumen");
 
 
 
-                    // The dialog answer is not read; both choices lead to the split.
-                    this.effectiveQuantity = mainQ;
-                    secondaryAct = new ConstructionActivity { name = "Mutterbodenausbau-Teil", activityType = ActivityTypes.soilToOutside, effectiveQuantity = secQ, mainPart = source };
+                    // Yes keeps the whole quantity; any other answer leads to the split.
+                    if (dr != System.Windows.Forms.DialogResult.Yes)
+                    {
+                        this.effectiveQuantity = mainQ;
+                        secondaryAct = new ConstructionActivity { name = "Mutterbodenausbau-Teil", activityType = ActivityTypes.soilToOutside, effectiveQuantity = secQ, mainPart = source };
+                    }
                 }
             }
 
