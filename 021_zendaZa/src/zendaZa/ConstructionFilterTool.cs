@@ -74,7 +74,7 @@ namespace zendaZa
 
             // Types of the chosen category count only when marked as demolition; every type from
             // any other category goes to the fill list, whether it is demolition or not.
-            foreach (garvotor_ComponentType item in GetUsedComponentTypeListStorage(group))
+            foreach (garvotor_ComponentType item in GetUsedComponentTypeList(group))
             {
                 if (item.Category == categorie)
                 {
