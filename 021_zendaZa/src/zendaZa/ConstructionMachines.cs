@@ -80,9 +80,13 @@ namespace zendaZa
             SerializationTool serializationTool = new SerializationTool();
             try
             {
-                // The return value of WriteToFile is dropped, so this method returns true unless
-                // an exception is thrown.
+                // The return value of WriteToFile is passed on, so this method returns false when
+                // the write fails or an exception is thrown.
                 bool erg = serializationTool.WriteToFile(this, saveFilePath);
+                if (!erg)
+                {
+                    return false;
+                }
             }
             catch (Exception ex)
             {
