@@ -70,9 +70,10 @@ namespace zendaZa.Extensions.BmMacro
                 string trimmedOrigName = origName.Trim();
                 string validatedOrigName = BmMacro.ExpressionIdentity.ReplaceInvalidChars(trimmedOrigName);
                 string bmMacroName = Naming.GetNextName(unavailable, validatedOrigName);
-                // The value stored is the character-validated name, not the result of GetNextName,
-                // so the returned map does not reflect any renaming for uniqueness.
-                varDict.Add(trimmedOrigName, validatedOrigName);
+                unavailable.Add(bmMacroName);
+                // The value stored is the result of GetNextName, so the returned map reflects
+                // any renaming for uniqueness.
+                varDict.Add(trimmedOrigName, bmMacroName);
             }
             return varDict.AsReadOnly();
         }
