@@ -141,6 +141,7 @@ namespace zendaZa.Extensions.LandXML
 				if (computedCircumcenterDistanceDiff < baseDistanceDifference)
 				{
 					center = computedCircumcenter.Center;
+					baseToCenterDistance = computedCircumcenter.Radius;
 				}
 
 				return ConstructFan(start, end, center, baseToCenterDistance).Select(p => new CommonDataLineVertex(p));
@@ -163,7 +164,7 @@ namespace zendaZa.Extensions.LandXML
 
 		public static IEnumerable<Point> GetPoints(this LandXML1_2.Chain chain, IReadOnlyDictionary<string, CommonDataNamedPoint> globalVertexMap)
 		{
-			return chain.Value.Split(' ').Select(name => globalVertexMap[name]);
+			return chain.Value.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Where(globalVertexMap.ContainsKey).Select(name => globalVertexMap[name]);
 		}
 
 		public static IEnumerable<Point> GetPoints(this LandXML1_2.IrregularLine irregularLine, IReadOnlyDictionary<string, CommonDataNamedPoint> globalVertexMap)
@@ -438,8 +439,9 @@ namespace zendaZa.Extensions.LandXML
 			foreach (var cgPoint in cgPoints.CgPoint)
 			{
 				// The first point with a given name wins. Later duplicates are only reported as
-				// errors.
-				if (output.ContainsKey(cgPoint.Name))
+				// errors. A point without a name gets a key of its own, so none of them is lost.
+				var key = cgPoint.Name ?? Guid.NewGuid().ToString();
+				if (output.ContainsKey(key))
 				{
 					GARVOTOR_errorList._Instance.addError("Duplicate Key found in global points: " + cgPoint.Name);
 					continue;
@@ -451,7 +453,7 @@ namespace zendaZa.Extensions.LandXML
 					Name     = cgPoint.Name ?? string.Empty
 				};
 				
-				output.Add(cgPoint.Name, namedPoint);
+				output.Add(key, namedPoint);
 			}
             
 			return output.AsReadOnly();
