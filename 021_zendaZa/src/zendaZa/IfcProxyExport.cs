@@ -238,7 +238,7 @@ namespace zendaZa
             // Backslashes are replaced first so that the backslashes inserted by the later
             // replacements are not escaped again. Apostrophes would otherwise end the STEP string,
             // and the three listed non-ASCII characters become \X2\ hex sequences.
-            return @string.Replace(@"\", @"\\\\").Replace("'", @"\\S\\'").Replace("»", "\\X2\\00BB\\X0\\").Replace("«", "\\X2\\00AB\\X0\\").Replace("ß", "\\X2\\00DF\\X0\\");
+            return @string.Replace(@"\", @"\\").Replace("'", "''").Replace("»", "\\X2\\00BB\\X0\\").Replace("«", "\\X2\\00AB\\X0\\").Replace("ß", "\\X2\\00DF\\X0\\");
         }
 
         private static string IfcColorComponent(int component)
@@ -485,6 +485,8 @@ namespace zendaZa
 
             private Step GetOrAddStyle(string name, Color color)
             {
+                name = Encode(name);
+
                 // IfcColourRgb step
                 Step colorStep = GetOrAddColor(color);
 
@@ -497,7 +499,7 @@ namespace zendaZa
                     return AddStepContent($"IFCSURFACESTYLE('{name}',.BOTH.,({attribStep}))");
                 }
 
-                // The key uses the colour and the raw name, so the same colour under two names
+                // The key uses the colour and the encoded name, so the same colour under two names
                 // yields two styles, each sharing the one cached colour step.
                 if (_styleCache.TryGetValue((color, name), out var step))
                 {
@@ -618,7 +620,7 @@ namespace zendaZa
             #region export structure
 
             // These data sets are not to be modified, use arrays to return read-onlys
-            // Note the escape sequences '\\' and '\\S' for character encoded values
+            // Note the escape sequences '\\' and '\\X2\\' for character encoded values
             private string[] CreateHeader(string file, string dateString, string version)
             {
                 return [
@@ -686,7 +688,7 @@ namespace zendaZa
 
             private Step CreateGeometryRepresentationContext(out Step mainContext)
             {
-                Step type1 = AddStepContent("$");
+                string type1 = "$";
                 Step axisX1 = GetOrAddVector(new(1, 0, 0));
                 Step axisZ1 = GetOrAddVector(new(0, 0, 1));
                 Step position1 = GetOrAddPoint(new());
@@ -777,9 +779,9 @@ namespace zendaZa
                 // Mesh points are written untransformed and without offset. Placement comes later
                 // from each mapped item's transform.
                 var points = CreatePointList(CpixmlExportTool.GetCpiPoints(mesh).AsReadOnly(), Point.Zero, null);
-                var pointIndices = CreateTriangleList(points, CpixmlExportTool.GetCpiTriangles(mesh));
+                var pointIndices = string.Join(",", CpixmlExportTool.GetCpiTriangles(mesh).Select(t => t.FormatPointIndizes()));
 
-                var tessFaceSet = AddStepContent($"IFCPOLYGONALFACESET({_globals[IfcGlobals.GeometricRepresentationContext]},{pointIndices})", IfcGlobals.None);
+                var tessFaceSet = AddStepContent($"IFCTRIANGULATEDFACESET({points},$,$,({pointIndices}),$)", IfcGlobals.None);
 
                 // The representation map origin is at zero with no rotation; the mapped item
                 // transform carries the real position.
@@ -822,7 +824,7 @@ namespace zendaZa
                 Step yAxis = GetOrAddVector(yVector);
                 Step zAxis = GetOrAddVector(zVector);
 
-                return AddStepContent($"IFCCARTESIANTRANSFORMATIONOPERATOR({xAxis},{yAxis},{originStep},{IfcRound(xLength)},{zAxis},{IfcRound(yLength)},{IfcRound(zLength)})");
+                return AddStepContent($"IFCCARTESIANTRANSFORMATIONOPERATOR3DNONUNIFORM({xAxis},{yAxis},{originStep},{IfcRound(xLength)},{zAxis},{IfcRound(yLength)},{IfcRound(zLength)})");
             }
             #endregion
 
@@ -840,8 +842,8 @@ namespace zendaZa
                 // Triangles refer to their points by LocalPointID, which counts from 1 in the
                 // order the points were added.
                 var points = CreatePointList(volume.PointSet.OrderBy(p => p.LocalPointID).ToList(), Point.Zero);
-                var pointIndices = CreateTriangleList(points, volume.TriangleList);
-                var faceSet = AddStepContent($"IFCPOLYGONALFACESET({_globals[IfcGlobals.GeometricRepresentationContext]},{pointIndices})", IfcGlobals.None);
+                var pointIndices = string.Join(",", volume.TriangleList.Select(t => t.FormatPointIndizes()));
+                var faceSet = AddStepContent($"IFCTRIANGULATEDFACESET({points},$,$,({pointIndices}),$)", IfcGlobals.None);
 
                 var styleStep = GetOrAddStyle(volume.Material._Bezeichnung, volume.Material._Farbe);
                 AddStepContent($"IFCSTYLEDITEM({faceSet},({styleStep}),'UserKind1')");
@@ -899,7 +901,7 @@ namespace zendaZa
                         var localPlacement = GetOrAddLocalPlacement(new(), _globals[IfcGlobals.ModelOrigin]);
 
                         var name = Encode(instanced.Name);
-                        var guid = IfcGuid.ToIfcGuid(instanced.GlobalID);
+                        var guid = instanced.Meshes.Count == 1 ? IfcGuid.ToIfcGuid(instanced.GlobalID) : GetNewIfcId();
 
                         Step curSurface = AddStepContent($"IFCELEMENTASSEMBLY('{guid}',{_globals[IfcGlobals.OwnerHistory]},'{name}',$,$,{localPlacement},{shapeRepresentation},.NOTDEFINED.,.NOTDEFINED.)");
 
