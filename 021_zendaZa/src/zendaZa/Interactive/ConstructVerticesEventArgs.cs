@@ -154,7 +154,7 @@ namespace zendaZa.Interactive
 			if (newPoint is null)
 				return null;
 
-			var newVertex = CreateVertex((InterfacePointBase)newPoint, radius: 0);
+			var newVertex = newPoint is CommonDataPointLink link ? CreateLink(link, 0) : CreateVertex((InterfacePointBase)newPoint, radius: 0);
 			AddVertex(newVertex);
 			return newVertex;
 		}
