@@ -20,7 +20,7 @@ namespace zendaZa.Interactive
 
         public InteractiveDoubleBuilder(string name, double value) : this(name)
         {
-            // Uses the current culture format, while typed separators are always a dot.
+            // Uses the current culture format, like typed separators.
             String = value.ToString();
         }
 
@@ -64,8 +64,8 @@ namespace zendaZa.Interactive
             }
             else if (modifier == System.Windows.Forms.Keys.Oemcomma || modifier == System.Windows.Forms.Keys.Decimal)
             {
-                // Both comma and numpad decimal keys append a dot regardless of culture.
-                tryString += ".";
+                // Both comma and numpad decimal keys append the current culture's decimal separator.
+                tryString += System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator;
             }
 
             // Rejects the edit and keeps the previous text when the result does not parse; other
