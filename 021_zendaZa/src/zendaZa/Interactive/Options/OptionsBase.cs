@@ -57,7 +57,7 @@ namespace zendaZa.Interactive.Options
             // Options that are not construction options draw no preview at all.
             if (this is IConstructionOptions)
             {
-                DrawCurrent(args);
+                DefaultDraw(args);
             }
         }
 
