@@ -83,7 +83,12 @@ namespace zendaZa
         bool setLink(garvotor_interface_objectIdentity objectIdentity)
         {
             garvotor_interface_id_link idLink = objectIdentity.IDCreateNewLink();
-            return setLink(idLink);
+            bool linked = setLink(idLink);
+            if (linked)
+            {
+                internalOriginal = objectIdentity as SerializationInterface;
+            }
+            return linked;
         }
         /// <summary>
         /// Only links that are also serializable are accepted, because the keeper is written along
