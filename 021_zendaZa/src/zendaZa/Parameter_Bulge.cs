@@ -192,7 +192,7 @@ namespace zendaZa
 				fObj = new formulaObj(posStufe);
 
 				fObj.D11Comment = ExportToolsQTO.CreateCommentLine(posStufe,  BulgeName + " Volumen" );
-				fObj.D11formula = ExportToolsQTO.getSFreeFormuala(posStufe, exportD11.NICHTFREI + exportD11.formatedStr(TopArea()) + " * " + exportD11.formatedStr(BaseArea()) + " * " +  exportD11.formatedStr(height));
+				fObj.D11formula = ExportToolsQTO.getSFreeFormuala(posStufe, exportD11.NICHTFREI + exportD11.formatedStr(height / 3.0 * (TopArea() + BaseArea() + Math.Sqrt(TopArea() * BaseArea()))));
 				// The volume is counted once per child copy.
 				fObj.D11formula.factor = childeCount;
 
