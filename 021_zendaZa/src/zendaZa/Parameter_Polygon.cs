@@ -314,7 +314,7 @@ namespace zendaZa
             {
                 p.Z = upperZ1;
             }
-            CreateBaseLine();
+            CreateBaseLine(thickness);
 
             addBorderlinesToList();
         }
@@ -415,12 +415,13 @@ namespace zendaZa
                 // the value stays 0.
                 formula.D11formula = ExportToolsQTO.getSFreeFormuala(actStufe, exportD11.formatedStr(this.totalAreaTop) + "*" + exportD11.formatedStr(Height));
                 formulaList.Add(formula);
+            }
 
                 foreach (Parameter_Bulge bulge in this.BulgeDefList)
                 {
 
                     // Bulges are given the panel's volume positions before their formulas are
-                    // built; this repeats for every position level.
+                    // built; this happens once, after the position loop.
                     bulge.volumePos = this.volumePos;
                     formulaList.AddRange(bulge.getQuantityListVolume());
                 }
@@ -429,7 +430,6 @@ namespace zendaZa
                     formulaList.AddRange(sideBulge.getQuantityListVolume());
                 }
 
-            }
 
             return formulaList;
         }
@@ -552,6 +552,7 @@ namespace zendaZa
                 // an offset copy of the top line.
                 formula.D11formula = ExportToolsQTO.getSFreeFormuala(actStufe, exportD11.formatedStr(this.totalAreaTop));
                 formulaList.Add(formula);
+            }
 
                 foreach (Parameter_Bulge bulge in this.BulgeDefList)
                 {
@@ -564,7 +565,6 @@ namespace zendaZa
                     formulaList.AddRange(sideBulge.getQuantityListBaseArea());
                 }
 
-            }
 
             return formulaList;
         }
