@@ -476,6 +476,7 @@ namespace zendaZa.RestAPIs.OAuth2.B2C
 			/// </summary>
 			public async Task<bool> LogOutAsync()
 			{
+				Token = string.Empty;
 				var accounts = await _api.PublicClientApp.GetAccountsAsync();
 				try
 				{
