@@ -262,7 +262,7 @@ namespace zendaZa.RestAPIs.OAuth2
         {
             // Joins id and secret with a colon before encoding, so an id containing ':' cannot be
             // told apart from the secret once decoded.
-            return "Basic " + ToHTTPBase64String(Encoding.UTF8.GetBytes(id + ":" + secret)) + "";
+            return "Basic " + Convert.ToBase64String(Encoding.UTF8.GetBytes(id + ":" + secret)) + "";
         }
 
         public void LogOut()
