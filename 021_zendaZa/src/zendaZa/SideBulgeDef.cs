@@ -145,8 +145,8 @@ namespace zendaZa
                 }
                 else
                 {
-                    // The two haunch formulas are joined here with no operator between them.
-                    fo1.D11formula = ExportToolsQTO.getSFreeFormuala(posBaseArea, "Area=" + haunch1.HaunchLengthFormula + haunch2.HaunchLengthFormula + "*" + garvotorFormat.format(getSlopeLength(), 3));
+                    // The two haunch formulas are added before multiplying by the slope length.
+                    fo1.D11formula = ExportToolsQTO.getSFreeFormuala(posBaseArea, "Area=(" + haunch1.HaunchLengthFormula + "+" + haunch2.HaunchLengthFormula + ")*" + garvotorFormat.format(getSlopeLength(), 3));
                 }
                 fo2.D11Comment = ExportToolsQTO.CreateCommentLine(posBaseArea, SubObjectName + "_BaseArea");
                 fo2.D11formula = ExportToolsQTO.getSFreeFormuala(posBaseArea, garvotorFormat.format(BaseArea(),3));
@@ -228,7 +228,7 @@ namespace zendaZa
         public GeoObjectPolyline3D OuterLine { get => borderLine; set => borderLine = value; }
         /// <summary>
         /// Per segment the inner length minus the border length, summed and halved: segments
-        /// 4.0/3.6 and 2.0/1.8 give "(4.000-3.600)+(2.000-1.800)/2". Assumes the border has at
+        /// 4.0/3.6 and 2.0/1.8 give "((4.000-3.600)+(2.000-1.800))/2". Assumes the border has at
         /// least as many points as the inner line.
         /// </summary>
         public string HaunchLengthFormula
@@ -247,7 +247,7 @@ namespace zendaZa
                          + "-"+ garvotorFormat.format(GeoTool.Get().PointDistance3D(borderLine.PL[p - 1], borderLine.PL[p]),3) +")";
 
                 }
-                return str + "/2";
+                return "(" + str + ")/2";
             }
 
         }
