@@ -516,8 +516,8 @@ namespace zendaZa
             double xi = startOffset;
             remainLength = lineLength;
 
-            // An offset under 1 mm counts as zero. Only in that case is hP set to the vertex; with
-            // a larger offset, hP stays null for the first createSegment call.
+            // An offset under 1 mm counts as zero, and hP starts at the vertex; with a larger
+            // offset, hP starts at the offset point.
             if (startOffset < 0.001)
             {
                 hP = new GeoPoint3D(alignment.VertexList[c]);
@@ -526,6 +526,7 @@ namespace zendaZa
             else
             {
                 point = GeoTool.Get().interpolPoint3DInterface(alignment.VertexList[c], alignment.VertexList[c + 1], xi);
+                hP = point;
             }
             // The loop runs while at least one full segment height fits. In the centered mode,
             // each pass places the point computed in the pass before, so placement lags one step
@@ -534,7 +535,7 @@ namespace zendaZa
             {
                 if (centerOnLine == false)
                 {
-                    point = GeoTool.Get().interpolPoint3DInterface(alignment.VertexList[c], alignment.VertexList[c + 1], xi);
+                    point = GeoTool.Get().interpolPoint3DInterface(alignment.VertexList[c], alignment.VertexList[c + 1], xi + length);
                     createSegment(ref retList, actsegment, hP, point, length, alignment.VertexList[c].Z, false);
                 }
                 else
@@ -939,7 +940,7 @@ namespace zendaZa
             // stored column keeps the last height used.
             oriObj.BrepCubeDef.refreshOnlyHeight(name, oriObj.MyParent.myMaterial, ((Point)oriObj.BrepCubeDef.p1u).Z, oriObj.height);
             bool res = oriObj.createTessalation(out string mssg);
-            return cloneSingleObj(oriObj.BrepCubeDef.MyVol, name, ref baseLine, p1local, p2local, p1World, p2World, material, refrehsTransform, resetZ, setOnTop, changeName);
+            return cloneSingleObj(oriObj.BrepCubeDef.MyVol, name, ref baseLine, p1local, p2local, p1World, p2World, material, refrehsTransform, false, resetZ, setOnTop, changeName);
 
         }
 
