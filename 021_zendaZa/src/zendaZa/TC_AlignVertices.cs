@@ -81,6 +81,7 @@ namespace zendaZa
         public bool setLinie()
         {  
             lineToEdit = TC_LineEdit3D.pickLine("Auswahl der zu bearbeitenden Linie");
+            vertexList = null;
             if (lineToEdit != null)
             {
                 lineBackUp = lineToEdit.CreateCopy();
