@@ -199,6 +199,7 @@ namespace zendaZa
             {
                 if (instanceMap.TryGetValue(item.Guid, out var currentVol) == true)
                 {
+                    item.Group = node;
                     result.DuplicateVolumes.Add(new VolumeObjectDuplicate(currentVol, item));
                 }
                 else
