@@ -308,9 +308,8 @@ namespace zendaZa
 
                 node.IsVisible = oldVis;
                 projectManagermentInterface._Instance.CurrentMasterProject.ForceRefreshCompleteGraficWithCalculation();
-                // Throws if no handler has subscribed to drawCtrl, because acf is invoked without
-                // a null check.
-                TC_ModuleTransformation.acf();
+                // Notifies the handlers subscribed to drawCtrl, if there are any.
+                if (TC_ModuleTransformation.acf != null) TC_ModuleTransformation.acf();
 
                 return true;
             }
