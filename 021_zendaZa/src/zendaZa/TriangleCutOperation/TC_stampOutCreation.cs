@@ -155,7 +155,7 @@ namespace zendaZa.TriangleCutOperation
 
                     // Always keeps the inner part as new bodies; isSingleCall false returns the
                     // results without asking.
-                    newVolumes.AddRange(TC_stampOutCreation.StampOutByLineDefinedVolume(item, selection, true, false, false, nameext));
+                    newVolumes.AddRange(TC_stampOutCreation.StampOutByLineDefinedVolume(item, selection, true, false, false, nameext) ?? new List<VolumeObject3D>());
                     i++;
                 }
             }
