@@ -81,9 +81,17 @@ namespace zendaZa.bridaVo
 
 		public bool ExportDataJson()
 		{
-			// With no entries, no file is written, so an existing JSON file is left in place.
+			// With no entries, an empty list replaces an existing JSON file and no backup is made;
+			// without the log folder there is no file to replace, and nothing is written.
 			if (imports.Count == 0)
 			{
+				try
+				{
+					new SurveyLogJsonTool().exportData(imports.ToList());
+				}
+				catch (System.IO.DirectoryNotFoundException)
+				{
+				}
 				return true;
 			}
 			SurveyLogJsonTool surveyLogJsonTool = new SurveyLogJsonTool();
