@@ -324,7 +324,7 @@ namespace zendaZa
                 foreach (GeometrieManager.GeoPoint3D p3 in mainCont.rightLine.PL)
                     hull.AddPoint(p3);
                 mainline.GetClosestSegment((secondCont.rightLine.PL).Last(), ref interP2, out sta, out dis, out index1, out index2, false);
-                for (int i = mainCont.leftLine.PL.Count - 1; i > index1; i--)
+                for (int i = mainCont.leftLine.PL.Count - 1; i > index1 + 1; i--)
                     hull.AddPoint(mainCont.leftLine.PL[i]);
                 // The index is raised by one because the earlier insert has shifted the later
                 // points of mainLine3D up by one.
