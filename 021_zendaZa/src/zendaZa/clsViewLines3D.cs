@@ -176,6 +176,7 @@ namespace zendaZa
         }
         private void iniLineList()
         {
+            transfPointSet.Clear();
             if (this.lineList == null)
             {
                 this.lineList = new List<transfPolyLine>();
@@ -587,6 +588,7 @@ namespace zendaZa
         }
         private void CalculateBoundingBox()
         {
+            this.minZ = double.MaxValue;
             GeoExtents lineExt = new GeoExtents();
             lineExt.Init();
             foreach (transfPolyLine item in this.lineList)
@@ -613,8 +615,8 @@ namespace zendaZa
                 }
             }
             // The grid and axis symbol are drawn 1 unit below the lowest vertex, so they stay
-            // under the data. minZ is never reset here, so a later iniData call can only lower it
-            // further.
+            // under the data. minZ is reset at the start of this method, so each iniData call
+            // starts from the current data.
             this.minZ -= 1.0;
             // The center height is the mean of all vertex Z values, rounded to 3 decimals. With no
             // vertices cCount is 0 and the result is NaN.
