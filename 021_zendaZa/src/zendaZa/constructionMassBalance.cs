@@ -31,8 +31,8 @@ namespace zendaZa
         /// </summary>
         static public bool TopSoilQuantityIsAllNeeded(double quantityToTest, out double neededVolume, out double restVolume)
         {
-            neededVolume = 0;
-            restVolume = quantityToTest;
+            neededVolume = quantityToTest;
+            restVolume = 0;
 
             if (quantityToTest > topSoilFillNeeded)
             {
