@@ -233,12 +233,12 @@ namespace zendaZa.easyGIS
 
             if (projektNummer != string.Empty)
             {
-                url = url + @"&EGproName=" + projektNummer;
+                url = url + @"&EGproName=" + Uri.EscapeDataString(projektNummer);
             }
 
             if (punktNummer != string.Empty)
             {
-                url = url + @"&EGpktName=" + punktNummer;
+                url = url + @"&EGpktName=" + Uri.EscapeDataString(punktNummer);
             }
 
             // mandanten schlüssel wird mitübermittelt
@@ -392,12 +392,12 @@ namespace zendaZa.easyGIS
         }
 
         /// <summary>
-        /// A failed download also raises FileDelegate; e.Error is not checked, so listeners may
-        /// receive a path to a missing or partial file.
+        /// A cancelled or failed download does not raise FileDelegate, so listeners only receive
+        /// the path of a completed file.
         /// </summary>
         void Wc_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            if (e.Cancelled)
+            if (e.Cancelled || e.Error != null)
             {
                 wc.Dispose();
                 return;
