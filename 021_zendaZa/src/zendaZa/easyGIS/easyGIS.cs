@@ -265,8 +265,12 @@ namespace zendaZa.easyGIS
 			{
 				bool abr = Instance.holeProjekte();
 				// The project is chosen by the id in the first settings entry. If it is not in the
-				// server list, CurrentProjekt stays null and the next line throws.
+				// server list, CurrentProjekt stays null and false is returned.
 				CurrentProjekt = Instance.ProjektListe.FirstOrDefault(p => p.egp_id == Projekt._Instance._Projektinformationen.easyGisProjekt[0]);
+				if (CurrentProjekt == null)
+				{
+					return false;
+				}
 			}
 			string uri = Basisfunktionen.Instance.createURL(Basisfunktionen.requestAction.listpunkte, CurrentProjekt.egp_id.ToString(), "");
 			string output = Basisfunktionen.Instance.requestDataFromUrl(uri, false);
@@ -460,10 +464,13 @@ namespace zendaZa.easyGIS
 		{
 			string uri = Basisfunktionen.Instance.createURL(Basisfunktionen.requestAction.updateprojektpunkt, CurrentProjekt.egp_id, s.Name);
 			surveyPoint updPoint = s.Clone();
-			// The offsets are added to a clone, so the caller's point keeps its local coordinates
-			// while the server receives the full values.
-			updPoint.X = updPoint.X + Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.OffsetRechts;
-			updPoint.Y = updPoint.Y + Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.OffsetHoch;
+			// In a UTM project the offsets are added to a clone, so the caller's point keeps its
+			// local coordinates while the server receives the full values.
+			if (isUTM)
+			{
+				updPoint.X = updPoint.X + Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.OffsetRechts;
+				updPoint.Y = updPoint.Y + Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.OffsetHoch;
+			}
 			uri += appendTypePropertiesToURL<surveyPoint>(updPoint);
 			
 			string output = Basisfunktionen.Instance.requestDataFromUrl(uri, false);
@@ -491,7 +498,7 @@ namespace zendaZa.easyGIS
 			if (t is surveyPoint)
 				feldnamenArr = CurrentProjekt.egp_feldnamen.Split(',');
 			else if (t is surveyLine)
-				feldnamenArr = lineHeader.Split(',');
+				return appendLinePropertiesToURL(t as surveyLine);
 			else
 				return uri;
 
@@ -533,7 +540,7 @@ namespace zendaZa.easyGIS
 		public string appendLinePropertiesToURL(surveyLine l)
 		{
 			string uri = "";
-			string[] feldnamenArr = lineHeader.Split(',');
+			string[] feldnamenArr = lineHeader.Split(';');
 
 			Type type = l.GetType();
 			PropertyInfo[] properties = type.GetProperties();
@@ -559,8 +566,7 @@ namespace zendaZa.easyGIS
 			int imported_id = -1;
 			string uri = Basisfunktionen.Instance.createURL(Basisfunktionen.requestAction.projektobjektneu, CurrentProjekt.egp_id, "");
 
-			// lineHeader is split on ';' here. appendTypePropertiesToURL and
-			// appendLinePropertiesToURL split it on ','.
+			// lineHeader is split on ';' here and in appendLinePropertiesToURL.
 			string[] headerFields = lineHeader.Split(';');
 
 			for (int i = 0; i < headerFields.Length; i++)
@@ -1194,12 +1200,20 @@ namespace zendaZa.easyGIS
 
 				if (!abrUpdatepunktfehler)
 				{
-					// A deep clone carries the offset coordinates, so the local point's X and Y
+					// A deep clone carries the server coordinates, so the local point's X and Y
 					// stay unchanged.
 					sNow = SerializationTool.DeepClone<CommonDataNamedPoint>(punkt);
 
-					sNow.X = punkt.X + Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.OffsetRechts;
-					sNow.Y = punkt.Y + Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.OffsetHoch;
+					if (isUTM)
+					{
+						sNow.X = punkt.X + Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.OffsetRechts;
+						sNow.Y = punkt.Y + Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.OffsetHoch;
+					}
+					else
+					{
+						sNow.X = punkt.X;
+						sNow.Y = punkt.Y;
+					}
 					sNow.Z = punkt.Z;
 
 					int errorcode = CreatePoint(sNow, exportGroup.GroupName, ZustandHelfer.ENTWURF);
@@ -1216,6 +1230,7 @@ namespace zendaZa.easyGIS
 
 			var punkteVorhanden = retrievePoints();
 			var objekteVorhanden = retrieveObjects();
+			_data.LineList = lineDict.Values.ToList();
 			CommonDataLineVertex l = new CommonDataLineVertex();
 			string uri;
 
@@ -1257,7 +1272,7 @@ namespace zendaZa.easyGIS
 					uri = uri + errorcode.ToString() + ",";
 				}
 
-				int imported_id = erzeugeObjekt(linie, exportGroup.Name, uri.Substring(0, uri.Length - 3), ObjektHelfer.ART_LINIE, ZustandHelfer.MUSSABGESTECKT);
+				int imported_id = erzeugeObjekt(linie, exportGroup.Name, uri.TrimEnd(','), ObjektHelfer.ART_LINIE, ZustandHelfer.MUSSABGESTECKT);
 			}
 		}
 
