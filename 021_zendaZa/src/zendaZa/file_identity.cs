@@ -426,12 +426,13 @@ namespace zendaZa
 
         void ExtractInnerHulls()
         {
+            innerHulls.Clear();
             List<TriangulationNeighbourTool.HullData> topList = GetInnerHulls(topHor);
             List<TriangulationNeighbourTool.HullData> bottomList = GetInnerHulls(bottomHor);
 
 
-            // If the counts differ, no inner pairs are added. innerHulls is never cleared, so
-            // pairs from earlier runs stay in it.
+            // If the counts differ, no inner pairs are added. innerHulls is cleared first, so
+            // pairs from earlier runs do not stay in it.
             if (topList.Count != bottomList.Count)
             {
                 DialogResult result = garvotorMessageBox.ShowMessage("There was an error with parametrisation of inner area borders. Please see in detail description.", "Problem", null);
