@@ -42,11 +42,11 @@ namespace zendaZa {
                     pB = new printBuffer(vObj._Name, vObj._Material._Bezeichnung);
 
                     VolumeObject3D volObj = vObj;
-                    // If any object cannot get an extended container, the loop stops and returns
-                    // the rows collected so far; later objects are dropped, not skipped.
+                    // If an object cannot get an extended container, it is skipped and the loop
+                    // goes on with the next object.
                     if (!TC_QTO_VolumeObjects.TestOrCreateExtendedContainer(ref volObj))
                     {
-                        return printList;
+                        continue;
                     }
 
                         // The cast relies on the call above having put a
