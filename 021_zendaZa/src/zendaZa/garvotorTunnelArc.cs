@@ -76,7 +76,7 @@ namespace zendaZa
                 GeoPoint ptHelp = new GeoPoint();
                 // Moves the centre sideways, perpendicular to the alignment; the sign of the
                 // offset picks the side.
-                bool valOffset = GeoTool.Get().CalculatePointVector(center, offset, GeoTool.Get().TrimAngle(directionFloor - quarterCircle * Math.Sign(offset)), ref ptHelp);
+                bool valOffset = GeoTool.Get().CalculatePointVector(center, Math.Abs(offset), GeoTool.Get().TrimAngle(directionFloor - quarterCircle * Math.Sign(offset)), ref ptHelp);
                 
                 actCenter.X = ptHelp.X;
                 actCenter.Y = ptHelp.Y;
@@ -135,8 +135,8 @@ namespace zendaZa
         public TriangulationPoint createSegmentPoint(GeoPoint3D center, double direction, double actAngle, double verticalSegment, double thickness)
         {
             // The height adds the vertical segment, so the arc sits on straight walls of that
-            // height; the thickness raises the point without scaling the sine term.
-            double actPointZ = center.Z + this.station.RadiusValue * Math.Sin(actAngle) + verticalSegment + thickness;
+            // height; the thickness widens the radius in both the height and the horizontal term.
+            double actPointZ = center.Z + (this.station.RadiusValue + thickness) * Math.Sin(actAngle) + verticalSegment;
             double actPointRadius = (this.station.RadiusValue + thickness) * Math.Cos(actAngle);
 
             GeoPoint pt1 = new GeoPoint();
