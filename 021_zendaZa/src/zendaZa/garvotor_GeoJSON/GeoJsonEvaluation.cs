@@ -110,6 +110,11 @@ namespace zendaZa.garvotor_GeoJSON
             name = "";
             code = "";
 
+            if (feature.Properties == null)
+            {
+                return;
+            }
+
             if (feature.Properties.TryGetValue(NAME_IDENT, StringComparison.InvariantCultureIgnoreCase, out JToken? nameToken))
             {
                 name = nameToken.ToObject<string>();
