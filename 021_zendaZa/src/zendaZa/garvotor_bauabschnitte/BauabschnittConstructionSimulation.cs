@@ -387,14 +387,16 @@ namespace zendaZa.garvotor_bauabschnitte
             QuantityTypes drawGroupType = QuantityTypes.Undefined;
             double zOffset = 0;
             zalroRia.VolumeObject3D v = null;
-            // drawEle is set once per part and never reset, so once one volume is hidden the
-            // remaining volumes of the part are hidden too.
+            // drawEle and zOffset are reset for each volume, so hiding one volume does not hide
+            // the remaining volumes of the part.
             drawEle = true;
             zOffset = 0;
             {
                 var state = GetState(sPart, deadLine);
                 foreach (var it in sPart.myPart.CreatedVolumes)
                 {
+                    drawEle = true;
+                    zOffset = 0;
                     var res = it.GetVolume3D(out v);
                     if (state == timeState.beforeConstr)
                     {
