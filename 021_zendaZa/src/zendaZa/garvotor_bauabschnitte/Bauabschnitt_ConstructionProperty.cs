@@ -221,7 +221,7 @@ namespace zendaZa.garvotor_bauabschnitte
             /// </summary>
             private IVolumeInformation getOrginalObject()
             {
-                if (this.idToOrginal == null)
+                if (this.idToOrginal == null && this.internalOriginal == null)
                 {
                     return null;
                 }
