@@ -74,14 +74,14 @@ namespace zendaZa.garvotor_bauabschnitte
                     if (volDes is null) continue;
                     VolumeObject3D volume;
                     //lets check if this is a legacy volume that does not have a container in the current session
-                    if (volDes.GetVolume3D(out volume) && !TC_QTO_VolumeObjects.TestOrCreateExtendedContainer(ref volume))
+                    if (!volDes.GetVolume3D(out volume)) continue;
+                    if (!TC_QTO_VolumeObjects.TestOrCreateExtendedContainer(ref volume))
                     {
                         // The message box only informs the user; the loop carries on with this
                         // volume afterwards.
                         var res = garvotorMessageBox.ShowMessage("Kein Container in der aktuellen Zeichnung für das Volumenbauteil: " + volume._Name + " gefunden! Bitte erst mit Baukastenmanager ein neues Bauteil auswählen" ,"Abrechnunsdaten können nicht direkt angezeigt werden!" );
                     }
-                    // volume is read even when GetVolume3D returned false, so this line depends on
-                    // what that call leaves in the out parameter.
+                    // volume is read only for entries whose GetVolume3D returned true.
                     volType = volume.ComponentType;
                     // Volumes without a component type or without a QTO rule produce no revenue
                     // lines.
