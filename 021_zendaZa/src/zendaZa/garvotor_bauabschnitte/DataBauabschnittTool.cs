@@ -250,7 +250,7 @@ namespace zendaZa.garvotor_bauabschnitte
                 if (startPhase)
                 {
                     if (lvlLast.CreatedVolumes.Count > 0)
-                            lvlLast.CreatedVolumes.ForEach(x => x.RestoreRuntimeData());
+                            lvlLast.CreatedVolumes.ForEach(x => x?.RestoreRuntimeData());
                 }
 
                 // Volumes are created only when a part area has connected objects but no volumes
