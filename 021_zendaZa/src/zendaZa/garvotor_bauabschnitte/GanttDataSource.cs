@@ -55,16 +55,38 @@ namespace zendaZa.garvotor_bauabschnitte
         public bool IsSynchronized => ((ICollection)this.datasource).IsSynchronized;
 
         /// <summary>
-        /// The setter replaces the list slot without updating DataSourceIDs and without raising an
-        /// event, so the dictionary still maps to the old item.
+        /// The setter passes a T to the typed indexer, which keeps DataSourceIDs in step and raises
+        /// the events; any other value goes straight to the list.
         /// </summary>
-        object IList.this[int index] { get => ((IList)this.datasource)[index]; set => ((IList)this.datasource)[index] = value; }
+        object IList.this[int index]
+        {
+            get => ((IList)this.datasource)[index];
+            set
+            {
+                if (value is T newItem)
+                    this[index] = newItem;
+                else
+                    ((IList)this.datasource)[index] = value;
+            }
+        }
 
         /// <summary>
-        /// Same as the untyped indexer: assigning here bypasses the GUID dictionary and
-        /// RecordAdded/RecordRemoved.
+        /// Assigning here replaces the old entry's GUID with the new one in the dictionary and
+        /// raises RecordRemoved for the old item and RecordAdded for the new one.
         /// </summary>
-        public T this[int index] { get => ((IList<T>)this.datasource)[index]; set => ((IList<T>)this.datasource)[index] = value; }
+        public T this[int index]
+        {
+            get => ((IList<T>)this.datasource)[index];
+            set
+            {
+                var oldItem = this.datasource[index];
+                ((IList<T>)this.datasource)[index] = value;
+                this.DataSourceIDs.Remove(oldItem.GetID().GetGUID());
+                this.DataSourceIDs.Add(value.GetID().GetGUID(), value);
+                this.RaiseRecordRemoved(oldItem);
+                this.RaiseRecordAdded(value);
+            }
+        }
 
         public int IndexOf(T item)
         {
