@@ -673,8 +673,9 @@ namespace zendaZa.garvotor_bauabschnitte
             if (TC_QTO_VolumeObjects.TestOrCreateExtendedContainer(ref internalVolume))
             {
                 var tcont = (TriangulationContainerExtended)internalVolume._Container;
-                // Assumes ComponentType is set on the body; SetOriginalProperties copies it during
-                // the build.
+                // SetOriginalProperties copies ComponentType onto the body during the build; it may
+                // be null, in which case no time is estimated.
+                if (internalVolume.ComponentType == null) return TimeSpan.Zero;
                 return internalVolume.ComponentType.CostEstimationCont.GetCalculatedExcecutionTime(internalVolume._Volumen, tcont);
             }
             else
