@@ -323,8 +323,8 @@ namespace zendaZa
 
         /// <summary>
         /// Refuses when the project already has data, or when a system is already set; that second
-        /// case returns false with an empty message. Otherwise it stores UTM with 6 east and 7
-        /// north digits and saves the project.
+        /// case returns false with an empty message. Otherwise, for stripe 32 or 33 with an
+        /// assigned EPSG code, it stores UTM with 6 east and 7 north digits and saves the project.
         /// </summary>
         public static bool TryCreateUtmByStripe(bool isEpsg, int crsDefValue, out string mssg)
         {
@@ -342,6 +342,7 @@ namespace zendaZa
 
             EPSG_Codes codes;
             int newStripe = GetEpsgByValue(isEpsg, crsDefValue, out codes);
+            if ((newStripe != 32 && newStripe != 33) || codes == EPSG_Codes.unAssigned) return false;
             mssg = string.Format( TextvarianteLocalizer.Translate(64707),
                 coordSystem.UTM_System, newStripe, codes.GetDescription());
             CreateProjectCrs(siteData, coordSystem.UTM_System, newStripe, 6, 7, codes);
@@ -582,8 +583,8 @@ namespace zendaZa
 
         /// <summary>
         /// Converts the screen centre to WGS84. A project EPSG code of 25832 or 25833 requires an
-        /// east value of at most 6 digits. Any other code is first substituted by stripe, and the
-        /// east value is shortened to 6 digits. On every failure the method returns false, leaves
+        /// east value of at most 6 digits. Any other code is first substituted by stripe, and when
+        /// a UTM code results the east value is shortened to 6 digits. On every failure the method returns false, leaves
         /// both coordinates at 0 and adds a hint to mssg.
         /// </summary>
         static public bool TryGetSiteCoordinatesLatLon(bool isSet, out double latitude, out double longitude, out string mssg)
@@ -621,13 +622,16 @@ namespace zendaZa
             if (!(epsg == 25832|| epsg == 25833))
             {
                 epsg = SubstitudeEPSG(epsg, out double eastOffset);
-                if (!TryGetShortenedValue(xy[0], 6, out double shortVal))
+                if (epsg == 25832 || epsg == 25833)
                 {
-                    mssg = $"{TextvarianteLocalizer.Translate(64931)}{xtr}";
-                    return false;
-                }
+                    if (!TryGetShortenedValue(xy[0], 6, out double shortVal))
+                    {
+                        mssg = $"{TextvarianteLocalizer.Translate(64931)}{xtr}";
+                        return false;
+                    }
 
-                xy[0] = shortVal;
+                    xy[0] = shortVal;
+                }
             }
             else
             {
@@ -803,11 +807,11 @@ namespace zendaZa
 
 
 
-            // More than 7 east digits is UTM only when the first digit is 6 and north has 7
+            // More than 7 east digits is UTM only when the first digit is 3 and north has 7
             // digits. The stripe then comes from the first two east digits.
             if (signX_Str.Length > 7)
             {
-                if (signX_Str.Substring(0, 1) == "6")
+                if (signX_Str.Substring(0, 1) == "3")
                 {
                     if (sY.Length == 7)
                     {
@@ -843,7 +847,7 @@ namespace zendaZa
                     {
 
                         // With 7 east and 7 north digits, a two-digit prefix above 35 is read as
-                        // GK and the stripe is 30 plus its first digit, so 45 gives 34. A prefix
+                        // GK and the stripe is its first digit, so 45 gives 4. A prefix
                         // below 25 is read as UTM stripe 32. A prefix from 25 to 35 stays
                         // undecided.
                         if (leftPartX > 35)
@@ -853,7 +857,7 @@ namespace zendaZa
 
 
                             systemCoord = coordSystem.Gauss_Kruger_System;
-                            stripeIndex = 30 + int.Parse(leftPartX.ToString().Substring(0, 1));
+                            stripeIndex = int.Parse(leftPartX.ToString().Substring(0, 1));
                             return true;
 
                         }
@@ -1243,7 +1247,7 @@ namespace zendaZa
 
         /// <summary>
         /// Removes the leading prefix digit and then shifts by 400000 depending on it. For example,
-        /// 1600000 gives 600000. A "2" prefix subtracts 400000 and a "3" prefix adds it.
+        /// 2600000 gives 600000. A "1" prefix subtracts 400000 and a "3" prefix adds it.
         /// </summary>
         public static double GetUTM_X_SixZone32(double longitude)
         {
@@ -1253,7 +1257,7 @@ namespace zendaZa
             double remove2FirstsNumners;
             bool br = double.TryParse(sSeven.PadRight(7, '0'), out remove2FirstsNumners);
             seven -= remove2FirstsNumners;
-            if (sSeven == "2")
+            if (sSeven == "1")
             {
                 seven -= 400000;
             }
