@@ -335,11 +335,10 @@ namespace zendaZa.garvotor_d11Export
                 {
                     if (item.factor != 0)
                     {
-                        AddSubItem(identifier, "factor", garvotorFormat.format(item.factor, 3));
+                        AddSubItem(identifier, "factor", garvotorFormat.format(item.factor, 3).Replace(",", "."));
                     }
 
-                    // Decimal comma is turned into a point for the XML value; factor is written
-                    // without this replacement.
+                    // Decimal comma is turned into a point for the XML factor and value.
                     AddSubItem(identifier, "value", garvotorFormat.format(result, 3).Replace(",", "."));
                 }
                 var identAttrib = AddSubItem(identifier, "AdditionalAttributeList");
@@ -349,7 +348,7 @@ namespace zendaZa.garvotor_d11Export
                     AddSubItem(identAttrib, "CostCenter", exportD11._Instance.GetKtNameByID(item.ktID));
                 }
 
-                XElement frag = new XElement("identifier", new XAttribute("isKmLine", true));
+                XElement frag = new XElement("identifier", new XAttribute("isKmLine", item.isKmLine));
                 identifier.Add(frag);
 
             }
