@@ -233,9 +233,8 @@ namespace zendaZa.isl_bauabschnitte
                 string aZ = currentPeriodPart.GetFormattedNumber();
                 foreach (Bauabschnitt_PartArea partarea in partareas)
                 {
-                    // CalculationLink is dereferenced without a null check here, unlike in
-                    // GetSolids.
-                    if (partarea.CalculationLink.Azid.Equals(aZ))
+                    // Part areas without a calculation link are skipped, as in GetSolids.
+                    if (partarea.CalculationLink != null && partarea.CalculationLink.Azid.Equals(aZ))
                     {
                         objs.Add(partarea);
                     }
