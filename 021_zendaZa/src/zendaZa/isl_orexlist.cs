@@ -99,6 +99,10 @@ public class isl_OrderList : Report
                 sBauteil = sBauteil.Substring(0, 55) + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(21009);
             }
 
+            if (rytabelle > lastRowY)
+            {
+                newPage();
+            }
             page.AddMM(rXTab1, rytabelle, new RepString(fp, sBauteil));
 
             Boolean parseOK3 = Double.TryParse(dr[1].ToString(), out val3);
@@ -122,7 +126,7 @@ public class isl_OrderList : Report
             // If column 5 is neither empty nor numeric, no value is printed and the unit stays the
             // one from the previous row.
             page.AddMM(rXTabunit, rytabelle, new RepString(fp, sunit));
-            // Rows are never checked against lastRowY, so a long table runs off the first page.
+            // A row that would start below lastRowY is drawn on a new page.
             rytabelle = rytabelle + fp.rLineFeedMM;
 
         }
