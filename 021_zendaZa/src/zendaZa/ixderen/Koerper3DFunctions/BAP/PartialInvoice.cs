@@ -263,9 +263,13 @@ public sealed class ConstructionArea : Sealable, IEquatable<ConstructionArea>, c
     private void RefreshEffectiveArea()
     {
         _effectiveArea.Clear();
-        // With no polylines the container stays cleared and InsideTest keeps its previous value.
-        // The early return also avoids indexing an empty edge list.
-        if (_polylines.Count == 0) return;
+        // With no polylines the container stays cleared and InsideTest is rebuilt from the empty
+        // triangulation. The early return also avoids indexing an empty edge list.
+        if (_polylines.Count == 0)
+        {
+            InsideTest = new InsideTest2D(_effectiveArea.EnumerateAllTriangles().ToList());
+            return;
+        }
         var allPolyEdges =
             _polylines.SelectMany(p => p.ToEdges()).ToList();
 
