@@ -54,6 +54,7 @@ namespace zendaZa.ixderen.LineDataFunctions
         public BaseModuleLineCreation(lorlaZa.graphicDataSourceModule gc)
         {
             _gds = gc;
+            _searchCorridor = new SearchCorridor(_searchAxis);
         }
 
         /// <summary>
@@ -413,6 +414,11 @@ namespace zendaZa.ixderen.LineDataFunctions
 
             public SearchCorridor()
             {}
+
+            public SearchCorridor(SearchCorridorAxis axis)
+            {
+                _axis = axis;
+            }
 
             public global::torvaRel.CommonDataNamedLine Outline { get; private set; }
 
