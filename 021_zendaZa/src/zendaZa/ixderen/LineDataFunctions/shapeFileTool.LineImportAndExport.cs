@@ -135,6 +135,7 @@ namespace zendaZa.ixderen.LineDataFunctions
                         // Later rings are named after the first, such as "Road_1" and "Road_2".
                         // Only the first ring gets the line code.
                         newline.Name = lineName + "_" + lineCounter;
+                        isReadComplete = false;
                        
                     }
 
