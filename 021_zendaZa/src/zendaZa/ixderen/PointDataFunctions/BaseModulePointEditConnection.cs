@@ -78,7 +78,8 @@ namespace zendaZa.ixderen.PointDataFunctions
 
             // The duplicate test is by 2D position, not by name, so a target X/Y already used by a
             // point in the construction group is refused whatever Z is.
-            if (null != group.FindPoint2D(xc, yc))
+            var existingPoint = group.FindPoint2D(xc, yc);
+            if (null != existingPoint && !object.ReferenceEquals(existingPoint, originalpoint))
             {
                 garvotorMessageBox.ShowMessage("Construction-Point", "Point id already in use!",
                     IconTypes.Information, null);
@@ -151,7 +152,7 @@ namespace zendaZa.ixderen.PointDataFunctions
                 }
 
                 //check if no. is used
-                if (projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.IsPointnumberUsed(newname))
+                if (otherPoint == null && projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.IsPointnumberUsed(newname))
                 {
                     fenreNo.Message.ShowMessageBox("Point id " + newname + " already in use!", "Point id already in use!", IconTypes.Information);
                     return false;
