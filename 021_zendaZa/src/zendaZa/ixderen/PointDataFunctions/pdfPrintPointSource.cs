@@ -110,15 +110,22 @@ namespace zendaZa.ixderen.PointDataFunctions
                 {
 
                     actObjectCounter = 0;
+                    firstPage = true;
 
+                    // A group that leaves no room for its name, column header and first row of
+                    // 4 mm below the previous table starts on a new page.
+                    if (rytabelle + fp_Title.rLineFeedMM + 8 > lastRowY)
+                    {
+                        newPage();
+                    }
                     addGroupNameHeader(group);
                     using (TableLayoutManager tlm = new TableLayoutManager(fp_Title2))
                     {
 
 
-                        // The table height is the room between the first and last row positions
-                        // taken from the template, so a full container starts a new page.
-                        tlm.rContainerHeightMM = lastRowY - firstRowY;
+                        // The table height is the room between the current position and the last
+                        // row position taken from the template, so a full container starts a new page.
+                        tlm.rContainerHeightMM = lastRowY - rytabelle;
 
                         tlm.headerCellDef.rAlignV = 0.5;
                         tlm.cellDef.pp_LineBottom = new PenProp(this, 0.05, System.Drawing.Color.LightGray);
@@ -152,6 +159,7 @@ namespace zendaZa.ixderen.PointDataFunctions
                         // used height cannot start another page.
                         tlm.rContainerHeightMM = tlm.rCurY_MM + 0.1;
                         tlm.container_Cur.rHeightMM = tlm.rContainerHeightMM;
+                        rytabelle += tlm.rContainerHeightMM;
                     }
                 }
                 rytabelle += fp.rLineFeedMM;
