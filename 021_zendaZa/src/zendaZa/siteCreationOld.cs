@@ -171,7 +171,7 @@ namespace zendaZa
 
         /// <summary>
         /// The base line is rebuilt first, which is assumed to drop earlier markers, then every
-        /// side bulge's haunches are inserted again; the returned messages are ignored.
+        /// base side bulge's haunches are inserted again; the returned messages are ignored.
         /// </summary>
         public void refreshBottom()
         {
@@ -179,7 +179,10 @@ namespace zendaZa
             foreach (var item in myParamDef.SideBulgeList)
             {
                 string mssg;
-                this.addHaunches(item, out mssg);
+                if (item.isBase)
+                {
+                    this.addHaunches(item, out mssg);
+                }
             }
         }
 
@@ -282,7 +285,7 @@ namespace zendaZa
         }
 
         /// <summary>
-        /// Returns the relation from the first lower-line marker found on the border: a start
+        /// Returns the relation from this bulge's first lower-line marker found on the border: a start
         /// marker means the walk begins outside, an end marker means it begins inside; haunch2
         /// decides which variant. Defaults to leftOne when no marker exists.
         /// </summary>
@@ -292,7 +295,7 @@ namespace zendaZa
             {
                 if (item is ceilingPanelVertex)
                 {
-                    if (!((ceilingPanelVertex)item)._isUpperLine)
+                    if (!((ceilingPanelVertex)item)._isUpperLine && ((ceilingPanelVertex)item).belongsTo(localSideDef))
                     {
                         if (((ceilingPanelVertex)item)._isStart)
                         {
