@@ -335,14 +335,14 @@ namespace zendaZa.sytaTec
         }
 
         /// <summary>
-        /// Both the ftnr and mfv attributes must be present, or Value throws on null. An empty mfv
+        /// The ftnr attribute must be present, or Value throws on null. An empty or missing mfv
         /// means a plain follow-up position; otherwise the mfv part is added after a dot and the
         /// entry is flagged as multi-use.
         /// </summary>
         static string GetFollowingPositionsOZ(XElement posItem, out bool isMultiUse)
         {
             var SUBITEMAddition = posItem.Attribute(SUBITEM_NR).Value.Trim();
-            var MULTIUSINGPart = posItem.Attribute(MULTIUSING_NR).Value.Trim();
+            var MULTIUSINGPart = ((string)posItem.Attribute(MULTIUSING_NR) ?? "").Trim();
             isMultiUse = false;
             if (MULTIUSINGPart == "")
             {
