@@ -993,7 +993,7 @@ namespace zendaZa.torvaRel
 
 			/// <summary>
 			/// Per macro, the custom delegate replaces the built-in export when set; it receives
-			/// the whole data set and is called once per macro.
+			/// the whole data set and is called only once, with the first macro.
 			/// </summary>
 			internal static bool ExportD11Data(out List<mengenObj> retobjs , VolumeObjectConstructionContainer.VolumeConstructionD11Data d11DataMacroVolume, VolumeObjectConstructionContainer.VolumeConstructionD11ParentData parentData)
 			{
@@ -1009,7 +1009,7 @@ namespace zendaZa.torvaRel
 					if (VolumeObjectConstructionContainer.ToolVolumeConstructionD11Export.DelegateCustomExportDataAreas == null)
 						// Export all Areas to d11Data
 						retobjs.AddRange(exportDataAreas(_gmObjectInfo, _clsCalculation, _dataMacro));
-					else
+					else if (_dataMacro == d11DataMacroVolume.D11DataMacro[0])
 					{
 						List<mengenObj> _test;
 						VolumeObjectConstructionContainer.ToolVolumeConstructionD11Export.DelegateCustomExportDataAreas(out _test, d11DataMacroVolume, parentData);
@@ -1021,7 +1021,7 @@ namespace zendaZa.torvaRel
 					// Export all Lines to d11Data
 					if (VolumeObjectConstructionContainer.ToolVolumeConstructionD11Export.DelegateCustomExportDataLines == null)
 						retobjs.AddRange(exportDataLines(_gmObjectInfo, _clsCalculation, _substractList, _dataMacro));
-					else
+					else if (_dataMacro == d11DataMacroVolume.D11DataMacro[0])
 					{
 						List<mengenObj> _test;
 						VolumeObjectConstructionContainer.ToolVolumeConstructionD11Export.DelegateCustomExportDataLines(out _test, d11DataMacroVolume, parentData);
@@ -1033,7 +1033,7 @@ namespace zendaZa.torvaRel
 					// Export all points to d11Data
 					if (VolumeObjectConstructionContainer.ToolVolumeConstructionD11Export.DelegateCustomExportDataPoints == null)
 						retobjs.AddRange(exportDataPoints(_gmObjectInfo, _clsCalculation, _substractList, _dataMacro));
-					else
+					else if (_dataMacro == d11DataMacroVolume.D11DataMacro[0])
 					{
 						List<mengenObj> _test;
 						VolumeObjectConstructionContainer.ToolVolumeConstructionD11Export.DelegateCustomExportDataPoints(out _test, d11DataMacroVolume, parentData);
@@ -1409,11 +1409,11 @@ namespace zendaZa.torvaRel
 			if (!macroPartToVolumes.TryGetValue(macroPart, out var volumes))
 				return null;
 			
-			// HashSet order is not defined, so the first element is only kept when its name
-			// matches the part.
+			// HashSet order is not defined, so a volume whose name matches the part replaces
+			// the first element when one exists.
 			var result = volumes.FirstOrDefault();
 			if (result == null || !result._Name.Equals(macroPart._Name))
-				result = volumes.FirstOrDefault(x => x._Name == macroPart._Name);
+				result = volumes.FirstOrDefault(x => x._Name == macroPart._Name) ?? result;
 
 			// Removing a null result from a HashSet is a no-op and returns false, so an exhausted
 			// set stays empty.
@@ -1481,7 +1481,7 @@ namespace zendaZa.torvaRel
 
 		private static VolumeObjectConstructionContainer.VolumeConstructionD11ParentData GetParentData()
 		{
-			return new VolumeObjectConstructionContainer.VolumeConstructionD11ParentData(string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, Guid.Empty, null, new List<subtractArea>());
+			return new VolumeObjectConstructionContainer.VolumeConstructionD11ParentData(string.Empty, string.Empty, string.Empty, string.Empty, string.Empty, Guid.Empty, new clsCalculationLink(), new List<subtractArea>());
 		}
 
 		/// <summary>
@@ -1500,7 +1500,7 @@ namespace zendaZa.torvaRel
 
 		public bool HasAnyLineSegmentMacro(lineSegment.GARVOTOR_horizonType horizonType)
         {
-			return this.GetAllInUseMacros().Any(x => x.HasAnyLineSegment(horizonType));
+			return this.GetAllInUseMacros().Any(x => x != null && x.HasAnyLineSegment(horizonType));
         }
 
         public void BuildObject()
