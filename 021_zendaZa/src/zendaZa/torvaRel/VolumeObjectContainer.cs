@@ -191,8 +191,7 @@ namespace zendaZa.torvaRel
         public IFGeometricCurveComplex GeometricCurve
         {
             get {
-                // Falls back to the polyline copy when the original curve could not be found by
-                // its key.
+                // Falls back to the polyline copy when no curve is held.
                 return tmpGeometricCurve??recoverLine; }
         }
       
@@ -238,7 +237,7 @@ namespace zendaZa.torvaRel
             }
             else
             {
-                tmpGeometricCurve = null;
+                tmpGeometricCurve = geometricCurve;
             }
             // A vertex copy of the curve is always made, so the body can still be rebuilt if the
             // original is gone.
