@@ -409,7 +409,7 @@ namespace zendaZa.torvaRel.isl_ObjectStorage
 
 		public bool LoadObjects(string filename)
 		{
-			_usedFileName = filename;
+			_usedFileName = Path.Combine(CurrentStoragePath, filename);
 			return LoadObjects();
 		}
 
