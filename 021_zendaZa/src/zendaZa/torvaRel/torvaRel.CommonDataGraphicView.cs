@@ -136,7 +136,7 @@ namespace zendaZa.torvaRel {
 			ret.Add(new UnitDefinition("Hektometer", "hm", 100));
 			ret.Add(new UnitDefinition("Dekameter", "dam", 10));
 			ret.Add(new UnitDefinition("Meter", "m", 1));
-			ret.Add(new UnitDefinition("Dezimeter", "dm", 0.0001));
+			ret.Add(new UnitDefinition("Dezimeter", "dm", 0.1));
 
 			return ret;
 		}
