@@ -65,9 +65,11 @@ namespace zendaZa
             {
                 graphiclist.AddLine2D(VertexList[i-1], VertexList[i], 0.001);
             }
-            // Also draws the closing segment back to the first point; an empty vertex list throws
-            // here.
-            graphiclist.AddLine2D(VertexList.Last(),VertexList[0], 0.001);
+            // A closed line also draws the closing segment back to the first point.
+            if (isClosed && VertexList.Count > 0)
+            {
+                graphiclist.AddLine2D(VertexList.Last(),VertexList[0], 0.001);
+            }
             return true;
         }
 
