@@ -42,12 +42,12 @@ namespace zendaZa.zalroliaPublish
         {
             get { return prcFileName; }
             // The assigned value is ignored; the name always comes from the PDF path with ".pdf"
-            // replaced by ".prc". Every occurrence of ".pdf" is replaced, including any in a
-            // directory name.
+            // replaced by ".prc". Every occurrence of ".pdf", in any letter case, is replaced,
+            // including any in a directory name.
             set
             {
                 prcFileName = PdfFile._Instance.PdfFilePath;
-                prcFileName = prcFileName.Replace(".pdf", ".prc");
+                prcFileName = System.Text.RegularExpressions.Regex.Replace(prcFileName, @"\.pdf", ".prc", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
             }
         }
 
@@ -269,9 +269,8 @@ namespace zendaZa.zalroliaPublish
             if (polyline.IsClosed()) { iflags = 0x10000000u; }
             polyWireTess.wireIndexes().Add((uint)polyline.VertexList.Count + iflags);
 
-            // Writes count+1 coordinate offsets. For a closed line the extra index points past the
-            // last vertex.
-            for (var i = 0; i < polyline.VertexList.Count + 1; i++) { polyWireTess.wireIndexes().Add((uint)(i * 3)); }
+            // Writes one coordinate offset per vertex, matching the declared vertex count.
+            for (var i = 0; i < polyline.VertexList.Count; i++) { polyWireTess.wireIndexes().Add((uint)(i * 3)); }
             polyWire.settessellation(polyWireTess);
 
             setLineStyle(fileStructure, polyline, polyWire);
