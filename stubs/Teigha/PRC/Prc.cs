@@ -262,6 +262,8 @@ namespace Teigha.PRC
     {
         public TriangleInfoColoredPoints(System.IntPtr cPtr, bool cMemoryOwn) : base(cPtr, cMemoryOwn) { }
         public void GetRed(out byte r, out byte g, out byte b) => throw NotInstalled.Core();
+        public void GetGreen(out byte r, out byte g, out byte b) => throw NotInstalled.Core();
+        public void GetBlue(out byte r, out byte g, out byte b) => throw NotInstalled.Core();
     }
 
     public class TriangleInfoTextured : TriangleInfo

@@ -168,8 +168,8 @@ namespace zendaZa.zalroliaPublish
         private void AddColoredTriangleColors(TriangleInfoColoredPoints triangle, OdPrcTessFace curFace)
         {
             triangle.GetRed(out byte r1, out byte g1, out byte b1);
-            triangle.GetRed(out byte r2, out byte g2, out byte b2);
-            triangle.GetRed(out byte r3, out byte g3, out byte b3);
+            triangle.GetGreen(out byte r2, out byte g2, out byte b2);
+            triangle.GetBlue(out byte r3, out byte g3, out byte b3);
 
             curFace.arrayRGBA().colors().Add(r1);
             curFace.arrayRGBA().colors().Add(r2);
@@ -300,6 +300,7 @@ namespace zendaZa.zalroliaPublish
                         AddColoredTriangleColors(curTri, curFace);
                     }
 
+                    newTesselation.faceTessellation().Add(curFace);
                     // Six indices were written per triangle above.
                     startTrianglesVertex += (uint)(current_triangles_group.Count * 3 * 2);
                 }
@@ -364,6 +365,7 @@ namespace zendaZa.zalroliaPublish
                     {
                         curFace.lineAttributes().Add(objId);
                     }
+                    newTesselation.faceTessellation().Add(curFace);
                     // Nine indices were written per triangle above.
                     startTrianglesVertex += (uint)(current_triangles_group.Count * 3 * 3);
                 }
