@@ -898,13 +898,13 @@ namespace zendeRa
             if (Parser.TryEvaluate(newFormula.Replace("-( 0 )", ""), out dResult))
             {
                 // A result of 0 is ambiguous here: either the formula really is zero, or the
-                // parser could not read it. The second evaluation compares the formula with zero,
-                // and only a comparison result of 1 returns 0 without an error text.
+                // parser could not read it. The second evaluation checks whether the formula is
+                // unequal to zero, and only a readable result of 0 returns 0 without an error text.
                 if (dResult == 0)
                 {
                     double dBoolResult;
                     bool bSuccess0 = Parser.TryEvaluate(newFormula + " <> ( 0 )", out dBoolResult);
-                    if (dBoolResult == 1)
+                    if (bSuccess0 && dBoolResult == 0)
                     {
                         return 0;
                     }
