@@ -198,11 +198,10 @@ namespace zendeRa
 			try{
 				
 				SerializationTool nSerializeTool = new SerializationTool();
-				// The result of WriteToFile is not checked; true is returned whenever no exception
-				// is thrown.
+				// The result of WriteToFile is returned, so a failed write yields false.
 				bool res = nSerializeTool.WriteToFile(ProfileMacro, FileName);
 				
-				return true;
+				return res;
 			}
 			catch
 			{
