@@ -281,8 +281,16 @@ namespace DataExport
 				// name before any line of the new position is written.
 				if (positionName != oldPositionName)
 				{
-					addFormula23Data(swrite, formula23Data, ref basePage, ref rowCounter, 
-						ref rowCounterAppend, ref locPageChar, oldPositionName, ref baseNumber);
+					if (!isCurveBand)
+					{
+						addFormula23Data(swrite, formula23Data, ref basePage, ref rowCounter, 
+							ref rowCounterAppend, ref locPageChar, oldPositionName, ref baseNumber);
+					}
+					else
+					{
+						addCalcResult(swrite, formula23Data, ref basePage, ref rowCounter, ref rowCounterAppend,
+							ref locPageChar, oldPositionName, ref baseNumber);
+					}
 					formula23Data.Clear();
 					oldPositionName = positionName;
 				}
