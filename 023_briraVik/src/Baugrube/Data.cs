@@ -352,6 +352,7 @@ namespace Baugrube
                 newBGPolygon.BGID = bgID;
                 newBGPolygon.PolyColor = mainPolygon.PolyColor;
                 newBGPolygon.Type = "workArea";
+                newBGPolygon.ParentBaugrube = mainPolygon.ParentBaugrube;
                 newBGPolygon.Width = newWidthValue;
                 newBGPolygon.NNHoehe = mainPolygon.CalcNNHoehe;
                 newBGPolygon.DeltaHeight = mainPolygon.DeltaHeight;
@@ -486,6 +487,7 @@ namespace Baugrube
                 newBGPolygon.SlopeHeight = newSlopeHeight;
                 newBGPolygon.SlopeUnit = newSlopeUnit;
                 newBGPolygon.Width = newSlopeWidth;
+                newBGPolygon.ParentBaugrube = bgMainPolygon.ParentBaugrube;
                 newBGPolygon.PolyColor = bgMainPolygon.PolyColor;
                 newBGPolygon.NNHoehe = bgParentPolygon.NNHoehe;
                 baseBGPolygon = bgParentPolygon;
@@ -706,7 +708,7 @@ namespace Baugrube
         /// <summary>
         /// Shortcut for a single outline; it wraps the values and calls the list overload.
         /// </summary>
-        public void createBGObjektExternalCall(string kzHorizont, CommonDataNamedLine polyline, dgmHorizon dgmCutHorizon, double hoeheNN, string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "1:n", double hoehenVersatz = 0.0, double standardneigung = 60, string standardneigungEinheit = "grad", double breiteArbeitsbereich = 0.0)
+        public void createBGObjektExternalCall(string kzHorizont, CommonDataNamedLine polyline, dgmHorizon dgmCutHorizon, double hoeheNN, string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "n:1", double hoehenVersatz = 0.0, double standardneigung = 60, string standardneigungEinheit = "grad", double breiteArbeitsbereich = 0.0)
         {
             List<BGPolylineWithInformation> bgPolylineList = new List<BGPolylineWithInformation>();
 
@@ -722,7 +724,7 @@ namespace Baugrube
         /// becomes a main polygon with mirror, work area and slope. The terrain surfaces are then
         /// computed and BGCreated is raised.
         /// </summary>
-        public void createBGObjektExternalCall(string kzHorizont, List<BGPolylineWithInformation> bgPolylineList, dgmHorizon dgmCutHorizon, string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "1:n")
+        public void createBGObjektExternalCall(string kzHorizont, List<BGPolylineWithInformation> bgPolylineList, dgmHorizon dgmCutHorizon, string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "n:1")
         {
             GeoPoint firstPoint, secondPoint;
             int segmentNumber = 0;
@@ -742,6 +744,7 @@ namespace Baugrube
             // between.
             if (Data._Instance.checkForValidBGID(newBG.ID.ToString()))
             {
+                Data._Instance.listOfBG.Add(newBG);
                 int polygonIndex = -1;
                 foreach (BGPolylineWithInformation bgPolyline in bgPolylineList)
                 {
@@ -780,7 +783,7 @@ namespace Baugrube
                         ((GeoCurve)polyline2D).Reverse();
 
                     // The first polygon keeps ID 0 here. Later ones get a project-wide unique ID,
-                    // and the new pit is not yet in listOfBG.
+                    // and the new pit is already in listOfBG.
                     if (polygonIndex > 0)
                         newPolygon.ID = getHighestBGPolygonID();
 
@@ -848,7 +851,6 @@ namespace Baugrube
                     Data._Instance.createSlopeAreaPolygon(null, newPolygon.ExtendedPolyLinesList[0], newPolygon, defaultSlope, newBG.MAXZDGM - height + elevationOffset, defaultSlopeUnit, 0, true, newBG.ID, false);
                 }
 
-                Data._Instance.listOfBG.Add(newBG);
                 CreateAllDGM(true, true, true, false, true, false, new ViewerDataContainer(), newBG, "Baugrube", false);
                 OnBGCreated();
             }
@@ -1148,8 +1150,8 @@ namespace Baugrube
             }
 
             /// <summary>
-            /// Recalculation runs before segment widths are copied, so a new "Arbeitsbereich" width
-            /// applies only at the next recalculation. Any other changedValue leaves the
+            /// Segment widths are copied before recalculation, so a new "Arbeitsbereich" width
+            /// applies at once. Any other changedValue leaves the
             /// per-segment widths alone.
             /// </summary>
             public override void SaveData()
@@ -1157,7 +1159,6 @@ namespace Baugrube
                 currentPolygonData.NNHoehe = this.NNHoehe;
                 currentPolygonData.DeltaHeight = this.DeltaHoehe;
                 currentPolygonData.Width = this.BreiteArbeitsbereich;
-                currentPolygonData.PerformDataCalculation();
 
                 for (int i = 0; i < currentPolygonData.SegmentList.Count; i++)
                 {
@@ -1166,6 +1167,7 @@ namespace Baugrube
                         currentPolygonData.SegmentList[i].SegmentWidth = this.BreiteArbeitsbereich;
                     }
                 }
+                currentPolygonData.PerformDataCalculation();
             }
         }
 
@@ -2227,6 +2229,8 @@ namespace Baugrube
                 foreach (var bgpoly in this.polygonList)
                 {
                     bgpoly.ParentBaugrube = this;
+                    foreach (var extPoly in bgpoly.ExtendedPolyLinesList)
+                        extPoly.ParentBaugrube = this;
                 }
             }
 
