@@ -39,7 +39,7 @@ namespace Baugrube
             var viewerDataContainer = new ViewerDataContainer();
 
             // Only the pit cut, pit fill and complete result are added to the project.
-            var listOfResults = CreateAllDGM(true, false, true, false, false, false, viewerDataContainer, selectedBGObject, "");
+            var listOfResults = CreateAllDGM(true, true, true, false, false, true, viewerDataContainer, selectedBGObject, "");
 
             dgmHorizon cutHorizon = null;
             dgmHorizon fillHozon = null;
@@ -718,8 +718,8 @@ namespace Baugrube
                 return;
             calculationGroup newGroup = calculationContainer.addGroup(main.myPoly);
 
-            // The last entry is marked as grouped even if it is not the main polygon.
-            locList.Last().myGroup = newGroup;
+            // The main polygon is marked as grouped.
+            main.myGroup = newGroup;
 
 
             GeoObjectPolyline main2D = newGroup.mainPoly.createPoly2dOuterLine();
@@ -858,7 +858,7 @@ namespace Baugrube
 
         /// <summary>
         /// Merges a child pit's lines into the parent's surface data. If the child has no data yet,
-        /// it shares the parent's.
+        /// its own data is built first.
         /// </summary>
         public void insertPitTwoInOne(BG locBG, List<dgmFunctionPit.PitHorizonData> singleHorizonList, BGPolygon actPolygon, BGPolygon childPolygon)
         {
@@ -877,10 +877,9 @@ namespace Baugrube
 
             if (childPolygon.myDGM == null)
             {
-                childPolygon.myDGM = actPolygon.myDGM;
                 this.CreateConstraintsByPolygon(childPolygon);
             }
-            else
+            if (childPolygon.myDGM != null)
             {
                 foreach (var pitList in childPolygon.myDGM.PitCreationPolylineList)
                 {
