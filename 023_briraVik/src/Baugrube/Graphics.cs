@@ -123,14 +123,13 @@ namespace Baugrube
 
                             // Connector lines are drawn only for offset lines with an empty type,
                             // and never for the first visible one because it has no predecessor.
-                            if (extendedPolygon.Type == "" && previousPolygon != null)
+                            if (extendedPolygon.Type == "" && previousPolygon != null && segmentIndex < previousPolygon.SegmentList.Count)
                             {
                                 // The connector always uses the offset line colour, even when the
                                 // polygon is shown in magenta.
                                 GL.AddColorDef(extendedPolygon.PolyColor, extendedPolygon.PolyColor);
-                                // This assumes the previous offset line has at least as many
-                                // segments as this one; otherwise the list index runs out of
-                                // range.
+                                // Segments beyond the end of the previous offset line get no
+                                // connector.
                                 GL.AddLine2D(segment.FirstSegmentPoint.X, segment.FirstSegmentPoint.Y, previousPolygon.SegmentList[segmentIndex].FirstSegmentPoint.X, previousPolygon.SegmentList[segmentIndex].FirstSegmentPoint.Y);
                                 GL.SetConnectedObject(segment);
                             }
