@@ -292,8 +292,8 @@ namespace Baugrube
             }
 
             // _subPlList is the same list as pList set by setGeomData, so its first entry is the
-            // main outline and is created a second time here as a normal pit.
-            for (int i = 0; i < _subPlList.Count; i++)
+            // main outline and is skipped here.
+            for (int i = 1; i < _subPlList.Count; i++)
             {
                 bool success = createPitObject(pitObject, _subPlList[i].myPolygon.polyName, _subPlList[i].myPolygon.Poly3D.Create2DPolyline(), _subPlList[i].myColor, _subPlList[i].myPolygon.lineHeight, false);
             }
@@ -472,10 +472,11 @@ namespace Baugrube
             dirCenterBack = GeometrieManager.GeoTool.Get().PointDirection(back, center);
             dirCenterfore = GeometrieManager.GeoTool.Get().PointDirection(center, fore);
 
-            // The raw difference of the two directions is stored without wrapping into a fixed
-            // range, so a turn across the direction origin can show up as about ±2π instead of a
-            // small angle.
+            // The difference of the two directions is wrapped into the range (-π, π], so a turn
+            // across the direction origin shows up as a small angle.
             kink.angleDirChange = dirCenterfore - dirCenterBack;
+            while (kink.angleDirChange > Math.PI) kink.angleDirChange -= 2 * Math.PI;
+            while (kink.angleDirChange <= -Math.PI) kink.angleDirChange += 2 * Math.PI;
 
             kink.line = new GeometrieManager.GeoLine(pl.PL[c], parallelPL.PL[c]);
 
@@ -612,8 +613,8 @@ namespace Baugrube
             }
 
             // Indices are sorted and removed from the highest down, so removing a point never
-            // shifts the index of a point still waiting for removal. Duplicate indices from the
-            // colinear check are removed twice, which removes a neighbouring point as well.
+            // shifts the index of a point still waiting for removal. The colinear check adds each
+            // end index at most once, so no point is removed twice.
             listToDelete.Sort();
 
             for (int i = listToDelete.Count - 1; i > -1; i--)
@@ -631,14 +632,14 @@ namespace Baugrube
         private static void filterColinearPoints(List<indentationKink> kinkList, GeometrieManager.GeoObjectPolyline pl, ref List<indentationKinkIndex> listToDelete)
         {
             // The first kink is tested against the line from the point before the range to the
-            // point after it; for index 0 the access startIndx - 1 lies before the list and for
+            // point after it; for index 0 the wrap-around neighbour at Count - 2 is used and for
             // the last index endIndex + 1 lies past it.
             if (isColinear(kinkList[0].index, kinkList[0].index, kinkList.Last().index, pl))
             {
                 indentationKinkIndex newKinkInd = new indentationKinkIndex(kinkList[0].index);
                 listToDelete.Add(newKinkInd);
             }
-            if (isColinear(kinkList.Last().index, kinkList[0].index, kinkList.Last().index, pl))
+            if (kinkList.Count > 1 && isColinear(kinkList.Last().index, kinkList[0].index, kinkList.Last().index, pl))
             {
                 indentationKinkIndex newKinkInd = new indentationKinkIndex(kinkList.Last().index);
                 listToDelete.Add(newKinkInd);
@@ -658,7 +659,7 @@ namespace Baugrube
             GeometrieManager.GeoPoint lotPoint = new GeometrieManager.GeoPoint();
             double lotDist = 0;
 
-            GeometrieManager.GeoTool.MeetPointDef testPos = GeometrieManager.GeoTool.Get().CheckPointOnLineDistance(pl.PL[startIndx - 1],
+            GeometrieManager.GeoTool.MeetPointDef testPos = GeometrieManager.GeoTool.Get().CheckPointOnLineDistance(pl.PL[startIndx > 0 ? startIndx - 1 : pl.PL.Count - 2],
                                                                                                                     pl.PL[endIndex + 1],
                                                                                                                     pl.PL[pointIndx],
                                                                                                                     ref lotPoint,
