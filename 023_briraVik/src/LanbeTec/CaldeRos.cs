@@ -173,8 +173,7 @@ namespace LanbeTec
             }
         }
         /// <summary>
-        /// Parses only the number into slopeVal. The result keeps the default unit of the new
-        /// instance.
+        /// Parses the number into slopeVal. The result takes the passed unit.
         /// </summary>
         public static bool createSlope(string val, slopeUnit unit, out GARVOTOR_Slope locSlope, out string messgText)
         {
@@ -186,6 +185,7 @@ namespace LanbeTec
             {
                 locSlope = new GARVOTOR_Slope();
                 locSlope.slopeVal = d;
+                locSlope.locUnit = unit;
                 test = true;
             }
             else
