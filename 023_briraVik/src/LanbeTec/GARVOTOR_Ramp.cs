@@ -721,10 +721,10 @@ namespace LanbeTec
         /// </summary>
         public void prepareRegionChange(List<double> stationList)
         {
-            CommonDataLineVertex firstVertex = new CommonDataLineVertex();
-            CommonDataLineVertex secondVertex = new CommonDataLineVertex();
-            CommonDataLineVertex thirdVertex = new CommonDataLineVertex();
-            CommonDataLineVertex fourthVertex = new CommonDataLineVertex();
+            CommonDataLineVertex firstVertex = null;
+            CommonDataLineVertex secondVertex = null;
+            CommonDataLineVertex thirdVertex = null;
+            CommonDataLineVertex fourthVertex = null;
             for (int i = 0; i < stationList.Count; i++)
             {
                 GeometrieManager.GeoPoint startPoint = new GeometrieManager.GeoPoint();
