@@ -1218,7 +1218,7 @@ namespace LanbeTec
             {
                 // Each station is expected to hold at least two point names; the first two are
                 // split by which side of the axis the first point lies on.
-                if (station._PointNameList.Count > 0)
+                if (station._PointNameList.Count > 1)
                 {
                     GARVOTOR_SurfacePoint point1 = this.getSurfacePointByName(station._PointNameList[0]);
                     GARVOTOR_SurfacePoint point2 = this.getSurfacePointByName(station._PointNameList[1]);
