@@ -110,12 +110,12 @@ namespace LanbeTec
                     {
                         if (TorlaVia.TorlaViaCLS._Instance._SurfaceList[this.surfaceName]._SurfacePointList.ContainsKey(this.BackupName))
                         {
-                            // The point is removed under its old name and then added under the new
+                            // The point is added under its new name and then removed under the old
                             // one. Dictionary.Add throws if another point in the same surface
                             // already uses the new name. The point is re-keyed only when its
                             // surface is registered and the old name is present there.
-                            bool deletePointFromDict = TorlaVia.TorlaViaCLS._Instance._SurfaceList[this.surfaceName]._SurfacePointList.Remove(this.BackupName);
                             TorlaVia.TorlaViaCLS._Instance._SurfaceList[this.surfaceName]._SurfacePointList.Add(pointName,this);
+                            bool deletePointFromDict = TorlaVia.TorlaViaCLS._Instance._SurfaceList[this.surfaceName]._SurfacePointList.Remove(this.BackupName);
                         }
                     }
                 }
@@ -885,15 +885,15 @@ namespace LanbeTec
                         return positionType.relativ;
                     }
 
-                case "polar_relativerWinkel":
+                case "polar_relativerwinkel":
                     {
                         return positionType.polar_relativer_Winkel;
                     }
-                case "polar_absoluterWinkel":
+                case "polar_absoluterwinkel":
                     {
                         return positionType.polar_absoluter_Winkel;
                     }
-                case "Winkelhalbierende":
+                case "winkelhalbierende":
                     {
                         return positionType.Winkelhalbierende;
                     }
@@ -930,11 +930,11 @@ namespace LanbeTec
                     {
                         return elevationType.interpoliert;
                     }
-                case "aus_DGM":
+                case "aus_dgm":
                     {
                         return elevationType.aus_DGM;
                     }
-                case "DGM_Schnitt":
+                case "dgm_schnitt":
                     {
                         return elevationType.DGM_Schnitt;
                     }
@@ -1191,9 +1191,9 @@ namespace LanbeTec
             double angleRAD = this._ElevationAngle._SlopeAsRad;
             double length = GeoTool.Get().CoordDistance2D(this.refPointElevation1._SurfacePoint3D.X, this.refPointElevation1._SurfacePoint3D.Y, this.point3D.X, this.point3D.Y);
 
-            // Height = reference Z (read rounded to 3 decimals) + horizontal distance * sin(slope
+            // Height = reference Z (read rounded to 3 decimals) + horizontal distance * tan(slope
             // angle).
-            this.point3D.Z = this.refPointElevation1._PositionZ + length * Math.Sin(angleRAD);
+            this.point3D.Z = this.refPointElevation1._PositionZ + length * Math.Tan(angleRAD);
         }
 
         private double getRadianFromAngle(double angle)
@@ -1259,7 +1259,7 @@ namespace LanbeTec
                 }
                 else
                 {
-                    ret = isPositionChildOf(pointToTest.refPointPosition2);
+                    ret = ret || isPositionChildOf(pointToTest.refPointPosition2);
                 }
             }
             if (pointToTest.refPointPosition3 != null)
@@ -1270,7 +1270,7 @@ namespace LanbeTec
                 }
                 else
                 {
-                    ret = isPositionChildOf(pointToTest.refPointPosition3);
+                    ret = ret || isPositionChildOf(pointToTest.refPointPosition3);
                 }
             }
             return ret;
@@ -1304,7 +1304,7 @@ namespace LanbeTec
                 }
                 else
                 {
-                    ret = isPositionChildOf(pointToTest.refPointElevation2);
+                    ret = ret || isPositionChildOf(pointToTest.refPointElevation2);
                 }
             }
             return ret;
