@@ -1137,6 +1137,10 @@ namespace TorlaVia
                 cdLineVertex.X = Convert.ToDouble(dR[GeomUtil.D3_POINT_X]);
                 cdLineVertex.Y = Convert.ToDouble(dR[GeomUtil.D3_POINT_Y]);
                 cdLineVertex.Z = Convert.ToDouble(dR[GeomUtil.D3_POINT_Y]);  // z wert die Rechtswerte
+                if (dR[GeomUtil.D3_POINT_RADIUS] != DBNull.Value)
+                {
+                    cdLineVertex.Radius = Convert.ToDouble(dR[GeomUtil.D3_POINT_RADIUS]);
+                }
                 laengsschnitt.VertexList.Add(cdLineVertex);
             }
         }
