@@ -274,6 +274,9 @@ namespace WelveTia
             disabled.Add(this.iAusgabe); 
             disabled.Add(this.iUndo);
             disabled.Add(this.iBruchlinienAssistent);
+            disabled.Add(this.iCalcTriangulation);
+            disabled.Add(this.iDelTriangulation);
+            disabled.Add(this.iEditBorderLine);
 
             if (TorlaVia.Fachkonzept._Instance.ism._ActSurface != null)
             {
