@@ -134,7 +134,7 @@ namespace WelveTia
 
         private void setTextMask()
         {
-            textEditHeightValue.Properties.Mask.MaskType = MaskType.Numeric;
+            textEditHeightValue.Properties.Mask.MaskType = MaskType.RegEx;
             // Accepts an optional minus, up to two integer digits, an optional comma with up to
             // two decimals, and an optional "m". An example is "-12,34m". Parsing elsewhere uses
             // the current culture, so the comma only works as the decimal separator under a
@@ -145,7 +145,7 @@ namespace WelveTia
             // Load. The slope handler uses it.
             dxErrorProvider = new DXErrorProvider(this);
 
-            textEditSlopeValue.Properties.Mask.MaskType = MaskType.Numeric;
+            textEditSlopeValue.Properties.Mask.MaskType = MaskType.RegEx;
             // Same pattern as the height mask, with a "%" suffix.
             textEditSlopeValue.Properties.Mask.EditMask = @"[-]?[1-9]?[0-9](,[0-9]?[0-9]?)?[%]?";
             textEditSlopeValue.Properties.Mask.UseMaskAsDisplayFormat = true;
@@ -323,7 +323,7 @@ namespace WelveTia
                 // Both directions are accepted: strictly ascending 1<2<3<4, or strictly descending
                 // 1>2>3>4. For example, 10, 20, 30, 40 and 40, 30, 20, 10 both pass, but 10, 30,
                 // 20, 40 flags field 3. Only fields 2 and 3 are checked against the ends.
-                if (_Station1 < _Station4)
+                if (_Station1 <= _Station4)
                 {
                     if (_Station2 <= _Station1)
                     {
