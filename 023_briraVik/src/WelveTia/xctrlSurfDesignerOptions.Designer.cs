@@ -200,14 +200,14 @@ namespace WelveTia
         private void simpleButtonOK_Click(object sender, EventArgs e)
         {
             // Pfeillänge
-            if (!Double.TryParse(this.textEditArrowLength.Text.Replace(".", ","), out this.arrowLength))
+            if (!Double.TryParse(this.textEditArrowLength.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out this.arrowLength))
             {
                 System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Die Angabe bei \"Pfeillänge\" ist ungültig!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 return;
             }
             // Pfeilbredite
             Double d;
-            if (!Double.TryParse(this.textEditArrowheadSize.Text.Replace(".", ","), out d))
+            if (!Double.TryParse(this.textEditArrowheadSize.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out d))
             {
                 System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Die Angabe bei \"Pfeilgröße\" ist ungültig!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 return;
@@ -217,49 +217,49 @@ namespace WelveTia
                 this.arrowheadSize = Convert.ToInt32(Math.Round(d, 0));
             }
             // Isolinien
-            if (!Double.TryParse(this.textEditContourLineDistance.Text.Replace(".", ","), out this.lineDistanze))
+            if (!Double.TryParse(this.textEditContourLineDistance.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out this.lineDistanze))
             {
                 System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Die Angabe bei \"Abstand der Isolinien\" ist ungültig!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 return;
             }
             // Schritt 0 %
-            if (!Double.TryParse(this.textEditColorStep0.Text.Replace(".", ","), out this.step0))
+            if (!Double.TryParse(this.textEditColorStep0.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out this.step0))
             {
                 System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("Die Angabe bei Schritt 0 ist ungültig!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 return;
             }
             // Schritt 1 %
-            if (!Double.TryParse(this.textEditColorStep1.Text.Replace(".", ","), out this.step1))
+            if (!Double.TryParse(this.textEditColorStep1.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out this.step1))
             {
                 System.Windows.Forms.MessageBox.Show("Die Angabe bei Schritt 1 ist ungültig!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 return;
             }
             // Schritt 2 %
-            if (!Double.TryParse(this.textEditColorStep2.Text.Replace(".", ","), out this.step2))
+            if (!Double.TryParse(this.textEditColorStep2.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out this.step2))
             {
                 System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("Die Angabe bei Schritt 2 ist ungültig!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 return;
             }
             // Hangprozent-Textgröße
-            if (!Double.TryParse(this.textEditSlopeTextHeight.Text.Replace(".", ","), out this.slopeTextHeight))
+            if (!Double.TryParse(this.textEditSlopeTextHeight.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out this.slopeTextHeight))
             {
                 System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("Die Angabe bei Hangprozent-Textgröße ist ungültig!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 return;
             }
             // Höhe-Textgröße
-            if (!Double.TryParse(this.textEditElevationTextHeight.Text.Replace(".", ","), out this.elevationTextHeight))
+            if (!Double.TryParse(this.textEditElevationTextHeight.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out this.elevationTextHeight))
             {
                 System.Windows.Forms.MessageBox.Show("Die Angabe bei Hangprozent-Textgröße ist ungültig!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 return;
             }
             // Punktnummern-Textgröße
-            if (!Double.TryParse(this.textEditPointNumberHeight.Text.Replace(".", ","), out this.pointNumberHeight))
+            if (!Double.TryParse(this.textEditPointNumberHeight.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out this.pointNumberHeight))
             {
                 System.Windows.Forms.DialogResult dr = System.Windows.Forms.MessageBox.Show("Die Angabe bei Punktnummern-Textgröße ist ungültig!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 return;
             }
             // Punkttext-Textgröße
-            if (!Double.TryParse(this.textEditPointTextHeight.Text.Replace(".", ","), out this.pointTextHeight))
+            if (!Double.TryParse(this.textEditPointTextHeight.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out this.pointTextHeight))
             {
                 System.Windows.Forms.MessageBox.Show("Die Angabe bei Punkttext-Textgröße ist ungültig!", "Fehler", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Warning);
                 return;
