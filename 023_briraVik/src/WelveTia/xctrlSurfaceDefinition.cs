@@ -285,7 +285,7 @@ namespace WelveTia
                     {
                         // Index 0 is skipped because it holds the placeholder text, not a terrain
                         // model.
-                        if (comboBoxEditSurfaceToCut.Properties.Items.IndexOf(dgm) != 0)
+                        if (comboBoxEditSurfaceToCut.Properties.Items.IndexOf(dgm) != 0 && dgm is bridaVik.DataStructures.dgmSelectionBase)
                         {
                             if (((bridaVik.DataStructures.dgmSelectionBase)dgm).SelectedObject == Fachkonzept._Instance.ism._ActSurface._DgmToCut.SelectedObject)
                             {
