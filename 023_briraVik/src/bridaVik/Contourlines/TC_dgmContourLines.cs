@@ -59,8 +59,8 @@ namespace bridaVik.Contourlines
                     continue;
                 foreach (garvotorContourSegemnt c in findContourInTriangle(t))
                 {
-                    // The key is the level as a double. Levels come from repeated adding in
-                    // getRelevantSteps, so equal heights must come out as the same double to share
+                    // The key is the level as a double. Levels are computed from their step count
+                    // in getRelevantSteps, so equal heights come out as the same double and share
                     // one container.
                     if (contours.ContainsKey(c.step) == true)
                     {
@@ -360,7 +360,8 @@ namespace bridaVik.Contourlines
             double stepLevle = firstContourZ + stepAnzahl * contourDist;
             while (stepLevle < maxZ)
             {
-                stepLevle += contourDist;
+                stepAnzahl++;
+                stepLevle = firstContourZ + stepAnzahl * contourDist;
                 steps.Add(stepLevle);
             }
             return steps;
