@@ -536,6 +536,7 @@ namespace bridaVik.DataStructures
                 // object would otherwise merge vertices that are not the same.
                 foreach (valtenia.VectorGeometry.Triangle tri in alltrianglelist)
                 {
+                    if (tri.Vertex1 == null || tri.Vertex2 == null || tri.Vertex3 == null) continue;
                     tri.Vertex1.ConversionKey = 0;
                     tri.Vertex2.ConversionKey = 0;
                     tri.Vertex3.ConversionKey = 0;
@@ -548,6 +549,7 @@ namespace bridaVik.DataStructures
                 // for the new corner, so shared old vertices map to one new vertex.
                 foreach (valtenia.VectorGeometry.Triangle tri in alltrianglelist)
                 {
+                    if (tri.Vertex1 == null || tri.Vertex2 == null || tri.Vertex3 == null) continue;
                     if (tri.Vertex1.ConversionKey == 0)
                     {
                         tri.Vertex1.ConversionKey = ConvKeyCounter;
@@ -3789,7 +3791,7 @@ namespace bridaVik.DataStructures
 
         public void IF_ReverseEdgeList()
         {
-            IEnumerable<constrainedTriangulationEdge> retval = Enumerable.Reverse(InternalTriangulation.InternalEdgeData.internalEdgeList);
+            InternalTriangulation.InternalEdgeData.GetInternalEdgeList().Reverse();
         }
 
         public void IF_ClearEdgeList()
