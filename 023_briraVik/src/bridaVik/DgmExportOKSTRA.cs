@@ -33,7 +33,7 @@ namespace bridaVik
             {
                 SaveFileDialog dialog = new SaveFileDialog();
                 dialog.InitialDirectory = WelvaNix.Projekt._Instance._Projektpfad;
-                dialog.Filter = "OKSTRA Datei (*.ok,*.okx)|*.ok;*.okx;|OKSTRA Datei (*.ok)|*.ok|OKSTRA Datei (*.okx)|*.okx|";
+                dialog.Filter = "OKSTRA Datei (*.ok,*.okx)|*.ok;*.okx;|OKSTRA Datei (*.ok)|*.ok|OKSTRA Datei (*.okx)|*.okx";
                 DialogResult result = dialog.ShowDialog();
 
                 // Only the file name decides whether to export, and the dialog result is not
