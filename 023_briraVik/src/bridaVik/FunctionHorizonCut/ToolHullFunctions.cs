@@ -164,6 +164,7 @@ namespace bridaVik.FunctionHorizonCut
 
             foreach (Triangle tri in fromDGM.GetTriangleList())
             {
+                if (!tri.IsCurrentlyUsedTriangle) continue;
                 workpoint.setCoord(tri.Center.X, tri.Center.Y);
                 if (insideTool.CheckPointInside(workpoint))
                 {
