@@ -19,7 +19,7 @@ namespace bridaVik.FunctionHorizonCut
         static int PointCounter = 1;
         static Dictionary<string, TriangulationPoint> PointNameDictionary = new Dictionary<string, TriangulationPoint>();
 
-        public static void Init() { PointCounter=1; }
+        public static void Init() { PointCounter=1; PointNameDictionary.Clear(); }
 
         public static void SetPointCounter(dgmHorizon dgm)
         {
@@ -151,6 +151,7 @@ namespace bridaVik.FunctionHorizonCut
 
             string prefix = "name_of_prefix";
             string pointname = "";
+            PointNameDictionary.Clear();
             foreach (Triangle tri in dgm.InternalTriangulation.Groups.GetCompleteTriangleList())
             {
                 if (tri.IsCurrentlyUsedTriangle == false) continue;
