@@ -44,9 +44,9 @@ namespace bridaVik.FunctionHorizonCut
 			this.totalArea2D = totalArea2D;
 			this.totalArea3D = totalArea3D;
 			this.totalVolume = totalVolume;
-			// This rounded value only feeds the page header. Perform computes the volumes with the
-			// unrounded level, so 312.46 appears as 312.000 while the volumes use 312.46.
-			this.refHorizonLevel = Math.Round(refHorizonLevel, 0);
+			// This value only feeds the page header. Perform computes the volumes with the
+			// same level, so 312.46 appears as 312.460 in the header.
+			this.refHorizonLevel = refHorizonLevel;
 			this.namebase = namebase;
 		}
 
