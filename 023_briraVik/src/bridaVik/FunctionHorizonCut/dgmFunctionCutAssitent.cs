@@ -121,9 +121,9 @@ namespace bridaVik.FunctionHorizonCut
                 return false;
             }
 
-            // Sorts the layers in ascending order of average height, so index 0 has the lowest
+            // Sorts the layers in descending order of average height, so index 0 has the highest
             // average Z.
-            locCutHorizons.Sort((x, y) => { double i = x.IF_GetAverageZ(); return i.CompareTo(y.IF_GetAverageZ()); });
+            locCutHorizons.Sort((x, y) => { double i = x.IF_GetAverageZ(); return y.IF_GetAverageZ().CompareTo(i); });
 
             //validierung
             FunctionToolHorizonCutValidator validator = new FunctionToolHorizonCutValidator();
