@@ -527,7 +527,7 @@ namespace bridaVik.FunctionHorizonCut
                         GeoObjectPolylineParallel3D.Vertex3D vertParallel = (GeoObjectPolylineParallel3D.Vertex3D)vert;
 
 						// Strip vertices outside the main surface get no height and no edges;
-						// actvert still moves on, so the next hit links to this unplaced vertex.
+						// the chain restarts after such a vertex, so no edge links to it.
 						if (sourceHorizonMain.InternalTriangulation.InternalCalculationData.CutAtPointTool.PerformCutAtPoint(vertParallel, out height))
 						{
 							vertParallel.Z = height;
@@ -540,8 +540,12 @@ namespace bridaVik.FunctionHorizonCut
 								CreateTrian.AddSourceEdge(actvert, vertParallel);
 								CreateTrian.AddSourceEdge(actvert.LinkedOriginalVertex, vertParallel.LinkedOriginalVertex);
 							}
+							actvert = vertParallel;
 						}
-						actvert = vertParallel;
+						else
+						{
+							actvert = null;
+						}
                     }
                 }
             }
