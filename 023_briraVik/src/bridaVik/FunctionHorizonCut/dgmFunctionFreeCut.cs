@@ -108,15 +108,15 @@ namespace bridaVik.FunctionHorizonCut
                         if (FlagUseAbtrag)
                         {
                             CutResultStationHorizon abtragdeckel = new CutResultStationHorizon();
-                            CalculateHorizonEntryList.Add(abtragdeckel);
                             abtragdeckel.CutHorizon = vlcutdef.SeparateHorizonAbtragDeckel;
                             abtragdeckel.CutHorizon.InternalTriangulation.SetCalculationDataIfNeeded();
+                            CalculateHorizonEntryList.Add(abtragdeckel);
                             abtragdeckel.UsedSelection = def;
 
                             CutResultStationHorizon abtragtopf = new CutResultStationHorizon();
-                            CalculateHorizonEntryList.Add(abtragtopf);
                             abtragtopf.CutHorizon = vlcutdef.SeparateHorizonAbtragTopf;
                             abtragtopf.CutHorizon.InternalTriangulation.SetCalculationDataIfNeeded();
+                            CalculateHorizonEntryList.Add(abtragtopf);
                             abtragtopf.UsedSelection = def;
 
 
@@ -136,15 +136,15 @@ namespace bridaVik.FunctionHorizonCut
                         {
 
                             CutResultStationHorizon auftragdeckel = new CutResultStationHorizon();
-                            CalculateHorizonEntryList.Add(auftragdeckel);
                             auftragdeckel.CutHorizon = vlcutdef.SeparateHorizonAuftragDeckel;
                             auftragdeckel.CutHorizon.InternalTriangulation.SetCalculationDataIfNeeded();
+                            CalculateHorizonEntryList.Add(auftragdeckel);
                             auftragdeckel.UsedSelection = def;
 
                             CutResultStationHorizon auftragtopf = new CutResultStationHorizon();
-                            CalculateHorizonEntryList.Add(auftragtopf);
                             auftragtopf.CutHorizon = vlcutdef.SeparateHorizonAuftragTopf;
                             auftragtopf.CutHorizon.InternalTriangulation.SetCalculationDataIfNeeded();
+                            CalculateHorizonEntryList.Add(auftragtopf);
                             auftragtopf.UsedSelection = def;
 
                             CutResultStationCompound newsegdisp = new CutResultStationCompound();
@@ -541,7 +541,6 @@ namespace bridaVik.FunctionHorizonCut
                     {
                         res.IsActive = def.IsSelectedByUser;
                         noexisting = false;
-                        break;
                     }
                 }
 
