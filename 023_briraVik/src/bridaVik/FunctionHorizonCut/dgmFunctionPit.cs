@@ -286,7 +286,7 @@ namespace bridaVik.FunctionHorizonCut
             public bool CheckPointInside(InterfacePointBase point, EdgeEntry checkedge, bool isMirrored)
             {
                 // Prüfung auf CutHorizon
-                bool bRC = CutHorizon.InternalTriangulation.GetZCoordOnPoint(point, out _, out double co,
+                bool bRC = GetHorizonToCutOn().InternalTriangulation.GetZCoordOnPoint(point, out _, out double co,
                     1e-6);
                 if (false == bRC)
                 {
