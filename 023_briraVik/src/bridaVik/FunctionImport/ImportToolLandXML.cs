@@ -135,9 +135,8 @@ namespace bridaVik.FunctionImport
         private void createNewLine(ref CommonDataLineGroupInternal linegroup, DGM.Horizont.kante xmledge, bool isBoundary)
         {
             CommonDataNamedLine newLine = new CommonDataNamedLine();
-            // Starts at index 1, so the first point of each line is not copied. For a line of 4
-            // points, only points 1 to 3 become vertices.
-            for (int i = 1; i < xmledge._Punkte.Count; i++)
+            // Starts at index 0, so every point of the line becomes a vertex.
+            for (int i = 0; i < xmledge._Punkte.Count; i++)
             {
                 // X and Y are swapped on purpose: the exchange Y goes into the first coordinate
                 // slot. The last argument is always 0.
@@ -182,7 +181,7 @@ namespace bridaVik.FunctionImport
             {
                 GeometrieManager.GeoObjectPolyline3D polyLine = new GeometrieManager.GeoObjectPolyline3D();
 
-                // As in createNewLine, point index 0 is skipped and X and Y are swapped.
+                // Point index 0 is skipped here, and X and Y are swapped as in createNewLine.
                 for (int i = 1; i < kante._Punkte.Count; i++)
                 {
                     GeometrieManager.GeoPoint3D point = polyLine.AddPoint(kante._Punkte[i].Y, kante._Punkte[i].X, kante._Punkte[i].Z);
@@ -194,7 +193,7 @@ namespace bridaVik.FunctionImport
             {
                 GeometrieManager.GeoObjectPolyline3D polyLine = new GeometrieManager.GeoObjectPolyline3D();
 
-                for (int i = 1; i < kante._Punkte.Count; i++)
+                for (int i = 0; i < kante._Punkte.Count; i++)
                 {
                     GeometrieManager.GeoPoint3D point = polyLine.AddPoint(kante._Punkte[i].Y, kante._Punkte[i].X, kante._Punkte[i].Z);
                 }
