@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using Root.Reports;
 using System.Windows.Forms;
 using System.IO;
+using System.Globalization;
 using bridaVik.DataStructures;
 using DevExpress.XtraEditors.Filtering.Templates;
 using telnezo;
@@ -101,7 +102,7 @@ namespace bridaVik.FunctionReports
                 string[] prearray = readLine.Split(new char[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
 
                 if (prearray.Length > 1)
-                  newEntry.ReferenceHorizonHeight = double.Parse(prearray[1].Replace(R.T_DOT, R.T_COMMA));
+                  newEntry.ReferenceHorizonHeight = double.Parse(prearray[1].Replace(R.T_COMMA, R.T_DOT), CultureInfo.InvariantCulture);
               }
               else if (readLine.Contains(R.T_CALCULATIONSTART))
               {
@@ -113,12 +114,12 @@ namespace bridaVik.FunctionReports
                   // horizon TWO. Field 4 must exist or the access throws.
                   if (newEntry.HorizonONE.Length < 1)
                   {
-                    newEntry.CalculationValueONE = double.Parse(prearray[1].Replace(R.T_DOT, R.T_COMMA));
+                    newEntry.CalculationValueONE = double.Parse(prearray[1].Replace(R.T_COMMA, R.T_DOT), CultureInfo.InvariantCulture);
                     newEntry.HorizonONE = prearray[4];
                   }
                   else
                   {
-                    newEntry.CalculationValueTWO = double.Parse(prearray[1].Replace(R.T_DOT, R.T_COMMA));
+                    newEntry.CalculationValueTWO = double.Parse(prearray[1].Replace(R.T_COMMA, R.T_DOT), CultureInfo.InvariantCulture);
                     newEntry.HorizonTWO = prearray[4];
                   }
                 }
@@ -129,7 +130,7 @@ namespace bridaVik.FunctionReports
 
                 if (prearray.Length > 1)
                 {
-                  newEntry.CalculationValueResult = double.Parse(prearray[1].Replace(R.T_DOT, R.T_COMMA));
+                  newEntry.CalculationValueResult = double.Parse(prearray[1].Replace(R.T_COMMA, R.T_DOT), CultureInfo.InvariantCulture);
                 }
               }
               else if (readLine.Contains(R.T_CALCULATIONTYPE_ABTRAG_TAG))
@@ -275,9 +276,9 @@ namespace bridaVik.FunctionReports
       report.AddText(string.Empty);
 
       if (calculationtype == dgmHorizonProperty.HorizonCalculationTypeDef.Abtrag)
-        report.AddText(col1, R.T_TOTALAUFTRAGVALUES);
-      else
         report.AddText(col1, R.T_TOTALABTRAGVALUES);
+      else
+        report.AddText(col1, R.T_TOTALAUFTRAGVALUES);
 
       report.AddText(col3, totalvalue.ToString() + einheit);
     }
