@@ -731,6 +731,7 @@ namespace bridaVik
                     if (dgmModuleUI._Instance.EditHorizonData(CurrentImportHorizon, null) == true)
                     {
                         CounterMessage("Perform addition dwg to project.");
+                        CurrentImportHorizon.InternalTriangulation.REALLYSetCalculationData();
                         dgmModuleInterface._Instance.AddHorizonNodeWithoutCalculation(CurrentImportHorizon);
                         dgmModuleUI._Instance.ReloadHorizonData();
                         CurrentImportHorizon.GetDrawDataBuffer().Redraw();
