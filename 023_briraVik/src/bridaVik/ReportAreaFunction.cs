@@ -73,15 +73,21 @@ namespace bridaVik
             }
 
             // Runs after the first loop so every model is reported against one shared base height
-            // and one file suffix.
+            // and one file suffix, extended by the model's own number when there are several models.
+            string combinedfilestring = additionalfilestring;
             foreach (dgmSelectionBase dgmbase in dgmlist)
             {
                 dgmHorizon dgmtemp = dgmbase.GetHorizon();
                 if (dgmtemp != null)
                 {
+                    if (dgmlist.Count > 1)
+                    {
+                        additionalfilestring = combinedfilestring + "_" + dgmtemp.InternalPropertyData.Kennziffer;
+                    }
                     PerformInternal(dgmtemp);
                 }
             }
+            additionalfilestring = combinedfilestring;
 
         }
         public void Perform(dgmHorizon dgm)
