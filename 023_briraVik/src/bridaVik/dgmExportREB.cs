@@ -388,7 +388,7 @@ namespace bridaVik
 
                     if (useMinzHorizon)
                     {
-                        string minzZ = string.Format("{0}", minzHorizon);
+                        string minzZ = string.Format("{0}", Math.Round(minzHorizon, 3));
                         // Example: 12.5 becomes "12.500" and then "12500", which is in
                         // thousandths. This assumes the formatted number has no group separators.
                         minzZ = formatStringLikeFloat(minzZ, 3);
@@ -426,7 +426,7 @@ namespace bridaVik
                         if (dgmlist.Count > 1)
                         {
                             neu = dgmlist[1].InternalPropertyData.Kennziffer.ToString().PadLeft(2, '0');
-                            if (neu == "00") old = "XX";
+                            if (neu == "00") neu = "XX";
                         }
 
                         stw.WriteLine("001" + number + code + "P 0102," + old + "0      " + neu + "0      ");
@@ -502,9 +502,9 @@ namespace bridaVik
 
             for (int i = 0; i < prime.Count; i++)
             {
-                X = string.Format("{0}", prime[i].Vertex.X);
-                Y = string.Format("{0}", prime[i].Vertex.Y);
-                Z = string.Format("{0}", prime[i].Vertex.Z);
+                X = string.Format("{0}", Math.Round(prime[i].Vertex.X, 3));
+                Y = string.Format("{0}", Math.Round(prime[i].Vertex.Y, 3));
+                Z = string.Format("{0}", Math.Round(prime[i].Vertex.Z, 3));
                 X = formatStringLikeFloat(X, 3);
                 Y = formatStringLikeFloat(Y, 3);
                 Z = formatStringLikeFloat(Z, 3);
