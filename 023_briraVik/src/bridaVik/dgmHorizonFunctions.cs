@@ -29,6 +29,8 @@ namespace bridaVik
         {
         }
 
+        private int trimbleRejectedRows;
+
         private static readonly dgmHorizonFunctions _instance = new dgmHorizonFunctions();
         /// <summary>
         /// instance of singleton container
@@ -140,8 +142,9 @@ namespace bridaVik
                 /*  Datei öffnen und Daten auslesen */
                 bool erfolg = trimbleImport.openFile(dlg.FileName);
 
-                // Never incremented, so the error message below does not appear.
+                // Set from the rows rejected while reading the point table.
                 int errorcount = 0;
+                trimbleRejectedRows = 0;
                 DataView dataview = new DataView(trimbleImport.DtPoint);
                 DataView datalinie = new DataView(trimbleImport.DtLine);
                 DataView dataFlaechen = new DataView(trimbleImport.DtArea);
@@ -151,6 +154,7 @@ namespace bridaVik
                 // tables are not read inside ReadTrimbleData.
                 ReadTrimbleData(dataview, dataFlaechen, true);
                 ReadTrimbleData(dataview, datalinie, false);
+                errorcount = trimbleRejectedRows;
 
 
                 projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshCompleteGrafic();
@@ -170,7 +174,7 @@ namespace bridaVik
 
         /// <summary>
         /// Creates one horizon from all rows of the point view. If any row fails to parse, the
-        /// whole horizon is discarded without a message.
+        /// whole horizon is discarded and the rejected rows are counted for the message.
         /// </summary>
         private void ReadTrimbleData(DataView points, DataView objects, bool createArea)
         {
@@ -199,6 +203,8 @@ namespace bridaVik
                         rejected++;
                     }
                 }
+                // Both reads go over the same point table, so a bad row counts once.
+                trimbleRejectedRows = Math.Max(trimbleRejectedRows, rejected);
                 if (rejected < 1)
                 {
                     horizon.InternalTriangulation.PerformTriangulation();
