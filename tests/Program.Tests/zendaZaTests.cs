@@ -692,6 +692,51 @@ namespace Program.Tests
                 Assert.Equal("Boden lösen und laden", boden.Langtext);
                 Assert.Equal(7, positions.Single(p => p.Kurztext == "Fels lösen").Menge, 3);
             }
+
+            /// <summary>
+            /// An item without any text does not end the reading of its group: the item after it
+            /// is still imported.
+            /// </summary>
+            [Fact]
+            public void GaebXml_ItemWithoutText_KeepsFollowingItems()
+            {
+                string file = Path.Combine(CallatorTempDir(), "Erdbau.X83");
+                File.WriteAllText(file, CallatorGaebXml.Replace(
+                    "<CompleteText><DetailTxt><OutlineText><span>Boden lösen</span><span>und laden</span></OutlineText>" +
+                    "<Description><span>Aushub</span></Description></DetailTxt></CompleteText>", ""));
+
+                Leistungsverzeichnis lv = CallatorInGerman(() => Leistungsverzeichnis.Import.ImportFromFile(file, out List<string> errors));
+
+                List<PositionStufe> positions = Leistungsverzeichnis.GetAllPositions(lv.PositionsStufen);
+                Assert.Equal(2, positions.Count);
+                Assert.Equal(120.5, positions.Single(p => p.Kurztext == "").Menge, 3);
+                Assert.Equal(30, positions.Single(p => p.Kurztext == "Verfüllen").Menge, 3);
+            }
+
+            /// <summary>
+            /// A GAEB 90 file (D83) is read on a German system: the quantity with three implied
+            /// decimals keeps its value, and a short text over two 25 records is kept whole.
+            /// </summary>
+            [Fact]
+            public void Gaeb90_ImportReadsQuantityAndShortTextOverTwoRecords()
+            {
+                string file = Path.Combine(CallatorTempDir(), "Erdbau.D83");
+                File.WriteAllLines(file, new[]
+                {
+                    "00".PadRight(10) + "83".PadRight(52) + "11PPPP".PadRight(9) + "99",
+                    "11" + "01".PadRight(9),
+                    "12" + "Erdarbeiten".PadRight(70),
+                    "21" + "010010".PadRight(21) + "00000120500" + "m3".PadRight(5),
+                    "25" + "Boden loesen",
+                    "25" + "und laden",
+                });
+
+                Leistungsverzeichnis lv = CallatorInGerman(() => Leistungsverzeichnis.Import.ImportFromFile(file, out List<string> errors));
+
+                PositionStufe position = Assert.Single(Leistungsverzeichnis.GetAllPositions(lv.PositionsStufen));
+                Assert.Equal(120.5, position.Menge, 3);
+                Assert.Equal("Boden loesen und laden", position.Kurztext);
+            }
         }
 
         /// <summary>
