@@ -114,11 +114,16 @@ namespace zendaZa.garvotor_bauabschnitte
                 return ((IList<T>)dependencies)[index];
             }
 
-            // Assigning by index replaces the entry without updating the key lookup and without
-            // raising any event.
+            // Assigning by index replaces the entry's keys and raises RecordRemoved for the old
+            // record and RecordAdded for the new one.
             set
             {
+                T old = dependencies[index];
+                RemoveDataKeys(old);
                 ((IList<T>)dependencies)[index] = value;
+                AddDataKeys(value);
+                RaiseRecordRemoved(old);
+                RaiseRecordAdded(value);
             }
         }
 
@@ -261,11 +266,13 @@ namespace zendaZa.garvotor_bauabschnitte
             {
                 return ((IList)dependencies)[index];
             }
-            // Like the generic indexer, this assignment bypasses the key lookup and the events,
-            // and it does not check the type.
+            // A T goes through the generic indexer; any other value goes straight to the list.
             set
             {
-                ((IList)dependencies)[index] = value;
+                if (value is T)
+                    this[index] = (T)value;
+                else
+                    ((IList)dependencies)[index] = value;
             }
         }
         #endregion Non Generic IList
