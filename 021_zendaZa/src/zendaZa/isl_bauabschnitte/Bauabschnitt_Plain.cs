@@ -276,7 +276,7 @@ namespace zendaZa.isl_bauabschnitte
                     {
                         VolumeObject3D v3;
                         volDesc.GetVolume3D(out v3);
-                        if (pa.CalculationLink != null)
+                        if (v3 != null && pa.CalculationLink != null)
                         {
                             if (pa.CalculationLink.Azid != String.Empty)
                             {
