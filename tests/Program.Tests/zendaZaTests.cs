@@ -737,6 +737,30 @@ namespace Program.Tests
                 Assert.Equal(120.5, position.Menge, 3);
                 Assert.Equal("Boden loesen und laden", position.Kurztext);
             }
+
+            /// <summary>
+            /// A follow-up position may leave out the optional multi-use attribute (mfv); the
+            /// import still reads it as a plain follow-up position.
+            /// </summary>
+            [Fact]
+            public void OeNorm_ImportReadsFollowUpPositionWithoutMultiUseAttribute()
+            {
+                string file = Path.Combine(CallatorTempDir(), "Erdbau.onlv");
+                File.WriteAllText(file,
+                    "<onlv xmlns=\"http://www.oenorm.at/schema/A2063/2021-03-01\"><ausschreibungs-lv><gliederung-lg><lg-liste>" +
+                    "<lg nr=\"01\"><lg-eigenschaften><ueberschrift>Erdarbeiten</ueberschrift></lg-eigenschaften><ulg-liste>" +
+                    "<ulg nr=\"02\"><ulg-eigenschaften><ueberschrift>Aushub</ueberschrift></ulg-eigenschaften><positionen>" +
+                    "<position nr=\"03\"><ungeteilteposition><daten><stichwort>Boden lösen</stichwort>" +
+                    "<einheit>m3</einheit><lvmenge>120,5</lvmenge></daten></ungeteilteposition>" +
+                    "<folgeposition ftnr=\"A\"><daten><stichwort>Fels lösen</stichwort><einheit>m3</einheit><lvmenge>7</lvmenge></daten></folgeposition>" +
+                    "</position></positionen></ulg></ulg-liste></lg></lg-liste></gliederung-lg></ausschreibungs-lv></onlv>");
+                Leistungsverzeichnis lv = null;
+
+                CallatorAnswerDialogs(new List<string>(), () => lv = Leistungsverzeichnis.Import.ImportFromFile(file, out _));
+
+                Assert.NotNull(lv);
+                Assert.Equal(7, Leistungsverzeichnis.GetAllPositions(lv.PositionsStufen).Single(p => p.Kurztext == "Fels lösen").Menge, 3);
+            }
         }
 
         /// <summary>
