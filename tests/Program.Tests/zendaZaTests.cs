@@ -1225,5 +1225,26 @@ namespace Program.Tests
             }
             Assert.Equal(new List<Oklabi_NET.eTyp> { Oklabi_NET.eTyp.geometrie, Oklabi_NET.eTyp.geometrie }, geometries);
         }
+
+        /// <summary>
+        /// The coordinate-system recognition that imports and the assistant run settles data in
+        /// UTM whose 8-digit east value carries the zone prefix 32 as UTM zone 32.
+        /// </summary>
+        [Fact]
+        public void CoordSystem_UtmEastWithZonePrefix_RecognisedAsZone32()
+        {
+            var site = WelvaNix.Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen;
+            var (east, north) = (site.PredecimalEast, site.PredecimalNorth);
+            var extents = new GeoExtents();
+            extents.ExtendByPoint(new GeoPoint(32500000.5, 5400000.5));
+            try
+            {
+                bool settled = zendaZa.Garvotor_coordSysAssistent.AnalyseCoordSystemByExtends(extents, false, out _, out WelvaNix.coordSystem system, out int stripe, out _, out _, out _);
+
+                Assert.True(settled);
+                Assert.Equal((WelvaNix.coordSystem.UTM_System, 32), (system, stripe));
+            }
+            finally { (site.PredecimalEast, site.PredecimalNorth) = (east, north); }
+        }
     }
 }
