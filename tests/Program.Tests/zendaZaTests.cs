@@ -1246,5 +1246,23 @@ namespace Program.Tests
             }
             finally { (site.PredecimalEast, site.PredecimalNorth) = (east, north); }
         }
+
+        /// <summary>
+        /// Cleaning up the measure groups (the dimension panel's button) keeps the groupless
+        /// measures of older data: they join the unnamed group beside its own measures.
+        /// </summary>
+        [Fact]
+        public void MeasureSource_CleanUpKeepsGrouplessMeasuresInUnnamedGroup()
+        {
+            torvaRel.CommonDataMeasureSource source = CoreNewProject(Path.Combine(Path.GetTempPath(), "Plan.xml")).MeasureSource;
+            var grouped = new torvaRel.MeasureDirect();
+            var groupless = new torvaRel.MeasureDirect();
+            source.AddNewMeasure(grouped);
+            source.MeasureList.Add(groupless);
+
+            source.CleanUpNodeData();
+
+            Assert.Equal(new torvaRel.MeasureBaseClass[] { grouped, groupless }, source.MeasureDataList.Single().MeasureList);
+        }
     }
 }
