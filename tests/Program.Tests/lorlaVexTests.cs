@@ -443,5 +443,35 @@ namespace Program.Tests
 
             Assert.Equal(new[] { line }, model.GlobalModelSpace.GetEntityList().OfType<cadDataCurveNamedLineSpecialVersion>().ToArray());
         }
+
+        // Trim as above with the offset typed the German way (1,5): the end lies 1.5 past the
+        // cutting line.
+        [Fact]
+        public void TrimLine_OffsetWithDecimalComma()
+        {
+            var group = projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetOrCreateLineGroupByName("Achsen");
+            var line = new CommonDataNamedLine();
+            line.AddPoint(0, 17); line.AddPoint(30, 17);
+            var cutter = new CommonDataNamedLine();
+            cutter.AddPoint(20, 14); cutter.AddPoint(20, 20);
+            group.LineList.Add(line);
+            group.LineList.Add(cutter);
+            ixderen.LineDataFunctions.baseModuleLineTool._Instance.RefreshNodeData();
+            var edit = ixderen.LineDataFunctions.baseModuleLineEdit._Instance;
+            ixderen.LineDataFunctions.baseModuleLineEdit._Instance = new lorsaTra.Basis.BaseModuleLineEditUI();
+            var flags = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+            try
+            {
+                Dialogs.Answer(() => RunWithClicks(CadModuleFunctionTrimming.PerformTrimFunction, 5, 17, 28, 17, 20, 19), f =>
+                {
+                    var box = (System.Windows.Forms.Control)typeof(talneRa.xctrlText).GetField("textBoxCtrl", flags).GetValue(f.Controls[0]);
+                    box.Text = "1,5";
+                    typeof(System.Windows.Forms.Control).GetMethod("OnKeyDown", flags).Invoke(box, new object[] { new System.Windows.Forms.KeyEventArgs(System.Windows.Forms.Keys.Enter) });
+                });
+            }
+            finally { ixderen.LineDataFunctions.baseModuleLineEdit._Instance = edit; }
+
+            Assert.Equal(new[] { 0.0, 21.5 }, line.VertexList.Select(v => Math.Round(v.X, 3)).ToArray());
+        }
     }
 }
