@@ -614,10 +614,16 @@ namespace telnoVex
         public void AddGeometryLine(GeoLine geoline, Color color,ObjectId linetypeid)
         {
             Line line = new Line();
-            // This method and AddGeometryArc write coordinates unchanged and flattened to z 0; the
-            // coordinate system stack is not applied.
-            line.StartPoint = new Point3d(geoline.SP.X, geoline.SP.Y, 0);
-            line.EndPoint = new Point3d(geoline.EP.X, geoline.EP.Y, 0);
+            // This method and AddGeometryArc write coordinates flattened to z 0 through the
+            // coordinate system stack.
+            double newx = geoline.SP.X;
+            double newy = geoline.SP.Y;
+            this.CalculateCoord(ref newx, ref newy);
+            line.StartPoint = new Point3d(newx, newy, 0);
+            newx = geoline.EP.X;
+            newy = geoline.EP.Y;
+            this.CalculateCoord(ref newx, ref newy);
+            line.EndPoint = new Point3d(newx, newy, 0);
             this.addToModelSpace(line, color,linetypeid);
         }
         public void AddGeometryArc(GeoArc geoarc, Color color, ObjectId linetypeid)
@@ -627,11 +633,16 @@ namespace telnoVex
                 double angleend;
                 double anglestart;
                 bool result = geoarc.GetAngles(out angleend, out anglestart);
+                this.CoordsysStack.TransformRotationOut(ref anglestart);
+                this.CoordsysStack.TransformRotationOut(ref angleend);
+                double newx = geoarc.CP.X;
+                double newy = geoarc.CP.Y;
+                this.CalculateCoord(ref newx, ref newy);
 
                 Arc arc = new Arc();
                 arc.StartAngle = anglestart;
                 arc.EndAngle = angleend;
-                arc.Center = new Point3d(geoarc.CP.X, geoarc.CP.Y, 0);
+                arc.Center = new Point3d(newx, newy, 0);
                 arc.Radius = Math.Abs(geoarc.RADIUS);
 
                 this.addToModelSpace(arc, color, linetypeid);
