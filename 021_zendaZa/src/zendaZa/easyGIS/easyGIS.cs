@@ -1284,6 +1284,10 @@ namespace zendaZa.easyGIS
 			{
 				bool abr = Instance.holeProjekte();
 				CurrentProjekt = Instance.ProjektListe.FirstOrDefault(p => p.egp_id == Projekt._Instance._Projektinformationen.easyGisProjekt[0]);
+				if (CurrentProjekt == null)
+				{
+					return false;
+				}
 			}
 			string uri = Basisfunktionen.Instance.createURL(Basisfunktionen.requestAction.listobjekteprojekt, CurrentProjekt.egp_id, "");
 			string output = Basisfunktionen.Instance.requestDataFromUrl(uri, false);
