@@ -522,7 +522,7 @@ namespace zendaZa.easyGIS
 				// local project, Utm* for UTM. The other pair is left out.
 				string cp = pair.Property.GetValue(t).ToString().Replace(",", ".");
 				if (!notSendKeySourceSystemValue.Contains(pair.FieldName))
-				uri += "&" + pair.Attribute.DisplayName + "=" + (string.IsNullOrEmpty(cp) ? "-" : cp);
+				uri += "&" + pair.Attribute.DisplayName + "=" + (string.IsNullOrEmpty(cp) ? "-" : Uri.EscapeDataString(cp));
 				
 			}
 
