@@ -432,5 +432,57 @@ namespace Program.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        /// <summary>
+        /// The slab panel's quantity button for a slab with a side bulge and two volume positions:
+        /// the slab's volume and the side bulge's volume are each listed once per position.
+        /// </summary>
+        [Fact]
+        public void SlabQuantities_SideBulgeWithTwoVolumePositions_ListedOncePerPosition()
+        {
+            _start.Open("Aufbuchtungsmengen", true);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            var line = new torvaRel.CommonDataNamedLine { Name = "Kante" };
+            line.AddPoint(4, 0, 0, 0); line.AddPoint(4, 5, 0, 0);
+            var (form, panel) = OpenCeilingPanel();
+            try
+            {
+                var slab = SlabOutline(panel);
+                Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(panel, "butSideBulge").PerformClick();
+                var window = Application.OpenForms.Cast<Form>().Last(f => Dialogs.All(f).OfType<lorsaTra.Bauteile3D.xCtrlSideBulge>().Any());
+                var bulge = Dialogs.All(window).OfType<lorsaTra.Bauteile3D.xCtrlSideBulge>().Single();
+                Dialogs.Named<DevExpress.XtraEditors.TextEdit>(bulge, "textEditZ").Text = "2,5";
+                var source = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource;
+                (source.CurrentLineGroup = source.GetStandardLinegroup()).LineList.Add(line);
+                ixderen.LineDataFunctions.baseModuleLineTool._Instance.RefreshNodeData();
+                Assert.Empty(Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, () =>
+                {
+                    caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+                    for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(bulge, "butLine1").PerformClick();
+                }, 4, 2.5)));
+                Assert.Empty(Dialogs.Answer(Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(bulge, "butCreate").PerformClick));
+                window.Close();
+                foreach (var oz in new[] { "02.01.0020", "02.01.0030" })
+                    slab.getParamBaseDef().volumePos.Add(new sytaTec.PositionStufe { ValueOZ = oz, Kurztext = "Beton", Type = sytaTec.Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.Position, Einheit = solvino.Einheiten.Parse("m3") });
+                Dialogs.Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditName").Text = "Decke EG";
+
+                Dialogs.Answer(Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(panel, "butQuantity").PerformClick, f => f.DialogResult = DialogResult.OK);
+                var preview = Application.OpenForms.Cast<Form>().Last(f => Dialogs.All(f).OfType<lorsaTra.Bauteile3D.xCtrlQuantityPreView>().Any());
+                string[] lines = Dialogs.Named<DevExpress.XtraEditors.MemoEdit>(preview, "memoEditQuantities").Lines;
+                preview.Close();
+                // A comment line and a formula line each: the slab's and the side bulge's volume
+                // for each of the two positions.
+                Assert.Equal(8, lines.Length);
+                Assert.Equal(2, lines.Count(l => l.Contains("Deckel")));
+                Assert.Equal(2, lines.Count(l => l.Contains("_Sidebulge")));
+            }
+            finally
+            {
+                form.Close();
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
