@@ -484,5 +484,59 @@ namespace Program.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        /// <summary>
+        /// A vertical part of an open profile placed along a picked line (10 m at height 100) with a
+        /// start offset of 0,5 m: 1 m copies follow one another from the offset on.
+        /// </summary>
+        [Fact]
+        public void VerticalSegment_OnLineWithStartOffset_PlacedFromOffset()
+        {
+            _start.Open("Leitlinienverlegung", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR);
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+            var line = new torvaRel.CommonDataNamedLine { Name = "Leitlinie" };
+            line.AddPoint(0, 0, 100, 0); line.AddPoint(10, 0, 100, 0);
+            var source = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource;
+            (source.CurrentLineGroup = source.GetStandardLinegroup()).LineList.Add(line);
+            ixderen.LineDataFunctions.baseModuleLineTool._Instance.RefreshNodeData();
+            var outline = new GeometrieManager.GeoObjectPolyline();
+            outline.AddPoint(0, 0); outline.AddPoint(0, 1); outline.AddPoint(1, 1); outline.AddPoint(1, 0);
+            var section = new zendaZa.isl_ComponentCrossSection { SectionName = "Bord", PassPointOne = new GeometrieManager.GeoPoint(0, 0) };
+            section.InnerLineList.Add(outline);
+            Dialogs.Answer(() => zendaZa.isl_ComponentCrossSections._Instance.AddSection(section));
+            var before = zendaZa.VolumeObjectStorage.Default.FetchItemsOfAllTypes().Select(i => i.VolumeObject3D).ToList();
+            ((DevExpress.XtraBars.BarButtonItem)typeof(lorsaTra.Basis.xRibbonBasis3DKoerper).GetField("butVertSeg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance)).PerformClick();
+            var form = Application.OpenForms.Cast<Form>().Last(f => Dialogs.All(f).OfType<lorsaTra.xCtrlVerticalPolyDef>().Any());
+            var panel = Dialogs.All(form).OfType<lorsaTra.xCtrlVerticalPolyDef>().Single();
+            try
+            {
+                Dialogs.Named<DevExpress.XtraEditors.ComboBoxEdit>(panel, "comboProfileType").SelectedItem = section;
+                var type = Dialogs.Named<DevExpress.XtraEditors.ComboBoxEdit>(panel, "comboGeomType");
+                type.SelectedItem = type.Properties.Items.Cast<fennoNor.OwnEnumValue>().Single(v => (zendaZa.PlacmentModes)v.EnumerationValue == zendaZa.PlacmentModes.verticalOnLine);
+                Dialogs.Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditStartOffSet").Text = "0,5";
+                Dialogs.Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditGap").Text = "0";
+                var shown = Dialogs.Answer(() => lorsaTraTests.ClickInMainView(_start, () =>
+                {
+                    caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+                    for (int i = 0; i < 20; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(50); }
+                    Dialogs.Named<DevExpress.XtraEditors.SimpleButton>(panel, "butSet").PerformClick();
+                }, 5, 0));
+                Assert.Empty(shown);
+
+                var parts = zendaZa.VolumeObjectStorage.Default.FetchItemsOfAllTypes().Select(i => i.VolumeObject3D).Except(before).ToList();
+                // Each copy is 1 m long along the line; the first begins at the offset.
+                Assert.NotEmpty(parts);
+                Assert.All(parts, part => Assert.Equal(1.0, part._Container.PointList.Max(p => p.X) - part._Container.PointList.Min(p => p.X), 3));
+                Assert.Equal(0.5, parts.Min(part => part._Container.PointList.Min(p => p.X)), 3);
+            }
+            finally
+            {
+                form.Close();
+                zendaZa.isl_ComponentCrossSections._Instance.DelSection(section);
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+        }
     }
 }
