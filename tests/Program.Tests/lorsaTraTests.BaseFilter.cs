@@ -268,5 +268,53 @@ namespace Program.Tests
                 saved.TrySaveToFile();
             }
         }
+
+        /// <summary>
+        /// 3D bodies "Tunnel": the tunnel of the 20 m line with radius 3 built once with a side
+        /// offset of 2 m and once with -2 m, as set in the panel's settings: the two stand on
+        /// opposite sides of the line, each 2 m from it.
+        /// </summary>
+        [Fact]
+        public void Tunnel_NegativeSideOffset_OtherSideOfLine()
+        {
+            _start.Open("Tunnelversatz", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR);
+            var line = new torvaRel.CommonDataNamedLine { Name = "Achse" };
+            line.AddPoint(0, 0, 100, 0); line.AddPoint(20, 0, 100, 0);
+            var source = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.LineSource;
+            var lines = source.CurrentLineGroup = source.GetStandardLinegroup();
+            lines.LineList.Add(line);
+            ixderen.LineDataFunctions.baseModuleLineTool._Instance.RefreshNodeData();
+            var ribbonButton = (BarButtonItem)typeof(lorsaTra.Basis.xRibbonBasis3DKoerper).GetField("butTunnel", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance);
+            ribbonButton.PerformClick();
+            var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.Basis.xCtrlTunnel>().Single();
+            try
+            {
+                lorsaTraTests.ClickInMainView(_start, () =>
+                {
+                    caltaBex.projectManagermentInterface.PerformGraphicRefresh();
+                    for (int i = 0; i < 20; i++) { Application.DoEvents(); Thread.Sleep(50); }
+                    Named<DevExpress.XtraEditors.SimpleButton>(panel, "butPickLine").PerformClick();
+                }, 10, 0);
+                foreach (var station in new[] { "0", "20" })
+                {
+                    Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditStation").Text = station;
+                    Named<DevExpress.XtraEditors.TextEdit>(panel, "textEditRadius").Text = "3";
+                    Named<DevExpress.XtraEditors.SimpleButton>(panel, "butAddStation").PerformClick();
+                }
+                var definition = (zendaZa.garvotorTunnelDefinition)Named<DevExpress.XtraVerticalGrid.PropertyGridControl>(panel, "propertyGridControlDefinition").SelectedObject;
+                double CentreY(double offset)
+                {
+                    definition.SideOffset = offset;
+                    Dialogs.Answer(Named<DevExpress.XtraEditors.SimpleButton>(panel, "butCreate").PerformClick);
+                    var points = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Last().VolumeObject3D._Container.PointList;
+                    return (points.Max(p => p.Y) + points.Min(p => p.Y)) / 2;
+                }
+                double right = CentreY(2), left = CentreY(-2);
+                Assert.Equal(2.0, Math.Abs(right), 2);
+                Assert.Equal(-right, left, 2);
+            }
+            finally { _start.Form.clearControlsDockPanel(false); }
+        }
     }
 }
