@@ -92,22 +92,21 @@ namespace WelveTia
 
 
             errStr = TorlaVia.Languages.property._Instance.invalidValue;
-            // Dots are turned into commas before parsing, so "12.5" and "12,5" both parse when the
-            // current culture uses a comma as decimal separator. Under a culture that uses a dot,
-            // "12.5" becomes "12,5" and the comma is read as a group separator.
-            if (!double.TryParse(textEditX.Text.Replace(".", ","), out xVal))
+            // Dots are turned into the current decimal separator before parsing, so "12.5" parses
+            // under any culture, and "12,5" too when the culture uses a comma as decimal separator.
+            if (!double.TryParse(textEditX.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out xVal))
             {
                 textEditX.ErrorText = errStr;
                 textEditX.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
                 returnVal = true;
             }
-            if (!double.TryParse(textEditY.Text.Replace(".", ","), out yVal))
+            if (!double.TryParse(textEditY.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out yVal))
             {
                 textEditY.ErrorText = errStr;
                 textEditY.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
                 returnVal = true;
             }
-            if (!double.TryParse(textEditValue.Text.Replace(".", ","), out zVal))
+            if (!double.TryParse(textEditValue.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out zVal))
             {
                 textEditValue.ErrorText = errStr;
                 textEditValue.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
@@ -217,7 +216,7 @@ namespace WelveTia
                 if (textEditX.Text != "")
                 {
                     double xWert = 0d;
-                    if (double.TryParse(textEditX.Text.Replace(".", ","), out xWert))
+                    if (double.TryParse(textEditX.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out xWert))
                     {
                         locPoint._PositionX = xWert;
                     }
@@ -225,7 +224,7 @@ namespace WelveTia
                 if (textEditY.Text != "")
                 {
                     double yWert = 0d;
-                    if (double.TryParse(textEditY.Text.Replace(".", ","), out yWert))
+                    if (double.TryParse(textEditY.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out yWert))
                     {
                         locPoint._PositionY = yWert;
                     }
@@ -239,7 +238,7 @@ namespace WelveTia
                 if (textEditX.Text != "")
                 {
                     double xWert = 0d;
-                    if (double.TryParse(textEditX.Text.Replace(".", ","), out xWert))
+                    if (double.TryParse(textEditX.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out xWert))
                     {
                         locPoint._PositionOffsetX = xWert;
                     }
@@ -247,7 +246,7 @@ namespace WelveTia
                 if (textEditY.Text != "")
                 {
                     double yWert = 0d;
-                    if (double.TryParse(textEditY.Text.Replace(".", ","), out yWert))
+                    if (double.TryParse(textEditY.Text.Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out yWert))
                     {
                         locPoint._PositionOffsetY = yWert;
                     }
