@@ -490,7 +490,7 @@ namespace bridaVik
 
             if (useMinzHorizon)
             {
-                string minzHorizonStr = string.Format("{0}", minzHorizon);
+                string minzHorizonStr = string.Format("{0}", Math.Round(minzHorizon, 3));
                 // The decimal point is removed after formatting to three decimals, so the field
                 // holds the digits of the three-decimal form.
                 minzHorizonStr = FormatStringLikeFloat(minzHorizonStr, 3).Replace(".", "");
@@ -590,9 +590,9 @@ namespace bridaVik
             for (int i = 0; i < alleTriangulationPunkte.Count; i++)
             {
                 DgmExportPruefDatei.PointEntry point = alleTriangulationPunkte[i];
-                string xstring = string.Format("{0}", point.Vertex.X);
-                string ystring = string.Format("{0}", point.Vertex.Y);
-                string zstring = string.Format("{0}", point.Vertex.Z);
+                string xstring = string.Format("{0}", Math.Round(point.Vertex.X, 3));
+                string ystring = string.Format("{0}", Math.Round(point.Vertex.Y, 3));
+                string zstring = string.Format("{0}", Math.Round(point.Vertex.Z, 3));
                 xstring = FormatStringLikeFloat(xstring, 3).Replace(".", "");
                 ystring = FormatStringLikeFloat(ystring, 3).Replace(".", "");
                 zstring = FormatStringLikeFloat(zstring, 3).Replace(".", "");
