@@ -522,5 +522,61 @@ namespace Program.Tests
             Assert.Empty(import.ListOfImportedHorizons);
             Directory.Delete(dir, true);
         }
+
+        /// <summary>
+        /// Contour lines every 0.1 m on a slope built from a border and four break lines, so its
+        /// triangles start at different heights: each level is one contour line, not several.
+        /// </summary>
+        [Fact]
+        public void Dgm_ContourLines_TenthOfAMetre_OneLinePerLevel()
+        {
+            NewProject();
+            var lines = new List<GeoObjectPolyline3D>();
+            var border = new GeoObjectPolyline3D();
+            border.AddPoint(0, 0, 100); border.AddPoint(10, 0, 100); border.AddPoint(10, 10, 102); border.AddPoint(0, 10, 102);
+            border.Close();
+            lines.Add(border);
+            for (int y = 2; y < 10; y += 2)
+            {
+                var line = new GeoObjectPolyline3D();
+                line.AddPoint(0, y, 100 + 0.2 * y); line.AddPoint(10, y, 100 + 0.2 * y);
+                lines.Add(line);
+            }
+            var dgm = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateNewDgmByPolylines3D("Hang", lines, true, true);
+
+            List<double> levels = TC_dgmContourLines.createContourLines(dgm, 0.1).Select(c => Math.Round(c.getElevation(), 3)).ToList();
+            Assert.Contains(101.0, levels);
+            Assert.Equal(levels.Distinct().Count(), levels.Count);
+        }
+
+        /// <summary>
+        /// The REB export of two horizons (as the ribbon's export for two calls it after the
+        /// selection) whose corner heights have four decimals writes each point's height, and
+        /// the lowest height as zero reference, rounded to whole thousandths of a metre.
+        /// </summary>
+        [Fact]
+        public void Dgm_RebExportTwoHorizons_HeightsInThousandths()
+        {
+            NewProject();
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            var horizons = new List<dgmHorizon>();
+            foreach (double top in new[] { 101.5678, 102.5678 })
+            {
+                var border = new GeoObjectPolyline3D();
+                border.AddPoint(0, 0, 100.1234); border.AddPoint(10, 0, 100.1234); border.AddPoint(10, 10, top); border.AddPoint(0, 10, top);
+                border.Close();
+                horizons.Add((dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateNewDgmByPolylines3D("Hang", new List<GeoObjectPolyline3D> { border }, true, true));
+            }
+            string file = Path.Combine(Path.GetTempPath(), "briraVik_" + Guid.NewGuid().ToString("N") + ".REB");
+
+            new DgmExportREB().ExportTwoHorizons(file, horizons[0], horizons[1], "", false);
+
+            string[] lines = File.ReadAllLines(file);
+            File.Delete(file);
+            Assert.Equal("    100123", lines.Single(l => l.StartsWith("C Nullbezug da ")).Substring(15, 10));
+            List<string> points = lines.Where(l => l.StartsWith("P${C_A49}")).ToList();
+            Assert.All(points, l => Assert.Equal(47, l.Length));
+            Assert.Equal(new HashSet<double> { 100.123, 101.568, 102.568 }, new HashSet<double>(points.Select(l => double.Parse(l.Substring(37)) / 1000)));
+        }
     }
 }
