@@ -578,5 +578,33 @@ namespace Program.Tests
             Assert.All(points, l => Assert.Equal(47, l.Length));
             Assert.Equal(new HashSet<double> { 100.123, 101.568, 102.568 }, new HashSet<double>(points.Select(l => double.Parse(l.Substring(37)) / 1000)));
         }
+
+        /// <summary>
+        /// The LandXML import of a surface given by a boundary and a break line of three points
+        /// (through its file dialog, the question to build a surface answered yes) keeps the
+        /// break line from its first point on.
+        /// </summary>
+        [Fact]
+        public void Dgm_LandXmlImport_BreaklineFromItsFirstPoint()
+        {
+            NewProject();
+            new dgmModuleUI().EstablishConnection();
+            string file = Path.Combine(Path.GetTempPath(), "briraVik_" + Guid.NewGuid().ToString("N") + ".xml");
+            File.WriteAllText(file, "<LandXML><Surfaces><DTM name=\"31\" description=\"Damm\"><DefinitionNonTIN>"
+                + "<Breaklines><Breakline name=\"Krone\"><PntList3D>5 2 103 5 5 103 5 8 103</PntList3D></Breakline></Breaklines>"
+                + "<Boundaries><Boundary name=\"Rand\" type=\"outer\"><PntList3D>0 0 100 0 10 100 10 10 100 10 0 100 0 0 100</PntList3D></Boundary></Boundaries>"
+                + "</DefinitionNonTIN></DTM></Surfaces></LandXML>");
+
+            WithGraphicWindow(() => Dialogs.Answer(() => dgmModuleUI._Instance.PerformImportLandXML(), f =>
+            {
+                if (f is DevExpress.XtraEditors.XtraMessageBoxForm) f.DialogResult = System.Windows.Forms.DialogResult.Yes;
+                else Dialogs.EnterFile(file)(f);
+            }));
+            File.Delete(file);
+
+            dgmHorizon read = dgmModuleInterface._Instance.GetHorizonList().Single();
+            Assert.True(read.IF_GetZCoordOnPoint(new GeoPoint3D(3, 5, 0), out double z));
+            Assert.Equal(103.0, z, 3);
+        }
     }
 }
