@@ -102,11 +102,11 @@ namespace calvaTec
             {
                 try
                 {
-                    // The number text is rewritten to use a comma before parsing, so the result
-                    // depends on the current culture's decimal separator.
-                    double northing = double.Parse(trimblePoint["Y"].ToString().Replace(".", ","));
-                    double easting = double.Parse(trimblePoint["X"].ToString().Replace(".", ","));
-                    double height = double.Parse(trimblePoint["H"].ToString().Replace(".", ","));
+                    // A point in the number text becomes the current culture's decimal separator
+                    // before parsing.
+                    double northing = double.Parse(trimblePoint["Y"].ToString().Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
+                    double easting = double.Parse(trimblePoint["X"].ToString().Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
+                    double height = double.Parse(trimblePoint["H"].ToString().Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator));
                     string name = trimblePoint["UID"].ToString();
                     string code = trimblePoint["DESCRIPTION"].ToString();
 
