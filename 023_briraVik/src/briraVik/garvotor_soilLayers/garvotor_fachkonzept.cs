@@ -87,10 +87,9 @@ namespace briraVik.garvotor_soilLayers
             for (int i = 0; i < count; i += 4)
             {
 
-                // The decimal point is replaced by a comma, so parsing assumes a culture that uses
-                // the comma as decimal separator. A parse failure returns false with mssg still
-                // empty.
-                if (!Double.TryParse(tempA[i].Trim().Replace(".", ","), out cT)) return false;
+                // The decimal point is replaced by the current culture's decimal separator. A parse
+                // failure returns false with mssg still empty.
+                if (!Double.TryParse(tempA[i].Trim().Replace(".", System.Globalization.NumberFormatInfo.CurrentInfo.NumberDecimalSeparator), out cT)) return false;
                 bSL = allSoilLayers._Instance.createOrFindLayer(stoneType, tempA[i + 1], tempA[i + 2]);
                 if (bSL == null) {
                     mssg = "Einträge " + inputString + " konnten nicht zu einem Booden eingeordnet werden!";
