@@ -833,6 +833,14 @@ namespace Baugrube
             }
 
 
+            if (isMain)
+            {
+                // Only the main pit object is registered in the global list; sub pits are reached
+                // through its polygon list. It is registered before its rings are made, so
+                // getHighestBGPolygonID sees the rings already made and gives each a new ID.
+                Data._Instance.listOfBG.Add(currentBGObject);
+            }
+
             // The fill slope reaches from the line height down to the lowest terrain point.
             double absolutSlopeHeight = (bgPoly.NNHoehe - currentBGObject.MINZDGM);
             //Umgekehrte Richtung -> Aufträge liegen außerhalb
@@ -842,13 +850,6 @@ namespace Baugrube
             // The cut slope is built on the first extended line, which createWorkAreaPolygon must
             // already have produced; these calls must stay in this order.
             Data._Instance.createSlopeAreaPolygon(null, bgPoly.ExtendedPolyLinesList[0], bgPoly, _slopeCut, slopeHeight, _cutSlopeUnit, 0, true, currentBGObject.ID, false);
-
-            if (isMain)
-            {
-                // Only the main pit object is registered in the global list; sub pits are reached
-                // through its polygon list.
-                Data._Instance.listOfBG.Add(currentBGObject);
-            }
 
             return true;
         }
