@@ -180,7 +180,7 @@ namespace Baugrube
         }
 
         public void IF_CreateBGObjektExternalCall(string kzHorizont, isl_interface_commonDataNamedLine polyline, isl_interface_dgmHorizon dgmCutHorizon, double hoeheNN,
-                                                  string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "1:n", double hoehenVersatz = 0,
+                                                  string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "n:1", double hoehenVersatz = 0,
                                                   double standardneigung = 60, string standardneigungEinheit = "grad", double breiteArbeitsbereich = 0)
         {
             // The interface types are cast to the concrete types, so the caller must pass those
@@ -191,7 +191,7 @@ namespace Baugrube
                                                                standardneigung, standardneigungEinheit, breiteArbeitsbereich);
         }
         public void IF_CreateBGObjektExternalCall(string kzHorizont, List<BGPolylineWithInformation> bgPolylineList, isl_interface_dgmHorizon dgmCutHorizon,
-                                                  string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "1:n")
+                                                  string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "n:1")
         {
             Data._Instance.createBGObjektExternalCall(kzHorizont, bgPolylineList,
                                                                (dgmHorizon)dgmCutHorizon,

@@ -324,15 +324,15 @@ namespace solsaBex
         void IF_RegisterModule();
         /// <summary>
         /// Each slope value comes with a unit string, so the same number is read by its unit. The
-        /// defaults are a fill slope of 1.5 in "1:n" and a standard slope of 60 in "grad".
+        /// defaults are a fill slope of 1.5 in "n:1" and a standard slope of 60 in "grad".
         /// </summary>
-        void IF_CreateBGObjektExternalCall(string kzHorizont, isl_interface_commonDataNamedLine polyline, isl_interface_dgmHorizon dgmCutHorizon, double hoeheNN, string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "1:n", double hoehenVersatz = 0.0, double standardneigung = 60.0, string standardneigungEinheit = "grad", double breiteArbeitsbereich = 0.0);
+        void IF_CreateBGObjektExternalCall(string kzHorizont, isl_interface_commonDataNamedLine polyline, isl_interface_dgmHorizon dgmCutHorizon, double hoeheNN, string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "n:1", double hoehenVersatz = 0.0, double standardneigung = 60.0, string standardneigungEinheit = "grad", double breiteArbeitsbereich = 0.0);
 
         /// <summary>
         /// This list overload takes its polylines with their own information. It has no height,
         /// height offset, standard slope or working width parameters.
         /// </summary>
-        void IF_CreateBGObjektExternalCall(string kzHorizont, List<BGPolylineWithInformation> bgPolylineList, isl_interface_dgmHorizon dgmCutHorizon, string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "1:n");
+        void IF_CreateBGObjektExternalCall(string kzHorizont, List<BGPolylineWithInformation> bgPolylineList, isl_interface_dgmHorizon dgmCutHorizon, string bgName = "easyRB-Baugrube", double neigungAuftrag = 1.5, string neigungAuftragEinheit = "n:1");
     }
     /// <summary>
     /// Implemented by modules whose objects can be assigned to a plan frame.
