@@ -415,5 +415,43 @@ namespace Program.Tests
             Assert.Equal("11", pit.HZDGM);
             Assert.Equal(4, pit.PolygonList.First().SegmentList.Count);
         }
+
+        /// <summary>
+        /// easyBA "Volumen berechnen": a pit made in the terrain (Kennziffer 41, as horizons of an
+        /// earlier test's project may keep 11) and selected in the pit tree; the calculation finds
+        /// the cut of the terrain and the pit cut and stores the pit's volume under the name given
+        /// in the volume window.
+        /// </summary>
+        [Fact]
+        public void PitVolume_SelectedPitGivesVolume()
+        {
+            _start.Open("Baugrubenvolumen", true);
+            _start.Activate(easyLC.ModuleRegistry.easyGR, easyLC.ModuleRegistry.easyDGM, easyLC.ModuleRegistry.easyBA);
+            Baugrube.Data._Instance.listOfBG.Clear();
+            var wide = new GeoExtents3D();
+            wide.ExtendByCoord(-5, -5, 100); wide.ExtendByCoord(25, 25, 100);
+            dgmHorizon ground = null;
+            Dialogs.Answer(() => ground = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(wide, "Gelaende", "41", 0, 0, true));
+            var outline = new torvaRel.CommonDataNamedLine();
+            outline.AddPoint(6, 6, 98, 0); outline.AddPoint(14, 6, 98, 0); outline.AddPoint(14, 14, 98, 0); outline.AddPoint(6, 14, 98, 0);
+            outline.Close();
+            Dialogs.Answer(() => InterfaceModuleBG._Instance.IF_CreateBGObjektExternalCall("21", outline, ground, 98, "Grube", standardneigung: 45, breiteArbeitsbereich: 0.5));
+            var pit = Baugrube.Data._Instance.listOfBG.Last();
+            lorsaTra.xctrlEasyBGBaugruben._Instance.refreshTreeView(pit);
+            SelectInPitTree(pit);
+
+            var button = (BarButtonItem)typeof(lorsaTra.xRibbonEasyBG_Baugrube).GetField("barButtonItem_CALCULATE_VOLUME", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(lorsaTra.xRibbonEasyBG_Baugrube._Instance);
+            int volumes = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Count;
+            Dialogs.Answer(button.PerformClick, f =>
+            {
+                if (!(f is lorsaTra.easyDGM.xFrmNewVolume)) { f.Close(); return; }
+                Named<DevExpress.XtraEditors.SimpleButton>(f, "simpleButtonOK").PerformClick();
+            });
+            var volume = zendaZa.VolumeObjectStorage.Default.VolumeObjects.Skip(volumes).Single().VolumeObject3D;
+            Assert.Equal("Grube_Volumen", volume._Name);
+            // A frustum 2 m high: the 9 x 9 m bottom (8 m outline and 0.5 m working area) rising at
+            // 45° to 13 x 13 m at the terrain.
+            Assert.Equal(2.0 / 3 * (9 * 9 + 13 * 13 + 9 * 13), volume._Volumen, 3);
+        }
     }
 }
