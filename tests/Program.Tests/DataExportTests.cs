@@ -103,5 +103,54 @@ namespace Program.Tests
                 Thread.CurrentThread.CurrentCulture = old;
             }
         }
+
+        /// <summary>
+        /// Curve-band DA11 of two positions (1.1 and 1.2) with two stations each, as the cross-section
+        /// list hands them over (position name and reduction factor per station, coordinates as a
+        /// flat list): each position ends with its averaging formula and K-factor.
+        /// </summary>
+        [Fact]
+        public void ExportDA11CurveBandAveragesEachPosition()
+        {
+            CultureInfo old = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                var arr = new ArrayList();
+                foreach (var s in new[] { "100|1.1", "125|1.1", "150|1.2", "175|1.2" })
+                    arr.AddRange(new object[] { s.Split('|')[0], "", s.Split('|')[1], "0,9", new ArrayList { "-2,5", "0", "0", "0,3", "0", "0,3", "2,5", "0" } });
+                string file = TempFile("kb_0001.11");
+                Assert.True(DA11.exportDA11(arr, file, "11b", "0.000", 1, 1, false, true, true, "Ortsumgehung"));
+                Assert.Equal(new[]
+                {
+                    "00        23.003    Ortsumgehung                                                ",
+                    "111  1      *Flaechen an der Station 100                             0001A0",
+                    "111  1      *Punkte um 2,500 verschoben                              0001A1",
+                    "111  1                       22            0000   0000   2500   0300 0001A2",
+                    "111  1      H                22     1000   2500   0300   5000   0000=0001A3",
+                    "111  1      *Flaechen an der Station 125                             0001A4",
+                    "111  1      *Punkte um 2,500 verschoben                              0001A5",
+                    "111  1                       22            0000   0000   2500   0300 0001A6",
+                    "111  1      H                22     1000   2500   0300   5000   0000=0001A7",
+                    "111  1       125,000         91(0001A3+0001A7)/2*25,000*             0001A8",
+                    "111  1      ZK-Faktor        91(0,90000000+0,90000000)/2=            0001A9",
+                    "111  2      *Flaechen an der Station 150                             0001B0",
+                    "111  2      *Punkte um 2,500 verschoben                              0001B1",
+                    "111  2                       22            0000   0000   2500   0300 0001B2",
+                    "111  2      H                22     1000   2500   0300   5000   0000=0001B3",
+                    "111  2      *Flaechen an der Station 175                             0001B4",
+                    "111  2      *Punkte um 2,500 verschoben                              0001B5",
+                    "111  2                       22            0000   0000   2500   0300 0001B6",
+                    "111  2      H                22     1000   2500   0300   5000   0000=0001B7",
+                    "111  2       175,000         91(0001B3+0001B7)/2*25,000*             0001B8",
+                    "111  2      ZK-Faktor        91(0,90000000+0,90000000)/2=            0001B9",
+                    "",
+                }, ReadLines(file));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = old;
+            }
+        }
     }
 }
