@@ -174,10 +174,10 @@ namespace solvino
             string filepath = Path.Combine(WelvaNix.Pfade._Instance._KonfigurationspfadMisc, fileName);
 
             SerializationTool Serializer = new SerializationTool();
-            // The result of WriteToFile is ignored and true is always returned.
+            // The result of WriteToFile is returned, so a failed write yields false.
             bool success = Serializer.WriteToFile(actTemplate, filepath);
 
-            return true;
+            return success;
         }
 
         /// <summary>
