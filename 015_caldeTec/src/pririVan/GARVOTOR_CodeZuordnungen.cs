@@ -123,9 +123,8 @@ namespace pririVan
 		public bool SaveData(string savePath)
 		{
 			SerializationTool tool = new SerializationTool();
-			// Always returns true; a failing write surfaces only as an exception from WriteToFile.
-			tool.WriteToFile(this, savePath);
-			return true;
+			// The result of WriteToFile is returned, so a failed write yields false.
+			return tool.WriteToFile(this, savePath);
 			}
 
 		/// <summary>
