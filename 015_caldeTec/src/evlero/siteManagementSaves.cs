@@ -49,9 +49,7 @@ namespace evlero
       // Datei persistent soichern
       var tool = new caldero.SerializationTool();
 
-      tool.WriteToFile(this, savePath);
-
-      return true;
+      return tool.WriteToFile(this, savePath);
     }
 
       /// <summary>
