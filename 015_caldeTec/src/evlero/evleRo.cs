@@ -118,8 +118,7 @@ namespace evlero
         public bool saveData(string savePath)
         {
             caldero.SerializationTool ser = new caldero.SerializationTool();
-            ser.WriteToFile(this, savePath);
-            return true;
+            return ser.WriteToFile(this, savePath);
         }
 
         /// <summary>
