@@ -53,7 +53,7 @@ namespace briraTo.DataStructures
 
         /// <summary>
         /// A null path writes to the default data option file; any other path is used as given.
-        /// Always reports true, so a failed write is not signalled here.
+        /// The result of the write is returned, so a failed write yields false.
         /// </summary>
         public bool saveData(String savePath)
         {
@@ -61,13 +61,12 @@ namespace briraTo.DataStructures
 
             if (savePath == null)
             {
-                tool.WriteToFile(this, projectPathGet());
+                return tool.WriteToFile(this, projectPathGet());
             }
             else
             {
-                tool.WriteToFile(this, savePath);
+                return tool.WriteToFile(this, savePath);
             }
-            return true;
         }
 
         /// <summary>
