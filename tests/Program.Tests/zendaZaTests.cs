@@ -1264,5 +1264,29 @@ namespace Program.Tests
 
             Assert.Equal(new torvaRel.MeasureBaseClass[] { grouped, groupless }, source.MeasureDataList.Single().MeasureList);
         }
+
+        /// <summary>
+        /// The program runs in en-US (basicSurfaceIF sets it at start): surface points and an
+        /// indented boundary point list keep their decimals and their grouping of three.
+        /// </summary>
+        [Fact]
+        public void LandXML_surface_keeps_decimals_in_the_programs_culture()
+        {
+            string xml = "<LandXML><Surfaces><DTM name=\"7\" description=\"Gelaende\"><DefinitionNonTIN><Boundaries><Boundary name=\"R1\"><PntList3D>"
+                + "\n      0.5 0.0 100.5\n      10.0 0.0 101.0\n    </PntList3D></Boundary></Boundaries></DefinitionNonTIN><Definition surfType=\"TIN\">"
+                + "<Points><P id=\"1\">0.0 0.0 100.5</P><P id=\"2\">10.0 0.0 101.0</P><P id=\"3\">0.0 10.0 102.25</P></Points>"
+                + "<Faces><F id=\"1\">1 2 3</F></Faces></Definition></DTM></Surfaces></LandXML>";
+            TorvaWithFile("dgm.xml", xml, path =>
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+                velriZa.LandXML._Instance.Clear();
+
+                Assert.True(velriZa.LandXML._Instance.LoadXMLDocumentDGM(path, out string mssg), mssg);
+
+                var horizon = velriZa.DGM._Instance._Horizonte.Single();
+                Assert.Equal(new[] { 100.5, 101.0, 102.25 }, horizon._Punkte.Select(p => p._Z));
+                Assert.Equal(new[] { 0.5, 0.0, 100.5, 10.0, 0.0, 101.0 }, horizon._Randlinien.Single()._Punkte.SelectMany(p => new[] { p._X, p._Y, p._Z }));
+            });
+        }
     }
 }
