@@ -1288,5 +1288,26 @@ namespace Program.Tests
                 Assert.Equal(new[] { 0.5, 0.0, 100.5, 10.0, 0.0, 101.0 }, horizon._Randlinien.Single()._Punkte.SelectMany(p => new[] { p._X, p._Y, p._Z }));
             });
         }
+
+        /// <summary>
+        /// An IFC export of one triangulated volume references no bare "$" instance and writes
+        /// its faces as a triangulated face set on its own coordinate list.
+        /// </summary>
+        [Fact]
+        public void IfcExport_volume_is_a_triangulated_face_set()
+        {
+            var tool = new prirozo.CpixmlExportTool(null);
+            var volume = tool.NewRoot("ROOT").NewVolume("Wand", new ObreDex.GARVOTORMaterial(Color.Gray, "Beton"), Guid.NewGuid(), null);
+            volume.AddTriangles(new[] { new valtenia.VectorGeometry.Triangle(new valtenia.VectorGeometry.Point(0, 0, 0), new valtenia.VectorGeometry.Point(1, 0, 0), new valtenia.VectorGeometry.Point(0, 1, 0)) });
+            var stream = new MemoryStream();
+
+            Assert.True(zendaZa.IfcProxyExport.WriteExportFile(tool, stream, "Projekt", out string error), error);
+
+            string[] lines = Encoding.UTF8.GetString(stream.ToArray()).Split('\n').Select(l => l.Trim().TrimEnd(';')).ToArray();
+            Assert.DoesNotContain(lines, l => l.EndsWith("=$"));
+            string faceSet = lines.Single(l => l.Contains("FACESET("));
+            string coordinates = lines.Single(l => l.Contains("=IFCCOORDINATELIST(")).Split('=')[0];
+            Assert.EndsWith("=IFCTRIANGULATEDFACESET(" + coordinates + ",$,$,((1, 2, 3)),$)", faceSet);
+        }
     }
 }
