@@ -218,8 +218,8 @@ namespace torvaRel
             {
                 this._storedModifiedPointsIDs = pointsToTest.ToList();
                 var storedPointsHash = this._storedModifiedPointsIDs.ToHashSet();
-                // The current-side instances are kept here, not the stored ones.
-                this._storedModifiedPoints = secondPoints.Values.Where(p => storedPointsHash.Contains(p.GetID().GetGUID())).ToList().AsReadOnly();
+                // The stored-side instances are kept here, as the IDs come from the stored comparison.
+                this._storedModifiedPoints = firstPoints.Values.Where(p => storedPointsHash.Contains(p.GetID().GetGUID())).ToList().AsReadOnly();
             }
 
             // Stored but never loaded means the point was added on the stored side.
