@@ -1309,5 +1309,38 @@ namespace Program.Tests
             string coordinates = lines.Single(l => l.Contains("=IFCCOORDINATELIST(")).Split('=')[0];
             Assert.EndsWith("=IFCTRIANGULATEDFACESET(" + coordinates + ",$,$,((1, 2, 3)),$)", faceSet);
         }
+
+        /// <summary>
+        /// A pavement border gap copies the border between its stations: with the end station in
+        /// the second segment the copy ends at that station.
+        /// </summary>
+        [Fact]
+        public void NamedLine_InnerPartCopyEndsAtEndStationInLaterSegment()
+        {
+            var border = new torvaRel.CommonDataNamedLine();
+            border.AddPoint(0, 0, 0); border.AddPoint(10, 0, 0); border.AddPoint(20, 0, 0);
+
+            var part = torvaRel.CommonDataNamedLine.GetInnerPartAsCopy(border, 2, 15);
+
+            Assert.Equal(15, part.VertexList.Last().X, 6);
+        }
+
+        /// <summary>
+        /// An imported LandXML axis is as long as its elements: from the first start station to
+        /// the last element's end station.
+        /// </summary>
+        [Fact]
+        public void LandXML_axis_length_runs_to_last_element_end()
+        {
+            string xml = "<LandXML><Alignments><Alignment name=\"A1\" staStart=\"0\"><CoordGeom>"
+                + "<Line dir=\"0\" length=\"100.0\"><Start>2000.0 1000.0</Start><End>2100.0 1000.0</End></Line>"
+                + "</CoordGeom></Alignment></Alignments></LandXML>";
+            TorvaWithFile("achse.xml", xml, path =>
+            {
+                var axis = velriZa.LandXML._Instance.LoadXMLDocumentAxis(path).Single();
+
+                Assert.Equal(100, axis._Length, 6);
+            });
+        }
     }
 }
