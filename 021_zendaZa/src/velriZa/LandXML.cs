@@ -320,11 +320,11 @@ namespace velriZa
                     // created only after its Y.
                     if (onSepcialPosition == 1)
                     {
-                        bool test1 = double.TryParse(Wert, out _X);
+                        bool test1 = double.TryParse(Wert, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _X);
                     }
                     else if (onSepcialPosition == 2)
                     {
-                        bool test2 = double.TryParse(Wert, out _Y);
+                        bool test2 = double.TryParse(Wert, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out _Y);
                         GeoPointName _nGeoPointName = new GeoPointName(_Points.Count.ToString(), new GeometrieManager.GeoPoint(_X, _Y));
                         _Points.Add(_nGeoPointName);
                         onSepcialPosition = 0;
