@@ -1306,10 +1306,7 @@ namespace renriRel
 			string stationFilter = "Pro_L.ProS_Station_Id = " + filterAxis._Stationen._Stationen_Id + "";
 			
 			for (int i = 0; i < ListOfStation_Id.Count; i++) {
-				stationFilter = stationFilter + (i == 0 ? " AND " : "") + "Pro_L.ProS_Station_Id <> " + ListOfStation_Id[i] + "";
-				if (i != ListOfStation_Id.Count - 1) {
-					stationFilter = stationFilter + " AND ";
-				}
+				stationFilter = stationFilter + " AND Pro_L.ProS_Station_Id <> " + ListOfStation_Id[i] + "";
 			}
 			
 			// OR binds more loosely than AND in the filter, so every row with ProS_Proj_Id = 2 is
@@ -1331,10 +1328,7 @@ namespace renriRel
 				string horizontFilter = "Pro_L.ProS_Station_Id = " + tmpStation._Station_Id + "";
 				foreach (GARVOTOR_HorizontGroup tempGroup in _HorizontGroupList) {
 					for (int i = 0; i < tempGroup._Horizontnames.Count; i++) {
-						horizontFilter = horizontFilter + (horizontFilter.EndsWith(" OR ") ? "" : " OR ") + "ProS_Horizont = '" + tempGroup._Horizontnames[i] + "'";
-						if (tempGroup != _HorizontGroupList[_HorizontGroupList.Count - 1] || i != tempGroup._Horizontnames.Count - 1) {
-							horizontFilter = horizontFilter + " OR ";
-						}
+						horizontFilter = horizontFilter + " OR ProS_Horizont = '" + tempGroup._Horizontnames[i] + "'";
 					}
 				}
 

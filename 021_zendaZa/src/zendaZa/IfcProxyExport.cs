@@ -757,7 +757,7 @@ namespace zendaZa
 
             public Step CreateTriangleList(Step points, IEnumerable<CpixmlExportTool.TriangleCpi> triangleList)
             {
-                return AddStepContent($"IFCINDEXEDTRIANGLETEXTUREMAP(({string.Join(",", triangleList.Select(t => t.FormatPointIndizes()))}),{points},$,$)");
+                return AddStepContent($"IFCTRIANGULATEDFACESET({points},$,$,({string.Join(",", triangleList.Select(t => t.FormatPointIndizes()))}),$)", IfcGlobals.None);
             }
 
             public IReadOnlyDictionary<HelixToolkit.Wpf.SharpDX.MeshGeometry3D, Step> AddInstancingMeshes(IEnumerable<HelixToolkit.Wpf.SharpDX.MeshGeometry3D> meshes)
@@ -779,9 +779,7 @@ namespace zendaZa
                 // Mesh points are written untransformed and without offset. Placement comes later
                 // from each mapped item's transform.
                 var points = CreatePointList(CpixmlExportTool.GetCpiPoints(mesh).AsReadOnly(), Point.Zero, null);
-                var pointIndices = string.Join(",", CpixmlExportTool.GetCpiTriangles(mesh).Select(t => t.FormatPointIndizes()));
-
-                var tessFaceSet = AddStepContent($"IFCTRIANGULATEDFACESET({points},$,$,({pointIndices}),$)", IfcGlobals.None);
+                var tessFaceSet = CreateTriangleList(points, CpixmlExportTool.GetCpiTriangles(mesh));
 
                 // The representation map origin is at zero with no rotation; the mapped item
                 // transform carries the real position.
@@ -842,8 +840,7 @@ namespace zendaZa
                 // Triangles refer to their points by LocalPointID, which counts from 1 in the
                 // order the points were added.
                 var points = CreatePointList(volume.PointSet.OrderBy(p => p.LocalPointID).ToList(), Point.Zero);
-                var pointIndices = string.Join(",", volume.TriangleList.Select(t => t.FormatPointIndizes()));
-                var faceSet = AddStepContent($"IFCTRIANGULATEDFACESET({points},$,$,({pointIndices}),$)", IfcGlobals.None);
+                var faceSet = CreateTriangleList(points, volume.TriangleList);
 
                 var styleStep = GetOrAddStyle(volume.Material._Bezeichnung, volume.Material._Farbe);
                 AddStepContent($"IFCSTYLEDITEM({faceSet},({styleStep}),'UserKind1')");

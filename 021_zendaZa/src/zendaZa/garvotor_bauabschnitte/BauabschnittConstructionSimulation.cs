@@ -387,14 +387,12 @@ namespace zendaZa.garvotor_bauabschnitte
             QuantityTypes drawGroupType = QuantityTypes.Undefined;
             double zOffset = 0;
             zalroRia.VolumeObject3D v = null;
-            // drawEle and zOffset are reset for each volume, so hiding one volume does not hide
-            // the remaining volumes of the part.
-            drawEle = true;
-            zOffset = 0;
             {
                 var state = GetState(sPart, deadLine);
                 foreach (var it in sPart.myPart.CreatedVolumes)
                 {
+                    // drawEle and zOffset are reset for each volume, so hiding one volume does not
+                    // hide the remaining volumes of the part.
                     drawEle = true;
                     zOffset = 0;
                     var res = it.GetVolume3D(out v);

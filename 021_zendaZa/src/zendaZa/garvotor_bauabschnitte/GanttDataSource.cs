@@ -79,12 +79,8 @@ namespace zendaZa.garvotor_bauabschnitte
             get => ((IList<T>)this.datasource)[index];
             set
             {
-                var oldItem = this.datasource[index];
-                ((IList<T>)this.datasource)[index] = value;
-                this.DataSourceIDs.Remove(oldItem.GetID().GetGUID());
-                this.DataSourceIDs.Add(value.GetID().GetGUID(), value);
-                this.RaiseRecordRemoved(oldItem);
-                this.RaiseRecordAdded(value);
+                this.RemoveAt(index);
+                this.Insert(index, value);
             }
         }
 

@@ -118,12 +118,8 @@ namespace zendaZa.garvotor_bauabschnitte
             // record and RecordAdded for the new one.
             set
             {
-                T old = dependencies[index];
-                RemoveDataKeys(old);
-                ((IList<T>)dependencies)[index] = value;
-                AddDataKeys(value);
-                RaiseRecordRemoved(old);
-                RaiseRecordAdded(value);
+                RemoveAt(index);
+                Insert(index, value);
             }
         }
 
