@@ -117,9 +117,9 @@ namespace bridaVik
             if (saveFileDialog.ShowDialog() == DialogResult.OK)
             {
                 // The first argument is the XML path without the ".xml" extension; the paths are
-                // joined with spaces and not quoted, so a horizon name or target path containing
-                // blanks splits into several arguments.
-                string arguments =  " "+folder+@"\"+ this.CurrentHorizon.InternalPropertyData.Name + " " + saveFileDialog.FileName + " /dgm:1 /uptolstyotherSaisom:0";
+                // quoted, so a horizon name or target path containing blanks stays a single
+                // argument.
+                string arguments =  " \""+folder+@"\"+ this.CurrentHorizon.InternalPropertyData.Name + "\" \"" + saveFileDialog.FileName + "\" /dgm:1 /uptolstyotherSaisom:0";
                 ProcessStartInfo start = new ProcessStartInfo(Application.StartupPath+@"\"+exe, arguments);
                 Process process = new Process();
                 // Without EnableRaisingEvents the Exited handler below would never fire.
