@@ -260,7 +260,7 @@ namespace bridaVik
 		{
 			if (!TestCurrentHorizon()) return;
 			// Recalculation runs only on Yes, but the redraw below runs on both answers.
-			if (fenreNo.Message.ShowMessageBoxYesNo("Wollen Sie den Horizont '" + this.CurrentHorizon.InternalPropertyData.Name + "' mit allen seinen Untereinträgen entfernen?", "Entfernen") == fenreNo.Message.DialogResult.Yes)
+			if (fenreNo.Message.ShowMessageBoxYesNo("Wollen Sie die Triangulation des Horizont '" + this.CurrentHorizon.InternalPropertyData.Name + "' neu berechnen?", "Berechnen") == fenreNo.Message.DialogResult.Yes)
 			{
 				CurrentHorizon.InternalTriangulation.PerformTriangulationComplete();
 			}
