@@ -45,9 +45,9 @@ namespace bridaVik
 			{
 				constrainedTriangulationVertex currentVertex = CurrentHorizon.InternalTriangulation.InternalPointData.internalPointList[i];
 				
-				// A point counts as a zero point when its height is below 0.00001, so small
+				// A point counts as a zero point when its absolute height is below 0.00001, so small
 				// negative heights are removed as well as heights of exactly zero.
-				if (currentVertex.Z < 0.000010)
+				if (Math.Abs(currentVertex.Z) < 0.000010)
 				{
 					if (CurrentHorizon.RemoveVertexLink(currentVertex, performPartialTriangulation: true))
 					{
@@ -406,7 +406,7 @@ namespace bridaVik
 				return;
 			}
 			newLineGroup.LineList.Clear();
-			if (garvotorMessageBox.ShowMessage("Should the line group contain only the outline?" + Environment.NewLine + "Press No to integrate the triangle borders", null) == DialogResult.No)
+			if (garvotorMessageBox.ShowMessage("Should the line group contain only the outline?" + Environment.NewLine + "Press No to integrate the triangle borders", null) == DialogResult.Yes)
 			{
 				if (!TC_LineGroupByHorizon.CreateLineGroupFromBreakLines(CurrentHorizon, ref newLineGroup, out var breakLinesLog) 
 				    && garvotorMessageBox.ShowMessage(breakLinesLog + "Continue ?", null) == DialogResult.No)
