@@ -346,10 +346,12 @@ namespace bridaVik
             {
                 if (neworiname.Length > 0)
                 {   // Punktnamen schon vorhanden ?
-                    // An existing original name that is already in the dictionary is kept
-                    // unchanged and not renamed, so two points can share it.
+                    // An existing original name that is already in the dictionary is replaced
+                    // by a generated name, so no two points share it.
                     if (! (PerformExportLandXMLPointNameDictionary.ContainsKey(neworiname)))
                         PerformExportLandXMLPointNameDictionary.Add(neworiname, neworiname);
+                    else
+                        neworiname = getNewName(true);
                 }
                 else
                 {
@@ -396,7 +398,7 @@ namespace bridaVik
 
             System.Diagnostics.Process pp = new Process();
             string executablePath = @"commandTools\ExportTrimblePen.exe";
-            string arg = @"pentxtaschen\" + penTemp + @" " + destFilePath + @" " + trimbleType + @" " +  fileName + @".ptx";
+            string arg = QuoteArg(@"pentxtaschen\" + penTemp) + @" " + QuoteArg(destFilePath) + @" " + trimbleType + @" " + QuoteArg(fileName + @".ptx");
 
             try
             {
@@ -409,6 +411,12 @@ namespace bridaVik
                 DialogResult dTemp = garvotorMessageBox.ShowMessage(Module_Tiefbauingenieur.GetString(ModuleResourcesTypeEnum.DGM, sResourceTIBauDGM.MS_TrimbleLandXML), Module_Tiefbauingenieur.GetString(ModuleResourcesTypeEnum.Common, sResourceTIBauCommon.Error), null);
                 return;
             }
+        }
+
+        private static string QuoteArg(string value)
+        {
+            int trailing = value.Length - value.TrimEnd('\\').Length;
+            return "\"" + value + new string('\\', trailing) + "\"";
         }
 
         /// <summary>
