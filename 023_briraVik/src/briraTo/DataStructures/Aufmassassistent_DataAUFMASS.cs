@@ -247,11 +247,14 @@ namespace briraTo.DataStructures
 
 			public PropertyDataAUFMASS(Aufmassassistent_DataAUFMASS dataObjectBase)
 			{
-				// Requires the internal data to be set, otherwise reading the list counts throws.
+				// Without internal data all counts stay zero.
 				this.currentDataObject = dataObjectBase.InternalPointAndLine;
-        anzahlLinien = currentDataObject.pointAndLineLines.Count;
-        anzahlPunkte = currentDataObject.pointAndLinePoints.Count;
-        anzahlDGMe = currentDataObject.pointAndLineDGMs.Count;
+        if (currentDataObject != null)
+        {
+          anzahlLinien = currentDataObject.pointAndLineLines.Count;
+          anzahlPunkte = currentDataObject.pointAndLinePoints.Count;
+          anzahlDGMe = currentDataObject.pointAndLineDGMs.Count;
+        }
 			}
 
       [DisplayName("Linien")]
