@@ -623,7 +623,7 @@ public class Aufmassassistent_DataPROJECT : SerializationInterface {
                                     row2[1] = trigger.Vertex1.Z;
                                     row2[2] = trigger.Vertex2.Z;
                                     row2[3] = trigger.Vertex3.Z;
-                                    row2[6] = trigger.Area;
+                                    row2[7] = trigger.Area;
                                     returnTable.Rows.Add(row2);
                                 }
                             }
