@@ -588,7 +588,7 @@ namespace briraTo.DataStructures
                 return false;
 
             InternalDataOptionObjekt objAsPart = obj as InternalDataOptionObjekt;
-            if (objAsPart == null || enumObject == null)
+            if (objAsPart == null || enumObject == null || objAsPart.enumObject == null)
                 return false;
             else
             {
@@ -603,7 +603,7 @@ namespace briraTo.DataStructures
         public bool Equals(InternalDataOptionObjekt obj)
         {
             InternalDataOptionObjekt objAsPart = obj as InternalDataOptionObjekt;
-            if (objAsPart == null || enumObject == null)
+            if (objAsPart == null || enumObject == null || objAsPart.enumObject == null)
                 return false;
             else
             {
