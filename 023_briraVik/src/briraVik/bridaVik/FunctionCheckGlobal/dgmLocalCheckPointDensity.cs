@@ -56,15 +56,15 @@ namespace briraVik.bridaVik.FunctionCheckGlobal
 		}
 
 		/// <summary>
-		/// Runs Perform as a background task and blocks until it ends; only the task's success
-		/// state is returned, not Perform's own result.
+		/// Runs Perform as a background task and blocks until it ends; returns true only when
+		/// the task succeeded and Perform itself returned true.
 		/// </summary>
 		public bool PerformAsTask()
 		{
 			dgmLocalCheckPointDensity.calculationTask _calculationTask = new dgmLocalCheckPointDensity.calculationTask();
 			_calculationTask.CalculationTool = this;
 			_calculationTask.PerformAsBackgroundTaskAndWait();
-			if (!_calculationTask.IsTaskSuccessfull())
+			if (!_calculationTask.IsTaskSuccessfull() || !_calculationTask.PerformResult)
 			{
 				return false;
 			}
@@ -75,13 +75,15 @@ namespace briraVik.bridaVik.FunctionCheckGlobal
 		{
 			public dgmLocalCheckPointDensity CalculationTool;
 
+			public bool PerformResult;
+
 			public calculationTask()
 			{
 			}
 
 			public override void EventTaskPerformingMainfunction()
 			{
-				bool flag = this.CalculationTool.Perform();
+				this.PerformResult = this.CalculationTool.Perform();
 			}
 		}
 	}
