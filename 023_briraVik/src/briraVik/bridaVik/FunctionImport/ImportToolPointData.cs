@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.IO;
 
 using System.Windows.Forms;
@@ -98,11 +99,11 @@ namespace briraVik.bridaVik.FunctionImport
                         if (splits.Length > 3)
                         {
                             numb = splits[0].ToString();
-                            // Dots become commas before parsing with the current culture, so this
-                            // matches a comma decimal culture.
-                            xpt = Double.Parse(splits[1].ToString().Replace('.',','));
-                            ypt = Double.Parse(splits[2].ToString().Replace('.', ','));
-                            zpt = Double.Parse(splits[3].ToString().Replace('.', ','));
+                            // Commas become dots before parsing with the invariant culture, so this
+                            // works for both decimal separators on any system culture.
+                            xpt = Double.Parse(splits[1].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
+                            ypt = Double.Parse(splits[2].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
+                            zpt = Double.Parse(splits[3].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
                             string strcode = string.Empty; // gültiger code
 
                             // A fifth column is read but not stored; points are added with an
@@ -117,9 +118,9 @@ namespace briraVik.bridaVik.FunctionImport
                         // ohne punktnummer
                         else if (splits.Length == 3)
                         {
-                            xpt = Double.Parse(splits[0].ToString().Replace('.', ','));
-                            ypt = Double.Parse(splits[1].ToString().Replace('.', ','));
-                            zpt = Double.Parse(splits[2].ToString().Replace('.', ','));
+                            xpt = Double.Parse(splits[0].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
+                            ypt = Double.Parse(splits[1].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
+                            zpt = Double.Parse(splits[2].ToString().Replace(',', '.'), CultureInfo.InvariantCulture);
                             retval = true;
                         }
                         else
