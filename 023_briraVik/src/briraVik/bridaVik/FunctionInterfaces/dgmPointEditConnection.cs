@@ -88,11 +88,11 @@ namespace briraVik.bridaVik.FunctionInterfaces
 
         public bool ChangeBasePointCode(InterfacePointBase originalpoint, string code)
         {
-            // The code is written to the vertex last found under the cursor, not to originalpoint,
-            // so it relies on a preceding SelectBasePoint.
-            if (CurrentHorizon == null || CurrentVertex == null) return false;
+            // The code is written to originalpoint when it is a triangulation vertex.
+            constrainedTriangulationVertex vertex = originalpoint as constrainedTriangulationVertex;
+            if (CurrentHorizon == null || vertex == null) return false;
 
-            this.CurrentVertex.Code = code;
+            vertex.Code = code;
             this.CurrentHorizon.GetDrawDataBuffer().Redraw();
             dgmModuleInterface._Instance.GC.RedrawAll();
 
@@ -156,9 +156,10 @@ namespace briraVik.bridaVik.FunctionInterfaces
 
                 else
                 {
-                    // With no vertex in reach, the shared cursor coordinate object is returned,
-                    // with no original point and empty name and code.
+                    // With no vertex in reach, the cursor coordinate object is handed over and
+                    // replaced, with no original point and empty name and code.
                     selpoint = this.CurrentDraggingCoord;
+                    this.CurrentDraggingCoord = new GeoPoint3D();
                     ret = true;
                 }
             }
