@@ -40,7 +40,7 @@ namespace briraVik.bridaVik
          public OneStepData() { }
          /// <summary>
          /// Copies only the setup: horizon, polygon, inside tool, extents and add flags. Selection
-         /// and removed lists start empty. FlagDeleteInside is not copied, so it goes back to true.
+         /// and removed lists start empty. FlagDeleteInside is copied as well.
          /// </summary>
          public OneStepData(OneStepData other)
          {
@@ -51,6 +51,7 @@ namespace briraVik.bridaVik
             FlagAddPoints = other.FlagAddPoints;
             FlagAddEdges = other.FlagAddEdges;
             FlagAddTriangles = other.FlagAddTriangles;
+            FlagDeleteInside = other.FlagDeleteInside;
          }            
          #endregion constructors
 
@@ -123,7 +124,7 @@ namespace briraVik.bridaVik
                         allePunkte = false; break;
                      }
                   }
-                  // An edge that is not fully inside still counts as inside if one of its vertices
+                  // An edge that is not fully inside is still selected if one of its vertices
                   // is already selected, so no edge is left pointing to a removed point. This
                   // relies on points being selected before edges.
                   if (!allePunkte)
@@ -132,7 +133,7 @@ namespace briraVik.bridaVik
                      {
                         if (SelectedPointList.Contains(pkt))
                         {
-                           allePunkte = true; break;
+                           allePunkte = FlagDeleteInside; break;
                         }
                      }
                   }
