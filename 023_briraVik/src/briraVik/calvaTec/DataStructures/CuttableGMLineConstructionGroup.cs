@@ -188,8 +188,15 @@ public sealed class CuttableGMLineConstructionGroup : ICuttableGroup, IConstruct
         // The quantity map is built inside its own export instance, so the global export list is
         // not touched.
         exportD11.PushInstance();
-        var map = _line.GetMengenMap();
-        exportD11.PopInstance();
+        Dictionary<VolumeObject3D, List<mengenObj>> map;
+        try
+        {
+            map = _line.GetMengenMap();
+        }
+        finally
+        {
+            exportD11.PopInstance();
+        }
         var resultList = new List<RebResult>();
         foreach (var m in Bodies.Select(b=>b.VolumeObject))
         {
@@ -271,6 +278,8 @@ public sealed class CuttableGMLineConstructionGroup : ICuttableGroup, IConstruct
         catch 
         {
             GARVOTOR_errorList._Instance.addError("Exception in: CuttableGMLineConstructionGroup.ExportD11(): "+Name + " ");
+            exportD11._Instance._ListOfObj.Clear();
+            exportD11._Instance._ListOfObj.AddRange(oldData);
             return new List<solsaBex.garvotor_interface_DA11_mengenObj>().AsReadOnly();
         }
 
