@@ -210,7 +210,7 @@ zendeRa.garvotorProfileMacro macroMain = MacroFromPositions(line);
                     else
                     {
                         // No dimension line is kept for the stub, so a length-unit position here
-                        // would dereference null below.
+                        // is attached to the part below.
                         mainDimLine = null;
                         mainPart._PointList.Add(pBegin);
                         var pD = new zendeRa.macroPoint()
@@ -235,7 +235,10 @@ zendeRa.garvotorProfileMacro macroMain = MacroFromPositions(line);
                         }
                     case solvino.Einheiten.Einheit.m:
                         {
-                            mainDimLine._ListLvPos.Add(posData);
+                            if (mainDimLine != null)
+                                mainDimLine._ListLvPos.Add(posData);
+                            else
+                                mainPart._ListLvPos.Add(posData);
                             break;
                         }
                     case solvino.Einheiten.Einheit.m3 or solvino.Einheiten.Einheit.keine:
