@@ -150,6 +150,14 @@ namespace briraVik.calvaTec.FunctionsEasyAZ
             double stationEnd;
             bool end = mainAxisDef.GetStationByPoint(pointEnd, out stationEnd, false);
 
+            // On an open line the cut segment runs from the lower to the higher station.
+            if (CurrentLine != null && !CurrentLine.IsClosed() && stationEnd < stationStart)
+            {
+                double tmp = stationStart;
+                stationStart = stationEnd;
+                stationEnd = tmp;
+            }
+
             // The success flags of both station lookups are not checked; failure only shows up if
             // GetPointOnAxis returns null for a station.
             return PerformSplitOnStationsToSegment(stationStart, stationEnd);
@@ -191,8 +199,9 @@ namespace briraVik.calvaTec.FunctionsEasyAZ
                 if (SplitLineOnVertex(CurrentLine, clv_Start, out selectedPolygon1, out selectedPolygon2))
                 {
                     // The out parameters are reused here, so the first cut's head piece is thrown
-                    // away and selectedPolygon2 becomes the second cut's tail.
-                    if (SplitLineOnVertex(selectedPolygon2, clv_End, out selectedPolygon1, out selectedPolygon2))
+                    // away and selectedPolygon2 becomes the second cut's tail. A closed line only
+                    // fills selectedPolygon1, the ring reopened at the start cut, which is cut next.
+                    if (SplitLineOnVertex(selectedPolygon2 ?? selectedPolygon1, clv_End, out selectedPolygon1, out selectedPolygon2))
                     {
                         SplittedLine1 = selectedPolygon1;
                         SplittedLine2 = null;
