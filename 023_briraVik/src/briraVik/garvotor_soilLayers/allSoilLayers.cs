@@ -406,7 +406,7 @@ namespace briraVik.garvotor_soilLayers
             string newName = "";
              bool succ = _Instance.setLayerName(ref newName);
 
-            return addLayer(stoneType, newName,attrib1,attrib2, col,key);
+            return addLayer(stoneType, newName,attrib1,attrib2, col, "", key);
 
         }
 
