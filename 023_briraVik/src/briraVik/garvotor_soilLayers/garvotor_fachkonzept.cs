@@ -391,8 +391,8 @@ namespace briraVik.garvotor_soilLayers
 
             foreach (garvotor_drillHole iDH in drillHoleContainer._Instance.DrillHoles)
             {
-                // All holes are written to the single page created above, and rY is never checked
-                // against lastRowY.
+                // A new page is started whenever rY has moved past lastRowY.
+                if (this.rY > lastRowY) newPage();
                 page.AddMM(this.rX,this.rY ,new Root.Reports.RepString(fp_Title, iDH.MyName));
                 page.AddMM(this.rXTab2,this.rY ,new Root.Reports.RepString(fp,"Mittelpunkt Z-Koordinate:"+talneRa.formatTool.formatedStr(iDH.CenterPoint.Z,3)+"m"));
                 this.rY += fp_Title.rLineFeedMM * 1.5;
@@ -400,6 +400,7 @@ namespace briraVik.garvotor_soilLayers
 
                 foreach (baseSoilLayer garvoTor in iDH.LayerDefList)
                 {
+                    if (this.rY > lastRowY) newPage();
                     page.AddMM(rX,this.rY, new Root.Reports.RepString(fp, garvoTor.LayerName));
                     // The thickness is labelled mm, while the lower level is labelled m.
                     page.AddMM(rXTab2, this.rY, new Root.Reports.RepString(fp, "Dicke:"+talneRa.formatTool.formatedStr(garvoTor.Thickness, 3)+"mm"));
