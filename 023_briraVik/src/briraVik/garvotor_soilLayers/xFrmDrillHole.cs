@@ -162,6 +162,7 @@ namespace briraVik.garvotor_soilLayers
         /// <param name="e">standard parameter is actually not used here!</param>
         private void butCancel_Click(object sender, EventArgs e)
         {
+            this.resetData();
             this.Close();
         }
 
@@ -241,6 +242,9 @@ namespace briraVik.garvotor_soilLayers
         /// <param name="e"></param>
         private void listBoxControl1_SelectedIndexChanged(object sender, EventArgs e)
         {
+            //write the edits back to the previously selected layer first
+            this.saveExtendedData();
+
             //explicit cast of active item
             this.actLayer = (baseSoilLayer)this.listBoxControl1.SelectedItem;
 
