@@ -270,7 +270,9 @@ namespace calvaTec.DataStructures
             /// </summary>
             public PropertyData(GmObjectContainer container)
             {
+                internalContainer = container;
                 _name = container.Name;
+                _partCount = container.PartCount;
                 _secondname = container.SecondName;
                 _plotFrameName = container.PlotFrameName;
                 _objectType = container.ObjectType;
@@ -286,6 +288,8 @@ namespace calvaTec.DataStructures
             /// </summary>
             public override void SaveChanges()
             {
+                string nodeName = internalContainer.GetNodeName();
+                string name = internalContainer.Name;
                 internalContainer.Name = _name;
                 internalContainer.SecondName = _secondname;
                 internalContainer.PlotFrameName = _plotFrameName;
@@ -317,6 +321,7 @@ namespace calvaTec.DataStructures
                 posFlag.DisplayPosFlagSurface = _displayPosFlagSurface;
                 // Runs last so that the redraw picks up the visibility changes made above.
                 internalContainer.RebuildAndRedraw(false);
+                PropertyDataBase.GroupRefresh(internalContainer, _groupname, nodeName, name);
             }
             public string _name;
             public string _secondname;
@@ -328,7 +333,7 @@ namespace calvaTec.DataStructures
             public gmObjectBase.DisplayPosflagDef _displayReferenceLine;
             private torvaRel.DisplayOption _displayPosFlagName;
             private torvaRel.DisplayOption _displayPosFlagSurface;
-            private gmObjectPointsymbol internalContainer;
+            private GmObjectContainer internalContainer;
         }
        
 
