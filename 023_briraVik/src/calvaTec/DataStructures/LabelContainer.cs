@@ -315,8 +315,8 @@ namespace calvaTec.DataStructures
                 GeometrieManager.GeoPoint p = new GeometrieManager.GeoPoint();
                 GetGripPoint(p);
 
-                bool ret = _geo.CalculatePointVector(p, 1, alpha, ref _internalText.LinePA);
-                ret = _geo.CalculatePointVector(p, -1, alpha, ref _internalText.LinePE);
+                bool ret = _geo.CalculatePointVector(p, -1, alpha, ref _internalText.LinePA);
+                ret = _geo.CalculatePointVector(p, 1, alpha, ref _internalText.LinePE);
             }
         }
 
