@@ -83,7 +83,7 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 
 	public override void ResetLabelData()
 	{
-		_areaLabelContainer.ResetLabelData();
+		_areaLabelContainer?.ResetLabelData();
 	}
 
 	public override void DefineSerializationData(SerializationCallback cb)
