@@ -688,9 +688,8 @@ namespace calvaTec.DataStructures
 
 				// A null cost bearer or location never counts as a change and is never written
 				// back, so clearing either field in the grid keeps the object's existing
-				// assignment. The axis-station fields are not part of this comparison, so editing
-				// only the axis name or stations has no effect until some other field also
-				// changes.
+				// assignment. The axis-station fields are compared only when the object has axis
+				// stations.
 				if (_colorSource != internalBaseObject.colorSource ||
 				  _userColor != internalBaseObject.userColor ||
 				  _partCount != internalBaseObject.partCount ||
@@ -708,7 +707,11 @@ namespace calvaTec.DataStructures
 				  _freeCommentText != internalBaseObject.FreeComment ||
 				  _objectType != internalBaseObject.ObjectType ||
 				  (_kostentraeger is not null && _kostentraeger.ID != internalBaseObject.KostentraegerID) ||
-				  (_ort is not null && _ort.ID != internalBaseObject.OrtID))
+				  (_ort is not null && _ort.ID != internalBaseObject.OrtID) ||
+				  (internalBaseObject.AxisStations != null &&
+				   (_achsName != internalBaseObject.AxisStations.AxisName ||
+				    _achsStationStart != internalBaseObject.AxisStations.AxisStartStationRounded ||
+				    _achsStationEnd != internalBaseObject.AxisStations.AxisEndStationRounded)))
 				{
 					internalBaseObject.colorSource = _colorSource;
 
