@@ -618,7 +618,7 @@ namespace calvaTec.DataStructures
 						// If the formula cannot be evaluated, the amount stays 0. Otherwise it is
 						// rounded to 3 decimals, so 12.34567 becomes 12.346.
 						double amount = 0.0;
-						if (Parser.TryEvaluate(formula.Replace("", ""), out var value))
+						if (Parser.TryEvaluate(formula, out var value))
 						{
 							amount = System.Math.Round(value, 3);
 						}
@@ -698,7 +698,7 @@ namespace calvaTec.DataStructures
 				if (gmExportDA11.PositionDictionary.ContainsKey(commonDataPosition2))
 				{
 					string amount2 = gmExportDA11.PositionDictionary[commonDataPosition2].posSumValue.ToString().Replace(",", ".");
-					SetVolumeAttributesForCPI(volume3, commonDataPosition2, double.Parse(amount2), options);
+					SetVolumeAttributesForCPI(volume3, commonDataPosition2, double.Parse(amount2, System.Globalization.CultureInfo.InvariantCulture), options);
 				}
 			}
 			else
