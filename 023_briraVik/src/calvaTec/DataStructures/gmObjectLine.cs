@@ -1352,8 +1352,7 @@ namespace calvaTec.DataStructures
 			var points = internalLine?.CommonLineObject?.VertexList;
 			if (points == null || points.Count == 0) return;
 
-			// The colour picked here is not used. The geometry always takes userColor as its hex
-			// colour.
+			// The colour picked here is the geometry's hex colour.
 			var color = this.colorSource switch
 			{
 				ColorSourceDef.ByUser => this.userColor,
@@ -1366,7 +1365,7 @@ namespace calvaTec.DataStructures
 				UId = this.IF_GetGuid().ToString(),
 				Vertices = new List<BaseVertexType>(),
 				Indices = new (),
-				HexColor = this.userColor.ToHexString()
+				HexColor = color.ToHexString()
 			};
 
 			for (int i = 0; i < points.Count; i++)
@@ -1397,21 +1396,21 @@ namespace calvaTec.DataStructures
 			{
 				if (!leafsOnly)
 				{
-					// The branches below still pass this rather than the clone, so the arc-free
-					// copy made above is not passed on.
-					return CuttableGMLinePosition.FromLine(this).AsEnumerable();
+					// The branches below pass the clone, so the arc-free copy made above is
+					// passed on.
+					return CuttableGMLinePosition.FromLine(@this).AsEnumerable();
 				}
 
-				var constructionGroups = CuttableGMLinePosition.FromLine(this);
+				var constructionGroups = CuttableGMLinePosition.FromLine(@this);
                 return constructionGroups.SelectMany(g => g.GetCuttableBodies(false));
             }
 
 			if (leafsOnly)
 			{
-				return new CuttableGMLineConstructionGroup(this, GetID().GetGUID()).GetCuttableBodies(false);
+				return new CuttableGMLineConstructionGroup(@this, GetID().GetGUID()).GetCuttableBodies(false);
 			}
 
-			return CuttableGMLineConstructionGroup.SplitMacro(this);
+			return CuttableGMLineConstructionGroup.SplitMacro(@this);
         }
 
 		public override IEnumerable<(lvPosition position, double result, object itemCollection)> GetPositionOverview()
@@ -1504,7 +1503,7 @@ namespace calvaTec.DataStructures
 				if (posflagOptions.DisplayPosFlagSecondName == DisplayOption.Yes)
 				{
 					this.addSpaceIfNeeded(ref retvalue);
-					retvalue = retvalue + "[" + this.calculatedFullName + "] ";
+					retvalue = retvalue + "[" + this.SecondName + "] ";
 				}
 
 				if (posflagOptions.DisplayPosFlagArea == DisplayOption.Yes)
