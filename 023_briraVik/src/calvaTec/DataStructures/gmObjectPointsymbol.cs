@@ -407,10 +407,10 @@ namespace calvaTec.DataStructures
           string cpi_part = "";
           // A PartCount of 0 is treated as a count of 1, so the quantity is never zero just
           // because no part count was set. Example: PartCount 0 with UserFactor "2.5" gives
-          // "1<*>2.5<*>", and once the separators are stripped that becomes "12.5".
+          // "1*2.5<*>", and once the separators are stripped that evaluates to 2.5.
           double tmp = (partCount == 0) ? 1 : partCount;
           if ((objposlist[i]).UserFactor != "")
-            cpi_part = string.Format("{0}<*>{1}", tmp, (objposlist[i]).UserFactor);
+            cpi_part = string.Format("{0}*{1}", tmp, (objposlist[i]).UserFactor);
           else cpi_part = garvotorFormat.format((double)(tmp), 0);
           cpi_part += @"<*>";
           double len = 0;
@@ -554,9 +554,12 @@ namespace calvaTec.DataStructures
           var objpos = objposlist[i];
           // A position with no DA11 entry keeps its volume in the output, but it gets no name,
           // colour, material, attributes or triangles, because the continue also skips the
-          // AddTriangles step and the ++i at the end of the loop.
+          // AddTriangles step.
           if (!gmExportDA11.PositionDictionary.ContainsKey(objpos))
+          {
+            ++i;
             continue;
+          }
 
           double partCount = PartCount;
           volume.InternalVolume._Color = objposlist[i].IF_GetDisplayColor();
@@ -567,7 +570,7 @@ namespace calvaTec.DataStructures
           string cpi_part = "";
           double tmp = (partCount == 0) ? 1 : partCount;
           if (objposlist[i].UserFactor != "")
-            cpi_part = string.Format("{0}<*>{1}", tmp, objposlist[i].UserFactor);
+            cpi_part = string.Format("{0}*{1}", tmp, objposlist[i].UserFactor);
           else cpi_part = garvotorFormat.format(tmp, 0);
 
           cpi_part += "<*>";
