@@ -194,8 +194,11 @@ namespace calvaTec.DataStructures
         {
             gmStationedArea copy = new gmStationedArea();
 
-            copy._axisLink = new AxisLink();
-            copy._axisLink.SetInternalReferenceID(_axisLink.GetInternalReferenceID());
+            if (_axisLink != null)
+            {
+                copy._axisLink = new AxisLink();
+                copy._axisLink.SetInternalReferenceID(_axisLink.GetInternalReferenceID());
+            }
             copy._middleAxis = _middleAxis.CreateCopy();
             copy._edgeLine1 = (CommonDataLinkedPartLine)_edgeLine1.CreateCopy();
             copy._edgeLine2 = (CommonDataLinkedPartLine)_edgeLine2.CreateCopy();
