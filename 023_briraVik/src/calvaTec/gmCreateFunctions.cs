@@ -775,8 +775,9 @@ namespace calvaTec
                     ret = mainObj;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Message.ShowMessageBox(ex.Message, "Fehler beim Anlegen des Objektes!", IconTypes.Error);
             }
 
             //Variablen zurücksetzen
@@ -1212,8 +1213,9 @@ namespace calvaTec
                     ret = mainObj;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                Message.ShowMessageBox(ex.Message, "Fehler beim Anlegen des Objektes!", IconTypes.Error);
             }
 
             //Variablen zurücksetzen
