@@ -177,12 +177,15 @@ namespace calvaTec
             {
                 if (cadobj.gmObject.AreaCalculationMode == gmObjectBase.AreaCalculationModeDef.Stationary)
                 {
-                    GmObjectInfo objInfo = new GmObjectInfo(cadobj.gmObject.Name, cadobj.gmObject.SecondName, cadobj.gmObject.PlotFrameName, cadobj.gmObject.GetStationInfo(),cadobj.gmObject.FreeComment);
-                    stationedArea statarea = exportD11._Instance.addStationedArea(objInfo, getAreaStations(cadobj), poslist, cadobj.gmObject.getCalculationLink(), salist);
-                    LastCalculatedAreaWithSubtraction = statarea.getTotalAreaWithSubstract();
-                    LastCalculatedArea = statarea.getTotalArea();
-                    formattedstring = statarea.createFormatedValueString();
-                    LastCalculatedFullName = statarea.fullName;
+                    if (cadobj.gmObject.InternalStationedArea != null)
+                    {
+                        GmObjectInfo objInfo = new GmObjectInfo(cadobj.gmObject.Name, cadobj.gmObject.SecondName, cadobj.gmObject.PlotFrameName, cadobj.gmObject.GetStationInfo(),cadobj.gmObject.FreeComment);
+                        stationedArea statarea = exportD11._Instance.addStationedArea(objInfo, getAreaStations(cadobj), poslist, cadobj.gmObject.getCalculationLink(), salist);
+                        LastCalculatedAreaWithSubtraction = statarea.getTotalAreaWithSubstract();
+                        LastCalculatedArea = statarea.getTotalArea();
+                        formattedstring = statarea.createFormatedValueString();
+                        LastCalculatedFullName = statarea.fullName;
+                    }
                 }
                 else
                 {
