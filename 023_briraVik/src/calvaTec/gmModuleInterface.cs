@@ -726,8 +726,11 @@ namespace calvaTec
                     if (oldToNew.TryGetValue(pos.ReconstructionOZ, out renewPos))
                         pos.SetLink(renewPos);
                 }
-                wrkobj.gmObject.RefreshPositionData();
-                wrkobj.gmObject.BuildLabelData();
+                if (wrkobj.gmObject != null)
+                {
+                    wrkobj.gmObject.RefreshPositionData();
+                    wrkobj.gmObject.BuildLabelData();
+                }
             }
             RecalculateAll();
 
@@ -1706,8 +1709,8 @@ namespace calvaTec
             foreach (CommonDataObjectNode entry in LocalRootNode.SubObjectList)
             {
                 gmWorkObject mass = new gmWorkObject(entry);
-                // Every sub node must hold a gm object here; a group node would have no gmObject.
-                if (mass.gmObject.GetDrawDataBuffer().GetIsCurrentVisible())
+                // A group node has no gmObject and is skipped.
+                if (mass.gmObject != null && mass.gmObject.GetDrawDataBuffer().GetIsCurrentVisible())
                 {
                     result.Add(mass);
                 }
@@ -1894,6 +1897,10 @@ namespace calvaTec
 
                         // The style symbol is expected as the catalog name, one separator
                         // character, then the symbol name; the prefix is stripped by length only.
+                        if (garvotorPointStyle.Symbol.Length <= catalog.CatalogName.Count())
+                        {
+                            continue;
+                        }
                         torvaRel.CommonDataSymbolSelection myselect = catalog.GetSymbolNames().Find(x => x.SymbolName == garvotorPointStyle.Symbol.Remove(0, catalog.CatalogName.Count() + 1));
                         if (myselect != null)
                         {
