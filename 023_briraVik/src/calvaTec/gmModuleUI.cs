@@ -1806,6 +1806,7 @@ namespace calvaTec
     tool.SetVertexCutTriangulation(gmarea.CalculationTriangulation);     // statische Vertexcombination nicht mehr verwenden, da sich Vertexcount bei Korrekturen ändern kann
     if (tool.PerformOperation())
       {
+      bool added = false;
       foreach (var curveVertices in tool.ResultOjectList)
         {
         gmWorkObject oldObject = gmModuleInterface._Instance.GetWorkObject(gmarea);
@@ -1827,10 +1828,14 @@ namespace calvaTec
           newObject.gmObject.SetNewValidName();
           newObject.gmObject.BuildObjectData();
 
-          // The method returns after the first piece longer than 1 mm is added. Any further result
-          // pieces of the boolean operation are not created.
-          return true;
+          // Every result piece longer than 1 mm is added. The original area is removed afterwards.
+          added = true;
           }
+        }
+      if (added)
+        {
+        this.RemoveWorkObject(gmModuleInterface._Instance.GetWorkObject(gmarea));
+        return true;
         }
       }
 
@@ -3216,9 +3221,11 @@ namespace calvaTec
     List<gmWorkObject> list = gmModuleInterface._Instance.GetWorkObjectList();
 
     // This always takes the last entry of the work-object list, on the assumption that it is the
-    // most recently changed object. An empty list throws here. An object without an internal line
-    // throws a few lines further down.
+    // most recently changed object. An empty list or an object without an internal line is
+    // skipped.
+    if (list.Count == 0) return;
     gmWorkObject gmobj = list[list.Count - 1];
+    if (gmobj.gmObject.GetInternalLine() == null) return;
     // Textobjekt erzeugen
     string text = gmobj.gmObject.GetDisplayName(true) + Environment.NewLine + PositionTextTool.GetPositionText((CommonDataObjectNode)gmobj.gmNode);
 
