@@ -35,7 +35,7 @@ namespace calvaTec
             gmNode = cb.AddObjectNullable(gmNode);
             // Only the node is written, so on reading the object is always rebuilt from the node's
             // internal object rather than stored twice.
-            if (cb.IsReadMode()) gmObject = (gmObjectBase)gmNode.InternalObject;
+            if (cb.IsReadMode()) gmObject = gmNode != null ? (gmObjectBase)gmNode.InternalObject : null;
         }
 
         //Position Array/Structure
