@@ -85,7 +85,7 @@ namespace priteRia
     set
     {
       this.layerDef = value;
-      this.layerDefID = this.layerDef.ID;
+      this.layerDefID = value?.ID ?? Guid.Empty;
     }
   }
 
