@@ -700,9 +700,9 @@ namespace priteRia
                 {
                     res.RemoveAt(i);
                 }
-                // If the change-region removal at i has just happened, res[i] is already the next
-                // entry; near the end i can also equal res.Count and throw.
-                if (i > 0)
+                // After a change-region removal at i, res[i] is already the next entry and is checked
+                // against its new neighbour; at the end of the list there is no entry at i.
+                if (i > 0 && i < res.Count)
                 {
                     if (Math.Abs(res[i] - res[i - 1]) < 0.005)
                     {
