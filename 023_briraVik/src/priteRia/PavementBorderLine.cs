@@ -111,9 +111,8 @@ namespace priteRia
                             newVertex.MacroBaseLine = ((PavementBorderVertex)VertexList[i]).MacroBaseLine;
                         }
 
-                        // The new vertex is appended at the end of the list, not inserted between
-                        // i - 1 and i, while vertexIndex reports i.
-                        this.VertexList.Add(newVertex);
+                        // The new vertex is inserted between i - 1 and i, and vertexIndex reports i.
+                        this.VertexList.Insert(i, newVertex);
                         vertexIndex = i;
                         return true;
                     }
