@@ -90,7 +90,7 @@ namespace priteRia
         /// </summary>
         public PavementProfilePoint CreateCopy(GARVOTOR_Schicht Connectedlayer)
         {
-            return new PavementProfilePoint { connectedlayer = Connectedlayer, deltaXCP = deltaXCP, deltaYCP = deltaYCP, absolutXCP = absolutXCP, absolutYCP = absolutYCP , triangulationPoint = new constrainedTriangulationVertex(triangulationPoint)};
+            return new PavementProfilePoint { connectedlayer = Connectedlayer, deltaXCP = deltaXCP, deltaYCP = deltaYCP, absolutXCP = absolutXCP, absolutYCP = absolutYCP , triangulationPoint = new constrainedTriangulationVertex(triangulationPoint), IsVertical = IsVertical};
         }
 
         /// <summary>
