@@ -183,12 +183,12 @@ namespace priteRia
                     if (layer._UeberstandRechts > 0.001)
                     {
                         // At a subgrade kink the overhang is zeroed and the previous point is
-                        // duplicated for this layer instead of computing a new one. This throws if
-                        // no point has been added yet.
+                        // duplicated for this layer instead of computing a new one. If no point
+                        // has been added yet, the starting point is duplicated.
                         if (options.gapTyp == GapTypeModes.planumKink)
                         {
                             options.overhangValue = 0;
-                            pointList.Add(pointList.Last().CreateCopy(layer));
+                            pointList.Add((pointList.LastOrDefault() ?? lastProfilePoint).CreateCopy(layer));
                         }
                         else
                         {
