@@ -118,11 +118,12 @@ namespace priteRia
                     continue;
                 }
                 bool isValidHole = line.testClosedPolygon();
-                // This overwrites the closed-polygon result, so only the orientation check decides
-                // whether picking continues. A false result ends the whole pick with false.
-                isValidHole = line.isCounterClockwiseAndReverse(true);
+                // The orientation check runs only for a closed polygon; either check failing ends
+                // the whole pick with false.
+                isValidHole = isValidHole && line.isCounterClockwiseAndReverse(true);
                 if (isValidHole==false)
                 {
+                    context.CloseContext();
                     return false;
                 }
                 if (line.hasOverHang(out messageText))
