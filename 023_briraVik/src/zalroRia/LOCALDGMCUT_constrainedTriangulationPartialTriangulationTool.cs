@@ -77,8 +77,7 @@ namespace zalroRia
         private List<constrainedTriangulationVertex> IGNORETrianglePointlist = new List<constrainedTriangulationVertex>();
 
         /// <summary>
-        /// Reset before each hull group's triangulation, so after several groups it reflects only
-        /// the last group that reached the triangulation step.
+        /// Reset before each run and set when any hull group of that run cannot be triangulated.
         /// </summary>
         public bool HasTriangulationError = false;
 
@@ -203,12 +202,20 @@ namespace zalroRia
             // Only the triangles from this call are replaced; earlier selections are cleared
             // first.
             OLDTriangleGroup.Clear();
+            NEWTriangleGroup.Clear();
+            HasTriangulationError = false;
             foreach (TriangulationNeighbourTool.NeighbourTriangle tri in trianglelist)
             {
                 OLDTriangleGroup.AddTriangle(tri.Original);
             }
 
             PerformWithTriangleGroup();
+
+            if (HasTriangulationError)
+            {
+                return;
+            }
+            CurrentContainerTriangleGroup.AddTriangles(NEWTriangleGroup.Triangles);
 
             foreach (TriangulationNeighbourTool.NeighbourTriangle tri in trianglelist)
             {
@@ -311,7 +318,6 @@ namespace zalroRia
             if (pointSet.Count > 2)
             {
                 ConstraintDelaunayTriangulation2d cdt = null;
-                HasTriangulationError = false;
                 try
                 {
                     cdt = new ConstraintDelaunayTriangulation2d();
@@ -345,11 +351,15 @@ namespace zalroRia
 
                     if (tri_group.Count > 0)
                     {
-                        // New triangles join the main solid group; the old ones are removed later
-                        // by the caller through RemoveUnusedTriangles.
-                        CurrentContainerTriangleGroup.AddTriangles(tri_group.Triangles);
+                        // New triangles are collected here; the caller adds them to the main solid
+                        // group and removes the old ones through RemoveUnusedTriangles.
+                        NEWTriangleGroup.AddTriangles(tri_group.Triangles);
                     }
                 }
+            }
+            else
+            {
+                HasTriangulationError = true;
             }
         }
 
