@@ -90,7 +90,15 @@ namespace welreVex.garvotor_pointCloudImport
 
                 // Invoke blocks the watcher thread until the import on the UI thread has finished,
                 // since UI controls and project data must be touched on that thread.
-                object o = _owner.Invoke(a);
+                try
+                {
+                    object o = _owner.Invoke(a);
+                }
+                catch (Exception)
+                {
+                    // A failed import must not leave the watcher paused.
+                    StartRaisingEvents();
+                }
             }
         }
 
