@@ -270,8 +270,11 @@ namespace welreVex.garvotor_pointCloudImport
                         if (filetool.CopyFileFromToWithRollback(fromfile, tofile) == true)
                         {
                             successful = true;
+                            continue;
                         }
                     }
+                    successful = false;
+                    return;
                 }
             }
         }
