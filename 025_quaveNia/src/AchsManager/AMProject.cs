@@ -56,11 +56,11 @@ namespace AchsManager
 			cb.HandleVersion(2);
 			if (cb.SerializationVersion == 2)
 			{
-                string act = cb.AddString(this.amProjectFileLocation);
+                this.amProjectFileLocation = cb.AddString(this.amProjectFileLocation);
                 base.DefineSerializationData(cb);
 				return;
 			}
-            string apn = cb.AddString(this.amProjectFileLocation);
+            this.amProjectFileLocation = cb.AddString(this.amProjectFileLocation);
         }
 
 		public override bool drawObject(localDisplayList GL)
