@@ -253,8 +253,8 @@ namespace AchsManager
                 double tlOriginal = 0;
                 for (int i = 1; i < pointList.Count - 1; i++)
                 {
-                    // slope1 and slope2 still hold the values from the last point of the first
-                    // pass here, not the values for point i.
+                    // slope1 and slope2 are taken again here for point i.
+                    this.calcSlopes(i, out slope1, out slope2);
                     if (showSignChange)
                     {
                         //Daten für Radiusrichtungsprüfung
@@ -691,13 +691,12 @@ namespace AchsManager
                         double slope = (slope1 * currentPoint.radius) / 100;
 
                         double heightGradPT1 = 0;
-                        // The heights come from the previous refresh of the curve ends. Right
-                        // after a change, the high point therefore uses old end heights until
-                        // refreshStartAndEndHeights runs.
-                        heightGradPT1 = currentPoint.startHeightTangent;
+                        // The curve ends lie on the grade lines, so their heights follow from the
+                        // point height, the slopes and the tangent length.
+                        heightGradPT1 = currentPoint.height - slope1 * currentPoint.tangentLength;
 
                         double heightGradPT2 = 0;
-                        heightGradPT2 = currentPoint.endHeightTangent;
+                        heightGradPT2 = currentPoint.height + slope2 * currentPoint.tangentLength;
 
                         topStation = 0;
                         topHeight = 0;
