@@ -82,10 +82,10 @@ namespace AchsManager
                 }
                 for (int j = 0; j < _dataView.Count; j++)
                 {
-                    // Swaps the decimal point for a comma before parsing under the current
-                    // culture, so "1234.5" reads as 1234.5 only where the comma is the decimal
-                    // separator; a non-numeric value throws.
-                    double _stationValue = double.Parse(_dataView[j]["ZeitpunktKM"].ToString().Replace(".", ","));
+                    // Swaps a decimal comma for a point before parsing with the invariant
+                    // culture, so "1234.5" and "1234,5" both read as 1234.5 under any current
+                    // culture; a non-numeric value throws.
+                    double _stationValue = double.Parse(_dataView[j]["ZeitpunktKM"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                     yield return new AxisCalculationStation(_stationValue, solsaBex.IAxisStation.StationOrigins.Culvert);
                 }
             }
