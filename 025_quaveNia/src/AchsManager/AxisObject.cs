@@ -542,9 +542,8 @@ namespace AchsManager
 
             public DataTable updateStationTableValues(DataTable newStationTable)
             {
-                // With a null argument axisStationTable becomes null, and the row loop below then
-                // fails on Rows.
-                axisStationTable = newStationTable;
+                // With a null argument the current axisStationTable is kept and recalculated.
+                axisStationTable = newStationTable ?? axisStationTable;
                 if (newStationTable != null)
                 {
                     newStationTable.DefaultView.Sort = garvotor_idnames.STERGEBNISKEY_STATION + " ASC";
