@@ -41,10 +41,9 @@ namespace AchsManager
                     if (lineStr == "")
                         continue; //leere Textzeilen überlesen
 
-                    // Only lines that start with "AKP" are imported. Substring(0, 3) throws on a
-                    // non-empty line shorter than three characters, and that exception is not
-                    // caught here, so it ends the whole import.
-                    if (lineStr.Substring(0, 3).ToString() != "AKP" && lineStr.Substring(0, 2).ToString() != "AKP")
+                    // Only lines that start with "AKP", directly or after leading blanks, are
+                    // imported. Shorter lines are skipped.
+                    if (!lineStr.StartsWith("AKP") && !lineStr.TrimStart().StartsWith("AKP"))
                         continue;
 
 
@@ -225,10 +224,9 @@ namespace AchsManager
                 if (precision == 5)
                     factor = 100000;
 
-                // The cast cuts off the fraction toward zero instead of rounding. It overflows int
-                // once the absolute value times the factor goes past about 2.1e9, so a radius over
-                // about 21474 at precision 5 does not fit.
-                int intVal = (int)(val * factor);
+                // The scaled value is rounded to the nearest integer and held as a long, so large
+                // radii at precision 5 fit.
+                long intVal = (long)Math.Round(val * factor);
                 string returnStr = intVal.ToString();
                 // A zero value is written as "000" at precision 3 or "_0" at precision 5, not as a
                 // single "0".
