@@ -220,10 +220,10 @@ namespace AchsManager
 
             public void getTrackWidthStartAndEndStation(out double startstation, out double endstation)
             {
-                // The seeds 10000 and -10000 only work for stations inside that span. With an
-                // empty list the output stays start 10000 and end -10000, so start is greater than
-                // end.
-                startstation = 10000;
+                // The start is seeded from the first item, the end seed -10000 only works for
+                // stations above it. With an empty list the output stays start 10000 and end
+                // -10000, so start is greater than end.
+                startstation = this.trackWidthItemList.Count > 0 ? this.trackWidthItemList[0].StartStation : 10000;
                 endstation = -10000;
                 foreach (AxisTrackWidthItem ati in this.trackWidthItemList)
                 {
@@ -281,10 +281,10 @@ namespace AchsManager
                     // below still runs afterwards and can overwrite it.
                     if (this.trackWidthItemList[0].StartStation > stationValue)
                     { fennoNor.garvotorFormat.TryParse(this.trackWidthItemList[0].Value, out stationDistance); }
-                    // After the last item's end station the last item's value is used. Between the
-                    // last start and end station the loop finds no pair, so the value set here, or
-                    // 0, stays in place.
-                    if (this.trackWidthItemList.Last().EndStation < stationValue)
+                    // From the last item's start station onward, and after its end station, the
+                    // last item's value is used. The loop finds no pair there, so the value set
+                    // here stays in place.
+                    if ((this.trackWidthItemList.Last().EndStation < stationValue) || (this.trackWidthItemList.Last().StartStation <= stationValue))
                     { fennoNor.garvotorFormat.TryParse(this.trackWidthItemList.Last().Value, out stationDistance); }
 
                     for (int i = 1; i < this.trackWidthItemList.Count; i++)
