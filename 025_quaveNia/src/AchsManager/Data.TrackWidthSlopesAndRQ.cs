@@ -537,8 +537,8 @@ namespace AchsManager
                         continue;
                     }
                     // Reject when the new start or the new end falls inside an existing range.
-                    // Together with the check above, this covers every overlap except a new range
-                    // that encloses an existing one completely.
+                    // Together with the check above and the enclosing check below, this covers
+                    // every overlap.
                     if (currenTrackWidthItem.StartStation <= newTrackWidthItem.StartStation)
                         if (currenTrackWidthItem.EndStation >= newTrackWidthItem.StartStation)
                         {
@@ -547,6 +547,12 @@ namespace AchsManager
                         }
                     if (currenTrackWidthItem.StartStation <= newTrackWidthItem.EndStation)
                         if (currenTrackWidthItem.EndStation >= newTrackWidthItem.EndStation)
+                        {
+                            success = false;
+                            break;
+                        }
+                    if (newTrackWidthItem.StartStation <= currenTrackWidthItem.StartStation)
+                        if (newTrackWidthItem.EndStation >= currenTrackWidthItem.EndStation)
                         {
                             success = false;
                             break;
