@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.IO;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Windows.Forms;
 
 namespace AchsManager
@@ -67,9 +68,9 @@ namespace AchsManager
                     // The point goes in before the last decLen characters, and then the first
                     // character is removed so the result stays lenVal long. Example: lenVal 8,
                     // decLen 2, "12,5" gives "    1250", then "    12.50", then "   12.50". If the
-                    // integer part fills the whole lenVal-decLen width, its first digit is the
-                    // character removed.
-                    return retVal.Insert(retVal.Length - decLen, ".").Remove(0, 1);
+                    // integer part fills the whole lenVal-decLen width, nothing is removed.
+                    retVal = retVal.Insert(retVal.Length - decLen, ".");
+                    return retVal.StartsWith(" ") ? retVal.Remove(0, 1) : retVal;
                     
                 }
                 else
@@ -85,7 +86,8 @@ namespace AchsManager
                 if (isKommaSeperated)
                 {
                     string retVal = inVal.PadLeft(lenVal - decLen, ' ') + decString;
-                    return retVal.Insert(retVal.Length - decLen, ".").Remove(0, 1);
+                    retVal = retVal.Insert(retVal.Length - decLen, ".");
+                    return retVal.StartsWith(" ") ? retVal.Remove(0, 1) : retVal;
 
                 }
                 else
@@ -334,12 +336,12 @@ namespace AchsManager
             for (int j = 0; j < sideSlopeTable.Rows.Count; j++)
             {
                 AxisTrackSlopeItem newitem = new AxisTrackSlopeItem();
-                // Points are turned into commas before parsing, so the parse depends on a culture
-                // that uses a comma as its decimal separator. A non-numeric cell throws a
+                // Commas are turned into points before parsing, and the parse uses the invariant
+                // culture, so it does not depend on the machine culture. A non-numeric cell throws a
                 // FormatException and stops the conversion partway, after the slope has already
                 // been added.
-                newitem.station = Double.Parse(sideSlopeTable.Rows[j]["ThsStat"].ToString().Replace(".", ","));
-                newitem.value = Double.Parse(sideSlopeTable.Rows[j]["value"].ToString().Replace(".", ","));
+                newitem.station = Double.Parse(sideSlopeTable.Rows[j]["ThsStat"].ToString().Replace(",", "."), CultureInfo.InvariantCulture);
+                newitem.value = Double.Parse(sideSlopeTable.Rows[j]["value"].ToString().Replace(",", "."), CultureInfo.InvariantCulture);
                 newslope.stationList.Add(newitem);
             }
 
