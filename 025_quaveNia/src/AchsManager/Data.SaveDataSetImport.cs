@@ -68,22 +68,20 @@ namespace AchsManager
                     for (int x = 0; x < filteredTable.Rows.Count; x++)
                     {
                         axisStation = new AxisStation();
-                        // Saved numbers may use '.' as the decimal point; swapping it for ','
-                        // makes double.Parse succeed only under a culture whose decimal separator
-                        // is a comma. Under a culture using '.', "12.5" becomes "12,5" and either
-                        // fails or is read with ',' as a group separator.
-                        axisStation.StationValue = double.Parse(filteredTable.Rows[x]["station"].ToString().Replace(".", ","));
-                        axisStation.RadiusValue = double.Parse(filteredTable.Rows[x]["radius"].ToString().Replace(".", ","));
-                        axisStation.ParameterValue = double.Parse(filteredTable.Rows[x]["parameter"].ToString().Replace(".", ","));
-                        axisStation.RechtsValue = double.Parse(filteredTable.Rows[x]["rechtsWert"].ToString().Replace(".", ","));
-                        axisStation.HochValue = double.Parse(filteredTable.Rows[x]["hochWert"].ToString().Replace(".", ","));
-                        // ArcValue is read from "winkel" before the column check just below, so a
-                        // table without "winkel" throws here first. The same column also fills
-                        // WinkelValue.
-                        axisStation.ArcValue = double.Parse(filteredTable.Rows[x]["winkel"].ToString().Replace(".", ","));
+                        // Saved numbers may use '.' or ',' as the decimal point; a ',' is swapped
+                        // for '.' and the text is read with the invariant culture, so "12.5" and
+                        // "12,5" both give 12.5 under any current culture.
+                        axisStation.StationValue = double.Parse(filteredTable.Rows[x]["station"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                        axisStation.RadiusValue = double.Parse(filteredTable.Rows[x]["radius"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                        axisStation.ParameterValue = double.Parse(filteredTable.Rows[x]["parameter"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                        axisStation.RechtsValue = double.Parse(filteredTable.Rows[x]["rechtsWert"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                        axisStation.HochValue = double.Parse(filteredTable.Rows[x]["hochWert"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                        // ArcValue is read from "winkel" only when the column exists. The same
+                        // column also fills WinkelValue.
                         if (filteredTable.Columns.Contains("winkel"))
                         {
-                            axisStation.WinkelValue = double.Parse(filteredTable.Rows[x]["winkel"].ToString().Replace(".", ","));
+                            axisStation.ArcValue = double.Parse(filteredTable.Rows[x]["winkel"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                            axisStation.WinkelValue = double.Parse(filteredTable.Rows[x]["winkel"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                         }
                         if (filteredTable.Columns.Contains("textDistanceX"))
                         {
