@@ -140,8 +140,8 @@ namespace AchsManager
                 GeometrieManager.GeoLine cutLine = new GeometrieManager.GeoLine();
                 GeometrieManager.GeoPoint stationPoint = new GeometrieManager.GeoPoint();
                 isl_interface_dgmFunctionFreeCut fcTool = InterfaceModuleDGM._Instance.IF_CreateToolFreeCut();
-                // Declared outside both loops and never reset. If a cut throws, the result from
-                // the previous horizon or station is exported again for this horizon.
+                // Declared outside both loops and reset before each cut. If a cut throws, it stays
+                // null and no horizon is added for that surface.
                 isl_interface_dgmFunctionFreeCut_ResultStationCompound freecutResultCompound = null;
 
                 List<ExportQPStation> qpStationList = new List<ExportQPStation>();
@@ -176,6 +176,7 @@ namespace AchsManager
                         workHorizon = new ExportQPHorizon(workKey);
 
                         // freecut for each horizon
+                        freecutResultCompound = null;
                         try
                         {
                             // A failed cut is ignored on purpose, so that one faulty surface does
