@@ -350,13 +350,12 @@ namespace AchsManager
 
                 // Querprofil
                 quanoRel.QP.Querprofil.Achse axs = null;
-                if ((axs = querprofil.getAchseByID(a.AxisID)) != null)
+                if (ach != null && (axs = querprofil.getAchseByID(a.AxisID)) != null)
                 {
                     foreach (quanoRel.QP.Querprofil.Station st in axs._Stationen)
                     {
                         // This line uses ach, which is only assigned when the axis has stations
-                        // and addAchse succeeds; a cross-section match for any other axis reaches
-                        // this point with ach still null.
+                        // and addAchse succeeds; the cross-section of any other axis is skipped.
                         velriZa.Horizont hor = ach.addStation(st._Station)._Horizont;
                         
                             if (st._AllocatedHorizonte.Count > 0)
