@@ -293,7 +293,8 @@ namespace AchsManager
                     }
                     // The middle station value is placed at position 2 on the line between the
                     // first and second side points.
-                    amModuleInterface._Instance.graphicConnection.TGL.AddTextOnLine2D(String.Format("{0:0.000}", stationGroupItem.MiddleAxisStationValue), stationGroupItem.FirstSideAxisStaionGeoPoint, stationGroupItem.SecondSideAxisStaionGeoPoint, 0.15, 2, false, false, true, true);
+                    if (stationGroupItem.FirstSideAxisStaionGeoPoint != null && stationGroupItem.SecondSideAxisStaionGeoPoint != null)
+                        amModuleInterface._Instance.graphicConnection.TGL.AddTextOnLine2D(String.Format("{0:0.000}", stationGroupItem.MiddleAxisStationValue), stationGroupItem.FirstSideAxisStaionGeoPoint, stationGroupItem.SecondSideAxisStaionGeoPoint, 0.15, 2, false, false, true, true);
                     if (stationGroupItem.SecondSideAxisStaionGeoPoint != null)
                     {
                         if (stationGroupItem.SecondSideAxisStaionGeoPoint != null)
@@ -1190,12 +1191,11 @@ namespace AchsManager
                     _CAD_Polyline.BorderColor = trackWidth.TrackWidthColor.ToArgb();
 
                     trackWidth.getTrackWidthStartAndEndStation(out double startStation, out double endStation);
-                    // 10000 / -10000 mean the track width has no station range. The return ends
-                    // the whole method, so later track widths are not drawn and no redraw or
-                    // refresh happens.
+                    // 10000 / -10000 mean the track width has no station range, so it is
+                    // skipped and the remaining track widths are still drawn.
                     if ((startStation == 10000) && (endStation == -10000))
                     {
-                        return;
+                        continue;
                     }
 
                     List<double> tempStations = currentAxis.retrieveIntelligentStations(startStation, endStation, trackWidth);
