@@ -146,7 +146,7 @@ namespace AchsManager
                         tlm.Add(4, new RepString(fpn, String.Format("{0:N3}", double.Parse(cutTableDV[Zeile]["distance-total"].ToString()))));
 
                     }
-
+                    return;
                 }
             }
 
@@ -243,8 +243,7 @@ namespace AchsManager
 
 
 
-            // Only this check has an else, so a "left-right-station" list also runs the overview
-            // table after its own table.
+            // Only this check has an else; the list blocks above return before reaching it.
             if (listName == "alignment")
             {
                 using (TableLayoutManager tlm = new TableLayoutManager(fpb))
