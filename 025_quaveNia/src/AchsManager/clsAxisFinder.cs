@@ -5,6 +5,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.Text;
 using GeometrieManager;
@@ -439,11 +440,14 @@ namespace AchsManager
                 directionBF = turnebackWardAngle(GeoTool.Get().PointDirection(PL_Ori[index], PL_Ori[index - 1]));
                 directionAF = GeoTool.Get().PointDirection(PL_Ori[index], PL_Ori[index + 1]);
                 distance = GeoTool.Get().PointDistance(PL_Ori[index], PL_Ori[index + 1]);
-                // No wrap-around is handled, so a heading that crosses zero produces a jump of
-                // about 2π in the difference. Two identical consecutive points give a distance of
+                // The difference is brought into the range from -π to π, so a heading that crosses
+                // zero produces no jump. Two identical consecutive points give a distance of
                 // zero and an infinite value.
-                PL_Ori[index].changeAnglePerMeter = (directionAF - directionBF) / distance;
-                if (directionBF < directionAF)
+                double diff = directionAF - directionBF;
+                if (diff > Math.PI) { diff -= Math.PI * 2; }
+                else if (diff < -Math.PI) { diff += Math.PI * 2; }
+                PL_Ori[index].changeAnglePerMeter = diff / distance;
+                if (diff > 0)
                 {
                     PL_Ori[index].mySide = side.left;
                 }
@@ -490,7 +494,7 @@ namespace AchsManager
                 }
                 else if (PL[index].eType != elementType.straigt)
                 {
-                    if (Math.Abs(PL[index].changeAnglePerMeter - PL[index-1].changeAnglePerMeter) < tolernaceBeginNewElement)
+                    if (Math.Abs(PL[index].changeAnglePerMeter - PL[index-1].changeAnglePerMeter) >= tolernaceBeginNewElement)
                     {
                         isNewElem = true;
                     }
@@ -735,6 +739,7 @@ namespace AchsManager
                         {
                             if (Math.Abs(regAngleRange - curMidValRange) < tolIsStraigt)
                             {
+                                startStation += PL[index].changeAnglePerMeter;
                                 continue;
                             }
                         }
@@ -1022,7 +1027,7 @@ namespace AchsManager
                             // The end spiral uses a third of the arc radius as its parameter. For
                             // example, R = 300 gives 100.
                             if (addEndSpiral(ref dt, index, Math.Abs(cbContainer.curveBeltList[index].myArc.RADIUS)/3,out mssg))
-                            { startStationAxisElem += actStationAxisElem; continue; }
+                            { continue; }
                             return null;
                         }
                     }
@@ -1180,7 +1185,7 @@ namespace AchsManager
         }
         /// <summary>
         /// Builds an axis table directly from point types without bands. A new element starts at a
-        /// type change, or, inside a curve, when neighbouring values differ by less than
+        /// type change, or, inside a curve, when neighbouring values differ by at least
         /// tolernaceBeginNewElement. Curves need at least 2 points. Values are rounded and the
         /// stations are recalculated by updateStationTableValues.
         /// </summary>
@@ -1215,7 +1220,7 @@ namespace AchsManager
                 }
                 else if (PL[index].eType != elementType.straigt)
                 {
-                    if (Math.Abs(PL[index].changeAnglePerMeter - PL[index - 1].changeAnglePerMeter) < tolernaceBeginNewElement)
+                    if (Math.Abs(PL[index].changeAnglePerMeter - PL[index - 1].changeAnglePerMeter) >= tolernaceBeginNewElement)
                     {
                         isNewCurveElement = true;
                     }
@@ -1320,18 +1325,18 @@ namespace AchsManager
                 // The length field is the difference to the previous station, so the first line
                 // carries the full station value as its length.
                 stationRange = aSD.StationValue - stationBefore;
-                    // The numbers use ToString with the current culture and then go through
+                    // The numbers use ToString with the invariant culture and then go through
                     // formatStringASCII, which only splits on ".".
                     mssg =
                     "001AASP" +
                     "002" + axisTyp.PadLeft(2, ' ') +
-                    formatStringASCII(aSD.StationValue.ToString(), 10, 3, isLeica) +
-                    formatStringASCII(stationRange.ToString(), 8, 3, isLeica) +
-                    formatStringASCII(aSD.Radius.ToString(), 12, 4, isLeica) +
-                    formatStringASCII(aSD.Param.ToString(), 9, 3, isLeica) +
-                    formatStringASCII(aSD.Angle.ToString(), 12, 7, isLeica) +
-                    formatStringASCII(aSD.RightValue.ToString(), 12, 3, isLeica) +
-                    formatStringASCII(aSD.HeightValue.ToString(), 12, 3, isLeica)
+                    formatStringASCII(aSD.StationValue.ToString(CultureInfo.InvariantCulture), 10, 3, isLeica) +
+                    formatStringASCII(stationRange.ToString(CultureInfo.InvariantCulture), 8, 3, isLeica) +
+                    formatStringASCII(aSD.Radius.ToString(CultureInfo.InvariantCulture), 12, 4, isLeica) +
+                    formatStringASCII(aSD.Param.ToString(CultureInfo.InvariantCulture), 9, 3, isLeica) +
+                    formatStringASCII(aSD.Angle.ToString(CultureInfo.InvariantCulture), 12, 7, isLeica) +
+                    formatStringASCII(aSD.RightValue.ToString(CultureInfo.InvariantCulture), 12, 3, isLeica) +
+                    formatStringASCII(aSD.HeightValue.ToString(CultureInfo.InvariantCulture), 12, 3, isLeica)
                     ;
                 writer.WriteLine(mssg);
                 stationBefore = aSD.StationValue;
