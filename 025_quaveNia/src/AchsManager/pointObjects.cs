@@ -389,7 +389,7 @@ namespace AchsManager
             else
                 format = format.PadRight(5 + precision, '0') + "";
 
-            return (string.Format(format, val));            
+            return (val.ToString(format));            
         }
 
     }
