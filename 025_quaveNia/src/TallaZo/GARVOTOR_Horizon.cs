@@ -621,7 +621,7 @@ namespace TallaZo
             firstPoint.z = secondHorizon.getElevationAtAxisDistance(firstPoint.y, out isError);
             if (isError)
             {
-                return false;
+                return true;
             }
             lastPoint.y = listOfHorizonPointsSortet[listOfHorizonPointsSortet.Count - 1].y + 0.001;
             lastPoint.z = secondHorizon.getElevationAtAxisDistance(lastPoint.y, out isError);
@@ -741,6 +741,10 @@ namespace TallaZo
                     return -999.0;
                 }            
             }
+            if (pEnd.X != pStart.X)
+            {
+                changeLength = changeLength * GeometrieManager.GeoTool.Get().CoordDistance2D(pStart.X, pStart.Y, pEnd.X, pEnd.Y) / Math.Abs(pEnd.X - pStart.X);
+            }
             bool hr = GeometrieManager.GeoTool.Get().LineChangeLength(ref pStart, ref pEnd, 0.0, changeLength);
             return pEnd.Y;
         }
@@ -840,7 +844,6 @@ namespace TallaZo
             {
                 y = cuttingPointsList[0].X;
                 z = cuttingPointsList[0].Y;
-                isSolutionOk = true;
             }
             else
             {              
