@@ -1735,10 +1735,16 @@ namespace TallaZo
                     }
 
                 }
-                topSoilCut.PL[0].X = ((GeoPoint)start).X;
-                topSoilCut.PL[0].Y = ((GeoPoint)start).Y;
-                topSoilCut.PL[topSoilCut.PL.Count - 1].X = ((GeoPoint)end).X;
-                topSoilCut.PL[topSoilCut.PL.Count - 1].Y = ((GeoPoint)end).Y;
+                if (start != null)
+                {
+                    topSoilCut.PL[0].X = ((GeoPoint)start).X;
+                    topSoilCut.PL[0].Y = ((GeoPoint)start).Y;
+                }
+                if (end != null)
+                {
+                    topSoilCut.PL[topSoilCut.PL.Count - 1].X = ((GeoPoint)end).X;
+                    topSoilCut.PL[topSoilCut.PL.Count - 1].Y = ((GeoPoint)end).Y;
+                }
                 resultHor._ListOfHorizonPointsSortet.Clear();
                 foreach (GeoPoint geoPoint in topSoilCut.PL)
                 {
@@ -1792,7 +1798,7 @@ namespace TallaZo
             {
                 offset = this.getValueOfVariables(this.value5).baseValue;
             }
-            GeoPoint betPoint = new GeoPoint();
+            GeoPoint betPoint = new GeoPoint(refP1Y, refP1Z);
             // -atan(0.5) is the angle of a gradient falling 1 over 2 to the right. On the left, PI
             // + atan(0.5) gives the mirror image, falling 1 over 2 to the left. Example offset
             // 0.5: the point moves 0.447 out and 0.224 down.
@@ -2227,8 +2233,12 @@ namespace TallaZo
                 {
                     this.myPoint.addError(error);
                 }
-                // gHorizon is used even when getGroundHorizon reported an error. Only the error
-                // message is added in that case.
+                // Without a ground horizon only the error message is added and the point is not
+                // calculated.
+                if (gHorizon == null)
+                {
+                    return false;
+                }
                 bool success2 = gHorizon.findIntersectToHorizon(startPoint, endPoint, true, false, side, out diggingPointY, out diggingPointZ);
                 if (this.side == GARVOTOR_profileSide.links)
                 {
@@ -2586,6 +2596,10 @@ namespace TallaZo
             this.z = endPoint.Y;
             int mubo = horizonTools._Instance.getHorizonKZbyType(GARVOTOR_horizonType.pavement);
             GARVOTOR_Horizon muboHorizon = dynamicCrossProfile._Instance.getHorizonByKZ(mubo,true);
+            if (muboHorizon == null)
+            {
+                return false;
+            }
             GeoPoint slopePoint = new GeoPoint();
             bool success2 = GeoTool.Get().CalculatePointVector(endPoint, 100, slopeOKFS, ref slopePoint);
 
@@ -2828,15 +2842,16 @@ namespace TallaZo
 
             // For a range before, after or at zero, or an unknown range, getKinkDistance
             // recomputes the kink distance and both slopes. At exactly zero the kink lies at half
-            // the track width and both slopes equal the minimum. normalCalc stays false only for
-            // other ranges.
-            if ((kinkSlope._Range == GARVOTOR_slopeChangeRange.bevorZero || kinkSlope._Range == GARVOTOR_slopeChangeRange.afterZero || kinkSlope._Range == GARVOTOR_slopeChangeRange.unknown))
+            // the track width and both slopes equal the minimum. normalCalc stays false for
+            // other ranges and when there is no slope-change data (a pavement that is not a main
+            // pavement); the kink then follows value1 and value4.
+            if (kinkSlope != null && (kinkSlope._Range == GARVOTOR_slopeChangeRange.bevorZero || kinkSlope._Range == GARVOTOR_slopeChangeRange.afterZero || kinkSlope._Range == GARVOTOR_slopeChangeRange.unknown))
             {
                 normalCalc = true;
                 kinkDistance = kinkSlope.getKinkDistance(this.actStation, trackWidth, kinkDistance, planumSlopeInv, calculatedSlope, planumSlopeMax, out recalcSlope, out recalcInvSlope, this.refPointName1, this.refPointName2);
 
             }
-            else if (kinkSlope._Range == GARVOTOR_slopeChangeRange.excatlyZero)
+            else if (kinkSlope != null && kinkSlope._Range == GARVOTOR_slopeChangeRange.excatlyZero)
             {
                 normalCalc = true;
                 recalcSlope = planumSlopeMax;
