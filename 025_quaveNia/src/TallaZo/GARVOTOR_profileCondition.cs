@@ -225,14 +225,12 @@ namespace TallaZo
                         return status;
                     }
 
-                    // Overwrites the stored slopeVal with its radian form. Each further call
-                    // converts the value that has already been converted. For example, 5 percent
-                    // does not stay 5 on the next call.
-                    slopeVal = dynamicCrossProfileFunctions._Instance.getSlopeAsRadian(slopeVal, unit);
-                    // The ratio of the vertical to the horizontal difference. Points with the same
-                    // horizontal coordinate give infinity or NaN, and NaN makes every comparison
+                    // A local radian form of the stored slopeVal. The stored value keeps its unit.
+                    double slopeVal = dynamicCrossProfileFunctions._Instance.getSlopeAsRadian(this.slopeVal, unit);
+                    // The angle in radians of the vertical to the horizontal difference. Points with the same
+                    // horizontal coordinate give plus or minus half pi or NaN, and NaN makes every comparison
                     // except "ungleich" false.
-                    slope = (vPoint2 - vPoint1) / (hPoint2 - hPoint1);
+                    slope = Math.Atan((vPoint2 - vPoint1) / (hPoint2 - hPoint1));
 
                     switch (condOperator)
                     {
