@@ -179,7 +179,7 @@ namespace TallaZo
                 }
                 else
                 {
-                    leftSlope = (startSlope - Math.Abs(minSlope)) * f + Math.Abs(startSlope);
+                    leftSlope = Math.Abs(startSlope) - (Math.Abs(startSlope) - Math.Abs(minSlope)) * f;
                     rightSlope = kinkSlope - (kinkSlope - Math.Abs(minSlope)) * f;
                 }
 
