@@ -726,9 +726,9 @@ namespace TallaZo
         /// <returns></returns>
         public bool getVisibilityOfHorizonDraw(int kz)
         {
-            // Reads the display array, which is indexed from KZ 10, but passes kz with no offset.
-            // For example, kz 10 reads the entry for KZ 20.
-            return _globalHorizonDefinitions[kz]._visible;
+            // Reads the display array, which is indexed from KZ 10, so kz is shifted down by 10.
+            // For example, kz 10 reads display slot 0.
+            return _globalHorizonDefinitions[kz - 10]._visible;
         }
 
         #endregion methods
