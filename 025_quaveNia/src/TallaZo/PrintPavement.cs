@@ -149,9 +149,10 @@ namespace TallaZo
                         }
                         // Station is put into the filter unquoted as a number; the reference name
                         // has quotes doubled so a name containing ' does not break the expression.
-                        drarray3 = this.dataTable.Select("Station = " + arrayList1[i].ToString() + " AND Identifier = '" + (refPointName ?? "").Replace("'", "''") + "'");
-                        drarray1 = this.dataTable.Select("Station = " + arrayList1[i].ToString() + " AND ArrayType = 'LeftArray'");
-                        drarray2 = this.dataTable.Select("Station = " + arrayList1[i].ToString() + " AND ArrayType = 'RightArray'");
+                        string stationFilter = double.Parse(arrayList1[i].ToString()).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                        drarray3 = this.dataTable.Select("Station = " + stationFilter + " AND Identifier = '" + (refPointName ?? "").Replace("'", "''") + "'");
+                        drarray1 = this.dataTable.Select("Station = " + stationFilter + " AND ArrayType = 'LeftArray'");
+                        drarray2 = this.dataTable.Select("Station = " + stationFilter + " AND ArrayType = 'RightArray'");
                         // Row count per station is the longer side, e.g. 5 left and 3 right points
                         // give 5 rows with the right half empty in the last 2.
                         num1 = (decimal)Math.Max(drarray1.Length, drarray2.Length);
@@ -178,7 +179,7 @@ namespace TallaZo
                                 if (drarray1[index1]["Distance"].ToString() != "")
                                     tlm.Add(2, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(drarray1[index1]["Distance"].ToString()))));
                                 // The first point has no predecessor, so its distance difference
-                                // and slope unit are not shown.
+                                // is not shown.
                                 if (index1 > 0)
                                 {
                                     if (drarray1[index1]["absDiffRel"].ToString() != "")
@@ -188,10 +189,8 @@ namespace TallaZo
                                     tlm.Add(4, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(drarray1[index1]["XAxis"].ToString()))));
                                 if (drarray1[index1]["heightDiff"].ToString() != "")
                                     tlm.Add(5, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(drarray1[index1]["heightDiff"].ToString()))));
-                                // standardSlopeUnit carries over between rows and sides: row 0
-                                // reuses the unit of the last row printed before it.
-                                if (index1 > 0)
-                                    standardSlopeUnit = this.getSlopeUnit(drarray1[index1]);
+                                // standardSlopeUnit is taken from each printed point.
+                                standardSlopeUnit = this.getSlopeUnit(drarray1[index1]);
                                 if (drarray1[index1]["LatticeRotationAngle"].ToString() != "")
                                 {
                                     // A zero slope prints an empty cell instead of 0.000.
@@ -221,8 +220,7 @@ namespace TallaZo
                                         tlm.Add(10, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(drarray2[index1]["XAxis"].ToString()))));
                                     if (drarray2[index1]["heightDiff"].ToString() != "")
                                         tlm.Add(11, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(drarray2[index1]["heightDiff"].ToString()))));
-                                    if (index1 > 0)
-                                        standardSlopeUnit = this.getSlopeUnit(drarray2[index1]);
+                                    standardSlopeUnit = this.getSlopeUnit(drarray2[index1]);
                                     if (drarray2[index1]["LatticeRotationAngle"].ToString() != "")
                                     {
                                         if (double.Parse(drarray2[index1]["LatticeRotationAngle"].ToString()) != 0.0)
