@@ -622,10 +622,9 @@ namespace TallaZo
         {
             GARVOTOR_ProfilePoint pointCopy = new GARVOTOR_ProfilePoint();
             pointCopy._ID = _ID;
-            // This first assignment shares the original's construction list; the loop below then
-            // adds copies of the constructions to that same shared list. Both points end up
-            // referring to one list that holds the originals and their copies.
-            pointCopy._Constructions = _Constructions;
+            // The copy gets its own construction list; the loop below fills it with copies of
+            // the constructions.
+            pointCopy._Constructions = new List<GARVOTOR_ProfileConstruction>();
             pointCopy._HorizonKZ = _HorizonKZ;
             pointCopy._MultiConstructionType = _MultiConstructionType;
             pointCopy._Name = _Name;
@@ -772,12 +771,23 @@ namespace TallaZo
         public bool editConstructionStationRange(double startStation, double endStation, GARVOTOR_ConstructionStationRange editStationRange, out string msgText)
         {
             msgText = "";
-            // The new stations are written before the test, and they stay on the range even if the
-            // test fails. The range also still sits in the list, so it is compared with itself.
+            // The range is taken out of the list for the test so it is not compared with itself.
+            // If the test fails, the old stations are restored.
+            double oldStart = editStationRange.startStation;
+            double oldEnd = editStationRange.endStation;
+            bool wasInList = listOfStationRanges.Remove(editStationRange);
             editStationRange.startStation = startStation;
             editStationRange.endStation = endStation;
-            if (isConstrStationRangeOverlapping(editStationRange, out msgText))
+            bool overlapping = isConstrStationRangeOverlapping(editStationRange, out msgText);
+            if (wasInList)
             {
+                listOfStationRanges.Add(editStationRange);
+            }
+            if (overlapping)
+            {
+                editStationRange.startStation = oldStart;
+                editStationRange.endStation = oldEnd;
+                listOfStationRanges.Sort();
                 return false;
             }
             listOfStationRanges.Sort();
@@ -840,9 +850,10 @@ namespace TallaZo
             if (multiConstructionType == GARVOTOR_multiConstructionType.Bedingung)
             {
                 // In condition mode there must be a condition object and at least two
-                // constructions. The first construction is used only if isFirstIfTrue is set and
-                // the condition is true; otherwise the second is used.
-                if (isFirstIfTrue && (myCondition.getStatus() == conditionStatus.wahr))
+                // constructions. The first construction is used if the condition is true and
+                // isFirstIfTrue is set, or if it is false and isFirstIfTrue is not set; otherwise
+                // the second is used.
+                if (isFirstIfTrue ? (myCondition.getStatus() == conditionStatus.wahr) : (myCondition.getStatus() == conditionStatus.falsch))
                 {
                     return listConstructions[0];
                 }
