@@ -254,11 +254,12 @@ namespace TallaZo
                 {
                 }
 
+                partOfUpperHorizonList.Clear();
                 foreach (var pav in dynamicCrossProfile._Instance._Pavements)
                 {
-                    // partOfUpperHorizonList is never cleared between stations, yet only index 0
-                    // is read later, so every station's first pavement layer is bounded by the
-                    // upper horizon captured at the first station.
+                    // partOfUpperHorizonList is refilled at every station, and only index 0 is
+                    // read later, so the first pavement layer is bounded by this station's upper
+                    // horizon.
                     pav.fillPartOfUpperHor();
                     partOfUpperHorizonList.Add(pav._PartOfUpperHorizon);
                 }
@@ -347,13 +348,13 @@ namespace TallaZo
                         {
                             // Frostschutz can be computed twice at one station, here between
                             // improvement subgrade and subgrade barrier and again below between
-                            // subgrade barrier and planum; both add to the same FssList while only
-                            // the later pass uses fssData for volume carry-over.
+                            // subgrade barrier and planum; both add to the same FssList and both
+                            // use fssData for volume carry-over.
                             bool result = createComplexAreasAtStation(areaTypes.Frostschutz,
                             actArea,
                             dynamicCrossProfile._Instance._ListOfActiveHorizons[horKzImprovmentSubgrade],
                             dynamicCrossProfile._Instance._ListOfActiveHorizons[horKZsubgradeBarrier],
-                            item, closeHorizonLeft, closeHorizonRight, frostData, lasstation, isFirst, out mssg);
+                            item, closeHorizonLeft, closeHorizonRight, fssData, lasstation, isFirst, out mssg);
                         }
                     }
                 }
@@ -528,6 +529,7 @@ namespace TallaZo
                 dynamicCrossProfile._Instance.setActiveStationAndCalculate(item);
 
 
+                partOfUpperHorizonList.Clear();
                 foreach (var pav in dynamicCrossProfile._Instance._Pavements)
                 {
                     pav.fillPartOfUpperHor();
@@ -1018,10 +1020,11 @@ namespace TallaZo
 
         private void createLocHorizon(GARVOTOR_Horizon upperHorizon, GARVOTOR_Horizon lowerHorizon)
         {
-            // With either horizon empty, tempHorizon is not cleared and still holds the points of
-            // the previous call, which createAreas will then use.
+            // With either horizon empty, tempHorizon is cleared and left without points, so
+            // createAreas finds no areas.
             if(upperHorizon._ListOfHorizonPointsSortet.Count == 0 || lowerHorizon._ListOfHorizonPointsSortet.Count == 0)
             {
+                tempHorizon.PointList.Clear();
                 return;
             }
 
