@@ -132,13 +132,16 @@ namespace TallaZo
                 {
                     // With no reference object, the dragged point is appended: its index is one
                     // past the point count of the drop macro after the add.
-                    dropMacro.addMacroPoint(objektdrag);
+                    if (dragMacro._Name != dropMacro._Name)
+                    {
+                        dropMacro.addMacroPoint(objektdrag);
+                    }
                     objektdrag._SortIndex = dropMacro._DictPoints.Keys.Count + 1;
 
                     // delete Point form the source macro
                     foreach (KeyValuePair<string, GARVOTOR_ProfilePoint> entry in dragMacro._DictPoints)
                     {
-                        if (entry.Value._Name == objektdrag._Name)
+                        if (entry.Value._Name == objektdrag._Name && dragMacro._Name != dropMacro._Name)
                         {
                             bool result3 = dragMacro._DictPoints.Remove(entry.Key);
                             break;
@@ -298,13 +301,13 @@ namespace TallaZo
                         break;
                     }
                 }
-                foreach (GARVOTOR_ProfilePoint val in dropMacro._DictPoints.Values)
+            }
+            foreach (GARVOTOR_ProfilePoint val in dropMacro._DictPoints.Values)
+            {
+                if (val._Name == objektdrag._Name)
                 {
-                    if (val._Name == objektdrag._Name)
-                    {
-                        val._SortIndex = tempList[index_ref]._SortIndex + 1;
-                        break;
-                    }
+                    val._SortIndex = tempList[index_ref]._SortIndex + 1;
+                    break;
                 }
             }
 
@@ -480,6 +483,7 @@ namespace TallaZo
                 areaCalculation._Instance.clearAllLists();
                 bool sa = iniDynamicVaribles(ref mssg);
                 iniAxisStaions(ref mssg);
+                result = !sa;
             }
             catch (Exception e)
             {
