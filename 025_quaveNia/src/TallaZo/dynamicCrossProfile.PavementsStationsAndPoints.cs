@@ -700,8 +700,7 @@ namespace TallaZo
         public bool isMacroOrPointExisting(string objectName, out string messgText)
         {
             messgText = "";
-            // The message is filled when the name is taken, but the method always returns false,
-            // so callers must check messgText.
+            // The message is filled when the name is taken, and the method then returns true.
             if (listConstructionObjects.ContainsKey(objectName))
             {
                 if (listConstructionObjects[objectName].GetType() == typeof(GARVOTOR_ProfileMacro))
@@ -712,7 +711,7 @@ namespace TallaZo
                 {
                     messgText = garvotor_ModuleVariables.point + objectName + garvotor_ModuleVariables.existingText;
                 }
-               
+                return true;
             }
             return false ;
         }
@@ -897,7 +896,7 @@ namespace TallaZo
             stationList.Add(station);
 
            if (isSort) stationList.Sort();
-            return false;
+            return true;
         }
 
         /// <summary>
@@ -987,10 +986,10 @@ namespace TallaZo
             if (poc is GARVOTOR_ProfilePoint)
             {
                 GARVOTOR_ProfilePoint pp = (GARVOTOR_ProfilePoint)poc;
-                // The source point is renamed before it is copied, so the original object in the
-                // dictionary also carries newName under its old key.
-                pp._Name = newName;            
-                listConstructionObjects.Add(newName, pp.createCopy());
+                // Only the copy is renamed; the original point keeps its name and key.
+                var copy = pp.createCopy();
+                copy._Name = newName;
+                listConstructionObjects.Add(newName, copy);
                 this.filltempList(true);
                 this.sortProfileObjects();
             }
