@@ -188,10 +188,10 @@ namespace TallaZo
                     // that has construction points but no profile point table will throw here.
                     for (int j = 0; j < ds.Tables[DCP_XMLTags.Profilpunkt].Rows.Count; j++)
                     {
-                        // The cast to int means ParentID holds an int here. The check above
+                        // ParentID is compared here as text against the construction ID. The check above
                         // compares it as a string against the empty Guid, so a top-level point has
                         // a ParentID whose text differs from every construction ID.
-                        if ((int)ds.Tables[DCP_XMLTags.Profilpunkt].Rows[j][DCP_XMLTags.ParentID] == constructObj._ID)
+                        if (ds.Tables[DCP_XMLTags.Profilpunkt].Rows[j][DCP_XMLTags.ParentID].ToString() == constructObj._ID.ToString())
                         {
                             GARVOTOR_ProfilePoint tmpPoint = (getProfilePointFromRow(ds, ds.Tables[DCP_XMLTags.Profilpunkt].Rows[j]));
 
