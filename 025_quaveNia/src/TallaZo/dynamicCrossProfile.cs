@@ -907,7 +907,7 @@ namespace TallaZo
             {
                 if (p == null)
                 {
-                    name = name.Substring(0, name.Length - 2);
+                    name = name.Substring(0, name.Length - 3);
                 }
                 else
                 {
