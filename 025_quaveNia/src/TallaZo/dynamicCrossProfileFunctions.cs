@@ -255,8 +255,8 @@ namespace TallaZo
 
         /// <summary>
         /// Casts a ray from the reference point to the horizon. The slope direction is adjusted for
-        /// the side and for whether the point lies over or under the horizon. Returns false only
-        /// when the relation is undefined. The return value of the intersection call is not used.
+        /// the side and for whether the point lies over or under the horizon. Returns false when
+        /// the relation is undefined or when the ray does not cut the horizon.
         /// </summary>
         public bool getSlopePoint(double refpY, double refpZ, GARVOTOR_Horizon hor, GARVOTOR_profileSide side, ref double slope, bool isRASQ, bool isRounded,
             out double y, out double z, out GARVOTOR_relationToHorizon rel, out List<GARVOTOR_secondaryPoint> pointList)
@@ -316,13 +316,14 @@ namespace TallaZo
             bool isCalced = GeoTool.Get().CalculatePointVector(p1, 100, slope, ref p2);
 
             bool retBool = hor.findIntersectToHorizon(p1, p2, true, false, side, out y, out z);
+            if (!retBool) { return false; }
 
             // For RASQ, when the cut lies within 2 in height of the start, the toe is forced 3
-            // outward from the start and placed on the horizon there. oldZ keeps the unmodified
-            // cut height and is passed on as the rounding height.
+            // outward from the start and placed on the horizon there. oldZ keeps the slope height
+            // of the unmodified cut and is passed on as the rounding height.
             if (isRASQ) //Spezielle Anpassungen, wenn RASQ = true
             {
-                oldZ = z;
+                oldZ = Math.Abs(z - p.z);
                 if (Math.Abs(z - p.z) < 2)
                 {
                     if (side == GARVOTOR_profileSide.links)
