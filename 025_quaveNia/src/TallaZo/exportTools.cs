@@ -394,6 +394,10 @@ namespace TallaZo
             msgText = "";
             foreach (GARVOTOR_PointStationRange psr in this.listOfPointStationRanges)
             {
+                if (ReferenceEquals(psr, newStation))
+                {
+                    continue;
+                }
                 //neuer Start ist innerhalb der alten Stationen
                 if (newStation.startStation >= psr.startStation)
                 {
@@ -445,17 +449,21 @@ namespace TallaZo
         }
 
         /// <summary>
-        /// The range is changed in place before testing; on overlap it keeps the new values, and if
-        /// it is already in the list it is compared with itself and always reports an overlap.
+        /// The range is changed in place before testing; on overlap its previous values are restored.
+        /// A range already in the list is not compared with itself.
         /// </summary>
         public Boolean editPointStationRange(double startStation, double endStation, GARVOTOR_PointStationRange editStationRange, out String msgText)
         {
             msgText = "";
+            double oldStart = editStationRange.startStation;
+            double oldEnd = editStationRange.endStation;
            editStationRange.startStation = startStation;
             editStationRange.endStation = endStation;
 
             if (this.isPointStationRangeOverlapping(editStationRange, out msgText))
             {
+                editStationRange.startStation = oldStart;
+                editStationRange.endStation = oldEnd;
                 return false;
             }
    
