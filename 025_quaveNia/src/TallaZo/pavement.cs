@@ -523,7 +523,7 @@ namespace TallaZo
         }
         public double _AxisHigth
         {
-            get { return this.axisPoint._Y; }
+            get { return this.axisPoint._Z; }
         }
 
         /// <summary>
@@ -732,6 +732,7 @@ namespace TallaZo
                 // station block starts on a fresh page when it would not fit.
                 TotalRows = 2 + A._LayerList.Count;
                 testPageBreak(TotalRows, 1);
+                rowCounter = 0;
 
                 page.AddMM(rX, rY, new RepString(fp_Title, Resources.strStation + string.Format("{0:0.000}", A._Station)));
                 rY += fp_Title.rLineFeedMM;
