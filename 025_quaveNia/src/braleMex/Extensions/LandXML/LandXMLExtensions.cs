@@ -371,7 +371,7 @@ namespace braleMex.Extensions.LandXML
                         Length = nextStation.StationValue - station.StationValue,
                         Rot = station.RadiusValue.ToWindingDirection(),
                         CrvType = CurveType.Arc,
-                        DirStart = Angle.FromRAD(Vector3d.YAxis.SignedAngle(new Vector3d(startPoint, centerPoint))).DEG + 90,
+                        DirStart = Angle.FromRAD(Vector3d.YAxis.SignedAngle(new Vector3d(startPoint, centerPoint))).DEG + 90 * Math.Sign(station.RadiusValue),
                     });
                     continue;
                 }
@@ -383,7 +383,7 @@ namespace braleMex.Extensions.LandXML
                     {
                         RadiusStart = ConvertRadius(station.RadiusValue),
                         RadiusEnd = ConvertRadius(nextStation.RadiusValue),
-                        Rot = station.RadiusValue.ToWindingDirection(),
+                        Rot = (station.RadiusValue != 0 ? station.RadiusValue : nextStation.RadiusValue).ToWindingDirection(),
                         SpiType = SpiralType.Clothoid,
                         Length = nextStation.StationValue - station.StationValue,
 
