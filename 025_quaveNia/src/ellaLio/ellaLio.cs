@@ -92,6 +92,7 @@ namespace ellaLio
                     lineLINK = new CommonDataLineLinkGUID();
 
                 lineLINK.SetLink(value);
+                internalAxis = null;
             }
         }
 
@@ -1195,7 +1196,7 @@ namespace ellaLio
                     if (loc_schicht.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Planum)
                     {
                         totalLeftwidth += loc_schicht.IF_GetUeberstandLinks();
-                        totalRightwidth += loc_schicht.IF_GetUeberstandLinks();
+                        totalRightwidth += loc_schicht.IF_GetUeberstandRechts();
                     }
                 }
 
