@@ -50,9 +50,11 @@ namespace ellaLio
             {
                 string datei = projectManagermentInterface._Instance.CurrentMasterProject.ProjectPath + "planumName3d.bin";
 
-                // The writer's result is ignored; only an exception makes this method return
+                // A false result from the writer, like an exception, makes this method return
                 // false.
                 bool ret = new SerializationTool().WriteToFile(this, datei);
+                if (!ret)
+                    return false;
             }
             catch (Exception e)
             {
