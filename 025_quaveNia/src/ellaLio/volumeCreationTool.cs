@@ -37,18 +37,20 @@ namespace ellaLio
             // The start is met against the segment from the first right point to the first left
             // point; the end uses the last left and last right points.
             GeoTool.Get().GetMeetPoint(plRight.PL.First(), plLeft.PL.First(), midLine.PL[0], midLine.PL[1], ref sP);
+            double startZ = interPolZ(midLine.PL[1], midLine.PL[0], sP);
             midLine.PL[0].X = sP.X;
             midLine.PL[0].Y = sP.Y;
             // Z is interpolated along the first mid segment, so the moved start point keeps the
             // slope of that segment instead of its old height.
-            midLine.PL[0].Z = interPolZ(midLine.PL[1], midLine.PL[0], sP);
+            midLine.PL[0].Z = startZ;
 
 
             int lastelemnum = midLine.PL.Count;
             GeoTool.Get().GetMeetPoint(plLeft.PL.Last(), plRight.PL.Last(), midLine.PL[lastelemnum - 2], midLine.PL[lastelemnum - 1], ref sP);
+            double endZ = interPolZ(midLine.PL[lastelemnum - 2], midLine.PL[lastelemnum - 1], sP);
             midLine.PL.Last().X = sP.X;
             midLine.PL.Last().Y = sP.Y;
-            midLine.PL.Last().Z = interPolZ(midLine.PL[lastelemnum - 2], midLine.PL[lastelemnum - 1], sP);
+            midLine.PL.Last().Z = endZ;
         }
 
         /// <summary>
@@ -120,8 +122,8 @@ namespace ellaLio
             foreach (var item in schichtendefinition.IF_GetSchichten())
             {
 
-                // FSS layers still raise cnt, so if they come first, insPolyline is never built
-                // from the edge lines.
+                // FSS layers still raise cnt; insPolyline is built from the edge lines by the
+                // first layer that is not FSS.
                 if (item.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.Frostschutz)
                 {
                     //Frisches Schwarzleiger wird in der Volumenrechnung nicht berücksichtigt
@@ -146,7 +148,7 @@ namespace ellaLio
                 // Only the first layer builds the outline from the edges: left edge, centre end,
                 // reversed right edge, centre start, then closed. Every later layer reuses the
                 // offset outline of the layer above.
-                if (cnt == 0)
+                if (insPolyline == null)
                 {
                     insPolyline = new GeoObjectPolyline3D();
                     insPolyline.AddLine(plLeft, false);
