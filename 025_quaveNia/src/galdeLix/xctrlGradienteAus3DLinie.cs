@@ -67,9 +67,10 @@ namespace galdeLix
 
         private void setTextMask()
         {
-            textEditStartStation.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.Numeric;
-            // Up to 100 integer digits, a comma, then up to three decimals, e.g. "1250,5".
-            textEditStartStation.Properties.Mask.EditMask = @"\d{1,100}\,\d{0,3}";
+            textEditStartStation.Properties.Mask.MaskType = DevExpress.XtraEditors.Mask.MaskType.RegEx;
+            // Up to 100 integer digits, the decimal separator of the current culture (read back by
+            // Convert.ToDouble), then up to three decimals, e.g. "1250.5" under en-US.
+            textEditStartStation.Properties.Mask.EditMask = @"\d{1,100}" + System.Text.RegularExpressions.Regex.Escape(System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator) + @"\d{0,3}";
             textEditStartStation.Properties.Mask.UseMaskAsDisplayFormat = true;
         }
 
