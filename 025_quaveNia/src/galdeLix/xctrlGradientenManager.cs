@@ -888,7 +888,8 @@ namespace galdeLix
             fieldText = "Ausrundung";
           else if (this.Eingabemodus == this.ctangLaenge)
             fieldText = "Tangentenlänge";
-          gridView.SetColumnError(hoeheColumn, fieldText + " am ersten Knick darf nicht gesetzt werden!");
+          e.Valid = false;
+          gridView.SetColumnError(gridView.Columns[this.Eingabemodus], fieldText + " am ersten Knick darf nicht gesetzt werden!");
           return;
         }
         if (newStation != "")
