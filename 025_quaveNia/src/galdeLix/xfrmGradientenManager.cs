@@ -148,7 +148,7 @@ namespace galdeLix
                 DialogResult res = garvotorMessageBox.ShowMessage("Änderungen speichern?", "Beenden",
                                                            new DialogResult[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel },
                                                            IconTypes.Frage, this);
-                // Cancel keeps the form open. Yes only refreshes Gradient from the control. No, or
+                // Cancel keeps the form open. Yes writes both tables and refreshes Gradient from the control. No, or
                 // any other result, lets the form close with nothing done.
                 switch (res)
                 {
@@ -156,6 +156,7 @@ namespace galdeLix
                         e.Cancel = true;
                         break;
                     case DialogResult.Yes:
+                        DataAccess._Instance.saveChanges(DataAccess._Instance.DS.Tables["tblGradients"], DataAccess._Instance.DS.Tables["tblGradientPoints"]);
                         saveGradiant();
                         break;
                 }
