@@ -209,6 +209,7 @@ namespace quaveNia
                 foreach (TallaZo.GARVOTOR_PavementLayer layer in pavement._LayerList)
                 {
                     DisplayPavementLayer dispLayer = new DisplayPavementLayer();
+                    dispLayer._Original = layer;
                     dispLayer.getPropertysFromPavementLayer(layer);
                     this._Layer.Add(dispLayer);
                 }
