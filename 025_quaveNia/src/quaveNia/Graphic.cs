@@ -70,8 +70,8 @@ namespace quaveNia
             /// <summary>
             /// Recalculates the cross-section at the station, clears and redraws the graphic, and
             /// then either reloads the object tree or only resets its data source. GI has to be
-            /// loaded first. Any exception is swallowed, so a failure leaves the drawing partly
-            /// updated with no report.
+            /// loaded first. Any exception is shown to the user in a message box, and the drawing
+            /// may be left partly updated.
             /// </summary>
             public void aktualisiereStation(double Station,bool isRefresh)
             {
@@ -92,8 +92,9 @@ namespace quaveNia
                         MainForm._Instance.currentControlRQObjekte.setDataSource();
                     }
                 }
-                catch
+                catch (System.Exception ex)
                 {
+                    MessageBox.Show(ex.Message);
                 }
             }
 
