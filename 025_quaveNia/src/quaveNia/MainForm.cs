@@ -837,10 +837,10 @@ namespace quaveNia
                 }
                 _Instance.currentControlRQObjekte.focusedObject = null;
                 
-                _Instance.currentControlRQObjekte.treeListObjekte.EndUpdate();
                 // A delete creates an undoable change, so undo becomes available again.
                 barButtonItemUndo.Enabled = true;
             }
+            _Instance.currentControlRQObjekte.treeListObjekte.EndUpdate();
         }
 
         private void barButtonItemSaveProject_ItemClick(object sender, ItemClickEventArgs e)
@@ -1002,7 +1002,7 @@ namespace quaveNia
 
         /// <summary>
         /// Yes saves and then closes, No closes without saving, and Cancel aborts the close. A
-        /// failed save is ignored and the close continues. Afterwards the outsourced window is
+        /// failed save shows its message and aborts the close. Afterwards the outsourced window is
         /// closed and all profile data is cleared.
         /// </summary>
         private void MainForm_FormClosing_1(object sender, FormClosingEventArgs e)
@@ -1015,9 +1015,18 @@ namespace quaveNia
                 {
                     string message = "";
                     bool answer = TallaZo.dynamicCrossProfile._Instance.saveDynamicCrossProfileToFile(_instance.CurrentRQName, out message);
+                    if (!answer)
+                    {
+                        DialogResult dr = MessageBox.Show(message);
+                        e.Cancel = true;
+                        return;
+                    }
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
+                    DialogResult dr = MessageBox.Show(ex.Message);
+                    e.Cancel = true;
+                    return;
                 }
             }
             else if (DialogResult.Cancel == result)
