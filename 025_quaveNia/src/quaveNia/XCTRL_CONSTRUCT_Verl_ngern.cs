@@ -193,10 +193,9 @@ namespace quaveNia
         }
         public void changeConstructionValues(GARVOTOR_ProfileConstruction construction)
         {
-            // Needs PointControl and its currentConstruction to be set. The construction type
-            // written is taken from currentConstruction, not from the type this panel was
-            // configured with, and the three editor texts are passed as they stand.
-            construction.setElongationConstruction(this.pointControl._ProfilePoint, this.pointControl.currentConstruction._ConstructionType, this.comboBoxEditVerlängernPunkt1.Text, this.comboBoxEditVerlängernPunkt2.Text, this.comboBoxEditVerlängernWert.Text);
+            // Needs PointControl to be set. The construction type written is the type this
+            // panel was configured with, and the three editor texts are passed as they stand.
+            construction.setElongationConstruction(this.pointControl._ProfilePoint, this.konstruktionstyp, this.comboBoxEditVerlängernPunkt1.Text, this.comboBoxEditVerlängernPunkt2.Text, this.comboBoxEditVerlängernWert.Text);
         }
         #endregion construct
 
