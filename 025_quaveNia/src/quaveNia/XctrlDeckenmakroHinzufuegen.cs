@@ -64,14 +64,14 @@ namespace quaveNia
                 this._KZSchicht1 = Convert.ToInt32(textEditSchichtKZ.Text);
 
                 // If no subgrade type is selected, SelectedItem is null and this line throws, so
-                // the catch reports the dialog as cancelled.
+                // the catch shows a message and keeps the dialog open.
                 this._PlanumsTyp = (TallaZo.GARVOTOR_planumType)Enum.Parse(typeof(TallaZo.GARVOTOR_planumType), comboBoxEditPlanumTyp.SelectedItem.ToString());
                 this._Mindestdicke = Convert.ToDouble(textEditMindestdicke.Text);
                 // The optional fields (second slope and its distance) become 0 when blank. Minimum
-                // thickness and slope have no such fallback and must parse.
+                // thickness has no such fallback and must parse; the slope must parse unless the type is "ohne".
                 this._NeigungKnick = String.IsNullOrWhiteSpace(textEditNeigungsknick.Text) ? 0 : Convert.ToDouble(textEditNeigungsknick.Text);
                 this._AbstandKnick = String.IsNullOrWhiteSpace(textEditAbstandknick.Text) ? 0 : Convert.ToDouble(textEditAbstandknick.Text);
-                this._MindestNeigung = Convert.ToDouble(textEditMindestneigung.Text);
+                this._MindestNeigung = this._PlanumsTyp == TallaZo.GARVOTOR_planumType.ohne ? 0 : Convert.ToDouble(textEditMindestneigung.Text);
 
                 // This is reached only when every conversion above succeeded.
                 _IsCancel = false;
@@ -79,9 +79,10 @@ namespace quaveNia
             catch
             {
                 _IsCancel = true;
-
+                XtraMessageBox.Show("Bitte alle Pflichtfelder mit gültigen Werten ausfüllen.");
+                return;
             }
-            // Closes the hosting form either way, passing the cancel flag so the caller can ignore
+            // Closes the hosting form once all values are read, passing the cancel flag so the caller can ignore
             // the public fields.
             Functions.CloseParentForm(this, _IsCancel);
         }
@@ -123,10 +124,11 @@ namespace quaveNia
                     }
                     else
                     {
-                        // "parallel" hides only the two kink fields. The slope field keeps
-                        // whatever visibility the previous selection left it with.
+                        // "parallel" hides only the two kink fields. The slope field is
+                        // shown.
                         if ((TallaZo.GARVOTOR_planumType)enumItem.EnumerationValue == TallaZo.GARVOTOR_planumType.parallel)
                         {
+                            this.lc_textEditMindestneigung.Visibility = LayoutVisibility.Always;
                             this.lc_textEditAbstandknick.Visibility = LayoutVisibility.Never;
                             this.lc_textEditNeigungsknick.Visibility = LayoutVisibility.Never;
 
