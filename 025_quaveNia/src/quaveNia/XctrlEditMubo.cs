@@ -72,8 +72,8 @@ namespace quaveNia
         {
             get
             {
-                // A non-numeric thickness returns 0.0, so confirming with such input sets every
-                // matching station to zero.
+                // A non-numeric thickness returns 0.0. The OK handler does not apply such input
+                // to any station.
                 if (double.TryParse(this.tb_Mutterbodenabtrag.Text, out mutterbodenabtrag))
                 {
                     return mutterbodenabtrag;
@@ -107,9 +107,10 @@ namespace quaveNia
         {
             try
             {
-                // This check only tests for empty text. Text that does not parse reads as 0
+                // This check tests the station boxes only for empty text and requires a numeric
+                // thickness. Station text that does not parse reads as 0
                 // through _VonStation and _BisStation.
-                if (comboBoxEditVonStation.Text.Trim() != "" && comboBoxEditBisStation.Text.Trim() != "")
+                if (comboBoxEditVonStation.Text.Trim() != "" && comboBoxEditBisStation.Text.Trim() != "" && double.TryParse(this.tb_Mutterbodenabtrag.Text, out mutterbodenabtrag))
                 {
                     // all station between these values will be edited
 
