@@ -1206,8 +1206,11 @@ namespace quaveNia {
 		private void barButtonItemVarianteLöschen_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e) {
 			Graphic.Components._Instance.GI.TGL.Clear();
 			_IsVariantSelected = false;
-			// The selected index must be valid here. Button state 4, set when a variant is
-			// selected, is the only state that enables this button.
+			// Button state 2 also enables this button while no variant is selected. In that
+			// case there is nothing to delete.
+			if (comboBoxEditConstructionVariant.SelectedIndex < 0) {
+				return;
+			}
 			if (_ProfilePoint.isConstructionInOtherRange(_ProfilePoint._ListOfConstructionStationRanges[comboBoxEditConstructionVariant.SelectedIndex].construction)) {
 				if (MessageBox.Show("Konstruktion ist in anderen Konstruktionsbereichen vorhanden!\nAlle Konstruktionsbereiche mit dieser Konstruktion löschen?", "Verwerfen", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes) {
 					bool delOk = _ProfilePoint.removeConstructionStationRange(_ProfilePoint._ListOfConstructionStationRanges[comboBoxEditConstructionVariant.SelectedIndex], true);
