@@ -355,7 +355,7 @@ namespace quaveNia
             {
                 if (e.IsSetData)
                 {
-                    view.SetRowCellValue(e.ListSourceRowIndex, "Horizonttyp", macroManager._Instance.getHorizonTypeByString(e.Value.ToString()));
+                    view.SetRowCellValue(view.GetRowHandle(e.ListSourceRowIndex), "Horizonttyp", macroManager._Instance.getHorizonTypeByString(e.Value.ToString()));
                 }
                 else if (e.IsGetData)
                 {
