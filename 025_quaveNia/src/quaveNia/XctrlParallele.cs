@@ -202,12 +202,11 @@ namespace quaveNia
 
 		public void changeConstructionValues(TallaZo.GARVOTOR_ProfileConstruction construction)
 		{
-			// The stored type comes from currentConstruction, not from konstruktionstyp, so
-			// currentConstruction must not be null. Values go in the order thickness, unit, slope,
-			// the same order getParallelConstruction returns them.
+			// The stored type comes from konstruktionstyp, the type this panel shows. Values go in
+			// the order thickness, unit, slope, the same order getParallelConstruction returns them.
 			bool result = construction.setParallelConstruction(pointControl._ProfilePoint
 				,
-				pointControl.currentConstruction._ConstructionType,
+				konstruktionstyp,
 				this.comboBoxEditParalleleStartPunkt.Text,
 				this.comboBoxEditParalleleEndPunkt.Text,
 				this.comboBoxEditParalleleDickeDicke.Text, this.comboBoxEditParalleleDickeNeigungEinheit.Text, this.comboBoxEditParalleleDickeNeigung.Text, "");
