@@ -167,17 +167,18 @@ namespace quaveNia
 
                     this.comboBoxEditPolarPunkt.Text = bezugsPunkt;
                     this.comboBoxEditPolarStrecke.Text = strecke;
-                    // Shows the gradient option for a saved point with a track width; the checkbox
-                    // is only ever set to true here, never cleared.
+                    // Shows the gradient option only for a saved point with a track width; the checkbox
+                    // follows the saved special-case flag.
                     if (pointControl.currentConstruction._MyPoint.hasTrackWidth)
                     {
                         layoutControlItemPolarGradiente.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Always;
 
                     }
-                    if (pointControl.currentConstruction.IsSpecialCaseConstruction)
+                    else
                     {
-                        this.checkEditPolarGradiente.Checked = true;
+                        layoutControlItemPolarGradiente.Visibility = DevExpress.XtraLayout.Utils.LayoutVisibility.Never;
                     }
+                    this.checkEditPolarGradiente.Checked = pointControl.currentConstruction.IsSpecialCaseConstruction;
 
                     this.comboBoxEditPolarNeigung.Text = nei;
                     // The unit list was filled from the _DictEinheiten keys above, so the text
@@ -252,9 +253,9 @@ namespace quaveNia
         public void changeConstructionValues(GARVOTOR_ProfileConstruction construction)
         {
             // All types are written through setPolarDistanceConstruction. The type comes from
-            // currentConstruction, not konstruktionstyp, so currentConstruction must not be null.
+            // konstruktionstyp.
             bool ok = construction.setPolarDistanceConstruction(pointControl._ProfilePoint,
-                pointControl.currentConstruction._ConstructionType,
+                konstruktionstyp,
                 pointControl.getSideFromText(pointControl.cb_Seite.Text),
                 this.comboBoxEditPolarPunkt.Text,
                 this.comboBoxEditPolarStrecke.Text,
