@@ -238,6 +238,11 @@ namespace quaveNia {
                 comboBoxEditVerlängernLiniePunkt2.SelectedIndexChanged += new System.EventHandler(pointControl.comboBoxEditPunkt_SelectedIndexChanged);
                 comboBoxEditVerlängernLiniePunkt3.SelectedIndexChanged += new System.EventHandler(pointControl.comboBoxEditPunkt_SelectedIndexChanged);
                 comboBoxEditVerlängernLiniePunkt4.SelectedIndexChanged += new System.EventHandler(pointControl.comboBoxEditPunkt_SelectedIndexChanged);
+
+                comboBoxEditVerlängernLinieHorizontPunkt1.SelectedIndexChanged += new System.EventHandler(comboBoxEditVerlängernLinieHorizontPunkt1_SelectedIndexChanged);
+                comboBoxEditVerlängernLinieHorizontPunkt2.SelectedIndexChanged += new System.EventHandler(comboBoxEditVerlängernLinieHorizontPunkt2_SelectedIndexChanged);
+                comboBoxEditVerlängernLinieHorizontPunkt3.SelectedIndexChanged += new System.EventHandler(comboBoxEditVerlängernLinieHorizontPunkt3_SelectedIndexChanged);
+                comboBoxEditVerlängernLinieHorizontPunkt4.SelectedIndexChanged += new System.EventHandler(comboBoxEditVerlängernLinieHorizontPunkt4_SelectedIndexChanged);
             }
         }
 
