@@ -105,6 +105,9 @@ namespace quaveNia {
          bool success =dynamicCrossProfile._Instance.loadDynamicCrossProfileFromFile(existingRQName, out messageA3d);
          bool initDgmOK = dynamicCrossProfile._Instance.iniDGM_Horizons(out message);
          dynamicCrossProfile._Instance.iniSpecialHorizons();
+         if(!initOK || !success) {
+            return false;
+         }
          // The editor form is created above, so the instance set here is the one shown as a modal
          // dialog.
          MainForm._Instance.LocalAxis = localAxis;
@@ -125,7 +128,7 @@ namespace quaveNia {
          bool initDgmOK = dynamicCrossProfile._Instance.iniDGM_Horizons(out message);
          dynamicCrossProfile._Instance.iniSpecialHorizons();
 
-         return true;
+         return initOK && success;
 
       }
 
