@@ -43,6 +43,7 @@ namespace quaveNia
 
             InitializeComponent();
             setIcons();
+            timer.SynchronizingObject = this;
             timer.Elapsed += OnTimedEvent;
 
             this.Text = "Export Geländehorizont";
@@ -72,8 +73,12 @@ namespace quaveNia
         }
         private void OnTimedEvent(Object source, System.Timers.ElapsedEventArgs e)
         {
-            this.labelControlMessage.Text = "";
             timer.Enabled = false;
+            if (this.IsDisposed || this.Disposing)
+            {
+                return;
+            }
+            this.labelControlMessage.Text = "";
         }
         private void setIcons()
         {
@@ -274,7 +279,8 @@ namespace quaveNia
                         }
                         else
                         {
-                            horizon.HorizonName = horizon.HorizonName + "(" + formExportToDGM.NewHorizonNumber;
+                            horizon._HorizonKZ = formExportToDGM.NewHorizonNumber;
+                            horizon.HorizonName = horizon.HorizonName + "(" + formExportToDGM.NewHorizonNumber + ")";
                         }
                     }
                 }
