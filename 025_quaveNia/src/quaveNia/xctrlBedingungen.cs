@@ -733,10 +733,10 @@ namespace quaveNia
 			switch (selectedBedingungstyp)
 			{
 			case TallaZo.conditionType.pointHorizonVertDist:
-				// Only the first two characters of the horizon text are parsed as its number, so
-				// the shown entry must start with two digits; a shorter or non-numeric entry
-				// throws, including the empty item added at the top of the list.
-				this.currentCondition._HorizonKZ = int.Parse(this.comboBoxEditHorizont1.Text.Substring(0, 2));
+				// At most the first two characters of the horizon text are parsed as its number;
+				// a non-numeric entry throws, including the empty item added at the top of the
+				// list.
+				this.currentCondition._HorizonKZ = int.Parse(this.comboBoxEditHorizont1.Text.Substring(0, Math.Min(2, this.comboBoxEditHorizont1.Text.Length)));
 				this.currentCondition._Point1 = this.comboBoxEditPunkt1.Text;
 				this.currentCondition._CondOperator = this.getSelectedOperationtyp();
 				// The text is parsed with the thread's current culture after every "." becomes
@@ -802,6 +802,10 @@ namespace quaveNia
 		{
 			// Unsubscribed for the same reason as in New; currentCondition stays the edited list
 			// entry, so Save changes it in place without calling addCondition.
+			if (this.currentCondition == null)
+			{
+				return;
+			}
 			this.gridViewBedingungen.FocusedRowChanged -= new DevExpress.XtraGrid.Views.Base.FocusedRowChangedEventHandler(this.gridViewBedingungen_FocusedRowChanged);
 			this.isNew = false;
 			this.isEdit = true;
@@ -821,6 +825,12 @@ namespace quaveNia
 			this.isEdit = false;
 			this.textEditBezeichnung.Enabled = false;
 			this.comboBoxEditTyp.Enabled = false;
+			this.gridViewBedingungen_FocusedRowChanged(sender, null);
+			if (this.currentCondition == null)
+			{
+				this.textEditBezeichnung.ResetText();
+				this.comboBoxEditTyp.ResetText();
+			}
 			this.enableControlsByType();
 			this.enableBarButtons(1);
 			this.dxErrorProviderBedingungen.ClearErrors();
@@ -1179,6 +1189,7 @@ namespace quaveNia
 			{
 				new EditorButton(ButtonPredefines.Combo)
 			});
+			this.comboBoxEditOperator.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
 			this.comboBoxEditOperator.Size = new Size(215, 22);
 			this.comboBoxEditOperator.StyleController = this.layoutControl1;
 			this.comboBoxEditOperator.TabIndex = 9;
@@ -1202,6 +1213,7 @@ namespace quaveNia
 			{
 				new EditorButton(ButtonPredefines.Combo)
 			});
+			this.comboBoxEditTyp.Properties.TextEditStyle = TextEditStyles.DisableTextEditor;
 			this.comboBoxEditTyp.Size = new Size(215, 22);
 			this.comboBoxEditTyp.StyleController = this.layoutControl1;
 			this.comboBoxEditTyp.TabIndex = 5;
