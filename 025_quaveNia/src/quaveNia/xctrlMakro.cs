@@ -244,9 +244,10 @@ namespace quaveNia
             }
             else if (treeListMakros.FocusedNode.Tag is DisplayData.DisplayPavementLayer && dynamicCrossProfile._Instance._ActivePavement != null)
             {
-                // The active pavement is not switched here; the layer name is looked up in
-                // whichever pavement is already active.
+                // The layer's parent pavement is activated first, so the layer name is looked up
+                // in the pavement that owns the layer.
                 enableToolBar(3);
+                dynamicCrossProfile._Instance.setActivePavementByName((treeListMakros.FocusedNode.ParentNode.Tag as DisplayData.DisplayPavement)._Name);
                 bool resultatSetsetActivePavementLayerByName = dynamicCrossProfile._Instance._ActivePavement.setActivePavementLayerByName((treeListMakros.FocusedNode.Tag as DisplayData.DisplayPavementLayer)._Name);
                 currentLayer = (treeListMakros.FocusedNode.Tag as DisplayData.DisplayPavementLayer)._Original;
             }
@@ -471,6 +472,10 @@ namespace quaveNia
             {
                 string errorMsg = "";
                 bool resultat = dynamicCrossProfile._Instance.saveMacroToFile(_ProfileMacro, sfd.FileName, out errorMsg);
+                if (!resultat)
+                {
+                    MessageBox.Show("Makro konnte nicht gespeichert werden. " + errorMsg);
+                }
             }
             // Runs after a cancelled dialog too, taking the directory of whatever FileName the
             // dialog holds.
