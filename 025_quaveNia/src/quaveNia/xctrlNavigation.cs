@@ -152,7 +152,7 @@ namespace quaveNia
             // damit das EditValueChange hier als einScroll registriert wird
             this.textEditStation.EditValueChanged -= new System.EventHandler(this.textEditAktiveStation_EditValueChanged);
 
-            if (string.IsNullOrEmpty(this.textEditStation.EditValue.ToString()))
+            if (string.IsNullOrEmpty(this.textEditStation.EditValue?.ToString()))
             {
                 this.textEditStation.EditValue = RQ._Instance._AktiveStation.ToString();
             }
@@ -160,6 +160,10 @@ namespace quaveNia
             {
                 double _doubleVal = 0;
                 bool _hasValue = double.TryParse(this.textEditStation.EditValue.ToString(), out _doubleVal);
+                if (!_hasValue)
+                {
+                    _doubleVal = RQ._Instance._AktiveStation;
+                }
 
                 RQ._Instance._AktiveStation = _doubleVal;
 
