@@ -196,7 +196,7 @@ namespace quaveNia
                 while (enumerator.MoveNext())
                 {
                     GARVOTOR_HorizonPoint current = enumerator.Current;
-                    TreeListNode node = this.treeListPunkte.AppendNode(new object[] { current.name, current.horizonKZ, current.y, current.z }, null);
+                    TreeListNode node = this.treeListPunkte.AppendNode(new object[] { current.name, current.y, current.z, current.horizonKZ }, null);
                 }
             }
         }
@@ -252,7 +252,7 @@ namespace quaveNia
         {
             // Clearing first keeps at most one point highlighted at a time.
             Graphic.Components._Instance.GI.TGL.Clear();
-            if (this.checkEditAuswahlHervorheben.Checked)
+            if (this.checkEditAuswahlHervorheben.Checked && (e.Node != null))
             {
                 // The point is found by its "Name" cell, so that column's FieldName has to stay
                 // "Name".
