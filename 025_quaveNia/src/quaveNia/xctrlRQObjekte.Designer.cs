@@ -1733,6 +1733,11 @@ namespace quaveNia
             //get the source and the target node
             DevExpress.XtraTreeList.Nodes.TreeListNode nodeSource = e.Data.GetData(typeof(DevExpress.XtraTreeList.Nodes.TreeListNode)) as DevExpress.XtraTreeList.Nodes.TreeListNode;
             DevExpress.XtraTreeList.Nodes.TreeListNode nodeTarget = tl.CalcHitInfo(p).Node;
+            if (nodeTarget == null)
+            {
+                e.Effect = System.Windows.Forms.DragDropEffects.None;
+                return;
+            }
 
             #region point drag and drop
             if (nodeSource.Tag.GetType() == typeof(TallaZo.GARVOTOR_ProfilePoint))
