@@ -83,10 +83,10 @@ namespace quaveNia
             {
                 for (int i = 0; i < checkedListBoxControl1.CheckedItems.Count; i++)
                 {
-                    // Reads the key back from the first two characters of the item text built in
+                    // Reads the key back from the item text before the first space, as built in
                     // setDataSource, so "12 -  Sand" gives 12. The item format and this parse must
                     // change together.
-                    int horizonKZ = (int.Parse(checkedListBoxControl1.CheckedItems[i].ToString().Substring(0, 2)));
+                    int horizonKZ = (int.Parse(checkedListBoxControl1.CheckedItems[i].ToString().Split(' ')[0]));
                     selectedHorizonList.Add(dynamicCrossProfile._Instance.getHorizonByKZ(horizonKZ, true));
                 }
             }
