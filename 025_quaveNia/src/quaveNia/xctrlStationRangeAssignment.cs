@@ -420,8 +420,9 @@ namespace quaveNia
             // currentRange is the range of the focused root node. It is null when a construction
             // child or nothing is focused.
             currentPoint._ListOfConstructionStationRanges.Remove(currentRange);
-            if (currentPoint._ListOfConstructionStationRanges.Count == 0) simpleButtonRemoveStationRange.Enabled = false; else simpleButtonRemoveStationRange.Enabled = true;
             setDataSourceTrees();
+            currentRange = treeListStationRanges.FocusedNode?.Tag as GARVOTOR_ConstructionStationRange;
+            simpleButtonRemoveStationRange.Enabled = currentRange != null;
         }
 
         private void treeListStationRanges_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
