@@ -351,12 +351,14 @@ namespace quaveNia
             this.dxErrorProvider.ClearErrors();
 
             // Range check against the first and last axis stations. It relies on the axis list
-            // having been sorted in the constructor, and on both fields holding parseable numbers.
-            if (double.Parse(this.comboBoxEditVonStation.Text) < MainForm._Instance.LocalAxis.AxisStations[0].StationValue)
+            // having been sorted in the constructor, and applies only to fields holding parseable numbers.
+            double von, bis;
+            int axisCount = MainForm._Instance.LocalAxis.AxisStations.Count;
+            if (axisCount != 0 && double.TryParse(this.comboBoxEditVonStation.Text, out von) && von < MainForm._Instance.LocalAxis.AxisStations[0].StationValue)
             {
                 this.dxErrorProvider.SetError(this.comboBoxEditVonStation, "Wert ist kleiner als die kleinste Stationen der Achse");
             }
-            else if (double.Parse(this.comboBoxEditBisStation.Text) > MainForm._Instance.LocalAxis.AxisStations[MainForm._Instance.LocalAxis.AxisStations.Count - 1].StationValue)
+            else if (axisCount != 0 && double.TryParse(this.comboBoxEditBisStation.Text, out bis) && bis > MainForm._Instance.LocalAxis.AxisStations[axisCount - 1].StationValue)
             {
                 this.dxErrorProvider.SetError(this.comboBoxEditBisStation, "Wert ist größer als die größte Stationen der Achse");
             }
