@@ -242,9 +242,13 @@ namespace zalnoLor
         {
             get
             {
-                // This cast expects the date editor to hold a DateTime. setValues always assigns
-                // one from the stored options.
-                return (DateTime)dateEditDruckdatum.EditValue;
+                // An editor that does not hold a DateTime, for example after it was cleared,
+                // falls back to the stored print date.
+                if (dateEditDruckdatum.EditValue is DateTime)
+                {
+                    return (DateTime)dateEditDruckdatum.EditValue;
+                }
+                return renriRel.PlotOptions._Instance._PrintDate;
             }
             set
             {
@@ -286,8 +290,8 @@ namespace zalnoLor
         {
             get
             {
-                // If no printers are listed, an empty name is returned instead of reading an item.
-                if (comboBoxEditDrucker.Properties.Items.Count > 0)
+                // If no listed printer is selected, an empty name is returned instead of reading an item.
+                if (comboBoxEditDrucker.SelectedIndex >= 0 && comboBoxEditDrucker.SelectedIndex < comboBoxEditDrucker.Properties.Items.Count)
                 {
                     return comboBoxEditDrucker.Properties.Items[comboBoxEditDrucker.SelectedIndex].ToString();
 
@@ -335,7 +339,7 @@ namespace zalnoLor
             set
             {
                 renriRel.GARVOTOR_Paper s = value;
-                if (s._InternalPaperSizeEntry != null)
+                if (s != null && s._InternalPaperSizeEntry != null)
                 {
                     int r = 0;
                     foreach (renriRel.PaperSizeEntry p in MyPaperSizes)
