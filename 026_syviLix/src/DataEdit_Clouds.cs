@@ -106,6 +106,7 @@ namespace syviLix
         private void callFunctionPointCloudDelete(object sender, EventArgs e)
         {
             SinglePointCloud source = (SinglePointCloud) checkedListBoxControl.SelectedValue;
+            if (source == null) return;
 
             if (fenreNo.Message.ShowMessageBoxYesNo("Sollen die Punktwolke \"" + source.RuntimeName + "\" gelöscht werden (der Vorgang kann nicht rückgängig gemacht werden)?", "GARVOTOR Bestätigung") == DialogResult.Yes)
             {
@@ -137,8 +138,13 @@ namespace syviLix
         /// </summary>
         private void checkedListBoxControl_SelectedIndexChanged(object sender, EventArgs e)
         {
-            // No null check follows, so a change that leaves nothing selected would throw here.
+            // A change may leave nothing selected, for example after the list is cleared.
             SinglePointCloud currentPC = (SinglePointCloud) checkedListBoxControl.SelectedValue;
+            if (currentPC == null)
+            {
+                propertyGridControl.SelectedObject = null;
+                return;
+            }
 
             propertyGridControl.SelectedObject = new PointCloudProperty(currentPC);
 
