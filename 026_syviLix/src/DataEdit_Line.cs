@@ -25,6 +25,7 @@ namespace syviLix
         public DataEdit_Line()
         {
             InitializeComponent();
+            Disposed += (sender, e) => RemoveEvents();
         }
 
         /// <summary>
