@@ -20,6 +20,7 @@ namespace syviLix
         public DataEdit_Point()
         {
             this.InitializeComponent();
+            this.Disposed += (sender, e) => this.RemoveEvents();
         }
 
         public DataEdit_Point(ICloudPointNamed point, bool newPoint = true)
