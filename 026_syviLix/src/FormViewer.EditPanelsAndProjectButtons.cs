@@ -71,12 +71,16 @@ namespace syviLix
          */
         internal void ShowPointDataEdit(ICloudPointNamed currentPoint, ICloudPointNamed previousPoint = null)
         {
-            // The point editor is created and docked only once. Later calls reuse it and just
-            // switch the current point until CloseEditData or the closing event clears the
-            // reference.
+            // The point editor is created only once. Later calls reuse it, dock it again if another
+            // control replaced it, and switch the current point until CloseEditData or the closing
+            // event clears the reference.
             if (DataEdit_Point.PointEditControl == null)
             {
                 DataEdit_Point.PointEditControl = CreateDataEdit(currentPoint);
+                this.ShowDockPanelWithControl(DataEdit_Point.PointEditControl, this.dockPanel_CloudData, "Punktdaten");
+            }
+            else if (!this.dockPanel_CloudData.ControlContainer.Controls.Contains(DataEdit_Point.PointEditControl))
+            {
                 this.ShowDockPanelWithControl(DataEdit_Point.PointEditControl, this.dockPanel_CloudData, "Punktdaten");
             }
 
