@@ -101,8 +101,15 @@ namespace evmeVia
                 return;
             }
 
+            if (textEditHoehenversatz.Text == "")
+            {
+                textEditHoehenversatz.ErrorText = "Der Höhenversatz wird für die Berechnung der Baugrube benötigt.";
+                textEditHoehenversatz.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
+                return;
+            }
+
             // Text fields are parsed with double.Parse under the current culture; an empty field
-            // throws FormatException, since only the level ID is checked for emptiness above.
+            // throws FormatException, since only the level ID and the height offset are checked for emptiness above.
             // Order of arguments: height offset, pit slope, its unit text, working-space width.
             var BGPolylines = evneVio.Fachkonzept._Instance.CreateBGPolylines(double.Parse(textEditHoehenversatz.Text),
                 double.Parse(textEditStandardneigung.Text), comboBoxEditStandardneigungUnit.Text, double.Parse(textEditBreiteAB.Text));
