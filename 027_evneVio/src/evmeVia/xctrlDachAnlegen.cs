@@ -109,10 +109,20 @@ namespace evmeVia
                 xctrlLayerSelection1.removeError();
             }
 
-            // double.Parse uses the current culture while the masks only accept '.' as separator,
-            // so under a culture with a decimal comma "0.5" may be read differently; an empty
-            // field (the masks allow it) throws FormatException here.
-            if (double.Parse(textEditFirsthoehe.Text) < double.Parse(textEditTraufenhoehe.Text))
+            // Values are read with the current culture, in which the defaults are written; an
+            // empty or unreadable field (the masks allow an empty one) is marked and stops the
+            // construction.
+            double ueberstand, dicke, traufe, drempel, first;
+            bool valuesOk = tryReadValue(textEditDachueberstand, out ueberstand);
+            valuesOk &= tryReadValue(textEditDachdicke, out dicke);
+            valuesOk &= tryReadValue(textEditTraufenhoehe, out traufe);
+            valuesOk &= tryReadValue(textEditDrempelhoehe, out drempel);
+            valuesOk &= tryReadValue(textEditFirsthoehe, out first);
+            if (!valuesOk)
+            {
+                drive = false;
+            }
+            else if (first < traufe)
             {
                 textEditFirsthoehe.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
                 textEditFirsthoehe.ErrorText = "Darf nicht kleiner sein als Traufenhöhe";
@@ -134,7 +144,7 @@ namespace evmeVia
                 // adding one item per enum value in declaration order with values 0, 1, 2...;
                 // reordering or filtering the items, or enum values that are not consecutive from
                 // zero, would pick the wrong roof type.
-                Fachkonzept._Instance.createDachgeschoss((HB_GeoDach.Dachtyp)comboBoxEditTyp.SelectedIndex, double.Parse(textEditDachueberstand.Text), double.Parse(textEditDachdicke.Text), double.Parse(textEditTraufenhoehe.Text), double.Parse(textEditDrempelhoehe.Text), double.Parse(textEditFirsthoehe.Text), layer.ID, currentDach, currentGeoDach);
+                Fachkonzept._Instance.createDachgeschoss((HB_GeoDach.Dachtyp)comboBoxEditTyp.SelectedIndex, ueberstand, dicke, traufe, drempel, first, layer.ID, currentDach, currentGeoDach);
 
 
                 // Resetting clears the roof references and reloads the default heights and layer
@@ -142,6 +152,18 @@ namespace evmeVia
                 // handed to the model.
                 this.setValues();
             }
+        }
+
+        private static bool tryReadValue(BaseEdit edit, out double value)
+        {
+            if (double.TryParse(edit.Text, out value))
+            {
+                edit.ErrorText = "";
+                return true;
+            }
+            edit.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
+            edit.ErrorText = "Ungültiger Wert";
+            return false;
         }
 
 
