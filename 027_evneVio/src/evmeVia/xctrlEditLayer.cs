@@ -61,8 +61,10 @@ namespace evmeVia
         private void simpleButtonAendern_Click(object sender, EventArgs e)
         {
             // Replaces the layer link with a new link to the selected definition's ID before
-            // recalculating, so calcAll sees the new layer. The null check from the constructor is
-            // not repeated here.
+            // recalculating, so calcAll sees the new layer. With no object, nothing is
+            // changed.
+            if (selectedObject == null)
+                return;
             selectedObject.GetGeoObject()._LayerModelLink = new evneVio.HB_GuidLayerDef(xctrlLayerSelectionBauteil.GetSelectedLayerDef().ID);
             // The result is not checked; refresh and closing the panel run whether or not
             // calculation succeeds.
