@@ -292,6 +292,12 @@ namespace evmeVia
                 else
                     this.textEditBreite.ErrorText = "";
             }
+            else
+            {
+                this.textEditBreite.ErrorText = "Bitte geben Sie eine Breite ein!";
+                this.textEditBreite.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
+                ok = false;
+            }
 
             if (double.TryParse(this.textEditHoehe.Text, out res))
             {
@@ -307,6 +313,21 @@ namespace evmeVia
                 }
                 else
                     this.textEditHoehe.ErrorText = "";
+            }
+            else
+            {
+                this.textEditHoehe.ErrorText = "Bitte geben Sie eine " + lc_textEditHoehe.Text.Remove((lc_textEditHoehe.Text.Length - 1)) + " größer 0 ein!";
+                this.textEditHoehe.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
+                ok = false;
+            }
+
+            if (double.TryParse(this.textEditUK.Text, out res))
+                this.textEditUK.ErrorText = "";
+            else
+            {
+                this.textEditUK.ErrorText = "Bitte geben Sie eine " + lc_textEditUK.Text.Remove((lc_textEditUK.Text.Length - 1)) + " ein!";
+                this.textEditUK.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
+                ok = false;
             }
 
             // Lintel input is validated only when a lintel is wanted.
