@@ -139,9 +139,10 @@ namespace evmeVia
                 }
             }
 
-            if (update)
+            double hoehe;
+            if (update && double.TryParse(textEditHoehe.Text, out hoehe))
             {
-                textEditOKBodenplatte.Text = Fachkonzept._Instance.getNextOKBodenplatte(ebene, double.Parse(textEditHoehe.Text)).ToString();
+                textEditOKBodenplatte.Text = Fachkonzept._Instance.getNextOKBodenplatte(ebene, hoehe).ToString();
             }
         }
 
@@ -179,8 +180,8 @@ namespace evmeVia
             double hoehe = 0;
             if (double.TryParse(textEditHoehe.Text, out hoehe))
             {
-                // Only a height of exactly zero is flagged here.
-                if (hoehe == 0)
+                // A height of zero or below is flagged here.
+                if (hoehe <= 0)
                 {
                     textEditHoehe.ErrorText = "Höhe größer 0!";
                     textEditHoehe.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
@@ -191,6 +192,12 @@ namespace evmeVia
                     // Clears an error left by an earlier click.
                     textEditHoehe.ErrorText = "";
                 }
+            }
+            else
+            {
+                textEditHoehe.ErrorText = "Höhe größer 0!";
+                textEditHoehe.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
+                success = false;
             }
 
             
