@@ -99,6 +99,7 @@ namespace evmeVia
                             }
 
                         }
+                        break;
                     }
                 }
             }
@@ -111,13 +112,15 @@ namespace evmeVia
             isSettingDS = false;
 
             // The previous selection is kept where possible. Otherwise the first entry is chosen.
-            if (selectedLayerDef != null)
+            if (selectedLayerDef != null && listBoxControl_LAYER.Items.Contains(selectedLayerDef))
                 listBoxControl_LAYER.SelectedItem = selectedLayerDef;
             else
                 listBoxControl_LAYER.SelectedIndex = 0;
 
             if (listBoxControl_LAYER.SelectedItem != null)
                 selectedLayerDef = (solsaBex.garvotor_interface_oberbauten3D_oberbau)listBoxControl_LAYER.Items[listBoxControl_LAYER.SelectedIndex];
+            else
+                selectedLayerDef = null;
         }
 
 
