@@ -330,11 +330,11 @@ namespace evmeVia
 			double result = 0.0;
 			if (double.TryParse(textEditHoehe.Text, out result))
 			{
-				// A height of 0 is an error only for custom sizes. A standard size is overwritten
-				// from the table before use.
+				// A height of 0 is an error except for standard sizes in edit mode, which are
+				// overwritten from the table before use.
 				if (result == 0.0)
 				{
-					if (comboBoxEditMasse.SelectedIndex != 1)
+					if (comboBoxEditMasse.SelectedIndex != 1 || !EditMode)
 					{
 						textEditHoehe.ErrorText = "ƚ";
 						textEditHoehe.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
@@ -345,6 +345,12 @@ namespace evmeVia
 				{
 					textEditHoehe.ErrorText = "";
 				}
+			}
+			else if (comboBoxEditMasse.SelectedIndex != 1 || !EditMode)
+			{
+				textEditHoehe.ErrorText = "ƚ";
+				textEditHoehe.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
+				flag = false;
 			}
 			if (double.TryParse(textEditBreite.Text, out result))
 			{
