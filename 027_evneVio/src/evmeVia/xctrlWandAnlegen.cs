@@ -168,7 +168,8 @@ namespace evmeVia
         {
             // This only clears the error once the value is back at or below the wall height. The
             // error itself is set only by the click handler.
-            if (double.Parse(textEditUnterkante.Text) <= evneVio.Fachkonzept._Instance._HBData._ActGeschoss._Wandhoehe)
+            double unterkante;
+            if (double.TryParse(textEditUnterkante.Text, out unterkante) && unterkante <= evneVio.Fachkonzept._Instance._HBData._ActGeschoss._Wandhoehe)
             {
                 textEditUnterkante.ErrorText = "";
             }
@@ -177,7 +178,8 @@ namespace evmeVia
         private void textEditFundamentHoehe_EditValueChanged(object sender, EventArgs e)
         {
             // Same pattern: this only clears the error, and a zero height is reported on click.
-            if (double.Parse(textEditFundamentHoehe.Text) != 0)
+            double fundamentHoehe;
+            if (double.TryParse(textEditFundamentHoehe.Text, out fundamentHoehe) && fundamentHoehe != 0)
             {
                 textEditFundamentHoehe.ErrorText = "";
             }
