@@ -227,7 +227,7 @@ namespace evneVio
         /// <summary>
         /// Appends the wall of each link segment unless a wall with the same ID is already in the
         /// list, so no wall is added twice. The list is changed in place. A null result from
-        /// GetWall is still appended.
+        /// GetWall is not appended.
         /// </summary>
         private void cachingLinkedWalls(ref List<HB_Bauteil> linkedBauteilList, HB_WandLinkObject linkObject)
         {
@@ -248,7 +248,8 @@ namespace evneVio
                 {
                     // ist noch nicht drin, holen und dazufügen
                     HB_Bauteil linkedWall = linkSegment.GetWall();
-                    linkedBauteilList.Add(linkedWall);
+                    if (linkedWall != null)
+                        linkedBauteilList.Add(linkedWall);
                 }
             }
         }
