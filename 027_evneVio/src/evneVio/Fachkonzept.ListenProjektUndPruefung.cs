@@ -46,15 +46,14 @@ namespace evneVio
             return geschossWandList;
         }
         /// <summary>
-        /// Goes only one level deep and does not check for null, unlike the lowest-storey branch. A
-        /// missing component throws here.
+        /// Goes only one level deep and skips missing components, like the lowest-storey branch.
         /// </summary>
         private void loopAndgetWalls(ref List<HB_Bauteil> geschossWandList, HB_Geschoss geschoss)
         {
             foreach (HB_GuidBauteil bauteilGuid in geschoss._BauteilList._InternalList)
             {
                 HB_Bauteil temp = bauteilGuid.GetBauteil();
-                if (temp.GetGeoObject() is HB_GeoWand)
+                if (temp != null && temp.GetGeoObject() is HB_GeoWand)
                     geschossWandList.Add(temp);
             }
         }
@@ -87,7 +86,7 @@ namespace evneVio
             foreach (HB_GuidBauteil bauteilGuid in geschoss._BauteilList._InternalList)
             {
                 HB_Bauteil temp = bauteilGuid.GetBauteil();
-                if (temp.GetGeoObject() is HB_GeoBodenaufbau)
+                if (temp != null && temp.GetGeoObject() is HB_GeoBodenaufbau)
                     geschossBodenaufbauList.Add(temp);
             }
         }
