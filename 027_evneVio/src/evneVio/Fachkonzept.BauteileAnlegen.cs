@@ -984,9 +984,9 @@ namespace evneVio
                         }
                     }
 
-                    // The free-pick branch returns false even when every segment was created, so
-                    // callers cannot use this result to tell success from failure here.
-                    return false;
+                    // The free-pick branch reports whether every segment was created; creation
+                    // stops at the first failed segment.
+                    return createWallSuccess;
                 }
             }
 
