@@ -668,6 +668,7 @@ namespace evneVio
                 activeEdit.GC = GeoToolHB.CreateInteractiveContext();
                 if (!activeEdit.PerformSelectionOnly())
                 {
+                    activeEdit.GC.CloseContextOnly();
                     break;
                 }
                 // Grip closing only runs if the grip step reports success.
