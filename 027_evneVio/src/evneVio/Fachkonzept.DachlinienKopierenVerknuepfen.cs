@@ -71,7 +71,7 @@ namespace evneVio
           {
             DialogResult res = garvotorMessageBox.ShowMessage("Ein Gebäude muss mindestens eine Traufenlinie enthalten!\n\nMöchten Sie das Editieren der Dachlinien beenden?\n", "Dachgeschoss erstellen", new[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage, null);
 
-            if (res == DialogResult.No)
+            if (res == DialogResult.Yes)
             {
               // Setting finished here makes the method skip both finish routines below; the dock
               // panel is closed in either case.
@@ -319,12 +319,12 @@ namespace evneVio
           HB_Geschoss dachgeschoss = originalDach.GetParentGeschoss();
           // Edits go to a copy. The roof's stored container is replaced only after a Traufe or
           // Drempel is found, so every early return leaves the stored roof unchanged.
+          setRoofLineHeigt(GetUITraufehoehe(), DachLineType.Traufe);
+          setRoofLineHeigt(GetUIDrempelhoehe(), DachLineType.Drempel);
+          setRoofLineHeigt(GetUIFirsthoehe(), DachLineType.First);
           HB_DachLineContainer clonedContainer = destinationGeoDach._DachLineContainer.CreateCopy();
           if (clonedContainer.Count() > 0)
           {
-            setRoofLineHeigt(GetUITraufehoehe(), DachLineType.Traufe);
-            setRoofLineHeigt(GetUIDrempelhoehe(), DachLineType.Drempel);
-            setRoofLineHeigt(GetUIFirsthoehe(), DachLineType.First);
             clonedContainer.CalculateRoofShape();
 
             //get a traufe or a drempel to "natural" override the Passpoint
@@ -520,6 +520,9 @@ namespace evneVio
         else if (orgFenster is HB_GeoTuer) newFenster = new HB_GeoTuer();
         else if (orgFenster is HB_GeoDurchbruch) newFenster = new HB_GeoDurchbruch();
 
+        orgSturzHoehe = 0;
+        orgSturzAuflagerbreite = 0;
+        orgSturzIsZulage = false;
         orgAussparungSturz = orgFenster.GetSturz();
         if (orgAussparungSturz != null)
         {
