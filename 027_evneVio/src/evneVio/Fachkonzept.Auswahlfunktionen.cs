@@ -265,7 +265,9 @@ namespace evneVio
                             CommonDataNamedLine tempCDNL = new CommonDataNamedLine();
                             for (int i = HB_DraggingMethods._CurrentLine.VertexList.Count - 1; i >= 0; i--)
                             {
-                                tempCDNL.VertexList.Add(HB_DraggingMethods._CurrentLine.VertexList[i]);
+                                CommonDataLineVertex reversedVertex = HB_DraggingMethods._CurrentLine.VertexList[i];
+                                reversedVertex.Radius = i > 0 ? -HB_DraggingMethods._CurrentLine.VertexList[i - 1].Radius : 0.0;
+                                tempCDNL.VertexList.Add(reversedVertex);
                             }
 
                             HB_DraggingMethods._CurrentLine = tempCDNL;
