@@ -132,9 +132,8 @@ namespace evneVio
                 double directionAbweichungEnde = 0.0;
 
                 // 99.0 stays in place when a projection returns null. It is far above the 0.01
-                // tolerance, so that end cannot count as touching. These values are declared
-                // outside the edge loop, so a value from an earlier edge survives when a
-                // projection on the current edge returns null.
+                // tolerance, so that end cannot count as touching. These values are reset at
+                // the start of each edge.
                 double directionDeltaStart1 = 99.0;        // Abstand Wandanfang zum Raumanfang
                 double directionDeltaEnde1 = 99.0;         // Abstand wandende zum Raumende
 
@@ -151,6 +150,11 @@ namespace evneVio
                 // method.
                 for (int i = 1; i < oldSegmentCDNL.VertexList.Count; i++)
                 {
+                    directionDeltaStart1 = 99.0;
+                    directionDeltaEnde1 = 99.0;
+                    directionDeltaStart2 = 99.0;
+                    directionDeltaEnde2 = 99.0;
+
                     HB_Segment oldSegment = new HB_Segment();
 
                     oldSegment._ParentLink = new HB_GuidParent(room._MyID);
