@@ -969,10 +969,16 @@ namespace evneVio
             typeList.Add(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.BAUGRUBE);
             typeList.Add(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Durchbruch);
             typeList.Add(garvotor_interface_oberbauten3D_Definition.HB_ObjectType.Fenster);
-            // Data is loaded before the assignment dialog and saved afterwards. The status of both
-            // calls is not checked, so the dialog also opens after a failed load.
+            // Data is loaded before the assignment dialog and saved afterwards. If loading fails,
+            // the messages are reported as a warning and the dialog does not open. The save
+            // status is not checked.
             string messages = "";
             Boolean status = solsaBex.InterfaceModuleOBERBAUTEN3D._Instance.IF_LoadData(out messages);
+            if (!status)
+            {
+                callator.exportD11._Instance.addError(messages, HB_ObjectNames._ERWARNUNG);
+                return;
+            }
             solsaBex.InterfaceModuleOBERBAUTEN3D._Instance.IF_OpenLVZuordnung(typeList);
             status = solsaBex.InterfaceModuleOBERBAUTEN3D._Instance.IF_SaveData(out messages);
         }
