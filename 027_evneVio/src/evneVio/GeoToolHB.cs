@@ -1456,7 +1456,7 @@ namespace evneVio
                                     {
                                         //priorisation (we start from the other side)
                                         if (wall2._Priority > wall1._Priority || gegenLokalenWandWinkel == true) continue;
-                                        if (wall1._Priority > wall2._Priority)
+                                        if (wall1._Priority >= wall2._Priority)
                                         {
                                             if (linkSegment1._Wandseite == HB_WandLinkSegment.Side.links)
                                             {
