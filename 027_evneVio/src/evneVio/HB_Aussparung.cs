@@ -302,9 +302,8 @@ namespace evneVio
             {
                 s3 = "  Ø [m]";
             }
-            string format = "0.00";
-            // string.Format with "0.00" as format string has no placeholder, so the numbers are
-            // not inserted into the text.
+            string format = "{0:0.00}";
+            // string.Format inserts each number with two decimal places into the text.
             string infoText = ToString() + System.Environment.NewLine + "B: " + string.Format(format, geoBase.GetWidth())
                 + System.Environment.NewLine + s3 + ": " + string.Format(format, geoBase.GetHeight());
             if (geoBase is HB_GeoSturz)
