@@ -81,15 +81,15 @@ namespace evneVio
             System.Guid parentGeschossID = new System.Guid();
             if (cb.SerializationVersion == 2)
             {
-                // The value returned here is never assigned to hullcurveMain. On read, the stored
-                // outline stays whatever the constructor set.
-                CommonDataNamedLine line = cb.AddObjectNullable<CommonDataNamedLine>(hullcurveMain);
+                // The value returned here is assigned to hullcurveMain. On read, the stored
+                // outline replaces whatever the constructor set.
+                hullcurveMain = cb.AddObjectNullable<CommonDataNamedLine>(hullcurveMain);
                 parentLink = cb.AddObjectNullable<HB_GuidGeschoss>(parentLink);
             }
             // Version 1
             else if (cb.SerializationVersion == 1)
             {
-                CommonDataNamedLine line = cb.AddObjectNullable<CommonDataNamedLine>(hullcurveMain);
+                hullcurveMain = cb.AddObjectNullable<CommonDataNamedLine>(hullcurveMain);
                 parentGeschossID = cb.AddGUID(parentGeschossID);
             }
             base.DefineSerializationData(cb);
