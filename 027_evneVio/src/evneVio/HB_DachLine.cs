@@ -812,9 +812,9 @@ namespace evneVio
                         }
                         if (toDelete) removeables.Add(i);
                     }
-                    // Removal runs in ascending order, so indices after the first removal point
-                    // one past the intended vertex. The bounds check only prevents an out-of-range
-                    // index.
+                    // Removal runs in descending order, so the indices still to be removed stay
+                    // valid. The bounds check only prevents an out-of-range index.
+                    removeables.Reverse();
                     foreach (int i in removeables)
                     {
 
