@@ -690,6 +690,7 @@ namespace evneVio
 			Fachkonzept._Instance._HBData._TempCopyLinkList.Add(link);
 			newGeoObject.length = this.length;
 			newGeoObject.width = this.width;
+			newGeoObject.length2 = this.length2;
 			newGeoObject.thickness = this.thickness;
 			newGeoObject.possibleThickness = this.possibleThickness;
 			newGeoObject.verlinkungen = this.verlinkungen;
