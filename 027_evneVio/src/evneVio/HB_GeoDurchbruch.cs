@@ -410,9 +410,9 @@ namespace evneVio
             CommonDataNamedLine pointCheckVertikal = this.getActualHullcurve();
 
             GeoPoint dstartpoint = myAussp._StartPoint.createCopy();
-            GeoPoint dendpoint = myAussp._EndPoint.createCopy();
+            GeoPoint dendpoint = myAussp._EndPoint?.createCopy();
             durchbruch._CoordSys.TransformOut(dstartpoint);
-            durchbruch._CoordSys.TransformOut(dendpoint);
+            if (dendpoint != null) durchbruch._CoordSys.TransformOut(dendpoint);
 
             GeoPoint outputSP = new GeoPoint();
             GeoPoint outputEP = new GeoPoint();
