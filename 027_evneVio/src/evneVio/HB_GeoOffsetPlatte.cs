@@ -164,7 +164,7 @@ namespace evneVio
                 // The owner of an offset slab is always a split level; the cast fails for any
                 // other owner.
                 HB_Geschossversatz geschossversatz = (HB_Geschossversatz)GetObjectBase();
-                HB_Geschoss geschoss = geschossversatz.GetParentGeschoss();
+                HB_Geschoss geschoss = (geschossversatz != null) ? geschossversatz.GetParentGeschoss() : null;
                 if (geschoss != null)
                 {
                     if (volCreator.CreateVolume(true))
