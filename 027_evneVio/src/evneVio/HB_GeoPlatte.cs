@@ -1148,6 +1148,7 @@ namespace evneVio
             // A fresh empty contour per offset, so a null aussparungLine does not reuse the
             // previous offset's clipping result as a contour.
             clippingHullcurve = new CommonDataNamedLine();
+            resultLine = null;
 
             //Holt aktuelle Aussparungslinie
             aussparungLine = versatz.GetTransformedAussparungsLine(this);
