@@ -94,14 +94,14 @@ namespace evneVio
                     HB_GeoBase parentGeo = parentAussparung.GetParentGeoObject();
                     foreach (VolumeLayerTool.ResultVolumeData data in ElementVolumeZone.ResultVolumeList)
                     {
-                        // The volume goes through the lintel's system first, then the parent's 3D
-                        // system if one exists, otherwise its 2D system.
+                        // The volume goes through the lintel's system first, then, when there is a
+                        // parent, the parent's 3D system if one exists, otherwise its 2D system.
                         data.Volume._Container.TransformOUT(_CoordSys);
-                        if (parentGeo._CoordSys3D == null)
+                        if (parentGeo != null && parentGeo._CoordSys3D == null)
                         {
                             data.Volume._Container.TransformOUT(parentGeo._CoordSys);
                         }
-                        else
+                        else if (parentGeo != null)
                         {
                             data.Volume._Container.TransformOUT(parentGeo._CoordSys3D);
                         }
@@ -110,8 +110,11 @@ namespace evneVio
                         // ToString result.
                         data.Volume._Name = parentAussparung.GetParentGeschoss() + " Sturz " + this;
                         newVolumeObject._BauteilLink = new HB_GuidBauteil(parentAussparung._MyID);
-                        newVolumeObject._CoordSys = parentGeo._CoordSys;
-                        newVolumeObject._CoordSys3D = parentGeo._CoordSys3D;
+                        if (parentGeo != null)
+                        {
+                            newVolumeObject._CoordSys = parentGeo._CoordSys;
+                            newVolumeObject._CoordSys3D = parentGeo._CoordSys3D;
+                        }
                         _VolumeList.Add(newVolumeObject);
                     }
                 }
