@@ -653,7 +653,7 @@ namespace evneVio {
                      // In move mode the length is kept, and the far end is carried along the wall
                      // direction.
                      distance = GeoTool.Get().PointDistance(parentWall._StartPoint, parentWall._EndPoint);
-                     Boolean calcOK = GeoTool.Get().CalculatePointVector(parentWall._StartPoint, distance, wallDirection, ref newPoint);
+                     Boolean calcOK = GeoTool.Get().CalculatePointVector(new GeoPoint(point.X, point.Y), distance, wallDirection, ref newPoint);
                   }
                   if (gripMode == EditMode.SizeEdit)
                      changePermitted = checkAndBeholdAssparungsStation(true, point.X, point.Y);
@@ -1054,7 +1054,7 @@ namespace evneVio {
                         Boolean wasRoofChanged = false;
                         if (actualVertex.Code == CommonDataLineVertex.ObereOSberKante) {
                            CommonDataLineVertex origHullcurveLineStart = namedLineCopyRoof.VertexList[j];
-                           CommonDataLineVertex origHullcurveLineEnd = namedLineRoof.VertexList[j];
+                           CommonDataLineVertex origHullcurveLineEnd = namedLineRoofTransformed.VertexList[j];
                            Double zLow1 = origHullcurveLineStart.Z;
                            Double zLow2 = origHullcurveLineEnd.Z;
                            Boolean hoehe1 = false;
