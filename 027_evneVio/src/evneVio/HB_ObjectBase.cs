@@ -743,8 +743,10 @@ namespace evneVio
                 // later layers stay aligned.
                 int nummerLocalVolume = 0; //Davon ausgegangen, dass die Reigenfolge der Schichten und Volumen immer gleich gebildet wird! ...stimmt, dass die Reihenfolge immer gleich ist, aber Schichten sind nun auch optional...
 
+                List<namedRectAngle> splitRectList = rectList;
                 foreach (var item in geoBase.getCalculatedLayers())
                 {
+                    rectList = splitRectList;
                     if (item.IF_GetConstruction() != garvotor_interface_oberbauten3D_Definition.SchichtConstruction.Leistungsverzeichnis)
                     {
                         // Skips layers beyond the last volume, which would otherwise throw when
@@ -801,9 +803,9 @@ namespace evneVio
                     // stays empty and this layer exports nothing.
                     if ((!isAreaCalculationDone) || (!useUserDefined))
                     {
-                        // rectList may be the shared ResultRectList, so clearing it also empties
-                        // that list.
-                        rectList.Clear();
+                        // A new list is used for this layer, so the computed split stays intact
+                        // for later layers.
+                        rectList = new List<namedRectAngle>();
                         if (hullcurveList.Count > 0)
                         {
                             rectList.Add(new namedRectAngle(hullcurveList[0].CreateArcPolyline3D(5.0, 0.02).Create2DPolyline(), name));
