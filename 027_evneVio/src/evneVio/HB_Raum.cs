@@ -365,6 +365,10 @@ namespace evneVio
 			foreach (var putz0 in putzList._InternalList)
 			{
 				var putztmp = ((HB_GuidSchicht)putz0).GetSchicht();
+				if (putztmp == null)
+				{
+					continue;
+				}
 				var putz = putztmp.CreateCopy(addData);
 				// A copied plaster without a storey link takes the storey of the new room.
 				if (putz._ParentGeschossLink._InternalGuid == Guid.Empty)
