@@ -252,9 +252,9 @@ namespace evneVio
 		{
 			var returnSegment = new HB_Segment {
 				_ParentLink = new HB_GuidParent(parentLink._InternalGuid),
-				_Radius = radius
+				_Radius = -radius
 			};
-			// Only the points are swapped; the radius keeps its sign, so an arc is not mirrored.
+			// The points are swapped and the radius changes its sign, so an arc is not mirrored.
 			var start = new GeoPoint3D(endPoint.X, endPoint.Y, endPoint.Z);
 			var end = new GeoPoint3D(startPoint.X, startPoint.Y, startPoint.Z);
 			returnSegment._StartPoint = start;
