@@ -291,6 +291,11 @@ namespace evneVio
 
                     SerializationTool tool = new SerializationTool();
                     bool saved = tool.WriteToFile(this, savePath);
+                    if (!saved)
+                    {
+                        messgText = "# Datei konnte nicht gespeichert werden: " + savePath;
+                        return false;
+                    }
                 }
             }
             catch (Exception e)
