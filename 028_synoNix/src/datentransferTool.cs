@@ -155,6 +155,11 @@ namespace synoNix
             // The completed event fires both after a full run and after the user cancels on an
             // error, so the UI is always set back to idle here.
             ChangeUI(false);
+            if (e.Error != null)
+            {
+                garvotorMessageBox.ShowMessage($"Fehler beim Kopieren \n{e.Error.Message}", "55021: Datentransfer", new DialogResult[] { DialogResult.OK }, IconTypes.Error);
+                return;
+            }
             var res = garvotorMessageBox.ShowMessage("Kopieren abgeschlossen!", "Datentransfer", new DialogResult[] { DialogResult.OK }, IconTypes.Information);
         }
 
