@@ -88,7 +88,7 @@ namespace FileManager
             bool result = false;
             try
             {
-                FileStream fsout = new FileStream(FilePath, FileMode.OpenOrCreate, FileAccess.Write);
+                FileStream fsout = new FileStream(FilePath, FileMode.Create, FileAccess.Write);
                 var cryptoprovider = new DESCryptoServiceProvider
                 {
                     Key = cryptokey,
@@ -223,7 +223,7 @@ namespace FileManager
             try
             {
 
-                FileStream fsout = new FileStream(FilePath, FileMode.OpenOrCreate, FileAccess.Write);
+                FileStream fsout = new FileStream(FilePath, FileMode.Create, FileAccess.Write);
                 var cryptoprovider = new DESCryptoServiceProvider
                 {
                     Key = cryptokey,
