@@ -4,6 +4,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Drawing.Imaging;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 
@@ -321,7 +322,7 @@ namespace caldero
             if ( CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite )
             {
                 if ( obj == null )
-                    Writer.Write((short)ObjectDataMode.isNull);
+                    Writer.Write((int)0);
                 else
                 {
                     //write reference key
@@ -1477,7 +1478,7 @@ namespace caldero
                     float fontsize = (float)Reader.ReadSingle();
                     FontStyle fontstyle = (FontStyle)Reader.ReadInt32();
                     int unit = (int)Reader.ReadInt32();
-                    font = new Font(fontname, fontsize, fontstyle, GraphicsUnit.World, 0);
+                    font = new Font(fontname, fontsize, fontstyle, (GraphicsUnit)unit, 0);
                 }
                 else
                     if ( CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite )
@@ -1525,8 +1526,9 @@ namespace caldero
                 byte[] bytes = Reader.ReadBytes(numbytes);
 
                 using ( MemoryStream memoryStream = new MemoryStream(bytes) )
+                using ( Image image = Image.FromStream(memoryStream) )
                 {
-                    bitmap = (Bitmap)Image.FromStream(memoryStream);
+                    bitmap = new Bitmap(image);
                 }
                 return bitmap;
             }
@@ -1590,12 +1592,13 @@ namespace caldero
             if ( CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead )
             {
                 string s = Reader.ReadString();
-                datetime = DateTime.Parse(s);
+                if ( !DateTime.TryParseExact(s, "o", CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out datetime) )
+                    datetime = DateTime.Parse(s);
             }
             else
                 if ( CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite )
             {
-                string s = (string)datetime.ToString();
+                string s = (string)datetime.ToString("o", CultureInfo.InvariantCulture);
                 Writer.Write(s);
             }
             return datetime;
