@@ -26,7 +26,7 @@ namespace fennoNor.caldero
             try
             {
                 resolved = ResolveType(typeMap);
-                return true;
+                return resolved != null;
             }
             catch(Exception)
             {
