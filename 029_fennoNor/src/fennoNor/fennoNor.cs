@@ -225,7 +225,7 @@ namespace fennoNor
 		public void ChangeName(string newName)
 		{
 			garvotorPropertyCategorie category = _parent as garvotorPropertyCategorie;
-			if (category != null && category.ChangeChildName(_name, newName))
+			if (category != null && (category.ContainsName(newName) || category.ChangeChildName(_name, newName)))
 				return;
 			_name = newName;
 		}
