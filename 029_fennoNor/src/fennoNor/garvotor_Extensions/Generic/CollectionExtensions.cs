@@ -387,7 +387,7 @@ namespace fennoNor.garvotor_Extensions.Generic
             for (int i = 0; i < a.Count; i++)
             {
                 // The element from a decides equality through its Equals override.
-                if (!a[i].Equals(b[i])) return false;
+                if (a[i] == null ? b[i] != null : !a[i].Equals(b[i])) return false;
             }
             return true;
         }
