@@ -64,12 +64,12 @@ namespace fennoNor.garvotor_List {
 		}
 
 		public override void AddRange(IEnumerable<T> collection) {
-			// The collection is enumerated twice, once here and once when adding, so a one-shot
-			// sequence logs its items but adds none.
-			foreach (T item in collection) {
+			// The collection is copied once, so a one-shot sequence is both logged and added.
+			List<T> items = new List<T>(collection);
+			foreach (T item in items) {
 				Log($"item added {(object)item}");
 			}
-			base.AddRange(collection);
+			base.AddRange(items);
 		}
 
 		public override void Clear() {
