@@ -63,7 +63,7 @@ namespace fennoNor.garvotor_common
 
         public ConstructionTag Clone()
         {
-            return new ConstructionTag(Type, Value, Description);
+            return new ConstructionTag(Type, Value, Description) { Prefix = Prefix, Suffix = Suffix };
         }
 
         /// <summary>
