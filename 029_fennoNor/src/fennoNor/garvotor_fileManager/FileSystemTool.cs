@@ -238,7 +238,10 @@ namespace fennoNor.garvotor_fileManager
             try
             {
                 System.IO.File.Copy(filetomove, completepath, true);
-                while (!CheckFileExistsAndClosed(filetomove)) ;
+                if (!WaitUntilFileClosed(filetomove))
+                {
+                    return false;
+                }
                 System.IO.File.Delete(filetomove);
                 retval = true;
             }
@@ -965,9 +968,9 @@ namespace fennoNor.garvotor_fileManager
 
         }
     /// <summary>
-    /// Runs one pass over a single level; subfolders recurse through the public overload, which
-    /// resets DeepCopyErrorCounter and loops on its own errors, so an error below is retried at
-    /// that level and not seen by the caller's counter.
+    /// Runs one pass over a single level; subfolders recurse through the public overload without
+    /// retry, and the counter from before each subfolder is added back, so an error below is seen
+    /// by the caller's counter and retried by the caller's pass.
     /// </summary>
     private static bool PerformDeepCopyFromToDirectory(DirectoryInfo source, DirectoryInfo target, bool checkFileSize = true)
         {
@@ -975,15 +978,17 @@ namespace fennoNor.garvotor_fileManager
 
             foreach (DirectoryInfo directory in source.GetDirectories())
             {
+                int errorsBefore = DeepCopyErrorCounter;
                 try
                 {
                     // CreateSubdirectory returns the existing folder if it is already there, so a
                     // retry pass can run over a partly copied tree; files are overwritten.
-                    retVal = DeepCopyFromToDirectory(directory, target.CreateSubdirectory(directory.Name), checkFileSize, true);
+                    retVal = DeepCopyFromToDirectory(directory, target.CreateSubdirectory(directory.Name), checkFileSize, false);
+                    DeepCopyErrorCounter += errorsBefore;
                 }
                 catch
                 {
-                    DeepCopyErrorCounter++;
+                    DeepCopyErrorCounter = errorsBefore + 1;
                     retVal = false;
                 }
             }
