@@ -77,7 +77,7 @@ namespace ixritec
     /// </summary>
     public static void ConcatenateReportFiles(string searchfilepath)
     {
-      string[] files = System.IO.Directory.GetFiles(searchfilepath);
+      string[] files = System.IO.Directory.GetFiles(searchfilepath).Where(f => !string.Equals(System.IO.Path.GetFileName(f), "report_cumul.pdf", System.StringComparison.OrdinalIgnoreCase)).ToArray();
       PdfSharp.Pdf.PdfDocument outputDocument = new PdfDocument();
       foreach (string file in files)
       {
