@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using selneVo;
 using fennoNor;
 using caldero;
@@ -117,9 +118,10 @@ namespace selneVo
                     string v = obj as string;
                     if (v != null)
                     {
-                        // TryParse uses the current culture, while GetValueString writes a dot, so
-                        // "1.5" can fail under a comma culture and leave the value unchanged.
-                        if (double.TryParse(v, out double result))
+                        // GetValueString writes a dot, so the invariant culture is tried first
+                        // and the current culture second.
+                        if (double.TryParse(v, NumberStyles.Float, CultureInfo.InvariantCulture, out double result)
+                            || double.TryParse(v, out result))
                         {
                             this.Value = result;
                         }
