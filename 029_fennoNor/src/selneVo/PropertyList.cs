@@ -316,9 +316,11 @@ namespace selneVo
 
         public void SetProperty(string name, PropertyList value)
         {
-            // Unlike the other overloads, this never looks up an existing entry; if an equal one
-            // exists, the new list is not added.
-            AddWithName(value, name, null);
+            // Unlike the other overloads, this never looks up an existing entry; an equal one is
+            // replaced by the new list.
+            value.Name = name;
+            value.FilterObj = null;
+            AddOrReplace(value);
         }
 
         /// <summary>  
@@ -348,7 +350,7 @@ namespace selneVo
         {
             PropertyList newList = new PropertyList();
             newList.Name = name;
-            Boolean retVal = listOfProperties.Add(newList);
+            AddOrReplace(newList);
             return newList;
         }
 
