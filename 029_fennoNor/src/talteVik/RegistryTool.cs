@@ -53,7 +53,7 @@ namespace talteVik
                 return null;
 
             int num = writable ? 131078 : 131097;
-            int phkResult;
+            IntPtr phkResult;
             if (RegOpenKeyEx(_getRegistryKeyHandle(parentKey), subKeyName, 0, num | (int)options, out phkResult) != 0)
                 throw new System.ComponentModel.Win32Exception();
 
@@ -174,11 +174,14 @@ namespace talteVik
         public static extern int RegOpenKeyEx(UIntPtr hKey, string subKey, int ulOptions, int samDesired, out UIntPtr hkResult);
 
         /// <summary>
-        /// This overload is the one _openSubKey uses. The handle comes back as an int and is then
-        /// cast to IntPtr.
+        /// This overload returns the handle as an int. _openSubKey uses the pointer-sized
+        /// overload below.
         /// </summary>
         [DllImport("advapi32.dll", CharSet = CharSet.Auto)]
         public static extern int RegOpenKeyEx(IntPtr hKey, string subKey, int ulOptions, int samDesired, out int phkResult);
+
+        [DllImport("advapi32.dll", CharSet = CharSet.Auto)]
+        private static extern int RegOpenKeyEx(IntPtr hKey, string subKey, int ulOptions, int samDesired, out IntPtr phkResult);
 
 
 
