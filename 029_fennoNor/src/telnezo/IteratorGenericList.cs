@@ -243,9 +243,9 @@ namespace telnezo
         {
             if (PerformMode == PerformModeDefinition.FromObjectToObject)
             {
-                 // Compares by reference through Object, so an equal but distinct instance does
-                 // not end the iteration.
-                 if(StartObject==(Object)GetNextObject())
+                 // Compares reference types by reference through Object, so an equal but distinct
+                 // instance does not end the iteration; value types compare by value.
+                 if(StartObject==(Object)GetNextObject() || (typeof(T).IsValueType && Object.Equals(StartObject, GetNextObject())))
                  {
                     return true;
                  }
@@ -256,7 +256,7 @@ namespace telnezo
         {
             if (PerformMode == PerformModeDefinition.FromObjectToObject)
             {
-                if (StartObject == (Object)GetCurrentObject())
+                if (StartObject == (Object)GetCurrentObject() || (typeof(T).IsValueType && Object.Equals(StartObject, GetCurrentObject())))
                 {
                     return true;
                 }
