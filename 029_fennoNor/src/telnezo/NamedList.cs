@@ -222,6 +222,17 @@ namespace telnezo
             
         }
         //
+        // Clear all objects, in this case we have to clear also the dictionary
+        //
+        new public void Clear()
+        {
+            base.Clear();
+            if (NamedDictionary != null)
+            {
+                NamedDictionary.Clear();
+            }
+        }
+        //
         // Remove the ovbject with a tpye argument also from the dictionary
         //
         public void RemoveDictionaryObject(T removeobj)
