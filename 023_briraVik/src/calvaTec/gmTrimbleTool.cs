@@ -157,7 +157,14 @@ namespace calvaTec
 
                         if (pointlist.Count > 1)
                         {
-                            CreateTrimbleObject(old_NAME, pointlist, createArea);
+                            try
+                            {
+                                CreateTrimbleObject(old_NAME, pointlist, createArea);
+                            }
+                            catch
+                            {
+                                errcount++;
+                            }
                         }
                         pointlist.Clear();
                         old_NAME = new_NAME;
