@@ -2226,6 +2226,10 @@ namespace TallaZo
             if (horizon._HorizonKZ == 100)
             {
                 bool success = dynamicCrossProfileFunctions._Instance.getSlopePoint(refP1Y, refP1Z, dynamicCrossProfile._Instance.ukMuboTotalHorizon, this.side, ref slope, isRASQ, this.isRounded, out this.y, out this.z, out rel2hor, out sics);
+                if (!success)
+                {
+                    return false;
+                }
                 GeoPoint startPoint = new GeoPoint(this.y, this.z);
                 GeoPoint endPoint = new GeoPoint(this.y, this.z+100);
                 GARVOTOR_Horizon gHorizon;
@@ -2253,6 +2257,10 @@ namespace TallaZo
             else
             {
                 bool success = dynamicCrossProfileFunctions._Instance.getSlopePoint(refP1Y, refP1Z, horizon, this.side, ref slope, isRASQ, this.isRounded, out this.y, out this.z, out rel2hor, out sics);
+                if (!success)
+                {
+                    return false;
+                }
 
                 double topSoilThickness = 0;
                 if (this.value3 != "")
