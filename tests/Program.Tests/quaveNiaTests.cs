@@ -376,5 +376,24 @@ namespace Program.Tests
             Assert.Equal(28.15, bodies.Single(b => b.Name == "Frostschutzschicht").Volume, 2);
             Assert.Contains(bodies, b => b.Name == "obere Tragschicht");
         }
+
+        /// <summary>
+        /// LandXML export of an axis whose curve turns left (radius -200 m after the northward
+        /// straight): the curve starts in the straight's direction, 0°, as a right-hand one does.
+        /// </summary>
+        [Fact]
+        public void ExportLandXml_LeftCurve_StartsAlongStraight()
+        {
+            string file = Path.Combine(folder, "links.xml");
+            File.WriteAllText(file, LandXml.Replace("rot=\"cw\"", "rot=\"ccw\"").Replace("5100 1200", "5100 800").Replace("5149.4808 1006.2175", "5149.4808 993.7825"));
+            Fachkonzept._Instance.importXMLAxisData(file);
+            AxisObject axis = Data._Instance.listOfAxes.Single();
+            Assert.Equal(-200.0, axis.AxisStations[1].RadiusValue, 3);
+
+            LandXML1_2.LandXml export = new LandXML1_2.LandXml();
+            braleMex.Extensions.LandXML.LandXMLExtensions.AddAxes(export, new[] { axis });
+            LandXML1_2.Curve curve = export.Alignments[0].Alignment[0].CoordGeom[0].Elements.OfType<LandXML1_2.Curve>().Single();
+            Assert.Equal(0.0, curve.DirStart.Value, 3);
+        }
     }
 }
