@@ -605,7 +605,7 @@ namespace quaveNia
                 int m_selectedHorizon = -1;
                 if (comboBoxEditHorizonte.Text != "")
                 {
-                    m_selectedHorizon = int.Parse(comboBoxEditHorizonte.Text.Substring(0, 2));
+                    m_selectedHorizon = int.Parse(comboBoxEditHorizonte.Text.Substring(0, Math.Min(2, comboBoxEditHorizonte.Text.Length)));
                 }
                 //aktuell fokussierten Knoten merken, um ihn nach dem Refresh wieder zu fokussieren
                 DevExpress.XtraTreeList.Nodes.TreeListNode currentFocusNode = null;
