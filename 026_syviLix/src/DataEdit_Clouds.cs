@@ -77,6 +77,7 @@ namespace syviLix
         private void callFunctionPointCloudTransform(object sender, EventArgs e)
         {
             SinglePointCloud source = (SinglePointCloud) checkedListBoxControl.SelectedValue;
+            if (source == null) return;
 
             ToolTransformPointcloud tf = new ToolTransformPointcloud();
             tf.PointClouds.Add(source);
@@ -87,6 +88,7 @@ namespace syviLix
         private void callFunctionPointCloudTriangulate(object sender, EventArgs e)
         {
             SinglePointCloud source = (SinglePointCloud) checkedListBoxControl.SelectedValue;
+            if (source == null) return;
 
             ToolTriangulatePointcloud tf = new ToolTriangulatePointcloud();
             tf.SetPointCloud(source);
