@@ -395,5 +395,25 @@ namespace Program.Tests
             LandXML1_2.Curve curve = export.Alignments[0].Alignment[0].CoordGeom[0].Elements.OfType<LandXML1_2.Curve>().Single();
             Assert.Equal(0.0, curve.DirStart.Value, 3);
         }
+
+        /// <summary>
+        /// easyRQ opens a cross-section file that does not load (it holds no data set): the open
+        /// reports the failure instead of success.
+        /// </summary>
+        [Fact]
+        public void EasyRQ_OpenUnreadableFile_ReportsFailure()
+        {
+            StartProjectModules();
+            bridaVik.dgmModuleInterface._Instance.IF_CallDummyFunction();
+            solsaBex.InterfaceModuleDGM._Instance.IF_RegisterModule();
+            caltaBex.projectManagermentInterface._Instance.CreateNewMasterproject();
+            AxisObject axis = ImportTestAxis();
+            AxisRQ axisRq = new AxisRQ() { RqName = "RQ1" };
+            Assert.True(axis.addRQToAxis(axisRq));
+            axis.selectedAxisRQGuid = axisRq.RQID;
+            string file = Path.Combine(folder, "RQ1.xml");
+            File.WriteAllText(file, "kein Querschnitt");
+            Assert.False(quaveNia.easyRQInterface.GetCallbackIF().OpenProjectWithoudShow(file, axis));
+        }
     }
 }
