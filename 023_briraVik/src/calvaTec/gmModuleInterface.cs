@@ -1265,7 +1265,7 @@ namespace calvaTec
                     var position = p.GetInternalPosition();
                 });
             }
-            workObjects.ForEach(o => o.gmObject.RebuildAndRedraw(true));
+            workObjects.ForEach(o => o.gmObject?.RebuildAndRedraw(true));
             gmModuleUI._Instance.ReloadNodes();
         }
 
