@@ -147,5 +147,32 @@ namespace Program.Tests
             }
             finally { lv.Clear(); new gmModuleUI().EstablishConnection(); }
         }
+
+        /// <summary>
+        /// A point symbol with a position whose user factor is 3 is exported to CPIXML as a volume
+        /// with the quantity count times factor, 3 (not the digits joined, 13).
+        /// </summary>
+        [Fact]
+        public void Gm_PointSymbolWithUserFactor_CpixmlQuantity()
+        {
+            using var installation = new Installation(Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "briraVik_" + Guid.NewGuid().ToString("N"))).FullName);
+            var lv = sytaTec.Leistungsverzeichnis.Instance;
+            try
+            {
+                NewGmProject();
+                lv.OZMask.Mask = "1122PPPP";
+                var stufe = new sytaTec.PositionStufe { ValueOZ = "01.02.0020", Kurztext = "Baum", Type = sytaTec.Leistungsverzeichnis.GAEBOZMask.GAEBStep.StepType.Position, Einheit = solvino.Einheiten.Parse("Stk") };
+                Assert.Empty(lv.AddPosition(stufe));
+                gmObjectPointsymbol symbol = gmModuleInterface._Instance.IF_CreatePointSymbol(4, 2, 100, "Baum", "01.02.0020", "Standard", "Baum");
+                Assert.Single(gmModuleInterface._Instance.GetWorkObject(symbol).GetPositionListComplete()).UserFactor = "3";
+
+                var tool = new prirozo.CpixmlExportTool(null);
+                var options = new solsaBex.SimpleCPIXMLExportOptions(lv.OZMask) { QtoMode = solsaBex.QtoExportModes.Numbered, Symbol3DExportMode = solsaBex.Symbol3DExportModes.AsVolumes };
+                caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.PerformModulesExportCPIXML(tool,
+                    new[] { ((caltaBex.ModuleBase)gmModuleInterface._Instance, true, new caltaBex.ModuleResponsibility(caltaBex.ResponsibilityType.CPIXML) { Description = "GM" }) }, options);
+                Assert.Equal(3.0, tool.GetAllGeometries().Single().RebResults.Single().Result, 3);
+            }
+            finally { lv.Clear(); }
+        }
     }
 }
