@@ -415,5 +415,47 @@ namespace Program.Tests
             File.WriteAllText(file, "kein Querschnitt");
             Assert.False(quaveNia.easyRQInterface.GetCallbackIF().OpenProjectWithoudShow(file, axis));
         }
+
+        /// <summary>
+        /// The axis module's number text (stations, radii, tolerances) shows the number.
+        /// </summary>
+        [Fact]
+        public void NumberText_ShowsTheValue()
+        {
+            Assert.Equal(12.5, double.Parse(AchsManager.formatTool.formatedStr(12.5, 3)));
+        }
+
+        /// <summary>
+        /// Beyond a layer's 1:1 end segment the height follows the slope over the horizontal
+        /// distance: 1 m further out is 1 m higher.
+        /// </summary>
+        [Fact]
+        public void LayerHeightBeyondSlopedEnd_FollowsTheSlope()
+        {
+            var layer = new TallaZo.GARVOTOR_Horizon();
+            layer.addPoint(0, 0, "A", TallaZo.GARVOTOR_horizonPointType.construction);
+            layer.addPoint(1, 1, "B", TallaZo.GARVOTOR_horizonPointType.construction);
+            Assert.Equal(2.0, layer.getElevationAtAxisDistance(2.0), 3);
+            Assert.Equal(-1.0, layer.getElevationAtAxisDistance(-1.0), 3);
+        }
+
+        /// <summary>
+        /// A profile point with a construction is copied with its own construction list, and a
+        /// station range of it can be edited to new stations.
+        /// </summary>
+        [Fact]
+        public void ProfilePoint_CopiedAndStationRangeEdited()
+        {
+            var point = new TallaZo.GARVOTOR_ProfilePoint() { _Name = "P1" };
+            Assert.True(point.addConstruction());
+            var copy = point.createCopy();
+            Assert.Single(point._Constructions);
+            Assert.Single(copy._Constructions);
+
+            Assert.True(point.addConstructionStationRange(0, 100, out string message));
+            var range = point._ListOfConstructionStationRanges.Single();
+            Assert.True(point.editConstructionStationRange(0, 50, range, out message));
+            Assert.Equal(50, range.endStation);
+        }
     }
 }
