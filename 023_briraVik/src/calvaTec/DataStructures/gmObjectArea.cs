@@ -738,7 +738,7 @@ public class gmObjectArea : gmObjectBase, SerializationInterface, garvotor_inter
 		if (posFlagOptionsGM.DisplayPosFlagSecondName == DisplayOption.Yes)
 		{
 			addSpaceIfNeeded(ref text);
-			text = text + " " + base.calculatedFullName + " ";
+			text = text + " " + base.SecondName + " ";
 		}
 		if (posFlagOptionsGM.DisplayPosFlagArea == DisplayOption.Yes)
 		{
