@@ -111,5 +111,39 @@ namespace Program.Tests
             Assert.True(terrain.IF_GetZCoordOnPoint(new GeoPoint3D(8, 8, 0), out double height));
             Assert.Equal(102.0, height, 3);
         }
+
+        /// <summary>
+        /// "Remove zero points" on a terrain lying below height zero takes out none of its points.
+        /// </summary>
+        [Fact]
+        public void Dgm_RemoveZeroPoints_KeepsTerrainBelowZero()
+        {
+            NewProject();
+            var dgm = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(10, -5), "Baugrube", "11", 0, 0, true);
+            new dgmModuleUI().EstablishConnection();
+            dgmModuleUI._Instance.CurrentHorizon = dgm;
+
+            Dialogs.Answer(dgmModuleUI._Instance.PerformRemoveAllZeroPointsFromHorizon);
+
+            Assert.Equal(4, dgm.GetPropertyPointCount());
+        }
+
+        /// <summary>
+        /// A point list with dot decimals, imported under the culture the program runs with,
+        /// gives the coordinates as written.
+        /// </summary>
+        [Fact]
+        public void Dgm_PointListImport_DotDecimals()
+        {
+            NewProject();
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("en-US");
+            var dgm = (dgmHorizon)InterfaceModuleDGM._Instance.IF_CreateHorizon(Square(10, 100), "Gelände", "11", 0, 0, true);
+            string file = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(file, "7;3.5;6.25;101.5\n");
+
+            Assert.True(new briraVik.bridaVik.FunctionImport.ImportToolPointData().ImportWithFilePath(dgm, file, true, out _));
+            var point = dgm.InternalTriangulation.InternalPointData.internalPointList.Single(p => p.Name == "7");
+            Assert.Equal(new[] { 3.5, 6.25, 101.5 }, new[] { point.X, point.Y, point.Z });
+        }
     }
 }
