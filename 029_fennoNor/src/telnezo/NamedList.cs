@@ -132,14 +132,15 @@ namespace telnezo
         //
         new public void AddRange(IEnumerable<T> collection)
         {
-            // The collection is enumerated twice, so it must yield the same items both times.
-            base.AddRange(collection);
+            // The collection is copied once, so a one-shot sequence is added to both.
+            List<T> items = new List<T>(collection);
+            base.AddRange(items);
             //
             // Add also in dictionary
             //
             if (NamedDictionary != null)
             {
-                foreach (T item in collection)
+                foreach (T item in items)
                 {
                     NamedDictionary.Add((GetNameValue(item)), item);
 
