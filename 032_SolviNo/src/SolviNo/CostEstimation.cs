@@ -95,7 +95,10 @@ namespace solvino {
             mssg = "";
             SerializationTool st = new SerializationTool();
             try {
-                st.WriteToFile(this, filepath);
+                if (!st.WriteToFile(this, filepath)) {
+                    mssg = "Datei konnte nicht gespeichert werden: " + filepath;
+                    return false;
+                }
             } catch (Exception ex) {
                 mssg = ex.Message;
                 return false;
