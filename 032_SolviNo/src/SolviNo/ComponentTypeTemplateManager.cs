@@ -149,7 +149,11 @@ namespace solvino
             {
                 // Creates the target folder first so a fresh configuration path can be written.
                 CheckDirectory(path);
-                tool.WriteToFile(this, path);
+                if (!tool.WriteToFile(this, path))
+                {
+                    mssg = "Datei konnte nicht gespeichert werden: " + path;
+                    return false;
+                }
             }
             catch (Exception e)
             {
