@@ -58,7 +58,11 @@ namespace zendaZa
             mssg = "";
             try
             {
-                t.WriteToFile(this, filePath);
+                if (!t.WriteToFile(this, filePath))
+                {
+                    mssg = "Datei konnte nicht gespeichert werden: " + filePath + "\nDefinition not saved!";
+                    return false;
+                }
             }
             catch (Exception ex)
             {
