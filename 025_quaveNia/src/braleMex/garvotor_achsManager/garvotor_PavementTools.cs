@@ -51,8 +51,8 @@ namespace braleMex.garvotor_achsManager
 
         #region save and load
         /// <summary>
-        /// Returns false with the exception text in mssg; the result of WriteToFile is not checked,
-        /// so only an exception reports failure.
+        /// Returns false with the exception text in mssg, or with a message when WriteToFile
+        /// reports a failed write.
         /// </summary>
         public bool saveData(out String mssg)
         {
@@ -65,6 +65,11 @@ namespace braleMex.garvotor_achsManager
 
                 SerializationTool xst = new SerializationTool();
                 bool ok1 = xst.WriteToFile(this, filename);
+                if (!ok1)
+                {
+                    mssg = "Datei konnte nicht gespeichert werden: " + filename;
+                    return false;
+                }
             }
             catch (Exception ex)
             {
