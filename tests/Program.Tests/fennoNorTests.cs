@@ -313,5 +313,16 @@ namespace Program.Tests
             Assert.True("7,25".TryParse(out double comma));
             Assert.Equal(7.25, comma);
         }
+
+        // Renaming a category to a sibling's name leaves both siblings in the tree.
+        [Fact]
+        public void PropertyCategory_RenameToSiblingName_KeepsBoth()
+        {
+            garvotorPropertyCategorie root = new garvotorPropertyCategorie { Name = "Wurzel" };
+            garvotorPropertyCategorie a = root.GetOrAddCategory("A", root, CategoryTypes.content);
+            root.GetOrAddCategory("B", root, CategoryTypes.content);
+            a.ChangeName("B");
+            Assert.Equal(new[] { "A", "B" }, root.Childs.Select(c => c.Name).OrderBy(n => n));
+        }
 }
 }
