@@ -87,7 +87,7 @@ namespace AchsManager
                         {
                             if (filteredTable.Columns.Contains("textDistanceY"))
                             {
-                                axisStation.TextDistancePoint = new GeometrieManager.GeoPoint(double.Parse(filteredTable.Rows[x]["textDistanceX"].ToString().Replace(".", ",")), double.Parse(filteredTable.Rows[x]["textDistanceY"].ToString().Replace(".", ",")));
+                                axisStation.TextDistancePoint = new GeometrieManager.GeoPoint(double.Parse(filteredTable.Rows[x]["textDistanceX"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture), double.Parse(filteredTable.Rows[x]["textDistanceY"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture));
                             }
                         }
 
@@ -101,7 +101,7 @@ namespace AchsManager
                         }
                         if (filteredTable.Columns.Contains("actualAngle"))
                         {
-                            axisStation.ActualAngleValue = double.Parse(filteredTable.Rows[x]["actualAngle"].ToString().Replace(".", ","));
+                            axisStation.ActualAngleValue = double.Parse(filteredTable.Rows[x]["actualAngle"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                         }
                         // stationType is required in the old layout, but in the newer layout it
                         // defaults to "".
@@ -123,7 +123,7 @@ namespace AchsManager
                         {
                             origin = ConvertTextToOrigin(filteredTable.Rows[x]["stationOrigin"].ToString());
                         }
-                        axisCalcStation = new AxisCalculationStation(double.Parse(filteredTable.Rows[x]["station"].ToString().Replace(".", ",")), origin);
+                        axisCalcStation = new AxisCalculationStation(double.Parse(filteredTable.Rows[x]["station"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture), origin);
                         if (filteredTable.Columns.Contains("originText"))
                         {
                             axisCalcStation.OriginText = filteredTable.Rows[x]["originText"].ToString();
@@ -133,7 +133,7 @@ namespace AchsManager
                         {
                             if (filteredTable.Columns.Contains("textDistanceY"))
                             {
-                                axisCalcStation.TextDistancePoint = new GeometrieManager.GeoPoint(double.Parse(filteredTable.Rows[x]["textDistanceX"].ToString().Replace(".", ",")), double.Parse(filteredTable.Rows[x]["textDistanceY"].ToString().Replace(".", ",")));
+                                axisCalcStation.TextDistancePoint = new GeometrieManager.GeoPoint(double.Parse(filteredTable.Rows[x]["textDistanceX"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture), double.Parse(filteredTable.Rows[x]["textDistanceY"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture));
                             }
                         }
 
@@ -147,7 +147,7 @@ namespace AchsManager
                         }
                         if (filteredTable.Columns.Contains("actualAngle"))
                         {
-                            axisCalcStation.ActualAngleValue = double.Parse(filteredTable.Rows[x]["actualAngle"].ToString().Replace(".", ","));
+                            axisCalcStation.ActualAngleValue = double.Parse(filteredTable.Rows[x]["actualAngle"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                         }
 
                         axisObject.AddAndLinkCalcStation(axisCalcStation);
@@ -253,7 +253,7 @@ namespace AchsManager
                 }
                 if (saveDataSet.Tables["ThHauptachsen"].Columns.Contains("strBL"))
                 {
-                    axisObject.DefaultAxisDistance = double.Parse(saveDataSet.Tables["ThHauptachsen"].Rows[i]["strBL"].ToString().Replace(".", ","));
+                    axisObject.DefaultAxisDistance = double.Parse(saveDataSet.Tables["ThHauptachsen"].Rows[i]["strBL"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                 }
                 if (saveDataSet.Tables["ThHauptachsen"].Columns.Contains("ekBLeft"))
                 {
@@ -261,7 +261,7 @@ namespace AchsManager
                 }
                 if (saveDataSet.Tables["ThHauptachsen"].Columns.Contains("ekBRight"))
                 {
-                    axisObject.DefaultCalcAxisDistance = double.Parse(saveDataSet.Tables["ThHauptachsen"].Rows[i]["ekBRight"].ToString().Replace(".", ","));
+                    axisObject.DefaultCalcAxisDistance = double.Parse(saveDataSet.Tables["ThHauptachsen"].Rows[i]["ekBRight"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                 }
 
                 if (saveDataSet.Tables["ThHauptachsen"].Columns.Contains("ndPntScl"))
@@ -276,14 +276,14 @@ namespace AchsManager
                 for (int x = 0; x < filteredTable.Rows.Count; x++)
                 {
                     axisStation = new AxisStation();
-                    axisStation.StationValue = double.Parse(filteredTable.Rows[x]["ThaCodeRight"].ToString().Replace(".", ","));
-                    axisStation.RadiusValue = double.Parse(filteredTable.Rows[x]["SWinkel"].ToString().Replace(".", ","));
-                    axisStation.ParameterValue = double.Parse(filteredTable.Rows[x]["NordWert"].ToString().Replace(".", ","));
-                    axisStation.RechtsValue = double.Parse(filteredTable.Rows[x]["ThsInY"].ToString().Replace(".", ","));
-                    axisStation.HochValue = double.Parse(filteredTable.Rows[x]["ThsInX"].ToString().Replace(".", ","));
+                    axisStation.StationValue = double.Parse(filteredTable.Rows[x]["ThaCodeRight"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                    axisStation.RadiusValue = double.Parse(filteredTable.Rows[x]["SWinkel"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                    axisStation.ParameterValue = double.Parse(filteredTable.Rows[x]["NordWert"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                    axisStation.RechtsValue = double.Parse(filteredTable.Rows[x]["ThsInY"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                    axisStation.HochValue = double.Parse(filteredTable.Rows[x]["ThsInX"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                     if (filteredTable.Columns.Contains("UserN0v"))
                     {
-                        axisStation.WinkelValue = double.Parse(filteredTable.Rows[x]["UserN0v"].ToString().Replace(".", ","));
+                        axisStation.WinkelValue = double.Parse(filteredTable.Rows[x]["UserN0v"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                     }
                     if (filteredTable.Columns.Contains("StdwD"))
                     {
@@ -297,7 +297,7 @@ namespace AchsManager
                     {
                         if (filteredTable.Columns.Contains("BG"))
                         {
-                            axisStation.TextDistancePoint = new GeometrieManager.GeoPoint(double.Parse(filteredTable.Rows[x]["strsCode"].ToString().Replace(".", ",")), double.Parse(filteredTable.Rows[x]["BG"].ToString().Replace(".", ",")));
+                            axisStation.TextDistancePoint = new GeometrieManager.GeoPoint(double.Parse(filteredTable.Rows[x]["strsCode"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture), double.Parse(filteredTable.Rows[x]["BG"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture));
                         }
                     }
 
@@ -312,7 +312,7 @@ namespace AchsManager
 
                     if (filteredTable.Columns.Contains("AngSIDLeft"))
                     {
-                        axisStation.ActualAngleValue = double.Parse(filteredTable.Rows[x]["AngSIDLeft"].ToString().Replace(".", ","));
+                        axisStation.ActualAngleValue = double.Parse(filteredTable.Rows[x]["AngSIDLeft"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                     }
 
                     axisObject.AddStation(axisStation);
@@ -328,7 +328,7 @@ namespace AchsManager
                     // calculation-station table without them throws.
                     solsaBex.IAxisStation.StationOrigins stOrigins = ConvertTextToOrigin(filteredTable.Rows[x]["refBL"].ToString());
 
-                    axisCalcStation = new AxisCalculationStation(double.Parse(filteredTable.Rows[x]["ThsStat"].ToString().Replace(".", ",")), stOrigins);
+                    axisCalcStation = new AxisCalculationStation(double.Parse(filteredTable.Rows[x]["ThsStat"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture), stOrigins);
                     if (filteredTable.Columns.Contains("hhsStuetz"))
                     {
                         axisCalcStation.OriginText = filteredTable.Rows[x]["hhsStuetz"].ToString();
@@ -337,7 +337,7 @@ namespace AchsManager
                     {
                         if (filteredTable.Columns.Contains("BG"))
                         {
-                            axisCalcStation.TextDistancePoint = new GeometrieManager.GeoPoint(double.Parse(filteredTable.Rows[x]["strsCode"].ToString().Replace(".", ",")), double.Parse(filteredTable.Rows[x]["BG"].ToString().Replace(".", ",")));
+                            axisCalcStation.TextDistancePoint = new GeometrieManager.GeoPoint(double.Parse(filteredTable.Rows[x]["strsCode"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture), double.Parse(filteredTable.Rows[x]["BG"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture));
                         }
                     }
 
@@ -352,7 +352,7 @@ namespace AchsManager
 
                     if (filteredTable.Columns.Contains("AngSIDLeft"))
                     {
-                        axisCalcStation.ActualAngleValue = double.Parse(filteredTable.Rows[x]["AngSIDLeft"].ToString().Replace(".", ","));
+                        axisCalcStation.ActualAngleValue = double.Parse(filteredTable.Rows[x]["AngSIDLeft"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                     }
                     axisObject.AddAndLinkCalcStation(axisCalcStation);
                 }
@@ -384,8 +384,8 @@ namespace AchsManager
                     {
                         axisRQ.RQID = Guid.Parse(tableAxisRQs.Rows[rqs]["AchsVorID"].ToString());
                     }
-                    axisRQ.StartStation = double.Parse(tableAxisRQs.Rows[rqs]["strsCode"].ToString().Replace(".", ","));
-                    axisRQ.EndStation = double.Parse(tableAxisRQs.Rows[rqs]["BG"].ToString().Replace(".", ","));
+                    axisRQ.StartStation = double.Parse(tableAxisRQs.Rows[rqs]["strsCode"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                    axisRQ.EndStation = double.Parse(tableAxisRQs.Rows[rqs]["BG"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                     // Items are matched to their cross-section by RqName, not by RQID, even though
                     // the column is named axisRqGUID. Single quotes are doubled so that a name
                     // such as O'Neil stays a valid filter literal. Two cross-sections with the
@@ -403,8 +403,8 @@ namespace AchsManager
                             axisRQItem.RqItemGuid = Guid.Parse(tableAxisRQItems.Rows[item]["ItemGUID"].ToString());
                         }
                         axisRQItem.SideAxisName = tableAxisRQItems.Rows[item]["NebAName"].ToString();
-                        axisRQItem.SideAxisVonStation = double.Parse(tableAxisRQItems.Rows[item]["strsCode"].ToString().Replace(".", ","));
-                        axisRQItem.SideAxisBisStation = double.Parse(tableAxisRQItems.Rows[item]["BG"].ToString().Replace(".", ","));
+                        axisRQItem.SideAxisVonStation = double.Parse(tableAxisRQItems.Rows[item]["strsCode"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                        axisRQItem.SideAxisBisStation = double.Parse(tableAxisRQItems.Rows[item]["BG"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                         axisRQ.AxisRqItemsList.Add(axisRQItem);
                     }
                     axisObject.axisRQs.Add(axisRQ);
@@ -435,9 +435,9 @@ namespace AchsManager
                     for (int p = 0; p < tableAxisGradientPoints.Rows.Count; p++)
                     {
                         axisGradiantPoint = new AxisGradiantPoint();
-                        axisGradiantPoint.station = double.Parse(tableAxisGradientPoints.Rows[p]["station"].ToString().Replace(".", ","));
-                        axisGradiantPoint.height = double.Parse(tableAxisGradientPoints.Rows[p]["height"].ToString().Replace(".", ","));
-                        axisGradiantPoint.radius = double.Parse(tableAxisGradientPoints.Rows[p]["radius"].ToString().Replace(".", ","));
+                        axisGradiantPoint.station = double.Parse(tableAxisGradientPoints.Rows[p]["station"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                        axisGradiantPoint.height = double.Parse(tableAxisGradientPoints.Rows[p]["height"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                        axisGradiantPoint.radius = double.Parse(tableAxisGradientPoints.Rows[p]["radius"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                         if (tableAxisGradientPoints.Columns.Contains("description"))
                         {
                             axisGradiantPoint.description = tableAxisGradientPoints.Rows[p]["description"].ToString();
@@ -516,8 +516,8 @@ namespace AchsManager
                         {
                             axisTrackWidthItem.TrackWidthItemGuid = Guid.Parse(tableAxisTrackWidthItems.Rows[item]["TrackWidthItemGUID"].ToString());
                         }
-                        axisTrackWidthItem.StartStation = double.Parse(tableAxisTrackWidthItems.Rows[item]["strsCode"].ToString().Replace(".", ","));
-                        axisTrackWidthItem.EndStation = double.Parse(tableAxisTrackWidthItems.Rows[item]["BG"].ToString().Replace(".", ","));
+                        axisTrackWidthItem.StartStation = double.Parse(tableAxisTrackWidthItems.Rows[item]["strsCode"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                        axisTrackWidthItem.EndStation = double.Parse(tableAxisTrackWidthItems.Rows[item]["BG"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
                         axisTrackWidthItem.IsLinearItem = bool.Parse(tableAxisTrackWidthItems.Rows[item]["LBreit"].ToString());
                         if (tableAxisTrackWidthItems.Columns.Contains("isDirectValue"))
                         {
