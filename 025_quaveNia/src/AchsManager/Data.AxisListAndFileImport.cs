@@ -117,11 +117,11 @@ namespace AchsManager
 					if ( Guid.TryParse(slopeRow["SlopeID"].ToString(), out slopeID) )
 					{
 						tempItem.slopeID = slopeID;
-						// Dots become commas before parsing with the current culture, so the
-						// stored values are expected in a comma-decimal culture. A value that
+						// Commas become dots before parsing with the invariant culture, so the
+						// stored values read alike under any current culture. A value that
 						// still fails to parse leaves the field at 0.
-						double.TryParse(slopeRow["Value"].ToString().Replace(".", ","), out tempItem.value);
-						double.TryParse(slopeRow["Station"].ToString().Replace(".", ","), out tempItem.station);
+						double.TryParse(slopeRow["Value"].ToString().Replace(",", "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out tempItem.value);
+						double.TryParse(slopeRow["Station"].ToString().Replace(",", "."), System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out tempItem.station);
 
 						if ( buffer.ContainsKey(slopeID) )
 						{
