@@ -1036,7 +1036,7 @@ namespace AchsManager
                         if (cbContainer.curveBeltList[index + 1].Type == elementType.arc)
                         {
                             if (addStartSpiral(ref dt, index, Math.Abs(cbContainer.curveBeltList[index + 1].myArc.RADIUS),out mssg))
-                            { startStationAxisElem += actStationAxisElem; continue; };
+                            { continue; };
                             return null;
                         }
                     }
@@ -1051,7 +1051,7 @@ namespace AchsManager
                                 double param1 = Math.Abs(cbContainer.curveBeltList[index].myArc.RADIUS) /5;
                                 double param2 = Math.Abs(cbContainer.curveBeltList[index + 1].myArc.RADIUS) / 5;
                                 if (addS_ShapedSpiral(ref dt, index, param1, param2, out mssg))
-                                { startStationAxisElem += actStationAxisElem; continue; }
+                                { continue; }
                                 return null;
                             }
                         }
