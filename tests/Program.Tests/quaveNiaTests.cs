@@ -457,5 +457,31 @@ namespace Program.Tests
             Assert.True(point.editConstructionStationRange(0, 50, range, out message));
             Assert.Equal(50, range.endStation);
         }
+
+        /// <summary>
+        /// An axes file of the old layout (tables tblAxis and station, without the optional
+        /// angle column) is loaded under en-US, the culture the program sets at its start: the
+        /// axis gets its station with the decimals as saved.
+        /// </summary>
+        [Fact]
+        public void OldLayoutAxesFile_LoadedUnderEnUs_KeepsDecimals()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            string file = Path.Combine(folder, "AM_alt.amd");
+            System.Data.DataSet old = new System.Data.DataSet();
+            System.Data.DataTable axes = old.Tables.Add("tblAxis");
+            foreach (string column in new[] { "id", "axisName", "aid" }) axes.Columns.Add(column);
+            axes.Rows.Add("1", "Alt", "A1");
+            System.Data.DataTable stations = old.Tables.Add("station");
+            foreach (string column in new[] { "axisID", "station", "radius", "parameter", "rechtsWert", "hochWert", "stationType" }) stations.Columns.Add(column);
+            stations.Rows.Add("1", "12.5", "0", "0", "1000.25", "5000.75", "");
+            old.WriteXml(file, System.Data.XmlWriteMode.WriteSchema);
+
+            Data._Instance.importSavedDataSet(file);
+            AxisStation station = Data._Instance.listOfAxes.Single().AxisStations.Single();
+            Assert.Equal(12.5, station.StationValue);
+            Assert.Equal(1000.25, station.RechtsValue);
+            Assert.Equal(5000.75, station.HochValue);
+        }
     }
 }
