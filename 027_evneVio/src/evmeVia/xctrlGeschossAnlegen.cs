@@ -115,7 +115,9 @@ namespace evmeVia
             {
                 ComboBoxEdit cbe = ((ComboBoxEdit)sender);
                 ebene = Fachkonzept._Instance.getNextFloor(out number, (Ebene)cbe.SelectedItem);
-                textEditOKBodenplatte.Text = Fachkonzept._Instance.getNextOKBodenplatte(ebene, double.Parse(textEditHoehe.Text)).ToString();
+                double hoehe;
+                if (double.TryParse(textEditHoehe.Text, out hoehe))
+                    textEditOKBodenplatte.Text = Fachkonzept._Instance.getNextOKBodenplatte(ebene, hoehe).ToString();
             }
         }
 
