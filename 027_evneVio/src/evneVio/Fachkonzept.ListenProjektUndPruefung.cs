@@ -116,7 +116,7 @@ namespace evneVio
             foreach (HB_GuidRaum guidRaum in geschoss._RaumList._InternalList)
             {
                 HB_Raum temp = guidRaum.GetRaum();
-                if (temp.GetGeoObject() is HB_GeoRaum)
+                if (temp != null && temp.GetGeoObject() is HB_GeoRaum)
                     geschossRaumList.Add(temp);
             }
         }
