@@ -370,6 +370,12 @@ namespace evmeVia
 					textEditBreite.ErrorText = "";
 				}
 			}
+			else if (EditMode && comboBoxEditMasse.SelectedIndex != 1)
+			{
+				textEditBreite.ErrorText = "Ʒ";
+				textEditBreite.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
+				flag = false;
+			}
 			if (!checkEditOhneSturz.Checked && !xctrlSturzAnlegen1.CheckSturzhoehe())
 			{
 				flag = false;
