@@ -194,10 +194,10 @@ namespace evmeVia
             // click rather than only the first.
             bool setValues = true;
             if (!checkWallName()) { setValues = false; }
-            double ivalue = double.Parse(textEditUnterkante.Text);
+            double ivalue;
             if (this._WallType == evneVio.HB_GeoWand.Typ.Unterzug)
             {
-                if (ivalue > evneVio.Fachkonzept._Instance._HBData._ActGeschoss._Wandhoehe)
+                if (!double.TryParse(textEditUnterkante.Text, out ivalue) || ivalue > evneVio.Fachkonzept._Instance._HBData._ActGeschoss._Wandhoehe)
                 {
                     textEditUnterkante.ErrorText = "Die Unterzugunterkante kann nicht höher als die Wand bzw. Geschosshöhe sein.";
                     textEditUnterkante.ErrorIconAlignment = System.Windows.Forms.ErrorIconAlignment.MiddleLeft;
@@ -209,10 +209,9 @@ namespace evmeVia
                 }
             }
 
-            ivalue = double.Parse(textEditFundamentHoehe.Text);
             if (this._WallType == evneVio.HB_GeoWand.Typ.Fundament)
             {
-                if (ivalue == 0)
+                if (!double.TryParse(textEditFundamentHoehe.Text, out ivalue) || ivalue == 0)
                 {
                     textEditFundamentHoehe.ErrorText = "Die Höhe des Fundaments darf nicht '0.00' sein";
                     textEditFundamentHoehe.ErrorIconAlignment = System.Windows.Forms.ErrorIconAlignment.MiddleLeft;
