@@ -51,5 +51,25 @@ namespace Program.Tests
             }
             finally { System.Threading.Thread.CurrentThread.CurrentCulture = culture; }
         }
+
+        /// <summary>
+        /// The ribbon's window panel with its height cleared: the button marks the field and
+        /// creates no opening.
+        /// </summary>
+        [Fact]
+        public void Window_HeightCleared_FieldError()
+        {
+            Fachkonzept fk = StartModule();
+            AsUser(() =>
+            {
+                fk.OpenFensterAnlegen();
+                var controls = Dialogs.All(_ui.Panel).ToList();
+                var height = controls.OfType<TextEdit>().Single(c => c.Name == "textEditHoehe");
+                height.Text = "";
+                controls.OfType<SimpleButton>().Single(b => b.Name == "simpleButtonPickFenster").PerformClick();
+                Assert.NotEqual("", height.ErrorText);
+            });
+            Assert.Empty(fk._HBData._BauteilList);
+        }
     }
 }
