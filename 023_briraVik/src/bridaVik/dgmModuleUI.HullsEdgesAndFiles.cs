@@ -119,7 +119,7 @@ namespace bridaVik
                 // The first argument is the XML path without the ".xml" extension; the paths are
                 // quoted, so a horizon name or target path containing blanks stays a single
                 // argument.
-                string arguments =  " \""+folder+@"\"+ this.CurrentHorizon.InternalPropertyData.Name + "\" \"" + saveFileDialog.FileName + "\" /dgm:1 /uptolstyotherSaisom:0";
+                string arguments =  " "+QuoteArg(folder+@"\"+ this.CurrentHorizon.InternalPropertyData.Name) + " " + QuoteArg(saveFileDialog.FileName) + " /dgm:1 /uptolstyotherSaisom:0";
                 ProcessStartInfo start = new ProcessStartInfo(Application.StartupPath+@"\"+exe, arguments);
                 Process process = new Process();
                 // Without EnableRaisingEvents the Exited handler below would never fire.

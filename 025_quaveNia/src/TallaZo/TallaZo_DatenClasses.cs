@@ -771,23 +771,16 @@ namespace TallaZo
         public bool editConstructionStationRange(double startStation, double endStation, GARVOTOR_ConstructionStationRange editStationRange, out string msgText)
         {
             msgText = "";
-            // The range is taken out of the list for the test so it is not compared with itself.
-            // If the test fails, the old stations are restored.
+            // The new stations are written before the test; if the test fails, the old stations
+            // are restored. The test does not compare the range with itself.
             double oldStart = editStationRange.startStation;
             double oldEnd = editStationRange.endStation;
-            bool wasInList = listOfStationRanges.Remove(editStationRange);
             editStationRange.startStation = startStation;
             editStationRange.endStation = endStation;
-            bool overlapping = isConstrStationRangeOverlapping(editStationRange, out msgText);
-            if (wasInList)
-            {
-                listOfStationRanges.Add(editStationRange);
-            }
-            if (overlapping)
+            if (isConstrStationRangeOverlapping(editStationRange, out msgText))
             {
                 editStationRange.startStation = oldStart;
                 editStationRange.endStation = oldEnd;
-                listOfStationRanges.Sort();
                 return false;
             }
             listOfStationRanges.Sort();
@@ -804,6 +797,10 @@ namespace TallaZo
             msgText = "";
             foreach (GARVOTOR_ConstructionStationRange localStatRange in listOfStationRanges)
             {
+                if (ReferenceEquals(localStatRange, newStation))
+                {
+                    continue;
+                }
                 if (newStation.startStation >= localStatRange.startStation)
                 {
                     if (newStation.startStation <= localStatRange.endStation)

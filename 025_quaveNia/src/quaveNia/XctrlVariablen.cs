@@ -416,13 +416,7 @@ namespace quaveNia
                     return;
                 }
                 // The grid has to edit the variable that addVariable stored, not the local copy.
-                foreach (GARVOTOR_Variable item in dynamicCrossProfile._Instance._listOfUserVariables)
-                {
-                    if (item.name == valuePairVariable.name && item is GARVOTOR_valuePairVariable)
-                    {
-                        valuePairVariable = (GARVOTOR_valuePairVariable)item;
-                    }
-                }
+                valuePairVariable = dynamicCrossProfile._Instance.getvalPairVarByName(valuePairVariable.name);
             }
 
             textEditVariableName.Enabled = false;

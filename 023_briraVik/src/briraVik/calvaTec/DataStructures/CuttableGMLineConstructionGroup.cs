@@ -278,14 +278,14 @@ public sealed class CuttableGMLineConstructionGroup : ICuttableGroup, IConstruct
         catch 
         {
             GARVOTOR_errorList._Instance.addError("Exception in: CuttableGMLineConstructionGroup.ExportD11(): "+Name + " ");
-            exportD11._Instance._ListOfObj.Clear();
-            exportD11._Instance._ListOfObj.AddRange(oldData);
             return new List<solsaBex.garvotor_interface_DA11_mengenObj>().AsReadOnly();
         }
-
-        // Old entries are restored first, then this line's objects are appended after them.
-        exportD11._Instance._ListOfObj.Clear();
-        exportD11._Instance._ListOfObj.AddRange(oldData);
+        finally
+        {
+            // Old entries are restored first, then this line's objects are appended after them.
+            exportD11._Instance._ListOfObj.Clear();
+            exportD11._Instance._ListOfObj.AddRange(oldData);
+        }
 
         var data = map.Values.SelectMany(m=>m).ToList().AsReadOnly();
         exportD11._Instance._ListOfObj.AddRange(data);
