@@ -228,8 +228,13 @@ namespace telnezo
 
         public void Insert(int index, T item)
         {
-            // Index is wrapped, so inserting at Count goes to 0 instead of appending; an empty
-            // list throws on the modulo.
+            // Inserting at Count appends; any other index is wrapped.
+            if (index == _list.Count)
+            {
+                _list.Add(item);
+                return;
+            }
+
             _list.Insert(GetAdjustedIndex(index, _list.Count), item);
         }
 
