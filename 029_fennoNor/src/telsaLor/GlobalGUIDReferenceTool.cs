@@ -165,6 +165,11 @@ namespace telsaLor
             {
                 // Registering the same instance again is not treated as a duplicate.
                 if (ReferenceEquals(existingConnection.Original, original)) { return ReferenceGuidAddResult.AlreadyAdded; }
+                if (existingConnection.Original == null)
+                {
+                    existingConnection.Original = original;
+                    return ReferenceGuidAddResult.Success;
+                }
                 if (replaceExistingObjects)
                 {
                     // Only Original is swapped, so links already collected for this GUID stay
