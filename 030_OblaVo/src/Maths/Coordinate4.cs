@@ -293,15 +293,12 @@ namespace OblaVo.Maths
         }
 
         /// <summary>
-        /// Combines the bit patterns of all four values, W included.
+        /// Returns the same value for every coordinate, because Equals allows a 0.01 tolerance in
+        /// X and Y and ignores Z and W.
         /// </summary>
         public override int GetHashCode()
         {
             int result = 17;
-            result = 37 * result + GetHashCode(X);
-            result = 37 * result + GetHashCode(Y);
-            result = 37 * result + GetHashCode(Z);
-            result = 37 * result + GetHashCode(W);
             return result;
         }
 
@@ -444,8 +441,8 @@ namespace OblaVo.Maths
             Coordinate4 v = new Coordinate4();
 
             v.X = pv1.Y * (pv2.Z * pv3.W - pv3.Z * pv2.W) - pv1.Z * (pv2.Y * pv3.W - pv3.Y * pv2.W) + pv1.W * (pv2.Y * pv3.Z - pv2.Z * pv3.Y);
-            v.Y = -(pv1.X * (pv2.Z * pv3.Z - pv3.Z * pv2.Z) - pv1.Z * (pv2.X * pv3.Z - pv3.X * pv2.Z) + pv1.Z * (pv2.X * pv3.Z - pv3.X * pv2.Z));
-            v.Z = pv1.X * (pv2.Y * pv3.Z - pv3.Y * pv2.Z) - pv1.Y * (pv2.X * pv3.Z - pv3.X * pv2.Z) + pv1.Z * (pv2.X * pv3.Y - pv3.X * pv2.Y);
+            v.Y = -(pv1.X * (pv2.Z * pv3.W - pv3.Z * pv2.W) - pv1.Z * (pv2.X * pv3.W - pv3.X * pv2.W) + pv1.W * (pv2.X * pv3.Z - pv3.X * pv2.Z));
+            v.Z = pv1.X * (pv2.Y * pv3.W - pv3.Y * pv2.W) - pv1.Y * (pv2.X * pv3.W - pv3.X * pv2.W) + pv1.W * (pv2.X * pv3.Y - pv3.X * pv2.Y);
             v.W = -(pv1.X * (pv2.Y * pv3.Z - pv3.Y * pv2.Z) - pv1.Y * (pv2.X * pv3.Z - pv3.X * pv2.Z) + pv1.Z * (pv2.X * pv3.Y - pv3.X * pv2.Y));
 
             return v;
