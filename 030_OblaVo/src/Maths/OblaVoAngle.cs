@@ -158,8 +158,10 @@ public class OblaVoAngle {
 			if (c < 0 || c >= 60)
 				return OblaVoAngle.NaN;
 
-			// A minus sign on degrees applies only to the degree part: "-37도 30분 0초" gives -36.5°,
-			// not -37.5°.
+			// A minus sign on degrees applies to the whole angle: "-37도 30분 0초" gives -37.5°,
+			// not -36.5°.
+			if (a < 0 || str1.Trim().StartsWith("-"))
+				return FromDegrees(a - b / 60 - c / 3600);
 			return FromDegrees(a + b / 60 + c / 3600);
 		} catch(Exception) {}
 
@@ -204,6 +206,8 @@ public class OblaVoAngle {
 			if (d3 < 0 || d3 >= 60)
 				return OblaVoAngle.NaN;
 
+			if (d1 < 0 || str1.Trim().StartsWith("-"))
+				return FromDegrees(d1 - d2 / 60 - d3 / 3600);
 			return FromDegrees(d1 + d2 / 60 + d3 / 3600);
 		}
 		catch(Exception) {}
