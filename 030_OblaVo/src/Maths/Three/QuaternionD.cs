@@ -129,7 +129,7 @@ namespace OblaVo.Maths.Three
 
         static QuaternionD GetIdentity()
         {
-            return new QuaternionD(0,0,0,1);
+            return new QuaternionD(1,0,0,0);
         }
 
         public Vector3D Axis
@@ -388,7 +388,7 @@ namespace OblaVo.Maths.Three
             else if (cosHalfTheta < -0.9999999999)
             {
                 // Angle is close to 180 degrees
-                to = new QuaternionD(-from.Y, from.X, -from.W, from.Z);
+                to = new QuaternionD(from.Z, -from.Y, from.X, -from.W);
 
                 double halfAngle = t * System.Math.PI;
                 startFactor = System.Math.Cos(halfAngle);
@@ -407,10 +407,10 @@ namespace OblaVo.Maths.Three
             endFactor *= length;
 
             QuaternionD result = new QuaternionD(
+                startFactor * from._w + endFactor * to._w,
                 startFactor * from._x + endFactor * to._x,
                 startFactor * from._y + endFactor * to._y,
-                startFactor * from._z + endFactor * to._z,
-                startFactor * from._w + endFactor * to._w
+                startFactor * from._z + endFactor * to._z
             );
 
             return result;
