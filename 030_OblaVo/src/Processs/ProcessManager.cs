@@ -14,8 +14,8 @@ public class ProcessManager : IDisposable {
 	}
 
 	/// <summary>
-	/// Entries are added and removed from pool threads as processes start and exit, with no
-	/// locking.
+	/// Entries are added and removed from pool threads as processes start and exit, under a
+	/// lock on the dictionary.
 	/// </summary>
 	private Dictionary<string, Process> processArray = new Dictionary<string, Process>();
 
@@ -23,9 +23,8 @@ public class ProcessManager : IDisposable {
 		, List<string> arguments
 		, Action<Process> userBefore, Action<Process> userStarted, Action<int> userClosed) {
 
-		// Arguments are joined with spaces and not quoted, so a jar path containing spaces splits
-		// into several arguments.
-		string argument = string.Format("-jar {0} {1}", jarPath, StringUtils.combineString(arguments.ToArray(), " "));
+		// The jar path and each argument are quoted, then joined with spaces.
+		string argument = string.Format("-jar \"{0}\" {1}", jarPath, StringUtils.combineString(arguments.ConvertAll(a => "\"" + a + "\"").ToArray(), " "));
 		return runProcess(id, "java", argument
 			, userBefore, userStarted, userClosed);
 	}
@@ -46,14 +45,16 @@ public class ProcessManager : IDisposable {
 		Action<Process> OnStarted = (Process process) => {
 			// Add throws if the id was added in the meantime. That exception is caught in
 			// ProcessUtils and ends in userClosed.
-			processArray.Add(id, process);
+			lock (processArray) {
+				processArray.Add(id, process);
+			}
 			if (userStarted != null) {
 				userStarted(process);
 			}
 		};
 		// Runs even when the start fails, so the user always gets one close callback.
 		Action<int> OnClosed = (int exitcode) => {
-			if (processArray.ContainsKey(id)) {
+			lock (processArray) {
 				processArray.Remove(id);
 			}
 			if (userClosed != null) {
@@ -69,13 +70,17 @@ public class ProcessManager : IDisposable {
 
 	public void killAllProcess() {
 		// Kill errors are ignored, for example when the process has already exited.
-		foreach ( var p in processArray ) {
+		List<Process> running;
+		lock (processArray) {
+			running = new List<Process>(processArray.Values);
+			processArray.Clear();
+		}
+		foreach ( var p in running ) {
 			try {
-				p.Value.Kill();
+				p.Kill();
 			} catch (Exception) {
 			}
 		}
-		processArray.Clear();
 	}
 
 }
