@@ -28,6 +28,7 @@ public class Repeator : IDisposable {
 	}
 	public bool run(Func<string, bool> userFunc, int milliseconds = 100) {
 		int elapsedTime = 0;
+		running = true;
 
 		var t = TaskUtils.runWithRepeat(() => {
 			if (running) {
@@ -52,8 +53,8 @@ public class Repeator : IDisposable {
 
 		if (t != null) {
 			task = t;
-			running = true;
-		}
+		} else
+			running = false;
 
 		// Always returns false, even when the task started.
 		return false;
