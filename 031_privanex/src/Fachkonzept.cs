@@ -91,11 +91,12 @@ namespace privanex
         {
             try
             {
-                // Load failures are swallowed, so the caller cannot tell whether the load worked.
+                // Load failures are passed on to the caller.
                 NavigationData._Instance.LoadFromFile(fileName);
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -111,6 +112,7 @@ namespace privanex
             }
             catch (Exception)
             {
+                throw;
             }
         }
 
@@ -624,8 +626,8 @@ namespace privanex
             if (NavigationData._Instance.CurrentSelectedDestinationObject != null)
             {
                 // 1 means within SelectionRadius, 2 means outside it, 0 means no target; the
-                // comparison uses the signed distance, so a negative value always counts as near.
-                if (NavigationData._Instance.ViewPointDestinationDistance <= NavigationData._Instance.SelectionRadius)
+                // comparison uses the magnitude of the signed distance.
+                if (Math.Abs(NavigationData._Instance.ViewPointDestinationDistance) <= NavigationData._Instance.SelectionRadius)
                 {
                     return 1; // In der Nähe zum Zielpunkt
                 }
@@ -659,9 +661,9 @@ namespace privanex
 
                             break;
                         case displayFilter.PunkteAufFlaechen:
-                            // This case looks for points not on a surface, unlike the counting
+                            // This case looks for points on a surface, like the counting
                             // method.
-                            if (!np.IsSurfacePoint && !np.WasNavigatedTo)
+                            if (np.IsSurfacePoint && !np.WasNavigatedTo)
                             {
                                 return true;
                             }
@@ -801,11 +803,11 @@ namespace privanex
 
                             break;
                         default:
-                            // resultTotal is counted only for the default filter; under every
-                            // other filter the total stays 0.
-                            resultTotal++;
                             break;
                     }
+
+                    // resultTotal counts every point that passes the filter.
+                    resultTotal++;
 
                     // The point selected right now is excluded by its name.
                     if (!np_loop.WasNavigatedTo && np_loop._Name != cdp._Name && np_loop._IsActive)
@@ -1247,6 +1249,11 @@ namespace privanex
                         NavigationData._Instance.CalculatedDestinationPoint = new NavigationPoint(selectingPointFOOT.X, selectingPointFOOT.Y, ZHeight);
                     }
 
+                    if (NavigationData._Instance.CalculatedDestinationPoint == null)
+                    {
+                        return;
+                    }
+
                     // Distanz ermitteln
                     NavigationData._Instance.DestinationDistance = GeoTool.Get().CoordDistance3D(
                     NavigationData._Instance.CurrentPositionBase._X,
@@ -1381,8 +1388,8 @@ namespace privanex
                     }
 
                     // Off a surface, the height offset is target minus field; on a surface it is
-                    // field minus the triangulated height beneath it, so the sign runs the other
-                    // way in the two cases.
+                    // the triangulated height beneath the field minus field, so the sign runs the
+                    // same way in the two cases.
                     if (!NavigationData._Instance.IsCurrentPositionOnSurface)
                     {
                         NavigationData._Instance.HeightDistance = NavigationData._Instance.CalculatedDestinationPoint._Z - NavigationData._Instance.CurrentPositionField._Z;
@@ -1395,7 +1402,7 @@ namespace privanex
 
                         surface.SurfaceHorizon.InternalTriangulation.GetZCoordOnPoint(new GeoPoint3D(NavigationData._Instance.CurrentPositionField._X, NavigationData._Instance.CurrentPositionField._Y, NavigationData._Instance.CurrentPositionField._Z), out calculatedPointZ);
 
-                        NavigationData._Instance.HeightDistance = NavigationData._Instance.CurrentPositionField._Z - calculatedPointZ;
+                        NavigationData._Instance.HeightDistance = calculatedPointZ - NavigationData._Instance.CurrentPositionField._Z;
                     }
                 }
             }
