@@ -56,7 +56,7 @@ namespace privanex
 	    if( cb.SerializationVersion <= 0x0003 )
             { 
 		int id = 0 ;
-		cb.AddInt( id );
+		id = cb.AddInt( id );
 		this.pointID = id.ToString();
             }
 
