@@ -119,7 +119,7 @@ namespace CalleVia
                     return new(pointInstance.X, pointInstance.Y, pointInstance.Z, original: pointInstance, ownGuid: null, name: name);
 
                 if (pointInstance is not zalroRia.TriangulationPoint tp) {
-                    return GetIdProto(pointInstance, original: null, guid.Value, name);
+                    return GetIdProto(pointInstance, original: pointInstance, guid.Value, name);
                 }
 
                 var original = tp.GetOriginal();
@@ -166,7 +166,7 @@ namespace CalleVia
             /// (insb. wenn das einzige Mitglied einen Namen hat (also ein Konkretes Objekt))
             /// </summary>
             public BaseVertexType Promote(PointProto proto) {
-                if (proto.OriginalInstance is null)  {
+                if (!_shared.ContainsKey(proto.OriginalInstance))  {
                     if (proto.OwnGuid is null)
                         return new VertexType(proto.X, proto.Y, proto.Z);
                 }
