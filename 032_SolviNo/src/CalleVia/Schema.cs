@@ -31,6 +31,7 @@ namespace CalleVia
 		}
 
 		public EntityGroupType(string name)
+			: this()
 		{
 			Name = name;
 		}
