@@ -137,7 +137,7 @@ namespace GeometrieManager
         public bool IsPointOnArc(GeoPoint point)
         {
 
-            if (centerpoint.Distance2DTo(point) - this.RADIUS < double.Epsilon)
+            if (Math.Abs(centerpoint.Distance2DTo(point) - this.RadiusValue) < double.Epsilon)
             {
                 return true;
             }
@@ -158,9 +158,17 @@ namespace GeometrieManager
             double startPunkt = GeodeticTools.GetDirectionAngle(CP, SP);
 
             GeoPoint newPunkt;
-            // The step is taken straight from the difference of the two direction angles. When the
-            // angles wrap past zero, the step runs the long way around.
+            // The step is taken from the difference of the two direction angles. When the
+            // angles wrap past zero, a full turn of 400 gon is added or taken off by the radius sign.
             double Winkelabstand = (GeodeticTools.GetDirectionAngle(CP, EP) - startPunkt) / precision;
+            if (RADIUS > 0 && Winkelabstand < 0)
+            {
+                Winkelabstand = Winkelabstand + 400.0 / precision;
+            }
+            else if (RADIUS < 0 && Winkelabstand > 0)
+            {
+                Winkelabstand = Winkelabstand - 400.0 / precision;
+            }
 
             returnPoly.AddPoint(SP);
 
@@ -196,7 +204,7 @@ namespace GeometrieManager
             //Winkelabstand
             double endwinkel = GeodeticTools.GetDirectionAngle(CP, EP);
             // The same method with the wrap-around handled in gon. Example: start 350, end 50 and
-            // a positive radius give a step of -(400-350+50)/20 = -5 gon.
+            // a positive radius give a step of (400-350+50)/20 = 5 gon.
             double Winkelabstand = (endwinkel - startPunkt) / precision;
 
             if (RADIUS < 0)
@@ -210,7 +218,7 @@ namespace GeometrieManager
 
             if (RADIUS > 0 && startPunkt > endwinkel)
             {
-                Winkelabstand = -(400 - startPunkt + (endwinkel)) / precision;
+                Winkelabstand = (400 - startPunkt + (endwinkel)) / precision;
 
             }
 
@@ -256,9 +264,8 @@ namespace GeometrieManager
             double DistStartBogenpunkt = GeoTool.Get().PointDistance(cutpoint, SP3BogenFreprofil);
 
 
-            // The direction of the height change is chosen by this arc's own end point heights,
-            // not by the Z values of the arguments.
-            if (startpoint.Z < endpoint.Z)
+            // The direction of the height change is chosen by the Z values of the arguments.
+            if (SP3BogenFreprofil.Z < EP3BogenFreprofil.Z)
             {
                 ResultNewZ = SP3BogenFreprofil.Z + (ZintegerUnterschied / (DistStartEndpunkt / DistStartBogenpunkt));
 
@@ -489,12 +496,12 @@ namespace GeometrieManager
                         if (arc_radius < 0)
                         {
                             GeoTool.Get().Rotate(ref pointonline, korrektur.CP, rad);
-                            angleonline = GeoTool.Get().PointDirection(CP, pointonline) + GeoTool.M_PI_2;
+                            angleonline = GeoTool.Get().PointDirection(korrektur.CP, pointonline) + GeoTool.M_PI_2;
                         }
                         else
                         {
                             GeoTool.Get().Rotate(ref pointonline, korrektur.CP, rad * -1);
-                            angleonline = GeoTool.Get().PointDirection(CP, pointonline) - GeoTool.M_PI_2;
+                            angleonline = GeoTool.Get().PointDirection(korrektur.CP, pointonline) - GeoTool.M_PI_2;
                         }
                         returnValue = true;
 
@@ -726,9 +733,9 @@ namespace GeometrieManager
 
 
                     GeoPoint dp1 = new GeoPoint();
-                    // double.MaxValue is used as the length so the second point only fixes the
+                    // The point distance is used as the length so the second point only fixes the
                     // direction of the bisector line for the intersection.
-                    bool gg2 = gg.CalculatePointVector(mp1, double.MaxValue, rr, ref dp1);
+                    bool gg2 = gg.CalculatePointVector(mp1, gg.PointDistance(p1, p2), rr, ref dp1);
 
                     rr = gg.PointDirection(p3, p2);
                     GeoPoint mp2 = new GeoPoint();
@@ -736,7 +743,7 @@ namespace GeometrieManager
 
                     rr = rr + GeoTool.M_PI_2;
                     GeoPoint dp2 = new GeoPoint();
-                    bool gg4 = gg.CalculatePointVector(mp2, double.MaxValue, rr, ref dp2);
+                    bool gg4 = gg.CalculatePointVector(mp2, gg.PointDistance(p3, p2), rr, ref dp2);
 
                     GeoPoint cp1 = new GeoPoint();
                     GeoTool.MeetPointDef meetvalue = gg.GetMeetPoint(mp1, dp1, mp2, dp2, ref cp1);
