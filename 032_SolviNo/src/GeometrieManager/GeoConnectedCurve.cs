@@ -39,10 +39,10 @@ namespace GeometrieManager
                 else
                 {
                     GeoArc arc = new();
-                    // The arc is added even when Create fails, so the result can hold an arc that
-                    // was never set up. The AddCurvesAddArc methods skip such arcs instead.
+                    // An arc whose Create fails is skipped, as in the AddCurvesAddArc methods.
                     bool ok = arc.Create(cv.X, cv.Y, cm.X, cm.Y, cv.Radius);
-                    AddCurve(arc);
+                    if (ok)
+                        AddCurve(arc);
                 }
                 i++;
             }
@@ -995,7 +995,7 @@ namespace GeometrieManager
                 // Two consecutive lines are merged when the next line's end point lies on the
                 // previous line within 0.1. The previous line takes over that end point and the
                 // next line is removed.
-                if (lastCurve is GeoLine && currentCurve is GeoLine)
+                if (lastCurve is GeoLine && currentCurve is GeoLine && !ReferenceEquals(lastCurve, currentCurve))
                 {
                     GeoTool.MeetPointDef meet = GeoTool.Get().CheckPointOnLineDistance(lastCurve.GetStartpoint(), lastCurve.GetEndpoint(), currentCurve.GetEndpoint(), ref nearpoint, out distance);
                     if (meet == GeoTool.MeetPointDef.MeetRelative || meet == GeoTool.MeetPointDef.MeetAbsolute)
@@ -1301,11 +1301,11 @@ namespace GeometrieManager
                 act += seglen;
                 if (act >= parameter)
                 {
-                    // This is the distance remaining to the end of the segment, measured back from
-                    // its end. For example, with lengths 10 and 5 and a parameter of 12, act
-                    // becomes 15 and the result is 3. It is then measured from the start point
-                    // along the chord direction, so arcs are treated as straight lines here.
-                    seglen = act - parameter;
+                    // This is the distance from the start of the segment. For example, with
+                    // lengths 10 and 5 and a parameter of 12, act becomes 15 and the result is 2.
+                    // It is measured from the start point along the chord direction, so arcs are
+                    // treated as straight lines here.
+                    seglen = seglen - (act - parameter);
                     GeoTool.Get().CalculatePointVector(sp, seglen, GeoTool.Get().PointDirection(sp, ep), ref pointOnLine);
                     indexa = idx;
                     indexe = idx + 1;
