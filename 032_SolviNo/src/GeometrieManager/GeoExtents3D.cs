@@ -253,7 +253,7 @@ namespace GeometrieManager
       var flag = false;
       // This tests only X and Y. First the four corners of the other extent are checked inside
       // this one, then this extent's four corners inside the other. A crossing overlap with no
-      // corner inside either, such as a plus shape, gives false.
+      // corner inside either, such as a plus shape, is caught by the final range comparison.
       if (CheckInside(other.MinPoint.X, other.MinPoint.Y))
         flag = true;
       else if (CheckInside(other.MaxPoint.X, other.MinPoint.Y))
@@ -269,6 +269,8 @@ namespace GeometrieManager
       else if (other.CheckInside(MaxPoint.X, MaxPoint.Y))
         flag = true;
       else if (other.CheckInside(MinPoint.X, MaxPoint.Y))
+        flag = true;
+      else if (other.MinPoint.X <= MaxPoint.X && other.MaxPoint.X >= MinPoint.X && other.MinPoint.Y <= MaxPoint.Y && other.MaxPoint.Y >= MinPoint.Y)
         flag = true;
       return flag;
     }
