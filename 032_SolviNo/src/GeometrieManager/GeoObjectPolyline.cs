@@ -198,7 +198,7 @@ namespace GeometrieManager
 
       // Areas must agree within 0.1 percent of the other area, then the centroids must lie within
       // 0.05 of each other.
-      if (Math.Abs(area - otherarea) > otherarea * 0.001) return false;
+      if (Math.Abs(area - otherarea) > Math.Abs(otherarea) * 0.001) return false;
 
       // auf Lage prüfen (Flaechenschwerpunkt !!!
       GeoPoint fs1 = new GeoPoint();
@@ -1244,13 +1244,15 @@ namespace GeometrieManager
       }
       
       // For closed lines the start vertex is tested against its predecessor PL[Count-2]; only
-      // PL[0] is removed, the closing duplicate stays.
+      // PL[0] is removed, the closing duplicate is moved onto the new start.
+      bool startRemoved = false;
       if (isClosed())
       {
         int indexStart = this.PL.Count - 2;
         if (GeoTool.Get().testStraightByThreePoints(PL[indexStart], PL[0], PL[1], maxDist))
         {
           removeindexlist.Add(0);
+          startRemoved = true;
         }
       }
 
@@ -1261,6 +1263,7 @@ namespace GeometrieManager
       {
         PL.RemoveAt(removeindexlist[i]);
       }
+      if (startRemoved) PL[PL.Count - 1].set(PL[0]);
     }
 
     public bool RemoveSelfIntersections()
@@ -1528,12 +1531,13 @@ namespace GeometrieManager
       {
         double d1 = GeoTool.Get().PointDistance(pickp, GetStartpoint());
         double d2 = GeoTool.Get().PointDistance(pickp, GetEndpoint());
-        if (d1 < d2)
+        dist = (PL.Count == 2) ? double.MaxValue : foundMinDist;
+        if (d1 < dist)
         {
           dist = d1;
           searchPoint.set(GetStartpoint());
         }
-        else if (d2 < d1)
+        if (d2 < dist)
         {
           dist = d2;
           searchPoint.set(GetEndpoint());
@@ -2171,6 +2175,7 @@ namespace GeometrieManager
             npl2.set(nCom1);
             nCom0.set(npl2);
             nCom1.set(npl1);
+            i = 0;
           }
         }
 
@@ -2269,6 +2274,8 @@ namespace GeometrieManager
       double mintol = 0.1;
       if (GeoTool.Get().PointDistance(cpa, cpe) > mintol)
       {
+        GeoPoint lastcross = null;
+        int lastindex = 0;
         for (int i = 0; i < PL.Count; i++)
         {
           bool alowTestPoints = true;
@@ -2308,26 +2315,21 @@ namespace GeometrieManager
                 // Geschnittene Punkte dürfen nicht zu dicht am Original-Vertex sein: Das würde ein Fehler werden
                 if (GeoTool.Get().PointDistance(npl1, crosspoint) > mintol & GeoTool.Get().PointDistance(npl2, crosspoint) > mintol)
                 {
-                  // Alle Punkte von index 0 bis i-1 müssen in einer Linie zusammengefasst werden
+                  // Alle Punkte vom letzten Schnitt bis i-1 müssen in einer Linie zusammengefasst werden
                   GeoObjectPolyline addpoly = new GeoObjectPolyline();
                   addpoly.PL.Add(CreateNewVertex(crosspoint));
-                  for (int j = i - 1; j >= 0; j--)
+                  for (int j = i - 1; j >= lastindex; j--)
                   {
                     addpoly.PL.Add(CreateNewVertex(PL[j]));
                   }
+                  if (lastcross != null) addpoly.PL.Add(CreateNewVertex(lastcross));
                   // addpoly was filled backwards from the crossing, so reversing restores
                   // start-to-crossing order.
                   addpoly.Reverse();
                   newlinelist.Add(addpoly);
 
-                  // Alle Punkte von index i bis zum Ende und den Schnittpunkt bilden die andere Linie
-                  addpoly = new GeoObjectPolyline();
-                  addpoly.PL.Add(CreateNewVertex(crosspoint));
-                  for (int j = i; j < PL.Count; j++)
-                  {
-                    addpoly.PL.Add(CreateNewVertex(PL[j]));
-                  }
-                  newlinelist.Add(addpoly);
+                  lastcross = crosspoint;
+                  lastindex = i;
                   if (cutpointlist != null) cutpointlist.Add(CreateNewVertex(crosspoint));
 
                   retOK = true;
@@ -2335,6 +2337,17 @@ namespace GeometrieManager
               }
             }
           }
+        }
+        // Alle Punkte vom letzten Schnitt bis zum Ende und der Schnittpunkt bilden die letzte Linie
+        if (lastcross != null)
+        {
+          GeoObjectPolyline tailpoly = new GeoObjectPolyline();
+          tailpoly.PL.Add(CreateNewVertex(lastcross));
+          for (int j = lastindex; j < PL.Count; j++)
+          {
+            tailpoly.PL.Add(CreateNewVertex(PL[j]));
+          }
+          newlinelist.Add(tailpoly);
         }
       }
       return retOK;
