@@ -958,12 +958,14 @@ namespace GeometrieManager
                     bool found = geotool.CalculatePointVector(pvalt, dist, angle, ref newpa);
                     geotool.CalculatePointVector(pval, dist, angle, ref newpe);
                     GeoSlopePoint3D slopePoint = pvalt as GeoSlopePoint3D;
+                    ((GeoSlopePoint3D)newpa).useSlopeAngle = false;
                     if (slopePoint != null)
                     {
                         ((GeoSlopePoint3D)newpa).useSlopeAngle = slopePoint.useSlopeAngle;
                     }
 
                     GeoSlopePoint3D slopePoint2 = pval as GeoSlopePoint3D;
+                    ((GeoSlopePoint3D)newpe).useSlopeAngle = false;
                     if (slopePoint2 != null)
                     {
                         ((GeoSlopePoint3D)newpe).useSlopeAngle = slopePoint2.useSlopeAngle;
