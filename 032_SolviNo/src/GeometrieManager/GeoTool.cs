@@ -1028,12 +1028,12 @@ namespace GeometrieManager
         /// <returns></returns>
         public GeoPoint3D InterpolMidPoint3D(GeoPoint3D startP, GeoPoint3D endP)
         {
-            double dist = PointDistance3D(startP, endP) / 2;
+            double dist = PointDistance(startP, endP) / 2;
 
             GeoPoint3D retp = startP.createCopy();
-            // Moving the copy inward by half the 3D length gives the midpoint only on a level
-            // line. LineChangeLengthAndInterpolateHeight shifts in plan distance, so on a sloped
-            // line it overshoots the plan midpoint.
+            // Moving the copy inward by half the plan length gives the midpoint, since
+            // LineChangeLengthAndInterpolateHeight shifts in plan distance and interpolates the
+            // height along the slope.
             bool ret = LineChangeLengthAndInterpolateHeight(ref retp, ref endP, dist * -1, 0);
             return retp;
         }
@@ -2131,9 +2131,9 @@ namespace GeometrieManager
             }
             else if (arc.IsCircle)
             {
-                // For a full circle both raw intersections are returned and count 2 is reported
-                // even if only one was found. Points start as whatever MeetPointDef cutone already
-                // held unless on the segment.
+                // For a full circle the raw intersections are returned with the count found.
+                // Points start as whatever MeetPointDef cutone already held unless on the
+                // segment.
                 cutone.set(d_cutone);
 
                 if (this.CheckPointOnLine(line.SP, line.EP, d_cutone))
@@ -2141,12 +2141,15 @@ namespace GeometrieManager
                     cutone.MeetPointDef = MeetPointDef.MeetAbsolute;
                 }
 
-                cuttwo.set(d_cuttwo);
-                if (this.CheckPointOnLine(line.SP, line.EP, cuttwo))
+                if (d_cut_count == 2)
                 {
-                    cuttwo.MeetPointDef = MeetPointDef.MeetAbsolute;
+                    cuttwo.set(d_cuttwo);
+                    if (this.CheckPointOnLine(line.SP, line.EP, cuttwo))
+                    {
+                        cuttwo.MeetPointDef = MeetPointDef.MeetAbsolute;
+                    }
                 }
-                cut_count = 2;
+                cut_count = d_cut_count;
             }
 
             else
@@ -2465,6 +2468,7 @@ namespace GeometrieManager
 
             // projection of circle center on line
             GeoTool.MeetPointDef ret = CheckPointOnLineDistance(lineSP, lineEP, arcCP, ref centerPt1, out centerDist1);
+            radius = Math.Abs(radius);
 
             // The tolerance 0.001 decides between missing the circle, touching it and crossing it.
             // The projection is used even when CheckPointOnLineDistance returned MeetNot, in which
