@@ -160,7 +160,7 @@ namespace GeometrieManager
             GeoPoint crossPoint = new GeoPoint();
             double returnLength = 0;
 
-            GeoTool.Get().CheckPointOnLineDistance(endPCT, startPCT, shiftingPoint, ref crossPoint, out returnLength);
+            GeoTool.Get().CheckPointOnLineDistance(endPCT, startPCT, arc.CP, ref crossPoint, out returnLength);
 
             newClothoid = new clothoidBuffer();
             newClothoid.length = this.MyLength;
@@ -711,6 +711,7 @@ namespace GeometrieManager
             {
                 this.MyParam = this.MyClothoid.PARAMETER;
                 this.MyLength = this.MyClothoid.LENGTH;
+                double branchTau = double.NaN;
 
                 if (this.MyClothoid.RADIUS != 0)
                 {
@@ -718,7 +719,7 @@ namespace GeometrieManager
                     // of the same sign, the length is the difference of the two full branch
                     // lengths.
                     this.MyLength = System.Math.Abs(this.MyParam * this.MyParam / this.MyClothoid.RADIUS);
-                    if (PrevCurve != null)
+                    if (PrevCurve != null && NextCurve != null)
                     {
                         double prevRad = PrevCurve.GetRadius();
                         double nextRad = NextCurve.GetRadius();
@@ -728,6 +729,7 @@ namespace GeometrieManager
                             if (Math.Abs(prevRad) > 0.0001)
                             {
                                 double newLength = Math.Abs(this.MyParam * this.MyParam / nextRad);
+                                branchTau = Math.Abs(this.Tau_Klothoide(newLength, this.MyParam) - this.Tau_Klothoide(this.MyLength, this.MyParam));
                                 if (prevRad > nextRad)
                                 {
                                     this.MyLength = Math.Abs(newLength - this.MyLength);
@@ -743,7 +745,7 @@ namespace GeometrieManager
                 }
                 else
                 {
-                    if (this.MyClothoid.RADIUS == 0)
+                    if (this.MyParam != 0)
                     {
                         // method for arc, line , no radius clothoid calculation with anlge
                         if (NextCurve != null)
@@ -760,7 +762,7 @@ namespace GeometrieManager
                     {
                         if (System.Math.Abs(this.MyLength) > 0.1)
                         {
-                            this.MyParam = System.Math.Sqrt(this.MyRadius * this.MyLength);
+                            this.MyParam = System.Math.Sqrt(System.Math.Abs(this.MyRadius * this.MyLength));
                         }
                         else
                         {
@@ -779,7 +781,7 @@ namespace GeometrieManager
                     this.MyStartAngle = this.MyClothoid.ANGLE;
                 }
                 // Tau = L² / (2A²), the same as L / (2R) when A² = R·L.
-                this.MyTau = (this.MyLength * this.MyLength) / (2 * (this.MyParam * this.MyParam));
+                this.MyTau = double.IsNaN(branchTau) ? (this.MyLength * this.MyLength) / (2 * (this.MyParam * this.MyParam)) : branchTau;
 
                 // The end direction turns against the sign of the calculated radius.
                 this.MyClothoid.EndDirAngle = this.MyStartAngle + (this.MyTau * System.Math.Sign(this.MyClothoid.GetCalculatedRadius()) * -1);
