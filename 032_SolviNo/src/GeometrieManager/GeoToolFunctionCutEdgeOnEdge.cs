@@ -226,11 +226,16 @@ namespace GeometrieManager
         {
             double ONE_angle = CutEdgeONE.GetAngle2D();
             double TWO_angle = CutEdgeTWO.GetAngle2D();
-            if (Math.Abs(ONE_angle - TWO_angle) < angletol)
+            double AngleGap(double a, double b)
+            {
+                double d = Math.Abs(a - b) % (2.0 * Math.PI);
+                return Math.Min(d, 2.0 * Math.PI - d);
+            }
+            if (AngleGap(ONE_angle, TWO_angle) < angletol)
             {
                 return true;
             }
-            if (Math.Abs(ONE_angle - GeoTool.Get().TrimAngle(TWO_angle + Math.PI)) < angletol)
+            if (AngleGap(ONE_angle, GeoTool.Get().TrimAngle(TWO_angle + Math.PI)) < angletol)
             {
                 return true;
             }
