@@ -115,16 +115,16 @@ namespace GeometrieManager {
 					// relative to the arc end.
 					if (arc.GetRadius() > 0) {
 						//Uhrzeigersinn
-						if (valtenia.VectorGeometry.Vector3d.Angle(v1, v2) < 0) {
+						if (valtenia.VectorGeometry.Vector3d.SignedAngle(v1, v2, new valtenia.VectorGeometry.Vector3d(0.0, 0.0, 1.0)) < 0) {
 							return true;
 						}
 						return false;
 					}
 					//Gegenuhrzeigersinn
-					if (valtenia.VectorGeometry.Vector3d.Angle(v1, v2) > 0) {
-						return false;
+					if (valtenia.VectorGeometry.Vector3d.SignedAngle(v1, v2, new valtenia.VectorGeometry.Vector3d(0.0, 0.0, 1.0)) > 0) {
+						return true;
 					}
-					return true;
+					return false;
 				}
 			}
 			return false;
@@ -286,8 +286,8 @@ namespace GeometrieManager {
 					}
 				}
 			} else if (cutOnAxis) {
-				dalnoRix.EQPAxisTool.EQPTAxisDef axis = (dalnoRix.EQPAxisTool.EQPTAxisDef)this.Curve1;
-				GeoLine line = (GeoLine)this.Curve2;
+				dalnoRix.EQPAxisTool.EQPTAxisDef axis = (dalnoRix.EQPAxisTool.EQPTAxisDef)c1;
+				GeoLine line = (GeoLine)c2;
 				List<dalnoRix.EQPAxisTool.EQPTAxisCutPoint> resultList = new List<dalnoRix.EQPAxisTool.EQPTAxisCutPoint>();
 				// Axis cut points also carry station and side, which exist only for this branch.
 				if (axis.GetCutpointsByLine(line, ref resultList, null, true)) {
