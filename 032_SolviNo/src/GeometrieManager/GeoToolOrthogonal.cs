@@ -19,11 +19,11 @@ namespace GeometrieManager
         }
 
         /// <summary>
-        /// Calling this again appends four more rays without removing the earlier ones, so old rays
-        /// stay in the search.
+        /// Calling this again replaces the earlier rays with four new ones.
         /// </summary>
         public void SetData(InterfacePointBase basepoint, double baseangle)
         {
+            OrthoLineList.Clear();
             BasePoint.set(basepoint);
             BaseAngle = baseangle;
             var angleRightOrientiert = Math.PI / 2.0; // 90°
