@@ -22,8 +22,8 @@ namespace GeometrieManager
         public GeoObjectPolyline3D resultPoly = new GeoObjectPolyline3D();
         public bool hasHoles = false;
         /// <summary>
-        /// Largest allowed height difference at a crossing. performUnion overwrites it, but
-        /// cutPolyOneByTwo does not, so that path always uses 1.
+        /// Largest allowed height difference at a crossing. performUnion and cutPolyOneByTwo
+        /// overwrite it.
         /// </summary>
         double maxZOffset = 1;
 
@@ -56,8 +56,7 @@ namespace GeometrieManager
         {        }
 
         /// <summary>
-        /// Runs the same checks as performUnion, but the maxOffsetZ argument is not stored, so the
-        /// height tolerance stays at its current value.
+        /// Runs the same checks as performUnion and stores maxOffsetZ as the height tolerance.
         /// </summary>
         public bool cutPolyOneByTwo(GeoObjectPolyline3D p1, GeoObjectPolyline3D p2, double maxOffsetZ, out string errMssg)
         {
@@ -67,6 +66,8 @@ namespace GeometrieManager
             {
                 return false;
             }
+
+            maxZOffset = maxOffsetZ;
 
             return cutPolyOneByTwoLocal(out errMssg);
         }
@@ -191,6 +192,15 @@ namespace GeometrieManager
                     testR = false;
                     break;
                 case areaRelation.twoOutSide:
+                    testR = false;
+                    break;
+                case areaRelation.cut:
+                    testR = false;
+                    break;
+                case areaRelation.cutWithoutPoints:
+                    testR = false;
+                    break;
+                case areaRelation.specialCut:
                     testR = false;
                     break;
             }
@@ -356,10 +366,10 @@ namespace GeometrieManager
             }
             else
             {
-                // In the wrap case, the walk starts at p2.segmentIndex2 itself rather than the
-                // next vertex, and skips vertex 0 of poly2 because it repeats the last vertex of
-                // the closed outline.
-                for (int i = p2.segmentIndex2; i < poly2.PL.Count; i++)
+                // In the wrap case, the walk starts at the vertex after p2.segmentIndex2, and
+                // skips vertex 0 of poly2 because it repeats the last vertex of the closed
+                // outline.
+                for (int i = p2.segmentIndex2 + 1; i < poly2.PL.Count; i++)
                 {
                     myInnerArea.PL.Add(poly2.PL[i]);
                 }
@@ -718,13 +728,18 @@ namespace GeometrieManager
             }
 
             /// <summary>
-            /// Walks poly2 backwards, from its last vertex down to index 1. It keeps the vertices
+            /// Walks poly2 backwards, from the first crossing's segment down to index 1, then from
+            /// its last vertex down to the second crossing's segment. It keeps the vertices
             /// outside the span between the two crossing segments, which is the way round the other
             /// side of the closed outline.
             /// </summary>
             public void createStandardRangeInvers(GeoObjectPolyline3D poly2, areaRelation aR)
             {
-                for (int i = poly2.PL.Count - 1; i > 0; i--)
+                for (int i = firstCut.segmentIndex2; i > 0; i--)
+                {
+                    pointList.Add(new GeoPoint3D(poly2.PL[i]));
+                }
+                for (int i = poly2.PL.Count - 1; i > secondCut.segmentIndex2; i--)
                 {
                     if (i <= firstCut.segmentIndex2 || i > secondCut.segmentIndex2)
                     {
