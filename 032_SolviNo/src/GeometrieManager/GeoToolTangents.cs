@@ -37,7 +37,7 @@ namespace GeometrieManager
         }
         public static bool GetInnerTangentsTwoCircles(GeoPoint O1, GeoPoint O2, double radius1, double radius2, out GeoLine gL1, out GeoLine gL2,out string mssg)
         {
-            // Overlap only sets the message; the tangents are still computed and true returned.
+            // Overlap sets the message; false is returned below when no tangent exists.
             if (GeoTool.Get().PointDistance(O1, O2) <= radius1 + radius2)
             {
                 mssg = " Circle-points overlap";
@@ -52,9 +52,15 @@ namespace GeometrieManager
 			radius2 = Math.Abs(radius2);
 
             double O1O2 = GeoTool.Get().PointDistance(O1, O2);
-            // Squared centre distance minus squared radius sum; NaN when the circles touch or
-            // overlap, which still returns true.
+            // Squared centre distance minus squared radius sum; NaN or zero when the circles
+            // overlap or touch, which returns false.
             double PP1 = Math.Sqrt(O1O2 * O1O2 - (radius1 + radius2) * (radius1 + radius2));
+            if (!(PP1 > 0.0))
+            {
+                gL1 = new GeoLine();
+                gL2 = new GeoLine();
+                return false;
+            }
             // Angle is turned into gon (400 per full turn) by 200/PI, matching the direction
             // angles of GeodeticTools, e.g. PI/2 rad gives 100 gon.
             double alpha = Math.Acos(PP1 / O1O2) * 200.0 / Math.PI;
