@@ -50,11 +50,11 @@ namespace GeometrieManager
         }
 
         /// <summary>
-        /// This multiplies by π/180, which is the conversion for degrees. Gon would need π/200.
+        /// This multiplies by π/200, which is the conversion for gon.
         /// </summary>
         public static void ConvertGONToRAD(ref double angle)
         {
-            angle = angle * Math.PI / 180;
+            angle = angle * Math.PI / 200;
         }
     }
 }
