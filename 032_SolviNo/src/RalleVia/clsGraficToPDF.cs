@@ -332,10 +332,9 @@ namespace RalleVia
                         lorlaZa.displayObjectRectangle2D rect = (lorlaZa.displayObjectRectangle2D)dispobj;
 
                         double xo = 0; double yo = 0;
-                        // The rectangle is aligned top-left at the transformed (XA, YA) point,
-                        // with width and height taken as absolute values. If XA/YA is not the
-                        // upper-left corner on the page, the rectangle is drawn offset from its
-                        // true position.
+                        // The rectangle is aligned top-left at the smaller transformed X and Y of
+                        // its two corners, with width and height taken as absolute values, so
+                        // either corner order gives the same position on the page.
                         transformGrafic._Instance.GetTransformedCoord(rect.XA, rect.YA , out xpa, out ypa);
                         transformGrafic._Instance.GetTransformedCoord(rect.XE, rect.YE , out xo, out yo);
 
@@ -344,7 +343,7 @@ namespace RalleVia
                         dy = Math.Abs(yo - ypa);
 
                         RepRectMM rprect = new RepRectMM(graphicPen, graphicBrush, dx, dy);
-                        page.AddAlignedMM(xpa, 0, ypa, 0, rprect);
+                        page.AddAlignedMM(Math.Min(xpa, xo), 0, Math.Min(ypa, yo), 0, rprect);
                     }
                     else if (dispobj is lorlaZa.displayObjectTriangleContainer3D)
                     {
