@@ -13,14 +13,14 @@ namespace RalleVia {
 
         /// <summary>
         /// Must run before printMe, otherwise the logo size stays 0. Fits the image into the box
-        /// minus 2 mm; e.g. height 20, ratio 1.5 gives 18 high, but the width starts at 20 * 1.5 =
-        /// 30, and if the box is only 24 wide it becomes 22 wide by 22 / 1.5 ≈ 14.7 high.
+        /// minus 2 mm; e.g. height 20, ratio 1.5 gives 18 high, and the width starts at 18 * 1.5 =
+        /// 27, and if the box is only 24 wide it becomes 22 wide by 22 / 1.5 ≈ 14.7 high.
         /// </summary>
         public void stretchImage(string picFilePath) {
             logoHight = this._hight - 2;
             double raio = pdfTools._Instance.getBreitenfaktor(picFilePath);
-            logoWidth = this._hight * raio;
-            if (logoWidth > this._width) {
+            logoWidth = logoHight * raio;
+            if (logoWidth > this._width - 2) {
                 logoWidth = this._width - 2;
                 logoHight = logoWidth / raio;
             }
