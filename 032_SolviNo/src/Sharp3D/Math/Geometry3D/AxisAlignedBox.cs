@@ -119,8 +119,8 @@ namespace Sharp3D.Math.Geometry3D
 
       if (math.Success)
       {
-        Vector3F min = Vector3F.Parse(math.Result("<min: ${minx},$(miny),$(minz)>"));
-        Vector3F max = Vector3F.Parse(math.Result("<max: ${maxx},$(maxy),$(maxz)>"));
+        Vector3F min = Vector3F.Parse(math.Result("${minx},${miny},${minz}"));
+        Vector3F max = Vector3F.Parse(math.Result("${maxx},${maxy},${maxz}"));
 
         return new AxisAlignedBox(min, max);
       }
