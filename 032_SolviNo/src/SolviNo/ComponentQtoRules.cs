@@ -103,8 +103,9 @@ namespace solvino
             {
                 foreach (RuleForBackup element in ruleListDeletedAndNew)
                 {
-                    if (element.Backupstate == Backupstates.deleted)
+                    if (element.Backupstate == Backupstates.deleted && ruleListClone.ContainsKey(element.originalObject.GetID().GetGUID()))
                     {
+                        ruleListClone[element.originalObject.GetID().GetGUID()].CopyData(element.originalObject);
                         ruleList.Add(element.originalObject);
                     }
                 }
