@@ -133,9 +133,9 @@ namespace solvino
                 {
                     // Colons are replaced because they are not allowed in Windows file names. The
                     // short date string comes from the current culture and may contain separators
-                    // such as '/', which are not handled here.
+                    // such as '/', which are replaced as well.
                     string oldTimeString = "_" + DateTime.Now.ToLongTimeString().Replace(":", "_");
-                    string oldFilename = Path.GetDirectoryName(path) + "\\" + DateTime.Now.ToShortDateString() +
+                    string oldFilename = Path.GetDirectoryName(path) + "\\" + DateTime.Now.ToShortDateString().Replace("/", "_") +
                                          oldTimeString + ".bak";
 
                     File.Copy(path, oldFilename);
