@@ -438,18 +438,21 @@ namespace solvino {
             string unit = TriangulationContainerExtended.GetUnitByType(typeDef);
             string formulaPart = "";
             foreach (var item in costs) {
+                double valuePerUnit = item.GetCostPerUnit();
                 if (costEstimationListType == CostEstimationListTypes.costs) {
                     formulaPart = garvotorFormat.format(item.GetCostPerUnit(), 2) + c46c92f20195decacad3f1b9a4ae0ad12(59606) + unit + c46c92f20195decacad3f1b9a4ae0ad12(59560) + garvotorFormat.format(objectQuantity, 3) + c46c92f20195decacad3f1b9a4ae0ad12(59555) + unit + c46c92f20195decacad3f1b9a4ae0ad12(59569);
                 } else if (costEstimationListType == CostEstimationListTypes.co2) {
                     formulaPart = garvotorFormat.format(item.Co2Aequivalent, 2) + c46c92f20195decacad3f1b9a4ae0ad12(59619) + unit + c46c92f20195decacad3f1b9a4ae0ad12(59560) + garvotorFormat.format(objectQuantity, 3) + c46c92f20195decacad3f1b9a4ae0ad12(59555) + unit + c46c92f20195decacad3f1b9a4ae0ad12(59569);
+                    valuePerUnit = item.Co2Aequivalent;
                 } else if (item is ActorMachineCost ac) {
                     formulaPart = garvotorFormat.format(ac.TimePerUnit, 2) + c46c92f20195decacad3f1b9a4ae0ad12(59642) + unit + c46c92f20195decacad3f1b9a4ae0ad12(59560) + garvotorFormat.format(objectQuantity, 3) + c46c92f20195decacad3f1b9a4ae0ad12(59555) + unit + c46c92f20195decacad3f1b9a4ae0ad12(59569);
+                    valuePerUnit = ac.TimePerUnit;
                 }
 
                 PrintRowCost prC = new PrintRowCost() {
                     Description = costType + c46c92f20195decacad3f1b9a4ae0ad12(29419) + item.Description,
                     Formula = formulaPart,
-                    result = item.GetCostPerUnit() * objectQuantity
+                    result = valuePerUnit * objectQuantity
                 };
                 prCs.Add(prC);
             }
