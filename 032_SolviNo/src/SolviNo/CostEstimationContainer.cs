@@ -83,6 +83,8 @@ namespace solvino {
         public TimeSpan GetCalculatedExcecutionTime(double volume, TriangulationContainerExtended tC) {
             TimeSpan result = new TimeSpan();
             foreach (var link in linkList.Values) {
+                if (link.PartActivity == null)
+                    continue;
                 result += link.PartActivity.ProductionTimeSpan(volume, tC, link.QtoRuleType);
             }
             return result;
@@ -136,8 +138,8 @@ namespace solvino {
             cb.AddDouble(ref productivityFactor);
             if (cb.IsReadMode()) {
                 // Resolving goes through the singleton, which loads the library on first use. If
-                // the activity is not found, partActivity stays null and time calculations over
-                // this link will throw.
+                // the activity is not found, partActivity stays null and this link is left out
+                // of time calculations.
                 bool success = CostEstimation.Instance.TryGetActivity(linkID, out partActivity);
             }
         }
