@@ -45,15 +45,15 @@ namespace solvino
             }
 
             /// <summary>
-            /// The key read here is discarded and _Old_Einheit is never assigned from it. A
-            /// deserialized entry keeps "" as its old unit.
+            /// The key read here is assigned to _Old_Einheit, so a deserialized entry keeps its
+            /// old unit text.
             /// </summary>
             public virtual void DefineSerializationData(SerializationCallback cb)
             {
                 //Achtung: Serialization Version kann nie erhöht werden!!!!
                 cb.SetVersionHandled();
 
-                string oldEinheit = cb.AddString(_Old_Einheit);
+                _Old_Einheit = cb.AddString(_Old_Einheit);
                 _GARVOTOR_Einheit = (Einheit)cb.AddEnum((int)_GARVOTOR_Einheit);
             }
         }
@@ -108,8 +108,8 @@ namespace solvino
         }
 
         /// <summary>
-        /// Returns a freshly parsed entry even when one with that text already exists, and in that
-        /// case the returned object is not the stored one. On an exception it retries with "",
+        /// Returns the stored entry when one with that text already exists, otherwise a freshly
+        /// parsed entry that is added to the list. On an exception it retries with "",
         /// which Parse maps to keine.
         /// </summary>
         public Einheit_Zuweisung AddEinheit(string Einheit)
@@ -117,9 +117,10 @@ namespace solvino
             Einheit_Zuweisung result = null;
             try
             {
-                result = Parse(Einheit);
-                if (getEinheit(Einheit, _AllEinheitZuweisungen) == null)
+                result = getEinheit(Einheit, _AllEinheitZuweisungen);
+                if (result == null)
                 {
+                    result = Parse(Einheit);
                     _AllEinheitZuweisungen.Add(result);
                 }
                 return result;
