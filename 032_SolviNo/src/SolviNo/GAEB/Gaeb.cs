@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Concurrent;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
@@ -27,6 +28,8 @@ namespace solvino.GAEB
     public class Gaeb : TgGaeb
     {
         public const string ID_PREFIX = "ID";
+        private static readonly ConcurrentDictionary<string, XmlSerializer> s_readSerializers = new ConcurrentDictionary<string, XmlSerializer>();
+        private static readonly ConcurrentDictionary<TgDp, XmlSerializer> s_writeSerializers = new ConcurrentDictionary<TgDp, XmlSerializer>();
         public Gaeb()
         {
         }
@@ -60,7 +63,7 @@ namespace solvino.GAEB
                 }
             });
 
-            var ser = new XmlSerializer(typeof(Gaeb), overrides);
+            var ser = s_readSerializers.GetOrAdd(uri, _ => new XmlSerializer(typeof(Gaeb), overrides));
 
             using (var fs = File.OpenRead(gaebFilePath))
             {
@@ -195,7 +198,7 @@ namespace solvino.GAEB
                 clone.Invoice.Dp = phase;
 
 
-            var mySer = new XmlSerializer(typeof(Gaeb), GetOverrides(phase));
+            var mySer = s_writeSerializers.GetOrAdd(phase, p => new XmlSerializer(typeof(Gaeb), GetOverrides(p)));
 
             mySer.Serialize(stream, clone);
         }
