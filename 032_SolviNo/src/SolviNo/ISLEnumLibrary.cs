@@ -291,7 +291,7 @@ namespace solvino
         /// <summary>
         /// C55/67
         /// </summary>
-        [Description("C55/57")]
+        [Description("C55/67")]
         C55_67,
         /// <summary>
         /// C60/75
