@@ -64,6 +64,8 @@ namespace solvino.MultimodelContainer.Archives
 
         public override Stream GetInputStream(string entryKey)
         {
+            if (_fileName != entryKey)
+                return null;
             return GetEntry(entryKey).CreateStream();
         }
 
