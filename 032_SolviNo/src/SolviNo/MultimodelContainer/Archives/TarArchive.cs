@@ -63,7 +63,7 @@ namespace solvino.MultimodelContainer.Archives
 
         public override Stream GetInputStream(string entryKey)
         {
-            Encoding enc = Encoding.ASCII;
+            Encoding enc = Encoding.UTF8;
             var entry = _entries[entryKey];
             return new MemoryStream(enc.GetBytes(entry.Content));
         }
