@@ -174,7 +174,11 @@ namespace solvino.alveRo
         /// <param name="viewMatrix">The view matrix.</param>
         private static void PrependInverseTransform(Matrix3D matrix, ref Matrix3D viewMatrix)
         {
-            viewMatrix.Prepend(matrix);
+            if (matrix.HasInverse)
+            {
+                matrix.Invert();
+                viewMatrix.Prepend(matrix);
+            }
         }
 
         /// <summary>
