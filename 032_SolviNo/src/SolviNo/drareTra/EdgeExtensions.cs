@@ -119,6 +119,8 @@ namespace solvino.drareTra
                 // Only edges still in the queue start a new chain; edges already taken into a
                 // chain were removed above.
                 var x = queue.Remove(startEdge);
+                RemoveFromLookup(graph.pointToEdgesForward, startEdge.StartPoint, startEdge);
+                RemoveFromLookup(graph.pointToEdgesBackward, startEdge.EndPoint, startEdge);
 
                 List<TEdge> result = new List<TEdge> { startEdge };
 
@@ -132,6 +134,7 @@ namespace solvino.drareTra
                     nextEdges.RemoveAt(0);
 
                     if (nextEdges.Count == 0) { var x1 = graph.pointToEdgesForward.Remove(endPoint); }
+                    RemoveFromLookup(graph.pointToEdgesBackward, nextEdge.EndPoint, nextEdge);
                     endPoint = nextEdge.EndPoint;
                 }
 
@@ -144,6 +147,7 @@ namespace solvino.drareTra
                     nextEdges.RemoveAt(0);
 
                     if (nextEdges.Count == 0) { var x1 = graph.pointToEdgesBackward.Remove(startPoint); }
+                    RemoveFromLookup(graph.pointToEdgesForward, nextEdge.StartPoint, nextEdge);
                     startPoint = nextEdge.StartPoint;
 
                 }
@@ -637,6 +641,14 @@ namespace solvino.drareTra
 
             if (graph.pointToEdgesBackward.TryGetValue(e.EndPoint, out nextEdges)) { nextEdges.Add(e); }
             else { graph.pointToEdgesBackward.Add(e.EndPoint, new List<TEdge>() { e }); }
+        }
+
+        /// <summary>
+        /// Removes an edge from one point lookup, dropping the key when its bucket becomes empty.
+        /// </summary>
+        private static void RemoveFromLookup<TEdge>(Dictionary<Point, List<TEdge>> lookup, Point key, TEdge e) where TEdge : IEdge
+        {
+            if (lookup.TryGetValue(key, out var bucket) && bucket.Remove(e) && bucket.Count == 0) { lookup.Remove(key); }
         }
 
         private struct EdgeLookup<TEdge> where TEdge : IEdge
