@@ -333,10 +333,9 @@ namespace solvino.evmeTro
                     {
                         p.SetCoordX(result.NearestVertex.X);
                         p.SetCoordY(result.NearestVertex.Y);
-                        // Z is copied only if the last edge tested had a small Z difference,
-                        // because ZCoordDiff refers to that edge rather than to the matched
-                        // vertex.
-                        if (result.ZCoordDiff < tol)
+                        // Z is copied only if the matched vertex has a small Z difference to
+                        // this point.
+                        if (System.Math.Abs(p.Z - result.NearestVertex.Z) < tol)
                         {
                             p.SetCoordZ(result.NearestVertex.Z);
                         }
