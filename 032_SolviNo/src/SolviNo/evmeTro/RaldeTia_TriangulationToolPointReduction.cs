@@ -67,7 +67,7 @@ namespace solvino.evmeTro
             TriangulationPoint actT = new TriangulationPoint();
 
             MemoryStream ms = new MemoryStream();
-            using (FileStream fs = new FileStream(filePath, FileMode.Open))
+            using (FileStream fs = new FileStream(filePath, FileMode.Open, FileAccess.Read, FileShare.ReadWrite))
             {
                 fs.CopyTo(ms);
             }
@@ -120,6 +120,11 @@ namespace solvino.evmeTro
                     }
                 }
             }
+            if (counter > 0)
+            {
+                actT.Z = actValue;
+                importSet.Add(actT);
+            }
         }
 
         public void setImportedPoints(PointSet importSet)
@@ -164,9 +169,9 @@ namespace solvino.evmeTro
         {
             Vector3d actVect = null;
 
-            // The tolerance is converted from degrees to radians in place. Calling this method a
-            // second time without setTolerance would convert it again.
-            angleTol = angleTol * Math.PI / 180.0;
+            // The tolerance is converted from degrees to radians into a local value, so angleTol
+            // keeps its degrees between calls.
+            double angleTolRad = angleTol * Math.PI / 180.0;
             // Triangles on the border, and their neighbours, are marked as unused, so edges near
             // the hull never produce significant points. The border is taken before marking: a
             // marked neighbour reads as missing and would make the next ring border as well.
@@ -206,7 +211,7 @@ namespace solvino.evmeTro
                                 // The angle between the two unit normals is measured. If it is
                                 // above the tolerance, both end points of the edge are added, and
                                 // the set ignores duplicates.
-                                if (Vector3d.Angle(norm1, actVect) > angleTol)
+                                if (Vector3d.Angle(norm1, actVect) > angleTolRad)
                                 {
                                     bool add1 = significantPoints.Add(ne.StartPoint);
                                     bool add2 = significantPoints.Add(ne.EndPoint);
@@ -232,8 +237,9 @@ namespace solvino.evmeTro
 
             rasterPoints = new PointSet();
 
-            // The octree is built only on the first call. Later calls reuse it and also reuse the
-            // raster bounds stored with it.
+            // The octree and the raster bounds are rebuilt on every call from the current points
+            // and extent.
+            SearchTree = null;
             if (SearchTree == null)
             {
                 UsedTask.SetProgressBarText("Baume Striktur", 500);
