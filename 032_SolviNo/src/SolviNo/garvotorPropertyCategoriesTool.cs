@@ -279,9 +279,8 @@ namespace solvino
 
             try
             {
-                // Checks filePathDefault rather than filePathName. If the default file is missing,
-                // the root is discarded and null is returned.
-                if (System.IO.File.Exists(filePathDefault))
+                // If the file is missing, the root is discarded and null is returned.
+                if (System.IO.File.Exists(filePathName))
                 {
                     using (System.IO.StreamReader reader = new StreamReader(filePathName, currentEncoding))
                     {
@@ -331,7 +330,7 @@ namespace solvino
 			rootCategory = new garvotorPropertyCategorie();
 			try
 			{
-				if(System.IO.File.Exists(filePathDefault))
+				if(System.IO.File.Exists(filePathName))
 				{
 					SerializationTool st = new SerializationTool();
                     _ = st.ReadFromFile(rootCategory, filePathName, true, false);
