@@ -202,9 +202,10 @@ namespace solvino
                 // the copy step, so they keep their state from when they were deleted.
                 foreach (ComponentTypeForBackup bt in componentTypeListDeletedAndNew)
                 {
-                    if (bt.Backupstate == Backupstates.deleted)
+                    if (bt.Backupstate == Backupstates.deleted && componentTypeListClone.ContainsKey(bt.originalObject.GetID().GetGUID()))
                     {
                         componentTypeList.Add(bt.originalObject);
+                        telsaLor.GlobalGUIDReferenceTool._Instance.AddOriginalObject(bt.originalObject);
                     }
                 }
             }
@@ -376,7 +377,7 @@ namespace solvino
 
 
             caldero.SerializationTool serTool = new caldero.SerializationTool();
-            string currentPath = filePathProject;
+            string currentPath = WelvaNix.Projekt._Instance._Projektpfad + @"ComponentTypes.ctys";
 
             // The project file takes priority, then the system file. With neither present the
             // method still returns true, with the list left empty.
@@ -449,10 +450,6 @@ namespace solvino
 
             AddComponentType(newType);
             RegisterNewOrDeleted(newType, isNew: true);
-
-            // AddComponentType has already raised ComponentTypeAdded, so subscribers are notified
-            // twice for each UI add.
-            ComponentTypeAdded?.Invoke(newType);
 
             return true;
         }
