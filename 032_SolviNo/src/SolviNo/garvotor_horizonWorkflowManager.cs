@@ -119,13 +119,13 @@ namespace solvino
             foreach (workflowBaseActionHorizon tmpNode in nodeList)
             {
                 // A result connector is replaced by the output connector of the node whose OwnID
-                // equals its LinkID. Both nodes then share one connector object, so a horizon
+                // equals its LinkID, or its own OwnID when it has no LinkID. Both nodes then share one connector object, so a horizon
                 // written by the earlier node is seen by this one. If no OwnID matches, null is
                 // assigned.
                 if (tmpNode.InputConnctor1.myResultType != HorizonResultType.project)
                 {
                     // Fall: mit Ergebnis arbeiten, dafür müssen wir erstmal das vorhergehnede suchen
-                    tmpNode.InputConnctor1 = findOtherConnector(tmpNode.InputConnctor1.LinkID);
+                    tmpNode.InputConnctor1 = findOtherConnector(tmpNode.InputConnctor1.LinkID != Guid.Empty ? tmpNode.InputConnctor1.LinkID : tmpNode.InputConnctor1.OwnID);
                 }
                 else
                 {
@@ -141,7 +141,7 @@ namespace solvino
                 if (tmpNode.InputConnctor2.myResultType != HorizonResultType.project)
                 {
                     // Fall: mit Ergebnis arbeiten, dafür müssen wir erstmal das vorhergehnede suchen
-                    tmpNode.InputConnctor2 = findOtherConnector(tmpNode.InputConnctor2.LinkID);
+                    tmpNode.InputConnctor2 = findOtherConnector(tmpNode.InputConnctor2.LinkID != Guid.Empty ? tmpNode.InputConnctor2.LinkID : tmpNode.InputConnctor2.OwnID);
                 }
                 else
                 {
