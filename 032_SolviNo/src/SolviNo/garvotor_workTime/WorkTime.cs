@@ -96,8 +96,7 @@ namespace solvino.garvotor_workTime
 
         /// <summary>
         /// The combined slot is always filled, even when false is returned. True also when the
-        /// slots only touch at an end. One slot lying fully inside the other is only caught if an
-        /// end point is shared.
+        /// slots only touch at an end. One slot lying fully inside the other is also caught.
         /// </summary>
         internal bool OverlapWith(WorkTime other, out WorkTime combined)
         {
@@ -107,6 +106,8 @@ namespace solvino.garvotor_workTime
             if(from < other.to && to > other.to)
                 return true;
             if (from == other.from || from == other.to || to == other.from || to == other.to)
+                return true;
+            if (from > other.from && to < other.to)
                 return true;
 
             return false;
