@@ -84,6 +84,11 @@ namespace solvino.garvotor_workTime
                 return returnEndDate;
             }
 
+            if (currDuration.Ticks == 0)
+            {
+                return newStartDate;
+            }
+
             // If part of the duration was used up on the start day, newStartDate already holds the
             // real start. Otherwise the start moves to the first slot of the next day that is
             // used.
@@ -172,7 +177,7 @@ namespace solvino.garvotor_workTime
 
             while (sDay == null)
             {
-                sDate = sDate.AddDays(1);
+                sDate = sDate.Date.AddDays(1);
                 sDay = GetWorkDay(sDate);
             }
 
@@ -181,7 +186,7 @@ namespace solvino.garvotor_workTime
             {
                 // A start after the day's last slot moves to the first slot of a later working
                 // day. If no slot remains for some other reason, firstSWorkTime stays null.
-                if (sDate.TimeOfDay > sDay.WorkTimes[sDay.WorkTimes.Count - 1].To)
+                if (sDate.TimeOfDay >= sDay.WorkTimes[sDay.WorkTimes.Count - 1].To)
                 {
                     sDate = sDate.Date;
                     while (firstSWorkTime == null)
@@ -202,6 +207,14 @@ namespace solvino.garvotor_workTime
             // Calcualte restduration in first day
             DateTime eDate = endDate;
             workDuration = restfirstSWorkTime;
+            if (firstSWorkTime != null && sDate.TimeOfDay < firstSWorkTime.From)
+            {
+                sDate = sDate.Date + firstSWorkTime.From;
+            }
+            if (sDate >= eDate)
+            {
+                return new TimeSpan(0, 0, 0);
+            }
 
 
             // The case where start and end fall inside the same slot. Example: slot 08:00-12:00,
@@ -360,12 +373,12 @@ namespace solvino.garvotor_workTime
                 }
             }
 
-            if (_worktimeConfiguration.Exclusions.FirstOrDefault(x => (x.ExclusionDates.IndexOf(sDate) != -1)) != null)
+            if (_worktimeConfiguration.Exclusions.FirstOrDefault(x => (x.ExclusionDates.IndexOf(sDate.Date) != -1)) != null)
             {
                 returnWorkDay = null;
             }
 
-            WorkDayOverride overrideDay = _worktimeConfiguration.TimeOverrides.FirstOrDefault(x => x.OverrideDay.Date == sDate);
+            WorkDayOverride overrideDay = _worktimeConfiguration.TimeOverrides.FirstOrDefault(x => x.OverrideDay.Date == sDate.Date);
             if (overrideDay != null)
             {
                 if (overrideDay.IsWorkDay)
