@@ -181,9 +181,9 @@ namespace solvino.garvotor_workTime
         #endregion
 
         /// <summary>
-        /// Reading adds the loaded days to the default schedule already built by the constructor,
-        /// and Add does not replace existing entries. Stored days for weekdays already in the
-        /// schedule are therefore ignored.
+        /// Reading adds the loaded days to the default schedule already built by the constructor.
+        /// Add does not replace existing entries, so an existing entry for the same weekday is
+        /// removed first and the stored day takes its place.
         /// </summary>
         public virtual void DefineSerializationData(SerializationCallback cb)
         {
@@ -205,6 +205,7 @@ namespace solvino.garvotor_workTime
                     {
                         try
                         {
+                            workingdays.Remove(curr);
                             bool t = workingdays.Add(curr);
                         }
                         catch
