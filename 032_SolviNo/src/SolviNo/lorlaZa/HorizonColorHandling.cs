@@ -44,13 +44,17 @@ namespace solvino.lorlaZa
             SerializationTool tool = new SerializationTool();
             try
             {
-                // The return value of WriteToFile is not checked; only an exception produces a
-                // message.
+                // A false return value of WriteToFile or an exception produces a message.
                 bool b = tool.WriteToFile(CurrentHorizonColorManager, filePath);
+                if (!b)
+                {
+                    mssg = "Fehler beim Speichern der Höhenfarben: " + filePath;
+                    return;
+                }
             }
             catch (Exception ex)
             {
-                // On an exception mssg carries the exception text, otherwise it stays empty.
+                // On an exception mssg carries the exception text.
                 mssg = ex.Message;
                 return;
             }
@@ -239,6 +243,11 @@ namespace solvino.lorlaZa
         public bool addRange(double startZ, double endZ, double step, Color StartCol, Color EndCol,out string mssg)
         {
             mssg = "";
+            if (step <= 0 && startZ < endZ)
+            {
+                mssg = "Die Schrittweite muss größer als null sein.";
+                return false;
+            }
             // Rejected ranges leave colorList unchanged and return the reason in mssg.
             if (!testOverlapping(startZ, endZ,out mssg))
             {
@@ -257,7 +266,7 @@ namespace solvino.lorlaZa
                 // Erzeugen der Zwischenwerte (über die gegebene Stepweite)
                 while (end < endZ)
                 {
-                    end = end + step;
+                    end = Math.Min(end + step, endZ);
                     colRange = new ColorStep()
                     {
                         Elevation = end,
@@ -344,6 +353,13 @@ namespace solvino.lorlaZa
                     return false;
                 }
 
+            }
+
+            // test: does the new one enclose the already defined ranges?
+            if (start < colorList[0].Elevation && end > colorList[0].Elevation)
+            {
+                mssg = ResourceReader.getString("HorizonColorHandling_End_cant_start_in_range");
+                return false;
             }
             return true;
         }
