@@ -1217,6 +1217,9 @@ namespace solvino.lorlaZa.InputHandler
 
             if (ObjectSelection(_currentState.WorldCoordX, _currentState.WorldCoordY, GetSelectionRadius()))
             {
+                _currentState.SelectedObjectList = _currentState.SelectedConnectedObjectDictionary.Values.ToList();
+                SortSelectedObjects();
+                _currentState.SelectedObject = _currentState.SelectedObjectList.First();
                 return true;
             }
             return false;
@@ -1473,9 +1476,9 @@ namespace solvino.lorlaZa.InputHandler
                     }
                 }
 
-                // This checks SelectedObjectList, which this method does not refill. The return
-                // value therefore reflects an earlier list, not the hits found in this pass.
-                if (_currentState.SelectedObjectList.Count > 0)
+                // This checks the dictionary filled through AddSelectionEntry, so the return value
+                // reflects the hits collected there, including any found in this pass.
+                if (_currentState.SelectedConnectedObjectDictionary.Count > 0)
                 {
                     return true;
                 }
