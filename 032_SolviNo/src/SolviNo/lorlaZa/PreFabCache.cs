@@ -231,7 +231,7 @@ namespace solvino.lorlaZa
 
 				// Builds a file dialog filter. The first entry is "all supported", followed by
 				// "*.*" and then one entry per extension.
-				return string.Join( "|", exp.Select( ( e ) => $"{e}|{e}" ).Prepend( "*.*" )
+				return string.Join( "|", exp.Select( ( e ) => $"{e}|*{e}" ).Prepend( "*.*|*.*" )
 						.Prepend( $"Alle unterstützten Dateiformate|{string.Join( ";", exp.Select( ( l ) => $"*{l}" ) )}" ) );
 			}
 		}
@@ -482,7 +482,7 @@ namespace solvino.lorlaZa
 		/// </summary>
 		private static void ConfigureImport( Importer importer, string extension )
 		{
-			if ( extension.TrimStart( '.' ).ToLower( ) == ".stl" )
+			if ( extension.TrimStart( '.' ).ToLower( ) == "stl" )
 			{
 				importer.Configuration.ImportMaterialType = MaterialType.BlinnPhong;
 			}
@@ -750,9 +750,9 @@ namespace solvino.lorlaZa
 			{
 				IReadOnlyList<DirectoryInfo> t2 = new DirectoryInfo( PreFabCache.GetDefaultPath( d ) ).GetDirectoryInfoPath( );
 
-				// This assumes the path is at least as deep as the default path being compared. A
-				// shallower path indexes past the end of `t`.
-				if ( t[t2.Count - 1].FullName == t2[t2.Count - 1].FullName )
+				// A path shallower than the default path being compared cannot lie in it and is
+				// skipped.
+				if ( t.Count >= t2.Count && t[t2.Count - 1].FullName == t2[t2.Count - 1].FullName )
 				{
 					string[] relative = t.Skip( t2.Count ).Select( ( info ) => info.Name ).ToArray( );
 					dir = d;
@@ -1003,9 +1003,15 @@ namespace solvino.lorlaZa
 
 			Transform3DBundle result = PreFabCache.GetGlobalBundle( filePath );
 
-			if ( _localTransforms.TryGet( filePath, out Transform3DBundle l ) == true )
+			try
 			{
-				return l;
+				if ( _localTransforms.TryGet( filePath, out Transform3DBundle l ) == true )
+				{
+					return l;
+				}
+			}
+			catch ( IOException )
+			{
 			}
 
 			return result;
