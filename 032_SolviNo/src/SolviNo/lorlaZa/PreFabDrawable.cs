@@ -85,13 +85,13 @@ namespace solvino.lorlaZa
         {
             foreach (var meshGeometryModel3D in _model)
             {
-                // A null entry falls back to a gray material, but the Geometry read on the next
-                // call still needs a model.
+                // A null entry falls back to a gray material and passes no geometry on the next
+                // call.
                 Material mat = meshGeometryModel3D == null ? new DiffuseMaterial { DiffuseColor = Colors.Gray.ToColor4() } : meshGeometryModel3D.Material;
                 // Culling is off, so faces show from both sides whatever the triangle winding.
                 GL.AddModelPrefab(
                     Transform,
-                    meshGeometryModel3D.Geometry,
+                    meshGeometryModel3D?.Geometry,
                     mat,
                     _connectedObject,
                     _groupSpace,
