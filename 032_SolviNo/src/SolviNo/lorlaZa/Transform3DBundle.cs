@@ -78,8 +78,8 @@ namespace solvino.lorlaZa
                     // onto world up.
                     return -Vector3d.Up.SignedAngleNormal(_up, UpRotationPlaneNormal);
                 }
-                // An up vector on the vertical axis needs no tilt, so the angle is zero.
-                return 0;
+                // An up vector on world up needs no tilt; one pointing straight down needs a half turn.
+                return _up.Z < 0 ? System.Math.PI : 0;
             }
         }
 
