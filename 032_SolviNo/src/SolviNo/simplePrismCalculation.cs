@@ -52,7 +52,11 @@ namespace solvino
             TriangleGroup topTriangleGroup = unClosedVolume.getBottomOrTopSurface(false);
             TriangleGroup bottomTriangles = unClosedVolume.getBottomOrTopSurface(true);
 
-            // The area out parameter is never filled on this path, so it is always 0.
+            // The area out parameter receives the 2D footprint of the top surface.
+            if (topTriangleGroup != null)
+            {
+                area = getArea2D(topTriangleGroup);
+            }
             return calculateVolumeByPrisms(topTriangleGroup, bottomTriangles, minZ);
         }
 
