@@ -146,7 +146,8 @@ namespace solvino
         private void butSave_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
         {
             string resultMessage;
-            this._addressPool.TrySave(out resultMessage);
+            if (!this._addressPool.TrySave(out resultMessage))
+                MessageInterface.Instance.ShowMessageBox(resultMessage, Res.FehlerMitSuffix);
         }
 
         private void OnLoad(object sender, EventArgs e)
