@@ -55,9 +55,9 @@ namespace solvino.zalroRia.BMMacros
 
                 public override IAngleRef Copy(IExpressionDependencyContext dependencyContext, IMacroConstruction owner)
                 {
-                    // The new instance receives this object's Owner rather than the owner
-                    // argument, so the copy stays bound to the original owner.
-                    return new TrigonometricAngleRef(dependencyContext, Owner, Value1ExpressionString, Value2ExpressionString, Arrangement);
+                    // The new instance receives the owner argument, so the copy is bound to
+                    // the new owner.
+                    return new TrigonometricAngleRef(dependencyContext, owner, Value1ExpressionString, Value2ExpressionString, Arrangement);
                 }
 
                 public override double GetAngle(Station station, IConstructionVariableContext variableContext)
@@ -65,11 +65,10 @@ namespace solvino.zalroRia.BMMacros
                     double v1 = _value1Expression.Evaluate(station, variableContext);
                     double v2 = _value2Expression.Evaluate(station, variableContext);
 
-                    // Either value being exactly zero yields 0 degrees instead of a ratio, so a
-                    // zero hypotenuse never reaches the division. A zero opposite side under the
-                    // cosine arrangement also returns 0, not the 90 degrees that Acos(0) would
-                    // give.
-                    if (v1 == 0 || v2 == 0) return 0;
+                    // A zero second value yields 0 degrees instead of a ratio, so a zero
+                    // hypotenuse never reaches the division. Under the tangent arrangement only
+                    // both values being zero returns 0; a zero second value alone gives +-90.
+                    if (v2 == 0 && (v1 == 0 || Arrangement != TrigonometricArrangements.Tangent)) return 0;
 
                     switch (Arrangement)
                     {
