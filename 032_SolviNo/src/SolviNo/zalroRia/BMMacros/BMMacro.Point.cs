@@ -238,9 +238,9 @@ public sealed partial class BmMacro
 
 			public override bool ShouldRedraw(string fieldName)
 			{
-				// Editing the radius expression or the bias does not trigger a redraw here; only
-				// changes to the three referenced points do.
-				if (fieldName == nameof(RadiusCenter) || fieldName == nameof(FanStart) || fieldName == nameof(FanEnd))
+				// Changes to the three referenced points, the radius expression or the bias trigger a redraw.
+				if (fieldName == nameof(RadiusCenter) || fieldName == nameof(FanStart) || fieldName == nameof(FanEnd) ||
+					fieldName == nameof(RadiusExpression) || fieldName == nameof(AngleBias))
 					return true;
 				return false;
 			}
@@ -267,9 +267,8 @@ public sealed partial class BmMacro
 
 			public override IEnumerable<PointIdentity> GetLocalIdentities()
 			{
-				// Only the centre is reported as a local identity; the fan points are still listed
-				// as dependencies.
-				return RadiusCenter.Yield();
+				// The centre and both fan points are reported as local identities.
+				return base.GetLocalIdentities().Append(RadiusCenter).Append(FanStart).Append(FanEnd);
 			}
 
 			public override void DefineSerializationData(SerializationCallback cb)
