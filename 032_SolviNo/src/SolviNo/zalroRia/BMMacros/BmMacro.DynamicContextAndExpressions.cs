@@ -161,7 +161,7 @@ namespace solvino.zalroRia.BMMacros
                     // Without a nearby edge the crossing angle is 0 degrees.
                     return 0.0;
                 }
-                Vector3d vector3d = new Vector3d(crossAngleHit, point);
+                Vector3d vector3d = new Vector3d(point, crossAngleHit);
                 // Converts the signed angle from the up vector into the angle from the horizontal
                 // plane: a hit straight below the point relative to up gives 90 minus 180, i.e.
                 // -90 degrees, and a level hit gives 0.
@@ -378,11 +378,12 @@ namespace solvino.zalroRia.BMMacros
                                 }
                             }
                         }
-                        _string = value;
-                        _constantValue = null;
                         // Compilation runs only after the cycle check, so a rejected formula
                         // leaves the previous string and compiled expression in place.
-                        _expression = _context.CompileGeneric<double>(value);
+                        IGenericExpression<double> compiled = _context.CompileGeneric<double>(value);
+                        _string = value;
+                        _constantValue = null;
+                        _expression = compiled;
                     }
                 }
             }
