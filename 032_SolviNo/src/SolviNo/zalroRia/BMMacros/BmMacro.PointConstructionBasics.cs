@@ -355,8 +355,8 @@ namespace solvino.zalroRia.BMMacros
 				///<inheritdoc/>
 				public override bool ShouldRedraw (string fieldName)
 				{
-					//not the properties on this, but those of the reference are relevant.
-					return Station.GetPointConstruction (Reference).ShouldRedraw (fieldName);
+					//the reference itself and the properties of the reference are relevant.
+					return fieldName is nameof (Reference) || Station.GetPointConstruction (Reference).ShouldRedraw (fieldName);
 				}
 
 				///<inheritdoc/>
