@@ -417,7 +417,10 @@ namespace solvino.zalroRia.BMMacros
         /// </summary>
         public bool RemovePoint(PointIdentity identity)
         {
-            if (identity.Equals(this.Origin) || !this._pointIdentities.Remove(identity.Guid) || this._stations.Values.Count<Station>(s => s.RemovePoint(identity)) != this._stations.Count)
+            if (identity.Equals(this.Origin) || !this._pointIdentities.Remove(identity.Guid))
+                return false;
+            this._pointIdentitiesByName.Remove(identity.Name);
+            if (this._stations.Values.Count<Station>(s => s.RemovePoint(identity)) != this._stations.Count)
                 return false;
             return true;
         }
