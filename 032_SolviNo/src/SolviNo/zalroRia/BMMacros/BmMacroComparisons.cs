@@ -180,12 +180,11 @@ public sealed partial class BmMacro
                         return;
                     foreach (var station in DependencyContext.Stations)
                     {
-                        // Checked against the point being replaced, not the new value: if any
-                        // station's construction of the current point already depends on this
-                        // condition, swapping the point is refused to keep the dependency graph
-                        // free of cycles. The check runs before the field changes, so a throw
-                        // leaves the old point in place.
-                        if(station.GetPointConstruction(_point1).HasDependency(this))
+                        // Checked against the new value: if any station's construction of the
+                        // new point already depends on this condition, swapping the point is
+                        // refused to keep the dependency graph free of cycles. The check runs
+                        // before the field changes, so a throw leaves the old point in place.
+                        if(station.GetPointConstruction(value).HasDependency(this))
                             throw new InvalidOperationException($"Es kann nicht der Punkt {value} verwendet werden, da ein Punkt dem ebenfalls diese Bedingung als Bedingung zugewiesen ist, in dessen Konstruktion verwendet wird: {this}. Es kann sonst eine zyklische Abhängigkeit entstehen");
                     }
 
@@ -211,7 +210,7 @@ public sealed partial class BmMacro
                     {
                         // Same cycle guard as for Point1, applied to the reference point on every
                         // station before the assignment.
-                        if(station.GetPointConstruction(_point2).HasDependency(this))
+                        if(station.GetPointConstruction(value).HasDependency(this))
                             throw new InvalidOperationException($"Es kann nicht der Punkt {value} verwendet werden, da ein Punkt dem ebenfalls diese Bedingung als Bedingung zugewiesen ist, in dessen Konstruktion verwendet wird: {this}. Es kann sonst eine zyklische Abhängigkeit entstehen");
                     }
                     
