@@ -272,9 +272,10 @@ namespace solvino.zalroRia.BMMacros
             if(prev ^ next)
                 return LineOffsetTriangulator.Triangulate(prev ? prevFace : nextFace);
 
-            // Both sides form the same outline (every edge of the previous face also occurs in the
-            // next, in either direction), so there is no step between them to close.
-            if(prevFace.Except(nextFace, Edge.TwoWayEquality).Count() == 0)
+            // Both sides form the same outline (every edge of each face also occurs in the other,
+            // in either direction), so there is no step between them to close.
+            if(prevFace.Except(nextFace, Edge.TwoWayEquality).Count() == 0 &&
+                nextFace.Except(prevFace, Edge.TwoWayEquality).Count() == 0)
                 return Array.Empty<Triangle>();
 
             var stationSurface = new Plane(point.Point, point.DirectionVector, point.Up);
