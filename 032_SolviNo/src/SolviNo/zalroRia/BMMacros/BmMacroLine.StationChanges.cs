@@ -413,7 +413,7 @@ namespace solvino.zalroRia.BMMacros {
             public BmMacroLine Line { get; private set; }
 
             /// <summary>
-            /// Nested follow-ups are also given newParent rather than the new copy. Line is copied
+            /// Nested follow-ups are given the new copy as their parent. Line is copied
             /// from the source object.
             /// </summary>
             public FollowUpStationChange Copy(IStationChange newParent) {
@@ -428,7 +428,7 @@ namespace solvino.zalroRia.BMMacros {
                     Measure2D = Measure2D,
                 };
                 if (FollowUpStation is not null) {
-                    newObj.FollowUpStation = FollowUpStation.Copy(newParent);
+                    newObj.FollowUpStation = FollowUpStation.Copy(newObj);
                 }
 
                 return newObj;
