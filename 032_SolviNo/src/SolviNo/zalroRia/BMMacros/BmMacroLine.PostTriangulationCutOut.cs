@@ -164,6 +164,8 @@ namespace solvino.zalroRia.BMMacros
                     }
 
                     triangulation._Container.Clear();
+                    additional = new List<VolumeObject3D>().AsReadOnly();
+                    return true;
                 }
                 
                 var triangulationHarmonica = triangulation._Container as TriangulationContainerExtended;
