@@ -334,7 +334,7 @@ public sealed partial class BmMacroLine : IPostInitializationSerialization<BmMac
 	/// </summary>
 	public void FillMissingExternalLineSlots()
 	{
-		var referencedLines = Macro.GetReferencedExternalLines().ToHashSet();
+		var referencedLines = Macro.GetReferencedExternalLines().ToHashSet(_externalLines.Comparer);
 		foreach (var referencedLine in referencedLines)
 		{
 			if (!_externalLines.ContainsKey(referencedLine))
