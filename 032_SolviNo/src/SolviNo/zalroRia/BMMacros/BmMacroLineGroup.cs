@@ -157,7 +157,7 @@ public sealed class BmMacroLineGroup : IPostInitializationSerialization<IBmMacro
         {
             case 1:
                 // The volume loop sits inside the line loop, so each volume is post-initialised
-                // once per line, and never when the group has no lines.
+                // once per line; the stored data keeps that order.
                 foreach (var line in _lines.Values)
                 {
                     line.PostDefineSerializationData(cb, parent);
@@ -167,6 +167,9 @@ public sealed class BmMacroLineGroup : IPostInitializationSerialization<IBmMacro
                     foreach (var vol in _volumes.Values)
                         vol.PostDefineSerializationData(cb, this);
                 }
+                // A group without lines stores no volume data, so the owner is set here too.
+                foreach (var vol in _volumes.Values)
+                    vol.Group = this;
                 break;
         }
     }
@@ -202,7 +205,7 @@ public sealed class BmMacroLineGroup : IPostInitializationSerialization<IBmMacro
             get => _name;
             set { _name = value; _volume._Name = value; }
         }
-        public BmMacroLineGroup Group { get; private set; }
+        public BmMacroLineGroup Group { get; internal set; }
 
         public garvotor_ComponentType ComponentType
         {
@@ -287,6 +290,7 @@ public sealed class BmMacroLineGroup : IPostInitializationSerialization<IBmMacro
                             var other = endpoints.Except(g.GetLooseEnds().Select(n => n.Point), Point.ExactPointEquality).OrderBy(p => p.DistanceTo(looseEnd.Point)).First();
                             // Removing the chosen endpoint keeps it from being paired twice.
                             _ = endpoints.Remove(other);
+                            _ = endpoints.Remove(looseEnd.Point);
                             _ = edges.Add(new Edge(looseEnd.Point, other));
                             _ = used.Add(looseEnd.Point);
                             _ = used.Add(other);
