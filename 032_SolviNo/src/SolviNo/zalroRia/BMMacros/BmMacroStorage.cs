@@ -192,7 +192,7 @@ namespace solvino.zalroRia.BMMacros
             return true;
         }
         /// <summary>
-        /// Refuses to drop a macro while a free line still refers to it. A false result can mean
+        /// Refuses to drop a macro while a free or grouped line still refers to it. A false result can mean
         /// either an unknown Guid or a macro still in use.
         /// </summary>
         public bool RemoveMacro(Guid macroGuid)
@@ -201,6 +201,8 @@ namespace solvino.zalroRia.BMMacros
             if (!_macros.ContainsKey(macroGuid))
                 return false;
             if (_lines.Values.Any(l => l.Macro.Guid == macroGuid))
+                return false;
+            if (_grouped.Values.Any(g => g.Lines.Any(l => l.Macro.Guid == macroGuid)))
                 return false;
             _macros.Remove(macroGuid);
             return true;
