@@ -89,7 +89,8 @@ namespace solvino.zalroRia.BMMacros
 					return base.GetLocalIdentities()
 						.Append(Point1)
 						.Append(Point2)
-						.Append(Point3);
+						.Append(Point3)
+						.Append(Fallback);
 				}
 
 				/// <inheritdoc />
