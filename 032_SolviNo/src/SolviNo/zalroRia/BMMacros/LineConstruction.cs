@@ -402,6 +402,8 @@ namespace solvino.zalroRia.BMMacros
                     if(_line != null)
                     {
                         var refLine = _line.GetLine(station, variableContext);
+                        if (refLine == null)
+                            return null;
                         // With a reference line, that line's signed angle from the X axis around Z
                         // is subtracted. Example: 30 degrees on a reference of 10 degrees gives 20
                         // degrees.
@@ -415,7 +417,7 @@ namespace solvino.zalroRia.BMMacros
                     if (Inverted)
                         dir = -dir;
 
-                    // Unlike LineByPoints, this always returns a line and never null.
+                    // Null is returned only when the reference line cannot be determined.
                     return new Line(pos, dir);
                 }
 
