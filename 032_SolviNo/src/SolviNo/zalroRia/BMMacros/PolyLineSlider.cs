@@ -358,7 +358,7 @@ public sealed class PolyLineSlider
                 if (closerToStart || absDistance < endDistance)
                 {
                     onEdge = currentEdge;
-                    var resultPoint = InterpolatePoint(currentPoint, currentEdge, distance, false);
+                    var resultPoint = InterpolatePoint(currentPoint, currentEdge, absDistance, false);
                     return AddAndUpdate(out polygon, poly, resultPoint);
                 }
 
