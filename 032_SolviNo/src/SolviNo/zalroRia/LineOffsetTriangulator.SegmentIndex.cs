@@ -101,7 +101,7 @@ namespace solvino.zalroRia
                 // triangulation that equals a cut's RelevantTriangle exactly is dropped, all
                 // others are kept.
                 var cutTriangles = scc.Select(c => c.RelevantTriangle).ToHashSet(Triangle.ExactTriangleEquality);
-                return st.SelectMany(s => s.Triangulation).Except(cutTriangles)
+                return st.SelectMany(s => s.Triangulation).Except(cutTriangles, Triangle.ExactTriangleEquality)
                     .Concat(scc.SelectMany(c => c.SubTriangles)).ToArray();
             }
             /// <summary>
