@@ -314,18 +314,16 @@ namespace solvino.zalroRia
                     triangulation = prejTriangle.CheckIsValid() ? [prejTriangle] : [];
                     return true;
                 }
-                // The side of the crossing is found from heights. A zero difference can't be
-                // classified and gives false.
+                // The side of the crossing is found from heights. A flat segment has no height
+                // difference, so the direction from the backward point to the crossing decides.
                 var heightDifference = intersection.Z - s.BackwardConnector.Point.Z;
-                if (heightDifference == 0)
-                {
-                    return false;
-                }
                 // The sign of the height difference divided by the segment's Z direction tells
                 // whether the crossing lies beyond the backward point along the segment. For
                 // example, a difference of -2 with a Z direction of -0.5 gives 4, which is
                 // positive, so the crossing lies after it.
-                var isIntersectionAfterFirstPoint = heightDifference / segEdDir.Z > 0;
+                var isIntersectionAfterFirstPoint = heightDifference == 0 || segEdDir.Z == 0
+                    ? segEdToIntersectionVector.IsSameDirection(segEdDir)
+                    : heightDifference / segEdDir.Z > 0;
 
 
                 var t0 = isIntersectionAfterFirstPoint ? new Triangle(s.BackwardConnector.Point, s.BackwardOffsetPoint, s.ForwardConnector.Point, false) : new Triangle(s.ForwardConnector.Point, s.ForwardOffsetPoint, s.BackwardConnector.Point, false);
