@@ -81,14 +81,13 @@ namespace solvino.zalroRia
 					{
 						// A dirty connector is one whose offset vector no longer points along its
 						// 2D pseudo bisector; it is merged away, the following segment is removed,
-						// and the index skips past the removed slot.
+						// and the segment shifted into the removed slot is checked next.
 						if (result[i].ForwardConnector?.IsDirty ?? false)
 						{
 							Connection.IgnoreConnection(result[i].ForwardConnector, options);
 							// The modulo lets a dirty joint on the last segment of a closed line
 							// remove the first segment.
 							result.RemoveAt((i + 1) % result.Count);
-							i++;
 						}
 					}
 				}
@@ -380,6 +379,12 @@ namespace solvino.zalroRia
 					if (tri != null)
 					{
 						prev._stackTriangles.Add(tri);
+					}
+
+					if (r == null)
+					{
+						prev.ForwardConnector.InitializeAsHead(prev, options.Height);
+						return;
 					}
 
 					InitializeRelation(prev, r, options);
