@@ -85,11 +85,10 @@ public static partial class LineOffsetTriangulator
             // Each transform gets its own copy of the points, so state it keeps for
             // TransformOutput is not changed by later transforms.
             points = transform.TransformInput(points.Select(p => p.DeepCopy()).ToList()).ToList();
-            transform.TransformAngleProvider(angleProvider);
+            if (angleProvider != null) transform.TransformAngleProvider(angleProvider);
         }
-        // An angle provider of null would throw here, even with no transforms, despite the default
-        // value of the parameter.
-        angleProvider.Update();
+        // An angle provider of null, the default value of the parameter, is not updated.
+        angleProvider?.Update();
 
         var pointLookup = CreateOctreeFromPoints(points, options.Height, pointSnappingDistance);
         // Snapping through the octree merges points within the snapping distance, so neighbouring
