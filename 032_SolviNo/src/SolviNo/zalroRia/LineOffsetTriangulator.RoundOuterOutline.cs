@@ -191,6 +191,7 @@ namespace solvino.zalroRia
                 _edgeToOriginal = new Dictionary<Edge, Point>(Edge.TwoWayEquality);
                 PointToOriginal = new Indexer<Point, Point>(_pointToOriginal);
                 OriginalToTruncated = new Indexer<Point, TruncatedPoint>(_originalToTruncated);
+                EdgeToOriginal = new Indexer<Edge, Point>(_edgeToOriginal);
             }
 
             #endregion Konstruktor
