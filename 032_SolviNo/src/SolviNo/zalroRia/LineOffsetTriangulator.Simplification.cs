@@ -90,6 +90,10 @@ namespace solvino.zalroRia
 
         public static IEnumerable<Triangle> Holes(this IEnumerable<Triangle> triangles, ILookup<IEdge, Triangle> lookup, HashSet<Edge> holeBorders = null, HashSet<Triangle> visitedTriangles = null, HashSet<IEdge> visitedEdges = null, bool inHole = false, IEdge current = null)
         {
+            holeBorders = holeBorders ?? new HashSet<Edge>();
+            visitedTriangles = visitedTriangles ?? new HashSet<Triangle>();
+            visitedEdges = visitedEdges ?? new HashSet<IEdge>();
+
             // Each edge is expanded once. Crossing a hole border flips the inside/outside state
             // for everything reached through it.
             if (!visitedEdges.Add(current)) yield break;
