@@ -137,10 +137,10 @@ namespace solvino.zalroRia
             var index = new BoundsOctree<Edge>(edges.Max(e => e.Length),
                                                Point.Zero.ToOctreePoint());
 
-            var localEdges = edges.Select(e => coordinateSystem.TransformOut(e)).Select(e => e.As2D()).ToList();
+            var localEdges = edges.Select(e => coordinateSystem.TransformIn(e)).Select(e => e.As2D()).ToList();
             foreach (var edge in localEdges) index.Add(edge, edge.GetBoundingBox2D());
             if (additionalIntersectionEdges != null)
-                foreach (var edge in additionalIntersectionEdges.Select(e => coordinateSystem.TransformOut(e)).Select(e => e.As2D()))
+                foreach (var edge in additionalIntersectionEdges.Select(e => coordinateSystem.TransformIn(e)).Select(e => e.As2D()))
                     index.Add(edge, edge.GetBoundingBox2D());
 
 
@@ -155,7 +155,7 @@ namespace solvino.zalroRia
                 .Select(p => localPointSnapping.GetOrAdd(p))
                 .Except(local.Points)
                 .OrderBy(p => p.Distance(local.StartPoint)).ToList().Prepend(local.StartPoint).Append(local.EndPoint))
-                    .Select(e => coordinateSystem.TransformIn(e))
+                    .Select(e => coordinateSystem.TransformOut(e))
                     .Select(e =>
                     {
                         // Snapping after the edge is moved back to world coordinates means that
