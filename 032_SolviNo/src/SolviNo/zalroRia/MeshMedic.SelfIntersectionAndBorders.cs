@@ -348,9 +348,9 @@ namespace solvino.zalroRia
             while (queue.Count > 0 & enqued)
             {
                 enqued = false;
-                // queue.Count is re-read each step, so edges re-enqueued during the pass lengthen
-                // that same pass.
-                for (var i = 0; i < queue.Count; i++)
+                // The pass covers the edges queued at its start; edges re-enqueued during the pass
+                // are handled in the next pass.
+                for (int i = 0, passCount = queue.Count; i < passCount; i++)
                 {
 
                     var outerEdge = queue.Dequeue();
