@@ -108,12 +108,12 @@ namespace solvino.zalroRia
             {
                 get
                 {
-                    // The cross product with Up is zero when the axis equals Up, so a fixed X axis
-                    // is used in that case. An axis pointing straight down is not caught by this
-                    // test.
-                    if (AxisVector == Vector3d.Up)
+                    // The cross product with Up is zero when the axis points straight up or down,
+                    // so a fixed X axis is used in that case.
+                    var cross = Vector3d.Cross(AxisVector, Vector3d.Up);
+                    if (cross.Norm <= double.Epsilon)
                         return new Vector3d(1, 0, 0);
-                    return Vector3d.Cross(AxisVector, Vector3d.Up).Normalize();
+                    return cross.Normalize();
                 }
             }
             public Vector3d Perpendicular2 => Vector3d.Cross(Perpendicular1, AxisVector).Normalize();
@@ -148,7 +148,7 @@ namespace solvino.zalroRia
 
         /// <summary>
         /// Yields every triangle reachable from seed through shared edges, seed first. Triangles
-        /// already yielded are skipped along one branch. The recursion depth grows with the size of
+        /// already yielded are skipped. The recursion depth grows with the size of
         /// the connected region.
         /// </summary>
         internal static IEnumerable<Triangle> ExpandNeighbour(Triangle seed, Dictionary<IEdge, ReadOnlyCollection<Triangle>> lookup)
@@ -167,12 +167,24 @@ namespace solvino.zalroRia
                         {
                             visited.Add(tri);
                             yield return tri;
-                            // Each nested call starts its own visited set, so a triangle reachable
-                            // by more than one path can be yielded more than once.
-                            foreach (var neighborsOfNeighbor in ExpandNeighbour(tri, lookup))
+                            // Nested calls share the visited set, so each triangle is yielded once.
+                            foreach (var neighborsOfNeighbor in ExpandNeighbourFrom(tri, lookup, visited))
                                 yield return neighborsOfNeighbor;
                         }
                 }
+        }
+
+        private static IEnumerable<Triangle> ExpandNeighbourFrom(Triangle seed, Dictionary<IEdge, ReadOnlyCollection<Triangle>> lookup, HashSet<Triangle> visited)
+        {
+            foreach (var edge in seed.Edges)
+                if (lookup.TryGetValue(edge, out var tris))
+                    foreach (var tri in tris)
+                        if (visited.Add(tri))
+                        {
+                            yield return tri;
+                            foreach (var neighborsOfNeighbor in ExpandNeighbourFrom(tri, lookup, visited))
+                                yield return neighborsOfNeighbor;
+                        }
         }
         internal static double MinAngle(Triangle t1, Triangle t2) => t1.Edges.Min((e) => e.InteriorAngleTo(t2.EdgeInOppositeDirection(e)));
         internal static double SignedDistance(Plane p, Point pp)
