@@ -72,7 +72,7 @@ namespace solvino.zalroRia {
 
             public bool Intersects(IReadOnlyList<Triangle> triangles, bool checkReverseInside) {
                 if(triangles == null) { throw new ArgumentNullException(nameof(triangles)); }
-                if(triangles.Count == 0) { return false; }
+                if(triangles.Count == 0 || Triangles.Count == 0) { return false; }
                 var reverseBounding = checkReverseInside ? new BoundsOctree<Triangle>(triangles[0].Edge1.Length, triangles[0].Vertex1.ToOctreePoint(), 1E-8, 1.2E+0) : null;
                 var contourEdges = new HashSet<Edge>(Edge.TwoWayEquality);
                 foreach(var d in triangles.Select(t => t.As2D())) {
