@@ -27,7 +27,7 @@ namespace solvino.zalroRia
   public static IEnumerable<Triangle> ToUniquePoints<TPoint>(this IEnumerable<Triangle> triangles, DynamicPointFactory<TPoint> factory)
    where TPoint : Point
   {
-   HashSet<Point> points = new HashSet<Point>(SelectorEqualityComparer.Create<Point, Point>(p => p, object.ReferenceEquals, Point.ExactPointEquality.GetHashCode));
+   Dictionary<Point, Point> points = new Dictionary<Point, Point>(SelectorEqualityComparer.Create<Point, Point>(p => p, object.ReferenceEquals, Point.ExactPointEquality.GetHashCode));
    foreach (Triangle triangle in triangles)
    {
     for (int i = 0; i < 3; i++)
@@ -37,8 +37,8 @@ namespace solvino.zalroRia
           else
           {
            var newPoint = factory.CreateInstance(triangle[i]);
+           points.Add(triangle[i], newPoint);
            triangle[i] = newPoint;
-           points.Add(newPoint);
           }
     yield return triangle;
    }
