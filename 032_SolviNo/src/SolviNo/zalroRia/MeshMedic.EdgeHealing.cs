@@ -82,7 +82,8 @@ namespace solvino.zalroRia
             toRemove.ForEach(p => edgeDict.Remove(p));
 
 
-            var undegeneratedTriangles = triangles.Where(t => t.GetDoubleArea() > distance);
+            var boundaryTriangles = new HashSet<Triangle>(edgeDict.Values.SelectMany(v => v), Triangle.ExactTriangleEquality);
+            var undegeneratedTriangles = triangles.Where(t => t.GetDoubleArea() > distance && !boundaryTriangles.Contains(t));
 
             foreach (var tri in undegeneratedTriangles)
             {
