@@ -203,9 +203,9 @@ namespace solvino.zalroRia
 					}
 				}
 
-				// Moves the slab points by one Distance in place, and rounds them, before the next
+				// Moves the slab points by one Distance in place before the next
 				// iteration reuses tc2.
-				tc2.PointList.Cast<Point>().ForEach(p => p.Move(options.AxisVector.GetSignedVector() * options.Distance).Round());
+				tc2.PointList.Cast<Point>().ForEach(p => p.Move(options.AxisVector.GetSignedVector() * options.Distance));
 			}
 		}
 		
