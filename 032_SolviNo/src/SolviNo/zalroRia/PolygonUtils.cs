@@ -53,8 +53,8 @@ public static class PolygonUtils
 
         foreach (double station in stations)
         {
-            var pxy = sliderXY.Slide(station, out _);
-            var pz = sliderZ.Slide(station, out _);
+            var pxy = sliderXY.Slide(station - stationOffsetXY, out _);
+            var pz = sliderZ.Slide(station - stationOffsetZ, out _);
             // Plan position comes from the xy line and height from the z line at the same station.
             result.Add(new Point(pxy.X, pxy.Y, pz.Z + zOffset));
         }
@@ -323,6 +323,7 @@ public static class PolygonUtils
                 prevDiscardedEdges.UnionWith(covEdges);
                 result.Add(point);
                 skippedDeltas.Add(skipped);
+                break;
             }
         } while (retry);
 
