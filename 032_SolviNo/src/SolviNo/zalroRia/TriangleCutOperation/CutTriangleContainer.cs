@@ -307,10 +307,14 @@ public class CutTriangleContainer : IEquatable<CutTriangleContainer> {
             // Border points are built under an epsilon scaled by toleranceMulti, e.g. 1e-10 * 1e5
             // = 1e-5.
             Global.PushEpsilon(1E-10 * toleranceMulti, 0, "CreateSubTriangles");
-            var borderPoints = CreateBorderPointsEnumerable().ToList();
-            // The enumerable is lazy, so ToList must run before the pop for the scaled epsilon to
-            // apply.
-            Global.PopEpsilon();
+            List<Point> borderPoints;
+            try {
+                borderPoints = CreateBorderPointsEnumerable().ToList();
+            } finally {
+                // The enumerable is lazy, so ToList must run before the pop for the scaled epsilon to
+                // apply.
+                Global.PopEpsilon();
+            }
 
             var borderEdges = borderPoints.Zip(borderPoints.Skip(1), (a, b) => new Edge(a, b)).ToList();
 
