@@ -742,7 +742,7 @@ namespace solvino.zalroRia.TriangleCutOperation
                     // of the lower one point down, before the two are merged into the
                     // intersection.
                     volumeObject3D2._Container.GetStandardSolidgroup().SetNormalVectorUpside();
-                    volumeObjectRaw2._Container.GetStandardSolidgroup().SetNormalVectorDownside();
+                    volumeObjectRaw1._Container.GetStandardSolidgroup().SetNormalVectorDownside();
 
                     cutResult.VolumeObjectIntersect = new VolumeObject3D();
                     cutResult.VolumeObjectIntersect._Name = "Intersect " + description;
