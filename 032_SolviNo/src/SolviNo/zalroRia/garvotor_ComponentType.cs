@@ -198,6 +198,9 @@ namespace solvino.zalroRia
 			other._materialId = _materialId;
 			other._constructionMaterialId = _constructionMaterialId;
 			other._attributeId = _attributeId;
+			other._attributePresetProperties.Clear();
+			other._attributePresetProperties.UnionWith( _attributePresetProperties.Select( p => p.CloneBase() ) );
+			other._costEstimationContainer = _costEstimationContainer;
 
 			other.IsTransparentOnDemolition = IsTransparentOnDemolition;
 			other.IsTransparentOnDemolition = IsTransparentOnDemolition;
