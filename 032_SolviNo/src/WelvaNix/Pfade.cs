@@ -53,7 +53,7 @@ namespace WelvaNix
                     int maxProjekteCount = cb.AddInt(_MaxProjekteCount);
                     cb.AddGenericObjectList(_Hauptprojektordner);
                     cb.AddGenericObjectList(_Projekte);
-                    cb.AddBool(_fileWatcherActive);
+                    _fileWatcherActive = cb.AddBool(_fileWatcherActive);
 
                     cb.HandleVersion(1);
                 }
