@@ -98,7 +98,7 @@ namespace WelvaNix
                     if (sReadLine != "")
                     {
                         iReadCounter++;
-                        sReadLine = sReadLine.Substring(sReadLine.IndexOf("\"") + 1, sReadLine.LastIndexOf("\"") - sReadLine.IndexOf("\"") - 1);
+                        sReadLine = sReadLine.IndexOf("\"") < sReadLine.LastIndexOf("\"") ? sReadLine.Substring(sReadLine.IndexOf("\"") + 1, sReadLine.LastIndexOf("\"") - sReadLine.IndexOf("\"") - 1) : "";
                     }
                     if (iReadCounter == 1)
                     {
