@@ -350,8 +350,8 @@ namespace WelvaNix
                 switch (coordinateSystemEnum)
                 {
                     case coordSystem.Gauss_Kruger_System:
-                        // The stripe is appended as text, e.g. stripe 3 gives "EPSG: 3163".
-                        return "EPSG: 316" + coordinateStripe.ToString();
+                        // Stripes 2 to 5 map to codes 31466 to 31469, e.g. stripe 3 gives "EPSG: 31467".
+                        return "EPSG: 3146" + (coordinateStripe + 4).ToString();
                     case coordSystem.UTM_System:
                         return "EPSG: 326" + coordinateStripe.ToString();
                     default:
