@@ -20,12 +20,11 @@ namespace WelvaNix{
     {
         #region constructors
         /// <summary>
-        /// The path is written to the shared _Instance and not to the object being built, so this
-        /// new object keeps an empty path of its own.
+        /// The path is written to the object being built, so this new object keeps its own path.
         /// </summary>
         public Projekt(string Projektpfad) 
         {
-            _Instance.projektPfad = Projektpfad;
+            this.projektPfad = Projektpfad;
         }
 
         public Projekt() { }
@@ -52,9 +51,8 @@ namespace WelvaNix{
         }
 
         /// <summary>
-        /// The getter creates an empty Projekt on first access, so it never returns null. Both the
-        /// static helpers and the constructor Projekt(string) act on whichever instance is current
-        /// here.
+        /// The getter creates an empty Projekt on first access, so it never returns null. The
+        /// static helpers act on whichever instance is current here.
         /// </summary>
         public static Projekt _Instance
         {
@@ -165,7 +163,7 @@ namespace WelvaNix{
                 DataTable dt = new DataTable();
                 DataColumn FileName = dt.Columns.Add("FileName");
                 DataColumn Extension = dt.Columns.Add("Extension");
-                DataColumn Time = dt.Columns.Add("Time");
+                DataColumn Time = dt.Columns.Add("Time", typeof(DateTime));
 
                 for (int i = 0; i < files.Count; i++)
                 {
@@ -173,8 +171,8 @@ namespace WelvaNix{
                     DataRow dr = dt.NewRow();
                     dr["FileName"] = Files[i].ToString();
                     dr["Extension"] = System.IO.Path.GetExtension(Files[i].ToString());
-                    // The column holds strings because no type was given, so "Time DESC" sorts by
-                    // the text of the creation time, not by the time value itself.
+                    // The column holds DateTime values, so "Time DESC" sorts by the time value
+                    // itself.
                     dr["Time"] = Files[i].CreationTime;
                     dt.Rows.Add(dr);
                 }
@@ -547,10 +545,10 @@ namespace WelvaNix{
                         if (File.Exists(GRPFilePath + ".f"))
                         {
                             int fileIndex = deleteFiles.Add(GRPFilePath + ".f");
-                            // This pattern matches every ".f*" file in the folder, including the
+                            // This pattern matches the plan's own ".f*" files, including the
                             // .grp.f file that was already added, so the list can contain
                             // duplicates.
-                            string[] ai = Directory.GetFiles(DeleteFilePath, "*.f*");
+                            string[] ai = Directory.GetFiles(DeleteFilePath, Path.GetFileName(GRPFilePath) + ".f*");
                             deleteFiles.AddRange(ai);
                         }
 
