@@ -49,6 +49,7 @@ namespace WelvaNix
             ProjektBenutzerzuordnung pbz = new ProjektBenutzerzuordnung();
             pbz._Benutzer = Environment.UserName;
             pbz._Projekt = projekt;
+            _ProjektBenutzerZuordnungen.Add(pbz);
         }
 
         /// <summary>
