@@ -193,11 +193,11 @@ public partial class Control3D : UserControl, IDisposable
 		PointGeometryModel3D drawablePoints = pointGeometryModel;
 		UpdateVisibility(drawablePoints);
 		// Each point also gets a white label with its original coordinates to one decimal, placed
-		// at the shifted position; unlike the points, this text model gets no transform, so it is
-		// not scaled in Z.
+		// at the shifted position with Z scaled directly, since unlike the points this text model
+		// gets no transform.
 		BillboardText3D billboardText = new BillboardText3D
 		{
-			TextInfo = new ObservableCollection<TextInfo>(points.Points.Select((Point3D p) => new TextInfo($"{p:F1}", (p + baseVec).ToVector3())
+			TextInfo = new ObservableCollection<TextInfo>(points.Points.Select((Point3D p) => new TextInfo($"{p:F1}", new Point3D(p.X + baseVec.X, p.Y + baseVec.Y, (p.Z + baseVec.Z) * _scaleZ).ToVector3())
 			{
 				Foreground = new SharpDX.Color4(1f, 1f, 1f, 1f)
 			}).ToList())
