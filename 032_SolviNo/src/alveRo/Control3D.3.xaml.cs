@@ -66,12 +66,14 @@ namespace alveRo
 						 return null;
 					 if (false == connectedObjectFilter(connectedobj))
 						 return null;
+					 if (false == modelFilter(hit.ModelHit as Element3D))
+						 return null;
 
 					 return new ConnectedRayHitTestResult(hit, connectedobj);
 				 };
 
 			// Hits are sorted nearest first and converted lazily, so the first hit that maps to a
-			// connected object and passes the filter wins; closer hits that fail either check are
+			// connected object and passes both filters wins; closer hits that fail any check are
 			// skipped, not reported.
 			testResult = view
 			  .FindHits(new SharpDX.Vector2((float)x, (float)y))
@@ -163,9 +165,20 @@ namespace alveRo
 			BmpBitmapEncoder encoder = new BmpBitmapEncoder();
 			encoder.Frames.Add(BitmapFrame.Create(bitmap));
 
-			using (System.IO.Stream bitmapStream = System.IO.File.Create(@"C:\temp\test.bmp"))
+			var dialog = new Microsoft.Win32.SaveFileDialog { Filter = "Bitmap (*.bmp)|*.bmp", DefaultExt = ".bmp" };
+			if (dialog.ShowDialog() != true)
+				return;
+
+			try
 			{
-				encoder.Save(bitmapStream);
+				using (System.IO.Stream bitmapStream = System.IO.File.Create(dialog.FileName))
+				{
+					encoder.Save(bitmapStream);
+				}
+			}
+			catch (Exception ex)
+			{
+				MessageBox.Show(ex.Message);
 			}
 		}
 		private void comboBoxView_MouseDoubleClick(object sender, MouseButtonEventArgs e)
