@@ -332,6 +332,7 @@ namespace alveRo
 
 				GroupModel3D group = new GroupModel3D();
 				group.Children.Add(geometry);
+				this.UpdateVisibility(geometry);
 				this.UpdateTopMostGroup(group);
 
 				this.AddToLookup(viewerModel, group);
@@ -353,19 +354,18 @@ namespace alveRo
 			// The prefab's own transform is copied so that appending the base-point shift and Z
 			// scale never changes the shared prefab.
 			Transform3DGroup transform = prefab.Transform.CloneCurrentValue();
-			transform.Children.Add(
-				new TranslateTransform3D(
-					-this.BaseX,
-					-this.BaseY,
-					-this.BaseZ));
-			// Scaling comes after translation here, so the base point's Z is scaled as well; this
-			// matches the triangle path, where Z is scaled before the offset only when BaseZ is
-			// zero.
+			// Scaling comes before translation here, so the base point's Z is not scaled; this
+			// matches the triangle path, where Z is scaled before the offset.
 			transform.Children.Add(
 				new ScaleTransform3D(
 					1,
 					1,
 					this._scaleZ));
+			transform.Children.Add(
+				new TranslateTransform3D(
+					-this.BaseX,
+					-this.BaseY,
+					-this.BaseZ));
 			transform.Freeze();
 
 			GeometryModel3D geometry = new MeshGeometryModel3D
