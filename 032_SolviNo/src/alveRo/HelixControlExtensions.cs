@@ -114,6 +114,7 @@ namespace alveRo
             // keeping it cheap to draw.
             builder.AddCylinder(a, b, width/2.0, 5);
             MeshGeometry3D  mesh = builder.ToMesh();
+            int indexOffset = meshGeometry.Positions.Count;
 
             foreach (var point in mesh.Positions)
             {
@@ -122,7 +123,7 @@ namespace alveRo
             
             foreach (var triNdx in mesh.TriangleIndices)
             {
-                meshGeometry.TriangleIndices.Add(triNdx);
+                meshGeometry.TriangleIndices.Add(triNdx + indexOffset);
             }
         }
         
