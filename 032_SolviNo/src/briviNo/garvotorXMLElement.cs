@@ -326,9 +326,9 @@ namespace briviNo
 
             // With children, only ">" is added and the closing tag is written later. With no
             // values either, the tag self-closes as "/>". With values only, the closing tag goes
-            // on the same line. An element with both values and children gets two ">" characters.
+            // on the same line. An element with both values and children gets a single ">".
             if (hasElements == true)
-                retVal = retVal + ">";
+                retVal = retVal + (hasValues ? "" : ">");
             else
                 if (hasValues == false)
                     retVal = retVal + "/>";
