@@ -508,6 +508,7 @@ namespace dalnoRix
 			{
 				EQPTAxisStationDef newax = axisdef.CreateNewStation();
 
+				newax.stationvalue = this.stationvalue;
 				newax.radius = this.radius;
 				newax.param = this.param;
 				newax.rightvalue = this.rightvalue;
@@ -1182,7 +1183,7 @@ namespace dalnoRix
 				}
 				catch
 				{
-					result = true;
+					result = false;
 				}
 				return result;
 			}
@@ -2649,6 +2650,7 @@ namespace dalnoRix
 				this.InitErrorHandling();
 				try
 				{
+					this.Init();
 					if (this.LoadData(data))
 					{
 
