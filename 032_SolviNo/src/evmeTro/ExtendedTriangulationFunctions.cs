@@ -36,9 +36,9 @@ namespace evmeTro
 
             foreach (var b in findBordersTriangles())
             {
-                // Only border edges shorter than 0.003 count. Add throws if one triangle has two
-                // such edges, because the key repeats.
-                if (b.borderEdge.Length < 0.003)
+                // Only border edges shorter than 0.003 count. A triangle with two such edges keeps
+                // the first one found.
+                if (b.borderEdge.Length < 0.003 && !dictAll.ContainsKey(b.borderTri))
                 {
                     dictAll.Add(b.borderTri, b);
                 }
