@@ -73,7 +73,7 @@ namespace evmeTro
                     }
                     else if (Original.StartPoint == otherEdgeStartPoint.EndPoint)
                     {
-                        angleStart = GeoTool.Get().CalculateInnerAngle(otherEdgeStartPoint.StartPoint, otherEdgeStartPoint.EndPoint, Original.StartPoint, Original.EndPoint);
+                        angleStart = GeoTool.Get().CalculateInnerAngle(otherEdgeStartPoint.EndPoint, otherEdgeStartPoint.StartPoint, Original.StartPoint, Original.EndPoint);
                     }
 
                     double angleEnd = 0;
@@ -145,9 +145,9 @@ namespace evmeTro
         {
             get
             {
-                // Difference between the triangle counts after and before Perform; it is only
+                // Difference between the triangle counts before and after Perform; it is only
                 // meaningful once Perform has run.
-                return endCounter - starCounter;
+                return starCounter - endCounter;
             }
         }
 
