@@ -419,6 +419,8 @@ namespace evmeTro
                 SourceTriangulation.PerformStep(Settings.ParallelOffset);
                 foreach (TriangleErrorData ed in Settings.TriangleErrorList) 
                 {
+                    ed.IsOK = true;
+                    ed.Message = "";
                     // Checks use the moved copy for orientation and the source triangle for the
                     // side factor, so the shape check does not depend on the offset.
                     if (ed.TriangleNEW.NormalVector.Z< 0) 
