@@ -94,6 +94,11 @@ namespace evmeTro
             foreach (partCorrespondingHulls hullPair in correspondingHulls)
             {
                 hullPair.PerformTriangulation(this.ResultVolume);
+                if (hullPair.triangulationTool.TriangulationFailed)
+                {
+                    mssg = "Wall triangulation failed for a hull pair";
+                    return false;
+                }
             }
 
 
@@ -557,6 +562,7 @@ namespace evmeTro
             public List<Edge> listOfEdges = new List<Edge>();
             public PointSet listOfPoints = new PointSet();
             public List<Triangle> listOfTriangles = new List<Triangle>();
+            public bool TriangulationFailed = false;
 
             /*Target*/
             private GeoObjectPolyline outLine = new GeoObjectPolyline();
@@ -661,6 +667,7 @@ namespace evmeTro
                 catch
                 {
                     this.listOfTriangles.Clear();
+                    this.TriangulationFailed = true;
                 }
             }
         }
