@@ -317,7 +317,10 @@ namespace galnono
     {
       if (HasScale)
       {
-        value *= this.ScaleX;
+        if (this.IsReverseTransformation)
+          value /= this.ScaleX;
+        else
+          value *= this.ScaleX;
       }
     }
     
@@ -332,7 +335,12 @@ namespace galnono
     public override void TransformLength(ref double value)
     {
       if (HasScale)
-        value *= this.ScaleX;
+      {
+        if (this.IsReverseTransformation)
+          value /= this.ScaleX;
+        else
+          value *= this.ScaleX;
+      }
     }
     
     /// <summary>
@@ -340,7 +348,10 @@ namespace galnono
     /// </summary>
     public override void TransformScale(ref double value)
     {
-      value *= this.ScaleX;
+      if (this.IsReverseTransformation)
+        value /= this.ScaleX;
+      else
+        value *= this.ScaleX;
     }
 
     //-- Hilfsmethoden
