@@ -293,7 +293,6 @@ namespace galvoTo
 						// keep their length.
 						if (i == 0)
 							line.ChangeLength(100000, 0);
-						else
 						if (i == count - 1)
 							line.ChangeLength(0, 100000);
 					}
