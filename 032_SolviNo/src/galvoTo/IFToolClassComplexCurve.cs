@@ -277,9 +277,9 @@ namespace galvoTo {
         /// <param name="radius">Bogenradius</param>
         /// <returns></returns>
         public IFGeometricCurveVertex AddEndVertexBySegment(CurveSegment segment, double xc, double yc, double zc = 0, double radius = 0) {
-            // Unlike the point overload, this one looks only at SegmentIndex == 0 and not at
-            // IsReversed, so a forward first segment also inserts at the start.
-            if (segment.SegmentIndex == 0) return AddVertexAtCurveStart(xc, yc, zc, radius);
+            // Like the point overload, the start is used only for the first segment taken in
+            // reverse; every other segment appends at the end.
+            if (segment.IsReversedFirstSegment()) return AddVertexAtCurveStart(xc, yc, zc, radius);
             return AddVertexAtCurveEnd(xc, yc, zc, radius);
         }
 
@@ -664,7 +664,7 @@ namespace galvoTo {
             // Inserting before removing keeps firstPosition valid, because each removal looks up
             // its index anew with GetIndexOf.
             foreach (IFGeometricCurveVertex v in targetVertices) //neue Vertex einf√ºgen, danach l√∂schen
-                InternalCurve.IFInsertVertexAt(firstPosition, v.X, v.Y, v.Z, v.Radius);
+                InternalCurve.IFInsertVertexAt(firstPosition++, v.X, v.Y, v.Z, v.Radius);
             
             foreach (IFGeometricCurveVertex v in sourceVertices) {
                 // Without border deletion the first source vertex stays and only the inner and
@@ -761,21 +761,27 @@ namespace galvoTo {
             // and removed.
             foreach (CurveSegment v in sourceSegments) {
                 if (!deleteBorderVertices && (v.StartVertex == sourceSegments.First().StartVertex)) {
-                    InternalCurve.IFRemoveVertexAt(GetIndexOf(v.EndVertex));
+                    RemoveVertexAtIndexOf(v.EndVertex);
                     continue;
                 }
 
                 if (!deleteBorderVertices && (v.EndVertex == sourceSegments.Last().EndVertex)) {
-                    InternalCurve.IFRemoveVertexAt(GetIndexOf(v.StartVertex));
+                    RemoveVertexAtIndexOf(v.StartVertex);
                     continue;
                 }
-                // A vertex shared by two neighbouring source segments is reached twice here, and
-                // the second GetIndexOf then returns -1 for the vertex already removed.
-                InternalCurve.IFRemoveVertexAt(GetIndexOf(v.StartVertex));
-                InternalCurve.IFRemoveVertexAt(GetIndexOf(v.EndVertex));
+                // A vertex shared by two neighbouring source segments is reached twice here; the
+                // second time it is no longer found and is skipped.
+                RemoveVertexAtIndexOf(v.StartVertex);
+                RemoveVertexAtIndexOf(v.EndVertex);
             }
 
             return true;
+        }
+
+        private void RemoveVertexAtIndexOf(InterfacePointBase vertex) {
+            int index = GetIndexOf(vertex);
+            if (index >= 0)
+                InternalCurve.IFRemoveVertexAt(index);
         }
 
         /// <summary>
