@@ -66,6 +66,9 @@ namespace jaldavex.LISTFUNCTIONS
         public override bool Undo(bool undoLinks=true)
         {
             bool undone = false;
+            // Nothing was removed when the object was absent, so there is nothing to restore.
+            if (LastIndex < 0)
+                return undone;
             // If the list shrank below the saved position, the object is appended instead.
             // Example: saved index 5, list now 3 items, so it is added at index 3.
             if (LastIndex <= FromList.Count)
