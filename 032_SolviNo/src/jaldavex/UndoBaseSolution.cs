@@ -327,10 +327,10 @@ namespace jaldavex
 
             public void Undo(bool undoLinks = true)
             {
-                // Coordinates captured from the link object are written back onto the original
-                // target object, not onto the link.
+                // Coordinates captured from the link object are written back onto the link
+                // object, not onto the original target object.
                 if (undoLinks) _linkObject.SetLink(_originalObject);
-                if (_originalObject is ICoordinates3D coords)
+                if (_linkObject is ICoordinates3D coords)
                 {
                     coords.SetCoordinates(_originalX, _originalY, _originalZ);
                 }
