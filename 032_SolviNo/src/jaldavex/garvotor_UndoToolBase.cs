@@ -582,9 +582,9 @@ namespace jaldaVex
         /// <returns></returns>
         public bool UndoLastItem()
         {
-            if (globalUndoList.Count > 0)
+            if (UndoList.Count > 0)
             {
-                switch (globalUndoList[0].PerformedAction)
+                switch (UndoList[0].PerformedAction)
                 {
                     case UndoAction.created:
                         return RemoveLastItem();
@@ -710,7 +710,7 @@ namespace jaldaVex
         {
             // Discards every entry of every tool, because the list is shared, and deletes each
             // buffer irrevocably.
-            clearList(globalUndoList);
+            clearList(globalUndoList.ToList());
         }
 
         /// <summary>
