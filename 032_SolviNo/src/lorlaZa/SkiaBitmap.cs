@@ -189,9 +189,8 @@ namespace lorlaZa
             {
                 foreach (var tag in directory.Tags)
                 {
-                    // The X and Y Resolution values are taken as the requested pixel size. A size
-                    // that is missing, zero or larger than the encoded image falls back to the
-                    // image's own size.
+                    // The X and Y Resolution values are read here, but they give dots per inch
+                    // rather than pixels, so the decode always uses the image's own size.
                     if (tag.Name == "X Resolution")
                     {
                         if(IF.getDoubleFromText(tag.Description,out double x))
@@ -212,7 +211,7 @@ namespace lorlaZa
             using (SKCodec codec = SKCodec.Create(path))
             {
                 SKImageInfo actual = codec.Info;
-                if (width <= 0 || height <= 0 || width > actual.Width || height > actual.Height)
+                if (width != actual.Width || height != actual.Height)
                 {
                     width = actual.Width;
                     height = actual.Height;
@@ -260,6 +259,7 @@ namespace lorlaZa
                 if ( ptr[index] == 255 && ptr[index + 1] == 255 && ptr[index + 2] == 255)
                 {
                     // Modifiez la composante A (alpha) du pixel pour le rendre transparent
+                    ptr[index] = 0; ptr[index + 1] = 0; ptr[index + 2] = 0;
                     ptr[index + 3] = 0; // Mettez la valeur alpha à 0 pour rendre le pixel transparent
                 }
             }
