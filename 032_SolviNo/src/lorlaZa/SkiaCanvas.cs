@@ -1834,9 +1834,11 @@ namespace lorlaZa {
           InternalCanvas.DrawPath(curveDrawPath, pathpaint);
         }
 
-        // The path is drawn once more after the fill and border steps with whatever settings the
-        // paint was left with from the last step.
-        InternalCanvas.DrawPath(curveDrawPath, pathpaint);
+        // When neither fill nor border mode is set, the path is drawn once with whatever settings
+        // the paint was left with.
+        if (!CurrentFillMode && !CurrentBorderMode) {
+          InternalCanvas.DrawPath(curveDrawPath, pathpaint);
+        }
       }
       else if (displayobj.UseHatchPattern == displayObjectPolyline2D.HatchPattern.Standard) {
         // Hatched polylines use a fresh paint whose only setting is the hatch shader, without the
@@ -3418,7 +3420,7 @@ namespace lorlaZa {
           float Createy = (float) extp.MinPoint.Y;
           float endpointx = (float) extp.MaxPoint.X;
           float endpointy = (float) extp.MaxPoint.Y;
-          var newimage = new SKBitmap(bitmapwidth, bitmapheight, SKColorType.Bgra8888, SKAlphaType.Premul);
+          using var newimage = new SKBitmap(bitmapwidth, bitmapheight, SKColorType.Bgra8888, SKAlphaType.Premul);
           // The new bitmap is cleared to transparent through a temporary canvas. Pixels that no
           // triangle covers stay transparent when the bitmap is composited.
           using (var canvasnew = new SKCanvas(newimage)) {
