@@ -120,11 +120,11 @@ namespace lorlaZa
     /// <returns> <value>void</value>. </returns>
     public void AddObject(garvotor_interface_drawable drawobj, string name, Color col, GeoExtents screenext, bool isChecked = true)
     {
-      // The entry draws this new empty container, not drawobj, and screenext is not used.
+      // The entry draws drawobj; screenext is not used.
       TriangulationContainer drawlist = new TriangulationContainer();
       ViewerDataContainerEntryDrawableObject listEntry = new ViewerDataContainerEntryDrawableObject();
       objectList.Add(listEntry);
-      listEntry.DrawObject = drawlist;
+      listEntry.DrawObject = drawobj;
       listEntry.ObjectName = name;
       listEntry.ObjectColor = col;
       listEntry.IsChecked = isChecked;
