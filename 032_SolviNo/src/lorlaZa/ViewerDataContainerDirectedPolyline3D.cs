@@ -107,6 +107,8 @@ namespace lorlaZa
             if (endPoint == null) throw new ArgumentNullException(nameof(endPoint));
 
             Vector3d centerAxe = new Vector3d(endPoint.X, endPoint.Y, endPoint.Z) - new Vector3d(startPoint.X, startPoint.Y, startPoint.Z);
+            if (centerAxe == Vector3d.Zero)
+                return Array.Empty<Triangle>();
             // This vector runs from the start to the base of the arrowhead, LENGTH * scale short
             // of the end point. For an edge of length 1 at scale 1, the head starts at 0.9.
             Vector3d crayPointVector = centerAxe - centerAxe.Normalize() * LENGTH * scale;
