@@ -81,9 +81,9 @@ namespace lorlaZa
             if (transform is transformationDefinitionMoveRotateScale2D)
             {
                 transformationDefinitionMoveRotateScale2D transformationDefinitionMoveRotateScale2D = (transformationDefinitionMoveRotateScale2D)transform;
-                // A loaded bitmap file is preferred. Otherwise an already held bitmap is used. If
-                // LoadBitmap fails while UsedBitmap is null, this line throws.
-                if (LoadBitmap() || !UsedBitmap.IsBitmapNull())
+                // An already held bitmap is preferred, so earlier pixel rotations are kept.
+                // Otherwise the bitmap file is loaded.
+                if ((UsedBitmap != null && !UsedBitmap.IsBitmapNull()) || LoadBitmap())
                 {
                     transform.Transform(ref PAX, ref PAY);
                     transform.Transform(ref PEX, ref PEY);
@@ -110,7 +110,7 @@ namespace lorlaZa
             if (transform is transformationDefinitionMoveRotateScale2D)
             {
                 transformationDefinitionMoveRotateScale2D transformationDefinitionMoveRotateScale2D = (transformationDefinitionMoveRotateScale2D)transform;
-                if (LoadBitmap() || !UsedBitmap.IsBitmapNull())
+                if ((UsedBitmap != null && !UsedBitmap.IsBitmapNull()) || LoadBitmap())
                 {
                     transform.Transform(ref PAX, ref PAY);
                     transform.Transform(ref PEX, ref PEY);
