@@ -78,8 +78,8 @@ namespace lorlaZa
         private double triangle_ycfV3 = 0;
 
         /// <summary>
-        /// Bounds of the pixel scan in DrawTriangleLocalHeightMode. Nothing in this class assigns
-        /// it, so the scan covers whatever extents it currently holds.
+        /// Bounds of the pixel scan in DrawTriangleLocalHeightMode. It is set to the pixel extents
+        /// of the current triangle before each scan.
         /// </summary>
         private GeoExtents HeightModeTriangleExtents = new GeoExtents();
         private GeoPoint HeightModeCheckPoint = new GeoPoint();
@@ -387,6 +387,10 @@ namespace lorlaZa
                 TriangleHeightModeVertex2.SetCoord(triangle_xcfV2, triangle_ycfV2, v2.Z);
                 TriangleHeightModeVertex3.SetCoord(triangle_xcfV3, triangle_ycfV3, v3.Z);
                 TriangleHeightMode.SetVertices(TriangleHeightModeVertex1, TriangleHeightModeVertex2, TriangleHeightModeVertex3);
+                HeightModeTriangleExtents.MinPoint.X = Math.Min(triangle_xcfV1, Math.Min(triangle_xcfV2, triangle_xcfV3));
+                HeightModeTriangleExtents.MinPoint.Y = Math.Min(triangle_ycfV1, Math.Min(triangle_ycfV2, triangle_ycfV3));
+                HeightModeTriangleExtents.MaxPoint.X = Math.Max(triangle_xcfV1, Math.Max(triangle_xcfV2, triangle_xcfV3));
+                HeightModeTriangleExtents.MaxPoint.Y = Math.Max(triangle_ycfV1, Math.Max(triangle_ycfV2, triangle_ycfV3));
                 double z = 0;
                 double zdifference = RangeMaxZ - RangeMinZ;
                 // The upper bounds are exclusive, so the last column and row of the extents are
