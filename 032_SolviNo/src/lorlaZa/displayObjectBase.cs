@@ -331,6 +331,9 @@ namespace lorlaZa
 
             // The container is written first, then the display options. That order must match on
             // read. UseDGMOption is not saved.
+            // A freshly created instance has no container yet, so one is made to read into.
+            if (cb.IsReadMode() && Container == null)
+                Container = new TriangulationContainer();
             cb.AddObject(Container);
 
             cb.AddDouble(ref dgmOptionTriangleTextSize);
@@ -554,21 +557,17 @@ namespace lorlaZa
             listOfObjects3D.Add(displayObject);
         }
         /// <summary>
-        /// This adds to both lists, the same as AddRange23D. Unlike Add2D, the objects also land in
-        /// listOfObjects3D.
+        /// This adds to listOfObjects only, the same as Add2D.
         /// </summary>
         public void AddRange2D(IEnumerable<displayListVisibleObjectBase> displayObjects)
         {
             listOfObjects.AddRange(displayObjects);
-            listOfObjects3D.AddRange(displayObjects);
         }
         /// <summary>
-        /// This adds to both lists, the same as AddRange23D. Unlike Add3D, the objects also land in
-        /// listOfObjects.
+        /// This adds to listOfObjects3D only, the same as Add3D.
         /// </summary>
         public void AddRange3D(IEnumerable<displayListVisibleObjectBase> displayObjects)
         {
-            listOfObjects.AddRange(displayObjects);
             listOfObjects3D.AddRange(displayObjects);
         }
         public void AddRange23D(IEnumerable<displayListVisibleObjectBase> displayObjects)
@@ -616,8 +615,8 @@ namespace lorlaZa
 		// transforms an object by setting current coordinates to the new coordinates, according to the given transformationDefinition.
 		public override void Transform(transformationDefinitionBase transform)
 		{
-			// Both lists are transformed. An object added through Add23D or an AddRange method
-			// sits in both lists and is therefore transformed twice.
+			// Both lists are transformed. An object added through Add23D or AddRange23D sits in
+			// both lists and is therefore transformed twice.
 			foreach (displayListVisibleObjectBase obj in listOfObjects)
 				obj.Transform(transform);
 
