@@ -83,9 +83,8 @@ namespace lorlaZa
 
             if (ext.CheckInside(offset))
             {
-                var distance = selectionData.GetPointDistance2DToCursor(Center);
-                // Selection needs the cursor within the search radius of the center, not of the
-                // rim.
+                var distance = System.Math.Abs(selectionData.GetPointDistance2DToCursor(Center) - Radius);
+                // Selection needs the cursor within the search radius of the rim.
                 if (distance <= allowed)
                 {
                     selectionData.AddSelectionObject(this as displayListVisibleObjectBase, distance);
