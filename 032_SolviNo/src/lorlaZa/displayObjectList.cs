@@ -31,6 +31,9 @@ namespace lorlaZa
         {
             cb.HandleVersion(1);
             // ConnectedObject is not serialized, so it is empty after loading.
+            // A freshly created instance has no list yet, so one is made to read into.
+            if (cb.IsReadMode() && DisplayList == null)
+                DisplayList = new localDisplayListImplementation();
             var ret = cb.AddObject(DisplayList);
             base.DefineSerializationData(cb);
         }
