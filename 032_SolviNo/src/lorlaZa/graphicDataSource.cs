@@ -317,9 +317,9 @@ namespace lorlaZa
 
         public static graphicDataSource GetSecondarySourceWithActiveInteractiveContext(graphicDataSource original)
         {
-            // The predicate compares each entry with original by reference, so the only match is
-            // original itself, and only when it has an interactive context.
-            return globalDataSourceRegister.Values.FirstOrDefault(source => original == source && source.CurrentInteractiveContext != null);
+            // The predicate compares each entry with original by reference and skips original
+            // itself, returning the first other source that has an interactive context.
+            return globalDataSourceRegister.Values.FirstOrDefault(source => original != source && source.CurrentInteractiveContext != null);
         }
 
         /// <summary>
