@@ -1025,6 +1025,9 @@ namespace lorlaZa
             }
             else
             {
+                passOsnapState = SetPointSelectionOsnapOFF();
+                RestorePointSelectionOsnapStatus();
+                RemoveDraggingFunctionSecond();
                 ThrowCancelException();
             }
             // The switch off is followed at once by a restore, so the net result is the state that
@@ -2269,7 +2272,7 @@ namespace lorlaZa
                 get
                 {
                     double retval;
-                    if (double.TryParse(this.text, out retval))
+                    if (double.TryParse(this.text, System.Globalization.NumberStyles.Float, System.Globalization.CultureInfo.InvariantCulture, out retval))
                     {
                         return retval;
                     }
