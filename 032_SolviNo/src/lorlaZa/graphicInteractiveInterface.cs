@@ -481,6 +481,7 @@ namespace lorlaZa
             CoordinateSystemTool.CoordinateSystem3D coordinateSystem = new CoordinateSystemTool.CoordinateSystem3D();
            ((garvotor_interface_coordinatesystem)obj).GetCoordinateSystem(coordinateSystem);
             coordinateSystem.TransformOut(_rotationPoint);
+            _useBaseAnglePoint = false;
             _gc = gc;
         }
 
@@ -509,6 +510,7 @@ namespace lorlaZa
             _linkedObjects.AddLinkedParentObjects(_objectList);
             _linkedObjects.AddDrawingControlObjects(_objectList);
             _rotationPoint.set(point);
+            _useBaseAnglePoint = false;
             _gc = gc;
         }
 
@@ -540,8 +542,8 @@ namespace lorlaZa
             _linkedObjects.AddDrawingControlObjects(_objectList);
             _rotationPoint.set(rotationpoint);
             _baseAnglePoint.set(baseanglepoint);
-            // This is set to true here, but none of the other SetData overloads sets it back to
-            // false on the shared instance.
+            // This is set to true here. The other SetData overloads set it back to false on the
+            // shared instance.
             _useBaseAnglePoint = true;
             _gc = gc;
         }
