@@ -259,6 +259,8 @@ namespace lorlaZa
                     // Draw a connection line of the given links.
                     foreach (var linkedObject in drawingControl.Wrappers)
                     {
+                        if (!linkedObject.IsActive)
+                            continue;      // deactivated links are not drawn
                         // A link is drawn only when both ends supply coordinates; any other link
                         // is skipped without a line.
                         if (!(linkedObject.LinkSourceObject is ICoordinates3D currentCoordinates))
