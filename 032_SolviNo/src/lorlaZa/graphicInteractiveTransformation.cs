@@ -350,6 +350,7 @@ namespace lorlaZa
 				// on success.
 				resultPoint = new GeoPoint(_basePoint);
 				this.SaveStateSource(_basePoint);
+				this.SaveStateTarget(_basePoint);
 				bool repeat = true;
 				while (repeat)
 				{
