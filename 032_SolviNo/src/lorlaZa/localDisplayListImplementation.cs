@@ -1476,8 +1476,8 @@ namespace lorlaZa
             }
         }
         /// <summary>
-        /// The width is stored on the line itself, and the line always goes to the 2D list whatever
-        /// display3D says.
+        /// The width is stored on the line itself, and the line goes to the 3D list when display3D
+        /// is set, otherwise to the 2D list.
         /// </summary>
         public override void AddLine3D(InterfacePointBase pa, InterfacePointBase pe, double width, bool display3D)
         {
@@ -1485,7 +1485,11 @@ namespace lorlaZa
             newline.Vertex1.SetData(pa);
             newline.Vertex2.SetData(pe);
             newline.Width = width;
-            this.AddToList2D(newline);
+            newline.Display3D = display3D;
+            if (display3D)
+                this.AddToList3D(newline);
+            else
+                this.AddToList2D(newline);
         }
         public override void AddTriangle3D(InterfacePointBase v1, InterfacePointBase v2, InterfacePointBase v3)
         {
