@@ -13,10 +13,10 @@ namespace lorlaZa
         private graphicDataSourceModule graphicSourceModule;
 
         /// <summary>
-        /// This field is static, so every instance of the control replaces the shared interface.
-        /// Text from any module then goes to the view that was created last.
+        /// Each instance of the control has its own interface.
+        /// Text from its module then goes to this view.
         /// </summary>
-        private static LocalGraphicWindowInterface2D LocalGraphicInterface;
+        private LocalGraphicWindowInterface2D LocalGraphicInterface;
 
         private System.ComponentModel.IContainer components;
         private graphicControl2D internalGraphicControl2D;
