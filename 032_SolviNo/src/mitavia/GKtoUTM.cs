@@ -292,8 +292,8 @@ east = Easting + 500000;
         east = Convert.ToDouble(UTMZone.ToString() + east.ToString());
         }
         /// <summary>
-        /// Remainder of x/y, found by cutting the integer part at the first comma in h.ToString().
-        /// This depends on a culture whose decimal separator is a comma. Returns NaN when y is 0.
+        /// Remainder of x/y, found by truncating x/y to its integer part.
+        /// The result is the same under any culture. Returns NaN when y is 0.
         /// </summary>
         public double Rest(double x, double y)
         {
@@ -302,7 +302,7 @@ east = Easting + 500000;
             else
             {
                 double h = x / y;
-                h = Convert.ToDouble(h.ToString().Split(',')[0]);
+                h = Math.Truncate(h);
                 double rest = x - (h * y);
                 if( rest == 0) {
                     bool negative = x.ToString().Contains('-');
