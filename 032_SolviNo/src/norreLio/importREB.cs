@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel.DataAnnotations;
 using System.Data;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -55,6 +56,10 @@ namespace norreLio
         /// </summary>
         public bool importREBData(string fileName)
         {
+            dtPoints.Reset();
+            dtLines.Reset();
+            dtTriangles.Reset();
+            errMessg = "";
             iniDataTables();
             ReferenceHorizonHeight= 0;
             HorizonCalculationType = string.Empty;
@@ -99,7 +104,7 @@ namespace norreLio
                                     string[] parts = line.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries);
                                     if (parts.Length > 1)
                                     {
-                                        ReferenceHorizonHeight = double.Parse(parts[1].Replace(",", "."));
+                                        ReferenceHorizonHeight = double.Parse(parts[1].Replace(",", "."), CultureInfo.InvariantCulture);
                                     }
                                 }
                                 // If a line has both keywords, the later test wins and the mode is
@@ -186,21 +191,21 @@ namespace norreLio
                 catch { }
                 strX = line.Substring(9, 11).Trim();
                 strX = setDecimalPoint(strX, 3);
-                if (!double.TryParse(strX, out X))
+                if (!double.TryParse(strX, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out X))
                 {
                     return false;
                 }
                 drResult["X"] = X;
                 strY = line.Substring(20, 10).Trim();
                 strY = setDecimalPoint(strY, 3);
-                if (!double.TryParse(strY, out Y))
+                if (!double.TryParse(strY, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Y))
                 {
                     return false;
                 }
                 drResult["Y"] = Y;
                 strZ = line.Substring(30, 10).Trim();
                 strZ = setDecimalPoint(strZ, 3);
-                if (!double.TryParse(strZ, out Z))
+                if (!double.TryParse(strZ, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Z))
                 {
                     return false;
                 }
@@ -218,21 +223,21 @@ namespace norreLio
                         drResult["PointNr"] = pNr;
                         strX = line.Substring(50, 10).Trim();
                         strX = setDecimalPoint(strX, 3);
-                        if (!double.TryParse(strX, out X))
+                        if (!double.TryParse(strX, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out X))
                         {
                             return false;
                         }
                         drResult["X"] = X;
                         strY = line.Substring(60, 10).Trim();
                         strY = setDecimalPoint(strY, 3);
-                        if (!double.TryParse(strY, out Y))
+                        if (!double.TryParse(strY, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Y))
                         {
                             return false;
                         }
                         drResult["Y"] = Y;
                         strZ = line.Substring(70, 10).Trim();
                         strZ = setDecimalPoint(strZ, 3);
-                        if (!double.TryParse(strZ, out Z))
+                        if (!double.TryParse(strZ, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out Z))
                         {
                             return false;
                         }
