@@ -1734,6 +1734,8 @@ namespace prirozo
             foreach (var root in this.Roots)
             {
                 root.WritePartMaterial(xmlMaterialSection);
+                // The material list is owned by the tool, so one call covers every root.
+                break;
             }
 
             // With no options, the default offset is used.
