@@ -102,10 +102,10 @@ namespace quanoRel.QP
 										_Punkt._Nummer = Convert.ToInt32(punktRows[punktIndex]["pkz"].ToString());
 										_Punkt._Bezeichnung = punktRows[punktIndex]["pbez"].ToString();
 										// Comma decimals become dots before conversion, which
-										// assumes the current culture reads a dot as the decimal
+										// uses the invariant culture so a dot is the decimal
 										// sign.
-										_Punkt._Y = Convert.ToDouble(punktRows[punktIndex]["xklk"].ToString().Replace(",", "."));
-										_Punkt._Z = Convert.ToDouble(punktRows[punktIndex]["kkhh"].ToString().Replace(",", "."));
+										_Punkt._Y = Convert.ToDouble(punktRows[punktIndex]["xklk"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+										_Punkt._Z = Convert.ToDouble(punktRows[punktIndex]["kkhh"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 										_Horiznt._Punkte.Add(_Punkt);
 									}
 
