@@ -61,7 +61,8 @@ namespace talneRa
         {
             if (text != null)
             {
-                string[] words = new Regex("\\S+").Split(text);
+                // Each word keeps the whitespace after it, so joining the pieces gives the text back.
+                string[] words = new Regex("(?<=\\s)(?=\\S)").Split(text);
                 foreach (string word in words)
                 {
                     if (word.Length <= maxWordSize)
@@ -83,9 +84,8 @@ namespace talneRa
 
         public static string RemoveCRLF(string inputStr)
         {
-            // Removes the literal letter sequences "CR" and "LF", not control characters, after
-            // trimming the ends.
-            return inputStr.Trim().Replace("CR", string.Empty).Replace("LF", string.Empty);
+            // Removes carriage return and line feed characters after trimming the ends.
+            return inputStr.Trim().Replace("\r", string.Empty).Replace("\n", string.Empty);
         }
 
         /// <summary>
