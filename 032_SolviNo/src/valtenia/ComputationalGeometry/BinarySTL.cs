@@ -64,7 +64,7 @@ namespace valtenia.ComputationalGeometry
             using (BinaryReader reader = new BinaryReader(File.Open(fileName, FileMode.Open, FileAccess.Read)))
             {
                 // Read the header
-                HeaderRecord header = new HeaderRecord(reader.ReadChars(80));
+                HeaderRecord header = new HeaderRecord(Array.ConvertAll(reader.ReadBytes(80), b => (char)b));
 
                 // Check for color
                 if (header.Text.ToUpper().Contains("COLOR"))
@@ -218,8 +218,8 @@ namespace valtenia.ComputationalGeometry
                         }
                         else
                         {
-                            // A default STLColor is black with IsValid true, so only bit 15 is
-                            // set: attribute 0x8000.
+                            // A default STLColor is black with IsValid true: attribute 0x8000
+                            // in RGB and 0x0000 in BGR.
                             byte[] colorBytes = new STLColor().ToBytes(ColorEncodingMethod);
                             writer.Write(colorBytes[0]);
                             writer.Write(colorBytes[1]);
@@ -449,18 +449,18 @@ namespace valtenia.ComputationalGeometry
                         break;
 
                     case ColorEncoding.BGR:
-                        // Blue goes in bits 0–4 and red in bits 10–14. IsValid is written as bit
-                        // 15 directly in both encodings.
+                        // Blue goes in bits 0–4 and red in bits 10–14. In BGR, bit 15 is
+                        // written clear for a valid color.
                         c = new BitArray(new bool[] { blue[0], blue[1], blue[2], blue[3], blue[4],
                                            green[0], green[1], green[2], green[3], green[4],
-                                           red[0], red[1], red[2], red[3], red[4], IsValid });
+                                           red[0], red[1], red[2], red[3], red[4], !IsValid });
                         break;
                 }
 
                 //write the 16 bits to two bytes
                 byte[] bytes = new byte[2];
                 // Bits 0–7 fill bytes[0] and bits 8–15 fill bytes[1]. BGR with B = 31, G = R = 0
-                // and IsValid true gives { 0x1F, 0x80 }.
+                // and IsValid true gives { 0x1F, 0x00 }.
                 c.CopyTo(bytes, 0);
 
                 return bytes;
