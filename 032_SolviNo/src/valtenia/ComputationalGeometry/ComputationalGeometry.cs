@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Globalization;
 
 namespace valtenia.ComputationalGeometry{
 [Serializable()]
@@ -411,9 +412,9 @@ public class OFFReader {
                     NumberOfFaces = Convert.ToInt32(arrLine[1]);
                 }
                 else if (counter < NumberOfPoints + 2) {
-                    double x = Convert.ToDouble(arrLine[0]);
-                    double y = Convert.ToDouble(arrLine[1]);
-                    double z = Convert.ToDouble(arrLine[2]);
+                    double x = Convert.ToDouble(arrLine[0], CultureInfo.InvariantCulture);
+                    double y = Convert.ToDouble(arrLine[1], CultureInfo.InvariantCulture);
+                    double z = Convert.ToDouble(arrLine[2], CultureInfo.InvariantCulture);
                     points.Add(new valtenia.VectorGeometry.Point(x, y, z));
                 }
                 else if (counter < NumberOfPoints + NumberOfFaces + 2) {
