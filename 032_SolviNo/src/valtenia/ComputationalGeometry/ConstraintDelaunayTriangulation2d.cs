@@ -31,6 +31,14 @@ namespace valtenia.ComputationalGeometry
             }
         }
 
+        private void AddConstraintPiece(Edge piece)
+        {
+            if (!_constraints.Contains(piece))
+            {
+                _constraints.Add(piece);
+            }
+        }
+
         public List<Edge> Constraints
         {
             get
@@ -108,8 +116,9 @@ namespace valtenia.ComputationalGeometry
             {
                 return;
             }
-            // Pieces split off during insertion go into _constraints, not this list, so this loop
-            // does not visit them.
+            // Pieces split off during insertion go into _constraints and are then queued on this
+            // list, so this loop visits them as well.
+            int firstPiece = _constraints.Count;
             for (int i = 0; i < currentConstraints.Count; i++)
             {
                 // A failure on one constraint is swallowed so the remaining constraints are still
@@ -121,6 +130,10 @@ namespace valtenia.ComputationalGeometry
                 catch
                 {
 
+                }
+                for (; firstPiece < _constraints.Count; firstPiece++)
+                {
+                    currentConstraints.Add(_constraints[firstPiece]);
                 }
             }
             return;
@@ -215,13 +228,13 @@ namespace valtenia.ComputationalGeometry
                     {
                         if (DistanceXY(currentEdge.StartPoint, constraint) < DistanceXY(currentEdge.EndPoint, constraint))
                         {
-                            _constraints.Add(new Edge(constraint.StartPoint, currentEdge.StartPoint));
-                            _constraints.Add(new Edge(currentEdge.StartPoint, constraint.EndPoint));
+                            AddConstraintPiece(new Edge(constraint.StartPoint, currentEdge.StartPoint));
+                            AddConstraintPiece(new Edge(currentEdge.StartPoint, constraint.EndPoint));
                         }
                         else
                         {
-                            _constraints.Add(new Edge(constraint.StartPoint, currentEdge.EndPoint));
-                            _constraints.Add(new Edge(currentEdge.EndPoint, constraint.EndPoint));
+                            AddConstraintPiece(new Edge(constraint.StartPoint, currentEdge.EndPoint));
+                            AddConstraintPiece(new Edge(currentEdge.EndPoint, constraint.EndPoint));
                         }
                         return new List<Edge>();
                     }
@@ -264,13 +277,13 @@ namespace valtenia.ComputationalGeometry
                     {
                         if (DistanceXY(currentEdge.StartPoint, constraint) < DistanceXY(currentEdge.EndPoint, constraint))
                         {
-                            _constraints.Add(new Edge(constraint.StartPoint, currentEdge.StartPoint));
-                            _constraints.Add(new Edge(currentEdge.StartPoint, constraint.EndPoint));
+                            AddConstraintPiece(new Edge(constraint.StartPoint, currentEdge.StartPoint));
+                            AddConstraintPiece(new Edge(currentEdge.StartPoint, constraint.EndPoint));
                         }
                         else
                         {
-                            _constraints.Add(new Edge(constraint.StartPoint, currentEdge.EndPoint));
-                            _constraints.Add(new Edge(currentEdge.EndPoint, constraint.EndPoint));
+                            AddConstraintPiece(new Edge(constraint.StartPoint, currentEdge.EndPoint));
+                            AddConstraintPiece(new Edge(currentEdge.EndPoint, constraint.EndPoint));
                         }
                         return new List<Edge>();
                     }
