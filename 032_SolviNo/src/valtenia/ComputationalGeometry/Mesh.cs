@@ -81,6 +81,7 @@ namespace valtenia.ComputationalGeometry
         /// Degenerate means a triangle with at least two equal vertices</param>
         public void BuildMesh(List<Triangle> unorderedTriangles, int relevantDecimals, bool includeDegenerateTriangles)
         {
+            _meshVertices = new List<MeshVertex>();
             _meshTriangles = new MeshTriangleList();
             _meshEdges = new MeshEdgeList();
 
