@@ -358,9 +358,8 @@ namespace zalroRia {
 
             targetElements.ForEach(m => {
                 RaiseItemRemoving(m.GetStorageItem(), Enumerable.Empty<IVolumeObjectStorageItemUpdatable>());
-                // This removes by the provider's own Guid, which may differ from the storage
-                // item's key.
-                _items.Remove(m.Guid);
+                // This removes by the storage item's Guid, which is the dictionary key.
+                _items.Remove(m.GetStorageItem().Guid);
                 var r = m.Delete();
             });
 
