@@ -317,6 +317,10 @@ namespace zalroRia
 				tContainer.InternalPointData.CreateSearchData(extents);
 
 				addInnerEdgePoints(tContainer, innerEdgeList);
+				foreach (constrainedTriangulationEdge innerEdge in innerEdgeList)
+				{
+					AddBreakline(tContainer, innerEdge);
+				}
 			}
 
 			string mssg;
