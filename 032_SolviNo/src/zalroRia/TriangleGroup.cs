@@ -152,9 +152,9 @@ namespace zalroRia
                     }
                     else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
-                        // The full list count is written before the loop, and the loop then checks
-                        // each triangle's vertices before writing its record.
-                        var nTri = cb.AddLong(_listOfTriangles.Count);
+                        // The count of triangles with all three vertices is written before the loop,
+                        // and the loop then checks each triangle's vertices before writing its record.
+                        var nTri = cb.AddLong(_listOfTriangles.Count(t => t.Vertex1 != null && t.Vertex2 != null && t.Vertex3 != null));
                         foreach (var t in _listOfTriangles)
                         {
                             // Triangles with a missing vertex are not written; each one increments
