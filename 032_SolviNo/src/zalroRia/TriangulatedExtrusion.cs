@@ -232,6 +232,12 @@ namespace zalroRia {
 					item.Z = ExtrusionOffsetZ;
 				}
 				TriTool.Connect(ListOfContours[0].PointList, ListOfContours[1].PointList);
+				for (int i = 0; i < ListOfContours[0].ListOfHoles.Count && i < ListOfContours[1].ListOfHoles.Count; i++) {
+					foreach (var item in ListOfContours[1].ListOfHoles[i].PointList) {
+						item.Z = ExtrusionOffsetZ;
+					}
+					TriTool.Connect(ListOfContours[0].ListOfHoles[i].PointList, ListOfContours[1].ListOfHoles[i].PointList);
+				}
 				TC.AddData(tc);
 
 				if (CloseCaps) {
