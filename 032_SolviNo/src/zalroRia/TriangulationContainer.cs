@@ -341,7 +341,8 @@ namespace zalroRia
 
         public void SetCalculationDataFlagWithUnusedTriangles()
         {
-            if (_internalCalculationData == null)
+            if (_internalCalculationData == null
+                || _internalCalculationData.NeighbourTool == null)
             {
                 return;
             }
