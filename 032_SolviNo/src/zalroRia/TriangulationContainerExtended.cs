@@ -183,12 +183,12 @@ namespace zalroRia
         {
             rebLength3D = 0;
             rebLength2D = 0;
-            if (_lengthRepresentation == null)
+            if (!HasLengthRepresentation)
                 return false;
 
             var result = _lengthRepresentation.CalculateLength(out rebLength2D, out rebLength3D);
-            // Reports success whenever a line exists, whatever CalculateLength returned.
-            return true;
+            // Reports success only when CalculateLength succeeded.
+            return result;
         }
 
         /*#############################################################################################*/
