@@ -997,6 +997,9 @@ namespace zalroRia
             int error = 0;
             foreach (NeighbourTriangle nbtri in nbtrilist)
             {
+                nbtri.EdgeT1 = null;
+                nbtri.EdgeT2 = null;
+                nbtri.EdgeT3 = null;
                 this.NeighbourTriangleList.Add(nbtri);
             }
 
