@@ -31,6 +31,8 @@ namespace zalroRia
             //Kontur in positive Richtung
             contour.SetToPositiveDirection();
 
+            RevolvePointList.Clear();
+
             //Kontur zum Gesamtpolygon machen
             foreach (GeoPoint gp in contour.PL)
             {
