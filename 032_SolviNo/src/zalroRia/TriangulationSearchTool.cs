@@ -134,6 +134,7 @@ namespace zalroRia
                 {
                     if (obj is SelectedTriangle)
                     {
+                        CalculationContext.NeighbourTool.ResetAdditionalTriangleFlag(false);
                         SearchModeVertexOnTriangleAddInsideTrianglesIterative(((SelectedTriangle)obj).Triangle, depth);
                     }
                     else if (obj is SelectedEdge)
@@ -141,9 +142,8 @@ namespace zalroRia
                         SelectedEdge ed = (SelectedEdge)obj;
                         if (ed.Edge.NeighbourONE != null)
                         {
-                            // The flags are reset before each edge neighbour, but not before the
-                            // triangle entries, so a triangle flagged by an earlier fill is
-                            // skipped later.
+                            // The flags are reset before each edge neighbour, as before each
+                            // triangle entry.
                             CalculationContext.NeighbourTool.ResetAdditionalTriangleFlag(false);
                             SearchModeVertexOnTriangleAddInsideTrianglesIterative(ed.Edge.NeighbourONE, depth);
 
@@ -226,6 +226,7 @@ namespace zalroRia
                 SearchModeVertexOnTriangleAddVertex(vertex3, starttriangle3);
                 SearchModeVertexOnTriangleAddVertex(vertex2, starttriangle2);
             }
+            SearchModeVertexOnTriangleAddVertex(vertex1, starttriangle1);
             SearchModeVertexOnTrianglePerform();
             foreach(SelectedTriangle tri in this.SearchModeVertexOnTriangleHullTriangles.Values.ToList())
             {
@@ -796,6 +797,15 @@ namespace zalroRia
                                 if(this.CallCheckIsOverloaded())
                                 {
                                     this.CallSetCutpointAndEdge(this.CalculationContext.CutAtPointTool.LastCutPoint, this.CalculationContext.CutAtPointTool.LastCutEdge);
+                                }
+                            }
+                            else if (this.CalculationContext.CutAtPointTool.LastResultVertex != null)
+                            {
+                                nextSelectEntity = new SelectedVertex(this.CalculationContext.NeighbourTool.GetPointConnection(this.CalculationContext.CutAtPointTool.LastResultVertex));
+                                this.AddSelectedEntity(nextSelectEntity);
+                                if (this.CallCheckIsOverloaded())
+                                {
+                                    this.CallSetCutpointAndVertex(this.CalculationContext.CutAtPointTool.LastResultVertex);
                                 }
                             }
                         }
