@@ -250,7 +250,7 @@ namespace zalroRia
 				int num3 = this.CurrentContainer.PointList.Add(point3);
 				int num4 = this.CurrentContainer.PointList.Add(point4);
 				Triangle triangle = new Triangle(point, point2, point4);
-				Triangle triangle2 = new Triangle(point, point3, point4);
+				Triangle triangle2 = new Triangle(point, point4, point3);
 				this.CurrentContainer.AddTriangle(standardSolidgroup, triangle);
 				this.CurrentContainer.AddTriangle(standardSolidgroup, triangle2);
 			}
@@ -258,7 +258,7 @@ namespace zalroRia
 
 		/// <summary>
 		/// The top edge is the bottom edge moved by the given offsets. The triangle winding here
-		/// differs from the height overload.
+		/// matches the height overload.
 		/// </summary>
 		public void Extrude(List<LocalPoint> pointlist, double xoffset, double yoffset, double zoffset)
 		{
@@ -690,29 +690,17 @@ namespace zalroRia
 								GeometrieManager.GeoTool.MeetPointDef meetPointDef2 = geoTool.CheckPointOnLineDistance(geoPoint, geoPoint2, geoPoint4, ref geoPoint5, out num3);
 								if (meetPointDef == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute || meetPointDef2 == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
 								{
-									if (num2 < num4)
+									if (meetPointDef == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute && num2 < num4 && geoTool.PointDistance(geoPoint3, geoPoint) > num4 && geoTool.PointDistance(geoPoint3, geoPoint2) > num4)
 									{
-										if (num3 < num4)
-										{
-											if (meetPointDef == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
-											{
-												if (geoTool.PointDistance(geoPoint3, geoPoint) > num4)
-												{
-													if (geoTool.PointDistance(geoPoint3, geoPoint2) > num4)
-													{
-														list.Add(edge2);
-														// One hit is enough to mark edge j, so stop checking
-														// it against the other edges.
-														break;
-													}
-												}
-											}
-											else if (meetPointDef2 == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute && geoTool.PointDistance(geoPoint4, geoPoint) > num4 && geoTool.PointDistance(geoPoint4, geoPoint2) > num4)
-											{
-												list.Add(edge2);
-												break;
-											}
-										}
+										list.Add(edge2);
+										// One hit is enough to mark edge j, so stop checking
+										// it against the other edges.
+										break;
+									}
+									if (meetPointDef2 == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute && num3 < num4 && geoTool.PointDistance(geoPoint4, geoPoint) > num4 && geoTool.PointDistance(geoPoint4, geoPoint2) > num4)
+									{
+										list.Add(edge2);
+										break;
 									}
 								}
 							}
