@@ -205,6 +205,8 @@ namespace zalroRia
 				TriangulationContainer ptcTWO, 
 				TriangulationContainer tcRESULT)
 		{
+			NewTriangles = tcRESULT;
+
 			if (NewTriangles == null)
 			{
 				NewTriangles = new TriangulationContainer();
@@ -518,6 +520,8 @@ namespace zalroRia
 			{
 				this.OriginalTriangulation = triangulation;
 				this.OriginalHull = hulldata;
+
+				this.HullEntryList.Clear();
 
 				int unknownCounter = 0;
 
