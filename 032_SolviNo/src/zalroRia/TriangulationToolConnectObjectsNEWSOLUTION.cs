@@ -953,6 +953,7 @@ namespace zalroRia
             }
             catch
             {
+                resultHorizonONE = null;
             }
         }
 
@@ -1015,11 +1016,12 @@ namespace zalroRia
                 calcobjTWO.CreateHullObjectList();
                 resultHorizonONE = calcobjONE.CreateResultHorizon("ONE" +  "ERG", cutDgmONE.IF_GetPropertyReferenceHorizonHeight(), false);
                 resultHorizonONE.IF_SetPropertyHorizonCalculationType(cutDgmONE.IF_GetPropertyHorizonCalculationType());
-                resultHorizonTWO = calcobjTWO.CreateResultHorizon("TWO" + "ERG", cutDgmONE.IF_GetPropertyReferenceHorizonHeight(), false);
-                resultHorizonTWO.IF_SetPropertyHorizonCalculationType(cutDgmONE.IF_GetPropertyHorizonCalculationType());
+                resultHorizonTWO = calcobjTWO.CreateResultHorizon("TWO" + "ERG", cutDgmTWO.IF_GetPropertyReferenceHorizonHeight(), false);
+                resultHorizonTWO.IF_SetPropertyHorizonCalculationType(cutDgmTWO.IF_GetPropertyHorizonCalculationType());
             }
             catch
             {
+                throw;
             }
         }
 
