@@ -56,6 +56,7 @@ public class TriangulationToolCutAtPoint
     public void SetInternalTriangulation(TriangulationContainer tricon, GeoExtents extents, int segcount)
     {
         InternalTriangulation = tricon;
+        ResultTriangleList.Clear();
         SearchData = new FastTriangleCutAtPointTool();
         // All triangles, used or not, go into the index.
         var alltri = InternalTriangulation.GetCompleteTriangleList();
