@@ -796,7 +796,7 @@ namespace privanex
 
                             break;
                         case displayFilter.PunkteMitKommentar:
-                            if (np_loop.Kommentar != string.Empty)
+                            if (np_loop.Kommentar == string.Empty)
                             {
                                 continue;
                             }
