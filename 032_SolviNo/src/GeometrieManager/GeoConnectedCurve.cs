@@ -63,7 +63,8 @@ namespace GeometrieManager
                 }
                 GeoArc arc = new();
                 bool ok = arc.Create(cv.StartVertex.X, cv.StartVertex.Y, cv.EndVertex.X, cv.EndVertex.Y, cv.Radius);
-                AddCurve(arc);
+                if (ok)
+                    AddCurve(arc);
             }
         }
 
