@@ -140,6 +140,19 @@ namespace Program.Tests
             Assert.Contains("geschlossenen", ex.Message);
         }
 
+        // An arc that passes north of its centre (direction angles 350 to 50 gon) is split into
+        // points along itself, not along the rest of the circle.
+        [Fact]
+        public void Geometry_ArcAcrossNorthToPolyline()
+        {
+            double a = 5 / Math.Sqrt(2);
+            var arc = new GeoArc();
+            Assert.True(arc.Create(-a, a, a, a, 5));
+            AssertPoint(0, 0, arc.CP);
+            AssertPoint(0, 5, arc.createPolyline2D(2).PL[1]);
+            AssertPoint(0, 5, arc.CreatePolyline2DKm(2).PL[1]);
+        }
+
         // ---------- 2. Triangulation ----------
 
         // A 5x5 grid (0..4) built as the program builds a DGM horizon: search data over the extents,
