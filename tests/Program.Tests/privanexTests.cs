@@ -132,6 +132,26 @@ namespace Program.Tests
             Assert.Equal(2, next.DeltaZ);
         }
 
+        // Once every point is staked out, a new position finds no next point and is taken without a target.
+        [Fact]
+        public void StakeOut_AllPointsNavigated_PositionWithoutTarget()
+        {
+            var p1 = new NavigationPoint(0, 0, 0, "", "P1", "1");
+            var p2 = new NavigationPoint(10, 0, 0, "", "P2", "2");
+            Component(p1, p2);
+            p1.WasNavigatedTo = true;
+            p2.WasNavigatedTo = true;
+            NavigationData data = NavigationData._Instance;
+            data.PointSelektion = pointSelection.Punkte;
+            data.CurrentSelectedDestinationObject = p2;
+            data.CurrentPositionBase = new NavigationPoint(0, -20, 0);
+            data.CurrentPositionField = new NavigationPoint(5, 1, 0);
+
+            new Fachkonzept().calculateValidDestinationPoint();
+
+            Assert.Null(data.CalculatedDestinationPoint);
+        }
+
         [Fact]
         public void StakeOut_Line_FootOnSegmentWithInterpolatedHeight()
         {
