@@ -342,8 +342,8 @@ namespace alveRo
 
 		void LoadPrefab(ViewerModelPrefab prefab)
 		{
-			// Only an empty mesh is skipped; a prefab whose geometry is of another type goes on.
-			if (prefab.Geometry3D is MeshGeometry3D { Positions.Count: 0 })
+			// A missing geometry or an empty mesh is skipped; a geometry of another type goes on.
+			if (prefab.Geometry3D is null or MeshGeometry3D { Positions.Count: 0 })
 			{
 				return;
 			}
