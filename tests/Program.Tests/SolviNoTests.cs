@@ -19,6 +19,7 @@ using caldero;
 using easyLC;
 using evmeTro;
 using solvino.GAEB;
+using solvino.garvotor_workTime;
 using solvino.garvotor_easyLicenceCheck;
 using solvino.zalroRia.BMMacros;
 using solvino;
@@ -511,6 +512,24 @@ namespace Program.Tests
             GARVOTORMaterial material = Assert.Single(loaded.GarvotorMaterialList);
             Assert.Equal(("AB", "Asphaltbeton"), (material._Kuerzel, material._Bezeichnung));
             Assert.Equal("Asphalt", material._SurfaceStyle.Bezeichnung);
+        }
+
+        // A week with a working Saturday, saved and read into a new schedule, which starts as the default week.
+        [Fact]
+        public void WorkWeek_SavedWithWorkingSaturday_ReloadedAsSaved()
+        {
+            WorkWeekSchedule week = new WorkWeekSchedule();
+            WorkDay saturday = new WorkDay(DayOfWeek.Saturday, true);
+            saturday.SetWorkTimes(new List<WorkTime> { new WorkTime(7, 12) });
+            week.Remove(saturday);
+            week.Add(saturday);
+            string file = Path.Combine(_dir, "woche.dat");
+            Assert.True(new SerializationTool().WriteToFile(week, file));
+
+            WorkWeekSchedule loaded = new WorkWeekSchedule();
+            Assert.True(new SerializationTool().ReadFromFile(loaded, file, true, false));
+            Assert.Contains(DayOfWeek.Saturday, loaded.WorkDaysOfWeek);
+            Assert.Equal(TimeSpan.FromHours(7).Ticks, loaded.GetWorkDay(DayOfWeek.Saturday).IWorkTimes.Single().FromTime);
         }
 
         [Fact]
