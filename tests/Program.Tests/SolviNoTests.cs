@@ -210,6 +210,21 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void Triangulation_EdgesOnAnUprightPlaneAreSplitWhereTheyCross()
+        {
+            // a cross-section at a station lies in an upright plane, here x = 5; the two edges cross at (5, 2, 2)
+            var plane = new valtenia.VectorGeometry.Plane(new valtenia.VectorGeometry.Point(5, 0, 0), new valtenia.VectorGeometry.Vector3d(0, 1, 0), new valtenia.VectorGeometry.Vector3d(0, 0, 1));
+            var edges = new[]
+            {
+                new valtenia.VectorGeometry.Edge(new valtenia.VectorGeometry.Point(5, 0, 2), new valtenia.VectorGeometry.Point(5, 4, 2)),
+                new valtenia.VectorGeometry.Edge(new valtenia.VectorGeometry.Point(5, 2, 0), new valtenia.VectorGeometry.Point(5, 2, 4)),
+            };
+            var split = solvino.zalroRia.LineOffsetTriangulator.SelfIntersectOnPlane(edges, plane, out _);
+            Assert.Equal(4, split.Count);
+            Assert.All(split, e => Assert.Contains(e.Points, p => p.DistanceTo(new valtenia.VectorGeometry.Point(5, 2, 2)) < 1e-6));
+        }
+
+        [Fact]
         public void Triangulation_QtoFormulaWithSpaceBeforeOperatorTakesBodyValue()
         {
             var vct = new VolumeCreationTool();
