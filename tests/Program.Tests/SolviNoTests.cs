@@ -505,6 +505,21 @@ namespace Program.Tests
             Assert.Throws<InvalidOperationException>(() => new BmMacro.Expression("a + 1", station));
         }
 
+        // A project stores a line of a group by its macro's id, so the macro must stay in the store.
+        [Fact]
+        public void MacroStore_KeepsAMacroThatAGroupedLineUses()
+        {
+            BmMacro macro = new BmMacro();
+            macro.AddStation(new BmMacro.Station(macro));
+            BmMacroLineGroup group = new BmMacroLineGroup("Gruppe");
+            Assert.True(group.AddLine(new BmMacroLine(macro, "Linie")));
+            BmMacroStorage storage = new BmMacroStorage();
+            Assert.True(storage.AddLineGroup(group));
+
+            Assert.False(storage.RemoveMacro(macro.Guid));
+            Assert.Same(macro, storage.GetMacro(macro.Guid));
+        }
+
         // A style set with a material that links its surface style, saved and read back.
         // (No point style: saving one loads lorlaZa.PreFabCache, whose field types need WPF.)
         [Fact]
