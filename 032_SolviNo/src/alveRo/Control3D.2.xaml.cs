@@ -35,8 +35,9 @@ public partial class Control3D : UserControl, IDisposable
 		}
 		// Coordinates are shifted by the negated base point before being turned into
 		// single-precision vectors, keeping values near the origin where float precision is
-		// enough.
-		Vector3D baseVec = new Vector3D(0.0 - BaseX, 0.0 - BaseY, 0.0 - BaseZ);
+		// enough. Z is shifted by BaseZ / _scaleZ, which the Z scale turns into BaseZ, so the
+		// result is scaled then shifted like triangles.
+		Vector3D baseVec = new Vector3D(0.0 - BaseX, 0.0 - BaseY, 0.0 - BaseZ / _scaleZ);
 		// Only Z is scaled, through the model transform, so vertical exaggeration changes without
 		// rebuilding positions.
 		Transform3DGroup transform = Transforms3D.Group(Transforms3D.Scale(1.0, 1.0, _scaleZ));
@@ -169,7 +170,7 @@ public partial class Control3D : UserControl, IDisposable
 		{
 			return;
 		}
-		Vector3D baseVec = new Vector3D(0.0 - BaseX, 0.0 - BaseY, 0.0 - BaseZ);
+		Vector3D baseVec = new Vector3D(0.0 - BaseX, 0.0 - BaseY, 0.0 - BaseZ / _scaleZ);
 		Transform3DGroup transform = Transforms3D.Group(Transforms3D.Scale(1.0, 1.0, _scaleZ));
 		PointGeometry3D geometry = new PointGeometry3D
 		{
@@ -243,11 +244,11 @@ public partial class Control3D : UserControl, IDisposable
 			foreach (ViewerTextInfo item in billboard.Texts)
 			{
 				Point3D p1 = item.OriginDoublePrecision;
-				p1.Offset(0.0 - BaseX, 0.0 - BaseY, 0.0 - BaseZ);
 				// Billboard positions get the Z scale applied directly instead of through a
 				// transform, so the item's Origin is overwritten with viewer coordinates on every
 				// load.
 				p1.Z *= _scaleZ;
+				p1.Offset(0.0 - BaseX, 0.0 - BaseY, 0.0 - BaseZ);
 				item.Origin = p1.ToVector3();
 				billboardText.TextInfo.Add(item);
 			}
@@ -269,8 +270,8 @@ public partial class Control3D : UserControl, IDisposable
 			foreach (ViewerImageInfo img in billboard.Images)
 			{
 				Point3D pos = img.OriginDoublePrecision;
-				pos.Offset(0.0 - BaseX, 0.0 - BaseY, 0.0 - BaseZ);
 				pos.Z *= _scaleZ;
+				pos.Offset(0.0 - BaseX, 0.0 - BaseY, 0.0 - BaseZ);
 				// Position is overwritten on the shared image info, the same way as text origins
 				// above.
 				img.Position = pos.ToVector3();
