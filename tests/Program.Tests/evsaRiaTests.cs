@@ -122,6 +122,19 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// A project folder without its information file (made outside the start bar) is opened
+        /// with its own path.
+        /// </summary>
+        [Fact]
+        public void ProjectFolderWithoutInformationFile_KeepsItsPath()
+        {
+            string project = Directory.CreateDirectory(Path.Combine(_dir, "Projekte", "Projekt E")).FullName;
+            Projektverwaltung.Data._Instance._SelectedDirectory = new DirectoryInfo(project);
+
+            Assert.Equal(project, Projektverwaltung.Data._Instance.LoadCurrentProjectData()._Projektpfad);
+        }
+
+        /// <summary>
         /// Project information of the selected project folder is saved there and read back.
         /// </summary>
         [Fact]
