@@ -109,6 +109,7 @@ namespace zalroRia
             // Search data is rebuilt from scratch. Any triangles added earlier through
             // IF_AddNeighbourTriangle are discarded along with the previous index.
             InternalTriangulationTool = tricon;
+            ResultTriangleList.Clear();
             {
                 SearchData = new FastTriangleCutToolNeighbourTriangle();
                 List<TriangulationNeighbourTool.NeighbourTriangle> intri = InternalTriangulationTool.NeighbourTriangleList;
