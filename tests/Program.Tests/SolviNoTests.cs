@@ -199,6 +199,28 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void Triangulation_ConstraintThroughAPointIsKeptOnBothSides()
+        {
+            // the break line (0,0)-(4,0) runs through the point (2,0); the points beside it make
+            // the plain triangulation cross the line on both sides of that point
+            var a = new valtenia.VectorGeometry.Point(0, 0, 0);
+            var v = new valtenia.VectorGeometry.Point(2, 0, 0);
+            var b = new valtenia.VectorGeometry.Point(4, 0, 0);
+            var points = new valtenia.VectorGeometry.PointSet { a, v, b };
+            foreach (double[] xy in new[] { new[] { 1, 0.4 }, new[] { 1.1, -0.5 }, new[] { 3.1, 0.45 }, new[] { 2.9, -0.35 } })
+                points.Add(new valtenia.VectorGeometry.Point(xy[0], xy[1], 0));
+            var cdt = new valtenia.ComputationalGeometry.ConstraintDelaunayTriangulation2d
+            {
+                TriangulationPoints = points,
+                Constraints = new List<valtenia.VectorGeometry.Edge> { new valtenia.VectorGeometry.Edge(a, b) },
+            };
+            cdt.Triangulate(true);
+            var tris = cdt.GetTriangles();
+            Assert.Contains(tris, t => new[] { t.Vertex1, t.Vertex2, t.Vertex3 }.Contains(a) && new[] { t.Vertex1, t.Vertex2, t.Vertex3 }.Contains(v));
+            Assert.Contains(tris, t => new[] { t.Vertex1, t.Vertex2, t.Vertex3 }.Contains(v) && new[] { t.Vertex1, t.Vertex2, t.Vertex3 }.Contains(b));
+        }
+
+        [Fact]
         public void Triangulation_VolumeDoesNotDependOnWhichSurfaceComesFirst()
         {
             // the lower surface given first takes the other normal branch
