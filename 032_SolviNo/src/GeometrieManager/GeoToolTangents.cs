@@ -12,8 +12,9 @@ namespace GeometrieManager
             gLine = new GeoLine();
             GeoLine gLine2 = new GeoLine();
             // Of the two inner tangents, the one nearer the end point of arc1 is kept; the result
-            // is true even when nothing is found.
-            if ( GetInnerTangentsTwoCircles(arc1.CP, arc2.CP, arc1.RADIUS,arc2.RADIUS, out gLine, out gLine2,out mssg))
+            // is false when none is found.
+            bool found = GetInnerTangentsTwoCircles(arc1.CP, arc2.CP, arc1.RADIUS,arc2.RADIUS, out gLine, out gLine2,out mssg);
+            if (found)
             {
                 double d=0.0;
                 GeoPoint gp = new GeoPoint();
@@ -26,7 +27,7 @@ namespace GeometrieManager
                 }
 
             }
-            return true;
+            return found;
         }
         /// <summary>
         /// Calculate the inner tangents of the circles of two arcs.
