@@ -154,6 +154,24 @@ namespace Program.Tests
             AssertPoint(0, 5, arc.CreatePolyline2DKm(2).PL[1]);
         }
 
+        [Fact]
+        public void Geometry_UnionOfTwoCrossingOutlines()
+        {
+            // two squares overlapping in a corner are joined into one outline of their combined area
+            Func<double, double, GeoObjectPolyline3D> square = (x, y) =>
+            {
+                var pl = new GeoObjectPolyline3D();
+                foreach (var c in new[] { (0, 0), (10, 0), (10, 10), (0, 10) }) pl.AddPoint(new GeoPoint3D(x + c.Item1, y + c.Item2, 100));
+                pl.Close();
+                return pl;
+            };
+            var union = new GeoToolPl3DUnion();
+            string msg;
+            Assert.True(union.performUnion(square(0, 0), square(5, 5), 0.5, out msg), msg);
+            Assert.True(union.resultPoly.Create2DPolyline().isClosed());
+            Assert.Equal(175.0, Math.Abs(union.resultPoly.Create2DPolyline().CalculateArea()), 6);
+        }
+
         // ---------- 2. Triangulation ----------
 
         // A 5x5 grid (0..4) built as the program builds a DGM horizon: search data over the extents,
