@@ -155,6 +155,23 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void Geometry_CutBehindAnArcLiesPastItsEndInItsTurningDirection()
+        {
+            // counterclockwise quarter arc (5,0)-(0,5): a cut just past its end is behind it, one just before is not
+            var ccw = new GeoArc();
+            Assert.True(ccw.Create(5, 0, 0, 5, -5));
+            AssertPoint(0, 0, ccw.CP);
+            GeoPoint cut;
+            Assert.True(new GeoToolIntersection().FindCutPointBehind(ccw, new GeoLine(-1, 0, -1, 10), out cut));
+            Assert.False(new GeoToolIntersection().FindCutPointBehind(ccw, new GeoLine(1, 0, 1, 10), out cut));
+            // the clockwise arc (0,5)-(5,0) turns the other way
+            var cw = new GeoArc();
+            Assert.True(cw.Create(0, 5, 5, 0, 5));
+            Assert.True(new GeoToolIntersection().FindCutPointBehind(cw, new GeoLine(0, -1, 10, -1), out cut));
+            Assert.False(new GeoToolIntersection().FindCutPointBehind(cw, new GeoLine(0, 1, 10, 1), out cut));
+        }
+
+        [Fact]
         public void Geometry_UnionOfTwoCrossingOutlines()
         {
             // two squares overlapping in a corner are joined into one outline of their combined area
