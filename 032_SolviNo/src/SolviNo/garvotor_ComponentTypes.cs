@@ -198,12 +198,13 @@ namespace solvino
             //wenn einige gelöcht oder hinzugefügt wurden, dann wieder hinzufügen
             if (componentTypeListDeletedAndNew != null)
             {
-                // Undo step 3: add deleted types back as their original objects. This runs after
-                // the copy step, so they keep their state from when they were deleted.
+                // Undo step 3: add deleted types back as their original objects, with their
+                // backed-up data.
                 foreach (ComponentTypeForBackup bt in componentTypeListDeletedAndNew)
                 {
                     if (bt.Backupstate == Backupstates.deleted && componentTypeListClone.ContainsKey(bt.originalObject.GetID().GetGUID()))
                     {
+                        componentTypeListClone[bt.originalObject.GetID().GetGUID()].CopyData(bt.originalObject);
                         componentTypeList.Add(bt.originalObject);
                         telsaLor.GlobalGUIDReferenceTool._Instance.AddOriginalObject(bt.originalObject);
                     }
