@@ -53,6 +53,8 @@ namespace zendaZa
                     {
                         foreach (CostEstimationLink xx in oo.ComponentType.CostEstimationCont.LinkList)
                         {
+                            if (xx.PartActivity == null)
+                                continue;
                             // _Container is cast to the extended type; this depends on the check
                             // above having replaced or prepared it.
                             pp.PrintList.Add(xx.PartActivity.GetActivityContainer((TriangulationContainerExtended)(object)oo._Container, oo._Volumen, xx.QtoRuleType, costEstimationListType));
