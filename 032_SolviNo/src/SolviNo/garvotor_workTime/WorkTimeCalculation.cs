@@ -143,6 +143,11 @@ namespace solvino.garvotor_workTime
                 return returnStartDate;
             }
 
+            if (currDuration.Ticks == 0)
+            {
+                return newEndDate;
+            }
+
             bool updateEndDate = false;
             if (taskDuration != currDuration)
             {
