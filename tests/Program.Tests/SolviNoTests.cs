@@ -523,6 +523,21 @@ namespace Program.Tests
             Assert.Null(units.getEinheit(Einheiten.Einheit.keine));
         }
 
+        // A unit assignment saved and read back is found by its text again and is not added twice.
+        [Fact]
+        public void Units_SavedAndReloaded_FoundByTextAgain()
+        {
+            Einheiten units = new Einheiten();
+            units.AddEinheit("lfm")._GARVOTOR_Einheit = Einheiten.Einheit.m;
+            string file = Path.Combine(_dir, "einheiten.dat");
+            Assert.True(new SerializationTool().WriteToFile(units, file));
+
+            Einheiten loaded = new Einheiten();
+            Assert.True(new SerializationTool().ReadFromFile(loaded, file, true, false));
+            Assert.Equal(Einheiten.Einheit.m, loaded.AddEinheit("lfm")._GARVOTOR_Einheit);
+            Assert.Equal("lfm", Assert.Single(loaded._AllEinheitZuweisungen)._Old_Einheit);
+        }
+
         [Fact]
         public void Formulas_RoundInputsCommercially_FollowPrecision_AndRejectDuplicateNames()
         {
