@@ -75,9 +75,9 @@ namespace quanoRel.QP
 							for (int stationIndex = 0; stationIndex < stationRows.Length; stationIndex++)
 							{
 								_Station = new Querprofil.Station();
-								// Unlike the point coordinates, stations are converted without
-								// replacing commas, so they follow the current culture.
-								_Station._Station = Convert.ToDouble(stationRows[stationIndex]["QPSAu_QPSAh"].ToString());
+								// Like the point coordinates, comma decimals become dots and are
+								// read with the invariant culture.
+								_Station._Station = Convert.ToDouble(stationRows[stationIndex]["QPSAu_QPSAh"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
 								_Achse._Stationen.Add(_Station);
 
 								// Horizonte
