@@ -599,7 +599,7 @@ public void getDAPreview(String type, double dx, double dy, double dz)
                 }
                 // Double.Parse throws on an empty or invalid field, and nothing here catches it,
                 // so the exception reaches the caller.
-                xValue = Double.Parse(strY)+dx;
+                xValue = Double.Parse(strY, CultureInfo.InvariantCulture)+dx;
                 drResult["Ost"] = xValue;
 //--
                 strZ = rowInRework.Substring(ptrZ, lenY).Trim();
@@ -611,7 +611,7 @@ public void getDAPreview(String type, double dx, double dy, double dz)
                 {
                     strZ = strZ.Replace(",", ".");
                 }
-                yValue = Double.Parse(strZ)+dy;
+                yValue = Double.Parse(strZ, CultureInfo.InvariantCulture)+dy;
                 drResult["Nord"] = yValue;
 //--
                 if (rowInRework.Length > ptrTri + lenTri - 1)
@@ -632,7 +632,7 @@ public void getDAPreview(String type, double dx, double dy, double dz)
                     triangle = "";
                 }
 
-                if (Double.TryParse(triangle, out zValue))
+                if (Double.TryParse(triangle, NumberStyles.Float | NumberStyles.AllowThousands, CultureInfo.InvariantCulture, out zValue))
                 {
                     zValue = zValue + dz;
                     drResult["Hoehe"] = zValue;
@@ -671,17 +671,17 @@ public void getDAPreview(String type, double dx, double dy, double dz)
 //--
                         strY = rowInRework.Substring(ptrY2, lenX).Trim();
                         strY = setDecimalPoint(strY, 3, "Import-DA2");
-                        xValue = (Double.Parse(strY)) + dx;
+                        xValue = (Double.Parse(strY, CultureInfo.InvariantCulture)) + dx;
                         drResult["Ost"] = xValue;
 //--
                         strZ = rowInRework.Substring(ptrZ2, lenY).Trim();
                         strZ = setDecimalPoint(strZ, 3, "Import-DA2");
-                        yValue = Double.Parse(strZ) + dy;
+                        yValue = Double.Parse(strZ, CultureInfo.InvariantCulture) + dy;
                         drResult["Nord"] = yValue;
 //--
                         triangle = rowInRework.Substring(ptrTri2, lenTri).Trim();
                         triangle = setDecimalPoint(triangle, 3, "Import-DA2");
-                        zValue = Double.Parse(triangle) + dz;
+                        zValue = Double.Parse(triangle, CultureInfo.InvariantCulture) + dz;
                         drResult["Hoehe"] = zValue;
                         dtResult.Rows.Add(drResult);
                     }
