@@ -447,6 +447,17 @@ namespace Program.Tests
 
             Assert.Throws<ArgumentException>(() => g.Serialize(" ", TgDp.Item86));
         }
+
+        // A prose text longer than a report line is cut into lines at the word breaks (as
+        // printReports does); the lines together still give the whole text.
+        [Fact]
+        public void SplitText_LinesKeepEveryWord()
+        {
+            string text = "Aushub der Baugrube bis zur Gründungssohle, seitlich lagern und nach dem Verlegen lagenweise verdichtet wieder einbauen.";
+            List<string> lines = talneRa.dataFunctions.ConcatElements(talneRa.dataFunctions.SplitText(text, 40), 40);
+            Assert.True(lines.Count > 1);
+            Assert.Equal(text, string.Concat(lines));
+        }
     }
 
     /// <summary>
