@@ -458,6 +458,23 @@ namespace Program.Tests
             Assert.True(lines.Count > 1);
             Assert.Equal(text, string.Concat(lines));
         }
+
+        // A view's display list holding a nested list (AddDisplayList), saved and read back.
+        [Fact]
+        public void DisplayList_WithNestedListSavedAndReloaded()
+        {
+            var inner = new lorlaZa.localDisplayListImplementation();
+            inner.AddLine2D(0, 0, 10, 5);
+            var list = new lorlaZa.localDisplayListImplementation();
+            list.AddDisplayList(inner);
+            string file = Path.Combine(_dir, "ansicht.bin");
+            Assert.True(new SerializationTool().WriteToFile(list, file));
+
+            var loaded = new lorlaZa.localDisplayListImplementation();
+            Assert.True(new SerializationTool().ReadFromFile(loaded, file, false, false));
+            var nested = Assert.IsType<lorlaZa.displayObjectList>(Assert.Single(loaded.listOfObjects));
+            Assert.Single(nested.DisplayList.listOfObjects);
+        }
     }
 
     /// <summary>
