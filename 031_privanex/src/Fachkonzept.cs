@@ -89,15 +89,8 @@ namespace privanex
         /// <param name="fileName">Dateiname</param>
         public void importBaseModuleData(string fileName)
         {
-            try
-            {
-                // Load failures are passed on to the caller.
-                NavigationData._Instance.LoadFromFile(fileName);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            // Load failures are passed on to the caller.
+            NavigationData._Instance.LoadFromFile(fileName);
         }
 
         /// <summary>
@@ -106,14 +99,7 @@ namespace privanex
         /// <param name="data">Daten-Objekt</param>
         public void importBaseModuleDataDB(NavigationData data)
         {
-            try
-            {
-                NavigationData._Instance.LoadFromDB(data);
-            }
-            catch (Exception)
-            {
-                throw;
-            }
+            NavigationData._Instance.LoadFromDB(data);
         }
 
         /// <summary>

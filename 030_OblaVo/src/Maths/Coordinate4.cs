@@ -298,18 +298,9 @@ namespace OblaVo.Maths
         /// </summary>
         public override int GetHashCode()
         {
-            int result = 17;
-            return result;
+            return 17;
         }
 
-        /// <summary>
-        /// Folds the 64-bit pattern into 32 bits by XORing the high half into the low half.
-        /// </summary>
-        private static int GetHashCode(double value)
-        {
-            long bits = BitConverter.DoubleToInt64Bits(value);
-            return (int)(bits ^ (bits >> 32));
-        }
         /// <summary>
         /// The arithmetic operators work on X, Y and Z only, and every result has W = 0.0.
         /// </summary>

@@ -152,43 +152,9 @@ namespace GeometrieManager
         /// <returns></returns>
         public GeoObjectPolyline createPolyline2D(int precision = 20)
         {
-
-            GeoObjectPolyline returnPoly = new GeoObjectPolyline();
-
-            double startPunkt = GeodeticTools.GetDirectionAngle(CP, SP);
-
-            GeoPoint newPunkt;
-            // The step is taken from the difference of the two direction angles. When the
-            // angles wrap past zero, a full turn of 400 gon is added or taken off by the radius sign.
-            double Winkelabstand = (GeodeticTools.GetDirectionAngle(CP, EP) - startPunkt) / precision;
-            if (RADIUS > 0 && Winkelabstand < 0)
-            {
-                Winkelabstand = Winkelabstand + 400.0 / precision;
-            }
-            else if (RADIUS < 0 && Winkelabstand > 0)
-            {
-                Winkelabstand = Winkelabstand - 400.0 / precision;
-            }
-
-            returnPoly.AddPoint(SP);
-
-            double i = startPunkt;
-
-            // precision segments produce precision-1 inner points. SP and EP are added exactly, so
-            // the ends do not drift from rounding.
-            for (int j = 1; j < precision; j++)
-            {
-                i = i + Winkelabstand;
-
-                newPunkt = GeodeticTools.GetNewPointByDirectionAndAngle(CP, RadiusValue, i);
-
-                returnPoly.AddPoint(newPunkt);
-
-            }
-
-            returnPoly.AddPoint(EP);
-
-            return returnPoly;
+            // The same points as CreatePolyline2DKm, which steps across the wrap past zero by the
+            // radius sign.
+            return CreatePolyline2DKm(precision);
         }
 
         //Funktion für den km,per, bearbeitung

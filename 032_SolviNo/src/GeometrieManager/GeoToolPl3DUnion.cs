@@ -741,10 +741,7 @@ namespace GeometrieManager
                 }
                 for (int i = poly2.PL.Count - 1; i > secondCut.segmentIndex2; i--)
                 {
-                    if (i <= firstCut.segmentIndex2 || i > secondCut.segmentIndex2)
-                    {
-                        pointList.Add(new GeoPoint3D(poly2.PL[i]));
-                    }
+                    pointList.Add(new GeoPoint3D(poly2.PL[i]));
                 }
             }
 

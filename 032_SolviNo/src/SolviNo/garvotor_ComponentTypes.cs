@@ -14,11 +14,11 @@ namespace solvino
     public class garvotor_ComponentTypes : caldero.SerializationInterface
     {
         /// <summary>
-        /// Both paths are fixed when the class is first touched, so a later project switch does not
-        /// change filePathProject.
+        /// The system path is fixed when the class is first touched; filePathProject follows the
+        /// current project.
         /// </summary>
         public static readonly string systemPath = WelvaNix.Pfade._Instance._KonfigurationspfadMisc + @"ComponentTypes.ctys";
-        public static readonly string filePathProject = WelvaNix.Projekt._Instance._Projektpfad + @"ComponentTypes.ctys";
+        public static string filePathProject => WelvaNix.Projekt._Instance._Projektpfad + @"ComponentTypes.ctys";
 
 
 
@@ -378,7 +378,7 @@ namespace solvino
 
 
             caldero.SerializationTool serTool = new caldero.SerializationTool();
-            string currentPath = WelvaNix.Projekt._Instance._Projektpfad + @"ComponentTypes.ctys";
+            string currentPath = filePathProject;
 
             // The project file takes priority, then the system file. With neither present the
             // method still returns true, with the list left empty.

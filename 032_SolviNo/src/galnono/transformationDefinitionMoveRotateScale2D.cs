@@ -317,10 +317,7 @@ namespace galnono
     {
       if (HasScale)
       {
-        if (this.IsReverseTransformation)
-          value /= this.ScaleX;
-        else
-          value *= this.ScaleX;
+        TransformScale(ref value);
       }
     }
     
@@ -335,12 +332,7 @@ namespace galnono
     public override void TransformLength(ref double value)
     {
       if (HasScale)
-      {
-        if (this.IsReverseTransformation)
-          value /= this.ScaleX;
-        else
-          value *= this.ScaleX;
-      }
+        TransformScale(ref value);
     }
     
     /// <summary>

@@ -211,11 +211,8 @@ namespace lorlaZa
             using (SKCodec codec = SKCodec.Create(path))
             {
                 SKImageInfo actual = codec.Info;
-                if (width != actual.Width || height != actual.Height)
-                {
-                    width = actual.Width;
-                    height = actual.Height;
-                }
+                width = actual.Width;
+                height = actual.Height;
             }
 
             // Rgba8888 puts R, G and B in bytes 0 to 2 and alpha in byte 3, which is the layout

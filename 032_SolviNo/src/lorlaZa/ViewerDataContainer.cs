@@ -121,7 +121,6 @@ namespace lorlaZa
     public void AddObject(garvotor_interface_drawable drawobj, string name, Color col, GeoExtents screenext, bool isChecked = true)
     {
       // The entry draws drawobj; screenext is not used.
-      TriangulationContainer drawlist = new TriangulationContainer();
       ViewerDataContainerEntryDrawableObject listEntry = new ViewerDataContainerEntryDrawableObject();
       objectList.Add(listEntry);
       listEntry.DrawObject = drawobj;

@@ -239,8 +239,6 @@ namespace solvino.evmeTro
 
             // The octree and the raster bounds are rebuilt on every call from the current points
             // and extent.
-            SearchTree = null;
-            if (SearchTree == null)
             {
                 UsedTask.SetProgressBarText("Baume Striktur", 500);
 

@@ -159,19 +159,9 @@ namespace solvino.zalroRia
             yield return seed;
             var visited = new HashSet<Triangle> { seed };
 
-            foreach (var edge in seed.Edges)
-                if (lookup.TryGetValue(edge, out var tris))
-                {
-                    foreach (var tri in tris)
-                        if (!visited.Contains(tri))
-                        {
-                            visited.Add(tri);
-                            yield return tri;
-                            // Nested calls share the visited set, so each triangle is yielded once.
-                            foreach (var neighborsOfNeighbor in ExpandNeighbourFrom(tri, lookup, visited))
-                                yield return neighborsOfNeighbor;
-                        }
-                }
+            // Nested calls share the visited set, so each triangle is yielded once.
+            foreach (var tri in ExpandNeighbourFrom(seed, lookup, visited))
+                yield return tri;
         }
 
         private static IEnumerable<Triangle> ExpandNeighbourFrom(Triangle seed, Dictionary<IEdge, ReadOnlyCollection<Triangle>> lookup, HashSet<Triangle> visited)
