@@ -198,6 +198,7 @@ namespace zalroRia
             TriangulationPoint WorkVertex = null;
 
             double mindist = double.MaxValue;
+            double vertexmindist = double.MaxValue;
             double dist;
             GeoPoint meeppoint = new GeoPoint();
             Edge basesearchline = new Edge(new Point(linepa), new Point(linepe));
@@ -307,23 +308,34 @@ namespace zalroRia
                                 }
                             }
                         }
-                        // This test runs for every testable edge, whatever the hit type. The last
-                        // collinear endpoint found wins, not the one nearest linepa.
+                        // This test runs for every testable edge, whatever the hit type. The
+                        // collinear endpoint nearest linepa in plan wins.
                         Point eps = new Point(edge.OriginalEdge.StartPoint.X, edge.OriginalEdge.StartPoint.Y, 0.0);
                         Point epe = new Point(edge.OriginalEdge.EndPoint.X, edge.OriginalEdge.EndPoint.Y, 0.0);
                         if (searchline.IsCollinearTo(eps))
                         {
-                            WorkVertex = (TriangulationPoint)edge.OriginalEdge.StartPoint;
+                            double vdist = (eps.X - searchline.StartPoint.X) * (eps.X - searchline.StartPoint.X) + (eps.Y - searchline.StartPoint.Y) * (eps.Y - searchline.StartPoint.Y);
+                            if (vdist < vertexmindist)
+                            {
+                                vertexmindist = vdist;
+                                WorkVertex = (TriangulationPoint)edge.OriginalEdge.StartPoint;
+                            }
                         }
-                        else if (searchline.IsCollinearTo(epe))
+                        if (searchline.IsCollinearTo(epe))
                         {
-                            WorkVertex = (TriangulationPoint)edge.OriginalEdge.EndPoint;
+                            double vdist = (epe.X - searchline.StartPoint.X) * (epe.X - searchline.StartPoint.X) + (epe.Y - searchline.StartPoint.Y) * (epe.Y - searchline.StartPoint.Y);
+                            if (vdist < vertexmindist)
+                            {
+                                vertexmindist = vdist;
+                                WorkVertex = (TriangulationPoint)edge.OriginalEdge.EndPoint;
+                            }
                         }
                     }
                 }
             }
-            // A vertex hit returns without a triangle, and the cache is not updated.
-            if (WorkVertex != null)
+            // A vertex hit that is not farther than the nearest crossing returns without a
+            // triangle, and the cache is not updated.
+            if (WorkVertex != null && Math.Sqrt(vertexmindist) <= mindist)
             {
                 LastResultVertex = WorkVertex;
                 result = true;
