@@ -180,14 +180,13 @@ namespace zalroRia
           // reorder vertices
 
           GeoObjectPolyline polyline = new GeoObjectPolyline();
-          // Takes the start point of the first edge and the end point of every edge after it, so
+          // Takes the start point of the first edge and the end point of every edge, so
           // the edges must already be chained end to start; n edges give n plus 1 vertices.
           foreach (Edge edge in original)
           {
             if (polyline.IFGetVertexCount() == 0)
               polyline.AddPoint(edge.StartPoint);
-            else
-              polyline.AddPoint(edge.EndPoint);
+            polyline.AddPoint(edge.EndPoint);
           }
 
           return polyline;
@@ -443,7 +442,7 @@ namespace zalroRia
               // Modes and colours are set again for each polyline, so every entry in the display
               // list carries its own state.
               GL.AddBorderFillModes(true, useFillMode);
-              GL.AddColorDef(Color.LightGray, this.SegmentColor);
+              GL.AddColorDef(Color.LightGray, this.FillColor);
               // Line width is fixed at 2 here; the overload below takes it as a parameter.
               GL.AddPolyline2D(polyline, 2);
             }
