@@ -866,7 +866,7 @@ namespace zalroRia
                     {
                         if (ToolData.CutEdgeData != null)
                         {
-                            holelines.Add( holei.CreatePolyline3DHorizonCut( false, 0 ) );
+                            holelines.Add( holei.CreatePolyline3DHorizonCut( true, LayerDefinition.TopHeight ) );
                         }
                         else if (HoleHeightCorrectionOn)
                         {
