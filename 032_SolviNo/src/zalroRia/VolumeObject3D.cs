@@ -260,8 +260,9 @@ namespace zalroRia
             clonedVol._Name = this._Name;
             clonedVol.volumeState = this.volumeState;
             clonedVol._Volumen = this._Volumen;
-            // The material link object is shared with the copy, not copied.
-            clonedVol.myMaterial = this.myMaterial;
+            // The copy gets its own material link that points to the same material.
+            clonedVol.myMaterial = new ObreDex.GARVOTORMaterialLink();
+            clonedVol._Material = this.myMaterial.GetMaterial();
             clonedVol.myType = this.myType;
             clonedVol.ComponentType = ComponentType;
 
@@ -2404,7 +2405,7 @@ namespace zalroRia
                 // is skipped.
                 if (ComponentQTO_Tools.testFormula(formulaQTO.Formula, out originalFormula) == formulaTestResult.isREB)
                 {
-                    if (ComponentQTO_Tools.createFormulaREB(formulaQTO.Formula, this, out List<double> qtoComponentVals, out originalFormula) &&
+                    if (!ComponentQTO_Tools.createFormulaREB(formulaQTO.Formula, this, out List<double> qtoComponentVals, out originalFormula) ||
                         !ComponentQTO_Tools.getSimpleFormula("", qtoComponentVals, ComponentQTO_Tools.getOldfOrmulaString(formulaQTO.FormulaType), 1, 3, out simplifiedFormula))
                     {
                         continue;
