@@ -159,10 +159,10 @@ namespace zalroRia {
 
             // Stops a group from becoming a child of its own descendant, which would close a cycle
             // in the tree.
-            if (GetAncestors().ToList().Contains(group)) { return false; } // check group is not somewhere up the tree
+            if (Equals(group) || GetAncestors().ToList().Contains(group)) { return false; } // check group is not this one or somewhere up the tree
 
             // The old parent drops the group before the add, so on a failed add below it is left
-            // detached while its parent link still points to the old parent.
+            // detached from the old parent.
             if (group.Parent != null) {
                 // change of ownership requested, remove from current
                 group.Parent.RemoveChild(group);
@@ -177,13 +177,15 @@ namespace zalroRia {
             return true;
         }
         /// <summary>
-        /// Throws on a group that is not a child; the removed group keeps its parent link.
+        /// Throws on a group that is not a child; the removed group loses its parent link.
         /// </summary>
         public bool RemoveChild(IVolumeObjectItemGroup group) {
             if (group == null) { throw new ArgumentNullException(nameof(group)); }
             if (_children.Contains(group) == false) { throw new ArgumentException(nameof(group)); }
 
-            return _children.Remove(group);
+            bool removed = _children.Remove(group);
+            if (removed && group is VolumeObjectItemGroupBase removedGroup) { removedGroup._parent = null; }
+            return removed;
         }
 
         public void SetParent(IVolumeObjectItemGroup parent) {
