@@ -56,9 +56,8 @@ namespace zalroRia {
         }
 
         public void InitializeContainer(IVolumeObjectStorageItemContainer container) {
-            // The link is created in both constructors, so this condition is true by the time it
-            // runs.
-            if (_container != null) {
+            // The link is created in both constructors, so the check looks at the linked object.
+            if (_container.Object != null) {
                 throw new InvalidOperationException($"IVolumeObjectItemGroup item \"{this}\" container has already been set.");
             }
             _container.Object = container ?? throw new ArgumentNullException(nameof(container));
