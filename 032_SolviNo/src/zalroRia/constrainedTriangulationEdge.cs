@@ -231,7 +231,7 @@ public class constrainedTriangulationEdge : caldero.SerializationInterface,
     {
         GeoObjectPolyline pl = CreatePolyline2D();
         Double fl = pl.CalculateArea();
-        if (fl < 0)
+        if (fl > 0)
         {
             VertexList.Reverse();
         }
@@ -341,6 +341,11 @@ public class constrainedTriangulationEdge : caldero.SerializationInterface,
         if (NotFoundCounter > 0) 
         {
             MessageInterface.Instance.ShowMessageBox("Der Randlinie fehlen " + NotFoundCounter.ToString() + " Stützpunkte. Verwenden Sie Funktionen aus dem Menü 'Test' oder löschen Sie die Randlinie.", "Meldung");
+        }
+
+        if (VertexList.Count == 0)
+        {
+            return;
         }
 
         if (hull.IF_GetTriangleCountInside(dgm) > 0) 
@@ -620,6 +625,11 @@ public class constrainedTriangulationEdge : caldero.SerializationInterface,
                     PerformGripFunctionHasChanges = true;
 
                     VertexList.Remove((constrainedTriangulationVertex)gp.connectedObject);                    
+
+                    if (this.EdgeKind == EdgeKindDefinition.ClosedHull && VertexList.Count > 0 && (object)VertexList.Last() == gp.connectedObject)
+                    {
+                        VertexList[VertexList.Count - 1] = VertexList.First();
+                    }
 
                     // erst am Ende remove durchführen 
                     int foundcount = this.RemoveTemporaryVertices();
