@@ -22,8 +22,8 @@ namespace zalroRia
         bool HasHullEdges = false;
 
         /// <summary>
-        /// Constraints are only ever added; repeated SetTriangulationData calls build up
-        /// duplicates.
+        /// Constraints from the latest SetTriangulationData call; each call starts a new
+        /// list.
         /// </summary>
         List<Edge> ListOfConstraints = new List<Edge>();
 
@@ -36,6 +36,7 @@ namespace zalroRia
             this.CurrentContainer = cont;
             this.CurrentNeighbourTool = nbtool;
             this.HasHullEdges = false;
+            this.ListOfConstraints = new List<Edge>();
 
             if (withTriangleEdges == true)
             {
