@@ -39,6 +39,7 @@ namespace zalroRia
             if (this.triangulationContainer != null)
             {
                 this.hullEntryList.Clear();
+                this.hullGroupList.Clear();
                 // Only edges of kind ClosedHull become hull entries. Open or other user-defined
                 // edges are ignored.
                 foreach (constrainedTriangulationEdge edge in this.triangulationContainer.UserDefinedEdges)
@@ -70,6 +71,7 @@ namespace zalroRia
 
 
                 this.hullEntryList.Clear();
+                this.hullGroupList.Clear();
                 foreach (TriangulationNeighbourTool.HullData hk in this.triangulationNeighbourtool.OwnHullData.ListOfHulls)
                 {
                     hullEntry hullentry = new hullEntry(hk);
@@ -546,7 +548,7 @@ namespace zalroRia
             }
 
             /// <summary>
-            /// The kind alternates by list position. Entries 0, 1 and 2 get outer, inner and outer.
+            /// The kind follows list position. Entry 0, the outline, gets outer and every later entry gets inner.
             /// Every entry needs OriginalHullData, so groups built from constrained edges do not
             /// fit here.
             /// </summary>
@@ -567,7 +569,7 @@ namespace zalroRia
                     }
                     else
                     {
-                        borderType = TriangulationNeighbourTool.NeighbourEdge.BorderTypeDefinition.OuterBorderEdge;
+                        borderType = TriangulationNeighbourTool.NeighbourEdge.BorderTypeDefinition.InnerBorderEdge;
                     }
                 }
                 return;
