@@ -873,13 +873,12 @@ namespace zalroRia
             if (nbedge.OriginalUserEdge != null)
             {
                 constrainedTriangulationEdge cEdge = (constrainedTriangulationEdge)nbedge.OriginalUserEdge;
-                double ed = GeoTool.Get().PointDirection(nbedge.StartPoint, nbedge.EndPoint);
-                double cd = GeoTool.Get().PointDirection(cEdge.GetFirstVertex(), cEdge.GetLastVertex());
-
-                // A direction difference under 1.0 counts as the same direction, in whatever unit
-                // PointDirection uses. Otherwise the edge runs against the user edge, so the right
-                // triangle is the left one of the user edge.
-                if (Math.Abs(ed - cd) < 1.0)
+                // The edge runs with the user edge when its end point is nearer the user edge's last
+                // vertex than its start point is. Otherwise the edge runs against the user edge, so
+                // the right triangle is the left one of the user edge.
+                double dStart = GeoTool.Get().PointDistance(nbedge.StartPoint, cEdge.GetLastVertex());
+                double dEnd = GeoTool.Get().PointDistance(nbedge.EndPoint, cEdge.GetLastVertex());
+                if (dEnd < dStart)
                 {
                     rVal = nbedge.GetLeftNeighbour();
                 }
@@ -946,6 +945,9 @@ namespace zalroRia
         /// </summary>
         private void PerformTriangulationByHullGroup(hullGroupEntry hullgroup)
         {
+            LastUsedTriangulationContainer = null;
+            LastUsedTriangulationGroup = null;
+
             PointSet pointList = new PointSet();
             List<Edge> edgeList = new List<Edge>();
 
