@@ -66,6 +66,7 @@ namespace zalroRia
         public void Clear()
         {
             triangulationContainer.PointList.Clear();
+            pointSet = null;
             ClearSearchData();
         }
 
