@@ -147,8 +147,13 @@ namespace zendaZa.garvotor_wms
             int width = 1687;
             int height = 600;
             // Only the first three characters of Land form the path segment. A Land shorter than
-            // three characters throws ArgumentOutOfRangeException, and a null Land leaves the
+            // three characters returns "" with the reason in mssg, and a null Land leaves the
             // segment empty.
+            if (Land != null && Land.Length < 3)
+            {
+                mssg = "Das Land ist nicht definiert!";
+                return "";
+            }
             return URL + "/" + Land?.Substring(0, 3) + "/" + "wms?service=WMS&version=1.3.0&layers=" + Layer + "&format=image/png" +
                    string.Format("&width={0}", width) + string.Format("&height={0}", height) + "&CRS=EPSG:" + WelvaNix.Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.EPSG + "&bbox=" +
                 string.Format(culInv, "{0:f3}", ext.MinPoint.X) + "," + string.Format(culInv, "{0:f3}", ext.MinPoint.Y) + "," + string.Format(culInv, "{0:f3}", ext.MaxPoint.X) + "," + string.Format(culInv, "{0:f3}", ext.MaxPoint.Y);
