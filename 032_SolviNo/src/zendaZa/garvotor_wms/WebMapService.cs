@@ -219,6 +219,8 @@ namespace zendaZa.garvotor_wms
                 //UTM is used
                 if (WelvaNix.Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen._CoordinateSystemEnum == WelvaNix.coordSystem.UTM_System)
                 {
+                    minPos = (ext.MinPoint.X, ext.MinPoint.Y);
+                    maxPos = (ext.MaxPoint.X, ext.MaxPoint.Y);
                     // Removes leading digits from X. If PredecimalNorth is 7, pow is 1,000,000 and
                     // 32512345.6 % pow gives 512345.6. Values above 7 use 10,000,000.
                     if (WelvaNix.Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.PredecimalNorth > 6)
@@ -287,8 +289,8 @@ namespace zendaZa.garvotor_wms
 
         private void Wc_DownloadFileCompleted(object sender, AsyncCompletedEventArgs e)
         {
-            // A cancelled download disposes the client and does not raise MapDownloaded.
-            if (e.Cancelled)
+            // A cancelled or failed download disposes the client and does not raise MapDownloaded.
+            if (e.Cancelled || e.Error != null)
             {
                 wc.Dispose();
                 return;
