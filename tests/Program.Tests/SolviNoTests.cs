@@ -189,6 +189,15 @@ namespace Program.Tests
             Assert.Equal(175.0, Math.Abs(union.resultPoly.Create2DPolyline().CalculateArea()), 6);
         }
 
+        [Fact]
+        public void Geometry_CutOutlineFromEdgesKeepsEveryCorner()
+        {
+            // the four sides of a 10 x 10 square, as a cut hands them on, give its whole outline
+            var c = new[] { (0, 0), (10, 0), (10, 10), (0, 10) }.Select(p => new valtenia.VectorGeometry.Point(p.Item1, p.Item2, 0)).ToList();
+            var edges = Enumerable.Range(0, 4).Select(i => new valtenia.VectorGeometry.Edge(c[i], c[(i + 1) % 4])).ToList();
+            Assert.Equal(100.0, Math.Abs(TriangulationToolCutCommonData.TriangulationDataBase.CreateClosedPolylineByEdgeList2D(edges).CalculateArea()), 6);
+        }
+
         // ---------- 2. Triangulation ----------
 
         // A 5x5 grid (0..4) built as the program builds a DGM horizon: search data over the extents,
