@@ -145,6 +145,13 @@ namespace Program.Tests
 
                 Assert.Equal(new[] { "OSM-Karte|" }, shown);
                 Assert.Matches("^" + url + @"/osm\?bbox=-?\d+\.\d{7},-?\d+\.\d{7},-?\d+\.\d{7},-?\d+\.\d{7}&width=1000&height=\d+&format=jpg$", Assert.Single(requests));
+                // with six digits before the decimal point the corners are taken as they stand
+                site.PredecimalNorth = 6;
+                System.IO.File.WriteAllText(services, "[{\"URL\":\"" + url + "/wms\",\"Type\":0},{\"URL\":\"" + url + "/osm\",\"Type\":2}]");
+                LoadMap(Field<BarButtonItem>(lorsaTra.Basis.xRibbonBasisImportExport._Instance, "barButtonItemOSMKarte"), "Stadtplan6");
+                System.IO.File.Delete(services);
+                var bbox = requests[1].Split('=')[1].Split('&')[0].Split(',').Select(v => double.Parse(v, System.Globalization.CultureInfo.InvariantCulture)).ToArray();
+                Assert.True(bbox[0] < bbox[2] && bbox[1] < bbox[3], requests[1]);
             }
             var layer = caltaBex.projectCadLayerTool._Instance.GetLayerEntryList().Last(l => l.Name == "OSM-Karte:Stadtplan");
             Assert.Equal(caltaBex.projectCadLayerEntry.LayerSourceDef.BITMAP, layer.LayerSource);
