@@ -265,6 +265,16 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void Triangulation_LineFromOutsideIsFollowedFromWhereItEntersTheHull()
+        {
+            // the line enters the grid through its left side at y = 2.33 and leaves it through the corner point (2,4)
+            constrainedTriangulationContainer dgm = Grid((x, y) => 3.0, false);
+            dgm.SetCalculationData();
+            var tris = dgm.InternalCalculationData.TriangleSearchTool.GetTrianglesByLine(new GeoPoint3D(-1, 1.5, 0), new GeoPoint3D(2, 4, 0));
+            Assert.Contains(tris, t => t.Original.Points.Any(p => p.X == 0 && p.Y == 2) && t.Original.Points.Any(p => p.X == 0 && p.Y == 3));
+        }
+
+        [Fact]
         public void Triangulation_VolumeDoesNotDependOnWhichSurfaceComesFirst()
         {
             // the lower surface given first takes the other normal branch
