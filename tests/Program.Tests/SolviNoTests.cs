@@ -286,6 +286,21 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void Triangulation_CopyOfAVolumeTakesAnotherMaterialAlone()
+        {
+            // a volume is copied, as pasting does, and the copy gets another material
+            var vct = new VolumeCreationTool();
+            string msg;
+            Assert.True(vct.PerformWithTriangulations(Grid((x, y) => 3.0, false), Grid((x, y) => 0.5 * x, false), "Aushub", Color.Brown, out msg), msg);
+            var soil = new GARVOTORMaterial(Color.Brown, "Boden");
+            vct.ResultVolume._Material = soil;
+            VolumeObject3D copy = vct.ResultVolume.createCopy(true);
+            Assert.Same(soil, copy._Material);
+            copy._Material = new GARVOTORMaterial(Color.Yellow, "Sand");
+            Assert.Same(soil, vct.ResultVolume._Material);
+        }
+
+        [Fact]
         public void Triangulation_EdgesOnAnUprightPlaneAreSplitWhereTheyCross()
         {
             // a cross-section at a station lies in an upright plane, here x = 5; the two edges cross at (5, 2, 2)
