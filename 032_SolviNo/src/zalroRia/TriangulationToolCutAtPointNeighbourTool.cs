@@ -314,7 +314,7 @@ namespace zalroRia
                         Point epe = new Point(edge.OriginalEdge.EndPoint.X, edge.OriginalEdge.EndPoint.Y, 0.0);
                         if (searchline.IsCollinearTo(eps))
                         {
-                            double vdist = (eps.X - searchline.StartPoint.X) * (eps.X - searchline.StartPoint.X) + (eps.Y - searchline.StartPoint.Y) * (eps.Y - searchline.StartPoint.Y);
+                            double vdist = GeoTool.Get().CoordDistance2D(linepa.X, linepa.Y, eps.X, eps.Y);
                             if (vdist < vertexmindist)
                             {
                                 vertexmindist = vdist;
@@ -323,7 +323,7 @@ namespace zalroRia
                         }
                         if (searchline.IsCollinearTo(epe))
                         {
-                            double vdist = (epe.X - searchline.StartPoint.X) * (epe.X - searchline.StartPoint.X) + (epe.Y - searchline.StartPoint.Y) * (epe.Y - searchline.StartPoint.Y);
+                            double vdist = GeoTool.Get().CoordDistance2D(linepa.X, linepa.Y, epe.X, epe.Y);
                             if (vdist < vertexmindist)
                             {
                                 vertexmindist = vdist;
@@ -335,7 +335,7 @@ namespace zalroRia
             }
             // A vertex hit that is not farther than the nearest crossing returns without a
             // triangle, and the cache is not updated.
-            if (WorkVertex != null && Math.Sqrt(vertexmindist) <= mindist)
+            if (WorkVertex != null && vertexmindist <= mindist)
             {
                 LastResultVertex = WorkVertex;
                 result = true;

@@ -563,14 +563,7 @@ namespace zalroRia
                         hullEdge.OriginalEdge.BorderType = borderType;
                         hullEdge.OriginalEdge.SetTriangleConnectionInfo();
                     }
-                    if (borderType == TriangulationNeighbourTool.NeighbourEdge.BorderTypeDefinition.OuterBorderEdge)
-                    {
-                        borderType = TriangulationNeighbourTool.NeighbourEdge.BorderTypeDefinition.InnerBorderEdge;
-                    }
-                    else
-                    {
-                        borderType = TriangulationNeighbourTool.NeighbourEdge.BorderTypeDefinition.InnerBorderEdge;
-                    }
+                    borderType = TriangulationNeighbourTool.NeighbourEdge.BorderTypeDefinition.InnerBorderEdge;
                 }
                 return;
             }
