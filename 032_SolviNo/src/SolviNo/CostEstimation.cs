@@ -440,7 +440,7 @@ namespace solvino {
             foreach (var item in costs) {
                 double valuePerUnit = item.GetCostPerUnit();
                 if (costEstimationListType == CostEstimationListTypes.costs) {
-                    formulaPart = garvotorFormat.format(item.GetCostPerUnit(), 2) + c46c92f20195decacad3f1b9a4ae0ad12(59606) + unit + c46c92f20195decacad3f1b9a4ae0ad12(59560) + garvotorFormat.format(objectQuantity, 3) + c46c92f20195decacad3f1b9a4ae0ad12(59555) + unit + c46c92f20195decacad3f1b9a4ae0ad12(59569);
+                    formulaPart = garvotorFormat.format(valuePerUnit, 2) + c46c92f20195decacad3f1b9a4ae0ad12(59606) + unit + c46c92f20195decacad3f1b9a4ae0ad12(59560) + garvotorFormat.format(objectQuantity, 3) + c46c92f20195decacad3f1b9a4ae0ad12(59555) + unit + c46c92f20195decacad3f1b9a4ae0ad12(59569);
                 } else if (costEstimationListType == CostEstimationListTypes.co2) {
                     formulaPart = garvotorFormat.format(item.Co2Aequivalent, 2) + c46c92f20195decacad3f1b9a4ae0ad12(59619) + unit + c46c92f20195decacad3f1b9a4ae0ad12(59560) + garvotorFormat.format(objectQuantity, 3) + c46c92f20195decacad3f1b9a4ae0ad12(59555) + unit + c46c92f20195decacad3f1b9a4ae0ad12(59569);
                     valuePerUnit = item.Co2Aequivalent;

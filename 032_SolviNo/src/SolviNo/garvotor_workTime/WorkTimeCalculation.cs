@@ -234,9 +234,7 @@ namespace solvino.garvotor_workTime
                         return workDuration;
                     }
 
-                    var sTime = sDate.TimeOfDay > firstSWorkTime.From ? sDate.TimeOfDay : firstSWorkTime.From;
-
-                    workDuration = eDate - (sDate.Date + sTime);
+                    workDuration = eDate - sDate;
                     return workDuration;
                 }
             }

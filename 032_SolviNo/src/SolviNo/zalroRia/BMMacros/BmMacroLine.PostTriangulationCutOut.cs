@@ -157,13 +157,10 @@ namespace solvino.zalroRia.BMMacros
                     // With no cut, the mesh lies wholly inside or outside; it is kept when that
                     // matches KeepInside, else cleared.
                     var invArea = new MeshMedic.InsideTest2D(otherTriangulation.EnumerateAllTriangles().AsReadOnly());
-                    if (KeepInside == invArea.Intersects(triangulation._Container.EnumerateAllTriangles().AsReadOnly(), true))
+                    if (KeepInside != invArea.Intersects(triangulation._Container.EnumerateAllTriangles().AsReadOnly(), true))
                     {
-                        additional = new List<VolumeObject3D>().AsReadOnly();
-                        return true;
+                        triangulation._Container.Clear();
                     }
-
-                    triangulation._Container.Clear();
                     additional = new List<VolumeObject3D>().AsReadOnly();
                     return true;
                 }
