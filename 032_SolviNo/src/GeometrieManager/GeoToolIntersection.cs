@@ -115,13 +115,13 @@ namespace GeometrieManager {
 					// relative to the arc end.
 					if (arc.GetRadius() > 0) {
 						//Uhrzeigersinn
-						if (valtenia.VectorGeometry.Vector3d.SignedAngle(v1, v2, new valtenia.VectorGeometry.Vector3d(0.0, 0.0, 1.0)) < 0) {
+						if (valtenia.VectorGeometry.Vector3d.SignedAngle(v1, v2) < 0) {
 							return true;
 						}
 						return false;
 					}
 					//Gegenuhrzeigersinn
-					if (valtenia.VectorGeometry.Vector3d.SignedAngle(v1, v2, new valtenia.VectorGeometry.Vector3d(0.0, 0.0, 1.0)) > 0) {
+					if (valtenia.VectorGeometry.Vector3d.SignedAngle(v1, v2) > 0) {
 						return true;
 					}
 					return false;

@@ -1023,18 +1023,15 @@ namespace lorlaZa
                     ik = InputKind.InputCoord;
                 }
             }
-            else
-            {
-                passOsnapState = SetPointSelectionOsnapOFF();
-                RestorePointSelectionOsnapStatus();
-                RemoveDraggingFunctionSecond();
-                ThrowCancelException();
-            }
             // The switch off is followed at once by a restore, so the net result is the state that
             // was saved at entry.
             passOsnapState = SetPointSelectionOsnapOFF();
             RestorePointSelectionOsnapStatus();
             RemoveDraggingFunctionSecond();
+            if (!res)
+            {
+                ThrowCancelException();
+            }
             lastInputKind = ik;
             return ik;
         }
