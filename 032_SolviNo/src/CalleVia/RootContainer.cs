@@ -166,11 +166,6 @@ namespace CalleVia
             /// (insb. wenn das einzige Mitglied einen Namen hat (also ein Konkretes Objekt))
             /// </summary>
             public BaseVertexType Promote(PointProto proto) {
-                if (!_shared.ContainsKey(proto.OriginalInstance))  {
-                    if (proto.OwnGuid is null)
-                        return new VertexType(proto.X, proto.Y, proto.Z);
-                }
-
                 if (_shared.TryGetValue(proto.OriginalInstance, out var shared)) {
                     if (proto.Name is not null) {
                         if (shared.Name is null)
@@ -178,6 +173,9 @@ namespace CalleVia
                     }
                     return new SharedIdVertexRefType(shared.GetGuid());
                 }
+
+                if (proto.OwnGuid is null)
+                    return new VertexType(proto.X, proto.Y, proto.Z);
 
                 return new IdVertexType(proto.X, proto.Y, proto.Z, proto.OwnGuid!.Value) { Name = proto.Name };
             }

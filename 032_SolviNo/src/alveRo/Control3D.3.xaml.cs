@@ -159,15 +159,15 @@ namespace alveRo
 		}
 		private void button_Snapshot_Click(object sender, RoutedEventArgs e)
 		{
+			var dialog = new Microsoft.Win32.SaveFileDialog { Filter = "Bitmap (*.bmp)|*.bmp", DefaultExt = ".bmp" };
+			if (dialog.ShowDialog() != true)
+				return;
+
 			RenderTargetBitmap bitmap = new RenderTargetBitmap(3000, 2000, 96, 96, PixelFormats.Pbgra32);
 			bitmap.Render(view);
 
 			BmpBitmapEncoder encoder = new BmpBitmapEncoder();
 			encoder.Frames.Add(BitmapFrame.Create(bitmap));
-
-			var dialog = new Microsoft.Win32.SaveFileDialog { Filter = "Bitmap (*.bmp)|*.bmp", DefaultExt = ".bmp" };
-			if (dialog.ShowDialog() != true)
-				return;
 
 			try
 			{

@@ -1731,12 +1731,8 @@ namespace prirozo
                 new XAttribute("UNREADABLE_29979", "UNREADABLE_29615"));
             xmlObjectSection.Add(xmlMaterialSection);
 
-            foreach (var root in this.Roots)
-            {
-                root.WritePartMaterial(xmlMaterialSection);
-                // The material list is owned by the tool, so one call covers every root.
-                break;
-            }
+            // The material list is owned by the tool, so one call covers every root.
+            this.Roots.FirstOrDefault()?.WritePartMaterial(xmlMaterialSection);
 
             // With no options, the default offset is used.
             ICpixmlExportOffset offset = options?.Offset ?? new OffsetDefault();

@@ -358,8 +358,8 @@ namespace zalroRia {
 
             targetElements.ForEach(m => {
                 RaiseItemRemoving(m.GetStorageItem(), Enumerable.Empty<IVolumeObjectStorageItemUpdatable>());
-                // This removes by the storage item's Guid, which is the dictionary key.
-                _items.Remove(m.GetStorageItem().Guid);
+                // This removes by guid, the storage item's Guid, which is the dictionary key.
+                _items.Remove(guid);
                 var r = m.Delete();
             });
 

@@ -227,9 +227,7 @@ namespace zendaZa.garvotor_wms
                     {
                         pow = WelvaNix.Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen.PredecimalNorth == 7 ? 1000000 : 10000000;
                         minPos.Item1 = ext.MinPoint.X % pow;
-                        minPos.Item2 = ext.MinPoint.Y;
                         maxPos.Item1 = ext.MaxPoint.X % pow;
-                        maxPos.Item2 = ext.MaxPoint.Y;
                     }
 
                     minPos = UTMToWGS84(new GeoPoint() { X = minPos.Item1, Y = minPos.Item2 });
