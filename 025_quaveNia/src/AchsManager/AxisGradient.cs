@@ -274,8 +274,6 @@ namespace AchsManager
                     prevEndStationTangent = pointList[i - 1].EndStationTangentSingificant;
                     nextStartStationTangent = pointList[i + 1].StartStationTangentSingificant;
 
-                    this.calcSlopes(i, out slope1, out slope2);
-
                     if (actStartStationTangent > prevEndStationTangent - 0.003 && actStartStationTangent < prevEndStationTangent)
                     {
                         GARVOTOR_errorList._Instance.addWarning("Station " + currentPoint.station.ToString() +

@@ -543,7 +543,6 @@ namespace AchsManager
             public DataTable updateStationTableValues(DataTable newStationTable)
             {
                 // With a null argument the current axisStationTable is kept and recalculated.
-                axisStationTable = newStationTable ?? axisStationTable;
                 if (newStationTable != null)
                 {
                     newStationTable.DefaultView.Sort = garvotor_idnames.STERGEBNISKEY_STATION + " ASC";

@@ -43,7 +43,7 @@ namespace AchsManager
 
                     // Only lines that start with "AKP", directly or after leading blanks, are
                     // imported. Shorter lines are skipped.
-                    if (!lineStr.StartsWith("AKP") && !lineStr.TrimStart().StartsWith("AKP"))
+                    if (!lineStr.TrimStart().StartsWith("AKP"))
                         continue;
 
 

@@ -81,7 +81,7 @@ namespace AchsManager
                         if (filteredTable.Columns.Contains("winkel"))
                         {
                             axisStation.ArcValue = double.Parse(filteredTable.Rows[x]["winkel"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
-                            axisStation.WinkelValue = double.Parse(filteredTable.Rows[x]["winkel"].ToString().Replace(",", "."), System.Globalization.CultureInfo.InvariantCulture);
+                            axisStation.WinkelValue = axisStation.ArcValue;
                         }
                         if (filteredTable.Columns.Contains("textDistanceX"))
                         {

@@ -210,7 +210,6 @@ namespace TallaZo
             cutFillData afbData = new cutFillData();
             cutFillData binderData = new cutFillData();
             cutFillData tragData = new cutFillData();
-            cutFillData frostData = new cutFillData();
             stationEllingAreas actArea;
             bool isFirst = true;
             double lasstation = stationsList[0];

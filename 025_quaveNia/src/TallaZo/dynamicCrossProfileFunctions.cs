@@ -324,7 +324,7 @@ namespace TallaZo
             if (isRASQ) //Spezielle Anpassungen, wenn RASQ = true
             {
                 oldZ = Math.Abs(z - p.z);
-                if (Math.Abs(z - p.z) < 2)
+                if (oldZ < 2)
                 {
                     if (side == GARVOTOR_profileSide.links)
                     {

@@ -242,22 +242,13 @@ namespace quaveNia
                 enableToolBar(2);
                 dynamicCrossProfile._Instance.setActivePavementByName((treeListMakros.FocusedNode.Tag as DisplayData.DisplayPavement)._Name);
             }
-            else if (treeListMakros.FocusedNode.Tag is DisplayData.DisplayPavementLayer && dynamicCrossProfile._Instance._ActivePavement != null)
+            else if (treeListMakros.FocusedNode.Tag is DisplayData.DisplayPavementLayer)
             {
                 // The layer's parent pavement is activated first, so the layer name is looked up
                 // in the pavement that owns the layer.
                 enableToolBar(3);
                 dynamicCrossProfile._Instance.setActivePavementByName((treeListMakros.FocusedNode.ParentNode.Tag as DisplayData.DisplayPavement)._Name);
                 bool resultatSetsetActivePavementLayerByName = dynamicCrossProfile._Instance._ActivePavement.setActivePavementLayerByName((treeListMakros.FocusedNode.Tag as DisplayData.DisplayPavementLayer)._Name);
-                currentLayer = (treeListMakros.FocusedNode.Tag as DisplayData.DisplayPavementLayer)._Original;
-            }
-            else if (treeListMakros.FocusedNode.Tag is DisplayData.DisplayPavementLayer && dynamicCrossProfile._Instance._ActivePavement == null)
-            {
-                // With no active pavement, the parent pavement is activated first so the layer
-                // name lookup has a pavement to search.
-                enableToolBar(3);
-                bool resultatSetsetActivePavementLayerByNameS = dynamicCrossProfile._Instance.setActivePavementByName((treeListMakros.FocusedNode.ParentNode.Tag as DisplayData.DisplayPavement)._Name);
-                dynamicCrossProfile._Instance._ActivePavement.setActivePavementLayerByName((treeListMakros.FocusedNode.Tag as DisplayData.DisplayPavementLayer)._Name);
                 currentLayer = (treeListMakros.FocusedNode.Tag as DisplayData.DisplayPavementLayer)._Original;
             }
             else if (treeListMakros.FocusedNode.Tag is DisplayData.DisplayMacro)
