@@ -77,9 +77,8 @@ namespace syviLix
             if (DataEdit_Point.PointEditControl == null)
             {
                 DataEdit_Point.PointEditControl = CreateDataEdit(currentPoint);
-                this.ShowDockPanelWithControl(DataEdit_Point.PointEditControl, this.dockPanel_CloudData, "Punktdaten");
             }
-            else if (!this.dockPanel_CloudData.ControlContainer.Controls.Contains(DataEdit_Point.PointEditControl))
+            if (!this.dockPanel_CloudData.ControlContainer.Controls.Contains(DataEdit_Point.PointEditControl))
             {
                 this.ShowDockPanelWithControl(DataEdit_Point.PointEditControl, this.dockPanel_CloudData, "Punktdaten");
             }

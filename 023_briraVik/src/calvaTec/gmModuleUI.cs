@@ -1807,9 +1807,9 @@ namespace calvaTec
     if (tool.PerformOperation())
       {
       bool added = false;
+      gmWorkObject oldObject = gmModuleInterface._Instance.GetWorkObject(gmarea);
       foreach (var curveVertices in tool.ResultOjectList)
         {
-        gmWorkObject oldObject = gmModuleInterface._Instance.GetWorkObject(gmarea);
         gmWorkObject newObject = new gmWorkObject();
         // Each result piece starts as a deep copy of the area. It keeps positions and settings;
         // only the line is replaced below.
@@ -1834,7 +1834,7 @@ namespace calvaTec
         }
       if (added)
         {
-        this.RemoveWorkObject(gmModuleInterface._Instance.GetWorkObject(gmarea));
+        this.RemoveWorkObject(oldObject);
         return true;
         }
       }

@@ -128,10 +128,6 @@ namespace evmeVia
                 textEditFirsthoehe.ErrorText = "Darf nicht kleiner sein als Traufenhöhe";
                 drive = false;
             }
-            else
-            {
-                textEditFirsthoehe.ErrorText = "";
-            }
 
 
             if (drive)

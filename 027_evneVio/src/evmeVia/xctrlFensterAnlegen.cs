@@ -299,27 +299,18 @@ namespace evmeVia
                 ok = false;
             }
 
-            if (double.TryParse(this.textEditHoehe.Text, out res))
+            if (!double.TryParse(this.textEditHoehe.Text, out res) || res == 0)
             {
-                if (res == 0)
-                {
-                    // The field name is the layout label minus its last character, the trailing
-                    // colon, so the message follows the mode. For example, "Fensterhöhe [m]:"
-                    // gives "Bitte geben Sie eine Fensterhöhe [m] größer 0 ein!", and in
-                    // DurchbruchMode the label becomes "Höhe [m]".
-                    this.textEditHoehe.ErrorText = "Bitte geben Sie eine " + lc_textEditHoehe.Text.Remove((lc_textEditHoehe.Text.Length - 1)) + " größer 0 ein!";
-                    this.textEditHoehe.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
-                    ok = false;
-                }
-                else
-                    this.textEditHoehe.ErrorText = "";
-            }
-            else
-            {
+                // The field name is the layout label minus its last character, the trailing
+                // colon, so the message follows the mode. For example, "Fensterhöhe [m]:"
+                // gives "Bitte geben Sie eine Fensterhöhe [m] größer 0 ein!", and in
+                // DurchbruchMode the label becomes "Höhe [m]".
                 this.textEditHoehe.ErrorText = "Bitte geben Sie eine " + lc_textEditHoehe.Text.Remove((lc_textEditHoehe.Text.Length - 1)) + " größer 0 ein!";
                 this.textEditHoehe.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
                 ok = false;
             }
+            else
+                this.textEditHoehe.ErrorText = "";
 
             if (double.TryParse(this.textEditUK.Text, out res))
                 this.textEditUK.ErrorText = "";

@@ -180,26 +180,17 @@ namespace evmeVia
             }
 
             double hoehe = 0;
-            if (double.TryParse(textEditHoehe.Text, out hoehe))
-            {
-                // A height of zero or below is flagged here.
-                if (hoehe <= 0)
-                {
-                    textEditHoehe.ErrorText = "Höhe größer 0!";
-                    textEditHoehe.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
-                    success = false;
-                }
-                else
-                {
-                    // Clears an error left by an earlier click.
-                    textEditHoehe.ErrorText = "";
-                }
-            }
-            else
+            // A height that is not a number, or zero or below, is flagged here.
+            if (!double.TryParse(textEditHoehe.Text, out hoehe) || hoehe <= 0)
             {
                 textEditHoehe.ErrorText = "Höhe größer 0!";
                 textEditHoehe.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
                 success = false;
+            }
+            else
+            {
+                // Clears an error left by an earlier click.
+                textEditHoehe.ErrorText = "";
             }
 
             

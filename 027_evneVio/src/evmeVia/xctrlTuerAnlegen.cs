@@ -328,29 +328,20 @@ namespace evmeVia
 				textEditName.ErrorText = "";
 			}
 			double result = 0.0;
-			if (double.TryParse(textEditHoehe.Text, out result))
+			if (!double.TryParse(textEditHoehe.Text, out result) || result == 0.0)
 			{
-				// A height of 0 is an error except for standard sizes in edit mode, which are
-				// overwritten from the table before use.
-				if (result == 0.0)
+				// A missing height or a height of 0 is an error except for standard sizes in edit
+				// mode, which are overwritten from the table before use.
+				if (comboBoxEditMasse.SelectedIndex != 1 || !EditMode)
 				{
-					if (comboBoxEditMasse.SelectedIndex != 1 || !EditMode)
-					{
-						textEditHoehe.ErrorText = "ƚ";
-						textEditHoehe.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
-						flag = false;
-					}
-				}
-				else
-				{
-					textEditHoehe.ErrorText = "";
+					textEditHoehe.ErrorText = "ƚ";
+					textEditHoehe.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
+					flag = false;
 				}
 			}
-			else if (comboBoxEditMasse.SelectedIndex != 1 || !EditMode)
+			else
 			{
-				textEditHoehe.ErrorText = "ƚ";
-				textEditHoehe.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
-				flag = false;
+				textEditHoehe.ErrorText = "";
 			}
 			if (double.TryParse(textEditBreite.Text, out result))
 			{

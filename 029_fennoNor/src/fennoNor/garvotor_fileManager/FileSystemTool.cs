@@ -968,9 +968,8 @@ namespace fennoNor.garvotor_fileManager
 
         }
     /// <summary>
-    /// Runs one pass over a single level; subfolders recurse through the public overload without
-    /// retry, and the counter from before each subfolder is added back, so an error below is seen
-    /// by the caller's counter and retried by the caller's pass.
+    /// Runs one pass over a single level; subfolders recurse through this method, so an error below
+    /// adds to the caller's counter and is retried by the caller's pass.
     /// </summary>
     private static bool PerformDeepCopyFromToDirectory(DirectoryInfo source, DirectoryInfo target, bool checkFileSize = true)
         {
@@ -978,17 +977,15 @@ namespace fennoNor.garvotor_fileManager
 
             foreach (DirectoryInfo directory in source.GetDirectories())
             {
-                int errorsBefore = DeepCopyErrorCounter;
                 try
                 {
                     // CreateSubdirectory returns the existing folder if it is already there, so a
                     // retry pass can run over a partly copied tree; files are overwritten.
-                    retVal = DeepCopyFromToDirectory(directory, target.CreateSubdirectory(directory.Name), checkFileSize, false);
-                    DeepCopyErrorCounter += errorsBefore;
+                    retVal = PerformDeepCopyFromToDirectory(directory, target.CreateSubdirectory(directory.Name), checkFileSize);
                 }
                 catch
                 {
-                    DeepCopyErrorCounter = errorsBefore + 1;
+                    DeepCopyErrorCounter++;
                     retVal = false;
                 }
             }
