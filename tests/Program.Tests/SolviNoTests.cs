@@ -260,8 +260,8 @@ namespace Program.Tests
             };
             cdt.Triangulate(true);
             var tris = cdt.GetTriangles();
-            Assert.Contains(tris, t => new[] { t.Vertex1, t.Vertex2, t.Vertex3 }.Contains(a) && new[] { t.Vertex1, t.Vertex2, t.Vertex3 }.Contains(v));
-            Assert.Contains(tris, t => new[] { t.Vertex1, t.Vertex2, t.Vertex3 }.Contains(v) && new[] { t.Vertex1, t.Vertex2, t.Vertex3 }.Contains(b));
+            Assert.Contains(tris, t => t.Points.Contains(a) && t.Points.Contains(v));
+            Assert.Contains(tris, t => t.Points.Contains(v) && t.Points.Contains(b));
         }
 
         [Fact]

@@ -78,10 +78,10 @@ namespace Program.Tests
                 new lorlaZa.graphicControl2D().InitLocalGraphicModule(caltaBex.projectManagermentInterface._Instance.GraphicConnection);
         }
 
-        private AxisObject ImportTestAxis()
+        private AxisObject ImportTestAxis(string landXml = LandXml)
         {
             string file = Path.Combine(folder, "achse.xml");
-            File.WriteAllText(file, LandXml);
+            File.WriteAllText(file, landXml);
             Fachkonzept._Instance.importXMLAxisData(file);
             return Data._Instance.listOfAxes.Single();
         }
@@ -384,10 +384,7 @@ namespace Program.Tests
         [Fact]
         public void ExportLandXml_LeftCurve_StartsAlongStraight()
         {
-            string file = Path.Combine(folder, "links.xml");
-            File.WriteAllText(file, LandXml.Replace("rot=\"cw\"", "rot=\"ccw\"").Replace("5100 1200", "5100 800").Replace("5149.4808 1006.2175", "5149.4808 993.7825"));
-            Fachkonzept._Instance.importXMLAxisData(file);
-            AxisObject axis = Data._Instance.listOfAxes.Single();
+            AxisObject axis = ImportTestAxis(LandXml.Replace("rot=\"cw\"", "rot=\"ccw\"").Replace("5100 1200", "5100 800").Replace("5149.4808 1006.2175", "5149.4808 993.7825"));
             Assert.Equal(-200.0, axis.AxisStations[1].RadiusValue, 3);
 
             LandXML1_2.LandXml export = new LandXML1_2.LandXml();
