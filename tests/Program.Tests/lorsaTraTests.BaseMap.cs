@@ -8,8 +8,7 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// Jobs of the main window's base module that ended in empty shells: the object storage
-    /// (clipboard elements).
+    /// Jobs of the main window's base module: the object storage (clipboard elements).
     /// </summary>
     public partial class lorsaTraBaseMapTests : IClassFixture<lorsaTraStart>
     {

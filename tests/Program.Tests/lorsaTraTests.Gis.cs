@@ -9,7 +9,7 @@ using Xunit;
 namespace Program.Tests
 {
     /// <summary>
-    /// easyGM and easyOD jobs of the main window that ended in named gaps: the areas' union,
+    /// easyGM and easyOD jobs of the main window: the areas' union,
     /// difference and intersection, the GM panel's object pick, the value texts of GM areas and
     /// lines, the surface's DXF export.
     /// </summary>

@@ -10,7 +10,7 @@ using static Program.Tests.Dialogs;
 namespace Program.Tests
 {
     /// <summary>
-    /// Jobs of the main window that ended in empty shells: map import (OSM/WMS), BOQ code
+    /// Jobs of the main window: map import (OSM/WMS), BOQ code
     /// styles and the BIM coordinate system.
     /// </summary>
     public class lorsaTraMapObjectTests : IClassFixture<lorsaTraStart>

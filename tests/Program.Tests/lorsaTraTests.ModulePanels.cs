@@ -18,11 +18,11 @@ namespace Program.Tests
     /// navigation's 3D objects page, the sewer completion grades, the CAD layer view, the layer
     /// manager's layer editor and the survey data import's report.
     /// </summary>
-    public class lorsaTraModuleShellTests : IClassFixture<lorsaTraStart>
+    public class lorsaTraModulePanelTests : IClassFixture<lorsaTraStart>
     {
         private readonly lorsaTraStart _start;
 
-        public lorsaTraModuleShellTests(lorsaTraStart start)
+        public lorsaTraModulePanelTests(lorsaTraStart start)
         {
             _start = start;
         }
