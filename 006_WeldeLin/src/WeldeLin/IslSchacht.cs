@@ -31,7 +31,7 @@ namespace WeldeLin
       TriangulationToolConnectObjects toolConnectObjects = (TriangulationToolConnectObjects) null;
       QtoTypes type = QtoTypes.Oberbau_Asph_neu;
       double holeHeight = this.SignificantGroundLevelOld;
-      double num1 = 0.0;
+      double cutBack = 0.0;
       double height = 0.0;
       foreach (garvotor_interface_oberbauten3D_schicht schicht in interfaces.IF_GetOberbau().IF_GetSchichten())
       {
@@ -42,17 +42,17 @@ namespace WeldeLin
         // A separating layer (Trennlage) gets no cutback; every other layer is widened by the
         // pavement's cutback on all sides.
         if (schicht.IF_GetInternalTyp() == garvotor_interface_oberbauten3D_Definition.SchichtTyp.TrennLage)
-          num1 = 0.0;
+          cutBack = 0.0;
         else
-          num1 = interfaces.IF_GetCutback();
+          cutBack = interfaces.IF_GetCutback();
         TriangulationContainer cont1;
         // Each layer spans from the running hole height down by its thickness; if either bounding
         // soil surface cannot be found, the whole break-out stops and layers already added stay in
         // AushubObjekte.
-        if (!TryGetSoilLayer(GarvotorSchacht.layerType.layer, holeHeight, out height, out cont1, num1))
+        if (!TryGetSoilLayer(GarvotorSchacht.layerType.layer, holeHeight, out height, out cont1, cutBack))
           return;
         TriangulationContainer cont2;
-        if (!TryGetSoilLayer(GarvotorSchacht.layerType.layer, holeHeight - schicht.IF_GetDicke(), out height, out cont2, num1))
+        if (!TryGetSoilLayer(GarvotorSchacht.layerType.layer, holeHeight - schicht.IF_GetDicke(), out height, out cont2, cutBack))
           return;
         // Lowered after both surfaces are fetched, so the next layer starts at this layer's
         // bottom. Example: old ground 100.00 with layers 0.04 and 0.10 gives 100.00–99.96, then
@@ -71,27 +71,27 @@ namespace WeldeLin
             continue;
           QuantityContainer layerNew2 = new QuantityContainer(layerLVPos.IF_GetOZ(), Einheit.m3, CurrVolume._Name, type, this.cLink, isPrivate);
           layerNew2.BrzOrtID = this.getBrzOrtIDbrzFormat(0.0);
-          double num2;
-          double num3;
+          double pitLength;
+          double pitWidth;
           if (this.manholeType != GarvotorSchacht.schachtTypeList.polygonal)
           {
-            num2 = this.SchachtGrubenLaenge;
-            num3 = this.SchachtGrubenBreite;
+            pitLength = this.SchachtGrubenLaenge;
+            pitWidth = this.SchachtGrubenBreite;
             // The cutback is added on both sides of each axis. Example: pit 2.0 × 1.5 with cutback
             // 0.3 gives 2.6 × 2.1.
-            if (num1 > 1.0 / 10000.0)
+            if (cutBack > 1.0 / 10000.0)
             {
-              num2 = num2 + 2.0 * num1;
-              num3 = num3 + 2.0 * num1;
+              pitLength = pitLength + 2.0 * cutBack;
+              pitWidth = pitWidth + 2.0 * cutBack;
             }
             // The height returned by the lower soil lookup widens only the second dimension, on
             // both sides. Example: width 2.1 with height 0.2 gives 2.5.
             if (height > 1.0 / 1000.0)
-              num3 = num3 + 2.0 * height;
+              pitWidth = pitWidth + 2.0 * height;
             if (layerNew2.MengeEinheit == Einheit.m2)
-              layerNew2.FromFormattableFunc<double, double>(FormulaCollection.Rectangle, new ValueTuple<string, double>("l1", num2), new ValueTuple<string, double>("l2", num3));
+              layerNew2.FromFormattableFunc<double, double>(FormulaCollection.Rectangle, new ValueTuple<string, double>("l1", pitLength), new ValueTuple<string, double>("l2", pitWidth));
             else
-              layerNew2.FromFormattableFunc<double, double, double>(FormulaCollection.Quader, new ValueTuple<string, double>("l1", num2), new ValueTuple<string, double>("l2", num3), new ValueTuple<string, double>("thickness", schicht.IF_GetDicke()));
+              layerNew2.FromFormattableFunc<double, double, double>(FormulaCollection.Quader, new ValueTuple<string, double>("l1", pitLength), new ValueTuple<string, double>("l2", pitWidth), new ValueTuple<string, double>("thickness", schicht.IF_GetDicke()));
           }
           else if (layerNew2.MengeEinheit == Einheit.m2)
             layerNew2.AddSingleQuantity("Area", this.pitShape.CalculateArea2D());
@@ -127,7 +127,7 @@ namespace WeldeLin
       QtoTypes type = QtoTypes.Oberbau_Asph_neu;
       // Refill starts at the cover centre height and works down layer by layer, unlike the
       // break-out, which starts at the old significant ground level.
-      double num1 = this.Deckelmitte.Z;
+      double topHeight = this.Deckelmitte.Z;
       double cutBack = 0.0;
       double width = 0.0;
       foreach (garvotor_interface_oberbauten3D_schicht schicht in interfaces.IF_GetOberbau().IF_GetSchichten())
@@ -147,15 +147,15 @@ namespace WeldeLin
         wiederlagerTool.CurrentVolumeObject = CurrVolume;
         // The extrusion axis runs vertically through the manhole centre from the layer bottom up
         // to the running top height.
-        wiederlagerTool.CreateAxisDataByPoints((InterfacePointBase) new GeometrieManager.GeoPoint3D(this.schachtmitte.X, this.schachtmitte.Y, num1 - schicht.IF_GetDicke()), (InterfacePointBase) new GeometrieManager.GeoPoint3D(this.schachtmitte.X, this.schachtmitte.Y, num1));
-        int num2 = wiederlagerTool.CreateCrossSectionCreationByPolylineAndHoles(layerNew1.ShapeList, (GeometrieManager.GeoPoint) this.schachtmitte, schicht.IF_GetName(), 1.0);
+        wiederlagerTool.CreateAxisDataByPoints((InterfacePointBase) new GeometrieManager.GeoPoint3D(this.schachtmitte.X, this.schachtmitte.Y, topHeight - schicht.IF_GetDicke()), (InterfacePointBase) new GeometrieManager.GeoPoint3D(this.schachtmitte.X, this.schachtmitte.Y, topHeight));
+        wiederlagerTool.CreateCrossSectionCreationByPolylineAndHoles(layerNew1.ShapeList, (GeometrieManager.GeoPoint) this.schachtmitte, schicht.IF_GetName(), 1.0);
         wiederlagerTool.CreateVolumeExtrusion(this.ToString());
         Guid lWId = Guid.NewGuid();
         volumenObjektSewer1 = new VolumenObjektSewer(CurrVolume, lWId, type, this.nummer, this.entwaesserungsType.ToString(), this.TotalFinalizationReal);
         volumenObjektSewer1.GeoVolume._Color = schicht.IF_GetFarbe();
         this.VerfuellObjekte.Add(volumenObjektSewer1);
         // Lowered only after the extrusion axis is built from the current top.
-        num1 -= schicht.IF_GetDicke();
+        topHeight -= schicht.IF_GetDicke();
         if (this.HasManholePit(isAtConn))
         {
           string opID = (string) null;
@@ -177,17 +177,17 @@ namespace WeldeLin
             layerNew2.AddHelpValue(layerNew3, Einheit.m2);
             if (this.manholeType != GarvotorSchacht.schachtTypeList.polygonal)
             {
-              double num3 = this.SchachtGrubenLaenge;
-              double num4 = this.SchachtGrubenBreite;
+              double pitLength = this.SchachtGrubenLaenge;
+              double pitWidth = this.SchachtGrubenBreite;
               if (cutBack > 1.0 / 10000.0)
               {
-                num3 = num3 + 2.0 * cutBack;
-                num4 = num4 + 2.0 * cutBack;
+                pitLength = pitLength + 2.0 * cutBack;
+                pitWidth = pitWidth + 2.0 * cutBack;
               }
               if (layerNew2.MengeEinheit == Einheit.m2)
-                layerNew2.FromFormattableFunc<double, double, double>(FormulaCollection.RectangleWithDeduction, new ValueTuple<string, double>("l1", num3), new ValueTuple<string, double>("l2", num4), new ValueTuple<string, double>("deduction", layerNew3.FirstResult));
+                layerNew2.FromFormattableFunc<double, double, double>(FormulaCollection.RectangleWithDeduction, new ValueTuple<string, double>("l1", pitLength), new ValueTuple<string, double>("l2", pitWidth), new ValueTuple<string, double>("deduction", layerNew3.FirstResult));
               else
-                layerNew2.FromFormattableFunc<double, double, double, double>(FormulaCollection.QuaderWithDeduction, new ValueTuple<string, double>("l1", num3), new ValueTuple<string, double>("l2", num4), new ValueTuple<string, double>("thickness", schicht.IF_GetDicke()), new ValueTuple<string, double>("deduction", layerNew3.FirstResult));
+                layerNew2.FromFormattableFunc<double, double, double, double>(FormulaCollection.QuaderWithDeduction, new ValueTuple<string, double>("l1", pitLength), new ValueTuple<string, double>("l2", pitWidth), new ValueTuple<string, double>("thickness", schicht.IF_GetDicke()), new ValueTuple<string, double>("deduction", layerNew3.FirstResult));
             }
             else if (layerNew2.MengeEinheit == Einheit.m2)
               layerNew2.FromFormattableFunc<double, double>(FormulaCollection.Minus, new ValueTuple<string, double>("value", this.pitShape.CalculateArea2D()), new ValueTuple<string, double>("deduction", layerNew3.FirstResult));
@@ -231,18 +231,18 @@ namespace WeldeLin
       {
         // Horizontal offset of the slope over the given height, with Neigung taken in degrees.
         // Example: height 1.0 at 60° gives about 0.577 per side.
-        double num = height / Math.Tan(this.quantityCalculatedAtPipe.Neigung * Math.PI / 180.0);
+        double slopeOffset = height / Math.Tan(this.quantityCalculatedAtPipe.Neigung * Math.PI / 180.0);
         GeometrieManager.GeoPoint p1 = outSide.PL[1];
         GeometrieManager.GeoPoint p2 = outSide.PL[2];
         // The edges PL[1]-PL[2] and PL[3]-PL[4] are lengthened at both ends. PL[0] is then moved
         // onto PL[4] so the outline stays closed, which assumes at least five points.
-        bool flag1 = GeometrieManager.GeoTool.Get().LineChangeLength(ref p1, ref p2, num, num);
+        GeometrieManager.GeoTool.Get().LineChangeLength(ref p1, ref p2, slopeOffset, slopeOffset);
         GeometrieManager.GeoPoint p1_1 = outSide.PL[3];
         GeometrieManager.GeoPoint p2_1 = outSide.PL[4];
-        bool flag2 = GeometrieManager.GeoTool.Get().LineChangeLength(ref p1_1, ref p2_1, num, num);
+        GeometrieManager.GeoTool.Get().LineChangeLength(ref p1_1, ref p2_1, slopeOffset, slopeOffset);
         outSide.PL[0].set3D((InterfacePointBase) outSide.PL[4]);
         // Width grows by the slope offset on both sides.
-        width = width + 2.0 * num;
+        width = width + 2.0 * slopeOffset;
       }
       // The inner shape becomes a hole in the fill layer: a 20-segment cover circle for concrete
       // shafts, the outer wall surface for polygonal ones.
@@ -274,11 +274,11 @@ namespace WeldeLin
     {
       GeometrieManager.GeoObjectPolyline geoObjectPolyline = new GeometrieManager.GeoObjectPolyline();
       GeometrieManager.GeoPoint pnt = new GeometrieManager.GeoPoint();
-      double num = Math.PI * 2.0 / segments;
+      double angleStep = Math.PI * 2.0 / segments;
       // The upper bound of 2π minus one step stops the last point from landing on the first.
       // Close() then joins the ring, so the result has segments − 1 or segments points depending
       // on floating-point rounding.
-      for (double Angle = 0.0; Angle < Math.PI * 2.0 - num; Angle += num)
+      for (double Angle = 0.0; Angle < Math.PI * 2.0 - angleStep; Angle += angleStep)
       {
         if (type == holeType.Boden)
           GeometrieManager.GeoTool.Get().CalculatePointVector((InterfacePointBase) this.schachtmitte, this.basisDurchmesser / 2.0, Angle, ref pnt);
@@ -342,9 +342,9 @@ namespace WeldeLin
       else
         maxHeightPipe = this.ConnectedPipeList.First<GarvotorHaltung>();
       // The circles are centred at half the pipe height and drawn at radius × 1 and radius × 1.15.
-      double num = maxHeightPipe.HoeheM / 2.0;
-      GL.AddCircle2D(this.GetBasePart().Durchmesser_unten / 2.0, num, num, 0.01);
-      GL.AddCircle2D(this.GetBasePart().Durchmesser_unten / 2.0, num, num * 1.15, 0.01);
+      double halfPipeHeight = maxHeightPipe.HoeheM / 2.0;
+      GL.AddCircle2D(this.GetBasePart().Durchmesser_unten / 2.0, halfPipeHeight, halfPipeHeight, 0.01);
+      GL.AddCircle2D(this.GetBasePart().Durchmesser_unten / 2.0, halfPipeHeight, halfPipeHeight * 1.15, 0.01);
       // A single pipe is not checked against the base part.
       if (this.ConnectedPipeList.Count == 1)
         return;
@@ -362,7 +362,7 @@ namespace WeldeLin
           GL.AddLine2D(pt.X, pt.Y, pt.X - 0.2, pt.Y + 0.02, 0.05);
           GL.AddLine2D(pt.X, pt.Y + connectedPipe.HoeheM, pt.X - 0.2, pt.Y + connectedPipe.HoeheM + 0.02, 0.05);
           GeometrieManager.GeoArc geoArc = new GeometrieManager.GeoArc();
-          int num1 = geoArc.CreateWithBulge(pt.X, pt.Y, pt.X,   pt.Y + connectedPipe.HoeheM, connectedPipe.HoeheM) ? 1 : 0;
+          geoArc.CreateWithBulge(pt.X, pt.Y, pt.X,   pt.Y + connectedPipe.HoeheM, connectedPipe.HoeheM);
           GL.AddLineWidth(0.01);
           displayObjectArc2D displayObjectArc2D = GL.AddArc2D(geoArc);
         }
@@ -373,19 +373,19 @@ namespace WeldeLin
     {
       if (this.manholeType != GarvotorSchacht.schachtTypeList.rund)
         return;
-      double num = 0.0;
+      double maxWallThickness = 0.0;
       foreach (GARVOTOR_Schachtbauteil part in this.standardShaft.Parts)
       {
-        if (part.Wandstaerke_Wand > num)
-          num = part.Wandstaerke_Wand;
+        if (part.Wandstaerke_Wand > maxWallThickness)
+          maxWallThickness = part.Wandstaerke_Wand;
         if (part.Bauteil_Typ == IslSchachtbauteilTyp.Schachtunterteil)
           this.bodenstaerke = part.Wandstaerke_Boden;
       }
       // If no part has a wall thickness, the previous wall thickness is kept. The floor thickness
       // still comes from the last bottom part found.
-      if (num == 0.0)
+      if (maxWallThickness == 0.0)
         return;
-      this.wandstaerke = num;
+      this.wandstaerke = maxWallThickness;
     }
 
     public double getBuildinglength(GarvotorHaltung h1, GarvotorHaltung h2)
@@ -426,7 +426,7 @@ namespace WeldeLin
         throw new Exception("polyShape needed for GarvotorSchacht.SetMidPointInPoly()");
       GeometrieManager.GeoObjectPolyline Pl = this.polyShape.Create2DPolyline();
       GeometrieManager.GeoToolInside geoToolInside = new GeometrieManager.GeoToolInside();
-      int num1 = geoToolInside.AddLine(Pl) ? 1 : 0;
+      geoToolInside.AddLine(Pl);
       return geoToolInside.CheckPointInside((InterfacePointBase) this.schachtmitte) && true;
     }
 
@@ -464,7 +464,7 @@ namespace WeldeLin
         ((GeometrieManager.GeoCurve) line1).Reverse();
       GeometrieManager.GeoObjectPolyline Pl = line1.CreateParallel(raduis);
       GeometrieManager.GeoToolInside geoToolInside = new GeometrieManager.GeoToolInside();
-      int num1 = geoToolInside.AddLine(Pl) ? 1 : 0;
+      geoToolInside.AddLine(Pl);
       return geoToolInside.CheckPointInside(checkPoint) && true;
     }
 
