@@ -35,8 +35,8 @@ namespace WeldeLin
 		{
 			// wandstSohle is kept in millimetres, so it is divided by 1000 to match the bedding
 			// thickness in metres. For example, 45 becomes "0.045/0.15".
-			double num = (double)this.wandstSohle / 1000.0;
-			return num.ToString() + "/" + this.AuflagerStaerke(station).ToString();
+			double bottomWallThickness = (double)this.wandstSohle / 1000.0;
+			return bottomWallThickness.ToString() + "/" + this.AuflagerStaerke(station).ToString();
 		}
 
 		/// <summary>
@@ -71,7 +71,7 @@ namespace WeldeLin
 			}
 			else
 			{
-				double num = 0.0;
+				double thickness = 0.0;
 				WeldeLin weldeLin = WeldeLin.Get();
 				// With the fixed-thickness rule, the option value is used as it is, whatever the
 				// pipe size.
@@ -83,23 +83,23 @@ namespace WeldeLin
 				{
 					if (weldeLin.auflagerTyp == WeldeLin.supportType.fuenftel)
 					{
-						num = this.thicknessFuenftel();
+						thickness = this.thicknessFuenftel();
 					}
 					if (weldeLin.auflagerTyp == WeldeLin.supportType.zehntel)
 					{
-						num = this.thicknessZehntel();
+						thickness = this.thicknessZehntel();
 					}
 					else
 					{
 						// The list rule looks the thickness up by pipe width and material and
-						// returns directly. With any other rule that matches no branch, num stays
+						// returns directly. With any other rule that matches no branch, thickness stays
 						// 0.0.
 						if (weldeLin.auflagerTyp == WeldeLin.supportType.liste)
 						{
 							return weldeLin.getSupportFromList(this.breite, this.material);
 						}
 					}
-					result = num;
+					result = thickness;
 				}
 			}
 			return result;
@@ -111,12 +111,12 @@ namespace WeldeLin
 		/// </summary>
 		public double thicknessFuenftel()
 		{
-			double num = 0.1 + this.hoehe / 5000.0;
-			if (num < 0.15)
+			double thickness = 0.1 + this.hoehe / 5000.0;
+			if (thickness < 0.15)
 			{
-				num = 0.15;
+				thickness = 0.15;
 			}
-			return num;
+			return thickness;
 		}
 
 		/// <summary>
@@ -125,12 +125,12 @@ namespace WeldeLin
 		/// </summary>
 		public double thicknessZehntel()
 		{
-			double num = 0.1 + this.hoehe / 10000.0;
-			if (num < 0.1)
+			double thickness = 0.1 + this.hoehe / 10000.0;
+			if (thickness < 0.1)
 			{
-				num = 0.1;
+				thickness = 0.1;
 			}
-			return num;
+			return thickness;
 		}
 
 		/// <summary>
@@ -348,9 +348,9 @@ namespace WeldeLin
 		{
 			get
 			{
-				double num = this.haltungslaenge - this.getManholePitLength();
-				double num2 = num * Math.Abs(this.HaltungsGefaellePromille) / 1000.0;
-				return Math.Sqrt(num * num + num2 * num2);
+				double trenchLength = this.haltungslaenge - this.getManholePitLength();
+				double drop = trenchLength * Math.Abs(this.HaltungsGefaellePromille) / 1000.0;
+				return Math.Sqrt(trenchLength * trenchLength + drop * drop);
 			}
 		}
 
@@ -363,8 +363,8 @@ namespace WeldeLin
 		{
 			get
 			{
-				double num = this.haltungslaenge * Math.Abs(this.HaltungsGefaellePromille) / 1000.0;
-				return Math.Sqrt(this.haltungslaenge * this.haltungslaenge + num * num);
+				double drop = this.haltungslaenge * Math.Abs(this.HaltungsGefaellePromille) / 1000.0;
+				return Math.Sqrt(this.haltungslaenge * this.haltungslaenge + drop * drop);
 			}
 		}
 
@@ -432,24 +432,24 @@ namespace WeldeLin
 		{
 			checked
 			{
-				double num = 0.0;
+				double pitLength = 0.0;
 				if (this.manhole1.ManholeType != GarvotorSchacht.schachtTypeList.fiktiv)
 				{
-					num = this.manhole1.Wandstaerke + this.manhole1.BasisDurchmesser / 2.0 + this.manhole1.Arbeitsraum;
+					pitLength = this.manhole1.Wandstaerke + this.manhole1.BasisDurchmesser / 2.0 + this.manhole1.Arbeitsraum;
 					if (WeldeLin.Get().ManholeShoringType != ManholeShoringTypes.full)
 					{
-						num += WeldeLin.Get().optVerbaustaerke;
+						pitLength += WeldeLin.Get().optVerbaustaerke;
 					}
 				}
 				if (this.manhole2.ManholeType != GarvotorSchacht.schachtTypeList.fiktiv)
 				{
-					num = num + this.manhole2.Wandstaerke + this.manhole2.BasisDurchmesser / 2.0 + this.manhole2.Arbeitsraum;
+					pitLength = pitLength + this.manhole2.Wandstaerke + this.manhole2.BasisDurchmesser / 2.0 + this.manhole2.Arbeitsraum;
 					if (WeldeLin.Get().ManholeShoringType != ManholeShoringTypes.full)
 					{
-						num += WeldeLin.Get().optVerbaustaerke;
+						pitLength += WeldeLin.Get().optVerbaustaerke;
 					}
 				}
-				return num;
+				return pitLength;
 			}
 		}
 
@@ -522,9 +522,9 @@ namespace WeldeLin
 			}
 			else
 			{
-				double num = this.AuflagerStaerke(station1);
-				result.SetFormulas("Höhe=", WeldeLin.F(num) + ArithmeticSymbols.plus.GetDescription() + WeldeLin.F(this.AussenHoeheInM));
-				firstResult = num + this.AussenHoeheInM;
+				double beddingThickness = this.AuflagerStaerke(station1);
+				result.SetFormulas("Höhe=", WeldeLin.F(beddingThickness) + ArithmeticSymbols.plus.GetDescription() + WeldeLin.F(this.AussenHoeheInM));
+				firstResult = beddingThickness + this.AussenHoeheInM;
 			}
 			// If no formula has been written yet, the road-share term must not start with a plus
 			// sign.
@@ -572,8 +572,7 @@ namespace WeldeLin
 			{
 				checked
 				{
-					int num = 1000;
-					return this.CalculatePipeSlope(num);
+					return this.CalculatePipeSlope(1000);
 				}
 			}
 		}
@@ -585,8 +584,7 @@ namespace WeldeLin
 			{
 				checked
 				{
-					int num = 100;
-					return this.CalculatePipeSlope(num);
+					return this.CalculatePipeSlope(100);
 				}
 			}
 		}
@@ -599,26 +597,26 @@ namespace WeldeLin
 		{
 			checked
 			{
-				double num = 0.0;
+				double slope = 0.0;
 				WeldeLin weldeLin = WeldeLin.Get();
 				// Without fixed end elevations, the manhole inverts and the run length are used.
 				// With either elevation fixed, the pipe end points and the 2D pipe length are
 				// used.
 				if (!this.isEndElevFix && !this.isStartElevFix)
 				{
-					num = Math.Round((this.manhole1.Schachtmitte.Z - this.manhole2.Schachtmitte.Z) / this.haltungslaenge * (double)factor, WeldeLin.Precision);
+					slope = Math.Round((this.manhole1.Schachtmitte.Z - this.manhole2.Schachtmitte.Z) / this.haltungslaenge * (double)factor, WeldeLin.Precision);
 				}
 				else
 				{
-					num = Math.Round((this.haltungsanfang.Z - this.haltungsende.Z) / this.rohrlaenge2D * (double)factor, WeldeLin.Precision);
+					slope = Math.Round((this.haltungsanfang.Z - this.haltungsende.Z) / this.rohrlaenge2D * (double)factor, WeldeLin.Precision);
 				}
 				// By default a downward slope is positive. The option flips the sign so that a
 				// downward slope becomes negative.
 				if (weldeLin.ModuleOptions.SignDirectionPositive == WeldeLin.garvotor_Decision.ja)
 				{
-					num *= -1.0;
+					slope *= -1.0;
 				}
-				return num;
+				return slope;
 			}
 		}
 
@@ -1139,20 +1137,18 @@ namespace WeldeLin
 		private double CalculateOffetToManholeCenter(GarvotorSchacht manhole, bool isStart)
 		{
 			GeoPoint geoPoint = new GeoPoint();
-			double num;
+			double distance;
 			if (isStart)
 			{
 				GeoLine pipeAxisFirstLine = this.GetPipeAxisFirstLine();
-				GeoTool.MeetPointDef meetPointDef = GeoTool.Get().CheckPointOnLineDistance(pipeAxisFirstLine.EP, pipeAxisFirstLine.SP, manhole.Schachtmitte, ref geoPoint, out num);
+				GeoTool.MeetPointDef meetPointDef = GeoTool.Get().CheckPointOnLineDistance(pipeAxisFirstLine.EP, pipeAxisFirstLine.SP, manhole.Schachtmitte, ref geoPoint, out distance);
 			}
 			else
 			{
 				GeoLine pipeAxisLastLine = this.GetPipeAxisLastLine();
-				double num2;
-				GeoTool.MeetPointDef meetPointDef2 = GeoTool.Get().CheckPointOnLineDistance(pipeAxisLastLine.EP, pipeAxisLastLine.SP, manhole.Schachtmitte, ref geoPoint, out num2);
-				num = num2;
+				GeoTool.MeetPointDef meetPointDef2 = GeoTool.Get().CheckPointOnLineDistance(pipeAxisLastLine.EP, pipeAxisLastLine.SP, manhole.Schachtmitte, ref geoPoint, out distance);
 			}
-			return num;
+			return distance;
 		}
 
 		public void ClearPipeLis2D3D()
