@@ -26,7 +26,7 @@ namespace WeldeLin
 		{
 			Einheit iLE = Einheit.m;
 			string bezeichnung = "";
-			double num = 0.0, Strecke = 0.0, Tiefe = 0.0;
+			double sectionLength = 0.0, Strecke = 0.0, Tiefe = 0.0;
 
 			VolumeObject3D wTool1 = null;
 			VolumeObject3D wTool2 = null;
@@ -51,18 +51,18 @@ namespace WeldeLin
 				{
 					// Average of the two end depths (ground minus invert), e.g. (1.8 + 2.2) / 2 =
 					// 2.0.
-					double num2 = (ConnectingPoint.GelHoehe - (double)ConnectingPoint.Z + (EndPoint.GelHoehe - HoeheSohleEnde)) / 2.0;
+					double meanDepth = (ConnectingPoint.GelHoehe - (double)ConnectingPoint.Z + (EndPoint.GelHoehe - HoeheSohleEnde)) / 2.0;
 					// Mean invert elevation of the two ends. The volume height below is this plus
 					// half the mean depth.
 					Tiefe = (((double)ConnectingPoint.Z + HoeheSohleEnde) / 2.0);
 					if (kostentraegerStation == 0)
 					{
-						wTool1 = createSymbolicObject(middleAxis, mType.ToString(), Tiefe + num2 / 2.0, startStation, endStation);
+						wTool1 = createSymbolicObject(middleAxis, mType.ToString(), Tiefe + meanDepth / 2.0, startStation, endStation);
 					}
 					else
 					{
-						wTool1 = createSymbolicObject(middleAxis, mType.ToString(), Tiefe + num2 / 2.0, startStation, kostentraegerStation);
-						wTool2 = createSymbolicObject(middleAxis, mType.ToString(), Tiefe + num2 / 2.0, kostentraegerStation, endStation);
+						wTool1 = createSymbolicObject(middleAxis, mType.ToString(), Tiefe + meanDepth / 2.0, startStation, kostentraegerStation);
+						wTool2 = createSymbolicObject(middleAxis, mType.ToString(), Tiefe + meanDepth / 2.0, kostentraegerStation, endStation);
 					}
 				}
 				else if (mType == isl_mengenTypen.Auflager)
@@ -90,20 +90,20 @@ namespace WeldeLin
 				// method returns early.
 				if (wTool2 == null)
 				{
-					num = (endStation - startStation);
-					quantityContainer.AddSingleQuantity(870f.xf(), num);
+					sectionLength = (endStation - startStation);
+					quantityContainer.AddSingleQuantity(870f.xf(), sectionLength);
 					VolumeCalcObjects item = kv3d.AddCalcVolume(wTool1, quantityContainer);
 					return;
 				}
 				// The first part runs only up to the boundary. The rest goes into a second
 				// container that is marked private and linked to cLinkPrivate.
-				num = (kostentraegerStation - startStation);
-				quantityContainer.AddSingleQuantity(869f.xf(), num);
+				sectionLength = (kostentraegerStation - startStation);
+				quantityContainer.AddSingleQuantity(869f.xf(), sectionLength);
 				VolumeCalcObjects item2 = kv3d.AddCalcVolume(wTool1, quantityContainer);
 				QuantityContainer quantityContainer1 = new QuantityContainer(OZ, Einheit.m, mType.ToString(), mType2, cLinkPrivate);
 				quantityContainer1.BrzOrtID = getBrzOrtIDbrzFormat(kostentraegerStation);
-				num = (endStation - kostentraegerStation);
-				quantityContainer1.AddSingleQuantity(871f.xf(), num);
+				sectionLength = (endStation - kostentraegerStation);
+				quantityContainer1.AddSingleQuantity(871f.xf(), sectionLength);
 				quantityContainer1.startStat = kostentraegerStation;
 				quantityContainer1.IsPrivate = true;
 				VolumeCalcObjects item3 = kv3d.AddCalcVolume(wTool2, quantityContainer1);
@@ -116,9 +116,9 @@ namespace WeldeLin
 		/// </summary>
 		private double GetLenght3D(double start, double end, double z1, double z2)
 		{
-			double num = end - start;
-			double num2 = z2 - z1;
-			return Math.Sqrt(num * num + num2 * num2);
+			double run = end - start;
+			double rise = z2 - z1;
+			return Math.Sqrt(run * run + rise * rise);
 		}
 
 		/// <summary>
@@ -244,15 +244,15 @@ namespace WeldeLin
 				if (WeldeLin.Get().isConnctorCutAsMeter(this))
 				{
 					// Clamps small negative rounding results (down to -1 cm) to zero.
-					double num = pitStart - grabenverlaengerungAnfang;
-					if (num < 0.0 && num > -0.01)
+					double trenchStart = pitStart - grabenverlaengerungAnfang;
+					if (trenchStart < 0.0 && trenchStart > -0.01)
 					{
-						num = 0.0;
+						trenchStart = 0.0;
 					}
 					pitEnd += PitProlongation;
 					if (WeldeLin.Get().isMeterAsSection)
 					{
-						double vabStat = num, vbise = 0.0, bezTiefe = 0.0;
+						double vabStat = trenchStart, vbise = 0.0, bezTiefe = 0.0;
 						// Per-metre items are booked per section. The first section starts at the
 						// trench start and the last one ends at the prolonged pit end. The depth
 						// used for the bill item is the deeper end of each section.
@@ -281,7 +281,7 @@ namespace WeldeLin
 					}
 					else
 					{
-						createSymbolicREB_Obj(num, pitEnd, locAxis, kv3d, isl_mengenTypen.Aushub, QtoTypes.Aushub, Math.Max(ConnectingPoint.GelHoehe - (double)ConnectingPoint.Z, EndPoint.GelHoehe - HoeheSohleEnde));
+						createSymbolicREB_Obj(trenchStart, pitEnd, locAxis, kv3d, isl_mengenTypen.Aushub, QtoTypes.Aushub, Math.Max(ConnectingPoint.GelHoehe - (double)ConnectingPoint.Z, EndPoint.GelHoehe - HoeheSohleEnde));
 					}
 				}
 				else
@@ -360,8 +360,8 @@ namespace WeldeLin
 				}
 				QuantityContainer quantityContainer = new QuantityContainer(oz, Einheit.m, 1351f.xf() + ToString(), QtoTypes.Wasserhaltung, cLink);
 				// Dewatering length runs from the pit start to the end including the prolongation.
-				double num = pitEndCalc + PitProlongation;
-				double diffGraben = num - pitStartCalc;
+				double pitEndWithProlongation = pitEndCalc + PitProlongation;
+				double diffGraben = pitEndWithProlongation - pitStartCalc;
 				string text = 870f.xf();
 				if (GrabenverlaengerungAnfang > 0.0 || PitProlongation > 0.0)
 				{
@@ -373,19 +373,19 @@ namespace WeldeLin
 				{
 					diffGraben = KostentraegerStation - pitStartCalc;
 					QuantityContainer quantityContainer2 = new QuantityContainer(oz, Einheit.m, 1351f.xf() + ToString(), QtoTypes.Wasserhaltung, cLinkPrivate, true);
-					// text2 is copied before the start extension text is appended, so the start
+					// privateText is copied before the start extension text is appended, so the start
 					// extension is only noted on the first part and the end prolongation only on
 					// the private part.
-					string text2 = text;
+					string privateText = text;
 					if (GrabenverlaengerungAnfang > 0.0)
 					{
 						text = text + 1371f.xf() + garvotorFormat.format(GrabenverlaengerungAnfang, 3) + "] ";
 					}
 					if (PitProlongation > 0.0)
 					{
-						text2 = text2 + 1382f.xf() + garvotorFormat.format(PitProlongation, 3) + "] ";
+						privateText = privateText + 1382f.xf() + garvotorFormat.format(PitProlongation, 3) + "] ";
 					}
-					quantityContainer2.AddSingleQuantity(text2, num - KostentraegerStation);
+					quantityContainer2.AddSingleQuantity(privateText, pitEndWithProlongation - KostentraegerStation);
 					numericQuantities.Add(quantityContainer2);
 				}
 				else
@@ -438,8 +438,7 @@ namespace WeldeLin
 			if (array.Length > 1)
 			{
 				// When several rows match, the first one without a material code is used.
-				DataRow[] array2 = array;
-				foreach (DataRow dataRow in array2)
+				foreach (DataRow dataRow in array)
 				{
 					if (dataRow["MaterialKode"].ToString().Trim() == "")
 					{
