@@ -470,7 +470,7 @@ namespace WeldeLin
             }
 
             refreshOZandBonus();
-            double num = Schachttiefe;
+            double ratedDepth = Schachttiefe;
             double thickness_PartsWithOZ = GetThickness_PartsWithOZ();
             // Depths of the parts below 1 cm count as missing and no flat rate is produced;
             // otherwise the rated depth is the manhole depth minus those parts, for example 3.20 m
@@ -482,24 +482,24 @@ namespace WeldeLin
                 return;
             }
 
-            num = Schachttiefe - thickness_PartsWithOZ;
+            ratedDepth = Schachttiefe - thickness_PartsWithOZ;
             // The diameter is passed in whole millimetres, so 1.0 m becomes 1000 and 1.2345 m is
             // cut to 1234.
-            int num2 = (int)(basisDurchmesser * 1000.0);
-            string manholeAsmeterOZ = clsManholeAsMeterTool.getManholeAsmeterOZ(num, num2, entwaesserungsType);
+            int diameterMm = (int)(basisDurchmesser * 1000.0);
+            string manholeAsmeterOZ = clsManholeAsMeterTool.getManholeAsmeterOZ(ratedDepth, diameterMm, entwaesserungsType);
             Einheit unitFromLV = WeldeLin.Get().GetUnitFromLV(manholeAsmeterOZ, Einheit.keine);
             if (!WeldeLin.Get().IsQuantityTakeOff(manholeAsmeterOZ, QtoTypes.stdgm, KostentraegerID))
             {
                 return;
             }
 
-            string text = Resources.getMsg("manhole") + num2;
+            string text = Resources.getMsg("manhole") + diameterMm;
             // When the bill line does not use the standard depth-metre unit, the item is written
             // as one piece instead of the rated depth.
             if (unitFromLV != Einheit.h)
 
             {
-                text = Resources.getMsg("multInteriorConcret") + num2;
+                text = Resources.getMsg("multInteriorConcret") + diameterMm;
             }
 
             QuantityContainer quantityContainer = new QuantityContainer(manholeAsmeterOZ, Einheit.h, text + " \r\n" + ToString(), QtoTypes.stdgm, cLink, isPrivate);
@@ -512,7 +512,7 @@ namespace WeldeLin
             else
 
             {
-                quantityContainer.AddSingleQuantity(Resources.getMsg("depthMetre"), num);
+                quantityContainer.AddSingleQuantity(Resources.getMsg("depthMetre"), ratedDepth);
             }
 
             numericQuantities.Add(quantityContainer);
@@ -554,16 +554,16 @@ namespace WeldeLin
                 return 0.0;
             }
 
-            double num = 0.0;
+            double thickness = 0.0;
             foreach (garvotor_interface_oberbauten3D_schicht item in oldPAvement.IF_GetSchichten())
 
             {
-                num += item.IF_GetDicke();
+                thickness += item.IF_GetDicke();
             }
 
             // Layer thicknesses are summed and rounded to millimetres, so 0.04 + 0.08 + 0.30 gives
             // 0.42.
-            return Round(num, 3);
+            return Round(thickness, 3);
         }
 
         private double getPavementFillThickness()
@@ -574,14 +574,14 @@ namespace WeldeLin
                 return 0.0;
             }
 
-            double num = 0.0;
+            double thickness = 0.0;
             foreach (garvotor_interface_oberbauten3D_schicht item in newPAvement.IF_GetSchichten())
 
             {
-                num += item.IF_GetDicke();
+                thickness += item.IF_GetDicke();
             }
 
-            return Round(num, 3);
+            return Round(thickness, 3);
         }
 
         public fillType getFillType()
@@ -764,7 +764,7 @@ namespace WeldeLin
                         else
 
                         {
-                            double num;
+                            double trenchWidth;
                             if (parentObject is GarvotorHaltung tempPipe)
 
                             {
@@ -775,7 +775,7 @@ namespace WeldeLin
                                     // A manhole inside a run takes its fourth side from the widest
                                     // trench section at the start of the next pipe in the strand;
                                     // without such a pipe no shoring is produced.
-                                    num = nextPipeInStrang.TrenchStationList[0].GetSignificantTrechWidth().TotalWidth;
+                                    trenchWidth = nextPipeInStrang.TrenchStationList[0].GetSignificantTrechWidth().TotalWidth;
                                 }
                                 else
 
@@ -787,10 +787,10 @@ namespace WeldeLin
                             else
 
                             {
-                                num = ((GarvotorHausanschluss)parentObject).lastPitWidth();
+                                trenchWidth = ((GarvotorHausanschluss)parentObject).lastPitWidth();
                             }
 
-                            trenchShoring = GetFourSides(shoringOZ, parentObject, quantityContainer.FirstResult, trenchShoringOverhang, num);
+                            trenchShoring = GetFourSides(shoringOZ, parentObject, quantityContainer.FirstResult, trenchShoringOverhang, trenchWidth);
                         }
                     }
                     else if (WeldeLin.Get().ManholeShoringType == ManholeShoringTypes.full)

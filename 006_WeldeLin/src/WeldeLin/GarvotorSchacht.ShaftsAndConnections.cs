@@ -153,7 +153,7 @@ namespace WeldeLin
     {
       double totalDepth;
       DepthType depthType;
-      int num = this.TryGetTotalDepth_Cover2OutflowOfChannelMeter(this.standardShaft, out totalDepth, out depthType) ? 1 : 0;
+      this.TryGetTotalDepth_Cover2OutflowOfChannelMeter(this.standardShaft, out totalDepth, out depthType);
       return totalDepth;
     }
 
@@ -237,7 +237,7 @@ namespace WeldeLin
       if (this.polyShape.PL.Count > 1)
       {
         outerSurface = this.polyShape.Create2DPolyline().CreateParallel(wallThickness);
-        int num = outerSurface.CloseByLength() ? 1 : 0;
+        outerSurface.CloseByLength();
       }
       return outerSurface;
     }
@@ -402,14 +402,14 @@ namespace WeldeLin
       foreach (GarvotorHaltung connectedPipe in this.connectedPipeList)
       {
         double manholePitAngle = this.GetPipeAngleAbsolut(connectedPipe, ref isEndOfPipe);
-        bool flag1 = connectedPipe.IsSewerInBasePart((GarvotorSchacht) this);
-        bool flag2 = false;
+        bool isInBase = connectedPipe.IsSewerInBasePart((GarvotorSchacht) this);
+        bool isOutlet = false;
         // For combined drainage every pipe whose other manhole lies lower than this one counts as
         // outgoing; otherwise only the single deepest pipe is marked.
         if (this.entwaesserungsType == entwTypeList.Kombi)
         {
           if (connectedPipe.GetOtherManhole((GarvotorSchacht) this).Schachtmitte.Z < ((GeoPoint) this.Schachtmitte).Z)
-            flag2 = true;
+            isOutlet = true;
         }
         else
         {
@@ -417,7 +417,7 @@ namespace WeldeLin
           int orientation;
           int elevationSystemType;
           if (this.TryGetDeepestPipe(out haltung, out orientation, out elevationSystemType) && connectedPipe.Equals((object) haltung))
-            flag2 = true;
+            isOutlet = true;
         }
         // isEndOfPipe is set for each pipe from whether that pipe ends at this manhole, and after
         // the call the ref holds the result for the last pipe.
@@ -425,7 +425,7 @@ namespace WeldeLin
         // The connection angle is converted and normalised, then scaled by 1.1111111111111112
         // (10/9), the factor between degrees and gon, e.g. a 90 difference becomes 100; house
         // connections below get no such factor.
-        GarvotorSewerPipeConnection sewerPipeConnection = new GarvotorSewerPipeConnection(connectedPipe, pdfTools._Instance.TestAngle(pdfTools._Instance.convertAngle(manholePitAngle) - pdfTools._Instance.convertAngle(baseAngle)) * 1.1111111111111112, manholePitAngle, isEndOfPipe, flag2, flag1);
+        GarvotorSewerPipeConnection sewerPipeConnection = new GarvotorSewerPipeConnection(connectedPipe, pdfTools._Instance.TestAngle(pdfTools._Instance.convertAngle(manholePitAngle) - pdfTools._Instance.convertAngle(baseAngle)) * 1.1111111111111112, manholePitAngle, isEndOfPipe, isOutlet, isInBase);
         sewerPipeConnection.set3D((InterfacePointBase) this.GetConnectingPoint(connectedPipe, offsetAngle));
         connectedPipe.getPipeCoord(out sewerPipeConnection.pa1, out sewerPipeConnection.pe1, out sewerPipeConnection.pa2, out sewerPipeConnection.pe2, true);
         this.RotatePoint((InterfacePointBase) sewerPipeConnection.pa1, offsetAngle);
@@ -451,13 +451,13 @@ namespace WeldeLin
       double basePartHeight;
       // Height limit for house connections: manhole centre Z plus the base part height, so a
       // connector whose top edge (connecting Z plus diameter) lies above it is left out.
-      double num = ((GeoPoint) this.Schachtmitte).Z + this.GetBasePartHeight(out basePartHeight);
+      double heightLimit = ((GeoPoint) this.Schachtmitte).Z + this.GetBasePartHeight(out basePartHeight);
       foreach (GarvotorHausanschluss linkedConnector in currentPipe.linkedConnectors)
       {
         if (linkedConnector.Haltung != null && linkedConnector._IsAtManhole)
         {
           flag = this.IsConnectorNearManhole(currentPipe, linkedConnector);
-          if (linkedConnector.ConnectingPoint.Z + linkedConnector.DurchmesserM > num)
+          if (linkedConnector.ConnectingPoint.Z + linkedConnector.DurchmesserM > heightLimit)
             flag = false;
           double manholePitAngleStart = linkedConnector.GetManholePitAngleStart();
           if (flag)
