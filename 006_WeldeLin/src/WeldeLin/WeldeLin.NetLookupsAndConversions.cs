@@ -150,17 +150,17 @@ namespace WeldeLin
             // that comes before the current connector in dictionary order. For example, the third
             // sibling gets 'c'. If the current connector is not found, the letter goes past the
             // last sibling.
-            int num = 97;
+            int letterCode = 97;
             foreach (GarvotorHausanschluss garvotorHausanschluss in this.dictConnectors.Values)
             {
                 if (garvotorHausanschluss.ParentConnector != null && garvotorHausanschluss.ParentConnector.Equals((object)parent))
                 {
                     if (garvotorHausanschluss.Equals((object)currentConnector))
                         break;
-                    ++num;
+                    ++letterCode;
                 }
             }
-            return ((char)num).ToString();
+            return ((char)letterCode).ToString();
         }
 
         public void DeleteDoublePipes(bool deleteUpper)
@@ -197,11 +197,11 @@ namespace WeldeLin
                 // deleted, because the code cannot pick which pipe to keep in that case.
                 if (keyValuePair.Value.Count > 2)
                 {
-                    int num = (int)garvotorMessageBox.ShowMessage("Für die Haltung \"" + keyValuePair.Key + Environment.NewLine + "\" sind mehr als 2 Haltungsdaten vorhanden. Damit dieses Werkzeug funktioniert bereinigen Sie zunächst den redundanten Datenbestand!", "Funktion kann nicht verwendetn werden", (IWin32Window)null);
+                    garvotorMessageBox.ShowMessage("Für die Haltung \"" + keyValuePair.Key + Environment.NewLine + "\" sind mehr als 2 Haltungsdaten vorhanden. Damit dieses Werkzeug funktioniert bereinigen Sie zunächst den redundanten Datenbestand!", "Funktion kann nicht verwendetn werden", (IWin32Window)null);
                     return;
                 }
             }
-            int num1 = 0;
+            int deletedCount = 0;
             // When keeping the upper pipes, every pipe with no duplicate is deleted too. Only the
             // chosen copy of each doubled pair survives.
             if (!deleteUpper)
@@ -210,8 +210,8 @@ namespace WeldeLin
                 {
                     if (garvotorHaltungList.Count == 1)
                     {
-                        int num = Get().DeletePipe(garvotorHaltungList[0], false) ? 1 : 0;
-                        ++num1;
+                        Get().DeletePipe(garvotorHaltungList[0], false);
+                        ++deletedCount;
                     }
                 }
             }
@@ -222,8 +222,8 @@ namespace WeldeLin
                 if (tmpList.Count == 2)
                 {
                     GarvotorHaltung searchedPipe = this.GetSearchedPipe(tmpList, deleteUpper);
-                    int num = Get().DeletePipe(searchedPipe, false) ? 1 : 0;
-                    ++num1;
+                    Get().DeletePipe(searchedPipe, false);
+                    ++deletedCount;
                 }
             }
             // Pipe sources are refreshed before manholes are checked, so the connected pipe lists
@@ -242,13 +242,13 @@ namespace WeldeLin
                 }
                 foreach (GarvotorSchacht garvotorSchacht in garvotorSchachtList)
                 {
-                    int num = Get().DeleteManhole(garvotorSchacht) ? 1 : 0;
+                    Get().DeleteManhole(garvotorSchacht);
                 }
             }
             string text = "";
             // The count covers every deletion call, whether or not DeletePipe returned true.
-            string tt = num1 == 0 ? text + "Keine doppelten Haltungen gefunden! Sind 3D-Objekte oder Verrohrungen angelegt, werden diese nicht weiter berücksichtigt!" : text + num1.ToString() + " doppelte Haltungen gelöscht! Bitte prüfen Sie das Ergebnis auf korrekte Funktion, bevor Sie das Projekt sichern... passiert es nicht?";
-            int num2 = (int)garvotorMessageBox.ShowMessage(tt, "Löschen beendet!", (IWin32Window)null);
+            string tt = deletedCount == 0 ? text + "Keine doppelten Haltungen gefunden! Sind 3D-Objekte oder Verrohrungen angelegt, werden diese nicht weiter berücksichtigt!" : text + deletedCount.ToString() + " doppelte Haltungen gelöscht! Bitte prüfen Sie das Ergebnis auf korrekte Funktion, bevor Sie das Projekt sichern... passiert es nicht?";
+            garvotorMessageBox.ShowMessage(tt, "Löschen beendet!", (IWin32Window)null);
         }
 
         private GarvotorHaltung GetSearchedPipe(List<GarvotorHaltung> tmpList, bool deleteUpper)
@@ -270,8 +270,8 @@ namespace WeldeLin
         {
             List<global::WeldeLin.pipeSort> pipeSortList = new List<global::WeldeLin.pipeSort>();
             global::WeldeLin.pipeSort pipeSort = (global::WeldeLin.pipeSort)null;
-            double num1 = 0.0;
-            double num2 = 0.0;
+            double distance = 0.0;
+            double captureRadius = 0.0;
             List<GarvotorHausanschluss> garvotorHausanschlussList = new List<GarvotorHausanschluss>();
             foreach (GarvotorHausanschluss garvotorHausanschluss in this.dictConnectors.Values)
             {
@@ -303,11 +303,11 @@ namespace WeldeLin
                 {
                     // The capture radius is half the pipe width plus 0.2. For example, a pipe 0.3
                     // wide gives 0.15 + 0.2 = 0.35.
-                    num2 = garvotorHaltung.BreiteM / 2.0 + 0.2;
-                    num1 = garvotorHaltung.getPointDist(garvotorHausanschluss.ConnectingPoint);
-                    if (num1 < num2)
+                    captureRadius = garvotorHaltung.BreiteM / 2.0 + 0.2;
+                    distance = garvotorHaltung.getPointDist(garvotorHausanschluss.ConnectingPoint);
+                    if (distance < captureRadius)
                     {
-                        pipeSort = new global::WeldeLin.pipeSort(garvotorHaltung, num1);
+                        pipeSort = new global::WeldeLin.pipeSort(garvotorHaltung, distance);
                         pipeSortList.Add(pipeSort);
                     }
                 }
@@ -331,9 +331,9 @@ namespace WeldeLin
                     {
                         if (!garvotorHausanschluss2.Equals((object)garvotorHausanschluss1))
                         {
-                            num2 = garvotorHausanschluss2.DurchmesserM / 2.0 + 0.2;
-                            num1 = garvotorHausanschluss2.PipeAxis3D.getPointDist(garvotorHausanschluss1.PipeAxis3D.ConnectingPoint);
-                            if (num1 < num2)
+                            captureRadius = garvotorHausanschluss2.DurchmesserM / 2.0 + 0.2;
+                            distance = garvotorHausanschluss2.PipeAxis3D.getPointDist(garvotorHausanschluss1.PipeAxis3D.ConnectingPoint);
+                            if (distance < captureRadius)
                             {
                                 garvotorHausanschluss1.setLink(garvotorHausanschluss2);
                                 garvotorHausanschluss1.SetEntwaesserungsType();
@@ -422,7 +422,7 @@ namespace WeldeLin
             if (solvino.GARVOTOR_errorList._Instance.hasMessages)
             {
                 flag = false;
-                int num = errorTool.ShowErrors("FB Entwässerung (3.5) Aufgrund des Auftretens fehlerhafter Daten, kann teilweise keine Simulation gestartet werden. Im schlechtesten Fall können Fehlergebnisse entstehen! Prüfen und Beheben Sie bitte die gemeldeten Fehler.", true, true) ? 1 : 0;
+                errorTool.ShowErrors("FB Entwässerung (3.5) Aufgrund des Auftretens fehlerhafter Daten, kann teilweise keine Simulation gestartet werden. Im schlechtesten Fall können Fehlergebnisse entstehen! Prüfen und Beheben Sie bitte die gemeldeten Fehler.", true, true);
             }
             return flag;
         }
@@ -534,7 +534,7 @@ namespace WeldeLin
                 else
                     solvino.GARVOTOR_errorList._Instance.addInfo(sError);
             }
-            int num = errorTool.ShowErrors("Haltungsindividuelle Geländehöhen Erzeugung", true, false) ? 1 : 0;
+            errorTool.ShowErrors("Haltungsindividuelle Geländehöhen Erzeugung", true, false);
         }
 
         public WeldeLin.garvotor_Decision GetDecisionFromText(string text)
