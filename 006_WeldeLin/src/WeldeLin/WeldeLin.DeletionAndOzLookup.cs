@@ -537,23 +537,23 @@ namespace WeldeLin
         public string GetOZFromRowByType(DataRow dr, entwTypeList entwType)
         {
             string ozOut = dr["OZ"].ToString();
-            var obj = "";
+            var typeOz = "";
             // An RW or SW column overrides the general OZ only when it is non-empty. Other
             // drainage types always use the general OZ.
             if (entwType == entwTypeList.Regenwasser)
             {
-                obj = dr[resources.OZ_RW].ToString();
-                if (obj != "")
+                typeOz = dr[resources.OZ_RW].ToString();
+                if (typeOz != "")
                 {
-                    ozOut = obj;
+                    ozOut = typeOz;
                 }
             }
             else if (entwType == entwTypeList.Schmutzwasser)
             {
-                obj = dr[resources.OZ_SW].ToString();
-                if (obj != "")
+                typeOz = dr[resources.OZ_SW].ToString();
+                if (typeOz != "")
                 {
-                    ozOut = obj;
+                    ozOut = typeOz;
                 }
             }
             return ozOut;
@@ -570,7 +570,7 @@ namespace WeldeLin
         {
             
             string ozOut = "";
-            string obj = "";
+            string typeOz = "";
             unit = 0;
             DataRow[] dr = dtPositions.Select(" [" + resources.QtyTyp + "] = '"+ positionName?.Replace("'", "''")  + "'");
             if (dr.Length ==0)
@@ -587,18 +587,18 @@ namespace WeldeLin
                 
                 if (typ == entwTypeList.Regenwasser)
                 {
-                    obj = dr[0][resources.OZ_RW].ToString();
-                    if (obj != "")
+                    typeOz = dr[0][resources.OZ_RW].ToString();
+                    if (typeOz != "")
                     {
-                        return obj;
+                        return typeOz;
                     }
                 }
                 else if (typ == entwTypeList.Schmutzwasser)
                 {
-                    obj = dr[0][resources.OZ_SW].ToString();
-                    if (obj != "")
+                    typeOz = dr[0][resources.OZ_SW].ToString();
+                    if (typeOz != "")
                     {
-                        return obj;
+                        return typeOz;
                     }
                 }
             }
