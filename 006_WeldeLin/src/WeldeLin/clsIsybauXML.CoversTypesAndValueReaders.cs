@@ -21,16 +21,16 @@ namespace WeldeLin
         {
             GeoObjectPolyline3D geoObjectPolyline3D = new GeoObjectPolyline3D();
             XElement xElement = null;
-            GeoPoint3D item;
-            foreach (XElement item2 in edgesElement.Elements())
+            GeoPoint3D edgeVertex;
+            foreach (XElement edge in edgesElement.Elements())
             {
-                if (item2.Name == nameSpace + "VERBINDUNG")
+                if (edge.Name == nameSpace + "VERBINDUNG")
                 {
-                    if (GetVertexFromEdge(item2, allowZeroHeight: true, out item))
+                    if (GetVertexFromEdge(edge, allowZeroHeight: true, out edgeVertex))
                     {
-                        geoObjectPolyline3D.PL.Add(item);
+                        geoObjectPolyline3D.PL.Add(edgeVertex);
                     }
-                    xElement = item2;
+                    xElement = edge;
                 }
             }
             if (xElement != null)
@@ -56,16 +56,16 @@ namespace WeldeLin
         {
             GeoObjectPolyline3D geoObjectPolyline3D = new GeoObjectPolyline3D();
             XElement xElement = null;
-            GeoPoint3D item;
-            foreach (XElement item2 in polygonElement.Elements())
+            GeoPoint3D edgeVertex;
+            foreach (XElement edge in polygonElement.Elements())
             {
-                if (item2.Name == nameSpace + "VERBINDUNG")
+                if (edge.Name == nameSpace + "VERBINDUNG")
                 {
-                    if (GetVertexFromEdge(item2, allowZeroHeight, out item))
+                    if (GetVertexFromEdge(edge, allowZeroHeight, out edgeVertex))
                     {
-                        geoObjectPolyline3D.PL.Add(item);
+                        geoObjectPolyline3D.PL.Add(edgeVertex);
                     }
-                    xElement = item2;
+                    xElement = edge;
                 }
             }
             if (xElement != null)
@@ -168,11 +168,11 @@ namespace WeldeLin
                 {
                     // Cover numbering starts at 1 so the first child becomes the main cover and
                     // every later one an entry shaft.
-                    int num = 1;
+                    int coverNumber = 1;
                     foreach (XElement item in child.Elements())
                     {
-                        ProcessCover_17(item, num, ref garvotorSchacht);
-                        num++;
+                        ProcessCover_17(item, coverNumber, ref garvotorSchacht);
+                        coverNumber++;
                     }
                 }
             }
@@ -377,8 +377,8 @@ namespace WeldeLin
         /// </summary>
         private static void CheckHeightByNeighbours()
         {
-            int num = 0;
-            double num2 = 0.0;
+            int neighbourCount = 0;
+            double heightSum = 0.0;
             foreach (GarvotorSchacht value in WeldeLin.Get().dictManholes.Values)
             {
                 // Manholes that already have a fictive ground level are skipped, so repeated calls
@@ -391,22 +391,22 @@ namespace WeldeLin
                 {
                     // The sum and count are reset for each manhole so that values from earlier
                     // manholes are not mixed in.
-                    num2 = 0.0;
-                    num = 0;
+                    heightSum = 0.0;
+                    neighbourCount = 0;
                     foreach (GarvotorHaltung connectedPipe in value.ConnectedPipeList)
                     {
                         GarvotorSchacht otherManhole = connectedPipe.GetOtherManhole(value);
                         if (otherManhole.Deckelmitte.Z > 0.0)
                         {
-                            num2 += otherManhole.Deckelmitte.Z;
-                            num++;
+                            heightSum += otherManhole.Deckelmitte.Z;
+                            neighbourCount++;
                         }
                     }
-                    if (num > 0)
+                    if (neighbourCount > 0)
                     {
                         // The levels are set before the geometry refresh, which uses the centre
                         // height of the manhole.
-                        SetGroundLevels(value, Math.Round(num2 / (double)num, 3));
+                        SetGroundLevels(value, Math.Round(heightSum / (double)neighbourCount, 3));
                         value.RefreshOwnGeomAndConnectedObjects(value.Schachtmitte.Z, false, true);
                         value.SetTextBlock();
                         GARVOTOR_errorList._Instance.addInfo($">INFO: Geländehöhe des fiktiven Schachtes {value} wurde auf {value.GroundLevelNewFictive.Value} m NN gesetzt.");

@@ -275,44 +275,44 @@ namespace WeldeLin
                 {
                     // Descendants() walks the whole subtree, so a nested streckeninformationen is
                     // visited at every depth, not only as a direct child.
-                    foreach (XElement item2 in element.Descendants())
+                    foreach (XElement descendant in element.Descendants())
                     {
-                        if (item2.Name.LocalName == "streckeninformationen")
+                        if (descendant.Name.LocalName == "streckeninformationen")
                         {
-                            foreach (XElement item3 in item2.Elements())
+                            foreach (XElement routeChild in descendant.Elements())
                             {
-                                if (item3.Name.LocalName == "anschlussleitung")
+                                if (routeChild.Name.LocalName == "anschlussleitung")
                                 {
-                                    foreach (XElement item4 in item3.Descendants())
+                                    foreach (XElement lineDescendant in routeChild.Descendants())
                                     {
-                                        if (item4.Name.LocalName == "punktkennung")
+                                        if (lineDescendant.Name.LocalName == "punktkennung")
                                         {
                                             // The point's value is read as a number and later used
                                             // as the measured length. Points are replaced by
                                             // commas because the parse uses the current culture,
                                             // which is expected to use a comma. For example, "4.5"
                                             // becomes "4,5".
-                                            bool isDouble = Double.TryParse(item4.Value.Replace(".", ","), out gemlänge);
+                                            bool isDouble = Double.TryParse(lineDescendant.Value.Replace(".", ","), out gemlänge);
                                         }
-                                        if (item4.Name.LocalName == "strassenname")
+                                        if (lineDescendant.Name.LocalName == "strassenname")
                                         {
-                                            attr = item4.Value;
+                                            attr = lineDescendant.Value;
                                         }
-                                        if (item4.Name.LocalName == "strassenschluessel")
+                                        if (lineDescendant.Name.LocalName == "strassenschluessel")
                                         {
-                                            nr = item4.Value;
+                                            nr = lineDescendant.Value;
                                         }
-                                        if (item4.Name.LocalName == "kante")
+                                        if (lineDescendant.Name.LocalName == "kante")
                                         {
-                                            foreach (XElement item5 in item4.Elements())
+                                            foreach (XElement edgeChild in lineDescendant.Elements())
                                             {
-                                                if (item5.Name.LocalName == "knotenzulauf")
+                                                if (edgeChild.Name.LocalName == "knotenzulauf")
                                                 {
-                                                    von = item5.Value;
+                                                    von = edgeChild.Value;
                                                 }
-                                                if (item5.Name.LocalName == "knotenablauf")
+                                                if (edgeChild.Name.LocalName == "knotenablauf")
                                                 {
-                                                    nach = item5.Value;
+                                                    nach = edgeChild.Value;
                                                     // The pipe lookup happens only when the downstream
                                                     // node is read. A file that lists knotenablauf
                                                     // before knotenzulauf searches with the previous
@@ -328,11 +328,11 @@ namespace WeldeLin
                                         // Connection points are ignored while no pipe has been
                                         // resolved, so a missing pipe produces one error and no
                                         // connection.
-                                        if (item4.Name.LocalName == "anschlusspunkt" && haltung != null)
+                                        if (lineDescendant.Name.LocalName == "anschlusspunkt" && haltung != null)
                                         {
-                                            foreach (XElement item6 in item4.Descendants())
+                                            foreach (XElement pointDescendant in lineDescendant.Descendants())
                                             {
-                                                if (item6.Name.LocalName == "anschlussdaten")
+                                                if (pointDescendant.Name.LocalName == "anschlussdaten")
                                                 {
                                                     // Each anschlussdaten starts a new connection. The
                                                     // following siblings entfernung, geoobjekttyp and
@@ -365,35 +365,35 @@ namespace WeldeLin
                                                     // connection be added.
                                                     hatLänge = false;
                                                 }
-                                                if (item6.Name.LocalName == "entfernung")
+                                                if (pointDescendant.Name.LocalName == "entfernung")
                                                 {
                                                     double temp2 = 0;
-                                                    bool temp3 = Double.TryParse(item6.Value.Replace(".", ","), out temp2);
+                                                    bool temp3 = Double.TryParse(pointDescendant.Value.Replace(".", ","), out temp2);
                                                     newConn.Station = temp2;
                                                 }
-                                                if (item6.Name.LocalName == "geoobjekttyp")
+                                                if (pointDescendant.Name.LocalName == "geoobjekttyp")
                                                 {
-                                                    if (item6.Value == "Point")
+                                                    if (pointDescendant.Value == "Point")
                                                     {
                                                         hatLänge = true;
                                                     }
                                                 }
-                                                if (item6.Name.LocalName == "lagegenauigkeitsklasse")
+                                                if (pointDescendant.Name.LocalName == "lagegenauigkeitsklasse")
                                                 {
                                                     double temp2 = 0;
-                                                    bool temp3 = Double.TryParse(item6.Value.Replace(".", ","), out temp2);
+                                                    bool temp3 = Double.TryParse(pointDescendant.Value.Replace(".", ","), out temp2);
                                                     // The position-accuracy value is stored as the
                                                     // diameter, and the height-accuracy value below is
                                                     // stored as the orientation.
                                                     newConn.Durchmesser = temp2;
                                                 }
-                                                if (item6.Name.LocalName == "hoehengenauigkeitsklasse")
+                                                if (pointDescendant.Name.LocalName == "hoehengenauigkeitsklasse")
                                                 {
                                                     // The height-accuracy element finishes a connection.
                                                     // It is added to the list only if a "Point" type
                                                     // came before it, so connections of any other
                                                     // geometry type are dropped.
-                                                    bool temp2 = Double.TryParse(item6.Value.Replace(".", ","), out newConn.orientation);
+                                                    bool temp2 = Double.TryParse(pointDescendant.Value.Replace(".", ","), out newConn.orientation);
                                                     if (hatLänge)
                                                     {
                                                         newConn.lengthMeasured = gemlänge;
