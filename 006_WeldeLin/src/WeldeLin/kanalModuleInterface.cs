@@ -44,26 +44,26 @@ namespace WeldeLin
         {
             foreach (GarvotorHaltung item in WeldeLin.Get().dictPipes.Values)
             {
-                foreach (garvotor_interface_oberbauten3D_sewerPavement item2 in item.AushubOberbau)
+                foreach (garvotor_interface_oberbauten3D_sewerPavement cutPavement in item.AushubOberbau)
                 {
-                    ((GARVOTOR_sewerPavement)item2).RefreshLinkedLayers();
+                    ((GARVOTOR_sewerPavement)cutPavement).RefreshLinkedLayers();
                 }
-                foreach (garvotor_interface_oberbauten3D_sewerPavement item3 in item.EinbauOberbau)
+                foreach (garvotor_interface_oberbauten3D_sewerPavement fillPavement in item.EinbauOberbau)
                 {
-                    ((GARVOTOR_sewerPavement)item3).RefreshLinkedLayers();
+                    ((GARVOTOR_sewerPavement)fillPavement).RefreshLinkedLayers();
                 }
 
             }
 
             foreach (GarvotorHausanschluss item in WeldeLin.Get().dictConnectors.Values)
             {
-                foreach (garvotor_interface_oberbauten3D_sewerPavement item2 in item.AushubOberbau)
+                foreach (garvotor_interface_oberbauten3D_sewerPavement cutPavement in item.AushubOberbau)
                 {
-                    ((GARVOTOR_sewerPavement)item2).RefreshLinkedLayers();
+                    ((GARVOTOR_sewerPavement)cutPavement).RefreshLinkedLayers();
                 }
-                foreach (garvotor_interface_oberbauten3D_sewerPavement item3 in item.EinbauOberbau)
+                foreach (garvotor_interface_oberbauten3D_sewerPavement fillPavement in item.EinbauOberbau)
                 {
-                    ((GARVOTOR_sewerPavement)item3).RefreshLinkedLayers();
+                    ((GARVOTOR_sewerPavement)fillPavement).RefreshLinkedLayers();
                 }
 
             }
