@@ -211,7 +211,7 @@ public sealed partial class xFrmEditConnector : XtraForm
 
 	private void textBoxMaterial_ButtonClick(object sender, ButtonPressedEventArgs e)
 	{
-		bool num = SelectMaterial();
+		SelectMaterial();
 	}
 
 	private void xtraTabControlNextPoints_SelectedPageChanged(object sender, TabPageChangedEventArgs e)
@@ -265,7 +265,7 @@ public sealed partial class xFrmEditConnector : XtraForm
 		UpdateTextCombo();
 		if (!checkBoxEN.Checked)
 		{
-			bool num = textBoxPitWidth.Focus();
+			textBoxPitWidth.Focus();
 		}
 	}
 
@@ -287,7 +287,7 @@ public sealed partial class xFrmEditConnector : XtraForm
 			layoutControlItemLegnth2D.Visibility = LayoutVisibility.Never;
 			layoutControlItemHour.Visibility = LayoutVisibility.Never;
 			layoutControlItemCreateByHour.Visibility = LayoutVisibility.Never;
-			bool num = textBoxDist.Focus();
+			textBoxDist.Focus();
 			checkEditEndPoint.Enabled = true;
 		}
 		else
@@ -299,7 +299,7 @@ public sealed partial class xFrmEditConnector : XtraForm
 			layoutControlItemLegnth2D.Visibility = LayoutVisibility.Always;
 			layoutControlItemHour.Visibility = LayoutVisibility.Always;
 			layoutControlItemCreateByHour.Visibility = LayoutVisibility.Always;
-			bool num2 = textBoxLength2D.Focus();
+			textBoxLength2D.Focus();
 			checkEditEndPoint.Checked = true;
 			checkEditEndPoint.Enabled = false;
 		}
@@ -333,7 +333,7 @@ public sealed partial class xFrmEditConnector : XtraForm
 
 	private void textBoxHeight_EditValueChanged(object sender, EventArgs e)
 	{
-		bool num = testHeightValue();
+		testHeightValue();
 	}
 
 	private void simpleButtonPickFolgepunkt_Click(object sender, EventArgs e)
@@ -422,8 +422,8 @@ public sealed partial class xFrmEditConnector : XtraForm
 			{
 				double z;
 				// If parsing fails, the edit is rejected and the vertex keeps its height.
-				bool num = garvotorFormat.TryParse(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, gridView1.FocusedColumn).ToString(), out z);
-				if (!num)
+				bool isParsed = garvotorFormat.TryParse(gridView1.GetRowCellValue(gridView1.FocusedRowHandle, gridView1.FocusedColumn).ToString(), out z);
+				if (!isParsed)
 				{
 					garvotorMessageBox.ShowMessage(Resources.INQ_NUMBER_EXPECTED, Resources.STR_Error, null);
 					gridView1.CancelUpdateCurrentRow();
@@ -454,7 +454,7 @@ public sealed partial class xFrmEditConnector : XtraForm
 	{
 		LocConnEdit.IsTopSoilNew = checkEditTopSoilState.Checked;
 		// Only the topsoil height is recomputed; the water pipe height is left untouched.
-		double num = setMainPipeHights(true, false, LocConnEdit.Station);
+		setMainPipeHights(true, false, LocConnEdit.Station);
 	}
 
 	private void butDelete_Click(object sender, EventArgs e)
