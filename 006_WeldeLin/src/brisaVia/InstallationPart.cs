@@ -1334,18 +1334,18 @@ namespace brisaVia
         {
           // Normalized into 0 to 360 degrees, with 360 itself kept. For example, 450 becomes 90
           // and -30 becomes 330, then 90 is stored as about 1.5708 rad.
-          double num = value;
-          if (num > 360.0)
+          double degrees = value;
+          if (degrees > 360.0)
           {
-            while (num > 360.0)
-              num -= 360.0;
+            while (degrees > 360.0)
+              degrees -= 360.0;
           }
-          else if (num < 0.0)
+          else if (degrees < 0.0)
           {
-            while (num < 0.0)
-              num += 360.0;
+            while (degrees < 0.0)
+              degrees += 360.0;
           }
-          this._rotation = num * Math.PI / 180.0;
+          this._rotation = degrees * Math.PI / 180.0;
         }
       }
 
@@ -1456,11 +1456,11 @@ namespace brisaVia
       {
         if (fieldName == "Station")
         {
-          double num = Convert.ToDouble(value);
+          double station = Convert.ToDouble(value);
           double? nullable = this.internalObject.my3DParts?.PipeHeight;
           // The error is reported only when a 3D body exists and the value is below its pipe
           // height.
-          if (num < nullable.GetValueOrDefault() & nullable.HasValue)
+          if (station < nullable.GetValueOrDefault() & nullable.HasValue)
             return string.Format("<msg>brisaVia.InstallationPart.PropertyData.DummyStationToLowDepth</msg>", (object) this._station);
         }
         return string.Empty;
