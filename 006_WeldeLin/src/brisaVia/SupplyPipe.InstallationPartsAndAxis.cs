@@ -169,11 +169,11 @@ public partial class SupplyPipe :
       garvotorTeilflaecheList = cR.pit._TeilflaechenAushubOben;
     else
       garvotorTeilflaecheList = cR.pit._TeilflaechenEinbauOben;
-    // The flag and num1 carry state from one quantity to the next across all layers: after an
+    // previousIsAdditive and previousResult carry state from one quantity to the next across all layers: after an
     // additive quantity, the next one uses the previous result instead of the range length as its
     // formula value.
-    bool flag = false;
-    double num1 = 0.0;
+    bool previousIsAdditive = false;
+    double previousResult = 0.0;
     da11SupplyPit da11SupplyPit1 = (da11SupplyPit) null;
     foreach (GARVOTOR_TEILFLAECHE garvotorTeilflaeche in garvotorTeilflaecheList)
     {
@@ -186,17 +186,17 @@ public partial class SupplyPipe :
         {
           // For example, a range of 12.5 gives the value 12.5, unless the previous quantity was
           // additive with a result of 3.2, in which case 3.2 is used.
-          double num2 = cR.length;
-          if (flag)
-            num2 = num1;
+          double formulaValue = cR.length;
+          if (previousIsAdditive)
+            formulaValue = previousResult;
           mengen.AddFormulaValues(new List<double>()
           {
-            num2
+            formulaValue
           });
           mengen.startStation = cR.startStat.DisplayStationValue;
           mengen.endStation = cR.endStat.DisplayStationValue;
           // The comment text is set only for quantities that do not follow an additive one.
-          if (!flag)
+          if (!previousIsAdditive)
           {
             string str = A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(5604);
             if (cR.pit != null)
@@ -214,8 +214,8 @@ public partial class SupplyPipe :
           // For multi-pit ranges the original quantity object, not the copy, is also buffered.
           if (cR.pType == pitType.multi)
             cR.myMultiPitRange.quatityBuffer.mengenliste.Add(mengen);
-          flag = mengen.flag == Datenart11.Kennzeichen.additiv;
-          num1 = mengen.result;
+          previousIsAdditive = mengen.flag == Datenart11.Kennzeichen.additiv;
+          previousResult = mengen.result;
         }
       }
       else
@@ -285,8 +285,8 @@ public partial class SupplyPipe :
     this.axisdef.CreateLineAtStation(station.StationValue, 1.0, 1.0, ref line, ref point);
     // The height comes from the top elevation at the station, even though the method name says
     // bottom.
-    double num = this.GetBottomElvatioAtStation(station, elevationType.topElev);
-    return new GeoPoint3D(point.X, point.Y, num);
+    double topElevation = this.GetBottomElvatioAtStation(station, elevationType.topElev);
+    return new GeoPoint3D(point.X, point.Y, topElevation);
   }
 
   public GeoLine getLineAtPipeStation(double station, double rohrRadius)
@@ -295,7 +295,7 @@ public partial class SupplyPipe :
       this.InitializeAxis();
     GeoPoint center = new GeoPoint();
     GeoLine surfaceLine = new GeoLine();
-    int num = this.axisdef.CreateLineAtStation(station, rohrRadius, rohrRadius, ref surfaceLine, ref center) ? 1 : 0;
+    this.axisdef.CreateLineAtStation(station, rohrRadius, rohrRadius, ref surfaceLine, ref center);
     return surfaceLine;
   }
 
@@ -329,7 +329,7 @@ public partial class SupplyPipe :
     if (!this.axisdef.GetStationByPoint((InterfacePointBase) pointSomewhere, out station, out sideOfLine))
       return;
     stat = new SupplyPipe.Station(this, station);
-    int num = this.axisdef.GetPoint3D(station, 0.0, 0.0, ref point) ? 1 : 0;
+    this.axisdef.GetPoint3D(station, 0.0, 0.0, ref point);
     dist = GeoTool.Get().PointDistance((InterfacePointBase) pointSomewhere, (InterfacePointBase) point);
     // The distance is negated for points on the right side of the axis, so the sign gives the
     // side.

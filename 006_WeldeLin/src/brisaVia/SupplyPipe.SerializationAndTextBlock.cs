@@ -62,9 +62,9 @@ namespace brisaVia
                     // by _ID. On read, the list is loaded first and then indexed.
                     if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
-                        List<InstallationPart> list2 = new List<InstallationPart>();
-                        cb.AddGenericObjectList(list2);
-                        foreach (InstallationPart item in list2)
+                        List<InstallationPart> loadedParts = new List<InstallationPart>();
+                        cb.AddGenericObjectList(loadedParts);
+                        foreach (InstallationPart item in loadedParts)
                         {
                             // Dictionary.Add throws on a duplicate _ID, so a file holding two
                             // parts with the same ID fails to load here. Parts are added to
@@ -76,8 +76,8 @@ namespace brisaVia
                     {
                         // The list order written is the dictionary's enumeration order, and that
                         // order is what a later read sees.
-                        List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
-                        cb.AddGenericObjectList(list3);
+                        List<InstallationPart> partsToWrite = _dictOfInstallationParts.Values.ToList();
+                        cb.AddGenericObjectList(partsToWrite);
                     }
 
                     // mehrspartenDefinitionen may be absent in the file. The nullable call returns
@@ -120,17 +120,17 @@ namespace brisaVia
                     cb.AddObject(weldingContainer);
                     if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
-                        List<InstallationPart> list2 = new List<InstallationPart>();
-                        cb.AddGenericObjectList(list2);
-                        foreach (InstallationPart item in list2)
+                        List<InstallationPart> loadedParts = new List<InstallationPart>();
+                        cb.AddGenericObjectList(loadedParts);
+                        foreach (InstallationPart item in loadedParts)
                         {
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
                     else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
-                        List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
-                        cb.AddGenericObjectList(list3);
+                        List<InstallationPart> partsToWrite = _dictOfInstallationParts.Values.ToList();
+                        cb.AddGenericObjectList(partsToWrite);
                     }
                     mehrspartenDefinitionen = cb.AddObjectNullable(mehrspartenDefinitionen);
                     cb.AddGenericObjectList(positionListContainer.PosList);
@@ -165,17 +165,17 @@ namespace brisaVia
                     cb.AddObject(weldingContainer);
                     if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
-                        List<InstallationPart> list2 = new List<InstallationPart>();
-                        cb.AddGenericObjectList(list2);
-                        foreach (InstallationPart item in list2)
+                        List<InstallationPart> loadedParts = new List<InstallationPart>();
+                        cb.AddGenericObjectList(loadedParts);
+                        foreach (InstallationPart item in loadedParts)
                         {
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
                     else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
-                        List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
-                        cb.AddGenericObjectList(list3);
+                        List<InstallationPart> partsToWrite = _dictOfInstallationParts.Values.ToList();
+                        cb.AddGenericObjectList(partsToWrite);
                     }
 
                     mehrspartenDefinitionen = cb.AddObjectNullable(mehrspartenDefinitionen);
@@ -209,17 +209,17 @@ namespace brisaVia
                     cb.AddObject(weldingContainer);
                     if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
-                        List<InstallationPart> list2 = new List<InstallationPart>();
-                        cb.AddGenericObjectList(list2);
-                        foreach (InstallationPart item in list2)
+                        List<InstallationPart> loadedParts = new List<InstallationPart>();
+                        cb.AddGenericObjectList(loadedParts);
+                        foreach (InstallationPart item in loadedParts)
                         {
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
                     else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
-                        List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
-                        cb.AddGenericObjectList(list3);
+                        List<InstallationPart> partsToWrite = _dictOfInstallationParts.Values.ToList();
+                        cb.AddGenericObjectList(partsToWrite);
                     }
 
                     mehrspartenDefinitionen = cb.AddObjectNullable(mehrspartenDefinitionen);
@@ -257,17 +257,17 @@ namespace brisaVia
                     cb.AddObject(weldingContainer);
                     if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
-                        List<InstallationPart> list2 = new List<InstallationPart>();
-                        cb.AddGenericObjectList(list2);
-                        foreach (InstallationPart item in list2)
+                        List<InstallationPart> loadedParts = new List<InstallationPart>();
+                        cb.AddGenericObjectList(loadedParts);
+                        foreach (InstallationPart item in loadedParts)
                         {
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
                     else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
-                        List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
-                        cb.AddGenericObjectList(list3);
+                        List<InstallationPart> partsToWrite = _dictOfInstallationParts.Values.ToList();
+                        cb.AddGenericObjectList(partsToWrite);
                     }
                     // Versions 1 to 5 do not call the base class. The vertices and the label
                     // settings further down are stored inline in these cases instead.
@@ -321,17 +321,17 @@ namespace brisaVia
                     cb.AddObject(weldingContainer);
                     if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
-                        List<InstallationPart> list2 = new List<InstallationPart>();
-                        cb.AddGenericObjectList(list2);
-                        foreach (InstallationPart item in list2)
+                        List<InstallationPart> loadedParts = new List<InstallationPart>();
+                        cb.AddGenericObjectList(loadedParts);
+                        foreach (InstallationPart item in loadedParts)
                         {
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
                     else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
-                        List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
-                        cb.AddGenericObjectList(list3);
+                        List<InstallationPart> partsToWrite = _dictOfInstallationParts.Values.ToList();
+                        cb.AddGenericObjectList(partsToWrite);
                     }
                     cb.AddGenericObjectList(VertexList);
                     multiPitContainer multiPitContainer8 = cb.AddObjectNullable(mehrspartenDefinitionen);
@@ -369,17 +369,17 @@ namespace brisaVia
                     cb.AddObject(weldingContainer);
                     if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
-                        List<InstallationPart> list2 = new List<InstallationPart>();
-                        cb.AddGenericObjectList(list2);
-                        foreach (InstallationPart item in list2)
+                        List<InstallationPart> loadedParts = new List<InstallationPart>();
+                        cb.AddGenericObjectList(loadedParts);
+                        foreach (InstallationPart item in loadedParts)
                         {
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
                     else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
-                        List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
-                        cb.AddGenericObjectList(list3);
+                        List<InstallationPart> partsToWrite = _dictOfInstallationParts.Values.ToList();
+                        cb.AddGenericObjectList(partsToWrite);
                     }
                     cb.AddGenericObjectList(VertexList);
                     multiPitContainer multiPitContainer6 = cb.AddObjectNullable(mehrspartenDefinitionen);
@@ -416,17 +416,17 @@ namespace brisaVia
                     cb.AddObject(weldingContainer);
                     if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
-                        List<InstallationPart> list2 = new List<InstallationPart>();
-                        cb.AddGenericObjectList(list2);
-                        foreach (InstallationPart item in list2)
+                        List<InstallationPart> loadedParts = new List<InstallationPart>();
+                        cb.AddGenericObjectList(loadedParts);
+                        foreach (InstallationPart item in loadedParts)
                         {
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
                     else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
-                        List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
-                        cb.AddGenericObjectList(list3);
+                        List<InstallationPart> partsToWrite = _dictOfInstallationParts.Values.ToList();
+                        cb.AddGenericObjectList(partsToWrite);
                     }
                     cb.AddGenericObjectList(VertexList);
                     multiPitContainer multiPitContainer5 = cb.AddObjectNullable(mehrspartenDefinitionen);
@@ -461,17 +461,17 @@ namespace brisaVia
                     cb.AddObject(weldingContainer);
                     if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead)
                     {
-                        List<InstallationPart> list2 = new List<InstallationPart>();
-                        cb.AddGenericObjectList(list2);
-                        foreach (InstallationPart item in list2)
+                        List<InstallationPart> loadedParts = new List<InstallationPart>();
+                        cb.AddGenericObjectList(loadedParts);
+                        foreach (InstallationPart item in loadedParts)
                         {
                             _dictOfInstallationParts.Add(item._ID, item);
                         }
                     }
                     else if (cb.CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeWrite)
                     {
-                        List<InstallationPart> list3 = _dictOfInstallationParts.Values.ToList();
-                        cb.AddGenericObjectList(list3);
+                        List<InstallationPart> partsToWrite = _dictOfInstallationParts.Values.ToList();
+                        cb.AddGenericObjectList(partsToWrite);
                     }
                     cb.AddGenericObjectList(VertexList);
                     multiPitContainer multiPitContainer = cb.AddObjectNullable(mehrspartenDefinitionen);
