@@ -232,7 +232,7 @@ namespace WeldeLin
 
     public GeoObjectPolyline GetOuterSurface(double wallThickness)
     {
-      GeoObjectPolyline outerSurface = (GeoObjectPolyline) null;
+      GeoObjectPolyline outerSurface = null;
       // Needs at least two points; otherwise null is returned.
       if (this.polyShape.PL.Count > 1)
       {
@@ -446,7 +446,7 @@ namespace WeldeLin
       double offsetAngle)
     {
       List<GarvotorSewerPipeConnection> connectorConnections = new List<GarvotorSewerPipeConnection>();
-      GarvotorSewerPipeConnection sewerPipeConnection = (GarvotorSewerPipeConnection) null;
+      GarvotorSewerPipeConnection sewerPipeConnection = null;
       bool flag = false;
       double basePartHeight;
       // Height limit for house connections: manhole centre Z plus the base part height, so a

@@ -17,7 +17,7 @@ namespace WeldeLin
   {
     private void CreatePavmentCutObjekts(bool isAtConn, bool isPrivate)
     {
-      garvotor_interface_oberbauten3D_sewerPavement interfaces = (garvotor_interface_oberbauten3D_sewerPavement) null;
+      garvotor_interface_oberbauten3D_sewerPavement interfaces = null;
       if (isAtConn)
         interfaces = (this.MassCalculatedAtConn.getPavmentAtManhole(false, true));
       else if (this.quantityCalculatedAtPipe == null)
@@ -26,9 +26,9 @@ namespace WeldeLin
         interfaces = (this.quantityCalculatedAtPipe.getPavmentAtManhole(this, this.quantityCalculatedAtPipe.IsFirstManhole(this), true));
       if (interfaces == null)
         return;
-      VolumenObjektSewer volumenObjektSewer1 = (VolumenObjektSewer) null;
-      VolumeObject3D CurrVolume = (VolumeObject3D) null;
-      TriangulationToolConnectObjects toolConnectObjects = (TriangulationToolConnectObjects) null;
+      VolumenObjektSewer volumenObjektSewer1 = null;
+      VolumeObject3D CurrVolume = null;
+      TriangulationToolConnectObjects toolConnectObjects = null;
       QtoTypes type = QtoTypes.Oberbau_Asph_neu;
       double holeHeight = this.SignificantGroundLevelOld;
       double cutBack = 0.0;
@@ -112,7 +112,7 @@ namespace WeldeLin
 
     private double CreatePavmentFillObjekts(bool isAtConn)
     {
-      garvotor_interface_oberbauten3D_sewerPavement interfaces = (garvotor_interface_oberbauten3D_sewerPavement) null;
+      garvotor_interface_oberbauten3D_sewerPavement interfaces = null;
       if (isAtConn)
         interfaces = (this.MassCalculatedAtConn.getPavmentAtManhole(true, false));
       else if (this.quantityCalculatedAtPipe == null)
@@ -121,9 +121,9 @@ namespace WeldeLin
         interfaces = (this.quantityCalculatedAtPipe.getPavmentAtManhole(this, this.quantityCalculatedAtPipe.IsFirstManhole(this), false));
       if (interfaces == null)
         return 0.0;
-      VolumenObjektSewer volumenObjektSewer1 = (VolumenObjektSewer) null;
-      VolumeObject3D CurrVolume = (VolumeObject3D) null;
-      fillLayer layerNew1 = (fillLayer) null;
+      VolumenObjektSewer volumenObjektSewer1 = null;
+      VolumeObject3D CurrVolume = null;
+      fillLayer layerNew1 = null;
       QtoTypes type = QtoTypes.Oberbau_Asph_neu;
       // Refill starts at the cover centre height and works down layer by layer, unlike the
       // break-out, which starts at the old significant ground level.
@@ -158,7 +158,7 @@ namespace WeldeLin
         topHeight -= schicht.IF_GetDicke();
         if (this.HasManholePit(isAtConn))
         {
-          string opID = (string) null;
+          string opID = null;
           garvotor_interface_DA11_lvPosition layerLvPos = this.getLayerLVPos(schicht, interfaces);
           if (layerLvPos != null)
           {

@@ -269,7 +269,7 @@ namespace WeldeLin
         public void LinkConnectorsToParent()
         {
             List<global::WeldeLin.pipeSort> pipeSortList = new List<global::WeldeLin.pipeSort>();
-            global::WeldeLin.pipeSort pipeSort = (global::WeldeLin.pipeSort)null;
+            global::WeldeLin.pipeSort pipeSort = null;
             double distance = 0.0;
             double captureRadius = 0.0;
             List<GarvotorHausanschluss> garvotorHausanschlussList = new List<GarvotorHausanschluss>();
@@ -429,7 +429,7 @@ namespace WeldeLin
 
         public weldelinObjekt getObjektByType(global::WeldeLin.FilterObjectTypes type)
         {
-            weldelinObjekt objektByType = (weldelinObjekt)null;
+            weldelinObjekt objektByType = null;
             switch (type)
             {
                 case global::WeldeLin.FilterObjectTypes.Schacht:

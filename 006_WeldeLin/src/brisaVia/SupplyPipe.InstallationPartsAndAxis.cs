@@ -164,7 +164,7 @@ public partial class SupplyPipe :
   {
     if (cR.pit == null)
       return;
-    List<GARVOTOR_TEILFLAECHE> garvotorTeilflaecheList = (List<GARVOTOR_TEILFLAECHE>) null;
+    List<GARVOTOR_TEILFLAECHE> garvotorTeilflaecheList = null;
     if (isCut)
       garvotorTeilflaecheList = cR.pit._TeilflaechenAushubOben;
     else
@@ -174,7 +174,7 @@ public partial class SupplyPipe :
     // formula value.
     bool previousIsAdditive = false;
     double previousResult = 0.0;
-    da11SupplyPit da11SupplyPit1 = (da11SupplyPit) null;
+    da11SupplyPit da11SupplyPit1 = null;
     foreach (GARVOTOR_TEILFLAECHE garvotorTeilflaeche in garvotorTeilflaecheList)
     {
       string fehler;
