@@ -138,7 +138,7 @@ namespace WeldeLin
             double startStationValue = 0.0;
             double endStationValue = 0.0;
             string stationText = "";
-            string str3 = string.Concat("  Hausanschluss zu Haltung: ",
+            string titleText = string.Concat("  Hausanschluss zu Haltung: ",
                                         lH.Haltung.Nummer,
                                         " an Station: ",
                                         WeldeLin.F(lH.Station),
@@ -146,7 +146,7 @@ namespace WeldeLin
             // A connection at a manhole replaces the whole station text with the manhole name.
             if (lH._IsAtManhole)
             {
-                str3 = "Anschluss an "+lH.Haltung.getManholeName(lH.Station) +" zu " + lH.Haltung.Nummer +"m";
+                titleText = "Anschluss an "+lH.Haltung.getManholeName(lH.Station) +" zu " + lH.Haltung.Nummer +"m";
             }
 
             // Depth text uses the first and last calculated depths and their plain average as the
@@ -158,19 +158,19 @@ namespace WeldeLin
                     startStationValue = lH.QuantityStationList[0].DepthCalc;
                     endStationValue = lH.QuantityStationList[lH.QuantityStationList.Count - 1].DepthCalc;
                     stationText = "  Aushubtiefe vom: " + WeldeLin.F(startStationValue) + "m bis " + WeldeLin.F(endStationValue) + "m am Anschlusspunkt " + WeldeLin.F((startStationValue + endStationValue) / 2);
-                    str3 = str3 + " mit " + stationText + "m";
+                    titleText = titleText + " mit " + stationText + "m";
                 }
             }
 
             if (lH.ExcavationModePlanum)
             {
-                str3 += "  ( Baugrubensohle = Planum)";
+                titleText += "  ( Baugrubensohle = Planum)";
             }
             // The second title line is only printed when a sewer section exists; the string is
             // still built before this check.
             if (lH.Haltung != null)
             {
-                this.page.AddMM(this.rX, this.rY, new RepString(this.fp_Title, str3));
+                this.page.AddMM(this.rX, this.rY, new RepString(this.fp_Title, titleText));
                 this.rY += this.fp_Title.rLineFeedMM;
             }
         }
