@@ -274,21 +274,21 @@ namespace WeldeLin
         /// </summary>
         public void createDrainArea(GeometrieManager.GeoPoint3D center, double zLevel, double angle, double dist, ref GeometrieManager.GeoPoint3D gpLeft1, ref GeometrieManager.GeoPoint3D gpLeft2, ref GeometrieManager.GeoPoint3D gpRight1, ref GeometrieManager.GeoPoint3D gpRight2)
         {
-            double num = Math.PI / 4;
+            double quarterTurn = Math.PI / 4;
             GeometrieManager.GeoPoint pt = new GeometrieManager.GeoPoint();
-            this.geo.CalculatePointVector(center, dist, angle + num, ref pt);
+            this.geo.CalculatePointVector(center, dist, angle + quarterTurn, ref pt);
             gpLeft1.X = pt.X;
             gpLeft1.Y = pt.Y;
             pt = new GeometrieManager.GeoPoint();
-            this.geo.CalculatePointVector(center, dist, angle + 3.0 * num, ref pt);
+            this.geo.CalculatePointVector(center, dist, angle + 3.0 * quarterTurn, ref pt);
             gpLeft2.X = pt.X;
             gpLeft2.Y = pt.Y;
             pt = new GeometrieManager.GeoPoint();
-            bool flag = this.geo.CalculatePointVector(center, dist, angle - num, ref pt);
+            this.geo.CalculatePointVector(center, dist, angle - quarterTurn, ref pt);
             gpRight1.X = pt.X;
             gpRight1.Y = pt.Y;
             pt = new GeometrieManager.GeoPoint();
-            this.geo.CalculatePointVector(center, dist, angle - 3.0 * num, ref pt);
+            this.geo.CalculatePointVector(center, dist, angle - 3.0 * quarterTurn, ref pt);
             gpRight2.X = pt.X;
             gpRight2.Y = pt.Y;
             gpLeft1.Z = zLevel;
