@@ -500,10 +500,10 @@ namespace GALVIRIO
                 // Alpha grows with tree level: level 0 gives 20, 1 gives 60, 2 gives 100, 3 gives
                 // 140 and a sub-area at 4 gives 180. The cap is only reached from level 6 (20 +
                 // 240 = 260).
-                int num = 20 + percent;
-                if (num > 255)
+                int alpha = 20 + percent;
+                if (alpha > 255)
                 {
-                    num = 255;
+                    alpha = 255;
                 }
 
                 // Extract RGB from LightGreen
@@ -512,7 +512,7 @@ namespace GALVIRIO
                 int g = baseColor.G;
                 int b = baseColor.B;
 
-                return System.Drawing.Color.FromArgb(num, r, g, b); // LightGreen with alpha based on level
+                return System.Drawing.Color.FromArgb(alpha, r, g, b); // LightGreen with alpha based on level
             }
             catch
             {
