@@ -1020,17 +1020,17 @@ namespace brisaVia
 			}
 			if (isCut)
 			{
-				foreach (teilVolumen item2 in teilVoluminaAushub)
+				foreach (teilVolumen cutVolume in teilVoluminaAushub)
 				{
-					cutdef.AddCutObjectWithOriginal(item2.triangelContainer, item2.myColor, item2.myColor, item2);
+					cutdef.AddCutObjectWithOriginal(cutVolume.triangelContainer, cutVolume.myColor, cutVolume.myColor, cutVolume);
 				}
 				// Leaves here so the fill volumes below are only added when the excavation volumes
 				// were not.
 				return;
 			}
-			foreach (teilVolumen item3 in teilVoluminaEinbau)
+			foreach (teilVolumen fillVolume in teilVoluminaEinbau)
 			{
-				cutdef.AddCutObjectWithOriginal(item3.triangelContainer, item3.myColor, item3.myColor, item3);
+				cutdef.AddCutObjectWithOriginal(fillVolume.triangelContainer, fillVolume.myColor, fillVolume.myColor, fillVolume);
 			}
 		}
 
