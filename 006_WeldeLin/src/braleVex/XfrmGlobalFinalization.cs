@@ -191,8 +191,8 @@ namespace braleVex
         {
             // The total counts all manholes, pipes and connectors. For example, 10 + 20 + 5 shows
             // "3/35" when three objects are selected.
-            int num = ((WeldeLin.Get().dictManholes.Values.Count + WeldeLin.Get().dictPipes.Values.Count) + WeldeLin.Get().dictConnectors.Count);
-            this.textEditDisplay.Text = clsEditTools._Instance.SelectedObjects + "/" + num + " Selektiert/Gesamt";
+            int totalCount = ((WeldeLin.Get().dictManholes.Values.Count + WeldeLin.Get().dictPipes.Values.Count) + WeldeLin.Get().dictConnectors.Count);
+            this.textEditDisplay.Text = clsEditTools._Instance.SelectedObjects + "/" + totalCount + " Selektiert/Gesamt";
         }
 
         private void dateTimePickerFinal_EditValueChanged(object sender, EventArgs e)
