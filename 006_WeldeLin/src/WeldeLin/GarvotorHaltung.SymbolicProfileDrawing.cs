@@ -285,12 +285,10 @@ namespace WeldeLin
 			List<GarvotorDepthStation> drawnStations = new List<GarvotorDepthStation>();
 			// Extra drain stations that coincide with a computed station within 0.001 are dropped,
 			// so no station gets two dimensions.
-			foreach (GarvotorDepthStation item in lsAddedStations)
+			foreach (GarvotorDepthStation q in lsAddedStations)
 			{
-				GarvotorDepthStation q = item;
-				foreach (GarvotorDepthStation item2 in lsStations)
+				foreach (GarvotorDepthStation p in lsStations)
 				{
-					GarvotorDepthStation p = item2;
 					if (System.Math.Abs(q.Station - p.Station) < 0.001)
 					{
 						drawnStations.Add(q);
@@ -298,9 +296,8 @@ namespace WeldeLin
 					}
 				}
 			}
-			foreach (GarvotorDepthStation item3 in drawnStations)
+			foreach (GarvotorDepthStation q2 in drawnStations)
 			{
-				GarvotorDepthStation q2 = item3;
 				lsAddedStations.Remove(q2);
 			}
 			lsAddedStations.AddRange(lsStations);
@@ -629,7 +626,7 @@ namespace WeldeLin
 				GL.AddPolyline2D(plLine, lineWidth);
 				// Each vertex of a hatched layer becomes a depth station, so the caller draws a
 				// depth dimension there.
-				foreach (GarvotorDepthStation item2 in elements.Select((Element y) => new
+				foreach (GarvotorDepthStation depthStation in elements.Select((Element y) => new
 				{
 					GarvotorDepthStation = new GarvotorDepthStation
 					{
@@ -641,7 +638,7 @@ namespace WeldeLin
 					}
 				}).Select(x => x.GarvotorDepthStation))
 				{
-					yield return item2;
+					yield return depthStation;
 				}
 			}
 			GL.AddColorDef(Color.Black);
