@@ -306,11 +306,11 @@ namespace WeldeLin
 			counterSelected = 0;
 			SetPipesFilter();
 			FillManholeList(isAll: false);
-			for (int num = 0; num < checkedListBoxManhole.Items.Count; num++)
+			for (int i = 0; i < checkedListBoxManhole.Items.Count; i++)
 			{
-				if (clsNavigationToolPipe.isManholeFiltered(((GarvotorSchacht)checkedListBoxManhole.Items[num].Value).Nummer))
+				if (clsNavigationToolPipe.isManholeFiltered(((GarvotorSchacht)checkedListBoxManhole.Items[i].Value).Nummer))
 				{
-					checkedListBoxManhole.SetItemChecked(num, value: true);
+					checkedListBoxManhole.SetItemChecked(i, value: true);
 				}
 			}
 			if (counterSelected == 0)

@@ -689,9 +689,9 @@ namespace brisaVia
                 // Data is updated only after all pieces are inserted, and each piece is then
                 // recalculated.
                 tool.UpdateData();
-                foreach (SupplyPipe item2 in tool.SplitLines)
+                foreach (SupplyPipe splitPipe in tool.SplitLines)
                 {
-                    item2.CalculateData(false);
+                    splitPipe.CalculateData(false);
                 }
                 SupplyPipeModuleInterface._Instance.PerformRefreshLocalGraphic();
                 SetCurrentObject(tool.FirstSplitLine, refreshAll: true);
