@@ -307,14 +307,12 @@ namespace WeldeLin {
          DisplayName("Ergebnis")]
         public string Result {
             get {
-                string r = garvotorFormat.format(_value, 3);
-                return r;
+                return garvotorFormat.format(_value, 3);
             }
         }
 
         public override string ToString() {
-            string r = OZ + ";" + Description + ";" + garvotorFormat.format(Value, 3) + ";" + Unit.ToString();
-            return r;
+            return OZ + ";" + Description + ";" + garvotorFormat.format(Value, 3) + ";" + Unit.ToString();
         }
 
         /// <summary>

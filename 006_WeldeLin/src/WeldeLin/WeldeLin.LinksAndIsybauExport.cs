@@ -371,8 +371,7 @@ namespace WeldeLin
             if (cSrting.Length > 11)
             {
                 int n = cSrting.IndexOf('.');
-                String v = cSrting.Substring(n - 8);
-                return v;
+                return cSrting.Substring(n - 8);
             }
             // Shorter values are padded on the left to the fixed 11-character field, so 12.5
             // becomes "       12.5".

@@ -136,8 +136,7 @@ namespace WeldeLin
 		{
 			if (editValue is double)
 			{
-				double theRes = (double)editValue;
-				return theRes;
+				return (double)editValue;
 			}
 			try
 			{

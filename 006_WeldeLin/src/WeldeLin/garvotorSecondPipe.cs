@@ -168,8 +168,7 @@ public double getExtraThickness(double station) //nach dieser Höhe bricht die S
 public double getTotalThickness() //für sicht
 {
     // Adds the support distance below the pipe, e.g. 0.01 + 0.64 = 0.65 m.
-    double tt = MinDistSupport + getCutThickness();
-    return tt;
+    return MinDistSupport + getCutThickness();
 }
 
 /// <summary>

@@ -136,8 +136,7 @@ namespace brisaVia
 
         public bool deleteRegion(multiPitRangeDef delRegion)
         {
-            bool yes = regionList.Remove(delRegion);
-            return yes;
+            return regionList.Remove(delRegion);
         }
 
         /// <summary>
