@@ -41,20 +41,20 @@ namespace GraphicManager_TORBEDEX
 
     public override double GetDistanceToPoint(double xp, double yp)
     {
-      double num1 = double.MaxValue;
+      double distanceToPoint = double.MaxValue;
       double distance = 0.0;
       GeoPoint meetPoint = new GeoPoint();
       if (GeoTool.Get().CheckPointOnLineDistance(new GeoPoint(this.PaX, this.PaY), new GeoPoint(this.PeX, this.PeY), new GeoPoint(xp, yp), ref meetPoint, out distance) == GeoTool.MeetPointDef.MeetAbsolute)
-        num1 = distance;
-      return num1;
+        distanceToPoint = distance;
+      return distanceToPoint;
     }
 
     public override void Draw(GraphicCanvas canvas)
     {
-      double num1 = this.PaX;
-      double y = this.PaY;
-      double num2 = this.PeX;
-      double num3 = this.PeY;
+      double pax = this.PaX;
+      double pay = this.PaY;
+      double pex = this.PeX;
+      double pey = this.PeY;
       string completePath = "";
       if (this.InternalBitmap == null && this.GetFilePath(out completePath))
       {
@@ -81,70 +81,70 @@ namespace GraphicManager_TORBEDEX
         return;
       if (!this.UseAlignment)
       {
-        canvas.DrawBitmap(num1, y, num2, num3, this.Angle, this.AngleX, this.AngleY, this.Opacity, this.InternalBitmap);
+        canvas.DrawBitmap(pax, pay, pex, pey, this.Angle, this.AngleX, this.AngleY, this.Opacity, this.InternalBitmap);
         return;
       }
       Size size = this.InternalBitmap.Size;
-      double width1 = (double) size.Width;
+      double imageWidth = size.Width;
       size = this.InternalBitmap.Size;
-      double height1 = (double) size.Height;
-      double num4 = width1 / height1;
+      double imageHeight = size.Height;
+      double imageRatio = imageWidth / imageHeight;
       // Box width and height come from the two corners in either order; a zero box height makes
       // the box ratio infinite or NaN.
-      double num7 = Math.Abs(this.PeX - this.PaX);
-      double height2 = Math.Abs(this.PeY - this.PaY);
-      double num8 = num7 / height2;
+      double boxWidth = Math.Abs(this.PeX - this.PaX);
+      double boxHeight = Math.Abs(this.PeY - this.PaY);
+      double boxRatio = boxWidth / boxHeight;
       // The image is relatively wider than the box, so the box height is cut evenly from both
       // ends; e.g. image ratio 2, box 100x100: 100 - 100*(1/2) = 50, so 25 comes off each end.
-      if (num4 > num8)
+      if (imageRatio > boxRatio)
       {
-        double num11 = (height2 - height2 * (num8 / num4)) / 2.0;
+        double trim = (boxHeight - boxHeight * (boxRatio / imageRatio)) / 2.0;
         // The corners may be given in either order, so the trim moves both y values towards each
         // other.
-        if (y < num3)
+        if (pay < pey)
         {
-          y += num11;
-          num3 -= num11;
+          pay += trim;
+          pey -= trim;
         }
         else
         {
-          y -= num11;
-          num3 += num11;
+          pay -= trim;
+          pey += trim;
         }
       }
       else
       {
         // The image is relatively taller, so the box width is reduced to height times image ratio
         // and the spare width is split in half.
-        double num11 = (num7 - num7 * (num4 / num8)) / 2.0;
-        if (num1 < num2)
+        double trim = (boxWidth - boxWidth * (imageRatio / boxRatio)) / 2.0;
+        if (pax < pex)
         {
           // Alignment 4 puts all the spare width after the start corner (left-aligned), 6 puts it
           // before the end corner (right-aligned), and any other value centres.
           if (this.Alignment == 4)
-            num2 = num2 - num11 - num11;
+            pex = pex - trim - trim;
           else if (this.Alignment == 6)
-            num1 = num1 + num11 + num11;
+            pax = pax + trim + trim;
           else
           {
-            num1 += num11;
-            num2 -= num11;
+            pax += trim;
+            pex -= trim;
           }
         }
         else
         {
           if (this.Alignment == 4)
-            num1 = num1 - num11 - num11;
+            pax = pax - trim - trim;
           else if (this.Alignment == 6)
-            num2 = num2 + num11 + num11;
+            pex = pex + trim + trim;
           else
           {
-            num1 -= num11;
-            num2 += num11;
+            pax -= trim;
+            pex += trim;
           }
         }
       }
-      canvas.DrawBitmap(num1, y, num2, num3, this.Angle, this.AngleX, this.AngleY, this.Opacity, this.InternalBitmap);
+      canvas.DrawBitmap(pax, pay, pex, pey, this.Angle, this.AngleX, this.AngleY, this.Opacity, this.InternalBitmap);
     }
 
     /// <summary>
