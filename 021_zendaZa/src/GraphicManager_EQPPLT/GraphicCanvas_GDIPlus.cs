@@ -226,20 +226,20 @@ namespace GraphicManager_EQPPLT
 				// to the origin, rotate, move back.
 				if (item.UseRotation)
 				{
-					double num = item.ClippingXBase + item.ClippingWidth;
-					double num2 = item.ClippingYBase + item.ClippingHeight;
-					GraphicsControl.TranslateTransform((float)(num * -1.0), (float)(num2 * -1.0));
+					double pivotX = item.ClippingXBase + item.ClippingWidth;
+					double pivotY = item.ClippingYBase + item.ClippingHeight;
+					GraphicsControl.TranslateTransform((float)(pivotX * -1.0), (float)(pivotY * -1.0));
 					GraphicsControl.RotateTransform((float)item.Rotation);
-					GraphicsControl.TranslateTransform((float)num, (float)num2);
+					GraphicsControl.TranslateTransform((float)pivotX, (float)pivotY);
 				}
 				GraphicsControl.TranslateTransform((float)item.BaseCoordX, (float)item.BaseCoordY);
 				// Example: ScaleFactor 1 with DrawScaleX 0.5 gives a factor of 2. A DrawScale of 0
 				// would give infinity, so both must be non-zero. A scale of exactly 1 is skipped.
-				float num3 = (float)(item.ScaleFactor / item.DrawScaleX);
-				float num4 = (float)(item.ScaleFactor / item.DrawScaleY);
-				if (num3 != 1f || num4 != 1f)
+				float scaleX = (float)(item.ScaleFactor / item.DrawScaleX);
+				float scaleY = (float)(item.ScaleFactor / item.DrawScaleY);
+				if (scaleX != 1f || scaleY != 1f)
 				{
-					GraphicsControl.ScaleTransform(num3, num4);
+					GraphicsControl.ScaleTransform(scaleX, scaleY);
 				}
 				GraphicsControl.TranslateTransform((float)(item.ZeroCoordX * -1.0), (float)(item.ZeroCoordY * -1.0));
 			}
@@ -297,10 +297,8 @@ namespace GraphicManager_EQPPLT
 		public override void TransformFromWorldToWindow(double xc, double yc, out double xcworld, out double ycworld)
 		{
 			PointF[] array = new PointF[1];
-			ref PointF reference = ref array[0];
-			reference.X = (float)(xc - GL.LocalCoordSystem.MainOffsetX);
-			ref PointF reference2 = ref array[0];
-			reference2.Y = (float)(yc - GL.LocalCoordSystem.MainOffsetY);
+			array[0].X = (float)(xc - GL.LocalCoordSystem.MainOffsetX);
+			array[0].Y = (float)(yc - GL.LocalCoordSystem.MainOffsetY);
 			GraphicsControl.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, array);
 			xcworld = array[0].X;
 			ycworld = array[0].Y;
@@ -308,8 +306,7 @@ namespace GraphicManager_EQPPLT
 		public override void TransformFromWorldToWindow(double xc, double yc, out double xcworld, out double ycworld, Graphics gp)
 		{
 			PointF[] array = new PointF[1];
-			ref PointF reference = ref array[0];
-			reference.X = (float)(xc - GL.LocalCoordSystem.MainOffsetX);
+			array[0].X = (float)(xc - GL.LocalCoordSystem.MainOffsetX);
 			array[0].Y = (float)(yc - GL.LocalCoordSystem.MainOffsetY);
 			gp.TransformPoints(CoordinateSpace.Page, CoordinateSpace.World, array);
 			xcworld = array[0].X;
@@ -474,12 +471,12 @@ namespace GraphicManager_EQPPLT
 			{
 				return;
 			}
-			bool flag = true;
+			bool isVisible = true;
 			if (!IsInsideClip(px, py))
 			{
-				flag = false;
+				isVisible = false;
 			}
-			if (flag)
+			if (isVisible)
 			{
 				// Sizes are scaled by 4.8 in millimetre page mode so printed text matches its
 				// on-screen size relative to the drawing.
@@ -529,15 +526,15 @@ namespace GraphicManager_EQPPLT
 			{
 				return;
 			}
-			double num = 0.00001;
-			bool flag = true;
+			double minFontSize = 0.00001;
+			bool isVisible = true;
 			double px = (pxe - pxa) / 2.0 + pxa;
 			double py = (pye - pya) / 2.0 + pya;
 			if (!IsInsideClip(pxa, pya) && !IsInsideClip(px, py) && !IsInsideClip(pxe, pye))
 			{
-				flag = false;
+				isVisible = false;
 			}
-			if (flag)
+			if (isVisible)
 			{
 				CalcCoord(pxa, pya, ref dpa);
 				CalcCoord(pxe, pye, ref dpe);
@@ -556,10 +553,10 @@ namespace GraphicManager_EQPPLT
 					stringFormat.Alignment = StringAlignment.Far;
 				}
 				stringFormat.LineAlignment = StringAlignment.Center;
-				double val = Math.Min(dpa.X, dpe.X);
-				double val2 = Math.Max(dpa.Y, dpe.Y);
+				double left = Math.Min(dpa.X, dpe.X);
+				double top = Math.Max(dpa.Y, dpe.Y);
 				ResetTransform();
-				GraphicsControl.TranslateTransform((float)val, (float)val2, MatrixOrder.Prepend);
+				GraphicsControl.TranslateTransform((float)left, (float)top, MatrixOrder.Prepend);
 				GraphicsControl.RotateTransform((float)angle, MatrixOrder.Prepend);
 				if (UseHeightNegation)
 				{
@@ -577,25 +574,25 @@ namespace GraphicManager_EQPPLT
 				// size reaches 1e-5, so it always ends.
 				if (checkSize)
 				{
-					bool flag2 = true;
-					while (flag2)
+					bool shrinkAgain = true;
+					while (shrinkAgain)
 					{
-						flag2 = false;
+						shrinkAgain = false;
 						SizeF sizeF = GraphicsControl.MeasureString(text, textFont, 9999, stringFormat);
-						double num2 = Math.Abs(dpe.X - dpa.X);
-						double num3 = (double)Math.Abs(dpe.Y - dpa.Y) / (double)sizeF.Height;
-						if (sizeF.Width / num2 + 1.0 > num3)
+						double boxWidth = Math.Abs(dpe.X - dpa.X);
+						double fittingLineCount = (double)Math.Abs(dpe.Y - dpa.Y) / sizeF.Height;
+						if (sizeF.Width / boxWidth + 1.0 > fittingLineCount)
 						{
 							size *= 0.8;
-							if (size > num)
+							if (size > minFontSize)
 							{
 								textFont = new Font(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(29556), (float)size, FontStyle.Bold, GraphicsUnit.Millimeter, 0);
-								flag2 = true;
+								shrinkAgain = true;
 							}
 						}
 					}
 				}
-				if (textFont.Size > num)
+				if (textFont.Size > minFontSize)
 				{
 					Brush brush = brushCurrent;
 					try
@@ -620,37 +617,37 @@ namespace GraphicManager_EQPPLT
 			{
 				return;
 			}
-			bool flag = true;
+			bool isVisible = true;
 			double px = (pxe - pxa) / 2.0 + pxa;
 			double py = (pye - pya) / 2.0 + pya;
 			if (!IsInsideClip(pxa, pya) & !IsInsideClip(px, py) & !IsInsideClip(pxe, pye))
 			{
-				flag = false;
+				isVisible = false;
 			}
-			if (!flag)
+			if (!isVisible)
 			{
 				return;
 			}
-			double num = 0.0;
+			double boxHeight = 0.0;
 			if (GraphicsControl.PageUnit == GraphicsUnit.Millimeter)
 			{
 				size *= 4.8;
-				num = size * 1.2;
+				boxHeight = size * 1.2;
 			}
 			else
 			{
-				num = size * 4.0;
+				boxHeight = size * 4.0;
 			}
 			if (size > 0.0)
 			{
 				textFont = new Font(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(29556), (float)size, FontStyle.Bold, GraphicsUnit.Millimeter, 0);
 				CalcCoord(pxa, pya, ref dpa);
 				CalcCoord(pxe, pye, ref dpe);
-				double num2 = GeoTool.Get().CoordDirection(dpa.X, dpa.Y, dpe.X, dpe.Y) * 180.0 / Math.PI;
-				double num3 = GeoTool.Get().CoordDistance2D(dpa.X, dpa.Y, dpe.X, dpe.Y);
+				double directionDegrees = GeoTool.Get().CoordDirection(dpa.X, dpa.Y, dpe.X, dpe.Y) * 180.0 / Math.PI;
+				double length = GeoTool.Get().CoordDistance2D(dpa.X, dpa.Y, dpe.X, dpe.Y);
 				// Directions from 90 to 270 degrees would render the text upside down; the ends
 				// are swapped so it always reads left to right.
-				if (num2 > 90.0 && num2 <= 270.0)
+				if (directionDegrees > 90.0 && directionDegrees <= 270.0)
 				{
 					double x = dpa.X;
 					double y = dpa.Y;
@@ -658,9 +655,9 @@ namespace GraphicManager_EQPPLT
 					dpa.Y = dpe.Y;
 					dpe.X = (float)x;
 					dpe.Y = (float)y;
-					num2 = GeoTool.Get().CoordDirection(dpa.X, dpa.Y, dpe.X, dpe.Y) * 180.0 / Math.PI;
+					directionDegrees = GeoTool.Get().CoordDirection(dpa.X, dpa.Y, dpe.X, dpe.Y) * 180.0 / Math.PI;
 				}
-				RectangleF layoutRectangle = new RectangleF(0f, 0f, (float)num3, (float)num);
+				RectangleF layoutRectangle = new RectangleF(0f, 0f, (float)length, (float)boxHeight);
 				StringFormat stringFormat = new StringFormat();
 				if (format == GMGeomText.Alignment.Center)
 				{
@@ -679,7 +676,7 @@ namespace GraphicManager_EQPPLT
 				stringFormat.FormatFlags = 0;
 				ResetTransform();
 				GraphicsControl.TranslateTransform((float)dpa.X, (float)dpa.Y, MatrixOrder.Prepend);
-				GraphicsControl.RotateTransform((float)num2, MatrixOrder.Prepend);
+				GraphicsControl.RotateTransform((float)directionDegrees, MatrixOrder.Prepend);
 				if (UseHeightNegation)
 				{
 					GraphicsControl.ScaleTransform(1f, -1f, MatrixOrder.Prepend);
