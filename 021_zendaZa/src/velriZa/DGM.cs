@@ -93,7 +93,7 @@ namespace velriZa
 				/// </summary>
 				public bool addXMLPoint(ref briviNo.garvotorXMLElement points, bool increasePointNumber)
 				{
-					briviNo.garvotorXMLElement val = points.addElement("P");
+					briviNo.garvotorXMLElement pointElement = points.addElement("P");
 					try
 					{
 						if (increasePointNumber)
@@ -104,7 +104,7 @@ namespace velriZa
 							this._Nr = pointNumber.ToString();
 						}
 
-						val.setValues("id", this._Nr, new List<double> {
+						pointElement.setValues("id", this._Nr, new List<double> {
 								_X,
 								_Y,
 								_Z
@@ -163,11 +163,11 @@ namespace velriZa
 				{
 					try
 					{
-						briviNo.garvotorXMLElement val = Boundaries.addElement("Boundary");
-						val.SetAttributeValue("type", _Typ.ToString());
-						val.SetAttributeValue("edgeMethod", "by string");
-						val.SetAttributeValue("name", _Name);
-						briviNo.garvotorXMLElement val2 = val.addElement("PntList3D");
+						briviNo.garvotorXMLElement boundaryElement = Boundaries.addElement("Boundary");
+						boundaryElement.SetAttributeValue("type", _Typ.ToString());
+						boundaryElement.SetAttributeValue("edgeMethod", "by string");
+						boundaryElement.SetAttributeValue("name", _Name);
+						briviNo.garvotorXMLElement pointListElement = boundaryElement.addElement("PntList3D");
 						string text = "";
 						foreach (Punkt punkt in _Punkte)
 						{
@@ -177,7 +177,7 @@ namespace velriZa
 							}
 							text = text + punkt._X + " " + punkt._Y + " " + punkt._Z;
 						}
-						val2.SetValue(text, isReplaceDecimals: true);
+						pointListElement.SetValue(text, isReplaceDecimals: true);
 						return true;
 					}
 					catch
@@ -213,37 +213,36 @@ namespace velriZa
 							// two values is dropped. The first value is passed as y and AddPunkt
 							// swaps it back. So "10 20 5" gives _X=10, _Y=20, _Z=5, the same order
 							// the writer emits.
-							int num = 0;
+							int valueIndex = 0;
 							double x = 0.0;
 							double y = 0.0;
 							double z = 0.0;
 							// Loading replaces any points read before.
 							_Punkte.Clear();
-							string[] array2 = array;
-							foreach (string val in array2)
+							foreach (string valueText in array)
 							{
-								num++;
-								if (num == 1)
+								valueIndex++;
+								if (valueIndex == 1)
 								{
-									double.TryParse(val.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out y);
+									double.TryParse(valueText.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out y);
 								}
-								else if (num == 2)
+								else if (valueIndex == 2)
 								{
-									double.TryParse(val.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out x);
+									double.TryParse(valueText.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out x);
 								}
-								else if (num == 3)
+								else if (valueIndex == 3)
 								{
-									double.TryParse(val.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out z);
+									double.TryParse(valueText.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out z);
 									AddPunkt(x, y, z);
-									num = 0;
+									valueIndex = 0;
 								}
 							}
 						}
 						return true;
 					}
-					catch (Exception ex3)
+					catch (Exception ex)
 					{
-						GARVOTOR_errorList._Instance.addError("Fehler bei Randlinien in xml-Datei: " + ex3.Message);
+						GARVOTOR_errorList._Instance.addError("Fehler bei Randlinien in xml-Datei: " + ex.Message);
 						return false;
 					}
 				}
@@ -289,12 +288,12 @@ namespace velriZa
 				{
 					try
 					{
-						briviNo.garvotorXMLElement val = breaklines.addElement("Breakline");
-						val.SetAttributeValue("breaklineType", _Typ.ToString());
-						val.SetAttributeValue("description", _Beschreibung);
-						val.SetAttributeValue("name", _Name);
-						val.SetAttributeValue("status", _Status.ToString());
-						briviNo.garvotorXMLElement val2 = val.addElement("PntList3D");
+						briviNo.garvotorXMLElement breaklineElement = breaklines.addElement("Breakline");
+						breaklineElement.SetAttributeValue("breaklineType", _Typ.ToString());
+						breaklineElement.SetAttributeValue("description", _Beschreibung);
+						breaklineElement.SetAttributeValue("name", _Name);
+						breaklineElement.SetAttributeValue("status", _Status.ToString());
+						briviNo.garvotorXMLElement pointListElement = breaklineElement.addElement("PntList3D");
 						string text = "";
 						foreach (Punkt punkt in _Punkte)
 						{
@@ -304,7 +303,7 @@ namespace velriZa
 							}
 							text = text + punkt._X + " " + punkt._Y + " " + punkt._Z;
 						}
-						val2.SetValue(text, isReplaceDecimals: true);
+						pointListElement.SetValue(text, isReplaceDecimals: true);
 						return true;
 					}
 					catch
@@ -354,36 +353,35 @@ namespace velriZa
 							string[] array = element.Value.Split(new char[] { ' ', '\r', '\n', '\t' }, StringSplitOptions.RemoveEmptyEntries);
 							// Same grouping of three as in Randlinie. A trailing group of one or
 							// two values is dropped.
-							int num = 0;
+							int valueIndex = 0;
 							double x = 0.0;
 							double y = 0.0;
 							double z = 0.0;
 							_Punkte.Clear();
-							string[] array2 = array;
-							foreach (string val in array2)
+							foreach (string valueText in array)
 							{
-								num++;
-								if (num == 1)
+								valueIndex++;
+								if (valueIndex == 1)
 								{
-									double.TryParse(val.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out y);
+									double.TryParse(valueText.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out y);
 								}
-								else if (num == 2)
+								else if (valueIndex == 2)
 								{
-									double.TryParse(val.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out x);
+									double.TryParse(valueText.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out x);
 								}
-								else if (num == 3)
+								else if (valueIndex == 3)
 								{
-									double.TryParse(val.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out z);
+									double.TryParse(valueText.Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out z);
 									AddPunkt(x, y, z);
-									num = 0;
+									valueIndex = 0;
 								}
 							}
 						}
 						return true;
 					}
-					catch (Exception ex3)
+					catch (Exception ex)
 					{
-						GARVOTOR_errorList._Instance.addError("Fehler bei Bruchlinien in xml-Datei: " + ex3.Message);
+						GARVOTOR_errorList._Instance.addError("Fehler bei Bruchlinien in xml-Datei: " + ex.Message);
 						return false;
 					}
 				}
@@ -487,66 +485,66 @@ namespace velriZa
 					{
 						_Bezeichnung = xElementSurface.Attribute("name").Value;
 					}
-					XElement xElement2 = xElementSurface.GetElement("DefinitionNonTIN");
-					if (xElement2 != null)
+					XElement xElementNonTin = xElementSurface.GetElement("DefinitionNonTIN");
+					if (xElementNonTin != null)
 					{
 						try
 						{
-							List<XElement> elementsRecursive = xElement2.GetElementsRecursive("Breakline");
-							if (elementsRecursive != null)
+							List<XElement> breaklineElements = xElementNonTin.GetElementsRecursive("Breakline");
+							if (breaklineElements != null)
 							{
-								foreach (XElement item in elementsRecursive)
+								foreach (XElement xElementBreakline in breaklineElements)
 								{
 									Bruchlinie bruchlinie = new Bruchlinie();
-									if (bruchlinie.setValuesFromXElement(item, this))
+									if (bruchlinie.setValuesFromXElement(xElementBreakline, this))
 									{
 										_Bruchlinien.Add(bruchlinie);
 									}
 								}
 							}
 						}
-						catch (Exception ex3)
+						catch (Exception ex)
 						{
-							GARVOTOR_errorList._Instance.addError("Fehler SurfaceDefinitionBruchlinien: " + ex3.Message);
+							GARVOTOR_errorList._Instance.addError("Fehler SurfaceDefinitionBruchlinien: " + ex.Message);
 							return false;
 						}
 						try
 						{
-							List<XElement> elementsRecursive2 = xElement2.GetElementsRecursive("Boundary");
-							if (elementsRecursive2 != null)
+							List<XElement> boundaryElements = xElementNonTin.GetElementsRecursive("Boundary");
+							if (boundaryElements != null)
 							{
-								foreach (XElement item2 in elementsRecursive2)
+								foreach (XElement xElementBoundary in boundaryElements)
 								{
 									Randlinie randlinie = new Randlinie();
-									if (randlinie.setValuesFromXElement(item2, this))
+									if (randlinie.setValuesFromXElement(xElementBoundary, this))
 									{
 										_Randlinien.Add(randlinie);
 									}
 								}
 							}
 						}
-						catch (Exception ex5)
+						catch (Exception ex)
 						{
-							GARVOTOR_errorList._Instance.addError("Fehler SurfaceDefinitionRandlinien: " + ex5.Message);
+							GARVOTOR_errorList._Instance.addError("Fehler SurfaceDefinitionRandlinien: " + ex.Message);
 							return false;
 						}
 					}
-					XElement xElement3 = xElementSurface.GetElement("Definition");
-					if (xElement3 != null)
+					XElement xElementDefinition = xElementSurface.GetElement("Definition");
+					if (xElementDefinition != null)
 					{
 						// Points must be read before faces, because each face looks its corners up
 						// in _Punkte. A missing Points or Faces element throws and ends the whole
 						// surface with false.
-						List<XElement> elements = xElement3.GetElement("Points").GetElements("P");
+						List<XElement> pointElements = xElementDefinition.GetElement("Points").GetElements("P");
 						Punkt punkt = null;
-						foreach (XElement item3 in elements)
+						foreach (XElement xElementPoint in pointElements)
 						{
 							punkt = new Punkt();
-							bool ok = punkt.setValuesFromXElement(item3);
+							bool ok = punkt.setValuesFromXElement(xElementPoint);
 							_Punkte.Add(punkt);
 						}
-						List<XElement> elements2 = xElement3.GetElement("Faces").GetElements("F");
-						if (elements2.Count > 0)
+						List<XElement> faceElements = xElementDefinition.GetElement("Faces").GetElements("F");
+						if (faceElements.Count > 0)
 						{
 							Dreieck dreieck = null;
 							bool readTriangleNumber = false;
@@ -554,7 +552,7 @@ namespace velriZa
 							try
 							{
 								int result = 0;
-								if (int.TryParse(elements2[0].Attribute("id").Value, out result))
+								if (int.TryParse(faceElements[0].Attribute("id").Value, out result))
 								{
 									readTriangleNumber = true;
 								}
@@ -563,19 +561,19 @@ namespace velriZa
 							{
 								readTriangleNumber = false;
 							}
-							foreach (XElement item4 in elements2)
+							foreach (XElement xElementFace in faceElements)
 							{
 								dreieck = new Dreieck();
-								bool ok = dreieck.setValuesFromXElement(item4, this, readTriangleNumber, ref nextNumber);
+								bool ok = dreieck.setValuesFromXElement(xElementFace, this, readTriangleNumber, ref nextNumber);
 								_Dreiecke.Add(dreieck);
 							}
 						}
 					}
 					return true;
 				}
-				catch (Exception ex7)
+				catch (Exception ex)
 				{
-					GARVOTOR_errorList._Instance.addError("Fehler SurfaceDefinition: " + ex7.Message);
+					GARVOTOR_errorList._Instance.addError("Fehler SurfaceDefinition: " + ex.Message);
 					return false;
 				}
 			}
@@ -596,20 +594,20 @@ namespace velriZa
 				{
 					return false;
 				}
-				briviNo.garvotorXMLElement val = surfaces.addElement("DTM");
-				val.SetAttributeValue("name", this._KZ.ToString());
-				val.SetAttributeValue("description", this._Bezeichnung);
+				briviNo.garvotorXMLElement dtmElement = surfaces.addElement("DTM");
+				dtmElement.SetAttributeValue("name", this._KZ.ToString());
+				dtmElement.SetAttributeValue("description", this._Bezeichnung);
 				if (this._Bruchlinien.Count > 0)
 				{
-					briviNo.garvotorXMLElement val2 = val.addElement("DefinitionNonTIN").addElement("Breaklines");
+					briviNo.garvotorXMLElement breaklinesElement = dtmElement.addElement("DefinitionNonTIN").addElement("Breaklines");
 					foreach (Bruchlinie bruchlinie in this._Bruchlinien)
 					{
-						bruchlinie.addXmlBreakLine(ref val2);
+						bruchlinie.addXmlBreakLine(ref breaklinesElement);
 					}
 				}
-				briviNo.garvotorXMLElement val3 = val.addElement("Definition");
-				val3.SetAttributeValue("surfType", "TIN");
-				briviNo.garvotorXMLElement val4 = val3.addElement("Points");
+				briviNo.garvotorXMLElement definitionElement = dtmElement.addElement("Definition");
+				definitionElement.SetAttributeValue("surfType", "TIN");
+				briviNo.garvotorXMLElement pointsElement = definitionElement.addElement("Points");
 				bool increasePointNumber = false;
 				// A first point numbered "0" shifts every point number up by one, so the written
 				// ids start at 1. A failed point stops the export part-way, and the DTM element
@@ -620,16 +618,16 @@ namespace velriZa
 				}
 				foreach (Punkt punkt in this._Punkte)
 				{
-					if (!punkt.addXMLPoint(ref val4, increasePointNumber))
+					if (!punkt.addXMLPoint(ref pointsElement, increasePointNumber))
 					{
 						return false;
 					}
 				}
-				briviNo.garvotorXMLElement val5 = val3.addElement("Faces");
+				briviNo.garvotorXMLElement facesElement = definitionElement.addElement("Faces");
 				foreach (Dreieck dreieck in this._Dreiecke)
 				{
 					// The result is ignored, so a face that fails is skipped silently.
-					bool ok = dreieck.addXMLFace(ref val5);
+					bool ok = dreieck.addXMLFace(ref facesElement);
 				}
 				return true;
 			}
