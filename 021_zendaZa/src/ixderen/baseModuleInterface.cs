@@ -173,14 +173,14 @@ namespace ixderen
 				return list;
 			}
 			list.Clear();
-			bool flag = false;
+			bool inRange = false;
 			foreach (CommonDataNamedPoint filteredPoint in filteredPointList)
 			{
 				if (filteredPoint.Name == vonName)
 				{
-					flag = true;
+					inRange = true;
 				}
-				if (flag)
+				if (inRange)
 				{
 					list.Add(filteredPoint);
 				}
@@ -227,9 +227,9 @@ namespace ixderen
 				tGL.AddPolyline2D(geoObjectPolyline);
 				tGL.AddColorDef(Color.DarkGreen, Color.DarkGreen);
 				tGL.StartOverlayMode();
-				foreach (CommonDataNamedPoint selectedPoint2 in selectedPointList)
+				foreach (CommonDataNamedPoint selectedPoint in selectedPointList)
 				{
-					bool flag = selectedPoint2.drawObject(tGL);
+					selectedPoint.drawObject(tGL);
 				}
 				tGL.StopOverlayMode();
 				_Instance.graphicConnection.RedrawTemp();
@@ -261,16 +261,16 @@ namespace ixderen
 			{
 				cutdef.AddCutObjectWithOriginal(item.VolumeObject3D._Container, item.Color, item.MaterialColor, item);
 			}
-			foreach (CommonData3DKoerperGroupBase item2 in from g in projectManagermentInterface._Instance.CurrentMasterProject.Koerper3DSource.DreiDKoerperGruppen
+			foreach (CommonData3DKoerperGroupBase koerperGroup in from g in projectManagermentInterface._Instance.CurrentMasterProject.Koerper3DSource.DreiDKoerperGruppen
 				where g.GetDrawDataBuffer().GetIsCurrentVisible()
 				select g)
 			{
-				_ = item2.AddVolumePlaneCut(cutdef);
+				_ = koerperGroup.AddVolumePlaneCut(cutdef);
 			}
 			cutdef.AddNewGroup("Macros", "");
-			foreach (VolumeObject3D item3 in BmMacroStorage.Default.ExtractVolumes(false))
+			foreach (VolumeObject3D macroVolume in BmMacroStorage.Default.ExtractVolumes(false))
 			{
-				cutdef.AddCutObjectWithOriginal(item3._Container, Color.Black, item3._Color, item3);
+				cutdef.AddCutObjectWithOriginal(macroVolume._Container, Color.Black, macroVolume._Color, macroVolume);
 			}
 		}
 
@@ -286,17 +286,16 @@ namespace ixderen
 			// argument.
 			projectCadLayerTool._Instance.GetVisibleLayerEntryList();
 			CommonDataObjectNode currentRootNode = projectCadLayerTool._Instance.CurrentRootNode;
-			List<projectCadLayerEntry> list = projectCadLayers;
-			List<projectCadLayerEntry> list2 = list.FindAll((projectCadLayerEntry x) => x.LayerSource == projectCadLayerEntry.LayerSourceDef.BITMAP);
-			if (list2.Count <= 0)
+			List<projectCadLayerEntry> bitmapLayers = projectCadLayers.FindAll((projectCadLayerEntry x) => x.LayerSource == projectCadLayerEntry.LayerSourceDef.BITMAP);
+			if (bitmapLayers.Count <= 0)
 			{
 				return;
 			}
 			new LoadBitmapsTask
 			{
-				projectCadLayers = list2,
+				projectCadLayers = bitmapLayers,
 				currentNode = currentRootNode,
-				StandardProgressBarMessage = $"Lade Bitmaps-Datensatz 1/{list2.Count}",
+				StandardProgressBarMessage = $"Lade Bitmaps-Datensatz 1/{bitmapLayers.Count}",
 				CancelProgressBarMessage = "Laden der Bitmaps mittels Microsoft Wic abgebrochen"
 			}.PerformAsBackgroundTaskAndWait();
 		}
@@ -304,9 +303,8 @@ namespace ixderen
 		public void LoadBitmapsAtProjectstart(List<projectCadLayerEntry> projectCadLayers)
 		{
 			CommonDataObjectNode currentRootNode = projectCadLayerTool._Instance.CurrentRootNode;
-			List<projectCadLayerEntry> list = projectCadLayers;
-			List<projectCadLayerEntry> list2 = list.FindAll((projectCadLayerEntry x) => x.LayerSource == projectCadLayerEntry.LayerSourceDef.BITMAP);
-			if (list2.Count <= 0)
+			List<projectCadLayerEntry> bitmapLayers = projectCadLayers.FindAll((projectCadLayerEntry x) => x.LayerSource == projectCadLayerEntry.LayerSourceDef.BITMAP);
+			if (bitmapLayers.Count <= 0)
 			{
 				return;
 			}
@@ -316,12 +314,12 @@ namespace ixderen
 			// instead.
 			loadBitmapsTask.WorkingTaskManager = new taskManagerProjectStart();
 			loadBitmapsTask.OwnProgressbar = false;
-			loadBitmapsTask.projectCadLayers = list2;
+			loadBitmapsTask.projectCadLayers = bitmapLayers;
 			loadBitmapsTask.currentNode = currentRootNode;
-			loadBitmapsTask.StandardProgressBarMessage = $"Lade Bitmaps-Datensatz 1/{list2.Count}";
+			loadBitmapsTask.StandardProgressBarMessage = $"Lade Bitmaps-Datensatz 1/{bitmapLayers.Count}";
 			loadBitmapsTask.CancelProgressBarMessage = "Laden der Bitmaps mittels Microsoft Wic abgebrochen";
 			loadBitmapsTask.ResetTaskState();
-			bool flag = loadBitmapsTask.WorkingTaskManager.PerformAsBackgroundTaskAndWait(loadBitmapsTask);
+			loadBitmapsTask.WorkingTaskManager.PerformAsBackgroundTaskAndWait(loadBitmapsTask);
 		}
 
 		public override void NotifyLvChanged(IReadOnlyDictionary<string, PositionStufe> oldToNew)
@@ -554,11 +552,11 @@ namespace ixderen
 			}
 			if (VolumeObjectStorage.Default.FetchItemsOfAllTypes().Any())
 			{
-				CpixmlExportTool.Part part2 = ((usePart == null) ? tool.NewRoot("Volumenkörper") : usePart.NewChild("Volumenkörper"));
+				CpixmlExportTool.Part volumePart = ((usePart == null) ? tool.NewRoot("Volumenkörper") : usePart.NewChild("Volumenkörper"));
 				foreach (VolumeObject3D item in VolumeObjectStorage.Default.DefaultVolumeObjects.Where((VolumeObject3DStorageItem v) => v.EffectiveVisibility || ignoreVisibility).Select((VolumeObject3DStorageItem v) => v.VolumeObject3D))
 				{
 					addExtendedContainerForQTO(item, options);
-					item.PerformExportCPIXML(tool, part2, options);
+					item.PerformExportCPIXML(tool, volumePart, options);
 				}
 				// The "Container" part is only created when at least one container has a volume
 				// that will be exported, so no empty part appears.
@@ -566,15 +564,15 @@ namespace ixderen
 					where v.EffectiveVisibility || ignoreVisibility
 					select v).Any()))
 				{
-					CpixmlExportTool.Part part3 = part2.NewChild("Container");
-					foreach (IVolumeObjectStorageItemContainer item2 in VolumeObjectStorage.Default.Containers.Where((IVolumeObjectStorageItemContainer c) => c.Values.Any((VolumeObject3DStorageItem vc) => vc.EffectiveVisibility || ignoreVisibility)))
+					CpixmlExportTool.Part containerPart = volumePart.NewChild("Container");
+					foreach (IVolumeObjectStorageItemContainer container in VolumeObjectStorage.Default.Containers.Where((IVolumeObjectStorageItemContainer c) => c.Values.Any((VolumeObject3DStorageItem vc) => vc.EffectiveVisibility || ignoreVisibility)))
 					{
-						CpixmlExportTool.Part part = part3.NewChild(item2.Name);
-						foreach (VolumeObject3D item3 in from vI in item2.Values.Where((VolumeObject3DStorageItem vI) => vI.EffectiveVisibility || ignoreVisibility)
+						CpixmlExportTool.Part part = containerPart.NewChild(container.Name);
+						foreach (VolumeObject3D containerVolume in from vI in container.Values.Where((VolumeObject3DStorageItem vI) => vI.EffectiveVisibility || ignoreVisibility)
 							select vI.VolumeObject3D)
 						{
-							addExtendedContainerForQTO(item3, options);
-							item3.PerformExportCPIXML(tool, part, options);
+							addExtendedContainerForQTO(containerVolume, options);
+							containerVolume.PerformExportCPIXML(tool, part, options);
 						}
 					}
 				}
@@ -650,55 +648,55 @@ namespace ixderen
 
 		public bool MeasureDistance(out double distance)
 		{
-			bool flag = false;
+			bool measured = false;
 			distance = 0.0;
-			GeoPoint3D point = new GeoPoint3D();
-			GeoPoint3D point2 = new GeoPoint3D();
-			graphicInteractiveContext graphicInteractiveContext2 = _Instance.graphicConnection.CreateInteractiveContext();
-			graphicInteractiveContext2.DisplayText("Punkt 1 wählen");
+			GeoPoint3D firstPoint = new GeoPoint3D();
+			GeoPoint3D secondPoint = new GeoPoint3D();
+			graphicInteractiveContext interactiveContext = _Instance.graphicConnection.CreateInteractiveContext();
+			interactiveContext.DisplayText("Punkt 1 wählen");
 			// The second point is only asked for after a valid first click or selection; any other
 			// input ends the measurement with false and distance 0.
-			InputKind inputKind = graphicInteractiveContext2.InputCoordAndSelect();
+			InputKind inputKind = interactiveContext.InputCoordAndSelect();
 			if (inputKind == InputKind.InputCoord || inputKind == InputKind.InputSelect)
 			{
-				point.setCoord(graphicInteractiveContext2.SelectedCoordX, graphicInteractiveContext2.SelectedCoordY, graphicInteractiveContext2.SelectedCoordZ);
-				graphicInteractiveContext2.DisplayText("Punkt 2 wählen");
-				inputKind = graphicInteractiveContext2.InputCoordAndSelect();
+				firstPoint.setCoord(interactiveContext.SelectedCoordX, interactiveContext.SelectedCoordY, interactiveContext.SelectedCoordZ);
+				interactiveContext.DisplayText("Punkt 2 wählen");
+				inputKind = interactiveContext.InputCoordAndSelect();
 				if (inputKind == InputKind.InputCoord || inputKind == InputKind.InputSelect)
 				{
-					point2.setCoord(graphicInteractiveContext2.SelectedCoordX, graphicInteractiveContext2.SelectedCoordY, graphicInteractiveContext2.SelectedCoordZ);
-					distance = GeoTool.Get().PointDistance(point, point2);
-					flag = true;
+					secondPoint.setCoord(interactiveContext.SelectedCoordX, interactiveContext.SelectedCoordY, interactiveContext.SelectedCoordZ);
+					distance = GeoTool.Get().PointDistance(firstPoint, secondPoint);
+					measured = true;
 				}
 			}
 			// The interactive context is closed on every path, including cancelled input.
-			graphicInteractiveContext2.CloseContext();
-			return flag;
+			interactiveContext.CloseContext();
+			return measured;
 		}
 
 		public bool MeasureAngle(out double angle)
 		{
 			bool result = false;
 			angle = 0.0;
-			graphicInteractiveContext graphicInteractiveContext2 = _Instance.graphicConnection.CreateInteractiveContext();
-			graphicInteractiveContext2.DisplayText("Punkt 1 wählen");
-			graphicInteractiveContext2.InitSelection();
-			graphicInteractiveContext2.AddSelectionByType(typeof(CommonDataNamedPoint));
-			if (graphicInteractiveContext2.SelectObject() == InputKind.InputSelect && graphicInteractiveContext2.SelectedObject is CommonDataNamedPoint)
+			graphicInteractiveContext interactiveContext = _Instance.graphicConnection.CreateInteractiveContext();
+			interactiveContext.DisplayText("Punkt 1 wählen");
+			interactiveContext.InitSelection();
+			interactiveContext.AddSelectionByType(typeof(CommonDataNamedPoint));
+			if (interactiveContext.SelectObject() == InputKind.InputSelect && interactiveContext.SelectedObject is CommonDataNamedPoint)
 			{
-				CommonDataNamedPoint commonDataNamedPoint = (CommonDataNamedPoint)graphicInteractiveContext2.SelectedObject;
-				graphicInteractiveContext2.DisplayText("Punkt 2 wählen");
-				if (graphicInteractiveContext2.SelectObject() == InputKind.InputSelect && graphicInteractiveContext2.SelectedObject is CommonDataNamedPoint)
+				CommonDataNamedPoint firstPoint = (CommonDataNamedPoint)interactiveContext.SelectedObject;
+				interactiveContext.DisplayText("Punkt 2 wählen");
+				if (interactiveContext.SelectObject() == InputKind.InputSelect && interactiveContext.SelectedObject is CommonDataNamedPoint)
 				{
-					CommonDataNamedPoint commonDataNamedPoint2 = (CommonDataNamedPoint)graphicInteractiveContext2.SelectedObject;
+					CommonDataNamedPoint secondPoint = (CommonDataNamedPoint)interactiveContext.SelectedObject;
 					// CoordDirection returns radians; dividing by pi and multiplying by 180 gives
 					// degrees, e.g. pi/2 becomes 90. Only X and Y are used, so height differences
 					// do not affect the angle.
-					angle = GeoTool.Get().CoordDirection(commonDataNamedPoint.X, commonDataNamedPoint.Y, commonDataNamedPoint2.X, commonDataNamedPoint2.Y) / Math.PI * 180.0;
+					angle = GeoTool.Get().CoordDirection(firstPoint.X, firstPoint.Y, secondPoint.X, secondPoint.Y) / Math.PI * 180.0;
 					result = true;
 				}
 			}
-			graphicInteractiveContext2.CloseContext();
+			interactiveContext.CloseContext();
 			return result;
 		}
 
@@ -750,8 +748,8 @@ namespace ixderen
 			localDisplayList gL = graphicConnection.GL;
 			VolumeObjectStorage.Default.drawObject(gL);
 			gL.ModuleGraphic = GC;
-			bool flag = BmMacroStorage.Default.drawObject(gL);
-			bool flag2 = CompactionProtocolStorage.Default.drawObject(gL);
+			BmMacroStorage.Default.drawObject(gL);
+			CompactionProtocolStorage.Default.drawObject(gL);
 		}
 
 		public override void NotifyMacroChanged(garvotorProfileMacro macro)
@@ -795,8 +793,7 @@ namespace ixderen
 						Vertices = new List<BaseVertexType>(),
 						HexColor = allLine.LineStyle?.Linienfarbe.ToHexString()
 					};
-					IndexedGeometryType indexedGeometryType2 = indexedGeometryType;
-					bool flag = allLine.IsClosed3D();
+					bool isClosed = allLine.IsClosed3D();
 					// Indices equal the vertex position j, which only holds because vertices are
 					// appended in the same order and none is skipped before the closing one.
 					for (int j = 0; j < allLine.VertexList.Count; j++)
@@ -805,16 +802,16 @@ namespace ixderen
 						// exporting it again the index list is closed with index 0. Example: a
 						// closed line with vertices A,B,C,A gives three vertices and indices
 						// 0,1,2,0.
-						if (flag && j == allLine.VertexList.Count - 1)
+						if (isClosed && j == allLine.VertexList.Count - 1)
 						{
-							indexedGeometryType2.Indices.Value.Add(0);
+							indexedGeometryType.Indices.Value.Add(0);
 							break;
 						}
 						CommonDataLineVertex commonDataLineVertex = allLine.VertexList[j];
-						indexedGeometryType2.Vertices.Add(root.GetPoint(commonDataLineVertex, commonDataLineVertex.IF_GetGuid()));
-						indexedGeometryType2.Indices.Value.Add(j);
+						indexedGeometryType.Vertices.Add(root.GetPoint(commonDataLineVertex, commonDataLineVertex.IF_GetGuid()));
+						indexedGeometryType.Indices.Value.Add(j);
 					}
-					entityGroupType.GeometrySub.Add(indexedGeometryType2);
+					entityGroupType.GeometrySub.Add(indexedGeometryType);
 				}
 			}
 		}
