@@ -404,15 +404,15 @@ namespace ixderen.PointDataFunctions
                     }
                     else if (CurrentHeightMode == ZModeDef.ByInterpolation)
                     {
-                        // With equal end heights num is zero, num2 becomes infinite and the
+                        // With equal end heights heightDifference is zero, runPerRise becomes infinite and the
                         // distance divided by it adds 0, so the start height is kept.
-                        double num = LinePE.Z - LinePA.Z;
-                        // num2 is horizontal run per metre of rise along the baseline; dividing
+                        double heightDifference = LinePE.Z - LinePA.Z;
+                        // runPerRise is horizontal run per metre of rise along the baseline; dividing
                         // the new point's horizontal distance by it gives the rise at that
-                        // distance. Example: baseline 100 m long from Z 10 to Z 15 gives num2 =
+                        // distance. Example: baseline 100 m long from Z 10 to Z 15 gives runPerRise =
                         // 20, so a point 40 m away gets 10 + 40 / 20 = 12.
-                        double num2 = GeoTool.Get().CoordDistance2D(LinePA.X, LinePA.Y, LinePE.X, LinePE.Y) / num;
-                        NewValueZ = CALCLinePA.Z + GeoTool.Get().CoordDistance2D(CALCLinePA.X, CALCLinePA.Y, CALCLinePE.X, CALCLinePE.Y) / num2;
+                        double runPerRise = GeoTool.Get().CoordDistance2D(LinePA.X, LinePA.Y, LinePE.X, LinePE.Y) / heightDifference;
+                        NewValueZ = CALCLinePA.Z + GeoTool.Get().CoordDistance2D(CALCLinePA.X, CALCLinePA.Y, CALCLinePE.X, CALCLinePE.Y) / runPerRise;
                     }
                     else if (CurrentHeightMode == ZModeDef.ByInput)
                     {
@@ -429,8 +429,8 @@ namespace ixderen.PointDataFunctions
                         // The typed value is treated as gradians whatever CurrentAngleUnit is: 200
                         // gon is pi, so 10 gon gives tan(0.157) ≈ 0.158, and 50 m of run raises
                         // the height by about 7.9 m.
-                        double num3 = Math.Tan(currentHeightValue / 200.0 * Math.PI);
-                        NewValueZ = CALCLinePE.Z + GeoTool.Get().CoordDistance2D(CALCLinePE.X, CALCLinePE.Y, CALCLinePA.X, CALCLinePA.Y) * num3;
+                        double slope = Math.Tan(currentHeightValue / 200.0 * Math.PI);
+                        NewValueZ = CALCLinePE.Z + GeoTool.Get().CoordDistance2D(CALCLinePE.X, CALCLinePE.Y, CALCLinePA.X, CALCLinePA.Y) * slope;
                     }
                     else if (CurrentHeightMode == ZModeDef.ByFormule)
                     {
@@ -476,7 +476,6 @@ namespace ixderen.PointDataFunctions
         /// </summary>
         private GeoPoint getNewPoint(GeoPoint lpa, GeoPoint lpe, double distance, double angle)
         {
-            double num = distance;
             if (CurrentPointMode == PointModeDef.PointModeRelative)
             {
                 if (CurrentAngleUnit == AngleUnit.Gradian)
@@ -488,7 +487,7 @@ namespace ixderen.PointDataFunctions
                     angle -= 90.0;
                 }
                 angle = angle * Math.PI / 180.0;
-                double num2 = GeoTool.Get().TrimAngle(angle);
+                GeoTool.Get().TrimAngle(angle);
             }
             else if (CurrentPointMode == PointModeDef.PointModeAbsolute)
             {
@@ -503,7 +502,7 @@ namespace ixderen.PointDataFunctions
             // A negative distance is applied as its absolute value with the direction reversed,
             // taking the baseline from end to start. Zero distance also takes this branch but
             // lands on lpa regardless.
-            if (num > 0.0)
+            if (distance > 0.0)
             {
                 if (CurrentPointMode == PointModeDef.PointModeRelative)
                 {
@@ -514,7 +513,7 @@ namespace ixderen.PointDataFunctions
             {
                 start = GeoTool.Get().PointDirection(lpe, lpa);
             }
-            bool flag = GeoTool.Get().CalculatePointVector(lpa, Math.Abs(num), start + angle, ref geoPoint);
+            GeoTool.Get().CalculatePointVector(lpa, Math.Abs(distance), start + angle, ref geoPoint);
             return geoPoint;
         }
 
@@ -562,7 +561,7 @@ namespace ixderen.PointDataFunctions
                 Message.ShowMessageBox("No point selected!", "Edit custom point", IconTypes.Information);
                 return;
             }
-            bool flag = false;
+            bool found = false;
             CommonDataNamedPointGroupInternal constructionPointGroup = projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.ConstructionPointGroup;
             if (constructionPointGroup == null)
             {
@@ -579,7 +578,7 @@ namespace ixderen.PointDataFunctions
                     CommonDataNamedPoint commonDataNamedPoint = commonDataPointGroupBase.FindPoint(LinePE);
                     if (commonDataNamedPoint != null)
                     {
-                        flag = true;
+                        found = true;
                         aGroup = commonDataPointGroupBase;
                         existingPnt = commonDataNamedPoint;
                     }
@@ -588,7 +587,7 @@ namespace ixderen.PointDataFunctions
 
             // A point found in a regular group is moved into the construction group under its own
             // number, unless a construction point already sits at the new 2D position.
-            if (flag)
+            if (found)
             {
                 if (null != constructionPointGroup.FindPoint2D(NewValueX, NewValueY))
                 {
@@ -632,16 +631,16 @@ namespace ixderen.PointDataFunctions
         /// </summary>
         private double TransformAngleToValue(double angle)
         {
-            double num = 0.0;
+            double baseDirection = 0.0;
             if (CurrentPointMode == PointModeDef.PointModeRelative)
             {
-                num = GeoTool.Get().PointDirection(LinePA, LinePE);
+                baseDirection = GeoTool.Get().PointDirection(LinePA, LinePE);
             }
-            if (angle < num)
+            if (angle < baseDirection)
             {
-                num -= Math.PI * 2;
+                baseDirection -= Math.PI * 2;
             }
-            angle = (angle - num) / Math.PI * 180.0;
+            angle = (angle - baseDirection) / Math.PI * 180.0;
             if (CurrentAngleUnit == AngleUnit.Gradian)
             {
                 if (CurrentPointMode == PointModeDef.PointModeRelative)
@@ -767,11 +766,11 @@ namespace ixderen.PointDataFunctions
             {
                 dragging.DGL.AddLine2D(LinePA, LinePE);
             }
-            double num = GeoTool.Get().CoordDirection(LinePA.X, LinePA.Y, dragging.World.X, dragging.World.Y);
+            double angleValue = GeoTool.Get().CoordDirection(LinePA.X, LinePA.Y, dragging.World.X, dragging.World.Y);
             // The direction is converted to an input value first because getNewPoint expects one,
             // not radians.
-            num = TransformAngleToValue(num);
-            GeoPoint newPoint = getNewPoint(LinePA, LinePE, FunctionValueLength, num);
+            angleValue = TransformAngleToValue(angleValue);
+            GeoPoint newPoint = getNewPoint(LinePA, LinePE, FunctionValueLength, angleValue);
             dragging.DGL.AddLine2D(LinePA, newPoint);
             dragging.DGL.AddPoint2D(newPoint.X, newPoint.Y, 5.0);
         }
