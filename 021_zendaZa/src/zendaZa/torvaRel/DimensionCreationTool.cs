@@ -96,22 +96,22 @@ public class DimensionCreationTool
     // PointDirection returns radians, so this converts to degrees. The angle runs from the extents
     // centre to the guide point. For example, a guide point straight above the centre gives about
     // 90 degrees.
-    double num1 = GeoTool.Get().PointDirection((InterfacePointBase) geoPoint, (InterfacePointBase) this.DimensionGuidePoint) / Math.PI * 180.0;
+    double directionDegrees = GeoTool.Get().PointDirection((InterfacePointBase) geoPoint, (InterfacePointBase) this.DimensionGuidePoint) / Math.PI * 180.0;
     // Half-length of the guide line. It runs 1000 units either side of the guide point, so points
     // whose projection falls beyond that are not on the line.
-    double num2 = 1000.0;
+    double halfLength = 1000.0;
     // A guide point above or below the objects (45 to 135 or 225 to 315 degrees) gives horizontal
     // dimensions. Any other angle, including exactly 45, 135, 225 or 315, gives vertical
     // dimensions.
-    if (num1 > 45.0 && num1 < 135.0 || num1 > 225.0 && num1 < 315.0)
+    if (directionDegrees > 45.0 && directionDegrees < 135.0 || directionDegrees > 225.0 && directionDegrees < 315.0)
     {
       this.DimensionDirection = DimensionCreationTool.DirectionDef.Horizontal;
-      this.DimensionGuideLine = new GeoLine(this.DimensionGuidePoint.X - num2, this.DimensionGuidePoint.Y, this.DimensionGuidePoint.X + num2, this.DimensionGuidePoint.Y);
+      this.DimensionGuideLine = new GeoLine(this.DimensionGuidePoint.X - halfLength, this.DimensionGuidePoint.Y, this.DimensionGuidePoint.X + halfLength, this.DimensionGuidePoint.Y);
     }
     else
     {
       this.DimensionDirection = DimensionCreationTool.DirectionDef.Vertical;
-      this.DimensionGuideLine = new GeoLine(this.DimensionGuidePoint.X, this.DimensionGuidePoint.Y - num2, this.DimensionGuidePoint.X, this.DimensionGuidePoint.Y + num2);
+      this.DimensionGuideLine = new GeoLine(this.DimensionGuidePoint.X, this.DimensionGuidePoint.Y - halfLength, this.DimensionGuidePoint.X, this.DimensionGuidePoint.Y + halfLength);
     }
   }
 
@@ -171,7 +171,7 @@ public class DimensionCreationTool
     dragging.DGL.AddColorDef(Color.Red);
     GeoPoint geoPoint1 = new GeoPoint();
     GeoPoint geoPoint2 = new GeoPoint();
-    bool flag = true;
+    bool isFirstFoot = true;
     GeoPoint PAlong = new GeoPoint();
     double Param = 0.0;
     foreach (GeoPoint Point in this.DimensionPointsSorted)
@@ -181,9 +181,9 @@ public class DimensionCreationTool
       if (GeoTool.MeetPointDef.MeetAbsolute == this.DimensionGuideLine.GetNearestPoint((InterfacePointBase) Point, ref PAlong, out Param))
       {
         dragging.DGL.AddLine2D((InterfacePointBase) Point, (InterfacePointBase) PAlong);
-        if (flag)
+        if (isFirstFoot)
         {
-          flag = false;
+          isFirstFoot = false;
           geoPoint1.set(PAlong);
         }
         else
@@ -227,7 +227,7 @@ public class DimensionCreationTool
     dragging.DGL.AddColorDef(Color.Red);
     GeoPoint geoPoint1 = new GeoPoint();
     GeoPoint geoPoint2 = new GeoPoint();
-    bool flag = true;
+    bool isFirstFoot = true;
     GeoPoint PAlong = new GeoPoint();
     foreach (GeoPoint Point in this.DimensionPointsSorted)
     {
@@ -235,9 +235,9 @@ public class DimensionCreationTool
       if (GeoTool.MeetPointDef.MeetAbsolute == this.DimensionGuideLine.GetNearestPoint((InterfacePointBase) Point, ref PAlong, out Param))
       {
         dragging.DGL.AddLine2D((InterfacePointBase) Point, (InterfacePointBase) PAlong);
-        if (flag)
+        if (isFirstFoot)
         {
-          flag = false;
+          isFirstFoot = false;
           geoPoint1.set(PAlong);
         }
         else
@@ -370,11 +370,11 @@ public class DimensionCreationTool
   /// </summary>
   private int adj(GeoPoint itemA, GeoPoint itemB)
   {
-    double num1 = GeoTool.Get().PointDistance((InterfacePointBase) this.DimensionGuideLine.GetStartpoint(), (InterfacePointBase) itemA);
-    double num2 = GeoTool.Get().PointDistance((InterfacePointBase) this.DimensionGuideLine.GetStartpoint(), (InterfacePointBase) itemB);
-    if (num1 < num2)
+    double distanceA = GeoTool.Get().PointDistance((InterfacePointBase) this.DimensionGuideLine.GetStartpoint(), (InterfacePointBase) itemA);
+    double distanceB = GeoTool.Get().PointDistance((InterfacePointBase) this.DimensionGuideLine.GetStartpoint(), (InterfacePointBase) itemB);
+    if (distanceA < distanceB)
       return -1;
-    return num1 > num2 ? 1 : 0;
+    return distanceA > distanceB ? 1 : 0;
   }
 
   public GeoPoint DimensionGuidePoint { get; set; } = new GeoPoint();
