@@ -172,10 +172,10 @@ namespace ixderen.LineDataFunctions
       // leaves the mode switched off.
       bool keepDrawingTgl = this.KeepDrawingTGLMode;
       this.KeepDrawingTGLMode = false;
-      bool flag1 = false;
+      bool vertexPicked = false;
       if (baseModuleLineEdit.CurrentLine == null)
         return;
-      bool flag2 = baseModuleLineEdit.CurrentLine.IsClosed();
+      bool isClosedLine = baseModuleLineEdit.CurrentLine.IsClosed();
       lorlaZa.graphicInteractiveLinkedObjects interactiveLinkedObjects = new lorlaZa.graphicInteractiveLinkedObjects();
       interactiveLinkedObjects.AddLinkedParentObject((object) baseModuleLineEdit.CurrentLine);
       this.GIC = baseModuleInterface._Instance.graphicConnection.CreateInteractiveContext(!keepDrawingTgl);
@@ -185,13 +185,13 @@ namespace ixderen.LineDataFunctions
         {
           // This marks whether a vertex was picked in the current round, so a cancel only restores
           // a vertex that was actually being moved.
-          flag1 = false;
+          vertexPicked = false;
           baseModuleLineEdit.CurrentVertex = (CommonDataLineVertex) null;
           this.GIC.InitSelectionByType();
           this.GIC.AddSelectionByTypesWithPriority(this._currentSelectionTypes);
           if (!this.SelectVertex("select vertex", false))
             break;
-          flag1 = true;
+          vertexPicked = true;
           CommonDataPointLink currentVertex = (CommonDataPointLink) baseModuleLineEdit.CurrentVertex;
           if (currentVertex != null)
           {
@@ -199,7 +199,7 @@ namespace ixderen.LineDataFunctions
               this.GIC.DisplayText("this vertex is linked to a point group. A link information will be removed on moving!");
             // The start and end vertices of a closed line share their links, so both ends are
             // unlinked together. An inner vertex loses only its own link and name.
-            if (flag2 && currentVertex is CommonDataLineVertex commonDataLineVertex)
+            if (isClosedLine && currentVertex is CommonDataLineVertex commonDataLineVertex)
             {
               if (commonDataLineVertex.IsLineStartOrEndVertex())
               {
@@ -247,15 +247,15 @@ namespace ixderen.LineDataFunctions
             // &&.
             if (inputKind == InputKind.InputCoord & withHeight)
             {
-              double num = ((valtenia.VectorGeometry.Point) baseModuleLineEdit.CurrentVertex).Z;
-              this.InputHeight(true, ref num, ((valtenia.VectorGeometry.Point) baseModuleLineEdit.CurrentVertex).X, ((valtenia.VectorGeometry.Point) baseModuleLineEdit.CurrentVertex).Y);
-              ((valtenia.VectorGeometry.Point) baseModuleLineEdit.CurrentVertex).Z = num;
+              double height = ((valtenia.VectorGeometry.Point) baseModuleLineEdit.CurrentVertex).Z;
+              this.InputHeight(true, ref height, ((valtenia.VectorGeometry.Point) baseModuleLineEdit.CurrentVertex).X, ((valtenia.VectorGeometry.Point) baseModuleLineEdit.CurrentVertex).Y);
+              ((valtenia.VectorGeometry.Point) baseModuleLineEdit.CurrentVertex).Z = height;
               baseModuleLineEdit.CurrentVertex.SetCoordinatesToObjectsWithLinkTo(false);
             }
           }
           // After a move on a closed line, the duplicated end vertex has to be synced with the
           // moved one.
-          if (flag2)
+          if (isClosedLine)
             baseModuleLineEdit.CurrentVertex.UpdateClosedLineVertices();
           if (!baseModuleLineEdit.IsRoofMode)
             baseModuleLineEdit.CurrentLine.RemoveDoubleVertices();
@@ -271,7 +271,7 @@ namespace ixderen.LineDataFunctions
       {
         // A cancel during dragging leaves the vertex at the cursor, so it is put back only when a
         // vertex was picked.
-        if (flag1)
+        if (vertexPicked)
           this.RestoreLastVertex();
         this.CallClosingRefreshWithCallback(keepDrawingTgl, redrawCADModule);
       }
@@ -656,7 +656,7 @@ namespace ixderen.LineDataFunctions
     {
       // This 0.1 tolerance stops a leftover piece shorter than about 0.1 from being created. For
       // example, with a 10.0 raster, a 20.05 segment gets one extra point at 10, not two.
-      double num1 = 0.1;
+      double tolerance = 0.1;
       List<torvaRel.CommonDataLineVertex> verticesList = new List<torvaRel.CommonDataLineVertex>();
       for (int index = 1; index < selectedLine.VertexList.Count; ++index)
       {
@@ -666,17 +666,17 @@ namespace ixderen.LineDataFunctions
         // Only straight segments are divided. Arc segments keep their two end vertices.
         if (vertex1.Radius == 0.0)
         {
-          double num2 = ((valtenia.VectorGeometry.Point) vertex1).DistanceTo((valtenia.VectorGeometry.Point) vertex2);
-          if (num2 >= raster + num1)
+          double remainingDistance = ((valtenia.VectorGeometry.Point) vertex1).DistanceTo((valtenia.VectorGeometry.Point) vertex2);
+          if (remainingDistance >= raster + tolerance)
           {
             double position = raster;
-            for (; num2 > raster + num1; position += raster)
+            for (; remainingDistance > raster + tolerance; position += raster)
             {
               GeoPoint3D s = GeoTool.Get().interpolPoint3DInterface((InterfacePointBase) vertex1, (InterfacePointBase) vertex2, position);
               verticesList.Add(new torvaRel.CommonDataLineVertex((InterfacePointBase) s));
               // The loop stops once the distance left to vertex2 is at most raster plus tolerance.
               // The points are interpolated along the segment at raster, 2 raster and so on.
-              num2 = ((InterfacePointBase) s).DistanceTo((InterfacePointBase) vertex2);
+              remainingDistance = ((InterfacePointBase) s).DistanceTo((InterfacePointBase) vertex2);
             }
           }
         }
@@ -737,11 +737,11 @@ namespace ixderen.LineDataFunctions
       string displayText,
       out torvaRel.CommonDataNamedLine seletedLine)
     {
-      bool flag = this.SelectLine(displayText, true);
+      bool selected = this.SelectLine(displayText, true);
       // The line is read back from the current line even when the selection failed, so the caller
       // must check the returned flag.
       seletedLine = baseModuleLineEdit._Instance.GetCurrentLine();
-      return flag;
+      return selected;
     }
   }
 }
