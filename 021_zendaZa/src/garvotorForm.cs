@@ -24,7 +24,7 @@ public class garvotorForm : XtraForm
 
 	private Size lastControlSize;
 
-	private ValidEventHandler xo;
+	private ValidEventHandler onCloseFormHandler;
 
 	private const int controlDefaultWidthDifference = 2;
 
@@ -42,27 +42,27 @@ public class garvotorForm : XtraForm
 	{
 		add
 		{
-			ValidEventHandler validEventHandler = xo;
+			ValidEventHandler validEventHandler = onCloseFormHandler;
 			ValidEventHandler validEventHandler2;
 			do
 			{
 				validEventHandler2 = validEventHandler;
-				// Lock-free add: retries until no other thread replaced xo in between the read and
-				// the swap.
-				ValidEventHandler value2 = (ValidEventHandler)(object)Delegate.Combine((Delegate)validEventHandler2, (Delegate)value);
-				validEventHandler = System.Threading.Interlocked.CompareExchange(ref xo, value2, validEventHandler2);
+				// Lock-free add: retries until no other thread replaced onCloseFormHandler in between the
+				// read and the swap.
+				ValidEventHandler value2 = (ValidEventHandler)Delegate.Combine(validEventHandler2, value);
+				validEventHandler = System.Threading.Interlocked.CompareExchange(ref onCloseFormHandler, value2, validEventHandler2);
 			}
 			while ((object)validEventHandler != validEventHandler2);
 		}
 		remove
 		{
-			ValidEventHandler validEventHandler = xo;
+			ValidEventHandler validEventHandler = onCloseFormHandler;
 			ValidEventHandler validEventHandler2;
 			do
 			{
 				validEventHandler2 = validEventHandler;
-				ValidEventHandler value2 = (ValidEventHandler)(object)Delegate.Remove((Delegate)validEventHandler2, (Delegate)value);
-				validEventHandler = System.Threading.Interlocked.CompareExchange(ref xo, value2, validEventHandler2);
+				ValidEventHandler value2 = (ValidEventHandler)Delegate.Remove(validEventHandler2, value);
+				validEventHandler = System.Threading.Interlocked.CompareExchange(ref onCloseFormHandler, value2, validEventHandler2);
 			}
 			while ((object)validEventHandler != validEventHandler2);
 		}
@@ -85,9 +85,8 @@ public class garvotorForm : XtraForm
 		base.Text = Title;
 		base.StartPosition = FormStartPosition.CenterScreen;
 		base.MaximizeBox = maximizeBox;
-		garvotorForm garvotorForm2 = this;
-		garvotorForm2.CloseBox = closeable;
-		garvotorForm2.IconOptions.ShowIcon = false;
+		CloseBox = closeable;
+		IconOptions.ShowIcon = false;
 	}
 
 	public garvotorForm(string Title, bool maximizeBox, bool closeable, XtraUserControl control)
@@ -229,11 +228,11 @@ public class garvotorForm : XtraForm
 	/// </summary>
 	private Size CalculateOptimalSize(XtraUserControl xtraUserControl)
 	{
-		int num = 0;
-		int num2 = 0;
+		int width = 0;
+		int height = 0;
 		if (xtraUserControl.Controls.OfType<LayoutControl>().FirstOrDefault() is LayoutControl layoutControl)
 		{
-			int num3 = 0;
+			int lowestBottom = 0;
 			foreach (BaseLayoutItem item in (CollectionBase)layoutControl.Items)
 			{
 				if (item is LayoutControlGroup layoutControlGroup && layoutControlGroup.Visibility == LayoutVisibility.Never)
@@ -242,42 +241,42 @@ public class garvotorForm : XtraForm
 				}
 				if (item is LayoutControlItem layoutControlItem && layoutControlItem.Control != null && layoutControlItem.Control.Visible)
 				{
-					num3 = Math.Max(num3, layoutControlItem.Control.Bounds.Bottom);
+					lowestBottom = Math.Max(lowestBottom, layoutControlItem.Control.Bounds.Bottom);
 				}
-				LayoutControlGroup layoutControlGroup2 = item as LayoutControlGroup;
-				if (layoutControlGroup2 != null && layoutControlGroup2.Visibility != LayoutVisibility.Never)
+				LayoutControlGroup visibleGroup = item as LayoutControlGroup;
+				if (visibleGroup != null && visibleGroup.Visibility != LayoutVisibility.Never)
 				{
-					num3 = Math.Max(num3, layoutControlGroup2.Bounds.Bottom);
-					num = Math.Max(num, layoutControlGroup2.Width);
+					lowestBottom = Math.Max(lowestBottom, visibleGroup.Bounds.Bottom);
+					width = Math.Max(width, visibleGroup.Width);
 				}
 			}
-			int val = Math.Max(num3, layoutControl.Root.MinSize.Height);
-			num = Math.Max(num, layoutControl.Width);
-			num2 = Math.Max(num2, val);
+			int contentHeight = Math.Max(lowestBottom, layoutControl.Root.MinSize.Height);
+			width = Math.Max(width, layoutControl.Width);
+			height = Math.Max(height, contentHeight);
 		}
 		else
 		{
-			num = xtraUserControl.Width;
-			num2 = xtraUserControl.Height;
+			width = xtraUserControl.Width;
+			height = xtraUserControl.Height;
 		}
 		// Width gets controlDefaultWidthDifference added; height gets no margin.
-		return new Size(num + 2, num2);
+		return new Size(width + controlDefaultWidthDifference, height);
 	}
 
 	public static void SetLocationChangedCallback(XtraUserControl control, EventHandler function)
 	{
-		if (control.Parent is garvotorForm garvotorForm2)
+		if (control.Parent is garvotorForm parentForm)
 		{
-			garvotorForm2.LocationChanged += function;
+			parentForm.LocationChanged += function;
 		}
 	}
 
 	public static void SetCloseFormCallback(XtraUserControl control, ValidEventHandler function)
 	{
-		if (control.Parent is garvotorForm garvotorForm2)
+		if (control.Parent is garvotorForm parentForm)
 		{
 			// Assignment replaces any earlier close callback instead of adding to it.
-			garvotorForm2.xo = function;
+			parentForm.onCloseFormHandler = function;
 		}
 	}
 
@@ -331,7 +330,7 @@ public class garvotorForm : XtraForm
 			CallEventOnCloseForm();
 		}
 		// CallEventOnCloseForm always runs, even when the validator then cancels the close.
-		if (xo != null && !xo())
+		if (onCloseFormHandler != null && !onCloseFormHandler())
 		{
 			e.Cancel = true;
 		}
