@@ -105,11 +105,9 @@ namespace GraphicManager_TORBEDEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override bool SetMinMax(ref GMMinMaxTool minmax)
         {
-            bool flag = false;
             minmax.AddCoord(this.PaX, this.PaY);
             minmax.AddCoord(this.PeX, this.PeY);
-            flag = true;
-            return flag;
+            return true;
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]
@@ -123,25 +121,25 @@ namespace GraphicManager_TORBEDEX
         [MethodImpl(MethodImplOptions.NoInlining)]
         public override double GetDistanceToPoint(double xp, double yp)
         {
-            double num2 = double.MaxValue;
+            double distanceToPoint = double.MaxValue;
             double plumbDistance = 0.0;
             GeoPoint p1 = new GeoPoint(this.PaX, this.PaY);
             GeoPoint p2 = new GeoPoint(this.PeX, this.PeY);
             GeoPoint pInput = new GeoPoint(xp, yp);
             GeoPoint pp = new GeoPoint();
-            GeoTool tool = (GeoTool) GeoTool.Get();
+            GeoTool tool = GeoTool.Get();
             // The hit-test line is shortened by 1/25 of its length at each end; e.g. a 100-long
             // line is tested as 8 to 92 along its axis, so points near the ends never count as
             // hits.
-            double num7 = (tool.PointDistance(p1, p2) / 25.0) * -1.0;
-            tool.LineChangeLength(ref p1, ref p2, num7, num7);
+            double lengthChange = (tool.PointDistance(p1, p2) / 25.0) * -1.0;
+            tool.LineChangeLength(ref p1, ref p2, lengthChange, lengthChange);
             // Only a perpendicular foot falling within the shortened segment yields a distance;
             // any other result leaves double.MaxValue, which never wins a nearest-element search.
             if (tool.CheckPointOnLineDistance(p1, p2, pInput, ref pp, out plumbDistance) == GeoTool.MeetPointDef.MeetAbsolute)
             {
-                num2 = plumbDistance;
+                distanceToPoint = plumbDistance;
             }
-            return num2;
+            return distanceToPoint;
         }
     }
 }
