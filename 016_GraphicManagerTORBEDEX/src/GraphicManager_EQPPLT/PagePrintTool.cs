@@ -68,8 +68,8 @@ namespace GraphicManager_EQPPLT
         {
             GraphicCanvas canvas;
             GMGeomList geomlist;
-            double num;
-            bool flag1;
+            double titleUnit;
+            bool tooWide;
             double heightunit;
 
             canvas = my_PrinGC;
@@ -115,31 +115,31 @@ namespace GraphicManager_EQPPLT
             // The title block spans from x = 40 to width - 5 and is split into ten equal units.
             // The fields take 2, 3 and 3 units, and the last 2 units hold an empty text. With a
             // width of 287, each unit is 24.2.
-            num = (my_PreviewDialog.PrintableWidth - 45) / 10;
+            titleUnit = (my_PreviewDialog.PrintableWidth - 45) / 10;
             heightunit = 4;
             // Narrow sheets get smaller text so the field labels fit their cells: below 15 per
             // unit the height is 2, below 25 it is 3, otherwise 4.
-            if (num < 15)
+            if (titleUnit < 15)
             {
                 heightunit = 2;
             }
-            else if (num < 25)
+            else if (titleUnit < 25)
             {
                 heightunit = 3;
             }
 
-            ((GMGeomList)my_PrinGC.GL).GLAddLine(40 + num * 2, 5, 40 + num * 2, 15, 1);
-            ((GMGeomList)my_PrinGC.GL).GLAddText(40, 6, 40 + num * 2, 15, heightunit, "Maßstab 1 : " + ((GraphicManagerClass)my_PreviewDialog.GetGraphicManager()).MasstabValueX.ToString(), GMGeomText.Alignment.Center);
-            ((GMGeomList)my_PrinGC.GL).GLAddLine(40 + num * 5, 5, 40 + num * 5, 15, 1);
-            ((GMGeomList)my_PrinGC.GL).GLAddText(40 + num * 2, 6, 40 + num * 5, 15, heightunit, "Projekt: ", GMGeomText.Alignment.Center);
-            ((GMGeomList)my_PrinGC.GL).GLAddLine(40 + num * 8, 5, 40 + num * 8, 15, 1);
-            ((GMGeomList)my_PrinGC.GL).GLAddText(40 + num * 5, 6, 40 + num * 8, 15, heightunit, "Firma: ", GMGeomText.Alignment.Center);
-            ((GMGeomList)my_PrinGC.GL).GLAddText(40 + num * 8, 6, 40 + num * 10, 15, heightunit, "", GMGeomText.Alignment.Center);
+            ((GMGeomList)my_PrinGC.GL).GLAddLine(40 + titleUnit * 2, 5, 40 + titleUnit * 2, 15, 1);
+            ((GMGeomList)my_PrinGC.GL).GLAddText(40, 6, 40 + titleUnit * 2, 15, heightunit, "Maßstab 1 : " + ((GraphicManagerClass)my_PreviewDialog.GetGraphicManager()).MasstabValueX.ToString(), GMGeomText.Alignment.Center);
+            ((GMGeomList)my_PrinGC.GL).GLAddLine(40 + titleUnit * 5, 5, 40 + titleUnit * 5, 15, 1);
+            ((GMGeomList)my_PrinGC.GL).GLAddText(40 + titleUnit * 2, 6, 40 + titleUnit * 5, 15, heightunit, "Projekt: ", GMGeomText.Alignment.Center);
+            ((GMGeomList)my_PrinGC.GL).GLAddLine(40 + titleUnit * 8, 5, 40 + titleUnit * 8, 15, 1);
+            ((GMGeomList)my_PrinGC.GL).GLAddText(40 + titleUnit * 5, 6, 40 + titleUnit * 8, 15, heightunit, "Firma: ", GMGeomText.Alignment.Center);
+            ((GMGeomList)my_PrinGC.GL).GLAddText(40 + titleUnit * 8, 6, 40 + titleUnit * 10, 15, heightunit, "", GMGeomText.Alignment.Center);
 
             // Compares the scaled drawing width with the printable width minus 50. The height is
             // not checked, so a drawing that is too tall still reports that it fits.
-            flag1 = (geomlist.GetMaxX() - geomlist.GetMinX()) * geomlist.LocalCoordSystem.ScaleFactor > my_PreviewDialog.PrintableWidth - 50;
-            if (flag1)
+            tooWide = (geomlist.GetMaxX() - geomlist.GetMinX()) * geomlist.LocalCoordSystem.ScaleFactor > my_PreviewDialog.PrintableWidth - 50;
+            if (tooWide)
             {
                 my_PreviewDialog.SetStateError();
                 my_PreviewDialog.SetStateText("ACHTUNG! Grafik kann bei diesem Masstab nicht vollständig dargestellt werden!");
