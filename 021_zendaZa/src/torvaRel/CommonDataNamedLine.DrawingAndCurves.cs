@@ -455,7 +455,7 @@ namespace torvaRel
                     {
                         GeometrieManager.GeoArc geaObjekt = new GeometrieManager.GeoArc();
 
-                        bool flag3 = geaObjekt.Create(pe.X, pe.Y, pn.X, pn.Y, pe.Radius);
+                        geaObjekt.Create(pe.X, pe.Y, pn.X, pn.Y, pe.Radius);
 
                         gccObjekt.AddCurve(geaObjekt);
                     }
@@ -498,7 +498,7 @@ namespace torvaRel
                     {
                         GeometrieManager.GeoArc geaObjekt = new GeometrieManager.GeoArc();
 
-                        bool flag3 = geaObjekt.Create(pe.X, pe.Y, pn.X, pn.Y, pe.Radius);
+                        geaObjekt.Create(pe.X, pe.Y, pn.X, pn.Y, pe.Radius);
 
                         gccObjekt.AddCurve(geaObjekt);
                     }
@@ -533,7 +533,7 @@ namespace torvaRel
                 {
                     GeometrieManager.GeoArc geaObjekt = new GeometrieManager.GeoArc();
 
-                    bool flag3 = geaObjekt.Create(pe.X, pe.Y, pn.X, pn.Y, pe.Radius);
+                    geaObjekt.Create(pe.X, pe.Y, pn.X, pn.Y, pe.Radius);
 
                     gccObjekt.AddCurve(geaObjekt);
                 }
@@ -578,7 +578,7 @@ namespace torvaRel
 
                     pn = VertexList[i];
                     GeometrieManager.GeoArc arc = new GeometrieManager.GeoArc();
-                    bool flag3 = arc.Create(pe.X, pe.Y, pn.X, pn.Y, pe.Radius);
+                    arc.Create(pe.X, pe.Y, pn.X, pn.Y, pe.Radius);
                     pl3.AddArc(arc, pe.Z, pn.Z, angle);
 
                     foreach (GeoPoint3D geoPoint3D in pl3.PL)
@@ -673,7 +673,7 @@ namespace torvaRel
                     var count = pl3.PL.Count;
                     pn = VertexList[i];
                     GeometrieManager.GeoArc arc = new GeometrieManager.GeoArc();
-                    bool flag3 = arc.Create(pe.X, pe.Y, pn.X, pn.Y, pe.Radius);
+                    arc.Create(pe.X, pe.Y, pn.X, pn.Y, pe.Radius);
                     var success = pl3.AddArc(arc, pe.Z, pn.Z, angle, stitch, true, forceStitchMeth);
                     for (int j = count; j < pl3.PL.Count; j++)
                     {
