@@ -282,7 +282,7 @@ public class CommonDataInfoTextSimple : CommonDataInfoTextBase, SerializationInt
         rightpoint.setCoord(textsize.Width, textsize.Height / -2);
         // The coordinate system is static and shared by every instance, so it is set just before
         // each use and must not be relied on between calls.
-        var flag = coordsys.CreateByOriginAndRotation(InsertVertex, Rotation);
+        coordsys.CreateByOriginAndRotation(InsertVertex, Rotation);
         leftpoint.Transform(coordsys.GetTransformDefinitionOUT());
         rightpoint.Transform(coordsys.GetTransformDefinitionOUT());
     }
@@ -353,7 +353,7 @@ public class CommonDataInfoTextSimple : CommonDataInfoTextBase, SerializationInt
         GeoTool.Get().CalculatePointVectorCoord(linepa.X, linepa.Y, deltax, lineangle, out InsertPointX, out InsertPointY);
         // The vertical offset is applied along the direction 90 degrees clockwise from the line,
         // starting from the point already moved along the line.
-        var flag = GeoTool.Get().CalculatePointVectorCoord(InsertPointX, InsertPointY, deltay, lineangle - 0.5 * Math.PI, out InsertPointX, out InsertPointY);
+        GeoTool.Get().CalculatePointVectorCoord(InsertPointX, InsertPointY, deltay, lineangle - 0.5 * Math.PI, out InsertPointX, out InsertPointY);
 
         InsertVertex.setCoord(InsertPointX, InsertPointY);
         TextSize = textsize;
@@ -483,7 +483,7 @@ public class CommonDataInfoTextSimple : CommonDataInfoTextBase, SerializationInt
                 var p1 = new GeoPoint(0, tsmt.Height / -2);
                 var p2 = new GeoPoint(tsmt.Width, tsmt.Height / -2);
 
-                bool flag = coordsys.CreateByOriginAndRotation(InsertVertex, Rotation);
+                coordsys.CreateByOriginAndRotation(InsertVertex, Rotation);
                 p1.Transform(coordsys.GetTransformDefinitionOUT());
                 p2.Transform(coordsys.GetTransformDefinitionOUT());
 
@@ -579,7 +579,7 @@ public class CommonDataInfoTextSimple : CommonDataInfoTextBase, SerializationInt
         if (DrawBackground)
         {
             textrectangle = createRectangle(new GeoPoint(), textBlockmeasurement);
-            var flag = coordsys.CreateByOriginAndRotation(InsertVertex, Rotation);
+            coordsys.CreateByOriginAndRotation(InsertVertex, Rotation);
             textrectangle.Transform(coordsys.GetTransformDefinitionOUT());
             GL.AddBorderFillModes(false, true);
             GL.AddColorDef(BackgroundColor);
@@ -622,7 +622,7 @@ public class CommonDataInfoTextSimple : CommonDataInfoTextBase, SerializationInt
         textrectangle.AddPoint(new GeoPoint(startPoint.X + textBlockmeasurement.Width, startPoint.Y));
         textrectangle.AddPoint(new GeoPoint(startPoint.X + textBlockmeasurement.Width, startPoint.Y - textBlockmeasurement.Height));
         textrectangle.AddPoint(new GeoPoint(startPoint.X, startPoint.Y - textBlockmeasurement.Height));
-        var flag = textrectangle.Close();
+        textrectangle.Close();
         return textrectangle;
     }
 
