@@ -360,8 +360,8 @@ private int lineCounter3D = 0;
                 {
                     myFormula = "GM_3DVolume" + myFormula;
 
-                    double val = v3d.getValueFromAttrib(myFormula);
-                    return garvotorFormat.format(val, 3);
+                    double attributeValue = v3d.getValueFromAttrib(myFormula);
+                    return garvotorFormat.format(attributeValue, 3);
                 }
 
 
@@ -2429,7 +2429,7 @@ private int lineCounter3D = 0;
         /// </summary>
         public void createD11SumObjects()
         {
-            double val = 0;
+            double sumValue = 0;
 
             // Only exact triangleArea, areaOrLine and line3D types get end sums; derived types are
             // skipped by the GetType comparison.
@@ -2439,11 +2439,11 @@ private int lineCounter3D = 0;
                 {
 
                     //TrangleArea - without SArea
-                    val = ((triangleArea)mO).getTotalArea();
+                    sumValue = ((triangleArea)mO).getTotalArea();
                     foreach (lvPosition lv in mO.LvPosListDirect)
                     {
                         Datenart11Double hAD = new Datenart11Double(mO.cLink.FormattedBrzOrtID);
-                        hAD.setValuesAndAddToD11List(lv.oz, lv.getDA11Formula91(val, true, mO.ObjectName, false));
+                        hAD.setValuesAndAddToD11List(lv.oz, lv.getDA11Formula91(sumValue, true, mO.ObjectName, false));
 
                     }
                 }
@@ -2452,34 +2452,34 @@ private int lineCounter3D = 0;
                     areaOrLine areaOR = (areaOrLine)mO;
                     if (mO.IsArea)
                     {
-                        val = areaOR.getTotalArea();
+                        sumValue = areaOR.getTotalArea();
 
                         foreach (lvPosition lv in mO.LvPosListDirect)
                         {
                             Datenart11Double hAD = new Datenart11Double(mO.cLink.FormattedBrzOrtID);
-                            hAD.setValuesAndAddToD11List(lv.oz, lv.getDA11Formula91(val, true, mO.ObjectName, false));
+                            hAD.setValuesAndAddToD11List(lv.oz, lv.getDA11Formula91(sumValue, true, mO.ObjectName, false));
 
 
                         }
                     }
                     else
                     {
-                        val = areaOR.getConnectedCurveLength();
+                        sumValue = areaOR.getConnectedCurveLength();
 
                         foreach (lvPosition lv in mO.LvPosListDirect)
                         {
                             Datenart11Double hAD = new Datenart11Double(mO.cLink.FormattedBrzOrtID);
-                            hAD.setValuesAndAddToD11List(lv.oz, lv.getDA11Formula91(val, false, mO.ObjectName, false));
+                            hAD.setValuesAndAddToD11List(lv.oz, lv.getDA11Formula91(sumValue, false, mO.ObjectName, false));
                         }
                     }
                 }
                 else if (mO.GetType() == typeof(line3D))
                 {
-                    val = ((line3D)mO).getTotalLength();
+                    sumValue = ((line3D)mO).getTotalLength();
                     foreach (lvPosition lv in mO.LvPosListDirect)
                     {
                         Datenart11Double  hAD = new Datenart11Double(mO.cLink.FormattedBrzOrtID);
-                        hAD.setValuesAndAddToD11List(lv.oz, lv.getDA11Formula91(val, false, mO.ObjectName, false));
+                        hAD.setValuesAndAddToD11List(lv.oz, lv.getDA11Formula91(sumValue, false, mO.ObjectName, false));
 
 
                     }
@@ -2496,15 +2496,15 @@ private int lineCounter3D = 0;
         {
 
 
-            double val = 0;
-            double val2 = 0;
+            double firstResult = 0;
+            double secondResult = 0;
             bool flagOrtlich = false;
 
             foreach (Datenart11 d11 in listD11)
             {
                 if (d11.flag != Datenart11.Kennzeichen.Stern)
                 {
-                    if (d11.GetResult(out val, out val2, out flagOrtlich))
+                    if (d11.GetResult(out firstResult, out secondResult, out flagOrtlich))
                     {
                     }
 
@@ -2528,7 +2528,7 @@ private int lineCounter3D = 0;
             // and closing record, and reports the file.
             _Instance.getMaskArray();
             string outPut;
-            bool flag = _Instance.testOZ(D11.position.oz, D11.objectName, out outPut);
+            _Instance.testOZ(D11.position.oz, D11.objectName, out outPut);
             D11.position.OzOutput = outPut;
 
             bool ok = openExportStream(filePath);
