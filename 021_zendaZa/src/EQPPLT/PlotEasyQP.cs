@@ -270,17 +270,17 @@ namespace EQPPLT
                         InitGraphics();
                         if (preview.CurrentPageNumber < StationRowsToPrint.Count)
                         {
-                            bool flag2 = true;
+                            bool stationSkipped = true;
                             // When printing in mode 0, stations that produce no sheet are skipped
                             // and the loop moves on to the next page number. The return value
                             // tells the caller whether more pages are left.
-                            while (flag2)
+                            while (stationSkipped)
                             {
                                 InitGraphics();
-                                flag2 = false;
+                                stationSkipped = false;
                                 if (!PlotStation(preview.CurrentPageNumber))
                                 {
-                                    flag2 = true;
+                                    stationSkipped = true;
                                 }
                                 preview.CurrentPageNumber++;
                                 if (preview.CurrentPageNumber < StationRowsToPrint.Count)
@@ -290,7 +290,7 @@ namespace EQPPLT
                                 else
                                 {
                                     retvalue = false;
-                                    flag2 = false;
+                                    stationSkipped = false;
                                 }
 
                             }  //while
@@ -612,7 +612,7 @@ namespace EQPPLT
                                     {
                                         if (horGroup.FlagDrawValues)
                                         {
-                                            bool val = this.PlotHorizonData(horGroup, ref startZ, firstZ, true);
+                                            this.PlotHorizonData(horGroup, ref startZ, firstZ, true);
                                         }
                                     }
 
@@ -694,7 +694,7 @@ namespace EQPPLT
             GeoPoint p1 = polyline.AddPoint(MinXValue - 3.4, zstart + 2);
             GeoPoint p2 = polyline.AddPoint(MinXValue - 3, zstart + 0.5);
             GeoPoint p3 = polyline.AddPoint(MinXValue - 2.6, zstart + 2);
-            bool val = polyline.Close();
+            polyline.Close();
             GC.GLAddPolyline(polyline);
 
 
@@ -725,7 +725,7 @@ namespace EQPPLT
                 p2 = polyline.AddPoint(MinXValue - 14 - textwidth - 1, zstart + y + 0.5);
                 p3 = polyline.AddPoint(MinXValue - 14 - textwidth - 1, zstart + y + 3.2);
                 GeoPoint p4 = polyline.AddPoint((MinXValue - 14 - textwidth) - 7, zstart + y + 3.2);
-                val = polyline.Close();
+                polyline.Close();
                 this.GC.GLAddPolyline(polyline);
 
                 this.GC.GLAddPBModes(GraphicCanvas.PenTypes.PenBlack, GraphicCanvas.BrushTypes.BrushBlack);
