@@ -422,8 +422,7 @@ namespace ixderen.LineDataFunctions
 						}
 						else
 						{
-							bool segmentMode2 = this.SegmentMode;
-							if (segmentMode2)
+							if (this.SegmentMode)
 							{
 								bool isSelection = inputKind == InputKind.InputSelect;
 								if (isSelection)
@@ -472,11 +471,9 @@ namespace ixderen.LineDataFunctions
 									}
 								}
 							}
-							bool segmentMode3 = this.SegmentMode;
-							if (segmentMode3)
+							if (this.SegmentMode)
 							{
-								bool segmentStarted2 = this.SegmentModeCount == 1;
-								if (segmentStarted2)
+								if (this.SegmentModeCount == 1)
 								{
 									this.GIC.DisplayText("gewünschter Segmentstart");
 								}
@@ -632,11 +629,11 @@ namespace ixderen.LineDataFunctions
 					bool addToLinkedPartLine = baseModuleLineEdit.CurrentLine is CommonDataLinkedPartLine;
 					if (addToLinkedPartLine)
 					{
-						CommonDataLineVertex addedVertex = linkedPartLine.AddVertexWithDoublePointCheck(vertexContainer.OriginalVextex, vertexContainer.X, vertexContainer.Y, vertexContainer.Z, vertexContainer.Radius, this.SegmentModeIsRunningForward);
+						linkedPartLine.AddVertexWithDoublePointCheck(vertexContainer.OriginalVextex, vertexContainer.X, vertexContainer.Y, vertexContainer.Z, vertexContainer.Radius, this.SegmentModeIsRunningForward);
 					}
 					else
 					{
-						CommonDataLineVertex addedVertex2 = baseModuleLineEdit.CurrentLine.AddVertexWithDoublePointCheck(vertexContainer.OriginalVextex, vertexContainer.X, vertexContainer.Y, vertexContainer.Z, vertexContainer.Radius);
+						baseModuleLineEdit.CurrentLine.AddVertexWithDoublePointCheck(vertexContainer.OriginalVextex, vertexContainer.X, vertexContainer.Y, vertexContainer.Z, vertexContainer.Radius);
 					}
 				}
 			}
@@ -686,8 +683,7 @@ namespace ixderen.LineDataFunctions
 				endIndex = linePolyline.PL.Count - 1;
 			}
 			int neighbourIndex = endIndex + 1;
-			bool atEnd2 = !startOfLine;
-			if (atEnd2)
+			if (atEnd)
 			{
 				neighbourIndex = endIndex - 1;
 			}
@@ -739,7 +735,7 @@ namespace ixderen.LineDataFunctions
 			bool addAtStart = cutFound && startOfLine;
 			if (addAtStart)
 			{
-				CommonDataLineVertex item = extendedLine.AddPoint(geoPoint.X, geoPoint.Y, height, 0.0);
+				extendedLine.AddPoint(geoPoint.X, geoPoint.Y, height, 0.0);
 			}
 			foreach (CommonDataLineVertex vertex in line.VertexList)
 			{
@@ -748,7 +744,7 @@ namespace ixderen.LineDataFunctions
 			bool addAtEnd = cutFound && !startOfLine;
 			if (addAtEnd)
 			{
-				CommonDataLineVertex item2 = extendedLine.AddPoint(geoPoint.X, geoPoint.Y, height, 0.0);
+				extendedLine.AddPoint(geoPoint.X, geoPoint.Y, height, 0.0);
 			}
 			return extendedLine;
 		}
