@@ -784,8 +784,8 @@ namespace GraphicManager_EQPPLT
 					result = false;
 					for (int j = 0; j < pline.PL.Count; j++)
 					{
-						GeoPoint geoPoint2 = pline.PL[j];
-						if (IsInsideClip(geoPoint2.X, geoPoint2.Y))
+						GeoPoint geoPoint = pline.PL[j];
+						if (IsInsideClip(geoPoint.X, geoPoint.Y))
 						{
 							result = true;
 							break;
@@ -794,33 +794,33 @@ namespace GraphicManager_EQPPLT
 				}
 				if (result)
 				{
-					PointF[] array = new PointF[pline.PL.Count];
+					PointF[] screenPoints = new PointF[pline.PL.Count];
 					penCurrent.Width = (float)width;
 					for (int k = 0; k < pline.PL.Count; k++)
 					{
-						GeoPoint geoPoint3 = pline.PL[k];
-						CalcCoord(geoPoint3.X, geoPoint3.Y, ref dpa);
-						array[k].X = dpa.X;
-						array[k].Y = dpa.Y;
+						GeoPoint geoPoint = pline.PL[k];
+						CalcCoord(geoPoint.X, geoPoint.Y, ref dpa);
+						screenPoints[k].X = dpa.X;
+						screenPoints[k].Y = dpa.Y;
 					}
 					if (GetFillMode() && CurrentDrawMode != DrawMode.PanningMode)
 					{
 						if (brushCurrent != null)
 						{
-							GC().FillPolygon(brushCurrent, array);
+							GC().FillPolygon(brushCurrent, screenPoints);
 							if (GetBorderlineMode())
 							{
-								GC().DrawPolygon(penCurrent, array);
+								GC().DrawPolygon(penCurrent, screenPoints);
 							}
 						}
 						else
 						{
-							GC().DrawPolygon(penCurrent, array);
+							GC().DrawPolygon(penCurrent, screenPoints);
 						}
 					}
 					else
 					{
-						GC().DrawLines(penCurrent, array);
+						GC().DrawLines(penCurrent, screenPoints);
 					}
 				}
 			}
