@@ -853,7 +853,7 @@ namespace BralaVel
            
             data.FileName = name;
            
-            int num = this.CADObjectList.Add(data);
+            this.CADObjectList.Add(data);
             return data;
         }
 

@@ -111,7 +111,7 @@ namespace callator
         {
             double offsetX, offsetY;
             string formula = "67210"; //a virtual formula only for coordinate listing
-            string num = "€";
+            string descriptionPrefix = "€";
             bool hasOffset = false;
             string freeSurfaceText = "";
 
@@ -151,7 +151,7 @@ namespace callator
             // The description and offset comment lines are only written when isBRZ_Free is off.
             if (!exportD11._Instance.isBRZ_Free)
             {
-                writeComment(lP, "Description: " + num + fullName);
+                writeComment(lP, "Description: " + descriptionPrefix + fullName);
                 if (hasOffset)
                 {
                     writeComment(lP, "Koord.Offset In X: " + offsetX.ToString());

@@ -357,15 +357,15 @@ namespace callator
 
         private bool PerformRecursiveCalculations(ref Dictionary<string, FormulaGroup> formulaDict)
         {
-            int num = 0;
+            int calculatedGroupCount = 0;
             while (PerformSingleRecursiveCalculation(ref formulaDict))
             {
-                num++;
+                calculatedGroupCount++;
             }
 
             // Returns true if at least one group was calculated, so an empty formula list yields
             // false.
-            return num > 0;
+            return calculatedGroupCount > 0;
         }
 
         /// <summary>
