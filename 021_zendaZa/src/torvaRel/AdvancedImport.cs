@@ -797,8 +797,8 @@ namespace torvaRel
                     foreach (string a in arr)
                     {
                         bool ok = false;
-                        int num1 = 0;
-                        int num2 = 0;
+                        int rangeStart = 0;
+                        int rangeEnd = 0;
                         // A single value becomes a range of one, so "5" is 5–5. A reversed range
                         // such as "10-3" is normalised by Min/Max below, so it works like "3-10".
                         // Tokens that fail to parse, or that have more than one '-', are skipped
@@ -807,15 +807,15 @@ namespace torvaRel
                         string[] r = a.Split('-');
                         if (r.Length == 1)
                         {
-                            if (int.TryParse(r[0], out num1))
+                            if (int.TryParse(r[0], out rangeStart))
                             {
-                                num2 = num1;
+                                rangeEnd = rangeStart;
                                 ok = true;
                             }
                         }
                         else if (r.Length == 2)
                         {
-                            if (int.TryParse(r[0], out num1) && int.TryParse(r[1], out num2))
+                            if (int.TryParse(r[0], out rangeStart) && int.TryParse(r[1], out rangeEnd))
                             {
                                 ok = true;
                             }
@@ -823,8 +823,8 @@ namespace torvaRel
 
                         if (ok)
                         {
-                            int min = Math.Min(num1, num2);
-                            int max = Math.Max(num1, num2);
+                            int min = Math.Min(rangeStart, rangeEnd);
+                            int max = Math.Max(rangeStart, rangeEnd);
 
                             // The range is matched against the numeric part of the point name, not
                             // the full name. A name with no numeric part never matches any range.
