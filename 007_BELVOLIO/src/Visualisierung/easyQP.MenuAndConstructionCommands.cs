@@ -47,21 +47,21 @@ namespace BELVOLIO.Visualisierung
 
 		private void DeleteAxis_Click(object sender, EventArgs e)
 		{
-			string text = "";
-			string text2 = "";
+			string axisName = "";
+			string axisID = "";
 			// Takes the axis from the selected tree node when that node is an axis, and otherwise
 			// from the active axis.
 			if (getNodeType(tvQuerprofil.SelectedNode) == "Achse")
 			{
-				text = tvQuerprofil.SelectedNode.Text;
-				text2 = getNodeVal(tvQuerprofil.SelectedNode);
+				axisName = tvQuerprofil.SelectedNode.Text;
+				axisID = getNodeVal(tvQuerprofil.SelectedNode);
 			}
 			else
 			{
-				text = actSelectedAxisName;
-				text2 = actSelectedAxisID;
+				axisName = actSelectedAxisName;
+				axisID = actSelectedAxisID;
 			}
-			if (MessageBox.Show("Soll die Achse '" + text + "' gelöscht werden?", "Achse löschen", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
+			if (MessageBox.Show("Soll die Achse '" + axisName + "' gelöscht werden?", "Achse löschen", MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) != DialogResult.Yes)
 			{
 				return;
 			}
@@ -70,9 +70,9 @@ namespace BELVOLIO.Visualisierung
 			if (MessageBox.Show("Die Achse und alle zugehörigen Stationen mit Querprofilen werden gelöscht und können nicht mehr wiederhergestellt werden!", "Achse löschen", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation) == DialogResult.OK)
 			{
 				// If the delete fails, the tree and the XML file are left unchanged.
-				if (!tabV.deleteAxisInDataSet(text2))
+				if (!tabV.deleteAxisInDataSet(axisID))
 				{
-					MessageBox.Show("Fehler beim Löschen der Achse '" + text + "'!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+					MessageBox.Show("Fehler beim Löschen der Achse '" + axisName + "'!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return;
 				}
 				deleteNodeInTreeView(actSelectedAxisName, "", "Achse");
@@ -107,16 +107,16 @@ namespace BELVOLIO.Visualisierung
 
 		private void SaveAs_Click(object sender, EventArgs e)
 		{
-			string text = "";
+			string startFolder = "";
 			// Uses the "workdir" setting from system.xml when it is set and the folder exists.
 			// Otherwise it falls back to the project folder.
-			text = ((!(verV.getElementOfFile("system.xml", "workdir") != "")) ? projDir : verV.getElementOfFile("system.xml", "workdir"));
-			if (!Directory.Exists(text))
+			startFolder = ((!(verV.getElementOfFile("system.xml", "workdir") != "")) ? projDir : verV.getElementOfFile("system.xml", "workdir"));
+			if (!Directory.Exists(startFolder))
 			{
-				text = projDir;
+				startFolder = projDir;
 			}
 			FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
-			folderBrowserDialog.SelectedPath = text;
+			folderBrowserDialog.SelectedPath = startFolder;
 			folderBrowserDialog.ShowDialog();
 			// An empty path means the folder dialog was cancelled.
 			if (folderBrowserDialog.SelectedPath == "")
@@ -131,32 +131,32 @@ namespace BELVOLIO.Visualisierung
 				return;
 			}
 			string projektName = createProject.ProjektName;
-			string text2 = createProject.ProjektName + ".easyQP";
-			string text3 = folderBrowserDialog.SelectedPath + "\\" + createProject.ProjektName;
-			string text4 = folderBrowserDialog.SelectedPath + "\\" + createProject.ProjektName + "\\" + text2;
+			string projectFileName = createProject.ProjektName + ".easyQP";
+			string projectFolder = folderBrowserDialog.SelectedPath + "\\" + createProject.ProjektName;
+			string projectFilePath = folderBrowserDialog.SelectedPath + "\\" + createProject.ProjektName + "\\" + projectFileName;
 			// Asks for another name until the project folder does not exist yet or the user
 			// cancels. The folder name is also the project name.
-			while (Directory.Exists(text3) && !createProject.IsCancelled)
+			while (Directory.Exists(projectFolder) && !createProject.IsCancelled)
 			{
 				MessageBox.Show("Das ausgewählte Projektverzeichnis existiert bereits und kann nicht neu angelegt werden. Bitte geben Sie einen anderen Projektnamen ein.");
 				createProject.ShowDialog();
 				projektName = createProject.ProjektName;
-				text2 = createProject.ProjektName + ".easyQP";
-				text3 = folderBrowserDialog.SelectedPath + "\\" + createProject.ProjektName;
-				text4 = folderBrowserDialog.SelectedPath + "\\" + createProject.ProjektName + "\\" + text2;
+				projectFileName = createProject.ProjektName + ".easyQP";
+				projectFolder = folderBrowserDialog.SelectedPath + "\\" + createProject.ProjektName;
+				projectFilePath = folderBrowserDialog.SelectedPath + "\\" + createProject.ProjektName + "\\" + projectFileName;
 			}
 			if (createProject.IsCancelled)
 			{
 				return;
 			}
-			Directory.CreateDirectory(text3);
+			Directory.CreateDirectory(projectFolder);
 			// A file name not yet registered gets a new project entry. A known one only has its
 			// directory updated when that directory differs. In both cases the first "Versionen"
 			// row is marked as activated.
-			if (verV.checkForNewFileName(text2))
+			if (verV.checkForNewFileName(projectFileName))
 			{
 				verV.updateActiveDirectory(folderBrowserDialog.SelectedPath);
-				verV.writeNewProjectEntry(folderBrowserDialog.SelectedPath, text2);
+				verV.writeNewProjectEntry(folderBrowserDialog.SelectedPath, projectFileName);
 				ds.Tables["Versionen"].Rows[0]["Aktiviert"] = "true";
 				if (hasVersionTag)
 				{
@@ -165,10 +165,10 @@ namespace BELVOLIO.Visualisierung
 			}
 			else
 			{
-				verV.updateActiveDirectory(text3);
-				if (verV.getElementOfFile(text2, "directory") != folderBrowserDialog.SelectedPath)
+				verV.updateActiveDirectory(projectFolder);
+				if (verV.getElementOfFile(projectFileName, "directory") != folderBrowserDialog.SelectedPath)
 				{
-					ds.Tables["Versionen"].Rows[0]["Aktiviert"] = verV.updateExistingFileEntry(folderBrowserDialog.SelectedPath, text2, "ja");
+					ds.Tables["Versionen"].Rows[0]["Aktiviert"] = verV.updateExistingFileEntry(folderBrowserDialog.SelectedPath, projectFileName, "ja");
 				}
 				if (hasVersionTag)
 				{
@@ -176,19 +176,19 @@ namespace BELVOLIO.Visualisierung
 				}
 			}
 			// Copying a file onto itself is refused, so a copy to the current location stops here.
-			if (projDir + "\\" + actProjFileName == text4)
+			if (projDir + "\\" + actProjFileName == projectFilePath)
 			{
-				MessageBox.Show("Der Projekt-Speicherort entspricht dem vorhandenen Speicherort '" + text4 + "'!", "Projektspeichern nicht möglich...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show("Der Projekt-Speicherort entspricht dem vorhandenen Speicherort '" + projectFilePath + "'!", "Projektspeichern nicht möglich...", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				return;
 			}
 			// Only the project file and backup.xml are copied. The copy is then opened as the
 			// active project.
-			File.Copy(projDir + "\\" + actProjFileName, text4, overwrite: true);
+			File.Copy(projDir + "\\" + actProjFileName, projectFilePath, overwrite: true);
 			if (File.Exists(projDir + "\\" + "backup.xml"))
 			{
-				File.Copy(projDir + "\\" + "backup.xml", text3 + "\\" + "backup.xml", overwrite: true);
+				File.Copy(projDir + "\\" + "backup.xml", projectFolder + "\\" + "backup.xml", overwrite: true);
 			}
-			loadProjektClick(text4);
+			loadProjektClick(projectFilePath);
 		}
 
 		private void PrintL_Click(object sender, EventArgs e)
@@ -518,29 +518,29 @@ namespace BELVOLIO.Visualisierung
 
 		private void DeleteHorizon_Click(object sender, EventArgs e)
 		{
-			string text = actSelectedHorizonName;
+			string horizonName = actSelectedHorizonName;
 			// The list holds pairs: even indexes hold the station label and odd indexes the
 			// station ID, so every loop steps by 2.
 			ArrayList checkedStationsTreeView = getCheckedStationsTreeView();
-			string text2 = ActSelectedStationID;
-			int num = 0;
+			string stationID = ActSelectedStationID;
+			int otherStationCount = 0;
 			// Counts checked stations other than the current one. If there are none, only the
 			// current station's layer is deleted.
 			for (int i = 0; i < checkedStationsTreeView.Count; i += 2)
 			{
-				if (checkedStationsTreeView[i + 1].ToString() != text2)
+				if (checkedStationsTreeView[i + 1].ToString() != stationID)
 				{
-					num++;
+					otherStationCount++;
 				}
 			}
-			if (num > 0)
+			if (otherStationCount > 0)
 			{
 				for (int j = 0; j < checkedStationsTreeView.Count; j += 2)
 				{
-					text2 = checkedStationsTreeView[j + 1].ToString();
+					stationID = checkedStationsTreeView[j + 1].ToString();
 					// Finds the layer with the same name on each checked station. Stations without
 					// that layer are skipped.
-					DataTable dataTable = createFilteredSortedDataTable("station", "stationid = '" + text2 + "' and pointmeaning = '" + text + "'", "point", "", null);
+					DataTable dataTable = createFilteredSortedDataTable("station", "stationid = '" + stationID + "' and pointmeaning = '" + horizonName + "'", "point", "", null);
 					if (dataTable.Rows.Count > 0)
 					{
 						// Only the first checked station passes true as the last flag; all later
@@ -568,11 +568,11 @@ namespace BELVOLIO.Visualisierung
 				{
 					return;
 				}
-				string text3 = "";
+				string stationName = "";
 				// When a station node is selected, its parent's text is used as the station name.
 				// Otherwise the selected node's own text is used.
-				text3 = ((!(getNodeType(tvQuerprofil.SelectedNode) == "station")) ? tvQuerprofil.SelectedNode.Text : tvQuerprofil.SelectedNode.Parent.Text);
-				deleteNodeInTreeView(ActSelectedAxisName + ".Achse." + text3 + ".Achse." + actSelectedHorizonName, "", "station");
+				stationName = ((!(getNodeType(tvQuerprofil.SelectedNode) == "station")) ? tvQuerprofil.SelectedNode.Text : tvQuerprofil.SelectedNode.Parent.Text);
+				deleteNodeInTreeView(ActSelectedAxisName + ".Achse." + stationName + ".Achse." + actSelectedHorizonName, "", "station");
 			}
 			storeXMLFile();
 			// Clears the layer check marks and selects the active station again, if its node is
@@ -594,7 +594,7 @@ namespace BELVOLIO.Visualisierung
 				return;
 			}
 			ArrayList arrayList = new ArrayList();
-			int num = 0;
+			int repeatedHorizonCount = 0;
 			// Collects the layer IDs of every station on the active axis. An ID counts as repeated
 			// each time it appears again after the first time.
 			DataTable dataTable = createFilteredSortedDataTable("Point", "axisid like '" + ActSelectedAxisID + "'", "horizon", "", null);
@@ -615,7 +615,7 @@ namespace BELVOLIO.Visualisierung
 					}
 					if (flag)
 					{
-						num++;
+						repeatedHorizonCount++;
 					}
 					else
 					{
@@ -625,7 +625,7 @@ namespace BELVOLIO.Visualisierung
 			}
 			// The dialog opens only when at least one layer occurs on more than one station row,
 			// so there is something to interpolate between.
-			if (num > 0)
+			if (repeatedHorizonCount > 0)
 			{
 				Application.DoEvents();
 				Interpolation interpolation = new Interpolation(this);
@@ -653,12 +653,12 @@ namespace BELVOLIO.Visualisierung
 					// Only the text before the last dot is parsed, and the station key is
 					// formatted with three decimals. For example, "125.5" is cut at the dot to
 					// "125", which gives the key "125.000".
-					int num = checkedStationsTreeView[i].ToString().LastIndexOf('.');
-					if (num != -1)
+					int lastDotIndex = checkedStationsTreeView[i].ToString().LastIndexOf('.');
+					if (lastDotIndex != -1)
 					{
 						// double.Parse uses the current culture, so the label must follow that
 						// culture's number format or an exception is thrown.
-						handleUndoClick(double.Parse(checkedStationsTreeView[i].ToString().Substring(0, num)).ToString("F3"));
+						handleUndoClick(double.Parse(checkedStationsTreeView[i].ToString().Substring(0, lastDotIndex)).ToString("F3"));
 					}
 					else
 					{
@@ -681,10 +681,10 @@ namespace BELVOLIO.Visualisierung
 			{
 				for (int i = 0; i < checkedStationsTreeView.Count; i += 2)
 				{
-					int num = checkedStationsTreeView[i].ToString().LastIndexOf('.');
-					if (num != -1)
+					int lastDotIndex = checkedStationsTreeView[i].ToString().LastIndexOf('.');
+					if (lastDotIndex != -1)
 					{
-						handleRedoClick(double.Parse(checkedStationsTreeView[i].ToString().Substring(0, num)).ToString("F3"));
+						handleRedoClick(double.Parse(checkedStationsTreeView[i].ToString().Substring(0, lastDotIndex)).ToString("F3"));
 					}
 					else
 					{
