@@ -63,10 +63,10 @@ namespace BELVOLIO.Visualisierung
 			DataTable dataTable = new DataTable();
 			DataTable dataTable2 = new DataTable();
 			DataTable dataTable3 = new DataTable();
-			bool flag = false;
-			bool flag2 = false;
-			double num;
-			double num2;
+			bool xStationFound = false;
+			bool yStationFound = false;
+			double xStation;
+			double yStation;
 			for (int i = 0; i < ds.Tables["QUERPROFILE"].Rows.Count; i++)
 			{
 				string arg = ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString();
@@ -74,16 +74,16 @@ namespace BELVOLIO.Visualisierung
 				dataTable2 = createFilteredSortedDataTable("LAGE", "QPROFILIDREF='" + ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString() + "'", "STATHA ASC", "", null);
 				for (int j = 0; j < dataTable.Rows.Count; j++)
 				{
-					string text = dataTable.Rows[j]["KLAIDREF"].ToString();
+					string loadFieldRef = dataTable.Rows[j]["KLAIDREF"].ToString();
 					// Find needs a primary key on KLASTFELDER. It returns null when the reference
 					// is missing, so the indexer then throws.
-					string arg2 = ds.Tables["KLASTFELDER"].Rows.Find(text)["NAME"].ToString();
-					dataTable3 = createFilteredSortedDataTable("KLASTPROFILE", "KLAIDREF ='" + text + "'", "", "", null);
+					string arg2 = ds.Tables["KLASTFELDER"].Rows.Find(loadFieldRef)["NAME"].ToString();
+					dataTable3 = createFilteredSortedDataTable("KLASTPROFILE", "KLAIDREF ='" + loadFieldRef + "'", "", "", null);
 					for (int k = 0; k < dataTable3.Rows.Count; k++)
 					{
-						flag = false;
-						flag2 = false;
-						if (double.TryParse(dataTable3.Rows[k]["XOKOORD"].ToString(), out num) && double.TryParse(dataTable3.Rows[k]["YOKOORD"].ToString(), out num2))
+						xStationFound = false;
+						yStationFound = false;
+						if (double.TryParse(dataTable3.Rows[k]["XOKOORD"].ToString(), out xStation) && double.TryParse(dataTable3.Rows[k]["YOKOORD"].ToString(), out yStation))
 						{
 							// A LAGE row matching the X value is not also tested against the Y
 							// value; if X and Y are equal, only the X flag is set.
@@ -92,26 +92,26 @@ namespace BELVOLIO.Visualisierung
 								// Station equality is an exact double comparison. A LAGE value of
 								// 12.3 matches an XOKOORD of 12.3 only if both parse to the same
 								// double.
-								if (double.Parse(dataTable2.Rows[l]["STATHA"].ToString()) == num)
+								if (double.Parse(dataTable2.Rows[l]["STATHA"].ToString()) == xStation)
 								{
-									flag = true;
+									xStationFound = true;
 								}
-								else if (double.Parse(dataTable2.Rows[l]["STATHA"].ToString()) == num2)
+								else if (double.Parse(dataTable2.Rows[l]["STATHA"].ToString()) == yStation)
 								{
-									flag2 = true;
+									yStationFound = true;
 								}
 							}
 							// A double never formats to an empty string, so the second part of
 							// this condition always holds.
-							if (!flag && num.ToString() != "")
+							if (!xStationFound && xStation.ToString() != "")
 							{
-								surfaceVirtualStationList.Add(string.Format("{0:0.000}", num));
-								surfaceVirtualStationList.Add(text);
+								surfaceVirtualStationList.Add(string.Format("{0:0.000}", xStation));
+								surfaceVirtualStationList.Add(loadFieldRef);
 							}
-							if (!flag2 && num2.ToString() != "")
+							if (!yStationFound && yStation.ToString() != "")
 							{
-								surfaceVirtualStationList.Add(string.Format("{0:0.000}", num2));
-								surfaceVirtualStationList.Add(text);
+								surfaceVirtualStationList.Add(string.Format("{0:0.000}", yStation));
+								surfaceVirtualStationList.Add(loadFieldRef);
 							}
 						}
 					}
@@ -164,22 +164,22 @@ namespace BELVOLIO.Visualisierung
 					dataTable2 = createFilteredSortedDataTable("KLASTPROFILE", "KLAIDREF ='" + arg + "'", "", "", null);
 					for (int k = 0; k < dataTable2.Rows.Count; k++)
 					{
-						double num;
-						if (double.TryParse(dataTable2.Rows[k]["XOKOORD"].ToString(), out num))
+						double xStation;
+						if (double.TryParse(dataTable2.Rows[k]["XOKOORD"].ToString(), out xStation))
 						{
-							double num2;
-							if (double.TryParse(dataTable2.Rows[k]["YOKOORD"].ToString(), out num2))
+							double yStation;
+							if (double.TryParse(dataTable2.Rows[k]["YOKOORD"].ToString(), out yStation))
 							{
 								// The station is appended with the invariant culture, so the
 								// filter expression always uses a decimal point.
-								if (createFilteredSortedDataTable("LAGE", "QPROFILIDREF='" + ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString() + "' AND STATHA=" + num.ToString(CultureInfo.InvariantCulture), "STATHA ASC", "", null).Rows.Count == 0)
+								if (createFilteredSortedDataTable("LAGE", "QPROFILIDREF='" + ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString() + "' AND STATHA=" + xStation.ToString(CultureInfo.InvariantCulture), "STATHA ASC", "", null).Rows.Count == 0)
 								{
-									surfaceVirtualStationList.Add(string.Format("{0:0.000}", num));
+									surfaceVirtualStationList.Add(string.Format("{0:0.000}", xStation));
 									surfaceVirtualStationList.Add(arg);
 								}
-								if (createFilteredSortedDataTable("LAGE", "QPROFILIDREF='" + ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString() + "' AND STATHA=" + num2.ToString(CultureInfo.InvariantCulture), "STATHA ASC", "", null).Rows.Count == 0)
+								if (createFilteredSortedDataTable("LAGE", "QPROFILIDREF='" + ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString() + "' AND STATHA=" + yStation.ToString(CultureInfo.InvariantCulture), "STATHA ASC", "", null).Rows.Count == 0)
 								{
-									surfaceVirtualStationList.Add(string.Format("{0:0.000}", num2));
+									surfaceVirtualStationList.Add(string.Format("{0:0.000}", yStation));
 									surfaceVirtualStationList.Add(arg);
 								}
 							}
@@ -388,8 +388,8 @@ namespace BELVOLIO.Visualisierung
 		public ArrayList getCheckedStationsTreeView()
 		{
 			ArrayList arrayList = new ArrayList();
-			int num = 0;
-			int num2 = 0;
+			int stationCount = 0;
+			int checkedCount = 0;
 			for (int i = 0; i < rootNode.Nodes.Count; i++)
 			{
 				if (!(rootNode.Nodes[i].Text == actSelectedAxisName))
@@ -402,15 +402,15 @@ namespace BELVOLIO.Visualisierung
 					{
 						continue;
 					}
-					// num holds the child count of the last STATION node visited, not a total over
+					// stationCount holds the child count of the last STATION node visited, not a total over
 					// all stations. The status line therefore shows checked stations out of that
 					// one count.
-					num = rootNode.Nodes[i].Nodes[j].Nodes.Count;
+					stationCount = rootNode.Nodes[i].Nodes[j].Nodes.Count;
 					for (int k = 0; k < rootNode.Nodes[i].Nodes[j].Nodes.Count; k++)
 					{
 						if (rootNode.Nodes[i].Nodes[j].Nodes[k].Checked)
 						{
-							num2++;
+							checkedCount++;
 							// The result holds pairs of node text and node value, two entries for
 							// each checked station.
 							arrayList.Add(rootNode.Nodes[i].Nodes[j].Nodes[k].Text.ToString());
@@ -420,13 +420,13 @@ namespace BELVOLIO.Visualisierung
 				}
 			}
 			// With nothing checked, the status text is cleared instead of showing a zero count.
-			if (num2 == 0)
+			if (checkedCount == 0)
 			{
 				toolStripStatusLabelStationCount.Text = "";
 			}
 			else
 			{
-				toolStripStatusLabelStationCount.Text = num2.ToString() + " / " + num.ToString() + " Stationen ausgewählt";
+				toolStripStatusLabelStationCount.Text = checkedCount.ToString() + " / " + stationCount.ToString() + " Stationen ausgewählt";
 			}
 			return arrayList;
 		}
