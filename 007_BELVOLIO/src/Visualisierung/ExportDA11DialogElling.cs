@@ -72,15 +72,15 @@ namespace BELVOLIO.Visualisierung
             // listOfPositions[0].
             for (int i = 0; i < listOfPositions[0].ListOfStations.Count; i++)
             {
-                this.cbfirstStat.Items.Add((object)listOfPositions[0].ListOfStations[i].StationName);
-                int num = (int)cblastStat.Items.Add((object)listOfPositions[0].ListOfStations[i].StationName);
+                this.cbfirstStat.Items.Add(listOfPositions[0].ListOfStations[i].StationName);
+                cblastStat.Items.Add(listOfPositions[0].ListOfStations[i].StationName);
                 for (int index = 0; index < listOfPositions[0].ListOfStations[i].ListOfSurfaces.Count; ++index)
                 {
                     // A surface name that appears at several stations is listed once. Items are
                     // added checked to match the "alle" box, which starts checked.
-                    if (!this.clbPrintEllingFlaechen.Items.Contains((object)listOfPositions[0].ListOfStations[i].ListOfSurfaces[index].FlaecheName))
+                    if (!this.clbPrintEllingFlaechen.Items.Contains(listOfPositions[0].ListOfStations[i].ListOfSurfaces[index].FlaecheName))
                     {
-                        int num2 = (int)this.clbPrintEllingFlaechen.Items.Add((object)listOfPositions[0].ListOfStations[i].ListOfSurfaces[index].FlaecheName, true);
+                        this.clbPrintEllingFlaechen.Items.Add(listOfPositions[0].ListOfStations[i].ListOfSurfaces[index].FlaecheName, true);
                     }
                 }
             }
@@ -333,25 +333,25 @@ namespace BELVOLIO.Visualisierung
 
         private void cbListFlaechenAll_CheckedChanged(object sender, EventArgs e)
         {
-            int num;
+            int index;
             // Setting each item also applies to surfaces the user toggled by hand; "alle"
             // overrides every individual choice.
             if (this.cbListFlaechenAll.Checked)
             {
-                num = 0;
-                while (num < this.clbPrintEllingFlaechen.Items.Count)
+                index = 0;
+                while (index < this.clbPrintEllingFlaechen.Items.Count)
                 {
-                    this.clbPrintEllingFlaechen.SetItemChecked(num, true);
-                    ++num;
+                    this.clbPrintEllingFlaechen.SetItemChecked(index, true);
+                    ++index;
                 }
             }
             else
             {
-                num = 0;
-                while (num < this.clbPrintEllingFlaechen.Items.Count)
+                index = 0;
+                while (index < this.clbPrintEllingFlaechen.Items.Count)
                 {
-                    this.clbPrintEllingFlaechen.SetItemChecked(num, false);
-                    ++num;
+                    this.clbPrintEllingFlaechen.SetItemChecked(index, false);
+                    ++index;
                 }
             }
         }
