@@ -87,7 +87,7 @@ namespace BELVOLIO.Visualisierung
                                     }
                                     else
                                     {
-                                        bool flag = false;
+                                        bool destPointFound = false;
                                         if (IsPointCheck && DestinationPoint != "")
                                         {
                                             switch (DestinationPoint)
@@ -113,7 +113,7 @@ namespace BELVOLIO.Visualisierung
                                             // this cross-section skips the node entirely, leaving
                                             // its check state as it was.
                                             if (filteredDestPointTable.Rows.Count != 0)
-                                                flag = true;
+                                                destPointFound = true;
                                             else
                                                 continue;
                                         }
@@ -125,7 +125,7 @@ namespace BELVOLIO.Visualisierung
                                         // Coordinates are parsed with the current culture, so
                                         // stored X/Y text must match its decimal separator.
                                         sourceP = new GeoPoint(double.Parse(filteredSrcHorTable.Rows[0]["X"].ToString()), double.Parse(filteredSrcHorTable.Rows[0]["Y"].ToString()));
-                                        if (!flag)
+                                        if (!destPointFound)
                                         {
                                             // Walks consecutive point pairs of the destination
                                             // layer; if the source X falls outside every segment,
@@ -301,10 +301,10 @@ namespace BELVOLIO.Visualisierung
                 this.isMouseClicked = false;
             // The layer number is the text before the first space; the rest of the entry is a
             // description.
-            int num = this.cbToolbarHorizon.Text.IndexOf(" ", 0, this.cbToolbarHorizon.Text.Length);
+            int spaceIndex = this.cbToolbarHorizon.Text.IndexOf(" ", 0, this.cbToolbarHorizon.Text.Length);
             string s1 = "";
-            if (num != -1)
-                s1 = this.cbToolbarHorizon.Text.Substring(0, num);
+            if (spaceIndex != -1)
+                s1 = this.cbToolbarHorizon.Text.Substring(0, spaceIndex);
             else
                 s1 = this.cbToolbarHorizon.Text;
             string str1 = "";
@@ -341,11 +341,11 @@ namespace BELVOLIO.Visualisierung
             this.isMouseClicked = false;
             if (e.KeyCode != Keys.Return)
                 return;
-            bool flag = true;
-            int num = this.cbToolbarHorizon.Text.IndexOf(" ", 0, this.cbToolbarHorizon.Text.Length);
+            bool isAllDigits = true;
+            int spaceIndex = this.cbToolbarHorizon.Text.IndexOf(" ", 0, this.cbToolbarHorizon.Text.Length);
             string s1 = "";
-            if (num != -1)
-                s1 = this.cbToolbarHorizon.Text.Substring(0, num);
+            if (spaceIndex != -1)
+                s1 = this.cbToolbarHorizon.Text.Substring(0, spaceIndex);
             else
                 s1 = this.cbToolbarHorizon.Text;
             // Only a two-digit number from 10 to 99 is accepted as a new layer name; anything else
@@ -356,11 +356,11 @@ namespace BELVOLIO.Visualisierung
                 {
                     if (!char.IsNumber(c))
                     {
-                        flag = false;
+                        isAllDigits = false;
                         break;
                     }
                 }
-                if (!flag || int.Parse(s1) < 10)
+                if (!isAllDigits || int.Parse(s1) < 10)
                 {
                     MessageBox.Show("Only the horizon name with at least two number rows is allowed to be created!", "TormeVel.qp", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
