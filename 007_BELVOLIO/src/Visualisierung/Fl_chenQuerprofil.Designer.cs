@@ -26,20 +26,20 @@ namespace BELVOLIO.Visualisierung
 			this.secStationView = this.mainForm.createFilteredSortedDataTable(StringStore.Get(1510), StringStore.Get(13000) + this.actualAxisID + StringStore.Get(1554), StringStore.Get(1557), "", null);
 			this.maskedTextBoxFBNeuePosition.ResetText();
 			this.comboBoxFBVonStation.Items.Clear();
-			int num = 0;
-			while (num < this.firstStationView.Rows.Count)
+			int firstStationRow = 0;
+			while (firstStationRow < this.firstStationView.Rows.Count)
 			{
-				_ = this.comboBoxFBVonStation.Items.Add(string.Format(StringStore.Get(3372), double.Parse(this.firstStationView.Rows[num][StringStore.Get(1590)].ToString())));
-				num++;
+				_ = this.comboBoxFBVonStation.Items.Add(string.Format(StringStore.Get(3372), double.Parse(this.firstStationView.Rows[firstStationRow][StringStore.Get(1590)].ToString())));
+				firstStationRow++;
 			}
 			this.comboBoxFBVonStation.Enabled = false;
 			this.comboBoxFBVonStation.ResetText();
 			this.comboBoxFBBisStation.Items.Clear();
-			int num2 = 0;
-			while (num2 < this.secStationView.Rows.Count)
+			int secStationRow = 0;
+			while (secStationRow < this.secStationView.Rows.Count)
 			{
-				_ = this.comboBoxFBBisStation.Items.Add(string.Format(StringStore.Get(3372), double.Parse(this.secStationView.Rows[num2][StringStore.Get(1590)].ToString())));
-				num2++;
+				_ = this.comboBoxFBBisStation.Items.Add(string.Format(StringStore.Get(3372), double.Parse(this.secStationView.Rows[secStationRow][StringStore.Get(1590)].ToString())));
+				secStationRow++;
 			}
 			this.comboBoxFBBisStation.Enabled = false;
 			this.comboBoxFBBisStation.ResetText();
@@ -67,8 +67,8 @@ namespace BELVOLIO.Visualisierung
 
 		private void comboBoxFBVonStation_SelectedIndexChanged(object sender, global::System.EventArgs e)
 		{
-			double num;
-			if (double.TryParse(this.comboBoxFBVonStation.Text, out num) && double.TryParse(this.comboBoxFBBisStation.Text, out num))
+			double station;
+			if (double.TryParse(this.comboBoxFBVonStation.Text, out station) && double.TryParse(this.comboBoxFBBisStation.Text, out station))
 			{
 				this.getComboboxValues(true, this.comboBoxFBVonStation, this.comboBoxFBBisStation);
 				this.comboBoxFBHorizont.Text = this.actFBPositionHorizon;
@@ -81,8 +81,8 @@ namespace BELVOLIO.Visualisierung
 			{
 				this.toolStripButtonSave.Enabled = true;
 			}
-			double num;
-			if (double.TryParse(this.comboBoxFBVonStation.Text, out num) && double.TryParse(this.comboBoxFBBisStation.Text, out num))
+			double station;
+			if (double.TryParse(this.comboBoxFBVonStation.Text, out station) && double.TryParse(this.comboBoxFBBisStation.Text, out station))
 			{
 				this.getComboboxValues(false, this.comboBoxFBVonStation, this.comboBoxFBBisStation);
 				this.comboBoxFBHorizont.Text = this.actFBPositionHorizon;
@@ -93,11 +93,11 @@ namespace BELVOLIO.Visualisierung
 				if (this.overallStationView.Rows.Count > 0)
 				{
 					this.comboBoxSelectStation.Items.Clear();
-					int num2 = 0;
-					while (num2 < this.overallStationView.Rows.Count)
+					int overallStationRow = 0;
+					while (overallStationRow < this.overallStationView.Rows.Count)
 					{
-						_ = this.comboBoxSelectStation.Items.Add(string.Format(StringStore.Get(3372), double.Parse(this.overallStationView.Rows[num2][StringStore.Get(1590)].ToString())));
-						num2++;
+						_ = this.comboBoxSelectStation.Items.Add(string.Format(StringStore.Get(3372), double.Parse(this.overallStationView.Rows[overallStationRow][StringStore.Get(1590)].ToString())));
+						overallStationRow++;
 					}
 				}
 			}
@@ -135,8 +135,8 @@ namespace BELVOLIO.Visualisierung
 					}
 					if (global::System.Windows.Forms.MessageBox.Show(text, StringStore.Get(179226), global::System.Windows.Forms.MessageBoxButtons.YesNo, global::System.Windows.Forms.MessageBoxIcon.Question) == global::System.Windows.Forms.DialogResult.Yes)
 					{
-						string text2 = this.maskedTextBoxFBNeuePosition.Text;
-						global::System.Data.DataTable dataTable2 = this.mainForm.createFilteredSortedDataTable(StringStore.Get(17826), StringStore.Get(49172) + text2 + StringStore.Get(1554), StringStore.Get(49251), "", null);
+						string newPosition = this.maskedTextBoxFBNeuePosition.Text;
+						global::System.Data.DataTable dataTable2 = this.mainForm.createFilteredSortedDataTable(StringStore.Get(17826), StringStore.Get(49172) + newPosition + StringStore.Get(1554), StringStore.Get(49251), "", null);
 						if (dataTable2.Rows.Count > 0)
 						{
 							global::System.Data.DataTable dataTable3 = this.mainForm.createFilteredSortedDataTable(StringStore.Get(22965), StringStore.Get(179257) + dataTable2.Rows[0][StringStore.Get(179292)].ToString() + StringStore.Get(179319), "", "", null);
@@ -164,11 +164,11 @@ namespace BELVOLIO.Visualisierung
 						this.fbFlächenTable.Rows.Clear();
 					}
 				}
-				string text3 = this.comboBoxFBHorizont.Text.Substring(0, 2);
+				string horizonNumber = this.comboBoxFBHorizont.Text.Substring(0, 2);
 				this.dataGridViewNullStationen.Enabled = true;
 				for (int l = 0; l < arrayList.Count; l += 2)
 				{
-					stationTable = this.mainForm.createFilteredSortedDataTable(StringStore.Get(1615), StringStore.Get(3485) + arrayList[l] + StringStore.Get(1632) + text3 + StringStore.Get(1554), StringStore.Get(1682), "", null);
+					stationTable = this.mainForm.createFilteredSortedDataTable(StringStore.Get(1615), StringStore.Get(3485) + arrayList[l] + StringStore.Get(1632) + horizonNumber + StringStore.Get(1554), StringStore.Get(1682), "", null);
 					if (stationTable.Rows.Count == 1 && this.mainForm.createFilteredSortedDataTable(StringStore.Get(1715), StringStore.Get(1726) + stationTable.Rows[0][StringStore.Get(1757)].ToString() + StringStore.Get(1554), StringStore.Get(1780), "", null).Rows.Count > 1)
 					{
 						_ = this.stationsForActualHorizon.Add(stationTable.Rows[0][StringStore.Get(3550)].ToString());
@@ -216,9 +216,9 @@ namespace BELVOLIO.Visualisierung
 		{
 			if (this.radioButtonBereich.Checked)
 			{
-				double num;
-				double num2;
-				if (double.TryParse(this.maskedTextBoxVon.Text, out num) && double.TryParse(this.maskedTextBoxBis.Text, out num2) && num < num2)
+				double fromStation;
+				double toStation;
+				if (double.TryParse(this.maskedTextBoxVon.Text, out fromStation) && double.TryParse(this.maskedTextBoxBis.Text, out toStation) && fromStation < toStation)
 				{
 					this.drawSurfaces(false);
 					this.selectRegionForActualStation();
@@ -239,9 +239,9 @@ namespace BELVOLIO.Visualisierung
 						global::System.Collections.ArrayList segmentIndicesOfActualStation2 = this.getSegmentIndicesOfActualStation(this.oldStationName);
 						for (int i = 0; i < segmentIndicesOfActualStation2.Count; i++)
 						{
-							int num3 = int.Parse(segmentIndicesOfActualStation2[i].ToString());
-							double num4 = global::System.Math.Atan((double)((float.Parse(dataTable2.Rows[num3][StringStore.Get(1813)].ToString()) - float.Parse(dataTable2.Rows[num3 - 1][StringStore.Get(1813)].ToString())) / (float.Parse(dataTable2.Rows[num3][StringStore.Get(1810)].ToString()) - float.Parse(dataTable2.Rows[num3 - 1][StringStore.Get(1810)].ToString()))));
-							this.addSegmentParametersToGlobalList(this.actualStationName, num3, num4, dataTable2.Rows[num3 - 1], dataTable2.Rows[num3]);
+							int segmentIndex = int.Parse(segmentIndicesOfActualStation2[i].ToString());
+							double segmentAngle = global::System.Math.Atan((float.Parse(dataTable2.Rows[segmentIndex][StringStore.Get(1813)].ToString()) - float.Parse(dataTable2.Rows[segmentIndex - 1][StringStore.Get(1813)].ToString())) / (float.Parse(dataTable2.Rows[segmentIndex][StringStore.Get(1810)].ToString()) - float.Parse(dataTable2.Rows[segmentIndex - 1][StringStore.Get(1810)].ToString())));
+							this.addSegmentParametersToGlobalList(this.actualStationName, segmentIndex, segmentAngle, dataTable2.Rows[segmentIndex - 1], dataTable2.Rows[segmentIndex]);
 						}
 					}
 				}
