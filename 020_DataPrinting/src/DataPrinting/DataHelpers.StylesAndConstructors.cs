@@ -13,7 +13,7 @@ namespace DataPrinting
     {
         public bool IsHorizonUsed(string name)
         {
-            bool flag = false;
+            bool isUsed = false;
             // An empty selection list means every horizon is printed.
             if (plotData.UseHorizons.Count <= 0)
             {
@@ -24,11 +24,11 @@ namespace DataPrinting
                 // The comparison is case-sensitive, so "Top" does not select "top".
                 if (string.Compare(s, name) == 0)
                 {
-                    flag = true;
+                    isUsed = true;
                     break;
                 }
             }
-            return flag;
+            return isUsed;
         }
 
         /// <summary>
@@ -39,14 +39,14 @@ namespace DataPrinting
         public bool GetPositionStyle(
           string key, ref Color color, ref Brush brush, out string meaning)
         {
-            bool flag1 = false;
+            bool colorFound = false;
             // Only the part before the first underscore is compared, so "12_A" and "12_B" both
             // look up "12".
             key = NormalizeKey(key);
-            int num = key.IndexOf('_');
-            if (num >= 0)
+            int underscoreIndex = key.IndexOf('_');
+            if (underscoreIndex >= 0)
             {
-                key = key.Substring(0, num);
+                key = key.Substring(0, underscoreIndex);
             }
             meaning = "";
             color = GetDefaultColor();
@@ -69,7 +69,7 @@ namespace DataPrinting
                             {
                                 color = ParseColor(dataRow["PColor"].ToString());
                                 brush = new SolidBrush(color);
-                                flag1 = true;
+                                colorFound = true;
                                 break;
                             }
                             catch
@@ -97,7 +97,7 @@ namespace DataPrinting
                                 brush = new SolidBrush(color);
                             else
                                 brush = ParseHatch(row["PHatch"].ToString());
-                            flag1 = true;
+                            colorFound = true;
                             break;
                         }
                         ++index;
@@ -108,7 +108,7 @@ namespace DataPrinting
                 }
                 // The fallback searches position rows of every axis, so a key missing from the
                 // current axis can still pick up another axis's meaning and colour.
-                if (!flag1)
+                if (!colorFound)
                 {
                     foreach (DataRow dataRow in DataSet.Tables["Position"].Rows)
                     {
@@ -119,7 +119,7 @@ namespace DataPrinting
                             {
                                 color = ParseColor(dataRow["PColor"].ToString());
                                 brush = new SolidBrush(color);
-                                flag1 = true;
+                                colorFound = true;
                                 break;
                             }
                             catch
@@ -132,7 +132,7 @@ namespace DataPrinting
             catch
             {
             }
-            return flag1;
+            return colorFound;
         }
 
         private Color ParseColor(string o)
