@@ -195,20 +195,20 @@ namespace BELVOLIO.Visualisierung
                                         // branches at six so the records stay aligned in
                                         // errorList.
                                         int index = errorList.Add(stationName);
-                                        int index2 = errorList.Add(actStationID);
-                                        int index3 = errorList.Add(comboBoxFirstHorizont.Text);
-                                        int index4 = errorList.Add("");
-                                        int index5 = errorList.Add("");
-                                        int index6 = errorList.Add("Horizont nicht vorhanden!");
+                                        errorList.Add(actStationID);
+                                        errorList.Add(comboBoxFirstHorizont.Text);
+                                        errorList.Add("");
+                                        errorList.Add("");
+                                        errorList.Add("Horizont nicht vorhanden!");
                                     }
                                     else if (ht2DT.Rows.Count == 0)
                                     {
                                         int index = errorList.Add(stationName);
-                                        int index2 = errorList.Add(actStationID);
-                                        int index3 = errorList.Add(comboBoxSecondHorizont.Text);
-                                        int index4 = errorList.Add("");
-                                        int index5 = errorList.Add("");
-                                        int index6 = errorList.Add("Horizont nicht vorhanden!");
+                                        errorList.Add(actStationID);
+                                        errorList.Add(comboBoxSecondHorizont.Text);
+                                        errorList.Add("");
+                                        errorList.Add("");
+                                        errorList.Add("Horizont nicht vorhanden!");
                                     }
                                     else
                                     {
@@ -218,20 +218,20 @@ namespace BELVOLIO.Visualisierung
                                         if (firstHorizonDT.Rows.Count == 0)
                                         {
                                             int index = errorList.Add(stationName);
-                                            int index2 = errorList.Add(actStationID);
-                                            int index3 = errorList.Add(comboBoxFirstHorizont.Text);
-                                            int index4 = errorList.Add("");
-                                            int index5 = errorList.Add("");
-                                            int index6 = errorList.Add("Keine Punkte auf Horizont vorhanden!");
+                                            errorList.Add(actStationID);
+                                            errorList.Add(comboBoxFirstHorizont.Text);
+                                            errorList.Add("");
+                                            errorList.Add("");
+                                            errorList.Add("Keine Punkte auf Horizont vorhanden!");
                                         }
                                         else if (secondHorizonDT.Rows.Count == 0)
                                         {
                                             int index = errorList.Add(stationName);
-                                            int index2 = errorList.Add(actStationID);
-                                            int index3 = errorList.Add(comboBoxSecondHorizont.Text);
-                                            int index4 = errorList.Add("");
-                                            int index5 = errorList.Add("");
-                                            int index6 = errorList.Add("Keine Punkte auf Horizont vorhanden!");
+                                            errorList.Add(actStationID);
+                                            errorList.Add(comboBoxSecondHorizont.Text);
+                                            errorList.Add("");
+                                            errorList.Add("");
+                                            errorList.Add("Keine Punkte auf Horizont vorhanden!");
                                         }
                                         else
                                         {
