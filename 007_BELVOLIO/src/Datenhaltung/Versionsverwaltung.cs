@@ -31,8 +31,8 @@ namespace BELVOLIO.Datenhaltung
         public void checkForInvalidDirectoryEntries()
         {
             string str = "";
-            string str1 = "";
-            string str2 = "";
+            string projectFileName = "";
+            string projectPath = "";
             // Names are collected first and deleted only after the reader is closed, because
             // deleteProjektEntry rewrites the same file.
             ArrayList fnames = new ArrayList();
@@ -46,14 +46,14 @@ namespace BELVOLIO.Datenhaltung
                         str = sr.ReadLine();
                         if (str.StartsWith("Projektdatei: ") == true)
                         {
-                            str1 = str.Substring(14).Trim();
+                            projectFileName = str.Substring(14).Trim();
                             // Assumes the Pfad line directly follows the Projektdatei line.
                             str = sr.ReadLine();
-                            str2 = str.Substring(5).Trim();
+                            projectPath = str.Substring(5).Trim();
                             try
                             {
-                                if (File.Exists(str2 + "\\" + str1) == false)
-                                    fnames.Add(str1);
+                                if (File.Exists(projectPath + "\\" + projectFileName) == false)
+                                    fnames.Add(projectFileName);
                             }
                             catch (Exception e)
                             {
@@ -85,7 +85,7 @@ namespace BELVOLIO.Datenhaltung
         public string getElementOfFile(string fileName, string element)
         {
             string str = "";
-            string str1 = "";
+            string elementValue = "";
             if (File.Exists(logPath + "\\" + "archive.inf") == true)
             {
                 using (StreamReader sr = new StreamReader(logPath + "\\" + "archive.inf", Encoding.UTF8))
@@ -102,15 +102,15 @@ namespace BELVOLIO.Datenhaltung
                                 {
                                     case "Directory":
                                         str = sr.ReadLine();
-                                        str1 = str.Substring(5).Trim();
-                                        return str1;
+                                        elementValue = str.Substring(5).Trim();
+                                        return elementValue;
                                     case "LastVersion":
                                         str = sr.ReadLine();
-                                        str1 = str.Substring(5).Trim();
+                                        elementValue = str.Substring(5).Trim();
                                         str = sr.ReadLine();
                                         str = sr.ReadLine();
-                                        str1 = str1 + " | " + str.Substring(8).Trim();
-                                        return str1;
+                                        elementValue = elementValue + " | " + str.Substring(8).Trim();
+                                        return elementValue;
 								}
 							}
                         }
@@ -119,8 +119,8 @@ namespace BELVOLIO.Datenhaltung
                             if (element == "Fileversion")
                             {
                                 int value = str.IndexOf(" ");
-                                str1 = str.Substring(value + 1).Trim();
-                                return str1;
+                                elementValue = str.Substring(value + 1).Trim();
+                                return elementValue;
                             }
                         }
                     }
@@ -130,7 +130,7 @@ namespace BELVOLIO.Datenhaltung
             {
                 DialogResult dr = MessageBox.Show("Das für die Aktivitäten des Programms benötigte Verzeichnis \nLogFiles (Teil der easyQP-Datenhaltung) konnte nicht gefunden werden! Auf eine Sicherung der (evtl. vorhandenen) Projektdateien kann nicht ausgewertet werden!\nBitte überprüfen Sie die Installation des Programms.", "Nicht verfügbare Datenhaltung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
-            return str1;
+            return elementValue;
         }
 
         /// <summary>
@@ -140,7 +140,7 @@ namespace BELVOLIO.Datenhaltung
         public string updateExistingFileEntry(string directory, string fileName, string element)
 		{
 			string str = "";
-			string str1 = "";
+			string changeCount = "";
 			if (File.Exists(logPath + "\\" + "archive.inf") == true)
 			{
                 using (StreamReader sr = new StreamReader(logPath + "\\" + "archive.inf", Encoding.UTF8))
@@ -169,7 +169,7 @@ namespace BELVOLIO.Datenhaltung
                                             str = str.Substring(18).Trim();
                                             int nummer = int.Parse(str);
                                             nummer++;
-                                            str1 = nummer.ToString();
+                                            changeCount = nummer.ToString();
                                             sww.WriteLine("Aenderungsanzahl: " + nummer.ToString());
                                             str = sr.ReadLine();
                                             sww.WriteLine(str);
@@ -231,7 +231,7 @@ namespace BELVOLIO.Datenhaltung
 			{
 				DialogResult dr = MessageBox.Show("Das für die Aktivitäten des Programms benötigte Verzeichnis \nLogFiles (Teil der easyQP-Datenhaltung) konnte nicht gefunden werden! Auf eine Sicherung der (evtl. vorhandenen) Projektdateien kann nicht ausgewertet werden!\nBitte überprüfen Sie die Installation des Programms.", "Nicht verfügbare Datenhaltung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
-			return str1;
+			return changeCount;
 		}
 
 
