@@ -25,7 +25,7 @@ namespace BELVOLIO.Datenhaltung
             string strNew = "";
             string stationNameOld = "";
             string stationNameNew = "";
-            string str2 = "";
+            string paddedLine = "";
             string lineStr = "";
             string secondPointX = "";
             string secondPointY = "";
@@ -55,10 +55,10 @@ namespace BELVOLIO.Datenhaltung
                 {
                     // Padding to 80 keeps every fixed-column Substring below in range even for
                     // short lines; the result is never empty, so the check after it always passes.
-                    str2 = lineStr.PadRight(80);
-                    if (str2 != "")
+                    paddedLine = lineStr.PadRight(80);
+                    if (paddedLine != "")
                     {
-                        switch (str2.Substring(0, 2))
+                        switch (paddedLine.Substring(0, 2))
                         {
                             case "66":
                                 //Stationsnummer 
@@ -75,21 +75,21 @@ namespace BELVOLIO.Datenhaltung
                                 firstPointY = "";
                                 firstPointX = "";
                                 DA66LineCounter++;
-                                lineStr = str2.Substring(7, 2);
+                                lineStr = paddedLine.Substring(7, 2);
                                 // The station field holds thousandths, e.g. "000012345" becomes
                                 // 12.345.
-                                stationNumber = (double.Parse(str2.Substring(9, 9))) / 1000;
+                                stationNumber = (double.Parse(paddedLine.Substring(9, 9))) / 1000;
                                 stationName = stationNumber.ToString();
                                 // Each record carries four Y/Z pairs, each field 7 characters
                                 // wide; the pairs are kept in this record order.
-                                pointOneX = str2.Substring(21, 7);
-                                pointOneY = str2.Substring(28, 7);
-                                secondPointX = str2.Substring(36, 7);
-                                secondPointY = str2.Substring(43, 7);
-                                pointTwoX = str2.Substring(51, 7);
-                                pointTwoY = str2.Substring(58, 7);
-                                firstPointX = str2.Substring(66, 7);
-                                firstPointY = str2.Substring(73, 7);
+                                pointOneX = paddedLine.Substring(21, 7);
+                                pointOneY = paddedLine.Substring(28, 7);
+                                secondPointX = paddedLine.Substring(36, 7);
+                                secondPointY = paddedLine.Substring(43, 7);
+                                pointTwoX = paddedLine.Substring(51, 7);
+                                pointTwoY = paddedLine.Substring(58, 7);
+                                firstPointX = paddedLine.Substring(66, 7);
+                                firstPointY = paddedLine.Substring(73, 7);
                                 // strNew keeps the previous horizon code so the group just
                                 // finished can be flushed under its own horizon name.
                                 if (strOld == lineStr)
@@ -185,7 +185,7 @@ namespace BELVOLIO.Datenhaltung
         {
             bool isDifferentAxis = false;
             string str = "";
-            string str2 = "";
+            string rawLine = "";
             string lineCodeStr = "";
             System.IO.StreamReader file = null;
             System.IO.FileStream fs = null;
@@ -215,9 +215,9 @@ namespace BELVOLIO.Datenhaltung
                     file = new System.IO.StreamReader(fileName, System.Text.Encoding.UTF8);
                 }
                 catch (Exception e) { Console.WriteLine("The file could not be read:" + fileName + " : " + e.Message); }
-                while ((str2 = file.ReadLine()) != null)
+                while ((rawLine = file.ReadLine()) != null)
                 {
-                    str = str2.PadRight(80);
+                    str = rawLine.PadRight(80);
                     if (str != "")
                     {
                         lineCodeStr = str.Substring(0, 2);
