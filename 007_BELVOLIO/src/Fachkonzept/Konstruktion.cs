@@ -2329,7 +2329,7 @@ namespace BELVOLIO.Fachkonzept
                         // statDistance. For example, X from 0 to 10, statDistance 20 and distance
                         // 5 give 2.5. statDistance 0 gives infinity or NaN in the double math.
                         double dz = ((point2.X - point1.X) / statDistance) * distance;
-                        double tz = (double)(point1.X + dz);
+                        double tz = point1.X + dz;
 
                         double dy = ((point2.Y - point1.Y) / statDistance) * distance;
                         double ty = point1.Y + dy;
@@ -2344,7 +2344,7 @@ namespace BELVOLIO.Fachkonzept
                         // using the slope over statDistance - distance. It has no finite result
                         // when the two are equal.
                         dz = ((point2.X - point1.X) / (statDistance - distance)) * distance;
-                        tz = (double)(point1.X - dz);
+                        tz = point1.X - dz;
 
                         dy = ((point2.Y - point1.Y) / (statDistance - distance)) * distance;
                         ty = point1.Y - dy;
@@ -2359,7 +2359,7 @@ namespace BELVOLIO.Fachkonzept
                         // example, X from 0 to 10 with statDistance 20 and distance 5 gives 10 +
                         // 10/15·5 ≈ 13.333.
                         dz = ((point2.X - point1.X) / (statDistance - distance)) * distance;
-                        tz = (double)(point2.X + dz);
+                        tz = point2.X + dz;
 
                         dy = ((point2.Y - point1.Y) / (statDistance - distance)) * distance;
                         ty = point2.Y + dy;
