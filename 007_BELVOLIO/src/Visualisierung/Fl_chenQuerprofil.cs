@@ -372,8 +372,7 @@ namespace BELVOLIO.Visualisierung
                     {
                         if (this.mainForm.LBOProjectName != "")
                         {
-                            int index2 = 0;
-                            DataExport.DA11.exportDA11(results, "\\", newPosValue, ds.Tables["HorizonteAchse"].Rows[0]["GesamtAchsName"].ToString(), index2, 0, true, dialog.isREB1979Checked, iscurvebound, mainForm.ActProjectName);
+                            DataExport.DA11.exportDA11(results, "\\", newPosValue, ds.Tables["HorizonteAchse"].Rows[0]["GesamtAchsName"].ToString(), 0, 0, true, dialog.isREB1979Checked, iscurvebound, mainForm.ActProjectName);
                             // This happens after the DA11 export for an LBO project. The Proj.LBO
                             // file in the project directory is deleted.
                             System.IO.File.Delete(mainForm.ActProjectDirName + "\\Proj.LBO");
