@@ -66,13 +66,13 @@ namespace BELVOLIO.Visualisierung
                                         // empty point list leaves the node unchecked.
                                         case "AXISSRCP":
                                             filteredSrcHorTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredAchsenTable.Rows[0]["GUID"].ToString() + "'", "", "", null);
-                                            string str1 = filteredSrcHorTable.Rows.Count == 0 ? "" : filteredSrcHorTable.Rows[0]["HOR_GUID"].ToString();
-                                            filteredSrcHorTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredAchsenTable.Rows[0]["GUID"].ToString() + "' AND HOR_GUID = '" + str1 + "'", "", "", null);
+                                            string srcFirstPointGuid = filteredSrcHorTable.Rows.Count == 0 ? "" : filteredSrcHorTable.Rows[0]["HOR_GUID"].ToString();
+                                            filteredSrcHorTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredAchsenTable.Rows[0]["GUID"].ToString() + "' AND HOR_GUID = '" + srcFirstPointGuid + "'", "", "", null);
                                             break;
                                         case "AXISDESTP":
                                             filteredSrcHorTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredAchsenTable.Rows[0]["GUID"].ToString() + "'", "", "", null);
-                                            string str2 = filteredSrcHorTable.Rows.Count == 0 ? "" : filteredSrcHorTable.Rows[filteredSrcHorTable.Rows.Count - 1]["HOR_GUID"].ToString();
-                                            filteredSrcHorTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredAchsenTable.Rows[0]["GUID"].ToString() + "' AND HOR_GUID = '" + str2 + "'", "", "", null);
+                                            string srcLastPointGuid = filteredSrcHorTable.Rows.Count == 0 ? "" : filteredSrcHorTable.Rows[filteredSrcHorTable.Rows.Count - 1]["HOR_GUID"].ToString();
+                                            filteredSrcHorTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredAchsenTable.Rows[0]["GUID"].ToString() + "' AND HOR_GUID = '" + srcLastPointGuid + "'", "", "", null);
                                             break;
                                         default:
                                             filteredSrcHorTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredAchsenTable.Rows[0]["GUID"].ToString() + "' AND HOR_GUID = '" + sourcePoint + "'", "", "", null);
@@ -94,13 +94,13 @@ namespace BELVOLIO.Visualisierung
                                             {
                                                 case "AXISSRCP":
                                                     filteredDestPointTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredDestHorTable.Rows[0]["GUID"].ToString() + "'", "", "", null);
-                                                    string str3 = filteredDestPointTable.Rows.Count == 0 ? "" : filteredDestPointTable.Rows[0]["HOR_GUID"].ToString();
-                                                    filteredDestPointTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredDestHorTable.Rows[0]["GUID"].ToString() + "' AND HOR_GUID = '" + str3 + "'", "", "", null);
+                                                    string destFirstPointGuid = filteredDestPointTable.Rows.Count == 0 ? "" : filteredDestPointTable.Rows[0]["HOR_GUID"].ToString();
+                                                    filteredDestPointTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredDestHorTable.Rows[0]["GUID"].ToString() + "' AND HOR_GUID = '" + destFirstPointGuid + "'", "", "", null);
                                                     break;
                                                 case "AXISDESTP":
                                                     filteredDestPointTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredDestHorTable.Rows[0]["GUID"].ToString() + "'", "", "", null);
-                                                    string str4 = filteredDestPointTable.Rows.Count == 0 ? "" : filteredDestPointTable.Rows[filteredDestPointTable.Rows.Count - 1]["HOR_GUID"].ToString();
-                                                    filteredDestPointTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredDestHorTable.Rows[0]["GUID"].ToString() + "' AND HOR_GUID = '" + str4 + "'", "", "", null);
+                                                    string destLastPointGuid = filteredDestPointTable.Rows.Count == 0 ? "" : filteredDestPointTable.Rows[filteredDestPointTable.Rows.Count - 1]["HOR_GUID"].ToString();
+                                                    filteredDestPointTable = createFilteredSortedDataTable("HORIZONPOINT", "SEK_GUID = '" + filteredDestHorTable.Rows[0]["GUID"].ToString() + "' AND HOR_GUID = '" + destLastPointGuid + "'", "", "", null);
                                                     break;
                                                 default:
                                                     // The default case reads the destination point from
@@ -302,35 +302,35 @@ namespace BELVOLIO.Visualisierung
             // The layer number is the text before the first space; the rest of the entry is a
             // description.
             int spaceIndex = this.cbToolbarHorizon.Text.IndexOf(" ", 0, this.cbToolbarHorizon.Text.Length);
-            string s1 = "";
+            string horizonNumber = "";
             if (spaceIndex != -1)
-                s1 = this.cbToolbarHorizon.Text.Substring(0, spaceIndex);
+                horizonNumber = this.cbToolbarHorizon.Text.Substring(0, spaceIndex);
             else
-                s1 = this.cbToolbarHorizon.Text;
-            string str1 = "";
-            int index1 = 0;
-            while (index1 < this.ds.Tables["HORIZON"].Rows.Count)
+                horizonNumber = this.cbToolbarHorizon.Text;
+            string horizonGuid = "";
+            int rowIndex = 0;
+            while (rowIndex < this.ds.Tables["HORIZON"].Rows.Count)
             {
                 // SUPPDATA1 holds the layer number; comparing as doubles makes "05" and "5" match.
                 // A non-numeric prefix makes double.Parse throw.
-                if (double.Parse(this.ds.Tables["HORIZON"].Rows[index1]["SUPPDATA1"].ToString()) == double.Parse(s1) && this.ds.Tables["HORIZON"].Rows[index1]["CSNUMBER"].ToString() == this.actSelectedStationID)
+                if (double.Parse(this.ds.Tables["HORIZON"].Rows[rowIndex]["SUPPDATA1"].ToString()) == double.Parse(horizonNumber) && this.ds.Tables["HORIZON"].Rows[rowIndex]["CSNUMBER"].ToString() == this.actSelectedStationID)
                 {
-                    str1 = this.ds.Tables["HORIZON"].Rows[index1]["GUID"].ToString();
+                    horizonGuid = this.ds.Tables["HORIZON"].Rows[rowIndex]["GUID"].ToString();
                     break;
                 }
-                ++index1;
+                ++rowIndex;
             }
             this.tvQuerprofil.Focus();
             this.hasHorSelectedInCB = true;
-            this.actSelectedHorizonID = str1;
-            string s2 = s1;
-            int length = s1.IndexOf(" ");
+            this.actSelectedHorizonID = horizonGuid;
+            string horizonName = horizonNumber;
+            int length = horizonNumber.IndexOf(" ");
             if (length != -1)
-                s2 = s1.Substring(0, length);
-            this.actSelectedHorizonName = s2;
+                horizonName = horizonNumber.Substring(0, length);
+            this.actSelectedHorizonName = horizonName;
             // Tree node keys follow axis_station_layer with the station formatted as 00.000, e.g.
             // station 5.5 gives "05.500". No match leaves the selection unchanged.
-            TreeNode[] treeNodeArray = this.tvQuerprofil.Nodes.Find(this.actSelectedAxisName + "_" + string.Format("{0:00.000}", double.Parse(this.actSelectedStationName)) + "_" + s2, true);
+            TreeNode[] treeNodeArray = this.tvQuerprofil.Nodes.Find(this.actSelectedAxisName + "_" + string.Format("{0:00.000}", double.Parse(this.actSelectedStationName)) + "_" + horizonName, true);
             if (treeNodeArray.Length == 0)
                 return;
             this.tvQuerprofil.SelectedNode = treeNodeArray[0];
@@ -343,16 +343,16 @@ namespace BELVOLIO.Visualisierung
                 return;
             bool isAllDigits = true;
             int spaceIndex = this.cbToolbarHorizon.Text.IndexOf(" ", 0, this.cbToolbarHorizon.Text.Length);
-            string s1 = "";
+            string horizonNumber = "";
             if (spaceIndex != -1)
-                s1 = this.cbToolbarHorizon.Text.Substring(0, spaceIndex);
+                horizonNumber = this.cbToolbarHorizon.Text.Substring(0, spaceIndex);
             else
-                s1 = this.cbToolbarHorizon.Text;
+                horizonNumber = this.cbToolbarHorizon.Text;
             // Only a two-digit number from 10 to 99 is accepted as a new layer name; anything else
             // shows the warning and creates nothing.
-            if (s1.Length == 2)
+            if (horizonNumber.Length == 2)
             {
-                foreach (char c in s1.ToCharArray())
+                foreach (char c in horizonNumber.ToCharArray())
                 {
                     if (!char.IsNumber(c))
                     {
@@ -360,7 +360,7 @@ namespace BELVOLIO.Visualisierung
                         break;
                     }
                 }
-                if (!isAllDigits || int.Parse(s1) < 10)
+                if (!isAllDigits || int.Parse(horizonNumber) < 10)
                 {
                     MessageBox.Show("Only the horizon name with at least two number rows is allowed to be created!", "TormeVel.qp", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
@@ -374,26 +374,26 @@ namespace BELVOLIO.Visualisierung
             // Unlike the mouse path, the result of createHorizon is ignored here; the lookup then
             // finds an existing or newly created layer, or leaves the ID empty.
             this.createHorizon(0, "", "", "", new PointF[0], true, true);
-            string str2 = "";
-            int index1 = 0;
-            while (index1 < this.ds.Tables["HORIZON"].Rows.Count)
+            string horizonGuid = "";
+            int rowIndex = 0;
+            while (rowIndex < this.ds.Tables["HORIZON"].Rows.Count)
             {
-                if (double.Parse(this.ds.Tables["HORIZON"].Rows[index1]["SUPPDATA1"].ToString()) == double.Parse(s1) && this.ds.Tables["HORIZON"].Rows[index1]["CSNUMBER"].ToString() == this.actSelectedStationID)
+                if (double.Parse(this.ds.Tables["HORIZON"].Rows[rowIndex]["SUPPDATA1"].ToString()) == double.Parse(horizonNumber) && this.ds.Tables["HORIZON"].Rows[rowIndex]["CSNUMBER"].ToString() == this.actSelectedStationID)
                 {
-                    str2 = this.ds.Tables["HORIZON"].Rows[index1]["GUID"].ToString();
+                    horizonGuid = this.ds.Tables["HORIZON"].Rows[rowIndex]["GUID"].ToString();
                     break;
                 }
-                ++index1;
+                ++rowIndex;
             }
             this.tvQuerprofil.Focus();
             this.hasHorSelectedInCB = true;
-            this.actSelectedHorizonID = str2;
-            string s2 = s1;
-            int length = s1.IndexOf(" ");
+            this.actSelectedHorizonID = horizonGuid;
+            string horizonName = horizonNumber;
+            int length = horizonNumber.IndexOf(" ");
             if (length != -1)
-                s2 = s1.Substring(0, length);
-            this.actSelectedHorizonName = s2;
-            TreeNode[] treeNodeArray = this.tvQuerprofil.Nodes.Find(this.actSelectedAxisName + "_" + string.Format("{0:00.000}", double.Parse(this.actSelectedStationName)) + "_" + s2, true);
+                horizonName = horizonNumber.Substring(0, length);
+            this.actSelectedHorizonName = horizonName;
+            TreeNode[] treeNodeArray = this.tvQuerprofil.Nodes.Find(this.actSelectedAxisName + "_" + string.Format("{0:00.000}", double.Parse(this.actSelectedStationName)) + "_" + horizonName, true);
             if (treeNodeArray.Length == 0)
                 return;
             this.tvQuerprofil.SelectedNode = treeNodeArray[0];
