@@ -201,7 +201,6 @@ namespace BELVOLIO.Visualisierung
                 if (tbNewProject.Text != "")
                 {
                     projectName = tbNewProject.Text;
-                    string str2 = projectName + ".belvolio";
                     FolderBrowserDialog folderBrowserDialog = new FolderBrowserDialog();
                     folderBrowserDialog.ShowNewFolderButton = false;
                     folderBrowserDialog.SelectedPath = str;
@@ -316,8 +315,8 @@ namespace BELVOLIO.Visualisierung
                 // Strips the last path segment to get the parent directory, which is stored as the
                 // active directory. Example: C:\Proj\Wall gives C:\Proj.
                 int length = newProjektDirName.LastIndexOf("\\");
-                string str2 = newProjektDirName.Substring(0, length);
-                verV.updateActiveDirectory(str2);
+                string parentDir = newProjektDirName.Substring(0, length);
+                verV.updateActiveDirectory(parentDir);
                 verV.writeNewProjectEntry(newProjektDirName, projectName + ".belvolio");
             }
         }
