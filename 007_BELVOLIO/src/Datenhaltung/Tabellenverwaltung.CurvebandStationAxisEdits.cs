@@ -238,7 +238,7 @@ namespace BELVOLIO.Datenhaltung
         public string insertAxisToDataSet(string actAxisName, bool isACS)
         {
             int index = -1;
-            int index2 = -1;
+            int zstID = -1;
             // The working data set is always taken from the main form, so this method writes to
             // the form's current tables.
             ds = mainForm.MainDataSet;
@@ -270,12 +270,12 @@ namespace BELVOLIO.Datenhaltung
             {
                 // A numeric prefix becomes ZSTID. It must not already appear in the ZST_%5FZSTID
                 // column of any axis row.
-                if (int.TryParse(actAxisName.Substring(0, index).Trim(), out index2))
+                if (int.TryParse(actAxisName.Substring(0, index).Trim(), out zstID))
                 {
                     //nicht eindeutig
                     for (int i = 0; i < ds.Tables["axis"].Rows.Count; i++)
                     {
-                        if (ds.Tables["axis"].Rows[i]["ZST_%5FZSTID"].ToString() == index2.ToString())
+                        if (ds.Tables["axis"].Rows[i]["ZST_%5FZSTID"].ToString() == zstID.ToString())
                         {
                             MessageBox.Show("Streckenimport\nDie eindeutige Bezeichnung ist nicht eindeutig!");
                             // Nothing has been added to any table yet, so this return leaves the
@@ -283,7 +283,7 @@ namespace BELVOLIO.Datenhaltung
                             return "fehlerhaft";
                         }
                     }
-                    zst["ZSTID"] = index2;
+                    zst["ZSTID"] = zstID;
                 }
                 else
                 {
