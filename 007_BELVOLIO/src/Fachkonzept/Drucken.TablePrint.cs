@@ -28,7 +28,7 @@ namespace BELVOLIO.Fachkonzept
         {
             // Gray 0.5 pen kept on the report. Tables below set their own cell lines, so this pen
             // is not passed to them.
-            this.pp_normal = new PenProp((Report)this, 0.5, Color.Gray);
+            this.pp_normal = new PenProp(this, 0.5, Color.Gray);
             if (this.DAList != null)
             {
                 // Progress step per call, picked so that fewer selected sections give larger
@@ -129,28 +129,28 @@ namespace BELVOLIO.Fachkonzept
                                     // ignored.
                                     volumeTable = this.mainForm.createFilteredSortedDataTable(GetText(3231), GetText(3248) + this.mainForm.ActSelectedAxisID + GetText(3283) + posBase + GetText(3318) + posNumber + GetText(1554), "", "", null);
                                     tableLayoutManager.NewRow();
-                                    tableLayoutManager.Add(0, (RepObj)new RepString(this.fpCover, posBase));
+                                    tableLayoutManager.Add(0, new RepString(this.fpCover, posBase));
                                 }
                                 else
                                 {
                                     volumeTable = this.mainForm.createFilteredSortedDataTable(GetText(3231), GetText(3248) + this.mainForm.ActSelectedAxisID + GetText(3283) + posName + GetText(1554), "", "", null);
                                     tableLayoutManager.NewRow();
-                                    tableLayoutManager.Add(0, (RepObj)new RepString(this.fpCover, posName));
+                                    tableLayoutManager.Add(0, new RepString(this.fpCover, posName));
                                     posNumber = string.Empty;
                                 }
                                 // If the position is not found, columns 1 to 3 stay empty, but the
                                 // corrected sum is still printed.
                                 if (volumeTable.Rows.Count > 0)
                                 {
-                                    tableLayoutManager.Add(1, (RepObj)new RepString(this.fpCover, volumeTable.Rows[0][GetText(3351)].ToString()));
-                                    tableLayoutManager.Add(2, (RepObj)new RepString(this.fpCover, string.Format(GetText(3372), (object)volumeTable.Rows[0][GetText(3391)].ToString())));
-                                    tableLayoutManager.Add(3, (RepObj)new RepString(this.fpCover, string.Format(GetText(3372), (object)posNumber)));
+                                    tableLayoutManager.Add(1, new RepString(this.fpCover, volumeTable.Rows[0][GetText(3351)].ToString()));
+                                    tableLayoutManager.Add(2, new RepString(this.fpCover, string.Format(GetText(3372), volumeTable.Rows[0][GetText(3391)].ToString())));
+                                    tableLayoutManager.Add(3, new RepString(this.fpCover, string.Format(GetText(3372), posNumber)));
                                 }
                                 // Underline is a property of the shared font, so it is switched on
                                 // for the sum cell only and switched off right after. Leaving it
                                 // on would underline every later cell using fpCover.
                                 this.fpCover.bUnderline = true;
-                                tableLayoutManager.Add(4, (RepObj)new RepString(this.fpCover, string.Format(GetText(3372), (object)volumeSum) + GetText(3408)));
+                                tableLayoutManager.Add(4, new RepString(this.fpCover, string.Format(GetText(3372), volumeSum) + GetText(3408)));
                                 this.fpCover.bUnderline = false;
                                 // The name changed on the very last entry. That entry has not been
                                 // printed yet.
@@ -226,7 +226,7 @@ namespace BELVOLIO.Fachkonzept
                             {
                                 // Rows.Find needs a primary key on that table. An unknown station
                                 // ID yields null and throws when indexed.
-                                string stationValue = this.ds.Tables[GetText(1510)].Rows.Find((object)this.alStations[stationIndex].ToString())[GetText(1590)].ToString();
+                                string stationValue = this.ds.Tables[GetText(1510)].Rows.Find(this.alStations[stationIndex].ToString())[GetText(1590)].ToString();
                                 // Positions belonging to one station, sorted by the given sort
                                 // expression.
                                 positionTable = this.mainForm.createFilteredSortedDataTable(GetText(1615), GetText(3485) + this.alStations[stationIndex].ToString() + GetText(1554), GetText(1682), "", null);
@@ -252,31 +252,31 @@ namespace BELVOLIO.Fachkonzept
                                             // to the rows that follow.
                                             if (remaining <= 4 && remaining > 0)
                                             {
-                                                colPosition.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colStation.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colNumber.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colY1.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colZ1.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colY2.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colZ2.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colY3.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colZ3.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colY4.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colZ4.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
+                                                colPosition.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colStation.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colNumber.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colY1.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colZ1.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colY2.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colZ2.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colY3.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colZ3.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colY4.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colZ4.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
                                             }
                                             else
                                             {
-                                                colPosition.cellDef.pp_LineBottom = (PenProp)null;
-                                                colStation.cellDef.pp_LineBottom = (PenProp)null;
-                                                colNumber.cellDef.pp_LineBottom = (PenProp)null;
-                                                colY1.cellDef.pp_LineBottom = (PenProp)null;
-                                                colZ1.cellDef.pp_LineBottom = (PenProp)null;
-                                                colY2.cellDef.pp_LineBottom = (PenProp)null;
-                                                colZ2.cellDef.pp_LineBottom = (PenProp)null;
-                                                colY3.cellDef.pp_LineBottom = (PenProp)null;
-                                                colZ3.cellDef.pp_LineBottom = (PenProp)null;
-                                                colY4.cellDef.pp_LineBottom = (PenProp)null;
-                                                colZ4.cellDef.pp_LineBottom = (PenProp)null;
+                                                colPosition.cellDef.pp_LineBottom = null;
+                                                colStation.cellDef.pp_LineBottom = null;
+                                                colNumber.cellDef.pp_LineBottom = null;
+                                                colY1.cellDef.pp_LineBottom = null;
+                                                colZ1.cellDef.pp_LineBottom = null;
+                                                colY2.cellDef.pp_LineBottom = null;
+                                                colZ2.cellDef.pp_LineBottom = null;
+                                                colY3.cellDef.pp_LineBottom = null;
+                                                colZ3.cellDef.pp_LineBottom = null;
+                                                colY4.cellDef.pp_LineBottom = null;
+                                                colZ4.cellDef.pp_LineBottom = null;
                                             }
                                             // Adds an empty separator row before each position's
                                             // block; the value rows below each call NewRow again.
@@ -300,21 +300,21 @@ namespace BELVOLIO.Fachkonzept
                                                     // those columns.
                                                     if (rowNumber == 1)
                                                     {
-                                                        tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, this.alHorizons[horizonIndex].ToString()));
+                                                        tableLayoutManager.Add(0, new RepString(this.fpColumnCell, this.alHorizons[horizonIndex].ToString()));
                                                         // stationValue is parsed with the current culture. A
                                                         // string in another decimal format is misread or
                                                         // throws.
-                                                        tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(stationValue))));
+                                                        tableLayoutManager.Add(1, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(stationValue))));
                                                     }
-                                                    tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, rowNumber.ToString()));
-                                                    tableLayoutManager.Add(3, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex][GetText(1810)].ToString()));
-                                                    tableLayoutManager.Add(4, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex][GetText(1813)].ToString()));
-                                                    tableLayoutManager.Add(5, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 1][GetText(1810)].ToString()));
-                                                    tableLayoutManager.Add(6, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 1][GetText(1813)].ToString()));
-                                                    tableLayoutManager.Add(7, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 2][GetText(1810)].ToString()));
-                                                    tableLayoutManager.Add(8, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 2][GetText(1813)].ToString()));
-                                                    tableLayoutManager.Add(9, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 3][GetText(1810)].ToString()));
-                                                    tableLayoutManager.Add(10, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 3][GetText(1813)].ToString()));
+                                                    tableLayoutManager.Add(2, new RepString(this.fpColumnCell, rowNumber.ToString()));
+                                                    tableLayoutManager.Add(3, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex][GetText(1810)].ToString()));
+                                                    tableLayoutManager.Add(4, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex][GetText(1813)].ToString()));
+                                                    tableLayoutManager.Add(5, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 1][GetText(1810)].ToString()));
+                                                    tableLayoutManager.Add(6, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 1][GetText(1813)].ToString()));
+                                                    tableLayoutManager.Add(7, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 2][GetText(1810)].ToString()));
+                                                    tableLayoutManager.Add(8, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 2][GetText(1813)].ToString()));
+                                                    tableLayoutManager.Add(9, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 3][GetText(1810)].ToString()));
+                                                    tableLayoutManager.Add(10, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 3][GetText(1813)].ToString()));
                                                     // Exactly four remaining values fall to the branch
                                                     // below, so they are printed as the closing row.
                                                     remaining -= 4;
@@ -325,16 +325,16 @@ namespace BELVOLIO.Fachkonzept
                                                     tableLayoutManager.NewRow();
                                                     if (rowNumber == 1)
                                                     {
-                                                        tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, this.alHorizons[horizonIndex].ToString()));
-                                                        tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(stationValue))));
+                                                        tableLayoutManager.Add(0, new RepString(this.fpColumnCell, this.alHorizons[horizonIndex].ToString()));
+                                                        tableLayoutManager.Add(1, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(stationValue))));
                                                     }
-                                                    tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, rowNumber.ToString()));
+                                                    tableLayoutManager.Add(2, new RepString(this.fpColumnCell, rowNumber.ToString()));
                                                     // Point k goes to columns 3+2k and 4+2k. Example:
                                                     // offset 2 writes Y to column 7 and Z to column 8.
                                                     for (int offset = 0; offset < remaining; ++offset)
                                                     {
-                                                        tableLayoutManager.Add(offset + 3 + offset, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + offset][GetText(1810)].ToString()));
-                                                        tableLayoutManager.Add(offset + 4 + offset, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + offset][GetText(1813)].ToString()));
+                                                        tableLayoutManager.Add(offset + 3 + offset, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + offset][GetText(1810)].ToString()));
+                                                        tableLayoutManager.Add(offset + 4 + offset, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + offset][GetText(1813)].ToString()));
                                                     }
                                                 }
                                                 valueIndex += 4;
@@ -354,7 +354,7 @@ namespace BELVOLIO.Fachkonzept
                                 string horizont = this.alHorizons[horizonIndex].ToString();
                                 for (int stationIndex = 0; stationIndex < this.alStations.Count; ++stationIndex)
                                 {
-                                    string stationValue = this.ds.Tables[GetText(1510)].Rows.Find((object)this.alStations[stationIndex].ToString())[GetText(1590)].ToString();
+                                    string stationValue = this.ds.Tables[GetText(1510)].Rows.Find(this.alStations[stationIndex].ToString())[GetText(1590)].ToString();
                                     // Uses a different filter key than the station-major branch
                                     // (3514 here, 3485 there), so the two orders do not
                                     // necessarily select the same rows.
@@ -383,18 +383,18 @@ namespace BELVOLIO.Fachkonzept
                                                     {
                                                         // Only the two-character horizon key is printed
                                                         // here, not the full horizon text.
-                                                        tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, horizont.Substring(0, 2)));
-                                                        tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(stationValue))));
+                                                        tableLayoutManager.Add(0, new RepString(this.fpColumnCell, horizont.Substring(0, 2)));
+                                                        tableLayoutManager.Add(1, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(stationValue))));
                                                     }
-                                                    tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, rowNumber.ToString()));
-                                                    tableLayoutManager.Add(3, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex][GetText(1810)].ToString()));
-                                                    tableLayoutManager.Add(4, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex][GetText(1813)].ToString()));
-                                                    tableLayoutManager.Add(5, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 1][GetText(1810)].ToString()));
-                                                    tableLayoutManager.Add(6, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 1][GetText(1813)].ToString()));
-                                                    tableLayoutManager.Add(7, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 2][GetText(1810)].ToString()));
-                                                    tableLayoutManager.Add(8, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 2][GetText(1813)].ToString()));
-                                                    tableLayoutManager.Add(9, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 3][GetText(1810)].ToString()));
-                                                    tableLayoutManager.Add(10, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 3][GetText(1813)].ToString()));
+                                                    tableLayoutManager.Add(2, new RepString(this.fpColumnCell, rowNumber.ToString()));
+                                                    tableLayoutManager.Add(3, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex][GetText(1810)].ToString()));
+                                                    tableLayoutManager.Add(4, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex][GetText(1813)].ToString()));
+                                                    tableLayoutManager.Add(5, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 1][GetText(1810)].ToString()));
+                                                    tableLayoutManager.Add(6, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 1][GetText(1813)].ToString()));
+                                                    tableLayoutManager.Add(7, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 2][GetText(1810)].ToString()));
+                                                    tableLayoutManager.Add(8, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 2][GetText(1813)].ToString()));
+                                                    tableLayoutManager.Add(9, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 3][GetText(1810)].ToString()));
+                                                    tableLayoutManager.Add(10, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 3][GetText(1813)].ToString()));
                                                     remaining -= 4;
                                                 }
                                                 else if (remaining <= 4 && remaining > 0)
@@ -403,14 +403,14 @@ namespace BELVOLIO.Fachkonzept
                                                     tableLayoutManager.NewRow();
                                                     if (rowNumber == 1)
                                                     {
-                                                        tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, horizont.Substring(0, 2)));
-                                                        tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(stationValue))));
+                                                        tableLayoutManager.Add(0, new RepString(this.fpColumnCell, horizont.Substring(0, 2)));
+                                                        tableLayoutManager.Add(1, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(stationValue))));
                                                     }
-                                                    tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, rowNumber.ToString()));
+                                                    tableLayoutManager.Add(2, new RepString(this.fpColumnCell, rowNumber.ToString()));
                                                     for (int offset = 0; offset < remaining; ++offset)
                                                     {
-                                                        tableLayoutManager.Add(offset + 3 + offset, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + offset][GetText(1810)].ToString()));
-                                                        tableLayoutManager.Add(offset + 4 + offset, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + offset][GetText(1813)].ToString()));
+                                                        tableLayoutManager.Add(offset + 3 + offset, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + offset][GetText(1810)].ToString()));
+                                                        tableLayoutManager.Add(offset + 4 + offset, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + offset][GetText(1813)].ToString()));
                                                     }
                                                 }
                                                 valueIndex += 4;
@@ -516,37 +516,37 @@ namespace BELVOLIO.Fachkonzept
                                                 // The value is stored as an int boxed into a string
                                                 // column, so it is kept in its invariant string
                                                 // form.
-                                                row[GetText(1615)] = (object)int.Parse(surfaceTable.Rows[surfaceIndex][GetText(1872)].ToString());
+                                                row[GetText(1615)] = int.Parse(surfaceTable.Rows[surfaceIndex][GetText(1872)].ToString());
                                                 horizonTable.Rows.Add(row);
                                             }
                                             if (surfaceTable.Rows[surfaceIndex][GetText(1877)].ToString().Trim() != "")
                                             {
                                                 DataRow row = horizonTable.NewRow();
-                                                row[GetText(1615)] = (object)int.Parse(surfaceTable.Rows[surfaceIndex][GetText(1877)].ToString());
+                                                row[GetText(1615)] = int.Parse(surfaceTable.Rows[surfaceIndex][GetText(1877)].ToString());
                                                 horizonTable.Rows.Add(row);
                                             }
                                             if (surfaceTable.Rows[surfaceIndex][GetText(1677)].ToString().Trim() != "")
                                             {
                                                 DataRow row = horizonTable.NewRow();
-                                                row[GetText(1615)] = (object)int.Parse(surfaceTable.Rows[surfaceIndex][GetText(1677)].ToString());
+                                                row[GetText(1615)] = int.Parse(surfaceTable.Rows[surfaceIndex][GetText(1677)].ToString());
                                                 horizonTable.Rows.Add(row);
                                             }
                                             if (surfaceTable.Rows[surfaceIndex][GetText(1849)].ToString().Trim() != "")
                                             {
                                                 DataRow row = horizonTable.NewRow();
-                                                row[GetText(1615)] = (object)int.Parse(surfaceTable.Rows[surfaceIndex][GetText(1849)].ToString());
+                                                row[GetText(1615)] = int.Parse(surfaceTable.Rows[surfaceIndex][GetText(1849)].ToString());
                                                 horizonTable.Rows.Add(row);
                                             }
                                             if (surfaceTable.Rows[surfaceIndex][GetText(1929)].ToString().Trim() != "")
                                             {
                                                 DataRow row = horizonTable.NewRow();
-                                                row[GetText(1615)] = (object)int.Parse(surfaceTable.Rows[surfaceIndex][GetText(1929)].ToString());
+                                                row[GetText(1615)] = int.Parse(surfaceTable.Rows[surfaceIndex][GetText(1929)].ToString());
                                                 horizonTable.Rows.Add(row);
                                             }
                                             if (surfaceTable.Rows[surfaceIndex][GetText(1943)].ToString().Trim() != "")
                                             {
                                                 DataRow row = horizonTable.NewRow();
-                                                row[GetText(1615)] = (object)int.Parse(surfaceTable.Rows[surfaceIndex][GetText(1943)].ToString());
+                                                row[GetText(1615)] = int.Parse(surfaceTable.Rows[surfaceIndex][GetText(1943)].ToString());
                                                 horizonTable.Rows.Add(row);
                                             }
                                             // Stations of the axis whose values fall in the
@@ -559,8 +559,8 @@ namespace BELVOLIO.Fachkonzept
                                                 // The station value is parsed as double with the
                                                 // current culture so that sorting is numeric, not
                                                 // textual.
-                                                stationRow[GetText(1510)] = (object)double.Parse(axisPositionTable.Rows[positionIndex][GetText(1590)].ToString());
-                                                stationRow[GetText(3550)] = (object)axisPositionTable.Rows[positionIndex][GetText(3550)].ToString();
+                                                stationRow[GetText(1510)] = double.Parse(axisPositionTable.Rows[positionIndex][GetText(1590)].ToString());
+                                                stationRow[GetText(3550)] = axisPositionTable.Rows[positionIndex][GetText(3550)].ToString();
                                                 stationTable.Rows.Add(stationRow);
                                             }
                                         }
@@ -580,14 +580,14 @@ namespace BELVOLIO.Fachkonzept
                             // that order, so alStations66 ends up sorted.
                             stationView.Sort = GetText(3845);
                             foreach (DataRow row in stationView.ToTable().Rows)
-                                this.alStations66.Add((object)row[GetText(3550)].ToString());
+                                this.alStations66.Add(row[GetText(3550)].ToString());
                             // Distinct horizons.
                             DataTable distinctHorizons = distinctHelper.SelectDistinct(GetText(3919), horizonTable, GetText(1615));
                             // Setting DefaultView.Sort does not reorder Rows. The loop below reads
                             // Rows, so the order follows the helper's output, not this sort.
                             distinctHorizons.DefaultView.Sort = GetText(3970);
                             foreach (DataRow row in distinctHorizons.Rows)
-                                this.alHorizons66.Add((object)row[GetText(1615)].ToString());
+                                this.alHorizons66.Add(row[GetText(1615)].ToString());
                         }
                         else
                         {
@@ -612,9 +612,9 @@ namespace BELVOLIO.Fachkonzept
                                         }
                                     }
                                     if (isNew)
-                                        this.alHorizons66.Add((object)horizonTable.Rows[rowIndex][GetText(2377)].ToString());
+                                        this.alHorizons66.Add(horizonTable.Rows[rowIndex][GetText(2377)].ToString());
                                 }
-                                this.alStations66.Add((object)stationTable.Rows[stationIndex][GetText(3550)].ToString());
+                                this.alStations66.Add(stationTable.Rows[stationIndex][GetText(3550)].ToString());
                             }
                         }
                         this.print.incrementProgressBar(this.incVal);
@@ -625,7 +625,7 @@ namespace BELVOLIO.Fachkonzept
                         {
                             // Same primary-key lookup as above; an ID missing from the station
                             // table throws.
-                            stationValue = this.ds.Tables[GetText(1510)].Rows.Find((object)this.alStations66[stationIndex].ToString())[GetText(1590)].ToString();
+                            stationValue = this.ds.Tables[GetText(1510)].Rows.Find(this.alStations66[stationIndex].ToString())[GetText(1590)].ToString();
                             horizonTable = this.mainForm.createFilteredSortedDataTable(GetText(1615), GetText(3514) + this.alStations66[stationIndex].ToString(), GetText(1682), "", null);
                             for (int rowIndex = 0; rowIndex < horizonTable.Rows.Count; ++rowIndex)
                             {
@@ -653,74 +653,74 @@ namespace BELVOLIO.Fachkonzept
                                             // block stays visually joined.
                                             if (remaining > 4)
                                             {
-                                                colPosition.cellDef.pp_LineBottom = (PenProp)null;
-                                                colStation.cellDef.pp_LineBottom = (PenProp)null;
-                                                colNumber.cellDef.pp_LineBottom = (PenProp)null;
-                                                colY1.cellDef.pp_LineBottom = (PenProp)null;
-                                                colZ1.cellDef.pp_LineBottom = (PenProp)null;
-                                                colY2.cellDef.pp_LineBottom = (PenProp)null;
-                                                colZ2.cellDef.pp_LineBottom = (PenProp)null;
-                                                colY3.cellDef.pp_LineBottom = (PenProp)null;
-                                                colZ3.cellDef.pp_LineBottom = (PenProp)null;
-                                                colY4.cellDef.pp_LineBottom = (PenProp)null;
-                                                colZ4.cellDef.pp_LineBottom = (PenProp)null;
+                                                colPosition.cellDef.pp_LineBottom = null;
+                                                colStation.cellDef.pp_LineBottom = null;
+                                                colNumber.cellDef.pp_LineBottom = null;
+                                                colY1.cellDef.pp_LineBottom = null;
+                                                colZ1.cellDef.pp_LineBottom = null;
+                                                colY2.cellDef.pp_LineBottom = null;
+                                                colZ2.cellDef.pp_LineBottom = null;
+                                                colY3.cellDef.pp_LineBottom = null;
+                                                colZ3.cellDef.pp_LineBottom = null;
+                                                colY4.cellDef.pp_LineBottom = null;
+                                                colZ4.cellDef.pp_LineBottom = null;
                                                 ++rowNumber;
                                                 tableLayoutManager.NewRow();
                                                 // The position text is repeated on every row of the
                                                 // block. The station appears only on the first row.
-                                                tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, positionText));
+                                                tableLayoutManager.Add(0, new RepString(this.fpColumnCell, positionText));
                                                 if (rowNumber == 1)
-                                                    tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(stationValue))));
-                                                tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, rowNumber.ToString()));
-                                                tableLayoutManager.Add(3, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex][GetText(1810)].ToString()));
-                                                tableLayoutManager.Add(4, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex][GetText(1813)].ToString()));
-                                                tableLayoutManager.Add(5, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 1][GetText(1810)].ToString()));
-                                                tableLayoutManager.Add(6, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 1][GetText(1813)].ToString()));
-                                                tableLayoutManager.Add(7, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 2][GetText(1810)].ToString()));
-                                                tableLayoutManager.Add(8, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 2][GetText(1813)].ToString()));
-                                                tableLayoutManager.Add(9, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 3][GetText(1810)].ToString()));
-                                                tableLayoutManager.Add(10, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 3][GetText(1813)].ToString()));
+                                                    tableLayoutManager.Add(1, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(stationValue))));
+                                                tableLayoutManager.Add(2, new RepString(this.fpColumnCell, rowNumber.ToString()));
+                                                tableLayoutManager.Add(3, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex][GetText(1810)].ToString()));
+                                                tableLayoutManager.Add(4, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex][GetText(1813)].ToString()));
+                                                tableLayoutManager.Add(5, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 1][GetText(1810)].ToString()));
+                                                tableLayoutManager.Add(6, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 1][GetText(1813)].ToString()));
+                                                tableLayoutManager.Add(7, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 2][GetText(1810)].ToString()));
+                                                tableLayoutManager.Add(8, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 2][GetText(1813)].ToString()));
+                                                tableLayoutManager.Add(9, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 3][GetText(1810)].ToString()));
+                                                tableLayoutManager.Add(10, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + 3][GetText(1813)].ToString()));
                                                 remaining -= 4;
                                             }
                                             else if (remaining <= 4 && remaining > 0)
                                             {
-                                                colPosition.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colStation.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colNumber.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colY1.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colZ1.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colY2.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colZ2.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colY3.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colZ3.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colY4.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                colZ4.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
+                                                colPosition.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colStation.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colNumber.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colY1.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colZ1.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colY2.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colZ2.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colY3.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colZ3.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colY4.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                colZ4.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
                                                 ++rowNumber;
                                                 tableLayoutManager.NewRow();
-                                                tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, positionText));
+                                                tableLayoutManager.Add(0, new RepString(this.fpColumnCell, positionText));
                                                 if (rowNumber == 1)
-                                                    tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(stationValue))));
-                                                tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, rowNumber.ToString()));
+                                                    tableLayoutManager.Add(1, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(stationValue))));
+                                                tableLayoutManager.Add(2, new RepString(this.fpColumnCell, rowNumber.ToString()));
                                                 for (int offset = 0; offset < remaining; ++offset)
                                                 {
-                                                    tableLayoutManager.Add(offset + 3 + offset, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + offset][GetText(1810)].ToString()));
-                                                    tableLayoutManager.Add(offset + 4 + offset, (RepObj)new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + offset][GetText(1813)].ToString()));
+                                                    tableLayoutManager.Add(offset + 3 + offset, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + offset][GetText(1810)].ToString()));
+                                                    tableLayoutManager.Add(offset + 4 + offset, new RepString(this.fpColumnCell, valueTable.Rows[valueIndex + offset][GetText(1813)].ToString()));
                                                 }
                                             }
                                             // Lines are cleared after each row so the next block
                                             // starts without them. This also undoes the line just
                                             // set for a closing row.
-                                            colPosition.cellDef.pp_LineBottom = (PenProp)null;
-                                            colStation.cellDef.pp_LineBottom = (PenProp)null;
-                                            colNumber.cellDef.pp_LineBottom = (PenProp)null;
-                                            colY1.cellDef.pp_LineBottom = (PenProp)null;
-                                            colZ1.cellDef.pp_LineBottom = (PenProp)null;
-                                            colY2.cellDef.pp_LineBottom = (PenProp)null;
-                                            colZ2.cellDef.pp_LineBottom = (PenProp)null;
-                                            colY3.cellDef.pp_LineBottom = (PenProp)null;
-                                            colZ3.cellDef.pp_LineBottom = (PenProp)null;
-                                            colY4.cellDef.pp_LineBottom = (PenProp)null;
-                                            colZ4.cellDef.pp_LineBottom = (PenProp)null;
+                                            colPosition.cellDef.pp_LineBottom = null;
+                                            colStation.cellDef.pp_LineBottom = null;
+                                            colNumber.cellDef.pp_LineBottom = null;
+                                            colY1.cellDef.pp_LineBottom = null;
+                                            colZ1.cellDef.pp_LineBottom = null;
+                                            colY2.cellDef.pp_LineBottom = null;
+                                            colZ2.cellDef.pp_LineBottom = null;
+                                            colY3.cellDef.pp_LineBottom = null;
+                                            colZ3.cellDef.pp_LineBottom = null;
+                                            colY4.cellDef.pp_LineBottom = null;
+                                            colZ4.cellDef.pp_LineBottom = null;
                                             valueIndex += 4;
                                         }
                                     }
@@ -765,13 +765,13 @@ namespace BELVOLIO.Fachkonzept
                         tableLayoutManager.NewRow();
                         // Every settings value is parsed as double with the current culture before
                         // formatting. A blank or non-numeric field throws.
-                        tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(settingsRow[GetText(4086)].ToString()))));
-                        tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(settingsRow[GetText(4093)].ToString()))));
-                        tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(settingsRow[GetText(4100)].ToString()))));
-                        tableLayoutManager.Add(3, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(settingsRow[GetText(4107)].ToString()))));
-                        tableLayoutManager.Add(4, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(settingsRow[GetText(4116)].ToString()))));
-                        tableLayoutManager.Add(5, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(settingsRow[GetText(1501)].ToString()))));
-                        tableLayoutManager.Add(6, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(settingsRow[GetText(4125)].ToString()))));
+                        tableLayoutManager.Add(0, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(settingsRow[GetText(4086)].ToString()))));
+                        tableLayoutManager.Add(1, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(settingsRow[GetText(4093)].ToString()))));
+                        tableLayoutManager.Add(2, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(settingsRow[GetText(4100)].ToString()))));
+                        tableLayoutManager.Add(3, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(settingsRow[GetText(4107)].ToString()))));
+                        tableLayoutManager.Add(4, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(settingsRow[GetText(4116)].ToString()))));
+                        tableLayoutManager.Add(5, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(settingsRow[GetText(1501)].ToString()))));
+                        tableLayoutManager.Add(6, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(settingsRow[GetText(4125)].ToString()))));
                         this.print.incrementProgressBar(this.incVal);
                     }
                 }
@@ -786,9 +786,9 @@ namespace BELVOLIO.Fachkonzept
                     {
                         // The Page constructor attaches the new page to the report, which is why
                         // the result is not stored. page_Cur then refers to it.
-                        new Page((Report)this).SetLandscape();
-                        this.page_Cur.AddLT_MM(20.0, this.rPosTopLand - 7.0, (RepObj)new RepString(this.fpCaption, GetText(4176)));
-                        this.page_Cur.AddLT_MM(20.0, this.rPosTopLand + 7.0, (RepObj)new RepString(this.fpCaption, GetText(4233)));
+                        new Page(this).SetLandscape();
+                        this.page_Cur.AddLT_MM(20.0, this.rPosTopLand - 7.0, new RepString(this.fpCaption, GetText(4176)));
+                        this.page_Cur.AddLT_MM(20.0, this.rPosTopLand + 7.0, new RepString(this.fpCaption, GetText(4233)));
                     }
                     else
                     {
@@ -818,10 +818,10 @@ namespace BELVOLIO.Fachkonzept
                             for (int rowIndex = 0; rowIndex < axisTable.Rows.Count; ++rowIndex)
                             {
                                 tableLayoutManager.NewRow();
-                                tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(axisTable.Rows[rowIndex][GetText(2054)].ToString()))));
-                                tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(axisTable.Rows[rowIndex][GetText(2071)].ToString()))));
-                                tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(axisTable.Rows[rowIndex][GetText(2084)].ToString()))));
-                                tableLayoutManager.Add(3, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(axisTable.Rows[rowIndex][GetText(2097)].ToString()))));
+                                tableLayoutManager.Add(0, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(axisTable.Rows[rowIndex][GetText(2054)].ToString()))));
+                                tableLayoutManager.Add(1, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(axisTable.Rows[rowIndex][GetText(2071)].ToString()))));
+                                tableLayoutManager.Add(2, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(axisTable.Rows[rowIndex][GetText(2084)].ToString()))));
+                                tableLayoutManager.Add(3, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(axisTable.Rows[rowIndex][GetText(2097)].ToString()))));
                             }
                             this.print.incrementProgressBar(this.incVal);
                         }
@@ -836,9 +836,9 @@ namespace BELVOLIO.Fachkonzept
                     if (positionTable.Rows.Count == 0)
                     {
                         // Same empty-section page as above, with section-specific captions.
-                        new Page((Report)this).SetLandscape();
-                        this.page_Cur.AddLT_MM(20.0, this.rPosTopLand - 7.0, (RepObj)new RepString(this.fpCaption, GetText(4382)));
-                        this.page_Cur.AddLT_MM(20.0, this.rPosTopLand + 7.0, (RepObj)new RepString(this.fpCaption, GetText(4483)));
+                        new Page(this).SetLandscape();
+                        this.page_Cur.AddLT_MM(20.0, this.rPosTopLand - 7.0, new RepString(this.fpCaption, GetText(4382)));
+                        this.page_Cur.AddLT_MM(20.0, this.rPosTopLand + 7.0, new RepString(this.fpCaption, GetText(4483)));
                     }
                     else
                     {
@@ -900,31 +900,31 @@ namespace BELVOLIO.Fachkonzept
                                             for (int surfaceIndex = 0; surfaceIndex < surfaceTable.Rows.Count; ++surfaceIndex)
                                             {
                                                 tableLayoutManager.NewRow();
-                                                tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, posBase));
-                                                tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, axisTable.Rows[0][GetText(3351)].ToString()));
-                                                tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, posNumber));
-                                                tableLayoutManager.Add(3, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(surfaceTable.Rows[surfaceIndex][GetText(3756)].ToString()))));
-                                                tableLayoutManager.Add(4, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(surfaceTable.Rows[surfaceIndex][GetText(3824)].ToString()))));
-                                                tableLayoutManager.Add(5, (RepObj)new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1677)].ToString()));
-                                                tableLayoutManager.Add(6, (RepObj)new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1872)].ToString()));
+                                                tableLayoutManager.Add(0, new RepString(this.fpColumnCell, posBase));
+                                                tableLayoutManager.Add(1, new RepString(this.fpColumnCell, axisTable.Rows[0][GetText(3351)].ToString()));
+                                                tableLayoutManager.Add(2, new RepString(this.fpColumnCell, posNumber));
+                                                tableLayoutManager.Add(3, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(surfaceTable.Rows[surfaceIndex][GetText(3756)].ToString()))));
+                                                tableLayoutManager.Add(4, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(surfaceTable.Rows[surfaceIndex][GetText(3824)].ToString()))));
+                                                tableLayoutManager.Add(5, new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1677)].ToString()));
+                                                tableLayoutManager.Add(6, new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1872)].ToString()));
                                                 // Columns 9 to 12 are written before 7 and 8. The
                                                 // manager places cells by index, so the order of Add
                                                 // calls does not matter.
-                                                tableLayoutManager.Add(9, (RepObj)new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1900)].ToString()));
-                                                tableLayoutManager.Add(10, (RepObj)new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1934)].ToString()));
-                                                tableLayoutManager.Add(11, (RepObj)new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1856)].ToString()));
-                                                tableLayoutManager.Add(12, (RepObj)new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1884)].ToString()));
+                                                tableLayoutManager.Add(9, new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1900)].ToString()));
+                                                tableLayoutManager.Add(10, new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1934)].ToString()));
+                                                tableLayoutManager.Add(11, new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1856)].ToString()));
+                                                tableLayoutManager.Add(12, new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1884)].ToString()));
                                                 // These two fields may be DBNull and print as an
                                                 // empty cell. ToString on DBNull would also give an
                                                 // empty string, so both paths show the same text.
                                                 if (!surfaceTable.Rows[surfaceIndex][GetText(1929)].GetType().Equals(typeof(DBNull)))
-                                                    tableLayoutManager.Add(7, (RepObj)new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1929)].ToString()));
+                                                    tableLayoutManager.Add(7, new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1929)].ToString()));
                                                 else
-                                                    tableLayoutManager.Add(7, (RepObj)new RepString(this.fpColumnCell, ""));
+                                                    tableLayoutManager.Add(7, new RepString(this.fpColumnCell, ""));
                                                 if (!surfaceTable.Rows[surfaceIndex][GetText(1943)].GetType().Equals(typeof(DBNull)))
-                                                    tableLayoutManager.Add(8, (RepObj)new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1943)].ToString()));
+                                                    tableLayoutManager.Add(8, new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1943)].ToString()));
                                                 else
-                                                    tableLayoutManager.Add(8, (RepObj)new RepString(this.fpColumnCell, ""));
+                                                    tableLayoutManager.Add(8, new RepString(this.fpColumnCell, ""));
                                             }
                                         }
                                     }
@@ -941,25 +941,25 @@ namespace BELVOLIO.Fachkonzept
                                         for (int surfaceIndex = 0; surfaceIndex < surfaceTable.Rows.Count; ++surfaceIndex)
                                         {
                                             tableLayoutManager.NewRow();
-                                            tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, positionTable.Rows[rowIndex][GetText(1948)].ToString()));
-                                            tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, positionTable.Rows[rowIndex][GetText(3351)].ToString()));
-                                            tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, positionTable.Rows[rowIndex][GetText(4651)].ToString()));
-                                            tableLayoutManager.Add(3, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(surfaceTable.Rows[surfaceIndex][GetText(3756)].ToString()))));
-                                            tableLayoutManager.Add(4, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(surfaceTable.Rows[surfaceIndex][GetText(3824)].ToString()))));
-                                            tableLayoutManager.Add(5, (RepObj)new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1677)].ToString()));
-                                            tableLayoutManager.Add(6, (RepObj)new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1872)].ToString()));
-                                            tableLayoutManager.Add(9, (RepObj)new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1900)].ToString()));
-                                            tableLayoutManager.Add(10, (RepObj)new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1934)].ToString()));
-                                            tableLayoutManager.Add(11, (RepObj)new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1856)].ToString()));
-                                            tableLayoutManager.Add(12, (RepObj)new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1884)].ToString()));
+                                            tableLayoutManager.Add(0, new RepString(this.fpColumnCell, positionTable.Rows[rowIndex][GetText(1948)].ToString()));
+                                            tableLayoutManager.Add(1, new RepString(this.fpColumnCell, positionTable.Rows[rowIndex][GetText(3351)].ToString()));
+                                            tableLayoutManager.Add(2, new RepString(this.fpColumnCell, positionTable.Rows[rowIndex][GetText(4651)].ToString()));
+                                            tableLayoutManager.Add(3, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(surfaceTable.Rows[surfaceIndex][GetText(3756)].ToString()))));
+                                            tableLayoutManager.Add(4, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(surfaceTable.Rows[surfaceIndex][GetText(3824)].ToString()))));
+                                            tableLayoutManager.Add(5, new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1677)].ToString()));
+                                            tableLayoutManager.Add(6, new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1872)].ToString()));
+                                            tableLayoutManager.Add(9, new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1900)].ToString()));
+                                            tableLayoutManager.Add(10, new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1934)].ToString()));
+                                            tableLayoutManager.Add(11, new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1856)].ToString()));
+                                            tableLayoutManager.Add(12, new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1884)].ToString()));
                                             if (!surfaceTable.Rows[surfaceIndex][GetText(1929)].GetType().Equals(typeof(DBNull)))
-                                                tableLayoutManager.Add(7, (RepObj)new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1929)].ToString()));
+                                                tableLayoutManager.Add(7, new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1929)].ToString()));
                                             else
-                                                tableLayoutManager.Add(7, (RepObj)new RepString(this.fpColumnCell, ""));
+                                                tableLayoutManager.Add(7, new RepString(this.fpColumnCell, ""));
                                             if (!surfaceTable.Rows[surfaceIndex][GetText(1943)].GetType().Equals(typeof(DBNull)))
-                                                tableLayoutManager.Add(8, (RepObj)new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1943)].ToString()));
+                                                tableLayoutManager.Add(8, new RepString(this.fpColumnCell, surfaceTable.Rows[surfaceIndex][GetText(1943)].ToString()));
                                             else
-                                                tableLayoutManager.Add(8, (RepObj)new RepString(this.fpColumnCell, ""));
+                                                tableLayoutManager.Add(8, new RepString(this.fpColumnCell, ""));
                                         }
                                     }
                                 }
@@ -977,7 +977,7 @@ namespace BELVOLIO.Fachkonzept
                     {
                         // The brush is created and discarded. Its only effect is whatever
                         // registering with the report does.
-                        new BrushProp((Report)this, Color.FromArgb((int)byte.MaxValue, 180, 180));
+                        new BrushProp(this, Color.FromArgb(byte.MaxValue, 180, 180));
                         this.displayString = GetText(4664);
                         // pBreak needs a taller header area (51 mm against 39 mm). The container
                         // height must be computed after this assignment.
@@ -990,7 +990,7 @@ namespace BELVOLIO.Fachkonzept
                         tableLayoutManager.eNewContainer += new TableLayoutManager.NewContainerEventHandler(this.Tlm_NewContainer);
                         // No default cell background. Only the last column gets shading, set per
                         // row below.
-                        tableLayoutManager.cellDef.bp_Back = (BrushProp)null;
+                        tableLayoutManager.cellDef.bp_Back = null;
                         this.print.incrementProgressBar(this.incVal);
                         TableLayoutManager.Column column;
                         // Four layouts. The correction factor adds radius, centre-distance and
@@ -1122,20 +1122,20 @@ namespace BELVOLIO.Fachkonzept
                                         {
                                             if (dataEntry[dataEntry.Count - 1].ToString() == posValues[0].ToString())
                                             {
-                                                rangeIndices.Add((object)dataIndex);
+                                                rangeIndices.Add(dataIndex);
                                                 // When the third element repeats the first station
                                                 // ID, the same index is added twice, marking a
                                                 // one-entry range.
                                                 if (posValues.Length > 2 && posValues[0].ToString() == posValues[2].ToString())
                                                 {
-                                                    rangeIndices.Add((object)dataIndex);
+                                                    rangeIndices.Add(dataIndex);
                                                     continue;
                                                 }
                                                 // A single-station list has only one ID, so start
                                                 // and end are the same entry.
                                                 if (posValues.Length == 2)
                                                 {
-                                                    rangeIndices.Add((object)dataIndex);
+                                                    rangeIndices.Add(dataIndex);
                                                     continue;
                                                 }
                                                 continue;
@@ -1146,7 +1146,7 @@ namespace BELVOLIO.Fachkonzept
                                         // pair.
                                         if (dataEntry[dataEntry.Count - 2].ToString() == posKey && dataEntry[dataEntry.Count - 1].ToString() == posValues[posValues.Length - 2].ToString())
                                         {
-                                            rangeIndices.Add((object)dataIndex);
+                                            rangeIndices.Add(dataIndex);
                                             break;
                                         }
                                     }
@@ -1160,12 +1160,12 @@ namespace BELVOLIO.Fachkonzept
                                             // and the start of the next.
                                             if (dataEntry[dataEntry.Count - 1].ToString() == posValues[0].ToString() && dataIndex != (int)rangeIndices[rangeIndices.Count - 1])
                                             {
-                                                rangeIndices.Add((object)dataIndex);
+                                                rangeIndices.Add(dataIndex);
                                                 if (posValues.Length > 2)
                                                 {
                                                     if (posValues[0].ToString() == posValues[2].ToString())
                                                     {
-                                                        rangeIndices.Add((object)dataIndex);
+                                                        rangeIndices.Add(dataIndex);
                                                         // A four-element list whose first and third IDs are
                                                         // equal closes its range immediately.
                                                         if (posValues.Length == 4)
@@ -1176,7 +1176,7 @@ namespace BELVOLIO.Fachkonzept
                                                 }
                                                 if (posValues.Length == 2)
                                                 {
-                                                    rangeIndices.Add((object)dataIndex);
+                                                    rangeIndices.Add(dataIndex);
                                                     continue;
                                                 }
                                                 continue;
@@ -1184,7 +1184,7 @@ namespace BELVOLIO.Fachkonzept
                                         }
                                         if (dataEntry[dataEntry.Count - 2].ToString() == posKey && dataEntry[dataEntry.Count - 1].ToString() == posValues[posValues.Length - 2].ToString() && dataIndex != (int)rangeIndices[rangeIndices.Count - 1])
                                         {
-                                            rangeIndices.Add((object)dataIndex);
+                                            rangeIndices.Add(dataIndex);
                                             break;
                                         }
                                     }
@@ -1210,22 +1210,22 @@ namespace BELVOLIO.Fachkonzept
                                         {
                                             if (posIndex == this.posValuesList.Count - 2 || posIndex < this.posValuesList.Count - 2 && this.posValuesList[posIndex].ToString() != this.posValuesList[posIndex + 2].ToString())
                                             {
-                                                column.cellDef.bp_Back = new BrushProp((Report)this, Color.LightGray);
-                                                column.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                column.cellDef.pp_LineTop = new PenProp((Report)this, 0.05, Color.DarkGray);
+                                                column.cellDef.bp_Back = new BrushProp(this, Color.LightGray);
+                                                column.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                column.cellDef.pp_LineTop = new PenProp(this, 0.05, Color.DarkGray);
                                             }
                                             else
                                             {
-                                                column.cellDef.bp_Back = (BrushProp)null;
-                                                column.cellDef.pp_LineBottom = (PenProp)null;
-                                                column.cellDef.pp_LineTop = (PenProp)null;
+                                                column.cellDef.bp_Back = null;
+                                                column.cellDef.pp_LineBottom = null;
+                                                column.cellDef.pp_LineTop = null;
                                             }
                                         }
                                         else
                                         {
-                                            column.cellDef.bp_Back = (BrushProp)null;
-                                            column.cellDef.pp_LineBottom = (PenProp)null;
-                                            column.cellDef.pp_LineTop = (PenProp)null;
+                                            column.cellDef.bp_Back = null;
+                                            column.cellDef.pp_LineBottom = null;
+                                            column.cellDef.pp_LineTop = null;
                                         }
                                         // The range is inclusive of rangeEnd.
                                         for (int entryIndex = rangeStart; entryIndex < rangeEnd + 1; ++entryIndex)
@@ -1236,7 +1236,7 @@ namespace BELVOLIO.Fachkonzept
                                             // slots.
                                             if (this.positionNumber == "" && dataEntry[dataEntry.Count - 2].ToString() == this.positionName && dataEntry[dataEntry.Count - 1].ToString() == stationValues[valueIndex].ToString() || this.positionNumber != "" && dataEntry[dataEntry.Count - 2].ToString() == this.positionName + GetText(3228) + this.positionNumber && dataEntry[dataEntry.Count - 1].ToString() == stationValues[valueIndex].ToString())
                                             {
-                                                stationText = string.Format(GetText(3372), (object)double.Parse(stationValues[valueIndex + 1].ToString()));
+                                                stationText = string.Format(GetText(3372), double.Parse(stationValues[valueIndex + 1].ToString()));
                                                 stationId = stationValues[valueIndex].ToString();
                                                 // Only the leading Surface elements are iterated;
                                                 // the trailing two are labels.
@@ -1260,27 +1260,27 @@ namespace BELVOLIO.Fachkonzept
                                                         if (!this.pBreak)
                                                         {
                                                             if (this.positionNumber != "")
-                                                                tableLayoutManager.Add(columnOffset, (RepObj)new RepString(this.fpColumnCell, this.positionName + GetText(3228) + this.positionNumber + GetText(3571) + this.positionBezeichnung));
+                                                                tableLayoutManager.Add(columnOffset, new RepString(this.fpColumnCell, this.positionName + GetText(3228) + this.positionNumber + GetText(3571) + this.positionBezeichnung));
                                                             else
-                                                                tableLayoutManager.Add(columnOffset, (RepObj)new RepString(this.fpColumnCell, this.positionName + GetText(3571) + this.positionBezeichnung));
+                                                                tableLayoutManager.Add(columnOffset, new RepString(this.fpColumnCell, this.positionName + GetText(3571) + this.positionBezeichnung));
                                                         }
-                                                        tableLayoutManager.Add(columnOffset + 1, (RepObj)new RepString(this.fpColumnCell, stationText));
-                                                        tableLayoutManager.Add(columnOffset + 2, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(surface.SurfaceArea.ToString()))));
+                                                        tableLayoutManager.Add(columnOffset + 1, new RepString(this.fpColumnCell, stationText));
+                                                        tableLayoutManager.Add(columnOffset + 2, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(surface.SurfaceArea.ToString()))));
                                                         if (this.useCorrectionFactor)
                                                         {
-                                                            tableLayoutManager.Add(columnOffset + 4, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(surface.Radius.ToString()))));
-                                                            tableLayoutManager.Add(columnOffset + 5, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(surface.CenterDist.ToString()))));
+                                                            tableLayoutManager.Add(columnOffset + 4, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(surface.Radius.ToString()))));
+                                                            tableLayoutManager.Add(columnOffset + 5, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(surface.CenterDist.ToString()))));
                                                             // The control value uses its own format pattern, not
                                                             // the general numeric one.
-                                                            tableLayoutManager.Add(columnOffset + 6, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(4734), (object)surface.ControlValue)));
+                                                            tableLayoutManager.Add(columnOffset + 6, new RepString(this.fpColumnCell, string.Format(GetText(4734), surface.ControlValue)));
                                                             // The first row shows a fixed text in the cumulative
                                                             // column instead of a number.
-                                                            tableLayoutManager.Add(columnOffset + 8, (RepObj)new RepString(this.fpColumnCell, GetText(4747)));
+                                                            tableLayoutManager.Add(columnOffset + 8, new RepString(this.fpColumnCell, GetText(4747)));
                                                         }
                                                         else
                                                         {
-                                                            tableLayoutManager.Add(columnOffset + 4, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(surface.CenterDist.ToString()))));
-                                                            tableLayoutManager.Add(columnOffset + 6, (RepObj)new RepString(this.fpColumnCell, GetText(4747)));
+                                                            tableLayoutManager.Add(columnOffset + 4, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(surface.CenterDist.ToString()))));
+                                                            tableLayoutManager.Add(columnOffset + 6, new RepString(this.fpColumnCell, GetText(4747)));
                                                         }
                                                     }
                                                     else
@@ -1288,12 +1288,12 @@ namespace BELVOLIO.Fachkonzept
                                                         if (!this.pBreak)
                                                         {
                                                             if (this.positionNumber != "")
-                                                                tableLayoutManager.Add(columnOffset, (RepObj)new RepString(this.fpColumnCell, this.positionName + GetText(3228) + this.positionNumber + GetText(3571) + this.positionBezeichnung));
+                                                                tableLayoutManager.Add(columnOffset, new RepString(this.fpColumnCell, this.positionName + GetText(3228) + this.positionNumber + GetText(3571) + this.positionBezeichnung));
                                                             else
-                                                                tableLayoutManager.Add(columnOffset, (RepObj)new RepString(this.fpColumnCell, this.positionName + GetText(3571) + this.positionBezeichnung));
+                                                                tableLayoutManager.Add(columnOffset, new RepString(this.fpColumnCell, this.positionName + GetText(3571) + this.positionBezeichnung));
                                                         }
-                                                        tableLayoutManager.Add(columnOffset + 1, (RepObj)new RepString(this.fpColumnCell, stationText));
-                                                        tableLayoutManager.Add(columnOffset + 2, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(surface.SurfaceArea.ToString()))));
+                                                        tableLayoutManager.Add(columnOffset + 1, new RepString(this.fpColumnCell, stationText));
+                                                        tableLayoutManager.Add(columnOffset + 2, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(surface.SurfaceArea.ToString()))));
                                                         // The first volume whose span runs from the previous
                                                         // station (FundID) to the current one, for this
                                                         // position, is printed. The break ignores any later
@@ -1303,36 +1303,36 @@ namespace BELVOLIO.Fachkonzept
                                                             Volume volume = (Volume)this.allVolumes[volumeIndex];
                                                             if (this.positionNumber == "" && volume.StatID2 == stationId && (volume.StatID1 == FundID && volume.PosName == this.positionName) || this.positionNumber != "" && volume.StatID2 == stationId && volume.StatID1 == FundID && volume.PosName == this.positionName + GetText(3228) + this.positionNumber)
                                                             {
-                                                                tableLayoutManager.Add(columnOffset + 3, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(volume.VolumeAmount.ToString()))));
+                                                                tableLayoutManager.Add(columnOffset + 3, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(volume.VolumeAmount.ToString()))));
                                                                 if (this.useCorrectionFactor)
                                                                 {
-                                                                    tableLayoutManager.Add(columnOffset + 4, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(surface.Radius.ToString()))));
-                                                                    tableLayoutManager.Add(columnOffset + 5, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(surface.CenterDist.ToString()))));
-                                                                    tableLayoutManager.Add(columnOffset + 6, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(4734), (object)surface.ControlValue)));
+                                                                    tableLayoutManager.Add(columnOffset + 4, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(surface.Radius.ToString()))));
+                                                                    tableLayoutManager.Add(columnOffset + 5, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(surface.CenterDist.ToString()))));
+                                                                    tableLayoutManager.Add(columnOffset + 6, new RepString(this.fpColumnCell, string.Format(GetText(4734), surface.ControlValue)));
                                                                     // Corrected volume = VolumeAmount * AverageCorrect.
                                                                     // Example: 120 * 0.95 = 114.
                                                                     volumeValue = double.Parse(volume.VolumeAmount.ToString()) * double.Parse(volume.AverageCorrect.ToString());
-                                                                    tableLayoutManager.Add(columnOffset + 7, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(volumeValue.ToString()))));
+                                                                    tableLayoutManager.Add(columnOffset + 7, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(volumeValue.ToString()))));
                                                                     // Running total along the position. Example: totals
                                                                     // 114 then 114+80 = 194.
                                                                     cumulativeVolume = volumeValue + runningSum;
                                                                     // Shaded rows use fpColumnSurface, the emphasised
                                                                     // font for the position total.
                                                                     if (column.cellDef.bp_Back == null)
-                                                                        tableLayoutManager.Add(columnOffset + 8, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(cumulativeVolume.ToString()))));
+                                                                        tableLayoutManager.Add(columnOffset + 8, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(cumulativeVolume.ToString()))));
                                                                     else
-                                                                        tableLayoutManager.Add(columnOffset + 8, (RepObj)new RepString(this.fpColumnSurface, string.Format(GetText(3372), (object)double.Parse(cumulativeVolume.ToString()))));
+                                                                        tableLayoutManager.Add(columnOffset + 8, new RepString(this.fpColumnSurface, string.Format(GetText(3372), double.Parse(cumulativeVolume.ToString()))));
                                                                 }
                                                                 else
                                                                 {
-                                                                    tableLayoutManager.Add(columnOffset + 4, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(surface.CenterDist.ToString()))));
+                                                                    tableLayoutManager.Add(columnOffset + 4, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(surface.CenterDist.ToString()))));
                                                                     volumeValue = double.Parse(volume.VolumeAmount.ToString()) * double.Parse(volume.AverageCorrect.ToString());
-                                                                    tableLayoutManager.Add(columnOffset + 5, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(volumeValue.ToString()))));
+                                                                    tableLayoutManager.Add(columnOffset + 5, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(volumeValue.ToString()))));
                                                                     cumulativeVolume = volumeValue + runningSum;
                                                                     if (column.cellDef.bp_Back == null)
-                                                                        tableLayoutManager.Add(columnOffset + 6, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(cumulativeVolume.ToString()))));
+                                                                        tableLayoutManager.Add(columnOffset + 6, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(cumulativeVolume.ToString()))));
                                                                     else
-                                                                        tableLayoutManager.Add(columnOffset + 6, (RepObj)new RepString(this.fpColumnSurface, string.Format(GetText(3372), (object)double.Parse(cumulativeVolume.ToString()))));
+                                                                        tableLayoutManager.Add(columnOffset + 6, new RepString(this.fpColumnSurface, string.Format(GetText(3372), double.Parse(cumulativeVolume.ToString()))));
                                                                 }
                                                                 runningSum = cumulativeVolume;
                                                                 break;
@@ -1349,9 +1349,9 @@ namespace BELVOLIO.Fachkonzept
                                     }
                                     // Shading is reset after each position so it cannot leak into
                                     // the next one.
-                                    column.cellDef.bp_Back = (BrushProp)null;
-                                    column.cellDef.pp_LineBottom = (PenProp)null;
-                                    column.cellDef.pp_LineTop = (PenProp)null;
+                                    column.cellDef.bp_Back = null;
+                                    column.cellDef.pp_LineBottom = null;
+                                    column.cellDef.pp_LineTop = null;
                                 }
                             }
                         }
@@ -1369,7 +1369,7 @@ namespace BELVOLIO.Fachkonzept
                             this.rPosTopLand = 51.0;
                         else
                             this.rPosTopLand = 39.0;
-                        new BrushProp((Report)this, Color.FromArgb((int)byte.MaxValue, 180, 180));
+                        new BrushProp(this, Color.FromArgb(byte.MaxValue, 180, 180));
                         this.displayString = GetText(4758);
                         tableLayoutManager.rContainerHeightMM = this.rPosBottomLand - this.rPosTopLand;
                         tableLayoutManager.headerCellDef.rAlignV = 0.5;
@@ -1377,7 +1377,7 @@ namespace BELVOLIO.Fachkonzept
                         tableLayoutManager.cellDef.rAlignH = 0.5;
                         tableLayoutManager.cellDef.rAlignV = 0.5;
                         tableLayoutManager.eNewContainer += new TableLayoutManager.NewContainerEventHandler(this.Tlm_NewContainer);
-                        tableLayoutManager.cellDef.bp_Back = (BrushProp)null;
+                        tableLayoutManager.cellDef.bp_Back = null;
                         this.print.incrementProgressBar(this.incVal);
                         TableLayoutManager.Column colStation;
                         // colPosition exists only without pBreak. Every use is guarded by !pBreak
@@ -1441,20 +1441,20 @@ namespace BELVOLIO.Fachkonzept
                             }
                             // All line and fill settings are reset before each position, so styles
                             // from the previous block do not carry over.
-                            colStation.cellDef.pp_LineBottom = (PenProp)null;
+                            colStation.cellDef.pp_LineBottom = null;
                             if (!this.pBreak)
-                                colPosition.cellDef.pp_LineBottom = (PenProp)null;
-                            colY1.cellDef.pp_LineBottom = (PenProp)null;
-                            colZ1.cellDef.pp_LineBottom = (PenProp)null;
-                            colY2.cellDef.pp_LineBottom = (PenProp)null;
-                            colZ2.cellDef.pp_LineBottom = (PenProp)null;
-                            colY3.cellDef.pp_LineBottom = (PenProp)null;
-                            colZ3.cellDef.pp_LineBottom = (PenProp)null;
-                            colY4.cellDef.pp_LineBottom = (PenProp)null;
-                            colZ4.cellDef.pp_LineBottom = (PenProp)null;
-                            colArea.cellDef.bp_Back = (BrushProp)null;
-                            colArea.cellDef.pp_LineBottom = (PenProp)null;
-                            colArea.cellDef.pp_LineTop = (PenProp)null;
+                                colPosition.cellDef.pp_LineBottom = null;
+                            colY1.cellDef.pp_LineBottom = null;
+                            colZ1.cellDef.pp_LineBottom = null;
+                            colY2.cellDef.pp_LineBottom = null;
+                            colZ2.cellDef.pp_LineBottom = null;
+                            colY3.cellDef.pp_LineBottom = null;
+                            colZ3.cellDef.pp_LineBottom = null;
+                            colY4.cellDef.pp_LineBottom = null;
+                            colZ4.cellDef.pp_LineBottom = null;
+                            colArea.cellDef.bp_Back = null;
+                            colArea.cellDef.pp_LineBottom = null;
+                            colArea.cellDef.pp_LineTop = null;
                             // Same page-break loop as in the volume section, with the same
                             // reliance on hasEmptyRestPage being cleared.
                             if (horizonIndex > 0 && this.pBreak)
@@ -1493,7 +1493,7 @@ namespace BELVOLIO.Fachkonzept
                                                 // are printed whenever they match.
                                                 if (allDatum[allDatum.Count - 2].ToString() == this.positionNameComplete && allDatum[allDatum.Count - 1].ToString() == stationValues[valueIndex].ToString() && valueIndex != 0 || allDatum[allDatum.Count - 2].ToString() == this.positionNameComplete && allDatum[allDatum.Count - 1].ToString() == stationValues[valueIndex].ToString() && valueIndex == 0 && !continuesLastStation)
                                                 {
-                                                    string stationText = string.Format(GetText(3372), (object)double.Parse(stationValues[valueIndex + 1].ToString()));
+                                                    string stationText = string.Format(GetText(3372), double.Parse(stationValues[valueIndex + 1].ToString()));
                                                     for (int surfaceIndex = 0; surfaceIndex < allDatum.Count - 2; ++surfaceIndex)
                                                     {
                                                         Surface surface = (Surface)allDatum[surfaceIndex];
@@ -1506,39 +1506,39 @@ namespace BELVOLIO.Fachkonzept
                                                             int columnOffset = 0;
                                                             if (this.pBreak)
                                                                 columnOffset = -1;
-                                                            colStation.cellDef.pp_LineBottom = (PenProp)null;
+                                                            colStation.cellDef.pp_LineBottom = null;
                                                             if (!this.pBreak)
-                                                                colPosition.cellDef.pp_LineBottom = (PenProp)null;
-                                                            colY1.cellDef.pp_LineBottom = (PenProp)null;
-                                                            colZ1.cellDef.pp_LineBottom = (PenProp)null;
-                                                            colY2.cellDef.pp_LineBottom = (PenProp)null;
-                                                            colZ2.cellDef.pp_LineBottom = (PenProp)null;
-                                                            colY3.cellDef.pp_LineBottom = (PenProp)null;
-                                                            colZ3.cellDef.pp_LineBottom = (PenProp)null;
-                                                            colY4.cellDef.pp_LineBottom = (PenProp)null;
-                                                            colZ4.cellDef.pp_LineBottom = (PenProp)null;
-                                                            colArea.cellDef.bp_Back = (BrushProp)null;
-                                                            colArea.cellDef.pp_LineBottom = (PenProp)null;
-                                                            colArea.cellDef.pp_LineTop = (PenProp)null;
+                                                                colPosition.cellDef.pp_LineBottom = null;
+                                                            colY1.cellDef.pp_LineBottom = null;
+                                                            colZ1.cellDef.pp_LineBottom = null;
+                                                            colY2.cellDef.pp_LineBottom = null;
+                                                            colZ2.cellDef.pp_LineBottom = null;
+                                                            colY3.cellDef.pp_LineBottom = null;
+                                                            colZ3.cellDef.pp_LineBottom = null;
+                                                            colY4.cellDef.pp_LineBottom = null;
+                                                            colZ4.cellDef.pp_LineBottom = null;
+                                                            colArea.cellDef.bp_Back = null;
+                                                            colArea.cellDef.pp_LineBottom = null;
+                                                            colArea.cellDef.pp_LineTop = null;
                                                             // A surface that fits in one row gets closing lines
                                                             // and a shaded area cell. Longer surfaces are shaded
                                                             // only on their last row, below.
                                                             if (pointSurface <= 4)
                                                             {
-                                                                colStation.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
+                                                                colStation.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
                                                                 if (!this.pBreak)
-                                                                    colPosition.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                                colY1.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                                colZ1.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                                colY2.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                                colZ2.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                                colY3.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                                colZ3.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                                colY4.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                                colZ4.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                                colArea.cellDef.bp_Back = new BrushProp((Report)this, Color.LightGray);
-                                                                colArea.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                                colArea.cellDef.pp_LineTop = new PenProp((Report)this, 0.05, Color.DarkGray);
+                                                                    colPosition.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                                colY1.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                                colZ1.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                                colY2.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                                colZ2.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                                colY3.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                                colZ3.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                                colY4.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                                colZ4.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                                colArea.cellDef.bp_Back = new BrushProp(this, Color.LightGray);
+                                                                colArea.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                                colArea.cellDef.pp_LineTop = new PenProp(this, 0.05, Color.DarkGray);
                                                             }
                                                             if (pointSurface > 4)
                                                             {
@@ -1546,52 +1546,52 @@ namespace BELVOLIO.Fachkonzept
                                                                 tableLayoutManager.NewRow();
                                                                 if (rowNumber == 1)
                                                                 {
-                                                                    tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, stationText));
+                                                                    tableLayoutManager.Add(0, new RepString(this.fpColumnCell, stationText));
                                                                     if (!this.pBreak)
-                                                                        tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, allDatum[allDatum.Count - 2].ToString() + GetText(3571) + this.positionBezeichnung));
+                                                                        tableLayoutManager.Add(1, new RepString(this.fpColumnCell, allDatum[allDatum.Count - 2].ToString() + GetText(3571) + this.positionBezeichnung));
                                                                 }
                                                                 // A full row reads four points. The point count can
                                                                 // be a multiple of 4 with the last row reached here,
                                                                 // which is why the area is written when pointIndex+4
                                                                 // reaches the end.
-                                                                tableLayoutManager.Add(columnOffset + 2, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3101), (object)surface.ListPointSurface[pointIndex].Y)));
-                                                                tableLayoutManager.Add(columnOffset + 3, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3101), (object)surface.ListPointSurface[pointIndex].Z)));
-                                                                tableLayoutManager.Add(columnOffset + 4, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3101), (object)surface.ListPointSurface[pointIndex + 1].Y)));
-                                                                tableLayoutManager.Add(columnOffset + 5, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3101), (object)surface.ListPointSurface[pointIndex + 1].Z)));
-                                                                tableLayoutManager.Add(columnOffset + 6, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3101), (object)surface.ListPointSurface[pointIndex + 2].Y)));
-                                                                tableLayoutManager.Add(columnOffset + 7, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3101), (object)surface.ListPointSurface[pointIndex + 2].Z)));
-                                                                tableLayoutManager.Add(columnOffset + 8, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3101), (object)surface.ListPointSurface[pointIndex + 3].Y)));
-                                                                tableLayoutManager.Add(columnOffset + 9, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3101), (object)surface.ListPointSurface[pointIndex + 3].Z)));
+                                                                tableLayoutManager.Add(columnOffset + 2, new RepString(this.fpColumnCell, string.Format(GetText(3101), surface.ListPointSurface[pointIndex].Y)));
+                                                                tableLayoutManager.Add(columnOffset + 3, new RepString(this.fpColumnCell, string.Format(GetText(3101), surface.ListPointSurface[pointIndex].Z)));
+                                                                tableLayoutManager.Add(columnOffset + 4, new RepString(this.fpColumnCell, string.Format(GetText(3101), surface.ListPointSurface[pointIndex + 1].Y)));
+                                                                tableLayoutManager.Add(columnOffset + 5, new RepString(this.fpColumnCell, string.Format(GetText(3101), surface.ListPointSurface[pointIndex + 1].Z)));
+                                                                tableLayoutManager.Add(columnOffset + 6, new RepString(this.fpColumnCell, string.Format(GetText(3101), surface.ListPointSurface[pointIndex + 2].Y)));
+                                                                tableLayoutManager.Add(columnOffset + 7, new RepString(this.fpColumnCell, string.Format(GetText(3101), surface.ListPointSurface[pointIndex + 2].Z)));
+                                                                tableLayoutManager.Add(columnOffset + 8, new RepString(this.fpColumnCell, string.Format(GetText(3101), surface.ListPointSurface[pointIndex + 3].Y)));
+                                                                tableLayoutManager.Add(columnOffset + 9, new RepString(this.fpColumnCell, string.Format(GetText(3101), surface.ListPointSurface[pointIndex + 3].Z)));
                                                                 // The area is printed once, on the surface's last
                                                                 // row.
                                                                 if (pointIndex + 4 >= surface.ListPointSurface.Count)
-                                                                    tableLayoutManager.Add(columnOffset + 10, (RepObj)new RepString(this.fpColumnSurface, string.Format(GetText(3101), (object)surface.SurfaceArea)));
+                                                                    tableLayoutManager.Add(columnOffset + 10, new RepString(this.fpColumnSurface, string.Format(GetText(3101), surface.SurfaceArea)));
                                                                 // Example: 10 points print rows of 4, 4 and 2;
                                                                 // pointSurface goes 10, 6, 2.
                                                                 pointSurface -= 4;
                                                             }
                                                             else if (pointSurface <= 4 && pointSurface > 0)
                                                             {
-                                                                colArea.cellDef.bp_Back = new BrushProp((Report)this, Color.LightGray);
-                                                                colArea.cellDef.pp_LineBottom = new PenProp((Report)this, 0.05, Color.DarkGray);
-                                                                colArea.cellDef.pp_LineTop = new PenProp((Report)this, 0.05, Color.DarkGray);
+                                                                colArea.cellDef.bp_Back = new BrushProp(this, Color.LightGray);
+                                                                colArea.cellDef.pp_LineBottom = new PenProp(this, 0.05, Color.DarkGray);
+                                                                colArea.cellDef.pp_LineTop = new PenProp(this, 0.05, Color.DarkGray);
                                                                 ++rowNumber;
                                                                 tableLayoutManager.NewRow();
                                                                 if (rowNumber == 1)
                                                                 {
-                                                                    tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, stationText));
+                                                                    tableLayoutManager.Add(0, new RepString(this.fpColumnCell, stationText));
                                                                     if (!this.pBreak)
-                                                                        tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, allDatum[allDatum.Count - 2].ToString() + GetText(3571) + this.positionBezeichnung));
+                                                                        tableLayoutManager.Add(1, new RepString(this.fpColumnCell, allDatum[allDatum.Count - 2].ToString() + GetText(3571) + this.positionBezeichnung));
                                                                 }
                                                                 for (int offset = 0; offset < pointSurface; ++offset)
                                                                 {
                                                                     // Point k goes to columns columnOffset+2+2k and
                                                                     // columnOffset+3+2k. Example without pBreak: k=1
                                                                     // writes to columns 4 and 5.
-                                                                    tableLayoutManager.Add(offset + columnOffset + 2 + offset, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3101), (object)surface.ListPointSurface[pointIndex + offset].Y)));
-                                                                    tableLayoutManager.Add(offset + columnOffset + 3 + offset, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3101), (object)surface.ListPointSurface[pointIndex + offset].Z)));
+                                                                    tableLayoutManager.Add(offset + columnOffset + 2 + offset, new RepString(this.fpColumnCell, string.Format(GetText(3101), surface.ListPointSurface[pointIndex + offset].Y)));
+                                                                    tableLayoutManager.Add(offset + columnOffset + 3 + offset, new RepString(this.fpColumnCell, string.Format(GetText(3101), surface.ListPointSurface[pointIndex + offset].Z)));
                                                                 }
-                                                                tableLayoutManager.Add(columnOffset + 10, (RepObj)new RepString(this.fpColumnSurface, string.Format(GetText(3101), (object)surface.SurfaceArea)));
+                                                                tableLayoutManager.Add(columnOffset + 10, new RepString(this.fpColumnSurface, string.Format(GetText(3101), surface.SurfaceArea)));
                                                             }
                                                         }
                                                     }
@@ -1606,39 +1606,39 @@ namespace BELVOLIO.Fachkonzept
                             // separator.
                             if (horizonIndex < this.alHorizons.Count - 1)
                             {
-                                colStation.cellDef.bp_Back = new BrushProp((Report)this, Color.LightGray);
+                                colStation.cellDef.bp_Back = new BrushProp(this, Color.LightGray);
                                 if (!this.pBreak)
-                                    colPosition.cellDef.bp_Back = new BrushProp((Report)this, Color.LightGray);
-                                colY1.cellDef.bp_Back = new BrushProp((Report)this, Color.LightGray);
-                                colZ1.cellDef.bp_Back = new BrushProp((Report)this, Color.LightGray);
-                                colY2.cellDef.bp_Back = new BrushProp((Report)this, Color.LightGray);
-                                colZ2.cellDef.bp_Back = new BrushProp((Report)this, Color.LightGray);
-                                colY3.cellDef.bp_Back = new BrushProp((Report)this, Color.LightGray);
-                                colZ3.cellDef.bp_Back = new BrushProp((Report)this, Color.LightGray);
-                                colY4.cellDef.bp_Back = new BrushProp((Report)this, Color.LightGray);
-                                colZ4.cellDef.bp_Back = new BrushProp((Report)this, Color.LightGray);
-                                colArea.cellDef.bp_Back = new BrushProp((Report)this, Color.LightGray);
+                                    colPosition.cellDef.bp_Back = new BrushProp(this, Color.LightGray);
+                                colY1.cellDef.bp_Back = new BrushProp(this, Color.LightGray);
+                                colZ1.cellDef.bp_Back = new BrushProp(this, Color.LightGray);
+                                colY2.cellDef.bp_Back = new BrushProp(this, Color.LightGray);
+                                colZ2.cellDef.bp_Back = new BrushProp(this, Color.LightGray);
+                                colY3.cellDef.bp_Back = new BrushProp(this, Color.LightGray);
+                                colZ3.cellDef.bp_Back = new BrushProp(this, Color.LightGray);
+                                colY4.cellDef.bp_Back = new BrushProp(this, Color.LightGray);
+                                colZ4.cellDef.bp_Back = new BrushProp(this, Color.LightGray);
+                                colArea.cellDef.bp_Back = new BrushProp(this, Color.LightGray);
                                 // The brushes are read when the row is created. They are cleared
                                 // right after, so only this row is shaded.
                                 tableLayoutManager.NewRow();
-                                tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, ""));
-                                colStation.cellDef.bp_Back = (BrushProp)null;
+                                tableLayoutManager.Add(0, new RepString(this.fpColumnCell, ""));
+                                colStation.cellDef.bp_Back = null;
                                 if (!this.pBreak)
-                                    colPosition.cellDef.bp_Back = (BrushProp)null;
-                                colY1.cellDef.bp_Back = (BrushProp)null;
-                                colZ1.cellDef.bp_Back = (BrushProp)null;
-                                colY2.cellDef.bp_Back = (BrushProp)null;
-                                colZ2.cellDef.bp_Back = (BrushProp)null;
-                                colY3.cellDef.bp_Back = (BrushProp)null;
-                                colZ3.cellDef.bp_Back = (BrushProp)null;
-                                colY4.cellDef.bp_Back = (BrushProp)null;
-                                colZ4.cellDef.bp_Back = (BrushProp)null;
+                                    colPosition.cellDef.bp_Back = null;
+                                colY1.cellDef.bp_Back = null;
+                                colZ1.cellDef.bp_Back = null;
+                                colY2.cellDef.bp_Back = null;
+                                colZ2.cellDef.bp_Back = null;
+                                colY3.cellDef.bp_Back = null;
+                                colZ3.cellDef.bp_Back = null;
+                                colY4.cellDef.bp_Back = null;
+                                colZ4.cellDef.bp_Back = null;
                             }
                             else
                             {
                                 // After the last position, only the area shading is cleared and an
                                 // empty row closes the table.
-                                colArea.cellDef.bp_Back = (BrushProp)null;
+                                colArea.cellDef.bp_Back = null;
                                 tableLayoutManager.NewRow();
                             }
                         }
@@ -1649,7 +1649,7 @@ namespace BELVOLIO.Fachkonzept
                 {
                     using (TableLayoutManager tableLayoutManager = new TableLayoutManager(this.fpColumnCaption))
                     {
-                        new BrushProp((Report)this, Color.FromArgb((int)byte.MaxValue, 180, 180));
+                        new BrushProp(this, Color.FromArgb(byte.MaxValue, 180, 180));
                         this.displayString = GetText(4763);
                         // From here on, control and missing-data sections use a fixed 33 mm top
                         // margin.
@@ -1660,7 +1660,7 @@ namespace BELVOLIO.Fachkonzept
                         tableLayoutManager.cellDef.rAlignH = 0.5;
                         tableLayoutManager.cellDef.rAlignV = 0.5;
                         tableLayoutManager.eNewContainer += new TableLayoutManager.NewContainerEventHandler(this.Tlm_NewContainer);
-                        tableLayoutManager.cellDef.bp_Back = (BrushProp)null;
+                        tableLayoutManager.cellDef.bp_Back = null;
                         this.print.incrementProgressBar(this.incVal);
                         new TableLayoutManager.ColumnMM(tableLayoutManager, GetText(4778), 69.0);
                         new TableLayoutManager.ColumnMM(tableLayoutManager, GetText(4803), 69.0);
@@ -1678,10 +1678,10 @@ namespace BELVOLIO.Fachkonzept
                             for (int valueIndex = 0; valueIndex < clApproxlist.Length; valueIndex += 3)
                             {
                                 tableLayoutManager.NewRow();
-                                tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, GetText(4086)));
-                                tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(clApproxlist[valueIndex].ToString()))));
-                                tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(clApproxlist[valueIndex + 1].ToString()))));
-                                tableLayoutManager.Add(3, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(clApproxlist[valueIndex + 2].ToString()))));
+                                tableLayoutManager.Add(0, new RepString(this.fpColumnCell, GetText(4086)));
+                                tableLayoutManager.Add(1, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(clApproxlist[valueIndex].ToString()))));
+                                tableLayoutManager.Add(2, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(clApproxlist[valueIndex + 1].ToString()))));
+                                tableLayoutManager.Add(3, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(clApproxlist[valueIndex + 2].ToString()))));
                             }
                         }
                     }
@@ -1689,7 +1689,7 @@ namespace BELVOLIO.Fachkonzept
                     // row.
                     using (TableLayoutManager tableLayoutManager = new TableLayoutManager(this.fpColumnCaption))
                     {
-                        new BrushProp((Report)this, Color.FromArgb((int)byte.MaxValue, 180, 180));
+                        new BrushProp(this, Color.FromArgb(byte.MaxValue, 180, 180));
                         this.displayString = GetText(4763);
                         tableLayoutManager.rContainerHeightMM = this.rPosBottomLand - this.rPosTopLand;
                         tableLayoutManager.headerCellDef.rAlignV = 0.5;
@@ -1697,7 +1697,7 @@ namespace BELVOLIO.Fachkonzept
                         tableLayoutManager.cellDef.rAlignH = 0.5;
                         tableLayoutManager.cellDef.rAlignV = 0.5;
                         tableLayoutManager.eNewContainer += new TableLayoutManager.NewContainerEventHandler(this.Tlm_NewContainer);
-                        tableLayoutManager.cellDef.bp_Back = (BrushProp)null;
+                        tableLayoutManager.cellDef.bp_Back = null;
                         this.print.incrementProgressBar(this.incVal);
                         new TableLayoutManager.ColumnMM(tableLayoutManager, GetText(4778), 46.0);
                         new TableLayoutManager.ColumnMM(tableLayoutManager, GetText(1510), 46.0);
@@ -1714,18 +1714,18 @@ namespace BELVOLIO.Fachkonzept
                             for (int valueIndex = 0; valueIndex < controlValues.Length; valueIndex += 5)
                             {
                                 tableLayoutManager.NewRow();
-                                tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, GetText(4093)));
-                                tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(controlValues[valueIndex].ToString()))));
-                                tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, controlValues[valueIndex + 1].ToString()));
-                                tableLayoutManager.Add(3, (RepObj)new RepString(this.fpColumnCell, controlValues[valueIndex + 2].ToString()));
-                                tableLayoutManager.Add(4, (RepObj)new RepString(this.fpColumnCell, controlValues[valueIndex + 3].ToString()));
-                                tableLayoutManager.Add(5, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(controlValues[valueIndex + 4].ToString()))));
+                                tableLayoutManager.Add(0, new RepString(this.fpColumnCell, GetText(4093)));
+                                tableLayoutManager.Add(1, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(controlValues[valueIndex].ToString()))));
+                                tableLayoutManager.Add(2, new RepString(this.fpColumnCell, controlValues[valueIndex + 1].ToString()));
+                                tableLayoutManager.Add(3, new RepString(this.fpColumnCell, controlValues[valueIndex + 2].ToString()));
+                                tableLayoutManager.Add(4, new RepString(this.fpColumnCell, controlValues[valueIndex + 3].ToString()));
+                                tableLayoutManager.Add(5, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(controlValues[valueIndex + 4].ToString()))));
                             }
                         }
                     }
                     using (TableLayoutManager tableLayoutManager = new TableLayoutManager(this.fpColumnCaption))
                     {
-                        new BrushProp((Report)this, Color.FromArgb((int)byte.MaxValue, 180, 180));
+                        new BrushProp(this, Color.FromArgb(byte.MaxValue, 180, 180));
                         this.displayString = GetText(4763);
                         tableLayoutManager.rContainerHeightMM = this.rPosBottomLand - this.rPosTopLand;
                         tableLayoutManager.headerCellDef.rAlignV = 0.5;
@@ -1733,7 +1733,7 @@ namespace BELVOLIO.Fachkonzept
                         tableLayoutManager.cellDef.rAlignH = 0.5;
                         tableLayoutManager.cellDef.rAlignV = 0.5;
                         tableLayoutManager.eNewContainer += new TableLayoutManager.NewContainerEventHandler(this.Tlm_NewContainer);
-                        tableLayoutManager.cellDef.bp_Back = (BrushProp)null;
+                        tableLayoutManager.cellDef.bp_Back = null;
                         this.print.incrementProgressBar(this.incVal);
                         new TableLayoutManager.ColumnMM(tableLayoutManager, GetText(4778), 46.0);
                         new TableLayoutManager.ColumnMM(tableLayoutManager, GetText(1510), 46.0);
@@ -1748,18 +1748,18 @@ namespace BELVOLIO.Fachkonzept
                             for (int valueIndex = 0; valueIndex < controlValues.Length; valueIndex += 5)
                             {
                                 tableLayoutManager.NewRow();
-                                tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, GetText(4100)));
-                                tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(controlValues[valueIndex].ToString()))));
-                                tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, controlValues[valueIndex + 1].ToString()));
-                                tableLayoutManager.Add(3, (RepObj)new RepString(this.fpColumnCell, controlValues[valueIndex + 2].ToString()));
-                                tableLayoutManager.Add(4, (RepObj)new RepString(this.fpColumnCell, controlValues[valueIndex + 3].ToString()));
-                                tableLayoutManager.Add(5, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(controlValues[valueIndex + 4].ToString()))));
+                                tableLayoutManager.Add(0, new RepString(this.fpColumnCell, GetText(4100)));
+                                tableLayoutManager.Add(1, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(controlValues[valueIndex].ToString()))));
+                                tableLayoutManager.Add(2, new RepString(this.fpColumnCell, controlValues[valueIndex + 1].ToString()));
+                                tableLayoutManager.Add(3, new RepString(this.fpColumnCell, controlValues[valueIndex + 2].ToString()));
+                                tableLayoutManager.Add(4, new RepString(this.fpColumnCell, controlValues[valueIndex + 3].ToString()));
+                                tableLayoutManager.Add(5, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(controlValues[valueIndex + 4].ToString()))));
                             }
                         }
                     }
                     using (TableLayoutManager tableLayoutManager = new TableLayoutManager(this.fpColumnCaption))
                     {
-                        new BrushProp((Report)this, Color.FromArgb((int)byte.MaxValue, 180, 180));
+                        new BrushProp(this, Color.FromArgb(byte.MaxValue, 180, 180));
                         this.displayString = GetText(4763);
                         tableLayoutManager.rContainerHeightMM = this.rPosBottomLand - this.rPosTopLand;
                         tableLayoutManager.headerCellDef.rAlignV = 0.5;
@@ -1767,7 +1767,7 @@ namespace BELVOLIO.Fachkonzept
                         tableLayoutManager.cellDef.rAlignH = 0.5;
                         tableLayoutManager.cellDef.rAlignV = 0.5;
                         tableLayoutManager.eNewContainer += new TableLayoutManager.NewContainerEventHandler(this.Tlm_NewContainer);
-                        tableLayoutManager.cellDef.bp_Back = (BrushProp)null;
+                        tableLayoutManager.cellDef.bp_Back = null;
                         this.print.incrementProgressBar(this.incVal);
                         new TableLayoutManager.ColumnMM(tableLayoutManager, GetText(4778), 69.0);
                         new TableLayoutManager.ColumnMM(tableLayoutManager, GetText(1510), 69.0);
@@ -1781,16 +1781,16 @@ namespace BELVOLIO.Fachkonzept
                             for (int valueIndex = 0; valueIndex < controlValues.Length; valueIndex += 3)
                             {
                                 tableLayoutManager.NewRow();
-                                tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, GetText(4125)));
-                                tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(controlValues[valueIndex].ToString()))));
-                                tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, controlValues[valueIndex + 1].ToString()));
-                                tableLayoutManager.Add(3, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(controlValues[valueIndex + 2].ToString()))));
+                                tableLayoutManager.Add(0, new RepString(this.fpColumnCell, GetText(4125)));
+                                tableLayoutManager.Add(1, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(controlValues[valueIndex].ToString()))));
+                                tableLayoutManager.Add(2, new RepString(this.fpColumnCell, controlValues[valueIndex + 1].ToString()));
+                                tableLayoutManager.Add(3, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(controlValues[valueIndex + 2].ToString()))));
                             }
                         }
                     }
                     using (TableLayoutManager tableLayoutManager = new TableLayoutManager(this.fpColumnCaption))
                     {
-                        new BrushProp((Report)this, Color.FromArgb((int)byte.MaxValue, 180, 180));
+                        new BrushProp(this, Color.FromArgb(byte.MaxValue, 180, 180));
                         this.displayString = GetText(4763);
                         tableLayoutManager.rContainerHeightMM = this.rPosBottomLand - this.rPosTopLand;
                         tableLayoutManager.headerCellDef.rAlignV = 0.5;
@@ -1798,7 +1798,7 @@ namespace BELVOLIO.Fachkonzept
                         tableLayoutManager.cellDef.rAlignH = 0.5;
                         tableLayoutManager.cellDef.rAlignV = 0.5;
                         tableLayoutManager.eNewContainer += new TableLayoutManager.NewContainerEventHandler(this.Tlm_NewContainer);
-                        tableLayoutManager.cellDef.bp_Back = (BrushProp)null;
+                        tableLayoutManager.cellDef.bp_Back = null;
                         this.print.incrementProgressBar(this.incVal);
                         new TableLayoutManager.ColumnMM(tableLayoutManager, GetText(4778), 55.0);
                         new TableLayoutManager.ColumnMM(tableLayoutManager, GetText(1510), 55.0);
@@ -1813,11 +1813,11 @@ namespace BELVOLIO.Fachkonzept
                             for (int valueIndex = 0; valueIndex < controlValues.Length; valueIndex += 4)
                             {
                                 tableLayoutManager.NewRow();
-                                tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, GetText(1501)));
-                                tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(controlValues[valueIndex].ToString()))));
-                                tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, controlValues[valueIndex + 1].ToString()));
-                                tableLayoutManager.Add(3, (RepObj)new RepString(this.fpColumnCell, controlValues[valueIndex + 2].ToString()));
-                                tableLayoutManager.Add(4, (RepObj)new RepString(this.fpColumnCell, controlValues[valueIndex + 3].ToString()));
+                                tableLayoutManager.Add(0, new RepString(this.fpColumnCell, GetText(1501)));
+                                tableLayoutManager.Add(1, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(controlValues[valueIndex].ToString()))));
+                                tableLayoutManager.Add(2, new RepString(this.fpColumnCell, controlValues[valueIndex + 1].ToString()));
+                                tableLayoutManager.Add(3, new RepString(this.fpColumnCell, controlValues[valueIndex + 2].ToString()));
+                                tableLayoutManager.Add(4, new RepString(this.fpColumnCell, controlValues[valueIndex + 3].ToString()));
                             }
                         }
                     }
@@ -1831,15 +1831,15 @@ namespace BELVOLIO.Fachkonzept
                     // of an empty table.
                     if (strArray.Length == 0)
                     {
-                        new Page((Report)this).SetLandscape();
-                        this.page_Cur.AddLT_MM(20.0, this.rPosTopLand - 7.0, (RepObj)new RepString(this.fpCaption, GetText(5096)));
-                        this.page_Cur.AddLT_MM(20.0, this.rPosTopLand + 7.0, (RepObj)new RepString(this.fpCaption, GetText(5145)));
+                        new Page(this).SetLandscape();
+                        this.page_Cur.AddLT_MM(20.0, this.rPosTopLand - 7.0, new RepString(this.fpCaption, GetText(5096)));
+                        this.page_Cur.AddLT_MM(20.0, this.rPosTopLand + 7.0, new RepString(this.fpCaption, GetText(5145)));
                     }
                     else
                     {
                         using (TableLayoutManager tableLayoutManager = new TableLayoutManager(this.fpColumnCaption))
                         {
-                            new BrushProp((Report)this, Color.FromArgb((int)byte.MaxValue, 180, 180));
+                            new BrushProp(this, Color.FromArgb(byte.MaxValue, 180, 180));
                             this.displayString = GetText(5077);
                             this.rPosTopLand = 33.0;
                             tableLayoutManager.rContainerHeightMM = this.rPosBottomLand - this.rPosTopLand;
@@ -1848,7 +1848,7 @@ namespace BELVOLIO.Fachkonzept
                             tableLayoutManager.cellDef.rAlignH = 0.5;
                             tableLayoutManager.cellDef.rAlignV = 0.5;
                             tableLayoutManager.eNewContainer += new TableLayoutManager.NewContainerEventHandler(this.Tlm_NewContainer);
-                            tableLayoutManager.cellDef.bp_Back = (BrushProp)null;
+                            tableLayoutManager.cellDef.bp_Back = null;
                             this.print.incrementProgressBar(this.incVal);
                             new TableLayoutManager.ColumnMM(tableLayoutManager, GetText(1510), 68.0);
                             new TableLayoutManager.ColumnMM(tableLayoutManager, GetText(3231), 68.0);
@@ -1860,12 +1860,12 @@ namespace BELVOLIO.Fachkonzept
                                 for (int valueIndex = 0; valueIndex < strArray.Length; valueIndex += 4)
                                 {
                                     tableLayoutManager.NewRow();
-                                    tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(strArray[valueIndex].ToString()))));
-                                    tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, strArray[valueIndex + 1].ToString()));
+                                    tableLayoutManager.Add(0, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(strArray[valueIndex].ToString()))));
+                                    tableLayoutManager.Add(1, new RepString(this.fpColumnCell, strArray[valueIndex + 1].ToString()));
                                     // The values are passed as strings, so a numeric format
                                     // pattern does not apply to them and they print unchanged.
-                                    tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3101), (object)strArray[valueIndex + 2])));
-                                    tableLayoutManager.Add(3, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3101), (object)strArray[valueIndex + 3])));
+                                    tableLayoutManager.Add(2, new RepString(this.fpColumnCell, string.Format(GetText(3101), strArray[valueIndex + 2])));
+                                    tableLayoutManager.Add(3, new RepString(this.fpColumnCell, string.Format(GetText(3101), strArray[valueIndex + 3])));
                                 }
                             }
                         }
@@ -1875,7 +1875,7 @@ namespace BELVOLIO.Fachkonzept
                 {
                     using (TableLayoutManager tableLayoutManager = new TableLayoutManager(this.fpColumnCaption))
                     {
-                        new BrushProp((Report)this, Color.FromArgb((int)byte.MaxValue, 180, 180));
+                        new BrushProp(this, Color.FromArgb(byte.MaxValue, 180, 180));
                         this.displayString = GetText(5248);
                         this.rPosTopLand = 33.0;
                         tableLayoutManager.rContainerHeightMM = this.rPosBottomLand - this.rPosTopLand;
@@ -1884,7 +1884,7 @@ namespace BELVOLIO.Fachkonzept
                         tableLayoutManager.cellDef.rAlignH = 0.5;
                         tableLayoutManager.cellDef.rAlignV = 0.5;
                         tableLayoutManager.eNewContainer += new TableLayoutManager.NewContainerEventHandler(this.Tlm_NewContainer);
-                        tableLayoutManager.cellDef.bp_Back = (BrushProp)null;
+                        tableLayoutManager.cellDef.bp_Back = null;
                         this.print.incrementProgressBar(this.incVal);
                         new TableLayoutManager.ColumnMM(tableLayoutManager, GetText(1510), 69.0);
                         new TableLayoutManager.ColumnMM(tableLayoutManager, GetText(3231), 69.0);
@@ -1898,10 +1898,10 @@ namespace BELVOLIO.Fachkonzept
                             for (int missingIndex = 0; missingIndex < this.missingList.Count; missingIndex += 4)
                             {
                                 tableLayoutManager.NewRow();
-                                tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(this.missingList[missingIndex + 1].ToString()))));
-                                tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, this.missingList[missingIndex].ToString()));
-                                tableLayoutManager.Add(2, (RepObj)new RepString(this.fpColumnCell, this.missingList[missingIndex + 2].ToString()));
-                                tableLayoutManager.Add(3, (RepObj)new RepString(this.fpColumnCell, this.missingList[missingIndex + 3].ToString()));
+                                tableLayoutManager.Add(0, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(this.missingList[missingIndex + 1].ToString()))));
+                                tableLayoutManager.Add(1, new RepString(this.fpColumnCell, this.missingList[missingIndex].ToString()));
+                                tableLayoutManager.Add(2, new RepString(this.fpColumnCell, this.missingList[missingIndex + 2].ToString()));
+                                tableLayoutManager.Add(3, new RepString(this.fpColumnCell, this.missingList[missingIndex + 3].ToString()));
                             }
                         }
                     }
@@ -1910,7 +1910,7 @@ namespace BELVOLIO.Fachkonzept
                 {
                     using (TableLayoutManager tableLayoutManager = new TableLayoutManager(this.fpColumnCaption))
                     {
-                        new BrushProp((Report)this, Color.FromArgb((int)byte.MaxValue, 180, 180));
+                        new BrushProp(this, Color.FromArgb(byte.MaxValue, 180, 180));
                         this.displayString = GetText(5309);
                         this.rPosTopLand = 33.0;
                         tableLayoutManager.rContainerHeightMM = this.rPosBottomLand - this.rPosTopLand;
@@ -1919,7 +1919,7 @@ namespace BELVOLIO.Fachkonzept
                         tableLayoutManager.cellDef.rAlignH = 0.5;
                         tableLayoutManager.cellDef.rAlignV = 0.5;
                         tableLayoutManager.eNewContainer += new TableLayoutManager.NewContainerEventHandler(this.Tlm_NewContainer);
-                        tableLayoutManager.cellDef.bp_Back = (BrushProp)null;
+                        tableLayoutManager.cellDef.bp_Back = null;
                         this.print.incrementProgressBar(this.incVal);
                         new TableLayoutManager.ColumnMM(tableLayoutManager, GetText(1510), 138.0);
                         new TableLayoutManager.ColumnMM(tableLayoutManager, GetText(3231), 138.0);
@@ -1931,8 +1931,8 @@ namespace BELVOLIO.Fachkonzept
                             for (int missingIndex = 0; missingIndex < this.missingSurfaceList.Count; missingIndex += 3)
                             {
                                 tableLayoutManager.NewRow();
-                                tableLayoutManager.Add(0, (RepObj)new RepString(this.fpColumnCell, string.Format(GetText(3372), (object)double.Parse(this.missingSurfaceList[missingIndex + 1].ToString()))));
-                                tableLayoutManager.Add(1, (RepObj)new RepString(this.fpColumnCell, this.missingSurfaceList[missingIndex].ToString()));
+                                tableLayoutManager.Add(0, new RepString(this.fpColumnCell, string.Format(GetText(3372), double.Parse(this.missingSurfaceList[missingIndex + 1].ToString()))));
+                                tableLayoutManager.Add(1, new RepString(this.fpColumnCell, this.missingSurfaceList[missingIndex].ToString()));
                             }
                         }
                     }
