@@ -251,7 +251,7 @@ namespace BELVOLIO.Visualisierung
                     {
                         // After a removal the next item moves into index i, so i is stepped back
                         // to check that index again.
-                        Boolean bastrucculous = myList.Remove((object)myList[i]);
+                        myList.Remove(myList[i]);
                         i--;
                     }
                 }
@@ -272,7 +272,7 @@ namespace BELVOLIO.Visualisierung
                     }
                     catch (Exception)
                     {
-                        myList.Remove((object)myList[i]);
+                        myList.Remove(myList[i]);
                         i--;
                     }
                 }
