@@ -358,7 +358,7 @@ namespace BELVOLIO.Visualisierung
             // The pick radius comes from the first row of the configuration table; parsing fails
             // if the value is not numeric.
             gif.SetSelectionRadius(double.Parse(easyQP.Get().CfgDataSet.Tables["tblVConfig"].Rows[0]["PreviewGroßeDurchgang"].ToString()));
-            gif.UseSelectionByLayer((object)"Line");
+            gif.UseSelectionByLayer("Line");
             global::easyQP.Visualisierung.SelectionHelper.StartPointSelection(gif, "Line");
             //
             // Start of While-repetition
@@ -439,7 +439,7 @@ namespace BELVOLIO.Visualisierung
                         // After the line is picked, only points can be picked, until the
                         // construction runs or a point is taken without a line.
                         gif.InitSelectionByLayer();
-                        gif.UseSelectionByLayer((object)"Points");
+                        gif.UseSelectionByLayer("Points");
                     }
                     else if (selectedObject[0].ToString() == global::easyQP.Visualisierung.SelectionHelper.POINT_TOKEN) {
                         if (hasCaughtReferenceLine) {
@@ -451,7 +451,7 @@ namespace BELVOLIO.Visualisierung
                                 runFunctionReferenceLineEndPointMeaning, runFunctionReferenceLineHorID,
                                 runFunctionReferenceLineHorName, "");
                             cnhlForm.setReferenceHorizon(selectedObject[1].ToString(), selectedObject[2].ToString());
-                            gif.UseSelectionByLayer((object)"Line");
+                            gif.UseSelectionByLayer("Line");
                             easyQP.Get().setMessage(true, true, "", "", false);
                             cnhlForm.constructIntersectionPoint();
                             // Resetting the flag lets the next click start a new line and point
@@ -461,7 +461,7 @@ namespace BELVOLIO.Visualisierung
                         else {
                             // A point picked before any line is ignored and line picking is
                             // restored.
-                            gif.UseSelectionByLayer((object)"Line");
+                            gif.UseSelectionByLayer("Line");
                         }
                     }
                 }

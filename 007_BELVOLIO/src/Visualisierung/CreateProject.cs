@@ -396,7 +396,7 @@ namespace BELVOLIO.Visualisierung
             if (e.KeyCode == Keys.Return)
             {
                 EventArgs e1 = new EventArgs();
-                bNewProjectOK_Click((object)bNewProjectOK, e1);
+                bNewProjectOK_Click(bNewProjectOK, e1);
             }
         }
     }

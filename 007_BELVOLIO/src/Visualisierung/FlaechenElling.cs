@@ -833,7 +833,7 @@ namespace BELVOLIO.Visualisierung
                         selectedObjects = easyQP.GlobalInstance.filterPointSelection(selectedObjects);
                         if (selectedObjects.Count == 1)
                         {
-                            tPoint = (object)selectedObjects[0];
+                            tPoint = selectedObjects[0];
                         }
                         else
                         {

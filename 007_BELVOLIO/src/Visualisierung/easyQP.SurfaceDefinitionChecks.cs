@@ -42,76 +42,76 @@ namespace BELVOLIO.Visualisierung
                 // becomes "12", and "0000" becomes an empty string. Shorter texts such as "012"
                 // are passed unchanged.
                 if (comboBoxFDHO1Advanced.Text.Length > 3)
-                    surfaceParams.Add((object)"UFOengstelleVon", (object)comboBoxFDHO1Advanced.Text.TrimStart(new char[1]
+                    surfaceParams.Add("UFOengstelleVon", comboBoxFDHO1Advanced.Text.TrimStart(new char[1]
                     {
             '0'
                     }));
                 else {
           if (comboBoxFDHO1Advanced.Text == "") return;
-                    surfaceParams.Add((object)"UFOengstelleVon", (object)comboBoxFDHO1Advanced.Text);
+                    surfaceParams.Add("UFOengstelleVon", comboBoxFDHO1Advanced.Text);
         }
                 if (comboBoxFDHO2Advanced.Text.Length > 3)
-                    surfaceParams.Add((object)"UFOengstelleBis", (object)comboBoxFDHO2Advanced.Text.TrimStart(new char[1]
+                    surfaceParams.Add("UFOengstelleBis", comboBoxFDHO2Advanced.Text.TrimStart(new char[1]
                     {
             '0'
                     }));
                 else
-                    surfaceParams.Add((object)"UFOengstelleBis", (object)comboBoxFDHO2Advanced.Text);
-                surfaceParams.Add((object)"UFKrzFOehe", (object)comboBoxFDKFOAdvanced.Text);
+                    surfaceParams.Add("UFOengstelleBis", comboBoxFDHO2Advanced.Text);
+                surfaceParams.Add("UFKrzFOehe", comboBoxFDKFOAdvanced.Text);
                 double deltaZUpper = 0.0;
                 // A comma is replaced by a dot before parsing, and the parsed number is written
                 // back with a dot as the decimal separator. Empty or unparseable input is sent as
                 // an empty string, not as 0.
                 if (maskedTextBoxDeltaZFDHO.Text.Trim() != "" && double.TryParse(maskedTextBoxDeltaZFDHO.Text.Trim().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out deltaZUpper))
-                    surfaceParams.Add((object)"ASDeltaZ", (object)deltaZUpper.ToString().Replace(",", "."));
+                    surfaceParams.Add("ASDeltaZ", deltaZUpper.ToString().Replace(",", "."));
                 else
-                    surfaceParams.Add((object)"ASDeltaZ", (object)"");
+                    surfaceParams.Add("ASDeltaZ", "");
                 if (comboBoxFDHU1Advanced.Text.Length > 3)
-                    surfaceParams.Add((object)"UFUengstelleVon", (object)comboBoxFDHU1Advanced.Text.TrimStart(new char[1]
+                    surfaceParams.Add("UFUengstelleVon", comboBoxFDHU1Advanced.Text.TrimStart(new char[1]
                     {
             '0'
                     }));
                 else
-                    surfaceParams.Add((object)"UFUengstelleVon", (object)comboBoxFDHU1Advanced.Text);
+                    surfaceParams.Add("UFUengstelleVon", comboBoxFDHU1Advanced.Text);
                 if (comboBoxFDHU2Advanced.Text.Length > 3)
-                    surfaceParams.Add((object)"UFUengstelleBis", (object)comboBoxFDHU2Advanced.Text.TrimStart(new char[1]
+                    surfaceParams.Add("UFUengstelleBis", comboBoxFDHU2Advanced.Text.TrimStart(new char[1]
                     {
             '0'
                     }));
                 else
-                    surfaceParams.Add((object)"UFUengstelleBis", (object)comboBoxFDHU2Advanced.Text);
-                surfaceParams.Add((object)"UFKrzFTiefe", (object)comboBoxKFUAdvanced.Text);
+                    surfaceParams.Add("UFUengstelleBis", comboBoxFDHU2Advanced.Text);
+                surfaceParams.Add("UFKrzFTiefe", comboBoxKFUAdvanced.Text);
                 double deltaZLower = 0.0;
                 if (maskedTextBoxDeltaZFDHU.Text.Trim() != "" && double.TryParse(maskedTextBoxDeltaZFDHU.Text.Trim().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out deltaZLower))
-                    surfaceParams.Add((object)"UASDeltaZ", (object)deltaZLower.ToString().Replace(",", "."));
+                    surfaceParams.Add("UASDeltaZ", deltaZLower.ToString().Replace(",", "."));
                 else
-                    surfaceParams.Add((object)"UASDeltaZ", (object)"");
+                    surfaceParams.Add("UASDeltaZ", "");
                 if (comboBoxFDHLAdvanced.Text.Length > 3)
-                    surfaceParams.Add((object)"UAFengstelleVon", (object)comboBoxFDHLAdvanced.Text.TrimStart(new char[1]
+                    surfaceParams.Add("UAFengstelleVon", comboBoxFDHLAdvanced.Text.TrimStart(new char[1]
                     {
             '0'
                     }));
                 else
-                    surfaceParams.Add((object)"UAFengstelleVon", (object)comboBoxFDHLAdvanced.Text);
+                    surfaceParams.Add("UAFengstelleVon", comboBoxFDHLAdvanced.Text);
                 double widthLeft = 0.0;
                 if (textBoxFDHLmAdvanced.Text.Trim() != "" && double.TryParse(textBoxFDHLmAdvanced.Text.Trim().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out widthLeft))
-                    surfaceParams.Add((object)"UABreite", (object)widthLeft.ToString().Replace(",", "."));
+                    surfaceParams.Add("UABreite", widthLeft.ToString().Replace(",", "."));
                 else
-                    surfaceParams.Add((object)"UABreite", (object)"");
+                    surfaceParams.Add("UABreite", "");
                 if (comboBoxFDHRAdvanced.Text.Length > 3)
-                    surfaceParams.Add((object)"UEAengstelleVon", (object)comboBoxFDHRAdvanced.Text.TrimStart(new char[1]
+                    surfaceParams.Add("UEAengstelleVon", comboBoxFDHRAdvanced.Text.TrimStart(new char[1]
                     {
             '0'
                     }));
                 else
-                    surfaceParams.Add((object)"UEAengstelleVon", (object)comboBoxFDHRAdvanced.Text);
+                    surfaceParams.Add("UEAengstelleVon", comboBoxFDHRAdvanced.Text);
                 double widthRight = 0.0;
                 if (textBoxFDHRmAdvanced.Text.Trim() != "" && double.TryParse(textBoxFDHRmAdvanced.Text.Trim().Replace(",", "."), NumberStyles.Float, CultureInfo.InvariantCulture, out widthRight))
-                    surfaceParams.Add((object)"UEABreite", (object)widthRight.ToString().Replace(",", "."));
+                    surfaceParams.Add("UEABreite", widthRight.ToString().Replace(",", "."));
                 else
-                    surfaceParams.Add((object)"UEABreite", (object)"");
+                    surfaceParams.Add("UEABreite", "");
                 // The position name is sent here, while the lookup below filters on the axis ID.
-                surfaceParams.Add((object)"Achsbezeichnung", (object)actSelectedPosName);
+                surfaceParams.Add("Achsbezeichnung", actSelectedPosName);
             }
             else
             {
@@ -128,44 +128,44 @@ namespace BELVOLIO.Visualisierung
                     return;
                 }
                 if (comboBoxFDHOSimple.Text.Length > 3)
-                    surfaceParams.Add((object)"UFOengstelleVon", (object)comboBoxFDHOSimple.Text.TrimStart(new char[1]
+                    surfaceParams.Add("UFOengstelleVon", comboBoxFDHOSimple.Text.TrimStart(new char[1]
                     {
             '0'
                     }));
                 else {
           if (comboBoxFDHOSimple.Text == "") return;
-                    surfaceParams.Add((object)"UFOengstelleVon", (object)comboBoxFDHOSimple.Text);
+                    surfaceParams.Add("UFOengstelleVon", comboBoxFDHOSimple.Text);
         }
-                surfaceParams.Add((object)"UFOengstelleBis", (object)"");
-                surfaceParams.Add((object)"UFKrzFOehe", (object)"");
-                surfaceParams.Add((object)"ASDeltaZ", (object)"");
+                surfaceParams.Add("UFOengstelleBis", "");
+                surfaceParams.Add("UFKrzFOehe", "");
+                surfaceParams.Add("ASDeltaZ", "");
                 if (comboBoxFDHUSimple.Text.Length > 3)
-                    surfaceParams.Add((object)"UFUengstelleVon", (object)comboBoxFDHUSimple.Text.TrimStart(new char[1]
+                    surfaceParams.Add("UFUengstelleVon", comboBoxFDHUSimple.Text.TrimStart(new char[1]
                     {
             '0'
                     }));
                 else
-                    surfaceParams.Add((object)"UFUengstelleVon", (object)comboBoxFDHUSimple.Text);
-                surfaceParams.Add((object)"UFUengstelleBis", (object)"");
-                surfaceParams.Add((object)"UFKrzFTiefe", (object)"");
-                surfaceParams.Add((object)"UASDeltaZ", (object)"");
+                    surfaceParams.Add("UFUengstelleVon", comboBoxFDHUSimple.Text);
+                surfaceParams.Add("UFUengstelleBis", "");
+                surfaceParams.Add("UFKrzFTiefe", "");
+                surfaceParams.Add("UASDeltaZ", "");
                 if (comboBoxFDHLSimple.Text.Length > 3)
-                    surfaceParams.Add((object)"UAFengstelleVon", (object)comboBoxFDHLSimple.Text.TrimStart(new char[1]
+                    surfaceParams.Add("UAFengstelleVon", comboBoxFDHLSimple.Text.TrimStart(new char[1]
                     {
             '0'
                     }));
                 else
-                    surfaceParams.Add((object)"UAFengstelleVon", (object)comboBoxFDHLSimple.Text);
-                surfaceParams.Add((object)"UABreite", (object)"");
+                    surfaceParams.Add("UAFengstelleVon", comboBoxFDHLSimple.Text);
+                surfaceParams.Add("UABreite", "");
                 if (comboBoxFDHRSimple.Text.Length > 3)
-                    surfaceParams.Add((object)"UEAengstelleVon", (object)comboBoxFDHRSimple.Text.TrimStart(new char[1]
+                    surfaceParams.Add("UEAengstelleVon", comboBoxFDHRSimple.Text.TrimStart(new char[1]
                     {
             '0'
                     }));
                 else
-                    surfaceParams.Add((object)"UEAengstelleVon", (object)comboBoxFDHRSimple.Text);
-                surfaceParams.Add((object)"UEABreite", (object)"");
-                surfaceParams.Add((object)"Achsbezeichnung", (object)actSelectedPosName);
+                    surfaceParams.Add("UEAengstelleVon", comboBoxFDHRSimple.Text);
+                surfaceParams.Add("UEABreite", "");
+                surfaceParams.Add("Achsbezeichnung", actSelectedPosName);
             }
             // Single quotes are doubled so that a quote in the axis ID or the station text cannot
             // end the filter literal early. A null axis ID is matched as an empty string.
