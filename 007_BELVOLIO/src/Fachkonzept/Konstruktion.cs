@@ -280,8 +280,8 @@ namespace BELVOLIO.Fachkonzept
                         // radians. The sine gives the height change and the cosine the horizontal
                         // change. For example, angle 0 and distance 4 give (+4, 0). Only dy is
                         // rounded before it is added.
-                        double dy = (double)(Math.Round(Math.Sin(double.Parse(constructionObjects[Constants.StringConstGradFactor].ToString())) * double.Parse(constructionObjects["x"].ToString()), 3));
-                        double dz = (double)(Math.Cos(double.Parse(constructionObjects[Constants.StringConstGradFactor].ToString())) * double.Parse(constructionObjects["x"].ToString()));
+                        double dy = Math.Round(Math.Sin(double.Parse(constructionObjects[Constants.StringConstGradFactor].ToString())) * double.Parse(constructionObjects["x"].ToString()), 3);
+                        double dz = Math.Cos(double.Parse(constructionObjects[Constants.StringConstGradFactor].ToString())) * double.Parse(constructionObjects["x"].ToString());
 
                         PointF radialPoint = new PointF((float)Math.Round(centerPoint.X + dz, 3), (float)Math.Round(centerPoint.Y + dy, 3));
 
@@ -435,8 +435,8 @@ namespace BELVOLIO.Fachkonzept
 
                             // GradFactor is in radians. The sine goes to the height and the cosine
                             // to the horizontal offset, the same as in the radial case.
-                            double tmpXX = (double)(Math.Round(Math.Sin(double.Parse(constructionObjects[Constants.StringConstGradFactor].ToString())) * 5, 3));
-                            double tmpYY = (double)(Math.Cos(double.Parse(constructionObjects[Constants.StringConstGradFactor].ToString())) * 5);
+                            double tmpXX = Math.Round(Math.Sin(double.Parse(constructionObjects[Constants.StringConstGradFactor].ToString())) * 5, 3);
+                            double tmpYY = Math.Cos(double.Parse(constructionObjects[Constants.StringConstGradFactor].ToString())) * 5;
 
                             // Order read by the SingleRising preview: source, stub end, reference
                             // start, reference end, parallel start, parallel end.
@@ -498,8 +498,8 @@ namespace BELVOLIO.Fachkonzept
                             for (int i = 0; i < horizonTable.Rows.Count; i++)
                             {
                                 SurfaceTool.namedGeopoint horizonPoint = new SurfaceTool.namedGeopoint("",
-                                                                                (double)Math.Round(double.Parse(horizonTable.Rows[i][Constants.StringConstpascX].ToString()), 3),
-                                                                                (double)Math.Round(double.Parse(horizonTable.Rows[i][Constants.StringConstpascY].ToString()), 3),
+                                                                                Math.Round(double.Parse(horizonTable.Rows[i][Constants.StringConstpascX].ToString()), 3),
+                                                                                Math.Round(double.Parse(horizonTable.Rows[i][Constants.StringConstpascY].ToString()), 3),
                                                                                 horizonTable.Rows[i][Constants.StringConstTrackElementName].ToString());
                                 horizonPointList.Add(horizonPoint);
                             }
@@ -599,8 +599,8 @@ namespace BELVOLIO.Fachkonzept
                             // a result point.
                             if (intersectionResult.X == 8888 && intersectionResult.Y == 8888)
                             {
-                                double tmpXX = (double)(Math.Round(Math.Sin(double.Parse(constructionObjects[Constants.StringConstGradFactor].ToString())) * 5, 3));
-                                double tmpYY = (double)(Math.Cos(double.Parse(constructionObjects[Constants.StringConstGradFactor].ToString())) * 5);
+                                double tmpXX = Math.Round(Math.Sin(double.Parse(constructionObjects[Constants.StringConstGradFactor].ToString())) * 5, 3);
+                                double tmpYY = Math.Cos(double.Parse(constructionObjects[Constants.StringConstGradFactor].ToString())) * 5;
                                 int adres = previewList.Add(new PointF((float)Math.Round(risingOrigin.X + tmpYY, 3), (float)Math.Round(risingOrigin.Y + tmpXX, 3)));
                             }
                             else
@@ -1751,17 +1751,17 @@ namespace BELVOLIO.Fachkonzept
 
                         if (phi_1 == 90 || phi_1 == 270)
                         {
-                            pointAhead0 = new SurfaceTool.namedGeopoint("", (double)Math.Round(point.Y, 3), (double)Math.Round(point.Z + dddist, 3), "rNHP" + point.Punktbezeichnung);
+                            pointAhead0 = new SurfaceTool.namedGeopoint("", Math.Round(point.Y, 3), Math.Round(point.Z + dddist, 3), "rNHP" + point.Punktbezeichnung);
                         }
                         else
                         {
-                            alx = (double)(Math.Cos(aphi_1) * dddist);
-                            aly = (double)(Math.Sin(aphi_1) * dddist);
+                            alx = Math.Cos(aphi_1) * dddist;
+                            aly = Math.Sin(aphi_1) * dddist;
 
                             // For a falling first segment the horizontal part of the offset points
                             // right instead of left, so the offset stays above the line.
-                            if (alpha_1 >= 0) pointAhead0 = new SurfaceTool.namedGeopoint("", (double)Math.Round(point.Y - alx, 3), (double)Math.Round(point.Z + aly, 3), "rNHP" + point.Punktbezeichnung);
-                            else pointAhead0 = new SurfaceTool.namedGeopoint("", (double)Math.Round(point.Y + alx, 3), (double)Math.Round(point.Z + aly, 3), "rNHP" + point.Punktbezeichnung);
+                            if (alpha_1 >= 0) pointAhead0 = new SurfaceTool.namedGeopoint("", Math.Round(point.Y - alx, 3), Math.Round(point.Z + aly, 3), "rNHP" + point.Punktbezeichnung);
+                            else pointAhead0 = new SurfaceTool.namedGeopoint("", Math.Round(point.Y + alx, 3), Math.Round(point.Z + aly, 3), "rNHP" + point.Punktbezeichnung);
                         }
 
                         generatedDt.Add(pointAhead0);
@@ -1805,10 +1805,10 @@ namespace BELVOLIO.Fachkonzept
 
                                 double gamma_2 = (double)(phi_2 * Math.PI / 180);
 
-                                double m = (double)Math.Sin(gamma_2) * jj;
-                                double mm = (double)Math.Cos(gamma_2) * jj;
+                                double m = Math.Sin(gamma_2) * jj;
+                                double mm = Math.Cos(gamma_2) * jj;
 
-                                SurfaceTool.namedGeopoint pointAhead1 = new SurfaceTool.namedGeopoint("", (double)Math.Round(second.Y - mm, 3), (double)Math.Round(second.Z + m, 3), "rNHP" + second.Punktbezeichnung);
+                                SurfaceTool.namedGeopoint pointAhead1 = new SurfaceTool.namedGeopoint("", Math.Round(second.Y - mm, 3), Math.Round(second.Z + m, 3), "rNHP" + second.Punktbezeichnung);
                                 generatedDt.Add(pointAhead1);
                             }
                             else if ((ift <= 0 && third <= 0))
@@ -1833,10 +1833,10 @@ namespace BELVOLIO.Fachkonzept
 
                                 double gamma_2 = (double)(phi_2 * Math.PI / 180);
 
-                                double m = (double)Math.Sin(gamma_2) * jj;
-                                double mm = (double)Math.Cos(gamma_2) * jj;
+                                double m = Math.Sin(gamma_2) * jj;
+                                double mm = Math.Cos(gamma_2) * jj;
 
-                                SurfaceTool.namedGeopoint pointAhead1 = new SurfaceTool.namedGeopoint("", (double)Math.Round(second.Y + mm, 3), (double)Math.Round(second.Z + m, 3), "rNHP" + second.Punktbezeichnung);
+                                SurfaceTool.namedGeopoint pointAhead1 = new SurfaceTool.namedGeopoint("", Math.Round(second.Y + mm, 3), Math.Round(second.Z + m, 3), "rNHP" + second.Punktbezeichnung);
                                 generatedDt.Add(pointAhead1);
                             }
                             else if (ift <= 0 && third >= 0)
@@ -1871,17 +1871,17 @@ namespace BELVOLIO.Fachkonzept
 
                                 double phi_2 = (double)(y * Math.PI / 180);
 
-                                double m = (double)Math.Sin(phi_2) * jj;
-                                double mm = (double)Math.Cos(phi_2) * jj;
+                                double m = Math.Sin(phi_2) * jj;
+                                double mm = Math.Cos(phi_2) * jj;
 
                                 if (omega_22 + ift >= 90)
                                 {
-                                    SurfaceTool.namedGeopoint pointAhead1 = new SurfaceTool.namedGeopoint("", (double)Math.Round(second.Y + mm, 3), (double)Math.Round(second.Z + m, 3), "rNHP" + second.Punktbezeichnung);
+                                    SurfaceTool.namedGeopoint pointAhead1 = new SurfaceTool.namedGeopoint("", Math.Round(second.Y + mm, 3), Math.Round(second.Z + m, 3), "rNHP" + second.Punktbezeichnung);
                                     generatedDt.Add(pointAhead1);
                                 }
                                 else
                                 {
-                                    SurfaceTool.namedGeopoint pointAhead1 = new SurfaceTool.namedGeopoint("", (double)Math.Round(second.Y - mm, 3), (double)Math.Round(second.Z + m, 3), "rNHP" + second.Punktbezeichnung);
+                                    SurfaceTool.namedGeopoint pointAhead1 = new SurfaceTool.namedGeopoint("", Math.Round(second.Y - mm, 3), Math.Round(second.Z + m, 3), "rNHP" + second.Punktbezeichnung);
                                     generatedDt.Add(pointAhead1);
                                 }
                             }
@@ -1910,17 +1910,17 @@ namespace BELVOLIO.Fachkonzept
 
                                 double gamma_2 = (double)(y * Math.PI / 180);
 
-                                double m = (double)Math.Sin(gamma_2) * jj;
-                                double mm = (double)Math.Cos(gamma_2) * jj;
+                                double m = Math.Sin(gamma_2) * jj;
+                                double mm = Math.Cos(gamma_2) * jj;
 
                                 if (omega_22 - ift >= 90)
                                 {
-                                    SurfaceTool.namedGeopoint pointAhead1 = new SurfaceTool.namedGeopoint("", (double)Math.Round(second.Y + mm, 3), (double)Math.Round(second.Z + m, 3), "rNHP" + second.Punktbezeichnung);
+                                    SurfaceTool.namedGeopoint pointAhead1 = new SurfaceTool.namedGeopoint("", Math.Round(second.Y + mm, 3), Math.Round(second.Z + m, 3), "rNHP" + second.Punktbezeichnung);
                                     generatedDt.Add(pointAhead1);
                                 }
                                 else
                                 {
-                                    SurfaceTool.namedGeopoint pointAhead1 = new SurfaceTool.namedGeopoint("", (double)Math.Round(second.Y - mm, 3), (double)Math.Round(second.Z + m, 3), "rNHP" + second.Punktbezeichnung);
+                                    SurfaceTool.namedGeopoint pointAhead1 = new SurfaceTool.namedGeopoint("", Math.Round(second.Y - mm, 3), Math.Round(second.Z + m, 3), "rNHP" + second.Punktbezeichnung);
                                     generatedDt.Add(pointAhead1);
                                 }
                             }
@@ -1937,15 +1937,15 @@ namespace BELVOLIO.Fachkonzept
 
                         if (phi_1 == 90 || phi_1 == 270)
                         {
-                            pointAheadSc = new SurfaceTool.namedGeopoint("", (double)Math.Round(eSurface.Y, 3), (double)Math.Round(eSurface.Z + dddist, 3), "rNHP" + eSurface.Punktbezeichnung);
+                            pointAheadSc = new SurfaceTool.namedGeopoint("", Math.Round(eSurface.Y, 3), Math.Round(eSurface.Z + dddist, 3), "rNHP" + eSurface.Punktbezeichnung);
                         }
                         else
                         {
-                            alx = (double)(Math.Cos(aphi_1) * dddist);
-                            aly = (double)(Math.Sin(aphi_1) * dddist);
+                            alx = Math.Cos(aphi_1) * dddist;
+                            aly = Math.Sin(aphi_1) * dddist;
 
-                            if (t_1 >= 0) pointAheadSc = new SurfaceTool.namedGeopoint("", (double)Math.Round(eSurface.Y - alx, 3), (double)Math.Round(eSurface.Z + aly, 3), "rNHP" + eSurface.Punktbezeichnung);
-                            else pointAheadSc = new SurfaceTool.namedGeopoint("", (double)Math.Round(eSurface.Y + alx, 3), (double)Math.Round(eSurface.Z + aly, 3), "rNHP" + eSurface.Punktbezeichnung);
+                            if (t_1 >= 0) pointAheadSc = new SurfaceTool.namedGeopoint("", Math.Round(eSurface.Y - alx, 3), Math.Round(eSurface.Z + aly, 3), "rNHP" + eSurface.Punktbezeichnung);
+                            else pointAheadSc = new SurfaceTool.namedGeopoint("", Math.Round(eSurface.Y + alx, 3), Math.Round(eSurface.Z + aly, 3), "rNHP" + eSurface.Punktbezeichnung);
                         }
                         generatedDt.Add(pointAheadSc);
 
@@ -1975,8 +1975,8 @@ namespace BELVOLIO.Fachkonzept
                                     double pz = -(psc2.Y - psc.Y);
                                     double pd2 = Math.Abs(psc2.Y - psc.Y);
 
-                                    generatedDt[0].Y = (double)Math.Round(mPuffer.Y - pd2, 3);
-                                    generatedDt[0].Z = (double)(Math.Round(mPuffer.Z + pz, 3));
+                                    generatedDt[0].Y = Math.Round(mPuffer.Y - pd2, 3);
+                                    generatedDt[0].Z = Math.Round(mPuffer.Z + pz, 3);
                                     generatedDt[0].Punktbezeichnung = Constants.StringConstrnfhp;
 
                                     pPuffer = generatedDt[0];
@@ -1998,8 +1998,8 @@ namespace BELVOLIO.Fachkonzept
                                         double pz = (double)(psc2.Z - psc.Z);
                                         double pd2 = Math.Abs(psc2.Y - psc.Y);
 
-                                        generatedDt[generatedDt.Count - 1].Y = (double)(Math.Round(psPuffer.Y + pd2, 3));
-                                        generatedDt[generatedDt.Count - 1].Z = (double)(Math.Round(psPuffer.Z + pz, 3));
+                                        generatedDt[generatedDt.Count - 1].Y = Math.Round(psPuffer.Y + pd2, 3);
+                                        generatedDt[generatedDt.Count - 1].Z = Math.Round(psPuffer.Z + pz, 3);
                                         generatedDt[generatedDt.Count - 1].Punktbezeichnung = Constants.StringConstnson;
 
                                         ps2Puffer = generatedDt[generatedDt.Count - 1];
@@ -2033,8 +2033,8 @@ namespace BELVOLIO.Fachkonzept
                                     generatedDt.RemoveAt(generatedDt.Count - 1);
                                     errorInStraightPolyiningWarning = true;
 
-                                    generatedDt[generatedDt.Count - 1].Y = (double)(Math.Round(mPuffer.Y + pd2, 3));
-                                    generatedDt[generatedDt.Count - 1].Z = (double)(Math.Round(mPuffer.Z + pz, 3));
+                                    generatedDt[generatedDt.Count - 1].Y = Math.Round(mPuffer.Y + pd2, 3);
+                                    generatedDt[generatedDt.Count - 1].Z = Math.Round(mPuffer.Z + pz, 3);
                                     generatedDt[generatedDt.Count - 1].Punktbezeichnung = Constants.StringConstnfp;
 
                                     psPuffer = generatedDt[generatedDt.Count - 1];
@@ -2053,8 +2053,8 @@ namespace BELVOLIO.Fachkonzept
                                                                                            );
                                 interPointSc.Y = (float)(Math.Round((double)interPointSc.Y, 3));
 
-                                generatedDt[i].Y = (double)(Math.Round((double)interPointSc.X, 3));
-                                generatedDt[i].Z = (double)(Math.Round((double)interPointSc.Y, 3));
+                                generatedDt[i].Y = Math.Round((double)interPointSc.X, 3);
+                                generatedDt[i].Z = Math.Round((double)interPointSc.Y, 3);
                                 generatedDt[i].Punktbezeichnung = Constants.StringConstrnWP;
 
                                 // The vertex after i is removed, so Count shrinks by one. Combined
@@ -2146,19 +2146,19 @@ namespace BELVOLIO.Fachkonzept
             // A vertical segment (deltaX 0) gives infinity in the division and 90 degrees. It is
             // then flagged as invalid but still offset.
             if (deltaY == 0) newAngle = 0;
-            else newAngle = (double)(Math.Atan(Math.Abs(deltaY) / Math.Abs(deltaX)) * 180 / Math.PI);
+            else newAngle = Math.Atan(Math.Abs(deltaY) / Math.Abs(deltaX)) * 180 / Math.PI;
 
             winkelBeta = (double)((90 + newAngle) * Math.PI / 180);
 
             if (!reverseTangens)
             {
-                vectDo = (double)(Math.Cos(winkelBeta) * distance);
-                vectGe = (double)(Math.Sin(winkelBeta) * distance);
+                vectDo = Math.Cos(winkelBeta) * distance;
+                vectGe = Math.Sin(winkelBeta) * distance;
             }
             else
             {
-                vectDo = (double)(Math.Cos(winkelBeta) * (-distance));
-                vectGe = (double)(Math.Sin(winkelBeta) * distance);
+                vectDo = Math.Cos(winkelBeta) * (-distance);
+                vectGe = Math.Sin(winkelBeta) * distance;
             }
 
             // All four branches apply the same offset. They differ only in whether isInvalidTan is
@@ -2267,7 +2267,7 @@ namespace BELVOLIO.Fachkonzept
             if (deltaX != 0 || deltaY == 0)
             {
                 if (deltaX == 0 && deltaY == 0) degree = 0;
-                else degree = (double)(Math.Atan(deltaY / deltaX) * 180 / Math.PI);
+                else degree = Math.Atan(deltaY / deltaX) * 180 / Math.PI;
             }
 
             if (sourcePointBegin.Y >= sourcePointEnd.Y && degree != 90 && degree != 270)
