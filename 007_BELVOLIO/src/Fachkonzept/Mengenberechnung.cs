@@ -825,7 +825,7 @@ public class Mengenberechnung
         {
             yCoordCenter = lastStoredYS;
         }
-        yCoordCenter = (double)Math.Round(yCoordCenter, 8);
+        yCoordCenter = Math.Round(yCoordCenter, 8);
         // The station radius and the curve factor are derived from this centroid offset. result[0]
         // is the radius and result[1] is the factor.
         double[] radiusAndCorrection = calculateRadiusAndCorrection(isVolumeCalculation: true, mainForm.ActSelectedAxisID, stationID, "", yCoordCenter);
@@ -1200,8 +1200,8 @@ public class Mengenberechnung
                 // 0. Later empty stations then inherit 0, not the older value.
                 centerDist = (lastStoredYS = 0.0);
                 correction = 1.0;
-                correction = (double)Math.Round(correction, 8);
-                centerDist = (double)Math.Round(centerDist, 3);
+                correction = Math.Round(correction, 8);
+                centerDist = Math.Round(centerDist, 3);
                 result[0] = radius;
                 result[1] = correction;
                 return result;
@@ -1304,7 +1304,7 @@ public class Mengenberechnung
                         radius = 0.0;
                     }
                 }
-                radius = (double)Math.Round(radius, 3);
+                radius = Math.Round(radius, 3);
                 // For volume runs on a station with no area, the centroid falls back to the last
                 // stored one.
                 if (isVolumeCalculation && totalSurfaceArea == 0.0)
@@ -1321,10 +1321,10 @@ public class Mengenberechnung
                     // toward the curve centre shortens the effective path.
                     correction = (radius - centerDist) / radius;
                 }
-                correction = (double)Math.Round(correction, 8);
+                correction = Math.Round(correction, 8);
                 // Even values passed in here become the fallback for later stations.
                 lastStoredYS = centerDist;
-                centerDist = (double)Math.Round(centerDist, 3);
+                centerDist = Math.Round(centerDist, 3);
                 result[0] = radius;
                 result[1] = correction;
             }
@@ -1601,7 +1601,7 @@ public class Mengenberechnung
                                     radius = 0.0;
                                 }
                             }
-                            radius = (double)Math.Round(radius, 3);
+                            radius = Math.Round(radius, 3);
                             break;
                         }
                         if (k == radiusTable.Rows.Count - 1 && double.Parse(stationName) == double.Parse(radiusTable.Rows[k][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(2071)].ToString()))
@@ -1773,7 +1773,7 @@ public class Mengenberechnung
                                             radius = 0.0;
                                         }
                                     }
-                                    radius = (double)Math.Round(radius, 3);
+                                    radius = Math.Round(radius, 3);
                                     break;
                                 }
                                 if (k == ds.Tables[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(2000)].Rows.Count - 1 && double.Parse(stationName) == double.Parse(ds.Tables[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(2000)].Rows[k][A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(2071)].ToString()))
@@ -1794,8 +1794,8 @@ public class Mengenberechnung
                         {
                             controlValue = (radius - centerDist) / radius;
                         }
-                        controlValue = (double)Math.Round(controlValue, 8);
-                        centerDist = (double)Math.Round(centerDist, 3);
+                        controlValue = Math.Round(controlValue, 8);
+                        centerDist = Math.Round(centerDist, 3);
                         Surface surface = new Surface(emptyPoints, 0.0, centerDist, radius, controlValue);
                         surfaceEntry.Add(surface);
                         surfaceEntry.Add(fdValues[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1948)].ToString());
@@ -1890,7 +1890,7 @@ public class Mengenberechnung
                     }
                     distance = Math.Abs(double.Parse(lastStatRangeLastStatName) - double.Parse(stationValues[1].ToString()));
                     volume = meanArea * distance;
-                    volume = (double)Math.Round(volume, 3);
+                    volume = Math.Round(volume, 3);
                     Volume value = new Volume(lastStatRangeLastStatID, stationValues[0].ToString(), volume, meanControlValue, posName);
                     result.Add(value);
                 }
@@ -1976,7 +1976,7 @@ public class Mengenberechnung
             }
             distance = ((!sameStation) ? Math.Abs(double.Parse(stationValues[j + 3].ToString()) - double.Parse(stationValues[j + 1].ToString())) : 0.0);
             volume = meanArea2 * distance;
-            volume = (double)Math.Round(volume, 3);
+            volume = Math.Round(volume, 3);
             Volume value2;
             if (sameStation)
             {

@@ -924,7 +924,7 @@ namespace BELVOLIO.Visualisierung
 				//setze Gradwerte zurück
 				slopeValueGrad = double.Parse(constructionHash["SlopeGrad"].ToString());
 				slopeValueRad  = (double)(slopeValueGrad * Math.PI) / 180;
-				double tangentValue = (double)Math.Tan(slopeValueRad);
+				double tangentValue = Math.Tan(slopeValueRad);
 
 				constructionHash["SlopeGrad"] = slopeValueGrad;
 				constructionHash["SlopeRad"] = slopeValueRad;
@@ -1232,7 +1232,7 @@ namespace BELVOLIO.Visualisierung
 					referenceHash["RefValue"] = constructionCoordinate;
 					referenceHash["RefValueMeaning"] = ptEnthaltenMeaning;
 				}
-				main.ActRecRefPoint = new SurfaceTool.namedGeopoint(ptEnthalten.ToString(), (double)Math.Round((double)constructionCoordinate.X,3),(double)Math.Round((double) constructionCoordinate.Y,3),ptEnthaltenMeaning);
+				main.ActRecRefPoint = new SurfaceTool.namedGeopoint(ptEnthalten.ToString(), Math.Round((double)constructionCoordinate.X,3),Math.Round((double) constructionCoordinate.Y,3),ptEnthaltenMeaning);
 				main.ActRecRefHorizonName = main.ActSelectedHorizonName;
 
 				if (alist.Count > 0)

@@ -1316,7 +1316,7 @@ namespace BELVOLIO.Visualisierung
                     this.main.addPointToMacroArray(tempNewPoint);
                     this.referenceHash["FirstReferencePoint"] = tempNewPoint;
                     this.referenceHash["SecondReferenceHorizonName"] = destRefPoint;
-                    this.main.ActRecRefPoint = new SurfaceTool.namedGeopoint(destRefHorizon, (double)Math.Round(tempNewPoint.X, 3), (double)Math.Round(tempNewPoint.Y, 3), destRefPoint);
+                    this.main.ActRecRefPoint = new SurfaceTool.namedGeopoint(destRefHorizon, Math.Round(tempNewPoint.X, 3), Math.Round(tempNewPoint.Y, 3), destRefPoint);
                     this.main.ActRecRefHorizonName = this.main.ActSelectedHorizonName;
                     if (this.main.AllMacroPoints.Count > 0)
                     {
