@@ -33,8 +33,8 @@ namespace SynchronizeData
             p.StartInfo.CreateNoWindow = true;
             p.StartInfo.FileName = Directory.GetCurrentDirectory() + "//convert.bat";
             // Argument order differs from the command line: convert.bat receives both table names
-            // first, then both schemas. The values are joined by single spaces, which is why line
-            // 23 rejects spaces.
+            // first, then both schemas. The values are joined by single spaces, which is why the
+            // check above rejects spaces.
             p.StartInfo.Arguments = " " + sqliteTable + " " + sqlServerTable + " " + sqliteSchema + " " + sqlServerSchema;
             try
             {
