@@ -180,7 +180,7 @@ namespace DataExport
             int basePage = 65; //A
             int rowCounter = 0; //Zaehler Zeile(1-25)
 			int rowCounterAppend = -1; // Zaehler fuer Ordinalzahl hintere Spalten
-            int dummyPar = 0;
+            int padWidth = 0;
             char locPageChar = 'A';
 
 			double stationZero = 0;//Nullpunkt zur Stationierung
@@ -217,9 +217,9 @@ namespace DataExport
                     {
                         indexer = maskStringSplited.Length - 2 - x;
                     }
-                    int temp2 = maskStringSplited[indexer].ToString().Length;
-                    dummyPar = temp2;
-                    tempPositionName[tempPositionName.Length - 1 - x] = tempPositionName[tempPositionName.Length - 1 - x].ToString().PadLeft(Int32.Parse(dummyPar.ToString()), ' ');
+                    int maskFieldLength = maskStringSplited[indexer].ToString().Length;
+                    padWidth = maskFieldLength;
+                    tempPositionName[tempPositionName.Length - 1 - x] = tempPositionName[tempPositionName.Length - 1 - x].ToString().PadLeft(Int32.Parse(padWidth.ToString()), ' ');
                 }
             }		
 			positionName = "";
@@ -260,9 +260,9 @@ namespace DataExport
 							{
 								indexer = maskStringSplited.Length - 2 - x;
 							}
-							int temp2 = maskStringSplited[indexer].ToString().Length;
-							dummyPar = temp2;
-							tempPositionName[tempPositionName.Length - 1 - x] = tempPositionName[tempPositionName.Length - 1 - x].ToString().PadLeft(Int32.Parse(dummyPar.ToString()), ' ');
+							int maskFieldLength = maskStringSplited[indexer].ToString().Length;
+							padWidth = maskFieldLength;
+							tempPositionName[tempPositionName.Length - 1 - x] = tempPositionName[tempPositionName.Length - 1 - x].ToString().PadLeft(Int32.Parse(padWidth.ToString()), ' ');
 						}
 					}
 					positionName = "";
