@@ -238,11 +238,11 @@ namespace DataExport
 		public static void exportSingleStationDA54(List<PointF> listOfPoints,
 			string actualStation, string fileName, string positionOrdinal, string posName)
 		{
-			string xx1;
-			string xx2;
-			string xx3;
-			string xx4;
-			string xxGesamt;
+			string pointColumn1;
+			string pointColumn2;
+			string pointColumn3;
+			string pointColumn4;
+			string pointColumn;
 
 			int counter = 0;
 			int savedCounter = 0;
@@ -254,12 +254,12 @@ namespace DataExport
 				counter++;
 				if (savedCounter > 4)
 				{
-					xx1 = " " + (getPaddedValue(listOfPoints[0 + i].X.ToString(), 7) + getPaddedValue(listOfPoints[0 + i].Y.ToString(), 7));
-					xx2 = " " + (getPaddedValue(listOfPoints[1 + i].X.ToString(), 7) + getPaddedValue(listOfPoints[1 + i].Y.ToString(), 7));
-					xx3 = " " + (getPaddedValue(listOfPoints[2 + i].X.ToString(), 7) + getPaddedValue(listOfPoints[2 + i].Y.ToString(), 7));
-					xx4 = " " + (getPaddedValue(listOfPoints[3 + i].X.ToString(), 7) + getPaddedValue(listOfPoints[3 + i].Y.ToString(), 7));
+					pointColumn1 = " " + (getPaddedValue(listOfPoints[0 + i].X.ToString(), 7) + getPaddedValue(listOfPoints[0 + i].Y.ToString(), 7));
+					pointColumn2 = " " + (getPaddedValue(listOfPoints[1 + i].X.ToString(), 7) + getPaddedValue(listOfPoints[1 + i].Y.ToString(), 7));
+					pointColumn3 = " " + (getPaddedValue(listOfPoints[2 + i].X.ToString(), 7) + getPaddedValue(listOfPoints[2 + i].Y.ToString(), 7));
+					pointColumn4 = " " + (getPaddedValue(listOfPoints[3 + i].X.ToString(), 7) + getPaddedValue(listOfPoints[3 + i].Y.ToString(), 7));
 					swrite.WriteLine("54" + positionOrdinal + getPaddedValue(actualStation, 9) +
-						counter.ToString().PadLeft(2) + xx1 + xx2 + xx3 + xx4);
+						counter.ToString().PadLeft(2) + pointColumn1 + pointColumn2 + pointColumn3 + pointColumn4);
 					savedCounter -= 4;
 				}
 				else if ((savedCounter <= 4) && (savedCounter > 0))
@@ -267,8 +267,8 @@ namespace DataExport
 					string lineValue = "54" + positionOrdinal + getPaddedValue(actualStation, 9) + counter.ToString().PadLeft(2);
 					for (int j = 0; j < savedCounter; j++)
 					{
-						xxGesamt = " " + (getPaddedValue(listOfPoints[i + j].X.ToString(), 7) + getPaddedValue(listOfPoints[i + j].Y.ToString(), 7));
-						lineValue += xxGesamt;
+						pointColumn = " " + (getPaddedValue(listOfPoints[i + j].X.ToString(), 7) + getPaddedValue(listOfPoints[i + j].Y.ToString(), 7));
+						lineValue += pointColumn;
 					}
 					swrite.WriteLine(lineValue);
 				}
