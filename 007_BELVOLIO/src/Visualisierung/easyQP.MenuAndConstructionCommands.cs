@@ -316,12 +316,12 @@ namespace BELVOLIO.Visualisierung
 
 		public void PerformConstructionRelativ()
 		{
-			string text = actSelectedHorizonID;
-			bool flag = false;
-			GeometrieManager.GeoPoint[] array = new GeometrieManager.GeoPoint[0];
+			string horizonID = actSelectedHorizonID;
+			bool isReset = false;
+			GeometrieManager.GeoPoint[] previewPoints = new GeometrieManager.GeoPoint[0];
 			// Redraws the active layer with no extra points and no CSV output before the
 			// construction dialog starts.
-			drawGraphics(text, flag, array);
+			drawGraphics(horizonID, isReset, previewPoints);
 			constRelativePoint();
 			enablePointGrid();
 		}
@@ -604,16 +604,16 @@ namespace BELVOLIO.Visualisierung
 				dataTable2 = createFilteredSortedDataTable("station", "stationid = '" + dataTable.Rows[i]["stationid"].ToString() + "'", "point", "", null);
 				for (int j = 0; j < dataTable2.Rows.Count; j++)
 				{
-					bool flag = false;
+					bool isKnownHorizon = false;
 					for (int k = 0; k < arrayList.Count; k++)
 					{
 						if (arrayList[k].ToString() == dataTable2.Rows[j]["pointmeaningid"].ToString())
 						{
-							flag = true;
+							isKnownHorizon = true;
 							break;
 						}
 					}
-					if (flag)
+					if (isKnownHorizon)
 					{
 						repeatedHorizonCount++;
 					}
