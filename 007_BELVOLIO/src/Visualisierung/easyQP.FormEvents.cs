@@ -176,7 +176,7 @@ namespace BELVOLIO.Visualisierung
 				Process[] processesByName = Process.GetProcessesByName(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(149710));
 				// Stays true only if no other process of the same name shows this project's name
 				// in its main window title; only then is the lock file removed.
-				bool flag = true;
+				bool isLastInstance = true;
 				Process[] array = processesByName;
 				foreach (Process process in array)
 				{
@@ -184,11 +184,11 @@ namespace BELVOLIO.Visualisierung
 					// still holding the project open.
 					if (process.Id != currentProcess.Id && process.MainWindowTitle.Contains(ActProjectName))
 					{
-						flag = false;
+						isLastInstance = false;
 						break;
 					}
 				}
-				if (flag)
+				if (isLastInstance)
 				{
 					File.Delete(ActProjectDirName + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(160438));
 				}
