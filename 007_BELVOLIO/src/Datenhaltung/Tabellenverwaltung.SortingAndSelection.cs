@@ -49,7 +49,7 @@ namespace BELVOLIO.Datenhaltung
                         PointF point = new PointF();
                         point = new PointF((float)Math.Round(double.Parse(pointRows[i]["x"].ToString()), 3), (float)(Math.Round(double.Parse(pointRows[i]["y"].ToString()), 3)));
                         int index = xArrList.Add(point);
-                        int index2 = stationArrList.Add(pointRows[i]["station"].ToString());
+                        stationArrList.Add(pointRows[i]["station"].ToString());
                     }
                 }
                 else

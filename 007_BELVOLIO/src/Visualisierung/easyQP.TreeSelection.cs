@@ -185,7 +185,7 @@ namespace BELVOLIO.Visualisierung
                         // no double value found - add horizont stationvalue
                         if (!found)
                         {
-                            int index3 = tmpNameList.Add(hor_id + horName);
+                            tmpNameList.Add(hor_id + horName);
                         }
                     }
                     tmpNameList.Sort();
@@ -490,7 +490,7 @@ namespace BELVOLIO.Visualisierung
                 // no double value found - add horizont stationvalue
                 if (!found)
                 {
-                    int index3 = horListe.Add(hor_id + hor_bez);
+                    horListe.Add(hor_id + hor_bez);
                 }
             }
 
