@@ -434,7 +434,7 @@ namespace BELVOLIO.Datenhaltung
 				first = ret.IndexOf("-");
 				if (first > 0)
 				{
-					DialogResult d = MessageBox.Show("String " + ret + " konnte nicht konvertiert werden! Negative Nummern sind für die REB Datei nicht zulaessig!");
+					MessageBox.Show("String " + ret + " konnte nicht konvertiert werden! Negative Nummern sind für die REB Datei nicht zulaessig!");
 					ret = ret.Replace("-", "0");
 				}
 				ret = ret.Trim();

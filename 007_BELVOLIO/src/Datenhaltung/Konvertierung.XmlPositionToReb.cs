@@ -57,7 +57,7 @@ namespace BELVOLIO.Datenhaltung
 			}
 			catch (Exception ex)
 			{
-				DialogResult dlgres = MessageBox.Show("Der REB-Exportpfad '" + rebPathFile + "' kann nicht beschrieben werden." + "\n\r" + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show("Der REB-Exportpfad '" + rebPathFile + "' kann nicht beschrieben werden." + "\n\r" + ex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
 				return;
 			}
 

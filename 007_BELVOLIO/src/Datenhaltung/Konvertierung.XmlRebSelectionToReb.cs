@@ -53,7 +53,7 @@ namespace BELVOLIO.Datenhaltung
       }
       catch (Exception e)
       {
-        DialogResult dr = MessageBox.Show(mainForm.strREBofileOpenErrCheckforBroker + rebPathFile + mainForm.strREBofileOpenErrCheckforBroker1 + e.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
+        MessageBox.Show(mainForm.strREBofileOpenErrCheckforBroker + rebPathFile + mainForm.strREBofileOpenErrCheckforBroker1 + e.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
         Cursor.Current = Cursors.Default;
         return;
       }
@@ -370,7 +370,7 @@ namespace BELVOLIO.Datenhaltung
       // dismissed, and any exception above leaves it open.
       sw.Write(mainForm.MEND);
       Cursor.Current = Cursors.Default;
-      DialogResult dr1 = MessageBox.Show(mainForm.strDoneConversion);
+      MessageBox.Show(mainForm.strDoneConversion);
       sw.Close();
 
     }

@@ -32,7 +32,7 @@ namespace BELVOLIO.Datenhaltung
             }
             catch (Exception myex)
             {
-                DialogResult meldung = MessageBox.Show("Fehler: Es erfolgte beim Zugriff auf " + rebPathFile + " der folgende Fehlerhinweis: " + myex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Fehler: Es erfolgte beim Zugriff auf " + rebPathFile + " der folgende Fehlerhinweis: " + myex.Message, Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 Cursor.Current = Cursors.Default;
                 return;
             }
@@ -451,7 +451,7 @@ namespace BELVOLIO.Datenhaltung
 
             // The message box blocks while the stream is still open. The file is flushed and
             // released only after the user closes it.
-            DialogResult callkonvResult = MessageBox.Show(BELVOLIO.Allgemein.Allgemein.QPX_SELECTION_DONE);
+            MessageBox.Show(BELVOLIO.Allgemein.Allgemein.QPX_SELECTION_DONE);
             swREB.Close();
         }
     }

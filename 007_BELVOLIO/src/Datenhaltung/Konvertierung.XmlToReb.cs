@@ -49,7 +49,7 @@ namespace BELVOLIO.Datenhaltung
             }
             catch (Exception ex)
             {
-                DialogResult result = MessageBox.Show("Fehler beim Exportieren von " + rebPath + " : " + ex.Message,
+                MessageBox.Show("Fehler beim Exportieren von " + rebPath + " : " + ex.Message,
                                     Application.ProductName, MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }

@@ -381,7 +381,7 @@ namespace BELVOLIO.Datenhaltung
 
                     if (pos_kl_gr == -1000000000.0 || pos_gr_gr == -1000000000.0)
                     {
-                        DialogResult result = MessageBox.Show("Für diesen Stationsbereich können nicht mehr Stationen angelegt werden.\nGrund: zu viele Stationsbereiche.",
+                        MessageBox.Show("Für diesen Stationsbereich können nicht mehr Stationen angelegt werden.\nGrund: zu viele Stationsbereiche.",
                                                               "Profilzuweisung", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }

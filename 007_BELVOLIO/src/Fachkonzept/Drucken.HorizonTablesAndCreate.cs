@@ -437,7 +437,7 @@ namespace BELVOLIO.Fachkonzept
                 if (emptyCount == 0)
                 {
                     // The dialog offers only OK, so the result does not change the flow.
-                    DialogResult result = MessageBox.Show(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(5950), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(6118), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(5950), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(6118), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                 }
             }
             else if (taskString == A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(6171))

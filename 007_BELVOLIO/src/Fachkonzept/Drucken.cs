@@ -120,7 +120,7 @@ namespace BELVOLIO.Fachkonzept
                         // logo; otherwise the report silently prints without one.
                         if (printLogoXml == "True")
                         {
-                            DialogResult dialogResult = MessageBox.Show(@"Kein Logo vorhanden.", "Logo", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                            MessageBox.Show(@"Kein Logo vorhanden.", "Logo", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         }
 
                         hasLogoFile = false;

@@ -439,7 +439,7 @@ namespace BELVOLIO.Visualisierung
             }
             catch (Exception)
             {
-                DialogResult dbResult = MessageBox.Show("Positionsauswahl ist fehlerhaft." + Environment.NewLine + "Die Position kann nur Manuell gesetzt werden.");
+                MessageBox.Show("Positionsauswahl ist fehlerhaft." + Environment.NewLine + "Die Position kann nur Manuell gesetzt werden.");
                 return;
             }
             posKomplett = ctrlPositionSelection.getFocusedPosition();

@@ -302,7 +302,7 @@ namespace BELVOLIO.Visualisierung
 			}
 			else
 			{
-				DialogResult dlg = MessageBox.Show("Es wurde keine Schraffur ausgewählt", "easyQ SpecialBlur - BrushPicker", MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				MessageBox.Show("Es wurde keine Schraffur ausgewählt", "easyQ SpecialBlur - BrushPicker", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				// Returning here without Close keeps the dialog open so the user can still pick a
 				// pattern.
 				return;

@@ -112,7 +112,7 @@ namespace BELVOLIO.Visualisierung {
                 // next click sends both names to insertStationRangeToDataSet.
                 int i = this.stationNames.Add(this.maskedTextBoxCCopyStationZielStation.Text);
             } else {
-                DialogResult result = MessageBox.Show("Geben Sie bitte zuerst einen Ziel-Stationsnamen an!", "Hinweis!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Geben Sie bitte zuerst einen Ziel-Stationsnamen an!", "Hinweis!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
             }
 

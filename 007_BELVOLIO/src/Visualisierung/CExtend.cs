@@ -1346,7 +1346,7 @@ namespace BELVOLIO.Visualisierung
             }
             catch (Exception ex)
             {
-                DialogResult m = MessageBox.Show("Values from laser scanner (fisa) are not available!" + ex.Message, "BWQP Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Values from laser scanner (fisa) are not available!" + ex.Message, "BWQP Error", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally
             {

@@ -133,7 +133,7 @@ namespace BELVOLIO.Visualisierung {
 
 			//Überprüfung ob auf der Vorwärtsachse die gültigen Start und Endpunkte gewählt wurden//
 			if (double.Parse(comboBoxBisStation.Text.Trim()) <= double.Parse(comboBoxVonStation.Text.Trim())) {
-				DialogResult result = MessageBox.Show("Die Wahl der Start- bzw. Endschnittpunkt ist ungültig. Bitte überprüfen Sie Ihre Eingabe.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+				MessageBox.Show("Die Wahl der Start- bzw. Endschnittpunkt ist ungültig. Bitte überprüfen Sie Ihre Eingabe.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
 
 				return;
 			}

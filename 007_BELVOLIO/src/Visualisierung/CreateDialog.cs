@@ -158,7 +158,7 @@ namespace BELVOLIO.Visualisierung
 				}
 				else
 				{
-					DialogResult dlgRes = MessageBox.Show("Es wurde noch kein Wert angegeben.");
+					MessageBox.Show("Es wurde noch kein Wert angegeben.");
 				}
 			}
 			else

@@ -106,7 +106,7 @@ namespace BELVOLIO.Visualisierung
 			// A file whose path contains "id.csv" is rejected with a hint instead of being loaded.
 			if (fileName.IndexOf("id.csv") > 0)
 			{
-				DialogResult res = MessageBox.Show("Vermutlich falsch: directory_labels.csv muss im Ordner 'deedsatn' liegen, in dem auch die Kachel 'id.csv' ist: " + fileName);
+				MessageBox.Show("Vermutlich falsch: directory_labels.csv muss im Ordner 'deedsatn' liegen, in dem auch die Kachel 'id.csv' ist: " + fileName);
 				return;
 			}
 			string ExName = new FileInfo(t.FileName.ToString()).Name;

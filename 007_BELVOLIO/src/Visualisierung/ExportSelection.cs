@@ -39,7 +39,7 @@ namespace BELVOLIO.Visualisierung
             {
                 if (checkedListBoxControlPositions.CheckedItems.Count == 0)
                 {
-                    DialogResult result = MessageBox.Show("Es muss mindestens eine Position ausgewählt werden");
+                    MessageBox.Show("Es muss mindestens eine Position ausgewählt werden");
                     // Leaves the dialog open with isCancelled unchanged.
                     return;
                 }

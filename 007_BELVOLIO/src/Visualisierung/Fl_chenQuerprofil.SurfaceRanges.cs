@@ -47,7 +47,7 @@ namespace BELVOLIO.Visualisierung
 
             if (validHorizons.Count == 0)
             {
-                DialogResult answer = MessageBox.Show("Für jeden vorhandenen Horizont besteht eine Fläche einfacher Ordnung. Ein neuer Flächenbereich kann somit nicht erstellt werden.");
+                MessageBox.Show("Für jeden vorhandenen Horizont besteht eine Fläche einfacher Ordnung. Ein neuer Flächenbereich kann somit nicht erstellt werden.");
                 return false;
             }
             return true;
@@ -314,7 +314,7 @@ namespace BELVOLIO.Visualisierung
             // Without a station nothing more is drawn and the view is neither redrawn nor zoomed.
             if (string.IsNullOrEmpty(this.actualStationID))
             {
-                DialogResult res = MessageBox.Show("Bitte setzen Sie eine Station, um den Querprofilkanten im GL-Fenster darstellen zu k" +
+                MessageBox.Show("Bitte setzen Sie eine Station, um den Querprofilkanten im GL-Fenster darstellen zu k" +
                                                    "önnen.");
                 return;
             }

@@ -135,7 +135,7 @@ namespace BELVOLIO.Visualisierung
             }
             catch (Exception)
             {
-                DialogResult msgResult = MessageBox.Show("Positionsauswahl nicht möglich. Es ist keine Datei Positionen.txt vorhanden.");
+                MessageBox.Show("Positionsauswahl nicht möglich. Es ist keine Datei Positionen.txt vorhanden.");
                 return;
             }
 
@@ -188,7 +188,7 @@ namespace BELVOLIO.Visualisierung
                     // entry with this ordinal on the axis blocks it.
                     if (easyQP.Get().createFilteredSortedDataTable(StringTable.Get(17847), StringTable.Get(49172) + this.maskedTextBoxFBNeuePosition.Text.Trim() + StringTable.Get(49216) + easyQP.Get().ActSelectedAxisID + StringTable.Get(1554), StringTable.Get(49251), "", null).Rows.Count > 0)
                     {
-                        DialogResult warningResult = System.Windows.Forms.MessageBox.Show("Die neue Position mit dieser Ordnungszahl ist bereits angelegt!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                        System.Windows.Forms.MessageBox.Show("Die neue Position mit dieser Ordnungszahl ist bereits angelegt!", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
                 }

@@ -226,7 +226,7 @@ namespace BELVOLIO.Visualisierung
             // the cursor is restored and nothing is printed.
             if (dataGridViewSelectedStations.SelectedCells.Count == 0 || comboBoxSourceHorizon.Text == "" || comboBoxDestinationHorizon.Text == "" || checkedListBoxPoints.CheckedItems.Count == 0)
             {
-                DialogResult dr = MessageBox.Show("Sie haben nicht alle Werte gewählt: Stationierung, Quell-Horizont, Zeil-Horizont, Stationspunkt?");
+                MessageBox.Show("Sie haben nicht alle Werte gewählt: Stationierung, Quell-Horizont, Zeil-Horizont, Stationspunkt?");
                 this.Cursor = Cursors.Default;
                 return; 
             }

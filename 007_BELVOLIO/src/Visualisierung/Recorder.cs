@@ -898,7 +898,7 @@ namespace BELVOLIO.Visualisierung
                         // with a hint to check the accuracy settings.
                         if (Math.Round(referencePoint.X, 1) == 8888 && Math.Round(referencePoint.Y, 1) == 8888)
                         {
-                            DialogResult result1 = MessageBox.Show("Bitte überprüfen Sie die Genauigkeits-Einstellungen in der Konfiguration", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            MessageBox.Show("Bitte überprüfen Sie die Genauigkeits-Einstellungen in der Konfiguration", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Error);
                             return;
                         }
                         if (i == 0)

@@ -145,7 +145,7 @@ namespace BELVOLIO.Visualisierung
 			// modules being deactivated are ignored.
 			if (deactivatedModules.Any((ModuleInfo m) => m.ModuleName == ModuleRegistry.easyQP.ModuleName))
 			{
-				DialogResult dialogResult = MessageBox.Show(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(159974), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(160120), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+				MessageBox.Show(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(159974), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(160120), MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
 				Application.Exit();
 			}
 		}

@@ -528,7 +528,7 @@ namespace BELVOLIO.Visualisierung
         /// <param name="e">no args</param>
         private void dgBauleiter_DataError(object sender, System.Windows.Forms.DataGridViewDataErrorEventArgs e)
         {
-            DialogResult d = MessageBox.Show("Exception was thrown at DataGridViewException Handler" + e.Exception.StackTrace + "\n" + e.Context.ToString() + "\n" + e.Exception.Message + "||" +
+            MessageBox.Show("Exception was thrown at DataGridViewException Handler" + e.Exception.StackTrace + "\n" + e.Context.ToString() + "\n" + e.Exception.Message + "||" +
                 e.Exception.Source + "||" + e.Exception.TargetSite?.ToString());
 
             MessageBox.Show(e.ColumnIndex.ToString() + "/" + e.RowIndex.ToString());

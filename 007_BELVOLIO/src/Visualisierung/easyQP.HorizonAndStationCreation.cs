@@ -93,7 +93,7 @@ namespace BELVOLIO.Visualisierung
             DataTable dtPointStockPoints = createFilteredSortedDataTable("COORD", "Index=" + actSelectedHorizonID, "UNIQUEID", "", null);
             if (dtPointStockPoints.Rows.Count < 2)
             {
-                DialogResult rs = MessageBox.Show("The selected horizon has too few points for a parallel construction.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                MessageBox.Show("The selected horizon has too few points for a parallel construction.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 

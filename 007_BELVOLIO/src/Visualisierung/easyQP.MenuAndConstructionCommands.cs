@@ -278,7 +278,7 @@ namespace BELVOLIO.Visualisierung
 					}
 					else
 					{
-						DialogResult dialogResult2 = MessageBox.Show("Die REB-Datei enthält keine lesbaren Daten!", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+						MessageBox.Show("Die REB-Datei enthält keine lesbaren Daten!", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						enableControlsForExecution();
 						base.Cursor = Cursors.Default;
 						setMessage(true, false, "", "", false);

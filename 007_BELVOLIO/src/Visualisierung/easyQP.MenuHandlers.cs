@@ -514,7 +514,7 @@ namespace BELVOLIO.Visualisierung
             }
             if (stationTable.Rows.Count == 0)
             {
-                DialogResult drError = MessageBox.Show("Es wurde keine weitere Prozessstation- für die jeweilige Achse angelegt, in die Sie den aktuell gewählten Horizont kopieren könnten.");
+                MessageBox.Show("Es wurde keine weitere Prozessstation- für die jeweilige Achse angelegt, in die Sie den aktuell gewählten Horizont kopieren könnten.");
                 return;
             }
             CCopyHorizon cch = new CCopyHorizon(actSelectedHorizonName, kList, stationTable);

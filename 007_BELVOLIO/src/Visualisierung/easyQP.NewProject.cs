@@ -192,7 +192,7 @@ namespace BELVOLIO.Visualisierung
             {
                 if (probExceptFile != "CfgFile.Version not OK")
                 {
-                    DialogResult dr = MessageBox.Show("Die Konfigurationsdatei Cfg.xml eignet sich nicht für diese easyQP- Version." +
+                    MessageBox.Show("Die Konfigurationsdatei Cfg.xml eignet sich nicht für diese easyQP- Version." +
                         "\nDie notwendige Mindestversion ist: '" + probExceptFile + "'." +
                         "\nEine Lösung finden Sie in der aktuellen Releaseinformation." +
                         "\n \n easyQP kann in dieser Konfiguration nicht arbeiten."

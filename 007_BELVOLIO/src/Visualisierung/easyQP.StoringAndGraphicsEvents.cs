@@ -100,7 +100,7 @@ namespace BELVOLIO.Visualisierung
 					projname = subtring[subtring.Length-1];
 				else
 				{
-					DialogResult dlg = MessageBox.Show("Achtung: Ungültige Projektdatei!\nBitte verwenden Sie eine gültige Datei!","Warnung",MessageBoxButtons.OK,MessageBoxIcon.Hand);
+					MessageBox.Show("Achtung: Ungültige Projektdatei!\nBitte verwenden Sie eine gültige Datei!","Warnung",MessageBoxButtons.OK,MessageBoxIcon.Hand);
 					return;	
 				}
 			}

@@ -479,7 +479,7 @@ namespace BELVOLIO.Visualisierung
                     {
                         // Any error while binding is shown in a message box with its details, and
                         // the handler then carries on. The result of the dialog is not used.
-                        DialogResult result = MessageBox.Show("Leeren Ansichtsnamen angewählt?!\n\n" + exc.GetType().ToString() + "\n" + exc.Message + "\n" + exc.StackTrace + "\n" + exc.TargetSite);
+                        MessageBox.Show("Leeren Ansichtsnamen angewählt?!\n\n" + exc.GetType().ToString() + "\n" + exc.Message + "\n" + exc.StackTrace + "\n" + exc.TargetSite);
                     }
 
                     if(dgSurface.DataSource != null) // T20180228.0028

@@ -605,7 +605,7 @@ namespace BELVOLIO.Visualisierung
             }
             else
             {
-                DialogResult result2 = MessageBox.Show("Nur Achsen vom Typ LandXML können umbenannt werden!", "Fehlermeldung", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Nur Achsen vom Typ LandXML können umbenannt werden!", "Fehlermeldung", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
         }
 

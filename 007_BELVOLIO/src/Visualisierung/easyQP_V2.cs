@@ -216,7 +216,7 @@ namespace BELVOLIO.Visualisierung
 									}
 									else if (File.Exists(tempStrNewProject) && !isremountPossible)
 									{
-										DialogResult tempDiag8 = MessageBox.Show("file exists"
+										MessageBox.Show("file exists"
 											+ tempStrNewProject + "file already exists. File cannot be renamed.",
 											"unbekannte Meldung",
 											MessageBoxButtons.OK, MessageBoxIcon.Stop);
@@ -270,7 +270,7 @@ namespace BELVOLIO.Visualisierung
 							string tempS = xmlV.retrieveVersionNumber(strFileToLoad);
 							if (tempS == "?")
 							{
-								DialogResult tempDiag = MessageBox.Show("unreadable file",
+								MessageBox.Show("unreadable file",
 									"Fehler", MessageBoxButtons.OK, MessageBoxIcon.Stop);
 								hasInvalidProjectFile = true;
 								isAnotherOpen = false;
@@ -594,7 +594,7 @@ namespace BELVOLIO.Visualisierung
 
 						if (!hasVersionTag)
 						{
-							DialogResult tempDR = MessageBox.Show("Das Projekt, welches Sie öffnen wollen ist mit einer älteren Version von QP erstellt worden." +
+							MessageBox.Show("Das Projekt, welches Sie öffnen wollen ist mit einer älteren Version von QP erstellt worden." +
 								FileVersionInfo.GetVersionInfo(Application.ExecutablePath).FileVersion.ToString() +
 								" . Bitte Eingaben, insbesondere Tiefstpunkte und Effmengen, kontrollieren und »Abrechnungsmodus prüfen« aktivieren.");
 

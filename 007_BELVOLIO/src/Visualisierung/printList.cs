@@ -1185,7 +1185,7 @@ namespace BELVOLIO.Visualisierung
 				// export. This code assumes dtstats has at least one row.
 				if( dtstatsvar.Rows.Count == 0)
 				{
-					DialogResult res2 = MessageBox.Show("VOR der ERGEBNISBERECHNUNG muss eine BESTANDSFEST-Berechnung ohne Varianz\n" +
+					MessageBox.Show("VOR der ERGEBNISBERECHNUNG muss eine BESTANDSFEST-Berechnung ohne Varianz\n" +
 						"je Position aufwärts gerechnet werden!",
 						"Fehler – Es ist keine Variantenvariable vertreten!",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 					DAbeginner = false;
@@ -1204,7 +1204,7 @@ namespace BELVOLIO.Visualisierung
 				if(double.Parse(dtstats.Rows[0]["Station"].ToString()) < double.Parse(dtstatsvar.Rows[0]["VON"].ToString()) 
 					|| double.Parse(dtstats.Rows[dtstats.Rows.Count-1]["Station"].ToString()) > double.Parse(dtstatsvar.Rows[dtstatsvar.Rows.Count-1]["BIS"].ToString()))
 				{
-					DialogResult res3 = MessageBox.Show("Für die Neuberechnung sind im Achsen-Zeichnungsbereich keine oder unvarianzfähige Punkte vorhanden!",
+					MessageBox.Show("Für die Neuberechnung sind im Achsen-Zeichnungsbereich keine oder unvarianzfähige Punkte vorhanden!",
 						"Fehler – Funktion Druckliste",MessageBoxButtons.OK,MessageBoxIcon.Exclamation);
 				}
 				mainForm.MB.clearMissingHorList();
