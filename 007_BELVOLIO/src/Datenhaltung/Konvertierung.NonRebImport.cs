@@ -57,7 +57,7 @@ namespace BELVOLIO.Datenhaltung
                     {
                         MessageBox.Show(MultiLanguage.ML.L(ConstValues.loestr_053));
                     }
-                    int index = alContent.Add(line);
+                    alContent.Add(line);
                     // A new table row is added only when the axis number changes between
                     // consecutive records, so repeated records of one axis give one row, but an
                     // axis recurring after another gives a second row.

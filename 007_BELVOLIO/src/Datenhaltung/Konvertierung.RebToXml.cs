@@ -425,9 +425,9 @@ namespace BELVOLIO.Datenhaltung
 								{
 									// The range is recorded before anything is written, so a later
 									// line with the same station is checked against it.
-									int tmpInt1 = posList.Add(tmpStation);
-									int tmpInt2 = posList.Add(tmpDistance);
-									int tmpInt4 = posList.Add(tmpHeight);
+									posList.Add(tmpStation);
+									posList.Add(tmpDistance);
+									posList.Add(tmpHeight);
 									has68Stored = true;
 									if(has50Stored && !has50Terminated)
 									{

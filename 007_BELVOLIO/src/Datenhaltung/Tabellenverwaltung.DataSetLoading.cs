@@ -39,10 +39,10 @@ namespace BELVOLIO.Datenhaltung
                         aL.Add("KWF");
                         // ArrayList.Add returns the index of the new entry, so these hold 2 to 5;
                         // they are not read later in this method.
-                        int indexX = aL.Add("KWX");
-                        int indexY = aL.Add("KWY");
-                        int indexZ = aL.Add("KWZ");
-                        int indexRecord = aL.Add("PNR");
+                        aL.Add("KWX");
+                        aL.Add("KWY");
+                        aL.Add("KWZ");
+                        aL.Add("PNR");
 
                         // Converts the coordinate columns in the file before the schema is
                         // applied, so the typed columns can take the values when the file is read.

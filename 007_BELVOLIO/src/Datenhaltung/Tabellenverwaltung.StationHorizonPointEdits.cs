@@ -51,7 +51,7 @@ namespace BELVOLIO.Datenhaltung {
 					// Bahnzeichen values are compared as numbers, so "12.5" and "12.500" count as
 					// the same station.
 					if ( double.Parse( stationTable.Rows[ i ][ "Bahnzeichen" ].ToString() ) == double.Parse( stationNames[ j ].ToString() ) ) {
-						int conflictStationNameCounter = stationNamesWithConflicts.Add( double.Parse( stationNames[ j ].ToString() ) );
+						stationNamesWithConflicts.Add( double.Parse( stationNames[ j ].ToString() ) );
 					}
 				}
 			}

@@ -849,7 +849,7 @@ namespace BELVOLIO.Fachkonzept
                             int adres6 = previewList.Add(paralPoints[0]);
                             previewList.Add(paralPoints[1]);
                             int adres7 = previewList.Add(paralPointsSec[0]);
-                            int adres8 = previewList.Add(paralPointsSec[1]);
+                            previewList.Add(paralPointsSec[1]);
 
                             getPreviewPoints(Constants.StringConstParalellId, previewList);
                         }
@@ -2334,8 +2334,8 @@ namespace BELVOLIO.Fachkonzept
                         double dy = ((point2.Y - point1.Y) / statDistance) * distance;
                         double ty = point1.Y + dy;
 
-                        int adr3 = returnArray.Add(trackElementName);
-                        int adr = returnArray.Add(
+                        returnArray.Add(trackElementName);
+                        returnArray.Add(
                                                   new PointF((float)Math.Round(tz, 3), (float)Math.Round(ty, 3)));
                         break;
 
@@ -2349,8 +2349,8 @@ namespace BELVOLIO.Fachkonzept
                         dy = ((point2.Y - point1.Y) / (statDistance - distance)) * distance;
                         ty = point1.Y - dy;
 
-                        int adr33 = returnArray.Add(trackElementName);
-                        int ad = returnArray.Add(
+                        returnArray.Add(trackElementName);
+                        returnArray.Add(
                                             new PointF((float)Math.Round(tz, 3), (float)Math.Round(ty, 3)));
                         break;
 
@@ -2364,8 +2364,8 @@ namespace BELVOLIO.Fachkonzept
                         dy = ((point2.Y - point1.Y) / (statDistance - distance)) * distance;
                         ty = point2.Y + dy;
 
-                        int adr333 = returnArray.Add(trackElementName);
-                        int ads = returnArray.Add(
+                        returnArray.Add(trackElementName);
+                        returnArray.Add(
                                        new PointF((float)Math.Round(tz, 3), (float)Math.Round(ty, 3)));
                         break;
                 }

@@ -483,7 +483,7 @@ namespace BELVOLIO.Visualisierung
                             + actualSegment.LengthString + ";"
                             + actualSegment.StartPointX + ";" + actualSegment.StartPointY + ";"
                             + actualSegment.EndPointX + ";" + actualSegment.EndPointY;
-                        int testIndex = MyQuerprofil.actualFlächenSelected.Add(actualSelection);
+                        MyQuerprofil.actualFlächenSelected.Add(actualSelection);
                     }
                     MyQuerprofil.actualFlächenSelected.Sort();
                     MyQuerprofil.updateCheckedListBoxItems();

@@ -49,7 +49,7 @@ namespace BELVOLIO.Visualisierung {
             this.dataTableHorizonte = this.mainForm.createFilteredSortedDataTable("tabHorizont", "Horizont_strStationsID = " + stationID, "Horizont_intSort", "", null);
 
             for (int i = 0; i < this.dataTableHorizonte.Rows.Count; i++) {
-                int i0 = this.checkedListBoxCCopyStationHorizonte.Items.Add(this.dataTableHorizonte.Rows[i]["Horizont_strName"].ToString(), CheckState.Checked);
+                this.checkedListBoxCCopyStationHorizonte.Items.Add(this.dataTableHorizonte.Rows[i]["Horizont_strName"].ToString(), CheckState.Checked);
             }
 
             this.comboBoxHorizont.DataSource = this.dataTableHorizonte;

@@ -66,7 +66,7 @@ namespace BELVOLIO.Visualisierung
 			int index = this.controlList.Add(this.tbCHAA);
 			// The order of the text boxes in controlList is the order in which checkValidInput
 			// looks at their errors.
-			int CHAH = this.controlList.Add(this.tbCHAH);
+			this.controlList.Add(this.tbCHAH);
 
 			main = easyQP.Get();
 			Location = main.constructionDialogLocationPoint;

@@ -95,7 +95,7 @@ namespace BELVOLIO.Visualisierung
             // Only these two text boxes are validated; their ErrorProvider errors decide whether
             // OK is enabled.
             controlList.Add(tbCNLinieNeigung);
-            int kg = controlList.Add(tbCNLinieA);
+            controlList.Add(tbCNLinieA);
             main = easyQP.Get();
             this.Location = main.constructionDialogLocationPoint;
             dsConst = main.ConstDataSet;

@@ -279,7 +279,7 @@ namespace BELVOLIO.Visualisierung {
 			comboBoxSecondHorizon.Items.Clear();
 			for(int i = 0; i < horizonList.Count; i++) {
 				if(horizonList[i].ToString() != comboBoxFirstHorizon.Text.Trim()) {					
-					int count = comboBoxSecondHorizon.Items.Add(horizonList[i].ToString());
+					comboBoxSecondHorizon.Items.Add(horizonList[i].ToString());
 				}
 			}
 			comboBoxSecondHorizon.Enabled = true;

@@ -383,31 +383,31 @@ namespace BELVOLIO.Visualisierung
                      // Each error entry is six items: station name, station ID, horizon name, two
                      // blanks and the message. The error dialog reads errorList in these groups of
                      // six.
-                     int lno61 = errorList.Add(tmpStationName);
-                     int lno62 = errorList.Add(tmpStationID);
-                     int lno63 = errorList.Add(runFunctionReferencePointHorizonName);
-                     int lno64 = errorList.Add("");
-                     int lno65 = errorList.Add("");
-                     int lno66 = errorList.Add("The referenced Point has not the right point meaning");
+                     errorList.Add(tmpStationName);
+                     errorList.Add(tmpStationID);
+                     errorList.Add(runFunctionReferencePointHorizonName);
+                     errorList.Add("");
+                     errorList.Add("");
+                     errorList.Add("The referenced Point has not the right point meaning");
 
                   }
                   else if (resultTableActHor.Rows.Count == 0)
                   {
-                     int lno67 = errorList.Add(tmpStationName);
-                     int lno68 = errorList.Add(tmpStationID);
-                     int lno69 = errorList.Add(runFunctionActualHorizonName);
-                     int lno70 = errorList.Add("");
-                     int lno71 = errorList.Add("");
-                     int lno72 = errorList.Add("There is no Horizont on the selected station, with the selected HorizonName");
+                     errorList.Add(tmpStationName);
+                     errorList.Add(tmpStationID);
+                     errorList.Add(runFunctionActualHorizonName);
+                     errorList.Add("");
+                     errorList.Add("");
+                     errorList.Add("There is no Horizont on the selected station, with the selected HorizonName");
                   }
                   else if (resultTableRefHor.Rows.Count == 0)
                   {
-                     int lno73 = errorList.Add(tmpStationName);
-                     int lno74 = errorList.Add(tmpStationID);
-                     int lno75 = errorList.Add(runFunctionReferenceHorizonName);
-                     int lno76 = errorList.Add("");
-                     int lno77 = errorList.Add("");
-                     int lno78 = errorList.Add("There is no Horizont on the selected station, with the selected HorizonName");
+                     errorList.Add(tmpStationName);
+                     errorList.Add(tmpStationID);
+                     errorList.Add(runFunctionReferenceHorizonName);
+                     errorList.Add("");
+                     errorList.Add("");
+                     errorList.Add("There is no Horizont on the selected station, with the selected HorizonName");
                   }
                   else
                   {
@@ -422,12 +422,12 @@ namespace BELVOLIO.Visualisierung
                      {
                         if (newPoint.Y == 8888)
                         {
-                           int lno79 = errorList.Add(tmpStationName);
-                           int lno80 = errorList.Add(tmpStationID);
-                           int lno81 = errorList.Add("");
-                           int lno82 = errorList.Add("");
-                           int lno83 = errorList.Add("");
-                           int lno84 = errorList.Add("The calculation of the intersection point makes no sense. Please check the working horizonts or the station");
+                           errorList.Add(tmpStationName);
+                           errorList.Add(tmpStationID);
+                           errorList.Add("");
+                           errorList.Add("");
+                           errorList.Add("");
+                           errorList.Add("The calculation of the intersection point makes no sense. Please check the working horizonts or the station");
                         }
                      }
                      if ((newPoint.X != 8888) || (newPoint.Y != 8888))
@@ -446,12 +446,12 @@ namespace BELVOLIO.Visualisierung
                }
                else
                {
-                  int lno85 = errorList.Add(tmpStationName);
-                  int lno86 = errorList.Add(tmpStationID);
-                  int lno87 = errorList.Add(runFunctionReferencePointHorizonName);
-                  int lno88 = errorList.Add("");
-                  int lno89 = errorList.Add("");
-                  int lno90 = errorList.Add("Referenced Point not found in this Station");
+                  errorList.Add(tmpStationName);
+                  errorList.Add(tmpStationID);
+                  errorList.Add(runFunctionReferencePointHorizonName);
+                  errorList.Add("");
+                  errorList.Add("");
+                  errorList.Add("Referenced Point not found in this Station");
                }
             }
 

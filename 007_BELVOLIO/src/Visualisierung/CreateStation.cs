@@ -436,7 +436,7 @@ namespace BELVOLIO.Visualisierung
 				{
 					// From is added as typed, while the stepped values and Until are formatted
 					// with three decimals, so their text can differ in form from From.
-					int j = stationNames.Add( tbVonStatCreateStation.Text );
+					stationNames.Add( tbVonStatCreateStation.Text );
 					this.axisName = this.main.ActSelectedAxisName;
 					double d = double.Parse(tbVonStatCreateStation.Text);
 					double e2 = double.Parse(this.tbBisStatCreateStation.Text);
@@ -448,7 +448,7 @@ namespace BELVOLIO.Visualisierung
 					while((d + nud) < e2)
 					{
 						d += nud;
-						int b2 = this.stationNames.Add(string.Format("{0:F3}", d));
+						this.stationNames.Add(string.Format("{0:F3}", d));
 					}
 					stationNames.Add(String.Format( "{0:F3}", e2 ) );
 				}

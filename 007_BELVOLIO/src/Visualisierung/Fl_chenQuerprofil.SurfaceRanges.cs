@@ -401,7 +401,7 @@ namespace BELVOLIO.Visualisierung
                             Segment myseg = new Segment();
                             myseg.setValues(currentNumberOfOrdinal.ToString(), this.actualStationName, segmentIndex, this.actualHorizonName, slopev.ToString(), lengthv.ToString(), tempSettingPointsTable.Rows[i]["rw"].ToString(), tempSettingPointsTable.Rows[i]["hw"].ToString(), tempSettingPointsTable.Rows[i + 1]["rw"].ToString(), tempSettingPointsTable.Rows[i + 1]["hw"].ToString());
                             this.gdc.GL.SetConnectedObject(myseg);
-                            int seglist = segmentList.Add(myseg);
+                            segmentList.Add(myseg);
                         }
 
                         this.gdc.GL.AddColorDef(Color.Red, Color.Green);

@@ -870,7 +870,7 @@ namespace BELVOLIO.Visualisierung
                         {
                             if (gep.PointName == tempGEPoint.PointName)
                             {
-                                bool isRemoved = tempSurface.ListOfPoints.Remove(gep);
+                                tempSurface.ListOfPoints.Remove(gep);
                                 break;
                             }
                         }

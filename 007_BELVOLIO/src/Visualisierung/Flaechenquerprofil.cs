@@ -49,7 +49,7 @@ namespace BELVOLIO.Visualisierung
                                                 currentSegment.StartPointX + ";" + currentSegment.StartPointY + ";" +
                                                 currentSegment.EndPointX + ";" + currentSegment.EndPointY;
 
-                        int act = MyQuerprofil.actualFlächenSelected.Add(checkedSegment);
+                        MyQuerprofil.actualFlächenSelected.Add(checkedSegment);
                     }
                 }
             }

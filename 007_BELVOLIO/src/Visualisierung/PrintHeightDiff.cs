@@ -127,7 +127,7 @@ namespace BELVOLIO.Visualisierung
                 }
                 else
                 {
-                    int ID = comboBoxSourceHorizon.Items.Add(myList[i].Key.ToString());
+                    comboBoxSourceHorizon.Items.Add(myList[i].Key.ToString());
                 }
             }
         }

@@ -129,8 +129,8 @@ namespace BELVOLIO.Visualisierung
             mainForm = easyQP.Get();
             recForm = this;
 
-            int tbAA = controlList.Add(tbRecAA);
-            int tbH = controlList.Add(tbRecH);
+            controlList.Add(tbRecAA);
+            controlList.Add(tbRecH);
             // The saved dialog position is applied before the layout is built.
             this.Location = mainForm.constructionDialogLocationPoint;
 
@@ -406,12 +406,12 @@ namespace BELVOLIO.Visualisierung
                 if (macroPointList.Count > 0)
                 {
                     macroPointList.RemoveAt(0);
-                    int dafadfsf = titlelist.Add(macroPointList[0].ToString());
+                    titlelist.Add(macroPointList[0].ToString());
                     titlelist.Add(macroPointList[1].ToString());
-                    int igpöain = titlelist.Add(macroPointList[2].ToString());
-                    int espaom = titlelist.Add(macroPointList[3].ToString());
+                    titlelist.Add(macroPointList[2].ToString());
+                    titlelist.Add(macroPointList[3].ToString());
                     titlelist.Add(macroPointList[4].ToString());
-                    int afnalfw = titlelist.Add(macroPointList[5].ToString());
+                    titlelist.Add(macroPointList[5].ToString());
                 }
                 if (titlelist.Count > 0)
                 {

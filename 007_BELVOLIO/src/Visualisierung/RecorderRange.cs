@@ -294,7 +294,7 @@ namespace BELVOLIO.Visualisierung
                                 }
                                 if (isRemoved)
                                 {
-                                    int tmpIndex = this.stationCheckList.Add(tempTable.Rows[i]["NrID"].ToString());
+                                    this.stationCheckList.Add(tempTable.Rows[i]["NrID"].ToString());
                                     this.stationCheckList.Add(tempTable.Rows[i]["Stationswert"].ToString());
                                 }
                             }

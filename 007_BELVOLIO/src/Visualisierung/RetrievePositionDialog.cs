@@ -95,7 +95,7 @@ namespace BELVOLIO.Visualisierung
 
             this.dataTableDestPoint = this.mainForm.createFilteredSortedDataTable(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1715), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1726) + this.comboBoxDestinationHorizon.SelectedValue?.ToString() + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1554), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(1780), "", null);
             this.comboBoxDestinationPoint.Items.Clear();
-            int localIdSourcePoint5 = this.comboBoxDestinationPoint.Items.Add(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(75599));
+            this.comboBoxDestinationPoint.Items.Add(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(75599));
             this.comboBoxDestinationPoint.Items.Add(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(75640));
             for (int i = 0; i < this.dataTableDestPoint.Rows.Count; i++)
             {

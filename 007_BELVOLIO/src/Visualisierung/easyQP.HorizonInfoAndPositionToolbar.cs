@@ -199,7 +199,7 @@ namespace BELVOLIO.Visualisierung
             ArrayList posMeanings = retrievePositionMeanings();
             for (int i = 0; i < posMeanings.Count; i++)
             {
-                int addedIndex = comboBoxPosMeaning.Items.Add(posMeanings[i].ToString());
+                comboBoxPosMeaning.Items.Add(posMeanings[i].ToString());
             }
         }
 

@@ -161,8 +161,8 @@ namespace BELVOLIO.Visualisierung
                         {
                             if (dsCfg.Tables["recentlyusedfiles"].Rows[pp]["path"].ToString().Trim() != "-")
                             {
-                                int thisIndex = recentlyUsedList.Add(dsCfg.Tables["recentlyusedfiles"].Rows[pp]["name"].ToString().Trim());
-                                int thisIndex2 = recentlyUsedList.Add(dsCfg.Tables["recentlyusedfiles"].Rows[pp]["path"].ToString().Trim());
+                                recentlyUsedList.Add(dsCfg.Tables["recentlyusedfiles"].Rows[pp]["name"].ToString().Trim());
+                                recentlyUsedList.Add(dsCfg.Tables["recentlyusedfiles"].Rows[pp]["path"].ToString().Trim());
                             }
                         }
                     }

@@ -474,21 +474,21 @@ namespace BELVOLIO.Visualisierung
 			tbCKWX.ValidatingType = typeof(System.Single);
 			errorProviderControlKWX = new ErrorProvider();
 			arrayListControlErrorProvider.Add(errorProviderControlKWX);
-			int x = arrayListControlErrorProvider.Add(tbCKWX);
+			arrayListControlErrorProvider.Add(tbCKWX);
 
 			tbCKWY.ValidatingType = typeof(System.Single);
 			errorProviderControlKWY = new ErrorProvider();
-			int iy = arrayListControlErrorProvider.Add(errorProviderControlKWY);
-			int y = arrayListControlErrorProvider.Add(tbCKWY);
+			arrayListControlErrorProvider.Add(errorProviderControlKWY);
+			arrayListControlErrorProvider.Add(tbCKWY);
 			tbCKWZ.ValidatingType = typeof(System.Single);
 			errorProviderControlKWZ = new ErrorProvider();
-			int iz = arrayListControlErrorProvider.Add(errorProviderControlKWZ);
+			arrayListControlErrorProvider.Add(errorProviderControlKWZ);
 			arrayListControlErrorProvider.Add(tbCKWZ);
 
 			tbCKWF.ValidatingType = typeof(System.Single);
 			errorProviderControlKWF = new ErrorProvider();
-			int f = arrayListControlErrorProvider.Add(errorProviderControlKWF);
-			int fl = arrayListControlErrorProvider.Add(tbCKWF);
+			arrayListControlErrorProvider.Add(errorProviderControlKWF);
+			arrayListControlErrorProvider.Add(tbCKWF);
 
 			tbCKOAY.ValidatingType = typeof(System.Single);
 			errorProviderControlKOAY = new ErrorProvider();
@@ -496,18 +496,18 @@ namespace BELVOLIO.Visualisierung
 			arrayListControlErrorProvider.Add(tbCKOAY);
 			tbCKOAZ.ValidatingType = typeof(System.Single);
 			errorProviderControlKOAZ = new ErrorProvider();
-			int oz = arrayListControlErrorProvider.Add(errorProviderControlKOAZ);
-			int s = arrayListControlErrorProvider.Add(tbCKOAZ);
+			arrayListControlErrorProvider.Add(errorProviderControlKOAZ);
+			arrayListControlErrorProvider.Add(tbCKOAZ);
 
 			tbCKOEL.ValidatingType = typeof(System.Single);
 			errorProviderControlKOEL = new ErrorProvider();
-			int el = arrayListControlErrorProvider.Add(errorProviderControlKOEL);
+			arrayListControlErrorProvider.Add(errorProviderControlKOEL);
 			arrayListControlErrorProvider.Add(tbCKOEL);
 
 			// The message grid holds two rows before setMessage is first called.
 			dataGridViewMessage.Rows.Add();
 
-			int index = dataGridViewMessage.Rows.Add();
+			dataGridViewMessage.Rows.Add();
 			// Initial call with empty message texts.
 			setMessage(true, true, "", "", false);
 

@@ -265,7 +265,7 @@ namespace BELVOLIO.Visualisierung
                             " AND [" + consZO + "] <=" + comboBoxFDBisStation.Text.ToString() + "", consZO + " ASC", "", null).Rows)
             {
                 act_station = drAct[consZO].ToString();
-                int dummy = toolStripComboBoxStationsnamen.Items.Add(act_station);
+                toolStripComboBoxStationsnamen.Items.Add(act_station);
 
             }
         }

@@ -306,7 +306,7 @@ namespace BELVOLIO.Visualisierung
             tvQuerprofil.Nodes.Clear();
             rootNode = new TreeNode(ds.Tables["var_projektinfo"].Rows[0]["Projektname"].ToString());
             rootNode.Tag = "ProjektName";
-            int b = tvQuerprofil.Nodes.Add(rootNode);
+            tvQuerprofil.Nodes.Add(rootNode);
 
             try
             {

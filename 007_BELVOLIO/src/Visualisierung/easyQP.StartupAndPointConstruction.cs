@@ -224,7 +224,7 @@ namespace BELVOLIO.Visualisierung
                 {
                     // A point whose X equals the last X goes after it, so points with the same X
                     // keep the order they were added in.
-                    int indxRet = this.allMacroPoints.Add(macroPoint);
+                    this.allMacroPoints.Add(macroPoint);
                 }
                 else /////das Punkt liegt auch nicht am Ende oder am Anfang der AL
                 {
@@ -269,13 +269,13 @@ namespace BELVOLIO.Visualisierung
                     if (oneStationSurface[oneStationSurface.Count - 1].ToString() == stationID)
                     {
                         BELVOLIO.Fachkonzept.Surface s0 = (BELVOLIO.Fachkonzept.Surface)oneStationSurface[0];
-                        int temp0 = oneStationSurfacesTemp.Add(s0);////surface object
+                        oneStationSurfacesTemp.Add(s0);////surface object
 
                         // Each entry added to oneStationPositions is a triple of surface object,
                         // position string and station string, in that order.
-                        int temp1 = oneStationSurfacesTemp.Add(oneStationSurface[oneStationSurface.Count - 2].ToString());////Pos
+                        oneStationSurfacesTemp.Add(oneStationSurface[oneStationSurface.Count - 2].ToString());////Pos
                         oneStationSurfacesTemp.Add(oneStationSurface[oneStationSurface.Count - 1].ToString());////Station
-                        int temp2 = oneStationPositions.Add(oneStationSurfacesTemp);
+                        oneStationPositions.Add(oneStationSurfacesTemp);
                     }
                 }
             }
@@ -370,14 +370,14 @@ namespace BELVOLIO.Visualisierung
             {
                 ArrayList alLists = new ArrayList();
                 ArrayList alTmps = new ArrayList();
-                int indx2 = alLists.Add(oneConstPoint);
+                alLists.Add(oneConstPoint);
                 tbBUndo.Enabled = true;
                 // The new key stores statName as given, not formatted with {0:F3}. It is found
                 // again by the search above only if statName already has three decimals, e.g.
                 // "12.500"; a key written from "12.5" does not match.
-                int indx0 = redoUndoList.Add(actSelectedAxisName + " - " + statName + " - " + horName);
-                int indx1 = redoUndoList.Add(alLists);
-                int indx3 = redoUndoList.Add(alTmps);
+                redoUndoList.Add(actSelectedAxisName + " - " + statName + " - " + horName);
+                redoUndoList.Add(alLists);
+                redoUndoList.Add(alTmps);
             }
         }
 

@@ -409,7 +409,7 @@ namespace BELVOLIO.Visualisierung
                 // Surfaces with zero area get no grid row and no allPosRectangles entries.
                 if (((Surface)helpArrayList[0]).SurfaceArea != 0)
                 {
-                    int selInd = dataGridViewInfo.Rows.Add();
+                    dataGridViewInfo.Rows.Add();
                     if (dataGridViewInfo.Rows.Count > 0)
                     {
                         // The handler is removed before it is added, so it stays attached only
@@ -423,8 +423,8 @@ namespace BELVOLIO.Visualisierung
                     helpRow.Cells[1].Value = helpInfo;
                     // Each shown row adds three entries to allPosRectangles in a fixed order: key,
                     // Surface, name. Code that reads the list by index depends on this layout.
-                    int helpInd1 = allPosRectangles.Add(positionHelp + "§" + helpStufe);
-                    int helpInd2 = allPosRectangles.Add((Surface)helpArrayList[0]);
+                    allPosRectangles.Add(positionHelp + "§" + helpStufe);
+                    allPosRectangles.Add((Surface)helpArrayList[0]);
                     allPosRectangles.Add(helpSurfaceName);
                     
                     if (isRT == false)

@@ -146,7 +146,7 @@ namespace BELVOLIO.Visualisierung
             rootNode.Tag = "projNode";
             rootNode.Expand();
             rootNode.NodeFont = font1;
-            int index = tvQuerprofil.Nodes.Add(rootNode);
+            tvQuerprofil.Nodes.Add(rootNode);
             disableNodeCheckbox(rootNode);
             dtAxis = createFilteredSortedDataTable("AXIS_TABLE", "", "TEXT", "", null);
             for (int i = 0; i < dtAxis.Rows.Count; i++)
@@ -157,7 +157,7 @@ namespace BELVOLIO.Visualisierung
                 axisNode.Name = axisNode.Text;
                 axisNode.Tag = "axisNode " + dtAxis.Rows[i]["ID"].ToString();
                 axisNode.NodeFont = font2;
-                int indexAxis = rootNode.Nodes.Add(axisNode);
+                rootNode.Nodes.Add(axisNode);
                 disableNodeCheckbox(axisNode);
 
                 // The filter AXIS_ID IN(-9999, id) also takes rows stored with AXIS_ID -9999, so
@@ -168,7 +168,7 @@ namespace BELVOLIO.Visualisierung
                 controlValuesNode = new TreeNode("Passpunkte");
                 controlValuesNode.Tag = "controlValuesNode " + dtAxis.Rows[i]["ID"].ToString();
                 controlValuesNode.Name = axisNode.Text + " > " + controlValuesNode.Text;
-                int indexStations = axisNode.Nodes.Add(controlValuesNode);
+                axisNode.Nodes.Add(controlValuesNode);
                 disableNodeCheckbox(controlValuesNode);
 
                 curveBandNode = new TreeNode("Kurvenkorridor");
@@ -186,7 +186,7 @@ namespace BELVOLIO.Visualisierung
                 surfaceValuesNode = new TreeNode("Flächenliste");
                 surfaceValuesNode.Tag = "surfaceValuesNode " + dtAxis.Rows[i]["ID"].ToString();
                 surfaceValuesNode.Name = axisNode.Text + " > " + surfaceValuesNode.Text;
-                int indexSurface = axisNode.Nodes.Add(surfaceValuesNode);
+                axisNode.Nodes.Add(surfaceValuesNode);
                 disableNodeCheckbox(surfaceValuesNode);
 
                 stationsNode = new TreeNode("Verm. + reg. Stationen");

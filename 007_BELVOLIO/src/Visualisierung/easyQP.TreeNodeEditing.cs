@@ -245,7 +245,7 @@ namespace BELVOLIO.Visualisierung
                         // The node name is built from the parent name and the display text, so
                         // lookups by Find depend on the text format staying the same.
                         profileNode.Name = parentNode.ToString() + A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(17000) + profileNode.Text;
-						int incertion = parentNodes[0].Nodes.Add(profileNode);
+						parentNodes[0].Nodes.Add(profileNode);
 
 						disableNodeCheckbox(profileNode);
 					}

@@ -556,7 +556,7 @@ namespace BELVOLIO.Visualisierung
                     catch { }
 
                     // The redone entry goes back onto the undo list so it can be undone again.
-                    int count = ((System.Collections.ArrayList)redoUndoList[i + 1]).Add(theRedoPoint);
+                    ((System.Collections.ArrayList)redoUndoList[i + 1]).Add(theRedoPoint);
 
                     if (((System.Collections.ArrayList)redoUndoList[i + 2]).Count == 0)
                     {
