@@ -292,11 +292,11 @@ namespace Oklabi_NET
     // Freigabe: Dispose-Muster
     //-----------------------------------------------------------------------------------------------
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean A_0 ) 
+    protected virtual void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean disposing ) 
     { 
       // Both branches end in Finalisiere, so disposing and finalising release the same way; the
       // flag only selects the route.
-      if( A_0 )
+      if( disposing )
         Zerstoere( );
       else
       {
@@ -758,9 +758,9 @@ namespace Oklabi_NET
       SetzeZeiger( this, null );
     }
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean A_0 ) 
+    protected virtual void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean disposing ) 
     {
-      if ( A_0 ) 
+      if ( disposing ) 
       {
         Zerstoere( );
       }
@@ -828,9 +828,9 @@ namespace Oklabi_NET
       }
     }
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean A_0 ) 
+    protected virtual void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean disposing ) 
     {
-      if ( A_0 ) 
+      if ( disposing ) 
       {
         Zerstoere( );
       }
@@ -910,9 +910,9 @@ namespace Oklabi_NET
         SetzeZeiger( this, null );
       }
       [HandleProcessCorruptedStateExceptions]
-      protected virtual void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean A_0 ) 
+      protected virtual void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean disposing ) 
       {
-        if ( A_0 ) 
+        if ( disposing ) 
         {
           Zerstoere( );
         }
@@ -962,9 +962,9 @@ namespace Oklabi_NET
       return dat;
     }
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean A_0 ) 
+    protected virtual void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean disposing ) 
     {
-      if ( A_0 ) 
+      if ( disposing ) 
       {
         Zerstoere( );
       }
@@ -1016,9 +1016,9 @@ namespace Oklabi_NET
       SetzeZeiger( this, null );
     }
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean A_0 ) 
+    protected virtual void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean disposing ) 
     {
-      if ( A_0 ) 
+      if ( disposing ) 
       {
         Zerstoere( );
       }
@@ -1089,9 +1089,9 @@ namespace Oklabi_NET
       }
     }
     [HandleProcessCorruptedStateExceptions]
-    protected virtual void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean A_0 ) 
+    protected virtual void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean disposing ) 
     {
-      if ( A_0 ) 
+      if ( disposing ) 
       {
         Zerstoere( );
       }
@@ -1137,11 +1137,11 @@ namespace Oklabi_NET
       SetzeZeiger( this, null );
     }
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean A_0 ) 
+    protected override void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean disposing ) 
     {
       // The try/finally makes sure the base class releases its part even if this class's own
       // release throws.
-      if ( A_0 ) 
+      if ( disposing ) 
       {
         try 
         {
@@ -1187,9 +1187,9 @@ namespace Oklabi_NET
     private void Zerstoere( ) { }
     private void Finalisiere( ) { }
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean A_0 ) 
+    protected override void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean disposing ) 
     {
-      if ( A_0 ) 
+      if ( disposing ) 
       {
         try 
         {
@@ -1244,9 +1244,9 @@ namespace Oklabi_NET
       SetzeZeiger( this, null );
     }
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean A_0 ) 
+    protected override void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean disposing ) 
     {
-      if ( A_0 ) 
+      if ( disposing ) 
       {
         try 
         {
@@ -1301,9 +1301,9 @@ namespace Oklabi_NET
       SetzeZeiger( this, null );
     }
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean A_0 ) 
+    protected override void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean disposing ) 
     {
-      if ( A_0 ) 
+      if ( disposing ) 
       {
         try 
         {
@@ -1357,9 +1357,9 @@ namespace Oklabi_NET
       SetzeZeiger( this, null );
     }
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean A_0 ) 
+    protected override void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean disposing ) 
     {
-      if ( A_0 ) 
+      if ( disposing ) 
       {
         try 
         {
@@ -1413,9 +1413,9 @@ namespace Oklabi_NET
       SetzeZeiger( this, null );
     }
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean A_0 ) 
+    protected override void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean disposing ) 
     {
-      if ( A_0 ) 
+      if ( disposing ) 
       {
         try 
         {
@@ -1469,9 +1469,9 @@ namespace Oklabi_NET
       SetzeZeiger( this, null );
     }
     [HandleProcessCorruptedStateExceptions]
-    protected override void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean A_0 ) 
+    protected override void Dispose( [MarshalAs( UnmanagedType.U1 )] Boolean disposing ) 
     {
-      if ( A_0 ) 
+      if ( disposing ) 
       {
         try 
         {
