@@ -431,7 +431,7 @@ namespace BELVOLIO.Visualisierung
                 }
 
                 // Horizons keep the order returned by getHorizonsOfStationRange.
-                int indexH = clbPHorListHor.Items.Add((string)l[i]);
+                clbPHorListHor.Items.Add((string)l[i]);
 
             }
         }
@@ -509,7 +509,7 @@ namespace BELVOLIO.Visualisierung
             // Horizons are copied as displayed text, including any " - Anhang" suffix.
             for (int h = 0; h < clbPHorListHor.CheckedItems.Count; h++)
             {
-                int indexH = alHorizons.Add((string)clbPHorListHor.CheckedItems[h].ToString());
+                alHorizons.Add(clbPHorListHor.CheckedItems[h].ToString());
             }
 
 

@@ -466,7 +466,7 @@ using System.Collections;
 		public void setDataRowArrayDataSource(DataRow [] tmpRows,System.Windows.Forms.DataGridView destinationGrid) {
 			for (int i = 0;i < tmpRows.Length;i++) {
 				// Each DataRow goes into the first cell of a new grid row as a single object.
-				int index = destinationGrid.Rows.Add((Object[])new Object[] {tmpRows[i]});
+				destinationGrid.Rows.Add(new Object[] {tmpRows[i]});
 			}
 		}
 	}
