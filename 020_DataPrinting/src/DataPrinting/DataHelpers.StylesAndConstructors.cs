@@ -135,106 +135,106 @@ namespace DataPrinting
             return colorFound;
         }
 
-        private Color ParseColor(string o)
+        private Color ParseColor(string colorText)
         {
             Color color = GetForeColor();
             new HatchBrush(HatchStyle.Cross, GetForeColor());
             // A leading "#" marks a hex code parsed from the remaining characters; anything else
             // is taken as a colour name. An empty string throws here, and the callers' catch
             // blocks absorb it.
-            if (o.Substring(0, 1).Equals("#"))
-                color = ColorFromArgb(ParseHex(o.Substring(1, o.Length - 1)));
+            if (colorText.Substring(0, 1).Equals("#"))
+                color = ColorFromArgb(ParseHex(colorText.Substring(1, colorText.Length - 1)));
             else
-                color = ColorFromName(o);
+                color = ColorFromName(colorText);
             return color;
         }
 
         /// <summary>
         ///     Diese Methode wandelt einen HatchStile-String in einen HatchStile um
         /// </summary>
-        /// <param name="o"></param>
+        /// <param name="hatchCode"></param>
         /// <returns></returns>
-        private HatchBrush ParseHatch(string o)
+        private HatchBrush ParseHatch(string hatchCode)
         {
             HatchBrush brush = new HatchBrush(HatchStyle.Cross, GetForeColor());
             // An empty code gives a Cross hatch in the fore colour without the white background
             // used below.
-            if (o == "")
+            if (hatchCode == "")
             {
                 return brush;
             }
-            HatchStyle HatchStyle1 = HatchStyle.Horizontal;
+            HatchStyle hatchStyle = HatchStyle.Horizontal;
             // The first character is ignored and only the rest is matched, so "xHOR" gives
             // Horizontal; matching is case-sensitive and any unlisted code falls to DiagonalCross.
-            switch (o.Substring(1))
+            switch (hatchCode.Substring(1))
             {
                 case "HOR":
-                    HatchStyle1 = HatchStyle.Horizontal;
+                    hatchStyle = HatchStyle.Horizontal;
                     break;
                 case "VER":
-                    HatchStyle1 = HatchStyle.Vertical;
+                    hatchStyle = HatchStyle.Vertical;
                     break;
                 case "FDI":
-                    HatchStyle1 = HatchStyle.ForwardDiagonal;
+                    hatchStyle = HatchStyle.ForwardDiagonal;
                     break;
                 case "BDI":
-                    HatchStyle1 = HatchStyle.BackwardDiagonal;
+                    hatchStyle = HatchStyle.BackwardDiagonal;
                     break;
                 case "LGR":
-                    HatchStyle1 = HatchStyle.Cross;
+                    hatchStyle = HatchStyle.Cross;
                     break;
                 case "DCR":
-                    HatchStyle1 = HatchStyle.DiagonalCross;
+                    hatchStyle = HatchStyle.DiagonalCross;
                     break;
                 case "P05":
-                    HatchStyle1 = HatchStyle.Percent05;
+                    hatchStyle = HatchStyle.Percent05;
                     break;
                 case "P10":
-                    HatchStyle1 = HatchStyle.Percent10;
+                    hatchStyle = HatchStyle.Percent10;
                     break;
                 case "P20":
-                    HatchStyle1 = HatchStyle.Percent20;
+                    hatchStyle = HatchStyle.Percent20;
                     break;
                 case "P30":
-                    HatchStyle1 = HatchStyle.Percent30;
+                    hatchStyle = HatchStyle.Percent30;
                     break;
                 case "DAH":
-                    HatchStyle1 = HatchStyle.DashedHorizontal;
+                    hatchStyle = HatchStyle.DashedHorizontal;
                     break;
                 case "ZIZ":
-                    HatchStyle1 = HatchStyle.ZigZag;
+                    hatchStyle = HatchStyle.ZigZag;
                     break;
                 case "LCO":
-                    HatchStyle1 = HatchStyle.LargeConfetti;
+                    hatchStyle = HatchStyle.LargeConfetti;
                     break;
                 case "DBR":
-                    HatchStyle1 = HatchStyle.DiagonalBrick;
+                    hatchStyle = HatchStyle.DiagonalBrick;
                     break;
                 case "DOG":
-                    HatchStyle1 = HatchStyle.DottedGrid;
+                    hatchStyle = HatchStyle.DottedGrid;
                     break;
                 case "DUD":
-                    HatchStyle1 = HatchStyle.DashedUpwardDiagonal;
+                    hatchStyle = HatchStyle.DashedUpwardDiagonal;
                     break;
                 case "DIV":
-                    HatchStyle1 = HatchStyle.Divot;
+                    hatchStyle = HatchStyle.Divot;
                     break;
                 case "LCB":
-                    HatchStyle1 = HatchStyle.LargeCheckerBoard;
+                    hatchStyle = HatchStyle.LargeCheckerBoard;
                     break;
                 case "P70":
-                    HatchStyle1 = HatchStyle.Percent70;
+                    hatchStyle = HatchStyle.Percent70;
                     break;
                 case "PLA":
-                    HatchStyle1 = HatchStyle.Plaid;
+                    hatchStyle = HatchStyle.Plaid;
                     break;
                 default:
-                    HatchStyle1 = HatchStyle.DiagonalCross;
+                    hatchStyle = HatchStyle.DiagonalCross;
                     break;
             }
             // Every pattern is drawn in the fore colour on white, so only the style differs
             // between codes.
-            return new HatchBrush(HatchStyle1, GetForeColor(), GetWhite());
+            return new HatchBrush(hatchStyle, GetForeColor(), GetWhite());
         }
 
         public DataHelpers()
