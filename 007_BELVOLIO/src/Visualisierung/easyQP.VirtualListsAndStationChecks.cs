@@ -69,15 +69,15 @@ namespace BELVOLIO.Visualisierung
 			double yStation;
 			for (int i = 0; i < ds.Tables["QUERPROFILE"].Rows.Count; i++)
 			{
-				string arg = ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString();
-				dataTable = createFilteredSortedDataTable("KLASTFELDER", "AXIDREF ='" + arg + "'", "", "", null);
+				string profileID = ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString();
+				dataTable = createFilteredSortedDataTable("KLASTFELDER", "AXIDREF ='" + profileID + "'", "", "", null);
 				dataTable2 = createFilteredSortedDataTable("LAGE", "QPROFILIDREF='" + ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString() + "'", "STATHA ASC", "", null);
 				for (int j = 0; j < dataTable.Rows.Count; j++)
 				{
 					string loadFieldRef = dataTable.Rows[j]["KLAIDREF"].ToString();
 					// Find needs a primary key on KLASTFELDER. It returns null when the reference
 					// is missing, so the indexer then throws.
-					string arg2 = ds.Tables["KLASTFELDER"].Rows.Find(loadFieldRef)["NAME"].ToString();
+					string loadFieldName = ds.Tables["KLASTFELDER"].Rows.Find(loadFieldRef)["NAME"].ToString();
 					dataTable3 = createFilteredSortedDataTable("KLASTPROFILE", "KLAIDREF ='" + loadFieldRef + "'", "", "", null);
 					for (int k = 0; k < dataTable3.Rows.Count; k++)
 					{
@@ -148,20 +148,20 @@ namespace BELVOLIO.Visualisierung
 		private void retrieveSurfaceVirtualList()
 		{
 			surfaceVirtualStationList.Clear();
-			string arg = "";
-			string arg2 = "";
+			string loadFieldRef = "";
+			string profileID = "";
 			DataTable dataTable = new DataTable();
 			new DataTable();
 			DataTable dataTable2 = new DataTable();
 			for (int i = 0; i < ds.Tables["QUERPROFILE"].Rows.Count; i++)
 			{
-				arg2 = ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString();
-				dataTable = createFilteredSortedDataTable("KLASTFELDER", "AXIDREF ='" + arg2 + "'", "", "", null);
+				profileID = ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString();
+				dataTable = createFilteredSortedDataTable("KLASTFELDER", "AXIDREF ='" + profileID + "'", "", "", null);
 				for (int j = 0; j < dataTable.Rows.Count; j++)
 				{
-					arg = dataTable.Rows[j]["KLAIDREF"].ToString();
-					string arg3 = ds.Tables["KLASTFELDER"].Rows.Find(arg)["NAME"].ToString();
-					dataTable2 = createFilteredSortedDataTable("KLASTPROFILE", "KLAIDREF ='" + arg + "'", "", "", null);
+					loadFieldRef = dataTable.Rows[j]["KLAIDREF"].ToString();
+					string loadFieldName = ds.Tables["KLASTFELDER"].Rows.Find(loadFieldRef)["NAME"].ToString();
+					dataTable2 = createFilteredSortedDataTable("KLASTPROFILE", "KLAIDREF ='" + loadFieldRef + "'", "", "", null);
 					for (int k = 0; k < dataTable2.Rows.Count; k++)
 					{
 						double xStation;
@@ -175,12 +175,12 @@ namespace BELVOLIO.Visualisierung
 								if (createFilteredSortedDataTable("LAGE", "QPROFILIDREF='" + ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString() + "' AND STATHA=" + xStation.ToString(CultureInfo.InvariantCulture), "STATHA ASC", "", null).Rows.Count == 0)
 								{
 									surfaceVirtualStationList.Add(string.Format("{0:0.000}", xStation));
-									surfaceVirtualStationList.Add(arg);
+									surfaceVirtualStationList.Add(loadFieldRef);
 								}
 								if (createFilteredSortedDataTable("LAGE", "QPROFILIDREF='" + ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString() + "' AND STATHA=" + yStation.ToString(CultureInfo.InvariantCulture), "STATHA ASC", "", null).Rows.Count == 0)
 								{
 									surfaceVirtualStationList.Add(string.Format("{0:0.000}", yStation));
-									surfaceVirtualStationList.Add(arg);
+									surfaceVirtualStationList.Add(loadFieldRef);
 								}
 							}
 						}
