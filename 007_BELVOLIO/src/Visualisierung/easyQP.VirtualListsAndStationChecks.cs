@@ -60,9 +60,9 @@ namespace BELVOLIO.Visualisierung
 		private void retrieveInitialVirtualList()
 		{
 			surfaceVirtualStationList.Clear();
-			DataTable dataTable = new DataTable();
-			DataTable dataTable2 = new DataTable();
-			DataTable dataTable3 = new DataTable();
+			DataTable loadFieldTable = new DataTable();
+			DataTable lageTable = new DataTable();
+			DataTable loadProfileTable = new DataTable();
 			bool xStationFound = false;
 			bool yStationFound = false;
 			double xStation;
@@ -70,33 +70,33 @@ namespace BELVOLIO.Visualisierung
 			for (int i = 0; i < ds.Tables["QUERPROFILE"].Rows.Count; i++)
 			{
 				string profileID = ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString();
-				dataTable = createFilteredSortedDataTable("KLASTFELDER", "AXIDREF ='" + profileID + "'", "", "", null);
-				dataTable2 = createFilteredSortedDataTable("LAGE", "QPROFILIDREF='" + ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString() + "'", "STATHA ASC", "", null);
-				for (int j = 0; j < dataTable.Rows.Count; j++)
+				loadFieldTable = createFilteredSortedDataTable("KLASTFELDER", "AXIDREF ='" + profileID + "'", "", "", null);
+				lageTable = createFilteredSortedDataTable("LAGE", "QPROFILIDREF='" + ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString() + "'", "STATHA ASC", "", null);
+				for (int j = 0; j < loadFieldTable.Rows.Count; j++)
 				{
-					string loadFieldRef = dataTable.Rows[j]["KLAIDREF"].ToString();
+					string loadFieldRef = loadFieldTable.Rows[j]["KLAIDREF"].ToString();
 					// Find needs a primary key on KLASTFELDER. It returns null when the reference
 					// is missing, so the indexer then throws.
 					string loadFieldName = ds.Tables["KLASTFELDER"].Rows.Find(loadFieldRef)["NAME"].ToString();
-					dataTable3 = createFilteredSortedDataTable("KLASTPROFILE", "KLAIDREF ='" + loadFieldRef + "'", "", "", null);
-					for (int k = 0; k < dataTable3.Rows.Count; k++)
+					loadProfileTable = createFilteredSortedDataTable("KLASTPROFILE", "KLAIDREF ='" + loadFieldRef + "'", "", "", null);
+					for (int k = 0; k < loadProfileTable.Rows.Count; k++)
 					{
 						xStationFound = false;
 						yStationFound = false;
-						if (double.TryParse(dataTable3.Rows[k]["XOKOORD"].ToString(), out xStation) && double.TryParse(dataTable3.Rows[k]["YOKOORD"].ToString(), out yStation))
+						if (double.TryParse(loadProfileTable.Rows[k]["XOKOORD"].ToString(), out xStation) && double.TryParse(loadProfileTable.Rows[k]["YOKOORD"].ToString(), out yStation))
 						{
 							// A LAGE row matching the X value is not also tested against the Y
 							// value; if X and Y are equal, only the X flag is set.
-							for (int l = 0; l < dataTable2.Rows.Count; l++)
+							for (int l = 0; l < lageTable.Rows.Count; l++)
 							{
 								// Station equality is an exact double comparison. A LAGE value of
 								// 12.3 matches an XOKOORD of 12.3 only if both parse to the same
 								// double.
-								if (double.Parse(dataTable2.Rows[l]["STATHA"].ToString()) == xStation)
+								if (double.Parse(lageTable.Rows[l]["STATHA"].ToString()) == xStation)
 								{
 									xStationFound = true;
 								}
-								else if (double.Parse(dataTable2.Rows[l]["STATHA"].ToString()) == yStation)
+								else if (double.Parse(lageTable.Rows[l]["STATHA"].ToString()) == yStation)
 								{
 									yStationFound = true;
 								}
@@ -150,25 +150,25 @@ namespace BELVOLIO.Visualisierung
 			surfaceVirtualStationList.Clear();
 			string loadFieldRef = "";
 			string profileID = "";
-			DataTable dataTable = new DataTable();
+			DataTable loadFieldTable = new DataTable();
 			new DataTable();
-			DataTable dataTable2 = new DataTable();
+			DataTable loadProfileTable = new DataTable();
 			for (int i = 0; i < ds.Tables["QUERPROFILE"].Rows.Count; i++)
 			{
 				profileID = ds.Tables["QUERPROFILE"].Rows[i]["QUERPROFILIDX"].ToString();
-				dataTable = createFilteredSortedDataTable("KLASTFELDER", "AXIDREF ='" + profileID + "'", "", "", null);
-				for (int j = 0; j < dataTable.Rows.Count; j++)
+				loadFieldTable = createFilteredSortedDataTable("KLASTFELDER", "AXIDREF ='" + profileID + "'", "", "", null);
+				for (int j = 0; j < loadFieldTable.Rows.Count; j++)
 				{
-					loadFieldRef = dataTable.Rows[j]["KLAIDREF"].ToString();
+					loadFieldRef = loadFieldTable.Rows[j]["KLAIDREF"].ToString();
 					string loadFieldName = ds.Tables["KLASTFELDER"].Rows.Find(loadFieldRef)["NAME"].ToString();
-					dataTable2 = createFilteredSortedDataTable("KLASTPROFILE", "KLAIDREF ='" + loadFieldRef + "'", "", "", null);
-					for (int k = 0; k < dataTable2.Rows.Count; k++)
+					loadProfileTable = createFilteredSortedDataTable("KLASTPROFILE", "KLAIDREF ='" + loadFieldRef + "'", "", "", null);
+					for (int k = 0; k < loadProfileTable.Rows.Count; k++)
 					{
 						double xStation;
-						if (double.TryParse(dataTable2.Rows[k]["XOKOORD"].ToString(), out xStation))
+						if (double.TryParse(loadProfileTable.Rows[k]["XOKOORD"].ToString(), out xStation))
 						{
 							double yStation;
-							if (double.TryParse(dataTable2.Rows[k]["YOKOORD"].ToString(), out yStation))
+							if (double.TryParse(loadProfileTable.Rows[k]["YOKOORD"].ToString(), out yStation))
 							{
 								// The station is appended with the invariant culture, so the
 								// filter expression always uses a decimal point.
