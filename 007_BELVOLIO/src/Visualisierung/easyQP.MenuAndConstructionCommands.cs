@@ -240,10 +240,10 @@ namespace BELVOLIO.Visualisierung
 					base.Cursor = Cursors.WaitCursor;
 					// An empty result means the REB file held no readable data types, and nothing
 					// is imported.
-					ArrayList array = konv.retrieveDATypesFromREB(openFileDialog.FileName);
-					if (array.Count > 0)
+					ArrayList daTypes = konv.retrieveDATypesFromREB(openFileDialog.FileName);
+					if (daTypes.Count > 0)
 					{
-						REBImport rEBImport = new REBImport(array, konv.getDistinctAxisFromREB(openFileDialog.FileName));
+						REBImport rEBImport = new REBImport(daTypes, konv.getDistinctAxisFromREB(openFileDialog.FileName));
 						DialogResult dialogResult = rEBImport.ShowDialog();
 						if (!rEBImport.IsCancelled && rEBImport.SelDATypeList.Count > 0)
 						{
@@ -578,10 +578,10 @@ namespace BELVOLIO.Visualisierung
 			// Clears the layer check marks and selects the active station again, if its node is
 			// still in the tree.
 			setCheckedHorizonItems(new List<string> { "" }, false);
-			TreeNode[] array = tvQuerprofil.Nodes.Find(actSelectedAxisName + ".Achse." + actSelectedStationName, searchAllChildren: true);
-			if (array.Length != 0)
+			TreeNode[] foundNodes = tvQuerprofil.Nodes.Find(actSelectedAxisName + ".Achse." + actSelectedStationName, searchAllChildren: true);
+			if (foundNodes.Length != 0)
 			{
-				tvQuerprofil.SelectedNode = array[0];
+				tvQuerprofil.SelectedNode = foundNodes[0];
 			}
 		}
 
@@ -593,21 +593,21 @@ namespace BELVOLIO.Visualisierung
 				fenreNo.Message.ShowMessageBox("Sie haben noch keine Punkte angelegt, daher können auch keine Punkte interpoliert werden!", "Warnung", fenreNo.IconTypes.Warnung);
 				return;
 			}
-			ArrayList arrayList = new ArrayList();
+			ArrayList horizonIDs = new ArrayList();
 			int repeatedHorizonCount = 0;
 			// Collects the layer IDs of every station on the active axis. An ID counts as repeated
 			// each time it appears again after the first time.
-			DataTable dataTable = createFilteredSortedDataTable("Point", "axisid like '" + ActSelectedAxisID + "'", "horizon", "", null);
-			DataTable dataTable2 = new DataTable();
-			for (int i = 0; i < dataTable.Rows.Count; i++)
+			DataTable pointTable = createFilteredSortedDataTable("Point", "axisid like '" + ActSelectedAxisID + "'", "horizon", "", null);
+			DataTable stationTable = new DataTable();
+			for (int i = 0; i < pointTable.Rows.Count; i++)
 			{
-				dataTable2 = createFilteredSortedDataTable("station", "stationid = '" + dataTable.Rows[i]["stationid"].ToString() + "'", "point", "", null);
-				for (int j = 0; j < dataTable2.Rows.Count; j++)
+				stationTable = createFilteredSortedDataTable("station", "stationid = '" + pointTable.Rows[i]["stationid"].ToString() + "'", "point", "", null);
+				for (int j = 0; j < stationTable.Rows.Count; j++)
 				{
 					bool isKnownHorizon = false;
-					for (int k = 0; k < arrayList.Count; k++)
+					for (int k = 0; k < horizonIDs.Count; k++)
 					{
-						if (arrayList[k].ToString() == dataTable2.Rows[j]["pointmeaningid"].ToString())
+						if (horizonIDs[k].ToString() == stationTable.Rows[j]["pointmeaningid"].ToString())
 						{
 							isKnownHorizon = true;
 							break;
@@ -619,7 +619,7 @@ namespace BELVOLIO.Visualisierung
 					}
 					else
 					{
-						arrayList.Add(dataTable2.Rows[j]["pointmeaningid"].ToString());
+						horizonIDs.Add(stationTable.Rows[j]["pointmeaningid"].ToString());
 					}
 				}
 			}
