@@ -193,15 +193,15 @@ namespace zalroRia
 		/// </summary>
 		public LocalPoint AddPointWithCheck(solsaBex.InterfacePointBase addpoint)
 		{
-			double num = 1E-09;
+			double nearestDistance = 1E-09;
 			GeometrieManager.GeoTool geoTool = GeometrieManager.GeoTool.Get();
 			LocalPoint localPoint = null;
 			foreach (LocalPoint current in this.ListOfPoints)
 			{
-				double num2 = geoTool.CoordDistance2D(current.X, current.Y, addpoint.X, addpoint.Y);
-				if (num2 < num)
+				double distance = geoTool.CoordDistance2D(current.X, current.Y, addpoint.X, addpoint.Y);
+				if (distance < nearestDistance)
 				{
-					num = num2;
+					nearestDistance = distance;
 					localPoint = current;
 				}
 			}
@@ -218,16 +218,16 @@ namespace zalroRia
 			{
 				GeometrieManager.GeoPoint3D pixCoord3d = polyline.PL[i - 1];
 				GeometrieManager.GeoPoint3D pixCoord3d2 = polyline.PL[i];
-				LocalPoint point = this.AddPointWithCheck(pixCoord3d);
-				LocalPoint point2 = this.AddPointWithCheck(pixCoord3d2);
+				this.AddPointWithCheck(pixCoord3d);
+				this.AddPointWithCheck(pixCoord3d2);
 				this.AddConstraint(pixCoord3d, pixCoord3d2);
 			}
 		}
 
 		public void AddLine3D(GeometrieManager.GeoPoint3D pa, GeometrieManager.GeoPoint3D pe)
 		{
-			LocalPoint point = this.AddPointWithCheck(pa);
-			LocalPoint point2 = this.AddPointWithCheck(pe);
+			this.AddPointWithCheck(pa);
+			this.AddPointWithCheck(pe);
 			this.AddConstraint(pa, pe);
 		}
 
@@ -245,10 +245,10 @@ namespace zalroRia
 				LocalPoint point2 = new LocalPoint(pointlist[i]);
 				LocalPoint point3 = new LocalPoint(point, height);
 				LocalPoint point4 = new LocalPoint(point2, height);
-				int num = this.CurrentContainer.PointList.Add(point);
-				int num2 = this.CurrentContainer.PointList.Add(point2);
-				int num3 = this.CurrentContainer.PointList.Add(point3);
-				int num4 = this.CurrentContainer.PointList.Add(point4);
+				this.CurrentContainer.PointList.Add(point);
+				this.CurrentContainer.PointList.Add(point2);
+				this.CurrentContainer.PointList.Add(point3);
+				this.CurrentContainer.PointList.Add(point4);
 				Triangle triangle = new Triangle(point, point2, point4);
 				Triangle triangle2 = new Triangle(point, point4, point3);
 				this.CurrentContainer.AddTriangle(standardSolidgroup, triangle);
@@ -271,10 +271,10 @@ namespace zalroRia
 					LocalPoint point2 = new LocalPoint(pointlist[i]);
 					LocalPoint point3 = new LocalPoint(point.X + xoffset, point.Y + yoffset, point.Z + zoffset);
 					LocalPoint point4 = new LocalPoint(point2.X + xoffset, point2.Y + yoffset, point2.Z + zoffset);
-					int num = this.CurrentContainer.PointList.Add(point);
-					int num2 = this.CurrentContainer.PointList.Add(point2);
-					int index = this.CurrentContainer.PointList.Add(point3);
-					int index2 = this.CurrentContainer.PointList.Add(point4);
+					this.CurrentContainer.PointList.Add(point);
+					this.CurrentContainer.PointList.Add(point2);
+					this.CurrentContainer.PointList.Add(point3);
+					this.CurrentContainer.PointList.Add(point4);
 					Triangle triangle = new Triangle(point, point2, point4);
 					Triangle triangle2 = new Triangle(point, point4, point3);
 					this.CurrentContainer.AddTriangle(standardSolidgroup, triangle);
@@ -298,10 +298,10 @@ namespace zalroRia
 					LocalPoint point2 = new LocalPoint(pointlistOne[i]);
 					LocalPoint point3 = new LocalPoint(pointlistTwo[i - 1]);
 					LocalPoint point4 = new LocalPoint(pointlistTwo[i]);
-					int num = this.CurrentContainer.PointList.Add(point);
-					int num2 = this.CurrentContainer.PointList.Add(point2);
-					int num3 = this.CurrentContainer.PointList.Add(point3);
-					int num4 = this.CurrentContainer.PointList.Add(point4);
+					this.CurrentContainer.PointList.Add(point);
+					this.CurrentContainer.PointList.Add(point2);
+					this.CurrentContainer.PointList.Add(point3);
+					this.CurrentContainer.PointList.Add(point4);
 					Triangle triangle = new Triangle(point, point2, point4);
 					Triangle triangle2 = new Triangle(point, point4, point3);
 					this.CurrentContainer.AddTriangle(standardSolidgroup, triangle);
@@ -343,32 +343,32 @@ namespace zalroRia
 		/// </summary>
 		public void AddConstraint(GeometrieManager.GeoPoint3D pa, GeometrieManager.GeoPoint3D pe)
 		{
-			double num = 1E-08;
-			LocalPoint localPoint = null;
-			LocalPoint localPoint2 = null;
+			double tolerance = 1E-08;
+			LocalPoint nearestStart = null;
+			LocalPoint nearestEnd = null;
 			GeometrieManager.GeoTool geoTool = GeometrieManager.GeoTool.Get();
-			double num2 = num;
-			double num3 = num;
+			double nearestStartDistance = tolerance;
+			double nearestEndDistance = tolerance;
 			foreach (LocalPoint current in this.ListOfPoints)
 			{
-				double num4 = geoTool.CoordDistance2D(pa.X, pa.Y, current.X, current.Y);
-				if (num4 < num2)
+				double distance = geoTool.CoordDistance2D(pa.X, pa.Y, current.X, current.Y);
+				if (distance < nearestStartDistance)
 				{
-					num2 = num4;
-					localPoint = current;
+					nearestStartDistance = distance;
+					nearestStart = current;
 				}
-				num4 = geoTool.CoordDistance2D(pe.X, pe.Y, current.X, current.Y);
-				if (num4 < num3)
+				distance = geoTool.CoordDistance2D(pe.X, pe.Y, current.X, current.Y);
+				if (distance < nearestEndDistance)
 				{
-					num3 = num4;
-					localPoint2 = current;
+					nearestEndDistance = distance;
+					nearestEnd = current;
 				}
 			}
-			if (localPoint != null && localPoint2 != null)
+			if (nearestStart != null && nearestEnd != null)
 			{
-				if (geoTool.CoordDistance2D(localPoint.X, localPoint.Y, localPoint2.X, localPoint2.Y) > num)
+				if (geoTool.CoordDistance2D(nearestStart.X, nearestStart.Y, nearestEnd.X, nearestEnd.Y) > tolerance)
 				{
-					Edge item = new Edge(localPoint, localPoint2);
+					Edge item = new Edge(nearestStart, nearestEnd);
 					this.ListOfConstraints.Add(item);
 				}
 				return;
@@ -382,32 +382,32 @@ namespace zalroRia
 		/// </summary>
 		public void AddConstraint(double pax, double pay, double pex, double pey)
 		{
-			LocalPoint localPoint = null;
-			LocalPoint localPoint2 = null;
-			double num = 1E-09;
+			LocalPoint nearestStart = null;
+			LocalPoint nearestEnd = null;
+			double tolerance = 1E-09;
 			GeometrieManager.GeoTool geoTool = GeometrieManager.GeoTool.Get();
-			double num2 = num;
-			double num3 = num;
+			double nearestStartDistance = tolerance;
+			double nearestEndDistance = tolerance;
 			foreach (LocalPoint current in this.ListOfPoints)
 			{
-				double num4 = geoTool.CoordDistance2D(pax, pay, current.X, current.Y);
-				if (num4 < num2)
+				double distance = geoTool.CoordDistance2D(pax, pay, current.X, current.Y);
+				if (distance < nearestStartDistance)
 				{
-					num2 = num4;
-					localPoint = current;
+					nearestStartDistance = distance;
+					nearestStart = current;
 				}
-				num4 = geoTool.CoordDistance2D(pex, pey, current.X, current.Y);
-				if (num4 < num3)
+				distance = geoTool.CoordDistance2D(pex, pey, current.X, current.Y);
+				if (distance < nearestEndDistance)
 				{
-					num3 = num4;
-					localPoint2 = current;
+					nearestEndDistance = distance;
+					nearestEnd = current;
 				}
 			}
-			if (localPoint != null && localPoint2 != null)
+			if (nearestStart != null && nearestEnd != null)
 			{
-				if (geoTool.CoordDistance2D(localPoint.X, localPoint.Y, localPoint2.X, localPoint2.Y) > num)
+				if (geoTool.CoordDistance2D(nearestStart.X, nearestStart.Y, nearestEnd.X, nearestEnd.Y) > tolerance)
 				{
-					Edge item = new Edge(localPoint, localPoint2);
+					Edge item = new Edge(nearestStart, nearestEnd);
 					this.ListOfConstraints.Add(item);
 				}
 				return;
@@ -524,26 +524,25 @@ namespace zalroRia
 			// example, points at X 3500010 and 3500020 become 0 and 10, which keeps the library's
 			// arithmetic near the origin. The shift is undone at the end of the method, and it is
 			// undone even when triangulation fails.
-			double num = double.MaxValue;
-			double num2 = double.MaxValue;
+			double minX = double.MaxValue;
+			double minY = double.MaxValue;
 			foreach (LocalPoint current in this.ListOfPoints)
 			{
-				num = Math.Min(num, current.X);
-				num2 = Math.Min(num2, current.Y);
+				minX = Math.Min(minX, current.X);
+				minY = Math.Min(minY, current.Y);
 			}
 			// These are the same objects that go into the container's point list, so the triangles
 			// produced below end up back in the original coordinates once the offset is added
 			// back.
 			foreach (LocalPoint current2 in this.ListOfPoints)
 			{
-				current2.X -= num;
-				current2.Y -= num2;
+				current2.X -= minX;
+				current2.Y -= minY;
 			}
 			this.CurrentContainer.PointList.Clear();
 			foreach (LocalPoint current3 in this.ListOfPoints)
 			{
-				LocalPoint point = current3;
-				int num3 = this.CurrentContainer.PointList.Add(point);
+				this.CurrentContainer.PointList.Add(current3);
 			}
 			// Points are sorted, and points with equal X and Y are then collapsed. Fewer than
 			// three distinct points leaves the container without triangles and leaves HasError
@@ -575,8 +574,8 @@ namespace zalroRia
 			}
 			foreach (LocalPoint current4 in this.ListOfPoints)
 			{
-				current4.X += num;
-				current4.Y += num2;
+				current4.X += minX;
+				current4.Y += minY;
 			}
 			return true;
 		}
@@ -602,7 +601,7 @@ namespace zalroRia
 			this.CurrentContainer.PointList.Clear();
 			foreach (LocalPoint current in this.ListOfPoints)
 			{
-				int num = this.CurrentContainer.PointList.Add(current);
+				this.CurrentContainer.PointList.Add(current);
 			}
 			this.CurrentContainer.PointList.Sort();
 			this.CurrentContainer.PointList.RemoveMultiplePoints2d();
@@ -614,7 +613,7 @@ namespace zalroRia
 				// coincide within 1E-08.
 				for (int i = this.ListOfConstraints.Count - 1; i >= 0; i--)
 				{
-					bool flag = false;
+					bool dropEdge = false;
 					Edge edge = this.ListOfConstraints[i];
 					if (edge.StartPoint != null && edge.EndPoint != null)
 					{
@@ -630,23 +629,23 @@ namespace zalroRia
 						{
 							if (edge.StartPoint.Equals(edge.EndPoint))
 							{
-								flag = true;
+								dropEdge = true;
 							}
 							else if (GeometrieManager.GeoTool.Get().CoordDistance2D(edge.StartPoint.X, edge.StartPoint.Y, edge.EndPoint.X, edge.EndPoint.Y) < 1E-08)
 							{
-								flag = true;
+								dropEdge = true;
 							}
 						}
 						else
 						{
-							flag = true;
+							dropEdge = true;
 						}
 					}
 					else
 					{
-						flag = true;
+						dropEdge = true;
 					}
-					if (flag)
+					if (dropEdge)
 					{
 						this.ListOfConstraints.RemoveAt(i);
 					}
@@ -668,7 +667,7 @@ namespace zalroRia
 					// another constraint lying on its interior within 1E-08, without touching its
 					// own ends. Then retry once. If the retry also fails, the error flag is set
 					// and no triangles are added.
-					List<Edge> list = new List<Edge>();
+					List<Edge> edgesToDrop = new List<Edge>();
 					for (int j = this.ListOfConstraints.Count - 1; j >= 0; j--)
 					{
 						for (int k = this.ListOfConstraints.Count - 1; k >= 0; k--)
@@ -681,25 +680,25 @@ namespace zalroRia
 								Edge edge3 = this.ListOfConstraints[k];
 								GeometrieManager.GeoPoint geoPoint3 = new GeometrieManager.GeoPoint(edge3.StartPoint.X, edge3.StartPoint.Y);
 								GeometrieManager.GeoPoint geoPoint4 = new GeometrieManager.GeoPoint(edge3.EndPoint.X, edge3.EndPoint.Y);
-								double num2;
-								double num3;
-								GeometrieManager.GeoPoint geoPoint5 = new GeometrieManager.GeoPoint();
-								double num4 = 1E-08;
+								double startOffset;
+								double endOffset;
+								GeometrieManager.GeoPoint meetPoint = new GeometrieManager.GeoPoint();
+								double tolerance = 1E-08;
 								GeometrieManager.GeoTool geoTool = GeometrieManager.GeoTool.Get();
-								GeometrieManager.GeoTool.MeetPointDef meetPointDef = geoTool.CheckPointOnLineDistance(geoPoint, geoPoint2, geoPoint3, ref geoPoint5, out num2);
-								GeometrieManager.GeoTool.MeetPointDef meetPointDef2 = geoTool.CheckPointOnLineDistance(geoPoint, geoPoint2, geoPoint4, ref geoPoint5, out num3);
+								GeometrieManager.GeoTool.MeetPointDef meetPointDef = geoTool.CheckPointOnLineDistance(geoPoint, geoPoint2, geoPoint3, ref meetPoint, out startOffset);
+								GeometrieManager.GeoTool.MeetPointDef meetPointDef2 = geoTool.CheckPointOnLineDistance(geoPoint, geoPoint2, geoPoint4, ref meetPoint, out endOffset);
 								if (meetPointDef == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute || meetPointDef2 == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
 								{
-									if (meetPointDef == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute && num2 < num4 && geoTool.PointDistance(geoPoint3, geoPoint) > num4 && geoTool.PointDistance(geoPoint3, geoPoint2) > num4)
+									if (meetPointDef == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute && startOffset < tolerance && geoTool.PointDistance(geoPoint3, geoPoint) > tolerance && geoTool.PointDistance(geoPoint3, geoPoint2) > tolerance)
 									{
-										list.Add(edge2);
+										edgesToDrop.Add(edge2);
 										// One hit is enough to mark edge j, so stop checking
 										// it against the other edges.
 										break;
 									}
-									if (meetPointDef2 == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute && num3 < num4 && geoTool.PointDistance(geoPoint4, geoPoint) > num4 && geoTool.PointDistance(geoPoint4, geoPoint2) > num4)
+									if (meetPointDef2 == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute && endOffset < tolerance && geoTool.PointDistance(geoPoint4, geoPoint) > tolerance && geoTool.PointDistance(geoPoint4, geoPoint2) > tolerance)
 									{
-										list.Add(edge2);
+										edgesToDrop.Add(edge2);
 										break;
 									}
 								}
@@ -708,9 +707,9 @@ namespace zalroRia
 					}
 					// Removal is deferred until the scan has finished, because the nested loops
 					// index into ListOfConstraints.
-					foreach (Edge current2 in list)
+					foreach (Edge current2 in edgesToDrop)
 					{
-						bool flag2 = this.ListOfConstraints.Remove(current2);
+						this.ListOfConstraints.Remove(current2);
 					}
 					try
 					{
@@ -789,7 +788,7 @@ namespace zalroRia
 				}
 				foreach (Triangle current3 in list)
 				{
-					bool flag = current.RemoveTriangle(current3);
+					current.RemoveTriangle(current3);
 				}
 			}
 		}
@@ -859,7 +858,7 @@ namespace zalroRia
 			public void InitInside()
 			{
 				this.Inside.Clear();
-				bool flag = this.Inside.AddLine(this.HullLine);
+				this.Inside.AddLine(this.HullLine);
 			}
 
 			public bool CheckInside(GeometrieManager.GeoPoint point)
