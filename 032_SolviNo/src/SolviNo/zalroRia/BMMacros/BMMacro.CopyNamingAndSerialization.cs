@@ -14,36 +14,36 @@ namespace solvino.zalroRia.BMMacros
 			// names before the stations are updated, so lookups by the new name work while the
 			// rename is applied.
 			RefreshExpressionHashes();
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator = _stations.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator stationEnumerator = _stations.Values.GetEnumerator())
 			{
-				while (enumerator.MoveNext())
+				while (stationEnumerator.MoveNext())
 				{
-					BmMacro.Station current = enumerator.Current;
-					current.RenameExpressionVariable(oldName, newName);
+					BmMacro.Station station = stationEnumerator.Current;
+					station.RenameExpressionVariable(oldName, newName);
 				}
 			}
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.ILineConstruction>.ValueCollection.Enumerator enumerator2 = _lines.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.ILineConstruction>.ValueCollection.Enumerator lineEnumerator = _lines.Values.GetEnumerator())
 			{
-				while (enumerator2.MoveNext())
+				while (lineEnumerator.MoveNext())
 				{
-					BmMacro.ILineConstruction current2 = enumerator2.Current;
-					((BmMacro.IMacroComponentWithExpressions)current2).RenameExpressionVariable(oldName, newName);
+					BmMacro.ILineConstruction line = lineEnumerator.Current;
+					((BmMacro.IMacroComponentWithExpressions)line).RenameExpressionVariable(oldName, newName);
 				}
 			}
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.IEdgeConstruction>.ValueCollection.Enumerator enumerator3 = _edges.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.IEdgeConstruction>.ValueCollection.Enumerator edgeEnumerator = _edges.Values.GetEnumerator())
 			{
-				while (enumerator3.MoveNext())
+				while (edgeEnumerator.MoveNext())
 				{
-					BmMacro.IEdgeConstruction current3 = enumerator3.Current;
-					((BmMacro.IMacroComponentWithExpressions)current3).RenameExpressionVariable(oldName, newName);
+					BmMacro.IEdgeConstruction edge = edgeEnumerator.Current;
+					((BmMacro.IMacroComponentWithExpressions)edge).RenameExpressionVariable(oldName, newName);
 				}
 			}
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.IVolumeObjectConstruction>.ValueCollection.Enumerator enumerator4 = _volumes.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.IVolumeObjectConstruction>.ValueCollection.Enumerator volumeEnumerator = _volumes.Values.GetEnumerator())
 			{
-				while (enumerator4.MoveNext())
+				while (volumeEnumerator.MoveNext())
 				{
-					BmMacro.IVolumeObjectConstruction current4 = enumerator4.Current;
-					((BmMacro.IMacroComponentWithExpressions)current4).RenameExpressionVariable(oldName, newName);
+					BmMacro.IVolumeObjectConstruction volume = volumeEnumerator.Current;
+					((BmMacro.IMacroComponentWithExpressions)volume).RenameExpressionVariable(oldName, newName);
 				}
 			}
 			// Listeners are notified only after every station and construction has taken the new
@@ -54,12 +54,12 @@ namespace solvino.zalroRia.BMMacros
 		private void RefreshExpressionHashes()
 		{
 			_expressionIdentities.RefreshHashes((BmMacro.ExpressionIdentity e) => e.Name);
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator = _stations.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator stationEnumerator = _stations.Values.GetEnumerator())
 			{
-				while (enumerator.MoveNext())
+				while (stationEnumerator.MoveNext())
 				{
-					BmMacro.Station current = enumerator.Current;
-					current.RefreshExpressionHashes();
+					BmMacro.Station station = stationEnumerator.Current;
+					station.RefreshExpressionHashes();
 				}
 			}
 		}
@@ -75,33 +75,33 @@ namespace solvino.zalroRia.BMMacros
 			// The same as for expressions: the name index must already match the renamed identity
 			// before any dependent component is rewritten.
 			RefreshPointIdentityHashes();
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator = _stations.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator stationEnumerator = _stations.Values.GetEnumerator())
 			{
-				while (enumerator.MoveNext())
+				while (stationEnumerator.MoveNext())
 				{
-					BmMacro.Station current = enumerator.Current;
-					current.RenamePointVariables(oldName, newName);
+					BmMacro.Station station = stationEnumerator.Current;
+					station.RenamePointVariables(oldName, newName);
 				}
 			}
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.ILineConstruction>.ValueCollection.Enumerator enumerator2 = _lines.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.ILineConstruction>.ValueCollection.Enumerator lineEnumerator = _lines.Values.GetEnumerator())
 			{
-				while (enumerator2.MoveNext())
+				while (lineEnumerator.MoveNext())
 				{
-					BmMacro.ILineConstruction current2 = enumerator2.Current;
-					((BmMacro.IMacroComponentWithExpressions)current2).RenamePointVariables(oldName, newName);
+					BmMacro.ILineConstruction line = lineEnumerator.Current;
+					((BmMacro.IMacroComponentWithExpressions)line).RenamePointVariables(oldName, newName);
 				}
 			}
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.IEdgeConstruction>.ValueCollection.Enumerator enumerator3 = _edges.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.IEdgeConstruction>.ValueCollection.Enumerator edgeEnumerator = _edges.Values.GetEnumerator())
 			{
-				while (enumerator3.MoveNext())
+				while (edgeEnumerator.MoveNext())
 				{
-					BmMacro.IEdgeConstruction current3 = enumerator3.Current;
-					((BmMacro.IMacroComponentWithExpressions)current3).RenamePointVariables(oldName, newName);
+					BmMacro.IEdgeConstruction edge = edgeEnumerator.Current;
+					((BmMacro.IMacroComponentWithExpressions)edge).RenamePointVariables(oldName, newName);
 				}
 			}
-			foreach (BmMacro.IVolumeObjectConstruction current4 in _volumes.Values)
+			foreach (BmMacro.IVolumeObjectConstruction volume in _volumes.Values)
 			{
-				((BmMacro.IMacroComponentWithExpressions)current4).RenamePointVariables(oldName, newName);
+				((BmMacro.IMacroComponentWithExpressions)volume).RenamePointVariables(oldName, newName);
 			}
 		}
 
@@ -113,52 +113,52 @@ namespace solvino.zalroRia.BMMacros
 			bmMacro.Guid = System.Guid.NewGuid();
 			bmMacro.Interpolated.ResetGuids();
 			bmMacro.Interrupted.ResetGuids();
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.PointIdentity>.ValueCollection.Enumerator enumerator = bmMacro._pointIdentities.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.PointIdentity>.ValueCollection.Enumerator pointIdentityEnumerator = bmMacro._pointIdentities.Values.GetEnumerator())
 			{
-				while (enumerator.MoveNext())
+				while (pointIdentityEnumerator.MoveNext())
 				{
-					BmMacro.PointIdentity current = enumerator.Current;
-					((BmMacro.IMacroComponentId)current).ResetGuids();
+					BmMacro.PointIdentity pointIdentity = pointIdentityEnumerator.Current;
+					((BmMacro.IMacroComponentId)pointIdentity).ResetGuids();
 				}
 			}
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.ILineConstruction>.ValueCollection.Enumerator enumerator2 = bmMacro._lines.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.ILineConstruction>.ValueCollection.Enumerator lineEnumerator = bmMacro._lines.Values.GetEnumerator())
 			{
-				while (enumerator2.MoveNext())
+				while (lineEnumerator.MoveNext())
 				{
-					BmMacro.ILineConstruction current2 = enumerator2.Current;
-					((BmMacro.IMacroComponentId)current2).ResetGuids();
+					BmMacro.ILineConstruction line = lineEnumerator.Current;
+					((BmMacro.IMacroComponentId)line).ResetGuids();
 				}
 			}
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.IEdgeConstruction>.ValueCollection.Enumerator enumerator3 = bmMacro._edges.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.IEdgeConstruction>.ValueCollection.Enumerator edgeEnumerator = bmMacro._edges.Values.GetEnumerator())
 			{
-				while (enumerator3.MoveNext())
+				while (edgeEnumerator.MoveNext())
 				{
-					BmMacro.IEdgeConstruction current3 = enumerator3.Current;
-					((BmMacro.IMacroComponentId)current3).ResetGuids();
+					BmMacro.IEdgeConstruction edge = edgeEnumerator.Current;
+					((BmMacro.IMacroComponentId)edge).ResetGuids();
 				}
 			}
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.IVolumeObjectConstruction>.ValueCollection.Enumerator enumerator4 = bmMacro._volumes.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.IVolumeObjectConstruction>.ValueCollection.Enumerator volumeEnumerator = bmMacro._volumes.Values.GetEnumerator())
 			{
-				while (enumerator4.MoveNext())
+				while (volumeEnumerator.MoveNext())
 				{
-					BmMacro.IVolumeObjectConstruction current4 = enumerator4.Current;
-					((BmMacro.IMacroComponentId)current4).ResetGuids();
+					BmMacro.IVolumeObjectConstruction volume = volumeEnumerator.Current;
+					((BmMacro.IMacroComponentId)volume).ResetGuids();
 				}
 			}
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator5 = bmMacro._stations.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator stationEnumerator = bmMacro._stations.Values.GetEnumerator())
 			{
-				while (enumerator5.MoveNext())
+				while (stationEnumerator.MoveNext())
 				{
-					BmMacro.Station current5 = enumerator5.Current;
-					((BmMacro.IMacroComponentId)current5).ResetGuids();
+					BmMacro.Station station = stationEnumerator.Current;
+					((BmMacro.IMacroComponentId)station).ResetGuids();
 				}
 			}
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.StationChain>.ValueCollection.Enumerator enumerator6 = bmMacro._stationChains.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.StationChain>.ValueCollection.Enumerator stationChainEnumerator = bmMacro._stationChains.Values.GetEnumerator())
 			{
-				while (enumerator6.MoveNext())
+				while (stationChainEnumerator.MoveNext())
 				{
-					BmMacro.StationChain current6 = enumerator6.Current;
-					current6.ResetGuids();
+					BmMacro.StationChain stationChain = stationChainEnumerator.Current;
+					stationChain.ResetGuids();
 				}
 			}
 			// The dictionaries are keyed by Guid. After ResetGuids the old keys are stale, so
@@ -245,9 +245,9 @@ namespace solvino.zalroRia.BMMacros
 			}
 			this.DefineSerializationData_V2(cb);
 			cb.AddDictionary<System.Guid, BmMacro.StationChain>(this._stationChains, (BmMacro.StationChain s) => s.Guid, new System.Func<BmMacro.StationChain, BmMacro.StationChain>(cb.AddObjectNullable<BmMacro.StationChain>));
-			foreach (BmMacro.StationChain current2 in this._stationChains.Values)
+			foreach (BmMacro.StationChain stationChain in this._stationChains.Values)
 			{
-				current2.PostDefineSerializationData(cb, this);
+				stationChain.PostDefineSerializationData(cb, this);
 			}
 		}
 
@@ -281,17 +281,17 @@ namespace solvino.zalroRia.BMMacros
 
 		public void AddPointToAllStations(BmMacro.Station currentStation, BmMacro.PointIdentity identity, BmMacro.IPointConstruction construction)
 		{
-			foreach (BmMacro.Station current in _stations.Values)
+			foreach (BmMacro.Station station in _stations.Values)
 			{
-				// The same rule for points: the current station owns the passed construction, and
+				// The same rule for points: the station station owns the passed construction, and
 				// the rest get copies.
-				if (current == currentStation)
+				if (station == currentStation)
 				{
-					current.AddPoint(identity, construction);
+					station.AddPoint(identity, construction);
 				}
 				else
 				{
-					current.AddPoint(identity, construction.Copy(current));
+					station.AddPoint(identity, construction.Copy(station));
 				}
 			}
 		}
@@ -357,12 +357,12 @@ namespace solvino.zalroRia.BMMacros
 			// The name index is rebuilt from the Guid table on both read and write. A duplicate
 			// point name makes Add throw.
 			this._pointIdentitiesByName.Clear();
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.PointIdentity>.ValueCollection.Enumerator enumerator = this._pointIdentities.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.PointIdentity>.ValueCollection.Enumerator pointIdentityEnumerator = this._pointIdentities.Values.GetEnumerator())
 			{
-				while (enumerator.MoveNext())
+				while (pointIdentityEnumerator.MoveNext())
 				{
-					BmMacro.PointIdentity current = enumerator.Current;
-					this._pointIdentitiesByName.Add(current.Name, current);
+					BmMacro.PointIdentity pointIdentity = pointIdentityEnumerator.Current;
+					this._pointIdentitiesByName.Add(pointIdentity.Name, pointIdentity);
 				}
 			}
 			// On read, Origin is stored in the point table under its own Guid, replacing any entry
@@ -372,48 +372,48 @@ namespace solvino.zalroRia.BMMacros
 				this._pointIdentities[this.Origin.Guid] = this.Origin;
 			}
 			cb.AddDictionary<System.Guid, BmMacro.ILineConstruction>(this._lines, (BmMacro.ILineConstruction l) => ((BmMacro.IMacroComponentId)l).Guid, new System.Func<BmMacro.ILineConstruction, BmMacro.ILineConstruction>(cb.AddObjectNullable<BmMacro.ILineConstruction>));
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.ILineConstruction>.ValueCollection.Enumerator enumerator2 = this._lines.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.ILineConstruction>.ValueCollection.Enumerator lineEnumerator = this._lines.Values.GetEnumerator())
 			{
-				while (enumerator2.MoveNext())
+				while (lineEnumerator.MoveNext())
 				{
-					BmMacro.ILineConstruction current2 = enumerator2.Current;
-					((caldero.IPostInitializationSerialization<BmMacro>)current2).PostDefineSerializationData(cb, this);
+					BmMacro.ILineConstruction line = lineEnumerator.Current;
+					((caldero.IPostInitializationSerialization<BmMacro>)line).PostDefineSerializationData(cb, this);
 				}
 			}
 			cb.AddDictionary<System.Guid, BmMacro.IEdgeConstruction>(this._edges, (BmMacro.IEdgeConstruction e) => ((BmMacro.IMacroComponentId)e).Guid, new System.Func<BmMacro.IEdgeConstruction, BmMacro.IEdgeConstruction>(cb.AddObjectNullable<BmMacro.IEdgeConstruction>));
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.IEdgeConstruction>.ValueCollection.Enumerator enumerator3 = this._edges.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.IEdgeConstruction>.ValueCollection.Enumerator edgeEnumerator = this._edges.Values.GetEnumerator())
 			{
-				while (enumerator3.MoveNext())
+				while (edgeEnumerator.MoveNext())
 				{
-					BmMacro.IEdgeConstruction current3 = enumerator3.Current;
-					((caldero.IPostInitializationSerialization<BmMacro>)current3).PostDefineSerializationData(cb, this);
+					BmMacro.IEdgeConstruction edge = edgeEnumerator.Current;
+					((caldero.IPostInitializationSerialization<BmMacro>)edge).PostDefineSerializationData(cb, this);
 				}
 			}
 			cb.AddDictionary<System.Guid, BmMacro.IVolumeObjectConstruction>(this._volumes, (BmMacro.IVolumeObjectConstruction v) => ((BmMacro.IMacroComponentId)v).Guid, new System.Func<BmMacro.IVolumeObjectConstruction, BmMacro.IVolumeObjectConstruction>(cb.AddObjectNullable<BmMacro.IVolumeObjectConstruction>));
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.IVolumeObjectConstruction>.ValueCollection.Enumerator enumerator4 = this._volumes.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.IVolumeObjectConstruction>.ValueCollection.Enumerator volumeEnumerator = this._volumes.Values.GetEnumerator())
 			{
-				while (enumerator4.MoveNext())
+				while (volumeEnumerator.MoveNext())
 				{
-					BmMacro.IVolumeObjectConstruction current4 = enumerator4.Current;
-					((caldero.IPostInitializationSerialization<BmMacro>)current4).PostDefineSerializationData(cb, this);
+					BmMacro.IVolumeObjectConstruction volume = volumeEnumerator.Current;
+					((caldero.IPostInitializationSerialization<BmMacro>)volume).PostDefineSerializationData(cb, this);
 				}
 			}
 			cb.AddDictionary<string, BmMacro.ExpressionIdentity>(this._expressionIdentities, (BmMacro.ExpressionIdentity ex) => ex.Name, new System.Func<BmMacro.ExpressionIdentity, BmMacro.ExpressionIdentity>(cb.AddObjectNullable<BmMacro.ExpressionIdentity>));
-			using (System.Collections.Generic.Dictionary<string, BmMacro.ExpressionIdentity>.ValueCollection.Enumerator enumerator5 = this._expressionIdentities.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<string, BmMacro.ExpressionIdentity>.ValueCollection.Enumerator expressionIdentityEnumerator = this._expressionIdentities.Values.GetEnumerator())
 			{
-				while (enumerator5.MoveNext())
+				while (expressionIdentityEnumerator.MoveNext())
 				{
-					BmMacro.ExpressionIdentity current5 = enumerator5.Current;
-					current5.PostDefineSerializationData(cb, this);
+					BmMacro.ExpressionIdentity expressionIdentity = expressionIdentityEnumerator.Current;
+					expressionIdentity.PostDefineSerializationData(cb, this);
 				}
 			}
 			cb.AddDictionary<System.Guid, BmMacro.Station>(this._stations, (BmMacro.Station s) => s.Guid, new System.Func<BmMacro.Station, BmMacro.Station>(cb.AddObjectNullable<BmMacro.Station>));
-			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator enumerator6 = this._stations.Values.GetEnumerator())
+			using (System.Collections.Generic.Dictionary<System.Guid, BmMacro.Station>.ValueCollection.Enumerator stationEnumerator = this._stations.Values.GetEnumerator())
 			{
-				while (enumerator6.MoveNext())
+				while (stationEnumerator.MoveNext())
 				{
-					BmMacro.Station current6 = enumerator6.Current;
-					current6.PostDefineSerializationData(cb, this);
+					BmMacro.Station station = stationEnumerator.Current;
+					station.PostDefineSerializationData(cb, this);
 				}
 			}
 			this.DefaultVariables.DefineSerializationData(cb);
