@@ -101,46 +101,42 @@ public partial class Control3D : UserControl, IDisposable
 			// single-head material, and any other value gets a plain textured line without arrows.
 			if (edges.ArrowTip == ArrowTips.Tail || edges.ArrowTip == ArrowTips.HeadAndTail)
 			{
-				LineArrowHeadTailMaterial arrowMaterial = new LineArrowHeadTailMaterial();
-				LineArrowHeadTailMaterial obj = arrowMaterial;
-				obj.Texture = GetDashStyleTexture(edges.DashStyle);
-				obj.Color = edges.Color.ToMediaColor();
-				obj.Thickness = edges.Thickness;
-				obj.TextureScale = 0.4;
-				obj.FixedSize = edges.FixedSize;
-				obj.ArrowSize = edges.ArrowSize;
-				material = arrowMaterial;
+				LineArrowHeadTailMaterial headTailArrowMaterial = new LineArrowHeadTailMaterial();
+				headTailArrowMaterial.Texture = GetDashStyleTexture(edges.DashStyle);
+				headTailArrowMaterial.Color = edges.Color.ToMediaColor();
+				headTailArrowMaterial.Thickness = edges.Thickness;
+				headTailArrowMaterial.TextureScale = 0.4;
+				headTailArrowMaterial.FixedSize = edges.FixedSize;
+				headTailArrowMaterial.ArrowSize = edges.ArrowSize;
+				material = headTailArrowMaterial;
 			}
 			else if (edges.ArrowTip == ArrowTips.Head)
 			{
-				LineArrowHeadMaterial arrowMaterial2 = new LineArrowHeadMaterial();
-				LineArrowHeadMaterial obj2 = arrowMaterial2;
-				obj2.Texture = GetDashStyleTexture(edges.DashStyle);
-				obj2.Color = edges.Color.ToMediaColor();
-				obj2.Thickness = edges.Thickness;
-				obj2.TextureScale = 0.4;
-				obj2.FixedSize = edges.FixedSize;
-				obj2.ArrowSize = edges.ArrowSize;
-				material = arrowMaterial2;
+				LineArrowHeadMaterial headArrowMaterial = new LineArrowHeadMaterial();
+				headArrowMaterial.Texture = GetDashStyleTexture(edges.DashStyle);
+				headArrowMaterial.Color = edges.Color.ToMediaColor();
+				headArrowMaterial.Thickness = edges.Thickness;
+				headArrowMaterial.TextureScale = 0.4;
+				headArrowMaterial.FixedSize = edges.FixedSize;
+				headArrowMaterial.ArrowSize = edges.ArrowSize;
+				material = headArrowMaterial;
 			}
 			else
 			{
-				LineMaterial arrowMaterial3 = new LineMaterial();
-				LineMaterial obj3 = arrowMaterial3;
-				obj3.Texture = GetDashStyleTexture(edges.DashStyle);
-				obj3.Color = edges.Color.ToMediaColor();
-				obj3.Thickness = edges.Thickness;
-				obj3.TextureScale = 0.4;
-				obj3.FixedSize = edges.FixedSize;
-				material = arrowMaterial3;
+				LineMaterial lineMaterial = new LineMaterial();
+				lineMaterial.Texture = GetDashStyleTexture(edges.DashStyle);
+				lineMaterial.Color = edges.Color.ToMediaColor();
+				lineMaterial.Thickness = edges.Thickness;
+				lineMaterial.TextureScale = 0.4;
+				lineMaterial.FixedSize = edges.FixedSize;
+				material = lineMaterial;
 			}
-			LineMaterial material2 = material;
 			VisibilityTag tags2 = (edges.BasePlateRelevant ? VisibilityTag.None : VisibilityTag.IgnoredByBasePlate);
 			bool hitTestEnabled = edges.ConnectedObject != null;
 			LineMaterialGeometryModel3D drawableLineGeometry = new LineMaterialGeometryModel3D
 			{
 				Geometry = geometry,
-				Material = material2,
+				Material = material,
 				IsHitTestVisible = hitTestEnabled,
 				HitTestThickness = Math.Max(1.0, edges.Thickness),
 				Transform = transform,
