@@ -252,8 +252,8 @@ namespace solvino
 						UseProjection = cb.AddBool(UseProjection);
 						CombineGroups = cb.AddBool(CombineGroups);
 						UseVOB = cb.AddBool(UseVOB);
-						double val3 = cb.AddDouble(0.0);
-						double num2 = cb.AddDouble(0.0);
+						cb.AddDouble(0.0);
+						cb.AddDouble(0.0);
 						cb.AddGenericObjectList(_countOZ);
 						cb.AddGenericObjectList(_upperOZ);
 						cb.AddGenericObjectList(_midAreaOZ);
@@ -266,21 +266,21 @@ namespace solvino
 						cb.AddGenericObjectList(_formulas);
 						// The trailing bool is read and discarded. Any new field must come after
 						// it and needs a new version.
-						bool flag = cb.AddBool(false);
+						cb.AddBool(false);
 						break;
 					}
 				case 6:
 					{
 						cb.AddGUID(_id);
 						Name = cb.AddString(Name);
-						bool flag = cb.AddBool(false);
-						bool flag2 = cb.AddBool(false);
+						cb.AddBool(false);
+						cb.AddBool(false);
 						UseFormula91 = cb.AddBool(UseFormula91);
 						UseProjection = cb.AddBool(UseProjection);
 						CombineGroups = cb.AddBool(CombineGroups);
 						UseVOB = cb.AddBool(UseVOB);
-						double val = cb.AddDouble(0.0);
-						double num = cb.AddDouble(0.0);
+						cb.AddDouble(0.0);
+						cb.AddDouble(0.0);
 						cb.AddGenericObjectList(_countOZ);
 						cb.AddGenericObjectList(_upperOZ);
 						cb.AddGenericObjectList(_midAreaOZ);
@@ -291,7 +291,7 @@ namespace solvino
 						cb.AddGenericObjectList(_volumeOZ);
 						cb.AddGenericObjectList(_lengthOZ);
 						cb.AddGenericObjectList(_formulas);
-						bool flag3 = cb.AddBool(false);
+						cb.AddBool(false);
 						break;
 					}
 				default:
@@ -301,16 +301,16 @@ namespace solvino
 						List<TeilleistungsPaket> list = new List<TeilleistungsPaket>();
 						if (cb.SerializationVersion == 4)
 						{
-							GUIDReferenceID gUIDReferenceID = cb.AddGUID(_id);
+							cb.AddGUID(_id);
 							Name = cb.AddString(Name);
-							bool flag = cb.AddBool(false);
+							cb.AddBool(false);
 							cb.AddBool(false);
 							UseFormula91 = cb.AddBool(UseFormula91);
 							UseProjection = cb.AddBool(UseProjection);
 							CombineGroups = cb.AddBool(CombineGroups);
 							UseVOB = cb.AddBool(UseVOB);
-							double val4 = cb.AddDouble(0.0);
-							double num3 = cb.AddDouble(0.0);
+							cb.AddDouble(0.0);
+							cb.AddDouble(0.0);
 							cb.AddGenericObjectList(_countOZ);
 							cb.AddGenericObjectList(_upperOZ);
 							cb.AddGenericObjectList(_midAreaOZ);
@@ -321,7 +321,7 @@ namespace solvino
 							cb.AddGenericObjectList(_volumeOZ);
 							cb.AddGenericObjectList(_lengthOZ);
 							cb.AddGenericObjectList(_formulas);
-							bool flag4 = cb.AddBool(false);
+							cb.AddBool(false);
 							cb.AddGenericObjectList(list);
 						}
 						else if (cb.SerializationVersion == 3)
@@ -330,13 +330,13 @@ namespace solvino
 							// keeps the constructor default of true.
 							cb.AddGUID(_id);
 							Name = cb.AddString(Name);
-							bool flag = cb.AddBool(false);
-							bool flag2 = cb.AddBool(false);
+							cb.AddBool(false);
+							cb.AddBool(false);
 							UseFormula91 = cb.AddBool(UseFormula91);
 							UseProjection = cb.AddBool(UseProjection);
 							UseVOB = cb.AddBool(UseVOB);
-							double val = cb.AddDouble(0.0);
-							double num = cb.AddDouble(0.0);
+							cb.AddDouble(0.0);
+							cb.AddDouble(0.0);
 							cb.AddGenericObjectList(_countOZ);
 							cb.AddGenericObjectList(_upperOZ);
 							cb.AddGenericObjectList(_midAreaOZ);
@@ -347,19 +347,19 @@ namespace solvino
 							cb.AddGenericObjectList(_volumeOZ);
 							cb.AddGenericObjectList(_lengthOZ);
 							cb.AddGenericObjectList(_formulas);
-							bool flag6 = cb.AddBool(false);
+							cb.AddBool(false);
 							cb.AddGenericObjectList(list);
 						}
 						else if (cb.SerializationVersion == 2)
 						{
-							GUIDReferenceID gUIDReferenceID = cb.AddGUID(_id);
+							cb.AddGUID(_id);
 							Name = cb.AddString(Name);
-							bool flag = cb.AddBool(false);
-							bool flag2 = cb.AddBool(false);
+							cb.AddBool(false);
+							cb.AddBool(false);
 							UseFormula91 = cb.AddBool(UseFormula91);
 							UseProjection = cb.AddBool(UseProjection);
 							UseVOB = cb.AddBool(UseVOB);
-							double val = cb.AddDouble(0.0);
+							cb.AddDouble(0.0);
 							cb.AddDouble(0.0);
 							// Versions 2 and below have no mid-area list and no formulas, so those
 							// lists stay empty after loading.
@@ -371,22 +371,22 @@ namespace solvino
 							cb.AddGenericObjectList(_frontOZ);
 							cb.AddGenericObjectList(_volumeOZ);
 							cb.AddGenericObjectList(_lengthOZ);
-							bool flag8 = cb.AddBool(false);
+							cb.AddBool(false);
 							cb.AddGenericObjectList(list);
 						}
 						else
 						{
 							// Any version below 2 ends after the length list, with no trailing
 							// bool and no extra list.
-							GUIDReferenceID gUIDReferenceID = cb.AddGUID(_id);
+							cb.AddGUID(_id);
 							Name = cb.AddString(Name);
 							cb.AddBool(false);
-							bool flag = cb.AddBool(false);
+							cb.AddBool(false);
 							UseFormula91 = cb.AddBool(UseFormula91);
 							UseProjection = cb.AddBool(UseProjection);
 							UseVOB = cb.AddBool(UseVOB);
-							double val = cb.AddDouble(0.0);
-							double num = cb.AddDouble(0.0);
+							cb.AddDouble(0.0);
+							cb.AddDouble(0.0);
 							cb.AddGenericObjectList(_countOZ);
 							cb.AddGenericObjectList(_upperOZ);
 							cb.AddGenericObjectList(_lowerOZ);
