@@ -896,7 +896,7 @@ namespace GeometrieManager
             double innerAngle = innerAngle1 - innerAngle2;
 
             // The radius is rounded to 3 decimals.
-            double hR = Math.Round((double)this.PointDistance(mp, point1), 3);
+            double hR = Math.Round(this.PointDistance(mp, point1), 3);
             double step = 0;
 
             // When the start direction lies exactly on the 0 or pi axis, the sweep is the sum of

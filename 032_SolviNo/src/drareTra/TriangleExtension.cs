@@ -306,7 +306,7 @@ namespace drareTra
             double B = -(((v2x - v1x) * (v3z - v1z)) - ((v3x - v1x) * (v2z - v1z)));
             double C = ((v2x - v1x) * (v3y - v1y)) - ((v3x - v1x) * (v2y - v1y));
             double D = -((((A) * v1x) + ((B) * v1y)) + ((C) * v1z));
-            double var = -((((A * cutpoint.X) + ((B) * cutpoint.Y)) + D) / (double)C);
+            double var = -((((A * cutpoint.X) + ((B) * cutpoint.Y)) + D) / C);
             zcoord = var;
         }
 
@@ -332,7 +332,7 @@ namespace drareTra
             double B = -(((v2x - v1x) * (v3z - v1z)) - ((v3x - v1x) * (v2z - v1z)));
             double C = ((v2x - v1x) * (v3y - v1y)) - ((v3x - v1x) * (v2y - v1y));
             double D = -((((A) * v1x) + ((B) * v1y)) + ((C) * v1z));
-            double var = -((((A * xc) + ((B) * yc)) + D) / (double)C);
+            double var = -((((A * xc) + ((B) * yc)) + D) / C);
             zcoord = var;
         }
 

@@ -177,7 +177,7 @@ namespace galnono
             my_CS1.TransformIn(TempPointA);
             my_CS1.TransformIn(TempPointB);
             double myangle_tr = GeoTool.Get().PointDirection(TempPointA, TempPointB);
-            bool b2 = GeoTool.Get().CalculatePointVector(TempPointA, (double)10, (double)(myangle_tr + Math.PI / 2), ref TempPointC);
+            bool b2 = GeoTool.Get().CalculatePointVector(TempPointA, 10, myangle_tr + Math.PI / 2, ref TempPointC);
             // Zeroing local Z drops all three points onto the plane before they are moved back to
             // world coordinates.
             TempPointA.Z = 0;

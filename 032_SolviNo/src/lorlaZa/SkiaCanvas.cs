@@ -3714,7 +3714,7 @@ namespace lorlaZa {
     public float CoordDistance2D(float xa, float ya, float xe, float ye) {
       float dx = xe - xa;
       float dy = ye - ya;
-      return (float) Math.Sqrt((double) (dx * dx + dy * dy));
+      return (float) Math.Sqrt(dx * dx + dy * dy);
     }
 
     /// <summary>
@@ -4415,7 +4415,7 @@ namespace lorlaZa {
         float xMiddle = (float) (image2D.PAX + (image2D.PEX - image2D.PAX) / 2);
         float yMiddle = (float) (image2D.PAY + (image2D.PEY - image2D.PAY) / 2);
         CalculateCoord(xMiddle, yMiddle, out xc, out yc);
-        return new GeoPoint((double) xc, (double) yc);
+        return new GeoPoint(xc, yc);
       }
 
       SKRect GetBitmapRectangle(GeoPoint rotationPoint, GeoPoint leftDown, GeoPoint rightDown, GeoPoint leftUp) {

@@ -999,7 +999,7 @@ namespace lorlaZa
             _usedDataView.IsZoomByWheelActive = false;
             _usedDataView.BoundingBoxControlVCS.Clear();
             _usedDataView.BoundingBoxControlVCS.ExtendByCoord(0.0, 0.0);
-            _usedDataView.BoundingBoxControlVCS.ExtendByCoord((double)width, (double)height);
+            _usedDataView.BoundingBoxControlVCS.ExtendByCoord(width, height);
             // The view is recentred on the complete graphic, then zoomed to all. For a page,
             // AddPage later overrides this with the pinned centre and extents.
             _usedDataView.ExtentsViewWCS.PinnedCenterSetComplete(_usedDataView.ExtentsGraphicWCS);
