@@ -97,30 +97,30 @@ namespace zalroRia
             // thread changed it in between, so no handler is lost without a lock.
             add
             {
-                Action<IVolumeObjectStorageItemContainer> action = _containerDisbanded;
-                Action<IVolumeObjectStorageItemContainer> a2;
+                Action<IVolumeObjectStorageItemContainer> observed = _containerDisbanded;
+                Action<IVolumeObjectStorageItemContainer> expected;
 
                 do
                 {
-                    a2 = action;
-                    Action<IVolumeObjectStorageItemContainer> value2 = (Action<IVolumeObjectStorageItemContainer>)Delegate.Combine(a2, value);
-                    action = Interlocked.CompareExchange(ref _containerDisbanded, value2, a2);
+                    expected = observed;
+                    Action<IVolumeObjectStorageItemContainer> updated = (Action<IVolumeObjectStorageItemContainer>)Delegate.Combine(expected, value);
+                    observed = Interlocked.CompareExchange(ref _containerDisbanded, updated, expected);
                 }
-                while ((object)action != a2);
+                while ((object)observed != expected);
             }
             // Removal uses the same retry loop, so a concurrent add or remove is not overwritten.
             remove
             {
-                Action<IVolumeObjectStorageItemContainer> action = _containerDisbanded;
-                Action<IVolumeObjectStorageItemContainer> a2;
+                Action<IVolumeObjectStorageItemContainer> observed = _containerDisbanded;
+                Action<IVolumeObjectStorageItemContainer> expected;
 
                 do
                 {
-                    a2 = action;
-                    Action<IVolumeObjectStorageItemContainer> value2 = (Action<IVolumeObjectStorageItemContainer>)Delegate.Remove(a2, value);
-                    action = Interlocked.CompareExchange(ref _containerDisbanded, value2, a2);
+                    expected = observed;
+                    Action<IVolumeObjectStorageItemContainer> updated = (Action<IVolumeObjectStorageItemContainer>)Delegate.Remove(expected, value);
+                    observed = Interlocked.CompareExchange(ref _containerDisbanded, updated, expected);
                 }
-                while ((object)action != a2);
+                while ((object)observed != expected);
             }
         }
 
@@ -132,29 +132,29 @@ namespace zalroRia
             // Same lock-free combine as ContainerDisbanded, here for ItemAdded.
             add
             {
-                EventHandler<VolumeObjectStorageItemAddedEventArgs> eventHandler = this._itemAdded;
-                EventHandler<VolumeObjectStorageItemAddedEventArgs> eventHandler2;
+                EventHandler<VolumeObjectStorageItemAddedEventArgs> observed = this._itemAdded;
+                EventHandler<VolumeObjectStorageItemAddedEventArgs> expected;
 
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    EventHandler<VolumeObjectStorageItemAddedEventArgs> value2 = (EventHandler<VolumeObjectStorageItemAddedEventArgs>)Delegate.Combine(eventHandler2, value);
-                    eventHandler = Interlocked.CompareExchange(ref _itemAdded, value2, eventHandler2);
+                    expected = observed;
+                    EventHandler<VolumeObjectStorageItemAddedEventArgs> updated = (EventHandler<VolumeObjectStorageItemAddedEventArgs>)Delegate.Combine(expected, value);
+                    observed = Interlocked.CompareExchange(ref _itemAdded, updated, expected);
                 }
-                while ((object)eventHandler != eventHandler2);
+                while ((object)observed != expected);
             }
             remove
             {
-                EventHandler<VolumeObjectStorageItemAddedEventArgs> eventHandler = _itemAdded;
-                EventHandler<VolumeObjectStorageItemAddedEventArgs> eventHandler2;
+                EventHandler<VolumeObjectStorageItemAddedEventArgs> observed = _itemAdded;
+                EventHandler<VolumeObjectStorageItemAddedEventArgs> expected;
 
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    EventHandler<VolumeObjectStorageItemAddedEventArgs> value2 = (EventHandler<VolumeObjectStorageItemAddedEventArgs>)Delegate.Remove(eventHandler2, value);
-                    eventHandler = Interlocked.CompareExchange(ref _itemAdded, value2, eventHandler2);
+                    expected = observed;
+                    EventHandler<VolumeObjectStorageItemAddedEventArgs> updated = (EventHandler<VolumeObjectStorageItemAddedEventArgs>)Delegate.Remove(expected, value);
+                    observed = Interlocked.CompareExchange(ref _itemAdded, updated, expected);
                 }
-                while ((object)eventHandler != eventHandler2);
+                while ((object)observed != expected);
             }
         }
 
@@ -166,29 +166,29 @@ namespace zalroRia
             // Same lock-free combine as ContainerDisbanded, here for ItemRemoving.
             add
             {
-                EventHandler<VolumeObjectStorageItemRemovingEventArgs> eventHandler = _itemRemoving;
-                EventHandler<VolumeObjectStorageItemRemovingEventArgs> eventHandler2;
+                EventHandler<VolumeObjectStorageItemRemovingEventArgs> observed = _itemRemoving;
+                EventHandler<VolumeObjectStorageItemRemovingEventArgs> expected;
 
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    EventHandler<VolumeObjectStorageItemRemovingEventArgs> value2 = (EventHandler<VolumeObjectStorageItemRemovingEventArgs>)Delegate.Combine(eventHandler2, value);
-                    eventHandler = Interlocked.CompareExchange(ref _itemRemoving, value2, eventHandler2);
+                    expected = observed;
+                    EventHandler<VolumeObjectStorageItemRemovingEventArgs> updated = (EventHandler<VolumeObjectStorageItemRemovingEventArgs>)Delegate.Combine(expected, value);
+                    observed = Interlocked.CompareExchange(ref _itemRemoving, updated, expected);
                 }
-                while ((object)eventHandler != eventHandler2);
+                while ((object)observed != expected);
             }
             remove
             {
-                EventHandler<VolumeObjectStorageItemRemovingEventArgs> eventHandler = _itemRemoving;
-                EventHandler<VolumeObjectStorageItemRemovingEventArgs> eventHandler2;
+                EventHandler<VolumeObjectStorageItemRemovingEventArgs> observed = _itemRemoving;
+                EventHandler<VolumeObjectStorageItemRemovingEventArgs> expected;
 
                 do
                 {
-                    eventHandler2 = eventHandler;
-                    EventHandler<VolumeObjectStorageItemRemovingEventArgs> value2 = (EventHandler<VolumeObjectStorageItemRemovingEventArgs>)Delegate.Remove(eventHandler2, value);
-                    eventHandler = Interlocked.CompareExchange(ref _itemRemoving, value2, eventHandler2);
+                    expected = observed;
+                    EventHandler<VolumeObjectStorageItemRemovingEventArgs> updated = (EventHandler<VolumeObjectStorageItemRemovingEventArgs>)Delegate.Remove(expected, value);
+                    observed = Interlocked.CompareExchange(ref _itemRemoving, updated, expected);
                 }
-                while ((object)eventHandler != eventHandler2);
+                while ((object)observed != expected);
             }
         }
 

@@ -94,27 +94,27 @@ public sealed class VolumeObject3DStorageItem : INotifyPropertyChanged, Interfac
 			// A lock-free subscription uses a compare-and-swap loop. The loop retries whenever
 			// another thread changed the delegate between the read and the exchange, so no
 			// concurrent add or remove is lost.
-			Action<VolumeObject3DStorageItem, bool> action = _visibilityChanged;
-			Action<VolumeObject3DStorageItem, bool> action2;
+			Action<VolumeObject3DStorageItem, bool> observed = _visibilityChanged;
+			Action<VolumeObject3DStorageItem, bool> expected;
 			do
 			{
-				action2 = action;
-				var action3 = (Action<VolumeObject3DStorageItem, bool>)Delegate.Combine(action2, value);
-				action = Interlocked.CompareExchange(ref _visibilityChanged, action3, action2);
+				expected = observed;
+				var updated = (Action<VolumeObject3DStorageItem, bool>)Delegate.Combine(expected, value);
+				observed = Interlocked.CompareExchange(ref _visibilityChanged, updated, expected);
 			}
-			while (action != action2);
+			while (observed != expected);
 		}
 		remove
 		{
-			Action<VolumeObject3DStorageItem, bool> action = _visibilityChanged;
-			Action<VolumeObject3DStorageItem, bool> action2;
+			Action<VolumeObject3DStorageItem, bool> observed = _visibilityChanged;
+			Action<VolumeObject3DStorageItem, bool> expected;
 			do
 			{
-				action2 = action;
-				var action3 = (Action<VolumeObject3DStorageItem, bool>)Delegate.Remove(action2, value);
-				action = Interlocked.CompareExchange(ref _visibilityChanged, action3, action2);
+				expected = observed;
+				var updated = (Action<VolumeObject3DStorageItem, bool>)Delegate.Remove(expected, value);
+				observed = Interlocked.CompareExchange(ref _visibilityChanged, updated, expected);
 			}
-			while (action != action2);
+			while (observed != expected);
 		}
 	}
 	
@@ -124,27 +124,27 @@ public sealed class VolumeObject3DStorageItem : INotifyPropertyChanged, Interfac
 		// thread-safe without a lock.
 		add
 		{
-			PropertyChangedEventHandler propertyChangedEventHandler = _propertyChanged;
-			PropertyChangedEventHandler propertyChangedEventHandler2;
+			PropertyChangedEventHandler observed = _propertyChanged;
+			PropertyChangedEventHandler expected;
 			do
 			{
-				propertyChangedEventHandler2 = propertyChangedEventHandler;
-				PropertyChangedEventHandler propertyChangedEventHandler3 = (PropertyChangedEventHandler)Delegate.Combine(propertyChangedEventHandler2, value);
-				propertyChangedEventHandler = Interlocked.CompareExchange(ref _propertyChanged, propertyChangedEventHandler3, propertyChangedEventHandler2);
+				expected = observed;
+				PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Combine(expected, value);
+				observed = Interlocked.CompareExchange(ref _propertyChanged, updated, expected);
 			}
-			while (propertyChangedEventHandler != propertyChangedEventHandler2);
+			while (observed != expected);
 		}
 		remove
 		{
-			PropertyChangedEventHandler propertyChangedEventHandler = _propertyChanged;
-			PropertyChangedEventHandler propertyChangedEventHandler2;
+			PropertyChangedEventHandler observed = _propertyChanged;
+			PropertyChangedEventHandler expected;
 			do
 			{
-				propertyChangedEventHandler2 = propertyChangedEventHandler;
-				PropertyChangedEventHandler propertyChangedEventHandler3 = (PropertyChangedEventHandler)Delegate.Remove(propertyChangedEventHandler2, value);
-				propertyChangedEventHandler = Interlocked.CompareExchange(ref _propertyChanged, propertyChangedEventHandler3, propertyChangedEventHandler2);
+				expected = observed;
+				PropertyChangedEventHandler updated = (PropertyChangedEventHandler)Delegate.Remove(expected, value);
+				observed = Interlocked.CompareExchange(ref _propertyChanged, updated, expected);
 			}
-			while (propertyChangedEventHandler != propertyChangedEventHandler2);
+			while (observed != expected);
 		}
 	}
 
