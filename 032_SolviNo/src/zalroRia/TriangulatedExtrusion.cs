@@ -110,8 +110,8 @@ namespace zalroRia {
 
 		private static void SetByPolyline(GeoObjectPolyline pline, List<TriangulationTool.LocalPoint> pointlist, galnono.CoordinateSystemTool.CoordinateSystem3D coordsys, bool transform) {
 			pointlist.Clear();
-			foreach (var item in pline.PL) {
-				var localpoint = new TriangulationTool.LocalPoint(item.X, item.Y, 0.0);
+			foreach (var polylinePoint in pline.PL) {
+				var localpoint = new TriangulationTool.LocalPoint(polylinePoint.X, polylinePoint.Y, 0.0);
 				if (transform) {
 					coordsys.TransformIn(localpoint);
 				}
@@ -126,8 +126,8 @@ namespace zalroRia {
 
 		private static void SetByPolyline3D(GeoObjectPolyline3D pline, List<TriangulationTool.LocalPoint> pointlist, galnono.CoordinateSystemTool.CoordinateSystem3D coordsys, bool transform) {
 			pointlist.Clear();
-			foreach (var item in pline.PL) {
-				var localpoint = new TriangulationTool.LocalPoint(item.X, item.Y, item.Z);
+			foreach (var polylinePoint in pline.PL) {
+				var localpoint = new TriangulationTool.LocalPoint(polylinePoint.X, polylinePoint.Y, polylinePoint.Z);
 				if (transform) {
 					coordsys.TransformIn(localpoint);
 				}
@@ -183,20 +183,20 @@ namespace zalroRia {
 				TriTool.Init();
 				TriTool.SetTriangulationContainer(tc);
 				TriTool.Extrude(ListOfContours[0].PointList, ExtrusionOffsetX, ExtrusionOffsetY, ExtrusionOffsetZ);
-				foreach (var item in ListOfContours[0].ListOfHoles) {
-					TriTool.Extrude(item.PointList, ExtrusionOffsetX, ExtrusionOffsetY, ExtrusionOffsetZ);
+				foreach (var hole in ListOfContours[0].ListOfHoles) {
+					TriTool.Extrude(hole.PointList, ExtrusionOffsetX, ExtrusionOffsetY, ExtrusionOffsetZ);
 				}
 				TC.AddData(tc);
 
 				if (CloseCaps) {
 					TriTool.Init();
-					TriangulationTool.LocalHull lh = TriTool.StartOutline();
+					TriTool.StartOutline();
 					TriTool.AddPointsCopy(ListOfContours[0].PointList);
 					TriTool.StopOutline();
-					foreach (var item in ListOfContours[0].ListOfHoles) {
-						TriangulationTool.LocalHull hole1 = TriTool.StartHole();
-						foreach (var item2 in item.PointList) {
-							TriTool.AddPointCopy(item2);
+					foreach (var hole in ListOfContours[0].ListOfHoles) {
+						TriTool.StartHole();
+						foreach (var point in hole.PointList) {
+							TriTool.AddPointCopy(point);
 						}
 						TriTool.StopHole();
 					}
@@ -209,10 +209,10 @@ namespace zalroRia {
 					TriTool.StartOutline();
 					TriTool.AddPointsCopy(ListOfContours[0].PointList);
 					TriTool.StopOutline();
-					foreach (var item in ListOfContours[0].ListOfHoles) {
-						TriangulationTool.LocalHull hole2 = TriTool.StartHole();
-						foreach (var item2 in item.PointList) {
-							TriTool.AddPointCopy(item2);
+					foreach (var hole in ListOfContours[0].ListOfHoles) {
+						TriTool.StartHole();
+						foreach (var point in hole.PointList) {
+							TriTool.AddPointCopy(point);
 						}
 						TriTool.StopHole();
 					}
@@ -226,15 +226,15 @@ namespace zalroRia {
 			} else if (ListOfContours.Count == 2) {
 				TriTool.Init();
 				TriTool.SetTriangulationContainer(tc);
-				foreach (var item in ListOfContours[1].PointList) {
+				foreach (var point in ListOfContours[1].PointList) {
 					// Sets Z on the stored points themselves, so the second contour stays lifted
 					// after the call; only Z is set, so the X and Y offsets are ignored here.
-					item.Z = ExtrusionOffsetZ;
+					point.Z = ExtrusionOffsetZ;
 				}
 				TriTool.Connect(ListOfContours[0].PointList, ListOfContours[1].PointList);
 				for (int i = 0; i < ListOfContours[0].ListOfHoles.Count && i < ListOfContours[1].ListOfHoles.Count; i++) {
-					foreach (var item in ListOfContours[1].ListOfHoles[i].PointList) {
-						item.Z = ExtrusionOffsetZ;
+					foreach (var point in ListOfContours[1].ListOfHoles[i].PointList) {
+						point.Z = ExtrusionOffsetZ;
 					}
 					TriTool.Connect(ListOfContours[0].ListOfHoles[i].PointList, ListOfContours[1].ListOfHoles[i].PointList);
 				}
@@ -242,13 +242,13 @@ namespace zalroRia {
 
 				if (CloseCaps) {
 					TriTool.Init();
-					TriangulationTool.LocalHull lh1 = TriTool.StartOutline();
+					TriTool.StartOutline();
 					TriTool.AddPointsCopy(ListOfContours[0].PointList);
 					TriTool.StopOutline();
-					foreach (var item in ListOfContours[0].ListOfHoles) {
-						TriangulationTool.LocalHull hole1 = TriTool.StartHole();
-						foreach (var item2 in item.PointList) {
-							TriTool.AddPointCopy(item2);
+					foreach (var hole in ListOfContours[0].ListOfHoles) {
+						TriTool.StartHole();
+						foreach (var point in hole.PointList) {
+							TriTool.AddPointCopy(point);
 						}
 						TriTool.StopHole();
 					}
@@ -257,13 +257,13 @@ namespace zalroRia {
 					TC.AddData(tc);
 
 					TriTool.Init();
-					TriangulationTool.LocalHull lh2 = TriTool.StartOutline();
+					TriTool.StartOutline();
 					TriTool.AddPointsCopy(ListOfContours[1].PointList);
 					TriTool.StopOutline();
-					foreach (var item in ListOfContours[1].ListOfHoles) {
-						TriangulationTool.LocalHull hole2 = TriTool.StartHole();
-						foreach (var item2 in item.PointList) {
-							TriTool.AddPointCopy(item2);
+					foreach (var hole in ListOfContours[1].ListOfHoles) {
+						TriTool.StartHole();
+						foreach (var point in hole.PointList) {
+							TriTool.AddPointCopy(point);
 						}
 						TriTool.StopHole();
 					}

@@ -96,8 +96,8 @@ namespace zalroRia {
 		/// </summary>
 		private static void SetByPolyline(GeoObjectPolyline pline, List<TriangulationTool.LocalPoint> pointlist, galnono.CoordinateSystemTool.CoordinateSystem3D coordsys, bool transform) {
 			pointlist.Clear();
-			foreach (var item in pline.PL) {
-				var localpoint = new TriangulationTool.LocalPoint(item.X, item.Y, 0);
+			foreach (var polylinePoint in pline.PL) {
+				var localpoint = new TriangulationTool.LocalPoint(polylinePoint.X, polylinePoint.Y, 0);
 				if (transform) {
 					coordsys.TransformIn(localpoint);
 				}
@@ -111,18 +111,18 @@ namespace zalroRia {
 		public void Perform() {
 			// Each contour is triangulated alone, so separate contours never share triangles or
 			// cut into each other.
-			foreach (var item in ListOfContours) {
+			foreach (var contour in ListOfContours) {
 				TriangulationContainer tc = new TriangulationContainer();
 				TriTool.Init();
 				TriTool.SetTriangulationContainer(tc);
 				TriTool.Init();
-				TriangulationTool.LocalHull lh = TriTool.StartOutline();
-				TriTool.AddPointsCopy(item.PointList);
+				TriTool.StartOutline();
+				TriTool.AddPointsCopy(contour.PointList);
 				TriTool.StopOutline();
-				foreach (var item2 in item.ListOfHoles) {
-					TriangulationTool.LocalHull hole2 = TriTool.StartHole();
-					foreach (var item3 in item2.PointList) {
-						TriTool.AddPointCopy(item3);
+				foreach (var hole in contour.ListOfHoles) {
+					TriTool.StartHole();
+					foreach (var point in hole.PointList) {
+						TriTool.AddPointCopy(point);
 					}
 					TriTool.StopHole();
 				}
@@ -136,18 +136,18 @@ namespace zalroRia {
 		/// TriangulatedPlane.PerformSimple
 		/// </summary>
 		public void PerformSimple() {
-			foreach (var item in ListOfContours) {
+			foreach (var contour in ListOfContours) {
 				TriangulationContainer tc = new TriangulationContainer();
 				TriTool.Init();
 				TriTool.SetTriangulationContainer(tc);
 				TriTool.Init();
 				// No outline is started or stopped here; the points are added directly, so what
 				// happens to them depends on TriTool's default state.
-				TriTool.AddPointsCopy(item.PointList);
-				foreach (var item2 in item.ListOfHoles) {
-					TriangulationTool.LocalHull hole2 = TriTool.StartHole();
-					foreach (var item3 in item2.PointList) {
-						TriTool.AddPointCopy(item3);
+				TriTool.AddPointsCopy(contour.PointList);
+				foreach (var hole in contour.ListOfHoles) {
+					TriTool.StartHole();
+					foreach (var point in hole.PointList) {
+						TriTool.AddPointCopy(point);
 					}
 					TriTool.StopHole();
 				}
