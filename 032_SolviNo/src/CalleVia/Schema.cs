@@ -112,32 +112,32 @@ namespace CalleVia
 		{
 			if (GeometrySubSpecified)
 			{
-				foreach (var obj in GeometrySub)
+				foreach (var geometry in GeometrySub)
 				{
-					yield return obj;
+					yield return geometry;
 				}
 			}
 
 			if (CompositeSpecified)
 			{
-				foreach (var obj0 in Composite)
+				foreach (var composite in Composite)
 				{
-					yield return obj0;
-					foreach (var obj1 in obj0.GetEntities())
+					yield return composite;
+					foreach (var entity in composite.GetEntities())
 					{
-						yield return obj1;
+						yield return entity;
 					}
 				}
 			}
 
 			if (GroupSpecified)
 			{
-				foreach (var obj2 in Group)
+				foreach (var group in Group)
 				{
-					yield return obj2;
-					foreach (var obj1 in obj2.GetEntities())
+					yield return group;
+					foreach (var entity in group.GetEntities())
 					{
-						yield return obj1;
+						yield return entity;
 					}
 				}
 			}
