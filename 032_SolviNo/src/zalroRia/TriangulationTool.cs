@@ -101,25 +101,25 @@ namespace zalroRia
 		/// </summary>
 		public void AddPoints(GeometrieManager.GeoObjectPolyline pline, galnono.CoordinateSystemTool.CoordinateSystemBase coordsys)
 		{
-			foreach (GeometrieManager.GeoPoint current in pline.PL)
+			foreach (GeometrieManager.GeoPoint point in pline.PL)
 			{
-				this.AddPoint(current);
+				this.AddPoint(point);
 			}
 		}
 
 		public void AddPoints(List<LocalPoint> pointlist)
 		{
-			foreach (LocalPoint current in pointlist)
+			foreach (LocalPoint point in pointlist)
 			{
-				this.AddPointToList(current);
+				this.AddPointToList(point);
 			}
 		}
 
 		public void AddPointsCopy(List<LocalPoint> pointlist)
 		{
-			foreach (LocalPoint current in pointlist)
+			foreach (LocalPoint original in pointlist)
 			{
-				LocalPoint point = new LocalPoint(current);
+				LocalPoint point = new LocalPoint(original);
 				this.AddPointToList(point);
 			}
 		}
@@ -196,13 +196,13 @@ namespace zalroRia
 			double nearestDistance = 1E-09;
 			GeometrieManager.GeoTool geoTool = GeometrieManager.GeoTool.Get();
 			LocalPoint localPoint = null;
-			foreach (LocalPoint current in this.ListOfPoints)
+			foreach (LocalPoint point in this.ListOfPoints)
 			{
-				double distance = geoTool.CoordDistance2D(current.X, current.Y, addpoint.X, addpoint.Y);
+				double distance = geoTool.CoordDistance2D(point.X, point.Y, addpoint.X, addpoint.Y);
 				if (distance < nearestDistance)
 				{
 					nearestDistance = distance;
-					localPoint = current;
+					localPoint = point;
 				}
 			}
 			if (localPoint == null)
@@ -312,27 +312,27 @@ namespace zalroRia
 
 		public void SetPointValueOffsets(double offsetx, double offsety, double offsetz)
 		{
-			foreach (LocalPoint current in this.ListOfPoints)
+			foreach (LocalPoint point in this.ListOfPoints)
 			{
-				current.X += offsetx;
-				current.Y += offsety;
-				current.Z += offsetz;
+				point.X += offsetx;
+				point.Y += offsety;
+				point.Z += offsetz;
 			}
 		}
 
 		public void SetPointValueZ(double value)
 		{
-			foreach (LocalPoint current in this.ListOfPoints)
+			foreach (LocalPoint point in this.ListOfPoints)
 			{
-				current.Z = value;
+				point.Z = value;
 			}
 		}
 
 		public void MovePointValueZ(double offset)
 		{
-			foreach (LocalPoint current in this.ListOfPoints)
+			foreach (LocalPoint point in this.ListOfPoints)
 			{
-				current.Z += offset;
+				point.Z += offset;
 			}
 		}
 
@@ -349,19 +349,19 @@ namespace zalroRia
 			GeometrieManager.GeoTool geoTool = GeometrieManager.GeoTool.Get();
 			double nearestStartDistance = tolerance;
 			double nearestEndDistance = tolerance;
-			foreach (LocalPoint current in this.ListOfPoints)
+			foreach (LocalPoint point in this.ListOfPoints)
 			{
-				double distance = geoTool.CoordDistance2D(pa.X, pa.Y, current.X, current.Y);
+				double distance = geoTool.CoordDistance2D(pa.X, pa.Y, point.X, point.Y);
 				if (distance < nearestStartDistance)
 				{
 					nearestStartDistance = distance;
-					nearestStart = current;
+					nearestStart = point;
 				}
-				distance = geoTool.CoordDistance2D(pe.X, pe.Y, current.X, current.Y);
+				distance = geoTool.CoordDistance2D(pe.X, pe.Y, point.X, point.Y);
 				if (distance < nearestEndDistance)
 				{
 					nearestEndDistance = distance;
-					nearestEnd = current;
+					nearestEnd = point;
 				}
 			}
 			if (nearestStart != null && nearestEnd != null)
@@ -388,19 +388,19 @@ namespace zalroRia
 			GeometrieManager.GeoTool geoTool = GeometrieManager.GeoTool.Get();
 			double nearestStartDistance = tolerance;
 			double nearestEndDistance = tolerance;
-			foreach (LocalPoint current in this.ListOfPoints)
+			foreach (LocalPoint point in this.ListOfPoints)
 			{
-				double distance = geoTool.CoordDistance2D(pax, pay, current.X, current.Y);
+				double distance = geoTool.CoordDistance2D(pax, pay, point.X, point.Y);
 				if (distance < nearestStartDistance)
 				{
 					nearestStartDistance = distance;
-					nearestStart = current;
+					nearestStart = point;
 				}
-				distance = geoTool.CoordDistance2D(pex, pey, current.X, current.Y);
+				distance = geoTool.CoordDistance2D(pex, pey, point.X, point.Y);
 				if (distance < nearestEndDistance)
 				{
 					nearestEndDistance = distance;
-					nearestEnd = current;
+					nearestEnd = point;
 				}
 			}
 			if (nearestStart != null && nearestEnd != null)
@@ -433,9 +433,9 @@ namespace zalroRia
 
 		public void SetAllPointsToType(LocalPoint.PointTypeDef pointtype)
 		{
-			foreach (LocalPoint current in this.ListOfPoints)
+			foreach (LocalPoint point in this.ListOfPoints)
 			{
-				current.PointType = pointtype;
+				point.PointType = pointtype;
 			}
 		}
 
@@ -445,11 +445,11 @@ namespace zalroRia
 		public void CreateHullByPoints()
 		{
 			this.OutlineHull = new LocalHull();
-			foreach (LocalPoint current in this.ListOfPoints)
+			foreach (LocalPoint point in this.ListOfPoints)
 			{
-				if (current.PointType == LocalPoint.PointTypeDef.Outline)
+				if (point.PointType == LocalPoint.PointTypeDef.Outline)
 				{
-					this.OutlineHull.HullLine.AddPoint(current.X, current.Y);
+					this.OutlineHull.HullLine.AddPoint(point.X, point.Y);
 				}
 			}
 			this.OutlineHull.InitInside();
@@ -484,9 +484,9 @@ namespace zalroRia
 			{
 				this.AddEdgesByHull(this.OutlineHull);
 			}
-			foreach (LocalHull current in this.ListOfHoles)
+			foreach (LocalHull hole in this.ListOfHoles)
 			{
-				this.AddEdgesByHull(current);
+				this.AddEdgesByHull(hole);
 			}
 			if (this.ListOfConstraints.Count < 1)
 			{
@@ -506,9 +506,9 @@ namespace zalroRia
 			{
 				this.RemoveTrianglesOutsideHull(this.OutlineHull);
 			}
-			foreach (LocalHull current2 in this.ListOfHoles)
+			foreach (LocalHull hole in this.ListOfHoles)
 			{
-				this.RemoveTrianglesInsideHull(current2);
+				this.RemoveTrianglesInsideHull(hole);
 			}
 		}
 
@@ -526,23 +526,23 @@ namespace zalroRia
 			// undone even when triangulation fails.
 			double minX = double.MaxValue;
 			double minY = double.MaxValue;
-			foreach (LocalPoint current in this.ListOfPoints)
+			foreach (LocalPoint point in this.ListOfPoints)
 			{
-				minX = Math.Min(minX, current.X);
-				minY = Math.Min(minY, current.Y);
+				minX = Math.Min(minX, point.X);
+				minY = Math.Min(minY, point.Y);
 			}
 			// These are the same objects that go into the container's point list, so the triangles
 			// produced below end up back in the original coordinates once the offset is added
 			// back.
-			foreach (LocalPoint current2 in this.ListOfPoints)
+			foreach (LocalPoint point in this.ListOfPoints)
 			{
-				current2.X -= minX;
-				current2.Y -= minY;
+				point.X -= minX;
+				point.Y -= minY;
 			}
 			this.CurrentContainer.PointList.Clear();
-			foreach (LocalPoint current3 in this.ListOfPoints)
+			foreach (LocalPoint point in this.ListOfPoints)
 			{
-				this.CurrentContainer.PointList.Add(current3);
+				this.CurrentContainer.PointList.Add(point);
 			}
 			// Points are sorted, and points with equal X and Y are then collapsed. Fewer than
 			// three distinct points leaves the container without triangles and leaves HasError
@@ -572,10 +572,10 @@ namespace zalroRia
 					this.HasTriangulationError = true;
 				}
 			}
-			foreach (LocalPoint current4 in this.ListOfPoints)
+			foreach (LocalPoint point in this.ListOfPoints)
 			{
-				current4.X += minX;
-				current4.Y += minY;
+				point.X += minX;
+				point.Y += minY;
 			}
 			return true;
 		}
@@ -599,9 +599,9 @@ namespace zalroRia
 			// Unlike TriangulateStandard, this path does not shift the coordinates to the origin.
 			Global.SuspendEpsilon(0.0, 0.0);
 			this.CurrentContainer.PointList.Clear();
-			foreach (LocalPoint current in this.ListOfPoints)
+			foreach (LocalPoint point in this.ListOfPoints)
 			{
-				this.CurrentContainer.PointList.Add(current);
+				this.CurrentContainer.PointList.Add(point);
 			}
 			this.CurrentContainer.PointList.Sort();
 			this.CurrentContainer.PointList.RemoveMultiplePoints2d();
@@ -707,9 +707,9 @@ namespace zalroRia
 					}
 					// Removal is deferred until the scan has finished, because the nested loops
 					// index into ListOfConstraints.
-					foreach (Edge current2 in edgesToDrop)
+					foreach (Edge droppedEdge in edgesToDrop)
 					{
-						this.ListOfConstraints.Remove(current2);
+						this.ListOfConstraints.Remove(droppedEdge);
 					}
 					try
 					{
@@ -755,40 +755,40 @@ namespace zalroRia
 
 		private void RemoveTrianglesOutsideHull(LocalHull hull)
 		{
-			foreach (TriangleGroup current in this.CurrentContainer.Groups.Groups)
+			foreach (TriangleGroup group in this.CurrentContainer.Groups.Groups)
 			{
-				List<Triangle> list = new List<Triangle>();
-				foreach (Triangle current2 in current.Triangles)
+				List<Triangle> trianglesToRemove = new List<Triangle>();
+				foreach (Triangle triangle in group.Triangles)
 				{
-					Point center = current2.Center;
+					Point center = triangle.Center;
 					if (!hull.CheckInside(center.X, center.Y))
 					{
-						list.Add(current2);
+						trianglesToRemove.Add(triangle);
 					}
 				}
-				foreach (Triangle current3 in list)
+				foreach (Triangle triangle in trianglesToRemove)
 				{
-					current.RemoveTriangle(current3);
+					group.RemoveTriangle(triangle);
 				}
 			}
 		}
 
 		private void RemoveTrianglesInsideHull(LocalHull hull)
 		{
-			foreach (TriangleGroup current in this.CurrentContainer.Groups.Groups)
+			foreach (TriangleGroup group in this.CurrentContainer.Groups.Groups)
 			{
-				List<Triangle> list = new List<Triangle>();
-				foreach (Triangle current2 in current.Triangles)
+				List<Triangle> trianglesToRemove = new List<Triangle>();
+				foreach (Triangle triangle in group.Triangles)
 				{
-					Point center = current2.Center;
+					Point center = triangle.Center;
 					if (hull.CheckInside(center.X, center.Y))
 					{
-						list.Add(current2);
+						trianglesToRemove.Add(triangle);
 					}
 				}
-				foreach (Triangle current3 in list)
+				foreach (Triangle triangle in trianglesToRemove)
 				{
-					current.RemoveTriangle(current3);
+					group.RemoveTriangle(triangle);
 				}
 			}
 		}
