@@ -237,8 +237,8 @@ namespace GeometrieManager
     {
       // The results are ignored, so invalid corners of the other extent are skipped without any
       // signal.
-      var flag1 = ExtendByPoint(ext.MinPoint);
-      var flag2 = ExtendByPoint(ext.MaxPoint);
+      ExtendByPoint(ext.MinPoint);
+      ExtendByPoint(ext.MaxPoint);
     }
 
     /// <summary>
@@ -314,21 +314,21 @@ namespace GeometrieManager
     /// <returns></returns>
     public bool CheckOverlapping(GeoExtents other)
     {
-      var flag1 = false;
-      var flag2 = true;
-      var flag3 = true;
+      var overlapping = false;
+      var overlapsInX = true;
+      var overlapsInY = true;
       // Edges that only touch still count as overlapping, because the comparisons are strict.
       if (MaxPoint.X < other.MinPoint.X || MinPoint.X > other.MaxPoint.X)
       {
-        flag2 = false;
+        overlapsInX = false;
       }
       if (MaxPoint.Y < other.MinPoint.Y || MinPoint.Y > other.MaxPoint.Y)
       {
-        flag3 = false;
+        overlapsInY = false;
       }
-      if (flag2 && flag3)
-        flag1 = true;
-      return flag1;
+      if (overlapsInX && overlapsInY)
+        overlapping = true;
+      return overlapping;
     }
 
     /// <summary>
@@ -348,7 +348,7 @@ namespace GeometrieManager
       }
       var polylineExtent = CreatePolyline();
       var geoToolInside = new GeoToolInside();
-      var flag = geoToolInside.SetLine(polyLine);
+      geoToolInside.SetLine(polyLine);
       foreach (var point in polylineExtent.PL)
       {
         if (geoToolInside.CheckPointInside(point))
@@ -429,11 +429,11 @@ namespace GeometrieManager
     {
       // The corners are added counter-clockwise starting at min, and the polyline is then closed.
       var geoObjectPolyline = new GeoObjectPolyline();
-      var point1 = geoObjectPolyline.AddPoint(minpoint.X, minpoint.Y);
-      var point2 = geoObjectPolyline.AddPoint(maxpoint.X, minpoint.Y);
-      var point3 = geoObjectPolyline.AddPoint(maxpoint.X, maxpoint.Y);
-      var point4 = geoObjectPolyline.AddPoint(minpoint.X, maxpoint.Y);
-      var flag = geoObjectPolyline.Close();
+      geoObjectPolyline.AddPoint(minpoint.X, minpoint.Y);
+      geoObjectPolyline.AddPoint(maxpoint.X, minpoint.Y);
+      geoObjectPolyline.AddPoint(maxpoint.X, maxpoint.Y);
+      geoObjectPolyline.AddPoint(minpoint.X, maxpoint.Y);
+      geoObjectPolyline.Close();
       return geoObjectPolyline;
     }
   }

@@ -196,8 +196,8 @@ namespace GeometrieManager
     {
       // The 2D corners are passed as 3D input, so Z comes from whatever the 2D points report for
       // their Z. The results are ignored.
-      var flag1 = ExtendByPoint(ext.MinPoint);
-      var flag2 = ExtendByPoint(ext.MaxPoint);
+      ExtendByPoint(ext.MinPoint);
+      ExtendByPoint(ext.MaxPoint);
     }
 
     /// <summary>
