@@ -216,11 +216,11 @@ namespace zalroRia
 		{
 			for (int i = 1; i < polyline.PL.Count; i++)
 			{
-				GeometrieManager.GeoPoint3D pixCoord3d = polyline.PL[i - 1];
-				GeometrieManager.GeoPoint3D pixCoord3d2 = polyline.PL[i];
-				this.AddPointWithCheck(pixCoord3d);
-				this.AddPointWithCheck(pixCoord3d2);
-				this.AddConstraint(pixCoord3d, pixCoord3d2);
+				GeometrieManager.GeoPoint3D start = polyline.PL[i - 1];
+				GeometrieManager.GeoPoint3D end = polyline.PL[i];
+				this.AddPointWithCheck(start);
+				this.AddPointWithCheck(end);
+				this.AddConstraint(start, end);
 			}
 		}
 
@@ -241,18 +241,18 @@ namespace zalroRia
 			TriangleGroup standardSolidgroup = this.CurrentContainer.GetStandardSolidgroup();
 			for (int i = 1; i < pointlist.Count; i++)
 			{
-				LocalPoint point = new LocalPoint(pointlist[i - 1]);
-				LocalPoint point2 = new LocalPoint(pointlist[i]);
-				LocalPoint point3 = new LocalPoint(point, height);
-				LocalPoint point4 = new LocalPoint(point2, height);
-				this.CurrentContainer.PointList.Add(point);
-				this.CurrentContainer.PointList.Add(point2);
-				this.CurrentContainer.PointList.Add(point3);
-				this.CurrentContainer.PointList.Add(point4);
-				Triangle triangle = new Triangle(point, point2, point4);
-				Triangle triangle2 = new Triangle(point, point4, point3);
-				this.CurrentContainer.AddTriangle(standardSolidgroup, triangle);
-				this.CurrentContainer.AddTriangle(standardSolidgroup, triangle2);
+				LocalPoint bottomStart = new LocalPoint(pointlist[i - 1]);
+				LocalPoint bottomEnd = new LocalPoint(pointlist[i]);
+				LocalPoint topStart = new LocalPoint(bottomStart, height);
+				LocalPoint topEnd = new LocalPoint(bottomEnd, height);
+				this.CurrentContainer.PointList.Add(bottomStart);
+				this.CurrentContainer.PointList.Add(bottomEnd);
+				this.CurrentContainer.PointList.Add(topStart);
+				this.CurrentContainer.PointList.Add(topEnd);
+				Triangle firstTriangle = new Triangle(bottomStart, bottomEnd, topEnd);
+				Triangle secondTriangle = new Triangle(bottomStart, topEnd, topStart);
+				this.CurrentContainer.AddTriangle(standardSolidgroup, firstTriangle);
+				this.CurrentContainer.AddTriangle(standardSolidgroup, secondTriangle);
 			}
 		}
 
@@ -267,18 +267,18 @@ namespace zalroRia
 				TriangleGroup standardSolidgroup = this.CurrentContainer.GetStandardSolidgroup();
 				for (int i = 1; i < pointlist.Count; i++)
 				{
-					LocalPoint point = new LocalPoint(pointlist[i - 1]);
-					LocalPoint point2 = new LocalPoint(pointlist[i]);
-					LocalPoint point3 = new LocalPoint(point.X + xoffset, point.Y + yoffset, point.Z + zoffset);
-					LocalPoint point4 = new LocalPoint(point2.X + xoffset, point2.Y + yoffset, point2.Z + zoffset);
-					this.CurrentContainer.PointList.Add(point);
-					this.CurrentContainer.PointList.Add(point2);
-					this.CurrentContainer.PointList.Add(point3);
-					this.CurrentContainer.PointList.Add(point4);
-					Triangle triangle = new Triangle(point, point2, point4);
-					Triangle triangle2 = new Triangle(point, point4, point3);
-					this.CurrentContainer.AddTriangle(standardSolidgroup, triangle);
-					this.CurrentContainer.AddTriangle(standardSolidgroup, triangle2);
+					LocalPoint bottomStart = new LocalPoint(pointlist[i - 1]);
+					LocalPoint bottomEnd = new LocalPoint(pointlist[i]);
+					LocalPoint topStart = new LocalPoint(bottomStart.X + xoffset, bottomStart.Y + yoffset, bottomStart.Z + zoffset);
+					LocalPoint topEnd = new LocalPoint(bottomEnd.X + xoffset, bottomEnd.Y + yoffset, bottomEnd.Z + zoffset);
+					this.CurrentContainer.PointList.Add(bottomStart);
+					this.CurrentContainer.PointList.Add(bottomEnd);
+					this.CurrentContainer.PointList.Add(topStart);
+					this.CurrentContainer.PointList.Add(topEnd);
+					Triangle firstTriangle = new Triangle(bottomStart, bottomEnd, topEnd);
+					Triangle secondTriangle = new Triangle(bottomStart, topEnd, topStart);
+					this.CurrentContainer.AddTriangle(standardSolidgroup, firstTriangle);
+					this.CurrentContainer.AddTriangle(standardSolidgroup, secondTriangle);
 				}
 			}
 		}
@@ -294,18 +294,18 @@ namespace zalroRia
 			{
 				for (int i = 1; i < pointlistOne.Count; i++)
 				{
-					LocalPoint point = new LocalPoint(pointlistOne[i - 1]);
-					LocalPoint point2 = new LocalPoint(pointlistOne[i]);
-					LocalPoint point3 = new LocalPoint(pointlistTwo[i - 1]);
-					LocalPoint point4 = new LocalPoint(pointlistTwo[i]);
-					this.CurrentContainer.PointList.Add(point);
-					this.CurrentContainer.PointList.Add(point2);
-					this.CurrentContainer.PointList.Add(point3);
-					this.CurrentContainer.PointList.Add(point4);
-					Triangle triangle = new Triangle(point, point2, point4);
-					Triangle triangle2 = new Triangle(point, point4, point3);
-					this.CurrentContainer.AddTriangle(standardSolidgroup, triangle);
-					this.CurrentContainer.AddTriangle(standardSolidgroup, triangle2);
+					LocalPoint firstChainStart = new LocalPoint(pointlistOne[i - 1]);
+					LocalPoint firstChainEnd = new LocalPoint(pointlistOne[i]);
+					LocalPoint secondChainStart = new LocalPoint(pointlistTwo[i - 1]);
+					LocalPoint secondChainEnd = new LocalPoint(pointlistTwo[i]);
+					this.CurrentContainer.PointList.Add(firstChainStart);
+					this.CurrentContainer.PointList.Add(firstChainEnd);
+					this.CurrentContainer.PointList.Add(secondChainStart);
+					this.CurrentContainer.PointList.Add(secondChainEnd);
+					Triangle firstTriangle = new Triangle(firstChainStart, firstChainEnd, secondChainEnd);
+					Triangle secondTriangle = new Triangle(firstChainStart, secondChainEnd, secondChainStart);
+					this.CurrentContainer.AddTriangle(standardSolidgroup, firstTriangle);
+					this.CurrentContainer.AddTriangle(standardSolidgroup, secondTriangle);
 				}
 			}
 		}
@@ -674,31 +674,31 @@ namespace zalroRia
 						{
 							if (k != j)
 							{
-								Edge edge2 = this.ListOfConstraints[j];
-								GeometrieManager.GeoPoint geoPoint = new GeometrieManager.GeoPoint(edge2.StartPoint.X, edge2.StartPoint.Y);
-								GeometrieManager.GeoPoint geoPoint2 = new GeometrieManager.GeoPoint(edge2.EndPoint.X, edge2.EndPoint.Y);
-								Edge edge3 = this.ListOfConstraints[k];
-								GeometrieManager.GeoPoint geoPoint3 = new GeometrieManager.GeoPoint(edge3.StartPoint.X, edge3.StartPoint.Y);
-								GeometrieManager.GeoPoint geoPoint4 = new GeometrieManager.GeoPoint(edge3.EndPoint.X, edge3.EndPoint.Y);
-								double startOffset;
-								double endOffset;
+								Edge candidate = this.ListOfConstraints[j];
+								GeometrieManager.GeoPoint candidateStart = new GeometrieManager.GeoPoint(candidate.StartPoint.X, candidate.StartPoint.Y);
+								GeometrieManager.GeoPoint candidateEnd = new GeometrieManager.GeoPoint(candidate.EndPoint.X, candidate.EndPoint.Y);
+								Edge other = this.ListOfConstraints[k];
+								GeometrieManager.GeoPoint otherStart = new GeometrieManager.GeoPoint(other.StartPoint.X, other.StartPoint.Y);
+								GeometrieManager.GeoPoint otherEnd = new GeometrieManager.GeoPoint(other.EndPoint.X, other.EndPoint.Y);
+								double otherStartDistance;
+								double otherEndDistance;
 								GeometrieManager.GeoPoint meetPoint = new GeometrieManager.GeoPoint();
 								double tolerance = 1E-08;
 								GeometrieManager.GeoTool geoTool = GeometrieManager.GeoTool.Get();
-								GeometrieManager.GeoTool.MeetPointDef meetPointDef = geoTool.CheckPointOnLineDistance(geoPoint, geoPoint2, geoPoint3, ref meetPoint, out startOffset);
-								GeometrieManager.GeoTool.MeetPointDef meetPointDef2 = geoTool.CheckPointOnLineDistance(geoPoint, geoPoint2, geoPoint4, ref meetPoint, out endOffset);
-								if (meetPointDef == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute || meetPointDef2 == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
+								GeometrieManager.GeoTool.MeetPointDef otherStartMeet = geoTool.CheckPointOnLineDistance(candidateStart, candidateEnd, otherStart, ref meetPoint, out otherStartDistance);
+								GeometrieManager.GeoTool.MeetPointDef otherEndMeet = geoTool.CheckPointOnLineDistance(candidateStart, candidateEnd, otherEnd, ref meetPoint, out otherEndDistance);
+								if (otherStartMeet == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute || otherEndMeet == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute)
 								{
-									if (meetPointDef == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute && startOffset < tolerance && geoTool.PointDistance(geoPoint3, geoPoint) > tolerance && geoTool.PointDistance(geoPoint3, geoPoint2) > tolerance)
+									if (otherStartMeet == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute && otherStartDistance < tolerance && geoTool.PointDistance(otherStart, candidateStart) > tolerance && geoTool.PointDistance(otherStart, candidateEnd) > tolerance)
 									{
-										edgesToDrop.Add(edge2);
+										edgesToDrop.Add(candidate);
 										// One hit is enough to mark edge j, so stop checking
 										// it against the other edges.
 										break;
 									}
-									if (meetPointDef2 == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute && endOffset < tolerance && geoTool.PointDistance(geoPoint4, geoPoint) > tolerance && geoTool.PointDistance(geoPoint4, geoPoint2) > tolerance)
+									if (otherEndMeet == GeometrieManager.GeoTool.MeetPointDef.MeetAbsolute && otherEndDistance < tolerance && geoTool.PointDistance(otherEnd, candidateStart) > tolerance && geoTool.PointDistance(otherEnd, candidateEnd) > tolerance)
 									{
-										edgesToDrop.Add(edge2);
+										edgesToDrop.Add(candidate);
 										break;
 									}
 								}
