@@ -67,36 +67,36 @@ namespace zendaZa.garvotor_wms
         {
             add
             {
-                Action handler = this.mapDownloadedCallback;
-                Action action2;
+                Action observed = this.mapDownloadedCallback;
+                Action expected;
 
                 // Retries until no other thread replaced the delegate between the read and the
                 // swap, so concurrent subscriptions are not lost.
                 do
                 {
-                    action2 = handler;
-                    Action action3 = (Action)Delegate.Combine(action2, (Delegate)value);
-                    handler = System.Threading.Interlocked.CompareExchange<Action>
-                        (ref this.mapDownloadedCallback, action3, action2);
+                    expected = observed;
+                    Action updated = (Action)Delegate.Combine(expected, value);
+                    observed = System.Threading.Interlocked.CompareExchange<Action>
+                        (ref this.mapDownloadedCallback, updated, expected);
                 }
 
-                while ((object)handler != (object)action2);
+                while ((object)observed != (object)expected);
             }
             remove
             {
-                Action handler = this.mapDownloadedCallback;
-                Action action2;
+                Action observed = this.mapDownloadedCallback;
+                Action expected;
 
                 // Uses the same retry loop as add, so concurrent unsubscriptions are not lost.
                 do
                 {
-                    action2 = handler;
-                    Action action3 = (Action)Delegate.Remove(action2, (Delegate)value);
-                    handler = System.Threading.Interlocked.CompareExchange<Action>
-                        (ref this.mapDownloadedCallback, action3, action2);
+                    expected = observed;
+                    Action updated = (Action)Delegate.Remove(expected, value);
+                    observed = System.Threading.Interlocked.CompareExchange<Action>
+                        (ref this.mapDownloadedCallback, updated, expected);
                 }
 
-                while ((object)handler != (object)action2);
+                while ((object)observed != (object)expected);
             }
         }
 
