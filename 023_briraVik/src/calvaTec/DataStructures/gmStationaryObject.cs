@@ -400,30 +400,30 @@ namespace calvaTec.DataStructures
 			// Texts are rebuilt from scratch, so calling this again does not duplicate labels.
 			_internalTextList.Clear();
 			double stationaryTextSize = gmModuleInterface._Instance._InternalOptions.StationaryTextSize;
-			int num = int.Parse(gmModuleInterface._Instance._InternalOptions.StationaryDecimalPlaces.GetDescription());
+			int decimalPlaces = int.Parse(gmModuleInterface._Instance._InternalOptions.StationaryDecimalPlaces.GetDescription());
 			GeoPoint geoPoint = _stationSP.createCopy();
 			GeoPoint linePE = _stationEP.createCopy();
-			int num2 = 2;
-			int num3 = 8;
+			int stationMatrixPoint = 2;
+			int widthMatrixPoint = 8;
 			// With a mid point the station and width labels anchor on the mid-point-to-end segment
 			// and use matrix points 1 and 7 instead of 2 and 8.
 			if (_stationMP != null)
 			{
 				geoPoint = _stationMP.createCopy();
-				num2 = 1;
-				num3 = 7;
+				stationMatrixPoint = 1;
+				widthMatrixPoint = 7;
 			}
 			_internalTextList.Add(new gmInternalDecimalValueText
 			{
 				LinePA = geoPoint,
 				LinePE = linePE,
 				TextSize = stationaryTextSize,
-				MatrixPoint = num2,
+				MatrixPoint = stationMatrixPoint,
 				CheckDirection = false,
 				AllowRotation = true,
 				Prefix = "Station: ",
 				Value = _stationValue,
-				DecimalPlaces = num,
+				DecimalPlaces = decimalPlaces,
 				UseStationFormat = useStationFormat
 			});
 			_internalTextList[_internalTextList.Count - 1].SetOptionSourceInternal();
@@ -432,12 +432,12 @@ namespace calvaTec.DataStructures
 				LinePA = geoPoint.createCopy(),
 				LinePE = linePE.createCopy(),
 				TextSize = stationaryTextSize,
-				MatrixPoint = num3,
+				MatrixPoint = widthMatrixPoint,
 				CheckDirection = false,
 				AllowRotation = true,
 				Prefix = "Breite: ",
 				Value = Width,
-				DecimalPlaces = num
+				DecimalPlaces = decimalPlaces
 			});
 			_internalTextList[_internalTextList.Count - 1].SetOptionSourceInternal();
 			geoPoint = geoPoint.createCopy();
@@ -445,8 +445,8 @@ namespace calvaTec.DataStructures
 			// The right-side label line runs perpendicular through StationEP, one text size to
 			// either side of it.
 			double pointDir = GeoTool.Get().PointDirection(_stationSP, _stationEP);
-			bool flag = GeoTool.Get().CalculatePointVector(_stationEP, stationaryTextSize, pointDir + Math.PI / 2.0, ref geoPoint);
-			bool flag2 = GeoTool.Get().CalculatePointVector(_stationEP, stationaryTextSize, pointDir - Math.PI / 2.0, ref linePE);
+			GeoTool.Get().CalculatePointVector(_stationEP, stationaryTextSize, pointDir + Math.PI / 2.0, ref geoPoint);
+			GeoTool.Get().CalculatePointVector(_stationEP, stationaryTextSize, pointDir - Math.PI / 2.0, ref linePE);
 			_internalTextList.Add(new gmInternalDecimalValueText
 			{
 				LinePA = geoPoint,
@@ -458,7 +458,7 @@ namespace calvaTec.DataStructures
 				AllowRotation = true,
 				Prefix = "Rechts: ",
 				Value = _distanceRight,
-				DecimalPlaces = num
+				DecimalPlaces = decimalPlaces
 			});
 			_internalTextList[_internalTextList.Count - 1].SetOptionSourceInternal();
 			geoPoint = geoPoint.createCopy();
@@ -467,7 +467,7 @@ namespace calvaTec.DataStructures
 			// opposite way to the right one.
 			pointDir = GeoTool.Get().PointDirection(_stationEP, _stationSP);
 			GeoTool.Get().CalculatePointVector(_stationSP, stationaryTextSize, pointDir + Math.PI / 2.0, ref geoPoint);
-			bool flag4 = GeoTool.Get().CalculatePointVector(_stationSP, stationaryTextSize, pointDir - Math.PI / 2.0, ref linePE);
+			GeoTool.Get().CalculatePointVector(_stationSP, stationaryTextSize, pointDir - Math.PI / 2.0, ref linePE);
 			_internalTextList.Add(new gmInternalDecimalValueText
 			{
 				LinePA = geoPoint,
@@ -479,7 +479,7 @@ namespace calvaTec.DataStructures
 				AllowRotation = true,
 				Prefix = "Links: ",
 				Value = _distanceLeft,
-				DecimalPlaces = num
+				DecimalPlaces = decimalPlaces
 			});
 			_internalTextList[_internalTextList.Count - 1].SetOptionSourceInternal();
 		}
