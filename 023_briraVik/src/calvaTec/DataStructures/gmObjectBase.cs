@@ -302,28 +302,28 @@ namespace calvaTec.DataStructures
 		/// </summary>
 		public virtual bool IsGeometricalEqual(gmObjectBase other)
 		{
-			bool flag = false;
-			double num = 0.0001;
+			bool isEqual = false;
+			double tolerance = 0.0001;
 			if (GetType().Equals(other.GetType()))
 			{
 				CommonDataNamedLine commonDataNamedLine = GetCommonDataNamedLine();
 				CommonDataNamedLine commonDataNamedLine2 = other.GetCommonDataNamedLine();
 				if (commonDataNamedLine != null && commonDataNamedLine2 != null && commonDataNamedLine.VertexList.Count == commonDataNamedLine2.VertexList.Count)
 				{
-					flag = true;
+					isEqual = true;
 					for (int i = 0; i < commonDataNamedLine.VertexList.Count; i++)
 					{
 						InterfacePointBase interfacePointBase = commonDataNamedLine.VertexList[i];
 						InterfacePointBase interfacePointBase2 = commonDataNamedLine2.VertexList[i];
-						if (GeoTool.Get().PointDistance(interfacePointBase, interfacePointBase2) > num)
+						if (GeoTool.Get().PointDistance(interfacePointBase, interfacePointBase2) > tolerance)
 						{
-							flag = false;
+							isEqual = false;
 							break;
 						}
 					}
 				}
 			}
-			return flag;
+			return isEqual;
 		}
 
 		public gmContainerEasyAZ getContainerEasyAZ()
@@ -372,24 +372,24 @@ namespace calvaTec.DataStructures
 
 		public virtual void Transform(transformationDefinitionBase transform)
 		{
-			bool flag = false;
+			bool transformed = false;
 			CommonDataNamedLine commonDataNamedLine = GetCommonDataNamedLine();
 			if (commonDataNamedLine != null)
 			{
 				// Duplicate vertices are removed before transforming, so the line is transformed
 				// in its cleaned form.
-				bool result = commonDataNamedLine.RemoveDoubleVertices();
+				commonDataNamedLine.RemoveDoubleVertices();
 				commonDataNamedLine.Transform(transform);
-				flag = true;
+				transformed = true;
 			}
 			if (internalStationedArea?.MiddleAxisLine != null)
 			{
 				internalStationedArea.MiddleAxisLine.Transform(transform);
-				flag = true;
+				transformed = true;
 			}
 			// The object is rebuilt and redrawn only if at least one geometry was actually
 			// transformed.
-			if (flag)
+			if (transformed)
 			{
 				BuildObjectData();
 				GetDrawDataBuffer().Redraw();
@@ -398,20 +398,20 @@ namespace calvaTec.DataStructures
 
 		public virtual void TransformProject(transformationDefinitionBase transform)
 		{
-			bool flag = false;
+			bool transformed = false;
 			CommonDataNamedLine commonDataNamedLine = GetCommonDataNamedLine();
 			if (commonDataNamedLine != null)
 			{
-				bool result = commonDataNamedLine.RemoveDoubleVertices();
+				commonDataNamedLine.RemoveDoubleVertices();
 				commonDataNamedLine.TransformProject(transform);
-				flag = true;
+				transformed = true;
 			}
 			if (internalStationedArea?.MiddleAxisLine != null)
 			{
 				internalStationedArea.MiddleAxisLine.TransformProject(transform);
-				flag = true;
+				transformed = true;
 			}
-			if (flag)
+			if (transformed)
 			{
 				BuildObjectData();
 				GetDrawDataBuffer().Redraw();
@@ -458,16 +458,16 @@ namespace calvaTec.DataStructures
 			{
 				if (layer.InternalLayerDef != null)
 				{
-					List<garvotor_interface_oberbauten3D_schicht> list = layer.InternalLayerDef.IF_GetSchichten();
-					allLayers.AddRange(list);
+					List<garvotor_interface_oberbauten3D_schicht> layers = layer.InternalLayerDef.IF_GetSchichten();
+					allLayers.AddRange(layers);
 					// This uses the same pairing rule as the CPIXML export: one layer definition,
 					// equal counts, index-wise match, and the first occurrence wins for a layer
 					// that appears twice.
-					if (createCalculationProperties && layerMacroObject.LayerList.Count == 1 && list.Count == gmObj.Count)
+					if (createCalculationProperties && layerMacroObject.LayerList.Count == 1 && layers.Count == gmObj.Count)
 					{
-						for (int i = 0; i < list.Count; i++)
+						for (int i = 0; i < layers.Count; i++)
 						{
-							garvotor_interface_oberbauten3D_schicht garvotor_interface_oberbauten3D_schicht = list[i];
+							garvotor_interface_oberbauten3D_schicht garvotor_interface_oberbauten3D_schicht = layers[i];
 							if (garvotor_interface_oberbauten3D_schicht.IF_GetPositionListComplete().ToList().Count > 0 && !dictionary.ContainsKey(garvotor_interface_oberbauten3D_schicht))
 							{
 								dictionary[garvotor_interface_oberbauten3D_schicht] = new List<mengenObj> { gmObj[i] };
@@ -487,15 +487,15 @@ namespace calvaTec.DataStructures
 				throw new InvalidOperationException();
 			}
 			
-			bool flag = false;
-			bool flag2 = false;
+			bool hasExportData = false;
+			bool exportTriangulation = false;
 			List<gmVolumeObject> allVolumes = new List<gmVolumeObject>();
 			gmVolumeContainer volumeContainer = GetVolumeContainer();
 			if (volumeContainer != null)
 			{
 				if (volumeContainer.volumeObjectList.Count > 0)
 				{
-					flag = true;
+					hasExportData = true;
 					allVolumes.AddRange(volumeContainer.volumeObjectList);
 				}
 				if (IsVolumeConstruction() && this is gmObjectLine)
@@ -509,7 +509,7 @@ namespace calvaTec.DataStructures
 				// Any exception while reading the layers is treated as "no layers".
 				if (LayerMacroObject.LayerList.Count > 0)
 				{
-					flag = true;
+					hasExportData = true;
 				}
 			}
 			catch
@@ -518,12 +518,12 @@ namespace calvaTec.DataStructures
 			try
 			{
 				// The triangulation is only a fallback. It is used when the object has neither
-				// volumes nor a layer system, and flag2 then adds one extra volume built from the
+				// volumes nor a layer system, and exportTriangulation then adds one extra volume built from the
 				// triangulation at the end of the export.
-				if (!flag && displayTriangulation.GetTriangleCount() > 0)
+				if (!hasExportData && displayTriangulation.GetTriangleCount() > 0)
 				{
-					flag = true;
-					flag2 = true;
+					hasExportData = true;
+					exportTriangulation = true;
 				}
 			}
 			catch
@@ -531,7 +531,7 @@ namespace calvaTec.DataStructures
 			}
 			// An object with no volumes, no layers and no triangles writes nothing, and no part is
 			// created for it.
-			if (!flag)
+			if (!hasExportData)
 			{
 				return;
 			}
@@ -543,35 +543,35 @@ namespace calvaTec.DataStructures
 			// filled for this object before they run.
 			exportD11._Instance.iniExportLocal(clearData: true);
 			exportD11._Instance._OnlyResults = true;
-			List<mengenObj> list = gmExportDA11.saveSingleWorkObject(workObject, "");
+			List<mengenObj> quantities = gmExportDA11.saveSingleWorkObject(workObject, "");
 			exportD11._Instance.createGM_DA11Lines();
 			CpixmlExportTool.Part part = mainpart.NewChild(GetCPIName());
 			part.AddPropertyString("Name", part.Name, options.PropertyPrefix);
 			part.AddPropertyString("Type", GetCPIType(), options.PropertyPrefix);
 			AddExtraProperties(part);
-			List<garvotor_interface_oberbauten3D_schicht> list2 = new List<garvotor_interface_oberbauten3D_schicht>();
+			List<garvotor_interface_oberbauten3D_schicht> allLayers = new List<garvotor_interface_oberbauten3D_schicht>();
 			Dictionary<garvotor_interface_oberbauten3D_schicht, List<mengenObj>> dictionary = new Dictionary<garvotor_interface_oberbauten3D_schicht, List<mengenObj>>();
 			bool qto = options.QtoMode != QtoExportModes.None;
 			foreach (gmLayerConnectionLocal.LayerDefinition layer in layerMacroObject.LayerList)
 			{
 				if (layer.InternalLayerDef != null)
 				{
-					List<garvotor_interface_oberbauten3D_schicht> list3 = layer.InternalLayerDef.IF_GetSchichten();
-					list2.AddRange(list3);
+					List<garvotor_interface_oberbauten3D_schicht> layers = layer.InternalLayerDef.IF_GetSchichten();
+					allLayers.AddRange(layers);
 					// Layers are paired with quantity objects by index only when a QTO mode is
 					// set, exactly one layer definition exists, and its layer count equals the
 					// quantity count. For example, 3 layers and 3 quantities pair as 0–0, 1–1 and
 					// 2–2. If any of these conditions fails, the dictionary stays empty.
-					if (qto && layerMacroObject.LayerList.Count == 1 && list3.Count == list.Count)
+					if (qto && layerMacroObject.LayerList.Count == 1 && layers.Count == quantities.Count)
 					{
-						for (int i = 0; i < list3.Count; i++)
+						for (int i = 0; i < layers.Count; i++)
 						{
-							garvotor_interface_oberbauten3D_schicht garvotor_interface_oberbauten3D_schicht = list3[i];
+							garvotor_interface_oberbauten3D_schicht garvotor_interface_oberbauten3D_schicht = layers[i];
 							// Layers without positions are skipped. If the same layer appears
 							// twice, the first pairing is kept.
 							if (garvotor_interface_oberbauten3D_schicht.IF_GetPositionListComplete().ToList().Count > 0 && !dictionary.ContainsKey(garvotor_interface_oberbauten3D_schicht))
 							{
-								dictionary[garvotor_interface_oberbauten3D_schicht] = new List<mengenObj> { list[i] };
+								dictionary[garvotor_interface_oberbauten3D_schicht] = new List<mengenObj> { quantities[i] };
 							}
 						}
 					}
@@ -607,8 +607,8 @@ namespace calvaTec.DataStructures
 							// A zero upward volume is replaced by 1, so a point symbol counts at
 							// least one unit. For example, volumeup 0 with UserFactor "2" gives
 							// "(1.0)*(2)".
-							double num = ((volumeup != 0.0) ? volumeup : 1.0);
-							formula = ((!(positionListComplete[j].UserFactor != string.Empty)) ? garvotorFormat.format(num, 0) : ($"({num:N1})*({positionListComplete[j].UserFactor})"));
+							double quantity = ((volumeup != 0.0) ? volumeup : 1.0);
+							formula = ((!(positionListComplete[j].UserFactor != string.Empty)) ? garvotorFormat.format(quantity, 0) : ($"({quantity:N1})*({positionListComplete[j].UserFactor})"));
 							formula += "";
 						}
 						else
@@ -632,21 +632,21 @@ namespace calvaTec.DataStructures
 					// order must match layer order.
 					if (LayerMacroObject != null && LayerMacroObject.LayerList.Count > 0)
 					{
-						CpixmlExportTool.Volume volume2 = part.NewVolume();
-						volume2.GlobalID = gmVolumeObject.InternalVolume.GetID().GetGUID();
-						volume2.AddPropertyString("Type", "3DWorks_Element", options.PropertyPrefix);
-						volume2.AddTriangles(gmVolumeObject.InternalVolume._Container);
+						CpixmlExportTool.Volume layerVolume = part.NewVolume();
+						layerVolume.GlobalID = gmVolumeObject.InternalVolume.GetID().GetGUID();
+						layerVolume.AddPropertyString("Type", "3DWorks_Element", options.PropertyPrefix);
+						layerVolume.AddTriangles(gmVolumeObject.InternalVolume._Container);
 						if (this is gmObjectLine gmObjectLine2)
 						{
-							volume2.LengthRepresentation = gmObjectLine2.InternalLine.CommonLineObject.CreateCopyWithoutArcs(2.0, fullCopy: false).ToGeoLine3D();
+							layerVolume.LengthRepresentation = gmObjectLine2.InternalLine.CommonLineObject.CreateCopyWithoutArcs(2.0, fullCopy: false).ToGeoLine3D();
 						}
-						garvotor_interface_oberbauten3D_schicht iNF_SCHICHT = list2[j];
-						SetVolumeAttributesForCPI(volume2, iNF_SCHICHT, options, dictionary);
+						garvotor_interface_oberbauten3D_schicht iNF_SCHICHT = allLayers[j];
+						SetVolumeAttributesForCPI(layerVolume, iNF_SCHICHT, options, dictionary);
 						foreach (PropertyBase listOfProperty in gmVolumeObject.InternalVolume.Properties.Get().ListOfProperties)
 						{
 							if (CpixmlExportTool.PropertyBaseCpixml.TryConvertFromToolProperty(listOfProperty, out var propertyCpi, options.PropertyPrefix))
 							{
-								volume2.AddProperty(propertyCpi);
+								layerVolume.AddProperty(propertyCpi);
 							}
 						}
 						if (gmVolumeObject.InternalVolume.ComponentType != null)
@@ -654,7 +654,7 @@ namespace calvaTec.DataStructures
 							// Component type properties that fail to convert become null and are
 							// filtered out before the union, and the union drops duplicates
 							// already added above.
-							volume2.PropertySet.UnionWith(gmVolumeObject.InternalVolume.ComponentType.GetAllProperties().Select(delegate(PropertyBase c)
+							layerVolume.PropertySet.UnionWith(gmVolumeObject.InternalVolume.ComponentType.GetAllProperties().Select(delegate(PropertyBase c)
 							{
 								CpixmlExportTool.PropertyBaseCpixml converted;
 								return CpixmlExportTool.PropertyBaseCpixml.TryConvertFromToolProperty(c, out converted, options.PropertyPrefix) ? converted : null;
@@ -667,43 +667,43 @@ namespace calvaTec.DataStructures
 					}
 				}
 			}
-			if (!flag2)
+			if (!exportTriangulation)
 			{
 				return;
 			}
-			CpixmlExportTool.Volume volume3 = part.NewVolume(GetCPIName());
-			volume3.Material = tool.AddOrGetTempMaterialByColor(DisplayVolumeColor);
-			volume3.AddPropertyString("Name", volume3.Name, options.PropertyPrefix);
+			CpixmlExportTool.Volume triangulationVolume = part.NewVolume(GetCPIName());
+			triangulationVolume.Material = tool.AddOrGetTempMaterialByColor(DisplayVolumeColor);
+			triangulationVolume.AddPropertyString("Name", triangulationVolume.Name, options.PropertyPrefix);
 			string cPIType = GetCPIType();
 			if (!string.IsNullOrWhiteSpace(cPIType))
 			{
-				volume3.AddPropertyString("Type", cPIType, options.PropertyPrefix);
+				triangulationVolume.AddPropertyString("Type", cPIType, options.PropertyPrefix);
 			}
 			// Quantities computed by triangulation or horizon cut are based on the calculation
 			// triangulation, so that triangulation is exported here. All other modes export the
 			// displayed one.
 			if (AreaCalculationMode == AreaCalculationModeDef.Triangulation || AreaCalculationMode == AreaCalculationModeDef.HorizonCut)
 			{
-				volume3.AddTriangles(calculationTriangulation);
+				triangulationVolume.AddTriangles(calculationTriangulation);
 			}
 			else
 			{
-				volume3.AddTriangles(displayTriangulation);
+				triangulationVolume.AddTriangles(displayTriangulation);
 			}
 			// Only the first position supplies the amount for the triangulation volume. Its sum
 			// value has its comma turned into a dot before it is parsed.
 			if (positionListComplete.Count > 0)
 			{
-				CommonDataPosition commonDataPosition2 = positionListComplete[0];
-				if (gmExportDA11.PositionDictionary.ContainsKey(commonDataPosition2))
+				CommonDataPosition firstPosition = positionListComplete[0];
+				if (gmExportDA11.PositionDictionary.ContainsKey(firstPosition))
 				{
-					string amount2 = gmExportDA11.PositionDictionary[commonDataPosition2].posSumValue.ToString().Replace(",", ".");
-					SetVolumeAttributesForCPI(volume3, commonDataPosition2, double.Parse(amount2, System.Globalization.CultureInfo.InvariantCulture), options);
+					string sumValueText = gmExportDA11.PositionDictionary[firstPosition].posSumValue.ToString().Replace(",", ".");
+					SetVolumeAttributesForCPI(triangulationVolume, firstPosition, double.Parse(sumValueText, System.Globalization.CultureInfo.InvariantCulture), options);
 				}
 			}
 			else
 			{
-				SetVolumeAttributesForCPI(volume3, options);
+				SetVolumeAttributesForCPI(triangulationVolume, options);
 			}
 		}
 
