@@ -294,21 +294,19 @@ namespace calvaTec.DataStructures
         protected bool addLineIfNeeded(
             ref string displayName)
         {
-            bool flag = false;
+            bool lineAdded = false;
             if (displayName.Length > 0)
             {
                 displayName += Environment.NewLine;
-                flag = true;
+                lineAdded = true;
             }
 
-            return flag;
+            return lineAdded;
         }
 
         public virtual string GetNodeName()
         {
-            string result;
-            result = this.GetDisplayName();
-            return result;
+            return this.GetDisplayName();
         }
 
         // Works out the own area and the area after subtraction in one pass. Stationary mode needs
@@ -318,11 +316,11 @@ namespace calvaTec.DataStructures
         {
             // This state is captured before the mode is changed, because the warning further down
             // has to be given after the area is calculated with the fallback mode.
-            bool flag5 = this.internalStationedArea != null
+            bool axisLost = this.internalStationedArea != null
                 && this.internalStationedArea.InternalAxis
                 == null
                 && this.areaCalculationMode == AreaCalculationModeDef.Stationary;
-            if (flag5)
+            if (axisLost)
             {
                 this.areaCalculationMode = gmModuleInterface._Instance
                     ._InternalOptions.AreaCalculationMode;
@@ -331,7 +329,7 @@ namespace calvaTec.DataStructures
 
             // The return value is not used. The results are read from the static Last* fields set
             // by this call, so nothing else may calculate an area between this call and the reads.
-            double num = gmExportDA11.CalculateArea(
+            gmExportDA11.CalculateArea(
                 this,
                 this.ownObjectNode,
                 ref this.formattedValueString);
@@ -343,7 +341,7 @@ namespace calvaTec.DataStructures
                 this.calculatedFullName = gmExportDA11.LastCalculatedFullName;
             }
 
-            if (!flag5)
+            if (!axisLost)
             {
                 return;
             }
@@ -615,7 +613,7 @@ namespace calvaTec.DataStructures
             bool checkzheight,
             bool displayMessage = true)
         {
-            int num = 0;
+            int changedCount = 0;
             gmInternalLine internalline = this.GetInternalLine();
             if (internalline != null)
             {
@@ -627,14 +625,14 @@ namespace calvaTec.DataStructures
                         // This cast assumes every vertex of a gm line is a gmVertex. Any other
                         // vertex type throws.
                         gmVertex gmVertex = (gmVertex)(object)enumerator.Current;
-                        bool flag = true;
+                        bool fillHeight = true;
                         if (checkzheight
                             && gmVertex.Z > 0.0001)
                         {
-                            flag = false;
+                            fillHeight = false;
                         }
 
-                        if (flag
+                        if (fillHeight
                             && caltaBex
                             .projectManagermentInterface._Instance
                              .CurrentMasterProject.PointSource
@@ -642,13 +640,13 @@ namespace calvaTec.DataStructures
                                 gmVertex,
                                 displayMessage))
                         {
-                            num++;
+                            changedCount++;
                         }
                     }
                 }
             }
 
-            return num;
+            return changedCount;
         }
 
         public isl_interface_commonDataNamedLine
@@ -867,24 +865,24 @@ namespace calvaTec.DataStructures
         // as a single definition, which matches the layerDefIndex == 0 checks below.
         public int GetLayerDefinitionCount()
         {
-            int num = 0;
+            int definitionCount = 0;
             switch (this.GetSchichtenModus())
             {
                 case LayerModes.OberbauSchichten:
-                    num = this.LayerMacroObject
+                    definitionCount = this.LayerMacroObject
                         .LayerList.Count;
                     break;
                 case LayerModes.PositionSchichten:
                     if (this.GetPosPoslistWithThickness()
                         .Count > 0)
                     {
-                        num = 1;
+                        definitionCount = 1;
                     }
 
                     break;
             }
 
-            return num;
+            return definitionCount;
         }
 
         // This throws when there is no volume container, unlike the null-safe check in
@@ -1023,12 +1021,12 @@ namespace calvaTec.DataStructures
                             garvotor_interface_DA11_lvPosition
                                 lvPosition =
                                 new callator.lvPosition();
-                            bool? flag = this.LayerMacroObject
+                            bool? hasMainPosition = this.LayerMacroObject
                                     .LayerList[layerDefIndex]
                                     .InternalLayerDef?.IF_GetSchicht(
                                         index)?.IF_GetMainPosition(
                                         out lvPosition);
-                            if (flag.GetValueOrDefault()
+                            if (hasMainPosition.GetValueOrDefault()
                                 && lvPosition != null)
                             {
                                 result = lvPosition.IF_GetOZ();
@@ -1087,14 +1085,14 @@ namespace calvaTec.DataStructures
         protected int GetLayerCountAtLayerDefIndex(
             int layerDefIndex)
         {
-            int num = 0;
+            int layerCount = 0;
             switch (this.GetSchichtenModus())
             {
                 case LayerModes.OberbauSchichten:
                     if (this.LayerDefinitionIndexValid(
                         layerDefIndex))
                     {
-                        num = this.LayerMacroObject
+                        layerCount = this.LayerMacroObject
                                 .LayerList[layerDefIndex]
                                 .InternalLayerDef?.IF_getSchichtenCount()
                             ?? 0;
@@ -1104,7 +1102,7 @@ namespace calvaTec.DataStructures
                 case LayerModes.PositionSchichten:
                     if (layerDefIndex == 0)
                     {
-                        num = GmPosHelper
+                        layerCount = GmPosHelper
                             .GetPosListWithThickness(this)
                             .Count;
                     }
@@ -1114,7 +1112,7 @@ namespace calvaTec.DataStructures
                     break;
             }
 
-            return num;
+            return layerCount;
         }
 
         // This is true only for 0 through Count - 1. For example, with 3 definitions, indices 0, 1
