@@ -285,9 +285,7 @@ namespace bridaVik
                 // are shown to the user.
                 if ((foundEmptyPointnames > 0) || (foundLongPointnames > 0))
                 {
-                    DialogResult result1;
-
-                    result1 = MessageBox.Show(garvotor_messageHandler._Instance.ExportREBSuccess_05 + Environment.NewLine +
+                    MessageBox.Show(garvotor_messageHandler._Instance.ExportREBSuccess_05 + Environment.NewLine +
                         Environment.NewLine + 
                         garvotor_messageHandler._Instance.ExportREB_11 + foundEmptyPointnames.ToString() + Environment.NewLine +
                         garvotor_messageHandler._Instance.ExportREB_12 + foundLongPointnames.ToString() + Environment.NewLine +
@@ -568,11 +566,11 @@ namespace bridaVik
 
                 // Triangle numbers restart at 1 for each horizon and count only the triangles
                 // written.
-                Int32 i2 = 1;
+                Int32 triangleNumber = 1;
                 foreach (TriangleEntry tri in trilist2)
                 {
-                    stw.WriteLine("051" + Kennziffer.PadLeft(7, ' ') + i2.ToString().PadLeft(11, ' ') + tri.P1NAME.ToString().PadLeft(10, ' ') + tri.P2NAME.ToString().PadLeft(10, ' ') + tri.P3NAME.ToString().PadLeft(10, ' '));
-                    i2++;
+                    stw.WriteLine("051" + Kennziffer.PadLeft(7, ' ') + triangleNumber.ToString().PadLeft(11, ' ') + tri.P1NAME.ToString().PadLeft(10, ' ') + tri.P2NAME.ToString().PadLeft(10, ' ') + tri.P3NAME.ToString().PadLeft(10, ' '));
+                    triangleNumber++;
                 }
 
 
@@ -794,16 +792,16 @@ namespace bridaVik
             inVal = inVal.Replace(",", ".");
 
             int i = inVal.IndexOf(".");
-            string str2 = "";
-            string val2 = "";
+            string decimalPart = "";
+            string integerPart = "";
             if (i > -1)
             {
-                val2 = inVal.Substring(0, i);
-                str2 = inVal.Substring(i + 1, inVal.Length - i - 1);
+                integerPart = inVal.Substring(0, i);
+                decimalPart = inVal.Substring(i + 1, inVal.Length - i - 1);
 
-                str2 = str2.PadRight(decLen, '0');
+                decimalPart = decimalPart.PadRight(decLen, '0');
 
-                return val2 + "." + str2;
+                return integerPart + "." + decimalPart;
             }
             else
             {
