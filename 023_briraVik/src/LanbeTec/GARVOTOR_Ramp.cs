@@ -221,7 +221,7 @@ namespace LanbeTec
         /// </summary>
         public void drawMe(localDisplayList GL)
         {
-            bool flag = this.myAchse.drawObject(GL);
+            this.myAchse.drawObject(GL);
             EQPTAxisDef axixDef = new EQPTAxisDef();
             this.myAchse.AddLineDataToAxis(axixDef);
             axixDef.CreateGeomByDef();
@@ -334,7 +334,7 @@ namespace LanbeTec
         {
             GL.AddBorderFillModes(true, false);
             GL.AddLineWidth(0.05);
-            bool flag = this.myLaengsschnitt.drawObject(GL);
+            this.myLaengsschnitt.drawObject(GL);
             using (List<CommonDataLineVertex>.Enumerator enumerator = this.myLaengsschnitt.VertexList.GetEnumerator())
             {
                 while (enumerator.MoveNext())
@@ -374,10 +374,10 @@ namespace LanbeTec
             // The temporary display list is cleared first, so only the stations from this call are
             // shown. RedrawTemp at the end makes them visible.
             SurfaceModuleInterface._Instance.graphicConnection.TGL.Clear();
-            List<GARVOTOR_RampStation> list = new List<GARVOTOR_RampStation>();
+            List<GARVOTOR_RampStation> stations = new List<GARVOTOR_RampStation>();
             EQPTAxisDef axixDef = new EQPTAxisDef();
             this.myAchse.AddLineDataToAxis(axixDef);
-            bool flag = axixDef.CreateGeomByDef();
+            axixDef.CreateGeomByDef();
             double station = firstStation;
             // Loop body runs at least once, so a station at firstStation is tried even when
             // firstStation already exceeds lastStation. Negative stations are skipped but still
@@ -392,7 +392,7 @@ namespace LanbeTec
                     {
                         GARVOTOR_RampStation rampStation = new GARVOTOR_RampStation(station);
                         rampStation.drawMe(SurfaceModuleInterface._Instance.graphicConnection.TGL, profileLine, true);
-                        list.Add(rampStation);
+                        stations.Add(rampStation);
                     }
                 }
                 station += intervall;
@@ -436,7 +436,7 @@ namespace LanbeTec
             }
             while (station <= lastStation);
             SurfaceModuleInterface._Instance.graphicConnection.RedrawTemp();
-            return list;
+            return stations;
         }
 
         /// <summary>
@@ -454,7 +454,7 @@ namespace LanbeTec
             SurfaceModuleInterface._Instance.graphicConnection.TGL.Clear();
             EQPTAxisDef axixDef = new EQPTAxisDef();
             this.myAchse.AddLineDataToAxis(axixDef);
-            bool flag = axixDef.CreateGeomByDef();
+            axixDef.CreateGeomByDef();
             if (station >= 0.0)
             {
                 GeometrieManager.GeoLine profileLine = new GeometrieManager.GeoLine();
@@ -984,13 +984,13 @@ namespace LanbeTec
             {
                 if (this.surfacePointList.ContainsKey(pointName))
                 {
-                    bool flag = this.surfacePointList.Remove(pointName);
+                    this.surfacePointList.Remove(pointName);
                 }
             }
             station._PointNameList.Clear();
             TorlaViaCLS._Instance.addStationToUndoList(station, "Löschen");
             GARVOTOR_RampStation nextStation = this.getNextStation(station);
-            bool flag1 = this.stationList.Remove(station);
+            this.stationList.Remove(station);
             Fachkonzept._Instance.setActObject(TorlaViaCLS._Instance._ActSurface, GARVOTOR_Surface.NodeType.Stationen, nextStation, null, null, null);
         }
 
@@ -1024,13 +1024,13 @@ namespace LanbeTec
             {
                 if (this.surfacePointList.ContainsKey(pointName))
                 {
-                    bool flag = this.surfacePointList.Remove(pointName);
+                    this.surfacePointList.Remove(pointName);
                 }
             }
             profile._PointNameList.Clear();
             TorlaViaCLS._Instance.addProfileToUndoList(profile, "Löschen");
             GARVOTOR_RampProfile nextProfile = this.getNextProfile(profile);
-            bool flag1 = this.profileList.Remove(profile);
+            this.profileList.Remove(profile);
             Fachkonzept._Instance.setActObject(TorlaViaCLS._Instance._ActSurface, GARVOTOR_Surface.NodeType.Querschnitte, null, nextProfile, null, null);
         }
 
