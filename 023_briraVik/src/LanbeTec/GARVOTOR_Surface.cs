@@ -493,14 +493,14 @@ namespace LanbeTec
 
         public List<string> getBreakLinesAsList()
         {
-            List<string> list = new List<string>();
+            List<string> breakLineNames = new List<string>();
             string temp;
             foreach (var surfaceBreakline in surfaceBreakLineList.Values)
             {
                 temp = surfaceBreakline._BreaklineName;
-                list.Add(temp);
+                breakLineNames.Add(temp);
             }
-            return list;
+            return breakLineNames;
         }
 
         public void drawTempRegionStations(List<double> stationList)
@@ -1258,7 +1258,7 @@ namespace LanbeTec
                 double dist = GeoTool.Get().CoordDistance2D(point1.X, point1.Y, point2.X, point2.Y);
                 double dir = GeoTool.Get().PointDirection(point1, point2);
                 GeoPoint temp = new GeoPoint();
-                bool ret2 = GeoTool.Get().CalculatePointVector(point1, dist + 20, dir, ref temp);
+                GeoTool.Get().CalculatePointVector(point1, dist + 20, dir, ref temp);
 
                 CommonDataNamedLine temp2 = new CommonDataNamedLine();
                 foreach (CommonDataLineVertex p in this._MyAchse.VertexList)
