@@ -83,34 +83,34 @@ namespace calvaTec.DataStructures
 				if (!(GeoTool.Get().CoordDistance2D(eQPTAxisStationDef.StationValue, 0.0, eQPTAxisStationDef2.StationValue, 0.0) < 0.004))
 				{
 					// The arrow sits at the midpoint station, e.g. stations 10 and 30 give 20.
-					double num = (eQPTAxisStationDef2.StationValue + eQPTAxisStationDef.StationValue) / 2.0;
-					if (!axis.CreateLineAtStation(num, 0.4, 0.4, ref axisLine, ref refPoint))
+					double midStation = (eQPTAxisStationDef2.StationValue + eQPTAxisStationDef.StationValue) / 2.0;
+					if (!axis.CreateLineAtStation(midStation, 0.4, 0.4, ref axisLine, ref refPoint))
 					{
 						continue;
 					}
 					// Rotated a quarter turn from the cross line, so the arrow points along the
 					// axis.
-					double num2 = GeoTool.Get().PointDirection(axisLine.SP, axisLine.EP) + Math.PI / 2.0;
-					GeoPoint cPointT = new GeoPoint();
-					GeoPoint cPointT2 = new GeoPoint();
-					GeoPoint cPointT3 = new GeoPoint();
-					GeoPoint cPointT4 = new GeoPoint();
-					GeoPoint cPointT5 = new GeoPoint();
+					double arrowDirection = GeoTool.Get().PointDirection(axisLine.SP, axisLine.EP) + Math.PI / 2.0;
+					GeoPoint tail = new GeoPoint();
+					GeoPoint headBase = new GeoPoint();
+					GeoPoint baseCorner1 = new GeoPoint();
+					GeoPoint baseCorner2 = new GeoPoint();
+					GeoPoint tip = new GeoPoint();
 					// Arrow shape: a 2.0 long shaft centred on the axis point with a head at the
 					// tip and a 0.2 wide base 0.1 ahead of the centre; point order traces shaft,
 					// base, tip and back.
-					bool flag = GeoTool.Get().CalculatePointVector(axisLine.SP, 1.0, num2 + Math.PI, ref cPointT);
-					GeoTool.Get().CalculatePointVector(axisLine.SP, 0.1, num2, ref cPointT2);
-					bool flag2 = GeoTool.Get().CalculatePointVector(cPointT2, 0.2, num2 + Math.PI / 2.0, ref cPointT3);
-					bool flag3 = GeoTool.Get().CalculatePointVector(cPointT2, 0.2, num2 - Math.PI / 2.0, ref cPointT4);
-					GeoTool.Get().CalculatePointVector(axisLine.SP, 1.0, num2, ref cPointT5);
+					GeoTool.Get().CalculatePointVector(axisLine.SP, 1.0, arrowDirection + Math.PI, ref tail);
+					GeoTool.Get().CalculatePointVector(axisLine.SP, 0.1, arrowDirection, ref headBase);
+					GeoTool.Get().CalculatePointVector(headBase, 0.2, arrowDirection + Math.PI / 2.0, ref baseCorner1);
+					GeoTool.Get().CalculatePointVector(headBase, 0.2, arrowDirection - Math.PI / 2.0, ref baseCorner2);
+					GeoTool.Get().CalculatePointVector(axisLine.SP, 1.0, arrowDirection, ref tip);
 					GeoObjectPolyline geoObjectPolyline = new GeoObjectPolyline();
-					geoObjectPolyline.AddPoint(cPointT);
-					geoObjectPolyline.AddPoint(cPointT2);
-					geoObjectPolyline.AddPoint(cPointT3);
-					geoObjectPolyline.AddPoint(cPointT5);
-					geoObjectPolyline.AddPoint(cPointT4);
-					geoObjectPolyline.AddPoint(cPointT2);
+					geoObjectPolyline.AddPoint(tail);
+					geoObjectPolyline.AddPoint(headBase);
+					geoObjectPolyline.AddPoint(baseCorner1);
+					geoObjectPolyline.AddPoint(tip);
+					geoObjectPolyline.AddPoint(baseCorner2);
+					geoObjectPolyline.AddPoint(headBase);
 					GL.AddPolyline2D(geoObjectPolyline);
 				}
 			}
