@@ -471,11 +471,11 @@ namespace Baugrube
         {
             BGPolygon newBGPolygon = null;
             BGPolygon baseBGPolygon = null;
-            double flag = 1;
+            double offsetSign = 1;
 
             if (bgMainPolygon.MyParent != null)
             {
-                flag = -1;
+                offsetSign = -1;
             }
 
             if (isCreate) // wenn create
@@ -596,7 +596,7 @@ namespace Baugrube
                 // NaN appears when tan() gives NaN, e.g. for an unknown unit. The edge is then
                 // kept unshifted instead of spreading NaN into the intersections.
                 if (!double.IsNaN(newSlopeOffset))
-                    tempOffsetLine = tempOffsetLine.CreateParallel(newSlopeOffset * flag);
+                    tempOffsetLine = tempOffsetLine.CreateParallel(newSlopeOffset * offsetSign);
                 
                 offsetLines.Add(tempOffsetLine);
                 allSlopes.Add(new SlopeCalculationObject(newSlopeValue, newSlopeWidthTotal, newSlopeHeightTotal, oldSlopeUnit));
@@ -2258,7 +2258,7 @@ namespace Baugrube
                 {
                     double localMINZDGM = 0;
                     double localMAXZDGM = 0;
-                    bool flag = hzdgm.GetRangeZ(out localMINZDGM, out localMAXZDGM);
+                    hzdgm.GetRangeZ(out localMINZDGM, out localMAXZDGM);
 
                     this.polygonList[0].SlopeHeight = localMAXZDGM - this.polygonList[0].NNHoehe + this.polygonList[0].DeltaHeight;
                     this.polygonList[0].CalcNNHoehe = this.polygonList[0].NNHoehe - this.polygonList[0].DeltaHeight;
@@ -2713,8 +2713,8 @@ namespace Baugrube
 
                 foreach (BGSegment seg in segmentList)
                 {
-                    bool flag1 = ext.ExtendByPoint(seg.FirstSegmentPoint);
-                    bool flag2 = ext.ExtendByPoint(seg.SecondSegmentPoint);
+                    ext.ExtendByPoint(seg.FirstSegmentPoint);
+                    ext.ExtendByPoint(seg.SecondSegmentPoint);
                 }
 
                 ext.IncreaseSizeByPercent(10);
@@ -3030,7 +3030,7 @@ namespace Baugrube
                 {
                     double localMINZDGM = 0;
                     double localMAXZDGM = 0;
-                    bool flag = hzdgm.GetRangeZ(out localMINZDGM, out localMAXZDGM);
+                    hzdgm.GetRangeZ(out localMINZDGM, out localMAXZDGM);
 
                     this.CalcNNHoehe = this.NNHoehe - this.DeltaHeight;
 
@@ -3334,15 +3334,15 @@ namespace Baugrube
 
             public void AddOwnExtents(GeoExtents3D ext)
             {
-                bool flag1 = ext.ExtendByPoint(firstSegmentPoint);
-                bool flag2 = ext.ExtendByPoint(secondSegmentPoint);
+                ext.ExtendByPoint(firstSegmentPoint);
+                ext.ExtendByPoint(secondSegmentPoint);
             }
 
             public GeoExtents GetZoomExtents()
             {
                 GeoExtents ext = new GeoExtents();
-                bool flag1 = ext.ExtendByPoint(this.FirstSegmentPoint);
-                bool flag2 = ext.ExtendByPoint(this.SecondSegmentPoint);
+                ext.ExtendByPoint(this.FirstSegmentPoint);
+                ext.ExtendByPoint(this.SecondSegmentPoint);
 
                 ext.IncreaseSizeByPercent(10);
                 return ext;
