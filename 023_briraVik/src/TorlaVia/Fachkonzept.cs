@@ -235,7 +235,7 @@ namespace TorlaVia
             // is refused before anything is built.
             if (ism._SurfaceList.ContainsKey(_SurfaceName))
             {
-                DialogResult result = MessageBox.Show("Oberfläche " + _SurfaceName + "existiert bereits.", "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Oberfläche " + _SurfaceName + "existiert bereits.", "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return false; // das Form wird nicht geschlossen
             }
             else
@@ -347,7 +347,7 @@ namespace TorlaVia
             GARVOTOR_SurfacePoint sP2 = new GARVOTOR_SurfacePoint();
             sP2._PointName = ism.getNextNewPointName(ism._ActSurface);
             sP2._SurfaceName = ism._ActSurface._SurfaceName;
-            bool result = ism._ActSurface.addSurfacePoint(sP2);
+            ism._ActSurface.addSurfacePoint(sP2);
             profile._PointNameList.Add(sP2._PointName);
             ism._ActSurface._ProfileList.Add(profile);
             this.setActObject(ism._ActSurface, GARVOTOR_Surface.NodeType.Querschnitte, null, profile, null, null);
@@ -424,7 +424,7 @@ namespace TorlaVia
             sur._SurfaceName = hori.InternalPropertyData.Name;
             if (ism._SurfaceList.ContainsKey(sur._SurfaceName))
             {
-                DialogResult result = MessageBox.Show("Oberfläche " + sur._SurfaceName + "existiert bereits.", "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Oberfläche " + sur._SurfaceName + "existiert bereits.", "Eingabefehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             sur.KzREB = hori.InternalPropertyData.Kennziffer;
@@ -497,12 +497,12 @@ namespace TorlaVia
         {
             if (ism._ActSurface == null)
             {
-                DialogResult result = MessageBox.Show("Legen Sie eine Oberfläche an.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Legen Sie eine Oberfläche an.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             if (ism._ActPoint == null)
             {
-                DialogResult result = MessageBox.Show("Neuen Punkt anlegen.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Neuen Punkt anlegen.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             ShowPointPosition();
@@ -621,7 +621,7 @@ namespace TorlaVia
                     string e = "";
                     if (!ism.calcSurfacePointsElevation(out e))
                     {
-                        DialogResult result = MessageBox.Show(e, "Höhenberechnung", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                        MessageBox.Show(e, "Höhenberechnung", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                         return;
                     }
                 }
@@ -668,7 +668,7 @@ namespace TorlaVia
         {
             if (ism._ActPoint == null)
             {
-                DialogResult result = MessageBox.Show("Neuen Punkt anlegen.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                MessageBox.Show("Neuen Punkt anlegen.", "Fehler", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
             ShowPointElevation();
@@ -747,7 +747,7 @@ namespace TorlaVia
             {
                 if (locPoint.isElevationChildOf(garvotor_sP))
                 {
-                    DialogResult result = MessageBox.Show("Referenz innerhalb der Höhenbeziehung! \r 1) Referenz-Punkt " + garvotor_sP._PointName + "\r 2) Punkt " + locPoint._PointName + ".", "Punkt auswählen", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    MessageBox.Show("Referenz innerhalb der Höhenbeziehung! \r 1) Referenz-Punkt " + garvotor_sP._PointName + "\r 2) Punkt " + locPoint._PointName + ".", "Punkt auswählen", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
             return garvotor_sP;
@@ -872,7 +872,7 @@ namespace TorlaVia
             }
             System.Windows.Forms.SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Filter = "Rahmenentwurf (*.reb)|*.reb";
-            DialogResult result = saveFileDialog1.ShowDialog();
+            saveFileDialog1.ShowDialog();
             // An empty file name means the dialog was cancelled.
             if (saveFileDialog1.FileName == "")
             { return; }
@@ -883,13 +883,13 @@ namespace TorlaVia
         {
             if (ism._ActSurface == null)
             {
-                DialogResult result = garvotorMessageBox.ShowMessage("keine Oberfäche aktiv", "Export als REB", null);
+                garvotorMessageBox.ShowMessage("keine Oberfäche aktiv", "Export als REB", null);
                 return;
             }
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Title = "Export: Dreiecksvermaschung als DXF";
             saveFileDialog1.Filter = "Drawing2009 (*.dxf)|*.dxf";
-            DialogResult result2 = saveFileDialog1.ShowDialog();
+            saveFileDialog1.ShowDialog();
             if (saveFileDialog1.FileName == "")
             { return; }
             ism._ActSurface.writeDGM_DXF(saveFileDialog1.FileName);
@@ -899,13 +899,13 @@ namespace TorlaVia
         {
             if (ism._ActSurface == null)
             {
-                DialogResult result = garvotorMessageBox.ShowMessage("keine Oberfäche aktiv", "Export als REB", null);
+                garvotorMessageBox.ShowMessage("keine Oberfäche aktiv", "Export als REB", null);
                 return;
             }
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Title = "Export: Oberfläche als Landxml";
             saveFileDialog1.Filter = "Landxml (*.xml)|*.xml";
-            DialogResult result2 = saveFileDialog1.ShowDialog();
+            saveFileDialog1.ShowDialog();
             if (saveFileDialog1.FileName == "")
             { return; }
             string error="";
@@ -915,7 +915,7 @@ namespace TorlaVia
             }
             else
             {
-                DialogResult result3 = garvotorMessageBox.ShowMessage("Fehler beim Export!\r" + error, "Export als REB", null);
+                garvotorMessageBox.ShowMessage("Fehler beim Export!\r" + error, "Export als REB", null);
             }
         }
 
@@ -923,13 +923,13 @@ namespace TorlaVia
         {
             if (ism._ActSurface == null)
             {
-                DialogResult result = garvotorMessageBox.ShowMessage("keine Oberfäche aktiv", "Export als REB", null);
+                garvotorMessageBox.ShowMessage("keine Oberfäche aktiv", "Export als REB", null);
                 return;
             }
             SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Title = "Export: Oberfläche als CSV";
             saveFileDialog1.Filter = "CSV (*.csv)|*.csv";
-            DialogResult result2 = saveFileDialog1.ShowDialog();
+            saveFileDialog1.ShowDialog();
             if (saveFileDialog1.FileName == "")
             { return; }
             string error="";
@@ -941,7 +941,7 @@ namespace TorlaVia
             }
             else
             {
-                DialogResult result3 = garvotorMessageBox.ShowMessage("Fehler beim Export!\r" + error, "Export als REB", null);
+                garvotorMessageBox.ShowMessage("Fehler beim Export!\r" + error, "Export als REB", null);
             }
         }
 
@@ -958,7 +958,7 @@ namespace TorlaVia
         {
             System.Windows.Forms.SaveFileDialog saveFileDialog1 = new SaveFileDialog();
             saveFileDialog1.Filter = "xml (*.xml)|*.xml";
-            DialogResult result = saveFileDialog1.ShowDialog();
+            saveFileDialog1.ShowDialog();
             if (saveFileDialog1.FileName == "")
             {
                 return false;
@@ -976,7 +976,7 @@ namespace TorlaVia
             string error;
             if (!TorlaViaCLS._Instance.saveData(fileName, out error))
             {
-                DialogResult result3 = garvotorMessageBox.ShowMessage(error, "Eingabefehler", null);
+                garvotorMessageBox.ShowMessage(error, "Eingabefehler", null);
             }
         }
 
@@ -995,21 +995,21 @@ namespace TorlaVia
             {
                 if (!TorlaViaCLS._Instance.loadData(fromMasterProject, out error))
                 {
-                    DialogResult result3 = garvotorMessageBox.ShowMessage(error, "Eingabefehler", null);
+                    garvotorMessageBox.ShowMessage(error, "Eingabefehler", null);
                 }
             }
             else if (File.Exists(fromStructuredData))
             {
                 if (!TorlaViaCLS._Instance.loadData(fromStructuredData, out error))
                 {
-                    DialogResult result3 = garvotorMessageBox.ShowMessage(error, "Eingabefehler", null);
+                    garvotorMessageBox.ShowMessage(error, "Eingabefehler", null);
                 }
             }
             else if (File.Exists(fileName))
             {
                 if (!TorlaViaCLS._Instance.loadSurfaceDataXML(fileName, out error))
                 {
-                    DialogResult result3 = garvotorMessageBox.ShowMessage(error, "Eingabefehler", null);
+                    garvotorMessageBox.ShowMessage(error, "Eingabefehler", null);
                 }
             }
             if (ism._SurfaceList.Count > 0)
@@ -1056,7 +1056,7 @@ namespace TorlaVia
                     }
                     else
                     {
-                        DialogResult result3 = garvotorMessageBox.ShowMessage(error, "Eingabefehler", null);
+                        garvotorMessageBox.ShowMessage(error, "Eingabefehler", null);
                         bSetSurface = true;
                     }
                }
