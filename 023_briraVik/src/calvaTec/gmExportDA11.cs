@@ -561,7 +561,7 @@ namespace calvaTec
                 saveDA11_CreatePointList(cadobj, ref pointlist);
                 saveDA11_CreateSAList(cadobj, ref salist);
 
-                bool flag = false;
+                bool triangleAreaAdded = false;
                 // Teilmenge objects never take the triangulation path and go straight to the
                 // fallback branches.
                 if (!(cadobj.gmObject is gmObjectTeilmengeGroup) && !(cadobj.gmObject is gmObjectTeilmenge))
@@ -595,12 +595,12 @@ namespace calvaTec
                             retObj = exportD11._Instance.addConnectedCurveTrinlgeArea(cadobj.gmObject.GetInternalLine().CommonLineObject.CreateCurve(),
                                 cadobj.gmObject.TrianglePrefix, cadobj.gmObject.ArchRisePrefix, TriangleList, objInfo, poslist, pointlist, salist, linkobj);
                             retlist.Add(retObj);
-                            flag = true;
+                            triangleAreaAdded = true;
                         }
                     }
                 }
 
-                if (!flag)
+                if (!triangleAreaAdded)
                 {
                     if (cadobj.gmObject.AreaCalculationMode == gmObjectBase.AreaCalculationModeDef.Stationary)
                     {
