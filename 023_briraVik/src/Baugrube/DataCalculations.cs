@@ -125,7 +125,7 @@ namespace Baugrube
             if (b)
             {
                 GeoToolInside tool = new GeoToolInside();
-                bool flag = tool.SetLine(gpl);
+                tool.SetLine(gpl);
 
                 foreach (Data.BGPolygon bgPolygon in baugrube.PolygonList)
                 {
@@ -343,7 +343,7 @@ namespace Baugrube
                         this.CreateConstraintsByPolygon(phd.ParentCreationPL);
                         phd.setLineMeanings();
 
-                        bool flag = baugrubeCut.CreatePitHorizon(phd);
+                        baugrubeCut.CreatePitHorizon(phd);
 
                     }
                     else
@@ -534,7 +534,7 @@ namespace Baugrube
             dgmModuleInterface._Instance.AddHorizonNode(dgm);
             projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshCompleteGrafic();
             projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshCompleteNodes();
-            bool flag = dgmModuleUI._Instance.ReloadHorizonData(false);
+            dgmModuleUI._Instance.ReloadHorizonData(false);
         }
 
         public dgmHorizon CreateInternalDGM(BG bg, Boolean addToProject = false)
@@ -775,27 +775,27 @@ namespace Baugrube
             actBG.sortByHeight(true);
             testHeight(actBG);
 
-            List<calculationPolygon> list = new List<calculationPolygon>();
+            List<calculationPolygon> calculationPolygons = new List<calculationPolygon>();
             calculationPolygon calc = null;
             foreach (BGPolygon bgPolygon in actBG.PolygonList)
             {
                 calc = new calculationPolygon(bgPolygon);
-                list.Add(calc);
+                calculationPolygons.Add(calc);
             }
 
-            var count = list.Count;
+            var count = calculationPolygons.Count;
             var cnt = 0;
             while (true)
             {
                 cnt += 1;
-                this.addToGroup(list);
-                if (list.Count >= 1)
+                this.addToGroup(calculationPolygons);
+                if (calculationPolygons.Count >= 1)
                 {
                     if (cnt > count + 1)
                     {
                         DialogResult dr = garvotorMessageBox.ShowMessage("Bei der Berechnung ist ein Fehler aufgetreten!" +
                             Environment.NewLine + "Nicht alle Polygone konnten einer Berechnungsgruppe zugeordnet werden." +
-                            Environment.NewLine + "Anzahl verbleibender Polygone: " + list.Count.ToString() + ".",
+                            Environment.NewLine + "Anzahl verbleibender Polygone: " + calculationPolygons.Count.ToString() + ".",
                             "Fehlermeldung", null);
                         break;
 
@@ -831,7 +831,7 @@ namespace Baugrube
         public bool isPolyInsideOtherPoly(GeoObjectPolyline polyGiven, GeoObjectPolyline3D polyToTest)
         {
             GeoToolInside tool = new GeoToolInside();
-            bool flag = tool.SetLine(polyGiven);
+            tool.SetLine(polyGiven);
             
             foreach (GeoPoint3D point in polyToTest.PL)
             {
@@ -845,7 +845,7 @@ namespace Baugrube
         public bool isPoly2dInsideOtherPoly(GeoObjectPolyline polyGiven, GeoObjectPolyline polyToTest)
         {
             GeoToolInside tool = new GeoToolInside();
-            bool flag = tool.SetLine(polyGiven);
+            tool.SetLine(polyGiven);
 
             foreach (GeoPoint point in polyToTest.PL)
             {
@@ -936,7 +936,7 @@ namespace Baugrube
 
                 if (dontCreatePolygon == false)
                 {
-                    var flag = this.testPolygonInside(locBG, mainPolygon, subPolygonList[i]);
+                    this.testPolygonInside(locBG, mainPolygon, subPolygonList[i]);
                 }
             }
         }
