@@ -25,12 +25,12 @@ namespace briraVik.bridaVik.Function3D
 			inputContext.DisplayText(global::garvotor_L10N.Ln.Text(98926, "kein"));
 			while (inputContext.PickPoint3D(geoPoint3D))
 			{
-				double num = 0;
+				double cutHeight = 0;
 				inputContext.DisplayText(global::garvotor_L10N.Ln.Text(77944, "kein"));
 				global::zalroRia.TriangulationNeighbourTool.NeighbourTriangle neighbourTriangle = null;
 				// A pick that hits no triangle, finds no vertex at the picked height, or whose
 				// vertex cannot be unlinked just resets the prompt and waits for the next pick.
-				if (!dgm.InternalTriangulation.InternalCalculationData.CutAtPointTool.PerformCutAPoint(geoPoint3D, out num, out neighbourTriangle, false))
+				if (!dgm.InternalTriangulation.InternalCalculationData.CutAtPointTool.PerformCutAPoint(geoPoint3D, out cutHeight, out neighbourTriangle, false))
 				{
 					inputContext.DisplayText(global::garvotor_L10N.Ln.Text(98926, "kein"));
 				}
@@ -51,7 +51,7 @@ namespace briraVik.bridaVik.Function3D
 						// are recomputed, then the data is set again so the next pick sees the
 						// changed surface.
 						dgm.IF_ClearCalculationData();
-						int num1 = dgm.PerformCalculateHullsAndBorderlines(false);
+						dgm.PerformCalculateHullsAndBorderlines(false);
 						dgm.IF_SetCalculationData();
 						dgm.GetDrawDataBuffer().Redraw();
 						caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshBufferedNodes();
@@ -85,9 +85,9 @@ namespace briraVik.bridaVik.Function3D
 			inputContext.DisplayText(global::garvotor_L10N.Ln.Text(98926, "kein"));
 			if (inputContext.PickPoint3D(geoPoint3D))
 			{
-				double num = 0;
+				double cutHeight = 0;
 				global::zalroRia.TriangulationNeighbourTool.NeighbourTriangle neighbourTriangle = null;
-				if (dgm.InternalTriangulation.InternalCalculationData.CutAtPointTool.PerformCutAPoint(geoPoint3D, out num, out neighbourTriangle, false))
+				if (dgm.InternalTriangulation.InternalCalculationData.CutAtPointTool.PerformCutAPoint(geoPoint3D, out cutHeight, out neighbourTriangle, false))
 				{
 					global::zalroRia.constrainedTriangulationVertex constrainedTriangulationVertex = neighbourTriangle.GetVertexWithIsolatedZ(geoPoint3D.Z) as global::zalroRia.constrainedTriangulationVertex;
 					if (constrainedTriangulationVertex != null)
