@@ -53,10 +53,10 @@ namespace briraVik.garvotor_soilLayers
             // Pavements match only when they have the same number of layers and the same layer
             // names in the same order. Thickness is not compared.
             if (pavment1.IF_getSchichtenCount() != pavment2.IF_getSchichtenCount()) return false;
-            List<garvotor_interface_oberbauten3D_schicht> s1 = pavment1.IF_GetSchichten();
-            List<garvotor_interface_oberbauten3D_schicht> s2 = pavment2.IF_GetSchichten();
-            for (int i = 0;i < s1.Count; i++)
-                if (s1[i].IF_GetName() != s2[i].IF_GetName()) return false;
+            List<garvotor_interface_oberbauten3D_schicht> layers1 = pavment1.IF_GetSchichten();
+            List<garvotor_interface_oberbauten3D_schicht> layers2 = pavment2.IF_GetSchichten();
+            for (int i = 0;i < layers1.Count; i++)
+                if (layers1[i].IF_GetName() != layers2[i].IF_GetName()) return false;
 
             return true;
         }
