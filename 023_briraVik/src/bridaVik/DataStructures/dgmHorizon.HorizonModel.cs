@@ -85,10 +85,10 @@ namespace bridaVik.DataStructures
 
             foreach (constrainedTriangulationVertex v in InternalTriangulation.InternalPointData.internalPointList)
             {
-                int num;
-                if (Int32.TryParse(v.Name, out num))
+                int pointNumber;
+                if (Int32.TryParse(v.Name, out pointNumber))
                 {
-                    retint = Math.Max(num, retint);
+                    retint = Math.Max(pointNumber, retint);
                 }
             }
 
@@ -1403,7 +1403,7 @@ namespace bridaVik.DataStructures
                 }
                 else
                 {
-                    DialogResult d1 = MessageBox.Show("Debug - bitte verständigen!");
+                    MessageBox.Show("Debug - bitte verständigen!");
                 }
             }
             return ret;
@@ -1431,7 +1431,7 @@ namespace bridaVik.DataStructures
                 }
                 else
                 {
-                    DialogResult d1 = MessageBox.Show("Debug - bitte verständigen!");
+                    MessageBox.Show("Debug - bitte verständigen!");
                 }
             }
             return ret;
