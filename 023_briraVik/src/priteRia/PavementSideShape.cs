@@ -338,7 +338,7 @@ namespace priteRia
             double disttGoalOnLine = PointExtensions.Distance2DTo(vertex2, intersectingPoint);
             GeoPoint3D targetPoint = new GeoPoint3D();
             int out3;
-            var result2 = axisdef.GetPoint3D(vertexStation + offset, disttGoalOnLine * sideMx, vertex2.Z, targetPoint, out out3);
+            axisdef.GetPoint3D(vertexStation + offset, disttGoalOnLine * sideMx, vertex2.Z, targetPoint, out out3);
             return new constrainedTriangulationVertex(targetPoint.X, targetPoint.Y, targetPoint.Z);
         }
 
