@@ -149,21 +149,21 @@ namespace briraVik.calvaTec.DataStructures
 				GARVOTOR_errorList._Instance.addError("EZV-Fehler in Relation zum Teilobjekt " + GetNodeDisplayName() + "! Die Mengen konnten nicht ermittelt werden.");
 				return new List<RebResult>().AsReadOnly();
 			}
-			List<RebResult> list = new List<RebResult>();
+			List<RebResult> results = new List<RebResult>();
 			// A volume object missing from the quantity map gives an empty list, not an error.
 			if (!mengenMap.TryGetValue(this.VolumeObject, out var value))
 			{
 				return new List<RebResult>().AsReadOnly();
 			}
-			List<lvPosition> list2 = value.SelectMany((mengenObj p) => p.LvPosListDirect).ToList();
-			for (int i = 0; i < list2.Count; i++)
+			List<lvPosition> positions = value.SelectMany((mengenObj p) => p.LvPosListDirect).ToList();
+			for (int i = 0; i < positions.Count; i++)
 			{
-				lvPosition l = list2[i];
+				lvPosition l = positions[i];
 				// Each position result uses the position sum rounded to three decimals with
 				// midpoints away from zero, so 2.0005 becomes 2.001.
-				list.Add(BodySource.GetPositionResult(l, Math.Round(l.posSumValue, 3, MidpointRounding.AwayFromZero)));
+				results.Add(BodySource.GetPositionResult(l, Math.Round(l.posSumValue, 3, MidpointRounding.AwayFromZero)));
 			}
-			return list.AsReadOnly();
+			return results.AsReadOnly();
 		}
 	}
 }
