@@ -17,7 +17,7 @@ namespace briraVik.bridaVik.FunctionCheckGlobal
 
 		public bool Perform()
 		{
-			bool flag;
+			bool succeeded;
 			zalroRia.TriangulationToolConnectObjectsNEWSOLUTION triangulationToolConnectObjectsNEWSOLUTION;
 			global::bridaVik.DataStructures.dgmHorizon resultHorizonONE;
 			try
@@ -44,7 +44,7 @@ namespace briraVik.bridaVik.FunctionCheckGlobal
 					this.CurrentHorizon.InternalTriangulation.Clear();
 					this.ResultHorizon.AppendCopyWithoutPointsToTarget(this.CurrentHorizon);
 				}
-				flag = true;
+				succeeded = true;
 			}
 			catch
 			{
@@ -52,7 +52,7 @@ namespace briraVik.bridaVik.FunctionCheckGlobal
 				// earlier value.
 				return false;
 			}
-			return flag;
+			return succeeded;
 		}
 
 		/// <summary>
