@@ -298,7 +298,7 @@ namespace briraVik.calvaTec.FunctionsEasyAZ
                                 // For a line-based object, the label sits 1.5 off the middle of
                                 // the first segment, at the segment direction minus π/2 (a quarter
                                 // turn).
-                                bool flag2 = GeoTool.Get().CalculatePointVector(geoPoint3D, 1.5, azimut - 1.5707963267948966, ref geoPoint3D2);
+                                GeoTool.Get().CalculatePointVector(geoPoint3D, 1.5, azimut - Math.PI / 2.0, ref geoPoint3D2);
                                 CommonDataInfoTextSimple commonDataInfoTextSimple2 = CommonDataInfoTextTool._Instance.AddTextDirectWithLine(text, commonDataObjectNode, geoPoint3D2, geoPoint3D, geoPoint3D2);
                             }
                         }
@@ -874,8 +874,8 @@ namespace briraVik.calvaTec.FunctionsEasyAZ
                 }
                 gmToolEasyAZ_Line gmToolEasyAZ_Line = new gmToolEasyAZ_Line();
                 gmToolEasyAZ_Line.SetData(GMWork);
-                bool flag = gmToolEasyAZ_Line.PerformSplitOnStationsToSegment(startstation, endstation);
-                bool flag2 = gmToolEasyAZ_Line.CreateAllNewObjects();
+                gmToolEasyAZ_Line.PerformSplitOnStationsToSegment(startstation, endstation);
+                gmToolEasyAZ_Line.CreateAllNewObjects();
                 if (gmToolEasyAZ_Line.ResultONE != null)
                 {
                     gmToolEasyAZ_Line.ResultONE.gmObject.BuildObjectData();

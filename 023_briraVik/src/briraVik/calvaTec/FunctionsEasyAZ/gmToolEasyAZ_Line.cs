@@ -331,7 +331,7 @@ namespace briraVik.calvaTec.FunctionsEasyAZ
                             {
                                 line1.VertexList.Add(new CommonDataLineVertex(vertex));
 
-                                bool result1 = line1.RemoveDoubleVertices();
+                                line1.RemoveDoubleVertices();
 
                                 // The last vertex ends the reopened line, so its radius is cleared
                                 // to keep it from shaping an arc past the end.
@@ -418,8 +418,8 @@ namespace briraVik.calvaTec.FunctionsEasyAZ
                         //Radius des letzten Knickpunkt der Linie 1 auf 0 setzen, da sonst bei Radien ungleich 0 die Info überschrieben wird
                         line1.VertexList[line1.VertexList.Count - 1].Radius = 0;
 
-                        bool result1 = line1.RemoveDoubleVertices();
-                        bool result2 = line2.RemoveDoubleVertices();
+                        line1.RemoveDoubleVertices();
+                        line2.RemoveDoubleVertices();
                     }
 
                     return true;
