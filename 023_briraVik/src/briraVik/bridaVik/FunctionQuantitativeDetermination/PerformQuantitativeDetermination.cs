@@ -486,9 +486,9 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
                                     // base height. For example, minima of 102.3 and 101.8 give
                                     // 101.8.
                                     z_Min = double.MaxValue;
-                                    bool b1 = cordat.horizonONE.InternalTriangulation.GetUsedTriangleZRange(out z1_Min, out z2_Min);
+                                    cordat.horizonONE.InternalTriangulation.GetUsedTriangleZRange(out z1_Min, out z2_Min);
                                     z_Min = Math.Min(z_Min, z1_Min);
-                                    bool b2 = cordat.horizonTWO.InternalTriangulation.GetUsedTriangleZRange(out z1_Min, out z2_Min);
+                                    cordat.horizonTWO.InternalTriangulation.GetUsedTriangleZRange(out z1_Min, out z2_Min);
                                     z_Min = Math.Min(z_Min, z1_Min);
 
                                     d.ExportHorizons(outputfilename, outputList, CutDefinition.PositionAuftrag, z_Min, false);
@@ -595,9 +595,9 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
                                     outputList.Add(cordat.horizonONE);
                                     outputList.Add(cordat.horizonTWO);
                                     z_Min = double.MaxValue;
-                                    bool b1 = cordat.horizonONE.InternalTriangulation.GetUsedTriangleZRange(out z1_Min, out z2_Min);
+                                    cordat.horizonONE.InternalTriangulation.GetUsedTriangleZRange(out z1_Min, out z2_Min);
                                     z_Min = Math.Min(z_Min, z1_Min);
-                                    bool b2 = cordat.horizonTWO.InternalTriangulation.GetUsedTriangleZRange(out z1_Min, out z2_Min);
+                                    cordat.horizonTWO.InternalTriangulation.GetUsedTriangleZRange(out z1_Min, out z2_Min);
                                     z_Min = Math.Min(z_Min, z1_Min);
 
                                     // Uses the cut position, where the fill block uses the fill
