@@ -2359,10 +2359,10 @@ namespace calvaTec.DataStructures
 
 			for (int j = 0; j < SubLineList.Count; j++)
 			{
-				gmObjectLine.SubLineDef s1 = SubLineList[j];
+				gmObjectLine.SubLineDef subLine = SubLineList[j];
 				// The offset sign is flipped, so a positive LineOffset gives the parallel that
 				// CreateParallelAll places at a negative distance.
-				GeometrieManager.GeoConnectedCurve c1 = curve.CreateParallelAll(s1.LineOffset * -1);
+				GeometrieManager.GeoConnectedCurve parallelCurve = curve.CreateParallelAll(subLine.LineOffset * -1);
 
 				for (int i = 0; i < internalLine.CommonLineObject.VertexList.Count; i++)
 				{
@@ -2372,8 +2372,8 @@ namespace calvaTec.DataStructures
 
 						// Assumes the parallel curve keeps the vertex count. A vertex it cannot
 						// find is skipped by the swallowed exception and keeps its old sub-vertex.
-						c1.GetVertex(i, ref tmpPoint);
-						v.SetSubVertex(s1, j, tmpPoint);
+						parallelCurve.GetVertex(i, ref tmpPoint);
+						v.SetSubVertex(subLine, j, tmpPoint);
 					}
 					catch
 					{ }
