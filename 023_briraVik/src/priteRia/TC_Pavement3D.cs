@@ -376,8 +376,8 @@ namespace priteRia
 
             CommonDataNamedLine newOuterBorder;
             // Only items[0] sets the name, so mixed materials are named after the first one.
-            string s1 = "pavementTCMaterialNameStart" + items[0].Material._Bezeichnung;
-            if (GarvotorVariousFunctions.CreatePavementLineGroup(items, s1, out newOuterBorder, out string messageText) == false)
+            string lineGroupName = "pavementTCMaterialNameStart" + items[0].Material._Bezeichnung;
+            if (GarvotorVariousFunctions.CreatePavementLineGroup(items, lineGroupName, out newOuterBorder, out string messageText) == false)
             {
                 return false;
             }
@@ -389,7 +389,7 @@ namespace priteRia
             newPavement.LayerDef = layerDef;
             List<CommonDataNamedLine> forAdding = newOuterBorder.DeleteSegmentByAngle();
             //create new linegroup
-            projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetOrCreateLineGroupByName(s1).LineList.AddRange(forAdding);
+            projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetOrCreateLineGroupByName(lineGroupName).LineList.AddRange(forAdding);
             RefreshLineGroupUi();
             foreach (CommonDataNamedLine item in forAdding)
             {
