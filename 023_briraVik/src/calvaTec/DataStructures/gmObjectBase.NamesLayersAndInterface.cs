@@ -409,22 +409,22 @@ namespace calvaTec.DataStructures
                 {
                     while (enumerator.MoveNext())
                     {
-                        gmObjectBase gmObjectBase2 = enumerator.
+                        gmObjectBase subtractObject = enumerator.
                             Current.GetObject();
-                        if (gmObjectBase2 != null)
+                        if (subtractObject != null)
                         {
                             torvaRel.CommonDataObjectNode
-                                commonDataObjectNode2 =
+                                subtractNode =
                                 new torvaRel.CommonDataObjectNode();
-                            commonDataObjectNode2.DisplayName
-                                = gmObjectBase2.GetDisplayName(true);
-                            commonDataObjectNode2.NodeDataType
+                            subtractNode.DisplayName
+                                = subtractObject.GetDisplayName(true);
+                            subtractNode.NodeDataType
                                 = torvaRel.CommonDataNodeBase
                                 .NodeDataTypeDef.External;
-                            commonDataObjectNode2.HasCheckBox
+                            subtractNode.HasCheckBox
                                 = false;
                             commonDataObjectNode.AddSubNode(
-                                commonDataObjectNode2);
+                                subtractNode);
                         }
                     }
                 }
