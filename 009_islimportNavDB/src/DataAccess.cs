@@ -100,7 +100,7 @@ namespace isl_importNavDB
 
                     // Each table is stored in the DataSet under its database name, which
                     // createFilteredSortedDataTable later looks up.
-                    int k1 = myDataAdapter1.Fill(Data, tableName);
+                    myDataAdapter1.Fill(Data, tableName);
                 }
 
                 myAccessConn.Close();

@@ -317,7 +317,7 @@ namespace isl_importNavDB
                 }
                 else
                 {
-                    DialogResult retBool = MessageBox.Show("No connction possible!", "Error");
+                    MessageBox.Show("No connction possible!", "Error");
                     // A load failure returns null, unlike a cancelled dialog, so callers have to
                     // tell the two cases apart.
                     return null;
