@@ -160,7 +160,7 @@ namespace synoNix
                 garvotorMessageBox.ShowMessage($"Fehler beim Kopieren \n{e.Error.Message}", "55021: Datentransfer", new DialogResult[] { DialogResult.OK }, IconTypes.Error);
                 return;
             }
-            var res = garvotorMessageBox.ShowMessage("Kopieren abgeschlossen!", "Datentransfer", new DialogResult[] { DialogResult.OK }, IconTypes.Information);
+            garvotorMessageBox.ShowMessage("Kopieren abgeschlossen!", "Datentransfer", new DialogResult[] { DialogResult.OK }, IconTypes.Information);
         }
 
         #endregion
