@@ -59,7 +59,7 @@ namespace Baugrube
 
             if (cutHorizon == null || fillHozon == null)
             {
-                DialogResult res = garvotorMessageBox.ShowMessage("Projekt enthält nicht die nötigen Horizonte für die Volumenberechnung.", "Information", null);
+                garvotorMessageBox.ShowMessage("Projekt enthält nicht die nötigen Horizonte für die Volumenberechnung.", "Information", null);
                 return;
             }
 
@@ -382,7 +382,7 @@ namespace Baugrube
                     // Follow-up horizon numbers count up from the pit number. A non-numeric number
                     // makes TryParse give 0, so numbering starts at 1.
                     int actualHorizonKZ = 10;
-                    bool resultState = int.TryParse(actBG.KZHorizont, out actualHorizonKZ);
+                    int.TryParse(actBG.KZHorizont, out actualHorizonKZ);
 
                     actualHorizonKZ += 1;
 
@@ -520,7 +520,7 @@ namespace Baugrube
             {
                 var frmDev = (new talneRa.frmErrorMessg("error report", "Fehlerbericht", false));
                 frmDev.SetCancelButtonInvisible();
-                var send = frmDev.ShowDialog();
+                frmDev.ShowDialog();
             }
             return listOfResults;
         }
