@@ -1273,7 +1273,7 @@ namespace LanbeTec
                 newPoint.Y = temp.Y;
                 temp2.VertexList.Add(newPoint);
                 temp2.AddLineDataToAxis(newAxis);
-                bool ret3 = newAxis.CreateGeomByDef();
+                newAxis.CreateGeomByDef();
             }
             else
             {
@@ -1281,7 +1281,7 @@ namespace LanbeTec
             }
             GeoTool.SideDef side = GeoTool.SideDef.SideUndefined;
             double calcStation = 0;
-            bool ret4 = newAxis.GetStationByPoint(pointSomewhere, out calcStation, out side);
+            newAxis.GetStationByPoint(pointSomewhere, out calcStation, out side);
             return side;
         }
 

@@ -647,7 +647,7 @@ namespace LanbeTec
                     GeoPoint ArrowStart = new GeoPoint();
                     bool ok_1 = GeoTool.Get().CalculatePointVector(pointWithslopeInfo._RefPointElevation1._SurfacePoint3D, (mitte - 0.5), arrowCourseRAD, ref ArrowStart);
                     GeoPoint Arrowfinish = new GeoPoint();
-                    bool ok = GeoTool.Get().CalculatePointVector(pointWithslopeInfo._RefPointElevation1._SurfacePoint3D, (mitte + 0.5), arrowCourseRAD, ref Arrowfinish);
+                    GeoTool.Get().CalculatePointVector(pointWithslopeInfo._RefPointElevation1._SurfacePoint3D, (mitte + 0.5), arrowCourseRAD, ref Arrowfinish);
 
                     GL.AddLine2D(ArrowStart.X, ArrowStart.Y, Arrowfinish.X, Arrowfinish.Y, lineWid);
 
