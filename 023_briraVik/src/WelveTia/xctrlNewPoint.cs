@@ -162,7 +162,7 @@ namespace WelveTia
         }
         private void showError(string errText)
         {
-            DialogResult dr = MessageBox.Show(errText, TorlaVia.Languages.general._Instance.attention, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(errText, TorlaVia.Languages.general._Instance.attention, MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
         private void simpleButtonPickPos_Click(object sender, EventArgs e)
         {

@@ -279,7 +279,7 @@ namespace WelveTia
 
         private void showError(string errText)
         {
-            DialogResult dialogResult = MessageBox.Show(errText, "SurfaceManagerCLS", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+            MessageBox.Show(errText, "SurfaceManagerCLS", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
         }
 
         /// <summary>

@@ -347,8 +347,8 @@ namespace WelveTia
             List<string> arrNotation = GARVOTOR_Slope.getElevationUnitAsString();
             foreach (string s in arrNotation)
             {
-                int value1 = comboBoxEditUnitCut.Properties.Items.Add(s);
-                int value2 = comboBoxEditUnitFill.Properties.Items.Add(s);
+                comboBoxEditUnitCut.Properties.Items.Add(s);
+                comboBoxEditUnitFill.Properties.Items.Add(s);
             }
             // Index 3 of the elevation unit list is the default for both slopes; this requires
             // that list to hold at least four entries.
@@ -372,7 +372,7 @@ namespace WelveTia
             foreach (bridaVik.DataStructures.dgmSelectionBase item in TorlaVia.TorlaViaCLS._Instance.getDGMSelectionBase())
             {
                 int val = this.comboBoxEditDGM.Properties.Items.Add(item);
-                int val1 = this.comboBoxEditSurfaceToCut.Properties.Items.Add(item);
+                this.comboBoxEditSurfaceToCut.Properties.Items.Add(item);
             }
 
             // Selecting the placeholder raises SelectedIndexChanged, which leaves the slope
