@@ -724,7 +724,7 @@ namespace bridaVik
                                 geoP.AddPoint(new GeoPoint3D(point.X, point.Y, point.Z));
                             }
 
-                            var xx = geoP.Close();
+                            geoP.Close();
                             if (geoP.isPositiveOrientation())
                             {
                                 geoP.Reverse();

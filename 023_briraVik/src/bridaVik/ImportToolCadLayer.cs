@@ -207,7 +207,7 @@ namespace bridaVik
                 }
                 if (ct_del > 0)
                 {
-                    DialogResult dialogResult = garvotorMessageBox.ShowMessage(ct_del.ToString() + " " + "Entities removed by zero-height-value!", Language.Template.garvotorMessage_Info, null);
+                    garvotorMessageBox.ShowMessage(ct_del.ToString() + " " + "Entities removed by zero-height-value!", Language.Template.garvotorMessage_Info, null);
                 }
 
             }
@@ -252,7 +252,7 @@ namespace bridaVik
                 {
                     CAD_Line line = (CAD_Line)b;
                     bool ret = ext.ExtendByPoint(line.StartVertex);
-                    bool ret2 = ext.ExtendByPoint(line.EndVertex);
+                    ext.ExtendByPoint(line.EndVertex);
                 }
             }
 
@@ -454,7 +454,7 @@ namespace bridaVik
                     CurrentImportHorizon.InternalTriangulation.REALLYSetCalculationData();
 
                     dgmModuleInterface._Instance.AddHorizonNodeWithoutCalculation(CurrentImportHorizon);
-                    bool dhu = dgmModuleUI._Instance.ReloadHorizonData();
+                    dgmModuleUI._Instance.ReloadHorizonData();
                     CurrentImportHorizon.GetDrawDataBuffer().Redraw();
                     dgmModuleInterface._Instance.PerformCompleteRefresh();
                 }

@@ -153,7 +153,7 @@ namespace bridaVik
                 }
                 else
                 { 
-                    DialogResult messageBoxResult = garvotorMessageBox.ShowMessage(garvotor_messageHandler._Instance.ExportREB_06, garvotor_messageHandler._Instance.error, null);
+                    garvotorMessageBox.ShowMessage(garvotor_messageHandler._Instance.ExportREB_06, garvotor_messageHandler._Instance.error, null);
                 }
 
 

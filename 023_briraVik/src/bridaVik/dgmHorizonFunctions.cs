@@ -164,7 +164,7 @@ namespace bridaVik
                 if (errorcount > 0)
                 {
 
-                    DialogResult res = MessageBox.Show(errorcount + "Zeilen konnten nicht gelesen werden", "Triangulationsfehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show(errorcount + "Zeilen konnten nicht gelesen werden", "Triangulationsfehler", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 baseModuleInterface._Instance.graphicConnection.StopProgressBar();
             }

@@ -216,7 +216,7 @@ namespace bridaVik {
 
                                         if (!dict.ContainsKey(c.Name)) {
                                             dict.Add(c.Name, c);
-                                            var indx2 = dgmtria.InternalTriangulation.PointList.Add(c);
+                                            dgmtria.InternalTriangulation.PointList.Add(c);
                                         }
 
                                         var newt = new Triangle(a, b, c);
@@ -320,7 +320,7 @@ namespace bridaVik {
             // The tool runs on the complete edge set, so it must come after all break lines and
             // hull edges have been added.
             hullTool.SetData(dgm.InternalTriangulation);
-            var erg1 = hullTool.Perform();
+            hullTool.Perform();
         }
 
 

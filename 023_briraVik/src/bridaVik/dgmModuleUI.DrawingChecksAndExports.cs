@@ -103,7 +103,7 @@ namespace bridaVik
             CurrentHorizon.ReleaseResource();
             if ( ShouldRecalculate)
             {
-                int tempretval = CurrentHorizon.PerformCalculateHullsAndBorderlines(true);
+                CurrentHorizon.PerformCalculateHullsAndBorderlines(true);
                 CurrentHorizon.IF_ClearCalculationData();
                 CurrentHorizon.PerformCalculateAreas();
                 CurrentHorizon.GetDrawDataBuffer().Redraw();
@@ -312,7 +312,7 @@ namespace bridaVik
                             if (! impPts.ImportWithFilePath(CurrentHorizon, ofd.FileName, setPoiuntNumber, out errMSG))
                             {
                                 dgmModuleInterface._Instance.GC.StopProgressBar();
-                                DialogResult drRES = garvotorMessageBox.ShowMessage(errMSG, Module_Tiefbauingenieur.GetString(ModuleResourcesTypeEnum.Common, sResourceTIBauCommon.Error), null);
+                                garvotorMessageBox.ShowMessage(errMSG, Module_Tiefbauingenieur.GetString(ModuleResourcesTypeEnum.Common, sResourceTIBauCommon.Error), null);
                                 return;
                             }
                             // Only the point import retriangulates here; REB data is added
@@ -609,7 +609,7 @@ namespace bridaVik
                 newPOI.Z = dot.Z;
                 newPOI.Name = dot.Name;
                 newPOI.Code = dot.Code;
-                var newp = pointgroup.AddNewPointWithPointnumberCheck(newPOI);
+                pointgroup.AddNewPointWithPointnumberCheck(newPOI);
             }
 
             fenreNo.Message.ShowMessageBox(Module_Tiefbauingenieur.GetString(ModuleResourcesTypeEnum.DGM, 

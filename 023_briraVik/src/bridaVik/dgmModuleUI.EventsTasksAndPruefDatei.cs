@@ -406,9 +406,9 @@ namespace bridaVik
                 foreach (var c in this.HullTool.CorrespondingHorizonList)
                 {
                     c.horizonONE.IF_SetCalculationData();
-                    var returnval1= c.horizonONE.PerformCalculateHullsAndBorderlines(false);
+                    c.horizonONE.PerformCalculateHullsAndBorderlines(false);
                     c.horizonTWO.IF_SetCalculationData();
-                    var returnval2 = c.horizonTWO.PerformCalculateHullsAndBorderlines(false);
+                    c.horizonTWO.PerformCalculateHullsAndBorderlines(false);
                 }
 
                 // True only if creation succeeded and at least one pair was found.

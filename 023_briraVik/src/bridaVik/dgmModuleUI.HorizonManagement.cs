@@ -84,7 +84,7 @@ namespace bridaVik
 						dgmONE.GetRangeZ(out y_min, out _);
 						x_min = y_min;
 
-						bool b = dgmTWO.GetRangeZ(out y_min, out _);
+						dgmTWO.GetRangeZ(out y_min, out _);
 						x_min = Math.Min(x_min, y_min);
 
 						// The argument 0 selects the prism list by point heights; the lists by
@@ -122,7 +122,7 @@ namespace bridaVik
 						dgmONE.GetRangeZ(out y_min, out _);
 						x_min = y_min;
 
-						bool eh = dgmTWO.GetRangeZ(out y_min, out _);
+						dgmTWO.GetRangeZ(out y_min, out _);
 						x_min = Math.Min(x_min, y_min);
 
                         FunctionHorizonCut.ToolPrintPrismenList.Perform(dgmONE, "", projektname, dgmONE.GetDisplayName(), firmenname,
@@ -136,7 +136,7 @@ namespace bridaVik
 				{
 					if ((cutdef.ResultMode == 0) || (cutdef.ResultMode == 2))
 					{
-						bool ar = dgmONE.GetRangeZ(out y_min, out _);
+						dgmONE.GetRangeZ(out y_min, out _);
 						x_min = y_min;
 						dgmTWO.GetRangeZ(out y_min, out _);
 						x_min = Math.Min(x_min, y_min);

@@ -132,7 +132,7 @@ namespace bridaVik
                     return;
                 };
                 process.StartInfo = start;
-                bool bs = process.Start();
+                process.Start();
             }
             return;
         }
@@ -623,7 +623,7 @@ namespace bridaVik
                 // edge control before hulls and border lines are derived.
                 actualhorizon.InternalTriangulation.SetCalculationData();
                 bool edgeControl = TriangulationFunctionInterface.PerformTriangulationWithEdgeControl(actualhorizon.InternalTriangulation,true, true, false, true, false);
-                int n = actualhorizon.PerformCalculateHullsAndBorderlines(false);
+                actualhorizon.PerformCalculateHullsAndBorderlines(false);
 
                 actualhorizon.InternalTriangulation.ClearCalculationData();
                 actualhorizon.GetDrawDataBuffer().Redraw();
@@ -733,7 +733,7 @@ namespace bridaVik
         {
             if (this.CurrentHorizon == null)
             {
-                DialogResult res = garvotorMessageBox.ShowMessage("Achtung!", "Es wurde kein Horizont ausgewählt.", null);
+                garvotorMessageBox.ShowMessage("Achtung!", "Es wurde kein Horizont ausgewählt.", null);
                 return false;
             }
             return true;

@@ -277,7 +277,7 @@ namespace bridaVik
 				frmErrorMessg errorForm = new frmErrorMessg("Triangle removal results", "Filter results with [gauge < " + garvotorFormat.format(minGauge, 3) + "] or [area < " + garvotorFormat.format(minArea, 3), isSorted: false);
 				errorForm.setZoom_ButtonVisible(showDone: true);
 				errorForm.SetCancelButtonInvisible();
-				DialogResult dialogResult = errorForm.ShowDialog();
+				errorForm.ShowDialog();
 			}
 			return removedCount;
 		}
@@ -297,7 +297,7 @@ namespace bridaVik
 			int removedCount = 0;
 			List<zalroRia.TriangulationNeighbourTool.NeighbourTriangle> haveToDel = new List<zalroRia.TriangulationNeighbourTool.NeighbourTriangle>();
 			TC_SmallBorderTriangles.setData((zalroRia.TriangulationContainer)localHor.IF_GetTriangulationContainer());
-			bool test = TC_SmallBorderTriangles.findSteepTriangles(ref haveToDel, refAngleRAD);
+			TC_SmallBorderTriangles.findSteepTriangles(ref haveToDel, refAngleRAD);
 			
 			bool check = false;
 			double gauge = 0.0;
@@ -437,7 +437,7 @@ namespace bridaVik
 				garvotorMessageBox.ShowMessage("Linegroup created", "INFORMATION");
 				return;
 			}
-			DialogResult result3 = garvotorMessageBox.ShowMessage("Linegroup not created. Empty line group detected.", "ERROR", null);
+			garvotorMessageBox.ShowMessage("Linegroup not created. Empty line group detected.", "ERROR", null);
 		}
 
 		public void PerformHorizonReportAbrechnungsflaeche()

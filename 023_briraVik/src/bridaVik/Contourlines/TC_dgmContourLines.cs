@@ -201,12 +201,12 @@ namespace bridaVik.Contourlines
                 else if (cutPointList.Count == 0)
                 {
                     //falls zwei Punkte bereits auf gleicher Höhe liegen...
-                    bool hradd1 = addEdge(ref contours, t.Edge1, step);
+                    addEdge(ref contours, t.Edge1, step);
                     // A flat edge at the level is also found by the neighbouring triangle, so the
                     // same segment can be added twice. If all three vertices are at the level,
                     // three segments are added.
-                    bool hradd2 = addEdge(ref contours, t.Edge2, step);
-                    bool hradd3 = addEdge(ref contours, t.Edge3, step);
+                    addEdge(ref contours, t.Edge2, step);
+                    addEdge(ref contours, t.Edge3, step);
                 }
             }
             return contours;
@@ -237,9 +237,9 @@ namespace bridaVik.Contourlines
                 else if (cutPointList.Count == 0)
                 {
                     //falls zwei Punkte bereits auf gleicher Höhe liegen...
-                    bool hr1 = testAndDrawEdge(t.Edge1, step);
+                    testAndDrawEdge(t.Edge1, step);
                     bool hr2 = testAndDrawEdge(t.Edge2, step);
-                    bool hr3 = testAndDrawEdge(t.Edge3, step);
+                    testAndDrawEdge(t.Edge3, step);
                 }
             }
         }
@@ -678,7 +678,7 @@ namespace bridaVik.Contourlines
                         cut.SetData(p, perpCont);
                         cut.SetSortPoint(mitte);
                         cut.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
-                        bool res = cut.Perform();
+                        cut.Perform();
                         if (cut.GetCutCount() > 0)
                             plist.AddRange(cut.CPL);
                     }

@@ -238,7 +238,7 @@ namespace bridaVik.DataStructures
                 else
                 {
                     GeometrieManager.GeoArc arc = new GeometrieManager.GeoArc();
-                    bool bres = arc.Create(prevPoint.X, prevPoint.Y, point.X, point.Y, prevPoint.Radius);
+                    arc.Create(prevPoint.X, prevPoint.Y, point.X, point.Y, prevPoint.Radius);
                     GeometrieManager.GeoObjectPolyline3D polyline3D = new GeometrieManager.GeoObjectPolyline3D();
                     // Z is spread along the arc from the start height to the end height of the
                     // segment.
@@ -1725,7 +1725,7 @@ namespace bridaVik.DataStructures
                             Tri.IsCurrentlyUsedTriangle = false;
                         }
                     }
-                    bool dummy = InternalTriangulation.InternalPointData.RemoveVertexDirectFromListWithoutCheck(vertex);
+                    InternalTriangulation.InternalPointData.RemoveVertexDirectFromListWithoutCheck(vertex);
 
                     // 2. Punkt auf eventuelle Bruchkanten testen und
                     //    nötige Korrekturen an den Bruchkanten durchführen
@@ -2360,7 +2360,7 @@ namespace bridaVik.DataStructures
             double Diameter = 0.05;
             double TextSize = 0.15;
 
-            var gdo = GL.StartGroup(point);
+            GL.StartGroup(point);
 
             solsaBex.InterfaceOptionsGlobal.YesNoDef PointDataTextName = solsaBex.InterfaceOptionsGlobal.YesNoDef.ja;
             solsaBex.InterfaceOptionsGlobal.YesNoDef PointDataTextHoehe = solsaBex.InterfaceOptionsGlobal.YesNoDef.nein;
@@ -4010,7 +4010,7 @@ namespace bridaVik.DataStructures
         public void IF_DrawObject(solsaBex.garvotor_interface_graphic_displaylist localdisplaylist)
         {
             lorlaZa.localDisplayList GL = (lorlaZa.localDisplayList)localdisplaylist;
-            bool retbool = this.drawObject(GL);
+            this.drawObject(GL);
         }
 
         #endregion

@@ -151,7 +151,7 @@ namespace bridaVik.DataStructures
             canvas.SetCurrentColorFill(System.Drawing.Color.Magenta);
             canvas.SetCurrentLineWidth(borderwidth);
             canvas.DrawShadowON(System.Drawing.Color.Black, 50);
-            bool ok = canvas.DrawCirclePIXEL(px, py, rad, borderwidth);
+            canvas.DrawCirclePIXEL(px, py, rad, borderwidth);
             canvas.DrawShadowOFF();
             canvas.SetTransparencyPercentOFF();
             // Transparency, shadow and fill mode are reset here because the canvas keeps them for

@@ -60,7 +60,7 @@ namespace bridaVik.FunctionCheck
             }
             // Edges must be added before StartPerforming and Perform.
             ParallelTool.StartPerforming();
-            bool bg = ParallelTool.Perform(ParallelOffset, SmallTriangleSidefactor);
+            ParallelTool.Perform(ParallelOffset, SmallTriangleSidefactor);
         }
     }
 }

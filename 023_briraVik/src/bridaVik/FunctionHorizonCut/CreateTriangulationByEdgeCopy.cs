@@ -80,7 +80,7 @@ namespace bridaVik.FunctionHorizonCut
 				var ed = ResultHorizon.AddEdgeWithPointControl(v.StartPoint, v.EndPoint);
 			}
 
-			bool ok = TriangulationFunctionInterface.PerformTriangulationOnly(ResultHorizon.InternalTriangulation);
+			TriangulationFunctionInterface.PerformTriangulationOnly(ResultHorizon.InternalTriangulation);
 
 			// Run after triangulation; the removal test uses the centre of each finished triangle
 			// against the hulls of every source surface.

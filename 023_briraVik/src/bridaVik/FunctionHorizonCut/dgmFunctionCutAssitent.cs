@@ -166,7 +166,7 @@ namespace bridaVik.FunctionHorizonCut
             catch (Exception ex)
             {
                 baseModuleInterface._Instance.graphicConnection.StopProgressOverlay();
-                DialogResult rslt = garvotorMessageBox.ShowMessage(ex.Message, "Unerwarter Fehler");
+                garvotorMessageBox.ShowMessage(ex.Message, "Unerwarter Fehler");
             }
 
 

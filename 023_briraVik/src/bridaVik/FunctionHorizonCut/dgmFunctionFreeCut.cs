@@ -952,7 +952,7 @@ namespace bridaVik.FunctionHorizonCut
                     calculateModuleTriangulationCuts = new TriangulationToolCutAtPlane3D();
                 }
 
-                var suc= ualo.AddCutObject(calculateModuleTriangulationCuts);
+                ualo.AddCutObject(calculateModuleTriangulationCuts);
             }
 
         }

@@ -1666,9 +1666,9 @@ namespace bridaVik.FunctionHorizonCut
             // Für die Planumsoberkante wird aus dem Urgelaendehorizont, die obere Horizontschnittlinie der Hülle mit der 
             // Berechnung der Kantenlänge des einzelnen Hüllkantensegmentes extrahiert
             GeoExtents3D urgelaendeextents = new GeoExtents3D();
-            bool check2 = urgelaendedgm.GetTriangleExtents(urgelaendeextents);
+            urgelaendedgm.GetTriangleExtents(urgelaendeextents);
             GeoExtents3D sohlhorizontextents = new GeoExtents3D();
-            bool check3 = astraightdgm.GetTriangleExtents(sohlhorizontextents);
+            astraightdgm.GetTriangleExtents(sohlhorizontextents);
             sohlhorizontextents.ExtendXYByOffset(sohlhorizontextents.GetMaximumRange());
             // Erstellung eines Planumhorizontes für den Einsatz der Nachbehandlung
             // Horizont wird um einen Meter tiefer als Urgelaendehorziont erstellt

@@ -235,7 +235,7 @@ namespace bridaVik.FunctionImport
                 p2.SetCoord(tri._Punkt2.Y, tri._Punkt2.X, tri._Punkt2.Z);
                 p3.SetCoord(tri._Punkt3.Y, tri._Punkt3.X, tri._Punkt3.Z);
 
-                bool goa = bounds.ExtendByPoint(p1);
+                bounds.ExtendByPoint(p1);
                 bool sub = bounds.ExtendByPoint(p2);
                 bounds.ExtendByPoint(p3);
             }

@@ -24,7 +24,7 @@ namespace bridaVik.FunctionInterfaces
                 {
                     foreach (GeometrieManager.GeoPoint3D p in e.EdgePolyline.PL)
                     {
-                        bool bb = ext.ExtendByPoint(p);
+                        ext.ExtendByPoint(p);
                     }
                 }
                 ext.ExtendByOffset(1.0);
