@@ -52,7 +52,7 @@ namespace briraTo.DataStructures
     {
       this.internalPointAndLine = pointAndLine;
       // The result is ignored; with a null argument the lists simply stay as they were.
-      bool boolean = this.SetInternalData();
+      this.SetInternalData();
     }
 
     #endregion

@@ -25,7 +25,7 @@ namespace briraTo.DataStructures
         public override bool drawObject(localDisplayList GL)
         {
             // Throws when the parameterless constructor was used and no point group was assigned.
-            bool val = this.internalPOINTGROUP.drawObject(GL);
+            this.internalPOINTGROUP.drawObject(GL);
             return true;
         }
 

@@ -280,7 +280,7 @@ public class PointAndLineLine : PointAndLineBase, SerializationInterface, isl_in
             po.Y = namedLine.GetFirstVertex().Y + 0.2;
             var lineWitdh = 0.2;
             var pdfLineWitdh = 0.005;
-            var tempstr = displayString.ToString();
+            displayString.ToString();
 
             drawPosFlag(graphiclist, displayString, lineWitdh, pdfLineWitdh, namedLine.GetFirstVertex(),
                         namedLine.GetFirstVertex(), po);
@@ -781,7 +781,7 @@ public class PointAndLineLine : PointAndLineBase, SerializationInterface, isl_in
             {
                 // The merged text is drawn only when at least one offside label is visible.
                 InternalInfoText.AnzeigeString = offLineBuilder.ToString();
-                var gone = InternalInfoText.drawObject(graphiclist);
+                InternalInfoText.drawObject(graphiclist);
                 AddConnection(InternalInfoText, this);
             }
 
@@ -1060,7 +1060,7 @@ public class PointAndLineLine : PointAndLineBase, SerializationInterface, isl_in
                 if (pickedOffLine)
                 {
                     var notification = new NotificationAufmassassistent_LineSegment_Class();
-                    var yes = notification.CallAufmassassistentNotification(this);
+                    notification.CallAufmassassistentNotification(this);
                     pickedOffLine = false;
                 }
             }
