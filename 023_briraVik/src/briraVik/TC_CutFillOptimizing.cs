@@ -72,7 +72,7 @@ namespace briraVik
                 lastDiff += firstDiff;
                 ((caltaBex.ModuleBase)ixderen.baseModuleInterface._Instance).graphicConnection.ChangeTextProgressBar("Differenz: " + garvotorFormat.format(diffValue, 3) + " Setze Linienkomponenten um -> " + garvotorFormat.format(firstDiff, 3));
 
-                bool b = currentDefinition.ChangeElevations(firstDiff, out reason);
+                currentDefinition.ChangeElevations(firstDiff, out reason);
 
                 // The surface whose cut and fill were just computed is kept, because the next one
                 // built below reflects the new heights and has not been evaluated yet.

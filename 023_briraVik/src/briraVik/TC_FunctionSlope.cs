@@ -435,7 +435,7 @@ namespace briraVik
             isl_interface_TriangulationCutInterface resultCutTri;
             resultCutTri = InterfaceTriangulationCutInterface._Instance.CreateNewInstance();
             resultCutTri.SetData(targetHorizon, hoizonToCut, true);
-            bool tempBool = resultCutTri.PerformStandardSolution();
+            resultCutTri.PerformStandardSolution();
             bool resBool = resultCutTri.PerformStandardSolutionSeparation();
 
 
@@ -882,7 +882,7 @@ namespace briraVik
                     if (isUp && !warned)
                     {
                         CreateLineGroup("Linie über DGM", resultLine, null, null, isUp);
-                        DialogResult resDR = garvotorMessageBox.ShowMessage("Die Linie liegt außerhalb des Targethorizons", "Ex.Message");
+                        garvotorMessageBox.ShowMessage("Die Linie liegt außerhalb des Targethorizons", "Ex.Message");
                         warned = true;
                     }
                 }
@@ -1073,7 +1073,7 @@ namespace briraVik
             result.InternalTriangulation.AddEdges(additionalHor.InternalTriangulation);
 
 
-            int z = result.IF_checkAndRepairOrientation();
+            result.IF_checkAndRepairOrientation();
 
             return result;
         }

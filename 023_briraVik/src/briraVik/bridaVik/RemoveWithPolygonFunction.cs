@@ -233,7 +233,7 @@ namespace briraVik.bridaVik
             // Each edge is recorded for undo even when the Remove call returns false.
             foreach (constrainedTriangulationEdge kante in SelectedEdgeList)
             {
-               bool b = CurrentHorizon.InternalTriangulation.UserDefinedEdges.Remove(kante);
+               CurrentHorizon.InternalTriangulation.UserDefinedEdges.Remove(kante);
                RemovedEdgeList.Add(kante);
             }
 

@@ -404,7 +404,7 @@ namespace briraVik.garvotor_soilLayers
 
             Color col = Color.Aqua;
             string newName = "";
-             bool succ = _Instance.setLayerName(ref newName);
+             _Instance.setLayerName(ref newName);
 
             return addLayer(stoneType, newName,attrib1,attrib2, col, "", key);
 

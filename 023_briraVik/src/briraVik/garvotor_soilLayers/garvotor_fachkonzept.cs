@@ -181,7 +181,7 @@ namespace briraVik.garvotor_soilLayers
             // or not the file was written.
             if (CpixmlExportTool.GetCpiFileName("Bodenmodell nach RAF Fachkonzept", out someErrorMessage, null))
             {
-                bool ok = tool.PerformOutputWithRootnode(rootName, "CpixmlExportDummy", someErrorMessage);
+                tool.PerformOutputWithRootnode(rootName, "CpixmlExportDummy", someErrorMessage);
             }
             return true;
         }

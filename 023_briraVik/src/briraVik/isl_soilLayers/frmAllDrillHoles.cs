@@ -91,7 +91,7 @@ namespace briraVik.isl_soilLayers
             // still held in actDrillHole, before it leaves the container.
             actDrillHole.GetDrawDataBuffer().Remove();
             caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.CallRefreshBufferedNodes();
-            bool check = drillHoleContainer._Instance.delDrillHole(actDrillHole);
+            drillHoleContainer._Instance.delDrillHole(actDrillHole);
             //refresh
             refreshDataSourceDrillHoles();
         }
@@ -192,7 +192,7 @@ namespace briraVik.isl_soilLayers
         {
             prirozo.CpixmlExportTool help = new prirozo.CpixmlExportTool(sytaTec.Leistungsverzeichnis.Instance.OZMask);
             SimpleCPIXMLExportOptions opp = new SimpleCPIXMLExportOptions(sytaTec.Leistungsverzeichnis.Instance.OZMask);
-            bool ok = garvotor_Fachkonzept.cpiExport(help, "Geotechnischer-Bericht", opp);
+            garvotor_Fachkonzept.cpiExport(help, "Geotechnischer-Bericht", opp);
         }
 
         private void buttonPrint_Click(object sender, EventArgs e)

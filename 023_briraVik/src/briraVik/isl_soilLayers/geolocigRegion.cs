@@ -394,7 +394,7 @@ namespace briraVik.isl_soilLayers
             // when sorting.
             foreach (baseSoilLayer bsl in refDH.LayerDefList)
             {
-              bool btmp=  setSortIndex(bsl.MyID, count);
+              setSortIndex(bsl.MyID, count);
                count++;
             }
             locLayerList.Sort();
@@ -481,7 +481,7 @@ namespace briraVik.isl_soilLayers
             geolocigRegion forLens = findRegionByLayer(lensLayer);
             // A radius of 1 gives a fixed circular border of 1 around the lens centre, unless the
             // lens region already has border vertices.
-            bool test = forLens.createAutoBorder(upperHor, 1);
+            forLens.createAutoBorder(upperHor, 1);
 
             dgmHorizon newHorizon = forLens.createLensHorizon(lensLayer, upperHor, out newUpperHor, out nextUpperHor);
 
@@ -576,7 +576,7 @@ namespace briraVik.isl_soilLayers
 
                     tci.SetData(newLowerHor, upperLens, true);
 
-                    bool result2 = tci.PerformStandardSolutionCutOnly();
+                    tci.PerformStandardSolutionCutOnly();
                     cut2Horizon = (dgmHorizon)tci.GetSourceHorizonOne();
 
                     // Marks the triangles of the copy that correspond to the lens surface as
@@ -689,7 +689,7 @@ namespace briraVik.isl_soilLayers
            
             if (createCenterPoint() == false)
             {
-                DialogResult dr = garvotorMessageBox.ShowMessage("Auto-Schwerpunkt konnte nicht berechnet werden, Vorgang wird abgebrochen", "Fehler");
+                garvotorMessageBox.ShowMessage("Auto-Schwerpunkt konnte nicht berechnet werden, Vorgang wird abgebrochen", "Fehler");
                 return;
 
             }

@@ -954,7 +954,7 @@ namespace briraVik.bridaVik.FunctionHorizonCut
             DateTime timeStart = DateTime.Now;
             SECOND_PerformCompleteCalculation(cuthulls, cuttriangles);
             TimeSpan timespan = DateTime.Now - timeStart;
-            var resultfinish = garvotorMessageBox.ShowMessage("Finish Triangulation Time=" + timespan.TotalMilliseconds.ToString() + " ms");
+            garvotorMessageBox.ShowMessage("Finish Triangulation Time=" + timespan.TotalMilliseconds.ToString() + " ms");
 
             dgmONE.InternalTriangulation.ClearCalculationData();
             dgmTWO.InternalTriangulation.ClearCalculationData();
@@ -1050,7 +1050,7 @@ namespace briraVik.bridaVik.FunctionHorizonCut
                 SECOND_PerformTriangulationWithOptimization_CHECKTRIANGLE(tri, triangledict);
             }
             int countafter = triangledict.Values.Count;
-            var resultcount = garvotorMessageBox.ShowMessage("Triangles before: " + countbefore.ToString() + " after: " + countafter.ToString());
+            garvotorMessageBox.ShowMessage("Triangles before: " + countbefore.ToString() + " after: " + countafter.ToString());
             List<LocalTriangulationNeighbourTool.LocalNeighbourTriangle> trianglelist = triangledict.Values.ToList();
             foreach (var tri in trianglelist)
             {
@@ -1237,7 +1237,7 @@ namespace briraVik.bridaVik.FunctionHorizonCut
             {
                 if (vertex.ConnectedVertexOnEdge != null)
                 {
-                    var resultconnected = garvotorMessageBox.ShowMessage("Edge vertex is connected to another edge vertex");
+                    garvotorMessageBox.ShowMessage("Edge vertex is connected to another edge vertex");
                 }
                 // Edge vertices within 1e-4 in 2D of an edge endpoint reuse that endpoint instead
                 // of creating a new point.
@@ -1426,7 +1426,7 @@ namespace briraVik.bridaVik.FunctionHorizonCut
             SetOppositeVertexHeightValue(CutHorizonONE,CutHorizonTWO);
             SetOppositeVertexHeightValue(CutHorizonTWO, CutHorizonONE);
             gauge.Stop();
-            var resultfour = garvotorMessageBox.ShowMessage("catchpoint= " +gauge.DurationInMilliSeconds.ToString());
+            garvotorMessageBox.ShowMessage("catchpoint= " +gauge.DurationInMilliSeconds.ToString());
         }
         public static void SetOppositeVertexHeightValue(TriangulationCalculationContextCutDGM targetZ, TriangulationCalculationContextCutDGM cutOn)
         {

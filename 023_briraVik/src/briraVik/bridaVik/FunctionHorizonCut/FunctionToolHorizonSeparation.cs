@@ -174,7 +174,7 @@ namespace briraVik.bridaVik.FunctionHorizonCut
             // Calculation data is forced to rebuild and hulls are computed before the node is
             // added, so the project receives a surface ready for use.
             dgm.InternalTriangulation.REALLYSetCalculationData();
-            int r = dgm.PerformCalculateHullsAndBorderlines(false);
+            dgm.PerformCalculateHullsAndBorderlines(false);
             global::bridaVik.dgmModuleInterface._Instance.AddHorizonNode(dgm);
         }
     }

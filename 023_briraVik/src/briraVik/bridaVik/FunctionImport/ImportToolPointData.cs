@@ -145,7 +145,7 @@ namespace briraVik.bridaVik.FunctionImport
                 {
                     // Any parse error stops the import at that line; points added before it stay
                     // in the surface and retval keeps its last value.
-                    DialogResult res = MessageBox.Show("Import der Punktliste technisch nicht möglich, Datei enthält nicht spezifiziertes Trennzeichen", "Punktliste? ", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    MessageBox.Show("Import der Punktliste technisch nicht möglich, Datei enthält nicht spezifiziertes Trennzeichen", "Punktliste? ", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
 

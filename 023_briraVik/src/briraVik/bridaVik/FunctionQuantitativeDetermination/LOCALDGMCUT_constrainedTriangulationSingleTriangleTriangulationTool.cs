@@ -275,7 +275,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
             {
                 if (subvertex.ConnectedVertexOnEdge.TriangulationVertex == null)
                 {
-                    DialogResult xr = garvotorMessageBox.ShowMessage("Error: No Vertex in Neighbour LocalEdgeContainer 815 !!", null);
+                    garvotorMessageBox.ShowMessage("Error: No Vertex in Neighbour LocalEdgeContainer 815 !!", null);
                     return;
                 }
             }
@@ -333,8 +333,8 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
             // The three corners take indices 0, 1 and 2 of the point set. The edge chains below
             // then find these same instances through AddOrGetPointsetPoint.
             ps.Add(owntri.Original.Vertex1);
-            int indextri2 = ps.Add(owntri.Original.Vertex2);
-            int indextri3 = ps.Add(owntri.Original.Vertex3);
+            ps.Add(owntri.Original.Vertex2);
+            ps.Add(owntri.Original.Vertex3);
 
             if (null != owntri.EdgeT1)
             {
@@ -342,7 +342,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
             }
             else
             {
-                DialogResult ex = MessageBox.Show("ERROR 314.." + "\n" + "NOT VALID TRIANGLE - EDGE 1");
+                MessageBox.Show("ERROR 314.." + "\n" + "NOT VALID TRIANGLE - EDGE 1");
             }
 
             if (null != owntri.EdgeT2)
@@ -351,7 +351,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
             }
             else
             {
-                DialogResult ey = MessageBox.Show("ERROR 315.." + "\n" + "NOT VALID TRIANGLE - EDGE 2");
+                MessageBox.Show("ERROR 315.." + "\n" + "NOT VALID TRIANGLE - EDGE 2");
             }
 
             if (null != owntri.EdgeT3)
@@ -441,7 +441,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
                 }
                 catch (System.Exception exeption)
                 {
-                    DialogResult czf = MessageBox.Show("ERROR TRIANGULATION FUNCTION: " + exeption.Message);
+                    MessageBox.Show("ERROR TRIANGULATION FUNCTION: " + exeption.Message);
                     HasTriangulationError = true;
                 }
             }
@@ -457,7 +457,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
                     tetool.CalculateHulls();
                     // Hull edges that match a creation constraint get a ConnectedObject. Edges
                     // without one count as outside in TriangulationToolRemoveOutside.
-                    bool atet = tetool.ConnectNeighbourEdgesToCreationConstraints(cs);
+                    tetool.ConnectNeighbourEdgesToCreationConstraints(cs);
                     TriangulationToolRemoveOutside removetool = new TriangulationToolRemoveOutside();
                     removetool.RemoveTriangles(tetool);
 
@@ -524,7 +524,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
             Point result = null;
             if (newpoint == null)
             {
-                DialogResult exa = MessageBox.Show("NULL POINT");
+                MessageBox.Show("NULL POINT");
                 return null;
             }
 
@@ -715,7 +715,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
             int counter2 = triangulationPoints.Count;
             if (counter1 != counter2)
             {
-                DialogResult xw = MessageBox.Show("ERROR - COUNTER - PERFORM TRIANGULATION" + "\nCOUNTER 1: " + counter1.ToString() + "\nCOUNTER 2: " + counter2.ToString());
+                MessageBox.Show("ERROR - COUNTER - PERFORM TRIANGULATION" + "\nCOUNTER 1: " + counter1.ToString() + "\nCOUNTER 2: " + counter2.ToString());
 
                 Global.AbsoluteEpsilon = 0.0000000000000001d;
                 Global.RelativeEpsilon = 0.0000000000000001d;
@@ -732,7 +732,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
 
                 if (removeedges.Count > 0)
                 {
-                    DialogResult cvb = MessageBox.Show("ERROR - COUNTER - REMOVE EDGES - COUNT: " + removeedges.Count.ToString());
+                    MessageBox.Show("ERROR - COUNTER - REMOVE EDGES - COUNT: " + removeedges.Count.ToString());
 
                     foreach (Edge removeedge in removeedges)
                     {
@@ -761,7 +761,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
             int counter2 = triangulationPoints.Count;
             if (counter1 != counter2)
             {
-                DialogResult bfd = MessageBox.Show("LOCAL CDT DGM ERROR - COUNTER - PERFORM CHECK COMPLETE" + "\nCOUNTER 1: " + counter1.ToString() + "\nCOUNTER 2: " + counter2.ToString());
+                MessageBox.Show("LOCAL CDT DGM ERROR - COUNTER - PERFORM CHECK COMPLETE" + "\nCOUNTER 1: " + counter1.ToString() + "\nCOUNTER 2: " + counter2.ToString());
             }
 
             Global.AbsoluteEpsilon = 0.0000000000000001d;
@@ -1017,7 +1017,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
                                     }
                                     else
                                     {
-                                        DialogResult aDSF = MessageBox.Show("Check Error 616");
+                                        MessageBox.Show("Check Error 616");
                                     }
                                     cp.HasMovedToEdge = true;
                                     break;
@@ -1043,7 +1043,7 @@ namespace briraVik.bridaVik.FunctionQuantitativeDetermination
             {
                 if (null != cp.ConnectedVertexOnEdge)
                 {
-                    DialogResult qer = garvotorMessageBox.ShowMessage("Check CDT Error 520", null);
+                    garvotorMessageBox.ShowMessage("Check CDT Error 520", null);
                 }
 
                 if (GeoTool.Get().CoordDistance2D(cp.X, cp.Y, ((Edge)checkedge).StartPoint.X, ((Edge)checkedge).StartPoint.Y) < currenteps)

@@ -25,7 +25,7 @@ namespace briraVik.bridaVik.FunctionVolumes
             containerID = newContainer.ContainerGuid;
             foreach (VolumeObject3D vol in locList)
             {
-                bool b = newContainer.Add(vol, true);
+                newContainer.Add(vol, true);
             }
             if (VolumeObjectStorage.Default.AddContainer(newContainer))
             {

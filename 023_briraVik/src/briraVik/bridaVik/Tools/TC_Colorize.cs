@@ -96,7 +96,7 @@ namespace briraVik.bridaVik.Tools
 
         public void delStep(ColorizeStep step)
         {
-            bool b = stepList.Remove(step);
+            stepList.Remove(step);
         }
 
         /// <summary>

@@ -69,8 +69,8 @@ public sealed class CuttableGMLineConstructionGroup : ICuttableGroup, IConstruct
                 newMacro.refreshAllCoordinates();
                 newMacro.createAllPolyLines();
                 // Keeps only this part, plus the segments whose areas include it.
-                var _0 = newMacro._MacroParts.RemoveAll(w => w._Name != part._Name);
-                var _1 = newMacro._Segments.RemoveAll((_,s) => !s._FlaechenList.Any(f => f._Name == part._Name));
+                newMacro._MacroParts.RemoveAll(w => w._Name != part._Name);
+                newMacro._Segments.RemoveAll((_,s) => !s._FlaechenList.Any(f => f._Name == part._Name));
                 // Points outside this part lose their LV positions, so quantities are billed only
                 // for the part this line represents.
                 foreach (var p in newMacro._MacroPoints.Values.ToList())
@@ -87,7 +87,7 @@ public sealed class CuttableGMLineConstructionGroup : ICuttableGroup, IConstruct
 
                 // The line is registered as temporary work before it is built. Free removes it
                 // again.
-                var _2 = gmModuleInterface._Instance.AddTemporaryGmWork(newLine);
+                gmModuleInterface._Instance.AddTemporaryGmWork(newLine);
                 // The tighter epsilon applies only to this build. Push and pop must stay paired.
                 Global.PushEpsilon(1e-12,1e-12,"CuttableGMLineConstructionGroup");
                 newLine.BuildObjectData();

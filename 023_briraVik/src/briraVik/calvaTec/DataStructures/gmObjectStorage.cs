@@ -82,8 +82,8 @@ namespace briraVik.calvaTec.DataStructures
             // The date-time suffix gives each save its own file name instead of replacing the last
             // one.
             string newfilename = savename + "-" + ObjectStorageManagement.CreateDateTimeString();
-            bool bs = obm.SaveObjects(newfilename+".gmstorage");
-            DialogResult m = garvotorMessageBox.ShowMessage("Objekte wurden gesichert nach '" + newfilename + "'", "");
+            obm.SaveObjects(newfilename+".gmstorage");
+            garvotorMessageBox.ShowMessage("Objekte wurden gesichert nach '" + newfilename + "'", "");
         }
     }
 

@@ -661,7 +661,7 @@ namespace briraVik.calvaTec.FunctionsEasyAZ
                         GeoObjectPolyline geoObjectPolyline = resultContourContainer.CreatePolyline();
                         // Orients the contour so that the left-hand normal used below points into
                         // the piece; the inside test relies on this orientation.
-                        bool x = geoObjectPolyline.SetToPositiveDirection();
+                        geoObjectPolyline.SetToPositiveDirection();
                         Boolean isinside = true;
                         GeoPoint dirpoint = new GeoPoint();
                         // A piece is kept only if a probe 0.001 beside the middle of every edge
@@ -676,7 +676,7 @@ namespace briraVik.calvaTec.FunctionsEasyAZ
                             // interior.
                             double richtung = GeoTool.Get().PointDirection(currentpoint, nextpoint) + Math.PI/2;
 
-                            bool y = GeoTool.Get().CalculateMidPoint(currentpoint, nextpoint, ref dirpoint);
+                            GeoTool.Get().CalculateMidPoint(currentpoint, nextpoint, ref dirpoint);
                             // Reuses dirpoint as both input and output: the midpoint is moved
                             // 0.001 along the normal in place.
                             GeoTool.Get().CalculatePointVector(dirpoint, 0.001, richtung, ref dirpoint);
