@@ -109,7 +109,7 @@ namespace calvaTec
             //Liniendaten in das Graphic Object ühertragen
             foreach (InterfacePointNamed ipoint in points)
             {
-                var lv = createdObject.GetInternalLine().CommonLineObject.AddPoint(ipoint);
+                createdObject.GetInternalLine().CommonLineObject.AddPoint(ipoint);
             }
             // Areas are closed explicitly; the point list is not expected to repeat its first
             // point.

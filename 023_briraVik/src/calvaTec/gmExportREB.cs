@@ -57,7 +57,7 @@ namespace calvaTec
                 // activated.
                 foreach (gmObjectBase oo in liste)
                 {
-                    bool pp = libele.Remove(oo);
+                    libele.Remove(oo);
                 }
                 List<gmObjectBase> mogl = libele
                 .Where(x => x.AreaCalculationMode == gmObjectBase.AreaCalculationModeDef.Triangulation || x.AreaCalculationMode == gmObjectBase.AreaCalculationModeDef.HorizonCut)
@@ -113,7 +113,7 @@ namespace calvaTec
                     // The horizon is computed here and left in CurrentHorizon. The returned flag
                     // is not used, so an object counts as exported only when a horizon exists
                     // afterwards.
-                    bool volu = _dgmExporter.PerformSingleObject(liele);
+                    _dgmExporter.PerformSingleObject(liele);
                     if (_dgmExporter.CurrentHorizon is not null)
                     {
                         DgmExportREB rebExporter = new DgmExportREB();

@@ -158,7 +158,7 @@ namespace calvaTec
                 foreach (var withPosColoring in sideFaces2DView)
                 {
                     _exportTool.SetCurrentFillColor(withPosColoring.col);
-                    var ov = _exportTool.AddCurrentLayer(_moduleLayerName, withPosColoring.col, garvotorConstText.c_ColorHatch);
+                    _exportTool.AddCurrentLayer(_moduleLayerName, withPosColoring.col, garvotorConstText.c_ColorHatch);
                     _exportTool.AddGeometryConnectedCurve(withPosColoring.oultine2D, withPosColoring.col, false, true, false);
                 }
 
@@ -186,7 +186,7 @@ namespace calvaTec
                                 _exportTool.SetCurrentFillColor(item.col);
                                 var ov1 = _exportTool.AddCurrentLayer(posSuffix + garvotorConstText.c_Linesymbol, item.col, garvotorConstText.c_ColorHatch);
                                 _exportTool.AddGeometryConnectedCurve(item.oultine2D, item.col, false, false, false);
-                                var ov2_v = _exportTool.AddCurrentLayer(posSuffix + garvotorConstText.lc_VolumeText, item.col, garvotorConstText.c_ColorHatch);
+                                _exportTool.AddCurrentLayer(posSuffix + garvotorConstText.lc_VolumeText, item.col, garvotorConstText.c_ColorHatch);
                                 _exportTool.AddGeometryConnectedCurve(item.oultine2D, item.col, false, true, true);
                             }
                         }

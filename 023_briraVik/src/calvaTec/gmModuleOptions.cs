@@ -132,7 +132,7 @@ namespace calvaTec
                 // decimal places (name, type label, base unit, calculation data). The second name
                 // and the per-position amounts are not stored in any version, so they keep their
                 // field defaults of No.
-                var tmp = cb.AddObject(_internalReferenceID);
+                cb.AddObject(_internalReferenceID);
                 cb.AddDouble(ref _areaTextSize);
                 cb.AddDouble(ref _areaTextLineWidth);
                 

@@ -1140,7 +1140,7 @@ namespace calvaTec
       else
         {
         GeoPoint3D checkPoint = new GeoPoint3D((InterfacePointBase)symbolObject.InsertPoint);
-        bool checkZ = projectManagermentInterface._Instance.CurrentMasterProject.PointSource.CheckVertexZ(checkPoint, true);
+        projectManagermentInterface._Instance.CurrentMasterProject.PointSource.CheckVertexZ(checkPoint, true);
         symbolObject.InsertPoint.Z = checkPoint.Z;
         }
 
@@ -2562,7 +2562,7 @@ namespace calvaTec
         {
         gc.DisplayText("Das Subtraktionsobjekt '" + CurrentSubtractObject.GetDisplayName() + "' entfernt.");
         this.SubObjectInside.RemoveEntryByObject(CurrentSubtractObject);
-        bool checkremove = this.SelectedObject.gmObject.SubObjectListRemove(CurrentSubtractObject);
+        this.SelectedObject.gmObject.SubObjectListRemove(CurrentSubtractObject);
         this.SelectedObject.gmObject.BuildObjectData();
         this.SelectedObject.RefreshObjectText();
         gmModuleInterface._Instance.RefreshModuleGraphic();
@@ -2768,7 +2768,7 @@ namespace calvaTec
         priteRia.Pavement3D pavementContainer = null;
         if (telsaLor.GlobalGUIDReferenceTool._Instance.TryGetOriginalByKey<priteRia.Pavement3D>(guid, out pavementContainer))
           {
-          bool checksetHeightCAD = pavementContainer.SetHeightFromDGM(dgm);
+          pavementContainer.SetHeightFromDGM(dgm);
           pavements.Add(pavementContainer);
           resultSet = true;
           }
@@ -3377,8 +3377,8 @@ namespace calvaTec
       // If TryParse fails, for example on empty or non-numeric text, the counter is 0, so
       // numbering starts at prefix + "0". Example: number1 "5" with prefix "A" gives A5, A6, A7
       // and so on in list order.
-      bool parseSucceed1 = int.TryParse(number1, out number1Counter);
-      bool parseSucceed2 = int.TryParse(number2, out number2Counter);
+      int.TryParse(number1, out number1Counter);
+      int.TryParse(number2, out number2Counter);
 
       foreach (gmObjectBase gmObj in allObjects)
         {

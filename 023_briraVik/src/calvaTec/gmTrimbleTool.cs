@@ -69,7 +69,7 @@ namespace calvaTec
                 }
                 catch (Exception ex)
                 {
-                    DialogResult dsgResult = garvotorMessageBox.ShowMessage("Fehler 6772 " + ex.Message, "Fehler");
+                    garvotorMessageBox.ShowMessage("Fehler 6772 " + ex.Message, "Fehler");
                 }
 
 

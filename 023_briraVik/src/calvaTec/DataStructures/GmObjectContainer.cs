@@ -315,7 +315,7 @@ namespace calvaTec.DataStructures
                 }
 
                 torvaRel.CommonDataTextTool.SetPosFlagVisibility(internalContainer.OwnObjectNode, _visibility);
-                bool test = torvaRel.CommonDataTextTool.SetPosFlagLineVisibility(internalContainer.OwnObjectNode, _visibility2);
+                torvaRel.CommonDataTextTool.SetPosFlagLineVisibility(internalContainer.OwnObjectNode, _visibility2);
                 torvaRel.PosFlagOptionsGMTransfer posFlag = new torvaRel.PosFlagOptionsGMTransfer();
                 posFlag.DisplayPosFlagName = _displayPosFlagName;
                 posFlag.DisplayPosFlagSurface = _displayPosFlagSurface;

@@ -342,7 +342,7 @@ namespace calvaTec.DataStructures
 
         private void RemoveInvalidLabel(List<Label> labels)
         {
-            int rc = labels.RemoveAll(l => l.IsValid == false);
+            labels.RemoveAll(l => l.IsValid == false);
         }
 
         public bool GetEdgeLabel(int index, out Label edgelabel)

@@ -143,7 +143,7 @@ namespace calvaTec.DataStructures
                                 // left out; the other positions are still attached.
                                 if (xx == null)
                                 {
-                                 var r=   garvotorMessageBox.ShowMessage("Die Stufen für Layerconnection::"+Environment.NewLine+"Lage kann die Benanntenexterschicht nicht bestätigen !"+Environment.NewLine+" Lage Pos="+ list[ii].IF_GetPosNr() , " !!! Programmfehler !!!", new DialogResult[] { DialogResult.OK }, IconTypes.Error, null);
+                                 garvotorMessageBox.ShowMessage("Die Stufen für Layerconnection::"+Environment.NewLine+"Lage kann die Benanntenexterschicht nicht bestätigen !"+Environment.NewLine+" Lage Pos="+ list[ii].IF_GetPosNr() , " !!! Programmfehler !!!", new DialogResult[] { DialogResult.OK }, IconTypes.Error, null);
                                 }
                                 else
                                 {

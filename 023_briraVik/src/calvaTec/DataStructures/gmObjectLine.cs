@@ -1775,7 +1775,7 @@ namespace calvaTec.DataStructures
 					field.TextSize = textSize;
 					field.SetDecimalPlaces(nachkommastellen);
 					field.ParentObject = this;
-					var retval2 = field.drawObject(GL);
+					field.drawObject(GL);
 				}
 
 
@@ -1871,7 +1871,7 @@ namespace calvaTec.DataStructures
 						if (TemporarySideLine != null)
 						{
 							TemporarySideLine.SetGripPointsOff();
-							var retvall = this.TemporarySideLine.drawObject(GL);
+							this.TemporarySideLine.drawObject(GL);
 						}
 					}
 
@@ -2278,8 +2278,8 @@ namespace calvaTec.DataStructures
 					// For an arc, the label runs along a 100-unit line through the arc midpoint,
 					// from -50 to +50 along the arc angle.
 					iar.GetPointAndAngleByValue(length / 2, ref newError, ref angle);
-					bool rb1 =  GeoTool.Get().CalculatePointVector(newError, -50.0, angle, ref sp);
-					bool rb2 =  GeoTool.Get().CalculatePointVector(newError, 50.0, angle, ref ep);
+					GeoTool.Get().CalculatePointVector(newError, -50.0, angle, ref sp);
+					GeoTool.Get().CalculatePointVector(newError, 50.0, angle, ref ep);
 				}
 				else if (curve is GeoLine)
 				{

@@ -384,7 +384,7 @@ namespace calvaTec.DataStructures
 					gmInternalText.TextColor = color;
 					gmInternalText.ParentObject = _parentObject;
 					gmInternalText.ChangeLineOnTextSize();
-					bool flag = gmInternalText.drawObject(GL);
+					gmInternalText.drawObject(GL);
 					GL.SetConnectedObject(gmInternalText);
 				}
 			}

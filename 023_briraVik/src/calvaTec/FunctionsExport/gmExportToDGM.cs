@@ -144,7 +144,7 @@ namespace calvaTec.FunctionsExport
                 }
 
                 GeoExtents geomExtents = new GeoExtents();
-                var validTriFlag = triGroup.CalculateValidTrianglesGeomExtents(geomExtents);
+                triGroup.CalculateValidTrianglesGeomExtents(geomExtents);
                 // Widens the search area by 1 unit on every side so that edge points on the
                 // boundary still fall inside it.
                 geomExtents.ExtendByOffset(1);
