@@ -74,7 +74,7 @@ namespace priteRia
 
                 // The area point's X is the distance along the floor angle from the original
                 // vertex, and its Y is a height offset added to the original Z.
-                bool retVal = GeoTool.Get().CalculatePointVector(options.originalVertex, macroArea.ProfileArea.PL[pointIndex].X, options.floorAngleRAD, ref retPoint);
+                GeoTool.Get().CalculatePointVector(options.originalVertex, macroArea.ProfileArea.PL[pointIndex].X, options.floorAngleRAD, ref retPoint);
 
                 vertex = new CommonDataLineVertex()
                 {

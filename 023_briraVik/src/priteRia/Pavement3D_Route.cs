@@ -1131,8 +1131,8 @@ namespace priteRia
             GeoPoint ogp1 = new GeoPoint(0, LastThickness * -1);
             GeoPoint ogp1_2 = new GeoPoint();
             // technically this should be the first point in the pavement end
-            bool check1 = GeoTool.Get().CalculatePointVector(epp1_2, plumSlopeStatic, angleStateInTurn, ref epp2);
-            bool check2 = GeoTool.Get().CalculatePointVector(ogp1, plumSlopeStatic, angleDropOff, ref ogp1_2);
+            GeoTool.Get().CalculatePointVector(epp1_2, plumSlopeStatic, angleStateInTurn, ref epp2);
+            GeoTool.Get().CalculatePointVector(ogp1, plumSlopeStatic, angleDropOff, ref ogp1_2);
 
             GeoPoint cutp2 = new GeoPoint();
 

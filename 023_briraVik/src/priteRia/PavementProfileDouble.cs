@@ -59,7 +59,7 @@ namespace priteRia
         /// </summary>
         public override bool CalcProfile(ProfileOptions optionsBefore, ProfileOptions optionsBehind = null)
         {
-            bool retVal = firstProfile.CalcProfile(optionsBefore);
+            firstProfile.CalcProfile(optionsBefore);
             if(optionsBehind == null)
             {
                 throw new Exception("Options are Missing");

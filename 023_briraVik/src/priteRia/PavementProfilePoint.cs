@@ -210,7 +210,7 @@ namespace priteRia
             GeoPoint sptanb2 = new GeoPoint(options.kinkDist * -1, options.kinkLokalZ * -1);
 
             //calculate the endpoint of the right construction layer
-            bool sssg = GeoTool.Get().CalculatePointVector(sptanb2, options.kinkDist, planumslope, ref tb);
+            GeoTool.Get().CalculatePointVector(sptanb2, options.kinkDist, planumslope, ref tb);
 
             //Calculate the kink by a green triangle between profile line and layer line
             GeoTool.MeetPointDef kink = GeoTool.Get().GetMeetPoint(sptanb2, tb, containPoint, containPoint2, ref meetp);
@@ -223,7 +223,7 @@ namespace priteRia
             GeoPoint rotatedPoint = new GeoPoint();
             // The horizontal offset is placed in plan from the original vertex along the floor
             // angle. The height is the vertex Z plus the vertical delta.
-            bool ssg = GeoTool.Get().CalculatePointVector(options.originalVertex, deltaXCP, options.floorAngleRAD, ref rotatedPoint);
+            GeoTool.Get().CalculatePointVector(options.originalVertex, deltaXCP, options.floorAngleRAD, ref rotatedPoint);
 
             triangulationPoint = new constrainedTriangulationVertex(rotatedPoint.X, rotatedPoint.Y, options.originalVertex.Z + deltaYCP);
 

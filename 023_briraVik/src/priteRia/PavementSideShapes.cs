@@ -57,7 +57,7 @@ namespace priteRia
                 // outline is only right if the borders follow on from each other.
                 ret.PL.AddRange(border.OriginalLine.CreateArcPolyline3D(5, 0.02, false).PL);
             }
-            var t = ret.Close();
+            ret.Close();
 
             return ret;
         }

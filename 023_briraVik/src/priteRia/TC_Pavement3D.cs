@@ -101,7 +101,7 @@ namespace priteRia
             // the pavement first.
             if (pavement.PavementSideDescription.BorderList.Count < 1)
             {
-                DialogResult dr1 = garvotorMessageBox.ShowMessage(ClassLocalizer.TranslateFromClass("PickHolePavementFirst"), ClassLocalizer.TranslateFromClass("PickHoleHowToMakeHole"));
+                garvotorMessageBox.ShowMessage(ClassLocalizer.TranslateFromClass("PickHolePavementFirst"), ClassLocalizer.TranslateFromClass("PickHoleHowToMakeHole"));
                 return false;
             }
 
@@ -396,7 +396,7 @@ namespace priteRia
                 // Segments shorter than 0.002 are dropped before the border is added. This runs
                 // after the lines are already in the group, so the stored lines are changed too.
                 item.DeleteShortSegments(0.002);
-                bool res = newPavement.PavementSideDescription.AddBorderLine(newPavement, item);
+                newPavement.PavementSideDescription.AddBorderLine(newPavement, item);
             }
 
             return true;
