@@ -594,7 +594,7 @@ namespace zalroRia
                 {
                     foreach (Edge filteredge in invedgelist)
                     {
-                        bool rr = triangulationEdges.Remove(filteredge);
+                        triangulationEdges.Remove(filteredge);
                     }
                 }
             }
@@ -633,7 +633,7 @@ namespace zalroRia
             int ba = triangulationPoints.Count;
             triangulationPoints.RemoveMultiplePoints2d();
             int bb = triangulationPoints.Count;
-            DialogResult press = MessageBox.Show("Punktliste Anzahl " + ba.ToString() + " Punktliste nach Reduce " + bb.ToString());
+            MessageBox.Show("Punktliste Anzahl " + ba.ToString() + " Punktliste nach Reduce " + bb.ToString());
 
             Global.AbsoluteEpsilon = 0.0000000000000001;
             Global.RelativeEpsilon = 0.0000000000000001;
@@ -685,7 +685,7 @@ namespace zalroRia
 
                 TGL.ModuleGraphic.RedrawTemp();
             }
-            DialogResult pressbefore = MessageBox.Show("Fehler NOT MULTIPLE POINTS BEFORE" + badlist.Count.ToString() + " EPS " + Global.AbsoluteEpsilon.ToString());
+            MessageBox.Show("Fehler NOT MULTIPLE POINTS BEFORE" + badlist.Count.ToString() + " EPS " + Global.AbsoluteEpsilon.ToString());
 
 
             badlist.Clear();
@@ -720,7 +720,7 @@ namespace zalroRia
                     bool hr = triangulationEdges.Remove(edg);
                 }
                 TGL.ModuleGraphic.RedrawTemp();
-                DialogResult press3 = MessageBox.Show("Fehler FoundEDGESCROSS" + badlist.Count.ToString());
+                MessageBox.Show("Fehler FoundEDGESCROSS" + badlist.Count.ToString());
             }
 
 
