@@ -31,7 +31,7 @@ namespace calvaTec.DataStructures
             }
             public virtual void DefineSerializationData(SerializationCallback cb)
             {
-                cb.HandleVersion((int)1);
+                cb.HandleVersion(1);
                 if (cb.SerializationVersion == 1)
                 {
                     // The link may be null, so it goes through the nullable write.
@@ -52,7 +52,7 @@ namespace calvaTec.DataStructures
 
             public override void DefineSerializationData(SerializationCallback cb)
             {
-                cb.HandleVersion((int)1);
+                cb.HandleVersion(1);
                 if (cb.SerializationVersion == 1)
                 {
                     // The node is written before the base data; the read order has to stay exactly
@@ -66,7 +66,7 @@ namespace calvaTec.DataStructures
 
         public void DefineSerializationData(SerializationCallback cb)
         {
-            cb.HandleVersion((int)1);
+            cb.HandleVersion(1);
             if (cb.SerializationVersion == 1)
             {
                 // The list is written as generic objects so entries of every SavedObjectBase

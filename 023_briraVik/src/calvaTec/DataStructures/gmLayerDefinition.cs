@@ -13,7 +13,7 @@ namespace calvaTec.DataStructures
         #region Interface
         public virtual void DefineSerializationData(SerializationCallback cb)
         {
-            cb.HandleVersion((int)1);
+            cb.HandleVersion(1);
         }
         #endregion
 
