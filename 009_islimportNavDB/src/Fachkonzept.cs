@@ -280,18 +280,18 @@ namespace isl_importNavDB
                         }
 
                         // Read PolyLines into Array
-                        surfaceTable = myDataAccessInstance.createFilteredSortedDataTable("NAVIGATIONPOLYLINE", "OBJECTNAME = '" + objectNameString.Replace("'", "''") + "'", "POLYLINENAME", "", null);
-                        for (int j = 0; j < surfaceTable.Rows.Count; j++)
+                        polyLineTable = myDataAccessInstance.createFilteredSortedDataTable("NAVIGATIONPOLYLINE", "OBJECTNAME = '" + objectNameString.Replace("'", "''") + "'", "POLYLINENAME", "", null);
+                        for (int j = 0; j < polyLineTable.Rows.Count; j++)
                         {
-                            surfaceName = surfaceTable.Rows[j]["POLYLINENAME"].ToString();
-                            surfaceComment = surfaceTable.Rows[j]["SURFACECOMMENT"].ToString();
+                            lineName = polyLineTable.Rows[j]["POLYLINENAME"].ToString();
+                            lineComment = polyLineTable.Rows[j]["SURFACECOMMENT"].ToString();
                             NavigationPolyLine tempNavPolyline = new NavigationPolyLine();
-                            tempNavPolyline._Name = surfaceName;
-                            tempNavPolyline._Beschreibung = surfaceComment;
+                            tempNavPolyline._Name = lineName;
+                            tempNavPolyline._Beschreibung = lineComment;
 
                             // Each row is one segment from P1 to NEXTPOINTID, kept in ORDERID
                             // sequence so the segments follow the line's path.
-                            polyLinePointTable = myDataAccessInstance.createFilteredSortedDataTable("NAVIGATIONPOLYLINEPOINT", "OBJECTNAME = '" + objectNameString.Replace("'", "''") + "' AND POLYLINENAME = '" + surfaceName.Replace("'", "''") + "'", "ORDERID", "", null);
+                            polyLinePointTable = myDataAccessInstance.createFilteredSortedDataTable("NAVIGATIONPOLYLINEPOINT", "OBJECTNAME = '" + objectNameString.Replace("'", "''") + "' AND POLYLINENAME = '" + lineName.Replace("'", "''") + "'", "ORDERID", "", null);
                             for (int k = 0; k < polyLinePointTable.Rows.Count; k++)
                             {
                                 List<int> tempPointIDList = new List<int>();
