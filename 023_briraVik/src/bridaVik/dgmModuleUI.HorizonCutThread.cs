@@ -250,57 +250,57 @@ namespace bridaVik
 				// file name and file counter starting at 1.
 				if (this.CurrentCutDefinition.ResultMode == 0 || this.CurrentCutDefinition.ResultMode == 2)
 				{
-					using (SaveFileDialog saveFileDialog2 = new SaveFileDialog())
+					using (SaveFileDialog saveFileDialog = new SaveFileDialog())
 					{
-						saveFileDialog2.Title = "Rebfile speichern...";
-						saveFileDialog2.Filter = "Datenfile für REB-Programm (*.rbd)|*.rbd";
-						saveFileDialog2.FileName = "RebAbtrag.rbd";
-						if (saveFileDialog2.ShowDialog() == DialogResult.OK)
+						saveFileDialog.Title = "Rebfile speichern...";
+						saveFileDialog.Filter = "Datenfile für REB-Programm (*.rbd)|*.rbd";
+						saveFileDialog.FileName = "RebAbtrag.rbd";
+						if (saveFileDialog.ShowDialog() == DialogResult.OK)
 						{
 							Application.DoEvents();
-							string basePath2 = Path.GetDirectoryName(saveFileDialog2.FileName) + "\\" + Path.GetFileNameWithoutExtension(saveFileDialog2.FileName);
-							ToolHullFunctions toolHullFunctions2 = new ToolHullFunctions();
-							toolHullFunctions2.CreateCorrespondingHorizonsFromHulls(this.CurrentCutDefinition.SeparateHorizonAbtragDeckel, this.CurrentCutDefinition.SeparateHorizonAbtragTopf);
-							int fileNumber2 = 1;
-							using (List<ToolHullFunctions.CorrespondingHorizons>.Enumerator enumerator = toolHullFunctions2.CorrespondingHorizonList.GetEnumerator())
+							string basePath = Path.GetDirectoryName(saveFileDialog.FileName) + "\\" + Path.GetFileNameWithoutExtension(saveFileDialog.FileName);
+							ToolHullFunctions toolHullFunctions = new ToolHullFunctions();
+							toolHullFunctions.CreateCorrespondingHorizonsFromHulls(this.CurrentCutDefinition.SeparateHorizonAbtragDeckel, this.CurrentCutDefinition.SeparateHorizonAbtragTopf);
+							int fileNumber = 1;
+							using (List<ToolHullFunctions.CorrespondingHorizons>.Enumerator enumerator = toolHullFunctions.CorrespondingHorizonList.GetEnumerator())
 							{
 								while (enumerator.MoveNext())
 								{
-									ToolHullFunctions.CorrespondingHorizons current2 = enumerator.Current;
-									string fileName2 = basePath2 + "_" + fileNumber2.ToString() + ".rbd";
-									TriangulationToolConnectObjectsNEWSOLUTION triangulationToolConnectObjectsNEWSOLUTION2 = new TriangulationToolConnectObjectsNEWSOLUTION();
-									triangulationToolConnectObjectsNEWSOLUTION2.StartForCorrectionREB(current2.horizonONE, current2.horizonTWO);
-									((dgmHorizon)triangulationToolConnectObjectsNEWSOLUTION2.resultHorizonONE).InternalPropertyData.Kennziffer = current2.horizonONE.InternalPropertyData.Kennziffer;
-									((dgmHorizon)triangulationToolConnectObjectsNEWSOLUTION2.resultHorizonTWO).InternalPropertyData.Kennziffer = current2.horizonTWO.InternalPropertyData.Kennziffer;
-									current2.horizonONE = (dgmHorizon)triangulationToolConnectObjectsNEWSOLUTION2.resultHorizonONE;
-									current2.horizonTWO = (dgmHorizon)triangulationToolConnectObjectsNEWSOLUTION2.resultHorizonTWO;
-									current2.horizonONE.PerformCalculateAreas();
-									current2.horizonTWO.PerformCalculateAreas();
-									if (Math.Abs(current2.horizonONE.InternalPropertyData.Area2D - current2.horizonTWO.InternalPropertyData.Area2D) > 0.01)
+									ToolHullFunctions.CorrespondingHorizons current = enumerator.Current;
+									string fileName = basePath + "_" + fileNumber.ToString() + ".rbd";
+									TriangulationToolConnectObjectsNEWSOLUTION triangulationToolConnectObjectsNEWSOLUTION = new TriangulationToolConnectObjectsNEWSOLUTION();
+									triangulationToolConnectObjectsNEWSOLUTION.StartForCorrectionREB(current.horizonONE, current.horizonTWO);
+									((dgmHorizon)triangulationToolConnectObjectsNEWSOLUTION.resultHorizonONE).InternalPropertyData.Kennziffer = current.horizonONE.InternalPropertyData.Kennziffer;
+									((dgmHorizon)triangulationToolConnectObjectsNEWSOLUTION.resultHorizonTWO).InternalPropertyData.Kennziffer = current.horizonTWO.InternalPropertyData.Kennziffer;
+									current.horizonONE = (dgmHorizon)triangulationToolConnectObjectsNEWSOLUTION.resultHorizonONE;
+									current.horizonTWO = (dgmHorizon)triangulationToolConnectObjectsNEWSOLUTION.resultHorizonTWO;
+									current.horizonONE.PerformCalculateAreas();
+									current.horizonTWO.PerformCalculateAreas();
+									if (Math.Abs(current.horizonONE.InternalPropertyData.Area2D - current.horizonTWO.InternalPropertyData.Area2D) > 0.01)
 									{
-										string errorText2 = "Exportfehler:\nDie Exportfiles sind aufgrund unzulässiger Verschneiden inkorrekt " + fileName2;
-										exportErrors.Add(errorText2);
+										string errorText = "Exportfehler:\nDie Exportfiles sind aufgrund unzulässiger Verschneiden inkorrekt " + fileName;
+										exportErrors.Add(errorText);
 									}
-									DgmExportREB dgmExportREB2 = new DgmExportREB();
-									current2.horizonONE = current2.horizonONE.CreateCopy(false, true);
-									current2.horizonTWO = current2.horizonTWO.CreateCopy(false, true);
+									DgmExportREB dgmExportREB = new DgmExportREB();
+									current.horizonONE = current.horizonONE.CreateCopy(false, true);
+									current.horizonTWO = current.horizonTWO.CreateCopy(false, true);
 									ToolPointNameCheck.Init();
 									ToolPointNameCheck.CheckPointNamesWithOriginalByDistance(new List<dgmHorizon>
 									{
-										current2.horizonONE,
-										current2.horizonTWO
+										current.horizonONE,
+										current.horizonTWO
 									}, this.CurrentCutDefinition.HorizonOne, this.CurrentCutDefinition.HorizonTwo);
-									List<dgmHorizon> exportHorizons2 = new List<dgmHorizon>();
-									exportHorizons2.Add(current2.horizonONE);
-									exportHorizons2.Add(current2.horizonTWO);
-									double minZ2 = double.MaxValue;
-									((TriangulationContainer)current2.horizonONE.InternalTriangulation).GetUsedTriangleZRange(out double rangeMin, out double rangeMax);
-									minZ2 = Math.Min(minZ2, rangeMin);
-									((TriangulationContainer)current2.horizonTWO.InternalTriangulation).GetUsedTriangleZRange(out rangeMin, out rangeMax);
-									minZ2 = Math.Min(minZ2, rangeMin);
-									dgmExportREB2.ExportHorizons(fileName2, exportHorizons2, this.CurrentCutDefinition.PositionAbtrag, minZ2, false);
-									PerformOutputListings(this.CurrentCutDefinition, current2.horizonONE, current2.horizonTWO, false, projectName, companyName, projectEditor, fileNumber2);
-									fileNumber2++;
+									List<dgmHorizon> exportHorizons = new List<dgmHorizon>();
+									exportHorizons.Add(current.horizonONE);
+									exportHorizons.Add(current.horizonTWO);
+									double minZ = double.MaxValue;
+									((TriangulationContainer)current.horizonONE.InternalTriangulation).GetUsedTriangleZRange(out double rangeMin, out double rangeMax);
+									minZ = Math.Min(minZ, rangeMin);
+									((TriangulationContainer)current.horizonTWO.InternalTriangulation).GetUsedTriangleZRange(out rangeMin, out rangeMax);
+									minZ = Math.Min(minZ, rangeMin);
+									dgmExportREB.ExportHorizons(fileName, exportHorizons, this.CurrentCutDefinition.PositionAbtrag, minZ, false);
+									PerformOutputListings(this.CurrentCutDefinition, current.horizonONE, current.horizonTWO, false, projectName, companyName, projectEditor, fileNumber);
+									fileNumber++;
 								}
 							}
 						}
@@ -323,20 +323,20 @@ namespace bridaVik
 				// cut interface.
 				triangulationCutInterface.SetSeparateHorizonAuftragTopf(((dgmHorizon)triangulationCutInterface.GetSeparateHorizonAuftragTopf()).CreateCopy(false, true));
 				triangulationCutInterface.SetSeparateHorizonAuftragDeckel(((dgmHorizon)triangulationCutInterface.GetSeparateHorizonAuftragDeckel()).CreateCopy(false, true));
-				ToolClassPointControl toolClassPointControl = new ToolClassPointControl();
-				toolClassPointControl.AddHorizon((dgmHorizon)triangulationCutInterface.GetSeparateHorizonAuftragTopf());
-				toolClassPointControl.AddHorizon((dgmHorizon)triangulationCutInterface.GetSeparateHorizonAuftragDeckel());
-				toolClassPointControl.AddOriginalHorizon(this.CurrentCutDefinition.HorizonOne);
-				toolClassPointControl.AddOriginalHorizon(this.CurrentCutDefinition.HorizonTwo);
-				toolClassPointControl.PerformCorrectionStandard();
+				ToolClassPointControl fillPointControl = new ToolClassPointControl();
+				fillPointControl.AddHorizon((dgmHorizon)triangulationCutInterface.GetSeparateHorizonAuftragTopf());
+				fillPointControl.AddHorizon((dgmHorizon)triangulationCutInterface.GetSeparateHorizonAuftragDeckel());
+				fillPointControl.AddOriginalHorizon(this.CurrentCutDefinition.HorizonOne);
+				fillPointControl.AddOriginalHorizon(this.CurrentCutDefinition.HorizonTwo);
+				fillPointControl.PerformCorrectionStandard();
 				triangulationCutInterface.SetSeparateHorizonAbtragTopf(((dgmHorizon)triangulationCutInterface.GetSeparateHorizonAbtragTopf()).CreateCopy(false, true));
 				triangulationCutInterface.SetSeparateHorizonAbtragDeckel(((dgmHorizon)triangulationCutInterface.GetSeparateHorizonAbtragDeckel()).CreateCopy(false, true));
-				ToolClassPointControl toolClassPointControl2 = new ToolClassPointControl();
-				toolClassPointControl2.AddHorizon((dgmHorizon)triangulationCutInterface.GetSeparateHorizonAbtragTopf());
-				toolClassPointControl2.AddHorizon((dgmHorizon)triangulationCutInterface.GetSeparateHorizonAbtragDeckel());
-				toolClassPointControl2.AddOriginalHorizon(this.CurrentCutDefinition.HorizonOne);
-				toolClassPointControl2.AddOriginalHorizon(this.CurrentCutDefinition.HorizonTwo);
-				toolClassPointControl2.PerformCorrectionStandard();
+				ToolClassPointControl cutPointControl = new ToolClassPointControl();
+				cutPointControl.AddHorizon((dgmHorizon)triangulationCutInterface.GetSeparateHorizonAbtragTopf());
+				cutPointControl.AddHorizon((dgmHorizon)triangulationCutInterface.GetSeparateHorizonAbtragDeckel());
+				cutPointControl.AddOriginalHorizon(this.CurrentCutDefinition.HorizonOne);
+				cutPointControl.AddOriginalHorizon(this.CurrentCutDefinition.HorizonTwo);
+				cutPointControl.PerformCorrectionStandard();
 				// The cut definition must take the corrected copies after the correction. Reading
 				// them earlier would keep the uncorrected parts for printing.
 				this.CurrentCutDefinition.SeparateHorizonAbtragDeckel = (dgmHorizon)triangulationCutInterface.GetSeparateHorizonAbtragDeckel();
@@ -396,11 +396,11 @@ namespace bridaVik
 					if (this.CurrentCutDefinition.ResultMode == 0 || this.CurrentCutDefinition.ResultMode == 2)
 					{
 						this.CurrentCutDefinition.SeparateHorizonAbtragDeckel.GetRangeZ(out double rangeMin, out double rangeMax);
-						double lowestZ2 = rangeMin;
+						double lowestZ = rangeMin;
 						this.CurrentCutDefinition.SeparateHorizonAbtragTopf.GetRangeZ(out rangeMin, out rangeMax);
-						lowestZ2 = Math.Min(lowestZ2, rangeMin);
-						ToolPrintPrismenList.Perform(this.CurrentCutDefinition.SeparateHorizonAbtragDeckel, "", projectName, this.CurrentCutDefinition.HorizonOne.GetDisplayName(), companyName, projectEditor, lowestZ2, 0, "Abtrag", 1);
-						ToolPrintPrismenList.Perform(this.CurrentCutDefinition.SeparateHorizonAbtragTopf, "", projectName, this.CurrentCutDefinition.HorizonTwo.GetDisplayName(), companyName, projectEditor, lowestZ2, 0, "Abtrag", 2);
+						lowestZ = Math.Min(lowestZ, rangeMin);
+						ToolPrintPrismenList.Perform(this.CurrentCutDefinition.SeparateHorizonAbtragDeckel, "", projectName, this.CurrentCutDefinition.HorizonOne.GetDisplayName(), companyName, projectEditor, lowestZ, 0, "Abtrag", 1);
+						ToolPrintPrismenList.Perform(this.CurrentCutDefinition.SeparateHorizonAbtragTopf, "", projectName, this.CurrentCutDefinition.HorizonTwo.GetDisplayName(), companyName, projectEditor, lowestZ, 0, "Abtrag", 2);
 					}
 				}
 				if (this.CurrentCutDefinition.PRINT_Prismenliste_Punktnummern)
@@ -408,20 +408,20 @@ namespace bridaVik
 					if (this.CurrentCutDefinition.ResultMode == 0 || this.CurrentCutDefinition.ResultMode == 1)
 					{
 						this.CurrentCutDefinition.SeparateHorizonAuftragDeckel.GetRangeZ(out double rangeMin, out double rangeMax);
-						double lowestZ3 = rangeMin;
+						double lowestZ = rangeMin;
 						this.CurrentCutDefinition.SeparateHorizonAuftragTopf.GetRangeZ(out rangeMin, out rangeMax);
-						lowestZ3 = Math.Min(lowestZ3, rangeMin);
-						ToolPrintPrismenList.Perform(this.CurrentCutDefinition.SeparateHorizonAuftragDeckel, "", projectName, this.CurrentCutDefinition.HorizonTwo.GetDisplayName(), companyName, projectEditor, lowestZ3, 1, "Auftrag", 1);
-						ToolPrintPrismenList.Perform(this.CurrentCutDefinition.SeparateHorizonAuftragTopf, "", projectName, this.CurrentCutDefinition.HorizonOne.GetDisplayName(), companyName, projectEditor, lowestZ3, 1, "Auftrag", 2);
+						lowestZ = Math.Min(lowestZ, rangeMin);
+						ToolPrintPrismenList.Perform(this.CurrentCutDefinition.SeparateHorizonAuftragDeckel, "", projectName, this.CurrentCutDefinition.HorizonTwo.GetDisplayName(), companyName, projectEditor, lowestZ, 1, "Auftrag", 1);
+						ToolPrintPrismenList.Perform(this.CurrentCutDefinition.SeparateHorizonAuftragTopf, "", projectName, this.CurrentCutDefinition.HorizonOne.GetDisplayName(), companyName, projectEditor, lowestZ, 1, "Auftrag", 2);
 					}
 					if (this.CurrentCutDefinition.ResultMode == 0 || this.CurrentCutDefinition.ResultMode == 2)
 					{
 						this.CurrentCutDefinition.SeparateHorizonAbtragDeckel.GetRangeZ(out double rangeMin, out double rangeMax);
-						double lowestZ4 = rangeMin;
+						double lowestZ = rangeMin;
 						this.CurrentCutDefinition.SeparateHorizonAbtragTopf.GetRangeZ(out rangeMin, out rangeMax);
-						lowestZ4 = Math.Min(lowestZ4, rangeMin);
-						ToolPrintPrismenList.Perform(this.CurrentCutDefinition.SeparateHorizonAbtragDeckel, "", projectName, this.CurrentCutDefinition.HorizonOne.GetDisplayName(), companyName, projectEditor, lowestZ4, 1, "Abtrag", 1);
-						ToolPrintPrismenList.Perform(this.CurrentCutDefinition.SeparateHorizonAbtragTopf, "", projectName, this.CurrentCutDefinition.HorizonTwo.GetDisplayName(), companyName, projectEditor, lowestZ4, 1, "Abtrag", 2);
+						lowestZ = Math.Min(lowestZ, rangeMin);
+						ToolPrintPrismenList.Perform(this.CurrentCutDefinition.SeparateHorizonAbtragDeckel, "", projectName, this.CurrentCutDefinition.HorizonOne.GetDisplayName(), companyName, projectEditor, lowestZ, 1, "Abtrag", 1);
+						ToolPrintPrismenList.Perform(this.CurrentCutDefinition.SeparateHorizonAbtragTopf, "", projectName, this.CurrentCutDefinition.HorizonTwo.GetDisplayName(), companyName, projectEditor, lowestZ, 1, "Abtrag", 2);
 					}
 				}
 				if (this.CurrentCutDefinition.PRINT_Punktliste)
@@ -445,20 +445,20 @@ namespace bridaVik
 					}
 					if (this.CurrentCutDefinition.ResultMode == 0 || this.CurrentCutDefinition.ResultMode == 2)
 					{
-						ToolPrintPointList toolPrintPointList2 = new ToolPrintPointList
+						ToolPrintPointList toolPrintPointList = new ToolPrintPointList
 						{
 							dgm = this.CurrentCutDefinition.SeparateHorizonAbtragDeckel,
 							CommentText = this.CurrentCutDefinition.HorizonOne.GetDisplayName()
 						};
-						setInformation(companyName, projectName, projectEditor, toolPrintPointList2);
-						toolPrintPointList2.Perform("Abtrag", 1);
-						toolPrintPointList2 = new ToolPrintPointList
+						setInformation(companyName, projectName, projectEditor, toolPrintPointList);
+						toolPrintPointList.Perform("Abtrag", 1);
+						toolPrintPointList = new ToolPrintPointList
 						{
 							dgm = this.CurrentCutDefinition.SeparateHorizonAbtragTopf,
 							CommentText = this.CurrentCutDefinition.HorizonTwo.GetDisplayName()
 						};
-						setInformation(companyName, projectName, projectEditor, toolPrintPointList2);
-						toolPrintPointList2.Perform("Abtrag", 2);
+						setInformation(companyName, projectName, projectEditor, toolPrintPointList);
+						toolPrintPointList.Perform("Abtrag", 2);
 					}
 				}
 				// The viewer shows only the parts kept by ResultMode. Loss parts are dark and
