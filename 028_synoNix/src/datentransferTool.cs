@@ -106,7 +106,7 @@ namespace synoNix
                 {
                     if (!Directory.Exists(file.TargetPath))
                     {
-                        var folder = Directory.CreateDirectory(file.TargetPath);
+                        Directory.CreateDirectory(file.TargetPath);
                     }
                     // Progress is reported before the copy with the bytes finished so far. With
                     // the example sizes the third file shows 500 of 1000, which is 50 percent, so
@@ -198,7 +198,7 @@ namespace synoNix
         /// <returns></returns>
         private static IEnumerable<FileTargetInfo> category_data(params DataCategory[] categories)
         {
-            foreach (var category_data in cpd(categories))
+            foreach (var category_data in copyingProcessData(categories))
             {
                 var source_directory = new DirectoryInfo(category_data.SourcePath);
                 var directory_search_option = category_data.RunThroughSubDictionarys
@@ -290,7 +290,7 @@ namespace synoNix
         /// </summary>
         /// <param name="categories">The categories selected for copying</param>
         /// <returns></returns>
-        private static IEnumerable<CopyingProcessData> cpd(params DataCategory[] categories)
+        private static IEnumerable<CopyingProcessData> copyingProcessData(params DataCategory[] categories)
         {
             // The sources come from the previous setup version number, which is the current one
             // minus 1. Every category reads from that one earlier version.
