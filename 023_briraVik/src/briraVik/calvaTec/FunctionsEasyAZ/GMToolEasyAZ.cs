@@ -242,26 +242,26 @@ namespace briraVik.calvaTec.FunctionsEasyAZ
             {
                 
                 //Delete all objects before i create it again. so i can rerun the methode without to create more an more same objects
-                gmObjectGroupData.gmObjectGroupNamed gmObjectGroupNamed2 = gmModuleInterface._Instance.GetGlobalObjectGroupData().ClearNamedGroup(crk_Wrapper._RK._Name);
+                gmModuleInterface._Instance.GetGlobalObjectGroupData().ClearNamedGroup(crk_Wrapper._RK._Name);
             }
             this.PerformCalculation();
             //Assign objects to rk
-            foreach (GMToolEasyAZ.RK_Wrapper crk_Wrapper2 in this.CurrentUsedRK)
+            foreach (GMToolEasyAZ.RK_Wrapper crk_Wrapper in this.CurrentUsedRK)
             {
-                foreach (GMToolEasyAZ.GM_WrapperLink cm_WrapperLink in crk_Wrapper2.ConnectedObjects)
+                foreach (GMToolEasyAZ.GM_WrapperLink cm_WrapperLink in crk_Wrapper.ConnectedObjects)
                 {
                     foreach (gmWorkObject gmWorkObject in cm_WrapperLink.NewCreatedObjects)
                     {
-                        string name = crk_Wrapper2._RK._Name;
+                        string name = crk_Wrapper._RK._Name;
                         gmWorkObject.gmObject.AdditionalGroupName = name;
-                        gmWorkObject.gmObject.SecondName = crk_Wrapper2._RK._Name;
+                        gmWorkObject.gmObject.SecondName = crk_Wrapper._RK._Name;
                         gmWorkObject.gmObject.SetPlotFrameName(string.Empty);
                         gmWorkObject.gmObject.getCalculationLink().Azid = string.Empty;
                         gmWorkObject.gmObject.getCalculationLink().FinalisationReal = DateTime.MinValue;
                         // Points the subtract links of the new objects from the originals to the
                         // first copy made in this zone. Links whose target has no copy here stay
                         // unchanged.
-                        crk_Wrapper2.RefreshSubtractObjects();
+                        crk_Wrapper.RefreshSubtractObjects();
                         CommonDataObjectNode commonDataObjectNode = gmModuleInterface._Instance.AddObjectNode(gmWorkObject.gmNode, true);
                         gmWorkObject.gmObject.BuildObjectData();
                         // A label is added only for objects with valid extents; the object is
@@ -286,7 +286,7 @@ namespace briraVik.calvaTec.FunctionsEasyAZ
                                     // point to that spot.
                                     GeoTool.Get().CalculatePointVector(initial, 3.0, 2 * Math.PI, ref end);
                                     
-                                    CommonDataInfoTextSimple commonDataInfoTextSimple = CommonDataInfoTextTool._Instance.AddTextDirectWithLine(text, commonDataObjectNode, end, initial, end);
+                                    CommonDataInfoTextTool._Instance.AddTextDirectWithLine(text, commonDataObjectNode, end, initial, end);
                                 }
                             }
                             else
@@ -299,7 +299,7 @@ namespace briraVik.calvaTec.FunctionsEasyAZ
                                 // the first segment, at the segment direction minus π/2 (a quarter
                                 // turn).
                                 GeoTool.Get().CalculatePointVector(geoPoint3D, 1.5, azimut - Math.PI / 2.0, ref geoPoint3D2);
-                                CommonDataInfoTextSimple commonDataInfoTextSimple2 = CommonDataInfoTextTool._Instance.AddTextDirectWithLine(text, commonDataObjectNode, geoPoint3D2, geoPoint3D, geoPoint3D2);
+                                CommonDataInfoTextTool._Instance.AddTextDirectWithLine(text, commonDataObjectNode, geoPoint3D2, geoPoint3D, geoPoint3D2);
                             }
                         }
                         // Runs for every new object, even those without a label, so group
