@@ -68,22 +68,22 @@ namespace calvaTec.DataStructures
 			{
 				return;
 			}
-			dalnoRix.EQPAxisTool.EQPTAxisStationDef eQPTAxisStationDef = null;
-			dalnoRix.EQPAxisTool.EQPTAxisStationDef eQPTAxisStationDef2 = null;
+			dalnoRix.EQPAxisTool.EQPTAxisStationDef station = null;
+			dalnoRix.EQPAxisTool.EQPTAxisStationDef nextStation = null;
 			GeoLine axisLine = new GeoLine();
 			GeoPoint refPoint = new GeoPoint();
 			// Stations are paired as neighbours, so an axis with fewer than two stations gets no
 			// arrows.
 			for (int i = 0; i < axis.AxisStations.Count - 1; i++)
 			{
-				eQPTAxisStationDef = axis.AxisStations[i];
-				eQPTAxisStationDef2 = axis.AxisStations[i + 1];
+				station = axis.AxisStations[i];
+				nextStation = axis.AxisStations[i + 1];
 				// Station pairs closer than 0.004 are skipped to avoid arrows on near-zero
 				// segments.
-				if (!(GeoTool.Get().CoordDistance2D(eQPTAxisStationDef.StationValue, 0.0, eQPTAxisStationDef2.StationValue, 0.0) < 0.004))
+				if (!(GeoTool.Get().CoordDistance2D(station.StationValue, 0.0, nextStation.StationValue, 0.0) < 0.004))
 				{
 					// The arrow sits at the midpoint station, e.g. stations 10 and 30 give 20.
-					double midStation = (eQPTAxisStationDef2.StationValue + eQPTAxisStationDef.StationValue) / 2.0;
+					double midStation = (nextStation.StationValue + station.StationValue) / 2.0;
 					if (!axis.CreateLineAtStation(midStation, 0.4, 0.4, ref axisLine, ref refPoint))
 					{
 						continue;
