@@ -306,16 +306,16 @@ namespace calvaTec.DataStructures
 			double tolerance = 0.0001;
 			if (GetType().Equals(other.GetType()))
 			{
-				CommonDataNamedLine commonDataNamedLine = GetCommonDataNamedLine();
-				CommonDataNamedLine commonDataNamedLine2 = other.GetCommonDataNamedLine();
-				if (commonDataNamedLine != null && commonDataNamedLine2 != null && commonDataNamedLine.VertexList.Count == commonDataNamedLine2.VertexList.Count)
+				CommonDataNamedLine ownLine = GetCommonDataNamedLine();
+				CommonDataNamedLine otherLine = other.GetCommonDataNamedLine();
+				if (ownLine != null && otherLine != null && ownLine.VertexList.Count == otherLine.VertexList.Count)
 				{
 					isEqual = true;
-					for (int i = 0; i < commonDataNamedLine.VertexList.Count; i++)
+					for (int i = 0; i < ownLine.VertexList.Count; i++)
 					{
-						InterfacePointBase interfacePointBase = commonDataNamedLine.VertexList[i];
-						InterfacePointBase interfacePointBase2 = commonDataNamedLine2.VertexList[i];
-						if (GeoTool.Get().PointDistance(interfacePointBase, interfacePointBase2) > tolerance)
+						InterfacePointBase ownVertex = ownLine.VertexList[i];
+						InterfacePointBase otherVertex = otherLine.VertexList[i];
+						if (GeoTool.Get().PointDistance(ownVertex, otherVertex) > tolerance)
 						{
 							isEqual = false;
 							break;
