@@ -100,19 +100,19 @@ namespace calvaTec.DataStructures
                             }
                             else if (obj is gmObjectLine)
                             {
-                                gmObjectLine gmObjectLine2 = (gmObjectLine)obj;
+                                gmObjectLine lineObject = (gmObjectLine)obj;
                                 // A line object has no outline of its own. Its drawing data is
                                 // calculated first so that TemporarySideLine, the band it covers
                                 // at its width, exists before it is read.
-                                gmObjectLine2.CalculateDrawingData();
+                                lineObject.CalculateDrawingData();
                                 // A line with no side line or with zero width covers no surface
                                 // and therefore cuts no hole.
-                                if (gmObjectLine2.TemporarySideLine != null
-                                    && gmObjectLine2.LineWidth > 0.0)
+                                if (lineObject.TemporarySideLine != null
+                                    && lineObject.LineWidth > 0.0)
                                 {
                                     torvaRel.CommonDataLineTool.AddTriangulationData3D(
                                         triangulationTool,
-                                        gmObjectLine2.TemporarySideLine,
+                                        lineObject.TemporarySideLine,
                                         true,
                                         true);
                                 }
