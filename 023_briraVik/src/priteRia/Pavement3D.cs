@@ -289,13 +289,13 @@ namespace priteRia
   {
     this.remainingList.Clear();
     this.listBefore.Clear();
-    this.listBefore.AddRange((IEnumerable<IdTuple>) this.volumeStorage.Select<PavementVolume, IdTuple>((Func<PavementVolume, IdTuple>) (i => i.Id)).ToList<IdTuple>());
+    this.listBefore.AddRange((IEnumerable<IdTuple>) this.volumeStorage.Select<PavementVolume, IdTuple>(i => i.Id).ToList<IdTuple>());
   }
 
   private void RemoveOrphanedVolumes()
   {
     List<IdTuple> orphanedItems = this.listBefore.Except<IdTuple>((IEnumerable<IdTuple>) this.remainingList).ToList<IdTuple>();
-    foreach (PavementVolume pavementVolume in this.volumeStorage.Where<PavementVolume>((Func<PavementVolume, bool>) (x => orphanedItems.Contains(x.Id))).ToList<PavementVolume>())
+    foreach (PavementVolume pavementVolume in this.volumeStorage.Where<PavementVolume>(x => orphanedItems.Contains(x.Id)).ToList<PavementVolume>())
     {
       GlobalGUIDReferenceTool._Instance.DeleteOriginalByKey(pavementVolume.Object3D.GetID().GetGUID());
       this.volumeStorage.Remove(pavementVolume);
@@ -313,7 +313,7 @@ namespace priteRia
     IdTuple idKey,
     ref int changeCounter)
   {
-    PavementVolume pavementVolume = this.volumeStorage.Where<PavementVolume>((Func<PavementVolume, bool>) (i => i.Id.DefId == idKey.DefId && i.Id.SubObjId == idKey.SubObjId)).FirstOrDefault<PavementVolume>();
+    PavementVolume pavementVolume = this.volumeStorage.Where<PavementVolume>(i => i.Id.DefId == idKey.DefId && i.Id.SubObjId == idKey.SubObjId).FirstOrDefault<PavementVolume>();
     int newCounter = 0;
     try
     {
@@ -937,7 +937,7 @@ namespace priteRia
   /// </summary>
   public Vector3d GetPavementBorderVector(PavementBorderVertex vert)
   {
-    List<Triangle> list = this.pointLookup[(Point) vert].Where<Triangle>((Func<Triangle, bool>) (t => t.CheckIsValid())).ToList<Triangle>();
+    List<Triangle> list = this.pointLookup[(Point) vert].Where<Triangle>(t => t.CheckIsValid()).ToList<Triangle>();
     Vector3d zero = Vector3d.Zero;
     foreach (Triangle triangle in list)
       zero += triangle.NormalVector.Normalize() * triangle.Area;
@@ -1078,7 +1078,7 @@ namespace priteRia
     List<Triangle> triList = this.GetBottomOrTopTriangles(hull, (GARVOTOR_Schicht) this.layerDef.IF_GetSchichten()[0], false, 0.0, out hasErrors);
     // The lookup uses exact point equality, so a vertex only finds its triangles when the
     // coordinates match exactly.
-    this.pointLookup = triList.SelectMany<Triangle, (Point, Triangle)>((Func<Triangle, IEnumerable<(Point, Triangle)>>) (t => t.Points.Select<Point, (Point, Triangle)>((Func<Point, (Point, Triangle)>) (p => (p, t))))).ToLookup<(Point, Triangle), Point, Triangle>((Func<(Point, Triangle), Point>) (tuple => tuple.Item1), (Func<(Point, Triangle), Triangle>) (tuple => tuple.Item2), (IEqualityComparer<Point>) Point.ExactPointEquality);
+    this.pointLookup = triList.SelectMany<Triangle, (Point, Triangle)>(t => t.Points.Select<Point, (Point, Triangle)>(p => (p, t))).ToLookup<(Point, Triangle), Point, Triangle>(tuple => tuple.Item1, tuple => tuple.Item2, (IEqualityComparer<Point>) Point.ExactPointEquality);
     this.CreatePlanumKink();
     this.CreateLocalProfiles(this.PavementSideDescription.BorderList.ToList<PavementSideShape>(), false);
     this.CreateLocalProfiles(this.innerSideDescription, true);
@@ -1368,14 +1368,14 @@ namespace priteRia
     // The outer ring is closed by appending its first point again, and the hole edges are added
     // after it. Every edge goes into one list that the triangulator receives as the constraint
     // set.
-    List<Edge> list = hull.Append<constrainedTriangulationVertex>(hull.First<constrainedTriangulationVertex>()).ToEdges().Concat<Edge>(holes.SelectMany<constrainedTriangulationEdge, Edge>((Func<constrainedTriangulationEdge, IEnumerable<Edge>>) (h => h.VertexList.ToEdges()))).ToList<Edge>();
+    List<Edge> list = hull.Append<constrainedTriangulationVertex>(hull.First<constrainedTriangulationVertex>()).ToEdges().Concat<Edge>(holes.SelectMany<constrainedTriangulationEdge, Edge>(h => h.VertexList.ToEdges())).ToList<Edge>();
     // The plane normal points down for a bottom face and up for a top face, so the two faces of a
     // layer solid end up with opposite orientation.
     Plane plane = isBottom ? new Plane((Point) hull.First<constrainedTriangulationVertex>(), -Vector3d.Up) : new Plane((Point) hull.First<constrainedTriangulationVertex>(), Vector3d.Up);
     List<Triangle> triangles = (List<Triangle>) null;
     try
     {
-      triangles = LineOffsetTriangulator.Triangulate((IReadOnlyList<Edge>) list, (LineOffsetTriangulator.PointSnappingTree) null, (IEnumerable<IEdge>) breaklines.SelectMany<constrainedPolygon, Edge>((Func<constrainedPolygon, IEnumerable<Edge>>) (p => p.hull.ToEdges())).ToList<Edge>(), (IEnumerable<Point>) null, plane).ToList<Triangle>();
+      triangles = LineOffsetTriangulator.Triangulate((IReadOnlyList<Edge>) list, (LineOffsetTriangulator.PointSnappingTree) null, (IEnumerable<IEdge>) breaklines.SelectMany<constrainedPolygon, Edge>(p => p.hull.ToEdges()).ToList<Edge>(), (IEnumerable<Point>) null, plane).ToList<Triangle>();
     }
     catch (Exception ex)
     {
@@ -1403,7 +1403,7 @@ namespace priteRia
       return triangulationPointList;
     Line verticalLine = new Line((Point) outPointList[0], (Point) outPointList.Last<constrainedTriangulationVertex>());
     List<TriangulationPoint> frontFacePoints = sShape.GetFrontFacePoints(layer, !isLeftSide);
-    if (frontFacePoints.Count<TriangulationPoint>((Func<TriangulationPoint, bool>) (p => verticalLine.DistanceTo((Point) p) < double.Epsilon)) == frontFacePoints.Count)
+    if (frontFacePoints.Count<TriangulationPoint>(p => verticalLine.DistanceTo((Point) p) < double.Epsilon) == frontFacePoints.Count)
       return triangulationPointList;
     if (isLeftSide)
     {
@@ -1508,7 +1508,7 @@ namespace priteRia
     TriangulationPoint p2 = currentBorder[index];
     if (currentBorder.Count < index + 1)
       return false;
-    Triangle triangle = currentBorder.Skip<TriangulationPoint>(index + 1).Select<TriangulationPoint, Triangle>((Func<TriangulationPoint, Triangle>) (p => new Triangle((Point) p1, (Point) p2, (Point) p, false))).Where<Triangle>((Func<Triangle, bool>) (t => t.CheckIsValid())).OrderByDescending<Triangle, double>((Func<Triangle, double>) (t => t.Area)).FirstOrDefault<Triangle>();
+    Triangle triangle = currentBorder.Skip<TriangulationPoint>(index + 1).Select<TriangulationPoint, Triangle>(p => new Triangle((Point) p1, (Point) p2, (Point) p, false)).Where<Triangle>(t => t.CheckIsValid()).OrderByDescending<Triangle, double>(t => t.Area).FirstOrDefault<Triangle>();
     if (triangle == (Triangle) null)
       return false;
     capPlane = new Plane((Point) p1, triangle.NormalVector.Normalize());
