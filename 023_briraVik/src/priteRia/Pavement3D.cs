@@ -289,12 +289,12 @@ namespace priteRia
   {
     this.remainingList.Clear();
     this.listBefore.Clear();
-    this.listBefore.AddRange((IEnumerable<IdTuple>) this.volumeStorage.Select<PavementVolume, IdTuple>(i => i.Id).ToList<IdTuple>());
+    this.listBefore.AddRange(this.volumeStorage.Select<PavementVolume, IdTuple>(i => i.Id).ToList<IdTuple>());
   }
 
   private void RemoveOrphanedVolumes()
   {
-    List<IdTuple> orphanedItems = this.listBefore.Except<IdTuple>((IEnumerable<IdTuple>) this.remainingList).ToList<IdTuple>();
+    List<IdTuple> orphanedItems = this.listBefore.Except<IdTuple>(this.remainingList).ToList<IdTuple>();
     foreach (PavementVolume pavementVolume in this.volumeStorage.Where<PavementVolume>(x => orphanedItems.Contains(x.Id)).ToList<PavementVolume>())
     {
       GlobalGUIDReferenceTool._Instance.DeleteOriginalByKey(pavementVolume.Object3D.GetID().GetGUID());
@@ -714,7 +714,7 @@ namespace priteRia
     List<PavementSideShape> list = this.PavementSideDescription.BorderList.ToList<PavementSideShape>();
     List<constrainedTriangulationVertex> lowerHull = new List<constrainedTriangulationVertex>();
     for (int index = 0; index < list.Count; ++index)
-      lowerHull.AddRange((IEnumerable<constrainedTriangulationVertex>) list[index].GetUpperHullSegment());
+      lowerHull.AddRange(list[index].GetUpperHullSegment());
     double deltaZ = 0.0;
     foreach (GARVOTOR_Schicht schichten in this.layerDef.SchichtenList)
     {
@@ -747,7 +747,7 @@ namespace priteRia
             if (this.TryGetKinkPoint(list[index - 1], list[index], ref lastVertex, ref startVertex, out kinkVertex))
               upperHull.Add(kinkVertex);
           }
-          upperHull.AddRange((IEnumerable<constrainedTriangulationVertex>) sidePoints);
+          upperHull.AddRange(sidePoints);
           lastVertex = upperHull.Last<constrainedTriangulationVertex>();
         }
       }
@@ -1355,7 +1355,7 @@ namespace priteRia
         }
       }
       else
-        breaklines.AddRange((IEnumerable<constrainedPolygon>) this.GetHolesAsBreakLines(layer, isBottom));
+        breaklines.AddRange(this.GetHolesAsBreakLines(layer, isBottom));
     }
     // Self-intersections are merged first, then consecutive points closer than 1 mm are dropped
     // from the end backwards, so RemoveAt never shifts an index that is still to be visited.
@@ -1407,13 +1407,13 @@ namespace priteRia
       return triangulationPointList;
     if (isLeftSide)
     {
-      triangulationPointList.AddRange((IEnumerable<TriangulationPoint>) frontFacePoints);
-      triangulationPointList.AddRange((IEnumerable<TriangulationPoint>) outPointList);
+      triangulationPointList.AddRange(frontFacePoints);
+      triangulationPointList.AddRange(outPointList);
     }
     else
     {
-      triangulationPointList.AddRange((IEnumerable<TriangulationPoint>) outPointList);
-      triangulationPointList.AddRange((IEnumerable<TriangulationPoint>) frontFacePoints);
+      triangulationPointList.AddRange(outPointList);
+      triangulationPointList.AddRange(frontFacePoints);
     }
     return triangulationPointList;
   }
@@ -1430,9 +1430,9 @@ namespace priteRia
   {
     List<TriangulationPoint> triangulationPointList = new List<TriangulationPoint>();
     if (sShape1.VerticalEnd == null)
-      triangulationPointList.AddRange((IEnumerable<TriangulationPoint>) sShape1.GetFrontFacePoints(layer, false));
+      triangulationPointList.AddRange(sShape1.GetFrontFacePoints(layer, false));
     else
-      triangulationPointList.AddRange((IEnumerable<TriangulationPoint>) sShape1.VerticalEnd.GetFrontSidePoints(layer));
+      triangulationPointList.AddRange(sShape1.VerticalEnd.GetFrontSidePoints(layer));
     if (layer._InternalTyp == SchichtTyp.Frostschutz && this.listOfRoutes.Count > 0)
     {
       switch (this.listOfRoutes[0].GetPositionStatus(sShape1.OriginalLine, sShape2.OriginalLine))
@@ -1451,14 +1451,14 @@ namespace priteRia
     {
       List<TriangulationPoint> secondShapePoints = new List<TriangulationPoint>();
       if (sShape2.VerticalStart == null)
-        secondShapePoints.AddRange((IEnumerable<TriangulationPoint>) sShape2.GetFrontFacePoints(layer, true));
+        secondShapePoints.AddRange(sShape2.GetFrontFacePoints(layer, true));
       else
       {
-        secondShapePoints.AddRange((IEnumerable<TriangulationPoint>) sShape2.VerticalStart.GetFrontSidePoints(layer));
+        secondShapePoints.AddRange(sShape2.VerticalStart.GetFrontSidePoints(layer));
         secondShapePoints.Reverse();
       }
       if (secondShapePoints.Count > 1)
-        triangulationPointList.AddRange((IEnumerable<TriangulationPoint>) secondShapePoints);
+        triangulationPointList.AddRange(secondShapePoints);
     }
     return triangulationPointList;
   }
@@ -1645,14 +1645,14 @@ namespace priteRia
           solidByLayer.CalculateAndSetVolume(true);
           quantityList.Add(new formulaObj((PositionStufe) position.IF_GetPositionsStufe(), this.ObjectName + ", " + schichten.IF_GetName(), "Volumen", garvotorFormat.format(solidByLayer._Volumen, 3)));
         }
-        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Bottom));
-        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Count));
-        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Height));
-        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Length));
-        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.MidArea));
-        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Top));
-        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Formula));
-        quantityList.AddRange((IEnumerable<formulaObj>) this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Top));
+        quantityList.AddRange(this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Bottom));
+        quantityList.AddRange(this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Count));
+        quantityList.AddRange(this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Height));
+        quantityList.AddRange(this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Length));
+        quantityList.AddRange(this.GetSingleResult(schichten, solidByLayer, QuantityTypes.MidArea));
+        quantityList.AddRange(this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Top));
+        quantityList.AddRange(this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Formula));
+        quantityList.AddRange(this.GetSingleResult(schichten, solidByLayer, QuantityTypes.Top));
       }
     }
     return quantityList;
