@@ -243,21 +243,21 @@ namespace lorlaVex
                             // the previous point.
                             if (current.index == 0)
                             {
-                                double num = 0;
-                                double num2 = 0;
-                                double num3 = 0;
-                                double num4 = 0;
+                                double distanceToPointTwo = 0;
+                                double distancePointTwoToThree = 0;
+                                double directionToPointTwo = 0;
+                                double directionPointTwoToThree = 0;
                                 if (this.constructType == cadDataCircle2D.ConstructionType.ThreePoint)
                                 {
                                     // Distances and directions are taken before startPoint
                                     // changes, because they describe the shape relative to the old
                                     // position.
-                                    num = GeoTool.Get().PointDistance(this.startPoint, this.pointTwo);
-                                    num2 = GeoTool.Get().PointDistance(this.pointTwo, this.pointThree);
-                                    num3 = GeoTool.Get().PointDirection(this.startPoint, this.pointTwo);
-                                    num4 = GeoTool.Get().PointDirection(this.pointTwo, this.pointThree);
-                                    GeoTool.Get().CalculatePointVector(current, num, num3, ref this.pointTwo);
-                                    bool flag = GeoTool.Get().CalculatePointVector(this.pointTwo, num2, num4, ref this.pointThree);
+                                    distanceToPointTwo = GeoTool.Get().PointDistance(this.startPoint, this.pointTwo);
+                                    distancePointTwoToThree = GeoTool.Get().PointDistance(this.pointTwo, this.pointThree);
+                                    directionToPointTwo = GeoTool.Get().PointDirection(this.startPoint, this.pointTwo);
+                                    directionPointTwoToThree = GeoTool.Get().PointDirection(this.pointTwo, this.pointThree);
+                                    GeoTool.Get().CalculatePointVector(current, distanceToPointTwo, directionToPointTwo, ref this.pointTwo);
+                                    bool flag = GeoTool.Get().CalculatePointVector(this.pointTwo, distancePointTwoToThree, directionPointTwoToThree, ref this.pointThree);
                                 }
                                 this._StartPoint = new GeoPoint(current.X, current.Y);
                             }
@@ -317,11 +317,11 @@ namespace lorlaVex
                 // The copy taken here is what CancelGripFunction writes back; it holds no polygon and no draw
                 // flag.
                 this.tempBackupCircle = this.CreateCopy();
-                double num5 = GeoTool.Get().PointDistance(this.startPoint, this.pointTwo);
+                double distanceToPointTwo = GeoTool.Get().PointDistance(this.startPoint, this.pointTwo);
                 double rotationAngle = GeoTool.Get().PointDirection(this.startPoint, this.pointTwo);
                 grip.AddGripPoint(new GeoPoint(this.startPoint.X, this.startPoint.Y), 0);
                 // Grip 1 sits at pointTwo, placed by direction and distance from startPoint.
-                grip.AddGripPointRotationAngle(this.startPoint, rotationAngle, num5, 1);
+                grip.AddGripPointRotationAngle(this.startPoint, rotationAngle, distanceToPointTwo, 1);
                 if (this.constructType == cadDataCircle2D.ConstructionType.ThreePoint)
                 {
                     double distance = GeoTool.Get().PointDistance(this.pointTwo, this.pointThree);
@@ -470,27 +470,27 @@ namespace lorlaVex
         /// </summary>
         public void UpdatePoints()
         {
-            double num = this.radius;
+            double radiusMagnitude = this.radius;
             // A negative radius is used by its magnitude, e.g. -5 builds points 5 (or 10 for
             // TwoPoint) away from the start point; the stored radius keeps its sign.
             if (this.radius < 0.0)
             {
-                num = this.radius * -1.0;
+                radiusMagnitude = this.radius * -1.0;
             }
             // A missing pointTwo is first set a diameter away so later steps have a point to work
             // from.
             if (this.pointTwo == null)
             {
                 this.pointTwo = new GeoPoint();
-                GeoTool.Get().CalculatePointVector(this.startPoint, num * 2.0, this.angle, ref this.pointTwo);
+                GeoTool.Get().CalculatePointVector(this.startPoint, radiusMagnitude * 2.0, this.angle, ref this.pointTwo);
             }
             if (this._ConstructType == cadDataCircle2D.ConstructionType.MidPoint)
             {
-                GeoTool.Get().CalculatePointVector(this.startPoint, num, this.angle, ref this.pointTwo);
+                GeoTool.Get().CalculatePointVector(this.startPoint, radiusMagnitude, this.angle, ref this.pointTwo);
             }
             else if (this._ConstructType == cadDataCircle2D.ConstructionType.TwoPoint)
             {
-                bool flag = GeoTool.Get().CalculatePointVector(this.startPoint, num * 2.0, this.angle, ref this.pointTwo);
+                bool flag = GeoTool.Get().CalculatePointVector(this.startPoint, radiusMagnitude * 2.0, this.angle, ref this.pointTwo);
             }
             else
             {
@@ -517,21 +517,21 @@ namespace lorlaVex
                 // The arc is recreated from the rotated points so its centre follows the rotation
                 // before the points are rescaled to radius.
                 flag = geoArc.Create(this.startPoint, this.pointTwo, this.pointThree, false);
-                double num2 = 0.0;
-                double num3 = 0.0;
-                double num4 = 0.0;
-                num2 = GeoTool.Get().PointDirection(geoArc.CP, this.pointTwo);
-                num3 = GeoTool.Get().PointDirection(geoArc.CP, this.pointThree);
-                // Direction from startPoint towards the arc centre; geoPoint is then placed num
+                double centreDirectionToPointTwo = 0.0;
+                double centreDirectionToPointThree = 0.0;
+                double directionToCentre = 0.0;
+                centreDirectionToPointTwo = GeoTool.Get().PointDirection(geoArc.CP, this.pointTwo);
+                centreDirectionToPointThree = GeoTool.Get().PointDirection(geoArc.CP, this.pointThree);
+                // Direction from startPoint towards the arc centre; geoPoint is then placed radiusMagnitude
                 // along it as the centre for the new radius.
-                num4 = GeoTool.Get().PointDirection(this.startPoint, geoArc.CP);
+                directionToCentre = GeoTool.Get().PointDirection(this.startPoint, geoArc.CP);
                 GeoPoint geoPoint = new GeoPoint();
-                flag = GeoTool.Get().CalculatePointVector(this.startPoint, num, num4, ref geoPoint);
-                // pointTwo and pointThree are put num from geoPoint in their old directions seen
+                flag = GeoTool.Get().CalculatePointVector(this.startPoint, radiusMagnitude, directionToCentre, ref geoPoint);
+                // pointTwo and pointThree are put radiusMagnitude from geoPoint in their old directions seen
                 // from the old centre, so the three points sit on a circle of the requested
                 // radius.
-                flag = GeoTool.Get().CalculatePointVector(geoPoint, num, num2, ref this.pointTwo);
-                flag = GeoTool.Get().CalculatePointVector(geoPoint, num, num3, ref this.pointThree);
+                flag = GeoTool.Get().CalculatePointVector(geoPoint, radiusMagnitude, centreDirectionToPointTwo, ref this.pointTwo);
+                flag = GeoTool.Get().CalculatePointVector(geoPoint, radiusMagnitude, centreDirectionToPointThree, ref this.pointThree);
             }
             this.CalculateMe();
         }
@@ -652,24 +652,24 @@ namespace lorlaVex
             {
                 this.startPoint = new GeoPoint(draggingPoint.X, draggingPoint.Y);
             }
-            double num = GeoTool.Get().PointDirection(this.startPoint, draggingPoint);
-            double num2 = GeoTool.Get().PointDistance(this.startPoint, draggingPoint);
+            double cursorDirection = GeoTool.Get().PointDirection(this.startPoint, draggingPoint);
+            double cursorDistance = GeoTool.Get().PointDistance(this.startPoint, draggingPoint);
             if (!this.fixRadius)
             {
-                this.angle = num;
+                this.angle = cursorDirection;
                 if (this.constructType == cadDataCircle2D.ConstructionType.MidPoint)
                 {
-                    this.radius = num2;
+                    this.radius = cursorDistance;
                 }
                 else if (this.constructType == cadDataCircle2D.ConstructionType.TwoPoint)
                 {
                     // In TwoPoint mode the cursor is the diameter end, so the radius is half the
                     // distance.
-                    this.radius = num2 / 2.0;
+                    this.radius = cursorDistance / 2.0;
                 }
                 else
                 {
-                    this.radius = num2;
+                    this.radius = cursorDistance;
                 }
             }
             // With a fixed radius in ThreePoint mode the cursor becomes pointThree and the radius
