@@ -83,33 +83,33 @@ namespace lorlaVex
 
         private double GetHeightByInterpolation(double xcoord, double ycoord, double zcoord = 0.0)
         {
-            double num = InterpolationEndpoint.Z - InterpolationStartpoint.Z;
-            // num2 is horizontal distance per unit of height. Example: start Z 10, end Z 12,
-            // horizontal length 4 gives num2 = 2. A point 1 along the segment gets Z = 10 + 1/2 =
+            double heightDifference = InterpolationEndpoint.Z - InterpolationStartpoint.Z;
+            // lengthPerHeight is horizontal distance per unit of height. Example: start Z 10, end Z 12,
+            // horizontal length 4 gives lengthPerHeight = 2. A point 1 along the segment gets Z = 10 + 1/2 =
             // 10.5.
-            double num2 = GeoTool.Get().CoordDistance2D(InterpolationStartpoint.X, InterpolationStartpoint.Y, InterpolationEndpoint.X, InterpolationEndpoint.Y) / num;
+            double lengthPerHeight = GeoTool.Get().CoordDistance2D(InterpolationStartpoint.X, InterpolationStartpoint.Y, InterpolationEndpoint.X, InterpolationEndpoint.Y) / heightDifference;
             GeoPoint geoPoint = new GeoPoint(xcoord, ycoord);
-            GeoPoint geoPoint2 = new GeoPoint();
+            GeoPoint footPoint = new GeoPoint();
             double distance = 0.0;
-            GeoTool.MeetPointDef meetPointDef = GeoTool.Get().CheckPointOnLineDistance(InterpolationStartpoint, InterpolationEndpoint, geoPoint, ref geoPoint2, out distance);
+            GeoTool.MeetPointDef meetPointDef = GeoTool.Get().CheckPointOnLineDistance(InterpolationStartpoint, InterpolationEndpoint, geoPoint, ref footPoint, out distance);
             if (meetPointDef == GeoTool.MeetPointDef.MeetAbsolute)
             {
-                double num3 = GeoTool.Get().PointDistance(InterpolationStartpoint, geoPoint2);
-                return InterpolationStartpoint.Z + num3 / num2;
+                double distanceFromStart = GeoTool.Get().PointDistance(InterpolationStartpoint, footPoint);
+                return InterpolationStartpoint.Z + distanceFromStart / lengthPerHeight;
             }
 
             // The foot point lies on the extension beyond one end. Before the start the height is
             // extrapolated downward; beyond the end it is extrapolated upward from the end height.
             if (meetPointDef == GeoTool.MeetPointDef.MeetRelative)
             {
-                double num4 = GeoTool.Get().PointDistance(InterpolationStartpoint, geoPoint2);
-                double num5 = GeoTool.Get().PointDistance(InterpolationEndpoint, geoPoint2);
-                if (num4 < num5)
+                double distanceFromStart = GeoTool.Get().PointDistance(InterpolationStartpoint, footPoint);
+                double distanceFromEnd = GeoTool.Get().PointDistance(InterpolationEndpoint, footPoint);
+                if (distanceFromStart < distanceFromEnd)
                 {
-                    return InterpolationStartpoint.Z - num4 / num2;
+                    return InterpolationStartpoint.Z - distanceFromStart / lengthPerHeight;
                 }
 
-                return InterpolationEndpoint.Z + num5 / num2;
+                return InterpolationEndpoint.Z + distanceFromEnd / lengthPerHeight;
             }
 
             return zcoord;
