@@ -52,9 +52,9 @@ namespace lorlaVex
                 // nearest the current cursor position.
                 base.IC.GIC.SetDraggingFunction(dragging =>
 				{
-					double num = GeoTool.Get().PointDistance(dragging.World, curve.GetFirstVertex());
-					double num2 = GeoTool.Get().PointDistance(dragging.World, curve.GetLastVertex());
-					if (num < num2)
+					double distanceToFirst = GeoTool.Get().PointDistance(dragging.World, curve.GetFirstVertex());
+					double distanceToLast = GeoTool.Get().PointDistance(dragging.World, curve.GetLastVertex());
+					if (distanceToFirst < distanceToLast)
 					{
 						// The first segment is taken reversed so that its EndVertex is the curve's
 						// first vertex. Both ends then expose the vertex to be moved as EndVertex.
@@ -428,19 +428,19 @@ namespace lorlaVex
                 /// </summary>
                 public bool CalculationOnDrawable(lorlaZa.garvotor_interface_drawable drawobj)
                 {
-                    double distance = 0.0;
-                    double distance2 = 0.0;
+                    double firstEndDistance = 0.0;
+                    double lastEndDistance = 0.0;
                     double maxDistance = 5000.0;
                     ToolSecondObject = drawobj;
                     if (ToolTrimSegment == null)
                     {
                         IFToolClassComplexCurve.CurveSegment firstSegmentReversed = ToolTrimCurve.GetFirstSegmentReversed();
                         IFToolClassComplexCurve.CurveSegment lastSegment = ToolTrimCurve.GetLastSegment();
-                        bool flag = firstSegmentReversed.GetDistanceAbsolut(CursorPosition, 0.0, maxDistance, out distance);
-                        bool flag2 = lastSegment.GetDistanceAbsolut(CursorPosition, 0.0, maxDistance, out distance2);
-                        if (flag | flag2)
+                        bool firstEndInRange = firstSegmentReversed.GetDistanceAbsolut(CursorPosition, 0.0, maxDistance, out firstEndDistance);
+                        bool lastEndInRange = lastSegment.GetDistanceAbsolut(CursorPosition, 0.0, maxDistance, out lastEndDistance);
+                        if (firstEndInRange | lastEndInRange)
                         {
-                            if (distance < distance2)
+                            if (firstEndDistance < lastEndDistance)
                             {
                                 return CalculationWithSegment(firstSegmentReversed);
                             }
@@ -491,9 +491,9 @@ namespace lorlaVex
                 {
                     if (CutOffset != 0.0)
                     {
-                        double num = GeoTool.Get().PointDistance(ToolTrimCurve.GetFirstVertex(), cp);
-                        double num2 = GeoTool.Get().PointDistance(ToolTrimCurve.GetLastVertex(), cp);
-                        if (num < num2)
+                        double distanceToFirst = GeoTool.Get().PointDistance(ToolTrimCurve.GetFirstVertex(), cp);
+                        double distanceToLast = GeoTool.Get().PointDistance(ToolTrimCurve.GetLastVertex(), cp);
+                        if (distanceToFirst < distanceToLast)
                         {
                             ToolTrimCurve.ControlledChangeLength3D(CutOffset, 0.0, false);
                         }
