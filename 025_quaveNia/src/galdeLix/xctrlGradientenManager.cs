@@ -145,7 +145,7 @@ namespace galdeLix
       {
         // Any failure during setup is only shown to the user. lockEvent is still reset below
         // because the catch does not rethrow.
-        DialogResult num = (DialogResult) MessageBox.Show(ex.Message);
+        MessageBox.Show(ex.Message);
       }
       this.lockEvent = false;
     }
@@ -392,8 +392,8 @@ namespace galdeLix
       bool eraseRow)
     {
       int visibleIndex = this.gridViewGradiente.GetVisibleIndex(currentRowHandle);
-      int num1 = 0;
-      bool flag1 = false;
+      int matchCount = 0;
+      bool stationExists = false;
       int rowHandle;
       for (int index = 0; index < this.gridViewGradiente.RowCount; ++index)
       {
@@ -402,17 +402,17 @@ namespace galdeLix
           rowHandle = this.gridViewGradiente.GetRowHandle(index);
           if (this.gridViewGradiente.GetRowCellValue(rowHandle, this.cStation) != null && this.gridViewGradiente.GetRowCellValue(rowHandle, this.cStation).ToString() == newStation)
           {
-            ++num1;
+            ++matchCount;
             // The first match is enough to reject, so the scan stops there.
-            if (num1 == 1)
+            if (matchCount == 1)
             {
-              flag1 = true;
+              stationExists = true;
               break;
             }
           }
         }
       }
-      if (!flag1)
+      if (!stationExists)
         return false;
       double result = 0.0;
       if (double.TryParse(newStation, out result))
@@ -568,10 +568,10 @@ namespace galdeLix
       int editedRow)
     {
       this.Gradient.PointList.Clear();
-      int num = 1;
+      int skippedRows = 1;
       if (double.IsNaN(lastStation) || editMode)
-        num = 0;
-      for (int index = 0; index < this.gridViewGradiente.RowCount - num; ++index)
+        skippedRows = 0;
+      for (int index = 0; index < this.gridViewGradiente.RowCount - skippedRows; ++index)
       {
         if (this.RowNotNull(index))
         {
@@ -686,7 +686,7 @@ namespace galdeLix
       if (this.FName == "")
       {
         // Company header data is loaded only once per control, while FName is still empty.
-        int num = this.da.getCoporateData(out this.FName, out this.FAdress, out this.FPLZ, out this.FCity, out this.FLogoName) ? 1 : 0;
+        this.da.getCoporateData(out this.FName, out this.FAdress, out this.FPLZ, out this.FCity, out this.FLogoName);
       }
       // The report takes a snapshot of the view, so it uses the descending station order.
       DataTable table = this.dvGradian.ToTable();
@@ -696,7 +696,7 @@ namespace galdeLix
       }
       catch (Exception ex)
       {
-        DialogResult num = (DialogResult) MessageBox.Show("Beim Erstellen des Berichtes ist ein Fehler aufgetreten: " + ex.Message);
+        MessageBox.Show("Beim Erstellen des Berichtes ist ein Fehler aufgetreten: " + ex.Message);
       }
     }
 
@@ -934,15 +934,15 @@ namespace galdeLix
     private void calcRowMovement(string stationValue, ref bool verschoben, ref int index)
     {
       int visibleIndex = this.gridViewGradiente.GetVisibleIndex(this.gridViewGradiente.FocusedRowHandle);
-      double num1 = -999999999999.0;
+      double largestCountedStation = -999999999999.0;
       double result;
       if (!double.TryParse(stationValue, out result))
         return;
       for (int index1 = 1; index1 < this.Gradient.PointList.Count; ++index1)
       {
-        if (index1 != visibleIndex && this.Gradient.PointList[index1].station < result && this.Gradient.PointList[index1].station > num1)
+        if (index1 != visibleIndex && this.Gradient.PointList[index1].station < result && this.Gradient.PointList[index1].station > largestCountedStation)
         {
-          num1 = this.Gradient.PointList[index1].station;
+          largestCountedStation = this.Gradient.PointList[index1].station;
           ++index;
         }
       }
@@ -1036,7 +1036,7 @@ namespace galdeLix
       if (msg.StartsWith("Error"))
       {
         this.Gradient = this.createGradientCopy(myGradient);
-        int num1 = (int) garvotorMessageBox.ShowMessage("Beim Importieren der Datei ist ein Fehler aufgetreten.", "Fehler");
+        garvotorMessageBox.ShowMessage("Beim Importieren der Datei ist ein Fehler aufgetreten.", "Fehler");
       }
       else
         this.testAndRefresh();
@@ -1075,7 +1075,7 @@ namespace galdeLix
       string errMsg = "";
       if (this.Gradient.exportDa21(fileName, out errMsg))
         return;
-      int num = (int) MessageBox.Show(errMsg);
+      MessageBox.Show(errMsg);
     }
 
     private void barButtonItemImportCSV_ItemClick(object sender, ItemClickEventArgs e)
@@ -1105,7 +1105,7 @@ namespace galdeLix
       xctrlGradienteAus3DLinie control = new xctrlGradienteAus3DLinie(this._AxisID);
       garvotorForm garvotorForm = new garvotorForm("neuen Gradienten erstellen", false, true);
       garvotorForm.AddControl((XtraUserControl) control);
-      DialogResult num1 = garvotorForm.ShowDialog();
+      garvotorForm.ShowDialog();
       // A null _3dLine means the dialog gave no line, so the gradient is left unchanged.
       if (control._3dLine == null)
         return;
