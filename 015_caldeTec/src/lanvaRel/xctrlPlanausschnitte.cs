@@ -170,14 +170,14 @@ namespace lanvaRel
       // no node and the fallback has nothing to focus.
       this.setTreeListData(PlotFrames._Instance._ListOfWindows, ref this.treeListPlanausschnitte);
       this.DrawCurrentSelection();
-      TreeListNode treeListNode1 = this.treeListPlanausschnitte.GetNodeByVisibleIndex(0);
+      TreeListNode nodeToFocus = this.treeListPlanausschnitte.GetNodeByVisibleIndex(0);
       foreach (TreeListNode node in this.treeListPlanausschnitte.Nodes)
       {
         PlotFrame tag = (PlotFrame) node.Tag;
         if (tag == PlotFrames._Instance._SelectedPlotframe)
-          treeListNode1 = node;
+          nodeToFocus = node;
       }
-      int num = (int) this.treeListPlanausschnitte.SetFocusedNode(treeListNode1);
+      this.treeListPlanausschnitte.SetFocusedNode(nodeToFocus);
     }
 
     private void toolTipController1_GetActiveObjectInfo(
