@@ -313,23 +313,23 @@ namespace TallaZo
           try
           {
              List<ExportQPStation> list = new List<ExportQPStation>();
-             foreach (double num in stationListExport)
+             foreach (double station in stationListExport)
              {
                       // Each station is made active and recalculated before its horizons are read,
                       // so the exported points belong to that station.
-                      this.activeStation = num;
+                      this.activeStation = station;
                       this.calculate();
                       ExportQPStation exportQPStation = new ExportQPStation();
-                      exportQPStation.StationValue = num;
-                      foreach (int num2 in horizonList)
+                      exportQPStation.StationValue = station;
+                      foreach (int horizonKZ in horizonList)
                       {
                         // Requested horizon numbers with no active horizon are skipped without an
                         // error.
-                        if (this.listOfActiveHorizons.ContainsKey(num2))
+                        if (this.listOfActiveHorizons.ContainsKey(horizonKZ))
                         {
-                           GARVOTOR_Horizon is_Horizon = this.listOfActiveHorizons[num2];
+                           GARVOTOR_Horizon is_Horizon = this.listOfActiveHorizons[horizonKZ];
                            ExportQPHorizon exportQPHorizon = new ExportQPHorizon();
-                           exportQPHorizon.HorizonKZ = num2;
+                           exportQPHorizon.HorizonKZ = horizonKZ;
                            // The shift changes the horizon points in place, so the exported y
                            // values may differ by multiples of 0.001 from the calculated ones.
                            // Start index 1 is required by the predecessor comparison.
