@@ -67,13 +67,13 @@ namespace welreVex.garvotor_pointCloudImport
             catch (Exception ex)
             {
                 cloudProject = null;
-                System.Text.StringBuilder stringBuilder1 = new System.Text.StringBuilder().Append("Das Point Cloud Project.point_cloud_project-File konnte nicht gelesen werden:");
-                stringBuilder1.Append(System.Environment.NewLine);
-                stringBuilder1.Append(ex.Message);
-                stringBuilder1.Append(System.Environment.NewLine);
-                stringBuilder1.Append(System.Environment.NewLine).Append("StacktTrace: ");
-                stringBuilder1.Append(ex.StackTrace);
-                MessageInterface.Instance.ShowMessageBox(stringBuilder1.ToString(), "Fehler!", IconTypes.Warnung);
+                System.Text.StringBuilder message = new System.Text.StringBuilder().Append("Das Point Cloud Project.point_cloud_project-File konnte nicht gelesen werden:");
+                message.Append(System.Environment.NewLine);
+                message.Append(ex.Message);
+                message.Append(System.Environment.NewLine);
+                message.Append(System.Environment.NewLine).Append("StacktTrace: ");
+                message.Append(ex.StackTrace);
+                MessageInterface.Instance.ShowMessageBox(message.ToString(), "Fehler!", IconTypes.Warnung);
 
             }
             finally
@@ -124,19 +124,19 @@ namespace welreVex.garvotor_pointCloudImport
         {
             if (exportContainer.HasErrors)
             {
-                System.Text.StringBuilder stringBuilder1 = new System.Text.StringBuilder().Append("Das Point Cloud Project.point_cloud_project-File konnte nicht gelesen werden:");
-                stringBuilder1.Append(System.Environment.NewLine);
-                stringBuilder1.Append("Beim Export sind folgende Fehler aufgetreten:");
-                System.Text.StringBuilder stringBuilder2 = stringBuilder1.Append(System.Environment.NewLine);
+                System.Text.StringBuilder message = new System.Text.StringBuilder().Append("Das Point Cloud Project.point_cloud_project-File konnte nicht gelesen werden:");
+                message.Append(System.Environment.NewLine);
+                message.Append("Beim Export sind folgende Fehler aufgetreten:");
+                message.Append(System.Environment.NewLine);
                 using (IEnumerator<string> enumerator = exportContainer.ErrorList.GetEnumerator())
                 {
                     while (enumerator.MoveNext())
                     {
                         string error = enumerator.Current;
-                        System.Text.StringBuilder stringBuilder3 = stringBuilder1.Append(error + System.Environment.NewLine);
+                        message.Append(error + System.Environment.NewLine);
                     }
                 }
-                MessageInterface.Instance.ShowMessageBox(stringBuilder1.ToString(), "Fehler!", IconTypes.Warnung);
+                MessageInterface.Instance.ShowMessageBox(message.ToString(), "Fehler!", IconTypes.Warnung);
                 return false;
             }
 
@@ -446,15 +446,15 @@ namespace welreVex.garvotor_pointCloudImport
 
             internal void ShowImportStatisticMessageBox()
             {
-                System.Text.StringBuilder stringBuilder1 = new System.Text.StringBuilder().Append("PointCloudImport (Punkte):" + System.Environment.NewLine);
-                stringBuilder1.Append(string.Format("    neue: {0}", NewPointsCounter));
-                stringBuilder1.Append(string.Format("    editierte: {0}", EditPointsCounter));
-                stringBuilder1.Append(string.Format("    unveränderte: {0}{1}", SkipedPointsCounter, System.Environment.NewLine));
-                stringBuilder1.Append(System.Environment.NewLine);
-                stringBuilder1.Append("PointCloudImport (Linien):" + System.Environment.NewLine);
-                stringBuilder1.Append(string.Format("    neue: {0}", NewLinesCounter));
-                stringBuilder1.Append(string.Format("    editierte: {0}", EditLinesCounter));
-                stringBuilder1.Append(string.Format("    unveränderte: {0}{1}", SkipedLinesCounter, System.Environment.NewLine));
+                System.Text.StringBuilder message = new System.Text.StringBuilder().Append("PointCloudImport (Punkte):" + System.Environment.NewLine);
+                message.Append(string.Format("    neue: {0}", NewPointsCounter));
+                message.Append(string.Format("    editierte: {0}", EditPointsCounter));
+                message.Append(string.Format("    unveränderte: {0}{1}", SkipedPointsCounter, System.Environment.NewLine));
+                message.Append(System.Environment.NewLine);
+                message.Append("PointCloudImport (Linien):" + System.Environment.NewLine);
+                message.Append(string.Format("    neue: {0}", NewLinesCounter));
+                message.Append(string.Format("    editierte: {0}", EditLinesCounter));
+                message.Append(string.Format("    unveränderte: {0}{1}", SkipedLinesCounter, System.Environment.NewLine));
                 // At most 10 duplicates are listed; the header still gives the full count, for
                 // example 25 duplicates shows "25 Dubletten" and 10 rows.
                 int displayRowLimits = 10;
@@ -465,28 +465,28 @@ namespace welreVex.garvotor_pointCloudImport
                         int count;
                         CommonDataNamedPoint point;
                         count = Math.Min(displayRowLimits, dublicatePoints.Count);
-                        stringBuilder1.Append(System.Environment.NewLine);
-                        stringBuilder1.Append("IMPORT Punkte: Es wurden Punkte mit gleicher ID in einer Punktierung gefunden." + System.Environment.NewLine);
+                        message.Append(System.Environment.NewLine);
+                        message.Append("IMPORT Punkte: Es wurden Punkte mit gleicher ID in einer Punktierung gefunden." + System.Environment.NewLine);
                         if (dublicatePoints.Count != 1)
                         {
-                            stringBuilder1.Append(string.Format("{0} Dubletten (ID, X. Y, Z):{1}",
+                            message.Append(string.Format("{0} Dubletten (ID, X. Y, Z):{1}",
                                     dublicatePoints.Count, System.Environment.NewLine));
                             for (int i = 0; i < count; i++)
                             {
                                 point = dublicatePoints[i];
-                                stringBuilder1.Append(string.Format("    {0}: {1}; {2}; {3}", new object[] { point.Name, point.X, point.Y, point.Z }));
+                                message.Append(string.Format("    {0}: {1}; {2}; {3}", new object[] { point.Name, point.X, point.Y, point.Z }));
                                 // No line break after the last row, so the next section's leading
                                 // NewLine is not doubled.
                                 if (i != count - 1)
-                                    stringBuilder1.Append("\r\n");
+                                    message.Append("\r\n");
                             }
 
                         }
                         else
                         {
                             point = dublicatePoints[0];
-                            stringBuilder1.Append("Diesen Punkt gibt es doppelt:" + System.Environment.NewLine);
-                            stringBuilder1.Append(string.Format("    {0}: {1}; {2}; {3}", new object[] { point.Name, point.X, point.Y, point.Z }));
+                            message.Append("Diesen Punkt gibt es doppelt:" + System.Environment.NewLine);
+                            message.Append(string.Format("    {0}: {1}; {2}; {3}", new object[] { point.Name, point.X, point.Y, point.Z }));
                         }
                     }
                 }
@@ -498,32 +498,32 @@ namespace welreVex.garvotor_pointCloudImport
                         int count;
                         CommonDataNamedLine line;
                         count = Math.Min(displayRowLimits, dublicateLines.Count);
-                        stringBuilder1.Append(System.Environment.NewLine);
-                        stringBuilder1.Append("IMPORT Linien: Es wurden Linien mit gleichem Namen in einer Linierung gefunden." + System.Environment.NewLine);
+                        message.Append(System.Environment.NewLine);
+                        message.Append("IMPORT Linien: Es wurden Linien mit gleichem Namen in einer Linierung gefunden." + System.Environment.NewLine);
                         if (dublicateLines.Count != 1)
                         {
-                            stringBuilder1.Append(string.Format("{0} Dubletten (Namen):{1}",
+                            message.Append(string.Format("{0} Dubletten (Namen):{1}",
                                   dublicateLines.Count, System.Environment.NewLine));
                             for (int i = 0; i < count; i++)
                             {
                                 line = dublicateLines[i];
-                                stringBuilder1.Append(line.Name);
+                                message.Append(line.Name);
                                 if (i != count - 1)
-                                    stringBuilder1.Append("\r\n");
+                                    message.Append("\r\n");
                             }
                         }
                         else
                         {
                             line = dublicateLines[0];
-                            var sb = stringBuilder1.Append("Eine Linie gibt es doppelt:" + System.Environment.NewLine);
-                            sb.Append(line.Name);
+                            message.Append("Eine Linie gibt es doppelt:" + System.Environment.NewLine);
+                            message.Append(line.Name);
                         }
                     }
                 }
                 // Drawing an empty text first clears any earlier user text before the summary is
                 // shown.
                 projectManagermentInterface._Instance.GraphicConnection.GraphicToUserInterface.DrawUserText("");
-                projectManagermentInterface._Instance.GraphicConnection.GraphicToUserInterface.DrawUserText(stringBuilder1.ToString());
+                projectManagermentInterface._Instance.GraphicConnection.GraphicToUserInterface.DrawUserText(message.ToString());
             }
         }
     }
