@@ -51,34 +51,34 @@ namespace TallaZo
             DataTable pointTable = new DataTable();
             pointTable.TableName = tabName;
 
-            DataColumn column1 = pointTable.Columns.Add("KZ", typeof(Int32));
-            DataColumn column2 = pointTable.Columns.Add("name", typeof(String));
+            pointTable.Columns.Add("KZ", typeof(Int32));
+            pointTable.Columns.Add("name", typeof(String));
 
-            DataColumn column3 = pointTable.Columns.Add("horiKZ", typeof(String));
+            pointTable.Columns.Add("horiKZ", typeof(String));
             pointTable.Columns.Add("profLeft", typeof(String));
-            DataColumn column4 = pointTable.Columns.Add("dimType", typeof(String));
-            DataColumn column5 = pointTable.Columns.Add("condition", typeof(String));
-            DataColumn column6 = pointTable.Columns.Add("profRight", typeof(String));
-            DataColumn column7 = pointTable.Columns.Add("refPointLeft", typeof(String));
-            DataColumn column8 = pointTable.Columns.Add("variable1", typeof(String));
-            DataColumn column9 = pointTable.Columns.Add("unitX", typeof(String));
+            pointTable.Columns.Add("dimType", typeof(String));
+            pointTable.Columns.Add("condition", typeof(String));
+            pointTable.Columns.Add("profRight", typeof(String));
+            pointTable.Columns.Add("refPointLeft", typeof(String));
+            pointTable.Columns.Add("variable1", typeof(String));
+            pointTable.Columns.Add("unitX", typeof(String));
             pointTable.Columns.Add("variable2", typeof(String));
             pointTable.Columns.Add("value_KZ", typeof(String));
             pointTable.Columns.Add("refPointRight", typeof(String));
-            DataColumn column10 = pointTable.Columns.Add("ref_d", typeof(String));
-            DataColumn column11 = pointTable.Columns.Add("unitY", typeof(String));
-            DataColumn column12 = pointTable.Columns.Add("LP", typeof(String));
-            DataColumn column13 = pointTable.Columns.Add("agl", typeof(String));
+            pointTable.Columns.Add("ref_d", typeof(String));
+            pointTable.Columns.Add("unitY", typeof(String));
+            pointTable.Columns.Add("LP", typeof(String));
+            pointTable.Columns.Add("agl", typeof(String));
             pointTable.Columns.Add("posX", typeof(String));
-            DataColumn column14 = pointTable.Columns.Add("ref_a", typeof(String));
-            DataColumn column15 = pointTable.Columns.Add("posY", typeof(String));
+            pointTable.Columns.Add("ref_a", typeof(String));
+            pointTable.Columns.Add("posY", typeof(String));
             pointTable.Columns.Add("LP_off", typeof(Double));
-            DataColumn column16 = pointTable.Columns.Add("HZ_dist", typeof(Double));
+            pointTable.Columns.Add("HZ_dist", typeof(Double));
             pointTable.Columns.Add("absolute", typeof(bool));
-            DataColumn column17 = pointTable.Columns.Add("refPoint", typeof(String));
-            DataColumn column18 = pointTable.Columns.Add("useMain", typeof(bool));
-            DataColumn column19 = pointTable.Columns.Add("doNotReset", typeof(bool));
-            DataColumn column20 = pointTable.Columns.Add("fullCheck", typeof(String));
+            pointTable.Columns.Add("refPoint", typeof(String));
+            pointTable.Columns.Add("useMain", typeof(bool));
+            pointTable.Columns.Add("doNotReset", typeof(bool));
+            pointTable.Columns.Add("fullCheck", typeof(String));
 
             pointTable.PrimaryKey = new DataColumn[] { pointTable.Columns["KZ"] };
 
