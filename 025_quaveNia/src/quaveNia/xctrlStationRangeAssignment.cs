@@ -135,28 +135,28 @@ namespace quaveNia
         private void setTreelist()
         {
             // TreeList Stationsbereiche:
-            DevExpress.XtraTreeList.Columns.TreeListColumn column1 = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-            column1.Caption = "Zuordnung";
-            column1.FieldName = "Zuordnung";
-            column1.Name = "treeListColumnZuordnung";
-            column1.Visible = true;
-            column1.VisibleIndex = 0;
-            column1.OptionsColumn.ReadOnly = true;
+            DevExpress.XtraTreeList.Columns.TreeListColumn zuordnungColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            zuordnungColumn.Caption = "Zuordnung";
+            zuordnungColumn.FieldName = "Zuordnung";
+            zuordnungColumn.Name = "treeListColumnZuordnung";
+            zuordnungColumn.Visible = true;
+            zuordnungColumn.VisibleIndex = 0;
+            zuordnungColumn.OptionsColumn.ReadOnly = true;
             treeListStationRanges.Nodes.Clear();
             treeListStationRanges.Columns.Clear();
-            treeListStationRanges.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { column1 });
+            treeListStationRanges.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { zuordnungColumn });
 
             // TreeList Construction
-            DevExpress.XtraTreeList.Columns.TreeListColumn column2 = new DevExpress.XtraTreeList.Columns.TreeListColumn();
-            column2.Caption = "Construction";
-            column2.FieldName = "Construction";
-            column2.Name = "treeListColumnConstructions";
-            column2.Visible = true;
-            column2.VisibleIndex = 0;
-            column2.OptionsColumn.ReadOnly = true;
+            DevExpress.XtraTreeList.Columns.TreeListColumn constructionColumn = new DevExpress.XtraTreeList.Columns.TreeListColumn();
+            constructionColumn.Caption = "Construction";
+            constructionColumn.FieldName = "Construction";
+            constructionColumn.Name = "treeListColumnConstructions";
+            constructionColumn.Visible = true;
+            constructionColumn.VisibleIndex = 0;
+            constructionColumn.OptionsColumn.ReadOnly = true;
             treeListConstructions.Nodes.Clear();
             treeListConstructions.Columns.Clear();
-            treeListConstructions.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { column2 });
+            treeListConstructions.Columns.AddRange(new DevExpress.XtraTreeList.Columns.TreeListColumn[] { constructionColumn });
         }
 
         /// <summary>
@@ -184,10 +184,10 @@ namespace quaveNia
                     // Two levels: each root node is tagged with its range, and its only child, if
                     // any, is tagged with the assigned construction. Styling, dropping and removal
                     // all tell the levels apart by the Tag type.
-                    TreeListNode node1 = treeListStationRanges.AppendNode(new object[] { item.startStation.ToString() + " - " + item.endStation.ToString() }, null);
-                    node1.Tag = item;
+                    TreeListNode rangeNode = treeListStationRanges.AppendNode(new object[] { item.startStation.ToString() + " - " + item.endStation.ToString() }, null);
+                    rangeNode.Tag = item;
                     if (item.construction != null)
-                        treeListStationRanges.AppendNode(new object[] { item.construction._Name }, node1).Tag = item.construction;
+                        treeListStationRanges.AppendNode(new object[] { item.construction._Name }, rangeNode).Tag = item.construction;
                 }
 
                 treeListStationRanges.ExpandAll();
