@@ -584,14 +584,14 @@ namespace galdeLix
           }
           else
           {
-            double result1 = 0.0;
+            double height = 0.0;
             // A height that cannot be parsed becomes 0. Station and radius use Parse, so an empty
             // cell throws to the caller.
-            double.TryParse(this.gridViewGradiente.GetRowCellValue(this.gridViewGradiente.GetRowHandle(index), this.cHoehe).ToString(), out result1);
-            this.Gradient.addPoint(double.Parse(this.gridViewGradiente.GetRowCellValue(this.gridViewGradiente.GetRowHandle(index), this.cStation).ToString()), result1, double.Parse(this.gridViewGradiente.GetRowCellValue(this.gridViewGradiente.GetRowHandle(index), this.cAusrundung).ToString()));
-            double result2 = 0.0;
-            bool flag = double.TryParse(this.gridViewGradiente.GetRowCellValue(this.gridViewGradiente.GetRowHandle(index), this.ctangLaenge).ToString(), out result2);
-            this.Gradient.PointList[this.Gradient.PointList.Count - 1].tangentLength = result2;
+            double.TryParse(this.gridViewGradiente.GetRowCellValue(this.gridViewGradiente.GetRowHandle(index), this.cHoehe).ToString(), out height);
+            this.Gradient.addPoint(double.Parse(this.gridViewGradiente.GetRowCellValue(this.gridViewGradiente.GetRowHandle(index), this.cStation).ToString()), height, double.Parse(this.gridViewGradiente.GetRowCellValue(this.gridViewGradiente.GetRowHandle(index), this.cAusrundung).ToString()));
+            double tangentLength = 0.0;
+            bool flag = double.TryParse(this.gridViewGradiente.GetRowCellValue(this.gridViewGradiente.GetRowHandle(index), this.ctangLaenge).ToString(), out tangentLength);
+            this.Gradient.PointList[this.Gradient.PointList.Count - 1].tangentLength = tangentLength;
           }
         }
       }
@@ -957,13 +957,13 @@ namespace galdeLix
       string tangentLaengeValue)
     {
       bool flag = true;
-      double result1 = 0.0;
-      double result2 = 0.0;
-      double result3 = 0.0;
-      double result4 = 0.0;
+      double station = 0.0;
+      double height = 0.0;
+      double radius = 0.0;
+      double tangentLength = 0.0;
       // Tangent length is compared rounded to 3 decimals, and the other values are compared
       // exactly. Any value that fails to parse counts as changed.
-      if (double.TryParse(stationValue, out result1) && double.TryParse(hoeheValue, out result2) && double.TryParse(ausrundungValue, out result3) && double.TryParse(tangentLaengeValue, out result4) && index < this.Gradient.PointList.Count && this.Gradient.PointList[index] != null && this.Gradient.PointList[index].station == result1 && this.Gradient.PointList[index].height == result2 && this.Gradient.PointList[index].radius == result3 && Math.Round(this.Gradient.PointList[index].tangentLength, 3) == Math.Round(result4, 3))
+      if (double.TryParse(stationValue, out station) && double.TryParse(hoeheValue, out height) && double.TryParse(ausrundungValue, out radius) && double.TryParse(tangentLaengeValue, out tangentLength) && index < this.Gradient.PointList.Count && this.Gradient.PointList[index] != null && this.Gradient.PointList[index].station == station && this.Gradient.PointList[index].height == height && this.Gradient.PointList[index].radius == radius && Math.Round(this.Gradient.PointList[index].tangentLength, 3) == Math.Round(tangentLength, 3))
         flag = false;
       return flag;
     }
