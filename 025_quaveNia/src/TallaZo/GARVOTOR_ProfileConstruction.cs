@@ -670,21 +670,21 @@ namespace TallaZo
             Pen ridRedPen = new Pen(Color.Red);
             GL.AddPenBrush(ridRedPen, blackBrush);
 
-            double d1, d2;
+            double y, z;
             if (this.refPointName1 != "")
             {
-                if (dynamicCrossProfile._Instance.getCoordinatesOfReferencePoint(this.refPointName1, out d1, out d2))
+                if (dynamicCrossProfile._Instance.getCoordinatesOfReferencePoint(this.refPointName1, out y, out z))
                 {
-                    GL.AddPoint2D(d1, d2, pointSize);
+                    GL.AddPoint2D(y, z, pointSize);
                 }
             }
 
             if (this.refPointName2 != "")
             {
 
-                if (dynamicCrossProfile._Instance.getCoordinatesOfReferencePoint(this.refPointName2, out d1, out d2))
+                if (dynamicCrossProfile._Instance.getCoordinatesOfReferencePoint(this.refPointName2, out y, out z))
                 {
-                    GL.AddPoint2D(d1, d2, pointSize);
+                    GL.AddPoint2D(y, z, pointSize);
                 }
 
             }
@@ -692,18 +692,18 @@ namespace TallaZo
             if (this.refPointName3 != "")
             {
 
-                if (dynamicCrossProfile._Instance.getCoordinatesOfReferencePoint(this.refPointName3, out d1, out d2))
+                if (dynamicCrossProfile._Instance.getCoordinatesOfReferencePoint(this.refPointName3, out y, out z))
                 {
-                    GL.AddPoint2D(d1, d2, pointSize);
+                    GL.AddPoint2D(y, z, pointSize);
                 }
 
             }
             if (this.refPointName4 != "")
             {
 
-                if (dynamicCrossProfile._Instance.getCoordinatesOfReferencePoint(this.refPointName4, out d1, out d2))
+                if (dynamicCrossProfile._Instance.getCoordinatesOfReferencePoint(this.refPointName4, out y, out z))
                 {
-                    GL.AddPoint2D(d1, d2, pointSize);
+                    GL.AddPoint2D(y, z, pointSize);
                 }
 
             }
