@@ -174,31 +174,31 @@ namespace AchsManager
                             bool result = int.TryParse(rStr, out elemMinLength);
                             break;
                         case 1:
-                            bool result1 = double.TryParse(rStr, out tolernaceBeginNewElement);
+                            double.TryParse(rStr, out tolernaceBeginNewElement);
                             break;
                         case 2:
-                            bool result2 = double.TryParse(rStr, out tolIsStraigt);
+                            double.TryParse(rStr, out tolIsStraigt);
                             break;
                         case 3:
-                            bool result3 = double.TryParse(rStr, out tolIsArc);
+                            double.TryParse(rStr, out tolIsArc);
                             break;
                         case 4:
-                            bool result4 = double.TryParse(rStr, out tolSlopeCurveBand);
+                            double.TryParse(rStr, out tolSlopeCurveBand);
                             break;
                         case 5:
-                            bool result5 = bool.TryParse(rStr, out isKinkBand);
+                            bool.TryParse(rStr, out isKinkBand);
                             break;
                         case 6:
-                            bool result6 = bool.TryParse(rStr, out isCurveBand);
+                            bool.TryParse(rStr, out isCurveBand);
                             break;
                         case 7:
-                            bool result7 = double.TryParse(rStr, out bandScale);
+                            double.TryParse(rStr, out bandScale);
                             break;
                         case 8:
-                            bool result8 = double.TryParse(rStr, out pointDistance);
+                            double.TryParse(rStr, out pointDistance);
                             break;
                         case 9:
-                            bool result9 = double.TryParse(rStr, out pointDivergence);
+                            double.TryParse(rStr, out pointDivergence);
                             break;
                         default:
                             break;

@@ -143,7 +143,7 @@ namespace TallaZo
                     {
                         if (entry.Value._Name == objektdrag._Name && dragMacro._Name != dropMacro._Name)
                         {
-                            bool result3 = dragMacro._DictPoints.Remove(entry.Key);
+                            dragMacro._DictPoints.Remove(entry.Key);
                             break;
                         }
                     }
@@ -186,7 +186,7 @@ namespace TallaZo
                         // Across macros, the point is first added to the drop macro. The macro is
                         // renumbered so the new point has an index, and the point is then placed
                         // just behind the reference.
-                        bool result3 = dropMacro.addMacroPoint(objektdrag);
+                        dropMacro.addMacroPoint(objektdrag);
                         // neue Sortierung der Punkte
                         filltempListMacro(dropMacro);
                         foreach (GARVOTOR_ProfilePoint val in dropMacro._DictPoints.Values)
@@ -938,7 +938,7 @@ namespace TallaZo
             // The entry is removed from both collections so they stay in step. The results of
             // Remove are ignored once the name is known to exist.
             bool result = variablesDict.Remove(eV.name);
-            bool result2 = listUserVars.Remove(eV);
+            listUserVars.Remove(eV);
             return true;
         }
 

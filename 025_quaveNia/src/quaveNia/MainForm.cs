@@ -946,7 +946,7 @@ namespace quaveNia
             this.dockPanelDialogs.ShowSliding();
             bool result = dockPanelDialogs_Container.Focus();
             dockManager1.EndUpdate();
-            bool result2 = dockPanelDialogs_Container.Focus();
+            dockPanelDialogs_Container.Focus();
         }
 
         /// <summary>
@@ -984,7 +984,7 @@ namespace quaveNia
             selectHorizons.Dock = DockStyle.Fill;
             frmDialog fd = new frmDialog(R.HorizonSelection, true);
             fd.AddControl(selectHorizons);
-            DialogResult d1 = fd.ShowDialog();
+            fd.ShowDialog();
             // The list is printed only when the dialog was not cancelled and a selection list
             // exists.
             if (!selectHorizons.IsCancelled)
@@ -1047,7 +1047,7 @@ namespace quaveNia
             printControl.Dock = DockStyle.Fill;
             frmDialog fd = new frmDialog(R.AuditReport, true);
             fd.AddControl(printControl);
-            DialogResult d1 = fd.ShowDialog();
+            fd.ShowDialog();
         }
 
         private void MainForm_KeyDown(object sender, KeyEventArgs e)
