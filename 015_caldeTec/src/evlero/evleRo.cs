@@ -2116,27 +2116,27 @@ namespace evlero
                 garvotorAppointment appointment = item.Value;
                 if (appointment is activity)
                 {
-                    foreach (ID_LongLink item2 in ((activity)appointment)._ObjektLinks)
+                    foreach (ID_LongLink objektLink in ((activity)appointment)._ObjektLinks)
                     {
                         // An object link counts as used if it matches by Equals, by reference, or
                         // by the original object either way. The scan stops at the first activity
                         // that uses it.
-                        if (item2.Equals(objectLink))
+                        if (objektLink.Equals(objectLink))
                         {
                             isUsed = true;
                             break;
                         }
-                        else if ((object)item2 == (object)objectLink)
+                        else if ((object)objektLink == (object)objectLink)
                         {
                             isUsed = true;
                             break;
                         }
-                        else if (item2.IDGetOriginal().Equals(objectLink.IDGetOriginal()))
+                        else if (objektLink.IDGetOriginal().Equals(objectLink.IDGetOriginal()))
                         {
                             isUsed = true;
                             break;
                         }
-                        else if (item2.IDGetOriginal() == objectLink.IDGetOriginal())
+                        else if (objektLink.IDGetOriginal() == objectLink.IDGetOriginal())
                         {
                             isUsed = true;
                             break;
@@ -2494,12 +2494,12 @@ namespace evlero
             foreach (PropertyInfo item in newChangedAppointment.changedPropertyDictionaryGetChangedProperties())
             {
                 countChangedItems++;
-                foreach (PropertyInfo item2 in oldCopiedAppointment.changedPropertyDictionaryGetProperties())
+                foreach (PropertyInfo copiedProperty in oldCopiedAppointment.changedPropertyDictionaryGetProperties())
                 {
-                    if (item.Name.Equals(item2.Name))
+                    if (item.Name.Equals(copiedProperty.Name))
                     {
                         datafilled++;
-                        if (!(item.GetValue(newChangedAppointment).Equals(item2.GetValue(oldCopiedAppointment))))
+                        if (!(item.GetValue(newChangedAppointment).Equals(copiedProperty.GetValue(oldCopiedAppointment))))
                         {
                             changedPropertyInfos.Add(item);
                             changedItem++;
