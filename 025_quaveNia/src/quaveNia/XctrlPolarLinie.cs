@@ -603,18 +603,18 @@ namespace quaveNia
 
             this.comboBoxEditPolarLinieHorizontPunkt.Properties.Items.Clear();
 			this.comboBoxEditPolarLinieHorizontPunkt.Properties.Items.Add("");
-			foreach (GARVOTOR_Horizon item3 in dynamicCrossProfile._Instance._ListOfSortedActiveHorizons)
-				this.comboBoxEditPolarLinieHorizontPunkt.Properties.Items.Add(item3);
+			foreach (GARVOTOR_Horizon horizon in dynamicCrossProfile._Instance._ListOfSortedActiveHorizons)
+				this.comboBoxEditPolarLinieHorizontPunkt.Properties.Items.Add(horizon);
 
             this.comboBoxEditPolarLinieHorizontpunkt1.Properties.Items.Clear();
             this.comboBoxEditPolarLinieHorizontpunkt1.Properties.Items.Add("");
-            foreach (GARVOTOR_Horizon item4 in dynamicCrossProfile._Instance._ListOfSortedActiveHorizons)
-                this.comboBoxEditPolarLinieHorizontpunkt1.Properties.Items.Add(item4);
+            foreach (GARVOTOR_Horizon horizon in dynamicCrossProfile._Instance._ListOfSortedActiveHorizons)
+                this.comboBoxEditPolarLinieHorizontpunkt1.Properties.Items.Add(horizon);
 
             this.comboBoxEditPolarLinieHorizontPunkt2.Properties.Items.Clear();
             this.comboBoxEditPolarLinieHorizontPunkt2.Properties.Items.Add("");
-            foreach (GARVOTOR_Horizon item5 in dynamicCrossProfile._Instance._ListOfSortedActiveHorizons)
-                this.comboBoxEditPolarLinieHorizontPunkt2.Properties.Items.Add(item5);
+            foreach (GARVOTOR_Horizon horizon in dynamicCrossProfile._Instance._ListOfSortedActiveHorizons)
+                this.comboBoxEditPolarLinieHorizontPunkt2.Properties.Items.Add(horizon);
 
             this.comboBoxEditPolarLinieAbstand.Properties.Items.Clear();
             this.comboBoxEditPolarLinieAbstand.Properties.Items.AddRange(dynamicCrossProfile._Instance._ListOfVariables);
