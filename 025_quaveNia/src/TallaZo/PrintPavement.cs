@@ -97,49 +97,49 @@ namespace TallaZo
                     TableLayoutManager.ColumnMM columnMm10 = new TableLayoutManager.ColumnMM(tlm, "Y", 15.0);
                     TableLayoutManager.ColumnMM columnMm11 = new TableLayoutManager.ColumnMM(tlm, "Abst-diff", 13.0);
                     TableLayoutManager.ColumnMM columnMm12 = new TableLayoutManager.ColumnMM(tlm, "Höhen-diff", 13.0);
-                    ArrayList arrayList1 = new ArrayList();
-                    string index = "";
+                    ArrayList stationList = new ArrayList();
+                    string lastStation = "";
                     // With no selected points Create returns before the footer loop, so no page
                     // gets a date or page number.
                     if (this.pointList.Count == 0)
                         return;
-                    for (int index1 = 0; index1 < this.pointList.Count; ++index1)
-                        hashtable.Add((object)this.pointList[index1], (object)index1);
+                    for (int pointIndex = 0; pointIndex < this.pointList.Count; ++pointIndex)
+                        hashtable.Add((object)this.pointList[pointIndex], (object)pointIndex);
                     // Runs backwards so removing a row does not shift indexes still to be visited.
                     // A missing key gives null from the Hashtable, and ToString on it throws,
                     // which drops every row whose Identifier is not in pointList. The table passed
                     // in is changed for the caller too.
-                    for (int index1 = this.dataTable.Rows.Count - 1; index1 > -1; --index1)
+                    for (int rowIndex = this.dataTable.Rows.Count - 1; rowIndex > -1; --rowIndex)
                     {
-                        xidentifier = this.dataTable.Rows[index1]["Identifier"].ToString();
+                        xidentifier = this.dataTable.Rows[rowIndex]["Identifier"].ToString();
                         try
                         {
                             string str = hashtable[(object)xidentifier].ToString();
                         }
                         catch
                         {
-                            DataRow row = this.dataTable.Rows[index1];
+                            DataRow row = this.dataTable.Rows[rowIndex];
                             this.dataTable.Rows.Remove(row);
                         }
                     }
                     // Collects station values in row order, adding one only when it differs from
                     // the previous row. It assumes rows are grouped by station, since a station
                     // that reappears later is added again.
-                    for (int index1 = 0; index1 < this.dataTable.Rows.Count; ++index1)
+                    for (int rowIndex = 0; rowIndex < this.dataTable.Rows.Count; ++rowIndex)
                     {
-                        if (index != this.dataTable.Rows[index1]["Station"].ToString())
+                        if (lastStation != this.dataTable.Rows[rowIndex]["Station"].ToString())
                         {
-                            index = this.dataTable.Rows[index1]["Station"].ToString();
-                            int num = (int)arrayList1.Add((object)index);
+                            lastStation = this.dataTable.Rows[rowIndex]["Station"].ToString();
+                            stationList.Add((object)lastStation);
                         }
                     }
-                    decimal num1 = 0M;
-                    DataRow[] drarray1 = (DataRow[])null;
-                    DataRow[] drarray2 = (DataRow[])null;
-                    DataRow[] drarray3 = (DataRow[])null;
+                    decimal rowCount = 0M;
+                    DataRow[] leftRows = (DataRow[])null;
+                    DataRow[] rightRows = (DataRow[])null;
+                    DataRow[] refPointRows = (DataRow[])null;
                     double result = 0.0;
                     string standardSlopeUnit = "%";
-                    for (int i = 0; i < arrayList1.Count; ++i)
+                    for (int i = 0; i < stationList.Count; ++i)
                     {
                         System.Windows.Forms.Application.DoEvents();
                         if (i > 0)
@@ -149,82 +149,82 @@ namespace TallaZo
                         }
                         // Station is put into the filter unquoted as a number; the reference name
                         // has quotes doubled so a name containing ' does not break the expression.
-                        string stationFilter = double.Parse(arrayList1[i].ToString()).ToString(System.Globalization.CultureInfo.InvariantCulture);
-                        drarray3 = this.dataTable.Select("Station = " + stationFilter + " AND Identifier = '" + (refPointName ?? "").Replace("'", "''") + "'");
-                        drarray1 = this.dataTable.Select("Station = " + stationFilter + " AND ArrayType = 'LeftArray'");
-                        drarray2 = this.dataTable.Select("Station = " + stationFilter + " AND ArrayType = 'RightArray'");
+                        string stationFilter = double.Parse(stationList[i].ToString()).ToString(System.Globalization.CultureInfo.InvariantCulture);
+                        refPointRows = this.dataTable.Select("Station = " + stationFilter + " AND Identifier = '" + (refPointName ?? "").Replace("'", "''") + "'");
+                        leftRows = this.dataTable.Select("Station = " + stationFilter + " AND ArrayType = 'LeftArray'");
+                        rightRows = this.dataTable.Select("Station = " + stationFilter + " AND ArrayType = 'RightArray'");
                         // Row count per station is the longer side, e.g. 5 left and 3 right points
                         // give 5 rows with the right half empty in the last 2.
-                        num1 = (decimal)Math.Max(drarray1.Length, drarray2.Length);
+                        rowCount = (decimal)Math.Max(leftRows.Length, rightRows.Length);
                         if (this.listType == 1)
                         {
                             // Type 1 fills absDiffRel, heightDiff and LatticeRotationAngle
                             // relative to the reference point before printing; type 2 prints the
                             // stored values.
-                            this.createRelativeDBValues(drarray1, drarray3);
-                            this.createRelativeDBValues(drarray2, drarray3);
+                            this.createRelativeDBValues(leftRows, refPointRows);
+                            this.createRelativeDBValues(rightRows, refPointRows);
                         }
-                        for (int index1 = 0; (decimal)index1 < num1; ++index1)
+                        for (int rowIndex = 0; (decimal)rowIndex < rowCount; ++rowIndex)
                         {
                             tlm.NewRow();
-                            if (index1 == 0)
+                            if (rowIndex == 0)
                             {
-                                if (arrayList1[i].ToString() != "")
-                                    tlm.Add(0, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(arrayList1[i].ToString()))));
+                                if (stationList[i].ToString() != "")
+                                    tlm.Add(0, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(stationList[i].ToString()))));
                             }
-                            if (index1 < drarray1.Length)
+                            if (rowIndex < leftRows.Length)
                             {
-                                if (drarray1[index1]["Identifier"].ToString() != "")
-                                    tlm.Add(1, (RepObj)new RepString(FPHochS10, drarray1[index1]["Identifier"].ToString()));
-                                if (drarray1[index1]["Distance"].ToString() != "")
-                                    tlm.Add(2, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(drarray1[index1]["Distance"].ToString()))));
+                                if (leftRows[rowIndex]["Identifier"].ToString() != "")
+                                    tlm.Add(1, (RepObj)new RepString(FPHochS10, leftRows[rowIndex]["Identifier"].ToString()));
+                                if (leftRows[rowIndex]["Distance"].ToString() != "")
+                                    tlm.Add(2, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(leftRows[rowIndex]["Distance"].ToString()))));
                                 // The first point has no predecessor, so its distance difference
                                 // is not shown.
-                                if (index1 > 0)
+                                if (rowIndex > 0)
                                 {
-                                    if (drarray1[index1]["absDiffRel"].ToString() != "")
-                                        tlm.Add(3, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(drarray1[index1]["absDiffRel"].ToString()))));
+                                    if (leftRows[rowIndex]["absDiffRel"].ToString() != "")
+                                        tlm.Add(3, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(leftRows[rowIndex]["absDiffRel"].ToString()))));
                                 }
-                                if (drarray1[index1]["XAxis"].ToString() != "")
-                                    tlm.Add(4, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(drarray1[index1]["XAxis"].ToString()))));
-                                if (drarray1[index1]["heightDiff"].ToString() != "")
-                                    tlm.Add(5, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(drarray1[index1]["heightDiff"].ToString()))));
+                                if (leftRows[rowIndex]["XAxis"].ToString() != "")
+                                    tlm.Add(4, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(leftRows[rowIndex]["XAxis"].ToString()))));
+                                if (leftRows[rowIndex]["heightDiff"].ToString() != "")
+                                    tlm.Add(5, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(leftRows[rowIndex]["heightDiff"].ToString()))));
                                 // standardSlopeUnit is taken from each printed point.
-                                standardSlopeUnit = this.getSlopeUnit(drarray1[index1]);
-                                if (drarray1[index1]["LatticeRotationAngle"].ToString() != "")
+                                standardSlopeUnit = this.getSlopeUnit(leftRows[rowIndex]);
+                                if (leftRows[rowIndex]["LatticeRotationAngle"].ToString() != "")
                                 {
                                     // A zero slope prints an empty cell instead of 0.000.
-                                    if (double.Parse(drarray1[index1]["LatticeRotationAngle"].ToString()) != 0.0)
-                                        tlm.Add(6, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(drarray1[index1]["LatticeRotationAngle"].ToString())) + standardSlopeUnit));
+                                    if (double.Parse(leftRows[rowIndex]["LatticeRotationAngle"].ToString()) != 0.0)
+                                        tlm.Add(6, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(leftRows[rowIndex]["LatticeRotationAngle"].ToString())) + standardSlopeUnit));
                                     else
                                         tlm.Add(6, (RepObj)new RepString(FPHochS10, ""));
                                 }
                             }
-                            if (index1 < drarray2.Length)
+                            if (rowIndex < rightRows.Length)
                             {
-                                double.TryParse(drarray2[index1]["Distance"].ToString(), out result);
+                                double.TryParse(rightRows[rowIndex]["Distance"].ToString(), out result);
                                 // Right-side points closer than 1E-05 m to the axis are skipped,
                                 // so an axis point does not appear on both sides.
                                 if (result >= 1E-05)
                                 {
-                                    if (drarray2[index1]["Identifier"].ToString() != "")
-                                        tlm.Add(7, (RepObj)new RepString(FPHochS10, drarray2[index1]["Identifier"].ToString()));
-                                    if (drarray2[index1]["Distance"].ToString() != "")
+                                    if (rightRows[rowIndex]["Identifier"].ToString() != "")
+                                        tlm.Add(7, (RepObj)new RepString(FPHochS10, rightRows[rowIndex]["Identifier"].ToString()));
+                                    if (rightRows[rowIndex]["Distance"].ToString() != "")
                                         tlm.Add(8, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)result)));
-                                    if (index1 > 0)
+                                    if (rowIndex > 0)
                                     {
-                                        if (drarray2[index1]["absDiffRel"].ToString() != "")
-                                            tlm.Add(9, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(drarray2[index1]["absDiffRel"].ToString()))));
+                                        if (rightRows[rowIndex]["absDiffRel"].ToString() != "")
+                                            tlm.Add(9, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(rightRows[rowIndex]["absDiffRel"].ToString()))));
                                     }
-                                    if (drarray2[index1]["XAxis"].ToString() != "")
-                                        tlm.Add(10, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(drarray2[index1]["XAxis"].ToString()))));
-                                    if (drarray2[index1]["heightDiff"].ToString() != "")
-                                        tlm.Add(11, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(drarray2[index1]["heightDiff"].ToString()))));
-                                    standardSlopeUnit = this.getSlopeUnit(drarray2[index1]);
-                                    if (drarray2[index1]["LatticeRotationAngle"].ToString() != "")
+                                    if (rightRows[rowIndex]["XAxis"].ToString() != "")
+                                        tlm.Add(10, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(rightRows[rowIndex]["XAxis"].ToString()))));
+                                    if (rightRows[rowIndex]["heightDiff"].ToString() != "")
+                                        tlm.Add(11, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(rightRows[rowIndex]["heightDiff"].ToString()))));
+                                    standardSlopeUnit = this.getSlopeUnit(rightRows[rowIndex]);
+                                    if (rightRows[rowIndex]["LatticeRotationAngle"].ToString() != "")
                                     {
-                                        if (double.Parse(drarray2[index1]["LatticeRotationAngle"].ToString()) != 0.0)
-                                            tlm.Add(12, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(drarray2[index1]["LatticeRotationAngle"].ToString())) + standardSlopeUnit));
+                                        if (double.Parse(rightRows[rowIndex]["LatticeRotationAngle"].ToString()) != 0.0)
+                                            tlm.Add(12, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(rightRows[rowIndex]["LatticeRotationAngle"].ToString())) + standardSlopeUnit));
                                         else
                                             tlm.Add(12, (RepObj)new RepString(FPHochS10, ""));
                                     }
