@@ -470,9 +470,9 @@ public class ElementPicker : IElementPicker
             // edge (0,0)-(10,0) and cursor (12,3) give (10,0).
             if (!refEdge.CollinearContains(projected))
             {
-                double num = projected.DistanceTo(refEdge.StartPoint);
-                double num2 = projected.DistanceTo(refEdge.EndPoint);
-                projected = ((!(num < num2)) ? refEdge.EndPoint : refEdge.StartPoint);
+                double distanceToStart = projected.DistanceTo(refEdge.StartPoint);
+                double distanceToEnd = projected.DistanceTo(refEdge.EndPoint);
+                projected = ((!(distanceToStart < distanceToEnd)) ? refEdge.EndPoint : refEdge.StartPoint);
             }
 
             Global.PopEpsilon();
