@@ -108,8 +108,8 @@ namespace TallaZo
 
         private void testPageBreak(int normalRows, int headerRows)
         {
-            double num = (double)normalRows * this.fp.rLineFeedMM + (double)headerRows * this.fp_Title.rLineFeedMM;
-            if (this.rY + num <= this.lastRowY)
+            double neededHeight = (double)normalRows * this.fp.rLineFeedMM + (double)headerRows * this.fp_Title.rLineFeedMM;
+            if (this.rY + neededHeight <= this.lastRowY)
                 return;
             this.newPage();
         }
