@@ -37,11 +37,11 @@ namespace gardeZo
 
         private void butAdd_Click(object sender, EventArgs e)
         {
-            string text1;
-            solvino.TC_LinkedDocs.addDoc(LinkContainer, out text1);
-            if (text1 != "")
+            string message;
+            solvino.TC_LinkedDocs.addDoc(LinkContainer, out message);
+            if (message != "")
             {
-                garvotorMessageBox.ShowMessage(text1, "Achtung");
+                garvotorMessageBox.ShowMessage(message, "Achtung");
             }
             refresh();
         }
@@ -61,10 +61,10 @@ namespace gardeZo
             {
                 return;
             }
-            string text1 = System.IO.Path.Combine(WelvaNix.Pfade._Instance.GetDocumentPath(true), this.actLink.GetValueString());
-            if (System.IO.File.Exists(text1) && (garvotorMessageBox.ShowMessage("Hinterlegtes Dokument ebenfalls von Festplatte löschen?") == DialogResult.Yes))
+            string documentPath = System.IO.Path.Combine(WelvaNix.Pfade._Instance.GetDocumentPath(true), this.actLink.GetValueString());
+            if (System.IO.File.Exists(documentPath) && (garvotorMessageBox.ShowMessage("Hinterlegtes Dokument ebenfalls von Festplatte löschen?") == DialogResult.Yes))
             {
-                System.IO.File.Delete(text1);
+                System.IO.File.Delete(documentPath);
             }
             this.delActLink();
         }
@@ -93,7 +93,7 @@ namespace gardeZo
         {
             if (this.actLink == null)
             {
-                DialogResult result1 = garvotorMessageBox.ShowMessage("Link auswählen!", "Achtung");
+                garvotorMessageBox.ShowMessage("Link auswählen!", "Achtung");
                 return false;
             }
             return true;
@@ -257,18 +257,18 @@ namespace gardeZo
 
         private void showDoc()
         {
-            string text1;
+            string documentPath;
             if (this.hasActLink())
             {
-                text1 = System.IO.Path.Combine(WelvaNix.Pfade._Instance.GetDocumentPath(true), this.actLink.GetValueString());
-                if (!System.IO.File.Exists(text1))
+                documentPath = System.IO.Path.Combine(WelvaNix.Pfade._Instance.GetDocumentPath(true), this.actLink.GetValueString());
+                if (!System.IO.File.Exists(documentPath))
                 {
-                    DialogResult result1 = garvotorMessageBox.ShowMessage("Der Link ist ungültig und wird gelöscht!", "Achtung!");
+                    garvotorMessageBox.ShowMessage("Der Link ist ungültig und wird gelöscht!", "Achtung!");
                     this.delActLink();
                 }
                 else
                 {
-                    Root.Reports.RT.ViewDocument(text1);
+                    Root.Reports.RT.ViewDocument(documentPath);
                 }
             }
         }
