@@ -168,7 +168,7 @@ namespace quaveNia
 			}
 			this.comboBoxEditHorizont1.Properties.Items.Clear();
 			// An empty first item lets the horizon box show no selection.
-			int num = this.comboBoxEditHorizont1.Properties.Items.Add("");
+			this.comboBoxEditHorizont1.Properties.Items.Add("");
 			this.comboBoxEditHorizont1.Properties.Items.AddRange(TallaZo.dynamicCrossProfile._Instance._ListOfSortedActiveHorizons.ToArray());
 			this.comboBoxEditPunkt1.Properties.Items.Clear();
 			this.comboBoxEditPunkt1.Properties.Items.AddRange(TallaZo.dynamicCrossProfile._Instance._ListOfRefPoints.ToArray());
