@@ -31,7 +31,7 @@ namespace lorlaVex
             InteractiveFunctionTool._Instance.SetModuleGraphic(cadModuleInterface.GI);
             CADModuleFunctionCurveTrim cADModuleFunctionCurveTrim = new CADModuleFunctionCurveTrim();
             cADModuleFunctionCurveTrim.SetSpecialCase(onlyLinedata, doCutWithOffset);
-            bool flag = cADModuleFunctionCurveTrim.PerformSingleFunction();
+            cADModuleFunctionCurveTrim.PerformSingleFunction();
         }
 
         public class CADModuleFunctionBase : InteractiveFunctionBase
@@ -71,7 +71,7 @@ namespace lorlaVex
 					// Rubber band from the cursor to the end vertex that will be trimmed.
 					dragging.DGL.AddLine2D(dragging.World, SelectedSegment.EndVertex);
 					dragging.DGL.AddHighlightColor();
-					bool flag = SelectedSegment.drawObject(dragging.DGL);
+					SelectedSegment.drawObject(dragging.DGL);
 				});
                 base.IC.DisplayText(message);
                 // The captured segment is kept only when a point was entered. A cancel or other
@@ -257,7 +257,7 @@ namespace lorlaVex
                                 // sort point for choosing among intersections.
                                 TrimTool.SetCursorPosition(endPoint);
                                 SecondSelectedObject = commonDataNamedLine;
-                                bool flag = SecondSelectedObject.drawObject(base.IC.TGL);
+                                SecondSelectedObject.drawObject(base.IC.TGL);
                                 base.IC.RedrawTemp();
                                 if (TrimTool.CalculationOnDrawable(SecondSelectedObject))
                                 {
@@ -331,8 +331,8 @@ namespace lorlaVex
                 base.IC.TGL.AddAdaptiveModesOn();
                 base.IC.TGL.AddLineWidth(3.0);
                 base.IC.TGL.StartHighlightMode(false);
-                bool flag = ((lorlaZa.garvotor_interface_drawable)CurveToTrim).drawObject(base.IC.TGL);
-                bool flag2 = SecondSelectedObject.drawObject(base.IC.TGL);
+                ((lorlaZa.garvotor_interface_drawable)CurveToTrim).drawObject(base.IC.TGL);
+                SecondSelectedObject.drawObject(base.IC.TGL);
                 base.IC.TGL.StopHighlightMode();
                 base.IC.RedrawTemp();
             }
