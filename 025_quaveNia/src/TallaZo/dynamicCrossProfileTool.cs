@@ -108,7 +108,7 @@ namespace TallaZo
           }
           is_ProfilePoint.setPavement(p);
           is_ProfilePoint._HorizonKZ = horizon;
-          bool flag = is_ProfilePoint.addConstructionByRefpointNames(pointType, side, refPointName1, refPointName2, refPointName3, refPointName4, val11, val12, val21, val22, val3, unit1, unit2);
+          is_ProfilePoint.addConstructionByRefpointNames(pointType, side, refPointName1, refPointName2, refPointName3, refPointName4, val11, val12, val21, val22, val3, unit1, unit2);
           return true;
     }
 
@@ -120,7 +120,7 @@ namespace TallaZo
              return false;
           }
           is_ProfilePoint._HorizonKZ = horizon;
-          bool flag = is_ProfilePoint.addConstructionByRefpointNames(pointType, side, refPointName1, refPointName2, refPointName3, refPointName4, val11, val12, val21, val22, val3, unit1, unit2);
+          is_ProfilePoint.addConstructionByRefpointNames(pointType, side, refPointName1, refPointName2, refPointName3, refPointName4, val11, val12, val21, val22, val3, unit1, unit2);
           return true;
     }
 
@@ -344,7 +344,7 @@ namespace TallaZo
                       }
                       list.Add(exportQPStation);
              }
-             bool flag = this.mainAxis.exportDataToQP(list, isOverride, isOverrideCB, false);
+             this.mainAxis.exportDataToQP(list, isOverride, isOverrideCB, false);
           }
           catch (Exception ex)
           {
@@ -391,7 +391,7 @@ namespace TallaZo
           while (index2 < ds.Tables[Resources.dynamicCrossProfileTool_loadedObjects_Punkt].Rows.Count)
           {
              GARVOTOR_ProfilePoint profilePointFromRow = this.getProfilePointFromRow(ds, ds.Tables[Resources.dynamicCrossProfileTool_loadedObjects_Punkt].Rows[index2]);
-             bool flag = is_ProfileMacro.addMacroPoint(profilePointFromRow);
+             is_ProfileMacro.addMacroPoint(profilePointFromRow);
              index2++;
           }
           string text = string.Empty;
@@ -402,7 +402,7 @@ namespace TallaZo
                 // The direct casts require the stored column types to match exactly; a mismatch
                 // throws an InvalidCastException.
                 displacementType displacementType = (displacementType)ds.Tables[Resources.profileManagerV2_actuatePlugin_Variablen].Rows[index3][Resources.dynamicCrossProfileTool_loadedObjects];
-                bool flag2 = this.addVariableWithValue(ds.Tables[Resources.profileManagerV2_actuatePlugin_Variablen].Rows[index3]["name"].ToString(), (varUnit)ds.Tables[Resources.profileManagerV2_actuatePlugin_Variablen].Rows[index3]["unit"], (valPairType)ds.Tables[Resources.profileManagerV2_actuatePlugin_Variablen].Rows[index3][Resources.dynamicCrossProfileTool__17_108_], (double)ds.Tables[Resources.profileManagerV2_actuatePlugin_Variablen].Rows[index3]["value1"], (double)ds.Tables[Resources.profileManagerV2_actuatePlugin_Variablen].Rows[index3]["value2"], displacementType, out text);
+                this.addVariableWithValue(ds.Tables[Resources.profileManagerV2_actuatePlugin_Variablen].Rows[index3]["name"].ToString(), (varUnit)ds.Tables[Resources.profileManagerV2_actuatePlugin_Variablen].Rows[index3]["unit"], (valPairType)ds.Tables[Resources.profileManagerV2_actuatePlugin_Variablen].Rows[index3][Resources.dynamicCrossProfileTool__17_108_], (double)ds.Tables[Resources.profileManagerV2_actuatePlugin_Variablen].Rows[index3]["value1"], (double)ds.Tables[Resources.profileManagerV2_actuatePlugin_Variablen].Rows[index3]["value2"], displacementType, out text);
              }
           }
           return is_ProfileMacro;
