@@ -257,7 +257,7 @@ namespace lorlaVex
                                     directionToPointTwo = GeoTool.Get().PointDirection(this.startPoint, this.pointTwo);
                                     directionPointTwoToThree = GeoTool.Get().PointDirection(this.pointTwo, this.pointThree);
                                     GeoTool.Get().CalculatePointVector(current, distanceToPointTwo, directionToPointTwo, ref this.pointTwo);
-                                    bool flag = GeoTool.Get().CalculatePointVector(this.pointTwo, distancePointTwoToThree, directionPointTwoToThree, ref this.pointThree);
+                                    GeoTool.Get().CalculatePointVector(this.pointTwo, distancePointTwoToThree, directionPointTwoToThree, ref this.pointThree);
                                 }
                                 this._StartPoint = new GeoPoint(current.X, current.Y);
                             }
@@ -282,7 +282,7 @@ namespace lorlaVex
                                     // Grip 1 in ThreePoint mode is a new pointTwo; the radius
                                     // comes from the arc through the start, the grip and
                                     // pointThree.
-                                    bool flag = geoArc.Create(this.startPoint, current, this.pointThree, false);
+                                    geoArc.Create(this.startPoint, current, this.pointThree, false);
                                     this.radius = geoArc.RADIUS * 1.0;
                                     this.angle = GeoTool.Get().PointDirection(this.startPoint, current);
                                     this.pointTwo = new GeoPoint(current.X, current.Y);
@@ -293,7 +293,7 @@ namespace lorlaVex
                                 // Grip 2 is pointThree; the arc through all three points gives the
                                 // radius.
                                 GeoArc geoArc2 = new GeoArc();
-                                bool flag = geoArc2.Create(this.startPoint, this.pointTwo, current, false);
+                                geoArc2.Create(this.startPoint, this.pointTwo, current, false);
                                 this.radius = geoArc2.RADIUS;
                                 this.pointThree = new GeoPoint(current.X, current.Y);
                             }
@@ -415,12 +415,12 @@ namespace lorlaVex
             else if (this.constructType == cadDataCircle2D.ConstructionType.TwoPoint)
             {
                 geoPoint = new GeoPoint();
-                bool flag = GeoTool.Get().CalculatePointVector(this.startPoint, this.radius, this.angle, ref geoPoint);
+                GeoTool.Get().CalculatePointVector(this.startPoint, this.radius, this.angle, ref geoPoint);
             }
             else
             {
                 GeoArc geoArc = new GeoArc();
-                bool flag = geoArc.Create(this.startPoint, this.pointTwo, this.pointThree, false);
+                geoArc.Create(this.startPoint, this.pointTwo, this.pointThree, false);
                 geoPoint = new GeoPoint(geoArc.CP.X, geoArc.CP.Y);
             }
             return geoPoint;
@@ -456,7 +456,7 @@ namespace lorlaVex
                         this.pointThree = new GeoPoint(this.pointTwo.X, this.pointTwo.Y);
                     }
                     GeoArc geoArc = new GeoArc();
-                    bool flag = geoArc.Create(this.startPoint, this.pointTwo, this.pointThree, false);
+                    geoArc.Create(this.startPoint, this.pointTwo, this.pointThree, false);
                     // The three-point radius is rounded to 3 decimals, e.g. 4.99967 becomes 5.0.
                     this.radius = Math.Round(geoArc.RADIUS, 3);
                 }
@@ -490,7 +490,7 @@ namespace lorlaVex
             }
             else if (this._ConstructType == cadDataCircle2D.ConstructionType.TwoPoint)
             {
-                bool flag = GeoTool.Get().CalculatePointVector(this.startPoint, radiusMagnitude * 2.0, this.angle, ref this.pointTwo);
+                GeoTool.Get().CalculatePointVector(this.startPoint, radiusMagnitude * 2.0, this.angle, ref this.pointTwo);
             }
             else
             {
@@ -503,7 +503,7 @@ namespace lorlaVex
                     this.pointThree = new GeoPoint(this.pointTwo.X, this.pointTwo.Y);
                 }
                 GeoArc geoArc = new GeoArc();
-                bool flag = geoArc.Create(this.startPoint, this.pointTwo, this.pointThree, false);
+                geoArc.Create(this.startPoint, this.pointTwo, this.pointThree, false);
                 double rotationAngle = GeoTool.Get().PointDirection(this.startPoint, this.pointTwo);
                 // The turn from the startPoint->pointTwo direction to the pointTwo->pointThree
                 // direction is kept so the three-point figure rotates rigidly to the new angle.
@@ -512,11 +512,11 @@ namespace lorlaVex
                 double distance2 = GeoTool.Get().PointDistance(this.pointTwo, this.pointThree);
                 // Rebuilds pointTwo and pointThree at their old distances, only rotated so
                 // startPoint->pointTwo points along angle.
-                flag = GeoTool.Get().CalculatePointVector(this.startPoint, distance, this.angle, ref this.pointTwo);
+                GeoTool.Get().CalculatePointVector(this.startPoint, distance, this.angle, ref this.pointTwo);
                 GeoTool.Get().CalculatePointVector(this.pointTwo, distance2, this.angle + value, ref this.pointThree);
                 // The arc is recreated from the rotated points so its centre follows the rotation
                 // before the points are rescaled to radius.
-                flag = geoArc.Create(this.startPoint, this.pointTwo, this.pointThree, false);
+                geoArc.Create(this.startPoint, this.pointTwo, this.pointThree, false);
                 double centreDirectionToPointTwo = 0.0;
                 double centreDirectionToPointThree = 0.0;
                 double directionToCentre = 0.0;
@@ -526,12 +526,12 @@ namespace lorlaVex
                 // along it as the centre for the new radius.
                 directionToCentre = GeoTool.Get().PointDirection(this.startPoint, geoArc.CP);
                 GeoPoint geoPoint = new GeoPoint();
-                flag = GeoTool.Get().CalculatePointVector(this.startPoint, radiusMagnitude, directionToCentre, ref geoPoint);
+                GeoTool.Get().CalculatePointVector(this.startPoint, radiusMagnitude, directionToCentre, ref geoPoint);
                 // pointTwo and pointThree are put radiusMagnitude from geoPoint in their old directions seen
                 // from the old centre, so the three points sit on a circle of the requested
                 // radius.
-                flag = GeoTool.Get().CalculatePointVector(geoPoint, radiusMagnitude, centreDirectionToPointTwo, ref this.pointTwo);
-                flag = GeoTool.Get().CalculatePointVector(geoPoint, radiusMagnitude, centreDirectionToPointThree, ref this.pointThree);
+                GeoTool.Get().CalculatePointVector(geoPoint, radiusMagnitude, centreDirectionToPointTwo, ref this.pointTwo);
+                GeoTool.Get().CalculatePointVector(geoPoint, radiusMagnitude, centreDirectionToPointThree, ref this.pointThree);
             }
             this.CalculateMe();
         }
@@ -565,13 +565,13 @@ namespace lorlaVex
             if (this._ConstructType == cadDataCircle2D.ConstructionType.MidPoint)
             {
                 this.pointTwo = new GeoPoint();
-                bool flag = GeoTool.Get().CalculatePointVector(this.startPoint, this.radius, this.angle, ref this.pointTwo);
+                GeoTool.Get().CalculatePointVector(this.startPoint, this.radius, this.angle, ref this.pointTwo);
                 return;
             }
             if (this._ConstructType == cadDataCircle2D.ConstructionType.TwoPoint)
             {
                 this.pointTwo = new GeoPoint();
-                bool flag = GeoTool.Get().CalculatePointVector(this.startPoint, this.radius * 2.0, this.angle, ref this.pointTwo);
+                GeoTool.Get().CalculatePointVector(this.startPoint, this.radius * 2.0, this.angle, ref this.pointTwo);
                 return;
             }
             this.pointTwo = new GeoPoint();
@@ -677,7 +677,7 @@ namespace lorlaVex
             if (this.constructType == cadDataCircle2D.ConstructionType.ThreePoint && this.fixRadius && !this.fixPointThree)
             {
                 GeoArc geoArc = new GeoArc();
-                bool flag = geoArc.Create(this.startPoint, this.pointTwo, draggingPoint, false);
+                geoArc.Create(this.startPoint, this.pointTwo, draggingPoint, false);
                 this.pointThree = new GeoPoint(draggingPoint.X, draggingPoint.Y);
                 this.radius = geoArc.RADIUS;
             }
