@@ -73,10 +73,10 @@ namespace lanvaRel
       this.contextMenuPlanausschnitte = new ContextMenu();
       MenuItem menuItemEinblenden = new MenuItem("alle einblenden");
       menuItemEinblenden.Click += this.callContextallesEinblenden;
-      int index1 = this.contextMenuPlanausschnitte.MenuItems.Add(menuItemEinblenden);
+      this.contextMenuPlanausschnitte.MenuItems.Add(menuItemEinblenden);
       MenuItem menuItemAusblenden = new MenuItem("alle ausblenden");
       menuItemAusblenden.Click += this.callContextallesAusblenden;
-      int index2 = this.contextMenuPlanausschnitte.MenuItems.Add(menuItemAusblenden);
+      this.contextMenuPlanausschnitte.MenuItems.Add(menuItemAusblenden);
       this.treeListPlanausschnitte.ContextMenu = this.contextMenuPlanausschnitte;
     }
 
@@ -332,7 +332,7 @@ namespace lanvaRel
         }
         // Every edit recomputes the frame and redraws, even when the typed number failed to parse
         // and no field changed.
-        bool flag = PlotFrames._Instance._SelectedPlotframe.CalculateByTwoPoints();
+        PlotFrames._Instance._SelectedPlotframe.CalculateByTwoPoints();
         this.DrawCurrentSelection();
       }
     }
