@@ -845,7 +845,7 @@ namespace norsaNo
         {
             if (treeList.FocusedNode == null)
             {
-                DialogResult result2 = MessageBox.Show("Bevor Sie auf das Löschen Symbol klicken, bitte den zu löschenden Eintrag auswählen.", "Hinweis!", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                MessageBox.Show("Bevor Sie auf das Löschen Symbol klicken, bitte den zu löschenden Eintrag auswählen.", "Hinweis!", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
 
@@ -1296,7 +1296,7 @@ namespace norsaNo
                  }
                  else
                  {
-                     DialogResult result2 = garvotorMessageBox.ShowMessage("Die Objektdefinition " + oname + " existiert bereits!\nAbbruch...", "Hinweis!");
+                     garvotorMessageBox.ShowMessage("Die Objektdefinition " + oname + " existiert bereits!\nAbbruch...", "Hinweis!");
                  }
                
             }        
