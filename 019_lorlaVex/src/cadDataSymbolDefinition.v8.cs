@@ -269,7 +269,7 @@ namespace lorlaVex
         {          
             SerializationContainer container = new SerializationContainer();
             container.AddObject(symbol);
-            bool flag = container.WriteToFile(filepath);       
+            container.WriteToFile(filepath);       
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace lorlaVex
         public static cadDataSymbolDefinitionBase LoadSymbol(string filepath)
         {
             SerializationContainer container = new SerializationContainer();
-            bool flag = container.ReadFromFile(filepath);
+            container.ReadFromFile(filepath);
             cadDataSymbolDefinitionBase rvalue = null;
             if (container.GetCount() > 0)
             {
