@@ -590,7 +590,7 @@ namespace galdeLix
             double.TryParse(this.gridViewGradiente.GetRowCellValue(this.gridViewGradiente.GetRowHandle(index), this.cHoehe).ToString(), out height);
             this.Gradient.addPoint(double.Parse(this.gridViewGradiente.GetRowCellValue(this.gridViewGradiente.GetRowHandle(index), this.cStation).ToString()), height, double.Parse(this.gridViewGradiente.GetRowCellValue(this.gridViewGradiente.GetRowHandle(index), this.cAusrundung).ToString()));
             double tangentLength = 0.0;
-            bool flag = double.TryParse(this.gridViewGradiente.GetRowCellValue(this.gridViewGradiente.GetRowHandle(index), this.ctangLaenge).ToString(), out tangentLength);
+            double.TryParse(this.gridViewGradiente.GetRowCellValue(this.gridViewGradiente.GetRowHandle(index), this.ctangLaenge).ToString(), out tangentLength);
             this.Gradient.PointList[this.Gradient.PointList.Count - 1].tangentLength = tangentLength;
           }
         }
@@ -668,7 +668,7 @@ namespace galdeLix
     /// </summary>
     public void testAndRefresh(bool TableUpdate = true)
     {
-      bool flag = this.Gradient.testGradianData(true);
+      this.Gradient.testGradianData(true);
       bool messages = AchsManager.Data._Instance.showErrors("Gradienten Editor");
       if (TableUpdate)
         this.updateTable();
