@@ -698,7 +698,7 @@ namespace quaveNia
 			// focused row while the focus handler is subscribed.
 			if (e.KeyCode == Keys.Delete && (sender as DevExpress.XtraGrid.Views.Grid.GridView).FocusedRowHandle != -1)
 			{
-				bool flag = TallaZo.dynamicCrossProfile._Instance._ListOfConditions.Remove(this.currentCondition);
+				TallaZo.dynamicCrossProfile._Instance._ListOfConditions.Remove(this.currentCondition);
 				this.gridControlBedingungen.RefreshDataSource();
 				// After the last condition is removed the name and type are cleared so the form no
 				// longer shows a deleted entry.
@@ -717,7 +717,7 @@ namespace quaveNia
 		public void rearrangeControls()
 		{
 			this.layoutControlGroupWerte.BeginUpdate();
-			bool flag = this.layoutControlItemOperator.Move(this.layoutControlItemPunkt2, DevExpress.XtraLayout.Utils.InsertType.Bottom);
+			this.layoutControlItemOperator.Move(this.layoutControlItemPunkt2, DevExpress.XtraLayout.Utils.InsertType.Bottom);
 			this.layoutControlGroupWerte.EndUpdate();
 		}
 
