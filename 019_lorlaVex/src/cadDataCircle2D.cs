@@ -606,13 +606,13 @@ namespace lorlaVex
         private void calculatePolygon()
         {
             GeoPoint middlePoint = this.GetMiddlePoint();
-            GeoPoint geoPoint = new GeoPoint();
-            GeoPoint geoPoint2 = new GeoPoint();
-            GeoTool.Get().CalculatePointVector(middlePoint, this.radius, 0.0, ref geoPoint);
-            GeoTool.Get().CalculatePointVector(middlePoint, this.radius, 3.1415926535897931, ref geoPoint2);
+            GeoPoint firstOutlinePoint = new GeoPoint();
+            GeoPoint oppositeOutlinePoint = new GeoPoint();
+            GeoTool.Get().CalculatePointVector(middlePoint, this.radius, 0.0, ref firstOutlinePoint);
+            GeoTool.Get().CalculatePointVector(middlePoint, this.radius, Math.PI, ref oppositeOutlinePoint);
             this.mainPolygon.InternalLine.Clear();
-            CommonDataLineVertex commonDataLineVertex = this.mainPolygon.InternalLine.AddPoint(geoPoint.X, geoPoint.Y, geoPoint.Z, this.radius);
-            CommonDataLineVertex commonDataLineVertex2 = this.mainPolygon.InternalLine.AddPoint(geoPoint2.X, geoPoint2.Y, geoPoint2.Z, this.radius);
+            this.mainPolygon.InternalLine.AddPoint(firstOutlinePoint.X, firstOutlinePoint.Y, firstOutlinePoint.Z, this.radius);
+            this.mainPolygon.InternalLine.AddPoint(oppositeOutlinePoint.X, oppositeOutlinePoint.Y, oppositeOutlinePoint.Z, this.radius);
             this.mainPolygon.InternalLine.Close();
         }
 
@@ -632,7 +632,7 @@ namespace lorlaVex
             {
                 CommonDataNamedLine commonDataNamedLine = new CommonDataNamedLine();
                 commonDataNamedLine.AddPoint(this.startPoint.X, this.startPoint.Y, this.startPoint.Z, this.radius);
-                CommonDataLineVertex commonDataLineVertex = commonDataNamedLine.AddPoint(this.pointTwo.X, this.pointTwo.Y, this.pointTwo.Z, this.radius);
+                commonDataNamedLine.AddPoint(this.pointTwo.X, this.pointTwo.Y, this.pointTwo.Z, this.radius);
                 commonDataNamedLine.drawObject(dragging.DGL);
             }
             else
