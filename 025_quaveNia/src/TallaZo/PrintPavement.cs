@@ -104,7 +104,7 @@ namespace TallaZo
                     if (this.pointList.Count == 0)
                         return;
                     for (int pointIndex = 0; pointIndex < this.pointList.Count; ++pointIndex)
-                        hashtable.Add((object)this.pointList[pointIndex], (object)pointIndex);
+                        hashtable.Add(this.pointList[pointIndex], pointIndex);
                     // Runs backwards so removing a row does not shift indexes still to be visited.
                     // A missing key gives null from the Hashtable, and ToString on it throws,
                     // which drops every row whose Identifier is not in pointList. The table passed
@@ -114,7 +114,7 @@ namespace TallaZo
                         xidentifier = this.dataTable.Rows[rowIndex]["Identifier"].ToString();
                         try
                         {
-                            string str = hashtable[(object)xidentifier].ToString();
+                            string str = hashtable[xidentifier].ToString();
                         }
                         catch
                         {
@@ -130,7 +130,7 @@ namespace TallaZo
                         if (lastStation != this.dataTable.Rows[rowIndex]["Station"].ToString())
                         {
                             lastStation = this.dataTable.Rows[rowIndex]["Station"].ToString();
-                            stationList.Add((object)lastStation);
+                            stationList.Add(lastStation);
                         }
                     }
                     decimal rowCount = 0M;
@@ -170,32 +170,32 @@ namespace TallaZo
                             if (rowIndex == 0)
                             {
                                 if (stationList[i].ToString() != "")
-                                    tlm.Add(0, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(stationList[i].ToString()))));
+                                    tlm.Add(0, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", double.Parse(stationList[i].ToString()))));
                             }
                             if (rowIndex < leftRows.Length)
                             {
                                 if (leftRows[rowIndex]["Identifier"].ToString() != "")
                                     tlm.Add(1, (RepObj)new RepString(FPHochS10, leftRows[rowIndex]["Identifier"].ToString()));
                                 if (leftRows[rowIndex]["Distance"].ToString() != "")
-                                    tlm.Add(2, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(leftRows[rowIndex]["Distance"].ToString()))));
+                                    tlm.Add(2, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", double.Parse(leftRows[rowIndex]["Distance"].ToString()))));
                                 // The first point has no predecessor, so its distance difference
                                 // is not shown.
                                 if (rowIndex > 0)
                                 {
                                     if (leftRows[rowIndex]["absDiffRel"].ToString() != "")
-                                        tlm.Add(3, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(leftRows[rowIndex]["absDiffRel"].ToString()))));
+                                        tlm.Add(3, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", double.Parse(leftRows[rowIndex]["absDiffRel"].ToString()))));
                                 }
                                 if (leftRows[rowIndex]["XAxis"].ToString() != "")
-                                    tlm.Add(4, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(leftRows[rowIndex]["XAxis"].ToString()))));
+                                    tlm.Add(4, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", double.Parse(leftRows[rowIndex]["XAxis"].ToString()))));
                                 if (leftRows[rowIndex]["heightDiff"].ToString() != "")
-                                    tlm.Add(5, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(leftRows[rowIndex]["heightDiff"].ToString()))));
+                                    tlm.Add(5, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", double.Parse(leftRows[rowIndex]["heightDiff"].ToString()))));
                                 // standardSlopeUnit is taken from each printed point.
                                 standardSlopeUnit = this.getSlopeUnit(leftRows[rowIndex]);
                                 if (leftRows[rowIndex]["LatticeRotationAngle"].ToString() != "")
                                 {
                                     // A zero slope prints an empty cell instead of 0.000.
                                     if (double.Parse(leftRows[rowIndex]["LatticeRotationAngle"].ToString()) != 0.0)
-                                        tlm.Add(6, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(leftRows[rowIndex]["LatticeRotationAngle"].ToString())) + standardSlopeUnit));
+                                        tlm.Add(6, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", double.Parse(leftRows[rowIndex]["LatticeRotationAngle"].ToString())) + standardSlopeUnit));
                                     else
                                         tlm.Add(6, (RepObj)new RepString(FPHochS10, ""));
                                 }
@@ -210,21 +210,21 @@ namespace TallaZo
                                     if (rightRows[rowIndex]["Identifier"].ToString() != "")
                                         tlm.Add(7, (RepObj)new RepString(FPHochS10, rightRows[rowIndex]["Identifier"].ToString()));
                                     if (rightRows[rowIndex]["Distance"].ToString() != "")
-                                        tlm.Add(8, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)result)));
+                                        tlm.Add(8, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", result)));
                                     if (rowIndex > 0)
                                     {
                                         if (rightRows[rowIndex]["absDiffRel"].ToString() != "")
-                                            tlm.Add(9, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(rightRows[rowIndex]["absDiffRel"].ToString()))));
+                                            tlm.Add(9, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", double.Parse(rightRows[rowIndex]["absDiffRel"].ToString()))));
                                     }
                                     if (rightRows[rowIndex]["XAxis"].ToString() != "")
-                                        tlm.Add(10, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(rightRows[rowIndex]["XAxis"].ToString()))));
+                                        tlm.Add(10, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", double.Parse(rightRows[rowIndex]["XAxis"].ToString()))));
                                     if (rightRows[rowIndex]["heightDiff"].ToString() != "")
-                                        tlm.Add(11, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(rightRows[rowIndex]["heightDiff"].ToString()))));
+                                        tlm.Add(11, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", double.Parse(rightRows[rowIndex]["heightDiff"].ToString()))));
                                     standardSlopeUnit = this.getSlopeUnit(rightRows[rowIndex]);
                                     if (rightRows[rowIndex]["LatticeRotationAngle"].ToString() != "")
                                     {
                                         if (double.Parse(rightRows[rowIndex]["LatticeRotationAngle"].ToString()) != 0.0)
-                                            tlm.Add(12, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", (object)double.Parse(rightRows[rowIndex]["LatticeRotationAngle"].ToString())) + standardSlopeUnit));
+                                            tlm.Add(12, (RepObj)new RepString(FPHochS10, string.Format("{0:F3}", double.Parse(rightRows[rowIndex]["LatticeRotationAngle"].ToString())) + standardSlopeUnit));
                                         else
                                             tlm.Add(12, (RepObj)new RepString(FPHochS10, ""));
                                     }
