@@ -236,7 +236,7 @@ namespace lanvaRel
     {
       // The selection is reset before the rows are rebuilt, so an empty frame list leaves no frame
       // selected rather than one whose row is gone.
-      PlotFrames._Instance._SelectedPlotframe = (PlotFrame) null;
+      PlotFrames._Instance._SelectedPlotframe = null;
       treeList.Nodes.Clear();
       foreach (PlotFrame plotFrame in FrameList.Values)
       {
@@ -244,17 +244,17 @@ namespace lanvaRel
         // width, height, scale.
         object[] objArray = new object[6]
         {
-          (object) plotFrame._Name,
-          (object) new OwnEnumValue((Enum) plotFrame._PlotFormat),
-          (object) new OwnEnumValue((Enum) plotFrame._PlotRahmenFormat),
-          (object) plotFrame.Width,
-          (object) plotFrame.Height,
-          (object) plotFrame._Scale
+          plotFrame._Name,
+          new OwnEnumValue((Enum) plotFrame._PlotFormat),
+          new OwnEnumValue((Enum) plotFrame._PlotRahmenFormat),
+          plotFrame.Width,
+          plotFrame.Height,
+          plotFrame._Scale
         };
         TreeListNode treeListNode = treeList.Nodes.Add(objArray);
         // The tag links the row to its frame. The check, focus and edit handlers all ignore rows
         // whose tag is not a PlotFrame.
-        treeListNode.Tag = (object) plotFrame;
+        treeListNode.Tag = plotFrame;
         treeListNode.Checked = plotFrame.IsActiv;
         // Each pass overwrites the selection, so after the loop the last frame in the dictionary's
         // enumeration order is selected. With an empty dictionary it stays null from the reset
