@@ -161,7 +161,7 @@ namespace galdeLix
       // through GI.
       this.GI = this.graphicControl2D.InitLocalGraphicModule();
       this.dvGradian.Sort = this.cStation + " desc";
-      this.gridViewGradiente.GridControl.DataSource = (object) this.dvGradian;
+      this.gridViewGradiente.GridControl.DataSource = this.dvGradian;
       this.gridViewGradiente.Columns[this.cName].Visible = false;
       this.gridViewGradiente.Columns[this.cAchse].Visible = false;
       this.gridViewGradiente.Columns[this.cAchseName].Visible = false;
@@ -270,8 +270,8 @@ namespace galdeLix
       this.dvGradian.Sort = "Station desc";
       // Setting the source to null first makes the grid drop its cached rows, even though the new
       // DataView wraps the same table.
-      this.gridViewGradiente.GridControl.DataSource = (object) null;
-      this.gridViewGradiente.GridControl.DataSource = (object) this.dvGradian;
+      this.gridViewGradiente.GridControl.DataSource = null;
+      this.gridViewGradiente.GridControl.DataSource = this.dvGradian;
       this.gridViewGradiente.EndDataUpdate();
       this.gridViewGradiente.FocusedRowHandle = rowHandle;
       this.gridViewGradiente.FocusedColumn.AbsoluteIndex = absoluteIndex;
@@ -416,7 +416,7 @@ namespace galdeLix
         return false;
       double result = 0.0;
       if (double.TryParse(newStation, out result))
-        newStation = string.Format(this.getPrintFormat(), (object) result);
+        newStation = string.Format(this.getPrintFormat(), result);
       MessageBox.Show("Die Station " + newStation + " ist bereits in diesem Liniendatensatz vorhanden. Die Änderung wird nicht weiter berücksichtigt.");
       // With the one-argument overload, oldStation is empty, so the duplicate cell is blanked.
       this.gridViewGradiente.SetRowCellValue(this.gridViewGradiente.FocusedRowHandle, this.cStation, (object) oldStation);
@@ -1024,7 +1024,7 @@ namespace galdeLix
       // Backup used if the import fails. It shares the same point objects but has its own list, so
       // clearing PointList below leaves the backup intact.
       AxisGradient myGradient = this.createGradientCopy(this.Gradient);
-      this.gridViewGradiente.GridControl.DataSource = (object) null;
+      this.gridViewGradiente.GridControl.DataSource = null;
       this.Gradient.PointList.Clear();
       string msg = "";
       if (format == "DA21 Datei")
