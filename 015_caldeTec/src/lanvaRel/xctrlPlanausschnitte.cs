@@ -242,7 +242,7 @@ namespace lanvaRel
       {
         // The array order must match the column order added in InitTreeList: name, format, frame,
         // width, height, scale.
-        object[] objArray = new object[6]
+        object[] cellValues = new object[6]
         {
           plotFrame._Name,
           new OwnEnumValue((Enum) plotFrame._PlotFormat),
@@ -251,7 +251,7 @@ namespace lanvaRel
           plotFrame.Height,
           plotFrame._Scale
         };
-        TreeListNode treeListNode = treeList.Nodes.Add(objArray);
+        TreeListNode treeListNode = treeList.Nodes.Add(cellValues);
         // The tag links the row to its frame. The check, focus and edit handlers all ignore rows
         // whose tag is not a PlotFrame.
         treeListNode.Tag = plotFrame;
