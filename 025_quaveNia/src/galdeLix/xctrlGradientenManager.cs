@@ -287,15 +287,15 @@ namespace galdeLix
     {
       try
       {
-        for (int index1 = 0; index1 < this.gridViewGradiente.RowCount; ++index1)
+        for (int rowIndex = 0; rowIndex < this.gridViewGradiente.RowCount; ++rowIndex)
         {
-          if (this.RowNotNull(index1))
+          if (this.RowNotNull(rowIndex))
           {
-            for (int index2 = 0; index2 < this.gridViewGradiente.Columns.Count; ++index2)
+            for (int columnIndex = 0; columnIndex < this.gridViewGradiente.Columns.Count; ++columnIndex)
             {
-              string str = this.gridViewGradiente.GetRowCellValue(index1, this.gridViewGradiente.Columns[index2]).ToString();
-              if (this.gridViewGradiente.GetRowCellValue(index1, this.gridViewGradiente.Columns[index2]).ToString() == "undefined")
-                this.gridViewGradiente.SetRowCellValue(index1, this.gridViewGradiente.Columns[index2], (object) null);
+              string str = this.gridViewGradiente.GetRowCellValue(rowIndex, this.gridViewGradiente.Columns[columnIndex]).ToString();
+              if (this.gridViewGradiente.GetRowCellValue(rowIndex, this.gridViewGradiente.Columns[columnIndex]).ToString() == "undefined")
+                this.gridViewGradiente.SetRowCellValue(rowIndex, this.gridViewGradiente.Columns[columnIndex], (object) null);
             }
           }
         }
@@ -908,10 +908,10 @@ namespace galdeLix
         }
         // Same "undefined" marking as in KeyDown. It also flags a radius when no vertex was found
         // and both tangent heights are equal.
-        for (int index1 = 0; index1 < this.Gradient.PointList.Count - 1; ++index1)
+        for (int pointIndex = 0; pointIndex < this.Gradient.PointList.Count - 1; ++pointIndex)
         {
-          if ((double.IsNaN(this.Gradient.PointList[index1].topStation) && double.IsNaN(this.Gradient.PointList[index1].topHeight) && this.Gradient.PointList[index1].startHeightTangent == this.Gradient.PointList[index1].endHeightTangent || this.Gradient.PointList[index1].startHeightTangent == 0.0 && this.Gradient.PointList[index1].endHeightTangent == 0.0) && this.Gradient.PointList[index1].radius != 0.0 && gridView.GetRowCellValue(index1 + 1, this.cStation) != null)
-            this.dvGradian.Table.Rows[index1].SetColumnError(this.cAusrundung, "undefined");
+          if ((double.IsNaN(this.Gradient.PointList[pointIndex].topStation) && double.IsNaN(this.Gradient.PointList[pointIndex].topHeight) && this.Gradient.PointList[pointIndex].startHeightTangent == this.Gradient.PointList[pointIndex].endHeightTangent || this.Gradient.PointList[pointIndex].startHeightTangent == 0.0 && this.Gradient.PointList[pointIndex].endHeightTangent == 0.0) && this.Gradient.PointList[pointIndex].radius != 0.0 && gridView.GetRowCellValue(pointIndex + 1, this.cStation) != null)
+            this.dvGradian.Table.Rows[pointIndex].SetColumnError(this.cAusrundung, "undefined");
         }
         // After a station change the row may sort to a new place, so the focus follows it to its
         // computed position.
@@ -938,11 +938,11 @@ namespace galdeLix
       double result;
       if (!double.TryParse(stationValue, out result))
         return;
-      for (int index1 = 1; index1 < this.Gradient.PointList.Count; ++index1)
+      for (int pointIndex = 1; pointIndex < this.Gradient.PointList.Count; ++pointIndex)
       {
-        if (index1 != visibleIndex && this.Gradient.PointList[index1].station < result && this.Gradient.PointList[index1].station > largestCountedStation)
+        if (pointIndex != visibleIndex && this.Gradient.PointList[pointIndex].station < result && this.Gradient.PointList[pointIndex].station > largestCountedStation)
         {
-          largestCountedStation = this.Gradient.PointList[index1].station;
+          largestCountedStation = this.Gradient.PointList[pointIndex].station;
           ++index;
         }
       }
