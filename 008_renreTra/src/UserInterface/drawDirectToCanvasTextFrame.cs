@@ -327,12 +327,12 @@ namespace renreTra.UserInterface
 			}
 			else
 			{
-				// num and num2 are the text inset from the frame's left and top edges; both stay 0
-				// for fixed-size frames.
-				double num = 0.0;
-				double num2 = 0.0;
-				double num3 = this.PixelOffsetX;
-				double num4 = this.PixelOffsetY;
+				// textInsetX and textInsetY are the text's inset from the frame's left and top edges;
+				// both stay 0 for fixed-size frames.
+				double textInsetX = 0.0;
+				double textInsetY = 0.0;
+				double offsetX = this.PixelOffsetX;
+				double offsetY = this.PixelOffsetY;
 				bool calculateByText = this.CalculateByText;
 				if (calculateByText)
 				{
@@ -342,68 +342,68 @@ namespace renreTra.UserInterface
 					// Horizontal padding is a quarter of the text size on each side, widened by
 					// 2.2 instead of 2. Example: TextSize 8 gives inset 2 and adds 4.4 to the
 					// measured width.
-					num = this.TextSize / 4.0;
-					num2 = 0.0;
-					this.Width = sizeF.Width + num * 2.2;
+					textInsetX = this.TextSize / 4.0;
+					textInsetY = 0.0;
+					this.Width = sizeF.Width + textInsetX * 2.2;
 					this.Height = sizeF.Height;
 					// Single-line labels get an extra sixth of the text size in height; multi-line
 					// text keeps the measured height.
-					bool flag = !this.TextString.Contains(Environment.NewLine);
-					if (flag)
+					bool isSingleLine = !this.TextString.Contains(Environment.NewLine);
+					if (isSingleLine)
 					{
 						this.Height += this.TextSize / 6.0;
 					}
 				}
 				// MatrixPoint picks the anchor on a 3x3 grid numbered 1 to 9; 0 or below leaves
 				// the anchor at the frame's reference corner with only the pixel offsets applied.
-				bool flag2 = this.MatrixPoint > 0;
-				if (flag2)
+				bool hasMatrixPoint = this.MatrixPoint > 0;
+				if (hasMatrixPoint)
 				{
 					// Middle column (2, 5, 8) centres the frame on the anchor; right column (3, 6,
 					// 9) ends it there.
-					bool flag3 = this.MatrixPoint == 2 || this.MatrixPoint == 5 || this.MatrixPoint == 8;
-					if (flag3)
+					bool isMiddleColumn = this.MatrixPoint == 2 || this.MatrixPoint == 5 || this.MatrixPoint == 8;
+					if (isMiddleColumn)
 					{
-						num3 -= this.Width / 2.0;
+						offsetX -= this.Width / 2.0;
 					}
 					else
 					{
-						bool flag4 = this.MatrixPoint == 3 || this.MatrixPoint == 6 || this.MatrixPoint == 9;
-						if (flag4)
+						bool isRightColumn = this.MatrixPoint == 3 || this.MatrixPoint == 6 || this.MatrixPoint == 9;
+						if (isRightColumn)
 						{
-							num3 -= this.Width;
+							offsetX -= this.Width;
 						}
 					}
-					// Rows 4 to 6 centre vertically and rows 1 to 3 shift by the full height; num4
+					// Rows 4 to 6 centre vertically and rows 1 to 3 shift by the full height; offsetY
 					// is subtracted from YC, so a larger value moves the frame up the screen.
-					bool flag5 = this.MatrixPoint == 4 || this.MatrixPoint == 5 || this.MatrixPoint == 6;
-					if (flag5)
+					bool isMiddleRow = this.MatrixPoint == 4 || this.MatrixPoint == 5 || this.MatrixPoint == 6;
+					if (isMiddleRow)
 					{
-						num4 += this.Height / 2.0;
+						offsetY += this.Height / 2.0;
 					}
 					else
 					{
-						bool flag6 = this.MatrixPoint == 1 || this.MatrixPoint == 2 || this.MatrixPoint == 3;
-						if (flag6)
+						bool isTopRow = this.MatrixPoint == 1 || this.MatrixPoint == 2 || this.MatrixPoint == 3;
+						if (isTopRow)
 						{
-							num4 += this.Height;
+							offsetY += this.Height;
 						}
 					}
 				}
 				// Without a shadow the transparency drops to a third, e.g. 40 becomes about 13.3.
 				double transparencyPercent = this.TransparencyPercent;
-				bool flag7 = !this.DrawShadow;
-				if (flag7)
+				bool noShadow = !this.DrawShadow;
+				if (noShadow)
 				{
 					transparencyPercent = this.TransparencyPercent / 3.0;
 				}
-				double num5 = this.XC;
-				double num6 = this.YC;
+				double anchorX = this.XC;
+				double anchorY = this.YC;
 				// The rectangle is drawn before the text so the text lands on top of the fill; the
 				// return values of both draw calls are not checked, and the method returns true
 				// once drawing is attempted.
-				bool flag8 = canvas.DrawShadowRectanglePIXEL(num5 + num3, num6 - num4, this.Width, this.Height, this.BorderColor, this.FillColor, this.DrawShadow, this.ShadowColor, this.BorderWidth, transparencyPercent);
-				bool flag9 = canvas.DrawTextPIXEL(this.TextString, this.TextSize, num5 + num3 + num, num6 - num4 + num2, this.TextColor);
+				bool rectangleDrawn = canvas.DrawShadowRectanglePIXEL(anchorX + offsetX, anchorY - offsetY, this.Width, this.Height, this.BorderColor, this.FillColor, this.DrawShadow, this.ShadowColor, this.BorderWidth, transparencyPercent);
+				bool textDrawn = canvas.DrawTextPIXEL(this.TextString, this.TextSize, anchorX + offsetX + textInsetX, anchorY - offsetY + textInsetY, this.TextColor);
 				result = true;
 			}
 			return result;
