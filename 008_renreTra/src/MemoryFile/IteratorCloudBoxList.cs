@@ -145,22 +145,22 @@ namespace renreTra.MemoryFile
             List<FileCloudBox> list = new List<FileCloudBox>();
             // For example, with a 4 by 3 grid per layer and CurrentIndex 17: layer = 17 / 12 = 1,
             // row = (17 - 12) / 4 = 1, column = 17 - 12 - 1 * 4 = 1.
-            int num = CurrentIndex / (CloudHeader.BoxCountX * CloudHeader.BoxCountY);
-            int num2 = (CurrentIndex - (num * CloudHeader.BoxCountX * CloudHeader.BoxCountY)) / CloudHeader.BoxCountX;
-            int num3 = CurrentIndex - (num * CloudHeader.BoxCountX * CloudHeader.BoxCountY) - (num2 * CloudHeader.BoxCountX);
-            if (num3 > 0 && num3 < CloudHeader.BoxCountX - 1 && num2 > 0 && num2 < CloudHeader.BoxCountY - 1 && num > 0 && num < CloudHeader.BoxCountZ - 1)
+            int layer = CurrentIndex / (CloudHeader.BoxCountX * CloudHeader.BoxCountY);
+            int row = (CurrentIndex - (layer * CloudHeader.BoxCountX * CloudHeader.BoxCountY)) / CloudHeader.BoxCountX;
+            int column = CurrentIndex - (layer * CloudHeader.BoxCountX * CloudHeader.BoxCountY) - (row * CloudHeader.BoxCountX);
+            if (column > 0 && column < CloudHeader.BoxCountX - 1 && row > 0 && row < CloudHeader.BoxCountY - 1 && layer > 0 && layer < CloudHeader.BoxCountZ - 1)
             {
-                // These indices add the layer offset num * BoxCountX * BoxCountY, so they
+                // These indices add the layer offset layer * BoxCountX * BoxCountY, so they
                 // point into the same layer as the current box.
-                int num4 = num * CloudHeader.BoxCountX * CloudHeader.BoxCountY;
-                list.Add((FileCloudBox)CloudBoxList[num4 + (CloudHeader.BoxCountX * num2) + num3 - 1]); // left
-                list.Add((FileCloudBox)CloudBoxList[num4 + (CloudHeader.BoxCountX * (num2 + 1)) + num3 - 1]); // left back
-                list.Add((FileCloudBox)CloudBoxList[num4 + (CloudHeader.BoxCountX * (num2 - 1)) + num3 - 1]); // left front
-                list.Add((FileCloudBox)CloudBoxList[num4 + (CloudHeader.BoxCountX * (num2 + 1)) + num3]); // back
-                list.Add((FileCloudBox)CloudBoxList[num4 + (CloudHeader.BoxCountX * (num2 - 1)) + num3]); // front
-                list.Add((FileCloudBox)CloudBoxList[num4 + (CloudHeader.BoxCountX * num2) + num3 + 1]); // right
-                list.Add((FileCloudBox)CloudBoxList[num4 + (CloudHeader.BoxCountX * (num2 + 1)) + num3 + 1]); // right back
-                list.Add((FileCloudBox)CloudBoxList[num4 + (CloudHeader.BoxCountX * (num2 - 1)) + num3 + 1]); // right front
+                int layerOffset = layer * CloudHeader.BoxCountX * CloudHeader.BoxCountY;
+                list.Add((FileCloudBox)CloudBoxList[layerOffset + (CloudHeader.BoxCountX * row) + column - 1]); // left
+                list.Add((FileCloudBox)CloudBoxList[layerOffset + (CloudHeader.BoxCountX * (row + 1)) + column - 1]); // left back
+                list.Add((FileCloudBox)CloudBoxList[layerOffset + (CloudHeader.BoxCountX * (row - 1)) + column - 1]); // left front
+                list.Add((FileCloudBox)CloudBoxList[layerOffset + (CloudHeader.BoxCountX * (row + 1)) + column]); // back
+                list.Add((FileCloudBox)CloudBoxList[layerOffset + (CloudHeader.BoxCountX * (row - 1)) + column]); // front
+                list.Add((FileCloudBox)CloudBoxList[layerOffset + (CloudHeader.BoxCountX * row) + column + 1]); // right
+                list.Add((FileCloudBox)CloudBoxList[layerOffset + (CloudHeader.BoxCountX * (row + 1)) + column + 1]); // right back
+                list.Add((FileCloudBox)CloudBoxList[layerOffset + (CloudHeader.BoxCountX * (row - 1)) + column + 1]); // right front
             }
             return list;
         }
@@ -175,33 +175,32 @@ namespace renreTra.MemoryFile
             var workSpace = new WorkSpace { Iterator = this };
             int cxcy = CloudHeader.BoxCountX * CloudHeader.BoxCountY;
             workSpace.Z = CurrentIndex / cxcy;
-            // In spite of its name, currentZ holds the row in the BoxCountY direction, and
-            // workSpace.Z holds the layer.
-            var currentZ = (CurrentIndex - (workSpace.Z * cxcy)) / CloudHeader.BoxCountX;
-            var currentX = CurrentIndex - (workSpace.Z * cxcy) - (currentZ * CloudHeader.BoxCountX);
-            SetBoxNeighboursConnection(CurrentBox.NeighbourLeft, currentX - 1, currentZ, workSpace.Z, ref workSpace);
-            SetBoxNeighboursConnection(CurrentBox.NeighbourRight, currentX + 1, currentZ, workSpace.Z, ref workSpace);
-            SetBoxNeighboursConnection(CurrentBox.NeighbourFront, currentX, currentZ - 1, workSpace.Z, ref workSpace);
-            SetBoxNeighboursConnection(CurrentBox.NeighbourBack, currentX, currentZ + 1, workSpace.Z, ref workSpace);
-            SetBoxNeighboursConnection(CurrentBox.NeighbourTop, currentX, currentZ, workSpace.Z + 1, ref workSpace);
-            SetBoxNeighboursConnection(CurrentBox.NeighbourBottom, currentX, currentZ, workSpace.Z - 1, ref workSpace);
+            // currentY holds the row in the BoxCountY direction, and workSpace.Z holds the layer.
+            var currentY = (CurrentIndex - (workSpace.Z * cxcy)) / CloudHeader.BoxCountX;
+            var currentX = CurrentIndex - (workSpace.Z * cxcy) - (currentY * CloudHeader.BoxCountX);
+            SetBoxNeighboursConnection(CurrentBox.NeighbourLeft, currentX - 1, currentY, workSpace.Z, ref workSpace);
+            SetBoxNeighboursConnection(CurrentBox.NeighbourRight, currentX + 1, currentY, workSpace.Z, ref workSpace);
+            SetBoxNeighboursConnection(CurrentBox.NeighbourFront, currentX, currentY - 1, workSpace.Z, ref workSpace);
+            SetBoxNeighboursConnection(CurrentBox.NeighbourBack, currentX, currentY + 1, workSpace.Z, ref workSpace);
+            SetBoxNeighboursConnection(CurrentBox.NeighbourTop, currentX, currentY, workSpace.Z + 1, ref workSpace);
+            SetBoxNeighboursConnection(CurrentBox.NeighbourBottom, currentX, currentY, workSpace.Z - 1, ref workSpace);
         }
 
         private void SetBoxNeighboursConnection(FileCloudBox.NeighbourConnection connection, int currentX,
-            int currentZ, int currentY,
+            int currentY, int currentZ,
             ref WorkSpace workSpace)
         {
             // The bounds check happens before the index is built, because an out-of-range
             // coordinate can still produce a valid list index that belongs to a box on the
             // opposite edge.
-            if (currentX < 0 || currentZ < 0 || currentY < 0 || currentX >= CloudHeader.BoxCountX ||
-                currentZ >= CloudHeader.BoxCountY ||
-                currentY >= CloudHeader.BoxCountZ)
+            if (currentX < 0 || currentY < 0 || currentZ < 0 || currentX >= CloudHeader.BoxCountX ||
+                currentY >= CloudHeader.BoxCountY ||
+                currentZ >= CloudHeader.BoxCountZ)
             {
                 return;
             }
 
-            int indexNeighbour = (currentY * CloudHeader.BoxCountX * CloudHeader.BoxCountY) + (currentZ * CloudHeader.BoxCountX) + currentX;
+            int indexNeighbour = (currentZ * CloudHeader.BoxCountX * CloudHeader.BoxCountY) + (currentY * CloudHeader.BoxCountX) + currentX;
             connection.SetActiveConnection(CloudBoxList[indexNeighbour]);
         }
 
