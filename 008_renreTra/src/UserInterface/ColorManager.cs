@@ -15,9 +15,9 @@ namespace renreTra.UserInterface
           ColorTableDefinition.ColorValue StartCol,
           ColorTableDefinition.ColorValue EndCol)
         {
-            int rr = interpolBetween(startZ, endZ, actZ, (int)StartCol.R, (int)EndCol.R);
-            int gg = interpolBetween(startZ, endZ, actZ, (int)StartCol.G, (int)EndCol.G);
-            int bb = interpolBetween(startZ, endZ, actZ, (int)StartCol.B, (int)EndCol.B);
+            int rr = interpolBetween(startZ, endZ, actZ, StartCol.R, EndCol.R);
+            int gg = interpolBetween(startZ, endZ, actZ, StartCol.G, EndCol.G);
+            int bb = interpolBetween(startZ, endZ, actZ, StartCol.B, EndCol.B);
             return Color.FromArgb(255, rr, gg, bb);
         }
 
@@ -36,18 +36,18 @@ namespace renreTra.UserInterface
         /// <summary>
         /// Standard gradient: from the lower limit to the midpoint it runs blue to green, and from
         /// the midpoint to the upper limit green to red. Example: limits 0..100 and Z=75 give mid
-        /// 50 and num2=127, so the colour is (127,128,0).
+        /// 50 and red=127, so the colour is (127,128,0).
         /// </summary>
         public static Color getStandardColorByValue(double Z, double lowerLimit, double upperLimit)
         {
-            double num1 = (lowerLimit + upperLimit) / 2.0;
-            if (Z > num1)
+            double midValue = (lowerLimit + upperLimit) / 2.0;
+            if (Z > midValue)
             {
-                int num2 = (int)interpolate(Z, num1, upperLimit, 0.0, (double)byte.MaxValue);
-                return Color.FromArgb(byte.MaxValue, num2, (int)byte.MaxValue - num2, 0);
+                int red = (int)interpolate(Z, midValue, upperLimit, 0.0, byte.MaxValue);
+                return Color.FromArgb(byte.MaxValue, red, byte.MaxValue - red, 0);
             }
-            int num3 = (int)interpolate(Z, lowerLimit, num1, 0.0, (double)byte.MaxValue);
-            return Color.FromArgb(byte.MaxValue, 0, num3, (int)byte.MaxValue - num3);
+            int green = (int)interpolate(Z, lowerLimit, midValue, 0.0, byte.MaxValue);
+            return Color.FromArgb(byte.MaxValue, 0, green, byte.MaxValue - green);
         }
 
         private static double interpolate(
@@ -57,8 +57,8 @@ namespace renreTra.UserInterface
           double startResult,
           double endResult)
         {
-            double num = (endResult - startResult) / (endValue - startValue);
-            return (searchValue - startValue) * num + startResult;
+            double slope = (endResult - startResult) / (endValue - startValue);
+            return (searchValue - startValue) * slope + startResult;
         }
 
         /// <summary>
