@@ -129,30 +129,30 @@ namespace renreTra.Functions
         private void ShowResult(double distance2D, double distance3D, double deltaX, double deltaY, double deltaZ, double slopePercent)
         {
             // All values are formatted to three decimals before being placed in the message text.
-            string text = garvotorFormat.format(distance2D, 3);
-            string text2 = garvotorFormat.format(distance3D, 3);
-            string text3 = garvotorFormat.format(deltaX, 3);
-            string text4 = garvotorFormat.format(deltaY, 3);
-            string text5 = garvotorFormat.format(deltaZ, 3);
-            string text6 = garvotorFormat.format(slopePercent, 3);
+            string distance2DText = garvotorFormat.format(distance2D, 3);
+            string distance3DText = garvotorFormat.format(distance3D, 3);
+            string deltaXText = garvotorFormat.format(deltaX, 3);
+            string deltaYText = garvotorFormat.format(deltaY, 3);
+            string deltaZText = garvotorFormat.format(deltaZ, 3);
+            string slopeText = garvotorFormat.format(slopePercent, 3);
             string caption = global::StringTable.Get(10331);
             StringBuilder stringBuilder = new StringBuilder();
             stringBuilder.Append(global::StringTable.Get(10346));
             stringBuilder.Append(Environment.NewLine);
             stringBuilder.Append(Environment.NewLine);
-            stringBuilder.Append(global::StringTable.Get(10449) + text + global::StringTable.Get(10474));
+            stringBuilder.Append(global::StringTable.Get(10449) + distance2DText + global::StringTable.Get(10474));
             stringBuilder.Append(Environment.NewLine);
-            stringBuilder.Append(global::StringTable.Get(10479) + text2 + global::StringTable.Get(10474));
-            stringBuilder.Append(Environment.NewLine);
-            stringBuilder.Append(Environment.NewLine);
-            stringBuilder.Append(global::StringTable.Get(10504) + text3 + global::StringTable.Get(10474));
-            stringBuilder.Append(Environment.NewLine);
-            stringBuilder.Append(global::StringTable.Get(10527) + text4 + global::StringTable.Get(10474));
-            stringBuilder.Append(Environment.NewLine);
-            stringBuilder.Append(global::StringTable.Get(10550) + text5 + global::StringTable.Get(10474));
+            stringBuilder.Append(global::StringTable.Get(10479) + distance3DText + global::StringTable.Get(10474));
             stringBuilder.Append(Environment.NewLine);
             stringBuilder.Append(Environment.NewLine);
-            stringBuilder.Append(global::StringTable.Get(10573) + text6 + global::StringTable.Get(10594));
+            stringBuilder.Append(global::StringTable.Get(10504) + deltaXText + global::StringTable.Get(10474));
+            stringBuilder.Append(Environment.NewLine);
+            stringBuilder.Append(global::StringTable.Get(10527) + deltaYText + global::StringTable.Get(10474));
+            stringBuilder.Append(Environment.NewLine);
+            stringBuilder.Append(global::StringTable.Get(10550) + deltaZText + global::StringTable.Get(10474));
+            stringBuilder.Append(Environment.NewLine);
+            stringBuilder.Append(Environment.NewLine);
+            stringBuilder.Append(global::StringTable.Get(10573) + slopeText + global::StringTable.Get(10594));
             garvotorMessageBox.ShowMessage(stringBuilder.ToString(), caption);
         }
 
@@ -218,11 +218,11 @@ namespace renreTra.Functions
         {
             // The diamond half-width is 0.05 in world units, so the marker scales with zoom rather
             // than staying a fixed pixel size.
-            float num = 0.05f;
-            GeoPoint3D left = new GeoPoint3D(point.X - num, point.Y, point.Z);
-            GeoPoint3D bottom = new GeoPoint3D(point.X, point.Y - num, point.Z);
-            GeoPoint3D right = new GeoPoint3D(point.X + num, point.Y, point.Z);
-            GeoPoint3D top = new GeoPoint3D(point.X, point.Y + num, point.Z);
+            float halfWidth = 0.05f;
+            GeoPoint3D left = new GeoPoint3D(point.X - halfWidth, point.Y, point.Z);
+            GeoPoint3D bottom = new GeoPoint3D(point.X, point.Y - halfWidth, point.Z);
+            GeoPoint3D right = new GeoPoint3D(point.X + halfWidth, point.Y, point.Z);
+            GeoPoint3D top = new GeoPoint3D(point.X, point.Y + halfWidth, point.Z);
             canvas.DrawLineWCS(left, bottom, color);
             canvas.DrawLineWCS(bottom, right, color);
             canvas.DrawLineWCS(right, top, color);
