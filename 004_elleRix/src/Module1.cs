@@ -30,11 +30,11 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void CopyContainerBase(std._Container_base0* a, std._Container_base0* A_0)
+	internal static unsafe void CopyContainerBase(std._Container_base0* a, std._Container_base0* source)
 	{
 	}
 
-	internal static unsafe void InitContainerAllocator(std._Container_base0* a, std._Fake_allocator* A_0)
+	internal static unsafe void InitContainerAllocator(std._Container_base0* a, std._Fake_allocator* allocator)
 	{
 	}
 	internal static unsafe std._Iterator_base12* CopyIteratorBase(std._Iterator_base12* a, std._Iterator_base12* _Right)
@@ -42,7 +42,7 @@ internal partial class Module1
 		*(long*)a = (long)(*(long*)_Right);
 		return a;
 	}
-	internal static unsafe std._Fake_proxy_ptr_impl* InitFakeProxy(std._Fake_proxy_ptr_impl* a, std._Fake_allocator* A_0, std._Container_base0* A_1)
+	internal static unsafe std._Fake_proxy_ptr_impl* InitFakeProxy(std._Fake_proxy_ptr_impl* a, std._Fake_allocator* allocator, std._Container_base0* container)
 	{
 		return a;
 	}
@@ -51,7 +51,7 @@ internal partial class Module1
 	{
 	}
 	[SpecialName]
-	internal static unsafe std.du* AssignDu(std.du* a, std.du* A_0)
+	internal static unsafe std.du* AssignDu(std.du* a, std.du* source)
 	{
 		return a;
 	}
@@ -73,20 +73,20 @@ internal partial class Module1
 	internal static unsafe string OdStringToUtf8String(OdString* ustr)
 	{
 		flj(ustr);
-		int num;
+		int index;
 		// The array is sized from the same length that bounds the loop, so every index in the loop
 		// is in range. A zero length gives an empty array, and the method returns an empty string.
 		byte[] array = new byte[flh(ustr)];
-		num = 0;
+		index = 0;
 		if(0 < flh(ustr))
 		{
 			do
 			{
-				ushort num2 = fli(ustr, num);
-				array[num] = (byte)num2;
-				num++;
+				ushort unit = fli(ustr, index);
+				array[index] = (byte)unit;
+				index++;
 			}
-			while(num < flh(ustr));
+			while(index < flh(ustr));
 		}
 		// Each UTF-16 unit of the toolkit string is cut to its low byte before UTF-8 decoding, so
 		// the text is treated as UTF-8 bytes stored one per unit. Any unit above 0xFF loses its
@@ -108,10 +108,10 @@ internal partial class Module1
 	internal static string ReplaceUtfEscape(global::System.Text.RegularExpressions.Match m)
 	{
 		string captureData;
-		int num;
+		int codePoint;
 		string key = "UTF";
 		captureData = m.Groups[key].Captures[0].Value;
-		if(!int.TryParse(captureData, global::System.Globalization.NumberStyles.HexNumber, global::System.Globalization.NumberFormatInfo.CurrentInfo, out num))
+		if(!int.TryParse(captureData, global::System.Globalization.NumberStyles.HexNumber, global::System.Globalization.NumberFormatInfo.CurrentInfo, out codePoint))
 		{
 			// Returns only the hex digits, without the surrounding tag, when parsing fails.
 			return captureData;
@@ -119,7 +119,7 @@ internal partial class Module1
 		// The value is read as a UTF-32 code point, so "<UTF41/>" becomes "A". At most four hex
 		// digits are read, so the value is never above 0xFFFF. A surrogate value from 0xD800 to
 		// 0xDFFF makes ConvertFromUtf32 throw.
-		return char.ConvertFromUtf32(num);
+		return char.ConvertFromUtf32(codePoint);
 	}
 	internal static unsafe void ResetSbyteRange(sbyte** _First, sbyte** _Last)
 	{
@@ -167,12 +167,12 @@ internal partial class Module1
 	}
 	internal static unsafe sbyte* DetachPointer(msclr.interop.details.PointerHolder* a)
 	{
-		long num;
+		long pointer;
 		// Takes the pointer and zeroes the holder, so ownership passes to the caller and the
 		// holder will not free it again.
-		num = *(long*)(a);
+		pointer = *(long*)(a);
 		*(long*)a = 0L;
-		return (sbyte*)num;
+		return (sbyte*)pointer;
 	}
 
 	internal static unsafe sbyte* GetPointer(msclr.interop.details.PointerHolder* a)
@@ -269,12 +269,12 @@ internal partial class Module1
 		return a;
 	}
 	[SpecialName]
-	internal static unsafe std.CharAllocator* AssignCharAllocator(std.CharAllocator* a, std.CharAllocator* A_0)
+	internal static unsafe std.CharAllocator* AssignCharAllocator(std.CharAllocator* a, std.CharAllocator* source)
 	{
 		return a;
 	}
 	[SpecialName]
-	internal static unsafe std.ByteAllocator* AssignByteAllocator(std.ByteAllocator* a, std.ByteAllocator* A_0)
+	internal static unsafe std.ByteAllocator* AssignByteAllocator(std.ByteAllocator* a, std.ByteAllocator* source)
 	{
 		return a;
 	}
@@ -579,7 +579,7 @@ internal partial class Module1
 		return _Where;
 	}
 
-	internal static unsafe void delete(void* A_0, void* A_1, n.__clr_placement_new_t A_2)
+	internal static unsafe void delete(void* memory, void* location, n.__clr_placement_new_t placement)
 	{
 	}
 	internal static unsafe sbyte* GetAnsiStringData(OdAnsiString* a)
@@ -876,14 +876,14 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe yo* AssignYo(yo* a, yo* source)
 	{
-		long num;
-		num=*(long*)(source);
+		long data;
+		data=*(long*)(source);
 		// The reference counter sits 16 bytes before the element data that the stored pointer
 		// points to. The new buffer's counter is raised and the old buffer's counter is dropped
 		// before the new value is stored.
-		System.Threading.Interlocked.Increment(ref *(int*)(num - 16L));
+		System.Threading.Interlocked.Increment(ref *(int*)(data - 16L));
 		DecrementRefCount((OdRefCounter*)((*(long*)a) - 16L));
-		*(long*)a = num;
+		*(long*)a = data;
 		return a;
 	}
 
@@ -894,11 +894,11 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe aks* AssignAks(aks* a, aks* source)
 	{
-		long num;
-		num=*(long*)(source);
-		System.Threading.Interlocked.Increment(ref *(int*)(num - 16L));
+		long data;
+		data=*(long*)(source);
+		System.Threading.Interlocked.Increment(ref *(int*)(data - 16L));
 		DecrementRefCount((OdRefCounter*)((*(long*)a) - 16L));
-		*(long*)a=num;
+		*(long*)a=data;
 		return a;
 	}
 
@@ -915,44 +915,44 @@ internal partial class Module1
 	[SpecialName]
 	internal static unsafe alj* AssignAlj(alj* a, alj* source)
 	{
-		long num;
-		num=*(long*)source;
-		System.Threading.Interlocked.Increment(ref *(int*)(num - 16L));
+		long data;
+		data=*(long*)source;
+		System.Threading.Interlocked.Increment(ref *(int*)(data - 16L));
 		DecrementRefCount((OdRefCounter*)((*(long*)a) - 16L));
-		*(long*)a=num;
+		*(long*)a=data;
 		return a;
 	}
 
 	[SpecialName]
 	internal static unsafe abk* AssignAbk(abk* a, abk* source)
 	{
-		long num;
-		num=*(long*)(source);
-		System.Threading.Interlocked.Increment(ref *(int*)(num - 16L));
+		long data;
+		data=*(long*)(source);
+		System.Threading.Interlocked.Increment(ref *(int*)(data - 16L));
 		DecrementRefCount((OdRefCounter*)((*(long*)a) - 16L));
-		*(long*)a = num;
+		*(long*)a = data;
 		return a;
 	}
 
 	[SpecialName]
 	internal static unsafe aln* AssignAln(aln* a, aln* source)
 	{
-		long num;
-		num=*(long*)(source);
-		System.Threading.Interlocked.Increment(ref *(int*)(num - 16L));
+		long data;
+		data=*(long*)(source);
+		System.Threading.Interlocked.Increment(ref *(int*)(data - 16L));
 		DecrementRefCount((OdRefCounter*)((*(long*)(a)) - 16L));
-		*(long*)(a)=num;
+		*(long*)(a)=data;
 		return a;
 	}
 
 	[SpecialName]
 	internal static unsafe aly* AssignAly(aly* a, aly* source)
 	{
-		long num;
-		num=*(long*)(source);
-		System.Threading.Interlocked.Increment(ref *(int*)(num - 16L));
+		long data;
+		data=*(long*)(source);
+		System.Threading.Interlocked.Increment(ref *(int*)(data - 16L));
 		DecrementRefCount((OdRefCounter*)((*(long*)a) - 16L));
-		*(long*)a=num;
+		*(long*)a=data;
 		return a;
 	}
 	internal static unsafe void ReleaseWc(wc* a)
@@ -1209,14 +1209,14 @@ internal partial class Module1
 	}
 
 	[SpecialName]
-	internal static unsafe OdError_InvalidIndex* AssignInvalidIndexError(OdError_InvalidIndex* a, OdError_InvalidIndex* A_0)
+	internal static unsafe OdError_InvalidIndex* AssignInvalidIndexError(OdError_InvalidIndex* a, OdError_InvalidIndex* source)
 	{
-		AssignError((OdError*)a, (OdError*)A_0);
+		AssignError((OdError*)a, (OdError*)source);
 		return a;
 	}
 
 	[SpecialName]
-	internal static unsafe std.NodeLinkB* AssignAmo(std.NodeLinkB* a, std.NodeLinkB* A_0)
+	internal static unsafe std.NodeLinkB* AssignAmo(std.NodeLinkB* a, std.NodeLinkB* source)
 	{
 		return a;
 	}
@@ -1274,7 +1274,7 @@ internal partial class Module1
 	{
 	}
 
-	internal static unsafe void DestroyPoints2d(OdGePoint2d* A_0, uint A_1)
+	internal static unsafe void DestroyPoints2d(OdGePoint2d* points, uint numPoints)
 	{
 	}
 
@@ -1330,11 +1330,11 @@ internal partial class Module1
 		return fye(a);
 	}
 
-	internal static unsafe void DestroyDoubles(double* A_0, uint A_1)
+	internal static unsafe void DestroyDoubles(double* values, uint numValues)
 	{
 	}
 
-	internal static unsafe void ReleaseDoubles(double* A_0, uint A_1)
+	internal static unsafe void ReleaseDoubles(double* values, uint numValues)
 	{
 	}
 
