@@ -262,12 +262,12 @@ namespace renreTra.DataStructures
 			string path = Path.Combine(Path.GetDirectoryName(pointCloudFilehandle), Path.GetFileNameWithoutExtension(pointCloudFilehandle) + ".boundbox");
 			// The mapping is closed first so the same file can be overwritten by the write helper.
 			m_internalCloudHeader.FileMapping.CloseMemoryFile();
-			bool flag = new MemoryFileHelperWrite().CreatePointcloudFile(pointCloudFilehandle, this);
+			bool fileWritten = new MemoryFileHelperWrite().CreatePointcloudFile(pointCloudFilehandle, this);
 			// Points are cleared after writing and before serializing so the ".boundbox" header
 			// stays small.
 			m_internalCloudHeader.ClearCloudPointList();
-			bool flag2 = flag && new SerializationTool().WriteToFile(m_internalCloudHeader, path);
-			if (!flag)
+			bool headerWritten = fileWritten && new SerializationTool().WriteToFile(m_internalCloudHeader, path);
+			if (!fileWritten)
 			{
 				garvotorMessageBox.ShowMessage("Punktwolke konnte nicht geschrieben werden: " + pointCloudFilehandle);
 			}
