@@ -1110,11 +1110,11 @@ namespace caldero
 
             if ( CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead )
             {
-                int num = Reader.ReadInt32();
-                if ( num > 0 )
+                int count = Reader.ReadInt32();
+                if ( count > 0 )
                 {
                     SerializationInterface item;
-                    for ( int i = 0; i < num; i++ )
+                    for ( int i = 0; i < count; i++ )
                     {
                         item = null;
                         AddObject(ref item);
@@ -1148,8 +1148,8 @@ namespace caldero
 
             if ( CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead )
             {
-                int num = Reader.ReadInt32();
-                if ( num > 0 )
+                int count = Reader.ReadInt32();
+                if ( count > 0 )
                 {
                     if ( list == null )
                         list = new List<double>();
@@ -1157,7 +1157,7 @@ namespace caldero
                         list.Clear();
 
                     double item;
-                    for ( int i = 0; i < num; i++ )
+                    for ( int i = 0; i < count; i++ )
                     {
                         item = 0;
                         AddDouble(ref item);
@@ -1193,8 +1193,8 @@ namespace caldero
 
             if ( CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead )
             {
-                int num = Reader.ReadInt32();
-                if ( num > 0 )
+                int count = Reader.ReadInt32();
+                if ( count > 0 )
                 {
                     if ( list == null )
                         list = new List<int>();
@@ -1202,7 +1202,7 @@ namespace caldero
                         list.Clear();
 
                     int item;
-                    for ( int i = 0; i < num; i++ )
+                    for ( int i = 0; i < count; i++ )
                     {
                         item = 0;
                         AddInt(ref item);
@@ -1238,8 +1238,8 @@ namespace caldero
 
             if ( CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead )
             {
-                int num = Reader.ReadInt32();
-                if ( num > 0 )
+                int count = Reader.ReadInt32();
+                if ( count > 0 )
                 {
                     if ( list == null )
                         list = new List<long>();
@@ -1247,7 +1247,7 @@ namespace caldero
                         list.Clear();
 
                     long item;
-                    for ( int i = 0; i < num; i++ )
+                    for ( int i = 0; i < count; i++ )
                     {
                         item = 0;
                         AddLong(ref item);
@@ -1283,8 +1283,8 @@ namespace caldero
 
             if ( CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead )
             {
-                int num = Reader.ReadInt32();
-                if ( num > 0 )
+                int count = Reader.ReadInt32();
+                if ( count > 0 )
                 {
                     if ( list == null )
                         list = new List<bool>();
@@ -1292,7 +1292,7 @@ namespace caldero
                         list.Clear();
 
                     bool item;
-                    for ( int i = 0; i < num; i++ )
+                    for ( int i = 0; i < count; i++ )
                     {
                         item = true;
                         AddBool(ref item);
@@ -1328,8 +1328,8 @@ namespace caldero
 
             if ( CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead )
             {
-                int num = Reader.ReadInt32();
-                if ( num > 0 )
+                int count = Reader.ReadInt32();
+                if ( count > 0 )
                 {
                     if ( list == null )
                         list = new List<Guid>();
@@ -1337,7 +1337,7 @@ namespace caldero
                         list.Clear();
 
                     Guid item;
-                    for ( int i = 0; i < num; i++ )
+                    for ( int i = 0; i < count; i++ )
                     {
                         item = AddGUID(Guid.Empty);
                         list.Add(item);
@@ -1373,8 +1373,8 @@ namespace caldero
 
             if ( CurrentTool.CurrentMode == SerializationTool.SerializationModeDef.SerializationModeRead )
             {
-                int num = Reader.ReadInt32();
-                if ( num > 0 )
+                int count = Reader.ReadInt32();
+                if ( count > 0 )
                 {
                     if ( list == null )
                         list = new List<string>();
@@ -1382,7 +1382,7 @@ namespace caldero
                         list.Clear();
 
                     string item;
-                    for ( int i = 0; i < num; i++ )
+                    for ( int i = 0; i < count; i++ )
                     {
                         item = "";
                         AddString(ref item);
