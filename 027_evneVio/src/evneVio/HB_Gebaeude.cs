@@ -118,9 +118,9 @@ namespace evneVio
         /// </summary>
         public bool drawObject(localDisplayList GL)
         {
-            for (int num = geschossList.Count - 1; num >= 0; num += -1)
+            for (int index = geschossList.Count - 1; index >= 0; index--)
             {
-                geschossList[num].drawObject(GL);
+                geschossList[index].drawObject(GL);
             }
             return true;
         }
@@ -197,13 +197,13 @@ namespace evneVio
         /// </summary>
         public void AddGeschoss(string name, double okBodenplatte, double geschosshoehe, HB_Geschoss.Ebene ebene, int ebenennummer)
         {
-            HB_Geschoss hB_Geschoss = new HB_Geschoss();
-            hB_Geschoss._Name = name;
-            hB_Geschoss._OKBodenplatte = okBodenplatte;
-            hB_Geschoss._Geschosshoehe = geschosshoehe;
-            hB_Geschoss._MyEbene = ebene;
-            hB_Geschoss._Ebenennummer = ebenennummer;
-            geschossList.Add(hB_Geschoss);
+            HB_Geschoss geschoss = new HB_Geschoss();
+            geschoss._Name = name;
+            geschoss._OKBodenplatte = okBodenplatte;
+            geschoss._Geschosshoehe = geschosshoehe;
+            geschoss._MyEbene = ebene;
+            geschoss._Ebenennummer = ebenennummer;
+            geschossList.Add(geschoss);
         }
 
         /// <summary>
@@ -233,16 +233,16 @@ namespace evneVio
         {
             if (geschossList.Count > 0)
             {
-                int num = geschossList.Count - 1;
-                if (geschossList[num]._MyEbene == HB_Geschoss.Ebene.Bodenplatte)
+                int index = geschossList.Count - 1;
+                if (geschossList[index]._MyEbene == HB_Geschoss.Ebene.Bodenplatte)
                 {
-                    num--;
+                    index--;
                 }
-                if (num < 0)
+                if (index < 0)
                 {
                     return null;
                 }
-                return geschossList[num];
+                return geschossList[index];
             }
             return null;
         }
@@ -255,16 +255,16 @@ namespace evneVio
         {
             if (geschossList.Count > 0)
             {
-                int num = 0;
-                if (geschossList[num]._MyEbene == HB_Geschoss.Ebene.Dachgeschoss)
+                int index = 0;
+                if (geschossList[index]._MyEbene == HB_Geschoss.Ebene.Dachgeschoss)
                 {
-                    num++;
+                    index++;
                 }
-                if (num > geschossList.Count - 1)
+                if (index > geschossList.Count - 1)
                 {
                     return null;
                 }
-                return geschossList[num];
+                return geschossList[index];
             }
             return null;
         }
@@ -295,12 +295,12 @@ namespace evneVio
             HB_Geschoss result = null;
             // Searches from the end, where the base slab storey sits in the sorted order, and
             // stops at the first match.
-            for (int num = geschossList.Count - 1; num >= 0; num += -1)
+            for (int index = geschossList.Count - 1; index >= 0; index--)
             {
-                HB_Geschoss hB_Geschoss = geschossList[num];
-                if (hB_Geschoss._MyEbene == HB_Geschoss.Ebene.Bodenplatte)
+                HB_Geschoss geschoss = geschossList[index];
+                if (geschoss._MyEbene == HB_Geschoss.Ebene.Bodenplatte)
                 {
-                    result = hB_Geschoss;
+                    result = geschoss;
                     break;
                 }
             }
@@ -321,10 +321,10 @@ namespace evneVio
                 {
                     while (enumerator.MoveNext())
                     {
-                        HB_Bauteil hB_Bauteil = ((HB_GuidBauteil)enumerator.Current).GetBauteil();
-                        if (hB_Bauteil.GetGeoObject() is HB_GeoBoden)
+                        HB_Bauteil bauteil = ((HB_GuidBauteil)enumerator.Current).GetBauteil();
+                        if (bauteil.GetGeoObject() is HB_GeoBoden)
                         {
-                            result = hB_Bauteil;
+                            result = bauteil;
                         }
                     }
                 }
@@ -389,19 +389,19 @@ namespace evneVio
         public HB_Geschoss GetNextLowerFloor(HB_Geschoss currentGeschoss)
         {
             HB_Geschoss result = null;
-            int num = 0;
-            while (num < geschossList.Count)
+            int index = 0;
+            while (index < geschossList.Count)
             {
-                if (geschossList[num] == currentGeschoss)
+                if (geschossList[index] == currentGeschoss)
                 {
-                    if (num + 1 >= geschossList.Count)
+                    if (index + 1 >= geschossList.Count)
                     {
                         break;
                     }
-                    result = geschossList[num + 1];
+                    result = geschossList[index + 1];
                     break;
                 }
-                num++;
+                index++;
             }
             return result;
         }
@@ -413,15 +413,15 @@ namespace evneVio
         public HB_Geschoss GetNextUpperFloor(HB_Geschoss currentGeschoss)
         {
             HB_Geschoss result = null;
-            for (int num = geschossList.Count - 1; num >= 0; num += -1)
+            for (int index = geschossList.Count - 1; index >= 0; index--)
             {
-                if (geschossList[num] == currentGeschoss)
+                if (geschossList[index] == currentGeschoss)
                 {
-                    if (num - 1 < 0)
+                    if (index - 1 < 0)
                     {
                         break;
                     }
-                    result = geschossList[num - 1];
+                    result = geschossList[index - 1];
                     break;
                 }
             }
