@@ -125,8 +125,8 @@ namespace evmeVia
 		{
 			get
 			{
-				bool flag = checkEditOhneSturz.Checked;
-				return !flag && xctrlSturzAnlegen1._Zulage;
+				bool ohneSturz = checkEditOhneSturz.Checked;
+				return !ohneSturz && xctrlSturzAnlegen1._Zulage;
 			}
 			set
 			{
@@ -157,10 +157,10 @@ namespace evmeVia
 			{
 				norm = true;
 			}
-			bool flag = false;
+			bool matchFound = false;
 			for (int i = 0; i < HB_Options._TuerWerteTabelle.GetLength(0); i = checked(i + 1))
 			{
-				int num = comboBoxEditNorm.Properties.Items.Add(HB_Options._TuerWerteTabelle[i, 0].ToString() + " x " + HB_Options._TuerWerteTabelle[i, 1].ToString() + " m");
+				int itemIndex = comboBoxEditNorm.Properties.Items.Add(HB_Options._TuerWerteTabelle[i, 0].ToString() + " x " + HB_Options._TuerWerteTabelle[i, 1].ToString() + " m");
 				// In edit mode, the table row whose width and height both match the existing door
 				// is preselected and "Standard" is chosen. Without a match, comboBoxEditMasse
 				// falls to index 0 (custom) below.
@@ -170,7 +170,7 @@ namespace evmeVia
 				}
 				comboBoxEditNorm.SelectedIndex = i;
 				comboBoxEditMasse.SelectedIndex = 1;
-				flag = true;
+				matchFound = true;
 			}
 			if (comboBoxEditNorm.SelectedIndex < 0)
 			{
@@ -181,7 +181,7 @@ namespace evmeVia
 			{
 				comboBoxEditMasse.SelectedIndex = 1;
 			}
-			else if (!flag)
+			else if (!matchFound)
 			{
 				comboBoxEditMasse.SelectedIndex = 0;
 			}
@@ -199,9 +199,9 @@ namespace evmeVia
 					if (geoObject != null)
 					{
 						checkEditOhneSturz.Checked = false;
-						HB_GeoSturz hB_GeoSturz = (HB_GeoSturz)geoObject;
-						Sturzhoehe = hB_GeoSturz._Length;
-						Auflagerbreite = hB_GeoSturz._Auflagerbreite;
+						HB_GeoSturz geoSturz = (HB_GeoSturz)geoObject;
+						Sturzhoehe = geoSturz._Length;
+						Auflagerbreite = geoSturz._Auflagerbreite;
 						Zulage = sturz._IsZulage;
 					}
 				}
@@ -305,12 +305,12 @@ namespace evmeVia
 
 		private void simpleButtonPickTuer_Click(object sender, EventArgs e)
 		{
-			bool flag = true;
+			bool inputValid = true;
 			if (textEditName.Text == "")
 			{
 				textEditName.ErrorText = "Ɛ";
 				textEditName.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
-				flag = false;
+				inputValid = false;
 			}
 			else if (Fachkonzept._Instance.ExistAussparungsName(textEditName.Text))
 			{
@@ -320,7 +320,7 @@ namespace evmeVia
 				{
 					textEditName.ErrorText = "Ƙ";
 					textEditName.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
-					flag = false;
+					inputValid = false;
 				}
 			}
 			else
@@ -336,7 +336,7 @@ namespace evmeVia
 				{
 					textEditHoehe.ErrorText = "ƚ";
 					textEditHoehe.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
-					flag = false;
+					inputValid = false;
 				}
 			}
 			else
@@ -353,7 +353,7 @@ namespace evmeVia
 					{
 						textEditBreite.ErrorText = "Ʒ";
 						textEditBreite.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
-						flag = false;
+						inputValid = false;
 					}
 				}
 				else
@@ -365,13 +365,13 @@ namespace evmeVia
 			{
 				textEditBreite.ErrorText = "Ʒ";
 				textEditBreite.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
-				flag = false;
+				inputValid = false;
 			}
 			if (!checkEditOhneSturz.Checked && !xctrlSturzAnlegen1.CheckSturzhoehe())
 			{
-				flag = false;
+				inputValid = false;
 			}
-			if (flag)
+			if (inputValid)
 			{
 				if (EditMode)
 				{
