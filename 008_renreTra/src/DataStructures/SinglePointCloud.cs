@@ -140,7 +140,7 @@ namespace renreTra.DataStructures
 
 		public void OpenByFileName(string filename, bool openHeader)
 		{
-			bool flag = true;
+			bool readyToMap = true;
 			m_hasConversion = false;
 			m_runtimeName = Path.GetFileNameWithoutExtension(filename);
 			// A ".pcd_cloud" file is converted: it is read into the header's point list, written
@@ -149,8 +149,8 @@ namespace renreTra.DataStructures
 			if (Path.GetExtension(filename).ToUpper().Contains(".PCD_CLOUD"))
 			{
 				new SerializationTool().ReadFromFile(this, PointCloudApplication.Instance.GetFullProjectFileName(filename), true, false);
-				string text = Path.Combine(Path.GetDirectoryName(PointCloudApplication.Instance.GetFullProjectFileName(filename)), Path.GetFileNameWithoutExtension(filename) + ".islc");
-				if (new MemoryFileHelperWrite().CreatePointcloudFile(text, this))
+				string convertedFileName = Path.Combine(Path.GetDirectoryName(PointCloudApplication.Instance.GetFullProjectFileName(filename)), Path.GetFileNameWithoutExtension(filename) + ".islc");
+				if (new MemoryFileHelperWrite().CreatePointcloudFile(convertedFileName, this))
 				{
 					// The points now live in the memory file, so the in-memory list is dropped
 					// before the header is serialized; otherwise the ".boundbox" file would carry
@@ -159,8 +159,8 @@ namespace renreTra.DataStructures
 					File.Delete(filename);
 					// From here on the converted ".islc" file is the one that gets mapped, not the
 					// deleted source.
-					filename = text;
-					string path = Path.Combine(Path.GetDirectoryName(text), Path.GetFileNameWithoutExtension(text) + ".boundbox");
+					filename = convertedFileName;
+					string path = Path.Combine(Path.GetDirectoryName(convertedFileName), Path.GetFileNameWithoutExtension(convertedFileName) + ".boundbox");
 					new SerializationTool().WriteToFile(m_internalCloudHeader, path);
 					m_runtimeCompletHeaderFilepath = path;
 					m_hasConversion = true;
@@ -170,7 +170,7 @@ namespace renreTra.DataStructures
 				{
 					// On a failed conversion nothing is mapped, but neighbour links are still set
 					// on whatever boxes the header holds.
-					flag = false;
+					readyToMap = false;
 					DialogResult dg = garvotorMessageBox.ShowMessage("Punktwolke konnte nicht importiert werden");
 				}
 			}
@@ -180,7 +180,7 @@ namespace renreTra.DataStructures
 				// opened directly.
 				m_internalCloudHeader.OpenByFileName(PointCloudApplication.Instance.GetFullProjectFileName(filename), openHeader, this);
 			}
-			if (flag)
+			if (readyToMap)
 			{
 				m_runtimeCompletePointcloudFilepath = PointCloudApplication.Instance.GetFullProjectFileName(filename);
 				// Box data is only preloaded once the memory file is open; a failed open leaves
@@ -461,11 +461,11 @@ namespace renreTra.DataStructures
 		/// </summary>
 		public void CalculateBoxValues()
 		{
-			long num = 0L;
+			long pointOffset = 0L;
 			foreach (FileCloudBox fileCloudBox in m_internalCloudHeader.GetInternalCloudBoxList())
 			{
-				fileCloudBox.CalculateBoxValues(num);
-				num += fileCloudBox.BoxPointCount;
+				fileCloudBox.CalculateBoxValues(pointOffset);
+				pointOffset += fileCloudBox.BoxPointCount;
 			}
 		}
 
