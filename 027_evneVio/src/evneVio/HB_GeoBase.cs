@@ -708,16 +708,16 @@ namespace evneVio
 		protected List<HB_Aussparung> CopyAussparungen(bool addData, List<HB_Aussparung> originalAussparungList)
 		{
 			List<HB_Aussparung> list = new List<HB_Aussparung>();
-			List<HB_Aussparung> list2 = new List<HB_Aussparung>();
+			List<HB_Aussparung> sturzCopies = new List<HB_Aussparung>();
 			foreach (HB_Aussparung aussparung in originalAussparungList)
 			{
 				if (aussparung.GetGeoObject() is HB_GeoSturz)
 				{
 					HB_Aussparung item = aussparung.CreateCopy(addData);
-					list2.Add(item);
+					sturzCopies.Add(item);
 				}
 			}
-			int num = 0;
+			int sturzIndex = 0;
 			foreach (HB_Aussparung aussparung2 in originalAussparungList)
 			{
 				if (!(aussparung2.GetGeoObject() is HB_GeoSturz))
@@ -726,8 +726,8 @@ namespace evneVio
 					list.Add(item);
 					continue;
 				}
-				list.Add(list2[num]);
-				num++;
+				list.Add(sturzCopies[sturzIndex]);
+				sturzIndex++;
 			}
 			return list;
 		}
