@@ -773,7 +773,7 @@ namespace evneVio
 
                     localPositionList = item.IF_GetPositionListComplete().OfType<lvPosition>().ToList();
 
-                    bool useUserDefined = false;
+                    bool noUserFormulas = false;
                     UserDefinedFormulaContainer customFormulaPr = null;
 
                     if (item.IF_GetConstruction() == garvotor_interface_oberbauten3D_Definition.SchichtConstruction.Leistungsverzeichnis)
@@ -787,21 +787,20 @@ namespace evneVio
 
                     }
 
-                    // useUserDefined is true when there are no user formulas; despite the name,
-                    // the user formula branch below runs only when it is false.
+                    // The user formula branch below runs only when noUserFormulas is false.
                     if (customFormulaPr == null)
                     {
-                        useUserDefined = true;
+                        noUserFormulas = true;
                     }
                     else if (customFormulaPr.FormulaList.Get().ListOfProperties.Count == 0)
                     {
-                        useUserDefined = true;
+                        noUserFormulas = true;
                     }
 
                     // With user formulas, or when no split succeeded, the split is dropped and the
                     // first hull curve is exported as one rectangle. With no hull curves rectList
                     // stays empty and this layer exports nothing.
-                    if ((!isAreaCalculationDone) || (!useUserDefined))
+                    if ((!isAreaCalculationDone) || (!noUserFormulas))
                     {
                         // A new list is used for this layer, so the computed split stays intact
                         // for later layers.
@@ -894,7 +893,7 @@ namespace evneVio
                         item2Flaeche.cLink = new clsCalculationLink();
                         item2Flaeche.cLink.BrzOrtID = localOrtId;
 
-                        if (useUserDefined == false)
+                        if (noUserFormulas == false)
                         {
                             foreach (UserDefinedFormulaContainer.SingleFormula formel in customFormulaPr.FormulaList.Get().ListOfProperties)
                             {
