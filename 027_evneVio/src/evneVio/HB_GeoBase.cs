@@ -1003,18 +1003,18 @@ namespace evneVio
 				bool isUsed = false;
 			
 				HB_ObjectBase aussparung = ausschnittObjectList[i];
-				bool isAlreadyUsed = false;
-				// Despite the flag's name, a match in the unused list is what makes an opening
-				// eligible for clipping in this pass.
+				bool isInUnusedList = false;
+				// A match in the unused list is what makes an opening eligible for clipping in this
+				// pass.
 				foreach (Guid itemID in unusedAussparungsID)
 				{
 					if (aussparung._MyID == itemID)
 					{
-						isAlreadyUsed = true;
+						isInUnusedList = true;
 						break;
 					}
 				}
-				if (isAlreadyUsed)
+				if (isInUnusedList)
 				{
 					CommonDataNamedLine aussparungsLine = aussparung.GetTransformedAussparungsLine(this);
 					List<HB_FloorEdgeLine> foundEdgeLines = new List<HB_FloorEdgeLine>();
