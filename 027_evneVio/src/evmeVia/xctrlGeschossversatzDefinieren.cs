@@ -205,9 +205,9 @@ namespace evmeVia
         {
             garvotor_interface_oberbauten3D_oberbau oberbauBoden = xctrlLayerSelectionDecke.GetSelectedLayerDef();
             garvotor_interface_oberbauten3D_oberbau oberbauMauerwerk = xctrlLayerSelectionMauerwerk.GetSelectedLayerDef();
-            // Starts true and is cleared by every failed check. Despite its name, true here means
-            // no problem was found, and the offset is only created while it stays true.
-            bool fehlerGefunden = true;
+            // Starts true and is cleared by every failed check; the offset is only created while
+            // it stays true.
+            bool keinFehler = true;
             double offset = 0;
 
             // This check does not return early, so the field and layer checks below still run and
@@ -215,7 +215,7 @@ namespace evmeVia
             if (Fachkonzept._Instance._HBData._ActGeschoss.GetGroundList().Count == 0)
             {
                 MessageBox.Show("Im Geschoss ist mindestens eine Deck/Bodenplatte zu definieren.", "Fehler beim Anlegen des Rohbaus.", MessageBoxButtons.OK, MessageBoxIcon.Warning);
-                fehlerGefunden = false;
+                keinFehler = false;
             } 
 
             // Text that does not parse skips this check, and any earlier error text stays
@@ -226,7 +226,7 @@ namespace evmeVia
                 {
                     textEditHoehenversatz.ErrorText = "Der Versatz muss für den Mauerwerksversatz von Null verschieden sein.";
                     textEditHoehenversatz.ErrorIconAlignment = ErrorIconAlignment.MiddleLeft;
-                    fehlerGefunden = false;
+                    keinFehler = false;
                 }
                 else
                     textEditHoehenversatz.ErrorText = "";
@@ -235,7 +235,7 @@ namespace evmeVia
             if (!DefaultHeightShift && oberbauBoden == null)
             {
                 xctrlLayerSelectionDecke.setError();
-                fehlerGefunden = false;
+                keinFehler = false;
             }
             else
                 xctrlLayerSelectionDecke.removeError();
@@ -243,14 +243,14 @@ namespace evmeVia
             if (DefaultHeightShift && oberbauMauerwerk == null)
             {
                 xctrlLayerSelectionMauerwerk.setError();
-                fehlerGefunden = false;
+                keinFehler = false;
             }
             else
                 xctrlLayerSelectionMauerwerk.removeError();
 
 
                
-            if (fehlerGefunden)
+            if (keinFehler)
             {
                 // Casting SelectedIndex to OffsetDirection relies on fillComboBox adding one item
                 // per enum value in declaration order.
