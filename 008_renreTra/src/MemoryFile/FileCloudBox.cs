@@ -64,10 +64,7 @@ namespace renreTra.MemoryFile
         Int64 maxIndex = 0;
 
         long positionInFile = 0;
-        /// <summary>
-        /// Despite the name, this is the flag read and written through WasVisible.
-        /// </summary>
-        bool visibleHasChanged = false;          // only used for drawing purposes
+        bool wasVisible = false;          // only used for drawing purposes
         bool selected = false;
         ImportFileContainer containerCollection = null;
 
@@ -104,7 +101,7 @@ namespace renreTra.MemoryFile
 
         public bool IsActive { get => active; set => active = value; }
 
-        public bool WasVisible { get => visibleHasChanged; set => visibleHasChanged = value; }
+        public bool WasVisible { get => wasVisible; set => wasVisible = value; }
         public bool IsSelected { get => selected; set => selected = value; }
 
         public IReadOnlyList<ICloudPoint> CloudPointList
