@@ -11,10 +11,7 @@ namespace renreTra.DataStructures
     public interface garvotor_drawingCanvas
     {
         void GetCurrentMouseCoord(out float xcview, out float ycview);
-        /// <summary>
-        /// Parameter names yx and zx carry the y and z world coordinates despite their names.
-        /// </summary>
-        bool CheckVisibilityWCS(double xc, double yx, double zx);
+        bool CheckVisibilityWCS(double xc, double yc, double zc);
         /// <summary>
         /// Scales the distance in place from world units to view units, so the caller's value is
         /// overwritten.
