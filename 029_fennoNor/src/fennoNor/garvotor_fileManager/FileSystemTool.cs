@@ -1158,22 +1158,22 @@ namespace fennoNor.garvotor_fileManager
 
         /// <summary>
         /// Adds onto the ref values rather than resetting them, so callers start them at zero.
-        /// Despite the name, sizeInGB receives bytes; 3 files of 512 bytes add 3 and 1536.
+        /// Three files of 512 bytes add 3 and 1536.
         /// </summary>
-        public static void GetFileCountAndSize(string dirpath, ref int fileCount, ref double sizeInGB, bool recursive = true)
+        public static void GetFileCountAndSize(string dirpath, ref int fileCount, ref double sizeInBytes, bool recursive = true)
         {
             DirectoryInfo di = new DirectoryInfo(dirpath);
             foreach (FileInfo fi in di.GetFiles())
             {
                 fileCount++;
-                sizeInGB += fi.Length;
+                sizeInBytes += fi.Length;
             }
             if (recursive)
             {
                 string[] allsubdirs = System.IO.Directory.GetDirectories(dirpath);
                 foreach (string dirname in allsubdirs)
                 {
-                    GetFileCountAndSize(dirname, ref fileCount, ref sizeInGB, true);
+                    GetFileCountAndSize(dirname, ref fileCount, ref sizeInBytes, true);
                 }
             }
         }
