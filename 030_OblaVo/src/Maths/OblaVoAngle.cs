@@ -129,40 +129,40 @@ public class OblaVoAngle {
 		int index = str.IndexOf("도");
 		if (index == -1)
 			return OblaVoAngle.NaN;
-		string str1 = str.Substring(0, index);
+		string degreeText = str.Substring(0, index);
 		str = str.Substring(index + 1).Trim();
 
 		// 분
 		index = str.IndexOf("분");
 		if (index == -1)
 			return OblaVoAngle.NaN;
-		string str2 = str.Substring(0, index);
+		string minuteText = str.Substring(0, index);
 		str = str.Substring(index + 1).Trim();
 
 		// 초
 		index = str.IndexOf("초");
 		if (index == -1)
 			return OblaVoAngle.NaN;
-		string str3 = str.Substring(0, index);
+		string secondText = str.Substring(0, index);
 
 		// string → double 변환
 		try {
 			// Parsing uses the current culture, so the decimal separator depends on the locale.
-			double a = double.Parse(str1);
-			double b = double.Parse(str2);
-			double c = double.Parse(str3);
+			double degrees = double.Parse(degreeText);
+			double minutes = double.Parse(minuteText);
+			double seconds = double.Parse(secondText);
 
 			// 검사
-			if (b < 0 || b >= 60)
+			if (minutes < 0 || minutes >= 60)
 				return OblaVoAngle.NaN;
-			if (c < 0 || c >= 60)
+			if (seconds < 0 || seconds >= 60)
 				return OblaVoAngle.NaN;
 
 			// A minus sign on degrees applies to the whole angle: "-37도 30분 0초" gives -37.5°,
 			// not -36.5°.
-			if (a < 0 || str1.Trim().StartsWith("-"))
-				return FromDegrees(a - b / 60 - c / 3600);
-			return FromDegrees(a + b / 60 + c / 3600);
+			if (degrees < 0 || degreeText.Trim().StartsWith("-"))
+				return FromDegrees(degrees - minutes / 60 - seconds / 3600);
+			return FromDegrees(degrees + minutes / 60 + seconds / 3600);
 		} catch(Exception) {}
 
 		return OblaVoAngle.NaN;
@@ -178,37 +178,37 @@ public class OblaVoAngle {
 		int index = str.IndexOf("˚");
 		if (index == -1)
 			return OblaVoAngle.NaN;
-		string str1 = str.Substring(0, index);
+		string degreeText = str.Substring(0, index);
 		str = str.Substring(index + 1).Trim();
 
 		// 분
 		index = str.IndexOf("＇");
 		if (index == -1)
 			return OblaVoAngle.NaN;
-		string str2 = str.Substring(0, index);
+		string minuteText = str.Substring(0, index);
 		str = str.Substring(index + 1).Trim();
 
 		// 초
 		index = str.IndexOf("＂");
 		if (index == -1)
 			return OblaVoAngle.NaN;
-		string str3 = str.Substring(0, index);
+		string secondText = str.Substring(0, index);
 
 		// string → double 변환
 		try {
-			double d1 = double.Parse(str1);
-			double d2 = double.Parse(str2);
-			double d3 = double.Parse(str3);
+			double degrees = double.Parse(degreeText);
+			double minutes = double.Parse(minuteText);
+			double seconds = double.Parse(secondText);
 
 			// 검사
-			if (d2 < 0 || d2 >= 60)
+			if (minutes < 0 || minutes >= 60)
 				return OblaVoAngle.NaN;
-			if (d3 < 0 || d3 >= 60)
+			if (seconds < 0 || seconds >= 60)
 				return OblaVoAngle.NaN;
 
-			if (d1 < 0 || str1.Trim().StartsWith("-"))
-				return FromDegrees(d1 - d2 / 60 - d3 / 3600);
-			return FromDegrees(d1 + d2 / 60 + d3 / 3600);
+			if (degrees < 0 || degreeText.Trim().StartsWith("-"))
+				return FromDegrees(degrees - minutes / 60 - seconds / 3600);
+			return FromDegrees(degrees + minutes / 60 + seconds / 3600);
 		}
 		catch(Exception) {}
 
