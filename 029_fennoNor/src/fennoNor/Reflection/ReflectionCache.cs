@@ -55,12 +55,12 @@ namespace fennoNor.Reflection {
 		/// created; the cast throws if the stored value is not a TProperty.
 		/// </summary>
 		public Func<TObj, TProperty> GetGenericPropertyReflectorRead<TObj, TProperty>(Type type, string propertyName) {
-			return (TObj arg0) => (TProperty)GetPropertyReflectorRead(type, propertyName)((object)arg0);
+			return (TObj arg0) => (TProperty)GetPropertyReflectorRead(type, propertyName)(arg0);
 		}
 
 		public Action<TObj, TProperty> GetGenericPropertyReflectorWrite<TObj, TProperty>(Type type, string propertyName) {
 			return delegate (TObj instance, TProperty value) {
-				GetPropertyReflectorWrite(type, propertyName)((object)instance, (object)value);
+				GetPropertyReflectorWrite(type, propertyName)(instance, value);
 			};
 		}
 
@@ -69,33 +69,33 @@ namespace fennoNor.Reflection {
 		/// type; members on only one side are left at the target's constructor defaults.
 		/// </summary>
 		public TTarget MemberIntersectionClone<TSource, TTarget>(TSource o, BindingFlags fieldflags = BindingFlags.Instance | BindingFlags.Public, BindingFlags propertyflags = BindingFlags.Instance | BindingFlags.Public) {
-			Type typeFromHandle = typeof(TSource);
-			Type typeFromHandle2 = typeof(TTarget);
+			Type sourceType = typeof(TSource);
+			Type targetType = typeof(TTarget);
 			// Needs a constructor that GetCtor can build an accessor for; a null object is not a
 			// TTarget and ends in the exception below.
-			object obj = GetCtorReflector(typeFromHandle2)();
-			TTarget val;
-			if (obj is TTarget) {
-				val = (TTarget)obj;
+			object created = GetCtorReflector(targetType)();
+			TTarget target;
+			if (created is TTarget) {
+				target = (TTarget)created;
 			} else {
 				throw new InvalidCastException("Wrong Result!");
 			}
 			// Readable on the source and writable on the target is required, and matching is by
 			// name plus exact property type, so an int property never lands on a long one.
-			IEnumerable<PropertyInfo> enumerable = typeFromHandle.GetProperties(propertyflags).Where((PropertyInfo p) => p.CanRead).Intersect(typeFromHandle2.GetProperties(propertyflags).Where((PropertyInfo p) => p.CanWrite), ProxyEqualityComparer.Create<PropertyInfo, (string Name, Type PropertyType)>((PropertyInfo p) => (p.Name, p.PropertyType)));
+			IEnumerable<PropertyInfo> properties = sourceType.GetProperties(propertyflags).Where((PropertyInfo p) => p.CanRead).Intersect(targetType.GetProperties(propertyflags).Where((PropertyInfo p) => p.CanWrite), ProxyEqualityComparer.Create<PropertyInfo, (string Name, Type PropertyType)>((PropertyInfo p) => (p.Name, p.PropertyType)));
 			// Readonly target fields are excluded because they cannot be set after construction.
-			IEnumerable<FieldInfo> enumerable2 = typeFromHandle.GetFields(fieldflags).Intersect(typeFromHandle2.GetFields(fieldflags).Where((FieldInfo f) => !f.IsInitOnly), ProxyEqualityComparer.Create<FieldInfo, (string Name, Type FieldType)>((FieldInfo f) => (f.Name, f.FieldType)));
+			IEnumerable<FieldInfo> fields = sourceType.GetFields(fieldflags).Intersect(targetType.GetFields(fieldflags).Where((FieldInfo f) => !f.IsInitOnly), ProxyEqualityComparer.Create<FieldInfo, (string Name, Type FieldType)>((FieldInfo f) => (f.Name, f.FieldType)));
 			// Values are assigned as is, so reference-type members end up shared between source
 			// and copy.
-			foreach (PropertyInfo item in enumerable) {
-				object value = GetPropertyReflectorRead(typeFromHandle, item.Name)((object)o);
-				GetPropertyReflectorWrite(typeFromHandle2, item.Name)((object)val, value);
+			foreach (PropertyInfo property in properties) {
+				object propertyValue = GetPropertyReflectorRead(sourceType, property.Name)(o);
+				GetPropertyReflectorWrite(targetType, property.Name)(target, propertyValue);
 			}
-			foreach (FieldInfo item2 in enumerable2) {
-				object value2 = GetFieldReflectorRead(typeFromHandle, item2.Name)((object)o);
-				GetFieldReflectorWrite(typeFromHandle2, item2.Name)((object)val, value2);
+			foreach (FieldInfo field in fields) {
+				object fieldValue = GetFieldReflectorRead(sourceType, field.Name)(o);
+				GetFieldReflectorWrite(targetType, field.Name)(target, fieldValue);
 			}
-			return val;
+			return target;
 		}
 	}
 
