@@ -129,14 +129,13 @@ namespace caldero
             {
                 // A null list becomes empty, so the result is never null. The copy is what gets
                 // serialized and returned, and the caller's list is not modified.
-                List<T> list2 = list?.ToList();
-                if (list2 == null)
+                List<T> copy = list?.ToList();
+                if (copy == null)
                 {
-                    list2 = new List<T>();
+                    copy = new List<T>();
                 }
-                List<T> test = list2;
-                AddGenericObjectList(test);
-                return test.AsReadOnly();
+                AddGenericObjectList(copy);
+                return copy.AsReadOnly();
             }
             else
             {
