@@ -217,8 +217,7 @@ namespace renreTra.DataStructures
         public CommonDataLineVertex InsertVertexAtNearesSegment(double xc, double yc, double zc)
         {
             var point = new GeoPoint3D(xc, yc, zc);
-            var a = _internalLine.InsertVertexAtNearestSegment(point);
-            return a;
+            return _internalLine.InsertVertexAtNearestSegment(point);
         }
 
         /// <summary>
