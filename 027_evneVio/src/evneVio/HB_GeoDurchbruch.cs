@@ -221,8 +221,7 @@ namespace evneVio
             {
                 return this.createHullcurve(true);
             }
-            var res = hullcurveMain;
-            return res;
+            return hullcurveMain;
         }
 
         public override List<GeoObjectPolyline> GetView2DPolylines()
