@@ -171,8 +171,7 @@ namespace OblaVo.Maths.Three
                     realPartLength = _w / maxValue;
                 }
                 double r = 2 * System.Math.Atan2(axisLength, realPartLength);
-                double d = r * OblaVoMath.toDegree;
-                return d;
+                return r * OblaVoMath.toDegree;
             }
         }
 
