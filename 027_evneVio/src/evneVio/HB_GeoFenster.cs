@@ -539,7 +539,7 @@ namespace evneVio
             }
             else if (grip.gripTool.currentFunction == CurrentFunctionDef.ChangeObjectByGrip)
             {
-                foreach (GripPoint tmp2 in grip.ChangedGrippoints)
+                foreach (GripPoint gripPt in grip.ChangedGrippoints)
                 {
                     _ShowTempLabel = true;
                     double direction = GeometrieManager.GeoTool.Get().PointDirection(bt._StartPoint, bt._EndPoint);
@@ -548,26 +548,26 @@ namespace evneVio
                     double lenMeetPt = 0;
                     // The dragged grip is projected onto the wall axis. Only meet is used from
                     // this call; lenMeetPt is overwritten in both branches.
-                    GeometrieManager.GeoTool.MeetPointDef meets = GeometrieManager.GeoTool.Get().CheckPointOnLineDistance(bt._StartPoint, bt._EndPoint, tmp2, ref meet, out lenMeetPt);
+                    GeometrieManager.GeoTool.MeetPointDef meets = GeometrieManager.GeoTool.Get().CheckPointOnLineDistance(bt._StartPoint, bt._EndPoint, gripPt, ref meet, out lenMeetPt);
                     bool ok = true;
 
                     // The start grip is placed by measuring back from the wall end point against
                     // the axis direction. Example: wall end station 5 and meet station 2 give a
                     // point 3 back from the end, which is station 2.
-                    if (tmp2.index == 0)
+                    if (gripPt.index == 0)
                     {
                         double oldFensterStationSta = GeoToolHB.getStationOnAxis(bt._StartPoint.X, bt._StartPoint.Y, bt._EndPoint.X, bt._EndPoint.Y, meet.X, meet.Y, true);
                         lenMeetPt = oldBTStationEnd - oldFensterStationSta;
                         bool ok2 = GeometrieManager.GeoTool.Get().CalculatePointVector(bt._EndPoint, lenMeetPt, Math.PI + direction, ref newXY);
-                        tmp2.X = newXY.X;
-                        tmp2.Y = newXY.Y;
-                        ok = this.checkOnWallStation(tmp2.X, tmp2.Y);
+                        gripPt.X = newXY.X;
+                        gripPt.Y = newXY.Y;
+                        ok = this.checkOnWallStation(gripPt.X, gripPt.Y);
 
                         // The new start is kept only if it, widened by any lintel bearing, lies
                         // within the wall. On failure the aussparung is left unchanged.
                         if (ok)
                         {
-                            lb = new GeoPoint3D(tmp2.X, tmp2.Y, lb.Z);
+                            lb = new GeoPoint3D(gripPt.X, gripPt.Y, lb.Z);
                             wall._CoordSys.TransformIn(lb);
                             aussparung._StartPoint = new GeoPoint3D(lb.X, lb.Y, lb.Z);
 
@@ -580,19 +580,19 @@ namespace evneVio
                             }
                         }
                     }
-                    else if (tmp2.index == 1)
+                    else if (gripPt.index == 1)
                     {
                         // The end grip is placed forward from the wall start point by its station
                         // relative to the wall start.
                         lenMeetPt = GeoToolHB.getStationOnAxis(bt._StartPoint.X, bt._StartPoint.Y, bt._EndPoint.X, bt._EndPoint.Y, meet.X, meet.Y, true) - oldBTStationStart;
                         GeometrieManager.GeoTool.Get().CalculatePointVector(bt._StartPoint, lenMeetPt, direction, ref newXY);
-                        tmp2.X = newXY.X;
-                        tmp2.Y = newXY.Y;
-                        ok = this.checkOnWallStation(tmp2.X, tmp2.Y);
+                        gripPt.X = newXY.X;
+                        gripPt.Y = newXY.Y;
+                        ok = this.checkOnWallStation(gripPt.X, gripPt.Y);
 
                         if (ok)
                         {
-                            rt = new GeoPoint3D(tmp2.X, tmp2.Y, rt.Z);
+                            rt = new GeoPoint3D(gripPt.X, gripPt.Y, rt.Z);
                             wall._CoordSys.TransformIn(rt);
                             aussparung._EndPoint = new GeoPoint3D(rt.X, rt.Y, rt.Z);
                         }
