@@ -55,7 +55,7 @@ namespace fennoNor.Reflection {
 		/// created; the cast throws if the stored value is not a TProperty.
 		/// </summary>
 		public Func<TObj, TProperty> GetGenericPropertyReflectorRead<TObj, TProperty>(Type type, string propertyName) {
-			return (TObj arg0) => (TProperty)GetPropertyReflectorRead(type, propertyName)(arg0);
+			return (TObj instance) => (TProperty)GetPropertyReflectorRead(type, propertyName)(instance);
 		}
 
 		public Action<TObj, TProperty> GetGenericPropertyReflectorWrite<TObj, TProperty>(Type type, string propertyName) {
