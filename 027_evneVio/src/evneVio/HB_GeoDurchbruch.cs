@@ -758,10 +758,10 @@ namespace evneVio
             res.AddNewPoint(gp);
 
             gp = new GeoPoint3D(0.0, l, -t);
-            var tmp1 = res.AddNewPoint(gp);
+            res.AddNewPoint(gp);
 
             gp = new GeoPoint3D(0.0, 0.0, 0.0);
-            var tmp2 = res.AddNewPoint(gp);
+            res.AddNewPoint(gp);
 
             return res;
         }
