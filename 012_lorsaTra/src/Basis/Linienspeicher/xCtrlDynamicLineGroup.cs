@@ -94,7 +94,7 @@ namespace lorsaTra.Basis.Linienspeicher
         {
             foreach (CommonDataLineGroupInternal lineGroup in projectManagermentInterface._Instance.CurrentMasterProject.LineSource.LineGroupList)
             {
-                int num = comboLineGroup.Properties.Items.Add(lineGroup);
+                comboLineGroup.Properties.Items.Add(lineGroup);
             }
 
             comboLineType.Properties.Items.AddRange(enumList.EnumValues);
@@ -141,7 +141,7 @@ namespace lorsaTra.Basis.Linienspeicher
         {
             if (currentRegion == null)
             {
-                int num = (int)garvotorMessageBox.ShowMessage(baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600255, 196, (string[])null), MessageBoxTexte.Hinweis);
+                garvotorMessageBox.ShowMessage(baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600255, 196, (string[])null), MessageBoxTexte.Hinweis);
                 return false;
             }
             return true;
@@ -192,7 +192,7 @@ namespace lorsaTra.Basis.Linienspeicher
             // Fewer than two vertices cannot form a border, so such a pick gives null rather than
             // a region.
             if (pickedLine == null || pickedLine.VertexList.Count < 2)
-                return (CommonDataNamedLine)null;
+                return null;
             // The picked line itself is closed in place, so the change is seen by every holder of
             // that line object.
             if (!pickedLine.IsClosed())
@@ -215,7 +215,7 @@ namespace lorsaTra.Basis.Linienspeicher
                 return;
             if (garvotorMessageBox.ShowMessage(baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600263, 203, (string[])null) + " \"" + currentRegion.Name + "\" " + baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600264, 204, (string[])null), (IWin32Window)null) == DialogResult.Yes)
             {
-                bool num2 = currentGroupDefinition.Regions.Remove(currentRegion);
+                currentGroupDefinition.Regions.Remove(currentRegion);
                 RefreshList();
             }
         }
@@ -242,17 +242,17 @@ namespace lorsaTra.Basis.Linienspeicher
             }
             else
             {
-                int num = (int)garvotorMessageBox.ShowMessage(baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600265, 205, (string[])null) + " \"" + currentRegion.Name + "\" " + baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600266, 206, (string[])null), "");
+                garvotorMessageBox.ShowMessage(baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600265, 205, (string[])null) + " \"" + currentRegion.Name + "\" " + baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600266, 206, (string[])null), "");
             }
             // RefreshList selects the first region again, so it must run before currentRegion is
             // cleared below.
             RefreshList();
             this.textEditName.Text = "";
-            currentRegion = (DynamicLineRegion)null;
+            currentRegion = null;
             // Events are off while the combo is reset to None; otherwise the type handler would
             // run on the cleared selection.
             fireEvents = false;
-            comboLineType.SelectedItem = (object)enumList.getOwnEnumValue((Enum)dynamicRegionTypes.unDefined);
+            comboLineType.SelectedItem = enumList.getOwnEnumValue(dynamicRegionTypes.unDefined);
             fireEvents = true;
             DrawRegions();
         }
@@ -288,7 +288,7 @@ namespace lorsaTra.Basis.Linienspeicher
             // a message is shown.
             if (!currentGroupDefinition.testRegions())
             {
-                int num1 = (int)garvotorMessageBox.ShowMessage(baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600269, 209, (string[])null), "");
+                garvotorMessageBox.ShowMessage(baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600269, 209, (string[])null), "");
             }
             else
             {
@@ -301,7 +301,7 @@ namespace lorsaTra.Basis.Linienspeicher
                 // and Undo is enabled.
                 if (resultDouble != 0)
                 {
-                    bool num2 = this.currentGroupDefinition.ChangeElevations(resultDouble, out protocol);
+                    this.currentGroupDefinition.ChangeElevations(resultDouble, out protocol);
                     garvotorMessageBox.ShowMessage(protocol, MessageBoxTexte.InfoError);
                 }
                 this.currentGroupDefinition.LineGroup.ShowVertexHeights();
@@ -345,7 +345,7 @@ namespace lorsaTra.Basis.Linienspeicher
                     }
                     catch (Exception ex)
                     {
-                        int num2 = (int)garvotorMessageBox.ShowMessage(ex.Message, "Bereichsdefinition speichern");
+                        garvotorMessageBox.ShowMessage(ex.Message, "Bereichsdefinition speichern");
                     }
                 }
             }
@@ -357,7 +357,7 @@ namespace lorsaTra.Basis.Linienspeicher
 
             openFileDialog.InitialDirectory = Projekt._Instance._Projektpfad;
             openFileDialog.Filter = baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600239, 214, (string[])null);
-            int num1 = (int)openFileDialog.ShowDialog();
+            openFileDialog.ShowDialog();
             // A cancelled dialog leaves FileName empty, so nothing is loaded and the current
             // definition is kept.
             if (openFileDialog.FileName == "")
@@ -368,15 +368,15 @@ namespace lorsaTra.Basis.Linienspeicher
             this.currentGroupDefinition = new DynamicLineDefinition();
             if (!serializationTool.ReadFromFile(currentGroupDefinition, openFileDialog.FileName, true, false))
             {
-                int num2 = (int)garvotorMessageBox.ShowMessage(ixderen.baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600235, 209, (string[])null) + ": " + openFileDialog.FileName, (IWin32Window)null);
+                garvotorMessageBox.ShowMessage(ixderen.baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600235, 209, (string[])null) + ": " + openFileDialog.FileName, (IWin32Window)null);
             }
             else if (currentGroupDefinition.LineGroup == null)
             {
-                int num3 = (int)garvotorMessageBox.ShowMessage(ixderen.baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600273, 213, (string[])null), "");
+                garvotorMessageBox.ShowMessage(ixderen.baseModuleInterface._Instance.GC.ControlManager.Language.GetText(600273, 213, (string[])null), "");
                 // A definition whose line group cannot be resolved is discarded, leaving no
                 // current definition or region.
-                this.currentGroupDefinition = (DynamicLineDefinition)null;
-                currentRegion = (DynamicLineRegion)null;
+                this.currentGroupDefinition = null;
+                currentRegion = null;
                 RefreshList();
             }
             else
@@ -390,10 +390,10 @@ namespace lorsaTra.Basis.Linienspeicher
         {
             // Clearing the data source first makes the list rebind to the same region list after
             // it has changed.
-            listBoxControl1.DataSource = (object)null;
+            listBoxControl1.DataSource = null;
             if (this.currentGroupDefinition != null)
             {
-                listBoxControl1.DataSource = (object)this.currentGroupDefinition.Regions;
+                listBoxControl1.DataSource = this.currentGroupDefinition.Regions;
                 // Makes the first region current while any exist, so Change, Delete and Edit line
                 // act on it until another is selected.
                 if (this.currentGroupDefinition.Regions.Count > 0)
@@ -418,7 +418,7 @@ namespace lorsaTra.Basis.Linienspeicher
             if (currentRegion == null)
                 return;
             textEditName.Text = currentRegion.Name;
-            comboLineType.SelectedItem = (object)enumList.getOwnEnumValue((Enum)currentRegion.DynamicRegionType);
+            comboLineType.SelectedItem = enumList.getOwnEnumValue(currentRegion.DynamicRegionType);
         }
 
         private void SetData()
@@ -502,8 +502,8 @@ namespace lorsaTra.Basis.Linienspeicher
             textEditDefinitionName.Text = "";
             // Clears the group choice from the state only; the group combo keeps its item, so a
             // group has to be chosen again to start a definition.
-            currentGroupDefinition = (DynamicLineDefinition)null;
-            currentRegion = (DynamicLineRegion)null;
+            currentGroupDefinition = null;
+            currentRegion = null;
             RefreshList();
         }
 
