@@ -151,9 +151,9 @@ namespace lorsaTra
                 bitmap.SetResolution(16f, 16f);
                 Icon = Icon.FromHandle(bitmap.GetHicon());
                 textEditAchseID.Enabled = false;
-                textEditAchseID.EditValue = (object)currentAxisObjekt.AxisID;
+                textEditAchseID.EditValue = currentAxisObjekt.AxisID;
                 textEditAchsename.Enabled = false;
-                textEditAchsename.EditValue = (object)currentAxisObjekt.AxisName;
+                textEditAchsename.EditValue = currentAxisObjekt.AxisName;
                 barLargeButtonItemAxisImportD50.Enabled = false;
             }
             else
@@ -164,9 +164,9 @@ namespace lorsaTra
                 bitmap.SetResolution(16f, 16f);
                 Icon = Icon.FromHandle(bitmap.GetHicon());
                 textEditAchseID.Enabled = true;
-                textEditAchseID.EditValue = (object)"";
+                textEditAchseID.EditValue = "";
                 textEditAchsename.Enabled = true;
-                textEditAchsename.EditValue = (object)"";
+                textEditAchsename.EditValue = "";
                 barLargeButtonItemAxisImportD50.Enabled = true;
             }
             // The grid is bound to a sorted copy. ToTable creates a new table in the view's sort
@@ -175,7 +175,7 @@ namespace lorsaTra
             this.workTableView = new DataView(this.workTable);
             this.workTableView.Sort = A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(208262);
             this.workTable = this.workTableView.ToTable();
-            this.gridControlAxisStations.DataSource = (object)this.workTable;
+            this.gridControlAxisStations.DataSource = this.workTable;
         }
 
         public AxisObject CurrentAxis
@@ -311,17 +311,17 @@ namespace lorsaTra
             {
                 GridView gridView = sender as GridView;
                 GridColumn column = gridView.Columns[A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(25908)];
-                string text = gridView.GetRowCellValue(e.RowHandle, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(25908)).ToString().Trim();
-                string text2 = gridView.GetRowCellValue(e.RowHandle, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(25953)).ToString().Trim();
-                string text3 = gridView.GetRowCellValue(e.RowHandle, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(80207)).ToString().Trim();
-                string text4 = gridView.GetRowCellValue(e.RowHandle, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(201347)).ToString().Trim();
-                string text5 = gridView.GetRowCellValue(e.RowHandle, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(201360)).ToString().Trim();
+                string stationText = gridView.GetRowCellValue(e.RowHandle, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(25908)).ToString().Trim();
+                string radiusText = gridView.GetRowCellValue(e.RowHandle, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(25953)).ToString().Trim();
+                string parameterText = gridView.GetRowCellValue(e.RowHandle, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(80207)).ToString().Trim();
+                string rechtsText = gridView.GetRowCellValue(e.RowHandle, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(201347)).ToString().Trim();
+                string hochText = gridView.GetRowCellValue(e.RowHandle, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(201360)).ToString().Trim();
                 // When the new-item row is left with station, Rechts and Hoch all empty, the row
                 // is rejected silently. The flag tells InvalidRowException to suppress its message
                 // box.
                 if (gridView.FocusedRowHandle == DevExpress.XtraGrid.GridControl.NewItemRowHandle)
                 {
-                    if (text == "" && text4 == "" && text5 == "")
+                    if (stationText == "" && rechtsText == "" && hochText == "")
                     {
                         e.Valid = false;
                         this.showErrorMessage = false;
@@ -331,27 +331,27 @@ namespace lorsaTra
                 // the previous text, so only the last failing check is shown.
                 if (e.Valid)
                 {
-                    if (text == "")
+                    if (stationText == "")
                     {
                         e.Valid = false;
                         gridView.SetColumnError(column, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(222893));
                     }
-                    if (text2 == "")
+                    if (radiusText == "")
                     {
                         e.Valid = false;
                         gridView.SetColumnError(column, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(222962));
                     }
-                    if (text3 == "")
+                    if (parameterText == "")
                     {
                         e.Valid = false;
                         gridView.SetColumnError(column, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(223031));
                     }
-                    if (text4 == "")
+                    if (rechtsText == "")
                     {
                         e.Valid = false;
                         gridView.SetColumnError(column, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(223106));
                     }
-                    if (text5 == "")
+                    if (hochText == "")
                     {
                         e.Valid = false;
                         gridView.SetColumnError(column, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(223183));
@@ -400,7 +400,7 @@ namespace lorsaTra
                 gridView.DeleteRow(gridView.FocusedRowHandle);
                 this.isSaved = false;
                 this.workTable = this.currentAxis.updateStationTableValues(this.workTable);
-                this.gridControlAxisStations.DataSource = (object)this.workTable;
+                this.gridControlAxisStations.DataSource = this.workTable;
                 // GI is null until Load has run InitLocalGraphicModule, so drawing is skipped
                 // before that.
                 if (null != this.GI)
@@ -413,8 +413,8 @@ namespace lorsaTra
         {
             // New rows start with the same default resource string in radius and parameter, so
             // validation only requires station and coordinates to be typed.
-            this.gridViewAxisStations.SetRowCellValue(e.RowHandle, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(25953), (object)A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(94687));
-            this.gridViewAxisStations.SetRowCellValue(e.RowHandle, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(80207), (object)A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(94687));
+            this.gridViewAxisStations.SetRowCellValue(e.RowHandle, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(25953), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(94687));
+            this.gridViewAxisStations.SetRowCellValue(e.RowHandle, A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(80207), A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(94687));
         }
 
         private void gridViewAxisStations_RowUpdated(object sender, RowObjectEventArgs e)
@@ -422,7 +422,7 @@ namespace lorsaTra
             // Each committed row recalculates the whole table. The result is a new table, so the
             // grid is rebound.
             this.workTable = this.currentAxis.updateStationTableValues(this.workTable);
-            this.gridControlAxisStations.DataSource = (object)this.workTable;
+            this.gridControlAxisStations.DataSource = this.workTable;
         }
 
         private void gridViewAxisStations_FocusedRowChanged(object sender, FocusedRowChangedEventArgs e)
@@ -454,7 +454,7 @@ namespace lorsaTra
             this.GI.GL.Clear();
             if (rowHandle == -1)
             {
-                bool flag = this.currentAxis.drawObject(this.GI.GL);
+                this.currentAxis.drawObject(this.GI.GL);
             }
             else
                 this.currentAxis.drawObject(this.GI.GL, rowHandle);
@@ -475,7 +475,7 @@ namespace lorsaTra
             SaveFileDialog saveFileDialog = new SaveFileDialog();
             saveFileDialog.InitialDirectory = Projekt._Instance._Projektpfad;
             saveFileDialog.Filter = A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(223305);
-            int num = (int)saveFileDialog.ShowDialog();
+            saveFileDialog.ShowDialog();
             // A cancelled dialog leaves FileName empty. The ShowDialog result itself is not
             // checked.
             if (!(saveFileDialog.FileName != ""))
@@ -491,7 +491,7 @@ namespace lorsaTra
             {
                 if (this.textEditAchseID.Text.Trim() == "")
                 {
-                    int num1 = (int)MessageBox.Show(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(99540));
+                    MessageBox.Show(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(99540));
                     return;
                 }
                 // int.Parse throws on text that is not a whole number, so the ID must be numeric,
@@ -499,12 +499,12 @@ namespace lorsaTra
                 // currentAxis.
                 if (int.Parse(this.textEditAchseID.Text.Trim()) < 1)
                 {
-                    int num2 = (int)MessageBox.Show(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(223386));
+                    MessageBox.Show(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(223386));
                     return;
                 }
                 if (!_Instance.checkForValidAxisID(this.textEditAchseID.Text.Trim()))
                 {
-                    int num3 = (int)MessageBox.Show(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(223524));
+                    MessageBox.Show(A.cd10fb48a1c5f7c531fc7542c542d8740.c46c92f20195decacad3f1b9a4ae0ad12(223524));
                     return;
                 }
                 this.currentAxis.AxisID = this.textEditAchseID.Text.Trim();
