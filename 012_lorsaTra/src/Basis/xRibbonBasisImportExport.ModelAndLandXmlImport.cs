@@ -273,18 +273,18 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 				SplashScreenBaustellenManager.PushText("Achsen aufbereiten..");
 				// New axis IDs continue after the current maximum, starting at 1 for an empty
 				// list. With existing IDs 3 and 7, imported axes get 8, 9, 10.
-				int num = ((AchsManager.Data._Instance.listOfAxes.Count == 0) ? 1 : (AchsManager.Data._Instance.listOfAxes.Max((AchsManager.Data.AxisObject a) => a.IntAxisID) + 1));
+				int nextAxisId = ((AchsManager.Data._Instance.listOfAxes.Count == 0) ? 1 : (AchsManager.Data._Instance.listOfAxes.Max((AchsManager.Data.AxisObject a) => a.IntAxisID) + 1));
 				foreach (AchsManager.Data.AxisObject item in landXml.GetAxes(globalPoints))
 				{
 					// ID, text ID and AidName are all overwritten from the counter, so IDs from
 					// the file never collide with existing axes.
-					item.IntAxisID = num;
-					item.AxisID = num.ToString();
-					item.AidName = $"{num}-{item.AxisName}";
+					item.IntAxisID = nextAxisId;
+					item.AxisID = nextAxisId.ToString();
+					item.AidName = $"{nextAxisId}-{item.AxisName}";
 					// Axes added before an exception stay in the list; the finally block still
 					// refreshes graphics and tree so they become visible.
 					AchsManager.Data._Instance.listOfAxes.Add(item);
-					num++;
+					nextAxisId++;
 				}
 			}
 			catch
@@ -305,19 +305,19 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 			// The splash screen is paused while the group-name prompt is shown and resumed
 			// afterwards.
 			SplashScreenBaustellenManager.Pause();
-			string text2;
-			if (!ReusablePopup.TryGetResult("Neue Punktgruppe für LandXML-Punkte erstellen", "Neue Punktgruppe", out text2, MaskType.None, null, (string t) => !string.IsNullOrWhiteSpace(t), "unbenennt"))
+			string pointGroupName;
+			if (!ReusablePopup.TryGetResult("Neue Punktgruppe für LandXML-Punkte erstellen", "Neue Punktgruppe", out pointGroupName, MaskType.None, null, (string t) => !string.IsNullOrWhiteSpace(t), "unbenennt"))
 			{
 				// A cancelled prompt falls back to the same default name the prompt offers, so
 				// points are always imported into some group.
-				text2 = "unbenennt";
+				pointGroupName = "unbenennt";
 			}
 			SplashScreenBaustellenManager.Resume();
 			try
 			{
 				SplashScreenBaustellenManager.PushText("Abstecken!");
 				// Reuses an existing group of that name instead of creating a duplicate.
-				CommonDataNamedPointGroupInternal orCreatePointgroup = projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.GetOrCreatePointgroup(text2, "LandXML", "LandXML");
+				CommonDataNamedPointGroupInternal orCreatePointgroup = projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.GetOrCreatePointgroup(pointGroupName, "LandXML", "LandXML");
 				foreach (CommonDataNamedPoint value in globalPoints.Values)
 				{
 					// Every global point of the file goes into the group, including points only
@@ -343,24 +343,24 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 				{
 					foreach (IGrouping<string, CommonDataNamedLine> item2 in landXml.GetLines(globalPoints))
 					{
-						string text = item2.Key;
+						string lineGroupName = item2.Key;
 						// Lines without a group name ask the user for one; named groups are
 						// prefixed with "LandXml/" so they sit apart from the project's own line
 						// groups.
-						if (text == null)
+						if (lineGroupName == null)
 						{
 							SplashScreenBaustellenManager.Pause();
-							if (!ReusablePopup.TryGetResult("Neuen Gruppenname für unbenannte LandXML-Linien", "Neue Punktgruppe", out text, MaskType.None, null, (string t) => !string.IsNullOrWhiteSpace(t), "unbenennt"))
+							if (!ReusablePopup.TryGetResult("Neuen Gruppenname für unbenannte LandXML-Linien", "Neue Punktgruppe", out lineGroupName, MaskType.None, null, (string t) => !string.IsNullOrWhiteSpace(t), "unbenennt"))
 							{
-								text = "unbenennt";
+								lineGroupName = "unbenennt";
 							}
 							SplashScreenBaustellenManager.Resume();
 						}
 						else
 						{
-							text = "LandXml/" + text;
+							lineGroupName = "LandXml/" + lineGroupName;
 						}
-						CommonDataLineGroupInternal commonDataLineGroupInternal = projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetOrCreateLineGroupByName(text);
+						CommonDataLineGroupInternal commonDataLineGroupInternal = projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetOrCreateLineGroupByName(lineGroupName);
 						foreach (CommonDataNamedLine item3 in item2)
 						{
 							commonDataLineGroupInternal.LineList.Add(item3);
