@@ -427,7 +427,7 @@ namespace lorsaTra.Basis
 
         private void barButtonDelLines_ItemClick(object sender, ItemClickEventArgs e)
         {
-            bool num = TC_RemoveLines.DeleteLines();
+            TC_RemoveLines.DeleteLines();
         }
 
         private void butTunnel_ItemClick(object sender, ItemClickEventArgs e)

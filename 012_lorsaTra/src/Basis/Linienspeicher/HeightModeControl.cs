@@ -107,8 +107,8 @@ namespace lorsaTra.Basis.Linienspeicher
                 GeoPoint3D geoPoint3D = new GeoPoint3D(xcoord, ycoord, zcoord);
                 // The interpolation triangulation is built before the check, every time this mode
                 // is used.
-                bool flag = CommonDataPointSource.CreateInterpolationTriangulation();
-                bool num = projectManagermentInterface._Instance.CurrentMasterProject.PointSource.CheckVertexZ(geoPoint3D, true);
+                CommonDataPointSource.CreateInterpolationTriangulation();
+                projectManagermentInterface._Instance.CurrentMasterProject.PointSource.CheckVertexZ(geoPoint3D, true);
                 zcoord = geoPoint3D.Z;
             }
             else
