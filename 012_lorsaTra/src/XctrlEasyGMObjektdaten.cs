@@ -363,9 +363,9 @@ namespace lorsaTra
 
 		private void SelectNode(DevExpress.XtraTreeList.Nodes.TreeListNode node)
 		{
-			// The flag stays true unless the property grid was filled; any failure before that
+			// clearPropertyGrid stays true unless the property grid was filled; any failure before that
 			// point leaves it set, so the grid is cleared instead of showing a stale object.
-			bool flag = true;
+			bool clearPropertyGrid = true;
 			CurrentPropertyObject = null;
 			// Dragging is switched off for every new selection and switched back on only for
 			// CommonDataPosition nodes, so only positions can be reordered by drag and drop.
@@ -400,7 +400,7 @@ namespace lorsaTra
 							try
 							{
 								// Errors in refreshing the right-hand panel are swallowed on their
-								// own, so a failure there still lets the flag be reset and the
+								// own, so a failure there still lets clearPropertyGrid be reset and the
 								// grid keep the object.
 								if (commonDataObjectNode.InternalObject is calvaTec.DataStructures.gmObjectBase)
 								{
@@ -410,7 +410,7 @@ namespace lorsaTra
 							catch
 							{
 							}
-							flag = false;
+							clearPropertyGrid = false;
 						}
 						catch
 						{
@@ -442,7 +442,7 @@ namespace lorsaTra
 			catch
 			{
 			}
-			if (flag)
+			if (clearPropertyGrid)
 			{
 				xctrlPropertyGrid.ClearSelectedObject();
 			}
