@@ -209,7 +209,7 @@ namespace lorsaTra.easyGM
                 while (enumerator.MoveNext())
                 {
                     gmObjectGroupBase objectGroup = (gmObjectGroupBase)enumerator.Current;
-                    int num = 0;
+                    int visibleCount = 0;
                     using (List<CommonDataObjectNode>.Enumerator enumerator2 = objectGroup.SubObjectList.GetEnumerator())
                     {
                         while (enumerator2.MoveNext())
@@ -218,18 +218,18 @@ namespace lorsaTra.easyGM
                             // Each group entry wraps the real object node in InternalObject.
                             // Visibility is copied from that real node, so the group tree follows
                             // the main object list and not the other way round.
-                            CommonDataObjectNode commonDataObjectNode2 = (CommonDataObjectNode)commonDataObjectNode.InternalObject;
-                            if (commonDataObjectNode2.IsVisible)
+                            CommonDataObjectNode realObjectNode = (CommonDataObjectNode)commonDataObjectNode.InternalObject;
+                            if (realObjectNode.IsVisible)
                             {
-                                num++;
+                                visibleCount++;
                             }
-                            commonDataObjectNode.IsVisible = commonDataObjectNode2.IsVisible;
+                            commonDataObjectNode.IsVisible = realObjectNode.IsVisible;
                         }
                     }
                     // A group counts as visible if at least one member is visible. For example, 0
                     // of 3 visible gives false, and 1 of 3 gives true. An empty group has a count
                     // of 0 and so is hidden.
-                    if (num > 0)
+                    if (visibleCount > 0)
                     {
                         objectGroup.IsVisible = true;
                     }
@@ -603,18 +603,18 @@ namespace lorsaTra.easyGM
                         }
                     }
                     TreeListNode parentNode = e.Node.ParentNode;
-                    int num = 0;
+                    int checkedCount = 0;
                     // The loop stops at the first checked sibling. The parent stays checked while
                     // at least one child is checked and is unchecked only when none are.
                     foreach (TreeListNode siblingNode in parentNode.Nodes)
                     {
                         if (siblingNode.Checked)
                         {
-                            num++;
+                            checkedCount++;
                             break;
                         }
                     }
-                    if (num > 0)
+                    if (checkedCount > 0)
                     {
                         parentNode.Checked = true;
                         return;
