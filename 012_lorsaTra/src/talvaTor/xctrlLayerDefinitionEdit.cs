@@ -62,7 +62,7 @@ namespace talvaTor
             }
             SetIcons();
             string message;
-            bool flag = torviVik.Fachkonzept._Instance.LoadData(out message);
+            torviVik.Fachkonzept._Instance.LoadData(out message);
             GARVOTOR_PointcodeLVPosAllocation allocation2 = allocation;
             if (allocation2.Layers.Any())
             {
@@ -111,14 +111,14 @@ namespace talvaTor
 
         private void SetCurrentSelection()
         {
-            bool flag = _previousLayerDefinition != null;
+            bool hasPreviousLayer = _previousLayerDefinition != null;
             // Entries follow the order of the dictionary's values, so positions in the list are
             // not stable between loads.
             foreach (GARVOTOR_Oberbau value in GARVOTOR_Oberbauten._Instance.Data.OberbauDictionary.Values)
             {
                 LocalListBoxElementOberbau value2 = new LocalListBoxElementOberbau(value);
-                int num = listBoxControl_Layer.Items.Add(value2);
-                if (!flag)
+                listBoxControl_Layer.Items.Add(value2);
+                if (!hasPreviousLayer)
                 {
                     continue;
                 }
