@@ -112,7 +112,7 @@ namespace lorsaTra
          {
             workingAxis.InternalAxis.CreateLineAtStation(station, this.widthHalf, this.widthHalf, ref line, ref tmpSP);
 
-            bool d = workingAxis.axisGradients[0].getHeightAtStation(station, out refHeight);
+            workingAxis.axisGradients[0].getHeightAtStation(station, out refHeight);
 
             // The upper edge sits 1 above the reference height, so the trench body reaches past
             // the soil surface and the cut opens the top.
@@ -150,10 +150,10 @@ namespace lorsaTra
          {
             // A 20 m half width makes the cut line wider than any trench entered below 40 m.
             // Stations where no cross line can be built are skipped.
-            bool flag = workingAxis.InternalAxis.CreateLineAtStation(station, 20, 20, ref line, ref tmpSP);
-            if (!flag) { station += 2.5; continue; }
+            bool lineCreated = workingAxis.InternalAxis.CreateLineAtStation(station, 20, 20, ref line, ref tmpSP);
+            if (!lineCreated) { station += 2.5; continue; }
 
-            bool d = workingAxis.axisGradients[0].getHeightAtStation(station, out refHeight);
+            workingAxis.axisGradients[0].getHeightAtStation(station, out refHeight);
             // The z range extends 2 beyond the trench bottom and 2 beyond the reference height, so
             // the shell encloses the whole trench body, including its 1 m overhang.
             double minZ = (refHeight - this.thickness) - 2;
