@@ -45,8 +45,8 @@ namespace lorsaTra.Bauteile3D
             this.parentPanel = Parent;
             // Proposes the next counter value as the name. With bulgeDefCounter 3 the field shows
             // "Volume4", replacing the designer text.
-            int num = ((Parameter_Polygon)this.parentPanel.getParamBaseDef()).bulgeDefCounter + 1;
-            this.textEditName.Text = "Volume" + num.ToString();
+            int volumeNumber = ((Parameter_Polygon)this.parentPanel.getParamBaseDef()).bulgeDefCounter + 1;
+            this.textEditName.Text = "Volume" + volumeNumber.ToString();
         }
 
         public event EventHandler bulgeCreated;
