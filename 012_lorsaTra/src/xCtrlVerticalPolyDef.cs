@@ -165,7 +165,7 @@ namespace lorsaTra
                 if (pickedLine.isClosed())
                 {
                     GeoPoint gpG = new GeoPoint();
-                    bool flag = pickedLine.CalculateGravityPoint(ref gpG);
+                    pickedLine.CalculateGravityPoint(ref gpG);
                     setOtherPassPoint(GI_SketchXY1.GL, gpG, 0.02);
                 }
             }

@@ -365,7 +365,7 @@ namespace lorsaTra.Basis.Filter.UI
 				return;
 			}
 			this._dataSource.ForEach((VolumeObject3DStorageItem v) => v.RemoveProperty(prop));
-			bool flag = this.RemoveColumnByProperty(prop);
+			this.RemoveColumnByProperty(prop);
 			if (!this._storage.IsPropertyUsed(prop))
 			{
 				this._registeredProperties.Remove(prop);
