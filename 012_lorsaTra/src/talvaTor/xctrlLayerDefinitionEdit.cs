@@ -63,8 +63,7 @@ namespace talvaTor
             SetIcons();
             string message;
             torviVik.Fachkonzept._Instance.LoadData(out message);
-            GARVOTOR_PointcodeLVPosAllocation allocation2 = allocation;
-            if (allocation2.Layers.Any())
+            if (allocation.Layers.Any())
             {
                 IEnumerable<GARVOTOR_Oberbau> source = from p in GARVOTOR_Oberbauten._Instance.Data.OberbauDictionary.Values
                                                   where p.ID == allocation.LayerIDs.FirstOrDefault()
@@ -116,8 +115,8 @@ namespace talvaTor
             // not stable between loads.
             foreach (GARVOTOR_Oberbau value in GARVOTOR_Oberbauten._Instance.Data.OberbauDictionary.Values)
             {
-                LocalListBoxElementOberbau value2 = new LocalListBoxElementOberbau(value);
-                listBoxControl_Layer.Items.Add(value2);
+                LocalListBoxElementOberbau listEntry = new LocalListBoxElementOberbau(value);
+                listBoxControl_Layer.Items.Add(listEntry);
                 if (!hasPreviousLayer)
                 {
                     continue;
@@ -130,8 +129,8 @@ namespace talvaTor
                     listBoxControl_Layer.SelectedIndexChanged -= listBoxControl_Layer_SelectedIndexChanged;
                     // The matching entry was just added, so it is the last item in the list.
                     listBoxControl_Layer.SelectedIndex = listBoxControl_Layer.Items.Count - 1;
-                    value2.SetLastSelected();
-                    SelectedLayerDefinition = value2.Macro as GARVOTOR_Oberbau;
+                    listEntry.SetLastSelected();
+                    SelectedLayerDefinition = listEntry.Macro as GARVOTOR_Oberbau;
                     DrawSelectedLayerDefinition();
                     listBoxControl_Layer.SelectedIndexChanged += listBoxControl_Layer_SelectedIndexChanged;
                 }
@@ -192,28 +191,27 @@ namespace talvaTor
         {
             pririVan.Fachkonzept fachkonzept = pririVan.Fachkonzept._Instance;
             LocalListBoxElementOberbau localListBoxElementOberbau = listBoxControl_Layer.SelectedItem as LocalListBoxElementOberbau;
-            GARVOTOR_PointcodeLVPosAllocation aLLOC = fachkonzept._ActAllocation;
-            List<Guid> list = new List<Guid>();
-            List<Guid> list2 = list;
-            Guid? obj;
+            GARVOTOR_PointcodeLVPosAllocation actAllocation = fachkonzept._ActAllocation;
+            List<Guid> layerIds = new List<Guid>();
+            Guid? macroId;
             if (localListBoxElementOberbau == null)
             {
-                obj = null;
+                macroId = null;
             }
             else
             {
                 garvotor_interface_oberbauten3D_oberbau macro = localListBoxElementOberbau.Macro;
                 if (macro == null)
                 {
-                    obj = null;
+                    macroId = null;
                 }
                 else
                 {
-                    obj = macro.ID;
+                    macroId = macro.ID;
                 }
             }
-            list2.Add((!obj.HasValue) ? Guid.Empty : obj.GetValueOrDefault());
-            aLLOC.EditLayers(list);
+            layerIds.Add((!macroId.HasValue) ? Guid.Empty : macroId.GetValueOrDefault());
+            actAllocation.EditLayers(layerIds);
             // Closes the side panel and refreshes the list, so this control is done once the choice is
             // stored.
             fachkonzept.CloseRightPanel(true);
