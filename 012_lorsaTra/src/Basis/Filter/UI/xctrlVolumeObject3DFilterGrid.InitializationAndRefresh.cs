@@ -86,20 +86,19 @@ namespace lorsaTra.Basis.Filter.UI
 				while (enumerator.MoveNext())
 				{
 					VolumeObjectStorageValidationState volumeObjectStorageValidationState = enumerator.Current;
-					xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult corruptedStateHandlerResult2 = xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult.Undefined;
+					xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult handlerResult = xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult.Undefined;
 					// Only values above Empty are acted upon. Values at or below Empty add nothing
 					// to the result.
 					if (volumeObjectStorageValidationState > VolumeObjectStorageValidationState.None)
 					{
-						VolumeObjectStorageValidationState volumeObjectStorageValidationState2 = volumeObjectStorageValidationState;
-						if (volumeObjectStorageValidationState2 == VolumeObjectStorageValidationState.VolumeGuidCollision)
+						if (volumeObjectStorageValidationState == VolumeObjectStorageValidationState.VolumeGuidCollision)
 						{
-							corruptedStateHandlerResult2 = HandleVolumeGuidDuplicates();
-							if (corruptedStateHandlerResult2 != xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult.Ok)
+							handlerResult = HandleVolumeGuidDuplicates();
+							if (handlerResult != xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult.Ok)
 							{
 								// Only non-Ok outcomes are merged, so a successful repair leaves
 								// the result unchanged.
-								corruptedStateHandlerResult |= corruptedStateHandlerResult2;
+								corruptedStateHandlerResult |= handlerResult;
 							}
 						}
 						else
@@ -139,7 +138,7 @@ namespace lorsaTra.Basis.Filter.UI
 				{
 					if (right.HasFlag(xctrlVolumeObject3DFilterGrid.CorruptedStateHandlerResult.Unhandled))
 					{
-						DialogResult dialogResult = garvotorMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.UnkownInconsistencyText, "Warning", new DialogResult[]
+						garvotorMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.UnkownInconsistencyText, "Warning", new DialogResult[]
 						{
 							DialogResult.OK
 						}, IconTypes.Warnung, null);
@@ -154,7 +153,7 @@ namespace lorsaTra.Basis.Filter.UI
 				}
 				else
 				{
-					DialogResult dialogResult2 = garvotorMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.StorageCorruptedRecoverSuccess, "Warning", IconTypes.Information, null);
+					garvotorMessageBox.ShowMessage(ISL_TypenlisteAdministration.ViewerResources.StorageCorruptedRecoverSuccess, "Warning", IconTypes.Information, null);
 				}
 			}
 			// Repair runs before RefreshStorage, so the grid loads the items with their corrected
