@@ -194,19 +194,19 @@ public class xctrlBasisBauabschnittVariante : XtraUserControl, MainForm.IControl
 
 	internal void AppendAllEnumerationToCombobox()
 	{
-		List<selectElementEnum> list = new List<selectElementEnum>();
+		List<selectElementEnum> elementEnums = new List<selectElementEnum>();
 		// Once a main group of billing type exists, Abrechnung is left out of the offered types.
 		if (BauabschnittModul._Instance.IsOneMainGroupTypeOfBilling())
 		{
-			List<OwnEnumValue> list2 = new List<OwnEnumValue>();
-			list2.Add(new OwnEnumValue(Bauabschnitt_VarianteType.Abrechnung));
-			AddEnumeration(list, list2);
+			List<OwnEnumValue> ignoreList = new List<OwnEnumValue>();
+			ignoreList.Add(new OwnEnumValue(Bauabschnitt_VarianteType.Abrechnung));
+			AddEnumeration(elementEnums, ignoreList);
 		}
 		else
 		{
-			AddEnumeration(list, null);
+			AddEnumeration(elementEnums, null);
 		}
-		comboBoxEdit_VarianteType.Properties.Items.AddRange(list);
+		comboBoxEdit_VarianteType.Properties.Items.AddRange(elementEnums);
 	}
 
 	private void AddEnumeration(List<selectElementEnum> elementEnums, List<OwnEnumValue> ignoreList = null)
