@@ -92,18 +92,18 @@ namespace lorsaTra.Bauteile3D
 
         private bool testThickness()
         {
-            double num;
-            if (!this.testInput("die Dicke", this.textEditThickness.Text, out num))
+            double thickness;
+            if (!this.testInput("die Dicke", this.textEditThickness.Text, out thickness))
             {
                 return false;
             }
-            this.actVolume.Height = num;
+            this.actVolume.Height = thickness;
             return true;
         }
 
         private bool testData()
         {
-            double num;
+            double parsedValue;
             this.iniData();
             if (!this.testThickness())
             {
@@ -121,19 +121,19 @@ namespace lorsaTra.Bauteile3D
             // those fields keep whatever they held before.
             if ((this.actVolume.MyBulgeType == bulgeType.square) || (this.actVolume.MyBulgeType == bulgeType.rectangle))
             {
-                if (!this.testInput("die Länge", this.textEditLengthBase.Text, out num))
+                if (!this.testInput("die Länge", this.textEditLengthBase.Text, out parsedValue))
                 {
                     return false;
                 }
-                this.actVolume.Length = num;
+                this.actVolume.Length = parsedValue;
             }
             if (this.actVolume.MyBulgeType == bulgeType.rectangle)
             {
-                if (!this.testInput("die Breite", this.textEditWidthBase.Text, out num))
+                if (!this.testInput("die Breite", this.textEditWidthBase.Text, out parsedValue))
                 {
                     return false;
                 }
-                this.actVolume.Width = num;
+                this.actVolume.Width = parsedValue;
             }
             // The slope is parsed straight into vouteAngleDeg, so that field is overwritten even
             // when the check fails. A zero slope is rejected like any other value below 1E-05.
