@@ -162,8 +162,8 @@ namespace lorsaTra
                             this.newline.SetCoord(lastx, lasty, dragging.World.X, dragging.World.Y);
                         dragging.DGL.AddColorDef(System.Drawing.Color.Green, System.Drawing.Color.Green);
                         dragging.DGL.AddLine2D(this.newline.SP.X, this.newline.SP.Y, this.newline.EP.X, this.newline.EP.Y);
-                        string text = "S=" + Math.Round(this.newline.GetLength(), 3).ToString();
-                        dragging.DGL.AddText2D(text, newline.GetEndpoint().X, newline.GetEndpoint().Y, 12, 0.0);
+                        string lengthLabel = "S=" + Math.Round(this.newline.GetLength(), 3).ToString();
+                        dragging.DGL.AddText2D(lengthLabel, newline.GetEndpoint().X, newline.GetEndpoint().Y, 12, 0.0);
                         isValid = true;
                         return;
                     }
@@ -225,8 +225,8 @@ namespace lorsaTra
                                 {
                                     dragging.DGL.AddColorDef(System.Drawing.Color.Green, System.Drawing.Color.Green);
                                     displayObjectArc2D currentArc = dragging.DGL.AddArc2D(this.newarc);
-                                    string text2 = "S=" + Math.Round(this.newarc.GetLength(), 3).ToString();
-                                    dragging.DGL.AddText2D(text2, endpointOfDirection_X, endpointOfDirection_Y, 12, 0.0);
+                                    string lengthLabel = "S=" + Math.Round(this.newarc.GetLength(), 3).ToString();
+                                    dragging.DGL.AddText2D(lengthLabel, endpointOfDirection_X, endpointOfDirection_Y, 12, 0.0);
                                     dragging.DGL.AddColorDef(System.Drawing.Color.DarkGray, System.Drawing.Color.DarkGray);
                                     // The grey line joins the start point to the arc end as a
                                     // chord guide.
@@ -261,11 +261,11 @@ namespace lorsaTra
                             {
                                 dragging.DGL.AddColorDef(System.Drawing.Color.Green, System.Drawing.Color.Green);
                                 displayObjectArc2D currentArc = dragging.DGL.AddArc2D(this.newarc);
-                                string text2 = "S=" + Math.Round(this.newarc.GetLength(), 3).ToString();
+                                string lengthLabel = "S=" + Math.Round(this.newarc.GetLength(), 3).ToString();
                                 // The label is placed at the far end of the 1,000,000-unit
                                 // direction ray, not at the arc end. This may put it far outside
                                 // the view.
-                                dragging.DGL.AddText2D(text2, endpointOfDirection_X, endpointOfDirection_Y, 12, 0.0);
+                                dragging.DGL.AddText2D(lengthLabel, endpointOfDirection_X, endpointOfDirection_Y, 12, 0.0);
                                 dragging.DGL.AddColorDef(System.Drawing.Color.DarkGray, System.Drawing.Color.DarkGray);
                                 isValid = true;
                                 return;
@@ -290,8 +290,8 @@ namespace lorsaTra
                             
                             dragging.DGL.AddColorDef(System.Drawing.Color.Green, System.Drawing.Color.Green);
                             displayObjectArc2D currentArc = dragging.DGL.AddArc2D(this.newarc);
-                            string text2 = "S=" + Math.Round(this.newarc.GetLength(), 3).ToString();
-                            dragging.DGL.AddText2D(text2, endpointOfDirection_X, endpointOfDirection_Y, 12, 0.0);
+                            string lengthLabel = "S=" + Math.Round(this.newarc.GetLength(), 3).ToString();
+                            dragging.DGL.AddText2D(lengthLabel, endpointOfDirection_X, endpointOfDirection_Y, 12, 0.0);
                             dragging.DGL.AddColorDef(System.Drawing.Color.DarkGray, System.Drawing.Color.DarkGray);
                             isValid = true;
                         }
