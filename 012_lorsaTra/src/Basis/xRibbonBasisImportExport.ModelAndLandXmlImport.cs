@@ -274,16 +274,16 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 				// New axis IDs continue after the current maximum, starting at 1 for an empty
 				// list. With existing IDs 3 and 7, imported axes get 8, 9, 10.
 				int nextAxisId = ((AchsManager.Data._Instance.listOfAxes.Count == 0) ? 1 : (AchsManager.Data._Instance.listOfAxes.Max((AchsManager.Data.AxisObject a) => a.IntAxisID) + 1));
-				foreach (AchsManager.Data.AxisObject item in landXml.GetAxes(globalPoints))
+				foreach (AchsManager.Data.AxisObject axis in landXml.GetAxes(globalPoints))
 				{
 					// ID, text ID and AidName are all overwritten from the counter, so IDs from
 					// the file never collide with existing axes.
-					item.IntAxisID = nextAxisId;
-					item.AxisID = nextAxisId.ToString();
-					item.AidName = $"{nextAxisId}-{item.AxisName}";
+					axis.IntAxisID = nextAxisId;
+					axis.AxisID = nextAxisId.ToString();
+					axis.AidName = $"{nextAxisId}-{axis.AxisName}";
 					// Axes added before an exception stay in the list; the finally block still
 					// refreshes graphics and tree so they become visible.
-					AchsManager.Data._Instance.listOfAxes.Add(item);
+					AchsManager.Data._Instance.listOfAxes.Add(axis);
 					nextAxisId++;
 				}
 			}
@@ -341,9 +341,9 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 			{
 				SplashScreenBaustellenManager.PushText("LandXML Linien aufbereiten..");
 				{
-					foreach (IGrouping<string, CommonDataNamedLine> item2 in landXml.GetLines(globalPoints))
+					foreach (IGrouping<string, CommonDataNamedLine> lineGroup in landXml.GetLines(globalPoints))
 					{
-						string lineGroupName = item2.Key;
+						string lineGroupName = lineGroup.Key;
 						// Lines without a group name ask the user for one; named groups are
 						// prefixed with "LandXml/" so they sit apart from the project's own line
 						// groups.
@@ -360,10 +360,10 @@ public sealed partial class xRibbonBasisImportExport : XtraForm, IRibbonCloneabl
 						{
 							lineGroupName = "LandXml/" + lineGroupName;
 						}
-						CommonDataLineGroupInternal commonDataLineGroupInternal = projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetOrCreateLineGroupByName(lineGroupName);
-						foreach (CommonDataNamedLine item3 in item2)
+						CommonDataLineGroupInternal lineGroupInternal = projectManagermentInterface._Instance.CurrentMasterProject.LineSource.GetOrCreateLineGroupByName(lineGroupName);
+						foreach (CommonDataNamedLine line in lineGroup)
 						{
-							commonDataLineGroupInternal.LineList.Add(item3);
+							lineGroupInternal.LineList.Add(line);
 						}
 					}
 				}
