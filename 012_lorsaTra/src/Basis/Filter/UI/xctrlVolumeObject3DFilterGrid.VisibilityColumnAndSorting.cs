@@ -46,12 +46,12 @@ public partial class xctrlVolumeObject3DFilterGrid : XtraUserControl
     {
         switch (style)
         {
-            case ObreDex.GARVOTORStyleSurface item:
-                repositoryItemComboBoxStyle2DSurfaceOnly.Items.Add(item);
-                repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.Add(item);
+            case ObreDex.GARVOTORStyleSurface surfaceStyle:
+                repositoryItemComboBoxStyle2DSurfaceOnly.Items.Add(surfaceStyle);
+                repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.Add(surfaceStyle);
                 break;
-            case ObreDex.GARVOTORStylePoint item2:
-                repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.Add(item2);
+            case ObreDex.GARVOTORStylePoint pointStyle:
+                repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.Add(pointStyle);
                 break;
         }
     }
@@ -63,12 +63,12 @@ public partial class xctrlVolumeObject3DFilterGrid : XtraUserControl
     {
         switch (style)
         {
-            case ObreDex.GARVOTORStyleSurface item:
-                repositoryItemComboBoxStyle2DSurfaceOnly.Items.Remove(item);
-                repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.Remove(item);
+            case ObreDex.GARVOTORStyleSurface surfaceStyle:
+                repositoryItemComboBoxStyle2DSurfaceOnly.Items.Remove(surfaceStyle);
+                repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.Remove(surfaceStyle);
                 break;
-            case ObreDex.GARVOTORStylePoint item2:
-                repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.Remove(item2);
+            case ObreDex.GARVOTORStylePoint pointStyle:
+                repositoryItemComboBoxStyle2DSurfaceAndPoint.Items.Remove(pointStyle);
                 break;
         }
     }
