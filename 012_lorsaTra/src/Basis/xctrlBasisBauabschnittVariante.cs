@@ -213,14 +213,13 @@ public class xctrlBasisBauabschnittVariante : XtraUserControl, MainForm.IControl
 	{
 		// A null ignore list means no value is filtered out.
 		ignoreList = ignoreList ?? new List<OwnEnumValue>();
-		foreach (Type item in enumerations)
+		foreach (Type enumType in enumerations)
 		{
-			foreach (OwnEnumValue item2 in GetListEnum(item))
+			foreach (OwnEnumValue ownEnumValue in GetListEnum(enumType))
 			{
-				OwnEnumValue ownEnumValue = item2;
 				if (!ignoreEnumeValues(ignoreList, ownEnumValue))
 				{
-					elementEnums.Add(new selectElementEnum(ownEnumValue, ownEnumValue.ToString(), item));
+					elementEnums.Add(new selectElementEnum(ownEnumValue, ownEnumValue.ToString(), enumType));
 				}
 			}
 		}
