@@ -126,7 +126,7 @@ namespace lorsaTra
                             newPdas.Sort();
                             newPdas.Reverse();
                             List<poylgonDataArea> notUsed = null;
-                            bool b = externalCreationTools.testEqualHeights(newPdas, out notUsed);
+                            externalCreationTools.testEqualHeights(newPdas, out notUsed);
                             // notUsed is read straight after testEqualHeights, so that call must
                             // always assign a list, even an empty one.
                             if (notUsed.Count > 0)

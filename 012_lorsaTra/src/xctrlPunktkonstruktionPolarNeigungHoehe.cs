@@ -135,7 +135,7 @@ namespace lorsaTra {
       bool a = ghk.Unregister();
       uiconnection.SelectBasePoint();
       setButtonVisibility();
-      bool b = ghk.Register();
+      ghk.Register();
     }
 
     /// <summary>
@@ -163,7 +163,7 @@ namespace lorsaTra {
         // as 12.3457.
         this.textEdit_Angle.Text = string.Format("{0:0.####}", winkel);
       }
-      bool b = ghk.Register();
+      ghk.Register();
     }
 
     /// <summary>

@@ -102,7 +102,7 @@ namespace lorsaTra.Basis
         {
             // TryParse writes into the field even on failure, so text that does not parse sets the
             // allowed height gap to 0 until valid text is entered.
-            bool b = double.TryParse(this.textEditMaxHoehenunterschied.Text, out this.maxOffsetZ);
+            double.TryParse(this.textEditMaxHoehenunterschied.Text, out this.maxOffsetZ);
         }
 
         private void simpleButtonVereinigen_Click(object sender, EventArgs e)
@@ -139,8 +139,8 @@ namespace lorsaTra.Basis
             // join or a missing group never loses them.
             if (this.checkEditAusgangslinienLoeschen.Checked && this.linegroup != null)
             {
-                bool b = this.linegroup.RemoveLine(this.linienzug1);
-                bool b2 = this.linegroup.RemoveLine(this.linienzug2);
+                this.linegroup.RemoveLine(this.linienzug1);
+                this.linegroup.RemoveLine(this.linienzug2);
             }
 
             baseModuleLineEdit._Instance.CallRedraw();

@@ -532,7 +532,7 @@ namespace lorsaTra.Basis.BMMacros
                     }
                     else
                     {
-                        bool b = manager.RemoveEdgeFromVolumeConstruction(node, volumeConstruction, e);
+                        manager.RemoveEdgeFromVolumeConstruction(node, volumeConstruction, e);
                     }
 
                     // The view is redrawn after every add or remove so the tree and the drawing

@@ -451,7 +451,7 @@ namespace lorsaTra.Basis.BMMacros
             }
             else
             {
-                bool b = section.ParentForm.TryRestoreFromMinimized();
+                section.ParentForm.TryRestoreFromMinimized();
             }
             
 
@@ -483,7 +483,7 @@ namespace lorsaTra.Basis.BMMacros
             switch (e.Button.Kind)
             {
                 case ButtonPredefines.Delete:
-                    bool b = line.RemovePoint(point.LinePoint);
+                    line.RemovePoint(point.LinePoint);
                     node.Remove();
                     Redraw(point);
                     break;

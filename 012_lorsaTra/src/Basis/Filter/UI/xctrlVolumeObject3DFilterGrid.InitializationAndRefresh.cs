@@ -350,7 +350,7 @@ namespace lorsaTra.Basis.Filter.UI
 			// Meta-information properties are never deleted. The non-short-circuit | makes all
 			// three removals run even after one of them has already returned true. The result is
 			// true if any of them removed something.
-			return !(prop is VolumeObject3DStorageItem.PropertyMetaInformation) && (this._storage.RemovePropertyFromAllObjects(prop, out int num) | this.RemoveColumnByProperty(prop) | this._registeredProperties.Remove(prop));
+			return !(prop is VolumeObject3DStorageItem.PropertyMetaInformation) && (this._storage.RemovePropertyFromAllObjects(prop, out _) | this.RemoveColumnByProperty(prop) | this._registeredProperties.Remove(prop));
 		}
 
 		/// <summary>
