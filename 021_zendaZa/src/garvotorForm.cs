@@ -42,29 +42,29 @@ public class garvotorForm : XtraForm
 	{
 		add
 		{
-			ValidEventHandler validEventHandler = onCloseFormHandler;
-			ValidEventHandler validEventHandler2;
+			ValidEventHandler observed = onCloseFormHandler;
+			ValidEventHandler expected;
 			do
 			{
-				validEventHandler2 = validEventHandler;
+				expected = observed;
 				// Lock-free add: retries until no other thread replaced onCloseFormHandler in between the
 				// read and the swap.
-				ValidEventHandler value2 = (ValidEventHandler)Delegate.Combine(validEventHandler2, value);
-				validEventHandler = System.Threading.Interlocked.CompareExchange(ref onCloseFormHandler, value2, validEventHandler2);
+				ValidEventHandler updated = (ValidEventHandler)Delegate.Combine(expected, value);
+				observed = System.Threading.Interlocked.CompareExchange(ref onCloseFormHandler, updated, expected);
 			}
-			while ((object)validEventHandler != validEventHandler2);
+			while ((object)observed != expected);
 		}
 		remove
 		{
-			ValidEventHandler validEventHandler = onCloseFormHandler;
-			ValidEventHandler validEventHandler2;
+			ValidEventHandler observed = onCloseFormHandler;
+			ValidEventHandler expected;
 			do
 			{
-				validEventHandler2 = validEventHandler;
-				ValidEventHandler value2 = (ValidEventHandler)Delegate.Remove(validEventHandler2, value);
-				validEventHandler = System.Threading.Interlocked.CompareExchange(ref onCloseFormHandler, value2, validEventHandler2);
+				expected = observed;
+				ValidEventHandler updated = (ValidEventHandler)Delegate.Remove(expected, value);
+				observed = System.Threading.Interlocked.CompareExchange(ref onCloseFormHandler, updated, expected);
 			}
-			while ((object)validEventHandler != validEventHandler2);
+			while ((object)observed != expected);
 		}
 	}
 

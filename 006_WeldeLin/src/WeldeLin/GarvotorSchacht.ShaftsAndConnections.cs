@@ -447,7 +447,7 @@ namespace WeldeLin
     {
       List<GarvotorSewerPipeConnection> connectorConnections = new List<GarvotorSewerPipeConnection>();
       GarvotorSewerPipeConnection sewerPipeConnection = null;
-      bool flag = false;
+      bool isConnected = false;
       double basePartHeight;
       // Height limit for house connections: manhole centre Z plus the base part height, so a
       // connector whose top edge (connecting Z plus diameter) lies above it is left out.
@@ -456,11 +456,11 @@ namespace WeldeLin
       {
         if (linkedConnector.Haltung != null && linkedConnector._IsAtManhole)
         {
-          flag = this.IsConnectorNearManhole(currentPipe, linkedConnector);
+          isConnected = this.IsConnectorNearManhole(currentPipe, linkedConnector);
           if (linkedConnector.ConnectingPoint.Z + linkedConnector.DurchmesserM > heightLimit)
-            flag = false;
+            isConnected = false;
           double manholePitAngleStart = linkedConnector.GetManholePitAngleStart();
-          if (flag)
+          if (isConnected)
           {
             sewerPipeConnection = new GarvotorSewerPipeConnection(linkedConnector, pdfTools._Instance.TestAngle(pdfTools._Instance.convertAngle(manholePitAngleStart) - pdfTools._Instance.convertAngle(baseAngle)), manholePitAngleStart, false, false, true);
             sewerPipeConnection.X = linkedConnector.ConnectingPoint.X;

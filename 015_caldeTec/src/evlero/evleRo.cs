@@ -2116,27 +2116,27 @@ namespace evlero
                 garvotorAppointment appointment = item.Value;
                 if (appointment is activity)
                 {
-                    foreach (ID_LongLink objektLink in ((activity)appointment)._ObjektLinks)
+                    foreach (ID_LongLink activityLink in ((activity)appointment)._ObjektLinks)
                     {
                         // An object link counts as used if it matches by Equals, by reference, or
                         // by the original object either way. The scan stops at the first activity
                         // that uses it.
-                        if (objektLink.Equals(objectLink))
+                        if (activityLink.Equals(objectLink))
                         {
                             isUsed = true;
                             break;
                         }
-                        else if ((object)objektLink == (object)objectLink)
+                        else if ((object)activityLink == (object)objectLink)
                         {
                             isUsed = true;
                             break;
                         }
-                        else if (objektLink.IDGetOriginal().Equals(objectLink.IDGetOriginal()))
+                        else if (activityLink.IDGetOriginal().Equals(objectLink.IDGetOriginal()))
                         {
                             isUsed = true;
                             break;
                         }
-                        else if (objektLink.IDGetOriginal() == objectLink.IDGetOriginal())
+                        else if (activityLink.IDGetOriginal() == objectLink.IDGetOriginal())
                         {
                             isUsed = true;
                             break;

@@ -554,9 +554,9 @@ namespace GraphicManager_EQPPLT
 				}
 				stringFormat.LineAlignment = StringAlignment.Center;
 				double left = Math.Min(dpa.X, dpe.X);
-				double top = Math.Max(dpa.Y, dpe.Y);
+				double bottom = Math.Max(dpa.Y, dpe.Y);
 				ResetTransform();
-				GraphicsControl.TranslateTransform((float)left, (float)top, MatrixOrder.Prepend);
+				GraphicsControl.TranslateTransform((float)left, (float)bottom, MatrixOrder.Prepend);
 				GraphicsControl.RotateTransform((float)angle, MatrixOrder.Prepend);
 				if (UseHeightNegation)
 				{

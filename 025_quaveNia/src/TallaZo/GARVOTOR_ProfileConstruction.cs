@@ -670,21 +670,21 @@ namespace TallaZo
             Pen ridRedPen = new Pen(Color.Red);
             GL.AddPenBrush(ridRedPen, blackBrush);
 
-            double y, z;
+            double refY, refZ;
             if (this.refPointName1 != "")
             {
-                if (dynamicCrossProfile._Instance.getCoordinatesOfReferencePoint(this.refPointName1, out y, out z))
+                if (dynamicCrossProfile._Instance.getCoordinatesOfReferencePoint(this.refPointName1, out refY, out refZ))
                 {
-                    GL.AddPoint2D(y, z, pointSize);
+                    GL.AddPoint2D(refY, refZ, pointSize);
                 }
             }
 
             if (this.refPointName2 != "")
             {
 
-                if (dynamicCrossProfile._Instance.getCoordinatesOfReferencePoint(this.refPointName2, out y, out z))
+                if (dynamicCrossProfile._Instance.getCoordinatesOfReferencePoint(this.refPointName2, out refY, out refZ))
                 {
-                    GL.AddPoint2D(y, z, pointSize);
+                    GL.AddPoint2D(refY, refZ, pointSize);
                 }
 
             }
@@ -692,18 +692,18 @@ namespace TallaZo
             if (this.refPointName3 != "")
             {
 
-                if (dynamicCrossProfile._Instance.getCoordinatesOfReferencePoint(this.refPointName3, out y, out z))
+                if (dynamicCrossProfile._Instance.getCoordinatesOfReferencePoint(this.refPointName3, out refY, out refZ))
                 {
-                    GL.AddPoint2D(y, z, pointSize);
+                    GL.AddPoint2D(refY, refZ, pointSize);
                 }
 
             }
             if (this.refPointName4 != "")
             {
 
-                if (dynamicCrossProfile._Instance.getCoordinatesOfReferencePoint(this.refPointName4, out y, out z))
+                if (dynamicCrossProfile._Instance.getCoordinatesOfReferencePoint(this.refPointName4, out refY, out refZ))
                 {
-                    GL.AddPoint2D(y, z, pointSize);
+                    GL.AddPoint2D(refY, refZ, pointSize);
                 }
 
             }

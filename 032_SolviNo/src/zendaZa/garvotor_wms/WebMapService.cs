@@ -104,33 +104,33 @@ namespace zendaZa.garvotor_wms
         {
             add
             {
-                Action<int> handler = this.fileProgressCallback;
-                Action<int> action2;
+                Action<int> observed = this.fileProgressCallback;
+                Action<int> expected;
 
                 do
                 {
-                    action2 = handler;
-                    Action<int> action3 = (Action<int>)Delegate.Combine(action2, (Delegate)value);
-                    handler = System.Threading.Interlocked.CompareExchange<Action<int>>
-                        (ref this.fileProgressCallback, action3, action2);
+                    expected = observed;
+                    Action<int> updated = (Action<int>)Delegate.Combine(expected, value);
+                    observed = System.Threading.Interlocked.CompareExchange<Action<int>>
+                        (ref this.fileProgressCallback, updated, expected);
                 }
 
-                while ((object)handler != (object)action2);
+                while ((object)observed != (object)expected);
             }
             remove
             {
-                Action<int> handler = this.fileProgressCallback;
-                Action<int> action2;
+                Action<int> observed = this.fileProgressCallback;
+                Action<int> expected;
 
                 do
                 {
-                    action2 = handler;
-                    Action<int> action3 = (Action<int>)Delegate.Remove(action2, (Delegate)value);
-                    handler = System.Threading.Interlocked.CompareExchange<Action<int>>
-                        (ref this.fileProgressCallback, action3, action2);
+                    expected = observed;
+                    Action<int> updated = (Action<int>)Delegate.Remove(expected, value);
+                    observed = System.Threading.Interlocked.CompareExchange<Action<int>>
+                        (ref this.fileProgressCallback, updated, expected);
                 }
 
-                while ((object)handler != (object)action2);
+                while ((object)observed != (object)expected);
             }
         }
         #endregion

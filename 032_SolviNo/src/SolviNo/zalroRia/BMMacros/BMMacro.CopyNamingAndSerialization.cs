@@ -283,7 +283,7 @@ namespace solvino.zalroRia.BMMacros
 		{
 			foreach (BmMacro.Station station in _stations.Values)
 			{
-				// The same rule for points: the station station owns the passed construction, and
+				// The same rule for points: the current station owns the passed construction, and
 				// the rest get copies.
 				if (station == currentStation)
 				{
