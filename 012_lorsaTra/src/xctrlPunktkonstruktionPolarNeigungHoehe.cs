@@ -82,7 +82,7 @@ namespace lorsaTra {
       Application.AddMessageFilter(this);
 
       ghk = new KeyHandler(System.Windows.Forms.Keys.Escape, this);
-      bool a = ghk.Register();
+      ghk.Register();
     }
 
     private void xctrlPunktkonstruktionGefaelleHoehenunterschied_Load(object sender, System.EventArgs e) {
@@ -132,7 +132,7 @@ namespace lorsaTra {
       // The hotkey and the right mouse button are released while the user picks in the graphics,
       // so Escape and right click reach the picking logic instead of closing the panel. They are
       // registered again afterwards.
-      bool a = ghk.Unregister();
+      ghk.Unregister();
       uiconnection.SelectBasePoint();
       setButtonVisibility();
       ghk.Register();
@@ -156,7 +156,7 @@ namespace lorsaTra {
       // Same release and re-register as for base point selection. The angle field is only
       // overwritten when MeasureAngle reports success, so a cancelled pick leaves the typed value
       // in place.
-      bool a = ghk.Unregister();
+      ghk.Unregister();
       if (uiconnection.MeasureAngle(out double winkel)) {
         // Writing Text fires textEdit_Angle_EditValueChanged, which passes the picked value on to
         // uiconnection. "0.####" keeps at most four decimals, so 12.345678 is shown and passed on
@@ -342,7 +342,7 @@ namespace lorsaTra {
     /// </summary>
     public void IF_ClearKeyRegistration() {
       uiconnection.ClearDrawing();
-      bool a = ghk.Unregister();
+      ghk.Unregister();
       Application.RemoveMessageFilter(this);
     }
 

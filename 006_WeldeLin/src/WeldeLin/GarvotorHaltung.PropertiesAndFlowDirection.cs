@@ -1141,12 +1141,12 @@ namespace WeldeLin
 			if (isStart)
 			{
 				GeoLine pipeAxisFirstLine = this.GetPipeAxisFirstLine();
-				GeoTool.MeetPointDef meetPointDef = GeoTool.Get().CheckPointOnLineDistance(pipeAxisFirstLine.EP, pipeAxisFirstLine.SP, manhole.Schachtmitte, ref geoPoint, out distance);
+				GeoTool.Get().CheckPointOnLineDistance(pipeAxisFirstLine.EP, pipeAxisFirstLine.SP, manhole.Schachtmitte, ref geoPoint, out distance);
 			}
 			else
 			{
 				GeoLine pipeAxisLastLine = this.GetPipeAxisLastLine();
-				GeoTool.MeetPointDef meetPointDef2 = GeoTool.Get().CheckPointOnLineDistance(pipeAxisLastLine.EP, pipeAxisLastLine.SP, manhole.Schachtmitte, ref geoPoint, out distance);
+				GeoTool.Get().CheckPointOnLineDistance(pipeAxisLastLine.EP, pipeAxisLastLine.SP, manhole.Schachtmitte, ref geoPoint, out distance);
 			}
 			return distance;
 		}

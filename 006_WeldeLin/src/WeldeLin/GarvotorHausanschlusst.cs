@@ -92,21 +92,21 @@ namespace WeldeLin
 				{
 					sectionLength = (endStation - startStation);
 					quantityContainer.AddSingleQuantity(870f.xf(), sectionLength);
-					VolumeCalcObjects item = kv3d.AddCalcVolume(wTool1, quantityContainer);
+					kv3d.AddCalcVolume(wTool1, quantityContainer);
 					return;
 				}
 				// The first part runs only up to the boundary. The rest goes into a second
 				// container that is marked private and linked to cLinkPrivate.
 				sectionLength = (kostentraegerStation - startStation);
 				quantityContainer.AddSingleQuantity(869f.xf(), sectionLength);
-				VolumeCalcObjects item2 = kv3d.AddCalcVolume(wTool1, quantityContainer);
+				kv3d.AddCalcVolume(wTool1, quantityContainer);
 				QuantityContainer quantityContainer1 = new QuantityContainer(OZ, Einheit.m, mType.ToString(), mType2, cLinkPrivate);
 				quantityContainer1.BrzOrtID = getBrzOrtIDbrzFormat(kostentraegerStation);
 				sectionLength = (endStation - kostentraegerStation);
 				quantityContainer1.AddSingleQuantity(871f.xf(), sectionLength);
 				quantityContainer1.startStat = kostentraegerStation;
 				quantityContainer1.IsPrivate = true;
-				VolumeCalcObjects item3 = kv3d.AddCalcVolume(wTool2, quantityContainer1);
+				kv3d.AddCalcVolume(wTool2, quantityContainer1);
 			}
 		}
 
@@ -181,7 +181,7 @@ namespace WeldeLin
 			}
 			// Private or public is decided by the start station of the segment only.
 			quantityContainer.IsPrivate = IsPrivatePart(qO1.station);
-			VolumeCalcObjects item = kv3d.AddCalcVolume(tool.CurrentVolumeObject, quantityContainer);
+			kv3d.AddCalcVolume(tool.CurrentVolumeObject, quantityContainer);
 		}
 
 		/// <summary>

@@ -292,7 +292,7 @@ namespace WeldeLin
                                             // commas because the parse uses the current culture,
                                             // which is expected to use a comma. For example, "4.5"
                                             // becomes "4,5".
-                                            bool isDouble = Double.TryParse(lineDescendant.Value.Replace(".", ","), out gemlänge);
+                                            Double.TryParse(lineDescendant.Value.Replace(".", ","), out gemlänge);
                                         }
                                         if (lineDescendant.Name.LocalName == "strassenname")
                                         {
@@ -368,7 +368,7 @@ namespace WeldeLin
                                                 if (pointDescendant.Name.LocalName == "entfernung")
                                                 {
                                                     double temp2 = 0;
-                                                    bool temp3 = Double.TryParse(pointDescendant.Value.Replace(".", ","), out temp2);
+                                                    Double.TryParse(pointDescendant.Value.Replace(".", ","), out temp2);
                                                     newConn.Station = temp2;
                                                 }
                                                 if (pointDescendant.Name.LocalName == "geoobjekttyp")
@@ -381,7 +381,7 @@ namespace WeldeLin
                                                 if (pointDescendant.Name.LocalName == "lagegenauigkeitsklasse")
                                                 {
                                                     double temp2 = 0;
-                                                    bool temp3 = Double.TryParse(pointDescendant.Value.Replace(".", ","), out temp2);
+                                                    Double.TryParse(pointDescendant.Value.Replace(".", ","), out temp2);
                                                     // The position-accuracy value is stored as the
                                                     // diameter, and the height-accuracy value below is
                                                     // stored as the orientation.
@@ -393,7 +393,7 @@ namespace WeldeLin
                                                     // It is added to the list only if a "Point" type
                                                     // came before it, so connections of any other
                                                     // geometry type are dropped.
-                                                    bool temp2 = Double.TryParse(pointDescendant.Value.Replace(".", ","), out newConn.orientation);
+                                                    Double.TryParse(pointDescendant.Value.Replace(".", ","), out newConn.orientation);
                                                     if (hatLänge)
                                                     {
                                                         newConn.lengthMeasured = gemlänge;

@@ -37,8 +37,6 @@ namespace BELVOLIO.Datenhaltung
                         ArrayList aL = new ArrayList();
                         aL.Add("KOEL");
                         aL.Add("KWF");
-                        // ArrayList.Add returns the index of the new entry, so these hold 2 to 5;
-                        // they are not read later in this method.
                         aL.Add("KWX");
                         aL.Add("KWY");
                         aL.Add("KWZ");

@@ -31,7 +31,7 @@ namespace BELVOLIO.Datenhaltung
                 {
                     PointF point = new PointF();
                     point = new PointF((float)Math.Round(double.Parse(pointRows[0]["x"].ToString()), 3),(float)(Math.Round(double.Parse(pointRows[0]["y"].ToString()), 3)));
-                    int index = xArrList.Add(point);
+                    xArrList.Add(point);
                     stationArrList.Add(pointRows[0]["station"].ToString());
                 }
                 else if (xArrList.Count == 1)
@@ -48,7 +48,7 @@ namespace BELVOLIO.Datenhaltung
                     {
                         PointF point = new PointF();
                         point = new PointF((float)Math.Round(double.Parse(pointRows[i]["x"].ToString()), 3), (float)(Math.Round(double.Parse(pointRows[i]["y"].ToString()), 3)));
-                        int index = xArrList.Add(point);
+                        xArrList.Add(point);
                         stationArrList.Add(pointRows[i]["station"].ToString());
                     }
                 }
@@ -80,7 +80,7 @@ namespace BELVOLIO.Datenhaltung
                         {
                             PointF point = new PointF();
                             point = new PointF((float)Math.Round(float.Parse(pointRows[i]["x"].ToString()), 3), (float)(Math.Round(float.Parse(pointRows[i]["y"].ToString()), 3)));
-                            int index = xArrList.Add(point);
+                            xArrList.Add(point);
                             stationArrList.Add(pointRows[i]["station"].ToString());
                             break;
                         }

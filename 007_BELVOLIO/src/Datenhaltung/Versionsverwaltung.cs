@@ -58,7 +58,7 @@ namespace BELVOLIO.Datenhaltung
                             catch (Exception e)
                             {
                                 System.Console.WriteLine("The process failed: " + e.StackTrace + "\n" + e.Message);
-                                DialogResult dr = MessageBox.Show("Beim prüfen des Systems auf mögliche Fehleinträge in der Projekteintragsdatei, ist es zu einem Fehler gekommen!\nBitte überprüfen Sie um welche Datei es sich dabei handelt und starten sie das Programm danach erneut!\n(evtl. Projek lösche und neu anlegen)", "Fehler in Datensicherungsdatei!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                                MessageBox.Show("Beim prüfen des Systems auf mögliche Fehleinträge in der Projekteintragsdatei, ist es zu einem Fehler gekommen!\nBitte überprüfen Sie um welche Datei es sich dabei handelt und starten sie das Programm danach erneut!\n(evtl. Projek lösche und neu anlegen)", "Fehler in Datensicherungsdatei!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                             }
                         }
                     }
@@ -66,7 +66,7 @@ namespace BELVOLIO.Datenhaltung
             }
             else
             {
-                DialogResult dr = MessageBox.Show("Das für die Aktivitäten des Programms benötigte Verzeichnis \nLogFiles (Teil der easyQP-Datenhaltung) konnte nicht gefunden werden! Auf eine Sicherung der (evtl. vorhandenen) Projektdateien kann nicht ausgewertet werden!\nBitte überprüfen Sie die Installation des Programms.", "Nicht verfügbare Datenhaltung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Das für die Aktivitäten des Programms benötigte Verzeichnis \nLogFiles (Teil der easyQP-Datenhaltung) konnte nicht gefunden werden! Auf eine Sicherung der (evtl. vorhandenen) Projektdateien kann nicht ausgewertet werden!\nBitte überprüfen Sie die Installation des Programms.", "Nicht verfügbare Datenhaltung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
 
             // Each deletion rewrites the whole file once per missing project.
@@ -128,7 +128,7 @@ namespace BELVOLIO.Datenhaltung
             }
             else
             {
-                DialogResult dr = MessageBox.Show("Das für die Aktivitäten des Programms benötigte Verzeichnis \nLogFiles (Teil der easyQP-Datenhaltung) konnte nicht gefunden werden! Auf eine Sicherung der (evtl. vorhandenen) Projektdateien kann nicht ausgewertet werden!\nBitte überprüfen Sie die Installation des Programms.", "Nicht verfügbare Datenhaltung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                MessageBox.Show("Das für die Aktivitäten des Programms benötigte Verzeichnis \nLogFiles (Teil der easyQP-Datenhaltung) konnte nicht gefunden werden! Auf eine Sicherung der (evtl. vorhandenen) Projektdateien kann nicht ausgewertet werden!\nBitte überprüfen Sie die Installation des Programms.", "Nicht verfügbare Datenhaltung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             return elementValue;
         }
@@ -229,7 +229,7 @@ namespace BELVOLIO.Datenhaltung
 			}
 			else
 			{
-				DialogResult dr = MessageBox.Show("Das für die Aktivitäten des Programms benötigte Verzeichnis \nLogFiles (Teil der easyQP-Datenhaltung) konnte nicht gefunden werden! Auf eine Sicherung der (evtl. vorhandenen) Projektdateien kann nicht ausgewertet werden!\nBitte überprüfen Sie die Installation des Programms.", "Nicht verfügbare Datenhaltung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show("Das für die Aktivitäten des Programms benötigte Verzeichnis \nLogFiles (Teil der easyQP-Datenhaltung) konnte nicht gefunden werden! Auf eine Sicherung der (evtl. vorhandenen) Projektdateien kann nicht ausgewertet werden!\nBitte überprüfen Sie die Installation des Programms.", "Nicht verfügbare Datenhaltung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			return changeCount;
 		}
@@ -268,7 +268,7 @@ namespace BELVOLIO.Datenhaltung
 			}
 			else
 			{
-				DialogResult dr = MessageBox.Show("Das für die Aktivitäten des Programms benötigte Verzeichnis \nLogFiles (Teil der easyQP-Datenhaltung) konnte nicht gefunden werden! Auf eine Sicherung der (evtl. vorhandenen) Projektdateien kann nicht ausgewertet werden!\nBitte überprüfen Sie die Installation des Programms.", "Nicht verfügbare Datenhaltung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show("Das für die Aktivitäten des Programms benötigte Verzeichnis \nLogFiles (Teil der easyQP-Datenhaltung) konnte nicht gefunden werden! Auf eine Sicherung der (evtl. vorhandenen) Projektdateien kann nicht ausgewertet werden!\nBitte überprüfen Sie die Installation des Programms.", "Nicht verfügbare Datenhaltung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -295,7 +295,7 @@ namespace BELVOLIO.Datenhaltung
 			}
 			else
 			{
-				DialogResult dr = MessageBox.Show("Das für die Aktivitäten des Programms benötigte Verzeichnis \nLogFiles (Teil der easyQP-Datenhaltung) konnte nicht gefunden werden! Auf eine Sicherung der (evtl. vorhandenen) Projektdateien kann nicht ausgewertet werden!\nBitte überprüfen Sie die Installation des Programms.", "Nicht verfügbare Datenhaltung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show("Das für die Aktivitäten des Programms benötigte Verzeichnis \nLogFiles (Teil der easyQP-Datenhaltung) konnte nicht gefunden werden! Auf eine Sicherung der (evtl. vorhandenen) Projektdateien kann nicht ausgewertet werden!\nBitte überprüfen Sie die Installation des Programms.", "Nicht verfügbare Datenhaltung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -339,7 +339,7 @@ namespace BELVOLIO.Datenhaltung
 			}
 			else
 			{
-				DialogResult dr = MessageBox.Show("Das für die Aktivitäten des Programms benötigte Verzeichnis \nLogFiles (Teil der easyQP-Datenhaltung) konnte nicht gefunden werden! Auf eine Sicherung der (evtl. vorhandenen) Projektdateien kann nicht ausgewertet werden!\nBitte überprüfen Sie die Installation des Programms.", "Nicht verfügbare Datenhaltung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show("Das für die Aktivitäten des Programms benötigte Verzeichnis \nLogFiles (Teil der easyQP-Datenhaltung) konnte nicht gefunden werden! Auf eine Sicherung der (evtl. vorhandenen) Projektdateien kann nicht ausgewertet werden!\nBitte überprüfen Sie die Installation des Programms.", "Nicht verfügbare Datenhaltung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 		}
 
@@ -373,7 +373,7 @@ namespace BELVOLIO.Datenhaltung
 			}
 			else
 			{
-				DialogResult dr = MessageBox.Show("Das für die Aktivitäten des Programms benötigte Verzeichnis \nLogFiles (Teil der easyQP-Datenhaltung) konnte nicht gefunden werden! Auf eine Sicherung der (evtl. vorhandenen) Projektdateien kann nicht ausgewertet werden!\nBitte überprüfen Sie die Installation des Programms.", "Nicht verfügbare Datenhaltung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show("Das für die Aktivitäten des Programms benötigte Verzeichnis \nLogFiles (Teil der easyQP-Datenhaltung) konnte nicht gefunden werden! Auf eine Sicherung der (evtl. vorhandenen) Projektdateien kann nicht ausgewertet werden!\nBitte überprüfen Sie die Installation des Programms.", "Nicht verfügbare Datenhaltung!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 			}
 			return return_Value;
 		}

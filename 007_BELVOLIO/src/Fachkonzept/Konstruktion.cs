@@ -116,9 +116,9 @@ namespace BELVOLIO.Fachkonzept
                         if (drawPreview)
                         {
                             // Order read by the Right preview: result, source, corner point.
-                            int adres = previewList.Add(fpNeuSchnitt);
-                            int adres4 = previewList.Add(issPoint);
-                            int adres3 = previewList.Add(fpNeu);
+                            previewList.Add(fpNeuSchnitt);
+                            previewList.Add(issPoint);
+                            previewList.Add(fpNeu);
 
                             getPreviewPoints(Constants.StringConstRight, previewList);
                         }
@@ -257,8 +257,8 @@ namespace BELVOLIO.Fachkonzept
                         {
                             // Order read by the Reference preview: result, source, source shifted
                             // by the offset at the source height.
-                            int adres = previewList.Add(neuPunktRef);
-                            int adres5 = previewList.Add(referencePoint);
+                            previewList.Add(neuPunktRef);
+                            previewList.Add(referencePoint);
 
                             previewList.Add(new PointF(referencePoint.X + (float)hPreferenceDist, referencePoint.Y));
 
@@ -288,8 +288,8 @@ namespace BELVOLIO.Fachkonzept
                         if (drawPreview)
                         {
                             // Order read by the Radial preview: result, then center.
-                            int adres = previewList.Add(radialPoint);
-                            int adres2 = previewList.Add(centerPoint);
+                            previewList.Add(radialPoint);
+                            previewList.Add(centerPoint);
 
                             getPreviewPoints(Constants.StringConstRadialneu, previewList);
                         }
@@ -336,11 +336,11 @@ namespace BELVOLIO.Fachkonzept
                             // Order read by the Right Distance preview: result, source, vertical
                             // top, vertical bottom, slope line start, slope line end.
                             previewList.Add(new PointF((float)verticalMeetPoint.X, (float)verticalMeetPoint.Y));
-                            int adres = previewList.Add(srcPoint);
-                            int adres2 = previewList.Add(new PointF((float)verticalTop.X, (float)verticalTop.Y));
-                            int adres3 = previewList.Add(new PointF((float)verticalBottom.X, (float)verticalBottom.Y));
-                            int adres4 = previewList.Add(new PointF((float)risingStart.X, (float)risingStart.Y));
-                            int adres5 = previewList.Add(new PointF((float)risingEnd.X, (float)risingEnd.Y));
+                            previewList.Add(srcPoint);
+                            previewList.Add(new PointF((float)verticalTop.X, (float)verticalTop.Y));
+                            previewList.Add(new PointF((float)verticalBottom.X, (float)verticalBottom.Y));
+                            previewList.Add(new PointF((float)risingStart.X, (float)risingStart.Y));
+                            previewList.Add(new PointF((float)risingEnd.X, (float)risingEnd.Y));
 
                             getPreviewPoints(Constants.StringConstRightDistance, previewList);
                         }
@@ -382,11 +382,11 @@ namespace BELVOLIO.Fachkonzept
                             // Same preview order as Right Distance, with the horizontal line in
                             // slots 2 and 3.
                             previewList.Add(new PointF((float)horizontalMeetPoint.X, (float)horizontalMeetPoint.Y));
-                            int adres = previewList.Add(sourcePoint);
-                            int adres2 = previewList.Add(new PointF((float)horizontalLeft.X, (float)horizontalLeft.Y));
-                            int adres3 = previewList.Add(new PointF((float)horizontalRight.X, (float)horizontalRight.Y));
-                            int adres4 = previewList.Add(new PointF((float)risingStart.X, (float)risingStart.Y));
-                            int adres5 = previewList.Add(new PointF((float)risingEnd.X, (float)risingEnd.Y));
+                            previewList.Add(sourcePoint);
+                            previewList.Add(new PointF((float)horizontalLeft.X, (float)horizontalLeft.Y));
+                            previewList.Add(new PointF((float)horizontalRight.X, (float)horizontalRight.Y));
+                            previewList.Add(new PointF((float)risingStart.X, (float)risingStart.Y));
+                            previewList.Add(new PointF((float)risingEnd.X, (float)risingEnd.Y));
 
                             getPreviewPoints(Constants.StringConstLeftDistance, previewList);
                         }
@@ -431,7 +431,7 @@ namespace BELVOLIO.Fachkonzept
                         // returned.
                         if (intersectPoint.X == 8888 && intersectPoint.Y == 8888 && drawPreview)
                         {
-                            int adres = previewList.Add(oPoint);
+                            previewList.Add(oPoint);
 
                             // GradFactor is in radians. The sine goes to the height and the cosine
                             // to the horizontal offset, the same as in the radial case.
@@ -442,9 +442,9 @@ namespace BELVOLIO.Fachkonzept
                             // start, reference end, parallel start, parallel end.
                             previewList.Add(new PointF((float)Math.Round(oPoint.X + tmpYY, 3), (float)Math.Round(oPoint.Y + tmpXX, 3)));
 
-                            int adres2 = previewList.Add(lineStart);
+                            previewList.Add(lineStart);
                             previewList.Add(lineEnd);
-                            int adres3 = previewList.Add(paralPoints[0]);
+                            previewList.Add(paralPoints[0]);
                             previewList.Add(paralPoints[1]);
 
                             getPreviewPoints(Constants.StringConstSingleRising, previewList);
@@ -455,12 +455,12 @@ namespace BELVOLIO.Fachkonzept
                         {
                             // Order read by the SingleRisingId preview: result, source, reference
                             // start, reference end, parallel start, parallel end.
-                            int adres = previewList.Add(intersectPoint);
+                            previewList.Add(intersectPoint);
                             previewList.Add(oPoint);
-                            int adres2 = previewList.Add(lineStart);
-                            int adres3 = previewList.Add(lineEnd);
-                            int adres4 = previewList.Add(paralPoints[0]);
-                            int adres5 = previewList.Add(paralPoints[1]);
+                            previewList.Add(lineStart);
+                            previewList.Add(lineEnd);
+                            previewList.Add(paralPoints[0]);
+                            previewList.Add(paralPoints[1]);
 
                             getPreviewPoints(Constants.StringConstSingleRisingId, previewList);
                         }
@@ -601,18 +601,18 @@ namespace BELVOLIO.Fachkonzept
                             {
                                 double tmpXX = Math.Round(Math.Sin(double.Parse(constructionObjects[Constants.StringConstGradFactor].ToString())) * 5, 3);
                                 double tmpYY = Math.Cos(double.Parse(constructionObjects[Constants.StringConstGradFactor].ToString())) * 5;
-                                int adres = previewList.Add(new PointF((float)Math.Round(risingOrigin.X + tmpYY, 3), (float)Math.Round(risingOrigin.Y + tmpXX, 3)));
+                                previewList.Add(new PointF((float)Math.Round(risingOrigin.X + tmpYY, 3), (float)Math.Round(risingOrigin.Y + tmpXX, 3)));
                             }
                             else
                             {
-                                int adres = previewList.Add(intersectionResult);
+                                previewList.Add(intersectionResult);
                             }
 
                             // Order read by the Intersect preview: result or stub, origin, first
                             // horizon point, then one GeoLine per offset segment starting at index
                             // 3.
-                            int adres2 = previewList.Add(risingOrigin);
-                            int adres3 = previewList.Add(new PointF((float)horizonPointList[0].Y, (float)horizonPointList[0].Z));
+                            previewList.Add(risingOrigin);
+                            previewList.Add(new PointF((float)horizonPointList[0].Y, (float)horizonPointList[0].Z));
 
                             for (int i = 0; i < parallelHorizon.Count - 1; i++)
                             {
@@ -674,7 +674,7 @@ namespace BELVOLIO.Fachkonzept
                             // Order read by the HorizontalIntersection preview: result, then
                             // origin.
                             previewList.Add(horCut);
-                            int adres = previewList.Add(horOrigin);
+                            previewList.Add(horOrigin);
 
                             getPreviewPoints(Constants.StringConstHorizontalintersection, previewList);
                         }
@@ -725,17 +725,17 @@ namespace BELVOLIO.Fachkonzept
                             // Order read by the ParallelRaising preview (11 entries): result,
                             // first point, second point, slope 1 start and end, parallel 1 start
                             // and end, slope 2 start and end, parallel 2 start and end.
-                            int adres = previewList.Add(intersectPoint2);
+                            previewList.Add(intersectPoint2);
                             previewList.Add(firstReferencePoint);
-                            int adres2 = previewList.Add(secondReferencePoint);
-                            int adres3 = previewList.Add(returnPoints[0]);
+                            previewList.Add(secondReferencePoint);
+                            previewList.Add(returnPoints[0]);
                             previewList.Add(returnPoints[1]);
-                            int adres4 = previewList.Add(paralPoints[0]);
+                            previewList.Add(paralPoints[0]);
                             previewList.Add(paralPoints[1]);
-                            int adres5 = previewList.Add(secondRisingPoints[0]);
+                            previewList.Add(secondRisingPoints[0]);
                             previewList.Add(secondRisingPoints[1]);
                             previewList.Add(paralPointsSec[0]);
-                            int adres6 = previewList.Add(paralPointsSec[1]);
+                            previewList.Add(paralPointsSec[1]);
 
                             getPreviewPoints(Constants.StringConstParallelRaising, previewList);
                         }
@@ -783,15 +783,15 @@ namespace BELVOLIO.Fachkonzept
                             // Order read by the ConCircle preview: result, center, second point,
                             // horizontal start, horizontal end, horizontal anchor, vertical start,
                             // vertical end, vertical anchor.
-                            int adres = previewList.Add(newP5);
-                            int adres2 = previewList.Add(centerPoint5);
-                            int adres3 = previewList.Add(pointOnCircle5);
+                            previewList.Add(newP5);
+                            previewList.Add(centerPoint5);
+                            previewList.Add(pointOnCircle5);
                             previewList.Add(new PointF((float)sPoi.X, (float)sPoi.Y));
-                            int adres4 = previewList.Add(new PointF((float)ePoint.X, (float)ePoint.Y));
-                            int adres5 = previewList.Add(new PointF((float)sCoi.X, (float)sCoi.Y));
+                            previewList.Add(new PointF((float)ePoint.X, (float)ePoint.Y));
+                            previewList.Add(new PointF((float)sCoi.X, (float)sCoi.Y));
                             previewList.Add(new PointF((float)sPoix.X, (float)sPoix.Y));
-                            int adres6 = previewList.Add(new PointF((float)ePointx.X, (float)ePointx.Y));
-                            int adres7 = previewList.Add(new PointF((float)sCoix.X, (float)sCoix.Y));
+                            previewList.Add(new PointF((float)ePointx.X, (float)ePointx.Y));
+                            previewList.Add(new PointF((float)sCoix.X, (float)sCoix.Y));
 
                             getPreviewPoints(Constants.StringConstConCircle, previewList);
                         }
@@ -841,14 +841,14 @@ namespace BELVOLIO.Fachkonzept
                             // Order read by the Parallel preview: result, line 1 start and end,
                             // line 2 start and end, parallel 1 start and end, parallel 2 start and
                             // end.
-                            int adres = previewList.Add(parallelResult);
-                            int adres2 = previewList.Add(firstLineStart);
-                            int adres3 = previewList.Add(firstLineEnd);
-                            int adres4 = previewList.Add(secondLineStart);
-                            int adres5 = previewList.Add(secondLineEnd);
-                            int adres6 = previewList.Add(paralPoints[0]);
+                            previewList.Add(parallelResult);
+                            previewList.Add(firstLineStart);
+                            previewList.Add(firstLineEnd);
+                            previewList.Add(secondLineStart);
+                            previewList.Add(secondLineEnd);
+                            previewList.Add(paralPoints[0]);
                             previewList.Add(paralPoints[1]);
-                            int adres7 = previewList.Add(paralPointsSec[0]);
+                            previewList.Add(paralPointsSec[0]);
                             previewList.Add(paralPointsSec[1]);
 
                             getPreviewPoints(Constants.StringConstParalellId, previewList);

@@ -110,7 +110,7 @@ namespace BELVOLIO.Visualisierung {
                 // stationNames is a field; it is cleared only at the end of a completed copy. An
                 // early return or an exception after this Add leaves the name in the list, and the
                 // next click sends both names to insertStationRangeToDataSet.
-                int i = this.stationNames.Add(this.maskedTextBoxCCopyStationZielStation.Text);
+                this.stationNames.Add(this.maskedTextBoxCCopyStationZielStation.Text);
             } else {
                 MessageBox.Show("Geben Sie bitte zuerst einen Ziel-Stationsnamen an!", "Hinweis!", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;

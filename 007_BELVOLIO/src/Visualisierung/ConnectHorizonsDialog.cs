@@ -194,7 +194,7 @@ namespace BELVOLIO.Visualisierung
                                         // order: name, ID, horizon, two blanks, message. Keep all
                                         // branches at six so the records stay aligned in
                                         // errorList.
-                                        int index = errorList.Add(stationName);
+                                        errorList.Add(stationName);
                                         errorList.Add(actStationID);
                                         errorList.Add(comboBoxFirstHorizont.Text);
                                         errorList.Add("");
@@ -203,7 +203,7 @@ namespace BELVOLIO.Visualisierung
                                     }
                                     else if (ht2DT.Rows.Count == 0)
                                     {
-                                        int index = errorList.Add(stationName);
+                                        errorList.Add(stationName);
                                         errorList.Add(actStationID);
                                         errorList.Add(comboBoxSecondHorizont.Text);
                                         errorList.Add("");
@@ -217,7 +217,7 @@ namespace BELVOLIO.Visualisierung
 
                                         if (firstHorizonDT.Rows.Count == 0)
                                         {
-                                            int index = errorList.Add(stationName);
+                                            errorList.Add(stationName);
                                             errorList.Add(actStationID);
                                             errorList.Add(comboBoxFirstHorizont.Text);
                                             errorList.Add("");
@@ -226,7 +226,7 @@ namespace BELVOLIO.Visualisierung
                                         }
                                         else if (secondHorizonDT.Rows.Count == 0)
                                         {
-                                            int index = errorList.Add(stationName);
+                                            errorList.Add(stationName);
                                             errorList.Add(actStationID);
                                             errorList.Add(comboBoxSecondHorizont.Text);
                                             errorList.Add("");
@@ -280,10 +280,10 @@ namespace BELVOLIO.Visualisierung
                                                     // is reported and skipped with no target horizon
                                                     // written for it, and the loop goes on.
                                                     errorList.Add(stationName);
-                                                    string target = errorList.Add(actStationID).ToString();
+                                                    errorList.Add(actStationID);
                                                     errorList.Add(comboBoxFirstHorizont.Text + " -> KEINE ÜBEREINSTIMMUNG " + comboBoxSecondHorizont.Text);
                                                     errorList.Add("");
-                                                    string temp = errorList.Add("").ToString();
+                                                    errorList.Add("");
                                                     errorList.Add("Schnittpunktberechnung abgebrochen: Y-Starthöhe != Y-Endhöhe, Verbindungshorizont muss im Verlauf überprüft werden!");
                                                     continue;
                                                 }

@@ -29,7 +29,7 @@ namespace BELVOLIO.Visualisierung
 			// instead.
 			if (!File.Exists(text))
 			{
-				DialogResult dialogResult = MessageBox.Show("Die ausgewählte easyQP-Datei wurde nicht gefunden und wird daher aus der Liste der zuletzt geöffneten Projekte gelöscht.", "Programmhinweis", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				MessageBox.Show("Die ausgewählte easyQP-Datei wurde nicht gefunden und wird daher aus der Liste der zuletzt geöffneten Projekte gelöscht.", "Programmhinweis", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				enableRecentlyUsedMenuItems(((ToolStripMenuItem)sender).Text.ToString().Trim(), ((ToolStripMenuItem)sender).Tag.ToString(), deleteNonExistentEntry: true);
 			}
 			else
@@ -206,7 +206,7 @@ namespace BELVOLIO.Visualisierung
 		private void PrintSurface_Click(object sender, EventArgs e)
 		{
 			FlächenQuerprofil flächenQuerprofil = new FlächenQuerprofil(this);
-			DialogResult dialogResult = flächenQuerprofil.ShowDialog();
+			flächenQuerprofil.ShowDialog();
 			enableControlsForExecution();
 		}
 
@@ -244,7 +244,7 @@ namespace BELVOLIO.Visualisierung
 					if (daTypes.Count > 0)
 					{
 						REBImport rEBImport = new REBImport(daTypes, konv.getDistinctAxisFromREB(openFileDialog.FileName));
-						DialogResult dialogResult = rEBImport.ShowDialog();
+						rEBImport.ShowDialog();
 						if (!rEBImport.IsCancelled && rEBImport.SelDATypeList.Count > 0)
 						{
 							// When "Profile" is the only type chosen, the file goes through the
@@ -632,7 +632,7 @@ namespace BELVOLIO.Visualisierung
 				// The last layer chosen in the dialog is kept so the next opening can start from
 				// it.
 				interpolation.LastSelectedHorizon = interpolationLastHorizonValue;
-				DialogResult dialogResult = interpolation.ShowDialog();
+				interpolation.ShowDialog();
 				interpolationLastHorizonValue = interpolation.LastSelectedHorizon;
 			}
 			else

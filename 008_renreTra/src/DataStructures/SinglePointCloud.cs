@@ -171,7 +171,7 @@ namespace renreTra.DataStructures
 					// On a failed conversion nothing is mapped, but neighbour links are still set
 					// on whatever boxes the header holds.
 					readyToMap = false;
-					DialogResult dg = garvotorMessageBox.ShowMessage("Punktwolke konnte nicht importiert werden");
+					garvotorMessageBox.ShowMessage("Punktwolke konnte nicht importiert werden");
 				}
 			}
 			else
@@ -421,7 +421,7 @@ namespace renreTra.DataStructures
 			// A point outside every box is dropped with a message and not counted.
 			if (box == null)
 			{
-				DialogResult dg = garvotorMessageBox.ShowMessage("Fehler in der Initialisierung der Box beim Einlesen der Einzelwerte.");
+				garvotorMessageBox.ShowMessage("Fehler in der Initialisierung der Box beim Einlesen der Einzelwerte.");
 				return;
 			}
 			box.PushPoint(cloudPoint);
@@ -448,7 +448,7 @@ namespace renreTra.DataStructures
 			ICloudBox box = m_internalCloudHeader.GetBox(xc, yc, zc);
 			if (box == null)
 			{
-				DialogResult dg = garvotorMessageBox.ShowMessage("Fehler in der Initialisierung der Box beim Einlesen der Einzelwerte.");
+				garvotorMessageBox.ShowMessage("Fehler in der Initialisierung der Box beim Einlesen der Einzelwerte.");
 				return;
 			}
 			box.PushPoint(cloudPoint);

@@ -402,8 +402,8 @@ namespace renreTra.UserInterface
 				// The rectangle is drawn before the text so the text lands on top of the fill; the
 				// return values of both draw calls are not checked, and the method returns true
 				// once drawing is attempted.
-				bool rectangleDrawn = canvas.DrawShadowRectanglePIXEL(anchorX + offsetX, anchorY - offsetY, this.Width, this.Height, this.BorderColor, this.FillColor, this.DrawShadow, this.ShadowColor, this.BorderWidth, transparencyPercent);
-				bool textDrawn = canvas.DrawTextPIXEL(this.TextString, this.TextSize, anchorX + offsetX + textInsetX, anchorY - offsetY + textInsetY, this.TextColor);
+				canvas.DrawShadowRectanglePIXEL(anchorX + offsetX, anchorY - offsetY, this.Width, this.Height, this.BorderColor, this.FillColor, this.DrawShadow, this.ShadowColor, this.BorderWidth, transparencyPercent);
+				canvas.DrawTextPIXEL(this.TextString, this.TextSize, anchorX + offsetX + textInsetX, anchorY - offsetY + textInsetY, this.TextColor);
 				result = true;
 			}
 			return result;

@@ -61,8 +61,7 @@ namespace talvaTor
                 return;
             }
             SetIcons();
-            string message;
-            torviVik.Fachkonzept._Instance.LoadData(out message);
+            torviVik.Fachkonzept._Instance.LoadData(out _);
             if (allocation.Layers.Any())
             {
                 IEnumerable<GARVOTOR_Oberbau> source = from p in GARVOTOR_Oberbauten._Instance.Data.OberbauDictionary.Values

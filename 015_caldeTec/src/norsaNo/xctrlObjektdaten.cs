@@ -818,7 +818,7 @@ namespace norsaNo
         {
             if (Fachkonzept._Instance._CurrentOberbau == null)
             {
-                DialogResult result = garvotorMessageBox.ShowMessage("Bevor Sie eine neue Schicht hinzufügen können, müssen Sie ein neue Objektdefinition erstellen.", "Hinweis!");
+                garvotorMessageBox.ShowMessage("Bevor Sie eine neue Schicht hinzufügen können, müssen Sie ein neue Objektdefinition erstellen.", "Hinweis!");
             }
             else
             {
@@ -865,7 +865,7 @@ namespace norsaNo
                 // Verzeichnis-Objekt ist das der Wurzel, welches nicht gelöscht werden können soll
                 if (dir == GARVOTOR_Oberbauten._Instance.Data.MainDirectory)
                 {
-                    DialogResult result = MessageBox.Show("Der Hauptordner kann nicht gelöscht werden", "Hinweis!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    MessageBox.Show("Der Hauptordner kann nicht gelöscht werden", "Hinweis!", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     return;
                 }
 

@@ -724,7 +724,7 @@ namespace EQPPLT
                 p1 = polyline.AddPoint((MinXValue - 14 - textwidth) - 7, zstart + y + 0.5);
                 p2 = polyline.AddPoint(MinXValue - 14 - textwidth - 1, zstart + y + 0.5);
                 p3 = polyline.AddPoint(MinXValue - 14 - textwidth - 1, zstart + y + 3.2);
-                GeoPoint p4 = polyline.AddPoint((MinXValue - 14 - textwidth) - 7, zstart + y + 3.2);
+                polyline.AddPoint((MinXValue - 14 - textwidth) - 7, zstart + y + 3.2);
                 polyline.Close();
                 this.GC.GLAddPolyline(polyline);
 

@@ -478,7 +478,7 @@ namespace velriZa
 				{
 					try
 					{
-						bool ok = Int32.TryParse(xElementSurface.Attribute("name").Value, out _KZ);
+						Int32.TryParse(xElementSurface.Attribute("name").Value, out _KZ);
 						_Bezeichnung = xElementSurface.Attribute("description").Value;
 					}
 					catch
@@ -540,7 +540,7 @@ namespace velriZa
 						foreach (XElement xElementPoint in pointElements)
 						{
 							punkt = new Punkt();
-							bool ok = punkt.setValuesFromXElement(xElementPoint);
+							punkt.setValuesFromXElement(xElementPoint);
 							_Punkte.Add(punkt);
 						}
 						List<XElement> faceElements = xElementDefinition.GetElement("Faces").GetElements("F");
@@ -564,7 +564,7 @@ namespace velriZa
 							foreach (XElement xElementFace in faceElements)
 							{
 								dreieck = new Dreieck();
-								bool ok = dreieck.setValuesFromXElement(xElementFace, this, readTriangleNumber, ref nextNumber);
+								dreieck.setValuesFromXElement(xElementFace, this, readTriangleNumber, ref nextNumber);
 								_Dreiecke.Add(dreieck);
 							}
 						}
@@ -627,7 +627,7 @@ namespace velriZa
 				foreach (Dreieck dreieck in this._Dreiecke)
 				{
 					// The result is ignored, so a face that fails is skipped silently.
-					bool ok = dreieck.addXMLFace(ref facesElement);
+					dreieck.addXMLFace(ref facesElement);
 				}
 				return true;
 			}
@@ -746,7 +746,7 @@ namespace velriZa
 				foreach (XElement elements in xElementSurfaces.GetElements("DTM"))
 				{
 					Horizont horizont = new Horizont();
-					bool ok = horizont.setValuesFromXElement(elements);
+					horizont.setValuesFromXElement(elements);
 					this._Horizonte.Add(horizont);
 				}
 				return true;
@@ -774,7 +774,7 @@ namespace velriZa
 				element = xDoc.addElement("Surfaces");
 				foreach (Horizont item in this._Horizonte)
 				{
-					bool ok = item.addXMLHorizon(ref element);
+					item.addXMLHorizon(ref element);
 				}
 			}
 			catch

@@ -100,7 +100,7 @@ namespace Baugrube
                     strMessage = "Volumen: " + Environment.NewLine + "War nicht selbstschnittfrei!";
                 }
 
-                DialogResult dr = garvotorMessageBox.ShowMessage(strMessage, "Information", null);
+                garvotorMessageBox.ShowMessage(strMessage, "Information", null);
 
             }
             else
@@ -793,7 +793,7 @@ namespace Baugrube
                 {
                     if (cnt > count + 1)
                     {
-                        DialogResult dr = garvotorMessageBox.ShowMessage("Bei der Berechnung ist ein Fehler aufgetreten!" +
+                        garvotorMessageBox.ShowMessage("Bei der Berechnung ist ein Fehler aufgetreten!" +
                             Environment.NewLine + "Nicht alle Polygone konnten einer Berechnungsgruppe zugeordnet werden." +
                             Environment.NewLine + "Anzahl verbleibender Polygone: " + calculationPolygons.Count.ToString() + ".",
                             "Fehlermeldung", null);

@@ -645,7 +645,7 @@ namespace LanbeTec
                     double mitte = GeoTool.Get().CoordDistance2D(pointWithslopeInfo._RefPointElevation1._PositionX, pointWithslopeInfo._RefPointElevation1._PositionY, this._PositionX, this._PositionY) / 2;
 
                     GeoPoint ArrowStart = new GeoPoint();
-                    bool ok_1 = GeoTool.Get().CalculatePointVector(pointWithslopeInfo._RefPointElevation1._SurfacePoint3D, (mitte - 0.5), arrowCourseRAD, ref ArrowStart);
+                    GeoTool.Get().CalculatePointVector(pointWithslopeInfo._RefPointElevation1._SurfacePoint3D, (mitte - 0.5), arrowCourseRAD, ref ArrowStart);
                     GeoPoint Arrowfinish = new GeoPoint();
                     GeoTool.Get().CalculatePointVector(pointWithslopeInfo._RefPointElevation1._SurfacePoint3D, (mitte + 0.5), arrowCourseRAD, ref Arrowfinish);
 
@@ -1057,7 +1057,7 @@ namespace LanbeTec
             // From there polarOffset is stepped off along the point's own angle.
             double course1To2 = GeoTool.Get().PointDirection(refPointPosition1._SurfacePoint3D, this.refPointPosition2._SurfacePoint3D);
             GeoPoint AbweichungsPunkt1 = new GeoPoint();
-            bool ok_1 = GeoTool.Get().CalculatePointVector(this.refPointPosition1._SurfacePoint3D, this.interpolStation, course1To2, ref AbweichungsPunkt1);
+            GeoTool.Get().CalculatePointVector(this.refPointPosition1._SurfacePoint3D, this.interpolStation, course1To2, ref AbweichungsPunkt1);
             GeoPoint AbweichungsPunkt2 = new GeoPoint();
             bool ok_ = GeoTool.Get().CalculatePointVector(AbweichungsPunkt1, this.polarOffset, this.positionAngle._AngleValRAD, ref AbweichungsPunkt2);
 
@@ -1069,7 +1069,7 @@ namespace LanbeTec
         {
             double course1To2 = GeoTool.Get().PointDirection(refPointPosition1._SurfacePoint3D, this.refPointPosition2._SurfacePoint3D);
             GeoPoint Ret_Station = new GeoPoint();
-            bool ok_1 = GeoTool.Get().CalculatePointVector(this.refPointPosition1._SurfacePoint3D, this.interpolStation, course1To2, ref Ret_Station);
+            GeoTool.Get().CalculatePointVector(this.refPointPosition1._SurfacePoint3D, this.interpolStation, course1To2, ref Ret_Station);
             return Ret_Station;
         }
 

@@ -365,13 +365,13 @@ namespace WelveTia
             int value = comboBoxEditSurfaceToCut.Properties.Items.Add(A.LanguageTest.emptyListCombo);
             foreach (string s in arrNotation)
             {
-                int val = comboBoxEditSurfaceToCut.Properties.Items.Add(s);
+                comboBoxEditSurfaceToCut.Properties.Items.Add(s);
             }
             // Each selection object is added to both combos, while the axis height combo gets no
             // placeholder, so indexes in the two combos do not line up.
             foreach (bridaVik.DataStructures.dgmSelectionBase item in TorlaVia.TorlaViaCLS._Instance.getDGMSelectionBase())
             {
-                int val = this.comboBoxEditDGM.Properties.Items.Add(item);
+                this.comboBoxEditDGM.Properties.Items.Add(item);
                 this.comboBoxEditSurfaceToCut.Properties.Items.Add(item);
             }
 

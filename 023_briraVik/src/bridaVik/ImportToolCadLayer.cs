@@ -221,20 +221,20 @@ namespace bridaVik
                 if (b is BralaVel.CAD_Point_GEODATA)
                 {
                     CAD_Point_GEODATA p = (CAD_Point_GEODATA)b;
-                    bool ret = ext.ExtendByPoint(p);
+                    ext.ExtendByPoint(p);
                 }
                 else if (b is BralaVel.CAD_Point)
                 {
                     if (isConvertSimplePointsToModule == true)
                     {
                         CAD_Point p = (CAD_Point)b;
-                        bool ret = ext.ExtendByPoint(p);
+                        ext.ExtendByPoint(p);
                     }
                 }
                 else if (b is BralaVel.CAD_Triangle)
                 {
                     CAD_Triangle tri = (CAD_Triangle)b;
-                    bool ret = ext.ExtendByPoint(tri.V1);
+                    ext.ExtendByPoint(tri.V1);
                     ext.ExtendByPoint(tri.V2);
                     ext.ExtendByPoint(tri.V3);
 
@@ -251,7 +251,7 @@ namespace bridaVik
                 else if (b is BralaVel.CAD_Line)
                 {
                     CAD_Line line = (CAD_Line)b;
-                    bool ret = ext.ExtendByPoint(line.StartVertex);
+                    ext.ExtendByPoint(line.StartVertex);
                     ext.ExtendByPoint(line.EndVertex);
                 }
             }

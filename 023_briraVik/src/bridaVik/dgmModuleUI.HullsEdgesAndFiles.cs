@@ -622,7 +622,7 @@ namespace bridaVik
                 // Calculation data is set again here because the whole mesh is retriangulated with
                 // edge control before hulls and border lines are derived.
                 actualhorizon.InternalTriangulation.SetCalculationData();
-                bool edgeControl = TriangulationFunctionInterface.PerformTriangulationWithEdgeControl(actualhorizon.InternalTriangulation,true, true, false, true, false);
+                TriangulationFunctionInterface.PerformTriangulationWithEdgeControl(actualhorizon.InternalTriangulation,true, true, false, true, false);
                 actualhorizon.PerformCalculateHullsAndBorderlines(false);
 
                 actualhorizon.InternalTriangulation.ClearCalculationData();

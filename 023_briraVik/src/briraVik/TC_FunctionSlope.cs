@@ -314,7 +314,7 @@ namespace briraVik
                 {
                     // A triangle that cannot be added is reported and skipped; the rest are still
                     // added.
-                    bool resBool = result.InternalTriangulation.AddTriangleByPointsFast(t.Vertex1, t.Vertex2, t.Vertex3);                    
+                    result.InternalTriangulation.AddTriangleByPointsFast(t.Vertex1, t.Vertex2, t.Vertex3);                    
                 }
                 catch (Exception ex)
                 {
@@ -359,7 +359,7 @@ namespace briraVik
                 {
                     try
                     {
-                        bool resBool = resultHor.InternalTriangulation.AddTriangleByPointsFast(t.Vertex1, t.Vertex2, t.Vertex3);
+                        resultHor.InternalTriangulation.AddTriangleByPointsFast(t.Vertex1, t.Vertex2, t.Vertex3);
                     }
                     catch (Exception ex)
                     {
@@ -395,7 +395,7 @@ namespace briraVik
                 {
                     try
                     {
-                        bool resBool = resultHor.InternalTriangulation.AddTriangleByPointsFast(t.Vertex1, t.Vertex2, t.Vertex3);
+                        resultHor.InternalTriangulation.AddTriangleByPointsFast(t.Vertex1, t.Vertex2, t.Vertex3);
                     }
                     catch (Exception ex)
                     {
@@ -436,7 +436,7 @@ namespace briraVik
             resultCutTri = InterfaceTriangulationCutInterface._Instance.CreateNewInstance();
             resultCutTri.SetData(targetHorizon, hoizonToCut, true);
             resultCutTri.PerformStandardSolution();
-            bool resBool = resultCutTri.PerformStandardSolutionSeparation();
+            resultCutTri.PerformStandardSolutionSeparation();
 
 
             dgmHorizon result = null;

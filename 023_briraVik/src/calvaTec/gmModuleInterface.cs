@@ -176,7 +176,7 @@ namespace calvaTec
                         if ((pos.GetInternalPosition().Einheit._GARVOTOR_Einheit == Einheiten.Einheit.m || !sideFaces2DView.Any())  )
                         {
                             _exportTool.SetCurrentFillColor(pos.GetDisplayColor());
-                            var ov1 = _exportTool.AddCurrentLayer(posSuffix + garvotorConstText.c_Linesymbol, pos.GetDisplayColor(), garvotorConstText.c_ColorHatch);
+                            _exportTool.AddCurrentLayer(posSuffix + garvotorConstText.c_Linesymbol, pos.GetDisplayColor(), garvotorConstText.c_ColorHatch);
                             _exportTool.AddGeometryConnectedCurve(gc1, pos.GetDisplayColor(), false, false, false);
                         }
                         else
@@ -184,7 +184,7 @@ namespace calvaTec
                             foreach (var item in sideFaces2DView)
                             {
                                 _exportTool.SetCurrentFillColor(item.col);
-                                var ov1 = _exportTool.AddCurrentLayer(posSuffix + garvotorConstText.c_Linesymbol, item.col, garvotorConstText.c_ColorHatch);
+                                _exportTool.AddCurrentLayer(posSuffix + garvotorConstText.c_Linesymbol, item.col, garvotorConstText.c_ColorHatch);
                                 _exportTool.AddGeometryConnectedCurve(item.oultine2D, item.col, false, false, false);
                                 _exportTool.AddCurrentLayer(posSuffix + garvotorConstText.lc_VolumeText, item.col, garvotorConstText.c_ColorHatch);
                                 _exportTool.AddGeometryConnectedCurve(item.oultine2D, item.col, false, true, true);

@@ -66,7 +66,7 @@ namespace zalroRia
                     GeoPoint3D asc = polyline.PL[pcnt - 1];
                     GeoPoint3D desc = polyline.PL[pcnt];
                     bool insideflag = false;
-                    bool hr = GeoTool.Get().CalculateMidPoint(asc, desc, ref midpoint);
+                    GeoTool.Get().CalculateMidPoint(asc, desc, ref midpoint);
 
                     if (hullgroup.CheckInsideOuterHull(midpoint))
                     {
@@ -680,7 +680,7 @@ namespace zalroRia
                 foreach (Edge edg in badlist)
                 {
                     TGL.AddLine2D(edg.StartPoint, edg.EndPoint, 3.0);
-                    bool hr = triangulationEdges.Remove(edg);
+                    triangulationEdges.Remove(edg);
                 }
 
                 TGL.ModuleGraphic.RedrawTemp();
@@ -717,7 +717,7 @@ namespace zalroRia
                 foreach (Edge edg in badlist)
                 {
                     TGL.AddLine2D(edg.StartPoint, edg.EndPoint, 1.0);
-                    bool hr = triangulationEdges.Remove(edg);
+                    triangulationEdges.Remove(edg);
                 }
                 TGL.ModuleGraphic.RedrawTemp();
                 MessageBox.Show("Fehler FoundEDGESCROSS" + badlist.Count.ToString());
@@ -767,7 +767,7 @@ namespace zalroRia
                 foreach (Edge edg in badlist)
                 {
                     TGL.AddLine2D(edg.StartPoint, edg.EndPoint, 1.0);
-                    bool hr = triangulationEdges.Remove(edg);
+                    triangulationEdges.Remove(edg);
                 }
 
                 TGL.ModuleGraphic.RedrawTemp();
@@ -821,7 +821,7 @@ namespace zalroRia
                 foreach (Edge edg in badlist)
                 {
                     TGL.AddLine2D(edg.StartPoint, edg.EndPoint, 1.0);
-                    bool hr = triangulationEdges.Remove(edg);
+                    triangulationEdges.Remove(edg);
                 }
 
                 TGL.ModuleGraphic.RedrawTemp();

@@ -42,7 +42,7 @@ namespace AchsManager
             set
             {
                 double d = 0.0;
-                bool result = double.TryParse(value, out d);
+                double.TryParse(value, out d);
                 // A value that cannot be parsed leaves d at 0 and sets the tolerance to zero. The
                 // same happens in the other gon setters.
                 tolernaceBeginNewElement = d * (Math.PI * 2) / 400;
@@ -54,7 +54,7 @@ namespace AchsManager
             set
             {
                 double d = 0.0;
-                bool result = double.TryParse(value, out d);
+                double.TryParse(value, out d);
                 tolIsStraigt = d * (Math.PI * 2) / 400;
             }
         }
@@ -64,7 +64,7 @@ namespace AchsManager
             set
             {
                 double d = 0.0;
-                bool result = double.TryParse(value, out d);
+                double.TryParse(value, out d);
                 tolIsArc = d * (Math.PI * 2) / 400;
             }
         }
@@ -75,7 +75,7 @@ namespace AchsManager
             {
                 // TryParse writes its out value even on failure, so bad text resets the value to
                 // zero. The same applies to the setters of the point filter.
-                bool result = double.TryParse(value, out tolSlopeCurveBand);
+                double.TryParse(value, out tolSlopeCurveBand);
             }
         }
 
@@ -103,7 +103,7 @@ namespace AchsManager
             get { return pointDivergence.ToString(); }
             set
             {
-                bool result = double.TryParse(value, out pointDivergence);
+                double.TryParse(value, out pointDivergence);
             }
         }
         public static string PointDistance
@@ -111,7 +111,7 @@ namespace AchsManager
             get { return pointDistance.ToString(); }
             set
             {
-                bool result = double.TryParse(value, out pointDistance);
+                double.TryParse(value, out pointDistance);
             }
         }
         public static List<limitExceedVertex> exceedingPoints = new List<limitExceedVertex>();
@@ -171,7 +171,7 @@ namespace AchsManager
                     switch (i)
                     {
                         case 0:
-                            bool result = int.TryParse(rStr, out elemMinLength);
+                            int.TryParse(rStr, out elemMinLength);
                             break;
                         case 1:
                             double.TryParse(rStr, out tolernaceBeginNewElement);

@@ -211,7 +211,7 @@ namespace TallaZo
                         {
                             if (entry.Value._Name == objektdrag._Name)
                             {
-                                bool result = dragMacro._DictPoints.Remove(entry.Key);
+                                dragMacro._DictPoints.Remove(entry.Key);
                                 break;
                             }
                         }
@@ -246,7 +246,7 @@ namespace TallaZo
             {
                 if (entry.Value._Name == objektdrag._Name)
                 {
-                    bool result = dragMacro._DictPoints.Remove(entry.Key);
+                    dragMacro._DictPoints.Remove(entry.Key);
                     break;
                 }
 
@@ -323,7 +323,7 @@ namespace TallaZo
             sortProfileObjectsMacro(dropMacro, false);
 
             // delete the point of the old global list
-            bool result = deleteProfileObjectByName(objektdrag._Name);
+            deleteProfileObjectByName(objektdrag._Name);
 
             return true;
         }
@@ -566,7 +566,7 @@ namespace TallaZo
             {
                 ukMubo._HorizonKZ = 11;
             }
-            bool result = ukMubo.addConstruction();
+            ukMubo.addConstruction();
             // The top-soil horizon is added to the construction first, then isTopSoilDGM is read
             // from the horizon tools.
             isTopSoilDGM = horizonTools._Instance.isTopSoilDGM();
@@ -937,7 +937,7 @@ namespace TallaZo
 
             // The entry is removed from both collections so they stay in step. The results of
             // Remove are ignored once the name is known to exist.
-            bool result = variablesDict.Remove(eV.name);
+            variablesDict.Remove(eV.name);
             listUserVars.Remove(eV);
             return true;
         }
@@ -1068,7 +1068,7 @@ namespace TallaZo
             // deletion of all "temporary" horizons
             foreach (GARVOTOR_Horizon val in StaticHorizonsHorizons)
             {
-                bool result = listOfActiveHorizons.Remove(val._HorizonKZ);
+                listOfActiveHorizons.Remove(val._HorizonKZ);
             }
         }
         /// <summary>

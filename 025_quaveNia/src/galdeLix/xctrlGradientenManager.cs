@@ -293,7 +293,7 @@ namespace galdeLix
           {
             for (int columnIndex = 0; columnIndex < this.gridViewGradiente.Columns.Count; ++columnIndex)
             {
-              string str = this.gridViewGradiente.GetRowCellValue(rowIndex, this.gridViewGradiente.Columns[columnIndex]).ToString();
+              this.gridViewGradiente.GetRowCellValue(rowIndex, this.gridViewGradiente.Columns[columnIndex]);
               if (this.gridViewGradiente.GetRowCellValue(rowIndex, this.gridViewGradiente.Columns[columnIndex]).ToString() == "undefined")
                 this.gridViewGradiente.SetRowCellValue(rowIndex, this.gridViewGradiente.Columns[columnIndex], (object) null);
             }

@@ -545,7 +545,7 @@ namespace quaveNia
                     {
                         // A default profile gets one station at 0, which becomes the active
                         // station and is calculated before the pavement is added.
-                        bool result = dynamicCrossProfile._Instance.AddStation(0, 0);
+                        dynamicCrossProfile._Instance.AddStation(0, 0);
                         dynamicCrossProfile._Instance.setActiveStationAndCalculate(RQ._Instance._ActiveStationenList[0]._Station);
                     }
 
@@ -760,7 +760,7 @@ namespace quaveNia
         private void barButtonItemCalcVolumes_ItemClick(object sender, ItemClickEventArgs e)
         {
             string ResultString = "";
-            bool result = areaCalculation._Instance.calculateAllAreasInternalStations(out ResultString);
+            areaCalculation._Instance.calculateAllAreasInternalStations(out ResultString);
         }
 
         private void barButtonItem1_ItemClick_1(object sender, ItemClickEventArgs e)
@@ -798,7 +798,7 @@ namespace quaveNia
                 // current macro.
                 if (currentControlRQObjekte.CurrentPoint != null)
                 {
-                    bool result = dynamicCrossProfile._Instance.deleteProfileObjectByName(currentControlRQObjekte.CurrentPoint._Name);
+                    dynamicCrossProfile._Instance.deleteProfileObjectByName(currentControlRQObjekte.CurrentPoint._Name);
                     // When the last object is gone, the selection and info field are reset so
                     // nothing refers to the deleted point.
                     if (dynamicCrossProfile._Instance._ListConstructionObjects.Count == 0)
@@ -944,7 +944,7 @@ namespace quaveNia
             dockManager1.BeginUpdate();
             this.dockPanelDialogs.Visibility = DevExpress.XtraBars.Docking.DockVisibility.Visible;
             this.dockPanelDialogs.ShowSliding();
-            bool result = dockPanelDialogs_Container.Focus();
+            dockPanelDialogs_Container.Focus();
             dockManager1.EndUpdate();
             dockPanelDialogs_Container.Focus();
         }
@@ -1131,7 +1131,7 @@ namespace quaveNia
             {
                 int lastProOption;
                 string message = "";
-                bool result = dynamicCrossProfile._Instance.undoLastChange(out message, out lastProOption);
+                dynamicCrossProfile._Instance.undoLastChange(out message, out lastProOption);
                 // lastProOption 0 means no further undo step remains, so the button is disabled.
                 if (lastProOption == 0)
                 {

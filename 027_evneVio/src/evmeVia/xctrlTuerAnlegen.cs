@@ -160,7 +160,7 @@ namespace evmeVia
 			bool matchFound = false;
 			for (int i = 0; i < HB_Options._TuerWerteTabelle.GetLength(0); i = checked(i + 1))
 			{
-				int itemIndex = comboBoxEditNorm.Properties.Items.Add(HB_Options._TuerWerteTabelle[i, 0].ToString() + " x " + HB_Options._TuerWerteTabelle[i, 1].ToString() + " m");
+				comboBoxEditNorm.Properties.Items.Add(HB_Options._TuerWerteTabelle[i, 0].ToString() + " x " + HB_Options._TuerWerteTabelle[i, 1].ToString() + " m");
 				// In edit mode, the table row whose width and height both match the existing door
 				// is preselected and "Standard" is chosen. Without a match, comboBoxEditMasse
 				// falls to index 0 (custom) below.

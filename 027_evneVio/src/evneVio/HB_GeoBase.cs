@@ -400,7 +400,7 @@ namespace evneVio
 			if (this.localinside == null)
 			{
 				this.localinside = new GeoToolInside();
-				bool lineAdded = this.localinside.AddLine(hullcurve2D.CreateGeoConnectedCurve().CreatePolyline());
+				this.localinside.AddLine(hullcurve2D.CreateGeoConnectedCurve().CreatePolyline());
 			}
 			GeoExtents extents = this.GetExtents();
 			// The centre of the extents is preferred as the flag position. Only when it lies

@@ -867,8 +867,8 @@ namespace evneVio
 
             // Walls of this floor are tested against the lower edge (doUK true), and walls of the
             // next lower floor against the upper edge. The returned flags are not used.
-            bool newWallsInside = CheckIfWallsAreInside(newWallsList, true);
-            bool oldWallsInside = CheckIfWallsAreInside(oldWallsList, false);
+            CheckIfWallsAreInside(newWallsList, true);
+            CheckIfWallsAreInside(oldWallsList, false);
         }
 
         #endregion

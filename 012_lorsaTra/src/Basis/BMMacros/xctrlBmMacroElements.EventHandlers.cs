@@ -446,7 +446,7 @@ namespace lorsaTra.Basis.BMMacros
             {
                 using (garvotorForm form = new garvotorForm("Makro-Verwaltung", true, true, section) { TopMost = false, FormBorderStyle = FormBorderStyle.Sizable })
                 {
-                    DialogResult dlg = form.ShowDialog(this);
+                    form.ShowDialog(this);
                 }
             }
             else

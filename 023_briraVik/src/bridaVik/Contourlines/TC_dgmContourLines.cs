@@ -238,7 +238,7 @@ namespace bridaVik.Contourlines
                 {
                     //falls zwei Punkte bereits auf gleicher Höhe liegen...
                     testAndDrawEdge(t.Edge1, step);
-                    bool hr2 = testAndDrawEdge(t.Edge2, step);
+                    testAndDrawEdge(t.Edge2, step);
                     testAndDrawEdge(t.Edge3, step);
                 }
             }
@@ -661,7 +661,7 @@ namespace bridaVik.Contourlines
                 GeoPoint srt, end;
                 calculateTextposition(c, out srt, out end);
                 GeoPoint mitte = new GeoPoint();
-                bool hr2 = tool.CalculateMidPoint(srt, end, ref mitte);
+                tool.CalculateMidPoint(srt, end, ref mitte);
                 double dirvec = tool.PointDirection(srt, end);
                 GeoPoint perpP2 = new GeoPoint();
                 tool.CalculatePointVector(mitte, 2, dirvec - (Math.PI / 2), ref perpP2);

@@ -236,7 +236,7 @@ namespace bridaVik.FunctionImport
                 p3.SetCoord(tri._Punkt3.Y, tri._Punkt3.X, tri._Punkt3.Z);
 
                 bounds.ExtendByPoint(p1);
-                bool sub = bounds.ExtendByPoint(p2);
+                bounds.ExtendByPoint(p2);
                 bounds.ExtendByPoint(p3);
             }
 
@@ -247,7 +247,7 @@ namespace bridaVik.FunctionImport
                 {
                     // Break line points go into the extents as they are, without the X/Y swap used
                     // for triangle points.
-                    bool sub = bounds.ExtendByPoint(edge._Punkte[i]);
+                    bounds.ExtendByPoint(edge._Punkte[i]);
                 }
             }
 

@@ -508,7 +508,6 @@ public class Aufmassassistent_DataPROJECT : SerializationInterface {
                                                                    typeof(double)));
                             returnTable.Columns.Add(new DataColumn(garvotor_xmlStrings.briraTo.DataStructures.Aufmassassistent_DataPROJECT._encr._CT("Åj-k"), 
                                                                    typeof(double)));
-                            GeometrieManager.GeoTool.Get();
 
                             // The lengths are read from the named line, so it is rebuilt from the
                             // point list first. Without that step, edits to the points would not

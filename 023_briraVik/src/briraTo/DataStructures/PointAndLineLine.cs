@@ -280,7 +280,6 @@ public class PointAndLineLine : PointAndLineBase, SerializationInterface, isl_in
             po.Y = namedLine.GetFirstVertex().Y + 0.2;
             var lineWitdh = 0.2;
             var pdfLineWitdh = 0.005;
-            displayString.ToString();
 
             drawPosFlag(graphiclist, displayString, lineWitdh, pdfLineWitdh, namedLine.GetFirstVertex(),
                         namedLine.GetFirstVertex(), po);
