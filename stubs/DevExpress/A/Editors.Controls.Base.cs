@@ -326,16 +326,26 @@ namespace DevExpress.XtraEditors
         protected override void OnAppearanceChanged() { base.OnAppearanceChanged(); AdjustSize(); }
         protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); if (autoSizeMode == LabelAutoSizeMode.Vertical) AdjustSize(); }
 
-        public override Size GetPreferredSize(Size proposedSize)
+        public override Size GetPreferredSize(Size proposedSize) => PreferredSizeAt(Width);
+
+        Size PreferredSizeAt(int width)
         {
             var img = CurrentImage;
             int imgW = img != null ? img.Width + (string.IsNullOrEmpty(Text) ? 0 : IndentBetweenImageAndText) : 0;
             int imgH = img?.Height ?? 0;
             Size ts;
             if (autoSizeMode == LabelAutoSizeMode.Vertical)
-                ts = TextRenderer.MeasureText(DisplayString ?? "", Font, new Size(Math.Max(1, Width - imgW), int.MaxValue), TextFormatFlags.WordBreak);
+                ts = TextRenderer.MeasureText(DisplayString ?? "", Font, new Size(Math.Max(1, width - imgW), int.MaxValue), TextFormatFlags.WordBreak);
             else ts = TextRenderer.MeasureText(string.IsNullOrEmpty(DisplayString) ? " " : DisplayString, Font);
             return new Size(ts.Width + imgW + Padding.Horizontal, Math.Max(ts.Height, imgH) + Padding.Vertical);
+        }
+        // A label that grows downwards takes the height its text needs at the width it is given, as an edit box
+        // with AutoHeight does: a layout that places it sets its final size at once, so no late size report of
+        // the window system sets off another layout.
+        protected override void SetBoundsCore(int x, int y, int width, int height, BoundsSpecified specified)
+        {
+            if (autoSizeMode == LabelAutoSizeMode.Vertical && Dock != DockStyle.Fill && Dock != DockStyle.Left && Dock != DockStyle.Right) height = PreferredSizeAt(width).Height;
+            base.SetBoundsCore(x, y, width, height, specified);
         }
         void AdjustSize()
         {
