@@ -1342,5 +1342,37 @@ namespace Program.Tests
                 Assert.Equal(100, axis._Length, 6);
             });
         }
+
+        /// <summary>
+        /// A drawing file gives back its line; a file that holds a type no drawing is made of is
+        /// refused with a message, and the loaded drawing stays.
+        /// </summary>
+        [Fact]
+        public void CadFile_LoadsItsDrawingBack_AndRefusesOtherTypes()
+        {
+            string file = Path.Combine(Path.GetTempPath(), "cad-" + Guid.NewGuid() + ".bin");
+            try
+            {
+                var drawing = new BralaVel.CAD_FileContainer { FilePath = file };
+                drawing.CADObjectList.Add(new BralaVel.CAD_Line(1, 2, 3, 4));
+                Assert.True(drawing.SaveDataToFile());
+
+                var loaded = new BralaVel.CAD_FileContainer { FilePath = file };
+                Assert.True(loaded.LoadDataFromFile());
+                var lineBack = Assert.IsType<BralaVel.CAD_Line>(loaded.CADObjectList.Cast<object>().Single());
+                Assert.Equal(4, lineBack.EndVertex.Y);
+
+                using (var stream = File.Create(file))
+                    new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter().Serialize(stream, new System.Collections.ArrayList { new System.Version(1, 2) });
+                bool loadedOther = true;
+                Assert.Single(Dialogs.Answer(() => loadedOther = loaded.LoadDataFromFile()));
+                Assert.False(loadedOther);
+                Assert.Same(lineBack, loaded.CADObjectList[0]);
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }

@@ -1,7 +1,12 @@
 using caldero;
 using galnono;
+using System;
 using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
 using System.IO;
+using System.Linq;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace BralaVel
@@ -77,7 +82,7 @@ namespace BralaVel
                 try
                 {
                     fs = new FileStream(FilePath, FileMode.Open);
-                    BinaryFormatter bf = new BinaryFormatter();
+                    BinaryFormatter bf = new BinaryFormatter { Binder = new DrawingTypesBinder() };
                     CADObjectList = bf.Deserialize(fs) as ArrayList;
                     fs.Close();
                     mitaZo.MemoryTool.PerformGarbageCollectionComplete();
@@ -138,6 +143,37 @@ namespace BralaVel
         public void ReadFastSerialisation(string filepath)
         {
             bool bOK = new SerializationTool().ReadFromFile(this, filepath, true, false);
+        }
+
+        /// <summary>
+        /// Lets a loaded file bring in only the types a drawing is made of: those of the program's own assemblies,
+        /// which lie beside this one, and from the framework plain values, colours, points and lists of them.
+        /// Any other type in the file stops the load before an object of it is made.
+        /// </summary>
+        private sealed class DrawingTypesBinder : SerializationBinder
+        {
+            private static readonly string programFolder = Path.GetDirectoryName(typeof(CAD_FileContainer).Assembly.Location);
+
+            private static readonly Type[] frameworkTypes = { typeof(string), typeof(decimal), typeof(DateTime), typeof(TimeSpan), typeof(Guid), typeof(Nullable<>),
+                typeof(ArrayList), typeof(List<>), typeof(Dictionary<,>), typeof(KeyValuePair<,>), typeof(Color), typeof(Point), typeof(PointF), typeof(Size), typeof(SizeF), typeof(Rectangle), typeof(RectangleF) };
+
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type type = Type.GetType(typeName + ", " + assemblyName, true);
+                if (!IsDrawingType(type))
+                    throw new SerializationException("Der Typ " + type.FullName + " gehört nicht zu einer Zeichnung.");
+                return type;
+            }
+
+            private static bool IsDrawingType(Type type)
+            {
+                if (type.HasElementType)
+                    return IsDrawingType(type.GetElementType());
+                if (type.IsGenericType && !type.IsGenericTypeDefinition)
+                    return IsDrawingType(type.GetGenericTypeDefinition()) && type.GetGenericArguments().All(IsDrawingType);
+                return type.IsPrimitive || type.IsEnum || frameworkTypes.Contains(type)
+                    || string.Equals(Path.GetDirectoryName(type.Assembly.Location), programFolder, StringComparison.OrdinalIgnoreCase);
+            }
         }
     }
 }
