@@ -507,5 +507,27 @@ namespace Program.Tests
                 Assert.Equal("01.0010=Aushub/120.5 m3", result[2]);
             }
         }
+
+        /// <summary>
+        /// In the billing periods dialog a start date cleared with the date editor leaves an empty
+        /// cell value; the period then holds no date, as for text that is not a date.
+        /// </summary>
+        [Fact]
+        public void BillingPeriods_ClearedStartDateHoldsNoDate()
+        {
+            sytaTec.GARVOTOR_Abrechnungszeitraume.Clear();
+            var period = new sytaTec.GARVOTOR_Abrechnungszeitraume.GARVOTOR_Abrechnungszeitraum();
+            sytaTec.GARVOTOR_Abrechnungszeitraume._Instance._AZList.Add(period);
+            using (var form = new pelveNo.xfrmAbrechnungszeitraeume())
+            {
+                form.Show();
+                var control = Field<pelveNo.xctrlAbrechnungszeitraeume>(form, "xctrlAbrechnungszeitraeume1");
+                var tree = Field<DevExpress.XtraTreeList.TreeList>(control, "treeListAZ");
+                tree.FocusedNode = tree.Nodes[0];
+                tree.Nodes[0].SetValue(Field<DevExpress.XtraTreeList.Columns.TreeListColumn>(control, "treeListColumnVonDatum"), null);
+                Assert.Equal(DateTime.MinValue, period.Von_Datum);
+            }
+            sytaTec.GARVOTOR_Abrechnungszeitraume.Clear();
+        }
     }
 }

@@ -299,14 +299,14 @@ namespace pelveNo
                 int blatt = 0;
                 // If the text does not parse, TryParse leaves 0, and 0 is stored as the sheet
                 // number.
-                bool blTryParse = int.TryParse(e.Value.ToString(), out blatt);
+                bool blTryParse = int.TryParse(e.Value?.ToString(), out blatt);
 
                 az.Von_Blatt = blatt;
             }
             else if (e.Column == treeListColumnBisBlatt)
             {
                 int blatt = 0;
-                bool blTryParse = int.TryParse(e.Value.ToString(), out blatt);
+                bool blTryParse = int.TryParse(e.Value?.ToString(), out blatt);
 
                 az.Bis_Blatt = blatt;
             }
@@ -315,14 +315,14 @@ namespace pelveNo
                 DateTime datum;
                 // If the text does not parse, the date becomes DateTime.MinValue and is stored as
                 // it is.
-                bool blTryParse = DateTime.TryParse(e.Value.ToString(), out datum);
+                bool blTryParse = DateTime.TryParse(e.Value?.ToString(), out datum);
 
                 az.Von_Datum = datum;
             }
             else if (e.Column == treeListColumnBisDatum)
             {
                 DateTime datum;
-                bool blTryParse = DateTime.TryParse(e.Value.ToString(), out datum);
+                bool blTryParse = DateTime.TryParse(e.Value?.ToString(), out datum);
 
                 az.Bis_Datum = datum;
             }
