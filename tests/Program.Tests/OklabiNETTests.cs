@@ -101,5 +101,12 @@ namespace Program.Tests
             version.Vernichte();
             Assert.Throws<ObjektGeloescht>(() => version.GibHauptversion());
         }
+
+        [Fact]
+        public void Datum_KopieBehaeltDieUhrzeit()
+        {
+            var kopie = Datum.Erzeuge(2024, 5, 17, 13, 45, 30, 250).Kopiere();
+            Assert.Equal(new[] { 2024, 5, 17, 13, 45, 30, 250 }, new[] { kopie.Jahr(), kopie.Monat(), kopie.Tag(), kopie.Stunde(), kopie.Minute(), kopie.Sekunde(), kopie.Millisekunde() });
+        }
     }
 }

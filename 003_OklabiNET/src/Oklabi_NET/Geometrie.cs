@@ -17,6 +17,10 @@ namespace Oklabi_NET
     unsafe public int Jahr( )  { return Module1.DatumGib( GibZeiger( this ), 0 ); }
     unsafe public int Monat( ) { return Module1.DatumGib( GibZeiger( this ), 1 ); }
     unsafe public int Tag( )   { return Module1.DatumGib( GibZeiger( this ), 2 ); }
+    unsafe public int Stunde( )       { return Module1.DatumGib( GibZeiger( this ), 3 ); }
+    unsafe public int Minute( )       { return Module1.DatumGib( GibZeiger( this ), 4 ); }
+    unsafe public int Sekunde( )      { return Module1.DatumGib( GibZeiger( this ), 5 ); }
+    unsafe public int Millisekunde( ) { return Module1.DatumGib( GibZeiger( this ), 6 ); }
   }
 
   //------------------------------------------------------------------------------------------------

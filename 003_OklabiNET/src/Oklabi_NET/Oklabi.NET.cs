@@ -956,9 +956,7 @@ namespace Oklabi_NET
     }
     public Datum Kopiere()
     {
-      // The copy takes year, month and day only; the hour, minute, second and millisecond set
-      // through the seven-argument Erzeuge are not copied.
-      Datum dat = new Datum( this.Jahr(), this.Monat(), this.Tag() );
+      Datum dat = new Datum( this.Jahr(), this.Monat(), this.Tag(), this.Stunde(), this.Minute(), this.Sekunde(), this.Millisekunde() );
       return dat;
     }
     [HandleProcessCorruptedStateExceptions]
