@@ -223,5 +223,19 @@ namespace Program.Tests
                 System.Threading.Thread.CurrentThread.CurrentCulture = culture;
             }
         }
+
+        /// <summary>
+        /// The orientation check of an area leaves the area's corners where they are; the
+        /// corners given against the clock are found so.
+        /// </summary>
+        [Fact]
+        public void AreaOrientationCheck_KeepsCorners()
+        {
+            var area = new MELSANOR.GARVOTOR_TEILFLAECHE();
+            area._PointList.AddRange(new[] { new MELSANOR.GARVOTOR_PUNKT(0, 0), new MELSANOR.GARVOTOR_PUNKT(10, 1), new MELSANOR.GARVOTOR_PUNKT(6, 10), new MELSANOR.GARVOTOR_PUNKT(-2, 5) });
+            Assert.False(area.imUhrzeigersinn());
+            Assert.Equal(new[] { 0.0, 0, 10, 1, 6, 10, -2, 5 }, area._PointList.SelectMany(p => new[] { p._PositionX, p._PositionY }));
+        }
+
     }
 }

@@ -1408,13 +1408,11 @@ namespace MELSANOR
         public bool imUhrzeigersinn()
         {
             GARVOTOR_PUNKT mittelpunkt = new GARVOTOR_PUNKT();
-            GARVOTOR_PUNKT horizontalLinks = this.getHorizontalPoint(true);
-            GARVOTOR_PUNKT horizontalRechts = this.getHorizontalPoint(false);
-            GARVOTOR_PUNKT vertikalOben = this.getVerticalPoint(true);
-            GARVOTOR_PUNKT vertikalUnten = this.getVerticalPoint(false);
+            GARVOTOR_PUNKT horizontalLinks = this.getHorizontalPoint(true).createCopy();
+            GARVOTOR_PUNKT horizontalRechts = this.getHorizontalPoint(false).createCopy();
+            GARVOTOR_PUNKT vertikalOben = this.getVerticalPoint(true).createCopy();
+            GARVOTOR_PUNKT vertikalUnten = this.getVerticalPoint(false).createCopy();
             double defferenz = vertikalOben._PositionX;
-            // The getter returns references into pointList, so these assignments move the area's
-            // own extreme points.
             vertikalOben._PositionX = horizontalLinks._PositionX;
             double neueBreite = vertikalOben._PositionX - defferenz;
             vertikalUnten._PositionX = vertikalUnten._PositionX + neueBreite;
