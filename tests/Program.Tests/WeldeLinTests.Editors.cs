@@ -237,5 +237,35 @@ namespace Program.Tests
             Assert.Equal(new[] { 0.0, 0, 10, 1, 6, 10, -2, 5 }, area._PointList.SelectMany(p => new[] { p._PositionX, p._PositionY }));
         }
 
+        /// <summary>
+        /// A returned manhole order with a polygonal manhole, whose base the export wrote as a
+        /// polygon, is read in for every manhole.
+        /// </summary>
+        [Fact]
+        public void ManholeOrder_PolygonalManholeImported()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            Pipe(Manhole("G1", 0, 100), Manhole("G2", 30, 99.7));
+            foreach (GarvotorSchacht m in net.dictManholes.Values)
+            {
+                m.ManholeSupplier = new CaldeDex.OrderTemplateSupplier(System.Guid.Empty, 1, "Betonwerk", "4711");
+                m.BasePartDesign = new CaldeDex.OrderTemplateItem(System.Guid.Empty, "Standard", 1);
+                m.ConnectingSystem = new CaldeDex.OrderTemplateItem(System.Guid.Empty, "Falz", 1);
+            }
+            GarvotorSchacht g1 = net.dictManholes["G1"];
+            g1.SetManholeType(GarvotorSchacht.schachtTypeList.polygonal);
+            foreach (var c in new[] { (-1, -1), (1, -1), (1, 1), (-1, 1), (-1, -1) }) g1.polyShape.AddPoint(new GeometrieManager.GeoPoint3D(c.Item1, c.Item2, 100));
+            net.setLinkToPipes(false);
+            string file = System.IO.Path.Combine(dir, "auftrag" + global::WeldeLin.FbsManholeOrder.SewereOrderTool.GetFileExtension(global::WeldeLin.FbsManholeOrder.FileTypes.CompanyToManufacturerPricingInquiry));
+            var order = new global::WeldeLin.FbsManholeOrder.OrderDataAdditional(System.DateTime.Now, new solvino.CondensedAddress(), new solvino.CondensedAddress(), "auftrag",
+                global::WeldeLin.FbsManholeOrder.FileTypes.CompanyToManufacturerPricingInquiry);
+            string mssg = null;
+            CloseWindows(() => Assert.True(global::WeldeLin.FbsManholeOrder.SewereOrderTool.ExportManholeOrder(net.AllNewManholes[0].ManholeSupplier, order, net.AllNewManholes.ToList(), true, file, out mssg), mssg));
+            Assert.True(global::WeldeLin.FbsManholeOrder.ManholeOrderRoot.FromFile(file, out var root, out mssg), mssg);
+            foreach (GarvotorSchacht m in net.dictManholes.Values) m.StandardShaft.Parts.Clear();
+            Assert.True(global::WeldeLin.FbsManholeOrder.SewereOrderTool.ImportManholeOrder(root));
+            Assert.All(net.dictManholes.Values, m => Assert.NotEmpty(m.StandardShaft.Parts));
+        }
     }
 }

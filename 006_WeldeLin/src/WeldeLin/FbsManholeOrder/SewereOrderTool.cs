@@ -693,14 +693,14 @@ namespace WeldeLin.FbsManholeOrder
                 {
                     GARVOTOR_errorList._Instance.addError($"No pricing group for {manhole.ManholeBase.OptionalPricingGroupId.ToString()}");
                 }
-                // The base is read as a round base, using its inner diameter for the diameter and
-                // the name.
+                // A round base gives its inner diameter for the diameter and the name; a polygonal
+                // base has none, so its diameter is 0.
                 garvotor_manhole.StandardShaft.Parts.Add(new GARVOTOR_SchachtUnterteil()
                 {
                     Bauteil_Typ = IslSchachtbauteilTyp.Schachtunterteil,
                     Bauhoehe = manhole.ManholeBase.Height,
-                    Durchmesser_unten = manhole.ManholeBase.ManholeBaseRound.InnerDiameter,
-                    Bezeichnung = $"SchachtUnterteil-DN{manhole.ManholeBase.ManholeBaseRound.InnerDiameter}",
+                    Durchmesser_unten = manhole.ManholeBase.ManholeBaseRound?.InnerDiameter ?? 0,
+                    Bezeichnung = $"SchachtUnterteil-DN{manhole.ManholeBase.ManholeBaseRound?.InnerDiameter}",
                     Wandstaerke_Boden = manhole.ManholeBase.SlabThickness,
                     Price = price
                 });
