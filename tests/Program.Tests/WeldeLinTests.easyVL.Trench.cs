@@ -53,5 +53,26 @@ namespace Program.Tests
                 Assert.Equal(new[] { 3.0, 5, 15 }, new[] { link.DistHorizontal, link.StartStatSecond.StationValue, link.EndStatSecond.StationValue }.Select(v => System.Math.Round(v, 3)));
             }
         }
+
+        /// <summary>
+        /// A pipe bent at three kinks: a station on its third leg reads that leg's direction,
+        /// its first kink and that kink's station.
+        /// </summary>
+        [Fact]
+        public void KinkedPipe_AngleAtStationOnThirdLeg()
+        {
+            global::WeldeLin.WeldeLin.Get().iniData(true);
+            global::WeldeLin.GarvotorHaltung pipe = Pipe(Manhole("W1", 0, 100), Manhole("W2", 50, 100));
+            pipe._PipeAxis.VertexList.Add(new global::WeldeLin.pipeKink { X = 10, Y = 0, Z = 100 });
+            pipe._PipeAxis.VertexList.Add(new global::WeldeLin.pipeKink { X = 20, Y = 0, Z = 100 });
+            pipe._PipeAxis.VertexList.Add(new global::WeldeLin.pipeKink { X = 20, Y = 20, Z = 100 });
+            Assert.True(pipe.CreatePipeGeom());
+            pipe.reCalcStationOfKinks();
+            double legStart = ((global::WeldeLin.pipeKink)pipe._PipeAxis.VertexList[1]).StationRohrLaenge + pipe.RohrAnfangStation;
+            GeometrieManager.GeoLine line = new GeometrieManager.GeoLine();
+            double angle = pipe.getPipeAngleAtStation(legStart + 10, ref line, out double lastStation);
+            Assert.Equal(GeometrieManager.GeoTool.Get().PointDirection(new GeometrieManager.GeoPoint(20, 0), new GeometrieManager.GeoPoint(20, 20)), angle, 6);
+            Assert.Equal(new[] { 20.0, 0, legStart }, new[] { line.SP.X, line.SP.Y, lastStation });
+        }
     }
 }

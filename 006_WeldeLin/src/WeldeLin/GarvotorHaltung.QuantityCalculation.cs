@@ -186,11 +186,12 @@ namespace WeldeLin
                 return GeometrieManager.GeoTool.Get().PointDirection((solsaBex.InterfacePointBase)new GeometrieManager.GeoPoint(((valtenia.VectorGeometry.Point)this.pipeAxis.VertexList.Last()).X, ((valtenia.VectorGeometry.Point)this.pipeAxis.VertexList.Last()).Y), (solsaBex.InterfacePointBase)this.haltungsende);
             }
 
-            // The loop returns at the first vertex the station lies beyond. If no vertex matches,
-            // the result is 0.
+            // The loop returns at the vertex that starts the segment holding the station. If no
+            // vertex matches, the result is 0.
             for (int i = 0; i < this.pipeAxis.VertexList.Count - 1; i++)
             {
-                if (station > (((pipeKink)this.pipeAxis.VertexList[i]).StationRohrLaenge + this.rohrAnfangStation))
+                if (station > (((pipeKink)this.pipeAxis.VertexList[i]).StationRohrLaenge + this.rohrAnfangStation)
+                    && station <= (((pipeKink)this.pipeAxis.VertexList[i + 1]).StationRohrLaenge + this.rohrAnfangStation))
                 {
                     gl.SP.X = ((valtenia.VectorGeometry.Point)this.pipeAxis.VertexList[i]).X;
                     gl.SP.Y = ((valtenia.VectorGeometry.Point)this.pipeAxis.VertexList[i]).Y;
