@@ -74,5 +74,25 @@ namespace Program.Tests
             Assert.Equal(GeometrieManager.GeoTool.Get().PointDirection(new GeometrieManager.GeoPoint(20, 0), new GeometrieManager.GeoPoint(20, 20)), angle, 6);
             Assert.Equal(new[] { 20.0, 0, legStart }, new[] { line.SP.X, line.SP.Y, lastStation });
         }
+
+        /// <summary>
+        /// A depth user formula on a pipe bent at two kinks gets a quantity of its own for each
+        /// section between the trench stations, named with the section's start station.
+        /// </summary>
+        [Fact]
+        public void UserFormula_DepthQuantityPerSection()
+        {
+            global::WeldeLin.WeldeLin.Get().iniData(true);
+            global::WeldeLin.GarvotorHaltung pipe = Pipe(Manhole("U1", 0, 100), Manhole("U2", 50, 100));
+            pipe._PipeAxis.VertexList.Add(new global::WeldeLin.pipeKink { X = 15, Y = 10, Z = 100 });
+            pipe._PipeAxis.VertexList.Add(new global::WeldeLin.pipeKink { X = 35, Y = 10, Z = 100 });
+            Assert.True(pipe.CreatePipeGeom());
+            pipe.reCalcStationOfKinks();
+            pipe.CalcAllQuantities(true);
+            pipe.CreateUserFormulaQuantity(new global::WeldeLin.GARVOTOR_UserFormula { Name = "Tiefe", FormulaText = "2", LocalType = global::WeldeLin.varType.tiefe });
+            var texts = pipe.NumericQuantities.Where(q => q.isUserFormula).Select(q => q.MengePosText).ToList();
+            Assert.True(texts.Count > 2, string.Join("; ", texts));
+            Assert.Equal(texts.Count, texts.Distinct().Count());
+        }
     }
 }

@@ -59,6 +59,11 @@ namespace WeldeLin
                 // nothing.
                 for (int i = 0; i < tempTrenchStationList.Count - 1; i++)
                 {
+                    // Each section gets its own quantity, made as the calling formula's one.
+                    QuantityContainer sectionMenge = new QuantityContainer(formula.OZ, formula.Unit, formula.Name, QtoTypes.Formel, cLink);
+                    sectionMenge.isUserFormula = true;
+                    if (UserFormulaHasFactor(formula, GetUserFormulaFactor()))
+                        sectionMenge.D11valueRow.factor = GetUserFormulaFactor();
                     // The section length is rounded to millimetres, e.g. 12.3456 - 10.0 gives
                     // 2.346.
                     formula.localLength = Math.Round(tempTrenchStationList[i + 1].StationValue - tempTrenchStationList[i].StationValue, 3);
@@ -67,13 +72,13 @@ namespace WeldeLin
                     formula.localWidth = tempTrenchStationList[i].GetFollowingTrenchWidth();
                     if (locType == varType.tiefe)
                     {
-                        // The depth is the mean of the fill depths behind both stations, e.g. (2.0
-                        // + 2.5) / 2 = 2.25.
-                        formula.localDepth = Math.Round((tempTrenchStationList[i + 1].GeomBehind.DepthFill + tempTrenchStationList[i].GeomBehind.DepthFill) / 2, 3);
+                        // The depth is the mean of the fill depths at both ends of the section, e.g.
+                        // (2.0 + 2.5) / 2 = 2.25.
+                        formula.localDepth = Math.Round((tempTrenchStationList[i + 1].GeomBefore.DepthFill + tempTrenchStationList[i].GeomBehind.DepthFill) / 2, 3);
                     }
-                    locMenge.MengePosText = formula.Name + " (" + garvotorFormat.format(tempTrenchStationList[i].StationValue, 3);
-                    locMenge.SetFormulas(formula.FormulaText, formula.GetDissolvedFormulaText());
-                    numericQuantities.Add(locMenge);
+                    sectionMenge.MengePosText = formula.Name + " (" + garvotorFormat.format(tempTrenchStationList[i].StationValue, 3);
+                    sectionMenge.SetFormulas(formula.FormulaText, formula.GetDissolvedFormulaText());
+                    numericQuantities.Add(sectionMenge);
                 }
             }
         }
