@@ -584,7 +584,7 @@ namespace WeldeLin
 
             pP.station = stat;
             pP.midPoint = p.gP;
-            pP.wP = p.pipeLink.GetPitWidthAtStation(stat);
+            pP.wP = p.pipeLink.GetPitWidthAtStation(stat - pipeSection.TakeWhile(h => h.Sewer != p.pipeLink).Sum(h => h.Sewer.Haltungslaenge));
             if (deltaZ > 0.0001)
             {
                 pP.wP = p.pipeLink.getWidthPairByDepthForModel(deltaZ, pP.wP.TotalWidth);
