@@ -131,14 +131,14 @@ namespace WeldeLin
             // start; the side is skipped when its elevation is fixed.
             if (manhole1.Equals(manhole))
             {
-                if (!isStartElevFix)
+                if (!isEndElevFix)
                 {
                     haltungsende.Z = InterpolPipeEnd(manhole2.Schachtmitte.Z);
                 }
             }
             else
             {
-                if (!isEndElevFix)
+                if (!isStartElevFix)
                 {
                     haltungsanfang.Z = interpolPipeStart(manhole1.Schachtmitte.Z);
                 }
