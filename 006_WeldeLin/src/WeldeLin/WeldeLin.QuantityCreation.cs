@@ -100,7 +100,7 @@ namespace WeldeLin
             {
                 if (dtSoilPositionsManhole.Rows.Count == 0)
                 {
-                    if (garvotorMessageBox.ShowMessage(Get().GetLocString(Constants.key_NoSoilPositionsInManholeCut) + System.Environment.NewLine + Get().GetLocString(Constants.key_UseExampleProjectFor_ManholePit_oderOz40101010) + System.Environment.NewLine + Get().GetLocString(Constants.key_DoyouWantToContinue), Get().GetLocString(Constants.key_Warning), new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage, null) == DialogResult.Yes) return false;
+                    if (garvotorMessageBox.ShowMessage(Get().GetLocString(Constants.key_NoSoilPositionsInManholeCut) + System.Environment.NewLine + Get().GetLocString(Constants.key_UseExampleProjectFor_ManholePit_oderOz40101010) + System.Environment.NewLine + Get().GetLocString(Constants.key_DoyouWantToContinue), Get().GetLocString(Constants.key_Warning), new DialogResult[] { DialogResult.Yes, DialogResult.No }, IconTypes.Frage, null) == DialogResult.No) return false;
                 }
             }
 
