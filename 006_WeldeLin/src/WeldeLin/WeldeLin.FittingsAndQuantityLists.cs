@@ -776,7 +776,7 @@ namespace WeldeLin
 
                     // Single quotes in the key are doubled so the key cannot end the filter's
                     // string literal early.
-                    var rwSelect = dtPositions.Select("LIKE '%" + rw[0].ToString().Replace("'", "''") + "%'");
+                    var rwSelect = dtPositions.Select(" [" + resources.QtyTyp + "] LIKE '%" + rw[0].ToString().Replace("'", "''") + "%'");
 
                     if (rwSelect.Length > 0)
 
