@@ -528,9 +528,9 @@ namespace WeldeLin
 				return "";
 			}
 
-			if (dtTemp.Columns.Contains("IsZulage"))
+			if (dtTemp.Columns.Contains("NurZulage"))
 			{
-				bool.TryParse(dtTemp.Rows[layerIndex]["IsZulage"].ToString(), out isZulage);
+				bool.TryParse(dtTemp.Rows[layerIndex]["NurZulage"].ToString(), out isZulage);
 			}
 			return this.GetOZFromRow(dtTemp.Rows[layerIndex], typ);
 		}
