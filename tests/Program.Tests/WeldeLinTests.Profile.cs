@@ -67,5 +67,130 @@ namespace Program.Tests
             }
             finally { form.Close(); }
         }
+
+        /// <summary>
+        /// The trench of a run of two pipes takes the width at a support station of the second
+        /// pipe from that pipe's own station: 5 m into a pipe whose trench narrows only near its
+        /// shallow end keeps the wide trench.
+        /// </summary>
+        [Fact]
+        public void TrenchOfRun_SecondPipeStation_WidthAtPipeOwnStation()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            GarvotorSchacht s2 = Manhole("P2", 20, 100.2), s3 = Manhole("P3", 40, 100.4);
+            s3.GroundLevelOld = 101.4;
+            GarvotorHaltung p1 = Pipe(Manhole("P1", 0, 100), s2), p2 = Pipe(s2, s3);
+            net.setLinkToPipes(false);
+            p2.PipeSupport.Add(new GARVOTOR_pipeSupport { Station = 5 });
+            // As the quantity take-off before it: each pipe's trench stations.
+            p1.FillTrenchStationList();
+            p2.FillTrenchStationList();
+            var run = new ISL_SectionProfile();
+            run._PipeSection.Add(new GarvotorHaltungProfile { Sewer = p1 });
+            run._PipeSection.Add(new GarvotorHaltungProfile { Sewer = p2 });
+            var left = run.createPitPlanum(false, 0).leftLine.PL;
+            Assert.Equal(0.4, p2.GetPitWidthAtStation(19).leftWidth, 3);
+            Assert.Equal(0.55, left.Single(p => System.Math.Abs(p.X - 25.5) < 0.01).Y, 3);
+        }
+
+        /// <summary>
+        /// Raising a pipe's start manhole keeps the pipe's fixed end height; with the start fixed
+        /// instead, the free end follows the new fall towards an end manhole with automatic fall.
+        /// </summary>
+        [Fact]
+        public void ManholeRaised_FixedPipeEndKept_FreeEndFollows()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            GarvotorSchacht top = Manhole("F1", 0, 100), end = Manhole("F2", 40, 99.6);
+            GarvotorHaltung pipe = Pipe(top, end);
+            net.setLinkToPipes(false);
+            end.IsAutomaticFall = true;
+            end.BasisDurchmesser = 1;
+            pipe.IsEndElevFix = true;
+            pipe.Haltungsende.Z = 99.9;
+            top.Schachtmitte.Z = 100.5;
+            top.RefreshOwnGeomAndConnectedObjects(100, false, false);
+            Assert.Equal(99.9, pipe.Haltungsende.Z, 3);
+            pipe.IsEndElevFix = false;
+            pipe.IsStartElevFix = true;
+            top.Schachtmitte.Z = 101.2;
+            top.RefreshOwnGeomAndConnectedObjects(100.5, false, false);
+            // 99.6 + (101.2 - 99.6) / 40 x half the base diameter
+            Assert.Equal(99.62, pipe.Haltungsende.Z, 3);
+        }
+
+        /// <summary>
+        /// The quantity take-off with manhole pits but no soil positions for them asks whether to
+        /// go on; answered Yes, it takes off the pipe's excavation.
+        /// </summary>
+        [Fact]
+        public void Quantities_ManholePitWithoutSoilPositions_YesGoesOn()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            GarvotorHaltung pipe = Pipe(Manhole("M1", 0, 100), Manhole("M2", 40, 99.6));
+            clsNavigationToolPipe.ResetFilter();
+            caltaBex.projectManagermentInterface._Instance.GraphicConnection.GraphicToUserInterface = new lorlaZa.xctrlGraphicView2D.LocalGraphicWindowInterface2D { ViewWindow = new lorlaZa.xctrlGraphicView2D() };
+            net.isPositionAtObjects = false;
+            net.isManholePit = true;
+            net.optIsAushubWieHaltung = false;
+            try
+            {
+                Dialogs.Answer(() => net.CreateAllQuantitiesWithProgress(false, true), f => { if (f is DevExpress.XtraEditors.XtraMessageBoxForm) f.DialogResult = DialogResult.Yes; else f.Close(); });
+                Assert.NotEmpty(pipe.AushubObjekte);
+            }
+            finally
+            {
+                net.isPositionAtObjects = true;
+                net.isManholePit = false;
+                net.optIsAushubWieHaltung = true;
+                clsNavigationToolPipe.RefreshPipeFilter(true);
+            }
+        }
+
+        /// <summary>
+        /// A position filled in the temporary position table is copied back to its row of the
+        /// position table.
+        /// </summary>
+        [Fact]
+        public void TempPositions_FilledValue_CopiedBack()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            System.Data.DataRow row = net.dtPositions.Rows.Add("Ummantelung_150", "");
+            net.dtTempPositions.Rows.Add("Ummantelung_150", "01.02.0030");
+            net.copyPosFromTempTable();
+            Assert.Equal("01.02.0030", row[1]);
+        }
+
+        /// <summary>
+        /// With the horizontal cut, a soil layer marked as surcharge only in the soil table is
+        /// taken off as surcharge.
+        /// </summary>
+        [Fact]
+        public void HorizontalCut_SurchargeSoilLayer_IsSurcharge()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            GarvotorHaltung pipe = Pipe(Manhole("H1", 0, 100), Manhole("H2", 40, 99.6));
+            net.AddSoilPosition("01.01.0010", "", "", 1.25, "Boden");
+            net.AddSoilPosition("01.01.0020", "", "", 10, "Fels");
+            net.dtSoilPositions.Rows[1]["NurZulage"] = true;
+            net.isPositionAtObjects = false;
+            net.IsHorizontalCut = true;
+            try
+            {
+                Assert.Equal("01.01.0020", net.GetSoilOZ(1, 2, entwTypeList.Mischwasser, pipe, out bool isZulage));
+                Assert.True(isZulage);
+            }
+            finally
+            {
+                net.isPositionAtObjects = true;
+                net.IsHorizontalCut = false;
+                net.dtSoilPositions.Rows.Clear();
+            }
+        }
     }
 }
