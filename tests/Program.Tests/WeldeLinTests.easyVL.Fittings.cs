@@ -55,5 +55,18 @@ namespace Program.Tests
                 public override alveRo.Control3D GetMainView3D() { return null; }
             }
         }
+
+        /// <summary>
+        /// A terrain segment from station 25 (4.0) to 26 (6.0) crosses a soil boundary that runs
+        /// flat at 0, rises and runs flat at 5 at its third part: the cut is at station 25.5, 5.
+        /// </summary>
+        [Fact]
+        public void HorizonCutPoint_OnLaterBoundaryPart()
+        {
+            var boundary = new GeometrieManager.GeoObjectPolyline();
+            boundary.AddPoint(0, 0); boundary.AddPoint(10, 0); boundary.AddPoint(20, 5); boundary.AddPoint(30, 5);
+            global::WeldeLin.layerVertex cut = global::WeldeLin.clsHorizonTools.GetCutPoint(new global::WeldeLin.layerVertex(25, 4), new global::WeldeLin.layerVertex(26, 6), boundary);
+            Assert.Equal(new[] { 25.5, 5 }, new[] { cut.Station, cut.Elevation });
+        }
     }
 }

@@ -51,7 +51,7 @@ namespace WeldeLin
             layerVertex cutPoint = null;
             GeoToolIntersection intersect = new GeoToolIntersection();
 
-            intersect.CurrentPerformMode = GeoToolIntersection.PerformMode.AllPoints;
+            intersect.CurrentPerformMode = GeoToolIntersection.PerformMode.OnlyAbsolutePoints;
             intersect.DoSortPoints = true;
 
             GeoLine geoSegmentLine = null;
@@ -62,8 +62,7 @@ namespace WeldeLin
                 locSegment = new GeoLine(v1.Station, v1.Elevation, v2.Station, v2.Elevation);
 
                 intersect.SetData(geoSegmentLine, locSegment);
-                // The loop stops at the first segment where Perform succeeds, even if that segment
-                // yields no cut points, so later segments are never checked.
+                // Only cuts within both segments count; the loop stops at the first segment that has one.
                 if (intersect.Perform() == true)
                 {
                     if (intersect.CPL.Count > 0) //Erfolg
