@@ -68,5 +68,32 @@ namespace Program.Tests
             global::WeldeLin.layerVertex cut = global::WeldeLin.clsHorizonTools.GetCutPoint(new global::WeldeLin.layerVertex(25, 4), new global::WeldeLin.layerVertex(26, 6), boundary);
             Assert.Equal(new[] { 25.5, 5 }, new[] { cut.Station, cut.Elevation });
         }
+
+        /// <summary>
+        /// Linking the quantity formulas to the excavation table: a formula linked before does
+        /// not end the pass; a later formula gets the ID of its depth's row, one whose depth has
+        /// no row is dropped.
+        /// </summary>
+        [Fact]
+        public void OzLinks_LaterFormulasLinkedAfterALinkedOne()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            global::WeldeLin.GarvotorHaltung pipe = Pipe(Manhole("Z1", 0, 100), Manhole("Z2", 30, 99.7));
+            net.AddSoilPosition("01.01.0010", "", "", 2.0, "Boden");
+            try
+            {
+                Guid row = (Guid)net.dtSoilPositions.Rows[0]["ID"];
+                foreach (double depth in new[] { 1.5, 2.0, 3.0 })
+                    pipe.OzList.Add(new global::WeldeLin.garvotorOzLink { typ = global::WeldeLin.isl_mengenTypen.Aushub, bisTiefe = depth, rowID = depth == 1.5 ? Guid.NewGuid() : Guid.Empty });
+                typeof(global::WeldeLin.WeldeLin).GetMethod("refreshOZLinkIDs", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(net, null);
+                Assert.Equal(new[] { 1.5, 2.0 }, pipe.OzList.Select(l => l.bisTiefe));
+                Assert.Equal(row, pipe.OzList[1].rowID);
+            }
+            finally
+            {
+                net.dtSoilPositions.Rows.Clear();
+            }
+        }
     }
 }

@@ -99,11 +99,10 @@ namespace WeldeLin
 				// of 0 or 0.001 m means the formula has no depth binding.
 				if (item.bisTiefe > 0.001)
 				{
-					// Returns true at the first formula that already has a row ID. Formulas after
-					// it in the list are neither linked nor checked by the removal pass below.
+					// A formula that already has a row ID keeps it; the formulas after it are still linked.
 					if (item.rowID != Guid.Empty)
 					{
-						return true;
+						continue;
 					}
 					DataTable soilTable = getSignificantDepthTable(item.typ, sewerObjType);
 					item.rowID = getRowID(soilTable, item.bisTiefe, sewerObjType, item.typ);
