@@ -95,5 +95,28 @@ namespace Program.Tests
                 net.dtSoilPositions.Rows.Clear();
             }
         }
+
+        /// <summary>
+        /// A manhole by two distances: when the user cancels the point input that chooses one of
+        /// the two intersections, no intersection is returned; a cancelled reference point is no
+        /// point either.
+        /// </summary>
+        [Fact]
+        public void ManholeByCut_CancelledPointInput_NoPoint()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            GeometrieManager.GeoPoint3D found = new GeometrieManager.GeoPoint3D(1, 1, 0);
+            lorlaVexTests.RunWithClicks(() => found = net.findManHoleByCut(new GeometrieManager.GeoPoint3D(0, 0, 0), new GeometrieManager.GeoPoint3D(6, 0, 0), 5, 5));
+            Assert.Null(found);
+            // The reference point's input also offers a selection, which the main window's UI switches on.
+            FieldInfo ui = typeof(caltaBex.projectManagermentUI).GetField("_instance", BindingFlags.NonPublic | BindingFlags.Static);
+            object before = ui.GetValue(null);
+            ui.SetValue(null, Activator.CreateInstance(typeof(caltaBex.projectManagermentUI).GetNestedType("LocalProjectManagermentUI", BindingFlags.NonPublic), true));
+            bool picked = true;
+            try { lorlaVexTests.RunWithClicks(() => picked = net.getRefpointCoord2d(out _, out _, "Punkt")); }
+            finally { ui.SetValue(null, before); }
+            Assert.False(picked);
+        }
     }
 }

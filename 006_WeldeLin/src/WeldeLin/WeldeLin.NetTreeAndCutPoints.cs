@@ -478,6 +478,7 @@ namespace WeldeLin
             double px = 0d;
             double py = 0d;
             double pz = 0d;
+            bool retVal = false;
             gpRef = new GeoPoint3D(px, py, pz);
             graphicInteractiveContext ctx = kanalModuleInterface.GraficSoureSewerModule.CreateInteractiveContext(false);
             ctx.DisplayText(commandText);
@@ -492,6 +493,7 @@ namespace WeldeLin
                         px = punktAbstand.X;
                         py = punktAbstand.Y;
                         pz = punktAbstand.Z;
+                        retVal = true;
                     }
                     catch
                     {
@@ -506,12 +508,13 @@ namespace WeldeLin
                 pz = 0.0;
                 px = ctx.SelectedCoordX;
                 py = ctx.SelectedCoordY;
+                retVal = true;
             }
             gpRef.X = System.Math.Round(px, 3);
             gpRef.Y = System.Math.Round(py, 3);
             gpRef.Z = System.Math.Round(pz, 3);
             ctx.CloseContextOnly();
-            return true;
+            return retVal;
         }
 
 
@@ -569,7 +572,7 @@ namespace WeldeLin
                 }
             }
             ctx.CloseContextOnly();
-            return true;
+            return ik == InputKind.InputCoord || ik == InputKind.InputSelect;
         }
 
 
@@ -687,6 +690,10 @@ namespace WeldeLin
                 // input starts.
                 Application.DoEvents();
                 bool ret = getRefpointCoord(false, out retPoint, "Punkt eingeben");
+                if (!ret)
+                {
+                    return null;
+                }
                 // The click only chooses between the two intersections. Its own X/Y are replaced,
                 // e.g. with intersections (3,4) and (3,-4) a click at (2,1) yields (3,4).
                 GeoPoint cutP2c = Get().findNearestPoint(cutP1, cutP2, retPoint);
