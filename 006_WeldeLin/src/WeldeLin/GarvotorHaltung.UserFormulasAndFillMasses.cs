@@ -55,6 +55,7 @@ namespace WeldeLin
                 {
                     tempTrenchStationList = trenchStationList.Where(s => s.HasAnyMeaning(TrenchStationMeanings.TrenchStart | TrenchStationMeanings.Kink | TrenchStationMeanings.WidthChange | TrenchStationMeanings.Support | TrenchStationMeanings.Exchange | TrenchStationMeanings.Pavement | TrenchStationMeanings.TrenchEnd | TrenchStationMeanings.Prolongation | TrenchStationMeanings.OtherChange | TrenchStationMeanings.UserShoring)).ToList();
                 }
+                double userformulaFactor = GetUserFormulaFactor();
                 // Consecutive stations form sections, so a list with fewer than two stations adds
                 // nothing.
                 for (int i = 0; i < tempTrenchStationList.Count - 1; i++)
@@ -62,8 +63,8 @@ namespace WeldeLin
                     // Each section gets its own quantity, made as the calling formula's one.
                     QuantityContainer sectionMenge = new QuantityContainer(formula.OZ, formula.Unit, formula.Name, QtoTypes.Formel, cLink);
                     sectionMenge.isUserFormula = true;
-                    if (UserFormulaHasFactor(formula, GetUserFormulaFactor()))
-                        sectionMenge.D11valueRow.factor = GetUserFormulaFactor();
+                    if (UserFormulaHasFactor(formula, userformulaFactor))
+                        sectionMenge.D11valueRow.factor = userformulaFactor;
                     // The section length is rounded to millimetres, e.g. 12.3456 - 10.0 gives
                     // 2.346.
                     formula.localLength = Math.Round(tempTrenchStationList[i + 1].StationValue - tempTrenchStationList[i].StationValue, 3);
