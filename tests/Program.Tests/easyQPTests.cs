@@ -110,5 +110,21 @@ namespace Program.Tests
 
             Assert.Equal(new[] { (0.0, 2.0), (1.0, 0.0), (2.0, 0.0), (3.0, 2.0) }, coupled.ConvertAll(p => (System.Math.Round(p.Y, 6), System.Math.Round(p.Z, 6))).ToArray());
         }
+
+        [Fact]
+        public void DeletingAPointInTheMiddleRenumbersTheRestWithNoGap()
+        {
+            Tabellenverwaltung tabV = new Tabellenverwaltung(null);
+            DataTable points = tabV.ActualDataSet.Tables.Add("Punkt");
+            foreach (string column in new[] { "Horizont_ID", "Punktbedeutung", "x", "Punktnummer" })
+                points.Columns.Add(column, typeof(string));
+            points.Rows.Add("1", "A", "0", "1");
+            points.Rows.Add("1", "B", "1", "2");
+            points.Rows.Add("1", "C", "2", "3");
+
+            tabV.deletePointFromDataSet("1", "B", "1", "0");
+
+            Assert.Equal(new[] { "A 1", "C 2" }, System.Array.ConvertAll(points.Select(), r => r["Punktbedeutung"] + " " + r["Punktnummer"]));
+        }
     }
 }

@@ -312,12 +312,11 @@ namespace BELVOLIO.Datenhaltung {
 				foundPoints1 = ds.Tables[ "Punkt" ].Select( "Horizont_ID='" + actSelectedHorizonID + "' AND x='" + xPos + "'" );
 			}
 
-			// This list is taken before the removal, so it still holds the removed row.
-			DataRow[] foundPoints2 = ds.Tables[ "Punkt" ].Select( "Horizont_ID='" + actSelectedHorizonID + "'" );
-
 			if ( foundPoints1.Length != 0 ) {
 				ds.Tables[ "Punkt" ].Rows.Remove( foundPoints1[ 0 ] );
 			}
+			// This list is taken after the removal, so it holds the remaining points only.
+			DataRow[] foundPoints2 = ds.Tables[ "Punkt" ].Select( "Horizont_ID='" + actSelectedHorizonID + "'" );
 			//Die Zeilen mit den neuen aufsteigend sortierten Punktnummern updaten
 			pointName = 1;
 			// The remaining points are renumbered 1, 2, 3… in Select order with no gaps.
