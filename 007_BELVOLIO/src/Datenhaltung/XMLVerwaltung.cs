@@ -511,10 +511,8 @@ public class XMLVerwaltung {
                 ArrayList al = new ArrayList();
                 al.Add(statName);
 
-                // When the axis node is absent, the method calls itself with the same arguments.
+                // When the axis node is absent, nothing is stored and the file stays as it was.
                 // The list al is built but never used.
-                this.storeHorizonsToXML(axisNameH, statName.ToString(), horName.ToString(), pArr, isAllowedReplace);
-
                 return;
             }
 
