@@ -1082,8 +1082,8 @@ namespace BELVOLIO.Visualisierung
         private void CNHorizont_KeyDown(object sender, System.Windows.Forms.KeyEventArgs e)
         {
             if (e.KeyCode == Keys.Escape) Close();
-            // Return runs the same path as the OK button, including the save.
-            if (e.KeyCode == Keys.Return)
+            // Return runs the same path as the OK button, including the save, while OK is enabled.
+            if (e.KeyCode == Keys.Return && this.bCNHorOK.Enabled)
             {
                 System.EventArgs e2 = new System.EventArgs();
                 this.bCNHorOK_click(this.bCNHorOK, e2);
