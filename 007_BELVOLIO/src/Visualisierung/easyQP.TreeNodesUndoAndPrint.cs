@@ -480,7 +480,7 @@ namespace BELVOLIO.Visualisierung
                 if (theUndoPoint.pointName.IndexOf("del|", 0) != -1)
                 {
                     theUndoPoint.pointName = theUndoPoint.pointName.Replace("del|", "");
-                    tabV.deletePointFromDataSet(theUndoPoint.horID, theUndoPoint.pointName, theUndoPoint.axisDist, theUndoPoint.height);
+                    tabV.deletePointFromDataSet(theUndoPoint.horID, theUndoPoint.pointMeaning, theUndoPoint.axisDist, theUndoPoint.height);
                 }
                 //Add Point (Undo)
                 else if (theUndoPoint.pointName.IndexOf("add|", 0) != -1)
@@ -589,7 +589,7 @@ namespace BELVOLIO.Visualisierung
                     else if (theRedoPoint.pointName.IndexOf("add|", 0) != -1)
                     {
                         theRedoPoint.pointName = theRedoPoint.pointName.Replace("add|", "");
-                        tabV.deletePointFromDataSet(theRedoPoint.horID, theRedoPoint.pointName, theRedoPoint.axisDist, theRedoPoint.height);
+                        tabV.deletePointFromDataSet(theRedoPoint.horID, theRedoPoint.pointMeaning, theRedoPoint.axisDist, theRedoPoint.height);
                     }
                     //Modify Point (Redo)
                     else
