@@ -126,5 +126,47 @@ namespace Program.Tests
 
             Assert.Equal(new[] { "A 1", "C 2" }, System.Array.ConvertAll(points.Select(), r => r["Punktbedeutung"] + " " + r["Punktnummer"]));
         }
+
+        /// <summary>
+        /// The dialog on vertical and misplaced points of a conversion, shown over its progress bar
+        /// (none where the conversion has none). Konvertierung reads the main window's
+        /// configuration folder when built, so the dialog gets one made without its constructor.
+        /// </summary>
+        private static System.Windows.Forms.Form ShownVerticalDialog(BELVOLIO.Visualisierung.ProgressDialog bar)
+        {
+            System.Type konvType = typeof(Tabellenverwaltung).Assembly.GetType("BELVOLIO.Datenhaltung.Konvertierung");
+            object konv = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(konvType);
+            konvType.GetField("tmpProgressBar").SetValue(konv, bar);
+            var dialog = (System.Windows.Forms.Form)System.Activator.CreateInstance(konvType.Assembly.GetType("BELVOLIO.Datenhaltung.VerticalDialog"),
+                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic, null, new object[] { new ArrayList(), new ArrayList(), new ArrayList(), konv }, null);
+            bar?.Show();
+            dialog.Show();
+            return dialog;
+        }
+
+        [Fact]
+        public void LogEditorThatCannotStartLeavesTheDialogAndTheProgressBarOpen()
+        {
+            using (var bar = new BELVOLIO.Visualisierung.ProgressDialog())
+            using (System.Windows.Forms.Form dialog = ShownVerticalDialog(bar))
+            {
+                // There is no editor here: the user is told that no log is there.
+                Assert.Single(Dialogs.Answer(() => Dialogs.Named<System.Windows.Forms.Button>(dialog, "buttonList").PerformClick()));
+
+                Assert.False(bar.IsDisposed);
+                Assert.True(dialog.Visible);
+            }
+        }
+
+        [Fact]
+        public void CancelClosesTheDialogOfAConversionWithNoProgressBar()
+        {
+            using (System.Windows.Forms.Form dialog = ShownVerticalDialog(null))
+            {
+                Dialogs.Named<System.Windows.Forms.Button>(dialog, "buttonCancel").PerformClick();
+
+                Assert.False(dialog.Visible);
+            }
+        }
     }
 }

@@ -502,10 +502,10 @@ namespace BELVOLIO.Datenhaltung
 
 		private void button2_Click(object sender, System.EventArgs e)
 		{
-			// Cancelling also shuts the conversion's progress bar, which the dialog does not own;
-			// this assumes konv.tmpProgressBar is still open.
-			konv.tmpProgressBar.Close();
-			konv.tmpProgressBar.Dispose();
+			// Cancelling also shuts the conversion's progress bar, which the dialog does not own,
+			// where the conversion has one.
+			konv.tmpProgressBar?.Close();
+			konv.tmpProgressBar?.Dispose();
 			Close();
 		}
 
@@ -564,11 +564,9 @@ namespace BELVOLIO.Datenhaltung
 			}
 			catch (Exception)
 			{
-				// Any failure to start the editor is treated as a missing log, and the progress
-				// bar is closed here as well while the dialog stays open.
+				// Any failure to start the editor is treated as a missing log; the dialog and the
+				// conversion's progress bar stay open.
 				System.Windows.Forms.DialogResult result = System.Windows.Forms.MessageBox.Show("Leider steht kein Logfile zur Verfügung. Das könnte daran liegen, dass sie das  Konvertierungsprogramm in den letzten 7 Tagen nicht ausgeführt haben.");
-				konv.tmpProgressBar.Close();
-				konv.tmpProgressBar.Dispose();
 			}
 		}
 	}
