@@ -192,5 +192,30 @@ namespace Program.Tests
                 net.dtSoilPositions.Rows.Clear();
             }
         }
+
+        /// <summary>
+        /// The check list prints a pipe's bedding entries once, under one header.
+        /// </summary>
+        [Fact]
+        public void CheckList_PipeSupport_PrintedOnce()
+        {
+            using (ListTemplate())
+            {
+                global::WeldeLin.WeldeLin.Get().iniData(true);
+                Pipe(Manhole("R1", 0, 100), Manhole("R2", 30, 99.7)).PipeSupport.Add(new GARVOTOR_pipeSupport { Station = 5, Dicke = 0.2 });
+                kanalUserInterface ui = kanalUserInterface._Instance;
+                ui.OpenViewer = false;
+                var files = ui.startPDF_Print(false, true, false, false, false, false, false, false, false, false, false, false, false, false, true, false,
+                    "14.12.2026", 1);
+                var latin1 = System.Text.Encoding.GetEncoding("ISO-8859-1");
+                string pdf = latin1.GetString(System.IO.File.ReadAllBytes(Assert.Single(files))), text = "";
+                files.ForEach(System.IO.File.Delete);
+                // The pages' text, from their compressed content streams (past the two-byte zlib header).
+                foreach (System.Text.RegularExpressions.Match m in System.Text.RegularExpressions.Regex.Matches(pdf, "/FlateDecode>>\nstream\n"))
+                    using (var inflate = new System.IO.Compression.DeflateStream(new System.IO.MemoryStream(latin1.GetBytes(pdf.Substring(m.Index + m.Length + 2))), System.IO.Compression.CompressionMode.Decompress))
+                        text += new System.IO.StreamReader(inflate, latin1).ReadToEnd();
+                Assert.Single(System.Text.RegularExpressions.Regex.Matches(text, "Dic\\.:"));
+            }
+        }
     }
 }

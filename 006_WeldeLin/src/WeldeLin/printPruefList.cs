@@ -320,8 +320,7 @@ namespace WeldeLin
                 printPavement(pipe.EinbauOberbau, "Oberbau Einbau", fp, fp_SubTitle);
                 printPitWidth(pipe, "Grabenbreiten", fp, fp_SubTitle);
 
-                printPipeSupport(pipe, "Rohrauflager: Kies", fp, fp_SubTitle);
-                printPipeSupport(pipe, "Rohrauflager: Beton", fp, fp_SubTitle);
+                printPipeSupport(pipe, "Rohrauflager", fp, fp_SubTitle);
                 printFillSections(pipe, "Verfüllklasse / Kieslieferung", fp, fp_SubTitle);
                 printSoilExchange(pipe.BodenAustausch, "Bodenaustausch", fp, fp_SubTitle);
                 printHorizons(pipe, "Homogenbereiche", fp, fp_SubTitle);
