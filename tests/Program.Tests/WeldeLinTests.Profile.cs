@@ -217,5 +217,34 @@ namespace Program.Tests
                 Assert.Single(System.Text.RegularExpressions.Regex.Matches(text, "Dic\\.:"));
             }
         }
+
+        /// <summary>
+        /// The soil position check of the manhole table reads each of its rows: a later row
+        /// without a position is reported.
+        /// </summary>
+        [Fact]
+        public void ManholeSoilPositions_LaterRowWithoutPosition_Reported()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            System.Data.DataTable table = net.dtSoilPositionsManhole;
+            // The table as loaded with its position columns, which the check reads.
+            string[] columns = { "01.02", "01.03", "02.01" };
+            foreach (string column in columns) table.Columns.Add(column);
+            try
+            {
+                System.Data.DataRow first = table.NewRow();
+                first["01.02"] = "01.01.0010";
+                table.Rows.Add(first);
+                table.Rows.Add(table.NewRow());
+                Assert.False(net.TestManholeCutPosUnits(out string mssg));
+                Assert.Contains("Keine Position in Schacht-Soil-Position Datenblock", mssg);
+            }
+            finally
+            {
+                table.Rows.Clear();
+                foreach (string column in columns) table.Columns.Remove(column);
+            }
+        }
     }
 }

@@ -654,11 +654,9 @@ namespace WeldeLin
             bool ok = true;
             foreach (DataRow dr in dtSoilPositionsManhole.Rows)
             {
-                // The loop walks every row but always reads Rows[0], so each pass checks the same
-                // first row; index only numbers the messages. Any row with a defined unit is
-                // reported as not in metres, and rows whose unit is undefined are skipped without
-                // error.
-                oz = findOzOfRow(dtSoilPositionsManhole.Rows[0]);
+                // index only numbers the messages. Any row with a defined unit is reported as not
+                // in metres, and rows whose unit is undefined are skipped without error.
+                oz = findOzOfRow(dr);
                 if (oz != "")
                 {
                     unit = GetUnitFromLV(oz);
