@@ -246,5 +246,32 @@ namespace Program.Tests
                 foreach (string column in columns) table.Columns.Remove(column);
             }
         }
+
+        /// <summary>
+        /// Positions copied from a spreadsheet (lines ending in CR LF) are pasted into the
+        /// object grid as copied; a quoted value loses its quotes.
+        /// </summary>
+        [Fact]
+        public void PositionPaste_SpreadsheetLines_ValuesAsCopied()
+        {
+            var table = new System.Data.DataTable();
+            table.Columns.Add("OZ", typeof(string));
+            table.Rows.Add("");
+            table.Rows.Add("");
+            using (Form form = new Form())
+            {
+                var grid = new DevExpress.XtraGrid.GridControl { Dock = DockStyle.Fill };
+                var view = new DevExpress.XtraGrid.Views.Grid.GridView(grid);
+                grid.MainView = view;
+                grid.DataSource = table;
+                form.Controls.Add(grid);
+                form.Show();
+                Clipboard.SetText("01.02.0030\r\n\"01.02.0040\"\r\n");
+                var paste = typeof(xctrlPositionAtObjects).GetMethod("PasteFromClipboardForFilterpanel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+                // Asked whether more columns lie to the left: No.
+                Dialogs.Answer(() => paste.Invoke(null, new object[] { view, view.Columns["OZ"], 0 }), f => f.DialogResult = DialogResult.No);
+                Assert.Equal(new[] { "01.02.0030", "01.02.0040" }, table.Rows.Cast<System.Data.DataRow>().Select(r => r[0]));
+            }
+        }
     }
 }

@@ -370,9 +370,8 @@ namespace WeldeLin
         static internal void PasteFromClipboardForFilterpanel(GridView view, GridColumn col, int rowHandle)
         {
             // Splits on '\n' only, so a "\r" from Windows line endings stays at the end of each
-            // value; the loop below trims one character from each end of any value longer than two
-            // characters, which is then applied to what remains. Example: "\"01.02\"\r" becomes
-            // "01.02\"".
+            // value; the loop below drops it and then the quotes around a quoted value. Example:
+            // "\"01.02\"\r" becomes "01.02".
             string[] clip = Clipboard.GetText().Split('\n');
             List<string[]> clipSplit = clip.Select(row => row.Split('\t')).ToList();
             // The last element is dropped unconditionally, on the assumption that the clipboard
@@ -418,12 +417,12 @@ namespace WeldeLin
             // rows follow the view's current order.
             for (int i = rowHandle; i < rowHandle + values.Count; i++)
             {
-                valueToadd = values[i - rowHandle];
-                // Values of one or two characters are written unchanged; longer ones lose their
-                // first and last character. Example: "'A1'" becomes "A1".
-                if (valueToadd.Length > 2)
+                valueToadd = values[i - rowHandle].TrimEnd('\r');
+                // A value in quotes loses them; other values are written unchanged. Example: "'A1'"
+                // becomes "A1".
+                if (valueToadd.Length > 2 && (valueToadd[0] == '"' || valueToadd[0] == '\'') && valueToadd[valueToadd.Length - 1] == valueToadd[0])
                 {
-                    valueToadd = values[i - rowHandle].Substring(1, values[i - rowHandle].Length - 2);
+                    valueToadd = valueToadd.Substring(1, valueToadd.Length - 2);
                 }
                 view.SetRowCellValue(i, col, valueToadd);
             }
