@@ -84,6 +84,27 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// A manhole whose cover lies more than 10 m above its bottom is saved when the user
+        /// answers that he goes on anyway.
+        /// </summary>
+        [Fact]
+        public void ManholeEditor_HighCoverConfirmed_Saved()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            var shown = Dialogs.Answer(() =>
+            {
+                kanalUserInterface._Instance.createNewDrain();
+                Form form = Application.OpenForms.OfType<frmEditSchachtDX>().Single();
+                Enter(form, "textBoxNumber", "H1", "textBoxDX", "10", "textBoxDY", "5", "textBoxDZ", "112,5", "textBoxSX", "10", "textBoxSY", "5", "textBoxSZ", "100", "textBoxSoilHeigth", "112,5");
+                ((DevExpress.XtraEditors.SimpleButton)Field(form, "buttonSave")).PerformClick();
+                form.Close();
+            }, f => { if (f is DevExpress.XtraEditors.XtraMessageBoxForm) f.DialogResult = DialogResult.Yes; else f.Close(); });
+            Assert.Single(shown);
+            Assert.Equal(112.5, net.dictManholes["H1"].Deckelmitte.Z, 3);
+        }
+
+        /// <summary>
         /// A user formula on a pipe is resolved with the pipe's own values, named by their
         /// variable names (here its length), through the module's formula manager, and evaluated.
         /// </summary>

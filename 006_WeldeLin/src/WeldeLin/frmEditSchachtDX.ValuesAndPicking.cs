@@ -65,7 +65,7 @@ namespace WeldeLin
                 string sErrorMessage = "Die vorgegebene Höhe teicht um " + Math.Abs(deckelZ - baseZ) + " m von der Grabensohle ab.\rWollen Sie trotzdem weiter machen?";
                 if (this.checkBoxNN.Checked) { sErrorMessage = "Die vorgegebene Höhe teicht um " + Math.Abs(deckelZ - baseZ) + " m vom Geländeniveau ab.\rWollen Sie trotzdem weiter machen?"; }
                 DialogResult resultMessage = garvotorMessageBox.ShowMessage(sErrorMessage, (IWin32Window)null);
-                if (resultMessage == DialogResult.Yes) { return false; }
+                if (resultMessage == DialogResult.No) { return false; }
             }
 
             // Equal heights also fail here, so a cover exactly at the trench bottom is rejected.
@@ -114,7 +114,7 @@ namespace WeldeLin
                 if (deckelZ - zVal < 0.15)
                 {
                     DialogResult resultMessage = garvotorMessageBox.ShowMessage("Keine Abdeckung ist vorgesehen.\rIst dies bewusst gewählt?", (IWin32Window)null);
-                    if (resultMessage == DialogResult.Yes) { return false; }
+                    if (resultMessage == DialogResult.No) { return false; }
                 }
             }
             if (this.textBoxCeilingThickness.Enabled == true)
@@ -285,7 +285,7 @@ namespace WeldeLin
                 // The circle tested has half the cover diameter around the shaft centre.
                 if (!currentManhole.IsManholePointInPoly(currentManhole.DeckelDurchmesser / 2, currentManhole.StandardShaft.CenterShaft))
                 {
-                    if (garvotorMessageBox.ShowMessage("Der Erlaeuterungskreis liegt nicht im Polygon. Ignorieren?", (IWin32Window)null) == DialogResult.Yes) { return false; }
+                    if (garvotorMessageBox.ShowMessage("Der Erlaeuterungskreis liegt nicht im Polygon. Ignorieren?", (IWin32Window)null) == DialogResult.No) { return false; }
                 }
 
                 bool bParseBuildingTop = garvotorFormat.TryParse(this.textBoxBuildingTop.Text, out zVal);
