@@ -105,6 +105,38 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// An edited pipe whose save is refused, against the flow or under another pipe's name,
+        /// keeps its width and name when the user then cancels.
+        /// </summary>
+        [Fact]
+        public void PipeEditor_RefusedSaveCancelled_PipeUnchanged()
+        {
+            global::WeldeLin.WeldeLin net = global::WeldeLin.WeldeLin.Get();
+            net.iniData(true);
+            GarvotorSchacht w1 = Manhole("W1", 0, 100.3), w2 = Manhole("W2", 30, 100);
+            GarvotorHaltung pipe = Pipe(w1, w2);
+            Pipe(w2, Manhole("W3", 60, 99.7));
+            double width = pipe.Breite;
+            var shown = Dialogs.Answer(() =>
+            {
+                kanalUserInterface._Instance.LocPipe = pipe;
+                kanalUserInterface._Instance.editPipe();
+                Form form = Application.OpenForms.OfType<frmEditPipeDX>().Single();
+                Enter(form, "textBoxMaterial", "PVC", "textBoxWidth", "400", "textBoxHigth", "400");
+                // Drawn against the flow from the higher manhole: the user does not confirm it.
+                ((DevExpress.XtraEditors.SimpleButton)Field(form, "buttonSave")).PerformClick();
+                w1.Schachtmitte.Z = 99.9;
+                Enter(form, "textBoxPipeNumber", "W2-W3");
+                ((DevExpress.XtraEditors.SimpleButton)Field(form, "buttonSave")).PerformClick();
+                ((DevExpress.XtraEditors.SimpleButton)Field(form, "buttonClose")).PerformClick();
+            }, f => { if (f is DevExpress.XtraEditors.XtraMessageBoxForm) f.DialogResult = DialogResult.No; else f.Close(); });
+            Assert.Equal(2, shown.Count);
+            Assert.Equal(width, pipe.Breite);
+            Assert.Equal("W1-W2", pipe.Nummer);
+            Assert.Same(pipe, net.dictPipes["W1-W2"]);
+        }
+
+        /// <summary>
         /// A user formula on a pipe is resolved with the pipe's own values, named by their
         /// variable names (here its length), through the module's formula manager, and evaluated.
         /// </summary>

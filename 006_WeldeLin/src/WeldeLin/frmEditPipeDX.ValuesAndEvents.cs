@@ -24,12 +24,12 @@ namespace WeldeLin
             // invalid entry therefore leaves the pipe unchanged.
             if (!TestInputValues()) return false;
 
-            // The values go into the pipe before the flow check, because testFlowDirection reads
-            // them from currentPipe. If that check fails, the new values stay on the pipe even
-            // though saving stops.
-            setValues();
-
+            // The flow check reads only the shaft heights, and a new name is tested against the
+            // net, before the values go into the pipe. A refused save therefore leaves the pipe
+            // unchanged, so cancelling keeps its old values.
             if (!testFlowDirection()) return false;
+            if (!isNew && textBoxPipeNumber.Text != oldName && !WeldeLin.Get().TestPipeName(textBoxPipeNumber.Text, false, false)) return false;
+            setValues();
 
 
             currentPipe.Manhole1.SetTextBlock();
@@ -84,8 +84,7 @@ namespace WeldeLin
             }
             else
             {
-                // A renamed pipe must be re-keyed under its new name. If the rename is rejected,
-                // saving stops here and the pipe keeps the values already written to it.
+                // A renamed pipe must be re-keyed under its new name, which was tested above.
                 if (currentPipe.Nummer != oldName)
                 {
                     if (!WeldeLin.Get().changePipeName(oldName, currentPipe)) return false;
