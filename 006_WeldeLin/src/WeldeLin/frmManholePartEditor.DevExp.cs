@@ -49,6 +49,9 @@ namespace WeldeLin
 				// depend on the type.
 				this.comboBoxTyp.Enabled = false;
 				this.setDataToCtrls();
+				// The name as loaded is kept before a test or a manual edit overwrites textBoxName,
+				// because buttonOK_Click renames references from this value to the new one.
+				this.backUpName = this.textBoxName.Text.Trim();
 				this.isTested = true;
 			}
 			// OK stays disabled until buttonTest_Click succeeds, even for existing parts.
@@ -315,9 +318,6 @@ namespace WeldeLin
 			{
 				return;
 			}
-			// The old name must be captured before CreatePartName overwrites textBoxName, because
-			// buttonOK_Click renames references from this value to the new one.
-			this.backUpName = this.textBoxName.Text.Trim();
 			if (!this.CreatePartName())
 			{
 				return;
