@@ -96,7 +96,7 @@ namespace WeldeLin
             }
             if (v_frm.hasKTFilter)
             {
-                labelKT.Text = WeldeLin.Get().printPeriod.getTimeSpan();
+                labelKT.Text = sytaTec.Kostentraeger._Instance.FindBasis(WeldeLin.Get().SelectedKTID).Name;
             }
             // Refreshed whatever the filter dialog returned, since its result is not checked.
             setInfotext();
