@@ -570,6 +570,27 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// The pipe types of the net are taken into the pipe table, also a width with a decimal
+        /// comma: two equal pipes add one row, and a second pass adds none.
+        /// </summary>
+        [Fact]
+        public void PipeTable_FractionalWidthTakenOnce()
+        {
+            global::WeldeLin.WeldeLin.Get().iniData(true);
+            GarvotorSchacht middle = Manhole("T2", 40, 99.6);
+            foreach (GarvotorHaltung pipe in new[] { Pipe(Manhole("T1", 0, 100), middle), Pipe(middle, Manhole("T3", 80, 99.2)) })
+            {
+                pipe.Breite = 250.5;
+                pipe.Hoehe = 250.5;
+            }
+            int rows = global::WeldeLin.WeldeLin.Get().dtOptionsPipeList.Rows.Count;
+            // The table's sort afterwards shows its own message, closed here.
+            CloseWindows(() => Assert.True(kanalUserInterface._Instance.TryAddPipeTableByExistingPipes(false)));
+            Assert.Equal(rows + 1, global::WeldeLin.WeldeLin.Get().dtOptionsPipeList.Rows.Count);
+            CloseWindows(() => Assert.False(kanalUserInterface._Instance.TryAddPipeTableByExistingPipes(false)));
+        }
+
+        /// <summary>
         /// A sewer file that is no data set is refused when it is opened.
         /// </summary>
         [Fact]

@@ -227,9 +227,9 @@ namespace WeldeLin
         static public int GetPipeIDByAnyValues(string material, double diam)
         {
             int retVal = -1;
-            // The diameter goes into the filter through the current culture's formatting. The
+            // The diameter goes into the filter with a decimal point, as the filter expects. The
             // material is escaped so that quotes cannot break the filter.
-            DataRow[] rows = WeldeLin.Get().dtOptionsPipeList.Select(string.Format("(Breite={0} OR Hoehe={1}) AND Material='{2}'", diam, diam, escapeFilterValue(material)));
+            DataRow[] rows = WeldeLin.Get().dtOptionsPipeList.Select(string.Format(System.Globalization.CultureInfo.InvariantCulture, "(Breite={0} OR Hoehe={1}) AND Material='{2}'", diam, diam, escapeFilterValue(material)));
             if (rows != null)
             {
                 if (rows.Length > 0)
@@ -300,13 +300,13 @@ namespace WeldeLin
  
         static private string getPipeSelectStringByValues(string bez, string material, string typ, double breite, double hoehe)
         {
-            string retVal = clsPipe.cItpPipeName + "='" + escapeFilterValue(bez) + "' AND " + clsPipe.cItpProfileTyp + "='" + escapeFilterValue(typ) + "' AND " + clsPipe.cItpWidth + "=" + breite.ToString() + 
-                                            " AND " + clsPipe.cItpHeight + "=" + hoehe.ToString() + " AND " + clsPipe.cItpMaterial + "='" + escapeFilterValue(material) + "'";
+            string retVal = clsPipe.cItpPipeName + "='" + escapeFilterValue(bez) + "' AND " + clsPipe.cItpProfileTyp + "='" + escapeFilterValue(typ) + "' AND " + clsPipe.cItpWidth + "=" + breite.ToString(System.Globalization.CultureInfo.InvariantCulture) + 
+                                            " AND " + clsPipe.cItpHeight + "=" + hoehe.ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND " + clsPipe.cItpMaterial + "='" + escapeFilterValue(material) + "'";
             // An empty name drops the name condition, so a row matches whatever maker it has.
             if (bez == "")
             {
-                retVal = clsPipe.cItpProfileTyp + "='" + escapeFilterValue(typ) + "' AND " + clsPipe.cItpWidth + "=" + breite.ToString() +
-                         " AND " + clsPipe.cItpHeight + "=" + hoehe.ToString() + " AND " + clsPipe.cItpMaterial + "='" + escapeFilterValue(material) + "'";
+                retVal = clsPipe.cItpProfileTyp + "='" + escapeFilterValue(typ) + "' AND " + clsPipe.cItpWidth + "=" + breite.ToString(System.Globalization.CultureInfo.InvariantCulture) +
+                         " AND " + clsPipe.cItpHeight + "=" + hoehe.ToString(System.Globalization.CultureInfo.InvariantCulture) + " AND " + clsPipe.cItpMaterial + "='" + escapeFilterValue(material) + "'";
             }
             return retVal;
         }
