@@ -591,6 +591,22 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// A user formula on a manhole is resolved with the manhole's own values, named by their
+        /// variable names (here its pit width and outer diameter), and evaluated.
+        /// </summary>
+        [Fact]
+        public void UserFormula_ResolvedWithManholeValues()
+        {
+            global::WeldeLin.WeldeLin.Get().iniData(true);
+            GarvotorSchacht manhole = Manhole("F1", 0, 100);
+            // Its volumes are built as the quantity take-off does, which defines its variables.
+            manhole.Create3DVolumes();
+            var formula = (GARVOTOR_UserFormula)manhole.FormulaManager.CreateUserFormula("Baugrubenbreite+Schachtaussendurchmesser");
+            Assert.True(manhole.FormulaManager.TestFormula(formula, out string message), message);
+            Assert.Equal(manhole.SchachtGrubenBreite + manhole.SchachtAussendurchmesser, formula.Result, 3);
+        }
+
+        /// <summary>
         /// A sewer file that is no data set is refused when it is opened.
         /// </summary>
         [Fact]

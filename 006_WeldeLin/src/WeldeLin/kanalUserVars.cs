@@ -316,33 +316,30 @@ namespace WeldeLin
             return connValues.menge;
         }
         /// <summary>
-        /// Unlike the pipe and connection lookups, this one matches fixed lowercase keys instead of
-        /// the displayed texts, so the UI language has no effect. A null argument throws on
-        /// ToLower.
+        /// Unlike the pipe and connection lookups, this one matches the lowercase names of the
+        /// manhole values instead of the displayed texts, so the UI language has no effect. A null
+        /// argument throws on ToLower.
         /// </summary>
         public manholeValues getMhValFromString(string s)
         {
             switch (s.ToLower())
             {
                 case "auflagerstaerke": return manholeValues.auflagerstaerke;
-                case "schachtbodenstaerke": return manholeValues.Baugrubenbreite;
-                case "schachtbodenstaerkeseitlich": return manholeValues.Baugrubenlaenge;
+                case "baugrubenbreite": return manholeValues.Baugrubenbreite;
+                case "baugrubenlaenge": return manholeValues.Baugrubenlaenge;
                 case "baugrubentiefe": return manholeValues.Baugrubentiefe;
                 case "schachtdurchmesser": return manholeValues.Schachtdurchmesser;
                 case "schachttiefe": return manholeValues.Schachttiefe;
                 case "wandstaerke": return manholeValues.Wandstaerke;
                 case "arbeitsraumbreite": return manholeValues.Arbeitsraumbreite;
-                case "500": return manholeValues.Schachtaussendurchmesser;
-                case "600": return manholeValues.Hoehe_Schachtdeckel;
-                case "700": return manholeValues.Hoehe_Schachtunterteil;
-                // The key "menge" maps to Volumen, not to manholeValues.menge. Only unmatched keys
-                // return manholeValues.menge.
-                case "menge": return manholeValues.Volumen;
-                case "901": return manholeValues.Anzahl_Anschluesse;
-                case "900": return manholeValues.Anzahl_Zulaeufe;
-                // The key is the literal text "901 - 900", spaces included. No subtraction is done
-                // here.
-                case "901 - 900": return manholeValues.Anzahl_Ablaeufe;
+                case "schachtaussendurchmesser": return manholeValues.Schachtaussendurchmesser;
+                case "hoehe_schachtdeckel": return manholeValues.Hoehe_Schachtdeckel;
+                case "hoehe_schachtunterteil": return manholeValues.Hoehe_Schachtunterteil;
+                // Only unmatched keys return manholeValues.menge.
+                case "volumen": return manholeValues.Volumen;
+                case "anzahl_anschluesse": return manholeValues.Anzahl_Anschluesse;
+                case "anzahl_zulaeufe": return manholeValues.Anzahl_Zulaeufe;
+                case "anzahl_ablaeufe": return manholeValues.Anzahl_Ablaeufe;
                 default:
                     return manholeValues.menge;
             }
