@@ -607,6 +607,42 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// An ISYBAU file whose manhole lies outside the project area (5 km and more from the net)
+        /// is imported when the user answers yes to importing anyway.
+        /// </summary>
+        [Fact]
+        public void IsybauImport_OutsideProjectArea_ImportedOnYes()
+        {
+            global::WeldeLin.WeldeLin.Get().iniData(true);
+            Pipe(Manhole("N1", 0, 100), Manhole("N2", 40, 99.6));
+            global::WeldeLin.WeldeLin.Get().DrawNet();
+            Assert.True(caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.TryGetExtends(out _));
+            // The main window hands the graphic its user interface, which shows the import's progress.
+            caltaBex.projectManagermentInterface._Instance.GraphicConnection.GraphicToUserInterface = new lorlaZa.xctrlGraphicView2D.LocalGraphicWindowInterface2D { ViewWindow = new lorlaZa.xctrlGraphicView2D() };
+            string file = Path.Combine(dir, "fern.xml");
+            File.WriteAllText(file, "<Bauwerksdaten><Datensaetze>IF37</Datensaetze><Schachttabelle><Bauwerk><featureMember>"
+                + "<AX_Bauwerksfunktion_Objekt>ACC</AX_Bauwerksfunktion_Objekt><bezeichnung>F1</bezeichnung>"
+                + "<AG_Bauwerksfunktion_Knoten><istAusgezeichneterPunkt>Schacht</istAusgezeichneterPunkt><point/></AG_Bauwerksfunktion_Knoten>"
+                + "<istGebaeudeteil><Geometrie><Punkt><KnotOberflaeche><ObjektId>SBD</ObjektId><Xwert>3500000</Xwert><Ywert>5500000</Ywert><Hoehe>98</Hoehe></KnotOberflaeche></Punkt></Geometrie></istGebaeudeteil>"
+                + "<Haltungspunkt><Koordinatensystem>GK3</Koordinatensystem></Haltungspunkt>"
+                + "</featureMember></Bauwerk></Schachttabelle></Bauwerksdaten>");
+            // The project is in the file's coordinate system already.
+            var site = WelvaNix.Projekt._Instance._Projektinformationen._ProjektBaustelleInformationen;
+            var (system, stripe) = (site._CoordinateSystemEnum, site._CoordinateStripe);
+            site.setCoordinateSystemAndStripe(WelvaNix.coordSystem.Gauss_Kruger_System, 33);
+            bool ok = false;
+            try
+            {
+                var shown = Dialogs.Answer(() => ok = clsIsybauXML._Instance.TryCreateSewerFromIsybau(file, "", entwTypeList.Mischwasser, "", out _, out _, out _, out _, out _),
+                    f => f.DialogResult = System.Windows.Forms.DialogResult.Yes);
+                Assert.Contains(shown, t => t.Contains("außerhalb des aktuellen Projektgebietes"));
+            }
+            finally { site.setCoordinateSystemAndStripe(system, stripe); }
+            Assert.True(ok);
+            Assert.Contains("F1", global::WeldeLin.WeldeLin.Get().dictManholes.Keys);
+        }
+
+        /// <summary>
         /// A sewer file that is no data set is refused when it is opened.
         /// </summary>
         [Fact]

@@ -217,8 +217,8 @@ namespace WeldeLin
             {
                 var res = garvotorMessageBox.ShowMessage("Die Koordinaten in der Importdatei liegen außerhalb des aktuellen Projektgebietes." + Environment.NewLine + msg + Environment.NewLine + "Den Import trotzdem durchführen?");
 
-                // A "Yes" to "import anyway" returns false, and any other answer returns true.
-                if (res == System.Windows.Forms.DialogResult.Yes) return false;
+                // Only a "Yes" to "import anyway" goes on; any other answer stops the import.
+                if (res != System.Windows.Forms.DialogResult.Yes) return false;
             }
             return true;
         }
