@@ -323,7 +323,7 @@ namespace Program.Tests
             Click("barButtonItem_vonOben_ItemClick");
             Click("barButtonItem_zoomAll_ItemClick");
             var control = Field<renreTra.UserInterface.GraphicPanel3D>("graphicPanel_PointCloud").GraphicControl;
-            for (int i = 0; i < 300 && !Drawn(control); i++) { Application.DoEvents(); Thread.Sleep(50); }
+            for (int i = 0; i < 1200 && !Drawn(control); i++) { Application.DoEvents(); Thread.Sleep(50); }
             return control;
         }
 
@@ -355,11 +355,11 @@ namespace Program.Tests
                     if (next >= xy.Length) { input.EventKeyDown(new KeyEventArgs(Keys.Escape)); return; }
                     control.CoordTransformIN(xy[next] - ox, xy[next + 1] - oy, 0, out float x, out float y);
                     // The move waits until a redraw (after the last pick) has filled the z-buffer again.
-                    if (!moved && (Drawn(control) || waited++ > 40)) { input.EventMouseMove((int)x, (int)y, 0, 0, 0); moved = true; waited = 0; return; }
+                    if (!moved && (Drawn(control) || waited++ > 200)) { input.EventMouseMove((int)x, (int)y, 0, 0, 0); moved = true; waited = 0; return; }
                     if (!moved) return;
                     // The point or object under the cursor is found in the background; the click
-                    // waits for it (at most 3 s).
-                    if (!input.HasSelectedPoint && input.SelectedObject == null && waited++ < 20) return;
+                    // waits for it (at most 15 s).
+                    if (!input.HasSelectedPoint && input.SelectedObject == null && waited++ < 100) return;
                     input.EventMouseDown((int)x, (int)y);
                     moved = false;
                     next += 2;

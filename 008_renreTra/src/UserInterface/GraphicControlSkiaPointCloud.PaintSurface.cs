@@ -618,9 +618,11 @@ namespace renreTra.UserInterface
                     continue;
 
                 // Reset before Wait so the loop sleeps until the next refresh request; any
-                // request made after this point wakes it for another pass.
+                // request made after this point wakes it for another pass, and one made between
+                // the check above and the reset (its flag already set) skips the wait.
                 _refreshWaitEvent.Reset();
-                _refreshWaitEvent.Wait();
+                if (!m_drawingRestartCancelNeeded)
+                    _refreshWaitEvent.Wait();
             }
         }
 
