@@ -132,7 +132,7 @@ namespace CaldeDex
         /// <returns> The highest item ID in the list.</returns>
         private int GetMaxIntID(List<OrderTemplateItem> itmeList)
         {
-            int maxID = 1;
+            int maxID = 0;
             foreach (OrderTemplateItem part in itmeList)
             {
                 // Uses >= so duplicate numbers are handled; the result is the largest

@@ -37,6 +37,25 @@ namespace Program.Tests
         }
 
         [Fact]
+        public void NewTemplateNumbersItsFirstItemsOneAndVersionsThem()
+        {
+            var template = new ManholeOrderTemplate(null, new List<OrderTemplateItem>(), new List<OrderTemplateItem>(), "1.0", "");
+            template.CreateFileVersion();
+            Assert.Equal("0", template.FileVersion);
+
+            template.AddPartDesign("Schachtunterteil DN 1000");
+            template.CreateFileVersion();
+            Assert.Equal("1", template.FileVersion);
+
+            template.AddConnectingSystem("Gelenkstück KG 160");
+            template.AddConnectingSystem("Gelenkstück KG 200");
+            template.CreateFileVersion();
+            Assert.Equal("1 | Schachtunterteil DN 1000", template.BasePartDesigns[0].ToString());
+            Assert.Equal("2 | Gelenkstück KG 200", template.ConnectingSystems[1].ToString());
+            Assert.Equal("3", template.FileVersion);
+        }
+
+        [Fact]
         public void FromFileOfBrokenOrMissingFileGivesNullAndMessage()
         {
             string broken = TempFile();
