@@ -519,6 +519,103 @@ namespace Program.Tests
             Assert.Equal(new[] { 10.0, 500.0 }, new[] { saved.RangeMinValue, saved.RangeMaxValue });
         }
 
+        /// <summary>
+        /// Runs the body with a shown viewer window as the application's view; the test's own control
+        /// comes back afterwards. The body paints the view as the screen does with Paint(view).
+        /// </summary>
+        private static void WithShownView(Action<GraphicControlSkiaPointCloud> body)
+        {
+            using (var window = new Form { Width = 320, Height = 260 })
+            {
+                var view = new GraphicControlSkiaPointCloud { Dock = DockStyle.Fill };
+                window.Controls.Add(view);
+                PointCloudApplication.Instance.SetSkiaControl(view);
+                try
+                {
+                    window.Show();
+                    Application.DoEvents();
+                    body(view);
+                }
+                finally
+                {
+                    PointCloudApplication.Instance.SetSkiaControl(control);
+                }
+            }
+        }
+
+        /// <summary>Two paints of the view, with its temporary graphics and the running tool's drag preview.</summary>
+        private static void Paint(GraphicControlSkiaPointCloud view)
+        {
+            using (var bmp = new System.Drawing.Bitmap(view.Width, view.Height))
+            {
+                view.Controls[0].DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height));
+                view.Controls[0].DrawToBitmap(bmp, new System.Drawing.Rectangle(0, 0, bmp.Width, bmp.Height));
+            }
+        }
+
+        /// <summary>
+        /// Runs the action while a user works the view: on a timer of this thread, each step acts once
+        /// the view waits for input and it finds what it needs (then it returns true), in order. After
+        /// 10 s the input is ended with Escape; returns whether it ended before that.
+        /// </summary>
+        private static bool RunWithUser(Action action, params Func<InputHandlerInteractive, bool>[] steps)
+        {
+            var handler = PointCloudApplication.Instance.GetInputHandler();
+            int next = 0;
+            bool late = false;
+            var until = DateTime.Now.AddSeconds(10);
+            using (var timer = new System.Windows.Forms.Timer { Interval = 50 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    if (DateTime.Now > until && handler.IsSubfunctionRunnig) { late = true; handler.EventKeyDown(new KeyEventArgs(Keys.Escape)); }
+                    else if (next < steps.Length && handler.IsSubfunctionRunnig && steps[next](handler)) next++;
+                };
+                timer.Start();
+                action();
+            }
+            return !late;
+        }
+
+        /// <summary>
+        /// "Delete vertex" on the first vertex of a line, then Backspace: the vertex is back at the
+        /// start of the line.
+        /// </summary>
+        [Fact]
+        public void DeletePoint_FirstVertexUndone_LineAsBefore()
+        {
+            var line = PointCloudFactory.CreateCloudLine();
+            line.AddPoint(1, 1, 0);
+            line.AddPoint(5, 1, 0);
+            line.AddPoint(9, 4, 0);
+            double[] afterDelete = null;
+
+            WithShownView(view => Assert.True(RunWithUser(() => new ToolLine_DeletePoint().DeletePoint(),
+                // The line under the cursor, as the view's search reports it, and a click.
+                h => { h.SelectedObject = (garvotor_selectableObject)line; h.EventMouseDown(0, 0); return true; },
+                h =>
+                {
+                    if (!h.CloudPointSelection) return false;
+                    // The cursor on the first vertex, the view's drag preview, and a click on a point there.
+                    h.CurrentWorldX = 1; h.CurrentWorldY = 1; h.CurrentWorldZ = 0;
+                    Paint(view);
+                    h.SetSelectedPoint(new GraphicControlSkiaPointCloud.ZBufferPoint { SelectedPointX = 1, SelectedPointY = 1, SelectedPointZ = 0.5f, HasSelectedPoint = true }, 0, 0);
+                    h.EventMouseDown(0, 0);
+                    return true;
+                },
+                h =>
+                {
+                    if (!h.CloudPointSelection || line.GetVertexCount() != 2) return false;
+                    afterDelete = line.GetVertexList().Select(v => v.X).ToArray();
+                    h.EventKeyDown(new KeyEventArgs(Keys.Back));
+                    h.EventKeyDown(new KeyEventArgs(Keys.Escape));
+                    return true;
+                })));
+
+            Assert.Equal(new[] { 5.0, 9.0 }, afterDelete);
+            Assert.Equal(new[] { 1.0, 5.0, 9.0 }, line.GetVertexList().Select(v => v.X));
+        }
+
         private class RecordingUI : InputHandlerConnectionUI
         {
             public readonly List<string> Messages = new List<string>();

@@ -97,10 +97,9 @@ namespace renreTra.Functions
                 if (this._lastchanges.Peek() != null)
                 {
                     var lastchange = this._lastchanges.Pop();
-                    // Reinserts the vertex after its former predecessor, restoring its original
-                    // index; the vertex is copied by coordinates, not reinserted as the same
-                    // object.
-                    CommonDataLineVertex newvertex = this._currentLine.InsertVertex(_currentLine.GetVertexAt(lastchange.vertexNr - 1), lastchange.vertex.X, lastchange.vertex.Y, lastchange.vertex.Z);
+                    // Reinserts the vertex at its original index; the vertex is copied by
+                    // coordinates, not reinserted as the same object.
+                    CommonDataLineVertex newvertex = this._currentLine.InsertVertex(lastchange.vertexNr, lastchange.vertex.X, lastchange.vertex.Y, lastchange.vertex.Z);
 
                     this.RedrawTemp();
                 }
