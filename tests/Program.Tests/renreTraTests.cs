@@ -616,6 +616,17 @@ namespace Program.Tests
             Assert.Equal(new[] { 1.0, 5.0, 9.0 }, line.GetVertexList().Select(v => v.X));
         }
 
+        /// <summary>A box chosen while the view waits for one ends the wait with that box.</summary>
+        [Fact]
+        public void SelectBox_BoxChosen_WaitEnds()
+        {
+            bool selected = false;
+            // The box as the view's search would report it, and a click.
+            Assert.True(RunWithUser(() => selected = PointCloudApplication.Instance.GetInputHandler().PerformSelectBox(),
+                h => { h.HasSelectedBox = true; h.EventMouseDown(10, 10); return true; }));
+            Assert.True(selected);
+        }
+
         private class RecordingUI : InputHandlerConnectionUI
         {
             public readonly List<string> Messages = new List<string>();

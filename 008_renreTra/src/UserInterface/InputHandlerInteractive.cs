@@ -528,7 +528,8 @@ namespace renreTra.UserInterface
 
 
         /// <summary>
-        /// The loop ends on HasSelectedPoint, but the method returns HasSelectedBox.
+        /// Keeps waiting until a box has actually been selected or the input was cancelled, as
+        /// PerformSelectPoint does for a point.
         /// </summary>
         public bool PerformSelectBox()
         {
@@ -544,7 +545,7 @@ namespace renreTra.UserInterface
             {
                 this.SuspendAndWait();
                 if (this.IsFunctionCancelled) break;
-                resultContinue = this.HasSelectedPoint;
+                resultContinue = this.HasSelectedBox;
             } while (!resultContinue);
 
             //deactivate selection Point
