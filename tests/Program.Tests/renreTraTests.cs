@@ -578,6 +578,30 @@ namespace Program.Tests
         }
 
         /// <summary>
+        /// A section plane whose cut holds points, among the view's temporary graphics (drawn without
+        /// display settings): the view paints.
+        /// </summary>
+        [Fact]
+        public void PlaneVisualization_CutPointsWithoutSettings_Drawn()
+        {
+            ImportTxt(WriteTxt("feld.txt", Enumerable.Range(0, 121).Select(k => new[] { (double)(k / 11), (double)(k % 11), 2.0, 200, 200, 200 })));
+            var cut = new PointCloudToolCutAtPlane3D { CutDepth = 0.2 };
+            cut.AddNewGroup("Punktwolken");
+            cut.CreateVerticalCutByLine3D(new GeometrieManager.GeoPoint3D(5, -1, 0), new GeometrieManager.GeoPoint3D(5, 11, 0));
+            cut.AddCutObject(PointCloudApplication.Instance.Project.PointClouds.Single());
+            cut.LoadVolumeData();
+            cut.LoadLineData();
+            cut.PerformCut();
+            Assert.NotEmpty(cut.GroupList.SelectMany(g => g.CutObjectList).SelectMany(c => c.CutPoints));
+
+            WithShownView(view =>
+            {
+                PointCloudApplication.Instance.GetInputHandler().AddToTGL(new PlaneVisualization { PlaneData = cut });
+                Paint(view);
+            });
+        }
+
+        /// <summary>
         /// "Delete vertex" on the first vertex of a line, then Backspace: the vertex is back at the
         /// start of the line.
         /// </summary>

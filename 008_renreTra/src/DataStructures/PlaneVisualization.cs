@@ -46,8 +46,8 @@ namespace renreTra.DataStructures
 
 
         /// <summary>
-        /// When settings is null, no cut points are drawn unless highlighting is requested; the
-        /// colour branches read settings and need it set.
+        /// When settings is null, no cut points are drawn: the highlight and both colour branches
+        /// take their choice from settings.
         /// </summary>
         public void drawObject(renreTra.DataStructures.garvotor_drawingCanvas canvas, 
                                renreTra.UserInterface.GraphicControlSkiaPointCloud.DisplaySettings settings = null)
@@ -115,11 +115,11 @@ namespace renreTra.DataStructures
                             {
                                 canvas.DrawPointWCS(point.OriginX, point.OriginY, point.OriginZ, 1.5, Color.Magenta, 1.0f);
                             }
-                            else if (settings.CurrentDisplayColorValues == renreTra.UserInterface.GraphicControlSkiaPointCloud.DisplaySettings.DisplayColorValuesDefinition.PrimaryColorValues)
+                            else if (settings?.CurrentDisplayColorValues == renreTra.UserInterface.GraphicControlSkiaPointCloud.DisplaySettings.DisplayColorValuesDefinition.PrimaryColorValues)
                             {
                                 canvas.DrawPointWCS(point.OriginX, point.OriginY, point.OriginZ, 1.5, Color.FromArgb(255, point.PrimaryColorR, point.PrimaryColorG, point.PrimaryColorB), 1.0f);
                             }
-                            else if (settings.CurrentDisplayColorValues == renreTra.UserInterface.GraphicControlSkiaPointCloud.DisplaySettings.DisplayColorValuesDefinition.SecondaryColorValues)
+                            else if (settings?.CurrentDisplayColorValues == renreTra.UserInterface.GraphicControlSkiaPointCloud.DisplaySettings.DisplayColorValuesDefinition.SecondaryColorValues)
                             {
                                 canvas.DrawPointWCS(point.OriginX, point.OriginY, point.OriginZ, 1.5, Color.FromArgb(255, point.SecondaryColorR, point.SecondaryColorG, point.SecondaryColorB), 1.0f);
                             }
