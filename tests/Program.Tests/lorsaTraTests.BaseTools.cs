@@ -202,5 +202,29 @@ namespace Program.Tests
                 filter.ParentForm.Close();
             }
         }
+
+        /// <summary>
+        /// "Ebene bearbeiten" (as the construction-stage ribbon runs it) of a plain with a spatial criterion:
+        /// confirming the panel unchanged keeps the plain's criterion and type.
+        /// </summary>
+        [Fact]
+        public void PlainEdited_Confirmed_CriterionKept()
+        {
+            _start.Open("EbeneBearbeiten", true);
+            var modul = zendaZa.garvotor_bauabschnitte.BauabschnittModul._Instance;
+            var plain = modul.AddPlainDirectly(modul.GetOrCreateMainGroup("Bau"), "Baufeld");
+            var criterion = new welteRa.GARVOTOR_RK("Baufeld", welteRa.GARVOTOR_RK.Kriterientyp.frei);
+            welteRa.GARVOTOR_RKs._Instance.RKList.Add(criterion);
+            plain.SetInternalPlainProperties(criterion, zendaZa.garvotor_bauabschnitte.Bauabschnitt_EbeneType.Kostenträger);
+            modul.SetCurrentObject(plain);
+
+            zendaZa.garvotor_bauabschnitte.BauabschnittUI._Instance.ShowEditEbene();
+            var panel = _start.Field<DevExpress.XtraBars.Docking.DockPanel>("dockPanelRight").ControlContainer.Controls.OfType<lorsaTra.Basis.xctrlBasisBauabschnittEbene>().Single();
+            Dialogs.Answer(Named<DevExpress.XtraEditors.SimpleButton>(panel, "simpleButton_Okay").PerformClick);
+
+            var layer = (zendaZa.isl_bauabschnitte.Bauabschnitt_PlainProperties)typeof(zendaZa.isl_bauabschnitte.Bauabschnitt_Plain).GetProperty("Ebene_RK", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(plain);
+            Assert.Same(criterion, layer.InternalRK);
+            Assert.Equal(zendaZa.garvotor_bauabschnitte.Bauabschnitt_EbeneType.Kostenträger, plain.GetEbeneType());
+        }
     }
 }

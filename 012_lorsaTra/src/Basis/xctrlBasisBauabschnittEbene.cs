@@ -157,10 +157,11 @@ namespace lorsaTra.Basis
         {
             if (plain == null) return;
 
-            // Uses name, rk and typ from the last SaveValues call. If no criterion was picked, rk
-            // keeps whatever value it held before.
+            // Uses name, rk and typ from the last SaveValues call. If no criterion was picked, the
+            // plain keeps the criterion it has.
             plain.Name = this.name;
-            plain.SetInternalPlainProperties(rk, typ);
+            if (rk != null) plain.SetInternalPlainProperties(rk, typ);
+            else plain.SetInternalPlainProperties(typ);
         }
 
         private void SaveValues()
