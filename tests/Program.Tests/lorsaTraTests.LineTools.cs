@@ -404,5 +404,28 @@ namespace Program.Tests
             Assert.Equal("0,000;0,000", Coords(line));
             Assert.False(line.VertexList[0].IsArc());
         }
+
+        /// <summary>
+        /// "Parallelenparameter" applied with the distance field cleared takes the name and keeps
+        /// the stored distance; a typed distance is taken.
+        /// </summary>
+        [Fact]
+        public void ParallelOptions_DistanceCleared_NameTakenDistanceKept()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            var edit = ixderen.LineDataFunctions.baseModuleLineEdit._Instance;
+            edit.ParallelDistance = 2.5;
+            foreach (var (typed, distance) in new[] { ("", 2.5), ("1,5", 1.5) })
+            {
+                var form = new lorsaTra.Basis.Linienspeicher.xFrmParallelOptions();
+                form.Show();
+                Named<TextEdit>(form, "textEditDist").Text = typed;
+                Named<TextEdit>(form, "textEditName").Text = "Rand";
+                Named<SimpleButton>(form, "butChange").PerformClick();
+                Assert.False(form.Visible);
+                Assert.Equal("Rand", edit.ParallelName);
+                Assert.Equal(distance, edit.ParallelDistance);
+            }
+        }
     }
 }

@@ -105,8 +105,12 @@ public class xFrmParallelOptions : garvotorFormBase
 		{
 			baseModuleLineEdit._Instance.ParallelName = ((Control)textEditName).Text;
 		}
-		// The unboxing cast needs EditValue to hold a boxed double; null or any other type throws.
-		baseModuleLineEdit._Instance.ParallelDistance = (double)((BaseEdit)textEditDist).EditValue;
+		// An empty distance leaves the stored ParallelDistance unchanged, as an empty name does. The
+		// mask's value is converted from whichever numeric type it holds.
+		if (((Control)textEditDist).Text != "")
+		{
+			baseModuleLineEdit._Instance.ParallelDistance = Convert.ToDouble(((BaseEdit)textEditDist).EditValue);
+		}
 	}
 
 	protected void EditParallelCallback()
