@@ -414,5 +414,27 @@ namespace Program.Tests
             var point = caltaBex.projectManagermentInterface._Instance.CurrentMasterProject.PointSource.InternalData.CurrentPointGroup.GetPointList().Single();
             Assert.Equal(new[] { 100.5, 200.25, 12.75 }, new[] { point.X, point.Y, point.Z });
         }
+
+        /// <summary>
+        /// A view's coordinate-system panel, as its properties' "Koordinatensystem" opens it, on a
+        /// view in kilometres: the panel shows kilometres and the view keeps them.
+        /// </summary>
+        [Fact]
+        public void ViewCoordSysPanel_Opened_ViewKeepsItsUnit()
+        {
+            _start.Open("Ansicht", true);
+            var view = new zendaZa.torvaRel.CommonDataGraphicViewBase();
+            view.SetStandardGraphicSource();
+            view.SetUnit(new zendaZa.torvaRel.CommonDataGraphicViewBase.UnitDefinition("Kilometer", "km", 1000));
+            var panel = zendaZa.torvaRel.CommonDataGraphicViewBase.controlsource.ICreateControlDetailCoordsys(view);
+            zendaZa.torvaRel.ContextControlManagement.ShowFormAtRightSide(panel, "Koordinatensystem");
+            try
+            {
+                Application.DoEvents();
+                Assert.Equal(1000, view.GetUnit().Factor);
+                Assert.Equal("Kilometer", Field<ComboBoxEdit>(panel, "comboBoxEdit_MASSEINHEIT").Text);
+            }
+            finally { zendaZa.torvaRel.ContextControlManagement.RemoveLastControl(); }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 
 namespace lorsaTra.Basis.Ansichten
 {
@@ -39,8 +40,9 @@ namespace lorsaTra.Basis.Ansichten
 
             //MASSEINHEIT
             comboBoxEdit_MASSEINHEIT.Properties.Items.Clear();
-            comboBoxEdit_MASSEINHEIT.Properties.Items.AddRange(zendaZa.torvaRel.CommonDataGraphicViewBase.GetUnitDefinitions());
-            comboBoxEdit_MASSEINHEIT.SelectedIndex = 3;
+            List<zendaZa.torvaRel.CommonDataGraphicViewBase.UnitDefinition> units = zendaZa.torvaRel.CommonDataGraphicViewBase.GetUnitDefinitions();
+            comboBoxEdit_MASSEINHEIT.Properties.Items.AddRange(units);
+            comboBoxEdit_MASSEINHEIT.SelectedIndex = units.FindIndex(u => u.Name == CallBack.GetUnit().Name);
 
             //RASTER
             textEdit_RASTER.Text = CallBack.GetRasterDistance().ToString();
