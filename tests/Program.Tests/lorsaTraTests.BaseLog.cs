@@ -138,5 +138,49 @@ namespace Program.Tests
             Assert.Equal(new[] { "Makroverwaltung|" }, shown);
             Assert.Equal(new[] { "Achsmitte", "Achsmitte" }, names);
         }
+
+        /// <summary>
+        /// The macro manager, opened from the base module's ribbon: an edge picked for a volume
+        /// construction is added with its node under the volume's node; picked again, it is taken
+        /// out of the volume and its node removed.
+        /// </summary>
+        [Fact]
+        public void MacroManager_VolumeEdgePickedTwice_Removed()
+        {
+            _start.Open("MakroKante", true);
+            var button = Dialogs.Field<DevExpress.XtraBars.BarButtonItem>(lorsaTra.Basis.xRibbonBasis3DKoerper._Instance, "barButtonItemBMMakroVerwalten");
+            bool picking = false;
+            int[] counts = null;
+            Exception fault = null;
+            Dialogs.Answer(button.PerformClick, f =>
+            {
+                var manager = Dialogs.All(f).OfType<lorsaTra.Basis.BMMacros.xctrlBMMacroManager>().SingleOrDefault();
+                if (manager == null) { f.Close(); return; }
+                if (picking) return;
+                picking = true;
+                f.BeginInvoke(new Action(() =>
+                {
+                    try
+                    {
+                        var macro = Dialogs.Field<solvino.zalroRia.BMMacros.BmMacro>(manager, "_bmMacro");
+                        Func<string, object[], object> call = (name, args) => typeof(lorsaTra.Basis.BMMacros.xctrlBMMacroManager).GetMethod(name, BindingFlags.Instance | BindingFlags.NonPublic).Invoke(manager, args);
+                        var edge = new solvino.zalroRia.BMMacros.BmMacro.EdgeConstruction.TwoPoints("K1", macro.Origin, macro.Origin, macro);
+                        call("AddEdgeConstruction", new object[] { edge });
+                        var volume = new solvino.zalroRia.BMMacros.BmMacro.VolumeConstruction.Default("V1", macro);
+                        var node = (DevExpress.XtraTreeList.Nodes.TreeListNode)call("AddVolumeConstruction", new object[] { volume });
+                        call("AddOrRemoveEdgeToVolumeConstruction", new object[] { node, volume, edge });
+                        counts = new[] { volume.EdgeConstructions.Count, node.Nodes.Count, 0, 0 };
+                        call("AddOrRemoveEdgeToVolumeConstruction", new object[] { node, volume, edge });
+                        counts[2] = volume.EdgeConstructions.Count;
+                        counts[3] = node.Nodes.Count;
+                    }
+                    catch (Exception ex) { fault = ex; }
+                    f.Close();
+                }));
+            });
+
+            if (fault != null) throw new Exception("Edge toggle failed", fault);
+            Assert.Equal(new[] { 1, 1, 0, 0 }, counts);
+        }
     }
 }

@@ -35,9 +35,9 @@ namespace lorsaTra.Basis.BMMacros
             if (volumeConstruction.EdgeConstructions.ContainsKey(edge.Guid))
             {
                 var changedEdge = volumeConstruction.RemoveEdge(edge);
-                // Single throws if the volume node does not hold exactly one child tagged with
-                // this edge, so tree and model must stay in step.
-                volumeNode.Nodes.Single(node => edge == node.Tag).Remove();
+                // Single throws if the volume node does not hold exactly one child whose
+                // VolumeEdgeEntry refers to this edge, so tree and model must stay in step.
+                volumeNode.Nodes.Single(node => node.Tag is VolumeEdgeEntry entry && entry.Value == edge).Remove();
                 return null;
             }
             else
