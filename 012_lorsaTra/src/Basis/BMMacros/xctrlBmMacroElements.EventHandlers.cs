@@ -201,32 +201,29 @@ namespace lorsaTra.Basis.BMMacros
 
             void ProcessPath(IReadOnlyList<Point> path)
             {
+                // A cancelled pick passes an empty path, which adds nothing.
+                if (path.Count == 0)
+                    return;
                 var currentPoints = points.LineRootElement.Line.Points;
-                // This is decided before any point is added. Only when the line started empty is a
-                // tree node created here, and only for its very first point.
+                // This is decided before any point is added.
                 bool firstTime = currentPoints.Count == 0;
                 foreach (Point pos in path)
                 {
                     points.LineRootElement.Line.AddPoint(pos, BmMacroLine.UpReferenceModeChanges.NoChange,
                         BmMacroLine.ForcedUpVectorModeChanges.NoChange);
 
-                    // The count is 1 only right after the first point is added to an empty line.
-                    // That node is needed because the later Apply call indexes into the node list.
-                    if (firstTime && currentPoints.Count == 1)
-                    {
-                        new BmMacroLinePoint(this, currentPoints.Single(),
-                            points);
-                    }
+                    // Each added point gets its tree node, which the later Apply call indexes into.
+                    new BmMacroLinePoint(this, currentPoints.Last(),
+                        points);
                 }
 
-                // When the line already had points, the tree is rebuilt as a whole instead of
-                // adding nodes one by one.
+                // When the line already had points, the nodes of the tree are refreshed as a whole.
                 if (!firstTime)
                 {
                     UpdateAllNodes();
                 }
 
-                ((BmMacroLinePoint)focused.Nodes[firstTime ? currentPoints.Count - 1 : currentPoints.Count - 2].Tag)
+                ((BmMacroLinePoint)focused.Nodes[currentPoints.Count - 1].Tag)
                     .Apply();
 
                 Redraw();
