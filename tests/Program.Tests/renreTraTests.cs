@@ -268,21 +268,16 @@ namespace Program.Tests
                 }
             }
             ImportTxt(WriteTxt("hang.txt", rows));
-            // A shown window, so the control draws; the test's own control comes back afterwards.
-            using (var window = new Form { Width = 320, Height = 260 })
+            // (column, red - blue) of each pixel of the gradient (one channel 0, one at least 128;
+            // red differs from blue) on the screen, once the strip is drawn.
+            var drawn = new List<int[]>();
+            WithShownView(view =>
             {
-                var view = new GraphicControlSkiaPointCloud { Dock = DockStyle.Fill };
-                window.Controls.Add(view);
-                PointCloudApplication.Instance.SetSkiaControl(view);
-                window.Show();
                 var bmp = new System.Drawing.Bitmap(view.Width, view.Height);
                 PointCloudApplication.Instance.SetViewOnTOP();
                 PointCloudApplication.Instance.ZoomAll();
                 PointCloudApplication.Instance.SetColorToHeightMode();
 
-                // (column, red - blue) of each pixel of the gradient (one channel 0, one at least 128;
-                // red differs from blue) on the screen, once the strip is drawn.
-                var drawn = new List<int[]>();
                 for (var until = DateTime.Now.AddSeconds(20); drawn.Count < 400 && DateTime.Now < until; Thread.Sleep(100))
                 {
                     Application.DoEvents();
@@ -295,13 +290,12 @@ namespace Program.Tests
                             if (c.R != c.B && Math.Min(c.R, Math.Min(c.G, c.B)) == 0 && Math.Max(c.R, Math.Max(c.G, c.B)) >= 128) drawn.Add(new[] { x, c.R - c.B });
                         }
                 }
-                PointCloudApplication.Instance.SetSkiaControl(control);
+            });
 
-                Assert.True(drawn.Count >= 400, drawn.Count + " Pixel");
-                int left = drawn.Min(d => d[0]), width = drawn.Max(d => d[0]) - left + 1;
-                double[] third = Enumerable.Range(0, 3).Select(k => drawn.Where(d => (d[0] - left) * 3 / width == k).Average(d => d[1])).ToArray();
-                Assert.True(third[0] < -100 && Math.Abs(third[1]) < 100 && third[2] > 100, string.Join(" ", third));
-            }
+            Assert.True(drawn.Count >= 400, drawn.Count + " Pixel");
+            int left = drawn.Min(d => d[0]), width = drawn.Max(d => d[0]) - left + 1;
+            double[] third = Enumerable.Range(0, 3).Select(k => drawn.Where(d => (d[0] - left) * 3 / width == k).Average(d => d[1])).ToArray();
+            Assert.True(third[0] < -100 && Math.Abs(third[1]) < 100 && third[2] > 100, string.Join(" ", third));
         }
 
         /// <summary>
